@@ -1,0 +1,23 @@
+using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Agilent.RapidControl.KeyValueInterfaces;
+
+namespace Calvetix.BELRARO.CBM20A.LCBase
+{
+    /// <summary>
+    /// Idの持つレポートに出力する値を返却するインターフェースです。
+    /// </summary>
+	public interface IReportStringValueProvider
+	{
+        /// <summary>
+        /// RCIdに紐づく値のValueを指定し、出力ともすべき文字列を返却する
+        /// メソッドです。
+        /// </summary>
+        string GetStringValueByRCValue(IRCKeyIdentification identification, IRCKeyValue rcValue);
+
+        /// <summary>
+        /// RCIdに紐づくValueの値を指定し、出力ともすべき文字列を返却する
+        /// メソッドです。
+        /// </summary>
+        string GetStringValue(IRCKeyIdentification identification, object value);
+	}
+}

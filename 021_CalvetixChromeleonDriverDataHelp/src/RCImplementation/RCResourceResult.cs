@@ -1,0 +1,240 @@
+using System;
+using Agilent.RapidControl.ResourceInterfaces;
+
+namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
+{
+	/// <summary>
+	/// Static entry point for IRCResourceResult values; the fixed states share one cached instance
+	/// each, so callers must not rely on getting a fresh object.
+	/// </summary>
+	public static class RCResourceResult
+	{
+		/// <summary>
+		/// Gets an IRCResourceResult Object representing OK state.
+		/// </summary>
+		public static IRCResourceResult OK {
+			get { return ResourceResultHelper.OK; }
+		}
+
+		/// <summary>
+		/// Gets an IRCResourceResult Object representing Unavailable state.
+		/// </summary>
+		public static IRCResourceResult Unavailable {
+			get { return ResourceResultHelper.Unavailable; }
+		}
+
+		/// <summary>
+		/// Gets an IRCResourceResult Object representing Invalid Type state.
+		/// </summary>
+		public static IRCResourceResult InvalidType {
+			get { return ResourceResultHelper.InvalidType; }
+		}
+
+		/// <summary>
+		/// Gets an IRCResourceResult Object representing Invalid Value state.
+		/// </summary>
+		public static IRCResourceResult InvalidValue {
+			get { return ResourceResultHelper.InvalidValue; }
+		}
+
+		/// <summary>
+		/// Gets an IRCResourceResult Object representing UnknownID state.
+		/// </summary>
+		public static IRCResourceResult UnknownID {
+			get { return ResourceResultHelper.UnknownID; }
+		}
+
+        /// <summary>
+        /// Gets an IRCResourceResult Object representing Access Denied state.
+        /// </summary>
+        public static IRCResourceResult AccessDenied {
+            get { return ResourceResultHelper.AccessDenied; }
+        }
+
+        /// <summary>
+        /// Gets an IRCResourceResult Object representing Invalid Argument state.
+        /// </summary>
+        public static IRCResourceResult InvalidArgument {
+            get { return ResourceResultHelper.InvalidArgument; }
+        }
+
+		/// <summary>
+		/// Create an object that implements IRCResourceResult.
+		/// </summary>
+		/// <param name="resourceResult">Enumeration of Access resource status codes.</param>
+		/// <param name="resultString">Address of a buffer that receives the directory resource's current directory.</param>
+		public static IRCResourceResult Create(EResourceResult resourceResult, string resultString) {
+			// The given text is stored as is, even when null or empty; no default text is filled
+			// in.
+			return new ResourceResultHelper(resourceResult, resultString);
+		}
+
+		/// <summary>
+		/// Create an object that implements IRCResourceResult.
+		/// </summary>
+		/// <param name="resourceResult">Enumeration of Access resource status codes.</param>
+		public static IRCResourceResult Create(EResourceResult resourceResult) {
+			// The text comes from the enum value; a value not listed in the helper switch gets a
+			// null ResultString.
+			return new ResourceResultHelper(resourceResult);
+		}
+
+		/// <summary>
+		/// Create an object that implements IRCResourceResult.
+		/// </summary>
+		/// <param name="resourceResult">Enumeration of Access resource status codes.</param>
+		/// <param name="resultString">Address of a buffer that receives the directory resource's current directory.</param>
+		public static IRCResourceResult Create(string resourceResult, string resultString) {
+			// Parses the enum by member name or numeric string, case-sensitive, for example "S_OK"
+			// or "E_ACCESS".
+			try {
+				// A numeric string such as "999" parses without error even when no member has that
+				// value, and then gives a null ResultString.
+				EResourceResult er = (EResourceResult) Enum.Parse(typeof(EResourceResult), resourceResult);
+				return new ResourceResultHelper(er, resultString);
+			}
+			catch(ArgumentNullException) {
+                // A null name is reported as InvalidArgument instead of throwing.
+                return ResourceResultHelper.InvalidArgument;
+			}
+			catch(ArgumentException) {
+                // An unknown name or an empty string is also reported as InvalidArgument, so
+                // callers cannot tell a bad input apart from a real E_INVALIDARGUMENT result.
+                return ResourceResultHelper.InvalidArgument;
+			}
+		}
+
+		#region IRCResourceResult
+
+		/// <summary>
+		/// Immutable pair of status code and text; the cached instances are handed out to every
+		/// caller.
+		/// </summary>
+		private class ResourceResultHelper : IRCResourceResult
+		{
+			/// <summary>
+			/// The texts here must match those in the single-argument constructor, so a cached
+			/// result and a created one read the same.
+			/// </summary>
+			private static readonly ResourceResultHelper _ok = new ResourceResultHelper(
+				EResourceResult.S_OK, "OK");
+			private static readonly ResourceResultHelper _unavailable = new ResourceResultHelper(
+				EResourceResult.E_UNAVAILABLE, "Unavailable");
+			private static readonly ResourceResultHelper _invalidType = new ResourceResultHelper(
+				EResourceResult.E_INVALIDTYPE, "Invalid type");
+			private static readonly ResourceResultHelper _invalidValue = new ResourceResultHelper(
+				EResourceResult.E_INVALIDVALUE, "Invalid value");
+			private static readonly ResourceResultHelper _unknownID = new ResourceResultHelper(
+				EResourceResult.E_UNKNOWNID, "Unknown ID");
+            private static readonly ResourceResultHelper _accessDenied = new ResourceResultHelper(
+                EResourceResult.E_ACCESS, "Access denied");
+            private static readonly ResourceResultHelper _invalidArgument = new ResourceResultHelper(
+                EResourceResult.E_INVALIDARGUMENT, "Invalid argument");
+
+			private EResourceResult _resourceResult;
+			private string _resultString;
+
+            /// <summary>
+            /// resultString may be null; it is kept unchanged.
+            /// </summary>
+            public ResourceResultHelper(EResourceResult resourceResult, string resultString)
+			{
+				this._resourceResult = resourceResult;
+				this._resultString = resultString;
+			}
+
+			/// <summary>
+			/// Add a case here whenever a new cached state is added, or its ResultString is null.
+			/// </summary>
+			public ResourceResultHelper(EResourceResult resourceResult)
+			{
+				this._resourceResult = resourceResult;
+				switch(this._resourceResult)
+				{
+					case EResourceResult.S_OK:
+						_resultString  = "OK";
+						break;
+					case EResourceResult.E_UNAVAILABLE:
+						_resultString = "Unavailable";
+						break;
+					case EResourceResult.E_INVALIDTYPE:
+						_resultString = "Invalid type";
+						break;
+					case EResourceResult.E_INVALIDVALUE:
+						_resultString = "Invalid value";
+						break;
+					case EResourceResult.E_UNKNOWNID:
+						_resultString = "Unknown ID";
+						break;
+					case EResourceResult.E_ACCESS:
+						_resultString = "Access denied";
+						break;
+				    case EResourceResult.E_INVALIDARGUMENT:
+				        _resultString = "Invalid argument";
+				        break;
+				}
+			}
+
+			public static ResourceResultHelper OK {
+				get { return _ok; }
+			}
+			/// <summary>
+			/// Gets an IRCResourceResult Object representing Unavailable state.
+			/// </summary>
+			public static ResourceResultHelper Unavailable {
+				get { return _unavailable; }
+			}
+
+			/// <summary>
+			/// Gets an IRCResourceResult Object representing Invalid Type state.
+			/// </summary>
+			public static ResourceResultHelper InvalidType {
+				get { return _invalidType; }
+			}
+
+			/// <summary>
+			/// Gets an IRCResourceResult Object representing Invalid Value state.
+			/// </summary>
+			public static ResourceResultHelper InvalidValue {
+				get { return _invalidValue; }
+			}
+
+			/// <summary>
+			/// Gets an IRCResourceResult Object representing UnknownID state.
+			/// </summary>
+			public static ResourceResultHelper UnknownID {
+				get { return _unknownID; }
+			}
+
+            /// <summary>
+            /// Gets an IRCResourceResult Object representing Access Denied state.
+            /// </summary>
+            public static ResourceResultHelper AccessDenied {
+                get { return _accessDenied; }
+            }
+
+            /// <summary>
+            /// Gets an IRCResourceResult Object representing Invalid Argument state.
+            /// </summary>
+            public static ResourceResultHelper InvalidArgument {
+                get { return _invalidArgument; }
+            }
+
+			/// <summary>
+			/// Enumeration of Access resource status codes.
+			/// </summary>
+			public EResourceResult ResourceResult {
+				get { return this._resourceResult; }
+			}
+
+			/// <summary>
+			/// Address of a buffer that receives the directory resource's current directory.
+			/// </summary>
+			public string ResultString {
+				get { return this._resultString; }
+			}
+		}
+
+		#endregion
+	}
+}

@@ -1,0 +1,12 @@
+using Agilent.RapidControl.KeyValueInterfaces;
+
+namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
+{
+    /// <summary>
+    /// Applies one key value received from the device.
+    /// </summary>
+    internal interface IValueUpdater
+    {
+        void Update(IRCKeyValue keyValue);
+    }
+}

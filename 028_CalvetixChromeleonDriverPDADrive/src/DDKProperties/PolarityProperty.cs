@@ -1,0 +1,62 @@
+using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Agilent.RapidControl.KeyValueInterfaces;
+using Agilent.RapidControl.ResourceInterfaces;
+using Dionex.Chromeleon.DDK;
+using Dionex.Chromeleon.Symbols;
+using Calvetix.ChromeleonDriver.CMDriver;
+using Calvetix.ChromeleonDriver.DataHelper.RCImplementation;
+using Calvetix.ChromeleonDriver.DataValidator;
+using Calvetix.ChromeleonDriver.Infrastructure;
+using Calvetix.ChromeleonDriver.PDA.Driver.Resources;
+
+namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
+{
+    /// <summary>
+    /// Method property for signal polarity, shown as a boolean with resource labels.
+    /// </summary>
+    class PolarityProperty : CMProperty
+    {
+        private static readonly string DDKName = "Polarity";
+        private static readonly string RCID = "Polarity";
+
+        private PolarityProperty(string DDKKey, IProperty property, string rcKey, DriverLogger logger, IPDACMControl control)
+            : base(PropertyType.GeneralMethodType(), DDKKey, property, rcKey,
+                            new SetMethodPropertyAction(), new PreflightSetMethodPropertyAction(logger, control))
+        {
+
+        }
+
+        /// <summary>
+        /// Returns null, after logging an error, when the "Polarity" description is missing.
+        /// </summary>
+        public static PolarityProperty Create(IDDK ddk, ICMDevice owner, IRCResourcesProvider rcResourceProvider, IPDACMControl control, DriverLogger logger)
+        {
+            IRCResources resources;
+
+            rcResourceProvider.GetResourceInterface(RCResourceIdentifier.Method.ToStringExt(), out resources);
+            var methodDescription = resources as IRCResourceDescriptions;
+            var description = methodDescription.GetResourceDescription(RCID);
+            if (description == null)
+            {
+                logger.LogMessage(EAuditLevel.Error, string.Format(Message.ERROR_FailedToCreateProperty, DDKName));
+                return null;
+            }   
+
+            var property = owner.AsIDevice().CreateBooleanProperty(DDKName,
+            PropertyHelper.GetHelpText(PropertyHelp.ResourceManager, DDKName),
+            Properties.Resources.Polarity_FalseLabel, Properties.Resources.Polarity_TrueLabel);
+            
+
+            if (description is IRCKeyIdentificationDefault)
+            {
+                var collection = description as IRCKeyIdentificationDefault;
+                var keyvalue = collection.CreateDefaultValue() as IRCKeyValueString;
+                // The RC default is a string; "Positive" maps to true (1), and every other value,
+                // including another spelling, maps to false (0).
+                property.Update(keyvalue.Value == "Positive" ? 1 : 0);
+            }
+
+            return new PolarityProperty(DDKName, property, RCID, logger, control);
+        }
+    }
+}

@@ -1,0 +1,17 @@
+namespace Calvetix.ChromeleonGCDriver.AssemblyInfrastructure
+{
+    using log = global::Calvetix.GCDriver.NLog;
+
+    /// <summary>
+    /// Severity levels run from Abort, the most severe, to Expert.
+    /// </summary>
+    public enum EAuditLevel
+    {
+        Abort,
+        Error,
+        Warning,
+        Message,
+        Debug,
+        Expert
+    }
+}

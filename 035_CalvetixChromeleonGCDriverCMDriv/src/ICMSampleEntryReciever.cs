@@ -1,0 +1,14 @@
+using Dionex.Chromeleon.Symbols;
+using Calvetix.ChromeleonGCDriver.DataHelper.UCImplementation;
+
+namespace Calvetix.ChromeleonGCDriver.CMDriver
+{
+    public interface ICMSampleEntryReciever
+    {
+        void NotifySequenceStart(ISequencePreflight sequencePreflight);
+        /// <summary>
+        /// nextNumber gives the index of the sample that comes next.
+        /// </summary>
+        void NotifySequenceChange(int nextNumber, ISequencePreflight sequencePreflight);
+    }
+}

@@ -1,0 +1,18 @@
+using Dionex.Chromeleon.DDK;
+using Dionex.Chromeleon.Symbols;
+
+using DriverLogger = Calvetix.ChromeleonGCDriver.AssemblyInfrastructure.DriverLogger;
+using CMActPlant = Calvetix.ChromeleonGCDriver.DriverEngine.CMActPlant;
+using UnifiedSamplerActPlant = Calvetix.ChromeleonGCDriver.DriverEngine.UnifiedSamplerActPlant;
+
+namespace Calvetix.ChromeleonGCDriver.CMDriverProperty
+{
+    /// <summary>システムステータス情報
+    /// </summary>
+    public enum ECMSystemProperty
+    {
+        /// <summary>システムシャットダウン状態
+        /// </summary>
+        IsShutdown = 0,
+    }
+}

@@ -1,0 +1,69 @@
+namespace Calvetix.ChromeleonGCDriver.GC2030.Configuration.Properties {
+    /// <summary>
+    ///   ローカライズされた文字列などを検索するための、厳密に型指定されたリソース クラスです。
+    /// </summary>
+    // このクラスは StronglyTypedResourceBuilder クラスが ResGen
+    // または Visual Studio のようなツールを使用して自動生成されました。
+    // メンバーを追加または削除するには、.ResX ファイルを編集して、/str オプションと共に
+    // ResGen を実行し直すか、または VS プロジェクトをビルドし直します。
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class Resources {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+        internal Resources() {
+        }
+        
+        /// <summary>
+        ///   このクラスで使用されているキャッシュされた ResourceManager インスタンスを返します。
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Calvetix.ChromeleonGCDriver.GC2030.Configuration.Properties.Resources", typeof(Resources).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        /// <summary>
+        ///   現在のスレッドの CurrentUICulture プロパティをすべての
+        ///   リソース参照に対してオーバーライドします。このプロパティは VB.NET アプリケーションの検索機能
+        ///   にバインドされている厳密に型指定されたリソースに使用します。
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+        
+        /// <summary>
+        ///   TCP/IP (GC2030:10001) に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string ConnectionInfoDisplayItem_TCPIP {
+            get {
+                return ResourceManager.GetString("ConnectionInfoDisplayItem_TCPIP", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   USB (GC2030) に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string ConnectionInfoDisplayItem_USB {
+            get {
+                return ResourceManager.GetString("ConnectionInfoDisplayItem_USB", resourceCulture);
+            }
+        }
+    }
+}

@@ -1,0 +1,97 @@
+using System.Collections.Generic;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+
+namespace Calvetix.ChromeleonGCDriver.PropertyConverter
+{
+    public class UCResourceValue
+    {
+        private IUCResources _resources;
+
+        public UCResourceValue(IUCResources resources)
+        {
+            _resources = resources;
+        }
+
+        /// <summary>
+        /// Key of the returned pair is the success flag; on any failure the value is default(T), so
+        /// callers must check the key before trusting the value.
+        /// </summary>
+        public KeyValuePair<bool, T> GetPrimitiveValue<T>(string keyValueID)
+        {
+            IUCKeyValue keyVal;
+            IUCResourceResult res = _resources.GetResourceProperty(keyValueID, out keyVal);
+            // A success result alone is not enough: a null key value is also reported as failure.
+            if (res.ResourceResult != EResourceResult.Success || null == keyVal)
+            {
+                return new KeyValuePair<bool, T>(false, default(T));
+            }
+
+            // The first interface the key value implements decides which branch runs.
+            IUCKeyValueBool b = keyVal as IUCKeyValueBool;
+            if (null != b)
+            {
+                object v = b.Value;
+                try
+                {
+                    // Casting from object unboxes without converting, so T must match the stored
+                    // type exactly or be object; otherwise the cast throws and failure is
+                    // returned.
+                    return new KeyValuePair<bool, T>(true, (T)v);
+                }
+                catch
+                {
+                    return new KeyValuePair<bool, T>(false, default(T));
+                }
+
+            }
+            IUCKeyValueInt i = keyVal as IUCKeyValueInt;
+            if (null != i)
+            {
+                object v = i.Value;
+                try
+                {
+                    return new KeyValuePair<bool, T>(true, (T)v);
+                }
+                catch
+                {
+                    return new KeyValuePair<bool, T>(false, default(T));
+                }
+
+            }
+            IUCKeyValueDouble d = keyVal as IUCKeyValueDouble;
+            if (null != d)
+            {
+                object v = d.Value;
+                try
+                {
+                    return new KeyValuePair<bool, T>(true, (T)v);
+                }
+                catch
+                {
+                    return new KeyValuePair<bool, T>(false, default(T));
+                }
+
+            }
+            IUCKeyValueString s = keyVal as IUCKeyValueString;
+            if (null != s)
+            {
+                object v = s.Value;
+                try
+                {
+                    return new KeyValuePair<bool, T>(true, (T)v);
+                }
+                catch
+                {
+                    return new KeyValuePair<bool, T>(false, default(T));
+                }
+
+            }
+
+            // Reached when the key value implements none of the four types.
+            return new KeyValuePair<bool, T>(false, default(T));
+
+        }
+
+    }
+}

@@ -1,0 +1,162 @@
+using Dionex.Chromeleon.Symbols;
+using Calvetix.ChromeleonLCDriver.CBM20A.Property.Resources;
+using Calvetix.ChromeleonLCDriver.CMDriver;
+using Calvetix.ChromeleonLCDriver.DataHelper.UCImplementation;
+using Calvetix.ChromeleonLCDriver.DeviceControl;
+using Calvetix.ChromeleonLCDriver.Infrastructure;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using System.Collections.Generic;
+
+namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
+{
+    /// <summary>
+    /// 送液A～Dアラームレベル更新アクションクラス
+    /// </summary>
+    class DoDirectControlSolventAlarmLevelAction: ISetPropertyAction
+    {
+        /// <summary>
+        /// ポンプ順位
+        /// </summary>
+        private int _pumpOrder;
+
+        /// <summary>
+        /// デバイスコントロールクラス
+        /// </summary>
+        private IDeviceControl _deviceControl;
+
+        /// <summary>
+        /// ログ出力クラス
+        /// </summary>
+        private DriverLogger _logger;
+
+        /// <summary>
+        /// チェック値取得クラス
+        /// </summary>
+        private IDoDirectControlRecentIntValueAcquirable _checkValueUpdator;
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        /// <param name="pumpOrder">ポンプ順位(1～4)</param>
+        /// <param name="deviceControl">デバイスコントロールクラス</param>
+        /// <param name="logger">ログ出力クラス</param>
+        /// <param name="checkValueUpdator">チェック値取得クラス</param>
+        public DoDirectControlSolventAlarmLevelAction(int pumpOrder, IDeviceControl deviceControl, DriverLogger logger, IDoDirectControlRecentIntValueAcquirable checkValueUpdator)
+        {
+            // Pump order is 1-based (1 to 4) and is mapped to a list index by subtracting 1 below.
+            this._pumpOrder = pumpOrder;
+            this._deviceControl = deviceControl;
+            this._logger = logger;
+            this._checkValueUpdator = checkValueUpdator;
+        }
+        #region Interface
+        /// <summary>
+        /// DoDirectControl.cs上の制御プロパティ名を取得
+        /// </summary>
+        public string CheckDoDirectControl
+        {
+            // 構成情報のアラームLVは未使用
+            get { return string.Empty; }
+        }
+
+        /// <summary>
+        /// 処理実行
+        /// </summary>
+        /// <param name="args"></param>
+        public void Execute(SetPropertyEventArgs args)
+        {
+            // 分析以外の場合はプロパティ取得のみ行う
+            if (!args.RunContext.IsManual)
+            {
+                // プロパティ更新のみ
+                DDKPropertyUpdater.UpdatePropertyOnly(args);
+                // Outside a manual run the value is only stored as the property; the instrument
+                // settings are never touched.
+                return;
+            }
+
+            // 非分析中の場合はプロパティ取得のみ行う
+            if (this._deviceControl.DDKRunState != DDKRunState.STATE_ANALYSIS)
+            {
+                // プロパティ更新のみ
+                DDKPropertyUpdater.UpdatePropertyOnly(args);
+                return;
+            }
+
+            // During a manual run only the initial time step writes to the instrument; later timed
+            // steps only update the property.
+            if (this._deviceControl.IsManualRun && args.RetentionTime.Initial != true)
+            {
+                // プロパティ更新のみ
+                DDKPropertyUpdater.UpdatePropertyOnly(args);
+                return;
+            }
+
+            // 引数、ポンププロパティを整数型に変換
+            SetIntPropertyEventArgs pPropertyArgs = (SetIntPropertyEventArgs)args;
+
+            // 引数が未設定の場合は以下の処理は行わない
+            if (!pPropertyArgs.NewValue.HasValue) return;
+
+            // A missing value returns above, so the instrument is never written with a default.
+            int pPropValue = pPropertyArgs.NewValue.Value;
+
+            // 仮想ポンプデバイスクラスを取得
+            var pPump = this._deviceControl as IDeviceControlDirect;
+
+            // 仮想ポンプデバイスクラスが未取得の場合は終了
+            if (pPump == null) return;
+
+            //check値取得
+            int _checkValue;
+            // A check value of 0 forces the alarm level written below to 0, whatever value the
+            // operator entered.
+            this._checkValueUpdator.GetRecentEnabledValue(out _checkValue);
+
+            // 本体設定画面の構成情報を取得
+            var pInstrumentConfig = pPump.GetProperty(UCResourceIdentifier.Instrument.ToStringExt(), "MobilePhaseSettings") as IUCKeyValueString;
+                      
+
+            // 構成情報が未取得の場合は終了
+            if (pInstrumentConfig == null)
+            {
+                this._logger.Trace("Failed to Get Solvent Settigs. Can not set the MobilePhaseSettings");
+
+                if (this._deviceControl.IsSimulationMode)
+                {
+                    this._logger.LogMessage(EAuditLevel.AuditWarning, Message.Error_NotAvalilableOnDemo);
+                }
+                return;
+            }
+           
+            // 本体設定画面の構成情報を取得
+            List<MobilePhaseSetting> _MobileConfigSet = MobilePhaseSettings.Parse(pInstrumentConfig.Value);
+
+            // 溶媒使用容量量を更新
+             _MobileConfigSet.ForEach(x => x.CapacityA = -1);
+            // Capacities are set to -1 for every pump entry, not just this one, because the whole
+            // list is written back below.
+            _MobileConfigSet.ForEach(x => x.CapacityB = -1);
+            _MobileConfigSet.ForEach(x => x.CapacityC = -1); 
+            _MobileConfigSet.ForEach(x => x.CapacityD = -1);
+
+             //アラームLVを"0"以上の時のみ更新する　動作仕様参照
+            _MobileConfigSet[this._pumpOrder - 1].AlarmLevel = _checkValue == 0 ? 0 : pPropValue;
+
+            // 更新した構成情報をXMLパースで再作成し本体側に反映
+            string pXmlPackStr = MobilePhaseSettings.GetRackInfoXml(_MobileConfigSet);
+
+
+            // The whole settings string is replaced, so every pump entry is written back, not only
+            // this one.
+            pInstrumentConfig.Value = pXmlPackStr;
+
+            // Nothing is sent to the instrument until this call; returning earlier leaves its
+            // settings unchanged.
+            pPump.SetProperty(UCResourceIdentifier.Instrument.ToStringExt(), pInstrumentConfig);
+
+
+        }
+        #endregion Interface
+    }
+}

@@ -1,0 +1,25 @@
+using Calvetix.ChromeleonLCDriver.AbstructInstrument;
+using Calvetix.ChromeleonLCDriver.Infrastructure;
+using Dionex.Chromeleon.Symbols;
+
+namespace Calvetix.ChromeleonLCDriver.CMInfrastructure
+{
+    public class ConfigInSymbol
+    {
+        private IDevice _device;
+        public ConfigInSymbol(IDevice device)
+        {
+            _device = device;
+        }
+
+        /// <summary>
+        /// Serializes the settings to XML text and stores it, tagged with packageKey, as additional
+        /// information on the device symbol.
+        /// </summary>
+        public void StoreDeviceConfig(string packageKey, IDeviceSettings deviceSettings)
+        {
+            SymbolAdditionalInfo addInfo = new SymbolAdditionalInfo(deviceSettings.ToXElement().ToString(), packageKey);
+            ((ISymbol)_device).StoreAdditionalInformation(addInfo.ToXML());
+        }
+    }
+}

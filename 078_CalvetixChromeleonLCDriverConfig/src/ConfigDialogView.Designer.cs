@@ -1,0 +1,112 @@
+namespace Calvetix.ChromeleonLCDriver.ConfigurationUI
+{
+    partial class ConfigDialogView
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.ultraTabControl_Pages = new Infragistics.Win.UltraWinTabControl.UltraTabControl();
+            this.ultraTabSharedControlsPage1 = new Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage();
+            this.ultraButton_OK = new Infragistics.Win.Misc.UltraButton();
+            this.ultraButton_Cancel = new Infragistics.Win.Misc.UltraButton();
+            this.ultraButton_Help = new Infragistics.Win.Misc.UltraButton();
+            ((System.ComponentModel.ISupportInitialize)(this.ultraTabControl_Pages)).BeginInit();
+            this.ultraTabControl_Pages.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // ultraTabControl_Pages
+            // 
+            this.ultraTabControl_Pages.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
+            | System.Windows.Forms.AnchorStyles.Left)
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.ultraTabControl_Pages.Controls.Add(this.ultraTabSharedControlsPage1);
+            this.ultraTabControl_Pages.Location = new System.Drawing.Point(12, 12);
+            this.ultraTabControl_Pages.Name = "ultraTabControl_Pages";
+            this.ultraTabControl_Pages.SharedControlsPage = this.ultraTabSharedControlsPage1;
+            this.ultraTabControl_Pages.Size = new System.Drawing.Size(407, 274);
+            this.ultraTabControl_Pages.TabIndex = 0;
+            this.ultraTabControl_Pages.ActiveTabChanging += new Infragistics.Win.UltraWinTabControl.ActiveTabChangingEventHandler(this.ultraTabControl_Pages_ActiveTabChanging);
+            this.ultraTabControl_Pages.ActiveTabChanged += new Infragistics.Win.UltraWinTabControl.ActiveTabChangedEventHandler(this.ultraTabControl_Pages_ActiveTabChanged);
+            // 
+            // ultraTabSharedControlsPage1
+            // 
+            this.ultraTabSharedControlsPage1.Location = new System.Drawing.Point(1, 20);
+            this.ultraTabSharedControlsPage1.Name = "ultraTabSharedControlsPage1";
+            this.ultraTabSharedControlsPage1.Size = new System.Drawing.Size(403, 251);
+            // 
+            // ultraButton_OK
+            // 
+            this.ultraButton_OK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.ultraButton_OK.Location = new System.Drawing.Point(182, 292);
+            this.ultraButton_OK.Name = "ultraButton_OK";
+            this.ultraButton_OK.Size = new System.Drawing.Size(75, 23);
+            this.ultraButton_OK.TabIndex = 1;
+            this.ultraButton_OK.Text = "OK";
+            this.ultraButton_OK.Click += new System.EventHandler(this.ultraButton_OK_Click);
+            // 
+            // ultraButton_Cancel
+            // 
+            this.ultraButton_Cancel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.ultraButton_Cancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.ultraButton_Cancel.Location = new System.Drawing.Point(263, 292);
+            this.ultraButton_Cancel.Name = "ultraButton_Cancel";
+            this.ultraButton_Cancel.Size = new System.Drawing.Size(75, 23);
+            this.ultraButton_Cancel.TabIndex = 2;
+            this.ultraButton_Cancel.Text = "Cancel";
+            // 
+            // ultraButton_Help
+            // 
+            this.ultraButton_Help.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
+            this.ultraButton_Help.Location = new System.Drawing.Point(344, 292);
+            this.ultraButton_Help.Name = "ultraButton_Help";
+            this.ultraButton_Help.Size = new System.Drawing.Size(75, 23);
+            this.ultraButton_Help.TabIndex = 3;
+            this.ultraButton_Help.Text = "Help";
+            this.ultraButton_Help.Click += new System.EventHandler(this.ultraButton_Help_Click);
+            // 
+            // ConfigDialogView
+            // 
+            this.AcceptButton = this.ultraButton_OK;
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.BackColor = System.Drawing.Color.White;
+            this.CancelButton = this.ultraButton_Cancel;
+            this.ClientSize = new System.Drawing.Size(431, 327);
+            this.Controls.Add(this.ultraButton_OK);
+            this.Controls.Add(this.ultraButton_Help);
+            this.Controls.Add(this.ultraButton_Cancel);
+            this.Controls.Add(this.ultraTabControl_Pages);
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.MinimumSize = new System.Drawing.Size(447, 366);
+            this.Name = "ConfigDialogView";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.Text = "ConfigDialogView";
+            this.HelpRequested += new System.Windows.Forms.HelpEventHandler(this.ConfigDialogView_HelpRequested);
+            ((System.ComponentModel.ISupportInitialize)(this.ultraTabControl_Pages)).EndInit();
+            this.ultraTabControl_Pages.ResumeLayout(false);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+
+        private Infragistics.Win.UltraWinTabControl.UltraTabControl ultraTabControl_Pages;
+        private Infragistics.Win.UltraWinTabControl.UltraTabSharedControlsPage ultraTabSharedControlsPage1;
+        private Infragistics.Win.Misc.UltraButton ultraButton_OK;
+        private Infragistics.Win.Misc.UltraButton ultraButton_Cancel;
+        private Infragistics.Win.Misc.UltraButton ultraButton_Help;
+    }
+}

@@ -1,0 +1,112 @@
+using System;
+using System.Xml;
+using System.Xml.Linq;
+using Calvetix.ChromeleonLCDriver.KeyValueMetaData;
+
+namespace Calvetix.ChromeleonLCDriver.GenericData
+{
+    /// <summary>リモート入力・出力の値（true/false）<para>Value of remote input/output (true/false)</para></summary>
+    public class BoolValue : IValueBool
+    {
+        /// <summary>値<para>Value</para></summary>
+        private bool _value;
+
+        /// <summary>ID<para>ID</para></summary>
+        private string _id = string.Empty;
+
+        /// <summary>ID、値<para>ID, value</para></summary>
+        /// <param name="id">ID<para>ID</para></param>
+        /// <param name="value">値<para>Value</para></param>
+        public BoolValue(string id, bool value)
+        {
+            // The id becomes the XML element name in CreateXElement and must match the element
+            // name in TryCreateChanged.
+            _id = id;
+            _value = value;
+        }
+      
+
+        /// <summary>IDを返します。<para>Return ID</para></summary>
+        /// <returns>ID<para>ID</para></returns>
+        public string GetID()
+        {
+            return _id;
+        }
+
+        /// <summary>渡された値と値が同じかを比較します。<para>Compare whether the value of passed is same value.</para></summary>
+        /// <param name="otherValue">比較する値<para>Value to compare</para></param>
+        /// <returns>比較結果（true（同じ） / false（違う））<para>Comparison result (true (same) / false (different))</para></returns>
+        public bool AreSame(IValueAbstruct otherValue)
+        {
+            //とりあえず型だけチェック。CPUの負荷軽減
+            //Check only the type. Reduce CPU load
+            var typeTgt = otherValue as IValueBool;
+            // Anything that is not an IValueBool, including null, counts as different rather than
+            // throwing.
+            if(typeTgt == null)
+            {
+                return false;
+            }    
+            // Only the value is compared; the ids of the two values are not checked.
+            return typeTgt.GetValue() == _value;
+        }
+
+        /// <summary>GUI表示に利用する文字列を返します<para>Returns a string used for GUI display</para></summary>
+        /// <returns>文字列<para>String</para></returns>
+        public string GetDisplayString()
+        {
+            //呼び出し元のフォーマットを生成するのも手間であるため固定
+            //It is fixed because it is troublesome to generate the format of the calling source
+            return _value.ToString();
+        }
+
+        /// <summary>値を返します。<para>Return value</para></summary>
+        /// <returns>値<para>Value</para></returns>
+        public bool GetValue()
+        {
+            return _value;
+        }
+
+
+        /// <summary>値が変更された新しいインスタンスを返します。<para>Returns a new instance with changed values.</para></summary>
+        /// <param name="value">値<para>Value</para></param>
+        /// <returns>新しいインスタンス<para>Newinstance</para></returns>
+        public IValueBool CreateChanged(bool value)
+        {
+            // The id is kept, so the new instance still round-trips through the same XML element
+            // name.
+            return new BoolValue(_id, value);
+        }
+     
+        /// <summary>XElement変換メソッド<para>XElement conversion method</para></summary>
+        /// <returns>XElement</returns>
+        public XElement CreateXElement()
+        {
+            // LINQ to XML writes a bool as "true" or "false", which XmlConvert.ToBoolean reads
+            // back.
+            return new XElement(_id, _value);
+        }
+
+        /// <summary> 値が変更された新しいインスタンスを返す<para>Return a new instance with changed value</para></summary>
+        /// <param name="element">変更された値を含むXML<para>XML containing the modified value</para></param>
+        /// <param name="result">戻り値（まずはboolを返して、成功したら差し替わった新しいチケットを通知）<para>Return value (First return bool, notify a new ticket when it succeeds)</para></param>
+        /// <returns>変換結果（true（成功 / false（失敗））<para>Conversion result (true (sucess / false (fail))</para></returns>
+        public bool TryCreateChanged(XElement element, out IValueAbstruct result)
+        {
+            // On a name mismatch the result is an unchanged copy, so callers always get a non-null
+            // result.
+            if (_id != element.Name.LocalName)
+            {
+                result = new BoolValue(_id, _value);
+                return false;
+            }
+
+            // XmlConvert accepts "true", "false", "1" and "0" and throws FormatException on any
+            // other text.
+            var value = XmlConvert.ToBoolean(element.Value);
+
+            result = new BoolValue(_id, value);
+            return true;
+        }
+    }
+}

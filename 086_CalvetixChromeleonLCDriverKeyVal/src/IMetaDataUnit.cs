@@ -1,0 +1,10 @@
+namespace Calvetix.ChromeleonLCDriver.KeyValueMetaData
+{
+    public interface IMetaDataUnit
+    {
+        /// <summary>
+        /// Unit text for display.
+        /// </summary>
+        string GetUnitString();
+    }
+}

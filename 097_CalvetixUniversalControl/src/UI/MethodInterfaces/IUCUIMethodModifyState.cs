@@ -1,0 +1,20 @@
+namespace Calvetix.UniversalControl.UI.MethodInterfaces
+{
+    /// <summary>
+    /// IUCUIMethodModifyState IF
+    /// </summary>
+    public interface IUCUIMethodModifyState : IUCUIMethodBase, IUCUIMethodModifyStateEvents
+    {
+        /// <summary>
+        /// Is Dirty
+        /// </summary>
+        /// <returns>True: is dirty, false: not dirty</returns>
+        bool IsDirty();
+
+        /// <summary>
+        /// Set Read-Only Mode
+        /// </summary>
+        /// <param name="readOnly">True: read only, false: writable</param>
+        void SetReadOnlyMode(bool readOnly);
+    }
+}

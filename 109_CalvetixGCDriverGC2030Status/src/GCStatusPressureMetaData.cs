@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Generic;
+using Calvetix.GCDriver.GC2030Config;
+using Calvetix.GCDriver.GC2030Definitions;
+using Calvetix.GCDriver.Unit;
+
+namespace Calvetix.GCDriver.GC2030Status
+{
+    /// <summary>
+    /// Decimal places per pressure unit. Actual values get an extra digit at 0.01 precision, while
+    /// setpoints keep the coarser kPa and atg precision.
+    /// </summary>
+    public class GCStatusPressureMetaData : IPressureMetaData
+    {
+        private Dictionary<EPressureUnit, int> _decimalPlacesTable = new Dictionary<EPressureUnit, int>();
+        private String _pressureUnitDataID;
+
+        public GCStatusPressureMetaData( GCPressureUnitMax gcUnit, bool isSetPoint = false )
+        {
+            // At 0.01 precision for an actual value, kPa gets 2, atg 3 and psi 3; otherwise kPa
+            // gets 1, atg 2 and psi 1. Psi ignores isSetPoint.
+            int kPaPrecision = (!isSetPoint && gcUnit.PressDigits.GetEnumValue() == EPressureUnitDidits.point_01) ? 2 : 1;
+            int atgPrecision = (!isSetPoint && gcUnit.PressDigits.GetEnumValue() == EPressureUnitDidits.point_01) ? 3 : 2;
+            int psiPrecision = (gcUnit.PressDigits.GetEnumValue() == EPressureUnitDidits.point_01) ? 3 : 1;
+
+            _decimalPlacesTable.Add( EPressureUnit.kPa, kPaPrecision );
+            _decimalPlacesTable.Add( EPressureUnit.atg, atgPrecision );
+            _decimalPlacesTable.Add( EPressureUnit.psi, psiPrecision);
+            _pressureUnitDataID = gcUnit.PressUnit.GetID();
+        }
+
+        public PressureUnitConverter CreateConverter( EPressureUnit srcUnit, EPressureUnit destUnit )
+        {
+            return new PressureUnitConverter( srcUnit, destUnit, _decimalPlacesTable );
+        }
+
+        public string GetPressureDataID()
+        {
+            return _pressureUnitDataID;
+        }
+
+        /// <summary>
+        /// Limits are effectively unbounded for status values; the unit and internal limit
+        /// arguments are ignored.
+        /// </summary>
+        public double GetMax( EPressureUnit pressureUnit, double internalmaxValue, EPressureUnit internalUnit )
+        {
+            return Convert.ToDouble( decimal.MaxValue );
+        }
+
+        public double GetMin( EPressureUnit pressureUnit, double internalminValue, EPressureUnit internalUnit )
+        {
+            return Convert.ToDouble( decimal.MinValue );
+        }
+
+        public string GetDiplayUnit( EPressureUnit pressureUnit )
+        {
+            UnitStrings units = new UnitStrings();
+
+            // Any unit other than atg or psi is shown as kPa.
+            if( pressureUnit == EPressureUnit.atg )
+            {
+                return units.Get( UnitStrings.Eid.atg );
+            }
+
+            if( pressureUnit == EPressureUnit.psi )
+            {
+                return  units.Get( UnitStrings.Eid.psi );
+            }
+
+            return units.Get( UnitStrings.Eid.kPa );
+        }
+    }
+}

@@ -1,0 +1,261 @@
+namespace Calvetix.GCDriver.GC2030UI.Status.Inj
+{
+    public class L_InjSimpleStatusUI : InjStatusUIBase
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        private Calvetix.GCDriver.GCUIControl.IndicateControlParameterUI _indicateTempParamCtrl;
+        private Calvetix.GCDriver.GCUIControl.IndicateControlParameterUI _indicatePressParamCtrl;
+        private Calvetix.GCDriver.GCUIControl.IndicateControlParameterUI _indicateRefGasParamCtrl;
+        private Calvetix.GCDriver.GCUIControl.IndicateControlParameterUI _indicateTotalFlowParamCtrl;
+        private Calvetix.GCDriver.GCUIControl.IndicateControlParameterUI _indicateColumnFlowParamCtrl;
+
+        /// <summary>
+        /// Constructor.
+        /// </summary>
+        public L_InjSimpleStatusUI(
+            Calvetix.GCDriver.GC2030Status.GCZStatusData refStatusData,
+            Calvetix.GCDriver.GC2030Status.InjStatus injRefData,
+            Calvetix.GCDriver.GC2030Config.InjModuleConfig injRefConfig,
+            Calvetix.GCGenericUI.IViewModelStruct configViewModel,
+            string deviceName)
+            : base(refStatusData, injRefData, injRefConfig, deviceName)
+        {
+            InitializeComponent();
+
+            _indicateTempParamCtrl.ID_Monitor = injRefData.Temp.GetID();
+            _indicatePressParamCtrl.ID_Monitor = injRefData.Pressure.GetID();
+            _indicateTotalFlowParamCtrl.ID_Monitor = injRefData.TotalFlow.GetID();
+            _indicateRefGasParamCtrl.ID_Monitor = injRefData.RefGasFlow.GetID();
+
+            SetupParamUI(refStatusData, _indicateTempParamCtrl);
+            SetupParamUI(refStatusData, _indicatePressParamCtrl);
+            SetupParamUI(refStatusData, _indicateColumnFlowParamCtrl);
+            SetupParamUI(refStatusData, _indicateTotalFlowParamCtrl);
+            SetupParamUI(refStatusData, _indicateRefGasParamCtrl);
+
+            var injUnitType = new Calvetix.GCGenericUI.InvisibleEnumView<Calvetix.TalleDex.GC2Def.Inj_ID>(
+                configViewModel, injRefConfig.UnitType.GetID());
+            var flowType = new Calvetix.GCGenericUI.InvisibleEnumView<Calvetix.TalleDex.GC2Def.FlowUnitType>(
+                configViewModel, injRefConfig.InjFlowCtrl.FlowType.GetID());
+            if (injUnitType.Value == Calvetix.TalleDex.GC2Def.Inj_ID.Inj_Other
+                && flowType.Value == Calvetix.TalleDex.GC2Def.FlowUnitType.Direct)
+            {
+                _indicateColumnFlowParamCtrl.ID_Monitor = injRefData.ColumnFlow.GetID();
+            }
+
+            foreach (System.Windows.Forms.Control control in _statusPanel.ClientArea.Controls)
+            {
+                _displayControlList.Add(control);
+            }
+
+            SetControlCommand();
+        }
+
+        /// <summary>
+        /// Release resources
+        /// </summary>
+        /// <param name="disposing"></param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this._indicateTempParamCtrl = new Calvetix.GCDriver.GCUIControl.IndicateControlParameterUI();
+            this._indicatePressParamCtrl = new Calvetix.GCDriver.GCUIControl.IndicateControlParameterUI();
+            this._indicateColumnFlowParamCtrl = new Calvetix.GCDriver.GCUIControl.IndicateControlParameterUI();
+            this._indicateRefGasParamCtrl = new Calvetix.GCDriver.GCUIControl.IndicateControlParameterUI();
+            this._indicateTotalFlowParamCtrl = new Calvetix.GCDriver.GCUIControl.IndicateControlParameterUI();
+            this._devicePanel.ClientArea.SuspendLayout();
+            this._devicePanel.SuspendLayout();
+            this._contentsPanel.ClientArea.SuspendLayout();
+            this._contentsPanel.SuspendLayout();
+            this._statusPanel.ClientArea.SuspendLayout();
+            this._statusPanel.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // _devicePanel
+            // 
+            this._devicePanel.Size = new System.Drawing.Size(181, 45);
+            // 
+            // _deviceInfoControl
+            // 
+            this._deviceInfoControl.DeviceIcon = global::Calvetix.GCDriver.GC2030UI.Properties.Resources.InjIcon_L;
+            this._deviceInfoControl.Size = new System.Drawing.Size(181, 45);
+            this._deviceInfoControl.StatusUISize = Calvetix.GCUCDriverUI.EUISizeMode.Normal;
+            // 
+            // _contentsPanel
+            // 
+            this._contentsPanel.Size = new System.Drawing.Size(181, 205);
+            // 
+            // _statusPanel
+            // 
+            this._statusPanel.ClientArea.Controls.Add(this._indicateRefGasParamCtrl);
+            this._statusPanel.ClientArea.Controls.Add(this._indicateTotalFlowParamCtrl);
+            this._statusPanel.ClientArea.Controls.Add(this._indicateColumnFlowParamCtrl);
+            this._statusPanel.ClientArea.Controls.Add(this._indicatePressParamCtrl);
+            this._statusPanel.ClientArea.Controls.Add(this._indicateTempParamCtrl);
+            this._statusPanel.Location = new System.Drawing.Point(0, 45);
+            this._statusPanel.Size = new System.Drawing.Size(181, 160);
+            // 
+            // _indicateLineNoUI
+            // 
+            this._indicateLineNoUI.Location = new System.Drawing.Point(132, 1);
+            // 
+            // _indicateTempParamCtrl
+            // 
+            this._indicateTempParamCtrl.CustomButtonCaption = null;
+            this._indicateTempParamCtrl.DisconnectStatusSumamry = null;
+            this._indicateTempParamCtrl.Dock = System.Windows.Forms.DockStyle.Top;
+            this._indicateTempParamCtrl.EnableMonitorValue = true;
+            this._indicateTempParamCtrl.EnableSettingsValue = true;
+            this._indicateTempParamCtrl.Font = new System.Drawing.Font("Segoe UI", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this._indicateTempParamCtrl.ID_CMD_Set = null;
+            this._indicateTempParamCtrl.ID_Monitor = null;
+            this._indicateTempParamCtrl.ID_Ready = null;
+            this._indicateTempParamCtrl.ID_Settings = null;
+            this._indicateTempParamCtrl.ID_StatusSummary = null;
+            this._indicateTempParamCtrl.IsEnabled = true;
+            this._indicateTempParamCtrl.IsReady = true;
+            this._indicateTempParamCtrl.Location = new System.Drawing.Point(0, 0);
+            this._indicateTempParamCtrl.Margin = new System.Windows.Forms.Padding(0);
+            this._indicateTempParamCtrl.MonitorValue = "";
+            this._indicateTempParamCtrl.Name = "_indicateTempParamCtrl";
+            this._indicateTempParamCtrl.SettingDialogCaption = "";
+            this._indicateTempParamCtrl.SettingsValue = "";
+            this._indicateTempParamCtrl.Size = new System.Drawing.Size(164, 35);
+            this._indicateTempParamCtrl.StatusSummary = null;
+            this._indicateTempParamCtrl.TabIndex = 21;
+            // 
+            // _indicatePressParamCtrl
+            // 
+            this._indicatePressParamCtrl.CustomButtonCaption = null;
+            this._indicatePressParamCtrl.DisconnectStatusSumamry = null;
+            this._indicatePressParamCtrl.Dock = System.Windows.Forms.DockStyle.Top;
+            this._indicatePressParamCtrl.EnableMonitorValue = true;
+            this._indicatePressParamCtrl.EnableSettingsValue = true;
+            this._indicatePressParamCtrl.Font = new System.Drawing.Font("Segoe UI", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this._indicatePressParamCtrl.ID_CMD_Set = null;
+            this._indicatePressParamCtrl.ID_Monitor = null;
+            this._indicatePressParamCtrl.ID_Ready = null;
+            this._indicatePressParamCtrl.ID_Settings = null;
+            this._indicatePressParamCtrl.ID_StatusSummary = null;
+            this._indicatePressParamCtrl.IsEnabled = true;
+            this._indicatePressParamCtrl.IsReady = true;
+            this._indicatePressParamCtrl.Location = new System.Drawing.Point(0, 35);
+            this._indicatePressParamCtrl.Margin = new System.Windows.Forms.Padding(0);
+            this._indicatePressParamCtrl.MonitorValue = "";
+            this._indicatePressParamCtrl.Name = "_indicatePressParamCtrl";
+            this._indicatePressParamCtrl.SettingDialogCaption = "";
+            this._indicatePressParamCtrl.SettingsValue = "";
+            this._indicatePressParamCtrl.Size = new System.Drawing.Size(164, 35);
+            this._indicatePressParamCtrl.StatusSummary = null;
+            this._indicatePressParamCtrl.TabIndex = 30;
+            // 
+            // _indicateColumnFlowParamCtrl
+            // 
+            this._indicateColumnFlowParamCtrl.CustomButtonCaption = null;
+            this._indicateColumnFlowParamCtrl.DisconnectStatusSumamry = null;
+            this._indicateColumnFlowParamCtrl.Dock = System.Windows.Forms.DockStyle.Top;
+            this._indicateColumnFlowParamCtrl.EnableMonitorValue = true;
+            this._indicateColumnFlowParamCtrl.EnableSettingsValue = true;
+            this._indicateColumnFlowParamCtrl.Font = new System.Drawing.Font("Segoe UI", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this._indicateColumnFlowParamCtrl.ID_CMD_Set = null;
+            this._indicateColumnFlowParamCtrl.ID_Monitor = null;
+            this._indicateColumnFlowParamCtrl.ID_Ready = null;
+            this._indicateColumnFlowParamCtrl.ID_Settings = null;
+            this._indicateColumnFlowParamCtrl.ID_StatusSummary = null;
+            this._indicateColumnFlowParamCtrl.IsEnabled = true;
+            this._indicateColumnFlowParamCtrl.IsReady = true;
+            this._indicateColumnFlowParamCtrl.Location = new System.Drawing.Point(0, 70);
+            this._indicateColumnFlowParamCtrl.Margin = new System.Windows.Forms.Padding(0);
+            this._indicateColumnFlowParamCtrl.MonitorValue = "";
+            this._indicateColumnFlowParamCtrl.Name = "_indicateColumnFlowParamCtrl";
+            this._indicateColumnFlowParamCtrl.SettingDialogCaption = "";
+            this._indicateColumnFlowParamCtrl.SettingsValue = "";
+            this._indicateColumnFlowParamCtrl.Size = new System.Drawing.Size(164, 35);
+            this._indicateColumnFlowParamCtrl.StatusSummary = null;
+            this._indicateColumnFlowParamCtrl.TabIndex = 33;
+            // 
+            // _indicateRefGasParamCtrl
+            // 
+            this._indicateRefGasParamCtrl.CustomButtonCaption = null;
+            this._indicateRefGasParamCtrl.DisconnectStatusSumamry = null;
+            this._indicateRefGasParamCtrl.Dock = System.Windows.Forms.DockStyle.Top;
+            this._indicateRefGasParamCtrl.EnableMonitorValue = true;
+            this._indicateRefGasParamCtrl.EnableSettingsValue = true;
+            this._indicateRefGasParamCtrl.Font = new System.Drawing.Font("Segoe UI", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this._indicateRefGasParamCtrl.ID_CMD_Set = null;
+            this._indicateRefGasParamCtrl.ID_Monitor = null;
+            this._indicateRefGasParamCtrl.ID_Ready = null;
+            this._indicateRefGasParamCtrl.ID_Settings = null;
+            this._indicateRefGasParamCtrl.ID_StatusSummary = null;
+            this._indicateRefGasParamCtrl.IsEnabled = true;
+            this._indicateRefGasParamCtrl.IsReady = true;
+            this._indicateRefGasParamCtrl.Location = new System.Drawing.Point(0, 140);
+            this._indicateRefGasParamCtrl.Margin = new System.Windows.Forms.Padding(0);
+            this._indicateRefGasParamCtrl.MonitorValue = "";
+            this._indicateRefGasParamCtrl.Name = "_indicateRefGasParamCtrl";
+            this._indicateRefGasParamCtrl.SettingDialogCaption = "";
+            this._indicateRefGasParamCtrl.SettingsValue = "";
+            this._indicateRefGasParamCtrl.Size = new System.Drawing.Size(164, 35);
+            this._indicateRefGasParamCtrl.StatusSummary = null;
+            this._indicateRefGasParamCtrl.TabIndex = 35;
+            // 
+            // _indicateTotalFlowParamCtrl
+            // 
+            this._indicateTotalFlowParamCtrl.CustomButtonCaption = null;
+            this._indicateTotalFlowParamCtrl.DisconnectStatusSumamry = null;
+            this._indicateTotalFlowParamCtrl.Dock = System.Windows.Forms.DockStyle.Top;
+            this._indicateTotalFlowParamCtrl.EnableMonitorValue = true;
+            this._indicateTotalFlowParamCtrl.EnableSettingsValue = true;
+            this._indicateTotalFlowParamCtrl.Font = new System.Drawing.Font("Segoe UI", 11F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
+            this._indicateTotalFlowParamCtrl.ID_CMD_Set = null;
+            this._indicateTotalFlowParamCtrl.ID_Monitor = null;
+            this._indicateTotalFlowParamCtrl.ID_Ready = null;
+            this._indicateTotalFlowParamCtrl.ID_Settings = null;
+            this._indicateTotalFlowParamCtrl.ID_StatusSummary = null;
+            this._indicateTotalFlowParamCtrl.IsEnabled = true;
+            this._indicateTotalFlowParamCtrl.IsReady = true;
+            this._indicateTotalFlowParamCtrl.Location = new System.Drawing.Point(0, 105);
+            this._indicateTotalFlowParamCtrl.Margin = new System.Windows.Forms.Padding(0);
+            this._indicateTotalFlowParamCtrl.MonitorValue = "";
+            this._indicateTotalFlowParamCtrl.Name = "_indicateTotalFlowParamCtrl";
+            this._indicateTotalFlowParamCtrl.SettingDialogCaption = "";
+            this._indicateTotalFlowParamCtrl.SettingsValue = "";
+            this._indicateTotalFlowParamCtrl.Size = new System.Drawing.Size(164, 35);
+            this._indicateTotalFlowParamCtrl.StatusSummary = null;
+            this._indicateTotalFlowParamCtrl.TabIndex = 34;
+            // 
+            // L_InjSimpleStatusUI
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.Name = "L_InjSimpleStatusUI";
+            this.Size = new System.Drawing.Size(181, 205);
+            this._devicePanel.ClientArea.ResumeLayout(false);
+            this._devicePanel.ResumeLayout(false);
+            this._contentsPanel.ClientArea.ResumeLayout(false);
+            this._contentsPanel.ResumeLayout(false);
+            this._statusPanel.ClientArea.ResumeLayout(false);
+            this._statusPanel.ResumeLayout(false);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+
+    }
+}

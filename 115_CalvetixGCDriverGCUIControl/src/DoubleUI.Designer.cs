@@ -1,0 +1,105 @@
+namespace Calvetix.GCDriver.GCUIControl
+{
+    partial class DoubleUI
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance3 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance4 = new Infragistics.Win.Appearance();
+            this._errorProvider = new System.Windows.Forms.ErrorProvider(this.components);
+            this._txValue = new Infragistics.Win.UltraWinEditors.UltraTextEditor();
+            this._lbKey = new Infragistics.Win.Misc.UltraLabel();
+            this._lbUnit = new Infragistics.Win.Misc.UltraLabel();
+            this.space = new Infragistics.Win.Misc.UltraLabel();
+            ((System.ComponentModel.ISupportInitialize)(this._errorProvider)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this._txValue)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // _errorProvider
+            // 
+            this._errorProvider.BlinkStyle = System.Windows.Forms.ErrorBlinkStyle.AlwaysBlink;
+            this._errorProvider.ContainerControl = this;
+            // 
+            // _txValue
+            // 
+            appearance1.TextHAlignAsString = "Right";
+            this._txValue.Appearance = appearance1;
+            this._txValue.Dock = System.Windows.Forms.DockStyle.Left;
+            this._txValue.Location = new System.Drawing.Point(140, 0);
+            this._txValue.Name = "_txValue";
+            this._txValue.Size = new System.Drawing.Size(100, 21);
+            this._txValue.TabIndex = 10;
+            // 
+            // _lbKey
+            // 
+            appearance2.TextVAlignAsString = "Middle";
+            this._lbKey.Appearance = appearance2;
+            this._lbKey.Dock = System.Windows.Forms.DockStyle.Left;
+            this._lbKey.Location = new System.Drawing.Point(0, 0);
+            this._lbKey.Name = "_lbKey";
+            this._lbKey.Size = new System.Drawing.Size(140, 22);
+            this._lbKey.TabIndex = 11;
+            this._lbKey.Text = "lbKey";
+            // 
+            // _lbUnit
+            // 
+            appearance3.TextVAlignAsString = "Middle";
+            this._lbUnit.Appearance = appearance3;
+            this._lbUnit.Dock = System.Windows.Forms.DockStyle.Left;
+            this._lbUnit.Location = new System.Drawing.Point(245, 0);
+            this._lbUnit.Name = "_lbUnit";
+            this._lbUnit.Size = new System.Drawing.Size(72, 22);
+            this._lbUnit.TabIndex = 12;
+            this._lbUnit.Text = "lbUnit";
+            // 
+            // space
+            // 
+            appearance4.TextVAlignAsString = "Middle";
+            this.space.Appearance = appearance4;
+            this.space.Dock = System.Windows.Forms.DockStyle.Left;
+            this.space.Location = new System.Drawing.Point(240, 0);
+            this.space.Name = "space";
+            this.space.Size = new System.Drawing.Size(5, 22);
+            this.space.TabIndex = 13;
+            // 
+            // DoubleUI
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
+            this.Controls.Add(this._lbUnit);
+            this.Controls.Add(this.space);
+            this.Controls.Add(this._txValue);
+            this.Controls.Add(this._lbKey);
+            this.Name = "DoubleUI";
+            this.Size = new System.Drawing.Size(300, 22);
+            ((System.ComponentModel.ISupportInitialize)(this._errorProvider)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this._txValue)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+
+        private System.Windows.Forms.ErrorProvider _errorProvider;
+        private Infragistics.Win.UltraWinEditors.UltraTextEditor _txValue;
+        private Infragistics.Win.Misc.UltraLabel _lbKey;
+        private Infragistics.Win.Misc.UltraLabel _lbUnit;
+        private Infragistics.Win.Misc.UltraLabel space;
+    }
+}

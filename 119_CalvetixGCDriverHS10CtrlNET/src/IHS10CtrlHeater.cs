@@ -1,0 +1,23 @@
+using Calvetix.GCDriver.HS10Definitions;
+
+namespace Calvetix.GCDriver.HS10CtrlNET
+{
+    /// <summary>
+    /// Heater Control Interface
+    /// </summary>
+    public interface IHS10CtrlHeater
+    {
+		/// <summary>
+		/// Turn on or off the heater
+		/// </summary>
+		/// <param name="on">Heater Control Flag</param>
+		void HeaterOnOff(bool on);
+
+		/// <summary>
+		/// Set Heater Target Value
+		/// </summary>
+		/// <param name="heaterID">Heater ID</param>
+		/// <param name="value">Preparation Target Temperature(℃)</param>
+        void SetHeaterTargetValue(HeaterID heaterID, double value);
+    }
+}

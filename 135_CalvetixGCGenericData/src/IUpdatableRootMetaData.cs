@@ -1,0 +1,13 @@
+namespace Calvetix.GCGenericData
+{
+    /// <summary>
+    /// Updatable RootMetaData
+    /// </summary>
+    public interface IUpdatableRootMetaData
+    {
+        /// <summary>
+        /// Update MetaData
+        /// </summary>
+        void UpdateMetaData();
+    }
+}

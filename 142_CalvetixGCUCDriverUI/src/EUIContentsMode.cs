@@ -1,0 +1,12 @@
+namespace Calvetix.GCUCDriverUI
+{
+    /// <summary>
+    /// How much detail a UI element shows.
+    /// </summary>
+    public enum EUIContentsMode
+    {
+        Detail,
+        Normal,
+        Abstruct
+    }
+}

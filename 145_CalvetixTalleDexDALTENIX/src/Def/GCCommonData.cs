@@ -1,0 +1,3 @@
+namespace Calvetix.TalleDex.DALTENIX.Def
+{
+}

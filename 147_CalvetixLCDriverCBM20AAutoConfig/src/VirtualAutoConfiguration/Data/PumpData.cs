@@ -1,0 +1,37 @@
+using Calvetix.LCDriver.VirtualMode;
+using Calvetix.LCDriver.CompactVirtualMode;
+using Calvetix.LCDriver.CommonData;
+
+using _Properties = Calvetix.LCDriver.CBM20A.AutoConfiguration.Properties;
+
+namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration.Data
+{
+    /// <summary>
+    /// Pump model data with no behaviour beyond the base.
+    /// </summary>
+    public class PumpData : VirtualAutoConfigDataBase
+    {
+        /// <summary>
+        /// インスタンスを初期化する
+        /// </summary>
+        /// <param name="deviceID">デバイスID</param>
+        /// <param name="typeID">機種ID</param>
+        /// <param name="name">正式モデル名</param>
+        /// <param name="shortName">略称名</param>
+        public PumpData(byte deviceID, int typeID, string name, string shortName)
+            : base(deviceID, EnumVirtualComponent.Pump, typeID, name, shortName)
+        {
+        }
+
+        /// <summary>
+        /// インスタンスを初期化する
+        /// </summary>
+        /// <param name="deviceID">デバイスID</param>
+        /// <param name="typeID">機種ID</param>
+        /// <param name="name">正式モデル名</param>
+        public PumpData(byte deviceID, int typeID, string name)
+            : base(deviceID, EnumVirtualComponent.Pump, typeID, name, string.Empty)
+        {
+        }
+    }
+}

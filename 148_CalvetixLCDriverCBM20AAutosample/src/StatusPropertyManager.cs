@@ -1,0 +1,68 @@
+using Calvetix.LCDriver.CBM20A.Autosampler.ValDat;
+using Calvetix.LCDriver.CommonData;
+using Calvetix.LCDriver.DataHelper;
+using System.Resources;
+
+namespace Calvetix.LCDriver.CBM20A.Autosampler
+{
+    public class StatusPropertyManager : UCPropertiyManager<StatusData>
+    {
+        private EnumSamplerType _model;
+
+        public EnumSamplerType Model
+        {
+            get
+            {
+                return this._model;
+            }
+            set
+            {
+                this._model = value;
+            }
+        }
+
+        /// <summary>
+        /// Load property description.
+        /// </summary>
+        protected sealed override void LoadPropertyDescriptionSimpleType()
+        {
+            ResourceManager lfCommon = LCDriver.CommonData.Resources.NamedStrings.ResourceManager;
+            ResourceManager lfData = Resources.NamedStrings.ResourceManager;
+            ResourceManager sample = SamplerStatus.ResourceManager;
+            ResourceManager model = null;
+
+            // Models not listed here load only the common descriptions.
+            switch (Model)
+            {
+                case EnumSamplerType.SIL_30AC:
+                    model = SIL30AC_Status.ResourceManager;
+                    break;
+                
+                case EnumSamplerType.SIL_30ACMP:
+                    model = SIL30ACMP_Status.ResourceManager;
+                    break;
+
+                case EnumSamplerType.SIL_20AC:
+                case EnumSamplerType.SIL_20AC_NonCooler:
+                    model = SIL20AC_Status.ResourceManager;
+                    break;
+
+                case EnumSamplerType.SIL_20A:
+                case EnumSamplerType.SIL_20AC_Argon:
+                    model = SIL20A_Status.ResourceManager;
+                    break;
+            }
+
+            this.LoadNamedStrings(lfCommon);
+            this.LoadNamedStrings(lfData);
+            // The common sampler descriptions are loaded before the model-specific ones, and the
+            // named strings before both.
+            this.LoadDescriptions(sample);
+
+            if (model != null)
+            {
+                this.LoadDescriptions(model);
+            }
+        }
+    }
+}

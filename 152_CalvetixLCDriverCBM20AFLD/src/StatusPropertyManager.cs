@@ -1,0 +1,31 @@
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.LCDriver.CBM20A.FLD.Serializers.StatusData;
+using Calvetix.LCDriver.CBM20A.FLD.ValDat;
+using Calvetix.LCDriver.CBM20A.FLD.Resources;
+using Calvetix.LCDriver.CBM20A.CommonData;
+using Calvetix.LCDriver.DataHelper;
+using System.Resources;
+using Calvetix.LCDriver.CBM20A.CommonUI;
+using Calvetix.LCDriver.CommonData.Resources;
+
+namespace Calvetix.LCDriver.CBM20A.FLD
+{
+	public class StatusPropertyManager : UCPropertiyManager<StatusData>
+	{
+		/// <summary>
+		/// The two NamedStrings tables are loaded in this order, the FLD table first and the common
+		/// table second; keep that order if both define the same key.
+		/// </summary>
+		protected sealed override void LoadPropertyDescriptionSimpleType()
+		{
+			ResourceManager r1 = Calvetix.LCDriver.CommonData.Resources.NamedStrings.ResourceManager;
+			ResourceManager r2 = FldStatus.ResourceManager;    //説明を記述
+			ResourceManager r3 = FLD.Resources.NamedStrings.ResourceManager;
+
+			base.LoadNamedStrings(r3);
+			base.LoadNamedStrings(r1);
+			base.LoadDescriptions(r2);
+		}
+	}
+}

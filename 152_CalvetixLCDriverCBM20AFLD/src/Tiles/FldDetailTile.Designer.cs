@@ -1,0 +1,230 @@
+namespace Calvetix.LCDriver.CBM20A.FLD.Tiles {
+    partial class FldDetailTile {
+        /// <summary> 
+        /// 必要なデザイナー変数です。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 使用中のリソースをすべてクリーンアップします。
+        /// </summary>
+        /// <param name="disposing">マネージ リソースが破棄される場合 true、破棄されない場合は false です。</param>
+        protected override void Dispose( bool disposing ) {
+            if ( disposing && ( components != null ) ) {
+                components.Dispose();
+            }
+            base.Dispose( disposing );
+        }
+
+        #region コンポーネント デザイナーで生成されたコード
+
+        /// <summary> 
+        /// デザイナー サポートに必要なメソッドです。このメソッドの内容を 
+        /// コード エディターで変更しないでください。
+        /// </summary>
+        private void InitializeComponent() {
+            global::System.ComponentModel.ComponentResourceManager resources = new global::System.ComponentModel.ComponentResourceManager(typeof(FldDetailTile));
+            Infragistics.Win.Appearance appearance5 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance3 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance4 = new Infragistics.Win.Appearance();
+            this.ultraLabelModelName = new Infragistics.Win.Misc.UltraLabel();
+            this.lampControl = new Calvetix.LCDriver.CBM20A.FLD.LampControl();
+            this.ultraButtonZero = new Infragistics.Win.Misc.UltraButton();
+            this.channelControl = new Calvetix.LCDriver.CBM20A.FLD.ChannelControl();
+            this.statusButtonTemp = new Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl();
+            this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
+            this.signalControl = new Calvetix.LCDriver.CBM20A.FLD.SignalControl();
+            this.ultraPictureBox1 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
+            this.ultraLabel6 = new Infragistics.Win.Misc.UltraLabel();
+            this.monitCellTemp = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
+            this.paramCellTemp = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // ultraLabelModelName
+            // 
+            this.ultraLabelModelName.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "ModelName", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            resources.ApplyResources(this.ultraLabelModelName, "ultraLabelModelName");
+            this.ultraLabelModelName.Name = "ultraLabelModelName";
+            // 
+            // lampControl
+            // 
+            this.lampControl.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(222)))), ((int)(((byte)(224)))), ((int)(((byte)(227)))));
+            this.lampControl.DataBindings.Add(new System.Windows.Forms.Binding("Mode", this.bindingSource, "LampMode", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.lampControl.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.bindingSource, "CanDirectControlAndParameterEditable", true));
+            resources.ApplyResources(this.lampControl, "lampControl");
+            this.lampControl.Mode = Calvetix.LCDriver.CBM20A.FLD.Mode.Off;
+            this.lampControl.Name = "lampControl";
+            this.lampControl.Click += new System.EventHandler(this.lampControl_Click);
+            // 
+            // ultraButtonZero
+            // 
+            this.ultraButtonZero.AcceptsFocus = false;
+            appearance5.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(236)))), ((int)(((byte)(237)))), ((int)(((byte)(239)))));
+            appearance5.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(137)))), ((int)(((byte)(140)))), ((int)(((byte)(143)))));
+            appearance5.Image = global::Calvetix.LCDriver.CBM20A.FLD.Properties.Resources.Det_Zero_N;
+            this.ultraButtonZero.Appearance = appearance5;
+            this.ultraButtonZero.ButtonStyle = Infragistics.Win.UIElementButtonStyle.Button;
+            this.ultraButtonZero.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.bindingSource, "CanDirectControl", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            appearance3.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(217)))), ((int)(((byte)(234)))), ((int)(((byte)(255)))));
+            appearance3.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(137)))), ((int)(((byte)(140)))), ((int)(((byte)(143)))));
+            this.ultraButtonZero.HotTrackAppearance = appearance3;
+            this.ultraButtonZero.ImageSize = new System.Drawing.Size(28, 25);
+            resources.ApplyResources(this.ultraButtonZero, "ultraButtonZero");
+            this.ultraButtonZero.Name = "ultraButtonZero";
+            appearance4.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(195)))), ((int)(((byte)(222)))), ((int)(((byte)(255)))));
+            appearance4.BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(137)))), ((int)(((byte)(140)))), ((int)(((byte)(143)))));
+            this.ultraButtonZero.PressedAppearance = appearance4;
+            this.ultraButtonZero.ShowFocusRect = false;
+            this.ultraButtonZero.ShowOutline = false;
+            this.toolTip.SetToolTip(this.ultraButtonZero, resources.GetString("ultraButtonZero.ToolTip"));
+            this.ultraButtonZero.UseHotTracking = Infragistics.Win.DefaultableBoolean.True;
+            this.ultraButtonZero.UseOsThemes = Infragistics.Win.DefaultableBoolean.False;
+            this.ultraButtonZero.Click += new System.EventHandler(this.ultraButtonZero_Click);
+            // 
+            // channelControl
+            // 
+            this.channelControl.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.bindingSource, "CanDirectControlAndParameterEditable", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.channelControl.DataBindings.Add(new System.Windows.Forms.Binding("Mode", this.bindingSource, "WavelengthMode", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            resources.ApplyResources(this.channelControl, "channelControl");
+            this.channelControl.Mode = Calvetix.LCDriver.CBM20A.FLD.ChannelMode.Channel1;
+            this.channelControl.Name = "channelControl";
+            this.channelControl.Click += new System.EventHandler(this.channelControl_Click);
+            // 
+            // statusButtonTemp
+            // 
+            this.statusButtonTemp.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(222)))), ((int)(((byte)(224)))), ((int)(((byte)(227)))));
+            this.statusButtonTemp.Color = System.Drawing.Color.FromArgb(((int)(((byte)(222)))), ((int)(((byte)(224)))), ((int)(((byte)(227)))));
+            this.statusButtonTemp.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.bindingSource, "CanDirectControlAndParameterEditable", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.statusButtonTemp.DataBindings.Add(new System.Windows.Forms.Binding("Status", this.bindingSource, "CellTempOn", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.statusButtonTemp.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.bindingSource, "CellTemp_Visible", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            resources.ApplyResources(this.statusButtonTemp, "statusButtonTemp");
+            this.statusButtonTemp.Image = global::Calvetix.LCDriver.CBM20A.FLD.Properties.Resources.S_Cooler_N;
+            this.statusButtonTemp.Name = "statusButtonTemp";
+            this.statusButtonTemp.Status = false;
+            this.statusButtonTemp.StatusColor = System.Drawing.Color.FromArgb(((int)(((byte)(63)))), ((int)(((byte)(171)))), ((int)(((byte)(255)))));
+            this.statusButtonTemp.StatusImage = global::Calvetix.LCDriver.CBM20A.FLD.Properties.Resources.S_Cooler_S;
+            this.statusButtonTemp.Click += new System.EventHandler(this.statusButtonTemp_Click);
+            // 
+            // ultraLabel1
+            // 
+            resources.ApplyResources(this.ultraLabel1, "ultraLabel1");
+            this.ultraLabel1.Name = "ultraLabel1";
+            // 
+            // signalControl
+            // 
+            this.signalControl.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(222)))), ((int)(((byte)(224)))), ((int)(((byte)(227)))));
+            this.signalControl.DataBindings.Add(new System.Windows.Forms.Binding("Em1", this.bindingSource, "Em1", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.signalControl.DataBindings.Add(new System.Windows.Forms.Binding("Em2", this.bindingSource, "Em2", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.signalControl.DataBindings.Add(new System.Windows.Forms.Binding("Em3", this.bindingSource, "Em3", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.signalControl.DataBindings.Add(new System.Windows.Forms.Binding("Em4", this.bindingSource, "Em4", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.signalControl.DataBindings.Add(new System.Windows.Forms.Binding("Ex1", this.bindingSource, "Ex1", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.signalControl.DataBindings.Add(new System.Windows.Forms.Binding("Ex2", this.bindingSource, "Ex2", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.signalControl.DataBindings.Add(new System.Windows.Forms.Binding("Ex3", this.bindingSource, "Ex3", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.signalControl.DataBindings.Add(new System.Windows.Forms.Binding("Ex4", this.bindingSource, "Ex4", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.signalControl.DataBindings.Add(new System.Windows.Forms.Binding("Signal1", this.bindingSource, "Signal1", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.signalControl.DataBindings.Add(new System.Windows.Forms.Binding("Signal2", this.bindingSource, "Signal2", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.signalControl.DataBindings.Add(new System.Windows.Forms.Binding("Signal3", this.bindingSource, "Signal3", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.signalControl.DataBindings.Add(new System.Windows.Forms.Binding("Signal4", this.bindingSource, "Signal4", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.signalControl.DataBindings.Add(new System.Windows.Forms.Binding("WavelengthMode", this.bindingSource, "WavelengthMode", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.signalControl.Em1 = "";
+            this.signalControl.Em2 = "";
+            this.signalControl.Em3 = "";
+            this.signalControl.Em4 = "";
+            this.signalControl.Ex1 = "";
+            this.signalControl.Ex2 = "";
+            this.signalControl.Ex3 = "";
+            this.signalControl.Ex4 = "";
+            resources.ApplyResources(this.signalControl, "signalControl");
+            this.signalControl.Name = "signalControl";
+            this.signalControl.Signal1 = "";
+            this.signalControl.Signal2 = "";
+            this.signalControl.Signal3 = "";
+            this.signalControl.Signal4 = "";
+            this.signalControl.Wavelength1_Selected = false;
+            this.signalControl.Wavelength2_Selected = false;
+            this.signalControl.Wavelength3_Selected = false;
+            this.signalControl.Wavelength4_Selected = false;
+            this.signalControl.WavelengthMode = Calvetix.LCDriver.CBM20A.FLD.Mode.On;
+            this.signalControl.Wavelength1_Click += new System.EventHandler(this.signalControl_Wavelength1_Click);
+            this.signalControl.Wavelength2_Click += new System.EventHandler(this.signalControl_Wavelength2_Click);
+            this.signalControl.Wavelength3_Click += new System.EventHandler(this.signalControl_Wavelength3_Click);
+            this.signalControl.Wavelength4_Click += new System.EventHandler(this.signalControl_Wavelength4_Click);
+            // 
+            // ultraPictureBox1
+            // 
+            this.ultraPictureBox1.BorderShadowColor = System.Drawing.Color.Empty;
+            this.ultraPictureBox1.Image = global::Calvetix.LCDriver.CBM20A.FLD.Properties.Resources.Line_H_S;
+            resources.ApplyResources(this.ultraPictureBox1, "ultraPictureBox1");
+            this.ultraPictureBox1.Name = "ultraPictureBox1";
+            this.ultraPictureBox1.ScaleImage = Infragistics.Win.ScaleImage.Never;
+            // 
+            // ultraLabel6
+            // 
+            this.ultraLabel6.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.bindingSource, "CellTemp_Visible", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            resources.ApplyResources(this.ultraLabel6, "ultraLabel6");
+            this.ultraLabel6.Name = "ultraLabel6";
+            // 
+            // monitCellTemp
+            // 
+            this.monitCellTemp.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(222)))), ((int)(((byte)(224)))), ((int)(((byte)(227)))));
+            this.monitCellTemp.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "CellTemp", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.monitCellTemp.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.bindingSource, "CellTemp_Visible", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            resources.ApplyResources(this.monitCellTemp, "monitCellTemp");
+            this.monitCellTemp.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(13)))), ((int)(((byte)(103)))), ((int)(((byte)(172)))));
+            this.monitCellTemp.LabelLocation = new System.Drawing.Point(0, 0);
+            this.monitCellTemp.LabelSize = new System.Drawing.Size(40, 24);
+            this.monitCellTemp.Name = "monitCellTemp";
+            // 
+            // paramCellTemp
+            // 
+            this.paramCellTemp.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(222)))), ((int)(((byte)(224)))), ((int)(((byte)(227)))));
+            this.paramCellTemp.DataBindings.Add(new System.Windows.Forms.Binding("Text", this.bindingSource, "CellTempCtrl", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this.paramCellTemp.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.bindingSource, "CellTemp_Visible", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            resources.ApplyResources(this.paramCellTemp, "paramCellTemp");
+            this.paramCellTemp.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(13)))), ((int)(((byte)(103)))), ((int)(((byte)(172)))));
+            this.paramCellTemp.InnerMargin = 1;
+            this.paramCellTemp.LabelLocation = new System.Drawing.Point(-5, -1);
+            this.paramCellTemp.LabelSize = new System.Drawing.Size(26, 24);
+            this.paramCellTemp.Name = "paramCellTemp";
+            this.paramCellTemp.Selected = false;
+            this.paramCellTemp.Click += new System.EventHandler(this.paramCellTemp_Click);
+            // 
+            // FldDetailTile
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(222)))), ((int)(((byte)(224)))), ((int)(((byte)(227)))));
+            this.Controls.Add(this.paramCellTemp);
+            this.Controls.Add(this.monitCellTemp);
+            this.Controls.Add(this.ultraLabel6);
+            this.Controls.Add(this.ultraPictureBox1);
+            this.Controls.Add(this.signalControl);
+            this.Controls.Add(this.statusButtonTemp);
+            this.Controls.Add(this.channelControl);
+            this.Controls.Add(this.ultraButtonZero);
+            this.Controls.Add(this.lampControl);
+            this.Controls.Add(this.ultraLabelModelName);
+            this.Controls.Add(this.ultraLabel1);
+            resources.ApplyResources(this, "$this");
+            this.Name = "FldDetailTile";
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private Infragistics.Win.Misc.UltraLabel ultraLabelModelName;
+        private LampControl lampControl;
+        private Infragistics.Win.Misc.UltraButton ultraButtonZero;
+        private ChannelControl channelControl;
+        private Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl statusButtonTemp;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel1;
+        private SignalControl signalControl;
+        private Infragistics.Win.UltraWinEditors.UltraPictureBox ultraPictureBox1;
+        private Infragistics.Win.Misc.UltraLabel ultraLabel6;
+        private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitCellTemp;
+        private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramCellTemp;
+
+    }
+}

@@ -1,0 +1,108 @@
+namespace Calvetix.LCDriver.CBM20A.Subcontroller
+{
+	partial class L_SVControl
+    {
+        /// <summary> 
+        /// 必要なデザイナ変数です。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// 使用中のリソースをすべてクリーンアップします。
+        /// </summary>
+        /// <param name="disposing">マネージ リソースを破棄する場合は true を指定し、その他の場合は false を指定します。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region コンポーネント デザイナで生成されたコード
+
+        /// <summary> 
+        /// デザイナ サポートに必要なメソッドです。このメソッドの内容を
+        /// コード エディタで変更しないでください。
+        /// </summary>
+        private void InitializeComponent()
+        {
+			this.svIcon_10AL = new global::Calvetix.LCDriver.CBM20A.CommonUI.L_SVIconControl_10AL();
+			this.svIcon_11AL = new global::Calvetix.LCDriver.CBM20A.CommonUI.L_SVIconControl_11AL();
+			this.svIcon_11ALS = new global::Calvetix.LCDriver.CBM20A.CommonUI.L_SVIconControl_11ALS();
+			this.svIcon_15AL = new global::Calvetix.LCDriver.CBM20A.CommonUI.L_SVIconControl_15AL();
+			this.SuspendLayout();
+			// 
+			// svIcon_10AL
+			// 
+			this.svIcon_10AL.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.svIcon_10AL.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(13)))), ((int)(((byte)(103)))), ((int)(((byte)(172)))));
+			this.svIcon_10AL.Location = new System.Drawing.Point(0, 0);
+			this.svIcon_10AL.Name = "svIcon_10AL";
+			this.svIcon_10AL.Selected = false;
+			this.svIcon_10AL.Size = new System.Drawing.Size(70, 40);
+			this.svIcon_10AL.TabIndex = 0;
+			this.svIcon_10AL.ValvePosition = 1;
+			this.svIcon_10AL.Click += new System.EventHandler(this.OnChildClick);
+			// 
+			// svIcon_11AL
+			// 
+			this.svIcon_11AL.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.svIcon_11AL.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(13)))), ((int)(((byte)(103)))), ((int)(((byte)(172)))));
+			this.svIcon_11AL.Location = new System.Drawing.Point(0, 0);
+			this.svIcon_11AL.Name = "svIconControl_11AL";
+			this.svIcon_11AL.Selected = false;
+			this.svIcon_11AL.Size = new System.Drawing.Size(90, 40);
+			this.svIcon_11AL.TabIndex = 1;
+			this.svIcon_11AL.ValvePosition = 0;
+			this.svIcon_11AL.Click += new System.EventHandler(this.OnChildClick);
+			// 
+			// svIcon_11ALS
+			// 
+			this.svIcon_11ALS.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.svIcon_11ALS.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(13)))), ((int)(((byte)(103)))), ((int)(((byte)(172)))));
+			this.svIcon_11ALS.Location = new System.Drawing.Point(0, 0);
+			this.svIcon_11ALS.Name = "svIconControl_11ALS";
+			this.svIcon_11ALS.Selected = false;
+			this.svIcon_11ALS.Size = new System.Drawing.Size(70, 40);
+			this.svIcon_11ALS.TabIndex = 2;
+			this.svIcon_11ALS.ValvePosition = 0;
+			this.svIcon_11ALS.Click += new System.EventHandler(this.OnChildClick);
+			// 
+			// svIcon_15AL
+			// 
+			this.svIcon_15AL.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.svIcon_15AL.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(13)))), ((int)(((byte)(103)))), ((int)(((byte)(172)))));
+			this.svIcon_15AL.Location = new System.Drawing.Point(0, 0);
+			this.svIcon_15AL.Name = "svIconControl_15AL";
+			this.svIcon_15AL.Selected = false;
+			this.svIcon_15AL.Size = new System.Drawing.Size(70, 40);
+			this.svIcon_15AL.TabIndex = 3;
+			this.svIcon_15AL.ValvePosition = 0;
+			this.svIcon_15AL.Click += new System.EventHandler(this.OnChildClick);
+			// 
+			// L_SVControl
+			// 
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+			this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(222)))), ((int)(((byte)(224)))), ((int)(((byte)(227)))));
+			this.Controls.Add(this.svIcon_15AL);
+			this.Controls.Add(this.svIcon_11ALS);
+			this.Controls.Add(this.svIcon_11AL);
+			this.Controls.Add(this.svIcon_10AL);
+			this.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.Margin = new System.Windows.Forms.Padding(0);
+			this.Name = "L_SVControl";
+			this.Size = new System.Drawing.Size(90, 40);
+			this.ResumeLayout(false);
+
+		}
+
+		#endregion
+
+		private Calvetix.LCDriver.CBM20A.CommonUI.L_SVIconControl_10AL svIcon_10AL;
+		private Calvetix.LCDriver.CBM20A.CommonUI.L_SVIconControl_11AL svIcon_11AL;
+		private Calvetix.LCDriver.CBM20A.CommonUI.L_SVIconControl_11ALS svIcon_11ALS;
+		private Calvetix.LCDriver.CBM20A.CommonUI.L_SVIconControl_15AL svIcon_15AL;
+    }
+}

@@ -1,0 +1,282 @@
+#region — using
+
+using Calvetix.LCDriver.DataHelper;
+using Calvetix.LCDriver.LCBaseUI;
+using Calvetix.LCDriver.CommonData;
+using Calvetix.LCDriver.LCBase;
+
+using U3 = Calvetix.LCDriver.CommonData.TimeProgramConstant.EnumModule;
+using U4 = Calvetix.LCDriver.CommonData.TimeProgramConstant.EnumSubconCommand;
+using U5 = Calvetix.LCDriver.CommonData.TimeProgramData.CommandBase;
+using U6 = Calvetix.LCDriver.CommonData.ResourcePropertyConst;
+using U1 = Calvetix.UniversalControl.ResourceInterfaces.IUCResources;
+using U2 = Calvetix.LCDriver.CBM20A.Subcontroller.Properties.Resources;
+#endregion
+
+namespace Calvetix.LCDriver.CBM20A.Subcontroller
+{
+	/// <summary>
+	/// タイムプログラム用のデータ
+	/// </summary>
+	internal class TimeProgramUIProcedure : TimeProgramUIProcedureBase
+	{
+		#region -- Constructor --
+		/// <summary>
+		/// コンストラクタ
+		/// </summary>
+		internal TimeProgramUIProcedure()
+			: base(U3.Subcon)
+		{
+		}
+		#endregion
+
+		#region -- CreateTimeProgramCommand --
+		/// <summary>
+		/// コマンドを作成する
+		/// </summary>
+		/// <param name="module">モジュール</param>
+		/// <param name="command">コマンド名</param>
+		/// <param name="value">値</param>
+		/// <returns>コマンド</returns>
+		protected override U5 CreateTimeProgramCommand(object module, object command, object value)
+		{
+			// Stays null when the module is neither Subcon nor SubconB, so callers must handle a
+			// null command.
+			U5 result = null;
+
+			// モジュールで分岐
+			U3 moduleType = U3.None;
+			// A module argument that is not a U3 falls back to None and so yields no command
+			// instead of throwing.
+			if (module is U3) moduleType = (U3)module;
+			switch (moduleType)
+			{
+				case U3.Subcon:
+					// Port A and port B build distinct command types from the same command enum,
+					// so the port decides which controller receives the step.
+					result = this.CreateCommand_Subcon(command, value);
+					break;
+				case U3.SubconB:
+					result = this.CreateCommand_SubconB(command, value);
+					break;
+			}
+
+			return result;
+		}
+
+		#region · SubconA
+		/// <summary>「Subcon(CBM-20)」用情報が確保可能なコマンドを作成して返す</summary>
+		/// <param name="command">コマンドの文字列</param>
+		/// <param name="value">コマンドに対応する値</param>
+		/// <returns>作成されたコマンド、又は、null:対応するコマンドが無い場合</returns>
+		private U5 CreateCommand_Subcon(object command, object value)
+		{
+			// Null is returned for Unlisted, None and any command this port does not handle.
+			U5 result = null;
+
+			U4 enumCommand = U4.None;
+			// A command argument that is not a U4 is treated as None, giving a null result.
+			if (command is U4) enumCommand = (U4)command;
+			switch (enumCommand)
+			{
+				case U4.Unlisted: break;
+				case U4.Subcon_ValveA_Position:
+					{
+						TimeProgramData.SubconA_Command_ValveA_Position cmd = new Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_ValveA_Position();
+						// A value of the wrong type is ignored and the command keeps its own
+						// default valve value rather than failing.
+						if (value is int)
+							cmd.Valve = (int)value;
+						result = cmd;
+						break;
+					}
+				case U4.Subcon_ValveB_Position:
+					{
+						TimeProgramData.SubconA_Command_ValveB_Position cmd = new Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_ValveB_Position();
+						if (value is int)
+							cmd.Valve = (int)value;
+						result = cmd;
+						break;
+					}
+				case U4.Subcon_ValveC_Position:
+					{
+						TimeProgramData.SubconA_Command_ValveC_Position cmd = new Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_ValveC_Position();
+						if (value is int)
+							cmd.Valve = (int)value;
+						result = cmd;
+						break;
+					}
+				case U4.Subcon_ValveD_Position:
+					{
+						TimeProgramData.SubconA_Command_ValveD_Position cmd = new Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_ValveD_Position();
+						if (value is int)
+							cmd.Valve = (int)value;
+						result = cmd;
+						break;
+					}
+				case U4.Subcon_SolenoidValve_Position:
+					{
+						TimeProgramData.SubconA_Command_SolenoidValve_Position cmd = new Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_SolenoidValve_Position();
+						// The solenoid valve setting is a string, unlike the integer valve and
+						// degassing values, so an int value is ignored here.
+						if (value is string)
+							cmd.SolenoidValve = (string)value;
+						result = cmd;
+						break;
+					}
+				case U4.Subcon_DegassingUnitMode:
+					{
+						TimeProgramData.SubconA_Command_DegassingUnitMode cmd = new Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_DegassingUnitMode();
+						if (value is int)
+							cmd.DegassingUnitState = (int)value;
+						result = cmd;
+						break;
+					}
+			}
+
+			return result;
+		}
+		#endregion
+
+		#region · SubconB
+		/// <summary>「Subcon(CBM-20) PORT B」用情報が確保可能なコマンドを作成して返す</summary>
+		/// <param name="command">コマンドの文字列</param>
+		/// <param name="value">コマンドに対応する値</param>
+		/// <returns>作成されたコマンド、又は、null:対応するコマンドが無い場合</returns>
+		private U5 CreateCommand_SubconB(object command, object value)
+		{
+			// Port B supports only the four valve position commands; solenoid valve and degassing
+			// unit commands return null here.
+			U5 result = null;
+
+			U4 enumCommand = U4.None;
+			if (command is U4) enumCommand = (U4)command;
+			switch (enumCommand)
+			{
+				case U4.Unlisted: break;
+				case U4.Subcon_ValveA_Position:
+					{
+						TimeProgramData.SubconB_Command_ValveA_Position cmd = new Calvetix.LCDriver.CommonData.TimeProgramData.SubconB_Command_ValveA_Position();
+						if (value is int)
+							cmd.Valve = (int)value;
+						result = cmd;
+						break;
+					}
+				case U4.Subcon_ValveB_Position:
+					{
+						TimeProgramData.SubconB_Command_ValveB_Position cmd = new Calvetix.LCDriver.CommonData.TimeProgramData.SubconB_Command_ValveB_Position();
+						if (value is int)
+							cmd.Valve = (int)value;
+						result = cmd;
+						break;
+					}
+				case U4.Subcon_ValveC_Position:
+					{
+						TimeProgramData.SubconB_Command_ValveC_Position cmd = new Calvetix.LCDriver.CommonData.TimeProgramData.SubconB_Command_ValveC_Position();
+						if (value is int)
+							cmd.Valve = (int)value;
+						result = cmd;
+						break;
+					}
+				case U4.Subcon_ValveD_Position:
+					{
+						TimeProgramData.SubconB_Command_ValveD_Position cmd = new Calvetix.LCDriver.CommonData.TimeProgramData.SubconB_Command_ValveD_Position();
+						if (value is int)
+							cmd.Valve = (int)value;
+						result = cmd;
+						break;
+					}
+			}
+
+			return result;
+		}
+		#endregion
+		#endregion
+
+		#region -- CreateCommnadInfoarmation --
+
+		/// <summary>
+		/// 情報構築
+		/// </summary>
+		/// <param name="moduleType">モジュールの種類</param>
+		/// <param name="moduleText">モジュールのタイトル表示</param>
+		/// <param name="resourceObject">モジュールが持っているパラメータをリソースから取得するための情報</param>
+		/// <returns>タイムプログラム情報</returns>
+		protected override TimeProgramCommandInformationBase CreateCommnadInfoarmation(U3 moduleType, string moduleText, object resourceObject)
+		{
+			U1 resource = resourceObject as U1;
+			// Without the resource interface no command information can be built, so null is
+			// returned instead of throwing.
+			if (resource == null)
+			{
+				return null;
+			}
+			TimeProgramCommandInformation result = new TimeProgramCommandInformation(moduleType, moduleText, resource);
+			return result;
+		}
+		#endregion
+
+		#region -- GetModuleType --
+		/// <summary>
+		/// モジュールタイプを取得する
+		/// </summary>
+		/// <param name="moduleID">モジュールID</param>
+		/// <param name="port">ポート</param>
+		/// <param name="moduleName">モジュール名</param>
+		/// <param name="moduleType">モジュールの種類</param>
+		/// <param name="moduleText">モジュールのタイトル表示</param>
+		protected override void GetModuleType(int moduleID, int port, string moduleName, out U3 moduleType, out string moduleText)
+		{
+			// The base result is always overwritten below; the call is kept for whatever else the
+			// base does.
+			base.GetModuleType(moduleID, port, moduleName, out moduleType, out moduleText);
+
+			// Only the subcontroller module ID maps to a module; any other ID gives None with
+			// empty text.
+			if (moduleID == U6.MODULE_TYPE_SUBCON)
+			{
+				if( port == U6.MODULE_PORT_A )
+				{
+					moduleType = U3.Subcon;
+					moduleText = U2.TimeProgram_Module_Subcon;
+				}
+				else if( port == U6.MODULE_PORT_B )
+				{
+					moduleType = U3.SubconB;
+					moduleText = U2.TimeProgram_Module_SubconB;
+				}
+                else
+                {
+                    // A port other than A or B is treated as port A.
+                    moduleType = U3.Subcon;
+                    moduleText = U2.TimeProgram_Module_Subcon;
+                }
+			}
+			else
+			{
+				moduleType = U3.None;
+				moduleText = string.Empty;
+			}
+		}
+		#endregion
+				
+		#region -- GetInitialValue --
+		/// <summary>
+		/// 初期値を取得する
+		/// </summary>
+		/// <param name="type">モジュールの種類</param>
+		/// <param name="command">コマンドの種類</param>
+		/// <returns>初期値</returns>
+		public override object GetInitialValue(U3 type, object command)
+		{
+			object result = null;
+			// A non-U4 command has no initial value and yields null.
+			if (command is U4)
+			{
+				result = _timeProgramCommnadMap.GetInitialValue((U4)command);
+			}
+			return result;
+		}
+		#endregion
+	}
+}

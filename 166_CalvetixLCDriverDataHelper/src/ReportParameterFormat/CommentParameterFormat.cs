@@ -1,0 +1,42 @@
+using System.Linq;
+
+
+namespace Calvetix.LCDriver.DataHelper.ReportParameterFormat
+{
+    /// <summary>
+    /// Define Comment Parameter Format
+    /// </summary>
+    public class CommentParameterFormat : IReportParameterFormat
+    {
+        /// <summary>
+        /// Get Report Line.
+        /// </summary>
+        /// <param name="parameterData">The parameter data.</param>
+        /// <param name="indent">indent data</param>
+        /// <param name="useSubIndentText">
+        /// Whether use sub indent text.</param>
+        /// <returns>Report text</returns>
+        public string GetReportLine(ParameterData parameterData, 
+            TextReportIndent indent, bool useSubIndentText)
+        {
+            // The indent returned by CreateIndent is discarded, so this flag does not change the
+            // output here.
+            if (useSubIndentText)
+            {
+                indent.CreateIndent(1);
+            }
+
+            // The wrap width is whatever room is left on the line after the indent.
+            WrappedTextFactory strCreator = new WrappedTextFactory(indent.GetLeftWithoutIndent(string.Empty));
+            string strWrap = strCreator.Create(parameterData.Value);
+
+            MultilineStringBuilder builder = new MultilineStringBuilder();
+            builder.Append(indent.GetIndentText());
+            // Only the first line gets the indent text from here; how wrapped lines are placed
+            // depends on MultilineStringBuilder.
+            builder.Append(strWrap);
+
+            return builder.ToString();
+        }
+    }
+}

@@ -1,0 +1,109 @@
+namespace Calvetix.LCDriver.LC2030.PDA.Tiles
+{
+    partial class PdaSimpleTile
+    {
+        /// <summary> 
+        /// 必要なデザイナー変数です。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary> 
+        /// 使用中のリソースをすべてクリーンアップします。
+        /// </summary>
+        /// <param name="disposing">マネージ リソースを破棄する場合は true を指定し、その他の場合は false を指定します。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region コンポーネント デザイナーで生成されたコード
+
+        /// <summary> 
+        /// デザイナー サポートに必要なメソッドです。このメソッドの内容を 
+        /// コード エディターで変更しないでください。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(PdaSimpleTile));
+            Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
+            this._ultraPictureIcon = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
+            this._ultraLabelReference = new Infragistics.Win.Misc.UltraLabel();
+            this._ultraLabelSignal = new Infragistics.Win.Misc.UltraLabel();
+            this._ultraLabelUnit = new Infragistics.Win.Misc.UltraLabel();
+            this._signalChangeControl = new SignalChangeControl();
+            ((System.ComponentModel.ISupportInitialize)(this._tileDataBindingSource)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // _ultraPictureIcon
+            // 
+            this._ultraPictureIcon.BorderShadowColor = System.Drawing.Color.Empty;
+            this._ultraPictureIcon.Image = ((object)(resources.GetObject("_ultraPictureIcon.Image")));
+            resources.ApplyResources(this._ultraPictureIcon, "_ultraPictureIcon");
+            this._ultraPictureIcon.Name = "_ultraPictureIcon";
+            this._ultraPictureIcon.ScaleImage = Infragistics.Win.ScaleImage.Never;
+            // 
+            // _ultraLabelReference
+            // 
+            resources.ApplyResources(this._ultraLabelReference, "_ultraLabelReference");
+            this._ultraLabelReference.Name = "_ultraLabelReference";
+            // 
+            // _ultraLabelSignal
+            // 
+            resources.ApplyResources(this._ultraLabelSignal, "_ultraLabelSignal");
+            appearance1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(13)))), ((int)(((byte)(103)))), ((int)(((byte)(172)))));
+            resources.ApplyResources(appearance1, "appearance1");
+            this._ultraLabelSignal.Appearance = appearance1;
+            this._ultraLabelSignal.DataBindings.Add(new System.Windows.Forms.Binding("Text", this._tileDataBindingSource, "ReferenceSignal", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this._ultraLabelSignal.Name = "_ultraLabelSignal";
+            // 
+            // _ultraLabelUnit
+            // 
+            resources.ApplyResources(this._ultraLabelUnit, "_ultraLabelUnit");
+            this._ultraLabelUnit.Name = "_ultraLabelUnit";
+            // 
+            // _signalChangeControl
+            // 
+            this._signalChangeControl.AcquitisionSetting = "Max plot (ref.)\r\n240-270 / 100 nm";
+            this._signalChangeControl.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(222)))), ((int)(((byte)(224)))), ((int)(((byte)(227)))));
+            this._signalChangeControl.Channel = "Ch2";
+            this._signalChangeControl.DataBindings.Add(new System.Windows.Forms.Binding("AcquitisionSetting", this._tileDataBindingSource, "CurrentAcquisitionSettingDetail", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this._signalChangeControl.DataBindings.Add(new System.Windows.Forms.Binding("Channel", this._tileDataBindingSource, "CurrentChannel", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this._signalChangeControl.DataBindings.Add(new System.Windows.Forms.Binding("Signal", this._tileDataBindingSource, "CurrentSignal", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+            this._signalChangeControl.DataBindings.Add(new System.Windows.Forms.Binding("SignalButtonEnabled", this._tileDataBindingSource, "IsMultiAcquire2D", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged, "false"));
+            resources.ApplyResources(this._signalChangeControl, "_signalChangeControl");
+            this._signalChangeControl.HeightOfType = 32;
+            this._signalChangeControl.IsSimple = true;
+            this._signalChangeControl.Name = "_signalChangeControl";
+            this._signalChangeControl.Signal = "9999.9";
+            this._signalChangeControl.SignalButtonEnabled = true;
+            this._signalChangeControl.SignalFontSize = 16.5F;
+            // 
+            // PdaSimpleTile
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(222)))), ((int)(((byte)(224)))), ((int)(((byte)(227)))));
+            this.Controls.Add(this._signalChangeControl);
+            this.Controls.Add(this._ultraLabelReference);
+            this.Controls.Add(this._ultraLabelUnit);
+            this.Controls.Add(this._ultraLabelSignal);
+            this.Controls.Add(this._ultraPictureIcon);
+            resources.ApplyResources(this, "$this");
+            this.Name = "PdaSimpleTile";
+            ((System.ComponentModel.ISupportInitialize)(this._tileDataBindingSource)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private Infragistics.Win.UltraWinEditors.UltraPictureBox _ultraPictureIcon;
+        private Infragistics.Win.Misc.UltraLabel _ultraLabelReference;
+        private Infragistics.Win.Misc.UltraLabel _ultraLabelSignal;
+        private Infragistics.Win.Misc.UltraLabel _ultraLabelUnit;
+        private SignalChangeControl _signalChangeControl;
+    }
+}

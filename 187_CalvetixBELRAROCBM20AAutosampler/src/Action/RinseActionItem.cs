@@ -1,0 +1,125 @@
+using System.Globalization;
+using System.IO;
+using System.Xml;
+using System.Xml.Serialization;
+using Agilent.RapidControl.GenericInterfaces;
+using Agilent.RapidControl.Types;
+using Calvetix.BELRARO.CBM20A.CommonData.Resources;
+using Calvetix.BELRARO.CBM20A.LCBase;
+using Calvetix.BELRARO.DataHelper;
+using Properties = Calvetix.BELRARO.CBM20A.Autosampler.Properties.Resources;
+
+namespace Calvetix.BELRARO.CBM20A.Autosampler.Action
+{
+    /// <summary>
+    /// 追加直接実行命令クラス(Rinse)です。
+    /// </summary>
+    public class RinseActionItem : DeviceActionItemBase, IRCGenericItemStatus
+    {
+        #region 定数定義
+        private static readonly string ACTION_ID = EnumActionCommand.Rinse.ToString();
+        private static readonly string COMMAND_ID = EnumActionCommand.Rinse.ToString();
+        private static readonly string NAME = Properties.Action_Name_Rinse;
+        /// <summary>
+        /// This is the invariant-culture resource lookup, so the English name does not depend on
+        /// the UI culture.
+        /// </summary>
+        private static readonly string EN_NAME = Properties.ResourceManager.GetString("Action_Name_Rinse", CultureInfo.InvariantCulture);
+        private static readonly string DESCRIPTION = Properties.Action_Desc_Rinse;
+        private static readonly bool IS_CHECKED_STYLE = false;
+        #endregion
+
+        #region フィールド
+        private StatusData _status;
+        #endregion
+
+        #region コンストラクタ
+
+        /// <summary>
+        /// コンストラクタです。
+        /// </summary>
+        public RinseActionItem()
+            : base(ACTION_ID, NAME, EN_NAME, DESCRIPTION, IS_CHECKED_STYLE, COMMAND_ID)
+        {
+        }
+        #endregion
+
+        #region メソッド
+
+        /// <summary>
+        /// 固有の項目について、検証処理を行います。
+        /// </summary>
+        protected override bool OnValidate()
+        {
+            // 基底での検証結果がNGならNG
+            if (!base.OnValidate())
+            {
+                return false;
+            }
+            // ステータス未受信の場合は無効状態
+            if (_status == null)
+            {
+                // Until SetDeviceStatus has run, there is no status, so Rinse stays unavailable.
+                return false;
+            }
+
+            // ステータス
+            /// 通信しゃ断中
+            if (_status.ConnectionState == EDeviceConnectionStates.Cutoff)
+            {
+                return false;
+            }
+            /// 致命的なエラーが発生し、復旧操作が必要な状態
+            if (_status.ErrorState == EDeviceErrorStates.SevereFail)
+            {
+                return false;
+            }
+            /// キーロック中
+            if (_status.KeyLock)
+            {
+                return false;
+            }
+            // CBMステータス
+            if (((int)_status.CbmStatus1 & 2084) != 0)
+            {
+                return false;
+            }
+            // アクションステータス
+            if ((_status.Status & EnumActionStatus.PurgeIn) == EnumActionStatus.PurgeIn)
+            {
+                return false;
+            }
+            // Any CbmBusy bit is enough to disable the action.
+            if ((_status.Status & EnumActionStatus.CbmBusy) != 0)
+            {
+                return false;
+            }
+
+            return true;
+        }
+
+        /// <summary>
+        /// デバイスの状態をXML文字列として受けとります。
+        /// </summary>
+        /// <param name="xmlStatus">XML</param>
+        public void SetDeviceStatus(string xmlStatus)
+        {
+            var serializer = StatusData.Serializer;
+            var xmlReader = XmlReader.Create(new StringReader(xmlStatus));
+            // The root element is checked first and the same reader is reused for Deserialize. A
+            // mismatching root throws an ArgumentException, and the previous status is kept.
+            if (!serializer.CanDeserialize(xmlReader))
+            {
+                var message = MessageString.Exception_InvalidStatusXml;
+                throw ExceptionHelper.CreateArgumentException(message, true);
+            }
+
+            // A non-StatusData result becomes null here and disables Rinse. NotifyChanged must
+            // follow the assignment so that validation reads the new status.
+            _status = serializer.Deserialize(xmlReader) as StatusData;
+            NotifyChanged();
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,13 @@
+namespace Calvetix.BELRARO.CBM20A.CommonData
+{
+    public enum EnumSystemCheckState
+    {
+        /// <summary>
+        /// Idle is zero and is the default.
+        /// </summary>
+        Idle,
+        Running,
+        Stopping,
+        Error
+    }
+}

@@ -1,0 +1,130 @@
+#region Using
+
+using System;
+using System.Globalization;
+using System.IO;
+using System.Xml;
+using System.Xml.Serialization;
+using Agilent.RapidControl.GenericInterfaces;
+using Calvetix.BELRARO.CBM20A.CommonData;
+using Calvetix.BELRARO.CBM20A.CommonData.OptionalSettings;
+using Calvetix.BELRARO.CBM20A.LCBase;
+using Calvetix.BELRARO.CBM20A.PDA.Properties;
+using Calvetix.BELRARO.DataHelper;
+
+
+#endregion
+
+
+namespace Calvetix.BELRARO.CBM20A.PDA.Action
+{
+    /// <summary>
+    ///     ActionItem class of DoSystemCheck.
+    /// </summary>
+    public class DoSystemCheckActionItem : DeviceActionItemBase, IRCGenericItemStatus
+    {
+        #region Private Fields
+
+        /// <summary>
+        /// A fixed literal ID, distinct from the enum-based command ID. CancelSystemCheck uses the
+        /// same scheme.
+        /// </summary>
+        private static readonly string ACTION_ID = "_DoSystemCheck";
+        private static readonly string COMMAND_ID = EnumActionCommand.DoSystemCheck.ToString();
+        private static readonly string NAME = Resources.Action_Name_DoSystemCheck;
+        private static readonly string EN_NAME = Resources.ResourceManager.GetString("Action_Name_DoSystemCheck", CultureInfo.InvariantCulture);  // resx側に英語用の文字を記述すればそちらに切り替わる
+        private static readonly string DESCRIPTION = Resources.Action_Desc_DoSystemCheck;
+        private static readonly bool IS_CHECKED_STYLE = false;
+
+        private StatusData _status;
+
+
+        #endregion
+
+        #region Constructor
+
+        /// <summary>
+        ///     Constructor of DoSystemCheckActionItem.
+        /// </summary>
+        public DoSystemCheckActionItem()
+            : base(ACTION_ID, NAME, EN_NAME, DESCRIPTION, IS_CHECKED_STYLE, COMMAND_ID)
+        {
+        }
+
+        #endregion
+
+        #region override methods
+
+        /// <summary>
+        ///     Action Enabledの制御
+        /// </summary>
+        /// <returns>
+        ///     Action Enabledの可否
+        /// </returns>
+        protected override bool OnValidate()
+        {
+            // Shares its settings flag with CancelSystemCheck, so one setting enables or hides
+            // both.
+            if (!base.OnValidate())
+            {
+                return false;
+            }
+
+            //ソフトフラグ、コメントどちらもNG
+            if (!OptionalSettings.Settings.NonInteractiveSystemCheckActionEnabled)
+            {
+                return false;
+            }
+
+            if (_status == null)
+            {
+                return false;
+            }
+
+            // Run state is not consulted here. Only connection and key lock gate starting a check.
+            if (_status.ConnectionState == Agilent.RapidControl.Types.EDeviceConnectionStates.NotConnected)
+            {
+                return false;
+            }
+
+            // A key-locked device disables starting a check, as it does Disconnect.
+            if (_status.KeyLock)
+            {
+                return false;
+            }
+
+            return true;
+        }
+
+        #endregion
+        
+        #region IRCGenericItemStatus メンバ
+
+        /// <summary>
+        ///     CBM-20A ActionItem 向けステータスXML文字列の設定
+        /// </summary>
+        /// <param name="xmlStatus">
+        ///     ステータスXML文字列
+        /// </param>
+        public void SetDeviceStatus(string xmlStatus)
+        {
+            var xs = StatusData.Serializer;
+
+            // A root element mismatch throws before _status changes. NotifyChanged runs only after
+            // a successful parse.
+            var xr = System.Xml.XmlReader.Create(new StringReader(xmlStatus));
+            if (!xs.CanDeserialize(xr))
+            {
+                throw ExceptionHelper.CreateArgumentException(Calvetix.BELRARO.CBM20A.CommonData.Resources.MessageString.Exception_InvalidStatusXml, true);
+            }
+            
+            // A null cast result disables the action through the null check in OnValidate.
+            _status = xs.Deserialize(xr) as StatusData;
+
+            base.NotifyChanged();
+        }
+
+        #endregion
+
+    }
+}

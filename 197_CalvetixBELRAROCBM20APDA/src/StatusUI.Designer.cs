@@ -1,0 +1,41 @@
+namespace Calvetix.BELRARO.CBM20A.PDA
+{
+    partial class StatusUI
+    {
+        /// <summary>
+        /// 必要なデザイナ変数です。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// 使用中のリソースをすべてクリーンアップします。
+        /// </summary>
+        /// <param name="disposing">マネージ リソースが破棄される場合 true、破棄されない場合は false です。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region コンポーネント デザイナで生成されたコード
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // StatusUI
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.AutoSize = true;
+            this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+            this.Name = "StatusUI";
+            this.Size = new System.Drawing.Size(0, 0);
+            this.ResumeLayout(false);
+        }
+
+        #endregion
+    }
+}

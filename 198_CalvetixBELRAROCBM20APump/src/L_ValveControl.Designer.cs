@@ -1,0 +1,127 @@
+using Calvetix.BELRARO.CBM20A.CommonUI;
+
+namespace Calvetix.BELRARO.CBM20A.Pump
+{
+    partial class L_ValveControl
+    {
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.svIcon_10AL = new L_SVIconControl_10AL();
+            this.svIcon_11AL = new Calvetix.BELRARO.CBM20A.CommonUI.L_SVIconControl_11AL();
+            this.svIcon_11ALS = new Calvetix.BELRARO.CBM20A.CommonUI.L_SVIconControl_11ALS();
+            this.svIcon_15AL = new L_SVIconControl_15AL();
+            this.solventBlendingControl = new L_SolventBlendingControl();
+            this.SuspendLayout();
+            // 
+            // svIcon_10AL
+            // 
+            this.svIcon_10AL.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.svIcon_10AL.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(13)))), ((int)(((byte)(103)))), ((int)(((byte)(172)))));
+            this.svIcon_10AL.Location = new System.Drawing.Point(0, 0);
+            this.svIcon_10AL.Name = "svIcon_10AL";
+            this.svIcon_10AL.Selected = false;
+            this.svIcon_10AL.Size = new System.Drawing.Size(70, 40);
+            this.svIcon_10AL.TabIndex = 0;
+            this.svIcon_10AL.ValvePosition = 1;
+            this.svIcon_10AL.Click += new System.EventHandler(this.svIcon_Click);
+            // 
+            // svIcon_11AL
+            // 
+            this.svIcon_11AL.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.svIcon_11AL.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(13)))), ((int)(((byte)(103)))), ((int)(((byte)(172)))));
+            this.svIcon_11AL.Location = new System.Drawing.Point(0, 0);
+            this.svIcon_11AL.Name = "svIcon_11AL";
+            this.svIcon_11AL.Selected = false;
+            this.svIcon_11AL.Size = new System.Drawing.Size(90, 40);
+            this.svIcon_11AL.TabIndex = 1;
+            this.svIcon_11AL.ValvePosition = 0;
+            this.svIcon_11AL.Click += new System.EventHandler(this.svIcon_Click);
+            // 
+            // svIcon_11ALS
+            // 
+            this.svIcon_11ALS.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.svIcon_11ALS.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(13)))), ((int)(((byte)(103)))), ((int)(((byte)(172)))));
+            this.svIcon_11ALS.Location = new System.Drawing.Point(0, 0);
+            this.svIcon_11ALS.Name = "svIcon_11ALS";
+            this.svIcon_11ALS.Selected = false;
+            this.svIcon_11ALS.Size = new System.Drawing.Size(70, 40);
+            this.svIcon_11ALS.TabIndex = 2;
+            this.svIcon_11ALS.ValvePosition = 0;
+            this.svIcon_11ALS.Click += new System.EventHandler(this.svIcon_Click);
+            // 
+            // svIcon_15AL
+            // 
+            this.svIcon_15AL.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.svIcon_15AL.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(13)))), ((int)(((byte)(103)))), ((int)(((byte)(172)))));
+            this.svIcon_15AL.Location = new System.Drawing.Point(0, 0);
+            this.svIcon_15AL.Name = "svIcon_15AL";
+            this.svIcon_15AL.Selected = false;
+            this.svIcon_15AL.Size = new System.Drawing.Size(70, 40);
+            this.svIcon_15AL.TabIndex = 3;
+            this.svIcon_15AL.ValvePosition = 0;
+            this.svIcon_15AL.Click += new System.EventHandler(this.svIcon_Click);
+            // 
+            // solventBlendingControl
+            // 
+            this.solventBlendingControl.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.solventBlendingControl.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(13)))), ((int)(((byte)(103)))), ((int)(((byte)(172)))));
+            this.solventBlendingControl.Location = new System.Drawing.Point(0, 0);
+            this.solventBlendingControl.Name = "solventBlendingControl";
+            this.solventBlendingControl.PercentB = 0D;
+            this.solventBlendingControl.PercentC = 0D;
+            this.solventBlendingControl.PercentD = 0D;
+            this.solventBlendingControl.Selected = false;
+            this.solventBlendingControl.Size = new System.Drawing.Size(188, 40);
+            this.solventBlendingControl.TabIndex = 4;
+            this.solventBlendingControl.Click += new System.EventHandler(this.solventBlendingControl_Click);
+            // 
+            // L_ValveControl
+            // 
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
+            this.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(222)))), ((int)(((byte)(224)))), ((int)(((byte)(227)))));
+            this.Controls.Add(this.solventBlendingControl);
+            this.Controls.Add(this.svIcon_15AL);
+            this.Controls.Add(this.svIcon_11ALS);
+            this.Controls.Add(this.svIcon_11AL);
+            this.Controls.Add(this.svIcon_10AL);
+            this.Font = new System.Drawing.Font("Segoe UI", 11.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.Margin = new System.Windows.Forms.Padding(0);
+            this.Name = "L_ValveControl";
+            this.Size = new System.Drawing.Size(188, 40);
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+
+        private L_SVIconControl_10AL svIcon_10AL;
+        private L_SVIconControl_11AL svIcon_11AL;
+        private L_SVIconControl_11ALS svIcon_11ALS;
+        private L_SVIconControl_15AL svIcon_15AL;
+        private L_SolventBlendingControl solventBlendingControl;
+    }
+}

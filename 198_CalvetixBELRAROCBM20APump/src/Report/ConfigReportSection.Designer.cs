@@ -1,0 +1,230 @@
+namespace Calvetix.BELRARO.CBM20A.Pump.Report {
+    /// <summary>
+    ///   ローカライズされた文字列などを検索するための、厳密に型指定されたリソース クラスです。
+    /// </summary>
+    // このクラスは StronglyTypedResourceBuilder により、ResGen
+    // または Visual Studio のようなツールを使用して自動生成されました。
+    // メンバーを追加または削除するには、.ResX ファイルを編集して、/str オプションと共に
+    // ResGen を実行し直すか、または VS プロジェクトをビルドし直します。
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class ConfigReportSection {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
+        internal ConfigReportSection() {
+        }
+        
+        /// <summary>
+        ///   このクラスで使用されているキャッシュされた ResourceManager インスタンスを返します。
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    global::System.Resources.ResourceManager temp = new global::System.Resources.ResourceManager("Calvetix.BELRARO.CBM20A.Pump.Report.ConfigReportSection", typeof(ConfigReportSection).Assembly);
+                    resourceMan = temp;
+                }
+                return resourceMan;
+            }
+        }
+        
+        /// <summary>
+        ///   厳密に型指定されたこのリソース クラスを使用して、すべての検索リソースの
+        ///   現在のスレッドの CurrentUICulture プロパティをオーバーライドします。
+        /// </summary>
+        [global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+        internal static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+
+        /// <summary>
+        ///   「Member」 に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string General_Member {
+            get {
+                return ResourceManager.GetString("General_Member", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   「Name」 に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string General_Name {
+            get {
+                return ResourceManager.GetString("General_Name", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   「Member」 に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string PumpA_General_Member {
+            get {
+                return ResourceManager.GetString("PumpA_General_Member", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   「Name」 に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string PumpA_General_Name {
+            get {
+                return ResourceManager.GetString("PumpA_General_Name", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   「Member」 に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string PumpA_SolenoidValve_Member {
+            get {
+                return ResourceManager.GetString("PumpA_SolenoidValve_Member", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   「Name」 に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string PumpA_SolenoidValve_Name {
+            get {
+                return ResourceManager.GetString("PumpA_SolenoidValve_Name", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   「Member」 に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string PumpA_SystemCheck_Member {
+            get {
+                return ResourceManager.GetString("PumpA_SystemCheck_Member", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   「Name」 に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string PumpA_SystemCheck_Name {
+            get {
+                return ResourceManager.GetString("PumpA_SystemCheck_Name", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   「Member」 に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string PumpB_General_Member {
+            get {
+                return ResourceManager.GetString("PumpB_General_Member", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   「Name」 に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string PumpB_General_Name {
+            get {
+                return ResourceManager.GetString("PumpB_General_Name", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   「Member」 に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string PumpB_SolenoidValve_Member {
+            get {
+                return ResourceManager.GetString("PumpB_SolenoidValve_Member", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   「Name」 に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string PumpB_SolenoidValve_Name {
+            get {
+                return ResourceManager.GetString("PumpB_SolenoidValve_Name", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   「Member」 に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string PumpB_SystemCheck_Member {
+            get {
+                return ResourceManager.GetString("PumpB_SystemCheck_Member", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   「Name」 に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string PumpB_SystemCheck_Name {
+            get {
+                return ResourceManager.GetString("PumpB_SystemCheck_Name", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   「Member」 に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string PumpC_General_Member {
+            get {
+                return ResourceManager.GetString("PumpC_General_Member", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   「Name」 に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string PumpC_General_Name {
+            get {
+                return ResourceManager.GetString("PumpC_General_Name", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   「Member」 に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string PumpC_SolenoidValve_Member {
+            get {
+                return ResourceManager.GetString("PumpC_SolenoidValve_Member", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   「Name」 に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string PumpC_SolenoidValve_Name {
+            get {
+                return ResourceManager.GetString("PumpC_SolenoidValve_Name", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   「Member」 に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string PumpC_SystemCheck_Member {
+            get {
+                return ResourceManager.GetString("PumpC_SystemCheck_Member", resourceCulture);
+            }
+        }
+
+        /// <summary>
+        ///   「Name」 に類似しているローカライズされた文字列を検索します。
+        /// </summary>
+        internal static string PumpC_SystemCheck_Name {
+            get {
+                return ResourceManager.GetString("PumpC_SystemCheck_Name", resourceCulture);
+            }
+        }
+    }
+}

@@ -1,0 +1,115 @@
+using System;
+using System.IO;
+using System.Text;
+using System.Xml;
+using Agilent.RapidControl.GenericInterfaces;
+using Agilent.RapidControl.Types;
+using Calvetix.BELRARO.CBM20A.CommonData;
+using Calvetix.BELRARO.CBM20A.LCBase;
+using Calvetix.BELRARO.DataHelper;
+
+namespace Calvetix.BELRARO.CBM20A.SystemController.Action
+{
+    // ==============================================
+    // クラス名： ActOffActionItem
+    // 説明： アクションコマンドActOffを扱うクラス
+    // 作成日： 2013/09/18
+    // 
+    // 更新履歴
+    //  日付       担当者     部署            内容
+    // -------------------------------------------- 
+    // ==============================================
+    public class ActOffActionItem : DeviceActionItemBase, IRCGenericItemStatus
+    {
+        // コマンド名
+        private static readonly string ACTION_ID         = EnumActionCommand.ActOff.ToString();
+        // コマンドID
+        private static readonly string COMMAND_ID        = EnumActionCommand.ActOff.ToString();
+        // 名称
+        private static readonly string NAME              = Properties.Resources.Action_Name_ActOff;
+        // 名称（英語）
+        private static readonly string EN_NAME           = Properties.Resources.ResourceManager.GetString("Action_Name_ActOff", System.Globalization.CultureInfo.InvariantCulture);
+        // 説明
+        private static readonly string DESCRIPTION       = Properties.Resources.Action_Desc_ActOff;
+        // チェックボックスの形で表示しない
+        private static readonly bool IS_CHECKED_STYLE   = false;
+
+        /// <summary>
+        /// 前回の実機の状態を保持するインスタンス
+        /// </summary>
+        private StatusData _status = null;
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        public ActOffActionItem():
+            base(ACTION_ID, NAME, EN_NAME, DESCRIPTION, IS_CHECKED_STYLE, COMMAND_ID)
+        {
+        }
+
+        /// <summary>
+        /// IRCItemBaseインタフェースの実装部をオーバーライド
+        /// </summary>
+        /// <returns>活性判定</returns>
+        protected override bool OnValidate()
+        {
+            // 基本のバリデーションをチェック
+            if (base.OnValidate() == false)
+            {
+                // The action is disabled whenever the base item rejects it, before any device
+                // state is read.
+                return false;
+            }
+
+            // 機器状態のチェック
+            if( _status == null)
+            {
+                // Until the first status arrives through SetDeviceStatus the action stays
+                // disabled.
+                return false;
+            }
+
+            if (_status.ConnectionState == EDeviceConnectionStates.Busy)
+            {
+                // Disabled while the device connection is Busy, so ActOff can only be offered
+                // while the device is idle.
+                return false;
+            }
+
+            // Keylockがオンになっている場合は、Disableにする
+            if (_status.KeyLock == true)
+            {
+                return false;
+            }
+
+            // Enabled only after all four checks pass: base validation, status received, not Busy,
+            // and no key lock.
+            return true;
+        }
+
+        /// <summary>
+        /// 装置の状態を設定する
+        /// </summary>
+        /// <param name="xmlStatus">未加工の状態文字列</param>
+        public void SetDeviceStatus(string xmlStatus)
+        {
+            var serializer = StatusData.Serializer;
+
+            // XmlReaderでラップしないensureValidXmlがXMLの妥当性チェックに失敗する
+            var reader = XmlReader.Create(new StringReader(xmlStatus));
+            // CanDeserialize only tests whether the root element matches StatusData; it reads the
+            // reader's start but the same reader is then passed to Deserialize.
+            if (!serializer.CanDeserialize(reader))
+            {
+                // On bad XML this throws and leaves the previous _status in place, so the enabled
+                // state stays as it was.
+                throw ExceptionHelper.CreateArgumentException(CommonData.Resources.MessageString.Exception_InvalidStatusXml, true);
+            }
+
+            _status = serializer.Deserialize(reader) as StatusData;
+            // NotifyChanged lets the host read OnValidate again, so the enabled state follows each
+            // new status.
+            NotifyChanged();
+        }
+    }
+}

@@ -1,0 +1,16 @@
+using Calvetix.BELRARO.CBM20A.CommonData;
+using Calvetix.BELRARO.CBM20A.CommonUI;
+using RapidControlIF;
+using Agilent.RapidControl.GenericInterfaces;
+using Calvetix.BELRARO.DataHelper;
+
+namespace Calvetix.BELRARO.CBM20A.SystemController
+{
+    /// <summary>
+    /// Binds the configuration data type to its property manager for resource lookup. It has no
+    /// members of its own.
+    /// </summary>
+    class ConfigResources : RCResources<ConfigData, ConfigPropertyManager>
+    {
+    }
+}

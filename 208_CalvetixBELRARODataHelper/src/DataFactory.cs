@@ -1,0 +1,429 @@
+using System;
+using System.Collections.Generic;
+using Agilent.RapidControl.DataInterfaces;
+using Calvetix.BELRARO.DataHelper;
+using Agilent.RapidControl.KeyValueInterfaces;
+using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Agilent.RapidControl.ResourceInterfaces;
+
+namespace Calvetix.BELRARO.DataHelper
+{
+    /// <summary>
+    /// Static factory that hands out the helper implementations behind the RapidControl interfaces;
+    /// the copy overloads make a new object and never return the source.
+    /// </summary>
+    public class DataFactory
+    {
+        #region CreateChromTraceInfo メソッド
+        /// <remarks/>
+        public static IRCChromTraceInfo CreateChromTraceInfo()
+        {
+            return new ChromTraceInfoHelper();
+        }
+        /// <summary>
+        /// Copies the base trace fields; src must not be null, since its properties are read
+        /// without a check.
+        /// </summary>
+        public static IRCChromTraceInfo CreateChromTraceInfo(IRCChromTraceInfo src)
+        {
+            ChromTraceInfoHelper ret = new ChromTraceInfoHelper();
+            ret.DetectorName = src.DetectorName;
+            ret.IsEquidistant = src.IsEquidistant;
+            ret.IsIntegrable = src.IsIntegrable;
+            ret.TraceName = src.TraceName;
+            ret.WantMultiChannnel = src.WantMultiChannnel;
+            ret.YAxisMult = src.YAxisMult;
+            ret.YAxisTitle = src.YAxisTitle;
+            // The extended fields are copied only when the source also implements IRCTraceInfoEx;
+            // otherwise they keep the helper's defaults.
+            IRCTraceInfoEx extendedSrc = src as IRCTraceInfoEx;
+            if (extendedSrc != null)
+            {
+                ret.DetectorPositionID = extendedSrc.DetectorPositionID;
+                // DeviceShortName is filled from the source's DetectorPositionID, not from a
+                // DeviceShortName property; the same holds in every copy method below.
+                ret.DeviceShortName = extendedSrc.DetectorPositionID;
+                ret.SignalID = extendedSrc.SignalID;
+                ret.SignalIndex = extendedSrc.SignalIndex;
+            }
+            return ret;
+        }
+        public static IRCUVSpectrumTraceInfo CreateSpectrumTraceInfo()
+        {
+            return new SpectrumTraceInfoHelper();
+        }
+        /// <summary>
+        /// Same copy pattern as the chromatogram overload: base fields first, then extended fields
+        /// only when the source implements IRCTraceInfoEx.
+        /// </summary>
+        public static IRCUVSpectrumTraceInfo CreateSpectrumTraceInfo(IRCUVSpectrumTraceInfo src)
+        {
+            SpectrumTraceInfoHelper ret = new SpectrumTraceInfoHelper();
+            ret.DetectorName = src.DetectorName;
+            ret.TraceName = src.TraceName;
+            ret.Type = src.Type;
+            ret.XAxisMult = src.XAxisMult;
+            ret.XAxisTitle = src.XAxisTitle;
+            ret.YAxisMult = src.YAxisMult;
+            ret.YAxisTitle = src.YAxisTitle;
+            IRCTraceInfoEx extendedSrc = src as IRCTraceInfoEx;
+            if (extendedSrc != null)
+            {
+                ret.DetectorPositionID = extendedSrc.DetectorPositionID;
+                ret.DeviceShortName = extendedSrc.DetectorPositionID;
+                ret.SignalID = extendedSrc.SignalID;
+                ret.SignalIndex = extendedSrc.SignalIndex;
+            }
+            return ret;
+        }
+
+        public static IRCAuxTraceInfo CreateAuxTraceInfo()
+        {
+            return new AuxTraceInfoHelper();
+        }
+        /// <summary>
+        /// Copies only the aux fields plus the optional extended fields; src must not be null.
+        /// </summary>
+        public static IRCAuxTraceInfo CreateAuxTraceInfo(IRCAuxTraceInfo src)
+        {
+            AuxTraceInfoHelper ret = new AuxTraceInfoHelper();
+            ret.DetectorName = src.DetectorName;
+            ret.TraceName = src.TraceName;
+            ret.YAxisMult = src.YAxisMult;
+            ret.YAxisTitle = src.YAxisTitle;
+            IRCTraceInfoEx extendedSrc = src as IRCTraceInfoEx;
+            if (extendedSrc != null)
+            {
+                ret.DetectorPositionID = extendedSrc.DetectorPositionID;
+                ret.DeviceShortName = extendedSrc.DetectorPositionID;
+                ret.SignalID = extendedSrc.SignalID;
+                ret.SignalIndex = extendedSrc.SignalIndex;
+            }
+            return ret;
+        }   
+
+        public static IRCMonitorTraceInfo CreateMonitorTraceInfo()
+        {
+            return new MonitorTraceInfoHelper();
+        }
+        /// <summary>
+        /// Copies the monitor trace fields the same way as the other overloads; src must not be
+        /// null.
+        /// </summary>
+        public static IRCMonitorTraceInfo CreateMonitorTraceInfo(IRCMonitorTraceInfo src)
+        {
+            MonitorTraceInfoHelper ret = new MonitorTraceInfoHelper();
+            ret.DetectorName = src.DetectorName;
+            ret.TraceName = src.TraceName;
+            ret.YAxisMult = src.YAxisMult;
+            ret.YAxisTitle = src.YAxisTitle;
+            IRCTraceInfoEx extendedSrc = src as IRCTraceInfoEx;
+            if (extendedSrc != null)
+            {
+                ret.DetectorPositionID = extendedSrc.DetectorPositionID;
+                ret.DeviceShortName = extendedSrc.DetectorPositionID;
+                ret.SignalID = extendedSrc.SignalID;
+                ret.SignalIndex = extendedSrc.SignalIndex;
+            }
+            return ret;
+        }      
+
+        public static IRCUVSpectra CreateUVSpectra()
+        {
+            return new UVSpectraHelper();
+        }
+        public static IRCUVSpectrumTraceDataInfo CreateUVSpectrumTraceDataInfo()
+        {
+            return new UVSpectrumTraceDataInfo();
+        }
+
+        public static IRCUVSpectrumMonitorTraceInfo CreateSpectrumMonitorTraceInfo()
+        {
+            return new SpectrumMonitorTraceInfoHelper();
+        }
+        /// <summary>
+        /// Copies the X and Y axis settings, then the extended fields only when they are present.
+        /// </summary>
+        public static IRCUVSpectrumMonitorTraceInfo CreateSpectrumMonitorTraceInfo(IRCUVSpectrumMonitorTraceInfo src)
+        {
+            SpectrumMonitorTraceInfoHelper ret = new SpectrumMonitorTraceInfoHelper();
+            ret.DetectorName = src.DetectorName;
+            ret.TraceName = src.TraceName;
+            ret.XAxisMult = src.XAxisMult;
+            ret.XAxisTitle = src.XAxisTitle;
+            ret.YAxisMult = src.YAxisMult;
+            ret.YAxisTitle = src.YAxisTitle;
+            IRCTraceInfoEx extendedSrc = src as IRCTraceInfoEx;
+            if (extendedSrc != null)
+            {
+                ret.DetectorPositionID = extendedSrc.DetectorPositionID;
+                ret.DeviceShortName = extendedSrc.DetectorPositionID;
+                ret.SignalID = extendedSrc.SignalID;
+                ret.SignalIndex = extendedSrc.SignalIndex;
+            }
+            return ret;
+        }
+
+
+        /// <summary>
+        /// Sets all five fields in one call through an object initializer.
+        /// </summary>
+        public static IRCExpectedTraceInfo CreateExpectedTraceInfo(string detectorName, string traceName, double yAxisMult, string yAxisTitle, EnumExpectedTraceType type)
+        {
+            return new ExpectedTraceInfoHelper() { DetectorName = detectorName, TraceName = traceName, YAxisMult = yAxisMult, YAxisTitle = yAxisTitle, TraceType = type };
+        }
+        public static IRCExpectedTraceInfo CreateExpectedTraceInfo()
+        {
+            return new ExpectedTraceInfoHelper();
+        }
+        /// <summary>
+        /// TraceType is carried over only when src is this library's ExpectedTraceInfoHelper,
+        /// because the IRCExpectedTraceInfo interface as used here gives no TraceType to read; any
+        /// other source leaves the new object at its default TraceType.
+        /// </summary>
+        public static IRCExpectedTraceInfo CreateExpectedTraceInfo(IRCExpectedTraceInfo src)
+        {
+            ExpectedTraceInfoHelper ret = new ExpectedTraceInfoHelper();
+            ret.DetectorName = src.DetectorName;
+            ret.TraceName = src.TraceName;
+            ret.YAxisMult = src.YAxisMult;
+            ret.YAxisTitle = src.YAxisTitle;
+            ExpectedTraceInfoHelper helper = src as ExpectedTraceInfoHelper;
+            if(helper != null)
+            {
+                ret.TraceType = helper.TraceType;
+            }
+            return ret;
+        }
+
+        #endregion
+
+        #region CreateChromTraceRunInfo メソッド
+
+        /// <remarks/>
+        public static IRCChromTraceRunInfo CreateChromTraceRunInfo()
+        {
+            return new ChromTraceRunInfoHelper();
+        }
+
+        /// <summary>
+        /// Copies every run setting shown; src must not be null, and the extended fields are copied
+        /// only when src implements IRCTraceInfoEx.
+        /// </summary>
+        public static IRCChromTraceRunInfo CreateChromTraceRunInfo(IRCChromTraceRunInfo src)
+        {
+            ChromTraceRunInfoHelper ret = new ChromTraceRunInfoHelper();
+            ret.Acquire = src.Acquire;
+            ret.IsEquidistant = src.IsEquidistant;
+            ret.IsIntegrable = src.IsIntegrable;
+            ret.PostRunACQ = src.PostRunACQ;
+            ret.RunDelayTime = src.RunDelayTime;
+            ret.RunTime = src.RunTime;
+            ret.SampleFreq = src.SampleFreq;
+            ret.SignalAssociation = src.SignalAssociation;
+            ret.TraceName = src.TraceName;
+            ret.YAxisMult = src.YAxisMult;
+            ret.YAxisTitle = src.YAxisTitle;
+            IRCTraceInfoEx extendedSrc = src as IRCTraceInfoEx;
+            if (extendedSrc != null)
+            {
+                ret.DetectorPositionID = extendedSrc.DetectorPositionID;
+                ret.DeviceShortName = extendedSrc.DetectorPositionID;
+                ret.SignalID = extendedSrc.SignalID;
+                ret.SignalIndex = extendedSrc.SignalIndex;
+            }
+            return ret;
+        }
+       
+        public static IRCUVSpectrumTraceRunInfo CreateSpectrumTraceRunInfo()
+        {
+            return new SpectrumTraceRunInfoHelper();
+        }
+        /// <summary>
+        /// Copies the wavelength range (FromWavelength, ToWavelength, Step) together with the
+        /// timing fields, so the copy covers the same range as the source.
+        /// </summary>
+        public static IRCUVSpectrumTraceRunInfo CreateSpectrumTraceRunInfo(IRCUVSpectrumTraceRunInfo src)
+        {
+            SpectrumTraceRunInfoHelper ret = new SpectrumTraceRunInfoHelper();
+            ret.Acquire = src.Acquire;
+            ret.EnabledBackgroundSpectrum = src.EnabledBackgroundSpectrum;
+            ret.FromWavelength = src.FromWavelength;
+            ret.PostRunACQ = src.PostRunACQ;
+            ret.RunDelayTime = src.RunDelayTime;
+            ret.RunTime = src.RunTime;
+            ret.SampleFreq = src.SampleFreq;
+            ret.SignalAssociation = src.SignalAssociation;
+            ret.Step = src.Step;
+            ret.ToWavelength = src.ToWavelength;
+            ret.TraceName = src.TraceName;
+            ret.YAxisMult = src.YAxisMult;
+            ret.YAxisTitle = src.YAxisTitle;
+
+            IRCTraceInfoEx extendedSrc = src as IRCTraceInfoEx;
+            if (extendedSrc != null)
+            {
+                ret.DetectorPositionID = extendedSrc.DetectorPositionID;
+                ret.DeviceShortName = extendedSrc.DetectorPositionID;
+                ret.SignalID = extendedSrc.SignalID;
+                ret.SignalIndex = extendedSrc.SignalIndex;
+            }
+            return ret;
+        }
+
+        public static IRCAuxTraceRunInfo CreateAuxTraceRunInfo()
+        {
+            return new AuxTraceRunInfoHelper();
+        }
+
+        /// <summary>
+        /// Copies the aux run settings, including AdjustRunTime and Scaling.
+        /// </summary>
+        public static IRCAuxTraceRunInfo CreateAuxTraceRunInfo(IRCAuxTraceRunInfo src)
+        {
+            AuxTraceRunInfoHelper ret = new AuxTraceRunInfoHelper();
+            ret.AdjustRunTime = src.AdjustRunTime;
+            ret.PostRunACQ = src.PostRunACQ;
+            ret.RunTime = src.RunTime;
+            ret.SampleFreq = src.SampleFreq;
+            ret.Scaling = src.Scaling;
+            ret.TraceName = src.TraceName;
+            ret.YAxisMult = src.YAxisMult;
+            ret.YAxisTitle = src.YAxisTitle;
+            IRCTraceInfoEx extendedSrc = src as IRCTraceInfoEx;
+            if (extendedSrc != null)
+            {
+                ret.DetectorPositionID = extendedSrc.DetectorPositionID;
+                ret.DeviceShortName = extendedSrc.DetectorPositionID;
+                ret.SignalID = extendedSrc.SignalID;
+                ret.SignalIndex = extendedSrc.SignalIndex;
+            }
+            return ret;
+        }
+        #endregion
+
+        #region CreateChromTraceDataInfo メソッド
+        /// <remarks/>
+        public static IRCMonitorTraceDataInfo CreateMonitorTraceDataInfo()
+        {
+            return new MonitorTraceDataInfoHelper();
+        }
+        public static IRCUVSpectraMonitorTraceDataInfo CreateSpectrumMonitorTraceDataInfo()
+        {
+            return new SpectrumMonitorTraceDataInfoHelper();
+        }
+
+        /// <remarks/>
+        public static IRCChromTraceDataInfo CreateChromTraceDataInfo()
+        {
+            return new ChromTraceDataInfoHelper();
+        }
+
+        public static IRCAuxTraceDataInfo CreateAuxTraceDataInfo()
+        {
+            return new AuxTraceDataInfoHelper();
+        }
+        #endregion
+
+        #region CreateKeyIdentification メソッド
+        /// <summary>
+        /// The id and name are passed straight to the helper without any check here.
+        /// </summary>
+        public static IRCKeyIdentification CreateKeyIdentification(string id, string name)
+        {
+            return new KeyIdentificationHelper(id, name);
+        }
+
+        #endregion
+
+        #region CreateKeyIdentificationCollection メソッド
+        /// <summary>
+        /// The list reference is passed on as is; whether it is copied depends on
+        /// KeyIdentificationCollectionHelper.
+        /// </summary>
+        public static IRCKeyIdentificationCollection CreateKeyIdentificationCollection(string id, string name,
+            List<IRCKeyIdentification> entryList)
+        {
+            return new KeyIdentificationCollectionHelper(id, name, entryList);
+        }
+        #endregion
+
+        #region IRCKeyValueHelper 
+        #region CreateKeyValueBool メソッド
+        /// <summary>
+        /// Each key-value factory returns a fresh, empty entry of the named type for the caller to
+        /// fill in.
+        /// </summary>
+        public static IRCKeyValue CreateKeyValueBool()
+        {
+            return new KeyValueBoolHelper();
+        }
+
+        #endregion
+
+        #region CreateKeyValueInt メソッド
+        public static IRCKeyValue CreateKeyValueInt()
+        {
+            return new KeyValueIntHelper();
+        }
+        #endregion
+
+        #region CreateKeyValueDouble メソッド
+        public static IRCKeyValue CreateKeyValueDouble()
+        {
+            return new KeyValueDoubleHelper();
+        }
+        #endregion
+
+        #region CreateKeyValueString メソッド
+        public static IRCKeyValue CreateKeyValueString()
+        {
+            return new KeyValueStringHelper();
+        }
+        #endregion
+        #endregion
+
+        #region CreateResourceResult メソッド
+        public static IRCResourceResult CreateResourceResult(EResourceResult resourceResult, string resultString)
+        {
+            return new ResourceResultHelper(resourceResult, resultString);
+        }
+
+        /// <summary>
+        /// For codes the constructor does not list, ResultString is null; use the two-argument
+        /// overload to give such a code its text.
+        /// </summary>
+        public static IRCResourceResult CreateResourceResult(EResourceResult resourceResult)
+        {
+            return new ResourceResultHelper(resourceResult);
+        }
+        #endregion
+
+        #region EnumExpectedTraceType 
+        /// <summary>
+        /// Unknown is explicitly 0 so it is the default value; the values after it are numbered in
+        /// order, so inserting a member renumbers every member that follows it.
+        /// </summary>
+        public enum EnumExpectedTraceType
+        { 
+            Unknown = 0,
+            PumpConcA,
+            PumpConcB,
+            PumpConcC,
+            PumpConcD,
+            PumpFlow,
+            OvenTemperature,
+            FLD_Ch1ExWavelength,
+            FLD_Ch1EmWavelength,
+            FLD_Ch2ExWavelength,
+            FLD_Ch2EmWavelength,
+            FLD_Ch3ExWavelength,
+            FLD_Ch3EmWavelength,
+            FLD_Ch4ExWavelength,
+            FLD_Ch4EmWavelength,
+            UVD_Ch1Wavelength,
+            UVD_Ch2Wavelength,
+        }
+        #endregion
+    }
+}
