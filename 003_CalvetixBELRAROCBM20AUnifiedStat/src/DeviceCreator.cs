@@ -1,4 +1,4 @@
-using Agilent.RapidControl.UI.StatusInterfaces;
+using Calvetix.UniversalControl.UI.StatusInterfaces;
 using System;
 using System.IO;
 using System.Reflection;
@@ -212,12 +212,12 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// <param name="xmlConfigSettings">XMLコンフィグ設定値</param>
         /// <param name="tilePanel">ITilePanel</param>
         /// <returns>作成したオブジェクト</returns>
-        public static IRCUIStatusControl CreateStatusUI(EnumComponentID componentID, string xmlConfigSettings, ITilePanel tilePanel)
+        public static IUCUIStatusControl CreateStatusUI(EnumComponentID componentID, string xmlConfigSettings, ITilePanel tilePanel)
         {
             RCAssemblyInfo assemblyInfo = CreateStatusUIAssemblyInfo(componentID);
             // The directory is empty because the name built above is already rooted. A type that
             // does not implement IRCUIStatusControl gives null here.
-            IRCUIStatusControl ctrl = CreateObject(assemblyInfo, "") as IRCUIStatusControl;
+            IUCUIStatusControl ctrl = CreateObject(assemblyInfo, "") as IUCUIStatusControl;
             if (ctrl != null)
             {
                 try

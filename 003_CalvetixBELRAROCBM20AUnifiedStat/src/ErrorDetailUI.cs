@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Agilent.RapidControl.GenericInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
 using Calvetix.BELRARO.CBM20A.CbmNet;
 using Calvetix.BELRARO.CBM20A.CommonData;
 
@@ -52,7 +52,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// <summary>
         /// エラークリアアクション
         /// </summary>
-        public IRCGenericItemAction ClearErrorAction { get; set; }
+        public IUCGenericItemAction ClearErrorAction { get; set; }
 
         #endregion
 

@@ -1,8 +1,8 @@
 using System;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.GenericInterfaces;
-using Agilent.RapidControl.UI.StatusInterfaces;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
+using Calvetix.UniversalControl.UI.StatusInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 
 namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
@@ -45,7 +45,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// <summary>
         /// Gets or sets StatusUI. The status UI object currently loaded in the device client.
         /// </summary>
-        public IRCUIStatusControl StatusUI
+        public IUCUIStatusControl StatusUI
         {
             get;
             set;
@@ -54,7 +54,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// <summary>
         /// Gets or sets ActionAboutUI. The method to show the Action About window.
         /// </summary>
-        public IRCGenericItemUI ActionAboutUI
+        public IUCGenericItemUI ActionAboutUI
         {
             get;
             set;
@@ -78,7 +78,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// <param name="statusUI">
         /// The status UI.
         /// </param>
-        public ModuleStatusUI(int deviceNum, IRCUIStatusControl statusUI)
+        public ModuleStatusUI(int deviceNum, IUCUIStatusControl statusUI)
         {
             // Only a non-null StatusUI gets handlers here; setting StatusUI later through the
             // property subscribes nothing, so events from a panel assigned afterwards are never
@@ -161,7 +161,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// <param name="driverRequestList">
         /// [in,out] List of driver requests.
         /// </param>
-        private void DriverRequest(string[] identifiers, ref IRCDriverRequest[] driverRequestList)
+        private void DriverRequest(string[] identifiers, ref IUCDriverRequest[] driverRequestList)
         {
             if (DriverRequestEvent != null)
             {
@@ -186,7 +186,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                 // DirectControl is reported on the same event as RequestResponse, with
                 // IsRequestResponse false and no status UI. The cast to IRCUIStatusControl selects
                 // the constructor overload, because a bare null would match both.
-                RequestResponseEventArgs eventArgs = new RequestResponseEventArgs(false, xmlData, (IRCUIStatusControl)null, DeviceNumber);
+                RequestResponseEventArgs eventArgs = new RequestResponseEventArgs(false, xmlData, (IUCUIStatusControl)null, DeviceNumber);
                 RequestResponseEvent(this, eventArgs);
             }
         }

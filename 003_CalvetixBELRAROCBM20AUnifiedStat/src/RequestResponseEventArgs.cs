@@ -1,6 +1,6 @@
 using System;
-using Agilent.RapidControl.GenericInterfaces;
-using Agilent.RapidControl.UI.StatusInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
+using Calvetix.UniversalControl.UI.StatusInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 {
@@ -48,7 +48,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// <summary>
         /// Gets or sets RequestResponse.
         /// </summary>
-        public IRCGenericIFCommonControl RequestResponse
+        public IUCGenericIFCommonControl RequestResponse
         {
             get;
             set;
@@ -57,7 +57,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// <summary>
         /// Gets or sets RequestResponseStatusUI.
         /// </summary>
-        public IRCUIStatusControl RequestResponseStatusUI
+        public IUCUIStatusControl RequestResponseStatusUI
         {
             get;
             set;
@@ -78,7 +78,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// <param name="deviceNumber">
         /// Device number.
         /// </param>
-        public RequestResponseEventArgs(bool isRequestResponse, string xmlData, IRCGenericIFCommonControl requestResponse, int deviceNumber)
+        public RequestResponseEventArgs(bool isRequestResponse, string xmlData, IUCGenericIFCommonControl requestResponse, int deviceNumber)
         {
             // Each constructor fills only one of RequestResponse and RequestResponseStatusUI; the
             // other stays null, so consumers must check which overload built the args.
@@ -106,7 +106,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// <param name="deviceNumber">
         /// Device number.
         /// </param>
-        public RequestResponseEventArgs(bool isRequestResponse, string xmlData, IRCUIStatusControl iRCUIStatusControl, int deviceNumber)
+        public RequestResponseEventArgs(bool isRequestResponse, string xmlData, IUCUIStatusControl iRCUIStatusControl, int deviceNumber)
         {
             this.DeviceNumber = deviceNumber;
             this.IsRequestResponse = isRequestResponse;

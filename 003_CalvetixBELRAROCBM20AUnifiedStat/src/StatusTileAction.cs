@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-using Agilent.RapidControl.GenericInterfaces;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.GenericInterfaces;
+using Calvetix.UniversalControl.Types;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonUI;
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 {
@@ -24,15 +24,15 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         public event EventHandler<RequestResponseEventArgs> RequestResponseCalled;
         public event EventHandler<UnifiedDriverRequestEventArgs> DriverRequested;
 
-        private IRCGenericItemAction _actionClearError;
-        private IRCGenericItemAction _actionPdaClearError;
-        private IRCGenericItemAction _actionActivateOn;
-        private IRCGenericItemAction _actionActivateOff;
-        private IRCGenericItemAction _actionLCStop;
-        private IRCGenericItemAction _actionConnect;
-        private IRCGenericItemAction _actionDisconnect;
-        private IRCGenericItemUI _actionSystemCheck;
-        private IRCGenericItemUI _actionAutoPurge;
+        private IUCGenericItemAction _actionClearError;
+        private IUCGenericItemAction _actionPdaClearError;
+        private IUCGenericItemAction _actionActivateOn;
+        private IUCGenericItemAction _actionActivateOff;
+        private IUCGenericItemAction _actionLCStop;
+        private IUCGenericItemAction _actionConnect;
+        private IUCGenericItemAction _actionDisconnect;
+        private IUCGenericItemUI _actionSystemCheck;
+        private IUCGenericItemUI _actionAutoPurge;
 
         /// <summary>
         /// Device No : 0～7
@@ -76,7 +76,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// <summary>
         /// コマンドのインターフェイス保持用ディクショナリ
         /// </summary>
-        private Dictionary<EnumActionType, IRCGenericItemBase> _actionList = new Dictionary<EnumActionType, IRCGenericItemBase>();
+        private Dictionary<EnumActionType, IUCGenericItemBase> _actionList = new Dictionary<EnumActionType, IUCGenericItemBase>();
 
         private Dictionary<string, ActionFrameUI> _modalessActionUI = new Dictionary<string, ActionFrameUI>();
 
@@ -183,7 +183,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// <param name="action"></param>
         /// <param name="target"></param>
         /// <param name="requestResponseTarget"></param>
-        private void AddActionEvent(IRCGenericItemAction action, ObjectChangedEventHandler target, RequestResponseEventHandler requestResponseTarget)
+        private void AddActionEvent(IUCGenericItemAction action, ObjectChangedEventHandler target, RequestResponseEventHandler requestResponseTarget)
         {
             //変更イベント
             AddChangedActionEvent(action, target);
@@ -208,7 +208,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// <param name="target"></param>
         /// <param name="closeTarget"></param>
         /// <param name="requestResponseTarget"></param>
-        private void AddActionEvent(IRCGenericItemUI action, ObjectChangedEventHandler target, CloseEventHandler closeTarget, RequestResponseEventHandler requestResponseTarget)
+        private void AddActionEvent(IUCGenericItemUI action, ObjectChangedEventHandler target, CloseEventHandler closeTarget, RequestResponseEventHandler requestResponseTarget)
         {
             //変更イベント
             AddChangedActionEvent(action, target);
@@ -228,9 +228,9 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             }
         }
 
-        private void AddChangedActionEvent(IRCGenericItemBase action, ObjectChangedEventHandler target)
+        private void AddChangedActionEvent(IUCGenericItemBase action, ObjectChangedEventHandler target)
         {
-            IRCGenericItemObjectChangedEvent actionChanged = action as IRCGenericItemObjectChangedEvent;
+            IUCGenericItemObjectChangedEvent actionChanged = action as IUCGenericItemObjectChangedEvent;
             if (actionChanged != null)
             {
                 // Handlers are only added when the action implements the event interface. An
@@ -239,26 +239,26 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                 actionChanged.Changed += new ObjectChangedEventHandler(target);
             }
         }
-        private void AddCloseActionEvent(IRCGenericItemBase action, CloseEventHandler target)
+        private void AddCloseActionEvent(IUCGenericItemBase action, CloseEventHandler target)
         {
-            IRCGenericItemObjectClosedEvent actionClose = action as IRCGenericItemObjectClosedEvent;
+            IUCGenericItemObjectClosedEvent actionClose = action as IUCGenericItemObjectClosedEvent;
             if (actionClose != null)
             {
                 actionClose.Close += new CloseEventHandler(target);
             }
         }
-        private void AddCommonActionEvent(IRCGenericItemBase action)
+        private void AddCommonActionEvent(IUCGenericItemBase action)
         {
-            IRCGenericIFCommonEvents actionCommon = action as IRCGenericIFCommonEvents;
+            IUCGenericIFCommonEvents actionCommon = action as IUCGenericIFCommonEvents;
             if (actionCommon != null)
             {
                 actionCommon.LogEntry += new LogEntryEventHandler(this.AddActivityLog);
                 actionCommon.DriverRequest += new DriverRequestEventHandler(this.actionCommon_DriverRequest);
             }
         }
-        private void AddControlEvent(IRCGenericItemBase action, RequestResponseEventHandler target)
+        private void AddControlEvent(IUCGenericItemBase action, RequestResponseEventHandler target)
         {
-            IRCGenericIFCommonControlEvents actionControl = action as IRCGenericIFCommonControlEvents;
+            IUCGenericIFCommonControlEvents actionControl = action as IUCGenericIFCommonControlEvents;
             if (actionControl != null)
             {
                 actionControl.DirectControl += new DirectControlEventHandler(this.actionControl_DirectControl);
@@ -272,7 +272,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// <param name="action"></param>
         /// <param name="target"></param>
         /// <param name="requestResponseTarget"></param>
-        private void RemoveActionEvent(IRCGenericItemAction action, ObjectChangedEventHandler target, RequestResponseEventHandler requestResponseTarget)
+        private void RemoveActionEvent(IUCGenericItemAction action, ObjectChangedEventHandler target, RequestResponseEventHandler requestResponseTarget)
         {
             //変更イベント
             RemoveChangedAction(action, target);
@@ -288,7 +288,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// <param name="target"></param>
         /// <param name="closeTarget"></param>
         /// <param name="requestResponseTarget"></param>
-        private void RemoveActionEvent(IRCGenericItemUI action, ObjectChangedEventHandler target, CloseEventHandler closeTarget, RequestResponseEventHandler requestResponseTarget)
+        private void RemoveActionEvent(IUCGenericItemUI action, ObjectChangedEventHandler target, CloseEventHandler closeTarget, RequestResponseEventHandler requestResponseTarget)
         {
             //開いているUIを閉じる
             closeTarget();
@@ -302,9 +302,9 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             //制御イベント登録
             RemoveControlEvent(action, requestResponseTarget);
         }
-        private void RemoveChangedAction(IRCGenericItemBase action, ObjectChangedEventHandler target)
+        private void RemoveChangedAction(IUCGenericItemBase action, ObjectChangedEventHandler target)
         {
-            IRCGenericItemObjectChangedEvent actionChanged = action as IRCGenericItemObjectChangedEvent;
+            IUCGenericItemObjectChangedEvent actionChanged = action as IUCGenericItemObjectChangedEvent;
             if (actionChanged != null)
             {
                 // Removal builds a new delegate over the same method and target. It detaches the
@@ -313,26 +313,26 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                 actionChanged.Changed -= new ObjectChangedEventHandler(target);
             }
         }
-        private void RemoveCloseAction(IRCGenericItemBase action, CloseEventHandler target)
+        private void RemoveCloseAction(IUCGenericItemBase action, CloseEventHandler target)
         {
-            IRCGenericItemObjectClosedEvent actionClose = action as IRCGenericItemObjectClosedEvent;
+            IUCGenericItemObjectClosedEvent actionClose = action as IUCGenericItemObjectClosedEvent;
             if (actionClose != null)
             {
                 actionClose.Close -= new CloseEventHandler(target);
             }
         }
-        private void RemoveCommonActionEvent(IRCGenericItemBase action)
+        private void RemoveCommonActionEvent(IUCGenericItemBase action)
         {
-            IRCGenericIFCommonEvents actionCommon = action as IRCGenericIFCommonEvents;
+            IUCGenericIFCommonEvents actionCommon = action as IUCGenericIFCommonEvents;
             if (actionCommon != null)
             {
                 actionCommon.LogEntry -= new LogEntryEventHandler(this.AddActivityLog);
                 actionCommon.DriverRequest -= new DriverRequestEventHandler(this.actionCommon_DriverRequest);
             }
         }
-        private void RemoveControlEvent(IRCGenericItemBase action, RequestResponseEventHandler requestResponseTarget)
+        private void RemoveControlEvent(IUCGenericItemBase action, RequestResponseEventHandler requestResponseTarget)
         {
-            IRCGenericIFCommonControlEvents actionControl = action as IRCGenericIFCommonControlEvents;
+            IUCGenericIFCommonControlEvents actionControl = action as IUCGenericIFCommonControlEvents;
             if (actionControl != null)
             {
                 actionControl.DirectControl -= new DirectControlEventHandler(this.actionControl_DirectControl);
@@ -348,10 +348,10 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// </summary>
         /// <param name="actionType"></param>
         /// <param name="actionBase"></param>
-        internal void AddAction(EnumActionType actionType, IRCGenericItemBase actionBase)
+        internal void AddAction(EnumActionType actionType, IUCGenericItemBase actionBase)
         {
-            IRCGenericItemAction actionItemAction = actionBase as IRCGenericItemAction;
-            IRCGenericItemUI actionItemUI = actionBase as IRCGenericItemUI;
+            IUCGenericItemAction actionItemAction = actionBase as IUCGenericItemAction;
+            IUCGenericItemUI actionItemUI = actionBase as IUCGenericItemUI;
             //イベントをクリアする
             this.ClearActionEvent(actionType);
             switch (actionType)
@@ -438,7 +438,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// </summary>
         /// <param name="actionType"></param>
         /// <param name="action"></param>
-        internal void GetAction(EnumActionType actionType, out IRCGenericItemBase action)
+        internal void GetAction(EnumActionType actionType, out IUCGenericItemBase action)
         {
             action = null;
 
@@ -462,24 +462,24 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         public void UpdateDeviceStatus(string xmlStatus)
         {
             //clear,activateOn/Off,LCStop,Connect/Desconnect,Systemcheck,Autopurge
-            SetDeviceStatusToActionItem(_actionClearError as IRCGenericItemStatus, xmlStatus);
+            SetDeviceStatusToActionItem(_actionClearError as IUCGenericItemStatus, xmlStatus);
             // Every stored action receives the same XML status string. Actions that do not
             // implement IRCGenericItemStatus are skipped by the null check in
             // SetDeviceStatusToActionItem.
-            SetDeviceStatusToActionItem(_actionActivateOn as IRCGenericItemStatus, xmlStatus);
-            SetDeviceStatusToActionItem(_actionActivateOff as IRCGenericItemStatus, xmlStatus);
-            SetDeviceStatusToActionItem(_actionLCStop as IRCGenericItemStatus, xmlStatus);
-            SetDeviceStatusToActionItem(_actionConnect as IRCGenericItemStatus, xmlStatus);
-            SetDeviceStatusToActionItem(_actionDisconnect as IRCGenericItemStatus, xmlStatus);
-            SetDeviceStatusToActionItem(_actionSystemCheck as IRCGenericItemStatus, xmlStatus);
-            SetDeviceStatusToActionItem(_actionAutoPurge as IRCGenericItemStatus, xmlStatus);
+            SetDeviceStatusToActionItem(_actionActivateOn as IUCGenericItemStatus, xmlStatus);
+            SetDeviceStatusToActionItem(_actionActivateOff as IUCGenericItemStatus, xmlStatus);
+            SetDeviceStatusToActionItem(_actionLCStop as IUCGenericItemStatus, xmlStatus);
+            SetDeviceStatusToActionItem(_actionConnect as IUCGenericItemStatus, xmlStatus);
+            SetDeviceStatusToActionItem(_actionDisconnect as IUCGenericItemStatus, xmlStatus);
+            SetDeviceStatusToActionItem(_actionSystemCheck as IUCGenericItemStatus, xmlStatus);
+            SetDeviceStatusToActionItem(_actionAutoPurge as IUCGenericItemStatus, xmlStatus);
 
             //その他
             if (_actionList != null)
             {
                 foreach (var action in _actionList.Values)
                 {
-                    SetDeviceStatusToActionItem(action as IRCGenericItemStatus, xmlStatus);
+                    SetDeviceStatusToActionItem(action as IUCGenericItemStatus, xmlStatus);
                 }
             }
         }
@@ -488,7 +488,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         {
             // The PDA clear-error action gets only the PDA status. UpdateDeviceStatus deliberately
             // omits it, so the two status streams stay separate.
-            SetDeviceStatusToActionItem(_actionPdaClearError as IRCGenericItemStatus, xmlStatus);
+            SetDeviceStatusToActionItem(_actionPdaClearError as IUCGenericItemStatus, xmlStatus);
                 
         }
 
@@ -497,7 +497,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// </summary>
         /// <param name="action">Action</param>
         /// <param name="xmlStatus">デバイスステータス(XML)</param>
-        private void SetDeviceStatusToActionItem(IRCGenericItemStatus action, string xmlStatus)
+        private void SetDeviceStatusToActionItem(IUCGenericItemStatus action, string xmlStatus)
         {
             if (action == null)
             {
@@ -513,7 +513,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// <param name="errorData">エラー情報</param>
         public void ShowErrorInformation(ErrorDetailData errorData)
         {
-            IRCGenericItemAction action = _actionClearError;
+            IUCGenericItemAction action = _actionClearError;
             // Errors sent by the PDA watcher are paired with the PDA clear-error action. All
             // others, including a null errorData, are paired with the main clear-error action.
             if (errorData != null && errorData.SenderComponentID == EnumComponentID.PdaWatcher)
@@ -589,7 +589,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// コマンドの実行
         /// </summary>
         /// <param name="action"></param>
-        private void ExecuteAction(IRCGenericItemAction action)
+        private void ExecuteAction(IUCGenericItemAction action)
         {
             string strMessage = string.Empty;
             if (action == null)
@@ -610,7 +610,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         }
 
 
-        private void ExecuteShowUIAction(IRCGenericItemUI actionItemUI) 
+        private void ExecuteShowUIAction(IUCGenericItemUI actionItemUI) 
         {
             if (actionItemUI == null)
             {
@@ -621,7 +621,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             {
                 return;
             }
-            IRCGenericItemUI actionItem = actionItemUI as IRCGenericItemUI;
+            IUCGenericItemUI actionItem = actionItemUI as IUCGenericItemUI;
             if (actionItem == null)
             {
                 return;
@@ -796,7 +796,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// コマンドの活性状態の判定
         /// </summary>
         /// <param name="action"></param>
-        private void FireActionChangeState(IRCGenericItem action, EnumCommnadType actionType)
+        private void FireActionChangeState(IUCGenericItem action, EnumCommnadType actionType)
         {
 
             bool isEnebled = false;
@@ -819,7 +819,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// </summary>
         /// <param name="actionOn"></param>
         /// <param name="actionOff"></param>
-        private void FireActionChangeState(IRCGenericItem actionOn, IRCGenericItem actionOff, EnumCommnadType actionType)
+        private void FireActionChangeState(IUCGenericItem actionOn, IUCGenericItem actionOff, EnumCommnadType actionType)
         {
             bool isEnebled = false;
 
@@ -846,7 +846,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// <summary>
         /// Actionからのデバイスへのドライバコマンド発行
         /// </summary>
-        private void actionCommon_DriverRequest(string[] identifiers, ref IRCDriverRequest[] driverRequestList)
+        private void actionCommon_DriverRequest(string[] identifiers, ref IUCDriverRequest[] driverRequestList)
         {
             if (this.DriverRequested != null)
             {
@@ -942,12 +942,12 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// 完了時のｲﾍﾞﾝﾄ
         /// </summary>
         /// <param name="xmlData"></param>
-        private void actionControl_RequestResponse(string xmlData, IRCGenericItemBase actionBase)
+        private void actionControl_RequestResponse(string xmlData, IUCGenericItemBase actionBase)
         {
             if (this.RequestResponseCalled != null)
             {
                 // true marks a reply to a request from a known action.
-                this.RequestResponseCalled(this, new RequestResponseEventArgs(true, xmlData, actionBase as IRCGenericIFCommonControl, this.DeviceNumber));
+                this.RequestResponseCalled(this, new RequestResponseEventArgs(true, xmlData, actionBase as IUCGenericIFCommonControl, this.DeviceNumber));
             }
         }
         private void actionControl_DirectControl(string xmlData)

@@ -5,7 +5,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 	using System.Drawing;
 	using System.Windows.Forms;
 	using Calvetix.BELRARO.CBM20A.CommonData;
-	using Agilent.RapidControl.GenericInterfaces;
+	using Calvetix.UniversalControl.GenericInterfaces;
     using Calvetix.BELRARO.CBM20A.CommonUI;
 	using Calvetix.BELRARO.CBM20A.CbmNet;
 
@@ -121,7 +121,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// </summary>
         /// <param name="actionType">変更を行うActionコマンドの種類</param>
         /// <param name="action">変更するActionクラスのインスタンス</param>
-        public void AddAction(EnumActionType actionType, IRCGenericItemBase action)
+        public void AddAction(EnumActionType actionType, IUCGenericItemBase action)
         {
             // The action object is created lazily on the first AddAction. It copies the current
             // DeviceNumber and subscribes this tile to all five of its events exactly once; later
@@ -146,7 +146,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// </summary>
         /// <param name="actionType">値を取得するActionコマンドの種類</param>
         /// <param name="action">変更するActionクラスのインスタンス</param>
-		public void GetAction(EnumActionType actionType,out IRCGenericItemBase action)
+		public void GetAction(EnumActionType actionType,out IUCGenericItemBase action)
         {
             // If AddAction has never been called, _statusTileAction is null and this throws.
             _statusTileAction.GetAction(actionType, out action);

@@ -1,4 +1,4 @@
-using Agilent.RapidControl.GenericInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 using System;
@@ -69,7 +69,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// <summary>
         /// Instrument actions.
         /// </summary>
-        public Dictionary<string, IRCGenericItemUI> ActionInstrumentInformationList { get; set; }
+        public Dictionary<string, IUCGenericItemUI> ActionInstrumentInformationList { get; set; }
 
         /// <summary>
         /// Current key(the name of component instance) of status informations.
@@ -228,7 +228,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             // Both dictionaries exist after construction; they are null only if a caller assigns
             // null.
             this.StatusUIList = new Dictionary<string, UserControl>();
-            this.ActionInstrumentInformationList = new Dictionary<string, IRCGenericItemUI>();
+            this.ActionInstrumentInformationList = new Dictionary<string, IUCGenericItemUI>();
             this.StandAlone = false;
         }
 
@@ -257,7 +257,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                 return;
             }
 
-            IRCGenericItemUI showAboutMenuItem = this.ActionInstrumentInformationList["PDA"];
+            IUCGenericItemUI showAboutMenuItem = this.ActionInstrumentInformationList["PDA"];
             this.ExecuteShowUIAction(showAboutMenuItem);
         }
 
@@ -265,7 +265,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// Executes the show UI action.
         /// </summary>
         /// <param name="action">The action.</param>
-        private void ExecuteShowUIAction(IRCGenericItemUI action)
+        private void ExecuteShowUIAction(IUCGenericItemUI action)
         {
             if (action == null)
             {
@@ -308,7 +308,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// </summary>
         /// <param name="key">The key.</param>
         /// <param name="actionUI">The action UI.</param>
-        internal void AddActionInstrumentInformation(string key, IRCGenericItemUI actionUI)
+        internal void AddActionInstrumentInformation(string key, IUCGenericItemUI actionUI)
         {
             // A duplicate key makes Add throw before the handlers are attached, so the existing
             // entry keeps its single subscription.
@@ -337,7 +337,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             bool enabled = false;
             // A single enabled action is enough. An empty list, or one with every action disabled,
             // leaves the flag false.
-            foreach (KeyValuePair<string, IRCGenericItemUI> item in this.ActionInstrumentInformationList)
+            foreach (KeyValuePair<string, IUCGenericItemUI> item in this.ActionInstrumentInformationList)
             {
                 if (item.Value.Enabled == false)
                 {

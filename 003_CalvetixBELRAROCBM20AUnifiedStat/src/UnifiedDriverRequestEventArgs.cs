@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
-using Agilent.RapidControl.GenericInterfaces;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.UI.StatusInterfaces;
-using Agilent.RapidControl.UI.ConfigInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.UI.StatusInterfaces;
+using Calvetix.UniversalControl.UI.ConfigInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CbmNet;
 
@@ -37,7 +37,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// <summary>
         /// 操作値を格納するList
         /// </summary>
-        public IRCDriverRequest[] DriverRequestList
+        public IUCDriverRequest[] DriverRequestList
         {
             get;
             set;
@@ -49,7 +49,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// </summary>
         /// <param name="identifiers"></param>
         /// <param name="driverRequestList"></param>
-        public UnifiedDriverRequestEventArgs(string[] identifiers, ref IRCDriverRequest[] driverRequestList, int deviceNumber)
+        public UnifiedDriverRequestEventArgs(string[] identifiers, ref IUCDriverRequest[] driverRequestList, int deviceNumber)
         {
             // The incoming array is stored as is; the ref parameter does not cause a copy, so the
             // caller and the handlers share one array.
@@ -62,7 +62,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// <summary>
         /// DriverRequestList参照取得用
         /// </summary>
-        internal void DriverRequestListReference(ref IRCDriverRequest[] driverRequestList)
+        internal void DriverRequestListReference(ref IUCDriverRequest[] driverRequestList)
         {
             // The caller receives the same array the args hold, not a copy, so entries a handler
             // wrote into DriverRequestList are visible to the caller after the event is raised.

@@ -1,8 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Agilent.RapidControl.GenericInterfaces;
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 
 namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
@@ -55,7 +55,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 		/// ドライバーを呼び出すためのイベントを呼び出します
 		/// このメソッドはコントロールを継承する場合にのみ実装し、コントロール使用者は使用できません
 		/// </summary>
-		protected virtual void DoDriverRequested(string[] identifiers, ref IRCDriverRequest[] driverRequestList, int deviceNumber)
+		protected virtual void DoDriverRequested(string[] identifiers, ref IUCDriverRequest[] driverRequestList, int deviceNumber)
 		{
 			if (this.DriverRequested != null)
 			{
@@ -80,7 +80,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 		/// The flag is passed through unchanged; this method does not tell request from response
 		/// itself.
 		/// </summary>
-		protected virtual void DoRequestResponse(bool isRequestResponse, string xmlData, IRCGenericIFCommonControl requestResponse, int deviceNumber)
+		protected virtual void DoRequestResponse(bool isRequestResponse, string xmlData, IUCGenericIFCommonControl requestResponse, int deviceNumber)
 		{
 			if (this.RequestResponseCalled != null)
 			{

@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Agilent.RapidControl.GenericInterfaces;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.UI.StatusInterfaces;
-using Agilent.RapidControl.UI.ConfigInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.UI.StatusInterfaces;
+using Calvetix.UniversalControl.UI.ConfigInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonUI.Config;
 using Calvetix.BELRARO.CBM20A.DataHelper;
@@ -67,7 +67,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         //フィールド
         //デバイスの実情報を格納するリスト
         private Dictionary<int, ModuleStatusUI> _statusUIList;
-        private IRCGenericItemBase _action;
+        private IUCGenericItemBase _action;
         private int _systemControllerDeviceNum = -1;
         private int _pdaDetactorDeviceNum = -1;
 
@@ -88,7 +88,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// <param name="deviceNum">追加するデバイスの番号</param>
         /// <param name="statusUI">追加するユーザーコントロール（UI部）</param>
         /// <returns>追加できたらtrue、追加できなかったらfalse</returns>
-        public Boolean AddStatusUI(int deviceNum, IRCUIStatusControl statusUI)
+        public Boolean AddStatusUI(int deviceNum, IUCUIStatusControl statusUI)
         {
             //初期化されていなかったら
             if (_statusUIList == null)
@@ -144,7 +144,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             // The action is only set between AddAction and SetConfigSettings; SetConfigSettings
             // clears it, so here it is null unless a DRIVER action was supplied for this same
             // device.
-            moduleStatusUI.ActionAboutUI = this._action as IRCGenericItemUI;
+            moduleStatusUI.ActionAboutUI = this._action as IUCGenericItemUI;
             this._statusUIList[deviceNum] = moduleStatusUI;
             
             return ret;
@@ -156,7 +156,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// <param name="deviceNum">デバイスの番号</param>
         /// <param name="statusUI">取得したユーザーコントロールを格納するオブジェクト</param>
         /// <returns>取得できたらtrue、取得できなかったらfalse</returns>
-        public bool GetStatusUI(int deviceNum, out IRCUIStatusControl statusUI)
+        public bool GetStatusUI(int deviceNum, out IUCUIStatusControl statusUI)
         {
             statusUI = null;
 
@@ -191,7 +191,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             DeviceCreator.GetComponentID(xmlConfigSettings, out componentID, out port);
 
             //componentID
-            IRCUIStatusControl ctl = DeviceCreator.CreateStatusUI(componentID, xmlConfigSettings, tilePanel);
+            IUCUIStatusControl ctl = DeviceCreator.CreateStatusUI(componentID, xmlConfigSettings, tilePanel);
 
             //画面追加
             if (ctl != null)
@@ -226,7 +226,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// <param name="componentID"></param>
         /// <param name="port"></param>
         /// <param name="statusUI"></param>
-        private void AddTileFrameData(int deviceNum, EnumComponentID componentID, EnumModulePort port, IRCUIStatusControl statusUI)
+        private void AddTileFrameData(int deviceNum, EnumComponentID componentID, EnumModulePort port, IUCUIStatusControl statusUI)
         {
             // The controller gets no tile; only its device number is recorded by the caller.
             if (componentID == EnumComponentID.CTL)
@@ -249,9 +249,9 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                     try
                     {
                         tileFrameData.StatusUIList.Add(strKey, statusUI as UserControl);
-                        if ((this._action as IRCGenericItemUI) != null)
+                        if ((this._action as IUCGenericItemUI) != null)
                         {
-                            tileFrameData.AddActionInstrumentInformation(strKey, (IRCGenericItemUI)this._action);
+                            tileFrameData.AddActionInstrumentInformation(strKey, (IUCGenericItemUI)this._action);
                         }
                     }
                     catch (Exception)
@@ -303,11 +303,11 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                     //----------------------
                     string tileKey = TileFrameData.GetKey(componentID, EnumModulePort.NONE, true);
                     newData.StatusUIList.Add(tileKey, statusUI as UserControl);
-                    if ((this._action as IRCGenericItemUI) != null)
+                    if ((this._action as IUCGenericItemUI) != null)
                     {
                         // This uses strKey, which is built with true just like tileKey, so the
                         // action is stored under the same key as the control.
-                        newData.AddActionInstrumentInformation(strKey, (IRCGenericItemUI)this._action);
+                        newData.AddActionInstrumentInformation(strKey, (IUCGenericItemUI)this._action);
                     }
 
                     //---------------------------
@@ -388,7 +388,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// </summary>
         /// <param name="actionType"></param>
         /// <param name="action"></param>
-        internal void AddAction(EnumActionType actionType, IRCGenericItemBase action)
+        internal void AddAction(EnumActionType actionType, IUCGenericItemBase action)
         {
             this._action = null;
 
@@ -416,7 +416,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             }
 
             ModuleStatusUI target = this._statusUIList[this._pdaDetactorDeviceNum];
-            IRCGenericItemStatus statusAction = target.ActionAboutUI as IRCGenericItemStatus;
+            IUCGenericItemStatus statusAction = target.ActionAboutUI as IUCGenericItemStatus;
             if (statusAction != null)
             {
                 statusAction.SetDeviceStatus(xmlStatus);

@@ -1,5 +1,5 @@
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.BELRARO.DataHelper;
 
 namespace Calvetix.BELRARO.CBM20A.LCBase
@@ -12,12 +12,12 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         {
             _namedValueResourceHelper = namedValueResourceHelper;
         }
-        public string GetStringValueByRCValue(IRCKeyIdentification identification, IRCKeyValue rcValue)
+        public string GetStringValueByRCValue(IUCKeyIdentification identification, IUCKeyValue rcValue)
         {
-            var decimalFormattable = identification as IRCKeyIdentificationFormattingDouble;
+            var decimalFormattable = identification as IUCKeyIdentificationFormattingDouble;
             if (decimalFormattable != null)
             {
-                var doubleValue = rcValue as IRCKeyValueDouble;
+                var doubleValue = rcValue as IUCKeyValueDouble;
                 // A formatted-double key whose value is not a double yields an empty string
                 // instead of an unformatted value.
                 if (doubleValue == null)
@@ -39,9 +39,9 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         }
 
 
-        public string GetStringValue(IRCKeyIdentification identification, object value)
+        public string GetStringValue(IUCKeyIdentification identification, object value)
         {
-            var decimalFormattable = identification as IRCKeyIdentificationFormattingDouble;
+            var decimalFormattable = identification as IUCKeyIdentificationFormattingDouble;
             if (decimalFormattable != null)
             {
                 // Non-double values fall back to their own ToString, so a null value here throws.

@@ -2,12 +2,12 @@ using System.IO;
 using System.Xml.Serialization;
 using System.Xml.Linq;
 
-using Agilent.RapidControl.GenericInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.IFInterfaces;
-using Agilent.RapidControl.DataCollectionInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.IFInterfaces;
+using Calvetix.UniversalControl.DataCollectionInterfaces;
 
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData;
@@ -17,7 +17,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
     /// <summary>
     /// デバイスアクションアイテム基底クラスです。
     /// </summary>
-    public class DeviceActionItemBase : RCGenericItem, IRCGenericItemAction
+    public class DeviceActionItemBase : RCGenericItem, IUCGenericItemAction
     {
         #region フィールド & プロパティ
 
@@ -81,7 +81,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 
         #endregion
 
-        #region IRCGenericItemAction メンバ
+        #region IUCGenericItemAction メンバ
 
         /// <summary>
         /// アイテムアクションの実行を行います。
@@ -114,7 +114,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 
         #endregion
 
-        #region IRCGenericItemBase メンバ
+        #region IUCGenericItemBase メンバ
 
         /// <summary>
         /// 派生クラスが必要に応じてオーバーライドできるメソッドです。
@@ -159,7 +159,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 
         protected bool IsRunning()
         {
-            IRCDriverRequestBoolean dataIsRunning = _driverRequestHelper.QueryIsRunning();
+            IUCDriverRequestBoolean dataIsRunning = _driverRequestHelper.QueryIsRunning();
 
             // Any failed or non-accepted query counts as not running, so in Standby validation
             // then allows the action.
@@ -172,7 +172,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 
         #endregion
 
-        #region IRCIFCommandDirect メンバ
+        #region IUCIFCommandDirect メンバ
 
         /// <summary>
         /// 直接コマンドを実行したときに呼び出されます。
@@ -234,7 +234,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 
         #endregion
 
-        #region IRCIFLog メンバ
+        #region IUCIFLog メンバ
         public event DriverRequestEventHandler DriverRequest;
         public event LogEntryEventHandler LogEntry;
 
@@ -243,19 +243,19 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// </summary>
         /// <param name="identifiers">driver request の識別子</param>
         /// <returns>結果</returns>
-        private IRCDriverRequest[] DoDriverRequest(string[] identifiers)
+        private IUCDriverRequest[] DoDriverRequest(string[] identifiers)
         {
             // With no host handler the helper receives null rather than an empty array.
             if (DriverRequest == null) return null;
             // Preallocated to one slot per identifier; the handler fills it by ref.
-            IRCDriverRequest[] DriverRequest_Results = new IRCDriverRequest[identifiers.Length];
+            IUCDriverRequest[] DriverRequest_Results = new IUCDriverRequest[identifiers.Length];
             DriverRequest(identifiers, ref DriverRequest_Results);
             return DriverRequest_Results;
         }
 
         #endregion
 
-        #region IRCIFInteractiveControl メンバ
+        #region IUCIFInteractiveControl メンバ
         public event DirectControlEventHandler DirectControl;
         public event RequestResponseEventHandler RequestResponse;
 

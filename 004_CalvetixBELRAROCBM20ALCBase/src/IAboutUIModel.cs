@@ -1,7 +1,7 @@
 using System;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.BaseClasses;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.BaseClasses;
 
 namespace Calvetix.BELRARO.CBM20A.LCBase
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.BELRARO.DataHelper;
 
 namespace Calvetix.BELRARO.CBM20A.LCBase
@@ -19,8 +19,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// </param>
         /// <param name="rcValueCollection">RCValueコレクション</param>
         ParameterData Create(
-            IRCKeyValue rcValue,
-            List<IRCKeyIdentification> rcIdCollection,
-            List<IRCKeyValue> rcValueCollection);
+            IUCKeyValue rcValue,
+            List<IUCKeyIdentification> rcIdCollection,
+            List<IUCKeyValue> rcValueCollection);
     }
 }

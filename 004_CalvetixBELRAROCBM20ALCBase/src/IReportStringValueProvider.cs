@@ -1,5 +1,5 @@
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.LCBase
 {
@@ -12,12 +12,12 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// RCIdに紐づく値のValueを指定し、出力ともすべき文字列を返却する
         /// メソッドです。
         /// </summary>
-        string GetStringValueByRCValue(IRCKeyIdentification identification, IRCKeyValue rcValue);
+        string GetStringValueByRCValue(IUCKeyIdentification identification, IUCKeyValue rcValue);
 
         /// <summary>
         /// RCIdに紐づくValueの値を指定し、出力ともすべき文字列を返却する
         /// メソッドです。
         /// </summary>
-        string GetStringValue(IRCKeyIdentification identification, object value);
+        string GetStringValue(IUCKeyIdentification identification, object value);
 	}
 }

@@ -1,4 +1,4 @@
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.LCBase
 {
@@ -16,6 +16,6 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <summary>
         /// Returns an empty string when no unit applies and null when the ID is not found.
         /// </summary>
-        string GetUnit(IRCKeyIdentification identification);
+        string GetUnit(IUCKeyIdentification identification);
     }
 }

@@ -1,6 +1,6 @@
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.LCBase
 {

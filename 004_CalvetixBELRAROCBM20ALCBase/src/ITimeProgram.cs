@@ -1,7 +1,7 @@
 using System.Collections.Generic;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 
 namespace Calvetix.BELRARO.CBM20A.LCBase
@@ -19,13 +19,13 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// タイムプログラムが空の場合は空のシーケンスを返却します。
         /// </returns>
         List<TimeProgramData> CreateTimeProgram(
-            IRCKeyValue value,
+            IUCKeyValue value,
             out EResourceResult result);
 
         /// <summary>
         /// タイムプログラムの詳細を作ります。
         /// </summary>
-        IRCKeyIdentification CreateTimePropramDescription();
+        IUCKeyIdentification CreateTimePropramDescription();
 
         /// <summary>
         /// 渡されたIDがタイムプログラムであるかどうかを判定するメソッドです。
@@ -35,7 +35,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <summary>
         /// タイムプログラムデータのコレクションからRCValueを作成します。
         /// </summary>
-        IRCKeyValue GetTimeProgramValue(List<TimeProgramData> timeProgram);
+        IUCKeyValue GetTimeProgramValue(List<TimeProgramData> timeProgram);
     }
 
     /// <summary>

@@ -1,7 +1,7 @@
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.GenericInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
 
 using Calvetix.BELRARO.DataHelper;
 
@@ -26,7 +26,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             _reportUnitProvider = reportUnitConverter;
         }
 
-        public ParameterData CreateByRCValue(IRCKeyIdentification identification, IRCKeyValue rcValue)
+        public ParameterData CreateByRCValue(IUCKeyIdentification identification, IUCKeyValue rcValue)
         {
             if (identification == null || _reportStringValueProvider == null)
                 return null;
@@ -39,7 +39,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                 param.Unit = _reportUnitProvider.GetUnit(identification);
             else
             {
-                IRCKeyIdentificationUnit identificationUnit = identification as IRCKeyIdentificationUnit;
+                IUCKeyIdentificationUnit identificationUnit = identification as IUCKeyIdentificationUnit;
                 param.Unit = (identificationUnit != null) ? identificationUnit.Unit : string.Empty;
             }
 
@@ -48,7 +48,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             return param;
         }
 
-        public ParameterData CreateByPrimitive(IRCKeyIdentification identification, object value)
+        public ParameterData CreateByPrimitive(IUCKeyIdentification identification, object value)
         {
             if (identification == null || _reportStringValueProvider == null)
                 return null;
@@ -61,7 +61,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                 param.Unit = _reportUnitProvider.GetUnit(identification);
             else
             {
-                IRCKeyIdentificationUnit identificationUnit = identification as IRCKeyIdentificationUnit;
+                IUCKeyIdentificationUnit identificationUnit = identification as IUCKeyIdentificationUnit;
                 param.Unit = (identificationUnit != null) ? identificationUnit.Unit : string.Empty;
             }
 
@@ -70,7 +70,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             return param;
         }
 
-        public ParameterData Create(string id, string name, IRCKeyIdentification identification, object value)
+        public ParameterData Create(string id, string name, IUCKeyIdentification identification, object value)
         {
             if (identification == null)
                 return null;
@@ -83,7 +83,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                 param.Unit = _reportUnitProvider.GetUnit(identification);
             else
             {
-                IRCKeyIdentificationUnit identificationUnit = identification as IRCKeyIdentificationUnit;
+                IUCKeyIdentificationUnit identificationUnit = identification as IUCKeyIdentificationUnit;
                 param.Unit = (identificationUnit != null) ? identificationUnit.Unit : string.Empty;
             }
 

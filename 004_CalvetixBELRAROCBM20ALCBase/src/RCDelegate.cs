@@ -1,5 +1,5 @@
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.LCBase
 {
@@ -7,16 +7,16 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
     /// RapidControlに対して任意のコマンドを発行し
     /// パラメータを取得する場合に使用するデリゲートです。
     /// </summary>
-	public delegate IRCResourceResult RCDirectControlGetValueDelegate(
+	public delegate IUCResourceResult RCDirectControlGetValueDelegate(
 		string resourceID,
 		string propertyID,
-		out IRCKeyValue value);
+		out IUCKeyValue value);
 
     /// <summary>
     /// RapidControlに対して任意のコマンドを発行し
     /// パラメータを設定する場合に使用するデリゲートです。
     /// </summary>
-    public delegate IRCResourceResult RCDirectControlSetValueDelegate(
+    public delegate IUCResourceResult RCDirectControlSetValueDelegate(
 		string resourceID,
-		IRCKeyValue value);
+		IUCKeyValue value);
 }

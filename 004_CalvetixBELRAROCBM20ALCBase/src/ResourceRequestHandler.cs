@@ -62,7 +62,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             }
             // A property of any type other than the four handled ones leaves a null slot here, and
             // that null is still passed to the set delegate.
-            var values = new Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue[request.PropertyValue.Length];
+            var values = new Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue[request.PropertyValue.Length];
             for (var i=0; i < request.PropertyValue.Length; i++)
             {
                 var property = request.PropertyValue[i];
@@ -135,12 +135,12 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                 return property.ID;
             }).ToList();
 
-            var values = new Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue[keys.Count];
+            var values = new Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue[keys.Count];
             var results = new ResultData[request.PropertyValue.Length];
 
             for (var i=0; i < request.PropertyValue.Length; i++)
             {
-                Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue value;
+                Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue value;
                 // The delegate's return code becomes the result even when it leaves the out value
                 // null.
                 results[i] = ResponseStringCreator.CreateResultData(_getValueHandle(request.ResourceID, keys[i], out value));
@@ -152,32 +152,32 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 // This also works as a null check, so failed reads keep the value that came in
                 // with the request.
-                if (values[i] is Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue)
+                if (values[i] is Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue)
                 {
                     if (properties[i] is PropertyInt)
                     {
                         var property = (PropertyInt)properties[i];
                         // The "as" cast gives null when the delegate returns a different value
                         // type than the request declared, and the next line then throws.
-                        var value = values[i] as Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueInt;
+                        var value = values[i] as Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueInt;
                         property.Value = value.Value;
                     }
                     else if (properties[i] is PropertyDouble)
                     {
                         var property = (PropertyDouble)properties[i];
-                        var value = values[i] as Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueDouble;
+                        var value = values[i] as Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueDouble;
                         property.Value = value.Value;
                     }
                     else if (properties[i] is PropertyString)
                     {
                         var property = (PropertyString)properties[i];
-                        var value = values[i] as Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueString;
+                        var value = values[i] as Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueString;
                         property.Value = value.Value;
                     }
                     else if (properties[i] is PropertyBool)
                     {
                         var property = (PropertyBool)properties[i];
-                        var value = values[i] as Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueBool;
+                        var value = values[i] as Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueBool;
                         property.Value = value.Value;
                     }
                 }

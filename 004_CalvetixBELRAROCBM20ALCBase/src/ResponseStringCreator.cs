@@ -69,7 +69,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// ResourceResult is stored as its ToString text so the result can be serialized as plain
         /// strings.
         /// </summary>
-        public static ResultData CreateResultData(Agilent.RapidControl.ResourceInterfaces.IRCResourceResult result)
+        public static ResultData CreateResultData(Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult result)
         {
             return new ResultData()
             {

@@ -59,18 +59,18 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <param name="propertyManager"></param>
         /// <param name="methodData"></param>
         /// <returns></returns>
-        public List<Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue> GetRCValueCollection<typeMethodData>(RCPropertiyManager<typeMethodData> propertyManager, typeMethodData methodData) where typeMethodData : class, System.ICloneable
+        public List<Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue> GetRCValueCollection<typeMethodData>(RCPropertiyManager<typeMethodData> propertyManager, typeMethodData methodData) where typeMethodData : class, System.ICloneable
         {
             // Both collection methods read the same member list, so values and identifications
             // follow the same order and filtering.
             var parameterNameCollection = GetParameternameCollection();
-            var reportValueCollection = new List<Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue>();
+            var reportValueCollection = new List<Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue>();
             foreach (var parameterName in parameterNameCollection)
             {
                 // Without a filter every listed parameter is reported.
                 if (_reportItemFilter == null || _reportItemFilter.IsThisShownOnReport(parameterName))
                 {
-                    Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue pic;
+                    Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue pic;
                     propertyManager.GetValue(methodData, parameterName, out pic);
                     // Parameters the property manager cannot resolve give a null value and are
                     // dropped rather than reported empty.
@@ -87,10 +87,10 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <param name="propertyManager"></param>
         /// <param name="methodData"></param>
         /// <returns></returns>
-        public List<Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification> GetIdentificationCollection<typeMethodData>(RCPropertiyManager<typeMethodData> propertyManager, typeMethodData methodData) where typeMethodData : class, System.ICloneable
+        public List<Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification> GetIdentificationCollection<typeMethodData>(RCPropertiyManager<typeMethodData> propertyManager, typeMethodData methodData) where typeMethodData : class, System.ICloneable
         {
             var parameterNameCollection = GetParameternameCollection();
-            var idCollection = new List<Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification>();
+            var idCollection = new List<Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification>();
             foreach (var parameterName in parameterNameCollection)
             {
                 if (_reportItemFilter == null || _reportItemFilter.IsThisShownOnReport(parameterName))

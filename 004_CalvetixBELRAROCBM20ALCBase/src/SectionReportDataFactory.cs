@@ -1,6 +1,6 @@
 using System.Linq;
 using Calvetix.BELRARO.DataHelper;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.LCBase
 {

@@ -1,6 +1,6 @@
 using System;
 using System.Xml.Serialization;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.Types;
 using Calvetix.BELRARO.CBM20A.LCBase.Serializers.SystemCheckRequest;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.DataHelper;

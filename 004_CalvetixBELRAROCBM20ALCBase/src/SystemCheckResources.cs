@@ -1,6 +1,6 @@
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.DataHelper;
 using System;
@@ -11,7 +11,7 @@ using System.Xml.Serialization;
 
 namespace Calvetix.BELRARO.CBM20A.LCBase
 {
-	public class SystemCheckResources : IRCResourceDescriptions, IRCResources
+	public class SystemCheckResources : IUCResourceDescriptions, IUCResources
 	{
 		private ISystemCheckResultService _systemCheckResultService;
 
@@ -28,9 +28,9 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 		private EnumSystemCheckMode _mode;
 		private FlagSystemCheckReportType _reportType;
 
-		#region IRCResource member
+		#region IUCResource member
 
-		public IRCKeyIdentification GetResourceDescription(string ID)
+		public IUCKeyIdentification GetResourceDescription(string ID)
 		{
 			switch (ID)
 			{
@@ -54,11 +54,11 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 			return null;
 		}
 
-		public IRCKeyIdentification[] GetResourceDescriptions(string strCategory)
+		public IUCKeyIdentification[] GetResourceDescriptions(string strCategory)
 		{
 			// This list must stay in line with the cases in GetResourceDescription; the category
 			// argument is ignored.
-			return (new List<IRCKeyIdentification>()
+			return (new List<IUCKeyIdentification>()
 			{
                  RCPropertyDescription.CreateString("CheckMode", "CheckMode",
                         eKeyIdentificationAccessModeTypes.Properties_Write),
@@ -70,9 +70,9 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 			}).ToArray();
 		}
 
-		public IRCKeyIdentification[] GetResourceDescriptions(string[] IDs)
+		public IUCKeyIdentification[] GetResourceDescriptions(string[] IDs)
 		{
-			List<IRCKeyIdentification> keys = new List<IRCKeyIdentification>();
+			List<IUCKeyIdentification> keys = new List<IUCKeyIdentification>();
 
 			foreach (string ID in IDs)
 			{
@@ -83,7 +83,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 			return keys.ToArray();
 		}
 
-		public IRCResourceResult CheckResource(string ID)
+		public IUCResourceResult CheckResource(string ID)
 		{
 			switch (ID)
 			{
@@ -96,16 +96,16 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 			return RCResourceResult.UnknownID;
 		}
 
-		public bool CheckResources(string[] IDs, out IRCResourceResult[] results)
+		public bool CheckResources(string[] IDs, out IUCResourceResult[] results)
 		{
 			results = null;
 			bool result = true;
 
-			List<IRCResourceResult> ret = new List<IRCResourceResult>();
+			List<IUCResourceResult> ret = new List<IUCResourceResult>();
 
 			foreach (string ID in IDs)
 			{
-				IRCResourceResult res = CheckResource(ID);
+				IUCResourceResult res = CheckResource(ID);
 				if (res.ResourceResult != EResourceResult.OK)
 				{
 					result = false;
@@ -118,26 +118,26 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 			return result;
 		}
 
-		public IRCResourceResult ExecuteResourceAction(string resourceID, IRCKeyValueCollection inParameters, out IRCKeyValueCollection outParameters)
+		public IUCResourceResult ExecuteResourceAction(string resourceID, IUCKeyValueCollection inParameters, out IUCKeyValueCollection outParameters)
 		{
 			outParameters = null;
 
 			return RCResourceResult.UnknownID;
 		}
 
-		public bool GetResourceProperties(string[] IDs, out IRCKeyValue[] values, out IRCResourceResult[] results)
+		public bool GetResourceProperties(string[] IDs, out IUCKeyValue[] values, out IUCResourceResult[] results)
 		{
 			values = null;
 			results = null;
 			bool result = true;
 
-			List<IRCKeyValue> outValues = new List<IRCKeyValue>();
-			List<IRCResourceResult> retStrs = new List<IRCResourceResult>();
+			List<IUCKeyValue> outValues = new List<IUCKeyValue>();
+			List<IUCResourceResult> retStrs = new List<IUCResourceResult>();
 
 			foreach (string ID in IDs)
 			{
-				IRCKeyValue outValue;
-				IRCResourceResult getResult = GetResourceProperty(ID, out outValue);
+				IUCKeyValue outValue;
+				IUCResourceResult getResult = GetResourceProperty(ID, out outValue);
 				if (getResult.ResourceResult != EResourceResult.OK)
 				{
 					result = false;
@@ -154,7 +154,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 			return result;
 		}
 
-		public IRCResourceResult GetResourceProperty(string ID, out IRCKeyValue value)
+		public IUCResourceResult GetResourceProperty(string ID, out IUCKeyValue value)
 		{
 			value = null;
 
@@ -162,7 +162,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 			{
 				value = DataFactory.CreateKeyValueString();
 				value.ID = ID;
-				((IRCKeyValueString)value).Value = _mode.ToString();
+				((IUCKeyValueString)value).Value = _mode.ToString();
 				return RCResourceResult.OK;
 			}
 
@@ -170,7 +170,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 			{
 				value = DataFactory.CreateKeyValueInt();
 				value.ID = ID;
-				((IRCKeyValueInt)value).Value = (int)_reportType;
+				((IUCKeyValueInt)value).Value = (int)_reportType;
 				return RCResourceResult.OK;
 			}
 
@@ -199,7 +199,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 					{
 						s.Serialize(sw, data);
 
-						((IRCKeyValueString)value).Value = sw.ToString();
+						((IUCKeyValueString)value).Value = sw.ToString();
 					}
 					catch (Exception)
 					{
@@ -216,16 +216,16 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 			return RCResourceResult.UnknownID;
 		}
 
-		public bool SetResourceProperties(IRCKeyValue[] values, bool rollbackOnUnavailableProperties, out IRCResourceResult[] results)
+		public bool SetResourceProperties(IUCKeyValue[] values, bool rollbackOnUnavailableProperties, out IUCResourceResult[] results)
 		{
 			bool result = true;
 
-			List<IRCResourceResult> retStrs = new List<IRCResourceResult>();
+			List<IUCResourceResult> retStrs = new List<IUCResourceResult>();
 			// Every value is applied even after a failure; rollbackOnUnavailableProperties is not
 			// used.
-			foreach (IRCKeyValue value in values)
+			foreach (IUCKeyValue value in values)
 			{
-				IRCResourceResult setResult = SetResourceProperty(value);
+				IUCResourceResult setResult = SetResourceProperty(value);
 				if (setResult.ResourceResult != EResourceResult.OK)
 				{
 					result = false;
@@ -238,11 +238,11 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 			return result;
 		}
 
-		public IRCResourceResult SetResourceProperty(IRCKeyValue value)
+		public IUCResourceResult SetResourceProperty(IUCKeyValue value)
 		{
             if (value.ID == "CheckMode")
 			{
-				IRCKeyValueString val = value as IRCKeyValueString;
+				IUCKeyValueString val = value as IUCKeyValueString;
 				if (val == null)
 				{
 					return RCResourceResult.InvalidType;
@@ -268,7 +268,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 
             if (value.ID == "ReportType")
 			{
-				IRCKeyValueInt val = value as IRCKeyValueInt;
+				IUCKeyValueInt val = value as IUCKeyValueInt;
 				if (val == null)
 				{
 					return RCResourceResult.InvalidType;

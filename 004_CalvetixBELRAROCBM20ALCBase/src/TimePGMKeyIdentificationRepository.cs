@@ -1,4 +1,4 @@
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase.Resources;
 using Calvetix.BELRARO.DataHelper;
@@ -14,19 +14,19 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 	public class TimePGMKeyIdentificationRepository
 	{
 		// <ItemData ID, IRCKeyIdentification>
-		private Dictionary<string,IRCKeyIdentification> _timeProgramItemIDDictionary = new Dictionary<string, IRCKeyIdentification>();
+		private Dictionary<string,IUCKeyIdentification> _timeProgramItemIDDictionary = new Dictionary<string, IUCKeyIdentification>();
 
 		/// <summary>
 		/// Holds the children of the last entry that is itself a collection; stays null when no
 		/// such entry exists, and commands then produce only an empty row list.
 		/// </summary>
-		private List<IRCKeyIdentification> _timeProgramCommandIDCollection;
+		private List<IUCKeyIdentification> _timeProgramCommandIDCollection;
 		private ParameterDataFactory _parameterDataFactory;
 
-		public TimePGMKeyIdentificationRepository(IRCKeyIdentification timePGMIdentification, ParameterDataFactory parameterDataFactory)
+		public TimePGMKeyIdentificationRepository(IUCKeyIdentification timePGMIdentification, ParameterDataFactory parameterDataFactory)
 		{
 			_parameterDataFactory = parameterDataFactory;
-			var idCollection = (timePGMIdentification as IRCKeyIdentificationCollection);
+			var idCollection = (timePGMIdentification as IUCKeyIdentificationCollection);
 			// A missing or non-collection identification leaves the repository empty, so every
 			// Create method then returns null or an empty list instead of throwing.
 			if (idCollection == null || idCollection.Entries == null)
@@ -36,7 +36,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 
 			var ids = idCollection.Entries.ToList(); // identifications
 			var itemDataIdentification = ids.FirstOrDefault(one_identification => one_identification.ID == "TimeProgramData");
-			var itemDataIdentifications = (itemDataIdentification as IRCKeyIdentificationCollection);
+			var itemDataIdentifications = (itemDataIdentification as IUCKeyIdentificationCollection);
 			if (itemDataIdentifications == null || itemDataIdentifications.Entries == null)
 			{
 				return;
@@ -48,7 +48,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 				// Dictionary.Add throws on a duplicate ID, so the entries under "TimeProgramData"
 				// must have unique IDs.
 				_timeProgramItemIDDictionary.Add(one_identifications.ID, one_identifications);
-				var childrenCollection = (one_identifications as IRCKeyIdentificationCollection);
+				var childrenCollection = (one_identifications as IUCKeyIdentificationCollection);
 				if (childrenCollection != null)
 				{
 					// Each collection entry overwrites the previous one, so only the last
@@ -60,7 +60,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 
 		public ParameterData CreateReportDataOfTime(double time)
 		{
-			IRCKeyIdentification keyId;
+			IUCKeyIdentification keyId;
 			var result = _timeProgramItemIDDictionary.TryGetValue("Time", out keyId);
 			if (result == false)
 			{
@@ -79,7 +79,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 
 		public ParameterData CreateReportDataOfComment(string comment)
 		{
-			IRCKeyIdentification keyId;
+			IUCKeyIdentification keyId;
 			var result = _timeProgramItemIDDictionary.TryGetValue("Comment", out keyId);
 			if (result == false)
 			{

@@ -1,7 +1,7 @@
 using System.Linq;
 using System.Collections.Generic;
 using Calvetix.BELRARO.DataHelper;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.LCBase
 {
@@ -11,24 +11,24 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
     public class TimePGMReportDataFactory
     {
         private TimePGMKeyIdentificationRepository _timePGMKeyIDRepository;
-        private List<IRCKeyValueCollection> _timeProgramLineCollection = new List<IRCKeyValueCollection>();
+        private List<IUCKeyValueCollection> _timeProgramLineCollection = new List<IUCKeyValueCollection>();
 
         /// <summary>
         /// コンストラクタ
         /// </summary>
         /// <param name="timePGM"></param>
         /// <param name="keyIdRepository"></param>
-        public TimePGMReportDataFactory(IRCKeyValue timePGM, TimePGMKeyIdentificationRepository keyIdRepository)
+        public TimePGMReportDataFactory(IUCKeyValue timePGM, TimePGMKeyIdentificationRepository keyIdRepository)
         {
             _timePGMKeyIDRepository = keyIdRepository;
             // Anything that is not a collection, or has no entries, leaves the line list empty so
             // Create returns null.
-            var tpCollection = timePGM as IRCKeyValueCollection;
+            var tpCollection = timePGM as IUCKeyValueCollection;
 
             if (tpCollection == null || tpCollection.Entries == null) return;
             foreach (var oneTimeline in tpCollection.Entries)
             {
-                var timeline = oneTimeline as IRCKeyValueCollection;
+                var timeline = oneTimeline as IUCKeyValueCollection;
                 // Entries that are not collections are skipped, so row indexes count only the kept
                 // lines.
                 if (timeline != null) _timeProgramLineCollection.Add(timeline);
@@ -69,14 +69,14 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <param name="index"></param>
         /// <param name="timeProgramStruct"></param>
         /// <returns></returns>
-        private RowData CreateOneRow(int index, IRCKeyValueCollection timeProgramStruct)
+        private RowData CreateOneRow(int index, IUCKeyValueCollection timeProgramStruct)
         {
             RowData reportRowData = new RowData();
             // 行番号
             reportRowData.RowIndex = index;
 
             // 時間
-            var timeValue = GetValueEntry(timeProgramStruct, "Time") as IRCKeyValueDouble;
+            var timeValue = GetValueEntry(timeProgramStruct, "Time") as IUCKeyValueDouble;
             if (timeValue == null) return null;
             var valueOfTime = _timePGMKeyIDRepository.CreateReportDataOfTime(timeValue.Value);
             reportRowData.Add(valueOfTime);
@@ -91,7 +91,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             valueOfCommand.ForEach(oneData => { reportRowData.Add(oneData); });
 
             // コメント
-            var commentValueEntry = GetValueEntry(timeProgramStruct, "Comment") as IRCKeyValueString;
+            var commentValueEntry = GetValueEntry(timeProgramStruct, "Comment") as IUCKeyValueString;
             // A missing comment is reported as an empty string so every row keeps a comment cell.
             string comment = commentValueEntry != null ? commentValueEntry.Value : string.Empty;
             var valueOfComment = _timePGMKeyIDRepository.CreateReportDataOfComment(comment);
@@ -100,16 +100,16 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             return reportRowData;
         }
 
-        private IRCKeyValue GetValueEntry(IRCKeyValueCollection timeProgramStruct, string id)
+        private IUCKeyValue GetValueEntry(IUCKeyValueCollection timeProgramStruct, string id)
         {
-            List<IRCKeyValue> timeProgramEntryLine = timeProgramStruct.Entries.ToList();
+            List<IUCKeyValue> timeProgramEntryLine = timeProgramStruct.Entries.ToList();
             // Only the first entry with a matching ID is used; duplicates are ignored.
             return timeProgramEntryLine.FirstOrDefault(oneEntry => oneEntry.ID == id);
         }
 
-        private IRCKeyValue GetCommandEntry(IRCKeyValueCollection timeProgramStruct)
+        private IUCKeyValue GetCommandEntry(IUCKeyValueCollection timeProgramStruct)
         {
-            var commandEntryStruct = timeProgramStruct.Entries.FirstOrDefault(oneEntry => oneEntry is IRCKeyValueCollection) as IRCKeyValueCollection;
+            var commandEntryStruct = timeProgramStruct.Entries.FirstOrDefault(oneEntry => oneEntry is IUCKeyValueCollection) as IUCKeyValueCollection;
             if (commandEntryStruct == null) return null;
             return commandEntryStruct.Entries.FirstOrDefault();
         }
@@ -119,18 +119,18 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// Only int, double, string and bool values are unwrapped; other types are passed on as
         /// null.
         /// </summary>
-        private object GetValuefromIRCKeyValue(IRCKeyValue value)
+        private object GetValuefromIRCKeyValue(IUCKeyValue value)
         {
-            var intValue = value as IRCKeyValueInt;
+            var intValue = value as IUCKeyValueInt;
             if (intValue != null) return intValue.Value;
 
-            var doubleValue = value as IRCKeyValueDouble;
+            var doubleValue = value as IUCKeyValueDouble;
             if (doubleValue != null) return doubleValue.Value;
 
-            var stringValue = value as IRCKeyValueString;
+            var stringValue = value as IUCKeyValueString;
             if (stringValue != null) return stringValue.Value;
 
-            var boolValue = value as IRCKeyValueBool;
+            var boolValue = value as IUCKeyValueBool;
             if (boolValue != null) return boolValue.Value;
 
             return null;

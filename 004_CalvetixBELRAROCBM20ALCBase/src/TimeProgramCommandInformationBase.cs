@@ -1,6 +1,6 @@
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase.Resources;
 using System;
@@ -20,7 +20,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <summary>
         /// テーブルの選択肢用コマンド一覧。
         /// </summary>
-        public IRCKeyValueCollection CommandCollection { get; set; }
+        public IUCKeyValueCollection CommandCollection { get; set; }
 
         /// <summary>
         /// モジュール種別
@@ -41,7 +41,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <summary>
         /// リソースのインスタンス を参照・更新する場合のみ使用。
         /// </summary>
-        public IRCResources Resource { get; set; }
+        public IUCResources Resource { get; set; }
 
         /// <summary>
         /// 偏光デバイスの測定モード。(SPDAの測定モード)
@@ -56,7 +56,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             ModelName = moduleName;
             // PrinterTypeの場合、ModuleNameがnullとなっている
             ModuleName = string.Empty;
-            Resource = resource as IRCResources;
+            Resource = resource as IUCResources;
             WavelengthMode = 0;
         }
         /// <summary>
@@ -67,7 +67,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <returns>コマンドが有効かどうかの結果</returns>
         public virtual bool ValidateCommand(object command, out string message)
         {
-            IRCKeyValue commandValue = null;
+            IUCKeyValue commandValue = null;
 
             return ValidateCommand(command, out message, out commandValue);
         }
@@ -79,7 +79,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <param name="message">エラーメッセージ</param>
         /// <param name="commandValue">コマンドに対応するプロパティ</param>
         /// <returns>コマンドが有効かどうかの結果</returns>
-        protected virtual bool ValidateCommand(object command, out string message, out IRCKeyValue commandValue)
+        protected virtual bool ValidateCommand(object command, out string message, out IUCKeyValue commandValue)
         {
             message = string.Empty;
             commandValue = null;
@@ -113,7 +113,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// </summary>
         /// <param name="command">タイムプログラムテーブルについて選択したコマンド</param>
         /// <returns>指定したコマンド に対応する値。取得できない場合は、null。</returns>
-        protected virtual IRCKeyValue GetCommandKeyValue(object command)
+        protected virtual IUCKeyValue GetCommandKeyValue(object command)
         {
             // With the base implementation every non-null command fails ValidateCommand.
             return null;
@@ -156,7 +156,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                 }
             }
 
-            IRCKeyValue commandValue = null;
+            IUCKeyValue commandValue = null;
             if (!ValidateCommand(command, out message, out commandValue))
             {
                 return false;
@@ -177,21 +177,21 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <param name="isAllowZero">値0を許可するかどうか</param>
         /// <param name="message">エラーメッセージ</param>
         /// <returns>許容可能か</returns>
-        protected virtual bool ValidateObject(IRCKeyValue keyValue, object valueObject, bool isAllowZero, out string message)
+        protected virtual bool ValidateObject(IUCKeyValue keyValue, object valueObject, bool isAllowZero, out string message)
         {
             message = string.Empty;
             var returnValue = true;
 
             // 値を検証するかどうか
-            if (keyValue is IRCKeyValueInt)
+            if (keyValue is IUCKeyValueInt)
             {
-                IRCKeyValueInt intKeyValue = (IRCKeyValueInt)keyValue;
+                IUCKeyValueInt intKeyValue = (IUCKeyValueInt)keyValue;
                 // Key values that are neither int nor double pass without any value check.
                 returnValue = ValidateIntValue(intKeyValue, valueObject, isAllowZero, out message);
             }
-            else if (keyValue is IRCKeyValueDouble)
+            else if (keyValue is IUCKeyValueDouble)
             {
-                IRCKeyValueDouble doubleKeyValue = (IRCKeyValueDouble)keyValue;
+                IUCKeyValueDouble doubleKeyValue = (IUCKeyValueDouble)keyValue;
                 returnValue = ValidateDoubleValue(doubleKeyValue, valueObject, isAllowZero, out message);
             }
 
@@ -206,7 +206,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <param name="isAllowZero">値ゼロを許可するかどうか</param>
         /// <param name="message">エラーメッセージ</param>
         /// <returns>許容可能か</returns>
-        protected bool ValidateIntValue(IRCKeyValueInt keyValue, object valueObject, bool isAllowZero, out string message)
+        protected bool ValidateIntValue(IUCKeyValueInt keyValue, object valueObject, bool isAllowZero, out string message)
         {
             bool returnValue = false;
 
@@ -289,7 +289,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <param name="isAllowZero">値ゼロを許可するかどうか</param>
         /// <param name="message">エラーメッセージ</param>
         /// <returns>許容可能か</returns>
-        protected bool ValidateDoubleValue(IRCKeyValueDouble keyValue, object valueObject, bool isAllowZero, out string message)
+        protected bool ValidateDoubleValue(IUCKeyValueDouble keyValue, object valueObject, bool isAllowZero, out string message)
         {
             bool returnValue = false;
 
@@ -370,7 +370,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <param name="min">指定したキーの下限値</param>
         /// <param name="max">指定したキーの上限値</param>
         /// <returns>成功失敗か</returns>
-        protected bool GetLimitValue(IRCKeyValue keyValue, out int min, out int max)
+        protected bool GetLimitValue(IUCKeyValue keyValue, out int min, out int max)
         {
             bool returnValue = false;
 
@@ -379,7 +379,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             min = int.MinValue;
             max = int.MaxValue;
 
-            IRCKeyIdentificationLimitInt limit_int = keyValue as IRCKeyIdentificationLimitInt;
+            IUCKeyIdentificationLimitInt limit_int = keyValue as IUCKeyIdentificationLimitInt;
             if (limit_int != null)
             {
                 min = limit_int.MinValue;
@@ -403,7 +403,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <param name="min">指定したキーの下限値</param>
         /// <param name="max">指定したキーの上限値</param>
         /// <returns>成功失敗か</returns>
-        protected bool GetLimitValue(IRCKeyValue keyValue, out double min, out double max, out double steps)
+        protected bool GetLimitValue(IUCKeyValue keyValue, out double min, out double max, out double steps)
         {
             bool returnValue = false;
 
@@ -413,7 +413,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             // increment.
             steps = 0.0001;
 
-            IRCKeyIdentificationLimitDouble valueLimits = keyValue as IRCKeyIdentificationLimitDouble;
+            IUCKeyIdentificationLimitDouble valueLimits = keyValue as IUCKeyIdentificationLimitDouble;
             if (valueLimits != null)
             {
                 min = valueLimits.MinValue;
@@ -428,7 +428,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             }
 
             // The increment is read even when no limits exist; it only affects the message text.
-            IRCKeyIdentificationFormattingDouble valueFormat = keyValue as IRCKeyIdentificationFormattingDouble;
+            IUCKeyIdentificationFormattingDouble valueFormat = keyValue as IUCKeyIdentificationFormattingDouble;
             if (valueFormat != null)
             {
                 steps = valueFormat.Increment;
@@ -442,12 +442,12 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// </summary>
         /// <param name="keyValue">指定したキーのValue</param>
         /// <returns>コマンド文字列</returns>
-        protected string GetCommandText(IRCKeyValue keyValue)
+        protected string GetCommandText(IUCKeyValue keyValue)
         {
             string result = string.Empty;
 
             // Returns an empty string when the key value is not an identification.
-            IRCKeyIdentification identification = keyValue as IRCKeyIdentification;
+            IUCKeyIdentification identification = keyValue as IUCKeyIdentification;
             if (identification != null)
             {
                 result = identification.Name;
@@ -474,13 +474,13 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             // other module types.
             if (CommandCollection == null)
             {
-                IRCKeyValue value;
+                IUCKeyValue value;
                 // Resource is null when the constructor's argument was not an IRCResources, and
                 // this call then throws.
-                IRCResourceResult result = Resource.GetResourceProperty(MethodUIResources.ID_TIME_PROGRAM_COMMAND, out value);
+                IUCResourceResult result = Resource.GetResourceProperty(MethodUIResources.ID_TIME_PROGRAM_COMMAND, out value);
                 if (result.ResourceResult == EResourceResult.Success)
                 {
-                    IRCKeyValueCollection resource = value as IRCKeyValueCollection;
+                    IUCKeyValueCollection resource = value as IUCKeyValueCollection;
                     if (resource != null)
                     {
                         // A failed lookup or a non-collection result leaves CommandCollection
@@ -496,11 +496,11 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// </summary>
         /// <param name="keyValue">指定したキーのKeyValue</param>
         /// <returns>入力許可値配列</returns>
-        protected int[] GetPossiblesValueInt(IRCKeyValue keyValue)
+        protected int[] GetPossiblesValueInt(IUCKeyValue keyValue)
         {
             int[] values = null;
 
-            IRCKeyIdentificationPossibleValuesInt valueList = keyValue as IRCKeyIdentificationPossibleValuesInt;
+            IUCKeyIdentificationPossibleValuesInt valueList = keyValue as IUCKeyIdentificationPossibleValuesInt;
             if (valueList != null)
             {
                 // Returns null when the key value offers no int list of permitted values.
@@ -515,11 +515,11 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// </summary>
         /// <param name="keyValue">指定したキーのKeyValue</param>
         /// <returns>入力許可値配列</returns>
-        protected IRCKeyIdentificationPossibleValuesNamedString[] GetPossiblesValueString(IRCKeyValue keyValue)
+        protected IUCKeyIdentificationPossibleValuesNamedString[] GetPossiblesValueString(IUCKeyValue keyValue)
         {
-            IRCKeyIdentificationPossibleValuesNamedString[] values = null;
+            IUCKeyIdentificationPossibleValuesNamedString[] values = null;
 
-            IRCKeyIdentificationPossibleValuesString valueList = keyValue as IRCKeyIdentificationPossibleValuesString;
+            IUCKeyIdentificationPossibleValuesString valueList = keyValue as IUCKeyIdentificationPossibleValuesString;
             if (valueList != null)
             {
                 values = valueList.PossibleValues;
@@ -533,14 +533,14 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// </summary>
         /// <param name="keyValue">チェック対象のkeyValue</param>
         /// <returns>既定値</returns>
-        protected object GetDefaultValueInt(IRCKeyValue keyValue)
+        protected object GetDefaultValueInt(IUCKeyValue keyValue)
         {
             object returnValue = null;
 
-            IRCKeyValue defaults = GetDefaultValue(keyValue);
+            IUCKeyValue defaults = GetDefaultValue(keyValue);
             if (defaults != null)
             {
-                IRCKeyValueInt defaultInt = defaults as IRCKeyValueInt;
+                IUCKeyValueInt defaultInt = defaults as IUCKeyValueInt;
                 if (defaultInt != null)
                 {
                     // The default is boxed; null means no default exists or it is not an int.
@@ -556,14 +556,14 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// </summary>
         /// <param name="keyValue">チェック対象のkeyValue</param>
         /// <returns>既定値</returns>
-        protected object GetDefaultValueDouble(IRCKeyValue keyValue)
+        protected object GetDefaultValueDouble(IUCKeyValue keyValue)
         {
             object returnValue = null;
 
-            IRCKeyValue defaults = GetDefaultValue(keyValue);
+            IUCKeyValue defaults = GetDefaultValue(keyValue);
             if (defaults != null)
             {
-                IRCKeyValueDouble defaultDouble = defaults as IRCKeyValueDouble;
+                IUCKeyValueDouble defaultDouble = defaults as IUCKeyValueDouble;
                 if (defaultDouble != null)
                 {
                     returnValue = defaultDouble.Value;
@@ -578,14 +578,14 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// </summary>
         /// <param name="keyValue">チェック対象のkeyValue</param>
         /// <returns>既定値</returns>
-        protected object GetDefaultValueString(IRCKeyValue keyValue)
+        protected object GetDefaultValueString(IUCKeyValue keyValue)
         {
             object returnValue = null;
 
-            IRCKeyValue defaults = GetDefaultValue(keyValue);
+            IUCKeyValue defaults = GetDefaultValue(keyValue);
             if (defaults != null)
             {
-                IRCKeyValueString defaultDouble = defaults as IRCKeyValueString;
+                IUCKeyValueString defaultDouble = defaults as IUCKeyValueString;
                 if (defaultDouble != null)
                 {
                     returnValue = defaultDouble.Value;
@@ -600,11 +600,11 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// </summary>
         /// <param name="keyValue">チェック対象のkeyValue</param>
         /// <returns>既定値</returns>
-        protected IRCKeyValue GetDefaultValue(IRCKeyValue keyValue)
+        protected IUCKeyValue GetDefaultValue(IUCKeyValue keyValue)
         {
-            IRCKeyValue returnValue = null;
+            IUCKeyValue returnValue = null;
 
-            IRCKeyIdentificationDefault datailDefaultValue = keyValue as IRCKeyIdentificationDefault;
+            IUCKeyIdentificationDefault datailDefaultValue = keyValue as IUCKeyIdentificationDefault;
             if (datailDefaultValue != null)
             {
                 // A new default value is created on every call.

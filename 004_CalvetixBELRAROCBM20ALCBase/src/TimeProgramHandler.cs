@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Resources;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase.ValDat;
 using Calvetix.BELRARO.CBM20A.LCBase.Resources;
@@ -28,17 +28,17 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         private EnumOvenValveType _ovenValveRModel = EnumOvenValveType.None;            // オーブンバルブR型番
         private EnumUvdType _uvModel = EnumUvdType.None;                                // UV検出器型番
 
-        private Dictionary<string, IRCKeyIdentification> _tpSysconDict = new Dictionary<string, IRCKeyIdentification>();            // タイムプログラム(システムコン)ディクショナリ
-        private Dictionary<string, IRCKeyIdentification> _tpPumpDict = new Dictionary<string, IRCKeyIdentification>();              // タイムプログラム(ポンプ)ディクショナリ
-        private Dictionary<string, IRCKeyIdentification> _tpSamplerDict = new Dictionary<string, IRCKeyIdentification>();           // タイムプログラム(オートサンプラー)ディクショナリ
-        private Dictionary<string, IRCKeyIdentification> _tpOvenDict = new Dictionary<string, IRCKeyIdentification>();              // タイムプログラム(カラムオーブン)ディクショナリ
-        private Dictionary<string, IRCKeyIdentification> _tpUvdDict = new Dictionary<string, IRCKeyIdentification>();               // タイムプログラム(UV検出器)ディクショナリ
-        private Dictionary<string, IRCKeyIdentification> _tpFldDict = new Dictionary<string, IRCKeyIdentification>();               // タイムプログラム(蛍光検出器)ディクショナリ
-        private Dictionary<string, IRCKeyIdentification> _tpSubconDict = new Dictionary<string, IRCKeyIdentification>();             // タイムプログラム(サブコン)ディクショナリ
+        private Dictionary<string, IUCKeyIdentification> _tpSysconDict = new Dictionary<string, IUCKeyIdentification>();            // タイムプログラム(システムコン)ディクショナリ
+        private Dictionary<string, IUCKeyIdentification> _tpPumpDict = new Dictionary<string, IUCKeyIdentification>();              // タイムプログラム(ポンプ)ディクショナリ
+        private Dictionary<string, IUCKeyIdentification> _tpSamplerDict = new Dictionary<string, IUCKeyIdentification>();           // タイムプログラム(オートサンプラー)ディクショナリ
+        private Dictionary<string, IUCKeyIdentification> _tpOvenDict = new Dictionary<string, IUCKeyIdentification>();              // タイムプログラム(カラムオーブン)ディクショナリ
+        private Dictionary<string, IUCKeyIdentification> _tpUvdDict = new Dictionary<string, IUCKeyIdentification>();               // タイムプログラム(UV検出器)ディクショナリ
+        private Dictionary<string, IUCKeyIdentification> _tpFldDict = new Dictionary<string, IUCKeyIdentification>();               // タイムプログラム(蛍光検出器)ディクショナリ
+        private Dictionary<string, IUCKeyIdentification> _tpSubconDict = new Dictionary<string, IUCKeyIdentification>();             // タイムプログラム(サブコン)ディクショナリ
 
-        private IRCKeyIdentification _timeProgramDesc;                                  // タイムプログラム記述子
-        private IRCKeyIdentification _timeProgramTimeDesc;                              // タイムプログラムタイム記述子
-        private IRCKeyIdentification _timeProgramCommentDesc;                           // タイムプログラムコメント記述子
+        private IUCKeyIdentification _timeProgramDesc;                                  // タイムプログラム記述子
+        private IUCKeyIdentification _timeProgramTimeDesc;                              // タイムプログラムタイム記述子
+        private IUCKeyIdentification _timeProgramCommentDesc;                           // タイムプログラムコメント記述子
         #endregion
 
         /// <summary>
@@ -194,7 +194,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// タイムプログラム記述子を生成する
         /// </summary>
         /// <returns>タイムプログラム記述子</returns>
-        public IRCKeyIdentification CreateTimePropramDescription()
+        public IUCKeyIdentification CreateTimePropramDescription()
         {
             // Order matters here. The descriptor dictionaries must be loaded before the
             // descriptors are built from them. This call must also precede CreateTimeProgram and
@@ -213,11 +213,11 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <param name="value">RCキーコレクション</param>
         /// <param name="result">結果</param>
         /// <returns>タイムプログラムリスト</returns>
-        public List<TimeProgramData> CreateTimeProgram(IRCKeyValue value, out EResourceResult result)
+        public List<TimeProgramData> CreateTimeProgram(IUCKeyValue value, out EResourceResult result)
         {
             // Only a collection is accepted here; any other value kind is Rejected, while
             // malformed content further in is reported as ParameterInvalid.
-            IRCKeyValueCollection valueTp = value as IRCKeyValueCollection;
+            IUCKeyValueCollection valueTp = value as IUCKeyValueCollection;
             if (valueTp == null)
             {
                 result = EResourceResult.Rejected;
@@ -227,7 +227,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             EResourceResult res = EResourceResult.ParameterInvalid;
             List<TimeProgramData> tpList = new List<TimeProgramData>();
 
-            IRCKeyValue[] valuesList = valueTp.Entries;
+            IUCKeyValue[] valuesList = valueTp.Entries;
             bool ret = true;
             // A collection with no entries still succeeds and yields an empty list rather than
             // null.
@@ -280,25 +280,25 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// </summary>
         /// <param name="timeProgram">タイムプログラムリスト</param>
         /// <returns>タイムプログラムRCキーコレクション</returns>
-        public IRCKeyValue GetTimeProgramValue(List<TimeProgramData> timeProgram)
+        public IUCKeyValue GetTimeProgramValue(List<TimeProgramData> timeProgram)
         {
             // Relies on CreateTimePropramDescription having run first, which sets
             // _timeProgramDesc. The default value it yields is a collection that the rows are
             // appended to.
-            IRCKeyValue valueTp = ((IRCKeyIdentificationDefault)_timeProgramDesc).CreateDefaultValue();
+            IUCKeyValue valueTp = ((IUCKeyIdentificationDefault)_timeProgramDesc).CreateDefaultValue();
 
             // A null list gives an empty collection instead of null.
             if (timeProgram != null)
             {
                 foreach (TimeProgramData tp in timeProgram)
                 {
-                    IRCKeyValue value = GetTimeProgramDataValue(tp);
+                    IUCKeyValue value = GetTimeProgramDataValue(tp);
                     // Rows whose command cannot be expressed for this handler's module, model or
                     // port are dropped without notice, so the output can be shorter than the
                     // input.
                     if (value != null)
                     {
-                        ((IRCKeyValueCollection)valueTp).Add(value);
+                        ((IUCKeyValueCollection)valueTp).Add(value);
                     }
                 }
             }
@@ -379,7 +379,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <param name="dict">記述子ディクショナリ</param>
         private void LoadTimeProgramPropertyDescription_Oven(
             EnumOvenType model, EnumOvenValveType rvL, EnumOvenValveType rvR, 
-            Dictionary<string, IRCKeyIdentification> dict)
+            Dictionary<string, IUCKeyIdentification> dict)
         {
             // 共通
             LoadDescriptions(TP_Oven.ResourceManager, dict);
@@ -429,7 +429,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// </summary>
         /// <param name="model">型番</param>
         /// <param name="dict">記述子ディクショナリ</param>
-        private void LoadTimeProgramPropertyDescription_Uvd(EnumUvdType model, Dictionary<string, IRCKeyIdentification> dict)
+        private void LoadTimeProgramPropertyDescription_Uvd(EnumUvdType model, Dictionary<string, IUCKeyIdentification> dict)
         {
             // 共通
             LoadDescriptions(TP_Uvd.ResourceManager, dict);
@@ -453,10 +453,10 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         {
             // The row descriptor is the single element type of the list descriptor. Its default
             // list is derived from it.
-            IRCKeyIdentification tpDataDesc = CreateTimeProgramDataDesc();
-            IRCKeyIdentification[] desc = new IRCKeyIdentification[] { tpDataDesc };
-            IRCKeyValueCollection defList = RCProperties.CreateList(tpDataDesc);
-            IRCKeyIdentification rcDesc = RCPropertyDescription.CreateCollection(
+            IUCKeyIdentification tpDataDesc = CreateTimeProgramDataDesc();
+            IUCKeyIdentification[] desc = new IUCKeyIdentification[] { tpDataDesc };
+            IUCKeyValueCollection defList = RCProperties.CreateList(tpDataDesc);
+            IUCKeyIdentification rcDesc = RCPropertyDescription.CreateCollection(
                 Properties.Resources.PropertyID_TimeProgram, Properties.Resources.PropertyName_TimeProgram,
                 desc, defList, eKeyIdentificationAccessModeTypes.ReadWrite);
 
@@ -467,11 +467,11 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// タイムプログラムデータ記述子を設定する
         /// </summary>
         /// <returns>タイムプログラムデータ記述子</returns>
-        private IRCKeyIdentification CreateTimeProgramDataDesc()
+        private IUCKeyIdentification CreateTimeProgramDataDesc()
         {
-            IRCKeyIdentification desc;
+            IUCKeyIdentification desc;
 
-            List<IRCKeyIdentification> refDesc = null;
+            List<IUCKeyIdentification> refDesc = null;
 
             // The indexer throws KeyNotFoundException if the complex type resources lack "Time" or
             // "Comment". This is the reason LoadComplexTypeDescriptions must have run before.
@@ -479,7 +479,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             _timeProgramCommentDesc = _complexTypeDict["Comment"];
             // Time and Comment must stay at positions 0 and 1. The default row built below reads
             // them by index.
-            refDesc = new List<IRCKeyIdentification>();
+            refDesc = new List<IUCKeyIdentification>();
             refDesc.Add(_timeProgramTimeDesc);
             refDesc.Add(_timeProgramCommentDesc);
 
@@ -548,9 +548,9 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             // The default row holds Time and Comment only, with no command. A default row
             // therefore fails the "command required" check in CreateTimeProgramData until a
             // command is set.
-            IRCKeyValueCollection defList = RCProperties.CreateCollection();
-            defList.Add(((IRCKeyIdentificationDefault)refDesc[0]).CreateDefaultValue());
-            defList.Add(((IRCKeyIdentificationDefault)refDesc[1]).CreateDefaultValue());
+            IUCKeyValueCollection defList = RCProperties.CreateCollection();
+            defList.Add(((IUCKeyIdentificationDefault)refDesc[0]).CreateDefaultValue());
+            defList.Add(((IUCKeyIdentificationDefault)refDesc[1]).CreateDefaultValue());
 
             // The data ID is passed as both ID and name.
             desc = RCPropertyDescription.CreateCollection(
@@ -564,17 +564,17 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// システムコンタイムプログラムコマンド記述子を設定する
         /// </summary>
         /// <returns>システムコンタイムプログラムコマンド記述子</returns>
-        private IRCKeyIdentification CreateTimeProgramSysconCommandDesc()
+        private IUCKeyIdentification CreateTimeProgramSysconCommandDesc()
         {
-            IRCKeyIdentification desc;
+            IUCKeyIdentification desc;
             
-            IRCKeyIdentification[] refDesc = null;
+            IUCKeyIdentification[] refDesc = null;
 
             // Only LC10A offers the Power command, which is placed first. All other models get
             // Event, Start, Stop and Purge.
             if (_sysconModel == EnumSysconType.LC10A)
             {
-                refDesc = new IRCKeyIdentification[5];
+                refDesc = new IUCKeyIdentification[5];
                 // The dictionary indexer throws if the loaded resource lacks a key, so each listed
                 // command must exist in the syscon resource.
                 refDesc[0] = _tpSysconDict["Power"];
@@ -585,7 +585,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             }
             else
             {
-                refDesc = new IRCKeyIdentification[4];
+                refDesc = new IUCKeyIdentification[4];
                 refDesc[0] = _tpSysconDict["Event"];
                 refDesc[1] = _tpSysconDict["Start"];
                 refDesc[2] = _tpSysconDict["Stop"];
@@ -604,18 +604,18 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// </summary>
         /// <param name="dict">ポンプタイムプログラムディクショナリ</param>
         /// <returns>ポンプタイムプログラムコマンド記述子</returns>
-        private IRCKeyIdentification CreateTimeProgramPumpCommandDesc(Dictionary<string, IRCKeyIdentification> dict)
+        private IUCKeyIdentification CreateTimeProgramPumpCommandDesc(Dictionary<string, IUCKeyIdentification> dict)
         {
-            IRCKeyIdentification desc;
+            IUCKeyIdentification desc;
 
-            IRCKeyIdentification[] refDesc = null;
+            IUCKeyIdentification[] refDesc = null;
 
             // The pump variant fixes how many solenoid valves appear. For example, a BinaryPump
             // exposes A, B and C, and a Pump exposes A only.
             switch (_componentID)
             {
                 case EnumComponentID.LP_Pump:
-                    refDesc = new IRCKeyIdentification[1];
+                    refDesc = new IUCKeyIdentification[1];
                     // A low-pressure pump exposes the one valve matching its port. A port with no
                     // case leaves the array slot null.
                     switch (_port)
@@ -635,7 +635,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                     }
                     break;
                 case EnumComponentID.HP_Pump:
-                    refDesc = new IRCKeyIdentification[2];
+                    refDesc = new IUCKeyIdentification[2];
                     // On PortA a high-pressure pump gets valves A and B. Any other port gets C and
                     // D.
                     if (_port == EnumModulePort.PortA)
@@ -650,13 +650,13 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                     }
                     break;
                 case EnumComponentID.BinaryPump:
-                    refDesc = new IRCKeyIdentification[3];
+                    refDesc = new IUCKeyIdentification[3];
                     refDesc[0] = dict["SolenoidValveA"];
                     refDesc[1] = dict["SolenoidValveB"];
                     refDesc[2] = dict["SolenoidValveC"];
                     break;
                 case EnumComponentID.Pump:
-                    refDesc = new IRCKeyIdentification[1];
+                    refDesc = new IUCKeyIdentification[1];
                     refDesc[0] = dict["SolenoidValveA"];
                     break;
             }
@@ -673,15 +673,15 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// </summary>
         /// <param name="dict">オートサンプラータイムプログラムディクショナリ</param>
         /// <returns>オートサンプラータイムプログラムコマンド記述子</returns>
-        private IRCKeyIdentification CreateTimeProgramSamplerCommandDesc(Dictionary<string, IRCKeyIdentification> dict)
+        private IUCKeyIdentification CreateTimeProgramSamplerCommandDesc(Dictionary<string, IUCKeyIdentification> dict)
         {
-            IRCKeyIdentification desc;
+            IUCKeyIdentification desc;
 
-            IRCKeyIdentification[] refDesc = null;
+            IUCKeyIdentification[] refDesc = null;
 
             // The three sampler commands are fixed and must all be present in the sampler
             // resource.
-            refDesc = new IRCKeyIdentification[3];
+            refDesc = new IUCKeyIdentification[3];
             refDesc[0] = dict["Rinse"];
             refDesc[1] = dict["Inject"];
             refDesc[2] = dict["Spurge"];
@@ -699,11 +699,11 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <param name="name">カラムオーブンの名前</param>
         /// <param name="dict">カラムオーブンタイムプログラムディクショナリ</param>
         /// <returns>カラムオーブンタイムプログラムコマンド記述子</returns>
-        private IRCKeyIdentification CreateTimeProgramOvenCommandDesc(string id, string name, Dictionary<string, IRCKeyIdentification> dict)
+        private IUCKeyIdentification CreateTimeProgramOvenCommandDesc(string id, string name, Dictionary<string, IUCKeyIdentification> dict)
         {
-            IRCKeyIdentification desc;
+            IUCKeyIdentification desc;
 
-            List<IRCKeyIdentification> refDesc = new List<IRCKeyIdentification>();
+            List<IUCKeyIdentification> refDesc = new List<IUCKeyIdentification>();
 
             // Temperature, LinearTemperature and OvenOff are required in every oven dictionary.
             // The indexer throws when any of them is missing.
@@ -737,15 +737,15 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <param name="name">UV検出器の名前</param>
         /// <param name="dict">UV検出器タイムプログラムディクショナリ</param>
         /// <returns>UV検出器タイムプログラムコマンド記述子</returns>
-        private IRCKeyIdentification CreateTimeProgramUvdCommandDesc(string id, string name, Dictionary<string, IRCKeyIdentification> dict)
+        private IUCKeyIdentification CreateTimeProgramUvdCommandDesc(string id, string name, Dictionary<string, IUCKeyIdentification> dict)
         {
-            IRCKeyIdentification desc;
+            IUCKeyIdentification desc;
 
-            IRCKeyIdentification[] refDesc = null;
+            IUCKeyIdentification[] refDesc = null;
 
             // All eleven keys must be present after the common and model loads. The indexer throws
             // on the first one missing.
-            refDesc = new IRCKeyIdentification[11];
+            refDesc = new IUCKeyIdentification[11];
             refDesc[0] = dict["Wavelength1"];
             refDesc[1] = dict["Wavelength2"];
             refDesc[2] = dict["Lamp"];
@@ -772,15 +772,15 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <param name="name">蛍光検出器の名前</param>
         /// <param name="dict">蛍光検出器タイムプログラムディクショナリ</param>
         /// <returns>蛍光検出器タイムプログラムコマンド記述子</returns>
-        private IRCKeyIdentification CreateTimeProgramFldCommandDesc(string id, string name, Dictionary<string, IRCKeyIdentification> dict)
+        private IUCKeyIdentification CreateTimeProgramFldCommandDesc(string id, string name, Dictionary<string, IUCKeyIdentification> dict)
         {
-            IRCKeyIdentification desc;
+            IUCKeyIdentification desc;
 
-            IRCKeyIdentification[] refDesc = null;
+            IUCKeyIdentification[] refDesc = null;
 
             // All eighteen fluorescence keys must be present in the resource. The indexer throws
             // on the first one missing.
-            refDesc = new IRCKeyIdentification[18];
+            refDesc = new IUCKeyIdentification[18];
             refDesc[0] = dict["ExcitationWavelength1"];
             refDesc[1] = dict["ExcitationWavelength2"];
             refDesc[2] = dict["ExcitationWavelength3"];
@@ -814,21 +814,21 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <param name="name">サブコンの名前</param>
         /// <param name="dict">サブコンタイムプログラムディクショナリ</param>
         /// <returns>サブコンタイムプログラムコマンド記述子</returns>
-        private IRCKeyIdentification CreateTimeProgramSubconCommandDesc(string id, string name, Dictionary<string, IRCKeyIdentification> dict)
+        private IUCKeyIdentification CreateTimeProgramSubconCommandDesc(string id, string name, Dictionary<string, IUCKeyIdentification> dict)
         {
-            IRCKeyIdentification desc;
+            IUCKeyIdentification desc;
 
-            IRCKeyIdentification[] refDesc = null;
+            IUCKeyIdentification[] refDesc = null;
 
             // Sub-controller A has six commands and B has four. Only A adds the solenoid valve and
             // degassing unit commands, in slots 4 and 5.
             if (id.Equals(Properties.Resources.PropertyID_SubconA_Command))
             {
-                refDesc = new IRCKeyIdentification[6];
+                refDesc = new IUCKeyIdentification[6];
             }
             else
             {
-                refDesc = new IRCKeyIdentification[4];
+                refDesc = new IUCKeyIdentification[4];
             }
             // The four valve positions fill the first slots for both sub-controllers.
             refDesc[0] = dict["ValveA_Position"];
@@ -855,13 +855,13 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <param name="value">RCキーコレクション</param>
         /// <param name="result">結果</param>
         /// <returns>タイムプログラムデータ</returns>
-        private TimeProgramData CreateTimeProgramData(IRCKeyValue value, out EResourceResult result)
+        private TimeProgramData CreateTimeProgramData(IUCKeyValue value, out EResourceResult result)
         {
             // Starts pessimistic, so any path that leaves the loop without a later assignment
             // reports ParameterInvalid.
             result = EResourceResult.ParameterInvalid;
 
-            IRCKeyValueCollection valueCollection = value as IRCKeyValueCollection;
+            IUCKeyValueCollection valueCollection = value as IUCKeyValueCollection;
             if (valueCollection == null)
             {
                 result = EResourceResult.Rejected;
@@ -871,7 +871,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             TimeProgramData tp = new TimeProgramData();
             TimeProgramData.CommandBase command = null;
 
-            IRCKeyValue[] valueList = valueCollection.Entries;
+            IUCKeyValue[] valueList = valueCollection.Entries;
 
             int count = valueList.Length;
 
@@ -902,7 +902,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                     {
                         break;
                     }
-                    tp.Time = ((IRCKeyValueDouble)valueList[i]).Value;
+                    tp.Time = ((IUCKeyValueDouble)valueList[i]).Value;
                     blTime = true;
                 }
                 else if (valueList[i].ID == "Comment")
@@ -922,7 +922,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                     {
                         break;
                     }
-                    tp.Comment = ((IRCKeyValueString)valueList[i]).Value;
+                    tp.Comment = ((IUCKeyValueString)valueList[i]).Value;
                     blComment = true;
                 }
                 else
@@ -1042,9 +1042,9 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <param name="value">RCキー値コレクション</param>
         /// <param name="result">結果を返すout変数</param> 
         /// <returns></returns>
-        private TimeProgramData.CommandBase CreateSysconCommand(IRCKeyValue value, out EResourceResult result)
+        private TimeProgramData.CommandBase CreateSysconCommand(IUCKeyValue value, out EResourceResult result)
         {
-            IRCKeyValueCollection valueCollection = value as IRCKeyValueCollection;
+            IUCKeyValueCollection valueCollection = value as IUCKeyValueCollection;
             if (valueCollection == null)
             {
                 result = EResourceResult.Rejected;
@@ -1053,15 +1053,15 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 
             // Only the first entry of the command collection is read. Any further entries are
             // ignored.
-            IRCKeyValue[] valuesList = valueCollection.Entries;
+            IUCKeyValue[] valuesList = valueCollection.Entries;
             if (valuesList == null || valuesList.Length < 1 || valuesList[0] == null)
             {
                 result = EResourceResult.ParameterInvalid;
                 return null;
             }
-            IRCKeyValue valueCom = valuesList[0];
+            IUCKeyValue valueCom = valuesList[0];
 
-            IRCKeyIdentification desc = null;
+            IUCKeyIdentification desc = null;
             // The command ID must belong to this handler's dictionary. For example, a Power
             // command sent to a non-LC10A system controller is refused, because its key was never
             // loaded.
@@ -1087,11 +1087,11 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 case "Power":
                     ret = new TimeProgramData.Syscon_Command_Power();
-                    ((TimeProgramData.Syscon_Command_Power)ret).Power = ((IRCKeyValueInt)valueCom).Value;
+                    ((TimeProgramData.Syscon_Command_Power)ret).Power = ((IUCKeyValueInt)valueCom).Value;
                     break;
                 case "Event":
                     ret = new TimeProgramData.Syscon_Command_Event();
-                    ((TimeProgramData.Syscon_Command_Event)ret).Event = ((IRCKeyValueInt)valueCom).Value;
+                    ((TimeProgramData.Syscon_Command_Event)ret).Event = ((IUCKeyValueInt)valueCom).Value;
                     break;
                 case "Start":
                     ret = new TimeProgramData.Syscon_Command_Start();
@@ -1101,7 +1101,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                     break;
                 case "Purge":
                     ret = new TimeProgramData.Syscon_Command_Purge();
-                    ((TimeProgramData.Syscon_Command_Purge)ret).Purge = ((IRCKeyValueInt)valueCom).Value;
+                    ((TimeProgramData.Syscon_Command_Purge)ret).Purge = ((IUCKeyValueInt)valueCom).Value;
                     break;
             }
 
@@ -1115,24 +1115,24 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <param name="value">RCキー値コレクション</param>
         /// <param name="result">結果を返すout変数</param> 
         /// <returns></returns>
-        private TimeProgramData.CommandBase CreatePumpCommand(IRCKeyValue value, out EResourceResult result)
+        private TimeProgramData.CommandBase CreatePumpCommand(IUCKeyValue value, out EResourceResult result)
         {
-            IRCKeyValueCollection valueCollection = value as IRCKeyValueCollection;
+            IUCKeyValueCollection valueCollection = value as IUCKeyValueCollection;
             if (valueCollection == null)
             {
                 result = EResourceResult.Rejected;
                 return null;
             }
 
-            IRCKeyValue[] valuesList = valueCollection.Entries;
+            IUCKeyValue[] valuesList = valueCollection.Entries;
             if (valuesList == null || valuesList.Length < 1 || valuesList[0] == null)
             {
                 result = EResourceResult.ParameterInvalid;
                 return null;
             }
-            IRCKeyValue valueCom = valuesList[0];
+            IUCKeyValue valueCom = valuesList[0];
 
-            IRCKeyIdentification desc = null;
+            IUCKeyIdentification desc = null;
             // Only the valves loaded for this pump variant and port are accepted.
             if (!_tpPumpDict.TryGetValue(valueCom.ID, out desc))
             {
@@ -1154,19 +1154,19 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 case "SolenoidValveA":
                     ret = new TimeProgramData.Pump_Command_SolenoidValveA();
-                    ((TimeProgramData.Pump_Command_SolenoidValveA)ret).SolenoidValve = ((IRCKeyValueString)valueCom).Value;
+                    ((TimeProgramData.Pump_Command_SolenoidValveA)ret).SolenoidValve = ((IUCKeyValueString)valueCom).Value;
                     break;
                 case "SolenoidValveB":
                     ret = new TimeProgramData.Pump_Command_SolenoidValveB();
-                    ((TimeProgramData.Pump_Command_SolenoidValveB)ret).SolenoidValve = ((IRCKeyValueString)valueCom).Value;
+                    ((TimeProgramData.Pump_Command_SolenoidValveB)ret).SolenoidValve = ((IUCKeyValueString)valueCom).Value;
                     break;
                 case "SolenoidValveC":
                     ret = new TimeProgramData.Pump_Command_SolenoidValveC();
-                    ((TimeProgramData.Pump_Command_SolenoidValveC)ret).SolenoidValve = ((IRCKeyValueString)valueCom).Value;
+                    ((TimeProgramData.Pump_Command_SolenoidValveC)ret).SolenoidValve = ((IUCKeyValueString)valueCom).Value;
                     break;
                 case "SolenoidValveD":
                     ret = new TimeProgramData.Pump_Command_SolenoidValveD();
-                    ((TimeProgramData.Pump_Command_SolenoidValveD)ret).SolenoidValve = ((IRCKeyValueString)valueCom).Value;
+                    ((TimeProgramData.Pump_Command_SolenoidValveD)ret).SolenoidValve = ((IUCKeyValueString)valueCom).Value;
                     break;
             }
 
@@ -1180,24 +1180,24 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <param name="value">RCキー値コレクション</param>
         /// <param name="result">結果を返すout変数</param> 
         /// <returns></returns>
-        private TimeProgramData.CommandBase CreateSamplerCommand(IRCKeyValue value, out EResourceResult result)
+        private TimeProgramData.CommandBase CreateSamplerCommand(IUCKeyValue value, out EResourceResult result)
         {
-            IRCKeyValueCollection valueCollection = value as IRCKeyValueCollection;
+            IUCKeyValueCollection valueCollection = value as IUCKeyValueCollection;
             if (valueCollection == null)
             {
                 result = EResourceResult.Rejected;
                 return null;
             }
 
-            IRCKeyValue[] valuesList = valueCollection.Entries;
+            IUCKeyValue[] valuesList = valueCollection.Entries;
             if (valuesList == null || valuesList.Length < 1 || valuesList[0] == null)
             {
                 result = EResourceResult.ParameterInvalid;
                 return null;
             }
-            IRCKeyValue valueCom = valuesList[0];
+            IUCKeyValue valueCom = valuesList[0];
 
-            IRCKeyIdentification desc = null;
+            IUCKeyIdentification desc = null;
             if (!_tpSamplerDict.TryGetValue(valueCom.ID, out desc))
             {
                 result = EResourceResult.ParameterInvalid;
@@ -1237,24 +1237,24 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <param name="port">ポート番号[A=0,B=1,C=2,D=3]</param>
         /// <param name="result">結果を返すout変数</param> 
         /// <returns></returns>
-        private TimeProgramData.CommandBase CreateOvenCommand(int port, IRCKeyValue value, out EResourceResult result)
+        private TimeProgramData.CommandBase CreateOvenCommand(int port, IUCKeyValue value, out EResourceResult result)
         {
-            IRCKeyValueCollection valueCollection = value as IRCKeyValueCollection;
+            IUCKeyValueCollection valueCollection = value as IUCKeyValueCollection;
             if (valueCollection == null)
             {
                 result = EResourceResult.Rejected;
                 return null;
             }
 
-            IRCKeyValue[] valuesList = valueCollection.Entries;
+            IUCKeyValue[] valuesList = valueCollection.Entries;
             if (valuesList == null || valuesList.Length < 1 || valuesList[0] == null)
             {
                 result = EResourceResult.ParameterInvalid;
                 return null;
             }
-            IRCKeyValue valueCom = valuesList[0];
+            IUCKeyValue valueCom = valuesList[0];
 
-            IRCKeyIdentification desc = null;
+            IUCKeyIdentification desc = null;
             // Valve commands pass only if that valve's descriptors were loaded for the configured
             // valve type.
             if (!_tpOvenDict.TryGetValue(valueCom.ID, out desc))
@@ -1278,22 +1278,22 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 case "Temperature":
                     ret = TimeProgramData.Oven_Command_Temperature.Create(port);
-                    ((TimeProgramData.Oven_Command_Temperature)ret).Temperature = ((IRCKeyValueDouble)valueCom).Value;
+                    ((TimeProgramData.Oven_Command_Temperature)ret).Temperature = ((IUCKeyValueDouble)valueCom).Value;
                     break;
                 case "LinearTemperature":
                     ret = TimeProgramData.Oven_Command_LinearTemp.Create(port);
-                    ((TimeProgramData.Oven_Command_LinearTemp)ret).LinearTemperature = ((IRCKeyValueDouble)valueCom).Value;
+                    ((TimeProgramData.Oven_Command_LinearTemp)ret).LinearTemperature = ((IUCKeyValueDouble)valueCom).Value;
                     break;
                 case "OvenOff":
                     ret = TimeProgramData.Oven_Command_Off.Create(port);
                     break;
                 case "ValveL_Position":
                     ret = TimeProgramData.Oven_Command_ValveL_Position.Create(port);
-                    ((TimeProgramData.Oven_Command_ValveL_Position)ret).Rvl = ((IRCKeyValueInt)valueCom).Value;
+                    ((TimeProgramData.Oven_Command_ValveL_Position)ret).Rvl = ((IUCKeyValueInt)valueCom).Value;
                     break;
                 case "ValveR_Position":
                     ret = TimeProgramData.Oven_Command_ValveR_Position.Create(port);
-                    ((TimeProgramData.Oven_Command_ValveR_Position)ret).Rvr = ((IRCKeyValueInt)valueCom).Value;
+                    ((TimeProgramData.Oven_Command_ValveR_Position)ret).Rvr = ((IUCKeyValueInt)valueCom).Value;
                     break;
             }
 
@@ -1308,24 +1308,24 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <param name="value">RCキー値コレクション</param>
         /// <param name="result">結果を返すout変数</param> 
         /// <returns></returns>
-        private TimeProgramData.CommandBase CreateUvdCommand(int port, IRCKeyValue value, out EResourceResult result)
+        private TimeProgramData.CommandBase CreateUvdCommand(int port, IUCKeyValue value, out EResourceResult result)
         {
-            IRCKeyValueCollection valueCollection = value as IRCKeyValueCollection;
+            IUCKeyValueCollection valueCollection = value as IUCKeyValueCollection;
             if (valueCollection == null)
             {
                 result = EResourceResult.Rejected;
                 return null;
             }
 
-            IRCKeyValue[] valuesList = valueCollection.Entries;
+            IUCKeyValue[] valuesList = valueCollection.Entries;
             if (valuesList == null || valuesList.Length < 1 || valuesList[0] == null)
             {
                 result = EResourceResult.ParameterInvalid;
                 return null;
             }
-            IRCKeyValue valueCom = valuesList[0];
+            IUCKeyValue valueCom = valuesList[0];
 
-            IRCKeyIdentification desc = null;
+            IUCKeyIdentification desc = null;
             // The lookup uses this handler's model-specific UV dictionary, so keys absent from the
             // loaded sets are refused.
             if (!_tpUvdDict.TryGetValue(valueCom.ID, out desc))
@@ -1348,35 +1348,35 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 case "Wavelength1":
                     ret = TimeProgramData.UVD_Command_Wavelength1.Create(port);
-                    ((TimeProgramData.UVD_Command_Wavelength1)ret).Wavelength = ((IRCKeyValueDouble)valueCom).Value;
+                    ((TimeProgramData.UVD_Command_Wavelength1)ret).Wavelength = ((IUCKeyValueDouble)valueCom).Value;
                     break;
                 case "Wavelength2":
                     ret = TimeProgramData.UVD_Command_Wavelength2.Create(port);
-                    ((TimeProgramData.UVD_Command_Wavelength2)ret).Wavelength = ((IRCKeyValueDouble)valueCom).Value;
+                    ((TimeProgramData.UVD_Command_Wavelength2)ret).Wavelength = ((IUCKeyValueDouble)valueCom).Value;
                     break;
                 case "Lamp":
                     ret = TimeProgramData.UVD_Command_Lamp.Create(port);
-                    ((TimeProgramData.UVD_Command_Lamp)ret).Lamp = ((IRCKeyValueInt)valueCom).Value;
+                    ((TimeProgramData.UVD_Command_Lamp)ret).Lamp = ((IUCKeyValueInt)valueCom).Value;
                     break;
                 case "Response":
                     ret = TimeProgramData.UVD_Command_Response.Create(port);
-                    ((TimeProgramData.UVD_Command_Response)ret).Response = ((IRCKeyValueInt)valueCom).Value;
+                    ((TimeProgramData.UVD_Command_Response)ret).Response = ((IUCKeyValueInt)valueCom).Value;
                     break;
                 case "Polarity":
                     ret = TimeProgramData.UVD_Command_PolarityType.Create(port);
-                    ((TimeProgramData.UVD_Command_PolarityType)ret).Polarity = ((IRCKeyValueInt)valueCom).Value;
+                    ((TimeProgramData.UVD_Command_PolarityType)ret).Polarity = ((IUCKeyValueInt)valueCom).Value;
                     break;
                 case "CellTemperature":
                     ret = TimeProgramData.UVD_Command_CellTemperature.Create(port);
-                    ((TimeProgramData.UVD_Command_CellTemperature)ret).Temperature = ((IRCKeyValueDouble)valueCom).Value;
+                    ((TimeProgramData.UVD_Command_CellTemperature)ret).Temperature = ((IUCKeyValueDouble)valueCom).Value;
                     break;
                 case "Waste":
                     ret = TimeProgramData.UVD_Command_Waste.Create(port);
-                    ((TimeProgramData.UVD_Command_Waste)ret).Waste = ((IRCKeyValueInt)valueCom).Value;
+                    ((TimeProgramData.UVD_Command_Waste)ret).Waste = ((IUCKeyValueInt)valueCom).Value;
                     break;
                 case "RecorderOutputRange":
                     ret = TimeProgramData.UVD_Command_RecorderOutputRange.Create(port);
-                    ((TimeProgramData.UVD_Command_RecorderOutputRange)ret).RecorderRange = ((IRCKeyValueDouble)valueCom).Value;
+                    ((TimeProgramData.UVD_Command_RecorderOutputRange)ret).RecorderRange = ((IUCKeyValueDouble)valueCom).Value;
                     break;
                 case "Plot":
                     ret = TimeProgramData.UVD_Command_SPD_Plot.Create(port);
@@ -1400,24 +1400,24 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <param name="value">RCキー値コレクション</param>
         /// <param name="result">結果を返すout変数</param> 
         /// <returns></returns>
-        private TimeProgramData.CommandBase CreateFldCommand(int port, IRCKeyValue value, out EResourceResult result)
+        private TimeProgramData.CommandBase CreateFldCommand(int port, IUCKeyValue value, out EResourceResult result)
         {
-            IRCKeyValueCollection valueCollection = value as IRCKeyValueCollection;
+            IUCKeyValueCollection valueCollection = value as IUCKeyValueCollection;
             if (valueCollection == null)
             {
                 result = EResourceResult.Rejected;
                 return null;
             }
 
-            IRCKeyValue[] valuesList = valueCollection.Entries;
+            IUCKeyValue[] valuesList = valueCollection.Entries;
             if (valuesList == null || valuesList.Length < 1 || valuesList[0] == null)
             {
                 result = EResourceResult.ParameterInvalid;
                 return null;
             }
-            IRCKeyValue valueCom = valuesList[0];
+            IUCKeyValue valueCom = valuesList[0];
 
-            IRCKeyIdentification desc = null;
+            IUCKeyIdentification desc = null;
             // The fluorescence dictionary is the same for both ports. Port only affects the
             // command type created.
             if (!_tpFldDict.TryGetValue(valueCom.ID, out desc))
@@ -1439,63 +1439,63 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 case "ExcitationWavelength1":
                     ret = TimeProgramData.FLD_Command_ExcitationWavelength1.Create(port);
-                    ((TimeProgramData.FLD_Command_ExcitationWavelength1)ret).Wavelength = ((IRCKeyValueDouble)valueCom).Value;
+                    ((TimeProgramData.FLD_Command_ExcitationWavelength1)ret).Wavelength = ((IUCKeyValueDouble)valueCom).Value;
                     break;
                 case "ExcitationWavelength2":
                     ret = TimeProgramData.FLD_Command_ExcitationWavelength2.Create(port);
-                    ((TimeProgramData.FLD_Command_ExcitationWavelength2)ret).Wavelength = ((IRCKeyValueDouble)valueCom).Value;
+                    ((TimeProgramData.FLD_Command_ExcitationWavelength2)ret).Wavelength = ((IUCKeyValueDouble)valueCom).Value;
                     break;
                 case "ExcitationWavelength3":
                     ret = TimeProgramData.FLD_Command_ExcitationWavelength3.Create(port);
-                    ((TimeProgramData.FLD_Command_ExcitationWavelength3)ret).Wavelength = ((IRCKeyValueDouble)valueCom).Value;
+                    ((TimeProgramData.FLD_Command_ExcitationWavelength3)ret).Wavelength = ((IUCKeyValueDouble)valueCom).Value;
                     break;
                 case "ExcitationWavelength4":
                     ret = TimeProgramData.FLD_Command_ExcitationWavelength4.Create(port);
-                    ((TimeProgramData.FLD_Command_ExcitationWavelength4)ret).Wavelength = ((IRCKeyValueDouble)valueCom).Value;
+                    ((TimeProgramData.FLD_Command_ExcitationWavelength4)ret).Wavelength = ((IUCKeyValueDouble)valueCom).Value;
                     break;
                 case "EmissionWavelength1":
                     ret = TimeProgramData.FLD_Command_EmissionWavelength1.Create(port);
-                    ((TimeProgramData.FLD_Command_EmissionWavelength1)ret).Wavelength = ((IRCKeyValueDouble)valueCom).Value;
+                    ((TimeProgramData.FLD_Command_EmissionWavelength1)ret).Wavelength = ((IUCKeyValueDouble)valueCom).Value;
                     break;
                 case "EmissionWavelength2":
                     ret = TimeProgramData.FLD_Command_EmissionWavelength2.Create(port);
-                    ((TimeProgramData.FLD_Command_EmissionWavelength2)ret).Wavelength = ((IRCKeyValueDouble)valueCom).Value;
+                    ((TimeProgramData.FLD_Command_EmissionWavelength2)ret).Wavelength = ((IUCKeyValueDouble)valueCom).Value;
                     break;
                 case "EmissionWavelength3":
                     ret = TimeProgramData.FLD_Command_EmissionWavelength3.Create(port);
-                    ((TimeProgramData.FLD_Command_EmissionWavelength3)ret).Wavelength = ((IRCKeyValueDouble)valueCom).Value;
+                    ((TimeProgramData.FLD_Command_EmissionWavelength3)ret).Wavelength = ((IUCKeyValueDouble)valueCom).Value;
                     break;
                 case "EmissionWavelength4":
                     ret = TimeProgramData.FLD_Command_EmissionWavelength4.Create(port);
-                    ((TimeProgramData.FLD_Command_EmissionWavelength4)ret).Wavelength = ((IRCKeyValueDouble)valueCom).Value;
+                    ((TimeProgramData.FLD_Command_EmissionWavelength4)ret).Wavelength = ((IUCKeyValueDouble)valueCom).Value;
                     break;
                 case "Lamp":
                     ret = TimeProgramData.FLD_Command_Lamp.Create(port);
-                    ((TimeProgramData.FLD_Command_Lamp)ret).XeLamp = ((IRCKeyValueInt)valueCom).Value;
+                    ((TimeProgramData.FLD_Command_Lamp)ret).XeLamp = ((IUCKeyValueInt)valueCom).Value;
                     break;
                 case "Response":
                     ret = TimeProgramData.FLD_Command_Response.Create(port);
-                    ((TimeProgramData.FLD_Command_Response)ret).Response = ((IRCKeyValueInt)valueCom).Value;
+                    ((TimeProgramData.FLD_Command_Response)ret).Response = ((IUCKeyValueInt)valueCom).Value;
                     break;
                 case "UseTemperatureControl":
                     ret = TimeProgramData.FLD_Command_UseTemperatureControl.Create(port);
-                    ((TimeProgramData.FLD_Command_UseTemperatureControl)ret).Temperature = ((IRCKeyValueBool)valueCom).Value;
+                    ((TimeProgramData.FLD_Command_UseTemperatureControl)ret).Temperature = ((IUCKeyValueBool)valueCom).Value;
                     break;
                 case "Gain":
                     ret = TimeProgramData.FLD_Command_Gain.Create(port);
-                    ((TimeProgramData.FLD_Command_Gain)ret).Gain = ((IRCKeyValueInt)valueCom).Value;
+                    ((TimeProgramData.FLD_Command_Gain)ret).Gain = ((IUCKeyValueInt)valueCom).Value;
                     break;
                 case "Sensitivity":
                     ret = TimeProgramData.FLD_Command_Sensitivity.Create(port);
-                    ((TimeProgramData.FLD_Command_Sensitivity)ret).Sensitivity = ((IRCKeyValueInt)valueCom).Value;
+                    ((TimeProgramData.FLD_Command_Sensitivity)ret).Sensitivity = ((IUCKeyValueInt)valueCom).Value;
                     break;
                 case "AnalogOutput1Range":
                     ret = TimeProgramData.FLD_Command_AnalogOutput1Range.Create(port);
-                    ((TimeProgramData.FLD_Command_AnalogOutput1Range)ret).RecorderRange = ((IRCKeyValueInt)valueCom).Value;
+                    ((TimeProgramData.FLD_Command_AnalogOutput1Range)ret).RecorderRange = ((IUCKeyValueInt)valueCom).Value;
                     break;
                 case "AnalogOutput2Range":
                     ret = TimeProgramData.FLD_Command_AnalogOutput2Range.Create(port);
-                    ((TimeProgramData.FLD_Command_AnalogOutput2Range)ret).RecorderRange = ((IRCKeyValueInt)valueCom).Value;
+                    ((TimeProgramData.FLD_Command_AnalogOutput2Range)ret).RecorderRange = ((IUCKeyValueInt)valueCom).Value;
                     break;
                 case "Plot":
                     ret = TimeProgramData.FLD_Command_RF_Plot.Create(port);
@@ -1519,24 +1519,24 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <param name="value">RCキー値コレクション</param>
         /// <param name="result">結果を返すout変数</param> 
         /// <returns></returns>
-        private TimeProgramData.CommandBase CreateSubconCommand(int port, IRCKeyValue value, out EResourceResult result)
+        private TimeProgramData.CommandBase CreateSubconCommand(int port, IUCKeyValue value, out EResourceResult result)
         {
-            IRCKeyValueCollection valueCollection = value as IRCKeyValueCollection;
+            IUCKeyValueCollection valueCollection = value as IUCKeyValueCollection;
             if (valueCollection == null)
             {
                 result = EResourceResult.Rejected;
                 return null;
             }
 
-            IRCKeyValue[] valuesList = valueCollection.Entries;
+            IUCKeyValue[] valuesList = valueCollection.Entries;
             if (valuesList == null || valuesList.Length < 1 || valuesList[0] == null)
             {
                 result = EResourceResult.ParameterInvalid;
                 return null;
             }
-            IRCKeyValue valueCom = valuesList[0];
+            IUCKeyValue valueCom = valuesList[0];
 
-            IRCKeyIdentification desc = null;
+            IUCKeyIdentification desc = null;
             // Sub-controller B has no SolenoidValve_Position or DegassingUnitMode in its command
             // descriptor. The lookup here still finds them, because A and B share one dictionary.
             if (!_tpSubconDict.TryGetValue(valueCom.ID, out desc))
@@ -1558,27 +1558,27 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 case "ValveA_Position":
                     ret = TimeProgramData.Subcon_Command_ValveA_Position.Create(port);
-                    ((TimeProgramData.Subcon_Command_ValveA_Position)ret).Valve = ((IRCKeyValueInt)valueCom).Value;
+                    ((TimeProgramData.Subcon_Command_ValveA_Position)ret).Valve = ((IUCKeyValueInt)valueCom).Value;
                     break;
                 case "ValveB_Position":
                     ret = TimeProgramData.Subcon_Command_ValveB_Position.Create(port);
-                    ((TimeProgramData.Subcon_Command_ValveB_Position)ret).Valve = ((IRCKeyValueInt)valueCom).Value;
+                    ((TimeProgramData.Subcon_Command_ValveB_Position)ret).Valve = ((IUCKeyValueInt)valueCom).Value;
                     break;
                 case "ValveC_Position":
                     ret = TimeProgramData.Subcon_Command_ValveC_Position.Create(port);
-                    ((TimeProgramData.Subcon_Command_ValveC_Position)ret).Valve = ((IRCKeyValueInt)valueCom).Value;
+                    ((TimeProgramData.Subcon_Command_ValveC_Position)ret).Valve = ((IUCKeyValueInt)valueCom).Value;
                     break;
                 case "ValveD_Position":
                     ret = TimeProgramData.Subcon_Command_ValveD_Position.Create(port);
-                    ((TimeProgramData.Subcon_Command_ValveD_Position)ret).Valve = ((IRCKeyValueInt)valueCom).Value;
+                    ((TimeProgramData.Subcon_Command_ValveD_Position)ret).Valve = ((IUCKeyValueInt)valueCom).Value;
                     break;
                 case "SolenoidValve_Position":
                     ret = TimeProgramData.Subcon_Command_SolenoidValve_Position.Create(port);
-                    ((TimeProgramData.Subcon_Command_SolenoidValve_Position)ret).SolenoidValve = ((IRCKeyValueString)valueCom).Value;
+                    ((TimeProgramData.Subcon_Command_SolenoidValve_Position)ret).SolenoidValve = ((IUCKeyValueString)valueCom).Value;
                     break;
                 case "DegassingUnitMode":
                     ret = TimeProgramData.Subcon_Command_DegassingUnitMode.Create(port);
-                    ((TimeProgramData.Subcon_Command_DegassingUnitMode)ret).DegassingUnitState = ((IRCKeyValueInt)valueCom).Value;
+                    ((TimeProgramData.Subcon_Command_DegassingUnitMode)ret).DegassingUnitState = ((IUCKeyValueInt)valueCom).Value;
                     break;
             }
 
@@ -1591,20 +1591,20 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// </summary>
         /// <param name="src">タイムプログラムデータ</param>
         /// <returns>タイムプログラムRCキーコレクション</returns>
-        private IRCKeyValue GetTimeProgramDataValue(TimeProgramData src)
+        private IUCKeyValue GetTimeProgramDataValue(TimeProgramData src)
         {
-            IRCKeyValueCollection valueTp = null;
+            IUCKeyValueCollection valueTp = null;
 
             // The command is converted first. A command this handler cannot express yields null,
             // and the whole row is then skipped.
-            IRCKeyValue valueCom = GetTimeProgramCommandValue(src.Command);
+            IUCKeyValue valueCom = GetTimeProgramCommandValue(src.Command);
             if (valueCom != null)
             {
-                IRCKeyValue valueTime = ((IRCKeyIdentificationDefault)_timeProgramTimeDesc).CreateDefaultValue();
-                ((IRCKeyValueDouble)valueTime).Value = src.Time;
+                IUCKeyValue valueTime = ((IUCKeyIdentificationDefault)_timeProgramTimeDesc).CreateDefaultValue();
+                ((IUCKeyValueDouble)valueTime).Value = src.Time;
 
-                IRCKeyValue valueComment = ((IRCKeyIdentificationDefault)_timeProgramCommentDesc).CreateDefaultValue();
-                ((IRCKeyValueString)valueComment).Value = src.Comment;
+                IUCKeyValue valueComment = ((IUCKeyIdentificationDefault)_timeProgramCommentDesc).CreateDefaultValue();
+                ((IUCKeyValueString)valueComment).Value = src.Comment;
 
                 // Entries are added as Time, Comment, command, which is the order
                 // CreateTimeProgramData accepts in any order anyway.
@@ -1623,9 +1623,9 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// </summary>
         /// <param name="src"></param>
         /// <returns></returns>
-        private IRCKeyValue GetTimeProgramCommandValue(TimeProgramData.CommandBase src)
+        private IUCKeyValue GetTimeProgramCommandValue(TimeProgramData.CommandBase src)
         {
-            IRCKeyValue valueCom = null;
+            IUCKeyValue valueCom = null;
             // Dispatch goes by command base type, then by port subtype. A command of an unknown
             // type, or a null command, returns null.
             if (src is TimeProgramData.Syscon_Command)
@@ -1715,19 +1715,19 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// </summary>
         /// <param name="src">コマンドオブジェクト</param>
         /// <returns>システムコン用タイムプログラムRCキーコレクション</returns>
-        private IRCKeyValue GetTimeProgramSysconCommandValue(TimeProgramData.CommandBase src)
+        private IUCKeyValue GetTimeProgramSysconCommandValue(TimeProgramData.CommandBase src)
         {
-            IRCKeyValueCollection valueCom = null;
-            IRCKeyValue valueBase = null;
-            IRCKeyIdentification cmdDesc = null;
+            IUCKeyValueCollection valueCom = null;
+            IUCKeyValue valueBase = null;
+            IUCKeyIdentification cmdDesc = null;
             // The TryGetValue calls make a command unavailable on this model, such as Power on a
             // non-LC10A controller, produce null instead of throwing.
             if (src is TimeProgramData.Syscon_Command_Power)
             {
                 if (_tpSysconDict.TryGetValue("Power", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueInt)valueBase).Value = ((TimeProgramData.Syscon_Command_Power)src).Power;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueInt)valueBase).Value = ((TimeProgramData.Syscon_Command_Power)src).Power;
                 }
             }
             else
@@ -1735,8 +1735,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (_tpSysconDict.TryGetValue("Event", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueInt)valueBase).Value = ((TimeProgramData.Syscon_Command_Event)src).Event;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueInt)valueBase).Value = ((TimeProgramData.Syscon_Command_Event)src).Event;
                 }
             }
             else
@@ -1744,7 +1744,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (_tpSysconDict.TryGetValue("Start", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
                 }
             }
             else
@@ -1752,7 +1752,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (_tpSysconDict.TryGetValue("Stop", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
                 }
             }
             else
@@ -1760,8 +1760,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (_tpSysconDict.TryGetValue("Purge", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueInt)valueBase).Value = ((TimeProgramData.Syscon_Command_Purge)src).Purge;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueInt)valueBase).Value = ((TimeProgramData.Syscon_Command_Purge)src).Purge;
                 }
             }
 
@@ -1782,19 +1782,19 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// </summary>
         /// <param name="src">コマンドオブジェクト</param>
         /// <returns>ポンプ用タイムプログラムRCキーコレクション</returns>
-        private IRCKeyValue GetTimeProgramPumpCommandValue(TimeProgramData.CommandBase src)
+        private IUCKeyValue GetTimeProgramPumpCommandValue(TimeProgramData.CommandBase src)
         {
-            IRCKeyValueCollection valueCom = null;
-            IRCKeyValue valueBase = null;
-            IRCKeyIdentification cmdDesc = null;
+            IUCKeyValueCollection valueCom = null;
+            IUCKeyValue valueBase = null;
+            IUCKeyIdentification cmdDesc = null;
             // Only the valves loaded for this pump variant resolve. For example, an HP_Pump on
             // PortA drops SolenoidValveC commands.
             if (src is TimeProgramData.Pump_Command_SolenoidValveA)
             {
                 if (_tpPumpDict.TryGetValue("SolenoidValveA", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueString)valueBase).Value = ((TimeProgramData.Pump_Command_SolenoidValveA)src).SolenoidValve;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueString)valueBase).Value = ((TimeProgramData.Pump_Command_SolenoidValveA)src).SolenoidValve;
                 }
             }
             else
@@ -1802,8 +1802,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (_tpPumpDict.TryGetValue("SolenoidValveB", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueString)valueBase).Value = ((TimeProgramData.Pump_Command_SolenoidValveB)src).SolenoidValve;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueString)valueBase).Value = ((TimeProgramData.Pump_Command_SolenoidValveB)src).SolenoidValve;
                 }
             }
             else
@@ -1811,8 +1811,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (_tpPumpDict.TryGetValue("SolenoidValveC", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueString)valueBase).Value = ((TimeProgramData.Pump_Command_SolenoidValveC)src).SolenoidValve;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueString)valueBase).Value = ((TimeProgramData.Pump_Command_SolenoidValveC)src).SolenoidValve;
                 }
             }
             else
@@ -1820,8 +1820,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (_tpPumpDict.TryGetValue("SolenoidValveD", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueString)valueBase).Value = ((TimeProgramData.Pump_Command_SolenoidValveD)src).SolenoidValve;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueString)valueBase).Value = ((TimeProgramData.Pump_Command_SolenoidValveD)src).SolenoidValve;
                 }
             }
 
@@ -1840,18 +1840,18 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// </summary>
         /// <param name="src">コマンドオブジェクト</param>
         /// <returns>オートサンプラー用タイムプログラムRCキーコレクション</returns>
-        private IRCKeyValue GetTimeProgramSamplerCommandValue(TimeProgramData.CommandBase src)
+        private IUCKeyValue GetTimeProgramSamplerCommandValue(TimeProgramData.CommandBase src)
         {
-            IRCKeyValueCollection valueCom = null;
-            IRCKeyValue valueBase = null;
-            IRCKeyIdentification cmdDesc = null;
+            IUCKeyValueCollection valueCom = null;
+            IUCKeyValue valueBase = null;
+            IUCKeyIdentification cmdDesc = null;
             // Sampler commands are written as descriptor defaults only, because they carry no
             // data.
             if (src is TimeProgramData.Autosampler_Command_Rinse)
             {
                 if (_tpSamplerDict.TryGetValue("Rinse", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
                 }
             }
             else
@@ -1859,7 +1859,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (_tpSamplerDict.TryGetValue("Inject", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
                 }
             }
             else
@@ -1867,7 +1867,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (_tpSamplerDict.TryGetValue("Spurge", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
                 }
             }
 
@@ -1888,17 +1888,17 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <param name="id">RCキーコレクションのID</param>
         /// <param name="dict">カラムオーブンタイムプログラムディクショナリ</param>
         /// <returns>カラムオーブン用タイムプログラムRCキーコレクション</returns>
-        private IRCKeyValue GetTimeProgramOvenCommandValue(TimeProgramData.CommandBase src, string id, Dictionary<string, IRCKeyIdentification> dict)
+        private IUCKeyValue GetTimeProgramOvenCommandValue(TimeProgramData.CommandBase src, string id, Dictionary<string, IUCKeyIdentification> dict)
         {
-            IRCKeyValueCollection valueCom = null;
-            IRCKeyValue valueBase = null;
-            IRCKeyIdentification cmdDesc = null;
+            IUCKeyValueCollection valueCom = null;
+            IUCKeyValue valueBase = null;
+            IUCKeyIdentification cmdDesc = null;
             if (src is TimeProgramData.Oven_Command_Temperature)
             {
                 if (dict.TryGetValue("Temperature", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueDouble)valueBase).Value = ((TimeProgramData.Oven_Command_Temperature)src).Temperature;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueDouble)valueBase).Value = ((TimeProgramData.Oven_Command_Temperature)src).Temperature;
                 }
             }
             else
@@ -1906,8 +1906,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("LinearTemperature", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueDouble)valueBase).Value = ((TimeProgramData.Oven_Command_LinearTemp)src).LinearTemperature;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueDouble)valueBase).Value = ((TimeProgramData.Oven_Command_LinearTemp)src).LinearTemperature;
                 }
             }
             else
@@ -1915,7 +1915,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("OvenOff", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
                 }
             }
             else
@@ -1925,8 +1925,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                 // Without them the command is dropped.
                 if (dict.TryGetValue("ValveL_Position", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueInt)valueBase).Value = ((TimeProgramData.Oven_Command_ValveL_Position)src).Rvl;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueInt)valueBase).Value = ((TimeProgramData.Oven_Command_ValveL_Position)src).Rvl;
                 }
             }
             else
@@ -1934,8 +1934,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("ValveR_Position", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueInt)valueBase).Value = ((TimeProgramData.Oven_Command_ValveR_Position)src).Rvr;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueInt)valueBase).Value = ((TimeProgramData.Oven_Command_ValveR_Position)src).Rvr;
                 }
             }
 
@@ -1956,19 +1956,19 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <param name="id">RCキーコレクションのID</param>
         /// <param name="dict">UV検出器タイムプログラムディクショナリ</param>
         /// <returns>UV検出器用タイムプログラムRCキーコレクション</returns>
-        private IRCKeyValue GetTimeProgramUvdCommandValue(TimeProgramData.CommandBase src, string id, Dictionary<string, IRCKeyIdentification> dict)
+        private IUCKeyValue GetTimeProgramUvdCommandValue(TimeProgramData.CommandBase src, string id, Dictionary<string, IUCKeyIdentification> dict)
         {
-            IRCKeyValueCollection valueCom = null;
-            IRCKeyValue valueBase = null;
-            IRCKeyIdentification cmdDesc = null;
+            IUCKeyValueCollection valueCom = null;
+            IUCKeyValue valueBase = null;
+            IUCKeyIdentification cmdDesc = null;
             // Type checks must test the concrete command types. Plot, Zero and Mark are emitted as
             // defaults with no value.
             if (src is TimeProgramData.UVD_Command_Wavelength1)
             {
                 if (dict.TryGetValue("Wavelength1", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueDouble)valueBase).Value = ((TimeProgramData.UVD_Command_Wavelength1)src).Wavelength;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueDouble)valueBase).Value = ((TimeProgramData.UVD_Command_Wavelength1)src).Wavelength;
                 }
             }
             else
@@ -1976,8 +1976,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("Wavelength2", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueDouble)valueBase).Value = ((TimeProgramData.UVD_Command_Wavelength2)src).Wavelength;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueDouble)valueBase).Value = ((TimeProgramData.UVD_Command_Wavelength2)src).Wavelength;
                 }
             }
             else
@@ -1985,8 +1985,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("Lamp", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueInt)valueBase).Value = ((TimeProgramData.UVD_Command_Lamp)src).Lamp;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueInt)valueBase).Value = ((TimeProgramData.UVD_Command_Lamp)src).Lamp;
                 }
             }
             else
@@ -1994,8 +1994,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("Response", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueInt)valueBase).Value = ((TimeProgramData.UVD_Command_Response)src).Response;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueInt)valueBase).Value = ((TimeProgramData.UVD_Command_Response)src).Response;
                 }
             }
             else
@@ -2003,8 +2003,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("Polarity", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueInt)valueBase).Value = ((TimeProgramData.UVD_Command_PolarityType)src).Polarity;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueInt)valueBase).Value = ((TimeProgramData.UVD_Command_PolarityType)src).Polarity;
                 }
             }
             else
@@ -2012,8 +2012,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("CellTemperature", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueDouble)valueBase).Value = ((TimeProgramData.UVD_Command_CellTemperature)src).Temperature;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueDouble)valueBase).Value = ((TimeProgramData.UVD_Command_CellTemperature)src).Temperature;
                 }
             }
             else
@@ -2021,8 +2021,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("Waste", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueInt)valueBase).Value = ((TimeProgramData.UVD_Command_Waste)src).Waste;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueInt)valueBase).Value = ((TimeProgramData.UVD_Command_Waste)src).Waste;
                 }
             }
             else
@@ -2030,8 +2030,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("RecorderOutputRange", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueDouble)valueBase).Value = ((TimeProgramData.UVD_Command_RecorderOutputRange)src).RecorderRange;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueDouble)valueBase).Value = ((TimeProgramData.UVD_Command_RecorderOutputRange)src).RecorderRange;
                 }
             }
             else
@@ -2039,7 +2039,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("Plot", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
                 }
             }
             else
@@ -2047,7 +2047,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("Zero", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
                 }
             }
             else
@@ -2055,7 +2055,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("Mark", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
                 }
             }
 
@@ -2076,19 +2076,19 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <param name="id">RCキーコレクションのID</param>
         /// <param name="dict">蛍光検出器タイムプログラムディクショナリ</param>
         /// <returns>蛍光検出器用タイムプログラムRCキーコレクション</returns>
-        private IRCKeyValue GetTimeProgramFldCommandValue(TimeProgramData.CommandBase src, string id, Dictionary<string, IRCKeyIdentification> dict)
+        private IUCKeyValue GetTimeProgramFldCommandValue(TimeProgramData.CommandBase src, string id, Dictionary<string, IUCKeyIdentification> dict)
         {
-            IRCKeyValueCollection valueCom = null;
-            IRCKeyValue valueBase = null;
-            IRCKeyIdentification cmdDesc = null;
+            IUCKeyValueCollection valueCom = null;
+            IUCKeyValue valueBase = null;
+            IUCKeyIdentification cmdDesc = null;
             // The test order differs from the descriptor order, but each branch matches one
             // concrete type, so the order has no effect.
             if (src is TimeProgramData.FLD_Command_ExcitationWavelength1)
             {
                 if (dict.TryGetValue("ExcitationWavelength1", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueDouble)valueBase).Value = ((TimeProgramData.FLD_Command_ExcitationWavelength1)src).Wavelength;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueDouble)valueBase).Value = ((TimeProgramData.FLD_Command_ExcitationWavelength1)src).Wavelength;
                 }
             }
             else
@@ -2096,8 +2096,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("EmissionWavelength1", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueDouble)valueBase).Value = ((TimeProgramData.FLD_Command_EmissionWavelength1)src).Wavelength;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueDouble)valueBase).Value = ((TimeProgramData.FLD_Command_EmissionWavelength1)src).Wavelength;
                 }
             }
             else
@@ -2105,8 +2105,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("ExcitationWavelength2", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueDouble)valueBase).Value = ((TimeProgramData.FLD_Command_ExcitationWavelength2)src).Wavelength;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueDouble)valueBase).Value = ((TimeProgramData.FLD_Command_ExcitationWavelength2)src).Wavelength;
                 }
             }
             else
@@ -2114,8 +2114,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("EmissionWavelength2", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueDouble)valueBase).Value = ((TimeProgramData.FLD_Command_EmissionWavelength2)src).Wavelength;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueDouble)valueBase).Value = ((TimeProgramData.FLD_Command_EmissionWavelength2)src).Wavelength;
                 }
             }
             else
@@ -2123,8 +2123,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("ExcitationWavelength3", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueDouble)valueBase).Value = ((TimeProgramData.FLD_Command_ExcitationWavelength3)src).Wavelength;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueDouble)valueBase).Value = ((TimeProgramData.FLD_Command_ExcitationWavelength3)src).Wavelength;
                 }
             }
             else
@@ -2132,8 +2132,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("EmissionWavelength3", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueDouble)valueBase).Value = ((TimeProgramData.FLD_Command_EmissionWavelength3)src).Wavelength;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueDouble)valueBase).Value = ((TimeProgramData.FLD_Command_EmissionWavelength3)src).Wavelength;
                 }
             }
             else
@@ -2141,8 +2141,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("ExcitationWavelength4", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueDouble)valueBase).Value = ((TimeProgramData.FLD_Command_ExcitationWavelength4)src).Wavelength;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueDouble)valueBase).Value = ((TimeProgramData.FLD_Command_ExcitationWavelength4)src).Wavelength;
                 }
             }
             else
@@ -2150,8 +2150,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("EmissionWavelength4", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueDouble)valueBase).Value = ((TimeProgramData.FLD_Command_EmissionWavelength4)src).Wavelength;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueDouble)valueBase).Value = ((TimeProgramData.FLD_Command_EmissionWavelength4)src).Wavelength;
                 }
             }
             else
@@ -2159,8 +2159,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("Lamp", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueInt)valueBase).Value = ((TimeProgramData.FLD_Command_Lamp)src).XeLamp;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueInt)valueBase).Value = ((TimeProgramData.FLD_Command_Lamp)src).XeLamp;
                 }
             }
             else
@@ -2168,8 +2168,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("Response", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueInt)valueBase).Value = ((TimeProgramData.FLD_Command_Response)src).Response;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueInt)valueBase).Value = ((TimeProgramData.FLD_Command_Response)src).Response;
                 }
             }
             else
@@ -2177,8 +2177,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("UseTemperatureControl", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueBool)valueBase).Value = ((TimeProgramData.FLD_Command_UseTemperatureControl)src).Temperature;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueBool)valueBase).Value = ((TimeProgramData.FLD_Command_UseTemperatureControl)src).Temperature;
                 }
             }
             else
@@ -2186,8 +2186,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("Gain", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueInt)valueBase).Value = ((TimeProgramData.FLD_Command_Gain)src).Gain;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueInt)valueBase).Value = ((TimeProgramData.FLD_Command_Gain)src).Gain;
                 }
             }
             else
@@ -2195,8 +2195,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("Sensitivity", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueInt)valueBase).Value = ((TimeProgramData.FLD_Command_Sensitivity)src).Sensitivity;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueInt)valueBase).Value = ((TimeProgramData.FLD_Command_Sensitivity)src).Sensitivity;
                 }
             }
             else
@@ -2204,8 +2204,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("AnalogOutput1Range", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueInt)valueBase).Value = ((TimeProgramData.FLD_Command_AnalogOutput1Range)src).RecorderRange;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueInt)valueBase).Value = ((TimeProgramData.FLD_Command_AnalogOutput1Range)src).RecorderRange;
                 }
             }
             else
@@ -2213,8 +2213,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("AnalogOutput2Range", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueInt)valueBase).Value = ((TimeProgramData.FLD_Command_AnalogOutput2Range)src).RecorderRange;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueInt)valueBase).Value = ((TimeProgramData.FLD_Command_AnalogOutput2Range)src).RecorderRange;
                 }
             }
             else
@@ -2222,7 +2222,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("Plot", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
                 }
             }
             else
@@ -2230,7 +2230,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("Zero", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
                 }
             }
             else
@@ -2238,7 +2238,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("Mark", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
                 }
             }
 
@@ -2259,17 +2259,17 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <param name="id">RCキーコレクションのID</param>
         /// <param name="dict">サブコンタイムプログラムディクショナリ</param>
         /// <returns>サブコン用タイムプログラムRCキーコレクション</returns>
-        private IRCKeyValue GetTimeProgramSubconCommandValue(TimeProgramData.CommandBase src, string id, Dictionary<string, IRCKeyIdentification> dict)
+        private IUCKeyValue GetTimeProgramSubconCommandValue(TimeProgramData.CommandBase src, string id, Dictionary<string, IUCKeyIdentification> dict)
         {
-            IRCKeyValueCollection valueCom = null;
-            IRCKeyValue valueBase = null;
-            IRCKeyIdentification cmdDesc = null;
+            IUCKeyValueCollection valueCom = null;
+            IUCKeyValue valueBase = null;
+            IUCKeyIdentification cmdDesc = null;
             if (src is TimeProgramData.Subcon_Command_ValveA_Position)
             {
                 if (dict.TryGetValue("ValveA_Position", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueInt)valueBase).Value = ((TimeProgramData.Subcon_Command_ValveA_Position)src).Valve;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueInt)valueBase).Value = ((TimeProgramData.Subcon_Command_ValveA_Position)src).Valve;
                 }
             }
             else
@@ -2277,8 +2277,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("ValveB_Position", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueInt)valueBase).Value = ((TimeProgramData.Subcon_Command_ValveB_Position)src).Valve;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueInt)valueBase).Value = ((TimeProgramData.Subcon_Command_ValveB_Position)src).Valve;
                 }
             }
             else
@@ -2286,8 +2286,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("ValveC_Position", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueInt)valueBase).Value = ((TimeProgramData.Subcon_Command_ValveC_Position)src).Valve;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueInt)valueBase).Value = ((TimeProgramData.Subcon_Command_ValveC_Position)src).Valve;
                 }
             }
             else
@@ -2295,8 +2295,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("ValveD_Position", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueInt)valueBase).Value = ((TimeProgramData.Subcon_Command_ValveD_Position)src).Valve;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueInt)valueBase).Value = ((TimeProgramData.Subcon_Command_ValveD_Position)src).Valve;
                 }
             }
             else
@@ -2306,8 +2306,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                 // the collection ID comes from the port subtype.
                 if (dict.TryGetValue("SolenoidValve_Position", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueString)valueBase).Value = ((TimeProgramData.Subcon_Command_SolenoidValve_Position)src).SolenoidValve;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueString)valueBase).Value = ((TimeProgramData.Subcon_Command_SolenoidValve_Position)src).SolenoidValve;
                 }
             }
             else
@@ -2315,8 +2315,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 if (dict.TryGetValue("DegassingUnitMode", out cmdDesc))
                 {
-                    valueBase = ((IRCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
-                    ((IRCKeyValueInt)valueBase).Value = ((TimeProgramData.Subcon_Command_DegassingUnitMode)src).DegassingUnitState;
+                    valueBase = ((IUCKeyIdentificationDefault)cmdDesc).CreateDefaultValue();
+                    ((IUCKeyValueInt)valueBase).Value = ((TimeProgramData.Subcon_Command_DegassingUnitMode)src).DegassingUnitState;
                 }
             }
 

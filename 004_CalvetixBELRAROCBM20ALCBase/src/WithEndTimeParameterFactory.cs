@@ -1,5 +1,5 @@
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase.Resources;
 using Calvetix.BELRARO.DataHelper;
@@ -19,19 +19,19 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 		}
 
 		public ParameterData Create(
-			IRCKeyValue rcValue,
-			List<IRCKeyIdentification> rcIdCollection,
-			List<IRCKeyValue> rcValueCollection)
+			IUCKeyValue rcValue,
+			List<IUCKeyIdentification> rcIdCollection,
+			List<IUCKeyValue> rcValueCollection)
 		{
 			// rcID is null when no description matches; it is passed to CreateByRCValue as it is.
-			IRCKeyIdentification rcID = rcIdCollection.FirstOrDefault(oneID => oneID.ID == rcValue.ID);
+			IUCKeyIdentification rcID = rcIdCollection.FirstOrDefault(oneID => oneID.ID == rcValue.ID);
 
 			var parameterData = _parameterDataFactory.CreateByRCValue(rcID, rcValue);
 
 			if (rcValue.ID == "AcquisitionStopTime")
 			{
 				var useStopTime = rcValueCollection.FirstOrDefault(oneValue => oneValue.ID == "UseAcquisitionStopTime")
-					as IRCKeyValueBool;
+					as IUCKeyValueBool;
 				// Without a UseAcquisitionStopTime flag among the values, the stop time is left
 				// out of the parameters.
 				if (useStopTime == null) { return null; }

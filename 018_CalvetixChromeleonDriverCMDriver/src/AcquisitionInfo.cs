@@ -1,4 +1,4 @@
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 
 namespace Calvetix.ChromeleonDriver.CMDriver
 {
@@ -13,7 +13,7 @@ namespace Calvetix.ChromeleonDriver.CMDriver
         /// A run that is not acquiring starts with its trace data already ended, so it never holds
         /// up an end-of-all-trace-data check.
         /// </summary>
-        public AcquisitionInfo(bool flag, IRCTraceRunInfoBase runInfo)
+        public AcquisitionInfo(bool flag, IUCTraceRunInfoBase runInfo)
         {
             _acquisitionFlag = flag;
             if (!_acquisitionFlag)
@@ -52,14 +52,14 @@ namespace Calvetix.ChromeleonDriver.CMDriver
         /// Shared by reference; the copy constructor of MethodInfo passes the same run info object
         /// on.
         /// </summary>
-        private IRCTraceRunInfoBase _runInfo;
+        private IUCTraceRunInfoBase _runInfo;
         /// <summary>
         /// Gets or sets the run information.
         /// </summary>
         /// <value>
         /// The run information.
         /// </value>
-        public IRCTraceRunInfoBase RunInfo
+        public IUCTraceRunInfoBase RunInfo
         {
             get { return _runInfo; }
             set { _runInfo = value; }

@@ -1,5 +1,5 @@
 using System.Linq;
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.ChromeleonDriver.DataHelper.RCImplementation;
 using Calvetix.ChromeleonDriver.InstrumentDomain;
 
@@ -15,7 +15,7 @@ namespace Calvetix.ChromeleonDriver.CMDriver
         /// <summary>
         /// Every entry starts Pending, with no overlap injection and no ready-for-run trigger yet.
         /// </summary>
-        public SampleEntry(string id, int number, MethodInfo methodInfo, RCInjectionInfo injectionInfo, SampleType sampleType, IRCInitializeDeviceFlags initializeDeviceFlags)
+        public SampleEntry(string id, int number, MethodInfo methodInfo, RCInjectionInfo injectionInfo, SampleType sampleType, IUCInitializeDeviceFlags initializeDeviceFlags)
         {
             _id = id;
             _number = number;
@@ -76,14 +76,14 @@ namespace Calvetix.ChromeleonDriver.CMDriver
             get { return _methodInfo; }
         }
 
-        private readonly IRCInitializeDeviceFlags _initializedDeviceFlag;
+        private readonly IUCInitializeDeviceFlags _initializedDeviceFlag;
         /// <summary>
         /// Gets the initialized device flag.
         /// </summary>
         /// <value>
         /// The initialized device flag.
         /// </value>
-        public IRCInitializeDeviceFlags InitializedDeviceFlag
+        public IUCInitializeDeviceFlags InitializedDeviceFlag
         {
             get { return _initializedDeviceFlag; }
         }

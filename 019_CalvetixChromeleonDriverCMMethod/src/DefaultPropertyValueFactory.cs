@@ -1,8 +1,8 @@
 using Dionex.Chromeleon.DDK.V2.InstrumentMethodEditor;
 using Dionex.Chromeleon.DDK.V2.Symbols.Client;
 using Calvetix.ChromeleonDriver.DataConverter;
-using RCKV = Agilent.RapidControl.KeyValueInterfaces;
-using RCR = Agilent.RapidControl.ResourceInterfaces;
+using RCKV = Calvetix.UniversalControl.KeyValueInterfaces;
+using RCR = Calvetix.UniversalControl.ResourceInterfaces;
 using System.Collections.Generic;
 using Dionex.Chromeleon.DDK.V2.Symbols;
 
@@ -158,7 +158,7 @@ namespace Calvetix.ChromeleonDriver.CMMethodUI
         /// <summary>
         /// Resource and key-value data are handed to the RapidControl factory unchanged.
         /// </summary>
-        public List<IPropertyValue> CreateByResources(RCR.IRCResources resources, List<string> rcIDCollection)
+        public List<IPropertyValue> CreateByResources(RCR.IUCResources resources, List<string> rcIDCollection)
         {
             return _defaultPropertyValueFactoryRC.CreateByResources(resources, rcIDCollection);
         }
@@ -167,7 +167,7 @@ namespace Calvetix.ChromeleonDriver.CMMethodUI
 
         #region IPropertyValueFactoryRC methods
 
-        public IPropertyValue CreateByKeyValue(RCKV.IRCKeyValue keyValue, double? time)
+        public IPropertyValue CreateByKeyValue(RCKV.IUCKeyValue keyValue, double? time)
         {            
             return _defaultPropertyValueFactoryRC.CreateByKeyValue(keyValue, time);
         }

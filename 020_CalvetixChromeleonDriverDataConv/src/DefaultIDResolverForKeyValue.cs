@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using System.Xml;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ProcessInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ProcessInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.ChromeleonDriver.Infrastructure;
 
 namespace Calvetix.ChromeleonDriver.DataConverter
@@ -24,9 +24,9 @@ namespace Calvetix.ChromeleonDriver.DataConverter
         /// settings, in document order. Returns an empty list when the process interface can't
         /// format method settings or the XML is null or empty.
         /// </summary>
-        public List<string> SetXMLandCreatePropertyValueIDs(string methodXML, IRCProcessIFBase processIF)
+        public List<string> SetXMLandCreatePropertyValueIDs(string methodXML, IUCProcessIFBase processIF)
         {
-            var format = processIF as IRCProcessIFFormatMethodSettingsXML;
+            var format = processIF as IUCProcessIFFormatMethodSettingsXML;
             if (format == null || string.IsNullOrEmpty(methodXML))
             {
                 return new List<string>();
@@ -83,18 +83,18 @@ namespace Calvetix.ChromeleonDriver.DataConverter
         /// Builds one default key value per property value from its resource description and fills
         /// it through the updator; values the updator rejects are dropped.
         /// </summary>
-        public List<IRCKeyValue> CreateKeyValues(IRCResources resources, List<IPropertyValue> propertyValues, IKeyValueUpdator updator)
+        public List<IUCKeyValue> CreateKeyValues(IUCResources resources, List<IPropertyValue> propertyValues, IKeyValueUpdator updator)
         {
-            var resDesc = resources as IRCResourceDescriptions;
+            var resDesc = resources as IUCResourceDescriptions;
             if (resDesc == null)
             {
-                return new List<IRCKeyValue>();
+                return new List<IUCKeyValue>();
             }
 
-            var result = new List<IRCKeyValue>();
+            var result = new List<IUCKeyValue>();
             foreach (var propVal in propertyValues)
             {
-                var keyValIdentification = resDesc.GetResourceDescription(propVal.ID) as IRCKeyIdentificationDefault;
+                var keyValIdentification = resDesc.GetResourceDescription(propVal.ID) as IUCKeyIdentificationDefault;
                 // A single ID without a default key identification makes the whole call return
                 // null rather than a partial list.
                 if (keyValIdentification == null) { return null; }

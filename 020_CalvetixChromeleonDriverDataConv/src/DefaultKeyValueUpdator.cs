@@ -1,5 +1,5 @@
 using System;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 namespace Calvetix.ChromeleonDriver.DataConverter
 {
@@ -30,35 +30,35 @@ namespace Calvetix.ChromeleonDriver.DataConverter
         /// 3.0, and a string "true" written to a bool key becomes true. A value that can't be
         /// converted, such as "abc" into an int key, returns false instead of throwing.
         /// </summary>
-        public bool UpdateKeyValue(IRCKeyValue keyValue, IPropertyValue propertyValue)
+        public bool UpdateKeyValue(IUCKeyValue keyValue, IPropertyValue propertyValue)
         {
             try
             {
                 var value = GetValue(propertyValue);
                 if (value == null) { return false; }
 
-                var keyVal_double = keyValue as IRCKeyValueDouble;
+                var keyVal_double = keyValue as IUCKeyValueDouble;
                 if (keyVal_double != null)
                 {
                     keyVal_double.Value = Convert.ToDouble(value);
                     return true;
                 }
 
-                var keyVal_int = keyValue as IRCKeyValueInt;
+                var keyVal_int = keyValue as IUCKeyValueInt;
                 if (keyVal_int != null)
                 {
                     keyVal_int.Value = Convert.ToInt32(value);
                     return true;
                 }
 
-                var keyVal_bool = keyValue as IRCKeyValueBool;
+                var keyVal_bool = keyValue as IUCKeyValueBool;
                 if (keyVal_bool != null)
                 {
                     keyVal_bool.Value = Convert.ToBoolean(value);
                     return true;
                 }
 
-                var keyVal_str = keyValue as IRCKeyValueString;
+                var keyVal_str = keyValue as IUCKeyValueString;
                 if (keyVal_str != null)
                 {
                     keyVal_str.Value = Convert.ToString(value);

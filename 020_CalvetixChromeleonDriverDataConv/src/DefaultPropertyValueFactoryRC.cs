@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 
 namespace Calvetix.ChromeleonDriver.DataConverter
 {
@@ -14,11 +14,11 @@ namespace Calvetix.ChromeleonDriver.DataConverter
         /// types are skipped, so the result may be shorter than the ID list, and the per-ID
         /// resource results are not inspected.
         /// </summary>
-        public List<IPropertyValue> CreateByResources(IRCResources resources, List<string> rcIDCollection)
+        public List<IPropertyValue> CreateByResources(IUCResources resources, List<string> rcIDCollection)
         {
             var results = new List<IPropertyValue>();
-            IRCKeyValue[] keyValues;
-            IRCResourceResult[] resourceResult;
+            IUCKeyValue[] keyValues;
+            IUCResourceResult[] resourceResult;
             resources.GetResourceProperties(rcIDCollection.ToArray(), out keyValues, out resourceResult);
 
             foreach (var keyValue in keyValues)
@@ -38,32 +38,32 @@ namespace Calvetix.ChromeleonDriver.DataConverter
         /// Creates a typed value carrying the key's ID; passing a time makes it a time step at that
         /// time. Returns null for unsupported key types.
         /// </summary>
-        public IPropertyValue CreateByKeyValue(IRCKeyValue keyValue, double? time = null)
+        public IPropertyValue CreateByKeyValue(IUCKeyValue keyValue, double? time = null)
         {
             var id = keyValue.ID;
 
-            var key_double = keyValue as IRCKeyValueDouble;
+            var key_double = keyValue as IUCKeyValueDouble;
             if (key_double != null)
             {
                 if (time.HasValue){ return new PropertyValue<double>(id, (double)time.Value, key_double.Value); }
                 return new PropertyValue<double>(id, key_double.Value);
             }
 
-            var key_int = keyValue as IRCKeyValueInt;
+            var key_int = keyValue as IUCKeyValueInt;
             if (key_int != null)
             {
                 if (time.HasValue) { return new PropertyValue<int>(id, (double)time.Value, key_int.Value); }
                 return new PropertyValue<int>(id, key_int.Value);
             }
 
-            var key_bool = keyValue as IRCKeyValueBool;
+            var key_bool = keyValue as IUCKeyValueBool;
             if (key_bool != null)
             {
                 if (time.HasValue) { return new PropertyValue<bool>(id, (double)time.Value, key_bool.Value); }
                 return new PropertyValue<bool>(id, key_bool.Value);
             }
 
-            var key_str = keyValue as IRCKeyValueString;
+            var key_str = keyValue as IUCKeyValueString;
             if (key_str != null)
             {
                 if (time.HasValue) { return new PropertyValue<string>(id, (double)time.Value, key_str.Value); }

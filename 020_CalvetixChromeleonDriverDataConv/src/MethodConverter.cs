@@ -1,6 +1,6 @@
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ProcessInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ProcessInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.ChromeleonDriver.AbstructInstrument;
 using System.Collections.Generic;
 using System.Linq;
@@ -19,10 +19,10 @@ namespace Calvetix.ChromeleonDriver.DataConverter
         private IIDResolverKeyValue _idResolverForkeyValue;
         private IKeyValueUpdator _updator;
         private IPropertyValueFactoryRC _propertyValueFactory;
-        private IRCProcessIFMethod _processIF;
+        private IUCProcessIFMethod _processIF;
         private readonly string RESOURCE_ID = "method";
 
-        public MethodConverter(IRCProcessIFMethod processIF, IConverterFactory converterFactory, IIDResolverKeyValue idResolverForkeyValue,
+        public MethodConverter(IUCProcessIFMethod processIF, IConverterFactory converterFactory, IIDResolverKeyValue idResolverForkeyValue,
                                IKeyValueUpdator updator, IPropertyValueFactoryRC propertyValueFactory)
         {
             _processIF = processIF;
@@ -52,7 +52,7 @@ namespace Calvetix.ChromeleonDriver.DataConverter
             var converted = convertResult.GetConverted();
 
             // ResourceProvider
-            var provider = _processIF as IRCResourcesProvider;
+            var provider = _processIF as IUCResourcesProvider;
             // Without a resources provider nothing is written, but the conversion's not-found and
             // failed IDs are still returned with the failure.
             if (provider == null)
@@ -60,7 +60,7 @@ namespace Calvetix.ChromeleonDriver.DataConverter
                 methodXML = string.Empty;
                 return new StoreResult(false, notFoundList, failedList);
             }
-            IRCResources resources;
+            IUCResources resources;
             provider.GetResourceInterface(RESOURCE_ID, out resources);
 
             // ID毎にKeyValueを生成し、Driverに返す。
@@ -77,12 +77,12 @@ namespace Calvetix.ChromeleonDriver.DataConverter
         }
 
         // 配列で取り込んで一度にやると反映されない。
-        private static List<IRCResourceResult> SetResourceProperties(IRCResources resources, List<IRCKeyValue> keyValues)
+        private static List<IUCResourceResult> SetResourceProperties(IUCResources resources, List<IUCKeyValue> keyValues)
         {
-            IRCKeyValue queryResult = null;
-            IRCKeyValue arrayItem = null;
+            IUCKeyValue queryResult = null;
+            IUCKeyValue arrayItem = null;
 
-            var results = new List<IRCKeyValue>();
+            var results = new List<IUCKeyValue>();
             foreach (var keyValue in keyValues)
             {
                 // 文字列内に"." (dot)が含まれているか
@@ -103,7 +103,7 @@ namespace Calvetix.ChromeleonDriver.DataConverter
                 }
 
                 // 突き合せて一致していた場合はQuery Itemを更新する。
-                var collection = queryResult as IRCKeyValueCollection;
+                var collection = queryResult as IUCKeyValueCollection;
                 if (collection != null)
                 {
                     // Only keys with exactly one dot, such as "A.B", update an entry inside a
@@ -124,17 +124,17 @@ namespace Calvetix.ChromeleonDriver.DataConverter
                 results.Add(queryResult);
             }
             
-            IRCResourceResult[] resourceResult = null;
+            IUCResourceResult[] resourceResult = null;
             // All gathered properties go to the resources in a single call, after every entry has
             // been merged.
             resources.SetResourceProperties(results.ToArray(), 
                                             false, 
                                             out resourceResult);
 
-            return new List<IRCResourceResult>(resourceResult);
+            return new List<IUCResourceResult>(resourceResult);
         }
 
-        private static void UpdateKeyValue(ref IRCKeyValue value, IRCKeyValue item)
+        private static void UpdateKeyValue(ref IUCKeyValue value, IUCKeyValue item)
         {
             var type = value.GetType();
             // Values are copied only between items of the same runtime type. A mismatch leaves the
@@ -145,31 +145,31 @@ namespace Calvetix.ChromeleonDriver.DataConverter
             }
 
             // Typeで条件分岐した結果、キャストを行う。
-            var intItem = value as IRCKeyValueInt;
+            var intItem = value as IUCKeyValueInt;
             if (intItem != null)
             {
-                intItem.Value = ((IRCKeyValueInt)item).Value;
+                intItem.Value = ((IUCKeyValueInt)item).Value;
                 return;
             }
 
-            var doubleItem = value as IRCKeyValueDouble;
+            var doubleItem = value as IUCKeyValueDouble;
             if (doubleItem != null)
             {
-                doubleItem.Value = ((IRCKeyValueDouble)item).Value;
+                doubleItem.Value = ((IUCKeyValueDouble)item).Value;
                 return;
             }
 
-            var boolItem = value as IRCKeyValueBool;
+            var boolItem = value as IUCKeyValueBool;
             if (boolItem != null)
             {
-                boolItem.Value = ((IRCKeyValueBool)item).Value;
+                boolItem.Value = ((IUCKeyValueBool)item).Value;
                 return;
             }
 
-            var strItem = value as IRCKeyValueString;
+            var strItem = value as IUCKeyValueString;
             if (strItem != null)
             {
-                strItem.Value = ((IRCKeyValueString)item).Value;
+                strItem.Value = ((IUCKeyValueString)item).Value;
                 return;
             }
         }
@@ -182,7 +182,7 @@ namespace Calvetix.ChromeleonDriver.DataConverter
             // 読み込んだメソッドにあるIDを取得する。
             var idInMethod = _idResolverForkeyValue.SetXMLandCreatePropertyValueIDs(methodXML, _processIF);
 
-            var resourceProvider = _processIF as IRCResourcesProvider;
+            var resourceProvider = _processIF as IUCResourcesProvider;
             // Both early exits return a failed result with empty ID lists and an empty
             // convertedValues, so callers never get a null out list.
             if (resourceProvider == null)
@@ -191,7 +191,7 @@ namespace Calvetix.ChromeleonDriver.DataConverter
                 return new StoreResult(false, new List<string>(), new List<string>());
             }
 
-            IRCResources resources;
+            IUCResources resources;
             resourceProvider.GetResourceInterface(RESOURCE_ID, out resources);
             if (resources == null)
             {
@@ -269,12 +269,12 @@ namespace Calvetix.ChromeleonDriver.DataConverter
     }
 
     public interface IIDResolverKeyValue {
-        List<string> SetXMLandCreatePropertyValueIDs(string methodXML, IRCProcessIFBase processIF);
-        List<IRCKeyValue> CreateKeyValues(IRCResources resources, List<IPropertyValue> propertyValues, IKeyValueUpdator updator);
+        List<string> SetXMLandCreatePropertyValueIDs(string methodXML, IUCProcessIFBase processIF);
+        List<IUCKeyValue> CreateKeyValues(IUCResources resources, List<IPropertyValue> propertyValues, IKeyValueUpdator updator);
     }
 
     public interface IKeyValueUpdator {
-        bool UpdateKeyValue(IRCKeyValue keyValue, IPropertyValue propertyValue);
+        bool UpdateKeyValue(IUCKeyValue keyValue, IPropertyValue propertyValue);
     }
 
     public interface IPropertyConverter {
@@ -291,7 +291,7 @@ namespace Calvetix.ChromeleonDriver.DataConverter
     }
 
     public interface IPropertyValueFactoryRC {
-        List<IPropertyValue> CreateByResources(IRCResources resources, List<string> rcIDCollection);
+        List<IPropertyValue> CreateByResources(IUCResources resources, List<string> rcIDCollection);
     }
 
     public interface IXElementFactory {

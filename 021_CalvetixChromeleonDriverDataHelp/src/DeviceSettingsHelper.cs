@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Agilent.RapidControl.ConfigInterfaces;
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.ConfigInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.ChromeleonDriver.AbstructInstrument;
 using Calvetix.ChromeleonDriver.Infrastructure;
 using Calvetix.CBMNetHelper.PackageDefinitions;
@@ -73,11 +73,11 @@ namespace Calvetix.ChromeleonDriver.DataHelper
             PackageDefinition package = PackageDefinitionFactory.Create(packageKey);
             RCCreator creator = new RCCreator(packageKey);
             ModuleInfo moduleInfo = package.GetModuleInfoFromID(moduleID);
-            var configIF = creator.CreateConfigIF(moduleID) as IRCConfigIFBase;
+            var configIF = creator.CreateConfigIF(moduleID) as IUCConfigIFBase;
             string configXml = "";
             configIF.GetDefaultConfigSettings(out configXml);
             configIF.SetConfigSettings(configXml);
-            IRCConfigOptions configOption;
+            IUCConfigOptions configOption;
             configIF.GetConfigOptions(out configOption);
             _name = moduleInfo.Name;
             _id = moduleInfo.ID;
@@ -93,23 +93,23 @@ namespace Calvetix.ChromeleonDriver.DataHelper
         /// A config interface may implement any mix of chromatogram, UV spectrum and aux trace
         /// interfaces; signals from each are appended in that order.
         /// </summary>
-        private List<ISignalSettings> CreateSignalSettingsList(IRCConfigIFBase configIF)
+        private List<ISignalSettings> CreateSignalSettingsList(IUCConfigIFBase configIF)
         {
             // Stays null when the interface implements none of the trace interfaces, so callers
             // must handle a null Signals list.
             List<ISignalSettings> signalSettingsList = null;
 
-            var chromatogramConfig = configIF as IRCConfigIFChromTrace;
+            var chromatogramConfig = configIF as IUCConfigIFChromTrace;
             if (chromatogramConfig != null)
             {
                 signalSettingsList = new List<ISignalSettings>();
                 int numChromSig = chromatogramConfig.GetTotalNumberOfChromTraces();
-                IRCChromTraceInfo chromTraceInfo = null;
+                IUCChromTraceInfo chromTraceInfo = null;
                 // Trace ids are 1-based, up to and including the reported total.
                 for (int id = 1; id <= numChromSig; id++)
                 {
                     chromatogramConfig.GetChromTraceInfo(id, out chromTraceInfo);
-                    IRCTraceInfoEx chromTraceInfoEx = chromTraceInfo as IRCTraceInfoEx;
+                    IUCTraceInfoEx chromTraceInfoEx = chromTraceInfo as IUCTraceInfoEx;
                     string name = chromTraceInfo.TraceName;
                     // Only traces that also expose IRCTraceInfoEx are listed, named by their
                     // SignalID; other traces are skipped.
@@ -121,7 +121,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper
                     }
                 }
             }
-            var uvSpectrumConfig = configIF as IRCConfigIFUVSpectrumTrace;
+            var uvSpectrumConfig = configIF as IUCConfigIFUVSpectrumTrace;
             if (uvSpectrumConfig != null)
             {
                 if (signalSettingsList == null)
@@ -129,11 +129,11 @@ namespace Calvetix.ChromeleonDriver.DataHelper
                     signalSettingsList = new List<ISignalSettings>();
                 }
                 int numUVSpetreSig = uvSpectrumConfig.GetTotalNumberOfUVSpectrumTraces();
-                IRCUVSpectrumTraceInfo uvspectraraceInfo = null;
+                IUCUVSpectrumTraceInfo uvspectraraceInfo = null;
                 for (int id = 1; id <= numUVSpetreSig; id++)
                 {
                     uvSpectrumConfig.GetUVSpectrumTraceInfo(id, out uvspectraraceInfo);
-                    IRCTraceInfoEx uvSpectrumTraceInfoEx = uvspectraraceInfo as IRCTraceInfoEx;
+                    IUCTraceInfoEx uvSpectrumTraceInfoEx = uvspectraraceInfo as IUCTraceInfoEx;
                     string name = uvspectraraceInfo.TraceName;
                     if (uvSpectrumTraceInfoEx != null)
                     {
@@ -143,7 +143,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper
                     }
                 }
             }
-            var auxConfig = configIF as IRCConfigIFAuxTrace;
+            var auxConfig = configIF as IUCConfigIFAuxTrace;
             if (auxConfig != null)
             {
                 if (signalSettingsList == null)
@@ -151,11 +151,11 @@ namespace Calvetix.ChromeleonDriver.DataHelper
                     signalSettingsList = new List<ISignalSettings>();
                 }
                 int numAuxSig = auxConfig.GetTotalNumberOfAuxTraces();
-                IRCAuxTraceInfo auxTraceInfo = null;
+                IUCAuxTraceInfo auxTraceInfo = null;
                 for (int id = 1; id <= numAuxSig; id++)
                 {
                     auxConfig.GetAuxTraceInfo(id, out auxTraceInfo);
-                    IRCTraceInfoEx auxTraceInfoEx = auxTraceInfo as IRCTraceInfoEx;
+                    IUCTraceInfoEx auxTraceInfoEx = auxTraceInfo as IUCTraceInfoEx;
                     string name = auxTraceInfo.TraceName;
                     if (auxTraceInfoEx != null)
                     {
@@ -177,9 +177,9 @@ namespace Calvetix.ChromeleonDriver.DataHelper
         public static string GetRCConnctionInfo(string packageKey, string moduleID, string configXml)
         {
             var rcCreator = new RCCreator(packageKey);
-            var configIF = rcCreator.CreateConfigIF(moduleID) as IRCConfigIFBase;
+            var configIF = rcCreator.CreateConfigIF(moduleID) as IUCConfigIFBase;
             configIF.SetConfigSettings(configXml);
-            IRCConnectionInfo connectInfo;
+            IUCConnectionInfo connectInfo;
             configIF.GetConnectionInfo(out connectInfo);
             return connectInfo.Address;
         }
@@ -188,12 +188,12 @@ namespace Calvetix.ChromeleonDriver.DataHelper
         /// Builds a fresh config interface from the given XML and returns its options; nothing is
         /// kept between calls.
         /// </summary>
-        public static IRCConfigOptions GetConfigOptions(string packageKey, string moduleID, string configXml)
+        public static IUCConfigOptions GetConfigOptions(string packageKey, string moduleID, string configXml)
         {
             var rcCreator = new RCCreator(packageKey);
-            var configIF = rcCreator.CreateConfigIF(moduleID) as IRCConfigIFBase;
+            var configIF = rcCreator.CreateConfigIF(moduleID) as IUCConfigIFBase;
             configIF.SetConfigSettings(configXml);
-            IRCConfigOptions option;
+            IUCConfigOptions option;
             configIF.GetConfigOptions(out option);
             return option;
         }

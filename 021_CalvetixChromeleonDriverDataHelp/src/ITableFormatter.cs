@@ -1,4 +1,4 @@
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 using System.Text;
 using Calvetix.ChromeleonDriver.DataHelper.RCImplementation;
 

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 
-using Agilent.RapidControl.ProcessInterfaces;
+using Calvetix.UniversalControl.ProcessInterfaces;
 
 using Calvetix.ChromeleonDriver.AbstructInstrument;
 using Calvetix.ChromeleonDriver.DataConverter;
@@ -16,7 +16,7 @@ namespace Calvetix.ChromeleonDriver.PDA
             this._mapConverterFactory = new MapConverterFactory(instrumentName, mapFileName);
         }
 
-        public ValidatorCollection CreateDDKValidator(ModuleUniqueID deviceUID, List<string> idsForSymbolTable, IRCProcessIFBase processIF)
+        public ValidatorCollection CreateDDKValidator(ModuleUniqueID deviceUID, List<string> idsForSymbolTable, IUCProcessIFBase processIF)
         {
             List<IPropertyConverter> converterList =
                 this._mapConverterFactory.CreateDDKtoRCConverters(deviceUID, idsForSymbolTable);
@@ -54,7 +54,7 @@ namespace Calvetix.ChromeleonDriver.PDA
             return collection;
         }
 
-        private static List<IPropertyValidator> CreateWavelengthRangeValidators(ModuleUniqueID deviceUID, IRCProcessIFBase processIF)
+        private static List<IPropertyValidator> CreateWavelengthRangeValidators(ModuleUniqueID deviceUID, IUCProcessIFBase processIF)
         {
             List<IPropertyValidator> wavelengthValList = new List<IPropertyValidator>();
 
@@ -128,7 +128,7 @@ namespace Calvetix.ChromeleonDriver.PDA
             return new WavelengthRangeValidator(deviceUID, id, minID, maxID, acqOn, acqOff);
         }
 
-        private static IPropertyValidator CreateRangeValidator(ModuleUniqueID deviceUID, string id, string chromatogramType, string minID, string maxID, string acqOn, string acqOff, string centerID, string bandwidthID, IRCProcessIFBase processIF)
+        private static IPropertyValidator CreateRangeValidator(ModuleUniqueID deviceUID, string id, string chromatogramType, string minID, string maxID, string acqOn, string acqOff, string centerID, string bandwidthID, IUCProcessIFBase processIF)
         {
             SignalWavelengthRangeValidator.SignalWavelengthRangeData d = new SignalWavelengthRangeValidator.SignalWavelengthRangeData();
             d.UniqueID = deviceUID;
@@ -144,7 +144,7 @@ namespace Calvetix.ChromeleonDriver.PDA
             return new SignalWavelengthRangeValidator(d);
         }
 
-        private static IPropertyValidator CreateReferenceRangeValidator(ModuleUniqueID deviceUID, string id, IRCProcessIFBase processIF)
+        private static IPropertyValidator CreateReferenceRangeValidator(ModuleUniqueID deviceUID, string id, IUCProcessIFBase processIF)
         {
             return new ReferenceWavelengthRangeValidator(deviceUID, id, processIF);
         }

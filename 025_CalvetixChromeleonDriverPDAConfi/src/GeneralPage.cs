@@ -9,9 +9,9 @@ using Calvetix.ChromeleonDriver.DataHelper;
 using Calvetix.ChromeleonDriver.Infrastructure;
 using Calvetix.ChromeleonDriver.InstrumentDomain;
 using Calvetix.ChromeleonDriver.PDA;
-using Agilent.RapidControl.UI.ConfigInterfaces;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.UI.ConfigInterfaces;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.ChromeleonDriver.AbstructInstrument;
 using System.Xml.Linq;
 
@@ -27,7 +27,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Configuration
         private Infragistics.Win.Misc.UltraLabel ultraLabel1;
         private UltraTextEditor editor_DeviceName;
         private UltraCheckEditor check_Simulation;
-		private IRCUIConfigBase _configUI;                      // RCユーザインターフェース
+		private IUCUIConfigBase _configUI;                      // RCユーザインターフェース
         private ISendReceiveService _sendReceiveService;
 		private Infragistics.Win.Misc.UltraPanel ultraPanel_RCConfigUI;
 		private System.Windows.Forms.ErrorProvider errorProvider1;
@@ -81,7 +81,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Configuration
             }
 
             RCCreator rccreator = new RCCreator(this._configuration.PackageKey);
-            this._configUI = rccreator.CreateConfigUI(ds.ModuleID) as IRCUIConfigBase;
+            this._configUI = rccreator.CreateConfigUI(ds.ModuleID) as IUCUIConfigBase;
 
             string config = ds.CBMConfiguration;
             if (string.IsNullOrEmpty(config))
@@ -94,7 +94,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Configuration
 
             this._configUI.SetConfigSettings(ds.CBMConfiguration);
             this._configUI.LogEntry += new LogEntryEventHandler(_configUI_LogEntry);
-            IRCUIConfigControlEvents configEvent = this._configUI as IRCUIConfigControlEvents;
+            IUCUIConfigControlEvents configEvent = this._configUI as IUCUIConfigControlEvents;
             configEvent.DirectControl += new DirectControlEventHandler(configEvent_DirectControl);
             configEvent.RequestResponse += new RequestResponseEventHandler(configEvent_RequestResponse);
 
@@ -145,7 +145,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Configuration
 
 			// The device's reply is passed back to the panel, which waits for it.
 			string xmlResponse = this._sendReceiveService.SendReceive(command.GetCommandXml());
-           IRCUIConfigControl configControl = this._configUI as IRCUIConfigControl;
+           IUCUIConfigControl configControl = this._configUI as IUCUIConfigControl;
            configControl.ReturnedRequestResponse(xmlResponse);
 		}
 
@@ -252,7 +252,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Configuration
             this._configUI.GetConfigSettings(out cbmConfig);
             this._configuration.DeviceSettings.CBMConfiguration = cbmConfig;
 
-            IRCConfigOptions options = DeviceSettingsHelper.GetConfigOptions(
+            IUCConfigOptions options = DeviceSettingsHelper.GetConfigOptions(
                 this._configuration.PackageKey,
                 this._configuration.DeviceSettings.ModuleID,
                 cbmConfig);
@@ -270,7 +270,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Configuration
             // This is set before branching, so the stored copy kept for switching back also
             // carries IsStandAlone as true.
             config.SetElementValue("IsStandAlone", "true");
-			IRCUIConfigModifyState uiState = this._configUI as IRCUIConfigModifyState;
+			IUCUIConfigModifyState uiState = this._configUI as IUCUIConfigModifyState;
 			
 			if (this.check_Simulation.Checked)
             {

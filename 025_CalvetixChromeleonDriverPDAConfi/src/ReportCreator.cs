@@ -7,8 +7,8 @@ using System.Xml;
 using System.Xml.Serialization;
 using Calvetix.ChromeleonDriver.Infrastructure;
 using Calvetix.ChromeleonDriver.InstrumentDomain;
-using Agilent.RapidControl.ConfigInterfaces;
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.ConfigInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 
 namespace Calvetix.ChromeleonDriver.PDA.Configuration
 {
@@ -82,8 +82,8 @@ namespace Calvetix.ChromeleonDriver.PDA.Configuration
             //RapidControl
             var rcCreator = new RCCreator(_configuration.PackageKey);
             // Instrument SetUp tab
-            IRCConfigIFFormatConfigSettingsXML rcConfig = rcCreator.CreateConfigIF(deviceSettings.ModuleID) as IRCConfigIFFormatConfigSettingsXML;
-            ((IRCConfigIFBase)rcConfig).SetConfigSettings(_configuration.DeviceSettings.CBMConfiguration);
+            IUCConfigIFFormatConfigSettingsXML rcConfig = rcCreator.CreateConfigIF(deviceSettings.ModuleID) as IUCConfigIFFormatConfigSettingsXML;
+            ((IUCConfigIFBase)rcConfig).SetConfigSettings(_configuration.DeviceSettings.CBMConfiguration);
             // Despite the name, this string holds XML and is deserialized as a ReportType below.
             string jsonString = rcConfig.FormatConfigSettingsXML();
             // XML -> CS object
@@ -95,8 +95,8 @@ namespace Calvetix.ChromeleonDriver.PDA.Configuration
 
             // The tab label from the config options is used as the section title after the "PDA: "
             // prefix.
-            IRCConfigOptions configOptions;
-            ((IRCConfigIFBase)rcConfig).GetConfigOptions(out configOptions);
+            IUCConfigOptions configOptions;
+            ((IUCConfigIFBase)rcConfig).GetConfigOptions(out configOptions);
             // Create section type object
             var sectionType = ReportHelper.CreateSectionType(PDAReportSectionID, "PDA: " + configOptions.TabLabel);
             List<SectionType> sectionTypeList = new List<SectionType>();

@@ -4,10 +4,10 @@ using System.IO;
 using System.Linq;
 using System.Xml;
 
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.ProcessInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.ProcessInterfaces;
 
 using Calvetix.ChromeleonDriver.DataConverter;
 using Calvetix.ChromeleonDriver.Infrastructure;
@@ -46,11 +46,11 @@ namespace Calvetix.ChromeleonDriver.PDA.CustomConverters
 		/// <param name="methodXML">Method string(Xml-encoded string)</param>
 		/// <param name="processIF">Process IF for RapidControl</param>
 		/// <returns>List of properties</returns>
-		public List<string> SetXMLandCreatePropertyValueIDs(string methodXML, IRCProcessIFBase processIF)
+		public List<string> SetXMLandCreatePropertyValueIDs(string methodXML, IUCProcessIFBase processIF)
 		{
 			// Both a process IF that cannot format method XML and a null or empty method string
 			// yield an empty ID list, not an error.
-			IRCProcessIFFormatMethodSettingsXML format = processIF as IRCProcessIFFormatMethodSettingsXML;
+			IUCProcessIFFormatMethodSettingsXML format = processIF as IUCProcessIFFormatMethodSettingsXML;
 			if (format == null ||
 				String.IsNullOrEmpty(methodXML))
 			{
@@ -135,23 +135,23 @@ namespace Calvetix.ChromeleonDriver.PDA.CustomConverters
 		/// <param name="resources">Resource information</param>
 		/// <param name="propertyValues">List of properties</param>
 		/// <returns>List of IRCKeyValue</returns>
-		public List<IRCKeyValue> CreateKeyValues(IRCResources resources, List<IPropertyValue> propertyValues, IKeyValueUpdator updator)
+		public List<IUCKeyValue> CreateKeyValues(IUCResources resources, List<IPropertyValue> propertyValues, IKeyValueUpdator updator)
 		{
-			IRCResourceDescriptions rcresources = resources as IRCResourceDescriptions;
+			IUCResourceDescriptions rcresources = resources as IUCResourceDescriptions;
 			if (rcresources == null)
 			{
-				return new List<IRCKeyValue>();
+				return new List<IUCKeyValue>();
 			}
 
-			List<IRCKeyValue> createdKeyValues = new List<IRCKeyValue>();
+			List<IUCKeyValue> createdKeyValues = new List<IUCKeyValue>();
 			foreach (IPropertyValue rcProperty in propertyValues)
 			{
 				// The ID is split on '.'. The first part selects the resource description, and the
 				// second, when present, selects an entry inside a collection default value.
 				string[] propertyIDs = rcProperty.ID.Split('.');
-				IRCKeyIdentification ident = rcresources.GetResourceDescription(propertyIDs[0]);
-				IRCKeyValue root = null;
-				IRCKeyIdentificationDefault dfIdent = ident as IRCKeyIdentificationDefault;
+				IUCKeyIdentification ident = rcresources.GetResourceDescription(propertyIDs[0]);
+				IUCKeyValue root = null;
+				IUCKeyIdentificationDefault dfIdent = ident as IUCKeyIdentificationDefault;
 				if (dfIdent == null)
 				{
 					// One property without a default-capable description aborts the whole call
@@ -161,7 +161,7 @@ namespace Calvetix.ChromeleonDriver.PDA.CustomConverters
 				}
 
 				root = dfIdent.CreateDefaultValue();
-				IRCKeyValueCollection rootCollection = root as IRCKeyValueCollection;
+				IUCKeyValueCollection rootCollection = root as IUCKeyValueCollection;
 				if (rootCollection != null)
 				{
 					// A one-part ID here indexes past the end of the split array. An entry ID that
@@ -244,10 +244,10 @@ namespace Calvetix.ChromeleonDriver.PDA.CustomConverters
 		/// </summary>
 		/// <param name="processIF">processif object</param>
 		/// <returns>IDs of properties </returns>
-		private List<string> CreateWavelength2DSettings(string id, IRCProcessIFBase processIF)
+		private List<string> CreateWavelength2DSettings(string id, IUCProcessIFBase processIF)
 		{
 			List<string> idList = new List<string>();
-			IRCKeyValueCollection methodSettingValue = this.GetResourceCollection(processIF, id);
+			IUCKeyValueCollection methodSettingValue = this.GetResourceCollection(processIF, id);
 			if (methodSettingValue == null)
 			{
 				return idList;
@@ -256,7 +256,7 @@ namespace Calvetix.ChromeleonDriver.PDA.CustomConverters
 			// Each entry becomes "id.entryID". For example, "WavelengthSetting2D_Ch1" with entry
 			// "Acquire" gives "WavelengthSetting2D_Ch1.Acquire".
 			string setID = "";
-			foreach (IRCKeyValue kvalue in methodSettingValue.Entries)
+			foreach (IUCKeyValue kvalue in methodSettingValue.Entries)
 			{
 				setID = String.Format("{0}.{1}", id, kvalue.ID);
 				idList.Add(setID);
@@ -269,17 +269,17 @@ namespace Calvetix.ChromeleonDriver.PDA.CustomConverters
 		/// </summary>
 		/// <param name="processIF">processif object</param>
 		/// <returns>IDs of properties </returns>
-		private List<string> CreateWavelengthAnalogSettings(string id, IRCProcessIFBase processIF)
+		private List<string> CreateWavelengthAnalogSettings(string id, IUCProcessIFBase processIF)
 		{
 			List<string> idList = new List<string>();
-			IRCKeyValueCollection methodSettingValue = this.GetResourceCollection(processIF, id);
+			IUCKeyValueCollection methodSettingValue = this.GetResourceCollection(processIF, id);
 			if (methodSettingValue == null)
 			{
 				return idList;
 			}
 
 			string setID = "";
-			foreach (IRCKeyValue kvalue in methodSettingValue.Entries)
+			foreach (IUCKeyValue kvalue in methodSettingValue.Entries)
 			{
 				setID = String.Format("{0}.{1}", id, kvalue.ID);
 				idList.Add(setID);
@@ -293,15 +293,15 @@ namespace Calvetix.ChromeleonDriver.PDA.CustomConverters
 		/// <param name="processIF">processif object</param>
 		/// <param name="id">resource id</param>
 		/// <returns>target collection</returns>
-		private IRCKeyValueCollection GetResourceCollection(IRCProcessIFBase processIF, string id)
+		private IUCKeyValueCollection GetResourceCollection(IUCProcessIFBase processIF, string id)
 		{
-			IRCResourcesProvider provider = processIF as IRCResourcesProvider;
+			IUCResourcesProvider provider = processIF as IUCResourcesProvider;
 			if (provider == null)
 			{
 				return null;
 			}
 
-			IRCResources resources = null;
+			IUCResources resources = null;
 			// Entries are always read from the "method" resource interface.
 			provider.GetResourceInterface("method", out resources);
 			if (resources == null)
@@ -309,11 +309,11 @@ namespace Calvetix.ChromeleonDriver.PDA.CustomConverters
 				return null;
 			}
 
-			IRCKeyValue methodSetting = null;
+			IUCKeyValue methodSetting = null;
 			resources.GetResourceProperty(id, out methodSetting);
 			// A property that is not a collection yields null, and the caller then adds no IDs for
 			// that channel.
-			return methodSetting as IRCKeyValueCollection;
+			return methodSetting as IUCKeyValueCollection;
 		}
 	}
 

@@ -1,4 +1,4 @@
-using Agilent.RapidControl.ProcessInterfaces;
+using Calvetix.UniversalControl.ProcessInterfaces;
 using Calvetix.ChromeleonDriver.AbstructInstrument;
 using Calvetix.ChromeleonDriver.DataConverter;
 using Calvetix.ChromeleonDriver.DataValidator;
@@ -26,7 +26,7 @@ namespace Calvetix.ChromeleonDriver.PDA.CustomValidators
 
         private SignalWavelengthRangeValidator _base;
 
-        public ReferenceWavelengthRangeValidator(ModuleUniqueID uniqueID, string id, IRCProcessIFBase processIF)
+        public ReferenceWavelengthRangeValidator(ModuleUniqueID uniqueID, string id, IUCProcessIFBase processIF)
         {
             var wavelengthValidator = new SignalWavelengthRangeValidator.SignalWavelengthRangeData();
 

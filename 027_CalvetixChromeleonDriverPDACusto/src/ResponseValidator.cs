@@ -2,9 +2,9 @@ using System.Collections.Generic;
 using System.Linq;
 using Calvetix.ChromeleonDriver.DataConverter;
 using Calvetix.ChromeleonDriver.DataValidator;
-using Agilent.RapidControl.ProcessInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.ProcessInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.ChromeleonDriver.AbstructInstrument;
 
 namespace Calvetix.ChromeleonDriver.PDA.CustomValidators
@@ -20,7 +20,7 @@ namespace Calvetix.ChromeleonDriver.PDA.CustomValidators
 
         //--------------------------------------------------------------------------
 
-        public ResponseValidator(ModuleUniqueID deviceUID, IRCProcessIFBase processIF)
+        public ResponseValidator(ModuleUniqueID deviceUID, IUCProcessIFBase processIF)
         {
             _base = new BaseValidator(deviceUID, "Response", new List<string>() { PropertyItemValidator.Response });
 
@@ -89,37 +89,37 @@ namespace Calvetix.ChromeleonDriver.PDA.CustomValidators
 
         //--------------------------------------------------------------------------
 
-        private int? GetFormatDigit(IRCProcessIFBase processIF)
+        private int? GetFormatDigit(IUCProcessIFBase processIF)
         {
             // A null result means the format is unknown, so the check is skipped. An integer
             // format, or any format that is not double, means 0 decimal places.
-            IRCResourcesProvider resProvider = processIF as IRCResourcesProvider;
+            IUCResourcesProvider resProvider = processIF as IUCResourcesProvider;
             if ( resProvider == null )
             {
                 return null;
             }
 
-            IRCResources method;
+            IUCResources method;
             resProvider.GetResourceInterface("method", out method);
 
-            var resourceDesc = method as IRCResourceDescriptions;
+            var resourceDesc = method as IUCResourceDescriptions;
             if ( resourceDesc == null )
             {
                 return null;
             }
 
-            var desc = resourceDesc.GetResourceDescription("TimeConstant") as IRCKeyIdentificationFormatting;
+            var desc = resourceDesc.GetResourceDescription("TimeConstant") as IUCKeyIdentificationFormatting;
             if ( desc == null )
             {
                 return null;
             }
 
-            if ( desc as IRCKeyIdentificationFormattingInt != null )
+            if ( desc as IUCKeyIdentificationFormattingInt != null )
             {
                 return 0;
             }
 
-            var doubleFormat = desc as IRCKeyIdentificationFormattingDouble;
+            var doubleFormat = desc as IUCKeyIdentificationFormattingDouble;
             if ( doubleFormat == null )
             {
                 return 0;

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.ProcessInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.ProcessInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.ChromeleonDriver.AbstructInstrument;
 using Calvetix.ChromeleonDriver.DataConverter;
 using Calvetix.ChromeleonDriver.DataValidator;
@@ -69,7 +69,7 @@ namespace Calvetix.ChromeleonDriver.PDA.CustomValidators
         #region メンバ変数
         private RangeValidator _wavelengthValidator;
         private BaseValidator _base;
-        private IRCKeyIdentificationLimitDouble _valueLimit;
+        private IUCKeyIdentificationLimitDouble _valueLimit;
         private bool _isValidateAcqOn;
         #endregion
 
@@ -162,7 +162,7 @@ namespace Calvetix.ChromeleonDriver.PDA.CustomValidators
             /// <summary>
             /// Method内各リソース記述子のコレクションを取得するために必要なインターフェイス
             /// </summary>
-            public IRCProcessIFBase ProcessIF
+            public IUCProcessIFBase ProcessIF
             {
                 get;
                 set;
@@ -210,39 +210,39 @@ namespace Calvetix.ChromeleonDriver.PDA.CustomValidators
         /// </summary>
         /// <param name="processIF"></param>
         /// <returns></returns>
-        private static IRCKeyIdentificationLimitDouble GetDoubleLimit(IRCProcessIFBase processIF)
+        private static IUCKeyIdentificationLimitDouble GetDoubleLimit(IUCProcessIFBase processIF)
         {
             // Any missing link in the chain process → "method" resources → WavelengthSetting2D_Ch1
             // → "Wavelength" returns null, and a null limit turns off every limit check.
-            if (!(processIF is IRCResourcesProvider))
+            if (!(processIF is IUCResourcesProvider))
             {
                 return null;
             }
 
-            IRCResources res;
-            (processIF as IRCResourcesProvider).GetResourceInterface("method", out res);
+            IUCResources res;
+            (processIF as IUCResourcesProvider).GetResourceInterface("method", out res);
 
-            if (!(res is IRCResourceDescriptions))
+            if (!(res is IUCResourceDescriptions))
             {
                 return null;
             }
 
             // The limits always come from the Ch1 wavelength setting, whatever channel this
             // validator covers.
-            IRCKeyIdentification kv = (res as IRCResourceDescriptions).GetResourceDescription(RCID_WavelengthSetting2D);
-            if (!(kv is IRCKeyIdentificationCollection))
+            IUCKeyIdentification kv = (res as IUCResourceDescriptions).GetResourceDescription(RCID_WavelengthSetting2D);
+            if (!(kv is IUCKeyIdentificationCollection))
             {
                 return null;
             }
 
-            IRCKeyIdentification wl = (kv as IRCKeyIdentificationCollection).Entries.FirstOrDefault(m => m.ID == RCID_Wavelength);
+            IUCKeyIdentification wl = (kv as IUCKeyIdentificationCollection).Entries.FirstOrDefault(m => m.ID == RCID_Wavelength);
 
-            if (!(wl is IRCKeyIdentificationLimitDouble))
+            if (!(wl is IUCKeyIdentificationLimitDouble))
             {
                 return null;
             }
 
-            return wl as IRCKeyIdentificationLimitDouble;
+            return wl as IUCKeyIdentificationLimitDouble;
         }
 
         /// <summary>
@@ -404,7 +404,7 @@ namespace Calvetix.ChromeleonDriver.PDA.CustomValidators
             List<IPropertyValue> properties = targetCollection;
 
             // RapidControlでメソッドに定義されているデータ記述子
-            IRCKeyIdentificationLimitDouble wavelengthRange = this._valueLimit;
+            IUCKeyIdentificationLimitDouble wavelengthRange = this._valueLimit;
 
             // データ記述子文字列で取得したプロパティから、
             // 波長、CUTONを変換する
@@ -467,7 +467,7 @@ namespace Calvetix.ChromeleonDriver.PDA.CustomValidators
             List<IPropertyValue> properties = targetCollection;
 
             // RapidControlでメソッドに定義されているデータ記述子
-            IRCKeyIdentificationLimitDouble wavelengthRange = this._valueLimit;
+            IUCKeyIdentificationLimitDouble wavelengthRange = this._valueLimit;
 
             // データ記述子文字列で取得したプロパティから、
             // 波長、CUTOFFを変換する
@@ -529,7 +529,7 @@ namespace Calvetix.ChromeleonDriver.PDA.CustomValidators
             List<IPropertyValue> properties = targetCollection;
 
             // RapidControlでメソッドに定義されているデータ記述子
-            IRCKeyIdentificationLimitDouble wavelengthRange = this._valueLimit;
+            IUCKeyIdentificationLimitDouble wavelengthRange = this._valueLimit;
 
             // データ記述子文字列で取得したプロパティから、
             // 波長、CUTON、CUTOFFを変換する

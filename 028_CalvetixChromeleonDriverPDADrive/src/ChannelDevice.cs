@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 
 using Dionex.Chromeleon.DDK;
 using Dionex.Chromeleon.Symbols;
@@ -199,7 +199,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             _lastDataPoint = null;
         }
 
-        public void UpdateData(double[] time, double[] traceData, IRCChromTraceDataInfo traceDataInfo)
+        public void UpdateData(double[] time, double[] traceData, IUCChromTraceDataInfo traceDataInfo)
         {
             // Both the AcqOn flag and the run's AcquisitionFlag must be set; data that arrives
             // before or after acquisition is dropped.

@@ -1,8 +1,8 @@
-using Agilent.RapidControl.ControlInterfaces;
-using Agilent.RapidControl.CSControlInterfaces;
+using Calvetix.UniversalControl.ControlInterfaces;
+using Calvetix.UniversalControl.CSControlInterfaces;
 using Calvetix.ChromeleonDriver.DataHelper.RCImplementation;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using System.Xml.Linq;
 using System.IO;
 using System.Xml.Serialization;
@@ -15,7 +15,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
         /// Sends a bare command with no data and reads back the ResultData serialized inside the
         /// response's Data element.
         /// </summary>
-        public static ResultData DoRequestResponse(IRCControlIFBase control, string commandName)
+        public static ResultData DoRequestResponse(IUCControlIFBase control, string commandName)
         {
             ControlRequest request = new ControlRequest();
 
@@ -24,7 +24,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             XmlSerializer xmlRequestSerializer = new XmlSerializer(typeof(ControlRequest));
             StringWriter writer = new StringWriter();
             xmlRequestSerializer.Serialize(writer, request);
-            IRCControlDeviceControl deviceRequest = control as IRCControlDeviceControl;
+            IUCControlDeviceControl deviceRequest = control as IUCControlDeviceControl;
 
             string responseString;
 
@@ -41,7 +41,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
         /// Sends one typed value as a SetProperty command and returns the instrument's first
         /// result.
         /// </summary>
-        public static IRCResourceResult SetProperty(IRCControlIFBase control, RCResourceIdentifier resourceID, IRCKeyValue value)
+        public static IUCResourceResult SetProperty(IUCControlIFBase control, RCResourceIdentifier resourceID, IUCKeyValue value)
         {
             ResourceRequest request = new ResourceRequest();
 
@@ -52,9 +52,9 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             request.PropertyValue = new PropertyBase[1];
 
             request.PropertyTypes = new EnumPropertyType[1];
-            if (value is IRCKeyValueInt)
+            if (value is IUCKeyValueInt)
             {
-                IRCKeyValueInt valueInt = (IRCKeyValueInt)value;
+                IUCKeyValueInt valueInt = (IUCKeyValueInt)value;
 
                 PropertyInt propertyValue = new PropertyInt();
                 propertyValue.ID = valueInt.ID;
@@ -63,9 +63,9 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 request.PropertyValue[0] = propertyValue;
                 request.PropertyTypes[0] = EnumPropertyType.PropertyInt;
             }
-            else if (value is IRCKeyValueDouble)
+            else if (value is IUCKeyValueDouble)
             {
-                IRCKeyValueDouble valueDouble = (IRCKeyValueDouble)value;
+                IUCKeyValueDouble valueDouble = (IUCKeyValueDouble)value;
 
                 PropertyDouble propertyValueDouble = new PropertyDouble();
                 propertyValueDouble.ID = valueDouble.ID;
@@ -74,9 +74,9 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 request.PropertyValue[0] = propertyValueDouble;
                 request.PropertyTypes[0] = EnumPropertyType.PropertyDouble;
             }
-            else if (value is IRCKeyValueString)
+            else if (value is IUCKeyValueString)
             {
-                IRCKeyValueString valueString = (IRCKeyValueString)value;
+                IUCKeyValueString valueString = (IUCKeyValueString)value;
 
                 PropertyString propertyValueString = new PropertyString();
                 propertyValueString.ID = valueString.ID;
@@ -109,7 +109,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             StringWriter writer = new StringWriter();
             xmlCommandSerializer.Serialize(writer, commandRequest);
 
-            IRCControlDeviceControl deviceRequest = control as IRCControlDeviceControl;
+            IUCControlDeviceControl deviceRequest = control as IUCControlDeviceControl;
 
             string responseString;
 

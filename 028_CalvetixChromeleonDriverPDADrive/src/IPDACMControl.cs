@@ -1,7 +1,7 @@
-using Agilent.RapidControl.DataImplementation;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.DataImplementation;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.Types;
 using Calvetix.ChromeleonDriver.CMDriver;
 using Calvetix.ChromeleonDriver.DataHelper.RCImplementation;
 
@@ -23,11 +23,11 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
         event LostCommunicationEventHandler LostCommunication;
         EDeviceRunStates DeviceRunState { get; }
         bool IsManualRun { get; set; }
-        bool DownloadMethodSettings(string methodXml, IRCDownloadInfo downloadInformation);
+        bool DownloadMethodSettings(string methodXml, IUCDownloadInfo downloadInformation);
         bool IsReadyForRun();
         bool IsReadyForInjection();
         void SystemIsReadyForRun();
-        void InitializeDeviceForRun(IRCInitializeDeviceFlags initializeDeviceFlags);
+        void InitializeDeviceForRun(IUCInitializeDeviceFlags initializeDeviceFlags);
         bool IsDeviceInitializedForRun();
         /// <summary>
         /// The flag passed here is separate from the IsManualRun property, so callers choose which
@@ -39,8 +39,8 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
         /// Returns parallel arrays, where time[i] pairs with chromData[i] for the given trace
         /// number.
         /// </summary>
-        void GetChromTraceData(int traceNumber, out double[] time, out double[] chromData, out IRCChromTraceDataInfo traceDataInfo);
-        void GetUVSpectrumRunTraceData(int traceNumber, out IRCUVSpectra[] uvSpectraArray, out IRCUVSpectrumTraceDataInfo traceDataInfo);
+        void GetChromTraceData(int traceNumber, out double[] time, out double[] chromData, out IUCChromTraceDataInfo traceDataInfo);
+        void GetUVSpectrumRunTraceData(int traceNumber, out IUCUVSpectra[] uvSpectraArray, out IUCUVSpectrumTraceDataInfo traceDataInfo);
         bool IsDeviceRunComplete();
         void AcquisitionIsComplete();
         DDKRunState DDKRunState { get; set; }
@@ -56,11 +56,11 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
         /*****
          * High-level functions
          *****/
-        bool SetProperty(RCResourceIdentifier resourceID, IRCKeyValue value);
+        bool SetProperty(RCResourceIdentifier resourceID, IUCKeyValue value);
         /// <summary>
         /// Returns a key value for one resource key rather than a success flag, unlike SetProperty.
         /// </summary>
-        IRCKeyValue GetProperty(RCResourceIdentifier resourceID, string rcKey);
+        IUCKeyValue GetProperty(RCResourceIdentifier resourceID, string rcKey);
         StatusDescriptions GetStatus();
         void ClearError();
         void FlushMonitorTrace();

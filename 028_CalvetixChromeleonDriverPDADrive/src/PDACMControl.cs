@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
 using Calvetix.ChromeleonDriver.Infrastructure;
-using Agilent.RapidControl.ConfigInterfaces;
-using Agilent.RapidControl.ControlInterfaces;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.ConfigInterfaces;
+using Calvetix.UniversalControl.ControlInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.Types;
 using Calvetix.ChromeleonDriver.CMDriver;
 using Calvetix.ChromeleonDriver.CMDriver.SystemCheck;
 using Calvetix.ChromeleonDriver.DataHelper.RCImplementation;
@@ -60,12 +60,12 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		/// <summary>
 		/// Config interface.
 		/// </summary>
-		private readonly IRCConfigIFBase _configIF;
+		private readonly IUCConfigIFBase _configIF;
 
 		/// <summary>
 		/// Control interface.
 		/// </summary>
-		private readonly IRCControlIFBase _controlIF;
+		private readonly IUCControlIFBase _controlIF;
 
 
 		/// <summary>
@@ -77,7 +77,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		/// Holds exactly four entries: Run, Prime, Status and SystemCheck, each fetched once at
 		/// construction.
 		/// </summary>
-		private readonly Dictionary<RCResourceIdentifier, IRCResources> _resourcesMap;
+		private readonly Dictionary<RCResourceIdentifier, IUCResources> _resourcesMap;
 
 		private DDKConnectionState _ddkConnectionState;
 
@@ -133,7 +133,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		/// </summary>
 		/// <param name="config">config file.</param>
 		/// <returns>Object of <see cref="IRCConfigIFBase"/></returns>
-		private IRCConfigIFBase CreateConfigIF(DDKConfig config)
+		private IUCConfigIFBase CreateConfigIF(DDKConfig config)
 		{
 			string cbmConfiguration = config.DeviceSettings.CBMConfiguration;
 
@@ -146,7 +146,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 			RCCreator creator = new RCCreator(config.PackageKey);
             // The results of the as-casts are used without a null check. A module ID that yields
             // no interface of this type throws here.
-            IRCConfigIFBase configIF = creator.CreateConfigIF(config.DeviceSettings.ModuleID) as IRCConfigIFBase;
+            IUCConfigIFBase configIF = creator.CreateConfigIF(config.DeviceSettings.ModuleID) as IUCConfigIFBase;
 			configIF.SetConfigSettings(cbmConfiguration);
 
 			return configIF;
@@ -158,7 +158,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		/// <param name="config">config file.</param>
 		/// <param name="configIF">config interface.</param>
 		/// <returns>Object of <see cref="IRCControlIFBase"/></returns>
-		private IRCControlIFBase CreateControlIF(DDKConfig config, IRCConfigIFBase configIF)
+		private IUCControlIFBase CreateControlIF(DDKConfig config, IUCConfigIFBase configIF)
 		{
 			string cbmConfiguration = config.DeviceSettings.CBMConfiguration;
 
@@ -169,24 +169,24 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 			}
 
 			RCCreator creator = new RCCreator(config.PackageKey);
-			IRCControlIFBase controlIF = creator.CreateControlIF(config.DeviceSettings.ModuleID) as IRCControlIFBase;
+			IUCControlIFBase controlIF = creator.CreateControlIF(config.DeviceSettings.ModuleID) as IUCControlIFBase;
 
 			controlIF.SetConfigSettings(cbmConfiguration);
 			// The instrument info and connection info must be set before any InitializeDevice call
 			// from Connect.
 			controlIF.SetInstrumentInfo(CMDriverSetting.ProgramDataDirectoryPath, _instrumnentName);
 
-			IRCConnectionInfo connectionInfo;
+			IUCConnectionInfo connectionInfo;
 			configIF.GetConnectionInfo(out connectionInfo);
 			controlIF.SetConnectionInfo(connectionInfo);
 
 			// The state handlers are attached before the constructor returns. Device events can
 			// therefore update state from the first InitializeDevice on.
-			IRCControlIFBaseEvents baseEvents = controlIF;
+			IUCControlIFBaseEvents baseEvents = controlIF;
 
 			baseEvents.LogError += OnLogError;
 
-			IRCControlBasicRunStatesEvents basicRunStatesEvents = (controlIF as IRCControlBasicRunStatesEvents);
+			IUCControlBasicRunStatesEvents basicRunStatesEvents = (controlIF as IUCControlBasicRunStatesEvents);
 
 			basicRunStatesEvents.SetDeviceConnectionState += this.OnSetDeviceConnectionState;
 			basicRunStatesEvents.SetDeviceErrorState += this.OnSetDeviceErrorState;
@@ -214,10 +214,10 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 				      return;
 			      }
 
-                  IRCControlIFBaseEvents baseEvents = this._controlIF;
+                  IUCControlIFBaseEvents baseEvents = this._controlIF;
 				      baseEvents.LogError -= OnLogError;
 
-				      IRCControlBasicRunStatesEvents basicRunStatesEvents = (this._controlIF as IRCControlBasicRunStatesEvents);
+				      IUCControlBasicRunStatesEvents basicRunStatesEvents = (this._controlIF as IUCControlBasicRunStatesEvents);
                   
 			          basicRunStatesEvents.SetDeviceConnectionState -= this.OnSetDeviceConnectionState;
 					  basicRunStatesEvents.SetDeviceErrorState -= this.OnSetDeviceErrorState;
@@ -331,25 +331,25 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		/// </summary>
 		/// <param name="_controlIF">control interface</param>
 		/// <returns>Resources map</returns>
-		private Dictionary<RCResourceIdentifier, IRCResources> CreateResources(IRCControlIFBase _controlIF)
+		private Dictionary<RCResourceIdentifier, IUCResources> CreateResources(IUCControlIFBase _controlIF)
 		{
 			// The Prime entry is fetched here, but SetProperty sends Prime through
 			// DirectControlHelper instead of this map.
-			IRCResourcesProvider provider = _controlIF as IRCResourcesProvider;
+			IUCResourcesProvider provider = _controlIF as IUCResourcesProvider;
 
-			IRCResources Run;
+			IUCResources Run;
 			provider.GetResourceInterface(RCResourceIdentifier.Run.ToStringExt(), out Run);
 
-			IRCResources Prime;
+			IUCResources Prime;
 			provider.GetResourceInterface(RCResourceIdentifier.Prime.ToStringExt(), out Prime);
 
-			IRCResources Status;
+			IUCResources Status;
 			provider.GetResourceInterface(RCResourceIdentifier.Status.ToStringExt(), out Status);
 
-			IRCResources SystemCheck;
+			IUCResources SystemCheck;
 			provider.GetResourceInterface(RCResourceIdentifier.SystemCheck.ToStringExt(), out SystemCheck);
 
-			return new Dictionary<RCResourceIdentifier, IRCResources>
+			return new Dictionary<RCResourceIdentifier, IUCResources>
 			{
 				{ RCResourceIdentifier.Run, Run },
 				{ RCResourceIdentifier.Prime, Prime },
@@ -437,9 +437,9 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		/// <param name="methodXml">The method XML string.</param>
 		/// <param name="downloadInformation">The download information.</param>
 		/// <returns>True if the download request will accept, otherwise false.</returns>
-		public bool DownloadMethodSettings(string methodXml, IRCDownloadInfo downloadInformation)
+		public bool DownloadMethodSettings(string methodXml, IUCDownloadInfo downloadInformation)
 		{
-			IRCControlRun runIF = this._controlIF as IRCControlRun;
+			IUCControlRun runIF = this._controlIF as IUCControlRun;
 
 			try
 			{
@@ -460,7 +460,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		/// <param name="isManualRun">True if manually Run.</param>
 		public void StartRun(bool isManualRun)
 		{
-			IRCControlRun runIF = this._controlIF as IRCControlRun;
+			IUCControlRun runIF = this._controlIF as IUCControlRun;
 			runIF.StartRun();
 			runIF.RunHasBeenTriggered();
 		}
@@ -470,7 +470,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		/// </summary>
 		public void AbortRun()
 		{
-			IRCControlRun runIF = this._controlIF as IRCControlRun;
+			IUCControlRun runIF = this._controlIF as IUCControlRun;
 			runIF.AbortRun();
 		}
 
@@ -481,9 +481,9 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
         /// <param name="time">Time data.</param>
         /// <param name="chromData">Chromatogram data.</param>
         /// <param name="traceDataInfo">Trace data information.</param>
-        public void GetChromTraceData(int traceNumber, out double[] time, out double[] chromData, out IRCChromTraceDataInfo traceDataInfo)
+        public void GetChromTraceData(int traceNumber, out double[] time, out double[] chromData, out IUCChromTraceDataInfo traceDataInfo)
         {
-            IRCControlChromTraces chromeTraceIf = this._controlIF as IRCControlChromTraces;
+            IUCControlChromTraces chromeTraceIf = this._controlIF as IUCControlChromTraces;
             chromeTraceIf.GetChromTraceData(traceNumber, out time, out chromData, out traceDataInfo);
         }
 
@@ -493,9 +493,9 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		/// <param name="traceNumber">The trace number.</param>
 		/// <param name="uvSpectraArray">Spectrum run data.</param>
 		/// <param name="traceDataInfo">Trace data information.</param>
-		public void GetUVSpectrumRunTraceData(int traceNumber, out IRCUVSpectra[] uvSpectraArray, out IRCUVSpectrumTraceDataInfo traceDataInfo)
+		public void GetUVSpectrumRunTraceData(int traceNumber, out IUCUVSpectra[] uvSpectraArray, out IUCUVSpectrumTraceDataInfo traceDataInfo)
 		{
-			IRCControlUVSpectrumTraces uvSpectraTraceIf = this._controlIF as IRCControlUVSpectrumTraces;
+			IUCControlUVSpectrumTraces uvSpectraTraceIf = this._controlIF as IUCControlUVSpectrumTraces;
 			uvSpectraTraceIf.GetUVSpectrumRunTraceData(traceNumber, out uvSpectraArray, out traceDataInfo);
 		}
 
@@ -505,7 +505,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		/// <param name="resourceID">The resource ID.</param>
 		/// <param name="value">The property.</param>
 		/// <returns> Whether the setting was successful. </returns>
-		public bool SetProperty(RCResourceIdentifier resourceID, IRCKeyValue value)
+		public bool SetProperty(RCResourceIdentifier resourceID, IUCKeyValue value)
 		{
 			// Writes are refused unless the DDK side is Connected and the run state is Ready. In
 			// that case false is returned and nothing is logged.
@@ -519,7 +519,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 				return false;
 			}
 
-			IRCResourceResult resourceResult;
+			IUCResourceResult resourceResult;
 
             if (resourceID == RCResourceIdentifier.Prime)
             {
@@ -529,7 +529,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             {
                 // The map indexer throws KeyNotFoundException for any ID outside the four mapped
                 // resources.
-                IRCResources resource = _resourcesMap[resourceID];
+                IUCResources resource = _resourcesMap[resourceID];
                 resourceResult = resource.SetResourceProperty(value);
             }
 
@@ -547,7 +547,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		/// <param name="resourceID">The resource ID.</param>
 		/// <param name="rcKey">The RC key.</param>
 		/// <returns> The setting value. </returns>
-		public IRCKeyValue GetProperty(RCResourceIdentifier resourceID, string rcKey)
+		public IUCKeyValue GetProperty(RCResourceIdentifier resourceID, string rcKey)
 		{
 			// An ID that is not in the map returns null instead of throwing. Callers must handle a
 			// null result.
@@ -556,7 +556,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 				return null;
 			}
 
-			IRCKeyValue rcProperty;
+			IUCKeyValue rcProperty;
 			var resourceResult = _resourcesMap[resourceID].GetResourceProperty(rcKey, out rcProperty);
 
 			if (resourceResult.ResourceResult != EResourceResult.eOK)
@@ -583,7 +583,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		{
 			try
 			{
-				IRCControlDeviceControl deviceControlIF = this._controlIF as IRCControlDeviceControl;
+				IUCControlDeviceControl deviceControlIF = this._controlIF as IUCControlDeviceControl;
 
 				// The request is a ControlRequest element with Command GetStatusType and an empty
 				// Data element. The reply's Data text is itself XML, so it is parsed a second time
@@ -636,7 +636,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 
             // GetProperty can return null, and the as-cast gives null for a value of another type.
             // Either case throws NullReferenceException at .Value.
-            IRCKeyValueBool boolVal1 = this.GetProperty(RCResourceIdentifier.Status, "KeyLock") as IRCKeyValueBool;
+            IUCKeyValueBool boolVal1 = this.GetProperty(RCResourceIdentifier.Status, "KeyLock") as IUCKeyValueBool;
 
             // A set key lock blocks a run.
             if (boolVal1.Value)
@@ -644,7 +644,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 return false;
             }
 
-            IRCKeyValueInt intVal1 = this.GetProperty(RCResourceIdentifier.Status, "LightStatus") as IRCKeyValueInt;
+            IUCKeyValueInt intVal1 = this.GetProperty(RCResourceIdentifier.Status, "LightStatus") as IUCKeyValueInt;
 
             // The run is refused only when the D2 lamp state is Out. Any other lamp state passes.
             SignleLampState d2State = LightStatus.GetD2State(intVal1.Value);
@@ -672,7 +672,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 return false;
             }
 
-            IRCControlRun runIF = this._controlIF as IRCControlRun;
+            IUCControlRun runIF = this._controlIF as IUCControlRun;
 
             // Only eInject counts as ready. Every other reply means not ready.
             return runIF.IsDeviceReadyForInjection() == EDeviceReadyForInjection.eInject;
@@ -683,7 +683,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		/// </summary>
 		public void SystemIsReadyForRun()
 		{
-			IRCControlRun runIF = this._controlIF as IRCControlRun;
+			IUCControlRun runIF = this._controlIF as IUCControlRun;
 			runIF.SystemIsReadyForRun();
 		}
 
@@ -692,7 +692,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		/// </summary>
 		public void AcquisitionIsComplete()
 		{
-			IRCControlRun runIF = this._controlIF as IRCControlRun;
+			IUCControlRun runIF = this._controlIF as IUCControlRun;
 
 			runIF.AcquisitionIsComplete();
 		}
@@ -701,9 +701,9 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		/// Initializes the device for run.
 		/// </summary>
 		/// <param name="initializeDeviceFlags">The initialize device fLags.</param>
-		public void InitializeDeviceForRun(IRCInitializeDeviceFlags initializeDeviceFlags)
+		public void InitializeDeviceForRun(IUCInitializeDeviceFlags initializeDeviceFlags)
 		{
-			IRCControlRun runIF = this._controlIF as IRCControlRun;
+			IUCControlRun runIF = this._controlIF as IUCControlRun;
 
 			runIF.InitializeDeviceForRun(initializeDeviceFlags);
 		}
@@ -714,7 +714,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		/// <returns>True if device initialized for run, otherwise False.</returns>
 		public bool IsDeviceInitializedForRun()
 		{
-			IRCControlRun runIF = this._controlIF as IRCControlRun;
+			IUCControlRun runIF = this._controlIF as IUCControlRun;
 			return runIF.IsDeviceInitializedForRun();
 		}
 
@@ -724,7 +724,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		/// <returns>True if device run complete, otherwise False.</returns>
 		public bool IsDeviceRunComplete()
 		{
-			IRCControlRun runIF = this._controlIF as IRCControlRun;
+			IUCControlRun runIF = this._controlIF as IUCControlRun;
 			return runIF.IsDeviceRunComplete();
 		}
 
@@ -735,7 +735,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		{
 			// Devices without pre-sequence support skip the phase. The matching checks return
 			// true, so callers waiting on them don't stall.
-			IRCControlPreSequencePhase preSequencePhaceIF = this._controlIF as IRCControlPreSequencePhase;
+			IUCControlPreSequencePhase preSequencePhaceIF = this._controlIF as IUCControlPreSequencePhase;
 
 			if (preSequencePhaceIF == null)
 			{
@@ -751,7 +751,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		/// <returns>True if device initialized for pre sequence phase, otherwise False.</returns>
 		public bool IsDeviceInitializedForPreSequencePhase()
 		{
-			IRCControlPreSequencePhase preSequencePhaceIF = this._controlIF as IRCControlPreSequencePhase;
+			IUCControlPreSequencePhase preSequencePhaceIF = this._controlIF as IUCControlPreSequencePhase;
 
 			if (preSequencePhaceIF == null)
 			{
@@ -766,7 +766,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		/// </summary>
 		public void PerformPreSequencePhase()
 		{
-			IRCControlPreSequencePhase preSequencePhaceIF = this._controlIF as IRCControlPreSequencePhase;
+			IUCControlPreSequencePhase preSequencePhaceIF = this._controlIF as IUCControlPreSequencePhase;
 
 			if (preSequencePhaceIF == null)
 			{
@@ -782,7 +782,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		/// <returns> True if pre sequence phase complete, otherwise False. </returns>
 		public bool IsPreSequencePhaseComplete()
 		{
-			IRCControlPreSequencePhase preSequencePhaceIF = this._controlIF as IRCControlPreSequencePhase;
+			IUCControlPreSequencePhase preSequencePhaceIF = this._controlIF as IUCControlPreSequencePhase;
 
 			if (preSequencePhaceIF == null)
 			{
@@ -799,7 +799,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		{
 			// Same as the pre-sequence phase: when post-sequence is unsupported, the actions do
 			// nothing and the checks report done.
-			IRCControlPostSequencePhase postSequencePhaceIF = this._controlIF as IRCControlPostSequencePhase;
+			IUCControlPostSequencePhase postSequencePhaceIF = this._controlIF as IUCControlPostSequencePhase;
 
 			if (postSequencePhaceIF == null)
 			{
@@ -815,7 +815,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		/// <returns> True if device initialized for post sequence phase, otherwise False. </returns>
 		public bool IsDeviceInitializedForPostSequencePhase()
 		{
-			IRCControlPostSequencePhase postSequencePhaceIF = this._controlIF as IRCControlPostSequencePhase;
+			IUCControlPostSequencePhase postSequencePhaceIF = this._controlIF as IUCControlPostSequencePhase;
 
 			if (postSequencePhaceIF == null)
 			{
@@ -830,7 +830,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		/// </summary>
 		public void PerformPostSequencePhase()
 		{
-			IRCControlPostSequencePhase postSequencePhaceIF = this._controlIF as IRCControlPostSequencePhase;
+			IUCControlPostSequencePhase postSequencePhaceIF = this._controlIF as IUCControlPostSequencePhase;
 
 			if (postSequencePhaceIF == null)
 			{
@@ -846,7 +846,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		/// <returns> True if post sequence phase complete, otherwise False. </returns>
 		public bool IsPostSequencePhaseComplete()
 		{
-			IRCControlPostSequencePhase postSequencePhaceIF = this._controlIF as IRCControlPostSequencePhase;
+			IUCControlPostSequencePhase postSequencePhaceIF = this._controlIF as IUCControlPostSequencePhase;
 
 			if (postSequencePhaceIF == null)
 			{
@@ -863,7 +863,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		{
 			try
 			{
-				IRCControlDeviceControl deviceControlIF = this._controlIF as IRCControlDeviceControl;
+				IUCControlDeviceControl deviceControlIF = this._controlIF as IUCControlDeviceControl;
 
 				XElement request = new XElement("ControlRequest", new XElement("Command", "ClearError"), new XElement("Data", ""));
 
@@ -900,8 +900,8 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		/// </summary>
 		public void FlushMonitorTrace()
 		{
-			IRCConfigIFMonitorTrace monitorTraceIF = this._configIF as IRCConfigIFMonitorTrace;
-			IRCControlMonitorTrace monitorTrace = this._controlIF as IRCControlMonitorTrace;
+			IUCConfigIFMonitorTrace monitorTraceIF = this._configIF as IUCConfigIFMonitorTrace;
+			IUCControlMonitorTrace monitorTrace = this._controlIF as IUCControlMonitorTrace;
 
 			if (monitorTraceIF == null || monitorTrace == null)
 			{
@@ -915,7 +915,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 			for (int traceNo = 1; traceNo <= totalNumberOfMonitorTraces; traceNo++)
 			{
 				double[] chromData;
-				IRCMonitorTraceDataInfo traceDataInfo;
+				IUCMonitorTraceDataInfo traceDataInfo;
 				double[] time;
 				monitorTrace.GetMonitorTraceData(traceNo, out traceDataInfo, out chromData, out time);
 			}
@@ -961,7 +961,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		/// <returns>System check state.</returns>
 		public SystemCheckState GetSystemCheckState()
 		{
-			IRCKeyValueString checkStateStr = this.GetProperty(RCResourceIdentifier.Status, "SystemCheckRunState") as IRCKeyValueString;
+			IUCKeyValueString checkStateStr = this.GetProperty(RCResourceIdentifier.Status, "SystemCheckRunState") as IUCKeyValueString;
 
 			// A null or empty value returns Unknown. Any other text must match a SystemCheckState
 			// name exactly, or Enum.Parse throws.
@@ -997,7 +997,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 
 			// As in IsReadyForRun, a null KeyLock result throws. The lamp state is not checked
 			// before a system check.
-			IRCKeyValueBool boolKey = this.GetProperty(RCResourceIdentifier.Status, "KeyLock") as IRCKeyValueBool;
+			IUCKeyValueBool boolKey = this.GetProperty(RCResourceIdentifier.Status, "KeyLock") as IUCKeyValueBool;
 
 			if (boolKey.Value)
 			{
@@ -1016,8 +1016,8 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		{
 			// The options are written through SetProperty, so they are silently refused unless the
 			// DDK side is Connected and Ready.
-			IRCKeyValueString checkMode = new RCKeyValueString("CheckMode", option.GetRCCheckMode()).GetInterface();
-			IRCKeyValueInt reportType = new RCKeyValueInt("ReportType", option.GetRCReportType()).GetInterface();
+			IUCKeyValueString checkMode = new RCKeyValueString("CheckMode", option.GetRCCheckMode()).GetInterface();
+			IUCKeyValueInt reportType = new RCKeyValueInt("ReportType", option.GetRCReportType()).GetInterface();
 
 			// Both options are always attempted. A failed CheckMode write does not stop the
 			// ReportType write.
@@ -1042,8 +1042,8 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		/// <returns>Object of <see cref="CMSystemCheckStatusData"/>.</returns>
 		public CMSystemCheckStatusData GetSystemCheckStatus()
 		{
-			IRCKeyValueString timeTableStr = this.GetProperty(RCResourceIdentifier.Status, "SystemCheckTimeTable") as IRCKeyValueString;
-			IRCKeyValueString progressStr = this.GetProperty(RCResourceIdentifier.Status, "SystemCheckProgress") as IRCKeyValueString;
+			IUCKeyValueString timeTableStr = this.GetProperty(RCResourceIdentifier.Status, "SystemCheckTimeTable") as IUCKeyValueString;
+			IUCKeyValueString progressStr = this.GetProperty(RCResourceIdentifier.Status, "SystemCheckProgress") as IUCKeyValueString;
 
 			// Both properties are read before either is checked. A missing value returns null, so
 			// callers must handle null.
@@ -1068,7 +1068,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		/// <returns>The system check result.</returns>
 		public string GetSystemCheckResult()
 		{
-			IRCKeyValueString result = this.GetProperty(RCResourceIdentifier.SystemCheck, "Result") as IRCKeyValueString;
+			IUCKeyValueString result = this.GetProperty(RCResourceIdentifier.SystemCheck, "Result") as IUCKeyValueString;
 
 			// An empty result is treated as missing and returned as null.
 			if (result == null || string.IsNullOrEmpty(result.Value))

@@ -48,8 +48,8 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 // take effect through a new instance.
                 DDKConfig config = new DDKConfig(_configuration);
                 Infrastructure.RCCreator creator = new Infrastructure.RCCreator(config.PackageKey);
-                Agilent.RapidControl.ControlInterfaces.IRCControlDeviceControl controlifDevice =
-                    creator.CreateControlIF(config.PackageKey) as Agilent.RapidControl.ControlInterfaces.IRCControlDeviceControl;
+                Calvetix.UniversalControl.ControlInterfaces.IUCControlDeviceControl controlifDevice =
+                    creator.CreateControlIF(config.PackageKey) as Calvetix.UniversalControl.ControlInterfaces.IUCControlDeviceControl;
                 ConfigRequestResponse requestResponse = ConfigRequestResponse.Parse(input);
                 // The config settings from the request are applied before the request itself, so
                 // the device answers against them.
@@ -58,7 +58,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 controlifDevice.DoRequestResponse(requestResponse.XmlRequest, out xmlResponse);
                 return xmlResponse;
             }
-            catch(Agilent.RapidControl.Types.RCControlException ex)
+            catch(Calvetix.UniversalControl.Types.RCControlException ex)
             {
                 // Control exceptions are logged at Error level; any other exception is logged at
                 // Abort level. Both fall through to an empty response.

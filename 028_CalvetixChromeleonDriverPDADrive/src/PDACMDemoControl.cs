@@ -1,11 +1,11 @@
-using Agilent.RapidControl.ConfigInterfaces;
-using Agilent.RapidControl.ControlInterfaces;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ProcessInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.ConfigInterfaces;
+using Calvetix.UniversalControl.ControlInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ProcessInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.Types;
 using Calvetix.ChromeleonDriver.AbstructInstrument;
 using Calvetix.ChromeleonDriver.CMDriver;
 using Calvetix.ChromeleonDriver.CMDriver.Simulation;
@@ -40,12 +40,12 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
         private static readonly string _referenceWavelengthID = "ReferenceWavelength";
         private readonly string _instrumnentName;
         private readonly DDKConfig _config;
-        private readonly IRCConfigIFBase _configIF;
-        private readonly IRCControlIFBase _controlIF;
+        private readonly IUCConfigIFBase _configIF;
+        private readonly IUCControlIFBase _controlIF;
         private readonly DriverLogger _logger;
-        private readonly Dictionary<string, IRCKeyValue> _keyValueStore;
-        private readonly IRCProcessIFMethod _processIF;
-        private readonly IRCResources _processResources;
+        private readonly Dictionary<string, IUCKeyValue> _keyValueStore;
+        private readonly IUCProcessIFMethod _processIF;
+        private readonly IUCResources _processResources;
         private readonly DemoDataEnginePDA _dataEngine;
 
         private DDKConnectionState _ddkConnectionState;
@@ -61,14 +61,14 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             }
             LostCommunication(Message.ERROR_LostCommunication);
         }
-        private Dictionary<int, IRCChromTraceRunInfo> _chromTraceRunInfoMap;
-        private IRCUVSpectrumTraceRunInfo _spectrumTraceRunInfo;
-        private Dictionary<int, IRCKeyValue> _wavelengthSettings2DMap;
+        private Dictionary<int, IUCChromTraceRunInfo> _chromTraceRunInfoMap;
+        private IUCUVSpectrumTraceRunInfo _spectrumTraceRunInfo;
+        private Dictionary<int, IUCKeyValue> _wavelengthSettings2DMap;
         private EDeviceRunStates _deviceRunState = EDeviceRunStates.StandBy;
 
         // lamp on/off property(backward compatible)
-        private IRCKeyValueInt _lampMode = new RCKeyValueInt("Lamp", 0).GetInterface();
-        private IRCKeyValueInt _lightStatus = new RCKeyValueInt("LightStatus", 0).GetInterface();
+        private IUCKeyValueInt _lampMode = new RCKeyValueInt("Lamp", 0).GetInterface();
+        private IUCKeyValueInt _lightStatus = new RCKeyValueInt("LightStatus", 0).GetInterface();
 
         public PDACMDemoControl(
             string instrumentName,
@@ -97,7 +97,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             _dataEngine = new DemoDataEnginePDA();
         }
 
-        private IRCConfigIFBase CreateConfigIF(DDKConfig config)
+        private IUCConfigIFBase CreateConfigIF(DDKConfig config)
         {
             string configuration = config.DeviceSettings.CBMConfiguration;
             // An empty device configuration is logged and yields null, and later steps that
@@ -109,13 +109,13 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             }
 
             Infrastructure.RCCreator creator = new Infrastructure.RCCreator(config.PackageKey);
-            IRCConfigIFBase thisconfigIF = creator.CreateConfigIF(config.DeviceSettings.ModuleID) as IRCConfigIFBase;
+            IUCConfigIFBase thisconfigIF = creator.CreateConfigIF(config.DeviceSettings.ModuleID) as IUCConfigIFBase;
             thisconfigIF.SetConfigSettings(configuration);
 
             return thisconfigIF;
         }
 
-        private IRCControlIFBase CreateControlIF(DDKConfig config, IRCConfigIFBase configIF)
+        private IUCControlIFBase CreateControlIF(DDKConfig config, IUCConfigIFBase configIF)
         {
             string configuration = config.DeviceSettings.CBMConfiguration;
             if (string.IsNullOrEmpty(configuration))
@@ -125,21 +125,21 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             }
 
             Infrastructure.RCCreator creator = new Infrastructure.RCCreator(config.PackageKey);
-            IRCControlIFBase controlIF = creator.CreateControlIF(config.DeviceSettings.ModuleID) as IRCControlIFBase;
+            IUCControlIFBase controlIF = creator.CreateControlIF(config.DeviceSettings.ModuleID) as IUCControlIFBase;
 
             controlIF.SetConfigSettings(configuration);
             // Instrument info and connection info are set after the config settings, and the
             // connection info comes from the already configured configuration interface.
             controlIF.SetInstrumentInfo(CMDriverSetting.ProgramDataDirectoryPath, _instrumnentName);
 
-            IRCConnectionInfo connectionInfo;
+            IUCConnectionInfo connectionInfo;
             configIF.GetConnectionInfo(out connectionInfo);
             controlIF.SetConnectionInfo(connectionInfo);
 
             return controlIF;
         }
 
-        private IRCProcessIFMethod CreateProcessIF(DDKConfig ddkConfig)
+        private IUCProcessIFMethod CreateProcessIF(DDKConfig ddkConfig)
         {
             string configuration = ddkConfig.DeviceSettings.CBMConfiguration;
             if (string.IsNullOrEmpty(configuration))
@@ -149,7 +149,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             }
 
             Infrastructure.RCCreator creator = new Infrastructure.RCCreator(ddkConfig.PackageKey);
-            IRCProcessIFMethod thisprocessIF = creator.CreateProcessIF(ddkConfig.DeviceSettings.ModuleID) as IRCProcessIFMethod;
+            IUCProcessIFMethod thisprocessIF = creator.CreateProcessIF(ddkConfig.DeviceSettings.ModuleID) as IUCProcessIFMethod;
             thisprocessIF.SetConfigSettings(configuration);
 
             // set default method
@@ -162,34 +162,34 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             return thisprocessIF;
         }
 
-        private IRCResources CreateProcessResource()
+        private IUCResources CreateProcessResource()
         {
-            var resourceProvider = _processIF as IRCResourcesProvider;
-            IRCResources thisprocessResource;
+            var resourceProvider = _processIF as IUCResourcesProvider;
+            IUCResources thisprocessResource;
             resourceProvider.GetResourceInterface(RCResourceIdentifierExt.ToStringExt(RCResourceIdentifier.Lamp), out thisprocessResource);
             return thisprocessResource;
         }
 
-        private Dictionary<RCResourceIdentifier, IRCResourceDescriptions> CreateDescriptions(IRCControlIFBase controlIF)
+        private Dictionary<RCResourceIdentifier, IUCResourceDescriptions> CreateDescriptions(IUCControlIFBase controlIF)
         {
             // This reads the _controlIF field, not the parameter, so it relies on the field being
             // assigned before this call.
-            var resourceProvider = _controlIF as IRCResourcesProvider;
-            IRCResources generalPropertyResource;
+            var resourceProvider = _controlIF as IUCResourcesProvider;
+            IUCResources generalPropertyResource;
             resourceProvider.GetResourceInterface(RCResourceIdentifierExt.ToStringExt(RCResourceIdentifier.GeneralProperty), out generalPropertyResource);
-            IRCResources lampResource;
+            IUCResources lampResource;
             resourceProvider.GetResourceInterface(RCResourceIdentifierExt.ToStringExt(RCResourceIdentifier.Lamp), out lampResource);
-            IRCResources monitorChannelResource;
+            IUCResources monitorChannelResource;
             resourceProvider.GetResourceInterface(RCResourceIdentifierExt.ToStringExt(RCResourceIdentifier.MonitorChannel), out monitorChannelResource);
-            IRCResources wavelengthSetting2DResource;
+            IUCResources wavelengthSetting2DResource;
             resourceProvider.GetResourceInterface(RCResourceIdentifierExt.ToStringExt(RCResourceIdentifier.WavelengthSetting2D), out wavelengthSetting2DResource);
 
-            return new Dictionary<RCResourceIdentifier, IRCResourceDescriptions>()
+            return new Dictionary<RCResourceIdentifier, IUCResourceDescriptions>()
             {
-                { RCResourceIdentifier.GeneralProperty, generalPropertyResource as IRCResourceDescriptions },
-                { RCResourceIdentifier.Lamp, lampResource as IRCResourceDescriptions },
-                { RCResourceIdentifier.MonitorChannel, monitorChannelResource as IRCResourceDescriptions },
-                { RCResourceIdentifier.WavelengthSetting2D, wavelengthSetting2DResource as IRCResourceDescriptions }
+                { RCResourceIdentifier.GeneralProperty, generalPropertyResource as IUCResourceDescriptions },
+                { RCResourceIdentifier.Lamp, lampResource as IUCResourceDescriptions },
+                { RCResourceIdentifier.MonitorChannel, monitorChannelResource as IUCResourceDescriptions },
+                { RCResourceIdentifier.WavelengthSetting2D, wavelengthSetting2DResource as IUCResourceDescriptions }
             };
         }
 
@@ -210,10 +210,10 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             _dataEngine.TerminateEngine();
         }
 
-        private Dictionary<string, IRCKeyValue> CreateKeyValues(
-            Dictionary<RCResourceIdentifier, IRCResourceDescriptions> descriptionMap)
+        private Dictionary<string, IUCKeyValue> CreateKeyValues(
+            Dictionary<RCResourceIdentifier, IUCResourceDescriptions> descriptionMap)
         {
-            var keyValueMap = new Dictionary<string, IRCKeyValue>();
+            var keyValueMap = new Dictionary<string, IUCKeyValue>();
 
             // Every described property gets a default value: Limit types take their minimum,
             // possible-value lists take their first entry, other ints and doubles take 1, other
@@ -223,31 +223,31 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 var ids = resource.Value.GetResourceDescriptions(RCResourceIdentifierExt.ToStringExt(resource.Key));
                 foreach (var id in ids)
                 {
-                    if (id is IRCKeyIdentificationDefault)
+                    if (id is IUCKeyIdentificationDefault)
                     {
-                        IRCKeyIdentificationDefault idDef = id as IRCKeyIdentificationDefault;
+                        IUCKeyIdentificationDefault idDef = id as IUCKeyIdentificationDefault;
                         var val = idDef.CreateDefaultValue();
                         // Add throws if a resource describes the same ID twice.
                         keyValueMap.Add(string.Format(IDFormat,
                             RCResourceIdentifierExt.ToStringExt(resource.Key), id.ID), val);
                     }
-                    else if (id is IRCKeyIdentificationBool)
+                    else if (id is IUCKeyIdentificationBool)
                     {
                         var val = new RCKeyValueBool(id.ID, false).GetInterface();
                         keyValueMap.Add(string.Format(IDFormat,
                             RCResourceIdentifierExt.ToStringExt(resource.Key), id.ID), val);
                     }
-                    else if (id is IRCKeyIdentificationInt)
+                    else if (id is IUCKeyIdentificationInt)
                     {
                         int initVal;
-                        if (id is IRCKeyIdentificationLimitInt)
+                        if (id is IUCKeyIdentificationLimitInt)
                         {
-                            IRCKeyIdentificationLimitInt idLim = id as IRCKeyIdentificationLimitInt;
+                            IUCKeyIdentificationLimitInt idLim = id as IUCKeyIdentificationLimitInt;
                             initVal = idLim.MinValue;
                         }
-                        else if (id is IRCKeyIdentificationPossibleValuesInt)
+                        else if (id is IUCKeyIdentificationPossibleValuesInt)
                         {
-                            IRCKeyIdentificationPossibleValuesInt idPossVal = id as IRCKeyIdentificationPossibleValuesInt;
+                            IUCKeyIdentificationPossibleValuesInt idPossVal = id as IUCKeyIdentificationPossibleValuesInt;
                             // A possible-values list with no entries would throw here.
                             initVal = idPossVal.PossibleValues[0];
                         }
@@ -261,17 +261,17 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                         keyValueMap.Add(string.Format(IDFormat,
                             RCResourceIdentifierExt.ToStringExt(resource.Key), id.ID), val);
                     }
-                    else if (id is IRCKeyIdentificationDouble)
+                    else if (id is IUCKeyIdentificationDouble)
                     {
                         double initVal;
-                        if (id is IRCKeyIdentificationLimitDouble)
+                        if (id is IUCKeyIdentificationLimitDouble)
                         {
-                            IRCKeyIdentificationLimitDouble idLim = id as IRCKeyIdentificationLimitDouble;
+                            IUCKeyIdentificationLimitDouble idLim = id as IUCKeyIdentificationLimitDouble;
                             initVal = idLim.MinValue;
                         }
-                        else if (id is IRCKeyIdentificationPossibleValuesDouble)
+                        else if (id is IUCKeyIdentificationPossibleValuesDouble)
                         {
-                            IRCKeyIdentificationPossibleValuesDouble idPossVal = id as IRCKeyIdentificationPossibleValuesDouble;
+                            IUCKeyIdentificationPossibleValuesDouble idPossVal = id as IUCKeyIdentificationPossibleValuesDouble;
                             initVal = idPossVal.PossibleValues[0];
                         }
                         else
@@ -282,12 +282,12 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                         keyValueMap.Add(string.Format(IDFormat,
                             RCResourceIdentifierExt.ToStringExt(resource.Key), id.ID), val);
                     }
-                    else if (id is IRCKeyIdentificationString)
+                    else if (id is IUCKeyIdentificationString)
                     {
                         string initVal;
-                        if (id is IRCKeyIdentificationPossibleValuesString)
+                        if (id is IUCKeyIdentificationPossibleValuesString)
                         {
-                            IRCKeyIdentificationPossibleValuesString idPossVal = id as IRCKeyIdentificationPossibleValuesString;
+                            IUCKeyIdentificationPossibleValuesString idPossVal = id as IUCKeyIdentificationPossibleValuesString;
                             initVal = idPossVal.PossibleValues[0].Value;
                         }
                         else
@@ -328,7 +328,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 
         public bool IsManualRun { get; set; }
 
-        public bool DownloadMethodSettings(string methodXml, IRCDownloadInfo downloadInformation)
+        public bool DownloadMethodSettings(string methodXml, IUCDownloadInfo downloadInformation)
         {
             // Downloading a method sets status to Standby; status returns to Ready only when
             // acquisition completes or a run is aborted.
@@ -348,7 +348,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 
         private void UpdateLampPropertyFromMethod()
         {
-            IRCKeyValue lampModeProperty;
+            IUCKeyValue lampModeProperty;
             _processResources.GetResourceProperty(_lampMode.ID, out lampModeProperty);
             // The lamp value from the method goes through SetProperty, so the light status follows
             // it too.
@@ -357,17 +357,17 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 
         private void UpdateTracuRunInfo()
         {
-            IRCProcessIFChromTrace chromTraceProcess = _processIF as IRCProcessIFChromTrace;
-            IRCProcessIFUVSpectrumTrace uvSpectrumTraceProcess = _processIF as IRCProcessIFUVSpectrumTrace;
+            IUCProcessIFChromTrace chromTraceProcess = _processIF as IUCProcessIFChromTrace;
+            IUCProcessIFUVSpectrumTrace uvSpectrumTraceProcess = _processIF as IUCProcessIFUVSpectrumTrace;
             // The chromatogram map is rebuilt on each download, while the spectrum info is
             // overwritten only if a Spectra signal is configured, so a previous value can remain.
-            _chromTraceRunInfoMap = new Dictionary<int, IRCChromTraceRunInfo>();
+            _chromTraceRunInfoMap = new Dictionary<int, IUCChromTraceRunInfo>();
 
             foreach (var signalSetting in _config.DeviceSettings.SignalSettingsList)
             {
                 if (signalSetting.Type == SignalType.Chromatogram)
                 {
-                    IRCChromTraceRunInfo trace;
+                    IUCChromTraceRunInfo trace;
                     chromTraceProcess.GetChromTraceRunInfo(signalSetting.TraceNum, out trace);
                     // A repeated trace number in the signal settings would throw on Add.
                     _chromTraceRunInfoMap.Add(signalSetting.TraceNum, trace);
@@ -381,7 +381,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 
         private void UpdateWavelengthSettings2D()
         {
-            _wavelengthSettings2DMap = new Dictionary<int, IRCKeyValue>();
+            _wavelengthSettings2DMap = new Dictionary<int, IUCKeyValue>();
             foreach (var signalSetting in _config.DeviceSettings.SignalSettingsList)
             {
                 if (signalSetting.Type == SignalType.Chromatogram)
@@ -389,7 +389,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                     string id = signalSetting.TraceNum < 9 ?
                         string.Format(_wavelengthIDFormat, signalSetting.TraceNum) : _referenceWavelengthID;
 
-                    IRCKeyValue property;
+                    IUCKeyValue property;
                     // Traces whose wavelength property is not found are left out of the map
                     // instead of causing an error.
                     if (_processResources.GetResourceProperty(
@@ -443,7 +443,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             _status = StatusDescriptions.Ready;
         }
 
-        public void InitializeDeviceForRun(IRCInitializeDeviceFlags initializeDeviceFlags)
+        public void InitializeDeviceForRun(IUCInitializeDeviceFlags initializeDeviceFlags)
         {
         }
 
@@ -476,15 +476,15 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             int traceNumber,
             out double[] time,
             out double[] chromData,
-            out IRCChromTraceDataInfo traceDataInfo)
+            out IUCChromTraceDataInfo traceDataInfo)
         {
             _dataEngine.GetChromTraceData(traceNumber, out time, out chromData, out traceDataInfo);
         }
 
         public void GetUVSpectrumRunTraceData(
             int traceNumber,
-            out IRCUVSpectra[] uvSpectraArray,
-            out IRCUVSpectrumTraceDataInfo traceDataInfo)
+            out IUCUVSpectra[] uvSpectraArray,
+            out IUCUVSpectrumTraceDataInfo traceDataInfo)
         {
             _dataEngine.GetUVSpectrumRunTraceData(traceNumber, out uvSpectraArray, out traceDataInfo);
         }
@@ -533,12 +533,12 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
         /// Every value other than the lamp is ignored but still reported as accepted; the lamp
         /// value must be an int key value or the cast yields null.
         /// </summary>
-        public bool SetProperty(RCResourceIdentifier resourceID, IRCKeyValue value)
+        public bool SetProperty(RCResourceIdentifier resourceID, IUCKeyValue value)
         {
             // Only Lamp property is settable
             if (value.ID == _lampMode.ID)
             {
-                IRCKeyValueInt keyVal = value as IRCKeyValueInt;
+                IUCKeyValueInt keyVal = value as IUCKeyValueInt;
                 _lampMode.Value = keyVal.Value;
                 // Light status is 1 for any non-zero lamp mode, so for example mode 2 gives status
                 // 1.
@@ -548,7 +548,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             return true;
         }
 
-        public IRCKeyValue GetProperty(RCResourceIdentifier resourceID, string rcKey)
+        public IUCKeyValue GetProperty(RCResourceIdentifier resourceID, string rcKey)
         {
             // Lamp and light status are matched by key alone, whatever resource is asked for, and
             // a copy is returned so callers cannot change the stored state.

@@ -2,8 +2,8 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 {
     using System.Collections.Generic;
     using System.Linq;
-    using Agilent.RapidControl.DataInterfaces;
-    using Agilent.RapidControl.ProcessInterfaces;
+    using Calvetix.UniversalControl.DataInterfaces;
+    using Calvetix.UniversalControl.ProcessInterfaces;
     using Dionex.Chromeleon.Symbols;
     using Calvetix.ChromeleonDriver.AbstructInstrument;
     using Calvetix.ChromeleonDriver.CMDriver;
@@ -35,7 +35,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
         /// <summary>
         /// 計装RapidControl連携用
         /// </summary>
-        private readonly IRCProcessIFMethod _processIF;
+        private readonly IUCProcessIFMethod _processIF;
 
         /// <summary>
         /// Chromeleon symbols
@@ -89,7 +89,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             this._validator = CreateMethodValidator(instrumentName, this._processIF);
         }
 
-        private IRCProcessIFMethod CreateProcessIF(DDKConfig ddkConfig)
+        private IUCProcessIFMethod CreateProcessIF(DDKConfig ddkConfig)
         {
             var cbmConfig = ddkConfig.DeviceSettings.CBMConfiguration;
             // Without a CBM configuration no process interface is created. Later calls that use
@@ -100,7 +100,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 return null;
             }
             var factory = new RCCreator(ddkConfig.PackageKey);
-            var processIF = factory.CreateProcessIF(ddkConfig.DeviceSettings.ModuleID) as IRCProcessIFMethod;
+            var processIF = factory.CreateProcessIF(ddkConfig.DeviceSettings.ModuleID) as IUCProcessIFMethod;
             // The config must be set before the defaults are read. The default method is then
             // loaded so the interface starts from a complete method before partial values are
             // applied.
@@ -111,7 +111,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             return processIF;
         }
 
-        private MethodConverter CreateMethodConverter(string instrumentName, IRCProcessIFMethod processIF)
+        private MethodConverter CreateMethodConverter(string instrumentName, IUCProcessIFMethod processIF)
         {
             var converterFactory = new PDAConverterFactory(instrumentName, "MethodPropertyMap.xml");
             IKeyValueUpdator keyValueUpdator = new DefaultKeyValueUpdator();
@@ -119,7 +119,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             return new MethodConverter(processIF, converterFactory, resolver, keyValueUpdator, (IPropertyValueFactoryRC)null);
         }
 
-        private MethodValidator CreateMethodValidator(string instrumentName, IRCProcessIFMethod processIF)
+        private MethodValidator CreateMethodValidator(string instrumentName, IUCProcessIFMethod processIF)
         {
             var validatorFactory = new PDAValidatorFactory(instrumentName, "MethodPropertyMap.xml");
             return new MethodValidator(processIF, validatorFactory);
@@ -269,23 +269,23 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 
             var channelSettings = new Dictionary<string, AcquisitionInfo>();
 
-            var chromTrace = this._processIF as IRCProcessIFChromTrace;
-            var spectrumTrace = this._processIF as IRCProcessIFUVSpectrumTrace;
+            var chromTrace = this._processIF as IUCProcessIFChromTrace;
+            var spectrumTrace = this._processIF as IUCProcessIFUVSpectrumTrace;
 
             foreach (var channel in this._channelDevices)
             {
-                IRCTraceRunInfoBase traceinfo = null;
+                IUCTraceRunInfoBase traceinfo = null;
                 // Channels of any other signal type get a null trace info but still keep their
                 // acquisition flag.
                 if (channel.SignalType == SignalType.Chromatogram)
                 {
-                    IRCChromTraceRunInfo chromaInfo;
+                    IUCChromTraceRunInfo chromaInfo;
                     chromTrace.GetChromTraceRunInfo(channel.TraceNum, out chromaInfo);
                     traceinfo = chromaInfo;
                 }
                 else if (channel.SignalType == SignalType.UV_Spectrum)
                 {
-                    IRCUVSpectrumTraceRunInfo spectrumInfo;
+                    IUCUVSpectrumTraceRunInfo spectrumInfo;
                     spectrumTrace.GetUVSpectrumTraceRunInfo(channel.TraceNum, out spectrumInfo);
                     traceinfo = spectrumInfo;
                 }

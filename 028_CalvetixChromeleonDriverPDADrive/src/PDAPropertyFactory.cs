@@ -1,12 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Agilent.RapidControl.ConfigInterfaces;
-using Agilent.RapidControl.ControlInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.ConfigInterfaces;
+using Calvetix.UniversalControl.ControlInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 using Dionex.Chromeleon.DDK;
 using Dionex.Chromeleon.Symbols;
 using Calvetix.ChromeleonDriver.CMDriver;
@@ -91,7 +91,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
         /// <summary>Identifier of Struct and SignalDevice</summary>
         private static readonly string SignalDevicePrefix = "@Signal#";
         /// <summary>Resource/Provider</summary>
-        private IRCResourcesProvider _rcResourceProvider;
+        private IUCResourcesProvider _rcResourceProvider;
         /// <summary>Struct manager</summary>
         private List< IStruct> _structList = new List<IStruct>();
 
@@ -123,24 +123,24 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
         /// </summary>
         /// <param name="config">for connection info to communicate device</param>
         /// <returns></returns>
-        private IRCResourcesProvider CreateRCResourcesProvider(DDKConfig config)
+        private IUCResourcesProvider CreateRCResourcesProvider(DDKConfig config)
         {
             RCCreator rcCreator = new RCCreator(config.PackageKey);
             // The control interface is created from the package key, but the config interface is
             // created from the module ID. Both are given the same CBM configuration string.
-            IRCControlIFBase rcControl = rcCreator.CreateControlIF(config.PackageKey) as IRCControlIFBase;
+            IUCControlIFBase rcControl = rcCreator.CreateControlIF(config.PackageKey) as IUCControlIFBase;
             rcControl.SetConfigSettings(config.DeviceSettings.CBMConfiguration);
             string cbmConfiguration = config.DeviceSettings.CBMConfiguration;
-            IRCConfigIFBase rcConfig = rcCreator.CreateConfigIF(config.DeviceSettings.ModuleID) as IRCConfigIFBase;
+            IUCConfigIFBase rcConfig = rcCreator.CreateConfigIF(config.DeviceSettings.ModuleID) as IUCConfigIFBase;
             rcConfig.SetConfigSettings(cbmConfiguration);
-            IRCConnectionInfo connectionInfo;
+            IUCConnectionInfo connectionInfo;
             // The connection info read from the config interface must be passed to the control
             // object before it is used as a resource provider.
             rcConfig.GetConnectionInfo(out connectionInfo);
             rcControl.SetConnectionInfo(connectionInfo);
             // The provider is the control object itself, reached through a cast. If that cast
             // fails, the provider is null and the later resource lookups fail.
-            IRCResourcesProvider rcResourceProvider = (rcControl as IRCResourcesProvider);
+            IUCResourcesProvider rcResourceProvider = (rcControl as IUCResourcesProvider);
             return rcResourceProvider;
         }
 
@@ -172,7 +172,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             // by owner path lets the owner symbol and logger be resolved once per group.
             var pdaIDMaps = PropertyHelper.CreatePropertyIDMap(this._instrumentName, "ConfigPropertyMap.xml").Where(configID => _customConfigPropertyIDList.All(id => configID.DDKName != id)).Where(configID => descriptions.ContainsKey(configID.RCID)).GroupBy(configID => PropertyHelper.GetOwnerPath(configID));
 
-            IRCResources resource;
+            IUCResources resource;
             this._rcResourceProvider.GetResourceInterface(RCResourceIdentifier.Config.ToStringExt(), out resource);
 
             InvariantPropertyFactory factory = new InvariantPropertyFactory(_ddk);
@@ -183,7 +183,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 var logger = GetOwnerLogger(pdaIDMap.Key);
                 foreach (var configID in pdaIDMap.AsEnumerable())
                 {
-                    IRCKeyValue keyvalue;
+                    IUCKeyValue keyvalue;
                     // A config property takes its current value from the resource, not only its
                     // description. A missing value skips the entry with a warning instead of
                     // failing the whole list.
@@ -197,24 +197,24 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                     // The type checks are independent ifs, not else-ifs. If a description ever
                     // matched more than one interface, the last match would win. If it matches
                     // none, the property stays null and the warning below is logged.
-                    if (descriptions[configID.RCID] is IRCKeyIdentificationBool)
+                    if (descriptions[configID.RCID] is IUCKeyIdentificationBool)
                     {
                         // The "as" casts yield null when the value's type differs from its
                         // description's type. What the factory then returns decides whether the
                         // entry is skipped.
-                        property = factory.CreateBoolPropertyFromRCKeyValue(owner, configID.DDKName, keyvalue as IRCKeyValueBool);
+                        property = factory.CreateBoolPropertyFromRCKeyValue(owner, configID.DDKName, keyvalue as IUCKeyValueBool);
                     }
-                    if (descriptions[configID.RCID] is IRCKeyIdentificationInt)
+                    if (descriptions[configID.RCID] is IUCKeyIdentificationInt)
                     {
-                        property = factory.CreateIntPropertyFromRCKeyValue(owner, configID.DDKName, keyvalue as IRCKeyValueInt, descriptions[configID.RCID]);
+                        property = factory.CreateIntPropertyFromRCKeyValue(owner, configID.DDKName, keyvalue as IUCKeyValueInt, descriptions[configID.RCID]);
                     }
-                    if (descriptions[configID.RCID] is IRCKeyIdentificationDouble)
+                    if (descriptions[configID.RCID] is IUCKeyIdentificationDouble)
                     {
-                        property = factory.CreateDoublePropertyFromRCKeyValue(owner, configID.DDKName, keyvalue as IRCKeyValueDouble, descriptions[configID.RCID]);
+                        property = factory.CreateDoublePropertyFromRCKeyValue(owner, configID.DDKName, keyvalue as IUCKeyValueDouble, descriptions[configID.RCID]);
                     }
-                    if (descriptions[configID.RCID] is IRCKeyIdentificationString)
+                    if (descriptions[configID.RCID] is IUCKeyIdentificationString)
                     {
-                        property = factory.CreateStringPropertyFromRCKeyValue(owner, configID.DDKName, keyvalue as IRCKeyValueString);
+                        property = factory.CreateStringPropertyFromRCKeyValue(owner, configID.DDKName, keyvalue as IUCKeyValueString);
                     }
                     if (property == null)
                     {
@@ -240,9 +240,9 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             // without keeping it. Only its Address is needed here.
             RCCreator rcCreator = new RCCreator(_config.PackageKey);
             string cbmConfiguration = _config.DeviceSettings.CBMConfiguration;
-            IRCConfigIFBase rcConfig = rcCreator.CreateConfigIF(_config.DeviceSettings.ModuleID) as IRCConfigIFBase;
+            IUCConfigIFBase rcConfig = rcCreator.CreateConfigIF(_config.DeviceSettings.ModuleID) as IUCConfigIFBase;
             rcConfig.SetConfigSettings(cbmConfiguration);
-            IRCConnectionInfo connectionInfo;
+            IUCConnectionInfo connectionInfo;
             rcConfig.GetConnectionInfo(out connectionInfo);
 
             InvariantPropertyFactory factory = new InvariantPropertyFactory(_ddk);
@@ -279,23 +279,23 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 foreach (var methodID in pdaIDMap.AsEnumerable())
                 {
                     IProperty property = null;
-                    if (descriptions[methodID.RCID] is IRCKeyIdentificationBool)
+                    if (descriptions[methodID.RCID] is IUCKeyIdentificationBool)
                     {
-                        property = factory.CreateBoolPropertyFromResource(owner, methodID.DDKName, descriptions[methodID.RCID] as IRCKeyIdentificationBool);
+                        property = factory.CreateBoolPropertyFromResource(owner, methodID.DDKName, descriptions[methodID.RCID] as IUCKeyIdentificationBool);
                     }
-                    if (descriptions[methodID.RCID] is IRCKeyIdentificationInt)
+                    if (descriptions[methodID.RCID] is IUCKeyIdentificationInt)
                     {
-                        property = factory.CreateIntPropertyFromResource(owner, methodID.DDKName, descriptions[methodID.RCID] as IRCKeyIdentificationInt);
+                        property = factory.CreateIntPropertyFromResource(owner, methodID.DDKName, descriptions[methodID.RCID] as IUCKeyIdentificationInt);
                     }
-                    if (descriptions[methodID.RCID] is IRCKeyIdentificationDouble)
+                    if (descriptions[methodID.RCID] is IUCKeyIdentificationDouble)
                     {
-                        property = factory.CreateDoublePropertyFromResource(owner, methodID.DDKName, descriptions[methodID.RCID] as IRCKeyIdentificationDouble);
+                        property = factory.CreateDoublePropertyFromResource(owner, methodID.DDKName, descriptions[methodID.RCID] as IUCKeyIdentificationDouble);
                     }
-                    if (descriptions[methodID.RCID] is IRCKeyIdentificationString)
+                    if (descriptions[methodID.RCID] is IUCKeyIdentificationString)
                     {
                         // Method string properties are always created with a length of 10. Unlike
                         // status strings, they have no per-name override.
-                        property = factory.CreateStringPropertyFromResourceWithLength(owner, methodID.DDKName, descriptions[methodID.RCID] as IRCKeyIdentificationString, 10);
+                        property = factory.CreateStringPropertyFromResourceWithLength(owner, methodID.DDKName, descriptions[methodID.RCID] as IUCKeyIdentificationString, 10);
                     }
                     if (property == null)
                     {
@@ -349,7 +349,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             // Names in the hand-made status list are left to CreateCustomStatusProperties.
             var pdaIDMaps = PropertyHelper.CreatePropertyIDMap(this._instrumentName, "StatusPropertyMap.xml").Where(statusID => _customStatusPropertyIDList.All(id => statusID.DDKName != id)).Where(statusID => descriptions.ContainsKey(statusID.RCID)).GroupBy(statusID => PropertyHelper.GetOwnerPath(statusID));
 
-            IRCResources resource;
+            IUCResources resource;
             this._rcResourceProvider.GetResourceInterface(RCResourceIdentifier.Status.ToStringExt(), out resource);
 
             PropertyFactoryFromResource factory = new PropertyFactoryFromResource(_ddk);
@@ -361,19 +361,19 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 foreach (var statusID in pdaIDMap.AsEnumerable())
                 {
                     IProperty property = null;
-                    if (descriptions[statusID.RCID] is IRCKeyIdentificationBool)
+                    if (descriptions[statusID.RCID] is IUCKeyIdentificationBool)
                     {
-                        property = factory.CreateBoolPropertyFromResource(owner, statusID.DDKName, descriptions[statusID.RCID] as IRCKeyIdentificationBool);
+                        property = factory.CreateBoolPropertyFromResource(owner, statusID.DDKName, descriptions[statusID.RCID] as IUCKeyIdentificationBool);
                     }
-                    if (descriptions[statusID.RCID] is IRCKeyIdentificationInt)
+                    if (descriptions[statusID.RCID] is IUCKeyIdentificationInt)
                     {
-                        property = factory.CreateIntPropertyFromResource(owner, statusID.DDKName, descriptions[statusID.RCID] as IRCKeyIdentificationInt);
+                        property = factory.CreateIntPropertyFromResource(owner, statusID.DDKName, descriptions[statusID.RCID] as IUCKeyIdentificationInt);
                     }
-                    if (descriptions[statusID.RCID] is IRCKeyIdentificationDouble)
+                    if (descriptions[statusID.RCID] is IUCKeyIdentificationDouble)
                     {
-                        property = factory.CreateDoublePropertyFromResource(owner, statusID.DDKName, descriptions[statusID.RCID] as IRCKeyIdentificationDouble);
+                        property = factory.CreateDoublePropertyFromResource(owner, statusID.DDKName, descriptions[statusID.RCID] as IUCKeyIdentificationDouble);
                     }
-                    if (descriptions[statusID.RCID] is IRCKeyIdentificationString)
+                    if (descriptions[statusID.RCID] is IUCKeyIdentificationString)
                     {
                         // Status strings default to a length of 10 unless their name has an entry
                         // in the length map. For example, "ValidationDate" gets 19, the length of
@@ -383,7 +383,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                         {
                             length = _statusStringPropertyLengthMap[statusID.DDKName];
                         }
-                        property = factory.CreateStringPropertyFromResourceWithLength(owner, statusID.DDKName, descriptions[statusID.RCID] as IRCKeyIdentificationString, length);
+                        property = factory.CreateStringPropertyFromResourceWithLength(owner, statusID.DDKName, descriptions[statusID.RCID] as IUCKeyIdentificationString, length);
                     }
                     if (property == null)
                     {

@@ -436,7 +436,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             // device reports EndOfData.
             double[] dummyDataAry;
             double[] dummyTimeAry;
-            Agilent.RapidControl.DataInterfaces.IRCChromTraceDataInfo traceInfo = null;
+            Calvetix.UniversalControl.DataInterfaces.IUCChromTraceDataInfo traceInfo = null;
 
             int traceNum = channel.TraceNum;          
             _control.GetChromTraceData(traceNum, out dummyTimeAry, out dummyDataAry, out traceInfo);
@@ -448,8 +448,8 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
         {      
             this._logger.Trace("Acquire spectrum data for abort. sample.ID:" + sample.ID + " channel name :" + channel.Name);
 
-            Agilent.RapidControl.DataInterfaces.IRCUVSpectra[] dummyDataAry;
-            Agilent.RapidControl.DataInterfaces.IRCUVSpectrumTraceDataInfo traceInfo = null;
+            Calvetix.UniversalControl.DataInterfaces.IUCUVSpectra[] dummyDataAry;
+            Calvetix.UniversalControl.DataInterfaces.IUCUVSpectrumTraceDataInfo traceInfo = null;
 
             int traceNum = channel.TraceNum;
             _control.GetUVSpectrumRunTraceData(traceNum, out dummyDataAry, out traceInfo);
@@ -590,7 +590,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 
             double[] timeAry;
             double[] dataAry;
-            Agilent.RapidControl.DataInterfaces.IRCChromTraceDataInfo traceInfo = null;
+            Calvetix.UniversalControl.DataInterfaces.IUCChromTraceDataInfo traceInfo = null;
 
             int traceNum = channel.TraceNum;
             _control.GetChromTraceData(traceNum, out timeAry, out dataAry, out traceInfo);
@@ -618,8 +618,8 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 return;
             }
             
-            Agilent.RapidControl.DataInterfaces.IRCUVSpectra[] spectraAry;
-            Agilent.RapidControl.DataInterfaces.IRCUVSpectrumTraceDataInfo traceInfo = null;
+            Calvetix.UniversalControl.DataInterfaces.IUCUVSpectra[] spectraAry;
+            Calvetix.UniversalControl.DataInterfaces.IUCUVSpectrumTraceDataInfo traceInfo = null;
             int traceNum = channel.TraceNum;
             this._control.GetUVSpectrumRunTraceData(traceNum, out spectraAry, out traceInfo);
             if(traceInfo != null && traceInfo.EndOfData == true)
@@ -664,7 +664,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 _control.DownloadMethodSettings(_currentSample.MethodInfo.MethodXmlMap[0], Calvetix.ChromeleonDriver.DataHelper.RCImplementation.RCDownloadInformarion.ForNormalRun());
 
 
-            } catch (Agilent.RapidControl.Types.RCControlException ex)
+            } catch (Calvetix.UniversalControl.Types.RCControlException ex)
             {
                 this._logger.LogMessage(EAuditLevel.Fatal, ex.Message, ex);
                 return false;
@@ -750,7 +750,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                  this._logger.Trace("StartRun _currentSample.ID:" + _currentSample.ID);
                  _control.StartRun(_currentSample.IsManualRun);
              }
-             catch(Agilent.RapidControl.Types.RCControlException ex)
+             catch(Calvetix.UniversalControl.Types.RCControlException ex)
              {
                 this._logger.LogMessage(EAuditLevel.Fatal, "control exception is occured in cbm driver when executing sample.", ex);
                 return false;
@@ -789,7 +789,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             // later.
             if (_currentSample.State != SampleState.Acquisition)
             {
-                if (_control.DeviceRunState == Agilent.RapidControl.Types.EDeviceRunStates.Ready)
+                if (_control.DeviceRunState == Calvetix.UniversalControl.Types.EDeviceRunStates.Ready)
                     _currentSample.State = SampleState.Acquisition;
                 return true;
             }

@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 using Dionex.Chromeleon.DDK;
 using Dionex.Chromeleon.Symbols;
 using Calvetix.ChromeleonDriver.AbstructInstrument;
@@ -223,7 +223,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 return;
             }
 
-            var runInfo = info.RunInfo as IRCUVSpectrumTraceRunInfo;
+            var runInfo = info.RunInfo as IUCUVSpectrumTraceRunInfo;
             if (runInfo == null)
             {
                 _logger.LogMessage(EAuditLevel.Info, Message.ERROR_InvalidSpectrumRunInfo);
@@ -237,7 +237,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
         /// The step is factor / divisor in tenths of a ms: 5 ms gives 1/2 and 25 ms gives 5/2.
         /// Other times give time/10 over 1, so 100 ms gives 10/1.
         /// </summary>
-        private void UpdateTimeScaling(IRCUVSpectrumTraceRunInfo runInfo)
+        private void UpdateTimeScaling(IUCUVSpectrumTraceRunInfo runInfo)
         {
             var sampleTime = GetSamplingTime(runInfo.SampleFreq);
             if (sampleTime == 5)
@@ -319,7 +319,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             get { return _logger; }
         }
 
-        public void UpdateData(IRCUVSpectra[] uvSpectraArray, IRCUVSpectrumTraceDataInfo traceDataInfo)
+        public void UpdateData(IUCUVSpectra[] uvSpectraArray, IUCUVSpectrumTraceDataInfo traceDataInfo)
         {
             if (_canUpdateData == false)
             {

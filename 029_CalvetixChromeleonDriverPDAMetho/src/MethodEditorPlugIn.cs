@@ -7,8 +7,8 @@ using Calvetix.ChromeleonDriver.CMMethodUI;
 using Calvetix.ChromeleonDriver.DataConverter;
 using Calvetix.ChromeleonDriver.DataValidator;
 using Calvetix.ChromeleonDriver.PDA.CustomConverters;
-using Agilent.RapidControl.UI.MethodInterfaces;
-using Agilent.RapidControl.Predefined.MethodInterfaces;
+using Calvetix.UniversalControl.UI.MethodInterfaces;
+using Calvetix.UniversalControl.Predefined.MethodInterfaces;
 
 namespace Calvetix.ChromeleonDriver.PDA.MethodEditor {
     /// <summary>

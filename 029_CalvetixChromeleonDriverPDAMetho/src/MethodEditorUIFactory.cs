@@ -4,10 +4,10 @@ using Calvetix.ChromeleonDriver.DataConverter;
 using Calvetix.ChromeleonDriver.CMMethodUI;
 using Calvetix.ChromeleonDriver.PDA.CustomConverters;
 using Calvetix.ChromeleonDriver.DataValidator;
-using Agilent.RapidControl.ProcessInterfaces;
-using Agilent.RapidControl.UI.MethodInterfaces;
-using Agilent.RapidControl.Predefined.MethodInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.ProcessInterfaces;
+using Calvetix.UniversalControl.UI.MethodInterfaces;
+using Calvetix.UniversalControl.Predefined.MethodInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 
 namespace Calvetix.ChromeleonDriver.PDA.MethodEditor {
     internal class MethodEditorUIFactory {
@@ -40,13 +40,13 @@ namespace Calvetix.ChromeleonDriver.PDA.MethodEditor {
             RCCreator creator = new RCCreator(packageKey);
 
             // UI plugin
-            var methodUI = creator.CreateMethodUI(moduleID) as IRCUIMethodBase;
+            var methodUI = creator.CreateMethodUI(moduleID) as IUCUIMethodBase;
             if (methodUI != null) {
                 methodUI.SetConfigSettings(configXML);
             }
 
             // ProcessIF
-            var methodProcessIF = creator.CreateProcessIF(moduleID) as IRCProcessIFMethod;
+            var methodProcessIF = creator.CreateProcessIF(moduleID) as IUCProcessIFMethod;
             if (methodProcessIF != null) {
                 methodProcessIF.SetConfigSettings(configXML);
             }

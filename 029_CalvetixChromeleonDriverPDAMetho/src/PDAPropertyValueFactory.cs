@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Dionex.Chromeleon.DDK.V2.InstrumentMethodEditor;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.ChromeleonDriver.CMMethodUI;
 using Calvetix.ChromeleonDriver.DataConverter;
 using Calvetix.ChromeleonDriver.PDA.CustomConverters;
@@ -45,7 +45,7 @@ namespace Calvetix.ChromeleonDriver.PDA.MethodEditor {
         /// RC設定値を取得
         /// </summary>
         /// <returns></returns>
-        public List<IPropertyValue> CreateByResources(IRCResources resources, List<string> rcIDCollection) {
+        public List<IPropertyValue> CreateByResources(IUCResources resources, List<string> rcIDCollection) {
             var results = new List<IPropertyValue>();
 
             // The list is copied so the caller's list is not changed. The two time-constant IDs
@@ -70,10 +70,10 @@ namespace Calvetix.ChromeleonDriver.PDA.MethodEditor {
         /// collection "Coll" and gives the result the full dotted ID. IDs with more than one dot
         /// yield null.
         /// </summary>
-        private IPropertyValue CreatePropertyValueByKeyValue(IRCResources resources, string id) {
+        private IPropertyValue CreatePropertyValueByKeyValue(IUCResources resources, string id) {
             IPropertyValue result = null;
-            IRCKeyValue keyValue = null;
-            IRCKeyValue keyValue2 = null;
+            IUCKeyValue keyValue = null;
+            IUCKeyValue keyValue2 = null;
 
             string[] idArray = id.Split('.');
             if (idArray.Length == 1) {
@@ -83,10 +83,10 @@ namespace Calvetix.ChromeleonDriver.PDA.MethodEditor {
             }
             else if (idArray.Length == 2) {
                 resources.GetResourceProperty(idArray[0], out keyValue2);
-                if (keyValue2 is IRCKeyValueCollection) {
+                if (keyValue2 is IUCKeyValueCollection) {
                     // If no entry matches, keyValue becomes null. What happens next then depends
                     // on how CreateByKeyValue treats null.
-                    keyValue = (keyValue2 as IRCKeyValueCollection).Entries.FirstOrDefault((m) => m.ID == idArray[1]);
+                    keyValue = (keyValue2 as IUCKeyValueCollection).Entries.FirstOrDefault((m) => m.ID == idArray[1]);
 
                     result = _defaultFactory.CreateByKeyValue(keyValue, null);
                     // The ID is replaced with the dotted form so later lookups can tell collection

@@ -2,7 +2,7 @@ using System;
 using Dionex.Chromeleon.DDK.V2.InstrumentMethodEditor;
 using Dionex.Chromeleon.DDK.V2.Symbols;
 using Dionex.Chromeleon.DDK.V2.Symbols.Client;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.ChromeleonDriver.CMMethodUI;
 using Calvetix.ChromeleonDriver.DataConverter;
 
@@ -80,7 +80,7 @@ namespace Calvetix.ChromeleonDriver.PDA.MethodEditor {
             }
         }
 
-        public bool UpdateKeyValue(IRCKeyValue keyValue, IPropertyValue propertyValue) {
+        public bool UpdateKeyValue(IUCKeyValue keyValue, IPropertyValue propertyValue) {
             return _keyValueUpdator.UpdateKeyValue(keyValue, propertyValue);
         }
 

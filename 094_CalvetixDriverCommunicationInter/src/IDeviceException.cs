@@ -44,6 +44,18 @@ namespace Calvetix.Driver.CommunicationInterfaces
 			PROT_E_UNEXPECTED = 0x8000FFFF,
 			/// <summary>エラー:アボート動作による制御中断</summary>
 			PROT_E_ABORT = 0x80004004,
+			/// <summary>エラー:ソケットが指定時間内に送受信可能にならない</summary>
+			SelectMode = 0x80044001,
+			/// <summary>エラー:接続が切れていて送受信できない</summary>
+			StoppedReceiving = 0x80044002,
+			/// <summary>エラー:USBインターフェイス(接続デバイス)が無い</summary>
+			USB_INTERFACE_ERROR = 0x80044003,
+			/// <summary>エラー:受信データ不正</summary>
+			USB_READ_ERROR = 0x80044004,
+			/// <summary>エラー:引数不正(バッファサイズ不足)</summary>
+			ARGUMENT_EXCEPTION = 0x80044005,
+			/// <summary>エラー:GCがコマンドを実行しなかった</summary>
+			GC_COMMAND_NOT_EXECUTED = 0x80044006,
 		}
 
 		const uint FORMAT_MESSAGE_FROM_SYSTEM = 0x00001000;

@@ -232,7 +232,7 @@ namespace Calvetix.Driver.CommunicationInterfaces
                 string errorText = string.Format("Failed USBProtNET.Write() <Result:{0}> Timing:{1}",
                                                  usbStatus,
                                                  pr.ToString() );
-                _logger.LogMessage(ELoggerLogLevel.ERROR,
+                _logger.LogMessage(ELoggerLogLevel.Error,
                                    errorText);
                 throw new IDeviceExceptionEx(errorText,
                                              errorCode);
@@ -291,7 +291,7 @@ namespace Calvetix.Driver.CommunicationInterfaces
                             string errorText = string.Format("Failed USBProtNET.Read() <data.Length < actual> <data.Length:{0}, actual:{1}",
                                                              data.Length,
                                                              actual);
-                            _logger.LogMessage(ELoggerLogLevel.ERROR,
+                            _logger.LogMessage(ELoggerLogLevel.Error,
                                                errorText);
                             throw new IDeviceExceptionEx(
                                 errorText, 
@@ -326,7 +326,7 @@ namespace Calvetix.Driver.CommunicationInterfaces
                 string errorText = string.Format("Failed USBProtNET.Read() <Result:{0}> Timing:{1}",
                                                  result,
                                                  pr.ToString());
-                _logger.LogMessage(ELoggerLogLevel.ERROR,
+                _logger.LogMessage(ELoggerLogLevel.Error,
                                    errorText);
                 throw new IDeviceExceptionEx(errorText,
                                              errorCode);

@@ -122,7 +122,7 @@ namespace Calvetix.Driver.CommunicationInterfaces
 
             // Bit 0x01 of SpecifiedOptionalItems enables SocketBufferSize. Values below
             // MIN_BUFFER_SIZE (72) are ignored and the default 32776 is kept.
-            if((ethernetSettings.SpecifiedOptionalItems & 0x01) == 0x01)
+            if(((int)ethernetSettings.SpecifiedOptionalItems & 0x01) == 0x01)
             {
                 if(MIN_BUFFER_SIZE <= ethernetSettings.SocketBufferSize)
                 {
@@ -143,7 +143,7 @@ namespace Calvetix.Driver.CommunicationInterfaces
             // T2 from the settings is used only when bits 0x01 and 0x02 are both set. It changes
             // only the socket ReceiveTimeout; the wait loops in Write and Read still time out on
             // the _T2 field.
-            if((ethernetSettings.SpecifiedOptionalItems & 0x03) == 0x03)
+            if(((int)ethernetSettings.SpecifiedOptionalItems & 0x03) == 0x03)
             {
                 this._socket.ReceiveTimeout = (int)ethernetSettings.T2;
             }
@@ -234,13 +234,13 @@ namespace Calvetix.Driver.CommunicationInterfaces
             if((this._socket == null) || (!this._socket.Connected))
             {
                 string text = string.Format("WSAProtNET.Write() <_socket null or !Connected>");
-                LoggerIDeviceNET.Logger.LogMessage(ELoggerLogLevel.ERROR, text);
-                throw new IDeviceExceptionEx(text, IDeviceException.Reason.UnexpectedError);
+                LoggerIDeviceNET.Logger.LogMessage(ELoggerLogLevel.Error, text);
+                throw new IDeviceExceptionEx(text, IDeviceException.Reason.PROT_E_UNEXPECTED);
             }
             if(!this._linked)
             {
                 string text = string.Format("WSAProtNET.Write() <!_linked>");
-                LoggerIDeviceNET.Logger.LogMessage(ELoggerLogLevel.ERROR, text);
+                LoggerIDeviceNET.Logger.LogMessage(ELoggerLogLevel.Error, text);
                 throw new IDeviceExceptionEx(text, IDeviceException.Reason.StoppedReceiving);
             }
 
@@ -263,7 +263,7 @@ namespace Calvetix.Driver.CommunicationInterfaces
                 {
                     // A failed Poll is only logged. polled stays false and the loop keeps trying
                     // until the timeout, which then reports it as a SelectMode error.
-                    LoggerIDeviceNET.Logger.LogException(ELoggerLogLevel.ERROR, string.Format("WSAProtNET.Write() <Poll()>"), except);
+                    LoggerIDeviceNET.Logger.LogException(ELoggerLogLevel.Error, string.Format("WSAProtNET.Write() <Poll()>"), except);
                 }
                 if(polled)
                 {
@@ -283,7 +283,7 @@ namespace Calvetix.Driver.CommunicationInterfaces
             if(!polled)
             {
                 string text = string.Format("WSAProtNET.Write() <!polled>");
-                LoggerIDeviceNET.Logger.LogMessage(ELoggerLogLevel.ERROR, text);
+                LoggerIDeviceNET.Logger.LogMessage(ELoggerLogLevel.Error, text);
                 throw new IDeviceExceptionEx(text, IDeviceException.Reason.SelectMode);
             }
 
@@ -292,7 +292,7 @@ namespace Calvetix.Driver.CommunicationInterfaces
             if(data.Length < length)
             {
                 string text = string.Format("WSAProtNET.Write() <data.Length < length> <{0} < {1}>", data.Length, length);
-                LoggerIDeviceNET.Logger.LogMessage(ELoggerLogLevel.ERROR, text);
+                LoggerIDeviceNET.Logger.LogMessage(ELoggerLogLevel.Error, text);
                 throw new IDeviceExceptionEx(text, new ArgumentException("data.Length, length"));
             }
 
@@ -309,7 +309,7 @@ namespace Calvetix.Driver.CommunicationInterfaces
                 this._errorCode = ex.ErrorCode;
 
                 string text = string.Format("WSAProtNET.Write() <SocketException(1)> <ErrorCode:{0}>", this._errorCode);
-                LoggerIDeviceNET.Logger.LogException(ELoggerLogLevel.ERROR, text, ex);
+                LoggerIDeviceNET.Logger.LogException(ELoggerLogLevel.Error, text, ex);
                 throw new IDeviceExceptionEx(text, ex);
             }
         }
@@ -322,13 +322,13 @@ namespace Calvetix.Driver.CommunicationInterfaces
             if((this._socket == null) || !this._socket.Connected)
             {
                 string text = string.Format("WSAProtNET.Read() <_socket is null or !Connected>");
-                LoggerIDeviceNET.Logger.LogMessage(ELoggerLogLevel.ERROR, text);
-                throw new IDeviceExceptionEx(text, IDeviceException.Reason.UnexpectedError);
+                LoggerIDeviceNET.Logger.LogMessage(ELoggerLogLevel.Error, text);
+                throw new IDeviceExceptionEx(text, IDeviceException.Reason.PROT_E_UNEXPECTED);
             }
             if(!this._linked)
             {
                 string text = string.Format("WSAProtNET.Read() <!_linked>");
-                LoggerIDeviceNET.Logger.LogMessage(ELoggerLogLevel.ERROR, text);
+                LoggerIDeviceNET.Logger.LogMessage(ELoggerLogLevel.Error, text);
                 throw new IDeviceExceptionEx(text, IDeviceException.Reason.StoppedReceiving);
             }
 
@@ -355,7 +355,7 @@ namespace Calvetix.Driver.CommunicationInterfaces
                         // !polled check below reports it.
                         this._errorCode = except.ErrorCode;
                         string text = string.Format("WSAProtNET.Read() <Poll()> <ErrorCode:{0}>", this._errorCode);
-                        LoggerIDeviceNET.Logger.LogException(ELoggerLogLevel.ERROR, text, except);
+                        LoggerIDeviceNET.Logger.LogException(ELoggerLogLevel.Error, text, except);
                     }
                     if(polled)
                     {
@@ -374,7 +374,7 @@ namespace Calvetix.Driver.CommunicationInterfaces
                 if(!polled)
                 {
                     string text = string.Format("WSAProtNET.Read() <!polled>");
-                    LoggerIDeviceNET.Logger.LogMessage(ELoggerLogLevel.ERROR, text);
+                    LoggerIDeviceNET.Logger.LogMessage(ELoggerLogLevel.Error, text);
                     throw new IDeviceExceptionEx(text, IDeviceException.Reason.SelectMode);
                 }
 
@@ -401,7 +401,7 @@ namespace Calvetix.Driver.CommunicationInterfaces
                 {
                     this._errorCode = ex.ErrorCode;
                     string text = string.Format("WSAProtNET.Read() <SocketException(1)> <ErrorCode:{0}>", this._errorCode);
-                    LoggerIDeviceNET.Logger.LogException(ELoggerLogLevel.ERROR, text, ex);
+                    LoggerIDeviceNET.Logger.LogException(ELoggerLogLevel.Error, text, ex);
                     throw new IDeviceExceptionEx(text, ex);
                 }
                 if(0 < actual)
@@ -411,7 +411,7 @@ namespace Calvetix.Driver.CommunicationInterfaces
                     if(data.Length < actual)
                     {
                         string text = string.Format("WSAProtNET.Read() <data.Length < actual> <{0} < {1}>", data.Length, actual);
-                        LoggerIDeviceNET.Logger.LogMessage(ELoggerLogLevel.ERROR, text);
+                        LoggerIDeviceNET.Logger.LogMessage(ELoggerLogLevel.Error, text);
                         throw new IDeviceExceptionEx(text, new ArgumentException("data.Length < actual"));
                     }
                     Buffer.BlockCopy(this._rcvBuffer, 0, data, offset, (int)actual);
@@ -434,15 +434,15 @@ namespace Calvetix.Driver.CommunicationInterfaces
                     {
                         this._errorCode = ex.ErrorCode;
                         string text = string.Format("WSAProtNET.Read() <SocketException(2)> <ErrorCode:{0}>", this._errorCode);
-                        LoggerIDeviceNET.Logger.LogException(ELoggerLogLevel.ERROR, text, ex);
+                        LoggerIDeviceNET.Logger.LogException(ELoggerLogLevel.Error, text, ex);
                         throw new IDeviceExceptionEx(text, ex);
                     }
                     if(0 < rcv)
                     {
-                        if(data.Length < rcv)
+                        if(data.Length < offset + rcv)
                         {
                             string text = string.Format("WSAProtNET.Read() <data.Length < received size> <{0} < {1}>", data.Length, rcv);
-                            LoggerIDeviceNET.Logger.LogMessage(ELoggerLogLevel.ERROR, text);
+                            LoggerIDeviceNET.Logger.LogMessage(ELoggerLogLevel.Error, text);
                             throw new IDeviceExceptionEx(text, new ArgumentException("data.Length < received size"));
                         }
                         Buffer.BlockCopy(this._rcvBuffer, 0, data, offset, (int)rcv);
@@ -459,7 +459,7 @@ namespace Calvetix.Driver.CommunicationInterfaces
             catch(Exception ex)
             {
                 string text = string.Format("WSAProtNET.Read() <Exception>");
-                LoggerIDeviceNET.Logger.LogException(ELoggerLogLevel.ERROR, text, ex);
+                LoggerIDeviceNET.Logger.LogException(ELoggerLogLevel.Error, text, ex);
                 throw new IDeviceExceptionEx(text, ex);
             }
         }

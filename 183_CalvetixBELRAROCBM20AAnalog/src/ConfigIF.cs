@@ -1,7 +1,7 @@
 using System;
 using System.Xml.Serialization;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.DataHelper.AuditTrail;
@@ -99,7 +99,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
         /// ConnectionManagerからの指示により、接続前のコネクションの設定のために呼ばれます。
         /// </summary>
         /// <param name="connectionInfo">接続情報</param>
-        protected override void GetConnectionInfo(Agilent.RapidControl.DataInterfaces.IRCConnectionInfo connectionInfo)
+        protected override void GetConnectionInfo(Calvetix.UniversalControl.DataInterfaces.IUCConnectionInfo connectionInfo)
         {
             // The port is always marked shared, even when no connection details are stored.
             connectionInfo.SharedPort = true;
@@ -197,7 +197,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
         /// </summary>
         /// <param name="traceNumber">クロマトデータのtraceの数</param>
         /// <returns>クロマトデータのtraceの数より取得したIRCChromTraceInfo</returns>
-        protected override Agilent.RapidControl.DataInterfaces.IRCChromTraceInfo GetChromTraceInfo(int traceNumber)
+        protected override Calvetix.UniversalControl.DataInterfaces.IUCChromTraceInfo GetChromTraceInfo(int traceNumber)
         {
             return _traceInfo.GetChromTraceInfo(traceNumber);
         }
@@ -205,7 +205,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
         /// <summary>
         /// 設定情報クラスです。
         /// </summary>
-        protected override IRCResources ConfigResources
+        protected override IUCResources ConfigResources
         {
             // The instance is created once in the constructor. Its DataSource follows _configData
             // through OnConfigDataChanged.
@@ -225,7 +225,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
         /// </summary>
         /// <param name="traceNumber">モニタデータのtraceの数</param>
         /// <returns>モニタデータのtraceの数より取得したIRCMonitorTraceInfo</returns>
-        protected override Agilent.RapidControl.DataInterfaces.IRCMonitorTraceInfo GetMonitorTraceInfo(int traceNumber)
+        protected override Calvetix.UniversalControl.DataInterfaces.IUCMonitorTraceInfo GetMonitorTraceInfo(int traceNumber)
         {
             // The trace number is passed through unchanged, so its valid range is the one
             // ConfigTraceInfo accepts.

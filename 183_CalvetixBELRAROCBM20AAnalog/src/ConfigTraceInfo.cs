@@ -5,8 +5,8 @@
 //   Version : 1.0.0
 ///////////////////////////////////////////////////////
 using System;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.Types;
 using Calvetix.BELRARO.DataHelper;
 
 namespace Calvetix.BELRARO.CBM20A.Analog
@@ -25,8 +25,8 @@ namespace Calvetix.BELRARO.CBM20A.Analog
         private const int MAX_MONITOR_TRACES = 1;
         private const int ANALOG_MONITOR_TRACES = 1;
 
-        private IRCChromTraceInfo _signal;
-        private IRCMonitorTraceInfo _monitorSignal;
+        private IUCChromTraceInfo _signal;
+        private IUCMonitorTraceInfo _monitorSignal;
 
 
         public ConfigTraceInfo()
@@ -35,9 +35,9 @@ namespace Calvetix.BELRARO.CBM20A.Analog
             // Arrays are sized once; NotifyConfigChange only clears and refills slot 0, so the
             // length must stay at least 1.
             _numChromTraces = MAX_CHROM_TRACES;
-            _chromTraceInfo = new IRCChromTraceInfo[MAX_CHROM_TRACES];
+            _chromTraceInfo = new IUCChromTraceInfo[MAX_CHROM_TRACES];
             _numMonitorTraces = MAX_MONITOR_TRACES;
-            _monitorTraceInfo = new IRCMonitorTraceInfo[MAX_MONITOR_TRACES];
+            _monitorTraceInfo = new IUCMonitorTraceInfo[MAX_MONITOR_TRACES];
         }
 
         public override void NotifyConfigChange()
@@ -68,7 +68,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
 
                 // The extended fields are set only when the factory object implements
                 // IRCTraceInfoEx; otherwise the trace has no SignalID.
-                IRCTraceInfoEx ex = _signal as IRCTraceInfoEx;
+                IUCTraceInfoEx ex = _signal as IUCTraceInfoEx;
                 if (ex != null)
                 {
                     ex.SignalID = "Signal";
@@ -88,7 +88,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
                 _monitorSignal.YAxisMult = 1.0E-3;
                 _monitorSignal.YAxisTitle = CommonData.Resources.UnitString.Unit_mV;
 
-                IRCTraceInfoEx ex = _monitorSignal as IRCTraceInfoEx;
+                IUCTraceInfoEx ex = _monitorSignal as IUCTraceInfoEx;
                 if (ex != null)
                 {
                     ex.SignalID = "Signal";

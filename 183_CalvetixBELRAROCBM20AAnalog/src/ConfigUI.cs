@@ -5,12 +5,12 @@
 //   Version : 1.0.0
 ///////////////////////////////////////////////////////
 using System.ComponentModel;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.DataInterfaces;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Agilent.RapidControl.UI.ConfigInterfaces;
+using Calvetix.UniversalControl.UI.ConfigInterfaces;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 
@@ -19,7 +19,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
     /// <summary>
     /// User control class to show the config UI of the driver.
     /// </summary>
-    public partial class ConfigUI : ConfigBaseUI, IRCUIConfigModifyState
+    public partial class ConfigUI : ConfigBaseUI, IUCUIConfigModifyState
     {
         /// <summary>
         /// Configuration data object.
@@ -44,7 +44,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
             base.AdjustSize();
         }
 
-        #region IRCUIConfigBase メンバ
+        #region IUCUIConfigBase メンバ
 
         /// <summary>
         /// Called from RapidControl, give a configuration data to UI control to show the config data.
@@ -99,7 +99,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
         /// communication interface.
         /// </summary>
         /// <param name="connectionInfo">The communication setting to be configured in the UI control.</param>
-        public void SetConnectionInfo(Agilent.RapidControl.DataInterfaces.IRCConnectionInfo connectionInfo)
+        public void SetConnectionInfo(Calvetix.UniversalControl.DataInterfaces.IUCConnectionInfo connectionInfo)
         {
 
         }
@@ -109,7 +109,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
         /// This method is called after ValidateConfigSettings returns true.
         /// </summary>
         /// <param name="connectionInfo">The communication setting to be configured in the UI control.</param>
-        public void GetConnectionInfo(out Agilent.RapidControl.DataInterfaces.IRCConnectionInfo connectionInfo)
+        public void GetConnectionInfo(out Calvetix.UniversalControl.DataInterfaces.IUCConnectionInfo connectionInfo)
         {
             // A fresh default ConnectionInfo is always returned; SetConnectionInfo stores nothing,
             // so nothing entered is carried over.
@@ -139,32 +139,32 @@ namespace Calvetix.BELRARO.CBM20A.Analog
             return isvalid;
         }
 
-        #endregion    // IRCUIConfigBase
+        #endregion    // IUCUIConfigBase
 
-        #region IRCUIConfigBaseEvents メンバ
+        #region IUCUIConfigBaseEvents メンバ
 
         /// <summary>Sent by UI module in order to obtain RapidControl driver services related to Initialization.</summary>
         /// <param name="identifiers">Contains the name of each DriverService being requested.</param>
         /// <param name="driverRequestList">Contains the service being requested.</param>
-        public event Agilent.RapidControl.Types.DriverRequestEventHandler DriverRequest;
+        public event Calvetix.UniversalControl.Types.DriverRequestEventHandler DriverRequest;
 
-        public event Agilent.RapidControl.Types.LogEntryEventHandler LogEntry;
+        public event Calvetix.UniversalControl.Types.LogEntryEventHandler LogEntry;
 
         /// <summary>
         /// Event handler to notify to RapidControl about RapidControl's services request.
         /// </summary>
         /// <param name="identifiers"></param>
         /// <param name="driverRequestList"></param>
-        private void FireDriverRequest(string[] identifiers, IRCDriverRequest[] driverRequestList)
+        private void FireDriverRequest(string[] identifiers, IUCDriverRequest[] driverRequestList)
         {
             if (DriverRequest != null) DriverRequest(identifiers, ref driverRequestList);
         }
 
-        #endregion    // IRCUIConfigBaseEvents
+        #endregion    // IUCUIConfigBaseEvents
 
-        #region IRCUIConfigModifyState メンバ
+        #region IUCUIConfigModifyState メンバ
 
-        #region [ IRCUIConfigModifyState ] IsDirty
+        #region [ IUCUIConfigModifyState ] IsDirty
 
         /// <summary>
         /// Called from RapidControl to ask whether configuration data has been updated.
@@ -175,9 +175,9 @@ namespace Calvetix.BELRARO.CBM20A.Analog
             return _isDirty;
         }
 
-        #endregion    // IRCUIConfigModifyState
+        #endregion    // IUCUIConfigModifyState
 
-        #region [ IRCUIConfigModifyState ] SetReadOnlyMode
+        #region [ IUCUIConfigModifyState ] SetReadOnlyMode
 
         /// <summary>
         /// Called from RapidControl to set configuration UI control to "Read only" mode.
@@ -192,16 +192,16 @@ namespace Calvetix.BELRARO.CBM20A.Analog
             _ultraTextUnitID.ReadOnly = _isReadOnly;
         }
 
-        #endregion    // IRCUIConfigModifyState
+        #endregion    // IUCUIConfigModifyState
 
-        #region [ IRCUIConfigModifyState ]
+        #region [ IUCUIConfigModifyState ]
 
         /// <summary>Sent by the UIConfig module whenever a change in configurational settings has been detected.</summary>
         public event DirtyEventHandler DirtyEvent;
 
-        #endregion    // IRCUIConfigModifyState
+        #endregion    // IUCUIConfigModifyState
 
-        #endregion    // IRCUIConfigModifyState
+        #endregion    // IUCUIConfigModifyState
 
         /// <summary>
         /// Update the user interface.

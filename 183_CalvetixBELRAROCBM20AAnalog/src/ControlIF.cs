@@ -9,9 +9,9 @@ using System.IO;
 using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.Types;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CbmNet;
 using Calvetix.BELRARO.CBM20A.CommonData;
@@ -181,7 +181,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
         }
 
         /// <summary>monitor trace info</summary>
-        protected override IRCMonitorTraceDataInfo GetMonitorTraceDataInfo(int traceNumber)
+        protected override IUCMonitorTraceDataInfo GetMonitorTraceDataInfo(int traceNumber)
         {
             // Trace numbers are 1-origin, while the array is 0-origin.
             return _traceInfo.MonitorTraceDataInfo[traceNumber - 1];
@@ -253,7 +253,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
         /// </summary>
         /// <param name="flags"></param>
         /// <returns></returns>
-        protected override bool PrepareRun(IRCInitializeDeviceFlags flags)
+        protected override bool PrepareRun(IUCInitializeDeviceFlags flags)
         {
             return true;
         }
@@ -359,7 +359,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
 
         #region RCControlIFBase/RCResourceIFBaseV5 optional methods
 
-        protected override IRCResources GetResources(string identifier)
+        protected override IUCResources GetResources(string identifier)
         {
             // resources : fix for 104169 - Cross modules configuration are useful for module specific callbacks
             if (String.IsNullOrEmpty(identifier))
@@ -373,7 +373,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
 
         #region implements abstract properties
 
-        protected override IRCResources ConfigResources
+        protected override IUCResources ConfigResources
         {
             get
             {
@@ -381,7 +381,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
             }
         }
 
-        protected override IRCResources MethodResources
+        protected override IUCResources MethodResources
         {
             get
             {
@@ -389,7 +389,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
             }
         }
 
-        protected override IRCResources StatusResources
+        protected override IUCResources StatusResources
         {
             get
             {

@@ -2,14 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Calvetix.BELRARO.DataHelper;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.Analog
 {
 	/// <summary>
 	/// ダイレクト制御 IRCResources 実装
 	/// </summary>
-	class DirectControlResources : Agilent.RapidControl.ResourceInterfaces.IRCResourceDescriptions, Agilent.RapidControl.ResourceInterfaces.IRCResources
+	class DirectControlResources : Calvetix.UniversalControl.ResourceInterfaces.IUCResourceDescriptions, Calvetix.UniversalControl.ResourceInterfaces.IUCResources
 	{
 		/// <summary>
 		/// Source of the device connection and module port. CbmConnection may be null while nothing
@@ -17,13 +17,13 @@ namespace Calvetix.BELRARO.CBM20A.Analog
 		/// </summary>
 		ControlIF _control;
 
-		#region IRCResourceDescriptions メンバ
+		#region IUCResourceDescriptions メンバ
 
 		/// <summary>
 		/// Only "Zero" and "Free" are known. Any other ID, including null, returns null rather than
 		/// throwing.
 		/// </summary>
-		public Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification GetResourceDescription(string ID)
+		public Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification GetResourceDescription(string ID)
 		{
 			switch (ID)
 			{
@@ -38,9 +38,9 @@ namespace Calvetix.BELRARO.CBM20A.Analog
 		/// <summary>
 		/// The category is ignored: both commands are always returned, in the same order.
 		/// </summary>
-		public Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification[] GetResourceDescriptions(string strCategory)
+		public Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification[] GetResourceDescriptions(string strCategory)
 		{
-			List<Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification> list = new List<Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification>();
+			List<Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification> list = new List<Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification>();
 			list.Add(RCPropertyDescription.CreateCommand("Zero", "Zero"));
 			list.Add(RCPropertyDescription.CreateCommand("Free", "Free"));
 			return list.ToArray();
@@ -50,9 +50,9 @@ namespace Calvetix.BELRARO.CBM20A.Analog
 		/// Unknown IDs add a null entry instead of being skipped, so each result stays at the same
 		/// index as its ID.
 		/// </summary>
-		public Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification[] GetResourceDescriptions(string[] IDs)
+		public Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification[] GetResourceDescriptions(string[] IDs)
 		{
-			List<Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification> list = new List<Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification>();
+			List<Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification> list = new List<Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification>();
 			foreach (var iD in IDs)
 			{
 				list.Add(this.GetResourceDescription(iD));
@@ -62,9 +62,9 @@ namespace Calvetix.BELRARO.CBM20A.Analog
 
 		#endregion
 
-		#region IRCResources メンバ
+		#region IUCResources メンバ
 
-		public Agilent.RapidControl.ResourceInterfaces.IRCResourceResult CheckResource(string ID)
+		public Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult CheckResource(string ID)
 		{
 			switch (ID)
 			{
@@ -79,15 +79,15 @@ namespace Calvetix.BELRARO.CBM20A.Analog
 		/// Every ID is checked even after a failure. Results line up with IDs, and the return is
 		/// false if any single result is not OK.
 		/// </summary>
-		public bool CheckResources(string[] IDs, out Agilent.RapidControl.ResourceInterfaces.IRCResourceResult[] results)
+		public bool CheckResources(string[] IDs, out Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult[] results)
 		{
 			results = null;
 			Boolean checkAllSucceeded = true;
-			List<Agilent.RapidControl.ResourceInterfaces.IRCResourceResult> list = new List<Agilent.RapidControl.ResourceInterfaces.IRCResourceResult>();
+			List<Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult> list = new List<Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult>();
 			foreach (var id in IDs)
 			{
 				var result0 = CheckResource(id);
-				if (result0.ResourceResult != Agilent.RapidControl.ResourceInterfaces.EResourceResult.OK)
+				if (result0.ResourceResult != Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.OK)
 				{
 					checkAllSucceeded = false;
 				}
@@ -102,7 +102,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
 		/// gives Unavailable, a device refusal gives AccessDenied, and an unrecognised ID gives
 		/// UnknownID.
 		/// </summary>
-		public Agilent.RapidControl.ResourceInterfaces.IRCResourceResult ExecuteResourceAction(string resourceID, Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueCollection inParameters, out Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueCollection outParameters)
+		public Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult ExecuteResourceAction(string resourceID, Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueCollection inParameters, out Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueCollection outParameters)
 		{
 			outParameters = null;
 			if (resourceID == "Zero")
@@ -146,18 +146,18 @@ namespace Calvetix.BELRARO.CBM20A.Analog
 		/// Values and results are parallel to IDs. GetResourceProperty answers UnknownID for every
 		/// ID, so any non-empty call returns false with null values.
 		/// </summary>
-		public bool GetResourceProperties(string[] IDs, out Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue[] values, out Agilent.RapidControl.ResourceInterfaces.IRCResourceResult[] results)
+		public bool GetResourceProperties(string[] IDs, out Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue[] values, out Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult[] results)
 		{
 			values = null;
 			results = null;
 			bool succeeded = true;
-			var list_v = new List<Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue>();
-			var list_r = new List<Agilent.RapidControl.ResourceInterfaces.IRCResourceResult>();
+			var list_v = new List<Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue>();
+			var list_r = new List<Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult>();
 			foreach (var id in IDs)
 			{
-				Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue v;
-				Agilent.RapidControl.ResourceInterfaces.IRCResourceResult r = this.GetResourceProperty(id, out v);
-				if (r.ResourceResult != Agilent.RapidControl.ResourceInterfaces.EResourceResult.OK)
+				Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue v;
+				Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult r = this.GetResourceProperty(id, out v);
+				if (r.ResourceResult != Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.OK)
 				{
 					succeeded = false;
 				}
@@ -173,7 +173,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
 		/// <summary>
 		/// This class exposes commands only. No resource property is readable.
 		/// </summary>
-		public Agilent.RapidControl.ResourceInterfaces.IRCResourceResult GetResourceProperty(string ID, out Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue value)
+		public Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult GetResourceProperty(string ID, out Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue value)
 		{
 			value = null;
 			return RCResourceResult.UnknownID;
@@ -183,14 +183,14 @@ namespace Calvetix.BELRARO.CBM20A.Analog
 		/// Every value is attempted and results stay parallel to values. No property is writable,
 		/// so rollbackOnUnavailableProperties has no effect.
 		/// </summary>
-		public bool SetResourceProperties(Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue[] values, bool rollbackOnUnavailableProperties, out Agilent.RapidControl.ResourceInterfaces.IRCResourceResult[] results)
+		public bool SetResourceProperties(Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue[] values, bool rollbackOnUnavailableProperties, out Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult[] results)
 		{
 			Boolean checkAllSucceeded = true;
-			List<Agilent.RapidControl.ResourceInterfaces.IRCResourceResult> list = new List<Agilent.RapidControl.ResourceInterfaces.IRCResourceResult>();
+			List<Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult> list = new List<Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult>();
 			foreach (var value in values)
 			{
 				var result0 = SetResourceProperty(value);
-				if (result0.ResourceResult != Agilent.RapidControl.ResourceInterfaces.EResourceResult.OK)
+				if (result0.ResourceResult != Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.OK)
 				{
 					checkAllSucceeded = false;
 				}
@@ -200,7 +200,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
 			return checkAllSucceeded;
 		}
 
-		public Agilent.RapidControl.ResourceInterfaces.IRCResourceResult SetResourceProperty(Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue value)
+		public Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult SetResourceProperty(Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue value)
 		{
 			return RCResourceResult.UnknownID;
 		}

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonUI;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.Types;
 using System.Resources;
 
 namespace Calvetix.BELRARO.CBM20A.Analog

@@ -4,8 +4,8 @@ using System.Reflection.Emit;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.BELRARO.CBM20A.Analog.Serializers.MethodData;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase;
@@ -69,17 +69,17 @@ namespace Calvetix.BELRARO.CBM20A.Analog
 		/// </summary>
 		private static void GetLimit(MethodPropertyManager propertyManager, string id, ref double minValue, ref double maxValue, ref double initValue)
 		{
-			IRCKeyIdentification desc = null;
+			IUCKeyIdentification desc = null;
 			desc = propertyManager.GetDescription(id);
-			if (desc is IRCKeyIdentificationLimitDouble)
+			if (desc is IUCKeyIdentificationLimitDouble)
 			{
-				minValue = ((IRCKeyIdentificationLimitDouble)desc).MinValue;
-				maxValue = ((IRCKeyIdentificationLimitDouble)desc).MaxValue;
+				minValue = ((IUCKeyIdentificationLimitDouble)desc).MinValue;
+				maxValue = ((IUCKeyIdentificationLimitDouble)desc).MaxValue;
 			}
-			IRCKeyIdentificationDefault iDef = desc as IRCKeyIdentificationDefault;
+			IUCKeyIdentificationDefault iDef = desc as IUCKeyIdentificationDefault;
 			if (iDef != null)
 			{
-				IRCKeyValueDouble kv = iDef.CreateDefaultValue() as IRCKeyValueDouble;
+				IUCKeyValueDouble kv = iDef.CreateDefaultValue() as IUCKeyValueDouble;
 				if (kv != null)
 				{
 					initValue = kv.Value;

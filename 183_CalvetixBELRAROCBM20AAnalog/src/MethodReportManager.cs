@@ -1,6 +1,6 @@
 using Calvetix.BELRARO.DataHelper;
 using System.Xml.Serialization;
-using Agilent.RapidControl.UI.MethodInterfaces;
+using Calvetix.UniversalControl.UI.MethodInterfaces;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using System.Resources;
 

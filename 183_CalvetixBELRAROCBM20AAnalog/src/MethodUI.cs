@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.ProcessInterfaces;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.UI.MethodInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.ProcessInterfaces;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.UI.MethodInterfaces;
 
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
@@ -19,7 +19,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
     /// Method settings user interface module.
     /// </summary>
     [CLSCompliant(false)]
-    public class MethodUI : MethodBaseUI, IRCUIMethodModifyState
+    public class MethodUI : MethodBaseUI, IUCUIMethodModifyState
     {
         #region Definition of constant field
 
@@ -77,7 +77,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
 
         #endregion  Constractor
 
-        #region IRCUIMethodBase member
+        #region IUCUIMethodBase member
 
         /// <summary>
         /// Sets the configuration settings for the UI.
@@ -257,7 +257,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
 
         #endregion
 
-        #region IRCUIMethodBaseEvents member
+        #region IUCUIMethodBaseEvents member
 
         /// <summary>
         /// Bubbles up requests to obtain the relevant instrument configuration settings.
@@ -409,7 +409,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
         /// Fires the DriverRequest event.
         /// </summary>
         private void FireDriverRequest(string[] identifiers,
-                                       IRCDriverRequest[] driverRequestList)
+                                       IUCDriverRequest[] driverRequestList)
         {
             if (this._driverRequestEventHandler != null)
             {
@@ -446,7 +446,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
 
         #endregion
 
-        #region Implementation of IRCUIMethodModifyState interface
+        #region Implementation of IUCUIMethodModifyState interface
 
         /// <summary>
         /// Gets a value indicating whether the user has made changes to the available

@@ -1,5 +1,5 @@
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using System.Xml.Serialization;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.DataHelper.AuditTrail;
@@ -53,7 +53,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
 		#endregion
 
 		#region Functions
-		protected override IRCChromTraceRunInfo GetChromTraceRunInfo(int traceNumber)
+		protected override IUCChromTraceRunInfo GetChromTraceRunInfo(int traceNumber)
 		{
 			return _traceInfo.GetChromTraceRunInfo(traceNumber);
 		}
@@ -73,7 +73,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
 			_traceInfo.StopTime = SystemStopTime;
 		}
 
-		protected override IRCResources MethodResources
+		protected override IUCResources MethodResources
 		{
 			get { return _methodResources; }
 		}

@@ -1,5 +1,5 @@
 using System.Resources;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
@@ -35,7 +35,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
         /// </summary>
         /// <param name="identification">単位を参照するKeyValue</param>
         /// <returns>Unit文字列</returns>
-        public string GetUnit(IRCKeyIdentification identification)
+        public string GetUnit(IUCKeyIdentification identification)
         {
             // The sampling rate unit depends on the method's select mode rather than on the key's
             // own unit.
@@ -49,7 +49,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
             }
 
             // Keys that carry no unit information get an empty string, never null.
-            var unit = identification as IRCKeyIdentificationUnit;
+            var unit = identification as IUCKeyIdentificationUnit;
             return unit == null ? string.Empty : unit.Unit;
         }
     }

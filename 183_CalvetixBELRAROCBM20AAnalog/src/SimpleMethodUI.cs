@@ -10,10 +10,10 @@ using System.Text;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
-using Agilent.RapidControl;
-using Agilent.RapidControl.UI.MethodInterfaces;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl;
+using Calvetix.UniversalControl.UI.MethodInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.Types;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 using Calvetix.BELRARO.CBM20A.CommonUI.UIHelpProcedure;
@@ -26,7 +26,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
     /// SimpleMethodUI の概要の説明です。
     /// </summary>
     [System.ComponentModel.ToolboxItem(false)]
-    public class SimpleMethodUI : MethodBaseUI, IRCUIMethodModifyState, IRCUIMethodBase, IRCUIMethodBaseEvents, IRCUIMethodModifyStateEvents, IRCIFBase
+    public class SimpleMethodUI : MethodBaseUI, IUCUIMethodModifyState, IUCUIMethodBase, IUCUIMethodBaseEvents, IUCUIMethodModifyStateEvents, IUCIFBase
     {
         private ConfigData _configData;
         private MethodData _data;
@@ -52,7 +52,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
             this._helpID = EnumHelpID.BELRARO_CBM20A_Analog_SimpleMethodUI;
         }
         #endregion
-        #region IRCUIMethodModifyState member
+        #region IUCUIMethodModifyState member
 
         /// <summary>
         /// configurationstringから、プロパティをセットします。
@@ -204,14 +204,14 @@ namespace Calvetix.BELRARO.CBM20A.Analog
         }
         #endregion
 
-        #region IRCUIMethodBaseEvents member
+        #region IUCUIMethodBaseEvents member
 
         public event DriverRequestEventHandler DriverRequest;
         public event LogEntryEventHandler LogEntry;
         public event UpdateExpectedTraceEventHandler UpdateExpectedTrace;
 
 
-        private void FireDriverRequest(string[] identifiers, IRCDriverRequest[] driverRequestList)
+        private void FireDriverRequest(string[] identifiers, IUCDriverRequest[] driverRequestList)
         {
             if (DriverRequest != null)
             {
@@ -236,7 +236,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
         }
         #endregion
 
-        #region IRCUIMethodModifyStateEvents member
+        #region IUCUIMethodModifyStateEvents member
 
         public bool IsDirty()
         {

@@ -2,7 +2,7 @@ using System;
 using System.Xml.Serialization;
 
 using Calvetix.BELRARO.DataHelper;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.Types;
 using Calvetix.BELRARO.CBM20A.Analog.Serializers.StatusData;
 
 namespace Calvetix.BELRARO.CBM20A.Analog {

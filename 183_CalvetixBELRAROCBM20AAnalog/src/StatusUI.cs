@@ -4,9 +4,9 @@ namespace Calvetix.BELRARO.CBM20A.Analog {
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using Agilent.RapidControl.DataInterfaces;
-    using Agilent.RapidControl.Types;
-    using Agilent.RapidControl.UI.StatusInterfaces;
+    using Calvetix.UniversalControl.DataInterfaces;
+    using Calvetix.UniversalControl.Types;
+    using Calvetix.UniversalControl.UI.StatusInterfaces;
     using Calvetix.BELRARO.CBM20A.Analog.Tiles;
     using Calvetix.BELRARO.CBM20A.CommonData;
     using Calvetix.BELRARO.CBM20A.LCBase;
@@ -18,7 +18,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog {
     /// <summary>
     /// ステータス表示用ユーザーコントロールです。
     /// </summary>
-    public class StatusUI : UserControl, IRCUIStatusControl, ITilePanelTile {
+    public class StatusUI : UserControl, IUCUIStatusControl, ITilePanelTile {
         private ITilePanel _tilePanel;
         private EnumTileSize _tileSize;
         private EnumTileState _tileState = EnumTileState.Normal;
@@ -54,13 +54,13 @@ namespace Calvetix.BELRARO.CBM20A.Analog {
         /// with one slot per identifier synchronously, so the array is complete when returned;
         /// identifiers must not be null here.
         /// </summary>
-        private IRCDriverRequest[] DoDriverRequest(string[] identifiers) {
+        private IUCDriverRequest[] DoDriverRequest(string[] identifiers) {
 
             if (DriverRequest == null) {
                 return null;
 
             } else {
-                IRCDriverRequest[] result = new IRCDriverRequest[identifiers.Length];
+                IUCDriverRequest[] result = new IUCDriverRequest[identifiers.Length];
                 // 同期呼び出しをして呼び出し後にresultを渡す
                 DriverRequest(identifiers, ref result);
                 return result;
@@ -103,7 +103,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog {
             GC.Collect();
         }
 
-        #region IRCUIStatusControlBase
+        #region IUCUIStatusControlBase
 
         /// <summary>
         /// Unparsable XML is ignored and the previous config stays in effect.
@@ -135,7 +135,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog {
         }
         #endregion
 
-        #region IRCUIStatusControlEvents
+        #region IUCUIStatusControlEvents
         public event DriverRequestEventHandler DriverRequest;
         public event LogEntryEventHandler LogEntry;
 
@@ -323,7 +323,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog {
         /// <param name="identifiers">識別子のリスト</param>
         /// <param name="driverRequestList">IRCDriverRequest の配列</param>
 
-        private void FireDriverRequest(string[] identifiers, IRCDriverRequest[] driverRequestList) {
+        private void FireDriverRequest(string[] identifiers, IUCDriverRequest[] driverRequestList) {
             if (DriverRequest != null) {
                 DriverRequest(identifiers, ref driverRequestList);
             }

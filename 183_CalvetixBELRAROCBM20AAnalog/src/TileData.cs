@@ -1,7 +1,7 @@
 namespace Calvetix.BELRARO.CBM20A.Analog {
     #region using
     using System.ComponentModel;
-    using Agilent.RapidControl.Types;
+    using Calvetix.UniversalControl.Types;
     using Calvetix.BELRARO.CBM20A.CommonData;
     using Calvetix.BELRARO.CBM20A.LCBase;
     using Calvetix.BELRARO.DataHelper;

@@ -1,6 +1,6 @@
 using System;
 
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData;
 
@@ -87,11 +87,11 @@ namespace Calvetix.BELRARO.CBM20A.Analog
         {
             if(_traceInfo.NumChromTraces > 0)
             {
-                 _chromTraceRunInfo = new IRCChromTraceRunInfo[_traceInfo.NumChromTraces];
+                 _chromTraceRunInfo = new IUCChromTraceRunInfo[_traceInfo.NumChromTraces];
 
                 for (int i = 0; i < _chromTraceRunInfo.Length; i++)
                 {
-                    IRCChromTraceRunInfo p = DataFactory.CreateChromTraceRunInfo();
+                    IUCChromTraceRunInfo p = DataFactory.CreateChromTraceRunInfo();
                     // These are start values. NotifyMethodChange later sets Acquire, SampleFreq,
                     // YAxisMult and RunTime for the first trace.
                     p.Acquire = false;
@@ -109,13 +109,13 @@ namespace Calvetix.BELRARO.CBM20A.Analog
 
             if (_traceInfo.NumMonitorTraces > 0)
             {
-                _monitorTraceDataInfo = new IRCMonitorTraceDataInfo[_traceInfo.NumMonitorTraces];
+                _monitorTraceDataInfo = new IUCMonitorTraceDataInfo[_traceInfo.NumMonitorTraces];
 
                 for (int i = 0; i < _monitorTraceDataInfo.Length; i++)
                 {
-                    IRCMonitorTraceDataInfo p = DataFactory.CreateMonitorTraceDataInfo();
+                    IUCMonitorTraceDataInfo p = DataFactory.CreateMonitorTraceDataInfo();
 
-                    IRCMonitorTraceInfo info = _traceInfo.MonitorTraceInfo[i];
+                    IUCMonitorTraceInfo info = _traceInfo.MonitorTraceInfo[i];
 
                     // トレース名に単位を加える　（例）RI-A  mV/min
                     p.TraceName =string.Format("{0} ({1})", info.TraceName, info.YAxisTitle);

@@ -3,10 +3,10 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
     using System;
     using System.Collections.Generic;
     using System.IO;
-    using Agilent.RapidControl;
-    using Agilent.RapidControl.DataInterfaces;
-    using Agilent.RapidControl.AutoConfigControlInterfaces;
-    using Agilent.RapidControl.Types;
+    using Calvetix.UniversalControl;
+    using Calvetix.UniversalControl.DataInterfaces;
+    using Calvetix.UniversalControl.AutoConfigControlInterfaces;
+    using Calvetix.UniversalControl.Types;
     using Calvetix.BELRARO.CBM20A.CbmNet;
     using Calvetix.BELRARO.CBM20A.CommonData;
     using Calvetix.BELRARO.DataHelper;
@@ -17,7 +17,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
     /// Implements the <c>IRCAutoConfigControlIF</c> that provides the ability for the auto config control to 
     /// see the parameters of the control, as well as set them.
     /// </summary>
-    public class AutoConfigIF : IRCSilentAutoConfig
+    public class AutoConfigIF : IUCSilentAutoConfig
     {
         #region -- Constants --
 
@@ -213,7 +213,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
         /// <remarks>
         /// You will need to query the instrument for the information.
         /// </remarks>
-        public void SetConnectionInfo(IRCConnectionInfo connectionInfo)
+        public void SetConnectionInfo(IUCConnectionInfo connectionInfo)
         {
             _address = connectionInfo.Address;
             GetInfoFromDevice();
@@ -226,7 +226,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
         /// The handler can replace the request array through ref, but the caller never sees the new
         /// array.
         /// </summary>
-        private void FireDriverRequest(string[] identifiers, IRCDriverRequest[] driverRequestList)
+        private void FireDriverRequest(string[] identifiers, IUCDriverRequest[] driverRequestList)
         {
             if (this.driverRequest != null)
             {

@@ -1,9 +1,9 @@
 using System;
 using System.Windows.Forms;
 
-using Agilent.RapidControl;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.UI.AutoConfigInterfaces;
+using Calvetix.UniversalControl;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.UI.AutoConfigInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 
 namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
@@ -11,7 +11,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
     /// <summary>
     /// オートコンフィグUI
     /// </summary>
-    public partial class AutoConfigUI : UserControl, IRCUIAutoConfig
+    public partial class AutoConfigUI : UserControl, IUCUIAutoConfig
     {
         private AutoConfigUIData _data = new AutoConfigUIData();
         private string _xmlAutoConfigInfo = "";
@@ -218,7 +218,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
         /// コネクション情報取得
         /// </summary>
         /// <param name="connectionInfo">コネクション情報</param>
-        public void GetConnectionInfo(out IRCConnectionInfo connectionInfo)
+        public void GetConnectionInfo(out IUCConnectionInfo connectionInfo)
         {
             // This is always TCP/IP with the mask text as the address, whatever mode is selected.
             connectionInfo = new Calvetix.BELRARO.DataHelper.ConnectionInfo();

@@ -5,8 +5,8 @@ using System.IO;
 using System.Linq;
 using System.Xml.Serialization;
 
-using Agilent.RapidControl.AutoConfigControlInterfaces;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.AutoConfigControlInterfaces;
+using Calvetix.UniversalControl.Types;
 
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonData.Serializers.AutoConfigData;
@@ -14,9 +14,9 @@ using Calvetix.BELRARO.DataHelper;
 
 namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
 {
-    internal class PostAutoConfigIF : IRCPostAutoConfigIF
+    internal class PostAutoConfigIF : IUCPostAutoConfigIF
     {
-        #region IRCPostAutoConfigIF implements
+        #region IUCPostAutoConfigIF implements
         public bool IsAutoConfigResolutionNeeded(string[] deviceID, string[] autoConfigSettings)
         {
             if (deviceID == null || autoConfigSettings == null)
@@ -77,7 +77,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
 
             return false;
         }
-        #endregion IRCPostAutoConfigIF implements
+        #endregion IUCPostAutoConfigIF implements
 
     }
 }

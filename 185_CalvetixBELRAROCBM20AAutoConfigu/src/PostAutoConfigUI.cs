@@ -4,12 +4,12 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.Types;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
-using Agilent.RapidControl.UI.AutoConfigInterfaces;
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.UI.AutoConfigInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.BELRARO.CBM20A.AutoConfiguration.Properties;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonUI;
@@ -22,7 +22,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
     /// settings and GetDeviceInformation to read back the user's choices. IsDirty and DirtyEvent
     /// report changes.
     /// </summary>
-    public class PostAutoConfigUI : UserControl, IRCUIPostAutoConfig
+    public class PostAutoConfigUI : UserControl, IUCUIPostAutoConfig
     {
         #region fields
 
@@ -243,7 +243,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
         /// </summary>
         /// <param name="connectionInfo">dummy.</param>
         [Obsolete("This method don't support")]
-        public void GetConnectionInfo(out IRCConnectionInfo connectionInfo)
+        public void GetConnectionInfo(out IUCConnectionInfo connectionInfo)
         {
             throw ExceptionHelper.CreateNotImplementedException(true);
         }
@@ -263,7 +263,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
         /// </summary>
         /// <param name="connectionInfo">dummy.</param>
         [Obsolete("This method don't support")]
-        public void SetConnectionInfo(IRCConnectionInfo connectionInfo)
+        public void SetConnectionInfo(IUCConnectionInfo connectionInfo)
         {
             throw ExceptionHelper.CreateNotImplementedException(true);
         }
@@ -303,7 +303,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
         /// </summary>
         /// <param name="identifiers">デバイスIDのコレクション</param>
         /// <param name="driverRequestList">ドライバー要求</param>
-        private void FireDriverRequest(string[] identifiers, IRCDriverRequest[] driverRequestList)
+        private void FireDriverRequest(string[] identifiers, IUCDriverRequest[] driverRequestList)
         {
             if (this.DriverRequest != null)
             {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 
 using Calvetix.BELRARO.DataHelper;
 using VIRTUAL = Calvetix.BELRARO.VirtualMode;
@@ -402,7 +402,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
         /// <param name="pdaAddress">PDAアドレス</param>
         /// <param name="connectionInfo">接続情報</param>
         internal static void GetConnectionInfo(
-            AutoConfigUIData.EnumOption optionType, string ipAddress, string pdaAddress, out IRCConnectionInfo connectionInfo)
+            AutoConfigUIData.EnumOption optionType, string ipAddress, string pdaAddress, out IUCConnectionInfo connectionInfo)
         {
             // For example, a PDA address "a" gives the sub address "PDA:a". An empty PDA address
             // gives an empty sub address.
@@ -2149,7 +2149,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             autoConfigData.ComponentID = componentID;
 
             // CBM情報
-            IRCConnectionInfo connectionInfo = null;
+            IUCConnectionInfo connectionInfo = null;
             // Every module's connection info is worked out from the current mode and addresses.
             // Offline gives the real IP and the PDA sub address; the other modes give the loopback
             // default.

@@ -4,8 +4,8 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.UI.AutoConfigInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.UI.AutoConfigInterfaces;
 using Calvetix.BELRARO.VirtualMode;
 using CommonData = Calvetix.BELRARO.CBM20A.CommonData;
 using CommonUI = Calvetix.BELRARO.CBM20A.CommonUI;
@@ -18,7 +18,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
     /// it builds the lists of allowed modules, ports and internal slots, reads and writes the
     /// layout and address as XML, and supplies connection details and help.
     /// </summary>
-    public class VirtualAutoConfigurationUI : UserControl, IRCUIAutoConfig, IValdiateSettings
+    public class VirtualAutoConfigurationUI : UserControl, IUCUIAutoConfig, IValdiateSettings
     {
         #region フィールド
 
@@ -711,7 +711,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
 
         #endregion
 
-        #region IRCUIAutoConfigのメンバ
+        #region IUCUIAutoConfigのメンバ
 
         /// <summary>
         /// コンフィグ情報を設定します。
@@ -745,7 +745,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
         /// </summary>
         public void GetAutoConfigInfo(out string xmlAutoConfigInfo)
         {
-            IRCConnectionInfo connInfo = null;
+            IUCConnectionInfo connInfo = null;
             GetConnectionInfo(out connInfo);
 
             AutoConfigUIData info = new AutoConfigUIData();
@@ -772,7 +772,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
         /// <summary>
         /// コネクション情報を取得します。
         /// </summary>
-        public void GetConnectionInfo(out IRCConnectionInfo connectionInfo)
+        public void GetConnectionInfo(out IUCConnectionInfo connectionInfo)
         {
             string addr = "";
             string options = "";

@@ -1,6 +1,6 @@
 // Agilent
-using Agilent.RapidControl.GenericInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 
 // Calvetix
 using Calvetix.BELRARO.CBM20A.CommonData;

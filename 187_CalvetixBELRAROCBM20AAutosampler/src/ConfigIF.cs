@@ -1,8 +1,8 @@
 using System.Xml.Serialization;
 using Calvetix.BELRARO.CBM20A.Autosampler.AuditTrail;
 using Calvetix.BELRARO.CBM20A.Autosampler.Properties;
-using Agilent.RapidControl.ConfigInterfaces;
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.ConfigInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CbmNet;
 using Calvetix.BELRARO.DataHelper;
@@ -15,7 +15,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
     /// processing modes.
     /// </summary>
     public class ConfigIF : RCConfigIFBase<ConfigData, AutoConfigData, ConfigPropertyManager, ConfigReportManager>,
-        IRCConfigIFInjector, IRCConfigIFSequenceProcessModes
+        IUCConfigIFInjector, IUCConfigIFSequenceProcessModes
     {
         /// <summary>
         /// Device codes reported by the controller; these match the codes mapped in
@@ -30,20 +30,20 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         private ConfigResources _configResources;
         private ConfigTraceInfo _traceInfo;
 
-        #region IRCConfigIFInjector メンバ
+        #region IUCConfigIFInjector メンバ
         /// <summary>
         /// Reports exactly one inject location with one injector, both using the same resource ID,
         /// and no multiple injection support.
         /// </summary>
-        public void GetInjectorInfo(out IRCInjectorInfo injectorInfo)
+        public void GetInjectorInfo(out IUCInjectorInfo injectorInfo)
         {
             injectorInfo = new InjectorInfoHelper();
-            injectorInfo.InjectLocation = new IRCInjectLocationType[1];
+            injectorInfo.InjectLocation = new IUCInjectLocationType[1];
             injectorInfo.InjectLocation[0] = new InjectLocationTypeHelper();
             injectorInfo.InjectLocation[0].MultiInjectSupport = false;
             injectorInfo.InjectLocation[0].Name = Resources.InjectorID;
             injectorInfo.InjectLocation[0].LocationID = string.Empty;
-            injectorInfo.InjectLocation[0].InjectorDescriptions = new IRCInjectorDescription[1];
+            injectorInfo.InjectLocation[0].InjectorDescriptions = new IUCInjectorDescription[1];
             injectorInfo.InjectLocation[0].InjectorDescriptions[0] = new InjectorDescriptionHelper();
             injectorInfo.InjectLocation[0].InjectorDescriptions[0].ID = Resources.InjectorID;
             injectorInfo.InjectLocation[0].InjectorDescriptions[0].Name = Resources.InjectorID;
@@ -217,7 +217,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         {
             return _configData.SerialNumber;
         }
-        protected override void GetConnectionInfo(IRCConnectionInfo connectionInfo)
+        protected override void GetConnectionInfo(IUCConnectionInfo connectionInfo)
         {
             // The port is always reported as shared; address details are filled only when stored
             // connection info exists.
@@ -231,7 +231,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             }
         }
 
-        protected override Agilent.RapidControl.ResourceInterfaces.IRCResources ConfigResources
+        protected override Calvetix.UniversalControl.ResourceInterfaces.IUCResources ConfigResources
         {
             get { return _configResources; }
         }
@@ -296,20 +296,20 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         }
         #endregion
 
-        #region IRCConfigIFEvents
-        protected override IRCChromTraceInfo GetChromTraceInfo(int traceNumber)
+        #region IUCConfigIFEvents
+        protected override IUCChromTraceInfo GetChromTraceInfo(int traceNumber)
         {
             return _traceInfo.GetChromTraceInfo(traceNumber);
         }
-        protected override IRCAuxTraceInfo GetAuxTraceInfo(int traceNumber)
+        protected override IUCAuxTraceInfo GetAuxTraceInfo(int traceNumber)
         {
             return _traceInfo.GetAuxTraceInfo(traceNumber);
         }
-        protected override IRCMonitorTraceInfo GetMonitorTraceInfo(int traceNumber)
+        protected override IUCMonitorTraceInfo GetMonitorTraceInfo(int traceNumber)
         {
             return _traceInfo.GetMonitorTraceInfo(traceNumber);
         }
-        protected override IRCExpectedTraceInfo GetExpectedTraceInfo(int traceNumber)
+        protected override IUCExpectedTraceInfo GetExpectedTraceInfo(int traceNumber)
         {
             return _traceInfo.GetExpectedTraceInfo(traceNumber);
         }
@@ -378,7 +378,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         #endregion
 
 
-        #region IRCConfigIFSequenceProcessModes メンバ
+        #region IUCConfigIFSequenceProcessModes メンバ
         public void GetSequenceProcessingMode(out ESequenceProcessModes eSupportedModes, out ESequenceProcessModes eDefaultMode, out bool bSupportNormalMode)
         {
             bSupportNormalMode = true;

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.DataHelper;
@@ -29,16 +29,16 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// private変数_descDict(デバイスのプロパティ記述)にない
         /// 特殊なプロパティ記述の辞書 キー：プロパティID 値：プロパティ
         /// </summary>
-        Dictionary<string, IRCKeyIdentification> _descDictEx = new Dictionary<string, IRCKeyIdentification>();
+        Dictionary<string, IUCKeyIdentification> _descDictEx = new Dictionary<string, IUCKeyIdentification>();
 
         /// <summary>
         /// ニードルストローク表
         /// </summary>
-        private IRCKeyIdentification _needleStrokeTableDesc;
+        private IUCKeyIdentification _needleStrokeTableDesc;
         /// <summary>
         /// スタック付きのニードルストローク表
         /// </summary>
-        private IRCKeyIdentification[] _stackNeedleStrokeTableDesc;
+        private IUCKeyIdentification[] _stackNeedleStrokeTableDesc;
 
         /// <summary>
         /// コンストラクタ
@@ -154,7 +154,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 case EnumSamplerType.SIL_20A:
                 case EnumSamplerType.SIL_20AC:
                     // ニードルストローク表はデフォルト値の更新のみ
-                    this.SetNeedleStrokeTable(dst, ((IRCKeyIdentificationDefault)_needleStrokeTableDesc).CreateDefaultValue());
+                    this.SetNeedleStrokeTable(dst, ((IUCKeyIdentificationDefault)_needleStrokeTableDesc).CreateDefaultValue());
                     // This relies on _rackChangerInstalled having the same value it had when the
                     // descriptions were built, since the stack array exists only in that case.
                     if (_rackChangerInstalled)
@@ -162,7 +162,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                         // Index i maps 0..3 to stacks A..D in SetStackNeedleStrokeTable.
                         for (int i = 0; i < this._stackNeedleStrokeTableDesc.Length; i++)
                         {
-                            this.SetStackNeedleStrokeTable(dst, i, ((IRCKeyIdentificationDefault)_stackNeedleStrokeTableDesc[i]).CreateDefaultValue());
+                            this.SetStackNeedleStrokeTable(dst, i, ((IUCKeyIdentificationDefault)_stackNeedleStrokeTableDesc[i]).CreateDefaultValue());
                         }
                     }
                     break;
@@ -171,14 +171,14 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             }
         }
 
-        #region IRCPropertyDictionary<ConfigData> メンバ
+        #region IUCPropertyDictionary<ConfigData> メンバ
 
         /// <summary>
         /// 指定されたIdに対応したデバイスのプロパティ記述を返す
         /// </summary>
         /// <param name="id">プロパティのID</param>
         /// <returns>※指定したIdにプロパティ記述がなければnullを返す</returns>
-        public override IRCKeyIdentification GetDescription(string id)
+        public override IUCKeyIdentification GetDescription(string id)
         {
             // A null or empty ID has no description.
             if (string.IsNullOrEmpty(id)) return null;
@@ -226,21 +226,21 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// </summary>
         /// <param name="category">記述を取得する対象のカテゴリ</param>
         /// <returns>※再定義して使用</returns>
-        public override IRCKeyIdentification[] GetDescriptions(string category)
+        public override IUCKeyIdentification[] GetDescriptions(string category)
         {
-            IRCKeyIdentification[] descriptions = base.GetDescriptions(category);
+            IUCKeyIdentification[] descriptions = base.GetDescriptions(category);
             // The built tables are appended whatever the category, and they come after the base
             // descriptions.
-            IRCKeyIdentification[] extDescriptions = new IRCKeyIdentification[this._descDictEx.Count];
+            IUCKeyIdentification[] extDescriptions = new IUCKeyIdentification[this._descDictEx.Count];
             int i = 0;
-            foreach (KeyValuePair<string, IRCKeyIdentification> pair in _descDictEx)
+            foreach (KeyValuePair<string, IUCKeyIdentification> pair in _descDictEx)
             {
                 extDescriptions[i] = pair.Value;
                 i++;
             }
 
             // 全ての記述
-            IRCKeyIdentification[] allDescriptions = new IRCKeyIdentification[descriptions.Length + extDescriptions.Length];
+            IUCKeyIdentification[] allDescriptions = new IUCKeyIdentification[descriptions.Length + extDescriptions.Length];
             descriptions.CopyTo(allDescriptions, 0);
             extDescriptions.CopyTo(allDescriptions, descriptions.Length);
             return allDescriptions;
@@ -252,7 +252,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="ID">プロパティ値を取得するプロパティのID</param>
         /// <param name="value">指定されたIDに対応したデバイスのプロパティ値</param>
         /// <returns>※取得結果</returns>
-        public override IRCResourceResult GetValue(ConfigData src, string ID, out IRCKeyValue value)
+        public override IUCResourceResult GetValue(ConfigData src, string ID, out IUCKeyValue value)
         {
             if (this._descDictEx.ContainsKey(ID))
             {
@@ -283,7 +283,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// </summary>
         /// <param name="id">プロパティのID</param>
         /// <returns>※プロパティ記述があるかどうか</returns>
-        public override IRCResourceResult CheckResource(string id)
+        public override IUCResourceResult CheckResource(string id)
         {
             // Built tables count as present even though the base dictionaries do not hold them.
             if (_descDictEx.ContainsKey(id))
@@ -309,17 +309,17 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // These indexers throw when the "_0" entries are absent. So the complex-type
             // descriptions must already be loaded, which LoadPropertyDescriptionComplexType does
             // before calling this.
-            IRCKeyIdentification desc_RackCode = _complexTypeDict[id_RackCode];
-            IRCKeyIdentification desc_NeedleStroke = _complexTypeDict[id_NeedleStroke];
+            IUCKeyIdentification desc_RackCode = _complexTypeDict[id_RackCode];
+            IUCKeyIdentification desc_NeedleStroke = _complexTypeDict[id_NeedleStroke];
 
             // ラックコードとニードルストロークから成るツリーの「1つの値」のプロパティ記述を作る
             // ラックコードＸニードルストローク
-            IRCKeyIdentification[] inner = new IRCKeyIdentification[]
+            IUCKeyIdentification[] inner = new IUCKeyIdentification[]
             {
                 desc_RackCode,
                 desc_NeedleStroke
             };
-            IRCKeyIdentification rackNeedlePair = RCPropertyDescription.CreateCollection(
+            IUCKeyIdentification rackNeedlePair = RCPropertyDescription.CreateCollection(
                     Properties.Resources.PropertyID_NeedleStrokeData,
                     Properties.Resources.PropertyID_NeedleStrokeData,
                     inner,
@@ -327,14 +327,14 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                     eKeyIdentificationAccessModeTypes.All);
 
             // ニードルストローク表（ラックコードとニードルストロークから成るツリーの配列）のプロパティ記述を作る
-            IRCKeyIdentification[] rackNeedlePairs = new IRCKeyIdentification[]
+            IUCKeyIdentification[] rackNeedlePairs = new IUCKeyIdentification[]
             {
                 rackNeedlePair
             };
-            IRCKeyValueCollection rackNeedlePairsValue = RCProperties.CreateCollection();
+            IUCKeyValueCollection rackNeedlePairsValue = RCProperties.CreateCollection();
             rackNeedlePairsValue.ID = Properties.Resources.PropertyID_NeedleStrokeTable;
-            IRCKeyIdentificationPossibleValuesInt rackCodeDesc0 = desc_RackCode as IRCKeyIdentificationPossibleValuesInt;
-            IRCKeyIdentificationDefault rackCodeDesc1 = desc_RackCode as IRCKeyIdentificationDefault;
+            IUCKeyIdentificationPossibleValuesInt rackCodeDesc0 = desc_RackCode as IUCKeyIdentificationPossibleValuesInt;
+            IUCKeyIdentificationDefault rackCodeDesc1 = desc_RackCode as IUCKeyIdentificationDefault;
             // This builds one default row per possible rack code, in the order PossibleValues
             // gives them.
             for (int i = 0; i < rackCodeDesc0.PossibleValues.Length; i++)
@@ -342,13 +342,13 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 int rackCode = rackCodeDesc0.PossibleValues[i];
                 // Each row starts from the rack code's default value and then takes this rack code
                 // as its value.
-                IRCKeyValueInt value = rackCodeDesc1.CreateDefaultValue() as IRCKeyValueInt;
+                IUCKeyValueInt value = rackCodeDesc1.CreateDefaultValue() as IUCKeyValueInt;
                 value.Value = rackCode;
-                IRCKeyValue rackNeedlePairValue = this.CreateNeedleStrokeData(id_NeedleStroke, value);
+                IUCKeyValue rackNeedlePairValue = this.CreateNeedleStrokeData(id_NeedleStroke, value);
                 rackNeedlePairsValue.Add(rackNeedlePairValue);
             }
 
-            IRCKeyIdentification desc = RCPropertyDescription.CreateCollection(
+            IUCKeyIdentification desc = RCPropertyDescription.CreateCollection(
                     Properties.Resources.PropertyID_NeedleStrokeTable,
                     Properties.Resources.PropertyName_NeedleStrokeTable,
                     rackNeedlePairs,
@@ -369,8 +369,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             string id_NeedleStroke = Properties.Resources.PropertyID_NeedleStroke + "_1";
             // The stack tables take their rack code and stroke descriptions from the "_1" entries,
             // not from "_0" as the rackless table does.
-            IRCKeyIdentification desc_RackCode = _complexTypeDict[id_RackCode];
-            IRCKeyIdentification desc_NeedleStroke = _complexTypeDict[id_NeedleStroke];
+            IUCKeyIdentification desc_RackCode = _complexTypeDict[id_RackCode];
+            IUCKeyIdentification desc_NeedleStroke = _complexTypeDict[id_NeedleStroke];
             string base_id = Properties.Resources.PropertyID_NeedleStrokeTable;
             string[] idArray = new string[]
                 {
@@ -388,18 +388,18 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                     Properties.Resources.PropertyName_StackD_Prefix + base_name,
                 };
             // There are four stacks, with index j matching the names and IDs at the same position.
-            this._stackNeedleStrokeTableDesc = new IRCKeyIdentification[idArray.Length];
+            this._stackNeedleStrokeTableDesc = new IUCKeyIdentification[idArray.Length];
 
             for (int j = 0; j < idArray.Length; j++)
             {
                 // ラックコードとニードルストロークから成るツリーの「1つの値」のプロパティ記述を作る
                 // ラックコードＸニードルストローク
-                IRCKeyIdentification[] inner = new IRCKeyIdentification[]
+                IUCKeyIdentification[] inner = new IUCKeyIdentification[]
                 {
                     desc_RackCode,
                     desc_NeedleStroke
                 };
-                IRCKeyIdentification rackNeedlePair = RCPropertyDescription.CreateCollection(
+                IUCKeyIdentification rackNeedlePair = RCPropertyDescription.CreateCollection(
                         Properties.Resources.PropertyID_NeedleStrokeData,
                         Properties.Resources.PropertyName_NeedleStrokeData,
                         inner,
@@ -407,26 +407,26 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                         eKeyIdentificationAccessModeTypes.All);
 
                 // ニードルストローク表（ラックコードとニードルストロークから成るツリーの配列）のプロパティ記述を作る
-                IRCKeyIdentification[] rackNeedlePairs = new IRCKeyIdentification[]
+                IUCKeyIdentification[] rackNeedlePairs = new IUCKeyIdentification[]
                 {
                     rackNeedlePair
                 };
-                IRCKeyValueCollection rackNeedlePairsValue = RCProperties.CreateCollection();
+                IUCKeyValueCollection rackNeedlePairsValue = RCProperties.CreateCollection();
                 // Every stack collection value carries the rackless table ID. Only the description
                 // uses the stack-prefixed ID.
                 rackNeedlePairsValue.ID = Properties.Resources.PropertyID_NeedleStrokeTable;
-                IRCKeyIdentificationPossibleValuesInt rackCodeDesc0 = desc_RackCode as IRCKeyIdentificationPossibleValuesInt;
-                IRCKeyIdentificationDefault rackCodeDesc1 = desc_RackCode as IRCKeyIdentificationDefault;
+                IUCKeyIdentificationPossibleValuesInt rackCodeDesc0 = desc_RackCode as IUCKeyIdentificationPossibleValuesInt;
+                IUCKeyIdentificationDefault rackCodeDesc1 = desc_RackCode as IUCKeyIdentificationDefault;
                 for (int i = 0; i < rackCodeDesc0.PossibleValues.Length; i++)
                 {
                     int rackCode = rackCodeDesc0.PossibleValues[i];
-                    IRCKeyValueInt value = rackCodeDesc1.CreateDefaultValue() as IRCKeyValueInt;
+                    IUCKeyValueInt value = rackCodeDesc1.CreateDefaultValue() as IUCKeyValueInt;
                     value.Value = rackCode;
-                    IRCKeyValue rackNeedlePairValue = this.CreateNeedleStrokeData(id_NeedleStroke, value);
+                    IUCKeyValue rackNeedlePairValue = this.CreateNeedleStrokeData(id_NeedleStroke, value);
                     rackNeedlePairsValue.Add(rackNeedlePairValue);
                 }
 
-                IRCKeyIdentification desc = RCPropertyDescription.CreateCollection(
+                IUCKeyIdentification desc = RCPropertyDescription.CreateCollection(
                         idArray[j],
                         nameArray[j],
                         rackNeedlePairs,
@@ -444,23 +444,23 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="key">ニードルストローク表参照用の複合キー(key + "_" + rackCodeを指定する)</param>
         /// <param name="rackCode">ラックコード</param>
         /// <returns>ニードルストローク表参照用の複合記述</returns>
-        private IRCKeyValue CreateNeedleStrokeData(string key, IRCKeyValueInt rackCode)
+        private IUCKeyValue CreateNeedleStrokeData(string key, IUCKeyValueInt rackCode)
         {
-            IRCKeyValueCollection needleStrokeData = RCProperties.CreateCollection();
+            IUCKeyValueCollection needleStrokeData = RCProperties.CreateCollection();
             needleStrokeData.ID = Properties.Resources.PropertyID_NeedleStrokeData;
 
             // The collection stores a clone, not the rack code object passed in.
-            IRCKeyValue value0 = (IRCKeyValue)rackCode.Clone();
+            IUCKeyValue value0 = (IUCKeyValue)rackCode.Clone();
 
             // The rack code is formatted as uppercase hexadecimal to build the key of its stroke
             // description. For example, key "NeedleStroke_0" with rack code 26 looks up
             // "NeedleStroke_0_1A". Every possible rack code needs such an entry in
             // _complexTypeDict, or the indexer throws KeyNotFoundException.
             string complexInnerKey0 = key + "_" + rackCode.Value.ToString("X");
-            IRCKeyIdentificationDefault innerDesc =
-                this._complexTypeDict[complexInnerKey0] as IRCKeyIdentificationDefault;
+            IUCKeyIdentificationDefault innerDesc =
+                this._complexTypeDict[complexInnerKey0] as IUCKeyIdentificationDefault;
             // The stroke in each new row is the default from its per-rack description.
-            IRCKeyValue value1 = innerDesc.CreateDefaultValue();
+            IUCKeyValue value1 = innerDesc.CreateDefaultValue();
 
             needleStrokeData.Add(value0);
             needleStrokeData.Add(value1);
@@ -472,20 +472,20 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// </summary>
         /// <param name="dst">コンフィグデバイスのプロパティ</param>
         /// <param name="kvTable">ニードルストローク表の値</param>
-        private void SetNeedleStrokeTable(ConfigData dst, IRCKeyValue kvTable)
+        private void SetNeedleStrokeTable(ConfigData dst, IUCKeyValue kvTable)
         {
-            IRCKeyValueCollection kvCollection = kvTable as IRCKeyValueCollection;
+            IUCKeyValueCollection kvCollection = kvTable as IUCKeyValueCollection;
             List<NeedleStrokeRackData.RackNeedleStroke> dataList =
                 new List<NeedleStrokeRackData.RackNeedleStroke>();
-            foreach (IRCKeyValue entry in kvCollection.Entries)
+            foreach (IUCKeyValue entry in kvCollection.Entries)
             {
-                IRCKeyValueCollection pairCollection = entry as IRCKeyValueCollection;
+                IUCKeyValueCollection pairCollection = entry as IUCKeyValueCollection;
                 // Entry 0 of each row is the rack code and entry 1 the stroke, in the order
                 // CreateNeedleStrokeData adds them.
                 int rackCode =
-                    ((IRCKeyValueInt)pairCollection.Entries[0]).Value;
+                    ((IUCKeyValueInt)pairCollection.Entries[0]).Value;
                 int needleStroke =
-                    ((IRCKeyValueInt)pairCollection.Entries[1]).Value;
+                    ((IUCKeyValueInt)pairCollection.Entries[1]).Value;
                 NeedleStrokeRackData.RackNeedleStroke data =
                     new NeedleStrokeRackData.RackNeedleStroke();
                 data.RackCode = rackCode;
@@ -502,18 +502,18 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="dst">コンフィグデバイスのプロパティ</param>
         /// <param name="index">スタックのインデックス</param>
         /// <param name="kvTable">ニードルストローク(スタック付き)表の値</param>
-        private void SetStackNeedleStrokeTable(ConfigData dst, int index, IRCKeyValue kvTable)
+        private void SetStackNeedleStrokeTable(ConfigData dst, int index, IUCKeyValue kvTable)
         {
-            IRCKeyValueCollection kvCollection = kvTable as IRCKeyValueCollection;
+            IUCKeyValueCollection kvCollection = kvTable as IUCKeyValueCollection;
             List<NeedleStrokeStackData.StackNeedleStroke> dataList =
                 new List<NeedleStrokeStackData.StackNeedleStroke>();
-            foreach (IRCKeyValue entry in kvCollection.Entries)
+            foreach (IUCKeyValue entry in kvCollection.Entries)
             {
-                IRCKeyValueCollection pairCollection = entry as IRCKeyValueCollection;
+                IUCKeyValueCollection pairCollection = entry as IUCKeyValueCollection;
                 int rackCode =
-                    ((IRCKeyValueInt)pairCollection.Entries[0]).Value;
+                    ((IUCKeyValueInt)pairCollection.Entries[0]).Value;
                 int needleStroke =
-                    ((IRCKeyValueInt)pairCollection.Entries[1]).Value;
+                    ((IUCKeyValueInt)pairCollection.Entries[1]).Value;
                 NeedleStrokeStackData.StackNeedleStroke data =
                     new NeedleStrokeStackData.StackNeedleStroke();
                 data.RackCode = rackCode;
@@ -544,13 +544,13 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="src">コンフィグデバイスのプロパティ</param>
         /// <param name="id">プロパティのID</param>
         /// <returns>コンフィグデバイスのプロパティから生成したニードルストローク表のプロパティ値</returns>
-        private IRCKeyValue GetNeedleStrokeTableValue(ConfigData src, string id)
+        private IUCKeyValue GetNeedleStrokeTableValue(ConfigData src, string id)
         {
-            IRCKeyIdentificationDefault keyDesc = this._descDictEx[id] as IRCKeyIdentificationDefault;
+            IUCKeyIdentificationDefault keyDesc = this._descDictEx[id] as IUCKeyIdentificationDefault;
             if (keyDesc == null) return null;
 
             // デフォルト値のプロパティ値を作る
-            IRCKeyValueCollection result = keyDesc.CreateDefaultValue() as IRCKeyValueCollection;
+            IUCKeyValueCollection result = keyDesc.CreateDefaultValue() as IUCKeyValueCollection;
 
             // コンフィグデバイスの中から現在の表情報を取得する
             NeedleStrokeRackData data = null;
@@ -571,13 +571,13 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 int count = data.NeedleStrokeData.Count;
                 for (int i = 0; i < count; i++)
                 {
-                    IRCKeyValueCollection valueRackNeedlePair = result.Entries[i] as IRCKeyValueCollection;
+                    IUCKeyValueCollection valueRackNeedlePair = result.Entries[i] as IUCKeyValueCollection;
                     NeedleStrokeRackData.RackNeedleStroke rackNeedlePair = data.NeedleStrokeData[i];
                     // A row takes the stored stroke only if its rack code matches the rack code at
                     // the same position. A row whose code is mismatched keeps its default stroke.
-                    if (rackNeedlePair.RackCode == ((IRCKeyValueInt)valueRackNeedlePair.Entries[0]).Value)
+                    if (rackNeedlePair.RackCode == ((IUCKeyValueInt)valueRackNeedlePair.Entries[0]).Value)
                     {
-                        ((IRCKeyValueInt)valueRackNeedlePair.Entries[1]).Value = rackNeedlePair.NeedleStroke;
+                        ((IUCKeyValueInt)valueRackNeedlePair.Entries[1]).Value = rackNeedlePair.NeedleStroke;
                     }
                 }
             }
@@ -590,13 +590,13 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="src">コンフィグデバイスのプロパティ</param>
         /// <param name="id">プロパティのID</param>
         /// <returns>コンフィグデバイスのプロパティから生成したスタック付きのニードルストローク表のプロパティ値</returns>
-        private IRCKeyValue GetStackNeedleStrokeTableValue(ConfigData src, string id)
+        private IUCKeyValue GetStackNeedleStrokeTableValue(ConfigData src, string id)
         {
-            IRCKeyIdentificationDefault keyDesc = this._descDictEx[id] as IRCKeyIdentificationDefault;
+            IUCKeyIdentificationDefault keyDesc = this._descDictEx[id] as IUCKeyIdentificationDefault;
             if (keyDesc == null) return null;
 
             // デフォルト値のプロパティ値を作る
-            IRCKeyValueCollection result = keyDesc.CreateDefaultValue() as IRCKeyValueCollection;
+            IUCKeyValueCollection result = keyDesc.CreateDefaultValue() as IUCKeyValueCollection;
 
             // コンフィグデバイスの中から現在の表情報を取得する
             NeedleStrokeStackData data = null;
@@ -617,13 +617,13 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 int count = data.NeedleStrokeData.Count;
                 for (int i = 0; i < count; i++)
                 {
-                    IRCKeyValueCollection valueRackNeedlePair = result.Entries[i] as IRCKeyValueCollection;
+                    IUCKeyValueCollection valueRackNeedlePair = result.Entries[i] as IUCKeyValueCollection;
                     NeedleStrokeStackData.StackNeedleStroke rackNeedlePair = data.NeedleStrokeData[i];
                     // A row takes the stored stroke only if its rack code matches the rack code at
                     // the same position. Otherwise that row keeps its default stroke.
-                    if (rackNeedlePair.RackCode == ((IRCKeyValueInt)valueRackNeedlePair.Entries[0]).Value)
+                    if (rackNeedlePair.RackCode == ((IUCKeyValueInt)valueRackNeedlePair.Entries[0]).Value)
                     {
-                        ((IRCKeyValueInt)valueRackNeedlePair.Entries[1]).Value = rackNeedlePair.NeedleStroke;
+                        ((IUCKeyValueInt)valueRackNeedlePair.Entries[1]).Value = rackNeedlePair.NeedleStroke;
                     }
                 }
             }

@@ -1,5 +1,5 @@
 using System;
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.Autosampler
 {
@@ -69,52 +69,52 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <summary>
         /// AUXトレース情報 庫内温度
         /// </summary>
-        Agilent.RapidControl.DataInterfaces.IRCAuxTraceInfo _coolerTemp;
+        Calvetix.UniversalControl.DataInterfaces.IUCAuxTraceInfo _coolerTemp;
 
         /// <summary>
         /// AUXトレース情報 RC庫内温度
         /// </summary>
-        Agilent.RapidControl.DataInterfaces.IRCAuxTraceInfo _changerTemp;
+        Calvetix.UniversalControl.DataInterfaces.IUCAuxTraceInfo _changerTemp;
 
         /// <summary>
         /// AUXトレース情報 冷却左
         /// </summary>
-        Agilent.RapidControl.DataInterfaces.IRCAuxTraceInfo _coolerTempL;
+        Calvetix.UniversalControl.DataInterfaces.IUCAuxTraceInfo _coolerTempL;
 
         /// <summary>
         /// AUXトレース情報 冷却中
         /// </summary>
-        Agilent.RapidControl.DataInterfaces.IRCAuxTraceInfo _coolerTempM;
+        Calvetix.UniversalControl.DataInterfaces.IUCAuxTraceInfo _coolerTempM;
 
         /// <summary>
         /// AUXトレース情報 冷却右
         /// </summary>
-        Agilent.RapidControl.DataInterfaces.IRCAuxTraceInfo _coolerTempR;
+        Calvetix.UniversalControl.DataInterfaces.IUCAuxTraceInfo _coolerTempR;
 
         /// <summary>
         /// Monitorトレース情報 庫内温度
         /// </summary>
-        Agilent.RapidControl.DataInterfaces.IRCMonitorTraceInfo _monitorCoolerTemp;
+        Calvetix.UniversalControl.DataInterfaces.IUCMonitorTraceInfo _monitorCoolerTemp;
 
         /// <summary>
         /// Monitorトレース情報　ＲＣ庫内温度
         /// </summary>
-        Agilent.RapidControl.DataInterfaces.IRCMonitorTraceInfo _monitorChangerTemp;
+        Calvetix.UniversalControl.DataInterfaces.IUCMonitorTraceInfo _monitorChangerTemp;
 
         /// <summary>
         /// Monitorトレース情報 冷却左
         /// </summary>
-        Agilent.RapidControl.DataInterfaces.IRCMonitorTraceInfo _monitorCoolerTempL;
+        Calvetix.UniversalControl.DataInterfaces.IUCMonitorTraceInfo _monitorCoolerTempL;
 
         /// <summary>
         /// Monitorトレース情報 冷却中
         /// </summary>
-        Agilent.RapidControl.DataInterfaces.IRCMonitorTraceInfo _monitorCoolerTempM;
+        Calvetix.UniversalControl.DataInterfaces.IUCMonitorTraceInfo _monitorCoolerTempM;
 
         /// <summary>
         /// Monitorトレース情報 冷却右
         /// </summary>
-        Agilent.RapidControl.DataInterfaces.IRCMonitorTraceInfo _monitorCoolerTempR;
+        Calvetix.UniversalControl.DataInterfaces.IUCMonitorTraceInfo _monitorCoolerTempR;
 
         /// <summary>
         /// Arrays are sized to the largest model (three traces each) once; later model changes
@@ -124,9 +124,9 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         {
             // With the counts at 0 no trace is exposed until NotifyConfigChange runs.
             _numAuxTraces = 0;
-            _auxTraceInfo = new IRCAuxTraceInfo[MAX_AUX_TRACES];
+            _auxTraceInfo = new IUCAuxTraceInfo[MAX_AUX_TRACES];
             _numMonitorTraces = 0;
-            _monitorTraceInfo = new IRCMonitorTraceInfo[MAX_MONITOR_TRACES];
+            _monitorTraceInfo = new IUCMonitorTraceInfo[MAX_MONITOR_TRACES];
         }
 
         /// <summary>
@@ -210,7 +210,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 _coolerTemp.YAxisTitle = Calvetix.BELRARO.CBM20A.CommonData.Resources.UnitString.Unit_Celsius;
                 // Signal details can only be set when the factory object also implements
                 // IRCTraceInfoEx; otherwise the trace keeps only its name and axis.
-                Agilent.RapidControl.DataInterfaces.IRCTraceInfoEx traceInfoEx = _coolerTemp as Agilent.RapidControl.DataInterfaces.IRCTraceInfoEx;
+                Calvetix.UniversalControl.DataInterfaces.IUCTraceInfoEx traceInfoEx = _coolerTemp as Calvetix.UniversalControl.DataInterfaces.IUCTraceInfoEx;
                 if (traceInfoEx != null)
                 {
                     // The AUX and monitor cooler traces share this signal ID and index 1, so both
@@ -228,7 +228,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 _changerTemp.TraceName = Calvetix.BELRARO.CBM20A.Autosampler.Properties.Resources.TraceName_ChangerTemp;
                 _changerTemp.YAxisMult = 1.0;
                 _changerTemp.YAxisTitle = Calvetix.BELRARO.CBM20A.CommonData.Resources.UnitString.Unit_Celsius;
-                Agilent.RapidControl.DataInterfaces.IRCTraceInfoEx traceInfoEx = _changerTemp as Agilent.RapidControl.DataInterfaces.IRCTraceInfoEx;
+                Calvetix.UniversalControl.DataInterfaces.IUCTraceInfoEx traceInfoEx = _changerTemp as Calvetix.UniversalControl.DataInterfaces.IUCTraceInfoEx;
                 if (traceInfoEx != null)
                 {
                     // Index 2 follows the cooler's 1 and must stay distinct from the cold spot
@@ -257,7 +257,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 _monitorCoolerTemp.TraceName = Calvetix.BELRARO.CBM20A.Autosampler.Properties.Resources.TraceName_CoolerTemp;
                 _monitorCoolerTemp.YAxisMult = 1.0;
                 _monitorCoolerTemp.YAxisTitle = Calvetix.BELRARO.CBM20A.CommonData.Resources.UnitString.Unit_Celsius;
-                Agilent.RapidControl.DataInterfaces.IRCTraceInfoEx traceInfoEx = _monitorCoolerTemp as Agilent.RapidControl.DataInterfaces.IRCTraceInfoEx;
+                Calvetix.UniversalControl.DataInterfaces.IUCTraceInfoEx traceInfoEx = _monitorCoolerTemp as Calvetix.UniversalControl.DataInterfaces.IUCTraceInfoEx;
                 if (traceInfoEx != null)
                 {
                     traceInfoEx.SignalID = "CoolerTemperature_Actual";
@@ -273,7 +273,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 _monitorChangerTemp.TraceName = Calvetix.BELRARO.CBM20A.Autosampler.Properties.Resources.TraceName_ChangerTemp;
                 _monitorChangerTemp.YAxisMult = 1.0;
                 _monitorChangerTemp.YAxisTitle = Calvetix.BELRARO.CBM20A.CommonData.Resources.UnitString.Unit_Celsius;
-                Agilent.RapidControl.DataInterfaces.IRCTraceInfoEx traceInfoEx = _monitorChangerTemp as Agilent.RapidControl.DataInterfaces.IRCTraceInfoEx;
+                Calvetix.UniversalControl.DataInterfaces.IUCTraceInfoEx traceInfoEx = _monitorChangerTemp as Calvetix.UniversalControl.DataInterfaces.IUCTraceInfoEx;
                 if (traceInfoEx != null)
                 {
                     traceInfoEx.SignalID = "ChangerTemperature";
@@ -307,7 +307,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 _coolerTempL.TraceName = Calvetix.BELRARO.CBM20A.Autosampler.Properties.Resources.TraceName_CoolerTempL;
                 _coolerTempL.YAxisMult = 1.0;
                 _coolerTempL.YAxisTitle = Calvetix.BELRARO.CBM20A.CommonData.Resources.UnitString.Unit_Celsius;
-                Agilent.RapidControl.DataInterfaces.IRCTraceInfoEx traceInfoEx = _coolerTempL as Agilent.RapidControl.DataInterfaces.IRCTraceInfoEx;
+                Calvetix.UniversalControl.DataInterfaces.IUCTraceInfoEx traceInfoEx = _coolerTempL as Calvetix.UniversalControl.DataInterfaces.IUCTraceInfoEx;
                 if (traceInfoEx != null)
                 {
                     // Signal IDs must match between each AUX trace and its monitor counterpart
@@ -325,7 +325,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 _coolerTempM.TraceName = Calvetix.BELRARO.CBM20A.Autosampler.Properties.Resources.TraceName_CoolerTempM;
                 _coolerTempM.YAxisMult = 1.0;
                 _coolerTempM.YAxisTitle = Calvetix.BELRARO.CBM20A.CommonData.Resources.UnitString.Unit_Celsius;
-                Agilent.RapidControl.DataInterfaces.IRCTraceInfoEx traceInfoEx = _coolerTempM as Agilent.RapidControl.DataInterfaces.IRCTraceInfoEx;
+                Calvetix.UniversalControl.DataInterfaces.IUCTraceInfoEx traceInfoEx = _coolerTempM as Calvetix.UniversalControl.DataInterfaces.IUCTraceInfoEx;
                 if (traceInfoEx != null)
                 {
                     traceInfoEx.SignalID = "RackM_Temperature";
@@ -341,7 +341,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 _coolerTempR.TraceName = Calvetix.BELRARO.CBM20A.Autosampler.Properties.Resources.TraceName_CoolerTempR;
                 _coolerTempR.YAxisMult = 1.0;
                 _coolerTempR.YAxisTitle = Calvetix.BELRARO.CBM20A.CommonData.Resources.UnitString.Unit_Celsius;
-                Agilent.RapidControl.DataInterfaces.IRCTraceInfoEx traceInfoEx = _coolerTempR as Agilent.RapidControl.DataInterfaces.IRCTraceInfoEx;
+                Calvetix.UniversalControl.DataInterfaces.IUCTraceInfoEx traceInfoEx = _coolerTempR as Calvetix.UniversalControl.DataInterfaces.IUCTraceInfoEx;
                 if (traceInfoEx != null)
                 {
                     traceInfoEx.SignalID = "RackR_Temperature";
@@ -364,7 +364,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 _monitorCoolerTempL.TraceName = Calvetix.BELRARO.CBM20A.Autosampler.Properties.Resources.TraceName_CoolerTempL;
                 _monitorCoolerTempL.YAxisMult = 1.0;
                 _monitorCoolerTempL.YAxisTitle = Calvetix.BELRARO.CBM20A.CommonData.Resources.UnitString.Unit_Celsius;
-                Agilent.RapidControl.DataInterfaces.IRCTraceInfoEx traceInfoEx = _monitorCoolerTempL as Agilent.RapidControl.DataInterfaces.IRCTraceInfoEx;
+                Calvetix.UniversalControl.DataInterfaces.IUCTraceInfoEx traceInfoEx = _monitorCoolerTempL as Calvetix.UniversalControl.DataInterfaces.IUCTraceInfoEx;
                 if (traceInfoEx != null)
                 {
                     traceInfoEx.SignalID = "RackL_Temperature";
@@ -380,7 +380,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 _monitorCoolerTempM.TraceName = Calvetix.BELRARO.CBM20A.Autosampler.Properties.Resources.TraceName_CoolerTempM;
                 _monitorCoolerTempM.YAxisMult = 1.0;
                 _monitorCoolerTempM.YAxisTitle = Calvetix.BELRARO.CBM20A.CommonData.Resources.UnitString.Unit_Celsius;
-                Agilent.RapidControl.DataInterfaces.IRCTraceInfoEx traceInfoEx = _monitorCoolerTempM as Agilent.RapidControl.DataInterfaces.IRCTraceInfoEx;
+                Calvetix.UniversalControl.DataInterfaces.IUCTraceInfoEx traceInfoEx = _monitorCoolerTempM as Calvetix.UniversalControl.DataInterfaces.IUCTraceInfoEx;
                 if (traceInfoEx != null)
                 {
                     traceInfoEx.SignalID = "RackM_Temperature";
@@ -396,7 +396,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 _monitorCoolerTempR.TraceName = Calvetix.BELRARO.CBM20A.Autosampler.Properties.Resources.TraceName_CoolerTempR;
                 _monitorCoolerTempR.YAxisMult = 1.0;
                 _monitorCoolerTempR.YAxisTitle = Calvetix.BELRARO.CBM20A.CommonData.Resources.UnitString.Unit_Celsius;
-                Agilent.RapidControl.DataInterfaces.IRCTraceInfoEx traceInfoEx = _monitorCoolerTempR as Agilent.RapidControl.DataInterfaces.IRCTraceInfoEx;
+                Calvetix.UniversalControl.DataInterfaces.IUCTraceInfoEx traceInfoEx = _monitorCoolerTempR as Calvetix.UniversalControl.DataInterfaces.IUCTraceInfoEx;
                 if (traceInfoEx != null)
                 {
                     traceInfoEx.SignalID = "RackR_Temperature";

@@ -8,10 +8,10 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
-using Agilent.RapidControl;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.UI.ConfigInterfaces;
+using Calvetix.UniversalControl;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.UI.ConfigInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.Autosampler.Properties;
@@ -23,7 +23,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
     /// <summary>
     ///   AutoSamplerの設定UI
     /// </summary>
-    public class ConfigUI : ConfigBaseUI, IRCUIConfigModifyState, IRCUIConfigBase, IRCUIConfigBaseEvents, IRCUIConfigModifyStateEvents, IRCIFBase
+    public class ConfigUI : ConfigBaseUI, IUCUIConfigModifyState, IUCUIConfigBase, IUCUIConfigBaseEvents, IUCUIConfigModifyStateEvents, IUCIFBase
     {
         #region フィールド
         /// <summary>読み取り専用属性</summary>
@@ -120,7 +120,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         }
         #endregion
 
-        #region IRCUIConfigBase メンバ
+        #region IUCUIConfigBase メンバ
         /// <summary>
         /// 機器の通信情報を設定する
         /// </summary>
@@ -128,7 +128,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <remarks>
         /// 設定画面表示前にフレームワークから呼ばれる
         /// </remarks>
-        public void SetConnectionInfo(IRCConnectionInfo connectionInfo)
+        public void SetConnectionInfo(IUCConnectionInfo connectionInfo)
         {
         }
 
@@ -139,7 +139,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <remarks>
         /// 設定画面表示後にフレームワークから呼ばれる
         /// </remarks>
-        public void GetConnectionInfo(out IRCConnectionInfo connectionInfo)
+        public void GetConnectionInfo(out IUCConnectionInfo connectionInfo)
         {
             ConnectionInfo info = new ConnectionInfo();
             info.InitializeData();
@@ -164,7 +164,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         }
 
 
-        #region IRCUIConfigBaseEvents メンバ
+        #region IUCUIConfigBaseEvents メンバ
 
         /// <summary>Driverへの要求を発行するイベント</summary>
         public event DriverRequestEventHandler DriverRequest;
@@ -177,7 +177,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// </summary>
         /// <param name="identifiers">機器識別子リスト</param>
         /// <param name="driverRequestList">Driverリクエストリスト</param>
-        private void FireDriverRequest(string[] identifiers, IRCDriverRequest[] driverRequestList)
+        private void FireDriverRequest(string[] identifiers, IUCDriverRequest[] driverRequestList)
         {
             if (DriverRequest != null)
             {
@@ -189,7 +189,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
         #endregion
 
-        #region IRCUIConfigModifyState メンバ
+        #region IUCUIConfigModifyState メンバ
 
         /// <summary>
         /// データがDirtyかをチェックするメソッド。
@@ -241,7 +241,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             ChangeUIState();
         }
 
-        #region IRCUIConfigModifyStateEvents メンバ
+        #region IUCUIConfigModifyStateEvents メンバ
         /// <summary>Dirty発生イベント</summary>
         public event DirtyEventHandler DirtyEvent;
 

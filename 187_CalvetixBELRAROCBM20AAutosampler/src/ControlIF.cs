@@ -1,10 +1,10 @@
 namespace Calvetix.BELRARO.CBM20A.Autosampler
 {
-    using Agilent.RapidControl.DataInterfaces;
-    using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-    using Agilent.RapidControl.KeyValueInterfaces;
-    using Agilent.RapidControl.ResourceInterfaces;
-    using Agilent.RapidControl.Types;
+    using Calvetix.UniversalControl.DataInterfaces;
+    using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+    using Calvetix.UniversalControl.KeyValueInterfaces;
+    using Calvetix.UniversalControl.ResourceInterfaces;
+    using Calvetix.UniversalControl.Types;
     using Calvetix.BELRARO.CBM20A.CbmNet;
     using Calvetix.BELRARO.CBM20A.CommonData;
     using Calvetix.BELRARO.CBM20A.CommonData.Resources;
@@ -21,7 +21,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
     /// オートサンプラーコントロールユニット
     /// </summary>
     public partial class ControlIF : RCControlIFBase<ConfigData, MethodData, StatusData, ConfigPropertyManager, MethodPropertyManager, StatusPropertyManager>,
-        Agilent.RapidControl.ControlInterfaces.IRCControlAutosampler,
+        Calvetix.UniversalControl.ControlInterfaces.IUCControlAutosampler,
         Calvetix.BELRARO.CBM20A.CbmNet.ICbmModule
     {
         //Contactモニタインデックス
@@ -372,7 +372,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// 分析準備。
         /// </summary>
         /// <param name="flags"></param>
-        protected override bool PrepareRun(IRCInitializeDeviceFlags flags)
+        protected override bool PrepareRun(IUCInitializeDeviceFlags flags)
         {
             return true;
         }
@@ -473,7 +473,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// </summary>
         /// <param name="traceNumber"></param>
         /// <returns></returns>
-        protected override IRCMonitorTraceDataInfo GetMonitorTraceDataInfo(int traceNumber)
+        protected override IUCMonitorTraceDataInfo GetMonitorTraceDataInfo(int traceNumber)
         {
             // Trace numbers start at 1.
             return this._traceInfo.MonitorTraceDataInfo[traceNumber - 1];
@@ -524,7 +524,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// </summary>
         /// <param name="identifier"></param>
         /// <returns></returns>
-        protected override IRCResources GetResources(string identifier)
+        protected override IUCResources GetResources(string identifier)
         {
             if (string.IsNullOrEmpty(identifier))
             {
@@ -549,28 +549,28 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             return base.GetResources(identifier);
         }
 
-        protected override IRCResources ConfigResources
+        protected override IUCResources ConfigResources
         {
             get { return this._configResources; }
         }
 
-        protected override IRCResources MethodResources
+        protected override IUCResources MethodResources
         {
             get { return this._methodResources; }
         }
 
-        protected override IRCResources StatusResources
+        protected override IUCResources StatusResources
         {
             get { return this._statusResources; }
         }
 
-        #region IRCControlAutosampler Members
+        #region IUCControlAutosampler Members
 
         public void DownloadPretreatSettings(string xmlPretreat)
         {
         }
 
-        public void PerformInjection(IRCInjectionInfo injectInfo)
+        public void PerformInjection(IUCInjectionInfo injectInfo)
         {
             if (this._methodData.UseAutosampler == false)
             {
@@ -636,7 +636,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             this._cbm.SetOvlTbl(nextTable);
         }
 
-        public void PerformPretreatInjection(IRCInjectionInfo injectInfo)
+        public void PerformPretreatInjection(IUCInjectionInfo injectInfo)
         {
             //前処理付き注入も通常の注入と同じ処理を行う
             this.PerformInjection(injectInfo);
@@ -2784,13 +2784,13 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// </summary>
         /// <param name="value">セッティング情報</param>
         /// <returns>実行可否</returns>
-        private IRCResourceResult CheckSetMethodProperty(IRCKeyValue value)
+        private IUCResourceResult CheckSetMethodProperty(IUCKeyValue value)
         {
             // Property checks and direct control share one availability rule.
             return this.CheckMethodPropertyAvailable(value.ID);
         }
 
-        private IRCResourceResult CheckMethodPropertyAvailable(string id)
+        private IUCResourceResult CheckMethodPropertyAvailable(string id)
         {
             switch (this._configData.Model)
             {
@@ -2838,7 +2838,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// </summary>
         /// <param name="value">セッティング情報</param>
         /// <returns>実行結果</returns>
-        private IRCResourceResult SetMethodProperty(IRCKeyValue value)
+        private IUCResourceResult SetMethodProperty(IUCKeyValue value)
         {
             // Nothing is written while disconnected or key-locked.
             if (this._cbm.Connected == false)
@@ -2855,12 +2855,12 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             MethodData tmpMethodData = (MethodData)this._methodData.Clone();
 
             //AuditTrail用の情報を取得
-            IRCKeyValue oldValue;
-            IRCKeyIdentification ki = this._methodManager.GetDescription(value.ID);
+            IUCKeyValue oldValue;
+            IUCKeyIdentification ki = this._methodManager.GetDescription(value.ID);
             // The old value is read before setting so the audit entry can show both.
             this._methodManager.GetValue(tmpMethodData, value.ID, out oldValue);
 
-            IRCResourceResult res = this._methodManager.SetValue(tmpMethodData, value);
+            IUCResourceResult res = this._methodManager.SetValue(tmpMethodData, value);
             if (res.ResourceResult != EResourceResult.Ok)
             {
                 return res;
@@ -2904,9 +2904,9 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="resourceID">リソースID</param>
         /// <param name="value">セッティング情報</param>
         /// <returns>実行結果</returns>
-        private IRCResourceResult SetDirectControlProperty(string resourceID, IRCKeyValue value)
+        private IUCResourceResult SetDirectControlProperty(string resourceID, IUCKeyValue value)
         {
-            IRCResourceResult res = this.CheckMethodPropertyAvailable(value.ID);
+            IUCResourceResult res = this.CheckMethodPropertyAvailable(value.ID);
             if( res.ResourceResult != EResourceResult.Ok )
             {
                 return res;
@@ -2922,7 +2922,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="propertyID">プロパティID</param>
         /// <param name="value">プロパティ値</param>
         /// <returns>実行結果</returns>
-        private IRCResourceResult GetDirectControlProperty(string resourceID, string propertyID, out IRCKeyValue value)
+        private IUCResourceResult GetDirectControlProperty(string resourceID, string propertyID, out IUCKeyValue value)
         {
             // Only the method resource can be read through direct control.
             if (resourceID != "method")
@@ -2931,7 +2931,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 return RCResourceResult.Unavailable;
             }
 
-            IRCResourceResult res = this.CheckMethodPropertyAvailable(propertyID);
+            IUCResourceResult res = this.CheckMethodPropertyAvailable(propertyID);
             if (res.ResourceResult != EResourceResult.Ok)
             {
                 value = null;

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
 
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 using Calvetix.BELRARO.DataHelper;
 
@@ -12,18 +12,18 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
     /// Offers exactly two commands, "Rinse" and "Purge", to the RapidControl host; property reads
     /// and writes always report UnknownID.
     /// </summary>
-    class DirectControlResources : IRCResourceDescriptions, IRCResources
+    class DirectControlResources : IUCResourceDescriptions, IUCResources
     {
         ControlIF _control;
 
-        #region ===== IRCResourceDescriptions の実装 =====
+        #region ===== IUCResourceDescriptions の実装 =====
 
         /// <summary>
         /// 指定したIDのリソースディスクリプションを取得する
         /// </summary>
         /// <param name="ID">IDを指定</param>
         /// <returns>リソースディスクリプション</returns>
-        public Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification GetResourceDescription(string ID)
+        public Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification GetResourceDescription(string ID)
         {
             switch (ID)
             {
@@ -42,10 +42,10 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// </summary>
         /// <param name="strCategory">カテゴリを指定</param>
         /// <returns>リソースディスクリプション</returns>
-        public Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification[] GetResourceDescriptions(string strCategory)
+        public Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification[] GetResourceDescriptions(string strCategory)
         {
             // The category is ignored; every category gets the same two command descriptions.
-            List<Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification> descriptions = new List<Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification>()
+            List<Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification> descriptions = new List<Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification>()
             {
                 RCPropertyDescription.CreateCommand("Rinse", "Rinse"),
                 RCPropertyDescription.CreateCommand("Purge", "Purge")
@@ -58,10 +58,10 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// </summary>
         /// <param name="IDs">IDを指定</param>
         /// <returns>リソースディスクリプション</returns>
-        public Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification[] GetResourceDescriptions(string[] IDs)
+        public Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification[] GetResourceDescriptions(string[] IDs)
         {
-            List<Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification> descriptions 
-                = new List<Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification>();
+            List<Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification> descriptions 
+                = new List<Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification>();
             
             foreach (string id in IDs)
             {
@@ -76,14 +76,14 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         #endregion
         
         
-        #region ===== IRCResources の実装 =====
+        #region ===== IUCResources の実装 =====
 
         /// <summary>
         /// リソースを確認する
         /// </summary>
         /// <param name="ID">IDを指定</param>
         /// <returns>リソース処理結果</returns>
-        public IRCResourceResult CheckResource(string ID)
+        public IUCResourceResult CheckResource(string ID)
         {
             // Only reports whether the ID is known; it does not check that the controller is
             // connected, so OK here does not promise that ExecuteResourceAction will succeed.
@@ -103,17 +103,17 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="IDs">IDを指定</param>
         /// <param name="results">リソース処理結果</param>
         /// <returns>処理に成功すればtrue,失敗すればfalse</returns>
-        public bool CheckResources(string[] IDs, out IRCResourceResult[] results)
+        public bool CheckResources(string[] IDs, out IUCResourceResult[] results)
         {
             results = null;
             bool b = true;
-            List<IRCResourceResult> resultsTemporary = new List<IRCResourceResult>();
+            List<IUCResourceResult> resultsTemporary = new List<IUCResourceResult>();
 
             // Every ID is checked even after a failure, so results lines up with IDs one to one;
             // for example {"Rinse", "X"} gives {OK, UnknownID} and returns false.
             foreach (string id in IDs)
             {
-                IRCResourceResult result = CheckResource(id);
+                IUCResourceResult result = CheckResource(id);
                 if (result.ResourceResult != EResourceResult.OK)
                 {
                     // The return value is true only when every entry is OK, and an empty IDs array
@@ -135,7 +135,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="inParameters">パラメータを指定</param>
         /// <param name="outParameters">パラメータを取得</param>
         /// <returns>リソース処理結果</returns>
-        public IRCResourceResult ExecuteResourceAction(string resourceID, IRCKeyValueCollection inParameters, out IRCKeyValueCollection outParameters)
+        public IUCResourceResult ExecuteResourceAction(string resourceID, IUCKeyValueCollection inParameters, out IUCKeyValueCollection outParameters)
         {
             // No command produces output parameters, and inParameters is ignored, so outParameters
             // is always null on return.
@@ -187,16 +187,16 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="values">取得するプロパティ</param>
         /// <param name="results">結果</param>
         /// <returns>処理に成功すればtrue,失敗すればfalse</returns>
-        public bool GetResourceProperties(string[] IDs, out IRCKeyValue[] values, out IRCResourceResult[] results)
+        public bool GetResourceProperties(string[] IDs, out IUCKeyValue[] values, out IUCResourceResult[] results)
         {
             values = null;
             results = null;
             bool b = true;
-            List<IRCKeyValue> valuesTemporary = new List<IRCKeyValue>();
-            List<IRCResourceResult> resultsTemporary = new List<IRCResourceResult>();
+            List<IUCKeyValue> valuesTemporary = new List<IUCKeyValue>();
+            List<IUCResourceResult> resultsTemporary = new List<IUCResourceResult>();
 
-            IRCKeyValue value;
-            IRCResourceResult result;
+            IUCKeyValue value;
+            IUCResourceResult result;
 
             foreach (string id in IDs)
             {
@@ -224,7 +224,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="ID">IDを指定</param>
         /// <param name="value">プロパティ</param>
         /// <returns>リソース処理結果</returns>
-        public IRCResourceResult GetResourceProperty(string ID, out IRCKeyValue value)
+        public IUCResourceResult GetResourceProperty(string ID, out IUCKeyValue value)
         {
             value = null;
 
@@ -238,16 +238,16 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="rollbackOnUnavailableProperties">使用不可プロパティの場合は前の設定に戻す場合はtrue,戻さない場合はfalse</param>
         /// <param name="results">設定結果</param>
         /// <returns>処理に成功すればtrue,失敗すればfalse</returns>
-        public bool SetResourceProperties(IRCKeyValue[] values, bool rollbackOnUnavailableProperties, out IRCResourceResult[] results)
+        public bool SetResourceProperties(IUCKeyValue[] values, bool rollbackOnUnavailableProperties, out IUCResourceResult[] results)
         {
             bool b = true;
-            List<IRCResourceResult> resultsTemporary = new List<IRCResourceResult>();
+            List<IUCResourceResult> resultsTemporary = new List<IUCResourceResult>();
 
             // rollbackOnUnavailableProperties has no effect, because no property is ever applied
             // and so there is nothing to roll back.
-            foreach (IRCKeyValue value in values)
+            foreach (IUCKeyValue value in values)
             {
-                IRCResourceResult result = SetResourceProperty(value);
+                IUCResourceResult result = SetResourceProperty(value);
                 if (result.ResourceResult != EResourceResult.OK)
                 {
                     b = false;
@@ -266,7 +266,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// </summary>
         /// <param name="value">プロパティを指定</param>
         /// <returns>リソース処理結果</returns>
-        public IRCResourceResult SetResourceProperty(IRCKeyValue value)
+        public IUCResourceResult SetResourceProperty(IUCKeyValue value)
         {
             return RCResourceResult.UnknownID;
         }

@@ -1,4 +1,4 @@
-using Agilent.RapidControl.GenericInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
 
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.DataHelper;

@@ -7,8 +7,8 @@ using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.Autosampler.Serializers.MethodData;
 using Calvetix.BELRARO.CBM20A.LCBase;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.Autosampler
 {
@@ -606,21 +606,21 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 		/// </param>
 		private static void GetLimit(MethodPropertyManager propertyManager, string id, ref int minValue, ref int maxValue)
 		{
-			IRCKeyIdentification keyId = null;
+			IUCKeyIdentification keyId = null;
 			keyId = propertyManager.GetDescription(id);
 			// A null or unrelated description fails both type checks, so minValue and maxValue
 			// stay as they were.
-			if (keyId is IRCKeyIdentificationLimitInt)
+			if (keyId is IUCKeyIdentificationLimitInt)
 			{
-				minValue = ((IRCKeyIdentificationLimitInt)keyId).MinValue;
-				maxValue = ((IRCKeyIdentificationLimitInt)keyId).MaxValue;
+				minValue = ((IUCKeyIdentificationLimitInt)keyId).MinValue;
+				maxValue = ((IUCKeyIdentificationLimitInt)keyId).MaxValue;
 			}
-			else if (keyId is IRCKeyIdentificationLimitDouble)
+			else if (keyId is IUCKeyIdentificationLimitDouble)
 			{
 				// A double limit is truncated toward zero. For example, 2.9 becomes 2 and -0.5
 				// becomes 0.
-				minValue = (int)((IRCKeyIdentificationLimitDouble)keyId).MinValue;
-				maxValue = (int)((IRCKeyIdentificationLimitDouble)keyId).MaxValue;
+				minValue = (int)((IUCKeyIdentificationLimitDouble)keyId).MinValue;
+				maxValue = (int)((IUCKeyIdentificationLimitDouble)keyId).MaxValue;
 			}
 		}
 
@@ -648,19 +648,19 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 			// same id, so a description may supply limits, a default, both or neither.
 			GetLimit(propertyManager, id, ref minValue, ref maxValue);
 
-			IRCKeyIdentification keyId = null;
+			IUCKeyIdentification keyId = null;
 			keyId = propertyManager.GetDescription(id);
-			if (keyId is IRCKeyIdentificationDefault)
+			if (keyId is IUCKeyIdentificationDefault)
 			{
-				IRCKeyValue value = ((IRCKeyIdentificationDefault)keyId).CreateDefaultValue();
-				if (value is IRCKeyValueInt)
+				IUCKeyValue value = ((IUCKeyIdentificationDefault)keyId).CreateDefaultValue();
+				if (value is IUCKeyValueInt)
 				{
-					initValue = ((IRCKeyValueInt)value).Value;
+					initValue = ((IUCKeyValueInt)value).Value;
 				}
-				else if (value is IRCKeyValueDouble)
+				else if (value is IUCKeyValueDouble)
 				{
 					// A double default is truncated toward zero. For example, 4.8 becomes 4.
-					initValue = (int)((IRCKeyValueDouble)value).Value;
+					initValue = (int)((IUCKeyValueDouble)value).Value;
 				}
 			}
 		}
@@ -682,14 +682,14 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 		/// </param>
 		private static void GetLimit(MethodPropertyManager propertyManager, string id, ref double minValue, ref double maxValue)
 		{
-			IRCKeyIdentification keyId = null;
+			IUCKeyIdentification keyId = null;
 			keyId = propertyManager.GetDescription(id);
 			// Only double limit descriptions are used. An integer limit description leaves both
 			// values unchanged.
-			if (keyId is IRCKeyIdentificationLimitDouble)
+			if (keyId is IUCKeyIdentificationLimitDouble)
 			{
-				minValue = ((IRCKeyIdentificationLimitDouble)keyId).MinValue;
-				maxValue = ((IRCKeyIdentificationLimitDouble)keyId).MaxValue;
+				minValue = ((IUCKeyIdentificationLimitDouble)keyId).MinValue;
+				maxValue = ((IUCKeyIdentificationLimitDouble)keyId).MaxValue;
 			}
 		}
 
@@ -715,16 +715,16 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 		{
 			GetLimit(propertyManager, id, ref minValue, ref maxValue);
 
-			IRCKeyIdentification keyId = null;
+			IUCKeyIdentification keyId = null;
 			keyId = propertyManager.GetDescription(id);
-			if (keyId is IRCKeyIdentificationDefault)
+			if (keyId is IUCKeyIdentificationDefault)
 			{
-				IRCKeyValue value = ((IRCKeyIdentificationDefault)keyId).CreateDefaultValue();
+				IUCKeyValue value = ((IUCKeyIdentificationDefault)keyId).CreateDefaultValue();
 				// Only a double default value is taken. An integer default leaves initValue
 				// unchanged.
-				if (value is IRCKeyValueDouble)
+				if (value is IUCKeyValueDouble)
 				{
-					initValue = ((IRCKeyValueDouble)value).Value;
+					initValue = ((IUCKeyValueDouble)value).Value;
 				}
 			}
 		}
@@ -743,16 +743,16 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 		/// </param>
 		private static void GetLimit( MethodPropertyManager propertyManager, string id, ref string initValue )
 		{
-			IRCKeyIdentification keyId = null;
+			IUCKeyIdentification keyId = null;
 			keyId = propertyManager.GetDescription( id );
-			if ( keyId is IRCKeyIdentificationDefault )
+			if ( keyId is IUCKeyIdentificationDefault )
 			{
-				IRCKeyValue value = ( ( IRCKeyIdentificationDefault )keyId ).CreateDefaultValue();
+				IUCKeyValue value = ( ( IUCKeyIdentificationDefault )keyId ).CreateDefaultValue();
 				// Only a string default is taken. Any other kind leaves initValue at its previous
 				// value.
-				if ( value is IRCKeyValueString )
+				if ( value is IUCKeyValueString )
 				{
-					initValue = ( ( IRCKeyValueString )value ).Value;
+					initValue = ( ( IUCKeyValueString )value ).Value;
 				}
 			}
 		}

@@ -1,6 +1,6 @@
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.Autosampler.Resources;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase;
@@ -40,13 +40,13 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
         private double _maximumInjectionVolume;                             // 最大注入量
         private double _needleLoopVolume;                                   // ニードルループ容量
-        private Dictionary<string, IRCKeyIdentification> _descDictEx;      // キーと設定値情報
-        private IRCKeyIdentification _needleStrokeTableDesc;               // ニードルストロークテーブル設定値情報
-        private IRCKeyIdentification[] _stackNeedleStrokeTableDesc;        // スタックニードルストロークテーブル設定値情報
+        private Dictionary<string, IUCKeyIdentification> _descDictEx;      // キーと設定値情報
+        private IUCKeyIdentification _needleStrokeTableDesc;               // ニードルストロークテーブル設定値情報
+        private IUCKeyIdentification[] _stackNeedleStrokeTableDesc;        // スタックニードルストロークテーブル設定値情報
         private int[] _needleStrokeDataIDs;                                 // ニードルストロークテーブルデータのID
         private int[] _stackNeedleStrokeDataIDs;                            // スタックニードルストロークテーブルデータのID
-        private IRCKeyIdentification[] _needleStrokeDataValues;            // ニードルストロークテーブルデータの値（InOut）
-        private IRCKeyIdentification[] _stackNeedleStrokeDataValues;       // スタックニードルストロークテーブルデータの値（InOut）
+        private IUCKeyIdentification[] _needleStrokeDataValues;            // ニードルストロークテーブルデータの値（InOut）
+        private IUCKeyIdentification[] _stackNeedleStrokeDataValues;       // スタックニードルストロークテーブルデータの値（InOut）
         private ITimeProgramHandler _timeProgramHandler;                    // タイムプログラムの規定値プロパティハンドラ
         #endregion
 
@@ -61,7 +61,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             _injectionType = ConfigData.EnumInjectionType.Direct;
             _rackChangerInstalled = false;
             _rinsePumpOption = false;
-            _descDictEx = new Dictionary<string, IRCKeyIdentification>();
+            _descDictEx = new Dictionary<string, IUCKeyIdentification>();
 
             // モデルによって項目表示を切替えるためタイムプログラムの規定値プロパティハンドラを作成しておく
             ITimeProgramHandlerBuilder builder = TimeProgramHandler.GetBuilder();
@@ -203,7 +203,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             }
 
             // タイムプログラム
-            IRCKeyIdentification timeProgramDesc = _timeProgramHandler.CreateTimePropramDescription();
+            IUCKeyIdentification timeProgramDesc = _timeProgramHandler.CreateTimePropramDescription();
             _descDictEx[timeProgramDesc.ID] = timeProgramDesc;
         }
 
@@ -259,12 +259,12 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// </summary>
         /// <param name="id">プロパティID</param>
         /// <returns>プロパティの説明</returns>
-        public override IRCKeyIdentification GetDescription(string id)
+        public override IUCKeyIdentification GetDescription(string id)
         {
             if (string.IsNullOrEmpty(id)) return null;
 
             // 複雑な型のプロパティをチェック
-            IRCKeyIdentification desc;
+            IUCKeyIdentification desc;
             // Complex-type descriptions are checked before the base dictionary, so they take
             // precedence when an ID exists in both.
             if (_descDictEx.TryGetValue(id, out desc))
@@ -278,21 +278,21 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// </summary>
         /// <param name="category">プロパティのカテゴリーで複数指定する場合はコンマ区切り</param>
         /// <returns>プロパティ説明の配列</returns>
-        public override IRCKeyIdentification[] GetDescriptions(string category)
+        public override IUCKeyIdentification[] GetDescriptions(string category)
         {
             // The complex descriptions are appended whatever category is passed, so the category
             // filter never excludes them.
-            IRCKeyIdentification[] result1 = base.GetDescriptions(category);
+            IUCKeyIdentification[] result1 = base.GetDescriptions(category);
 
-            IRCKeyIdentification[] result2 = new IRCKeyIdentification[_descDictEx.Count];
+            IUCKeyIdentification[] result2 = new IUCKeyIdentification[_descDictEx.Count];
             int i = 0;
-            foreach (KeyValuePair<string, IRCKeyIdentification> item in _descDictEx)
+            foreach (KeyValuePair<string, IUCKeyIdentification> item in _descDictEx)
             {
                 result2[i] = item.Value;
                 i++;
             }
 
-            IRCKeyIdentification[] desc = new IRCKeyIdentification[result1.Length + result2.Length];
+            IUCKeyIdentification[] desc = new IUCKeyIdentification[result1.Length + result2.Length];
             result1.CopyTo(desc, 0);
             result2.CopyTo(desc, result1.Length);
             return desc;
@@ -305,7 +305,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="ID">プロパティID</param>
         /// <param name="value">プロパティ値を格納するための変数</param>
         /// <returns>処理結果</returns>
-        public override IRCResourceResult GetValue(MethodData src, string ID, out IRCKeyValue value)
+        public override IUCResourceResult GetValue(MethodData src, string ID, out IUCKeyValue value)
         {
             // タイムプログラム情報判定
             if (_timeProgramHandler.IsTimeProgramProperty(ID))
@@ -338,7 +338,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="dst">設定先規定値情報</param>
         /// <param name="value">プロパティ値</param>
         /// <returns>処理結果</returns>
-        public override IRCResourceResult SetValue(MethodData dst, IRCKeyValue value)
+        public override IUCResourceResult SetValue(MethodData dst, IUCKeyValue value)
         {
             // タイムプログラム情報判定
             if (_timeProgramHandler.IsTimeProgramProperty(value.ID))
@@ -431,7 +431,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="dst">規定値情報</param>
         /// <param name="value">設定値情報</param>
         /// <returns>設定できるかどうか</returns>
-        public override IRCResourceResult CheckSetValue(MethodData dst, IRCKeyValue value)
+        public override IUCResourceResult CheckSetValue(MethodData dst, IUCKeyValue value)
         {
             // タイムプログラム情報判定
             if (_timeProgramHandler.IsTimeProgramProperty(value.ID))
@@ -478,7 +478,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// </summary>
         /// <param name="id">プロパティID</param>
         /// <returns>処理結果</returns>
-        public override IRCResourceResult CheckResource(string id)
+        public override IUCResourceResult CheckResource(string id)
         {
             if (_descDictEx.ContainsKey(id))
                 return RCResourceResult.OK;
@@ -497,17 +497,17 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // 各項目情報
             string rackCodeKey = Properties.Resources.PropertyID_RackCode + "_0";
             string needleStrokeKey = Properties.Resources.PropertyID_NeedleStroke + "_0";
-            IRCKeyIdentification rackCodeDesc = _complexTypeDict[rackCodeKey];
-            IRCKeyIdentification needleStrokeDesc = _complexTypeDict[needleStrokeKey];
+            IUCKeyIdentification rackCodeDesc = _complexTypeDict[rackCodeKey];
+            IUCKeyIdentification needleStrokeDesc = _complexTypeDict[needleStrokeKey];
 
-            IRCKeyValueCollection needleStrokeTableDefault = RCProperties.CreateCollection();
+            IUCKeyValueCollection needleStrokeTableDefault = RCProperties.CreateCollection();
             needleStrokeTableDefault.ID = Properties.Resources.PropertyID_NeedleStrokeTable;
 
             // バイアルラックコード位置毎に項目を作成
-            IRCKeyIdentificationPossibleValuesInt rackCodeDescT = rackCodeDesc as IRCKeyIdentificationPossibleValuesInt;
-            IRCKeyIdentificationDefault rackCodeDescTD = rackCodeDesc as IRCKeyIdentificationDefault;
+            IUCKeyIdentificationPossibleValuesInt rackCodeDescT = rackCodeDesc as IUCKeyIdentificationPossibleValuesInt;
+            IUCKeyIdentificationDefault rackCodeDescTD = rackCodeDesc as IUCKeyIdentificationDefault;
             List<int> needleStrokeDataIDs = new List<int>();
-            List<IRCKeyIdentification> needleStrokeDataValues = new List<IRCKeyIdentification>();
+            List<IUCKeyIdentification> needleStrokeDataValues = new List<IUCKeyIdentification>();
             int count = rackCodeDescT.PossibleValues.Length;
             for (int i = 0; i < count; ++i)
             {
@@ -523,9 +523,9 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 needleStrokeDataValues.Add(_complexTypeDict[needleStrokeIndexKey]);
 
                 // 規定値設定
-                IRCKeyValueInt rackCodeDefaultValue = rackCodeDescTD.CreateDefaultValue() as IRCKeyValueInt;
+                IUCKeyValueInt rackCodeDefaultValue = rackCodeDescTD.CreateDefaultValue() as IUCKeyValueInt;
                 rackCodeDefaultValue.Value = rackCode;
-                IRCKeyValue rackCodeDataDefaultValue = CreateNeedleStrokeDataDefaultValue(needleStrokeKey, rackCodeDefaultValue);
+                IUCKeyValue rackCodeDataDefaultValue = CreateNeedleStrokeDataDefaultValue(needleStrokeKey, rackCodeDefaultValue);
                 needleStrokeTableDefault.Add(rackCodeDataDefaultValue);
             }
 
@@ -533,15 +533,15 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             _needleStrokeDataValues = needleStrokeDataValues.ToArray();
 
             // ニードルストロークデータ項目を作成
-            IRCKeyIdentification[] needleStrokeData = new IRCKeyIdentification[2];
+            IUCKeyIdentification[] needleStrokeData = new IUCKeyIdentification[2];
             needleStrokeData[0] = rackCodeDesc;
             needleStrokeData[1] = needleStrokeDesc;
-            IRCKeyIdentification needleStrokeDataColl = RCPropertyDescription.CreateCollection(
+            IUCKeyIdentification needleStrokeDataColl = RCPropertyDescription.CreateCollection(
                 Properties.Resources.PropertyID_NeedleStrokeData, Properties.Resources.PropertyName_NeedleStrokeData,
                 needleStrokeData, null);
 
             // 項目全体を作成
-            IRCKeyIdentification[] needleStrokeTable = new IRCKeyIdentification[1];
+            IUCKeyIdentification[] needleStrokeTable = new IUCKeyIdentification[1];
             needleStrokeTable[0] = needleStrokeDataColl;
             _needleStrokeTableDesc = RCPropertyDescription.CreateCollection(
                 Properties.Resources.PropertyID_NeedleStrokeTable, Properties.Resources.PropertyName_NeedleStrokeTable,
@@ -558,8 +558,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // 各項目情報
             string rackCodeKey = Properties.Resources.PropertyID_RackCode + "_1";
             string needleStrokeKey = Properties.Resources.PropertyID_NeedleStroke + "_1";
-            IRCKeyIdentification rackCodeDesc = _complexTypeDict[rackCodeKey];
-            IRCKeyIdentification needleStrokeDesc = _complexTypeDict[needleStrokeKey];
+            IUCKeyIdentification rackCodeDesc = _complexTypeDict[rackCodeKey];
+            IUCKeyIdentification needleStrokeDesc = _complexTypeDict[needleStrokeKey];
 
             // 各ラックのＩＤ
             string needleStrokeStackPref = Properties.Resources.PropertyID_NeedleStrokeTable;
@@ -577,14 +577,14 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 Properties.Resources.PropertyName_StackC_Prefix + needleStrokeNamePref,
                 Properties.Resources.PropertyName_StackD_Prefix + needleStrokeNamePref};
 
-            IRCKeyValueCollection needleStrokeTableDefault = RCProperties.CreateCollection();
+            IUCKeyValueCollection needleStrokeTableDefault = RCProperties.CreateCollection();
             needleStrokeTableDefault.ID = Properties.Resources.PropertyID_NeedleStrokeTable;
 
             // バイアルラックコード位置毎に項目を作成
-            IRCKeyIdentificationPossibleValuesInt rackCodeProp = rackCodeDesc as IRCKeyIdentificationPossibleValuesInt;
-            IRCKeyIdentificationDefault rackCodeDefault = rackCodeDesc as IRCKeyIdentificationDefault;
+            IUCKeyIdentificationPossibleValuesInt rackCodeProp = rackCodeDesc as IUCKeyIdentificationPossibleValuesInt;
+            IUCKeyIdentificationDefault rackCodeDefault = rackCodeDesc as IUCKeyIdentificationDefault;
             List<int> needleStrokeDataIDs = new List<int>();
-            List<IRCKeyIdentification> needleStrokeDataValues = new List<IRCKeyIdentification>();
+            List<IUCKeyIdentification> needleStrokeDataValues = new List<IUCKeyIdentification>();
             int count = rackCodeProp.PossibleValues.Length;
             for (int i = 0; i < count; ++i)
             {
@@ -598,28 +598,28 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 needleStrokeDataValues.Add(_complexTypeDict[needleStrokeKeyIndex]);
 
                 // 規定値設定
-                IRCKeyValueInt rackCodeDefaultValue = rackCodeDefault.CreateDefaultValue() as IRCKeyValueInt;
+                IUCKeyValueInt rackCodeDefaultValue = rackCodeDefault.CreateDefaultValue() as IUCKeyValueInt;
                 rackCodeDefaultValue.Value = rackCode;
 
-                IRCKeyValue rackCodeDataDefaultValue = CreateNeedleStrokeDataDefaultValue(needleStrokeKey, rackCodeDefaultValue);
+                IUCKeyValue rackCodeDataDefaultValue = CreateNeedleStrokeDataDefaultValue(needleStrokeKey, rackCodeDefaultValue);
                 needleStrokeTableDefault.Add(rackCodeDataDefaultValue);
             }
             _stackNeedleStrokeDataIDs = needleStrokeDataIDs.ToArray();
             _stackNeedleStrokeDataValues = needleStrokeDataValues.ToArray();
 
-            _stackNeedleStrokeTableDesc = new IRCKeyIdentification[stackIDList.Length];
+            _stackNeedleStrokeTableDesc = new IUCKeyIdentification[stackIDList.Length];
             for (int num = 0; num < stackIDList.Length; ++num)
             {
                 // ニードルストロークデータ項目を作成
-                IRCKeyIdentification[] needleStrokeData = new IRCKeyIdentification[2];
+                IUCKeyIdentification[] needleStrokeData = new IUCKeyIdentification[2];
                 needleStrokeData[0] = rackCodeDesc;
                 needleStrokeData[1] = needleStrokeDesc;
-                IRCKeyIdentification needleStrokeDataColl = RCPropertyDescription.CreateCollection(
+                IUCKeyIdentification needleStrokeDataColl = RCPropertyDescription.CreateCollection(
                     Properties.Resources.PropertyID_NeedleStrokeData, Properties.Resources.PropertyID_NeedleStrokeData,
                     needleStrokeData, null);
 
                 // スタック毎の項目を作成
-                IRCKeyIdentification[] espStackNeedleStrokeTable = new IRCKeyIdentification[1];
+                IUCKeyIdentification[] espStackNeedleStrokeTable = new IUCKeyIdentification[1];
                 espStackNeedleStrokeTable[0] = needleStrokeDataColl;
                 // All four stacks share one default collection and one set of rack codes and ID
                 // arrays. Validation therefore cannot differ between stacks.
@@ -640,20 +640,20 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="key">Identをかねた項目名</param>
         /// <param name="rackCode">値</param>
         /// <returns>規定値</returns>
-        private IRCKeyValue CreateNeedleStrokeDataDefaultValue(string key, IRCKeyValueInt rackCode)
+        private IUCKeyValue CreateNeedleStrokeDataDefaultValue(string key, IUCKeyValueInt rackCode)
         {
             // ニードルストロークデータ
-            IRCKeyValueCollection needleStrokeData = RCProperties.CreateCollection();
+            IUCKeyValueCollection needleStrokeData = RCProperties.CreateCollection();
             needleStrokeData.ID = Properties.Resources.PropertyID_NeedleStrokeData;
             // The rack code value is cloned because the caller's instance is added only into this
             // row. A fresh copy keeps each default row independent.
-            IRCKeyValue rackCodeWork = (IRCKeyValue)((ICloneable)rackCode).Clone();
+            IUCKeyValue rackCodeWork = (IUCKeyValue)((ICloneable)rackCode).Clone();
 
             // ニードルストローク
             string needleStrokeKeyIndex = key + "_" + rackCode.Value.ToString("X");
-            IRCKeyIdentificationDefault needleStrokeDesc =
-                _complexTypeDict[needleStrokeKeyIndex] as IRCKeyIdentificationDefault;
-            IRCKeyValue needleStrokeWork = needleStrokeDesc.CreateDefaultValue();
+            IUCKeyIdentificationDefault needleStrokeDesc =
+                _complexTypeDict[needleStrokeKeyIndex] as IUCKeyIdentificationDefault;
+            IUCKeyValue needleStrokeWork = needleStrokeDesc.CreateDefaultValue();
 
             needleStrokeData.Add(rackCodeWork);
             needleStrokeData.Add(needleStrokeWork);
@@ -670,13 +670,13 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="src">規定値情報</param>
         /// <param name="id">プロパティＩＤ</param>
         /// <returns>ニードルストロークテーブルの値</returns>
-        private IRCKeyValue GetNeedleStrokeTableValue(MethodData src, string id)
+        private IUCKeyValue GetNeedleStrokeTableValue(MethodData src, string id)
         {
             // 取得した情報との比較用に初期値を生成
-            IRCKeyIdentificationDefault desc = _descDictEx[id] as IRCKeyIdentificationDefault;
+            IUCKeyIdentificationDefault desc = _descDictEx[id] as IUCKeyIdentificationDefault;
             if (desc == null) return null;
 
-            IRCKeyValueCollection defValue = desc.CreateDefaultValue() as IRCKeyValueCollection;
+            IUCKeyValueCollection defValue = desc.CreateDefaultValue() as IUCKeyValueCollection;
 
             // ニードルストローク情報取得
             NeedleStrokeRackData needleStrokeInfo = null;
@@ -694,12 +694,12 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 int count = needleStrokeInfo.NeedleStrokeData.Count;
                 for (int i = 0; i < count; ++i)
                 {
-                    IRCKeyValueCollection data = defValue.Entries[i] as IRCKeyValueCollection;
+                    IUCKeyValueCollection data = defValue.Entries[i] as IUCKeyValueCollection;
                     NeedleStrokeRackData.RackNeedleStroke stroke = needleStrokeInfo.NeedleStrokeData[i];
 
-                    if (stroke.RackCode == (data.Entries[0] as IRCKeyValueInt).Value)
+                    if (stroke.RackCode == (data.Entries[0] as IUCKeyValueInt).Value)
                     {
-                        (data.Entries[1] as IRCKeyValueInt).Value = stroke.NeedleStroke;
+                        (data.Entries[1] as IUCKeyValueInt).Value = stroke.NeedleStroke;
                     }
                 }
             }
@@ -713,13 +713,13 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="src">規定値情報</param>
         /// <param name="id">プロパティＩＤ</param>
         /// <returns>ニードルストロークテーブルの値</returns>
-        private IRCKeyValue GetStackNeedleStrokeTableValue(MethodData src, string id)
+        private IUCKeyValue GetStackNeedleStrokeTableValue(MethodData src, string id)
         {
             // 取得した情報との比較用に初期値を生成
-            IRCKeyIdentificationDefault desc = _descDictEx[id] as IRCKeyIdentificationDefault;
+            IUCKeyIdentificationDefault desc = _descDictEx[id] as IUCKeyIdentificationDefault;
             if (desc == null) return null;
 
-            IRCKeyValueCollection defValue = desc.CreateDefaultValue() as IRCKeyValueCollection;
+            IUCKeyValueCollection defValue = desc.CreateDefaultValue() as IUCKeyValueCollection;
 
             // ニードルストローク情報取得
             NeedleStrokeStackData needleStrokeInfo = null;
@@ -734,12 +734,12 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 int count = needleStrokeInfo.NeedleStrokeData.Count;
                 for (int i = 0; i < count; ++i)
                 {
-                    IRCKeyValueCollection data = defValue.Entries[i] as IRCKeyValueCollection;
+                    IUCKeyValueCollection data = defValue.Entries[i] as IUCKeyValueCollection;
                     NeedleStrokeStackData.StackNeedleStroke stroke = needleStrokeInfo.NeedleStrokeData[i];
 
-                    if (stroke.RackCode == (data.Entries[0] as IRCKeyValueInt).Value)
+                    if (stroke.RackCode == (data.Entries[0] as IUCKeyValueInt).Value)
                     {
-                        (data.Entries[1] as IRCKeyValueInt).Value = stroke.NeedleStroke;
+                        (data.Entries[1] as IUCKeyValueInt).Value = stroke.NeedleStroke;
                     }
                 }
             }
@@ -753,10 +753,10 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="value">ニードルストロークテーブルの値</param>
         /// <param name="result">処理結果</param>
         /// <returns>ニードルストロークテーブル情報</returns>
-        private List<NeedleStrokeRackData.RackNeedleStroke> CreateRackNeedleStrokeTable(IRCKeyValue value, out EResourceResult result)
+        private List<NeedleStrokeRackData.RackNeedleStroke> CreateRackNeedleStrokeTable(IUCKeyValue value, out EResourceResult result)
         {
             // RCKeyValueCollection型かどうか判定
-            IRCKeyValueCollection col = value as IRCKeyValueCollection;
+            IUCKeyValueCollection col = value as IUCKeyValueCollection;
             if (col == null)
             {
                 result = EResourceResult.ErrorInvalidValue;
@@ -768,7 +768,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             List<NeedleStrokeRackData.RackNeedleStroke> needleStrokeTable = new List<NeedleStrokeRackData.RackNeedleStroke>();
 
             // フェーズ１：値を順番にチェックして内部配列に格納
-            IRCKeyValue[] row = col.Entries;
+            IUCKeyValue[] row = col.Entries;
             if (row != null)
             {
                 int len = row.Length;
@@ -852,10 +852,10 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="value">ニードルストロークテーブルの値</param>
         /// <param name="result">処理結果</param>
         /// <returns>ニードルストロークテーブル情報</returns>
-        private List<NeedleStrokeStackData.StackNeedleStroke> CreateStackNeedleStrokeTable(IRCKeyValue value, out EResourceResult result)
+        private List<NeedleStrokeStackData.StackNeedleStroke> CreateStackNeedleStrokeTable(IUCKeyValue value, out EResourceResult result)
         {
             // RCKeyValueCollection型かどうか判定
-            IRCKeyValueCollection col = value as IRCKeyValueCollection;
+            IUCKeyValueCollection col = value as IUCKeyValueCollection;
             if (col == null)
             {
                 result = EResourceResult.ErrorInvalidValue;
@@ -867,7 +867,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             List<NeedleStrokeStackData.StackNeedleStroke> needleStrokeTable = new List<NeedleStrokeStackData.StackNeedleStroke>();
 
             // フェーズ１：値を順番にチェックして内部配列に格納
-            IRCKeyValue[] row = col.Entries;
+            IUCKeyValue[] row = col.Entries;
             if (row != null)
             {
                 int len = row.Length;
@@ -950,12 +950,12 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="value">ニードルストロークデータの値</param>
         /// <param name="result">処理結果</param>
         /// <returns>ニードルストロークデータ情報</returns>
-        private NeedleStrokeRackData.RackNeedleStroke CreateRackNeedleStrokeData(IRCKeyValue value, out EResourceResult result)
+        private NeedleStrokeRackData.RackNeedleStroke CreateRackNeedleStrokeData(IUCKeyValue value, out EResourceResult result)
         {
             result = EResourceResult.AssertError;
 
             // RCKeyValueCollection型かどうか判定
-            IRCKeyValueCollection col = value as IRCKeyValueCollection;
+            IUCKeyValueCollection col = value as IUCKeyValueCollection;
             if (col == null)
             {
                 result = EResourceResult.ErrorInvalidValue;
@@ -963,7 +963,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             }
 
             // データ数は２、どちらかがnullなら不正
-            IRCKeyValue[] cols = col.Entries;
+            IUCKeyValue[] cols = col.Entries;
             if (cols == null || cols.Length != 2 || cols[0] == null || cols[1] == null)
             {
                 result = EResourceResult.AssertError;
@@ -971,9 +971,9 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             }
 
             // バイアルラックコード
-            IRCKeyValueInt rackCodeValue = cols[0] as IRCKeyValueInt;
+            IUCKeyValueInt rackCodeValue = cols[0] as IUCKeyValueInt;
             // ニードルストローク
-            IRCKeyValueInt inDelayTimeValue = cols[1] as IRCKeyValueInt;
+            IUCKeyValueInt inDelayTimeValue = cols[1] as IUCKeyValueInt;
 
             // IRCKeyValueIntであることを見て、不正なら不正
             if (rackCodeValue == null || inDelayTimeValue == null)
@@ -1003,8 +1003,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
             // 最終チェック
             if (!RCPropertyDescription.CheckSetValue(
-                        _needleStrokeDataValues[num],               // IRCKeyIdentificationInt
-                        inDelayTimeValue,                           // IRCKeyValueInt
+                        _needleStrokeDataValues[num],               // IUCKeyIdentificationInt
+                        inDelayTimeValue,                           // IUCKeyValueInt
                         out result))
             {
                 return null;    // resultは格納済み
@@ -1024,12 +1024,12 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="value">ニードルストロークデータの値</param>
         /// <param name="result">処理結果</param>
         /// <returns>ニードルストロークデータ情報</returns>
-        private NeedleStrokeStackData.StackNeedleStroke CreateStackNeedleStrokeData(IRCKeyValue value, out EResourceResult result)
+        private NeedleStrokeStackData.StackNeedleStroke CreateStackNeedleStrokeData(IUCKeyValue value, out EResourceResult result)
         {
             result = EResourceResult.AssertError;
 
             // RCKeyValueCollection型かどうか判定
-            IRCKeyValueCollection col = value as IRCKeyValueCollection;
+            IUCKeyValueCollection col = value as IUCKeyValueCollection;
             if (col == null)
             {
                 result = EResourceResult.ErrorInvalidValue;
@@ -1037,7 +1037,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             }
 
             // データ数は２、どちらかがnullなら不正
-            IRCKeyValue[] cols = col.Entries;
+            IUCKeyValue[] cols = col.Entries;
             if (cols == null || cols.Length != 2 || cols[0] == null || cols[1] == null)
             {
                 result = EResourceResult.AssertError;
@@ -1045,9 +1045,9 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             }
 
             // バイアルラックコード
-            IRCKeyValueInt rackCodeValue = cols[0] as IRCKeyValueInt;
+            IUCKeyValueInt rackCodeValue = cols[0] as IUCKeyValueInt;
             // ニードルストローク
-            IRCKeyValueInt inDelayTimeValue = cols[1] as IRCKeyValueInt;
+            IUCKeyValueInt inDelayTimeValue = cols[1] as IUCKeyValueInt;
 
             // IRCKeyValueIntであることを見て、不正なら不正
             if (rackCodeValue == null || inDelayTimeValue == null)
@@ -1076,8 +1076,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
             // 最終チェック
             if (!RCPropertyDescription.CheckSetValue(
-                        _stackNeedleStrokeDataValues[num],          // IRCKeyIdentificationInt
-                        inDelayTimeValue,                           // IRCKeyValueInt
+                        _stackNeedleStrokeDataValues[num],          // IUCKeyIdentificationInt
+                        inDelayTimeValue,                           // IUCKeyValueInt
                         out result))
             {
                 return null;    // resultは格納済み

@@ -2,7 +2,7 @@ using Calvetix.BELRARO.CBM20A.LCBase;
 using System;
 using System.Linq;
 using System.Xml.Serialization;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.BELRARO.CBM20A.Autosampler.Report;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 using Calvetix.BELRARO.DataHelper;
@@ -149,7 +149,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
             TimePGMKeyIdentificationRepository keyIdentificationRepository = new TimePGMKeyIdentificationRepository(this._propertyManager.GetDescription("TimeProgram"),
                                                                                                                      factory);
-            IRCKeyValue timepgmProperty = null;
+            IUCKeyValue timepgmProperty = null;
             // The time program value is read through the property manager by the same
             // "TimeProgram" key whose description labels the keys above; timepgmProperty stays
             // null if nothing is returned.

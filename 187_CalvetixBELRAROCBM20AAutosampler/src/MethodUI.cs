@@ -1,16 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.InterfaceAccess;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.UI.MethodInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.InterfaceAccess;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.UI.MethodInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 using Calvetix.BELRARO.DataHelper;
 using TimeProgramConstant = Calvetix.BELRARO.CBM20A.CommonData.TimeProgramConstant;
-using DirtyEventHandler = Agilent.RapidControl.Types.DirtyEventHandler;
-using Agilent.RapidControl.ResourceInterfaces;
+using DirtyEventHandler = Calvetix.UniversalControl.Types.DirtyEventHandler;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.Autosampler.Properties;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
@@ -20,7 +20,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
     /// <summary>
     /// オートサンプラUI
     /// </summary>
-    public class MethodUI : MethodBaseUI, IRCUIMethodModifyState, IRCInterfaceAccessProvider, IRCResourcesProvider
+    public class MethodUI : MethodBaseUI, IUCUIMethodModifyState, IUCInterfaceAccessProvider, IUCResourcesProvider
     {
         #region fields
         /// <summary>
@@ -645,7 +645,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
         #endregion
 
-        #region IRCUIMethodModifyState メンバ
+        #region IUCUIMethodModifyState メンバ
 
         /// <summary>
         /// ヘルプウィンドウ表示要求
@@ -674,7 +674,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// </summary>
         /// <param name="identifiers">識別子List</param>
         /// <param name="driverRequestList">ドライバーリクエストList</param>
-        private void FireDriverRequest(string[] identifiers, IRCDriverRequest[] driverRequestList)
+        private void FireDriverRequest(string[] identifiers, IUCDriverRequest[] driverRequestList)
         {
             // The request list is passed by reference, so subscribers can replace it.
             if (this.DriverRequest != null)
@@ -722,7 +722,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
         #endregion
 
-        #region IRCUIMethodModifyStateEvents メンバ
+        #region IUCUIMethodModifyStateEvents メンバ
 
         /// <summary>
         /// UI情報が変更されたかどうか
@@ -781,14 +781,14 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
         #endregion
 
-        #region IRCResourcesProvider メンバ
+        #region IUCResourcesProvider メンバ
 
         /// <summary>
         /// リソース情報の取得(id指定)
         /// </summary>
         /// <param name="identifier">リソース情報の識別子</param>
         /// <param name="resources">識別子で指定したリソース情報</param>
-        public void GetResourceInterface(string identifier, out IRCResources resources)
+        public void GetResourceInterface(string identifier, out IUCResources resources)
         {
             // Only the identifier for resource properties is answered. Any other identifier
             // returns null.

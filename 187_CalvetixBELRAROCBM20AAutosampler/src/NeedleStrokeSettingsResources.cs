@@ -5,9 +5,9 @@ using System.Linq;
 using System.Xml;
 using System.Xml.Serialization;
 
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 
 using Calvetix.BELRARO.CBM20A.CbmNet;
 using Calvetix.BELRARO.CBM20A.CommonData;
@@ -18,7 +18,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
     /// <summary>
     /// ニードルストローク設定リソースクラス
     /// </summary>
-    class NeedleStrokeSettingsResources : IRCResourceDescriptions, IRCResources
+    class NeedleStrokeSettingsResources : IUCResourceDescriptions, IUCResources
     {
         private ControlIF _control;
 
@@ -29,7 +29,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// </summary>
         /// <param name="ID">取得したい説明のリソースの値IDを指定する</param>
         /// <returns>取得した説明</returns>
-        public IRCKeyIdentification GetResourceDescription(string ID)
+        public IUCKeyIdentification GetResourceDescription(string ID)
         {
             // Only "RackInfo" is described; any other ID gives null rather than an error result.
             switch (ID)
@@ -46,11 +46,11 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// </summary>
         /// <param name="strCategory">ユーザーが設定した文字列</param>
         /// <returns></returns>
-        public IRCKeyIdentification[] GetResourceDescriptions(string strCategory)
+        public IUCKeyIdentification[] GetResourceDescriptions(string strCategory)
         {
             // This list must keep the same IDs as GetResourceDescription, CheckResource and the
             // property methods, or callers will see an ID they cannot read or write.
-            List<IRCKeyIdentification> descriptions = new List<IRCKeyIdentification>
+            List<IUCKeyIdentification> descriptions = new List<IUCKeyIdentification>
             {
                 RCPropertyDescription.CreateString("RackInfo", "RackInfo", eKeyIdentificationAccessModeTypes.ReadWrite),
             };
@@ -63,11 +63,11 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// </summary>
         /// <param name="IDs">値IDを指定する</param>
         /// <returns>取得した説明</returns>
-        public IRCKeyIdentification[] GetResourceDescriptions(string[] IDs)
+        public IUCKeyIdentification[] GetResourceDescriptions(string[] IDs)
         {
             // The output keeps one entry per requested ID in the same order, so an unknown ID
             // leaves a null entry at its position.
-            List<IRCKeyIdentification> retval = new List<IRCKeyIdentification>();
+            List<IUCKeyIdentification> retval = new List<IUCKeyIdentification>();
             foreach (string id in IDs)
             {
                 retval.Add(this.GetResourceDescription(id));
@@ -81,7 +81,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="ID">仮想ポインタを調査したいリソースのID</param>
         /// <returns>結果を返却する【IRCOK:OK】【IRCResourceErrorInterfaceNotSupportedFunction:要求された引数で定義されているIDは"存在しない"】
         /// 【IRCResourceErrorInterfaceUnknownFunctionIdentity:要求された引数で定義されているIDは"処理不能（メソッドが実装されていない）"】</returns>
-        public IRCResourceResult CheckResource(string ID)
+        public IUCResourceResult CheckResource(string ID)
         {
             switch (ID)
             {
@@ -99,17 +99,17 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="results">IDs配列のサイズ分だけ【IRCOK:OK】【IRCResourceErrorInterfaceNotSupportedFunction:要求された引数で定義されているIDは"存在しない"】
         /// 【IRCResourceErrorInterfaceUnknownFunctionIdentity:要求された引数で定義されているIDは"処理不能（メソッドが実装されていない）"】</param>
         /// <returns></returns>
-        public bool CheckResources(string[] IDs, out IRCResourceResult[] results)
+        public bool CheckResources(string[] IDs, out IUCResourceResult[] results)
         {
             results = null;
             bool retVal = true;
-            List<IRCResourceResult> results2 = new List<IRCResourceResult>();
+            List<IUCResourceResult> results2 = new List<IUCResourceResult>();
 
             // Every ID is checked even after a failure, so results always holds one entry per ID
             // while the return value reports whether all were OK.
             foreach (string id in IDs)
             {
-                IRCResourceResult result = this.CheckResource(id);
+                IUCResourceResult result = this.CheckResource(id);
                 if (result.ResourceResult != EResourceResult.OK)
                 {
                     retVal = false;
@@ -129,7 +129,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="inParameters">引数として付加情報を設定する。</param>
         /// <param name="outParameters">戻り値として付加情報を設定する。</param>
         /// <returns></returns>
-        public IRCResourceResult ExecuteResourceAction(string resourceID, IRCKeyValueCollection inParameters, out IRCKeyValueCollection outParameters)
+        public IUCResourceResult ExecuteResourceAction(string resourceID, IUCKeyValueCollection inParameters, out IUCKeyValueCollection outParameters)
         {
             // No actions are supported, so every request is rejected as an unknown ID.
             outParameters = null;
@@ -145,20 +145,20 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// 成功時には【IRCOK:OK】【IRCResourceErrorNotFound:値IDが存在しない】【IRCResourceErrorInterfaceUnknownFunctionIdentity:処理不能】
         /// </param>
         /// <returns></returns>
-        public bool GetResourceProperties(string[] IDs, out IRCKeyValue[] values, out IRCResourceResult[] results)
+        public bool GetResourceProperties(string[] IDs, out IUCKeyValue[] values, out IUCResourceResult[] results)
         {
             values = null;
             results = null;
             bool retval = true;
-            List<IRCKeyValue> values2 = new List<IRCKeyValue>();
-            List<IRCResourceResult> results2 = new List<IRCResourceResult>();
+            List<IUCKeyValue> values2 = new List<IUCKeyValue>();
+            List<IUCResourceResult> results2 = new List<IUCResourceResult>();
 
             // Values and results stay index-aligned with IDs; a failed ID contributes a null value
             // next to its error result.
             foreach (string id in IDs)
             {
-                IRCKeyValue value;
-                IRCResourceResult result = this.GetResourceProperty(id, out value);
+                IUCKeyValue value;
+                IUCResourceResult result = this.GetResourceProperty(id, out value);
                 if (result.ResourceResult != EResourceResult.OK)
                 {
                     retval = false;
@@ -178,7 +178,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="ID">値IDを指定する</param>
         /// <param name="value">値IDに対応する値が返却される。</param>
         /// <returns>成功時には【IRCOK:OK】【IRCResourceErrorNotFound:値IDが存在しない】【IRCResourceErrorInterfaceUnknownFunctionIdentity:処理不能】</returns>
-        public IRCResourceResult GetResourceProperty(string ID, out IRCKeyValue value)
+        public IUCResourceResult GetResourceProperty(string ID, out IUCKeyValue value)
         {
             value = null;
 
@@ -212,7 +212,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                             {
                                 xs.Serialize(writer, data);
 
-                                ((IRCKeyValueString)value).Value = writer.ToString();
+                                ((IUCKeyValueString)value).Value = writer.ToString();
                             }
                             catch (Exception)
                             {
@@ -239,16 +239,16 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// 【IRCResourceErrorRollback:ロールバック可により実行失敗】 【IRCResourceErrorInterfaceUnknownFunctionIdentity:処理不能】に該当しない場合は例外で返す。
         /// </param>
         /// <returns></returns>
-        public bool SetResourceProperties(IRCKeyValue[] values, bool rollbackOnUnavailableProperties, out IRCResourceResult[] results)
+        public bool SetResourceProperties(IUCKeyValue[] values, bool rollbackOnUnavailableProperties, out IUCResourceResult[] results)
         {
             bool retVal = true;
-            List<IRCResourceResult> results2 = new List<IRCResourceResult>();
+            List<IUCResourceResult> results2 = new List<IUCResourceResult>();
 
             // Each value is applied on its own, so values written before a failing one stay
             // written and the return value only reports that some entry failed.
-            foreach (IRCKeyValue value in values)
+            foreach (IUCKeyValue value in values)
             {
-                IRCResourceResult result = this.SetResourceProperty(value);
+                IUCResourceResult result = this.SetResourceProperty(value);
                 if (result.ResourceResult != EResourceResult.OK)
                 {
                     retVal = false;
@@ -267,14 +267,14 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <returns>実行結果での【IRCOK:OK】【IRCResourceErrorOutofRange:値IDの設定範囲外】
         /// 【IRCResourceErrorTypeMissmatch:Typeの不整合】 【IRCResourceErrorAccessDenied:アクセス拒否】
         /// 【IRCResourceErrorRollback:ロールバック可により実行失敗】 【IRCResourceErrorInterfaceUnknownFunctionIdentity:処理不能】に該当しない場合は例外で返す。</returns>
-        public IRCResourceResult SetResourceProperty(IRCKeyValue value)
+        public IUCResourceResult SetResourceProperty(IUCKeyValue value)
         {
             switch (value.ID)
             {
                 case "RackInfo":
                     {
                         // RackInfoData 取得
-                        IRCKeyValueString projectStringKeyValue = value as IRCKeyValueString;
+                        IUCKeyValueString projectStringKeyValue = value as IUCKeyValueString;
                         // A missing or empty string is reported as a type error before any parsing
                         // is tried.
                         if (projectStringKeyValue == null || string.IsNullOrEmpty(projectStringKeyValue.Value))

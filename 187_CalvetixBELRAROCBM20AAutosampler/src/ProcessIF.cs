@@ -10,7 +10,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
     /// <summary>
     /// Process interface class
     /// </summary>
-    public class ProcessIF : DataHelper.RCProcessIFBase<ConfigData, MethodData, MethodPropertyManager, MethodReportManager>, Agilent.RapidControl.ProcessInterfaces.IRCProcessIFInjector, Agilent.RapidControl.ProcessInterfaces.IRCProcessIFOverlap, Agilent.RapidControl.ProcessInterfaces.IRCProcessIFAutosampler
+    public class ProcessIF : DataHelper.RCProcessIFBase<ConfigData, MethodData, MethodPropertyManager, MethodReportManager>, Calvetix.UniversalControl.ProcessInterfaces.IUCProcessIFInjector, Calvetix.UniversalControl.ProcessInterfaces.IUCProcessIFOverlap, Calvetix.UniversalControl.ProcessInterfaces.IUCProcessIFAutosampler
     {
         #region DataMembers
 
@@ -194,7 +194,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// </summary>
         /// <param name="traceNumber"></param>
         /// <returns></returns>
-        protected override Agilent.RapidControl.DataInterfaces.IRCAuxTraceRunInfo GetAuxTraceRunInfo(int traceNumber)
+        protected override Calvetix.UniversalControl.DataInterfaces.IUCAuxTraceRunInfo GetAuxTraceRunInfo(int traceNumber)
         {
             return _traceInfo.GetAuxTraceRunInfo(traceNumber);
         }
@@ -218,7 +218,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <summary>
         /// Implements the Method Resources
         /// </summary>
-        protected override Agilent.RapidControl.ResourceInterfaces.IRCResources MethodResources
+        protected override Calvetix.UniversalControl.ResourceInterfaces.IUCResources MethodResources
         {
             get
             {
@@ -228,18 +228,18 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
         #endregion
 
-        #region IRCProcessIFInjector Implementation
-        public void GetInjectorInfo(out Agilent.RapidControl.DataInterfaces.IRCInjectorInfo injectorInfo)
+        #region IUCProcessIFInjector Implementation
+        public void GetInjectorInfo(out Calvetix.UniversalControl.DataInterfaces.IUCInjectorInfo injectorInfo)
         {
             injectorInfo = new DataHelper.InjectorInfoHelper();
             // One inject location with a single injector is reported, and both IDs come from the
             // same resource string. Multi-injection is reported as not supported.
-            injectorInfo.InjectLocation = new Agilent.RapidControl.DataInterfaces.IRCInjectLocationType[1];
+            injectorInfo.InjectLocation = new Calvetix.UniversalControl.DataInterfaces.IUCInjectLocationType[1];
             injectorInfo.InjectLocation[0] = new DataHelper.InjectLocationTypeHelper();
             injectorInfo.InjectLocation[0].MultiInjectSupport = false;
             injectorInfo.InjectLocation[0].Name = Properties.Resources.InjectorID;
             injectorInfo.InjectLocation[0].LocationID = "";
-            injectorInfo.InjectLocation[0].InjectorDescriptions = new Agilent.RapidControl.DataInterfaces.IRCInjectorDescription[1];
+            injectorInfo.InjectLocation[0].InjectorDescriptions = new Calvetix.UniversalControl.DataInterfaces.IUCInjectorDescription[1];
             injectorInfo.InjectLocation[0].InjectorDescriptions[0] = new DataHelper.InjectorDescriptionHelper();
             injectorInfo.InjectLocation[0].InjectorDescriptions[0].ID = Properties.Resources.InjectorID;
             injectorInfo.InjectLocation[0].InjectorDescriptions[0].Name = Properties.Resources.InjectorID;

@@ -5,13 +5,13 @@ using System.Windows.Forms;
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
-using Agilent.RapidControl;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.UI.MethodInterfaces;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.Common.Types;
-using Agilent.RapidControl.InterfaceAccess;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.UI.MethodInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.Common.Types;
+using Calvetix.UniversalControl.InterfaceAccess;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 using Infragistics.Win;
@@ -22,7 +22,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 	/// <summary>
 	/// 簡易メソッドフォーム
 	/// </summary>
-	public class SimpleMethodUI : MethodBaseUI, IRCUIMethodModifyState, IRCUIMethodBase, IRCUIMethodBaseEvents, IRCUIMethodModifyStateEvents, IRCIFBase, IRCInterfaceAccessProvider, IRCResourcesProvider
+	public class SimpleMethodUI : MethodBaseUI, IUCUIMethodModifyState, IUCUIMethodBase, IUCUIMethodBaseEvents, IUCUIMethodModifyStateEvents, IUCIFBase, IUCInterfaceAccessProvider, IUCResourcesProvider
 	{
 		/// <summary>リソースプロシージャー</summary>
 		private MethodUIResourceProcedure _resourceProcedure = new MethodUIResourceProcedure();
@@ -270,7 +270,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 		/// </summary>
 		/// <param name="identifiers">ドライバのインターフェース名</param>
 		/// <param name="driverRequestList">ドライバリクエストの配列</param>
-		private void FireDriverRequest(string[] identifiers, IRCDriverRequest[] driverRequestList)
+		private void FireDriverRequest(string[] identifiers, IUCDriverRequest[] driverRequestList)
 		{
 			if (this.DriverRequest != null)
 			{
@@ -312,7 +312,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 		}
 		#endregion
 
-		#region IRCUIMethodModifyState
+		#region IUCUIMethodModifyState
 		#region IsDirty
 		/// <summary>
 		/// Dirty状態か
@@ -344,17 +344,17 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
 		#region DirtyEvent
 		/// <summary>ダーティイベント</summary>
-		public event Agilent.RapidControl.Types.DirtyEventHandler DirtyEvent;
+		public event Calvetix.UniversalControl.Types.DirtyEventHandler DirtyEvent;
 		#endregion
 		#endregion
 
-		#region IRCUIResourcesProvider
+		#region IUCUIResourcesProvider
 		/// <summary>
 		/// リソースを取得する
 		/// </summary>
 		/// <param name="identifier">リソース識別名</param>
 		/// <param name="resources">リソースの内容</param>
-		public void GetResourceInterface(string identifier, out IRCResources resources)
+		public void GetResourceInterface(string identifier, out IUCResources resources)
 		{
 			if (identifier == MethodUIResources.ID_RESOURCE_PROPERTIES)
 			{

@@ -8,18 +8,18 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
     /// Exposes a single read-write string resource, MobilePhaseSettings, whose value is the XML
     /// form of the three rinse reservoirs R0, R1 and R2.
     /// </summary>
-    class SolventSettingResources : Agilent.RapidControl.ResourceInterfaces.IRCResourceDescriptions, Agilent.RapidControl.ResourceInterfaces.IRCResources
+    class SolventSettingResources : Calvetix.UniversalControl.ResourceInterfaces.IUCResourceDescriptions, Calvetix.UniversalControl.ResourceInterfaces.IUCResources
     {
         private ControlIF _control;
 
-        #region IRCResourceDescriptions メンバ
+        #region IUCResourceDescriptions メンバ
 
-        public Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification GetResourceDescription(string ID)
+        public Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification GetResourceDescription(string ID)
         {
             switch (ID)
             {
                 case "MobilePhaseSettings":
-                    return RCPropertyDescription.CreateString(ID, "MobilePhaseSettings", Agilent.RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.RW);
+                    return RCPropertyDescription.CreateString(ID, "MobilePhaseSettings", Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.RW);
             }
 
             // Unknown IDs yield null, and the batch overload below adds that null to its array, so
@@ -27,19 +27,19 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             return null;
         }
 
-        public Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification[] GetResourceDescriptions(string strCategory)
+        public Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification[] GetResourceDescriptions(string strCategory)
         {
-            var list = new List<Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification>()
+            var list = new List<Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification>()
             {
-                RCPropertyDescription.CreateString("MobilePhaseSettings", "MobilePhaseSettings", Agilent.RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.RW),
+                RCPropertyDescription.CreateString("MobilePhaseSettings", "MobilePhaseSettings", Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.RW),
             };
 
             return list.ToArray();
         }
 
-        public Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification[] GetResourceDescriptions(string[] IDs)
+        public Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification[] GetResourceDescriptions(string[] IDs)
         {
-            var list = new List<Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification>();
+            var list = new List<Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification>();
             foreach (var id in IDs)
             {
                 list.Add(GetResourceDescription(id));
@@ -50,9 +50,9 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
         #endregion
 
-        #region IRCResources メンバ
+        #region IUCResources メンバ
 
-        public Agilent.RapidControl.ResourceInterfaces.IRCResourceResult CheckResource(string ID)
+        public Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult CheckResource(string ID)
         {
             switch (ID)
             {
@@ -67,16 +67,16 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// The result array has one entry per ID in input order; the return value is false if any
         /// entry is not OK.
         /// </summary>
-        public bool CheckResources(string[] IDs, out Agilent.RapidControl.ResourceInterfaces.IRCResourceResult[] results)
+        public bool CheckResources(string[] IDs, out Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult[] results)
         {
             results = null;
             var ret = true;
-            var list = new List<Agilent.RapidControl.ResourceInterfaces.IRCResourceResult>();
+            var list = new List<Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult>();
 
             foreach (var id in IDs)
             {
                 var result = this.CheckResource(id);
-                if (result.ResourceResult != Agilent.RapidControl.ResourceInterfaces.EResourceResult.OK)
+                if (result.ResourceResult != Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.OK)
                 {
                     ret = false;
                 }
@@ -89,7 +89,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             return ret;
         }
 
-        public Agilent.RapidControl.ResourceInterfaces.IRCResourceResult ExecuteResourceAction(string resourceID, Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueCollection inParameters, out Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueCollection outParameters)
+        public Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult ExecuteResourceAction(string resourceID, Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueCollection inParameters, out Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueCollection outParameters)
         {
             outParameters = null;
             return RCResourceResult.UnknownID;
@@ -99,19 +99,19 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// A failed ID still gets a slot holding a null value, so values and results line up index
         /// for index with IDs.
         /// </summary>
-        public bool GetResourceProperties(string[] IDs, out Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue[] values, out Agilent.RapidControl.ResourceInterfaces.IRCResourceResult[] results)
+        public bool GetResourceProperties(string[] IDs, out Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue[] values, out Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult[] results)
         {
             values = null;
             results = null;
             var ret = true;
-            var valueList = new List<Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue>();
-            var resultList = new List<Agilent.RapidControl.ResourceInterfaces.IRCResourceResult>();
+            var valueList = new List<Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue>();
+            var resultList = new List<Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult>();
 
             foreach (var id in IDs)
             {
-                Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue value;
+                Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue value;
                 var result = this.GetResourceProperty(id, out value);
-                if (result.ResourceResult != Agilent.RapidControl.ResourceInterfaces.EResourceResult.OK)
+                if (result.ResourceResult != Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.OK)
                 {
                     ret = false;
                 }
@@ -126,7 +126,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             return ret;
         }
 
-        public Agilent.RapidControl.ResourceInterfaces.IRCResourceResult GetResourceProperty(string ID, out Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue value)
+        public Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult GetResourceProperty(string ID, out Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue value)
         {
             value = null;
 
@@ -154,7 +154,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                     try
                     {
                         serializer.Serialize(swriter, settings);
-                        ((Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueString)value).Value = swriter.ToString();
+                        ((Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueString)value).Value = swriter.ToString();
                     }
                     catch (Exception)
                     {
@@ -175,15 +175,15 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// Each value is written independently; rollbackOnUnavailableProperties is not consulted,
         /// so earlier successful writes stay applied when a later one fails.
         /// </summary>
-        public bool SetResourceProperties(Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue[] values, bool rollbackOnUnavailableProperties, out Agilent.RapidControl.ResourceInterfaces.IRCResourceResult[] results)
+        public bool SetResourceProperties(Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue[] values, bool rollbackOnUnavailableProperties, out Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult[] results)
         {
             var ret = true;
-            var resultList = new List<Agilent.RapidControl.ResourceInterfaces.IRCResourceResult>();
+            var resultList = new List<Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult>();
 
             foreach (var val in values)
             {
                 var result = this.SetResourceProperty(val);
-                if (result.ResourceResult != Agilent.RapidControl.ResourceInterfaces.EResourceResult.OK)
+                if (result.ResourceResult != Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.OK)
                 {
                     ret = false;
                 }
@@ -196,11 +196,11 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             return ret;
         }
 
-        public Agilent.RapidControl.ResourceInterfaces.IRCResourceResult SetResourceProperty(Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue value)
+        public Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult SetResourceProperty(Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue value)
         {
             if (value.ID == "MobilePhaseSettings")
             {
-                var valStr = value as Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueString;
+                var valStr = value as Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueString;
                 // An empty string is rejected as a type error before any XML parsing is attempted.
                 if (valStr == null || String.IsNullOrEmpty(valStr.Value))
                 {

@@ -1,6 +1,6 @@
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.UI.StatusInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.UI.StatusInterfaces;
 using Infragistics.Win;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
@@ -21,7 +21,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
     /// <summary>
     /// 自作IFコントロールを作成する場合は、Agilent.RapidControl.UI.StatusInterfaces.IRCUIStatusControlを実装します。
     /// </summary>
-    public class StatusUI : UserControl, IRCUIStatusControl, ITilePanelTile
+    public class StatusUI : UserControl, IUCUIStatusControl, ITilePanelTile
     {
         #region フィールド
 
@@ -97,9 +97,9 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
         #endregion
 
-        #region IRCUIが持っているインターフェイスの実装
+        #region IUCUIが持っているインターフェイスの実装
 
-        #region IRCUIStatusBase Members
+        #region IUCUIStatusBase Members
 
         /// <summary>
         /// ドライバからモジュールにドライバリクエストを送るには、ドライバリクエストイベントハンドラを定義して、そのイベントを発火します。
@@ -121,7 +121,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
         #endregion
 
-        #region IRCUIStatusControlEvents Members
+        #region IUCUIStatusControlEvents Members
 
         /// <summary>
         /// ドライバから直接コントロールするためのイベントハンドラを定義して、そのイベントを発火します。
@@ -137,7 +137,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
         #endregion
 
-        #region IRCStatusControl Members
+        #region IUCStatusControl Members
 
         /// <summary>
         /// モジュールにインストールされているDLLの構成情報を格納したxml文字列を渡します。
@@ -679,14 +679,14 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// </summary>
         /// <param name="identifiers"></param>
         /// <returns></returns>
-        private IRCDriverRequest[] DoDriverRequest(string[] identifiers)
+        private IUCDriverRequest[] DoDriverRequest(string[] identifiers)
         {
             if (DriverRequest == null)
             {
                 return null;
             }
 
-            IRCDriverRequest[] requestList = new IRCDriverRequest[identifiers.Length];
+            IUCDriverRequest[] requestList = new IUCDriverRequest[identifiers.Length];
             DriverRequest(identifiers, ref requestList);
             return requestList;
         }
@@ -696,7 +696,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// </summary>
         /// <param name="identifiers"></param>
         /// <param name="driverRequestList"></param>
-        private void FireDriverRequest(string[] identifiers, IRCDriverRequest[] driverRequestList)
+        private void FireDriverRequest(string[] identifiers, IUCDriverRequest[] driverRequestList)
         {
             if (DriverRequest != null)
             {

@@ -270,45 +270,45 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             initValue = 0;
 
             // IRCKeyIdentification型の変数を作る
-            Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification identification = null;
+            Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification identification = null;
 
             // 指定したIDに関連づけられたDescriptionが返される
             identification = propertyManager.GetDescription(id);
 
             // 指定したパラメータに最大値、最小値が設定されていた場合
-            if (identification is Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationLimitInt)
+            if (identification is Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationLimitInt)
             {
                 //キャストしたidentificationから最小値、最大値を取得
-                minValue = ((Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationLimitInt)identification).MinValue;
+                minValue = ((Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationLimitInt)identification).MinValue;
                 // Int limits are taken as they are; only one of the two limit branches can run.
-                maxValue = ((Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationLimitInt)identification).MaxValue;
+                maxValue = ((Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationLimitInt)identification).MaxValue;
                 
             }
-            else if (identification is Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationLimitDouble)
+            else if (identification is Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationLimitDouble)
             {
                 // Double limits are truncated toward zero by the cast, so 0.9 becomes 0 and -0.5
                 // becomes 0; values above int range do not fit and are not clamped here.
-                minValue = (int)((Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationLimitDouble)identification).MinValue;
-                maxValue = (int)((Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationLimitDouble)identification).MaxValue;
+                minValue = (int)((Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationLimitDouble)identification).MinValue;
+                maxValue = (int)((Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationLimitDouble)identification).MaxValue;
             }
 
             // 指定したパラメータに初期値が設定されていた場合
-            if (identification is Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationDefault)
+            if (identification is Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationDefault)
             {
                 // 初期値を定義しているキーと値のペアからそれぞれ初期値を取得する
-                Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue defaultValue = ((Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationDefault)identification).CreateDefaultValue();
+                Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue defaultValue = ((Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationDefault)identification).CreateDefaultValue();
 
                 // The default is read independently of the limits, so a description can supply a
                 // default without limits or the other way round.
-                if (defaultValue is Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueInt)
+                if (defaultValue is Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueInt)
                 {
                     //正常なパラメータが返された場合
-                    initValue = ((Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueInt)defaultValue).Value;
+                    initValue = ((Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueInt)defaultValue).Value;
                 }
-                else if (defaultValue is Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueDouble)
+                else if (defaultValue is Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueDouble)
                 {
                     // A double default is truncated the same way, so 2.7 becomes 2.
-                    initValue = (int)((Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueDouble)defaultValue).Value;
+                    initValue = (int)((Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueDouble)defaultValue).Value;
                 }
             }
         }

@@ -304,7 +304,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 		{
 			// Any state other than Online wipes the status values, whatever else the snapshot
 			// holds.
-			if (data.ConnectionState != Agilent.RapidControl.Types.EDeviceConnectionStates.Online)
+			if (data.ConnectionState != Calvetix.UniversalControl.Types.EDeviceConnectionStates.Online)
 			{
 				OfflineStatusData();
 				return;

@@ -1,5 +1,5 @@
 using System.Linq;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Infragistics.Win;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonData.TimeProgramConstant;
@@ -37,9 +37,9 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <remarks>
         /// Overrides the base method.
         /// </remarks>
-        protected override IRCKeyValue GetCommandKeyValue(object command)
+        protected override IUCKeyValue GetCommandKeyValue(object command)
         {
-            IRCKeyValue commandKeyValue = null;
+            IUCKeyValue commandKeyValue = null;
 
             // Any command that is not an EnumAutosamplerCommand yields null rather than a cast
             // exception.
@@ -61,7 +61,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// </summary>
         /// <param name="entry">Key value pair for the command.</param>
         /// <returns>Command type</returns>
-        private object GetCommandType(IRCKeyValue entry)
+        private object GetCommandType(IUCKeyValue entry)
         {
             // A null entry returns null, and the cast in GetCommandKeyValue would then throw;
             // FirstOrDefault only passes entries from Entries, so this relies on the collection
@@ -128,7 +128,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // return null.
             if (CommandCollection != null)
             {
-                foreach (IRCKeyValue entry in CommandCollection.Entries)
+                foreach (IUCKeyValue entry in CommandCollection.Entries)
                 {
                     EnumAutosamplerCommand command = EnumAutosamplerCommand.NoCommand;
                     string commandText = string.Empty;
@@ -161,7 +161,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// </summary>
         /// <param name="entry"></param>
         /// <returns></returns>
-        private EnumAutosamplerCommand GetCommand(IRCKeyValue entry)
+        private EnumAutosamplerCommand GetCommand(IUCKeyValue entry)
         {
             EnumAutosamplerCommand commandType = EnumAutosamplerCommand.NoCommand;
 
@@ -187,7 +187,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="command"></param>
         /// <param name="entry"></param>
         /// <returns></returns>
-        private ValueList CreatePossibleValues_Autosampler(EnumAutosamplerCommand command, IRCKeyValue entry)
+        private ValueList CreatePossibleValues_Autosampler(EnumAutosamplerCommand command, IUCKeyValue entry)
         {
             // The autosampler commands get no value choices, so every command item carries a null
             // Tag.
@@ -211,22 +211,22 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             if ((commandObject is EnumAutosamplerCommand) == false) return null;
 
             EnumAutosamplerCommand command = (EnumAutosamplerCommand)commandObject;
-            IRCKeyValue Entry = null;
+            IUCKeyValue Entry = null;
             object initialValue = null;
             // get interface
             Entry = CommandCollection.Entries.FirstOrDefault(target => GetCommand(target) == command);
 
             // The default is read according to the entry's value type; an entry of another type,
             // or no match, gives null.
-            if (Entry is IRCKeyValueInt)
+            if (Entry is IUCKeyValueInt)
             {
                 initialValue = GetDefaultValueInt(Entry);
             }
-            else if (Entry is IRCKeyValueDouble)
+            else if (Entry is IUCKeyValueDouble)
             {
                 initialValue = GetDefaultValueDouble(Entry);
             }
-            else if (Entry is IRCKeyValueString)
+            else if (Entry is IUCKeyValueString)
             {
                 initialValue = GetDefaultValueString(Entry);
             }

@@ -5,7 +5,7 @@ using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonData.TimeProgramConstant;
 using Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
 using Calvetix.BELRARO.CBM20A.LCBase;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.Autosampler
 {
@@ -81,7 +81,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         {
             // The resource object must implement IRCResources; otherwise no command information is
             // created and null is returned.
-            IRCResources resource = resourceObject as IRCResources;
+            IUCResources resource = resourceObject as IUCResources;
             if (resource == null)
                 return null;
 

@@ -1,5 +1,5 @@
 using System;
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.BELRARO.DataHelper;
 
 namespace Calvetix.BELRARO.CBM20A.Autosampler
@@ -65,10 +65,10 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // Creaet AuxTraceRunInfo
             if (_traceInfo.NumAuxTraces > 0)
             {
-                _auxTraceRunInfo = new IRCAuxTraceRunInfo[_traceInfo.NumAuxTraces];
+                _auxTraceRunInfo = new IUCAuxTraceRunInfo[_traceInfo.NumAuxTraces];
                 for (int i = 0; i < _auxTraceRunInfo.Length; ++i)
                 {
-                    IRCAuxTraceRunInfo info = DataFactory.CreateAuxTraceRunInfo();
+                    IUCAuxTraceRunInfo info = DataFactory.CreateAuxTraceRunInfo();
 
                     // Settings created TraceRunInfo
                     info.AdjustRunTime = true;                            // default value
@@ -91,11 +91,11 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             if (_traceInfo.NumMonitorTraces > 0)
             {
                 _monitorTraceDataInfo = 
-                    new IRCMonitorTraceDataInfo[_traceInfo.NumMonitorTraces];
+                    new IUCMonitorTraceDataInfo[_traceInfo.NumMonitorTraces];
 
                 for (int i = 0; i < _monitorTraceDataInfo.Length; ++i)
                 {
-                    IRCMonitorTraceDataInfo info = DataFactory.CreateMonitorTraceDataInfo();
+                    IUCMonitorTraceDataInfo info = DataFactory.CreateMonitorTraceDataInfo();
 
                     // The axis title is appended to the name, e.g. a trace "Pressure" titled "MPa"
                     // becomes "Pressure (MPa)".

@@ -1,5 +1,5 @@
 using System;
-using Agilent.RapidControl.GenericInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
 
 
 namespace Calvetix.BELRARO.CBM20A.CommonData
@@ -12,7 +12,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
         /// <summary>
         /// エラーの解消操作。
         /// </summary>
-        public IRCGenericItemAction ClearErrorAction { get; set; }
+        public IUCGenericItemAction ClearErrorAction { get; set; }
 
         /// <summary>
         /// エラー情報。
@@ -24,7 +24,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
         /// </summary>
         /// <param name="errorDetail">エラー情報。</param>
         /// <param name="clearErrorAction">エラーの解消操作。</param>
-        public ErrorDetailInformationAddedEventArgs (ErrorDetailData errorDetail, IRCGenericItemAction clearErrorAction)
+        public ErrorDetailInformationAddedEventArgs (ErrorDetailData errorDetail, IUCGenericItemAction clearErrorAction)
         {
             // Both values are stored as given without a null check; a handler must allow for a
             // null ClearErrorAction.

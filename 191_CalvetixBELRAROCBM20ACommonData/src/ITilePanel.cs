@@ -1,4 +1,4 @@
-using Agilent.RapidControl.GenericInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.CommonData
 {
@@ -15,11 +15,11 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
         int StatusSIL { set; }
         int StatusPDA { set; }
 
-        void AddAction(EnumActionType actionType, IRCGenericItemBase action);
+        void AddAction(EnumActionType actionType, IUCGenericItemBase action);
         /// <summary>
         /// Returns the action through an out parameter under the key used in AddAction.
         /// </summary>
-        void GetAction(EnumActionType actionType, out IRCGenericItemBase action);
+        void GetAction(EnumActionType actionType, out IUCGenericItemBase action);
         /// <summary>
         /// The module id byte tells apart units that share an error module type.
         /// </summary>

@@ -1,5 +1,5 @@
 using System;
-using Agilent.RapidControl.ProcessInterfaces;
+using Calvetix.UniversalControl.ProcessInterfaces;
 using Calvetix.BELRARO.DataHelper;
 
 namespace Calvetix.BELRARO.CBM20A.CommonData
@@ -15,10 +15,10 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
         /// <param name="processIF">メソッドコンポーネント。</param>
         /// <param name="xmlConfigSetting">コンフィグ設定。</param>
         /// <param name="xmlMethodSetting">メソッド設定</param>
-        public static void SetDefaultMethodSetting(IRCProcessIFBase processIF, string xmlConfigSetting, out string xmlMethodSetting)
+        public static void SetDefaultMethodSetting(IUCProcessIFBase processIF, string xmlConfigSetting, out string xmlMethodSetting)
         {
             // プロセスIFの取得
-            IRCProcessIFMethod processIFMethod = processIF as IRCProcessIFMethod;
+            IUCProcessIFMethod processIFMethod = processIF as IUCProcessIFMethod;
             // The out parameter must be assigned before the throw below, so it is set to empty
             // first.
             xmlMethodSetting = "";

@@ -1,7 +1,7 @@
 using System;
 using System.Collections;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.BELRARO.DataHelper;
 
 namespace Calvetix.BELRARO.CBM20A.CommonData
@@ -9,7 +9,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
     /// <summary>
     /// [CBM-20A]ユーザーインタフェースのリソース(Class)
     /// </summary>
-    public class MethodUIResources : IRCResources
+    public class MethodUIResources : IUCResources
     {
         #region リソースID
         /// <summary>リソースID(プロパティ)</summary>
@@ -265,7 +265,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
             /// <summary>
             /// 変更後の値
             /// </summary>
-            public IRCKeyValue Value
+            public IUCKeyValue Value
             {
                 get;
                 set;
@@ -275,7 +275,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
         /// <summary>
         /// リソースの値変更イベント
         /// </summary>
-        public delegate IRCResourceResult SetResourcePropertyEventHandler(object sender, MethodUIResourcesEventArgs e);
+        public delegate IUCResourceResult SetResourcePropertyEventHandler(object sender, MethodUIResourcesEventArgs e);
         /// <summary>
         /// リソースの値変更イベント
         /// </summary>
@@ -330,18 +330,18 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
         {
         }
 
-        #region IRCResources メンバ
+        #region IUCResources メンバ
         /// <summary>リソースの追加を行います。</summary>
         /// <param name="keyValue">追加を行うリソースのオブジェクトを指定します。</param>
         /// <returns>true:成功／false:失敗（ID が重複等）</returns>
-        public bool AddKeyValue(IRCKeyValue keyValue)
+        public bool AddKeyValue(IUCKeyValue keyValue)
         {
             // Returns false for a duplicate ID and leaves the existing entry untouched, so a
             // second registration cannot replace a resource's stored object.
             bool bResult = true;
 
             // 登録済みの場合は
-            IRCResourceResult retCheckResource = this.CheckResource(keyValue.ID);
+            IUCResourceResult retCheckResource = this.CheckResource(keyValue.ID);
             if (retCheckResource.ResourceResult == EResourceResult.ProcessSucceeded)
             {
                 bResult = false;
@@ -359,7 +359,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
         /// <summary>存在するリソース ID であるかを判断します。</summary>
         /// <param name="ID">判断の対象とする ID を指定します。</param>
         /// <returns>要求結果</returns>
-        public IRCResourceResult CheckResource(string ID)
+        public IUCResourceResult CheckResource(string ID)
         {
             EResourceResult retEResourceResult = EResourceResult.InvalidID;
             string resultMessage = string.Empty;
@@ -386,7 +386,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
         /// <param name="IDs">判断の対象とする ID のリストを指定します。</param>
         /// <param name="results">IRCResourceResult の一覧。IDs にはある 1 つの ID に対する結果を設定します。</param>
         /// <returns>要求結果</returns>
-        public bool CheckResources(string[] IDs, out IRCResourceResult[] results)
+        public bool CheckResources(string[] IDs, out IUCResourceResult[] results)
         {
             // A null or empty ID list yields false with results left null, not an empty array;
             // callers must check the return before indexing results.
@@ -395,7 +395,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
                 results = null;
                 return false;
             }
-            results = new IRCResourceResult[IDs.Length];
+            results = new IUCResourceResult[IDs.Length];
             for (int i = 0; i < IDs.Length; i++)
             {
                 results[i] = this.CheckResource(IDs[i]);
@@ -408,7 +408,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
         /// <param name="inParameters">実行に必要なパラメータを指定します。</param>
         /// <param name="outParameters">戻り値</param>
         /// <returns>要求結果</returns>
-        public IRCResourceResult ExecuteResourceAction(string resourceID, IRCKeyValueCollection inParameters, out IRCKeyValueCollection outParameters)
+        public IUCResourceResult ExecuteResourceAction(string resourceID, IUCKeyValueCollection inParameters, out IUCKeyValueCollection outParameters)
         {
             // Actions are never supported here; outParameters is always null.
             outParameters = null;
@@ -420,7 +420,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
         /// <param name="values">戻り値。IDs で指定したリソースの値。</param>
         /// <param name="results">戻り値。IDs で指定したリソースの値を取得した結果</param>
         /// <returns>要求結果</returns>
-        public bool GetResourceProperties(string[] IDs, out IRCKeyValue[] values, out IRCResourceResult[] results)
+        public bool GetResourceProperties(string[] IDs, out IUCKeyValue[] values, out IUCResourceResult[] results)
         {
             // Same empty-input rule as CheckResources: false with both out arrays null.
             if (IDs == null || IDs.Length <= 0)
@@ -429,8 +429,8 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
                 results = null;
                 return false;
             }
-            values = new IRCKeyValue[IDs.Length];
-            results = new IRCResourceResult[IDs.Length];
+            values = new IUCKeyValue[IDs.Length];
+            results = new IUCResourceResult[IDs.Length];
             for (int i = 0; i < IDs.Length; i++)
             {
                 // Each slot is filled independently; an unknown ID gives a null value and a
@@ -445,15 +445,15 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
         /// <param name="ID">値を取得するリソースの ID を指定します。</param>
         /// <param name="value">戻り値。ID で指定したリソースの値。</param>
         /// <returns>要求結果</returns>
-        public IRCResourceResult GetResourceProperty(string ID, out IRCKeyValue value)
+        public IUCResourceResult GetResourceProperty(string ID, out IUCKeyValue value)
         {
-            IRCResourceResult result = CheckResource(ID);
+            IUCResourceResult result = CheckResource(ID);
 
             if (result.ResourceResult == EResourceResult.ProcessSucceeded)
             {
                 // The caller receives a clone, so changing the returned object never alters the
                 // stored value; changes must go through SetResourceProperty.
-                value = Copy(_tables[ID] as IRCKeyValue);
+                value = Copy(_tables[ID] as IUCKeyValue);
 
                 // A registered value that does not implement ICloneable, or whose clone is not an
                 // IRCKeyValue, is reported as an unknown ID even though CheckResource found it.
@@ -474,7 +474,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
         /// <param name="rollbackOnUnavailableProperties">利用できない値を検出した時に、一旦リソースに設定した値を戻すかどうかのフラグ</param>
         /// <param name="results">IRCResourceResult の一覧。values にはある 1 つのリソースの値に対する値を変更した結果を設定します。</param>
         /// <returns>要求結果。rollbackOnUnavailableProperties=true で、かつ results に IRCResourceResult.ResourceResult が EResourceResult.InvalidID、もしくは、EResourceResult.NotSupported の場合は false</returns>
-        public bool SetResourceProperties(IRCKeyValue[] values, bool rollbackOnUnavailableProperties, out IRCResourceResult[] results)
+        public bool SetResourceProperties(IUCKeyValue[] values, bool rollbackOnUnavailableProperties, out IUCResourceResult[] results)
         {
             // Null or empty input returns false with results null, as in the other batch methods.
             if (values == null || values.Length <= 0)
@@ -482,7 +482,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
                 results = null;
                 return false;
             }
-            results = new IRCResourceResult[values.Length];
+            results = new IUCResourceResult[values.Length];
             bool retValue = true;
             for (int i = 0; i < values.Length; i++)
             {
@@ -506,14 +506,14 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
         /// <summary>リソースが持つプロパティの値を変更要求を行います。</summary>
         /// <param name="value">変更するリソースの値</param>
         /// <returns>要求結果</returns>
-        public IRCResourceResult SetResourceProperty(IRCKeyValue value)
+        public IUCResourceResult SetResourceProperty(IUCKeyValue value)
         {
             // A null value gives InvalidValue instead of throwing, unlike AddKeyValue.
             if (value == null)
             {
                 return new ResourceResult(EResourceResult.InvalidValue, string.Format("Value of resource property is null"));
             }
-            IRCResourceResult result = CheckResource(value.ID);
+            IUCResourceResult result = CheckResource(value.ID);
             if (result.ResourceResult == EResourceResult.ProcessSucceeded)
             {
                 // 値の変更
@@ -528,9 +528,9 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
 
                     // DeviceType comes from this table's own ModuleType resource; if it was never
                     // registered or is not an int key value, handlers get -1.
-                    if (_tables[ID_MODULE_TYPE] != null && _tables[ID_MODULE_TYPE] is IRCKeyValueInt)
+                    if (_tables[ID_MODULE_TYPE] != null && _tables[ID_MODULE_TYPE] is IUCKeyValueInt)
                     {
-                        args.DeviceType = ((IRCKeyValueInt)_tables[ID_MODULE_TYPE]).Value;
+                        args.DeviceType = ((IUCKeyValueInt)_tables[ID_MODULE_TYPE]).Value;
                     }
                     else
                     {
@@ -540,7 +540,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
                     // Handlers get the stored instance, not the incoming value or a copy, so they
                     // see the value after UpdateValue and any change they make goes straight into
                     // the table.
-                    args.Value = (IRCKeyValue)_tables[value.ID];
+                    args.Value = (IUCKeyValue)_tables[value.ID];
                     // When a handler is attached its result replaces the success result. With
                     // several handlers on the multicast delegate only the last one's result is
                     // returned.
@@ -551,13 +551,13 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
         }
 
         /// <summary>リソースの値を更新</summary>
-        private void UpdateValue(IRCKeyValue value)
+        private void UpdateValue(IUCKeyValue value)
         {
             if (value == null) return;
 
             // The stored object is changed in place, never replaced, so references already handed
             // out through the event stay current.
-            IRCKeyValue baseItem = _tables[value.ID] as IRCKeyValue;
+            IUCKeyValue baseItem = _tables[value.ID] as IUCKeyValue;
             // Passing the stored instance itself is a no-op.
             if (value == baseItem) return;
 
@@ -580,14 +580,14 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
         }
 
         /// <summary>IRCKeyValueのコピーを生成</summary>
-        private IRCKeyValue Copy(IRCKeyValue baseValue)
+        private IUCKeyValue Copy(IUCKeyValue baseValue)
         {
             if (baseValue == null) return null;
             ICloneable cloneable = baseValue as ICloneable;
             if (cloneable == null) return null;
             // The copy is only as deep as the key value's own Clone.
             object obj = cloneable.Clone();
-            IRCKeyValue newValue = obj as IRCKeyValue;
+            IUCKeyValue newValue = obj as IUCKeyValue;
             return newValue;
         }
         #endregion

@@ -1,6 +1,6 @@
 using System;
 
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData.Serializers.RackInfoData;
 
 namespace Calvetix.BELRARO.CBM20A.CommonData
@@ -99,7 +99,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
     /// <summary>
     /// Resource層のメソッドの戻りのIRCResourceResultを実装するクラス
     /// </summary>
-    public class ResourceResult : IRCResourceResult
+    public class ResourceResult : IUCResourceResult
     {
         /// <summary>
         /// コンストラクタ
@@ -118,7 +118,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
         /// <summary>
         ///  アセンブリ外から値を読み取る
         /// </summary>
-        EResourceResult IRCResourceResult.ResourceResult
+        EResourceResult IUCResourceResult.ResourceResult
         {
             get { return _resourceResult; }
         }

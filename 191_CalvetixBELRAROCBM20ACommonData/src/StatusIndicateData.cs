@@ -238,7 +238,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
         /// the result. Moving a test changes which status wins when several bits are set together.
         /// Each test requires every bit of its mask to be set.
         /// </summary>
-        public static EnumSystemStatus ConvertSystemControllerStatus(int cbmStatus1, int cbmStatus2, int cbmStatus3, int cbmStatus4, int cbmErrorStatus, int cbmNotReadyStatus, Agilent.RapidControl.Types.EDeviceRunStates runState, bool systemIsReadyForRun, EnumSystemCheckState systemCheckRunState, EnumAutoPurgeRunState autoPurgeRunState)
+        public static EnumSystemStatus ConvertSystemControllerStatus(int cbmStatus1, int cbmStatus2, int cbmStatus3, int cbmStatus4, int cbmErrorStatus, int cbmNotReadyStatus, Calvetix.UniversalControl.Types.EDeviceRunStates runState, bool systemIsReadyForRun, EnumSystemCheckState systemCheckRunState, EnumAutoPurgeRunState autoPurgeRunState)
         {
             CBMStatus1 status1 = (CBMStatus1)cbmStatus1;
             CBMStatus2 status2 = (CBMStatus2)cbmStatus2;

@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using Agilent.RapidControl.GenericInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using System.Drawing;
 
@@ -16,7 +16,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
         /// Kept so FormClosing can ask the item's CanClose and FormClosed can detach from its Close
         /// event.
         /// </summary>
-        private IRCGenericItemUI _itemUI;
+        private IUCGenericItemUI _itemUI;
         /// <summary>
         /// Used only to detach the Close handler. An action panel has no say in whether the form
         /// may close.
@@ -54,7 +54,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
         /// </summary>
         /// <param name="itemUI"></param>
         /// <param name="controlTitle"></param>
-        public void AddControl(IRCGenericItemUI itemUI, string controlTitle = "")
+        public void AddControl(IUCGenericItemUI itemUI, string controlTitle = "")
         {
             // If the item gives no UserControl, CanShow becomes false and any content already
             // hosted stays in place.
@@ -72,7 +72,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
 
             this.BackColor = ctl.BackColor;
 
-            ((IRCGenericItemObjectClosedEvent)itemUI).Close += new CloseEventHandler(itemUI_Close);
+            ((IUCGenericItemObjectClosedEvent)itemUI).Close += new CloseEventHandler(itemUI_Close);
 
             // The Close subscription above uses a direct cast. The itemUI must implement
             // IRCGenericItemObjectClosedEvent, or this method throws before the item is stored.
@@ -104,7 +104,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
 
             // Action panels without a Close event are still hosted. They then close only when the
             // form itself is closed.
-            IRCGenericItemObjectClosedEvent iRCGenericItemObjectClosedEvent = tileAction as IRCGenericItemObjectClosedEvent;
+            IUCGenericItemObjectClosedEvent iRCGenericItemObjectClosedEvent = tileAction as IUCGenericItemObjectClosedEvent;
             if (iRCGenericItemObjectClosedEvent != null)
             {
                 iRCGenericItemObjectClosedEvent.Close += new CloseEventHandler(itemUI_Close);
@@ -174,12 +174,12 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
             // has closed.
             if (_itemUI != null)
             {
-                ((IRCGenericItemObjectClosedEvent)_itemUI).Close -= new CloseEventHandler(itemUI_Close);
+                ((IUCGenericItemObjectClosedEvent)_itemUI).Close -= new CloseEventHandler(itemUI_Close);
             }
 
             if (_actionUI != null)
             {
-                IRCGenericItemObjectClosedEvent iRCGenericItemObjectClosedEvent = _actionUI as IRCGenericItemObjectClosedEvent;
+                IUCGenericItemObjectClosedEvent iRCGenericItemObjectClosedEvent = _actionUI as IUCGenericItemObjectClosedEvent;
                 if (iRCGenericItemObjectClosedEvent != null)
                 {
                     iRCGenericItemObjectClosedEvent.Close -= new CloseEventHandler(itemUI_Close);

@@ -1,4 +1,4 @@
-using Agilent.RapidControl.GenericInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
 using System.Windows.Forms;
 using Calvetix.BELRARO.CBM20A.CommonData;
 
@@ -19,7 +19,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
         /// <summary>
         /// 增加子控件，控件标题和控件ID相同
         /// </summary>
-        void AddControl(IRCGenericItemUI itemUI, string controlTitle = "");
+        void AddControl(IUCGenericItemUI itemUI, string controlTitle = "");
 
         /// <summary>
         /// 增加子控件，控件的标题和控件ID相同

@@ -1,5 +1,5 @@
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Agilent.RapidControl.GenericInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.CommonUI
 {

@@ -1,6 +1,6 @@
 using Calvetix.BELRARO.CBM20A.CommonData;
 using System.Data.SqlClient;
-using Agilent.RapidControl.GenericInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.CommonUI
 {

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
 
-using Agilent.RapidControl.ProcessInterfaces;
+using Calvetix.UniversalControl.ProcessInterfaces;
 
 using Infragistics.Win;
 using Infragistics.Win.Misc;
@@ -409,7 +409,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
         /// <param name="processIF">プロセスインターフェース</param>
         /// <param name="xmlConfigSetting">XML(メソッド)</param>
         /// <param name="xmlMethodSetting">編集したXML(メソッド)</param>
-        public static void SetDefaultMethodSetting(IRCProcessIFBase processIF, string xmlConfigSetting, out string xmlMethodSetting)
+        public static void SetDefaultMethodSetting(IUCProcessIFBase processIF, string xmlConfigSetting, out string xmlMethodSetting)
         {
             MethodUIProcedureBase.SetDefaultMethodSetting(processIF, xmlConfigSetting, out xmlMethodSetting);
         }

@@ -1,6 +1,6 @@
 using System.Globalization;
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
 using Calvetix.BELRARO.CBM20A.LCBase;
@@ -39,7 +39,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
 
         ResultData Zero()
         {
-            IRCResourceResult result = RCResourceResult.OK;
+            IUCResourceResult result = RCResourceResult.OK;
 
             // The null check must come before the KeyLock read below. Because of the ||, DetZero
             // is only attempted when the device is not key-locked.

@@ -1,4 +1,4 @@
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.BELRARO.CBM20A.FLD.Properties;
 using Calvetix.BELRARO.DataHelper;
 using System.Collections.Generic;
@@ -37,22 +37,22 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         private const int FLD_MONITOR_TRACES_RF4CH = 5;
 
         // RF20
-        private IRCChromTraceInfo _ch1Signal = null;
-        private IRCChromTraceInfo _ch2Signal = null;
-        private IRCChromTraceInfo _ch3Signal = null;
-        private IRCChromTraceInfo _ch4Signal = null;
-        private IRCAuxTraceInfo _cellTemp = null;
-        private IRCMonitorTraceInfo _monitorCh1Signal = null;
-        private IRCMonitorTraceInfo _monitorCh2Signal = null;
-        private IRCMonitorTraceInfo _monitorCh3Signal = null;
-        private IRCMonitorTraceInfo _monitorCh4Signal = null;
-        private IRCMonitorTraceInfo _monitorCellTemp = null;
+        private IUCChromTraceInfo _ch1Signal = null;
+        private IUCChromTraceInfo _ch2Signal = null;
+        private IUCChromTraceInfo _ch3Signal = null;
+        private IUCChromTraceInfo _ch4Signal = null;
+        private IUCAuxTraceInfo _cellTemp = null;
+        private IUCMonitorTraceInfo _monitorCh1Signal = null;
+        private IUCMonitorTraceInfo _monitorCh2Signal = null;
+        private IUCMonitorTraceInfo _monitorCh3Signal = null;
+        private IUCMonitorTraceInfo _monitorCh4Signal = null;
+        private IUCMonitorTraceInfo _monitorCellTemp = null;
 
         /// <summary>
         /// Kept as a list so its Count can set _numExpectedTraces before being copied into the base
         /// array.
         /// </summary>
-        private List<IRCExpectedTraceInfo> _expectedFLDTraceInfo = null;
+        private List<IUCExpectedTraceInfo> _expectedFLDTraceInfo = null;
 
         /// <summary>
         /// コンストラクタ。
@@ -61,15 +61,15 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         {
             _numChromTraces = FLD_CHROM_TRACES;
             _numAuxTraces = FLD_AUX_TRACES;
-            _chromTraceInfo = new IRCChromTraceInfo[MAX_CHROM_TRACES];
-            _auxTraceInfo = new IRCAuxTraceInfo[MAX_AUX_TRACES];
+            _chromTraceInfo = new IUCChromTraceInfo[MAX_CHROM_TRACES];
+            _auxTraceInfo = new IUCAuxTraceInfo[MAX_AUX_TRACES];
             _numMonitorTraces = FLD_MONITOR_TRACES;
-            _monitorTraceInfo = new IRCMonitorTraceInfo[MAX_MONITOR_TRACES];
+            _monitorTraceInfo = new IUCMonitorTraceInfo[MAX_MONITOR_TRACES];
 
             // Placeholder of two expected traces until NotifyConfigChange rebuilds them from the
             // configuration data.
             _numExpectedTraces = 2;
-            _expectedTraceInfo = new IRCExpectedTraceInfo[2];
+            _expectedTraceInfo = new IUCExpectedTraceInfo[2];
         }
 
         /// <summary>
@@ -116,7 +116,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                 _ch1Signal.IsEquidistant = true;
                 _ch1Signal.IsIntegrable = true;
                 _ch1Signal.WantMultiChannnel = false;
-                IRCTraceInfoEx exData = _ch1Signal as IRCTraceInfoEx;
+                IUCTraceInfoEx exData = _ch1Signal as IUCTraceInfoEx;
                 if (exData != null)
                 {
                     // SignalID and SignalIndex are applied only when the factory object also
@@ -137,7 +137,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                 _ch2Signal.IsEquidistant = true;
                 _ch2Signal.IsIntegrable = true;
                 _ch2Signal.WantMultiChannnel = false;
-                IRCTraceInfoEx exData = _ch2Signal as IRCTraceInfoEx;
+                IUCTraceInfoEx exData = _ch2Signal as IUCTraceInfoEx;
                 if (exData != null)
                 {
                     exData.SignalID = "Signal2";
@@ -155,7 +155,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                 _ch3Signal.IsEquidistant = true;
                 _ch3Signal.IsIntegrable = true;
                 _ch3Signal.WantMultiChannnel = false;
-                IRCTraceInfoEx exData = _ch3Signal as IRCTraceInfoEx;
+                IUCTraceInfoEx exData = _ch3Signal as IUCTraceInfoEx;
                 if (exData != null)
                 {
                     exData.SignalID = "Signal3";
@@ -173,7 +173,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                 _ch4Signal.IsEquidistant = true;
                 _ch4Signal.IsIntegrable = true;
                 _ch4Signal.WantMultiChannnel = false;
-                IRCTraceInfoEx exData = _ch4Signal as IRCTraceInfoEx;
+                IUCTraceInfoEx exData = _ch4Signal as IUCTraceInfoEx;
                 if (exData != null)
                 {
                     exData.SignalID = "Signal4";
@@ -190,7 +190,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                 _cellTemp.YAxisMult = 1.0;
                 _cellTemp.YAxisTitle = BELRARO.CBM20A.CommonData.Resources.UnitString.Unit_Celsius;
 
-                IRCTraceInfoEx exData = _cellTemp as IRCTraceInfoEx;
+                IUCTraceInfoEx exData = _cellTemp as IUCTraceInfoEx;
                 if (exData != null)
                 {
                     exData.SignalID = "CellTemperature_Actual";
@@ -218,7 +218,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                 _monitorCh1Signal.TraceName = GetTraceName(1);
                 _monitorCh1Signal.YAxisMult = 0.001;
                 _monitorCh1Signal.YAxisTitle = BELRARO.CBM20A.CommonData.Resources.UnitString.Unit_mV;
-                IRCTraceInfoEx exData = _monitorCh1Signal as IRCTraceInfoEx;
+                IUCTraceInfoEx exData = _monitorCh1Signal as IUCTraceInfoEx;
                 if (exData != null)
                 {
                     exData.SignalID = "Signal1";
@@ -233,7 +233,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                 _monitorCh2Signal.TraceName = GetTraceName(2);
                 _monitorCh2Signal.YAxisMult = 0.001;
                 _monitorCh2Signal.YAxisTitle = BELRARO.CBM20A.CommonData.Resources.UnitString.Unit_mV;
-                IRCTraceInfoEx exData = _monitorCh2Signal as IRCTraceInfoEx;
+                IUCTraceInfoEx exData = _monitorCh2Signal as IUCTraceInfoEx;
                 if (exData != null)
                 {
                     exData.SignalID = "Signal2";
@@ -248,7 +248,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                 _monitorCh3Signal.TraceName = GetTraceName(3);
                 _monitorCh3Signal.YAxisMult = 0.001;
                 _monitorCh3Signal.YAxisTitle = BELRARO.CBM20A.CommonData.Resources.UnitString.Unit_mV;
-                IRCTraceInfoEx exData = _monitorCh3Signal as IRCTraceInfoEx;
+                IUCTraceInfoEx exData = _monitorCh3Signal as IUCTraceInfoEx;
                 if (exData != null)
                 {
                     exData.SignalID = "Signal3";
@@ -263,7 +263,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                 _monitorCh4Signal.TraceName = GetTraceName(4);
                 _monitorCh4Signal.YAxisMult = 0.001;
                 _monitorCh4Signal.YAxisTitle = BELRARO.CBM20A.CommonData.Resources.UnitString.Unit_mV;
-                IRCTraceInfoEx exData = _monitorCh4Signal as IRCTraceInfoEx;
+                IUCTraceInfoEx exData = _monitorCh4Signal as IUCTraceInfoEx;
                 if (exData != null)
                 {
                     exData.SignalID = "Signal4";
@@ -282,7 +282,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                 _monitorCellTemp.YAxisMult = 1.0;
                 _monitorCellTemp.YAxisTitle = BELRARO.CBM20A.CommonData.Resources.UnitString.Unit_Celsius;
 
-                IRCTraceInfoEx exData = _monitorCellTemp as IRCTraceInfoEx;
+                IUCTraceInfoEx exData = _monitorCellTemp as IUCTraceInfoEx;
                 if (exData != null)
                 {
                     exData.SignalID = "CellTemperature_Actual";

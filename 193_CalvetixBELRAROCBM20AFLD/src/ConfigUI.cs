@@ -1,7 +1,7 @@
-using Agilent.RapidControl;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.UI.ConfigInterfaces;
+using Calvetix.UniversalControl;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.UI.ConfigInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 using Calvetix.BELRARO.DataHelper;
@@ -20,7 +20,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
     /// Configuration画面クラス
     /// </summary>
     public class ConfigUI : DetectorConfigBaseUI,
-        IRCUIConfigModifyState
+        IUCUIConfigModifyState
     {
         #region p内部データ
         /// <summary>
@@ -54,7 +54,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             AdjustSize();
         }
 
-        #region IRCUIConfigBase メンバ
+        #region IUCUIConfigBase メンバ
 
         /// <summary>
         /// この構成用のUIにパラメータを渡します。
@@ -118,7 +118,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         /// この構成用のUIに接続情報を渡します。
         /// </summary>
         /// <param name="connectionInfo">接続情報</param>
-        public void SetConnectionInfo(Agilent.RapidControl.DataInterfaces.IRCConnectionInfo connectionInfo)
+        public void SetConnectionInfo(Calvetix.UniversalControl.DataInterfaces.IUCConnectionInfo connectionInfo)
         {
         }
 
@@ -126,7 +126,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         /// この構成用のUIから接続情報を取得します。
         /// </summary>
         /// <param name="connectionInfo">接続情報</param>
-        public void GetConnectionInfo(out Agilent.RapidControl.DataInterfaces.IRCConnectionInfo connectionInfo)
+        public void GetConnectionInfo(out Calvetix.UniversalControl.DataInterfaces.IUCConnectionInfo connectionInfo)
         {
             // A fresh default connection info is returned each time, since SetConnectionInfo
             // ignores its input.
@@ -169,7 +169,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         /// <param name="identifiers">要求の受け渡し時に使用（自由に使用して良い）</param>
         /// <param name="driverRequestList">要求リスト</param>
         private void FireDriverRequest(string[] identifiers,
-            IRCDriverRequest[] driverRequestList)
+            IUCDriverRequest[] driverRequestList)
         {
             if (DriverRequest != null)
             {
@@ -179,7 +179,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
 
         #endregion
 
-        #region IRCUIConfigModifyState メンバ
+        #region IUCUIConfigModifyState メンバ
 
         /// <summary>
         /// 更新を行っているか否か

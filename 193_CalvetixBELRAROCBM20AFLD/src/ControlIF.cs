@@ -4,11 +4,11 @@ using System.Collections.Generic;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Text;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.BELRARO.CBM20A.CbmNet;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
@@ -309,7 +309,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         /// <summary>
         /// ドライバ再初期化で送信の前処理
         /// </summary>
-        protected override bool PrepareRun(IRCInitializeDeviceFlags flags)
+        protected override bool PrepareRun(IUCInitializeDeviceFlags flags)
         {
             return true;
         }
@@ -394,7 +394,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         }
         #endregion
 
-        #region IRCTraceDataSourceBase derived method
+        #region IUCTraceDataSourceBase derived method
 
         /// <summary>クロマトトレース数取得</summary>
         protected override int NumChromTraces
@@ -453,7 +453,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             this._traceInfo.StopTime = base.SystemStopTime;
         }
 
-        #region IRCMonitorTraceDataSourceBase derived method
+        #region IUCMonitorTraceDataSourceBase derived method
 
         /// <summary>モニタートレース数プロパティ</summary>
         protected override int NumMonitorTraces
@@ -463,7 +463,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         /// <summary>モニタートレースのトレース情報を取得</summary>
         /// <param name="traceNumber">[in] トレース番号(1 以上)</param>
         /// <returns>制御インターフェースが返すモニタートレースのトレース情報</returns>
-        protected override IRCMonitorTraceDataInfo GetMonitorTraceDataInfo(int traceNumber)
+        protected override IUCMonitorTraceDataInfo GetMonitorTraceDataInfo(int traceNumber)
         {
             this._traceInfo.UpdateMonitorTraceName(_statusData);
             // traceNumber is 1-based, so trace 1 reads element 0. The names are refreshed from the
@@ -503,7 +503,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         #endregion
 
         /// <summary>指定されたIDのリソース取得</summary>
-        protected override IRCResources GetResources(string identifier)
+        protected override IUCResources GetResources(string identifier)
         {
             if (string.IsNullOrEmpty(identifier))
             {
@@ -516,17 +516,17 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         }
 
         /// <summary>機器情報リソースを取得</summary>
-        protected override IRCResources ConfigResources
+        protected override IUCResources ConfigResources
         {
             get { return this._configResources; }
         }
         /// <summary>メソッドリソースを取得</summary>
-        protected override IRCResources MethodResources
+        protected override IUCResources MethodResources
         {
             get { return this._methodResources; }
         }
         /// <summary>機器状態リソースを取得</summary>
-        protected override IRCResources StatusResources
+        protected override IUCResources StatusResources
         {
             get { return this._statusResources; }
         }
@@ -714,7 +714,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         #region private methods
 
         /// <summary>メソッド設定項目の設定可否確認用デリゲート宣言</summary>
-        private IRCResourceResult CheckSetMethodProperty(IRCKeyValue value)
+        private IUCResourceResult CheckSetMethodProperty(IUCKeyValue value)
         {
             return this.CheckMethodPropertyAvailable(value.ID);
         }
@@ -724,7 +724,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         /// </summary>
         /// <param name="id">設定項目(LCPAR)のID</param>
         /// <returns></returns>
-        private IRCResourceResult CheckMethodPropertyAvailable(string id)
+        private IUCResourceResult CheckMethodPropertyAvailable(string id)
         {
             //項目固有-温度制御未使用時のセル温度
             if (id == "CellTemperature")
@@ -756,7 +756,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         }
 
         /// <summary>メソッド設定項目設定用デリゲート宣言</summary>
-        private IRCResourceResult SetMethodProperty(IRCKeyValue value)
+        private IUCResourceResult SetMethodProperty(IUCKeyValue value)
         {
             // A disconnected device rejects every change, and key lock returns AccessDenied. Both
             // checks run before the clone, so nothing is altered in those cases.
@@ -773,12 +773,12 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             //新規オブジェクト生成→バックアップとして使用
             MethodData method = (MethodData)this._methodData.Clone();
 
-            IRCKeyIdentification oldDesc;
-            IRCKeyValue oldValue;
+            IUCKeyIdentification oldDesc;
+            IUCKeyValue oldValue;
             oldDesc = this._methodManager.GetDescription(value.ID);
             this._methodManager.GetValue(method, value.ID, out oldValue);
 
-            IRCResourceResult result = this._methodManager.SetValue(method, value);
+            IUCResourceResult result = this._methodManager.SetValue(method, value);
             if (result.ResourceResult != EResourceResult.OK)
             {
                 return result;
@@ -797,7 +797,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     break;
             }
 
-            IRCResourceResult paramResult = this.SetMethodParam(value, method);
+            IUCResourceResult paramResult = this.SetMethodParam(value, method);
             if (paramResult != RCResourceResult.OK)
             {
                 return paramResult;
@@ -811,13 +811,13 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             return RCResourceResult.OK;
         }
 
-        private IRCResourceResult SetZeroOrderPropertyWithAdjustWavelength(IRCKeyValue oldValue, IRCKeyValue value, MethodData data)
+        private IUCResourceResult SetZeroOrderPropertyWithAdjustWavelength(IUCKeyValue oldValue, IUCKeyValue value, MethodData data)
         {
-            IRCKeyIdentification oldDesc;
+            IUCKeyIdentification oldDesc;
             oldDesc = this._methodManager.GetDescription(value.ID);
 
-            Boolean zOld = ((oldValue as IRCKeyValueBool).Value);
-            Boolean zZNew = ((value as IRCKeyValueBool).Value);
+            Boolean zOld = ((oldValue as IUCKeyValueBool).Value);
+            Boolean zZNew = ((value as IUCKeyValueBool).Value);
 
             // Only a false-to-true change of the zero-order flag needs extra work. The emission
             // wavelength is first reset to its default and sent to the device, and only then is
@@ -827,11 +827,11 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                 if (zZNew == true)
                 {
                     //前回との差分での波長対処。
-                    IRCResourceResult oldResult = this._methodManager.SetValue(data, oldValue);
+                    IUCResourceResult oldResult = this._methodManager.SetValue(data, oldValue);
                     //波長
-                    IRCKeyIdentification emission = this._methodManager.GetDescription("EmissionWavelength1");
-                    IRCKeyIdentificationDefault emissionDef = emission as IRCKeyIdentificationDefault;
-                    IRCKeyValue wlenOld = emissionDef.CreateDefaultValue();
+                    IUCKeyIdentification emission = this._methodManager.GetDescription("EmissionWavelength1");
+                    IUCKeyIdentificationDefault emissionDef = emission as IUCKeyIdentificationDefault;
+                    IUCKeyValue wlenOld = emissionDef.CreateDefaultValue();
                     oldResult = this._methodManager.SetValue(data, wlenOld);
                     if (oldResult.ResourceResult != EResourceResult.OK)
                     {
@@ -840,7 +840,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                         this._methodManager.SetValue(data, value);
                         return oldResult;
                     }
-                    IRCResourceResult paramOldResult = this.SetMethodParam(wlenOld, data);
+                    IUCResourceResult paramOldResult = this.SetMethodParam(wlenOld, data);
                     if (paramOldResult != RCResourceResult.OK)
                     {
                         this._methodManager.SetValue(data, value);
@@ -851,7 +851,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             }
 
             //いつもの処理
-            IRCResourceResult paramResult = this.SetMethodParam(value, data);
+            IUCResourceResult paramResult = this.SetMethodParam(value, data);
             if (paramResult != RCResourceResult.OK)
             {
                 return paramResult;
@@ -865,14 +865,14 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             return RCResourceResult.OK;
         }
 
-        private IRCResourceResult SetModePropertyWithAdjustWavelength(IRCKeyValue oldValue, IRCKeyValue value, MethodData data)
+        private IUCResourceResult SetModePropertyWithAdjustWavelength(IUCKeyValue oldValue, IUCKeyValue value, MethodData data)
         {
-            IRCKeyIdentification oldDesc;
+            IUCKeyIdentification oldDesc;
             oldDesc = this._methodManager.GetDescription(value.ID);
 
             Boolean zZ = data.EmissionWavelength1_ZeroOrder;
-            Int32 wmOld = ((oldValue as IRCKeyValueInt).Value);
-            Int32 wmNew = ((value as IRCKeyValueInt).Value);
+            Int32 wmOld = ((oldValue as IUCKeyValueInt).Value);
+            Int32 wmNew = ((value as IUCKeyValueInt).Value);
 
             // Leaving Fixed mode for Variable or Program with zero order on clears zero order on
             // the device first. Zero order is only accessible in Fixed mode.
@@ -886,12 +886,12 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     KeyValueBool zO = new KeyValueBool();
                     zO.ID = "EmissionWavelength1_ZeroOrder";
                     zO.Value = false;
-                    IRCResourceResult oldResult = this._methodManager.SetValue(data, zO);
+                    IUCResourceResult oldResult = this._methodManager.SetValue(data, zO);
                     if (oldResult.ResourceResult != EResourceResult.OK)
                     {
                         return oldResult;
                     }
-                    IRCResourceResult paramOldResult = this.SetMethodParam(zO, data);
+                    IUCResourceResult paramOldResult = this.SetMethodParam(zO, data);
                     if (paramOldResult != RCResourceResult.OK)
                     {
                         return paramOldResult;
@@ -900,7 +900,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             }
 
             //いつもの処理
-            IRCResourceResult paramResult = this.SetMethodParam(value, data);
+            IUCResourceResult paramResult = this.SetMethodParam(value, data);
             if (paramResult != RCResourceResult.OK)
             {
                 return paramResult;
@@ -914,9 +914,9 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             return RCResourceResult.OK;
         }
 
-        private IRCResourceResult SetMethodParam(IRCKeyValue value, MethodData data)
+        private IUCResourceResult SetMethodParam(IUCKeyValue value, MethodData data)
         {
-            IRCResourceResult result;
+            IUCResourceResult result;
             LCPAR param = this._methodParams.GetLCParam(value.ID, data);
             if (param == null)
             {
@@ -957,11 +957,11 @@ namespace Calvetix.BELRARO.CBM20A.FLD
 
         #region IRDirectControlSetValueDelegate Members
 
-        private IRCResourceResult SetDirectControlProperty(string resourceID, IRCKeyValue value)
+        private IUCResourceResult SetDirectControlProperty(string resourceID, IUCKeyValue value)
         {
             // A direct-control set goes through the same availability checks as a read, then
             // through the full SetMethodProperty path, including the key-lock check.
-            IRCResourceResult result = this.CheckMethodPropertyAvailable(value.ID);
+            IUCResourceResult result = this.CheckMethodPropertyAvailable(value.ID);
             if (result.ResourceResult != EResourceResult.OK)
             {
                 return result;
@@ -976,7 +976,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
 
         #region IRDirectControlGetValueDelegate Members
 
-        private IRCResourceResult GetDirectControlProperty(string resourceID, string propertyID, out IRCKeyValue value)
+        private IUCResourceResult GetDirectControlProperty(string resourceID, string propertyID, out IUCKeyValue value)
         {
             // Only the "method" resource can be read directly. Any other resource returns
             // Unavailable with a null value.
@@ -986,7 +986,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                 return RCResourceResult.Unavailable;
             }
 
-            IRCResourceResult result = this.CheckMethodPropertyAvailable(propertyID);
+            IUCResourceResult result = this.CheckMethodPropertyAvailable(propertyID);
             if (result.ResourceResult != EResourceResult.OK)
             {
                 value = null;
@@ -1025,9 +1025,9 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         protected override void OutputAuditLog(
                         string instrumentLabel,
                         string enInstrumentLabel,
-                        IRCKeyIdentification description,
-                        IRCKeyValue oldValue,
-                        IRCKeyValue newValue)
+                        IUCKeyIdentification description,
+                        IUCKeyValue oldValue,
+                        IUCKeyValue newValue)
         {
             // Lamp values are integers, so they are logged as on or off labels instead of going
             // through the generic formatting.
@@ -1049,9 +1049,9 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         private void OutputLampAuditLog(
             string instrumentLabel,
             string enInstrumentLabel,
-            IRCKeyIdentification description,
-            IRCKeyValue oldValue,
-            IRCKeyValue newValue)
+            IUCKeyIdentification description,
+            IUCKeyValue oldValue,
+            IUCKeyValue newValue)
         {
             NamedValueResoucreHelper ja =
                 new NamedValueResoucreHelper(GL.NamedValues.ResourceManager, null, false);
@@ -1059,8 +1059,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                 new NamedValueResoucreHelper(GL.NamedValues.ResourceManager, null, true);
 
             // 演算
-            IRCKeyValueInt o = oldValue as IRCKeyValueInt;
-            IRCKeyValueInt n = newValue as IRCKeyValueInt;
+            IUCKeyValueInt o = oldValue as IUCKeyValueInt;
+            IUCKeyValueInt n = newValue as IUCKeyValueInt;
 
             //nullは出てこない、型が変わらない。
             string vaE = (o.Value == 0) ? Properties.Resources.AuditLog_FalseLabel  : Properties.Resources.AuditLog_TrueLabel;

@@ -6,8 +6,8 @@ using Calvetix.BELRARO.CBM20A.FLD.Serializers.MethodData;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.CBM20A.FLD.ValDat;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using KeyValueInterfaces = Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using KeyValueInterfaces = Calvetix.UniversalControl.KeyValueInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.FLD
 {
@@ -185,30 +185,30 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                                     , ref int maxValue
                                     , ref int initValue)
         {
-            IRCKeyIdentification desc = null;
+            IUCKeyIdentification desc = null;
             desc = propertyManager.GetDescription(id);
-            if (desc is IRCKeyIdentificationLimitInt)
+            if (desc is IUCKeyIdentificationLimitInt)
             {
-                IRCKeyIdentificationLimitInt descEx = (IRCKeyIdentificationLimitInt)desc;
+                IUCKeyIdentificationLimitInt descEx = (IUCKeyIdentificationLimitInt)desc;
                 minValue = descEx.MinValue;
                 maxValue = descEx.MaxValue;
             }
-            else if (desc is IRCKeyIdentificationLimitDouble)
+            else if (desc is IUCKeyIdentificationLimitDouble)
             {
-                IRCKeyIdentificationLimitDouble descEx = (IRCKeyIdentificationLimitDouble)desc;
+                IUCKeyIdentificationLimitDouble descEx = (IUCKeyIdentificationLimitDouble)desc;
                 minValue = (int)descEx.MinValue;
                 maxValue = (int)descEx.MaxValue;
             }
-            IRCKeyIdentificationDefault defDesc =
-                                desc as IRCKeyIdentificationDefault;
+            IUCKeyIdentificationDefault defDesc =
+                                desc as IUCKeyIdentificationDefault;
             if (defDesc != null)
             {
-                KeyValueInterfaces.IRCKeyValueInt intValue
+                KeyValueInterfaces.IUCKeyValueInt intValue
                                     = defDesc.CreateDefaultValue()
-                                        as KeyValueInterfaces.IRCKeyValueInt;
-                KeyValueInterfaces.IRCKeyValueDouble doubleValue
+                                        as KeyValueInterfaces.IUCKeyValueInt;
+                KeyValueInterfaces.IUCKeyValueDouble doubleValue
                                     = defDesc.CreateDefaultValue()
-                                        as KeyValueInterfaces.IRCKeyValueDouble;
+                                        as KeyValueInterfaces.IUCKeyValueDouble;
                 if (intValue != null)
                 {
                     initValue = intValue.Value;
@@ -230,21 +230,21 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                                     , ref double maxValue
                                     , ref double initValue)
         {
-            IRCKeyIdentification desc = null;
+            IUCKeyIdentification desc = null;
             desc = propertyManager.GetDescription(id);
-            if (desc is IRCKeyIdentificationLimitDouble)
+            if (desc is IUCKeyIdentificationLimitDouble)
             {
-                IRCKeyIdentificationLimitDouble descEx = (IRCKeyIdentificationLimitDouble)desc;
+                IUCKeyIdentificationLimitDouble descEx = (IUCKeyIdentificationLimitDouble)desc;
                 minValue = descEx.MinValue;
                 maxValue = descEx.MaxValue;
             }
-            IRCKeyIdentificationDefault defDesc =
-                                desc as IRCKeyIdentificationDefault;
+            IUCKeyIdentificationDefault defDesc =
+                                desc as IUCKeyIdentificationDefault;
             if (defDesc != null)
             {
-                KeyValueInterfaces.IRCKeyValueDouble doubleValue
+                KeyValueInterfaces.IUCKeyValueDouble doubleValue
                                     = defDesc.CreateDefaultValue()
-                                        as KeyValueInterfaces.IRCKeyValueDouble;
+                                        as KeyValueInterfaces.IUCKeyValueDouble;
                 if (doubleValue != null)
                 {
                     initValue = doubleValue.Value;

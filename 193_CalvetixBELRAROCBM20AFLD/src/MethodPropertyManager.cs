@@ -2,13 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Calvetix.BELRARO.DataHelper;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using System.Resources;
 using Calvetix.BELRARO.CBM20A.FLD.ValDat;
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.BELRARO.CBM20A.LCBase;
-using KeyValueInterfaces = Agilent.RapidControl.KeyValueInterfaces;
+using KeyValueInterfaces = Calvetix.UniversalControl.KeyValueInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.FLD
 {
@@ -23,10 +23,10 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         private EnumModulePort _port;
         private bool _cellTemperatureControlInstalled;
         private int _wavelengthMode;
-        private Dictionary<string, IRCKeyIdentification> _descDictEx;
+        private Dictionary<string, IUCKeyIdentification> _descDictEx;
 
         // 機器状態によって標準プロパティから変更されるもの
-        private IRCKeyIdentification _samplingPeriodDesc;
+        private IUCKeyIdentification _samplingPeriodDesc;
         private ITimeProgramHandler _timeProgramHandler;
 
         private const string PROPERTYID_WAVELENGTHMODE = "WavelengthMode";
@@ -43,7 +43,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             // Uses the port default (A) until LoadPropertyDescriptionComplexType rebuilds the
             // handler for the port that has been set.
             _timeProgramHandler = builder.CreateFldTimeProgramDataHandler(_port);
-            _descDictEx = new Dictionary<string, IRCKeyIdentification>();
+            _descDictEx = new Dictionary<string, IUCKeyIdentification>();
         }
 
         /// <summary>
@@ -95,7 +95,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
 
             ITimeProgramHandlerBuilder builder = TimeProgramHandler.GetBuilder();
             _timeProgramHandler = builder.CreateFldTimeProgramDataHandler(_port);
-            IRCKeyIdentification timeProgramDesc = _timeProgramHandler.CreateTimePropramDescription();
+            IUCKeyIdentification timeProgramDesc = _timeProgramHandler.CreateTimePropramDescription();
             _descDictEx[timeProgramDesc.ID] = timeProgramDesc;
         }
 
@@ -125,14 +125,14 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         /// Null or empty id returns null. Local descriptions take precedence over base descriptions
         /// with the same id.
         /// </summary>
-        public override IRCKeyIdentification GetDescription(string id)
+        public override IUCKeyIdentification GetDescription(string id)
         {
             if (String.IsNullOrEmpty(id))
             {
                 return null;
             }
 
-            IRCKeyIdentification desc;
+            IUCKeyIdentification desc;
             if (_descDictEx.TryGetValue(id, out desc))
             {
                 return desc;
@@ -140,14 +140,14 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             return base.GetDescription(id);
         }
 
-        public override IRCKeyIdentification[] GetDescriptions(string category)
+        public override IUCKeyIdentification[] GetDescriptions(string category)
         {
-            IRCKeyIdentification[] descriptions = base.GetDescriptions(category);
-            IRCKeyIdentification[] descriptionsEx
-                = new IRCKeyIdentification[_descDictEx.Count];
+            IUCKeyIdentification[] descriptions = base.GetDescriptions(category);
+            IUCKeyIdentification[] descriptionsEx
+                = new IUCKeyIdentification[_descDictEx.Count];
 
             int counter = 0;
-            foreach (KeyValuePair<string, IRCKeyIdentification> pair
+            foreach (KeyValuePair<string, IUCKeyIdentification> pair
                         in _descDictEx)
             {
                 descriptionsEx[counter] = pair.Value;
@@ -155,16 +155,16 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             }
             // Base descriptions come first, followed by the local ones. Local ones are added
             // whatever the category.
-            IRCKeyIdentification[] ret = new IRCKeyIdentification[descriptions.Length
+            IUCKeyIdentification[] ret = new IUCKeyIdentification[descriptions.Length
                                                                     + descriptionsEx.Length];
             descriptions.CopyTo(ret, 0);
             descriptionsEx.CopyTo(ret, descriptions.Length);
             return ret;
         }
 
-        public override IRCResourceResult GetValue(MethodData src
+        public override IUCResourceResult GetValue(MethodData src
                                                     , string ID
-                                                    , out KeyValueInterfaces.IRCKeyValue value)
+                                                    , out KeyValueInterfaces.IUCKeyValue value)
         {
             if (this._timeProgramHandler.IsTimeProgramProperty(ID))
             {
@@ -180,9 +180,9 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             {
                 // Builds the value from the mode-specific description so its limits apply, then
                 // puts in the stored rate.
-                value = ((IRCKeyIdentificationDefault)_samplingPeriodDesc)
+                value = ((IUCKeyIdentificationDefault)_samplingPeriodDesc)
                     .CreateDefaultValue();
-                ((KeyValueInterfaces.IRCKeyValueInt)value).Value
+                ((KeyValueInterfaces.IUCKeyValueInt)value).Value
                         = src.SamplingRate;
                 return RCResourceResult.OK;
             }
@@ -190,8 +190,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             return base.GetValue(src, ID, out value);
         }
 
-        public override IRCResourceResult SetValue(MethodData dst
-                                                    , KeyValueInterfaces.IRCKeyValue value)
+        public override IUCResourceResult SetValue(MethodData dst
+                                                    , KeyValueInterfaces.IUCKeyValue value)
         {
             if (_timeProgramHandler.IsTimeProgramProperty(value.ID))
             {
@@ -214,7 +214,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                 case PROPERTYID_SAMPLINGRATE:
                     {
                         dst.SamplingRate
-                            = ((KeyValueInterfaces.IRCKeyValueInt)value).Value;
+                            = ((KeyValueInterfaces.IUCKeyValueInt)value).Value;
                         NotifyPropertyChanged(dst, value.ID);
                     } return RCResourceResult.OK;
                 default:
@@ -229,12 +229,12 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         /// current rate must stay valid under it. dst itself is never changed.
         /// </summary>
         public override bool CheckSetValues(MethodData dst
-                                            , KeyValueInterfaces.IRCKeyValue[] values
-                                            , out IRCResourceResult[] results)
+                                            , KeyValueInterfaces.IUCKeyValue[] values
+                                            , out IUCResourceResult[] results)
         {
-            KeyValueInterfaces.IRCKeyValue custLengthValue = null;
-            KeyValueInterfaces.IRCKeyValue custSpeedValue = null;
-            foreach (KeyValueInterfaces.IRCKeyValue value in values)
+            KeyValueInterfaces.IUCKeyValue custLengthValue = null;
+            KeyValueInterfaces.IUCKeyValue custSpeedValue = null;
+            foreach (KeyValueInterfaces.IUCKeyValue value in values)
             {
                 switch (value.ID)
                 {
@@ -251,8 +251,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
 
             MethodData clone = (MethodData)dst.Clone();
             // 作用順序を考慮し一時的に設定を試す
-            IRCResourceResult dataResult = null;
-            IRCResourceResult speedResult = null;
+            IUCResourceResult dataResult = null;
+            IUCResourceResult speedResult = null;
             // When a rate is given, a mode failure still lets the rate be checked against the
             // current mode.
             if (custSpeedValue != null)
@@ -281,12 +281,12 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                 speedResult = base.CheckSetValue(dst, custLengthValue);
                 if (speedResult.ResourceResult == RCResourceResultType.OK)
                 {
-                    KeyValueInterfaces.IRCKeyValue currentSpeedValue;
+                    KeyValueInterfaces.IUCKeyValue currentSpeedValue;
                     GetValue(dst, PROPERTYID_SAMPLINGRATE, out currentSpeedValue);
 
                     MethodData clone2 = (MethodData)clone.Clone();
                     SetValue(clone2, custLengthValue);
-                    IRCResourceResult nowSpeedResult =
+                    IUCResourceResult nowSpeedResult =
                                         CheckSetValue(clone2, currentSpeedValue);
                     if (nowSpeedResult.ResourceResult != RCResourceResultType.OK)
                     {
@@ -300,10 +300,10 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             }
 
             bool isAllSetValue = true;
-            List<IRCResourceResult> resultList = new List<IRCResourceResult>();
-            foreach (KeyValueInterfaces.IRCKeyValue value in values)
+            List<IUCResourceResult> resultList = new List<IUCResourceResult>();
+            foreach (KeyValueInterfaces.IUCKeyValue value in values)
             {
-                IRCResourceResult resultTemp;
+                IUCResourceResult resultTemp;
                 switch (value.ID)
                 {
                     case PROPERTYID_WAVELENGTHMODE:
@@ -328,8 +328,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             return isAllSetValue;
         }
 
-        public override IRCResourceResult CheckSetValue(MethodData dst
-                                                    , KeyValueInterfaces.IRCKeyValue value)
+        public override IUCResourceResult CheckSetValue(MethodData dst
+                                                    , KeyValueInterfaces.IUCKeyValue value)
         {
             if (_timeProgramHandler.IsTimeProgramProperty(value.ID))
             {
@@ -341,13 +341,13 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             {
                 case PROPERTYID_WAVELENGTHMODE:
                     {
-                        IRCResourceResult result = base.CheckSetValue(dst, value);
+                        IUCResourceResult result = base.CheckSetValue(dst, value);
                         if (result.ResourceResult != RCResourceResultType.OK)
                         {
                             return result;
                         }
 
-                        KeyValueInterfaces.IRCKeyValue currentSpeedValue;
+                        KeyValueInterfaces.IUCKeyValue currentSpeedValue;
                         GetValue(dst, PROPERTYID_SAMPLINGRATE, out currentSpeedValue);
                         MethodData clone = (MethodData)dst.Clone();
                         SetValue(clone, value);
@@ -385,7 +385,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             return base.CheckSetValue(dst, value);
         }
 
-        public override IRCResourceResult CheckResource(string id)
+        public override IUCResourceResult CheckResource(string id)
         {
             if (_descDictEx.ContainsKey(id))
             {

@@ -1,4 +1,4 @@
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.CBM20A.FLD.Report;
@@ -73,7 +73,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             ParameterDataFactory tpFactory = new ParameterDataFactory(tpStringValueProvider, reportUnitProvider);
             TimePGMKeyIdentificationRepository keyIdentificationRepository = new TimePGMKeyIdentificationRepository(_propertyManager.GetDescription("TimeProgram"), tpFactory);
 
-            IRCKeyValue timePgm;
+            IUCKeyValue timePgm;
             _propertyManager.GetValue(data, "TimeProgram", out timePgm);
 
             // Create Report Data 

@@ -7,22 +7,22 @@ using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 using Calvetix.BELRARO.CBM20A.FLD.Properties;
 using Calvetix.BELRARO.DataHelper;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.InterfaceAccess;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ProcessInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.UI.MethodInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.InterfaceAccess;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ProcessInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.UI.MethodInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.FLD
 {
     /// <summary>
     ///     メソッド画面クラス
     /// </summary>
-    public partial class MethodUI : MethodBaseUI, IRCUIMethodModifyState, IRCUIMethodBase, IRCUIMethodBaseEvents,
-        IRCUIMethodModifyStateEvents, Agilent.RapidControl.IRCIFBase, IRCInterfaceAccessConsumer,
-        IRCInterfaceAccessProvider, IRCResourcesProvider
+    public partial class MethodUI : MethodBaseUI, IUCUIMethodModifyState, IUCUIMethodBase, IUCUIMethodBaseEvents,
+        IUCUIMethodModifyStateEvents, Calvetix.UniversalControl.IUCIFBase, IUCInterfaceAccessConsumer,
+        IUCInterfaceAccessProvider, IUCResourcesProvider
     {
         /// <summary>
         /// Index of the option items in _ultraOptionDataAcquisitionTime. Item 0 is checked by
@@ -44,8 +44,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         private MethodData _data;
         private bool _isDirty;
         private bool _isReadOnly;
-        private List<IRCExpectedTraceInfo> _traceInfoList;
-        private IRCResources _systemControllerResources;
+        private List<IUCExpectedTraceInfo> _traceInfoList;
+        private IUCResources _systemControllerResources;
 
         public MethodUI()
         {
@@ -94,7 +94,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             }
         }
 
-        #region IRCUIMethodBase メンバ
+        #region IUCUIMethodBase メンバ
 
         /// <summary>
         ///     configuration settingをセットします。
@@ -161,7 +161,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             traceInfo.Config = _configData;
             traceInfo.NotifyConfigChange();
             int numExpectedTraces = traceInfo.NumExpectedTraces;
-            _traceInfoList = new List<IRCExpectedTraceInfo>();
+            _traceInfoList = new List<IUCExpectedTraceInfo>();
 
             // Trace numbers are 1-based, so trace i+1 is stored at list position i. A skipped
             // trace makes the list shorter than numExpectedTraces, and later entries then move
@@ -341,7 +341,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
 
         #endregion
 
-        #region IRCUIMethodBaseEvents メンバ
+        #region IUCUIMethodBaseEvents メンバ
 
         public event DriverRequestEventHandler DriverRequest;
 
@@ -357,7 +357,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         /// </summary>
         /// <param name="identifiers">ドライバーリクエストを受け取るための識別子</param>
         /// <param name="driverRequestList">send ドライバーリクエストが書き込まれている各要素のリスト</param>
-        private void FireDriverRequest(string[] identifiers, IRCDriverRequest[] driverRequestList)
+        private void FireDriverRequest(string[] identifiers, IUCDriverRequest[] driverRequestList)
         {
             if (DriverRequest != null)
             {
@@ -367,7 +367,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
 
         #endregion
 
-        #region IRCUIMethodModifyState メンバ
+        #region IUCUIMethodModifyState メンバ
 
         /// <summary>
         ///     編集状態であるかを取得します。
@@ -418,9 +418,9 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         ///     コントロールにデータが設定された時に呼ばれる。
         ///     編集状態にする必要のないコントロールはフォームがよぶDirtyEventを発生させない
         /// </summary>
-        public event Agilent.RapidControl.Types.DirtyEventHandler DirtyEvent;
+        public event Calvetix.UniversalControl.Types.DirtyEventHandler DirtyEvent;
 
-        public void SetInterfaceAccessProvider(IRCInterfaceAccessProvider interfaceAccess)
+        public void SetInterfaceAccessProvider(IUCInterfaceAccessProvider interfaceAccess)
         {
             if (interfaceAccess == null)
             {
@@ -429,19 +429,19 @@ namespace Calvetix.BELRARO.CBM20A.FLD
 
             // The resources are kept only when the provider returns them and the module type
             // property can be read. In every other case the previous value remains.
-            IRCResourcesProvider resourceProvider = interfaceAccess as IRCResourcesProvider;
+            IUCResourcesProvider resourceProvider = interfaceAccess as IUCResourcesProvider;
             if (resourceProvider == null)
             {
                 return;
             }
-            IRCResources resources;
+            IUCResources resources;
             resourceProvider.GetResourceInterface(MethodUIResources.ID_RESOURCE_PROPERTIES, out resources);
             if (resources == null)
             {
                 return;
             }
-            IRCKeyValue prop;
-            IRCResourceResult ret = resources.GetResourceProperty(MethodUIResources.ID_MODULE_TYPE, out prop);
+            IUCKeyValue prop;
+            IUCResourceResult ret = resources.GetResourceProperty(MethodUIResources.ID_MODULE_TYPE, out prop);
             if (ret.ResourceResult != EResourceResult.SUCCESS)
             {
                 return;
@@ -451,9 +451,9 @@ namespace Calvetix.BELRARO.CBM20A.FLD
 
         #endregion
 
-        #region IRCResourcesProvider メンバ
+        #region IUCResourcesProvider メンバ
 
-        public void GetResourceInterface(string identifier, out IRCResources resources)
+        public void GetResourceInterface(string identifier, out IUCResources resources)
         {
             // ID_RESOURCE_PROPERTIES is the only identifier served. Any other identifier gets
             // null.

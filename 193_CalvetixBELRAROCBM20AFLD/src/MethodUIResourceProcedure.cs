@@ -1,5 +1,5 @@
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.DataHelper;
 
@@ -257,7 +257,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         /// mode to the system controller. Example: mode 2 shows channels 1 and 2, mode 4 shows all
         /// four; mode 1 or less shows only channel 1.
         /// </summary>
-        internal void UpdateWavelengthMode(int mode, IRCResources systemControllerResources)
+        internal void UpdateWavelengthMode(int mode, IUCResources systemControllerResources)
         {
             #region Create Command
             // The command order must match CreateCommandList, with only channels 2 to 4 made
@@ -322,10 +322,10 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     resourceID = MethodUIResources.ID_FLD_B_WAVELENGTH_MODE;
                 }
 
-                IRCKeyValue commondIFKey = null;
-                IRCKeyValueInt wavelengthModeKey = null;
-                IRCResourceResult result = systemControllerResources.GetResourceProperty(resourceID, out commondIFKey);
-                wavelengthModeKey = commondIFKey as IRCKeyValueInt;
+                IUCKeyValue commondIFKey = null;
+                IUCKeyValueInt wavelengthModeKey = null;
+                IUCResourceResult result = systemControllerResources.GetResourceProperty(resourceID, out commondIFKey);
+                wavelengthModeKey = commondIFKey as IUCKeyValueInt;
                 // Returns silently when the resource is missing or is not an integer key; the
                 // command list above is already rebuilt either way.
                 if ((result.ResourceResult != EResourceResult.Success) || (wavelengthModeKey == null))

@@ -1,6 +1,6 @@
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.DataHelper.AuditTrail;
@@ -75,11 +75,11 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         {
             get { return this._traceInfo.NumAuxTraces; }
         }
-        protected override IRCChromTraceRunInfo GetChromTraceRunInfo(int traceNumber)
+        protected override IUCChromTraceRunInfo GetChromTraceRunInfo(int traceNumber)
         {
             return this._traceInfo.GetChromTraceRunInfo(traceNumber);
         }
-        protected override IRCAuxTraceRunInfo GetAuxTraceRunInfo(int traceNumber)
+        protected override IUCAuxTraceRunInfo GetAuxTraceRunInfo(int traceNumber)
         {
             return this._traceInfo.GetAuxTraceRunInfo(traceNumber);
         }
@@ -102,7 +102,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         #endregion
 
         #region Resource
-        protected override IRCResources MethodResources
+        protected override IUCResources MethodResources
         {
             get 
             {

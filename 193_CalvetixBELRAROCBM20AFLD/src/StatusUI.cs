@@ -1,11 +1,11 @@
 using System;
 using System.Windows.Forms;
 
-using Agilent.RapidControl.UI.StatusInterfaces;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.Collections;
+using Calvetix.UniversalControl.UI.StatusInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.Collections;
 
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData;
@@ -16,7 +16,7 @@ using Calvetix.BELRARO.CBM20A.LCBase;
 
 namespace Calvetix.BELRARO.CBM20A.FLD
 {
- public partial class StatusUI : UserControl, IRCUIStatusControl, ITilePanelTile
+ public partial class StatusUI : UserControl, IUCUIStatusControl, ITilePanelTile
  {
  #region 変数・定数定義
 
@@ -64,14 +64,14 @@ namespace Calvetix.BELRARO.CBM20A.FLD
  /// Returns null when nothing is subscribed. Otherwise it passes an array with one slot per
  /// identifier, and the handler fills it by ref. The identifiers array must not be null.
  /// </summary>
- private IRCDriverRequest[] DoDriverRequest(string[] identifiers)
+ private IUCDriverRequest[] DoDriverRequest(string[] identifiers)
  {
  if (this.DriverRequest == null)
  {
  return null;
  }
 
- IRCDriverRequest[] requestData = new IRCDriverRequest[identifiers.Length];
+ IUCDriverRequest[] requestData = new IUCDriverRequest[identifiers.Length];
  this.DriverRequest(identifiers, ref requestData);
  return requestData;
  }
@@ -819,7 +819,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
  /// <summary>
  /// DriverRequestイベント
  /// </summary>
- private void FireDriverRequest(string[] identifiers, IRCDriverRequest[] driverRequestList)
+ private void FireDriverRequest(string[] identifiers, IUCDriverRequest[] driverRequestList)
  {
  if (this.DriverRequest != null)
  {

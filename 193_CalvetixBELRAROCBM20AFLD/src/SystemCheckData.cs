@@ -1,8 +1,8 @@
 using System;
 
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.Collections;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.Collections;
 
 namespace Calvetix.BELRARO.CBM20A.FLD
 {
@@ -52,31 +52,31 @@ namespace Calvetix.BELRARO.CBM20A.FLD
  /// <param name="initValue">初期値</param>
  private static void GetLimit(ConfigPropertyManager propertyManager, string id, ref int minValue, ref int maxValue, ref int initValue)
  {
- IRCKeyIdentification ident = null;
+ IUCKeyIdentification ident = null;
 
  ident = propertyManager.GetDescription(id);
  //LimitInt : 入力可能な最小値／最大値
- if (ident is IRCKeyIdentificationLimitInt)
+ if (ident is IUCKeyIdentificationLimitInt)
  {
- minValue = ((IRCKeyIdentificationLimitInt)ident).MinValue;
- maxValue = ((IRCKeyIdentificationLimitInt)ident).MaxValue;
+ minValue = ((IUCKeyIdentificationLimitInt)ident).MinValue;
+ maxValue = ((IUCKeyIdentificationLimitInt)ident).MaxValue;
  }
  //LimitDouble : 入力可能な最小値／最大値
- else if (ident is IRCKeyIdentificationLimitDouble)
+ else if (ident is IUCKeyIdentificationLimitDouble)
  {
  // Double limits are truncated toward zero, so 0.9 to 99.9 becomes 0 to 99.
- minValue = (int)((IRCKeyIdentificationLimitDouble)ident).MinValue;
- maxValue = (int)((IRCKeyIdentificationLimitDouble)ident).MaxValue;
+ minValue = (int)((IUCKeyIdentificationLimitDouble)ident).MinValue;
+ maxValue = (int)((IUCKeyIdentificationLimitDouble)ident).MaxValue;
  }
 
  //Default : 初期値
- if (ident is IRCKeyIdentificationDefault)
+ if (ident is IUCKeyIdentificationDefault)
  {
- IRCKeyValue keyValue = ((IRCKeyIdentificationDefault)ident).CreateDefaultValue();
+ IUCKeyValue keyValue = ((IUCKeyIdentificationDefault)ident).CreateDefaultValue();
  // The default is taken only when it is an int key value. Otherwise initValue stays unchanged.
- if (keyValue is IRCKeyValueInt)
+ if (keyValue is IUCKeyValueInt)
  {
- initValue = ((IRCKeyValueInt)keyValue).Value;
+ initValue = ((IUCKeyValueInt)keyValue).Value;
  }
  }
  }
@@ -89,14 +89,14 @@ namespace Calvetix.BELRARO.CBM20A.FLD
  /// <param name="id">項目</param>
  private static void GetLimit(MethodPropertyManager propertyManager, string id, ref double minValue, ref double maxValue)
  {
- IRCKeyIdentification ident = null;
+ IUCKeyIdentification ident = null;
 
  ident = propertyManager.GetDescription(id);
  //LimitDouble : 入力可能な最小値／最大値
- if (ident is IRCKeyIdentificationLimitDouble)
+ if (ident is IUCKeyIdentificationLimitDouble)
  {
- minValue = ((IRCKeyIdentificationLimitDouble)ident).MinValue;
- maxValue = ((IRCKeyIdentificationLimitDouble)ident).MaxValue;
+ minValue = ((IUCKeyIdentificationLimitDouble)ident).MinValue;
+ maxValue = ((IUCKeyIdentificationLimitDouble)ident).MaxValue;
  }
  }
 

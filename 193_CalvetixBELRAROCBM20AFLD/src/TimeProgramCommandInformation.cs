@@ -1,6 +1,6 @@
 using System;
 using System.Linq;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Infragistics.Win;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase;
@@ -43,9 +43,9 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         /// </summary>
         /// <param name="command">列挙子でキャストされたコマンド</param>
         /// <returns></returns>
-        protected override IRCKeyValue GetCommandKeyValue(object command)
+        protected override IUCKeyValue GetCommandKeyValue(object command)
         {
-            IRCKeyValue value = null;
+            IUCKeyValue value = null;
 
             //　コマンドが列挙子であるかチェック。
             if (command is TimeProgramConstant.EnumFLDCommand)
@@ -68,7 +68,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         /// </summary>
         /// <param name="entry">FLDのコマンドコレクションのエントリデータ</param>
         /// <returns></returns>
-        private TimeProgramConstant.EnumFLDCommand GetCommand(IRCKeyValue entry)
+        private TimeProgramConstant.EnumFLDCommand GetCommand(IUCKeyValue entry)
         {
             // -1 is the "not an FLD command" marker. Callers compare against it, so it must stay
             // outside the range of real command values.
@@ -236,7 +236,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
 
             if (base.CommandCollection != null)
             {
-                foreach (IRCKeyValue entry in base.CommandCollection.Entries)
+                foreach (IUCKeyValue entry in base.CommandCollection.Entries)
                 {
                     TimeProgramConstant.EnumFLDCommand type = (TimeProgramConstant.EnumFLDCommand)(-1);
                     string cmdName = string.Empty;
@@ -275,7 +275,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         /// <param name="command">コマンド</param>
         /// <param name="entry">エントリ</param>
         /// <returns>使用可能な範囲</returns>
-        private ValueList CreatePossibleValues(TimeProgramConstant.EnumFLDCommand command, IRCKeyValue entry)
+        private ValueList CreatePossibleValues(TimeProgramConstant.EnumFLDCommand command, IUCKeyValue entry)
         {
             ValueList valueList = null;
 
@@ -328,7 +328,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         /// <param name="entry">エントリ</param>
         /// <param name="valueList">値リスト</param>
         /// <param name="displayValue">表示値</param>
-        private void CreatePossibleValueList_Int(IRCKeyValue entry, out ValueList valueList, string[] displayValue)
+        private void CreatePossibleValueList_Int(IUCKeyValue entry, out ValueList valueList, string[] displayValue)
         {
             valueList = null;
             ValueListItem item;
@@ -361,7 +361,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         /// </summary>
         /// <param name="entry">エントリ</param>
         /// <param name="valueList">値リスト</param>
-        private void CreatePossibleValueList_Int(IRCKeyValue entry, out ValueList valueList)
+        private void CreatePossibleValueList_Int(IUCKeyValue entry, out ValueList valueList)
         {
             valueList = null;
             // This overload adds only the raw values, with no display texts.
@@ -393,7 +393,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             }
             TimeProgramConstant.EnumFLDCommand command = (TimeProgramConstant.EnumFLDCommand)commandObject;
 
-            IRCKeyValue value = null;
+            IUCKeyValue value = null;
             object defaultValue = null;
 
             // CommandCollection is dereferenced without a null check, so it must be populated
@@ -405,15 +405,15 @@ namespace Calvetix.BELRARO.CBM20A.FLD
 
             // The checks run in order int, then double, then string. An entry of any other
             // key-value type produces null.
-            if (value is IRCKeyValueInt)
+            if (value is IUCKeyValueInt)
             {
                 defaultValue = base.GetDefaultValueInt(value);
             }
-            else if (value is IRCKeyValueDouble)
+            else if (value is IUCKeyValueDouble)
             {
                 defaultValue = base.GetDefaultValueDouble(value);
             }
-            else if (value is IRCKeyValueString)
+            else if (value is IUCKeyValueString)
             {
                 defaultValue = base.GetDefaultValueString(value);
             }

@@ -1,5 +1,5 @@
 using System;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 using Calvetix.BELRARO.CBM20A.LCBase;
@@ -658,7 +658,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         {
             // Command information needs an IRCResources object; any other resource object, or
             // null, gives a null result instead of an exception.
-            IRCResources resource = resourceObject as IRCResources;
+            IUCResources resource = resourceObject as IUCResources;
             if (resource == null) return null;
             return new TimeProgramCommandInformation(moduleType, moduleText, resource);
         }

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Calvetix.BELRARO.CBM20A.FLD.Properties;
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
 using Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
@@ -54,11 +54,11 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         /// </summary>
         /// <param name="configData">全体設定</param>
         /// <returns>各トレース設定情報リスト</returns>
-        internal static List<IRCExpectedTraceInfo> CreateExpectedTraceInfo(ConfigData configData)
+        internal static List<IUCExpectedTraceInfo> CreateExpectedTraceInfo(ConfigData configData)
         {
             // Each supported channel adds two entries, excitation first and then emission. That
             // gives 8 entries when 4-channel mode is supported and 4 otherwise.
-            List<IRCExpectedTraceInfo> list = new List<IRCExpectedTraceInfo>();
+            List<IUCExpectedTraceInfo> list = new List<IUCExpectedTraceInfo>();
 
             string model = configData.ModelName;
 
@@ -79,7 +79,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                 // The format receives the module port and the one-based channel number, for
                 // example channel index 0 as "1".
                 name = string.Format(Resources.ExpectedTraceInfo_ExcitationWavelength, configData.ModulePort, ch + 1);
-                IRCExpectedTraceInfo info = DataFactory.CreateExpectedTraceInfo(model, name, ax, ay, ExWavelengthType[ch]);
+                IUCExpectedTraceInfo info = DataFactory.CreateExpectedTraceInfo(model, name, ax, ay, ExWavelengthType[ch]);
                 list.Add(info);
 
                 name = string.Format(Resources.ExpectedTraceInfo_EmissionWavelength, configData.ModulePort, ch + 1);
@@ -178,10 +178,10 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             }
 
             // 各トレースの理想トレース情報作成
-            List<IRCExpectedTraceInfo> infoList = CreateExpectedTraceInfo(configData);
+            List<IUCExpectedTraceInfo> infoList = CreateExpectedTraceInfo(configData);
             // ターゲットトレースの理想トレース情報を取得
-            IRCExpectedTraceInfo info = infoList.Find(
-                               delegate(IRCExpectedTraceInfo data2)
+            IUCExpectedTraceInfo info = infoList.Find(
+                               delegate(IUCExpectedTraceInfo data2)
                                {
                                    // Entries that are not ExpectedTraceInfoHelper can never match,
                                    // because the type is checked before TraceType is compared.

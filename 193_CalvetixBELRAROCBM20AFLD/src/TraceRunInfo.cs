@@ -1,6 +1,6 @@
 using System;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.Types;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.FLD.Properties;
@@ -100,11 +100,11 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             // array stays null after a config change.
             if (this._traceInfo.NumChromTraces > 0)
             {//クロマトグラムトレース作成処理
-                this._chromTraceRunInfo = new IRCChromTraceRunInfo[this._traceInfo.NumChromTraces];
+                this._chromTraceRunInfo = new IUCChromTraceRunInfo[this._traceInfo.NumChromTraces];
 
                 for (int i = 0; i < this._chromTraceRunInfo.Length; i++)
                 {
-                    IRCChromTraceRunInfo info = DataFactory.CreateChromTraceRunInfo();
+                    IUCChromTraceRunInfo info = DataFactory.CreateChromTraceRunInfo();
 
                     info.Acquire = false;
                     info.IsEquidistant = true;
@@ -124,11 +124,11 @@ namespace Calvetix.BELRARO.CBM20A.FLD
 
             if (this._traceInfo.NumAuxTraces > 0)
             {//アナログ出力トレース作成処理
-                this._auxTraceRunInfo = new IRCAuxTraceRunInfo[this._traceInfo.NumAuxTraces];
+                this._auxTraceRunInfo = new IUCAuxTraceRunInfo[this._traceInfo.NumAuxTraces];
 
                 for (int i = 0; i < this._auxTraceRunInfo.Length; i++)
                 {
-                    IRCAuxTraceRunInfo info = DataFactory.CreateAuxTraceRunInfo();
+                    IUCAuxTraceRunInfo info = DataFactory.CreateAuxTraceRunInfo();
 
                     info.AdjustRunTime = true;
                     info.RunTime = 0d;
@@ -143,13 +143,13 @@ namespace Calvetix.BELRARO.CBM20A.FLD
 
             if (this._traceInfo.NumMonitorTraces > 0)
             {//モニタートレース作成処理
-                this._monitorTraceDataInfo = new IRCMonitorTraceDataInfo[this._traceInfo.NumMonitorTraces];
+                this._monitorTraceDataInfo = new IUCMonitorTraceDataInfo[this._traceInfo.NumMonitorTraces];
 
                 for (int i = 0; i < this._monitorTraceDataInfo.Length; i++)
                 {
-                    IRCMonitorTraceDataInfo data = DataFactory.CreateMonitorTraceDataInfo();
+                    IUCMonitorTraceDataInfo data = DataFactory.CreateMonitorTraceDataInfo();
 
-                    IRCMonitorTraceInfo monitorInfo = this._traceInfo.MonitorTraceInfo[i];
+                    IUCMonitorTraceInfo monitorInfo = this._traceInfo.MonitorTraceInfo[i];
 
                     // A null status selects the offline name format, "name (title)".
                     data.TraceName = GetTraceName(i, null);
@@ -187,8 +187,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         /// <returns>トレース名</returns>
         private string GetTraceName(int traceIndex, StatusData status)
         {
-            IRCMonitorTraceInfo traceInfo = this._traceInfo.MonitorTraceInfo[traceIndex];
-            IRCTraceInfoEx traceInfoEx = traceInfo as IRCTraceInfoEx;
+            IUCMonitorTraceInfo traceInfo = this._traceInfo.MonitorTraceInfo[traceIndex];
+            IUCTraceInfoEx traceInfoEx = traceInfo as IUCTraceInfoEx;
 
             if (status == null)
             {

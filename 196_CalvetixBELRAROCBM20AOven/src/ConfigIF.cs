@@ -2,8 +2,8 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 {
     using System;
     using System.Xml.Serialization;
-    using Agilent.RapidControl.DataInterfaces;
-    using Agilent.RapidControl.ResourceInterfaces;
+    using Calvetix.UniversalControl.DataInterfaces;
+    using Calvetix.UniversalControl.ResourceInterfaces;
     using Calvetix.BELRARO.CBM20A.CbmNet;
     using Calvetix.BELRARO.CBM20A.CommonData;
     using Calvetix.BELRARO.CBM20A.LCBase;
@@ -68,7 +68,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             return _configData.GetTabLabel();
         }
 
-        protected override void GetConnectionInfo(IRCConnectionInfo connectionInfo)
+        protected override void GetConnectionInfo(IUCConnectionInfo connectionInfo)
         {
             connectionInfo.SharedPort = true;
 
@@ -176,7 +176,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             get { return _traceInfo.NumMonitorTraces; }
         }
 
-        protected override IRCMonitorTraceInfo GetMonitorTraceInfo(int traceNumber)
+        protected override IUCMonitorTraceInfo GetMonitorTraceInfo(int traceNumber)
         {
             return _traceInfo.GetMonitorTraceInfo(traceNumber);
         }
@@ -186,12 +186,12 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             get { return _traceInfo.NumAuxTraces; }
         }
 
-        protected override IRCAuxTraceInfo GetAuxTraceInfo(int traceNumber)
+        protected override IUCAuxTraceInfo GetAuxTraceInfo(int traceNumber)
         {
             return _traceInfo.GetAuxTraceInfo(traceNumber);
         }
 
-        protected override IRCExpectedTraceInfo GetExpectedTraceInfo(int traceNumber)
+        protected override IUCExpectedTraceInfo GetExpectedTraceInfo(int traceNumber)
         {
             return _traceInfo.GetExpectedTraceInfo(traceNumber);
         }
@@ -201,7 +201,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             get { return _traceInfo.NumExpectedTraces; }
         }
 
-        protected override IRCResources ConfigResources
+        protected override IUCResources ConfigResources
         {
             get { return _configResources; }
         }

@@ -1,9 +1,9 @@
 namespace Calvetix.BELRARO.CBM20A.Oven
 {
     using System.Collections.Generic;
-    using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-    using Agilent.RapidControl.KeyValueInterfaces;
-    using Agilent.RapidControl.ResourceInterfaces;
+    using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+    using Calvetix.UniversalControl.KeyValueInterfaces;
+    using Calvetix.UniversalControl.ResourceInterfaces;
     using Calvetix.BELRARO.CBM20A.CommonData;
     using Calvetix.BELRARO.CBM20A.LCBase;
     using Calvetix.BELRARO.CBM20A.Oven.Resources;
@@ -33,7 +33,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         private EnumOvenValveType _valveL_Model;
         private EnumOvenValveType _valveR_Model;
 
-        private Dictionary<string, IRCKeyIdentification> _descDictEx; // complex enum type
+        private Dictionary<string, IUCKeyIdentification> _descDictEx; // complex enum type
 
         /// <summary>
         /// Constructor.
@@ -45,7 +45,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             _valveR_Installed = false;
             _valveL_Model = EnumOvenValveType.NONE;
             _valveR_Model = EnumOvenValveType.NONE;
-            _descDictEx = new Dictionary<string, IRCKeyIdentification>();
+            _descDictEx = new Dictionary<string, IUCKeyIdentification>();
         }
 
         /// <summary>
@@ -150,11 +150,11 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         /// </summary>
         /// <param name="id">ID</param>
         /// <returns>Description</returns>
-        public override IRCKeyIdentification GetDescription(string id)
+        public override IUCKeyIdentification GetDescription(string id)
         {
             if (string.IsNullOrEmpty(id)) { return null; }
             // Dynamic property description (for enum type)
-            IRCKeyIdentification desc;
+            IUCKeyIdentification desc;
             // Valve-specific descriptions take priority over the base entries with the same ID.
             if (_descDictEx.TryGetValue(id, out desc))
             {
@@ -169,19 +169,19 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         /// </summary>
         /// <param name="category">category name</param>
         /// <returns>Descriptions</returns>
-        public override IRCKeyIdentification[] GetDescriptions(string category)
+        public override IUCKeyIdentification[] GetDescriptions(string category)
         {
-            IRCKeyIdentification[] basicDesc = base.GetDescriptions(category);
+            IUCKeyIdentification[] basicDesc = base.GetDescriptions(category);
             // The extra descriptions are appended to every category's result, whatever category
             // was asked for.
-            IRCKeyIdentification[] newDesc = new IRCKeyIdentification[_descDictEx.Count];
+            IUCKeyIdentification[] newDesc = new IUCKeyIdentification[_descDictEx.Count];
             int i = 0;
             foreach (var kv in _descDictEx)
             {
                 newDesc[i] = kv.Value;
                 ++i;
             }
-            IRCKeyIdentification[] result = new IRCKeyIdentification[basicDesc.Length + newDesc.Length];
+            IUCKeyIdentification[] result = new IUCKeyIdentification[basicDesc.Length + newDesc.Length];
             basicDesc.CopyTo(result, 0);
             newDesc.CopyTo(result, basicDesc.Length);
             return result;
@@ -194,9 +194,9 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         /// <param name="ID">ID</param>
         /// <param name="value">output value</param>
         /// <returns>Success or failure.</returns>
-        public override IRCResourceResult GetValue(ConfigData src, string ID, out IRCKeyValue value)
+        public override IUCResourceResult GetValue(ConfigData src, string ID, out IUCKeyValue value)
         {
-            IRCResourceResult result;
+            IUCResourceResult result;
             // Valve-specific IDs are read through their own description; other IDs get a value
             // conversion after the base lookup.
             if (_descDictEx.ContainsKey(ID))
@@ -218,7 +218,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         /// </summary>
         /// <param name="id"></param>
         /// <returns></returns>
-        public override IRCResourceResult CheckResource(string id)
+        public override IUCResourceResult CheckResource(string id)
         {
             // Valve-specific IDs count as valid even when the base set has no entry for them.
             if (_descDictEx.ContainsKey(id))

@@ -4,10 +4,10 @@ using System.Text;
 using System.Xml.Serialization;
 using System.Windows.Forms;
 
-using Agilent.RapidControl.Config;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.UI.ConfigInterfaces;
+using Calvetix.UniversalControl.Config;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.UI.ConfigInterfaces;
 
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData;
@@ -21,7 +21,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 	/// </summary>
 	public partial class ConfigUI :
 		ConfigBaseUI,
-		IRCUIConfigModifyState
+		IUCUIConfigModifyState
 	{
 		# region [private field]
 
@@ -109,7 +109,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 		/// Rapidgraphが、Driverに対して、初期化に必要な情報を渡すメソッド
 		/// </summary>
 		/// <param name="connectionInfo">初期化に必要な情報</param>
-		public void SetConnectionInfo(IRCConnectionInfo connectionInfo)
+		public void SetConnectionInfo(IUCConnectionInfo connectionInfo)
 		{
 			// 本Driverでは、処理は何も行わない
 			// 空実装とすること
@@ -119,7 +119,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 		/// Driverが、Rapidgraphに対して、初期化に必要な情報を渡すメソッド
 		/// </summary>
 		/// <param name="connectionInfo">初期化に必要な情報</param>
-		public void GetConnectionInfo(out IRCConnectionInfo connectionInfo)
+		public void GetConnectionInfo(out IUCConnectionInfo connectionInfo)
 		{
             ConnectionInfo info = new ConnectionInfo();
             info.InitializeData();
@@ -169,7 +169,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 		/// <param name="identifiers">ドライバ側と呼び出し側が識別に用いる文字列の一覧</param>
 		/// <param name="driverRequestList">ドライバ側と呼び出し側が受け渡しに用いるパラメータの一覧</param>
 		private void FireDriverRequest(string[] identifiers,
-										 IRCDriverRequest[] driverRequestList)
+										 IUCDriverRequest[] driverRequestList)
 		{
 			// The request is sent only when the host has subscribed to the event.
 			if (DriverRequest != null)

@@ -4,11 +4,11 @@ using System.Xml;
 using System.Xml.Serialization;
 
 
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.Types;
 using Calvetix.BELRARO.CBM20A.CbmNet;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase;
@@ -304,7 +304,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 		/// </summary>
 		/// <param name="flags">デバイスの初期化フラグ。</param>
 		/// <returns>成功でtrue、失敗でfalse。</returns>
-		protected override bool PrepareRun(IRCInitializeDeviceFlags flags)
+		protected override bool PrepareRun(IUCInitializeDeviceFlags flags)
 		{
 			return true;
 		}
@@ -389,7 +389,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 		/// </summary>
 		/// <param name="traceNumber">トレース番号。</param>
 		/// <returns>モニタトレースデータ情報。</returns>
-		protected override IRCMonitorTraceDataInfo GetMonitorTraceDataInfo(int traceNumber)
+		protected override IUCMonitorTraceDataInfo GetMonitorTraceDataInfo(int traceNumber)
 		{
 			// Trace numbers are 1-based while the info array is 0-based.
 			return this._traceInfo.MonitorTraceDataInfo[traceNumber - 1];
@@ -459,7 +459,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 		/// <summary>
 		/// コンフィグリソースを取得します。
 		/// </summary>
-		protected override IRCResources ConfigResources
+		protected override IUCResources ConfigResources
 		{
 			get { return this._configResources; }
 		}
@@ -467,7 +467,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 		/// <summary>
 		/// メソッドリソースを取得します。
 		/// </summary>
-		protected override IRCResources MethodResources
+		protected override IUCResources MethodResources
 		{
 			get { return this._methodResources; }
 		}
@@ -475,7 +475,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 		/// <summary>
 		/// ステータスリソースを取得します。
 		/// </summary>
-		protected override IRCResources StatusResources
+		protected override IUCResources StatusResources
 		{
 			get { return this._statusResources; }
 		}
@@ -680,13 +680,13 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 
 		#region メソッドプロパティ処理
 		/// <summary>メソッドプロパティに対するSetValueを行う事ができるかどうかを確認する</summary>
-		private IRCResourceResult CheckSetMethodProperty(IRCKeyValue value)
+		private IUCResourceResult CheckSetMethodProperty(IUCKeyValue value)
 		{
 			return this.CheckMethodPropertyAvailable(value.ID);
 		}
 
 		/// <summary>メソッドプロパティの使用状態を確認する</summary>
-		private IRCResourceResult CheckMethodPropertyAvailable(string id)
+		private IUCResourceResult CheckMethodPropertyAvailable(string id)
 		{
 			switch (id)
 			{
@@ -712,7 +712,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 		/// <summary>
 		/// メソッドプロパティのセットを行います。
 		/// </summary>
-		private IRCResourceResult SetMethodProperty(IRCKeyValue value)
+		private IUCResourceResult SetMethodProperty(IUCKeyValue value)
 		{
 			if (!this._cbm.Connected)
 			{
@@ -727,13 +727,13 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 			// The change is applied to a shallow copy first so a failed range check leaves
 			// _methodData untouched; the copy shares the TimeProgram list.
 			MethodData newData = (MethodData)this._methodData.Clone();
-			IRCKeyValue oldValue;
-			IRCKeyIdentification description = this._methodManager.GetDescription(value.ID);
+			IUCKeyValue oldValue;
+			IUCKeyIdentification description = this._methodManager.GetDescription(value.ID);
 			// The old value is captured before the change so the audit log can show both values.
 			this._methodManager.GetValue(newData, value.ID, out oldValue);
 
 			//newDataにセットして、範囲情報をチェックする
-			IRCResourceResult result = this._methodManager.SetValue(newData, value);
+			IUCResourceResult result = this._methodManager.SetValue(newData, value);
 			if (result.ResourceResult != EResourceResult.OK)
 			{
 				return result;
@@ -791,9 +791,9 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 		/// <param name="resourceID">リソースID。</param>
 		/// <param name="value">プロパティ値。</param>
 		/// <returns>リソース処理結果。</returns>
-		private IRCResourceResult SetDirectControlProperty(string resourceID, IRCKeyValue value)
+		private IUCResourceResult SetDirectControlProperty(string resourceID, IUCKeyValue value)
 		{
-			IRCResourceResult result = this.CheckMethodPropertyAvailable(value.ID);
+			IUCResourceResult result = this.CheckMethodPropertyAvailable(value.ID);
 			if (result.ResourceResult != EResourceResult.OK)
 			{
 				return result;
@@ -810,7 +810,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 		/// <param name="propertyID">プロパティID。</param>
 		/// <param name="value">プロパティ値。</param>
 		/// <returns>リソース処理結果。</returns>
-		private IRCResourceResult GetDirectControlProperty(string resourceID, string propertyID, out IRCKeyValue value)
+		private IUCResourceResult GetDirectControlProperty(string resourceID, string propertyID, out IUCKeyValue value)
 		{
 			// メソッド以外からの値取得は行わない
 			if (resourceID != "method")
@@ -819,7 +819,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 				return RCResourceResult.Unavailable;
 			}
 
-			IRCResourceResult result = this.CheckMethodPropertyAvailable(propertyID);
+			IUCResourceResult result = this.CheckMethodPropertyAvailable(propertyID);
 			if (result.ResourceResult != EResourceResult.OK)
 			{
 				value = null;

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Xml;
 using System.Xml.Serialization;
 
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 using Calvetix.BELRARO.CBM20A.CbmNet;
 using Calvetix.BELRARO.CBM20A.CommonData;
@@ -316,20 +316,20 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 		/// <param name="maxValue">最大値</param>
 		private static void GetLimit(MethodPropertyManager propertyManager, string id, ref int minValue, ref int maxValue)
 		{
-			IRCKeyIdentification identification = null;
+			IUCKeyIdentification identification = null;
 			identification = propertyManager.GetDescription(id);
 			// Integer limits win; double limits are truncated toward zero, e.g. 85.9 becomes 85.
 			// If the description has neither kind, the ref values are left as passed in.
-			if (identification is IRCKeyIdentificationLimitInt)
+			if (identification is IUCKeyIdentificationLimitInt)
 			{
-				minValue = (identification as IRCKeyIdentificationLimitInt).MinValue;
-				maxValue = (identification as IRCKeyIdentificationLimitInt).MaxValue;
+				minValue = (identification as IUCKeyIdentificationLimitInt).MinValue;
+				maxValue = (identification as IUCKeyIdentificationLimitInt).MaxValue;
 				return;
 			}
-			else if (identification is IRCKeyIdentificationLimitDouble)
+			else if (identification is IUCKeyIdentificationLimitDouble)
 			{
-				minValue = (int)(identification as IRCKeyIdentificationLimitDouble).MinValue;
-				maxValue = (int)(identification as IRCKeyIdentificationLimitDouble).MaxValue;
+				minValue = (int)(identification as IUCKeyIdentificationLimitDouble).MinValue;
+				maxValue = (int)(identification as IUCKeyIdentificationLimitDouble).MaxValue;
 			}
 		}
 
@@ -345,21 +345,21 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 		{
 			GetLimit(propertyManager, id, ref minValue, ref maxValue);
 
-			IRCKeyIdentification identification = null;
+			IUCKeyIdentification identification = null;
 			identification = propertyManager.GetDescription(id);
-			if (identification is IRCKeyIdentificationDefault)
+			if (identification is IUCKeyIdentificationDefault)
 			{
-				IRCKeyValue value = (identification as IRCKeyIdentificationDefault).CreateDefaultValue();
+				IUCKeyValue value = (identification as IUCKeyIdentificationDefault).CreateDefaultValue();
 				// An integer default is taken as is; a double default is truncated to int; any
 				// other default leaves initValue unchanged.
-				if (value is IRCKeyValueInt)
+				if (value is IUCKeyValueInt)
 				{
-					initValue = (value as IRCKeyValueInt).Value;
+					initValue = (value as IUCKeyValueInt).Value;
 					return;
 				}
-				else if (value is IRCKeyValueDouble)
+				else if (value is IUCKeyValueDouble)
 				{
-					initValue = (int)(value as IRCKeyValueDouble).Value;
+					initValue = (int)(value as IUCKeyValueDouble).Value;
 				}
 			}
 		}
@@ -373,14 +373,14 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 		/// <param name="maxValue">最大値</param>
 		private static void GetLimit(MethodPropertyManager propertyManager, string id, ref double minValue, ref double maxValue)
 		{
-			IRCKeyIdentification identification = null;
+			IUCKeyIdentification identification = null;
 			identification = propertyManager.GetDescription(id);
 			// Only double limits are read here; an integer-typed description leaves both values
 			// unchanged.
-			if (identification is IRCKeyIdentificationLimitDouble)
+			if (identification is IUCKeyIdentificationLimitDouble)
 			{
-				minValue = (identification as IRCKeyIdentificationLimitDouble).MinValue;
-				maxValue = (identification as IRCKeyIdentificationLimitDouble).MaxValue;
+				minValue = (identification as IUCKeyIdentificationLimitDouble).MinValue;
+				maxValue = (identification as IUCKeyIdentificationLimitDouble).MaxValue;
 			}
 		}
 
@@ -396,14 +396,14 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 		{
 			GetLimit(propertyManager, id, ref minValue, ref maxValue);
 
-			IRCKeyIdentification identification = null;
+			IUCKeyIdentification identification = null;
 			identification = propertyManager.GetDescription(id);
-			if (identification is IRCKeyIdentificationDefault)
+			if (identification is IUCKeyIdentificationDefault)
 			{
-				IRCKeyValue value = (identification as IRCKeyIdentificationDefault).CreateDefaultValue();
-				if (value is IRCKeyValueDouble)
+				IUCKeyValue value = (identification as IUCKeyIdentificationDefault).CreateDefaultValue();
+				if (value is IUCKeyValueDouble)
 				{
-					initValue = (value as IRCKeyValueDouble).Value;
+					initValue = (value as IUCKeyValueDouble).Value;
 				}
 			}
 		}

@@ -2,9 +2,9 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 {
     using System;
     using System.Collections.Generic;
-    using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-    using Agilent.RapidControl.KeyValueInterfaces;
-    using Agilent.RapidControl.ResourceInterfaces;
+    using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+    using Calvetix.UniversalControl.KeyValueInterfaces;
+    using Calvetix.UniversalControl.ResourceInterfaces;
     using Calvetix.BELRARO.CBM20A.CommonData;
 	using Calvetix.BELRARO.CBM20A.LCBase;
     using Calvetix.BELRARO.DataHelper;
@@ -27,7 +27,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         private EnumOvenValveType _valveR_Model = EnumOvenValveType.None;
 
         private ITimeProgramHandler _timeProgramHandler;
-        private IRCKeyIdentification _timeProgramDesc;
+        private IUCKeyIdentification _timeProgramDesc;
         #endregion
 
         #region Constructor
@@ -189,7 +189,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         /// </summary>
         /// <param name="id">プロパティランタイム I</param>
         /// <returns>プロパティ説明IF</returns>
-        public override IRCKeyIdentification GetDescription(string id)
+        public override IUCKeyIdentification GetDescription(string id)
         {
             if(string.IsNullOrEmpty(id))
             {
@@ -211,12 +211,12 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         /// </summary>
         /// <param name="category">カテゴリ名称</param>
         /// <returns>プロパティ説明IF配列</returns>
-        public override IRCKeyIdentification[] GetDescriptions(string category)
+        public override IUCKeyIdentification[] GetDescriptions(string category)
         {
-            IRCKeyIdentification[] Arrays = base.GetDescriptions(category);
+            IUCKeyIdentification[] Arrays = base.GetDescriptions(category);
             // The time program description is always appended last, one slot after the base
             // descriptions, whatever the requested category.
-            IRCKeyIdentification[] Newarrays = new IRCKeyIdentification[Arrays.Length + 1];
+            IUCKeyIdentification[] Newarrays = new IUCKeyIdentification[Arrays.Length + 1];
 
             Arrays.CopyTo(Newarrays, 0);
             Newarrays[Arrays.Length] = _timeProgramDesc;
@@ -230,7 +230,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         /// <param name="dst">メソッドプロパティインスタンス</param>
         /// <param name="value">キーインスタンス</param>
         /// <returns>設定結果</returns>
-        public override IRCResourceResult SetValue(MethodData dst, IRCKeyValue value)
+        public override IUCResourceResult SetValue(MethodData dst, IUCKeyValue value)
         {
             // Time program keys are parsed by the handler. Every other key goes to the base
             // implementation.
@@ -258,7 +258,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         /// <param name="ID">ターゲットID</param>
         /// <param name="value">キーインスタンス</param>
         /// <returns>取得結果</returns>
-        public override IRCResourceResult GetValue(MethodData src, string ID, out IRCKeyValue value)
+        public override IUCResourceResult GetValue(MethodData src, string ID, out IUCKeyValue value)
         {
             if (_timeProgramHandler.IsTimeProgramProperty(ID))
             {
@@ -282,7 +282,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         /// <param name="dst">メソッドプロパティインスタンス</param>
         /// <param name="value">キーインスタンス</param>
         /// <returns>設定結果</returns>
-        public override IRCResourceResult CheckSetValue(MethodData dst, IRCKeyValue value)
+        public override IUCResourceResult CheckSetValue(MethodData dst, IUCKeyValue value)
         {
             if (_timeProgramHandler.IsTimeProgramProperty(value.ID))
             {

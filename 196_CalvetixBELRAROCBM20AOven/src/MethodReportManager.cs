@@ -1,5 +1,5 @@
 using System.Xml.Serialization;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.Oven.Report;
 using Calvetix.BELRARO.CBM20A.LCBase;
@@ -70,7 +70,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 			// TimePGM
 			ITimePGMKeyIDRepository keyIDRepi = new TimePGMKeyIdentificationRepository(_propertyManager.GetDescription("TimeProgram"), paramFac);
 
-			IRCKeyValue keyVal;
+			IUCKeyValue keyVal;
 			// The timed program is read through the property manager as a key value, then turned
 			// into its own section.
 			_propertyManager.GetValue(data, "TimeProgram", out keyVal);

@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Resources;
 
-using Agilent.RapidControl.UI.MethodInterfaces;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.InterfaceAccess;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.UI.MethodInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.InterfaceAccess;
+using Calvetix.UniversalControl.Types;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 using Calvetix.BELRARO.CBM20A.CommonUI.TimeProgramUI;
 using Calvetix.BELRARO.CBM20A.CommonData;
@@ -27,7 +27,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
     /// <summary>
     /// Oven Unit ないようのメソッドが記載
     /// </summary> 
-    public class MethodUI : Calvetix.BELRARO.CBM20A.CommonUI.MethodBaseUI, IRCUIMethodModifyState, IRCInterfaceAccessConsumer, IRCInterfaceAccessProvider, IRCResourcesProvider
+    public class MethodUI : Calvetix.BELRARO.CBM20A.CommonUI.MethodBaseUI, IUCUIMethodModifyState, IUCInterfaceAccessConsumer, IUCInterfaceAccessProvider, IUCResourcesProvider
     {
         private ConfigData _configData = null;
         private MethodData _data = null;
@@ -39,7 +39,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         //MethodUIReseource
         private MethodUIResources _resources = new MethodUIResources();
         //SC Resource
-        private IRCResources _systemControllerResources = null;
+        private IUCResources _systemControllerResources = null;
         #endregion
 
         //ReadOnlyの状態
@@ -50,13 +50,13 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 
         #region 開始前予測トレース関連
         //予測トレース用のデータ
-        private List<IRCExpectedTraceInfo> _traceInfoList = null;
+        private List<IUCExpectedTraceInfo> _traceInfoList = null;
         //イベントデリゲータ
         private DriverRequestEventHandler _rcDriverRequestEventHandler = null;
         private LogEntryEventHandler _rcLogEntryEventHandler = null;
         private UpdateExpectedTraceEventHandler _rcUpdateExpectedTraceEventHandler = null;
         //Dirtyイベントデリゲータ
-        private Agilent.RapidControl.Types.DirtyEventHandler _rcDirtyEventHandler = null;
+        private Calvetix.UniversalControl.Types.DirtyEventHandler _rcDirtyEventHandler = null;
         #endregion
 
         private static readonly Int32 TIME_PROGRAM_ERROR_BASE_INDEX = 200;
@@ -82,7 +82,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         }
         #endregion
 
-        #region IRCUIMethodModifyState メンバー
+        #region IUCUIMethodModifyState メンバー
         /// <summary>
         /// Configuration Settings
         /// </summary>
@@ -155,7 +155,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             c.Config = _configData;
             c.NotifyConfigChange();
             Int32 exNumTraces = c.NumExpectedTraces;
-            _traceInfoList = new List<IRCExpectedTraceInfo>();
+            _traceInfoList = new List<IUCExpectedTraceInfo>();
             // Expected trace indices are 1-based, so trace i is requested as i + 1. A trace that
             // throws ArgumentException is skipped, which means list positions can shift relative
             // to the trace numbers.
@@ -221,7 +221,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
                 {
                     this.SetConfigSettings(_data.ConfigurationXml);
                 }
-                catch (Agilent.RapidControl.Types.RCFatalException)
+                catch (Calvetix.UniversalControl.Types.RCFatalException)
                 {
                     _configData = null;
                 }
@@ -370,7 +370,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             }
         }
 
-        private void FireDriverRequest(string[] identifiers, IRCDriverRequest[] driverRequestList)
+        private void FireDriverRequest(string[] identifiers, IUCDriverRequest[] driverRequestList)
         {
             if (_rcDriverRequestEventHandler != null)
             {
@@ -379,7 +379,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         }
         #endregion
 
-        #region IRCUIMethodBaseState メンバー
+        #region IUCUIMethodBaseState メンバー
 
         /// <summary>
         /// メソッド設定画面に修正があるかのフラグを返す
@@ -411,26 +411,26 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         /// <summary>
         /// メソッド設定画面のIsDirtyが呼ばれるときに発生する
         /// </summary>
-        public event Agilent.RapidControl.Types.DirtyEventHandler DirtyEvent
+        public event Calvetix.UniversalControl.Types.DirtyEventHandler DirtyEvent
         {
             add
             {
-                _rcDirtyEventHandler = (Agilent.RapidControl.Types.DirtyEventHandler)Delegate.Combine(_rcDirtyEventHandler, value);
+                _rcDirtyEventHandler = (Calvetix.UniversalControl.Types.DirtyEventHandler)Delegate.Combine(_rcDirtyEventHandler, value);
             }
             remove
             {
-                _rcDirtyEventHandler = (Agilent.RapidControl.Types.DirtyEventHandler)Delegate.Remove(_rcDirtyEventHandler, value);
+                _rcDirtyEventHandler = (Calvetix.UniversalControl.Types.DirtyEventHandler)Delegate.Remove(_rcDirtyEventHandler, value);
             }
         }
         #endregion
 
-        #region IRCInterfaceAccessProvider メンバー
+        #region IUCInterfaceAccessProvider メンバー
 
         /// <summary>
         /// メソッド設定画面から呼ばれるインタフェースのセット
         /// </summary>
         /// <param name="interfaceAccess"></param>
-        public void SetInterfaceAccessProvider(IRCInterfaceAccessProvider interfaceAccess)
+        public void SetInterfaceAccessProvider(IUCInterfaceAccessProvider interfaceAccess)
         {
             // The system controller resources are adopted only when a provider exposes the
             // resource properties and can answer the module type query. Any other case leaves the
@@ -440,21 +440,21 @@ namespace Calvetix.BELRARO.CBM20A.Oven
                 return;
             }
             //リソースプロバイダインターフェース
-            IRCResourcesProvider resourceProvider = interfaceAccess as IRCResourcesProvider;
+            IUCResourcesProvider resourceProvider = interfaceAccess as IUCResourcesProvider;
             if (resourceProvider == null)
             {
                 return;
             }
             //リソースを取得
-            IRCResources resources = null;
+            IUCResources resources = null;
             resourceProvider.GetResourceInterface(MethodUIResources.ID_RESOURCE_PROPERTIES, out resources);
             if (resources == null)
             {
                 return;
             }
-            IRCKeyValue keyvalue = null;
+            IUCKeyValue keyvalue = null;
             //モジュールリソースを取得できたら、SystemControllerResoucesとする
-            IRCResourceResult r = resources.GetResourceProperty(MethodUIResources.ID_MODULE_TYPE, out keyvalue);
+            IUCResourceResult r = resources.GetResourceProperty(MethodUIResources.ID_MODULE_TYPE, out keyvalue);
             if (r.ResourceResult != EResourceResult.RESULT_OK)
             {
                 return;
@@ -464,14 +464,14 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 
         #endregion
 
-        #region IRCResourcesProvider メンバー
+        #region IUCResourcesProvider メンバー
 
         /// <summary>
         /// リソースを返す
         /// </summary>
         /// <param name="identifier"></param>
         /// <param name="resources"></param>
-        public void GetResourceInterface(String identifier, out IRCResources resources)
+        public void GetResourceInterface(String identifier, out IUCResources resources)
         {
             // Only the resource properties identifier is served. Any other identifier yields null.
             if (identifier == MethodUIResources.ID_RESOURCE_PROPERTIES)
@@ -1149,13 +1149,13 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private IRCResourceResult _resources_SetResourcePropertyEvent(object sender, MethodUIResources.MethodUIResourcesEventArgs e)
+        private IUCResourceResult _resources_SetResourcePropertyEvent(object sender, MethodUIResources.MethodUIResourcesEventArgs e)
         {
             this.UpdateThisResource(e.Value);
             return new ResourceResult(EResourceResult.RESULT_OK, String.Empty);
         }
 
-        private void UpdateThisResource(IRCKeyValue keyValue)
+        private void UpdateThisResource(IUCKeyValue keyValue)
         {
             string id = keyValue.ID;
             // Only the flow resource is stored, and only when it carries a double value. All other
@@ -1163,9 +1163,9 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             // updated.
             if (id == MethodUIResources.ID_FLOW)
             {
-                if (keyValue is IRCKeyValueDouble)
+                if (keyValue is IUCKeyValueDouble)
                 {
-                    _resourceProcedure.KeyValueFlow.Value = ((IRCKeyValueDouble)keyValue).Value;
+                    _resourceProcedure.KeyValueFlow.Value = ((IUCKeyValueDouble)keyValue).Value;
                 }
             }
         }

@@ -9,14 +9,14 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
 
-using Agilent.RapidControl;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.InterfaceAccess;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.KeyValueLib;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.UI.MethodInterfaces;
+using Calvetix.UniversalControl;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.InterfaceAccess;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueLib;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.UI.MethodInterfaces;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 
@@ -27,14 +27,14 @@ using Calvetix.BELRARO.DataHelper;
 namespace Calvetix.BELRARO.CBM20A.Oven
 {
     public class SimpleMethodUI : MethodBaseUI,
-        IRCUIMethodModifyState,
-        IRCUIMethodBase,
-        IRCUIMethodBaseEvents,
-        IRCUIMethodModifyStateEvents,
-        IRCIFBase,
-        IRCInterfaceAccessConsumer,
-        IRCInterfaceAccessProvider,
-        IRCResourcesProvider
+        IUCUIMethodModifyState,
+        IUCUIMethodBase,
+        IUCUIMethodBaseEvents,
+        IUCUIMethodModifyStateEvents,
+        IUCIFBase,
+        IUCInterfaceAccessConsumer,
+        IUCInterfaceAccessProvider,
+        IUCResourcesProvider
     {
         #region メソッド
 
@@ -257,7 +257,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 
         #region FireDriverRequest
 
-        private void FireDriverRequest(string[] identifiers, IRCDriverRequest[] driverRequestList)
+        private void FireDriverRequest(string[] identifiers, IUCDriverRequest[] driverRequestList)
         {
             if (this.DriverRequest != null)
             {
@@ -288,7 +288,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 
         #endregion
 
-        #region IRCUIMethodModifyState
+        #region IUCUIMethodModifyState
 
         #region IsDirty()
         /// <summary>
@@ -313,7 +313,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         #endregion
         #endregion
 
-        #region ※IRCUIMethodModifyStateEvents
+        #region ※IUCUIMethodModifyStateEvents
 
         #region DirtyEvent
         /// <summary>
@@ -324,28 +324,28 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 
         #endregion
 
-        #region ※IRCInterfaceAccessConsumer
+        #region ※IUCInterfaceAccessConsumer
 
         #region SetInterfaceAccessProvider(InterfaceAccess)
         /// <summary>
         /// SetInterfaceAccessProvider
         /// </summary>
         /// <param name="interfaceAccess"></param>
-        public void SetInterfaceAccessProvider(IRCInterfaceAccessProvider interfaceAccess)
+        public void SetInterfaceAccessProvider(IUCInterfaceAccessProvider interfaceAccess)
         {
             // Each failed lookup returns quietly and leaves the previous provider in place. A
             // resource set is stored only if it answers the module-type property successfully.
             if (interfaceAccess == null) { return; }
 
-            IRCResourcesProvider resourcesProvider = interfaceAccess as IRCResourcesProvider;
+            IUCResourcesProvider resourcesProvider = interfaceAccess as IUCResourcesProvider;
             if (resourcesProvider == null) { return; }
 
-            IRCResources res;
+            IUCResources res;
             resourcesProvider.GetResourceInterface(MethodUIResources.ID_RESOURCE_PROPERTIES, out res);
             if (res == null) { return; }
 
-            IRCKeyValue val;
-            IRCResourceResult retVal = res.GetResourceProperty(
+            IUCKeyValue val;
+            IUCResourceResult retVal = res.GetResourceProperty(
                 MethodUIResources.ID_MODULE_TYPE
                 ,out val);
             if (retVal.ResourceResult != EResourceResult.Success) { return; }
@@ -356,15 +356,15 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 
         #endregion
 
-        #region ※IRCResourcesProvider
+        #region ※IUCResourcesProvider
 
-        #region GetResourceInterface(string identifier, out IRCResources resources)
+        #region GetResourceInterface(string identifier, out IUCResources resources)
         /// <summary>
         /// GetResourceInterface
         /// </summary>
         /// <param name="identifier"></param>
         /// <param name="resources"></param>
-        public void GetResourceInterface(string identifier, out IRCResources resources)
+        public void GetResourceInterface(string identifier, out IUCResources resources)
         {
             // Only the method-UI property identifier is served; any other identifier yields null.
             if (MethodUIResources.ID_RESOURCE_PROPERTIES == identifier)
@@ -669,7 +669,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         /// <param name="sender">イベントの送出元</param>
         /// <param name="e">イベントデータ</param>
         /// <returns>送信された値が利用できるか報告する情報</returns>
-        private IRCResourceResult _resources_SetResourcePropertyEvent(object sender, MethodUIResources.MethodUIResourcesEventArgs e)
+        private IUCResourceResult _resources_SetResourcePropertyEvent(object sender, MethodUIResources.MethodUIResourcesEventArgs e)
         {
             this.UpdateThisResource(e.Value);
 
@@ -679,12 +679,12 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         }
         #endregion
 
-        #region UpdateThisResource(IRCKeyValue keyValue)
+        #region UpdateThisResource(IUCKeyValue keyValue)
         /// <summary>
         /// 流量に関するリソースの更新を行うよう指示する
         /// </summary>
         /// <param name="keyValue">受け取ったリソースの値</param>
-        private void UpdateThisResource(IRCKeyValue keyValue)
+        private void UpdateThisResource(IUCKeyValue keyValue)
         {
             // Only the flow value is handled; other identifiers and flow values that are not
             // doubles are ignored. The event handler that calls this always reports Success to the
@@ -693,9 +693,9 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 
             if (MethodUIResources.ID_FLOW == identifier)
             {
-                if (keyValue is IRCKeyValueDouble)
+                if (keyValue is IUCKeyValueDouble)
                 {
-                    this._resourceProcedure.KeyValueFlow.Value = ((IRCKeyValueDouble)keyValue).Value;
+                    this._resourceProcedure.KeyValueFlow.Value = ((IUCKeyValueDouble)keyValue).Value;
                 }
             }
         }
@@ -934,7 +934,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 
         private bool _isReadOnly;
         private bool _isDirty;
-        private IRCResources _systemControllerResources;
+        private IUCResources _systemControllerResources;
         private readonly MethodUIResources _resources = new MethodUIResources();
         private readonly MethodUIResourceProcedure _resourceProcedure = new MethodUIResourceProcedure();
         #endregion

@@ -1,6 +1,6 @@
 namespace Calvetix.BELRARO.CBM20A.Oven
 {
-    using Agilent.RapidControl.Box;
+    using Calvetix.UniversalControl.Box;
     using Calvetix.BELRARO.DataHelper;
     using Calvetix.BELRARO.CBM20A.CbmNet;
     using Calvetix.BELRARO.CBM20A.LCBase;

@@ -1,8 +1,8 @@
 using System;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.GenericInterfaces;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.UI.StatusInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.UI.StatusInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.DataHelper;
 
@@ -12,7 +12,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
     /// Hosts six tiles, three detail levels in two sizes, all bound to one TileData. Only the tile
     /// chosen by TileSize and TileState is a child control at any time.
     /// </summary>
-    public class StatusUI : System.Windows.Forms.UserControl, IRCUIStatusControl, ITilePanelTile
+    public class StatusUI : System.Windows.Forms.UserControl, IUCUIStatusControl, ITilePanelTile
     {
         #region Properties
 
@@ -107,12 +107,12 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         /// Returns null when nothing subscribes to DriverRequest. Otherwise it passes an array with
         /// one slot per identifier, which the handler fills or replaces through ref.
         /// </summary>
-        private IRCDriverRequest[] DoDriverRequest(string[] identifiers)
+        private IUCDriverRequest[] DoDriverRequest(string[] identifiers)
         {
             if (DriverRequest == null)
                 return null;
 
-            var driverRequestList = new IRCDriverRequest[identifiers.Length];
+            var driverRequestList = new IUCDriverRequest[identifiers.Length];
             DriverRequest(identifiers, ref driverRequestList);
             return driverRequestList;
         }
@@ -159,7 +159,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         }
         #endregion
 
-        #region Method (Type - IRCUIStatusControl)
+        #region Method (Type - IUCUIStatusControl)
         //
         // SetConfigSettings
         //
@@ -188,7 +188,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         }
         #endregion
 
-        #region Method (Type - IRCUIStatusBase) 
+        #region Method (Type - IUCUIStatusBase) 
         //=========    Type - IRCUIStatusBase   ===============================
         //
         // ShowHelp
@@ -198,7 +198,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             return;
         }
         #endregion
-        #region Event (Type - IRCUIStatusBaseEvents)
+        #region Event (Type - IUCUIStatusBaseEvents)
         //
         // DriverRequest
         //
@@ -209,7 +209,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         public event LogEntryEventHandler LogEntry;
         #endregion
 
-        #region Method (Type - IRCUIStatusControlEvents)
+        #region Method (Type - IUCUIStatusControlEvents)
         //=========    Type - IRCUIStatusControlEvents   ======================
         //
         // ReturnedRequestResponse
@@ -218,7 +218,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         {
         }
         #endregion
-        #region Event (Type - IRCUIStatusControlEvents)
+        #region Event (Type - IUCUIStatusControlEvents)
         //
         // DirectControl
         //
@@ -375,7 +375,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         /// </summary>
         private void DoCommand_OvenOn()
         {
-            IRCGenericItemBase item = null;
+            IUCGenericItemBase item = null;
             if (_tilePanel != null)
             {
                 _tilePanel.GetAction(EnumActionType.OvenOn, out item);
@@ -383,7 +383,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             if (item == null)
                 return;
 
-            IRCGenericItemAction itemAction = item as IRCGenericItemAction;
+            IUCGenericItemAction itemAction = item as IUCGenericItemAction;
             if (itemAction == null)
                 return;
 
@@ -394,7 +394,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         }
         private void DoCommand_OvenOff()
         {
-            IRCGenericItemBase item = null;
+            IUCGenericItemBase item = null;
             if (_tilePanel != null)
             {
                 _tilePanel.GetAction(EnumActionType.OvenOff, out item);
@@ -402,7 +402,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             if (item == null)
                 return;
 
-            IRCGenericItemAction itemAction = item as IRCGenericItemAction;
+            IUCGenericItemAction itemAction = item as IUCGenericItemAction;
             if (itemAction == null)
                 return;
 
@@ -609,7 +609,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         /// Handlers can replace the array through ref, but the caller never sees the replacement
         /// because only this local copy is updated.
         /// </summary>
-        private void FireDriverRequest(string[] identifiers, IRCDriverRequest[] driverRequestList)
+        private void FireDriverRequest(string[] identifiers, IUCDriverRequest[] driverRequestList)
         {
             if (DriverRequest != null)
             {

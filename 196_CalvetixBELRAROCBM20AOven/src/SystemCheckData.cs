@@ -1,6 +1,6 @@
 using System;
 using System.Xml.Serialization;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 
 namespace Calvetix.BELRARO.CBM20A.Oven
@@ -97,20 +97,20 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             // Each lookup takes a fresh description by id; an id with no description, or one of
             // another type, leaves the caller's min and max unchanged, so the field initializers
             // stay as fallbacks.
-            IRCKeyIdentification desc = null;
+            IUCKeyIdentification desc = null;
             desc = propertyManager.GetDescription(id);
 
-            if (desc is IRCKeyIdentificationLimitInt)
+            if (desc is IUCKeyIdentificationLimitInt)
             {
-                minValue = ((IRCKeyIdentificationLimitInt)desc).MinValue;
-                maxValue = ((IRCKeyIdentificationLimitInt)desc).MaxValue;
+                minValue = ((IUCKeyIdentificationLimitInt)desc).MinValue;
+                maxValue = ((IUCKeyIdentificationLimitInt)desc).MaxValue;
             }
-            else if (desc is IRCKeyIdentificationLimitDouble)
+            else if (desc is IUCKeyIdentificationLimitDouble)
             {
                 // Double limits are cast to int, which drops the fraction toward zero, so a limit
                 // of 15.9 becomes 15.
-                minValue = (int)((IRCKeyIdentificationLimitDouble)desc).MinValue;
-                maxValue = (int)((IRCKeyIdentificationLimitDouble)desc).MaxValue;
+                minValue = (int)((IUCKeyIdentificationLimitDouble)desc).MinValue;
+                maxValue = (int)((IUCKeyIdentificationLimitDouble)desc).MaxValue;
             }
         }
 
@@ -128,21 +128,21 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             // supplies one, and otherwise initValue keeps what the caller passed in.
             GetLimit(propertyManager, id, ref minValue, ref maxValue);
 
-            IRCKeyIdentification desc = null;
+            IUCKeyIdentification desc = null;
             desc = propertyManager.GetDescription(id);
 
-            if (desc is IRCKeyIdentificationDefault)
+            if (desc is IUCKeyIdentificationDefault)
             {
-                var def = ((IRCKeyIdentificationDefault)desc).CreateDefaultValue();
+                var def = ((IUCKeyIdentificationDefault)desc).CreateDefaultValue();
 
-                if (def is Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueInt)
+                if (def is Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueInt)
                 {
-                    initValue = ((Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueInt)def).Value;
+                    initValue = ((Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueInt)def).Value;
                 }
-                else if (def is Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueDouble)
+                else if (def is Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueDouble)
                 {
                     // A double default is cut to int the same way as the limits.
-                    initValue = (int)((Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueDouble)def).Value;
+                    initValue = (int)((Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueDouble)def).Value;
                 }
 
             }

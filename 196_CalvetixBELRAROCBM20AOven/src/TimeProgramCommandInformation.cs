@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Infragistics.Win;
@@ -50,9 +50,9 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         /// </summary>
         /// <param name="command">command</param>
         /// <returns>IRCKeyValue</returns>
-        protected override IRCKeyValue GetCommandKeyValue(object command)
+        protected override IUCKeyValue GetCommandKeyValue(object command)
         {
-            IRCKeyValue result = null;
+            IUCKeyValue result = null;
 
             // A command that is not an EnumOvenCommand gets null, so callers must handle a missing
             // parameter.
@@ -76,7 +76,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         /// </summary>
         /// <param name="entry">IRCKeyValue</param>
         /// <returns>EnumOvenCommand</returns>
-        private EnumOvenCommand GetCommand(IRCKeyValue entry)
+        private EnumOvenCommand GetCommand(IUCKeyValue entry)
         {
             // -1 serves as the "no command" marker. Entries whose ID matches none of the five oven
             // IDs, null entries, and non-oven modules all return it.
@@ -168,7 +168,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             {
                 // Entries keep their collection order in the command list. Entries that map to -1
                 // are skipped.
-                foreach (IRCKeyValue entry in this.CommandCollection.Entries)
+                foreach (IUCKeyValue entry in this.CommandCollection.Entries)
                 {
                     EnumOvenCommand command = (EnumOvenCommand)(-1);
                     string commandText = string.Empty;
@@ -214,7 +214,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         /// <param name="command">コマンド種別</param>
         /// <param name="entry">IRCKeyValue</param>
         /// <returns>候補値</returns>
-        private ValueList CreatePossibleValues(EnumOvenCommand command,IRCKeyValue entry)
+        private ValueList CreatePossibleValues(EnumOvenCommand command,IUCKeyValue entry)
         {
             ValueList result = null;
 
@@ -244,7 +244,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         /// </summary>
         /// <param name="entry">IRCKeyValue</param>
         /// <param name="valueList">候補値</param>
-        private void CreatePossibleValueList_Int(IRCKeyValue entry , out ValueList valueList)
+        private void CreatePossibleValueList_Int(IUCKeyValue entry , out ValueList valueList)
         {
             valueList = null;
             // A null candidate array leaves the out value null. An empty array gives an empty
@@ -276,7 +276,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             }
 
             EnumOvenCommand command = (EnumOvenCommand)commandObject;
-            IRCKeyValue entry = null;
+            IUCKeyValue entry = null;
             Object initialValue = null;
 
             // コマンド制御用情報から指定されたコマンドに該当する情報を取得します。
@@ -287,15 +287,15 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             });
 
             // 取得した情報の型ごとに、適したデフォルト値を取得します。
-            if (entry is IRCKeyValueInt)
+            if (entry is IUCKeyValueInt)
             {
                 initialValue = GetDefaultValueInt(entry);
             }
-            else if (entry is IRCKeyValueDouble)
+            else if (entry is IUCKeyValueDouble)
             {
                 initialValue = GetDefaultValueDouble(entry);
             }
-            else if (entry is IRCKeyValueString)
+            else if (entry is IUCKeyValueString)
             {
                 initialValue = GetDefaultValueString(entry);
             }

@@ -1,4 +1,4 @@
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 using Calvetix.BELRARO.CBM20A.LCBase;
@@ -420,7 +420,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         {
             // The resource must implement IRCResources; otherwise no command information is
             // created for the module.
-            IRCResources resources = resourceObject as IRCResources;
+            IUCResources resources = resourceObject as IUCResources;
 
             if (resources == null)
             {

@@ -30,9 +30,9 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         }
 
         // 期待値トレース情報のリストを作成したもの。
-        internal static List<Agilent.RapidControl.DataInterfaces.IRCExpectedTraceInfo> CreateExpectedTraceInfo(ConfigData configData)
+        internal static List<Calvetix.UniversalControl.DataInterfaces.IUCExpectedTraceInfo> CreateExpectedTraceInfo(ConfigData configData)
         {
-            List<Agilent.RapidControl.DataInterfaces.IRCExpectedTraceInfo> traceInfo = new List<Agilent.RapidControl.DataInterfaces.IRCExpectedTraceInfo>();
+            List<Calvetix.UniversalControl.DataInterfaces.IUCExpectedTraceInfo> traceInfo = new List<Calvetix.UniversalControl.DataInterfaces.IUCExpectedTraceInfo>();
             String modelName = configData.ModelName;
             String mainName = String.Format(Resources.ExpectedTraceInfo_OvenTemperature, configData.ModulePort);
             // Oven A uses its own label without the port number; every other port gets the generic
@@ -45,7 +45,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             String yAxisUnit = CommonData.Resources.UnitString.Unit_Celsius;
             // Only one TempBlock trace in degrees Celsius with multiplier 1 is produced, so the
             // list always holds exactly one entry.
-            Agilent.RapidControl.DataInterfaces.IRCExpectedTraceInfo info = DataFactory.CreateExpectedTraceInfo(
+            Calvetix.UniversalControl.DataInterfaces.IUCExpectedTraceInfo info = DataFactory.CreateExpectedTraceInfo(
                 modelName, mainName, yAxisMult, yAxisUnit, DataFactory.EnumExpectedTraceType.TempBlock);
             traceInfo.Add(info);
 
@@ -113,12 +113,12 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             }
 
 
-            List<Agilent.RapidControl.DataInterfaces.IRCExpectedTraceInfo> traceInfo =
+            List<Calvetix.UniversalControl.DataInterfaces.IUCExpectedTraceInfo> traceInfo =
                 TraceDataCreator.CreateExpectedTraceInfo(configData);
 
             // Only an entry that is an ExpectedTraceInfoHelper of the requested type is taken; if
             // none matches, null is passed on and the overload returns true with null arrays.
-            Agilent.RapidControl.DataInterfaces.IRCExpectedTraceInfo traceInfoLinq =
+            Calvetix.UniversalControl.DataInterfaces.IUCExpectedTraceInfo traceInfoLinq =
                 traceInfo.Find(m =>
                 {
                     ExpectedTraceInfoHelper _traceInfo = m as ExpectedTraceInfoHelper;

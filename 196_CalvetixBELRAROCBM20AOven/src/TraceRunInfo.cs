@@ -1,7 +1,7 @@
 using System;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.DataHelper.RCExceptions;
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.Oven
 {
@@ -82,11 +82,11 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             //補助トレースの情報を作成する
             if (_traceInfo.NumAuxTraces > 0)
             {
-                _auxTraceRunInfo = new IRCAuxTraceRunInfo[_traceInfo.NumAuxTraces];
+                _auxTraceRunInfo = new IUCAuxTraceRunInfo[_traceInfo.NumAuxTraces];
 
                 for (int i = 0; i < _auxTraceRunInfo.Length; i++)
                 {
-                    IRCAuxTraceRunInfo ARTraceRunInfo
+                    IUCAuxTraceRunInfo ARTraceRunInfo
                         = DataFactory.CreateAuxTraceRunInfo();
                     // RunTime starts at 0 and is only set later by UpdateRunTime from the stop
                     // time.
@@ -104,14 +104,14 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             //トレースの情報を作成する
             if (_traceInfo.NumMonitorTraces > 0)
             {
-                _monitorTraceDataInfo = new IRCMonitorTraceDataInfo[_traceInfo.NumMonitorTraces];
+                _monitorTraceDataInfo = new IUCMonitorTraceDataInfo[_traceInfo.NumMonitorTraces];
 
                 for (int i = 0; i < _monitorTraceDataInfo.Length; i++)
                 {
-                    IRCMonitorTraceDataInfo MonitorTraceDataInfo
+                    IUCMonitorTraceDataInfo MonitorTraceDataInfo
                         = DataFactory.CreateMonitorTraceDataInfo();
 
-                    IRCMonitorTraceInfo monitorTraceInfo = _traceInfo.MonitorTraceInfo[i];
+                    IUCMonitorTraceInfo monitorTraceInfo = _traceInfo.MonitorTraceInfo[i];
                     // 縦軸のユニットと TraceName を足してシミュレーションデータとして作成する
                     MonitorTraceDataInfo.TraceName = 
                         String.Format("{0} ({1})", monitorTraceInfo.TraceName, monitorTraceInfo.YAxisTitle);

@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 using System.IO;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase;
@@ -33,7 +33,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         public string DoSystemCheck(SystemCheckRequest request)
         {
             //パラメータ設定結果のデフォルト値（OK）を生成
-            IRCResourceResult ircResult = RCResourceResult.OK;
+            IUCResourceResult ircResult = RCResourceResult.OK;
             string message;
             if (_control.PdaConnection == null)
             {
@@ -72,7 +72,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
         public string CancelSystemCheck()
         {
-            IRCResourceResult ircResult = RCResourceResult.OK;
+            IUCResourceResult ircResult = RCResourceResult.OK;
             string message;
             if (_control.PdaConnection == null)
             {
@@ -93,7 +93,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         public string GetPDAName()
         {
             //パラメータ設定結果のデフォルト値（OK）を生成
-            IRCResourceResult ircResult = RCResourceResult.OK;
+            IUCResourceResult ircResult = RCResourceResult.OK;
             string message;
             if (_control.PdaConnection == null)
             {

@@ -4,10 +4,10 @@ using System.Diagnostics.CodeAnalysis;
 using System.Windows.Forms;
 using System.Xml.Linq;
 
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.UI.ConfigInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.UI.ConfigInterfaces;
 using Infragistics.Win.UltraWinEditors;
 
 using Calvetix.BELRARO.CBM20A.CommonData;
@@ -20,7 +20,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
     /// <summary>
     /// ユーザーインターフェイス（構成画面）のクラスです。
     /// </summary>
-    public partial class CalvetixPDAConfigUI : ConfigBaseUI, IRCUIConfigModifyState
+    public partial class CalvetixPDAConfigUI : ConfigBaseUI, IUCUIConfigModifyState
     {
         ConfigUIProcedure _procedure = new ConfigUIProcedure();
         ConnectionSettingsUI _connectionUI;
@@ -105,7 +105,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// </summary>
         /// <param name="connectionInfo">通信情報。</param>
 
-        public void SetConnectionInfo(IRCConnectionInfo connectionInfo)
+        public void SetConnectionInfo(IUCConnectionInfo connectionInfo)
         {
             if (connectionInfo == null)
             {
@@ -121,7 +121,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// <param name="connectionInfo">通信情報。</param>
 
         public void GetConnectionInfo(
-            [SuppressMessage("Microsoft.Design", "CA1021:AvoidOutParameters")] out IRCConnectionInfo connectionInfo)
+            [SuppressMessage("Microsoft.Design", "CA1021:AvoidOutParameters")] out IUCConnectionInfo connectionInfo)
         {
             // Returns null instead of asking the procedure when there is no connection info to
             // hand out.
@@ -135,7 +135,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             }
         }
 
-        #region IRCUIController メンバ
+        #region IUCUIController メンバ
 
         #region アプリケーションとのI/F
 
@@ -177,7 +177,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
         #endregion
 
-        #region IRCUIConfigBase メンバ
+        #region IUCUIConfigBase メンバ
 
         #region Helper
 
@@ -197,7 +197,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// ストパラメータを含む)。</param>
 
         private void FireDriverRequest(string[] identifiers,
-            ref IRCDriverRequest[] driverRequestList)
+            ref IUCDriverRequest[] driverRequestList)
         {
             if (this.DriverRequest != null)
             {
@@ -230,7 +230,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
         #endregion
 
-        #region IRCUIConfigControl メンバ
+        #region IUCUIConfigControl メンバ
 
         #region Helper
 

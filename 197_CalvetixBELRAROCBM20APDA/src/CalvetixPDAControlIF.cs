@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Agilent.RapidControl.Instruments;
-using Agilent.RapidControl.ScanResults;
-using Agilent.RapidControl.Instruments.Features.PDA;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.ModuleInterfaces;
+using Calvetix.UniversalControl.Instruments;
+using Calvetix.UniversalControl.ScanResults;
+using Calvetix.UniversalControl.Instruments.Features.PDA;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.ModuleInterfaces;
 
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData;
@@ -15,7 +15,7 @@ using Calvetix.BELRARO.CBM20A.CommonData.Instruments;
 using Calvetix.BELRARO.CBM20A.CommonData.Instruments.Features;
 using Calvetix.BELRARO.CBM20A.CbmNet;
 using Calvetix.BELRARO.CBM20A.LCBase;
-using Agilent.RapidControl.Instruments.Features.LCAnalysis;
+using Calvetix.UniversalControl.Instruments.Features.LCAnalysis;
 using Calvetix.BELRARO.CBM20A.PDA.Action;
 using Calvetix.BELRARO.CBM20A.PDA.Properties;
 
@@ -68,7 +68,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
     {
       // Zero stays as the code for unhandled codes, so NotifyControlError still runs with empty
       // messages.
-      Agilent.RapidControl.Types.ELogErrorCodes logErrorCode = 0;
+      Calvetix.UniversalControl.Types.ELogErrorCodes logErrorCode = 0;
       string logMessageJ = string.Empty;
       string logMessageE = string.Empty;
 
@@ -76,24 +76,24 @@ namespace Calvetix.BELRARO.CBM20A.PDA
       {
         // Negative codes report the self-check life cycle and are logged only as information.
         case -1: // system check started
-          logErrorCode = Agilent.RapidControl.Types.ELogErrorCodes.ControlInformation;
+          logErrorCode = Calvetix.UniversalControl.Types.ELogErrorCodes.ControlInformation;
           logMessageJ = MessageString.SYSTEMCHECK_Started;
           // The second text comes from the invariant culture, and the first from the current UI
           // culture.
           logMessageE = MessageString.ResourceManager.GetString("SYSTEMCHECK_Started", System.Globalization.CultureInfo.InvariantCulture);
           break;
         case -2: // system check aborted by error
-          logErrorCode = Agilent.RapidControl.Types.ELogErrorCodes.ControlInformation;
+          logErrorCode = Calvetix.UniversalControl.Types.ELogErrorCodes.ControlInformation;
           logMessageJ = MessageString.SYSTEMCHECK_AbortError;
           logMessageE = MessageString.ResourceManager.GetString("SYSTEMCHECK_AbortError", System.Globalization.CultureInfo.InvariantCulture);
           break;
         case -3: // system check finished
-          logErrorCode = Agilent.RapidControl.Types.ELogErrorCodes.ControlInformation;
+          logErrorCode = Calvetix.UniversalControl.Types.ELogErrorCodes.ControlInformation;
           logMessageJ = MessageString.SYSTEMCHECK_Finished;
           logMessageE = MessageString.ResourceManager.GetString("SYSTEMCHECK_Finished", System.Globalization.CultureInfo.InvariantCulture);
           break;
         case -4: // system check stopped
-          logErrorCode = Agilent.RapidControl.Types.ELogErrorCodes.ControlInformation;
+          logErrorCode = Calvetix.UniversalControl.Types.ELogErrorCodes.ControlInformation;
           logMessageJ = MessageString.SYSTEMCHECK_Stopped;
           logMessageE = MessageString.ResourceManager.GetString("SYSTEMCHECK_Stopped", System.Globalization.CultureInfo.InvariantCulture);
           break;
@@ -110,17 +110,17 @@ namespace Calvetix.BELRARO.CBM20A.PDA
       NotifyControlError(logErrorCode, logMessageJ, logMessageE);
       // A non-error is sent again as an error while the system reports ready for run, and an error
       // is sent again as information.
-      if (logErrorCode != Agilent.RapidControl.Types.ELogErrorCodes.ControlError)
+      if (logErrorCode != Calvetix.UniversalControl.Types.ELogErrorCodes.ControlError)
       {
         // check ready
         if (_statusData.SystemIsReadyForRun)
         {
-          NotifyControlError(Agilent.RapidControl.Types.ELogErrorCodes.ControlError, logMessageJ, logMessageE);
+          NotifyControlError(Calvetix.UniversalControl.Types.ELogErrorCodes.ControlError, logMessageJ, logMessageE);
         }
       }
       else
       {
-        NotifyControlError(Agilent.RapidControl.Types.ELogErrorCodes.ControlInformation, logMessageJ, logMessageE);
+        NotifyControlError(Calvetix.UniversalControl.Types.ELogErrorCodes.ControlInformation, logMessageJ, logMessageE);
       }
     }
 
@@ -133,13 +133,13 @@ namespace Calvetix.BELRARO.CBM20A.PDA
     /// <param name="errorMessage"></param>
     /// <param name="ENerrorMessage"></param> 
     /// <returns></returns>
-    private bool GetLogError(PdaErrorInfo error, out Agilent.RapidControl.Types.ELogErrorCodes errorCode,
+    private bool GetLogError(PdaErrorInfo error, out Calvetix.UniversalControl.Types.ELogErrorCodes errorCode,
       out string errorMessage, out string ENerrorMessage)
     {
       ErrorDetailData.ErrorModuleType moduleType = ErrorDetailData.ErrorModuleType.PDA;
       ushort errorInt = error.Code;
       // Warning is the default; an error type with no case below stays a warning.
-      errorCode = Agilent.RapidControl.Types.ELogErrorCodes.ControlWarning;
+      errorCode = Calvetix.UniversalControl.Types.ELogErrorCodes.ControlWarning;
       errorMessage = string.Empty;
       ENerrorMessage = string.Empty;
 
@@ -150,10 +150,10 @@ namespace Calvetix.BELRARO.CBM20A.PDA
       {
         case CbmError.InitializeError:
         case CbmError.RunError:
-          errorCode = Agilent.RapidControl.Types.ELogErrorCodes.ControlError;
+          errorCode = Calvetix.UniversalControl.Types.ELogErrorCodes.ControlError;
           break;
         case CbmError.AbortError:
-          errorCode = Agilent.RapidControl.Types.ELogErrorCodes.Warning;
+          errorCode = Calvetix.UniversalControl.Types.ELogErrorCodes.Warning;
           break;
       }
 
@@ -253,7 +253,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
       {
         // Connection error.
         throw ExceptionHelper.CreateRCControlException(
-          Agilent.RapidControl.Types.RCControlException.RCActions.ControlInitializeDevice,
+          Calvetix.UniversalControl.Types.RCControlException.RCActions.ControlInitializeDevice,
           MessageString.PDA_FailToConnect,
           true);
       }
@@ -311,7 +311,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
     /// </summary>
     /// <param name="identifier"></param>
     /// <returns></returns>
-    protected override IRCResources GetResources(string identifier)
+    protected override IUCResources GetResources(string identifier)
     {
       // An empty or null identifier returns null without reaching the base.
       if (string.IsNullOrEmpty(identifier))
@@ -436,20 +436,20 @@ namespace Calvetix.BELRARO.CBM20A.PDA
     {
       SystemCheckRequest request = new SystemCheckRequest();
 
-      Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue keyValue;
+      Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue keyValue;
       // Returns null as soon as either property cannot be read, so no partial request is returned.
       if (_systemCheckResources.GetResourceProperty("CheckMode", out keyValue).ResourceResult != EResourceResult.Done)
       {
         return null;
       }
       // The casts assume CheckMode is a string value and ReportType is an int value.
-      request.CheckMode = ((Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueString)keyValue).Value;
+      request.CheckMode = ((Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueString)keyValue).Value;
 
       if (_systemCheckResources.GetResourceProperty("ReportType", out keyValue).ResourceResult != EResourceResult.Done)
       {
         return null;
       }
-      request.ReportType = ((Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueInt)keyValue).Value;
+      request.ReportType = ((Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueInt)keyValue).Value;
 
       return request;
     }
@@ -486,9 +486,9 @@ namespace Calvetix.BELRARO.CBM20A.PDA
     /// <param name="propertyID"></param>
     /// <param name="value"></param>
     /// <returns></returns>
-    protected override Agilent.RapidControl.ResourceInterfaces.IRCResourceResult GetDirectControlProperty(
+    protected override Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult GetDirectControlProperty(
       string resourceID, string propertyID,
-      out Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue value)
+      out Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue value)
     {
       if (resourceID == "SystemCheck")
       {
@@ -572,16 +572,16 @@ namespace Calvetix.BELRARO.CBM20A.PDA
     /// <returns></returns>
     private string CreateReturnedRequestResuponseResult(string xmlData, string errorMessage = "")
     {
-      Agilent.RapidControl.ResourceInterfaces.EResourceResult resourceResult = Agilent.RapidControl.ResourceInterfaces.EResourceResult.Done;
+      Calvetix.UniversalControl.ResourceInterfaces.EResourceResult resourceResult = Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.Done;
       // Empty data means failure: the result becomes ErrorInternal and carries the error message
       // instead of XML.
       if (string.IsNullOrEmpty(xmlData))
       {
-        resourceResult = Agilent.RapidControl.ResourceInterfaces.EResourceResult.ErrorInternal;
+        resourceResult = Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.ErrorInternal;
         xmlData = errorMessage;
       }
 
-      Agilent.RapidControl.ResourceInterfaces.IRCResourceResult resourceResult2 =
+      Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult resourceResult2 =
         RCResourceResult.Create(resourceResult, xmlData);
       ResultData resultData = ResponseStringCreator.CreateResultData(resourceResult2);
       // Every reply is tagged with the GetPpaConfigration command, whatever request caused it.

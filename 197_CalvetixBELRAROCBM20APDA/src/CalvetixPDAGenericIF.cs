@@ -1,8 +1,8 @@
-using Agilent.RapidControl.Signal;
-using Agilent.RapidControl.Signal.Module;
-using Agilent.RapidControl.Signal.Data.PDA;
-using Agilent.RapidControl.Instruments.Features.PDA;
-using Agilent.RapidControl.Instruments;
+using Calvetix.UniversalControl.Signal;
+using Calvetix.UniversalControl.Signal.Module;
+using Calvetix.UniversalControl.Signal.Data.PDA;
+using Calvetix.UniversalControl.Instruments.Features.PDA;
+using Calvetix.UniversalControl.Instruments;
 
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData;

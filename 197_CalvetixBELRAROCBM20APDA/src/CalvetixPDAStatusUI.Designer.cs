@@ -244,10 +244,10 @@ namespace Calvetix.BELRARO.CBM20A.PDA {
             this._tileFrameUI.TabIndex = 0;
             this._tileFrameUI.TileSize = Calvetix.BELRARO.CBM20A.CommonData.EnumTileSize.Small;
             this._tileFrameUI.AboutButtonClick += new System.EventHandler(this._tileFrameUI_AboutButtonClick);
-            this._tileFrameUI.DirectControl += new Agilent.RapidControl.Types.DirectControlEventHandler(this.FireDirectControl);
-            this._tileFrameUI.RequestResponse += new Agilent.RapidControl.Types.RequestResponseEventHandler(this.FireRequestResponse);
-            this._tileFrameUI.DriverRequest += new Agilent.RapidControl.Types.DriverRequestEventHandler(this.FireDriverRequest);
-            this._tileFrameUI.LogEntry += new Agilent.RapidControl.Types.LogEntryEventHandler(this.NotifyLogEntry);
+            this._tileFrameUI.DirectControl += new Calvetix.UniversalControl.Types.DirectControlEventHandler(this.FireDirectControl);
+            this._tileFrameUI.RequestResponse += new Calvetix.UniversalControl.Types.RequestResponseEventHandler(this.FireRequestResponse);
+            this._tileFrameUI.DriverRequest += new Calvetix.UniversalControl.Types.DriverRequestEventHandler(this.FireDriverRequest);
+            this._tileFrameUI.LogEntry += new Calvetix.UniversalControl.Types.LogEntryEventHandler(this.NotifyLogEntry);
             // 
             // CalvetixPDAStatusUI
             // 

@@ -1,6 +1,6 @@
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.UI.StatusInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.UI.StatusInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 using Calvetix.BELRARO.DataHelper;
@@ -8,10 +8,10 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Agilent.RapidControl.GenericInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.PDA {
-    public partial class CalvetixPDAStatusUI : UserControl, IRCUIStatusControl, ITilePanel {
+    public partial class CalvetixPDAStatusUI : UserControl, IUCUIStatusControl, ITilePanel {
 
         /// <summary>
         /// 現在のパネルサイズ
@@ -41,7 +41,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA {
         #region NotifyEvent
 
         public event DriverRequestEventHandler DriverRequest;
-        private void FireDriverRequest(string[] identifiers, ref IRCDriverRequest[] driverRequestList) {
+        private void FireDriverRequest(string[] identifiers, ref IUCDriverRequest[] driverRequestList) {
             if (null != DriverRequest) {
                 DriverRequest(identifiers, ref driverRequestList);
             }
@@ -150,10 +150,10 @@ namespace Calvetix.BELRARO.CBM20A.PDA {
 
         #region IStatusAction
 
-        public void AddAction(EnumActionType actionType, IRCGenericItemBase action) {
+        public void AddAction(EnumActionType actionType, IUCGenericItemBase action) {
             _statusTileAction.AddAction(actionType, action);
         }
-        public void GetAction(EnumActionType actionType, out IRCGenericItemBase action) {
+        public void GetAction(EnumActionType actionType, out IUCGenericItemBase action) {
             throw new NotSupportedException();
         }
         #endregion IStatusAction
@@ -204,7 +204,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA {
                 _ultraPanelErrorDetail.Visible = false;
                 return;
             }
-            _errorDetailUI.ClearErrorAction = _statusTileAction.ClearErrorAction as IRCGenericItemAction;
+            _errorDetailUI.ClearErrorAction = _statusTileAction.ClearErrorAction as IUCGenericItemAction;
             _ultraPanelErrorDetail.Visible = _statusTileAction.EnableShowErrorDetail;
         }
 
@@ -278,7 +278,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA {
         private void StatusTileAction_DriverRequested(object sender, DriverRequestEventArgs e) {
             // The handler may replace entries through ref, so they are copied back into the
             // event's array. Only the original length is copied.
-            IRCDriverRequest[] driverRequestList = new IRCDriverRequest[e.DriverRequestList.Length];
+            IUCDriverRequest[] driverRequestList = new IUCDriverRequest[e.DriverRequestList.Length];
             for (int i = 0; i < e.DriverRequestList.Length; ++i) {
                 driverRequestList[i] = e.DriverRequestList[i];
             }

@@ -1,10 +1,10 @@
-using Agilent.RapidControl.ModuleInterfaces;
-using Agilent.RapidControl.Instruments;
-using Agilent.RapidControl.DirectControlInterfaces;
-using Agilent.RapidControl.Instruments.Features;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.GenericInterfaces;
-using Agilent.RapidControl.Instruments.Feature;
+using Calvetix.UniversalControl.ModuleInterfaces;
+using Calvetix.UniversalControl.Instruments;
+using Calvetix.UniversalControl.DirectControlInterfaces;
+using Calvetix.UniversalControl.Instruments.Features;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
+using Calvetix.UniversalControl.Instruments.Feature;
 using Calvetix.BELRARO.CBM20A.CommonData;
 
 namespace Calvetix.BELRARO.CBM20A.PDA

@@ -13,8 +13,8 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                                             ConfigPropertyManager,
                                             ConfigReportManager
                                            >,
-                                            Agilent.RapidControl.ConfigInterfaces.IRCConfigIFUVSpectrumTrace,
-                                            Agilent.RapidControl.ConfigInterfaces.IRCConfigIFSpectraMonitorTrace
+                                            Calvetix.UniversalControl.ConfigInterfaces.IUCConfigIFUVSpectrumTrace,
+                                            Calvetix.UniversalControl.ConfigInterfaces.IUCConfigIFSpectraMonitorTrace
     {
         private ConfigResources _configResources;
         private ConfigTraceInfo _traceInfo;
@@ -60,13 +60,13 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         }
 
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Naming", "CA1720:IdentifiersShouldNotContainTypeNames", MessageId = "int", Justification = "To be thread safe.")]
-        protected override void GetConfigOptions(Agilent.RapidControl.DataInterfaces.IRCConfigOptions configOptions)
+        protected override void GetConfigOptions(Calvetix.UniversalControl.DataInterfaces.IUCConfigOptions configOptions)
         {
             configOptions.EnablePDA = true;  
         }
 
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Naming", "CA1720:IdentifiersShouldNotContainTypeNames", MessageId = "int", Justification = "To be thread safe.")]
-        protected override void GetConnectionInfo(Agilent.RapidControl.DataInterfaces.IRCConnectionInfo connectionInfo)
+        protected override void GetConnectionInfo(Calvetix.UniversalControl.DataInterfaces.IUCConnectionInfo connectionInfo)
         {
             // The port is always reported as shared, even when no connection data exists.
             connectionInfo.SharedPort = true;
@@ -122,7 +122,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// <summary>
         /// クロマトグラム波長情報取得
         /// </summary>
-        protected override Agilent.RapidControl.DataInterfaces.IRCChromTraceInfo GetChromTraceInfo(
+        protected override Calvetix.UniversalControl.DataInterfaces.IUCChromTraceInfo GetChromTraceInfo(
             int traceNumber)
         {
             return this._traceInfo.GetChromTraceInfo(traceNumber);
@@ -142,7 +142,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// <summary>
         /// モニタクロマトグラム波長情報取得
         /// </summary>
-        protected override Agilent.RapidControl.DataInterfaces.IRCMonitorTraceInfo GetMonitorTraceInfo(
+        protected override Calvetix.UniversalControl.DataInterfaces.IUCMonitorTraceInfo GetMonitorTraceInfo(
             int traceNumber)
         {
             return this._traceInfo.GetMonitorTraceInfo(traceNumber);
@@ -161,7 +161,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// </summary>
         /// <param name="traceNumber">The trace number.</param>
         /// <param name="traceConfig">The trace config.</param>
-        public void GetUVSpectrumTraceInfo(int traceNumber, out Agilent.RapidControl.DataInterfaces.IRCUVSpectrumTraceInfo traceConfig)
+        public void GetUVSpectrumTraceInfo(int traceNumber, out Calvetix.UniversalControl.DataInterfaces.IUCUVSpectrumTraceInfo traceConfig)
         {
             traceConfig = this._traceInfo.GetSpectrumTraceInfo(traceNumber);
         }
@@ -171,7 +171,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// </summary>
         /// <param name="traceNumber">The trace number.</param>
         /// <param name="traceConfig">The trace config.</param>
-        public void GetSpectraMonitorTraceInfo(int traceNumber, out Agilent.RapidControl.DataInterfaces.IRCTraceInfoBase traceConfig)
+        public void GetSpectraMonitorTraceInfo(int traceNumber, out Calvetix.UniversalControl.DataInterfaces.IUCTraceInfoBase traceConfig)
         {
             traceConfig = this._traceInfo.GetSpectrumMonitorTraceInfo(traceNumber);
         }
@@ -185,7 +185,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         }
 
 
-        protected override Agilent.RapidControl.ResourceInterfaces.IRCResources ConfigResources
+        protected override Calvetix.UniversalControl.ResourceInterfaces.IUCResources ConfigResources
         {
             get
             {

@@ -1,5 +1,5 @@
 using System;
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.BELRARO.CBM20A.CbmNet;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.DataHelper;
@@ -214,7 +214,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// 接続情報をセットします。
         /// </summary>
         /// <param name="connectionInfo">接続情報</param>
-        internal void SetConnectionInfo(IRCConnectionInfo connectionInfo)
+        internal void SetConnectionInfo(IUCConnectionInfo connectionInfo)
         {
             if (Data == null)
             {
@@ -272,7 +272,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// 接続情報を取得します。
         /// </summary>
         /// <param name="connectionInfo">接続情報</param>
-        internal void GetConnectionInfo(out IRCConnectionInfo connectionInfo)
+        internal void GetConnectionInfo(out IUCConnectionInfo connectionInfo)
         {
             // The caller gets null when there is nothing to copy. Otherwise each call returns a
             // new object.

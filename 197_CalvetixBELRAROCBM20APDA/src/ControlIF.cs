@@ -7,10 +7,10 @@ using System.Resources;
 using System.Text;
 using System.Xml;
 using System.Xml.Serialization;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.Types;
 using Calvetix.BELRARO.CBM20A.CbmNet;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase;
@@ -24,7 +24,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 {
     public class ControlIF
         : RCControlIFBase<ConfigData, MethodData, StatusData, ConfigPropertyManager, MethodPropertyManager, StatusPropertyManager>,
-          Agilent.RapidControl.ControlInterfaces.IRCControlUVSpectrumTraces, IPdaModule, ICbmModule
+          Calvetix.UniversalControl.ControlInterfaces.IUCControlUVSpectrumTraces, IPdaModule, ICbmModule
     {
         static readonly string FunctionDelimiter = ", ";
 
@@ -62,8 +62,8 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             }
         }
 
-        #region IRCControlUVSpectrumTraces Members
-        public void GetUVSpectrumRunTraceData(int traceNumber, out Agilent.RapidControl.DataInterfaces.IRCUVSpectra[] UVSpectraArray, out IRCUVSpectrumTraceDataInfo traceDataInfo)
+        #region IUCControlUVSpectrumTraces Members
+        public void GetUVSpectrumRunTraceData(int traceNumber, out Calvetix.UniversalControl.DataInterfaces.IUCUVSpectra[] UVSpectraArray, out IUCUVSpectrumTraceDataInfo traceDataInfo)
         {
             // Trace numbers are 1-based and must not exceed the number of spectrum traces.
             // Anything else throws an argument exception.
@@ -94,7 +94,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
             offSetTime = GetSpectrumTraceDataStartOffset(traceNumber);
         }
-        #endregion IRCControlUVSpectrumTraces Members
+        #endregion IUCControlUVSpectrumTraces Members
 
 
 
@@ -437,7 +437,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         
         #region Run
 
-        protected override bool PrepareRun(IRCInitializeDeviceFlags flags)
+        protected override bool PrepareRun(IUCInitializeDeviceFlags flags)
         {
             _previewRun = flags.Preview;
 
@@ -520,7 +520,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
         private int NumSpectrumTraces { get { return _traceInfo.NumSpectrumTraces; } }
 
-        private void GetSpectrumTraceData(int traceNumber, out IRCUVSpectra[] spectraArray, out bool endOfData)
+        private void GetSpectrumTraceData(int traceNumber, out IUCUVSpectra[] spectraArray, out bool endOfData)
         {
             if (_traceInfo.GetSpectrumTraceAcquire(traceNumber))
             {
@@ -534,7 +534,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 List<ISpectrumData> spectralData;
                 _pda.GetSpectrumDataBuffer(GetSpectrumDataBufferIndex(traceNumber)).GetTraceData(out spectralData, out endOfData);
 
-                var data = new List<IRCUVSpectra>();
+                var data = new List<IUCUVSpectra>();
                 foreach (var r in spectralData)
                 {
                     var spectrum = DataFactory.CreateUVSpectra();
@@ -552,7 +552,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             }
             else
             {
-                spectraArray = new IRCUVSpectra[0];
+                spectraArray = new IUCUVSpectra[0];
                 endOfData = true;
             }
         }
@@ -581,7 +581,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
         protected override int NumMonitorTraces { get { return _traceInfo.NumMonitorTraces; } }
 
-        protected override IRCMonitorTraceDataInfo GetMonitorTraceDataInfo(int traceNumber)
+        protected override IUCMonitorTraceDataInfo GetMonitorTraceDataInfo(int traceNumber)
         {
             // The monitor info list is 0-based, so trace 1 maps to entry 0.
             return _traceInfo.MonitorTraceDataInfo[traceNumber - 1];
@@ -642,7 +642,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         #endregion
 
         #region Resource
-        protected override IRCResources GetResources(string identifier)
+        protected override IUCResources GetResources(string identifier)
         {
             // 他のユニットから呼ばれるときにidentifierが空(null)でくることがあるので、ここでチェック
             if (string.IsNullOrEmpty(identifier))
@@ -653,17 +653,17 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             return base.GetResources(identifier);
         }
 
-        protected override IRCResources ConfigResources
+        protected override IUCResources ConfigResources
         {
             get { return _configResources; }
         }
 
-        protected override IRCResources MethodResources
+        protected override IUCResources MethodResources
         {
             get { return _methodResources; }
         }
 
-        protected override IRCResources StatusResources
+        protected override IUCResources StatusResources
         {
             get { return _statusResources; }
         }
@@ -803,7 +803,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// </summary>
         /// <param name="value"></param>
         /// <returns></returns>
-        private IRCResourceResult CheckSetMethodProperty(IRCKeyValue value)
+        private IUCResourceResult CheckSetMethodProperty(IUCKeyValue value)
         {
             return CheckMethodPropertyAvailable(value.ID);
         }
@@ -815,7 +815,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// </summary>
         /// <param name="value"></param>
         /// <returns></returns>
-        private IRCResourceResult SetMethodProperty(IRCKeyValue value)
+        private IUCResourceResult SetMethodProperty(IUCKeyValue value)
         {
             // 未接続
             if (!_pda.Connected)
@@ -829,7 +829,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 return RCResourceResult.AccessDenied;
             }
 
-            IRCKeyValue oldValue;
+            IUCKeyValue oldValue;
 
             var oldDescrption = _methodManager.GetDescription(value.ID);
             // The value is read from a clone of the method before the change, so the audit entry
@@ -843,7 +843,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 // no audit entry.
                 case "Lamp":
                     {
-                        IRCKeyValueInt val = value as IRCKeyValueInt;
+                        IUCKeyValueInt val = value as IUCKeyValueInt;
                         if (val == null)
                         {
                             return RCResourceResult.InvalidType;
@@ -1156,7 +1156,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// <param name="resourceID"></param>
         /// <param name="value"></param>
         /// <returns></returns>
-        private IRCResourceResult SetDirectControlProperty(string resourceID, IRCKeyValue value)
+        private IUCResourceResult SetDirectControlProperty(string resourceID, IUCKeyValue value)
         {
             // The ID is checked here even though SetMethodProperty also rejects unknown IDs, so an
             // unavailable property is refused before any connection or lock check.
@@ -1174,7 +1174,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// プロパティ設定可能チェック
         /// </summary>
         /// <returns></returns>
-        private IRCResourceResult CheckMethodPropertyAvailable(string id)
+        private IUCResourceResult CheckMethodPropertyAvailable(string id)
         {
             switch (id)
             {
@@ -1191,7 +1191,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// <param name="resourceID"></param>
         /// <param name="value"></param>
         /// <returns></returns>
-        protected virtual IRCResourceResult GetDirectControlProperty(string resourceID, string propertyID, out IRCKeyValue value)
+        protected virtual IUCResourceResult GetDirectControlProperty(string resourceID, string propertyID, out IUCKeyValue value)
         {
             switch (resourceID)
             {
@@ -1208,7 +1208,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             }
         }
 
-        private IRCResourceResult GetMethodProperty(string propertyID, out IRCKeyValue value)
+        private IUCResourceResult GetMethodProperty(string propertyID, out IUCKeyValue value)
         {
             // Only properties that pass the availability check ("Lamp") can be read through direct
             // control.

@@ -1,5 +1,5 @@
 using System;
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.PDA
 {
@@ -23,7 +23,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// ドライバより変更の申請があった
         /// IRCDriverConfigParameter.Identifier(string)と変更後のIRCDriverRequest（の配列）を取得または設定します。
         /// </summary>
-        public IRCDriverRequest[] DriverRequestList { get; set; }
+        public IUCDriverRequest[] DriverRequestList { get; set; }
 
         #endregion
 
@@ -34,7 +34,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// </summary>
         /// <param name="identifiers">比較用Identifierの配列。</param>
         /// <param name="driverRequestList">IRCDriverRequestのコレクション。</param>
-        public DriverRequestEventArgs(string[] identifiers, ref IRCDriverRequest[] driverRequestList)
+        public DriverRequestEventArgs(string[] identifiers, ref IUCDriverRequest[] driverRequestList)
         {
             // Both arrays are stored by reference, so handlers that change elements of
             // DriverRequestList change the caller's array.
@@ -50,7 +50,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// IRCDriverRequestのコレクションへの参照を返却する。
         /// </summary>
         /// <param name="driverRequestList">IRCDriverRequestのコレクション。</param>
-        internal void DriverRequestListReference(ref IRCDriverRequest[] driverRequestList)
+        internal void DriverRequestListReference(ref IUCDriverRequest[] driverRequestList)
         {
             // Hands back the array currently held, so if a handler assigned a new array to
             // DriverRequestList, the caller's variable now points to that one.

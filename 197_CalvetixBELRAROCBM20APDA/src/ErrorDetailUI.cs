@@ -53,7 +53,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// <summary>
         /// エラー解除アクションを取得または設定します。
         /// </summary>
-        public Agilent.RapidControl.GenericInterfaces.IRCGenericItemAction ClearErrorAction { get; set; }
+        public Calvetix.UniversalControl.GenericInterfaces.IUCGenericItemAction ClearErrorAction { get; set; }
 
         #endregion
 

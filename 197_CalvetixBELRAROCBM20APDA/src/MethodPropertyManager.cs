@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.DataHelper;
 using ValDatListener = Calvetix.BELRARO.CBM20A.PDA.ValDat;
@@ -30,11 +30,11 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             ID_ToWavelength3D
         };
 
-        Dictionary<string, IRCKeyIdentification> _descWavelengthSettings2D = new Dictionary<string, IRCKeyIdentification>();
-        Dictionary<string, IRCKeyIdentification> _descWavelengthSettingsAnalog = new Dictionary<string, IRCKeyIdentification>();
-        Dictionary<string, IRCKeyIdentification> _descWavelengthSettingItems = new Dictionary<string, IRCKeyIdentification>();
-        List<IRCKeyIdentification> _wavelengthSettingStructEntries2D;
-        List<IRCKeyIdentification> _wavelengthSettingStructEntriesAnalog;
+        Dictionary<string, IUCKeyIdentification> _descWavelengthSettings2D = new Dictionary<string, IUCKeyIdentification>();
+        Dictionary<string, IUCKeyIdentification> _descWavelengthSettingsAnalog = new Dictionary<string, IUCKeyIdentification>();
+        Dictionary<string, IUCKeyIdentification> _descWavelengthSettingItems = new Dictionary<string, IUCKeyIdentification>();
+        List<IUCKeyIdentification> _wavelengthSettingStructEntries2D;
+        List<IUCKeyIdentification> _wavelengthSettingStructEntriesAnalog;
 
         public MethodPropertyManager() : base()
         {
@@ -123,7 +123,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
             for( int ch = 1; ch <= MethodData.Max2DChannel; ch++ )
             {
-                IRCKeyIdentification desc = CreateWavelengthSettingDescricption2D(ch);
+                IUCKeyIdentification desc = CreateWavelengthSettingDescricption2D(ch);
                 _descWavelengthSettings2D[desc.ID] = desc;
             }
         }
@@ -132,9 +132,9 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// Entry order here sets the order of entries in each channel's collection and default
         /// value.
         /// </summary>
-        List<IRCKeyIdentification> CreateWavelengthSettingStructEntries2D()
+        List<IUCKeyIdentification> CreateWavelengthSettingStructEntries2D()
         {
-            return new List<IRCKeyIdentification>()
+            return new List<IUCKeyIdentification>()
             {
                 _descWavelengthSettingItems["Acquire"],
                 _descWavelengthSettingItems["ChromatogramType"],
@@ -146,21 +146,21 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             };
         }
 
-        IRCKeyIdentification CreateWavelengthSettingDescricption2D(int channel)
+        IUCKeyIdentification CreateWavelengthSettingDescricption2D(int channel)
         {
             string id = string.Format(IDFormatWavelengthSetting2D, channel);
             // A named string "DESC_" plus the channel ID must exist for every channel, or this
             // lookup throws.
             string displayValue = this._namedStringDict[DESC_NAMEID_PRIFIX + id].DisplayValue;
 
-            IRCKeyValueCollection defaultValue = CreateDefaultValueWavelengthSetting(id, this._wavelengthSettingStructEntries2D);
+            IUCKeyValueCollection defaultValue = CreateDefaultValueWavelengthSetting(id, this._wavelengthSettingStructEntries2D);
 
             // 1ch は Default で Acquire を ON にしておく。
             if( channel == 1 )
             {
                 // The default collection holds an Acquire entry because the 2D struct entries
                 // include it.
-                IRCKeyValueBool acquire = defaultValue.Entries.First(entry => entry.ID == "Acquire") as IRCKeyValueBool;
+                IUCKeyValueBool acquire = defaultValue.Entries.First(entry => entry.ID == "Acquire") as IUCKeyValueBool;
                 acquire.Value = true;
             }
 
@@ -177,11 +177,11 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// Builds a default collection from each entry's own default; every entry must implement
         /// IRCKeyIdentificationDefault or the Cast throws.
         /// </summary>
-        IRCKeyValueCollection CreateDefaultValueWavelengthSetting(string id, List<IRCKeyIdentification> entries)
+        IUCKeyValueCollection CreateDefaultValueWavelengthSetting(string id, List<IUCKeyIdentification> entries)
         {
-            IRCKeyValueCollection defaultValue = RCProperties.CreateCollection();
+            IUCKeyValueCollection defaultValue = RCProperties.CreateCollection();
             defaultValue.ID = id;
-            entries.Cast<IRCKeyIdentificationDefault>().ToList().ForEach(entry =>
+            entries.Cast<IUCKeyIdentificationDefault>().ToList().ForEach(entry =>
             {
                 defaultValue.Add(entry.CreateDefaultValue());
             });
@@ -203,14 +203,14 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
             for( int ch = 1; ch <= MethodData.MaxAnalogChannel; ch++ )
             {
-                IRCKeyIdentification desc = CreateWavelengthSettingDescricptionAnalog(ch);
+                IUCKeyIdentification desc = CreateWavelengthSettingDescricptionAnalog(ch);
                 _descWavelengthSettingsAnalog[desc.ID] = desc;
             }
         }
 
-        List<IRCKeyIdentification> CreateWavelengthSettingStructEntriesAnalog()
+        List<IUCKeyIdentification> CreateWavelengthSettingStructEntriesAnalog()
         {
-            return new List<IRCKeyIdentification>()
+            return new List<IUCKeyIdentification>()
             {
                 _descWavelengthSettingItems["ChromatogramType"],
                 _descWavelengthSettingItems["FromWavelength"],
@@ -221,12 +221,12 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             };
         }
 
-        IRCKeyIdentification CreateWavelengthSettingDescricptionAnalog(int channel)
+        IUCKeyIdentification CreateWavelengthSettingDescricptionAnalog(int channel)
         {
             string id = string.Format(IDFormatWavelengthSettingAnalog, channel);
             string displayValue = this._namedStringDict[DESC_NAMEID_PRIFIX + id].DisplayValue;
 
-            IRCKeyValueCollection defaultValue = CreateDefaultValueWavelengthSetting(id, this._wavelengthSettingStructEntriesAnalog);
+            IUCKeyValueCollection defaultValue = CreateDefaultValueWavelengthSetting(id, this._wavelengthSettingStructEntriesAnalog);
 
             return RCPropertyDescription.CreateCollection(
                 id,
@@ -262,13 +262,13 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// </summary>
         void SetDefaultPropertyWavelengthSettings2D(MethodData dst)
         {
-            bool acquire = ((this._descWavelengthSettingItems["Acquire"] as IRCKeyIdentificationDefault).CreateDefaultValue() as IRCKeyValueBool).Value;
-            MethodData.EnumChromatogramType chromatogramType = (MethodData.EnumChromatogramType)((this._descWavelengthSettingItems["ChromatogramType"] as IRCKeyIdentificationDefault).CreateDefaultValue() as IRCKeyValueInt).Value;
-            double fromWavelength = ((this._descWavelengthSettingItems["FromWavelength"] as IRCKeyIdentificationDefault).CreateDefaultValue() as IRCKeyValueDouble).Value;
-            double toWavelength = ((this._descWavelengthSettingItems["ToWavelength"] as IRCKeyIdentificationDefault).CreateDefaultValue() as IRCKeyValueDouble).Value;
-            double wavelength = ((this._descWavelengthSettingItems["Wavelength"] as IRCKeyIdentificationDefault).CreateDefaultValue() as IRCKeyValueDouble).Value;
-            double bandwidth = ((this._descWavelengthSettingItems["Bandwidth"] as IRCKeyIdentificationDefault).CreateDefaultValue() as IRCKeyValueDouble).Value;
-            bool useReference = ((this._descWavelengthSettingItems["UseReference"] as IRCKeyIdentificationDefault).CreateDefaultValue() as IRCKeyValueBool).Value;
+            bool acquire = ((this._descWavelengthSettingItems["Acquire"] as IUCKeyIdentificationDefault).CreateDefaultValue() as IUCKeyValueBool).Value;
+            MethodData.EnumChromatogramType chromatogramType = (MethodData.EnumChromatogramType)((this._descWavelengthSettingItems["ChromatogramType"] as IUCKeyIdentificationDefault).CreateDefaultValue() as IUCKeyValueInt).Value;
+            double fromWavelength = ((this._descWavelengthSettingItems["FromWavelength"] as IUCKeyIdentificationDefault).CreateDefaultValue() as IUCKeyValueDouble).Value;
+            double toWavelength = ((this._descWavelengthSettingItems["ToWavelength"] as IUCKeyIdentificationDefault).CreateDefaultValue() as IUCKeyValueDouble).Value;
+            double wavelength = ((this._descWavelengthSettingItems["Wavelength"] as IUCKeyIdentificationDefault).CreateDefaultValue() as IUCKeyValueDouble).Value;
+            double bandwidth = ((this._descWavelengthSettingItems["Bandwidth"] as IUCKeyIdentificationDefault).CreateDefaultValue() as IUCKeyValueDouble).Value;
+            bool useReference = ((this._descWavelengthSettingItems["UseReference"] as IUCKeyIdentificationDefault).CreateDefaultValue() as IUCKeyValueBool).Value;
 
             // A new list replaces any existing one, so dst always ends up with exactly
             // Max2DChannel entries numbered from 1.
@@ -295,12 +295,12 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
         void SetDefaultPropertyWavelengthSettingsAnalog(MethodData dst)
         {
-            MethodData.EnumChromatogramType chromatogramType = (MethodData.EnumChromatogramType)((this._descWavelengthSettingItems["ChromatogramType"] as IRCKeyIdentificationDefault).CreateDefaultValue() as IRCKeyValueInt).Value;
-            double fromWavelength = ((this._descWavelengthSettingItems["FromWavelength"] as IRCKeyIdentificationDefault).CreateDefaultValue() as IRCKeyValueDouble).Value;
-            double toWavelength = ((this._descWavelengthSettingItems["ToWavelength"] as IRCKeyIdentificationDefault).CreateDefaultValue() as IRCKeyValueDouble).Value;
-            double wavelength = ((this._descWavelengthSettingItems["Wavelength"] as IRCKeyIdentificationDefault).CreateDefaultValue() as IRCKeyValueDouble).Value;
-            double bandwidth = ((this._descWavelengthSettingItems["Bandwidth"] as IRCKeyIdentificationDefault).CreateDefaultValue() as IRCKeyValueDouble).Value;
-            int outputRange = ((this._descWavelengthSettingItems["OutputRange"] as IRCKeyIdentificationDefault).CreateDefaultValue() as IRCKeyValueInt).Value;
+            MethodData.EnumChromatogramType chromatogramType = (MethodData.EnumChromatogramType)((this._descWavelengthSettingItems["ChromatogramType"] as IUCKeyIdentificationDefault).CreateDefaultValue() as IUCKeyValueInt).Value;
+            double fromWavelength = ((this._descWavelengthSettingItems["FromWavelength"] as IUCKeyIdentificationDefault).CreateDefaultValue() as IUCKeyValueDouble).Value;
+            double toWavelength = ((this._descWavelengthSettingItems["ToWavelength"] as IUCKeyIdentificationDefault).CreateDefaultValue() as IUCKeyValueDouble).Value;
+            double wavelength = ((this._descWavelengthSettingItems["Wavelength"] as IUCKeyIdentificationDefault).CreateDefaultValue() as IUCKeyValueDouble).Value;
+            double bandwidth = ((this._descWavelengthSettingItems["Bandwidth"] as IUCKeyIdentificationDefault).CreateDefaultValue() as IUCKeyValueDouble).Value;
+            int outputRange = ((this._descWavelengthSettingItems["OutputRange"] as IUCKeyIdentificationDefault).CreateDefaultValue() as IUCKeyValueInt).Value;
 
             // Always ends with exactly MaxAnalogChannel entries numbered from 1.
             dst.AnalogSettingList = new List<MethodWavelengthSettingAnalog>();
@@ -370,7 +370,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// Channel collections are looked up before the base so their IDs resolve here; an empty or
         /// null ID gives null.
         /// </summary>
-        public override IRCKeyIdentification GetDescription(string id)
+        public override IUCKeyIdentification GetDescription(string id)
         {
             if( string.IsNullOrEmpty(id) )
             {
@@ -391,10 +391,10 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// Channel descriptions are appended whatever the category, so they appear in every
         /// category's list.
         /// </summary>
-        public override IRCKeyIdentification[] GetDescriptions(string category)
+        public override IUCKeyIdentification[] GetDescriptions(string category)
         {
-            IRCKeyIdentification[] baseDescriptions = base.GetDescriptions(category);
-            IEnumerable<IRCKeyIdentification> descList =
+            IUCKeyIdentification[] baseDescriptions = base.GetDescriptions(category);
+            IEnumerable<IUCKeyIdentification> descList =
                 baseDescriptions
                 .Concat(_descWavelengthSettings2D.Values)
                 .Concat(_descWavelengthSettingsAnalog.Values);
@@ -402,7 +402,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             return descList.ToArray();
         }
 
-        public override IRCResourceResult GetValue(MethodData src, string ID, out IRCKeyValue value)
+        public override IUCResourceResult GetValue(MethodData src, string ID, out IUCKeyValue value)
         {
             if( _descWavelengthSettings2D.ContainsKey(ID) )
             {
@@ -415,11 +415,11 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             return base.GetValue(src, ID, out value);
         }
 
-        IRCResourceResult GetValueWavelengthSettings2D(MethodData src, string ID, out IRCKeyValue value)
+        IUCResourceResult GetValueWavelengthSettings2D(MethodData src, string ID, out IUCKeyValue value)
         {
             // Descriptions are always created as collections with defaults, so this null branch is
             // reached only if CreateCollection returns another type.
-            IRCKeyIdentificationDefault uvVisChannelDescription = this._descWavelengthSettings2D[ID] as IRCKeyIdentificationDefault;
+            IUCKeyIdentificationDefault uvVisChannelDescription = this._descWavelengthSettings2D[ID] as IUCKeyIdentificationDefault;
             if( uvVisChannelDescription == null )
             {
                 value = null;
@@ -427,17 +427,17 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             }
             // A fresh default collection is built on every read, so the values filled in below
             // never alter the shared description.
-            IRCKeyValueCollection wavelengthSetting = uvVisChannelDescription.CreateDefaultValue() as IRCKeyValueCollection;
+            IUCKeyValueCollection wavelengthSetting = uvVisChannelDescription.CreateDefaultValue() as IUCKeyValueCollection;
 
             // Each entry is located by ID rather than position; First throws if the description's
             // struct entries lack an item.
-            IRCKeyValueBool acquire = wavelengthSetting.Entries.First(entry => entry.ID == "Acquire") as IRCKeyValueBool;
-            IRCKeyValueInt chromatogramType = wavelengthSetting.Entries.First(entry => entry.ID == "ChromatogramType") as IRCKeyValueInt;
-            IRCKeyValueDouble fromWavelength = wavelengthSetting.Entries.First(entry => entry.ID == "FromWavelength") as IRCKeyValueDouble;
-            IRCKeyValueDouble toWavelength = wavelengthSetting.Entries.First(entry => entry.ID == "ToWavelength") as IRCKeyValueDouble;
-            IRCKeyValueDouble wavelength = wavelengthSetting.Entries.First(entry => entry.ID == "Wavelength") as IRCKeyValueDouble;
-            IRCKeyValueDouble bandwidth = wavelengthSetting.Entries.First(entry => entry.ID == "Bandwidth") as IRCKeyValueDouble;
-            IRCKeyValueBool useReference = wavelengthSetting.Entries.First(entry => entry.ID == "UseReference") as IRCKeyValueBool;
+            IUCKeyValueBool acquire = wavelengthSetting.Entries.First(entry => entry.ID == "Acquire") as IUCKeyValueBool;
+            IUCKeyValueInt chromatogramType = wavelengthSetting.Entries.First(entry => entry.ID == "ChromatogramType") as IUCKeyValueInt;
+            IUCKeyValueDouble fromWavelength = wavelengthSetting.Entries.First(entry => entry.ID == "FromWavelength") as IUCKeyValueDouble;
+            IUCKeyValueDouble toWavelength = wavelengthSetting.Entries.First(entry => entry.ID == "ToWavelength") as IUCKeyValueDouble;
+            IUCKeyValueDouble wavelength = wavelengthSetting.Entries.First(entry => entry.ID == "Wavelength") as IUCKeyValueDouble;
+            IUCKeyValueDouble bandwidth = wavelengthSetting.Entries.First(entry => entry.ID == "Bandwidth") as IUCKeyValueDouble;
+            IUCKeyValueBool useReference = wavelengthSetting.Entries.First(entry => entry.ID == "UseReference") as IUCKeyValueBool;
 
             // The channel index comes from the ID's trailing number: "WavelengthSetting2D_Ch3"
             // minus the prefix leaves "3", giving list index 2. IDs reach here only after the
@@ -456,22 +456,22 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             return RCResourceResult.OK;
         }
 
-        IRCResourceResult GetValueWavelengthSettingsAnalog(MethodData src, string ID, out IRCKeyValue value)
+        IUCResourceResult GetValueWavelengthSettingsAnalog(MethodData src, string ID, out IUCKeyValue value)
         {
-            IRCKeyIdentificationDefault uvVisChannelDescription = this._descWavelengthSettingsAnalog[ID] as IRCKeyIdentificationDefault;
+            IUCKeyIdentificationDefault uvVisChannelDescription = this._descWavelengthSettingsAnalog[ID] as IUCKeyIdentificationDefault;
             if( uvVisChannelDescription == null )
             {
                 value = null;
                 return RCResourceResult.Unavailable;
             }
-            IRCKeyValueCollection wavelengthSetting = uvVisChannelDescription.CreateDefaultValue() as IRCKeyValueCollection;
+            IUCKeyValueCollection wavelengthSetting = uvVisChannelDescription.CreateDefaultValue() as IUCKeyValueCollection;
 
-            IRCKeyValueInt chromatogramType = wavelengthSetting.Entries.First(entry => entry.ID == "ChromatogramType") as IRCKeyValueInt;
-            IRCKeyValueDouble fromWavelength = wavelengthSetting.Entries.First(entry => entry.ID == "FromWavelength") as IRCKeyValueDouble;
-            IRCKeyValueDouble toWavelength = wavelengthSetting.Entries.First(entry => entry.ID == "ToWavelength") as IRCKeyValueDouble;
-            IRCKeyValueDouble wavelength = wavelengthSetting.Entries.First(entry => entry.ID == "Wavelength") as IRCKeyValueDouble;
-            IRCKeyValueDouble bandwidth = wavelengthSetting.Entries.First(entry => entry.ID == "Bandwidth") as IRCKeyValueDouble;
-            IRCKeyValueInt outputRange = wavelengthSetting.Entries.First(entry => entry.ID == "OutputRange") as IRCKeyValueInt;
+            IUCKeyValueInt chromatogramType = wavelengthSetting.Entries.First(entry => entry.ID == "ChromatogramType") as IUCKeyValueInt;
+            IUCKeyValueDouble fromWavelength = wavelengthSetting.Entries.First(entry => entry.ID == "FromWavelength") as IUCKeyValueDouble;
+            IUCKeyValueDouble toWavelength = wavelengthSetting.Entries.First(entry => entry.ID == "ToWavelength") as IUCKeyValueDouble;
+            IUCKeyValueDouble wavelength = wavelengthSetting.Entries.First(entry => entry.ID == "Wavelength") as IUCKeyValueDouble;
+            IUCKeyValueDouble bandwidth = wavelengthSetting.Entries.First(entry => entry.ID == "Bandwidth") as IUCKeyValueDouble;
+            IUCKeyValueInt outputRange = wavelengthSetting.Entries.First(entry => entry.ID == "OutputRange") as IUCKeyValueInt;
 
             // Same derivation as for 2D: "WavelengthSettingAnalog_Ch2" yields index 1 into
             // AnalogSettingList.
@@ -492,7 +492,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// Channel IDs route to the collection handlers; everything else, including the 3D pair,
         /// goes to the base.
         /// </summary>
-        public override IRCResourceResult SetValue(MethodData dst, IRCKeyValue value)
+        public override IUCResourceResult SetValue(MethodData dst, IUCKeyValue value)
         {
             if( _descWavelengthSettings2D.ContainsKey(value.ID) )
             {
@@ -505,10 +505,10 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             return base.SetValue(dst, value);
         }
 
-        IRCResourceResult SetValueWavelengthSettings2D(MethodData dst, IRCKeyValue value)
+        IUCResourceResult SetValueWavelengthSettings2D(MethodData dst, IUCKeyValue value)
         {
             MethodWavelengthSetting2D wavelengthSetting;
-            IRCResourceResult result = CreateWavelength2DSettingData(value, out wavelengthSetting);
+            IUCResourceResult result = CreateWavelength2DSettingData(value, out wavelengthSetting);
             // A null setting means validation failed and result carries the reason.
             if( wavelengthSetting == null )
             {
@@ -526,9 +526,9 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             return result;
         }
 
-        IRCResourceResult CreateWavelength2DSettingData(IRCKeyValue value, out MethodWavelengthSetting2D setting)
+        IUCResourceResult CreateWavelength2DSettingData(IUCKeyValue value, out MethodWavelengthSetting2D setting)
         {
-            IRCKeyValueCollection wavelengthSettingValue = value as IRCKeyValueCollection;
+            IUCKeyValueCollection wavelengthSettingValue = value as IUCKeyValueCollection;
             if( wavelengthSettingValue == null )
             {
                 setting = null;
@@ -538,49 +538,49 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             // Holds the failure code written by whichever CheckSetValue call fails first; items
             // are checked in struct order and the first failure stops the check.
             EResourceResult resourceResult = default(EResourceResult);
-            IRCKeyValueBool acquire = wavelengthSettingValue.Entries.First(entry => entry.ID == "Acquire") as IRCKeyValueBool;
+            IUCKeyValueBool acquire = wavelengthSettingValue.Entries.First(entry => entry.ID == "Acquire") as IUCKeyValueBool;
             if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["Acquire"], acquire, ref resourceResult) )
             {
                 setting = null;
                 return RCResourceResult.Create(resourceResult);
             }
 
-            IRCKeyValueInt chromatogramType = wavelengthSettingValue.Entries.First(entry => entry.ID == "ChromatogramType") as IRCKeyValueInt;
+            IUCKeyValueInt chromatogramType = wavelengthSettingValue.Entries.First(entry => entry.ID == "ChromatogramType") as IUCKeyValueInt;
             if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["ChromatogramType"], chromatogramType, ref resourceResult) )
             {
                 setting = null;
                 return RCResourceResult.Create(resourceResult);
             }
 
-            IRCKeyValueDouble fromWavelength = wavelengthSettingValue.Entries.First(entry => entry.ID == "FromWavelength") as IRCKeyValueDouble;
+            IUCKeyValueDouble fromWavelength = wavelengthSettingValue.Entries.First(entry => entry.ID == "FromWavelength") as IUCKeyValueDouble;
             if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["FromWavelength"], fromWavelength, ref resourceResult) )
             {
                 setting = null;
                 return RCResourceResult.Create(resourceResult);
             }
 
-            IRCKeyValueDouble toWavelength = wavelengthSettingValue.Entries.First(entry => entry.ID == "ToWavelength") as IRCKeyValueDouble;
+            IUCKeyValueDouble toWavelength = wavelengthSettingValue.Entries.First(entry => entry.ID == "ToWavelength") as IUCKeyValueDouble;
             if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["ToWavelength"], toWavelength, ref resourceResult) )
             {
                 setting = null;
                 return RCResourceResult.Create(resourceResult);
             }
 
-            IRCKeyValueDouble wavelength = wavelengthSettingValue.Entries.First(entry => entry.ID == "Wavelength") as IRCKeyValueDouble;
+            IUCKeyValueDouble wavelength = wavelengthSettingValue.Entries.First(entry => entry.ID == "Wavelength") as IUCKeyValueDouble;
             if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["Wavelength"], wavelength, ref resourceResult) )
             {
                 setting = null;
                 return RCResourceResult.Create(resourceResult);
             }
 
-            IRCKeyValueDouble bandwidth = wavelengthSettingValue.Entries.First(entry => entry.ID == "Bandwidth") as IRCKeyValueDouble;
+            IUCKeyValueDouble bandwidth = wavelengthSettingValue.Entries.First(entry => entry.ID == "Bandwidth") as IUCKeyValueDouble;
             if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["Bandwidth"], bandwidth, ref resourceResult) )
             {
                 setting = null;
                 return RCResourceResult.Create(resourceResult);
             }
 
-            IRCKeyValueBool useReference = wavelengthSettingValue.Entries.First(entry => entry.ID == "UseReference") as IRCKeyValueBool;
+            IUCKeyValueBool useReference = wavelengthSettingValue.Entries.First(entry => entry.ID == "UseReference") as IUCKeyValueBool;
             if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["UseReference"], useReference, ref resourceResult) )
             {
                 setting = null;
@@ -601,17 +601,17 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             return RCResourceResult.OK;
         }
 
-        IRCResourceResult SetValueWavelengthSettingsAnalog(MethodData dst, IRCKeyValue value)
+        IUCResourceResult SetValueWavelengthSettingsAnalog(MethodData dst, IUCKeyValue value)
         {
             // A non-collection returns InvalidArgument here, while the 2D path lets the Create
             // method report InvalidType.
-            if( !(value is IRCKeyValueCollection) )
+            if( !(value is IUCKeyValueCollection) )
             {
                 return RCResourceResult.InvalidArgument;
             }
 
             MethodWavelengthSettingAnalog wavelengthSetting;
-            IRCResourceResult result = CreateWavelengthAnalogSettingData(value, out wavelengthSetting);
+            IUCResourceResult result = CreateWavelengthAnalogSettingData(value, out wavelengthSetting);
             if( wavelengthSetting == null )
             {
                 return result;
@@ -629,9 +629,9 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             return RCResourceResult.OK;
         }
 
-        IRCResourceResult CreateWavelengthAnalogSettingData(IRCKeyValue value, out MethodWavelengthSettingAnalog setting)
+        IUCResourceResult CreateWavelengthAnalogSettingData(IUCKeyValue value, out MethodWavelengthSettingAnalog setting)
         {
-            IRCKeyValueCollection wavelengthSettingValue = value as IRCKeyValueCollection;
+            IUCKeyValueCollection wavelengthSettingValue = value as IUCKeyValueCollection;
             if( wavelengthSettingValue == null )
             {
                 setting = null;
@@ -640,42 +640,42 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
             EResourceResult resourceResult = default(EResourceResult);
 
-            IRCKeyValueInt chromatogramType = wavelengthSettingValue.Entries.First(entry => entry.ID == "ChromatogramType") as IRCKeyValueInt;
+            IUCKeyValueInt chromatogramType = wavelengthSettingValue.Entries.First(entry => entry.ID == "ChromatogramType") as IUCKeyValueInt;
             if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["ChromatogramType"], chromatogramType, ref resourceResult) )
             {
                 setting = null;
                 return RCResourceResult.Create(resourceResult);
             }
 
-            IRCKeyValueDouble fromWavelength = wavelengthSettingValue.Entries.First(entry => entry.ID == "FromWavelength") as IRCKeyValueDouble;
+            IUCKeyValueDouble fromWavelength = wavelengthSettingValue.Entries.First(entry => entry.ID == "FromWavelength") as IUCKeyValueDouble;
             if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["FromWavelength"], fromWavelength, ref resourceResult) )
             {
                 setting = null;
                 return RCResourceResult.Create(resourceResult);
             }
 
-            IRCKeyValueDouble toWavelength = wavelengthSettingValue.Entries.First(entry => entry.ID == "ToWavelength") as IRCKeyValueDouble;
+            IUCKeyValueDouble toWavelength = wavelengthSettingValue.Entries.First(entry => entry.ID == "ToWavelength") as IUCKeyValueDouble;
             if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["ToWavelength"], toWavelength, ref resourceResult) )
             {
                 setting = null;
                 return RCResourceResult.Create(resourceResult);
             }
 
-            IRCKeyValueDouble wavelength = wavelengthSettingValue.Entries.First(entry => entry.ID == "Wavelength") as IRCKeyValueDouble;
+            IUCKeyValueDouble wavelength = wavelengthSettingValue.Entries.First(entry => entry.ID == "Wavelength") as IUCKeyValueDouble;
             if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["Wavelength"], wavelength, ref resourceResult) )
             {
                 setting = null;
                 return RCResourceResult.Create(resourceResult);
             }
 
-            IRCKeyValueDouble bandwidth = wavelengthSettingValue.Entries.First(entry => entry.ID == "Bandwidth") as IRCKeyValueDouble;
+            IUCKeyValueDouble bandwidth = wavelengthSettingValue.Entries.First(entry => entry.ID == "Bandwidth") as IUCKeyValueDouble;
             if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["Bandwidth"], bandwidth, ref resourceResult) )
             {
                 setting = null;
                 return RCResourceResult.Create(resourceResult);
             }
 
-            IRCKeyValueInt outputRange = wavelengthSettingValue.Entries.First(entry => entry.ID == "OutputRange") as IRCKeyValueInt;
+            IUCKeyValueInt outputRange = wavelengthSettingValue.Entries.First(entry => entry.ID == "OutputRange") as IUCKeyValueInt;
             if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["OutputRange"], outputRange, ref resourceResult) )
             {
                 setting = null;
@@ -697,34 +697,34 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// Validates a batch of values. The 3D From/To pair is compared against each other when
         /// both appear in the same batch, so neither is judged against the stale stored value.
         /// </summary>
-        public override bool CheckSetValues(MethodData dst, IRCKeyValue[] values, out IRCResourceResult[] results)
+        public override bool CheckSetValues(MethodData dst, IUCKeyValue[] values, out IUCResourceResult[] results)
         {
             // MinMax Check
-            IRCKeyValueDouble fromWavelength3d = null;
-            IRCKeyValueDouble toWavelength3d = null;
+            IUCKeyValueDouble fromWavelength3d = null;
+            IUCKeyValueDouble toWavelength3d = null;
             // The first pass only locates the 3D pair; if an ID repeats, the last occurrence wins.
-            foreach( IRCKeyValue value in values )
+            foreach( IUCKeyValue value in values )
             {
                 if( value.ID == ID_FromWavelength3D )
                 {
-                    fromWavelength3d = value as IRCKeyValueDouble;
+                    fromWavelength3d = value as IUCKeyValueDouble;
                 }
                 else if( value.ID == ID_ToWavelength3D )
                 {
-                    toWavelength3d = value as IRCKeyValueDouble;
+                    toWavelength3d = value as IUCKeyValueDouble;
                 }
             }
 
             double from;
             double to;
-            List<IRCResourceResult> listResult = new List<IRCResourceResult>();
-            foreach( IRCKeyValue value in values )
+            List<IUCResourceResult> listResult = new List<IUCResourceResult>();
+            foreach( IUCKeyValue value in values )
             {
                 // When only one end of the range is in the batch, this branch is skipped and
                 // CheckSetValue compares it with the stored value in CheckWavelength3D.
                 if( value.ID == ID_FromWavelength3D && toWavelength3d != null )
                 {
-                    from = (value as IRCKeyValueDouble).Value;
+                    from = (value as IUCKeyValueDouble).Value;
                     // Equal ends pass; only From greater than To fails, e.g. From 400 with To 200
                     // fails.
                     if( toWavelength3d.Value < from )
@@ -737,7 +737,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 }
                 else if( value.ID == ID_ToWavelength3D && fromWavelength3d != null )
                 {
-                    to = (value as IRCKeyValueDouble).Value;
+                    to = (value as IUCKeyValueDouble).Value;
                     if( to < fromWavelength3d.Value )
                     {
                         listResult.Add(RCResourceResult.InvalidValue);
@@ -756,12 +756,12 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// For channel settings the full item checks in the Create methods run first, then the
         /// setting's own ValidateData supplies a reason text for cross-field failures.
         /// </summary>
-        public override IRCResourceResult CheckSetValue(MethodData dst, IRCKeyValue value)
+        public override IUCResourceResult CheckSetValue(MethodData dst, IUCKeyValue value)
         {
             if( _descWavelengthSettings2D.ContainsKey(value.ID) )
             {
                 MethodWavelengthSetting2D ets;
-                IRCResourceResult result = CreateWavelength2DSettingData(value, out ets);
+                IUCResourceResult result = CreateWavelength2DSettingData(value, out ets);
                 if( result.ResourceResult != EResourceResult.OK )
                 {
                     return result;
@@ -776,7 +776,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             else if( _descWavelengthSettingsAnalog.ContainsKey(value.ID) )
             {
                 MethodWavelengthSettingAnalog etsa;
-                IRCResourceResult result = CreateWavelengthAnalogSettingData(value, out etsa);
+                IUCResourceResult result = CreateWavelengthAnalogSettingData(value, out etsa);
                 if( result.ResourceResult != EResourceResult.OK )
                 {
                     return result;
@@ -799,17 +799,17 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// Checks one end of the 3D range against the other end already stored in dst, e.g. setting
         /// To to 190 when stored From is 200 fails.
         /// </summary>
-        IRCResourceResult CheckWavelength3D(MethodData dst, IRCKeyValue value)
+        IUCResourceResult CheckWavelength3D(MethodData dst, IUCKeyValue value)
         {
             double from , to;
 
             // The cast assumes a double value; a value of another type would give null and throw
             // here.
             from = value.ID == ID_FromWavelength3D ?
-                        (value as IRCKeyValueDouble).Value : dst.FromWavelength3D;
+                        (value as IUCKeyValueDouble).Value : dst.FromWavelength3D;
 
             to = value.ID == ID_ToWavelength3D ?
-                        (value as IRCKeyValueDouble).Value : dst.ToWavelength3D;
+                        (value as IUCKeyValueDouble).Value : dst.ToWavelength3D;
 
             if( to < from )
             {
@@ -824,7 +824,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// <summary>
         /// Channel IDs are always reported available; other IDs defer to the base.
         /// </summary>
-        public override IRCResourceResult CheckResource(string id)
+        public override IUCResourceResult CheckResource(string id)
         {
             if( _descWavelengthSettings2D.ContainsKey(id) )
             {

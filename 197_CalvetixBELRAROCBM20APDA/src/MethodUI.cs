@@ -5,9 +5,9 @@ namespace Calvetix.BELRARO.CBM20A.PDA
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using Agilent.RapidControl.I18N;
-    using Agilent.RapidControl.Types;
-    using Agilent.RapidControl.UI.MethodInterfaces;
+    using Calvetix.UniversalControl.I18N;
+    using Calvetix.UniversalControl.Types;
+    using Calvetix.UniversalControl.UI.MethodInterfaces;
     using Infragistics.Win.Misc;
     using Infragistics.Win.UltraWinEditors;
     using Calvetix.BELRARO.CBM20A.CommonUI;
@@ -16,7 +16,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
     /// <summary>
     /// PDA Method UI.
     /// </summary>
-    public class MethodUI : MethodBaseUI, IRCUIMethodModifyState
+    public class MethodUI : MethodBaseUI, IUCUIMethodModifyState
     {
         /// <summary>
         /// 処理いろいろ実装体。
@@ -210,7 +210,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// <summary>
         /// Occurs when [dirty event].
         /// </summary>
-        public event Agilent.RapidControl.Types.DirtyEventHandler DirtyEvent;
+        public event Calvetix.UniversalControl.Types.DirtyEventHandler DirtyEvent;
         #endregion
 
         #region private

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 
 namespace Calvetix.BELRARO.CBM20A.PDA
@@ -131,33 +131,33 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         {
             GetLimit(propertyManager, id, subId, ref minValue, ref maxValue);
 
-            IRCKeyIdentification desc = null;
+            IUCKeyIdentification desc = null;
             desc = propertyManager.GetDescription(id);
             // A double default is truncated toward zero, so 2.9 becomes 2.
-            if (desc is IRCKeyIdentificationDefault)
+            if (desc is IUCKeyIdentificationDefault)
             {
-                IRCKeyValue initVal = ((IRCKeyIdentificationDefault)desc).CreateDefaultValue();
-                if (initVal is IRCKeyValueInt)
+                IUCKeyValue initVal = ((IUCKeyIdentificationDefault)desc).CreateDefaultValue();
+                if (initVal is IUCKeyValueInt)
                 {
-                    initValue = ((IRCKeyValueInt)initVal).Value;
+                    initValue = ((IUCKeyValueInt)initVal).Value;
                 }
-                else if (initVal is IRCKeyValueDouble)
+                else if (initVal is IUCKeyValueDouble)
                 {
-                    initValue = (int)((IRCKeyValueDouble)initVal).Value;
+                    initValue = (int)((IUCKeyValueDouble)initVal).Value;
                 }
-                else if (initVal is IRCKeyValueCollection)
+                else if (initVal is IUCKeyValueCollection)
                 {
-                    IRCKeyValue[] subIds = ((IRCKeyValueCollection)initVal).Entries;
+                    IUCKeyValue[] subIds = ((IUCKeyValueCollection)initVal).Entries;
                     // First throws if no entry has this subId, which would fail the static
                     // constructor and the type with it.
-                    IRCKeyValue subVal2 = subIds.First((m) => m.ID == subId);
-                    if (subVal2 is IRCKeyValueInt)
+                    IUCKeyValue subVal2 = subIds.First((m) => m.ID == subId);
+                    if (subVal2 is IUCKeyValueInt)
                     {
-                        initValue = ((IRCKeyValueInt)subVal2).Value;
+                        initValue = ((IUCKeyValueInt)subVal2).Value;
                     }
-                    else if (subVal2 is IRCKeyValueDouble)
+                    else if (subVal2 is IUCKeyValueDouble)
                     {
-                        initValue = (int)((IRCKeyValueDouble)subVal2).Value;
+                        initValue = (int)((IUCKeyValueDouble)subVal2).Value;
                     }
                 }
             }
@@ -166,19 +166,19 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
         private static void GetLimit(MethodPropertyManager propertyManager, string id, string subId, ref int minValue, ref int maxValue)
         {
-            IRCKeyIdentification desc = null;
+            IUCKeyIdentification desc = null;
             desc = propertyManager.GetDescription(id);
-            if (desc is IRCKeyIdentificationLimitInt)
+            if (desc is IUCKeyIdentificationLimitInt)
             {
-                minValue = ((IRCKeyIdentificationLimitInt)desc).MinValue;
-                maxValue = ((IRCKeyIdentificationLimitInt)desc).MaxValue;
+                minValue = ((IUCKeyIdentificationLimitInt)desc).MinValue;
+                maxValue = ((IUCKeyIdentificationLimitInt)desc).MaxValue;
             }
-            if (desc is IRCKeyIdentificationCollection)
+            if (desc is IUCKeyIdentificationCollection)
             {
-                IRCKeyIdentification[] subIds = ((IRCKeyIdentificationCollection)desc).Entries;
+                IUCKeyIdentification[] subIds = ((IUCKeyIdentificationCollection)desc).Entries;
                 // First throws when the collection has no entry with this subId; an entry of
                 // another kind leaves the limits unchanged.
-                IRCKeyIdentificationLimitInt subDesc = subIds.First((m) => m.ID == subId) as IRCKeyIdentificationLimitInt;
+                IUCKeyIdentificationLimitInt subDesc = subIds.First((m) => m.ID == subId) as IUCKeyIdentificationLimitInt;
                 if (subDesc != null)
                 {
                     minValue = subDesc.MinValue;

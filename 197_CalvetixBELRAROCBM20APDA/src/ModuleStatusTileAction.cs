@@ -11,9 +11,9 @@ using System.ComponentModel;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinMaskedEdit;
 
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.GenericInterfaces;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
+using Calvetix.UniversalControl.Types;
 
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CbmNet;
@@ -67,12 +67,12 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             }
         }
 
-        private IRCGenericItemAction _clearError;
+        private IUCGenericItemAction _clearError;
 
         /// <summary>
         /// Clear Errorアクション参照
         /// </summary>
-        public IRCGenericItemBase ClearErrorAction
+        public IUCGenericItemBase ClearErrorAction
         {
             get
             {
@@ -97,7 +97,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             }
         }
 
-        private IRCGenericItemUI _showSystemCheckUI;
+        private IUCGenericItemUI _showSystemCheckUI;
 
         /// <summary>
         /// Show System Checkアクション有効/無効プロパティ
@@ -116,7 +116,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             }
         }
 
-        private IRCGenericItemUI _showAboutUI;
+        private IUCGenericItemUI _showAboutUI;
 
         /// <summary>
         /// Show Aboutアクション有効/無効プロパティ
@@ -225,7 +225,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// </summary>
         /// <param name="actionType"></param>
         /// <param name="action"></param>
-        internal void AddAction(EnumActionType actionType , IRCGenericItemBase action)
+        internal void AddAction(EnumActionType actionType , IUCGenericItemBase action)
         {
             // The old handlers must be removed before the field is overwritten, because removal
             // reads the stored field. Without this, assigning the same action type twice would
@@ -238,7 +238,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 case EnumActionType.ClearError:
                     // The as-cast yields null when the item does not implement the interface.
                     // AddActionEvent then wires nothing, and the Enabled property reports false.
-                    this._clearError = action as IRCGenericItemAction;
+                    this._clearError = action as IUCGenericItemAction;
                     this.AddActionEvent(
                         this._clearError,
                         this.ActionClearError_Changed,
@@ -246,7 +246,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                     break;
 
                 case EnumActionType.ShowSystemCheck:
-                    this._showSystemCheckUI = action as IRCGenericItemUI;
+                    this._showSystemCheckUI = action as IUCGenericItemUI;
                     this.AddActionEvent(
                         this._showSystemCheckUI,
                         this.ActionShowSystemCheck_Changed,
@@ -255,7 +255,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                     break;
 
                 case EnumActionType.ShowAbout:
-                    this._showAboutUI = action as IRCGenericItemUI;
+                    this._showAboutUI = action as IUCGenericItemUI;
                     this.AddActionEvent(
                         this._showAboutUI,
                         this.ActionShowAboutUI_Changed,
@@ -275,7 +275,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// </summary>
         /// <param name="action"></param>
         /// <param name="actionType"></param>
-        private void AddActionEvent(IRCGenericItemAction action, ObjectChangedEventHandler changedEventTarget, RequestResponseEventHandler requestResponseTarget)
+        private void AddActionEvent(IUCGenericItemAction action, ObjectChangedEventHandler changedEventTarget, RequestResponseEventHandler requestResponseTarget)
         {
             // With no item there is nothing to wire and no initial Changed call.
             if (null == action)
@@ -297,7 +297,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// アクションイベントを登録（UIタイプ）
         /// </summary>
         /// <param name="action"></param>
-        private void AddActionEvent(IRCGenericItemUI action, ObjectChangedEventHandler changedEventTarget, CloseEventHandler closeEventTarget, RequestResponseEventHandler requestResponseTarget)
+        private void AddActionEvent(IUCGenericItemUI action, ObjectChangedEventHandler changedEventTarget, CloseEventHandler closeEventTarget, RequestResponseEventHandler requestResponseTarget)
         {
             // Unlike the Action overload, this overload has no null guard. A null item still
             // passes through each helper, because their as-casts return null and the helpers skip
@@ -317,9 +317,9 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// </summary>
         /// <param name="action">イベント接続対象アクションアイテム</param>
         /// <param name="target"> イベント接続先</param>
-        private void AddChangedActionEvent(IRCGenericItemBase action, ObjectChangedEventHandler target)
+        private void AddChangedActionEvent(IUCGenericItemBase action, ObjectChangedEventHandler target)
         {
-            var changed = action as IRCGenericItemObjectChangedEvent;
+            var changed = action as IUCGenericItemObjectChangedEvent;
             if (null != changed)
             {
                 changed.Changed += new ObjectChangedEventHandler(target);
@@ -331,9 +331,9 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// </summary>
         /// <param name="action">イベント接続対象アクションアイテム</param>
         /// <param name="target">イベント接続先</param>
-        private void AddCloseActionEvent(IRCGenericItemBase action, CloseEventHandler target)
+        private void AddCloseActionEvent(IUCGenericItemBase action, CloseEventHandler target)
         {
-            var closed = action as IRCGenericItemObjectClosedEvent;
+            var closed = action as IUCGenericItemObjectClosedEvent;
             if (null != closed)
             {
                 closed.Close += new CloseEventHandler(target);
@@ -344,9 +344,9 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// RapidControlの基本共通アクションイベント接続設定
         /// </summary>
         /// <param name="action">イベント接続対象アクションアイテム</param>
-        private void AddCommonActionEvent(IRCGenericItemBase action)
+        private void AddCommonActionEvent(IUCGenericItemBase action)
         {
-            var common = action as IRCGenericIFCommonEvents;
+            var common = action as IUCGenericIFCommonEvents;
             if (null != common)
             {
                 common.LogEntry += new LogEntryEventHandler(AddActivityLog);
@@ -358,9 +358,9 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// RapidControlの基本コントロールイベント接続設定
         /// </summary>
         /// <param name="action">イベント接続対象アクションアイテム</param>
-        private void AddControlEvent(IRCGenericItemBase action, RequestResponseEventHandler requestResponseTarget)
+        private void AddControlEvent(IUCGenericItemBase action, RequestResponseEventHandler requestResponseTarget)
         {
-            var control = action as IRCGenericIFCommonControlEvents;
+            var control = action as IUCGenericIFCommonControlEvents;
             if (null != control)
             {
                 control.DirectControl += new DirectControlEventHandler(actionControl_DirectControl);
@@ -432,7 +432,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// </summary>
         /// <param name="action"></param>
         /// <param name="target"></param>
-        private void RemoveActionEvent(IRCGenericItemAction action, ObjectChangedEventHandler target, RequestResponseEventHandler requestResponseTarget)
+        private void RemoveActionEvent(IUCGenericItemAction action, ObjectChangedEventHandler target, RequestResponseEventHandler requestResponseTarget)
         {
             this.RemoveChangedAction(action, target);
             this.RemoveCommonActionEvent(action);
@@ -444,7 +444,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// </summary>
         /// <param name="action"></param>
         /// <param name="target"></param>
-        private void RemoveActionEvent(IRCGenericItemUI action, ObjectChangedEventHandler target, CloseEventHandler closeTarget, RequestResponseEventHandler requestResponseTarget)
+        private void RemoveActionEvent(IUCGenericItemUI action, ObjectChangedEventHandler target, CloseEventHandler closeTarget, RequestResponseEventHandler requestResponseTarget)
         {
             // Closing runs before the handlers are detached, so a modeless window opened for the
             // old action is closed while the field still points at that action. When no action is
@@ -461,9 +461,9 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// </summary>
         /// <param name="action">イベント解除対象アクションアイテム</param>
         /// <param name="target">イベント接続先(解除対象)</param>
-        private void RemoveChangedAction(IRCGenericItemBase action, ObjectChangedEventHandler target)
+        private void RemoveChangedAction(IUCGenericItemBase action, ObjectChangedEventHandler target)
         {
-            var changed = action as IRCGenericItemObjectChangedEvent;
+            var changed = action as IUCGenericItemObjectChangedEvent;
             if (null != changed)
             {
                 // Removing with a new delegate works because delegate equality compares target and
@@ -477,9 +477,9 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// </summary>
         /// <param name="action">Close解除対象アクションアイテム</param>
         /// <param name="target">Close解除イベント</param>
-        private void RemoveCloseAction(IRCGenericItemBase action, CloseEventHandler target)
+        private void RemoveCloseAction(IUCGenericItemBase action, CloseEventHandler target)
         {
-            var closed = action as IRCGenericItemObjectClosedEvent;
+            var closed = action as IUCGenericItemObjectClosedEvent;
             if (null != closed)
             {
                 closed.Close -= new CloseEventHandler(target);
@@ -490,9 +490,9 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// RapidControlの基本共通アクションイベント解除
         /// </summary>
         /// <param name="action">イベント解除対象アクションアイテム</param>
-        private void RemoveCommonActionEvent(IRCGenericItemBase action)
+        private void RemoveCommonActionEvent(IUCGenericItemBase action)
         {
-            var common = action as IRCGenericIFCommonEvents;
+            var common = action as IUCGenericIFCommonEvents;
             if (null != common)
             {
                 common.LogEntry -= new LogEntryEventHandler(AddActivityLog);
@@ -504,9 +504,9 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// RapidControlの基本コントロールイベント解除
         /// </summary>
         /// <param name="action">イベント解除対象アクションアイテム</param>
-        private void RemoveControlEvent(IRCGenericItemBase action, RequestResponseEventHandler requestResponseTarget)
+        private void RemoveControlEvent(IUCGenericItemBase action, RequestResponseEventHandler requestResponseTarget)
         {
-            var control = action as IRCGenericIFCommonControlEvents;
+            var control = action as IUCGenericIFCommonControlEvents;
             if (null != control)
             {
                 control.DirectControl -= new DirectControlEventHandler(actionControl_DirectControl);
@@ -657,7 +657,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// <param name="driverRequestList"></param>
         private void actionCommon_DriverRequest
                (string[] identifiers,
-                ref   IRCDriverRequest[] driverRequestList)
+                ref   IUCDriverRequest[] driverRequestList)
         {
             if (null != this.DriverRequested)
             {
@@ -686,13 +686,13 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// </summary>
         /// <param name="xmlData"></param>
         /// <param name="action"></param>
-        private void actionControl_RequestResponse(string xmlData, IRCGenericItemBase action)
+        private void actionControl_RequestResponse(string xmlData, IUCGenericItemBase action)
         {
             if (null != this.RequestResponseCalled)
             {
                 // A request-response carries true and the originating item. The item is null if it
                 // does not implement IRCGenericIFCommonControl.
-                this.RequestResponseCalled(this, new RequestResponseEventArgs(true, xmlData, action as IRCGenericIFCommonControl));
+                this.RequestResponseCalled(this, new RequestResponseEventArgs(true, xmlData, action as IUCGenericIFCommonControl));
             }
         }
         #endregion
@@ -743,9 +743,9 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         {
             // Every stored item receives the same status XML. Items that are missing or do not
             // implement IRCGenericItemStatus are skipped.
-            this.SetDeviceStatusToActionItem(this._clearError as IRCGenericItemStatus, xmlStatus);
-            this.SetDeviceStatusToActionItem(this._showSystemCheckUI as IRCGenericItemStatus, xmlStatus);
-            this.SetDeviceStatusToActionItem(this._showAboutUI as IRCGenericItemStatus, xmlStatus);
+            this.SetDeviceStatusToActionItem(this._clearError as IUCGenericItemStatus, xmlStatus);
+            this.SetDeviceStatusToActionItem(this._showSystemCheckUI as IUCGenericItemStatus, xmlStatus);
+            this.SetDeviceStatusToActionItem(this._showAboutUI as IUCGenericItemStatus, xmlStatus);
         }
 
         internal void UpdatePdaStatus(int statusPDA)
@@ -767,7 +767,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// </summary>
         /// <param name="action"></param>
         /// <param name="xmlStatus"></param>
-        private void SetDeviceStatusToActionItem(IRCGenericItemStatus action, string xmlStatus)
+        private void SetDeviceStatusToActionItem(IUCGenericItemStatus action, string xmlStatus)
         {
             if (null == action)
             {
@@ -795,7 +795,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// アクションウィンドウを表示する
         /// </summary>
         /// <param name="action"></param>
-        private void ExecuteShowUIAction(IRCGenericItemUI action)
+        private void ExecuteShowUIAction(IUCGenericItemUI action)
         {
             if (null == action)
             {

@@ -117,10 +117,10 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             this._statusUI.TabIndex = 0;
             this._statusUI.TileSize = Calvetix.BELRARO.CBM20A.CommonData.EnumTileSize.Small;
             this._statusUI.TileState = Calvetix.BELRARO.CBM20A.CommonData.EnumTileState.Ready;
-            this._statusUI.DriverRequest += new Agilent.RapidControl.Types.DriverRequestEventHandler(this.FireDriverRequest);
-            this._statusUI.LogEntry += new Agilent.RapidControl.Types.LogEntryEventHandler(this.FireLogEntry);
-            this._statusUI.DirectControl += new Agilent.RapidControl.Types.DirectControlEventHandler(this.FireDirectControl);
-            this._statusUI.RequestResponse += new Agilent.RapidControl.Types.RequestResponseEventHandler(this.FireRequestResponse);
+            this._statusUI.DriverRequest += new Calvetix.UniversalControl.Types.DriverRequestEventHandler(this.FireDriverRequest);
+            this._statusUI.LogEntry += new Calvetix.UniversalControl.Types.LogEntryEventHandler(this.FireLogEntry);
+            this._statusUI.DirectControl += new Calvetix.UniversalControl.Types.DirectControlEventHandler(this.FireDirectControl);
+            this._statusUI.RequestResponse += new Calvetix.UniversalControl.Types.RequestResponseEventHandler(this.FireRequestResponse);
             // 
             // ModuleStatusTileUI
             // 

@@ -1,22 +1,22 @@
 using System;
 using System.Windows.Forms;
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Agilent.RapidControl.UI.StatusInterfaces;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.UI.StatusInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.Types;
 
 namespace Calvetix.BELRARO.CBM20A.PDA
 {
     /// <summary>
     /// モジュールステータスタイル用UIクラス
     /// </summary>
-    public partial class ModuleStatusTileUI : UserControl, IRCUIStatusControlEvents
+    public partial class ModuleStatusTileUI : UserControl, IUCUIStatusControlEvents
     {
         /// <summary>
         /// <para>Aboutボタンクリック時のイベント</para>
         /// </summary>
         public event EventHandler AboutButtonClick;
-        #region IRCUIStatusControlEvents メンバ
+        #region IUCUIStatusControlEvents メンバ
 
         /// <summary>
         /// <para>直接制御イベント発出処理</para>
@@ -160,14 +160,14 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// </summary>
         /// <param name="identifiers">Control.Name</param>
         /// <param name="driverRequestList">ドライバ要求情報</param>
-        private void FireDriverRequest(string[] identifiers, ref IRCDriverRequest[] driverRequestList)
+        private void FireDriverRequest(string[] identifiers, ref IUCDriverRequest[] driverRequestList)
         {
             if (this.DriverRequest != null)
             {
                 // Handlers get a copy of the array. The results are then written back into the
                 // caller's own array element by element, up to its original length, so the caller
                 // keeps the same array reference.
-                IRCDriverRequest[] newDriverRequestList = new IRCDriverRequest[driverRequestList.Length];
+                IUCDriverRequest[] newDriverRequestList = new IUCDriverRequest[driverRequestList.Length];
                 for (int i = 0; i < driverRequestList.Length; i++)
                 {
                     newDriverRequestList[i] = driverRequestList[i];

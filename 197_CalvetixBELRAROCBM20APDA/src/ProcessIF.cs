@@ -3,11 +3,11 @@ using Calvetix.BELRARO.CBM20A.CommonUI.FlagState;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.DataHelper;
 
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.GenericInterfaces;
-using Agilent.RapidControl.InstrumentPluginInterfaces;
-using Agilent.RapidControl.ProcessInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
+using Calvetix.UniversalControl.InstrumentPluginInterfaces;
+using Calvetix.UniversalControl.ProcessInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 using Calvetix.BELRARO.DataHelper.AuditTrail;
 using System.Xml.Serialization;
@@ -22,7 +22,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
     /// config and method data.
     /// </summary>
     public class ProcessIF : RCProcessIFBase<ConfigData, MethodData, MethodPropertyManager, MethodReportManager>,
-                  IRCProcessIFUVSpectrumTrace, IRCProcessIFMethod
+                  IUCProcessIFUVSpectrumTrace, IUCProcessIFMethod
     {
         MethodResources _methodResources;
         TraceRunInfo _traceInfo;
@@ -73,7 +73,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             }
         }
 
-        protected override IRCChromTraceRunInfo GetChromTraceRunInfo(int traceNumber)
+        protected override IUCChromTraceRunInfo GetChromTraceRunInfo(int traceNumber)
         {
             return _traceInfo.GetChromTraceRunInfo(traceNumber);
         }
@@ -94,7 +94,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             _traceInfo.StopTime = SystemStopTime;
         }
        
-        protected override IRCResources MethodResources
+        protected override IUCResources MethodResources
         {
             get { return _methodResources; }
         }
@@ -141,8 +141,8 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             return auditTrailApp.GetAuditTrailXML(oldReport, newReport);
         }
 
-        #region IRCProcessIFUVSpectrumTrace メンバ
-        public void GetUVSpectrumTraceRunInfo(int traceNumber, out IRCUVSpectrumTraceRunInfo traceRunInfo)
+        #region IUCProcessIFUVSpectrumTrace メンバ
+        public void GetUVSpectrumTraceRunInfo(int traceNumber, out IUCUVSpectrumTraceRunInfo traceRunInfo)
         {
             traceRunInfo = _traceInfo.GetSpectrumTraceRunInfo(traceNumber);
         }

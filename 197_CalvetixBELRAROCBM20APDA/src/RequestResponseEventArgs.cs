@@ -1,6 +1,6 @@
 using System;
-using Agilent.RapidControl.GenericInterfaces;
-using Agilent.RapidControl.UI.StatusInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
+using Calvetix.UniversalControl.UI.StatusInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.PDA
 {
@@ -14,15 +14,15 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
         public string XmlData { get; set; }
 
-        public IRCGenericIFCommonControl RequestResponse { get; set; }
+        public IUCGenericIFCommonControl RequestResponse { get; set; }
 
-        public IRCUIStatusControl RequestResponseStatusUI { get; set; }
+        public IUCUIStatusControl RequestResponseStatusUI { get; set; }
 
         /// <summary>
         /// Leaves RequestResponseStatusUI null, so listeners must check which control property is
         /// set.
         /// </summary>
-        public RequestResponseEventArgs(bool isRequestResponse, string xmlData, IRCGenericIFCommonControl requestResponse)
+        public RequestResponseEventArgs(bool isRequestResponse, string xmlData, IUCGenericIFCommonControl requestResponse)
         {
             IsRequestResponse = isRequestResponse;
             XmlData = xmlData;
@@ -32,7 +32,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// <summary>
         /// Leaves RequestResponse null; this is the counterpart of the constructor above.
         /// </summary>
-        public RequestResponseEventArgs(bool isRequestResponse, string xmlData, IRCUIStatusControl iRCUIStatusControl)
+        public RequestResponseEventArgs(bool isRequestResponse, string xmlData, IUCUIStatusControl iRCUIStatusControl)
         {
             IsRequestResponse = isRequestResponse;
             XmlData = xmlData;

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Resources;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
 using Calvetix.BELRARO.CBM20A.PDA.ValDat;
@@ -25,10 +25,10 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         public EnumPDAType Model { get; set; }
         public bool IsStandAlone { get; set; }
 
-        private Dictionary<string, IRCKeyIdentification> _descWavelengthSettings2D;
-        private Dictionary<string, IRCKeyIdentification> _descWavelengthSettingItems;
+        private Dictionary<string, IUCKeyIdentification> _descWavelengthSettings2D;
+        private Dictionary<string, IUCKeyIdentification> _descWavelengthSettingItems;
 
-        private Dictionary<string, IRCKeyIdentification> _descSystemcCheck;
+        private Dictionary<string, IUCKeyIdentification> _descSystemcCheck;
         private static readonly string PROPERTYID_SC_TIMETABLE = "SystemCheckTimeTable";
         private static readonly string PROPERTYID_SC_PROGRESS = "SystemCheckProgress";
 
@@ -36,10 +36,10 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         {
             this.Model = EnumPDAType.BELRARO;
             this.IsStandAlone = false;
-            _descWavelengthSettings2D = new Dictionary<string, IRCKeyIdentification>();
-            _descWavelengthSettingItems = new Dictionary<string, IRCKeyIdentification>();
+            _descWavelengthSettings2D = new Dictionary<string, IUCKeyIdentification>();
+            _descWavelengthSettingItems = new Dictionary<string, IUCKeyIdentification>();
 
-            _descSystemcCheck = new Dictionary<string, IRCKeyIdentification>();
+            _descSystemcCheck = new Dictionary<string, IUCKeyIdentification>();
         }
 
         protected override sealed void LoadPropertyDescriptionSimpleType()
@@ -106,26 +106,26 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             // the ID.
             for (int i = 1; i <= MethodData.Max2DChannel; i++)
             {
-                IRCKeyIdentification descSeting2D = this.CreateWavelengthSettingDescricption2D(i);
+                IUCKeyIdentification descSeting2D = this.CreateWavelengthSettingDescricption2D(i);
                 _descWavelengthSettings2D[descSeting2D.ID] = descSeting2D;
             }
         }
 
-        private IRCKeyIdentification CreateWavelengthSettingDescricption2D(int channel)
+        private IUCKeyIdentification CreateWavelengthSettingDescricption2D(int channel)
         {
             string id = string.Format(IDFormatWavelengthSetting2D, channel);
             // The display name must exist under "DESC_" plus the channel ID; a missing entry
             // throws KeyNotFoundException.
             string name = this._namedStringDict[DESC_NAMEID_PRIFIX + id].DisplayValue;
-            IRCKeyValueCollection defaultValue = CreateDefaultValueWavelengthSetting(id, _descWavelengthSettingItems.Values.ToList());
+            IUCKeyValueCollection defaultValue = CreateDefaultValueWavelengthSetting(id, _descWavelengthSettingItems.Values.ToList());
             return RCPropertyDescription.CreateCollection(id, name, _descWavelengthSettingItems.Values.ToArray(), defaultValue, eKeyIdentificationAccessModeTypes.ReadWrite);
         }
 
-        private IRCKeyValueCollection CreateDefaultValueWavelengthSetting(string id, List<IRCKeyIdentification> entries)
+        private IUCKeyValueCollection CreateDefaultValueWavelengthSetting(string id, List<IUCKeyIdentification> entries)
         {
-            IRCKeyValueCollection ret = RCProperties.CreateCollection();
+            IUCKeyValueCollection ret = RCProperties.CreateCollection();
             ret.ID = id;
-            entries.Cast<IRCKeyIdentificationDefault>().ToList()
+            entries.Cast<IUCKeyIdentificationDefault>().ToList()
                 .ForEach(entry => ret.Add(entry.CreateDefaultValue()));
             return ret;
         }
@@ -136,7 +136,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// </summary>
         /// <param name="id">キー。</param>
         /// <returns>キーに対応する値の型情報。</returns>
-        public override IRCKeyIdentification GetDescription(string id)
+        public override IUCKeyIdentification GetDescription(string id)
         {
             // A null or empty key returns null rather than throwing.
             if (string.IsNullOrEmpty(id) == true)
@@ -160,12 +160,12 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// <summary>カテゴリに属する値の説明を扱うプロパティを取得します。</summary>
         /// <param name="category">カテゴリ名。</param>
         /// <returns>カテゴリに属する値の説明を扱うプロパティの配列。</returns>
-        public override IRCKeyIdentification[] GetDescriptions(string category)
+        public override IUCKeyIdentification[] GetDescriptions(string category)
         {
-            IRCKeyIdentification[] descs = base.GetDescriptions(category);
+            IUCKeyIdentification[] descs = base.GetDescriptions(category);
             // The 2D channel and system check descriptions come after the base ones, whatever the
             // category.
-            IEnumerable<IRCKeyIdentification> tempDescs = descs.Concat(this._descWavelengthSettings2D.Values);
+            IEnumerable<IUCKeyIdentification> tempDescs = descs.Concat(this._descWavelengthSettings2D.Values);
             if (this.IsStandAlone == true)
             {
                 tempDescs = tempDescs.Concat(_descSystemcCheck.Values);
@@ -180,7 +180,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// <param name="ID">ID。</param>
         /// <param name="value">取得した値情報を返します。</param>
         /// <returns>取得結果の情報が入ったオブジェクト。</returns>
-        public override IRCResourceResult GetValue(StatusData src, string ID, out IRCKeyValue value)
+        public override IUCResourceResult GetValue(StatusData src, string ID, out IUCKeyValue value)
         {
             // Signal IDs are checked first so they are handled here and not by the base class.
             if (SignalIDs.Exists(signalID => signalID == ID) == true)
@@ -209,7 +209,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// <param name="ID">ID。</param>
         /// <param name="value">信号値情報を返します。</param>
         /// <returns>取得結果の情報が入ったオブジェクト。</returns>
-        private IRCResourceResult GetSignalValue(StatusData src, string ID, out IRCKeyValue value)
+        private IUCResourceResult GetSignalValue(StatusData src, string ID, out IUCKeyValue value)
         {
             int signalChNo = 1;
             // "Signal3" gives channel 3, which reads list index 2.
@@ -219,7 +219,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 return RCResourceResult.Unavailable;
             }
             // The signal ID must exist in _descDict, or the indexer throws before the null check.
-            IRCKeyIdentificationDefault descSignal = this._descDict[ID] as IRCKeyIdentificationDefault;
+            IUCKeyIdentificationDefault descSignal = this._descDict[ID] as IUCKeyIdentificationDefault;
             if (descSignal == null)
             {
                 value = null;
@@ -233,16 +233,16 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 return RCResourceResult.Unavailable;
             }
 
-            IRCKeyValueDouble ret = descSignal.CreateDefaultValue() as IRCKeyValueDouble;
+            IUCKeyValueDouble ret = descSignal.CreateDefaultValue() as IUCKeyValueDouble;
             ret.Value = src.Signal2DList[signalChNo - 1];
 
             value = ret;
             return RCResourceResult.OK;
         }
 
-        private IRCResourceResult GetValueWavelengthSettings2D(StatusData src, string ID, out IRCKeyValue value)
+        private IUCResourceResult GetValueWavelengthSettings2D(StatusData src, string ID, out IUCKeyValue value)
         {
-            IRCKeyIdentificationDefault descWavelengthSeting2D = this._descWavelengthSettings2D[ID] as IRCKeyIdentificationDefault;
+            IUCKeyIdentificationDefault descWavelengthSeting2D = this._descWavelengthSettings2D[ID] as IUCKeyIdentificationDefault;
             if (descWavelengthSeting2D == null)
             {
                 value = null;
@@ -259,16 +259,16 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 return RCResourceResult.Unavailable;
             }
 
-            IRCKeyValueCollection ret = descWavelengthSeting2D.CreateDefaultValue() as IRCKeyValueCollection;
+            IUCKeyValueCollection ret = descWavelengthSeting2D.CreateDefaultValue() as IUCKeyValueCollection;
             // The default collection must contain each of these entry IDs; First throws if one is
             // missing.
-            IRCKeyValueBool acquire = ret.Entries.First(entry => entry.ID == "Acquire") as IRCKeyValueBool;
-            IRCKeyValueInt chromatogramType = ret.Entries.First(entry => entry.ID == "ChromatogramType") as IRCKeyValueInt;
-            IRCKeyValueDouble fromWavelength = ret.Entries.First(entry => entry.ID == "FromWavelength") as IRCKeyValueDouble;
-            IRCKeyValueDouble toWavelength = ret.Entries.First(entry => entry.ID == "ToWavelength") as IRCKeyValueDouble;
-            IRCKeyValueDouble wavelength = ret.Entries.First(entry => entry.ID == "Wavelength") as IRCKeyValueDouble;
-            IRCKeyValueDouble bandwidth = ret.Entries.First(entry => entry.ID == "Bandwidth") as IRCKeyValueDouble;
-            IRCKeyValueBool useReference = ret.Entries.First(entry => entry.ID == "UseReference") as IRCKeyValueBool;
+            IUCKeyValueBool acquire = ret.Entries.First(entry => entry.ID == "Acquire") as IUCKeyValueBool;
+            IUCKeyValueInt chromatogramType = ret.Entries.First(entry => entry.ID == "ChromatogramType") as IUCKeyValueInt;
+            IUCKeyValueDouble fromWavelength = ret.Entries.First(entry => entry.ID == "FromWavelength") as IUCKeyValueDouble;
+            IUCKeyValueDouble toWavelength = ret.Entries.First(entry => entry.ID == "ToWavelength") as IUCKeyValueDouble;
+            IUCKeyValueDouble wavelength = ret.Entries.First(entry => entry.ID == "Wavelength") as IUCKeyValueDouble;
+            IUCKeyValueDouble bandwidth = ret.Entries.First(entry => entry.ID == "Bandwidth") as IUCKeyValueDouble;
+            IUCKeyValueBool useReference = ret.Entries.First(entry => entry.ID == "UseReference") as IUCKeyValueBool;
 
             acquire.Value = src.WavelengthSetting2DList[channel].Acquire;
             chromatogramType.Value = (int)src.WavelengthSetting2DList[channel].ChromatogramType;
@@ -284,7 +284,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
         #endregion
 
-        private IRCResourceResult GetSystemCheckValue(StatusData src, string ID, out IRCKeyValue value)
+        private IUCResourceResult GetSystemCheckValue(StatusData src, string ID, out IUCKeyValue value)
         {
             if (ID == PROPERTYID_SC_TIMETABLE)
             {
@@ -301,14 +301,14 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             return GetValue(_descSystemcCheck[ID], src, out value);
         }
 
-        private IRCKeyValue GetSystemCheckTimeTableValue(StatusData src)
+        private IUCKeyValue GetSystemCheckTimeTableValue(StatusData src)
         {
-            IRCKeyValue ret = DataFactory.CreateKeyValueString();
+            IUCKeyValue ret = DataFactory.CreateKeyValueString();
             ret.ID = PROPERTYID_SC_TIMETABLE;
             // With no table, an empty string is returned with OK instead of Unavailable.
             if (src.SystemCheckTimeTable == null)
             {
-                ((IRCKeyValueString)ret).Value = string.Empty;
+                ((IUCKeyValueString)ret).Value = string.Empty;
                 return ret;
             }
             XmlSerializer serializer = SystemCheckTimeTable.Serializer;
@@ -326,11 +326,11 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                         // A serialization failure also produces an empty string, so callers cannot
                         // tell it apart from a missing table.
                         serializer.Serialize(writer, src.SystemCheckTimeTable);
-                        ((IRCKeyValueString)ret).Value = sw.ToString();
+                        ((IUCKeyValueString)ret).Value = sw.ToString();
                     }
                     catch (Exception ) //エラーは、握りつぶす
                     {
-                        ((IRCKeyValueString)ret).Value = string.Empty;
+                        ((IUCKeyValueString)ret).Value = string.Empty;
                     }
                 }
             }
@@ -338,15 +338,15 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             return ret;
         }
 
-        private IRCKeyValue GetSystemCheckProgressValue(StatusData src)
+        private IUCKeyValue GetSystemCheckProgressValue(StatusData src)
         {
-            IRCKeyValue ret = DataFactory.CreateKeyValueString();
+            IUCKeyValue ret = DataFactory.CreateKeyValueString();
             ret.ID = PROPERTYID_SC_PROGRESS;
             // A missing progress object produces an empty string with OK, the same as the time
             // table case.
             if (src.SystemCheckProgress == null)
             {
-                ((IRCKeyValueString)ret).Value = string.Empty;
+                ((IUCKeyValueString)ret).Value = string.Empty;
                 return ret;
             }
             XmlSerializer serializer = Calvetix.BELRARO.CBM20A.CommonData.SystemCheckProgress.Serializer;
@@ -360,11 +360,11 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                     try
                     {
                         serializer.Serialize(writer, src.SystemCheckProgress);
-                        ((IRCKeyValueString)ret).Value = sw.ToString();
+                        ((IUCKeyValueString)ret).Value = sw.ToString();
                     }
                     catch (Exception ) //エラーは、握りつぶす
                     {
-                        ((IRCKeyValueString)ret).Value = string.Empty;
+                        ((IUCKeyValueString)ret).Value = string.Empty;
                     }
                 }
             }

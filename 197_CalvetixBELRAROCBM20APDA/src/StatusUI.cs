@@ -1,11 +1,11 @@
 using System;
 using System.Windows.Forms;
-using Agilent.RapidControl;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.FraUsbTerm.DataInterfaces;
-using Agilent.RapidControl.UI.StatusInterfaces;
-using Agilent.RapidControl.GenericInterfaces;
+using Calvetix.UniversalControl;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.FraUsbTerm.DataInterfaces;
+using Calvetix.UniversalControl.UI.StatusInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase;
@@ -19,7 +19,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
     /// </summary>
     public partial class StatusUI
         : System.Windows.Forms.UserControl
-        , Agilent.RapidControl.UI.StatusInterfaces.IRCUIStatusControl
+        , Calvetix.UniversalControl.UI.StatusInterfaces.IUCUIStatusControl
         , ITilePanelTile
     {
         #region members
@@ -56,7 +56,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
         /// <param name="identifiers"></param>
         /// <returns></returns>
-        private IRCDriverRequest[] DoDriverRequest(string[] identifiers)
+        private IUCDriverRequest[] DoDriverRequest(string[] identifiers)
         {
             // Returns null rather than an empty array when no host has subscribed, so callers must
             // check for null.
@@ -66,7 +66,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             }
             // The array has one slot per identifier. The handler fills it through ref and may
             // replace it.
-            IRCDriverRequest[] driverRequests = new IRCDriverRequest[identifiers.Length];
+            IUCDriverRequest[] driverRequests = new IUCDriverRequest[identifiers.Length];
             this.DriverRequest(identifiers, ref driverRequests);
             return driverRequests;
         }
@@ -177,7 +177,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         {
         }
 
-        #region IRCUIStatusEvents
+        #region IUCUIStatusEvents
 
         /// <summary>
         /// ドライバへのリクエスト
@@ -189,7 +189,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// </summary>
         /// <param name="identifiers"></param>
         /// <param name="driverRequestList"></param>
-        private void FireDriverRequest(string[] identifiers, ref IRCDriverRequest[] driverRequestList)
+        private void FireDriverRequest(string[] identifiers, ref IUCDriverRequest[] driverRequestList)
         {
             if (this.DriverRequest != null)
             {
@@ -224,7 +224,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         #endregion
 
 
-        #region IRCUIStatusControlEvents
+        #region IUCUIStatusControlEvents
 
         /// <summary>
         /// ダイレクトコントロールイベント
@@ -574,7 +574,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 return;
             }
 
-            IRCGenericItemBase item = null;
+            IUCGenericItemBase item = null;
             // A failing lookup or add skips only this action, and the remaining actions are still
             // created.
             try

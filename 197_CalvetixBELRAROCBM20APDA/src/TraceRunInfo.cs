@@ -2,7 +2,7 @@ using System;
 using System.Linq;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.PDA.Properties;
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.PDA
 {
@@ -100,7 +100,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         {
             for (int i = 0; i < _chromTraceRunInfo.Length - 1; i++)
             {
-                IRCChromTraceRunInfo chromRunInfo = _chromTraceRunInfo[i];
+                IUCChromTraceRunInfo chromRunInfo = _chromTraceRunInfo[i];
 
                 chromRunInfo.Acquire = _methodData.WavelengthSetting2DList[i].Acquire;
                 // Sampling rate and scale are the same for every channel because both come from
@@ -114,7 +114,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                     _traceInfo.ChromTraceInfo[i].TraceName,
                     traceString);
 
-                IRCMonitorTraceDataInfo monitorTraceInfo = _monitorTraceDataInfo[i];
+                IUCMonitorTraceDataInfo monitorTraceInfo = _monitorTraceDataInfo[i];
                 // Reads the monitor's own YAxisTitle, which CreateTraceRunInfo set from the
                 // configuration.
                 monitorTraceInfo.TraceName = string.Format(Format_MonitorTraceName,
@@ -212,7 +212,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// </summary>
         private void UpdateReferenceTrace()
         {
-            IRCChromTraceRunInfo chromRunInfo = _chromTraceRunInfo.Last<IRCChromTraceRunInfo>();
+            IUCChromTraceRunInfo chromRunInfo = _chromTraceRunInfo.Last<IUCChromTraceRunInfo>();
 
             // Whether this channel is acquired follows the method's reference-output flag, not a
             // per-channel setting.
@@ -221,14 +221,14 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             chromRunInfo.YAxisMult = GetScaleFactor();
             string traceString = FormatReferenceSetting();
             chromRunInfo.TraceName = string.Format(Format_TraceName,
-                _traceInfo.ChromTraceInfo.Last<IRCChromTraceInfo>().TraceName,
+                _traceInfo.ChromTraceInfo.Last<IUCChromTraceInfo>().TraceName,
                 traceString);
 
             // Takes the last monitor entry to pair with the reference chromatogram, so both arrays
             // must keep the reference channel at the end.
-            IRCMonitorTraceDataInfo monitorTraceInfo = _monitorTraceDataInfo.Last<IRCMonitorTraceDataInfo>();
+            IUCMonitorTraceDataInfo monitorTraceInfo = _monitorTraceDataInfo.Last<IUCMonitorTraceDataInfo>();
             monitorTraceInfo.TraceName = string.Format(Format_MonitorTraceName,
-                _traceInfo.ChromTraceInfo.Last<IRCChromTraceInfo>().TraceName,
+                _traceInfo.ChromTraceInfo.Last<IUCChromTraceInfo>().TraceName,
                 monitorTraceInfo.YAxisTitle,
                 traceString);
         }
@@ -251,7 +251,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// </summary>
         private void UpdateSpectrumTrace()
         {
-            IRCUVSpectrumTraceRunInfo spectrumRunInfo = _spectrumTraceRunInfo.First<IRCUVSpectrumTraceRunInfo>();
+            IUCUVSpectrumTraceRunInfo spectrumRunInfo = _spectrumTraceRunInfo.First<IUCUVSpectrumTraceRunInfo>();
 
             spectrumRunInfo.Acquire = _methodData.Acquire3D;
             spectrumRunInfo.FromWavelength = _methodData.FromWavelength3D;
@@ -264,12 +264,12 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             // does not appear in the name.
             string traceString = FormatSpectrumSetting();
             spectrumRunInfo.TraceName = string.Format(Format_TraceName,
-                _traceInfo.SpectrumTraceInfo.First<IRCUVSpectrumTraceInfo>().TraceName,
+                _traceInfo.SpectrumTraceInfo.First<IUCUVSpectrumTraceInfo>().TraceName,
                 traceString);
 
-            IRCUVSpectraMonitorTraceDataInfo monitorTraceInfo = _spectrumMonitorTraceDataInfo.First<IRCUVSpectraMonitorTraceDataInfo>();
+            IUCUVSpectraMonitorTraceDataInfo monitorTraceInfo = _spectrumMonitorTraceDataInfo.First<IUCUVSpectraMonitorTraceDataInfo>();
             monitorTraceInfo.TraceName = string.Format(Format_MonitorTraceName,
-                _traceInfo.SpectrumTraceInfo.First<IRCUVSpectrumTraceInfo>().TraceName,
+                _traceInfo.SpectrumTraceInfo.First<IUCUVSpectrumTraceInfo>().TraceName,
                 monitorTraceInfo.YAxisTitle,
                 traceString);
 
@@ -301,10 +301,10 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             // クロマトグラム（2Dデータ）
             if (_traceInfo.NumChromTraces > 0)
             {
-                _chromTraceRunInfo = new IRCChromTraceRunInfo[_traceInfo.NumChromTraces];
+                _chromTraceRunInfo = new IUCChromTraceRunInfo[_traceInfo.NumChromTraces];
                 for (int i = 0; i < _chromTraceRunInfo.Length; i++)
                 {
-                    IRCChromTraceRunInfo info = DataFactory.CreateChromTraceRunInfo();
+                    IUCChromTraceRunInfo info = DataFactory.CreateChromTraceRunInfo();
                     info.Acquire = false;
                     // Chromatogram traces are flagged as not equidistant and integrable.
                     info.IsEquidistant = false;
@@ -323,10 +323,10 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             // 3Dデータートレース情報
             if (_traceInfo.NumSpectrumTraces > 0)
             {
-                _spectrumTraceRunInfo = new IRCUVSpectrumTraceRunInfo[_traceInfo.NumSpectrumTraces];
+                _spectrumTraceRunInfo = new IUCUVSpectrumTraceRunInfo[_traceInfo.NumSpectrumTraces];
                 for (int i = 0; i < _spectrumTraceRunInfo.Length; i++)
                 {
-                    IRCUVSpectrumTraceRunInfo info = DataFactory.CreateSpectrumTraceRunInfo();
+                    IUCUVSpectrumTraceRunInfo info = DataFactory.CreateSpectrumTraceRunInfo();
                     info.Acquire = false;
                     info.EnabledBackgroundSpectrum = false;
                     info.FromWavelength = 190.0;
@@ -348,11 +348,11 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             // モニタデータートレース情報
             if (_traceInfo.NumMonitorTraces > 0)
             {
-                _monitorTraceDataInfo = new IRCMonitorTraceDataInfo[_traceInfo.NumMonitorTraces];
+                _monitorTraceDataInfo = new IUCMonitorTraceDataInfo[_traceInfo.NumMonitorTraces];
                 for (int i = 0; i < _monitorTraceDataInfo.Length; i++)
                 {
-                    IRCMonitorTraceDataInfo info = DataFactory.CreateMonitorTraceDataInfo();
-                    IRCMonitorTraceInfo traceInfo = _traceInfo.MonitorTraceInfo[i];
+                    IUCMonitorTraceDataInfo info = DataFactory.CreateMonitorTraceDataInfo();
+                    IUCMonitorTraceInfo traceInfo = _traceInfo.MonitorTraceInfo[i];
                     // Initial monitor name uses "name (axis title)". The Update methods later
                     // replace it with the three-part monitor format.
                     info.TraceName = string.Format("{0} ({1})", traceInfo.TraceName, traceInfo.YAxisTitle);
@@ -366,11 +366,11 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             // スペクトルモニタデータートレース情報
             if (_traceInfo.NumSpectrumMonitorTraces > 0)
             {
-                _spectrumMonitorTraceDataInfo = new IRCUVSpectraMonitorTraceDataInfo[_traceInfo.NumSpectrumTraces];
+                _spectrumMonitorTraceDataInfo = new IUCUVSpectraMonitorTraceDataInfo[_traceInfo.NumSpectrumTraces];
                 for (int i = 0; i < _spectrumTraceRunInfo.Length; i++)
                 {
-                    IRCUVSpectraMonitorTraceDataInfo info = DataFactory.CreateSpectrumMonitorTraceDataInfo();
-                    IRCUVSpectrumMonitorTraceInfo traceInfo = _traceInfo.SpectrumMonitorTraceInfo[i];
+                    IUCUVSpectraMonitorTraceDataInfo info = DataFactory.CreateSpectrumMonitorTraceDataInfo();
+                    IUCUVSpectrumMonitorTraceInfo traceInfo = _traceInfo.SpectrumMonitorTraceInfo[i];
                     info.TraceName = string.Format("{0} ({1})", traceInfo.TraceName, traceInfo.YAxisTitle);
                     info.YAxisMult = _traceInfo.MonitorTraceInfo[i].YAxisMult;
                     info.YAxisTitle = _traceInfo.MonitorTraceInfo[i].YAxisTitle;

@@ -1,7 +1,7 @@
 using System;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Calvetix.BELRARO.CBM20A.CommonData;
@@ -100,7 +100,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// <param name="identifier">リソース識別名前</param>
         /// <param name="resources">外部リソースインターフェース</param>
         public override void GetResourceInterface(string identifier
-            , out IRCResources resources)
+            , out IUCResources resources)
         {
             // コンフィグリソースのみ取得
             if ((string.IsNullOrEmpty(identifier) == false)
@@ -462,7 +462,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// <summary>
         /// 接続情報を設定する
         /// </summary>
-        protected override void GetConnectionInfo(IRCConnectionInfo connectionInfo)
+        protected override void GetConnectionInfo(IUCConnectionInfo connectionInfo)
         {
             // The port is always reported as shared, even when no stored connection exists yet.
             connectionInfo.SharedPort = true;     // ポートは共有しています
@@ -757,7 +757,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// </summary>
         /// <param name="traceNumber">(追加する)トレース数</param>
         /// <returns>追跡情報の取得を返す</returns>
-        protected override IRCChromTraceInfo GetChromTraceInfo(int traceNumber)
+        protected override IUCChromTraceInfo GetChromTraceInfo(int traceNumber)
         {
             return _traceInfo.GetChromTraceInfo(traceNumber);
         }
@@ -767,7 +767,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// </summary>
         /// <param name="traceNumber">(追加する)トレース数</param>
         /// <returns>追跡情報の取得を返す</returns>
-        protected override IRCAuxTraceInfo GetAuxTraceInfo(int traceNumber)
+        protected override IUCAuxTraceInfo GetAuxTraceInfo(int traceNumber)
         {
             return _traceInfo.GetAuxTraceInfo(traceNumber);
         }
@@ -777,7 +777,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// </summary>
         /// <param name="traceNumber">(追加する)トレース数</param>
         /// <returns>追跡情報の取得を返す</returns>
-        protected override IRCMonitorTraceInfo GetMonitorTraceInfo(int traceNumber)
+        protected override IUCMonitorTraceInfo GetMonitorTraceInfo(int traceNumber)
         {
             return _traceInfo.GetMonitorTraceInfo(traceNumber);
         }
@@ -787,7 +787,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// </summary>
         /// <param name="traceNumber">(追加する)トレース数</param>
         /// <returns>追跡情報の取得を返す</returns>
-        protected override IRCExpectedTraceInfo GetExpectedTraceInfo(int traceNumber)
+        protected override IUCExpectedTraceInfo GetExpectedTraceInfo(int traceNumber)
         {
             return _traceInfo.GetExpectedTraceInfo(traceNumber);
         }

@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.Pump.Properties;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData;
@@ -30,7 +30,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// <summary>モジュール毎のプロパティのプレフィックス</summary>
         private string[] _modulePrefix;
         /// <summary>プロパティの記述をロードする際に使われる</summary>
-        private Dictionary<string, IRCKeyIdentification> _descDictEx;
+        private Dictionary<string, IUCKeyIdentification> _descDictEx;
         #endregion
 
         #region 公開メソッド
@@ -45,15 +45,15 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             // This holds only the module-prefixed aliases. It is rebuilt each time the
             // complex-type descriptions are loaded.
-            _descDictEx = new Dictionary<string, IRCKeyIdentification>();
+            _descDictEx = new Dictionary<string, IUCKeyIdentification>();
         }
 
         /// <summary>
         /// プロパティの記述を取得する
         /// </summary>
-        public override IRCKeyIdentification GetDescription(string id)
+        public override IUCKeyIdentification GetDescription(string id)
         {
-            IRCKeyIdentification identifier;
+            IUCKeyIdentification identifier;
 
             if (String.IsNullOrEmpty(id))
             {
@@ -72,21 +72,21 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// <summary>
         /// プロパティの記述を取得する
         /// </summary>
-        public override IRCKeyIdentification[] GetDescriptions(string category)
+        public override IUCKeyIdentification[] GetDescriptions(string category)
         {
             // Base descriptions come first and module aliases follow. The module aliases are not
             // filtered by category.
-            IRCKeyIdentification[] descs = base.GetDescriptions(category);
-            IRCKeyIdentification[] descs_ex = new IRCKeyIdentification[_descDictEx.Count];
+            IUCKeyIdentification[] descs = base.GetDescriptions(category);
+            IUCKeyIdentification[] descs_ex = new IUCKeyIdentification[_descDictEx.Count];
             int pos = 0;
 
-            foreach (KeyValuePair<string, IRCKeyIdentification> desc in this._descDictEx)
+            foreach (KeyValuePair<string, IUCKeyIdentification> desc in this._descDictEx)
             {
                 descs_ex[pos] = desc.Value;
                 pos++;
             }
 
-            IRCKeyIdentification[] descAll = new IRCKeyIdentification[descs.Length + descs_ex.Length];
+            IUCKeyIdentification[] descAll = new IUCKeyIdentification[descs.Length + descs_ex.Length];
 
             descs.CopyTo(descAll, 0);
             descs_ex.CopyTo(descAll, descs.Length);
@@ -97,7 +97,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// <summary>
         /// ある<see cref="ConfigData"/>のインスタンスからキー情報を取得する。
         /// </summary>
-        public override IRCResourceResult GetValue(ConfigData src, string ID, out IRCKeyValue value)
+        public override IUCResourceResult GetValue(ConfigData src, string ID, out IUCKeyValue value)
         {
             // IDs without a module prefix go to the base manager, which resolves them against
             // ConfigData itself.
@@ -124,7 +124,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     var moduleObj = src.ModuleConfigDataList[port];
                     int prefixLen = _modulePrefix[port].Length;
                     string newID = ID.Substring(prefixLen);
-                    IRCResourceResult result = _moduleManager[port].GetValue(moduleObj, newID, out value);
+                    IUCResourceResult result = _moduleManager[port].GetValue(moduleObj, newID, out value);
                     // The ID returned by the module manager has no prefix, so the prefix is added
                     // back to match the ID the caller asked for.
                     value.ID = _modulePrefix[port] + value.ID;
@@ -141,7 +141,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// </summary>
         /// <param name="id">プロパティのID</param>
         /// <returns>プロパティのIDの存在チェック結果を返す</returns>
-        public override IRCResourceResult CheckResource(string id)
+        public override IUCResourceResult CheckResource(string id)
         {
             // IDがこのクラスで定義したプロパティに含まれるかチェック
             if (_descDictEx.ContainsKey(id))
@@ -220,12 +220,12 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 return;
             }
 
-            IRCKeyIdentification[] moduleDescs = _moduleManager[port].GetDescriptions(null);
-            foreach (IRCKeyIdentification desc in moduleDescs)
+            IUCKeyIdentification[] moduleDescs = _moduleManager[port].GetDescriptions(null);
+            foreach (IUCKeyIdentification desc in moduleDescs)
             {
                 // The alias ID is the port prefix followed by the module ID. An alias that comes
                 // back null is skipped.
-                IRCKeyIdentification alias = RCPropertyDescription.CreateAlias(_modulePrefix[port] + desc.ID, desc);
+                IUCKeyIdentification alias = RCPropertyDescription.CreateAlias(_modulePrefix[port] + desc.ID, desc);
                 if (alias != null)
                 {
                     // Assigning by indexer means a duplicate ID overwrites the earlier one instead

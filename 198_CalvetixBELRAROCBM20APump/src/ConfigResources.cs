@@ -3,9 +3,9 @@ using Calvetix.BELRARO.CBM20A.CommonData.Methods;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 using Calvetix.BELRARO.CBM20A.CommonUI.Interface;
 using Calvetix.BELRARO.CBM20A.CommonUI.Parts;
-using Agilent.RapidControl.GUIKey.GUIKey;
+using Calvetix.UniversalControl.GUIKey.GUIKey;
 using Calvetix.BELRARO.DataHelper;
-using Agilent.RapidControl.GUIKey;
+using Calvetix.UniversalControl.GUIKey;
 
 namespace Calvetix.BELRARO.CBM20A.Pump
 {

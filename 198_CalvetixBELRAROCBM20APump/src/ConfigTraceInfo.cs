@@ -1,7 +1,7 @@
 using System;
 
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.DataModel;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.DataModel;
 
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.DataHelper;
@@ -36,24 +36,24 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         #region Members
 
         // for normal pump
-        private IRCAuxTraceInfo _pressureA = null;
-        private IRCAuxTraceInfo _pressureB = null;
-        private IRCAuxTraceInfo _pressureC = null;
+        private IUCAuxTraceInfo _pressureA = null;
+        private IUCAuxTraceInfo _pressureB = null;
+        private IUCAuxTraceInfo _pressureC = null;
 
-        private IRCAuxTraceInfo _degasPressureA = null;
-        private IRCAuxTraceInfo _degasPressureB = null;
-        private IRCAuxTraceInfo _degasPressureC = null;
+        private IUCAuxTraceInfo _degasPressureA = null;
+        private IUCAuxTraceInfo _degasPressureB = null;
+        private IUCAuxTraceInfo _degasPressureC = null;
 
         // for pump calibration
-        private IRCMonitorTraceInfo _monitorPressureA = null;
-        private IRCMonitorTraceInfo _monitorPressureB = null;
-        private IRCMonitorTraceInfo _monitorPressureC = null;
+        private IUCMonitorTraceInfo _monitorPressureA = null;
+        private IUCMonitorTraceInfo _monitorPressureB = null;
+        private IUCMonitorTraceInfo _monitorPressureC = null;
 
-        private IRCMonitorTraceInfo _monitorDegasPressureA = null;
-        private IRCMonitorTraceInfo _monitorDegasPressureB = null;
-        private IRCMonitorTraceInfo _monitorDegasPressureC = null;
+        private IUCMonitorTraceInfo _monitorDegasPressureA = null;
+        private IUCMonitorTraceInfo _monitorDegasPressureB = null;
+        private IUCMonitorTraceInfo _monitorDegasPressureC = null;
 
-        private System.Collections.Generic.List<IRCExpectedTraceInfo> _expectedTraceInfoList;
+        private System.Collections.Generic.List<IUCExpectedTraceInfo> _expectedTraceInfoList;
 
         #endregion
 
@@ -71,14 +71,14 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             _numMonitorTraces = 0;
             _numExpectedTraces = 0;
 
-            _auxTraceInfo = new IRCAuxTraceInfo[MAX_AUX_TRACES];
-            _monitorTraceInfo = new IRCMonitorTraceInfo[MAX_MONITOR_TRACES];
+            _auxTraceInfo = new IUCAuxTraceInfo[MAX_AUX_TRACES];
+            _monitorTraceInfo = new IUCMonitorTraceInfo[MAX_MONITOR_TRACES];
 
             // One expected trace slot is reserved at construction. CreateExpectedTraceInfo
             // replaces the array and count with the result from TraceDataCreator on each
             // configuration change.
             _numExpectedTraces = 1;			// for condition evalution
-            _expectedTraceInfo = new IRCExpectedTraceInfo[_numExpectedTraces];
+            _expectedTraceInfo = new IUCExpectedTraceInfo[_numExpectedTraces];
         }
 
         #endregion
@@ -176,7 +176,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     _pressureA.TraceName = string.Format(Properties.Resources.TraceName_ISO_LPGE_Pressure_Format, GetTraceName_Isocratic());
                 }
 
-                IRCTraceInfoEx pressureEx = _pressureA as IRCTraceInfoEx;
+                IUCTraceInfoEx pressureEx = _pressureA as IUCTraceInfoEx;
                 if (pressureEx != null)
                 {
                     pressureEx.SignalID = "PumpA_Pressure";
@@ -193,7 +193,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 // created before this block runs.
                 _monitorPressureA.TraceName = _pressureA.TraceName;
 
-                IRCTraceInfoEx monitorPressureEx = _monitorPressureA as IRCTraceInfoEx;
+                IUCTraceInfoEx monitorPressureEx = _monitorPressureA as IUCTraceInfoEx;
                 if (monitorPressureEx != null)
                 {
                     monitorPressureEx.SignalID = "PumpA_Pressure";
@@ -253,7 +253,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
                 // The degas trace takes the next index after the pressure trace, so pump A degas
                 // always gets SignalIndex 2.
-                IRCTraceInfoEx degasPressureEx = _degasPressureA as IRCTraceInfoEx;
+                IUCTraceInfoEx degasPressureEx = _degasPressureA as IUCTraceInfoEx;
                 if (degasPressureEx != null)
                 {
                     degasPressureEx.SignalID = "PumpA_DegasPressure";
@@ -266,7 +266,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 _monitorDegasPressureA = DataFactory.CreateMonitorTraceInfo();
                 _monitorDegasPressureA.TraceName = _degasPressureA.TraceName;
 
-                IRCTraceInfoEx monitorDegasPressureEx = _monitorDegasPressureA as IRCTraceInfoEx;
+                IUCTraceInfoEx monitorDegasPressureEx = _monitorDegasPressureA as IUCTraceInfoEx;
                 if (monitorDegasPressureEx != null)
                 {
                     monitorDegasPressureEx.SignalID = "PumpA_DegasPressure";
@@ -314,7 +314,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     _pressureB.TraceName = string.Format(Properties.Resources.TraceName_PumpB_Pressure_Format, Properties.Resources.TraceName_Ternary);
                 }
 
-                IRCTraceInfoEx pressureEx = _pressureB as IRCTraceInfoEx;
+                IUCTraceInfoEx pressureEx = _pressureB as IUCTraceInfoEx;
                 if (pressureEx != null)
                 {
                     pressureEx.SignalID = "PumpB_Pressure";
@@ -327,7 +327,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 _monitorPressureB = DataFactory.CreateMonitorTraceInfo();
                 _monitorPressureB.TraceName = _pressureB.TraceName;
 
-                IRCTraceInfoEx monitorPressureEx = _monitorPressureB as IRCTraceInfoEx;
+                IUCTraceInfoEx monitorPressureEx = _monitorPressureB as IUCTraceInfoEx;
                 if (monitorPressureEx != null)
                 {
                     monitorPressureEx.SignalID = "PumpB_Pressure";
@@ -363,7 +363,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
                 // With pump A in slots 0 and 1, pump B pressure gets SignalIndex 3 and pump B
                 // degas gets 4.
-                IRCTraceInfoEx degasPressureEx = _degasPressureB as IRCTraceInfoEx;
+                IUCTraceInfoEx degasPressureEx = _degasPressureB as IUCTraceInfoEx;
                 if (degasPressureEx != null)
                 {
                     degasPressureEx.SignalID = "PumpB_DegasPressure";
@@ -376,7 +376,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 _monitorDegasPressureB = DataFactory.CreateMonitorTraceInfo();
                 _monitorDegasPressureB.TraceName = _degasPressureB.TraceName;
 
-                IRCTraceInfoEx monitorDegasPressureEx = _monitorDegasPressureB as IRCTraceInfoEx;
+                IUCTraceInfoEx monitorDegasPressureEx = _monitorDegasPressureB as IUCTraceInfoEx;
                 if (monitorDegasPressureEx != null)
                 {
                     monitorDegasPressureEx.SignalID = "PumpB_DegasPressure";
@@ -410,7 +410,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     _pressureC.TraceName = string.Format(Properties.Resources.TraceName_PumpC_Pressure_Format, Properties.Resources.TraceName_Ternary);
                 }
 
-                IRCTraceInfoEx pressureEx = _pressureC as IRCTraceInfoEx;
+                IUCTraceInfoEx pressureEx = _pressureC as IUCTraceInfoEx;
                 if (pressureEx != null)
                 {
                     pressureEx.SignalID = "PumpC_Pressure";
@@ -425,7 +425,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
                 // The monitor trace for pump C shares its signal ID with the aux trace. This keeps
                 // the recorded and live views of the same channel matched.
-                IRCTraceInfoEx monitorPressureEx = _monitorPressureC as IRCTraceInfoEx;
+                IUCTraceInfoEx monitorPressureEx = _monitorPressureC as IUCTraceInfoEx;
                 if (monitorPressureEx != null)
                 {
                     monitorPressureEx.SignalID = "PumpC_Pressure";
@@ -447,7 +447,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     _degasPressureC.TraceName = string.Format(Properties.Resources.TraceName_PumpC_DegasPressure_Format, Properties.Resources.TraceName_Ternary);
                 }
 
-                IRCTraceInfoEx degasPressureEx = _degasPressureC as IRCTraceInfoEx;
+                IUCTraceInfoEx degasPressureEx = _degasPressureC as IUCTraceInfoEx;
                 if (degasPressureEx != null)
                 {
                     // For ternary, pump C degas is the sixth slot and gets SignalIndex 6.
@@ -461,7 +461,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 _monitorDegasPressureC = DataFactory.CreateMonitorTraceInfo();
                 _monitorDegasPressureC.TraceName = _degasPressureC.TraceName;
 
-                IRCTraceInfoEx monitorDegasPressureEx = _monitorDegasPressureC as IRCTraceInfoEx;
+                IUCTraceInfoEx monitorDegasPressureEx = _monitorDegasPressureC as IUCTraceInfoEx;
                 if (monitorDegasPressureEx != null)
                 {
                     monitorDegasPressureEx.SignalID = "PumpC_DegasPressure";
@@ -480,7 +480,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             this.CreateMonitorTraceInfo_LC30AD(ref _monitorPressureC, ref _monitorDegasPressureC);
         }
 
-        private void CreateTraceInfo_LC30AD(ref IRCAuxTraceInfo pressure, ref IRCAuxTraceInfo degasPressure)
+        private void CreateTraceInfo_LC30AD(ref IUCAuxTraceInfo pressure, ref IUCAuxTraceInfo degasPressure)
         {
             // pressure
             pressure.YAxisMult = 1.0;
@@ -493,7 +493,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             degasPressure.YAxisTitle = Resources.UnitString.Unit_kPa;
         }
 
-        private void CreateMonitorTraceInfo_LC30AD(ref IRCMonitorTraceInfo pressure, ref IRCMonitorTraceInfo degasPressure)
+        private void CreateMonitorTraceInfo_LC30AD(ref IUCMonitorTraceInfo pressure, ref IUCMonitorTraceInfo degasPressure)
         {
             // pressure
             pressure.YAxisMult = 1.0;

@@ -7,10 +7,10 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
-using Agilent.RapidControl;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.UI.ConfigInterfaces;
+using Calvetix.UniversalControl;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.UI.ConfigInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
 using Calvetix.BELRARO.CBM20A.CommonUI;
@@ -25,7 +25,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
     /// <summary>
     /// Summary description for ConfigUI.
     /// </summary>
-    public class ConfigUI : ConfigBaseUI, IRCUIConfigModifyState
+    public class ConfigUI : ConfigBaseUI, IUCUIConfigModifyState
     {
         #region members
 
@@ -58,7 +58,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             AdjustSize();
         }
 
-        #region IRCUIConfigBase メンバ
+        #region IUCUIConfigBase メンバ
         /// <summary>
         /// The string is encoded as UTF-16 bytes before deserializing. Only XmlException is caught
         /// and logged; other failures propagate unlogged. When deserializing fails, _data keeps its
@@ -114,7 +114,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// Always returns freshly initialized serial connection settings; SetConnectionInfo ignores
         /// what it is given, so no connection state is kept.
         /// </summary>
-        public void GetConnectionInfo(out IRCConnectionInfo connectionInfo)
+        public void GetConnectionInfo(out IUCConnectionInfo connectionInfo)
         {
             SerialConnectionInfo conectionInfo = new SerialConnectionInfo();
             conectionInfo.InitializeData();
@@ -122,7 +122,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
         }
 
-        public void SetConnectionInfo(IRCConnectionInfo connectionInfo)
+        public void SetConnectionInfo(IUCConnectionInfo connectionInfo)
         {
         }
 
@@ -152,7 +152,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             return isValid;
         }
 
-        #region IRCUIConfigBaseEvents メンバ
+        #region IUCUIConfigBaseEvents メンバ
 
         public event DriverRequestEventHandler DriverRequest
         {
@@ -168,7 +168,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         #endregion
 
         private void FireDriverRequest(string[] identifiers,
-                        IRCDriverRequest[] driverRequestList)
+                        IUCDriverRequest[] driverRequestList)
         {
             if (this._driverRequest != null)
             {
@@ -176,7 +176,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             }
         }
 
-        #region IRCUIConfigModifyState メンバ
+        #region IUCUIConfigModifyState メンバ
 
         /// <summary>
         /// Dirty state compares the pump block against the module list last loaded or saved,

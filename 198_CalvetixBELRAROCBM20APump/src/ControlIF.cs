@@ -4,12 +4,12 @@ using System.Xml.Serialization;
 using System.Xml;
 using System.IO;
 
-using Agilent.RapidControl.ControlIF;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.ControlIF;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData;
@@ -616,7 +616,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             return lprg;
         }
 
-        protected override bool PrepareRun(IRCInitializeDeviceFlags flags)
+        protected override bool PrepareRun(IUCInitializeDeviceFlags flags)
         {
             return true;
         }
@@ -672,13 +672,13 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             }
         }
 
-        #region IRCControlIFTrace member
+        #region IUCControlIFTrace member
 
         protected override int NumMonitorTraces
         {
             get { return this._traceInfo.NumMonitorTraces; }
         }
-        protected override IRCMonitorTraceDataInfo GetMonitorTraceDataInfo(int traceNumber)
+        protected override IUCMonitorTraceDataInfo GetMonitorTraceDataInfo(int traceNumber)
         {
             return this._traceInfo.MonitorTraceDataInfo[traceNumber - 1];
         }
@@ -755,11 +755,11 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             return tableIdx;
         }
 
-        #endregion // IRCControlIFTrace member
+        #endregion // IUCControlIFTrace member
 
-        #region IRCControlIFResources member
+        #region IUCControlIFResources member
 
-        protected override IRCResources GetResources(string identifier)
+        protected override IUCResources GetResources(string identifier)
         {
             // A null or empty identifier returns null instead of falling back to the base lookup.
             if (string.IsNullOrEmpty(identifier)) return null;
@@ -772,20 +772,20 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             return base.GetResources(identifier);
         }
 
-        protected override IRCResources ConfigResources
+        protected override IUCResources ConfigResources
         {
             get { return this._configResources; }
         }
-        protected override IRCResources MethodResources
+        protected override IUCResources MethodResources
         {
             get { return this._methodResources; }
         }
-        protected override IRCResources StatusResources
+        protected override IUCResources StatusResources
         {
             get { return this._statusResources; }
         }
 
-        #endregion // IRCControlIFResources member
+        #endregion // IUCControlIFResources member
 
         #region ICbmModule メンバ
 
@@ -920,12 +920,12 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         #endregion // CBM
 
 
-        private IRCResourceResult CheckSetMethodProperty(IRCKeyValue value)
+        private IUCResourceResult CheckSetMethodProperty(IUCKeyValue value)
         {
             return this.CheckMethodPropertyAvailable(value.ID);
         }
 
-        private IRCResourceResult CheckMethodPropertyAvailable(string id)
+        private IUCResourceResult CheckMethodPropertyAvailable(string id)
         {   
             //レイテンシ低減対応
             if (id == "UseCompressibilitySetting")
@@ -946,7 +946,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             return RCResourceResult.OK;
         }
 
-        private IRCResourceResult SetMethodProperty(IRCKeyValue value)
+        private IUCResourceResult SetMethodProperty(IUCKeyValue value)
         {
             // The change is refused while disconnected or while the front panel key lock is on,
             // before anything is modified.
@@ -957,14 +957,14 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // after the parameters have been sent.
             MethodData clone = (MethodData)this._methodData.Clone();
 
-            IRCKeyIdentification desc = this._methodManager.GetDescription(value.ID);
-            IRCKeyValue prevValue;
+            IUCKeyIdentification desc = this._methodManager.GetDescription(value.ID);
+            IUCKeyValue prevValue;
             
             // The previous value is read before SetValue so the audit entry can record the old and
             // new values.
             this._methodManager.GetValue(clone, value.ID, out prevValue);
 
-            IRCResourceResult result = this._methodManager.SetValue(clone, value);
+            IUCResourceResult result = this._methodManager.SetValue(clone, value);
 
             if (result.ResourceResult != EResourceResult.OK) { return result; }
 
@@ -1283,16 +1283,16 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// Direct control goes through the same availability check and the same set path as method
         /// edits, so lock, audit and send behave the same.
         /// </summary>
-        private IRCResourceResult SetDirectControlProperty(string resourceID, IRCKeyValue value)
+        private IUCResourceResult SetDirectControlProperty(string resourceID, IUCKeyValue value)
         {
-            IRCResourceResult result = this.CheckMethodPropertyAvailable(value.ID);
+            IUCResourceResult result = this.CheckMethodPropertyAvailable(value.ID);
             if (result.ResourceResult != EResourceResult.OK) { return result; }
 
             return this.SetMethodProperty(value);
         }
 
-        private IRCResourceResult GetDirectControlProperty(string resourceID, string propertyID,
-            out IRCKeyValue value)
+        private IUCResourceResult GetDirectControlProperty(string resourceID, string propertyID,
+            out IUCKeyValue value)
         {
             // Only the "method" resource supports direct reads; any other resource returns
             // Unavailable with a null value.
@@ -1302,7 +1302,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 return RCResourceResult.Unavailable;
             }
 
-            IRCResourceResult result = this.CheckMethodPropertyAvailable(propertyID);
+            IUCResourceResult result = this.CheckMethodPropertyAvailable(propertyID);
             if (result.ResourceResult != EResourceResult.OK)
             {
                 value = null;

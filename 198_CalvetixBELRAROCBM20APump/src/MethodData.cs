@@ -2,14 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 using Calvetix.BELRARO.CBM20A.Pump.Serializers.MethodData;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Agilent.RapidControl.PropertyInterfaces;
+using Calvetix.UniversalControl.PropertyInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonUI.Dialogs;
 
 namespace Calvetix.BELRARO.CBM20A.Pump
@@ -389,18 +389,18 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         private static void GetLimit(MethodPropertyManager propertyManager, string id,
             ref int minValue, ref int maxValue)
         {
-            IRCKeyIdentification id_property = null;
+            IUCKeyIdentification id_property = null;
 
             id_property = propertyManager.GetDescription(id);
-            if (id_property is IRCKeyIdentificationLimitInt)
+            if (id_property is IUCKeyIdentificationLimitInt)
             {
-                minValue = ((IRCKeyIdentificationLimitInt)id_property).MinValue;
-                maxValue = ((IRCKeyIdentificationLimitInt)id_property).MaxValue;
+                minValue = ((IUCKeyIdentificationLimitInt)id_property).MinValue;
+                maxValue = ((IUCKeyIdentificationLimitInt)id_property).MaxValue;
             }
-            else if (id_property is IRCKeyIdentificationLimitDouble)
+            else if (id_property is IUCKeyIdentificationLimitDouble)
             {
-                minValue = (int)((IRCKeyIdentificationLimitDouble)id_property).MinValue;
-                maxValue = (int)((IRCKeyIdentificationLimitDouble)id_property).MaxValue;
+                minValue = (int)((IUCKeyIdentificationLimitDouble)id_property).MinValue;
+                maxValue = (int)((IUCKeyIdentificationLimitDouble)id_property).MaxValue;
             }
         }
 
@@ -414,20 +414,20 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         {
             GetLimit(propertyManager, id, ref minValue, ref maxValue);
 
-            IRCKeyIdentification id_property = null;
+            IUCKeyIdentification id_property = null;
 
             id_property = propertyManager.GetDescription(id);
-            if (id_property is IRCKeyIdentificationDefault)
+            if (id_property is IUCKeyIdentificationDefault)
             {
-                IRCKeyValue val;
-                val = ((IRCKeyIdentificationDefault)id_property).CreateDefaultValue();
-                if (val is IRCKeyValueInt)
+                IUCKeyValue val;
+                val = ((IUCKeyIdentificationDefault)id_property).CreateDefaultValue();
+                if (val is IUCKeyValueInt)
                 {
-                    initValue = ((IRCKeyValueInt)val).Value;
+                    initValue = ((IUCKeyValueInt)val).Value;
                 }
-                else if (val is IRCKeyValueDouble)
+                else if (val is IUCKeyValueDouble)
                 {
-                    initValue = (int)((IRCKeyValueDouble)val).Value;
+                    initValue = (int)((IUCKeyValueDouble)val).Value;
                 }
             }
         }
@@ -439,13 +439,13 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         private static void GetLimit(MethodPropertyManager propertyManager, string id,
             ref double minValue, ref double maxValue)
         {
-            IRCKeyIdentification id_property = null;
+            IUCKeyIdentification id_property = null;
 
             id_property = propertyManager.GetDescription(id);
-            if (id_property is IRCKeyIdentificationLimitDouble)
+            if (id_property is IUCKeyIdentificationLimitDouble)
             {
-                minValue = ((IRCKeyIdentificationLimitDouble)id_property).MinValue;
-                maxValue = ((IRCKeyIdentificationLimitDouble)id_property).MaxValue;
+                minValue = ((IUCKeyIdentificationLimitDouble)id_property).MinValue;
+                maxValue = ((IUCKeyIdentificationLimitDouble)id_property).MaxValue;
             }
         }
 
@@ -458,15 +458,15 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         {
             GetLimit(propertyManager, id, ref minValue, ref maxValue);
 
-            IRCKeyIdentification id_property = null;
+            IUCKeyIdentification id_property = null;
 
             id_property = propertyManager.GetDescription(id);
-            if (id_property is IRCKeyIdentificationDefault)
+            if (id_property is IUCKeyIdentificationDefault)
             {
-                var val = ((IRCKeyIdentificationDefault)id_property).CreateDefaultValue();
-                if (val is IRCKeyValueDouble)
+                var val = ((IUCKeyIdentificationDefault)id_property).CreateDefaultValue();
+                if (val is IUCKeyValueDouble)
                 {
-                    initValue = ((IRCKeyValueDouble)val).Value;
+                    initValue = ((IUCKeyValueDouble)val).Value;
                 }
             }
         }
@@ -480,11 +480,11 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         {
             GetLimit(propertyManager, id, ref minValue, ref maxValue, ref initValue);
 
-            IRCKeyIdentification id_property = null;
+            IUCKeyIdentification id_property = null;
             id_property = propertyManager.GetDescription(id);
-            if (id_property is IRCKeyIdentificationFormattingDouble)
+            if (id_property is IUCKeyIdentificationFormattingDouble)
             {
-                decimalPoint = ((IRCKeyIdentificationFormattingDouble)id_property).DecimalPlaces;
+                decimalPoint = ((IUCKeyIdentificationFormattingDouble)id_property).DecimalPlaces;
             }
         }
         
@@ -507,12 +507,12 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             propertyManager.LoadPropertyDescription();
 
 
-            IRCKeyIdentification id_property = null;
+            IUCKeyIdentification id_property = null;
 
             id_property = propertyManager.GetDescription("Flow");
-            if (id_property is IRCKeyIdentificationFormattingDouble)
+            if (id_property is IUCKeyIdentificationFormattingDouble)
             {
-                out_val = ((IRCKeyIdentificationFormattingDouble)id_property).DecimalPlaces;
+                out_val = ((IUCKeyIdentificationFormattingDouble)id_property).DecimalPlaces;
             }
             return out_val;
         }

@@ -2,9 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Resources;
 
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData;
@@ -46,12 +46,12 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		private EnumSolenoidValveType _valveB_Model;
 		private EnumSolenoidValveType _valveC_Model;
 
-		private Dictionary<string, IRCKeyIdentification> _descDictEx = new Dictionary<string, IRCKeyIdentification>();
+		private Dictionary<string, IUCKeyIdentification> _descDictEx = new Dictionary<string, IUCKeyIdentification>();
 
-		private IRCKeyIdentification _maximumPressureLimitDesc;
-		private IRCKeyIdentification _minimumPressureLimitDesc;
+		private IUCKeyIdentification _maximumPressureLimitDesc;
+		private IUCKeyIdentification _minimumPressureLimitDesc;
 
-		private IRCKeyIdentification _flowProgramDesc;
+		private IUCKeyIdentification _flowProgramDesc;
 
 		private ITimeProgramHandler _timeProgramHandler = null;
 
@@ -503,7 +503,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			this._timeProgramHandler = builder.CreatePumpTimeProgramDataHandler(_componentType, _port);
 
 
-			IRCKeyIdentification description = this._timeProgramHandler.CreateTimePropramDescription();
+			IUCKeyIdentification description = this._timeProgramHandler.CreateTimePropramDescription();
 			this._descDictEx[description.ID] = description;
 		}
 
@@ -555,7 +555,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// </summary>
 		/// <param name="id">返したいプロパティの ID。</param>
 		/// <returns>プロパティの IRCKeyIdentification オブジェクト。ID が見つからない場合は null 参照を返します。</returns>
-		public override IRCKeyIdentification GetDescription(string id)
+		public override IUCKeyIdentification GetDescription(string id)
 		{
 			if (string.IsNullOrEmpty(id))
 			{
@@ -576,7 +576,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			{
 				return this._minimumPressureLimitDesc;
 			}
-			IRCKeyIdentification desc;
+			IUCKeyIdentification desc;
 			if (this._descDictEx.TryGetValue(id, out desc))
 			{
 				return desc;
@@ -590,21 +590,21 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// </summary>
 		/// <param name="category">取得したいカテゴリの名前。</param>
 		/// <returns>カテゴリに所属する全 IRCKeyIdentification オブジェクト。</returns>
-		public override IRCKeyIdentification[] GetDescriptions(string category)
+		public override IUCKeyIdentification[] GetDescriptions(string category)
 		{
 			// The extra descriptors are appended whatever the category, so every category's result
 			// includes the pressure, flow and time program descriptions.
-			IRCKeyIdentification[] descs = base.GetDescriptions(category);
+			IUCKeyIdentification[] descs = base.GetDescriptions(category);
 
-			IRCKeyIdentification[] exDescs = new IRCKeyIdentification[this._descDictEx.Count];
+			IUCKeyIdentification[] exDescs = new IUCKeyIdentification[this._descDictEx.Count];
 			int ind = 0;
-			foreach (KeyValuePair<string, IRCKeyIdentification> pair in this._descDictEx)
+			foreach (KeyValuePair<string, IUCKeyIdentification> pair in this._descDictEx)
 			{
 				exDescs[ind] = pair.Value;
 				ind++;
 			}
 
-			IRCKeyIdentification[] retDescs = new IRCKeyIdentification[descs.Length + exDescs.Length];
+			IUCKeyIdentification[] retDescs = new IUCKeyIdentification[descs.Length + exDescs.Length];
 			descs.CopyTo(retDescs, 0);
 			exDescs.CopyTo(retDescs, descs.Length);
 
@@ -618,7 +618,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// <param name="ID">プロパティの ID。</param>
 		/// <param name="value">取得したい値を持つ IRCKeyValue オブジェクト。</param>
 		/// <returns>取得結果。</returns>
-		public override IRCResourceResult GetValue(MethodData src, string ID, out IRCKeyValue value)
+		public override IUCResourceResult GetValue(MethodData src, string ID, out IUCKeyValue value)
 		{
 			// Time program IDs are checked first so that the handler owns them. A null value from
 			// the handler is reported as Unavailable, not as an error.
@@ -642,15 +642,15 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			{
 				// A fresh default value is created from the descriptor for each call, so the
 				// returned object shares nothing with cached state.
-				value = ((IRCKeyIdentificationDefault)this._maximumPressureLimitDesc).CreateDefaultValue();
-				((IRCKeyValueDouble)value).Value = src.MaximumPressureLimit;
+				value = ((IUCKeyIdentificationDefault)this._maximumPressureLimitDesc).CreateDefaultValue();
+				((IUCKeyValueDouble)value).Value = src.MaximumPressureLimit;
 
 				return RCResourceResult.OK;
 			}
 			if (ID.Equals(Properties.Resources.PropertyID_PMin))
 			{
-				value = ((IRCKeyIdentificationDefault)this._minimumPressureLimitDesc).CreateDefaultValue();
-				((IRCKeyValueDouble)value).Value = src.MinimumPressureLimit;
+				value = ((IUCKeyIdentificationDefault)this._minimumPressureLimitDesc).CreateDefaultValue();
+				((IUCKeyValueDouble)value).Value = src.MinimumPressureLimit;
 
 				return RCResourceResult.OK;
 			}
@@ -664,7 +664,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// <param name="dst">設定先となる <see cref="MethodData"/> のインスタンス。</param>
 		/// <param name="value">設定したい値を持つ IRCKeyValue オブジェクト。</param>
 		/// <returns>設定結果。</returns>
-		public override IRCResourceResult SetValue(MethodData dst, IRCKeyValue value)
+		public override IUCResourceResult SetValue(MethodData dst, IUCKeyValue value)
 		{
 			// The time program is replaced only when the handler builds a list. On failure dst
 			// keeps its old program, and the handler's result is still returned.
@@ -697,12 +697,12 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
 					return RCResourceResult.Create(eresult);
 				case PROPERTYID_PMAX:
-					dst.MaximumPressureLimit = ((IRCKeyValueDouble)value).Value;
+					dst.MaximumPressureLimit = ((IUCKeyValueDouble)value).Value;
 					base.NotifyPropertyChanged(dst, value.ID);
 
 					return RCResourceResult.OK;
 				case PROPERTYID_PMIN:
-					dst.MinimumPressureLimit = ((IRCKeyValueDouble)value).Value;
+					dst.MinimumPressureLimit = ((IUCKeyValueDouble)value).Value;
 					base.NotifyPropertyChanged(dst, value.ID);
 
 					return RCResourceResult.OK;
@@ -717,7 +717,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// <param name="dst">保持している <see cref="MethodData"/> のインスタンス。</param>
 		/// <param name="value">設定の可否を確認したい値を持つ IRCKeyValue オブジェクト。</param>
 		/// <returns>チェック結果。</returns>
-		public override IRCResourceResult CheckSetValue(MethodData dst, IRCKeyValue value)
+		public override IUCResourceResult CheckSetValue(MethodData dst, IUCKeyValue value)
 		{
 			// The program is built only to obtain the validation result; the list is discarded,
 			// and dst is not changed.
@@ -769,11 +769,11 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// <param name="dst"><see cref="MethodData"/> のインスタンス。</param>
 		/// <param name="value">設定の可否を確認したい値を持つ IRCKeyValue オブジェクト。</param>
 		/// <returns>チェック結果。</returns>
-		private IRCResourceResult CheckSetValue_Conc(MethodData dst, IRCKeyValue value)
+		private IUCResourceResult CheckSetValue_Conc(MethodData dst, IUCKeyValue value)
 		{
 			// The single-value range check runs first, so the sum is only tested on values that
 			// are each valid on their own.
-			IRCResourceResult result = base.CheckSetValue(dst, value);
+			IUCResourceResult result = base.CheckSetValue(dst, value);
 
 			if (result.ResourceResult != EResourceResult.OK)
 			{
@@ -787,19 +787,19 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			switch (value.ID)
 			{
 				case PROPERTYID_PERCENTB:
-					b = ((IRCKeyValueDouble)value).Value;
+					b = ((IUCKeyValueDouble)value).Value;
 					c = dst.PercentC;
 					d = dst.PercentD;
 					break;
 				case PROPERTYID_PERCENTC:
 					b = dst.PercentB;
-					c = ((IRCKeyValueDouble)value).Value;
+					c = ((IUCKeyValueDouble)value).Value;
 					d = dst.PercentD;
 					break;
 				case PROPERTYID_PERCENTD:
 					b = dst.PercentB;
 					c = dst.PercentC;
-					d = ((IRCKeyValueDouble)value).Value;
+					d = ((IUCKeyValueDouble)value).Value;
 					break;
 				default:
 					return RCResourceResult.UnknownID;
@@ -822,9 +822,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// <param name="dst"><see cref="MethodData"/> のインスタンス。</param>
 		/// <param name="value">設定の可否を確認したい値を持つ IRCKeyValue オブジェクト。</param>
 		/// <returns>チェック結果。</returns>
-		private IRCResourceResult CheckSetValue_Mixing(MethodData dst, IRCKeyValue value)
+		private IUCResourceResult CheckSetValue_Mixing(MethodData dst, IUCKeyValue value)
 		{
-			IRCResourceResult result = base.CheckSetValue(dst, value);
+			IUCResourceResult result = base.CheckSetValue(dst, value);
 
 			if (result.ResourceResult != EResourceResult.OK)
 			{
@@ -842,21 +842,21 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			{
 				if (value.ID.EndsWith("MixingPercentB"))
 				{
-					b = ((IRCKeyValueDouble)value).Value;
+					b = ((IUCKeyValueDouble)value).Value;
 					c = dst.PumpA_MixingPercentC;
 					d = dst.PumpA_MixingPercentD;
 				}
 				else if (value.ID.EndsWith("MixingPercentC"))
 				{
 					b = dst.PumpA_MixingPercentB;
-					c = ((IRCKeyValueDouble)value).Value;
+					c = ((IUCKeyValueDouble)value).Value;
 					d = dst.PumpA_MixingPercentD;
 				}
 				else if (value.ID.EndsWith("MixingPercentD"))
 				{
 					b = dst.PumpA_MixingPercentB;
 					c = dst.PumpA_MixingPercentC;
-					d = ((IRCKeyValueDouble)value).Value;
+					d = ((IUCKeyValueDouble)value).Value;
 				}
 				else
 				{
@@ -867,21 +867,21 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			{
 				if (value.ID.EndsWith("MixingPercentB"))
 				{
-					b = ((IRCKeyValueDouble)value).Value;
+					b = ((IUCKeyValueDouble)value).Value;
 					c = dst.PumpB_MixingPercentC;
 					d = dst.PumpB_MixingPercentD;
 				}
 				else if (value.ID.EndsWith("MixingPercentC"))
 				{
 					b = dst.PumpB_MixingPercentB;
-					c = ((IRCKeyValueDouble)value).Value;
+					c = ((IUCKeyValueDouble)value).Value;
 					d = dst.PumpB_MixingPercentD;
 				}
 				else if (value.ID.EndsWith("MixingPercentD"))
 				{
 					b = dst.PumpB_MixingPercentB;
 					c = dst.PumpB_MixingPercentC;
-					d = ((IRCKeyValueDouble)value).Value;
+					d = ((IUCKeyValueDouble)value).Value;
 				}
 				else
 				{
@@ -892,21 +892,21 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			{
 				if (value.ID.EndsWith("MixingPercentB"))
 				{
-					b = ((IRCKeyValueDouble)value).Value;
+					b = ((IUCKeyValueDouble)value).Value;
 					c = dst.PumpC_MixingPercentC;
 					d = dst.PumpC_MixingPercentD;
 				}
 				else if (value.ID.EndsWith("MixingPercentC"))
 				{
 					b = dst.PumpC_MixingPercentB;
-					c = ((IRCKeyValueDouble)value).Value;
+					c = ((IUCKeyValueDouble)value).Value;
 					d = dst.PumpC_MixingPercentD;
 				}
 				else if (value.ID.EndsWith("MixingPercentD"))
 				{
 					b = dst.PumpC_MixingPercentB;
 					c = dst.PumpC_MixingPercentC;
-					d = ((IRCKeyValueDouble)value).Value;
+					d = ((IUCKeyValueDouble)value).Value;
 				}
 				else
 				{
@@ -931,7 +931,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// </summary>
 		/// <param name="id">リソースの ID。</param>
 		/// <returns>使用できる場合は IRCResourceResult.OK、それ以外の場合は別の IRCResourceResult</returns>
-		public override IRCResourceResult CheckResource(string id)
+		public override IUCResourceResult CheckResource(string id)
 		{
 			if (this._descDictEx.ContainsKey(id))
 			{
@@ -972,12 +972,12 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// </summary>
 		private void CreateFlowProgramDesc()
 		{
-			IRCKeyIdentification dataDesc = this.CreateFlowProgramDataDesc();
+			IUCKeyIdentification dataDesc = this.CreateFlowProgramDataDesc();
 
-			IRCKeyIdentification[] childDesc = new IRCKeyIdentification[] { dataDesc };
-			IRCKeyValueCollection flowValue = RCProperties.CreateList(dataDesc);
+			IUCKeyIdentification[] childDesc = new IUCKeyIdentification[] { dataDesc };
+			IUCKeyValueCollection flowValue = RCProperties.CreateList(dataDesc);
 
-			IRCKeyIdentification description = RCPropertyDescription.CreateCollection(Properties.Resources.PropertyID_FlowProgram, Properties.Resources.PropertyName_FlowProgram, childDesc, flowValue, eKeyIdentificationAccessModeTypes.Instrument);
+			IUCKeyIdentification description = RCPropertyDescription.CreateCollection(Properties.Resources.PropertyID_FlowProgram, Properties.Resources.PropertyName_FlowProgram, childDesc, flowValue, eKeyIdentificationAccessModeTypes.Instrument);
 
 			this._flowProgramDesc = description;
 
@@ -988,12 +988,12 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// <see cref="FlowProgramData"/> の IRCKeyIdentification コレクションを作成します。
 		/// </summary>
 		/// <returns><see cref="FlowProgramData"/> の IRCKeyIdentification コレクション。</returns>
-		private IRCKeyIdentification CreateFlowProgramDataDesc()
+		private IUCKeyIdentification CreateFlowProgramDataDesc()
 		{
-			IRCKeyIdentification description;
-			IRCKeyIdentification[] childDesc = null;
-			IRCKeyValueCollection value = null;
-			IRCKeyValue[] entries = null;
+			IUCKeyIdentification description;
+			IUCKeyIdentification[] childDesc = null;
+			IUCKeyValueCollection value = null;
+			IUCKeyValue[] entries = null;
 			// The child fields grow with the layout. PumpA has Time and Flow. PumpB adds B. PumpC
 			// adds C. PumpD adds D, each share with a curve. CreateFlowProgramData enforces the
 			// same sets.
@@ -1001,7 +1001,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			{
 				case EnumComponentID.PumpA:
 					{
-						childDesc = new IRCKeyIdentification[]
+						childDesc = new IUCKeyIdentification[]
 						{
 							this._complexTypeDict["Time"],
 							this._descDict["Flow"]
@@ -1010,7 +1010,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					break;
 				case EnumComponentID.PumpB:
 					{
-						childDesc = new IRCKeyIdentification[]
+						childDesc = new IUCKeyIdentification[]
 						{
 							this._complexTypeDict["Time"],
 							this._descDict["Flow"],
@@ -1021,7 +1021,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					break;
 				case EnumComponentID.PumpC:
 					{
-						childDesc = new IRCKeyIdentification[]
+						childDesc = new IUCKeyIdentification[]
 						{
 							this._complexTypeDict["Time"],
 							this._descDict["Flow"],
@@ -1034,7 +1034,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					break;
 				case EnumComponentID.PumpD:
 					{
-						childDesc = new IRCKeyIdentification[]
+						childDesc = new IUCKeyIdentification[]
 					{
 						this._complexTypeDict["Time"],
 						this._descDict["Flow"],
@@ -1052,10 +1052,10 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			value = RCProperties.CreateStruct(childDesc);
 
 			// Children that cannot supply a default leave a null slot in the template entries.
-			entries = new IRCKeyValue[childDesc.Length];
+			entries = new IUCKeyValue[childDesc.Length];
 			for (int i = 0; i < childDesc.Length; i++)
 			{
-				IRCKeyIdentificationDefault desc = childDesc[i] as IRCKeyIdentificationDefault;
+				IUCKeyIdentificationDefault desc = childDesc[i] as IUCKeyIdentificationDefault;
 				if (desc != null)
 				{
 					entries[i] = desc.CreateDefaultValue();
@@ -1076,10 +1076,10 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// </summary>
 		/// <param name="src"><see cref="MethodData"/> のインスタンス。</param>
 		/// <returns>設定値を含む IRCKeyValue オブジェクト。</returns>
-		private IRCKeyValue GetFlowProgramValue(MethodData src)
+		private IUCKeyValue GetFlowProgramValue(MethodData src)
 		{
 
-			IRCKeyValue value = ((IRCKeyIdentificationDefault)this._flowProgramDesc).CreateDefaultValue();
+			IUCKeyValue value = ((IUCKeyIdentificationDefault)this._flowProgramDesc).CreateDefaultValue();
 
 			List<FlowProgramData> datas = src.FlowProgram;
 
@@ -1088,7 +1088,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			{
 				foreach (FlowProgramData data in datas)
 				{
-					IRCKeyValue entry = ((IRCKeyValueCollection)value).AddNewEntry(Properties.Resources.PropertyID_FlowProgramData);
+					IUCKeyValue entry = ((IUCKeyValueCollection)value).AddNewEntry(Properties.Resources.PropertyID_FlowProgramData);
 
 					this.GetFlowProgramDataValue(data, entry);
 				}
@@ -1102,47 +1102,47 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// </summary>
 		/// <param name="src">取得元となる <see cref="FlowProgramData"/> のインスタンス。</param>
 		/// <param name="value">設定先となる IRCKeyValue オブジェクト。</param>
-		private void GetFlowProgramDataValue(FlowProgramData src, IRCKeyValue value)
+		private void GetFlowProgramDataValue(FlowProgramData src, IUCKeyValue value)
 		{
-			IRCKeyValue[] datas = ((IRCKeyValueCollection)value).Entries;
+			IUCKeyValue[] datas = ((IUCKeyValueCollection)value).Entries;
 			for (int i = 0; i < datas.Length; i++)
 			{
 				// Template entries are filled by ID, so a field missing from the layout template
 				// is simply not written.
 				if (datas[i].ID == "Time")
 				{
-					((IRCKeyValueDouble)datas[i]).Value = src.Time;
+					((IUCKeyValueDouble)datas[i]).Value = src.Time;
 				}
 				else if (datas[i].ID == "Flow")
 				{
-					((IRCKeyValueDouble)datas[i]).Value = src.Flow;
+					((IUCKeyValueDouble)datas[i]).Value = src.Flow;
 				}
 				else if (datas[i].ID == PROPERTYID_PERCENTB)
 				{
-					((IRCKeyValueDouble)datas[i]).Value = src.PercentB;
+					((IUCKeyValueDouble)datas[i]).Value = src.PercentB;
 				}
 				else if (datas[i].ID == PROPERTYID_PERCENTC)
 				{
-					((IRCKeyValueDouble)datas[i]).Value = src.PercentC;
+					((IUCKeyValueDouble)datas[i]).Value = src.PercentC;
 				}
 				else if (datas[i].ID == PROPERTYID_PERCENTD)
 				{
-					((IRCKeyValueDouble)datas[i]).Value = src.PercentD;
+					((IUCKeyValueDouble)datas[i]).Value = src.PercentD;
 				}
 				else if (datas[i].ID == "CurveB")
 				{
-					((IRCKeyValueInt)datas[i]).Value = src.CurveB;
+					((IUCKeyValueInt)datas[i]).Value = src.CurveB;
 				}
 				else if (datas[i].ID == "CurveC")
 				{
-					((IRCKeyValueInt)datas[i]).Value = src.CurveC;
+					((IUCKeyValueInt)datas[i]).Value = src.CurveC;
 				}
 				else if (datas[i].ID == "CurveD")
 				{
-					((IRCKeyValueInt)datas[i]).Value = src.CurveD;
+					((IUCKeyValueInt)datas[i]).Value = src.CurveD;
 				}
 			}
-			((IRCKeyValueCollection)value).Entries = datas;
+			((IUCKeyValueCollection)value).Entries = datas;
 		}
 
 		/// <summary>
@@ -1151,9 +1151,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// <param name="value">元のデータを含む IRCKeyValue のインスタンス。</param>
 		/// <param name="result">検証結果。</param>
 		/// <returns>作成したフロープログラム。</returns>
-		private List<FlowProgramData> CreateFlowProgram(IRCKeyValue value, out EResourceResult result)
+		private List<FlowProgramData> CreateFlowProgram(IUCKeyValue value, out EResourceResult result)
 		{
-			IRCKeyValueCollection datas = value as IRCKeyValueCollection;
+			IUCKeyValueCollection datas = value as IUCKeyValueCollection;
 
 			if (datas == null)
 			{
@@ -1167,7 +1167,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
 			List<FlowProgramData> program = new List<FlowProgramData>();
 
-			IRCKeyValue[] values = datas.Entries;
+			IUCKeyValue[] values = datas.Entries;
 
 			bool valid = true;
 
@@ -1217,10 +1217,10 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// <param name="value">元のデータを含む IRCKeyValue のインスタンス。</param>
 		/// <param name="eresult">検証結果。</param>
 		/// <returns>作成した <see cref="FlowProgramData"/>。</returns>
-		private FlowProgramData CreateFlowProgramData(IRCKeyValue value, out EResourceResult eresult)
+		private FlowProgramData CreateFlowProgramData(IUCKeyValue value, out EResourceResult eresult)
 		{
-			IRCResourceResult result = RCResourceResult.OK;
-			IRCKeyValueCollection data = value as IRCKeyValueCollection;
+			IUCResourceResult result = RCResourceResult.OK;
+			IUCKeyValueCollection data = value as IUCKeyValueCollection;
 
 			if (data == null)
 			{
@@ -1230,7 +1230,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
 			FlowProgramData ret = new FlowProgramData();
 
-			IRCKeyValue[] values = data.Entries;
+			IUCKeyValue[] values = data.Entries;
 			int valueCount = values.Length;
 			bool hasTime = false;
 			bool hasFlow = false;
@@ -1258,7 +1258,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					{
 						break;
 					}
-					ret.Time = ((IRCKeyValueDouble)values[i]).Value;
+					ret.Time = ((IUCKeyValueDouble)values[i]).Value;
 					hasTime = true;
 				}
 				else if (values[i].ID == "Flow")
@@ -1273,7 +1273,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					{
 						break;
 					}
-					ret.Flow = ((IRCKeyValueDouble)values[i]).Value;
+					ret.Flow = ((IUCKeyValueDouble)values[i]).Value;
 					hasFlow = true;
 				}
 				else if (values[i].ID == PROPERTYID_PERCENTB)
@@ -1294,7 +1294,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					{
 						break;
 					}
-					ret.PercentB = ((IRCKeyValueDouble)values[i]).Value;
+					ret.PercentB = ((IUCKeyValueDouble)values[i]).Value;
 					hasPercentB = true;
 				}
 				else if (values[i].ID == PROPERTYID_PERCENTC)
@@ -1318,7 +1318,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					{
 						break;
 					}
-					ret.PercentC = ((IRCKeyValueDouble)values[i]).Value;
+					ret.PercentC = ((IUCKeyValueDouble)values[i]).Value;
 					hasPercentC = true;
 				}
 				else if (values[i].ID == PROPERTYID_PERCENTD)
@@ -1339,7 +1339,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					{
 						break;
 					}
-					ret.PercentD = ((IRCKeyValueDouble)values[i]).Value;
+					ret.PercentD = ((IUCKeyValueDouble)values[i]).Value;
 					hasPercentD = true;
 				}
 				else if (values[i].ID == "CurveB")
@@ -1359,7 +1359,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					{
 						break;
 					}
-					ret.CurveB = ((IRCKeyValueInt)values[i]).Value;
+					ret.CurveB = ((IUCKeyValueInt)values[i]).Value;
 					hasCurveB = true;
 				}
 				else if (values[i].ID == "CurveC")
@@ -1382,7 +1382,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					{
 						break;
 					}
-					ret.CurveC = ((IRCKeyValueInt)values[i]).Value;
+					ret.CurveC = ((IUCKeyValueInt)values[i]).Value;
 					hasCurveC = true;
 				}
 				else if (values[i].ID == "CurveD")
@@ -1402,7 +1402,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					{
 						break;
 					}
-					ret.CurveD = ((IRCKeyValueInt)values[i]).Value;
+					ret.CurveD = ((IUCKeyValueInt)values[i]).Value;
 					hasCurveD = true;
 				}
 			}

@@ -1,7 +1,7 @@
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using System.Xml.Serialization;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.CBM20A.Pump.Report;
 
@@ -54,7 +54,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             //FlowPGM
             FlowPGMReportFactory flowPGMReportFactory = new FlowPGMReportFactory(_propertyManager.GetDescription("FlowProgram"), parameterDataFactory);
-            IRCKeyValue flowProgram;
+            IUCKeyValue flowProgram;
             _propertyManager.GetValue(data, "FlowProgram", out flowProgram);
             SectionData flowPGMData = flowPGMReportFactory.Create(flowProgram);
             reportData.Add(flowPGMData);
@@ -85,7 +85,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             }
             // The time program section is always added last.
             TimePGMKeyIdentificationRepository timePGMIdentyfy = new TimePGMKeyIdentificationRepository(_propertyManager.GetDescription("TimeProgram"), parameterDataFactory);
-            IRCKeyValue timePGM;
+            IUCKeyValue timePGM;
             _propertyManager.GetValue(data, "TimeProgram", out timePGM);
             TimePGMReportDataFactory timePGMReportData = new TimePGMReportDataFactory(timePGM, timePGMIdentyfy);
             SectionData timePGMData = timePGMReportData.Create();

@@ -6,14 +6,14 @@ using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
 using System.Reflection;
 
-using Agilent.RapidControl;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.UI.MethodInterfaces;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.ProcessInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.InterfaceAccess;
+using Calvetix.UniversalControl;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.UI.MethodInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.ProcessInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.InterfaceAccess;
 
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.LCBase.LocalizedResources;
@@ -24,7 +24,7 @@ using Calvetix.BELRARO.CBM20A.Pump.Properties;
 
 namespace Calvetix.BELRARO.CBM20A.Pump
 {
-    public class MethodUI : MethodBaseUI, IRCUIMethodModifyState, IRCUIMethodBase, IRCUIMethodBaseEvents, IRCUIMethodModifyStateEvents, IRCIFBase, IRCInterfaceAccessConsumer, IRCInterfaceAccessProvider, IRCResourcesProvider
+    public class MethodUI : MethodBaseUI, IUCUIMethodModifyState, IUCUIMethodBase, IUCUIMethodBaseEvents, IUCUIMethodModifyStateEvents, IUCIFBase, IUCInterfaceAccessConsumer, IUCInterfaceAccessProvider, IUCResourcesProvider
     {
         #region static constants
 
@@ -93,10 +93,10 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         private double _max_pressure = 0;
 
         /// <summary>期待波形取得用情報</summary>
-        private List<IRCExpectedTraceInfo> _traceInfoList = null;
+        private List<IUCExpectedTraceInfo> _traceInfoList = null;
 
         /// <summary>デバイスリソース</summary>
-        private IRCResources _systemControllerResources = null;
+        private IUCResources _systemControllerResources = null;
 
         /// <summary>デバイスリソースプロシージャ</summary>
         private MethodUIResourceProcedure _resourceProcedure = new MethodUIResourceProcedure();
@@ -213,13 +213,13 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         public event UpdateExpectedTraceEventHandler UpdateExpectedTrace;
 
         /// <summary>ダーティイベント</summary>
-        public event Agilent.RapidControl.Types.DirtyEventHandler DirtyEvent;
+        public event Calvetix.UniversalControl.Types.DirtyEventHandler DirtyEvent;
 
         #endregion events
 
         #region public メソッド
 
-        #region IRCUIMethodInterfacesMethodBase
+        #region IUCUIMethodInterfacesMethodBase
 
         /// <summary>
         /// モジュールを SystemController に接続した際に SystemController から呼ばれる。
@@ -324,7 +324,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             traceInfo.Config = this._configData;
             traceInfo.NotifyConfigChange();
             int numExpectedTraces = traceInfo.NumExpectedTraces;
-            this._traceInfoList = new List<IRCExpectedTraceInfo>();
+            this._traceInfoList = new List<IUCExpectedTraceInfo>();
 
             // 期待波形情報を格納
             for (int index = 0; index < numExpectedTraces; index++)
@@ -348,7 +348,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 try
                 {
                     string xmlMethodSettings = "";
-                    IRCProcessIFBase process = new ProcessIF();
+                    IUCProcessIFBase process = new ProcessIF();
                     MethodBaseUI.SetDefaultMethodSetting(process, xmlConfigSettings, ref xmlMethodSettings);
 
                     this.SetMethodSettings(xmlMethodSettings);
@@ -556,7 +556,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             this.ShowHelpDialog();
         }
 
-        #endregion IRCUIMethodInterfacesMethodBase
+        #endregion IUCUIMethodInterfacesMethodBase
 
         /// <summary>期待トレースの表示を行うタブが選択された時にシステムから呼ばれる。</summary>
         /// <param name="deviceType">デバイスのタイプ（0: デバイスタブ, 1: カラムタブ、2：Cmp デバイスタブ）</param>
@@ -567,7 +567,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         {
         }
 
-        #region IRCUIMethodModifyState
+        #region IUCUIMethodModifyState
 
         /// <summary>入力値が変更されたかどうかを返す</summary>
         /// <returns>true:変更あり、false:変更なし</returns>
@@ -634,13 +634,13 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             this._autoPurgeUI.SetReadOnlyMode(readOnly);
         }
 
-        #endregion IRCUIMethodModifyState
+        #endregion IUCUIMethodModifyState
 
-        #region IRCInterfaceAccessConsumer / IRCResourcesProvider
+        #region IUCInterfaceAccessConsumer / IUCResourcesProvider
 
         /// <summary>SystemController のリソースインタフェースを取得する</summary>
         /// <param name="interfaceAccess">インタフェースアクセスプロバイダ</param>
-        public void SetInterfaceAccessProvider(IRCInterfaceAccessProvider interfaceAccess)
+        public void SetInterfaceAccessProvider(IUCInterfaceAccessProvider interfaceAccess)
         {
             if (null == interfaceAccess)
             {
@@ -650,23 +650,23 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // The provider must also expose IRCResourcesProvider. If it does not, or any step
             // below fails, the controller resources stay unset, and the flow and pump-mode updates
             // that need them are skipped.
-            IRCResourcesProvider resourcesProvider = interfaceAccess as IRCResourcesProvider;
+            IUCResourcesProvider resourcesProvider = interfaceAccess as IUCResourcesProvider;
             if (null == resourcesProvider)
             {
                 return;
             }
 
-            IRCResources resources;
+            IUCResources resources;
             resourcesProvider.GetResourceInterface(MethodUIResources.ID_RESOURCE_PROPERTIES, out resources);
             if (null == resources)
             {
                 return;
             }
 
-            IRCKeyValue keyValue;
+            IUCKeyValue keyValue;
             // The module-type property is read only as a check that the resource set answers. Its
             // value is not used.
-            IRCResourceResult result = resources.GetResourceProperty(MethodUIResources.ID_MODULE_TYPE, out keyValue);
+            IUCResourceResult result = resources.GetResourceProperty(MethodUIResources.ID_MODULE_TYPE, out keyValue);
             if (EResourceResult.RES_SUCCESS != result.ResourceResult)
             {
                 return;
@@ -678,7 +678,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// <summary>このデバイスのリソースを返す</summary>
         /// <param name="identifier">リソース識別子</param>
         /// <param name="resources">リソース</param>
-        public void GetResourceInterface(string identifier, out IRCResources resources)
+        public void GetResourceInterface(string identifier, out IUCResources resources)
         {
             // Only the resource-properties identifier is served. Every other identifier yields
             // null.
@@ -691,7 +691,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             resources = null;
         }
 
-        #endregion IRCInterfaceAccessConsumer / IRCResourcesProvider
+        #endregion IUCInterfaceAccessConsumer / IUCResourcesProvider
 
         #endregion public メソッド
 
@@ -717,7 +717,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// <summary>ドライバ要求イベント通知</summary>
         /// <param name="identifiers">識別子</param>
         /// <param name="driverRequestList">要求リスト</param>
-        private void FireDriverRequest(string[] identifiers, IRCDriverRequest[] driverRequestList)
+        private void FireDriverRequest(string[] identifiers, IUCDriverRequest[] driverRequestList)
         {
             if (null != this.DriverRequest)
             {
@@ -820,14 +820,14 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 return;
             }
 
-            IRCKeyValue keyValue = null;
-            IRCResourceResult resultResourceProperty = this._systemControllerResources.GetResourceProperty(MethodUIResources.ID_PUMP_A_PUMPMODE, out keyValue);
+            IUCKeyValue keyValue = null;
+            IUCResourceResult resultResourceProperty = this._systemControllerResources.GetResourceProperty(MethodUIResources.ID_PUMP_A_PUMPMODE, out keyValue);
             if (EResourceResult.RES_SUCCESS != resultResourceProperty.ResourceResult)
             {
                 return;
             }
 
-            IRCKeyValueInt keyValueInt = keyValue as IRCKeyValueInt;
+            IUCKeyValueInt keyValueInt = keyValue as IUCKeyValueInt;
 
             if (keyValueInt == null)
             {
@@ -2567,7 +2567,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             this.UpdateInitFlowSettingsPanel(e.ConcB, e.ConcC, e.ConcD, e.CurveB, e.CurveC, e.CurveD);
         }
 
-        #region IRCResourceProvider メンバ
+        #region IUCResourceProvider メンバ
 
         /// <summary>設定変更通知</summary>
         private void UpdateResourceProperty()
@@ -2578,16 +2578,16 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">A System.EventArgs that contains the event data.</param>
         /// <returns>処理結果</returns>
-        private IRCResourceResult _resources_SetResourcePropertyEvent(object sender, MethodUIResources.MethodUIResourcesEventArgs e)
+        private IUCResourceResult _resources_SetResourcePropertyEvent(object sender, MethodUIResources.MethodUIResourcesEventArgs e)
         {
-            IRCResourceResult result = this.UpdateThisResource(e.Value);
+            IUCResourceResult result = this.UpdateThisResource(e.Value);
             return result;
         }
 
         /// <summary>このデバイスのリソース更新</summary>
         /// <param name="keyValue">key value</param>
         /// <returns>IRCResourceResult</returns>
-        private IRCResourceResult UpdateThisResource(IRCKeyValue keyValue)
+        private IUCResourceResult UpdateThisResource(IUCKeyValue keyValue)
         {
             // Every resource set request is accepted and its value is ignored.
             ResourceResult result = new ResourceResult(EResourceResult.RES_SUCCESS, string.Empty);
@@ -2622,16 +2622,16 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             }
 
             double flow = (double)this._ultraNumericEditorFlow.Value;
-            IRCKeyValue keyValue = null;
+            IUCKeyValue keyValue = null;
             this._systemControllerResources.GetResourceProperty(MethodUIResources.ID_FLOW, out keyValue);
 
-            IRCKeyValueDouble keyValueDouble = keyValue as IRCKeyValueDouble;
+            IUCKeyValueDouble keyValueDouble = keyValue as IUCKeyValueDouble;
 
             if (keyValueDouble != null)
             {
                 keyValueDouble.Value = flow;
 
-                IRCResourceResult resultResourceProperty = this._systemControllerResources.SetResourceProperty(keyValueDouble);
+                IUCResourceResult resultResourceProperty = this._systemControllerResources.SetResourceProperty(keyValueDouble);
 
                 // A rejected flow update is only logged. The panel keeps the value.
                 if (EResourceResult.RES_SUCCESS != resultResourceProperty.ResourceResult &&
@@ -2642,7 +2642,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             }
         }
 
-        #endregion IRCResourceProvider メンバ
+        #endregion IUCResourceProvider メンバ
 
         #region アドバンストグラジェントUI関連メソッド
 

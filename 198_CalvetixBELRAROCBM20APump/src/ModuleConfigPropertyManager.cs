@@ -1,7 +1,7 @@
 using System.Resources;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.Pump.ValueConverter;
@@ -80,11 +80,11 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// <param name="ID">資源識別キー</param>
         /// <param name="value"> キー値を受けるオブジェクト </param>
         /// <returns>IRCResourceResult</returns>
-        public override IRCResourceResult GetValue(ModuleConfigData src, string ID, out IRCKeyValue value)
+        public override IUCResourceResult GetValue(ModuleConfigData src, string ID, out IUCKeyValue value)
         {
             // The base fills value first, and the converter then adjusts that same object in
             // place; the result code from the base is returned unchanged.
-            IRCResourceResult result = base.GetValue(src, ID, out value);
+            IUCResourceResult result = base.GetValue(src, ID, out value);
             ValueConverterFactory factory = new ValueConverterFactory();
             // A new factory is created on every call, and the converter is chosen by the kind of
             // value the base returned.

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Resources;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.KeyValueInitializerInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInitializerInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.BELRARO.CBM20A.Pump.ValDat;
 using Calvetix.BELRARO.CBM20A.Pump.Properties;
 using Calvetix.BELRARO.CBM20A.CommonData;
@@ -24,7 +24,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		{
 			// MPa is the default pressure unit until a client sets PressureUnitType.
 			_pressureUnitType = EnumPressureUnitType.MPa;
-			_descDictEx = new Dictionary<string, IRCKeyIdentification>();
+			_descDictEx = new Dictionary<string, IUCKeyIdentification>();
 		}
 
 		/// <summary>
@@ -61,14 +61,14 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// </summary>
 		/// <param name="id">資源識別キーを指定します</param>
 		/// <returns>見つかった場合は、資源記述を返します。見つからなかった場合はnullを返します</returns>
-		public override IRCKeyIdentification GetDescription(string id)
+		public override IUCKeyIdentification GetDescription(string id)
 		{
 			if (string.IsNullOrEmpty(id))
 			{
 				return null;
 			}
 
-			IRCKeyIdentification desc;
+			IUCKeyIdentification desc;
 			// Unit-specific pressure descriptions are checked before the base, so they take
 			// precedence for their IDs.
 			if (_descDictEx.TryGetValue(id, out desc))
@@ -85,20 +85,20 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// </summary>
 		/// <param name="category">カテゴリを指定します。</param>
 		/// <returns>マニュアルがサポートするすべての資源記述値</returns>
-		public override IRCKeyIdentification[] GetDescriptions(string category)
+		public override IUCKeyIdentification[] GetDescriptions(string category)
 		{
 			// The unit-specific descriptions are always appended whatever the category, after the
 			// base results. For example, 5 base entries plus 2 replacements gives 7.
-			IRCKeyIdentification[] descs = base.GetDescriptions(category);
-			IRCKeyIdentification[] custonDescs = new IRCKeyIdentification[_descDictEx.Count];
+			IUCKeyIdentification[] descs = base.GetDescriptions(category);
+			IUCKeyIdentification[] custonDescs = new IUCKeyIdentification[_descDictEx.Count];
 			int i = 0;
-			foreach (KeyValuePair<string, IRCKeyIdentification> pair in _descDictEx)
+			foreach (KeyValuePair<string, IUCKeyIdentification> pair in _descDictEx)
 			{
 				custonDescs[i] = pair.Value;
 				i++;
 			}
 
-			IRCKeyIdentification[] retDescs = new IRCKeyIdentification[descs.Length + custonDescs.Length];
+			IUCKeyIdentification[] retDescs = new IUCKeyIdentification[descs.Length + custonDescs.Length];
 			descs.CopyTo(retDescs, 0);
 			custonDescs.CopyTo(retDescs, descs.Length);
 			return retDescs;
@@ -112,7 +112,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// <param name="ID">資源記述の識別子</param>
 		/// <param name="value">キー値を受ける対象物</param>
 		/// <returns>資源処理の結果</returns>
-		public override IRCResourceResult GetValue(ModuleStatusData src, string ID, out IRCKeyValue value)
+		public override IUCResourceResult GetValue(ModuleStatusData src, string ID, out IUCKeyValue value)
 		{
 			// 送液圧力
 			if (ID.Equals(Properties.Resources.PropertyID_Pressure))
@@ -120,16 +120,16 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 				// Both pressure IDs are answered from the unit-specific description. The value
 				// itself is passed through unchanged, and only its description carries the unit.
 				// This needs descriptions to have been loaded, otherwise _pressureDesc is null.
-				value = ((IRCKeyIdentificationDefault)_pressureDesc).CreateDefaultValue();
-				((IRCKeyValueDouble)value).Value = src.Pressure;
+				value = ((IUCKeyIdentificationDefault)_pressureDesc).CreateDefaultValue();
+				((IUCKeyValueDouble)value).Value = src.Pressure;
 				return RCResourceResult.OK;
 			}
 			
 			// 脱気圧力
 			if (ID.Equals(Properties.Resources.PropertyID_DegasPressure))
 			{
-				value = ((IRCKeyIdentificationDefault)_degasPressureDesc).CreateDefaultValue();
-				((IRCKeyValueDouble)value).Value = src.DegasPressure;
+				value = ((IUCKeyIdentificationDefault)_degasPressureDesc).CreateDefaultValue();
+				((IUCKeyValueDouble)value).Value = src.DegasPressure;
 				return RCResourceResult.OK;
 			}
 
@@ -142,7 +142,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// </summary>
 		/// <param name="id">資源識別キー</param>
 		/// <returns>資源処理の結果</returns>
-		public override IRCResourceResult CheckResource(string id)
+		public override IUCResourceResult CheckResource(string id)
 		{
 			// The unit-specific IDs are reported as present even though the base manager does not
 			// list them.
@@ -201,11 +201,11 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		private EnumPressureUnitType _pressureUnitType;
 
 		// 置き換え管理用ディクショナリ
-		private Dictionary<string, IRCKeyIdentification> _descDictEx = null;
+		private Dictionary<string, IUCKeyIdentification> _descDictEx = null;
 
 		// 送液圧力用記述
-		private IRCKeyIdentification _pressureDesc;
+		private IUCKeyIdentification _pressureDesc;
 		// 脱気圧記述
-		private IRCKeyIdentification _degasPressureDesc;
+		private IUCKeyIdentification _degasPressureDesc;
 	}
 }

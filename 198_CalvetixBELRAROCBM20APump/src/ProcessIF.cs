@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.DataHelper.AuditTrail;
 using Calvetix.BELRARO.DataHelper.DataFactory;
@@ -245,7 +245,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// <param name="traceNumber"></param>
         /// <returns></returns>
         /*✲✲✲------------------------------------------------------------------------------------------✲✲✲*/
-        protected override IRCAuxTraceRunInfo GetAuxTraceRunInfo(int traceNumber)
+        protected override IUCAuxTraceRunInfo GetAuxTraceRunInfo(int traceNumber)
         {
             return _traceInfo.GetAuxTraceRunInfo(traceNumber);
         }
@@ -276,7 +276,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// </summary>
         /// <param name="identifier"></param>
         /// <returns></returns>
-        protected override IRCResources GetResources(string identifier)
+        protected override IUCResources GetResources(string identifier)
         {
             // An empty identifier returns null instead of going to the base class.
             if (string.IsNullOrEmpty(identifier))
@@ -292,7 +292,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             return base.GetResources(identifier);
         }
 
-        protected override IRCResources MethodResources
+        protected override IUCResources MethodResources
         {
             get { return _methodResources; }
         }

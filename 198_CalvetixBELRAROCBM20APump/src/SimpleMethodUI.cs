@@ -12,10 +12,10 @@ using System.Xml.Serialization;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 
-using Agilent.RapidControl.UI.MethodInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.UI.MethodInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonUI;
@@ -27,8 +27,8 @@ namespace Calvetix.BELRARO.CBM20A.Pump
     /// Defines the SimpleMethodUI class.
     /// Implement simple method UI.
     /// </summary>
-    public class SimpleMethodUI : MethodBaseUI, IRCUIMethodModifyState,
-        Agilent.RapidControl.InterfaceAccess.IRCInterfaceAccessConsumer, IRCResourcesProvider
+    public class SimpleMethodUI : MethodBaseUI, IUCUIMethodModifyState,
+        Calvetix.UniversalControl.InterfaceAccess.IUCInterfaceAccessConsumer, IUCResourcesProvider
     {
         #region Constants
         private static readonly int PUMP_A = 0;
@@ -69,7 +69,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// <summary>
         /// Resource Interface
         /// </summary>
-        private IRCResources _systemControllerResources = null;
+        private IUCResources _systemControllerResources = null;
 
         /// <summary>
         /// Resource
@@ -111,7 +111,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         }
         #endregion constructor
 
-        #region IRCUIMethodModifyState Members
+        #region IUCUIMethodModifyState Members
         /// <summary>
         /// Configuration setting
         /// </summary>
@@ -198,7 +198,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 {
                     SetConfigSettings(_data.ConfigurationXml);
                 }
-                catch (Agilent.RapidControl.Types.RCFatalException)
+                catch (Calvetix.UniversalControl.Types.RCFatalException)
                 {
                     // A fatal failure while applying the embedded configuration leaves _configData
                     // null, so the check below reports it as one "Configuration is not setting"
@@ -298,41 +298,41 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         {
             this.ShowHelpDialog();
         }
-        #endregion IRCUIMethodModifyState Members
+        #endregion IUCUIMethodModifyState Members
 
-        #region IRCUIMethodModifyStateProgress Members
+        #region IUCUIMethodModifyStateProgress Members
         /// <summary>
         /// Tab switching
         /// </summary>
         public void ActivateTab(int deviceType, int data)
         {
         }
-        #endregion IRCUIMethodModifyStateProgress Members
+        #endregion IUCUIMethodModifyStateProgress Members
 
-        #region IRCUIMethodModifyStateEvents Members
+        #region IUCUIMethodModifyStateEvents Members
         /// <summary>
         /// Driver request event
         /// </summary>
-        public event Agilent.RapidControl.Types.DriverRequestEventHandler DriverRequest;
+        public event Calvetix.UniversalControl.Types.DriverRequestEventHandler DriverRequest;
 
         /// <summary>
         /// Event notification
         /// Log entry.
         /// </summary>
-        public event Agilent.RapidControl.Types.LogEntryEventHandler LogEntry;
+        public event Calvetix.UniversalControl.Types.LogEntryEventHandler LogEntry;
 
         /// <summary>
         /// Event notification
         /// Update expected trace for GC.
         /// </summary>
-        public event Agilent.RapidControl.Types.UpdateExpectedTraceEventHandler UpdateExpectedTrace;
-        #endregion IRCUIMethodModifyStateEvents Members
+        public event Calvetix.UniversalControl.Types.UpdateExpectedTraceEventHandler UpdateExpectedTrace;
+        #endregion IUCUIMethodModifyStateEvents Members
 
         #region private Event
 
         private void FireDriverRequest(
             string[] identifiers,
-            IRCDriverRequest[] driverRequestList)
+            IUCDriverRequest[] driverRequestList)
         {
 
             if (this.DriverRequest != null)
@@ -361,7 +361,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
         #endregion
 
-        #region IRCUIMethodModifyState Members
+        #region IUCUIMethodModifyState Members
 
         /// <summary>
         /// Method Modify State
@@ -404,42 +404,42 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// <summary>
         /// Modify Status Change Event
         /// </summary>
-        public event Agilent.RapidControl.Types.DirtyEventHandler DirtyEvent;
+        public event Calvetix.UniversalControl.Types.DirtyEventHandler DirtyEvent;
 
         #endregion
 
-        #region IRCUIMethodModifyState Members
+        #region IUCUIMethodModifyState Members
 
         /// <summary>
         /// Set up interface to use in UI
         /// To use in GetResourceInterface
         /// </summary>
         /// <param name="interfaceAccess">IRCInterfaceAccesProvider type interface access</param>
-        public void SetInterfaceAccessProvider(Agilent.RapidControl.InterfaceAccess.IRCInterfaceAccessProvider interfaceAccess)
+        public void SetInterfaceAccessProvider(Calvetix.UniversalControl.InterfaceAccess.IUCInterfaceAccessProvider interfaceAccess)
         {
             if (interfaceAccess == null)
             {
                 return;
             }
 
-            IRCResourcesProvider resourceProvider = interfaceAccess as IRCResourcesProvider;
+            IUCResourcesProvider resourceProvider = interfaceAccess as IUCResourcesProvider;
             if (resourceProvider == null)
             {
                 return;
             }
 
             // Acquire System Controller
-            IRCResources resource;
+            IUCResources resource;
             resourceProvider.GetResourceInterface(MethodUIResources.ID_RESOURCE_PROPERTIES, out resource);
             if (resource == null)
             {
                 return;
             }
 
-            IRCKeyValue result;
+            IUCKeyValue result;
             // The module-type property is read only to confirm that this resource interface
             // answers as expected. The interface is kept only when that read succeeds.
-            IRCResourceResult ret = resource.GetResourceProperty(MethodUIResources.ID_MODULE_TYPE, out result);
+            IUCResourceResult ret = resource.GetResourceProperty(MethodUIResources.ID_MODULE_TYPE, out result);
             if (ret.ResourceResult != EResourceResult.SUCCEEDED)
             {
                 return;
@@ -453,7 +453,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// </summary>
         /// <param name="identifier">Acquisition target identified character string</param>
         /// <param name="resources">Created resource interface</param>
-        public void GetResourceInterface(string identifier, out IRCResources resources)
+        public void GetResourceInterface(string identifier, out IUCResources resources)
         {
             if (identifier == MethodUIResources.ID_RESOURCE_PROPERTIES)
             {
@@ -534,14 +534,14 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 return;
             }
 
-            IRCKeyValue sender = null;
-            IRCResourceResult result = _systemControllerResources.GetResourceProperty(MethodUIResources.ID_PUMP_A_PUMPMODE, out sender);
+            IUCKeyValue sender = null;
+            IUCResourceResult result = _systemControllerResources.GetResourceProperty(MethodUIResources.ID_PUMP_A_PUMPMODE, out sender);
             if (result.ResourceResult != EResourceResult.SUCCEEDED)
             {
                 return;
             }
 
-            IRCKeyValueInt sender2 = sender as IRCKeyValueInt;
+            IUCKeyValueInt sender2 = sender as IUCKeyValueInt;
             if (sender2 == null)
             {
                 return;
@@ -1281,16 +1281,16 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// </summary>
         /// <param name="keyValue">Key Value</param>
         /// <returns>Resource Result</returns>
-        private IRCResourceResult UpdateThisResource(IRCKeyValue keyValue)
+        private IUCResourceResult UpdateThisResource(IUCKeyValue keyValue)
         {
             ResourceResult retVal = new ResourceResult(EResourceResult.SUCCEEDED, string.Empty);
 
             return retVal;
         }
 
-        private IRCResourceResult _resources_SetResourcePropertyEvent(object sender, MethodUIResources.MethodUIResourcesEventArgs e)
+        private IUCResourceResult _resources_SetResourcePropertyEvent(object sender, MethodUIResources.MethodUIResourcesEventArgs e)
         {
-            IRCResourceResult Result = new ResourceResult(EResourceResult.SUCCEEDED, string.Empty);
+            IUCResourceResult Result = new ResourceResult(EResourceResult.SUCCEEDED, string.Empty);
 
 
             Result = UpdateThisResource(e.Value);
@@ -1325,17 +1325,17 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             double value = (double)this._ultraNumericEditorFlow.Value;
 
-            IRCKeyValue result;
+            IUCKeyValue result;
             _systemControllerResources.GetResourceProperty(MethodUIResources.ID_FLOW, out result);
             // A flow property that is not a double is skipped. A failed write is logged, not
             // thrown.
-            if (!(result is IRCKeyValueDouble))
+            if (!(result is IUCKeyValueDouble))
             {
                 return;
             }
 
-            ((IRCKeyValueDouble)result).Value = value;
-            IRCResourceResult ret2 = _systemControllerResources.SetResourceProperty(result);
+            ((IUCKeyValueDouble)result).Value = value;
+            IUCResourceResult ret2 = _systemControllerResources.SetResourceProperty(result);
             if (ret2.ResourceResult != EResourceResult.SUCCEEDED)
             {
                 this.NotifyLogEntry(ret2.ResultString, ret2.ResultString);

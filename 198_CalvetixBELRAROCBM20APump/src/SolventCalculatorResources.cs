@@ -11,8 +11,8 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 	/// リソース（プロパティ／アクション）取得クラス。
 	/// </summary>
 	class SolventCalculatorResources
-		:Agilent.RapidControl.ResourceInterfaces.IRCResourceDescriptions
-		,Agilent.RapidControl.ResourceInterfaces.IRCResources
+		:Calvetix.UniversalControl.ResourceInterfaces.IUCResourceDescriptions
+		,Calvetix.UniversalControl.ResourceInterfaces.IUCResources
 	{
 		/// <summary>溶媒係数のリソースID</summary>
 		public const string RS_SolventA_Amount = "SolventA_Amount";
@@ -34,7 +34,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// </summary>
 		/// <param name="ID">情報を取得する対象のプロパティID</param>
 		/// <returns>プロパティ情報 (存在しないIDが指定された場合は null が戻り値になる)</returns>
-		public Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification GetResourceDescription(string ID)
+		public Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification GetResourceDescription(string ID)
 		{
 			// IDs are matched case-sensitively against the four constants. Any other ID, including
 			// null, falls through to a null result.
@@ -54,7 +54,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 							0,
 							999999,
 							0,
-							Agilent.RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Settable);
+							Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Settable);
 					}
 				case RS_SolventB_Amount:
 					{
@@ -67,7 +67,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 							0,
 							999999,
 							0,
-							Agilent.RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Settable);
+							Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Settable);
 					}
 				case RS_SolventC_Amount:
 					{
@@ -80,7 +80,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 							0,
 							999999,
 							0,
-							Agilent.RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Settable);
+							Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Settable);
 					}
 				case RS_SolventD_Amount:
 					{
@@ -93,7 +93,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 							0,
 							999999,
 							0,
-							Agilent.RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Settable);
+							Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Settable);
 					}
 
 			}
@@ -105,12 +105,12 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// </summary>
 		/// <param name="strCategory">対象カテゴリ</param>
 		/// <returns>プロパティ情報 (RapidControl定義)</returns>
-		public Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification[] GetResourceDescriptions(string strCategory)
+		public Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification[] GetResourceDescriptions(string strCategory)
 		{
 			// Lists the four amount properties in A, B, C, D order. Each has the same definition
 			// that GetResourceDescription returns for that ID.
-			List<Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification> idList =
-				new List<Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification>();
+			List<Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification> idList =
+				new List<Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification>();
 
 			idList.Add(RCPropertyDescription.CreateDoubleMinmax(
 					RS_SolventA_Amount,
@@ -121,7 +121,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					0,
 					999999,
 					0,
-					Agilent.RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Settable));
+					Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Settable));
 
 			idList.Add(RCPropertyDescription.CreateDoubleMinmax(
 					RS_SolventB_Amount,
@@ -132,7 +132,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					0,
 					999999,
 					0,
-					Agilent.RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Settable));
+					Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Settable));
 
 			idList.Add(RCPropertyDescription.CreateDoubleMinmax(
 					RS_SolventC_Amount,
@@ -143,7 +143,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					0,
 					999999,
 					0,
-					Agilent.RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Settable));
+					Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Settable));
 
 			idList.Add(RCPropertyDescription.CreateDoubleMinmax(
 					RS_SolventD_Amount,
@@ -154,7 +154,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					0,
 					999999,
 					0,
-					Agilent.RapidControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Settable));
+					Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Settable));
 
 			return idList.ToArray();
 		}
@@ -164,10 +164,10 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// </summary>
 		/// <param name="IDs">情報を取得する対象のプロパティID群</param>
 		/// <returns>プロパティ情報 (RapidControl定義) （該当情報がない場合は null を戻す）</returns>
-		public Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification[] GetResourceDescriptions(string[] IDs)
+		public Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification[] GetResourceDescriptions(string[] IDs)
 		{
-			List<Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification> idList =
-				new List<Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification>();
+			List<Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification> idList =
+				new List<Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification>();
 
 			// The result is aligned with IDs. An unknown ID adds a null entry instead of being
 			// skipped, an empty IDs array gives an empty array, and a null IDs array throws.
@@ -184,7 +184,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// </summary>
 		/// <param name="ID">リソースID</param>
 		/// <returns>EResource.OK = リソース取得可能性あり。EApplyResource.OK 以外の場合はリソース取得失敗が予想される。</returns>
-		public Agilent.RapidControl.ResourceInterfaces.IRCResourceResult CheckResource(string ID)
+		public Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult CheckResource(string ID)
 		{
 			// Only the four amount IDs are known here; anything else reports UnknownID.
 			switch (ID)
@@ -206,20 +206,20 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// <param name="IDs">リソースID列</param>
 		/// <param name="results">結果リスト</param>
 		/// <returns>true：成功 false：以外</returns>
-		public bool CheckResources(string[] IDs, out Agilent.RapidControl.ResourceInterfaces.IRCResourceResult[] results)
+		public bool CheckResources(string[] IDs, out Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult[] results)
 		{
 			results = null;
 
 			bool ret = true;
-			List<Agilent.RapidControl.ResourceInterfaces.IRCResourceResult> resultList =
-				new List<Agilent.RapidControl.ResourceInterfaces.IRCResourceResult>();
+			List<Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult> resultList =
+				new List<Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult>();
 
 			// Every ID is checked even after a failure, so results always has one entry per ID in
 			// the same order. The return value is false if any entry is not OK.
 			foreach (string id in IDs)
 			{
-				Agilent.RapidControl.ResourceInterfaces.IRCResourceResult blsRet = CheckResource(id);
-				if (blsRet.ResourceResult != Agilent.RapidControl.ResourceInterfaces.EResourceResult.OK)
+				Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult blsRet = CheckResource(id);
+				if (blsRet.ResourceResult != Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.OK)
 				{
 					ret = false;
 				}
@@ -237,7 +237,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// <param name="inParameters">アクション起動時の引数一式</param>
 		/// <param name="outParameters">アクションの結果</param>
 		/// <returns>結果</returns>
-		public Agilent.RapidControl.ResourceInterfaces.IRCResourceResult ExecuteResourceAction(string resourceID, Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueCollection inParameters, out Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueCollection outParameters)
+		public Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult ExecuteResourceAction(string resourceID, Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueCollection inParameters, out Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueCollection outParameters)
 		{
 			// This provider defines no actions, so every call reports UnknownID with no output
 			// collection.
@@ -252,25 +252,25 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// <param name="values">リソースの値（IRCKeyValue）</param>
 		/// <param name="results">リソースの値の取得結果</param>
 		/// <returns>true=取得成功、false=取得失敗</returns>
-		public bool GetResourceProperties(string[] IDs, out Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue[] values, out Agilent.RapidControl.ResourceInterfaces.IRCResourceResult[] results)
+		public bool GetResourceProperties(string[] IDs, out Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue[] values, out Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult[] results)
 		{
 			values = null;
 			results = null;
 
 			bool ret = true;
-			List<Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue> valueList =
-				new List<Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue>();
+			List<Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue> valueList =
+				new List<Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue>();
 
-			List<Agilent.RapidControl.ResourceInterfaces.IRCResourceResult> resultList =
-				new List<Agilent.RapidControl.ResourceInterfaces.IRCResourceResult>();
+			List<Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult> resultList =
+				new List<Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult>();
 
 			// values and results stay aligned with IDs. An unknown ID adds a null value and an
 			// UnknownID result, and makes the method return false.
 			foreach (string id in IDs)
 			{
-				Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue outValue;
-				Agilent.RapidControl.ResourceInterfaces.IRCResourceResult blsRet = GetResourceProperty(id, out outValue);
-				if (blsRet.ResourceResult != Agilent.RapidControl.ResourceInterfaces.EResourceResult.OK)
+				Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue outValue;
+				Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult blsRet = GetResourceProperty(id, out outValue);
+				if (blsRet.ResourceResult != Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.OK)
 				{
 					ret = false;
 				}
@@ -289,7 +289,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// <param name="ID">リソースID</param>
 		/// <param name="value">リソースの値（IRCKeyValue）</param>
 		/// <returns>リソースの値の取得結果</returns>
-		public Agilent.RapidControl.ResourceInterfaces.IRCResourceResult GetResourceProperty(string ID, out Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue value)
+		public Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult GetResourceProperty(string ID, out Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue value)
 		{
 			// value stays null for an unknown ID.
 			value = null;
@@ -301,28 +301,28 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                         // one current at this call. A null _processIF throws here.
                         value = DataFactory.CreateKeyValueDouble();
 						value.ID = ID;
-                        ((Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueDouble)value).Value = _processIF.Solvent.SolventA_Amount;
+                        ((Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueDouble)value).Value = _processIF.Solvent.SolventA_Amount;
 						return RCResourceResult.OK;
 					}
 				case RS_SolventB_Amount:
 					{
                         value = DataFactory.CreateKeyValueDouble();
 						value.ID = ID;
-                        ((Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueDouble)value).Value = _processIF.Solvent.SolventB_Amount;
+                        ((Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueDouble)value).Value = _processIF.Solvent.SolventB_Amount;
 						return RCResourceResult.OK;
 					}
 				case RS_SolventC_Amount:
 					{
                         value = DataFactory.CreateKeyValueDouble();
 						value.ID = ID;
-                        ((Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueDouble)value).Value = _processIF.Solvent.SolventC_Amount;
+                        ((Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueDouble)value).Value = _processIF.Solvent.SolventC_Amount;
 						return RCResourceResult.OK;
 					}
 				case RS_SolventD_Amount:
 					{
                         value = DataFactory.CreateKeyValueDouble();
 						value.ID = ID;
-                        ((Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueDouble)value).Value = _processIF.Solvent.SolventD_Amount;
+                        ((Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueDouble)value).Value = _processIF.Solvent.SolventD_Amount;
 						return RCResourceResult.OK;
 					}
 			}
@@ -337,18 +337,18 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// <param name="rollbackOnUnavailableProperties">item.ID に対応した値の設定関数が存在しなかった場合 item をrollback 発行</param>
 		/// <param name="results">設定試行した結果</param>
 		/// <returns>true:全部設定成功 false:どれか設定失敗</returns>
-		public bool SetResourceProperties(Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue[] values, bool rollbackOnUnavailableProperties, out Agilent.RapidControl.ResourceInterfaces.IRCResourceResult[] results)
+		public bool SetResourceProperties(Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue[] values, bool rollbackOnUnavailableProperties, out Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult[] results)
 		{
 			bool ret = true;
-			List<Agilent.RapidControl.ResourceInterfaces.IRCResourceResult> resultList =
-				new List<Agilent.RapidControl.ResourceInterfaces.IRCResourceResult>();
+			List<Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult> resultList =
+				new List<Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult>();
 
-			foreach (Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue value in values)
+			foreach (Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue value in values)
 			{
 				// SetResourceProperty rejects every ID, so this returns false for any non-empty
 				// values and true only for an empty array. A null values array throws.
-				Agilent.RapidControl.ResourceInterfaces.IRCResourceResult blsRet = SetResourceProperty(value);
-				if (blsRet.ResourceResult != Agilent.RapidControl.ResourceInterfaces.EResourceResult.OK)
+				Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult blsRet = SetResourceProperty(value);
+				if (blsRet.ResourceResult != Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.OK)
 				{
 					ret = false;
 				}
@@ -363,7 +363,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// </summary>
 		/// <param name="value">設定したい値</param>
 		/// <returns>設定した結果</returns>
-		public Agilent.RapidControl.ResourceInterfaces.IRCResourceResult SetResourceProperty(Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue value)
+		public Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult SetResourceProperty(Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue value)
 		{
             // The amounts are read-only through this provider: every write reports UnknownID and
             // changes nothing.

@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.InputInfoDescription;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.InputInfoDescription;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CbmNet;
@@ -20,7 +20,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
     /// settings as an XML string that the controller reads from and writes to the connected unit's
     /// ELU data.
     /// </summary>
-    class SolventSettingResources: IRCResourceDescriptions, IRCResources
+    class SolventSettingResources: IUCResourceDescriptions, IUCResources
     {
         #region Members
         /// <summary>
@@ -30,9 +30,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         private ControlIF _control;
         #endregion
 
-        #region IRCResourceDescriptions メンバー
+        #region IUCResourceDescriptions メンバー
 
-        public IRCKeyIdentification GetResourceDescription(string ID)
+        public IUCKeyIdentification GetResourceDescription(string ID)
         {
             switch (ID)
             {
@@ -44,9 +44,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             }
         }
 
-        public IRCKeyIdentification[] GetResourceDescriptions(string strCategory)
+        public IUCKeyIdentification[] GetResourceDescriptions(string strCategory)
         {
-            List<IRCKeyIdentification> result = new List<IRCKeyIdentification>();
+            List<IUCKeyIdentification> result = new List<IUCKeyIdentification>();
             result.Add(RCPropertyDescription.CreateString("MobilePhaseSettings", "MobilePhaseSettings", eKeyIdentificationAccessModeTypes.rap_access_get));
             
             return result.ToArray();
@@ -56,9 +56,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// Unknown IDs add null entries rather than being skipped, so the output stays aligned with
         /// the input.
         /// </summary>
-        public IRCKeyIdentification[] GetResourceDescriptions(string[] IDs)
+        public IUCKeyIdentification[] GetResourceDescriptions(string[] IDs)
         {
-            List<IRCKeyIdentification> result = new List<IRCKeyIdentification>();
+            List<IUCKeyIdentification> result = new List<IUCKeyIdentification>();
             foreach (string ID in IDs)
             {
                 result.Add(GetResourceDescription(ID));
@@ -68,9 +68,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
         #endregion
 
-        #region IRCResources メンバー
+        #region IUCResources メンバー
 
-        public IRCResourceResult CheckResource(string ID)
+        public IUCResourceResult CheckResource(string ID)
         {
             switch (ID)
             {
@@ -85,15 +85,15 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// Checks every ID even after a failure, so results always has one entry per ID, in the
         /// same order.
         /// </summary>
-        public bool CheckResources(string[] IDs, out IRCResourceResult[] results)
+        public bool CheckResources(string[] IDs, out IUCResourceResult[] results)
         {
             results = null;
             bool result = true;
 
-            List<IRCResourceResult> r = new List<IRCResourceResult>();
+            List<IUCResourceResult> r = new List<IUCResourceResult>();
             foreach (string ID in IDs)
             {
-                IRCResourceResult actResult = CheckResource(ID);
+                IUCResourceResult actResult = CheckResource(ID);
                 if (actResult.ResourceResult != EResourceResult.rrr_ok)
                 {
                     result = false;
@@ -107,7 +107,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// <summary>
         /// No actions are supported; every action ID is reported as unknown.
         /// </summary>
-        public IRCResourceResult ExecuteResourceAction(string resourceID, IRCKeyValueCollection inParameters, out IRCKeyValueCollection outParameters)
+        public IUCResourceResult ExecuteResourceAction(string resourceID, IUCKeyValueCollection inParameters, out IUCKeyValueCollection outParameters)
         {
             outParameters = null;
             return RCResourceResult.UnknownID;
@@ -116,18 +116,18 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// <summary>
         /// A failed ID still adds a null value, so values and results stay index-aligned with IDs.
         /// </summary>
-        public bool GetResourceProperties(string[] IDs, out IRCKeyValue[] values, out IRCResourceResult[] results)
+        public bool GetResourceProperties(string[] IDs, out IUCKeyValue[] values, out IUCResourceResult[] results)
         {
             values = null;
             results = null;
             bool result = true;
 
-            List<IRCKeyValue> v = new List<IRCKeyValue>();
-            List<IRCResourceResult> r = new List<IRCResourceResult>();
+            List<IUCKeyValue> v = new List<IUCKeyValue>();
+            List<IUCResourceResult> r = new List<IUCResourceResult>();
             foreach (string ID in IDs)
             {
-                IRCKeyValue value;
-                IRCResourceResult actResult = GetResourceProperty(ID, out value);
+                IUCKeyValue value;
+                IUCResourceResult actResult = GetResourceProperty(ID, out value);
                 if (actResult.ResourceResult != EResourceResult.rrr_ok)
                 {
                     result = false;
@@ -141,7 +141,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             return result;
         }
 
-        public IRCResourceResult GetResourceProperty(string ID, out IRCKeyValue value)
+        public IUCResourceResult GetResourceProperty(string ID, out IUCKeyValue value)
         {
             value = null;
 
@@ -171,7 +171,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                             try
                             {
                                 serializer.Serialize(writer, settings);
-                                ((IRCKeyValueString)value).Value = writer.ToString();
+                                ((IUCKeyValueString)value).Value = writer.ToString();
                             }
                             catch (Exception)
                             {
@@ -194,14 +194,14 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// rollbackOnUnavailableProperties is ignored. Each value is applied on its own, and values
         /// applied before a failure stay applied.
         /// </summary>
-        public bool SetResourceProperties(IRCKeyValue[] values, bool rollbackOnUnavailableProperties, out IRCResourceResult[] results)
+        public bool SetResourceProperties(IUCKeyValue[] values, bool rollbackOnUnavailableProperties, out IUCResourceResult[] results)
         {
             bool result = true;
 
-            List<IRCResourceResult> r = new List<IRCResourceResult>();
-            foreach (IRCKeyValue value in values)
+            List<IUCResourceResult> r = new List<IUCResourceResult>();
+            foreach (IUCKeyValue value in values)
             {
-                IRCResourceResult actResult = SetResourceProperty(value);
+                IUCResourceResult actResult = SetResourceProperty(value);
                 if (actResult.ResourceResult != EResourceResult.rrr_ok)
                 {
                     result = false;
@@ -218,13 +218,13 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// AccessDenied; every earlier failure returns InvalidValue or InvalidType. A null or empty
         /// string is rejected before parsing.
         /// </summary>
-        public IRCResourceResult SetResourceProperty(IRCKeyValue value)
+        public IUCResourceResult SetResourceProperty(IUCKeyValue value)
         {
             switch (value.ID)
             {
                 case "MobilePhaseSettings":
                     {
-                        IRCKeyValueString sv = value as IRCKeyValueString;
+                        IUCKeyValueString sv = value as IUCKeyValueString;
                         if (sv == null || string.IsNullOrEmpty(sv.Value))
                         {
                             return RCResourceResult.InvalidType;

@@ -6,8 +6,8 @@ using Calvetix.BELRARO.CBM20A.CbmNet;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData;
 
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 
 using Calvetix.BELRARO.CBM20A.Pump.ValDat;
 using Calvetix.BELRARO.CBM20A.Pump.Resources;
@@ -284,12 +284,12 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
     public class StatusPropertyManager : RCPropertiyManager<StatusData>
     {
-        private Dictionary<string, IRCKeyIdentification> _descDictEx;
+        private Dictionary<string, IUCKeyIdentification> _descDictEx;
 
         public StatusPropertyManager()
             : base()
         {
-            _descDictEx = new Dictionary<string, IRCKeyIdentification>();
+            _descDictEx = new Dictionary<string, IUCKeyIdentification>();
         }
 
         protected sealed override void LoadPropertyDescriptionSimpleType()
@@ -321,7 +321,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             }
         }
 
-        public override IRCKeyIdentification GetDescription(string id)
+        public override IUCKeyIdentification GetDescription(string id)
         {
             if (string.IsNullOrEmpty(id))
             {
@@ -329,7 +329,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             }
 
             // Look up complex type descriptions first
-            IRCKeyIdentification desc;
+            IUCKeyIdentification desc;
             // Module aliases are checked before base descriptions, so an alias shadows a base key
             // with the same ID.
             if (_descDictEx.TryGetValue(id, out desc))
@@ -344,25 +344,25 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// Alias entries are appended whatever the category, after the base results for that
         /// category.
         /// </summary>
-        public override IRCKeyIdentification[] GetDescriptions(string category)
+        public override IUCKeyIdentification[] GetDescriptions(string category)
         {
-            IRCKeyIdentification[] baseDescs = base.GetDescriptions(category);
-            IRCKeyIdentification[] exDescs = new IRCKeyIdentification[_descDictEx.Count];
+            IUCKeyIdentification[] baseDescs = base.GetDescriptions(category);
+            IUCKeyIdentification[] exDescs = new IUCKeyIdentification[_descDictEx.Count];
 
             int index = 0;
-            foreach (KeyValuePair<string, IRCKeyIdentification> descEx in _descDictEx)
+            foreach (KeyValuePair<string, IUCKeyIdentification> descEx in _descDictEx)
             {
                 exDescs[index] = descEx.Value;
                 index++;
             }
 
-            IRCKeyIdentification[] ret = new IRCKeyIdentification[baseDescs.Length + exDescs.Length];
+            IUCKeyIdentification[] ret = new IUCKeyIdentification[baseDescs.Length + exDescs.Length];
             baseDescs.CopyTo(ret, 0);
             exDescs.CopyTo(ret, baseDescs.Length);
             return ret;
         }
 
-        public override IRCResourceResult GetValue(StatusData src, string ID, out Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue value)
+        public override IUCResourceResult GetValue(StatusData src, string ID, out Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue value)
         {
             if (_descDictEx.ContainsKey(ID))
             {
@@ -393,7 +393,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             return base.GetValue(src, ID, out value);
         }
 
-        public override IRCResourceResult CheckResource(string id)
+        public override IUCResourceResult CheckResource(string id)
         {
             // Alias keys are reported as available without checking whether the current data holds
             // their module.
@@ -448,13 +448,13 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 return;
             }
 
-            IRCKeyIdentification[] piIdents = _moduleManager[port].GetDescriptions(null);
+            IUCKeyIdentification[] piIdents = _moduleManager[port].GetDescriptions(null);
 
-            foreach (IRCKeyIdentification propInfoIdent in piIdents)
+            foreach (IUCKeyIdentification propInfoIdent in piIdents)
             {
                 // Each module key is exposed under its module prefix plus its own ID. A null alias
                 // is skipped, and a repeated ID replaces the earlier entry.
-                IRCKeyIdentification descIdent = RCPropertyDescription.CreateAlias(
+                IUCKeyIdentification descIdent = RCPropertyDescription.CreateAlias(
                     _modulePrefix[port] + propInfoIdent.ID,
                     propInfoIdent);
 

@@ -4,10 +4,10 @@ using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.GenericInterfaces;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.UI.StatusInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.UI.StatusInterfaces;
 
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase;
@@ -17,7 +17,7 @@ using Calvetix.BELRARO.CBM20A.Pump.Tiles;
 namespace Calvetix.BELRARO.CBM20A.Pump
 {
 	[SuppressMessage("Microsoft.Maintainability", "CA1506:AvoidExcessiveClassCoupling")]
-	public partial class StatusUI : UserControl, IRCUIStatusControl, ITilePanelTile
+	public partial class StatusUI : UserControl, IUCUIStatusControl, ITilePanelTile
 	{
 		public StatusUI()
 		{
@@ -28,8 +28,8 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			this.InitializeTile();
 		}
 
-		#region Methods of IRCUIStatusControl I/F
-		IRCDriverRequest[] DoDriverRequest(string[] identifiers)
+		#region Methods of IUCUIStatusControl I/F
+		IUCDriverRequest[] DoDriverRequest(string[] identifiers)
 		{
 			if (this.DriverRequest == null)
 			{
@@ -38,7 +38,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			// The array is sized to identifiers, one slot per identifier. A null identifiers array
 			// throws. With no DriverRequest subscriber the result is null rather than an empty
 			// array.
-			IRCDriverRequest[] driverRequestList = new IRCDriverRequest[identifiers.Length];
+			IUCDriverRequest[] driverRequestList = new IUCDriverRequest[identifiers.Length];
 			// Through ref, the handler may fill this array or replace it, and the returned
 			// reference reflects either.
 			this.DriverRequest(identifiers, ref driverRequestList);
@@ -516,7 +516,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		{
 			// Each of these cases returns silently: no panel, no PumpON action, an item that is
 			// not an action, or a disabled action.
-			IRCGenericItemBase item = null;
+			IUCGenericItemBase item = null;
 			if (this._tilePanel != null)
 			{
                 this._tilePanel.GetAction(EnumActionType.PumpON, out item);
@@ -525,7 +525,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			{
 				return;
 			}
-            IRCGenericItemAction action = item as IRCGenericItemAction;
+            IUCGenericItemAction action = item as IUCGenericItemAction;
             if (action == null)
 			{
 				return;
@@ -542,7 +542,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// </summary>
 		private void DoCommand_PumpOff()
 		{
-			IRCGenericItemBase item = null;
+			IUCGenericItemBase item = null;
 			if (this._tilePanel != null)
 			{
                 this._tilePanel.GetAction(EnumActionType.PumpOFF, out item);
@@ -551,7 +551,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			{
 				return;
 			}
-            IRCGenericItemAction action = item as IRCGenericItemAction;
+            IUCGenericItemAction action = item as IUCGenericItemAction;
             if (action == null)
 			{
 				return;
@@ -1080,7 +1080,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// <summary>
 		/// DriverRequest event firing
 		/// </summary>
-		private void FireDriverRequest(string[] identifiers, IRCDriverRequest[] driverRequestList)
+		private void FireDriverRequest(string[] identifiers, IUCDriverRequest[] driverRequestList)
 		{
 			if (this.DriverRequest != null)
 			{

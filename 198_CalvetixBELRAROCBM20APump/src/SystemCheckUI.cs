@@ -316,29 +316,29 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// </summary>
         private static void GetLimit(ModuleConfigPropertyManager propertyManager,string id, ref int minValue, ref int maxValue, ref int initValue)
         {
-            Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification idinterface = null;
+            Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification idinterface = null;
 
             idinterface = propertyManager.GetDescription(id);
 
-            if (idinterface is Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationLimitInt)
+            if (idinterface is Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationLimitInt)
             {
-                minValue = ((Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationLimitInt)idinterface).MinValue;
-                maxValue = ((Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationLimitInt)idinterface).MaxValue;
+                minValue = ((Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationLimitInt)idinterface).MinValue;
+                maxValue = ((Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationLimitInt)idinterface).MaxValue;
             }
-            else if (idinterface is Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationLimitDouble)
+            else if (idinterface is Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationLimitDouble)
             {
-                minValue = (int)((Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationLimitDouble)idinterface).MinValue;
-                maxValue = (int)((Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationLimitDouble)idinterface).MaxValue;
+                minValue = (int)((Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationLimitDouble)idinterface).MinValue;
+                maxValue = (int)((Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationLimitDouble)idinterface).MaxValue;
             }
 
             // The default is taken only when it is an integer key value; any other default type
             // leaves initValue unchanged.
-            if (idinterface is Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationDefault)
+            if (idinterface is Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationDefault)
             {
-                Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue defval = ((Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationDefault)idinterface).CreateDefaultValue();
-                if (defval is Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueInt)
+                Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue defval = ((Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationDefault)idinterface).CreateDefaultValue();
+                if (defval is Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueInt)
                 {
-                    initValue = ((Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueInt)defval).Value;
+                    initValue = ((Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueInt)defval).Value;
                 }
             }
         }

@@ -4,9 +4,9 @@ using CalvetixResources = Calvetix.BELRARO.CBM20A.Pump.Properties.Resources;
 using Calvetix.BELRARO.CBM20A.CommonData.TimeProgramConstant;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.CBM20A.CommonData;
 
@@ -25,7 +25,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// <param name="moduleType">Module Type</param>
 		/// <param name="moduleName">Module Name</param>
 		/// <param name="resource">Rapid resource</param>
-		internal TimeProgramCommandInformation(TimeProgramConstant.EnumModule moduleType, string moduleName, IRCResources resource)
+		internal TimeProgramCommandInformation(TimeProgramConstant.EnumModule moduleType, string moduleName, IUCResources resource)
             : base(moduleType, moduleName, resource)
         {
 			// Overrides the name passed to the base constructor, so the pump module always shows
@@ -40,9 +40,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// </summary>
         /// <param name="command">command type</param>
         /// <returns>command entry if value is valid, otherwise null</returns>
-        protected override IRCKeyValue GetCommandKeyValue(object command)
+        protected override IUCKeyValue GetCommandKeyValue(object command)
         {
-            IRCKeyValue rtn = null;
+            IUCKeyValue rtn = null;
 
             // Any other command type, including null, falls through and yields null rather than
             // throwing.
@@ -62,7 +62,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// </summary>
         /// <param name="entry">IRCKeyValue</param>
         /// <returns>command type if ID matches, otherwise -1</returns>
-        private TimeProgramConstant.EnumPumpCommand GetCommand(IRCKeyValue entry)
+        private TimeProgramConstant.EnumPumpCommand GetCommand(IUCKeyValue entry)
         {
             // -1 is the "no command" sentinel; callers compare against this same cast to skip
             // entries that are not solenoid valve commands.
@@ -149,7 +149,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// <param name="addCollection">collection that receives the added entries</param>
         /// <param name="commandList">ValueList the commands are added to</param>
         /// <returns>ValueList of command name with CommandID corresponding to module ID </returns>
-        private ValueList CreateCommandList_EachPump(IRCKeyValueCollection commandCollection, IRCKeyValueCollection addCollection, ref ValueList commandList)
+        private ValueList CreateCommandList_EachPump(IUCKeyValueCollection commandCollection, IUCKeyValueCollection addCollection, ref ValueList commandList)
         {
 			ValueListItem valueListItem = null;
 
@@ -159,7 +159,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 string commandString = string.Empty;
                 object item;
 
-                foreach (IRCKeyValue entry in commandCollection.Entries)
+                foreach (IUCKeyValue entry in commandCollection.Entries)
                 {
                     command = GetCommand(entry);
                     commandString = GetCommandText(entry);
@@ -220,7 +220,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// <param name="command">command type</param>
         /// <param name="entry">IRCKeyValue</param>
         /// <returns>ValueList of possible values</returns>
-        private ValueList CreatePossibleValues(TimeProgramConstant.EnumPumpCommand command, IRCKeyValue entry)
+        private ValueList CreatePossibleValues(TimeProgramConstant.EnumPumpCommand command, IUCKeyValue entry)
         {
             ValueList list = null;
 
@@ -247,7 +247,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// </summary>
         /// <param name="entry">IRCKeyValue</param>
         /// <param name="valueList">ValueList of possible values</param>
-        private void CreatePossibleValueList_Int(IRCKeyValue entry, out ValueList valueList)
+        private void CreatePossibleValueList_Int(IUCKeyValue entry, out ValueList valueList)
         {
             valueList = null;
             int[] possibleValue = GetPossiblesValueInt(entry);
@@ -268,17 +268,17 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// </summary>
         /// <param name="entry">IRCKeyValue</param>
         /// <param name="valueList">ValueList of possible values</param>
-        private void CreatePossibleValueList_String(IRCKeyValue entry, out ValueList valueList)
+        private void CreatePossibleValueList_String(IUCKeyValue entry, out ValueList valueList)
         {
             valueList = null;
-            IRCKeyIdentificationPossibleValuesNamedString[] values = GetPossiblesValueString(entry);
+            IUCKeyIdentificationPossibleValuesNamedString[] values = GetPossiblesValueString(entry);
 
             // No possible values gives a null list rather than an empty one.
             if (values != null)
             {
                 valueList = new ValueList();
 
-                foreach (IRCKeyIdentificationPossibleValuesNamedString value in values)
+                foreach (IUCKeyIdentificationPossibleValuesNamedString value in values)
                 {
                     valueList.ValueListItems.Add(value.Value, value.DisplayValue);
                 }
@@ -298,7 +298,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             }
 
             TimeProgramConstant.EnumPumpCommand command = (TimeProgramConstant.EnumPumpCommand)commandObject;
-			IRCKeyValue entry = null;
+			IUCKeyValue entry = null;
             object retDefaultValue = null;
 
             // entry is null when no entry maps to the command; none of the type checks then match
@@ -307,15 +307,15 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             // The default is read according to the entry's value type; an entry of any other type
             // gives null.
-            if (entry is IRCKeyValueInt)
+            if (entry is IUCKeyValueInt)
             {
                 retDefaultValue = GetDefaultValueInt(entry);
             }
-			else if (entry is IRCKeyValueDouble)
+			else if (entry is IUCKeyValueDouble)
 			{
 				retDefaultValue = GetDefaultValueDouble(entry);
 			}
-			else if (entry is IRCKeyValueString)
+			else if (entry is IUCKeyValueString)
 			{
 				retDefaultValue = GetDefaultValueString(entry);
 			}

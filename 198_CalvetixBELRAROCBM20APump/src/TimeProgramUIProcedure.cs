@@ -2,7 +2,7 @@ using CalvetixResources = Calvetix.BELRARO.CBM20A.Pump.Properties.Resources;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonData.TimeProgramConstant;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Infragistics.Win;
 using Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
 using Calvetix.BELRARO.CBM20A.LCBase.Utility;
@@ -127,7 +127,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// <returns>command information, or null if the resource is not valid</returns>
         protected override  TimeProgramCommandInformationBase CreateCommnadInfoarmation(TimeProgramConstant.EnumModule moduleType, string moduleText, object resourceObject)
         {
-            IRCResources resource = resourceObject as IRCResources;
+            IUCResources resource = resourceObject as IUCResources;
 
             // A resource of the wrong type or null gives no command information rather than an
             // exception.

@@ -6,7 +6,7 @@ using Calvetix.BELRARO.DataHelper;
 using EnumExpectedTraceType = Calvetix.BELRARO.DataHelper.DataFactory.EnumExpectedTraceType;
 using CommandData = Calvetix.BELRARO.DataHelper.ExpectedTraceDataHelper.CommandData;
 using EnumInterpolationType = Calvetix.BELRARO.DataHelper.ExpectedTraceDataHelper.EnumInterpolationType;
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.Pump
 {
@@ -23,12 +23,12 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// </summary>
         /// <param name="configData">Pumpモジュールパラメータ</param>
         /// <returns>期待値グラフ(トレース)情報</returns>
-        internal static List<IRCExpectedTraceInfo> CreateExpectedTraceInfo(ConfigData configData)
+        internal static List<IUCExpectedTraceInfo> CreateExpectedTraceInfo(ConfigData configData)
         {
             // Traces are added in the fixed order %A, %B, %C, %D, Flow. Each creator skips itself
             // when its trace does not exist in the current mode, so the list length varies with
             // the configuration.
-            List<IRCExpectedTraceInfo> expectedTraceInfoList = new List<IRCExpectedTraceInfo>();
+            List<IUCExpectedTraceInfo> expectedTraceInfoList = new List<IUCExpectedTraceInfo>();
 
             // %A and %B are skipped when either the system mode or the operation mode is
             // isocratic.
@@ -50,7 +50,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// </summary>
         /// <param name="configData">コンフィグパラメータ</param>
         /// <param name="expectedTraceInfoList">期待値トレース情報リスト</param>
-        private static void CreateConcA(ConfigData configData, ref List<IRCExpectedTraceInfo> expectedTraceInfoList)
+        private static void CreateConcA(ConfigData configData, ref List<IUCExpectedTraceInfo> expectedTraceInfoList)
         {
             // A null config adds nothing, so the caller receives an empty list rather than an
             // exception.
@@ -93,7 +93,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// </summary>
         /// <param name="configData">コンフィグパラメータ</param>
         /// <param name="expectedTraceInfoList">期待値トレース情報リスト</param>
-        private static void CreateConcB(ConfigData configData, ref List<IRCExpectedTraceInfo> expectedTraceInfoList)
+        private static void CreateConcB(ConfigData configData, ref List<IUCExpectedTraceInfo> expectedTraceInfoList)
         {
             if (configData == null)
             {
@@ -132,7 +132,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// </summary>
         /// <param name="configData">コンフィグパラメータ</param>
         /// <param name="expectedTraceInfoList">期待値トレース情報リスト</param>
-        private static void CreateConcC(ConfigData configData, ref List<IRCExpectedTraceInfo> expectedTraceInfoList)
+        private static void CreateConcC(ConfigData configData, ref List<IUCExpectedTraceInfo> expectedTraceInfoList)
         {
             if (configData == null)
             {
@@ -166,7 +166,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// </summary>
         /// <param name="configData">コンフィグパラメータ</param>
         /// <param name="expectedTraceInfoList">期待値トレース情報リスト</param>
-        private static void CreateConcD(ConfigData configData, ref List<IRCExpectedTraceInfo> expectedTraceInfoList)
+        private static void CreateConcD(ConfigData configData, ref List<IUCExpectedTraceInfo> expectedTraceInfoList)
         {
             if (configData == null)
             {
@@ -201,7 +201,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// </summary>
         /// <param name="configData">コンフィグパラメータ</param>
         /// <param name="expectedTraceInfoList">期待値トレース情報リスト</param>
-        private static void CreateFlowA(ConfigData configData, ref List<IRCExpectedTraceInfo> expectedTraceInfoList)
+        private static void CreateFlowA(ConfigData configData, ref List<IUCExpectedTraceInfo> expectedTraceInfoList)
         {
             if (configData == null)
             {
@@ -524,8 +524,8 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // The trace info is rebuilt from the config so a trace type can be resolved by value.
             // If the type does not exist in the current mode, Find returns null and the next
             // overload returns empty arrays with true.
-            List<IRCExpectedTraceInfo> expectedTraceInfoList = CreateExpectedTraceInfo(configData);
-            IRCExpectedTraceInfo traceInfo = expectedTraceInfoList.Find(obj =>
+            List<IUCExpectedTraceInfo> expectedTraceInfoList = CreateExpectedTraceInfo(configData);
+            IUCExpectedTraceInfo traceInfo = expectedTraceInfoList.Find(obj =>
                 {
                     ExpectedTraceInfoHelper traceInfoHelper = obj as ExpectedTraceInfoHelper;
                     return traceInfoHelper != null && traceInfoHelper.TraceType == traceType;

@@ -1,6 +1,6 @@
 using System;
 using Calvetix.BELRARO.DataHelper;
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 
 
 namespace Calvetix.BELRARO.CBM20A.Pump
@@ -59,9 +59,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		private void CreateTraceRunInfo ()
 		{
 			if (_traceInfo.NumAuxTraces > 0) {
-				_auxTraceRunInfo = new IRCAuxTraceRunInfo[_traceInfo.NumAuxTraces];
+				_auxTraceRunInfo = new IUCAuxTraceRunInfo[_traceInfo.NumAuxTraces];
 				for (int j = 0; j < _auxTraceRunInfo.Length; j++)	{
-					IRCAuxTraceRunInfo traceInfo = DataFactory.CreateAuxTraceRunInfo ();
+					IUCAuxTraceRunInfo traceInfo = DataFactory.CreateAuxTraceRunInfo ();
 					traceInfo.AdjustRunTime = true;
 					// The run time starts at zero and is set from the stop time only when the
 					// method or the stop time changes.
@@ -76,11 +76,11 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			}
 
 			if (_traceInfo.NumMonitorTraces > 0) {
-				_monitorTraceDataInfo = new IRCMonitorTraceDataInfo[_traceInfo.NumMonitorTraces];
+				_monitorTraceDataInfo = new IUCMonitorTraceDataInfo[_traceInfo.NumMonitorTraces];
 
 				for (int j = 0; j < _monitorTraceDataInfo.Length; j++) {
-					IRCMonitorTraceDataInfo dataInfo = DataFactory.CreateMonitorTraceDataInfo ();
-					IRCMonitorTraceInfo traceInfo = _traceInfo.MonitorTraceInfo [j];
+					IUCMonitorTraceDataInfo dataInfo = DataFactory.CreateMonitorTraceDataInfo ();
+					IUCMonitorTraceInfo traceInfo = _traceInfo.MonitorTraceInfo [j];
 					// The monitor trace name includes its axis title in brackets, for example
 					// "Pressure (MPa)".
 					dataInfo.TraceName = string.Format ("{0} ({1})",traceInfo.TraceName, traceInfo.YAxisTitle);

@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.Subcontroller.Properties;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData;
@@ -161,7 +161,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         {
             return _configData.ROMVersion;
         }
-        protected override IRCResources ConfigResources
+        protected override IUCResources ConfigResources
         {
             get { return _configResources; }
         }
@@ -176,7 +176,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             return _configData.GetTabLabel();
         }
 
-        protected override void GetConnectionInfo(Agilent.RapidControl.DataInterfaces.IRCConnectionInfo connectionInfo)
+        protected override void GetConnectionInfo(Calvetix.UniversalControl.DataInterfaces.IUCConnectionInfo connectionInfo)
         {
             // SharedPort is always set, even when there is no stored connection information.
             connectionInfo.SharedPort = true;

@@ -8,20 +8,20 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.UI.ConfigInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.UI.ConfigInterfaces;
 
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 using Calvetix.BELRARO.DataHelper;
 
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.Types;
 
 using System.Text.RegularExpressions;
 
 namespace Calvetix.BELRARO.CBM20A.Subcontroller
 {
-    public partial class ConfigUI : ConfigBaseUI, IRCUIConfigModifyState, IRCUIConfigBase, IRCUIConfigBaseEvents, IRCUIConfigModifyStateEvents, Agilent.RapidControl.IRCIFBase
+    public partial class ConfigUI : ConfigBaseUI, IUCUIConfigModifyState, IUCUIConfigBase, IUCUIConfigBaseEvents, IUCUIConfigModifyStateEvents, Calvetix.UniversalControl.IUCIFBase
     {
         #region Fields
 
@@ -54,7 +54,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         }
         #endregion
 
-        #region IRCUIConfigBase メンバ
+        #region IUCUIConfigBase メンバ
 
         /// <summary>
         ///	通信ドライバの情報を設定します。
@@ -179,7 +179,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         /// 設定された通信情報設定で互換性があるか確認します。
         /// </summary>
         /// <param name="connectionInfo">IRCConnectionInfo</param>
-        public void SetConnectionInfo(IRCConnectionInfo connectionInfo)
+        public void SetConnectionInfo(IUCConnectionInfo connectionInfo)
         {
         }
 
@@ -187,11 +187,11 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         /// 現在の通信情報を返します。
         /// </summary>
         /// <param name="connectionInfo">IRCConnectionInfo</param>
-        public void GetConnectionInfo(out IRCConnectionInfo connectionInfo)
+        public void GetConnectionInfo(out IUCConnectionInfo connectionInfo)
         {
             // A fresh ConnectionInfo with default data is returned on every call. This panel keeps
             // no connection settings of its own.
-            IRCConnectionInfo conInfo = new ConnectionInfo();
+            IUCConnectionInfo conInfo = new ConnectionInfo();
             ((ConnectionInfo)conInfo).InitializeData();
             connectionInfo = conInfo;
         }
@@ -223,7 +223,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         }
         #endregion
 
-        #region IRCUIConfigBaseEvents メンバ
+        #region IUCUIConfigBaseEvents メンバ
 
         /// <summary>
         /// ドライバから通信ドライバに依頼を送ります
@@ -307,7 +307,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         /// </summary>
         /// <param name="identifiers">依頼の識別子</param>
         /// <param name="driverRequestList">IRCDriverRequestに格納され、ドライバに送られる値</param>
-        private void FireDriverRequest(string[] identifiers, IRCDriverRequest[] driverRequestList)
+        private void FireDriverRequest(string[] identifiers, IUCDriverRequest[] driverRequestList)
         {
             // The request list is passed by ref, so a handler may replace the array the caller
             // sees.
@@ -318,7 +318,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         }
         #endregion
 
-        #region IRCUIConfigModifyState メンバ
+        #region IUCUIConfigModifyState メンバ
 
         /// <summary>
         /// データの状況を返します。

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.LCBase;
@@ -253,7 +253,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 		/// ランの開始要求を行っていいかを判別し、
 		/// できる場合はランを開始するための準備をします
 		/// </summary>
-		protected override bool PrepareRun(IRCInitializeDeviceFlags flags)
+		protected override bool PrepareRun(IUCInitializeDeviceFlags flags)
 		{
 			// This module needs no preparation, so a run may always start.
 			return true;
@@ -329,7 +329,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 		/// <summary>
 		/// コンフィグリソースを取得します
 		/// </summary>
-		protected override Agilent.RapidControl.ResourceInterfaces.IRCResources ConfigResources
+		protected override Calvetix.UniversalControl.ResourceInterfaces.IUCResources ConfigResources
 		{
 			get { return _configResources; }
 		}
@@ -337,7 +337,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 		/// <summary>
 		/// メソッドリソースを取得します
 		/// </summary>
-		protected override Agilent.RapidControl.ResourceInterfaces.IRCResources MethodResources
+		protected override Calvetix.UniversalControl.ResourceInterfaces.IUCResources MethodResources
 		{
 			get { return _methodResources; }
 		}
@@ -345,7 +345,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 		/// <summary>
 		/// 状態リソースを取得します
 		/// </summary>
-		protected override Agilent.RapidControl.ResourceInterfaces.IRCResources StatusResources
+		protected override Calvetix.UniversalControl.ResourceInterfaces.IUCResources StatusResources
 		{
 			get { return _statusResources; }
 		}
@@ -369,7 +369,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 			{
 				// A negative connection number means the type or unit ID in the configuration was
 				// not accepted.
-				throw ExceptionHelper.CreateRCControlException(Agilent.RapidControl.Types.RCControlException.RCActions.ApplicationError, CommonData.Resources.MessageString.IllegalConfig, true); 
+				throw ExceptionHelper.CreateRCControlException(Calvetix.UniversalControl.Types.RCControlException.RCActions.ApplicationError, CommonData.Resources.MessageString.IllegalConfig, true); 
 			}
 
 			_cbm = cbm;
@@ -483,19 +483,19 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 
 			// モニタデータ表示
 			//オフラインの時もオンライン扱いになる。
-			this.DeviceConnectionState = Agilent.RapidControl.Types.EDeviceConnectionStates.Online;
+			this.DeviceConnectionState = Calvetix.UniversalControl.Types.EDeviceConnectionStates.Online;
 			// Every monitor update marks the device Online and Ready, even when it is offline.
-			this.DeviceReadyState = Agilent.RapidControl.Types.EDeviceReadyStates.Ready;
+			this.DeviceReadyState = Calvetix.UniversalControl.Types.EDeviceReadyStates.Ready;
 
 			// Status word from monitor index IDX_MON_STATUS1; bit 0x40 is error and bit 0x04 is
 			// running. For example, 0x44 gives Error and Running.
 			uint _status1 = _cbm.Mon.GetUI4(IDX_MON_STATUS1);
 
 			// Error Statusを更新
-			this.DeviceErrorState = ((_status1 & 0x00000040) != 0) ? Agilent.RapidControl.Types.EDeviceErrorStates.Error : Agilent.RapidControl.Types.EDeviceErrorStates.NoError;
+			this.DeviceErrorState = ((_status1 & 0x00000040) != 0) ? Calvetix.UniversalControl.Types.EDeviceErrorStates.Error : Calvetix.UniversalControl.Types.EDeviceErrorStates.NoError;
 
 			// Run Statusを更新
-			this.DeviceRunState = ((_status1 & 0x00000004) != 0) ? Agilent.RapidControl.Types.EDeviceRunStates.Running : Agilent.RapidControl.Types.EDeviceRunStates.Idle;
+			this.DeviceRunState = ((_status1 & 0x00000004) != 0) ? Calvetix.UniversalControl.Types.EDeviceRunStates.Running : Calvetix.UniversalControl.Types.EDeviceRunStates.Idle;
 
 			this._statusParams.UpdateValues(this._statusData, this._cbm);
 			// Key lock is copied each time because SetMethodProperty refuses writes while it is
@@ -507,8 +507,8 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 		/// Checks only that the key maps to a module parameter; the value range is not checked
 		/// here.
 		/// </summary>
-		private Agilent.RapidControl.ResourceInterfaces.IRCResourceResult
-			CheckSetMethodProperty(Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue value)
+		private Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult
+			CheckSetMethodProperty(Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue value)
 		{
 			return CheckMethodPropertyAvailable(value.ID);
 		}
@@ -518,7 +518,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 		/// </summary>
 		/// <param name="id"></param>
 		/// <returns></returns>
-		private Agilent.RapidControl.ResourceInterfaces.IRCResourceResult
+		private Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult
 			CheckMethodPropertyAvailable(string id)
 		{
 			// A key with no module parameter, such as the time program, is reported as
@@ -536,8 +536,8 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 		/// </summary>
 		/// <param name="value"></param>
 		/// <returns></returns>
-		private Agilent.RapidControl.ResourceInterfaces.IRCResourceResult
-			SetMethodProperty(Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue value)
+		private Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult
+			SetMethodProperty(Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue value)
 		{
 			if (!_cbm.Connected)
 			{
@@ -552,13 +552,13 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 			// The value is applied to a clone so that a rejected value leaves the stored method
 			// unchanged.
 			MethodData method = (MethodData)this._methodData.Clone();
-			Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue oldValue;
-			Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification desc =
+			Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue oldValue;
+			Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification desc =
 				_methodManager.GetDescription(value.ID);
 			// The old value is read before the change so the audit log can show both before and
 			// after.
 			_methodManager.GetValue(method, value.ID, out oldValue);
-			Agilent.RapidControl.ResourceInterfaces.IRCResourceResult result =
+			Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult result =
 				_methodManager.SetValue(method, value);
 
 			if (result.ResourceResult != RCResourceResult.OK.ResourceResult)
@@ -624,13 +624,13 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 		/// <param name="resourceID"></param>
 		/// <param name="value"></param>
 		/// <returns></returns>
-		private Agilent.RapidControl.ResourceInterfaces.IRCResourceResult
-			SetDirectControlProperty(string resourceID, Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue value)
+		private Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult
+			SetDirectControlProperty(string resourceID, Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue value)
 		{
 			// Direct control checks availability first, then goes through the same path as a
 			// method edit, including the audit log.
-			Agilent.RapidControl.ResourceInterfaces.IRCResourceResult re = this.CheckMethodPropertyAvailable(value.ID);
-			if (re.ResourceResult != Agilent.RapidControl.ResourceInterfaces.EResourceResult.OK)
+			Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult re = this.CheckMethodPropertyAvailable(value.ID);
+			if (re.ResourceResult != Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.OK)
 			{
 				return re;
 			}
@@ -646,8 +646,8 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 		/// <param name="propertyID"></param>
 		/// <param name="value"></param>
 		/// <returns></returns>
-		private Agilent.RapidControl.ResourceInterfaces.IRCResourceResult
-			GetDirectControlProperty(string resourceID, string propertyID, out Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue value)
+		private Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult
+			GetDirectControlProperty(string resourceID, string propertyID, out Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue value)
 		{
 			//リソースのメソッドか調べます
 			if (resourceID != "method")
@@ -659,8 +659,8 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 			}
 
 			//キーが利用できるか調べます
-			Agilent.RapidControl.ResourceInterfaces.IRCResourceResult r = this.CheckMethodPropertyAvailable(propertyID);
-			if (r.ResourceResult != Agilent.RapidControl.ResourceInterfaces.EResourceResult.OK)
+			Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult r = this.CheckMethodPropertyAvailable(propertyID);
+			if (r.ResourceResult != Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.OK)
 			{
 				value = null;
 				return r;

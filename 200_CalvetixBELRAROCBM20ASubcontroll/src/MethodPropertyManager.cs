@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.CBM20A.Subcontroller.ValDat;
@@ -8,8 +8,8 @@ using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.Subcontroller.Resources;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using System.Resources;
-using Agilent.RapidControl.KeyValue;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValue;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.Subcontroller
 {
@@ -34,7 +34,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 		/// <summary>
 		/// タイムプログラムのディスクリプション
 		/// </summary>
-		IRCKeyIdentification _timeProgramDesc;
+		IUCKeyIdentification _timeProgramDesc;
 		#endregion プライベートフィールド
 
 		//------------------------------------------------------------------------------------------
@@ -139,7 +139,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 		/// </summary>
 		/// <param name="id">プロパティ識別子名</param>
 		/// <returns>プロパティ情報</returns>
-		public override IRCKeyIdentification GetDescription(string id)
+		public override IUCKeyIdentification GetDescription(string id)
 		{
 			if (String.IsNullOrEmpty(id))
 			{
@@ -158,11 +158,11 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 		/// プロパティ識別子情報一覧に対応するプロパティ情報を取得する
 		/// </summary>
 		/// <returns>プロパティ識別子情報一覧</returns>
-		public override IRCKeyIdentification[] GetDescriptions(string category)
+		public override IUCKeyIdentification[] GetDescriptions(string category)
 		{
-			IRCKeyIdentification[] orgins = base.GetDescriptions(category);
+			IUCKeyIdentification[] orgins = base.GetDescriptions(category);
 			// One extra slot is added so the time program appears in every category list.
-			IRCKeyIdentification[] returns = new IRCKeyIdentification[orgins.Length + 1];	//_timeProgramDesc用の領域
+			IUCKeyIdentification[] returns = new IUCKeyIdentification[orgins.Length + 1];	//_timeProgramDesc用の領域
 			orgins.CopyTo(returns, 0);
 			returns[orgins.Length] = _timeProgramDesc;
 
@@ -176,9 +176,9 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 		/// <param name="dst">値を設定する先</param>
 		/// <param name="value">プロパティ識別子名と値</param>
 		/// <returns>プロパティの設定の成否を示す情報</returns>
-		public override Agilent.RapidControl.ResourceInterfaces.IRCResourceResult SetValue(MethodData dst, IRCKeyValue value)
+		public override Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult SetValue(MethodData dst, IUCKeyValue value)
 		{
-			Agilent.RapidControl.ResourceInterfaces.EResourceResult result = default(Agilent.RapidControl.ResourceInterfaces.EResourceResult);
+			Calvetix.UniversalControl.ResourceInterfaces.EResourceResult result = default(Calvetix.UniversalControl.ResourceInterfaces.EResourceResult);
 			//タイムプログラム
 			if (this._timeProgramHandler.IsTimeProgramProperty(value.ID))
 			{
@@ -204,7 +204,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 		/// <param name="ID">プロパティID</param>
 		/// <param name="value">プロパティ(引数にnullで無い値が渡されるときは引き継がれます)</param>
 		/// <returns></returns>
-		public override Agilent.RapidControl.ResourceInterfaces.IRCResourceResult GetValue(MethodData src, string ID, out IRCKeyValue value)
+		public override Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult GetValue(MethodData src, string ID, out IUCKeyValue value)
 		{
 			//タイムプログラム
 			if (this._timeProgramHandler.IsTimeProgramProperty(ID))
@@ -226,12 +226,12 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 		/// </summary>
 		/// <param name="value"></param>
 		/// <returns></returns>
-		public override Agilent.RapidControl.ResourceInterfaces.IRCResourceResult CheckSetValue(MethodData dst, IRCKeyValue value)
+		public override Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult CheckSetValue(MethodData dst, IUCKeyValue value)
 		{
 			//タイムプログラム
 			if (this._timeProgramHandler.IsTimeProgramProperty(value.ID))
 			{
-				Agilent.RapidControl.ResourceInterfaces.EResourceResult result = default(Agilent.RapidControl.ResourceInterfaces.EResourceResult);
+				Calvetix.UniversalControl.ResourceInterfaces.EResourceResult result = default(Calvetix.UniversalControl.ResourceInterfaces.EResourceResult);
 				// The program is built only to validate it; the result is thrown away.
 				this._timeProgramHandler.CreateTimeProgram(value, ref result);
 

@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase;
@@ -21,7 +21,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         //メソッドの機種情報
         EnumSubControllerType _model = EnumSubControllerType.SCCBM_20A;
         ITimeProgramHandler _timeProgramHandler = null;
-        IRCKeyIdentification _timeProgramDesc = null;
+        IUCKeyIdentification _timeProgramDesc = null;
         #endregion //メンバ変数
 
 
@@ -71,7 +71,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 
         //情報・値の取得
         #region GetDescription
-        public override IRCKeyIdentification GetDescription(string id)
+        public override IUCKeyIdentification GetDescription(string id)
         {
             if (string.IsNullOrEmpty(id))
             {
@@ -89,11 +89,11 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         #endregion
 
         #region GetDescriptions
-        public override IRCKeyIdentification[] GetDescriptions(string category)
+        public override IUCKeyIdentification[] GetDescriptions(string category)
         {
-            IRCKeyIdentification[] descs = base.GetDescriptions(category);
+            IUCKeyIdentification[] descs = base.GetDescriptions(category);
 
-            IRCKeyIdentification[] ans = new IRCKeyIdentification[descs.Length + 1];
+            IUCKeyIdentification[] ans = new IUCKeyIdentification[descs.Length + 1];
             descs.CopyTo(ans, 0);
             // The timed-program description is appended last for every category, so the result is
             // always one longer than the base array, even when the base returns none.
@@ -116,7 +116,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         /// <para>ReadOnly iff 読み取り専用</para>
         /// <para>値制限範囲外はEnumRCValidationResultを返す</para>
         /// </returns>
-        public override IRCResourceResult SetValue(MethodDataB dst, IRCKeyValue value)
+        public override IUCResourceResult SetValue(MethodDataB dst, IUCKeyValue value)
         {
             EResourceResult result = EResourceResult.OK;
 
@@ -162,7 +162,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         /// <para>NotFound iff ID vacant </para>
         /// <para>Unavailable iff タイムプログラムの値が取得できない場合</para>
         /// </returns>
-        public override IRCResourceResult GetValue(MethodDataB src, string ID, out IRCKeyValue value)
+        public override IUCResourceResult GetValue(MethodDataB src, string ID, out IUCKeyValue value)
         {
 
             if (_timeProgramHandler.IsTimeProgramProperty(ID))
@@ -193,7 +193,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         /// <para>NotFound iff IDが未登録 </para>
         /// <para>Internal iff value.Visibility がInternalでない場合</para>
         /// </returns>
-        public override IRCResourceResult CheckSetValue(MethodDataB dst, IRCKeyValue value)
+        public override IUCResourceResult CheckSetValue(MethodDataB dst, IUCKeyValue value)
         {
             EResourceResult result = EResourceResult.OK;
 

@@ -1,6 +1,6 @@
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.UI.MethodInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.UI.MethodInterfaces;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
@@ -22,7 +22,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
     /// </summary>
     public partial class MethodUI
         : MethodBaseUI
-        , IRCUIMethodModifyState
+        , IUCUIMethodModifyState
     {
         private ConfigData _configData = null;
         private MethodData _data = null;
@@ -69,7 +69,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 
         }
 
-        #region " IRCUIMethodModifyState Members "
+        #region " IUCUIMethodModifyState Members "
         /// <summary>
         /// Set configuration. This method is called before the call to SetMethodSettings.
         /// </summary>
@@ -436,7 +436,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         }
         #endregion
 
-        #region " IRCIFBase Members "
+        #region " IUCIFBase Members "
         private DriverRequestEventHandler m_DriverRequest;
         /// <summary>
         /// Generated when the user interface instance needs to communicate with the driverIndex.
@@ -535,7 +535,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         }
 
         private void FireDriverRequest(string[] identifiers
-            , Agilent.RapidControl.DataInterfaces.IRCDriverRequest[] driverRequestList)
+            , Calvetix.UniversalControl.DataInterfaces.IUCDriverRequest[] driverRequestList)
         {
             if (m_DriverRequest != null)
             {
@@ -563,7 +563,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         }
         #endregion
 
-        #region " IRCUIMethodModifyStateEvents members "
+        #region " IUCUIMethodModifyStateEvents members "
         /// <summary>
         /// Returns true if the user interface state has changed.
         /// </summary>
@@ -590,32 +590,32 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             _timeProgramUI.SetReadOnlyMode(readOnly);
         }
 
-        private Agilent.RapidControl.Types.DirtyEventHandler m_DirtyEvent;
+        private Calvetix.UniversalControl.Types.DirtyEventHandler m_DirtyEvent;
         /// <summary>
         /// Generated when the user interface state has changed.
         /// </summary>
-        public event Agilent.RapidControl.Types.DirtyEventHandler DirtyEvent
+        public event Calvetix.UniversalControl.Types.DirtyEventHandler DirtyEvent
         {
             // Same compare-and-swap pattern as the DriverRequest event.
             add
             {
-                Agilent.RapidControl.Types.DirtyEventHandler preHandler = m_DirtyEvent;
-                Agilent.RapidControl.Types.DirtyEventHandler newHandler = preHandler;
+                Calvetix.UniversalControl.Types.DirtyEventHandler preHandler = m_DirtyEvent;
+                Calvetix.UniversalControl.Types.DirtyEventHandler newHandler = preHandler;
                 do
                 {
                     preHandler = newHandler;
-                    Agilent.RapidControl.Types.DirtyEventHandler value2 = (Agilent.RapidControl.Types.DirtyEventHandler)Delegate.Combine(preHandler, value);
+                    Calvetix.UniversalControl.Types.DirtyEventHandler value2 = (Calvetix.UniversalControl.Types.DirtyEventHandler)Delegate.Combine(preHandler, value);
                     newHandler = System.Threading.Interlocked.CompareExchange(ref m_DirtyEvent, value2, preHandler);
                 } while (object.ReferenceEquals(newHandler, preHandler) == false);
             }
             remove
             {
-                Agilent.RapidControl.Types.DirtyEventHandler preHandler = m_DirtyEvent;
-                Agilent.RapidControl.Types.DirtyEventHandler newHandler = preHandler;
+                Calvetix.UniversalControl.Types.DirtyEventHandler preHandler = m_DirtyEvent;
+                Calvetix.UniversalControl.Types.DirtyEventHandler newHandler = preHandler;
                 do
                 {
                     preHandler = newHandler;
-                    Agilent.RapidControl.Types.DirtyEventHandler value2 = (Agilent.RapidControl.Types.DirtyEventHandler)Delegate.Remove(preHandler, value);
+                    Calvetix.UniversalControl.Types.DirtyEventHandler value2 = (Calvetix.UniversalControl.Types.DirtyEventHandler)Delegate.Remove(preHandler, value);
                     newHandler = System.Threading.Interlocked.CompareExchange(ref m_DirtyEvent, value2, preHandler);
                 } while (object.ReferenceEquals(newHandler, preHandler) == false);
             }
@@ -623,7 +623,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         #endregion
 
 
-        #region - IRCResourcesProvider Implementation -
+        #region - IUCResourcesProvider Implementation -
 
         /// <summary>
         /// This method returns the resource object as the IRCResourceInterface interface type.
@@ -631,7 +631,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         /// </summary>
         /// <param name="identifier">Identifier string.</param>
         /// <param name="resources">IRCResources interface reference.</param>
-        public void GetResourceInterface(string identifier, out IRCResources resources)
+        public void GetResourceInterface(string identifier, out IUCResources resources)
         {
             // Only the properties resource ID is served. Any other identifier yields null.
             if (identifier == MethodUIResources.ID_RESOURCE_PROPERTIES)

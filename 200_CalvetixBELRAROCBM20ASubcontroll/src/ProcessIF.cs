@@ -1,4 +1,4 @@
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.Subcontroller.Properties;
@@ -62,7 +62,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             _methodResources.DataSource = _methodData;
         }
 
-        protected override IRCResources MethodResources
+        protected override IUCResources MethodResources
         {
             get { return _methodResources; }
         }

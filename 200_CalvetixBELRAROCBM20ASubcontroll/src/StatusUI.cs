@@ -1,12 +1,12 @@
 using Calvetix.BELRARO.DataHelper;
 using System;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.Types;
 using System.ComponentModel;
-using Agilent.RapidControl.UI.StatusInterfaces;
+using Calvetix.UniversalControl.UI.StatusInterfaces;
 using System.Windows.Forms;
 using Calvetix.BELRARO.CBM20A.Subcontroller.Tiles;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.Core;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.Core;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.CBM20A.Subcontroller.ParamUI;
@@ -17,7 +17,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 	/// 装置のステータスUIを表現するクラスです。
 	/// </summary>
 	public class StatusUI : UserControl, 
-							IRCUIStatusControl,
+							IUCUIStatusControl,
 							ITilePanelTile
 	{
 		#region フィールド・定数
@@ -99,7 +99,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 		/// </summary>
 		/// <param name="identifiers">リクエストの識別子</param>
 		/// <returns>ドライバリクエストの一覧</returns>
-		private IRCDriverRequest[] DoDriverRequest(string[] identifiers)
+		private IUCDriverRequest[] DoDriverRequest(string[] identifiers)
 		{
 			if (DriverRequest == null)
 			{
@@ -108,7 +108,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 
 			// The array is sized to the identifiers and passed by ref, so the handler may fill it
 			// or replace it. With no subscriber the result is null rather than an empty array.
-			IRCDriverRequest[] driverRequestList = new IRCDriverRequest[identifiers.Length];
+			IUCDriverRequest[] driverRequestList = new IUCDriverRequest[identifiers.Length];
 			DriverRequest(identifiers, ref driverRequestList);
 			return driverRequestList;
 		}
@@ -289,7 +289,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 
 		#endregion
 
-		#region IRCUIStatusControl メンバ
+		#region IUCUIStatusControl メンバ
 
 		/// <summary>
 		/// このオブジェクトで使用しているリソースを開放するために
@@ -732,7 +732,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 		#region Log
 
 
-		void FireDriverRequest(string[] identifiers, IRCDriverRequest[] driverRequestList)
+		void FireDriverRequest(string[] identifiers, IUCDriverRequest[] driverRequestList)
 		{
 			if (DriverRequest != null)
 			{

@@ -1,8 +1,8 @@
 using System;
 using System.Xml.Serialization;
-using Agilent.RapidControl.Core;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.Core;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.CbmNet;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
@@ -192,7 +192,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         /// シリアルポートSHARE設定が含まれたコネクション情報を返します。
         /// </summary>
         /// <param name="connectionInfo">コネクション情報</param>
-        protected override void GetConnectionInfo(IRCConnectionInfo connectionInfo)
+        protected override void GetConnectionInfo(IUCConnectionInfo connectionInfo)
         {
             // SharedPort is forced true whatever is stored. With no stored connection, the other
             // fields keep whatever the caller put in connectionInfo.
@@ -210,7 +210,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         /// <summary>
         /// 設定に共通のリソースへのアクセスを提供するインスタンスを取得します。
         /// </summary>
-        protected override IRCResources ConfigResources
+        protected override IUCResources ConfigResources
         {
             get
             {
@@ -273,7 +273,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 
         #endregion
 
-        #region IRCConfigurationUI メンバ
+        #region IUCConfigurationUI メンバ
 
         public override string GetConfigAuditTrail(string oldSettings, string newSettings)
         {

@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.Types;
 using Calvetix.BELRARO.CBM20A.CbmNet;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
 using Calvetix.BELRARO.CBM20A.LCBase;
@@ -184,7 +184,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 		/// </summary>
 		/// <param name="flags"></param>
 		/// <returns></returns>
-		protected override bool PrepareRun(IRCInitializeDeviceFlags flags)
+		protected override bool PrepareRun(IUCInitializeDeviceFlags flags)
 		{
 			// So far nothing to do here.
 			return true;
@@ -267,7 +267,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 		/// <summary>
 		/// Should return the instance of <see cref="IRCResources"/> which is use for Config property handling.
 		/// </summary>
-		protected override IRCResources ConfigResources
+		protected override IUCResources ConfigResources
 		{
 			get { return _configResources; }
 		}
@@ -275,7 +275,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 		/// <summary>
 		/// Should return the instance of <see cref="IRCResources"/> which is use for Method property handling.
 		/// </summary>
-		protected override IRCResources MethodResources
+		protected override IUCResources MethodResources
 		{
 			get { return _methodResources; }
 		}
@@ -283,7 +283,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 		/// <summary>
 		/// Should return the instance of <see cref="IRCResources"/> which is use for Status property handling.
 		/// </summary>
-		protected override IRCResources StatusResources
+		protected override IUCResources StatusResources
 		{
 			get { return _statusResources; }
 		}
@@ -369,12 +369,12 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 		//--------------------------------------------
 		//    Resource Handling Helper Methods
 		//--------------------------------------------
-		private IRCResourceResult CheckSetMethodProperty(IRCKeyValue value)
+		private IUCResourceResult CheckSetMethodProperty(IUCKeyValue value)
 		{
 			return CheckMethodPropertyAvailable(value.ID);
 		}
 
-		private IRCResourceResult CheckMethodPropertyAvailable(string id)
+		private IUCResourceResult CheckMethodPropertyAvailable(string id)
 		{
 			LCPAR param = _methodParams.GetLCParam(id, _methodData);
 
@@ -386,7 +386,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 			return RCResourceResult.OK;
 		}
 
-		private IRCResourceResult SetMethodProperty(IRCKeyValue value)
+		private IUCResourceResult SetMethodProperty(IUCKeyValue value)
 		{
 			// A disconnected unit reports Unavailable and a key-locked front panel reports
 			// AccessDenied before any value is touched.
@@ -401,14 +401,14 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 			// _methodData as it was.
 			MethodDataB newMethod = (MethodDataB)_methodData.Clone();
 
-			IRCKeyIdentification keyIdentification = _methodManager.GetDescription(value.ID);           // For auditTrail
-			IRCKeyValue oldValue;
+			IUCKeyIdentification keyIdentification = _methodManager.GetDescription(value.ID);           // For auditTrail
+			IUCKeyValue oldValue;
 			// The old value is read before SetValue so the audit record can show both the previous
 			// value and the new one.
 			_methodManager.GetValue(newMethod, value.ID, out oldValue);                                 // For auditTrail
 
 
-			IRCResourceResult result = _methodManager.SetValue(newMethod, value);
+			IUCResourceResult result = _methodManager.SetValue(newMethod, value);
 
 			if (result.ResourceResult != EResourceResult.OK)
 			{
@@ -457,17 +457,17 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 			return false;
 		}
 
-		private IRCResourceResult SetDirectControlProperty(string resourceID, IRCKeyValue value)
+		private IUCResourceResult SetDirectControlProperty(string resourceID, IUCKeyValue value)
 		{
 			// The availability check uses the ID of the value itself; resourceID is not consulted
 			// here, unlike in GetDirectControlProperty.
-			IRCResourceResult result = CheckMethodPropertyAvailable(value.ID);
+			IUCResourceResult result = CheckMethodPropertyAvailable(value.ID);
 			if (result.ResourceResult != EResourceResult.OK) return result;
 
 			return SetMethodProperty(value);
 		}
 
-		private IRCResourceResult GetDirectControlProperty(string resourceID, string propertyID, out IRCKeyValue value)
+		private IUCResourceResult GetDirectControlProperty(string resourceID, string propertyID, out IUCKeyValue value)
 		{
 			// Only the "method" resource is served; any other resource returns Unavailable with a
 			// null value.
@@ -477,7 +477,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 				return RCResourceResult.Unavailable;
 			}
 
-			IRCResourceResult result = CheckMethodPropertyAvailable(propertyID);
+			IUCResourceResult result = CheckMethodPropertyAvailable(propertyID);
 			if (result.ResourceResult != EResourceResult.OK)
 			{
 				value = null;

@@ -1,7 +1,7 @@
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.CBM20A.CbmNet;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.Types;
 using System.Xml.Serialization;
 
 using CommonData = Calvetix.BELRARO.CBM20A.CommonData;

@@ -1,4 +1,4 @@
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.DataHelper;
 using System.Xml.Serialization;
@@ -41,7 +41,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 		/// <summary>
 		/// Should return the instance of <see cref="IRCResources"/> which is use for Method property handling.
 		/// </summary>
-		protected override IRCResources MethodResources
+		protected override IUCResources MethodResources
 		{
 			get { return _methodResources; }
 		}

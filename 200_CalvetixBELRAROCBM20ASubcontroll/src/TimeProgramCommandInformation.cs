@@ -42,11 +42,11 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         /// </summary>
         /// <param name="command">enum of command</param>
         /// <returns>command entry of RC key value</returns>
-        protected override Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue GetCommandKeyValue( object command )
+        protected override Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue GetCommandKeyValue( object command )
         {
             // Stays null when the argument is not an EnumSubconCommand or when no entry in the
             // collection maps to it.
-            Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue retObject = null;
+            Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue retObject = null;
             if ( command is TimeProgramConstant.EnumSubconCommand )
             {
                 //check target command
@@ -54,7 +54,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 
                 // First match wins, so if two entries carry IDs that map to the same command, the
                 // later one is never returned.
-                retObject = base.CommandCollection.Entries.FirstOrDefault( x => GetCommand( x as Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue ) == targetCommandType );
+                retObject = base.CommandCollection.Entries.FirstOrDefault( x => GetCommand( x as Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue ) == targetCommandType );
             }
 
             return retObject;
@@ -65,7 +65,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         /// </summary>
         /// <param name="entry">entry of RC key value</param>
         /// <returns>enum of extract subcon command</returns>
-        private TimeProgramConstant.EnumSubconCommand GetCommand( Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue entry )
+        private TimeProgramConstant.EnumSubconCommand GetCommand( Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue entry )
         {
             // The value -1 marks "no command" for this module; callers compare against this same
             // cast to skip foreign entries, so no real EnumSubconCommand member may use -1.
@@ -174,7 +174,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
                 TimeProgramConstant.EnumSubconCommand command;
                 string strCommand;
 
-                foreach ( Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue entry in base.CommandCollection.Entries )
+                foreach ( Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue entry in base.CommandCollection.Entries )
                 {
                     // Reset on every pass so that a value from the previous entry can never carry
                     // over.
@@ -221,7 +221,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         /// <param name="command">target command</param>
         /// <param name="entry">parameter of RCKeyValue</param>
         /// <returns>possible value list</returns>
-        private ValueList CreatePossibleValues( TimeProgramConstant.EnumSubconCommand command, Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue entry )
+        private ValueList CreatePossibleValues( TimeProgramConstant.EnumSubconCommand command, Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue entry )
         {
             ValueList retValueList = null;
 
@@ -260,7 +260,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         /// <param name="entry">parameter of RCKeyValue</param>
         /// <param name="valueList">Possible value list</param>
         /// <param name="displayValue">Display text of each value</param>
-        private void CreatePossibleValueList_Int( Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue entry, out ValueList valueList, string[] displayValue )
+        private void CreatePossibleValueList_Int( Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue entry, out ValueList valueList, string[] displayValue )
         {
             valueList = null;
             ValueListItem item = null;
@@ -291,7 +291,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         /// </summary>
         /// <param name="entry">parameter of RCKeyValue</param>
         /// <param name="valueList">Possible value list</param>
-        private void CreatePossibleValueList_Int( Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue entry, out ValueList valueList )
+        private void CreatePossibleValueList_Int( Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue entry, out ValueList valueList )
         {
             valueList = null;
 
@@ -315,17 +315,17 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         /// </summary>
         /// <param name="entry">parameter of RCKeyValue</param>
         /// <param name="valueList">Possible value list</param>
-        private void CreatePossibleValueList_String( Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue entry, out ValueList valueList )
+        private void CreatePossibleValueList_String( Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue entry, out ValueList valueList )
         {
             valueList = null;
             
             //set value-list item for accessing possible value
-            Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationPossibleValuesNamedString[] valueListFromRC = GetPossiblesValueString( entry );
+            Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationPossibleValuesNamedString[] valueListFromRC = GetPossiblesValueString( entry );
             if ( valueListFromRC != null )
             {
                 //create possible values
                 valueList = new ValueList();
-                foreach ( Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationPossibleValuesNamedString value in valueListFromRC )
+                foreach ( Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationPossibleValuesNamedString value in valueListFromRC )
                 {
                     //register possible command list to value-list item, and indicate name for user and value for instrument
                     valueList.ValueListItems.Add( value.Value, value.DisplayValue );
@@ -350,22 +350,22 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             }
 
             command = (TimeProgramConstant.EnumSubconCommand)commandObject;
-            Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue targetEntry = null;
+            Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue targetEntry = null;
             object initialValue = null;
 
             //get target entry
             targetEntry = base.CommandCollection.Entries.FirstOrDefault( target => GetCommand( target ) == command );
 
             //set initial value
-            if ( targetEntry is Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueInt )
+            if ( targetEntry is Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueInt )
             {
                 initialValue = GetDefaultValueInt( targetEntry );
             }
-            else if ( targetEntry is Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueDouble )
+            else if ( targetEntry is Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueDouble )
             {
                 initialValue = GetDefaultValueDouble( targetEntry );
             }
-            else if ( targetEntry is Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueString )
+            else if ( targetEntry is Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueString )
             {
                 initialValue = GetDefaultValueString( targetEntry );
             }

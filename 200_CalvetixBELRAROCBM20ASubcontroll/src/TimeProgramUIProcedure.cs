@@ -259,7 +259,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         {
             // Only an IRCResources collection can back the command information; any other resource
             // object gives null.
-            Agilent.RapidControl.ResourceInterfaces.IRCResources resourceCollection = resourceObject as Agilent.RapidControl.ResourceInterfaces.IRCResources;
+            Calvetix.UniversalControl.ResourceInterfaces.IUCResources resourceCollection = resourceObject as Calvetix.UniversalControl.ResourceInterfaces.IUCResources;
             if ( resourceCollection == null )
             {
                 return null;

@@ -1,4 +1,4 @@
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
 using Calvetix.BELRARO.CBM20A.LCBase;
@@ -42,7 +42,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         {
             // The result starts as OK and is only replaced on a failure branch, so reaching the
             // end without a branch taken reports success.
-            IRCResourceResult result = RCResourceResult.OK;
+            IUCResourceResult result = RCResourceResult.OK;
 
             // CommonDataのConnectionチェック
             if (_control.CbmConnection == null)
@@ -81,7 +81,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             // Cancelling has no failure branch: once connected, the response is always OK whatever
             // CancelAutoPurge does, and KeyLock is not checked, so a cancel is passed on even when
             // the device is locked.
-            IRCResourceResult result = RCResourceResult.OK;
+            IUCResourceResult result = RCResourceResult.OK;
 
             // CommonDataのConnectionチェック
             if (_control.CbmConnection == null)
@@ -114,7 +114,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         {
             // Checks run in a fixed order: connection, then the request, then key lock, then the
             // device call; the first one that fails decides the result.
-            IRCResourceResult result = RCResourceResult.OK;
+            IUCResourceResult result = RCResourceResult.OK;
 
             // CommonDataのConnectionチェック
             if (_control.CbmConnection == null)
@@ -155,7 +155,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         {
             // Like CancelAutoPurge, this cancel skips the key lock test and reports OK whenever a
             // connection exists.
-            IRCResourceResult result = RCResourceResult.OK;
+            IUCResourceResult result = RCResourceResult.OK;
 
             // CommonDataのConnectionチェック
             if (_control.CbmConnection == null)
@@ -183,7 +183,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         {
             // Unlike the other commands, a missing connection does not return early; the system
             // names are still read from _control below.
-            IRCResourceResult result = RCResourceResult.OK;
+            IUCResourceResult result = RCResourceResult.OK;
 
             // CommonDataのConnectionチェック
             if (_control.CbmConnection == null)

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.DataHelper;
 
@@ -14,7 +14,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 	/// <summary>
 	/// AutoPurge のRapidControlリソース一覧
 	/// </summary>
-	class AutoPurgeResources : IRCResourceDescriptions, IRCResources
+	class AutoPurgeResources : IUCResourceDescriptions, IUCResources
 	{
 		// コントロール
 		private ControlIF _control;
@@ -25,14 +25,14 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 		// デバッグ用
 		private int _debug;
 
-		#region IRCResourceDescriptions メンバ
+		#region IUCResourceDescriptions メンバ
 
 		/// <summary>
 		/// リソース記述の取得
 		/// </summary>
 		/// <param name="ID">識別ID</param>
 		/// <returns>リソース記述</returns>
-		public IRCKeyIdentification GetResourceDescription(string ID)
+		public IUCKeyIdentification GetResourceDescription(string ID)
 		{
 			switch( ID )
 			{
@@ -40,7 +40,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 					return RCPropertyDescription.CreateCommand(ID, "DoAutoPurge");
 				case "CancelAutoPurge":
 					{
-						List<IRCKeyIdentification> inParameters = new List<IRCKeyIdentification>();
+						List<IUCKeyIdentification> inParameters = new List<IUCKeyIdentification>();
 						// The same -3..7 range and default 0 are declared again in
 						// GetResourceDescriptions and checked in ExecuteResourceAction, so all
 						// three must stay in step.
@@ -70,16 +70,16 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 		/// </summary>
 		/// <param name="strCategory">カテゴリー文字列</param>
 		/// <returns>リソース記述配列</returns>
-		public IRCKeyIdentification[] GetResourceDescriptions(string strCategory)
+		public IUCKeyIdentification[] GetResourceDescriptions(string strCategory)
 		{
 			// The list order here is the order callers receive, and it must list the same IDs that
 			// GetResourceDescription and CheckResource accept.
-			List<IRCKeyIdentification> descriptions = new List<IRCKeyIdentification>();
+			List<IUCKeyIdentification> descriptions = new List<IUCKeyIdentification>();
 
 			descriptions.Add(RCPropertyDescription.CreateCommand("DoAutoPurge", "DoAutoPurge"));
 
 			{
-				List<IRCKeyIdentification> inParameters = new List<IRCKeyIdentification>();
+				List<IUCKeyIdentification> inParameters = new List<IUCKeyIdentification>();
 				inParameters.Add(RCPropertyDescription.CreateIntMinmax("Line", "Line", "", 1, -3, 7, 0,
 					eKeyIdentificationAccessModeTypes.ReadWrite));
 
@@ -102,9 +102,9 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 		/// </summary>
 		/// <param name="IDs">識別IDの配列</param>
 		/// <returns>リソース記述配列</returns>
-		public IRCKeyIdentification[] GetResourceDescriptions(string[] IDs)
+		public IUCKeyIdentification[] GetResourceDescriptions(string[] IDs)
 		{
-			List<IRCKeyIdentification> descriptions = new List<IRCKeyIdentification>();
+			List<IUCKeyIdentification> descriptions = new List<IUCKeyIdentification>();
 
 			foreach( string ID in IDs )
 			{
@@ -118,12 +118,12 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 
 		#endregion
 
-		#region IRCResources メンバ
+		#region IUCResources メンバ
 		/// <summary>
 		/// リソースID のリソースの存在確認を行なう
 		/// リソースの属性情報を照会して利用可能かどうかを確かめるだけで、実際にリソースを操作するわけではない
 		/// </summary>
-		public IRCResourceResult CheckResource(string ID)
+		public IUCResourceResult CheckResource(string ID)
 		{
 			switch( ID )
 			{
@@ -146,16 +146,16 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 		/// <param name="IDs">リソースIDの配列</param>
 		/// <param name="results">結果の配列</param>
 		/// <returns>成功かどうかを返す</returns>
-		public bool CheckResources(string[] IDs, out IRCResourceResult[] results)
+		public bool CheckResources(string[] IDs, out IUCResourceResult[] results)
 		{
 			results = null;
 			bool bResult = true;
 
-			List<IRCResourceResult> enumResults = new List<IRCResourceResult>();
+			List<IUCResourceResult> enumResults = new List<IUCResourceResult>();
 
 			foreach( string ID in IDs )
 			{
-				IRCResourceResult result =	CheckResource(ID);
+				IUCResourceResult result =	CheckResource(ID);
 				// One failure makes the overall result false, but every ID is still checked and
 				// given its own entry.
 				if( result.ResourceResult != EResourceResult.OK )
@@ -176,7 +176,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 		/// <param name="inParameters">InParameters(Collection,Commandにのみ)</param>
 		/// <param name="outParameters">OutParameters(Collectionのみ)</param>
 		/// <returns>Parametersが不要な場合でnullを渡しても構わない</returns>
-		public IRCResourceResult ExecuteResourceAction(string resourceID, IRCKeyValueCollection inParameters, out IRCKeyValueCollection outParameters)
+		public IUCResourceResult ExecuteResourceAction(string resourceID, IUCKeyValueCollection inParameters, out IUCKeyValueCollection outParameters)
 		{
 			outParameters = null;
 
@@ -212,7 +212,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 
 				// Only the first entry is read and any further entries are ignored; a value that
 				// is not an int fails the check below.
-				IRCKeyValueInt arg = inParameters.Entries[0] as IRCKeyValueInt;
+				IUCKeyValueInt arg = inParameters.Entries[0] as IUCKeyValueInt;
 
 				// 範囲外はエラー
 				if( arg == null || arg.Value < -3 || arg.Value > 7 )
@@ -233,20 +233,20 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 		/// <param name="values">グループ化されたIRCKeyValueオブジェクト群</param>
 		/// <param name="results">IDsの各リソースをGetResourceProperty()した結果の配列</param>
 		/// <returns>成功した場合にtrue,失敗した場合にfalseを返す。</returns>
-		public bool GetResourceProperties(string[] IDs, out IRCKeyValue[] values, out IRCResourceResult[] results)
+		public bool GetResourceProperties(string[] IDs, out IUCKeyValue[] values, out IUCResourceResult[] results)
 		{
 			values = null;
 			results = null;
 
 			bool b = true;
 
-			List<IRCKeyValue> items = new List<IRCKeyValue>();
-			List<IRCResourceResult> rss = new List<IRCResourceResult>();
+			List<IUCKeyValue> items = new List<IUCKeyValue>();
+			List<IUCResourceResult> rss = new List<IUCResourceResult>();
 
 			foreach( string ID in IDs )
 			{
-				IRCKeyValue value;
-				IRCResourceResult result = GetResourceProperty(ID, out value);
+				IUCKeyValue value;
+				IUCResourceResult result = GetResourceProperty(ID, out value);
 
 				if( result.ResourceResult != EResourceResult.OK )
 					b = false;
@@ -266,7 +266,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 		/// <summary>
 		/// リソースID のリソースのプロパティを取得する
 		/// </summary>
-		public IRCResourceResult GetResourceProperty(string ID, out IRCKeyValue value)
+		public IUCResourceResult GetResourceProperty(string ID, out IUCKeyValue value)
 		{
 			value = null;
 
@@ -277,7 +277,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 
 				value = DataFactory.CreateKeyValueString();
 				value.ID = ID;
-				((IRCKeyValueString)value).Value = _control.CbmConnection.AutoPurge.State.ToString();
+				((IUCKeyValueString)value).Value = _control.CbmConnection.AutoPurge.State.ToString();
 
 				return RCResourceResult.OK;
 			}
@@ -300,7 +300,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 					try
 					{
 						serializer.Serialize(w, statusData);
-						((IRCKeyValueString)value).Value = w.ToString();
+						((IUCKeyValueString)value).Value = w.ToString();
 					}
 					catch( Exception )
 					{
@@ -333,7 +333,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 					try
 					{
 						serializer.Serialize(w, _methodData);
-						((IRCKeyValueString)value).Value = w.ToString();
+						((IUCKeyValueString)value).Value = w.ToString();
 					}
 					catch( Exception )
 					{
@@ -349,7 +349,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 			{
 				value = DataFactory.CreateKeyValueInt();
 				value.ID = ID;
-				((IRCKeyValueInt)value).Value = _debug;
+				((IUCKeyValueInt)value).Value = _debug;
 
 				return RCResourceResult.OK;
 			}
@@ -364,17 +364,17 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 		/// <param name="rollbackOnUnavailableProperties">一つでも失敗したときは、前の状態に復帰させるかどうか</param>
 		/// <param name="results">valuesの各リソースをSetResourceProperty()した結果の配列</param>
 		/// <returns>成功した場合にtrue,失敗した場合にfalseを返す</returns>
-		public bool SetResourceProperties(IRCKeyValue[] values, bool rollbackOnUnavailableProperties, out IRCResourceResult[] results)
+		public bool SetResourceProperties(IUCKeyValue[] values, bool rollbackOnUnavailableProperties, out IUCResourceResult[] results)
 		{
 			bool b =true;
 
-			List<IRCResourceResult> rss = new List<IRCResourceResult>();
+			List<IUCResourceResult> rss = new List<IUCResourceResult>();
 
 			// Each value is set on its own and earlier successes are kept;
 			// rollbackOnUnavailableProperties is not applied here.
-			foreach( IRCKeyValue value in values )
+			foreach( IUCKeyValue value in values )
 			{
-				IRCResourceResult result =	SetResourceProperty(value);
+				IUCResourceResult result =	SetResourceProperty(value);
 				if( result.ResourceResult != EResourceResult.OK )
 					b = false;
 
@@ -391,12 +391,12 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 		/// </summary>
 		/// <param name="value">設定項目</param>
 		/// <returns>設定結果</returns>
-		public IRCResourceResult SetResourceProperty(IRCKeyValue value)
+		public IUCResourceResult SetResourceProperty(IUCKeyValue value)
 		{
 			// Only Method and Debug can be written; the read-only IDs fall through to UnknownID.
 			if( value.ID == "Method" )
 			{
-				IRCKeyValueString valueString = value as IRCKeyValueString;
+				IUCKeyValueString valueString = value as IUCKeyValueString;
 
 				if( valueString == null || string.IsNullOrEmpty(valueString.Value) )
 					return RCResourceResult.InvalidType;
@@ -438,7 +438,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 
 			if( value.ID == "Debug" )
 			{
-				IRCKeyValueInt valueInt = value as IRCKeyValueInt;
+				IUCKeyValueInt valueInt = value as IUCKeyValueInt;
 				if( valueInt == null )
 					return RCResourceResult.InvalidType;
 

@@ -1,8 +1,8 @@
 using System;
 using System.Xml.Serialization;
 
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.CBM20A.CommonData;
@@ -370,19 +370,19 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// </summary>
         private static void GetLimit(ConfigPropertyManager propertyManager, string id, ref int minValue, ref int maxValue)
         {
-            IRCKeyIdentification key = null;
+            IUCKeyIdentification key = null;
             key = propertyManager.GetDescription(id);
-            if (key is IRCKeyIdentificationLimitInt)
+            if (key is IUCKeyIdentificationLimitInt)
             {
-                minValue = ((IRCKeyIdentificationLimitInt)key).MinValue;
-                maxValue = ((IRCKeyIdentificationLimitInt)key).MaxValue;
+                minValue = ((IUCKeyIdentificationLimitInt)key).MinValue;
+                maxValue = ((IUCKeyIdentificationLimitInt)key).MaxValue;
             }
-            else if (key is IRCKeyIdentificationLimitDouble)
+            else if (key is IUCKeyIdentificationLimitDouble)
             {
                 // Double limits are truncated toward zero when cast to int. For example, 9.9
                 // becomes 9 and -0.5 becomes 0.
-                minValue = (int)((IRCKeyIdentificationLimitDouble)key).MinValue;
-                maxValue = (int)((IRCKeyIdentificationLimitDouble)key).MaxValue;
+                minValue = (int)((IUCKeyIdentificationLimitDouble)key).MinValue;
+                maxValue = (int)((IUCKeyIdentificationLimitDouble)key).MaxValue;
             }
         }
 
@@ -393,18 +393,18 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         private static void GetLimit(ConfigPropertyManager propertyManager, string id, ref int minValue, ref int maxValue, ref int initValue)
         {
             GetLimit(propertyManager, id, ref minValue, ref maxValue);
-            IRCKeyIdentification key = null;
+            IUCKeyIdentification key = null;
             key = propertyManager.GetDescription(id);
-            if (key is IRCKeyIdentificationDefault)
+            if (key is IUCKeyIdentificationDefault)
             {
-                IRCKeyValue value = ((IRCKeyIdentificationDefault)key).CreateDefaultValue();
-                if (value is IRCKeyValueInt)
+                IUCKeyValue value = ((IUCKeyIdentificationDefault)key).CreateDefaultValue();
+                if (value is IUCKeyValueInt)
                 {
-                    initValue = ((IRCKeyValueInt)value).Value;
+                    initValue = ((IUCKeyValueInt)value).Value;
                 }
-                else if (value is IRCKeyValueDouble)
+                else if (value is IUCKeyValueDouble)
                 {
-                    initValue = (int)((IRCKeyValueDouble)value).Value;
+                    initValue = (int)((IUCKeyValueDouble)value).Value;
                 }
             }
         }
@@ -415,26 +415,26 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// </summary>
         private static void GetLimit(ConfigPropertyManager propertyManager, string id, ref double minValue, ref double maxValue)
         {
-            IRCKeyIdentification key = null;
+            IUCKeyIdentification key = null;
             key = propertyManager.GetDescription(id);
-            if (key is IRCKeyIdentificationLimitDouble)
+            if (key is IUCKeyIdentificationLimitDouble)
             {
-                minValue = ((IRCKeyIdentificationLimitDouble)key).MinValue;
-                maxValue = ((IRCKeyIdentificationLimitDouble)key).MaxValue;
+                minValue = ((IUCKeyIdentificationLimitDouble)key).MinValue;
+                maxValue = ((IUCKeyIdentificationLimitDouble)key).MaxValue;
             }
         }
 
         private static void GetLimit(ConfigPropertyManager propertyManager, string id, ref double minValue, ref double maxValue, ref double initValue)
         {
             GetLimit(propertyManager, id, ref minValue, ref maxValue);
-            IRCKeyIdentification key = null;
+            IUCKeyIdentification key = null;
             key = propertyManager.GetDescription(id);
-            if (key is IRCKeyIdentificationDefault)
+            if (key is IUCKeyIdentificationDefault)
             {
-                IRCKeyValue value = ((IRCKeyIdentificationDefault)key).CreateDefaultValue();
-                if (value is IRCKeyValueDouble)
+                IUCKeyValue value = ((IUCKeyIdentificationDefault)key).CreateDefaultValue();
+                if (value is IUCKeyValueDouble)
                 {
-                    initValue = ((IRCKeyValueDouble)value).Value;
+                    initValue = ((IUCKeyValueDouble)value).Value;
                 }
             }
         }

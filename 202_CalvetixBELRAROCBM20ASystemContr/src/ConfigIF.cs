@@ -1,4 +1,4 @@
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.BELRARO.CBM20A.CbmNet;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
@@ -225,7 +225,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 			return _configData.GetTabLabel();
 		}
 
-		protected override void GetConnectionInfo(IRCConnectionInfo connectionInfo)	
+		protected override void GetConnectionInfo(IUCConnectionInfo connectionInfo)	
 		{
 			// SharedPort is reported true even before detection. The other fields are copied only
 			// once detected connection info exists.
@@ -239,7 +239,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 			}
 		}
 
-		protected override Agilent.RapidControl.ResourceInterfaces.IRCResources ConfigResources
+		protected override Calvetix.UniversalControl.ResourceInterfaces.IUCResources ConfigResources
 		{
 			get { return _configResources; }
 		}

@@ -1,6 +1,6 @@
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.DataHelper;
 using System.Collections.Generic;
@@ -23,11 +23,11 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 		/// <summary>
 		/// "_complexTypeDict" of "RCPropertyManager_Base" is not suit, if the units are dynamically changed
 		/// </summary>
-		private Dictionary<string, IRCKeyIdentification> _descDictEx =
-			new Dictionary<string, IRCKeyIdentification>();
+		private Dictionary<string, IUCKeyIdentification> _descDictEx =
+			new Dictionary<string, IUCKeyIdentification>();
 
-		private IRCKeyIdentification _systemPMaxValueDesc;
-		private IRCKeyIdentification _systemPMaxAultValueDesc;
+		private IUCKeyIdentification _systemPMaxValueDesc;
+		private IUCKeyIdentification _systemPMaxAultValueDesc;
 
 		/// <summary>
 		/// コンストラクタ
@@ -109,14 +109,14 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 		/// </summary>
 		/// <param name="id">プロパティ名称</param>
 		/// <returns>プロパティ情報</returns>
-		public override IRCKeyIdentification GetDescription(string id)
+		public override IUCKeyIdentification GetDescription(string id)
 		{
 			if (string.IsNullOrEmpty(id))
 			{
 				return null;
 			}
 
-			IRCKeyIdentification info;
+			IUCKeyIdentification info;
 			// Extended entries take precedence over base descriptions with the same id.
 			if (_descDictEx.TryGetValue(id, out info))
 			{
@@ -131,10 +131,10 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 		/// </summary>
 		/// <param name="category">カテゴリー名称</param>
 		/// <returns>プロパティ情報の一覧</returns>
-		public override IRCKeyIdentification[] GetDescriptions(string category)
+		public override IUCKeyIdentification[] GetDescriptions(string category)
 		{
-			IRCKeyIdentification[] baseInfos = base.GetDescriptions(category);
-			IRCKeyIdentification[] newInfos = new IRCKeyIdentification[_descDictEx.Count];
+			IUCKeyIdentification[] baseInfos = base.GetDescriptions(category);
+			IUCKeyIdentification[] newInfos = new IUCKeyIdentification[_descDictEx.Count];
 
 			int index = 0;
 			// Extended entries are appended after the base entries, whatever the category.
@@ -145,14 +145,14 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 			}
 
 			// merge
-			IRCKeyIdentification[] materieal = new IRCKeyIdentification[baseInfos.Length + newInfos.Length];
+			IUCKeyIdentification[] materieal = new IUCKeyIdentification[baseInfos.Length + newInfos.Length];
 			baseInfos.CopyTo(materieal, 0);
 			newInfos.CopyTo(materieal, baseInfos.Length);
 
 			return materieal;
 		}
 
-		public override IRCResourceResult GetValue(ConfigData src, string ID, out IRCKeyValue value)
+		public override IUCResourceResult GetValue(ConfigData src, string ID, out IUCKeyValue value)
 		{
 			if (_descDictEx.ContainsKey(ID))
 			{
@@ -162,7 +162,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 			return base.GetValue(src, ID, out value);
 		}
 
-		public override IRCResourceResult CheckResource(string id)
+		public override IUCResourceResult CheckResource(string id)
 		{
 			if (_descDictEx.ContainsKey(id))
 			{

@@ -3,12 +3,12 @@ using System.ComponentModel;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
-using Agilent.RapidControl;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl;
+using Calvetix.UniversalControl.Types;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinEditors;
-using Agilent.RapidControl.UI.ConfigInterfaces;
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.UI.ConfigInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonUI;
@@ -22,7 +22,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
     /// <summary>
     /// CBM-20A コンフィグレーションコンポーネントのユーザインターフェースクラスです。
     /// </summary>
-    public partial class ConfigUI : ConfigBaseUI, IRCUIConfigModifyState
+    public partial class ConfigUI : ConfigBaseUI, IUCUIConfigModifyState
     {
         #region フィールド
 
@@ -69,7 +69,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             this.AdjustSize();
         }
 
-        #region IRCUIConfigBaseメンバ
+        #region IUCUIConfigBaseメンバ
 
         /// <summary>
         /// コンフィグレーションコンポーネントに適用するコンフィグレーション情報を設定します
@@ -130,7 +130,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// 接続情報を設定します
         /// </summary>
         /// <param name="connectionInfo">接続情報</param>
-        public void SetConnectionInfo(IRCConnectionInfo connectionInfo)
+        public void SetConnectionInfo(IUCConnectionInfo connectionInfo)
         {
             // A deserialized configuration may carry no connection block, so one is created before
             // its fields are assigned.
@@ -144,7 +144,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             _data.ConnectionInfo.SubAddress = connectionInfo.SubAddress;
             _data.ConnectionInfo.Type = connectionInfo.Type;
         }
-        public void GetConnectionInfo(out IRCConnectionInfo connectionInfo)
+        public void GetConnectionInfo(out IUCConnectionInfo connectionInfo)
         {
             // Returns a new object filled from the stored values, so the caller cannot change
             // _data through it.
@@ -190,7 +190,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 
         #endregion
 
-        #region IRCUIConfigBaseEventsメンバ
+        #region IUCUIConfigBaseEventsメンバ
 
         /// <summary>
         /// コンフィグレーションコンポーネントでドライバーの要求が正常に受け付けられました
@@ -207,7 +207,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// </summary>
         /// <param name="identifiers">コマンドの識別子</param>
         /// <param name="driverRequestList">ドライバーの要求</param>
-        private void FireDriverRequest(string[] identifiers, IRCDriverRequest[] driverRequestList)
+        private void FireDriverRequest(string[] identifiers, IUCDriverRequest[] driverRequestList)
         {
             if (DriverRequest != null)
             {
@@ -218,7 +218,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 
         #endregion
 
-        #region IRCUIConfigModifyStateメンバ
+        #region IUCUIConfigModifyStateメンバ
 
         /// <summary>
         /// ユーザーインターフェースに保存されていない値があれば true です。

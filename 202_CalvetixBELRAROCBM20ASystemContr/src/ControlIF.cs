@@ -8,12 +8,12 @@ using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Globalization;
-using Agilent.RapidControl.ControlInterfaces;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.ControlInterfaces;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.CBM20A.CommonData;
@@ -216,7 +216,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             }
         }
 
-        protected override bool PrepareRun(IRCInitializeDeviceFlags flags)
+        protected override bool PrepareRun(IUCInitializeDeviceFlags flags)
         {
             _previewRun = flags.Preview;
             // A preview run and a run inside a sequence leave the key lock alone. The sequence
@@ -239,7 +239,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             return false;
         }
 
-        protected override IRCResources GetResources(string identifier)
+        protected override IUCResources GetResources(string identifier)
         {
             // A null or empty identifier yields no resources rather than falling through to the
             // base class.
@@ -257,7 +257,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             }
         }
 
-        protected override IRCResources ConfigResources
+        protected override IUCResources ConfigResources
         {
             get
             {
@@ -265,7 +265,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             }
         }
 
-        protected override IRCResources MethodResources
+        protected override IUCResources MethodResources
         {
             get
             {
@@ -273,7 +273,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             }
         }
 
-        protected override IRCResources StatusResources
+        protected override IUCResources StatusResources
         {
             get
             {
@@ -413,7 +413,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         private SystemCheckRequest CreateSystemChceckRequest()
         {
             SystemCheckRequest request = new SystemCheckRequest();
-            IRCKeyValue keyValue;
+            IUCKeyValue keyValue;
             if (_systemCheckResources.GetResourceProperty("CheckMode", out keyValue).ResourceResult != EResourceResult.OK)
             {
                 // error
@@ -421,13 +421,13 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             }
             // CheckMode must be a string key value and ReportType an int key value, or the cast
             // throws.
-            request.CheckMode = ((IRCKeyValueString)keyValue).Value;
+            request.CheckMode = ((IUCKeyValueString)keyValue).Value;
             if (_systemCheckResources.GetResourceProperty("ReportType", out keyValue).ResourceResult != EResourceResult.OK)
             {
                 // error
                 return null;
             }
-            request.ReportType = ((IRCKeyValueInt)keyValue).Value;
+            request.ReportType = ((IUCKeyValueInt)keyValue).Value;
 
             return request;
         }
@@ -975,12 +975,12 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         #region MethodResources
         #region SetValueHandlers
 
-        private IRCResourceResult CheckSetMethodProperty(IRCKeyValue value)
+        private IUCResourceResult CheckSetMethodProperty(IUCKeyValue value)
         {
             return CheckMethodPropertyAvailable(value.ID);
         }
 
-        private IRCResourceResult CheckMethodPropertyAvailable(string id)
+        private IUCResourceResult CheckMethodPropertyAvailable(string id)
         {
             // A property counts as available only when it maps to a controller parameter for the
             // current method.
@@ -991,7 +991,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             return RCResourceResult.OK;
         }
 
-        private IRCResourceResult SetMethodProperty(IRCKeyValue value)
+        private IUCResourceResult SetMethodProperty(IUCKeyValue value)
         {
             // A method property can only be changed while connected and not key-locked, including
             // through direct control.
@@ -1008,13 +1008,13 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             // The change is applied to a clone first, so a rejected value or a missing parameter
             // leaves _methodData untouched.
             MethodData clone = (MethodData)_methodData.Clone();
-            IRCKeyValue prevValue;
-            IRCKeyIdentification description = _methodManager.GetDescription(value.ID);
+            IUCKeyValue prevValue;
+            IUCKeyIdentification description = _methodManager.GetDescription(value.ID);
             // The previous value is read before SetValue so the audit log can show both the old
             // and the new value.
             _methodManager.GetValue(clone, value.ID, out prevValue);
 
-            IRCResourceResult result = _methodManager.SetValue(clone, value);
+            IUCResourceResult result = _methodManager.SetValue(clone, value);
             if (result.ResourceResult != EResourceResult.OK)
             {
                 return result;
@@ -1074,11 +1074,11 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         }
         #endregion
         #region DirectControl
-        private IRCResourceResult SetDirectControlProperty(string resourceID, IRCKeyValue value)
+        private IUCResourceResult SetDirectControlProperty(string resourceID, IUCKeyValue value)
         {
             // Availability is checked against the current method before SetMethodProperty, which
             // checks it again against the modified clone.
-            IRCResourceResult result = CheckMethodPropertyAvailable(value.ID);
+            IUCResourceResult result = CheckMethodPropertyAvailable(value.ID);
             if (result.ResourceResult != EResourceResult.OK)
             {
                 return result;
@@ -1087,7 +1087,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             return SetMethodProperty(value);
         }
 
-        private IRCResourceResult GetDirectControlProperty(string resourceID, string propertyID, out IRCKeyValue value)
+        private IUCResourceResult GetDirectControlProperty(string resourceID, string propertyID, out IUCKeyValue value)
         {
             // Only the "SystemCheck" and "method" resource IDs are served; any other ID returns
             // Unavailable with a null value.
@@ -1103,9 +1103,9 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             return RCResourceResult.Unavailable;
         }
 
-        private IRCResourceResult GetMethodProperty(string propertyID, out IRCKeyValue value)
+        private IUCResourceResult GetMethodProperty(string propertyID, out IUCKeyValue value)
         {
-            IRCResourceResult result = CheckMethodPropertyAvailable(propertyID);
+            IUCResourceResult result = CheckMethodPropertyAvailable(propertyID);
             if (result.ResourceResult != EResourceResult.OK)
             {
                 value = null;

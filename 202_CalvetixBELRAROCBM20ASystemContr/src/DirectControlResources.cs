@@ -1,7 +1,7 @@
 using System.Collections.Generic;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.LCBase;
 
@@ -10,19 +10,19 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
     /// <summary>
     /// Syscon Direct Controlリソース情報を扱うクラス
     /// </summary>
-    internal class DirectControlResources : IRCResourceDescriptions, IRCResources
+    internal class DirectControlResources : IUCResourceDescriptions, IUCResources
     {
         /// <summary>コントロールクラス</summary>
         private ControlIF _control = null;
 
-        #region IRCResourceDescriptions Member
+        #region IUCResourceDescriptions Member
 
         /// <summary>
         /// リソース記述情報取得
         /// </summary>
         /// <param name="ID">リソースID。</param>
         /// <returns>記述情報。</returns>
-        public IRCKeyIdentification GetResourceDescription(string ID)
+        public IUCKeyIdentification GetResourceDescription(string ID)
         {
             // IDs are matched case-sensitively. Any ID not listed here yields null, so a new
             // resource must be added here, in the category list, in CheckResource and in the
@@ -59,11 +59,11 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// </summary>
         /// <param name="strCategory">カテゴリ名</param>
         /// <returns>記述情報。</returns>
-        public IRCKeyIdentification[] GetResourceDescriptions(string strCategory)
+        public IUCKeyIdentification[] GetResourceDescriptions(string strCategory)
         {
             // The category argument is ignored, so every category returns the same ten
             // descriptions. This list must stay in step with the switch in GetResourceDescription.
-            var list = new List<IRCKeyIdentification>() 
+            var list = new List<IUCKeyIdentification>() 
             { 
                 RCPropertyDescription.CreateCommand("ClearError", "ClearError"),
                 RCPropertyDescription.CreateBool("Act", "Act"),
@@ -85,25 +85,25 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// </summary>
         /// <param name="IDs">リソースID配列。</param> 
         /// <returns>記述情報配列。</returns> 
-        public IRCKeyIdentification[] GetResourceDescriptions(string[] IDs)
+        public IUCKeyIdentification[] GetResourceDescriptions(string[] IDs)
         {
-            List<IRCKeyIdentification> outObj = new List<IRCKeyIdentification>();
+            List<IUCKeyIdentification> outObj = new List<IUCKeyIdentification>();
             foreach (string ID in IDs)
             {
                 // An unknown ID still adds a null entry. The output therefore has one element per
                 // requested ID, in the same order.
-                outObj.Add(((IRCResourceDescriptions)this).GetResourceDescription(ID));
+                outObj.Add(((IUCResourceDescriptions)this).GetResourceDescription(ID));
             }
             return outObj.ToArray();
         }
-        #endregion // IRCResourceDescriptions Member
-        #region IRCResources Member
+        #endregion // IUCResourceDescriptions Member
+        #region IUCResources Member
         /// <summary>
         /// リソース正常確認
         /// </summary>
         /// <param name="ID">リソースID。</param>
         /// <returns>リソース正常確認結果。</returns>
-        public IRCResourceResult CheckResource(string ID)
+        public IUCResourceResult CheckResource(string ID)
         {
             switch (ID)
             {
@@ -128,17 +128,17 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// <param name="IDs">リソースID配列。</param>
         /// <param name="results">リソース正常確認結果配列。</param>
         /// <returns>全てのリソースが正常ならtrue。</returns>
-        public bool CheckResources(string[] IDs, out IRCResourceResult[] results)
+        public bool CheckResources(string[] IDs, out IUCResourceResult[] results)
         {
             // A null IDs array throws in the loop before results is assigned, so results stays
             // null.
             results = null;
             bool result = true;
 
-            List<IRCResourceResult> outResults = new List<IRCResourceResult>();
+            List<IUCResourceResult> outResults = new List<IUCResourceResult>();
             foreach (string ID in IDs)
             {
-                IRCResourceResult res = ((IRCResources)this).CheckResource(ID);
+                IUCResourceResult res = ((IUCResources)this).CheckResource(ID);
                 // One failing ID clears the overall flag, but the loop goes on so every ID still
                 // gets its own result.
                 if (res.ResourceResult != EResourceResult.OK)
@@ -159,7 +159,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// <param name="inParameters">入力パラメータ。使用しないなら指定する必要なし。</param>
         /// <param name="outParameters">出力パラメータ。使用しないなら返却する必要なし。</param>
         /// <returns>アクション実行結果。</returns>
-        public IRCResourceResult ExecuteResourceAction(string resourceID, Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueCollection inParameters, out Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueCollection outParameters)
+        public IUCResourceResult ExecuteResourceAction(string resourceID, Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueCollection inParameters, out Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueCollection outParameters)
         {
             outParameters = null;
             // Only the command IDs act here. The boolean state IDs Act, Pump and Oven fall through
@@ -247,20 +247,20 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// <param name="values">リソースプロパティ。</param>
         /// <param name="results">取得結果。</param>
         /// <returns>全てのプロパティが正常に取得されたらtrue。</returns>
-        public bool GetResourceProperties(string[] IDs, out IRCKeyValue[] values, out IRCResourceResult[] results)
+        public bool GetResourceProperties(string[] IDs, out IUCKeyValue[] values, out IUCResourceResult[] results)
         {
             values = null;
             results = null;
             bool resultant = true;
 
-            List<IRCKeyValue> outValues = new List<IRCKeyValue>();
-            List<IRCResourceResult> outResults = new List<IRCResourceResult>();
+            List<IUCKeyValue> outValues = new List<IUCKeyValue>();
+            List<IUCResourceResult> outResults = new List<IUCResourceResult>();
             foreach (string ID in IDs)
             {
-                IRCKeyValue ret;
+                IUCKeyValue ret;
                 // On failure the value is null but is still added, so values[i] and results[i]
                 // always refer to IDs[i].
-                IRCResourceResult res = ((IRCResources)this).GetResourceProperty(ID, out ret);
+                IUCResourceResult res = ((IUCResources)this).GetResourceProperty(ID, out ret);
                 if (res.ResourceResult != EResourceResult.OK)
                 {
                     resultant = false;
@@ -279,7 +279,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// <param name="ID">リソースID。</param>
         /// <param name="value">リソースプロパティ。</param>
         /// <returns>取得結果。</returns>
-        public IRCResourceResult GetResourceProperty(string ID, out IRCKeyValue value)
+        public IUCResourceResult GetResourceProperty(string ID, out IUCKeyValue value)
         {
             value = null;
             // Only the three state IDs are readable. Command IDs such as PumpOn return UnknownID
@@ -294,7 +294,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 // and filled from the live connection state.
                 value= DataFactory.CreateKeyValueBool();
                 value.ID = ID;
-                ((IRCKeyValueBool)value).Value = _control.CbmConnection.ActOn;
+                ((IUCKeyValueBool)value).Value = _control.CbmConnection.ActOn;
             }
             else if (ID == "Pump")
             {
@@ -304,7 +304,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 }
                 value = DataFactory.CreateKeyValueBool();
                 value.ID = ID;
-                ((IRCKeyValueBool)value).Value = _control.CbmConnection.PumpOn;
+                ((IUCKeyValueBool)value).Value = _control.CbmConnection.PumpOn;
             }
             else if (ID == "Oven")
             {
@@ -314,7 +314,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 }
                 value = DataFactory.CreateKeyValueBool();
                 value.ID = ID;
-                ((IRCKeyValueBool)value).Value = _control.CbmConnection.OvenOn;
+                ((IUCKeyValueBool)value).Value = _control.CbmConnection.OvenOn;
             }
             else
             {
@@ -330,15 +330,15 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// <param name="rollbackOnUnavailableProperties">このフラグが真の場合、プロパティ値の1つが使用できないときはすべてのプロパティ値をロールバックする必要があります。</param>
         /// <param name="results">設定結果。</param>
         /// <returns>全てのプロパティが正常に設定されたらtrue。</returns>
-        public bool SetResourceProperties(IRCKeyValue[] values, bool rollbackOnUnavailableProperties, out IRCResourceResult[] results)
+        public bool SetResourceProperties(IUCKeyValue[] values, bool rollbackOnUnavailableProperties, out IUCResourceResult[] results)
         {
             // Each value is handed to SetResourceProperty on its own, and results line up
             // one-to-one with values. A null values array throws before results is assigned.
             bool result = true;
-            List<IRCResourceResult> outResults = new List<IRCResourceResult>();
-            foreach (IRCKeyValue value in values)
+            List<IUCResourceResult> outResults = new List<IUCResourceResult>();
+            foreach (IUCKeyValue value in values)
             {
-                IRCResourceResult res = ((IRCResources)this).SetResourceProperty(value);
+                IUCResourceResult res = ((IUCResources)this).SetResourceProperty(value);
                 if (res.ResourceResult != EResourceResult.OK)
                 {
                     result = false;
@@ -353,7 +353,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// </summary>
         /// <param name="value">リソースプロパティ。</param>
         /// <returns>設定結果。</returns>
-        public IRCResourceResult SetResourceProperty(IRCKeyValue value)
+        public IUCResourceResult SetResourceProperty(IUCKeyValue value)
         {
             // No resource is writable as a property, so every set is answered with UnknownID and
             // SetResourceProperties always returns false for a non-empty array.
@@ -361,7 +361,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         }
 
 
-        #endregion // IRCResources Member
+        #endregion // IUCResources Member
 
         /// <summary>
         /// コンストラクタ

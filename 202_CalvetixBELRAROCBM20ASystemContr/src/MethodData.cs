@@ -84,19 +84,19 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// <param name="maxValue"></param>
         private static void GetLimit(MethodPropertyManager manager, string id, ref int minValue, ref int maxValue)
         {
-            Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification desc = null;
+            Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification desc = null;
             desc = manager.GetDescription(id);
 
-            if (desc is Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationLimitInt)
+            if (desc is Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationLimitInt)
             {
-                minValue = ((Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationLimitInt)desc).MinValue;
-                maxValue = ((Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationLimitInt)desc).MaxValue;
+                minValue = ((Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationLimitInt)desc).MinValue;
+                maxValue = ((Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationLimitInt)desc).MaxValue;
             }
-            else if (desc is Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationLimitDouble)
+            else if (desc is Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationLimitDouble)
             {
                 // Casting truncates toward zero, so limits of 0.5 and 9999.9 become 0 and 9999.
-                minValue = (int)((Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationLimitDouble)desc).MinValue;
-                maxValue = (int)((Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationLimitDouble)desc).MaxValue;
+                minValue = (int)((Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationLimitDouble)desc).MinValue;
+                maxValue = (int)((Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationLimitDouble)desc).MaxValue;
 
             }
         }
@@ -114,22 +114,22 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             // Limits are taken first. The initial value is then overwritten only when the
             // description supplies a default, otherwise the caller's value stays as passed.
             GetLimit(manager, id, ref minValue, ref maxValue);
-            Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification desc = null;
+            Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification desc = null;
 
             desc = manager.GetDescription(id);
 
-            if (desc is Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationDefault)
+            if (desc is Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationDefault)
             {
-                var defVal = ((Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationDefault)desc).CreateDefaultValue();
+                var defVal = ((Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationDefault)desc).CreateDefaultValue();
 
-                if (defVal is Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueInt)
+                if (defVal is Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueInt)
                 {
-                    initValue = ((Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueInt)defVal).Value;
+                    initValue = ((Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueInt)defVal).Value;
                 }
-                else if (defVal is Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueDouble)
+                else if (defVal is Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueDouble)
                 {
                     // A double default is truncated as well, for example 2.9 becomes 2.
-                    initValue = (int)((Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueDouble)defVal).Value;
+                    initValue = (int)((Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueDouble)defVal).Value;
                 }
             }
         }
@@ -143,15 +143,15 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// <param name="maxValue"></param>
         private static void GetLimit(MethodPropertyManager manager, string id, ref double minValue, ref double maxValue)
         {
-            Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification desc = null;
+            Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification desc = null;
             desc = manager.GetDescription(id);
 
             // Only a double-limit description is used. A null or int-limit description leaves both
             // values unchanged, which for the static fields means 0.
-            if (desc is Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationLimitDouble)
+            if (desc is Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationLimitDouble)
             {
-                minValue = ((Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationLimitDouble)desc).MinValue;
-                maxValue = ((Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationLimitDouble)desc).MaxValue;
+                minValue = ((Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationLimitDouble)desc).MinValue;
+                maxValue = ((Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationLimitDouble)desc).MaxValue;
             }
         }
 
@@ -166,18 +166,18 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         private static void GetLimit(MethodPropertyManager manager, string id, ref double minValue, ref double maxValue, ref double initValue)
         {
             GetLimit(manager, id, ref minValue, ref maxValue);
-            Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification desc = null;
+            Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification desc = null;
 
             desc = manager.GetDescription(id);
 
-            if (desc is Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationDefault)
+            if (desc is Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationDefault)
             {
-                var defVal = ((Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationDefault)desc).CreateDefaultValue();
+                var defVal = ((Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationDefault)desc).CreateDefaultValue();
 
                 // Only a double default is taken here. An int default leaves initValue as passed.
-                if (defVal is Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueDouble)
+                if (defVal is Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueDouble)
                 {
-                    initValue = ((Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueDouble)defVal).Value;
+                    initValue = ((Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueDouble)defVal).Value;
                 }
             }
         }

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System.Resources;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.DataHelper;
@@ -24,7 +24,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// <summary>
         /// 複合型プロパティのDictionary
         /// </summary>
-        private Dictionary<string, IRCKeyIdentification> _descDictEx;
+        private Dictionary<string, IUCKeyIdentification> _descDictEx;
 
         //// Program Data Operation
         private ITimeProgramHandler _timeProgramHandler;
@@ -36,7 +36,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             var timeProgramHandlerBuilder = TimeProgramHandler.GetBuilder();
             _timeProgramHandler = timeProgramHandlerBuilder.CreateSysconTimeProgramDataHandler(_model, _installedDevice.PumpA_Installed);
 
-            _descDictEx = new Dictionary<string, IRCKeyIdentification>();
+            _descDictEx = new Dictionary<string, IUCKeyIdentification>();
         }
 
         /// <summary>
@@ -125,7 +125,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             // the constructor ran; the one built there used the default model and an empty device
             // info.
             _timeProgramHandler = timeProgramHandlerBuilder.CreateSysconTimeProgramDataHandler(_model, _installedDevice.PumpA_Installed);
-            IRCKeyIdentification desc = _timeProgramHandler.CreateTimePropramDescription();
+            IUCKeyIdentification desc = _timeProgramHandler.CreateTimePropramDescription();
             _descDictEx[desc.ID] = desc;
         }
 
@@ -159,7 +159,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// </summary>
         /// <param name="id">プロパティID</param>
         /// <returns>キー記述インタフェース</returns>
-        public override IRCKeyIdentification GetDescription(string id)
+        public override IUCKeyIdentification GetDescription(string id)
         {
             // A null or empty ID returns null at once, since it cannot be used as a dictionary
             // key.
@@ -168,7 +168,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 return null;
             }
 
-            IRCKeyIdentification desc;
+            IUCKeyIdentification desc;
             // Complex descriptions take precedence over base descriptions with the same ID.
             if (_descDictEx.TryGetValue(id, out desc))
             {
@@ -183,20 +183,20 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// </summary>
         /// <param name="category">カテゴリー</param>
         /// <returns>キー記述インタフェース</returns>
-        public override IRCKeyIdentification[] GetDescriptions(string category)
+        public override IUCKeyIdentification[] GetDescriptions(string category)
         {
             // The category is passed only to the base; every complex description is appended no
             // matter which category was asked for. For example, 5 base entries and 1 time-program
             // entry give an array of 6.
             var ret = base.GetDescriptions(category);
-            var retEx = new IRCKeyIdentification[_descDictEx.Count];
+            var retEx = new IUCKeyIdentification[_descDictEx.Count];
             var index = 0;
             foreach (var pair in _descDictEx)
             {
                 retEx[index] = pair.Value;
                 index++;
             }
-            IRCKeyIdentification[] merged = new IRCKeyIdentification[ret.Length + retEx.Length];
+            IUCKeyIdentification[] merged = new IUCKeyIdentification[ret.Length + retEx.Length];
             ret.CopyTo(merged, 0);
             retEx.CopyTo(merged, ret.Length);
             return merged;
@@ -209,7 +209,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// <param name="ID">プロパティID</param>
         /// <param name="value">キー値インタフェース</param>
         /// <returns>リソース操作結果</returns>
-        public override IRCResourceResult GetValue(MethodData src, string ID, out IRCKeyValue value)
+        public override IUCResourceResult GetValue(MethodData src, string ID, out IUCKeyValue value)
         {
             // Time-program IDs are served by the handler from src.TimeProgram and never reach the
             // base lookup.
@@ -229,7 +229,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// <param name="dst">プロパティ値を設定するオブジェクト</param>
         /// <param name="value">設定するプロパティ値</param>
         /// <returns>リソース操作結果</returns>
-        public override IRCResourceResult SetValue(MethodData dst, IRCKeyValue value)
+        public override IUCResourceResult SetValue(MethodData dst, IUCKeyValue value)
         {
             EResourceResult result;
             if (_timeProgramHandler.IsTimeProgramProperty(value.ID))
@@ -255,7 +255,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// <param name="dst">カレントのメソッドデータ格納オブジェクト</param>
         /// <param name="value">チェック対象のプロパティ値</param>
         /// <returns>リソース操作結果</returns>
-        public override IRCResourceResult CheckSetValue(MethodData dst, IRCKeyValue value)
+        public override IUCResourceResult CheckSetValue(MethodData dst, IUCKeyValue value)
         {
             EResourceResult result;
             if (_timeProgramHandler.IsTimeProgramProperty(value.ID))
@@ -278,7 +278,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// </summary>
         /// <param name="id">プロパティID</param>
         /// <returns>存在するプロパティID</returns>
-        public override IRCResourceResult CheckResource(string id)
+        public override IUCResourceResult CheckResource(string id)
         {
             // Complex IDs count as existing even though the base tables do not hold them.
             if (_descDictEx.ContainsKey(id))

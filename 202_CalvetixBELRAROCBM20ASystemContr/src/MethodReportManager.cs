@@ -1,5 +1,5 @@
 using System;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.DataHelper;
 using System.Xml.Serialization;
@@ -130,7 +130,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             TimePGMKeyIdentificationRepository repository = new TimePGMKeyIdentificationRepository(_propertyManager.GetDescription("TimeProgram"), paramFactory);
 
             // タイムプログラミングのデータを取得
-            IRCKeyValue timePGMPropertyValue;
+            IUCKeyValue timePGMPropertyValue;
             _propertyManager.GetValue(data, "TimeProgram", out timePGMPropertyValue);
 
             // タイムプログラミングレポートデータファクトリの作成、セクションの作成

@@ -9,13 +9,13 @@ using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 
-using Agilent.RapidControl;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.UI.MethodInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.InterfaceAccess;
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.UI.MethodInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.InterfaceAccess;
+using Calvetix.UniversalControl.DataInterfaces;
 
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData;
@@ -28,14 +28,14 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
     /// </summary>
     ///<seealso cref="MethodBaseUI"/>
     public class MethodUI : MethodBaseUI,
-        IRCUIMethodModifyState,
-        IRCUIMethodBase,
-        IRCUIMethodBaseEvents,
-        IRCUIMethodModifyStateEvents,
-        IRCIFBase,
-        IRCInterfaceAccessConsumer,
-        IRCInterfaceAccessProvider,
-        IRCResourcesProvider
+        IUCUIMethodModifyState,
+        IUCUIMethodBase,
+        IUCUIMethodBaseEvents,
+        IUCUIMethodModifyStateEvents,
+        IUCIFBase,
+        IUCInterfaceAccessConsumer,
+        IUCInterfaceAccessProvider,
+        IUCResourcesProvider
     {
         #region Const
 
@@ -85,7 +85,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// <summary>
         /// リソース格納用リスト
         /// </summary>
-        private List<IRCResources> _resourceList = new List<IRCResources>();
+        private List<IUCResources> _resourceList = new List<IUCResources>();
 
         /// <summary>
         /// LCメソッド用ストップタイム
@@ -151,7 +151,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             _timeProgramUI.FormErrorBaseIndex = TIME_PROGRAM_ERROR_BASE_INDEX;
         }
 
-        #region implements IRCUIMethodModifyState
+        #region implements IUCUIMethodModifyState
 
         /// <summary>
         /// Configuration設定設定メソッド
@@ -313,7 +313,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                     // load the default method.
                     this.SetConfigSettings(_data.ConfigurationXml);
                 }
-                catch (Agilent.RapidControl.Types.RCFatalException)
+                catch (Calvetix.UniversalControl.Types.RCFatalException)
                 {
                     // A fatal error raised while applying the embedded configuration is absorbed
                     // here so that the null check below can log it and rethrow a single fatal
@@ -427,7 +427,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         }
         #endregion
 
-        #region Implements IRCUIMethodBase
+        #region Implements IUCUIMethodBase
 
         /// <summary>
         /// ドライバリクエストイベント
@@ -472,7 +472,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// </summary>
         /// <param name="identifiers">識別名リスト</param>
         /// <param name="driverRequestList">ドライバリクエストデータリスト</param>
-        private void FireDriverRequest(string[] identifiers, IRCDriverRequest[] driverRequestList)
+        private void FireDriverRequest(string[] identifiers, IUCDriverRequest[] driverRequestList)
         {
             if (this.DriverRequest != null)
             {
@@ -516,17 +516,17 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// 行内変更イベント
         /// タイムプログラム変更時に発生
         /// </summary>
-        public event Agilent.RapidControl.Types.DirtyEventHandler DirtyEvent;
+        public event Calvetix.UniversalControl.Types.DirtyEventHandler DirtyEvent;
 
         #endregion
 
-        #region IRCUIMethodBaseEvents
+        #region IUCUIMethodBaseEvents
 
         /// <summary>
         /// アクセスインターフェースの設定	
         /// </summary>
         /// <param name="interfaceAccess">アクセスインターフェース</param>
-        public void SetInterfaceAccessProvider(IRCInterfaceAccessProvider interfaceAccess)
+        public void SetInterfaceAccessProvider(IUCInterfaceAccessProvider interfaceAccess)
         {
             if (interfaceAccess == null)
             {
@@ -534,7 +534,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             }
 
             // リソースプロバイダインターの取得
-            IRCResourcesProvider provider = interfaceAccess as IRCResourcesProvider;
+            IUCResourcesProvider provider = interfaceAccess as IUCResourcesProvider;
             if (provider == null)
             {
                 // リソースプロバイダインターフェースをサポートしない場合は
@@ -543,7 +543,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             }
 
             // プロバイダーからリソースプロパティの情報を取得する
-            IRCResources resources;
+            IUCResources resources;
             // Only the resource-properties interface of the provider is used; any other provider,
             // or a null one, is ignored silently.
             provider.GetResourceInterface(
@@ -555,8 +555,8 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 return;
             }
 
-            IRCKeyValue resultKeyValue;
-            IRCResourceResult result;
+            IUCKeyValue resultKeyValue;
+            IUCResourceResult result;
 
             // モジュールタイプ
             result = resources.GetResourceProperty(
@@ -605,7 +605,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// </summary>
         /// <param name="identifier"></param>
         /// <param name="resources"></param>
-        public void GetResourceInterface(string identifier, out IRCResources resources)
+        public void GetResourceInterface(string identifier, out IUCResources resources)
         {
             // Only the resource-properties identifier is served; any other identifier yields null.
             if (identifier == MethodUIResources.ID_RESOURCE_PROPERTIES)
@@ -1030,24 +1030,24 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// 	3) EResourceResult.PropertyIsNotFound	：プロパティがない場合
         /// 	4) EResourceResult.UnknownResult		：原因不明のエラーの場合
         /// </returns>
-        private IRCResourceResult _resources_SetResourcePropertyEvent(object sender, MethodUIResources.MethodUIResourcesEventArgs e)
+        private IUCResourceResult _resources_SetResourcePropertyEvent(object sender, MethodUIResources.MethodUIResourcesEventArgs e)
         {
             // The value is first applied to this panel. Only when that succeeds is it passed on to
             // the registered modules.
-            IRCResourceResult result = UpdateThisResource(e.Value);
+            IUCResourceResult result = UpdateThisResource(e.Value);
 
             if (result.ResourceResult != EResourceResult.Successful)
             {
                 return result;
             }
 
-            foreach (IRCResources Resources in _resourceList)
+            foreach (IUCResources Resources in _resourceList)
             {
-                IRCKeyValue resultKeyValue;
+                IUCKeyValue resultKeyValue;
                 result = Resources.GetResourceProperty(MethodUIResources.ID_MODULE_TYPE, out resultKeyValue);
                 if (result.ResourceResult == EResourceResult.Successful)
                 {
-                    IRCKeyValueInt moduleType = resultKeyValue as IRCKeyValueInt;
+                    IUCKeyValueInt moduleType = resultKeyValue as IUCKeyValueInt;
                     // Values are forwarded only to modules whose type is pump or oven. Other
                     // modules are skipped.
                     if (moduleType != null
@@ -1076,19 +1076,19 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// </summary>
         /// <param name="keyValue">値</param>
         /// <returns>設定結果</returns>
-        private IRCResourceResult UpdateThisResource(IRCKeyValue keyValue)
+        private IUCResourceResult UpdateThisResource(IUCKeyValue keyValue)
         {
             // Unknown identifiers and values of an unexpected type are accepted without change,
             // and the result stays Successful.
-            IRCResourceResult TheResult = new ResourceResult(EResourceResult.Successful, string.Empty);
+            IUCResourceResult TheResult = new ResourceResult(EResourceResult.Successful, string.Empty);
 
             string ID = keyValue.ID;
 
             if (ID == MethodUIResources.ID_FLOW)
             {
-                if (keyValue is IRCKeyValueDouble)
+                if (keyValue is IUCKeyValueDouble)
                 {
-                    _resourceProcedure.KeyValueFlow.Value = ((IRCKeyValueDouble)keyValue).Value;
+                    _resourceProcedure.KeyValueFlow.Value = ((IUCKeyValueDouble)keyValue).Value;
                 }
             }
             else if (ID == MethodUIResources.ID_FLD_A_WAVELENGTH_MODE
@@ -1096,21 +1096,21 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 || ID == MethodUIResources.ID_UVD_A_WAVELENGTH_MODE
                 || ID == MethodUIResources.ID_UVD_B_WAVELENGTH_MODE)
             {
-                if (keyValue is IRCKeyValueInt)
+                if (keyValue is IUCKeyValueInt)
                 {
                     // The wavelength mode of the matching detector module is stored first, then
                     // the time program is told which module changed, so the commands it offers can
                     // follow that mode.
-                    TimeProgramConstant.EnumModule module = _resourceProcedure.UpdateWavelengthMode(ID, keyValue as IRCKeyValueInt);
+                    TimeProgramConstant.EnumModule module = _resourceProcedure.UpdateWavelengthMode(ID, keyValue as IUCKeyValueInt);
 
-                    _timeProgramUI.UpdateWavelengthMode(module, ((IRCKeyValueInt)keyValue).Value);
+                    _timeProgramUI.UpdateWavelengthMode(module, ((IUCKeyValueInt)keyValue).Value);
                 }
             }
             else if (ID == MethodUIResources.ID_PUMP_A_PUMPMODE)
             {
-                if (keyValue is IRCKeyValueInt)
+                if (keyValue is IUCKeyValueInt)
                 {
-                    int pumpMode = ((IRCKeyValueInt)keyValue).Value;
+                    int pumpMode = ((IUCKeyValueInt)keyValue).Value;
                     // Integers that are not defined PumpMode members are ignored, so the stored
                     // pump mode is always a defined value.
                     if (Enum.IsDefined(typeof(PumpMode), pumpMode))

@@ -1,4 +1,4 @@
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.SystemController.Properties;
 using Calvetix.BELRARO.DataHelper;
@@ -223,7 +223,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// Stores the value on the wavelength-mode key-value whose ID matches and returns the
         /// matching module. An unmatched ID changes nothing and returns 0.
         /// </summary>
-        internal TimeProgramConstant.EnumModule UpdateWavelengthMode(string id, IRCKeyValueInt keyValueInt)
+        internal TimeProgramConstant.EnumModule UpdateWavelengthMode(string id, IUCKeyValueInt keyValueInt)
         {
             TimeProgramConstant.EnumModule uvdamode = 0;
             if (id == this.FldA_WavelengthMode.ID)

@@ -1,6 +1,6 @@
-using Agilent.RapidControl.Controller.Profile;
-using Agilent.RapidControl.Controller.TimeProgram;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.Controller.Profile;
+using Calvetix.UniversalControl.Controller.TimeProgram;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.DataHelper.AuditTrail;
@@ -56,7 +56,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             return _methodData.StopTime;
         }
 
-        protected override IRCResources MethodResources
+        protected override IUCResources MethodResources
         {
             get
             {

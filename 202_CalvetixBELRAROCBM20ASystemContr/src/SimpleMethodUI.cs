@@ -6,12 +6,12 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.InterfaceAccess;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.UI.MethodInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.InterfaceAccess;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.UI.MethodInterfaces;
 using Calvetix.BELRARO.CBM20A.CbmNet;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 using Calvetix.BELRARO.DataHelper;
@@ -21,7 +21,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
     /// <summary>
     /// SimpleMethodUI の概要の説明です。
     /// </summary>
-    public partial class SimpleMethodUI : MethodBaseUI, IRCUIMethodModifyState, IRCInterfaceAccessConsumer, IRCInterfaceAccessProvider, IRCResourcesProvider
+    public partial class SimpleMethodUI : MethodBaseUI, IUCUIMethodModifyState, IUCInterfaceAccessConsumer, IUCInterfaceAccessProvider, IUCResourcesProvider
     {
         private ConfigData _configData;
 
@@ -45,7 +45,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 
         MethodUIResourceProcedure _resourceProcedure = new MethodUIResourceProcedure();
         private MethodUIResources _resources = new MethodUIResources();
-        private List<IRCResources> _resourceList = new List<IRCResources>();
+        private List<IUCResources> _resourceList = new List<IUCResources>();
 
         /// <summary>
         /// SimpleMethodUI
@@ -60,7 +60,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             _resourceProcedure.SetMethodUIResource(_resources);
         }
 
-        #region IRCUIMethodModifyState メンバ
+        #region IUCUIMethodModifyState メンバ
         /// <summary>
         /// SetConfigSettings
         /// </summary>
@@ -220,28 +220,28 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         }
         #endregion
 
-        #region IRCUIMethodModifyStateEvents メンバ
+        #region IUCUIMethodModifyStateEvents メンバ
         /// <summary>
         /// DriverRequest
         /// </summary>
-        public new event Agilent.RapidControl.Types.DriverRequestEventHandler DriverRequest;
+        public new event Calvetix.UniversalControl.Types.DriverRequestEventHandler DriverRequest;
 
         /// <summary>
         /// LogEntry
         /// </summary>
-        public new event Agilent.RapidControl.Types.LogEntryEventHandler LogEntry;
+        public new event Calvetix.UniversalControl.Types.LogEntryEventHandler LogEntry;
 
         /// <summary>
         /// UpdateExpectedTrace
         /// </summary>
-        public new event Agilent.RapidControl.Types.UpdateExpectedTraceEventHandler UpdateExpectedTrace;
+        public new event Calvetix.UniversalControl.Types.UpdateExpectedTraceEventHandler UpdateExpectedTrace;
 
         /// <summary>
         /// FireDriverRequest
         /// </summary>
         /// <param name="identifiers"></param>
         /// <param name="driverRequestList"></param>
-        private void FireDriverRequest(string[] identifiers, IRCDriverRequest[] driverRequestList)
+        private void FireDriverRequest(string[] identifiers, IUCDriverRequest[] driverRequestList)
         {
             if (this.DriverRequest != null)
             {
@@ -311,20 +311,20 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             this._ultraNumericStopTime.Enabled = !readOnly;
         }
 
-        #region IRCUIMethodBaseEvents メンバ
+        #region IUCUIMethodBaseEvents メンバ
         /// <summary>
         /// DirtyEvent
         /// </summary>
-        public new event Agilent.RapidControl.Types.DirtyEventHandler DirtyEvent;
+        public new event Calvetix.UniversalControl.Types.DirtyEventHandler DirtyEvent;
         #endregion
 
-        #region IRCInterfaceAccessProvider メンバ
+        #region IUCInterfaceAccessProvider メンバ
 
         /// <summary>
         /// SetInterfaceAccessProvider
         /// </summary>
         /// <param name="interfaceAccess"></param>
-        public void SetInterfaceAccessProvider(IRCInterfaceAccessProvider interfaceAccess)
+        public void SetInterfaceAccessProvider(IUCInterfaceAccessProvider interfaceAccess)
         {
             // Each check that fails silently skips the provider, so only resources that report a
             // module type ever enter _resourceList and receive forwarded settings.
@@ -334,13 +334,13 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             }
 
             //リソースを取得する。
-            IRCResourcesProvider Provider = interfaceAccess as IRCResourcesProvider;	//Providerの取得
+            IUCResourcesProvider Provider = interfaceAccess as IUCResourcesProvider;	//Providerの取得
             if (Provider == null)
             {
                 return;
             }
 
-            IRCResources Resource;
+            IUCResources Resource;
             Provider.GetResourceInterface(CBM20A.CommonData.MethodUIResources.ID_RESOURCE_PROPERTIES, out Resource);
             if (Resource == null)
             {
@@ -348,8 +348,8 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             }
 
             //モジュールタイプを取得できるものだけ使用する。
-            IRCKeyValue KeyValueModuleType;
-            IRCResourceResult resourceResult = Resource.GetResourceProperty(CBM20A.CommonData.MethodUIResources.ID_MODULE_TYPE, out KeyValueModuleType);
+            IUCKeyValue KeyValueModuleType;
+            IUCResourceResult resourceResult = Resource.GetResourceProperty(CBM20A.CommonData.MethodUIResources.ID_MODULE_TYPE, out KeyValueModuleType);
 
             if (resourceResult.ResourceResult != EResourceResult.Sucess)
             {
@@ -366,7 +366,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// </summary>
         /// <param name="identifier"></param>
         /// <param name="resources"></param>
-        public void GetResourceInterface(string identifier, out IRCResources resources)
+        public void GetResourceInterface(string identifier, out IUCResources resources)
         {
             // Only the resource-properties ID is served; any other identifier yields null rather
             // than an exception.
@@ -564,26 +564,26 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// <param name="sender"></param>
         /// <param name="e"></param>
         /// <returns></returns>
-        private IRCResourceResult _resources_SetResourcePropertyEvent(object sender, MethodUIResources.MethodUIResourcesEventArgs e)
+        private IUCResourceResult _resources_SetResourcePropertyEvent(object sender, MethodUIResources.MethodUIResourcesEventArgs e)
         {
             // Success is the default, so an empty resource list or slaves that are skipped still
             // report success.
-            IRCResourceResult result = new ResourceResult(EResourceResult.Sucess, string.Empty);
+            IUCResourceResult result = new ResourceResult(EResourceResult.Sucess, string.Empty);
             //スレーブからの Handover 開始通知を Pump に通知する前に UIにも通知
             this.UpdateThisResource(e.Value);
 
-            foreach (IRCResources Resource in this._resourceList)
+            foreach (IUCResources Resource in this._resourceList)
             {
                 //スレーブの種類によって転送先を振り分ける。
-                IRCKeyValue KeyValueModuleType;//スレーブの種類
-                IRCResourceResult resourceResult = Resource.GetResourceProperty(CBM20A.CommonData.MethodUIResources.ID_MODULE_TYPE, out KeyValueModuleType);
+                IUCKeyValue KeyValueModuleType;//スレーブの種類
+                IUCResourceResult resourceResult = Resource.GetResourceProperty(CBM20A.CommonData.MethodUIResources.ID_MODULE_TYPE, out KeyValueModuleType);
 
                 if (resourceResult.ResourceResult != EResourceResult.Sucess)
                 {
                     continue;
                 }
 
-                IRCKeyValueInt KeyValueModuleTypeInt = KeyValueModuleType as IRCKeyValueInt;
+                IUCKeyValueInt KeyValueModuleTypeInt = KeyValueModuleType as IUCKeyValueInt;
 
                 //IRCKeyValueの戻り値がint型ではない場合は何もしない。
                 if (KeyValueModuleTypeInt == null)
@@ -618,17 +618,17 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// リソースプロパティを流量に反映
         /// </summary>
         /// <param name="keyValue"></param>
-        private void UpdateThisResource(IRCKeyValue keyValue)
+        private void UpdateThisResource(IUCKeyValue keyValue)
         {
             //リソース値のIDを取得
             string Code = keyValue.ID;
 
             //流量
-            if ((Code == CBM20A.CommonData.MethodUIResources.ID_FLOW) && (keyValue is IRCKeyValueDouble))
+            if ((Code == CBM20A.CommonData.MethodUIResources.ID_FLOW) && (keyValue is IUCKeyValueDouble))
             {
                 // Only a double-typed flow key is applied; other IDs or value types are left for
                 // the slaves alone.
-                this._resourceProcedure.KeyValueFlow.Value = ((IRCKeyValueDouble)keyValue).Value;
+                this._resourceProcedure.KeyValueFlow.Value = ((IUCKeyValueDouble)keyValue).Value;
             }
         }
 

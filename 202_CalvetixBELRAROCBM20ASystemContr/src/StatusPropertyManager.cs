@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.SystemController.ValDat;
 using Calvetix.BELRARO.CBM20A.SystemController.Properties;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
@@ -45,19 +45,19 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         private const string PROPERTYID_AP_STATUS = "AutoPurgeStatus";
 
         /// <summary>ステータスディスクリプション辞書（複合タイプ用） </summary>
-        private Dictionary<String, IRCKeyIdentification> _descDictEx;
+        private Dictionary<String, IUCKeyIdentification> _descDictEx;
 
         /// <summary>システムチェックタイムテーブル情報 </summary>
-        private IRCKeyIdentification _systemCheckTimeTableDesc;
+        private IUCKeyIdentification _systemCheckTimeTableDesc;
 
         /// <summary>システムチェック進捗状況情報 </summary>
-        private IRCKeyIdentification _systemCheckProgressDesc;
+        private IUCKeyIdentification _systemCheckProgressDesc;
 
         /// <summary>オートパージメソッド情報 </summary>
-        private IRCKeyIdentification _autoPurgeMethodDesc;
+        private IUCKeyIdentification _autoPurgeMethodDesc;
 
         /// <summary>オートパージ進捗状況情報 </summary>
-        private IRCKeyIdentification _autoPurgeStatusDesc;
+        private IUCKeyIdentification _autoPurgeStatusDesc;
 
         /// <summary>
         /// コンストラクタ
@@ -66,7 +66,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         {
             // Filled by LoadPropertyDescriptionComplexType; until that runs, GetDescription,
             // GetDescriptions and CheckResource fall through to the base for every id.
-            _descDictEx = new Dictionary<string, IRCKeyIdentification>();
+            _descDictEx = new Dictionary<string, IUCKeyIdentification>();
         }
 
         #region プロパティを動的リソースに登録する処理
@@ -148,7 +148,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// <remarks>
         /// Statusデータからプロパティの内容を取り出す。
         /// </remarks>
-        public override IRCResourceResult GetValue(StatusData src, string ID, out IRCKeyValue value)
+        public override IUCResourceResult GetValue(StatusData src, string ID, out IUCKeyValue value)
         {
             // The four complex ids are served here; all other ids go to the base manager.
             switch (ID)
@@ -175,17 +175,17 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// </summary>
         /// <param name="src">格納するServer状態データクラス</param>
         /// <returns>文字列表現化したシステムチェックスケジュールデータ</returns>
-        private IRCKeyValue GetSystemCheckTimeTableValue(StatusData src)
+        private IUCKeyValue GetSystemCheckTimeTableValue(StatusData src)
         {
             // The value id is set before the null check, so even an empty result carries the right
             // key.
-            IRCKeyValue retValue = DataFactory.CreateKeyValueString();
+            IUCKeyValue retValue = DataFactory.CreateKeyValueString();
             retValue.ID = StatusPropertyManager.PROPERTYID_SC_TIMETABLE;
             // A null table gives an empty string instead of an error, so clients cannot tell null
             // from a failed serialization.
             if(src.SystemCheckTimeTable == null)
             {
-                ((IRCKeyValueString)retValue).Value = string.Empty;
+                ((IUCKeyValueString)retValue).Value = string.Empty;
                 return retValue;
             }
             XmlSerializer xmlSerializer = SystemCheckTimeTable.Serializer;
@@ -203,11 +203,11 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                         // Any serialization error is swallowed and reported as an empty string;
                         // the call still returns OK.
                         xmlSerializer.Serialize(xw, src.SystemCheckTimeTable);
-                        ((IRCKeyValueString)retValue).Value = sw.ToString();
+                        ((IUCKeyValueString)retValue).Value = sw.ToString();
                     }
                     catch(System.Exception)
                     {
-                        ((IRCKeyValueString)retValue).Value = string.Empty;
+                        ((IUCKeyValueString)retValue).Value = string.Empty;
                     }
                 }
             }
@@ -220,15 +220,15 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// </summary>
         /// <param name="src">格納するServer状態データクラス</param>
         /// <returns>文字列表現化したシステムチェック進行状況</returns>
-        private IRCKeyValue GetSystemCheckProgressValue(StatusData src)
+        private IUCKeyValue GetSystemCheckProgressValue(StatusData src)
         {
-            IRCKeyValue retValue = DataFactory.CreateKeyValueString();
+            IUCKeyValue retValue = DataFactory.CreateKeyValueString();
             retValue.ID = StatusPropertyManager.PROPERTYID_SC_PROGRESS;
             // Same pattern as the time table: null or a serialization failure both give an empty
             // string.
             if(src.SystemCheckProgress == null)
             {
-                ((IRCKeyValueString)retValue).Value = string.Empty;
+                ((IUCKeyValueString)retValue).Value = string.Empty;
                 return retValue;
             }
             XmlSerializer xmlSerializer = SystemCheckProgress.Serializer;
@@ -242,11 +242,11 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                     try
                     {
                         xmlSerializer.Serialize(xw, src.SystemCheckProgress);
-                        ((IRCKeyValueString)retValue).Value = sw.ToString();
+                        ((IUCKeyValueString)retValue).Value = sw.ToString();
                     }
                     catch(System.Exception)
                     {
-                        ((IRCKeyValueString)retValue).Value = string.Empty;
+                        ((IUCKeyValueString)retValue).Value = string.Empty;
                     }
                 }
             }
@@ -260,15 +260,15 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// </summary>
         /// <param name="src">格納するServer状態データクラス</param>
         /// <returns>文字列表現化したオートパージメソッド</returns>
-        private IRCKeyValue GetAutoPurgeMethodValue(StatusData src)
+        private IUCKeyValue GetAutoPurgeMethodValue(StatusData src)
         {
-            IRCKeyValue retValue = DataFactory.CreateKeyValueString();
+            IUCKeyValue retValue = DataFactory.CreateKeyValueString();
             retValue.ID = StatusPropertyManager.PROPERTYID_AP_METHOD;
             // Non-null from the default constructor, but it can still be set to null through the
             // property.
             if(src.AutoPurgeMethod == null)
             {
-                ((IRCKeyValueString)retValue).Value = string.Empty;
+                ((IUCKeyValueString)retValue).Value = string.Empty;
                 return retValue;
             }
             XmlSerializer xmlSerializer = AutoPurgeMethodData.Serializer;
@@ -282,11 +282,11 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                     try
                     {
                         xmlSerializer.Serialize(xw, src.AutoPurgeMethod);
-                        ((IRCKeyValueString)retValue).Value = sw.ToString();
+                        ((IUCKeyValueString)retValue).Value = sw.ToString();
                     }
                     catch(System.Exception)
                     {
-                        ((IRCKeyValueString)retValue).Value = string.Empty;
+                        ((IUCKeyValueString)retValue).Value = string.Empty;
                     }
                 }
             }
@@ -299,15 +299,15 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// </summary>
         /// <param name="src">格納するServer状態データクラス</param>
         /// <returns>文字列表現化したオートパージ状態</returns>
-        private IRCKeyValue GetAutoPurgeStatusValue(StatusData src)
+        private IUCKeyValue GetAutoPurgeStatusValue(StatusData src)
         {
-            IRCKeyValue retValue = DataFactory.CreateKeyValueString();
+            IUCKeyValue retValue = DataFactory.CreateKeyValueString();
             retValue.ID = StatusPropertyManager.PROPERTYID_AP_STATUS;
             // Same pattern: the id is always set, and the value is the one-line XML or an empty
             // string.
             if(src.AutoPurgeStatus == null)
             {
-                ((IRCKeyValueString)retValue).Value = string.Empty;
+                ((IUCKeyValueString)retValue).Value = string.Empty;
                 return retValue;
             }
             XmlSerializer xmlSerializer = AutoPurgeStatusData.Serializer;
@@ -321,11 +321,11 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                     try
                     {
                         xmlSerializer.Serialize(xw, src.AutoPurgeStatus);
-                        ((IRCKeyValueString)retValue).Value = sw.ToString();
+                        ((IUCKeyValueString)retValue).Value = sw.ToString();
                     }
                     catch(System.Exception)
                     {
-                        ((IRCKeyValueString)retValue).Value = string.Empty;
+                        ((IUCKeyValueString)retValue).Value = string.Empty;
                     }
                 }
             }
@@ -345,7 +345,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// </summary>
         /// <param name="id">取得したいPropertyIDがはいる</param>
         /// <returns></returns>
-        public override IRCKeyIdentification GetDescription(string id)
+        public override IUCKeyIdentification GetDescription(string id)
         {
             // Null or empty ids return null instead of reaching the dictionary, whose ContainsKey
             // throws on null.
@@ -369,13 +369,13 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// </summary>
         /// <param name="category"></param>
         /// <returns></returns>
-        public override IRCKeyIdentification[] GetDescriptions(string category)
+        public override IUCKeyIdentification[] GetDescriptions(string category)
         {
             // Base descriptions come first, then the four complex ones in dictionary order; the
             // category is not applied to the complex entries.
-            IRCKeyIdentification[] tmpDescrioptions = base.GetDescriptions(category);
+            IUCKeyIdentification[] tmpDescrioptions = base.GetDescriptions(category);
 
-            IRCKeyIdentification[] exDescriptions = new IRCKeyIdentification[_descDictEx.Count];
+            IUCKeyIdentification[] exDescriptions = new IUCKeyIdentification[_descDictEx.Count];
 
             int count = 0;
             foreach (var entry in _descDictEx)
@@ -385,7 +385,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             }
             // Example: with 20 base entries and 4 extra ones the result has 24, the extra ones at
             // indexes 20 to 23.
-            IRCKeyIdentification[] ret = new IRCKeyIdentification[tmpDescrioptions.Length + exDescriptions.Length];
+            IUCKeyIdentification[] ret = new IUCKeyIdentification[tmpDescrioptions.Length + exDescriptions.Length];
             tmpDescrioptions.CopyTo(ret, 0);
             exDescriptions.CopyTo(ret, tmpDescrioptions.Length);
             return ret;
@@ -399,7 +399,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// <remarks>
         /// 指定したリソースのステータスを取得する。
         /// </remarks>
-        public override IRCResourceResult CheckResource(string id)
+        public override IUCResourceResult CheckResource(string id)
         {
             // A null id makes ContainsKey throw ArgumentNullException, unlike GetDescription.
             if (_descDictEx.ContainsKey(id))

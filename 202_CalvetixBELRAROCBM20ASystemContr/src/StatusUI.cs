@@ -3,10 +3,10 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.GenericInterfaces;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.UI.StatusInterfaces;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.GenericInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.UI.StatusInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.SystemController.Tiles;
 using Calvetix.BELRARO.DataHelper;
@@ -16,7 +16,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
     /// <summary>
     /// ステータスビューのクラスです。
     /// </summary>
-    public class StatusUI : UserControl, IRCUIStatusControl, ITilePanelTile
+    public class StatusUI : UserControl, IUCUIStatusControl, ITilePanelTile
     {
         #region 定義
 
@@ -41,17 +41,17 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         private TileData _tileData = null;
 
         // システムコントローラアクション(継続行うためメンバに保持)
-        private IRCGenericItemAction _actionPumpOn = null;
-        private IRCGenericItemAction _actionPumpOff = null;
-        private IRCGenericItemAction _actionOvenOn = null;
-        private IRCGenericItemAction _actionOvenOff = null;
+        private IUCGenericItemAction _actionPumpOn = null;
+        private IUCGenericItemAction _actionPumpOff = null;
+        private IUCGenericItemAction _actionOvenOn = null;
+        private IUCGenericItemAction _actionOvenOff = null;
 
         // アクション状態表示用データ
         private UpdateSystemStatusData _systemData = new UpdateSystemStatusData();
 
         #endregion
 
-        #region IRCStatusControl メンバ
+        #region IUCStatusControl メンバ
         /// <summary>
         /// Driverにメッセージの転送を要求するイベント。
         /// Sfwでは、ToDriverイベントと等価
@@ -98,7 +98,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         {
         }
 
-        #endregion IRCStatusControl (ここまで)
+        #endregion IUCStatusControl (ここまで)
 
         #region ITilePanelTile メンバ
         /// <summary>
@@ -478,7 +478,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 return;
             }
 
-            IRCGenericItemBase genericItemBase = null;
+            IUCGenericItemBase genericItemBase = null;
             try
             {
                 genericIF.GetItem(actionKey, ref genericItemBase);
@@ -498,7 +498,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// <param name="genericIF"></param>
         /// <param name="type"></param>
         /// <param name="action"></param>
-        private void CreateAction(GenericIF genericIF, EnumActionType type, out IRCGenericItemAction action)
+        private void CreateAction(GenericIF genericIF, EnumActionType type, out IUCGenericItemAction action)
         {
             // The out value is set to null first, so every early return or caught exception leaves
             // the field null. SetActionStatusData and AddActionEvent skip null through their as
@@ -515,14 +515,14 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 return;
             }
 
-            IRCGenericItemBase genericItemBase = null;
+            IUCGenericItemBase genericItemBase = null;
             try
             {
                 genericIF.GetItem(actionKey, ref genericItemBase);
                 _tilePanel.AddAction(type, genericItemBase);
                 // The item is kept only if it also implements IRCGenericItemAction. Otherwise the
                 // field stays null even though the item was already added to the panel.
-                action = genericItemBase as IRCGenericItemAction;
+                action = genericItemBase as IUCGenericItemAction;
             }
             catch (Exception)
             {
@@ -641,29 +641,29 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// </summary>
         private void SetActionStatusData(string xmlStatus)
         {
-            IRCGenericItemStatus item = null;
+            IUCGenericItemStatus item = null;
 
             // Each action receives the raw status XML. Actions that are null or do not implement
             // IRCGenericItemStatus are skipped.
-            item = _actionPumpOn as IRCGenericItemStatus;
+            item = _actionPumpOn as IUCGenericItemStatus;
             if (item != null)
             {
                 item.SetDeviceStatus(xmlStatus);
             }
 
-            item = _actionPumpOff as IRCGenericItemStatus;
+            item = _actionPumpOff as IUCGenericItemStatus;
             if (item != null)
             {
                 item.SetDeviceStatus(xmlStatus);
             }
 
-            item = _actionOvenOn as IRCGenericItemStatus;
+            item = _actionOvenOn as IUCGenericItemStatus;
             if (item != null)
             {
                 item.SetDeviceStatus(xmlStatus);
             }
 
-            item = _actionOvenOff as IRCGenericItemStatus;
+            item = _actionOvenOff as IUCGenericItemStatus;
             if (item != null)
             {
                 item.SetDeviceStatus(xmlStatus);
@@ -685,18 +685,18 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// ボタンアクションのイベント登録を解除
         /// </summary>
         /// <param name="action"></param>
-        private void RemoveActionEvent(IRCGenericItemAction action)
+        private void RemoveActionEvent(IUCGenericItemAction action)
         {
             // Each interface is checked on its own; an action may implement either one, both or
             // neither.
-            IRCGenericIFCommonEvents events = action as IRCGenericIFCommonEvents;
+            IUCGenericIFCommonEvents events = action as IUCGenericIFCommonEvents;
             if (events != null)
             {
                 // ジャーナル
                 events.LogEntry -= actionLogEntry;
             }
 
-            IRCGenericIFCommonControlEvents controlEvents = action as IRCGenericIFCommonControlEvents;
+            IUCGenericIFCommonControlEvents controlEvents = action as IUCGenericIFCommonControlEvents;
             if (controlEvents != null)
             {
                 // 直接要求
@@ -710,18 +710,18 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// ボタンアクションのイベント登録
         /// </summary>
         /// <param name="action"></param>
-        private void AddActionEvent(IRCGenericItemAction action)
+        private void AddActionEvent(IUCGenericItemAction action)
         {
             // Each interface is checked on its own, so an action implementing only one still gets
             // that subscription.
-            IRCGenericIFCommonEvents events = action as IRCGenericIFCommonEvents;
+            IUCGenericIFCommonEvents events = action as IUCGenericIFCommonEvents;
             if (events != null)
             {
                 // ジャーナル
                 events.LogEntry += actionLogEntry;
             }
             
-            IRCGenericIFCommonControlEvents controlEvents = action as IRCGenericIFCommonControlEvents;
+            IUCGenericIFCommonControlEvents controlEvents = action as IUCGenericIFCommonControlEvents;
             if (controlEvents != null)
             {
                 // 直接要求
@@ -767,7 +767,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// </summary>
         /// <param name="identifiers"></param>
         /// <param name="driverRequestList"></param>
-        private void FireDriverRequest(string[] identifiers, IRCDriverRequest[] driverRequestList)
+        private void FireDriverRequest(string[] identifiers, IUCDriverRequest[] driverRequestList)
         {
             if (DriverRequest != null)
             {

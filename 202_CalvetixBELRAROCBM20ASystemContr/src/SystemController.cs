@@ -7,8 +7,8 @@ using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.SystemController.Serializers.GetCBMNameResponse;
 using Calvetix.BELRARO.CBM20A.SystemController.Action;
 using RapidControlIF;
-using Agilent.RapidControl.GenericInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.SystemController
 {

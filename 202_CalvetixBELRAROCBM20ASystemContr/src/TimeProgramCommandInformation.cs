@@ -1,7 +1,7 @@
 using System.Linq;
 using Infragistics.Win;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.KeyValue;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValue;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
 using Calvetix.BELRARO.CBM20A.LCBase;
@@ -35,9 +35,9 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// </summary>
         /// <param name="command"></param>
         /// <returns></returns>
-        protected override IRCKeyValue GetCommandKeyValue(object command)
+        protected override IUCKeyValue GetCommandKeyValue(object command)
         {
-            IRCKeyValue entry = null;
+            IUCKeyValue entry = null;
             // Anything that is not a controller command yields null. Otherwise the first matching
             // entry is returned, or null if none matches.
             if (command is EnumControllerCommand)
@@ -54,7 +54,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// </summary>
         /// <param name="entry"></param>
         /// <returns></returns>
-        private EnumControllerCommand GetCommand(IRCKeyValue entry)
+        private EnumControllerCommand GetCommand(IUCKeyValue entry)
         {
             // -1 is the marker for "not a controller command". It is returned when the entry is
             // null, the module is not the controller, or the ID is not one of those below.
@@ -172,7 +172,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// <param name="command"></param>
         /// <param name="entry"></param>
         /// <returns></returns>
-        private ValueList CreatePossibleValues(EnumControllerCommand command, IRCKeyValue entry)
+        private ValueList CreatePossibleValues(EnumControllerCommand command, IUCKeyValue entry)
         {
             ValueList valueList = null;
 
@@ -204,7 +204,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// </summary>
         /// <param name="entry"></param>
         /// <param name="valueList"></param>
-        private void CreatePossibleValueList_Int(IRCKeyValue entry, out ValueList valueList)
+        private void CreatePossibleValueList_Int(IUCKeyValue entry, out ValueList valueList)
         {
             valueList = null;
 
@@ -227,7 +227,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// <param name="entry"></param>
         /// <param name="valueList"></param>
         /// <param name="displayValue"></param>
-        private void CreatePossibleValueList_Int(IRCKeyValue entry, out ValueList valueList, string[] displayValue)
+        private void CreatePossibleValueList_Int(IUCKeyValue entry, out ValueList valueList, string[] displayValue)
         {
             valueList = null;
             ValueListItem item = null;
@@ -263,22 +263,22 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 return null;
             }
             EnumControllerCommand command = (EnumControllerCommand)commandObject;
-            IRCKeyValue entry = null;
+            IUCKeyValue entry = null;
             object retValue = null;
             
             entry = CommandCollection.Entries.FirstOrDefault(target => GetCommand(target) == command);
 
             // When no entry matches the command, or the entry is not an int, double or string key
             // value, the result is null.
-            if (entry is IRCKeyValueInt)
+            if (entry is IUCKeyValueInt)
             {
                 retValue = base.GetDefaultValueInt(entry);
             }
-            else if (entry is IRCKeyValueDouble)
+            else if (entry is IUCKeyValueDouble)
             {
                 retValue = base.GetDefaultValueDouble(entry);
             }
-            else if (entry is IRCKeyValueString)
+            else if (entry is IUCKeyValueString)
             {
                 retValue = base.GetDefaultValueString(entry);
             }

@@ -1,7 +1,7 @@
 using Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.SystemController
 {
@@ -156,7 +156,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         protected override Calvetix.BELRARO.CBM20A.LCBase.TimeProgramCommandInformationBase CreateCommnadInfoarmation(
             TimeProgramConstant.EnumModule moduleType, string moduleText, object resourceObject)
         {
-            IRCResources resource = resourceObject as IRCResources;
+            IUCResources resource = resourceObject as IUCResources;
             // Without IRCResources no command information can be built, so null is returned
             // instead of an exception.
             if (resource == null)

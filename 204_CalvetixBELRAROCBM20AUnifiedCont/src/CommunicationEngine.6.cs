@@ -1,5 +1,5 @@
 using System;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.Types;
 using Calvetix.BELRARO.CBM20A.CbmNet;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.UnifiedControl.Properties;

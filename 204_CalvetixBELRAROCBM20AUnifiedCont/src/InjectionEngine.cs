@@ -4,7 +4,7 @@ using System.Linq;
 using System.Threading;
 using Calvetix.BELRARO.CBM20A.CbmNet;
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.Types;
 
 namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 {

@@ -1,6 +1,6 @@
-using Agilent.RapidControl.ControlInterfaces;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.ControlInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.Types;
 
 namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 {
@@ -15,7 +15,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         /// May be null; the constructor then attaches no handlers and the host gets no events from
         /// this device.
         /// </summary>
-        private IRCControlIFBase _controlIF;
+        private IUCControlIFBase _controlIF;
 
         /// <summary>
         /// Only stored here; no code shown sets or reads it apart from this property.
@@ -48,7 +48,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 this.DeviceNotification( _deviceNum, notifyID, xmlNotify );
             }
         }
-        private void DriverRequestEH( string[] identifiers, ref IRCDriverRequest[] driverRequestList )
+        private void DriverRequestEH( string[] identifiers, ref IUCDriverRequest[] driverRequestList )
         {
             if ( this.DriverRequest != null )
             {
@@ -101,7 +101,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         }
 
         /// <summary>Control IFアクセサ</summary>
-        public IRCControlIFBase ControlIF
+        public IUCControlIFBase ControlIF
         {
             get
             {
@@ -123,7 +123,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         }
 
         /// <summary>コンストラクタ</summary>
-        public RCControl( int deviceNum, IRCControlIFBase controlIF )
+        public RCControl( int deviceNum, IUCControlIFBase controlIF )
         {
             _deviceNum = deviceNum;
             _controlIF = controlIF;
@@ -139,7 +139,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
             // The run state events are optional; the as cast yields null when the interface is
             // missing, and also when the control is null.
-            IRCControlBasicRunStatesEvents runState = _controlIF as IRCControlBasicRunStatesEvents;
+            IUCControlBasicRunStatesEvents runState = _controlIF as IUCControlBasicRunStatesEvents;
             if ( runState != null )
             {
                 runState.SetDeviceConnectionState += new ConnectionStateEventHandler( SetDeviceConnectionStateEH );

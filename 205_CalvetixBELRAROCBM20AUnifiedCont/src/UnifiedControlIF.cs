@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Agilent.RapidControl.ControlInterfaces;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.UnifiedControlInterfaces;
+using Calvetix.UniversalControl.ControlInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.UnifiedControlInterfaces;
 using Calvetix.BELRARO.CBM20A.CbmNet;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
@@ -18,15 +18,15 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
     /// <summary>
     /// UnifiedControl インターフェース クラス
     /// </summary>
-    public class UnifiedControlIF : IRCUnifiedControlDeviceStatus, IRCUnifiedControlRun, 
-        IRCUnifiedControlBasicRunStatesEvents, IRCUnifiedControlChromTraces,
-                            IRCUnifiedControlUVSpectrumTraces, IRCUnifiedControlAuxTraces, 
-                                    IRCUnifiedControlMonitorTrace, IRCUnifiedControlAutosampler, 
-                                    IRCUnifiedControlPreSequencePhase, IRCUnifiedControlPostSequencePhase, 
-                                    IRCUnifiedControlDeviceGroupRuntime, IRCUnifiedControlResourcesProvider,
-                                    IRCUnifiedControlDeviceControl, IRCUnifiedControlMethodUpload, 
-                                    IRCUnifiedControlIFBase, IRCUnifiedControlIFBaseEvents,
-                                    Agilent.RapidControl.IRCIFBase, IDisposable
+    public class UnifiedControlIF : IUCUnifiedControlDeviceStatus, IUCUnifiedControlRun, 
+        IUCUnifiedControlBasicRunStatesEvents, IUCUnifiedControlChromTraces,
+                            IUCUnifiedControlUVSpectrumTraces, IUCUnifiedControlAuxTraces, 
+                                    IUCUnifiedControlMonitorTrace, IUCUnifiedControlAutosampler, 
+                                    IUCUnifiedControlPreSequencePhase, IUCUnifiedControlPostSequencePhase, 
+                                    IUCUnifiedControlDeviceGroupRuntime, IUCUnifiedControlResourcesProvider,
+                                    IUCUnifiedControlDeviceControl, IUCUnifiedControlMethodUpload, 
+                                    IUCUnifiedControlIFBase, IUCUnifiedControlIFBaseEvents,
+                                    Calvetix.UniversalControl.IUCIFBase, IDisposable
     {
         #region Method
 
@@ -210,7 +210,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         /// <summary>
         /// SetConnectionInfo method
         /// </summary>
-        public void SetConnectionInfo(int deviceNum, IRCConnectionInfo connectionInfo)
+        public void SetConnectionInfo(int deviceNum, IUCConnectionInfo connectionInfo)
         {
             RCControl control;
             if (!_rcControls.TryGetValue(deviceNum, out control))
@@ -311,7 +311,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
         #endregion Event
 
-        #region IRCUnifiedControlDeviceStatus 
+        #region IUCUnifiedControlDeviceStatus 
 
         /// <summary>
         /// GetDeviceStatus method
@@ -326,16 +326,16 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                     string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
 
-            IRCControlDeviceStatus stat = _rcControls[deviceNum].ControlIF as IRCControlDeviceStatus;
+            IUCControlDeviceStatus stat = _rcControls[deviceNum].ControlIF as IUCControlDeviceStatus;
             if (stat != null)
             {
                 stat.GetDeviceStatus(out xmlStatus);
             }
         }
 
-        #endregion IRCUnifiedControlDeviceStatus
+        #endregion IUCUnifiedControlDeviceStatus
 
-        #region IRCUnifiedControlRun 
+        #region IUCUnifiedControlRun 
 
         /// <summary>
         /// AcquisitionIsComplete method
@@ -346,7 +346,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             // and the modules after it are not notified.
             foreach (RCControl control in _rcControls.Values)
             {
-                IRCControlRun ctrl = control.ControlIF as IRCControlRun;
+                IUCControlRun ctrl = control.ControlIF as IUCControlRun;
                 if (ctrl == null)
                 {
                     throw ExceptionHelper.CreateNotImplementedException(true);
@@ -358,7 +358,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         /// <summary>
         /// DownloadSettings method
         /// </summary>
-        public void DownloadSettings(int deviceNum, string xmlMethod, IRCDownloadInfo downloadInfo)
+        public void DownloadSettings(int deviceNum, string xmlMethod, IUCDownloadInfo downloadInfo)
         {
             RCControl control;
             if (!_rcControls.TryGetValue(deviceNum, out control))
@@ -366,7 +366,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.SendAbort,
                     string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
-            IRCControlRun ctrl = control.ControlIF as IRCControlRun;
+            IUCControlRun ctrl = control.ControlIF as IUCControlRun;
             if (ctrl == null)
             {
                 throw ExceptionHelper.CreateNotImplementedException(true);
@@ -377,11 +377,11 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         /// <summary>
         /// InitializeDeviceForRun method
         /// </summary>
-        public void InitializeDeviceForRun(IRCInitializeDeviceFlags flags)
+        public void InitializeDeviceForRun(IUCInitializeDeviceFlags flags)
         {
             foreach (RCControl control in _rcControls.Values)
             {
-                IRCControlRun ctrl = control.ControlIF as IRCControlRun;
+                IUCControlRun ctrl = control.ControlIF as IUCControlRun;
                 if (ctrl == null)
                 {
                     throw ExceptionHelper.CreateNotImplementedException(true);
@@ -409,7 +409,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             bool retVal = false;
             foreach (RCControl control in _rcControls.Values)
             {
-                IRCControlRun ctrl = control.ControlIF as IRCControlRun;
+                IUCControlRun ctrl = control.ControlIF as IUCControlRun;
                 if (ctrl != null)
                 {
                     retVal = ctrl.IsDeviceInitializedForRun();
@@ -479,7 +479,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             int nYES = 0;
             foreach (RCControl control in _rcControls.Values)
             {
-                IRCControlRun ctrl = control.ControlIF as IRCControlRun;
+                IUCControlRun ctrl = control.ControlIF as IUCControlRun;
                 if (ctrl == null)
                 {
                     return EDeviceReadyForInjection.EDeviceReadyForInjection_NO;
@@ -527,7 +527,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             bool retVal = false;
             foreach (RCControl control in _rcControls.Values)
             {
-                IRCControlRun ctrl = control.ControlIF as IRCControlRun;
+                IUCControlRun ctrl = control.ControlIF as IUCControlRun;
                 if (ctrl != null)
                 {
                     retVal = ctrl.IsDeviceRunComplete();
@@ -576,7 +576,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         {
             foreach (RCControl control in _rcControls.Values)
             {
-                IRCControlRun ctrl = control.ControlIF as IRCControlRun;
+                IUCControlRun ctrl = control.ControlIF as IUCControlRun;
                 if (ctrl == null)
                 {
                     throw ExceptionHelper.CreateNotImplementedException(true);
@@ -592,7 +592,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         {
             foreach (RCControl control in _rcControls.Values)
             {
-                IRCControlRun ctrl = control.ControlIF as IRCControlRun;
+                IUCControlRun ctrl = control.ControlIF as IUCControlRun;
                 if (ctrl == null)
                 {
                     throw ExceptionHelper.CreateNotImplementedException(true);
@@ -617,22 +617,22 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                     string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             // A module without an upload interface yields a null method without raising an error.
-            IRCControlMethodUpload ctrl = control.ControlIF as IRCControlMethodUpload;
+            IUCControlMethodUpload ctrl = control.ControlIF as IUCControlMethodUpload;
             if (ctrl == null)
             {
                 return;
             }
             ctrl.UploadSettings(out xmlMethod);
         }
-        #endregion IRCUnifiedControlRun 
+        #endregion IUCUnifiedControlRun 
 
-        #region IRCUnifiedControlChromTraces 
+        #region IUCUnifiedControlChromTraces 
 
         /// <summary>
         /// GetChromTraceData method
         /// </summary>
         public void GetChromTraceData(int deviceNum, int traceNumber, out double[] time, out double[] chromData,
-            out IRCChromTraceDataInfo traceDataInfo)
+            out IUCChromTraceDataInfo traceDataInfo)
         {
             // The outputs are preset so that a module without the trace interface returns null
             // data instead of throwing. An unknown device number here asks for a retry, not an
@@ -646,7 +646,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.Retry,
                     string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
-            IRCControlChromTraces ctrl = control.ControlIF as IRCControlChromTraces;
+            IUCControlChromTraces ctrl = control.ControlIF as IUCControlChromTraces;
             if (ctrl != null)
             {
                 ctrl.GetChromTraceData(traceNumber, out time, out chromData, out traceDataInfo);
@@ -666,22 +666,22 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.Retry,
                     string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
-            IRCControlChromTraces ctrl = control.ControlIF as IRCControlChromTraces;
+            IUCControlChromTraces ctrl = control.ControlIF as IUCControlChromTraces;
             if (ctrl != null)
             {
                 ctrl.GetChromTraceDataStartOffset(traceNumber, out offsetTime);
             }
         }
 
-        #endregion IRCUnifiedControlChromTraces 
+        #endregion IUCUnifiedControlChromTraces 
 
-        #region IRCUnifiedControlAuxTraces 
+        #region IUCUnifiedControlAuxTraces 
 
         /// <summary>
         /// GetAuxTraceData method
         /// </summary>
         public void GetAuxTraceData(int deviceNum, int traceNumber, out double[] time, out double[] data,
-            out IRCAuxTraceDataInfo traceDataInfo)
+            out IUCAuxTraceDataInfo traceDataInfo)
         {
             time = null;
             data = null;
@@ -692,7 +692,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.Retry,
                     string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
-            IRCControlAuxTraces ctrl = control.ControlIF as IRCControlAuxTraces;
+            IUCControlAuxTraces ctrl = control.ControlIF as IUCControlAuxTraces;
             if (ctrl != null)
             {
                 ctrl.GetAuxTraceData(traceNumber, out time, out data, out traceDataInfo);
@@ -710,7 +710,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.Retry,
                     string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
-            IRCControlAuxTraces ctrl = control.ControlIF as IRCControlAuxTraces;
+            IUCControlAuxTraces ctrl = control.ControlIF as IUCControlAuxTraces;
             if (ctrl != null)
             {
                 ctrl.SetCollectAuxTraceInfo(traceNum, auxRunTime);
@@ -718,15 +718,15 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
         }
 
-        #endregion IRCUnifiedControlAuxTraces 
+        #endregion IUCUnifiedControlAuxTraces 
 
-        #region IRCUnifiedControlUVSpectrumTraces 
+        #region IUCUnifiedControlUVSpectrumTraces 
 
         /// <summary>
         /// GetUVSpectrumRunTraceData method
         /// </summary>
         public void GetUVSpectrumRunTraceData(int deviceNum, int traceNumber, 
-            out IRCUVSpectra[] UVSpectraArray, out IRCUVSpectrumTraceDataInfo traceDataInfo)
+            out IUCUVSpectra[] UVSpectraArray, out IUCUVSpectrumTraceDataInfo traceDataInfo)
         {
             UVSpectraArray = null;
             traceDataInfo = null;
@@ -736,7 +736,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.Retry,
                     string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
-            IRCControlUVSpectrumTraces ctrl = control.ControlIF as IRCControlUVSpectrumTraces;
+            IUCControlUVSpectrumTraces ctrl = control.ControlIF as IUCControlUVSpectrumTraces;
             if (ctrl != null)
             {
                 ctrl.GetUVSpectrumRunTraceData(traceNumber, out UVSpectraArray, out traceDataInfo);
@@ -755,21 +755,21 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.Retry,
                     string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
-            IRCControlUVSpectrumTraces ctrl = control.ControlIF as IRCControlUVSpectrumTraces;
+            IUCControlUVSpectrumTraces ctrl = control.ControlIF as IUCControlUVSpectrumTraces;
             if (ctrl != null)
             {
                 ctrl.GetUVSpectrumRunTraceDataStartOffset(traceNumber, out offSetTime);
             }
         }
 
-        #endregion IRCUnifiedControlUVSpectrumTraces 
+        #endregion IUCUnifiedControlUVSpectrumTraces 
 
-        #region IRCUnifiedControlMonitorTrace 
+        #region IUCUnifiedControlMonitorTrace 
 
         /// <summary>
         /// GetMonitorTraceData method
         /// </summary>
-        public void GetMonitorTraceData(int deviceNum, int traceNumber, out IRCMonitorTraceDataInfo signalInfo,
+        public void GetMonitorTraceData(int deviceNum, int traceNumber, out IUCMonitorTraceDataInfo signalInfo,
             out double[] time, out double[] data)
         {
             time = null;
@@ -781,16 +781,16 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.Retry,
                     string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
-            IRCControlMonitorTrace ctrl = control.ControlIF as IRCControlMonitorTrace;
+            IUCControlMonitorTrace ctrl = control.ControlIF as IUCControlMonitorTrace;
             if (ctrl != null)
             {
                 ctrl.GetMonitorTraceData(traceNumber, out signalInfo, out time, out data);
             }
         }
 
-        #endregion IRCUnifiedControlMonitorTrace 
+        #endregion IUCUnifiedControlMonitorTrace 
 
-        #region IRCUnifiedControlAutosampler 
+        #region IUCUnifiedControlAutosampler 
 
         /// <summary>
         /// DownloadPretreatSettings method
@@ -803,7 +803,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.Retry,
                     string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
-            IRCControlAutosampler ctrl = control.ControlIF as IRCControlAutosampler;
+            IUCControlAutosampler ctrl = control.ControlIF as IUCControlAutosampler;
             if (ctrl != null)
             {
                 ctrl.DownloadPretreatSettings(xmlPretreat);
@@ -813,7 +813,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         /// <summary>
         /// PerformInjection method
         /// </summary>
-        public void PerformInjection(IRCInjectionInfo InjectInfo)
+        public void PerformInjection(IUCInjectionInfo InjectInfo)
         {
             // With no injectors, nothing is injected and the run is not started.
             if (InjectInfo.Injectors == null || InjectInfo.Injectors.Length <= 0)
@@ -825,7 +825,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             // interface performs the injection.
             foreach (RCControl control in _rcControls.Values)
             {
-                IRCControlAutosampler ctrl = control.ControlIF as IRCControlAutosampler;
+                IUCControlAutosampler ctrl = control.ControlIF as IUCControlAutosampler;
                 if (ctrl != null)
                 {
                     try
@@ -848,7 +848,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         /// <summary>
         /// PerformPretreatInjection method
         /// </summary>
-        public void PerformPretreatInjection(IRCInjectionInfo injectInfo)
+        public void PerformPretreatInjection(IUCInjectionInfo injectInfo)
         {
             if (injectInfo.Injectors == null || injectInfo.Injectors.Length <= 0)
             {
@@ -859,7 +859,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             // pretreatment injection, but no run is started afterwards.
             foreach (RCControl control in _rcControls.Values)
             {
-                IRCControlAutosampler ctrl = control.ControlIF as IRCControlAutosampler;
+                IUCControlAutosampler ctrl = control.ControlIF as IUCControlAutosampler;
                 if (ctrl != null)
                 {
                     ctrl.PerformPretreatInjection(injectInfo);
@@ -868,9 +868,9 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             }
         }
 
-        #endregion IRCUnifiedControlAutosampler 
+        #endregion IUCUnifiedControlAutosampler 
 
-        #region IRCUnifiedControlPreSequencePhase 
+        #region IUCUnifiedControlPreSequencePhase 
 
         /// <summary>
         /// InitializeDeviceForPreSequencePhase method
@@ -879,7 +879,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         {
             foreach (RCControl control in _rcControls.Values)
             {
-                IRCControlPreSequencePhase ctrl = control.ControlIF as IRCControlPreSequencePhase;
+                IUCControlPreSequencePhase ctrl = control.ControlIF as IUCControlPreSequencePhase;
                 if (ctrl != null)
                 {
                     ctrl.InitializeDeviceForPreSequencePhase();
@@ -900,7 +900,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             bool retVal = _sequenceRunning;
             foreach (RCControl control in _rcControls.Values)
             {
-                IRCControlPreSequencePhase ctrl = control.ControlIF as IRCControlPreSequencePhase;
+                IUCControlPreSequencePhase ctrl = control.ControlIF as IUCControlPreSequencePhase;
                 if (ctrl != null && !ctrl.IsDeviceInitializedForPreSequencePhase())
                 {
                     retVal = false;
@@ -918,7 +918,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             bool retVal = true;
             foreach (RCControl control in _rcControls.Values)
             {
-                IRCControlPreSequencePhase ctrl = control.ControlIF as IRCControlPreSequencePhase;
+                IUCControlPreSequencePhase ctrl = control.ControlIF as IUCControlPreSequencePhase;
                 if (ctrl != null && !ctrl.IsPreSequencePhaseComplete())
                 {
                     retVal = false;
@@ -935,7 +935,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         {
             foreach (RCControl control in _rcControls.Values)
             {
-                IRCControlPreSequencePhase ctrl = control.ControlIF as IRCControlPreSequencePhase;
+                IUCControlPreSequencePhase ctrl = control.ControlIF as IUCControlPreSequencePhase;
                 if (ctrl != null)
                 {
                     ctrl.PerformPreSequencePhase();
@@ -944,9 +944,9 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
         }
 
-        #endregion IRCUnifiedControlPreSequencePhase 
+        #endregion IUCUnifiedControlPreSequencePhase 
 
-        #region IRCUnifiedControlPostSequencePhase 
+        #region IUCUnifiedControlPostSequencePhase 
 
         /// <summary>
         /// InitializeDeviceForPostSequencePhase method
@@ -955,7 +955,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         {
             foreach (RCControl control in _rcControls.Values)
             {
-                IRCControlPostSequencePhase ctrl = control.ControlIF as IRCControlPostSequencePhase;
+                IUCControlPostSequencePhase ctrl = control.ControlIF as IUCControlPostSequencePhase;
                 if (ctrl != null)
                 {
                     ctrl.InitializeDeviceForPostSequencePhase();
@@ -971,7 +971,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             bool retVal = true;
             foreach (RCControl control in _rcControls.Values)
             {
-                IRCControlPostSequencePhase ctrl = control.ControlIF as IRCControlPostSequencePhase;
+                IUCControlPostSequencePhase ctrl = control.ControlIF as IUCControlPostSequencePhase;
                 if (ctrl != null && !ctrl.IsDeviceInitializedForPostSequencePhase())
                 {
                     retVal = false;
@@ -989,7 +989,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             bool retVal = true;
             foreach (RCControl control in _rcControls.Values)
             {
-                IRCControlPostSequencePhase ctrl = control.ControlIF as IRCControlPostSequencePhase;
+                IUCControlPostSequencePhase ctrl = control.ControlIF as IUCControlPostSequencePhase;
                 if (ctrl != null && !ctrl.IsPostSequencePhaseComplete())
                 {
                     retVal = false;
@@ -1012,7 +1012,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         {
             foreach (RCControl control in _rcControls.Values)
             {
-                IRCControlPostSequencePhase ctrl = control.ControlIF as IRCControlPostSequencePhase;
+                IUCControlPostSequencePhase ctrl = control.ControlIF as IUCControlPostSequencePhase;
                 if (ctrl != null)
                 {
                     ctrl.PerformPostSequencePhase();
@@ -1020,9 +1020,9 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             }
         }
 
-        #endregion IRCUnifiedControlPostSequencePhase 
+        #endregion IUCUnifiedControlPostSequencePhase 
 
-        #region IRCUnifiedControlDeviceGroupRuntime 
+        #region IUCUnifiedControlDeviceGroupRuntime 
 
         /// <summary>
         /// SetDeviceRuntime method
@@ -1035,33 +1035,33 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.Retry,
                     string.Format(Resources.Message_DeviceNotPresent, nDeviceNum), true);
             }
-            IRCControlDeviceGroupRuntime ctrl = control.ControlIF as IRCControlDeviceGroupRuntime;
+            IUCControlDeviceGroupRuntime ctrl = control.ControlIF as IUCControlDeviceGroupRuntime;
             if (ctrl != null)
             {
                 ctrl.SetDeviceRuntime(deviceRuntime);
             }
         }
 
-        #endregion IRCUnifiedControlDeviceGroupRuntime 
+        #endregion IUCUnifiedControlDeviceGroupRuntime 
 
-        #region IRCUnifiedControlResourcesProvider 
+        #region IUCUnifiedControlResourcesProvider 
 
         /// <summary>
         /// GetResourceInterface method
         /// </summary>
-        public void GetResourceInterface(int deviceNum, string identifier, out IRCResources resources)
+        public void GetResourceInterface(int deviceNum, string identifier, out IUCResources resources)
         {
             resources = null;
             // The device number is used directly as a key. An unregistered number throws from the
             // SortedList indexer.
-            IRCResourcesProvider ctrl = _rcControls[deviceNum].ControlIF as IRCResourcesProvider;
+            IUCResourcesProvider ctrl = _rcControls[deviceNum].ControlIF as IUCResourcesProvider;
             if (ctrl != null)
             {
                 ctrl.GetResourceInterface(identifier, out resources);
             }
         }
 
-        #endregion IRCUnifiedControlResourcesProvider 
+        #endregion IUCUnifiedControlResourcesProvider 
                             
         #region IDisposable
 
@@ -1231,7 +1231,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
         private RCControl CreateComponentControl(int deviceNum, string xmlConfigSettings)
         {
-            IRCControlIFBase comp = null;
+            IUCControlIFBase comp = null;
 
             System.Xml.XmlDocument xml = new System.Xml.XmlDocument();
             xml.LoadXml(xmlConfigSettings);
@@ -1250,7 +1250,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 // If the type is not in the table, or the created class does not implement
                 // IRCControlIFBase, comp stays null and the control is still created with a null
                 // ControlIF.
-                comp = instance as IRCControlIFBase;
+                comp = instance as IUCControlIFBase;
             }
 
             // Every module event is forwarded through this class's own events, keeping the
@@ -1322,7 +1322,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         /// <summary>
         /// ドライバー要求の通知
         /// </summary>
-        private void UnifiedDriverRequestEH(string[] identifiers, ref IRCDriverRequest[] DriverRequestList)
+        private void UnifiedDriverRequestEH(string[] identifiers, ref IUCDriverRequest[] DriverRequestList)
         {
             if (this.DriverRequest != null)
             {
@@ -1423,7 +1423,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             }
             // A module without the direct-control interface is reported with the same
             // device-not-present message as an unknown number.
-            IRCControlDeviceControl ctrl = control.ControlIF as IRCControlDeviceControl;
+            IUCControlDeviceControl ctrl = control.ControlIF as IUCControlDeviceControl;
             if (ctrl == null)
             {
                 throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.SendAbort,
@@ -1443,7 +1443,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.SendAbort,
                     string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
-            IRCControlDeviceControl ctrl = control.ControlIF as IRCControlDeviceControl;
+            IUCControlDeviceControl ctrl = control.ControlIF as IUCControlDeviceControl;
             if (ctrl == null)
             {
                 throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.SendAbort,

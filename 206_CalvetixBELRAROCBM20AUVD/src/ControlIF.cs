@@ -4,11 +4,11 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.Types;
 
 using Calvetix.RCControlIF;
 using Calvetix.BELRARO.DataHelper;
@@ -341,7 +341,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             return true;
         }
 
-        protected override bool PrepareRun(IRCInitializeDeviceFlags flags)
+        protected override bool PrepareRun(IUCInitializeDeviceFlags flags)
         {
             return true;
         }
@@ -468,7 +468,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// </summary>
         /// <param name="traceNumber"></param>
         /// <returns></returns>
-        protected override IRCMonitorTraceDataInfo GetMonitorTraceDataInfo(int traceNumber)
+        protected override IUCMonitorTraceDataInfo GetMonitorTraceDataInfo(int traceNumber)
         {
             _traceInfo.UpdateMonitorTraceName(_statusData);
 
@@ -511,7 +511,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             _traceInfo.StopTime = SystemStopTime;
         }
 
-        protected override IRCResources GetResources(string identifier)
+        protected override IUCResources GetResources(string identifier)
         {
             // An empty or null identifier gets no resources instead of going to the base lookup.
             if (string.IsNullOrEmpty(identifier))
@@ -521,17 +521,17 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             return base.GetResources(identifier);
         }
 
-        protected override IRCResources ConfigResources
+        protected override IUCResources ConfigResources
         {
             get { return _configResources; }
         }
 
-        protected override IRCResources MethodResources
+        protected override IUCResources MethodResources
         {
             get { return _methodResources; }
         }
 
-        protected override IRCResources StatusResources
+        protected override IUCResources StatusResources
         {
             get { return _statusResources; }
         }
@@ -663,7 +663,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
 
         }
 
-        private IRCResourceResult CheckSetMethodProperty(IRCKeyValue value)
+        private IUCResourceResult CheckSetMethodProperty(IUCKeyValue value)
         {
             return CheckMethodPropertyAvailable(value.ID);
         }
@@ -673,7 +673,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// RecycleDrain mode. AutoZero is always accepted, and any other property needs an LCPAR
         /// mapping.
         /// </summary>
-        private IRCResourceResult CheckMethodPropertyAvailable(string id)
+        private IUCResourceResult CheckMethodPropertyAvailable(string id)
         {
             switch (id)
             {
@@ -703,7 +703,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         }
 
         // 未接続時はエラーを返す
-        private IRCResourceResult SetMethodProperty(IRCKeyValue value)
+        private IUCResourceResult SetMethodProperty(IUCKeyValue value)
         {
             // Both checks come before the clone. A disconnected or key-locked unit rejects the
             // change without any side effects.
@@ -718,14 +718,14 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             }
 
             MethodData clone = (MethodData)_methodData.Clone();
-            IRCKeyValue oldValue;
-            IRCKeyIdentification description = _methodManager.GetDescription(value.ID);
+            IUCKeyValue oldValue;
+            IUCKeyIdentification description = _methodManager.GetDescription(value.ID);
 
             // The old value is captured before SetValue so the audit log can show it together with
             // the new value.
             _methodManager.GetValue(clone, value.ID, out oldValue);
 
-            IRCResourceResult rcResult = _methodManager.SetValue(clone, value);
+            IUCResourceResult rcResult = _methodManager.SetValue(clone, value);
             if (rcResult.ResourceResult != EResourceResult.OK)
             {
                 return rcResult;
@@ -760,7 +760,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             }
 
             //  設定値をLCComdに反映
-            IRCResourceResult result = SetMethodParam(value, clone);
+            IUCResourceResult result = SetMethodParam(value, clone);
             if (result != RCResourceResult.OK)
             {
                 return result;
@@ -779,20 +779,20 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// The lamp is sent and logged first. Then Wavelength1 is checked against the new lamp, and
         /// then Wavelength2 is checked against the possibly updated Wavelength1.
         /// </summary>
-        private IRCResourceResult SetLampPropertyWithAdjustWavelength(IRCKeyValue oldValue, IRCKeyValue value, MethodData data)
+        private IUCResourceResult SetLampPropertyWithAdjustWavelength(IUCKeyValue oldValue, IUCKeyValue value, MethodData data)
         {
-            IRCKeyIdentification description = _methodManager.GetDescription(value.ID);
+            IUCKeyIdentification description = _methodManager.GetDescription(value.ID);
             // The mode and both wavelengths are read before anything changes, so the checks below
             // see the values that were there before the lamp change.
             int mode = data.WavelengthMode;
             double wavelength1 = data.Wavelength1;
             double wavelength2 = data.Wavelength2;
 
-            int oldLamp = (oldValue as IRCKeyValueInt).Value;
-            int newLamp = (value as IRCKeyValueInt).Value;
+            int oldLamp = (oldValue as IUCKeyValueInt).Value;
+            int newLamp = (value as IUCKeyValueInt).Value;
 
             //  設定値をLCComdに反映
-            IRCResourceResult result = SetMethodParam(value, data);
+            IUCResourceResult result = SetMethodParam(value, data);
             if (result != RCResourceResult.OK)
             {
                 return result;
@@ -810,13 +810,13 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                 wavelength1Value.ID = PROP_ID_WAVELENGTH_1;
                 wavelength1Value.Value = GetAdjustedWavelength1(newLamp);
 
-                IRCResourceResult setValueResult = _methodManager.SetValue(data, wavelength1Value);
+                IUCResourceResult setValueResult = _methodManager.SetValue(data, wavelength1Value);
                 if (setValueResult.ResourceResult != EResourceResult.OK)
                 {
                     return setValueResult;
                 }
 
-                IRCResourceResult setParamResult = SetMethodParam(wavelength1Value, data);
+                IUCResourceResult setParamResult = SetMethodParam(wavelength1Value, data);
                 if (setParamResult != RCResourceResult.OK)
                 {
                     return setParamResult;
@@ -837,13 +837,13 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                 wavelength2Value.ID = PROP_ID_WAVELENGTH_2;
                 wavelength2Value.Value = GetAdjustedWavelengthDual(mode, newLamp, wavelength1);
 
-                IRCResourceResult setValueResult = _methodManager.SetValue(data, wavelength2Value);
+                IUCResourceResult setValueResult = _methodManager.SetValue(data, wavelength2Value);
                 if (setValueResult.ResourceResult != EResourceResult.OK)
                 {
                     return setValueResult;
                 }
 
-                IRCResourceResult setParamResult = SetMethodParam(wavelength2Value, data);
+                IUCResourceResult setParamResult = SetMethodParam(wavelength2Value, data);
                 if (setParamResult != RCResourceResult.OK)
                 {
                     return setParamResult;
@@ -1012,15 +1012,15 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// On a mode change, Wavelength2 is fixed before the mode itself is sent. This way the
         /// device never receives dual mode with an out-of-band second wavelength.
         /// </summary>
-        private IRCResourceResult SetModePropertyWithAdjustWavelength(IRCKeyValue oldValue, IRCKeyValue value, MethodData data)
+        private IUCResourceResult SetModePropertyWithAdjustWavelength(IUCKeyValue oldValue, IUCKeyValue value, MethodData data)
         {
-            IRCKeyIdentification description = _methodManager.GetDescription(value.ID);
+            IUCKeyIdentification description = _methodManager.GetDescription(value.ID);
             int lamp = data.Lamp;
             double wavelength1 = data.Wavelength1;
             double wavelength2 = data.Wavelength2;
 
-            int oldMode = (oldValue as IRCKeyValueInt).Value;
-            int newMode = (value as IRCKeyValueInt).Value;
+            int oldMode = (oldValue as IUCKeyValueInt).Value;
+            int newMode = (value as IUCKeyValueInt).Value;
 
             if (NeedsAdjustByChangingMode(oldMode, newMode, lamp, wavelength1, wavelength2))
             {
@@ -1028,13 +1028,13 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                 wavelength2Value.ID = PROP_ID_WAVELENGTH_2;
                 wavelength2Value.Value = GetAdjustedWavelengthDual(newMode, lamp, wavelength1);
 
-                IRCResourceResult setValueResult = _methodManager.SetValue(data, wavelength2Value);
+                IUCResourceResult setValueResult = _methodManager.SetValue(data, wavelength2Value);
                 if (setValueResult.ResourceResult != EResourceResult.OK)
                 {
                     return setValueResult;
                 }
 
-                IRCResourceResult setParamResult = SetMethodParam(wavelength2Value, data);
+                IUCResourceResult setParamResult = SetMethodParam(wavelength2Value, data);
                 if (setParamResult != RCResourceResult.OK)
                 {
                     return setParamResult;
@@ -1042,7 +1042,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             }
 
             //  設定値をLCComdに反映
-            IRCResourceResult result = SetMethodParam(value, data);
+            IUCResourceResult result = SetMethodParam(value, data);
             if (result != RCResourceResult.OK)
             {
                 return result;
@@ -1170,14 +1170,14 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             return true;
         }
 
-        private IRCResourceResult SetWavelengthPropertyWithAdjustWavelength(IRCKeyValue oldValue, IRCKeyValue value, MethodData data)
+        private IUCResourceResult SetWavelengthPropertyWithAdjustWavelength(IUCKeyValue oldValue, IUCKeyValue value, MethodData data)
         {
-            IRCKeyIdentification description = _methodManager.GetDescription(value.ID);
+            IUCKeyIdentification description = _methodManager.GetDescription(value.ID);
             int lamp = data.Lamp;
             int mode = data.WavelengthMode;
 
-            double oldWavelength = (oldValue as IRCKeyValueDouble).Value;
-            double newWavelength = (value as IRCKeyValueDouble).Value;
+            double oldWavelength = (oldValue as IUCKeyValueDouble).Value;
+            double newWavelength = (value as IUCKeyValueDouble).Value;
 
             // The new value is checked against the value it replaces. For example, in dual mode
             // with the D2 lamp, changing 254 to 500 puts the new value in 371–700 while 254 is
@@ -1194,7 +1194,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
 
                 // The partner is written into the clone before it is sent, because SetMethodParam
                 // builds the LCPAR from that clone.
-                IRCResourceResult setValueResult = _methodManager.SetValue(data, wavelength2Value);
+                IUCResourceResult setValueResult = _methodManager.SetValue(data, wavelength2Value);
                 if (setValueResult.ResourceResult != EResourceResult.OK)
                 {
                     return setValueResult;
@@ -1203,7 +1203,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                 // The partner goes to the device before the edited value, so the two are never
                 // sent as a mixed-band pair. If the partner fails, the edited value is not sent at
                 // all.
-                IRCResourceResult setParamResult = SetMethodParam(wavelength2Value, data);
+                IUCResourceResult setParamResult = SetMethodParam(wavelength2Value, data);
                 if (setParamResult != RCResourceResult.OK)
                 {
                     return setParamResult;
@@ -1211,7 +1211,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             }
 
             //  設定値をLCComdに反映
-            IRCResourceResult result = SetMethodParam(value, data);
+            IUCResourceResult result = SetMethodParam(value, data);
             if (result != RCResourceResult.OK)
             {
                 return result;
@@ -1372,7 +1372,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// changes only here and in the explicit AutoZero assignments, never by swapping in the
         /// clone.
         /// </summary>
-        private IRCResourceResult SetMethodParam(IRCKeyValue value, MethodData data)
+        private IUCResourceResult SetMethodParam(IUCKeyValue value, MethodData data)
         {
             //  設定値をLCComdに反映
             LCPAR lcpar = _methodParams.GetLCParam(value.ID, data);
@@ -1398,7 +1398,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// entry shows lamp names instead of numbers.
         /// </summary>
         protected override void OutputAuditLog(string instrumentLabel, string enInstrumentLabel,
-                                                IRCKeyIdentification description, IRCKeyValue oldValue, IRCKeyValue newValue)
+                                                IUCKeyIdentification description, IUCKeyValue oldValue, IUCKeyValue newValue)
         {
             if (description.ID == LAMP_ID)
             {
@@ -1414,15 +1414,15 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// old and the new lamp.
         /// </summary>
         private void OutputLampAuditLog(string instrumentLabel, string enInstrumentLabel,
-                                                IRCKeyIdentification description, IRCKeyValue oldValue, IRCKeyValue newValue)
+                                                IUCKeyIdentification description, IUCKeyValue oldValue, IUCKeyValue newValue)
         {
             NamedValueResoucreHelper localizedResource
                 = new NamedValueResoucreHelper(Calvetix.BELRARO.CBM20A.UVD.Resources.NamedValues.ResourceManager, null, false);
             NamedValueResoucreHelper neutralResource
                 = new NamedValueResoucreHelper(Calvetix.BELRARO.CBM20A.UVD.Resources.NamedValues.ResourceManager, null, true);
 
-            IRCKeyValueInt oldKeyValue = oldValue as IRCKeyValueInt;
-            IRCKeyValueInt newKeyValue = newValue as IRCKeyValueInt;
+            IUCKeyValueInt oldKeyValue = oldValue as IUCKeyValueInt;
+            IUCKeyValueInt newKeyValue = newValue as IUCKeyValueInt;
 
             string oldLocalizedString = localizedResource.GetStringValue(LAMP_ID, oldKeyValue.Value);
             string newLocalizedString = localizedResource.GetStringValue(LAMP_ID, newKeyValue.Value);
@@ -1460,9 +1460,9 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// The resource ID is not checked here. Any property that passes the availability check is
         /// routed through the same path as a method edit.
         /// </summary>
-        private IRCResourceResult SetDirectControlProperty(string resourceID, IRCKeyValue value)
+        private IUCResourceResult SetDirectControlProperty(string resourceID, IUCKeyValue value)
         {
-            IRCResourceResult result;
+            IUCResourceResult result;
 
             result = CheckMethodPropertyAvailable(value.ID);
             if (result.ResourceResult != EResourceResult.OK)
@@ -1477,7 +1477,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// Only the "method" resource can be read. Other resources return Unavailable with a null
         /// value.
         /// </summary>
-        private IRCResourceResult GetDirectControlProperty(string resourceID, string propertyID, out IRCKeyValue value)
+        private IUCResourceResult GetDirectControlProperty(string resourceID, string propertyID, out IUCKeyValue value)
         {
             if (resourceID != RESOURCE_METHOD)
             {
@@ -1485,7 +1485,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                 return RCResourceResult.Unavailable;
             }
 
-            IRCResourceResult result;
+            IUCResourceResult result;
 
             result = CheckMethodPropertyAvailable(propertyID);
             if (result.ResourceResult != EResourceResult.OK)

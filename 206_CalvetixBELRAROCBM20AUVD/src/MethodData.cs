@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 
 using Calvetix.BELRARO.DataHelper;
 
@@ -476,23 +476,23 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// </summary>
         private static void GetLimit(MethodPropertyManager propertyManager, string id, ref int minValue, ref int maxValue)
         {
-            IRCKeyIdentification keyIdent = null;
+            IUCKeyIdentification keyIdent = null;
             keyIdent = propertyManager.GetDescription(id);
 
             // If the description is neither an int limit nor a double limit, or is null, minValue
             // and maxValue keep what the caller passed in. Double limits are truncated toward
             // zero, so 2.9 becomes 2.
-            if (keyIdent is IRCKeyIdentificationLimitInt)
+            if (keyIdent is IUCKeyIdentificationLimitInt)
             {
-                minValue = (keyIdent as IRCKeyIdentificationLimitInt).MinValue;
-                maxValue = (keyIdent as IRCKeyIdentificationLimitInt).MaxValue;
+                minValue = (keyIdent as IUCKeyIdentificationLimitInt).MinValue;
+                maxValue = (keyIdent as IUCKeyIdentificationLimitInt).MaxValue;
                 return;
             }
 
-            if (keyIdent is IRCKeyIdentificationLimitDouble)
+            if (keyIdent is IUCKeyIdentificationLimitDouble)
             {
-                minValue = (int)(keyIdent as IRCKeyIdentificationLimitDouble).MinValue;
-                maxValue = (int)(keyIdent as IRCKeyIdentificationLimitDouble).MaxValue;
+                minValue = (int)(keyIdent as IUCKeyIdentificationLimitDouble).MinValue;
+                maxValue = (int)(keyIdent as IUCKeyIdentificationLimitDouble).MaxValue;
             }
         }
 
@@ -503,56 +503,56 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         {
             GetLimit(propertyManager, id, ref minValue, ref maxValue);
 
-            IRCKeyIdentification keyIdent = null;
+            IUCKeyIdentification keyIdent = null;
             keyIdent = propertyManager.GetDescription(id);
 
             // initValue is changed only when a default exists. A double default is truncated
             // toward zero, the same way as the limits.
-            if (keyIdent is IRCKeyIdentificationDefault)
+            if (keyIdent is IUCKeyIdentificationDefault)
             {
-                IRCKeyValue keyValue = (keyIdent as IRCKeyIdentificationDefault).CreateDefaultValue();
+                IUCKeyValue keyValue = (keyIdent as IUCKeyIdentificationDefault).CreateDefaultValue();
 
-                if (keyValue is IRCKeyValueInt)
+                if (keyValue is IUCKeyValueInt)
                 {
-                    initValue = (keyValue as IRCKeyValueInt).Value;
+                    initValue = (keyValue as IUCKeyValueInt).Value;
                     return;
                 }
 
-                if (keyValue is IRCKeyValueDouble)
+                if (keyValue is IUCKeyValueDouble)
                 {
-                    initValue = (int)(keyValue as IRCKeyValueDouble).Value;
+                    initValue = (int)(keyValue as IUCKeyValueDouble).Value;
                 }
             }
         }
 
         private static void GetLimit(MethodPropertyManager propertyManager, string id, ref double minValue, ref double maxValue)
         {
-            IRCKeyIdentification keyIdent = null;
+            IUCKeyIdentification keyIdent = null;
             keyIdent = propertyManager.GetDescription(id);
 
             // Only a double limit is read here. An int limit leaves minValue and maxValue
             // unchanged.
-            if (keyIdent is IRCKeyIdentificationLimitDouble)
+            if (keyIdent is IUCKeyIdentificationLimitDouble)
             {
-                minValue = (keyIdent as IRCKeyIdentificationLimitDouble).MinValue;
-                maxValue = (keyIdent as IRCKeyIdentificationLimitDouble).MaxValue;
+                minValue = (keyIdent as IUCKeyIdentificationLimitDouble).MinValue;
+                maxValue = (keyIdent as IUCKeyIdentificationLimitDouble).MaxValue;
             }
         }
         private static void GetLimit(MethodPropertyManager propertyManager, string id, ref double minValue, ref double maxValue, ref double initValue)
         {
             GetLimit(propertyManager, id, ref minValue, ref maxValue);
 
-            IRCKeyIdentification keyIdent = null;
+            IUCKeyIdentification keyIdent = null;
             keyIdent = propertyManager.GetDescription(id);
 
-            if (keyIdent is IRCKeyIdentificationDefault)
+            if (keyIdent is IUCKeyIdentificationDefault)
             {
-                IRCKeyValue keyValue = (keyIdent as IRCKeyIdentificationDefault).CreateDefaultValue();
+                IUCKeyValue keyValue = (keyIdent as IUCKeyIdentificationDefault).CreateDefaultValue();
 
                 // Only a double default is taken. An int default leaves initValue unchanged.
-                if (keyValue is IRCKeyValueDouble)
+                if (keyValue is IUCKeyValueDouble)
                 {
-                    initValue = (keyValue as IRCKeyValueDouble).Value;
+                    initValue = (keyValue as IUCKeyValueDouble).Value;
                 }
             }
         }

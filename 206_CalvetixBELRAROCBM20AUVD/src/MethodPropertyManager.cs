@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.CBM20A.UVD.Resources;
@@ -34,13 +34,13 @@ namespace Calvetix.BELRARO.CBM20A.UVD
 
         private Int32 _wavelengthMode = 1;
 
-        private Dictionary<String, IRCKeyIdentification> _descDictEx = new Dictionary<String, IRCKeyIdentification>();
+        private Dictionary<String, IUCKeyIdentification> _descDictEx = new Dictionary<String, IUCKeyIdentification>();
 
-        private IRCKeyIdentification _wavelength1Desc = null;
+        private IUCKeyIdentification _wavelength1Desc = null;
 
-        private IRCKeyIdentification _wavelength2Desc = null;
+        private IUCKeyIdentification _wavelength2Desc = null;
 
-        private IRCKeyIdentification _samplingPeriodDesc = null;
+        private IUCKeyIdentification _samplingPeriodDesc = null;
 
         private ITimeProgramHandler _timeProgramHandler = null;
 
@@ -240,14 +240,14 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             dst.TimeProgram = src.TimeProgram;
         }
 
-        public override IRCKeyIdentification GetDescription(String id)
+        public override IUCKeyIdentification GetDescription(String id)
         {
             if (String.IsNullOrEmpty(id) == true)
             {
                 return null;
             }
 
-            IRCKeyIdentification desc = null;
+            IUCKeyIdentification desc = null;
 
             if (_descDictEx.TryGetValue(id, out desc) == true)
             {
@@ -262,11 +262,11 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// Returns the base descriptions followed by the ones built in code. The category is not
         /// applied to the built-in-code entries.
         /// </summary>
-        public override IRCKeyIdentification[] GetDescriptions(String category)
+        public override IUCKeyIdentification[] GetDescriptions(String category)
         {
             var lib = base.GetDescriptions(category);
 
-            IRCKeyIdentification[] ex = new IRCKeyIdentification[_descDictEx.Count];
+            IUCKeyIdentification[] ex = new IUCKeyIdentification[_descDictEx.Count];
 
             var index = 0;
             foreach (var kvp in _descDictEx)
@@ -275,7 +275,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                 index++;
             }
 
-            var ret = new IRCKeyIdentification[lib.Length + ex.Length];
+            var ret = new IUCKeyIdentification[lib.Length + ex.Length];
             lib.CopyTo(ret, 0);
             ex.CopyTo(ret, lib.Length);
             return ret;
@@ -286,7 +286,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// The cached descriptions are used to shape the returned value. If the complex
         /// descriptions were never loaded, the casts below run on null.
         /// </summary>
-        public override IRCResourceResult GetValue(MethodData src, string ID, out IRCKeyValue value)
+        public override IUCResourceResult GetValue(MethodData src, string ID, out IUCKeyValue value)
         {
             if(_timeProgramHandler.IsTimeProgramProperty(ID) == true)
             {
@@ -306,20 +306,20 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                 switch (ID)
                 {
                     case PROPERTYID_WAVELENGTH1:
-                        value = ((IRCKeyIdentificationDefault)_wavelength1Desc).CreateDefaultValue();
-                        ((IRCKeyValueDouble)value).Value = src.Wavelength1;
+                        value = ((IUCKeyIdentificationDefault)_wavelength1Desc).CreateDefaultValue();
+                        ((IUCKeyValueDouble)value).Value = src.Wavelength1;
 
                         return RCResourceResult.OK;
 
                     case PROPERTYID_WAVELENGTH2:
-                        value = ((IRCKeyIdentificationDefault)_wavelength2Desc).CreateDefaultValue();
-                        ((IRCKeyValueDouble)value).Value = src.Wavelength2;
+                        value = ((IUCKeyIdentificationDefault)_wavelength2Desc).CreateDefaultValue();
+                        ((IUCKeyValueDouble)value).Value = src.Wavelength2;
 
                         return RCResourceResult.OK;
 
                     case PROPERTYID_SAMPLINGRATE:
-                        value = ((IRCKeyIdentificationDefault)_samplingPeriodDesc).CreateDefaultValue();
-                        ((IRCKeyValueInt)value).Value = src.SamplingRate;
+                        value = ((IUCKeyIdentificationDefault)_samplingPeriodDesc).CreateDefaultValue();
+                        ((IUCKeyValueInt)value).Value = src.SamplingRate;
 
                         return RCResourceResult.OK;
 
@@ -335,7 +335,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// A time program replaces the existing one only when the handler produces data. Otherwise
         /// dst is left as it was, and the handler's result is still returned.
         /// </summary>
-        public override IRCResourceResult SetValue(MethodData dst, IRCKeyValue value)
+        public override IUCResourceResult SetValue(MethodData dst, IUCKeyValue value)
         {
             EResourceResult result = default(EResourceResult);
             List<TimeProgramData> outData = null;
@@ -359,19 +359,19 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             switch (value.ID)
             {
                 case PROPERTYID_WAVELENGTH1:
-                    dst.Wavelength1 = ((IRCKeyValueDouble)value).Value;
+                    dst.Wavelength1 = ((IUCKeyValueDouble)value).Value;
                     NotifyPropertyChanged(dst, value.ID);
 
                     return RCResourceResult.OK;
 
                 case PROPERTYID_WAVELENGTH2:
-                    dst.Wavelength2 = ((IRCKeyValueDouble)value).Value;
+                    dst.Wavelength2 = ((IUCKeyValueDouble)value).Value;
                     NotifyPropertyChanged(dst, value.ID);
 
                     return RCResourceResult.OK;
 
                 case PROPERTYID_SAMPLINGRATE:
-                    dst.SamplingRate = ((IRCKeyValueInt)value).Value;
+                    dst.SamplingRate = ((IUCKeyValueInt)value).Value;
                     NotifyPropertyChanged(dst, value.ID);
 
                     return RCResourceResult.OK;
@@ -391,22 +391,22 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// the same order as the input values, and the method returns true only if every result is
         /// OK.
         /// </summary>
-        public override Boolean CheckSetValues(MethodData dst, IRCKeyValue[] values, out IRCResourceResult[] results)
+        public override Boolean CheckSetValues(MethodData dst, IUCKeyValue[] values, out IUCResourceResult[] results)
         {
-            IRCKeyValue wmType = null;
-            IRCKeyValue smType = null;
-            IRCKeyValue lampType = null;
-            IRCKeyValue wave1Type = null;
-            IRCKeyValue wave2Type = null;
+            IUCKeyValue wmType = null;
+            IUCKeyValue smType = null;
+            IUCKeyValue lampType = null;
+            IUCKeyValue wave1Type = null;
+            IUCKeyValue wave2Type = null;
 
 
-            IRCResourceResult wmTypeResult = null;
-            IRCResourceResult smTypeResult = null;
-            IRCResourceResult lampResult = null;
-            IRCResourceResult wave1Result = null;
-            IRCResourceResult wave2Result = null;
+            IUCResourceResult wmTypeResult = null;
+            IUCResourceResult smTypeResult = null;
+            IUCResourceResult lampResult = null;
+            IUCResourceResult wave1Result = null;
+            IUCResourceResult wave2Result = null;
 
-            foreach (IRCKeyValue value in values)
+            foreach (IUCKeyValue value in values)
             {
                 switch(value.ID)
                 {
@@ -479,7 +479,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                     if (wmTypeResult.ResourceResult == EResourceResult.OK)
                     {
                         //wmTypeをワークにセット
-                        IRCKeyValue smTemp;
+                        IUCKeyValue smTemp;
                         GetValue(dst, PROPERTYID_SAMPLINGRATE, out smTemp);
 
                         // This uses a separate clone so that a rejected mode never reaches temp.
@@ -487,7 +487,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
 
                         SetValue(temp1, wmType);
 
-                        IRCResourceResult smCheckResult = CheckSetValue(temp1, smTemp);
+                        IUCResourceResult smCheckResult = CheckSetValue(temp1, smTemp);
 
                         if(smCheckResult.ResourceResult != EResourceResult.OK)
                         {
@@ -533,13 +533,13 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                         // satisfy the limits of the new lamp. The key is "Wavelength1_" plus the
                         // lamp number, so lamp 2 uses "Wavelength1_2". A missing key throws
                         // KeyNotFoundException.
-                        IRCKeyValue currentWaveValue;
+                        IUCKeyValue currentWaveValue;
                         GetValue(dst, PROPERTYID_WAVELENGTH1, out currentWaveValue);
 
                         var newTypeKey = PROPERTYID_WAVELENGTH1 + "_" + lampTemp.Lamp.ToString();
 
 
-                        IRCResourceResult currentWaveResult = Calvetix.BELRARO.DataHelper.RCPropertyDescription.CheckSetValue(_complexTypeDict[newTypeKey], currentWaveValue);
+                        IUCResourceResult currentWaveResult = Calvetix.BELRARO.DataHelper.RCPropertyDescription.CheckSetValue(_complexTypeDict[newTypeKey], currentWaveValue);
 
                         if (currentWaveResult.ResourceResult != EResourceResult.OK)
                         {
@@ -551,12 +551,12 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                     // not already supply a new Wavelength2.
                     if(lampTemp.WavelengthMode == 2 && wave2Type == null)
                     {
-                        IRCKeyValue currentWaveValue;
+                        IUCKeyValue currentWaveValue;
                         GetValue(dst, PROPERTYID_WAVELENGTH2, out currentWaveValue);
 
                         var newTypeKey = PROPERTYID_WAVELENGTH2 + "_" + lampTemp.Lamp.ToString();
 
-                        IRCResourceResult currentWaveResult = Calvetix.BELRARO.DataHelper.RCPropertyDescription.CheckSetValue(_complexTypeDict[newTypeKey], currentWaveValue);
+                        IUCResourceResult currentWaveResult = Calvetix.BELRARO.DataHelper.RCPropertyDescription.CheckSetValue(_complexTypeDict[newTypeKey], currentWaveValue);
 
                         if(currentWaveResult.ResourceResult != EResourceResult.OK)
                         {
@@ -622,12 +622,12 @@ namespace Calvetix.BELRARO.CBM20A.UVD
 
 
             Boolean resultOK = true;
-            List<IRCResourceResult> resultList = new List<IRCResourceResult>();
+            List<IUCResourceResult> resultList = new List<IUCResourceResult>();
 
-            IRCResourceResult currentResult;
+            IUCResourceResult currentResult;
             // This builds the output array parallel to the input values. Any ID not handled above
             // is checked on its own against dst.
-            foreach (IRCKeyValue value in values)
+            foreach (IUCKeyValue value in values)
             {
 
                 switch(value.ID)
@@ -679,7 +679,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// Validates a single value against dst without changing dst. Checks that depend on other
         /// settings run on clones.
         /// </summary>
-        public override IRCResourceResult CheckSetValue(MethodData dst, IRCKeyValue value)
+        public override IUCResourceResult CheckSetValue(MethodData dst, IUCKeyValue value)
         {
 
             EResourceResult result = default(EResourceResult);
@@ -692,12 +692,12 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                 return RCResourceResult.Create(result);
             }
 
-            IRCResourceResult wmResult;
-            IRCKeyValue smValue;
+            IUCResourceResult wmResult;
+            IUCKeyValue smValue;
             MethodData smTemp;
-            IRCResourceResult smResult;
+            IUCResourceResult smResult;
 
-            IRCKeyValue waveValue;
+            IUCKeyValue waveValue;
             String checkKeyStr;
 
             switch (value.ID)
@@ -797,7 +797,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                         {
                             // Both wavelengths are truncated to whole numbers before the band
                             // comparison, so 370.9 counts as 370.
-                            Int32 temp1 = (Int32)((IRCKeyValueDouble)value).Value;
+                            Int32 temp1 = (Int32)((IUCKeyValueDouble)value).Value;
                             Int32 temp2 = (Int32)dst.Wavelength2;
 
 
@@ -887,7 +887,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                         if(dst.WavelengthMode == 2)
                         {
                             Int32 temp1 = (Int32)dst.Wavelength1;
-                            Int32 temp2 = (Int32)((IRCKeyValueDouble)value).Value;
+                            Int32 temp2 = (Int32)((IUCKeyValueDouble)value).Value;
 
                             switch (_model)
                             {
@@ -968,7 +968,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// <summary>
         /// IDs built in code always count as available resources.
         /// </summary>
-        public override IRCResourceResult CheckResource(string id)
+        public override IUCResourceResult CheckResource(string id)
         {
             if (_descDictEx.ContainsKey(id) == true)
             {

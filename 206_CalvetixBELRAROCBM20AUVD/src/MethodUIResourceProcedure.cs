@@ -1,10 +1,10 @@
 using Calvetix.BELRARO.DataHelper;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 using id = Calvetix.BELRARO.CBM20A.CommonData.MethodUIResources;
-using rcdata = Agilent.RapidControl.DataInterfaces;
-using rcresource = Agilent.RapidControl.ResourceInterfaces;
+using rcdata = Calvetix.UniversalControl.DataInterfaces;
+using rcresource = Calvetix.UniversalControl.ResourceInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.UVD
 {
@@ -257,7 +257,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// </summary>
         /// <param name="dualMode"></param>
         /// <param name="systemControllerResources"></param>
-        internal void UpdateWavelengthMode(bool dualMode, IRCResources systemControllerResources)
+        internal void UpdateWavelengthMode(bool dualMode, IUCResources systemControllerResources)
         {
             // Same order as CreateCommandList, except that the second channel is listed only in
             // dual mode. If this runs before CreateCommandList, the wavelength entries added are
@@ -300,10 +300,10 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                     uversWavelengthModeId = id.ID_UVD_B_WAVELENGTH_MODE;
                 }
 
-                IRCKeyValue uversWavelengthMode = null;
-                IRCKeyValueInt wavelengthMode = null;
-                rcresource.IRCResourceResult getrc = systemControllerResources.GetResourceProperty(uversWavelengthModeId, out uversWavelengthMode);
-                wavelengthMode = uversWavelengthMode as IRCKeyValueInt;
+                IUCKeyValue uversWavelengthMode = null;
+                IUCKeyValueInt wavelengthMode = null;
+                rcresource.IUCResourceResult getrc = systemControllerResources.GetResourceProperty(uversWavelengthModeId, out uversWavelengthMode);
+                wavelengthMode = uversWavelengthMode as IUCKeyValueInt;
                 // Stops silently when the property is missing or not an integer, so the list above
                 // can be in dual mode while the controller is not.
                 if (getrc.ResourceResult != rcresource.EResourceResult.Success || wavelengthMode == null) { return; }

@@ -1,7 +1,7 @@
 using System.Xml.Serialization;
 
-using rcdata = Agilent.RapidControl.DataInterfaces;
-using rcresource = Agilent.RapidControl.ResourceInterfaces;
+using rcdata = Calvetix.UniversalControl.DataInterfaces;
+using rcresource = Calvetix.UniversalControl.ResourceInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.UVD
 {
@@ -121,7 +121,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// </summary>
         /// <param name="traceNumber">トレース番号。</param>
         /// <returns>成功時、トレースランステータス情報を返す。失敗時、nullを返す</returns>
-        protected override rcdata.IRCChromTraceRunInfo GetChromTraceRunInfo(int traceNumber)
+        protected override rcdata.IUCChromTraceRunInfo GetChromTraceRunInfo(int traceNumber)
         {
             return _traceInfo.GetChromTraceRunInfo(traceNumber);
         }
@@ -132,7 +132,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// </summary>
         /// <param name="traceNumber">トレース番号。</param>
         /// <returns>成功時、トレースランステータス情報を返す。失敗時、nullを返す</returns>
-        protected override rcdata.IRCAuxTraceRunInfo GetAuxTraceRunInfo(int traceNumber)
+        protected override rcdata.IUCAuxTraceRunInfo GetAuxTraceRunInfo(int traceNumber)
         {
             return _traceInfo.GetAuxTraceRunInfo(traceNumber);
         }
@@ -164,7 +164,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// <remarks>
         /// プロパティとしてメソッド制御資源を返します。
         /// </remarks>
-        protected override rcresource.IRCResources MethodResources
+        protected override rcresource.IUCResources MethodResources
         {
             get { return _methodResources; }
         }

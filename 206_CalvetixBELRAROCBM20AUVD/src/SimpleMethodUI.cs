@@ -5,14 +5,14 @@ using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
 
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 
 using Calvetix.BELRARO.CBM20A.CommonUI;
 using Calvetix.BELRARO.DataHelper;
-using Agilent.RapidControl.UI.MethodInterfaces;
+using Calvetix.UniversalControl.UI.MethodInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.DataInterfaces;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win;
 
@@ -21,7 +21,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
     /// <summary>
     /// Methodタブユーザーコントロール(Simple)
     /// </summary>
-    public partial class SimpleMethodUI : MethodBaseUI, IRCUIMethodModifyState
+    public partial class SimpleMethodUI : MethodBaseUI, IUCUIMethodModifyState
     {
         private ConfigData _configData;
         private MethodData _data;
@@ -29,7 +29,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         private bool _isDirty = false;
         private MethodUIResourceProcedure _resourceProcedure = new MethodUIResourceProcedure();
         private MethodUIResources _resources = new MethodUIResources();
-        private IRCResources _systemControllerResources;
+        private IUCResources _systemControllerResources;
         private WavelengthSettingsUI _wavelengthSettingsUI;
 		
 		/// <summary>
@@ -57,7 +57,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         }
 
 
-        #region IRCUIMethodModifyState メンバ
+        #region IUCUIMethodModifyState メンバ
 
         /// <summary>
         /// Config情報を設定します。
@@ -223,7 +223,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
 
         #endregion
 
-        #region IRCUIMethodBase メンバ
+        #region IUCUIMethodBase メンバ
 
         /// <summary>
         /// ドライババリクエストが発生した時に発行されます。
@@ -245,7 +245,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// </summary>
         /// <param name="identifiers">ドライバリクエストを要求されたイベントの識別子の配列です。</param>
         /// <param name="driverRequestList">ドライバリクエストのリストです。</param>
-        void FireDriverRequest(string[] identifiers, IRCDriverRequest[] driverRequestList)
+        void FireDriverRequest(string[] identifiers, IUCDriverRequest[] driverRequestList)
         {
             if (DriverRequest != null)
             {
@@ -277,7 +277,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
 
         #endregion
 
-        #region IRCUIMethodModifyState メンバ
+        #region IUCUIMethodModifyState メンバ
 
         /// <summary>
         /// Methodが編集されているかどうかを取得します。
@@ -306,18 +306,18 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// <summary>
         /// Methodタブが編集状態に変更になった場合に発生します。
         /// </summary>
-        public event Agilent.RapidControl.Types.DirtyEventHandler DirtyEvent;
+        public event Calvetix.UniversalControl.Types.DirtyEventHandler DirtyEvent;
 
         #endregion
 
-        #region IRCUIMethodBase メンバ
+        #region IUCUIMethodBase メンバ
 
         /// <summary>
         /// 指定した ID に対応するリソースインターフェイスを提供します
         /// </summary>
         /// <param name="identifier">取得したいリソースのID</param>
         /// <param name="resources">パラメータで指定したIDに対応するIRCResourcesが呼出し元に提供されます</param>
-        public void GetResourceInterface(string identifier, out IRCResources resources)
+        public void GetResourceInterface(string identifier, out IUCResources resources)
         {
             // Only the properties resource is published; any other identifier yields null, so
             // callers must handle a null resources value.

@@ -433,7 +433,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         {
             // Only an IRCResources instance can supply the resource strings; any other object
             // gives a null information object.
-            Agilent.RapidControl.ResourceInterfaces.IRCResources resources = resourceObject as Agilent.RapidControl.ResourceInterfaces.IRCResources;
+            Calvetix.UniversalControl.ResourceInterfaces.IUCResources resources = resourceObject as Calvetix.UniversalControl.ResourceInterfaces.IUCResources;
 
             if (resources == null)
             { return null; }

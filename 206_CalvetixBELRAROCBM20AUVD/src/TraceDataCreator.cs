@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
 using Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
 using Calvetix.BELRARO.CBM20A.UVD.Properties;
@@ -38,9 +38,9 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// </summary>
         /// <param name="configData">検出器のコンフィグ情報</param>
         /// <returns></returns>
-        internal static List<IRCExpectedTraceInfo> CreateExpectedTraceInfo(ConfigData configData)
+        internal static List<IUCExpectedTraceInfo> CreateExpectedTraceInfo(ConfigData configData)
         {
-            List<IRCExpectedTraceInfo> expectedTraceInfo = new List<IRCExpectedTraceInfo>();
+            List<IUCExpectedTraceInfo> expectedTraceInfo = new List<IUCExpectedTraceInfo>();
             string properyName = configData.ModelName;
             string analogName = String.Empty;
             // Every trace uses a max value of 1 and the nanometre unit for its Y axis.
@@ -51,7 +51,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                 // Channel numbers shown to the user are 1-based, so Ch1 (0) appears as 1.
                 analogName = string.Format(Resources.ExpectedTraceInfo_Wavelength, configData.ModulePort, AllChannels[iCount] + 1);
 
-                IRCExpectedTraceInfo info = DataFactory.CreateExpectedTraceInfo(properyName, analogName, maxValue, yAxisTitle, WavelengthType[iCount]);
+                IUCExpectedTraceInfo info = DataFactory.CreateExpectedTraceInfo(properyName, analogName, maxValue, yAxisTitle, WavelengthType[iCount]);
                 expectedTraceInfo.Add(info);
             }
             return expectedTraceInfo;
@@ -115,11 +115,11 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                 return false;
             }
 
-            List<IRCExpectedTraceInfo> traceInfoList = CreateExpectedTraceInfo(configData);
+            List<IUCExpectedTraceInfo> traceInfoList = CreateExpectedTraceInfo(configData);
 
             // If no info object matches traceType, null is passed on, and the overload below
             // returns success with empty data.
-            IRCExpectedTraceInfo ircExpectedTraceInfo = traceInfoList.Find(info =>
+            IUCExpectedTraceInfo ircExpectedTraceInfo = traceInfoList.Find(info =>
                 info is ExpectedTraceInfoHelper && ((ExpectedTraceInfoHelper)info).TraceType == traceType);
             return CreateExpectedTraceData(configData, expectedTraceParameter, ircExpectedTraceInfo as ExpectedTraceInfoHelper, out time, out data);
         }

@@ -1,6 +1,6 @@
 using System;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.Types;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
@@ -134,10 +134,10 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             // Create chromatogram trace run info
             if (_traceInfo.NumChromTraces > 0)
             {
-                _chromTraceRunInfo = new IRCChromTraceRunInfo[_traceInfo.NumChromTraces];
+                _chromTraceRunInfo = new IUCChromTraceRunInfo[_traceInfo.NumChromTraces];
                 for (int i = 0; i < _chromTraceRunInfo.Length; i++)
                 {
-                    IRCChromTraceRunInfo chromRunInfo = DataFactory.CreateChromTraceRunInfo();
+                    IUCChromTraceRunInfo chromRunInfo = DataFactory.CreateChromTraceRunInfo();
                     chromRunInfo.Acquire = false;
                     chromRunInfo.IsEquidistant = true;
                     chromRunInfo.IsIntegrable = true;
@@ -156,10 +156,10 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             // Create aux trace run info
             if (_traceInfo.NumAuxTraces > 0)
             {
-                _auxTraceRunInfo = new IRCAuxTraceRunInfo[_traceInfo.NumAuxTraces];
+                _auxTraceRunInfo = new IUCAuxTraceRunInfo[_traceInfo.NumAuxTraces];
                 for (int i = 0; i < _auxTraceRunInfo.Length; i++)
                 {
-                    IRCAuxTraceRunInfo auxRunInfo = DataFactory.CreateAuxTraceRunInfo();
+                    IUCAuxTraceRunInfo auxRunInfo = DataFactory.CreateAuxTraceRunInfo();
                     auxRunInfo.AdjustRunTime = true;
                     auxRunInfo.RunTime = 0.0;
                     auxRunInfo.SampleFreq = 1.0;
@@ -173,11 +173,11 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             // Create monitor trace run info
             if (_traceInfo.NumMonitorTraces > 0)
             {
-                _monitorTraceDataInfo = new IRCMonitorTraceDataInfo[_traceInfo.NumMonitorTraces];
+                _monitorTraceDataInfo = new IUCMonitorTraceDataInfo[_traceInfo.NumMonitorTraces];
                 for (int i = 0; i < _monitorTraceDataInfo.Length; i++)
                 {
-                    IRCMonitorTraceDataInfo monitorRunInfo = DataFactory.CreateMonitorTraceDataInfo();
-                    IRCMonitorTraceInfo monitorTraceInfo = _traceInfo.MonitorTraceInfo[i];
+                    IUCMonitorTraceDataInfo monitorRunInfo = DataFactory.CreateMonitorTraceDataInfo();
+                    IUCMonitorTraceInfo monitorTraceInfo = _traceInfo.MonitorTraceInfo[i];
                     // Passing no status gives the plain "name (unit)" label, as no wavelengths are
                     // known before the device reports status.
                     monitorRunInfo.TraceName = GetTraceName(i, null);
@@ -207,8 +207,8 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// </summary>
         private string GetTraceName(int traceIndex, StatusData status)
         {
-            IRCMonitorTraceInfo traceInfo = _traceInfo.MonitorTraceInfo[traceIndex];
-            IRCTraceInfoEx traceInfoEx = traceInfo as IRCTraceInfoEx;
+            IUCMonitorTraceInfo traceInfo = _traceInfo.MonitorTraceInfo[traceIndex];
+            IUCTraceInfoEx traceInfoEx = traceInfo as IUCTraceInfoEx;
             if (status == null)
                 return
                     string.Format("{0} ({1})", traceInfo.TraceName, traceInfo.YAxisTitle);

@@ -1,13 +1,13 @@
 namespace Calvetix.BELRARO.DataHelper
 {
     using System;
-    using Agilent.RapidControl.DataInterfaces;
+    using Calvetix.UniversalControl.DataInterfaces;
 
     // Gets or sets IR.C 1.x compatible options.
     /// <summary>
     /// IR.C 1.x and later options.
     /// </summary>
-    public class ConfigOptionsHelper : IRCConfigPretreatmentOption, IRCConfigMethodVolumeOption, IRCConfigOptions
+    public class ConfigOptionsHelper : IUCConfigPretreatmentOption, IUCConfigMethodVolumeOption, IUCConfigOptions
     {
         private string m_ASTrayLabel;
         private bool m_EnableBaselineCheck;

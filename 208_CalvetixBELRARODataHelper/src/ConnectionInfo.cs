@@ -1,5 +1,5 @@
 using System;
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
@@ -8,7 +8,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// Implemented IRCConnectionInfo interface
     /// </summary>
     [Serializable]
-    public class ConnectionInfo : IRCConnectionInfo, ICloneable
+    public class ConnectionInfo : IUCConnectionInfo, ICloneable
     {
         #region Private variables
 

@@ -1,13 +1,13 @@
 namespace Calvetix.BELRARO.DataHelper
 {
     using System;
-    using Agilent.RapidControl.DataInterfaces;
+    using Calvetix.UniversalControl.DataInterfaces;
 
     // An helper class of connection information.
     /// <summary>
     /// Provides an access method of device connection information.
     /// </summary>
-    public class ConnectionInfoHelper : IRCConnectionInfo
+    public class ConnectionInfoHelper : IUCConnectionInfo
     {
         private string m_Address;
         private string m_Details;

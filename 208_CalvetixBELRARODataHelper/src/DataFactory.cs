@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.BELRARO.DataHelper;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
@@ -16,7 +16,7 @@ namespace Calvetix.BELRARO.DataHelper
     {
         #region CreateChromTraceInfo メソッド
         /// <remarks/>
-        public static IRCChromTraceInfo CreateChromTraceInfo()
+        public static IUCChromTraceInfo CreateChromTraceInfo()
         {
             return new ChromTraceInfoHelper();
         }
@@ -24,7 +24,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// Copies the base trace fields; src must not be null, since its properties are read
         /// without a check.
         /// </summary>
-        public static IRCChromTraceInfo CreateChromTraceInfo(IRCChromTraceInfo src)
+        public static IUCChromTraceInfo CreateChromTraceInfo(IUCChromTraceInfo src)
         {
             ChromTraceInfoHelper ret = new ChromTraceInfoHelper();
             ret.DetectorName = src.DetectorName;
@@ -36,7 +36,7 @@ namespace Calvetix.BELRARO.DataHelper
             ret.YAxisTitle = src.YAxisTitle;
             // The extended fields are copied only when the source also implements IRCTraceInfoEx;
             // otherwise they keep the helper's defaults.
-            IRCTraceInfoEx extendedSrc = src as IRCTraceInfoEx;
+            IUCTraceInfoEx extendedSrc = src as IUCTraceInfoEx;
             if (extendedSrc != null)
             {
                 ret.DetectorPositionID = extendedSrc.DetectorPositionID;
@@ -48,7 +48,7 @@ namespace Calvetix.BELRARO.DataHelper
             }
             return ret;
         }
-        public static IRCUVSpectrumTraceInfo CreateSpectrumTraceInfo()
+        public static IUCUVSpectrumTraceInfo CreateSpectrumTraceInfo()
         {
             return new SpectrumTraceInfoHelper();
         }
@@ -56,7 +56,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// Same copy pattern as the chromatogram overload: base fields first, then extended fields
         /// only when the source implements IRCTraceInfoEx.
         /// </summary>
-        public static IRCUVSpectrumTraceInfo CreateSpectrumTraceInfo(IRCUVSpectrumTraceInfo src)
+        public static IUCUVSpectrumTraceInfo CreateSpectrumTraceInfo(IUCUVSpectrumTraceInfo src)
         {
             SpectrumTraceInfoHelper ret = new SpectrumTraceInfoHelper();
             ret.DetectorName = src.DetectorName;
@@ -66,7 +66,7 @@ namespace Calvetix.BELRARO.DataHelper
             ret.XAxisTitle = src.XAxisTitle;
             ret.YAxisMult = src.YAxisMult;
             ret.YAxisTitle = src.YAxisTitle;
-            IRCTraceInfoEx extendedSrc = src as IRCTraceInfoEx;
+            IUCTraceInfoEx extendedSrc = src as IUCTraceInfoEx;
             if (extendedSrc != null)
             {
                 ret.DetectorPositionID = extendedSrc.DetectorPositionID;
@@ -77,21 +77,21 @@ namespace Calvetix.BELRARO.DataHelper
             return ret;
         }
 
-        public static IRCAuxTraceInfo CreateAuxTraceInfo()
+        public static IUCAuxTraceInfo CreateAuxTraceInfo()
         {
             return new AuxTraceInfoHelper();
         }
         /// <summary>
         /// Copies only the aux fields plus the optional extended fields; src must not be null.
         /// </summary>
-        public static IRCAuxTraceInfo CreateAuxTraceInfo(IRCAuxTraceInfo src)
+        public static IUCAuxTraceInfo CreateAuxTraceInfo(IUCAuxTraceInfo src)
         {
             AuxTraceInfoHelper ret = new AuxTraceInfoHelper();
             ret.DetectorName = src.DetectorName;
             ret.TraceName = src.TraceName;
             ret.YAxisMult = src.YAxisMult;
             ret.YAxisTitle = src.YAxisTitle;
-            IRCTraceInfoEx extendedSrc = src as IRCTraceInfoEx;
+            IUCTraceInfoEx extendedSrc = src as IUCTraceInfoEx;
             if (extendedSrc != null)
             {
                 ret.DetectorPositionID = extendedSrc.DetectorPositionID;
@@ -102,7 +102,7 @@ namespace Calvetix.BELRARO.DataHelper
             return ret;
         }   
 
-        public static IRCMonitorTraceInfo CreateMonitorTraceInfo()
+        public static IUCMonitorTraceInfo CreateMonitorTraceInfo()
         {
             return new MonitorTraceInfoHelper();
         }
@@ -110,14 +110,14 @@ namespace Calvetix.BELRARO.DataHelper
         /// Copies the monitor trace fields the same way as the other overloads; src must not be
         /// null.
         /// </summary>
-        public static IRCMonitorTraceInfo CreateMonitorTraceInfo(IRCMonitorTraceInfo src)
+        public static IUCMonitorTraceInfo CreateMonitorTraceInfo(IUCMonitorTraceInfo src)
         {
             MonitorTraceInfoHelper ret = new MonitorTraceInfoHelper();
             ret.DetectorName = src.DetectorName;
             ret.TraceName = src.TraceName;
             ret.YAxisMult = src.YAxisMult;
             ret.YAxisTitle = src.YAxisTitle;
-            IRCTraceInfoEx extendedSrc = src as IRCTraceInfoEx;
+            IUCTraceInfoEx extendedSrc = src as IUCTraceInfoEx;
             if (extendedSrc != null)
             {
                 ret.DetectorPositionID = extendedSrc.DetectorPositionID;
@@ -128,23 +128,23 @@ namespace Calvetix.BELRARO.DataHelper
             return ret;
         }      
 
-        public static IRCUVSpectra CreateUVSpectra()
+        public static IUCUVSpectra CreateUVSpectra()
         {
             return new UVSpectraHelper();
         }
-        public static IRCUVSpectrumTraceDataInfo CreateUVSpectrumTraceDataInfo()
+        public static IUCUVSpectrumTraceDataInfo CreateUVSpectrumTraceDataInfo()
         {
             return new UVSpectrumTraceDataInfo();
         }
 
-        public static IRCUVSpectrumMonitorTraceInfo CreateSpectrumMonitorTraceInfo()
+        public static IUCUVSpectrumMonitorTraceInfo CreateSpectrumMonitorTraceInfo()
         {
             return new SpectrumMonitorTraceInfoHelper();
         }
         /// <summary>
         /// Copies the X and Y axis settings, then the extended fields only when they are present.
         /// </summary>
-        public static IRCUVSpectrumMonitorTraceInfo CreateSpectrumMonitorTraceInfo(IRCUVSpectrumMonitorTraceInfo src)
+        public static IUCUVSpectrumMonitorTraceInfo CreateSpectrumMonitorTraceInfo(IUCUVSpectrumMonitorTraceInfo src)
         {
             SpectrumMonitorTraceInfoHelper ret = new SpectrumMonitorTraceInfoHelper();
             ret.DetectorName = src.DetectorName;
@@ -153,7 +153,7 @@ namespace Calvetix.BELRARO.DataHelper
             ret.XAxisTitle = src.XAxisTitle;
             ret.YAxisMult = src.YAxisMult;
             ret.YAxisTitle = src.YAxisTitle;
-            IRCTraceInfoEx extendedSrc = src as IRCTraceInfoEx;
+            IUCTraceInfoEx extendedSrc = src as IUCTraceInfoEx;
             if (extendedSrc != null)
             {
                 ret.DetectorPositionID = extendedSrc.DetectorPositionID;
@@ -168,11 +168,11 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// Sets all five fields in one call through an object initializer.
         /// </summary>
-        public static IRCExpectedTraceInfo CreateExpectedTraceInfo(string detectorName, string traceName, double yAxisMult, string yAxisTitle, EnumExpectedTraceType type)
+        public static IUCExpectedTraceInfo CreateExpectedTraceInfo(string detectorName, string traceName, double yAxisMult, string yAxisTitle, EnumExpectedTraceType type)
         {
             return new ExpectedTraceInfoHelper() { DetectorName = detectorName, TraceName = traceName, YAxisMult = yAxisMult, YAxisTitle = yAxisTitle, TraceType = type };
         }
-        public static IRCExpectedTraceInfo CreateExpectedTraceInfo()
+        public static IUCExpectedTraceInfo CreateExpectedTraceInfo()
         {
             return new ExpectedTraceInfoHelper();
         }
@@ -181,7 +181,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// because the IRCExpectedTraceInfo interface as used here gives no TraceType to read; any
         /// other source leaves the new object at its default TraceType.
         /// </summary>
-        public static IRCExpectedTraceInfo CreateExpectedTraceInfo(IRCExpectedTraceInfo src)
+        public static IUCExpectedTraceInfo CreateExpectedTraceInfo(IUCExpectedTraceInfo src)
         {
             ExpectedTraceInfoHelper ret = new ExpectedTraceInfoHelper();
             ret.DetectorName = src.DetectorName;
@@ -201,7 +201,7 @@ namespace Calvetix.BELRARO.DataHelper
         #region CreateChromTraceRunInfo メソッド
 
         /// <remarks/>
-        public static IRCChromTraceRunInfo CreateChromTraceRunInfo()
+        public static IUCChromTraceRunInfo CreateChromTraceRunInfo()
         {
             return new ChromTraceRunInfoHelper();
         }
@@ -210,7 +210,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// Copies every run setting shown; src must not be null, and the extended fields are copied
         /// only when src implements IRCTraceInfoEx.
         /// </summary>
-        public static IRCChromTraceRunInfo CreateChromTraceRunInfo(IRCChromTraceRunInfo src)
+        public static IUCChromTraceRunInfo CreateChromTraceRunInfo(IUCChromTraceRunInfo src)
         {
             ChromTraceRunInfoHelper ret = new ChromTraceRunInfoHelper();
             ret.Acquire = src.Acquire;
@@ -224,7 +224,7 @@ namespace Calvetix.BELRARO.DataHelper
             ret.TraceName = src.TraceName;
             ret.YAxisMult = src.YAxisMult;
             ret.YAxisTitle = src.YAxisTitle;
-            IRCTraceInfoEx extendedSrc = src as IRCTraceInfoEx;
+            IUCTraceInfoEx extendedSrc = src as IUCTraceInfoEx;
             if (extendedSrc != null)
             {
                 ret.DetectorPositionID = extendedSrc.DetectorPositionID;
@@ -235,7 +235,7 @@ namespace Calvetix.BELRARO.DataHelper
             return ret;
         }
        
-        public static IRCUVSpectrumTraceRunInfo CreateSpectrumTraceRunInfo()
+        public static IUCUVSpectrumTraceRunInfo CreateSpectrumTraceRunInfo()
         {
             return new SpectrumTraceRunInfoHelper();
         }
@@ -243,7 +243,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// Copies the wavelength range (FromWavelength, ToWavelength, Step) together with the
         /// timing fields, so the copy covers the same range as the source.
         /// </summary>
-        public static IRCUVSpectrumTraceRunInfo CreateSpectrumTraceRunInfo(IRCUVSpectrumTraceRunInfo src)
+        public static IUCUVSpectrumTraceRunInfo CreateSpectrumTraceRunInfo(IUCUVSpectrumTraceRunInfo src)
         {
             SpectrumTraceRunInfoHelper ret = new SpectrumTraceRunInfoHelper();
             ret.Acquire = src.Acquire;
@@ -260,7 +260,7 @@ namespace Calvetix.BELRARO.DataHelper
             ret.YAxisMult = src.YAxisMult;
             ret.YAxisTitle = src.YAxisTitle;
 
-            IRCTraceInfoEx extendedSrc = src as IRCTraceInfoEx;
+            IUCTraceInfoEx extendedSrc = src as IUCTraceInfoEx;
             if (extendedSrc != null)
             {
                 ret.DetectorPositionID = extendedSrc.DetectorPositionID;
@@ -271,7 +271,7 @@ namespace Calvetix.BELRARO.DataHelper
             return ret;
         }
 
-        public static IRCAuxTraceRunInfo CreateAuxTraceRunInfo()
+        public static IUCAuxTraceRunInfo CreateAuxTraceRunInfo()
         {
             return new AuxTraceRunInfoHelper();
         }
@@ -279,7 +279,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// Copies the aux run settings, including AdjustRunTime and Scaling.
         /// </summary>
-        public static IRCAuxTraceRunInfo CreateAuxTraceRunInfo(IRCAuxTraceRunInfo src)
+        public static IUCAuxTraceRunInfo CreateAuxTraceRunInfo(IUCAuxTraceRunInfo src)
         {
             AuxTraceRunInfoHelper ret = new AuxTraceRunInfoHelper();
             ret.AdjustRunTime = src.AdjustRunTime;
@@ -290,7 +290,7 @@ namespace Calvetix.BELRARO.DataHelper
             ret.TraceName = src.TraceName;
             ret.YAxisMult = src.YAxisMult;
             ret.YAxisTitle = src.YAxisTitle;
-            IRCTraceInfoEx extendedSrc = src as IRCTraceInfoEx;
+            IUCTraceInfoEx extendedSrc = src as IUCTraceInfoEx;
             if (extendedSrc != null)
             {
                 ret.DetectorPositionID = extendedSrc.DetectorPositionID;
@@ -304,22 +304,22 @@ namespace Calvetix.BELRARO.DataHelper
 
         #region CreateChromTraceDataInfo メソッド
         /// <remarks/>
-        public static IRCMonitorTraceDataInfo CreateMonitorTraceDataInfo()
+        public static IUCMonitorTraceDataInfo CreateMonitorTraceDataInfo()
         {
             return new MonitorTraceDataInfoHelper();
         }
-        public static IRCUVSpectraMonitorTraceDataInfo CreateSpectrumMonitorTraceDataInfo()
+        public static IUCUVSpectraMonitorTraceDataInfo CreateSpectrumMonitorTraceDataInfo()
         {
             return new SpectrumMonitorTraceDataInfoHelper();
         }
 
         /// <remarks/>
-        public static IRCChromTraceDataInfo CreateChromTraceDataInfo()
+        public static IUCChromTraceDataInfo CreateChromTraceDataInfo()
         {
             return new ChromTraceDataInfoHelper();
         }
 
-        public static IRCAuxTraceDataInfo CreateAuxTraceDataInfo()
+        public static IUCAuxTraceDataInfo CreateAuxTraceDataInfo()
         {
             return new AuxTraceDataInfoHelper();
         }
@@ -329,7 +329,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// The id and name are passed straight to the helper without any check here.
         /// </summary>
-        public static IRCKeyIdentification CreateKeyIdentification(string id, string name)
+        public static IUCKeyIdentification CreateKeyIdentification(string id, string name)
         {
             return new KeyIdentificationHelper(id, name);
         }
@@ -341,20 +341,20 @@ namespace Calvetix.BELRARO.DataHelper
         /// The list reference is passed on as is; whether it is copied depends on
         /// KeyIdentificationCollectionHelper.
         /// </summary>
-        public static IRCKeyIdentificationCollection CreateKeyIdentificationCollection(string id, string name,
-            List<IRCKeyIdentification> entryList)
+        public static IUCKeyIdentificationCollection CreateKeyIdentificationCollection(string id, string name,
+            List<IUCKeyIdentification> entryList)
         {
             return new KeyIdentificationCollectionHelper(id, name, entryList);
         }
         #endregion
 
-        #region IRCKeyValueHelper 
+        #region IUCKeyValueHelper 
         #region CreateKeyValueBool メソッド
         /// <summary>
         /// Each key-value factory returns a fresh, empty entry of the named type for the caller to
         /// fill in.
         /// </summary>
-        public static IRCKeyValue CreateKeyValueBool()
+        public static IUCKeyValue CreateKeyValueBool()
         {
             return new KeyValueBoolHelper();
         }
@@ -362,21 +362,21 @@ namespace Calvetix.BELRARO.DataHelper
         #endregion
 
         #region CreateKeyValueInt メソッド
-        public static IRCKeyValue CreateKeyValueInt()
+        public static IUCKeyValue CreateKeyValueInt()
         {
             return new KeyValueIntHelper();
         }
         #endregion
 
         #region CreateKeyValueDouble メソッド
-        public static IRCKeyValue CreateKeyValueDouble()
+        public static IUCKeyValue CreateKeyValueDouble()
         {
             return new KeyValueDoubleHelper();
         }
         #endregion
 
         #region CreateKeyValueString メソッド
-        public static IRCKeyValue CreateKeyValueString()
+        public static IUCKeyValue CreateKeyValueString()
         {
             return new KeyValueStringHelper();
         }
@@ -384,7 +384,7 @@ namespace Calvetix.BELRARO.DataHelper
         #endregion
 
         #region CreateResourceResult メソッド
-        public static IRCResourceResult CreateResourceResult(EResourceResult resourceResult, string resultString)
+        public static IUCResourceResult CreateResourceResult(EResourceResult resourceResult, string resultString)
         {
             return new ResourceResultHelper(resourceResult, resultString);
         }
@@ -393,7 +393,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// For codes the constructor does not list, ResultString is null; use the two-argument
         /// overload to give such a code its text.
         /// </summary>
-        public static IRCResourceResult CreateResourceResult(EResourceResult resourceResult)
+        public static IUCResourceResult CreateResourceResult(EResourceResult resourceResult)
         {
             return new ResourceResultHelper(resourceResult);
         }

@@ -1,6 +1,6 @@
 using System;
 using NLog;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.Types;
 //NLog.config
 //Debug log level
 // trace | debug | info | warn | error | fatal

@@ -1,4 +1,4 @@
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
@@ -7,5 +7,5 @@ namespace Calvetix.BELRARO.DataHelper
     /// </summary>
     /// <param name="identifiers">取得項目</param>
     /// <returns>ドライバリクエストの結果</returns>
-    public delegate IRCDriverRequest[] DriverRequestDelegate(string[] identifiers);
+    public delegate IUCDriverRequest[] DriverRequestDelegate(string[] identifiers);
 }

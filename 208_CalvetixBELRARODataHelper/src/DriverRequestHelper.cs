@@ -1,5 +1,5 @@
 using System;
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
@@ -94,7 +94,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// </summary>
         /// <param name="requestResult">Results of IRCDriverRequest call to Driver</param>
         /// <returns>Value of request, otherwise null</returns>
-        private bool? GetRequestValue(IRCDriverRequest requestResult)
+        private bool? GetRequestValue(IUCDriverRequest requestResult)
         {
             // Any result other than success counts as "no value". Callers keep their earlier
             // setting.
@@ -104,7 +104,7 @@ namespace Calvetix.BELRARO.DataHelper
             }
 
             // A successful result that is not a boolean request also counts as "no value".
-            var castedRequestResult = requestResult as IRCDriverRequestBoolean;
+            var castedRequestResult = requestResult as IUCDriverRequestBoolean;
             if (castedRequestResult == null)
             {
                 return null;
@@ -143,7 +143,7 @@ namespace Calvetix.BELRARO.DataHelper
                 DriverRequestHelper.CheckHasManualControlRights
             };
 
-            IRCDriverRequest[] results = _driverRequestdelegate(requestIdentifiers);
+            IUCDriverRequest[] results = _driverRequestdelegate(requestIdentifiers);
 
             // With a null answer the previous rights are kept, including the permissive defaults.
             if (results == null)
@@ -246,7 +246,7 @@ namespace Calvetix.BELRARO.DataHelper
                 DriverRequestHelper.CheckIsOnlineMode
             };
 
-            IRCDriverRequest[] results = _driverRequestdelegate(requestIdentifiers);
+            IUCDriverRequest[] results = _driverRequestdelegate(requestIdentifiers);
 
             // A null answer resets the mode to online, unlike the access rights, which keep their
             // previous state.
@@ -286,7 +286,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// Inquires driver about Running status
         /// </summary>
         /// <returns>Request results or null</returns>
-        public IRCDriverRequestBoolean QueryIsRunning()
+        public IUCDriverRequestBoolean QueryIsRunning()
         {
             if (_driverRequestdelegate == null)
             {
@@ -300,14 +300,14 @@ namespace Calvetix.BELRARO.DataHelper
 
             // Returns null when there is no delegate, no answer, or a first result that is not
             // boolean, so callers must check for null. The return value is not examined here.
-            IRCDriverRequest[] results = _driverRequestdelegate(requestIdentifiers);
+            IUCDriverRequest[] results = _driverRequestdelegate(requestIdentifiers);
 
             if (results == null)
             {
                 return null;
             }
 
-            return results[0] as IRCDriverRequestBoolean;
+            return results[0] as IUCDriverRequestBoolean;
         }
     }
 }

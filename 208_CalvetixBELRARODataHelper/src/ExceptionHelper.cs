@@ -1,5 +1,5 @@
 using System;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.Types;
 using System.Diagnostics;
 using System.Text;
 using System.Data;

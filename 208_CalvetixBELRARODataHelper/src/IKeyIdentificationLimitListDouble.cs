@@ -1,4 +1,4 @@
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
@@ -12,11 +12,11 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// 下限・上限を含められた情報
         /// </summary>
-        IRCKeyIdentificationLimitDouble[] Limits { get; }
+        IUCKeyIdentificationLimitDouble[] Limits { get; }
 
         /// <summary>
         /// 表示情報付加情報
         /// </summary>
-        IRCKeyIdentificationFormattingDouble[] Formats { get; }
+        IUCKeyIdentificationFormattingDouble[] Formats { get; }
     }
 }

@@ -1,4 +1,4 @@
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
@@ -12,11 +12,11 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// 下限・上限を含められた情報
         /// </summary>
-        IRCKeyIdentificationLimitInt[] Limits { get; }
+        IUCKeyIdentificationLimitInt[] Limits { get; }
 
         /// <summary>
         /// 表示情報付加情報
         /// </summary>
-        IRCKeyIdentificationFormattingInt[] Formats { get; }
+        IUCKeyIdentificationFormattingInt[] Formats { get; }
     }
 }

@@ -1,4 +1,4 @@
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using System;
 
 namespace Calvetix.BELRARO.DataHelper
@@ -12,6 +12,6 @@ namespace Calvetix.BELRARO.DataHelper
         /// 変換処理
         /// </summary>
         /// <param name="target">変換被処理対象</param>
-        void Convert(IRCKeyValue target);
+        void Convert(IUCKeyValue target);
     }
 }

@@ -1,18 +1,18 @@
 namespace Calvetix.BELRARO.DataHelper
 {
     using System;
-    using Agilent.RapidControl.DataInterfaces;
+    using Calvetix.UniversalControl.DataInterfaces;
 
     // An injector information helper class.
     /// <summary>
     /// Provides access methods of injector information.
     /// </summary>
-    public class InjectorInfoHelper : IRCInjectorInfo
+    public class InjectorInfoHelper : IUCInjectorInfo
     {
         /// <summary>
         /// Gets or sets of location type helper array.
         /// </summary>
-        public IRCInjectLocationType[] InjectLocation
+        public IUCInjectLocationType[] InjectLocation
         {
             get;
             set;
@@ -23,7 +23,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// <summary>
     /// Provides access methods of injector location.
     /// </summary>
-    public class InjectLocationTypeHelper : IRCInjectLocationType
+    public class InjectLocationTypeHelper : IUCInjectLocationType
     {
         /// <summary>
         /// Gets or sets the AllInjectors name.
@@ -37,7 +37,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// Gets or sets a injector location description array.
         /// </summary>
-        public IRCInjectorDescription[] InjectorDescriptions
+        public IUCInjectorDescription[] InjectorDescriptions
         {
             get;
             set;
@@ -75,7 +75,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// <summary>
     /// Provides access methods of injector descriptions.
     /// </summary>
-    public class InjectorDescriptionHelper : IRCInjectorDescription
+    public class InjectorDescriptionHelper : IUCInjectorDescription
     {
         /// <summary>
         /// Gets or sets a injector description ID.
@@ -89,7 +89,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// Gets or sets a injector icon.
         /// </summary>
-        public IRCInjectorDescriptionIcon Icon
+        public IUCInjectorDescriptionIcon Icon
         {
             get;
             set;
@@ -109,7 +109,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// <summary>
     /// Provides access methods of injector icons.
     /// </summary>
-    public class InjectorDescriptionIconHelper : IRCInjectorDescriptionIcon
+    public class InjectorDescriptionIconHelper : IUCInjectorDescriptionIcon
     {
         /// <summary>
         /// Gets or sets an icon index.

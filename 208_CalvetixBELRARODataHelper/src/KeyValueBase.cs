@@ -1,12 +1,12 @@
 using System;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
     /// <summary>
     /// キー値の基底クラスです。
     /// </summary>
-    public class KeyValueBase : IRCKeyValue, ICloneable
+    public class KeyValueBase : IUCKeyValue, ICloneable
     {
         /// <summary>
         /// ID

@@ -1,11 +1,11 @@
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
     /// <summary>
     /// bool 型のキー値です。
     /// </summary>
-    public class KeyValueBool : KeyValueBase, IRCKeyValueBool, IRCKeyValue
+    public class KeyValueBool : KeyValueBase, IUCKeyValueBool, IUCKeyValue
     {
         /// <summary>
         /// 値

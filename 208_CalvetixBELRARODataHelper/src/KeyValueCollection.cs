@@ -1,29 +1,29 @@
 using System.Collections.Generic;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
     /// <summary>
     /// キー値のコレクションです。
     /// </summary>
-    public class KeyValueCollection : KeyValueBase, IRCKeyValueCollection, IRCKeyValue
+    public class KeyValueCollection : KeyValueBase, IUCKeyValueCollection, IUCKeyValue
     {
         /// <summary>
         /// 要素
         /// </summary>
-        private List<IRCKeyValue> _entries;
+        private List<IUCKeyValue> _entries;
 
         /// <summary>
         /// 要素を追加します。
         /// </summary>
         /// <param name="entry"></param>
-        public void Add(IRCKeyValue entry)
+        public void Add(IUCKeyValue entry)
         {
             // The list is made on first Add, so a new collection shows null Entries, not an empty
             // array.
             if (_entries == null)
             {
-                _entries = new List<IRCKeyValue>();
+                _entries = new List<IUCKeyValue>();
             }
             _entries.Add(entry);
         }
@@ -33,7 +33,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// </summary>
         /// <param name="ID"></param>
         /// <returns></returns>
-        public IRCKeyValue AddNewEntry(string ID)
+        public IUCKeyValue AddNewEntry(string ID)
         {
             // Creating an entry by ID is not supported and always throws.
             throw ExceptionHelper.CreateNotImplementedException(true);
@@ -53,7 +53,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// 要素
         /// </summary>
-        public IRCKeyValue[] Entries
+        public IUCKeyValue[] Entries
         {
             get
             {
@@ -75,7 +75,7 @@ namespace Calvetix.BELRARO.DataHelper
                 // returns an empty array, not null.
                 if (value != null)
                 {
-                    _entries = new List<IRCKeyValue>(value);
+                    _entries = new List<IUCKeyValue>(value);
                 }
             }
         }
@@ -85,11 +85,11 @@ namespace Calvetix.BELRARO.DataHelper
         /// </summary>
         /// <param name="entryIndex"></param>
         /// <param name="entry"></param>
-        public void InsertAt(int entryIndex, IRCKeyValue entry)
+        public void InsertAt(int entryIndex, IUCKeyValue entry)
         {
             if (_entries == null)
             {
-                _entries = new List<IRCKeyValue>();
+                _entries = new List<IUCKeyValue>();
             }
             // The index must run from 0 to Count, else List.Insert throws.
             _entries.Insert(entryIndex, entry);
@@ -101,7 +101,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <param name="entryIndex"></param>
         /// <param name="ID"></param>
         /// <returns></returns>
-        public IRCKeyValue InsertNewEntry(int entryIndex, string ID)
+        public IUCKeyValue InsertNewEntry(int entryIndex, string ID)
         {
             throw ExceptionHelper.CreateNotImplementedException(true);
         }

@@ -2,8 +2,8 @@ namespace Calvetix.BELRARO.DataHelper
 {
     using System.Collections.Generic;
     using System.Diagnostics.CodeAnalysis;
-    using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-    using Agilent.RapidControl.KeyValueInterfaces;
+    using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+    using Calvetix.UniversalControl.KeyValueInterfaces;
 
     // An helper class of key value identification.
     /// <summary>
@@ -15,7 +15,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// that value of <c>IRCKeyValueXX.ID</c> is compared with the arguments of the methods instead of the position in the array varibale.
     /// All of the methods calling the key-value interfaces are returns those.
     /// </remarks>
-    internal class KeyIdentificationHelper : IRCKeyIdentification
+    internal class KeyIdentificationHelper : IUCKeyIdentification
     {
         string _id;
         string _name;
@@ -66,7 +66,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// that value of <c>IRCKeyValueXX.ID</c> is compared with the arguments of the methods instead of the position in the array varibale.
     /// All of the methods calling the key-value interfaces are returns those.
     /// </remarks>
-    internal class KeyIdentificationCollectionHelper : IRCKeyIdentificationCollection, IRCKeyIdentification
+    internal class KeyIdentificationCollectionHelper : IUCKeyIdentificationCollection, IUCKeyIdentification
     {
         string _id;
         string _name;
@@ -74,7 +74,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// The list is kept by reference, so later changes to the caller's list appear in Entries.
         /// </summary>
         [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Usage", "CA2227:CollectionPropertiesShouldBeReadOnly", Justification = "Reviewed. Suppression is OK here.")]
-        List<IRCKeyIdentification> _entryList;
+        List<IUCKeyIdentification> _entryList;
 
         /// <summary>
         /// Gets the entries.
@@ -82,7 +82,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <value>
         /// The entries.
         /// </value>
-        public IRCKeyIdentification[] Entries
+        public IUCKeyIdentification[] Entries
         {
             // Each call returns a new array, so changing the array does not change the stored
             // list. A null list passed in makes this throw.
@@ -120,7 +120,7 @@ namespace Calvetix.BELRARO.DataHelper
             }
         }
 
-        public KeyIdentificationCollectionHelper(string id, string name, List<IRCKeyIdentification> entryList)
+        public KeyIdentificationCollectionHelper(string id, string name, List<IUCKeyIdentification> entryList)
         {
             this._id = id;
             this._name = name;
@@ -138,7 +138,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// that value of <c>IRCKeyValueXX.ID</c> is compared with the arguments of the methods instead of the position in the array varibale.
     /// All of the methods calling the key-value interfaces are returns those.
     /// </remarks>
-    internal class KeyValueBoolHelper : IRCKeyValueBool
+    internal class KeyValueBoolHelper : IUCKeyValueBool
     {
         private string _id;
         private bool _value;
@@ -192,7 +192,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// that value of <c>IRCKeyValueXX.ID</c> is compared with the arguments of the methods instead of the position in the array varibale.
     /// All of the methods calling the key-value interfaces are returns those.
     /// </remarks>
-    internal class KeyValueIntHelper : IRCKeyValueInt
+    internal class KeyValueIntHelper : IUCKeyValueInt
     {
         private string _id;
         private int _value;
@@ -252,7 +252,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// that value of <c>IRCKeyValueXX.ID</c> is compared with the arguments of the methods instead of the position in the array varibale.
     /// All of the methods calling the key-value interfaces are returns those.
     /// </remarks>
-    internal class KeyValueDoubleHelper : IRCKeyValueDouble
+    internal class KeyValueDoubleHelper : IUCKeyValueDouble
     {
         private string _id;
         private double _value;
@@ -310,7 +310,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// that value of <c>IRCKeyValueXX.ID</c> is compared with the arguments of the methods instead of the position in the array varibale.
     /// All of the methods calling the key-value interfaces are returns those.
     /// </remarks>
-    internal class KeyValueStringHelper : IRCKeyValueString
+    internal class KeyValueStringHelper : IUCKeyValueString
     {
         private string _id;
         private string _value;

@@ -1,11 +1,11 @@
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
     /// <summary>
     /// double 型のキー値です。
     /// </summary>
-    public class KeyValueDouble : KeyValueBase, IRCKeyValueDouble, IRCKeyValue
+    public class KeyValueDouble : KeyValueBase, IUCKeyValueDouble, IUCKeyValue
     {
         /// <summary>
         /// 値

@@ -1,11 +1,11 @@
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
     /// <summary>
     /// 名称付きの double 型キー値です。
     /// </summary>
-    public class KeyValueDouble_Identification : KeyValueDouble, IRCKeyIdentificationDouble, IRCKeyIdentification
+    public class KeyValueDouble_Identification : KeyValueDouble, IUCKeyIdentificationDouble, IUCKeyIdentification
     {
         /// <summary>
         /// 名称

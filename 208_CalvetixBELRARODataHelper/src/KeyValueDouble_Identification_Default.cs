@@ -1,12 +1,12 @@
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
     /// <summary>
     /// 名称と既定値付きの double 型キー値です。
     /// </summary>
-    public class KeyValueDouble_Identification_Default : KeyValueDouble_Identification, IRCKeyIdentificationDefault
+    public class KeyValueDouble_Identification_Default : KeyValueDouble_Identification, IUCKeyIdentificationDefault
     {
         /// <summary>
         /// 既定値
@@ -31,7 +31,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// 既定値のキー値を作成します。
         /// </summary>
         /// <returns></returns>
-        public IRCKeyValue CreateDefaultValue()
+        public IUCKeyValue CreateDefaultValue()
         {
             // The default is returned as a plain KeyValueDouble with this ID, with no name or
             // limits.

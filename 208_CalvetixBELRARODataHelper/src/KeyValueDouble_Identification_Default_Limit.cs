@@ -1,4 +1,4 @@
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
@@ -6,8 +6,8 @@ namespace Calvetix.BELRARO.DataHelper
     /// 名称、既定値、範囲、書式付きの double 型キー値です。
     /// </summary>
     public class KeyValueDouble_Identification_Default_Limit : KeyValueDouble_Identification_Default,
-        IRCKeyIdentificationLimitDouble, IRCKeyIdentificationLimit,
-        IRCKeyIdentificationFormattingDouble, IRCKeyIdentificationFormatting
+        IUCKeyIdentificationLimitDouble, IUCKeyIdentificationLimit,
+        IUCKeyIdentificationFormattingDouble, IUCKeyIdentificationFormatting
     {
         /// <summary>
         /// 最小値

@@ -1,11 +1,11 @@
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
     /// <summary>
     /// int 型のキー値です。
     /// </summary>
-    public class KeyValueInt : KeyValueBase, IRCKeyValueInt, IRCKeyValue
+    public class KeyValueInt : KeyValueBase, IUCKeyValueInt, IUCKeyValue
     {
         /// <summary>
         /// 値

@@ -1,11 +1,11 @@
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
     /// <summary>
     /// 名称付きの int 型キー値です。
     /// </summary>
-    public class KeyValueInt_Identification : KeyValueInt, IRCKeyIdentificationInt, IRCKeyIdentification
+    public class KeyValueInt_Identification : KeyValueInt, IUCKeyIdentificationInt, IUCKeyIdentification
     {
         /// <summary>
         /// 名称

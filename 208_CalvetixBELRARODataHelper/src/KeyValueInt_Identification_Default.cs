@@ -1,12 +1,12 @@
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
     /// <summary>
     /// 名称と既定値付きの int 型キー値です。
     /// </summary>
-    public class KeyValueInt_Identification_Default : KeyValueInt_Identification, IRCKeyIdentificationDefault
+    public class KeyValueInt_Identification_Default : KeyValueInt_Identification, IUCKeyIdentificationDefault
     {
         /// <summary>
         /// 既定値
@@ -31,7 +31,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// 既定値のキー値を作成します。
         /// </summary>
         /// <returns></returns>
-        public IRCKeyValue CreateDefaultValue()
+        public IUCKeyValue CreateDefaultValue()
         {
             // The default is returned as a plain KeyValueInt with this ID, with no name or default
             // attached.

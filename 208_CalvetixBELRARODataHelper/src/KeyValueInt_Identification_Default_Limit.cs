@@ -1,11 +1,11 @@
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
   /// <summary>
   ///  最大値、最小値を含めたint型データのクラス。
   /// </summary>
-  public class KeyValueInt_Identification_Default_Limit : KeyValueInt_Identification_Default, IRCKeyIdentificationLimitInt
+  public class KeyValueInt_Identification_Default_Limit : KeyValueInt_Identification_Default, IUCKeyIdentificationLimitInt
   {
     #region Fields
 
@@ -43,7 +43,7 @@ namespace Calvetix.BELRARO.DataHelper
 
     #endregion
 
-    #region IRCKeyIdentificationLimitInt
+    #region IUCKeyIdentificationLimitInt
     
     /// <summary>
     /// 最大値を取得します。

@@ -1,12 +1,12 @@
 using System;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
   /// <summary>
   /// 可能な値を含めたint型データのクラス。
   /// </summary>
-  public class KeyValueInt_Identification_Default_PossibleValue : KeyValueInt_Identification_Default, IRCKeyIdentificationPossibleValuesInt
+  public class KeyValueInt_Identification_Default_PossibleValue : KeyValueInt_Identification_Default, IUCKeyIdentificationPossibleValuesInt
   {
     #region field
 
@@ -36,7 +36,7 @@ namespace Calvetix.BELRARO.DataHelper
     }
     #endregion
 
-    #region IRCKeyIdentificationPossibleValuesInt
+    #region IUCKeyIdentificationPossibleValuesInt
     /// <summary>
     /// 可能な値のリストを取得します。
     /// </summary>

@@ -1,11 +1,11 @@
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
   /// <summary>
   /// string型データのクラスを表します。
   /// </summary>
-  public  class KeyValueString : KeyValueBase, IRCKeyValueString
+  public  class KeyValueString : KeyValueBase, IUCKeyValueString
   {
     #region Field
     /// <summary>
@@ -14,7 +14,7 @@ namespace Calvetix.BELRARO.DataHelper
     private string _value = string.Empty;
     #endregion
 
-    #region IRCKeyValueString
+    #region IUCKeyValueString
     /// <summary>
     /// 値を取得または設定します。
     /// </summary>

@@ -1,11 +1,11 @@
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
   /// <summary>
   /// string型データの識別子を含めたクラスを表します。
   /// </summary>
-  public class KeyValueString_Identification : KeyValueString, IRCKeyIdentificationString
+  public class KeyValueString_Identification : KeyValueString, IUCKeyIdentificationString
   {
     #region field
 
@@ -29,7 +29,7 @@ namespace Calvetix.BELRARO.DataHelper
     }
     #endregion
 
-    #region IRCKeyIdentificationString
+    #region IUCKeyIdentificationString
     /// <summary>
     /// 名前を取得します。
     /// </summary>

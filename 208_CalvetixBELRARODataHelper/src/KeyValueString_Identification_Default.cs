@@ -1,12 +1,12 @@
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
   /// <summary>
   /// デフォルト値を含むstring型データの識別子を含めたクラスを表します。
   /// </summary>
-  public class KeyValueString_Identification_Default : KeyValueString_Identification, IRCKeyIdentificationDefault
+  public class KeyValueString_Identification_Default : KeyValueString_Identification, IUCKeyIdentificationDefault
   {
     #region field
 
@@ -34,13 +34,13 @@ namespace Calvetix.BELRARO.DataHelper
     }
     #endregion
 
-    #region IRCKeyIdentificationDefault
+    #region IUCKeyIdentificationDefault
 
     /// <summary>
     /// デフォルトのパラメーター値を作成します。
     /// </summary>
     /// <returns>デフォルト値が適用された <see cref="IRCKeyValue"/> 型のインスタンス。</returns>
-    public IRCKeyValue CreateDefaultValue()
+    public IUCKeyValue CreateDefaultValue()
     {
       // This returns a plain KeyValueString with this ID and the default value. The name and any
       // identification data are not included.

@@ -1,18 +1,18 @@
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
   /// <summary>
   /// 可能な値を含めたstring型データのクラスを表します。
   /// </summary>
-  public class KeyValueString_Identification_Default_PossibleValue : KeyValueString_Identification_Default, IRCKeyIdentificationPossibleValuesString
+  public class KeyValueString_Identification_Default_PossibleValue : KeyValueString_Identification_Default, IUCKeyIdentificationPossibleValuesString
   {
     #region field
 
     /// <summary>
     /// 可能な値
     /// </summary>
-    private IRCKeyIdentificationPossibleValuesNamedString[] _possibleValues;
+    private IUCKeyIdentificationPossibleValuesNamedString[] _possibleValues;
     #endregion
 
     #region Constructors
@@ -24,21 +24,21 @@ namespace Calvetix.BELRARO.DataHelper
     /// <param name="name">名前</param>
     /// <param name="defaultValue">デフォルト値</param>
     /// <param name="possibleValue">可能な値を集めた配列</param>
-    public KeyValueString_Identification_Default_PossibleValue(string id, string initialValue, string name, string defaultValue, IRCKeyIdentificationPossibleValuesNamedString[] possibleValue)
+    public KeyValueString_Identification_Default_PossibleValue(string id, string initialValue, string name, string defaultValue, IUCKeyIdentificationPossibleValuesNamedString[] possibleValue)
       : base(id, initialValue, name, defaultValue)
     {
       // The outer array is copied, but the elements are shared references. Named entries are not
       // cloned.
-      _possibleValues = new IRCKeyIdentificationPossibleValuesNamedString[possibleValue.Length];
+      _possibleValues = new IUCKeyIdentificationPossibleValuesNamedString[possibleValue.Length];
       possibleValue.CopyTo(_possibleValues, 0);
     }
     #endregion
 
-    #region IRCKeyIdentificationPossibleValuesString
+    #region IUCKeyIdentificationPossibleValuesString
     /// <summary>
     /// 可能な値のリストを取得します。
     /// </summary>
-    public IRCKeyIdentificationPossibleValuesNamedString[] PossibleValues
+    public IUCKeyIdentificationPossibleValuesNamedString[] PossibleValues
     {
       get
       {

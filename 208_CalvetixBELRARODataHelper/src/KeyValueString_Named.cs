@@ -1,12 +1,12 @@
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
   /// <summary>
   /// 表示ラベルを含めたstring型データのクラスを表します。
   /// </summary>
-  public class KeyValueString_Named : IRCKeyIdentificationPossibleValuesNamedString
+  public class KeyValueString_Named : IUCKeyIdentificationPossibleValuesNamedString
   {
     #region field
 
@@ -29,7 +29,7 @@ namespace Calvetix.BELRARO.DataHelper
     }
     #endregion
 
-    #region IRCKeyIdentificationPossibleValuesNamedString
+    #region IUCKeyIdentificationPossibleValuesNamedString
     /// <summary>
     /// 名前を取得します。
     /// </summary>

@@ -1,4 +1,4 @@
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using System;
 using System.Globalization;
 using System.Linq;
@@ -112,13 +112,13 @@ namespace Calvetix.BELRARO.DataHelper
         /// </summary>
         /// <param name="rcValue"></param>
         /// <returns></returns>
-        public string GetStringValue(IRCKeyValue rcValue)
+        public string GetStringValue(IUCKeyValue rcValue)
         {
             // int 型ならば
             {
                 // Types are tried in the order int, double, string, bool, and the first match
                 // wins; any other key value type gives an empty string.
-                var rcIntValue = rcValue as IRCKeyValueInt;
+                var rcIntValue = rcValue as IUCKeyValueInt;
                 if (rcIntValue != null)
                 {
                     return this.GetStringValue(rcValue.ID, rcIntValue.Value);
@@ -127,7 +127,7 @@ namespace Calvetix.BELRARO.DataHelper
 
             // double 型
             {
-                var rcDoubleValue = rcValue as IRCKeyValueDouble;
+                var rcDoubleValue = rcValue as IUCKeyValueDouble;
                 if (rcDoubleValue != null)
                 {
                     return this.GetStringValue(rcValue.ID, rcDoubleValue.Value);
@@ -136,7 +136,7 @@ namespace Calvetix.BELRARO.DataHelper
 
             // string 型
             {
-                var rcStringValue = rcValue as IRCKeyValueString;
+                var rcStringValue = rcValue as IUCKeyValueString;
                 if (rcStringValue != null)
                 {
                     return this.GetStringValue(rcValue.ID, rcStringValue.Value);
@@ -145,7 +145,7 @@ namespace Calvetix.BELRARO.DataHelper
 
             // bool 型
             {
-                var rcBoolValue = rcValue as IRCKeyValueBool;
+                var rcBoolValue = rcValue as IUCKeyValueBool;
                 if (rcBoolValue != null)
                 {
                     return this.GetStringValue(rcValue.ID, rcBoolValue.Value);

@@ -1,14 +1,14 @@
 using System;
 using System.Linq;
 
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper {
 
   // possible values内表示用・値ペア
-  internal class RCPropertyNamedString : IRCKeyIdentificationPossibleValuesNamedString {
+  internal class RCPropertyNamedString : IUCKeyIdentificationPossibleValuesNamedString {
     private string _displayValue;
     private string _value;
 
@@ -25,7 +25,7 @@ namespace Calvetix.BELRARO.DataHelper {
   }
 
   // 制限・最小最大値
-  internal class RCPropertyLimitInt : IRCKeyIdentificationLimitInt {
+  internal class RCPropertyLimitInt : IUCKeyIdentificationLimitInt {
     private int _maxValue;
     private int _minValue;
 
@@ -38,7 +38,7 @@ namespace Calvetix.BELRARO.DataHelper {
   }
 
   // 書式・増減値(ステップ)
-  internal class RCPropertyFormattingInt : IRCKeyIdentificationFormattingInt {
+  internal class RCPropertyFormattingInt : IUCKeyIdentificationFormattingInt {
     private int _increment;
 
     public RCPropertyFormattingInt(int increment) {
@@ -48,7 +48,7 @@ namespace Calvetix.BELRARO.DataHelper {
   }
 
   // 制限・最小最大値
-  internal class RCPropertyLimitDouble : IRCKeyIdentificationLimitDouble {
+  internal class RCPropertyLimitDouble : IUCKeyIdentificationLimitDouble {
     private double _maxValue;
     private double _minValue;
 
@@ -61,7 +61,7 @@ namespace Calvetix.BELRARO.DataHelper {
   }
 
   // 書式・増減値(ステップ)
-  internal class RCPropertyFormattingDouble : IRCKeyIdentificationFormattingDouble {
+  internal class RCPropertyFormattingDouble : IUCKeyIdentificationFormattingDouble {
     /// <summary>
     /// This is the number of decimals to display, kept separate from the step. For example, 2
     /// places with a step of 0.05 shows values like 1.05.
@@ -80,7 +80,7 @@ namespace Calvetix.BELRARO.DataHelper {
 
   // 基本性質(ID, Name, AccessMode)
   // ※継承してプロパティ説明クラスを作成する
-  internal abstract class RCPropertyDescriptionBase : IRCKeyIdentification, IRCKeyIdentificationDefault, IRCKeyIdentificationAccessMode {
+  internal abstract class RCPropertyDescriptionBase : IUCKeyIdentification, IUCKeyIdentificationDefault, IUCKeyIdentificationAccessMode {
     private string _id;
     private string _name;
     private eKeyIdentificationAccessModeTypes _accessMode;
@@ -89,7 +89,7 @@ namespace Calvetix.BELRARO.DataHelper {
     /// This returns a new value that carries only this description's ID. Each derived type decides
     /// the concrete value class.
     /// </summary>
-    public abstract IRCKeyValue CreateValue();
+    public abstract IUCKeyValue CreateValue();
 
     protected RCPropertyDescriptionBase(string id, string name, eKeyIdentificationAccessModeTypes accessMode) {
       _id = id;
@@ -105,7 +105,7 @@ namespace Calvetix.BELRARO.DataHelper {
       _name = src._name;
       _accessMode = src._accessMode;
     }
-    public virtual bool CheckSetValue(IRCKeyValue value, out EResourceResult result) {
+    public virtual bool CheckSetValue(IUCKeyValue value, out EResourceResult result) {
       // Only ReadWrite and WriteOnly settings accept writes. Every other mode yields ValueBlocked.
       // Derived checks run this first and add type and range checks only when it passes.
       if (_accessMode == eKeyIdentificationAccessModeTypes.ReadWrite || _accessMode == eKeyIdentificationAccessModeTypes.WriteOnly) {
@@ -121,7 +121,7 @@ namespace Calvetix.BELRARO.DataHelper {
     public string Name { get { return _name; } }
 
     //IRCKeyIdentificationDefault
-    public virtual IRCKeyValue CreateDefaultValue() {
+    public virtual IUCKeyValue CreateDefaultValue() {
       // Derived classes override this to return their typed default. A direct call here always
       // throws.
       throw ExceptionHelper.CreateNotImplementedException(true);
@@ -131,7 +131,7 @@ namespace Calvetix.BELRARO.DataHelper {
   }
 
   // Int基盤プロパティ説明クラス
-  internal abstract class RCPropertyDescription_Int : RCPropertyDescriptionBase, IRCKeyIdentificationInt, IRCKeyIdentificationFormattingInt, IRCKeyIdentificationUnit {
+  internal abstract class RCPropertyDescription_Int : RCPropertyDescriptionBase, IUCKeyIdentificationInt, IUCKeyIdentificationFormattingInt, IUCKeyIdentificationUnit {
     private string _unit;
     private int _increment;
     private int _defaultValue;
@@ -153,14 +153,14 @@ namespace Calvetix.BELRARO.DataHelper {
     }
 
     //RCPropertyDescriptionBase
-    public override IRCKeyValue CreateValue() { return new RCProperty_Int() { ID = ID }; }
+    public override IUCKeyValue CreateValue() { return new RCProperty_Int() { ID = ID }; }
     /// <summary>
     /// Type checking comes after the access check, so an unwritable setting is reported as blocked
     /// whatever type the value has.
     /// </summary>
-    public override bool CheckSetValue(IRCKeyValue value, out EResourceResult result) {
+    public override bool CheckSetValue(IUCKeyValue value, out EResourceResult result) {
       bool ok = base.CheckSetValue(value, out result);
-      if (ok && !(value is IRCKeyValueInt)) {
+      if (ok && !(value is IUCKeyValueInt)) {
         result = EResourceResult.TypeMismatch;
         ok = false;
       }
@@ -174,11 +174,11 @@ namespace Calvetix.BELRARO.DataHelper {
     public string Unit { get { return _unit; } }
 
     //IRCKeyIdentificationDefault
-    public override IRCKeyValue CreateDefaultValue() { return new RCProperty_Int() { ID = ID, Value = _defaultValue }; }
+    public override IUCKeyValue CreateDefaultValue() { return new RCProperty_Int() { ID = ID, Value = _defaultValue }; }
   }
 
   // Double基盤プロパティ説明クラス
-  internal abstract class RCPropertyDescription_Double : RCPropertyDescriptionBase, IRCKeyIdentificationDouble, IRCKeyIdentificationFormattingDouble, IRCKeyIdentificationUnit {
+  internal abstract class RCPropertyDescription_Double : RCPropertyDescriptionBase, IUCKeyIdentificationDouble, IUCKeyIdentificationFormattingDouble, IUCKeyIdentificationUnit {
     private string _unit;
     private int _decimalPlaces;
     private double _increment;
@@ -203,14 +203,14 @@ namespace Calvetix.BELRARO.DataHelper {
     }
 
     //RCPropertyDescriptionBase
-    public override IRCKeyValue CreateValue() { return new RCProperty_Double() { ID = ID }; }
+    public override IUCKeyValue CreateValue() { return new RCProperty_Double() { ID = ID }; }
     /// <summary>
     /// Type checking comes after the access check, so an unwritable setting is reported as blocked
     /// whatever type the value has.
     /// </summary>
-    public override bool CheckSetValue(IRCKeyValue value, out EResourceResult result) {
+    public override bool CheckSetValue(IUCKeyValue value, out EResourceResult result) {
       bool ok = base.CheckSetValue(value, out result);
-      if (ok && !(value is IRCKeyValueDouble)) {
+      if (ok && !(value is IUCKeyValueDouble)) {
         result = EResourceResult.TypeMismatch;
         ok = false;
       }
@@ -225,13 +225,13 @@ namespace Calvetix.BELRARO.DataHelper {
     public string Unit { get { return _unit; } }
 
     //IRCKeyIdentificationDefault
-    public override IRCKeyValue CreateDefaultValue() { return new RCProperty_Double() { ID = ID, Value = _defaultValue }; }
+    public override IUCKeyValue CreateDefaultValue() { return new RCProperty_Double() { ID = ID, Value = _defaultValue }; }
   }
 
   //---------------------------------------------------------
 
   // int基盤 最小最大値あり
-  internal class RCPropertyDescription_Int_Minmax : RCPropertyDescription_Int, IRCKeyIdentificationLimitInt {
+  internal class RCPropertyDescription_Int_Minmax : RCPropertyDescription_Int, IUCKeyIdentificationLimitInt {
     private int _minValue;
     private int _maxValue;
 
@@ -250,13 +250,13 @@ namespace Calvetix.BELRARO.DataHelper {
     }
 
     //RCPropertyDescriptionBase
-    public override bool CheckSetValue(IRCKeyValue value, out EResourceResult result) {
+    public override bool CheckSetValue(IUCKeyValue value, out EResourceResult result) {
       bool ok = base.CheckSetValue(value, out result);
       if (ok) {
         // This cast cannot fail here, because the base check returns true only after confirming
         // the value is an IRCKeyValueInt. The base check must stay first so that a read-only
         // setting reports ValueBlocked rather than TypeMismatch.
-        var v = ((IRCKeyValueInt)value).Value;
+        var v = ((IUCKeyValueInt)value).Value;
         // Both limits are inclusive. With min 0 and max 100, the values 0 and 100 are accepted and
         // 101 gets ValueOutOfRange.
         if (v < _minValue || _maxValue < v) {
@@ -273,7 +273,7 @@ namespace Calvetix.BELRARO.DataHelper {
   }
 
   // int基盤 選択肢listあり
-  internal class RCPropertyDescription_Int_List : RCPropertyDescription_Int, IRCKeyIdentificationPossibleValuesInt {
+  internal class RCPropertyDescription_Int_List : RCPropertyDescription_Int, IUCKeyIdentificationPossibleValuesInt {
     private int[] _possibleValues;
 
     public RCPropertyDescription_Int_List(string id, string name, string unit, int increment, int[] possibleValues, int defaultValue, eKeyIdentificationAccessModeTypes accessMode)
@@ -287,10 +287,10 @@ namespace Calvetix.BELRARO.DataHelper {
     }
 
     //RCPropertyDescriptionBase
-    public override bool CheckSetValue(IRCKeyValue value, out EResourceResult result) {
+    public override bool CheckSetValue(IUCKeyValue value, out EResourceResult result) {
       bool ok = base.CheckSetValue(value, out result);
       if (ok) {
-        var v = ((IRCKeyValueInt)value).Value;
+        var v = ((IUCKeyValueInt)value).Value;
         // Contains compares ints for exact equality. _possibleValues must not be null, or Contains
         // throws instead of returning a result.
         if (!_possibleValues.Contains(v)) {
@@ -306,7 +306,7 @@ namespace Calvetix.BELRARO.DataHelper {
   }
 
   // int基盤 最小最大値・選択肢listあり
-  internal class RCPropertyDescription_Int_Hybrid : RCPropertyDescription_Int, IRCKeyIdentificationLimitInt, IRCKeyIdentificationPossibleValuesInt {
+  internal class RCPropertyDescription_Int_Hybrid : RCPropertyDescription_Int, IUCKeyIdentificationLimitInt, IUCKeyIdentificationPossibleValuesInt {
     private int _minValue;
     private int _maxValue;
     private int[] _possibleValues;
@@ -335,11 +335,11 @@ namespace Calvetix.BELRARO.DataHelper {
 
   // int基盤 最小最大値   setting values have the size of one by chanels
   internal class RCPropertyDescription_Int_MinmaxList : RCPropertyDescription_Int_Minmax, IKeyIdentificationLimitListInt {
-    private IRCKeyIdentificationLimitInt[] _limits;
-    private IRCKeyIdentificationFormattingInt[] _formats;
+    private IUCKeyIdentificationLimitInt[] _limits;
+    private IUCKeyIdentificationFormattingInt[] _formats;
 
     public RCPropertyDescription_Int_MinmaxList(string id, string name, string unit, int increment, int minValue, int maxValue,
-                                                 IRCKeyIdentificationLimitInt[] limits, IRCKeyIdentificationFormattingInt[] formats, int defaultValue, eKeyIdentificationAccessModeTypes accessMode)
+                                                 IUCKeyIdentificationLimitInt[] limits, IUCKeyIdentificationFormattingInt[] formats, int defaultValue, eKeyIdentificationAccessModeTypes accessMode)
       : base(id, name, unit, increment, minValue, maxValue, defaultValue, accessMode) {
       // Per-channel limits and formats are stored alongside the overall min and max passed to the
       // base class. CheckSetValue is inherited from the Minmax class.
@@ -353,14 +353,14 @@ namespace Calvetix.BELRARO.DataHelper {
     }
 
     //IKeyIdentificationLimitListInt
-    public IRCKeyIdentificationLimitInt[] Limits { get { return _limits == null ? (IRCKeyIdentificationLimitInt[])null : (IRCKeyIdentificationLimitInt[])_limits.Clone(); } }
-    public IRCKeyIdentificationFormattingInt[] Formats { get { return _formats == null ? (IRCKeyIdentificationFormattingInt[])null : (IRCKeyIdentificationFormattingInt[])_formats.Clone(); } }
+    public IUCKeyIdentificationLimitInt[] Limits { get { return _limits == null ? (IUCKeyIdentificationLimitInt[])null : (IUCKeyIdentificationLimitInt[])_limits.Clone(); } }
+    public IUCKeyIdentificationFormattingInt[] Formats { get { return _formats == null ? (IUCKeyIdentificationFormattingInt[])null : (IUCKeyIdentificationFormattingInt[])_formats.Clone(); } }
   }
 
   //---------------------------------------------------------
 
   // Double基盤 最小最大値あり
-  internal class RCPropertyDescription_Double_Minmax : RCPropertyDescription_Double, IRCKeyIdentificationLimitDouble {
+  internal class RCPropertyDescription_Double_Minmax : RCPropertyDescription_Double, IUCKeyIdentificationLimitDouble {
     private double _minValue;
     private double _maxValue;
 
@@ -379,12 +379,12 @@ namespace Calvetix.BELRARO.DataHelper {
     }
 
     //RCPropertyDescriptionBase
-    public override bool CheckSetValue(IRCKeyValue value, out EResourceResult result) {
+    public override bool CheckSetValue(IUCKeyValue value, out EResourceResult result) {
       bool ok = base.CheckSetValue(value, out result);
       if (ok) {
         // This cast is valid only because the base check has already confirmed the value is an
         // IRCKeyValueDouble.
-        var v = ((IRCKeyValueDouble)value).Value;
+        var v = ((IUCKeyValueDouble)value).Value;
         // Both limits are inclusive. With min 0.0 and max 5.0, the value 5.0 passes and 5.01
         // fails.
         if (v < _minValue || _maxValue < v) {
@@ -401,7 +401,7 @@ namespace Calvetix.BELRARO.DataHelper {
   }
 
   // Double基盤 選択肢listあり
-  internal class RCPropertyDescription_Double_List : RCPropertyDescription_Double, IRCKeyIdentificationPossibleValuesDouble {
+  internal class RCPropertyDescription_Double_List : RCPropertyDescription_Double, IUCKeyIdentificationPossibleValuesDouble {
     private double[] _possibleValues;
 
     public RCPropertyDescription_Double_List(string id, string name, string unit, int decimalPlaces, double increment, double[] possibleValues, double defaultValue, eKeyIdentificationAccessModeTypes accessMode)
@@ -415,10 +415,10 @@ namespace Calvetix.BELRARO.DataHelper {
     }
 
     //RCPropertyDescriptionBase
-    public override bool CheckSetValue(IRCKeyValue value, out EResourceResult result) {
+    public override bool CheckSetValue(IUCKeyValue value, out EResourceResult result) {
       bool ok = base.CheckSetValue(value, out result);
       if (ok) {
-        var v = ((IRCKeyValueDouble)value).Value;
+        var v = ((IUCKeyValueDouble)value).Value;
         // Contains compares doubles for exact equality, so a computed value has to match a listed
         // entry bit for bit. For example, 0.1 + 0.2 does not match a listed 0.3. _possibleValues
         // must not be null, or Contains throws.
@@ -435,7 +435,7 @@ namespace Calvetix.BELRARO.DataHelper {
   }
 
   // Double基盤 最小最大値・選択肢listあり
-  internal class RCPropertyDescription_Double_Hybrid : RCPropertyDescription_Double, IRCKeyIdentificationLimitDouble, IRCKeyIdentificationPossibleValuesDouble {
+  internal class RCPropertyDescription_Double_Hybrid : RCPropertyDescription_Double, IUCKeyIdentificationLimitDouble, IUCKeyIdentificationPossibleValuesDouble {
     private double _minValue;
     private double _maxValue;
     private double[] _possibleValues;
@@ -463,11 +463,11 @@ namespace Calvetix.BELRARO.DataHelper {
 
   // Double基盤 最小最大値   setting values have the size of one by chanels
   internal class RCPropertyDescription_Double_MinmaxList : RCPropertyDescription_Double_Minmax, IKeyIdentificationLimitListDouble {
-    private IRCKeyIdentificationLimitDouble[] _limits;
-    private IRCKeyIdentificationFormattingDouble[] _formats;
+    private IUCKeyIdentificationLimitDouble[] _limits;
+    private IUCKeyIdentificationFormattingDouble[] _formats;
 
     public RCPropertyDescription_Double_MinmaxList(string id, string name, string unit, int decimalPlaces, double increment, double minValue, double maxValue,
-                                                 IRCKeyIdentificationLimitDouble[] limits, IRCKeyIdentificationFormattingDouble[] formats, double defaultValue, eKeyIdentificationAccessModeTypes accessMode)
+                                                 IUCKeyIdentificationLimitDouble[] limits, IUCKeyIdentificationFormattingDouble[] formats, double defaultValue, eKeyIdentificationAccessModeTypes accessMode)
       : base(id, name, unit, decimalPlaces, increment, minValue, maxValue, defaultValue, accessMode) {
       // Per-channel limits and formats are stored alongside the overall min and max passed to the
       // base class. CheckSetValue is inherited from the Minmax class.
@@ -481,14 +481,14 @@ namespace Calvetix.BELRARO.DataHelper {
     }
 
     //IKeyIdentificationLimitListDouble
-    public IRCKeyIdentificationLimitDouble[] Limits { get { return _limits == null ? (IRCKeyIdentificationLimitDouble[])null : (IRCKeyIdentificationLimitDouble[])_limits.Clone(); } }
-    public IRCKeyIdentificationFormattingDouble[] Formats { get { return _formats == null ? (IRCKeyIdentificationFormattingDouble[])null : (IRCKeyIdentificationFormattingDouble[])_formats.Clone(); } }
+    public IUCKeyIdentificationLimitDouble[] Limits { get { return _limits == null ? (IUCKeyIdentificationLimitDouble[])null : (IUCKeyIdentificationLimitDouble[])_limits.Clone(); } }
+    public IUCKeyIdentificationFormattingDouble[] Formats { get { return _formats == null ? (IUCKeyIdentificationFormattingDouble[])null : (IUCKeyIdentificationFormattingDouble[])_formats.Clone(); } }
   }
 
   //---------------------------------------------------------
 
   // bool プロパティ説明クラス
-  internal class RCPropertyDescription_Bool : RCPropertyDescriptionBase, IRCKeyIdentificationBool {
+  internal class RCPropertyDescription_Bool : RCPropertyDescriptionBase, IUCKeyIdentificationBool {
     private bool _defaultValue;
 
     public RCPropertyDescription_Bool(string id, string name, bool defaultValue, eKeyIdentificationAccessModeTypes accessMode)
@@ -501,13 +501,13 @@ namespace Calvetix.BELRARO.DataHelper {
     }
 
     //RCPropertyDescriptionBase
-    public override IRCKeyValue CreateValue() { return new RCProperty_Bool() { ID = ID }; }
+    public override IUCKeyValue CreateValue() { return new RCProperty_Bool() { ID = ID }; }
     /// <summary>
     /// Any non-bool value is rejected with TypeMismatch once write access is confirmed.
     /// </summary>
-    public override bool CheckSetValue(IRCKeyValue value, out EResourceResult result) {
+    public override bool CheckSetValue(IUCKeyValue value, out EResourceResult result) {
       bool ok = base.CheckSetValue(value, out result);
-      if (ok && !(value is IRCKeyValueBool)) {
+      if (ok && !(value is IUCKeyValueBool)) {
         result = EResourceResult.TypeMismatch;
         ok = false;
       }
@@ -515,11 +515,11 @@ namespace Calvetix.BELRARO.DataHelper {
     }
 
     //IRCKeyIdentificationDefault
-    public override IRCKeyValue CreateDefaultValue() { return new RCProperty_Bool() { ID = ID, Value = _defaultValue }; }
+    public override IUCKeyValue CreateDefaultValue() { return new RCProperty_Bool() { ID = ID, Value = _defaultValue }; }
   }
 
   // String基盤プロパティ説明クラス
-  internal class RCPropertyDescription_String : RCPropertyDescriptionBase, IRCKeyIdentificationString {
+  internal class RCPropertyDescription_String : RCPropertyDescriptionBase, IUCKeyIdentificationString {
     /// <summary>
     /// Without an explicit default, new default values are empty strings rather than null.
     /// </summary>
@@ -538,14 +538,14 @@ namespace Calvetix.BELRARO.DataHelper {
     }
 
     //RCPropertyDescriptionBase
-    public override IRCKeyValue CreateValue() { return new RCProperty_String() { ID = ID }; }
+    public override IUCKeyValue CreateValue() { return new RCProperty_String() { ID = ID }; }
     /// <summary>
     /// Any non-string value is rejected with TypeMismatch once write access is confirmed. Derived
     /// list checks depend on this before they cast.
     /// </summary>
-    public override bool CheckSetValue(IRCKeyValue value, out EResourceResult result) {
+    public override bool CheckSetValue(IUCKeyValue value, out EResourceResult result) {
       bool ok = base.CheckSetValue(value, out result);
-      if (ok && !(value is IRCKeyValueString)) {
+      if (ok && !(value is IUCKeyValueString)) {
         result = EResourceResult.TypeMismatch;
         ok = false;
       }
@@ -553,12 +553,12 @@ namespace Calvetix.BELRARO.DataHelper {
     }
 
     //IRCKeyIdentificationDefault
-    public override IRCKeyValue CreateDefaultValue() { return new RCProperty_String() { ID = ID, Value = _defaultValue }; }
+    public override IUCKeyValue CreateDefaultValue() { return new RCProperty_String() { ID = ID, Value = _defaultValue }; }
   }
 
   // string基盤 選択肢listあり
-  internal class RCPropertyDescription_String_List : RCPropertyDescription_String, IRCKeyIdentificationPossibleValuesString {
-    private IRCKeyIdentificationPossibleValuesNamedString[] _possibleValues;//非表示用value対応テーブル
+  internal class RCPropertyDescription_String_List : RCPropertyDescription_String, IUCKeyIdentificationPossibleValuesString {
+    private IUCKeyIdentificationPossibleValuesNamedString[] _possibleValues;//非表示用value対応テーブル
     /// <summary>
     /// This is a zero-based index into _possibleValues, not a value.
     /// </summary>
@@ -572,7 +572,7 @@ namespace Calvetix.BELRARO.DataHelper {
     /// <param name="possibleValues">表示用文言リストと実際に読み書きを行うビット組みが対になった配列</param>
     /// <param name="defaultValueIndex">初期設定時に選択する選択肢</param>
     /// <param name="accessMode">アクセス権限</param>
-    public RCPropertyDescription_String_List(string id, string name, IRCKeyIdentificationPossibleValuesNamedString[] possibleValues, int defaultValueIndex, eKeyIdentificationAccessModeTypes accessMode)
+    public RCPropertyDescription_String_List(string id, string name, IUCKeyIdentificationPossibleValuesNamedString[] possibleValues, int defaultValueIndex, eKeyIdentificationAccessModeTypes accessMode)
       : base(id, name, accessMode) {
       // The array is stored as given, not copied, so later changes by the caller show through this
       // description.
@@ -587,11 +587,11 @@ namespace Calvetix.BELRARO.DataHelper {
     }
 
     //RCPropertyDescriptionBase
-    public override bool CheckSetValue(IRCKeyValue value, out EResourceResult result) {
+    public override bool CheckSetValue(IUCKeyValue value, out EResourceResult result) {
       bool ok = base.CheckSetValue(value, out result);
       if (ok) {
         // This cast relies on the base check having confirmed the value is an IRCKeyValueString.
-        var v = ((IRCKeyValueString)value).Value;
+        var v = ((IUCKeyValueString)value).Value;
         // Null or empty strings are rejected before the list is searched, so a choice whose Value
         // is empty can never be selected.
         if (string.IsNullOrEmpty(v)) {
@@ -617,8 +617,8 @@ namespace Calvetix.BELRARO.DataHelper {
     }
 
     //IRCKeyIdentificationPossibleValuesString
-    public IRCKeyIdentificationPossibleValuesNamedString[] PossibleValues { get { return _possibleValues == null ? (IRCKeyIdentificationPossibleValuesNamedString[])null : (IRCKeyIdentificationPossibleValuesNamedString[])_possibleValues.Clone(); } }
+    public IUCKeyIdentificationPossibleValuesNamedString[] PossibleValues { get { return _possibleValues == null ? (IUCKeyIdentificationPossibleValuesNamedString[])null : (IUCKeyIdentificationPossibleValuesNamedString[])_possibleValues.Clone(); } }
     //IRCKeyIdentificationDefault
-    public override IRCKeyValue CreateDefaultValue() { return new RCProperty_String() { ID = ID, Value = _possibleValues[_defaultValueIndex].Value }; }
+    public override IUCKeyValue CreateDefaultValue() { return new RCProperty_String() { ID = ID, Value = _possibleValues[_defaultValueIndex].Value }; }
   }
 }

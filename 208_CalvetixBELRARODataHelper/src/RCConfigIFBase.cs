@@ -1,8 +1,8 @@
 using System;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.ConfigInterfaces;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.ConfigInterfaces;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using System.Xml.Serialization;
 using System.IO;
 using System.Xml;
@@ -15,17 +15,17 @@ namespace Calvetix.BELRARO.DataHelper
     /// the protected virtual hooks; every default returns empty, zero or null.
     /// </summary>
     public abstract class RCConfigIFBase<TConfigData, TAutoConfigData, TConfigPropertyManager, TConfigReportManager> :
-        IRCConfigIFAutoCFGBase, IRCConfigIFChromTrace, IRCConfigIFAuxTrace, IRCConfigIFMonitorTrace,
-        IRCConfigIFExpectedTrace, IRCConfigIFFormatConfigSettings, IRCConfigIFFormatConfigSettingsXML,
-        IRCConfigIFConfigAuditTrail, IRCConfigIFConfigAuditTrailXML
+        IUCConfigIFAutoCFGBase, IUCConfigIFChromTrace, IUCConfigIFAuxTrace, IUCConfigIFMonitorTrace,
+        IUCConfigIFExpectedTrace, IUCConfigIFFormatConfigSettings, IUCConfigIFFormatConfigSettingsXML,
+        IUCConfigIFConfigAuditTrail, IUCConfigIFConfigAuditTrailXML
         where TConfigData : class, ICloneable, new()
         where TAutoConfigData : class
         where TConfigPropertyManager : RCPropertiyManager<TConfigData>, new()
         where TConfigReportManager : RCReportManagerBase<TConfigData, TConfigPropertyManager>, new()
     {
-        #region IRCConfigIF メンバ
+        #region IUCConfigIF メンバ
 
-        public void GetConfigOptions(out IRCConfigOptions configOptions)
+        public void GetConfigOptions(out IUCConfigOptions configOptions)
         {
             ConfigOptionsHelper configOptionsH = new ConfigOptionsHelper();
 
@@ -61,7 +61,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// Raises DriverRequest only when there is a subscriber; the list is passed by ref, so a
         /// handler can replace it.
         /// </summary>
-        private void FireDriverRequest(string[] identifier, IRCDriverRequest[] driverRequestList)
+        private void FireDriverRequest(string[] identifier, IUCDriverRequest[] driverRequestList)
         {
             if (DriverRequest != null)
             {
@@ -79,7 +79,7 @@ namespace Calvetix.BELRARO.DataHelper
             }
         }
 
-        public void GetConnectionInfo(out IRCConnectionInfo connectionInfo)
+        public void GetConnectionInfo(out IUCConnectionInfo connectionInfo)
         {
             connectionInfo = new ConnectionInfoHelper();
             GetConnectionInfo(connectionInfo);
@@ -153,7 +153,7 @@ namespace Calvetix.BELRARO.DataHelper
 
         #endregion
 
-        #region IRCConfigIF メンバ
+        #region IUCConfigIF メンバ
 
         /// <summary>
         /// Serializes the current settings as they stand; before any SetConfigSettings call
@@ -199,9 +199,9 @@ namespace Calvetix.BELRARO.DataHelper
 
         #endregion
 
-        #region IRCConfigIFChromTrace メンバ
+        #region IUCConfigIFChromTrace メンバ
 
-        public void GetChromTraceInfo(int traceNumber, out IRCChromTraceInfo traceConfig)
+        public void GetChromTraceInfo(int traceNumber, out IUCChromTraceInfo traceConfig)
         {
             // Trace numbers are 1-based: valid range is 1..NumChromTraces inclusive. With the
             // default count of 0, every number is rejected.
@@ -220,12 +220,12 @@ namespace Calvetix.BELRARO.DataHelper
 
         #endregion
 
-        #region IRCConfigIFAuxTrace メンバ
+        #region IUCConfigIFAuxTrace メンバ
 
         /// <summary>
         /// Same 1-based bounds check as chromatogram traces, against NumAuxTraces.
         /// </summary>
-        public void GetAuxTraceInfo(int traceNumber, out IRCAuxTraceInfo traceConfig)
+        public void GetAuxTraceInfo(int traceNumber, out IUCAuxTraceInfo traceConfig)
         {
             if (traceNumber <= 0 || NumAuxTraces < traceNumber)
             {
@@ -242,12 +242,12 @@ namespace Calvetix.BELRARO.DataHelper
 
         #endregion
 
-        #region IRCConfigIFMonitorTrace メンバ
+        #region IUCConfigIFMonitorTrace メンバ
 
         /// <summary>
         /// Same 1-based bounds check, against NumMonitorTraces.
         /// </summary>
-        public void GetMonitorTraceInfo(int traceNumber, out IRCMonitorTraceInfo traceConfig)
+        public void GetMonitorTraceInfo(int traceNumber, out IUCMonitorTraceInfo traceConfig)
         {
             if (traceNumber <= 0 || NumMonitorTraces < traceNumber)
             {
@@ -264,12 +264,12 @@ namespace Calvetix.BELRARO.DataHelper
 
         #endregion
 
-        #region IRCConfigIFExpectedTrace メンバ
+        #region IUCConfigIFExpectedTrace メンバ
 
         /// <summary>
         /// Same 1-based bounds check, against NumExpectedTraces.
         /// </summary>
-        public void GetExpectedTraceInfo(int traceNumber, out IRCExpectedTraceInfo traceConfig)
+        public void GetExpectedTraceInfo(int traceNumber, out IUCExpectedTraceInfo traceConfig)
         {
             if (traceNumber <= 0 || NumExpectedTraces < traceNumber)
             {
@@ -286,7 +286,7 @@ namespace Calvetix.BELRARO.DataHelper
 
         #endregion
 
-        #region IRCConfigIFFormatConfigSettings メンバ
+        #region IUCConfigIFFormatConfigSettings メンバ
 
         /// <summary>
         /// Returns an empty string until settings have been set, so reports are never built from
@@ -307,7 +307,7 @@ namespace Calvetix.BELRARO.DataHelper
 
         #endregion
 
-        #region IRCConfigIFFormatConfigSettingsXML メンバ
+        #region IUCConfigIFFormatConfigSettingsXML メンバ
 
         /// <summary>
         /// Same empty-string rule as FormatConfigSettings; also returns empty if no report data is
@@ -333,7 +333,7 @@ namespace Calvetix.BELRARO.DataHelper
 
         #endregion
 
-        #region IRCConfigIFConfigAuditTrail メンバ
+        #region IUCConfigIFConfigAuditTrail メンバ
 
         public virtual string GetConfigAuditTrail(string oldSettings, string newSettings)
         {
@@ -342,7 +342,7 @@ namespace Calvetix.BELRARO.DataHelper
 
         #endregion
 
-        #region IRCConfigIFConfigAuditTrailXML メンバ
+        #region IUCConfigIFConfigAuditTrailXML メンバ
 
         public virtual string GetConfigAuditTrailXML(string xmlOldSettings, string xmlNewSettings)
         {
@@ -351,16 +351,16 @@ namespace Calvetix.BELRARO.DataHelper
 
         #endregion
 
-        #region IRCConfigIFBase メンバ
+        #region IUCConfigIFBase メンバ
 
-        public virtual void GetResourceInterface(string identifier, out IRCResources resources)
+        public virtual void GetResourceInterface(string identifier, out IUCResources resources)
         {
             resources = GetResources(identifier);
         }
 
         #endregion
 
-        #region IRCConfigIF Virtual Method
+        #region IUCConfigIF Virtual Method
 
         protected virtual string GetModelName()
         {
@@ -382,11 +382,11 @@ namespace Calvetix.BELRARO.DataHelper
             return string.Empty;
         }
 
-        protected virtual void GetConfigOptions(IRCConfigOptions configOptions)
+        protected virtual void GetConfigOptions(IUCConfigOptions configOptions)
         {
         }
 
-        protected virtual void GetConnectionInfo(IRCConnectionInfo connectionInfo)
+        protected virtual void GetConnectionInfo(IUCConnectionInfo connectionInfo)
         {
         }
 
@@ -493,22 +493,22 @@ namespace Calvetix.BELRARO.DataHelper
             get { return 0; }
         }
 
-        protected virtual IRCChromTraceInfo GetChromTraceInfo(int traceNumber)
+        protected virtual IUCChromTraceInfo GetChromTraceInfo(int traceNumber)
         {
             return null;
         }
 
-        protected virtual IRCAuxTraceInfo GetAuxTraceInfo(int traceNumber)
+        protected virtual IUCAuxTraceInfo GetAuxTraceInfo(int traceNumber)
         {
             return null;
         }
 
-        protected virtual IRCMonitorTraceInfo GetMonitorTraceInfo(int traceNumber)
+        protected virtual IUCMonitorTraceInfo GetMonitorTraceInfo(int traceNumber)
         {
             return null;
         }
 
-        protected virtual IRCExpectedTraceInfo GetExpectedTraceInfo(int traceNumber)
+        protected virtual IUCExpectedTraceInfo GetExpectedTraceInfo(int traceNumber)
         {
             return null;
         }
@@ -521,7 +521,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// Only the exact, case-sensitive identifier "config" maps to ConfigResources; null, empty
         /// or any other identifier yields null.
         /// </summary>
-        protected virtual IRCResources GetResources(string identifier)
+        protected virtual IUCResources GetResources(string identifier)
         {
             if (!string.IsNullOrEmpty(identifier))
             {
@@ -534,7 +534,7 @@ namespace Calvetix.BELRARO.DataHelper
             return null;
         }
 
-        protected virtual IRCResources ConfigResources
+        protected virtual IUCResources ConfigResources
         {
             get { return null; }
         }

@@ -4,17 +4,17 @@ using System.IO;
 using System.Resources;
 using System.Xml;
 using System.Xml.Serialization;
-using Agilent.RapidControl.ControlInterfaces;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.ControlInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.Types;
 using Calvetix.BELRARO.DataHelper.Properties;
 
 namespace Calvetix.BELRARO.DataHelper
 {
-	public abstract class RCControlIFBase<TConfigData, TMethodData, TStatusData, TConfigPropertyManager, TMethodPropertyManager, TStatusPropertyManager> : IRCControlDeviceStatus, IRCControlRun, IRCControlBasicRunStatesEvents, IRCControlChromTraces, IRCControlAuxTraces, IRCControlMonitorTrace, IRCControlDeviceGroupRuntime, IRCResourcesProvider, IRCControlDeviceControl, IRCControlMethodUpload, IRCControlPreSequencePhase, IRCControlPostSequencePhase, IRCControlIFBase, IRCControlIFBaseEvents, Agilent.RapidControl.IRCIFBase, IDisposable
+	public abstract class RCControlIFBase<TConfigData, TMethodData, TStatusData, TConfigPropertyManager, TMethodPropertyManager, TStatusPropertyManager> : IUCControlDeviceStatus, IUCControlRun, IUCControlBasicRunStatesEvents, IUCControlChromTraces, IUCControlAuxTraces, IUCControlMonitorTrace, IUCControlDeviceGroupRuntime, IUCResourcesProvider, IUCControlDeviceControl, IUCControlMethodUpload, IUCControlPreSequencePhase, IUCControlPostSequencePhase, IUCControlIFBase, IUCControlIFBaseEvents, Calvetix.UniversalControl.IUCIFBase, IDisposable
 		where TConfigData : class,ICloneable, new()
 		where TMethodData : class,ICloneable, new()
 		where TStatusData : RCStatusDataBase,ICloneable,new()
@@ -54,7 +54,7 @@ namespace Calvetix.BELRARO.DataHelper
 
 		private double _systemStopTime;
 
-		#region [IRCControlBase]
+		#region [IUCControlBase]
 
 		public void AbortRun()
 		{
@@ -126,7 +126,7 @@ namespace Calvetix.BELRARO.DataHelper
 			SetConfigData(data);
 		}
 
-		public void SetConnectionInfo(IRCConnectionInfo connectionInfo)
+		public void SetConnectionInfo(IUCConnectionInfo connectionInfo)
 		{
 			_address = connectionInfo.Address;
 			OnSetConnectionInfo();
@@ -160,7 +160,7 @@ namespace Calvetix.BELRARO.DataHelper
 
 		public event DriverRequestEventHandler DriverRequest;
 
-		private void FireDriverRequest(string[] identifier, IRCDriverRequest[] driverRequestList)
+		private void FireDriverRequest(string[] identifier, IUCDriverRequest[] driverRequestList)
 		{
 			if (DriverRequest != null)
 			{
@@ -180,7 +180,7 @@ namespace Calvetix.BELRARO.DataHelper
 
 		#endregion
 
-		#region [IRCControlBasicRunStatesEvents]
+		#region [IUCControlBasicRunStatesEvents]
 
 		public event ConnectionStateEventHandler SetDeviceConnectionState;
 
@@ -192,7 +192,7 @@ namespace Calvetix.BELRARO.DataHelper
 
 		#endregion
 
-		#region [IRCControlDeviceStatus]
+		#region [IUCControlDeviceStatus]
 
 		public void GetDeviceStatus(out string xmlStatus)
 		{
@@ -210,9 +210,9 @@ namespace Calvetix.BELRARO.DataHelper
 
 		#endregion
 
-		#region [IRCControlMethodUpload]
+		#region [IUCControlMethodUpload]
 
-		public void DownloadSettings(string method, IRCDownloadInfo downloadInfo)
+		public void DownloadSettings(string method, IUCDownloadInfo downloadInfo)
 		{
 			// Methods are accepted only while the device is online and idle, meaning Ready or
 			// IdleError. At any other time the call is ignored without an error.
@@ -259,7 +259,7 @@ namespace Calvetix.BELRARO.DataHelper
 
 		#endregion
 
-		#region [IRCControlRun]
+		#region [IUCControlRun]
 
 		public void AcquisitionIsComplete()
 		{
@@ -271,7 +271,7 @@ namespace Calvetix.BELRARO.DataHelper
 			_deviceInitializedForPreview = false;
 		}
 
-		public void InitializeDeviceForRun(IRCInitializeDeviceFlags flags)
+		public void InitializeDeviceForRun(IUCInitializeDeviceFlags flags)
 		{
 			// Run preparation is skipped without an error unless the device is online and idle. A
 			// skipped call leaves the previous run flags as they were.
@@ -398,9 +398,9 @@ namespace Calvetix.BELRARO.DataHelper
 		}
 		#endregion
 
-		#region [IRCControlChromTraces]
+		#region [IUCControlChromTraces]
 
-		public void GetChromTraceData(int traceNumber, out double[] time, out double[] chromData, out IRCChromTraceDataInfo traceDataInfo)
+		public void GetChromTraceData(int traceNumber, out double[] time, out double[] chromData, out IUCChromTraceDataInfo traceDataInfo)
 		{
 			// Trace numbers start at 1 and run up to NumChromTraces inclusive. With the default
 			// count of 0, every request throws.
@@ -431,9 +431,9 @@ namespace Calvetix.BELRARO.DataHelper
 
 		#endregion
 
-		#region [IRCControlAuxTraces]
+		#region [IUCControlAuxTraces]
 
-		public void GetAuxTraceData(int traceNumber, out double[] time, out double[] data, out IRCAuxTraceDataInfo traceDataInfo)
+		public void GetAuxTraceData(int traceNumber, out double[] time, out double[] data, out IUCAuxTraceDataInfo traceDataInfo)
 		{
 			if (traceNumber <= 0 || this.NumAuxTraces < traceNumber)
 			{
@@ -461,9 +461,9 @@ namespace Calvetix.BELRARO.DataHelper
 
 		#endregion
 
-		#region [IRCControlMonitorTrace]
+		#region [IUCControlMonitorTrace]
 
-		public void GetMonitorTraceData(int traceNumber, out IRCMonitorTraceDataInfo signalInfo, out double[] time, out double[] monitorData)
+		public void GetMonitorTraceData(int traceNumber, out IUCMonitorTraceDataInfo signalInfo, out double[] time, out double[] monitorData)
 		{
 			// Monitor trace numbers are 1-based. The info object comes from the subclass before
 			// the data, and is then filled with the start flags.
@@ -486,7 +486,7 @@ namespace Calvetix.BELRARO.DataHelper
 
 		#endregion
 
-		#region [IRCControlDeviceGroupRuntime]
+		#region [IUCControlDeviceGroupRuntime]
 
 		public void SetDeviceRuntime(double deviceRuntime)
 		{
@@ -497,16 +497,16 @@ namespace Calvetix.BELRARO.DataHelper
 
 		#endregion
 
-		#region [IRCResourcesProvider]
+		#region [IUCResourcesProvider]
 
-		public void GetResourceInterface(string identifier, out IRCResources resources)
+		public void GetResourceInterface(string identifier, out IUCResources resources)
 		{
 			resources = GetResources(identifier);
 		}
 
 		#endregion
 
-		#region [IRCControlDeviceControl]
+		#region [IUCControlDeviceControl]
 
 		public void DoDirectControl(string xmlDirectInfo)
 		{
@@ -530,7 +530,7 @@ namespace Calvetix.BELRARO.DataHelper
 
 		#endregion
 
-		#region [IRCControlPreSequecePhase]
+		#region [IUCControlPreSequecePhase]
 
 		public void InitializeDeviceForPreSequencePhase()
 		{
@@ -727,7 +727,7 @@ namespace Calvetix.BELRARO.DataHelper
 			AddActivityLog(message, enMessage);
 		}
 
-		protected virtual void OutputAuditLog(string instrumentLabel, string enInstrumentLabel,IRCKeyIdentification description, IRCKeyValue oldValue, IRCKeyValue newValue)
+		protected virtual void OutputAuditLog(string instrumentLabel, string enInstrumentLabel,IUCKeyIdentification description, IUCKeyValue oldValue, IUCKeyValue newValue)
 		{
 			String oldValueString, newValueString;
 			// If the key type is not supported, or the old and new values do not match that type,
@@ -763,23 +763,23 @@ namespace Calvetix.BELRARO.DataHelper
 			AddActivityLog(message, enMessage);
 		}
 
-		private bool GetAuditValueString(IRCKeyIdentification description, IRCKeyValue oldValue,
-			IRCKeyValue newValue, out string oldValueString, out string newValueString)
+		private bool GetAuditValueString(IUCKeyIdentification description, IUCKeyValue oldValue,
+			IUCKeyValue newValue, out string oldValueString, out string newValueString)
 		{
 			// supported types: boolean, int, double, string
-			if (description as IRCKeyIdentificationBool != null)
+			if (description as IUCKeyIdentificationBool != null)
 			{
 				return GetAuditValueStringBool(oldValue, newValue, out oldValueString, out newValueString);
 			}
-			else if (description as IRCKeyIdentificationInt != null)
+			else if (description as IUCKeyIdentificationInt != null)
 			{
 				return GetAuditValueStringInt(description, oldValue, newValue, out oldValueString, out newValueString);
 			}
-			else if (description as IRCKeyIdentificationDouble != null)
+			else if (description as IUCKeyIdentificationDouble != null)
 			{
 				return GetAuditValueStringDouble(description, oldValue, newValue, out oldValueString, out newValueString);
 			}
-			else if (description as IRCKeyIdentificationString != null)
+			else if (description as IUCKeyIdentificationString != null)
 			{
 				return GetAuditValueStringString(oldValue, newValue, out oldValueString, out newValueString);
 			}
@@ -789,10 +789,10 @@ namespace Calvetix.BELRARO.DataHelper
 			return false;
 		}
 
-		private bool GetAuditValueStringBool(IRCKeyValue oldValue, IRCKeyValue newValue, out string oldValueString, out string newValueString)
+		private bool GetAuditValueStringBool(IUCKeyValue oldValue, IUCKeyValue newValue, out string oldValueString, out string newValueString)
 		{
-			IRCKeyValueBool oldValueBool = oldValue as IRCKeyValueBool;
-			IRCKeyValueBool newValueBool = newValue as IRCKeyValueBool;
+			IUCKeyValueBool oldValueBool = oldValue as IUCKeyValueBool;
+			IUCKeyValueBool newValueBool = newValue as IUCKeyValueBool;
 
 			if (oldValueBool == null || newValueBool == null)
 			{
@@ -806,10 +806,10 @@ namespace Calvetix.BELRARO.DataHelper
 			return true;
 		}
 
-		private bool GetAuditValueStringInt(IRCKeyIdentification description, IRCKeyValue oldValue, IRCKeyValue newValue, out string oldValueString, out string newValueString)
+		private bool GetAuditValueStringInt(IUCKeyIdentification description, IUCKeyValue oldValue, IUCKeyValue newValue, out string oldValueString, out string newValueString)
 		{
-			IRCKeyValueInt oldValueInt = oldValue as IRCKeyValueInt;
-			IRCKeyValueInt newValueInt = newValue as IRCKeyValueInt;
+			IUCKeyValueInt oldValueInt = oldValue as IUCKeyValueInt;
+			IUCKeyValueInt newValueInt = newValue as IUCKeyValueInt;
 
 			if (oldValueInt == null || newValueInt == null)
 			{
@@ -820,7 +820,7 @@ namespace Calvetix.BELRARO.DataHelper
 
 			// A unit is added only when the description also carries unit information. Otherwise
 			// the plain number is written.
-			IRCKeyIdentificationUnit unitDescription = description as IRCKeyIdentificationUnit;
+			IUCKeyIdentificationUnit unitDescription = description as IUCKeyIdentificationUnit;
 			if (unitDescription == null)
 			{
 				oldValueString = oldValueInt.Value.ToString();
@@ -833,13 +833,13 @@ namespace Calvetix.BELRARO.DataHelper
 			return true;
 		}
 
-		private bool GetAuditValueStringDouble(IRCKeyIdentification description, IRCKeyValue oldValue, IRCKeyValue newValue, out string oldValueString, out string newValueString)
+		private bool GetAuditValueStringDouble(IUCKeyIdentification description, IUCKeyValue oldValue, IUCKeyValue newValue, out string oldValueString, out string newValueString)
 		{
-			IRCKeyValueDouble oldValueDouble = oldValue as IRCKeyValueDouble;
-			IRCKeyValueDouble newValueDouble = newValue as IRCKeyValueDouble;
+			IUCKeyValueDouble oldValueDouble = oldValue as IUCKeyValueDouble;
+			IUCKeyValueDouble newValueDouble = newValue as IUCKeyValueDouble;
 			// A double key with no formatting description is skipped entirely, because the
 			// precision cannot be known without it.
-			IRCKeyIdentificationFormattingDouble descriptionDouble = description as IRCKeyIdentificationFormattingDouble;
+			IUCKeyIdentificationFormattingDouble descriptionDouble = description as IUCKeyIdentificationFormattingDouble;
 
 			if (oldValueDouble == null || newValueDouble == null || descriptionDouble == null)
 			{
@@ -851,7 +851,7 @@ namespace Calvetix.BELRARO.DataHelper
 			// DecimalPlaces sets the fixed-point precision. For example, with 2 places the value
 			// 1.5 becomes "1.50".
 			string format = "F" + descriptionDouble.DecimalPlaces.ToString();
-			IRCKeyIdentificationUnit unitDescription = description as IRCKeyIdentificationUnit;
+			IUCKeyIdentificationUnit unitDescription = description as IUCKeyIdentificationUnit;
 			if (unitDescription == null)
 			{
 				oldValueString = oldValueDouble.Value.ToString(format);
@@ -866,10 +866,10 @@ namespace Calvetix.BELRARO.DataHelper
 			return true;
 		}
 
-		private bool GetAuditValueStringString(IRCKeyValue oldValue, IRCKeyValue newValue, out string oldValueString, out string newValueString)
+		private bool GetAuditValueStringString(IUCKeyValue oldValue, IUCKeyValue newValue, out string oldValueString, out string newValueString)
 		{
-			IRCKeyValueString oldValueString2 = oldValue as IRCKeyValueString;
-			IRCKeyValueString newValueString2 = newValue as IRCKeyValueString;
+			IUCKeyValueString oldValueString2 = oldValue as IUCKeyValueString;
+			IUCKeyValueString newValueString2 = newValue as IUCKeyValueString;
 
 			if (oldValueString2 == null || newValueString2 == null)
 			{
@@ -1033,7 +1033,7 @@ namespace Calvetix.BELRARO.DataHelper
 			return true;
 		}
 
-		protected virtual bool PrepareRun(IRCInitializeDeviceFlags flags)
+		protected virtual bool PrepareRun(IUCInitializeDeviceFlags flags)
 		{
 			return true;
 		}
@@ -1083,7 +1083,7 @@ namespace Calvetix.BELRARO.DataHelper
 			return 0.0;
 		}
 
-		protected virtual IRCMonitorTraceDataInfo GetMonitorTraceDataInfo(int taraceNumber)
+		protected virtual IUCMonitorTraceDataInfo GetMonitorTraceDataInfo(int taraceNumber)
 		{
 			return DataFactory.CreateMonitorTraceDataInfo();
 		}
@@ -1107,7 +1107,7 @@ namespace Calvetix.BELRARO.DataHelper
 		{
 		}
 
-		protected virtual IRCResources GetResources(string identifier)
+		protected virtual IUCResources GetResources(string identifier)
 		{
 			if (string.IsNullOrEmpty(identifier))
 			{
@@ -1132,7 +1132,7 @@ namespace Calvetix.BELRARO.DataHelper
 			return null;
 		}
 
-		protected virtual IRCResources ConfigResources
+		protected virtual IUCResources ConfigResources
 		{
 			get
 			{
@@ -1140,7 +1140,7 @@ namespace Calvetix.BELRARO.DataHelper
 			}
 		}
 
-		protected virtual IRCResources MethodResources
+		protected virtual IUCResources MethodResources
 		{
 			get
 			{
@@ -1148,7 +1148,7 @@ namespace Calvetix.BELRARO.DataHelper
 			}
 		}
 
-		protected virtual IRCResources StatusResources
+		protected virtual IUCResources StatusResources
 		{
 			get
 			{

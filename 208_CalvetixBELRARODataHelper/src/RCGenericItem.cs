@@ -3,7 +3,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// <summary>
     /// RapidControlGenericItemBase
     /// </summary>
-    public class RCGenericItem : Agilent.RapidControl.GenericInterfaces.IRCGenericItem
+    public class RCGenericItem : Calvetix.UniversalControl.GenericInterfaces.IUCGenericItem
     {
         #region メンバ
 
@@ -126,7 +126,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// 表示オブジェクトが変更されたとき呼び出されるデリゲートのイベントです。
         /// </summary>
-        public event Agilent.RapidControl.GenericInterfaces.ObjectChangedEventHandler Changed;
+        public event Calvetix.UniversalControl.GenericInterfaces.ObjectChangedEventHandler Changed;
 
         /// <summary>
         /// 変更イベントを発生させます。

@@ -1,6 +1,6 @@
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.RapidControlInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.RapidControlInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
@@ -14,7 +14,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// 『入出力変数』の集合を生成
         /// </summary>
-        public static IRCKeyValueCollection CreateCollection()
+        public static IUCKeyValueCollection CreateCollection()
         {
             return new RCProperty_Collection();
         }
@@ -26,7 +26,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// listには特定のエントリ以外を追加できない。
         /// </remarks>
         /// <param name="entry">入出力変数を識別する記述子</param>
-        public static IRCKeyValueCollection CreateList(IRCKeyIdentification entry)
+        public static IUCKeyValueCollection CreateList(IUCKeyIdentification entry)
         {
             // The list accepts only entries matching this one descriptor.
             return new RCProperty_List(entry);
@@ -36,7 +36,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// 『入出力変数(struct型)』を生成
         /// </summary>
         /// <param name="entryDescs">格納する『メソッドパラメータ』記述子の配列</param>
-        public static IRCKeyValueCollection CreateStruct(IRCKeyIdentification[] entryDescs)
+        public static IUCKeyValueCollection CreateStruct(IUCKeyIdentification[] entryDescs)
         {
             // The struct keeps its own copy of the descriptor list, so later changes to the array
             // passed in do not change which keys are accepted.

@@ -5,9 +5,9 @@ using System.Reflection;
 // For Rapid Control
 using System.Resources;
 using System.Globalization;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper {
 	/// <summary>
@@ -43,7 +43,7 @@ namespace Calvetix.BELRARO.DataHelper {
 		/// </summary>
 		/// <param name="dict">定義ファイル格納先</param>
 		/// <param name="rmNamedString">リソース</param>
-		public static void LoadNamedStrings(Dictionary<string, IRCKeyIdentificationPossibleValuesNamedString> dict, ResourceManager rmNamedString) {
+		public static void LoadNamedStrings(Dictionary<string, IUCKeyIdentificationPossibleValuesNamedString> dict, ResourceManager rmNamedString) {
             // Unlike the instance overload, only the current-culture set is read here. Keys are
             // not merged with invariant entries.
             ResourceSet rs = rmNamedString.GetResourceSet(CultureInfo.CurrentCulture, true, true);
@@ -79,7 +79,7 @@ namespace Calvetix.BELRARO.DataHelper {
 		/// <param name="dict">定義ファイル格納先</param>
 		/// <param name="dictUnit">単位定義ファイル</param>
 		/// <param name="dictNamedString">名前定義ファイル</param>
-		public void LoadDescriptions(ResourceManager rmDesc, Dictionary<string, IRCKeyIdentification> dict, Dictionary<string, string> dictUnit, Dictionary<string, IRCKeyIdentificationPossibleValuesNamedString> dictNamedString) {
+		public void LoadDescriptions(ResourceManager rmDesc, Dictionary<string, IUCKeyIdentification> dict, Dictionary<string, string> dictUnit, Dictionary<string, IUCKeyIdentificationPossibleValuesNamedString> dictNamedString) {
             ResourceSet rs = rmDesc.GetResourceSet(System.Globalization.CultureInfo.CurrentCulture, true, true);
             foreach (System.Collections.DictionaryEntry d in rs) {
                 RCPropertyDescriptionBase n;
@@ -102,7 +102,7 @@ namespace Calvetix.BELRARO.DataHelper {
         /// </summary>
         /// <param name="rmDesc">プロパティ説明定義ファイル</param>
         /// <param name="dict">定義ファイル格納先</param>
-        public void LoadDescriptions(ResourceManager rmDesc, Dictionary<string, IRCKeyIdentification> dict) {
+        public void LoadDescriptions(ResourceManager rmDesc, Dictionary<string, IUCKeyIdentification> dict) {
             ResourceSet rs = rmDesc.GetResourceSet(System.Globalization.CultureInfo.CurrentCulture, true, true);
             foreach (System.Collections.DictionaryEntry d in rs) {
                 RCPropertyDescriptionBase n;
@@ -166,7 +166,7 @@ namespace Calvetix.BELRARO.DataHelper {
         /// <param name="dictUnit">単位辞書</param>
         /// <param name="dictNamedString">名称辞書</param>
         /// <returns></returns>
-        private RCPropertyDescriptionBase ParseDescription(string key, string strDesc, Dictionary<string, string> dictUnit, Dictionary<string, IRCKeyIdentificationPossibleValuesNamedString> dictNamedString) {
+        private RCPropertyDescriptionBase ParseDescription(string key, string strDesc, Dictionary<string, string> dictUnit, Dictionary<string, IUCKeyIdentificationPossibleValuesNamedString> dictNamedString) {
             RCPropertyDescriptionBase desc = null;
             // A description is one comma-separated line. Field 0 is the type name, which must
             // match an RCPropertyTypeEnum member exactly. Field 1 is the ID and field 2 is the
@@ -258,7 +258,7 @@ namespace Calvetix.BELRARO.DataHelper {
         /// <param name="token">説明情報</param>
         /// <param name="dictNamedString">名称辞書</param>
         /// <returns>プロパティ説明</returns>
-        private  RCPropertyDescriptionBase CreateDescription_Bool(string key, string[] token, Dictionary<string, IRCKeyIdentificationPossibleValuesNamedString> dictNamedString) {
+        private  RCPropertyDescriptionBase CreateDescription_Bool(string key, string[] token, Dictionary<string, IUCKeyIdentificationPossibleValuesNamedString> dictNamedString) {
             // 名称取得
             string strID = token[1];
             // An empty ID field falls back to the resource key, so the ID used for property
@@ -293,7 +293,7 @@ namespace Calvetix.BELRARO.DataHelper {
         /// <param name="dictNamedString"></param>
         /// <param name="id"></param>
         /// <returns></returns>
-        private static string GetName(string[] token, Dictionary<string, IRCKeyIdentificationPossibleValuesNamedString> dictNamedString,string id) {
+        private static string GetName(string[] token, Dictionary<string, IUCKeyIdentificationPossibleValuesNamedString> dictNamedString,string id) {
             // 名称取得
             string strName = token[2];              // 記載されている名称
             // 名称が記載されていない場合は DESC_[ID] に対応した名称文字列を取得
@@ -302,7 +302,7 @@ namespace Calvetix.BELRARO.DataHelper {
                 // example, ID "Temp" looks up "DESC_Temp".
                 strName = DESC_NAMEID_PRIFIX + id;
             }
-            IRCKeyIdentificationPossibleValuesNamedString desc2;
+            IUCKeyIdentificationPossibleValuesNamedString desc2;
             // The lookup is in the named-string dictionary only. When the key is missing, the ID
             // itself is returned, not the name field.
             if (dictNamedString.TryGetValue(strName,out desc2)) {
@@ -319,7 +319,7 @@ namespace Calvetix.BELRARO.DataHelper {
         /// <param name="token">説明情報</param>
         /// <param name="dictUnit">単位文字列情報</param>
         /// <returns>プロパティ説明</returns>
-        private  RCPropertyDescriptionBase CreateDescription_IntMinmax(string key, string[] token, Dictionary<string, string> dictUnit, Dictionary<string, IRCKeyIdentificationPossibleValuesNamedString> dictNamedString) {
+        private  RCPropertyDescriptionBase CreateDescription_IntMinmax(string key, string[] token, Dictionary<string, string> dictUnit, Dictionary<string, IUCKeyIdentificationPossibleValuesNamedString> dictNamedString) {
             // 名称取得
             string id = token[1];
             if (string.IsNullOrEmpty(id)) {
@@ -386,7 +386,7 @@ namespace Calvetix.BELRARO.DataHelper {
         /// <param name="token">説明情報</param>
         /// <param name="dictUnit">単位文字列情報</param>
         /// <returns>プロパティ説明</returns>
-        private  RCPropertyDescriptionBase CreateDescription_IntList(string key, string[] token, Dictionary<string, string> dictUnit, Dictionary<string, IRCKeyIdentificationPossibleValuesNamedString> dictNamedString) {
+        private  RCPropertyDescriptionBase CreateDescription_IntList(string key, string[] token, Dictionary<string, string> dictUnit, Dictionary<string, IUCKeyIdentificationPossibleValuesNamedString> dictNamedString) {
             // 名称取得
             string id = token[1];
             if (string.IsNullOrEmpty(id)) {
@@ -440,7 +440,7 @@ namespace Calvetix.BELRARO.DataHelper {
         /// <param name="token">説明情報</param>
         /// <param name="dictUnit">単位文字列情報</param>
         /// <returns>プロパティ説明</returns>
-        private  RCPropertyDescriptionBase CreateDescription_DoubleMinmax(string key, string[] token, Dictionary<string, string> dictUnit, Dictionary<string, IRCKeyIdentificationPossibleValuesNamedString> dictNamedString) {
+        private  RCPropertyDescriptionBase CreateDescription_DoubleMinmax(string key, string[] token, Dictionary<string, string> dictUnit, Dictionary<string, IUCKeyIdentificationPossibleValuesNamedString> dictNamedString) {
             // 名称取得
             string id = token[1];
             if (string.IsNullOrEmpty(id)) {
@@ -505,7 +505,7 @@ namespace Calvetix.BELRARO.DataHelper {
         /// <param name="token">説明情報</param>
         /// <param name="dictUnit">単位文字列情報</param>
         /// <returns>プロパティ説明</returns>
-        private  RCPropertyDescriptionBase CreateDescription_DoubleList(string key, string[] token, Dictionary<string, string> dictUnit, Dictionary<string, IRCKeyIdentificationPossibleValuesNamedString> dictNamedString) {
+        private  RCPropertyDescriptionBase CreateDescription_DoubleList(string key, string[] token, Dictionary<string, string> dictUnit, Dictionary<string, IUCKeyIdentificationPossibleValuesNamedString> dictNamedString) {
             // 名称取得
             string id = token[1];
             if (string.IsNullOrEmpty(id)) {
@@ -557,7 +557,7 @@ namespace Calvetix.BELRARO.DataHelper {
         /// <param name="token">説明情報</param>
         /// <param name="dictNamedString">文字列情報</param>
         /// <returns>プロパティ説明</returns>
-        private  RCPropertyDescriptionBase CreateDescription_String(string key, string[] token, Dictionary<string, IRCKeyIdentificationPossibleValuesNamedString> dictNamedString) {
+        private  RCPropertyDescriptionBase CreateDescription_String(string key, string[] token, Dictionary<string, IUCKeyIdentificationPossibleValuesNamedString> dictNamedString) {
             // 名称取得
             string id = token[1];
             if (string.IsNullOrEmpty(id)) {
@@ -572,7 +572,7 @@ namespace Calvetix.BELRARO.DataHelper {
             if (!string.IsNullOrEmpty(token3)) {
                 if (token3 == REQUEST_DYNAMIC_VALUE_KEYWORD) {
                     defaultValue = this.OnRequestDynamicValueString(key, RequestDynamicValueType.Default);
-                } else if (dictNamedString.TryGetValue(token3,out IRCKeyIdentificationPossibleValuesNamedString desc)) {
+                } else if (dictNamedString.TryGetValue(token3,out IUCKeyIdentificationPossibleValuesNamedString desc)) {
                     defaultValue = desc.DisplayValue;
                 } else {
                     // A default key that is not in the dictionary throws, so the loader drops the
@@ -593,7 +593,7 @@ namespace Calvetix.BELRARO.DataHelper {
         /// <param name="token">説明情報</param>
         /// <param name="dictNamedString">文字列情報</param>
         /// <returns>プロパティ説明</returns>
-        private  RCPropertyDescriptionBase CreateDescription_StringList(string key, string[] token, Dictionary<string, IRCKeyIdentificationPossibleValuesNamedString> dictNamedString) {
+        private  RCPropertyDescriptionBase CreateDescription_StringList(string key, string[] token, Dictionary<string, IUCKeyIdentificationPossibleValuesNamedString> dictNamedString) {
             // 名称取得
             string id = token[1];
             if (string.IsNullOrEmpty(id)) {
@@ -601,9 +601,9 @@ namespace Calvetix.BELRARO.DataHelper {
             }
             string strName = GetName(token, dictNamedString, id);            
             // 値リスト取得
-            List<IRCKeyIdentificationPossibleValuesNamedString> lst = new List<IRCKeyIdentificationPossibleValuesNamedString>();
+            List<IUCKeyIdentificationPossibleValuesNamedString> lst = new List<IUCKeyIdentificationPossibleValuesNamedString>();
             int i = 3;
-            IRCKeyIdentificationPossibleValuesNamedString member;
+            IUCKeyIdentificationPossibleValuesNamedString member;
             // Every list member must be a key in the named-string dictionary. One unknown key
             // throws, and the whole description is dropped by the loader.
             while (!string.IsNullOrEmpty(token[i])) {
@@ -638,7 +638,7 @@ namespace Calvetix.BELRARO.DataHelper {
         /// <param name="token">説明情報</param>
         /// <param name="dictNamedString">文字列情報</param>
         /// <returns>プロパティ説明</returns>
-        private static RCPropertyDescriptionBase CreateDescription_Collection(string key, string[] token, Dictionary<string, IRCKeyIdentificationPossibleValuesNamedString> dictNamedString) {
+        private static RCPropertyDescriptionBase CreateDescription_Collection(string key, string[] token, Dictionary<string, IUCKeyIdentificationPossibleValuesNamedString> dictNamedString) {
 
             RCPropertyDescription_Collection ret = null;
 
@@ -677,8 +677,8 @@ namespace Calvetix.BELRARO.DataHelper {
         /// </summary>
         /// <param name="id">プロパティのID</param>
         /// <returns>プロパティ説明</returns>
-        public virtual IRCKeyIdentification GetDescription(string id) {
-            IRCKeyIdentification desc;
+        public virtual IUCKeyIdentification GetDescription(string id) {
+            IUCKeyIdentification desc;
             // An unknown ID gives null rather than throwing.
             if (!_descDict.TryGetValue(id,out desc)) {
                 desc = null;
@@ -691,10 +691,10 @@ namespace Calvetix.BELRARO.DataHelper {
         /// </summary>
         /// <param name="category">カテゴリ情報</param>
         /// <returns>プロパティ説明</returns>
-        public virtual IRCKeyIdentification[] GetDescriptions(string category) {
-            IRCKeyIdentification[] array = new IRCKeyIdentification[_descDict.Count];
+        public virtual IUCKeyIdentification[] GetDescriptions(string category) {
+            IUCKeyIdentification[] array = new IUCKeyIdentification[_descDict.Count];
             int i = 0;
-            foreach (KeyValuePair<string,IRCKeyIdentification> p in _descDict) {
+            foreach (KeyValuePair<string,IUCKeyIdentification> p in _descDict) {
                 array[i] = p.Value;
                 ++i;
             }
@@ -706,7 +706,7 @@ namespace Calvetix.BELRARO.DataHelper {
         /// </summary>
         /// <param name="id">ID</param>
         /// <returns>リソースの結果</returns>
-        public virtual IRCResourceResult CheckResource(string id) {
+        public virtual IUCResourceResult CheckResource(string id) {
             // Only _descDict is checked, so IDs held only in _complexTypeDict report UnknownID.
             if (_descDict.ContainsKey(id)) {
                 return ResourceResultHelper.OK;
@@ -722,7 +722,7 @@ namespace Calvetix.BELRARO.DataHelper {
         /// <param name="inParameters">入力パラメータ</param>
         /// <param name="outParameters">出力パラメータ</param>
         /// <returns>リソースの結果</returns>
-        public virtual IRCResourceResult ExecuteAction(string resourceID, IRCKeyValueCollection inParameters, out IRCKeyValueCollection outParameters) {
+        public virtual IUCResourceResult ExecuteAction(string resourceID, IUCKeyValueCollection inParameters, out IUCKeyValueCollection outParameters) {
             // The base knows no actions and reports every ID as unknown. Subclasses override this
             // to add actions.
             outParameters = null;
@@ -736,10 +736,10 @@ namespace Calvetix.BELRARO.DataHelper {
         /// <param name="ID">値を取得するIDを示すResourceID</param>
         /// <param name="value">取得した値</param>
         /// <returns>リソースの結果</returns>
-        public virtual IRCResourceResult GetValue(TDataObject src, string ID, out IRCKeyValue value) {
+        public virtual IUCResourceResult GetValue(TDataObject src, string ID, out IUCKeyValue value) {
             value = null;
-            IRCResourceResult result;
-            IRCKeyIdentification desc;
+            IUCResourceResult result;
+            IUCKeyIdentification desc;
             // An unknown ID gives UnknownID. A known ID whose property is missing, or whose
             // description creates no value, gives Unavailable.
             if (_descDict.TryGetValue(ID, out desc)) {          // 定義情報が存在するとき
@@ -754,19 +754,19 @@ namespace Calvetix.BELRARO.DataHelper {
                     // These are unboxing casts. The property type must match exactly (int, double,
                     // bool), or the cast throws InvalidCastException, which this method does not
                     // catch.
-                    if (value is IRCKeyValueInt) {
-                        ((IRCKeyValueInt)value).Value = (int)info.GetValue(src,null); 
-                    } else if (value is IRCKeyValueDouble) {
-                        ((IRCKeyValueDouble)value).Value = (double)info.GetValue(src, null);
-                    } else if (value is IRCKeyValueBool) {
-                        ((IRCKeyValueBool)value).Value = (bool)info.GetValue(src, null);
-                    } else if (value is IRCKeyValueString) {
+                    if (value is IUCKeyValueInt) {
+                        ((IUCKeyValueInt)value).Value = (int)info.GetValue(src,null); 
+                    } else if (value is IUCKeyValueDouble) {
+                        ((IUCKeyValueDouble)value).Value = (double)info.GetValue(src, null);
+                    } else if (value is IUCKeyValueBool) {
+                        ((IUCKeyValueBool)value).Value = (bool)info.GetValue(src, null);
+                    } else if (value is IUCKeyValueString) {
                         // An enum property is reported by member name, which SetValue later turns
                         // back into the enum with Enum.Parse.
                         if (info.PropertyType.IsEnum) {
-                            ((IRCKeyValueString)value).Value = info.GetValue(src, null).ToString();
+                            ((IUCKeyValueString)value).Value = info.GetValue(src, null).ToString();
                         } else {
-                            ((IRCKeyValueString)value).Value = (string)info.GetValue(src, null);
+                            ((IUCKeyValueString)value).Value = (string)info.GetValue(src, null);
                         }
                     }
                     result = ResourceResultHelper.OK;
@@ -786,9 +786,9 @@ namespace Calvetix.BELRARO.DataHelper {
         /// <param name="src">取得元オブジェクト</param>
         /// <param name="value">取得した値</param>
         /// <returns>リソースの結果</returns>
-        protected IRCResourceResult GetValue(IRCKeyIdentification desc, TDataObject src, out IRCKeyValue value) {
+        protected IUCResourceResult GetValue(IUCKeyIdentification desc, TDataObject src, out IUCKeyValue value) {
             value = null;
-            IRCResourceResult result;
+            IUCResourceResult result;
             // This overload skips the dictionary lookup and trusts the given description. A null
             // description throws.
             PropertyInfo info = src.GetType().GetProperty(desc.ID);
@@ -797,17 +797,17 @@ namespace Calvetix.BELRARO.DataHelper {
                 value = desc2.CreateValue();
             }
             if (info != null && value != null) {
-                if (value is IRCKeyValueInt) {
-                    ((IRCKeyValueInt)value).Value = (int)info.GetValue(src, null);
-                } else if (value is IRCKeyValueDouble) {
-                    ((IRCKeyValueDouble)value).Value = (double)info.GetValue(src, null);
-                } else if (value is IRCKeyValueBool) {
-                    ((IRCKeyValueBool)value).Value = (bool)info.GetValue(src, null);
-                } else if (value is IRCKeyValueString) {
+                if (value is IUCKeyValueInt) {
+                    ((IUCKeyValueInt)value).Value = (int)info.GetValue(src, null);
+                } else if (value is IUCKeyValueDouble) {
+                    ((IUCKeyValueDouble)value).Value = (double)info.GetValue(src, null);
+                } else if (value is IUCKeyValueBool) {
+                    ((IUCKeyValueBool)value).Value = (bool)info.GetValue(src, null);
+                } else if (value is IUCKeyValueString) {
                     if (info.PropertyType.IsEnum) {
-                        ((IRCKeyValueString)value).Value = info.GetValue(src, null).ToString();
+                        ((IUCKeyValueString)value).Value = info.GetValue(src, null).ToString();
                     } else {
-                        ((IRCKeyValueString)value).Value = (string)info.GetValue(src, null);
+                        ((IUCKeyValueString)value).Value = (string)info.GetValue(src, null);
                     }
                 }
                 result = ResourceResultHelper.OK;
@@ -823,8 +823,8 @@ namespace Calvetix.BELRARO.DataHelper {
         /// <param name="dst">設定先オブジェクト</param>
         /// <param name="value">設定値</param>
         /// <returns>リソースの結果</returns>
-        public virtual IRCResourceResult SetValue(TDataObject dst, IRCKeyValue value) {
-            IRCKeyIdentification desc;
+        public virtual IUCResourceResult SetValue(TDataObject dst, IUCKeyValue value) {
+            IUCKeyIdentification desc;
             RCPropertyDescriptionBase desc2 = null;
             // The value is looked up by its own ID, and the property is then found by the
             // description ID.
@@ -840,18 +840,18 @@ namespace Calvetix.BELRARO.DataHelper {
             }
             // No range or list check is made here. Callers wanting the limits enforced run
             // CheckSetValue or CheckSetValues first.
-            if (value is IRCKeyValueInt) {
-                info.SetValue(dst, ((IRCKeyValueInt)value).Value, null);
-            } else if (value is IRCKeyValueDouble) {
-                info.SetValue(dst, ((IRCKeyValueDouble)value).Value, null);
-            } else if (value is IRCKeyValueBool) {
-                info.SetValue(dst, ((IRCKeyValueBool)value).Value, null);
-            } else if (value is IRCKeyValueString) {
+            if (value is IUCKeyValueInt) {
+                info.SetValue(dst, ((IUCKeyValueInt)value).Value, null);
+            } else if (value is IUCKeyValueDouble) {
+                info.SetValue(dst, ((IUCKeyValueDouble)value).Value, null);
+            } else if (value is IUCKeyValueBool) {
+                info.SetValue(dst, ((IUCKeyValueBool)value).Value, null);
+            } else if (value is IUCKeyValueString) {
                 if (info.PropertyType.IsEnum) {
                     // Enum.Parse is case-sensitive and throws on a name the enum does not define.
-                    info.SetValue(dst, Enum.Parse(info.PropertyType, ((IRCKeyValueString)value).Value), null);
+                    info.SetValue(dst, Enum.Parse(info.PropertyType, ((IUCKeyValueString)value).Value), null);
                 } else if (info.PropertyType.IsAssignableFrom(typeof(string))) {
-                    info.SetValue(dst, ((IRCKeyValueString)value).Value, null);
+                    info.SetValue(dst, ((IUCKeyValueString)value).Value, null);
                 }
             }
 
@@ -869,13 +869,13 @@ namespace Calvetix.BELRARO.DataHelper {
         /// <param name="results">結果の配列</param>
         /// <returns>変更出来る場合はtrue、出来ない場合はfalse+result</returns>
         /// <remarks>「ガードされた変更」を行うために使用します。resultは変更要求に対するリソースの結果を返します。</remarks>
-        public virtual bool CheckSetValues(TDataObject dst,IRCKeyValue[] values, out IRCResourceResult[] results) {
+        public virtual bool CheckSetValues(TDataObject dst,IUCKeyValue[] values, out IUCResourceResult[] results) {
             bool can = true;
-            List<IRCResourceResult> list = new List<IRCResourceResult>();
+            List<IUCResourceResult> list = new List<IUCResourceResult>();
             // Every value is checked, even after a failure, so the results line up one-to-one with
             // the input array.
-            foreach (IRCKeyValue value in values) {
-                IRCResourceResult result = this.CheckSetValue(dst, value);
+            foreach (IUCKeyValue value in values) {
+                IUCResourceResult result = this.CheckSetValue(dst, value);
                 if (result.ResourceResult != EResourceResult.OK) { can = false; }
                 list.Add(result);
             }
@@ -890,7 +890,7 @@ namespace Calvetix.BELRARO.DataHelper {
         /// <param name="value">設定値</param>
         /// <returns>指定したIDに対する新規のRCResourceResult情報。Get/Set/Notifyの結果情報</returns>
         /// <remarks>値の代入時の制限チェックを行います。</remarks>
-        public virtual IRCResourceResult CheckSetValue(TDataObject dst, IRCKeyValue value) {
+        public virtual IUCResourceResult CheckSetValue(TDataObject dst, IUCKeyValue value) {
             RCPropertyDescriptionBase desc = null;
             // The ContainsKey and indexer pair gives the same result as TryGetValue. A description
             // that is not an RCPropertyDescriptionBase counts as unknown.
@@ -912,7 +912,7 @@ namespace Calvetix.BELRARO.DataHelper {
         /// <param name="value">設定値</param>
         /// <returns>指定したIDに対する新規のRCResourceResult情報。Get/Set/Notifyの結果情報</returns>
         /// <remarks>値の代入時の制限チェックを行います。</remarks>
-        public IRCResourceResult CheckSetValue( IRCKeyValue value) {
+        public IUCResourceResult CheckSetValue( IUCKeyValue value) {
             // This checks against the object set through DataSource. The check uses the
             // description limits, not the object's current values.
             return CheckSetValue(_dataSource, value);
@@ -1026,36 +1026,36 @@ namespace Calvetix.BELRARO.DataHelper {
         /// </summary>
         /// <param name="dst">設定先のデータソースオブジェクト</param>
         protected void SetDefaultPropertySimpleType(TDataObject dst) {
-            IRCKeyValue value;
+            IUCKeyValue value;
             PropertyInfo info;
-            foreach (KeyValuePair<string,IRCKeyIdentification> p in _descDict) {
+            foreach (KeyValuePair<string,IUCKeyIdentification> p in _descDict) {
                 // Every entry in _descDict is expected to implement IRCKeyIdentificationDefault.
                 // The "as" cast gives null otherwise, and the next line throws.
-                IRCKeyIdentificationDefault desc = p.Value as IRCKeyIdentificationDefault;
+                IUCKeyIdentificationDefault desc = p.Value as IUCKeyIdentificationDefault;
                 value = desc.CreateDefaultValue();
                 if (value != null) {
                     // The property is matched by dictionary key, unlike SetValue, which uses the
                     // description ID. The two are the same only when the ID field was left empty.
                     info = dst.GetType().GetProperty(p.Key);
                     if (info != null) {
-                        if (value is IRCKeyValueInt) {
-                            info.SetValue(dst, ((IRCKeyValueInt)value).Value, null);
-                        } else if (value is IRCKeyValueDouble) {
-                            info.SetValue(dst, ((IRCKeyValueDouble)value).Value, null);
-                        } else if (value is IRCKeyValueBool) {
-                            info.SetValue(dst, ((IRCKeyValueBool)value).Value, null);
-                        } else if (value is IRCKeyValueString) {
+                        if (value is IUCKeyValueInt) {
+                            info.SetValue(dst, ((IUCKeyValueInt)value).Value, null);
+                        } else if (value is IUCKeyValueDouble) {
+                            info.SetValue(dst, ((IUCKeyValueDouble)value).Value, null);
+                        } else if (value is IUCKeyValueBool) {
+                            info.SetValue(dst, ((IUCKeyValueBool)value).Value, null);
+                        } else if (value is IUCKeyValueString) {
                             // Only string-list descriptions may target an enum property. For plain
                             // strings only properties that can hold a string are set.
                             if (p.Value is RCPropertyDescription_String_List) {
                                 if (info.PropertyType.IsEnum) {
-                                    info.SetValue(dst, Enum.Parse(info.PropertyType, ((IRCKeyValueString)value).Value), null);
+                                    info.SetValue(dst, Enum.Parse(info.PropertyType, ((IUCKeyValueString)value).Value), null);
                                 } else if (info.PropertyType.IsAssignableFrom(typeof(string))) {
-                                    info.SetValue(dst, ((IRCKeyValueString)value).Value, null);
+                                    info.SetValue(dst, ((IUCKeyValueString)value).Value, null);
                                 }
                             } else {
                                 if (info.PropertyType.IsAssignableFrom(typeof(string))) {
-                                    info.SetValue(dst, ((IRCKeyValueString)value).Value, null);
+                                    info.SetValue(dst, ((IUCKeyValueString)value).Value, null);
                                 }
                             }
                         }
@@ -1064,31 +1064,31 @@ namespace Calvetix.BELRARO.DataHelper {
             }
 
         }
-        protected void SetDefaultPropertySimpleType(IRCKeyIdentification desc, TDataObject dst) {
+        protected void SetDefaultPropertySimpleType(IUCKeyIdentification desc, TDataObject dst) {
             // The description must implement IRCKeyIdentificationDefault, because the default
             // value comes from it.
-            IRCKeyIdentificationDefault id = desc as IRCKeyIdentificationDefault;
-            IRCKeyValue value = id.CreateDefaultValue();
+            IUCKeyIdentificationDefault id = desc as IUCKeyIdentificationDefault;
+            IUCKeyValue value = id.CreateDefaultValue();
             PropertyInfo info = dst.GetType().GetProperty(desc.ID);
             // A missing property is skipped silently, so descriptions without a matching member
             // are harmless here.
             if (info == null) { return; }
-            if (value is IRCKeyValueInt) {
-                info.SetValue(dst, ((IRCKeyValueInt)value).Value, null);
-            } else if (value is IRCKeyValueDouble) {
-                info.SetValue(dst, ((IRCKeyValueDouble)value).Value, null);
-            } else if (value is IRCKeyValueBool) {
-                info.SetValue(dst, ((IRCKeyValueBool)value).Value, null);
-            } else if (value is IRCKeyValueString) {
+            if (value is IUCKeyValueInt) {
+                info.SetValue(dst, ((IUCKeyValueInt)value).Value, null);
+            } else if (value is IUCKeyValueDouble) {
+                info.SetValue(dst, ((IUCKeyValueDouble)value).Value, null);
+            } else if (value is IUCKeyValueBool) {
+                info.SetValue(dst, ((IUCKeyValueBool)value).Value, null);
+            } else if (value is IUCKeyValueString) {
                 if (desc is RCPropertyDescription_String_List) {
                     if (info.PropertyType.IsEnum) {
-                        info.SetValue(dst, Enum.Parse(info.PropertyType, ((IRCKeyValueString)value).Value), null);
+                        info.SetValue(dst, Enum.Parse(info.PropertyType, ((IUCKeyValueString)value).Value), null);
                     } else if (info.PropertyType.IsAssignableFrom(typeof(string))) {
-                        info.SetValue(dst, ((IRCKeyValueString)value).Value, null);
+                        info.SetValue(dst, ((IUCKeyValueString)value).Value, null);
                     }
                 } else {
                     if (info.PropertyType.IsAssignableFrom(typeof(string))) {
-                        info.SetValue(dst, ((IRCKeyValueString)value).Value, null);
+                        info.SetValue(dst, ((IUCKeyValueString)value).Value, null);
                     }
                 }
             }
@@ -1100,7 +1100,7 @@ namespace Calvetix.BELRARO.DataHelper {
         /// <param name="src">取得先のデータソースオブジェクト</param>
         /// <param name="desc">取得プロパティの説明情報</param>
         /// <param name="value">取得した値</param>
-        protected void GetValue(Object src, IRCKeyIdentification desc, out IRCKeyValue value) {
+        protected void GetValue(Object src, IUCKeyIdentification desc, out IUCKeyValue value) {
             value = null;
             RCPropertyDescriptionBase desc2 = desc as RCPropertyDescriptionBase;
             // This leaves value null, instead of returning a result code, when the description
@@ -1110,17 +1110,17 @@ namespace Calvetix.BELRARO.DataHelper {
             if (info == null) { return; }
             value = desc2.CreateValue();
             if (value != null) {
-                if (value is IRCKeyValueInt) {
-                    ((IRCKeyValueInt)value).Value = (int)info.GetValue(src, null);
-                } else if (value is IRCKeyValueDouble) {
-                    ((IRCKeyValueDouble)value).Value = (double)info.GetValue(src, null);
-                } else if (value is IRCKeyValueBool) {
-                    ((IRCKeyValueBool)value).Value = (bool)info.GetValue(src, null);
-                } else if (value is IRCKeyValueString) {
+                if (value is IUCKeyValueInt) {
+                    ((IUCKeyValueInt)value).Value = (int)info.GetValue(src, null);
+                } else if (value is IUCKeyValueDouble) {
+                    ((IUCKeyValueDouble)value).Value = (double)info.GetValue(src, null);
+                } else if (value is IUCKeyValueBool) {
+                    ((IUCKeyValueBool)value).Value = (bool)info.GetValue(src, null);
+                } else if (value is IUCKeyValueString) {
                     if (info.PropertyType.IsEnum) {
-                        ((IRCKeyValueString)value).Value = info.GetValue(src, null).ToString();
+                        ((IUCKeyValueString)value).Value = info.GetValue(src, null).ToString();
                     } else {
-                        ((IRCKeyValueString)value).Value = (string)info.GetValue(src, null);
+                        ((IUCKeyValueString)value).Value = (string)info.GetValue(src, null);
                     }
                 }
             }
@@ -1149,7 +1149,7 @@ namespace Calvetix.BELRARO.DataHelper {
                 this.LoadPropertyDescription();
             }
             //プロパティ説明のすべてのIDから値を取得、設定
-            foreach (KeyValuePair<string,IRCKeyIdentification> ent in this._descDict) {
+            foreach (KeyValuePair<string,IUCKeyIdentification> ent in this._descDict) {
                 this.SetValue(dst, src, ent.Key);
             }
             // "ConfigurationXml" is copied by name in addition to the described properties. It is
@@ -1209,9 +1209,9 @@ namespace Calvetix.BELRARO.DataHelper {
                 }
             }
             // Each instance gets its own dictionaries. Only the common unit table is shared.
-            this._descDict = new Dictionary<string, IRCKeyIdentification>();
-            this._complexTypeDict = new Dictionary<string, IRCKeyIdentification>();
-            this._namedStringDict = new Dictionary<string, IRCKeyIdentificationPossibleValuesNamedString>();
+            this._descDict = new Dictionary<string, IUCKeyIdentification>();
+            this._complexTypeDict = new Dictionary<string, IUCKeyIdentification>();
+            this._namedStringDict = new Dictionary<string, IUCKeyIdentificationPossibleValuesNamedString>();
             this._unitStringDict = new Dictionary<string, string>();
             this._descLoaded = false;
         }
@@ -1223,15 +1223,15 @@ namespace Calvetix.BELRARO.DataHelper {
         /// <summary>
         /// プロパティ説明情報を設定したオブジェクトを取得します。
         /// </summary>
-        protected Dictionary<string, IRCKeyIdentification> _descDict;
+        protected Dictionary<string, IUCKeyIdentification> _descDict;
         /// <summary>
         /// プロパティ説明情報（複雑型）を設定したオブジェクトを取得します。
         /// </summary>
-        protected Dictionary<string, IRCKeyIdentification> _complexTypeDict;
+        protected Dictionary<string, IUCKeyIdentification> _complexTypeDict;
         /// <summary>
         /// 名前情報を設定したオブジェクトを取得します。
         /// </summary>
-        protected Dictionary<string, IRCKeyIdentificationPossibleValuesNamedString> _namedStringDict;
+        protected Dictionary<string, IUCKeyIdentificationPossibleValuesNamedString> _namedStringDict;
         /// <summary>
         /// 単位情報を設定したオブジェクトを取得します。
         /// </summary>

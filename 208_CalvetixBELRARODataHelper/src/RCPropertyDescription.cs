@@ -1,8 +1,8 @@
 using System;
 using System.Reflection;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
@@ -15,37 +15,37 @@ namespace Calvetix.BELRARO.DataHelper
         /// Factory entry points hide the concrete description classes, which are internal; callers
         /// only ever see the RapidControl interfaces.
         /// </summary>
-        public static IRCKeyIdentification CreateCommand(string id, string name)
+        public static IUCKeyIdentification CreateCommand(string id, string name)
         {
             return new RCPropertyDescription_Command(id, name);
         }
 
-        public static IRCKeyIdentification CreateExecutable(string id, string name, IRCKeyIdentificationCollection inParameters, IRCKeyIdentificationCollection outParameters)
+        public static IUCKeyIdentification CreateExecutable(string id, string name, IUCKeyIdentificationCollection inParameters, IUCKeyIdentificationCollection outParameters)
         {
             return new RCPropertyDescription_Executable(id, name, inParameters, outParameters);
         }
 
-        public static IRCKeyIdentification CreateBool(string id, string name, bool defaultValue, eKeyIdentificationAccessModeTypes accessMode)
+        public static IUCKeyIdentification CreateBool(string id, string name, bool defaultValue, eKeyIdentificationAccessModeTypes accessMode)
         {
             return new RCPropertyDescription_Bool(id, name, defaultValue, accessMode);
         }
 
-        public static IRCKeyIdentification CreateIntMinmax(string id, string name, string unit, int increment, int minValue, int maxValue, int defaultValue, eKeyIdentificationAccessModeTypes accessMode)
+        public static IUCKeyIdentification CreateIntMinmax(string id, string name, string unit, int increment, int minValue, int maxValue, int defaultValue, eKeyIdentificationAccessModeTypes accessMode)
         {
             return new RCPropertyDescription_Int_Minmax(id, name, unit, increment, minValue, maxValue, defaultValue, accessMode);
         }
 
-        public static IRCKeyIdentification CreateDoubleMinmax(string id, string name, string unit, int decimalPlaces, double increment, double minValue, double maxValue, double defaultValue, eKeyIdentificationAccessModeTypes accessMode)
+        public static IUCKeyIdentification CreateDoubleMinmax(string id, string name, string unit, int decimalPlaces, double increment, double minValue, double maxValue, double defaultValue, eKeyIdentificationAccessModeTypes accessMode)
         {
             return new RCPropertyDescription_Double_Minmax(id, name, unit, decimalPlaces, increment, minValue, maxValue, defaultValue, accessMode);
         }
 
-        public static IRCKeyIdentification CreateString(string id, string name, eKeyIdentificationAccessModeTypes accessMode)
+        public static IUCKeyIdentification CreateString(string id, string name, eKeyIdentificationAccessModeTypes accessMode)
         {
             return new RCPropertyDescription_String(id, name, accessMode);
         }
 
-        public static IRCKeyIdentificationCollection CreateCollection(string id, string name, IRCKeyIdentification[] entries, IRCKeyValueCollection defaultValue, eKeyIdentificationAccessModeTypes accessMode)
+        public static IUCKeyIdentificationCollection CreateCollection(string id, string name, IUCKeyIdentification[] entries, IUCKeyValueCollection defaultValue, eKeyIdentificationAccessModeTypes accessMode)
         {
             return new RCPropertyDescription_Collection(id, name, entries, defaultValue, accessMode);
         }
@@ -53,7 +53,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// Descriptionのエイリアスを作成する
         /// </summary>
-        public static IRCKeyIdentification CreateAlias(string id, IRCKeyIdentification src)
+        public static IUCKeyIdentification CreateAlias(string id, IUCKeyIdentification src)
         {
             // Each branch copies a description under a new ID while keeping the type, limits and
             // access mode of the source.
@@ -113,7 +113,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// 値に関する妥当性をチェックする
         /// </summary>
-        public static IRCResourceResult CheckSetValue(IRCKeyIdentification desc, IRCKeyValue value)
+        public static IUCResourceResult CheckSetValue(IUCKeyIdentification desc, IUCKeyValue value)
         {
             // Only descriptions built by this factory derive from RCPropertyDescriptionBase; for
             // any other IRCKeyIdentification the cast gives null and the next call throws.
@@ -126,7 +126,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// 値に関する妥当性をチェックする
         /// </summary>
-        public static bool CheckSetValue(IRCKeyIdentification desc, IRCKeyValue value, out EResourceResult result)
+        public static bool CheckSetValue(IUCKeyIdentification desc, IUCKeyValue value, out EResourceResult result)
         {
             var desc_ = desc as RCPropertyDescriptionBase;
             return desc_.CheckSetValue(value, out result);
@@ -135,7 +135,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// Descriptionの型として値を出力貯める
         /// </summary>
-        public static IRCResourceResult SetValue(IRCKeyIdentification desc, object dst, IRCKeyValue value)
+        public static IUCResourceResult SetValue(IUCKeyIdentification desc, object dst, IUCKeyValue value)
         {
             // The description ID must equal a public property name on the target object, since the
             // value is written by reflection under that name.
@@ -147,29 +147,29 @@ namespace Calvetix.BELRARO.DataHelper
 
             // Int, double and bool values are written as-is, so the property type must accept the
             // boxed value or SetValue throws.
-            if (value is IRCKeyValueInt)
+            if (value is IUCKeyValueInt)
             {
-                prop.SetValue(dst, ((IRCKeyValueInt)value).Value, null);
+                prop.SetValue(dst, ((IUCKeyValueInt)value).Value, null);
             }
-            else if (value is IRCKeyValueDouble)
+            else if (value is IUCKeyValueDouble)
             {
-                prop.SetValue(dst, ((IRCKeyValueDouble)value).Value, null);
+                prop.SetValue(dst, ((IUCKeyValueDouble)value).Value, null);
             }
-            else if (value is IRCKeyValueBool)
+            else if (value is IUCKeyValueBool)
             {
-                prop.SetValue(dst, ((IRCKeyValueBool)value).Value, null);
+                prop.SetValue(dst, ((IUCKeyValueBool)value).Value, null);
             }
-            else if (value is IRCKeyValueString)
+            else if (value is IUCKeyValueString)
             {
                 if (prop.PropertyType.IsEnum)
                 {
                     // Enum properties receive their value as the member name in string form; an
                     // unknown name makes Enum.Parse throw.
-                    prop.SetValue(dst, Enum.Parse(prop.PropertyType, ((IRCKeyValueString)value).Value), null);
+                    prop.SetValue(dst, Enum.Parse(prop.PropertyType, ((IUCKeyValueString)value).Value), null);
                 }
                 else if (prop.PropertyType.IsAssignableFrom(typeof(string))) //stringの特殊性対策
                 {
-                    prop.SetValue(dst, ((IRCKeyValueString)value).Value, null);
+                    prop.SetValue(dst, ((IUCKeyValueString)value).Value, null);
                 }
             }
 

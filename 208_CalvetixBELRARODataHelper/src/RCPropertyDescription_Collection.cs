@@ -1,7 +1,7 @@
 using System;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
@@ -9,12 +9,12 @@ namespace Calvetix.BELRARO.DataHelper
     /// Description of a nested set of settings; each entry describes one member of the collection
     /// value.
     /// </summary>
-    internal class RCPropertyDescription_Collection : RCPropertyDescriptionBase, IRCKeyIdentificationCollection
+    internal class RCPropertyDescription_Collection : RCPropertyDescriptionBase, IUCKeyIdentificationCollection
     {
-        private IRCKeyIdentification[] _entries;
-        private IRCKeyValueCollection _defaultValue;
+        private IUCKeyIdentification[] _entries;
+        private IUCKeyValueCollection _defaultValue;
 
-        public RCPropertyDescription_Collection(string id, string name, IRCKeyIdentification[] entries, IRCKeyValueCollection defaultValue, eKeyIdentificationAccessModeTypes accessMode)
+        public RCPropertyDescription_Collection(string id, string name, IUCKeyIdentification[] entries, IUCKeyValueCollection defaultValue, eKeyIdentificationAccessModeTypes accessMode)
             : base(id, name, accessMode)
         {
             _entries = entries;
@@ -30,18 +30,18 @@ namespace Calvetix.BELRARO.DataHelper
             this._defaultValue = src._defaultValue;
         }
 
-        public override IRCKeyValue CreateValue()
+        public override IUCKeyValue CreateValue()
         {
             return new RCProperty_Collection { ID = this.ID };
         }
 
-        public override bool CheckSetValue(IRCKeyValue value, out EResourceResult result)
+        public override bool CheckSetValue(IUCKeyValue value, out EResourceResult result)
         {
             bool ret = base.CheckSetValue(value, out result);
 
             // The type check runs only after the base checks pass, so a base failure result is
             // kept as it is.
-            if (ret && !(value is IRCKeyValueCollection))
+            if (ret && !(value is IUCKeyValueCollection))
             {
                 result = EResourceResult.InvalidType;
                 ret = false;
@@ -50,7 +50,7 @@ namespace Calvetix.BELRARO.DataHelper
             return ret;
         }
 
-        public IRCKeyIdentification[] Entries
+        public IUCKeyIdentification[] Entries
         {
             get
             {
@@ -58,17 +58,17 @@ namespace Calvetix.BELRARO.DataHelper
                 {
                     // A shallow copy is returned, so callers can reorder or replace items without
                     // touching this description, but the entries themselves are shared.
-                    return (IRCKeyIdentification[])_entries.Clone();
+                    return (IUCKeyIdentification[])_entries.Clone();
                 }
                 return null;
             }
         }
 
-        #region IRCKeyIdentificationCollection Members
+        #region IUCKeyIdentificationCollection Members
 
-        public override IRCKeyValue CreateDefaultValue()
+        public override IUCKeyValue CreateDefaultValue()
         {
-            IRCKeyValueCollection ret;
+            IUCKeyValueCollection ret;
             if (_defaultValue == null)
             {
                 // With no default given, the default is an empty collection that carries only the
@@ -79,7 +79,7 @@ namespace Calvetix.BELRARO.DataHelper
             {
                 // The stored default is cloned so callers can edit the returned value; this
                 // requires the default object to implement ICloneable.
-                ret = (IRCKeyValueCollection)((ICloneable)_defaultValue).Clone();
+                ret = (IUCKeyValueCollection)((ICloneable)_defaultValue).Clone();
             }
             // The ID is set after cloning so an alias reports its own ID, not that of the source
             // default.
@@ -92,12 +92,12 @@ namespace Calvetix.BELRARO.DataHelper
     /// <summary>
     /// A command has no value or limits, and its access mode is always Command.
     /// </summary>
-    internal class RCPropertyDescription_Command : IRCKeyIdentification, IRCKeyIdentificationAccessMode
+    internal class RCPropertyDescription_Command : IUCKeyIdentification, IUCKeyIdentificationAccessMode
     {
         private string _id;
         private string _name;
 
-        #region IRCKeyIdentification Members
+        #region IUCKeyIdentification Members
         public string ID
         {
             get { return _id; }
@@ -109,7 +109,7 @@ namespace Calvetix.BELRARO.DataHelper
         }
 
         #endregion
-        #region IRCKeyIdentificationAccessMode Members
+        #region IUCKeyIdentificationAccessMode Members
         public eKeyIdentificationAccessModeTypes AccessMode
         {
             get { return eKeyIdentificationAccessModeTypes.Command; }
@@ -127,26 +127,26 @@ namespace Calvetix.BELRARO.DataHelper
     /// An executable is a command that also describes its input and output parameter sets; either
     /// set may be null.
     /// </summary>
-    internal class RCPropertyDescription_Executable : RCPropertyDescription_Command, IRCKeyIdentificationExecutable
+    internal class RCPropertyDescription_Executable : RCPropertyDescription_Command, IUCKeyIdentificationExecutable
     {
-        private IRCKeyIdentificationCollection _inParameters;
-        private IRCKeyIdentificationCollection _outParameters;
+        private IUCKeyIdentificationCollection _inParameters;
+        private IUCKeyIdentificationCollection _outParameters;
 
-        #region IRCKeyIdentificationExecutable Members
+        #region IUCKeyIdentificationExecutable Members
 
-        public IRCKeyIdentificationCollection InParameters
+        public IUCKeyIdentificationCollection InParameters
         {
             get { return _inParameters; }
         }
 
-        public IRCKeyIdentificationCollection OutParameters
+        public IUCKeyIdentificationCollection OutParameters
         {
             get { return _outParameters; }
         }
 
         #endregion
 
-        public RCPropertyDescription_Executable(string id, string name, IRCKeyIdentificationCollection inParameters, IRCKeyIdentificationCollection outParameters)
+        public RCPropertyDescription_Executable(string id, string name, IUCKeyIdentificationCollection inParameters, IUCKeyIdentificationCollection outParameters)
             : base(id, name)
         {
             _inParameters = inParameters;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using System.Linq;
 
 namespace Calvetix.BELRARO.DataHelper
@@ -16,7 +16,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// 最新の状態をリモートクライアントに反映する手法を導入するための
     /// 格納構造の実装である。
     /// </remarks>
-    class RCProperty_Struct : IRCKeyValueCollection, IRCKeyValue, ICloneable
+    class RCProperty_Struct : IUCKeyValueCollection, IUCKeyValue, ICloneable
     {
         #region Constructor
 
@@ -24,20 +24,20 @@ namespace Calvetix.BELRARO.DataHelper
         /// コンストラクタ
         /// </summary>
         /// <param name="entryDescs">格納するRapidControlのタグインスタンスの配列</param>
-        public RCProperty_Struct(IRCKeyIdentification[] entryDescs)
+        public RCProperty_Struct(IUCKeyIdentification[] entryDescs)
         {
-            _entryDescs = new List<IRCKeyIdentification>(entryDescs);
+            _entryDescs = new List<IUCKeyIdentification>(entryDescs);
         }
         #endregion
 
-        #region IRCKeyValueCollection Interface
+        #region IUCKeyValueCollection Interface
 
         /// <summary>
         /// 入力変数を仕込む
         /// ない場合は新規に追加
         /// </summary>
         /// <param name="entry"></param>
-        public void Set(IRCKeyValue entry)
+        public void Set(IUCKeyValue entry)
         {
             // Only IDs declared in the descriptor array are accepted; an unknown ID throws before
             // any state changes, so a rejected call leaves the stored entries untouched.
@@ -48,7 +48,7 @@ namespace Calvetix.BELRARO.DataHelper
             //コンテナが設定されておらず、１からのコンテナの場合の対応
             if (_entries == null)
             {
-                _entries = new List<IRCKeyValue>();
+                _entries = new List<IUCKeyValue>();
             }
             // At most one entry per ID: an existing ID is replaced in place, keeping its position,
             // and a new ID is appended at the end.
@@ -67,7 +67,7 @@ namespace Calvetix.BELRARO.DataHelper
             }
         }
 
-        private bool Check(IRCKeyValue entry)
+        private bool Check(IUCKeyValue entry)
         {
             if (entry == null)
             {
@@ -75,7 +75,7 @@ namespace Calvetix.BELRARO.DataHelper
                 throw ExceptionHelper.CreateArgumentException(true);
             }
             bool findFlag = false;
-            foreach (IRCKeyIdentification desc in _entryDescs)
+            foreach (IUCKeyIdentification desc in _entryDescs)
             {
                 if (desc.ID == entry.ID)
                 {
@@ -86,21 +86,21 @@ namespace Calvetix.BELRARO.DataHelper
             return findFlag;
         }
 
-        public void Add(IRCKeyValue entry)
+        public void Add(IUCKeyValue entry)
         {
             Set(entry);
         }
 
-        public IRCKeyValue AddNewEntry(string ID)
+        public IUCKeyValue AddNewEntry(string ID)
         {
-            IRCKeyIdentificationDefault entryDesc = null;
-            foreach (IRCKeyIdentification desc in _entryDescs)
+            IUCKeyIdentificationDefault entryDesc = null;
+            foreach (IUCKeyIdentification desc in _entryDescs)
             {
                 if (desc.ID == ID)
                 {
                     // A descriptor that matches the ID but cannot supply a default value is
                     // treated the same as an unknown ID and throws.
-                    entryDesc = desc as IRCKeyIdentificationDefault;
+                    entryDesc = desc as IUCKeyIdentificationDefault;
                     break;
                 }
             }
@@ -108,7 +108,7 @@ namespace Calvetix.BELRARO.DataHelper
             {
                 throw ExceptionHelper.CreateArgumentException(true);
             }
-            IRCKeyValue entry = entryDesc.CreateDefaultValue();
+            IUCKeyValue entry = entryDesc.CreateDefaultValue();
             Set(entry);
             return entry;
         }
@@ -125,7 +125,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// 入力変数エントリを取る
         /// </summary>
-        public IRCKeyValue[] Entries
+        public IUCKeyValue[] Entries
         {
             get {
                 if (_entries != null)
@@ -147,7 +147,7 @@ namespace Calvetix.BELRARO.DataHelper
                 }
                 else {
                     if (_entries == null)
-                        _entries = new List<IRCKeyValue>();
+                        _entries = new List<IUCKeyValue>();
                     // Replacing the entries goes through Set, so duplicate IDs in the array
                     // collapse to the last one, and an undeclared ID throws partway through,
                     // leaving only the entries before it.
@@ -160,14 +160,14 @@ namespace Calvetix.BELRARO.DataHelper
             }
         }
 
-        public void InsertAt(int entryIndex, IRCKeyValue entry)
+        public void InsertAt(int entryIndex, IUCKeyValue entry)
         {
              // A struct has a fixed set of keys with no meaningful order, so operations by index
              // or removal by ID are rejected.
              throw ExceptionHelper.CreateInvalidOperationException(true);
         }
 
-        public IRCKeyValue InsertNewEntry(int entryIndex, string ID)
+        public IUCKeyValue InsertNewEntry(int entryIndex, string ID)
         {
              throw ExceptionHelper.CreateInvalidOperationException(true);
         }
@@ -195,17 +195,17 @@ namespace Calvetix.BELRARO.DataHelper
             // The descriptors are copied into a new list but are not cloned, so both containers
             // share the same descriptor instances.
             RCProperty_Struct copy = new RCProperty_Struct(_entryDescs.ToArray());
-            List<IRCKeyValue> entries = null;
+            List<IUCKeyValue> entries = null;
             if (_entries != null)
             {
-                entries = new List<IRCKeyValue>();
+                entries = new List<IUCKeyValue>();
                 // Entries that do not implement ICloneable are left out of the copy, so the clone
                 // can hold fewer entries than the source.
                 foreach(object obj in _entries){
                     ICloneable clone = obj as ICloneable;
                     if (clone != null)
                     {
-                        entries.Add((IRCKeyValue)clone.Clone());
+                        entries.Add((IUCKeyValue)clone.Clone());
                     }
                 }
             }
@@ -218,9 +218,9 @@ namespace Calvetix.BELRARO.DataHelper
 
         private string _id;
 
-        private List<IRCKeyValue> _entries;
+        private List<IUCKeyValue> _entries;
 
-        private List<IRCKeyIdentification> _entryDescs;
+        private List<IUCKeyIdentification> _entryDescs;
 
         #endregion
     }

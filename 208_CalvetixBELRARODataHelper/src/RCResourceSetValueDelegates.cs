@@ -1,5 +1,5 @@
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
@@ -9,7 +9,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// </summary>
     /// <param name="value">プロパティ</param>
     /// <returns>設定した結果</returns>
-    public delegate IRCResourceResult RCResourcesCheckSetValueDelegate(IRCKeyValue value);
+    public delegate IUCResourceResult RCResourcesCheckSetValueDelegate(IUCKeyValue value);
 
     /// <summary>
     /// コンポーネント(RapidControlリソース)にプロパティの設定を行う関数のデリゲート
@@ -17,5 +17,5 @@ namespace Calvetix.BELRARO.DataHelper
     /// </summary>
     /// <param name="value">プロパティ</param>
     /// <returns>設定した結果</returns>
-    public delegate IRCResourceResult RCResourcesSetValueDelegate(IRCKeyValue value);
+    public delegate IUCResourceResult RCResourcesSetValueDelegate(IUCKeyValue value);
 }

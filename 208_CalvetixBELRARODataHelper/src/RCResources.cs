@@ -1,13 +1,13 @@
 using System;
 using System.Linq;
-using Agilent.RapidControl.GenericInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
-    public abstract class RCResources<TDataObject, TPropertyManager> : IRCResourceDescriptions, IRCResources, IRCResourcesChangedEvent, IRCResourceDescriptionsChangedEvent
+    public abstract class RCResources<TDataObject, TPropertyManager> : IUCResourceDescriptions, IUCResources, IUCResourcesChangedEvent, IUCResourceDescriptionsChangedEvent
         where TDataObject : class, ICloneable where TPropertyManager : RCPropertiyManager<TDataObject>
     {
         private TPropertyManager _propManager;
@@ -37,9 +37,9 @@ namespace Calvetix.BELRARO.DataHelper
             }
         }
 
-        #region IRCResourceDescriptions Members
+        #region IUCResourceDescriptions Members
 
-        public IRCKeyIdentification GetResourceDescription(string ID)
+        public IUCKeyIdentification GetResourceDescription(string ID)
         {
             if (_propManager != null)
             {
@@ -49,7 +49,7 @@ namespace Calvetix.BELRARO.DataHelper
             return null;
         }
 
-        public IRCKeyIdentification[] GetResourceDescriptions(string strCategory)
+        public IUCKeyIdentification[] GetResourceDescriptions(string strCategory)
         {
             if (_propManager != null)
             {
@@ -60,9 +60,9 @@ namespace Calvetix.BELRARO.DataHelper
         }
         #endregion
 
-        #region IRCResources Members
+        #region IUCResources Members
 
-        public IRCKeyIdentification[] GetResourceDescriptions(string[] IDs)
+        public IUCKeyIdentification[] GetResourceDescriptions(string[] IDs)
         {
             if (IDs == null)
             {
@@ -78,7 +78,7 @@ namespace Calvetix.BELRARO.DataHelper
 
             // The result array lines up with IDs by index, so each answer stays at the position of
             // its request.
-            IRCKeyIdentification[] ret = new IRCKeyIdentification[IDs.Length];
+            IUCKeyIdentification[] ret = new IUCKeyIdentification[IDs.Length];
             for (int i = 0; i < IDs.Length; i++)
             {
                 if (!string.IsNullOrEmpty(IDs[i]))
@@ -94,7 +94,7 @@ namespace Calvetix.BELRARO.DataHelper
             return ret;
         }
 
-        public IRCResourceResult CheckResource(string ID)
+        public IUCResourceResult CheckResource(string ID)
         {
             if (string.IsNullOrEmpty(ID))
             {
@@ -109,7 +109,7 @@ namespace Calvetix.BELRARO.DataHelper
             return _propManager.CheckResource(ID);
         }
 
-        public bool CheckResources(string[] IDs, out IRCResourceResult[] results)
+        public bool CheckResources(string[] IDs, out IUCResourceResult[] results)
         {
             if (IDs == null)
             {
@@ -117,7 +117,7 @@ namespace Calvetix.BELRARO.DataHelper
             }
 
             bool ret = true;
-            results = new IRCResourceResult[IDs.Length];
+            results = new IUCResourceResult[IDs.Length];
 
             if (_propManager == null)
             {
@@ -151,7 +151,7 @@ namespace Calvetix.BELRARO.DataHelper
             return ret;
         }
 
-        public IRCResourceResult ExecuteResourceAction(string resourceID, IRCKeyValueCollection inParameters, out IRCKeyValueCollection outParameters)
+        public IUCResourceResult ExecuteResourceAction(string resourceID, IUCKeyValueCollection inParameters, out IUCKeyValueCollection outParameters)
         {
             if (string.IsNullOrEmpty(resourceID))
             {
@@ -168,7 +168,7 @@ namespace Calvetix.BELRARO.DataHelper
             return _propManager.ExecuteAction(resourceID, inParameters, out outParameters);
         }
 
-        public bool GetResourceProperties(string[] IDs, out IRCKeyValue[] values, out IRCResourceResult[] results)
+        public bool GetResourceProperties(string[] IDs, out IUCKeyValue[] values, out IUCResourceResult[] results)
         {
             if (IDs == null)
             {
@@ -176,8 +176,8 @@ namespace Calvetix.BELRARO.DataHelper
             }
 
             bool ret = true;
-            values = new IRCKeyValue[IDs.Length];
-            results = new IRCResourceResult[IDs.Length];
+            values = new IUCKeyValue[IDs.Length];
+            results = new IUCResourceResult[IDs.Length];
 
             // Both the manager and the data source are needed to read values; if either is
             // missing, every slot reports Unavailable.
@@ -214,7 +214,7 @@ namespace Calvetix.BELRARO.DataHelper
             return ret;
         }
 
-        public IRCResourceResult GetResourceProperty(string ID, out IRCKeyValue value)
+        public IUCResourceResult GetResourceProperty(string ID, out IUCKeyValue value)
         {
             if (string.IsNullOrEmpty(ID))
             {
@@ -233,7 +233,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// RC Driverのキー値が指定した桁以下切捨てしたものに変換する
         /// </summary>
-        private IRCKeyValue TruncateRCKeyValue(IRCKeyValue value, IRCKeyIdentification identification)
+        private IUCKeyValue TruncateRCKeyValue(IUCKeyValue value, IUCKeyIdentification identification)
         {
             // 対応するKeyIdentificationが無いものは処理しない
             if (identification == null)
@@ -242,24 +242,24 @@ namespace Calvetix.BELRARO.DataHelper
             }
 
             // DecimalPlaceの項目を切り捨てする
-            if (identification is IRCKeyIdentificationDouble)
+            if (identification is IUCKeyIdentificationDouble)
             {
                 // If the description lacks formatting info, or the value is not a double, the
                 // value is returned untouched.
-                return TruncateWithDigit(identification as IRCKeyIdentificationFormattingDouble, value as IRCKeyValueDouble);
+                return TruncateWithDigit(identification as IUCKeyIdentificationFormattingDouble, value as IUCKeyValueDouble);
             }
 
             // Collectionも再帰的に処理する
-            if (identification is IRCKeyIdentificationCollection)
+            if (identification is IUCKeyIdentificationCollection)
             {
-                IRCKeyValueCollection receivedItems = value as IRCKeyValueCollection;
+                IUCKeyValueCollection receivedItems = value as IUCKeyValueCollection;
                 // Entries of the received collection are replaced in place by their truncated
                 // versions.
-                IRCKeyValue[] retentries = receivedItems.Entries;
+                IUCKeyValue[] retentries = receivedItems.Entries;
 
                 for (var i = 0; i < retentries.Length; i++)
                 {
-                    var ss = (IRCKeyIdentificationCollection)identification;
+                    var ss = (IUCKeyIdentificationCollection)identification;
 
                     // 受信items内のIDがeKeyIdentificationのEntriesに含まれない場合は、更新しないように戻す
                     if (ss.Entries.Count(x => x.ID == retentries[i].ID) == 0)
@@ -291,7 +291,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// RC Driverのキー値が指定した桁以下切捨てしたものに変換する
         /// </summary>
-        private IRCKeyValueDouble TruncateWithDigit(IRCKeyIdentificationFormattingDouble format, IRCKeyValueDouble value)
+        private IUCKeyValueDouble TruncateWithDigit(IUCKeyIdentificationFormattingDouble format, IUCKeyValueDouble value)
         {
             if (format == null)
             {
@@ -330,13 +330,13 @@ namespace Calvetix.BELRARO.DataHelper
 
         #endregion
 
-        #region IRCResourcesChangedEvent Members
+        #region IUCResourcesChangedEvent Members
 
         /// <summary>
         /// Both change events are exposed only through explicit interface implementations and are
         /// kept in separate handler lists.
         /// </summary>
-        event ObjectChangedEventHandler IRCResourcesChangedEvent.Changed
+        event ObjectChangedEventHandler IUCResourcesChangedEvent.Changed
         {
             add { _propertyChanged += value; }
             remove { _propertyChanged -= value; }
@@ -344,9 +344,9 @@ namespace Calvetix.BELRARO.DataHelper
 
         #endregion
 
-        #region IRCResourceDescriptionsChangedEvent Members
+        #region IUCResourceDescriptionsChangedEvent Members
 
-        event ObjectChangedEventHandler IRCResourceDescriptionsChangedEvent.Changed
+        event ObjectChangedEventHandler IUCResourceDescriptionsChangedEvent.Changed
         {
             add { _descriptionsChanged += value; }
             remove { _descriptionsChanged -= value; }
@@ -379,7 +379,7 @@ namespace Calvetix.BELRARO.DataHelper
             set { _setValueHandle = value; }
         }
 
-        private IRCResourceResult SetValue(IRCKeyValue value)
+        private IUCResourceResult SetValue(IUCKeyValue value)
         {
             //DataSourceを変更するためこのメソッド内でのPropertyManager.CheckSetValue呼び出しは行わない
             //PropertyManager.SetValueの内部でCheckSetValueをしている

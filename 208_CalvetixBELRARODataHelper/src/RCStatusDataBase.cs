@@ -1,4 +1,4 @@
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.Types;
 
 namespace Calvetix.BELRARO.DataHelper
 {

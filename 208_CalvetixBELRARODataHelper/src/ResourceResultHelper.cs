@@ -1,5 +1,5 @@
 using Calvetix.BELRARO.DataHelper;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
@@ -7,7 +7,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// Wraps a resource result code with its display text; instances are never changed after
     /// construction, so the shared static instances below can be handed out to any caller.
     /// </summary>
-    class ResourceResultHelper : IRCResourceResult
+    class ResourceResultHelper : IUCResourceResult
     {
         #region variables
         private EResourceResult _resourceResult;
@@ -90,7 +90,7 @@ namespace Calvetix.BELRARO.DataHelper
         #endregion
 
 
-        #region IRCResourceResult メンバ
+        #region IUCResourceResult メンバ
         public EResourceResult ResourceResult
         {
             get { return this._resourceResult; }

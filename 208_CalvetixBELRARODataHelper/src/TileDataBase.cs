@@ -1,9 +1,9 @@
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.ResourceConstants;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.ResourceConstants;
 using System.Resources;
 
 namespace Calvetix.BELRARO.DataHelper
@@ -92,7 +92,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <returns>ランニング中か</returns>
         protected bool IsRunning()
         {
-            IRCDriverRequestBoolean isRunning = this._driverRequestHelper.QueryIsRunning();
+            IUCDriverRequestBoolean isRunning = this._driverRequestHelper.QueryIsRunning();
 
             // A missing or failed query counts as not running, which lets IdleOnly fall through to
             // the online check.

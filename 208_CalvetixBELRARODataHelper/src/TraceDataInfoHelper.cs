@@ -1,12 +1,12 @@
 namespace Calvetix.BELRARO.DataHelper
 {
-    using Agilent.RapidControl.DataInterfaces;
+    using Calvetix.UniversalControl.DataInterfaces;
 
     // A monitor trace data information helper.
     /// <summary>
     /// Monitor trace data information.
     /// </summary>
-    internal class MonitorTraceDataInfoHelper : IRCMonitorTraceDataInfo
+    internal class MonitorTraceDataInfoHelper : IUCMonitorTraceDataInfo
     {
         /// <summary>
         /// Gets or sets a value indicating wheter a first data of monitor data is included or not.
@@ -67,7 +67,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// <summary>
     /// Spectrum  monitor data information.
     /// </summary>
-    internal class SpectrumMonitorTraceDataInfoHelper : IRCUVSpectraMonitorTraceDataInfo
+    internal class SpectrumMonitorTraceDataInfoHelper : IUCUVSpectraMonitorTraceDataInfo
     {
         /// <summary>
         /// Gets or sets a value indicating wheter a first data of monitor data is included or not.
@@ -146,7 +146,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// <summary>
     /// Chromatogram trace data information.
     /// </summary>
-    internal class ChromTraceDataInfoHelper : IRCChromTraceDataInfo
+    internal class ChromTraceDataInfoHelper : IUCChromTraceDataInfo
     {
         /// <summary>
         /// Gets or sets a value indicating wheter a data is at end of task or not.
@@ -162,7 +162,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// <summary>
     /// Auxiliary trace data information.
     /// </summary>
-    internal class AuxTraceDataInfoHelper : IRCAuxTraceDataInfo
+    internal class AuxTraceDataInfoHelper : IUCAuxTraceDataInfo
     {
         /// <summary>
         /// Gets or sets a value indicating wheter a data is at end of task or not.

@@ -1,7 +1,7 @@
 namespace Calvetix.BELRARO.DataHelper
 {
     using System;
-    using Agilent.RapidControl.DataInterfaces;
+    using Calvetix.UniversalControl.DataInterfaces;
 
     // A helper class of trace information.
     /// <summary>
@@ -11,7 +11,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// This class is base of <see cref="IRCChromTraceInfo"/>, <see cref="IRCUVSpectrumTraceInfo"/>, <see cref="IRCAuxTraceInfo"/>,
     /// <see cref="IRCMonitorTraceInfo"/> and <see cref="IRCUVSpectrumMonitorTraceInfo"/>.
     /// </remarks>
-    public class TraceInfoBaseHelper : IRCTraceInfoBase
+    public class TraceInfoBaseHelper : IUCTraceInfoBase
     {
         /// <summary>
         /// Gets or sets detector name.
@@ -60,7 +60,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// <summary>
     /// Chromatogram trace information.
     /// </summary>
-    internal class ChromTraceInfoHelper : TraceInfoBaseHelper, IRCChromTraceInfo, IRCTraceInfoEx
+    internal class ChromTraceInfoHelper : TraceInfoBaseHelper, IUCChromTraceInfo, IUCTraceInfoEx
     {
         /// <summary>
         /// Gets or sets of the data information that is required by the <see cref="Agilent.RapidControlIF.Compat.IRCMethodChemStationPortComm"/>.
@@ -68,7 +68,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <remarks>
         /// This property is only contains the detector information not including the signal information.
         /// </remarks>
-        public IRCChemStationTraceInfo ChemStationTraceInfo
+        public IUCChemStationTraceInfo ChemStationTraceInfo
         {
             // Always null; assignments are dropped.
             get { return null; }
@@ -158,7 +158,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// <summary>
     /// Provide spectrum trace information information.
     /// </summary>
-    internal class SpectrumTraceInfoHelper : TraceInfoBaseHelper, IRCUVSpectrumTraceInfo, IRCTraceInfoEx
+    internal class SpectrumTraceInfoHelper : TraceInfoBaseHelper, IUCUVSpectrumTraceInfo, IUCTraceInfoEx
     {
         /// <summary>
         /// Gets or sets of the data information that is required by the <see cref="Agilent.RapidControlIF.Compat.IRCMethodChemStationPortComm"/>.
@@ -166,7 +166,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <remarks>
         /// This property is only contains the detector information not including the signal information.
         /// </remarks>
-        public IRCChemStationTraceInfo ChemStationTraceInfo
+        public IUCChemStationTraceInfo ChemStationTraceInfo
         {
             // Always null; assignments are dropped.
             get { return null; }
@@ -256,7 +256,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// <summary>
     /// Auxiliary trace information.
     /// </summary>
-    internal class AuxTraceInfoHelper : TraceInfoBaseHelper, IRCAuxTraceInfo, IRCTraceInfoEx
+    internal class AuxTraceInfoHelper : TraceInfoBaseHelper, IUCAuxTraceInfo, IUCTraceInfoEx
     {
         /// <summary>
         /// Gets or sets of the data information that is required by the <see cref="Agilent.RapidControlIF.Compat.IRCMethodChemStationPortComm"/>.
@@ -264,7 +264,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <remarks>
         /// This property is only contains the detector information not including the signal information.
         /// </remarks>
-        public IRCChemStationTraceInfo ChemStationTraceInfo
+        public IUCChemStationTraceInfo ChemStationTraceInfo
         {
             // Always null; assignments are dropped.
             get { return null; }
@@ -326,7 +326,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// New instance of this class to use for <see cref="Agilent.RapidControlIF.Compat.IRCMethodMonitorPortComm"/> and
     /// <see cref="Agilent.RapidControlIF.Compat.IRCMethodMonitorFilePortComm"/>.
     /// </remarks>
-    internal class MonitorTraceInfoHelper : TraceInfoBaseHelper, IRCMonitorTraceInfo, IRCTraceInfoEx
+    internal class MonitorTraceInfoHelper : TraceInfoBaseHelper, IUCMonitorTraceInfo, IUCTraceInfoEx
     {
         /// <summary>
         /// Gets or sets a familra to IR.C 2.x and 3.x detector position ID.
@@ -383,7 +383,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// New instance of this class to use for <see cref="Agilent.RapidControlIF.Compat.IRCMethodMonitorPortComm"/> and
     /// <see cref="Agilent.RapidControlIF.Compat.IRCMethodMonitorFilePortComm"/>.
     /// </remarks>
-    internal class SpectrumMonitorTraceInfoHelper : TraceInfoBaseHelper, IRCUVSpectrumMonitorTraceInfo, IRCTraceInfoEx
+    internal class SpectrumMonitorTraceInfoHelper : TraceInfoBaseHelper, IUCUVSpectrumMonitorTraceInfo, IUCTraceInfoEx
     {
         /// <summary>
         /// Gets or sets X-axis multiple value.
@@ -456,7 +456,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// <remarks>
     /// New instance of this class to use for <see cref="Agilent.RapidControlIF.Compat.IRCMethodExpectedTracePortComm"/>.
     /// </remarks>
-    public class ExpectedTraceInfoHelper : TraceInfoBaseHelper, IRCExpectedTraceInfo
+    public class ExpectedTraceInfoHelper : TraceInfoBaseHelper, IUCExpectedTraceInfo
     {
         /// <summary>
         /// Gets or sets a trace type.

@@ -1,13 +1,13 @@
 namespace Calvetix.BELRARO.DataHelper
 {
     using System;
-    using Agilent.RapidControl.DataInterfaces;
+    using Calvetix.UniversalControl.DataInterfaces;
 
     // An helper class of trace running information.
     /// <summary>
     /// Trace running information base class.
     /// </summary>
-    internal class TraceRunInfoBaseHelper : IRCTraceRunInfoBase
+    internal class TraceRunInfoBaseHelper : IUCTraceRunInfoBase
     {
         /// <summary>
         /// Gets or sets an acquisition time.
@@ -61,7 +61,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// <summary>
     /// Chromatogram trace running information.
     /// </summary>
-    internal class ChromTraceRunInfoHelper : TraceRunInfoBaseHelper, IRCChromTraceRunInfo, IRCTraceInfoEx
+    internal class ChromTraceRunInfoHelper : TraceRunInfoBaseHelper, IUCChromTraceRunInfo, IUCTraceInfoEx
     {
         /// <summary>
         /// Gets or sets a value indicating whether a data is acquired or not.
@@ -96,7 +96,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// Gets or sets a post running data acquisition information.
         /// </summary>
-        public IRCTraceRunInfoPostRunACQ PostRunACQ
+        public IUCTraceRunInfoPostRunACQ PostRunACQ
         {
             get;
             set;
@@ -117,7 +117,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// Gets or sets spectrum trace running and association informatio.
         /// </summary>
-        public IRCChromTraceRunInfoSignalAssociation SignalAssociation
+        public IUCChromTraceRunInfoSignalAssociation SignalAssociation
         {
             get;
             set;
@@ -173,7 +173,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// <summary>
     /// UV-Vis spectrum trace running information.
     /// </summary>
-    internal class SpectrumTraceRunInfoHelper : TraceRunInfoBaseHelper, IRCUVSpectrumTraceRunInfo, IRCTraceInfoEx
+    internal class SpectrumTraceRunInfoHelper : TraceRunInfoBaseHelper, IUCUVSpectrumTraceRunInfo, IUCTraceInfoEx
     {
         /// <summary>
         /// Gets or sets a value indicating whether a data is acquired or not.
@@ -205,7 +205,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// Gets or sets a post running data acquisition information.
         /// </summary>
-        public IRCTraceRunInfoPostRunACQ PostRunACQ
+        public IUCTraceRunInfoPostRunACQ PostRunACQ
         {
             get;
             set;
@@ -226,7 +226,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// Gets or sets spectrum trace running and association informatio.
         /// </summary>
-        public IRCChromTraceRunInfoSignalAssociation SignalAssociation
+        public IUCChromTraceRunInfoSignalAssociation SignalAssociation
         {
             get;
             set;
@@ -303,7 +303,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// <summary>
     /// Auxiliary trace run and association information.
     /// </summary>
-    internal class AuxTraceRunInfoHelper : TraceRunInfoBaseHelper, IRCAuxTraceRunInfo, IRCTraceInfoEx
+    internal class AuxTraceRunInfoHelper : TraceRunInfoBaseHelper, IUCAuxTraceRunInfo, IUCTraceInfoEx
     {
         /// <summary>
         /// Gets or sets a value indicating whether a data is acquired or not.
@@ -317,7 +317,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// Gets or sets a post running data acquisition information.
         /// </summary>
-        public IRCTraceRunInfoPostRunACQ PostRunACQ
+        public IUCTraceRunInfoPostRunACQ PostRunACQ
         {
             get;
             set;
@@ -326,7 +326,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// Gets or sets the scale factor values.
         /// </summary>
-        public IRCTraceRunInfoScaling Scaling
+        public IUCTraceRunInfoScaling Scaling
         {
             get;
             set;

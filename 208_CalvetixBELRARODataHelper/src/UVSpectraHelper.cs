@@ -1,11 +1,11 @@
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
     /// <summary>
     /// Plain property holder for one UV spectrum handed to RapidControl.
     /// </summary>
-    internal class UVSpectraHelper : IRCUVSpectra
+    internal class UVSpectraHelper : IUCUVSpectra
     {
         public double[] DataStream { get; set; }
 

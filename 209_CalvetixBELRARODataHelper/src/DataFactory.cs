@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.RunningDataInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.RunningDataInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
@@ -14,7 +14,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// </summary>
     public class DataFactory
     {
-        public static IRCChromTraceInfo CreateChromTraceInfo()
+        public static IUCChromTraceInfo CreateChromTraceInfo()
         {
             return new ChromTraceInfoHelper();
         }
@@ -23,7 +23,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// Copies src into a new object, so later changes to either one do not show in the other. A
         /// null src throws NullReferenceException.
         /// </summary>
-        public static IRCChromTraceInfo CreateChromTraceInfo(IRCChromTraceInfo src)
+        public static IUCChromTraceInfo CreateChromTraceInfo(IUCChromTraceInfo src)
         {
             ChromTraceInfoHelper chromTraceInfo = new ChromTraceInfoHelper();
             chromTraceInfo.DetectorName = src.DetectorName;
@@ -36,7 +36,7 @@ namespace Calvetix.BELRARO.DataHelper
 
             // The extended identity fields are copied only when src also implements
             // IRCTraceInfoEx; otherwise they keep the helper's defaults.
-            IRCTraceInfoEx tie = src as IRCTraceInfoEx;
+            IUCTraceInfoEx tie = src as IUCTraceInfoEx;
             if (tie != null)
             {
                 chromTraceInfo.DetectorPositionID = tie.DetectorPositionID;
@@ -50,7 +50,7 @@ namespace Calvetix.BELRARO.DataHelper
             return chromTraceInfo;
         }
 
-        public static IRCUVSpectrumTraceInfo CreateSpectrumTraceInfo()
+        public static IUCUVSpectrumTraceInfo CreateSpectrumTraceInfo()
         {
             return new SpectrumTraceInfoHelper();
         }
@@ -59,7 +59,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// Copy of a spectrum trace description; a null src throws. Type and the X axis settings
         /// are copied along with the Y axis.
         /// </summary>
-        public static IRCUVSpectrumTraceInfo CreateSpectrumTraceInfo(IRCUVSpectrumTraceInfo src)
+        public static IUCUVSpectrumTraceInfo CreateSpectrumTraceInfo(IUCUVSpectrumTraceInfo src)
         {
             SpectrumTraceInfoHelper spectrumTraceInfo = new SpectrumTraceInfoHelper();
             spectrumTraceInfo.DetectorName = src.DetectorName;
@@ -71,7 +71,7 @@ namespace Calvetix.BELRARO.DataHelper
             spectrumTraceInfo.YAxisTitle = src.YAxisTitle;
 
             // Same optional IRCTraceInfoEx copy as for chromatogram traces.
-            IRCTraceInfoEx tie = src as IRCTraceInfoEx;
+            IUCTraceInfoEx tie = src as IUCTraceInfoEx;
             if (tie != null)
             {
                 spectrumTraceInfo.DetectorPositionID = tie.DetectorPositionID;
@@ -83,7 +83,7 @@ namespace Calvetix.BELRARO.DataHelper
             return spectrumTraceInfo;
         }
 
-        public static IRCAuxTraceInfo CreateAuxTraceInfo()
+        public static IUCAuxTraceInfo CreateAuxTraceInfo()
         {
             return new AuxTraceInfoHelper();
         }
@@ -92,7 +92,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// Aux trace copy: only name, detector and Y axis settings, plus the optional extended
         /// identity.
         /// </summary>
-        public static IRCAuxTraceInfo CreateAuxTraceInfo(IRCAuxTraceInfo src)
+        public static IUCAuxTraceInfo CreateAuxTraceInfo(IUCAuxTraceInfo src)
         {
             AuxTraceInfoHelper auxTraceInfo = new AuxTraceInfoHelper();
             auxTraceInfo.DetectorName = src.DetectorName;
@@ -100,7 +100,7 @@ namespace Calvetix.BELRARO.DataHelper
             auxTraceInfo.YAxisMult = src.YAxisMult;
             auxTraceInfo.YAxisTitle = src.YAxisTitle;
 
-            IRCTraceInfoEx tie = src as IRCTraceInfoEx;
+            IUCTraceInfoEx tie = src as IUCTraceInfoEx;
             if (tie != null)
             {
                 auxTraceInfo.DetectorPositionID = tie.DetectorPositionID;
@@ -112,7 +112,7 @@ namespace Calvetix.BELRARO.DataHelper
             return auxTraceInfo;
         }
 
-        public static IRCMonitorTraceInfo CreateMonitorTraceInfo()
+        public static IUCMonitorTraceInfo CreateMonitorTraceInfo()
         {
             return new MonitorTraceInfoHelper();
         }
@@ -120,7 +120,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// Monitor trace copy with the same fields as the aux copy.
         /// </summary>
-        public static IRCMonitorTraceInfo CreateMonitorTraceInfo(IRCMonitorTraceInfo src)
+        public static IUCMonitorTraceInfo CreateMonitorTraceInfo(IUCMonitorTraceInfo src)
         {
             MonitorTraceInfoHelper monitorTraceInfo = new MonitorTraceInfoHelper();
             monitorTraceInfo.DetectorName = src.DetectorName;
@@ -128,7 +128,7 @@ namespace Calvetix.BELRARO.DataHelper
             monitorTraceInfo.YAxisMult = src.YAxisMult;
             monitorTraceInfo.YAxisTitle = src.YAxisTitle;
 
-            IRCTraceInfoEx tie = src as IRCTraceInfoEx;
+            IUCTraceInfoEx tie = src as IUCTraceInfoEx;
             if (tie != null)
             {
                 monitorTraceInfo.DetectorPositionID = tie.DetectorPositionID;
@@ -140,17 +140,17 @@ namespace Calvetix.BELRARO.DataHelper
             return monitorTraceInfo;
         }
 
-        public static IRCUVSpectra CreateUVSpectra()
+        public static IUCUVSpectra CreateUVSpectra()
         {
             return new UVSpectraHelper();
         }
 
-        public static IRCUVSpectrumTraceDataInfo CreateUVSpectrumTraceDataInfo()
+        public static IUCUVSpectrumTraceDataInfo CreateUVSpectrumTraceDataInfo()
         {
             return new UVSpectrumTraceDataInfo();
         }
 
-        public static IRCUVSpectrumMonitorTraceInfo CreateSpectrumMonitorTraceInfo()
+        public static IUCUVSpectrumMonitorTraceInfo CreateSpectrumMonitorTraceInfo()
         {
             return new SpectrumMonitorTraceInfoHelper();
         }
@@ -158,7 +158,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// Spectrum monitor copy: X and Y axis settings, plus the optional extended identity.
         /// </summary>
-        public static IRCUVSpectrumMonitorTraceInfo CreateSpectrumMonitorTraceInfo(IRCUVSpectrumMonitorTraceInfo src)
+        public static IUCUVSpectrumMonitorTraceInfo CreateSpectrumMonitorTraceInfo(IUCUVSpectrumMonitorTraceInfo src)
         {
             SpectrumMonitorTraceInfoHelper spectrumMonitorTraceInfo = new SpectrumMonitorTraceInfoHelper();
             spectrumMonitorTraceInfo.DetectorName = src.DetectorName;
@@ -168,7 +168,7 @@ namespace Calvetix.BELRARO.DataHelper
             spectrumMonitorTraceInfo.YAxisMult = src.YAxisMult;
             spectrumMonitorTraceInfo.YAxisTitle = src.YAxisTitle;
 
-            IRCTraceInfoEx tie = src as IRCTraceInfoEx;
+            IUCTraceInfoEx tie = src as IUCTraceInfoEx;
             if (tie != null)
             {
                 spectrumMonitorTraceInfo.DetectorPositionID = tie.DetectorPositionID;
@@ -209,7 +209,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// Builds a fully populated expected trace in one call, including its TraceType.
         /// </summary>
-        public static IRCExpectedTraceInfo CreateExpectedTraceInfo(string detectorName, string traceName, double yAxisMult, string yAxisTitle, EnumExpectedTraceType type)
+        public static IUCExpectedTraceInfo CreateExpectedTraceInfo(string detectorName, string traceName, double yAxisMult, string yAxisTitle, EnumExpectedTraceType type)
         {
             return new ExpectedTraceInfoHelper()
                        {
@@ -221,7 +221,7 @@ namespace Calvetix.BELRARO.DataHelper
                        };
         }
 
-        public static IRCExpectedTraceInfo CreateExpectedTraceInfo()
+        public static IUCExpectedTraceInfo CreateExpectedTraceInfo()
         {
             return new ExpectedTraceInfoHelper();
         }
@@ -230,7 +230,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// TraceType is not part of IRCExpectedTraceInfo, so it is copied only when src is this
         /// library's own helper; any other implementation yields TraceType Unknown.
         /// </summary>
-        public static IRCExpectedTraceInfo CreateExpectedTraceInfo(IRCExpectedTraceInfo src)
+        public static IUCExpectedTraceInfo CreateExpectedTraceInfo(IUCExpectedTraceInfo src)
         {
             ExpectedTraceInfoHelper expectedTraceInfo = new ExpectedTraceInfoHelper();
             expectedTraceInfo.DetectorName = src.DetectorName;
@@ -245,7 +245,7 @@ namespace Calvetix.BELRARO.DataHelper
             return expectedTraceInfo;
         }
 
-        public static IRCChromTraceRunInfo CreateChromTraceRunInfo()
+        public static IUCChromTraceRunInfo CreateChromTraceRunInfo()
         {
             return new ChromTraceRunInfoHelper();
         }
@@ -254,7 +254,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// Copies acquisition settings (run time, delay, sample frequency, post-run acquisition)
         /// together with the display fields; a null src throws.
         /// </summary>
-        public static IRCChromTraceRunInfo CreateChromTraceRunInfo(IRCChromTraceRunInfo src)
+        public static IUCChromTraceRunInfo CreateChromTraceRunInfo(IUCChromTraceRunInfo src)
         {
             ChromTraceRunInfoHelper chromTraceRunInfo = new ChromTraceRunInfoHelper();
             chromTraceRunInfo.Acquire = src.Acquire;
@@ -269,7 +269,7 @@ namespace Calvetix.BELRARO.DataHelper
             chromTraceRunInfo.YAxisMult = src.YAxisMult;
             chromTraceRunInfo.YAxisTitle = src.YAxisTitle;
 
-            IRCTraceInfoEx tie = src as IRCTraceInfoEx;
+            IUCTraceInfoEx tie = src as IUCTraceInfoEx;
             if (tie != null)
             {
                 chromTraceRunInfo.DetectorPositionID = tie.DetectorPositionID;
@@ -281,7 +281,7 @@ namespace Calvetix.BELRARO.DataHelper
             return chromTraceRunInfo;
         }
 
-        public static IRCUVSpectrumTraceRunInfo CreateSpectrumTraceRunInfo()
+        public static IUCUVSpectrumTraceRunInfo CreateSpectrumTraceRunInfo()
         {
             return new SpectrumTraceRunInfoHelper();
         }
@@ -290,7 +290,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// Besides timing, copies the wavelength range, Step and background setting, so the copy
         /// describes the same spectral scan.
         /// </summary>
-        public static IRCUVSpectrumTraceRunInfo CreateSpectrumTraceRunInfo(IRCUVSpectrumTraceRunInfo src)
+        public static IUCUVSpectrumTraceRunInfo CreateSpectrumTraceRunInfo(IUCUVSpectrumTraceRunInfo src)
         {
             SpectrumTraceRunInfoHelper spectrumTraceRunInfo = new SpectrumTraceRunInfoHelper();
             spectrumTraceRunInfo.Acquire = src.Acquire;
@@ -307,7 +307,7 @@ namespace Calvetix.BELRARO.DataHelper
             spectrumTraceRunInfo.YAxisMult = src.YAxisMult;
             spectrumTraceRunInfo.YAxisTitle = src.YAxisTitle;
 
-            IRCTraceInfoEx tie = src as IRCTraceInfoEx;
+            IUCTraceInfoEx tie = src as IUCTraceInfoEx;
             if (tie != null)
             {
                 spectrumTraceRunInfo.DetectorPositionID = tie.DetectorPositionID;
@@ -319,7 +319,7 @@ namespace Calvetix.BELRARO.DataHelper
             return spectrumTraceRunInfo;
         }
 
-        public static IRCAuxTraceRunInfo CreateAuxTraceRunInfo()
+        public static IUCAuxTraceRunInfo CreateAuxTraceRunInfo()
         {
             return new AuxTraceRunInfoHelper();
         }
@@ -327,7 +327,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// Aux run copy, including AdjustRunTime and Scaling, with the optional extended identity.
         /// </summary>
-        public static IRCAuxTraceRunInfo CreateAuxTraceRunInfo(IRCAuxTraceRunInfo src)
+        public static IUCAuxTraceRunInfo CreateAuxTraceRunInfo(IUCAuxTraceRunInfo src)
         {
             AuxTraceRunInfoHelper auxTraceRunInfo = new AuxTraceRunInfoHelper();
             auxTraceRunInfo.AdjustRunTime = src.AdjustRunTime;
@@ -339,7 +339,7 @@ namespace Calvetix.BELRARO.DataHelper
             auxTraceRunInfo.YAxisMult = src.YAxisMult;
             auxTraceRunInfo.YAxisTitle = src.YAxisTitle;
 
-            IRCTraceInfoEx tie = src as IRCTraceInfoEx;
+            IUCTraceInfoEx tie = src as IUCTraceInfoEx;
             if (tie != null)
             {
                 auxTraceRunInfo.DetectorPositionID = tie.DetectorPositionID;
@@ -351,22 +351,22 @@ namespace Calvetix.BELRARO.DataHelper
             return auxTraceRunInfo;
         }
 
-        public static IRCMonitorTraceDataInfo CreateMonitorTraceDataInfo()
+        public static IUCMonitorTraceDataInfo CreateMonitorTraceDataInfo()
         {
             return new MonitorTraceDataInfoHelper();
         }
 
-        public static IRCUVSpectraMonitorTraceDataInfo CreateSpectrumMonitorTraceDataInfo()
+        public static IUCUVSpectraMonitorTraceDataInfo CreateSpectrumMonitorTraceDataInfo()
         {
             return new SpectrumMonitorTraceDataInfoHelper();
         }
 
-        public static IRCChromTraceDataInfo CreateChromTraceDataInfo()
+        public static IUCChromTraceDataInfo CreateChromTraceDataInfo()
         {
             return new ChromTraceDataInfoHelper();
         }
 
-        public static IRCAuxTraceDataInfo CreateAuxTraceDataInfo()
+        public static IUCAuxTraceDataInfo CreateAuxTraceDataInfo()
         {
             return new AuxTraceDataInfoHelper();
         }
@@ -374,7 +374,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// Identification entry built from an id and a display name.
         /// </summary>
-        public static IRCKeyIdentification CreateKeyIdentification(string id, string name)
+        public static IUCKeyIdentification CreateKeyIdentification(string id, string name)
         {
             return new KeyIdentificationHelper(id, name);
         }
@@ -382,7 +382,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// The entry list is passed through as given.
         /// </summary>
-        public static IRCKeyIdentificationCollection CreateKeyIdentificationCollection(string id, string name, List<IRCKeyIdentification> entryList)
+        public static IUCKeyIdentificationCollection CreateKeyIdentificationCollection(string id, string name, List<IUCKeyIdentification> entryList)
         {
             return new KeyIdentificationCollectionHelper(id, name, entryList);
         }
@@ -390,27 +390,27 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// Each call returns a new, unset key/value object of the named value type.
         /// </summary>
-        public static IRCKeyValue CreateKeyValueBool()
+        public static IUCKeyValue CreateKeyValueBool()
         {
             return new KeyValueBoolHelper();
         }
 
-        public static IRCKeyValue CreateKeyValueInt()
+        public static IUCKeyValue CreateKeyValueInt()
         {
             return new KeyValueIntHelper();
         }
 
-        public static IRCKeyValue CreateKeyValueDouble()
+        public static IUCKeyValue CreateKeyValueDouble()
         {
             return new KeyValueDoubleHelper();
         }
 
-        public static IRCKeyValue CreateKeyValueString()
+        public static IUCKeyValue CreateKeyValueString()
         {
             return new KeyValueStringHelper();
         }
 
-        public static IRCResourceResult CreateResourceResult(EResourceResult resourceResult, string resultString)
+        public static IUCResourceResult CreateResourceResult(EResourceResult resourceResult, string resultString)
         {
             return new ResourceResultHelper(resourceResult, resultString);
         }
@@ -419,7 +419,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// Text comes from the code; a code not listed in ResourceResultHelper gives a null
         /// ResultString.
         /// </summary>
-        public static IRCResourceResult CreateResourceResult(EResourceResult resourceResult)
+        public static IUCResourceResult CreateResourceResult(EResourceResult resourceResult)
         {
             return new ResourceResultHelper(resourceResult);
         }

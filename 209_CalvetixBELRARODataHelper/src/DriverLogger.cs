@@ -1,9 +1,9 @@
 using System;
 using System.Data;
 using NLog;
-using Agilent.RapidControl.Util;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl;
+using Calvetix.UniversalControl.Util;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl;
 
 namespace Calvetix.BELRARO.DataHelper
 {

@@ -1,4 +1,4 @@
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
@@ -6,7 +6,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// Result object handed back to the control framework as IRCResourceResult, pairing an
     /// EResourceResult code with readable text.
     /// </summary>
-    internal class ResourceResultHelper : IRCResourceResult
+    internal class ResourceResultHelper : IUCResourceResult
     {
         private static readonly ResourceResultHelper _ok;
         private static readonly ResourceResultHelper _unavailable;
@@ -125,7 +125,7 @@ namespace Calvetix.BELRARO.DataHelper
             get { return _invalidArgument; }
         }
 
-        #region Implementation of IRCResourceResult
+        #region Implementation of IUCResourceResult
 
         public EResourceResult ResourceResult
         {

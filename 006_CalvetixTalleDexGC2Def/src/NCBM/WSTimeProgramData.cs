@@ -1,7 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Calvetix.GC2DataManage;
-using Calvetix.DataManage;
 using System.Xml.Serialization;
 using System.Collections.Generic;
 

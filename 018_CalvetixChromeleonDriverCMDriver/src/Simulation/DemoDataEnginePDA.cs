@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using System.Windows;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.ChromeleonDriver.Infrastructure;
 
 namespace Calvetix.ChromeleonDriver.CMDriver.Simulation
@@ -20,14 +20,14 @@ namespace Calvetix.ChromeleonDriver.CMDriver.Simulation
         private DriverLogger _logger;
         private AutoResetEvent _startEvent;
         private AutoResetEvent _terminateEvent;
-        private Queue<IRCUVSpectra> _spectrumQueue;
+        private Queue<IUCUVSpectra> _spectrumQueue;
         private Dictionary<int, Queue<Point>> _chromatQueueMap;
         private bool _abortRun;
         private bool _isManualRun;
         
-        private IRCUVSpectrumTraceRunInfo _spectrumTraceRunInfo;
-        private Dictionary<int, IRCChromTraceRunInfo> _chromTraceRunInfoMap;
-        private Dictionary<int, IRCKeyValue> _wavelengthSettings2D;
+        private IUCUVSpectrumTraceRunInfo _spectrumTraceRunInfo;
+        private Dictionary<int, IUCChromTraceRunInfo> _chromTraceRunInfoMap;
+        private Dictionary<int, IUCKeyValue> _wavelengthSettings2D;
         private bool _endOfAcuisition;
         private int _samplingInterval;
         
@@ -55,7 +55,7 @@ namespace Calvetix.ChromeleonDriver.CMDriver.Simulation
 
             // Created after the thread starts, but the thread only reads it once a run is started,
             // so InitializeEngine must run before InitializeForRun or Start.
-            _spectrumQueue = new Queue<IRCUVSpectra>(_maxCapacity);
+            _spectrumQueue = new Queue<IUCUVSpectra>(_maxCapacity);
         }
 
         ~DemoDataEnginePDA()
@@ -115,12 +115,12 @@ namespace Calvetix.ChromeleonDriver.CMDriver.Simulation
             _acquisitionThread = null;
         }
 
-        public void SetSpectrumRunInfo(IRCUVSpectrumTraceRunInfo spectrumTraceRunInfo)
+        public void SetSpectrumRunInfo(IUCUVSpectrumTraceRunInfo spectrumTraceRunInfo)
         {
             _spectrumTraceRunInfo = spectrumTraceRunInfo;
         }
 
-        public void SetChromRunInfo(Dictionary<int, IRCChromTraceRunInfo> chromTraceRunInfoMap, Dictionary<int, IRCKeyValue> wavelengthSettings2D)
+        public void SetChromRunInfo(Dictionary<int, IUCChromTraceRunInfo> chromTraceRunInfoMap, Dictionary<int, IUCKeyValue> wavelengthSettings2D)
         {
             _chromTraceRunInfoMap = chromTraceRunInfoMap;
             _wavelengthSettings2D = wavelengthSettings2D;
@@ -201,15 +201,15 @@ namespace Calvetix.ChromeleonDriver.CMDriver.Simulation
                 // keys.
                 if (_chromTraceRunInfoMap[setting.Key].Acquire)
                 {
-                    IRCKeyValueDouble doubleValue;
-                    if (setting.Value is IRCKeyValueCollection)
+                    IUCKeyValueDouble doubleValue;
+                    if (setting.Value is IUCKeyValueCollection)
                     {
-                        var collection = setting.Value as IRCKeyValueCollection;
-                        doubleValue = collection.Entries.FirstOrDefault(entry => entry.ID == "Wavelength") as IRCKeyValueDouble;
+                        var collection = setting.Value as IUCKeyValueCollection;
+                        doubleValue = collection.Entries.FirstOrDefault(entry => entry.ID == "Wavelength") as IUCKeyValueDouble;
                     }
-                    else if (setting.Value is IRCKeyValueDouble)
+                    else if (setting.Value is IUCKeyValueDouble)
                     {
-                        doubleValue = setting.Value as IRCKeyValueDouble;
+                        doubleValue = setting.Value as IUCKeyValueDouble;
                     }
                     else
                     {
@@ -390,7 +390,7 @@ namespace Calvetix.ChromeleonDriver.CMDriver.Simulation
             int traceNumber,
             out double[] time,
             out double[] chromData,
-            out IRCChromTraceDataInfo traceDataInfo)
+            out IUCChromTraceDataInfo traceDataInfo)
         {
             if (!_chromatQueueMap.ContainsKey(traceNumber))
             {
@@ -414,8 +414,8 @@ namespace Calvetix.ChromeleonDriver.CMDriver.Simulation
 
         public void GetUVSpectrumRunTraceData(
             int traceNumber,
-            out IRCUVSpectra[] uvSpectraArray,
-            out IRCUVSpectrumTraceDataInfo traceDataInfo)
+            out IUCUVSpectra[] uvSpectraArray,
+            out IUCUVSpectrumTraceDataInfo traceDataInfo)
         {
             lock (_spectrumQueue)
             {

@@ -1,4 +1,4 @@
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 
 namespace Calvetix.ChromeleonDriver.CMDriver.Simulation
 {
@@ -24,7 +24,7 @@ namespace Calvetix.ChromeleonDriver.CMDriver.Simulation
     /// <summary>
     /// Chromatogram flavor of the flag for the host's chromatogram interface.
     /// </summary>
-    public class RCChromTraceDataInfo : RCTraceDataInfo, IRCChromTraceDataInfo
+    public class RCChromTraceDataInfo : RCTraceDataInfo, IUCChromTraceDataInfo
     {
         public RCChromTraceDataInfo(bool endOfData) : base(endOfData)
         {
@@ -35,7 +35,7 @@ namespace Calvetix.ChromeleonDriver.CMDriver.Simulation
     /// <summary>
     /// Spectrum flavor of the flag for the host's UV spectrum interface.
     /// </summary>
-    public class RCUVSpectrumTraceDataInfo : RCTraceDataInfo, IRCUVSpectrumTraceDataInfo
+    public class RCUVSpectrumTraceDataInfo : RCTraceDataInfo, IUCUVSpectrumTraceDataInfo
     {
         public RCUVSpectrumTraceDataInfo(bool endOfData) : base(endOfData)
         {

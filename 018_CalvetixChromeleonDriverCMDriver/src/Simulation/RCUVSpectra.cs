@@ -1,4 +1,4 @@
-using Agilent.RapidControl.DataInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
 
 namespace Calvetix.ChromeleonDriver.CMDriver.Simulation
 {
@@ -6,7 +6,7 @@ namespace Calvetix.ChromeleonDriver.CMDriver.Simulation
     /// One buffered spectrum: absorbance values across From to To in Step increments, stamped with
     /// the simulated time since run start in milliseconds.
     /// </summary>
-    public class RCUVSpectra : IRCUVSpectra
+    public class RCUVSpectra : IUCUVSpectra
     {
         private double _time;
         private double _from;

@@ -1,4 +1,4 @@
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.Types;
 using Calvetix.ChromeleonDriver.Infrastructure;
 
 namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation

@@ -1,9 +1,9 @@
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl;
 
 namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
 {
-    public class RCDownloadInformarion : IRCDownloadInfo
+    public class RCDownloadInformarion : IUCDownloadInfo
     {
         
         public bool DownloadOnly { get; set; }

@@ -1,6 +1,6 @@
-using Agilent.RapidControl.ConfigInterfaces;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ConfigInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
 {
@@ -8,7 +8,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
     /// Flags passed when initializing a device; the factories cover the three common run modes,
     /// each setting at most one flag.
     /// </summary>
-    public class RCInitializedDeviceFlags : IRCInitializeDeviceFlags
+    public class RCInitializedDeviceFlags : IUCInitializeDeviceFlags
     {
         public bool BaselineCheck { get; set; }
         public bool Preview { get; set; }

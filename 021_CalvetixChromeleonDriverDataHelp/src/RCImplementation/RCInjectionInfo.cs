@@ -1,8 +1,8 @@
 using System;
 using System.Collections.Generic;
-using Agilent.RapidControl.ConfigInterfaces;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ConfigInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
 {
@@ -10,7 +10,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
     /// Injection data for a single injector plus a per-injector array, used for both
     /// IRCInjectionInfo and IRCInjectorType.
     /// </summary>
-    public class RCInjectionInfo : IRCInjectionInfo, IRCInjectorType
+    public class RCInjectionInfo : IUCInjectionInfo, IUCInjectorType
     {
         RCInjectionType _injection;
         RCInjectionType _nextInjection;
@@ -27,8 +27,8 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
             InjectorTypeID = string.Empty;
         }
 
-        public RCInjectionInfo(IRCInjectorType injectionType)
-            : this(new IRCInjectorType[] { injectionType })
+        public RCInjectionInfo(IUCInjectorType injectionType)
+            : this(new IUCInjectorType[] { injectionType })
         {
         }
 
@@ -36,11 +36,11 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
         /// Each injector gets its own RCInjectorType holder, but the Injection objects inside are
         /// shared with the source, not copied.
         /// </summary>
-        public RCInjectionInfo(IRCInjectorType[] injectionType)
+        public RCInjectionInfo(IUCInjectorType[] injectionType)
         {
             if (injectionType != null)
             {
-                Injectors = new IRCInjectorType[injectionType.Length];
+                Injectors = new IUCInjectorType[injectionType.Length];
                 for (int cnt = 0; cnt < injectionType.Length; cnt++)
                 {
                     Injectors[cnt] = new RCInjectorType();
@@ -55,7 +55,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
             }
         }
 
-        public IRCInjectorType[] Injectors
+        public IUCInjectorType[] Injectors
         {
             get;
             set;
@@ -65,7 +65,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
         /// The setter copies fields into the existing object rather than replacing it, so
         /// references handed out by the getter see the new values.
         /// </summary>
-        public IRCInjectionType Injection
+        public IUCInjectionType Injection
         {
             get
             {
@@ -88,7 +88,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
         /// Like Injection, the setter copies fields into the existing object, so it needs that
         /// object to exist first.
         /// </summary>
-        public IRCInjectionType NextInjection
+        public IUCInjectionType NextInjection
         {
             get
             {
@@ -127,7 +127,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
 
             if (this.Injectors != null)
             {
-                info.Injectors = new IRCInjectorType[this.Injectors.Length];
+                info.Injectors = new IUCInjectorType[this.Injectors.Length];
                 this.Injectors.CopyTo(info.Injectors, 0);
             }
 
@@ -158,7 +158,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
             }
             if (source.Injectors != null)
             {
-                this.Injectors = new IRCInjectorType[source.Injectors.Length];
+                this.Injectors = new IUCInjectorType[source.Injectors.Length];
                 source.Injectors.CopyTo(this.Injectors, 0);
             }
             else
@@ -172,7 +172,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
     /// <summary>
     /// Plain injection record; Clone and Copy transfer all five fields.
     /// </summary>
-    public class RCInjectionType : IRCInjectionType
+    public class RCInjectionType : IUCInjectionType
     {
         public string InjectionVial { get; set; }
         public double InjectionVolume { get; set; }
@@ -201,10 +201,10 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
         }
     }
 
-    public class RCInjectorType : IRCInjectorType
+    public class RCInjectorType : IUCInjectorType
     {
-        public IRCInjectionType Injection { get; set; }
+        public IUCInjectionType Injection { get; set; }
         public string InjectorTypeID { get; set; }
-        public IRCInjectionType NextInjection { get; set; }
+        public IUCInjectionType NextInjection { get; set; }
     }
 }

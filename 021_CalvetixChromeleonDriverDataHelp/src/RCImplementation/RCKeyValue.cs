@@ -1,4 +1,4 @@
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
 {
@@ -19,7 +19,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
             _keyValue = new RCKeyValueImplement(id);
         }
 
-        public IRCKeyValue GetInterface()
+        public IUCKeyValue GetInterface()
         {
             return _keyValue;
         }
@@ -29,7 +29,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
     /// Base for the typed key-value implementations; the parameterless constructor leaves the ID
     /// null.
     /// </summary>
-    class RCKeyValueImplement : IRCKeyValue
+    class RCKeyValueImplement : IUCKeyValue
     {
         string _id;
 

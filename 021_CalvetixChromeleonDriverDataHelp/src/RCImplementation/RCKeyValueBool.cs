@@ -1,4 +1,4 @@
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
 {
@@ -19,13 +19,13 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
             _keyValue = new RCKeyValueBoolImplement(id, val);
         }
 
-        public IRCKeyValueBool GetInterface()
+        public IUCKeyValueBool GetInterface()
         {
             return _keyValue;
         }
     }
 
-    class RCKeyValueBoolImplement : RCKeyValueImplement, IRCKeyValueBool
+    class RCKeyValueBoolImplement : RCKeyValueImplement, IUCKeyValueBool
     {
         bool _value;
 

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
 {
@@ -22,7 +22,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
             _keyValue = new RCKeyValueCollectionImplement(id);
         }
 
-        public IRCKeyValueCollection GetInterface()
+        public IUCKeyValueCollection GetInterface()
         {
             return _keyValue;
         }
@@ -32,12 +32,12 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
     /// The collection is itself a key-value with its own ID, so collections can be nested as
     /// entries.
     /// </summary>
-    class RCKeyValueCollectionImplement : RCKeyValueImplement, IRCKeyValueCollection
+    class RCKeyValueCollectionImplement : RCKeyValueImplement, IUCKeyValueCollection
     {
         /// <summary>
         /// Order is preserved and duplicate IDs are allowed.
         /// </summary>
-        private List<IRCKeyValue> _entries = new List<IRCKeyValue>();
+        private List<IUCKeyValue> _entries = new List<IUCKeyValue>();
 
         public RCKeyValueCollectionImplement()
         {
@@ -48,7 +48,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
         {
         }
 
-        public void Add(IRCKeyValue entry)
+        public void Add(IUCKeyValue entry)
         {
             _entries.Add(entry);
         }
@@ -56,9 +56,9 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
         /// <summary>
         /// New entries carry only an ID; typed values have to be added through Add.
         /// </summary>
-        public IRCKeyValue AddNewEntry(string id)
+        public IUCKeyValue AddNewEntry(string id)
         {
-            IRCKeyValue entry = new RCKeyValueImplement(id);
+            IUCKeyValue entry = new RCKeyValueImplement(id);
             _entries.Add(entry);
             return entry;
         }
@@ -71,7 +71,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
         /// <summary>
         /// The getter returns a copy, so editing the returned array does not change the collection.
         /// </summary>
-        public IRCKeyValue[] Entries
+        public IUCKeyValue[] Entries
         {
             get
             {
@@ -80,21 +80,21 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
             set
             {
                 // Throws on a null value, because ToList rejects a null source.
-                _entries = ((IRCKeyValue[])value).ToList();
+                _entries = ((IUCKeyValue[])value).ToList();
             }
         }
 
         /// <summary>
         /// The index must be from 0 up to Count, otherwise List.Insert throws.
         /// </summary>
-        public void InsertAt(int entryIndex, IRCKeyValue entry)
+        public void InsertAt(int entryIndex, IUCKeyValue entry)
         {
             _entries.Insert(entryIndex, entry);
         }
 
-        public IRCKeyValue InsertNewEntry(int entryIndex, string id)
+        public IUCKeyValue InsertNewEntry(int entryIndex, string id)
         {
-            IRCKeyValue entry = new RCKeyValueImplement(id);
+            IUCKeyValue entry = new RCKeyValueImplement(id);
             _entries.Insert(entryIndex, entry);
             return entry;
         }

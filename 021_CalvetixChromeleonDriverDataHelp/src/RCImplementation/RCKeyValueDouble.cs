@@ -1,4 +1,4 @@
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
 {
@@ -19,7 +19,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
             _keyValue = new RCKeyValueDoubleImplement(id, val);
         }
 
-        public IRCKeyValueDouble GetInterface()
+        public IUCKeyValueDouble GetInterface()
         {
             return _keyValue;
         }
@@ -28,7 +28,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
     /// <summary>
     /// The parameterless constructor leaves the ID null and the value at 0.
     /// </summary>
-    class RCKeyValueDoubleImplement : RCKeyValueImplement, IRCKeyValueDouble
+    class RCKeyValueDoubleImplement : RCKeyValueImplement, IUCKeyValueDouble
     {
         double _value;
 

@@ -1,4 +1,4 @@
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
 {
@@ -19,7 +19,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
             _keyValue = new RCKeyValueStringImplement(id, val);
         }
 
-        public IRCKeyValueString GetInterface()
+        public IUCKeyValueString GetInterface()
         {
             return _keyValue;
         }
@@ -28,7 +28,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
     /// <summary>
     /// The parameterless constructor leaves both the ID and the value null.
     /// </summary>
-    class RCKeyValueStringImplement : RCKeyValueImplement, IRCKeyValueString
+    class RCKeyValueStringImplement : RCKeyValueImplement, IUCKeyValueString
     {
         string _value;
 

@@ -1,10 +1,10 @@
 using System;
 using System.Linq;
 using System.Collections.Generic;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.ChromeleonDriver.Infrastructure;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 
 namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
 {
@@ -24,9 +24,9 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
         private static readonly string PROCESS_PREFIX = "process_";
 
         private readonly DriverLogger _logger;
-        protected Dictionary<string, IRCResources> _rcResourceMap;
+        protected Dictionary<string, IUCResources> _rcResourceMap;
 
-        public RCPropertyHelper(Dictionary<string, IRCResources> rcResourceMap)
+        public RCPropertyHelper(Dictionary<string, IUCResources> rcResourceMap)
         {
             _logger = new DriverLogger(this, "");
             _rcResourceMap = rcResourceMap;
@@ -78,7 +78,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
             return rcName.Split(ID_SEPARATOR)[0];
         }
 
-        public IRCKeyIdentification GetTargetDescription(string rcName)
+        public IUCKeyIdentification GetTargetDescription(string rcName)
         {
             // Unlike the static splitters, a name without '@' throws IndexOutOfRangeException here
             // at splitResult[1].
@@ -86,7 +86,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
             var rcResourceID = splitResult[0];
             var rcPropertyPath = splitResult[1].Split(TREE_SEPARATOR);
 
-            IRCResources res;
+            IUCResources res;
             if (!_rcResourceMap.TryGetValue(rcResourceID, out res))
             {
                 return null;
@@ -94,9 +94,9 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
 
             // If the mapped resource does not implement IRCResourceDescriptions, this is null and
             // the next call throws.
-            var rcDescplitionResource = res as IRCResourceDescriptions;
+            var rcDescplitionResource = res as IUCResourceDescriptions;
             var count = rcPropertyPath.Length;
-            IRCKeyIdentification result = null;
+            IUCKeyIdentification result = null;
 
             var desc = rcDescplitionResource.GetResourceDescription(rcPropertyPath[0]);
             // Walks one path segment per step and returns the description only when every segment
@@ -109,7 +109,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
                     break;
                 }
 
-                var collection = desc as IRCKeyIdentificationCollection;
+                var collection = desc as IUCKeyIdentificationCollection;
                 if (collection == null)
                 {
                     break;
@@ -126,13 +126,13 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
             return result;
         }
 
-        public IRCKeyValue GetRCKeyValue(string rcName)
+        public IUCKeyValue GetRCKeyValue(string rcName)
         {
             var splitResult = rcName.Split(ID_SEPARATOR);
             var rcResourceID = splitResult[0];
             var rcPropertyPath = splitResult[1].Split(TREE_SEPARATOR);
 
-            IRCResources incubatorResources;
+            IUCResources incubatorResources;
             if (!_rcResourceMap.TryGetValue(rcResourceID, out incubatorResources))
             {
                 return null;
@@ -146,10 +146,10 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
             }
 
 
-            IRCKeyValue rcResKeys = null;
+            IUCKeyValue rcResKeys = null;
             // Only the first path segment is fetched here; deeper segments are resolved by
             // GetTargetEntryFromRCName on the returned value.
-            IRCResourceResult rcRes = incubatorResources.GetResourceProperty(rcPropertyPath[0], out rcResKeys);
+            IUCResourceResult rcRes = incubatorResources.GetResourceProperty(rcPropertyPath[0], out rcResKeys);
             if (rcRes.ResourceResult != EResourceResult.RsltOK)
             {
                 _logger.LogMessage(EAuditLevel.Abort, "Failed to get CBM property at Get CBMKeyValue. CBM property name:" + rcName
@@ -162,14 +162,14 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
         }
 
 
-        public IRCKeyValue GetTargetEntryFromRCName(IRCKeyValue rcKeyValue, string rcName)
+        public IUCKeyValue GetTargetEntryFromRCName(IUCKeyValue rcKeyValue, string rcName)
         {
             var splitResult = rcName.Split(ID_SEPARATOR);
 
             var rcPropertyPath = splitResult[1].Split(TREE_SEPARATOR);
             var len = rcPropertyPath.Length;
 
-            IRCKeyValue entry = null;
+            IUCKeyValue entry = null;
 
             // A single-segment path means the fetched value itself is the target.
             if (len <= 1)
@@ -177,7 +177,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
                 entry = rcKeyValue;
             }
 
-            var collection = rcKeyValue as IRCKeyValueCollection;
+            var collection = rcKeyValue as IUCKeyValueCollection;
             // Starts at 1 because segment 0 was already resolved by GetRCKeyValue; middle segments
             // must be collections, and the last one may be any entry.
             for (int i = 1; i < len; i++)
@@ -196,7 +196,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
                 {
                     // A missing or non-collection middle segment sets collection to null, which is
                     // logged and ends the walk with a null result.
-                    collection = collection.Entries.FirstOrDefault(x => x.ID == rcPropertyPath[i]) as IRCKeyValueCollection;
+                    collection = collection.Entries.FirstOrDefault(x => x.ID == rcPropertyPath[i]) as IUCKeyValueCollection;
                 }
             }
 

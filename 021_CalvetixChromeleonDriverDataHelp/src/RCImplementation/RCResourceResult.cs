@@ -1,5 +1,5 @@
 using System;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 
 namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
 {
@@ -12,49 +12,49 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
 		/// <summary>
 		/// Gets an IRCResourceResult Object representing OK state.
 		/// </summary>
-		public static IRCResourceResult OK {
+		public static IUCResourceResult OK {
 			get { return ResourceResultHelper.OK; }
 		}
 
 		/// <summary>
 		/// Gets an IRCResourceResult Object representing Unavailable state.
 		/// </summary>
-		public static IRCResourceResult Unavailable {
+		public static IUCResourceResult Unavailable {
 			get { return ResourceResultHelper.Unavailable; }
 		}
 
 		/// <summary>
 		/// Gets an IRCResourceResult Object representing Invalid Type state.
 		/// </summary>
-		public static IRCResourceResult InvalidType {
+		public static IUCResourceResult InvalidType {
 			get { return ResourceResultHelper.InvalidType; }
 		}
 
 		/// <summary>
 		/// Gets an IRCResourceResult Object representing Invalid Value state.
 		/// </summary>
-		public static IRCResourceResult InvalidValue {
+		public static IUCResourceResult InvalidValue {
 			get { return ResourceResultHelper.InvalidValue; }
 		}
 
 		/// <summary>
 		/// Gets an IRCResourceResult Object representing UnknownID state.
 		/// </summary>
-		public static IRCResourceResult UnknownID {
+		public static IUCResourceResult UnknownID {
 			get { return ResourceResultHelper.UnknownID; }
 		}
 
         /// <summary>
         /// Gets an IRCResourceResult Object representing Access Denied state.
         /// </summary>
-        public static IRCResourceResult AccessDenied {
+        public static IUCResourceResult AccessDenied {
             get { return ResourceResultHelper.AccessDenied; }
         }
 
         /// <summary>
         /// Gets an IRCResourceResult Object representing Invalid Argument state.
         /// </summary>
-        public static IRCResourceResult InvalidArgument {
+        public static IUCResourceResult InvalidArgument {
             get { return ResourceResultHelper.InvalidArgument; }
         }
 
@@ -63,7 +63,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
 		/// </summary>
 		/// <param name="resourceResult">Enumeration of Access resource status codes.</param>
 		/// <param name="resultString">Address of a buffer that receives the directory resource's current directory.</param>
-		public static IRCResourceResult Create(EResourceResult resourceResult, string resultString) {
+		public static IUCResourceResult Create(EResourceResult resourceResult, string resultString) {
 			// The given text is stored as is, even when null or empty; no default text is filled
 			// in.
 			return new ResourceResultHelper(resourceResult, resultString);
@@ -73,7 +73,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
 		/// Create an object that implements IRCResourceResult.
 		/// </summary>
 		/// <param name="resourceResult">Enumeration of Access resource status codes.</param>
-		public static IRCResourceResult Create(EResourceResult resourceResult) {
+		public static IUCResourceResult Create(EResourceResult resourceResult) {
 			// The text comes from the enum value; a value not listed in the helper switch gets a
 			// null ResultString.
 			return new ResourceResultHelper(resourceResult);
@@ -84,7 +84,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
 		/// </summary>
 		/// <param name="resourceResult">Enumeration of Access resource status codes.</param>
 		/// <param name="resultString">Address of a buffer that receives the directory resource's current directory.</param>
-		public static IRCResourceResult Create(string resourceResult, string resultString) {
+		public static IUCResourceResult Create(string resourceResult, string resultString) {
 			// Parses the enum by member name or numeric string, case-sensitive, for example "S_OK"
 			// or "E_ACCESS".
 			try {
@@ -104,13 +104,13 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
 			}
 		}
 
-		#region IRCResourceResult
+		#region IUCResourceResult
 
 		/// <summary>
 		/// Immutable pair of status code and text; the cached instances are handed out to every
 		/// caller.
 		/// </summary>
-		private class ResourceResultHelper : IRCResourceResult
+		private class ResourceResultHelper : IUCResourceResult
 		{
 			/// <summary>
 			/// The texts here must match those in the single-argument constructor, so a cached

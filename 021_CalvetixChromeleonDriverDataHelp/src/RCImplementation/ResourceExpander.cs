@@ -1,6 +1,6 @@
 using System.Collections.Generic;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 
 
 namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
@@ -17,13 +17,13 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
 		/// </summary>
 		/// <param name="identifier">Config or Method</param>
 		/// <param name="keyIDs">数値＋Y.Between</param>
-		public static List<string> GetPropertyList(string identifier, IRCKeyIdentification[] keyIDs) { 
+		public static List<string> GetPropertyList(string identifier, IUCKeyIdentification[] keyIDs) { 
 			// A null key array gives null, not an empty list; an empty array gives an empty list.
 			if (keyIDs == null) return null;
 
 			List<string> propertyList = new List<string>();
-			foreach (IRCKeyIdentification id in keyIDs) {
-				IRCKeyIdentificationCollection collectionId = id as IRCKeyIdentificationCollection;
+			foreach (IUCKeyIdentification id in keyIDs) {
+				IUCKeyIdentificationCollection collectionId = id as IUCKeyIdentificationCollection;
 				if (collectionId == null) {
 					// A leaf key becomes identifier@ID, for example "Method@Flow".
 					propertyList.Add(identifier + ID_SEPARATOR + id.ID);
@@ -35,9 +35,9 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
 			return propertyList;
 		}
 
-		private static void GetCollection(List<string> propertyList, string root, IRCKeyIdentificationCollection collectionId) {
-			foreach (IRCKeyIdentification id in collectionId.Entries) {
-				IRCKeyIdentificationCollection cId = id as IRCKeyIdentificationCollection;
+		private static void GetCollection(List<string> propertyList, string root, IUCKeyIdentificationCollection collectionId) {
+			foreach (IUCKeyIdentification id in collectionId.Entries) {
+				IUCKeyIdentificationCollection cId = id as IUCKeyIdentificationCollection;
 				if (cId == null) {
 					propertyList.Add(root + TREE_SEPARATOR + id.ID);
 				} else {

@@ -1,7 +1,7 @@
 using System.Linq;
 
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 
 using Dionex.Chromeleon.DDK;
 using Dionex.Chromeleon.Symbols;
@@ -29,11 +29,11 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         {
         }
 
-        public static DataCollectionRateProperty Create(IDDK ddk, ICMDevice owner, IRCResourcesProvider rcResourceProvider, IPDACMControl control, DriverLogger logger)
+        public static DataCollectionRateProperty Create(IDDK ddk, ICMDevice owner, IUCResourcesProvider rcResourceProvider, IPDACMControl control, DriverLogger logger)
         {
-            IRCResources ircResources;
+            IUCResources ircResources;
             rcResourceProvider.GetResourceInterface(RCResourceIdentifier.ResourceSettingsIdentification.ToStringExt(), out ircResources);
-            var resourceDescriptions = ircResources as IRCResourceDescriptions;
+            var resourceDescriptions = ircResources as IUCResourceDescriptions;
             var description = resourceDescriptions.GetResourceDescription(RCID);
             // If the resource settings carry no SamplingRate description, null is returned, and
             // callers must handle a missing property.
@@ -46,7 +46,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
 
             // The description is assumed to list integer possible values. Any other kind gives
             // null here and a NullReferenceException at the next line.
-            var tempPossibleValuesInt = description as IRCKeyIdentificationPossibleValuesInt;
+            var tempPossibleValuesInt = description as IUCKeyIdentificationPossibleValuesInt;
 
             ITypeInt type = ddk.CreateInt(tempPossibleValuesInt.PossibleValues.Min(), tempPossibleValuesInt.PossibleValues.Max());
 
@@ -86,10 +86,10 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
             // equal.
             property.OnSetProperty += new SetDataCollectionRatePropertyAction(property, propertySamplingTime).Execute;
 
-            if (description is IRCKeyIdentificationDefault)
+            if (description is IUCKeyIdentificationDefault)
             {
-                var defaultvalue_converter = description as IRCKeyIdentificationDefault;
-                var tempDefaultIntValue = defaultvalue_converter.CreateDefaultValue() as Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueInt;
+                var defaultvalue_converter = description as IUCKeyIdentificationDefault;
+                var tempDefaultIntValue = defaultvalue_converter.CreateDefaultValue() as Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueInt;
 
                 // Both properties start from the RC default, and only when the description
                 // supplies one.

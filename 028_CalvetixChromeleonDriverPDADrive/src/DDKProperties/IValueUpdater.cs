@@ -1,4 +1,4 @@
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
 {
@@ -7,6 +7,6 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
     /// </summary>
     internal interface IValueUpdater
     {
-        void Update(IRCKeyValue keyValue);
+        void Update(IUCKeyValue keyValue);
     }
 }

@@ -1,8 +1,8 @@
 using System.Globalization;
 using System.Linq;
 
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 using Dionex.Chromeleon.DDK;
 using Dionex.Chromeleon.Symbols;
@@ -27,7 +27,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         }
 
         public IProperty CreateBoolPropertyFromRCKeyValue(
-            ISymbol ownerSymbol, string ddkName, IRCKeyValueBool rcKeyValue)
+            ISymbol ownerSymbol, string ddkName, IUCKeyValueBool rcKeyValue)
         {
             var name = PropertyHelper.GetName(ddkName);
             var helptext = PropertyHelper.GetHelpText(PropertyHelp.ResourceManager, ddkName);
@@ -46,7 +46,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         }
 
         public IProperty CreateIntPropertyFromRCKeyValue(
-            ISymbol ownerSymbol, string ddkName, IRCKeyValueInt rcKeyValue, IRCKeyIdentification descriptoin)
+            ISymbol ownerSymbol, string ddkName, IUCKeyValueInt rcKeyValue, IUCKeyIdentification descriptoin)
         {
             var name = PropertyHelper.GetName(ddkName);
             var helptext = PropertyHelper.GetHelpText(PropertyHelp.ResourceManager, ddkName);
@@ -54,9 +54,9 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
 
             // Min and max both equal the value, which makes the property read-only in practice.
             ITypeInt type = _ddk.CreateInt(value, value);
-            if (descriptoin is IRCKeyIdentificationUnit)
+            if (descriptoin is IUCKeyIdentificationUnit)
             {
-                var desc = descriptoin as IRCKeyIdentificationUnit;
+                var desc = descriptoin as IUCKeyIdentificationUnit;
                 type.Unit = desc.Unit;
             }
 
@@ -67,7 +67,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         }
 
         public IProperty CreateDoublePropertyFromRCKeyValue(
-            ISymbol ownerSymbol, string ddkName, IRCKeyValueDouble rcKeyValue, IRCKeyIdentification descriptoin)
+            ISymbol ownerSymbol, string ddkName, IUCKeyValueDouble rcKeyValue, IUCKeyIdentification descriptoin)
         {
             var name = PropertyHelper.GetName(ddkName);
             var helptext = PropertyHelper.GetHelpText(PropertyHelp.ResourceManager, ddkName);
@@ -76,9 +76,9 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
             // being rounded.
             int digit = GetDegit(value);
             ITypeDouble type = _ddk.CreateDouble(value, value, digit);
-            if(descriptoin is IRCKeyIdentificationUnit)
+            if(descriptoin is IUCKeyIdentificationUnit)
             {
-                var desc = descriptoin as IRCKeyIdentificationUnit;
+                var desc = descriptoin as IUCKeyIdentificationUnit;
                 type.Unit = desc.Unit;
             }
             IDoubleProperty property = PropertyHelper.CreateProperty(ownerSymbol, type, name, helptext) as IDoubleProperty;
@@ -105,7 +105,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         }
 
         public IStringProperty CreateStringPropertyFromRCKeyValue(
-            ISymbol ownerSymbol, string ddkName, IRCKeyValueString rcKeyValue)
+            ISymbol ownerSymbol, string ddkName, IUCKeyValueString rcKeyValue)
         {
             var name = PropertyHelper.GetName(ddkName);
             var helptext = PropertyHelper.GetHelpText(PropertyHelp.ResourceManager, ddkName);

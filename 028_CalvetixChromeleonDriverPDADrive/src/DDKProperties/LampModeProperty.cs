@@ -1,7 +1,7 @@
 using System.Linq;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Dionex.Chromeleon.DDK;
 using Dionex.Chromeleon.Symbols;
 using Calvetix.ChromeleonDriver.CMDriver;
@@ -41,12 +41,12 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         /// Returns null, after logging an error, when the method resources carry no "Lamp"
         /// description, so callers must handle a missing property.
         /// </summary>
-        public static LampModeProperty Create(IDDK ddk, ICMDevice owner, IRCResourcesProvider rcResourceProvider, IPDACMControl control, DriverLogger logger)
+        public static LampModeProperty Create(IDDK ddk, ICMDevice owner, IUCResourcesProvider rcResourceProvider, IPDACMControl control, DriverLogger logger)
         {
-            IRCResources resources;
+            IUCResources resources;
 
             rcResourceProvider.GetResourceInterface(RCResourceIdentifier.Method.ToStringExt(), out resources);
-            var methodDescription = resources as IRCResourceDescriptions;
+            var methodDescription = resources as IUCResourceDescriptions;
             var description = methodDescription.GetResourceDescription(RCID);
             if (description == null)
             {
@@ -56,7 +56,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
 
             // The range comes from the resource's possible values, so a 0..1 set gives a type
             // limited to 0 and 1.
-            var indescription = description as IRCKeyIdentificationPossibleValuesInt;
+            var indescription = description as IUCKeyIdentificationPossibleValuesInt;
             var type = ddk.CreateInt(indescription.PossibleValues.Min(), indescription.PossibleValues.Max());
             // Only 0 and 1 are named, and NamedValuesOnly then limits input to "Off" and "UV" even
             // when the range is wider.
@@ -72,10 +72,10 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
 
             // Without a default in the description the property keeps whatever initial value the
             // DDK assigns.
-            if (description is IRCKeyIdentificationDefault)
+            if (description is IUCKeyIdentificationDefault)
             {
-                var collection = description as IRCKeyIdentificationDefault;
-                var keyvalue = collection.CreateDefaultValue() as IRCKeyValueInt;
+                var collection = description as IUCKeyIdentificationDefault;
+                var keyvalue = collection.CreateDefaultValue() as IUCKeyValueInt;
                 property.Update(keyvalue.Value);
             }
 
@@ -88,7 +88,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         /// </summary>
         public void Update()
         {
-            var rc = _control.GetProperty(RCResourceIdentifier.CBM, "Lamp") as IRCKeyValueInt;
+            var rc = _control.GetProperty(RCResourceIdentifier.CBM, "Lamp") as IUCKeyValueInt;
             if (rc == null)
             {
                 _logger.LogMessage(EAuditLevel.Info, string.Format(Message.ERROR_FailedToGetProperty, DDKKey));

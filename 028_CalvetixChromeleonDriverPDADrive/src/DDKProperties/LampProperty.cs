@@ -5,10 +5,10 @@ using Calvetix.ChromeleonDriver.Infrastructure;
 using Calvetix.ChromeleonDriver.PDA.Driver.Resources;
 using IInt = Calvetix.ChromeleonDriver.CMDriver.ICMDevice;
 using Calvetix.ChromeleonDriver.DataHelper.RCImplementation;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.ChromeleonDriver.DataValidator;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 
 namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
 {
@@ -41,7 +41,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
             _logger = logger;
         }
 
-        public static LampProperty Create(IDDK ddk, ICMDevice owner, IRCResourcesProvider rcResourceProvider, IPDACMControl control, DriverLogger logger)
+        public static LampProperty Create(IDDK ddk, ICMDevice owner, IUCResourcesProvider rcResourceProvider, IPDACMControl control, DriverLogger logger)
         {
             var type = ddk.CreateInt(0, 3);
             type.AddNamedValue(LampState.Off.ToString(), (int)LampState.Off);
@@ -62,14 +62,14 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         /// </summary>
         public void Update()
         {
-            IRCKeyValueInt lamp = _control.GetProperty(RCResourceIdentifier.CBM, "Lamp") as IRCKeyValueInt;
+            IUCKeyValueInt lamp = _control.GetProperty(RCResourceIdentifier.CBM, "Lamp") as IUCKeyValueInt;
             if (lamp == null)
             {
                 _logger.LogMessage(EAuditLevel.Info, string.Format(Message.ERROR_FailedToGetProperty, DDKKey));
                 return;
             }
 
-            IRCKeyValueInt d2light = _control.GetProperty(RCResourceIdentifier.CBM, RCID) as IRCKeyValueInt;
+            IUCKeyValueInt d2light = _control.GetProperty(RCResourceIdentifier.CBM, RCID) as IUCKeyValueInt;
             if (d2light == null)
             {
                 _logger.LogMessage(EAuditLevel.Info, string.Format(Message.ERROR_FailedToGetProperty, DDKKey));

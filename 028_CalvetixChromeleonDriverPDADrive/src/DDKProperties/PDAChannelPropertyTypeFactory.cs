@@ -1,7 +1,7 @@
-using Agilent.RapidControl.ControlInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.ControlInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Dionex.Chromeleon.DDK;
 using Dionex.Chromeleon.Symbols;
 using Calvetix.ChromeleonDriver.DataHelper.RCImplementation;
@@ -22,7 +22,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
 
         IDDK _ddk;
 
-        IRCResourceDescriptions _methodDescriptions;
+        IUCResourceDescriptions _methodDescriptions;
 
         public PDAChannelPropertyTypeFactory(IDDK ddk, DDKConfig config)
         {
@@ -34,17 +34,17 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         /// The configuration settings are applied before the resources are read, so the limits and
         /// defaults reflect this device's CBM configuration.
         /// </summary>
-        private IRCResourceDescriptions CreateMethodDescriptions(DDKConfig config)
+        private IUCResourceDescriptions CreateMethodDescriptions(DDKConfig config)
         {
             var creator = new RCCreator(config.PackageKey);
-            var rc = creator.CreateControlIF(config.PackageKey) as IRCControlIFBase;
+            var rc = creator.CreateControlIF(config.PackageKey) as IUCControlIFBase;
             rc.SetConfigSettings(config.DeviceSettings.CBMConfiguration);
 
-            var resourceProvider = rc as IRCResourcesProvider;
-            IRCResources resources;
+            var resourceProvider = rc as IUCResourcesProvider;
+            IUCResources resources;
 
             resourceProvider.GetResourceInterface(RCResourceIdentifier.Method.ToStringExt(), out resources);
-            return resources as IRCResourceDescriptions;
+            return resources as IUCResourceDescriptions;
         }
 
         /// <summary>
@@ -54,8 +54,8 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         public ITypeDouble CreateWavelengthType()
         {
             var mindescription = _methodDescriptions.GetResourceDescription(MinWavelengthRCID);
-            var minlimitation = (mindescription as IRCKeyIdentificationLimitDouble);
-            var minformat = (mindescription as IRCKeyIdentificationFormattingDouble);
+            var minlimitation = (mindescription as IUCKeyIdentificationLimitDouble);
+            var minformat = (mindescription as IUCKeyIdentificationFormattingDouble);
 
             var type = _ddk.CreateDouble(minlimitation.MinValue, minlimitation.MaxValue, minformat.DecimalPlaces);
             type.Unit = "nm";
@@ -91,13 +91,13 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         public void UpdateDefaultValueFromWavelength(IDoubleProperty property)
         {
             var description = _methodDescriptions.GetResourceDescription(MinWavelengthRCID);
-            if (!(description is IRCKeyIdentificationDefault))
+            if (!(description is IUCKeyIdentificationDefault))
             {
                 return;
             }
 
-            var collection = description as IRCKeyIdentificationDefault;
-            var keyvalue = collection.CreateDefaultValue() as IRCKeyValueDouble;
+            var collection = description as IUCKeyIdentificationDefault;
+            var keyvalue = collection.CreateDefaultValue() as IUCKeyValueDouble;
 
             property.Update(keyvalue.Value);
         }
@@ -105,13 +105,13 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         public void UpdateDefaultValueToWavelength(IDoubleProperty property)
         {
             var description = _methodDescriptions.GetResourceDescription(MaxWavelengthRCID);
-            if (!(description is IRCKeyIdentificationDefault))
+            if (!(description is IUCKeyIdentificationDefault))
             {
                 return;
             }
 
-            var collection = description as IRCKeyIdentificationDefault;
-            var keyvalue = collection.CreateDefaultValue() as IRCKeyValueDouble;
+            var collection = description as IUCKeyIdentificationDefault;
+            var keyvalue = collection.CreateDefaultValue() as IUCKeyValueDouble;
 
             property.Update(keyvalue.Value);
         }
@@ -123,13 +123,13 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         public void UpdateDefaultValueStep(IDoubleProperty property)
         {
             var description = _methodDescriptions.GetResourceDescription(BunchwidthRCID);
-            if (!(description is IRCKeyIdentificationDefault))
+            if (!(description is IUCKeyIdentificationDefault))
             {
                 return;
             }
 
-            var collection = description as IRCKeyIdentificationDefault;
-            var keyvalue = collection.CreateDefaultValue() as IRCKeyValueInt;
+            var collection = description as IUCKeyIdentificationDefault;
+            var keyvalue = collection.CreateDefaultValue() as IUCKeyValueInt;
 
             property.Update(keyvalue.Value);
         }

@@ -5,7 +5,7 @@ using Calvetix.ChromeleonDriver.CMDriver;
 using Calvetix.ChromeleonDriver.Infrastructure;
 using Calvetix.ChromeleonDriver.PDA.Driver.Resources;
 using Calvetix.ChromeleonDriver.DataHelper.RCImplementation;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.ChromeleonDriver.DataValidator;
 
 namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties

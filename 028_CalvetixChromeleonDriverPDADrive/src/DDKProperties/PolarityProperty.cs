@@ -1,6 +1,6 @@
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Dionex.Chromeleon.DDK;
 using Dionex.Chromeleon.Symbols;
 using Calvetix.ChromeleonDriver.CMDriver;
@@ -29,12 +29,12 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         /// <summary>
         /// Returns null, after logging an error, when the "Polarity" description is missing.
         /// </summary>
-        public static PolarityProperty Create(IDDK ddk, ICMDevice owner, IRCResourcesProvider rcResourceProvider, IPDACMControl control, DriverLogger logger)
+        public static PolarityProperty Create(IDDK ddk, ICMDevice owner, IUCResourcesProvider rcResourceProvider, IPDACMControl control, DriverLogger logger)
         {
-            IRCResources resources;
+            IUCResources resources;
 
             rcResourceProvider.GetResourceInterface(RCResourceIdentifier.Method.ToStringExt(), out resources);
-            var methodDescription = resources as IRCResourceDescriptions;
+            var methodDescription = resources as IUCResourceDescriptions;
             var description = methodDescription.GetResourceDescription(RCID);
             if (description == null)
             {
@@ -47,10 +47,10 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
             Properties.Resources.Polarity_FalseLabel, Properties.Resources.Polarity_TrueLabel);
             
 
-            if (description is IRCKeyIdentificationDefault)
+            if (description is IUCKeyIdentificationDefault)
             {
-                var collection = description as IRCKeyIdentificationDefault;
-                var keyvalue = collection.CreateDefaultValue() as IRCKeyValueString;
+                var collection = description as IUCKeyIdentificationDefault;
+                var keyvalue = collection.CreateDefaultValue() as IUCKeyValueString;
                 // The RC default is a string; "Positive" maps to true (1), and every other value,
                 // including another spelling, maps to false (0).
                 property.Update(keyvalue.Value == "Positive" ? 1 : 0);

@@ -1,5 +1,5 @@
 using System.Linq;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Dionex.Chromeleon.Symbols;
 using Calvetix.ChromeleonDriver.CMDriver;
 using Calvetix.ChromeleonDriver.DataHelper.RCImplementation;
@@ -48,7 +48,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
             }
 
             // Only reached when online and Ready, since the key lock is read from the instrument.
-            IRCKeyValueBool keylock = _control.GetProperty(RCResourceIdentifier.CBM, "KeyLock") as IRCKeyValueBool;
+            IUCKeyValueBool keylock = _control.GetProperty(RCResourceIdentifier.CBM, "KeyLock") as IUCKeyValueBool;
             if(keylock.Value)
             {
                 _logger.LogMessage(EAuditLevel.Error, string.Format(Message.ERROR_ManualControlKeyLock, args.Property.Name));

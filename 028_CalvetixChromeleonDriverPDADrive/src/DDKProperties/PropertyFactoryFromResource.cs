@@ -3,8 +3,8 @@ using System.Linq;
 using Dionex.Chromeleon.DDK;
 using Dionex.Chromeleon.Symbols;
 
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 using Calvetix.ChromeleonDriver.DataHelper.RCImplementation;
 using Calvetix.ChromeleonDriver.CMDriver.Properties;
@@ -33,17 +33,17 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         /// The property starts with the resource default (true as 1, false as 0) only when the
         /// description supplies one; otherwise no value is set here.
         /// </summary>
-        public IIntProperty CreateBoolPropertyFromResource(ISymbol ownerSymbol, string ddkName, IRCKeyIdentificationBool description)
+        public IIntProperty CreateBoolPropertyFromResource(ISymbol ownerSymbol, string ddkName, IUCKeyIdentificationBool description)
         {
             string name = PropertyHelper.GetName(ddkName);
             string help = PropertyHelper.GetHelpText(PropertyHelp.ResourceManager, ddkName);
 
             IIntProperty property = PropertyHelper.CreateBooleanProperty(ownerSymbol, name, help, CMDriver.Properties.Resources.DefaultFalseLabel, CMDriver.Properties.Resources.DefaultTrueLabel);
 
-            if (description is IRCKeyIdentificationDefault)
+            if (description is IUCKeyIdentificationDefault)
             {
-                IRCKeyIdentificationDefault identDefault = description as IRCKeyIdentificationDefault;
-                IRCKeyValueBool defaultValue = identDefault.CreateDefaultValue() as IRCKeyValueBool;
+                IUCKeyIdentificationDefault identDefault = description as IUCKeyIdentificationDefault;
+                IUCKeyValueBool defaultValue = identDefault.CreateDefaultValue() as IUCKeyValueBool;
                 property.Update(defaultValue.Value ? 1 : 0);
             }
 
@@ -55,23 +55,23 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         /// values, else 0 to 100. For possible values {2, 5, 9} the range is 2 to 9, so values in
         /// between are accepted too.
         /// </summary>
-        public IIntProperty CreateIntPropertyFromResource(ISymbol ownerSymbol, string ddkName, IRCKeyIdentificationInt description)
+        public IIntProperty CreateIntPropertyFromResource(ISymbol ownerSymbol, string ddkName, IUCKeyIdentificationInt description)
         {
             string name = PropertyHelper.GetName(ddkName);
             string help = PropertyHelper.GetHelpText(PropertyHelp.ResourceManager, ddkName);
 
             int minValue;
             int maxValue;
-            if (description is IRCKeyIdentificationLimitInt)
+            if (description is IUCKeyIdentificationLimitInt)
             {
-                IRCKeyIdentificationLimitInt limitDescription = description as IRCKeyIdentificationLimitInt;
+                IUCKeyIdentificationLimitInt limitDescription = description as IUCKeyIdentificationLimitInt;
 
                 minValue = limitDescription.MinValue;
                 maxValue = limitDescription.MaxValue;
             }
-            else if (description is IRCKeyIdentificationPossibleValuesInt)
+            else if (description is IUCKeyIdentificationPossibleValuesInt)
             {
-                IRCKeyIdentificationPossibleValuesInt possValDescription = description as IRCKeyIdentificationPossibleValuesInt;
+                IUCKeyIdentificationPossibleValuesInt possValDescription = description as IUCKeyIdentificationPossibleValuesInt;
 
                 minValue = possValDescription.PossibleValues.Min();
                 maxValue = possValDescription.PossibleValues.Max();
@@ -91,7 +91,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
                 NamedValueOfRCEnumBuilder.AddNamedValues(ddkName, type);
             }
 
-            var u = description as IRCKeyIdentificationUnit;
+            var u = description as IUCKeyIdentificationUnit;
             if (u != null)
             {
                 type.Unit = u.Unit;
@@ -101,10 +101,10 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
 
             // The default is applied after the unit and names are set, because the property only
             // exists once CreateProperty has run.
-            if (description is IRCKeyIdentificationDefault)
+            if (description is IUCKeyIdentificationDefault)
             {
-                IRCKeyIdentificationDefault identDefault = description as IRCKeyIdentificationDefault;
-                IRCKeyValueInt defaultValue = identDefault.CreateDefaultValue() as IRCKeyValueInt;
+                IUCKeyIdentificationDefault identDefault = description as IUCKeyIdentificationDefault;
+                IUCKeyValueInt defaultValue = identDefault.CreateDefaultValue() as IUCKeyValueInt;
                 property.Update(defaultValue.Value);
             }
 
@@ -115,23 +115,23 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         /// Same range order as the int version. The decimal places come from the formatting
         /// description, so every double description passed here is expected to carry formatting.
         /// </summary>
-        public IDoubleProperty CreateDoublePropertyFromResource(ISymbol ownerSymbol, string ddkName, IRCKeyIdentificationDouble description)
+        public IDoubleProperty CreateDoublePropertyFromResource(ISymbol ownerSymbol, string ddkName, IUCKeyIdentificationDouble description)
         {
             string name = PropertyHelper.GetName(ddkName);
             string help = PropertyHelper.GetHelpText(PropertyHelp.ResourceManager, ddkName);
 
             double minValue;
             double maxValue;
-            if (description is IRCKeyIdentificationLimitDouble)
+            if (description is IUCKeyIdentificationLimitDouble)
             {
-                IRCKeyIdentificationLimitDouble limitDescription = description as IRCKeyIdentificationLimitDouble;
+                IUCKeyIdentificationLimitDouble limitDescription = description as IUCKeyIdentificationLimitDouble;
 
                 minValue = limitDescription.MinValue;
                 maxValue = limitDescription.MaxValue;
             }
-            else if (description is IRCKeyIdentificationPossibleValuesDouble)
+            else if (description is IUCKeyIdentificationPossibleValuesDouble)
             {
-                IRCKeyIdentificationPossibleValuesDouble possValDescription = description as IRCKeyIdentificationPossibleValuesDouble;
+                IUCKeyIdentificationPossibleValuesDouble possValDescription = description as IUCKeyIdentificationPossibleValuesDouble;
 
                 minValue = possValDescription.PossibleValues.Min();
                 maxValue = possValDescription.PossibleValues.Max();
@@ -142,10 +142,10 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
                 maxValue = 100.0;
             }
 
-            IRCKeyIdentificationFormattingDouble formattingDesc = description as IRCKeyIdentificationFormattingDouble;
+            IUCKeyIdentificationFormattingDouble formattingDesc = description as IUCKeyIdentificationFormattingDouble;
             ITypeDouble type = _ddk.CreateDouble(minValue, maxValue, formattingDesc.DecimalPlaces);
 
-            var u = description as IRCKeyIdentificationUnit;
+            var u = description as IUCKeyIdentificationUnit;
             if (u != null)
             {
                 type.Unit = u.Unit;
@@ -153,10 +153,10 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
 
             IDoubleProperty property = PropertyHelper.CreateProperty(ownerSymbol, type, name, help) as IDoubleProperty;
 
-            if (description is IRCKeyIdentificationDefault)
+            if (description is IUCKeyIdentificationDefault)
             {
-                IRCKeyIdentificationDefault identDefault = description as IRCKeyIdentificationDefault;
-                IRCKeyValueDouble defaultValue = identDefault.CreateDefaultValue() as IRCKeyValueDouble;
+                IUCKeyIdentificationDefault identDefault = description as IUCKeyIdentificationDefault;
+                IUCKeyValueDouble defaultValue = identDefault.CreateDefaultValue() as IUCKeyValueDouble;
                 property.Update(defaultValue.Value);
             }
 
@@ -167,7 +167,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         /// The maximum length is given by the caller, not read from the description; only the
         /// default comes from the resource.
         /// </summary>
-        public IStringProperty CreateStringPropertyFromResourceWithLength(ISymbol ownerSymbol, string ddkName, IRCKeyIdentificationString description, int length)
+        public IStringProperty CreateStringPropertyFromResourceWithLength(ISymbol ownerSymbol, string ddkName, IUCKeyIdentificationString description, int length)
         {
             string name = PropertyHelper.GetName(ddkName);
             string help = PropertyHelper.GetHelpText(PropertyHelp.ResourceManager, ddkName);
@@ -176,10 +176,10 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
 
             IStringProperty property = PropertyHelper.CreateProperty(ownerSymbol, type, name, help) as IStringProperty;
 
-            if (description is IRCKeyIdentificationDefault)
+            if (description is IUCKeyIdentificationDefault)
             {
-                IRCKeyIdentificationDefault identDefault = description as IRCKeyIdentificationDefault;
-                IRCKeyValueString defaultValue = identDefault.CreateDefaultValue() as IRCKeyValueString;
+                IUCKeyIdentificationDefault identDefault = description as IUCKeyIdentificationDefault;
+                IUCKeyValueString defaultValue = identDefault.CreateDefaultValue() as IUCKeyValueString;
                 property.Update(defaultValue.Value);
             }
 

@@ -12,8 +12,8 @@ using Calvetix.ChromeleonDriver.PDA.CustomConverters;
 using Calvetix.ChromeleonDriver.PDA.Driver.Properties;
 using Calvetix.ChromeleonDriver.DataConverter;
 
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 
 namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
 {
@@ -93,20 +93,20 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         /// Flattens the nested descriptions of one resource into a map keyed by dotted ID, starting
         /// with an empty root.
         /// </summary>
-        public static Dictionary<string, IRCKeyIdentification> CreateDescriptionMap(IRCResourcesProvider rcResourceProvider, RCResourceIdentifier resourceID)
+        public static Dictionary<string, IUCKeyIdentification> CreateDescriptionMap(IUCResourcesProvider rcResourceProvider, RCResourceIdentifier resourceID)
         {
-            IRCResources resources;
+            IUCResources resources;
             rcResourceProvider.GetResourceInterface(resourceID.ToStringExt(), out resources);
-            IRCResourceDescriptions desObject = resources as IRCResourceDescriptions;
+            IUCResourceDescriptions desObject = resources as IUCResourceDescriptions;
 
-            IRCKeyIdentification[] descriptions = desObject.GetResourceDescriptions(resourceID.ToStringExt());
+            IUCKeyIdentification[] descriptions = desObject.GetResourceDescriptions(resourceID.ToStringExt());
 
-            var descriptionMap = new Dictionary<string, IRCKeyIdentification>();
+            var descriptionMap = new Dictionary<string, IUCKeyIdentification>();
             AddDescription("", descriptions, descriptionMap);
             return descriptionMap;
         }
 
-        private static void AddDescription(string rootID, IRCKeyIdentification[] descriptions, Dictionary<string, IRCKeyIdentification> map)
+        private static void AddDescription(string rootID, IUCKeyIdentification[] descriptions, Dictionary<string, IUCKeyIdentification> map)
         {
             foreach (var description in descriptions)
             {
@@ -116,12 +116,12 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
                     : rootID + IDSeparetor + description.ID;
 
                 // Executable entries are commands, not values, so they get no map entry.
-                if (description == null || description is IRCKeyIdentificationExecutable)
+                if (description == null || description is IUCKeyIdentificationExecutable)
                     continue;
 
-                if (description is IRCKeyIdentificationCollection)
+                if (description is IUCKeyIdentificationCollection)
                 {
-                    var collection = description as IRCKeyIdentificationCollection;
+                    var collection = description as IUCKeyIdentificationCollection;
                     AddDescription(keyID, collection.Entries, map);
                 }
                 else

@@ -1,4 +1,4 @@
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Dionex.Chromeleon.DDK;
 using Dionex.Chromeleon.Symbols;
 
@@ -32,7 +32,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         /// <summary>
         /// Starts as ready (1) until the first Update corrects it from the control state.
         /// </summary>
-        public static ReadyProperty Create(IDDK ddk, ICMDevice owner, IRCResourcesProvider rcResourceProvider, IPDACMControl control, DriverLogger logger)
+        public static ReadyProperty Create(IDDK ddk, ICMDevice owner, IUCResourcesProvider rcResourceProvider, IPDACMControl control, DriverLogger logger)
         {
             ITypeInt type = ddk.CreateInt(0, 1);
             type.AddNamedValue(Properties.Resources.Ready_FalseLabel, 0);

@@ -1,5 +1,5 @@
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using Dionex.Chromeleon.DDK;
 using Dionex.Chromeleon.Symbols;
 
@@ -29,20 +29,20 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         /// Returns null and logs an error when the method resource has no TimeConstant description,
         /// so callers must handle a missing property.
         /// </summary>
-        public static ResponseProperty Create(IDDK ddk, ICMDevice owner, IRCResourcesProvider rcResourceProvider, IPDACMControl control, DriverLogger logger)
+        public static ResponseProperty Create(IDDK ddk, ICMDevice owner, IUCResourcesProvider rcResourceProvider, IPDACMControl control, DriverLogger logger)
         {
-            IRCResources resources;
+            IUCResources resources;
             rcResourceProvider.GetResourceInterface(RCResourceIdentifier.Method.ToStringExt(), out resources);
-            IRCResourceDescriptions desObject = resources as IRCResourceDescriptions;
+            IUCResourceDescriptions desObject = resources as IUCResourceDescriptions;
 
-            IRCKeyIdentification description = desObject.GetResourceDescription(RCID);
+            IUCKeyIdentification description = desObject.GetResourceDescription(RCID);
             if (description == null)
             {
                 logger.LogMessage(EAuditLevel.Error , string.Format(Message.ERROR_FailedToCreateProperty, DDKName));
                 return null;
             }
-            IRCKeyIdentificationLimitInt d = description as IRCKeyIdentificationLimitInt;
-            IRCKeyIdentificationUnit ut = description as IRCKeyIdentificationUnit;
+            IUCKeyIdentificationLimitInt d = description as IUCKeyIdentificationLimitInt;
+            IUCKeyIdentificationUnit ut = description as IUCKeyIdentificationUnit;
 
             // The lower limit is fixed at 1 to match the first named level; only the maximum comes
             // from the device.

@@ -1,7 +1,7 @@
 using Dionex.Chromeleon.DDK;
 using Dionex.Chromeleon.Symbols;
 using Calvetix.ChromeleonDriver.CMDriver;
-using Agilent.RapidControl.ResourceInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
 using System;
 using Calvetix.ChromeleonDriver.Infrastructure;
 using System.Linq;
@@ -25,7 +25,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         public static StatusProperty Create(
             IDDK ddk,
             ICMDevice owner,
-            IRCResourcesProvider rcResourceProvider,
+            IUCResourcesProvider rcResourceProvider,
             IPDACMControl control,
             DriverLogger logger)
         {
@@ -110,9 +110,9 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         /// <summary>
         /// A key value of any other type is ignored and the property keeps its value.
         /// </summary>
-        public void Update(Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue keyValue)
+        public void Update(Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue keyValue)
         {
-            Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueBool boolValue = keyValue as Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueBool;
+            Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueBool boolValue = keyValue as Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueBool;
 
             if (boolValue == null)
             {
@@ -140,9 +140,9 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
             _property = property;
         }
 
-        public void Update(Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue keyValue)
+        public void Update(Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue keyValue)
         {
-            Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueInt intValue = keyValue as Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueInt;
+            Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueInt intValue = keyValue as Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueInt;
 
             if (intValue == null)
             {
@@ -170,9 +170,9 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         /// <summary>
         /// An int is used as it is; a bool is mapped to 1 or 0; any other type is ignored.
         /// </summary>
-        public void Update(Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue keyValue)
+        public void Update(Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue keyValue)
         {
-            Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueInt intValue = keyValue as Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueInt;
+            Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueInt intValue = keyValue as Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueInt;
 
             if (intValue != null)
             {
@@ -180,7 +180,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
                 return;
             }
 
-            Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueBool boolValue = keyValue as Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueBool;
+            Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueBool boolValue = keyValue as Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueBool;
 
             if (boolValue == null)
             {
@@ -209,9 +209,9 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         /// <summary>
         /// A key value that is not a double is ignored.
         /// </summary>
-        public void Update(Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue keyValue)
+        public void Update(Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue keyValue)
         {
-            Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueDouble doubleValue = keyValue as Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueDouble;
+            Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueDouble doubleValue = keyValue as Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueDouble;
 
             if (doubleValue == null)
             {
@@ -239,9 +239,9 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         /// <summary>
         /// A key value that is not a string is ignored.
         /// </summary>
-        public void Update(Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue keyValue)
+        public void Update(Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue keyValue)
         {
-            Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueString stringValue = keyValue as Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueString;
+            Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueString stringValue = keyValue as Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueString;
 
             if (stringValue == null)
             {

@@ -8,7 +8,6 @@ namespace Calvetix.UniversalControl.ControlInterfaces
 	/// value to branch on, not either text.
 	/// </summary>
 	public delegate void LogErrorEventHandler(ELogErrorCodes errorCode, string errorMessage, string ENerrorMessage);
-	public delegate void MassSpecDataEventHandler(object sender, MassSpecDataEventArgs eventArgs);
 	public delegate void ReadyStateEventHandler(EDeviceReadyStates state);
 	public delegate void RunStateEventHandler(EDeviceRunStates state);
 	public delegate void StateInfoChangedEventHandler(IUCBasicStateInfos newStateInfos);

@@ -3,15 +3,15 @@ using Calvetix.UniversalControl.KeyValueInterfaces;
 namespace Calvetix.UniversalControl.KeyValueIdentificationInterfaces
 {
 	/// <summary>
-	/// eExecute marks a key that is run as an action rather than read or written; its parameters
+	/// Execute marks a key that is run as an action rather than read or written; its parameters
 	/// are in IUCKeyIdentificationExecutable.
 	/// </summary>
 	public enum eKeyIdentificationAccessModeTypes
 	{
-		eReadOnly = 0,
-		eWriteOnly = 1,
-		eReadWrite = 2,
-		eExecute = 3,
+		ReadOnly = 0,
+		WriteOnly = 1,
+		ReadWrite = 2,
+		Execute = 3,
 	}
 	/// <summary>
 	///   This interface defines the key identification.</summary>

@@ -8,37 +8,37 @@ namespace Calvetix.UniversalControl.ResourceInterfaces
         /// <summary>
         /// Execution of the resource action has been successful.
         /// </summary>
-        eOK = 0,
+        OK = 0,
 
         /// <summary>
         /// The resource action cannot be executed due to instrument condition.
         /// </summary>
-        eUnavailable = 1,
+        Unavailable = 1,
 
         /// <summary>
         /// The type of the resource value to be set does not match with the internal data type
         /// </summary>
-        eInvalidType = 2,
+        InvalidType = 2,
 
         /// <summary>
         /// The resource value to be set is out of the valid range
         /// </summary>
-        eInvalidValue = 3,
+        InvalidValue = 3,
 
         /// <summary>
         /// The requested resource id is not known by the driver.
         /// </summary>
-        eUnknownID = 4,
+        UnknownID = 4,
 
         /// <summary>
         /// The resource may be used in a future driver version
         /// </summary>
-        eAccessDenied = 5,
+        AccessDenied = 5,
 
         /// <summary>
         /// Execution of the resource action failed due invalid input parameters
         /// </summary>
-        eInvalidArgument = 6,
+        InvalidArgument = 6,
     };
 
     /// <summary>

@@ -6,12 +6,6 @@ using Calvetix.UniversalControl.Types;
 namespace Calvetix.UniversalControl.Types
 {
     /// <summary>
-    /// Delegate of the notification that the SampleContainerDevice for this controling
-    /// mechanism has changed
-    /// </summary>
-    public delegate void SampleContainerDeviceChangedHandler(SampleContainerDeviceChangedEventArgs events);
-
-    /// <summary>
     /// Describes the event arguments to specify which device is to be set
     /// as the sample container device.
     /// </summary>

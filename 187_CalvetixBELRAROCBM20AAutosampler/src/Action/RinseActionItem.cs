@@ -2,8 +2,8 @@ using System.Globalization;
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
-using Agilent.RapidControl.GenericInterfaces;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.GenericInterfaces;
+using Calvetix.UniversalControl.Types;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.DataHelper;
@@ -14,7 +14,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Action
     /// <summary>
     /// 追加直接実行命令クラス(Rinse)です。
     /// </summary>
-    public class RinseActionItem : DeviceActionItemBase, IRCGenericItemStatus
+    public class RinseActionItem : DeviceActionItemBase, IUCGenericItemStatus
     {
         #region 定数定義
         private static readonly string ACTION_ID = EnumActionCommand.Rinse.ToString();

@@ -1,8 +1,8 @@
 using System.Text;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.DataHelper;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 
 namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
@@ -175,13 +175,13 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
         /// <param name="identification">The data identification.</param>
         /// <param name="rcValue">The RC IRCKeyValue.</param>
         /// <returns>The string value that will show on report sheet.</returns>
-        public string GetStringValueByRCValue(IRCKeyIdentification identification, IRCKeyValue rcValue)
+        public string GetStringValueByRCValue(IUCKeyIdentification identification, IUCKeyValue rcValue)
         {
             // Rinse Sequence
             if (identification.ID == "InternalRinse_RinsingSequence")
             {
                 // get string value
-                IRCKeyValueString value = rcValue as IRCKeyValueString;
+                IUCKeyValueString value = rcValue as IUCKeyValueString;
                 // A value of the wrong kind gives an empty string rather than falling through to
                 // the default provider.
                 if (value == null)
@@ -195,7 +195,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
             if (identification.ID == "SamplingSpeed")
             {
                 // get string value
-                IRCKeyValueDouble value = rcValue as IRCKeyValueDouble;
+                IUCKeyValueDouble value = rcValue as IUCKeyValueDouble;
                 if (value == null)
                 {
                     return string.Empty;
@@ -209,7 +209,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
             {
             
                 // get string value
-                IRCKeyValueDouble value = rcValue as IRCKeyValueDouble;
+                IUCKeyValueDouble value = rcValue as IUCKeyValueDouble;
                 if (value == null)
                 {
                     return string.Empty;
@@ -227,7 +227,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
         /// <param name="identification">The data identification.</param>
         /// <param name="value">The value.</param>
         /// <returns>The string value that will show on report sheet.</returns>
-        public string GetStringValue(IRCKeyIdentification identification, object value)
+        public string GetStringValue(IUCKeyIdentification identification, object value)
         {
             // Rinse Sequence
             if (identification.ID == "InternalRinse_RinsingSequence")

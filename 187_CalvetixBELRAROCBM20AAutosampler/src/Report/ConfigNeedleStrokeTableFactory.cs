@@ -5,8 +5,8 @@ using System.Text;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.CBM20A.Autosampler.Resources;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
 {
@@ -41,17 +41,17 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
             // Each table found is added to both lists at the same time, so the value list and the
             // description list stay the same length. A table is used only when both its value and
             // its description are present.
-            List<IRCKeyValueCollection> needleStroketables = new List<IRCKeyValueCollection>();
-            List<IRCKeyIdentificationCollection> needleStroketableIds = new List<IRCKeyIdentificationCollection>();
+            List<IUCKeyValueCollection> needleStroketables = new List<IUCKeyValueCollection>();
+            List<IUCKeyIdentificationCollection> needleStroketableIds = new List<IUCKeyIdentificationCollection>();
             //Empty
-            IRCKeyValue needleStroketable;
+            IUCKeyValue needleStroketable;
             // The sampler rack is read first, then stacks D, C, B and A, and tables are added to
             // the report in that order. Changing the order of these blocks changes the order of
             // the tables in the report.
             propertyManager.GetValue(configData, "NeedleStrokeTable", out needleStroketable);
-            IRCKeyIdentificationCollection needleStroketableId = 
-                propertyManager.GetDescription("NeedleStrokeTable") as IRCKeyIdentificationCollection;
-            IRCKeyValueCollection needleStroketableColle = needleStroketable as IRCKeyValueCollection;
+            IUCKeyIdentificationCollection needleStroketableId = 
+                propertyManager.GetDescription("NeedleStrokeTable") as IUCKeyIdentificationCollection;
+            IUCKeyValueCollection needleStroketableColle = needleStroketable as IUCKeyValueCollection;
             if (needleStroketableColle != null && needleStroketableId != null)
             {
                 needleStroketables.Add(needleStroketableColle);
@@ -60,8 +60,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
             
             //StackD
             propertyManager.GetValue(configData, "StackD_NeedleStrokeTable", out needleStroketable);
-            needleStroketableId = propertyManager.GetDescription("StackD_NeedleStrokeTable") as IRCKeyIdentificationCollection;
-            needleStroketableColle = needleStroketable as IRCKeyValueCollection;
+            needleStroketableId = propertyManager.GetDescription("StackD_NeedleStrokeTable") as IUCKeyIdentificationCollection;
+            needleStroketableColle = needleStroketable as IUCKeyValueCollection;
             if (needleStroketableColle != null && needleStroketableId != null)
             {
                 needleStroketables.Add(needleStroketableColle);
@@ -69,8 +69,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
             }
             //StackC
             propertyManager.GetValue(configData, "StackC_NeedleStrokeTable", out needleStroketable);
-            needleStroketableId = propertyManager.GetDescription("StackC_NeedleStrokeTable") as IRCKeyIdentificationCollection;
-            needleStroketableColle = needleStroketable as IRCKeyValueCollection;
+            needleStroketableId = propertyManager.GetDescription("StackC_NeedleStrokeTable") as IUCKeyIdentificationCollection;
+            needleStroketableColle = needleStroketable as IUCKeyValueCollection;
             if (needleStroketableColle != null && needleStroketableId != null)
             {
                 needleStroketables.Add(needleStroketableColle);
@@ -78,8 +78,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
             }
             //StackB
             propertyManager.GetValue(configData, "StackB_NeedleStrokeTable", out needleStroketable);
-            needleStroketableId = propertyManager.GetDescription("StackB_NeedleStrokeTable") as IRCKeyIdentificationCollection;
-            needleStroketableColle = needleStroketable as IRCKeyValueCollection;
+            needleStroketableId = propertyManager.GetDescription("StackB_NeedleStrokeTable") as IUCKeyIdentificationCollection;
+            needleStroketableColle = needleStroketable as IUCKeyValueCollection;
             if (needleStroketableColle != null && needleStroketableId != null)
             {
                 needleStroketables.Add(needleStroketableColle);
@@ -87,8 +87,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
             }
             //StackA
             propertyManager.GetValue(configData, "StackA_NeedleStrokeTable", out needleStroketable);
-            needleStroketableId = propertyManager.GetDescription("StackA_NeedleStrokeTable") as IRCKeyIdentificationCollection;
-            needleStroketableColle = needleStroketable as IRCKeyValueCollection;
+            needleStroketableId = propertyManager.GetDescription("StackA_NeedleStrokeTable") as IUCKeyIdentificationCollection;
+            needleStroketableColle = needleStroketable as IUCKeyValueCollection;
             if (needleStroketableColle != null && needleStroketableId != null)
             {
                 needleStroketables.Add(needleStroketableColle);
@@ -118,9 +118,9 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
             System.Resources.ResourceManager resourceNameService = ConfigReportStrings.ResourceManager;
             TypeToNameService_RackPlate nameService_RackPlate = new TypeToNameService_RackPlate();
 
-            Func< IRCKeyIdentificationCollection, bool> predNeedleStrokeTableId;
+            Func< IUCKeyIdentificationCollection, bool> predNeedleStrokeTableId;
 
-            foreach (IRCKeyValueCollection rcNeedleStroketable in needleStroketables)
+            foreach (IUCKeyValueCollection rcNeedleStroketable in needleStroketables)
             {
                 // A table that has no entries is skipped and adds nothing to the section.
                 if (rcNeedleStroketable.Entries == null)
@@ -131,11 +131,11 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
                 // Descriptions are matched by ID, not by list position. This keeps each table
                 // paired with its own descriptions even when some stacks were left out above.
                 predNeedleStrokeTableId = oneId => (oneId.ID == rcNeedleStroketable.ID);
-                IRCKeyIdentificationCollection ncNeedleStroketableId = needleStroketableIds.FirstOrDefault<IRCKeyIdentificationCollection>(predNeedleStrokeTableId); ;
+                IUCKeyIdentificationCollection ncNeedleStroketableId = needleStroketableIds.FirstOrDefault<IUCKeyIdentificationCollection>(predNeedleStrokeTableId); ;
                 if (ncNeedleStroketableId != null)
                 {
-                    List<IRCKeyValue> entries = rcNeedleStroketable.Entries.ToList<IRCKeyValue>();
-                    List<IRCKeyIdentification> descripions = ncNeedleStroketableId.Entries.ToList<IRCKeyIdentification>();
+                    List<IUCKeyValue> entries = rcNeedleStroketable.Entries.ToList<IUCKeyValue>();
+                    List<IUCKeyIdentification> descripions = ncNeedleStroketableId.Entries.ToList<IUCKeyIdentification>();
                     //ラックテーブルID
                     string tableId = ConvertNeedleStroketableIdToRCValueId(rcNeedleStroketable.ID);
                     //テーブル表作成
@@ -151,32 +151,32 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
                     section.Add(tableMasterRack);
                     //ラックテーブル
                     int tableRowId = 0;
-                    foreach (IRCKeyValue rcDataCollection1 in entries)
+                    foreach (IUCKeyValue rcDataCollection1 in entries)
                     {
-                        IRCKeyValueCollection rcDataCollection = rcDataCollection1 as IRCKeyValueCollection;
+                        IUCKeyValueCollection rcDataCollection = rcDataCollection1 as IUCKeyValueCollection;
                         if (rcDataCollection != null && rcDataCollection.Entries != null)
                         {
-                            IRCKeyIdentificationCollection descColle = descripions.FirstOrDefault<IRCKeyIdentification>(delegate(IRCKeyIdentification oneId)
+                            IUCKeyIdentificationCollection descColle = descripions.FirstOrDefault<IUCKeyIdentification>(delegate(IUCKeyIdentification oneId)
                                                                                 {
                                                                                     return oneId.ID == rcDataCollection.ID;
-                                                                                }) as IRCKeyIdentificationCollection;
+                                                                                }) as IUCKeyIdentificationCollection;
                             if (descColle != null && descColle.Entries != null)
                             {
-                                List<IRCKeyValue> descEntries = rcDataCollection.Entries.ToList<IRCKeyValue>();
-                                List<IRCKeyIdentification> descDescripions = descColle.Entries.ToList<IRCKeyIdentification>();
-                                IRCKeyValueInt keyCode = descEntries.FirstOrDefault<IRCKeyValue>(delegate(IRCKeyValue oneParameter)
+                                List<IUCKeyValue> descEntries = rcDataCollection.Entries.ToList<IUCKeyValue>();
+                                List<IUCKeyIdentification> descDescripions = descColle.Entries.ToList<IUCKeyIdentification>();
+                                IUCKeyValueInt keyCode = descEntries.FirstOrDefault<IUCKeyValue>(delegate(IUCKeyValue oneParameter)
                                                                                 {
                                                                                     return (oneParameter.ID == "RackCode");
-                                                                                }) as IRCKeyValueInt;
-                                IRCKeyIdentification keyDescCode = descDescripions.FirstOrDefault<IRCKeyIdentification>(delegate(IRCKeyIdentification oneParameter)
+                                                                                }) as IUCKeyValueInt;
+                                IUCKeyIdentification keyDescCode = descDescripions.FirstOrDefault<IUCKeyIdentification>(delegate(IUCKeyIdentification oneParameter)
                                                                                 {
                                                                                     return (oneParameter.ID == "RackCode");
-                                                                                }) as IRCKeyIdentification;
-                                IRCKeyValueInt keyStroke = descEntries.FirstOrDefault<IRCKeyValue>(delegate(IRCKeyValue oneParameter)
+                                                                                }) as IUCKeyIdentification;
+                                IUCKeyValueInt keyStroke = descEntries.FirstOrDefault<IUCKeyValue>(delegate(IUCKeyValue oneParameter)
                                                                                 {
                                                                                     return (oneParameter.ID == "NeedleStroke");
-                                                                                }) as IRCKeyValueInt;
-                                IRCKeyIdentification keyDescStroke = descDescripions.FirstOrDefault<IRCKeyIdentification>(delegate(IRCKeyIdentification oneParameter)
+                                                                                }) as IUCKeyValueInt;
+                                IUCKeyIdentification keyDescStroke = descDescripions.FirstOrDefault<IUCKeyIdentification>(delegate(IUCKeyIdentification oneParameter)
                                 {
                                     return (oneParameter.ID == "NeedleStroke");
                                 });

@@ -8,9 +8,9 @@ using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.DataHelper.ReportTableFormat;
 using Calvetix.BELRARO.CBM20A.Autosampler.Resources;
 using Calvetix.BELRARO.CBM20A.LCBase;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces.ElementInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces.ElementInterfaces;
 
 
 namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
@@ -37,17 +37,17 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
         // ここで出力するりニードルストロークテーブルは、メソッドのパラメータのみ
         // 従って、RapidControl機器リストの該当するRCキーをキーにして
         // 該当するIRCKeyValue、IRCKeyIdentificationを検索し、レポートを作成する。
-        private List<IRCKeyValueCollection> _rcNeedleStroketableCollection = new List<IRCKeyValueCollection>();
+        private List<IUCKeyValueCollection> _rcNeedleStroketableCollection = new List<IUCKeyValueCollection>();
         /// <summary>
         /// The three lists are filled only together, so they always have the same count. A table is
         /// matched to its description by ID and not by position.
         /// </summary>
-        private List<IRCKeyIdentificationCollection> _rcNeedleStroketableIdCollection = new List<IRCKeyIdentificationCollection>();
+        private List<IUCKeyIdentificationCollection> _rcNeedleStroketableIdCollection = new List<IUCKeyIdentificationCollection>();
         /// <summary>
         /// Holds the rack code actually set for each table, keyed by the pseudo ID (e.g.
         /// "ChangerStackA"). Create() uses it as the filter of racks in use.
         /// </summary>
-        private List<IRCKeyValueInt> _rcRackCodeCollection = new List<IRCKeyValueInt>();
+        private List<IUCKeyValueInt> _rcRackCodeCollection = new List<IUCKeyValueInt>();
 
         /// <summary>
         /// コンストラクタ 
@@ -70,19 +70,19 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
             foreach (string needleStroketableId in needleStroketableIds)
             {
                 // 指定したニードルストロークテーブルに該当するオブジェクトを取得
-                IRCKeyValue rcNeedleStroketable;
+                IUCKeyValue rcNeedleStroketable;
                 propertyManager.GetValue(method, needleStroketableId + "NeedleStrokeTable", out rcNeedleStroketable);
-                IRCKeyValue rcRackCode;
+                IUCKeyValue rcRackCode;
                 // オートサンプラにはRackCodeと言う名前のIDを持つPropertyがありません。
                 // 従って、ConvertNeedleStroketableIdToRCValueId()で対応した値を作成してから
                 // GetValueを呼ぶ必要があります。
                 propertyManager.GetValue(method, ConvertNeedleStroketableIdToRCValueId(needleStroketableId + "NeedleStrokeTable"), out rcRackCode);
-                IRCKeyIdentificationCollection rcNeedleStroketableId = propertyManager.GetDescription(needleStroketableId + "NeedleStrokeTable") as IRCKeyIdentificationCollection;
+                IUCKeyIdentificationCollection rcNeedleStroketableId = propertyManager.GetDescription(needleStroketableId + "NeedleStrokeTable") as IUCKeyIdentificationCollection;
 
                 // 全てが取得できた時だけ、ラベル情報を追加する。
                 // 一部でも取れないならば無視
-                IRCKeyValueCollection needleStroketableCollection = rcNeedleStroketable as IRCKeyValueCollection;
-                IRCKeyValueInt rackCodeValue = rcRackCode as IRCKeyValueInt;
+                IUCKeyValueCollection needleStroketableCollection = rcNeedleStroketable as IUCKeyValueCollection;
+                IUCKeyValueInt rackCodeValue = rcRackCode as IUCKeyValueInt;
                 // If any of the three parts is missing, none of them is added, which keeps the
                 // lists aligned.
                 if ((null != needleStroketableCollection) && (null != rcNeedleStroketableId) && (null != rackCodeValue))
@@ -132,10 +132,10 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
         /// </summary>
         /// <param name="targetRackCollection">空ならば、すべて作成。指定されていればラックニードルストロークは除外</param>
         /// <returns>作成したラックならば、RowData。作成していなければnull</returns>
-        private RowData CreateChangerRackRow(List<IRCKeyValueInt> targetRackCollection)
+        private RowData CreateChangerRackRow(List<IUCKeyValueInt> targetRackCollection)
         {
             ResourceManager resourceReportSection = MethodReportStrings.ResourceManager;
-            IRCKeyValueInt rackCodeParameterValue =
+            IUCKeyValueInt rackCodeParameterValue =
                 (null == targetRackCollection) ? null : targetRackCollection.FirstOrDefault(oneTarget => oneTarget.Value == CHANGER_RACK);
             if (null == rackCodeParameterValue) { return null; }
 
@@ -144,21 +144,21 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
             // 先頭のニードルストロークテーブルの"RackCode"、"NeedleStroke"の説明から、"NeedleStroke"を取得。
 
             // NeedleStrokeTableの説明
-            IRCKeyIdentificationCollection needleStrokeTableDescription = _rcNeedleStroketableIdCollection.FirstOrDefault();
+            IUCKeyIdentificationCollection needleStrokeTableDescription = _rcNeedleStroketableIdCollection.FirstOrDefault();
             // The RackCode and NeedleStroke descriptions are taken from the first table's first
             // entry. This assumes every entry shares the same layout.
             if (null == needleStrokeTableDescription) { return null; }
             // 先頭のNeedleStrokeTableの最初の要素を見る
-            List<IRCKeyIdentification> needleStrokeTableDescriptionParameters = needleStrokeTableDescription.Entries.ToList();
-            IRCKeyIdentificationCollection needleStrokeTableSelectIDErrDescription =
-                needleStrokeTableDescriptionParameters.FirstOrDefault() as IRCKeyIdentificationCollection;
+            List<IUCKeyIdentification> needleStrokeTableDescriptionParameters = needleStrokeTableDescription.Entries.ToList();
+            IUCKeyIdentificationCollection needleStrokeTableSelectIDErrDescription =
+                needleStrokeTableDescriptionParameters.FirstOrDefault() as IUCKeyIdentificationCollection;
             if ((null == needleStrokeTableSelectIDErrDescription) || (null == needleStrokeTableSelectIDErrDescription.Entries)) { return null; }
-            List<IRCKeyIdentification> needleStrokeTableSelectIDErrCollection = needleStrokeTableSelectIDErrDescription.Entries.ToList();
+            List<IUCKeyIdentification> needleStrokeTableSelectIDErrCollection = needleStrokeTableSelectIDErrDescription.Entries.ToList();
             // RackCodeの説明
-            IRCKeyIdentification rackCodeDescription =
+            IUCKeyIdentification rackCodeDescription =
                 needleStrokeTableSelectIDErrCollection.FirstOrDefault(oneParameter => oneParameter.ID == "RackCode");
             // NeedleStorokeの説明
-            IRCKeyIdentification needleStrokeDescription =
+            IUCKeyIdentification needleStrokeDescription =
                 needleStrokeTableSelectIDErrCollection.FirstOrDefault(oneParameter => oneParameter.ID == "NeedleStroke");
 
             #region レポートデータ新規作成
@@ -202,7 +202,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
         /// RapidControlのKeyValueに格納された内容をもとに作成したレポート用ニードルストロークテーブルを返します。
         /// _rcNeedleStroketableCollection、または、_rcNeedleStroketableIdCollectionがnullまたは空の時は、nullを返却。
         /// </returns>
-        private TableData CreateNeedleStrokeTableData(string tableID, string tableName, List<IRCKeyValueInt> targetRackCollection)
+        private TableData CreateNeedleStrokeTableData(string tableID, string tableName, List<IUCKeyValueInt> targetRackCollection)
         {
             // With no table or no description loaded, there is nothing to report, and null is
             // returned instead of an empty table.
@@ -238,7 +238,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
 
             #region データ作成
             // NeedleStrokeTableデータ
-            foreach (IRCKeyValueCollection rcNeedleStroketable in _rcNeedleStroketableCollection)
+            foreach (IUCKeyValueCollection rcNeedleStroketable in _rcNeedleStroketableCollection)
             {
                 // When filtered, the stack tables are listed only if the changer rack row was
                 // made. Otherwise only the sampler rack table ("NeedleStrokeTable") is kept.
@@ -250,37 +250,37 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
                 if (null == rcNeedleStroketable.Entries) { continue; }
 
                 // 対応するIdentificationを探す
-                IRCKeyIdentificationCollection rcNeedleStroketableId = _rcNeedleStroketableIdCollection.FirstOrDefault(oneId => oneId.ID == rcNeedleStroketable.ID);
+                IUCKeyIdentificationCollection rcNeedleStroketableId = _rcNeedleStroketableIdCollection.FirstOrDefault(oneId => oneId.ID == rcNeedleStroketable.ID);
                 if (null == rcNeedleStroketableId) { continue; }
                 // 対応したKeyValue、IdentificationをList形式で扱えるように
-                List<IRCKeyValue> rcNeedleStroketableValueCollection = rcNeedleStroketable.Entries.ToList();
-                List<IRCKeyIdentification> rcNeedleStroketableIdCollection = rcNeedleStroketableId.Entries.ToList();
+                List<IUCKeyValue> rcNeedleStroketableValueCollection = rcNeedleStroketable.Entries.ToList();
+                List<IUCKeyIdentification> rcNeedleStroketableIdCollection = rcNeedleStroketableId.Entries.ToList();
 
                 // RCニードルストロークデータ
                 bool flg = false;
-                foreach (IRCKeyValue rcTempNeedleStroke in rcNeedleStroketableValueCollection)
+                foreach (IUCKeyValue rcTempNeedleStroke in rcNeedleStroketableValueCollection)
                 {
                     // ここでキャストを行うのは、シリアライズ時にバグ対策
-                    IRCKeyValueCollection rcDataCollection = rcTempNeedleStroke as IRCKeyValueCollection;
+                    IUCKeyValueCollection rcDataCollection = rcTempNeedleStroke as IUCKeyValueCollection;
                     if ((null == rcDataCollection) || (null == rcDataCollection.Entries)) { continue; }
 
                     // そのデータに対応するIdentificationを探す
-                    IRCKeyIdentificationCollection rcDataIdCollection = rcNeedleStroketableIdCollection.FirstOrDefault(oneId =>
+                    IUCKeyIdentificationCollection rcDataIdCollection = rcNeedleStroketableIdCollection.FirstOrDefault(oneId =>
                         oneId.ID == rcDataCollection.ID
-                    ) as IRCKeyIdentificationCollection;
+                    ) as IUCKeyIdentificationCollection;
                     if ((null == rcDataIdCollection) || (null == rcDataIdCollection.Entries)) { continue; }
                     // 対応したKeyValue、IdentificationをList形式で扱えるように
-                    List<IRCKeyValue> rcNeedleStroketableDataCollection = rcDataCollection.Entries.ToList();
-                    List<IRCKeyIdentification> rcNeedleStroketableDataIdCollection = rcDataIdCollection.Entries.ToList();
+                    List<IUCKeyValue> rcNeedleStroketableDataCollection = rcDataCollection.Entries.ToList();
+                    List<IUCKeyIdentification> rcNeedleStroketableDataIdCollection = rcDataIdCollection.Entries.ToList();
 
                     // RC - パラメータ -
-                    IRCKeyValueInt rcRackCode =
-                        rcNeedleStroketableDataCollection.FirstOrDefault(oneParameter => oneParameter.ID == "RackCode") as IRCKeyValueInt;
-                    IRCKeyIdentification rcRackCodeDescription =
+                    IUCKeyValueInt rcRackCode =
+                        rcNeedleStroketableDataCollection.FirstOrDefault(oneParameter => oneParameter.ID == "RackCode") as IUCKeyValueInt;
+                    IUCKeyIdentification rcRackCodeDescription =
                         rcNeedleStroketableDataIdCollection.FirstOrDefault(oneParameter => oneParameter.ID == "RackCode");
-                    IRCKeyValueInt rcNeedleStroke =
-                        rcNeedleStroketableDataCollection.FirstOrDefault(oneParameter => oneParameter.ID == "NeedleStroke") as IRCKeyValueInt;
-                    IRCKeyIdentification rcNeedleStrokeDescription =
+                    IUCKeyValueInt rcNeedleStroke =
+                        rcNeedleStroketableDataCollection.FirstOrDefault(oneParameter => oneParameter.ID == "NeedleStroke") as IUCKeyValueInt;
+                    IUCKeyIdentification rcNeedleStrokeDescription =
                         rcNeedleStroketableDataIdCollection.FirstOrDefault(oneParameter => oneParameter.ID == "NeedleStroke");
                     // An entry needs both values and both descriptions. If any is missing, the
                     // entry gives no row.

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Resources;
 
-using Agilent.RapidControl.KeyValueIdentificationInterfaces.ElementInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces.ElementInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 using Calvetix.BELRARO.CBM20A.Autosampler.Resources;
 using Calvetix.BELRARO.CBM20A.LCBase;
@@ -44,18 +44,18 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
             SectionReportDataCollector sectionCollector = new SectionReportDataCollector(sectionID, _resourceReportSection, null);
 
             // プロパティマネージャからRCデータを取得
-            List<IRCKeyValue> allValue =
+            List<IUCKeyValue> allValue =
                 sectionCollector.GetRCValueCollection<MethodData>(propertyManager, methodData);
             // プロパティマネージャから、説明（Identification Collection）データ取得
-            List<IRCKeyIdentification> allId =
+            List<IUCKeyIdentification> allId =
                 sectionCollector.GetIdentificationCollection<MethodData>(propertyManager, methodData);
 
 
             SectionData sectionData = sectionCollector.CreateEmptySection();
-            foreach (IRCKeyValue oneKeyValue in allValue)
+            foreach (IUCKeyValue oneKeyValue in allValue)
             {
                 // id may be absent for a value; then the lookup result passed on is null.
-                IRCKeyIdentification id = allId.FirstOrDefault(oneID => oneID.ID == oneKeyValue.ID);
+                IUCKeyIdentification id = allId.FirstOrDefault(oneID => oneID.ID == oneKeyValue.ID);
 
                 // プリトリートプログラムのパラメータ作成
                 if (oneKeyValue.ID != "Pretreat_Program_Command")
@@ -67,7 +67,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
 
 
                 // プリトリートプログラムのテーブル(row)を作成
-                IRCKeyValueString  pretreatProgramString = oneKeyValue as IRCKeyValueString;
+                IUCKeyValueString  pretreatProgramString = oneKeyValue as IUCKeyValueString;
                 // A null program is treated as empty text. Splitting it yields one empty line, so
                 // an empty table is still added.
                 string pretreatProgramText = pretreatProgramString.Value != null ? pretreatProgramString.Value : string.Empty;

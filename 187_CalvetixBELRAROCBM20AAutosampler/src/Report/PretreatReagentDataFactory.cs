@@ -1,7 +1,7 @@
 using System.Resources;
 using System.Collections.Generic;
 using System.Linq;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.DataHelper;
@@ -57,21 +57,21 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report {
                 row.RowIndex = reagentID - 1;
 
                 //Reagent Use
-                IRCKeyValue rcKeyReagentUse = valueCollection.FirstOrDefault(oneID => oneID.ID == PRETREAT_REAGENT_REAGENT + reagentID.ToString() + "Use");
+                IUCKeyValue rcKeyReagentUse = valueCollection.FirstOrDefault(oneID => oneID.ID == PRETREAT_REAGENT_REAGENT + reagentID.ToString() + "Use");
                 var identificationReagentUse = identificationCollection.FirstOrDefault(oneID => oneID.ID == PRETREAT_REAGENT_REAGENT + reagentID.ToString() + "Use");
                 // A reagent whose use flag is missing from either collection gets no row at all,
                 // so the table can hold fewer than three rows.
                 if (rcKeyReagentUse != null && identificationReagentUse != null) {
                     var parameterReagentUse = _parameterDataFactory.CreateByRCValue(identificationReagentUse, rcKeyReagentUse);
                     row.Add(parameterReagentUse);
-                    var useBool = rcKeyReagentUse as IRCKeyValueBool;
+                    var useBool = rcKeyReagentUse as IUCKeyValueBool;
                     List<string> reagentParameterNameList = new List<string> {
                         "TrayNumber",
                         "VialNumber",
                         "Volume"
                     };
                     foreach (string reagentParameterName in reagentParameterNameList) {
-                        IRCKeyValue rcKeyValue = valueCollection.FirstOrDefault(oneID => oneID.ID == PRETREAT_REAGENT_REAGENT + reagentID.ToString() + reagentParameterName);
+                        IUCKeyValue rcKeyValue = valueCollection.FirstOrDefault(oneID => oneID.ID == PRETREAT_REAGENT_REAGENT + reagentID.ToString() + reagentParameterName);
                         var identification = identificationCollection.FirstOrDefault(oneID => oneID.ID == PRETREAT_REAGENT_REAGENT + reagentID.ToString() + reagentParameterName);
 
                         // A setting with no identification entry is skipped, which shifts the

@@ -4,8 +4,8 @@ using System.Linq;
 using System.Resources;
 using System.Text;
 using CBMAS = Calvetix.BELRARO.CBM20A.Autosampler;
-using RCI = Agilent.RapidControl.KeyValueInterfaces;
-using RCII = Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using RCI = Calvetix.UniversalControl.KeyValueInterfaces;
+using RCII = Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using DH = Calvetix.BELRARO.DataHelper;
 using CBMLCB = Calvetix.BELRARO.CBM20A.LCBase;
 using AutoSamplerProperties = Calvetix.BELRARO.CBM20A.Autosampler.Properties;
@@ -48,7 +48,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
  
             // Both the value and its identification must exist; without either the whole section
             // is dropped and null is returned.
-            var argIsUsingNeedlePremoveValue = rcValueColletion.FirstOrDefault(oneValue => oneValue.ID == "CheckRackInAnalysis") as RCI.IRCKeyValueBool;
+            var argIsUsingNeedlePremoveValue = rcValueColletion.FirstOrDefault(oneValue => oneValue.ID == "CheckRackInAnalysis") as RCI.IUCKeyValueBool;
             var argIsUsingNeedlePremoveId = rcIdColletion.FirstOrDefault(oneValue => oneValue.ID == "CheckRackInAnalysis");
             if (argIsUsingNeedlePremoveValue == null || argIsUsingNeedlePremoveId == null)
             {
@@ -156,8 +156,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
     public class RackTableFactory
     {
         ParameterDataFactory _parameterDataFactory;
-        List<RCII.IRCKeyIdentification> _rcRackCodeIdCollection = new List<RCII.IRCKeyIdentification>();
-        List<RCI.IRCKeyValueInt> _rcRackCodeCollection = new List<RCI.IRCKeyValueInt>();
+        List<RCII.IUCKeyIdentification> _rcRackCodeIdCollection = new List<RCII.IUCKeyIdentification>();
+        List<RCI.IUCKeyValueInt> _rcRackCodeCollection = new List<RCI.IUCKeyValueInt>();
         public RackTableFactory(DH.RCPropertiyManager<MethodData> propertyManager, MethodData method, ParameterDataFactory parameterDataFactory)
         {
             _parameterDataFactory = parameterDataFactory;
@@ -171,13 +171,13 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
             foreach (var target in orderAppendTargetCollection)
             {
                 //-RC
-                RCI.IRCKeyValue fieldRackPlate;
-                RCII.IRCKeyIdentification idRackPlate;
+                RCI.IUCKeyValue fieldRackPlate;
+                RCII.IUCKeyIdentification idRackPlate;
                 propertyManager.GetValue(method, "RackPlate" + target, out fieldRackPlate);
                 idRackPlate = propertyManager.GetDescription("RackPlate" + target);
  
                 //NULL CHECK
-                var fieldRackInt = fieldRackPlate as RCI.IRCKeyValueInt;
+                var fieldRackInt = fieldRackPlate as RCI.IUCKeyValueInt;
                 // A position whose value is missing or not an integer is skipped, so the table can
                 // have fewer than three rows.
                 if (idRackPlate == null || fieldRackInt == null)
@@ -207,7 +207,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
             int count = 0;
             foreach (var oneRCValue in _rcRackCodeCollection)
             {
-                var rcRackCode = oneRCValue as RCI.IRCKeyValueInt;
+                var rcRackCode = oneRCValue as RCI.IUCKeyValueInt;
                 // The identification is matched by ID rather than by index, so the two lists do
                 // not have to stay aligned.
                 var rcRackCodeId = this._rcRackCodeIdCollection.FirstOrDefault(oneId => oneId.ID == oneRCValue.ID);

@@ -1,7 +1,7 @@
 using System;
 using System.Globalization;
-using Agilent.RapidControl.GenericInterfaces;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.GenericInterfaces;
+using Calvetix.UniversalControl.Types;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.DataHelper;
@@ -16,7 +16,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD.Action
     /// <summary>
     /// ゼロセット処理と制御状態のアイテム
     /// </summary>
-    public class ZeroActionItem : DeviceActionItemBase, IRCGenericItemStatus
+    public class ZeroActionItem : DeviceActionItemBase, IUCGenericItemStatus
     {
         private static readonly string ACTION_ID = EnumActionCommand.Zero.ToString();
         private static readonly string COMMAND_ID = EnumActionCommand.Zero.ToString();

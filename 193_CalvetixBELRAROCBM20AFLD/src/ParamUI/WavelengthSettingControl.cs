@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using Agilent.RapidControl.GenericInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.FLD.Resources;
 using Calvetix.BELRARO.CBM20A.FLD.Properties;
@@ -11,7 +11,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD.ParamUI
 	/// <summary>
 	/// 励起波長・蛍光波長設定コントロール
 	/// </summary>
-    public partial class WavelengthSettingControl : UserControl, IRCGenericItemObjectClosedEvent,
+    public partial class WavelengthSettingControl : UserControl, IUCGenericItemObjectClosedEvent,
         ITilePanelActionBase
 	{
         /// <summary>
@@ -43,7 +43,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD.ParamUI
         /// </summary>
         private int _wavelengthMode = 1;
 
-        #region IRCGenericItemObjectClosedEvent
+        #region IUCGenericItemObjectClosedEvent
 
         private event CloseEventHandler _closed = null;
 

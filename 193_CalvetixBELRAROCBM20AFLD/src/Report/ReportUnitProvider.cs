@@ -1,4 +1,4 @@
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.FLD.Report
 {
@@ -26,7 +26,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD.Report
         /// </summary>
         /// <param name="identification">識別単位情報</param>
         /// <returns>単位文字列。</returns>
-        public string GetUnit(Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification identification)
+        public string GetUnit(Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification identification)
         {
             if (identification.ID == "SamplingRate")
             {
@@ -58,7 +58,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD.Report
 
             // All other IDs fall back to the unit carried by the identification. If it does not
             // expose a unit, an empty string is returned rather than null.
-            var unit = identification as Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentificationUnit;
+            var unit = identification as Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationUnit;
             if (unit == null)
             {
                 return string.Empty;

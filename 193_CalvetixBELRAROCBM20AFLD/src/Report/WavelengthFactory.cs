@@ -1,9 +1,9 @@
 using System.Collections.Generic;
 using System.Linq;
 
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.BELRARO.DataHelper;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.FLD.Resources;
 using System.Resources;
@@ -53,7 +53,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD.Report
             var optionalSettings = CommonData.OptionalSettings.Settings;
 
             var wlModeValue = valList.FirstOrDefault(oneParameter => oneParameter.ID == "WavelengthMode")
-                                as Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueInt;
+                                as Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueInt;
             var wlModeID = idList.FirstOrDefault(oneID => oneID.ID == "WavelengthMode");
             // The channel count is taken whenever the mode is present, but the mode row itself is
             // listed only in advanced reports.
@@ -68,7 +68,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD.Report
             }
 
             var value2 = valList.FirstOrDefault(oneParameter => oneParameter.ID == "EmissionWavelength1_ZeroOrder")
-                                         as Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueBool;
+                                         as Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueBool;
             var id2 = idList.FirstOrDefault(oneID => oneID.ID == "EmissionWavelength1_ZeroOrder");
             // Zero-order emission appears as its own row only in advanced reports. value2 and id2
             // are still read in basic mode because the emission cells below depend on them.
@@ -106,7 +106,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD.Report
                 td.Add(rd);
 
                 var exValue = valList.FirstOrDefault(oneParameter => oneParameter.ID == "ExcitationWavelength" + wavelengthId.ToString())
-                                   as Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueDouble;
+                                   as Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueDouble;
                 var exID = idList.FirstOrDefault(oneID => oneID.ID == "ExcitationWavelength" + wavelengthId.ToString());
                 // A channel whose excitation value is missing or not a double keeps its row but
                 // leaves that cell out.
@@ -117,7 +117,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD.Report
                 }
 
                 var emValue = valList.FirstOrDefault(oneParameter => oneParameter.ID == "EmissionWavelength" + wavelengthId.ToString())
-                                                    as Agilent.RapidControl.KeyValueInterfaces.IRCKeyValueDouble;
+                                                    as Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueDouble;
                 var emID = idList.FirstOrDefault(oneID => oneID.ID == "EmissionWavelength" + wavelengthId.ToString());
                 if (emValue != null && emID != null)
                 {

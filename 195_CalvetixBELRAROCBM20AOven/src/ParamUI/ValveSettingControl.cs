@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
-using Agilent.RapidControl.GenericEntity;
-using Agilent.RapidControl.GenericInterfaces;
+using Calvetix.UniversalControl.GenericEntity;
+using Calvetix.UniversalControl.GenericInterfaces;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Calvetix.BELRARO.CBM20A.CommonData;
@@ -9,7 +9,7 @@ using Calvetix.BELRARO.DataHelper;
 
 namespace Calvetix.BELRARO.CBM20A.Oven.ParamUI
 {
-	public partial class ValveSettingControl : UserControl, IRCGenericItemObjectClosedEvent, ITilePanelActionBase
+	public partial class ValveSettingControl : UserControl, IUCGenericItemObjectClosedEvent, ITilePanelActionBase
 	{
 		public event CloseEventHandler Close = null;
         public DoSetParamDelegate DoSetParamHandle { get; set; }

@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Calvetix.BELRARO.DataHelper;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using System.Resources;
 using Calvetix.BELRARO.CBM20A.Oven.Resources;
@@ -32,8 +32,8 @@ namespace Calvetix.BELRARO.CBM20A.Oven.Report
         public SectionData Create(string sectionID, RCPropertiyManager<MethodData> propertyManager, MethodData methodData)
 		{
 			SectionReportDataCollector collector = new SectionReportDataCollector(sectionID, _resourceReportSection);
-			List<IRCKeyValue> rcValues = collector.GetRCValueCollection(propertyManager, methodData);
-			List<IRCKeyIdentification> rcIdentifications = collector.GetIdentificationCollection(propertyManager, methodData);
+			List<IUCKeyValue> rcValues = collector.GetRCValueCollection(propertyManager, methodData);
+			List<IUCKeyIdentification> rcIdentifications = collector.GetIdentificationCollection(propertyManager, methodData);
 
 			SectionData sectionItem = collector.CreateEmptySection();
 
@@ -72,8 +72,8 @@ namespace Calvetix.BELRARO.CBM20A.Oven.Report
 				// 現在のポジション
 				string rcID = "Valve" + onevalveName + "_Position";
                 // A value with this ID that is not an int counts as absent.
-                IRCKeyValueInt rcValue = rcValues.FirstOrDefault(onevalue => (onevalue).ID == rcID) as IRCKeyValueInt;
-				IRCKeyIdentification rcIdentification = rcIdentifications.FirstOrDefault(onevalue => (onevalue).ID == rcID);
+                IUCKeyValueInt rcValue = rcValues.FirstOrDefault(onevalue => (onevalue).ID == rcID) as IUCKeyValueInt;
+				IUCKeyIdentification rcIdentification = rcIdentifications.FirstOrDefault(onevalue => (onevalue).ID == rcID);
 
 				// Position is added if either the value or its identification exists. Otherwise
 				// the table still appears with only the model.

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Agilent.RapidControl.GenericInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 
@@ -9,7 +9,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven.ParamUI {
     /// オーブン設定パネルクラス
     /// </summary>
     public partial class OvenSettingControl
-            : UserControl, IRCGenericItemObjectClosedEvent, ITilePanelActionBase {
+            : UserControl, IUCGenericItemObjectClosedEvent, ITilePanelActionBase {
         private const int MIN_TEMPERATURE_30A = 4;
         private const int MAX_TEMPERATURE_30A = 150;
         private const int MIN_TEMPERATURE_20A = 4;

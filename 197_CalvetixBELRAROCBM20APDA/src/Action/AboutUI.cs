@@ -5,7 +5,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Action
     /// <summary>
     /// バージョン画面
     /// </summary>
-    internal partial class AboutUI : UserControl, Agilent.RapidControl.IRCIFBase
+    internal partial class AboutUI : UserControl, Calvetix.UniversalControl.IUCIFBase
     {
         #region private const
 

@@ -1,8 +1,8 @@
 using System;
-using Agilent.RapidControl;
-using Agilent.RapidControl.GenericInterfaces;
+using Calvetix.UniversalControl;
+using Calvetix.UniversalControl.GenericInterfaces;
 using global::Calvetix.BELRARO.CBM20A.LCBase;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.Types;
 using global::Calvetix.BELRARO.DataHelper;
 using global::Calvetix.BELRARO.CBM20A.CommonData.Resources;
 using global::Calvetix.BELRARO.CBM20A.PDA.Properties;
@@ -12,7 +12,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Action
     /// <summary>
     /// バージョンの画面UItem
     /// </summary>
-    public class AboutUIUItem : RCGenericItem, IRCGenericItemUI, IRCGenericItemObjectClosedEvent, IRCGenericItemStatus, IAboutUIModel<ConfigData, StatusData>
+    public class AboutUIUItem : RCGenericItem, IUCGenericItemUI, IUCGenericItemObjectClosedEvent, IUCGenericItemStatus, IAboutUIModel<ConfigData, StatusData>
     {
         #region private field
         /// <summary>
@@ -101,7 +101,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Action
         }
         #endregion
 
-        #region IRCGenericItemUI メンバ
+        #region IUCGenericItemUI メンバ
 
         /// <summary>
         /// 画面を閉じることができるか
@@ -126,7 +126,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Action
         /// IRCIFインスタンスを生成する
         /// </summary>
         /// <returns></returns>
-        public IRCIFBase CreateControl()
+        public IUCIFBase CreateControl()
         {
             // Only one control is kept per item. The previous one is disposed before a new one is
             // built, and that also disposes its view model.
@@ -171,7 +171,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Action
         }
         #endregion
 
-        #region IRCGenericItemObjectClosedEvent メンバ
+        #region IUCGenericItemObjectClosedEvent メンバ
 
         /// <summary>
         /// 画面を閉じる時のイベント

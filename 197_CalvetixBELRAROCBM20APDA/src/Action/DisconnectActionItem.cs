@@ -5,7 +5,7 @@ using System.Globalization;
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
-using Agilent.RapidControl.GenericInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonData.OptionalSettings;
 using Calvetix.BELRARO.CBM20A.LCBase;
@@ -21,7 +21,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Action
     /// <summary>
     ///     ActionItem class of Disconnect.
     /// </summary>
-    public class DisconnectActionItem : DeviceActionItemBase, IRCGenericItemStatus
+    public class DisconnectActionItem : DeviceActionItemBase, IUCGenericItemStatus
     {
         #region Private Fields
 
@@ -79,7 +79,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Action
             }
 
             // 未接続(NotConnected)時、Action Item を Disable
-            if (_status.ConnectionState == Agilent.RapidControl.Types.EDeviceConnectionStates.NotConnected)
+            if (_status.ConnectionState == Calvetix.UniversalControl.Types.EDeviceConnectionStates.NotConnected)
             {
                 return false;
             }
@@ -98,7 +98,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Action
 
         #endregion
         
-        #region IRCGenericItemStatus メンバ
+        #region IUCGenericItemStatus メンバ
 
         /// <summary>
         ///     CBM-20A ActionItem 向けステータスXML文字列の設定

@@ -1,7 +1,7 @@
 namespace Calvetix.BELRARO.CBM20A.PDA.Action {
     using System;
     using System.Globalization;
-    using Agilent.RapidControl.Types;
+    using Calvetix.UniversalControl.Types;
     using Calvetix.BELRARO.DataHelper;
     using Calvetix.BELRARO.CBM20A.CommonData.Resources;
     using System.Xml;

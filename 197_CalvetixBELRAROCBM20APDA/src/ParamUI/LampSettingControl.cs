@@ -2,14 +2,14 @@ using System;
 using System.Windows.Forms;
 using Infragistics.Win;
 
-using Agilent.RapidControl.GenericInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 using Calvetix.BELRARO.CBM20A.CommonUI.Resources;
 
 namespace Calvetix.BELRARO.CBM20A.PDA.ParamUI
 {
-    public partial class LampSettingControl : UserControl, IRCGenericItemObjectClosedEvent, ITilePanelActionBase
+    public partial class LampSettingControl : UserControl, IUCGenericItemObjectClosedEvent, ITilePanelActionBase
     {
         /// <summary>
         /// Changing this shows or hides radio buttons 2 and 3. Setting the same value again does

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.CBM20A.CommonData;
@@ -29,7 +29,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
             _parameterDataFactory = parameterDataFactory;
         }
 
-        public ParameterData Create(IRCKeyValue rcValue, List<IRCKeyIdentification> rcIdCollection, List<IRCKeyValue> rcValueCollection)
+        public ParameterData Create(IUCKeyValue rcValue, List<IUCKeyIdentification> rcIdCollection, List<IUCKeyValue> rcValueCollection)
         {
             // Both IDs of a pair come here, so each rule must handle the value key and its flag
             // key.
@@ -47,9 +47,9 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
             return _parameterDataFactory.CreateByRCValue(rcIdCollection.FirstOrDefault(oneID => oneID.ID == rcValue.ID), rcValue);
         }
 
-        private ParameterData ApplyStopTimeRule(IRCKeyValue rcValue, List<IRCKeyIdentification> rcIdCollection, List<IRCKeyValue> rcValueCollection)
+        private ParameterData ApplyStopTimeRule(IUCKeyValue rcValue, List<IUCKeyIdentification> rcIdCollection, List<IUCKeyValue> rcValueCollection)
         {
-            IRCKeyIdentification rcId = rcIdCollection.FirstOrDefault(oneID => oneID.ID == rcValue.ID);
+            IUCKeyIdentification rcId = rcIdCollection.FirstOrDefault(oneID => oneID.ID == rcValue.ID);
             ParameterData printData = _parameterDataFactory.CreateByRCValue(rcId, rcValue);
 
             // The stop-time value needs its flag from the same collection; if the flag is absent
@@ -57,7 +57,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
             if (rcValue.ID == ID_AcquisitionStopTime)  
             {
                 // Show StopTime always at ConfigReport
-                IRCKeyValueBool UseStopTime = rcValueCollection.FirstOrDefault(oneValue => oneValue.ID == ID_UseAcquisitionStopTime) as IRCKeyValueBool;
+                IUCKeyValueBool UseStopTime = rcValueCollection.FirstOrDefault(oneValue => oneValue.ID == ID_UseAcquisitionStopTime) as IUCKeyValueBool;
                 if (UseStopTime == null)
                 {
                     return null;
@@ -89,15 +89,15 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
             return printData;
         }
 
-        private ParameterData ApplyTimeConstantRule(IRCKeyValue rcValue, List<IRCKeyIdentification> rcIdCollection, List<IRCKeyValue> rcValueCollection)
+        private ParameterData ApplyTimeConstantRule(IUCKeyValue rcValue, List<IUCKeyIdentification> rcIdCollection, List<IUCKeyValue> rcValueCollection)
         {
-            IRCKeyIdentification rcId = rcIdCollection.FirstOrDefault(oneID => oneID.ID == rcValue.ID);
+            IUCKeyIdentification rcId = rcIdCollection.FirstOrDefault(oneID => oneID.ID == rcValue.ID);
             ParameterData printData = _parameterDataFactory.CreateByRCValue(rcId, rcValue);
 
             // A time constant with no matching NoFilter bool is dropped, as for stop time.
             if (rcValue.ID == ID_TimeConstant)
             {
-                IRCKeyValueBool isNoTimeConstant = rcValueCollection.FirstOrDefault(oneValue => oneValue.ID == ID_TimeConstant_NoFilter) as IRCKeyValueBool;
+                IUCKeyValueBool isNoTimeConstant = rcValueCollection.FirstOrDefault(oneValue => oneValue.ID == ID_TimeConstant_NoFilter) as IUCKeyValueBool;
                 if (isNoTimeConstant == null)
                 {
                     return null;

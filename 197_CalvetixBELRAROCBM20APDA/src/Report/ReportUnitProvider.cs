@@ -1,4 +1,4 @@
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
 using Calvetix.BELRARO.CBM20A.LCBase;
 
@@ -19,7 +19,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
         /// These IDs get fixed units here, which override any unit the identification itself
         /// carries.
         /// </summary>
-        public string GetUnit(IRCKeyIdentification identification)
+        public string GetUnit(IUCKeyIdentification identification)
         {
             if (identification.ID == "SamplingRate")
             {
@@ -51,7 +51,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
             }
 
             // Identifications without unit information report an empty unit rather than null.
-            var identificationUnit = identification as IRCKeyIdentificationUnit;
+            var identificationUnit = identification as IUCKeyIdentificationUnit;
             return identificationUnit == null ? string.Empty : identificationUnit.Unit;
         }
     }

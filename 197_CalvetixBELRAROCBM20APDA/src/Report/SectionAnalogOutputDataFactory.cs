@@ -4,8 +4,8 @@ using System.Linq;
 using System.Resources;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.LCBase;
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.PDA.Report
 {
@@ -48,8 +48,8 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
             //================================
             SectionReportDataCollector sectionReportDataCollector = new SectionReportDataCollector(sectionID, this._resourceReportSection, null);
 
-            List<IRCKeyValue> rcKeyValueCollection = sectionReportDataCollector.GetRCValueCollection(propertyManager, method);
-            List<IRCKeyIdentification> rcIdCollection = sectionReportDataCollector.GetIdentificationCollection(propertyManager, method);
+            List<IUCKeyValue> rcKeyValueCollection = sectionReportDataCollector.GetRCValueCollection(propertyManager, method);
+            List<IUCKeyIdentification> rcIdCollection = sectionReportDataCollector.GetIdentificationCollection(propertyManager, method);
 
             //================================
             // セクションパラメータ作成
@@ -57,7 +57,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
             SectionData section = sectionReportDataCollector.CreateEmptySection();
 
             //*** Parameter ***
-            foreach (IRCKeyValue oneKeyValue in rcKeyValueCollection)
+            foreach (IUCKeyValue oneKeyValue in rcKeyValueCollection)
             {
                 // Matching is by substring, so any key whose ID contains the channel prefix
                 // anywhere is rendered as a table; every other key becomes a plain parameter.
@@ -84,12 +84,12 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
         /// <param name="oneKeyValue">KeyValue情報</param>
         /// <param name="rcIdCollection">Id情報</param>
         /// <returns>TableData</returns>
-        private TableData CreateTableData(IRCKeyValue oneKeyValue, List<IRCKeyIdentification> rcIdCollection)
+        private TableData CreateTableData(IUCKeyValue oneKeyValue, List<IUCKeyIdentification> rcIdCollection)
         {
             // The identification for a wavelength-setting key must exist and be a collection;
             // First throws when no ID matches, and a non-collection identification leaves this
             // null and fails at the ID read below.
-            IRCKeyIdentificationCollection identificationTable = rcIdCollection.First(id => (id.ID == oneKeyValue.ID)) as IRCKeyIdentificationCollection;
+            IUCKeyIdentificationCollection identificationTable = rcIdCollection.First(id => (id.ID == oneKeyValue.ID)) as IUCKeyIdentificationCollection;
 
             // tableセクション
             TableData table = new TableData();
@@ -99,7 +99,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
             table.Name = identificationTable.Name;    // Excel出力時はヘッダなし
             table.SetTabelFormat(new TableAnalogOutputChannel());  // Excel出力時
 
-            IRCKeyValueCollection val = oneKeyValue as IRCKeyValueCollection;
+            IUCKeyValueCollection val = oneKeyValue as IUCKeyValueCollection;
 
             // 行情報
             RowData rowData = new RowData();
@@ -108,7 +108,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
 
             // データを追加
             rowData.Add(this.GetTypeData(identificationTable,val));    // Type
-            IRCKeyValueInt chromatogramType = val.Entries.First(entry => entry.ID == "ChromatogramType") as IRCKeyValueInt;
+            IUCKeyValueInt chromatogramType = val.Entries.First(entry => entry.ID == "ChromatogramType") as IUCKeyValueInt;
             // Column order matters for the table layout: Type first, then wavelength (single or
             // range), then bandwidth only for the two absorbance types, and OutputRange always
             // last.
@@ -139,13 +139,13 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
         /// <param name="identification">Id情報</param>
         /// <param name="val">val情報</param>
         /// <returns>ParameterData</returns>
-        private ParameterData GetTypeData(IRCKeyIdentificationCollection identification, IRCKeyValueCollection val)
+        private ParameterData GetTypeData(IUCKeyIdentificationCollection identification, IUCKeyValueCollection val)
         {
             // The chromatogram type entry is looked up by ID in both the value and the
             // identification collections; a missing entry throws, and a mismatched type makes the
             // cast null.
-            IRCKeyValueInt chromatogramType = val.Entries.First(entry => entry.ID == "ChromatogramType") as IRCKeyValueInt;
-            IRCKeyIdentificationInt identificationChromatogramType = identification.Entries.First(entry => entry.ID == "ChromatogramType") as IRCKeyIdentificationInt;
+            IUCKeyValueInt chromatogramType = val.Entries.First(entry => entry.ID == "ChromatogramType") as IUCKeyValueInt;
+            IUCKeyIdentificationInt identificationChromatogramType = identification.Entries.First(entry => entry.ID == "ChromatogramType") as IUCKeyIdentificationInt;
             return this._parameterDataFactory.CreateByRCValue(identificationChromatogramType, chromatogramType);
         }
 
@@ -155,10 +155,10 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
         /// <param name="identification">Id情報</param>
         /// <param name="val">val情報</param>
         /// <returns>ParameterData</returns>
-        private ParameterData GetWavelengthData(IRCKeyIdentificationCollection identification, IRCKeyValueCollection val)
+        private ParameterData GetWavelengthData(IUCKeyIdentificationCollection identification, IUCKeyValueCollection val)
         {
-            IRCKeyValueDouble wavelength = val.Entries.First(entry => entry.ID == "Wavelength") as IRCKeyValueDouble;
-            IRCKeyIdentificationDouble identificationw = identification.Entries.First(entry => entry.ID == "Wavelength") as IRCKeyIdentificationDouble;
+            IUCKeyValueDouble wavelength = val.Entries.First(entry => entry.ID == "Wavelength") as IUCKeyValueDouble;
+            IUCKeyIdentificationDouble identificationw = identification.Entries.First(entry => entry.ID == "Wavelength") as IUCKeyIdentificationDouble;
             return this._parameterDataFactory.CreateByRCValue(identificationw, wavelength);
         }
 
@@ -168,18 +168,18 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
         /// <param name="identification">Id情報</param>
         /// <param name="val">val情報</param>
         /// <returns>ParameterData</returns>
-        private ParameterData GetFromToWavelengthData(IRCKeyIdentificationCollection identification, IRCKeyValueCollection val)
+        private ParameterData GetFromToWavelengthData(IUCKeyIdentificationCollection identification, IUCKeyValueCollection val)
         {
             // Both range ends must be present as double values even though only the range branches
             // display them.
-            IRCKeyValueDouble fromWavelength = val.Entries.First(entry => entry.ID == "FromWavelength") as IRCKeyValueDouble;
-            IRCKeyValueDouble toWavelength = val.Entries.First(entry => entry.ID == "ToWavelength") as IRCKeyValueDouble;
-            IRCKeyIdentificationDouble identificationIri = identification.Entries.First(entry => entry.ID == "Wavelength") as IRCKeyIdentificationDouble;
+            IUCKeyValueDouble fromWavelength = val.Entries.First(entry => entry.ID == "FromWavelength") as IUCKeyValueDouble;
+            IUCKeyValueDouble toWavelength = val.Entries.First(entry => entry.ID == "ToWavelength") as IUCKeyValueDouble;
+            IUCKeyIdentificationDouble identificationIri = identification.Entries.First(entry => entry.ID == "Wavelength") as IUCKeyIdentificationDouble;
 
             // The range text borrows the decimal places of the single "Wavelength" identification,
             // so both ends use the same precision as a single wavelength; e.g. DecimalPlaces 1
             // with 200 and 400 gives "[200.0-400.0]".
-            IRCKeyIdentificationFormattingDouble identificationFormattingIri = identificationIri as IRCKeyIdentificationFormattingDouble;
+            IUCKeyIdentificationFormattingDouble identificationFormattingIri = identificationIri as IUCKeyIdentificationFormattingDouble;
             string formatValue1 = "f" + identificationFormattingIri.DecimalPlaces.ToString();
             string fromtotext = string.Format(FromToFormat, fromWavelength.Value.ToString(formatValue1), toWavelength.Value.ToString(formatValue1));
 
@@ -194,10 +194,10 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
         /// <param name="identification">Id情報</param>
         /// <param name="val">val情報</param>
         /// <returns>ParameterData</returns>
-        private ParameterData GetBandwidthData(IRCKeyIdentificationCollection identification, IRCKeyValueCollection val)
+        private ParameterData GetBandwidthData(IUCKeyIdentificationCollection identification, IUCKeyValueCollection val)
         {
-            IRCKeyValueDouble bandwidth = val.Entries.First(entry => entry.ID == "Bandwidth") as IRCKeyValueDouble;
-            IRCKeyIdentificationDouble identificationBaw = identification.Entries.First(entry => entry.ID == "Bandwidth") as IRCKeyIdentificationDouble;
+            IUCKeyValueDouble bandwidth = val.Entries.First(entry => entry.ID == "Bandwidth") as IUCKeyValueDouble;
+            IUCKeyIdentificationDouble identificationBaw = identification.Entries.First(entry => entry.ID == "Bandwidth") as IUCKeyIdentificationDouble;
             return this._parameterDataFactory.CreateByRCValue(identificationBaw, bandwidth);
         }
 
@@ -207,12 +207,12 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
         /// <param name="identification">Id情報</param>
         /// <param name="val">val情報</param>
         /// <returns>ParameterData</returns>
-        private ParameterData GetOutputRangeData(IRCKeyIdentificationCollection identification, IRCKeyValueCollection val)
+        private ParameterData GetOutputRangeData(IUCKeyIdentificationCollection identification, IUCKeyValueCollection val)
         {
             // The output range is an int selection, resolved through its identification rather
             // than shown as a raw number.
-            IRCKeyValueInt rangeType = val.Entries.First(entry => entry.ID == "OutputRange") as IRCKeyValueInt;
-            IRCKeyIdentificationInt identificationRange = identification.Entries.First(entry => entry.ID == "OutputRange") as IRCKeyIdentificationInt;
+            IUCKeyValueInt rangeType = val.Entries.First(entry => entry.ID == "OutputRange") as IUCKeyValueInt;
+            IUCKeyIdentificationInt identificationRange = identification.Entries.First(entry => entry.ID == "OutputRange") as IUCKeyIdentificationInt;
             return this._parameterDataFactory.CreateByRCValue(identificationRange, rangeType);
         }
     }

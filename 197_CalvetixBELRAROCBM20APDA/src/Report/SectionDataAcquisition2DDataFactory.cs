@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Resources;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.DataHelper;
 
@@ -65,10 +65,10 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
             SectionReportDataCollector sectionReportDataCollector
                 = new SectionReportDataCollector(sectionID, this._resourceReportSection, null);
             // 获取RC的Value
-            List<IRCKeyValue> rcValueCollection
+            List<IUCKeyValue> rcValueCollection
                 = sectionReportDataCollector.GetRCValueCollection(propertyManager, method);
             // 获取RC的Identification
-            List<IRCKeyIdentification> rcIdCollection
+            List<IUCKeyIdentification> rcIdCollection
                 = sectionReportDataCollector.GetIdentificationCollection(propertyManager, method);
 
             // 生成SectionData
@@ -77,7 +77,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
             // Only keys whose ID contains the channel prefix become tables, so each 2D wavelength
             // channel yields one table and every other key in the section is skipped. If nothing
             // matches, the empty section is returned as it is.
-            foreach (IRCKeyValue oneKeyValue in rcValueCollection)
+            foreach (IUCKeyValue oneKeyValue in rcValueCollection)
             {
                 // This is a substring test, not a prefix test, so any key ID that holds this text
                 // anywhere is treated as a channel setting.
@@ -96,19 +96,19 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
         /// <param name="oneKeyValue">一个RC的KeyValue数据</param>
         /// <param name="rcIdCollection">RC ID的集合</param>
         /// <returns>TableData</returns>
-        private TableData CreateTableData(IRCKeyValue oneKeyValue, List<IRCKeyIdentification> rcIdCollection)
+        private TableData CreateTableData(IUCKeyValue oneKeyValue, List<IUCKeyIdentification> rcIdCollection)
         {
             // First throws if no identification has the same ID as the value. The as-cast yields
             // null for a non-collection identification, and the ID read below would then throw.
-            IRCKeyIdentificationCollection identification =
-                rcIdCollection.First(id => id.ID == oneKeyValue.ID) as IRCKeyIdentificationCollection;
+            IUCKeyIdentificationCollection identification =
+                rcIdCollection.First(id => id.ID == oneKeyValue.ID) as IUCKeyIdentificationCollection;
             TableData tableData = new TableData();
             tableData.ID = identification.ID;
             tableData.Name = identification.Name;
             tableData.SetTabelFormat(new Table2DChannel());
             // The value is assumed to be a collection with the same entry IDs as the
             // identification. A null here fails at the first Entries access.
-            IRCKeyValueCollection val = oneKeyValue as IRCKeyValueCollection;
+            IUCKeyValueCollection val = oneKeyValue as IUCKeyValueCollection;
             RowData data1 = new RowData();
             data1.RowIndex = 0;
             // Cells are added in column order: Acquire and Type always come first, then the
@@ -118,13 +118,13 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
             // Type 0 is a single wavelength with bandwidth and reference. Type 1 is a from-to
             // range with bandwidth and reference. Any other value is a range with reference only,
             // so the row has one fewer cell.
-            if ((val.Entries.First(entry => entry.ID == "ChromatogramType") as IRCKeyValueInt).Value == 0)
+            if ((val.Entries.First(entry => entry.ID == "ChromatogramType") as IUCKeyValueInt).Value == 0)
             {
                 data1.Add(this.GetWavelengthData(identification, val));
                 data1.Add(this.GetBandwidthData(identification, val));
                 data1.Add(this.GetReferenceData(identification, val));
             }
-            else if ((val.Entries.First(entry => entry.ID == "ChromatogramType") as IRCKeyValueInt).Value == 1)
+            else if ((val.Entries.First(entry => entry.ID == "ChromatogramType") as IUCKeyValueInt).Value == 1)
             {
                 data1.Add(this.GetFromToWavelengthData(identification, val));
                 data1.Add(this.GetBandwidthData(identification, val));
@@ -146,12 +146,12 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
         /// <param name="identification">报表项目的ID</param>
         /// <param name="val">键值对</param>
         /// <returns>ParameterData</returns>
-        private ParameterData GetAcquireData(IRCKeyIdentificationCollection identification, IRCKeyValueCollection val)
+        private ParameterData GetAcquireData(IUCKeyIdentificationCollection identification, IUCKeyValueCollection val)
         {
-            IRCKeyValueBool keyValue =
-                val.Entries.First(entry => entry.ID == "Acquire") as IRCKeyValueBool;
-            IRCKeyIdentificationBool identificationBool =
-                identification.Entries.First(entry => entry.ID == "Acquire") as IRCKeyIdentificationBool;
+            IUCKeyValueBool keyValue =
+                val.Entries.First(entry => entry.ID == "Acquire") as IUCKeyValueBool;
+            IUCKeyIdentificationBool identificationBool =
+                identification.Entries.First(entry => entry.ID == "Acquire") as IUCKeyIdentificationBool;
             return this._parameterDataFactory.CreateByRCValue(identificationBool, keyValue);
         }
 
@@ -161,12 +161,12 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
         /// <param name="identification">报表项目的ID</param>
         /// <param name="val">键值对</param>
         /// <returns>ParameterData</returns>
-        private ParameterData GetTypeData(IRCKeyIdentificationCollection identification, IRCKeyValueCollection val)
+        private ParameterData GetTypeData(IUCKeyIdentificationCollection identification, IUCKeyValueCollection val)
         {
-            IRCKeyValueInt keyValue =
-                val.Entries.First(entry => entry.ID == "ChromatogramType") as IRCKeyValueInt;
-            IRCKeyIdentificationInt identificationEnum =
-                identification.Entries.First(entry => entry.ID == "ChromatogramType") as IRCKeyIdentificationInt;
+            IUCKeyValueInt keyValue =
+                val.Entries.First(entry => entry.ID == "ChromatogramType") as IUCKeyValueInt;
+            IUCKeyIdentificationInt identificationEnum =
+                identification.Entries.First(entry => entry.ID == "ChromatogramType") as IUCKeyIdentificationInt;
             return this._parameterDataFactory.CreateByRCValue(identificationEnum, keyValue);
         }
 
@@ -176,12 +176,12 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
         /// <param name="identification">报表项目的ID</param>
         /// <param name="val">键值对</param>
         /// <returns>ParameterData</returns>
-        private ParameterData GetWavelengthData(IRCKeyIdentificationCollection identification, IRCKeyValueCollection val)
+        private ParameterData GetWavelengthData(IUCKeyIdentificationCollection identification, IUCKeyValueCollection val)
         {
-            IRCKeyValueDouble keyValue =
-                val.Entries.First(entry => entry.ID == "Wavelength") as IRCKeyValueDouble;
-            IRCKeyIdentificationDouble identificationDouble =
-                identification.Entries.First(entry => entry.ID == "Wavelength") as IRCKeyIdentificationDouble;
+            IUCKeyValueDouble keyValue =
+                val.Entries.First(entry => entry.ID == "Wavelength") as IUCKeyValueDouble;
+            IUCKeyIdentificationDouble identificationDouble =
+                identification.Entries.First(entry => entry.ID == "Wavelength") as IUCKeyIdentificationDouble;
             return this._parameterDataFactory.CreateByRCValue(identificationDouble, keyValue);
         }
 
@@ -191,22 +191,22 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
         /// <param name="identification">报表项目的ID</param>
         /// <param name="val">键值对</param>
         /// <returns>ParameterData</returns>
-        private ParameterData GetFromToWavelengthData(IRCKeyIdentificationCollection identification,
-            IRCKeyValueCollection val)
+        private ParameterData GetFromToWavelengthData(IUCKeyIdentificationCollection identification,
+            IUCKeyValueCollection val)
         {
             // The range is built from two value entries. Both must be present, or First throws.
-            IRCKeyValueDouble keyValue1 =
-                val.Entries.First(entry => entry.ID == "FromWavelength") as IRCKeyValueDouble;
-            IRCKeyValueDouble keyValue2 =
-                val.Entries.First(entry => entry.ID == "ToWavelength") as IRCKeyValueDouble;
+            IUCKeyValueDouble keyValue1 =
+                val.Entries.First(entry => entry.ID == "FromWavelength") as IUCKeyValueDouble;
+            IUCKeyValueDouble keyValue2 =
+                val.Entries.First(entry => entry.ID == "ToWavelength") as IUCKeyValueDouble;
             // The label and the number format come from the single-wavelength identification,
             // since there is no identification entry for From or To.
-            IRCKeyIdentificationDouble identificationDouble =
-                identification.Entries.First(entry => entry.ID == "Wavelength") as IRCKeyIdentificationDouble;
+            IUCKeyIdentificationDouble identificationDouble =
+                identification.Entries.First(entry => entry.ID == "Wavelength") as IUCKeyIdentificationDouble;
             // This cast needs the Wavelength identification to also implement the formatting
             // interface. Otherwise formatDouble is null and the next line throws.
-            IRCKeyIdentificationFormattingDouble formatDouble =
-                identificationDouble as IRCKeyIdentificationFormattingDouble;
+            IUCKeyIdentificationFormattingDouble formatDouble =
+                identificationDouble as IUCKeyIdentificationFormattingDouble;
             // Both ends are rounded to the same number of decimals. For example, DecimalPlaces 1
             // gives "f1", and 190 and 400.25 become "[190.0-400.3]". ToString uses the current
             // culture, so the decimal mark can be a comma.
@@ -224,12 +224,12 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
         /// <param name="identification">报表项目的ID</param>
         /// <param name="val">键值对</param>
         /// <returns>ParameterData</returns>
-        private ParameterData GetBandwidthData(IRCKeyIdentificationCollection identification, IRCKeyValueCollection val)
+        private ParameterData GetBandwidthData(IUCKeyIdentificationCollection identification, IUCKeyValueCollection val)
         {
-            IRCKeyValueDouble keyValue =
-                 val.Entries.First(entry => entry.ID == "Bandwidth") as IRCKeyValueDouble;
-            IRCKeyIdentificationDouble identificationDouble =
-                identification.Entries.First(entry => entry.ID == "Bandwidth") as IRCKeyIdentificationDouble;
+            IUCKeyValueDouble keyValue =
+                 val.Entries.First(entry => entry.ID == "Bandwidth") as IUCKeyValueDouble;
+            IUCKeyIdentificationDouble identificationDouble =
+                identification.Entries.First(entry => entry.ID == "Bandwidth") as IUCKeyIdentificationDouble;
             return this._parameterDataFactory.CreateByRCValue(identificationDouble, keyValue);
         }
 
@@ -239,12 +239,12 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
         /// <param name="identification">报表项目的ID</param>
         /// <param name="val">键值对</param>
         /// <returns>ParameterData</returns>
-        private ParameterData GetReferenceData(IRCKeyIdentificationCollection identification, IRCKeyValueCollection val)
+        private ParameterData GetReferenceData(IUCKeyIdentificationCollection identification, IUCKeyValueCollection val)
         {
-            IRCKeyValueBool keyValue =
-                val.Entries.First(entry => entry.ID == "UseReference") as IRCKeyValueBool;
-            IRCKeyIdentificationBool identificationBool =
-                identification.Entries.First(entry => entry.ID == "UseReference") as IRCKeyIdentificationBool;
+            IUCKeyValueBool keyValue =
+                val.Entries.First(entry => entry.ID == "UseReference") as IUCKeyValueBool;
+            IUCKeyIdentificationBool identificationBool =
+                identification.Entries.First(entry => entry.ID == "UseReference") as IUCKeyIdentificationBool;
             return this._parameterDataFactory.CreateByRCValue(identificationBool, keyValue);
         }
     }

@@ -12,14 +12,14 @@ using Infragistics.Win.UltraWinMaskedEdit;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 using Calvetix.BELRARO.CBM20A.Pump.Properties;
-using Agilent.RapidControl.GenericInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.Pump.ParamUI
 {
 	/// <summary>
 	/// This class using for "Blending Setting" form.
 	/// </summary>
-	public class BlendingSettingControl : UserControl, IRCGenericItemObjectClosedEvent, ITilePanelActionBase
+	public class BlendingSettingControl : UserControl, IUCGenericItemObjectClosedEvent, ITilePanelActionBase
 	{
 		// Const variable
 		private const double MIN_PERCENTAGE = 0;
@@ -233,12 +233,12 @@ namespace Calvetix.BELRARO.CBM20A.Pump.ParamUI
 		}
 		#endregion
 
-		#region IRCGenericItemObjectClosedEvent
+		#region IUCGenericItemObjectClosedEvent
 
 		/// <summary>
 		/// This event will raised after user clicks OK or Cancel button.
 		/// </summary>
-		public event Agilent.RapidControl.GenericInterfaces.CloseEventHandler Close;
+		public event Calvetix.UniversalControl.GenericInterfaces.CloseEventHandler Close;
 
 		#endregion
 

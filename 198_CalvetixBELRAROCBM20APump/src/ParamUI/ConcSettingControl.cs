@@ -4,11 +4,11 @@ using Infragistics.Win;
 
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonUI;
-using Agilent.RapidControl.GenericInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.Pump.ParamUI
 {
-    public partial class ConcSettingControl : UserControl, IRCGenericItemObjectClosedEvent, ITilePanelActionBase
+    public partial class ConcSettingControl : UserControl, IUCGenericItemObjectClosedEvent, ITilePanelActionBase
     {
         #region Const
         private const double MIN_PERCENTAGE = 0;
@@ -16,7 +16,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.ParamUI
         private const Int32 DECIMAL_POINT_PERCENTAGE = 1;
         #endregion
 
-        #region IRCGenericItemObjectClosedEvent
+        #region IUCGenericItemObjectClosedEvent
         public event CloseEventHandler Close;
         #endregion
 

@@ -24,7 +24,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.ParamUI
 
             if (this._paramUI != null)
             {
-                var iCloseControl = this._paramUI as Agilent.RapidControl.GenericInterfaces.IRCGenericItemObjectClosedEvent;
+                var iCloseControl = this._paramUI as Calvetix.UniversalControl.GenericInterfaces.IUCGenericItemObjectClosedEvent;
                 if (iCloseControl != null)
                 {
                     // Closing the hosted editor also closes this window. The handler is removed
@@ -54,7 +54,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.ParamUI
         {
             if (this._paramUI != null)
             {
-                var iCloseControl = this._paramUI as Agilent.RapidControl.GenericInterfaces.IRCGenericItemObjectClosedEvent;
+                var iCloseControl = this._paramUI as Calvetix.UniversalControl.GenericInterfaces.IUCGenericItemObjectClosedEvent;
                 if (iCloseControl != null)
                 {
                     // Detach from the same control subscribed in SetParamUI, so that control keeps

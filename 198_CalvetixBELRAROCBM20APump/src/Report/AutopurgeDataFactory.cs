@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.CBM20A.Pump.Resources;
 using Calvetix.BELRARO.DataHelper;
@@ -45,8 +45,8 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Report
         {
             SectionReportDataCollector sectionReportDataCollector = new SectionReportDataCollector(sectionID, this._resourceReportSection, null);
 
-            List<IRCKeyValue> rcValuCollection = sectionReportDataCollector.GetRCValueCollection(propertyManager, methodData);
-            List<IRCKeyIdentification> identificationCollection = sectionReportDataCollector.GetIdentificationCollection(propertyManager, methodData);
+            List<IUCKeyValue> rcValuCollection = sectionReportDataCollector.GetRCValueCollection(propertyManager, methodData);
+            List<IUCKeyIdentification> identificationCollection = sectionReportDataCollector.GetIdentificationCollection(propertyManager, methodData);
 
             SectionData sectionData = sectionReportDataCollector.CreateEmptySection();
 
@@ -62,15 +62,15 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Report
             // IDs and resource keys, so rows always come out in this order.
             foreach (var orderID in new List<String> { "1st", "2nd", "3rd", "4th" })
             {
-                IRCKeyValueInt rcValuePurgeLine = rcValuCollection.FirstOrDefault(oneValue => oneValue.ID == "PurgeLine" + orderID) as IRCKeyValueInt;
-                IRCKeyIdentification identificationPurgeLine = identificationCollection.FirstOrDefault(oneValue => oneValue.ID == "PurgeLine" + orderID);
+                IUCKeyValueInt rcValuePurgeLine = rcValuCollection.FirstOrDefault(oneValue => oneValue.ID == "PurgeLine" + orderID) as IUCKeyValueInt;
+                IUCKeyIdentification identificationPurgeLine = identificationCollection.FirstOrDefault(oneValue => oneValue.ID == "PurgeLine" + orderID);
 
                 // An order becomes a row only when the line and the time each have both a value
                 // and an identification. Otherwise the order is skipped without leaving a gap.
                 if (rcValuePurgeLine != null && identificationPurgeLine != null)
                 {
-                    IRCKeyValueInt rcValuePurgeTime = rcValuCollection.FirstOrDefault(oneValue => oneValue.ID == "PurgeTime" + orderID) as IRCKeyValueInt;
-                    IRCKeyIdentification identificationPurgeTime = identificationCollection.FirstOrDefault(oneValue => oneValue.ID == "PurgeTime" + orderID);
+                    IUCKeyValueInt rcValuePurgeTime = rcValuCollection.FirstOrDefault(oneValue => oneValue.ID == "PurgeTime" + orderID) as IUCKeyValueInt;
+                    IUCKeyIdentification identificationPurgeTime = identificationCollection.FirstOrDefault(oneValue => oneValue.ID == "PurgeTime" + orderID);
 
                     if (rcValuePurgeTime != null && identificationPurgeTime != null)
                     {

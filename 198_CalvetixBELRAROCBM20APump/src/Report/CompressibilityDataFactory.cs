@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.CBM20A.Pump.Resources;
 using Calvetix.BELRARO.DataHelper;
@@ -45,14 +45,14 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Report
         {
             SectionReportDataCollector sectionReportDataCollector = new SectionReportDataCollector(sectionID, this._resourceReportSection, null);
 
-            List<IRCKeyValue> rcValuCollection = sectionReportDataCollector.GetRCValueCollection(propertyManager, methodData);
-            List<IRCKeyIdentification> identificationCollection = sectionReportDataCollector.GetIdentificationCollection(propertyManager, methodData);
+            List<IUCKeyValue> rcValuCollection = sectionReportDataCollector.GetRCValueCollection(propertyManager, methodData);
+            List<IUCKeyIdentification> identificationCollection = sectionReportDataCollector.GetIdentificationCollection(propertyManager, methodData);
 
             SectionData sectionData = sectionReportDataCollector.CreateEmptySection();
 
             // 補正値使用有無
-            IRCKeyValueBool rcValueUseSetting = rcValuCollection.FirstOrDefault(oneValue => oneValue.ID == "UseCompressibilitySetting") as IRCKeyValueBool;
-            IRCKeyIdentification identificationUseSetting = identificationCollection.FirstOrDefault(oneValue => oneValue.ID == "UseCompressibilitySetting");
+            IUCKeyValueBool rcValueUseSetting = rcValuCollection.FirstOrDefault(oneValue => oneValue.ID == "UseCompressibilitySetting") as IUCKeyValueBool;
+            IUCKeyIdentification identificationUseSetting = identificationCollection.FirstOrDefault(oneValue => oneValue.ID == "UseCompressibilitySetting");
 
             // Without the flag the section is not reported at all and null is returned. With the
             // flag false, the section holds only the flag and no table.
@@ -88,8 +88,8 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Report
                 {
                     String rcBaseID = "Pump" + pumpName + "_Compress" + solventName;
 
-                    IRCKeyValueInt rcValueMode = rcValuCollection.FirstOrDefault(oneValue => oneValue.ID == rcBaseID + "_Mode") as IRCKeyValueInt;
-                    IRCKeyIdentification identificationMode = identificationCollection.FirstOrDefault(oneValue => oneValue.ID == rcBaseID + "_Mode");
+                    IUCKeyValueInt rcValueMode = rcValuCollection.FirstOrDefault(oneValue => oneValue.ID == rcBaseID + "_Mode") as IUCKeyValueInt;
+                    IUCKeyIdentification identificationMode = identificationCollection.FirstOrDefault(oneValue => oneValue.ID == rcBaseID + "_Mode");
 
                     // A pair is reported only when mode and value both have a value and an
                     // identification. A missing half drops the whole row.
@@ -98,8 +98,8 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Report
                         continue;
                     }
 
-                    IRCKeyValueDouble rcValueValue = rcValuCollection.FirstOrDefault(oneValue => oneValue.ID == rcBaseID + "_Value") as IRCKeyValueDouble;
-                    IRCKeyIdentification identificationValue = identificationCollection.FirstOrDefault(oneValue => oneValue.ID == rcBaseID + "_Value");
+                    IUCKeyValueDouble rcValueValue = rcValuCollection.FirstOrDefault(oneValue => oneValue.ID == rcBaseID + "_Value") as IUCKeyValueDouble;
+                    IUCKeyIdentification identificationValue = identificationCollection.FirstOrDefault(oneValue => oneValue.ID == rcBaseID + "_Value");
 
                     if (rcValueValue == null || identificationValue == null)
                     {

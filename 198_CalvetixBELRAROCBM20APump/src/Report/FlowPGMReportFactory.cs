@@ -1,5 +1,5 @@
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.CBM20A.Pump.Resources;
 using Calvetix.BELRARO.DataHelper;
@@ -20,13 +20,13 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Report
       private readonly int MAX_LINE_LENGTH = 70;
       private ParameterDataFactory _parameterDataFactory;
 
-      List<IRCKeyIdentification> _itemIdentificationCollection = new List<IRCKeyIdentification>();
+      List<IUCKeyIdentification> _itemIdentificationCollection = new List<IUCKeyIdentification>();
 
-      public FlowPGMReportFactory(IRCKeyIdentification flowPGMIdentification, ParameterDataFactory parameterDataFactory)
+      public FlowPGMReportFactory(IUCKeyIdentification flowPGMIdentification, ParameterDataFactory parameterDataFactory)
       {
          _parameterDataFactory = parameterDataFactory;
 
-         var rcFlowProgramIdentification = flowPGMIdentification as IRCKeyIdentificationCollection;
+         var rcFlowProgramIdentification = flowPGMIdentification as IUCKeyIdentificationCollection;
          // If either lookup below fails, the identification list stays empty, so every row is
          // built with no cells.
          if (rcFlowProgramIdentification == null || rcFlowProgramIdentification.Entries == null)
@@ -38,16 +38,16 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Report
          var rcItemIdentification =  itemList.FirstOrDefault(one_identification => one_identification.ID == "FlowProgramData");
          // FirstOrDefault yields null when no "FlowProgramData" entry exists, and the cast then
          // fails the same null check.
-         var rcItemIdentificationCollection = rcItemIdentification as IRCKeyIdentificationCollection;
+         var rcItemIdentificationCollection = rcItemIdentification as IUCKeyIdentificationCollection;
          if (rcItemIdentificationCollection == null || rcItemIdentificationCollection.Entries == null)
             return;
          _itemIdentificationCollection = rcItemIdentificationCollection.Entries.ToList();
 
 
       }
-      public SectionData Create(IRCKeyValue rcFlowProgram)
+      public SectionData Create(IUCKeyValue rcFlowProgram)
       {
-         var edit = rcFlowProgram as IRCKeyValueCollection;
+         var edit = rcFlowProgram as IUCKeyValueCollection;
          // Returns null for a non-collection or an empty program, so callers must handle a missing
          // section.
          if (edit == null || edit.Entries == null || edit.Entries.Count() == 0)
@@ -69,7 +69,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Report
 
          foreach (var flowprog_one_col in edit.Entries)
          {
-            var flowProgramParameterCollection = flowprog_one_col as IRCKeyValueCollection;
+            var flowProgramParameterCollection = flowprog_one_col as IUCKeyValueCollection;
             if (flowProgramParameterCollection == null || flowProgramParameterCollection.Entries == null)
                continue;
             var reportRow = CreateFlowProgramRow(index, flowProgramParameterCollection);
@@ -79,7 +79,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Report
 
          return reportFlowProgram;
       }
-      private RowData CreateFlowProgramRow(int rowId, IRCKeyValueCollection flowProgramParameterCollection)
+      private RowData CreateFlowProgramRow(int rowId, IUCKeyValueCollection flowProgramParameterCollection)
       {
          var reportRow = new RowData() { RowIndex = rowId };
          // This order is the column order. A parameter missing from the identifications or from

@@ -1,4 +1,4 @@
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.DataHelper;
@@ -48,14 +48,14 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Report
         /// string：variable-Name_ColumnName_Valueには<br></br>
         /// この値が入ります。<br></br>
         /// </returns>
-        public string GetStringValueByRCValue(Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification identification,
-            Agilent.RapidControl.KeyValueInterfaces.IRCKeyValue rcValue)
+        public string GetStringValueByRCValue(Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification identification,
+            Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue rcValue)
         {
 
             if (identification.ID == "Flow")
             {
                 //フローの桁は、ポンプのプロパティクラスで決める
-                IRCKeyValueDouble keyValue = rcValue as IRCKeyValueDouble;
+                IUCKeyValueDouble keyValue = rcValue as IUCKeyValueDouble;
                 if (keyValue == null)
                 {
                     return string.Empty;
@@ -68,7 +68,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Report
                 identification.ID == "MinimumPressureLimit")
             {
                 //上下限値の小数点を圧力単位に合わせる
-                IRCKeyValueDouble keyValue = rcValue as IRCKeyValueDouble;
+                IUCKeyValueDouble keyValue = rcValue as IUCKeyValueDouble;
                 if (keyValue == null)
                 {
                     return string.Empty;
@@ -97,7 +97,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Report
         /// この値が入ります。
         /// </returns>
         public string GetStringValue(
-            Agilent.RapidControl.KeyValueIdentificationInterfaces.IRCKeyIdentification identification, object value)
+            Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification identification, object value)
         {
             if (identification.ID == "Flow")
             {

@@ -1,7 +1,7 @@
 using System.Text;
 using System.Resources;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
@@ -20,7 +20,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Report
             _method = method;
         }
 
-        public string GetUnit(IRCKeyIdentification identification)
+        public string GetUnit(IUCKeyIdentification identification)
         {
             // Pressure limits take their unit from the method's selected pressure unit rather than
             // from the key identification, so the report follows the unit chosen in the method.
@@ -31,7 +31,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Report
                 return unitManager.GetString(_method.PressureUnit.ToString());
             }
                 
-            IRCKeyIdentificationUnit rcValue = identification as IRCKeyIdentificationUnit;
+            IUCKeyIdentificationUnit rcValue = identification as IUCKeyIdentificationUnit;
             // Identifications without unit information get an empty unit instead of null.
             if(rcValue == null)
             {

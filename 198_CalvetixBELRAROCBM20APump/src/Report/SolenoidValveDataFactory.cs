@@ -1,9 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Agilent.RapidControl.GUIKey.GUIKey;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.GUIKey.GUIKey;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.DataHelper;
 using System.Resources;
@@ -111,7 +111,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Report
                     string rcID = "SolenoidValve" + pumpID;
                     var rcValue
                         = rcDicValue.FirstOrDefault(onevalue => onevalue.ID == rcID)
-                        as IRCKeyValueString;
+                        as IUCKeyValueString;
 
                     var rcIden
                         = rcDicIden.FirstOrDefault(onevalue => onevalue.ID == rcID);
@@ -176,7 +176,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Report
 
                         var rcValue
                         = rcDicValue.FirstOrDefault(onevalue => onevalue.ID == rcID)
-                        as IRCKeyValueDouble;
+                        as IUCKeyValueDouble;
 
                         var rcIden
                             = rcDicIden.FirstOrDefault(onevalue => onevalue.ID == rcID);

@@ -1,6 +1,6 @@
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.DataHelper.ValueConverter;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.Pump.ValueConverter
 {
@@ -10,7 +10,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.ValueConverter
         /// Only "Valve_Model" is converted through the resource names. A null key and every other
         /// key pass through unchanged.
         /// </summary>
-        public IValueConverter Create(IRCKeyValue value)
+        public IValueConverter Create(IUCKeyValue value)
         {
             if (value == null)
             {

@@ -3,8 +3,8 @@ using System.Linq;
 using System.Text;
 using System.Resources;
 
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.DataHelper.ReportTableFormat;
@@ -37,7 +37,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller.Report
         /// <param name="rcIdCollection">List of IRCKeyIdentification.</param>
         /// <param name="rcValueCollection">List of IRCKeyValue</param>
         /// <returns>SectionData</returns>
-        private SectionData CreateByRCIdValue(SectionReportDataCollector collector, List<IRCKeyIdentification> rcIdCollection, List<IRCKeyValue> rcValueCollection)
+        private SectionData CreateByRCIdValue(SectionReportDataCollector collector, List<IUCKeyIdentification> rcIdCollection, List<IUCKeyValue> rcValueCollection)
         {
             //Create Section.
             SectionData section = collector.CreateEmptySection();
@@ -76,11 +76,11 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller.Report
                 paramModel.Value = _property.GetRotaryValveModelName(valveID);
                 paramRow.Add(paramModel);
                 //Get first property from value dictionary and id dictionary.
-                IRCKeyValue onevalue = rcValueCollection.FirstOrDefault(onevalue1 => onevalue1.ID == rcID);
+                IUCKeyValue onevalue = rcValueCollection.FirstOrDefault(onevalue1 => onevalue1.ID == rcID);
                 // Only integer values are used as positions. A value of any other type is treated
                 // as absent here.
-                IRCKeyValueInt valueInt = onevalue as IRCKeyValueInt;
-                IRCKeyIdentification oneid = rcIdCollection.FirstOrDefault(onevalue1 => onevalue1.ID == rcID);
+                IUCKeyValueInt valueInt = onevalue as IUCKeyValueInt;
+                IUCKeyIdentification oneid = rcIdCollection.FirstOrDefault(onevalue1 => onevalue1.ID == rcID);
                 // If any one valve has neither a value nor an identification, the whole section is
                 // discarded, including the tables already added for earlier valves.
                 if ((valueInt == null) && (oneid == null))
@@ -111,8 +111,8 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller.Report
         {
             SectionReportDataCollector collector = new SectionReportDataCollector(sectionID, _resourceReportSection);
             //Data about rc propertyes of section.
-            List<IRCKeyValue> rcValueCollection = collector.GetRCValueCollection<MethodDataB>(propertyManager, methodData);
-            List<IRCKeyIdentification> rcIdCollection = collector.GetIdentificationCollection<MethodDataB>(propertyManager, methodData);
+            List<IUCKeyValue> rcValueCollection = collector.GetRCValueCollection<MethodDataB>(propertyManager, methodData);
+            List<IUCKeyIdentification> rcIdCollection = collector.GetIdentificationCollection<MethodDataB>(propertyManager, methodData);
             return CreateByRCIdValue(collector, rcIdCollection, rcValueCollection);
         }
         /// <summary>
@@ -126,8 +126,8 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller.Report
         {
             SectionReportDataCollector collector = new SectionReportDataCollector(sectionID, _resourceReportSection);
             //Data about rc propertyes of section.
-            List<IRCKeyValue> rcValueCollection = collector.GetRCValueCollection<MethodData>(propertyManager, methodData);
-            List<IRCKeyIdentification> rcIdCollection = collector.GetIdentificationCollection<MethodData>(propertyManager, methodData);
+            List<IUCKeyValue> rcValueCollection = collector.GetRCValueCollection<MethodData>(propertyManager, methodData);
+            List<IUCKeyIdentification> rcIdCollection = collector.GetIdentificationCollection<MethodData>(propertyManager, methodData);
             return CreateByRCIdValue(collector, rcIdCollection, rcValueCollection);
         }
     }

@@ -4,8 +4,8 @@ using System.Linq;
 using System.Text;
 using System.Resources;
 
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.CBM20A.Subcontroller.Resources;
@@ -49,8 +49,8 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller.Report
             // the value and identification lists used below.
             SectionReportDataCollector collector = new SectionReportDataCollector(sectionID, _resourceReportSection);
             //Data about rc propertyes of section.
-            List<IRCKeyValue> rcValueCollection = collector.GetRCValueCollection<MethodData>(propertyManager, methodData);
-            List<IRCKeyIdentification> rcIdCollection = collector.GetIdentificationCollection<MethodData>(propertyManager, methodData);
+            List<IUCKeyValue> rcValueCollection = collector.GetRCValueCollection<MethodData>(propertyManager, methodData);
+            List<IUCKeyIdentification> rcIdCollection = collector.GetIdentificationCollection<MethodData>(propertyManager, methodData);
             //Create Section.
             SectionData section = collector.CreateEmptySection();
 
@@ -73,8 +73,8 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller.Report
             paramModel.ID = "Model";
             paramRow.Add(paramModel);
             //Get first property from value dictionary and id dictionary.
-            IRCKeyValue onevalue = rcValueCollection.FirstOrDefault();
-            IRCKeyIdentification oneid = rcIdCollection.FirstOrDefault();
+            IUCKeyValue onevalue = rcValueCollection.FirstOrDefault();
+            IUCKeyIdentification oneid = rcIdCollection.FirstOrDefault();
             // An empty section yields no report section. Callers must accept null.
             if ((onevalue == null) && (oneid == null))
             {
@@ -102,7 +102,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller.Report
             //Contained in solotion valve section?
             if (tableFormat is TableValveWithRinsePump)
             {
-                IRCKeyValueString rcValueString = onevalue as IRCKeyValueString;
+                IUCKeyValueString rcValueString = onevalue as IUCKeyValueString;
                 string valueString = (onevalue == null) ? string.Empty : rcValueString.Value;
                 // Index is one past the first "(", so it is 0 when there is no parenthesis. For
                 // "A(On)" it is 2.

@@ -2,8 +2,8 @@ using System;
 using System.IO;
 using System.Text;
 using System.Xml;
-using Agilent.RapidControl.GenericInterfaces;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.GenericInterfaces;
+using Calvetix.UniversalControl.Types;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.DataHelper;
@@ -19,7 +19,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
     //  日付       担当者     部署            内容
     // -------------------------------------------- 
     // ==============================================
-    public class ActOnActionItem : DeviceActionItemBase, IRCGenericItemStatus
+    public class ActOnActionItem : DeviceActionItemBase, IUCGenericItemStatus
     {
         // コマンド名
         private static readonly string ACTION_ID         = EnumActionCommand.ActOn.ToString();

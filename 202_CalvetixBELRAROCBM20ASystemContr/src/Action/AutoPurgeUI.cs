@@ -10,7 +10,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
     /// <summary>
     /// オートパージの状態表示・操作を行うユーザーコントロール
     /// </summary>
-    public class AutoPurgeUI : System.Windows.Forms.UserControl, Agilent.RapidControl.IRCIFBase
+    public class AutoPurgeUI : System.Windows.Forms.UserControl, Calvetix.UniversalControl.IUCIFBase
     {
         IAutoPurgeServiceProvider _provider;
 

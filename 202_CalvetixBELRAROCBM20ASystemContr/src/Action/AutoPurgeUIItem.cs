@@ -5,9 +5,9 @@ using System.Linq;
 using System.Xml;
 using System.Xml.Linq;
 using System.Xml.Serialization;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.GenericInterfaces;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
+using Calvetix.UniversalControl.Types;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.DataHelper;
 
@@ -19,7 +19,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
     /// RequestResponse.
     /// </summary>
     public class AutoPurgeUIItem : 
-        RCGenericItem, IRCGenericItemUI, IRCGenericItemObjectClosedEvent, IRCGenericItemStatus, IAutoPurgeServiceProvider
+        RCGenericItem, IUCGenericItemUI, IUCGenericItemObjectClosedEvent, IUCGenericItemStatus, IAutoPurgeServiceProvider
     {
         /// <summary>
         /// コンポーネントに付与される一意なID
@@ -96,7 +96,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
             this._updated = false;
         }
 
-        #region IRCGenericItemObjectClosedEvent メンバ
+        #region IUCGenericItemObjectClosedEvent メンバ
 
         public bool CanClose()
         {
@@ -105,7 +105,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
 
         #endregion
 
-        #region IRCGenericItemUI メンバ
+        #region IUCGenericItemUI メンバ
 
         public string Caption
         {
@@ -115,7 +115,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
             }
         }
 
-        public global::Agilent.RapidControl.IRCIFBase CreateControl()
+        public global::Calvetix.UniversalControl.IUCIFBase CreateControl()
         {
             // Only one screen is kept per item; an earlier control is disposed before the new one
             // replaces it.
@@ -147,7 +147,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
         }
 
         // モードは通常のみ利用せず、必ずEUIMode.Maintenance  or EUIMode.Advancedで返す
-        public global::Agilent.RapidControl.GenericInterfaces.EUIMode Mode
+        public global::Calvetix.UniversalControl.GenericInterfaces.EUIMode Mode
         {
             // Always reports Maintenance, so the screen is never offered in normal mode.
             get { return EUIMode.Maintenance; }
@@ -213,7 +213,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
         {
             // ドライバに対するリクエストの構造体を作成
             // （今回はIsRunningの確認のみなので返り値に対するキャストはしない）
-            IRCDriverRequestBoolean driverRequestData
+            IUCDriverRequestBoolean driverRequestData
                 = this._driverRequestHelper.QueryIsRunning();
 
             // ドライバーIFの通知が失敗したらfalseを返す
@@ -235,11 +235,11 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
         }
         #endregion
 
-        #region IRCGenericItemObjectClosedEvent イベント
-        public event Agilent.RapidControl.GenericInterfaces.CloseEventHandler Close;
+        #region IUCGenericItemObjectClosedEvent イベント
+        public event Calvetix.UniversalControl.GenericInterfaces.CloseEventHandler Close;
         #endregion
 
-        #region IRCGenericItemStatus メンバ
+        #region IUCGenericItemStatus メンバ
 
         /// <summary>
         /// The same XML is parsed three times: into StatusData for validation, and into the method
@@ -281,12 +281,12 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
 
         #endregion
 
-        #region IRCGenericItemEvents メンバ
+        #region IUCGenericItemEvents メンバ
 
-        public event Agilent.RapidControl.Types.DriverRequestEventHandler DriverRequest;
-        public event Agilent.RapidControl.Types.LogEntryEventHandler LogEntry;
-        public event Agilent.RapidControl.Types.DirectControlEventHandler DirectControl;
-        public event Agilent.RapidControl.Types.RequestResponseEventHandler RequestResponse;
+        public event Calvetix.UniversalControl.Types.DriverRequestEventHandler DriverRequest;
+        public event Calvetix.UniversalControl.Types.LogEntryEventHandler LogEntry;
+        public event Calvetix.UniversalControl.Types.DirectControlEventHandler DirectControl;
+        public event Calvetix.UniversalControl.Types.RequestResponseEventHandler RequestResponse;
 
         #endregion
 
@@ -474,7 +474,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
         /// Returns null when no driver handler is subscribed. Otherwise it returns an array of the
         /// same length as the identifiers, filled in by the handler.
         /// </summary>
-        private IRCDriverRequest[] DoDriverRequest(string[] identifiers)
+        private IUCDriverRequest[] DoDriverRequest(string[] identifiers)
         {
             if (this.DriverRequest == null)
             {
@@ -483,7 +483,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
             }
 
             // Driverに対するリクエストを発行し、その戻り値を返す
-            IRCDriverRequest[] requests = new IRCDriverRequest[identifiers.Length];
+            IUCDriverRequest[] requests = new IUCDriverRequest[identifiers.Length];
             this.DriverRequest(identifiers, ref requests);  // 補助ドライバーに要求
 
             return requests;

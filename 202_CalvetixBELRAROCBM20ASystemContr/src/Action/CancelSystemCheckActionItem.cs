@@ -2,7 +2,7 @@ using System.Globalization;
 using System.Xml.Serialization;
 using System.IO;
 using System.Xml;
-using Agilent.RapidControl.GenericInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase;
@@ -13,7 +13,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
     /// <summary>
     /// システムチェック（向け液加圧）の強制停止
     /// </summary>
-    public class CancelSystemCheckActionItem : DeviceActionItemBase, IRCGenericItemStatus
+    public class CancelSystemCheckActionItem : DeviceActionItemBase, IUCGenericItemStatus
     {
         /// <summary>
         /// コンポーネントに付与される一意なID
@@ -86,7 +86,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                 return false;
             }
 
-            if ( this._status.ConnectionState == Agilent.RapidControl.Types.EDeviceConnectionStates.Disconnected )
+            if ( this._status.ConnectionState == Calvetix.UniversalControl.Types.EDeviceConnectionStates.Disconnected )
             {
                 //　未接続なら実行不可
                 return false;

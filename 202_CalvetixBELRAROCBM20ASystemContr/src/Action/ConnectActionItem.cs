@@ -3,8 +3,8 @@ using System.Xml.Serialization;
 using System.IO;
 using System.Xml;
 using Calvetix.BELRARO.DataHelper;
-using Agilent.RapidControl.GenericInterfaces;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.GenericInterfaces;
+using Calvetix.UniversalControl.Types;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.CBM20A.SystemController.Properties;
@@ -14,7 +14,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
     /// <summary>
     /// 接続アクション
     /// </summary>
-    public class ConnectActionItem : DeviceActionItemBase, IRCGenericItemStatus
+    public class ConnectActionItem : DeviceActionItemBase, IUCGenericItemStatus
     {
         /// <summary>
         /// コンポーネントに付与される一意なID

@@ -3,8 +3,8 @@ using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
 using System.Globalization;
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.GenericInterfaces;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.GenericInterfaces;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
@@ -16,7 +16,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
     /// <summary>
     /// [Inherit: DeviceActionItemBase] [Impliment: IRCStaus]
     /// </summary>
-    public class OvenOffActionItem : DeviceActionItemBase, IRCGenericItemStatus
+    public class OvenOffActionItem : DeviceActionItemBase, IUCGenericItemStatus
     {
         /// <summary>
         /// The action id and the command id share one enum member name.

@@ -6,11 +6,11 @@ using System.Reflection;
 using System.Xml;
 using System.Xml.Linq;
 using System.Xml.Serialization;
-using Agilent.RapidControl;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.GenericInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.Types;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
 using Calvetix.BELRARO.CBM20A.CommonUI;
@@ -23,7 +23,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
     /// <summary>
     /// SystemCheckUIアクション項目定義クラス
     /// </summary>
-    public class SystemCheckUIItem : RCGenericItem, IRCGenericItemUI, IRCGenericItemObjectClosedEvent, IRCGenericItemStatus, ISystemCheckServiceProvider
+    public class SystemCheckUIItem : RCGenericItem, IUCGenericItemUI, IUCGenericItemObjectClosedEvent, IUCGenericItemStatus, ISystemCheckServiceProvider
     {
         #region Definitions
 
@@ -272,7 +272,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
         }
         #endregion
 
-        #region IRCGenericItemUI 메ンバ
+        #region IUCGenericItemUI 메ンバ
 
         /// <summary>
         /// 画面を閉じることができるかどうかを返します。
@@ -293,7 +293,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
         /// ユーザインタフェースを動的に作成します。
         /// </summary>
         /// <returns>RapidControlコントロールをIRCIFBaseとして返却します。</returns>
-        public IRCIFBase CreateControl()
+        public IUCIFBase CreateControl()
         {
             // Only one UI exists at a time. The previous one is disposed before it is replaced.
             if (_systemCheckUI != null)
@@ -391,7 +391,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
         protected bool IsRunning()
         {
             // Request
-            IRCDriverRequestBoolean ret = _driverRequestHelper.QueryIsRunning();
+            IUCDriverRequestBoolean ret = _driverRequestHelper.QueryIsRunning();
             if (ret == null)
             {
                 return false;
@@ -412,7 +412,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
         #endregion
 
 
-        #region IRCGenericItemStatus 메ンバ
+        #region IUCGenericItemStatus 메ンバ
 
         /// <summary>
         /// 計測中のデバイスから取得してきたステータス情報を、このアクションのインスタンスに与えます。
@@ -662,7 +662,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
         #endregion
 
 
-        #region IRCGenericItemBase 메ンバ
+        #region IUCGenericItemBase 메ンバ
 
         /// <summary>リモート日付要求のレスポンスが返却されてきたに呼ばれます。</summary>
         /// <param name="xmlResponse">メカニズムから返却されてきた、レスポンスのXML文字列。</param>
@@ -985,8 +985,8 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
         }
         #endregion
 
-        #region IRCIFBase 메ンバ
-        private Agilent.RapidControl.DataInterfaces.IRCDriverRequest[] DoDriverRequest(string[] identifiers)
+        #region IUCIFBase 메ンバ
+        private Calvetix.UniversalControl.DataInterfaces.IUCDriverRequest[] DoDriverRequest(string[] identifiers)
         {
             // 未登録
             if (DriverRequest == null)
@@ -996,7 +996,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
 
             // The array is sized to the identifiers, and the handler fills it through ref. The
             // result is null when no handler is subscribed.
-            IRCDriverRequest[] driverRequests = new Agilent.RapidControl.DataInterfaces.IRCDriverRequest[identifiers.Length];
+            IUCDriverRequest[] driverRequests = new Calvetix.UniversalControl.DataInterfaces.IUCDriverRequest[identifiers.Length];
             DriverRequest(identifiers, ref driverRequests);
             return driverRequests;
         }

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Resources;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.DataHelper;
 
@@ -37,8 +37,8 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Report
 
             //ここでRCKVと、名前のリストをつくり、それをもとにデータを構成する。
             //順番もここでかえられるようにする。
-            List<IRCKeyValue> rcValueList = collector.GetRCValueCollection<MethodData>(propertyManager, methodData);
-            List<IRCKeyIdentification> identificationList = collector.GetIdentificationCollection<MethodData>(propertyManager, methodData);
+            List<IUCKeyValue> rcValueList = collector.GetRCValueCollection<MethodData>(propertyManager, methodData);
+            List<IUCKeyIdentification> identificationList = collector.GetIdentificationCollection<MethodData>(propertyManager, methodData);
 
             //parameterdataをつくり、
             SectionData resultSection = collector.CreateEmptySection();
@@ -46,7 +46,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Report
             {
                 // If no identification matches the value, oneIdentification is null and is passed
                 // on as such.
-                IRCKeyIdentification oneIdentification = identificationList.FirstOrDefault((oneID) => { return oneID.ID == oneKeyValue.ID; });
+                IUCKeyIdentification oneIdentification = identificationList.FirstOrDefault((oneID) => { return oneID.ID == oneKeyValue.ID; });
 
                 #region event以外は共通
                 if (oneKeyValue.ID != "Event")
@@ -57,7 +57,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Report
                 }
                 #endregion
                 //event（）は4つの値が入っているものを4つの項目にする
-                IRCKeyValueInt rcEventData = oneKeyValue as IRCKeyValueInt;
+                IUCKeyValueInt rcEventData = oneKeyValue as IUCKeyValueInt;
 
                 string intRep = rcEventData.Value.ToString();
 

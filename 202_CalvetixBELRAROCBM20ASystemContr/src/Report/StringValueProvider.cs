@@ -1,5 +1,5 @@
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.DataHelper;
@@ -26,12 +26,12 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Report
 
         #region IReportStringValueProvider
 
-        public string GetStringValueByRCValue(IRCKeyIdentification identification, IRCKeyValue rcValue)
+        public string GetStringValueByRCValue(IUCKeyIdentification identification, IUCKeyValue rcValue)
         {
             if (identification.ID == "WarmUpFlow" || identification.ID == "WarmUpFlowB" ||
                 identification.ID == "WarmUpFlowC" || identification.ID == "WarmUpFlowD")
             {
-                IRCKeyValueDouble rcDouble = rcValue as IRCKeyValueDouble;
+                IUCKeyValueDouble rcDouble = rcValue as IUCKeyValueDouble;
                 // A value that is not a double prints as an empty string, not as an error.
                 if (rcDouble == null)
                     return string.Empty;
@@ -41,7 +41,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Report
             return _defaultStringValueProvider.GetStringValueByRCValue(identification, rcValue);
         }
 
-        public string GetStringValue(IRCKeyIdentification identification, object value)
+        public string GetStringValue(IUCKeyIdentification identification, object value)
         {
             if (identification.ID == "WarmUpFlow" || identification.ID == "WarmUpFlowB" ||
                 identification.ID == "WarmUpFlowC" || identification.ID == "WarmUpFlowD")
@@ -78,11 +78,11 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Report
 
         #region IReportStringValueProvider
 
-        public string GetStringValueByRCValue(IRCKeyIdentification identification, IRCKeyValue rcValue)
+        public string GetStringValueByRCValue(IUCKeyIdentification identification, IUCKeyValue rcValue)
         {
             if (identification.ID == "SystemPMaxValue" || identification.ID == "SystemPMaxAutoValue")
             {
-                IRCKeyValueDouble rcDouble = rcValue as IRCKeyValueDouble;
+                IUCKeyValueDouble rcDouble = rcValue as IUCKeyValueDouble;
                 if (rcDouble == null)
                     return string.Empty;
                 string format = this._property.GetPressureFormat();
@@ -91,7 +91,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Report
 
             if (identification.ID == "PressureUnit")
             {
-                IRCKeyValueInt rcInt = rcValue as IRCKeyValueInt;
+                IUCKeyValueInt rcInt = rcValue as IUCKeyValueInt;
                 if (rcInt == null)
                     return string.Empty;
                 // The integer is cast straight to the enum, with no range check before the lookup.
@@ -102,7 +102,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Report
             return _defaultStringValueProvider.GetStringValueByRCValue(identification, rcValue);
         }
 
-        public string GetStringValue(IRCKeyIdentification identification, object value)
+        public string GetStringValue(IUCKeyIdentification identification, object value)
         {
             if (identification.ID == "SystemPMaxValue" || identification.ID == "SystemPMaxAutoValue")
             {

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Resources;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.DataHelper;
 
@@ -38,14 +38,14 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Report
 
             //ここでRCKVと、名前のリストをつくり、それをもとにデータを構成する。
             //順番もここでかえられるようにする。
-            List<IRCKeyValue> rcValueList = collector.GetRCValueCollection<MethodData>(propertyManager, methodData);
-            List<IRCKeyIdentification> identificationList = collector.GetIdentificationCollection<MethodData>(propertyManager, methodData);
+            List<IUCKeyValue> rcValueList = collector.GetRCValueCollection<MethodData>(propertyManager, methodData);
+            List<IUCKeyIdentification> identificationList = collector.GetIdentificationCollection<MethodData>(propertyManager, methodData);
 
             //parameterdataをつくり、
             SectionData resultSection = collector.CreateEmptySection();
             foreach (var oneKeyValue in rcValueList)
             {
-                IRCKeyIdentification oneIdentification = identificationList.FirstOrDefault((oneID) => { return oneID.ID == oneKeyValue.ID; });
+                IUCKeyIdentification oneIdentification = identificationList.FirstOrDefault((oneID) => { return oneID.ID == oneKeyValue.ID; });
 
                 // Values with no matching identification are skipped rather than passed on as
                 // null.
@@ -67,7 +67,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Report
                 if (!warmupFlowResourceDict.TryGetValue(oneIdentification.ID, out resourceIDInMethod))
                     continue;
 
-                IRCKeyValueDouble rcWarmUpFlowData = oneKeyValue as IRCKeyValueDouble;
+                IUCKeyValueDouble rcWarmUpFlowData = oneKeyValue as IUCKeyValueDouble;
                 // A flow value that is not a double is silently left out.
                 if (rcWarmUpFlowData == null)
                     continue;

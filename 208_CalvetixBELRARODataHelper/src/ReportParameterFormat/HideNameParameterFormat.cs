@@ -1,4 +1,4 @@
-using Agilent.RapidControl.DeviceReportFormatTagInterfaces;
+using Calvetix.UniversalControl.DeviceReportFormatTagInterfaces;
 
 
 namespace Calvetix.BELRARO.DataHelper.ReportParameterFormat

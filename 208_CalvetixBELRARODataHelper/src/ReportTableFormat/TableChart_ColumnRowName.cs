@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Agilent.RapidControl.DeviceReportFormatTagInterfaces;
+using Calvetix.UniversalControl.DeviceReportFormatTagInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper.ReportTableFormat
 {

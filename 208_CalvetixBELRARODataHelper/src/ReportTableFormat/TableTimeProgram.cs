@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using Agilent.RapidControl.DeviceReportFormatTagInterfaces;
+using Calvetix.UniversalControl.DeviceReportFormatTagInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper.ReportTableFormat
 {

@@ -1,6 +1,6 @@
 using System.Linq;
 using System.Text;
-using Agilent.RapidControl.DeviceReportFormatTagInterfaces;
+using Calvetix.UniversalControl.DeviceReportFormatTagInterfaces;
 using Calvetix.BELRARO.DataHelper.Resources;
 
 namespace Calvetix.BELRARO.DataHelper.ReportTableFormat

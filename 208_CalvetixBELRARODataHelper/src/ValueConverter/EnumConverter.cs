@@ -1,5 +1,5 @@
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using System.Resources;
 
 namespace Calvetix.BELRARO.DataHelper.ValueConverter
@@ -27,9 +27,9 @@ namespace Calvetix.BELRARO.DataHelper.ValueConverter
         /// リソースIDから表示名へ
         /// </summary>
         /// <param name="target">変換元</param>
-        public void Convert(IRCKeyValue target)
+        public void Convert(IUCKeyValue target)
         {
-            IRCKeyValueString ccKeyValueString = target as IRCKeyValueString;
+            IUCKeyValueString ccKeyValueString = target as IUCKeyValueString;
 
             if (ccKeyValueString == null)
             {

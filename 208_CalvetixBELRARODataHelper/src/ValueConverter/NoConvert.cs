@@ -1,4 +1,4 @@
-using Agilent.RapidControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper.ValueConverter
 {
@@ -11,7 +11,7 @@ namespace Calvetix.BELRARO.DataHelper.ValueConverter
         /// 変換しない
         /// </summary>
         /// <param name="target">変換先</param>
-        public void Convert(IRCKeyValue target)
+        public void Convert(IUCKeyValue target)
         {
         }
     }

@@ -32,10 +32,10 @@ namespace Calvetix.BELRARO.CBM20A.Analog.Serializers.StatusData {
             if (needType) WriteXsiType(@"StatusData", @"");
             // Enum values are written by member name, so renaming an enum member changes the XML
             // and breaks files written earlier.
-            WriteElementString(@"ConnectionState", @"", Write1_EDeviceConnectionStates(((Agilent.RapidControl.Types.EDeviceConnectionStates)o.ConnectionState)));
-            WriteElementString(@"ReadyState", @"", Write2_EDeviceReadyStates(((Agilent.RapidControl.Types.EDeviceReadyStates)o.ReadyState)));
-            WriteElementString(@"RunState", @"", Write3_EDeviceRunStates(((Agilent.RapidControl.Types.EDeviceRunStates)o.RunState)));
-            WriteElementString(@"ErrorState", @"", Write4_EDeviceErrorStates(((Agilent.RapidControl.Types.EDeviceErrorStates)o.ErrorState)));
+            WriteElementString(@"ConnectionState", @"", Write1_EDeviceConnectionStates(((Calvetix.UniversalControl.Types.EDeviceConnectionStates)o.ConnectionState)));
+            WriteElementString(@"ReadyState", @"", Write2_EDeviceReadyStates(((Calvetix.UniversalControl.Types.EDeviceReadyStates)o.ReadyState)));
+            WriteElementString(@"RunState", @"", Write3_EDeviceRunStates(((Calvetix.UniversalControl.Types.EDeviceRunStates)o.RunState)));
+            WriteElementString(@"ErrorState", @"", Write4_EDeviceErrorStates(((Calvetix.UniversalControl.Types.EDeviceErrorStates)o.ErrorState)));
             // XmlConvert gives culture-independent text, for example true and 1.5, whatever the
             // machine locale.
             WriteElementStringRaw(@"SystemIsReadyForRun", @"", System.Xml.XmlConvert.ToString((System.Boolean)((System.Boolean)o.SystemIsReadyForRun)));
@@ -49,51 +49,51 @@ namespace Calvetix.BELRARO.CBM20A.Analog.Serializers.StatusData {
         /// Any value outside the named members, such as a cast integer, throws instead of writing a
         /// name the reader could not parse.
         /// </summary>
-        string Write4_EDeviceErrorStates(Agilent.RapidControl.Types.EDeviceErrorStates v) {
+        string Write4_EDeviceErrorStates(Calvetix.UniversalControl.Types.EDeviceErrorStates v) {
             string s = null;
             switch (v) {
-                case Agilent.RapidControl.Types.EDeviceErrorStates.eUnknown: s = @"eUnknown"; break;
-                case Agilent.RapidControl.Types.EDeviceErrorStates.eError: s = @"eError"; break;
-                case Agilent.RapidControl.Types.EDeviceErrorStates.eNoError: s = @"eNoError"; break;
-                default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Agilent.RapidControl.Types.EDeviceErrorStates");
+                case Calvetix.UniversalControl.Types.EDeviceErrorStates.eUnknown: s = @"eUnknown"; break;
+                case Calvetix.UniversalControl.Types.EDeviceErrorStates.eError: s = @"eError"; break;
+                case Calvetix.UniversalControl.Types.EDeviceErrorStates.eNoError: s = @"eNoError"; break;
+                default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.UniversalControl.Types.EDeviceErrorStates");
             }
             return s;
         }
 
-        string Write3_EDeviceRunStates(Agilent.RapidControl.Types.EDeviceRunStates v) {
+        string Write3_EDeviceRunStates(Calvetix.UniversalControl.Types.EDeviceRunStates v) {
             string s = null;
             switch (v) {
-                case Agilent.RapidControl.Types.EDeviceRunStates.eUnknown: s = @"eUnknown"; break;
-                case Agilent.RapidControl.Types.EDeviceRunStates.eRStandby: s = @"eRStandby"; break;
-                case Agilent.RapidControl.Types.EDeviceRunStates.eRIdle: s = @"eRIdle"; break;
-                case Agilent.RapidControl.Types.EDeviceRunStates.eRPrerun: s = @"eRPrerun"; break;
-                case Agilent.RapidControl.Types.EDeviceRunStates.eRInjecting: s = @"eRInjecting"; break;
-                case Agilent.RapidControl.Types.EDeviceRunStates.eRRun: s = @"eRRun"; break;
-                case Agilent.RapidControl.Types.EDeviceRunStates.eRPostrun: s = @"eRPostrun"; break;
-                default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Agilent.RapidControl.Types.EDeviceRunStates");
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.eUnknown: s = @"eUnknown"; break;
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.eRStandby: s = @"eRStandby"; break;
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.eRIdle: s = @"eRIdle"; break;
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.eRPrerun: s = @"eRPrerun"; break;
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.eRInjecting: s = @"eRInjecting"; break;
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.eRRun: s = @"eRRun"; break;
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.eRPostrun: s = @"eRPostrun"; break;
+                default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.UniversalControl.Types.EDeviceRunStates");
             }
             return s;
         }
 
-        string Write2_EDeviceReadyStates(Agilent.RapidControl.Types.EDeviceReadyStates v) {
+        string Write2_EDeviceReadyStates(Calvetix.UniversalControl.Types.EDeviceReadyStates v) {
             string s = null;
             switch (v) {
-                case Agilent.RapidControl.Types.EDeviceReadyStates.eUnknown: s = @"eUnknown"; break;
-                case Agilent.RapidControl.Types.EDeviceReadyStates.eReady: s = @"eReady"; break;
-                case Agilent.RapidControl.Types.EDeviceReadyStates.eNotReady: s = @"eNotReady"; break;
-                default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Agilent.RapidControl.Types.EDeviceReadyStates");
+                case Calvetix.UniversalControl.Types.EDeviceReadyStates.eUnknown: s = @"eUnknown"; break;
+                case Calvetix.UniversalControl.Types.EDeviceReadyStates.eReady: s = @"eReady"; break;
+                case Calvetix.UniversalControl.Types.EDeviceReadyStates.eNotReady: s = @"eNotReady"; break;
+                default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.UniversalControl.Types.EDeviceReadyStates");
             }
             return s;
         }
 
-        string Write1_EDeviceConnectionStates(Agilent.RapidControl.Types.EDeviceConnectionStates v) {
+        string Write1_EDeviceConnectionStates(Calvetix.UniversalControl.Types.EDeviceConnectionStates v) {
             string s = null;
             switch (v) {
-                case Agilent.RapidControl.Types.EDeviceConnectionStates.eNotInitialized: s = @"eNotInitialized"; break;
-                case Agilent.RapidControl.Types.EDeviceConnectionStates.eOnline: s = @"eOnline"; break;
-                case Agilent.RapidControl.Types.EDeviceConnectionStates.eOffline: s = @"eOffline"; break;
-                case Agilent.RapidControl.Types.EDeviceConnectionStates.eMonitor: s = @"eMonitor"; break;
-                default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Agilent.RapidControl.Types.EDeviceConnectionStates");
+                case Calvetix.UniversalControl.Types.EDeviceConnectionStates.eNotInitialized: s = @"eNotInitialized"; break;
+                case Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOnline: s = @"eOnline"; break;
+                case Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOffline: s = @"eOffline"; break;
+                case Calvetix.UniversalControl.Types.EDeviceConnectionStates.eMonitor: s = @"eMonitor"; break;
+                default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.UniversalControl.Types.EDeviceConnectionStates");
             }
             return s;
         }
@@ -211,46 +211,46 @@ namespace Calvetix.BELRARO.CBM20A.Analog.Serializers.StatusData {
             return o;
         }
 
-        Agilent.RapidControl.Types.EDeviceErrorStates Read4_EDeviceErrorStates(System.String s) {
+        Calvetix.UniversalControl.Types.EDeviceErrorStates Read4_EDeviceErrorStates(System.String s) {
             switch (s) {
-                case @"eUnknown": return Agilent.RapidControl.Types.EDeviceErrorStates.eUnknown;
-                case @"eError": return Agilent.RapidControl.Types.EDeviceErrorStates.eError;
-                case @"eNoError": return Agilent.RapidControl.Types.EDeviceErrorStates.eNoError;
+                case @"eUnknown": return Calvetix.UniversalControl.Types.EDeviceErrorStates.eUnknown;
+                case @"eError": return Calvetix.UniversalControl.Types.EDeviceErrorStates.eError;
+                case @"eNoError": return Calvetix.UniversalControl.Types.EDeviceErrorStates.eNoError;
                 // An unknown enum name throws and aborts the whole read instead of falling back to
                 // a default.
-                default: throw CreateUnknownConstantException(s, typeof(Agilent.RapidControl.Types.EDeviceErrorStates));
+                default: throw CreateUnknownConstantException(s, typeof(Calvetix.UniversalControl.Types.EDeviceErrorStates));
             }
         }
 
-        Agilent.RapidControl.Types.EDeviceRunStates Read3_EDeviceRunStates(System.String s) {
+        Calvetix.UniversalControl.Types.EDeviceRunStates Read3_EDeviceRunStates(System.String s) {
             switch (s) {
-                case @"eUnknown": return Agilent.RapidControl.Types.EDeviceRunStates.eUnknown;
-                case @"eRStandby": return Agilent.RapidControl.Types.EDeviceRunStates.eRStandby;
-                case @"eRIdle": return Agilent.RapidControl.Types.EDeviceRunStates.eRIdle;
-                case @"eRPrerun": return Agilent.RapidControl.Types.EDeviceRunStates.eRPrerun;
-                case @"eRInjecting": return Agilent.RapidControl.Types.EDeviceRunStates.eRInjecting;
-                case @"eRRun": return Agilent.RapidControl.Types.EDeviceRunStates.eRRun;
-                case @"eRPostrun": return Agilent.RapidControl.Types.EDeviceRunStates.eRPostrun;
-                default: throw CreateUnknownConstantException(s, typeof(Agilent.RapidControl.Types.EDeviceRunStates));
+                case @"eUnknown": return Calvetix.UniversalControl.Types.EDeviceRunStates.eUnknown;
+                case @"eRStandby": return Calvetix.UniversalControl.Types.EDeviceRunStates.eRStandby;
+                case @"eRIdle": return Calvetix.UniversalControl.Types.EDeviceRunStates.eRIdle;
+                case @"eRPrerun": return Calvetix.UniversalControl.Types.EDeviceRunStates.eRPrerun;
+                case @"eRInjecting": return Calvetix.UniversalControl.Types.EDeviceRunStates.eRInjecting;
+                case @"eRRun": return Calvetix.UniversalControl.Types.EDeviceRunStates.eRRun;
+                case @"eRPostrun": return Calvetix.UniversalControl.Types.EDeviceRunStates.eRPostrun;
+                default: throw CreateUnknownConstantException(s, typeof(Calvetix.UniversalControl.Types.EDeviceRunStates));
             }
         }
 
-        Agilent.RapidControl.Types.EDeviceReadyStates Read2_EDeviceReadyStates(System.String s) {
+        Calvetix.UniversalControl.Types.EDeviceReadyStates Read2_EDeviceReadyStates(System.String s) {
             switch (s) {
-                case @"eUnknown": return Agilent.RapidControl.Types.EDeviceReadyStates.eUnknown;
-                case @"eReady": return Agilent.RapidControl.Types.EDeviceReadyStates.eReady;
-                case @"eNotReady": return Agilent.RapidControl.Types.EDeviceReadyStates.eNotReady;
-                default: throw CreateUnknownConstantException(s, typeof(Agilent.RapidControl.Types.EDeviceReadyStates));
+                case @"eUnknown": return Calvetix.UniversalControl.Types.EDeviceReadyStates.eUnknown;
+                case @"eReady": return Calvetix.UniversalControl.Types.EDeviceReadyStates.eReady;
+                case @"eNotReady": return Calvetix.UniversalControl.Types.EDeviceReadyStates.eNotReady;
+                default: throw CreateUnknownConstantException(s, typeof(Calvetix.UniversalControl.Types.EDeviceReadyStates));
             }
         }
 
-        Agilent.RapidControl.Types.EDeviceConnectionStates Read1_EDeviceConnectionStates(System.String s) {
+        Calvetix.UniversalControl.Types.EDeviceConnectionStates Read1_EDeviceConnectionStates(System.String s) {
             switch (s) {
-                case @"eNotInitialized": return Agilent.RapidControl.Types.EDeviceConnectionStates.eNotInitialized;
-                case @"eOnline": return Agilent.RapidControl.Types.EDeviceConnectionStates.eOnline;
-                case @"eOffline": return Agilent.RapidControl.Types.EDeviceConnectionStates.eOffline;
-                case @"eMonitor": return Agilent.RapidControl.Types.EDeviceConnectionStates.eMonitor;
-                default: throw CreateUnknownConstantException(s, typeof(Agilent.RapidControl.Types.EDeviceConnectionStates));
+                case @"eNotInitialized": return Calvetix.UniversalControl.Types.EDeviceConnectionStates.eNotInitialized;
+                case @"eOnline": return Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOnline;
+                case @"eOffline": return Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOffline;
+                case @"eMonitor": return Calvetix.UniversalControl.Types.EDeviceConnectionStates.eMonitor;
+                default: throw CreateUnknownConstantException(s, typeof(Calvetix.UniversalControl.Types.EDeviceConnectionStates));
             }
         }
 

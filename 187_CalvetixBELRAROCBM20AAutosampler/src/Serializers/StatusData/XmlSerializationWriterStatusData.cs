@@ -100,21 +100,21 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Serializers.StatusData {
         /// Maps each known EDeviceErrorStates member to its name; any other value, such as a cast
         /// integer, throws with the number in invariant form.
         /// </summary>
-        string Write4_EDeviceErrorStates(Agilent.RapidControl.Types.EDeviceErrorStates v) {
+        string Write4_EDeviceErrorStates(Calvetix.UniversalControl.Types.EDeviceErrorStates v) {
             string s = null;
             switch (v)
             {
-                case Agilent.RapidControl.Types.EDeviceErrorStates.eUnknown : 
+                case Calvetix.UniversalControl.Types.EDeviceErrorStates.eUnknown : 
                     s = @"eUnknown";
                     break;
-                case Agilent.RapidControl.Types.EDeviceErrorStates.eError : 
+                case Calvetix.UniversalControl.Types.EDeviceErrorStates.eError : 
                     s = @"eError";
                     break;
-                case Agilent.RapidControl.Types.EDeviceErrorStates.eNoError : 
+                case Calvetix.UniversalControl.Types.EDeviceErrorStates.eNoError : 
                     s = @"eNoError";
                     break;
                 default:
-                    throw this.CreateInvalidEnumValueException(((long)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Agilent.RapidControl.Types.EDeviceErrorStates");
+                    throw this.CreateInvalidEnumValueException(((long)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.UniversalControl.Types.EDeviceErrorStates");
             }
             return s;
         }
@@ -123,33 +123,33 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Serializers.StatusData {
         /// Covers seven run states; a new member added to EDeviceRunStates throws here until a case
         /// is added.
         /// </summary>
-        string Write3_EDeviceRunStates(Agilent.RapidControl.Types.EDeviceRunStates v) {
+        string Write3_EDeviceRunStates(Calvetix.UniversalControl.Types.EDeviceRunStates v) {
             string s = null;
             switch (v)
             {
-                case Agilent.RapidControl.Types.EDeviceRunStates.eUnknown : 
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.eUnknown : 
                     s = @"eUnknown";
                     break;
-                case Agilent.RapidControl.Types.EDeviceRunStates.eRStandby : 
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.eRStandby : 
                     s = @"eRStandby";
                     break;
-                case Agilent.RapidControl.Types.EDeviceRunStates.eRIdle : 
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.eRIdle : 
                     s = @"eRIdle";
                     break;
-                case Agilent.RapidControl.Types.EDeviceRunStates.eRPrerun : 
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.eRPrerun : 
                     s = @"eRPrerun";
                     break;
-                case Agilent.RapidControl.Types.EDeviceRunStates.eRInjecting : 
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.eRInjecting : 
                     s = @"eRInjecting";
                     break;
-                case Agilent.RapidControl.Types.EDeviceRunStates.eRRun : 
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.eRRun : 
                     s = @"eRRun";
                     break;
-                case Agilent.RapidControl.Types.EDeviceRunStates.eRPostrun : 
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.eRPostrun : 
                     s = @"eRPostrun";
                     break;
                 default:
-                    throw this.CreateInvalidEnumValueException(((long)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Agilent.RapidControl.Types.EDeviceRunStates");
+                    throw this.CreateInvalidEnumValueException(((long)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.UniversalControl.Types.EDeviceRunStates");
             }
             return s;
         }
@@ -157,21 +157,21 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Serializers.StatusData {
         /// <summary>
         /// Only eUnknown, eReady and eNotReady are accepted; other values throw.
         /// </summary>
-        string Write2_EDeviceReadyStates(Agilent.RapidControl.Types.EDeviceReadyStates v) {
+        string Write2_EDeviceReadyStates(Calvetix.UniversalControl.Types.EDeviceReadyStates v) {
             string s = null;
             switch (v)
             {
-                case Agilent.RapidControl.Types.EDeviceReadyStates.eUnknown : 
+                case Calvetix.UniversalControl.Types.EDeviceReadyStates.eUnknown : 
                     s = @"eUnknown";
                     break;
-                case Agilent.RapidControl.Types.EDeviceReadyStates.eReady : 
+                case Calvetix.UniversalControl.Types.EDeviceReadyStates.eReady : 
                     s = @"eReady";
                     break;
-                case Agilent.RapidControl.Types.EDeviceReadyStates.eNotReady : 
+                case Calvetix.UniversalControl.Types.EDeviceReadyStates.eNotReady : 
                     s = @"eNotReady";
                     break;
                 default:
-                    throw this.CreateInvalidEnumValueException(((long)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Agilent.RapidControl.Types.EDeviceReadyStates");
+                    throw this.CreateInvalidEnumValueException(((long)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.UniversalControl.Types.EDeviceReadyStates");
             }
             return s;
         }
@@ -179,24 +179,24 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Serializers.StatusData {
         /// <summary>
         /// Maps connection states to names; undefined values throw rather than being written.
         /// </summary>
-        string Write1_EDeviceConnectionStates(Agilent.RapidControl.Types.EDeviceConnectionStates v) {
+        string Write1_EDeviceConnectionStates(Calvetix.UniversalControl.Types.EDeviceConnectionStates v) {
             string s = null;
             switch (v)
             {
-                case Agilent.RapidControl.Types.EDeviceConnectionStates.eNotInitialized : 
+                case Calvetix.UniversalControl.Types.EDeviceConnectionStates.eNotInitialized : 
                     s = @"eNotInitialized";
                     break;
-                case Agilent.RapidControl.Types.EDeviceConnectionStates.eOnline : 
+                case Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOnline : 
                     s = @"eOnline";
                     break;
-                case Agilent.RapidControl.Types.EDeviceConnectionStates.eOffline : 
+                case Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOffline : 
                     s = @"eOffline";
                     break;
-                case Agilent.RapidControl.Types.EDeviceConnectionStates.eMonitor : 
+                case Calvetix.UniversalControl.Types.EDeviceConnectionStates.eMonitor : 
                     s = @"eMonitor";
                     break;
                 default:
-                    throw this.CreateInvalidEnumValueException(((long)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Agilent.RapidControl.Types.EDeviceConnectionStates");
+                    throw this.CreateInvalidEnumValueException(((long)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.UniversalControl.Types.EDeviceConnectionStates");
             }
             return s;
         }

@@ -43,10 +43,10 @@ public class XmlSerializationWriterStatusData : System.Xml.Serialization.XmlSeri
         if (needType) WriteXsiType(@"StatusData", @"");
         // Enums are written by member name, not number, so the stored text stays valid if the
         // numeric values change but breaks if a member is renamed.
-        WriteElementString(@"ConnectionState", @"", Write1_EDeviceConnectionStates(((global::Agilent.RapidControl.Types.EDeviceConnectionStates)o.@ConnectionState)));
-        WriteElementString(@"ReadyState", @"", Write2_EDeviceReadyStates(((global::Agilent.RapidControl.Types.EDeviceReadyStates)o.@ReadyState)));
-        WriteElementString(@"RunState", @"", Write3_EDeviceRunStates(((global::Agilent.RapidControl.Types.EDeviceRunStates)o.@RunState)));
-        WriteElementString(@"ErrorState", @"", Write4_EDeviceErrorStates(((global::Agilent.RapidControl.Types.EDeviceErrorStates)o.@ErrorState)));
+        WriteElementString(@"ConnectionState", @"", Write1_EDeviceConnectionStates(((global::Calvetix.UniversalControl.Types.EDeviceConnectionStates)o.@ConnectionState)));
+        WriteElementString(@"ReadyState", @"", Write2_EDeviceReadyStates(((global::Calvetix.UniversalControl.Types.EDeviceReadyStates)o.@ReadyState)));
+        WriteElementString(@"RunState", @"", Write3_EDeviceRunStates(((global::Calvetix.UniversalControl.Types.EDeviceRunStates)o.@RunState)));
+        WriteElementString(@"ErrorState", @"", Write4_EDeviceErrorStates(((global::Calvetix.UniversalControl.Types.EDeviceErrorStates)o.@ErrorState)));
         // Booleans go through XmlConvert, giving "true" or "false" regardless of the current
         // culture.
         WriteElementStringRaw(@"SystemIsReadyForRun", @"", System.Xml.XmlConvert.ToString((global::System.Boolean)((global::System.Boolean)o.@SystemIsReadyForRun)));
@@ -86,53 +86,53 @@ public class XmlSerializationWriterStatusData : System.Xml.Serialization.XmlSeri
     /// Maps each known enum value to its name; any value outside the listed members, such as a cast
     /// integer, throws instead of writing text the reader could not map back.
     /// </summary>
-    string Write4_EDeviceErrorStates(global::Agilent.RapidControl.Types.EDeviceErrorStates v) {
+    string Write4_EDeviceErrorStates(global::Calvetix.UniversalControl.Types.EDeviceErrorStates v) {
         string s = null;
         switch (v) {
-            case global::Agilent.RapidControl.Types.EDeviceErrorStates.eUnknown: s = @"eUnknown"; break;
-            case global::Agilent.RapidControl.Types.EDeviceErrorStates.eError: s = @"eError"; break;
-            case global::Agilent.RapidControl.Types.EDeviceErrorStates.eNoError: s = @"eNoError"; break;
+            case global::Calvetix.UniversalControl.Types.EDeviceErrorStates.eUnknown: s = @"eUnknown"; break;
+            case global::Calvetix.UniversalControl.Types.EDeviceErrorStates.eError: s = @"eError"; break;
+            case global::Calvetix.UniversalControl.Types.EDeviceErrorStates.eNoError: s = @"eNoError"; break;
             // The numeric value is formatted with the invariant culture so the error message is
             // the same on any machine.
-            default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Agilent.RapidControl.Types.EDeviceErrorStates");
+            default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.UniversalControl.Types.EDeviceErrorStates");
         }
         return s;
     }
 
-    string Write3_EDeviceRunStates(global::Agilent.RapidControl.Types.EDeviceRunStates v) {
+    string Write3_EDeviceRunStates(global::Calvetix.UniversalControl.Types.EDeviceRunStates v) {
         string s = null;
         switch (v) {
-            case global::Agilent.RapidControl.Types.EDeviceRunStates.eUnknown: s = @"eUnknown"; break;
-            case global::Agilent.RapidControl.Types.EDeviceRunStates.eRStandby: s = @"eRStandby"; break;
-            case global::Agilent.RapidControl.Types.EDeviceRunStates.eRIdle: s = @"eRIdle"; break;
-            case global::Agilent.RapidControl.Types.EDeviceRunStates.eRPrerun: s = @"eRPrerun"; break;
-            case global::Agilent.RapidControl.Types.EDeviceRunStates.eRInjecting: s = @"eRInjecting"; break;
-            case global::Agilent.RapidControl.Types.EDeviceRunStates.eRRun: s = @"eRRun"; break;
-            case global::Agilent.RapidControl.Types.EDeviceRunStates.eRPostrun: s = @"eRPostrun"; break;
-            default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Agilent.RapidControl.Types.EDeviceRunStates");
+            case global::Calvetix.UniversalControl.Types.EDeviceRunStates.eUnknown: s = @"eUnknown"; break;
+            case global::Calvetix.UniversalControl.Types.EDeviceRunStates.eRStandby: s = @"eRStandby"; break;
+            case global::Calvetix.UniversalControl.Types.EDeviceRunStates.eRIdle: s = @"eRIdle"; break;
+            case global::Calvetix.UniversalControl.Types.EDeviceRunStates.eRPrerun: s = @"eRPrerun"; break;
+            case global::Calvetix.UniversalControl.Types.EDeviceRunStates.eRInjecting: s = @"eRInjecting"; break;
+            case global::Calvetix.UniversalControl.Types.EDeviceRunStates.eRRun: s = @"eRRun"; break;
+            case global::Calvetix.UniversalControl.Types.EDeviceRunStates.eRPostrun: s = @"eRPostrun"; break;
+            default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.UniversalControl.Types.EDeviceRunStates");
         }
         return s;
     }
 
-    string Write2_EDeviceReadyStates(global::Agilent.RapidControl.Types.EDeviceReadyStates v) {
+    string Write2_EDeviceReadyStates(global::Calvetix.UniversalControl.Types.EDeviceReadyStates v) {
         string s = null;
         switch (v) {
-            case global::Agilent.RapidControl.Types.EDeviceReadyStates.eUnknown: s = @"eUnknown"; break;
-            case global::Agilent.RapidControl.Types.EDeviceReadyStates.eReady: s = @"eReady"; break;
-            case global::Agilent.RapidControl.Types.EDeviceReadyStates.eNotReady: s = @"eNotReady"; break;
-            default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Agilent.RapidControl.Types.EDeviceReadyStates");
+            case global::Calvetix.UniversalControl.Types.EDeviceReadyStates.eUnknown: s = @"eUnknown"; break;
+            case global::Calvetix.UniversalControl.Types.EDeviceReadyStates.eReady: s = @"eReady"; break;
+            case global::Calvetix.UniversalControl.Types.EDeviceReadyStates.eNotReady: s = @"eNotReady"; break;
+            default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.UniversalControl.Types.EDeviceReadyStates");
         }
         return s;
     }
 
-    string Write1_EDeviceConnectionStates(global::Agilent.RapidControl.Types.EDeviceConnectionStates v) {
+    string Write1_EDeviceConnectionStates(global::Calvetix.UniversalControl.Types.EDeviceConnectionStates v) {
         string s = null;
         switch (v) {
-            case global::Agilent.RapidControl.Types.EDeviceConnectionStates.eNotInitialized: s = @"eNotInitialized"; break;
-            case global::Agilent.RapidControl.Types.EDeviceConnectionStates.eOnline: s = @"eOnline"; break;
-            case global::Agilent.RapidControl.Types.EDeviceConnectionStates.eOffline: s = @"eOffline"; break;
-            case global::Agilent.RapidControl.Types.EDeviceConnectionStates.eMonitor: s = @"eMonitor"; break;
-            default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Agilent.RapidControl.Types.EDeviceConnectionStates");
+            case global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.eNotInitialized: s = @"eNotInitialized"; break;
+            case global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOnline: s = @"eOnline"; break;
+            case global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOffline: s = @"eOffline"; break;
+            case global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.eMonitor: s = @"eMonitor"; break;
+            default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.UniversalControl.Types.EDeviceConnectionStates");
         }
         return s;
     }
@@ -370,34 +370,34 @@ public class XmlSerializationReaderStatusData : System.Xml.Serialization.XmlSeri
     /// Inverse of the writer's name mapping; matching is case-sensitive, so "eerror" throws like
     /// any unknown name.
     /// </summary>
-    global::Agilent.RapidControl.Types.EDeviceErrorStates Read4_EDeviceErrorStates(string s) {
+    global::Calvetix.UniversalControl.Types.EDeviceErrorStates Read4_EDeviceErrorStates(string s) {
         switch (s) {
-            case @"eUnknown": return global::Agilent.RapidControl.Types.EDeviceErrorStates.eUnknown;
-            case @"eError": return global::Agilent.RapidControl.Types.EDeviceErrorStates.eError;
-            case @"eNoError": return global::Agilent.RapidControl.Types.EDeviceErrorStates.eNoError;
-            default: throw CreateUnknownConstantException(s, typeof(global::Agilent.RapidControl.Types.EDeviceErrorStates));
+            case @"eUnknown": return global::Calvetix.UniversalControl.Types.EDeviceErrorStates.eUnknown;
+            case @"eError": return global::Calvetix.UniversalControl.Types.EDeviceErrorStates.eError;
+            case @"eNoError": return global::Calvetix.UniversalControl.Types.EDeviceErrorStates.eNoError;
+            default: throw CreateUnknownConstantException(s, typeof(global::Calvetix.UniversalControl.Types.EDeviceErrorStates));
         }
     }
 
-    global::Agilent.RapidControl.Types.EDeviceRunStates Read3_EDeviceRunStates(string s) {
+    global::Calvetix.UniversalControl.Types.EDeviceRunStates Read3_EDeviceRunStates(string s) {
         switch (s) {
-            case @"eUnknown": return global::Agilent.RapidControl.Types.EDeviceRunStates.eUnknown;
-            case @"eRStandby": return global::Agilent.RapidControl.Types.EDeviceRunStates.eRStandby;
-            case @"eRIdle": return global::Agilent.RapidControl.Types.EDeviceRunStates.eRIdle;
-            case @"eRPrerun": return global::Agilent.RapidControl.Types.EDeviceRunStates.eRPrerun;
-            case @"eRInjecting": return global::Agilent.RapidControl.Types.EDeviceRunStates.eRInjecting;
-            case @"eRRun": return global::Agilent.RapidControl.Types.EDeviceRunStates.eRRun;
-            case @"eRPostrun": return global::Agilent.RapidControl.Types.EDeviceRunStates.eRPostrun;
-            default: throw CreateUnknownConstantException(s, typeof(global::Agilent.RapidControl.Types.EDeviceRunStates));
+            case @"eUnknown": return global::Calvetix.UniversalControl.Types.EDeviceRunStates.eUnknown;
+            case @"eRStandby": return global::Calvetix.UniversalControl.Types.EDeviceRunStates.eRStandby;
+            case @"eRIdle": return global::Calvetix.UniversalControl.Types.EDeviceRunStates.eRIdle;
+            case @"eRPrerun": return global::Calvetix.UniversalControl.Types.EDeviceRunStates.eRPrerun;
+            case @"eRInjecting": return global::Calvetix.UniversalControl.Types.EDeviceRunStates.eRInjecting;
+            case @"eRRun": return global::Calvetix.UniversalControl.Types.EDeviceRunStates.eRRun;
+            case @"eRPostrun": return global::Calvetix.UniversalControl.Types.EDeviceRunStates.eRPostrun;
+            default: throw CreateUnknownConstantException(s, typeof(global::Calvetix.UniversalControl.Types.EDeviceRunStates));
         }
     }
 
-    global::Agilent.RapidControl.Types.EDeviceReadyStates Read2_EDeviceReadyStates(string s) {
+    global::Calvetix.UniversalControl.Types.EDeviceReadyStates Read2_EDeviceReadyStates(string s) {
         switch (s) {
-            case @"eUnknown": return global::Agilent.RapidControl.Types.EDeviceReadyStates.eUnknown;
-            case @"eReady": return global::Agilent.RapidControl.Types.EDeviceReadyStates.eReady;
-            case @"eNotReady": return global::Agilent.RapidControl.Types.EDeviceReadyStates.eNotReady;
-            default: throw CreateUnknownConstantException(s, typeof(global::Agilent.RapidControl.Types.EDeviceReadyStates));
+            case @"eUnknown": return global::Calvetix.UniversalControl.Types.EDeviceReadyStates.eUnknown;
+            case @"eReady": return global::Calvetix.UniversalControl.Types.EDeviceReadyStates.eReady;
+            case @"eNotReady": return global::Calvetix.UniversalControl.Types.EDeviceReadyStates.eNotReady;
+            default: throw CreateUnknownConstantException(s, typeof(global::Calvetix.UniversalControl.Types.EDeviceReadyStates));
         }
     }
 
@@ -405,13 +405,13 @@ public class XmlSerializationReaderStatusData : System.Xml.Serialization.XmlSeri
     /// Any connection state name other than these four throws, even if the enum later gains a
     /// member.
     /// </summary>
-    global::Agilent.RapidControl.Types.EDeviceConnectionStates Read1_EDeviceConnectionStates(string s) {
+    global::Calvetix.UniversalControl.Types.EDeviceConnectionStates Read1_EDeviceConnectionStates(string s) {
         switch (s) {
-            case @"eNotInitialized": return global::Agilent.RapidControl.Types.EDeviceConnectionStates.eNotInitialized;
-            case @"eOnline": return global::Agilent.RapidControl.Types.EDeviceConnectionStates.eOnline;
-            case @"eOffline": return global::Agilent.RapidControl.Types.EDeviceConnectionStates.eOffline;
-            case @"eMonitor": return global::Agilent.RapidControl.Types.EDeviceConnectionStates.eMonitor;
-            default: throw CreateUnknownConstantException(s, typeof(global::Agilent.RapidControl.Types.EDeviceConnectionStates));
+            case @"eNotInitialized": return global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.eNotInitialized;
+            case @"eOnline": return global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOnline;
+            case @"eOffline": return global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOffline;
+            case @"eMonitor": return global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.eMonitor;
+            default: throw CreateUnknownConstantException(s, typeof(global::Calvetix.UniversalControl.Types.EDeviceConnectionStates));
         }
     }
 

@@ -4,8 +4,8 @@ namespace Calvetix.BELRARO.CBM20A.Oven.Serializers.StatusData {
     using System.Xml;
     using System.Xml.Schema;
     using System.Data.SqlTypes;
-    using Agilent.RapidControl.Box;
-    using Agilent.RapidControl.Types;
+    using Calvetix.UniversalControl.Box;
+    using Calvetix.UniversalControl.Types;
     using Calvetix.BELRARO.CBM20A.CommonData;
     using Calvetix.BELRARO.CBM20A.Oven;
     

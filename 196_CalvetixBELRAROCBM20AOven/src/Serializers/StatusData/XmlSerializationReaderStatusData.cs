@@ -3,8 +3,8 @@ namespace Calvetix.BELRARO.CBM20A.Oven.Serializers.StatusData {
     using System.Xml;
     using System.Xml.Schema;
     using System.Data.SqlTypes;
-    using Agilent.RapidControl.Box;
-    using Agilent.RapidControl.Types;
+    using Calvetix.UniversalControl.Box;
+    using Calvetix.UniversalControl.Types;
     using Calvetix.BELRARO.CBM20A.CommonData;
     using Calvetix.BELRARO.CBM20A.Oven;
     
@@ -199,12 +199,12 @@ namespace Calvetix.BELRARO.CBM20A.Oven.Serializers.StatusData {
         /// The match is exact and case-sensitive on the enum member name. For example, "eerror"
         /// throws instead of mapping to eError.
         /// </summary>
-        Agilent.RapidControl.Types.EDeviceErrorStates Read4_EDeviceErrorStates(string s) {
+        Calvetix.UniversalControl.Types.EDeviceErrorStates Read4_EDeviceErrorStates(string s) {
             switch (s) {
-                case @"eUnknown": return Agilent.RapidControl.Types.EDeviceErrorStates.eUnknown;
-                case @"eError": return Agilent.RapidControl.Types.EDeviceErrorStates.eError;
-                case @"eNoError": return Agilent.RapidControl.Types.EDeviceErrorStates.eNoError;
-                default: throw CreateUnknownConstantException(s, typeof(Agilent.RapidControl.Types.EDeviceErrorStates));
+                case @"eUnknown": return Calvetix.UniversalControl.Types.EDeviceErrorStates.eUnknown;
+                case @"eError": return Calvetix.UniversalControl.Types.EDeviceErrorStates.eError;
+                case @"eNoError": return Calvetix.UniversalControl.Types.EDeviceErrorStates.eNoError;
+                default: throw CreateUnknownConstantException(s, typeof(Calvetix.UniversalControl.Types.EDeviceErrorStates));
             }
         }
         
@@ -212,35 +212,35 @@ namespace Calvetix.BELRARO.CBM20A.Oven.Serializers.StatusData {
         /// The accepted set must cover every member the writer can emit. Otherwise a document
         /// written by this code could not be read back.
         /// </summary>
-        Agilent.RapidControl.Types.EDeviceRunStates Read3_EDeviceRunStates(string s) {
+        Calvetix.UniversalControl.Types.EDeviceRunStates Read3_EDeviceRunStates(string s) {
             switch (s) {
-                case @"eUnknown": return Agilent.RapidControl.Types.EDeviceRunStates.eUnknown;
-                case @"eRStandby": return Agilent.RapidControl.Types.EDeviceRunStates.eRStandby;
-                case @"eRIdle": return Agilent.RapidControl.Types.EDeviceRunStates.eRIdle;
-                case @"eRPrerun": return Agilent.RapidControl.Types.EDeviceRunStates.eRPrerun;
-                case @"eRInjecting": return Agilent.RapidControl.Types.EDeviceRunStates.eRInjecting;
-                case @"eRRun": return Agilent.RapidControl.Types.EDeviceRunStates.eRRun;
-                case @"eRPostrun": return Agilent.RapidControl.Types.EDeviceRunStates.eRPostrun;
-                default: throw CreateUnknownConstantException(s, typeof(Agilent.RapidControl.Types.EDeviceRunStates));
+                case @"eUnknown": return Calvetix.UniversalControl.Types.EDeviceRunStates.eUnknown;
+                case @"eRStandby": return Calvetix.UniversalControl.Types.EDeviceRunStates.eRStandby;
+                case @"eRIdle": return Calvetix.UniversalControl.Types.EDeviceRunStates.eRIdle;
+                case @"eRPrerun": return Calvetix.UniversalControl.Types.EDeviceRunStates.eRPrerun;
+                case @"eRInjecting": return Calvetix.UniversalControl.Types.EDeviceRunStates.eRInjecting;
+                case @"eRRun": return Calvetix.UniversalControl.Types.EDeviceRunStates.eRRun;
+                case @"eRPostrun": return Calvetix.UniversalControl.Types.EDeviceRunStates.eRPostrun;
+                default: throw CreateUnknownConstantException(s, typeof(Calvetix.UniversalControl.Types.EDeviceRunStates));
             }
         }
         
-        Agilent.RapidControl.Types.EDeviceReadyStates Read2_EDeviceReadyStates(string s) {
+        Calvetix.UniversalControl.Types.EDeviceReadyStates Read2_EDeviceReadyStates(string s) {
             switch (s) {
-                case @"eUnknown": return Agilent.RapidControl.Types.EDeviceReadyStates.eUnknown;
-                case @"eReady": return Agilent.RapidControl.Types.EDeviceReadyStates.eReady;
-                case @"eNotReady": return Agilent.RapidControl.Types.EDeviceReadyStates.eNotReady;
-                default: throw CreateUnknownConstantException(s, typeof(Agilent.RapidControl.Types.EDeviceReadyStates));
+                case @"eUnknown": return Calvetix.UniversalControl.Types.EDeviceReadyStates.eUnknown;
+                case @"eReady": return Calvetix.UniversalControl.Types.EDeviceReadyStates.eReady;
+                case @"eNotReady": return Calvetix.UniversalControl.Types.EDeviceReadyStates.eNotReady;
+                default: throw CreateUnknownConstantException(s, typeof(Calvetix.UniversalControl.Types.EDeviceReadyStates));
             }
         }
         
-        Agilent.RapidControl.Types.EDeviceConnectionStates Read1_EDeviceConnectionStates(string s) {
+        Calvetix.UniversalControl.Types.EDeviceConnectionStates Read1_EDeviceConnectionStates(string s) {
             switch (s) {
-                case @"eNotInitialized": return Agilent.RapidControl.Types.EDeviceConnectionStates.eNotInitialized;
-                case @"eOnline": return Agilent.RapidControl.Types.EDeviceConnectionStates.eOnline;
-                case @"eOffline": return Agilent.RapidControl.Types.EDeviceConnectionStates.eOffline;
-                case @"eMonitor": return Agilent.RapidControl.Types.EDeviceConnectionStates.eMonitor;
-                default: throw CreateUnknownConstantException(s, typeof(Agilent.RapidControl.Types.EDeviceConnectionStates));
+                case @"eNotInitialized": return Calvetix.UniversalControl.Types.EDeviceConnectionStates.eNotInitialized;
+                case @"eOnline": return Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOnline;
+                case @"eOffline": return Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOffline;
+                case @"eMonitor": return Calvetix.UniversalControl.Types.EDeviceConnectionStates.eMonitor;
+                default: throw CreateUnknownConstantException(s, typeof(Calvetix.UniversalControl.Types.EDeviceConnectionStates));
             }
         }
         

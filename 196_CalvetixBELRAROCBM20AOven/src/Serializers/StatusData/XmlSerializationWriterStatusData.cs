@@ -4,8 +4,8 @@ namespace Calvetix.BELRARO.CBM20A.Oven.Serializers.StatusData {
     using System.Xml;
     using System.Xml.Schema;
     using System.Data.SqlTypes;
-    using Agilent.RapidControl.Box;
-    using Agilent.RapidControl.Types;
+    using Calvetix.UniversalControl.Box;
+    using Calvetix.UniversalControl.Types;
     using Calvetix.BELRARO.CBM20A.CommonData;
     using Calvetix.BELRARO.CBM20A.Oven;
     
@@ -50,10 +50,10 @@ namespace Calvetix.BELRARO.CBM20A.Oven.Serializers.StatusData {
             if (needType) WriteXsiType(@"StatusData", @"");
             // The elements are written in a fixed order. The reader accepts any order, but other
             // consumers of this XML may rely on this one.
-            WriteElementString(@"ConnectionState", @"", Write1_EDeviceConnectionStates(((global::Agilent.RapidControl.Types.EDeviceConnectionStates)o.@ConnectionState)));
-            WriteElementString(@"ReadyState", @"", Write2_EDeviceReadyStates(((global::Agilent.RapidControl.Types.EDeviceReadyStates)o.@ReadyState)));
-            WriteElementString(@"RunState", @"", Write3_EDeviceRunStates(((global::Agilent.RapidControl.Types.EDeviceRunStates)o.@RunState)));
-            WriteElementString(@"ErrorState", @"", Write4_EDeviceErrorStates(((global::Agilent.RapidControl.Types.EDeviceErrorStates)o.@ErrorState)));
+            WriteElementString(@"ConnectionState", @"", Write1_EDeviceConnectionStates(((global::Calvetix.UniversalControl.Types.EDeviceConnectionStates)o.@ConnectionState)));
+            WriteElementString(@"ReadyState", @"", Write2_EDeviceReadyStates(((global::Calvetix.UniversalControl.Types.EDeviceReadyStates)o.@ReadyState)));
+            WriteElementString(@"RunState", @"", Write3_EDeviceRunStates(((global::Calvetix.UniversalControl.Types.EDeviceRunStates)o.@RunState)));
+            WriteElementString(@"ErrorState", @"", Write4_EDeviceErrorStates(((global::Calvetix.UniversalControl.Types.EDeviceErrorStates)o.@ErrorState)));
             // XmlConvert output is culture-independent. Booleans are written as "true" or "false".
             WriteElementStringRaw(@"SystemIsReadyForRun", @"", System.Xml.XmlConvert.ToString(((global::System.Boolean)o.@SystemIsReadyForRun)));
             WriteElementStringRaw(@"UseTemperatureControl", @"", System.Xml.XmlConvert.ToString(((global::System.Boolean)o.@UseTemperatureControl)));
@@ -70,15 +70,15 @@ namespace Calvetix.BELRARO.CBM20A.Oven.Serializers.StatusData {
             WriteEndElement(o);
         }
         
-        string Write4_EDeviceErrorStates(Agilent.RapidControl.Types.EDeviceErrorStates v) {
+        string Write4_EDeviceErrorStates(Calvetix.UniversalControl.Types.EDeviceErrorStates v) {
             string s = null;
             switch (v) {
-                case Agilent.RapidControl.Types.EDeviceErrorStates.eUnknown: s = @"eUnknown"; break;
-                case Agilent.RapidControl.Types.EDeviceErrorStates.eError: s = @"eError"; break;
-                case Agilent.RapidControl.Types.EDeviceErrorStates.eNoError: s = @"eNoError"; break;
+                case Calvetix.UniversalControl.Types.EDeviceErrorStates.eUnknown: s = @"eUnknown"; break;
+                case Calvetix.UniversalControl.Types.EDeviceErrorStates.eError: s = @"eError"; break;
+                case Calvetix.UniversalControl.Types.EDeviceErrorStates.eNoError: s = @"eNoError"; break;
                 // Widening to Int64 lets the error message show the numeric value of any enum
                 // member, including one that is not defined.
-                default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Agilent.RapidControl.Types.EDeviceErrorStates");
+                default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.UniversalControl.Types.EDeviceErrorStates");
             }
             return s;
         }
@@ -87,40 +87,40 @@ namespace Calvetix.BELRARO.CBM20A.Oven.Serializers.StatusData {
         /// This set must match Read3_EDeviceRunStates. A member emitted here but not accepted there
         /// would make the written file unreadable.
         /// </summary>
-        string Write3_EDeviceRunStates(Agilent.RapidControl.Types.EDeviceRunStates v) {
+        string Write3_EDeviceRunStates(Calvetix.UniversalControl.Types.EDeviceRunStates v) {
             string s = null;
             switch (v) {
-                case Agilent.RapidControl.Types.EDeviceRunStates.eUnknown: s = @"eUnknown"; break;
-                case Agilent.RapidControl.Types.EDeviceRunStates.eRStandby: s = @"eRStandby"; break;
-                case Agilent.RapidControl.Types.EDeviceRunStates.eRIdle: s = @"eRIdle"; break;
-                case Agilent.RapidControl.Types.EDeviceRunStates.eRPrerun: s = @"eRPrerun"; break;
-                case Agilent.RapidControl.Types.EDeviceRunStates.eRInjecting: s = @"eRInjecting"; break;
-                case Agilent.RapidControl.Types.EDeviceRunStates.eRRun: s = @"eRRun"; break;
-                case Agilent.RapidControl.Types.EDeviceRunStates.eRPostrun: s = @"eRPostrun"; break;
-                default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Agilent.RapidControl.Types.EDeviceRunStates");
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.eUnknown: s = @"eUnknown"; break;
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.eRStandby: s = @"eRStandby"; break;
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.eRIdle: s = @"eRIdle"; break;
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.eRPrerun: s = @"eRPrerun"; break;
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.eRInjecting: s = @"eRInjecting"; break;
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.eRRun: s = @"eRRun"; break;
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.eRPostrun: s = @"eRPostrun"; break;
+                default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.UniversalControl.Types.EDeviceRunStates");
             }
             return s;
         }
         
-        string Write2_EDeviceReadyStates(Agilent.RapidControl.Types.EDeviceReadyStates v) {
+        string Write2_EDeviceReadyStates(Calvetix.UniversalControl.Types.EDeviceReadyStates v) {
             string s = null;
             switch (v) {
-                case Agilent.RapidControl.Types.EDeviceReadyStates.eUnknown: s = @"eUnknown"; break;
-                case Agilent.RapidControl.Types.EDeviceReadyStates.eReady: s = @"eReady"; break;
-                case Agilent.RapidControl.Types.EDeviceReadyStates.eNotReady: s = @"eNotReady"; break;
-                default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Agilent.RapidControl.Types.EDeviceReadyStates");
+                case Calvetix.UniversalControl.Types.EDeviceReadyStates.eUnknown: s = @"eUnknown"; break;
+                case Calvetix.UniversalControl.Types.EDeviceReadyStates.eReady: s = @"eReady"; break;
+                case Calvetix.UniversalControl.Types.EDeviceReadyStates.eNotReady: s = @"eNotReady"; break;
+                default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.UniversalControl.Types.EDeviceReadyStates");
             }
             return s;
         }
         
-        string Write1_EDeviceConnectionStates(Agilent.RapidControl.Types.EDeviceConnectionStates v) {
+        string Write1_EDeviceConnectionStates(Calvetix.UniversalControl.Types.EDeviceConnectionStates v) {
             string s = null;
             switch (v) {
-                case Agilent.RapidControl.Types.EDeviceConnectionStates.eNotInitialized: s = @"eNotInitialized"; break;
-                case Agilent.RapidControl.Types.EDeviceConnectionStates.eOnline: s = @"eOnline"; break;
-                case Agilent.RapidControl.Types.EDeviceConnectionStates.eOffline: s = @"eOffline"; break;
-                case Agilent.RapidControl.Types.EDeviceConnectionStates.eMonitor: s = @"eMonitor"; break;
-                default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Agilent.RapidControl.Types.EDeviceConnectionStates");
+                case Calvetix.UniversalControl.Types.EDeviceConnectionStates.eNotInitialized: s = @"eNotInitialized"; break;
+                case Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOnline: s = @"eOnline"; break;
+                case Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOffline: s = @"eOffline"; break;
+                case Calvetix.UniversalControl.Types.EDeviceConnectionStates.eMonitor: s = @"eMonitor"; break;
+                default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.UniversalControl.Types.EDeviceConnectionStates");
             }
             return s;
         }

@@ -455,91 +455,91 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Serializers.StatusData {
         /// The device state enums from the RapidControl types are written by member name, including
         /// the "e" prefix, to match what readers parse.
         /// </summary>
-        private string Write4_EDeviceErrorStates(global::Agilent.RapidControl.Types.EDeviceErrorStates v) {
+        private string Write4_EDeviceErrorStates(global::Calvetix.UniversalControl.Types.EDeviceErrorStates v) {
             string s = null;
-            switch (((global::Agilent.RapidControl.Types.EDeviceErrorStates)(v))) {
-                case global::Agilent.RapidControl.Types.EDeviceErrorStates.eUnknown:
+            switch (((global::Calvetix.UniversalControl.Types.EDeviceErrorStates)(v))) {
+                case global::Calvetix.UniversalControl.Types.EDeviceErrorStates.eUnknown:
                     s = "eUnknown";
                     break;
-                case global::Agilent.RapidControl.Types.EDeviceErrorStates.eError:
+                case global::Calvetix.UniversalControl.Types.EDeviceErrorStates.eError:
                     s = "eError";
                     break;
-                case global::Agilent.RapidControl.Types.EDeviceErrorStates.eNoError:
+                case global::Calvetix.UniversalControl.Types.EDeviceErrorStates.eNoError:
                     s = "eNoError";
                     break;
                 default:
-                    throw this.CreateInvalidEnumValueException(((long)(v)).ToString(System.Globalization.CultureInfo.InvariantCulture), "Agilent.RapidControl.Types.EDeviceErrorStates");
+                    throw this.CreateInvalidEnumValueException(((long)(v)).ToString(System.Globalization.CultureInfo.InvariantCulture), "Calvetix.UniversalControl.Types.EDeviceErrorStates");
             }
             return s;
         }
         
-        private string Write3_EDeviceRunStates(global::Agilent.RapidControl.Types.EDeviceRunStates v) {
+        private string Write3_EDeviceRunStates(global::Calvetix.UniversalControl.Types.EDeviceRunStates v) {
             string s = null;
-            switch (((global::Agilent.RapidControl.Types.EDeviceRunStates)(v))) {
-                case global::Agilent.RapidControl.Types.EDeviceRunStates.eUnknown:
+            switch (((global::Calvetix.UniversalControl.Types.EDeviceRunStates)(v))) {
+                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.eUnknown:
                     s = "eUnknown";
                     break;
-                case global::Agilent.RapidControl.Types.EDeviceRunStates.eRStandby:
+                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.eRStandby:
                     s = "eRStandby";
                     break;
-                case global::Agilent.RapidControl.Types.EDeviceRunStates.eRIdle:
+                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.eRIdle:
                     s = "eRIdle";
                     break;
-                case global::Agilent.RapidControl.Types.EDeviceRunStates.eRPrerun:
+                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.eRPrerun:
                     s = "eRPrerun";
                     break;
-                case global::Agilent.RapidControl.Types.EDeviceRunStates.eRInjecting:
+                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.eRInjecting:
                     s = "eRInjecting";
                     break;
-                case global::Agilent.RapidControl.Types.EDeviceRunStates.eRRun:
+                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.eRRun:
                     s = "eRRun";
                     break;
-                case global::Agilent.RapidControl.Types.EDeviceRunStates.eRPostrun:
+                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.eRPostrun:
                     s = "eRPostrun";
                     break;
                 default:
-                    throw this.CreateInvalidEnumValueException(((long)(v)).ToString(System.Globalization.CultureInfo.InvariantCulture), "Agilent.RapidControl.Types.EDeviceRunStates");
+                    throw this.CreateInvalidEnumValueException(((long)(v)).ToString(System.Globalization.CultureInfo.InvariantCulture), "Calvetix.UniversalControl.Types.EDeviceRunStates");
             }
             return s;
         }
         
-        private string Write2_EDeviceReadyStates(global::Agilent.RapidControl.Types.EDeviceReadyStates v) {
+        private string Write2_EDeviceReadyStates(global::Calvetix.UniversalControl.Types.EDeviceReadyStates v) {
             string s = null;
-            switch (((global::Agilent.RapidControl.Types.EDeviceReadyStates)(v))) {
-                case global::Agilent.RapidControl.Types.EDeviceReadyStates.eUnknown:
+            switch (((global::Calvetix.UniversalControl.Types.EDeviceReadyStates)(v))) {
+                case global::Calvetix.UniversalControl.Types.EDeviceReadyStates.eUnknown:
                     s = "eUnknown";
                     break;
-                case global::Agilent.RapidControl.Types.EDeviceReadyStates.eReady:
+                case global::Calvetix.UniversalControl.Types.EDeviceReadyStates.eReady:
                     s = "eReady";
                     break;
-                case global::Agilent.RapidControl.Types.EDeviceReadyStates.eNotReady:
+                case global::Calvetix.UniversalControl.Types.EDeviceReadyStates.eNotReady:
                     s = "eNotReady";
                     break;
                 default:
-                    throw this.CreateInvalidEnumValueException(((long)(v)).ToString(System.Globalization.CultureInfo.InvariantCulture), "Agilent.RapidControl.Types.EDeviceReadyStates");
+                    throw this.CreateInvalidEnumValueException(((long)(v)).ToString(System.Globalization.CultureInfo.InvariantCulture), "Calvetix.UniversalControl.Types.EDeviceReadyStates");
             }
             return s;
         }
         
-        private string Write1_EDeviceConnectionStates(global::Agilent.RapidControl.Types.EDeviceConnectionStates v) {
+        private string Write1_EDeviceConnectionStates(global::Calvetix.UniversalControl.Types.EDeviceConnectionStates v) {
             string s = null;
             // A connection state outside these four throws, so the whole status write fails
             // instead of emitting a partial value.
-            switch (((global::Agilent.RapidControl.Types.EDeviceConnectionStates)(v))) {
-                case global::Agilent.RapidControl.Types.EDeviceConnectionStates.eNotInitialized:
+            switch (((global::Calvetix.UniversalControl.Types.EDeviceConnectionStates)(v))) {
+                case global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.eNotInitialized:
                     s = "eNotInitialized";
                     break;
-                case global::Agilent.RapidControl.Types.EDeviceConnectionStates.eOnline:
+                case global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOnline:
                     s = "eOnline";
                     break;
-                case global::Agilent.RapidControl.Types.EDeviceConnectionStates.eOffline:
+                case global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOffline:
                     s = "eOffline";
                     break;
-                case global::Agilent.RapidControl.Types.EDeviceConnectionStates.eMonitor:
+                case global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.eMonitor:
                     s = "eMonitor";
                     break;
                 default:
-                    throw this.CreateInvalidEnumValueException(((long)(v)).ToString(System.Globalization.CultureInfo.InvariantCulture), "Agilent.RapidControl.Types.EDeviceConnectionStates");
+                    throw this.CreateInvalidEnumValueException(((long)(v)).ToString(System.Globalization.CultureInfo.InvariantCulture), "Calvetix.UniversalControl.Types.EDeviceConnectionStates");
             }
             return s;
         }

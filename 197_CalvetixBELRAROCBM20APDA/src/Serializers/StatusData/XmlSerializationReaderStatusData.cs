@@ -1307,16 +1307,16 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Serializers.StatusData {
         /// <summary>
         /// Maps device error states by their exact names, including the leading e.
         /// </summary>
-        private global::Agilent.RapidControl.Types.EDeviceErrorStates Read4_EDeviceErrorStates(string s) {
+        private global::Calvetix.UniversalControl.Types.EDeviceErrorStates Read4_EDeviceErrorStates(string s) {
             switch (s) {
                 case @"eUnknown":
-                    return global::Agilent.RapidControl.Types.EDeviceErrorStates.eUnknown;
+                    return global::Calvetix.UniversalControl.Types.EDeviceErrorStates.eUnknown;
                 case @"eError":
-                    return global::Agilent.RapidControl.Types.EDeviceErrorStates.eError;
+                    return global::Calvetix.UniversalControl.Types.EDeviceErrorStates.eError;
                 case @"eNoError":
-                    return global::Agilent.RapidControl.Types.EDeviceErrorStates.eNoError;
+                    return global::Calvetix.UniversalControl.Types.EDeviceErrorStates.eNoError;
                 default:
-                    throw this.CreateUnknownConstantException(s, typeof(global::Agilent.RapidControl.Types.EDeviceErrorStates));
+                    throw this.CreateUnknownConstantException(s, typeof(global::Calvetix.UniversalControl.Types.EDeviceErrorStates));
             }
         }
         
@@ -1324,40 +1324,40 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Serializers.StatusData {
         /// Maps device run states by their exact names. A value that is not listed throws rather
         /// than being mapped to eUnknown.
         /// </summary>
-        private global::Agilent.RapidControl.Types.EDeviceRunStates Read3_EDeviceRunStates(string s) {
+        private global::Calvetix.UniversalControl.Types.EDeviceRunStates Read3_EDeviceRunStates(string s) {
             switch (s) {
                 case @"eUnknown":
-                    return global::Agilent.RapidControl.Types.EDeviceRunStates.eUnknown;
+                    return global::Calvetix.UniversalControl.Types.EDeviceRunStates.eUnknown;
                 case @"eRStandby":
-                    return global::Agilent.RapidControl.Types.EDeviceRunStates.eRStandby;
+                    return global::Calvetix.UniversalControl.Types.EDeviceRunStates.eRStandby;
                 case @"eRIdle":
-                    return global::Agilent.RapidControl.Types.EDeviceRunStates.eRIdle;
+                    return global::Calvetix.UniversalControl.Types.EDeviceRunStates.eRIdle;
                 case @"eRPrerun":
-                    return global::Agilent.RapidControl.Types.EDeviceRunStates.eRPrerun;
+                    return global::Calvetix.UniversalControl.Types.EDeviceRunStates.eRPrerun;
                 case @"eRInjecting":
-                    return global::Agilent.RapidControl.Types.EDeviceRunStates.eRInjecting;
+                    return global::Calvetix.UniversalControl.Types.EDeviceRunStates.eRInjecting;
                 case @"eRRun":
-                    return global::Agilent.RapidControl.Types.EDeviceRunStates.eRRun;
+                    return global::Calvetix.UniversalControl.Types.EDeviceRunStates.eRRun;
                 case @"eRPostrun":
-                    return global::Agilent.RapidControl.Types.EDeviceRunStates.eRPostrun;
+                    return global::Calvetix.UniversalControl.Types.EDeviceRunStates.eRPostrun;
                 default:
-                    throw this.CreateUnknownConstantException(s, typeof(global::Agilent.RapidControl.Types.EDeviceRunStates));
+                    throw this.CreateUnknownConstantException(s, typeof(global::Calvetix.UniversalControl.Types.EDeviceRunStates));
             }
         }
         
         /// <summary>
         /// Maps device ready states by exact name.
         /// </summary>
-        private global::Agilent.RapidControl.Types.EDeviceReadyStates Read2_EDeviceReadyStates(string s) {
+        private global::Calvetix.UniversalControl.Types.EDeviceReadyStates Read2_EDeviceReadyStates(string s) {
             switch (s) {
                 case @"eUnknown":
-                    return global::Agilent.RapidControl.Types.EDeviceReadyStates.eUnknown;
+                    return global::Calvetix.UniversalControl.Types.EDeviceReadyStates.eUnknown;
                 case @"eReady":
-                    return global::Agilent.RapidControl.Types.EDeviceReadyStates.eReady;
+                    return global::Calvetix.UniversalControl.Types.EDeviceReadyStates.eReady;
                 case @"eNotReady":
-                    return global::Agilent.RapidControl.Types.EDeviceReadyStates.eNotReady;
+                    return global::Calvetix.UniversalControl.Types.EDeviceReadyStates.eNotReady;
                 default:
-                    throw this.CreateUnknownConstantException(s, typeof(global::Agilent.RapidControl.Types.EDeviceReadyStates));
+                    throw this.CreateUnknownConstantException(s, typeof(global::Calvetix.UniversalControl.Types.EDeviceReadyStates));
             }
         }
         
@@ -1365,18 +1365,18 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Serializers.StatusData {
         /// Maps device connection states by exact name. There is no eUnknown case here, so
         /// unexpected text always throws.
         /// </summary>
-        private global::Agilent.RapidControl.Types.EDeviceConnectionStates Read1_EDeviceConnectionStates(string s) {
+        private global::Calvetix.UniversalControl.Types.EDeviceConnectionStates Read1_EDeviceConnectionStates(string s) {
             switch (s) {
                 case @"eNotInitialized":
-                    return global::Agilent.RapidControl.Types.EDeviceConnectionStates.eNotInitialized;
+                    return global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.eNotInitialized;
                 case @"eOnline":
-                    return global::Agilent.RapidControl.Types.EDeviceConnectionStates.eOnline;
+                    return global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOnline;
                 case @"eOffline":
-                    return global::Agilent.RapidControl.Types.EDeviceConnectionStates.eOffline;
+                    return global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOffline;
                 case @"eMonitor":
-                    return global::Agilent.RapidControl.Types.EDeviceConnectionStates.eMonitor;
+                    return global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.eMonitor;
                 default:
-                    throw this.CreateUnknownConstantException(s, typeof(global::Agilent.RapidControl.Types.EDeviceConnectionStates));
+                    throw this.CreateUnknownConstantException(s, typeof(global::Calvetix.UniversalControl.Types.EDeviceConnectionStates));
             }
         }
         

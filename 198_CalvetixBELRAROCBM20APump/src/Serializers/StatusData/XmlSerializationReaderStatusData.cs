@@ -477,16 +477,16 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Serializers.StatusData {
         /// Maps the text to the enum by exact, case-sensitive name. Any other text, including empty
         /// text, throws.
         /// </summary>
-        private Agilent.RapidControl.Types.EDeviceErrorStates Read4_EDeviceErrorStates(string s) {
+        private Calvetix.UniversalControl.Types.EDeviceErrorStates Read4_EDeviceErrorStates(string s) {
             switch (s) {
                 case "eUnknown":
-                    return Agilent.RapidControl.Types.EDeviceErrorStates.eUnknown;
+                    return Calvetix.UniversalControl.Types.EDeviceErrorStates.eUnknown;
                 case "eError":
-                    return Agilent.RapidControl.Types.EDeviceErrorStates.eError;
+                    return Calvetix.UniversalControl.Types.EDeviceErrorStates.eError;
                 case "eNoError":
-                    return Agilent.RapidControl.Types.EDeviceErrorStates.eNoError;
+                    return Calvetix.UniversalControl.Types.EDeviceErrorStates.eNoError;
                 default:
-                    throw CreateUnknownConstantException(s, typeof(Agilent.RapidControl.Types.EDeviceErrorStates));
+                    throw CreateUnknownConstantException(s, typeof(Calvetix.UniversalControl.Types.EDeviceErrorStates));
             }
         }
         
@@ -494,58 +494,58 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Serializers.StatusData {
         /// The run-state names must match the enum member names exactly. A value added to the enum
         /// needs a case here, or documents that use it will fail to read.
         /// </summary>
-        private Agilent.RapidControl.Types.EDeviceRunStates Read3_EDeviceRunStates(string s) {
+        private Calvetix.UniversalControl.Types.EDeviceRunStates Read3_EDeviceRunStates(string s) {
             switch (s) {
                 case "eUnknown":
-                    return Agilent.RapidControl.Types.EDeviceRunStates.eUnknown;
+                    return Calvetix.UniversalControl.Types.EDeviceRunStates.eUnknown;
                 case "eRStandby":
-                    return Agilent.RapidControl.Types.EDeviceRunStates.eRStandby;
+                    return Calvetix.UniversalControl.Types.EDeviceRunStates.eRStandby;
                 case "eRIdle":
-                    return Agilent.RapidControl.Types.EDeviceRunStates.eRIdle;
+                    return Calvetix.UniversalControl.Types.EDeviceRunStates.eRIdle;
                 case "eRPrerun":
-                    return Agilent.RapidControl.Types.EDeviceRunStates.eRPrerun;
+                    return Calvetix.UniversalControl.Types.EDeviceRunStates.eRPrerun;
                 case "eRInjecting":
-                    return Agilent.RapidControl.Types.EDeviceRunStates.eRInjecting;
+                    return Calvetix.UniversalControl.Types.EDeviceRunStates.eRInjecting;
                 case "eRRun":
-                    return Agilent.RapidControl.Types.EDeviceRunStates.eRRun;
+                    return Calvetix.UniversalControl.Types.EDeviceRunStates.eRRun;
                 case "eRPostrun":
-                    return Agilent.RapidControl.Types.EDeviceRunStates.eRPostrun;
+                    return Calvetix.UniversalControl.Types.EDeviceRunStates.eRPostrun;
                 default:
-                    throw CreateUnknownConstantException(s, typeof(Agilent.RapidControl.Types.EDeviceRunStates));
+                    throw CreateUnknownConstantException(s, typeof(Calvetix.UniversalControl.Types.EDeviceRunStates));
             }
         }
         
         /// <summary>
         /// Exact, case-sensitive mapping. Unrecognised text throws.
         /// </summary>
-        private Agilent.RapidControl.Types.EDeviceReadyStates Read2_EDeviceReadyStates(string s) {
+        private Calvetix.UniversalControl.Types.EDeviceReadyStates Read2_EDeviceReadyStates(string s) {
             switch (s) {
                 case "eUnknown":
-                    return Agilent.RapidControl.Types.EDeviceReadyStates.eUnknown;
+                    return Calvetix.UniversalControl.Types.EDeviceReadyStates.eUnknown;
                 case "eReady":
-                    return Agilent.RapidControl.Types.EDeviceReadyStates.eReady;
+                    return Calvetix.UniversalControl.Types.EDeviceReadyStates.eReady;
                 case "eNotReady":
-                    return Agilent.RapidControl.Types.EDeviceReadyStates.eNotReady;
+                    return Calvetix.UniversalControl.Types.EDeviceReadyStates.eNotReady;
                 default:
-                    throw CreateUnknownConstantException(s, typeof(Agilent.RapidControl.Types.EDeviceReadyStates));
+                    throw CreateUnknownConstantException(s, typeof(Calvetix.UniversalControl.Types.EDeviceReadyStates));
             }
         }
         
         /// <summary>
         /// Exact, case-sensitive mapping. Unrecognised text throws.
         /// </summary>
-        private Agilent.RapidControl.Types.EDeviceConnectionStates Read1_EDeviceConnectionStates(string s) {
+        private Calvetix.UniversalControl.Types.EDeviceConnectionStates Read1_EDeviceConnectionStates(string s) {
             switch (s) {
                 case "eNotInitialized":
-                    return Agilent.RapidControl.Types.EDeviceConnectionStates.eNotInitialized;
+                    return Calvetix.UniversalControl.Types.EDeviceConnectionStates.eNotInitialized;
                 case "eOnline":
-                    return Agilent.RapidControl.Types.EDeviceConnectionStates.eOnline;
+                    return Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOnline;
                 case "eOffline":
-                    return Agilent.RapidControl.Types.EDeviceConnectionStates.eOffline;
+                    return Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOffline;
                 case "eMonitor":
-                    return Agilent.RapidControl.Types.EDeviceConnectionStates.eMonitor;
+                    return Calvetix.UniversalControl.Types.EDeviceConnectionStates.eMonitor;
                 default:
-                    throw CreateUnknownConstantException(s, typeof(Agilent.RapidControl.Types.EDeviceConnectionStates));
+                    throw CreateUnknownConstantException(s, typeof(Calvetix.UniversalControl.Types.EDeviceConnectionStates));
             }
         }
         

@@ -41,10 +41,10 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Serializers.StatusData {
             if (needType) WriteXsiType(@"StatusData", @"");
             // Enums go through the Write helpers below, which emit member names, not numbers; an
             // undefined numeric value throws.
-            WriteElementString(@"ConnectionState", @"", Write1_EDeviceConnectionStates(((Agilent.RapidControl.Types.EDeviceConnectionStates)o.@ConnectionState)));
-            WriteElementString(@"ReadyState", @"", Write2_EDeviceReadyStates(((Agilent.RapidControl.Types.EDeviceReadyStates)o.@ReadyState)));
-            WriteElementString(@"RunState", @"", Write3_EDeviceRunStates(((Agilent.RapidControl.Types.EDeviceRunStates)o.@RunState)));
-            WriteElementString(@"ErrorState", @"", Write4_EDeviceErrorStates(((Agilent.RapidControl.Types.EDeviceErrorStates)o.@ErrorState)));
+            WriteElementString(@"ConnectionState", @"", Write1_EDeviceConnectionStates(((Calvetix.UniversalControl.Types.EDeviceConnectionStates)o.@ConnectionState)));
+            WriteElementString(@"ReadyState", @"", Write2_EDeviceReadyStates(((Calvetix.UniversalControl.Types.EDeviceReadyStates)o.@ReadyState)));
+            WriteElementString(@"RunState", @"", Write3_EDeviceRunStates(((Calvetix.UniversalControl.Types.EDeviceRunStates)o.@RunState)));
+            WriteElementString(@"ErrorState", @"", Write4_EDeviceErrorStates(((Calvetix.UniversalControl.Types.EDeviceErrorStates)o.@ErrorState)));
             // Raw writing is used because XmlConvert output for bools and numbers has no
             // characters to escape.
             WriteElementStringRaw(@"SystemIsReadyForRun", @"", System.Xml.XmlConvert.ToString((System.Boolean)((System.Boolean)o.@SystemIsReadyForRun)));
@@ -121,51 +121,51 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Serializers.StatusData {
         /// Maps each member to its name; any other value, for example one cast from an integer,
         /// throws with that number shown as text.
         /// </summary>
-        string Write4_EDeviceErrorStates(Agilent.RapidControl.Types.EDeviceErrorStates v) {
+        string Write4_EDeviceErrorStates(Calvetix.UniversalControl.Types.EDeviceErrorStates v) {
             string s = null;
             switch (v) {
-                case Agilent.RapidControl.Types.EDeviceErrorStates.@eUnknown: s = @"eUnknown"; break;
-                case Agilent.RapidControl.Types.EDeviceErrorStates.@eError: s = @"eError"; break;
-                case Agilent.RapidControl.Types.EDeviceErrorStates.@eNoError: s = @"eNoError"; break;
-                default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Agilent.RapidControl.Types.EDeviceErrorStates");
+                case Calvetix.UniversalControl.Types.EDeviceErrorStates.@eUnknown: s = @"eUnknown"; break;
+                case Calvetix.UniversalControl.Types.EDeviceErrorStates.@eError: s = @"eError"; break;
+                case Calvetix.UniversalControl.Types.EDeviceErrorStates.@eNoError: s = @"eNoError"; break;
+                default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.UniversalControl.Types.EDeviceErrorStates");
             }
             return s;
         }
 
-        string Write3_EDeviceRunStates(Agilent.RapidControl.Types.EDeviceRunStates v) {
+        string Write3_EDeviceRunStates(Calvetix.UniversalControl.Types.EDeviceRunStates v) {
             string s = null;
             switch (v) {
-                case Agilent.RapidControl.Types.EDeviceRunStates.@eUnknown: s = @"eUnknown"; break;
-                case Agilent.RapidControl.Types.EDeviceRunStates.@eRStandby: s = @"eRStandby"; break;
-                case Agilent.RapidControl.Types.EDeviceRunStates.@eRIdle: s = @"eRIdle"; break;
-                case Agilent.RapidControl.Types.EDeviceRunStates.@eRPrerun: s = @"eRPrerun"; break;
-                case Agilent.RapidControl.Types.EDeviceRunStates.@eRInjecting: s = @"eRInjecting"; break;
-                case Agilent.RapidControl.Types.EDeviceRunStates.@eRRun: s = @"eRRun"; break;
-                case Agilent.RapidControl.Types.EDeviceRunStates.@eRPostrun: s = @"eRPostrun"; break;
-                default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Agilent.RapidControl.Types.EDeviceRunStates");
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.@eUnknown: s = @"eUnknown"; break;
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.@eRStandby: s = @"eRStandby"; break;
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.@eRIdle: s = @"eRIdle"; break;
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.@eRPrerun: s = @"eRPrerun"; break;
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.@eRInjecting: s = @"eRInjecting"; break;
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.@eRRun: s = @"eRRun"; break;
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.@eRPostrun: s = @"eRPostrun"; break;
+                default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.UniversalControl.Types.EDeviceRunStates");
             }
             return s;
         }
 
-        string Write2_EDeviceReadyStates(Agilent.RapidControl.Types.EDeviceReadyStates v) {
+        string Write2_EDeviceReadyStates(Calvetix.UniversalControl.Types.EDeviceReadyStates v) {
             string s = null;
             switch (v) {
-                case Agilent.RapidControl.Types.EDeviceReadyStates.@eUnknown: s = @"eUnknown"; break;
-                case Agilent.RapidControl.Types.EDeviceReadyStates.@eReady: s = @"eReady"; break;
-                case Agilent.RapidControl.Types.EDeviceReadyStates.@eNotReady: s = @"eNotReady"; break;
-                default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Agilent.RapidControl.Types.EDeviceReadyStates");
+                case Calvetix.UniversalControl.Types.EDeviceReadyStates.@eUnknown: s = @"eUnknown"; break;
+                case Calvetix.UniversalControl.Types.EDeviceReadyStates.@eReady: s = @"eReady"; break;
+                case Calvetix.UniversalControl.Types.EDeviceReadyStates.@eNotReady: s = @"eNotReady"; break;
+                default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.UniversalControl.Types.EDeviceReadyStates");
             }
             return s;
         }
 
-        string Write1_EDeviceConnectionStates(Agilent.RapidControl.Types.EDeviceConnectionStates v) {
+        string Write1_EDeviceConnectionStates(Calvetix.UniversalControl.Types.EDeviceConnectionStates v) {
             string s = null;
             switch (v) {
-                case Agilent.RapidControl.Types.EDeviceConnectionStates.@eNotInitialized: s = @"eNotInitialized"; break;
-                case Agilent.RapidControl.Types.EDeviceConnectionStates.@eOnline: s = @"eOnline"; break;
-                case Agilent.RapidControl.Types.EDeviceConnectionStates.@eOffline: s = @"eOffline"; break;
-                case Agilent.RapidControl.Types.EDeviceConnectionStates.@eMonitor: s = @"eMonitor"; break;
-                default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Agilent.RapidControl.Types.EDeviceConnectionStates");
+                case Calvetix.UniversalControl.Types.EDeviceConnectionStates.@eNotInitialized: s = @"eNotInitialized"; break;
+                case Calvetix.UniversalControl.Types.EDeviceConnectionStates.@eOnline: s = @"eOnline"; break;
+                case Calvetix.UniversalControl.Types.EDeviceConnectionStates.@eOffline: s = @"eOffline"; break;
+                case Calvetix.UniversalControl.Types.EDeviceConnectionStates.@eMonitor: s = @"eMonitor"; break;
+                default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.UniversalControl.Types.EDeviceConnectionStates");
             }
             return s;
         }

@@ -9,8 +9,8 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Serializers.StatusData
     using Calvetix.BELRARO.DataHelper;
     using Calvetix.BELRARO.CBM20A.SystemController;
     using Calvetix.BELRARO.CBM20A.CommonData;
-    using Agilent.RapidControl.KeyValueInterfaces;
-    using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+    using Calvetix.UniversalControl.KeyValueInterfaces;
+    using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 
     /// <summary>
     /// This class is used to serialize the StatusData class into XML through an XmlSerializer instance.

@@ -2,7 +2,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Serializers.StatusData
 {
     using System.Xml.Serialization;
     using System.Xml.Schema;
-    using Agilent.RapidControl.Types;
+    using Calvetix.UniversalControl.Types;
     using Calvetix.BELRARO.CBM20A.CommonData;
 
     /// <summary>

@@ -1,7 +1,7 @@
 namespace Calvetix.BELRARO.CBM20A.SystemController.Serializers.StatusData {
     using System.Xml;
     using System.Xml.Serialization;
-    using Agilent.RapidControl.Types;
+    using Calvetix.UniversalControl.Types;
     using Calvetix.BELRARO.CBM20A.SystemController;
     using Calvetix.BELRARO.CBM20A.CommonData;
     
@@ -55,10 +55,10 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Serializers.StatusData {
             }
             // Each enum is converted to a fixed name through a switch, not ToString, so any value
             // with no name in the switch throws and no partial text is left in an unnamed element.
-            this.WriteElementString("ConnectionState", "", this.Write1_EDeviceConnectionStates(((Agilent.RapidControl.Types.EDeviceConnectionStates)(o.ConnectionState))));
-            this.WriteElementString("ReadyState", "", this.Write2_EDeviceReadyStates(((Agilent.RapidControl.Types.EDeviceReadyStates)(o.ReadyState))));
-            this.WriteElementString("RunState", "", this.Write3_EDeviceRunStates(((Agilent.RapidControl.Types.EDeviceRunStates)(o.RunState))));
-            this.WriteElementString("ErrorState", "", this.Write4_EDeviceErrorStates(((Agilent.RapidControl.Types.EDeviceErrorStates)(o.ErrorState))));
+            this.WriteElementString("ConnectionState", "", this.Write1_EDeviceConnectionStates(((Calvetix.UniversalControl.Types.EDeviceConnectionStates)(o.ConnectionState))));
+            this.WriteElementString("ReadyState", "", this.Write2_EDeviceReadyStates(((Calvetix.UniversalControl.Types.EDeviceReadyStates)(o.ReadyState))));
+            this.WriteElementString("RunState", "", this.Write3_EDeviceRunStates(((Calvetix.UniversalControl.Types.EDeviceRunStates)(o.RunState))));
+            this.WriteElementString("ErrorState", "", this.Write4_EDeviceErrorStates(((Calvetix.UniversalControl.Types.EDeviceErrorStates)(o.ErrorState))));
             // The Raw writers skip escaping; they are used only for XmlConvert output, which never
             // holds markup characters.
             this.WriteElementStringRaw("SystemIsReadyForRun", "", System.Xml.XmlConvert.ToString(((bool)(o.SystemIsReadyForRun))));
@@ -593,89 +593,89 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Serializers.StatusData {
         /// The device state tokens keep their e prefix exactly as the member names, so they match
         /// the enum names in the external library.
         /// </summary>
-        private string Write4_EDeviceErrorStates(Agilent.RapidControl.Types.EDeviceErrorStates v) {
+        private string Write4_EDeviceErrorStates(Calvetix.UniversalControl.Types.EDeviceErrorStates v) {
             string s = null;
             switch (v) {
-                case Agilent.RapidControl.Types.EDeviceErrorStates.eUnknown:
+                case Calvetix.UniversalControl.Types.EDeviceErrorStates.eUnknown:
                     s = @"eUnknown";
                     break;
-                case Agilent.RapidControl.Types.EDeviceErrorStates.eError:
+                case Calvetix.UniversalControl.Types.EDeviceErrorStates.eError:
                     s = @"eError";
                     break;
-                case Agilent.RapidControl.Types.EDeviceErrorStates.eNoError:
+                case Calvetix.UniversalControl.Types.EDeviceErrorStates.eNoError:
                     s = @"eNoError";
                     break;
                 default:
-                    throw this.CreateInvalidEnumValueException(((long)(v)).ToString(System.Globalization.CultureInfo.InvariantCulture), "Agilent.RapidControl.Types.EDeviceErrorStates");
+                    throw this.CreateInvalidEnumValueException(((long)(v)).ToString(System.Globalization.CultureInfo.InvariantCulture), "Calvetix.UniversalControl.Types.EDeviceErrorStates");
             }
             return s;
         }
         
-        private string Write3_EDeviceRunStates(Agilent.RapidControl.Types.EDeviceRunStates v) {
+        private string Write3_EDeviceRunStates(Calvetix.UniversalControl.Types.EDeviceRunStates v) {
             string s = null;
             switch (v) {
-                case Agilent.RapidControl.Types.EDeviceRunStates.eUnknown:
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.eUnknown:
                     s = @"eUnknown";
                     break;
-                case Agilent.RapidControl.Types.EDeviceRunStates.eRStandby:
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.eRStandby:
                     s = @"eRStandby";
                     break;
-                case Agilent.RapidControl.Types.EDeviceRunStates.eRIdle:
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.eRIdle:
                     s = @"eRIdle";
                     break;
-                case Agilent.RapidControl.Types.EDeviceRunStates.eRPrerun:
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.eRPrerun:
                     s = @"eRPrerun";
                     break;
-                case Agilent.RapidControl.Types.EDeviceRunStates.eRInjecting:
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.eRInjecting:
                     s = @"eRInjecting";
                     break;
-                case Agilent.RapidControl.Types.EDeviceRunStates.eRRun:
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.eRRun:
                     s = @"eRRun";
                     break;
-                case Agilent.RapidControl.Types.EDeviceRunStates.eRPostrun:
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.eRPostrun:
                     s = @"eRPostrun";
                     break;
                 default:
-                    throw this.CreateInvalidEnumValueException(((long)(v)).ToString(System.Globalization.CultureInfo.InvariantCulture), "Agilent.RapidControl.Types.EDeviceRunStates");
+                    throw this.CreateInvalidEnumValueException(((long)(v)).ToString(System.Globalization.CultureInfo.InvariantCulture), "Calvetix.UniversalControl.Types.EDeviceRunStates");
             }
             return s;
         }
         
-        private string Write2_EDeviceReadyStates(Agilent.RapidControl.Types.EDeviceReadyStates v) {
+        private string Write2_EDeviceReadyStates(Calvetix.UniversalControl.Types.EDeviceReadyStates v) {
             string s = null;
             switch (v) {
-                case Agilent.RapidControl.Types.EDeviceReadyStates.eUnknown:
+                case Calvetix.UniversalControl.Types.EDeviceReadyStates.eUnknown:
                     s = @"eUnknown";
                     break;
-                case Agilent.RapidControl.Types.EDeviceReadyStates.eReady:
+                case Calvetix.UniversalControl.Types.EDeviceReadyStates.eReady:
                     s = @"eReady";
                     break;
-                case Agilent.RapidControl.Types.EDeviceReadyStates.eNotReady:
+                case Calvetix.UniversalControl.Types.EDeviceReadyStates.eNotReady:
                     s = @"eNotReady";
                     break;
                 default:
-                    throw this.CreateInvalidEnumValueException(((long)(v)).ToString(System.Globalization.CultureInfo.InvariantCulture), "Agilent.RapidControl.Types.EDeviceReadyStates");
+                    throw this.CreateInvalidEnumValueException(((long)(v)).ToString(System.Globalization.CultureInfo.InvariantCulture), "Calvetix.UniversalControl.Types.EDeviceReadyStates");
             }
             return s;
         }
         
-        private string Write1_EDeviceConnectionStates(Agilent.RapidControl.Types.EDeviceConnectionStates v) {
+        private string Write1_EDeviceConnectionStates(Calvetix.UniversalControl.Types.EDeviceConnectionStates v) {
             string s = null;
             switch (v) {
-                case Agilent.RapidControl.Types.EDeviceConnectionStates.eNotInitialized:
+                case Calvetix.UniversalControl.Types.EDeviceConnectionStates.eNotInitialized:
                     s = @"eNotInitialized";
                     break;
-                case Agilent.RapidControl.Types.EDeviceConnectionStates.eOnline:
+                case Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOnline:
                     s = @"eOnline";
                     break;
-                case Agilent.RapidControl.Types.EDeviceConnectionStates.eOffline:
+                case Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOffline:
                     s = @"eOffline";
                     break;
-                case Agilent.RapidControl.Types.EDeviceConnectionStates.eMonitor:
+                case Calvetix.UniversalControl.Types.EDeviceConnectionStates.eMonitor:
                     s = @"eMonitor";
                     break;
                 default:
-                    throw this.CreateInvalidEnumValueException(((long)(v)).ToString(System.Globalization.CultureInfo.InvariantCulture), "Agilent.RapidControl.Types.EDeviceConnectionStates");
+                    throw this.CreateInvalidEnumValueException(((long)(v)).ToString(System.Globalization.CultureInfo.InvariantCulture), "Calvetix.UniversalControl.Types.EDeviceConnectionStates");
             }
             return s;
         }

@@ -2,7 +2,7 @@ using System;
 using System.Xml.Serialization;
 using System.Collections;
 using System.Xml.Schema;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.Types;
 
 namespace Calvetix.BELRARO.CBM20A.UVD.Serializers.MethodData
 {

@@ -2,7 +2,7 @@ using System;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Globalization;
-using Agilent.RapidControl.Types;
+using Calvetix.UniversalControl.Types;
 
 namespace Calvetix.BELRARO.CBM20A.UVD.Serializers.StatusData
 {
@@ -56,10 +56,10 @@ namespace Calvetix.BELRARO.CBM20A.UVD.Serializers.StatusData
             if (needType) WriteXsiType(@"StatusData", @"");
             // Each enum goes through a switch that throws on any value not listed. A flag
             // combination or an out-of-range cast stops the whole document.
-            WriteElementString(@"ConnectionState", @"", Write1_EDeviceConnectionStates(((global::Agilent.RapidControl.Types.EDeviceConnectionStates)o.@ConnectionState)));
-            WriteElementString(@"ReadyState", @"", Write2_EDeviceReadyStates(((global::Agilent.RapidControl.Types.EDeviceReadyStates)o.@ReadyState)));
-            WriteElementString(@"RunState", @"", Write3_EDeviceRunStates(((global::Agilent.RapidControl.Types.EDeviceRunStates)o.@RunState)));
-            WriteElementString(@"ErrorState", @"", Write4_EDeviceErrorStates(((global::Agilent.RapidControl.Types.EDeviceErrorStates)o.@ErrorState)));
+            WriteElementString(@"ConnectionState", @"", Write1_EDeviceConnectionStates(((global::Calvetix.UniversalControl.Types.EDeviceConnectionStates)o.@ConnectionState)));
+            WriteElementString(@"ReadyState", @"", Write2_EDeviceReadyStates(((global::Calvetix.UniversalControl.Types.EDeviceReadyStates)o.@ReadyState)));
+            WriteElementString(@"RunState", @"", Write3_EDeviceRunStates(((global::Calvetix.UniversalControl.Types.EDeviceRunStates)o.@RunState)));
+            WriteElementString(@"ErrorState", @"", Write4_EDeviceErrorStates(((global::Calvetix.UniversalControl.Types.EDeviceErrorStates)o.@ErrorState)));
             // XmlConvert writes booleans as lowercase true or false. This is the form XML Schema
             // readers expect, not .NET's "True".
             WriteElementStringRaw(@"SystemIsReadyForRun", @"", System.Xml.XmlConvert.ToString((System.Boolean)((System.Boolean)o.@SystemIsReadyForRun)));
@@ -108,45 +108,45 @@ namespace Calvetix.BELRARO.CBM20A.UVD.Serializers.StatusData
             return s;
         }
 
-        string Write4_EDeviceErrorStates(global::Agilent.RapidControl.Types.EDeviceErrorStates v)
+        string Write4_EDeviceErrorStates(global::Calvetix.UniversalControl.Types.EDeviceErrorStates v)
         {
             string s = null;
             switch (v)
             {
-                case global::Agilent.RapidControl.Types.EDeviceErrorStates.@eUnknown: s = @"eUnknown"; break;
-                case global::Agilent.RapidControl.Types.EDeviceErrorStates.@eError: s = @"eError"; break;
-                case global::Agilent.RapidControl.Types.EDeviceErrorStates.@eNoError: s = @"eNoError"; break;
-                default: throw CreateInvalidEnumValueException(((long)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Agilent.RapidControl.Types.EDeviceErrorStates");
+                case global::Calvetix.UniversalControl.Types.EDeviceErrorStates.@eUnknown: s = @"eUnknown"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceErrorStates.@eError: s = @"eError"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceErrorStates.@eNoError: s = @"eNoError"; break;
+                default: throw CreateInvalidEnumValueException(((long)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.UniversalControl.Types.EDeviceErrorStates");
             }
             return s;
         }
 
-        string Write3_EDeviceRunStates(global::Agilent.RapidControl.Types.EDeviceRunStates v)
+        string Write3_EDeviceRunStates(global::Calvetix.UniversalControl.Types.EDeviceRunStates v)
         {
             string s = null;
             switch (v)
             {
-                case global::Agilent.RapidControl.Types.EDeviceRunStates.@eUnknown: s = @"eUnknown"; break;
-                case global::Agilent.RapidControl.Types.EDeviceRunStates.@eRStandby: s = @"eRStandby"; break;
-                case global::Agilent.RapidControl.Types.EDeviceRunStates.@eRIdle: s = @"eRIdle"; break;
-                case global::Agilent.RapidControl.Types.EDeviceRunStates.@eRPrerun: s = @"eRPrerun"; break;
-                case global::Agilent.RapidControl.Types.EDeviceRunStates.@eRInjecting: s = @"eRInjecting"; break;
-                case global::Agilent.RapidControl.Types.EDeviceRunStates.@eRRun: s = @"eRRun"; break;
-                case global::Agilent.RapidControl.Types.EDeviceRunStates.@eRPostrun: s = @"eRPostrun"; break;
-                default: throw CreateInvalidEnumValueException(((long)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Agilent.RapidControl.Types.EDeviceRunStates");
+                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.@eUnknown: s = @"eUnknown"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.@eRStandby: s = @"eRStandby"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.@eRIdle: s = @"eRIdle"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.@eRPrerun: s = @"eRPrerun"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.@eRInjecting: s = @"eRInjecting"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.@eRRun: s = @"eRRun"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.@eRPostrun: s = @"eRPostrun"; break;
+                default: throw CreateInvalidEnumValueException(((long)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.UniversalControl.Types.EDeviceRunStates");
             }
             return s;
         }
 
-        string Write2_EDeviceReadyStates(global::Agilent.RapidControl.Types.EDeviceReadyStates v)
+        string Write2_EDeviceReadyStates(global::Calvetix.UniversalControl.Types.EDeviceReadyStates v)
         {
             string s = null;
             switch (v)
             {
-                case global::Agilent.RapidControl.Types.EDeviceReadyStates.@eUnknown: s = @"eUnknown"; break;
-                case global::Agilent.RapidControl.Types.EDeviceReadyStates.@eReady: s = @"eReady"; break;
-                case global::Agilent.RapidControl.Types.EDeviceReadyStates.@eNotReady: s = @"eNotReady"; break;
-                default: throw CreateInvalidEnumValueException(((long)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Agilent.RapidControl.Types.EDeviceReadyStates");
+                case global::Calvetix.UniversalControl.Types.EDeviceReadyStates.@eUnknown: s = @"eUnknown"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceReadyStates.@eReady: s = @"eReady"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceReadyStates.@eNotReady: s = @"eNotReady"; break;
+                default: throw CreateInvalidEnumValueException(((long)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.UniversalControl.Types.EDeviceReadyStates");
             }
             return s;
         }
@@ -155,16 +155,16 @@ namespace Calvetix.BELRARO.CBM20A.UVD.Serializers.StatusData
         /// The connection state is written under its enum member name. A value outside the four
         /// listed members causes the snapshot to fail rather than write a number.
         /// </summary>
-        string Write1_EDeviceConnectionStates(global::Agilent.RapidControl.Types.EDeviceConnectionStates v)
+        string Write1_EDeviceConnectionStates(global::Calvetix.UniversalControl.Types.EDeviceConnectionStates v)
         {
             string s = null;
             switch (v)
             {
-                case global::Agilent.RapidControl.Types.EDeviceConnectionStates.@eNotInitialized: s = @"eNotInitialized"; break;
-                case global::Agilent.RapidControl.Types.EDeviceConnectionStates.@eOnline: s = @"eOnline"; break;
-                case global::Agilent.RapidControl.Types.EDeviceConnectionStates.@eOffline: s = @"eOffline"; break;
-                case global::Agilent.RapidControl.Types.EDeviceConnectionStates.@eMonitor: s = @"eMonitor"; break;
-                default: throw CreateInvalidEnumValueException(((long)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Agilent.RapidControl.Types.EDeviceConnectionStates");
+                case global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.@eNotInitialized: s = @"eNotInitialized"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.@eOnline: s = @"eOnline"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.@eOffline: s = @"eOffline"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.@eMonitor: s = @"eMonitor"; break;
+                default: throw CreateInvalidEnumValueException(((long)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.UniversalControl.Types.EDeviceConnectionStates");
             }
             return s;
         }

@@ -1,5 +1,5 @@
-using Agilent.RapidControl.KeyValueInterfaces;
-using Agilent.RapidControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.CommonData
 {

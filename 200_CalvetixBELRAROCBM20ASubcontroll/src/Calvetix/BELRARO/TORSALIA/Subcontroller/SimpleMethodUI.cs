@@ -6,10 +6,10 @@ using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
 
-using Agilent.RapidControl.Types;
-using Agilent.RapidControl.DataInterfaces;
-using Agilent.RapidControl.ResourceInterfaces;
-using Agilent.RapidControl.UI.MethodInterfaces;
+using Calvetix.UniversalControl.Types;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.ResourceInterfaces;
+using Calvetix.UniversalControl.UI.MethodInterfaces;
 
 using Infragistics.Win.Misc;
 
@@ -22,7 +22,7 @@ namespace Calvetix.BELRARO.TORSALIA.Subcontroller
     /// <summary>
     /// シングル型メソッド編集UI
     /// </summary>
-    public partial class SimpleMethodUI : MethodBaseUI, IRCUIMethodModifyState, IRCResourcesProvider
+    public partial class SimpleMethodUI : MethodBaseUI, IUCUIMethodModifyState, IUCResourcesProvider
     {
         // コンボボックスの選択値
         private static readonly int DEGASSING_UNIT_OFF = 0;
@@ -89,7 +89,7 @@ namespace Calvetix.BELRARO.TORSALIA.Subcontroller
 
         #endregion
 
-        #region IRCUIMethodModifyState メンバ
+        #region IUCUIMethodModifyState メンバ
 
         /// <summary>
         /// Configurationの設定
@@ -395,21 +395,21 @@ namespace Calvetix.BELRARO.TORSALIA.Subcontroller
 
         #endregion
 
-        #region IRCUIMethodModifyStateEvents メンバ
+        #region IUCUIMethodModifyStateEvents メンバ
 
-        public event Agilent.RapidControl.Types.DriverRequestEventHandler DriverRequest
+        public event Calvetix.UniversalControl.Types.DriverRequestEventHandler DriverRequest
         {
             add { _driverRequest += value; }
             remove { _driverRequest -= value; }
         }
 
-        public event Agilent.RapidControl.Types.LogEntryEventHandler LogEntry
+        public event Calvetix.UniversalControl.Types.LogEntryEventHandler LogEntry
         {
             add { _logEntry += value; }
             remove { _logEntry -= value; }
         }
 
-        public event Agilent.RapidControl.Types.UpdateExpectedTraceEventHandler UpdateExpectedTrace
+        public event Calvetix.UniversalControl.Types.UpdateExpectedTraceEventHandler UpdateExpectedTrace
         {
             add { _updateExpectedTrace += value; }
             remove { _updateExpectedTrace -= value; }
@@ -433,7 +433,7 @@ namespace Calvetix.BELRARO.TORSALIA.Subcontroller
             _logEntry(localizedMessage, enMessage);
         }
 
-        private void FireDriverRequest(string[] identifiers, IRCDriverRequest[] driverRequestList)
+        private void FireDriverRequest(string[] identifiers, IUCDriverRequest[] driverRequestList)
         {
             if ( _driverRequest != null)
             {
@@ -462,7 +462,7 @@ namespace Calvetix.BELRARO.TORSALIA.Subcontroller
 
         #endregion
 
-        #region IRCUIMethodModifyState
+        #region IUCUIMethodModifyState
 
         /// <summary>
         /// 変更があるかの判定
@@ -481,7 +481,7 @@ namespace Calvetix.BELRARO.TORSALIA.Subcontroller
             // handlers.
             _ultraComboDegassingUnit.ReadOnly = readOnly;
         }
-        public event Agilent.RapidControl.Types.DirtyEventHandler DirtyEvent
+        public event Calvetix.UniversalControl.Types.DirtyEventHandler DirtyEvent
         {
             add { _dirtyEvent += value; }
             remove { _dirtyEvent -= value; }
@@ -489,9 +489,9 @@ namespace Calvetix.BELRARO.TORSALIA.Subcontroller
 
         #endregion
 
-        #region IRCResourcesProvider メンバ
+        #region IUCResourcesProvider メンバ
 
-        public void GetResourceInterface(string identifier,out IRCResources resources)
+        public void GetResourceInterface(string identifier,out IUCResources resources)
         {
             // Only the properties resource ID is served; every other identifier gets null.
             if (identifier == MethodUIResources.ID_RESOURCE_PROPERTIES)

@@ -1,0 +1,9 @@
+#!/usr/bin/env bash
+# Builds every project of Calvetix.sln into out/ and runs every test project (out/tests/*.Tests.dll)
+# with xunit's net48 console runner under Mono, in a virtual X display for the forms.
+set -euo pipefail
+cd "$(dirname "$0")"
+export MONO_IOMAP=all
+dotnet build Calvetix.sln -nologo -v q
+runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
+xvfb-run -a mono "$runner" out/tests/*.Tests.dll
