@@ -116,12 +116,12 @@ namespace Calvetix.GCInfrastructureServices
             // メッセージをビルド
             StringBuilder sb = new StringBuilder(message);
             sb.Append(GetCallMethodInfo(2));
-            // The written line holds the message and exception.StackTrace only. exception must be
-            // non-null, and one that was never thrown has no stack trace.
+            // The written line holds the message, the caller frame and exception.StackTrace.
+            // exception must be non-null, and one that was never thrown has no stack trace.
             TraceEventType eventType = GetTraceEventType(logLevel);
 
             // ログ出力
-            _trace.TraceEvent(eventType, 1, DateTime.Now.ToString() + " " + message + " " + exception.StackTrace);
+            _trace.TraceEvent(eventType, 1, DateTime.Now.ToString() + " " + sb.ToString() + " " + exception.StackTrace);
 
             // フラッシュする
             _trace.Flush();

@@ -6,7 +6,7 @@ namespace Calvetix.GCUCInformation
     /// Configuration part of an auxiliary trace. The properties have no defaults, so the strings
     /// start as null.
     /// </summary>
-    public class UCAuxTraceInfo : IUCAuxTraceInfo
+    public class UCAuxTraceInfo : IUCAuxTraceInfo, IUCTraceInfoEx
     {
         #region IUCAuxTraceInfo Members
 

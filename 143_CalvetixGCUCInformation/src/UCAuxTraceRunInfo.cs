@@ -6,7 +6,7 @@ namespace Calvetix.GCUCInformation
     /// Auxiliary trace run settings. Both constructors fill every property, so no string is null
     /// and neither sub-object is null.
     /// </summary>
-    public class UCAuxTraceRunInfo : IUCAuxTraceRunInfo
+    public class UCAuxTraceRunInfo : IUCAuxTraceRunInfo, IUCTraceInfoEx
     {
         public bool AdjustRunTime       { get; set; }
         public IUCTraceRunInfoPostRunACQ PostRunACQ  { get; set; }

@@ -6,7 +6,7 @@ namespace Calvetix.GCUCInformation
     /// Combines the chromatographic flags, the plot values and the identity values. TraceChromInfo,
     /// TracePlotInfo and TraceIdInfo each fill one of these groups.
     /// </summary>
-    public class UCChromTraceInfo : IUCChromTraceInfo
+    public class UCChromTraceInfo : IUCChromTraceInfo, IUCTraceInfoEx
     {
         #region IUCChromTraceInfo Members
         public bool  IsEquidistant { get; set; }

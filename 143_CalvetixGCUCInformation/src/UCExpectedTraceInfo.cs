@@ -6,7 +6,7 @@ namespace Calvetix.GCUCInformation
     /// Expected trace description. The properties have no defaults, so the strings start as null
     /// and the multiplier starts at 0.
     /// </summary>
-    public class UCExpectedTraceInfo : IUCExpectedTraceInfo
+    public class UCExpectedTraceInfo : IUCExpectedTraceInfo, IUCTraceInfoEx
     {
         #region IUCExpectedTraceInfo Members
         public string DetectorName { get; set; }

@@ -6,7 +6,7 @@ namespace Calvetix.GCUCInformation
     /// Configuration part of a monitor trace. All properties are unset until they are assigned, so
     /// the strings start as null and the multiplier starts at 0.
     /// </summary>
-    public class UCMonitorTraceInfo : IUCMonitorTraceInfo
+    public class UCMonitorTraceInfo : IUCMonitorTraceInfo, IUCTraceInfoEx
     {
         #region IUCMonitorTraceInfo Members
         // Configuration part of monitor trace (See UCMonitorTraceDataInfo)

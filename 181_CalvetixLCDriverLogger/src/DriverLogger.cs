@@ -28,7 +28,7 @@ namespace Calvetix.LCDriver.Logger
         /// One named logger is shared by every method, so all driver output lands under the
         /// "Calvetix.LCLogger" rules.
         /// </summary>
-        static Calvetix.LCDriver.NLog.Logger _logger = Calvetix.LCDriver.NLog.LogManager.GetLogger("Calvetix.LCLogger");
+        static NLog.Logger _logger = NLog.LogManager.GetLogger("Calvetix.LCLogger");
 
         private static readonly string EXCEPTION_HEADDER = "Exception detail:";
 
@@ -105,22 +105,22 @@ namespace Calvetix.LCDriver.Logger
 
             switch (errorCode)
             {
-                case Calvetix.UniversalControl.Types.ELogErrorCodes.LOG_FATAL:
+                case Calvetix.UniversalControl.Types.ELogErrorCodes.eLogAndAbortSequence:
                     _logger.Fatal(message);
                     break;
 				// An inoperable state is logged at the same Error level as a plain error.
-				case Calvetix.UniversalControl.Types.ELogErrorCodes.LOG_INOPERABLE:
-                case Calvetix.UniversalControl.Types.ELogErrorCodes.LOG_ERROR:
+				case Calvetix.UniversalControl.Types.ELogErrorCodes.eLogAndAbortSequenceAfterRunCompletes:
+                case Calvetix.UniversalControl.Types.ELogErrorCodes.eLogAndAbortCurrentRunOnly:
                     _logger.Error(message);
                     break;
 				// Control information is raised to Warn, one level above the other information
 				// codes.
-				case Calvetix.UniversalControl.Types.ELogErrorCodes.LOG_INFORMATION_CONTROLS:
+				case Calvetix.UniversalControl.Types.ELogErrorCodes.eLogWarningMessage:
                     _logger.Warn(message);
                     break;
-                case Calvetix.UniversalControl.Types.ELogErrorCodes.LOG_INFORMATION_STATUS:
-                case Calvetix.UniversalControl.Types.ELogErrorCodes.LOG_INFORMATION_METHOD:
-				case Calvetix.UniversalControl.Types.ELogErrorCodes.LOG_INFORMATION_ANALYSIS:
+                case Calvetix.UniversalControl.Types.ELogErrorCodes.eLogInformationMessage:
+                case Calvetix.UniversalControl.Types.ELogErrorCodes.eLogDataAuditTrailEntry:
+				case Calvetix.UniversalControl.Types.ELogErrorCodes.eLogAndUserStoppedCurrentRun:
                     _logger.Info(message);
                     break;
                 // Any code not listed falls back to Error, so an unmapped code is never logged at
@@ -139,19 +139,19 @@ namespace Calvetix.LCDriver.Logger
 
             switch (errorCode)
             {
-                case Calvetix.UniversalControl.Types.ELogErrorCodes.LOG_FATAL:
+                case Calvetix.UniversalControl.Types.ELogErrorCodes.eLogAndAbortSequence:
                     _logger.FatalException(message, exception);
                     break;
-                case Calvetix.UniversalControl.Types.ELogErrorCodes.LOG_INOPERABLE:
-                case Calvetix.UniversalControl.Types.ELogErrorCodes.LOG_ERROR:
+                case Calvetix.UniversalControl.Types.ELogErrorCodes.eLogAndAbortSequenceAfterRunCompletes:
+                case Calvetix.UniversalControl.Types.ELogErrorCodes.eLogAndAbortCurrentRunOnly:
                     _logger.ErrorException(message, exception);
                     break;
-                case Calvetix.UniversalControl.Types.ELogErrorCodes.LOG_INFORMATION_CONTROLS:
+                case Calvetix.UniversalControl.Types.ELogErrorCodes.eLogWarningMessage:
                     _logger.WarnException(message, exception);
                     break;
-                case Calvetix.UniversalControl.Types.ELogErrorCodes.LOG_INFORMATION_STATUS:
-                case Calvetix.UniversalControl.Types.ELogErrorCodes.LOG_INFORMATION_METHOD:
-                case Calvetix.UniversalControl.Types.ELogErrorCodes.LOG_INFORMATION_ANALYSIS:
+                case Calvetix.UniversalControl.Types.ELogErrorCodes.eLogInformationMessage:
+                case Calvetix.UniversalControl.Types.ELogErrorCodes.eLogDataAuditTrailEntry:
+                case Calvetix.UniversalControl.Types.ELogErrorCodes.eLogAndUserStoppedCurrentRun:
                     _logger.InfoException(message, exception);
                     break;
                 // Mirrors the default in LogMessage, so unlisted codes log at Error here too.
@@ -169,32 +169,32 @@ namespace Calvetix.LCDriver.Logger
         {
             if (message == null) message = string.Empty;
 
-            // Example: WARNING with "lamp cold" gives "UCControlException: WARNING, lamp cold".
+            // Example: LogWarningMessage with "lamp cold" gives "UCControlException: LogWarningMessage, lamp cold".
             string outputMsg = string.Format("UCControlException: {0}, {1}", action.ToString(), message);
             System.Diagnostics.Trace.WriteLine(outputMsg);
 
             switch (action)
             {
-                case Calvetix.UniversalControl.Types.UCControlException.UCActions.FATALERROR:
+                case Calvetix.UniversalControl.Types.UCControlException.UCActions.LogAndAbortSequence:
                     _logger.Fatal(outputMsg);
                     break;
-                case Calvetix.UniversalControl.Types.UCControlException.UCActions.CONTROLERROR:
-                case Calvetix.UniversalControl.Types.UCControlException.UCActions.DATAERROR:
+                case Calvetix.UniversalControl.Types.UCControlException.UCActions.LogAndAbortCurrentRunOnly:
+                case Calvetix.UniversalControl.Types.UCControlException.UCActions.LogAndAbortSequenceAfterRunCompletes:
                     _logger.Error(outputMsg);
                     break;
-                case Calvetix.UniversalControl.Types.UCControlException.UCActions.WARNING:
+                case Calvetix.UniversalControl.Types.UCControlException.UCActions.LogWarningMessage:
                     _logger.Warn(outputMsg);
                     break;
-                case Calvetix.UniversalControl.Types.UCControlException.UCActions.INFORMATIONSTATUS:
-                case Calvetix.UniversalControl.Types.UCControlException.UCActions.INFORMATIONMETHODFILEIMPORT:
-                case Calvetix.UniversalControl.Types.UCControlException.UCActions.INFORMATIONANALYSISPROCESS:
+                case Calvetix.UniversalControl.Types.UCControlException.UCActions.LogInformationMessage:
+                case Calvetix.UniversalControl.Types.UCControlException.UCActions.LogDataAuditTrailEntry:
+                case Calvetix.UniversalControl.Types.UCControlException.UCActions.LogAndUserStoppedCurrentRun:
                     _logger.Info(outputMsg);
                     break;
                 default:
                     _logger.Error(outputMsg);
                     break;
             }
-            // The detail is written for every action, including FATALERROR. When Trace is
+            // The detail is written for every action, including LogAndAbortSequence. When Trace is
             // disabled, only the summary line above is recorded.
             _logger.TraceException(EXCEPTION_HEADDER, exception);
         }
