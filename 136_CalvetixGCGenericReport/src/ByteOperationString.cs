@@ -74,7 +74,7 @@ namespace Calvetix.GCGenericReport {
 			}
 
 			// Empty lines are dropped.
-			var lines = _value.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+			var lines = _value.Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
 
 			var stringList = new List<string>();
 			foreach (var line in lines) {

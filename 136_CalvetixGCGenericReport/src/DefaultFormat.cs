@@ -189,8 +189,8 @@ namespace Calvetix.GCGenericReport {
         /// <returns>It is divided into more than one lines and returns.</returns>
         private string DivideOneLineToMultiline(ByteOperationString oneLineString, bool paddedRight, int totalLength) {
             string wrappedString = oneLineString.CreateWrapped(totalLength);
-            // This assumes CreateWrapped separates lines with CRLF; empty lines are dropped.
-            string[] multilinesString = wrappedString.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+            // CreateWrapped separates lines with Environment.NewLine; empty lines are dropped.
+            string[] multilinesString = wrappedString.Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
 
             StringBuilder builder = new StringBuilder();
             foreach(string lineString in multilinesString) {

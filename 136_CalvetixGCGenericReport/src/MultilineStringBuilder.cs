@@ -92,7 +92,7 @@ namespace Calvetix.GCGenericReport {
         /// <param name="stringData">Multi-line string</param>
         public void Append(string stringData) {
             // Blank lines in the input are dropped, so they do not take up a row.
-            string[] multilinesString = stringData.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+            string[] multilinesString = stringData.Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
             List<string> multilines = multilinesString.ToList();
 
             Append(multilines);

@@ -50,7 +50,7 @@ namespace Calvetix.GCGenericReport {
         public string GetIndentedString(string content) {
             string indent = RepeatedStringFactory.Create(TAB_STRING, _indentIndex);
             // Empty lines are removed, so blank lines inside the content are lost.
-            string[] lines = content.Split(new string[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries);
+            string[] lines = content.Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
             // This value is not used here.
             int maxLength = GetContentsLength();
 
@@ -62,9 +62,9 @@ namespace Calvetix.GCGenericReport {
                     builder.AppendLine();
                 }
             }
-            // A trailing CRLF is restored after the split removed it; without it, joined report
+            // A trailing line break is restored after the split removed it; without it, joined report
             // lines would run together.
-            if (content.EndsWith("\r\n")) {
+            if (content.EndsWith(Environment.NewLine)) {
                 builder.AppendLine();
             }
 

@@ -5,40 +5,6 @@ using Calvetix.LCDriver.CommonData.Serializers.AutoPurgeStatusData;
 namespace Calvetix.LCDriver.CommonData
 {
     /// <summary>
-    /// オートパージの状態の列挙子です。
-    /// </summary>
-    public enum EnumAutoPurgeStatus
-    {
-        /// <summary>
-        /// 未対応です。
-        /// </summary>
-        NotSupported = -1,
-        /// <summary>
-        /// 初期状態です。
-        /// </summary>
-        NotExecute = 0,
-        /// <summary>
-        /// 待機中です。
-        /// </summary>
-        Standby = 1,
-        /// <summary>
-        /// 動作中です。
-        /// </summary>
-        Operating = 2,
-        /// <summary>
-        /// 正常終了です。
-        /// </summary>
-        Completed = 3,
-        /// <summary>
-        /// 異常終了です。
-        /// </summary>
-        Failed = 4,
-        /// <summary>
-        /// 中止です。
-        /// </summary>
-        Canceled = 5,
-    }
-    /// <summary>
     /// パージの結果を保持します
     /// </summary>
     [SerializableAttribute()]
@@ -208,7 +174,7 @@ namespace Calvetix.LCDriver.CommonData
             // The two RI detector slots are laid out as index 0 for flow path A and index 1 for
             // flow path B, following the A and B method settings.
             _purgeStatus_RIDetector = new EnumAutoPurgeStatus[2];
-            // Zero-filled new arrays hold EnumAutoPurgeStatus value 0, which is NotExecute, and a
+            // Zero-filled new arrays hold EnumAutoPurgeStatus value 0, which is None, and a
             // progress value of 0.
             _purgeProgress_RIDetector = new int[2];
         }

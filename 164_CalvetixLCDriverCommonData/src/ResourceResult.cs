@@ -15,7 +15,7 @@ namespace Calvetix.LCDriver.CommonData
         /// <summary>
         /// private member
         /// </summary>
-        EResourceResult _resourceResult = EResourceResult.NONE;
+        EResourceResult _resourceResult = EResourceResult.OK;
 
         /// <summary>
         /// Create a result with the given execution result and string.
@@ -24,7 +24,7 @@ namespace Calvetix.LCDriver.CommonData
         /// <param name="resultString">Result string</param>
 		public ResourceResult(EResourceResult resourceResult, string resultString)
 		{
-            // The NONE field initializer is always overwritten here.
+            // The OK field initializer is always overwritten here.
             _resourceResult = resourceResult;
             _resultString   = resultString;
 		}

@@ -428,7 +428,7 @@ namespace Calvetix.LCDriver.CommonData
         /// the value order: index 0 is Off and 1 is On. Reordering any of these arrays changes
         /// which text a stored value shows.
         /// </summary>
-        public static readonly string[] POWER_ON_OFF = { Resources.TimeProgram_Value_Power_Off, Resources.TimeProgram_Value_Power_On };
+        public static readonly string[] POWER_ON_OFF = { Properties.Resources.TimeProgram_Value_Power_Off, Properties.Resources.TimeProgram_Value_Power_On };
         /// <summary>
         /// Index 0 is the no-filter text and the remaining entries are numeric response values. The
         /// last entry, 2.0, sits after 10.0 rather than in sorted order, so its index is 10 and
@@ -438,7 +438,7 @@ namespace Calvetix.LCDriver.CommonData
         /// settings.
         /// </summary>
         public static readonly string[] RESPONSE_TEXTS = { 
-            Resources.TimeProgram_Value_Response_NoFilter,
+            Properties.Resources.TimeProgram_Value_Response_NoFilter,
             0.05m.ToString(),
             0.1m.ToString(),
             0.5m.ToString(),
@@ -454,51 +454,51 @@ namespace Calvetix.LCDriver.CommonData
         /// Index 0 is x1, 1 is x4, 2 is x16; any value above 2 has no text.
         /// </summary>
         public static readonly string[] GAIN_TEXTS = { 
-            Resources.TimeProgram_Value_Gain_x1, 
-            Resources.TimeProgram_Value_Gain_x4, 
-            Resources.TimeProgram_Value_Gain_x16
+            Properties.Resources.TimeProgram_Value_Gain_x1, 
+            Properties.Resources.TimeProgram_Value_Gain_x4, 
+            Properties.Resources.TimeProgram_Value_Gain_x16
         };
         /// <summary>
         /// Order runs from High at index 0 to Low at index 2, the reverse of increasing sensitivity
         /// wording, so an index cannot be compared as a magnitude.
         /// </summary>
         public static readonly string[] SENSITIVITY_TEXTS = { 
-            Resources.TimeProgram_Value_Sensitivity_High, 
-            Resources.TimeProgram_Value_Sensitivity_Medium, 
-            Resources.TimeProgram_Value_Sensitivity_Low
+            Properties.Resources.TimeProgram_Value_Sensitivity_High, 
+            Properties.Resources.TimeProgram_Value_Sensitivity_Medium, 
+            Properties.Resources.TimeProgram_Value_Sensitivity_Low
         };
         /// <summary>
         /// Index 3 combines both lamps, so the values act like Off, D2, W and D2 plus W.
         /// </summary>
         public static readonly string[] LAMP_TEXTS = { 
-            Resources.TimeProgram_Value_UVD_Lamp_Off, 
-            Resources.TimeProgram_Value_UVD_Lamp_D2,
-            Resources.TimeProgram_Value_UVD_Lamp_W,
-            Resources.TimeProgram_Value_UVD_Lamp_D2_W
+            Properties.Resources.TimeProgram_Value_UVD_Lamp_Off, 
+            Properties.Resources.TimeProgram_Value_UVD_Lamp_D2,
+            Properties.Resources.TimeProgram_Value_UVD_Lamp_W,
+            Properties.Resources.TimeProgram_Value_UVD_Lamp_D2_W
         };
         /// <summary>
         /// Positive is index 0 and Negative is index 1.
         /// </summary>
         public static readonly string[] POLARITY_TEXTS = { 
-            Resources.TimeProgram_Value_Polarity_Positive, 
-            Resources.TimeProgram_Value_Polarity_Negative
+            Properties.Resources.TimeProgram_Value_Polarity_Positive, 
+            Properties.Resources.TimeProgram_Value_Polarity_Negative
         };
 
         /// <summary>
         /// Auto is index 0 and Drain is index 1.
         /// </summary>
         public static readonly string[] WASTE_TEXTS = { 
-            Resources.TimeProgram_Value_Waste_Auto,
-            Resources.TimeProgram_Value_Waste_Drain
+            Properties.Resources.TimeProgram_Value_Waste_Auto,
+            Properties.Resources.TimeProgram_Value_Waste_Drain
         };
 
         /// <summary>
         /// Three states for this unit: Off at 0, Purge at 1 and Operate at 2.
         /// </summary>
         public static readonly string[] DEGASSING_UNIT_TEXTS = { 
-            Resources.TimeProgram_Value_DegassingUnit_Off,
-            Resources.TimeProgram_Value_DegassingUnit_Purge,
-            Resources.TimeProgram_Value_DegassingUnit_Operate
+            Properties.Resources.TimeProgram_Value_DegassingUnit_Off,
+            Properties.Resources.TimeProgram_Value_DegassingUnit_Purge,
+            Properties.Resources.TimeProgram_Value_DegassingUnit_Operate
         };
         /// <summary>
         /// The integrated variant offers only Off at 0 and On at 1, so a Purge or Operate value
@@ -506,8 +506,8 @@ namespace Calvetix.LCDriver.CommonData
         /// type.
         /// </summary>
         public static readonly string[] INTEGRATEDLC_DEGASSING_UNIT_TEXTS = { 
-            Resources.TimeProgram_Value_DegassingUnit_Off,
-            Resources.TimeProgram_Value_DegassingUnit_On
+            Properties.Resources.TimeProgram_Value_DegassingUnit_Off,
+            Properties.Resources.TimeProgram_Value_DegassingUnit_On
         };
     }
 }

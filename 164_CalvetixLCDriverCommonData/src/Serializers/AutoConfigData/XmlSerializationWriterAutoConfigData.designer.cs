@@ -98,16 +98,16 @@ namespace Calvetix.LCDriver.CommonData.Serializers.AutoConfigData {
             if ((needType == true)) {
                 this.WriteXsiType("CbmConfigData", "");
             }
-            this.WriteElementStringRaw("CH", "", System.Xml.XmlConvert.ToString(((short)(o.@CH))));
-            this.WriteElementStringRaw("ID", "", System.Xml.XmlConvert.ToString(((short)(o.@ID))));
-            this.WriteElementStringRaw("Port", "", System.Xml.XmlConvert.ToString(((short)(o.@Port))));
+            this.WriteElementStringRaw("CH", "", System.Xml.XmlConvert.ToString(((byte)(o.@CH))));
+            this.WriteElementStringRaw("ID", "", System.Xml.XmlConvert.ToString(((ushort)(o.@ID))));
+            this.WriteElementStringRaw("Port", "", System.Xml.XmlConvert.ToString(((ushort)(o.@Port))));
             this.WriteElementString("Name", "", ((string)(o.@Name)));
             this.WriteElementString("ShortName", "", ((string)(o.@ShortName)));
             this.WriteElementString("RomVersion", "", ((string)(o.@RomVersion)));
             this.WriteElementString("SerialNo", "", ((string)(o.@SerialNo)));
-            this.WriteElementStringRaw("SubID", "", System.Xml.XmlConvert.ToString(((short)(o.@SubID))));
-            this.WriteElementStringRaw("Data", "", System.Xml.XmlConvert.ToString(((bool)(o.@Data))));
-            this.WriteElementStringRaw("CbmData", "", System.Xml.XmlConvert.ToString(((bool)(o.@CbmData))));
+            this.WriteElementStringRaw("SubID", "", System.Xml.XmlConvert.ToString(((ushort)(o.@SubID))));
+            this.WriteElementStringRaw("Data", "", System.Xml.XmlConvert.ToString(((uint)(o.@Data))));
+            this.WriteElementStringRaw("CbmData", "", System.Xml.XmlConvert.ToString(((uint)(o.@CbmData))));
             this.WriteEndElement(o);
         }
         

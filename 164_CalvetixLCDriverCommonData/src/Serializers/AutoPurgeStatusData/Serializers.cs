@@ -813,7 +813,7 @@ namespace Calvetix.LCDriver.CommonData.Serializers.AutoPurgeMethodData {
                 }
                 this.WriteEndElement();
             }
-            this.WriteElementStringRaw("InitConc", "", System.Xml.XmlConvert.ToString(((int)(o.InitConc))));
+            this.WriteElementStringRaw("InitConc", "", System.Xml.XmlConvert.ToString(((bool)(o.InitConc))));
             this.WriteElementStringRaw("InitConcTime", "", System.Xml.XmlConvert.ToString(((int)(o.InitConcTime))));
             this.WriteElementStringRaw("WaitTime", "", System.Xml.XmlConvert.ToString(((int)(o.WaitTime))));
             this.WriteElementStringRaw("Flow", "", System.Xml.XmlConvert.ToString(((double)(o.Flow))));

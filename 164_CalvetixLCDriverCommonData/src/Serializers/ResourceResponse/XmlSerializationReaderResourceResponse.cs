@@ -3,6 +3,8 @@ using System.Xml.Serialization;
 
 namespace Calvetix.LCDriver.CommonData.Serializers.ResourceResponse
 {
+    using ResultData = Calvetix.LCDriver.CommonData.ResultData;
+
     /// <summary>
     /// Reads a ResourceResponse back from XML. Every element must be unqualified (empty namespace);
     /// element names are matched by reference against strings interned in InitIDs, so these fields
