@@ -166,7 +166,7 @@ namespace Calvetix.GCUCKeyValue
     /// Uc key识别接口的实现
     /// </summary>
     /// <seealso cref="IUCKeyIdentificationString" />
-    public class UCIdentificationString : IUCKeyIdentificationString
+    public class UCIdentificationString : IUCKeyIdentificationString, IUCKeyIdentificationDefault, IUCKeyIdentificationAccessMode
     {
         private IIDMetaData _metaData;  //Metadata (immutable value)
         private IValueConverter _converter; //Converter (immutable value)
@@ -238,9 +238,9 @@ namespace Calvetix.GCUCKeyValue
                 // Every setting that is not read-only is reported with the Access mode.
                 if (_metaData.IsReadonly())
                 {
-                    return eKeyIdentificationAccessModeTypes.Readonly;
+                    return eKeyIdentificationAccessModeTypes.ReadOnly;
                 }
-                return eKeyIdentificationAccessModeTypes.Access;
+                return eKeyIdentificationAccessModeTypes.ReadWrite;
             }
         }
     }

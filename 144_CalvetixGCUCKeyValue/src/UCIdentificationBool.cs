@@ -7,7 +7,7 @@ namespace Calvetix.GCUCKeyValue
     /// <summary>
     /// True/false field; ID, name, default value and access mode all come from the metadata.
     /// </summary>
-    public class UCIdentificationBool : IUCKeyIdentificationBool
+    public class UCIdentificationBool : IUCKeyIdentificationBool, IUCKeyIdentificationDefault, IUCKeyIdentificationAccessMode
     {
         
         private IIDMetaData _metaData;
@@ -65,8 +65,8 @@ namespace Calvetix.GCUCKeyValue
             get
             {
                 if (_metaData.IsReadonly())
-                    return eKeyIdentificationAccessModeTypes.READONLY;
-                return eKeyIdentificationAccessModeTypes.READWRITE;
+                    return eKeyIdentificationAccessModeTypes.ReadOnly;
+                return eKeyIdentificationAccessModeTypes.ReadWrite;
             }
         }
     }

@@ -9,7 +9,7 @@ namespace Calvetix.GCUCKeyValue
     /// <summary>
     /// Nested group field. It covers both a repeated list and a record of named members.
     /// </summary>
-    public class UCIdentificationCollection : IUCKeyIdentificationCollection
+    public class UCIdentificationCollection : IUCKeyIdentificationCollection, IUCKeyIdentificationDefault, IUCKeyIdentificationAccessMode
     {
         private IIDMetaData _metaData;
         private IValueConverter _valueConverter;
@@ -53,8 +53,8 @@ namespace Calvetix.GCUCKeyValue
             get
             {
                 if (_metaData.IsReadonly())
-                    return eKeyIdentificationAccessModeTypes.READONLY;
-                return eKeyIdentificationAccessModeTypes.READWRITE;
+                    return eKeyIdentificationAccessModeTypes.ReadOnly;
+                return eKeyIdentificationAccessModeTypes.ReadWrite;
             }
         }
 

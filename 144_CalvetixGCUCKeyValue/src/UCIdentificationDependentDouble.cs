@@ -10,7 +10,7 @@ namespace Calvetix.GCUCKeyValue
     /// Decimal field whose unit, decimal places and limits depend on the current values of other
     /// settings, captured when the field is created.
     /// </summary>
-    public class UCIdentificationDependentDouble : IUCKeyIdentificationDouble
+    public class UCIdentificationDependentDouble : IUCKeyIdentificationDouble, IUCKeyIdentificationDefault, IUCKeyIdentificationAccessMode, IUCKeyIdentificationUnit, IUCKeyIdentificationFormattingDouble, IUCKeyIdentificationLimitDouble
     {
         private readonly int DEFAULT_DECIMAL_PLACE = 10;
         private IIDMetaData _metaData;
@@ -71,8 +71,8 @@ namespace Calvetix.GCUCKeyValue
             get
             {
                 if (_metaData.IsReadonly())
-                    return eKeyIdentificationAccessModeTypes.READONLY;
-                return eKeyIdentificationAccessModeTypes.READWRITE;
+                    return eKeyIdentificationAccessModeTypes.ReadOnly;
+                return eKeyIdentificationAccessModeTypes.ReadWrite;
             }
         }
 

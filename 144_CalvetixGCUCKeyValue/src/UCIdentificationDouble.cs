@@ -8,7 +8,7 @@ namespace Calvetix.GCUCKeyValue
     /// <summary>
     /// Decimal field with fixed unit, decimal places, increment and limits.
     /// </summary>
-    public class UCIdentificationDouble : IUCKeyIdentificationDouble
+    public class UCIdentificationDouble : IUCKeyIdentificationDouble, IUCKeyIdentificationDefault, IUCKeyIdentificationAccessMode, IUCKeyIdentificationUnit, IUCKeyIdentificationFormattingDouble, IUCKeyIdentificationLimitDouble
     {
         private readonly int DEFAULT_DECIMAL_PLACE = 10;
         private IIDMetaData _metaData;
@@ -54,8 +54,8 @@ namespace Calvetix.GCUCKeyValue
             get
             {
                 if (_metaData.IsReadonly())
-                    return eKeyIdentificationAccessModeTypes.READONLY;
-                return eKeyIdentificationAccessModeTypes.READWRITE;
+                    return eKeyIdentificationAccessModeTypes.ReadOnly;
+                return eKeyIdentificationAccessModeTypes.ReadWrite;
             }
         }
 

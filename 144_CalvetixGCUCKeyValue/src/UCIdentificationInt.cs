@@ -6,7 +6,7 @@ namespace Calvetix.GCUCKeyValue {
     /// <summary>
     /// 数値型Key識別実装
     /// </summary>
-    public class UCIdentificationInt : IUCKeyIdentificationInt {
+    public class UCIdentificationInt : IUCKeyIdentificationInt, IUCKeyIdentificationDefault, IUCKeyIdentificationAccessMode, IUCKeyIdentificationUnit, IUCKeyIdentificationFormattingInt, IUCKeyIdentificationLimitInt {
         //! メタ情報
         private IIDMetaData _metaData;
         //! value converter
@@ -44,8 +44,8 @@ namespace Calvetix.GCUCKeyValue {
         }
         public eKeyIdentificationAccessModeTypes AccessMode {
             get {
-                if(_metaData.IsReadonly()) return eKeyIdentificationAccessModeTypes.Readonly;
-                return eKeyIdentificationAccessModeTypes.Update;
+                if(_metaData.IsReadonly()) return eKeyIdentificationAccessModeTypes.ReadOnly;
+                return eKeyIdentificationAccessModeTypes.ReadWrite;
             }
         }
         public string Unit {

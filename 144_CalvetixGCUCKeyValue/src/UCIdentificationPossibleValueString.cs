@@ -9,7 +9,7 @@ namespace Calvetix.GCUCKeyValue
     /// Pick-list text field: ID, name, default and access mode come from a plain text
     /// identification, and only PossibleValues is added here.
     /// </summary>
-    public class UCIdentificationPossibleValueString : IUCKeyIdentificationString , IUCKeyIdentificationPossibleValuesString
+    public class UCIdentificationPossibleValueString : IUCKeyIdentificationString , IUCKeyIdentificationPossibleValuesString, IUCKeyIdentificationDefault, IUCKeyIdentificationAccessMode
     {
         private IValueConverter _converter;
         private IIDMetaData _metaData;

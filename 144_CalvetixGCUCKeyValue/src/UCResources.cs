@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.GCKeyValueMetaData;
 
 namespace Calvetix.GCUCKeyValue {
@@ -46,8 +47,8 @@ namespace Calvetix.GCUCKeyValue {
         #region IUCResources メンバ
 
         /// <summary>
-        /// An ID is reported as SpecificationNotFound when no definition exists at all, and as
-        /// Invalid when the definition exists but the item is not currently available.
+        /// An ID is reported as UnknownID when no definition exists at all, and as
+        /// Unavailable when the definition exists but the item is not currently available.
         /// </summary>
         public IUCResourceResult CheckResource(string ID) {
             String internalID = ToInternalID(ID);
@@ -55,8 +56,8 @@ namespace Calvetix.GCUCKeyValue {
             DataSearchService searcher = new DataSearchService();
             IIDData target_data = searcher.FindAvailable(_targetData, internalID);
             IIDData target_meta = searcher.Find(_targetData, internalID);
-            if(target_meta == null) return new UCResourceResult(EResourceResult.SpecificationNotFound, String.Empty);
-            if(target_data == null || !target_meta.IsAvailable()) return new UCResourceResult(EResourceResult.Invalid, String.Empty);
+            if(target_meta == null) return new UCResourceResult(EResourceResult.UnknownID, String.Empty);
+            if(target_data == null || !target_meta.IsAvailable()) return new UCResourceResult(EResourceResult.Unavailable, String.Empty);
             return new UCResourceResult(EResourceResult.OK, String.Empty);
         }
 
@@ -77,12 +78,12 @@ namespace Calvetix.GCUCKeyValue {
         }
 
         /// <summary>
-        /// No resource actions are supported; every call returns Invalid and sets outParameters to
+        /// No resource actions are supported; every call returns Unavailable and sets outParameters to
         /// null.
         /// </summary>
         public IUCResourceResult ExecuteResourceAction(string resourceID, IUCKeyValueCollection inParameters, out IUCKeyValueCollection outParameters) {
             outParameters = null;
-            return new UCResourceResult(EResourceResult.Invalid, String.Empty);
+            return new UCResourceResult(EResourceResult.Unavailable, String.Empty);
         }
 
         /// <summary>
@@ -113,17 +114,17 @@ namespace Calvetix.GCUCKeyValue {
             IIDData target_meta = searcher.Find(_targetData, internalID);
             if(target_meta == null) {
                 value = null;
-                return new UCResourceResult(EResourceResult.SpecificationNotFound, String.Empty);
+                return new UCResourceResult(EResourceResult.UnknownID, String.Empty);
             }
             if(target_data == null || !target_meta.IsAvailable()) {
                 value = null;
-                return new UCResourceResult(EResourceResult.Invalid, String.Empty);
+                return new UCResourceResult(EResourceResult.Unavailable, String.Empty);
             }
             // Dependent items are converted to their display unit before the converter sees them;
-            // a null from the converter is reported as OutOfRange.
+            // a null from the converter is reported as InvalidValue.
             IValueAbstruct val = GetValueInDisplay(target_meta);
             value = _valueConverter.ToRCKeyValue(val);
-            if(value == null) return new UCResourceResult(EResourceResult.OutOfRange, String.Empty);
+            if(value == null) return new UCResourceResult(EResourceResult.InvalidValue, String.Empty);
             return new UCResourceResult(EResourceResult.OK, String.Empty);
         }
 
@@ -218,17 +219,17 @@ namespace Calvetix.GCUCKeyValue {
                 IIDData target_meta = searcher.Find(_targetData, internal_ID);
                 if(target_meta == null) {
                     isOK = false;
-                    results_list.Add(new UCResourceResult(EResourceResult.SpecificationNotFound, String.Empty));
+                    results_list.Add(new UCResourceResult(EResourceResult.UnknownID, String.Empty));
                     continue;
                 }
                 if(target_data == null || !target_meta.IsAvailable()) {
                     isOK = false;
-                    results_list.Add(new UCResourceResult(EResourceResult.Invalid, String.Empty));
+                    results_list.Add(new UCResourceResult(EResourceResult.Unavailable, String.Empty));
                     continue;
                 }
                 if(target_meta.IsReadonly()) {
                     isOK = false;
-                    results_list.Add(new UCResourceResult(EResourceResult.ReadOnly, String.Empty));
+                    results_list.Add(new UCResourceResult(EResourceResult.AccessDenied, String.Empty));
                     continue;
                 }
                 IValueAbstruct default_value = target_meta.GetDefault();
@@ -237,7 +238,7 @@ namespace Calvetix.GCUCKeyValue {
                 IValueAbstruct changed = GetIntenalValue(target_meta, this._valueConverter.ToValue(default_value, value));
                 if(changed == null) {
                     isOK = false;
-                    results_list.Add(new UCResourceResult(EResourceResult.OutOfRange, String.Empty));
+                    results_list.Add(new UCResourceResult(EResourceResult.InvalidValue, String.Empty));
                     continue;
                 }
                 // In no-validate mode only the range check applies before the value is queued;
@@ -250,7 +251,7 @@ namespace Calvetix.GCUCKeyValue {
                 IValidationResult validation = target_meta.Validate(changed);
                 if(!validation.GetResult()) {
                     isOK = false;
-                    results_list.Add(new UCResourceResult(EResourceResult.ConstraintViolated, validation.GetMessage()));
+                    results_list.Add(new UCResourceResult(EResourceResult.InvalidValue, validation.GetMessage()));
                     continue;
                 }
                 success_items.Add(new KeyValuePair<IIDData, IValueAbstruct>(target_meta, changed));
@@ -276,25 +277,26 @@ namespace Calvetix.GCUCKeyValue {
         private void PostUpdation() {
             GetValueResolver r = new GetValueResolver();
             r.Resolve(_targetData);
+            FireChangedEvent();
         }
         public IUCResourceResult SetResourceProperty(IUCKeyValue value) {
             DataSearchService searcher = new DataSearchService();
             String internal_ID = ToInternalID(value.ID);
             IIDData target_data = searcher.FindAvailable(_targetData, internal_ID);
             IIDData target_meta = searcher.Find(_targetData, internal_ID);
-            if(target_meta == null) return new UCResourceResult(EResourceResult.SpecificationNotFound, String.Empty);
-            if(target_data == null || !target_meta.IsAvailable()) return new UCResourceResult(EResourceResult.Invalid, String.Empty);
-            if(target_meta.IsReadonly()) return new UCResourceResult(EResourceResult.ReadOnly, String.Empty);
+            if(target_meta == null) return new UCResourceResult(EResourceResult.UnknownID, String.Empty);
+            if(target_data == null || !target_meta.IsAvailable()) return new UCResourceResult(EResourceResult.Unavailable, String.Empty);
+            if(target_meta.IsReadonly()) return new UCResourceResult(EResourceResult.AccessDenied, String.Empty);
             IValueAbstruct default_value = target_meta.GetDefault();
             IValueAbstruct changed = GetIntenalValue(target_meta, this._valueConverter.ToValue(default_value, value));
-            if(changed == null) return new UCResourceResult(EResourceResult.OutOfRange, String.Empty);
+            if(changed == null) return new UCResourceResult(EResourceResult.InvalidValue, String.Empty);
             if(_noValidate) {
                 target_meta.Update(changed);
                 PostUpdation();
                 return new UCResourceResult(EResourceResult.OK, String.Empty);
             }
             IValidationResult validation = target_meta.Validate(changed);
-            if(!validation.GetResult()) return new UCResourceResult(EResourceResult.ConstraintViolated, validation.GetMessage());
+            if(!validation.GetResult()) return new UCResourceResult(EResourceResult.InvalidValue, validation.GetMessage());
             target_meta.Update(changed);
             PostUpdation();
             return new UCResourceResult(EResourceResult.OK, String.Empty);
@@ -376,9 +378,7 @@ namespace Calvetix.GCUCKeyValue {
             IUCKeyIdentification excepted;
             foreach(String externalID in IDs) {
                 internalID = ToInternalID(externalID);
-                // internalID is passed on, and GetResourceDescription converts it again, so the ID
-                // goes through ToInternalID twice.
-                excepted = this.GetResourceDescription(internalID);
+                excepted = this.GetResourceDescription(externalID);
                 if(excepted != null) excepted_results.Add(excepted);
             }
             return excepted_results.ToArray();

@@ -21,6 +21,8 @@ public class GCUCKeyValueTests
         var page = new Group("Method", new Item(new BoolV("Ready", true)), count,
             new LimitedDouble("Temp", 80.5, 50, 0, 400), new Item(new StrV("Name", "abc")));
         var resources = new UCResources(new DefaultValueConverter(), page);
+        int changes = 0;
+        resources.Changed += () => changes++;
 
         IUCKeyValue[] values;
         IUCResourceResult[] results;
@@ -36,6 +38,7 @@ public class GCUCKeyValueTests
         resources.GetResourceProperty("Count", out read);
         Assert.Equal(7, ((IUCKeyValueInt)read).Value);
         Assert.Equal(7, ((IValueInt)count.GetValue()).GetValue());
+        Assert.Equal(1, changes);
     }
 
     [Fact]
