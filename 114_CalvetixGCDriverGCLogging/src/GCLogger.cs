@@ -3,9 +3,9 @@ namespace Calvetix.GCDriver.GCLogging
     using System;
     using System.Diagnostics;
     using System.Text;
-    using Calvetix.GCDriver.NLog.Config;
-    using Calvetix.GCDriver.NLog.Targets;
-    using Calvetix.GCDriver.NLog;
+    using NLog.Config;
+    using NLog.Targets;
+    using NLog;
     using Calvetix.GCInfrastructureServices;
 
     /// <summary>

@@ -6,9 +6,9 @@ namespace Calvetix.GCDriver.GCLogging
     using System.Diagnostics;
     using System.Linq;
     // Calvetix.UniversalControl名前空間
-    using Calvetix.GCDriver.NLog;
-    using Calvetix.GCDriver.NLog.Targets;
-    using Calvetix.GCDriver.NLog.Config;
+    using NLog;
+    using NLog.Targets;
+    using NLog.Config;
     using Calvetix.GCInfrastructureServices;
 
     /// <summary>
@@ -222,7 +222,7 @@ namespace Calvetix.GCDriver.GCLogging
                 System.Diagnostics.Trace.WriteLine(logLevel.ToString() + fullMessage);
             }
 
-            // A level that matches none of the branches, such as Off, writes nothing to NLog.
+            // A level that matches none of the branches, such as None, writes nothing to NLog.
             if (logLevel == Calvetix.GCInfrastructureServices.ELogLevel.Fatal)
             {
                 _logger.Fatal(fullMessage);

@@ -4,7 +4,7 @@ namespace Calvetix.GCDriver.GCLogging
     using System;
     using System.Text;
     // Calvetix.UniversalControl名前空間
-    using Calvetix.GCDriver.NLog;
+    using NLog;
     using Calvetix.GCInfrastructureServices;
     /// <summary>
     /// GCStatusXmlEvent　メッセージ

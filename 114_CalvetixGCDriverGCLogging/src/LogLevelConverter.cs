@@ -28,7 +28,7 @@ namespace Calvetix.GCDriver.GCLogging
                     return NLog.LogLevel.Error;
                 case Calvetix.GCInfrastructureServices.ELogLevel.Fatal:
                     return NLog.LogLevel.Fatal;
-                case Calvetix.GCInfrastructureServices.ELogLevel.Off:
+                case Calvetix.GCInfrastructureServices.ELogLevel.None:
                     return NLog.LogLevel.Off;
             }
             // Any value outside the named cases maps to Off, so an unknown level is treated as

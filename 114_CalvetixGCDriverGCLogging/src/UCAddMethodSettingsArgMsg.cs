@@ -1,6 +1,6 @@
 namespace Calvetix.GCDriver.GCLogging
 {
-    using Calvetix.GCDriver.NLog;
+    using NLog;
     using Calvetix.GCInfrastructureServices;
     /// <summary>
     /// Logs the method ID and name given to AddMethodSettings as one Debug entry.

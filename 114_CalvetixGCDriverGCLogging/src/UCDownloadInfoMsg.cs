@@ -1,6 +1,6 @@
 namespace Calvetix.GCDriver.GCLogging
 {
-    using Calvetix.GCDriver.NLog;
+    using NLog;
     using Calvetix.GCInfrastructureServices;
     using Calvetix.UniversalControl.DataInterfaces;
     /// <summary>

@@ -5,7 +5,7 @@ namespace Calvetix.GCDriver.GCLogging
     using System.Text;
     using System.Linq;
     // Calvetix.UniversalControl名前空間
-    using Calvetix.GCDriver.NLog;
+    using NLog;
     using Calvetix.GCInfrastructureServices;
     using Calvetix.UniversalControl.SequenceInterfaces;
     /// <summary>

@@ -11,7 +11,7 @@ namespace Calvetix.GCDriver.GCLogging
         private GCMessageLogger _logger;
         private double _extendedTime;
 
-        private readonly ELogLevel WRITE_LEVEL = ELogLevel.NORMAL;
+        private readonly ELogLevel WRITE_LEVEL = ELogLevel.Info;
 
         /// <summary>
         /// コンストラクタ
@@ -28,7 +28,7 @@ namespace Calvetix.GCDriver.GCLogging
         /// </summary>
         public void WriteLog()
         {
-            // The level check comes before formatting, so nothing is formatted when NORMAL entries
+            // The level check comes before formatting, so nothing is formatted when Info entries
             // are filtered out.
             if (_logger.CanLog(WRITE_LEVEL) == false) { return; }
             try
@@ -42,7 +42,7 @@ namespace Calvetix.GCDriver.GCLogging
             {
                 // Formatting or logging failures are recorded as ERROR rather than thrown to the
                 // caller.
-                _logger.LogException(ELogLevel.ERROR, "Message creation error:", eE);
+                _logger.LogException(ELogLevel.Error, "Message creation error:", eE);
             }
         }
     }

@@ -12,7 +12,7 @@ namespace Calvetix.GCDriver.GCLogging
         private GCMessageLogger _logger;
         private IUCInitializeDeviceFlags _flags;
 
-        private readonly ELogLevel WRITE_LEVEL = ELogLevel.INFO;
+        private readonly ELogLevel WRITE_LEVEL = ELogLevel.Info;
 
         /// <summary>
         /// コンストラクタ
@@ -45,7 +45,7 @@ namespace Calvetix.GCDriver.GCLogging
             }
             catch (Exception eE)
             {
-                _logger.LogException(ELogLevel.ERROR, "Message creation error:", eE);
+                _logger.LogException(ELogLevel.Error, "Message creation error:", eE);
             }
         }
     }

@@ -1,6 +1,6 @@
 namespace Calvetix.GCDriver.GCLogging
 {
-    using Calvetix.GCDriver.NLog;
+    using NLog;
     using Calvetix.GCInfrastructureServices;
     /// <summary>
     /// Logs the temp path and instrument ID as one Debug entry; null or empty values are written as

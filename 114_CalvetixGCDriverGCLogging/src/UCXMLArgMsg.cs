@@ -1,6 +1,6 @@
 namespace Calvetix.GCDriver.GCLogging
 {
-    using Calvetix.GCDriver.NLog;    
+    using NLog;    
     using Calvetix.GCInfrastructureServices;
     /// <summary>
     /// Logs an XML argument at Trace, tagged with its kind, for example "[Method] Xml:&lt;...&gt;".
