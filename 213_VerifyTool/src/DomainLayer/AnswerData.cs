@@ -60,7 +60,7 @@ namespace VerifyTool.DomainLayer
                 (_fileSize == 0) ||
                 (_hashValue.Length == 0))
             {
-                throw new ErrorException(Resource.MessageResources.ErrorMsg_InvalidApplication);
+                throw new ErrorException(MessageResources.ErrorMsg_InvalidApplication);
             }
             // The full path is resolved once here; a later registry change needs Initialize to be
             // called again.

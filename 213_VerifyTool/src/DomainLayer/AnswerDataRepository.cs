@@ -25,7 +25,7 @@ namespace VerifyTool.DomainLayer
 
             if (!File.Exists(fullPath))
             {
-                throw new ErrorException(Resource.MessageResources.ErrorMsg_InvalidApplication, "Missing: " + fullPath);
+                throw new ErrorException(MessageResources.ErrorMsg_InvalidApplication, "Missing: " + fullPath);
             }
 
             XmlSerializer xmlSerializer = new XmlSerializer(typeof(List<AnswerFileInfo>));
@@ -41,7 +41,7 @@ namespace VerifyTool.DomainLayer
             }
             catch 
             {
-                throw new ErrorException(Resource.MessageResources.ErrorMsg_FailedToRead + "(" + Path.GetFileName(fullPath) + ")", "Read error:" + fullPath);
+                throw new ErrorException(MessageResources.ErrorMsg_FailedToRead + "(" + Path.GetFileName(fullPath) + ")", "Read error:" + fullPath);
             }
             finally 
             {
@@ -58,7 +58,7 @@ namespace VerifyTool.DomainLayer
         {
             if(_answerDataTables == null)
             {
-                throw new ErrorException(Resource.MessageResources.ErrorMsg_FatalError);
+                throw new ErrorException(MessageResources.ErrorMsg_FatalError);
             }
 
             List<ProductInfoRepository> returnList = new List<ProductInfoRepository>();

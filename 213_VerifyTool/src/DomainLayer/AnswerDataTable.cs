@@ -47,8 +47,8 @@ namespace VerifyTool.DomainLayer
 
             if ( dataList.Count < MIN_DATALENGTH )
             {
-                string errorMessage = CreateAnswerDataTableLogMessage(Resource.MessageResources.ErrorMsg_FailedToRead, dataList.Count, binaryFile, fileInfo);
-                throw new ErrorException(Resource.MessageResources.ErrorMsg_FailedToRead, errorMessage);
+                string errorMessage = CreateAnswerDataTableLogMessage(MessageResources.ErrorMsg_FailedToRead, dataList.Count, binaryFile, fileInfo);
+                throw new ErrorException(MessageResources.ErrorMsg_FailedToRead, errorMessage);
             }
 
             // The first entry's first field names the product info file, looked up in the table's
@@ -58,8 +58,8 @@ namespace VerifyTool.DomainLayer
             string tableFullPath = fileInfo.GetFullPath();
             if (string.IsNullOrEmpty(tableFullPath))
             {
-                string errorMessage = CreateAnswerDataTableLogMessage(Resource.MessageResources.ErrorMsg_FailedToRead, dataList.Count, binaryFile, fileInfo);
-                throw new ErrorException(Resource.MessageResources.ErrorMsg_FailedToRead, errorMessage);
+                string errorMessage = CreateAnswerDataTableLogMessage(MessageResources.ErrorMsg_FailedToRead, dataList.Count, binaryFile, fileInfo);
+                throw new ErrorException(MessageResources.ErrorMsg_FailedToRead, errorMessage);
             }
             String currentPath = Path.GetDirectoryName(tableFullPath);
             // Makes sure the folder ends with a backslash before the file name is appended.
@@ -73,8 +73,8 @@ namespace VerifyTool.DomainLayer
                 List<byte[]> answerDataList = convertingService.GetValues(dataList[i]);
                 if (answerDataList.Count != DATAENTRY_COUNT)
                 {
-                    string errorMessage = CreateAnswerDataTableLogMessage(Resource.MessageResources.ErrorMsg_FailedToRead, dataList.Count, binaryFile, fileInfo);
-                    throw new ErrorException(Resource.MessageResources.ErrorMsg_FailedToRead, errorMessage);
+                    string errorMessage = CreateAnswerDataTableLogMessage(MessageResources.ErrorMsg_FailedToRead, dataList.Count, binaryFile, fileInfo);
+                    throw new ErrorException(MessageResources.ErrorMsg_FailedToRead, errorMessage);
                 }
                 AnswerData answerData = new AnswerData(answerDataList);
                 _answerDataList.Add(answerData);
@@ -139,10 +139,9 @@ namespace VerifyTool.DomainLayer
             // The product info file is checked even for an unreadable table, so both problems
             // appear in one result.
             bool product_info_result = true;
-            ProductInfoRepository productInfoRepository = new ProductInfoRepository(_productInfoFullPath);
             try
             {
-                productInfoRepository.Get();
+                new ProductInfoRepository(_productInfoFullPath).Get();
             }
             catch (ErrorException)
             {

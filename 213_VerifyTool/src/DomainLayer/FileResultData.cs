@@ -29,7 +29,7 @@ namespace VerifyTool.DomainLayer
         {
             if (file == null)
             {
-                throw new ErrorException(Resource.MessageResources.ErrorMsg_FatalError);
+                throw new ErrorException(MessageResources.ErrorMsg_FatalError);
             }
 
             // The key keeps the plain name; only the display name gets the missing marker.

@@ -90,7 +90,7 @@ namespace VerifyTool.DomainLayer
         {
             if (!_finish)
             {
-                throw new ErrorException( Resource.MessageResources.ErrorMsg_NotExecuted );
+                throw new ErrorException( MessageResources.ErrorMsg_NotExecuted );
             }
 
             ReportEntry reportEntry = new ReportEntry(ReportEntry.DataType.ProductResult, Resource.ReportItem.ProductResult + " (" + _productInfo.ProductName + ")");

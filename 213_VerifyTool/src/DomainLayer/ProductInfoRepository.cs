@@ -3,6 +3,7 @@ using System.Linq;
 using System.Text;
 using System.Xml.Serialization;
 using VerifyTool.InfrastructureLayer;
+using VerifyTool.Resource;
 
 namespace VerifyTool.DomainLayer
 {

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using VerifyTool.InfrastructureLayer;
 using System.IO;
+using VerifyTool.Resource;
 
 namespace VerifyTool.DomainLayer
 {
