@@ -5,7 +5,7 @@ namespace Calvetix.GCGenericData
     /// <summary>
     /// Yes/no setting whose display texts can be replaced, for example by localized labels.
     /// </summary>
-    public class BoolData : IIDDataValue, IMetaDataNamedBool, IMetaDataDisplayValue, IUpdatableMetaData
+    public class BoolData : IIDData, IMetaDataNamedBool, IMetaDataDisplayValue, IUpdatableMetaData
     {
         private string _id;
         private string _displayName;
@@ -61,13 +61,13 @@ namespace Calvetix.GCGenericData
         {
             if (value.GetID() != _id)
             {
-                return EUpdateResult.IDIsNotCorrect;
+                return EUpdateResult.InvalidID;
             }
 
             var boolValue = value as IValueBool;
             if (boolValue == null)
             {
-                return EUpdateResult.ValueIsNotCorrect;
+                return EUpdateResult.InvalidType;
             }
 
             _value = boolValue.GetValue();

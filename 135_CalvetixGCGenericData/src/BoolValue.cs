@@ -4,7 +4,7 @@ using Calvetix.GCKeyValueMetaData;
 
 namespace Calvetix.GCGenericData
 {
-    public class BoolValue : IValueBool
+    public class BoolValue : IValueBool, IValueXelementCreator
     {
         public BoolValue(string id, bool value)
         {

@@ -163,7 +163,7 @@ namespace Calvetix.GCGenericData
                 _elements.AddRange(createdMetaDataList);
             }
 
-            return EUpdateResult.Succeeded;
+            return EUpdateResult.Success;
         }
 
         /// <summary>

@@ -10,7 +10,7 @@ namespace Calvetix.GCGenericData
 	/// current value is held in an AtomicAccessValue, the rest is fixed at construction except
 	/// availability and read-only.
 	/// </summary>
-	public class DoubleData : IIDDataValue, IMetaDataUnit, IMetaDataMinMaxDouble, IMetaDataDecimalPlaces, IMetaDataIncrementDouble, IUpdatableMetaData
+	public class DoubleData : IIDData, IMetaDataUnit, IMetaDataMinMaxDouble, IMetaDataDecimalPlaces, IMetaDataIncrementDouble, IUpdatableMetaData
 	{
 		private string _id = string.Empty;
 		private AtomicAccessValue<double> _value = new AtomicAccessValue<double>(0);
@@ -101,13 +101,13 @@ namespace Calvetix.GCGenericData
 		/// </summary>
 		public EUpdateResult Update(IValueAbstruct value)
 		{
-			if (value.GetID() != this._id) return EUpdateResult.FailedAsIDUnMatch;
+			if (value.GetID() != this._id) return EUpdateResult.InvalidID;
 
 			IValueDouble idouble = value as IValueDouble;
-			if (idouble == null) return EUpdateResult.FailedAsCanNotConvertAsCorrrectType;
+			if (idouble == null) return EUpdateResult.InvalidType;
 			this._value.Value = idouble.GetValue();
 
-			return EUpdateResult.SucceedInUpdate;
+			return EUpdateResult.Success;
 		}
 
 		public virtual IIDData CreateChanged(IValueAbstruct newValue)
@@ -288,7 +288,7 @@ namespace Calvetix.GCGenericData
 		public EUpdateResult UpdateByDoubleValue(double value)
 		{
 			this._value.Value = value;
-			return EUpdateResult.SucceedInUpdate;
+			return EUpdateResult.Success;
 		}
 
 		public void SetAvailable(bool available)

@@ -10,7 +10,7 @@ namespace Calvetix.GCGenericData
     /// <summary>
     /// double型の値の候補を持ち、「候補」または「インクリメント」で入力を受け付ける値を持つオブジェクト
     /// </summary>
-    public class DoubleDataAllowed : IIDDataValue, IMetaDataUnit, IMetaDataMinMaxDouble, IMetaDataDecimalPlaces, IMetaDataIncrementDouble, IUpdatableMetaData
+    public class DoubleDataAllowed : IIDData, IMetaDataUnit, IMetaDataMinMaxDouble, IMetaDataDecimalPlaces, IMetaDataIncrementDouble, IUpdatableMetaData
     {
         /// <summary>
         /// Holds a double setting that accepts either any value listed in the allowed list or a
@@ -113,14 +113,14 @@ namespace Calvetix.GCGenericData
         {
             if (value.GetID() != _id)
             {
-                return EUpdateResult.IDIsNotCorrect;
+                return EUpdateResult.InvalidID;
             }
             else
             {
                 var doubleValue = value as IValueDouble;
                 if (doubleValue == null)
                 {
-                    return EUpdateResult.ValueIsNotCorrect;
+                    return EUpdateResult.InvalidType;
                 }
                 else
                 {

@@ -102,7 +102,7 @@ namespace Calvetix.GCGenericData
         {
             if (value.GetID() != _id)
             {
-                return EUpdateResult.IDMissmatch;
+                return EUpdateResult.InvalidID;
             }
             IValueDouble valueIdInt = value as IValueDouble;
             if (valueIdInt == null)
@@ -110,7 +110,7 @@ namespace Calvetix.GCGenericData
                 return EUpdateResult.InvalidType;
             }
             _value.Value = valueIdInt.GetValue();
-            return EUpdateResult.Succeeded;
+            return EUpdateResult.Success;
         }
 
         /// <summary>
@@ -334,7 +334,7 @@ namespace Calvetix.GCGenericData
         public EUpdateResult UpdateByDoubleValue(double value)
         {
             _value.Value = value;
-            return EUpdateResult.Succeeded;
+            return EUpdateResult.Success;
         }
         #endregion
 

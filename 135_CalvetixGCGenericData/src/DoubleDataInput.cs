@@ -164,10 +164,10 @@ namespace Calvetix.GCGenericData
         public EUpdateResult Update(IValueAbstruct value)
         {
             // The ID is checked before the type, so a value for another item is reported as
-            // MismatchID even if it is a double.
+            // InvalidID even if it is a double.
             if (value.GetID() != _id)
             {
-                return EUpdateResult.MismatchID;
+                return EUpdateResult.InvalidID;
             }
 
             IValueDouble doubleValue = value as IValueDouble;
@@ -179,7 +179,7 @@ namespace Calvetix.GCGenericData
 
             _value.Value = doubleValue.GetValue();
 
-            return EUpdateResult.Succeeded;
+            return EUpdateResult.Success;
         }
 
         /// <summary>
@@ -381,7 +381,7 @@ namespace Calvetix.GCGenericData
             // The value is stored with no range, step or decimal check; callers must validate
             // first.
             _value.Value = value;
-            return EUpdateResult.Succeeded;
+            return EUpdateResult.Success;
         }
         #endregion
 

@@ -10,7 +10,7 @@ namespace Calvetix.GCGenericData
     /// double値が有限列挙値の型
     /// </summary>
     public class DoubleDataPossible :
-        IIDDataValue,
+        IIDData,
         IUpdatableMetaData,
         IMetaDataPossibleDouble
     {
@@ -86,17 +86,17 @@ namespace Calvetix.GCGenericData
         {
             if (value.GetID() != _id)
             {
-                return EUpdateResult.OK_OtherObject;
+                return EUpdateResult.InvalidID;
             }
             if (!(value is IValueDouble typedValue))
             {
-                return EUpdateResult.NG_TypeMissMatch;
+                return EUpdateResult.InvalidType;
             }
             // The incoming value is not checked against the list and is stored as given; callers
             // run Validate to reject it.
             _value.Value = typedValue.GetValue();
 
-            return EUpdateResult.OK;
+            return EUpdateResult.Success;
         }
 
         /// <summary>
@@ -204,7 +204,7 @@ namespace Calvetix.GCGenericData
         {
             _value.Value = value;
 
-            return EUpdateResult.OK;
+            return EUpdateResult.Success;
         }
 
         public void SetAvailable(bool available) { _available = available; }

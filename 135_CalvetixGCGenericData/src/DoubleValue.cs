@@ -9,7 +9,7 @@ namespace Calvetix.GCGenericData
     /// Immutable double value; decimal places only affect display text, never the stored value or
     /// comparisons.
     /// </summary>
-    public class DoubleValue : IValueDouble
+    public class DoubleValue : IValueDouble, IValueXelementCreator
     {
         double _value;
         int _decimalPlaces;

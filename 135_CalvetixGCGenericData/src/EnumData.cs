@@ -7,7 +7,7 @@ namespace Calvetix.GCGenericData
     /// <summary>
     /// Data which has Enum data
     /// </summary>
-    public class EnumData : IIDDataValue, IMetaDataPossibleString, IMetaDataDisplayValue, IUpdatableMetaData
+    public class EnumData : IIDData, IMetaDataPossibleString, IMetaDataDisplayValue, IUpdatableMetaData
     {
         #region members
 
@@ -162,13 +162,13 @@ namespace Calvetix.GCGenericData
             // current value is left unchanged.
             if (value.GetID() != _id)
             {
-                return EUpdateResult.DataIdMisMatch;
+                return EUpdateResult.InvalidID;
             }
 
             IValueString stringValue = value as IValueString;
             if (stringValue == null)
             {
-                return EUpdateResult.ValueTypeMisMatch;
+                return EUpdateResult.InvalidType;
             }
 
             string stringV = stringValue.GetValue();
@@ -176,12 +176,12 @@ namespace Calvetix.GCGenericData
             // comparison is ordinal and case-sensitive.
             if (!_namedValueCollection.Exists(one => one.GetValue() == stringV))
             {
-                return EUpdateResult.ValueTypeMisMatch;
+                return EUpdateResult.InvalidType;
             }
 
             _value = stringV;
 
-            return EUpdateResult.Succeeded;
+            return EUpdateResult.Success;
         }
 
         /// <summary>
@@ -508,7 +508,7 @@ namespace Calvetix.GCGenericData
 
             if (!type.IsEnum)
             {
-                return EUpdateResult.ValueTypeMisMatch;
+                return EUpdateResult.InvalidType;
             }
 
             // ToString of an enum gives its member name, which matches the names stored by the
@@ -518,12 +518,12 @@ namespace Calvetix.GCGenericData
 
             if (!_namedValueCollection.Exists(one => one.GetValue() == stringV))
             {
-                return EUpdateResult.ValueTypeMisMatch;
+                return EUpdateResult.InvalidType;
             }
 
             _value = stringV;
 
-            return EUpdateResult.Succeeded;
+            return EUpdateResult.Success;
         }
 
         #endregion

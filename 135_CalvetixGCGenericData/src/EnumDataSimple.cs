@@ -6,17 +6,11 @@ using System.Text;
 
 namespace Calvetix.GCGenericData
 {
-    public interface IEnumResourceProvider
-    {
-        string Get(string enumName, string enumValue); //localize関数
-        string GetInvariant(string enumName, string enumValue);
-    }
-
     /// <summary>
     /// Choice setting over an enum type; only members present in the value/display table count as
     /// valid, and values travel as enum member name strings.
     /// </summary>
-    public class EnumDataSimple<EnumType> : IIDDataValue, IMetaDataPossibleString, IMetaDataDisplayValue, IUpdatableMetaData where EnumType : struct
+    public class EnumDataSimple<EnumType> : IIDData, IMetaDataPossibleString, IMetaDataDisplayValue, IUpdatableMetaData where EnumType : struct
     {
         private string _id;
         private string _displayName;
@@ -154,14 +148,14 @@ namespace Calvetix.GCGenericData
         {
             if (value.GetID() != _id)
             {
-                return EUpdateResult.IDIsNotCorrect;
+                return EUpdateResult.InvalidID;
             }
 
             // Parsing accepts any enum member name or numeric text, and the parsed value is not
             // checked against the table.
             if (!(value is IValueString) || !(typeof(EnumType).IsEnum))
             {
-                return EUpdateResult.ValueIsNotCorrect;
+                return EUpdateResult.InvalidType;
             }
             else
             {
@@ -175,7 +169,7 @@ namespace Calvetix.GCGenericData
                 }
                 catch
                 {
-                    return EUpdateResult.ValueIsNotCorrect;
+                    return EUpdateResult.InvalidType;
                 }
             }
         }
@@ -277,18 +271,18 @@ namespace Calvetix.GCGenericData
 
         protected string CreateRangeInformation(Dictionary<EnumType, string> valueDisplayValueTable)
         {
-            var stringBuilder = new StringBuilder(GenericDataResource.Range_PossibleValue);
-            // Each entry is appended as the key/value pair text in the dictionary's enumeration
+            var stringBuilder = new StringBuilder();
+            // Each entry is appended as its display text in the dictionary's enumeration
             // order.
             for (int i = 0; i < valueDisplayValueTable.Count(); i++)
             {
-                stringBuilder.Append(valueDisplayValueTable.ElementAt(i));
+                stringBuilder.Append(valueDisplayValueTable.ElementAt(i).Value);
                 if (i < valueDisplayValueTable.Count() - 1)
                 {
                     stringBuilder.Append(GenericDataResource.Range_PossibleValue_Delimiter);
                 }
             }
-            return stringBuilder.ToString();
+            return string.Format(GenericDataResource.Range_PossibleValue, stringBuilder.ToString());
         }
 
         public INamedString[] GetNamedValues()
@@ -419,7 +413,7 @@ namespace Calvetix.GCGenericData
     /// <summary>
     /// 表示項目切り替えが可能な「EnumDataSimple」
     /// </summary>
-    public class EnumDataSimpleVisible<EnumType> : EnumDataSimple<EnumType> where EnumType : struct
+    public class EnumDataSimpleVisible<EnumType> : EnumDataSimple<EnumType>, IMetaDataVisible where EnumType : struct
     {
         /// <summary>
         /// Visibility is not passed on to copies; every new instance starts visible.

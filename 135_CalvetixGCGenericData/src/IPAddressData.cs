@@ -8,7 +8,7 @@ namespace Calvetix.GCGenericData
 	/// String setting item validated as an IP address; a condition on other settings can switch its
 	/// validation off.
 	/// </summary>
-	public class IPAddressData : IIDDataValue, IMetaDataDependentValidate, IUpdatableMetaData
+	public class IPAddressData : IIDData, IMetaDataDependentValidate, IUpdatableMetaData
 	{
 		private IOnOffCondition _condition;
 		private string _id;
@@ -84,13 +84,13 @@ namespace Calvetix.GCGenericData
 
 		public EUpdateResult Update(IValueAbstruct value)
 		{
-			if (value.GetID() != this._id) return EUpdateResult.FailedAsIDUnMatch;
+			if (value.GetID() != this._id) return EUpdateResult.InvalidID;
 
 			IValueString vstring = value as IValueString;
-			if (vstring == null) return EUpdateResult.FailedAsCanNotConvertAsCorrrectType;
+			if (vstring == null) return EUpdateResult.InvalidType;
 			this._value = vstring.GetValue();
 
-			return EUpdateResult.SucceedInUpdate;
+			return EUpdateResult.Success;
 		}
 
 		public virtual IIDData CreateChanged(IValueAbstruct value)
@@ -176,7 +176,7 @@ namespace Calvetix.GCGenericData
 		public EUpdateResult UpdateByStringValue(string value)
 		{
 			this._value = value;
-			return EUpdateResult.SucceedInUpdate;
+			return EUpdateResult.Success;
 		}
 
 

@@ -7,7 +7,7 @@ namespace Calvetix.GCGenericData
     /// Integer setting with unit, min, max and step; holds a current value plus the metadata needed
     /// to check and describe it.
     /// </summary>
-    public class IntData : IMetaDataIncrementInt, IUpdatableMetaData
+    public class IntData : IIDData, IMetaDataUnit, IMetaDataMinMaxInt, IMetaDataIncrementInt, IUpdatableMetaData
     {
         private string _id = string.Empty;
         int _value;
@@ -72,11 +72,11 @@ namespace Calvetix.GCGenericData
         /// <returns>結果</returns>
         public EUpdateResult Update(IValueAbstruct value)
         {
-            // The id is compared before the type, so a wrong id reports IDMissmatch even if the
+            // The id is compared before the type, so a wrong id reports InvalidID even if the
             // type is also wrong.
             if (value.GetID() != _id)
             {
-                return EUpdateResult.IDMissmatch;
+                return EUpdateResult.InvalidID;
             }
             IValueInt valueIdInt = value as IValueInt;
             if (valueIdInt == null)
@@ -84,7 +84,7 @@ namespace Calvetix.GCGenericData
                 return EUpdateResult.InvalidType;
             }
             _value = valueIdInt.GetValue();
-            return EUpdateResult.Succeeded;
+            return EUpdateResult.Success;
         }
 
         /// <summary>
@@ -297,7 +297,7 @@ namespace Calvetix.GCGenericData
         public EUpdateResult UpdateByIntValue(int value)
         {
             _value = value;
-            return EUpdateResult.Succeeded;
+            return EUpdateResult.Success;
         }
         #endregion
 

@@ -10,7 +10,7 @@ namespace Calvetix.GCGenericData
     /// 本クラスは、nominallty unacceptable value依存対策のためにPossibleValues専用で追加されたクラスです。
     /// 非推奨ということは認識していますが、切り離し時間が取れないので本クラスを追加して対応しました。
     /// </summary>
-    public class IntDataPossible : IIDDataValue, IMetaDataUnit, IMetaDataMinMaxInt, IMetaDataIncrementInt, IUpdatableMetaData, IMetaDataPossibleInt, IMetaDataDisplayValue
+    public class IntDataPossible : IIDData, IMetaDataUnit, IMetaDataMinMaxInt, IMetaDataIncrementInt, IUpdatableMetaData, IMetaDataPossibleInt, IMetaDataDisplayValue
     {
         private int _value;
         private int _defaultValue;
@@ -139,18 +139,18 @@ namespace Calvetix.GCGenericData
             if (value.GetID() != _id)
             {
                 // Only a value carrying this setting's own ID is accepted.
-                return EUpdateResult.NotFoundIDInMetaData;
+                return EUpdateResult.InvalidID;
             }
 
             var intValue = value as IValueInt;
             if (intValue == null)
             {
-                return EUpdateResult.ValidationError;
+                return EUpdateResult.InvalidType;
             }
             // The value is stored without checking it against the allowed list, as is done in the
             // constructor.
             _value = intValue.GetValue();
-            return EUpdateResult.OK;
+            return EUpdateResult.Success;
         }
 
         /// <summary>
@@ -354,7 +354,7 @@ namespace Calvetix.GCGenericData
             // Bypasses the ID check, the type check and the allowed-list check, and always reports
             // OK.
             _value = value;
-            return EUpdateResult.OK;
+            return EUpdateResult.Success;
         }
 
         private List<INamedInt> _possibleIntList = new List<INamedInt>();

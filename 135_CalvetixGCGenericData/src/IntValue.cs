@@ -7,7 +7,7 @@ namespace Calvetix.GCGenericData
     /// <summary>
     /// int型の値を表す
     /// </summary>
-    public class IntValue : IValueInt
+    public class IntValue : IValueInt, IValueXelementCreator
     {
         /// <summary>
         /// Holds a single int keyed by id; instances are never changed after construction.

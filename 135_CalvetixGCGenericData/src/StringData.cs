@@ -7,7 +7,7 @@ namespace Calvetix.GCGenericData
     /// stringのメタ情報を表す
     /// </summary>
     public class StringData :
-        IIDDataValue,
+        IIDData,
         IUpdatableMetaData
     {
         public StringData(string id, string displayName,
@@ -62,19 +62,19 @@ namespace Calvetix.GCGenericData
         {
             if (value.GetID() != _id)
             {
-                return EUpdateResult.OK_OtherObject;
+                return EUpdateResult.InvalidID;
             }
             if (!(value is IValueString typedValue))
             {
-                return EUpdateResult.NG_TypeMissMatch;
+                return EUpdateResult.InvalidType;
             }
             _value = typedValue.GetValue();
 
-            return EUpdateResult.OK;
+            return EUpdateResult.Success;
         }
 
         /// <summary>
-        /// A value of another type gives null here, where Update would return NG_TypeMissMatch. The
+        /// A value of another type gives null here, where Update would return InvalidType. The
         /// id of the value is never compared.
         /// </summary>
         public virtual IIDData CreateChanged(IValueAbstruct value)
@@ -145,7 +145,7 @@ namespace Calvetix.GCGenericData
         public EUpdateResult UpdateByStringValue(string value)
         {
             _value = value;
-            return EUpdateResult.OK;
+            return EUpdateResult.Success;
         }
 
         public void SetAvailable(bool available) { _available = available; }

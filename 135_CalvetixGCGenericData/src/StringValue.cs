@@ -3,7 +3,7 @@ using Calvetix.GCKeyValueMetaData;
 
 namespace Calvetix.GCGenericData
 {
-    public class StringValue : IValueString
+    public class StringValue : IValueString, IValueXelementCreator
     {
         public StringValue(string id, string value)
         {

@@ -44,7 +44,7 @@ namespace Calvetix.GCGenericData
         /// <returns></returns>
         public IValueAbstruct GetValue()
         {
-            IList<IValueAbstruct> values = new List<IValueAbstruct>();
+            List<IValueAbstruct> values = new List<IValueAbstruct>();
             _memberCollection.ForEach(one =>
                 values.Add(one.GetValue()));
 
@@ -64,7 +64,7 @@ namespace Calvetix.GCGenericData
                 IValueStruct valueStruct = value as IValueStruct;
                 if (valueStruct == null)
                 {
-                    return EUpdateResult.InvalidResult;
+                    return EUpdateResult.InvalidType;
                 }
                 // Members are updated one by one and the first failure returns at once, so members
                 // updated before it keep their new values (partial update). Values whose id
@@ -88,7 +88,7 @@ namespace Calvetix.GCGenericData
             var ret = _memberCollection.FirstOrDefault(one => one.GetID() == value.GetID());
             if (ret == null)
             {
-                return EUpdateResult.ValueIDMismatchResult;
+                return EUpdateResult.InvalidID;
             }
             return ret.Update(value);
         }
@@ -150,7 +150,7 @@ namespace Calvetix.GCGenericData
 
         public IValueAbstruct GetDefault()
         {
-            IList<IValueAbstruct> values = new List<IValueAbstruct>();
+            List<IValueAbstruct> values = new List<IValueAbstruct>();
             foreach (var one in _memberCollection)
             {
                 var val = one.GetDefault();
@@ -350,7 +350,7 @@ namespace Calvetix.GCGenericData
             // IUpdatableMetaData keep their own setting.
             this._available = available;
 
-            IList<IUpdatableMetaData> memberCollection = this._memberCollection.OfType<IUpdatableMetaData>().ToList();
+            List<IUpdatableMetaData> memberCollection = this._memberCollection.OfType<IUpdatableMetaData>().ToList();
             memberCollection.ForEach(
                 one => one.SetAvailable(available));
         }
@@ -359,7 +359,7 @@ namespace Calvetix.GCGenericData
         {
             this._isReadonly = isReadonly;
 
-            IList<IUpdatableMetaData> memberCollection = this._memberCollection.OfType<IUpdatableMetaData>().ToList();
+            List<IUpdatableMetaData> memberCollection = this._memberCollection.OfType<IUpdatableMetaData>().ToList();
             memberCollection.ForEach(
                 one => one.SetReadonly(isReadonly));
         }

@@ -110,19 +110,19 @@ namespace Calvetix.GCGenericData
                 {
                     // A value with this struct's ID that is not a struct value cannot be split
                     // into members, so it is rejected before anything changes.
-                    return EUpdateResult.ValidationError;
+                    return EUpdateResult.InvalidType;
                 }
                 // Members are applied in order and the loop stops at the first result that is not
                 // OK. Members earlier in the sequence stay updated; they are not rolled back.
                 foreach (var one in valueStruct)
                 {
                     EUpdateResult result = this._accessor.Update(this, one);
-                    if (result != EUpdateResult.OK)
+                    if (result != EUpdateResult.Success)
                     {
                         return result;
                     }
                 }
-                return EUpdateResult.OK;
+                return EUpdateResult.Success;
             }
             return this._accessor.Update(this, value);
         }

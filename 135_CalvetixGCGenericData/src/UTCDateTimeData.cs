@@ -8,7 +8,7 @@ namespace Calvetix.GCGenericData
     /// Holds a date-time in UTC; values travel as XML date-time strings in UTC mode, and display
     /// goes through local time.
     /// </summary>
-    public class UTCDateTimeData : IIDDataValue, IMetaDataDisplayValue, IUpdatableMetaData
+    public class UTCDateTimeData : IIDData, IMetaDataDisplayValue, IUpdatableMetaData
     {
         private string _id;
         private string _displayName;
@@ -44,23 +44,23 @@ namespace Calvetix.GCGenericData
         {
             if (value.GetID() != _id)
             {
-                return EUpdateResult.ERROR_NOTFOUND;
+                return EUpdateResult.InvalidID;
             }
             IValueString stringValue = value as IValueString;
             if (stringValue == null)
             {
-                return EUpdateResult.ERROR_INVALID_VALUE;
+                return EUpdateResult.InvalidType;
             }
             try
             {
                 // A value that does not parse leaves _utcValue unchanged and reports an invalid
                 // value.
                 _utcValue = XmlConvert.ToDateTime(stringValue.GetValue(), XmlDateTimeSerializationMode.Utc);
-                return EUpdateResult.SUCCESS;
+                return EUpdateResult.Success;
             }
             catch
             {
-                return EUpdateResult.ERROR_INVALID_VALUE;
+                return EUpdateResult.InvalidType;
             }
         }
 
@@ -158,7 +158,7 @@ namespace Calvetix.GCGenericData
         public EUpdateResult UpdateByDateTime(DateTime utcValue)
         {
             _utcValue = utcValue;
-            return EUpdateResult.SUCCESS;
+            return EUpdateResult.Success;
         }
 
         /// <summary>

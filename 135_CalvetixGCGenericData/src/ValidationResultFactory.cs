@@ -20,7 +20,7 @@ namespace Calvetix.GCGenericData
         /// </summary>
         public ValidationResult CreateEnumRangeOverResult(List<INamedString> namedValues)
         {
-            StringBuilder sb = new StringBuilder(GenericDataResource.Range_PossibleValue);
+            StringBuilder sb = new StringBuilder();
             for (int i = 0; i < namedValues.Count(); i++)
             {
                 sb.Append(namedValues[i].GetDisplayValue());
@@ -29,7 +29,7 @@ namespace Calvetix.GCGenericData
                     sb.Append(GenericDataResource.Range_PossibleValue_Delimiter);
                 }
             }
-            string errorMessage = sb.ToString();
+            string errorMessage = string.Format(GenericDataResource.Range_PossibleValue, sb.ToString());
             return new ValidationResult(false, errorMessage);
         }
     }

@@ -68,7 +68,7 @@ namespace Calvetix.LCDriver.DataHelper
         /// </summary>
         private bool? GetRequestValue(IUCDriverRequest requestResult)
         {
-            if (requestResult.ReturnValue != EDriverRequestReturnValue.Success)
+            if (requestResult.ReturnValue != EDriverRequestReturnValue.eSuccess)
             {
                 return null;
             }
@@ -127,7 +127,7 @@ namespace Calvetix.LCDriver.DataHelper
                 {
                     // An Unsupported answer grants the right, and a successful boolean answer then
                     // overrides it.
-                    if (status.ReturnValue == EDriverRequestReturnValue.Unsupported)
+                    if (status.ReturnValue == EDriverRequestReturnValue.eNotSupported)
                     {
                         canEditMethod = true;
                     }
@@ -141,7 +141,7 @@ namespace Calvetix.LCDriver.DataHelper
                 }
                 else if (status.Identifier == CheckHasManualControlRightsIdle)
                 {
-                    if (status.ReturnValue == EDriverRequestReturnValue.Unsupported)
+                    if (status.ReturnValue == EDriverRequestReturnValue.eNotSupported)
                     {
                         canManualControlIdleOnly = true;
                     }
@@ -155,7 +155,7 @@ namespace Calvetix.LCDriver.DataHelper
                 }
                 else if (status.Identifier == CheckHasManualControlRights)
                 {
-                    if (status.ReturnValue == EDriverRequestReturnValue.Unsupported)
+                    if (status.ReturnValue == EDriverRequestReturnValue.eNotSupported)
                     {
                         canManualControlAnytime = true;
                     }
@@ -206,7 +206,7 @@ namespace Calvetix.LCDriver.DataHelper
 
             if (status == null){ return; }
 
-            if (status.ReturnValue == EDriverRequestReturnValue.Unsupported)
+            if (status.ReturnValue == EDriverRequestReturnValue.eNotSupported)
             {
                 this._isOnlineMode = true;
             }

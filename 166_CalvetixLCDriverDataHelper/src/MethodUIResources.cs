@@ -40,16 +40,16 @@ namespace Calvetix.LCDriver.DataHelper
 
             switch (pressureUnit)
             {
-                case EnumPressureUnit.Kgf:
+                case EnumPressureUnit.Unit_kgf:
                     returnValue = ResourcePropertyConst.PRESSURE_UNIT_KGF;
                     break;
-                case EnumPressureUnit.Psi:
+                case EnumPressureUnit.Unit_psi:
                     returnValue = ResourcePropertyConst.PRESSURE_UNIT_PSI;
                     break;
-                case EnumPressureUnit.Mpa:
+                case EnumPressureUnit.Unit_MPa:
                     returnValue = ResourcePropertyConst.PRESSURE_UNIT_MPA;
                     break;
-                case EnumPressureUnit.Bar:
+                case EnumPressureUnit.Unit_bar:
                     returnValue = ResourcePropertyConst.PRESSURE_UNIT_BAR;
                     break;
                 // An unknown unit falls back to KGF rather than failing.
@@ -100,7 +100,7 @@ namespace Calvetix.LCDriver.DataHelper
         {
             bool boolReturn = true;
             //　既に登録済みのキーがあるか確認
-            if (this.CheckResource(keyValue.ID).ResourceResult == EResourceResult.Available)
+            if (this.CheckResource(keyValue.ID).ResourceResult == EResourceResult.OK)
             {
                 boolReturn = false;
             }
@@ -119,7 +119,7 @@ namespace Calvetix.LCDriver.DataHelper
 
             if (_tables.ContainsKey(ID))
             {
-                result = EResourceResult.Available;
+                result = EResourceResult.OK;
                 description = string.Empty;
             }
             else
@@ -154,12 +154,12 @@ namespace Calvetix.LCDriver.DataHelper
 
 
         /// <summary>
-        /// Actions are not supported, so this always reports Failed.
+        /// Actions are not supported, so this always reports Unavailable.
         /// </summary>
         public IUCResourceResult ExecuteResourceAction(string resourceID, IUCKeyValueCollection inParameters, out IUCKeyValueCollection outParameters)
         {
             outParameters = null;
-            return new ResourceResult(EResourceResult.Failed, "no service");
+            return new ResourceResult(EResourceResult.Unavailable, "no service");
         }
 
         /// <summary>
@@ -192,7 +192,7 @@ namespace Calvetix.LCDriver.DataHelper
         public IUCResourceResult GetResourceProperty(string ID, out IUCKeyValue value)
         {
             IUCResourceResult result2 = CheckResource(ID);
-            if (result2.ResourceResult == Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.Available)
+            if (result2.ResourceResult == Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.OK)
             {
                 value = Copy(this._tables[ID] as IUCKeyValue);
                 if (value == null)
@@ -209,7 +209,7 @@ namespace Calvetix.LCDriver.DataHelper
 
         /// <summary>
         /// Every value is applied in turn. The rollback flag only makes the return false on an
-        /// Unavailable or Failed result; earlier updates stay applied.
+        /// Unavailable or InvalidValue result; earlier updates stay applied.
         /// </summary>
         public bool SetResourceProperties(IUCKeyValue[] values, bool rollbackOnUnavailableProperties, out IUCResourceResult[] results)
         {
@@ -228,7 +228,7 @@ namespace Calvetix.LCDriver.DataHelper
 
                 if (rollbackOnUnavailableProperties)
                 {
-                    if (results[i].ResourceResult == EResourceResult.Unavailable || results[i].ResourceResult == EResourceResult.Failed)
+                    if (results[i].ResourceResult == EResourceResult.Unavailable || results[i].ResourceResult == EResourceResult.InvalidValue)
                     {
                         returnValue = false;
                     }
@@ -242,7 +242,7 @@ namespace Calvetix.LCDriver.DataHelper
 
         /// <summary>
         /// Writes into the stored entry, then lets a subscriber veto or confirm. Without a
-        /// subscriber, Available is returned for a known ID.
+        /// subscriber, OK is returned for a known ID.
         /// </summary>
         public IUCResourceResult SetResourceProperty(IUCKeyValue value)
         {
@@ -251,13 +251,13 @@ namespace Calvetix.LCDriver.DataHelper
             // valueがnullの場合はチェックしない
             if (value == null)
             {
-                return new ResourceResult(EResourceResult.InvalidData, string.Format("Value of resource property is null"));
+                return new ResourceResult(EResourceResult.InvalidArgument, string.Format("Value of resource property is null"));
             }
 
             // IDが存在するかチェックする
             checkResult = this.CheckResource(value.ID);
 
-            if (checkResult.ResourceResult == EResourceResult.Available)
+            if (checkResult.ResourceResult == EResourceResult.OK)
             {
                 this.UpdateValue(value);
 

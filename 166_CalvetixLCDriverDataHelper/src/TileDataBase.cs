@@ -1,6 +1,4 @@
 using Calvetix.UniversalControl.DataInterfaces;
-using Calvetix.UniversalControl.ToolInterfaces;
-using Calvetix.UniversalControl.TraceInterfaces;
 
 namespace Calvetix.LCDriver.DataHelper
 {
@@ -85,7 +83,7 @@ namespace Calvetix.LCDriver.DataHelper
                 return false;
             }
 
-            if (isRunning.ReturnValue != EDriverRequestReturnValue.Good)
+            if (isRunning.ReturnValue != EDriverRequestReturnValue.eSuccess)
             {
                 return false;
             }

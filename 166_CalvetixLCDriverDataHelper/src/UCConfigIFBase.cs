@@ -3,7 +3,6 @@ using System.Xml.Serialization;
 using Calvetix.UniversalControl.ConfigInterfaces;
 using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.UniversalControl.Types;
-using UCConfigModuleDescription = Calvetix.UniversalControl.Types.UCConfigModuleDescription;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.LCDriver.Logger;
 
@@ -802,7 +801,7 @@ namespace Calvetix.LCDriver.DataHelper
                 XmlSerializer serializer = GetConfigDataSerializer();
                 if (serializer == null)
                 {
-                    DriverLogger.LogMessage(DriverLogger.LogLevel.Warning, "There is no custom serializer. type:" + typeof(TConfigData).ToString());
+                    DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, "There is no custom serializer. type:" + typeof(TConfigData).ToString());
                     serializer = new XmlSerializer(typeof(TConfigData));
                 }
                 return serializer;
@@ -825,7 +824,7 @@ namespace Calvetix.LCDriver.DataHelper
                 XmlSerializer serializer = GetAutoConfigDataSerializer();
                 if (serializer == null)
                 {
-                    DriverLogger.LogMessage(DriverLogger.LogLevel.Warning, "There is no custom serializer. type:" + typeof(TAutoConfigData).ToString());
+                    DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, "There is no custom serializer. type:" + typeof(TAutoConfigData).ToString());
                     serializer = new XmlSerializer(typeof(TAutoConfigData));
                 }
                 return serializer;

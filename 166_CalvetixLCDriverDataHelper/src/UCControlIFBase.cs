@@ -242,11 +242,11 @@ namespace Calvetix.LCDriver.DataHelper
 				return false;
 
 			if (_deviceInitializedForRun &&
-				_deviceConnectionState == EDeviceConnectionStates.Online &&
-				_deviceErrorState == EDeviceErrorStates.NoError)
+				_deviceConnectionState == EDeviceConnectionStates.eOnline &&
+				_deviceErrorState == EDeviceErrorStates.eNoError)
 			{
-				if (_deviceRunState == EDeviceRunStates.Idling ||
-					_deviceRunState == EDeviceRunStates.WaitingRun)
+				if (_deviceRunState == EDeviceRunStates.eRIdle ||
+					_deviceRunState == EDeviceRunStates.eRStandby)
 				{
 					return true;
 				}
@@ -266,20 +266,20 @@ namespace Calvetix.LCDriver.DataHelper
 			}
 
 			if (IsWaitingStatus())
-				return EDeviceReadyForInjection.NotReady;
+				return EDeviceReadyForInjection.eDeviceNotReady;
 
-			// Injection needs the device online, error-free, ReadyForInject and Idling. WaitingRun
-			// is not enough here, although it is for IsDeviceInitializedForRun.
+			// Injection needs the device online, error-free, ready (eReady) and idle (eRIdle).
+			// Standby (eRStandby) is not enough here, although it is for IsDeviceInitializedForRun.
 			if (_deviceInitializedForRun &&
-				(DeviceConnectionState == EDeviceConnectionStates.Online) &&
-				(DeviceErrorState == EDeviceErrorStates.NoError) &&
-				(DeviceReadyState == EDeviceReadyStates.ReadyForInject) &&
-				(DeviceRunState == EDeviceRunStates.Idling))
+				(DeviceConnectionState == EDeviceConnectionStates.eOnline) &&
+				(DeviceErrorState == EDeviceErrorStates.eNoError) &&
+				(DeviceReadyState == EDeviceReadyStates.eReady) &&
+				(DeviceRunState == EDeviceRunStates.eRIdle))
 			{
-				return EDeviceReadyForInjection.WaitingInjection;
+				return EDeviceReadyForInjection.eDeviceReady;
 			}
 
-			return EDeviceReadyForInjection.NotReady;
+			return EDeviceReadyForInjection.eDeviceNotReady;
 		}
 
 		public bool IsDeviceRunComplete()
@@ -289,10 +289,10 @@ namespace Calvetix.LCDriver.DataHelper
 
 			// Every run state not listed here counts as complete, including error-like states, so
 			// the host is not held waiting.
-			if (DeviceRunState == EDeviceRunStates.Running ||
-				DeviceRunState == EDeviceRunStates.PreparingRun ||
-				DeviceRunState == EDeviceRunStates.Initializing ||
-				DeviceRunState == EDeviceRunStates.Initialize)
+			if (DeviceRunState == EDeviceRunStates.eRRun ||
+				DeviceRunState == EDeviceRunStates.eRPrerun ||
+				DeviceRunState == EDeviceRunStates.eRInjecting ||
+				DeviceRunState == EDeviceRunStates.eRPostrun)
 			{
 				return false;
 			}
@@ -610,8 +610,8 @@ namespace Calvetix.LCDriver.DataHelper
 		{
 			// Every activity entry is sent twice, once as a message and once as information, so
 			// the host receives both codes for the same text.
-			NotifyControlError(ELogErrorCodes.ActivityLogMessage, message, enMassage);
-			NotifyControlError(ELogErrorCodes.ActivityLogInformation, message, enMassage);
+			NotifyControlError(ELogErrorCodes.eLogInformationMessage, message, enMassage);
+			NotifyControlError(ELogErrorCodes.eLogDataAuditTrailEntry, message, enMassage);
 		}
 		protected void AddActivityLog(ResourceManager manager, string id)
 		{
@@ -952,11 +952,11 @@ namespace Calvetix.LCDriver.DataHelper
 
 		protected virtual bool CanDownloadMethod()
 		{
-			// By default a method is accepted only while online and Idling or WaitingRun.
-			if (DeviceConnectionState != EDeviceConnectionStates.Online)
+			// By default a method is accepted only while online and idle (eRIdle) or standby (eRStandby).
+			if (DeviceConnectionState != EDeviceConnectionStates.eOnline)
 				return false;
-			if ((DeviceRunState != EDeviceRunStates.Idling) &&
-				(DeviceRunState != EDeviceRunStates.WaitingRun))
+			if ((DeviceRunState != EDeviceRunStates.eRIdle) &&
+				(DeviceRunState != EDeviceRunStates.eRStandby))
 				return false;
 
 			return true;
@@ -1114,12 +1114,12 @@ namespace Calvetix.LCDriver.DataHelper
 			_logErrorThread.Start();
 			_deviceInitialized = false;
 			_sequenceRunning = false;
-			_deviceConnectionState = EDeviceConnectionStates.Offline;
-			_deviceErrorState = EDeviceErrorStates.Unknown;
-			_deviceReadyState = EDeviceReadyStates.NotReady;
+			_deviceConnectionState = EDeviceConnectionStates.eOffline;
+			_deviceErrorState = EDeviceErrorStates.eUnknown;
+			_deviceReadyState = EDeviceReadyStates.eNotReady;
 			// The starting states match OfflineDevice. Because the setters compare against these
 			// values, a first assignment of the same values fires nothing.
-			_deviceRunState = EDeviceRunStates.Ready;
+			_deviceRunState = EDeviceRunStates.eRIdle;
 			_notifyRunStateQueue = new Queue<ControlRunState>();
 			_notifyRunStateThreadEvent = new AutoResetEvent(false);
 			_notifyRunStateThread = new Thread(NotifyRunStateThreadProc);
@@ -1138,10 +1138,10 @@ namespace Calvetix.LCDriver.DataHelper
 
 		protected void OfflineDevice()
 		{
-			DeviceConnectionState = EDeviceConnectionStates.Offline;
-			DeviceErrorState = EDeviceErrorStates.Unknown;
-			DeviceReadyState = EDeviceReadyStates.NotReady;
-			DeviceRunState = EDeviceRunStates.Ready;
+			DeviceConnectionState = EDeviceConnectionStates.eOffline;
+			DeviceErrorState = EDeviceErrorStates.eUnknown;
+			DeviceReadyState = EDeviceReadyStates.eNotReady;
+			DeviceRunState = EDeviceRunStates.eRIdle;
 
 			OnOfflineDevice();
 		}
@@ -1266,7 +1266,7 @@ namespace Calvetix.LCDriver.DataHelper
 			}
 			public ControlError()
 			{
-				Code = ELogErrorCodes.Success;
+				Code = ELogErrorCodes.eUnknown;
 				Message = string.Empty;
 				EnMessage = string.Empty;
 			}

@@ -179,7 +179,7 @@ namespace Calvetix.LCDriver.DataHelper
 				{
 					// シリアライザを取得できない(GetConfigDataSerializer()で null を返した)場合は、
 					// デフォルトの XmlSerializer を取得して返す。
-					DriverLogger.LogMessage(DriverLogger.LogLevel.WARN,
+					DriverLogger.LogMessage(DriverLogger.LogLevel.Warn,
 						"There is no custom serializer. type:" + typeof(TConfigData).ToString());
 
 					serializer = new XmlSerializer(typeof(TConfigData));

@@ -1,6 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
 using Calvetix.UniversalControl.GenericInterfaces;
-using Calvetix.UniversalControl.Misc;
 
 namespace Calvetix.LCDriver.DataHelper
 {

@@ -272,7 +272,7 @@ namespace Calvetix.LCDriver.DataHelper
 			// コンフィグ設定されていなければ、メソッド設定も行えない。
 			if (this._configData == null)
 			{
-				throw ExceptionHelper.CreateInvalidOperationException(Resources.Message_NoConfigSettings, true);
+				throw ExceptionHelper.CreateInvalidOperationException(Properties.Resources.Message_NoConfigSettings, true);
 			}
 
 			// メソッド設定をデシリアライズする。
@@ -361,7 +361,7 @@ namespace Calvetix.LCDriver.DataHelper
 			// コンフィグ設定されていなければ、Resolve処理を行えない。
 			if (this._configData == null)
 			{
-				throw ExceptionHelper.CreateInvalidOperationException(Resources.Message_NoConfigSettings, true);
+				throw ExceptionHelper.CreateInvalidOperationException(Properties.Resources.Message_NoConfigSettings, true);
 			}
 
 			// メソッド設定をデシリアライズする。
@@ -382,13 +382,13 @@ namespace Calvetix.LCDriver.DataHelper
 			// Anything other than Consistent or Consistent_Different ends in an ArgumentException.
 			var methodConsistency = IsConsistentMethod(oldMethodData);
 
-			if (methodConsistency == EConsistentMethod.Consistent)
+			if (methodConsistency == EConsistentMethod.eConsistent)
 			{
 				// メソッド設定が合致した場合は、そのまま返す。
 				resolvedMethod = oldMethod;
 				return;
 			}
-			else if (methodConsistency != EConsistentMethod.Consistent_Different)
+			else if (methodConsistency != EConsistentMethod.eAutomaticallyResolveable)
 			{
 				throw ExceptionHelper.CreateArgumentException(true);
 			}
@@ -413,7 +413,7 @@ namespace Calvetix.LCDriver.DataHelper
 			// コンフィグ設定されていなければ、メソッド設定が行えない。
 			if (this._configData == null)
 			{
-				throw ExceptionHelper.CreateInvalidOperationException(Resources.Message_NoConfigSettings, true);
+				throw ExceptionHelper.CreateInvalidOperationException(Properties.Resources.Message_NoConfigSettings, true);
 			}
 
 			inconsistencies = string.Empty;
@@ -432,7 +432,7 @@ namespace Calvetix.LCDriver.DataHelper
 			if (deserializedMethodData == null)
 			{
 				// NotConsistentにもっていく。
-				return EConsistentMethod.NotConsistent;
+				return EConsistentMethod.eNotResolvable;
 			}
 
 			return IsConsistentMethod(deserializedMethodData);
@@ -722,7 +722,7 @@ namespace Calvetix.LCDriver.DataHelper
 		/// <returns></returns>
 		protected virtual EConsistentMethod IsConsistentMethod(TMethodData methodData)
 		{
-			return EConsistentMethod.Consistent;
+			return EConsistentMethod.eConsistent;
 		}
 
 		/// <summary>
@@ -808,7 +808,7 @@ namespace Calvetix.LCDriver.DataHelper
 				{
 					// シリアライザを取得できない(GetConfigDataSerializer()で null を返した)場合は、
 					// デフォルトの XmlSerializer を取得して返す。
-					DriverLogger.LogMessage(DriverLogger.LogLevel.WARN,
+					DriverLogger.LogMessage(DriverLogger.LogLevel.Warn,
 						"There is no custom serializer. type:" + typeof(TConfigData).ToString());
 
 					serializer = new XmlSerializer(typeof(TConfigData));
@@ -841,7 +841,7 @@ namespace Calvetix.LCDriver.DataHelper
 				{
 					// シリアライザを取得できない(GetMethodDataSerializer()で null を返した)場合は、
 					// デフォルトの XmlSerializer を取得して返す。
-					DriverLogger.LogMessage(DriverLogger.LogLevel.WARN,
+					DriverLogger.LogMessage(DriverLogger.LogLevel.Warn,
 						"There is no custom serializer. type:" + typeof(TMethodData).ToString());
 
 					serializer = new XmlSerializer(typeof(TMethodData));

@@ -7,7 +7,7 @@ namespace Calvetix.LCDriver.DataHelper
 	/// <summary>
 	/// int値のプロパティです。
 	/// </summary>
-	class UCProperty_Int : IUCKeyValueInt
+	class UCProperty_Int : IUCKeyValueInt, System.ICloneable
 	{
 		#region フィールド
 		/// <summary>
@@ -76,7 +76,7 @@ namespace Calvetix.LCDriver.DataHelper
 	/// <summary>
 	/// double値のプロパティです。
 	/// </summary>
-	class UCProperty_Double : IUCKeyValueDouble
+	class UCProperty_Double : IUCKeyValueDouble, System.ICloneable
 	{
 		#region フィールド
 		/// <summary>
@@ -143,7 +143,7 @@ namespace Calvetix.LCDriver.DataHelper
 	/// <summary>
 	/// bool値のプロパティです。
 	/// </summary>
-	class UCProperty_Bool : IUCKeyValueBool
+	class UCProperty_Bool : IUCKeyValueBool, System.ICloneable
 	{
 		#region フィールド
 		/// <summary>
@@ -210,7 +210,7 @@ namespace Calvetix.LCDriver.DataHelper
 	/// <summary>
 	/// string値のプロパティです。
 	/// </summary>
-	class UCProperty_String : IUCKeyValueString
+	class UCProperty_String : IUCKeyValueString, System.ICloneable
 	{
 		#region フィールド
 		/// <summary>
@@ -277,7 +277,7 @@ namespace Calvetix.LCDriver.DataHelper
 	/// <summary>
 	/// 汎用のエントリ集合値のプロパティです。
 	/// </summary>
-	class UCProperty_Collection : IUCKeyValueCollection
+	class UCProperty_Collection : IUCKeyValueCollection, System.ICloneable
 	{
 		#region フィールド
 		/// <summary>
@@ -463,7 +463,7 @@ namespace Calvetix.LCDriver.DataHelper
 	/// <summary>
 	/// 独自の定義でのエントリ集合値のプロパティです。
 	/// </summary>
-	class UCProperty_List : IUCKeyValueCollection
+	class UCProperty_List : IUCKeyValueCollection, System.ICloneable
 	{
 		#region フィールド
 		/// <summary>

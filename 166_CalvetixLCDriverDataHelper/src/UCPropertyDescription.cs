@@ -3,9 +3,7 @@ using System;
 using System.Reflection;
 using Calvetix.UniversalControl.KeyValueInterfaces;            // KeyValueInterfaces
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;   // KeyValueIdentification
-using Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IDWellKnown;   // IdWellKnown
 using Calvetix.UniversalControl.ResourceInterfaces;           // ResourceInterface
-using Calvetix.UniversalControl.OperationInterfaces;
 #endregion
 // ************************************************************************
 /// <summary>
@@ -179,13 +177,13 @@ namespace Calvetix.LCDriver.DataHelper
             {
                 return new UCPropertyDescription_Bool(id, (UCPropertyDescription_Bool)src);
             }
-            else if (src is UCPropertyDescription_String)
-            {
-                return new UCPropertyDescription_String(id, (UCPropertyDescription_String)src);
-            }
             else if (src is UCPropertyDescription_String_List)
             {
                 return new UCPropertyDescription_String_List(id, (UCPropertyDescription_String_List)src);
+            }
+            else if (src is UCPropertyDescription_String)
+            {
+                return new UCPropertyDescription_String(id, (UCPropertyDescription_String)src);
             }
             else if (src is UCPropertyDescription_Collection)
             {

@@ -57,15 +57,15 @@ namespace Calvetix.LCDriver.DataHelper
 		public abstract IUCKeyValue CreateValue();
 		#endregion
 		/// <summary>
-		/// Only ReadOnly and ReadWrite pass. Any other mode yields AccessDenied. Overrides call
+		/// Only WriteOnly and ReadWrite pass. Any other mode yields AccessDenied. Overrides call
 		/// this first and run their own checks only when it succeeds.
 		/// </summary>
 		virtual public bool CheckSetValue(IUCKeyValue value, out EResourceResult result)
 		{
-			if (_accessMode == eKeyIdentificationAccessModeTypes.ReadOnly
+			if (_accessMode == eKeyIdentificationAccessModeTypes.WriteOnly
 				|| _accessMode == eKeyIdentificationAccessModeTypes.ReadWrite)
 			{
-				result = EResourceResult.Succeeded;
+				result = EResourceResult.OK;
 				return true;
 			}
 			result = EResourceResult.AccessDenied;

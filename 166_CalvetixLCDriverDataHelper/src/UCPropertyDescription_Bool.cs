@@ -33,11 +33,11 @@ namespace Calvetix.LCDriver.DataHelper
 			bool ret = base.CheckSetValue(value, out result);
 			if (ret)
 			{
-				// Any value that is not an IUCKeyValueBool gives IllegalArgument, even when access
+				// Any value that is not an IUCKeyValueBool gives InvalidArgument, even when access
 				// is allowed.
 				if (!(value is IUCKeyValueBool))
 				{
-					result = EResourceResult.IllegalArgument;
+					result = EResourceResult.InvalidArgument;
 					ret = false;
 				}
 			}

@@ -37,7 +37,7 @@ namespace Calvetix.LCDriver.DataHelper
 			{
 				if (!(value is IUCKeyValueCollection))
 				{
-					result = EResourceResult.IllegalArgument;
+					result = EResourceResult.InvalidArgument;
 					ret = false;
 				}
 			}
@@ -71,7 +71,7 @@ namespace Calvetix.LCDriver.DataHelper
 			{
 				// The stored default is cloned, so a returned value can be edited without altering
 				// the default used for later calls.
-				retVal = (IUCKeyValueCollection)_defaultValue.Clone();
+				retVal = (IUCKeyValueCollection)((System.ICloneable)_defaultValue).Clone();
 			}
 			// The identifier is set after cloning, so the result always carries this description's
 			// identifier, even when the default was built under another one.

@@ -51,7 +51,7 @@ namespace Calvetix.LCDriver.DataHelper
 				// this check before any cast.
 				if (!(value is IUCKeyValueDouble))
 				{
-					result = EResourceResult.IllegalArgument;
+					result = EResourceResult.InvalidArgument;
 					ret = false;
 				}
 			}

@@ -5,7 +5,6 @@ using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
 
-using Calvetix.LCDriver.CommonData.Primitive;
 namespace Calvetix.LCDriver.DataHelper
 {
 	/// <summary>
@@ -38,7 +37,7 @@ namespace Calvetix.LCDriver.DataHelper
 				// entry of 0.3, so computed values may be rejected.
 				if (!_possibleValues.Contains(val))
 				{
-					result = EResourceResult.OutOfRange;
+					result = EResourceResult.InvalidValue;
 					ret = false;
 				}
 			}

@@ -2,7 +2,6 @@ using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
 
-using Calvetix.LCDriver.CommonData.Primitive;
 
 namespace Calvetix.LCDriver.DataHelper
 {
@@ -35,10 +34,10 @@ namespace Calvetix.LCDriver.DataHelper
 			{
 				double val = ((IUCKeyValueDouble)value).Value;
 				// This is a plain double comparison with inclusive bounds. For example, with a
-				// range of 0.0 to 1.0, the value 1.0 passes and 1.0000001 gives OutOfRange.
+				// range of 0.0 to 1.0, the value 1.0 passes and 1.0000001 gives InvalidValue.
 				if (val < _minValue || _maxValue < val)
 				{
-					result = EResourceResult.OutOfRange;
+					result = EResourceResult.InvalidValue;
 					ret = false;
 				}
 			}

@@ -51,7 +51,7 @@ namespace Calvetix.LCDriver.DataHelper
 				// check must stay ahead of them.
 				if (!(value is IUCKeyValueInt))
 				{
-					result = EResourceResult.IllegalArgument;
+					result = EResourceResult.InvalidArgument;
 					ret = false;
 				}
 			}

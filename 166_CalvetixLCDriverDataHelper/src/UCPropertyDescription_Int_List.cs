@@ -5,7 +5,6 @@ using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
 
-using Calvetix.LCDriver.CommonData.Primitive;
 namespace Calvetix.LCDriver.DataHelper
 {
 	/// <summary>
@@ -34,11 +33,11 @@ namespace Calvetix.LCDriver.DataHelper
 			if (ret)
 			{
 				int val = ((IUCKeyValueInt)value).Value;
-				// An exact match is required. A value between two allowed entries gives OutOfRange
+				// An exact match is required. A value between two allowed entries gives InvalidValue
 				// even if it lies on an increment step.
 				if (!_possibleValues.Contains(val))
 				{
-					result = EResourceResult.OutOfRange;
+					result = EResourceResult.InvalidValue;
 					ret = false;
 				}
 			}

@@ -34,10 +34,10 @@ namespace Calvetix.LCDriver.DataHelper
 				// This cast is safe only because the base check already confirmed the type.
 				int val = ((IUCKeyValueInt)value).Value;
 				// Both bounds are inclusive. For example, with a range of 0 to 10, the values 0
-				// and 10 pass and 11 gives OutOfRange.
+				// and 10 pass and 11 gives InvalidValue.
 				if (val < _minValue || _maxValue < val)
 				{
-					result = EResourceResult.OutOfRange;
+					result = EResourceResult.InvalidValue;
 					ret = false;
 				}
 			}

@@ -2,7 +2,6 @@ using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
 
-using Calvetix.LCDriver.CommonData.Primitive;
 
 namespace Calvetix.LCDriver.DataHelper
 {

@@ -44,7 +44,7 @@ namespace Calvetix.LCDriver.DataHelper
 			{
 				if (!(value is IUCKeyValueString))
 				{
-					result = EResourceResult.IllegalArgument;
+					result = EResourceResult.InvalidArgument;
 					ret = false;
 				}
 			}

@@ -2,7 +2,6 @@ using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
 
-using Calvetix.LCDriver.CommonData.Primitive;
 namespace Calvetix.LCDriver.DataHelper
 {
 	/// <summary>
@@ -39,7 +38,7 @@ namespace Calvetix.LCDriver.DataHelper
 				// is empty.
 				if (string.IsNullOrEmpty(val))
 				{
-					result = EResourceResult.OutOfRange;
+					result = EResourceResult.InvalidValue;
 					ret = false;
 				}
 				else
@@ -57,7 +56,7 @@ namespace Calvetix.LCDriver.DataHelper
 					}
 					if (isFind != true)
 					{
-						result = EResourceResult.OutOfRange;
+						result = EResourceResult.InvalidValue;
 						ret = false;
 					}
 				}

@@ -12,7 +12,7 @@ namespace Calvetix.LCDriver.DataHelper
 	/// 『IUCCProperty』コントロールで実装しているインターフェイスのうちの、
 	/// 『IUCKeyValueCollection』を模したオブジェクトのStructです。
 	/// </summary>
-	internal class UCProperty_Struct : IUCKeyValueCollection
+	internal class UCProperty_Struct : IUCKeyValueCollection, ICloneable
 	{
 		/// <summary>
 		/// プロパティ名 もしくはIDを取得または設定します。

@@ -72,7 +72,7 @@ namespace Calvetix.LCDriver.DataHelper
 
         public TPropertyManager PropertyManager
         {
-            set { _propManager = value; }
+            set { _propManager = value; FireDescriptionsChanged(); }
         }
 
         public TDataObject DataSource
@@ -321,9 +321,8 @@ namespace Calvetix.LCDriver.DataHelper
                 return false;
             }
 
-            // The result is reset so that only write failures set it to false below; values that
-            // failed the check do not.
-            ret = true;
+            // ret keeps the check result, so a value refused by the check makes the call return
+            // false as well as a failed write (true only if every value was set).
             results = new IUCResourceResult[values.Length];
             // チェック済みなので設定だけ
             for (int i = 0; i < values.Length; i++)
@@ -387,12 +386,19 @@ namespace Calvetix.LCDriver.DataHelper
 
         private IUCResourceResult SetValue(IUCKeyValue value)
         {
+            IUCResourceResult result;
             if (_setValueHandle != null)
             {
                 // A supplier set handle replaces the default reflection write completely.
-                return _setValueHandle(value);
+                result = _setValueHandle(value);
             }
-            return _propManager.SetValue(_dataSource, value);
+            else
+            {
+                result = _propManager.SetValue(_dataSource, value);
+            }
+            // Subscribers of IUCResourcesChangedEvent hear of every successful write.
+            if (result.ResourceResult == EResourceResult.OK) FirePropetyChanged();
+            return result;
         }
 
         // Truncate key value digits on RC value if necessary

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
-using Calvetix.UniversalControl.UserInterfaceInterfaces;
-using Calvetix.UniversalControl.Misc;
 using Calvetix.LCDriver.Logger;
 
 namespace Calvetix.LCDriver.DataHelper
@@ -12,7 +10,7 @@ namespace Calvetix.LCDriver.DataHelper
     /// </summary>
     [SuppressMessage("Microsoft.StyleCop.CSharp.DocumentationRules", "SA1604:ElementDocumentationMustHaveSummary", Justification = "Reviewed.")]
     [SuppressMessage("Microsoft.StyleCop.CSharp.DocumentationRules", "SA1649:FileHeaderFileNameDocumentationMustMatchTypeName", Justification = "Reviewed.")]
-    public class KeyValueBase : Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue
+    public class KeyValueBase : Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue, ICloneable
     {
         string _id;
         #region IUCKeyValue メンバ

@@ -3,7 +3,7 @@ using Calvetix.UniversalControl.DataInterfaces;
 namespace Calvetix.LCDriver.DataHelper
 {
     /// <summary>
-    /// Simple holder for one UV spectrum. PeakStatus starts as DeadCentral unless it is set.
+    /// Simple holder for one UV spectrum. PeakStatus starts as Unknown unless it is set.
     /// </summary>
     class UVSpectraHelper : IUCUVSpectra
     {
@@ -16,7 +16,7 @@ namespace Calvetix.LCDriver.DataHelper
 
         public UVSpectraHelper()
         {
-            PeakStatus = EPeakStatus.PeakStatus_DeadCentral;
+            PeakStatus = EPeakStatus.Unknown;
         }
     }
 }

@@ -30,7 +30,7 @@ namespace Calvetix.LCDriver.DataHelper
             }
             catch (Exception e)
             {
-                DriverLogger.LogException(DriverLogger.LogLevel.Warning, "Failed: XmlUtil.TryParse", e);
+                DriverLogger.LogException(DriverLogger.LogLevel.Warn, "Failed: XmlUtil.TryParse", e);
             }
 
             return result != null;
@@ -57,7 +57,7 @@ namespace Calvetix.LCDriver.DataHelper
             }
             catch (Exception e)
             {
-                DriverLogger.LogException(DriverLogger.LogLevel.Warning, "Failed: XmlUtil.TryParse", e);
+                DriverLogger.LogException(DriverLogger.LogLevel.Warn, "Failed: XmlUtil.TryParse", e);
             }
 
             return result != null;
@@ -105,7 +105,7 @@ namespace Calvetix.LCDriver.DataHelper
                 }
                 catch (Exception e)
                 {
-                    DriverLogger.LogException(DriverLogger.LogLevel.Warning, "Failed: XmlUtil.GetSerializedString", e);
+                    DriverLogger.LogException(DriverLogger.LogLevel.Warn, "Failed: XmlUtil.GetSerializedString", e);
                 }
             }
 
@@ -137,7 +137,7 @@ namespace Calvetix.LCDriver.DataHelper
                 }
                 catch (Exception e)
                 {
-                    DriverLogger.LogException(DriverLogger.LogLevel.Warning, "Failed: XmlUtil.GetSerializedString", e);
+                    DriverLogger.LogException(DriverLogger.LogLevel.Warn, "Failed: XmlUtil.GetSerializedString", e);
                 }
             }
 

@@ -125,14 +125,14 @@ namespace Calvetix.GCGenericData.StructAccessor
         {
             if (_targetType != target.GetType())
             {
-                return EUpdateResult.ERROR_INVALID_VALUE;
+                return EUpdateResult.InvalidType;
             }
             // Only the one member whose ID equals the value's ID is updated; a composite value is
             // not spread across members.
             IIDData member = Find(target, value.GetID());
             if (member == null)
             {
-                return EUpdateResult.ERROR_NOTFOUND;
+                return EUpdateResult.InvalidID;
             }
             return member.Update(value);
         }

@@ -91,8 +91,8 @@ namespace Calvetix.LCDriver.DataHelper.AuditTrail
 
             if (tableID == "NeedleStrokeTable")
             {
-                // A title ending in '@' turns on matching by the first generic parameter;
-                // titleName must not be empty here, or Last throws.
+                // A title ending in '@' turns on specify mode, where a RackCode difference still
+                // matches; titleName must not be empty here, or Last throws.
                 return titleName.Last() == '@' ?
                     new RowCheckList(textCreator, parameterComparator, newSectionRows, new NeedleStrokeCheckModifiedSame(true)) :
                     new RowCheckList(textCreator, parameterComparator, newSectionRows, new NeedleStrokeCheckModifiedSame(false));

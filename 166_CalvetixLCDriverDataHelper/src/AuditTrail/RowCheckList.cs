@@ -38,8 +38,8 @@ namespace Calvetix.LCDriver.DataHelper.AuditTrail
             }
 
             rowCollectionToBeChecked.ForEach(oneRow => _rowDataCheckCollection.Add(new KeyValuePair<RowData, bool>(oneRow, false)));
-            // The default rule matches any row, so rows pair up purely by position among unmatched
-            // entries.
+            // The default rule matches rows with the same parameter IDs in the same order, so such
+            // rows pair up by position among unmatched entries.
             _checkModifiedSame = new DefaultCheckModifiedSame();
         }
 

@@ -5,7 +5,6 @@ namespace Calvetix.LCDriver.DataHelper.ReportTableFormat
     using System.Linq;
     using System.Text;
     using Calvetix.LCDriver.DataHelper.Resources;
-    using Calvetix.LCDriver.DataHelper.Extension;
 
     /// <summary>
     /// Method情報のTableを一列表にして出力するフォーマット

@@ -150,7 +150,7 @@ namespace Calvetix.LCDriver.DataHelper.ReportTableFormat
             for (int i = 0; i < this.NUMBER_OF_CELLS; i++)
             {
                 // Only the Time column prints a unit; the other columns leave the unit line short.
-                if (tableData.Row.First().Parameter[i].Name == "Time")
+                if (tableData.Row.First().Parameter[i].ID == "Time")
                 {
                     reportBuilder.Append(reportRowFormats[i].GetCellStringRight(header.Parameter[i].Unit) + " ");
                 }
