@@ -258,7 +258,7 @@ namespace Calvetix.SystemCheck.GCResources
         /// <returns></returns>
         public string GetPressureUnitConvertedValue(string stringInternalValue)
         {
-            // Stored values are kPa. Bar is value/100 rounded to 2 places, so 250 gives 2.50; psi
+            // Stored values are kPa. Bar is value/100 rounded to 2 places, so 250 gives 2.5; psi
             // is value/6.895 rounded to 1 place, so 100 gives 14.5. Parsing uses the current
             // culture and throws on non-numeric text, and the result is formatted with the current
             // culture as well.
