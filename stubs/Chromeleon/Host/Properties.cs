@@ -1,0 +1,159 @@
+// Stands in for the host's driver kit: properties that keep their value and run the driver's handlers when the host sets them.
+using System;
+using System.Globalization;
+using Dionex.Chromeleon.Hosting;
+using Dionex.Chromeleon.Symbols;
+using Dionex.Chromeleon.System;
+using Dionex.DDKProperties.SymbolLibrary;
+using Dionex.DiOS.Interop.CmSymbols;
+using Client = Dionex.Chromeleon.DDK.V2.Symbols.Client;
+
+namespace Dionex.Chromeleon.DDK.Property
+{
+    internal abstract class PropertyBase : Symbol, IProperty, Client.IProperty
+    {
+        protected PropertyBase(DDKHost host, string name, string helpText, IType valueType) : base(host, name, helpText)
+        {
+            ValueType = valueType;
+        }
+
+        public IType ValueType { get; }
+        Client.IType Client.IProperty.ValueType { get { return (Client.IType)ValueType; } }
+        public bool Writeable { get; set; }
+        public bool RampSyntax { get; set; }
+        public override bool IsRampSyntax { get { return RampSyntax; } }
+        internal bool IsBoolean { get; set; }
+        internal override Client.SymbolType ClientType { get { return IsBoolean ? Client.SymbolType.BooleanProperty : Client.SymbolType.Property; } }
+
+        /// <summary>The device the property belongs to (its nearest owning device).</summary>
+        public IDevice Device
+        {
+            get
+            {
+                Symbols.ISymbol owner = Owner;
+                while (owner != null && !(owner is IDevice)) { owner = owner.Owner; }
+                return owner as IDevice;
+            }
+        }
+
+        public event SetPropertyEventHandler OnSetProperty;
+        public event SetPropertyEventHandler OnPreflightSetProperty;
+        /// <summary>Handlers for ramps in a program; the host runs no programs, so they are only kept.</summary>
+        public event SetRampEventHandler OnSetRamp;
+
+        /// <summary>Current value as text ("" when the property has none).</summary>
+        internal abstract string ValueText { get; }
+        /// <summary>Checks and converts text as the data system does when a user enters a value.</summary>
+        protected abstract SetPropertyEventArgs CreateArgs(string text, IRunContext context);
+        /// <summary>Stores the value of args when the driver attached no handler.</summary>
+        protected abstract void Store(SetPropertyEventArgs args);
+
+        /// <summary>
+        /// Sets the property as the data system does on a user's request: the driver's preflight
+        /// handlers check the value (an error audited meanwhile refuses it), then its set handlers
+        /// run; without set handlers the value is stored as given.
+        /// </summary>
+        internal void Set(string text)
+        {
+            if (!Writeable) { throw new InvalidOperationException(Path + " is read-only."); }
+            Host.Preflight(Path, () => OnPreflightSetProperty?.Invoke(CreateArgs(text, new RunContext(Host))));
+            var args = CreateArgs(text, new RunContext(Host));
+            if (OnSetProperty != null) { OnSetProperty(args); }
+            else { Store(args); }
+        }
+
+        protected static double ParseNumber(string text, Func<string, double?> named)
+        {
+            double value;
+            var namedValue = named(text);
+            if (namedValue.HasValue) { return namedValue.Value; }
+            if (double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out value)) { return value; }
+            throw new FormatException("'" + text + "' is not a number or a named value.");
+        }
+    }
+
+    internal class IntProperty : PropertyBase, IIntProperty, Client.INumericProperty
+    {
+        private readonly TypeInt _type;
+        public IntProperty(DDKHost host, string name, string helpText, TypeInt type) : base(host, name, helpText, type) { _type = type; }
+        public override SymbolType Type { get { return SymbolType.IntProperty; } }
+        public int? Value { get; private set; }
+        double? Client.INumericProperty.Value { get { return Value; } }
+        public Client.ITypeNumeric DataType { get { return _type; } }
+        internal override string ValueText { get { return Value.HasValue ? _type.NameOf(Value.Value) : string.Empty; } }
+
+        /// <summary>Stores the value; one outside the type's range or named values is refused.</summary>
+        public void Update(int? value)
+        {
+            if (value.HasValue) { _type.Check(value.Value, Path); }
+            Value = value;
+        }
+
+        protected override SetPropertyEventArgs CreateArgs(string text, IRunContext context)
+        {
+            int? value = null;
+            if (!string.IsNullOrEmpty(text))
+            {
+                value = (int)ParseNumber(text, t => _type.ValueOf(t));
+                _type.Check(value.Value, Path);
+            }
+            return new SetIntPropertyEventArgs(this, context, context.ProgramTime, value);
+        }
+
+        protected override void Store(SetPropertyEventArgs args) { Update(((SetIntPropertyEventArgs)args).NewValue); }
+    }
+
+    internal class DoubleProperty : PropertyBase, IDoubleProperty, Client.INumericProperty
+    {
+        private readonly TypeDouble _type;
+        public DoubleProperty(DDKHost host, string name, string helpText, TypeDouble type) : base(host, name, helpText, type) { _type = type; }
+        public override SymbolType Type { get { return SymbolType.DoubleProperty; } }
+        public double? Value { get; private set; }
+        public Client.ITypeNumeric DataType { get { return _type; } }
+        internal override string ValueText { get { return Value.HasValue ? _type.NameOf(Value.Value) : string.Empty; } }
+
+        /// <summary>Stores the value; one outside the type's range or named values is refused.</summary>
+        public void Update(double? value)
+        {
+            if (value.HasValue) { _type.Check(value.Value, Path); }
+            Value = value;
+        }
+
+        protected override SetPropertyEventArgs CreateArgs(string text, IRunContext context)
+        {
+            double? value = null;
+            if (!string.IsNullOrEmpty(text))
+            {
+                value = ParseNumber(text, t => _type.ValueOf(t));
+                _type.Check(value.Value, Path);
+            }
+            return new SetDoublePropertyEventArgs(this, context, context.ProgramTime, value);
+        }
+
+        protected override void Store(SetPropertyEventArgs args) { Update(((SetDoublePropertyEventArgs)args).NewValue); }
+    }
+
+    internal class StringProperty : PropertyBase, IStringProperty, Client.IStringProperty
+    {
+        private readonly TypeString _type;
+        public StringProperty(DDKHost host, string name, string helpText, TypeString type) : base(host, name, helpText, type) { _type = type; }
+        public override SymbolType Type { get { return SymbolType.StringProperty; } }
+        public string Value { get; private set; }
+        internal override string ValueText { get { return Value ?? string.Empty; } }
+
+        /// <summary>Stores the value; a text longer than the type allows is refused.</summary>
+        public void Update(string value)
+        {
+            _type.Check(value, Path);
+            Value = value;
+        }
+
+        protected override SetPropertyEventArgs CreateArgs(string text, IRunContext context)
+        {
+            _type.Check(text, Path);
+            return new SetStringPropertyEventArgs(this, context, context.ProgramTime, text);
+        }
+
+        protected override void Store(SetPropertyEventArgs args) { Update(((SetStringPropertyEventArgs)args).NewValue); }
+    }
+}
