@@ -1021,7 +1021,7 @@ namespace Calvetix.LCDriver.CbmNet
         /// Constructor
         /// <param name="pdaType">PDAの種類</param>
         /// </summary>
-        public ADBufPDA(EnumPDAType pdaType = EnumPDAType.M3)
+        public ADBufPDA(EnumPDAType pdaType = EnumPDAType.SPDM30A)
         {
             _pdaType = pdaType;
 
@@ -1064,7 +1064,7 @@ namespace Calvetix.LCDriver.CbmNet
                     }
                     _pda3D = _pda3Dtable[1];
                     break;
-                case EnumPDAType.M3:
+                case EnumPDAType.SPDM30A:
                 default:
                     _pda3Dtable[0] = new RegularSpectrum0(50, 102 * 10 + 1); // 0番テーブルはダミー
                     for (int i2 = 1; i2 <= 8; i2++)

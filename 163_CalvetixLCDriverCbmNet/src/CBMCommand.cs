@@ -457,7 +457,7 @@ namespace Calvetix.LCDriver.CbmNet
 			if (rxBuff[actual - 1] != (byte)'"' || rxBuff[3] != (byte)'"')
 				return ELCOMMUNICATIONERR;
 			rxBuff[actual - 1] = 0x00;
-			value = System.Text.Encoding.ASCII.GetString(rxBuff, 4, actual - 6);
+			value = System.Text.Encoding.ASCII.GetString(rxBuff, 4, actual - 5);
 			return ELSUCCESS;
 		}
 		/// <summary>

@@ -44,45 +44,45 @@ namespace Calvetix.LCDriver.CbmNet
 			// SetLCnf fills it.
 			_lcnf		= null;
 
-			_syscon		= new ComponentDevice(Resources.ComponentName_Syscon);
+			_syscon		= new ComponentDevice(Properties.Resources.ComponentName_Syscon);
 
 			// Slot count and name table must stay the same length, or the loop below indexes past
 			// the names.
 			_pump		= new ComponentDevice[MAX_PUMP];
-			string[] pumpNames	= new string[]{Resources.ComponentName_PumpA,
-												Resources.ComponentName_PumpB,
-												Resources.ComponentName_PumpC,
-												Resources.ComponentName_PumpD};
+			string[] pumpNames	= new string[]{Properties.Resources.ComponentName_PumpA,
+												Properties.Resources.ComponentName_PumpB,
+												Properties.Resources.ComponentName_PumpC,
+												Properties.Resources.ComponentName_PumpD};
 			for(int i = 0; i < MAX_PUMP; i++)
 			{
 				_pump[i] = new ComponentDevice(pumpNames[i]);
 			}
-			_sampler	= new ComponentDevice(Resources.ComponentName_Sampler);
+			_sampler	= new ComponentDevice(Properties.Resources.ComponentName_Sampler);
 			_oven		= new ComponentDevice[MAX_OVEN];
-			string[] ovenNames	= new string[]{Resources.ComponentName_OvenA,
-												Resources.ComponentName_OvenB,
-												Resources.ComponentName_OvenC,
-												Resources.ComponentName_OvenD};
+			string[] ovenNames	= new string[]{Properties.Resources.ComponentName_OvenA,
+												Properties.Resources.ComponentName_OvenB,
+												Properties.Resources.ComponentName_OvenC,
+												Properties.Resources.ComponentName_OvenD};
 			for(int i = 0; i < MAX_OVEN; i++)
 			{
 				_oven[i] = new ComponentDevice(ovenNames[i]);
 			}
 			_detector	= new ComponentDevice[MAX_DETECTOR];
-			string[] detectorNames	= new string[]{Resources.ComponentName_DetA,
-												Resources.ComponentName_DetB};
+			string[] detectorNames	= new string[]{Properties.Resources.ComponentName_DetA,
+												Properties.Resources.ComponentName_DetB};
 			for(int i = 0; i < MAX_DETECTOR; i++)
 			{
 				_detector[i] = new ComponentDevice(detectorNames[i]);
 			}
 			_subcon		= new ComponentDevice[MAX_SUBCON];
-			string[] subconNames	= new string[]{Resources.ComponentName_SubcA,
-												Resources.ComponentName_SubcB};
+			string[] subconNames	= new string[]{Properties.Resources.ComponentName_SubcA,
+												Properties.Resources.ComponentName_SubcB};
 			for(int i = 0; i < MAX_SUBCON; i++)
 			{
 				_subcon[i] = new ComponentDevice(subconNames[i]);
 			}
-			_frc		= new ComponentDevice(Resources.ComponentName_Frc);
-			_pda		= new ComponentDevice(Resources.ComponentName_PDA);
+			_frc		= new ComponentDevice(Properties.Resources.ComponentName_Frc);
+			_pda		= new ComponentDevice(Properties.Resources.ComponentName_PDA);
 		}
 
 		//======================================================================

@@ -193,7 +193,7 @@ namespace Calvetix.LCDriver.CbmNet
             // resets the reader.
             _lbuflvl    = -1;
 
-            _pressureUnit = EnumPressureUnit.MPa;
+            _pressureUnit = EnumPressureUnit.Unit_MPa;
 
             Reset();
         }
@@ -292,10 +292,10 @@ namespace Calvetix.LCDriver.CbmNet
             data = new double[MAX_STATUSLOG];
             // Raw pressure is in units of 0.1 MPa and is converted to the selected unit. For
             // example, 123 gives 12.3 MPa.
-            data[INDEX_STLOG_APRESS]    = UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_APRESS) / 10d, EnumPressureUnit.MPa, _pressureUnit);
-            data[INDEX_STLOG_BPRESS]    = UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_BPRESS) / 10d, EnumPressureUnit.MPa, _pressureUnit);
-            data[INDEX_STLOG_CPRESS]    = UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_CPRESS) / 10d, EnumPressureUnit.MPa, _pressureUnit);
-            data[INDEX_STLOG_DPRESS]    = UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_DPRESS) / 10d, EnumPressureUnit.MPa, _pressureUnit);
+            data[INDEX_STLOG_APRESS]    = UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_APRESS) / 10d, EnumPressureUnit.Unit_MPa, _pressureUnit);
+            data[INDEX_STLOG_BPRESS]    = UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_BPRESS) / 10d, EnumPressureUnit.Unit_MPa, _pressureUnit);
+            data[INDEX_STLOG_CPRESS]    = UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_CPRESS) / 10d, EnumPressureUnit.Unit_MPa, _pressureUnit);
+            data[INDEX_STLOG_DPRESS]    = UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_DPRESS) / 10d, EnumPressureUnit.Unit_MPa, _pressureUnit);
             //溶媒プレス以下データ
             {
                 // Temperatures are stored in units of 0.01; for example, 3550 gives 35.50.
@@ -323,10 +323,10 @@ namespace Calvetix.LCDriver.CbmNet
                 data[INDEX_STLOG_RSILT]     = BitConverter.ToUInt16(_baData, _curPos + IDX_RSILT) / 100d;
 
                 // Degas pressures always come out in BAR, whatever PressureUnit is set to.
-                data[INDEX_STLOG_PDEGA] = UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_PDEGA) / 10d, EnumPressureUnit.MPa, EnumPressureUnit.BAR);
-                data[INDEX_STLOG_PDEGB] = UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_PDEGB) / 10d, EnumPressureUnit.MPa, EnumPressureUnit.BAR);
-                data[INDEX_STLOG_PDEGC] = UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_PDEGC) / 10d, EnumPressureUnit.MPa, EnumPressureUnit.BAR);
-                data[INDEX_STLOG_PDEGD] = UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_PDEGD) / 10d, EnumPressureUnit.MPa, EnumPressureUnit.BAR);
+                data[INDEX_STLOG_PDEGA] = UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_PDEGA) / 10d, EnumPressureUnit.Unit_MPa, EnumPressureUnit.Unit_bar);
+                data[INDEX_STLOG_PDEGB] = UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_PDEGB) / 10d, EnumPressureUnit.Unit_MPa, EnumPressureUnit.Unit_bar);
+                data[INDEX_STLOG_PDEGC] = UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_PDEGC) / 10d, EnumPressureUnit.Unit_MPa, EnumPressureUnit.Unit_bar);
+                data[INDEX_STLOG_PDEGD] = UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_PDEGD) / 10d, EnumPressureUnit.Unit_MPa, EnumPressureUnit.Unit_bar);
                 // The extra oven temperatures exist only in the 80-byte level records; in 40-byte
                 // records they stay 0.
                 if(_stLogDataSize >= STLOG_DATASIZE_LV0)

@@ -11,7 +11,7 @@ namespace Calvetix.LCDriver.CbmNet
 	public class LCID
 	{
 		/// <summary>
-		/// Zero means nothing is installed. GetErrorModuleType maps it to NOT_INSTALLED.
+		/// Zero means nothing is installed. GetErrorModuleType maps it to SystemController.
 		/// </summary>
 		public const int NODEVICE = 0;
 
@@ -972,14 +972,14 @@ namespace Calvetix.LCDriver.CbmNet
 
 		/// <summary>
 		/// Matches only the integrated-system IDs. Because LC2030 equals LC2030_CTR (245), a
-		/// controller ID of 245 also returns LC2030LT.
+		/// controller ID of 245 also returns LC2030.
 		/// </summary>
 		public static EnumIntegratedLCModel GetIntegratedLCType(int deviceID)
 		{
 			switch (deviceID)
 			{
 				case LC2030:
-					return EnumIntegratedLCModel.LC2030LT;
+					return EnumIntegratedLCModel.LC2030;
 				case LC2030C:
 					return EnumIntegratedLCModel.LC2030C;
 				case LC2030C3D:
@@ -989,7 +989,7 @@ namespace Calvetix.LCDriver.CbmNet
 				case LC2040C3D:
 					return EnumIntegratedLCModel.LC2040C3D;
 				case LC2030OEM:
-					return EnumIntegratedLCModel.LC2030LT_OEM;
+					return EnumIntegratedLCModel.LC2030;
 				case LC2030CLT:
 					return EnumIntegratedLCModel.LC2030CLT;
 				case LC2040CLT:
@@ -999,7 +999,7 @@ namespace Calvetix.LCDriver.CbmNet
 				case LC2040C3DMT:
 					return EnumIntegratedLCModel.LC2040C3DMT;
 				case LC2030Plus:
-					return EnumIntegratedLCModel.LC2030LTPlus;
+					return EnumIntegratedLCModel.LC2030Plus;
 				case LC2030CPlus:
 					return EnumIntegratedLCModel.LC2030CPlus;
 				case LC2030C3DPlus:
@@ -1017,7 +1017,7 @@ namespace Calvetix.LCDriver.CbmNet
 				case LC2040C3DMTPlus:
 					return EnumIntegratedLCModel.LC2040C3DMTPlus;
 				default:
-					return EnumIntegratedLCModel.NONE;
+					return EnumIntegratedLCModel.Unknown;
 			}
 		}
 
@@ -1050,7 +1050,7 @@ namespace Calvetix.LCDriver.CbmNet
 				case LC20AB:
 					return EnumPumpType.LC20AB;
 				default:
-					return EnumPumpType.NONE;
+					return EnumPumpType.Unknown;
 			}
 		}
 
@@ -1080,7 +1080,7 @@ namespace Calvetix.LCDriver.CbmNet
 				case SIL20ACXR:
 					return EnumSamplerType.SIL20ACXR;
 				default:
-					return EnumSamplerType.NONE;
+					return EnumSamplerType.Unknown;
 			}
 		}
 
@@ -1108,7 +1108,7 @@ namespace Calvetix.LCDriver.CbmNet
 				case CTO30A:
 					return EnumOvenType.CTO30A;
 				default:
-					return EnumOvenType.NONE;
+					return EnumOvenType.Unknown;
 			}
 		}
 
@@ -1124,7 +1124,7 @@ namespace Calvetix.LCDriver.CbmNet
 				case SPD20A_OEM:
 					return EnumUvdType.SPD20A;
 				default:
-					return EnumUvdType.NONE;
+					return EnumUvdType.Unknown;
 			}
 		}
 
@@ -1138,7 +1138,7 @@ namespace Calvetix.LCDriver.CbmNet
 				case RF20AXS:
 					return EnumFldType.RF20AXS;
 				default:
-					return EnumFldType.NONE;
+					return EnumFldType.Unknown;
 			}
 		}
 
@@ -1148,7 +1148,7 @@ namespace Calvetix.LCDriver.CbmNet
 			{
 				return EnumRidType.RID20A;
 			}
-			return EnumRidType.NONE;
+			return EnumRidType.Unknown;
 		}
 
 		public static EnumPDAType GetPdaType(int deviceID)
@@ -1164,7 +1164,7 @@ namespace Calvetix.LCDriver.CbmNet
 				case LC2030_PDA:
 					return EnumPDAType.LC2030;
 				default:
-					return EnumPDAType.NONE;
+					return EnumPDAType.Unknown;
 			}
 		}
 
@@ -1187,7 +1187,7 @@ namespace Calvetix.LCDriver.CbmNet
 				case CBM40lite:
 					return EnumSysconType.CBM40lite;
 				default:
-					return EnumSysconType.NONE;
+					return EnumSysconType.Unknown;
 			}
 		}
 
@@ -1196,11 +1196,11 @@ namespace Calvetix.LCDriver.CbmNet
 			switch (deviceID)
 			{
 				case SUBCvp:
-					return EnumSubControllerType.SUBCvp;
+					return EnumSubControllerType.OptionBoxVp;
 				case SUBCvpB:
-					return EnumSubControllerType.SUBCvpB;
+					return EnumSubControllerType.OptionBoxVpB;
 				default:
-					return EnumSubControllerType.NONE;
+					return EnumSubControllerType.Unknown;
 			}
 		}
 
@@ -1210,7 +1210,7 @@ namespace Calvetix.LCDriver.CbmNet
 			{
 				return EnumFractionCollectorType.FRC10A;
 			}
-			return EnumFractionCollectorType.NONE;
+			return EnumFractionCollectorType.Unknown;
 		}
 
 		/// <summary>
@@ -1225,20 +1225,20 @@ namespace Calvetix.LCDriver.CbmNet
 				case FCV14AH:
 					return EnumOvenValveModel.FCV14AH;
 				default:
-					return EnumOvenValveModel.NONE;
+					return EnumOvenValveModel.None;
 			}
 		}
 
-		public static EnumFcvType GetFlowChannelValveType(int deviceID)
+		public static EnumSolenoidValveModel GetFlowChannelValveType(int deviceID)
 		{
 			switch (deviceID)
 			{
 				case FCV11AL:
-					return EnumFcvType.FCV11AL;
+					return EnumSolenoidValveModel.FCV11AL;
 				case FCV230AL:
-					return EnumFcvType.FCV230AL;
+					return EnumSolenoidValveModel.FCV230AL_2;
 				default:
-					return EnumFcvType.NONE;
+					return EnumSolenoidValveModel.None;
 			}
 		}
 
@@ -1250,21 +1250,21 @@ namespace Calvetix.LCDriver.CbmNet
 		/// </summary>
 		public static ErrorDetailData.ErrorModuleType GetErrorModuleType(int deviceID, int port)
 		{
-			// -1 is a separate marker from 0. It is reported as "no built-in function" rather than
-			// "not installed".
+			// -1 is a separate marker from 0. It is reported as NoError rather than
+			// SystemController.
 			if (deviceID == -1)
 			{
-				return ErrorDetailData.ErrorModuleType.NO_BUILT_IN_FUNCTION;
+				return ErrorDetailData.ErrorModuleType.NoError;
 			}
 			if (deviceID == 0)
 			{
-				return ErrorDetailData.ErrorModuleType.NOT_INSTALLED;
+				return ErrorDetailData.ErrorModuleType.SystemController;
 			}
-			// This must come before IsPump. System controllers are reported as not installed
+			// This must come before IsPump. System controllers are reported as SystemController
 			// instead of being looked up further.
 			if (IsSyscon(deviceID))
 			{
-				return ErrorDetailData.ErrorModuleType.NOT_INSTALLED;
+				return ErrorDetailData.ErrorModuleType.SystemController;
 			}
 			if (IsPump(deviceID))
 			{
@@ -1272,7 +1272,7 @@ namespace Calvetix.LCDriver.CbmNet
 			}
 			if (IsSampler(deviceID))
 			{
-				return ErrorDetailData.ErrorModuleType.AutoSampler;
+				return ErrorDetailData.ErrorModuleType.Autosampler;
 			}
 			if (IsOven(deviceID))
 			{
@@ -1288,34 +1288,34 @@ namespace Calvetix.LCDriver.CbmNet
 			}
 			if (IsSubconB(deviceID))
 			{
-				return ErrorDetailData.ErrorModuleType.SUBCONTROLLER_B;
+				return ErrorDetailData.ErrorModuleType.SubControllerB;
 			}
 			if (IsSubcon(deviceID))
 			{
-				return ErrorDetailData.ErrorModuleType.OPTION;
+				return ErrorDetailData.ErrorModuleType.SubControllerA;
 			}
 			if (IsFrc(deviceID))
 			{
-				return ErrorDetailData.ErrorModuleType.FRACTION_COLLECTOR;
+				return ErrorDetailData.ErrorModuleType.FractionCollector;
 			}
-			return ErrorDetailData.ErrorModuleType.UNKNOWN;
+			return ErrorDetailData.ErrorModuleType.Unknown;
 		}
 
 		/// <summary>
-		/// The port is zero-based: 0 and any value outside 1..3 give PUMP_A.
+		/// The port is zero-based: 0 and any value outside 1..3 give PumpA.
 		/// </summary>
 		private static ErrorDetailData.ErrorModuleType GetErrorModuleType_Pump(int port)
 		{
 			switch (port)
 			{
 				case 1:
-					return ErrorDetailData.ErrorModuleType.PUMP_B;
+					return ErrorDetailData.ErrorModuleType.PumpB;
 				case 2:
-					return ErrorDetailData.ErrorModuleType.PUMP_C;
+					return ErrorDetailData.ErrorModuleType.PumpC;
 				case 3:
-					return ErrorDetailData.ErrorModuleType.PUMP_D;
+					return ErrorDetailData.ErrorModuleType.PumpD;
 				default:
-					return ErrorDetailData.ErrorModuleType.PUMP_A;
+					return ErrorDetailData.ErrorModuleType.PumpA;
 			}
 		}
 
@@ -1324,28 +1324,28 @@ namespace Calvetix.LCDriver.CbmNet
 			switch (port)
 			{
 				case 1:
-					return ErrorDetailData.ErrorModuleType.OVEN_B;
+					return ErrorDetailData.ErrorModuleType.OvenB;
 				case 2:
-					return ErrorDetailData.ErrorModuleType.OVEN_C;
+					return ErrorDetailData.ErrorModuleType.OvenC;
 				case 3:
-					return ErrorDetailData.ErrorModuleType.OVEN_D;
+					return ErrorDetailData.ErrorModuleType.OvenD;
 				default:
-					return ErrorDetailData.ErrorModuleType.OVEN_A;
+					return ErrorDetailData.ErrorModuleType.Oven;
 			}
 		}
 
 		/// <summary>
 		/// Detectors have only two slots. Every port other than 1, including 2 and 3, gives
-		/// DETECTOR_A.
+		/// DetectorA.
 		/// </summary>
 		private static ErrorDetailData.ErrorModuleType GetErrorModuleType_Detector(int port)
 		{
 			switch (port)
 			{
 				case 1:
-					return ErrorDetailData.ErrorModuleType.DETECTOR_B;
+					return ErrorDetailData.ErrorModuleType.DetectorB;
 				default:
-					return ErrorDetailData.ErrorModuleType.DETECTOR_A;
+					return ErrorDetailData.ErrorModuleType.DetectorA;
 			}
 		}
 	}

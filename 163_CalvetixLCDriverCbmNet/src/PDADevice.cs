@@ -1,6 +1,5 @@
 using System;
 
-using Calvetix.LCDriver.Common;
 
 namespace Calvetix.LCDriver.CbmNet
 {
@@ -271,7 +270,7 @@ namespace Calvetix.LCDriver.CbmNet
 
 			if (string.IsNullOrEmpty(cmd))
 			{
-				return EventInstrument.E_INVALIDARG;
+				return CRError.E_INVALIDARG;
 			}
 
 			// The first two ASCII bytes of the command text become the little-endian command code,
@@ -279,7 +278,7 @@ namespace Calvetix.LCDriver.CbmNet
 			byte[] cmdByte = System.Text.Encoding.ASCII.GetBytes(cmd);
 			if (cmdByte == null || cmdByte.Length < 2)
 			{
-				return EventInstrument.E_INVALIDARG;
+				return CRError.E_INVALIDARG;
 			}
 
 			// Any transport failure stops the sequence; answer-code mapping happens only after a
@@ -325,13 +324,13 @@ namespace Calvetix.LCDriver.CbmNet
 
 			if (string.IsNullOrEmpty(cmd))
 			{
-				return EventInstrument.E_INVALIDARG;
+				return CRError.E_INVALIDARG;
 			}
 
 			byte[] cmdByte = System.Text.Encoding.ASCII.GetBytes(cmd);
 			if (cmdByte == null || cmdByte.Length < 2)
 			{
-				return EventInstrument.E_INVALIDARG;
+				return CRError.E_INVALIDARG;
 			}
 
 			ushort cmdCode = BitConverter.ToUInt16(cmdByte, 0);
@@ -438,14 +437,14 @@ namespace Calvetix.LCDriver.CbmNet
 				// Without a full header the length and answer code cannot be trusted.
 				if (actualPC < RCVBLOCK.HeaderSize)
 				{
-					return EventInstrument.E_INVALIDARG;
+					return CRError.E_INVALIDARG;
 				}
 
 				// Refuses a declared length that would overrun the receive buffer. The sum is done
 				// in long so that a huge uint length cannot wrap around.
 				if ((long)_rcvBuf.Length + RCVBLOCK.HeaderSize > _rcvBuf.Buffer.Length)
 				{
-					return EventInstrument.E_INVALIDARG;
+					return CRError.E_INVALIDARG;
 				}
 
 				//受信データのサイズ
@@ -545,12 +544,12 @@ namespace Calvetix.LCDriver.CbmNet
 			{
 				if (actualPC < RCVBLOCK.HeaderSize)
 				{
-					return EventInstrument.E_INVALIDARG;
+					return CRError.E_INVALIDARG;
 				}
 
 				if ((long)rcvBuf.Length + RCVBLOCK.HeaderSize > rcvBuf.Buffer.Length)
 				{
-					return EventInstrument.E_INVALIDARG;
+					return CRError.E_INVALIDARG;
 				}
 
 				//受信データのサイズ
@@ -619,11 +618,11 @@ namespace Calvetix.LCDriver.CbmNet
 			// treated specially and so falls to the generic device error.
 			if (code == ANS_NOERROR)
 			{
-				return EventInstrument.S_OK;  //noerror
+				return CRError.S_OK;  //noerror
 			}
 			else if (code == ANS_UNDEFINED_CMD)
 			{
-				return EventInstrument.E_INVALIDARG;	 //arg error
+				return CRError.E_INVALIDARG;	 //arg error
 			}
 			else if (code == ANS_MULTIPLE_CMD_EXECUTION)
 			{

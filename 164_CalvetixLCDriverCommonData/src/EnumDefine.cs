@@ -582,6 +582,7 @@ namespace Calvetix.LCDriver.CommonData
         SPDM30A = 1,
         SPDM20A = 2,
         LC2030 = 3,
+        LC2050 = 4,
     }
 
     /// <summary>
