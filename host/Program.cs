@@ -1,0 +1,277 @@
+// Example host: plays the data system's part for one driver family. It finds the family's
+// configuration plug-in, driver and editor plug-in by DriverID among the assemblies in its own
+// folder, hands a new instrument configuration to the driver, lists what the driver created and
+// then reads requests from standard input.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using Dionex.Chromeleon.DDK;
+using Dionex.Chromeleon.DDK.V2.InstrumentMethodEditor;
+using Dionex.Chromeleon.Hosting;
+using Dionex.Chromeleon.Symbols;
+
+namespace Host
+{
+    internal static class Program
+    {
+        private const string Requests = "get <path> | set <path> <value> | run <path> [Name=Value ...] | list | data <channel path> | editor | quit";
+        private static readonly string Folder = Path.GetDirectoryName(typeof(Program).Assembly.Location);
+        private static DDKHost _host;
+        private static int _audited;
+
+        [STAThread]
+        private static int Main(string[] args)
+        {
+            string driverID = args.FirstOrDefault(a => !a.StartsWith("--", StringComparison.Ordinal));
+            if (driverID == null)
+            {
+                Console.Error.WriteLine("Usage: Host.exe <DriverID> [--dialog]");
+                return 2;
+            }
+            List<Type> types = PlugInTypes();
+            Type configType = Find<IConfigurationPlugin>(types, driverID);
+            Type driverType = Find<IDriver>(types, driverID);
+            Type editorType = Find<IInitEditorPlugIn>(types, driverID);
+            if (configType == null || driverType == null)
+            {
+                Console.Error.WriteLine("No " + (configType == null ? "configuration plug-in" : "driver") + " with DriverID '" + driverID + "' in " + Folder + ".");
+                List<string> known = types.Select(IDOf).Where(id => id != null).Distinct().OrderBy(id => id).ToList();
+                Console.Error.WriteLine(known.Count == 0 ? "No plug-in is built there." : "DriverIDs found there: " + string.Join(", ", known));
+                return 1;
+            }
+
+            _host = new DDKHost("Instrument1");
+            IDriver driver;
+            try
+            {
+                driver = (IDriver)Activator.CreateInstance(driverType);
+                var config = (IConfigurationPlugin)Activator.CreateInstance(configType);
+                var shared = config as IConfigurationPluginSharedInstruments;
+                if (shared != null)
+                {
+                    // A new instrument: the plug-in learns the instrument names and is attached to instrument 1.
+                    shared.InstrumentConfiguration = _host;
+                    shared.AttachedTo = ((IInstrumentInfo)_host).InstrumentMap;
+                }
+                if (args.Contains("--dialog") && !config.ShowConfigurationDialog(_host.CreateConfigDriverExchange(driver as IDriverSendReceive, null)))
+                {
+                    Console.Error.WriteLine("The configuration dialog was cancelled: no instrument is made.");
+                    return 1;
+                }
+                // The order the drivers expect: configuration, input ports, Init, then Connect.
+                driver.Configuration = config.Configuration;
+                (driver as IPortProvidingDriver)?.InitPorts(_host);
+                driver.Init(_host);
+            }
+            catch (Exception e)
+            {
+                Console.Error.WriteLine("Start of " + driverID + " failed: " + Message(e));
+                PrintAudit();
+                return 1;
+            }
+            try
+            {
+                driver.Connect();
+                Console.WriteLine("Connected.");
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("Connect failed: " + Message(e));
+            }
+            PrintTree();
+            PrintAudit();
+            Console.WriteLine("Requests: " + Requests);
+
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                string[] words = line.Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+                if (words.Length == 0) { continue; }
+                if (words[0] == "quit") { break; }
+                try
+                {
+                    Execute(words, editorType, driverID);
+                }
+                catch (Exception e)
+                {
+                    Console.WriteLine("Error: " + Message(e));
+                }
+                PrintAudit();
+            }
+            try
+            {
+                driver.Disconnect();
+                driver.Exit();
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("Error: " + Message(e));
+            }
+            PrintAudit();
+            return 0;
+        }
+
+        /// <summary>Carries out one request line.</summary>
+        private static void Execute(string[] words, Type editorType, string driverID)
+        {
+            switch (words[0])
+            {
+                case "list":
+                    PrintTree();
+                    break;
+                case "get":
+                    Console.WriteLine(PathOf(words) + " = " + ValueAt(PathOf(words)));
+                    break;
+                case "set":
+                    if (words.Length < 3) { throw new ArgumentException("set needs a path and a value."); }
+                    _host.SetProperty(words[1], string.Join(" ", words.Skip(2)));
+                    Console.WriteLine(words[1] + " = " + ValueAt(words[1]));
+                    break;
+                case "run":
+                    _host.RunCommand(PathOf(words), words.Skip(2).ToArray());
+                    Console.WriteLine(words[1] + " done.");
+                    break;
+                case "data":
+                    var channel = _host.Find(PathOf(words)) as IChannel;
+                    if (channel == null) { throw new ArgumentException("No channel " + words[1]); }
+                    IList<DataPointEx> points = DDKHost.Data(channel);
+                    foreach (DataPointEx point in points)
+                    {
+                        Console.WriteLine(point.Retention.ToString(CultureInfo.InvariantCulture) + "\t" + point.Data.ToString(CultureInfo.InvariantCulture));
+                    }
+                    Console.WriteLine(points.Count + " data points.");
+                    break;
+                case "editor":
+                    OpenEditor(editorType, driverID);
+                    break;
+                default:
+                    throw new ArgumentException("Unknown request '" + words[0] + "'. Requests: " + Requests);
+            }
+        }
+
+        /// <summary>Opens the editor plug-in on the first device, enters and leaves each page with a new method.</summary>
+        private static void OpenEditor(Type editorType, string driverID)
+        {
+            if (editorType == null) { throw new InvalidOperationException("No editor plug-in with DriverID '" + driverID + "'."); }
+            IDevice device = _host.Devices.FirstOrDefault();
+            if (device == null) { throw new InvalidOperationException("The driver created no device."); }
+            IEditorPlugIn plugIn = _host.CreateEditorPlugIn(driverID, device);
+            ((IInitEditorPlugIn)Activator.CreateInstance(editorType)).Initialize(plugIn);
+            int count = 0;
+            foreach (IDeviceModel model in plugIn.DeviceModels)
+            {
+                var pages = model.WizardPages.Select(p => Tuple.Create(p, EditMode.Wizard))
+                    .Concat(model.EditorDeviceViews.SelectMany(v => v.Pages).Select(p => Tuple.Create(p, EditMode.Edit)));
+                foreach (Tuple<IPage, EditMode> page in pages)
+                {
+                    _host.EnterPage(page.Item1, _host.CreateMethod(page.Item2));
+                    IList<string> failures = _host.LeavePage(page.Item1);
+                    Console.WriteLine(page.Item2 + " page " + page.Item1.Caption + (failures.Count == 0 ? ": valid" : ": " + string.Join(" | ", failures)));
+                    count++;
+                }
+            }
+            Console.WriteLine(count + " pages.");
+        }
+
+        /// <summary>The types of every assembly in this folder that uses the driver kit; assemblies that fail to load are skipped.</summary>
+        private static List<Type> PlugInTypes()
+        {
+            string kit = typeof(IDriver).Assembly.GetName().Name;
+            var types = new List<Type>();
+            foreach (string file in Directory.GetFiles(Folder, "*.dll").OrderBy(f => f, StringComparer.Ordinal))
+            {
+                try
+                {
+                    Assembly assembly = Assembly.LoadFrom(file);
+                    if (!assembly.GetReferencedAssemblies().Any(n => n.Name == kit)) { continue; }
+                    try
+                    {
+                        types.AddRange(assembly.GetTypes());
+                    }
+                    catch (ReflectionTypeLoadException e)
+                    {
+                        types.AddRange(e.Types.Where(t => t != null));
+                    }
+                }
+                catch (Exception e)
+                {
+                    Console.Error.WriteLine("Skipped " + Path.GetFileName(file) + ": " + e.Message);
+                }
+            }
+            return types;
+        }
+
+        /// <summary>The class implementing T with the given DriverID, or null.</summary>
+        private static Type Find<T>(List<Type> types, string driverID)
+        {
+            return types.FirstOrDefault(t => t.IsClass && !t.IsAbstract && typeof(T).IsAssignableFrom(t) && IDOf(t) == driverID);
+        }
+
+        /// <summary>The DriverID a class is marked with (the kit's or the method editor's attribute), or null.</summary>
+        private static string IDOf(Type type)
+        {
+            try
+            {
+                foreach (object attribute in type.GetCustomAttributes(false))
+                {
+                    var id = attribute as DriverIDAttribute;
+                    if (id != null) { return id.ID; }
+                    var editorID = attribute as Dionex.Chromeleon.DDK.V2.Driver.DriverIDAttribute;
+                    if (editorID != null) { return editorID.ID; }
+                }
+            }
+            catch (Exception)
+            {
+                // An attribute whose type does not load marks no plug-in.
+            }
+            return null;
+        }
+
+        private static string PathOf(string[] words)
+        {
+            if (words.Length < 2) { throw new ArgumentException(words[0] + " needs a path."); }
+            return words[1];
+        }
+
+        /// <summary>Current value of the property at path.</summary>
+        private static string ValueAt(string path)
+        {
+            var symbol = _host.Find(path);
+            if (symbol == null) { throw new ArgumentException("No symbol " + path); }
+            string value = DDKHost.ValueOf(symbol);
+            if (value == null) { throw new ArgumentException(path + " is a " + symbol.Type + ", not a property."); }
+            return value;
+        }
+
+        /// <summary>Prints the devices with their structs, properties (and current values), commands and channels.</summary>
+        private static void PrintTree()
+        {
+            if (_host.Devices.Count == 0) { Console.WriteLine("The driver created no device."); }
+            foreach (IDevice device in _host.Devices) { PrintTree(device, string.Empty); }
+        }
+
+        private static void PrintTree(ISymbol symbol, string indent)
+        {
+            string value = DDKHost.ValueOf(symbol);
+            Console.WriteLine(indent + symbol.Name + " (" + symbol.Type + ")" + (value == null ? string.Empty : " = " + value));
+            foreach (ISymbol child in DDKHost.Children(symbol)) { PrintTree(child, indent + "  "); }
+        }
+
+        /// <summary>Prints the audit messages that came since the last call.</summary>
+        private static void PrintAudit()
+        {
+            if (_host == null) { return; }
+            IList<string> trail = _host.AuditTrail;
+            for (; _audited < trail.Count; _audited++) { Console.WriteLine("audit " + trail[_audited]); }
+        }
+
+        private static string Message(Exception e)
+        {
+            while (e is TargetInvocationException && e.InnerException != null) { e = e.InnerException; }
+            return e.GetType().Name + ": " + e.Message;
+        }
+    }
+}
