@@ -177,7 +177,7 @@ namespace Calvetix.TalleDex.DALTENIX
         public static SDNValue GetSDNValueFromChromDataChannel(EChromDataChannel ch)
         {
             // The reverse mapping defaults to Off, so only the four channel values round-trip.
-            SDNValue value = SDNValue.Off;
+            SDNValue value = SDNValue.None;
             switch (ch)
             {
                 case EChromDataChannel.Ch1:
@@ -224,10 +224,10 @@ namespace Calvetix.TalleDex.DALTENIX
         public void AllocateForDemoMode()
         {
             Clear();
-            _dict.Add( DetNo.No1, EChromDataChannel.Ch1 );
-            _dict.Add( DetNo.No2, EChromDataChannel.Ch2 );
-            _dict.Add( DetNo.No3, EChromDataChannel.Ch3 );
-            _dict.Add( DetNo.No4, EChromDataChannel.Ch4 );
+            _dict.Add( DetNo.Det1, EChromDataChannel.Ch1 );
+            _dict.Add( DetNo.Det2, EChromDataChannel.Ch2 );
+            _dict.Add( DetNo.Det3, EChromDataChannel.Ch3 );
+            _dict.Add( DetNo.Det4, EChromDataChannel.Ch4 );
         }
 
         /// <summary>
@@ -248,7 +248,7 @@ namespace Calvetix.TalleDex.DALTENIX
             {
                 // Detectors with an explicit channel are placed first, so that the Off detectors
                 // only receive channels nobody claimed.
-                if ( detNoSDN.Value != SDNValue.Off )
+                if ( detNoSDN.Value != SDNValue.None )
                 {
                     var ch = GetChromDataChannelFromSDNValue( detNoSDN.Value );
                     // Dictionary.Add throws if the same detector number appears twice in the input
@@ -303,7 +303,7 @@ namespace Calvetix.TalleDex.DALTENIX
                 var listAssignableDetNo = new List<DetNo>();
                 foreach ( DetNo detNo in arrDetNo )
                 {
-                    if (detNo != DetNo.Off )
+                    if (detNo != DetNo.None )
                     {
                         if ( _dict.ContainsKey( detNo ) == false )
                         {

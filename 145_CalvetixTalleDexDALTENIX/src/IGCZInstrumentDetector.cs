@@ -77,8 +77,8 @@ namespace Calvetix.TalleDex.DALTENIX
 		void SetCurrent(float current);
 		float GetCurrent();
 
-		void SetFTDMode(FTDFilamentCtrlMode ftdMode);
-        FTDFilamentCtrlMode GetFTDMode();
+		void SetFTDMode(FilamentCtrlMode ftdMode);
+        FilamentCtrlMode GetFTDMode();
         
 		void SetFTDVoltage(short voltage);
         short GetFTDVoltage();

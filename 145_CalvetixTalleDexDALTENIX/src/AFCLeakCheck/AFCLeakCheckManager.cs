@@ -31,8 +31,8 @@ namespace Calvetix.TalleDex.DALTENIX.AFCLeakCheck
             }
 
             _lineNo = lineNo;
-            this._checkStatus = AFCLeakCheckStatus.AFCLEAKCHECKSTATUS_RUNNING;
-            this._checkResult = AFCLeakCheckResult.AFCLEAKCHECKRESULT_INVALID;
+            this._checkStatus = AFCLeakCheckStatus.Executing;
+            this._checkResult = AFCLeakCheckResult.NoResult;
             this._requestStop = false;
 
             if (this._isDemoMode)
@@ -49,8 +49,8 @@ namespace Calvetix.TalleDex.DALTENIX.AFCLeakCheck
 
             int channel = 0;
             // Lines other than AnalysisLine1 and AnalysisLine2 send channel 0.
-            if (this._lineNo == LineNo.AnalysisLine1) channel = 1;
-            if (this._lineNo == LineNo.AnalysisLine2) channel = 2;
+            if (this._lineNo == LineNo.Line1) channel = 1;
+            if (this._lineNo == LineNo.Line2) channel = 2;
 
             CRError rtn = this._crComm.Set<int>("AFCS", channel);
 
@@ -59,8 +59,8 @@ namespace Calvetix.TalleDex.DALTENIX.AFCLeakCheck
                 // _checking must be set before the thread starts, because the thread exits at once
                 // when it is false.
                 this._checking = true;
-                this._checkStatus = AFCLeakCheckStatus.AFCLEAKCHECKSTATUS_RUNNING;
-                this._checkResult = AFCLeakCheckResult.AFCLEAKCHECKRESULT_INVALID;
+                this._checkStatus = AFCLeakCheckStatus.Executing;
+                this._checkResult = AFCLeakCheckResult.NoResult;
 
                 // AFCリークチェック状態監視 スレッド起動
                 this._statusMonitorThread = new Thread(this.StatusMonitorThreadProc);
@@ -69,8 +69,8 @@ namespace Calvetix.TalleDex.DALTENIX.AFCLeakCheck
             else
             {
                 this._checking = false;
-                this._checkStatus = AFCLeakCheckStatus.AFCLEAKCHECKSTATUS_ERROR;
-                this._checkResult = AFCLeakCheckResult.AFCLEAKCHECKRESULT_INVALID;
+                this._checkStatus = AFCLeakCheckStatus.Aborted;
+                this._checkResult = AFCLeakCheckResult.NoResult;
 
                 throw new InvalidOperationException();
             }
@@ -85,8 +85,8 @@ namespace Calvetix.TalleDex.DALTENIX.AFCLeakCheck
          // status and result with success after three seconds.
          if (this._isDemoMode)
 			{
-				this._checkStatus = AFCLeakCheckStatus.AFCLEAKCHECKSTATUS_ERROR;
-				this._checkResult = AFCLeakCheckResult.AFCLEAKCHECKRESULT_INVALID;
+				this._checkStatus = AFCLeakCheckStatus.Aborted;
+				this._checkResult = AFCLeakCheckResult.NoResult;
 				this._checking = false;
 				return;
 			}
@@ -117,7 +117,7 @@ namespace Calvetix.TalleDex.DALTENIX.AFCLeakCheck
 			}
 
 			// Any line other than AnalysisLine1 reads the second result record.
-			string recName = (this._lineNo == LineNo.AnalysisLine1) ? "ACR1" : "ACR2";
+			string recName = (this._lineNo == LineNo.Line1) ? "ACR1" : "ACR2";
             CRError rtn = CRError.OK;
 			bool clockContinue = true;
 			do
@@ -126,8 +126,8 @@ namespace Calvetix.TalleDex.DALTENIX.AFCLeakCheck
 				{
 					//  3秒後、正常で終了する
                     Thread.Sleep(3 * 1000);
-					this._checkResult = AFCLeakCheckResult.AFCLEAKCHECKRESULT_SUCCEEDED;
-					this._checkStatus = AFCLeakCheckStatus.AFCLEAKCHECKSTATUS_COMPLETED;
+					this._checkResult = AFCLeakCheckResult.Pass;
+					this._checkStatus = AFCLeakCheckStatus.Finished;
                     break;
 				}
 				
@@ -136,7 +136,7 @@ namespace Calvetix.TalleDex.DALTENIX.AFCLeakCheck
                 rtn = this._crComm.Monit<int>("AFCS", out stat);
                 if (rtn != CRError.OK)
                 {
-                    this._checkStatus = AFCLeakCheckStatus.AFCLEAKCHECKSTATUS_ERROR;
+                    this._checkStatus = AFCLeakCheckStatus.Aborted;
                     break;
                 }
                 // A status of 0 means the instrument has stopped, so the result record is read
@@ -147,34 +147,34 @@ namespace Calvetix.TalleDex.DALTENIX.AFCLeakCheck
 					rtn = this._crComm.Monit<int>(recName, out checkResult);
                     if (rtn != CRError.OK)
                     {
-						this._checkResult = AFCLeakCheckResult.AFCLEAKCHECKRESULT_INVALID;
-                        this._checkStatus = AFCLeakCheckStatus.AFCLEAKCHECKSTATUS_ERROR;
+						this._checkResult = AFCLeakCheckResult.NoResult;
+                        this._checkStatus = AFCLeakCheckStatus.Aborted;
                         break;
                     }
 					this._checkResult = (AFCLeakCheckResult)Enum.ToObject(typeof(AFCLeakCheckResult), checkResult);
 					// A result of INVALID after the stop means no valid result remained, so it is
 					// reported as an error.
-					if (this._checkResult == AFCLeakCheckResult.AFCLEAKCHECKRESULT_INVALID)
+					if (this._checkResult == AFCLeakCheckResult.NoResult)
 					{
 						// 終了していた場合は0に戻るため
-						this._checkStatus = AFCLeakCheckStatus.AFCLEAKCHECKSTATUS_ERROR;
+						this._checkStatus = AFCLeakCheckStatus.Aborted;
 						break;
 					}
-					this._checkStatus = AFCLeakCheckStatus.AFCLEAKCHECKSTATUS_COMPLETED;
+					this._checkStatus = AFCLeakCheckStatus.Finished;
                     break;
                 }
                 else
                 {
 					// 0：停止中
 					// 1：実行中
-                    this._checkStatus = AFCLeakCheckStatus.AFCLEAKCHECKSTATUS_RUNNING;
+                    this._checkStatus = AFCLeakCheckStatus.Executing;
 					
 					// This is checked only while the instrument still reports running. A stop that
 					// has already finished takes the status 0 path instead.
 					if (this._requestStop)
 					{
 						clockContinue = false;
-						this._checkStatus = AFCLeakCheckStatus.AFCLEAKCHECKSTATUS_ERROR;
+						this._checkStatus = AFCLeakCheckStatus.Aborted;
 					}
                 }
                 Thread.Sleep(2 * 1000);
@@ -200,7 +200,7 @@ namespace Calvetix.TalleDex.DALTENIX.AFCLeakCheck
 				return _checkStatus;
 			}
 
-            AFCLeakCheckStatus cs = AFCLeakCheckStatus.AFCLEAKCHECKSTATUS_NOTSTARTED;
+            AFCLeakCheckStatus cs = AFCLeakCheckStatus.Idle;
 
 			int status = 0;
 			if(!this._isDemoMode)
@@ -216,11 +216,11 @@ namespace Calvetix.TalleDex.DALTENIX.AFCLeakCheck
             // so the result is always NOTSTARTED.
             if (status == 0)
             {
-                cs = AFCLeakCheckStatus.AFCLEAKCHECKSTATUS_NOTSTARTED;
+                cs = AFCLeakCheckStatus.Idle;
             }
             else if (status == 1)
             {
-                cs = AFCLeakCheckStatus.AFCLEAKCHECKSTATUS_RUNNING;
+                cs = AFCLeakCheckStatus.Executing;
             }
            
             return cs;
@@ -242,11 +242,11 @@ namespace Calvetix.TalleDex.DALTENIX.AFCLeakCheck
 
 			if(this._isDemoMode)
 			{
-				return AFCLeakCheckResult.AFCLEAKCHECKRESULT_SUCCEEDED;
+				return AFCLeakCheckResult.Pass;
 			}
 
 		    // Any line other than AnalysisLine1 queries the second result record.
-		    string recName = (lineNo == LineNo.AnalysisLine1) ? "ACR1" : "ACR2";
+		    string recName = (lineNo == LineNo.Line1) ? "ACR1" : "ACR2";
 			int	   result = 0;
 			CRError rtn = this._crComm.Monit<int>(recName, out result);
 			if (rtn != CRError.OK)
@@ -279,7 +279,7 @@ namespace Calvetix.TalleDex.DALTENIX.AFCLeakCheck
 		/// <summary>
 		/// AFCリークチェックステータス
 		/// </summary>
-		private AFCLeakCheckStatus _checkStatus = AFCLeakCheckStatus.AFCLEAKCHECKSTATUS_NOTSTARTED;
+		private AFCLeakCheckStatus _checkStatus = AFCLeakCheckStatus.Idle;
 		/// <summary>
 		/// AFCリークチェック状態監視スレッド
 		/// </summary>
@@ -287,11 +287,11 @@ namespace Calvetix.TalleDex.DALTENIX.AFCLeakCheck
 		/// <summary>
 		/// ラインNo
 		/// </summary>
-		private LineNo _lineNo = LineNo.AnalysisLine1;
+		private LineNo _lineNo = LineNo.Line1;
 		/// <summary>
 		/// AFCリークチェック結果
 		/// </summary>
-		private AFCLeakCheckResult _checkResult = AFCLeakCheckResult.AFCLEAKCHECKRESULT_INVALID;
+		private AFCLeakCheckResult _checkResult = AFCLeakCheckResult.NoResult;
 		/// <summary>
 		/// 停止要求
 		/// </summary>

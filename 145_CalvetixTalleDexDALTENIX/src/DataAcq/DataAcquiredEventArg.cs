@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Calvetix.TalleDex.Def;
 
 namespace Calvetix.TalleDex.DALTENIX.DataAcq
 {

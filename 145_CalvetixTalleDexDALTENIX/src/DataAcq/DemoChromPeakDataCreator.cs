@@ -1,7 +1,5 @@
 using System;
 
-using Calvetix.TalleDex.Def;
-using Calvetix.TalleDex.DALTENIX.Attrib;
 using Calvetix.TalleDex.DALTENIX.Def;
 
 namespace Calvetix.TalleDex.DALTENIX.DataAcq

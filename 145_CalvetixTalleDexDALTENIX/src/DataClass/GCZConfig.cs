@@ -227,16 +227,16 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
 			switch (aocUnitID)
 			{
 				// Only the four AOC unit IDs are accepted; any other Unit_ID throws.
-				case Unit_ID.AOC_20i:
+				case Unit_ID.AOC20i:
 					aocConfig = new GCZAutoInjectorConfig(this._aoc20i);
 					break;
-				case Unit_ID.AOC_20is:
+				case Unit_ID.AOC20is:
 					aocConfig = new GCZAutoInjectorConfig(this._aoc20is);
 					break;
-				case Unit_ID.AOC_20dM:
+				case Unit_ID.AOC20dMaster:
 					aocConfig = new GCZAutoInjectorConfig(this._aoc20dM);
 					break;
-				case Unit_ID.AOC_20dS:
+				case Unit_ID.AOC20dSlave:
 					aocConfig = new GCZAutoInjectorConfig(this._aoc20dS);
 					break;
 				default:
@@ -251,16 +251,16 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
 			// 一応、渡されたクラスのコピーを保持する
 			switch (aocUnitID)
 			{
-				case Unit_ID.AOC_20i:
+				case Unit_ID.AOC20i:
 					this._aoc20i = new GCZAutoInjectorConfig(aocConfig);
 					break;
-				case Unit_ID.AOC_20is:
+				case Unit_ID.AOC20is:
 					this._aoc20is = new GCZAutoInjectorConfig(aocConfig);
 					break;
-				case Unit_ID.AOC_20dM:
+				case Unit_ID.AOC20dMaster:
 					this._aoc20dM = new GCZAutoInjectorConfig(aocConfig);
 					break;
-				case Unit_ID.AOC_20dS:
+				case Unit_ID.AOC20dSlave:
 					this._aoc20dS = new GCZAutoInjectorConfig(aocConfig);
 					break;
 				default:
@@ -278,16 +278,16 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             GCZInjectionPortConfig config = null;
             switch (injNo)
             {
-                case InjNo.INJ1:
+                case InjNo.Inj1:
                     config = this._inj1;
                     break;
-                case InjNo.INJ2:
+                case InjNo.Inj2:
                     config = this._inj2;
                     break;
-                case InjNo.INJ3:
+                case InjNo.Inj3:
                     config = this._inj3;
                     break;
-                case InjNo.INJ4:
+                case InjNo.Inj4:
                     config = this._inj4;
                     break;
                 default:
@@ -313,16 +313,16 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             GCZInjectionPortConfig config = new GCZInjectionPortConfig(injConfig);
             switch(injNo)
             {
-                case InjNo.INJ1:
+                case InjNo.Inj1:
                     this._inj1 = config;
                     break;
-                case InjNo.INJ2:
+                case InjNo.Inj2:
                     this._inj2 = config;
                     break;
-                case InjNo.INJ3:
+                case InjNo.Inj3:
                     this._inj3 = config;
                     break;
-                case InjNo.INJ4:
+                case InjNo.Inj4:
                     this._inj4 = config;
                     break;
                 default:
@@ -339,16 +339,16 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             GCZDetectorConfig tmpConfig = null;
             switch (detNo)
             {
-                case DetNo.DET1:
+                case DetNo.Det1:
                     tmpConfig = this._det1;
                     break;
-                case DetNo.DET2:
+                case DetNo.Det2:
                     tmpConfig = this._det2;
                     break;
-                case DetNo.DET3:
+                case DetNo.Det3:
                     tmpConfig = this._det3;
                     break;
-                case DetNo.DET4:
+                case DetNo.Det4:
                     tmpConfig = this._det4;
                     break;
                 default:
@@ -374,16 +374,16 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             tmpConfig = new GCZDetectorConfig(detConfig);
             switch (detNo)
             {
-                case DetNo.DET1:
+                case DetNo.Det1:
                     this._det1 = tmpConfig;
                     break;
-                case DetNo.DET2:
+                case DetNo.Det2:
                     this._det2 = tmpConfig;
                     break;
-                case DetNo.DET3:
+                case DetNo.Det3:
                     this._det3 = tmpConfig;
                     break;
-                case DetNo.DET4:
+                case DetNo.Det4:
                     this._det4 = tmpConfig;
                     break;
                 default:
@@ -412,16 +412,16 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
                 case (HeaterPort.DET2):
                     tmpConfig = this._heaterDET2;
                     break;
-                case (HeaterPort.AUX03):
+                case (HeaterPort.AUX3):
                     tmpConfig = this._heaterAUX3;
                     break;
-                case (HeaterPort.AUX04):
+                case (HeaterPort.AUX4):
                     tmpConfig = this._heaterAUX4;
                     break;
-                case (HeaterPort.AUX05):
+                case (HeaterPort.AUX5):
                     tmpConfig = this._heaterAUX5;
                     break;
-                case (HeaterPort.SAT):
+                case (HeaterPort.SatelliteOven):
                     tmpConfig = this._heaterSAT;
                     break;
             }
@@ -449,16 +449,16 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
                 case (HeaterPort.DET2):
                     this._heaterDET2 = new GCZHeaterConfig(heaterConfig);
                     break;
-                case (HeaterPort.AUX03):
+                case (HeaterPort.AUX3):
                     this._heaterAUX3 = new GCZHeaterConfig(heaterConfig);
                     break;
-                case (HeaterPort.AUX04):
+                case (HeaterPort.AUX4):
                     this._heaterAUX4 = new GCZHeaterConfig(heaterConfig);
                     break;
-                case (HeaterPort.AUX05):
+                case (HeaterPort.AUX5):
                     this._heaterAUX5 = new GCZHeaterConfig(heaterConfig);
                     break;
-                case (HeaterPort.SAT):
+                case (HeaterPort.SatelliteOven):
                     this._heaterSAT = new GCZHeaterConfig(heaterConfig);
                     break;
                 default:
@@ -476,24 +476,24 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             GCZAPCConfig tmpConfig = null;
             switch (portNo)
             {
-                case FlowPort_General.MFC01 : tmpConfig = this._apcFlow1 ; break;
-                case FlowPort_General.MFC02 : tmpConfig = this._apcFlow2 ; break;
-                case FlowPort_General.MFC03 : tmpConfig = this._apcFlow3 ; break;
-                case FlowPort_General.MFC04 : tmpConfig = this._apcFlow4 ; break;
-                case FlowPort_General.MFC05 : tmpConfig = this._apcFlow5 ; break;
-                case FlowPort_General.MFC06 : tmpConfig = this._apcFlow6 ; break;
-                case FlowPort_General.MFC07 : tmpConfig = this._apcFlow7 ; break;
-                case FlowPort_General.MFC08 : tmpConfig = this._apcFlow8 ; break;
-                case FlowPort_General.MFC09 : tmpConfig = this._apcFlow9 ; break;
-                case FlowPort_General.MFC10: tmpConfig = this._apcFlow10; break;
-                case FlowPort_General.MFC11: tmpConfig = this._apcFlow11; break;
-                case FlowPort_General.MFC12: tmpConfig = this._apcFlow12; break;
-                case FlowPort_General.MFC13: tmpConfig = this._apcFlow13; break;
-                case FlowPort_General.MFC14: tmpConfig = this._apcFlow14; break;
-                case FlowPort_General.MFC15: tmpConfig = this._apcFlow15; break;
-                case FlowPort_General.MFC16: tmpConfig = this._apcFlow16; break;
-                case FlowPort_General.MFC17: tmpConfig = this._apcFlow17; break;
-                case FlowPort_General.MFC18: tmpConfig = this._apcFlow18; break;                
+                case FlowPort_General.AUX_APC1 : tmpConfig = this._apcFlow1 ; break;
+                case FlowPort_General.AUX_APC2 : tmpConfig = this._apcFlow2 ; break;
+                case FlowPort_General.AUX_APC3 : tmpConfig = this._apcFlow3 ; break;
+                case FlowPort_General.AUX_APC4 : tmpConfig = this._apcFlow4 ; break;
+                case FlowPort_General.AUX_APC5 : tmpConfig = this._apcFlow5 ; break;
+                case FlowPort_General.AUX_APC6 : tmpConfig = this._apcFlow6 ; break;
+                case FlowPort_General.AUX_APC7 : tmpConfig = this._apcFlow7 ; break;
+                case FlowPort_General.AUX_APC8 : tmpConfig = this._apcFlow8 ; break;
+                case FlowPort_General.AUX_APC9 : tmpConfig = this._apcFlow9 ; break;
+                case FlowPort_General.AUX_APC10: tmpConfig = this._apcFlow10; break;
+                case FlowPort_General.AUX_APC11: tmpConfig = this._apcFlow11; break;
+                case FlowPort_General.AUX_APC12: tmpConfig = this._apcFlow12; break;
+                case FlowPort_General.AUX_APC13: tmpConfig = this._apcFlow13; break;
+                case FlowPort_General.AUX_APC14: tmpConfig = this._apcFlow14; break;
+                case FlowPort_General.AUX_APC15: tmpConfig = this._apcFlow15; break;
+                case FlowPort_General.AUX_APC16: tmpConfig = this._apcFlow16; break;
+                case FlowPort_General.AUX_APC17: tmpConfig = this._apcFlow17; break;
+                case FlowPort_General.AUX_APC18: tmpConfig = this._apcFlow18; break;                
                 default:
                     // nop, do later.
                     break;
@@ -514,24 +514,24 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
         {
             switch (portNo)
             {
-                case FlowPort_General.MFC01: this._apcFlow1 = new GCZAPCConfig(apcFlowConfig); break;
-                case FlowPort_General.MFC02: this._apcFlow2 = new GCZAPCConfig(apcFlowConfig); break;
-                case FlowPort_General.MFC03: this._apcFlow3 = new GCZAPCConfig(apcFlowConfig); break;
-                case FlowPort_General.MFC04: this._apcFlow4 = new GCZAPCConfig(apcFlowConfig); break;
-                case FlowPort_General.MFC05: this._apcFlow5 = new GCZAPCConfig(apcFlowConfig); break;
-                case FlowPort_General.MFC06: this._apcFlow6 = new GCZAPCConfig(apcFlowConfig); break;
-                case FlowPort_General.MFC07: this._apcFlow7 = new GCZAPCConfig(apcFlowConfig); break;
-                case FlowPort_General.MFC08: this._apcFlow8 = new GCZAPCConfig(apcFlowConfig); break;
-                case FlowPort_General.MFC09: this._apcFlow9 = new GCZAPCConfig(apcFlowConfig); break;
-                case FlowPort_General.MFC10: this._apcFlow10 = new GCZAPCConfig(apcFlowConfig); break;
-                case FlowPort_General.MFC11: this._apcFlow11 = new GCZAPCConfig(apcFlowConfig); break;
-                case FlowPort_General.MFC12: this._apcFlow12 = new GCZAPCConfig(apcFlowConfig); break;
-                case FlowPort_General.MFC13: this._apcFlow13 = new GCZAPCConfig(apcFlowConfig); break;
-                case FlowPort_General.MFC14: this._apcFlow14 = new GCZAPCConfig(apcFlowConfig); break;
-                case FlowPort_General.MFC15: this._apcFlow15 = new GCZAPCConfig(apcFlowConfig); break;
-                case FlowPort_General.MFC16: this._apcFlow16 = new GCZAPCConfig(apcFlowConfig); break;
-                case FlowPort_General.MFC17: this._apcFlow17 = new GCZAPCConfig(apcFlowConfig); break;
-                case FlowPort_General.MFC18: this._apcFlow18 = new GCZAPCConfig(apcFlowConfig); break;                
+                case FlowPort_General.AUX_APC1: this._apcFlow1 = new GCZAPCConfig(apcFlowConfig); break;
+                case FlowPort_General.AUX_APC2: this._apcFlow2 = new GCZAPCConfig(apcFlowConfig); break;
+                case FlowPort_General.AUX_APC3: this._apcFlow3 = new GCZAPCConfig(apcFlowConfig); break;
+                case FlowPort_General.AUX_APC4: this._apcFlow4 = new GCZAPCConfig(apcFlowConfig); break;
+                case FlowPort_General.AUX_APC5: this._apcFlow5 = new GCZAPCConfig(apcFlowConfig); break;
+                case FlowPort_General.AUX_APC6: this._apcFlow6 = new GCZAPCConfig(apcFlowConfig); break;
+                case FlowPort_General.AUX_APC7: this._apcFlow7 = new GCZAPCConfig(apcFlowConfig); break;
+                case FlowPort_General.AUX_APC8: this._apcFlow8 = new GCZAPCConfig(apcFlowConfig); break;
+                case FlowPort_General.AUX_APC9: this._apcFlow9 = new GCZAPCConfig(apcFlowConfig); break;
+                case FlowPort_General.AUX_APC10: this._apcFlow10 = new GCZAPCConfig(apcFlowConfig); break;
+                case FlowPort_General.AUX_APC11: this._apcFlow11 = new GCZAPCConfig(apcFlowConfig); break;
+                case FlowPort_General.AUX_APC12: this._apcFlow12 = new GCZAPCConfig(apcFlowConfig); break;
+                case FlowPort_General.AUX_APC13: this._apcFlow13 = new GCZAPCConfig(apcFlowConfig); break;
+                case FlowPort_General.AUX_APC14: this._apcFlow14 = new GCZAPCConfig(apcFlowConfig); break;
+                case FlowPort_General.AUX_APC15: this._apcFlow15 = new GCZAPCConfig(apcFlowConfig); break;
+                case FlowPort_General.AUX_APC16: this._apcFlow16 = new GCZAPCConfig(apcFlowConfig); break;
+                case FlowPort_General.AUX_APC17: this._apcFlow17 = new GCZAPCConfig(apcFlowConfig); break;
+                case FlowPort_General.AUX_APC18: this._apcFlow18 = new GCZAPCConfig(apcFlowConfig); break;                
                 default:
                     throw new ArgumentOutOfRangeException();
             }           
@@ -647,7 +647,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             GCZInjectionPortConfig inj_config;
             foreach (InjNo inj_no in arr)
             {
-                if (inj_no == InjNo.Non)
+                if (inj_no == InjNo.None)
                 {
                     continue;
                 }

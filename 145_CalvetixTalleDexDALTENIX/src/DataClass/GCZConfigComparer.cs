@@ -191,8 +191,8 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             // ROM Version
             if (instGeneral.GCType.ROMVersion != pcGeneral.GCType.ROMVersion)
             {
-                ret |= DifferentConfigFlags.GCROMVersion;
-                this.LogDifference(DifferentConfigFlags.GCROMVersion,
+                ret |= DifferentConfigFlags.GCRomVersion;
+                this.LogDifference(DifferentConfigFlags.GCRomVersion,
                                     "ROMVersion",
                                     instGeneral.GCType.ROMVersion,
                                     pcGeneral.GCType.ROMVersion);
@@ -217,7 +217,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             if (instGeneral.CRG != pcGeneral.CRG)
             {
                 isPhysicalParameterDifferent = true;
-                this.LogDifference(DifferentConfigFlags.GCPhysicalParts,
+                this.LogDifference(DifferentConfigFlags.GCGeneral,
                                     "CRG", instGeneral.CRG, pcGeneral.CRG);
             }
 
@@ -225,7 +225,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             if (instGeneral.ECDMaxTemp != pcGeneral.ECDMaxTemp)
             {
                 isPhysicalParameterDifferent = true;
-                this.LogDifference(DifferentConfigFlags.GCPhysicalParts,
+                this.LogDifference(DifferentConfigFlags.GCGeneral,
                                     "ECDMaxTemp",
                                     instGeneral.ECDMaxTemp,
                                     pcGeneral.ECDMaxTemp);
@@ -235,7 +235,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             if (instGeneral.Fan != pcGeneral.Fan)
             {
                 isPhysicalParameterDifferent = true;
-                this.LogDifference(DifferentConfigFlags.GCPhysicalParts,
+                this.LogDifference(DifferentConfigFlags.GCGeneral,
                                     "Fan",
                                     instGeneral.Fan,
                                     pcGeneral.Fan);
@@ -245,48 +245,48 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             if (instGeneral.FlowROMVersion1 != pcGeneral.FlowROMVersion1)
             {
                 // Flow ROM version differences count as GCROMVersion, not as physical parts.
-                ret |= DifferentConfigFlags.GCROMVersion;
-                this.LogDifference(DifferentConfigFlags.GCROMVersion,
+                ret |= DifferentConfigFlags.GCRomVersion;
+                this.LogDifference(DifferentConfigFlags.GCRomVersion,
                                     "FlowROMVersion1", instGeneral.FlowROMVersion1, pcGeneral.FlowROMVersion1);
             }
 
             // APC/AFC主配管制御 ROMバージョン2
             if (instGeneral.FlowROMVersion2 != pcGeneral.FlowROMVersion2)
             {
-                ret |= DifferentConfigFlags.GCROMVersion;
-                this.LogDifference(DifferentConfigFlags.GCROMVersion,
+                ret |= DifferentConfigFlags.GCRomVersion;
+                this.LogDifference(DifferentConfigFlags.GCRomVersion,
                                     "FlowROMVersion2", instGeneral.FlowROMVersion2, pcGeneral.FlowROMVersion2);
             }
 
             // APC/AFC主配管制御 ROMバージョン3
             if (instGeneral.FlowROMVersion3 != pcGeneral.FlowROMVersion3)
             {
-                ret |= DifferentConfigFlags.GCROMVersion;
-                this.LogDifference(DifferentConfigFlags.GCROMVersion,
+                ret |= DifferentConfigFlags.GCRomVersion;
+                this.LogDifference(DifferentConfigFlags.GCRomVersion,
                                     "FlowROMVersion3", instGeneral.FlowROMVersion3, pcGeneral.FlowROMVersion3);
             }
 
             // APC/AFC主配管制御 ROMバージョン4
             if (instGeneral.FlowROMVersion4 != pcGeneral.FlowROMVersion4)
             {
-                ret |= DifferentConfigFlags.GCROMVersion;
-                this.LogDifference(DifferentConfigFlags.GCROMVersion,
+                ret |= DifferentConfigFlags.GCRomVersion;
+                this.LogDifference(DifferentConfigFlags.GCRomVersion,
                                     "FlowROMVersion4", instGeneral.FlowROMVersion4, pcGeneral.FlowROMVersion4);
             }
 
             // APC/AFC主配管制御 ROMバージョン5
             if (instGeneral.FlowROMVersion5 != pcGeneral.FlowROMVersion5)
             {
-                ret |= DifferentConfigFlags.GCROMVersion;
-                this.LogDifference(DifferentConfigFlags.GCROMVersion,
+                ret |= DifferentConfigFlags.GCRomVersion;
+                this.LogDifference(DifferentConfigFlags.GCRomVersion,
                                     "FlowROMVersion5", instGeneral.FlowROMVersion5, pcGeneral.FlowROMVersion5);
             }
 
             // APC/AFC主配管制御 ROMバージョン6
             if (instGeneral.FlowROMVersion6 != pcGeneral.FlowROMVersion6)
             {
-                ret |= DifferentConfigFlags.GCROMVersion;
-                this.LogDifference(DifferentConfigFlags.GCROMVersion,
+                ret |= DifferentConfigFlags.GCRomVersion;
+                this.LogDifference(DifferentConfigFlags.GCRomVersion,
                                     "FlowROMVersion6", instGeneral.FlowROMVersion6, pcGeneral.FlowROMVersion6);
             }
 
@@ -294,7 +294,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             if (instGeneral.Relay != pcGeneral.Relay)
             {
                 isPhysicalParameterDifferent = true;
-                this.LogDifference(DifferentConfigFlags.GCPhysicalParts,
+                this.LogDifference(DifferentConfigFlags.GCGeneral,
                                     "Relay", instGeneral.Relay, pcGeneral.Relay);
             }
 
@@ -302,7 +302,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             if (instGeneral.UseDAFC != pcGeneral.UseDAFC)
             {
                 isPhysicalParameterDifferent = true;
-                this.LogDifference(DifferentConfigFlags.GCPhysicalParts,
+                this.LogDifference(DifferentConfigFlags.GCGeneral,
                                     "UseDAFC", instGeneral.UseDAFC, pcGeneral.UseDAFC);
             }
 
@@ -310,7 +310,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             if (instGeneral.UseMS != pcGeneral.UseMS)
             {
                 isPhysicalParameterDifferent = true;
-                this.LogDifference(DifferentConfigFlags.GCPhysicalParts,
+                this.LogDifference(DifferentConfigFlags.GCGeneral,
                                     "UseMS", instGeneral.UseMS, pcGeneral.UseMS);
             }
 
@@ -318,7 +318,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             if (instGeneral.FlowType1 != pcGeneral.FlowType1)
             {
                 isPhysicalParameterDifferent = true;
-                this.LogDifference(DifferentConfigFlags.GCPhysicalParts,
+                this.LogDifference(DifferentConfigFlags.GCGeneral,
                                     "FlowType1", instGeneral.FlowType1, pcGeneral.FlowType1);
             }
 
@@ -326,7 +326,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             if (instGeneral.FlowType2 != pcGeneral.FlowType2)
             {
                 isPhysicalParameterDifferent = true;
-                this.LogDifference(DifferentConfigFlags.GCPhysicalParts,
+                this.LogDifference(DifferentConfigFlags.GCGeneral,
                                     "FlowType2", instGeneral.FlowType2, pcGeneral.FlowType2);
             }
 
@@ -334,7 +334,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             if (instGeneral.FlowType3 != pcGeneral.FlowType3)
             {
                 isPhysicalParameterDifferent = true;
-                this.LogDifference(DifferentConfigFlags.GCPhysicalParts,
+                this.LogDifference(DifferentConfigFlags.GCGeneral,
                                     "FlowType3", instGeneral.FlowType3, pcGeneral.FlowType3);
             }
 
@@ -342,7 +342,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             if (instGeneral.FlowType4 != pcGeneral.FlowType4)
             {
                 isPhysicalParameterDifferent = true;
-                this.LogDifference(DifferentConfigFlags.GCPhysicalParts,
+                this.LogDifference(DifferentConfigFlags.GCGeneral,
                                     "FlowType4", instGeneral.FlowType4, pcGeneral.FlowType4);
             }
 
@@ -350,7 +350,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             if (instGeneral.FlowType5 != pcGeneral.FlowType5)
             {
                 isPhysicalParameterDifferent = true;
-                this.LogDifference(DifferentConfigFlags.GCPhysicalParts,
+                this.LogDifference(DifferentConfigFlags.GCGeneral,
                                     "FlowType5", instGeneral.FlowType5, pcGeneral.FlowType5);
             }
 
@@ -358,7 +358,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             if (instGeneral.FlowType6 != pcGeneral.FlowType6)
             {
                 isPhysicalParameterDifferent = true;
-                this.LogDifference(DifferentConfigFlags.GCPhysicalParts,
+                this.LogDifference(DifferentConfigFlags.GCGeneral,
                                     "FlowType6", instGeneral.FlowType6, pcGeneral.FlowType6);
             }
 
@@ -366,7 +366,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             if (instGeneral.PressureMaxKPa != pcGeneral.PressureMaxKPa)
             {
                 isPhysicalParameterDifferent = true;
-                this.LogDifference(DifferentConfigFlags.GCPhysicalParts,
+                this.LogDifference(DifferentConfigFlags.GCGeneral,
                                     "PressureMaxKPa", instGeneral.PressureMaxKPa, pcGeneral.PressureMaxKPa);
             }
 
@@ -374,7 +374,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             if (instGeneral.GasFlowCalcType != pcGeneral.GasFlowCalcType)
             {
                 isPhysicalParameterDifferent = true;
-                this.LogDifference(DifferentConfigFlags.GCPhysicalParts,
+                this.LogDifference(DifferentConfigFlags.GCGeneral,
                                     "GasFlowCalcType", instGeneral.GasFlowCalcType, pcGeneral.GasFlowCalcType);
             }
 
@@ -382,7 +382,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             if (instGeneral.HePort1 != pcGeneral.HePort1)
             {
                 isPhysicalParameterDifferent = true;
-                this.LogDifference(DifferentConfigFlags.GCPhysicalParts,
+                this.LogDifference(DifferentConfigFlags.GCGeneral,
                                     "HePort1", instGeneral.HePort1, pcGeneral.HePort1);
             }
 
@@ -390,14 +390,14 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             if (instGeneral.HePort2 != pcGeneral.HePort2)
             {
                 isPhysicalParameterDifferent = true;
-                this.LogDifference(DifferentConfigFlags.GCPhysicalParts,
+                this.LogDifference(DifferentConfigFlags.GCGeneral,
                                     "HePort2", instGeneral.HePort2, pcGeneral.HePort2);
             }
 
             // 物理パラメータ
             if (isPhysicalParameterDifferent)
             {
-                ret |= DifferentConfigFlags.GCPhysicalParts;
+                ret |= DifferentConfigFlags.GCGeneral;
             }
 
             // ラインの不整合
@@ -432,7 +432,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
                 if (targetLine.LineExist)
                 {
                     InjNo injNo = targetLine.GetInjPort();
-                    if (injNo != InjNo.InjNoNone)
+                    if (injNo != InjNo.None)
                     {
                         GCZInjectionPortConfig injConfigPC = null;
                         _instConfig.GetInjectionPort(injNo, out injConfigPC);
@@ -440,10 +440,10 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
                         // The injector is looked up in the instrument configuration, not the
                         // stored one, so a line that uses a port the instrument does not report is
                         // flagged.
-                        if (injConfigPC.InjType == Inj_ID.NONE)
+                        if (injConfigPC.InjType == Inj_ID.None)
                         {
                             // ラインで使われているが、C/SL部が取り付けられていない、あるいは設定されていない（コマンドで取得できない場合もあるはず）
-                            ret |= DifferentConfigFlags.IllegalLineInfo;
+                            ret |= DifferentConfigFlags.LineInfoInvalidUnit;
                         }
                     }
 
@@ -451,22 +451,22 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
                     for (Int32 index = 0; index < targetLine.Det.Length; index++)
                     {
                         DetNo detNo = targetLine.GetDetNo(index);
-                        if (detNo != DetNo.DetNoNone)
+                        if (detNo != DetNo.None)
                         {
                             GCZDetectorConfig detConfigPC = null;
                             _instConfig.GetDetector(detNo, out detConfigPC);
 
-                            if (detConfigPC.DetType == Det_ID.NONE)
+                            if (detConfigPC.DetType == Det_ID.None)
                             {
                                 // ラインで使われているが、検出器部が取り付けられていない、あるいは設定されていない（コマンドで取得できない場合もあるはず）
-                                ret |= DifferentConfigFlags.IllegalLineInfo;
+                                ret |= DifferentConfigFlags.LineInfoInvalidUnit;
                             }
                         }
                     }
 
                     // ラインに設定されているAFTNoポートを取得する
                     AFTNo aftNo = targetLine.GetAFTNo();
-                    if (aftNo != AFTNo.AFTNoNone)
+                    if (aftNo != AFTNo.None)
                     {
                         GCZAFTConfig aftConfigPC = null;
                         this._instConfig.GetAFT(aftNo, out aftConfigPC);
@@ -474,7 +474,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
                         if (aftConfigPC.AFTType == AFTType.None)
                         {
                             // ラインで使われているが、AFTが取り付けられていない、あるいは設定されていない（コマンドで取得できない場合もあるはず）
-                            ret |= DifferentConfigFlags.IllegalLineInfo;
+                            ret |= DifferentConfigFlags.LineInfoInvalidUnit;
                         }
                     }
                 }
@@ -494,15 +494,15 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
                         HeaterPort port = (HeaterPort)Enum.ToObject(typeof(HeaterPort), uiPort);
                         // AIR and PortNone are not physical heater units, so they are never looked
                         // up.
-                        if (port != HeaterPort.AIR &&
-                            port != HeaterPort.PortNone)
+                        if (port != HeaterPort.Oven &&
+                            port != HeaterPort.None)
                         {
                             GCZHeaterConfig heaterConfigPC = null;
                             _instConfig.GetHeater(port, out heaterConfigPC);
 
                             if (heaterConfigPC.UnitType == HeaterType.None)
                             {
-                                ret |= DifferentConfigFlags.IllegalLineInfo;
+                                ret |= DifferentConfigFlags.LineInfoInvalidUnit;
                             }
                         }
                     }
@@ -520,14 +520,14 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
                         FlowPort_General port = (FlowPort_General)Enum.ToObject(typeof(FlowPort_General), uiPort);
 
                         // FCPortNone is the "no port" value and is not looked up.
-                        if (port != FlowPort_General.FCPortNone)
+                        if (port != FlowPort_General.None)
                         {
                             GCZAPCConfig apcConfigPC = null;
                             _instConfig.GetAPCFlow(port, out apcConfigPC);
 
-                            if (apcConfigPC.UnitType == UnitType.None)
+                            if (apcConfigPC.UnitType == FlowUnitType.None)
                             {
-                                ret |= DifferentConfigFlags.IllegalLineInfo;
+                                ret |= DifferentConfigFlags.LineInfoInvalidUnit;
                             }
                         }
                     }
@@ -548,10 +548,10 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             List<Unit_ID> unitList = new List<Unit_ID>(
                 new Unit_ID[]
                 {
-                    Unit_ID.AOC_MAIN,
-                    Unit_ID.AOC_INT,
-                    Unit_ID.AOC_EXT1,
-                    Unit_ID.AOC_EXT2
+                    Unit_ID.AOC20i,
+                    Unit_ID.AOC20is,
+                    Unit_ID.AOC20dMaster,
+                    Unit_ID.AOC20dSlave
                 }
             );
 
@@ -570,8 +570,8 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
                     if (!string.IsNullOrEmpty(instAutoInjector.AOCType.ROMVersion))
                     {
                         // 装置情報側のROMバージョン情報が有効な場合（=装置情報が検出されている場合）だけ、装置側が正しいとする
-                        ret |= DifferentConfigFlags.AOCROMVersion;
-                        this.LogDifference(DifferentConfigFlags.AOCROMVersion,
+                        ret |= DifferentConfigFlags.AOCRomVersion;
+                        this.LogDifference(DifferentConfigFlags.AOCRomVersion,
                                            unitID.ToString() + ".AOC.ROMVersion",
                                            instAutoInjector.AOCType.ROMVersion,
                                            pcAutoInjector.AOCType.ROMVersion);
@@ -587,7 +587,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
                 }
 
                 // AOC_MAIN has no sampler part, so its sampler version is not compared.
-                if (unitID != Unit_ID.AOC_MAIN)
+                if (unitID != Unit_ID.AOC20i)
                 {
                     // 試作試料導入部
                     if (instAutoInjector.SamplerType.ROMVersion != pcAutoInjector.SamplerType.ROMVersion)
@@ -595,8 +595,8 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
                         if (!string.IsNullOrEmpty(instAutoInjector.SamplerType.ROMVersion))
                         {
                             // 装置情報側のROMバージョン情報が有効な場合（=装置情報が検出されている場合）だけ、装置側が正しいとする
-                            ret |= DifferentConfigFlags.AOCROMVersion;
-                            this.LogDifference(DifferentConfigFlags.AOCROMVersion,
+                            ret |= DifferentConfigFlags.AOCRomVersion;
+                            this.LogDifference(DifferentConfigFlags.AOCRomVersion,
                                                unitID.ToString() + ".Sampler.ROMVersion",
                                                instAutoInjector.SamplerType.ROMVersion,
                                                pcAutoInjector.SamplerType.ROMVersion);
@@ -632,7 +632,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             Array aVal = Enum.GetValues(typeof(InjNo));
             foreach (InjNo injNo in aVal)
             {
-                if (injNo == InjNo.InjNoNone)
+                if (injNo == InjNo.None)
                 {
                     continue;
                 }
@@ -641,7 +641,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
                 _config.GetInjectionPort(injNo, out pcInjConfig);
                 // When a port is absent on both sides, its remaining fields are not compared, so
                 // leftover values in an empty slot never raise a difference.
-                if (instInjConfig.InjType == Inj_ID.NONE && pcInjConfig.InjType == Inj_ID.NONE)
+                if (instInjConfig.InjType == Inj_ID.None && pcInjConfig.InjType == Inj_ID.None)
                 {
                     continue;
                 }
@@ -652,52 +652,52 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
                 if (instInjConfig.InjType != pcInjConfig.InjType)
                 {
                     isDifferent = true;
-                    this.LogDifference(DifferentConfigFlags.InjSection, logNamePrefix + "InjType", instInjConfig.InjType, pcInjConfig.InjType);
+                    this.LogDifference(DifferentConfigFlags.Inj, logNamePrefix + "InjType", instInjConfig.InjType, pcInjConfig.InjType);
                 }
                 if (instInjConfig.FlowPort != pcInjConfig.FlowPort)
                 {
                     isDifferent = true;
-                    this.LogDifference(DifferentConfigFlags.InjSection, logNamePrefix + "FlowPort", instInjConfig.FlowPort, pcInjConfig.FlowPort);
+                    this.LogDifference(DifferentConfigFlags.Inj, logNamePrefix + "FlowPort", instInjConfig.FlowPort, pcInjConfig.FlowPort);
                 }
                 if (instInjConfig.FlowSlot != pcInjConfig.FlowSlot)
                 {
                     isDifferent = true;
-                    this.LogDifference(DifferentConfigFlags.InjSection, logNamePrefix + "FlowSlot", instInjConfig.FlowSlot, pcInjConfig.FlowSlot);
+                    this.LogDifference(DifferentConfigFlags.Inj, logNamePrefix + "FlowSlot", instInjConfig.FlowSlot, pcInjConfig.FlowSlot);
                 }
                 if (instInjConfig.FlowType != pcInjConfig.FlowType)
                 {
                     isDifferent = true;
-                    this.LogDifference(DifferentConfigFlags.InjSection, logNamePrefix + "FlowType", instInjConfig.FlowType, pcInjConfig.FlowType);
+                    this.LogDifference(DifferentConfigFlags.Inj, logNamePrefix + "FlowType", instInjConfig.FlowType, pcInjConfig.FlowType);
                 }
                 if (instInjConfig.HeaterPort != pcInjConfig.HeaterPort)
                 {
                     isDifferent = true;
-                    this.LogDifference(DifferentConfigFlags.InjSection, logNamePrefix + "HeaterPort", instInjConfig.HeaterPort, pcInjConfig.HeaterPort);
+                    this.LogDifference(DifferentConfigFlags.Inj, logNamePrefix + "HeaterPort", instInjConfig.HeaterPort, pcInjConfig.HeaterPort);
                 }
                 if (instInjConfig.HeaterPortPre != pcInjConfig.HeaterPortPre)
                 {
                     isDifferent = true;
-                    this.LogDifference(DifferentConfigFlags.InjSection, logNamePrefix + "HeaterPortPre", instInjConfig.HeaterPortPre, pcInjConfig.HeaterPortPre);
+                    this.LogDifference(DifferentConfigFlags.Inj, logNamePrefix + "HeaterPortPre", instInjConfig.HeaterPortPre, pcInjConfig.HeaterPortPre);
                 }
                 if (instInjConfig.HeaterUnitType != pcInjConfig.HeaterUnitType)
                 {
                     isDifferent = true;
-                    this.LogDifference(DifferentConfigFlags.InjSection, logNamePrefix + "HeaterUnitType", instInjConfig.HeaterUnitType, pcInjConfig.HeaterUnitType);
+                    this.LogDifference(DifferentConfigFlags.Inj, logNamePrefix + "HeaterUnitType", instInjConfig.HeaterUnitType, pcInjConfig.HeaterUnitType);
                 }
                 if (instInjConfig.HeaterUnitTypePre != pcInjConfig.HeaterUnitTypePre)
                 {
                     isDifferent = true;
-                    this.LogDifference(DifferentConfigFlags.InjSection, logNamePrefix + "HeaterUnitTypePre", instInjConfig.HeaterUnitTypePre, pcInjConfig.HeaterUnitTypePre);
+                    this.LogDifference(DifferentConfigFlags.Inj, logNamePrefix + "HeaterUnitTypePre", instInjConfig.HeaterUnitTypePre, pcInjConfig.HeaterUnitTypePre);
                 }
                 if (instInjConfig.Position != pcInjConfig.Position)
                 {
                     isDifferent = true;
-                    this.LogDifference(DifferentConfigFlags.InjSection, logNamePrefix + "Position", instInjConfig.Position, pcInjConfig.Position);
+                    this.LogDifference(DifferentConfigFlags.Inj, logNamePrefix + "Position", instInjConfig.Position, pcInjConfig.Position);
                 }
 
                 if (isDifferent)
                 {
-                    ret |= DifferentConfigFlags.InjSection;
+                    ret |= DifferentConfigFlags.Inj;
 
                     differentCarPorts.Add(injNo);
                 }
@@ -721,7 +721,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             Array aVal = Enum.GetValues(typeof(DetNo));
             foreach (DetNo detNo in aVal)
             {
-                if (detNo == DetNo.DetNoNone)
+                if (detNo == DetNo.None)
                 {
                     continue;
                 }
@@ -729,7 +729,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
                 this._instConfig.GetDetector(detNo, out instDetConfig);
                 this._config.GetDetector(detNo, out pcDetConfig);
                 // Detectors absent on both sides are skipped for the same reason.
-                if (instDetConfig.DetType == Det_ID.NONE && pcDetConfig.DetType == Det_ID.NONE)
+                if (instDetConfig.DetType == Det_ID.None && pcDetConfig.DetType == Det_ID.None)
                 {
                     continue;
                 }
@@ -740,52 +740,52 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
                 if (instDetConfig.DetType != pcDetConfig.DetType)
                 {
                     isDifferent = true;
-                    this.LogDifference(DifferentConfigFlags.DetSection, logNamePrefix + "DetType", instDetConfig.DetType, pcDetConfig.DetType);
+                    this.LogDifference(DifferentConfigFlags.Detector, logNamePrefix + "DetType", instDetConfig.DetType, pcDetConfig.DetType);
                 }
                 if (instDetConfig.DetAPCPort != pcDetConfig.DetAPCPort)
                 {
                     isDifferent = true;
-                    this.LogDifference(DifferentConfigFlags.DetSection, logNamePrefix + "DetAPCPort", instDetConfig.DetAPCPort, pcDetConfig.DetAPCPort);
+                    this.LogDifference(DifferentConfigFlags.Detector, logNamePrefix + "DetAPCPort", instDetConfig.DetAPCPort, pcDetConfig.DetAPCPort);
                 }
                 if (instDetConfig.DetAPCSlot != pcDetConfig.DetAPCSlot)
                 {
                     isDifferent = true;
-                    this.LogDifference(DifferentConfigFlags.DetSection, logNamePrefix + "DetAPCSlot", instDetConfig.DetAPCSlot, pcDetConfig.DetAPCSlot);
+                    this.LogDifference(DifferentConfigFlags.Detector, logNamePrefix + "DetAPCSlot", instDetConfig.DetAPCSlot, pcDetConfig.DetAPCSlot);
                 }
                 if (instDetConfig.DetAPCType != pcDetConfig.DetAPCType)
                 {
                     isDifferent = true;
-                    this.LogDifference(DifferentConfigFlags.DetSection, logNamePrefix + "DetAPCType", instDetConfig.DetAPCType, pcDetConfig.DetAPCType);
+                    this.LogDifference(DifferentConfigFlags.Detector, logNamePrefix + "DetAPCType", instDetConfig.DetAPCType, pcDetConfig.DetAPCType);
                 }
                 if (instDetConfig.HeaterPort != pcDetConfig.HeaterPort)
                 {
                     isDifferent = true;
-                    this.LogDifference(DifferentConfigFlags.DetSection, logNamePrefix + "HeaterPort", instDetConfig.HeaterPort, pcDetConfig.HeaterPort);
+                    this.LogDifference(DifferentConfigFlags.Detector, logNamePrefix + "HeaterPort", instDetConfig.HeaterPort, pcDetConfig.HeaterPort);
                 }
                 if (instDetConfig.HeaterUnitType != pcDetConfig.HeaterUnitType)
                 {
                     isDifferent = true;
-                    this.LogDifference(DifferentConfigFlags.DetSection, logNamePrefix + "HeaterUnitType", instDetConfig.HeaterUnitType, pcDetConfig.HeaterUnitType);
+                    this.LogDifference(DifferentConfigFlags.Detector, logNamePrefix + "HeaterUnitType", instDetConfig.HeaterUnitType, pcDetConfig.HeaterUnitType);
                 }
                 if (instDetConfig.PreheaterPort != pcDetConfig.PreheaterPort)
                 {
                     isDifferent = true;
-                    this.LogDifference(DifferentConfigFlags.DetSection, logNamePrefix + "PreheaterPort", instDetConfig.PreheaterPort, pcDetConfig.PreheaterPort);
+                    this.LogDifference(DifferentConfigFlags.Detector, logNamePrefix + "PreheaterPort", instDetConfig.PreheaterPort, pcDetConfig.PreheaterPort);
                 }
                 if (instDetConfig.PreheaterUnitType != pcDetConfig.PreheaterUnitType)
                 {
                     isDifferent = true;
-                    this.LogDifference(DifferentConfigFlags.DetSection, logNamePrefix + "PreheaterUnitType", instDetConfig.PreheaterUnitType, pcDetConfig.PreheaterUnitType);
+                    this.LogDifference(DifferentConfigFlags.Detector, logNamePrefix + "PreheaterUnitType", instDetConfig.PreheaterUnitType, pcDetConfig.PreheaterUnitType);
                 }
                 if (instDetConfig.Position != pcDetConfig.Position)
                 {
                     isDifferent = true;
-                    this.LogDifference(DifferentConfigFlags.DetSection, logNamePrefix + "Position", instDetConfig.Position, pcDetConfig.Position);
+                    this.LogDifference(DifferentConfigFlags.Detector, logNamePrefix + "Position", instDetConfig.Position, pcDetConfig.Position);
                 }
 
                 if (isDifferent)
                 {
-                    ret |= DifferentConfigFlags.DetSection;
+                    ret |= DifferentConfigFlags.Detector;
 
                     differentDetNos.Add(detNo);
                 }
@@ -810,8 +810,8 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             Array aVal = Enum.GetValues(typeof(HeaterPort));
             foreach (HeaterPort heaterPort in aVal)
             {
-                if ((heaterPort == HeaterPort.AIR) ||
-                    (heaterPort == HeaterPort.PortNone))
+                if ((heaterPort == HeaterPort.Oven) ||
+                    (heaterPort == HeaterPort.None))
                 {
                     continue;
                 }
@@ -835,22 +835,22 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
                 {
                     switch (pcHeaterConfig.ForUse)
                     {
-                        case HeaterUseType.Inj_1:
+                        case HeaterUseType.Inj:
                             {
-                                flag |= DifferentConfigFlags.InjSection;
+                                flag |= DifferentConfigFlags.Inj;
                             }
                             break;
 
-                        case HeaterUseType.Detector:
+                        case HeaterUseType.Det:
                             {
-                                flag |= DifferentConfigFlags.DetSection;
+                                flag |= DifferentConfigFlags.Detector;
                             }
                             break;
 
                         default:
                             {
                                 // 上記以外はカラム側として扱う
-                                flag |= DifferentConfigFlags.HeaterAreaColumn;
+                                flag |= DifferentConfigFlags.AddHeater;
                             }
                             break;
                     }
@@ -860,22 +860,22 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
                 {
                     switch (instHeaterConfig.ForUse)
                     {
-                        case HeaterUseType.Inj_1:
+                        case HeaterUseType.Inj:
                             {
-                                flag |= DifferentConfigFlags.InjSection;
+                                flag |= DifferentConfigFlags.Inj;
                             }
                             break;
 
-                        case HeaterUseType.Detector:
+                        case HeaterUseType.Det:
                             {
-                                flag |= DifferentConfigFlags.DetSection;
+                                flag |= DifferentConfigFlags.Detector;
                             }
                             break;
 
                         default:
                             {
                                 // 上記以外はカラム側として扱う
-                                flag |= DifferentConfigFlags.HeaterAreaColumn;
+                                flag |= DifferentConfigFlags.AddHeater;
                             }
                             break;
                     }
@@ -886,7 +886,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
                 if (instHeaterConfig.ForUse != pcHeaterConfig.ForUse)
                 {
                     isDifferent = true;
-                    this.LogDifference(DifferentConfigFlags.HeaterAreaColumn,
+                    this.LogDifference(DifferentConfigFlags.AddHeater,
                                         logNamePrefix + "ForUse",
                                         instHeaterConfig.ForUse,
                                         pcHeaterConfig.ForUse);
@@ -894,7 +894,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
                 if (instHeaterConfig.UnitType != pcHeaterConfig.UnitType)
                 {
                     isDifferent = true;
-                    this.LogDifference(DifferentConfigFlags.HeaterAreaColumn,
+                    this.LogDifference(DifferentConfigFlags.AddHeater,
                                         logNamePrefix + "UnitType",
                                         instHeaterConfig.UnitType,
                                         pcHeaterConfig.UnitType);
@@ -902,7 +902,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
                 if (instHeaterConfig.Position != pcHeaterConfig.Position)
                 {
                     isDifferent = true;
-                    this.LogDifference(DifferentConfigFlags.HeaterAreaColumn,
+                    this.LogDifference(DifferentConfigFlags.AddHeater,
                                         logNamePrefix + "Position",
                                         instHeaterConfig.Position,
                                         pcHeaterConfig.Position);
@@ -935,14 +935,14 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             Array aVal = Enum.GetValues(typeof(FlowPort_General));
             foreach (FlowPort_General apcPort in aVal)
             {
-                if (apcPort == FlowPort_General.FCPortNone)
+                if (apcPort == FlowPort_General.None)
                 {
                     continue;
                 }
 
                 _instConfig.GetAPCFlow(apcPort, out instAPCConfig);
                 _config.GetAPCFlow(apcPort, out pcAPCConfig);
-                if (instAPCConfig.UnitType == UnitType.None && pcAPCConfig.UnitType == UnitType.None)
+                if (instAPCConfig.UnitType == FlowUnitType.None && pcAPCConfig.UnitType == FlowUnitType.None)
                 {
                     continue;
                 }
@@ -953,28 +953,28 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
                 DifferentConfigFlags flag = DifferentConfigFlags.None;
                 // The area is collected from both sides, so a port changing between Det and Gas
                 // use raises both APCAreaDet and APCAreaGas.
-                if (instAPCConfig.UnitType != UnitType.None)
+                if (instAPCConfig.UnitType != FlowUnitType.None)
                 {
-                    if (instAPCConfig.ForUse == AddFlowUseType.Det)
+                    if (instAPCConfig.ForUse == AddFlowUseType.AddFlow)
                     {
-                        flag |= DifferentConfigFlags.APCAreaDet;
+                        flag |= DifferentConfigFlags.AddFlow;
                     }
                     else
                     {
                         // AddFlowUseType.Gasと、今は定義されていないが（定義したときのために）ここに留めておく
-                        flag |= DifferentConfigFlags.APCAreaGas;
+                        flag |= DifferentConfigFlags.AddFlow;
                     }
                 }
-                if (pcAPCConfig.UnitType != UnitType.None)
+                if (pcAPCConfig.UnitType != FlowUnitType.None)
                 {
-                    if (pcAPCConfig.ForUse == AddFlowUseType.Det)
+                    if (pcAPCConfig.ForUse == AddFlowUseType.AddFlow)
                     {
-                        flag |= DifferentConfigFlags.APCAreaDet;
+                        flag |= DifferentConfigFlags.AddFlow;
                     }
                     else
                     {
                         // AddFlowUseType.Gasと、今は定義されていないが（定義したときのために）ここに留めておく
-                        flag |= DifferentConfigFlags.APCAreaGas;
+                        flag |= DifferentConfigFlags.AddFlow;
                     }
                 }
 
@@ -982,7 +982,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
                 if (instAPCConfig.UnitType != pcAPCConfig.UnitType)
                 {
                     isDifferent = true;
-                    this.LogDifference(DifferentConfigFlags.APCAreaDet,
+                    this.LogDifference(DifferentConfigFlags.AddFlow,
                                         logNamePrefix + "UnitType",
                                         instAPCConfig.UnitType,
                                         pcAPCConfig.UnitType);
@@ -990,7 +990,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
                 if (instAPCConfig.ForUse != pcAPCConfig.ForUse)
                 {
                     isDifferent = true;
-                    this.LogDifference(DifferentConfigFlags.APCAreaDet,
+                    this.LogDifference(DifferentConfigFlags.AddFlow,
                                         logNamePrefix + "ForUse",
                                         instAPCConfig.ForUse,
                                         pcAPCConfig.ForUse);
@@ -998,7 +998,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
                 if (instAPCConfig.Slot != pcAPCConfig.Slot)
                 {
                     isDifferent = true;
-                    this.LogDifference(DifferentConfigFlags.APCAreaDet,
+                    this.LogDifference(DifferentConfigFlags.AddFlow,
                                         logNamePrefix + "Slot",
                                         instAPCConfig.Slot,
                                         pcAPCConfig.Slot);
@@ -1041,7 +1041,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
                 if (instAftConfig.AFTType != pcAftConfig.AFTType)
                 {
                     isDifferent = true;
-                    this.LogDifference(DifferentConfigFlags.AFTPurgeArea,
+                    this.LogDifference(DifferentConfigFlags.AFT,
                                         "AFTType",
                                         instAftConfig.AFTType,
                                         pcAftConfig.AFTType);
@@ -1049,7 +1049,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
                 if (instAftConfig.APCPort != pcAftConfig.APCPort)
                 {
                     isDifferent = true;
-                    this.LogDifference(DifferentConfigFlags.AFTPurgeArea,
+                    this.LogDifference(DifferentConfigFlags.AFT,
                                         "APCPort",
                                         instAftConfig.APCPort,
                                         pcAftConfig.APCPort);
@@ -1057,7 +1057,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
 
                 if (isDifferent)
                 {
-                    ret |= DifferentConfigFlags.AFTPurgeArea;
+                    ret |= DifferentConfigFlags.AFT;
 
                     diffferntAFTIndexes.Add(aftIndex);
                 }
@@ -1137,10 +1137,10 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             List<Unit_ID> unitList = new List<Unit_ID>(
                 new Unit_ID[]
                 {
-                    Unit_ID.AOC_MAIN,
-                    Unit_ID.AOC_INT,
-                    Unit_ID.AOC_EXT1,
-                    Unit_ID.AOC_EXT2
+                    Unit_ID.AOC20i,
+                    Unit_ID.AOC20is,
+                    Unit_ID.AOC20dMaster,
+                    Unit_ID.AOC20dSlave
                 }
             );
 
@@ -1343,7 +1343,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
 
                 // ラインに設定されているInjNoポートを取得する
                 InjNo injNo = lineItem.GetInjPort();
-                if (injNo != InjNo.InjNoNone)
+                if (injNo != InjNo.None)
                 {
                     GCZInjectionPortConfig injConfigPC = null;
                     this._config.GetInjectionPort(injNo, out injConfigPC);
@@ -1352,7 +1352,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
                     CARPort port = injConfigPC.FlowPort;
                     // A port equal to CAR1gPort is treated as "no flow controller assigned" and is
                     // not checked against the QCLC mask.
-                    if (port != CARPort.CAR1gPort)
+                    if (port != CARPort.Car1)
                     {
                         // 設定あり
                         CARNum carNum = NCBMTools.CARPortToCARNum(port);
@@ -1372,7 +1372,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
                 for (Int32 detIndex = 0; detIndex < lineItem.Det.Length; detIndex++)
                 {
                     DetNo detNo = lineItem.GetDetNo(detIndex);
-                    if (detNo != DetNo.DetNoNone)
+                    if (detNo != DetNo.None)
                     {
                         // 校正情報（制御モジュール情報）側でラインに使用する部品に設定されているDETの位置を確認する
 
@@ -1389,7 +1389,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
 
                 // ラインに設定されているAFTNoポートを取得する
                 AFTNo aftNo = lineItem.GetAFTNo();
-                if (aftNo != AFTNo.AFTNoNone)
+                if (aftNo != AFTNo.None)
                 {
                     // 校正情報（制御モジュール情報）側でラインに使用する部品に設定されているAFTの位置を確認する
 
@@ -1429,10 +1429,10 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
                     {
                         // A heater used as an additional line heater must not also be the
                         // injection or detector heater; any other use is accepted.
-                        if (heaterConfigPC.ForUse != HeaterUseType.None)
+                        if (heaterConfigPC.ForUse != HeaterUseType.AddHeater)
                         {
-                            if (heaterConfigPC.ForUse == HeaterUseType.Inj_1 ||
-                                heaterConfigPC.ForUse == HeaterUseType.Detector)
+                            if (heaterConfigPC.ForUse == HeaterUseType.Inj ||
+                                heaterConfigPC.ForUse == HeaterUseType.Det)
                             {
                                 // ラインで使用されているHeaterはInjやDetに使われていてはいけない
                                 isInvalid = true;
@@ -1456,7 +1456,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
 
                     // The instrument must report a fitted unit for every additional flow port the
                     // line uses.
-                    if (apcConfigPC == null || apcConfigPC.UnitType == UnitType.None)
+                    if (apcConfigPC == null || apcConfigPC.UnitType == FlowUnitType.None)
                     {
                         isInvalid = true;
                         invalidParts.Add(port);
@@ -1481,7 +1481,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
 
             if (isInvalid)
             {
-                return DifferentConfigFlags.IllegalLineInfo;
+                return DifferentConfigFlags.LineInfoInvalidUnit;
             }
             else
             {

@@ -254,9 +254,9 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
         /// </summary>
         public Boolean IsMakeupGasAvailable()
         {
-            if ((this.DetAPCType == FlowUnitType.Blank) || (this.DetAPCType == FlowUnitType.VariableSplit) ||
-                (this.DetAPCType == FlowUnitType.SshitMake_8_MPa_18_kPa) || (this.DetAPCType == FlowUnitType.SshitMakeRef) ||
-                (this.DetAPCType == FlowUnitType.SshitMakeSpilt) || (this.DetAPCType == FlowUnitType.TCD))
+            if ((this.DetAPCType == FlowUnitType.DAPC_FID) || (this.DetAPCType == FlowUnitType.DAPC_FPD) ||
+                (this.DetAPCType == FlowUnitType.DAPC_ECD) || (this.DetAPCType == FlowUnitType.DAPC_FTD) ||
+                (this.DetAPCType == FlowUnitType.DAPC_SCD) || (this.DetAPCType == FlowUnitType.DAPC_TCD))
             {
                 return true;
             }
@@ -277,7 +277,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
         /// </summary>
         public Boolean IsReferenceGasAvailable()
         {
-            if (this.DetAPCType == FlowUnitType.SshitMakeRef)
+            if (this.DetAPCType == FlowUnitType.DAPC_FTD)
             {
                 return true;
             }
@@ -301,7 +301,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
         /// </summary>
         public Boolean IsOtherDetector()
         {
-            return (this.DetType == Det_ID.EXT || this.DetType == Det_ID.AUX);
+            return (this.DetType == Det_ID.AD_V || this.DetType == Det_ID.AD_I);
         }
         /// <summary>
         /// Input range applies only to AUX, which is one of the two types covered by
@@ -309,7 +309,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
         /// </summary>
         public Boolean IsInputRangeAvailable()
         {
-            if (this.DetType == Det_ID.AUX)
+            if (this.DetType == Det_ID.AD_I)
                 return true;
             else
                 return false;

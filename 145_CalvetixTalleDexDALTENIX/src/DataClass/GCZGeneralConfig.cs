@@ -1,7 +1,7 @@
 using System;
 using System.Xml.Serialization;
 using System.Runtime.InteropServices;
-using Calvetix.GCDriver.GCZProtocol;
+using Calvetix.GCDriver;
 using Calvetix.TalleDex.GC2Def;
 using Calvetix.TalleDex.DALTENIX.Tools;
 
@@ -50,7 +50,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
 		/// <summary>
 		/// Starts as SysOnWay.Both, which GetSystemOnWay reports as detector off and clean-up off.
 		/// </summary>
-		private short					_sysOnWay = (short)SysOnWay.Both;	// システムOn Way(0x00:Detector ON/OFF, 0x01:CleanUp ON/OFF, 上位1ワード予約)
+		private short					_sysOnWay = (short)SysOnWay.DetOff_CleanOff;	// システムOn Way(0x00:Detector ON/OFF, 0x01:CleanUp ON/OFF, 上位1ワード予約)
 		/// <summary>
 		/// SizeConst must match the length passed to StringToBytes in the matching property setter
 		/// (8).
@@ -813,23 +813,23 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
 		{
 			// Mapping used here: both on gives DetectorOn, detector only gives DectectorOnly,
 			// clean-up only gives CleanUpOnly, neither gives Both.
-			SysOnWay onWay = SysOnWay.Both;
+			SysOnWay onWay = SysOnWay.DetOff_CleanOff;
 
 			if ( detOnOff && cleanUpOnOff )
 			{
-				onWay = SysOnWay.DetectorOn;
+				onWay = SysOnWay.DetOn_CleanWithAcqParam;
 			}
 			else if ( detOnOff && !cleanUpOnOff )
 			{
-				onWay = SysOnWay.DectectorOnly;
+				onWay = SysOnWay.DetOn_CleanOff;
 			}
 			else if( !detOnOff && cleanUpOnOff )
 			{
-				onWay = SysOnWay.CleanUpOnly;
+				onWay = SysOnWay.DetOff_CleanWithAcqParam;
 			}
 			else
 			{
-				onWay = SysOnWay.Both; // default
+				onWay = SysOnWay.DetOff_CleanOff; // default
 			}
 
 			_sysOnWay = (short)onWay;
@@ -850,26 +850,26 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
 			SysOnWay onWay = (SysOnWay)Enum.ToObject( typeof( SysOnWay ), _sysOnWay );
 			switch ( onWay )
 			{
-				case SysOnWay.CleanUpOnly:
+				case SysOnWay.DetOff_CleanWithAcqParam:
 					detOnOff = false;
 					cleanUpOnOff = true;
 					break;
-				case SysOnWay.DectectorOnly:
+				case SysOnWay.DetOn_CleanOff:
 					detOnOff = true;
 					cleanUpOnOff = false;
 					break;
-				case SysOnWay.DetectorOn:
+				case SysOnWay.DetOn_CleanWithAcqParam:
 					detOnOff = true;
 					cleanUpOnOff = true;
 					break;
-				case SysOnWay.Both:
-				case SysOnWay.OnSens:
+				case SysOnWay.DetOff_CleanOff:
+				case SysOnWay.DetOff_CleanWithClnParam:
 					detOnOff = false;
 					cleanUpOnOff = false;
 					break;				
 				// CleanUpOscOff reads back the same as DectectorOnly, so a get/set round trip
 				// turns it into DectectorOnly.
-				case SysOnWay.CleanUpOscOff:
+				case SysOnWay.DetOn_CleanWithClnParam:
 					detOnOff = true;
 					cleanUpOnOff = false;
 					break;

@@ -222,7 +222,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
         {
             // Gas selection is offered only for the four AFC flow unit types. Any other flow unit
             // type, including one added later, returns false until it is listed here.
-            if (this.FlowType == FlowUnitType.AFC || this.FlowType == FlowUnitType.AFC_V031 || this.FlowType == FlowUnitType.AFC_2D || this.FlowType == FlowUnitType.AFC_2D_V031)
+            if (this.FlowType == FlowUnitType.AFC_PU || this.FlowType == FlowUnitType.AFC_WBI || this.FlowType == FlowUnitType.DAFC || this.FlowType == FlowUnitType.DAMC)
             {
                 return true;
             }
@@ -238,11 +238,11 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
         {
             // This check is stricter than IsCarGasAvailable. Only plain AFC_2D qualifies, and
             // AFC_2D_V031 does not.
-            if (this.FlowType != FlowUnitType.AFC_2D)
+            if (this.FlowType != FlowUnitType.DAFC)
             {
                 return false;
             }
-            if (this.InjType == Inj_ID.DUAL_CAP_SPLIT_SG4)
+            if (this.InjType == Inj_ID.DINJ)
             {
                 return true;
             }
@@ -255,11 +255,11 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
         public bool IsRefGasAvailable()
         {
             // As with the R-side check, only AFC_2D qualifies, and AFC_2D_V031 returns false.
-            if (this.FlowType != FlowUnitType.AFC_2D)
+            if (this.FlowType != FlowUnitType.DAFC)
             {
                 return false;
             }
-            if (this.InjType == Inj_ID.SPLIT_STD_1C2ND || this.InjType == Inj_ID.SPLIT_STD_1C2ND_CE3)
+            if (this.InjType == Inj_ID.SPL || this.InjType == Inj_ID.WBI)
             {
                 return true;
             }
@@ -276,24 +276,24 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             // port.
             if (this.IsRightCarGasAvailable() == false && this.IsRefGasAvailable() == false)
             {
-                return CARPort.NONE;
+                return CARPort.None;
             }
 
             // The extra gas always uses the port after the main one, for example GAS1 gives GAS2.
             // A main port of GAS4 or NONE has no successor, so the result is NONE.
-            if (this.FlowPort == CARPort.GAS1)
+            if (this.FlowPort == CARPort.Car1)
             {
-                return CARPort.GAS2;
+                return CARPort.Car2;
             }
-            else if (this.FlowPort == CARPort.GAS2)
+            else if (this.FlowPort == CARPort.Car2)
             {
-                return CARPort.GAS3;
+                return CARPort.Car3;
             }
-            else if (this.FlowPort == CARPort.GAS3)
+            else if (this.FlowPort == CARPort.Car3)
             {
-                return CARPort.GAS4;
+                return CARPort.Car4;
             }
-            return CARPort.NONE;
+            return CARPort.None;
         }
         /// <summary>
         /// 一次圧力が取得可能か？
@@ -303,7 +303,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
         {
             // The primary pressure is readable only for plain AFC. All the AFC variants return
             // false.
-            if (this.FlowType == FlowUnitType.AFC)
+            if (this.FlowType == FlowUnitType.AFC_PU)
             {
                 return true;
             }
@@ -319,8 +319,8 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             // later, reports that consumable counts are available.
             switch (this.InjType)
             {
-                case Inj_ID.NONE:
-                case Inj_ID.MULTMODE_SG4:
+                case Inj_ID.None:
+                case Inj_ID.FLCN_ONLY:
                     return false;
             }
             return true;

@@ -140,16 +140,16 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             AOCNo noAOC;
             switch (unitID)
             {
-                case Unit_ID.UnitID_INSTCL2010AOP2:
-                case Unit_ID.UnitID_INSTCL2014AOP2:
-                case Unit_ID.UnitID_INSTCL2014BAOP2:
+                case Unit_ID.AOC20i:
+                case Unit_ID.AOC20is:
+                case Unit_ID.AOC20dMaster:
                     noAOC = AOCNo.AOC1;
                     break;
-                case Unit_ID.UnitID_AOC20i:
+                case Unit_ID.AOC20dSlave:
                     noAOC = AOCNo.AOC2;
                     break;
                 default:
-                    noAOC = AOCNo.NoExist;
+                    noAOC = AOCNo.None;
                     break;
             }
             return noAOC;

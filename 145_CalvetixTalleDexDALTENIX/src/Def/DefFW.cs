@@ -390,9 +390,9 @@ namespace Calvetix.TalleDex.DALTENIX.Def
             {
                 case HeaterType.None:
                 {
-                    if( FlowUnitType.SPL == flcn )
+                    if( FlowUnitType.AFC_PU == flcn )
                     {
-                        result = Inj_ID.STD;
+                        result = Inj_ID.SPL;
                     }
                     else
                     {
@@ -400,17 +400,17 @@ namespace Calvetix.TalleDex.DALTENIX.Def
                     }
                     break;
                 }
-                case HeaterType.VI:
-                case HeaterType.VD:
-                case HeaterType.PCD:
-                case HeaterType.DI:
-                case HeaterType.PCT:
+                case HeaterType.PREINJ_TOP:
+                case HeaterType.PTRINJ_BOTTOM:
+                case HeaterType.CON:
+                case HeaterType.DINJ:
+                case HeaterType.PTV:
                 case HeaterType.SPL:
                 {
-                    result = Inj_ID.VD;
+                    result = Inj_ID.SPL;
                     break;
                 }
-                case HeaterType.CSPL:
+                case HeaterType.SINJ:
                 {
                     result = (Inj_ID)heater;
                     break;

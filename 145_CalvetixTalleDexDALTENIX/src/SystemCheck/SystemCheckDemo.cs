@@ -63,7 +63,7 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
             // reset.
             _result = new SystemCheckResult();
             _result.TotalResult = ESystemCheckTotalResult.NoResult;
-            _processing = SystemCheckProcessing.Processing;
+            _processing = SystemCheckProcessing.CheckingValues;
             _startTickCount = Environment.TickCount;
             return CRError.OK;
         } // Start
@@ -109,7 +109,7 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
             {
                 // Every call at stage 9 or later rebuilds the result and sets the status to
                 // NotReady again.
-                _processing = SystemCheckProcessing.End;
+                _processing = SystemCheckProcessing.Idle;
                 CreateResult();
                  _gcMonitForDemo.OverwriteValue<Def.Stts>("STTS", Def.Stts.NotReady); // 強制停止 送らなくても停止する問題が発生しているので念のため。再送してしまうかも。
             }
@@ -142,7 +142,7 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
                 { // PLTの減圧（負圧）チェック  ANLT
                     Dictionary<ESystemCheckResultItemID, string> dicItemsPlt = new Dictionary<ESystemCheckResultItemID, string>()
                     { // サンプル入力用のPLTの減圧（負圧）の結果（閾値参照する項目）
-                        { ESystemCheckResultItemID.PltDecompSample, "ANLT" } , { ESystemCheckResultItemID.PltDecompSampleDannei, "ALT2" } , { ESystemCheckResultItemID.PltDecompSampleNainei, "ALT3" } , { ESystemCheckResultItemID.PltDecompSampleTeikyo, "ALT4" } 
+                        { ESystemCheckResultItemID.CAR1Septum, "ANLT" } , { ESystemCheckResultItemID.CAR2Septum, "ALT2" } , { ESystemCheckResultItemID.CAR3Septum, "ALT3" } , { ESystemCheckResultItemID.CAR4Septum, "ALT4" } 
                     };
                     foreach( KeyValuePair<ESystemCheckResultItemID,string> kvp in dicItemsPlt )
                     {
@@ -163,7 +163,7 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
                 { // CCLの減圧（負圧）チェック  ALL1
                     Dictionary<ESystemCheckResultItemID, string> dicItemsCcl = new Dictionary<ESystemCheckResultItemID, string>()
                     {
-                        { ESystemCheckResultItemID.CclDecompSample, "ALL1" } , { ESystemCheckResultItemID.CclDecompSampleDannei, "ALL2" } , { ESystemCheckResultItemID.CclDecompSampleNainei, "ALL3" } , { ESystemCheckResultItemID.CclDecompSampleTeikyo, "ALL4" }
+                        { ESystemCheckResultItemID.CAR1Insert, "ALL1" } , { ESystemCheckResultItemID.CAR2Insert, "ALL2" } , { ESystemCheckResultItemID.CAR3Insert, "ALL3" } , { ESystemCheckResultItemID.CAR4Insert, "ALL4" }
                     };
                     foreach (KeyValuePair<ESystemCheckResultItemID, string> kvp in dicItemsCcl)
                     {
@@ -178,7 +178,7 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
                 {
                     Dictionary<ESystemCheckResultItemID, string> dicItems = new Dictionary<ESystemCheckResultItemID, string>()
                     { // サンプル入力用の検体導入部冷却（PLT）の結果（閾値参照する項目）
-                        { ESystemCheckResultItemID.PltCoolant, "CCRG" } , { ESystemCheckResultItemID.CclCoolant, "ACRG" } 
+                        { ESystemCheckResultItemID.OvenCRG, "CCRG" } , { ESystemCheckResultItemID.INJ2CRG, "ACRG" } 
                     };
                     foreach (KeyValuePair<ESystemCheckResultItemID, string> kvp in dicItems)
                     {
@@ -193,7 +193,7 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
                 {
                     Dictionary<ESystemCheckResultItemID, string> dicItems = new Dictionary<ESystemCheckResultItemID, string>()
                     { // サンプル入力用の自動注入機冷却の結果（閾値参照する項目）
-                        { ESystemCheckResultItemID.AocSyringeFan, "ASC1" } , { ESystemCheckResultItemID.AocCooling, "ASC2" } 
+                        { ESystemCheckResultItemID.AOC1Syringe, "ASC1" } , { ESystemCheckResultItemID.AOC2Syringe, "ASC2" } 
                     };
                     foreach (KeyValuePair<ESystemCheckResultItemID, string> kvp in dicItems)
                     {
@@ -207,7 +207,7 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
                 // 冷却ファンのチェック
                 #region LCD
                 { // LCD
-                    item = _result.GetResultItem(ESystemCheckResultItemID.LcdBackLight);
+                    item = _result.GetResultItem(ESystemCheckResultItemID.LCD);
                     item.ActualValue = 12345;
                     item.Threashold = 50000;
                     CreateResultItemResult( ref item , _settings.LCDBackLight );
@@ -216,7 +216,7 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
                 #endregion LCD
                 #region Fan
                 { // Fan
-                    item = _result.GetResultItem(ESystemCheckResultItemID.FanSpeed);
+                    item = _result.GetResultItem(ESystemCheckResultItemID.Fan);
                     item.ActualValue = 23456;
                     item.Threashold = 54321;
                     CreateResultItemResult(ref item, _settings.Fan);
@@ -226,15 +226,15 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
                 #region 温度センサ
                 { // 温度センサ（１～９、基準温度）　閾値を参照していない1つ目
                     ESystemCheckResultItemID[] ids = new ESystemCheckResultItemID[]{
-                        ESystemCheckResultItemID.Temperature1,
-                        ESystemCheckResultItemID.Temperature2,
-                        ESystemCheckResultItemID.Temperature3,
-                        ESystemCheckResultItemID.Temperature4,
-                        ESystemCheckResultItemID.Temperature5,
-                        ESystemCheckResultItemID.Temperature6,
-                        ESystemCheckResultItemID.Temperature7,
-                        ESystemCheckResultItemID.Temperature8,
-                        ESystemCheckResultItemID.Temperature9
+                        ESystemCheckResultItemID.OvenTempSensor,
+                        ESystemCheckResultItemID.INJ1TempSensor,
+                        ESystemCheckResultItemID.DET1TempSensor,
+                        ESystemCheckResultItemID.INJ2TempSensor,
+                        ESystemCheckResultItemID.DET2TempSensor,
+                        ESystemCheckResultItemID.AUX3TempSensor,
+                        ESystemCheckResultItemID.AUX4TempSensor,
+                        ESystemCheckResultItemID.AUX5TempSensor,
+                        ESystemCheckResultItemID.SateTempSensor
                     };
                     for (int i = 0; i < ids.Length; i++)
                     {
@@ -251,11 +251,11 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
                 }
                 #region 閾値を参照しない温度センサ
                 { // 閾値を参照していない2つ目（検体導入部）
-                    item = _result.GetResultItem(ESystemCheckResultItemID.TemperatureSampleInjection);
+                    item = _result.GetResultItem(ESystemCheckResultItemID.OverHeat);
                     // No value or threshold is assigned here, so the outcome depends only on the
                     // checked flag and the item's existing fields.
                     CreateResultItemResult( ref item , _settings.TemperatureSensor );
-                    _result.OverwriteResultItem(ESystemCheckResultItemID.TemperatureSampleInjection, item);
+                    _result.OverwriteResultItem(ESystemCheckResultItemID.OverHeat, item);
                 }
                 #endregion 閾値を参照しない温度センサ
                 #endregion 温度センサ
@@ -263,7 +263,7 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
                 { // DC電圧チェック
                     Dictionary<ESystemCheckResultItemID, float> dic = new Dictionary<ESystemCheckResultItemID, float>()
                     { // 閾値を参照していないがサンプルで表示するために値を入力する。
-                        { ESystemCheckResultItemID.DCVoltage5E, 4.99f } , { ESystemCheckResultItemID.DCVoltage24V, 24.01f } , { ESystemCheckResultItemID.DCVoltageN15V, -15f }
+                        { ESystemCheckResultItemID.DC5V, 4.99f } , { ESystemCheckResultItemID.DC24V, 24.01f } , { ESystemCheckResultItemID.DC_15V, -15f }
 
                     };
                     foreach( KeyValuePair<ESystemCheckResultItemID,float> kvp in dic )
@@ -279,7 +279,7 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
                 { // 環境温度チェック
                     Dictionary<ESystemCheckResultItemID, float> dic = new Dictionary<ESystemCheckResultItemID, float>()
                     { // 閾値を参照していないがサンプルで表示するために値を入力する。
-                        { ESystemCheckResultItemID.InternalTemperature, 28.6f } , { ESystemCheckResultItemID.AmbientTemperature, 100.2f } 
+                        { ESystemCheckResultItemID.RoomTemp, 28.6f } , { ESystemCheckResultItemID.AtmPress, 100.2f } 
                     };
                     foreach (KeyValuePair<ESystemCheckResultItemID, float> kvp in dic)
                     {
@@ -294,7 +294,7 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
                 { // PrimaryPress(４個の項目がある）
                     Dictionary<ESystemCheckResultItemID, string> dic = new Dictionary<ESystemCheckResultItemID, string>()
                     { // 閾値を参照していないがサンプルで表示するために値を入力する。
-                        { ESystemCheckResultItemID.AtmosphericPressureSPIL, "PRPR" } , { ESystemCheckResultItemID.PrimaryPres, "PRP2" } , { ESystemCheckResultItemID.SecondaryPres, "PRP3" } , { ESystemCheckResultItemID.AtmosphericPressureSPIH, "PRP4" } 
+                        { ESystemCheckResultItemID.CAR1PrimPress, "PRPR" } , { ESystemCheckResultItemID.CAR2PrimPress, "PRP2" } , { ESystemCheckResultItemID.CAR3PrimPress, "PRP3" } , { ESystemCheckResultItemID.CAR4PrimPress, "PRP4" } 
                     };
                     foreach( KeyValuePair<ESystemCheckResultItemID,string> kvp in dic )
                     {
@@ -307,15 +307,15 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
                         float threashold = 0;
                         switch (pressure)
                         {
-                            case PrimaryPressure.Pressure101_3KPa:
+                            case PrimaryPressure.e600:
                                 actualValue = 950;
                                 threashold = 750;
                                 break;
-                            case PrimaryPressure.Pressure145KPa:
+                            case PrimaryPressure.e980:
                                 actualValue = 712;
                                 threashold = 350;
                                 break;
-                            case PrimaryPressure.Pressure70_9KPa:
+                            case PrimaryPressure.e400:
                                 actualValue = 480;
                                 threashold = 150;
                                 break;
@@ -326,9 +326,9 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
                         CreateResultItemResult(ref item, _settings.PrimaryPress);
                         // An Error on primary pressure is forced to OK, so these four items never
                         // make the total result fail.
-                        if (item.Result == DrepResultCode.Error) // 中止になっていた場合は正常にとばす。
+                        if (item.Result == DrepResultCode.Fail) // 中止になっていた場合は正常にとばす。
                         {
-                            item.Result = DrepResultCode.OK;
+                            item.Result = DrepResultCode.Pass;
                         }
                         _result.OverwriteResultItem(item.ItemID, item);
                     }
@@ -345,7 +345,7 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
                     SystemCheckResultItem testItem = _result.GetResultItem(testEst);
                     if( testItem != null )
                     {
-                        if (testItem.Result == DrepResultCode.Error)
+                        if (testItem.Result == DrepResultCode.Fail)
                         {
                             _result.TotalResult = ESystemCheckTotalResult.Fail;
                             break;
@@ -369,23 +369,23 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
         { // 項目ごとに 診断未実施にするか。結果OKにするか結果NGにするか
             if (isChecked != true)
             {
-                resultItem.Result = DrepResultCode.Skip;
+                resultItem.Result = DrepResultCode.NotSelected;
                 return;
             } // if
 
             // A threshold comparison is made only for Float items. For other data types the Result
             // is left as it was, unless the item is unchecked.
-            if (resultItem.DataType == VarintType.eDataType.Float) // 閾値を参照する。
+            if (resultItem.DataType == SystemCheckResultItem.EDataType.Full) // 閾値を参照する。
             {
                 // A value equal to the threshold passes; only a value strictly greater than the
                 // threshold fails.
                 if (resultItem.Threashold < resultItem.ActualValue)
                 {
-                    resultItem.Result = DrepResultCode.Error;
+                    resultItem.Result = DrepResultCode.Fail;
                 }
                 else
                 {
-                    resultItem.Result = DrepResultCode.OK;
+                    resultItem.Result = DrepResultCode.Pass;
                 }
             } // if
         } // CreateResultItemResult

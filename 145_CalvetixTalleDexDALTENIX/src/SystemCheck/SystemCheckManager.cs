@@ -87,7 +87,7 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
             {
                 // Abort.
                 this._checking = false;
-                this._diagStatus = SystemCheckStatus.ExceptionOccured;
+                this._diagStatus = SystemCheckStatus.Abort;
 
                 this._processingValue = SystemCheckProcessing.Idle;
                 //Re-throw exception
@@ -116,7 +116,7 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
             }
 
 
-            _diagStatus = SystemCheckStatus.NowRunning;
+            _diagStatus = SystemCheckStatus.Executing;
 
             _requestStop = false;
             CRError ret = CRError.OK;
@@ -132,7 +132,7 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
                 this._checking = true;
 
 
-                _diagStatus = SystemCheckStatus.NowRunning;
+                _diagStatus = SystemCheckStatus.Executing;
 
                 _statusMonitorThread = new Thread(StatusMonitorThreadProc);
                 _statusMonitorThread.Start();
@@ -144,7 +144,7 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
             else
             {
                 this._checking = false;
-                _diagStatus = SystemCheckStatus.ExceptionOccured;
+                _diagStatus = SystemCheckStatus.Abort;
 
                 throw new InvalidOperationException();
             }
@@ -200,7 +200,7 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
                 return;
             }
 
-            this._diagStatus = SystemCheckStatus.NowStopping;
+            this._diagStatus = SystemCheckStatus.Stopping;
 
             if (this._isDemoMode)
                 _demoSystemCheck.Stop();
@@ -270,7 +270,7 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
                     // still forced to 100 and 0 after the loop.
                     if (diagStatusRet != CRError.OK)
                     {
-                        this._diagStatus = SystemCheckStatus.ExceptionOccured;
+                        this._diagStatus = SystemCheckStatus.Abort;
                         break;
                     }
 
@@ -291,7 +291,7 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
                     {
                         // Failed to UpdateSystemCheckResult()
                         this._checking = false;
-                        this._diagStatus = SystemCheckStatus.ExceptionOccured;
+                        this._diagStatus = SystemCheckStatus.Abort;
                         NCBMLogger.Logger.LogMessage(ELogLevel.Warn, "SystemCheck.StatusMonitorThreadProc - Aborted (Failed to UpdateSystemCheckResult()");
                     }
                     else if (_systemCheckResult.TotalResult == ESystemCheckTotalResult.NoResult)
@@ -303,14 +303,14 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
                             // reported as an exception rather than Stopped.
                             needNextDiag = false;
                             // stop is preceded
-                            this._diagStatus = SystemCheckStatus.ExceptionOccured;
+                            this._diagStatus = SystemCheckStatus.Abort;
                             NCBMLogger.Logger.LogMessage(ELogLevel.Info, "SystemCheck.StatusMonitorThreadProc - Aborted (requestStop)");
                         }
                         else if (prevProcess == SystemCheckProcessing.Idle)
                         {
                             // The check has not started yet, so it is shown as running at the
                             // first item and polling continues.
-                            this._diagStatus = SystemCheckStatus.NowRunning;
+                            this._diagStatus = SystemCheckStatus.Executing;
                             this._processingValue = SystemCheckProcessing.CheckingValues;
                             NCBMLogger.Logger.LogMessage(ELogLevel.Warn, "SystemCheck.StatusMonitorThreadProc - TotalResult==NoResult && _processingValue==Idle");
                         }
@@ -319,7 +319,7 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
                             // Idle followed a running item without producing a result, so the run
                             // is treated as failed.
                             needNextDiag = false;
-                            this._diagStatus = SystemCheckStatus.ExceptionOccured;
+                            this._diagStatus = SystemCheckStatus.Abort;
                             NCBMLogger.Logger.LogMessage(ELogLevel.Warn, "SystemCheck.StatusMonitorThreadProc - Aborted (TotalResult==NoResult && _processingValue==Idle)");
                         }
                     }
@@ -344,7 +344,7 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
                 else
                 {
                     // Operation is not finished.
-                    this._diagStatus = SystemCheckStatus.NowRunning;
+                    this._diagStatus = SystemCheckStatus.Executing;
                     needNextDiag = true;
                 }
 
@@ -384,7 +384,7 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
                 case SystemCheckProcessing.CheckingTempUnits:
                     _progressPercent = 40;
                     break;
-                case SystemCheckProcessing.CheckingFlows:
+                case SystemCheckProcessing.ChecingFlows:
                     _progressPercent = 60;
                     break;
                 case SystemCheckProcessing.CheckingOverHeat:
@@ -458,7 +458,7 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
                     ret = SystemCheckProcessing.CheckingTempUnits;
                     break;
                 case DSTSValue.CheckingFlows:
-                    ret = SystemCheckProcessing.CheckingFlows;
+                    ret = SystemCheckProcessing.ChecingFlows;
                     break;
                 case DSTSValue.CheckingOverHeat:
                     ret = SystemCheckProcessing.CheckingOverHeat;
@@ -549,7 +549,7 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
                     // (2 seconds) on every poll while this state lasts, and can pass below zero.
                     this._estimatedRemainingTimeInSec -= _intervalMS / 1000;
                     break;
-                case SystemCheckProcessing.CheckingFlows:
+                case SystemCheckProcessing.ChecingFlows:
                     // This is a fixed value, independent of the total, so the estimate can rise or
                     // fall when this item starts.
                     this._estimatedRemainingTimeInSec = 120;

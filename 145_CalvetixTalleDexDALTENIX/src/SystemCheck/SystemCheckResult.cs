@@ -93,54 +93,54 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
             //
             // ガス配管・流量モジュール
             //
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.GasLine1Inlet, SystemCheckResultItem.EDataType.Full, 84 /*0x54*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.GasLine2Inlet, SystemCheckResultItem.EDataType.Full, 96 /*0x60*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.GasLine3Inlet, SystemCheckResultItem.EDataType.Full, 108 /*0x6C*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.GasLine4Inlet, SystemCheckResultItem.EDataType.Full, 1056 /*0x420*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.GasLine1Column, SystemCheckResultItem.EDataType.Full, 120 /*0x78*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.GasLine2Column, SystemCheckResultItem.EDataType.Full, 132 /*0x84*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.GasLine3Column, SystemCheckResultItem.EDataType.Full, 144 /*0x90*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.GasLine4Column, SystemCheckResultItem.EDataType.Full, 1068 /*0x42C*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.Det1H2_1, SystemCheckResultItem.EDataType.Full, 156 /*0x9C*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.Det1Makeup_1, SystemCheckResultItem.EDataType.Full, 168 /*0xA8*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.Det2H2_1, SystemCheckResultItem.EDataType.Full, 248 /*0xF8*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.Det2Makeup_1, SystemCheckResultItem.EDataType.Full, 260 /*0x104*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.Det1Blank_2, SystemCheckResultItem.EDataType.NoThreashold, 272 /*0x110*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.Det1Air_2, SystemCheckResultItem.EDataType.NoThreashold, 280 /*0x118*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.Det1H2_2, SystemCheckResultItem.EDataType.NoThreashold, 288  /*0x120*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.Det2Blank_2, SystemCheckResultItem.EDataType.NoThreashold, 304  /*0x130*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.Det2Air_2, SystemCheckResultItem.EDataType.NoThreashold, 312  /*0x138*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.Det2H2_2, SystemCheckResultItem.EDataType.Full, 320  /*0x140*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.Det1Makeup_3, SystemCheckResultItem.EDataType.Full, 332 /*0x14C*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.Det2Makeup_3, SystemCheckResultItem.EDataType.Full, 344 /*0x158*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.Det4Makeup_3, SystemCheckResultItem.EDataType.Full, 1080 /*0x438*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.AUXMakeup1_3, SystemCheckResultItem.EDataType.OnlyResult, 452 /*0x1C4*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.AUXMakeup2_3, SystemCheckResultItem.EDataType.OnlyResult, 456 /*0x1C8*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.AUXMakeup3_3, SystemCheckResultItem.EDataType.OnlyResult, 460 /*0x1CC*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.AUXMakeup1_4, SystemCheckResultItem.EDataType.OnlyResult, 464 /*0x1D0*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.AUXMakeup2_4, SystemCheckResultItem.EDataType.OnlyResult, 468 /*0x1D4*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.AUXMakeup3_4, SystemCheckResultItem.EDataType.OnlyResult, 472 /*0x1D8*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.AUXMakeup1_5, SystemCheckResultItem.EDataType.OnlyResult, 476 /*0x1DC*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.AUXMakeup2_5, SystemCheckResultItem.EDataType.OnlyResult, 480 /*0x1E0*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.AUXMakeup3_5, SystemCheckResultItem.EDataType.OnlyResult, 484 /*0x1E4*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.AUXMakeup4_5, SystemCheckResultItem.EDataType.OnlyResult, 488 /*0x1E8*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.AUXScrubberP, SystemCheckResultItem.EDataType.NoThreashold, 524 /*0x20C*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.AUXScrubberF, SystemCheckResultItem.EDataType.NoThreashold, 532 /*0x214*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.AUXScrubber5psig, SystemCheckResultItem.EDataType.NoThreashold, 540 /*0x21C*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.AUXScrubber40psig, SystemCheckResultItem.EDataType.NoThreashold, 548 /*0x224*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.DetInternalAirPressure, SystemCheckResultItem.EDataType.OnlyResult, 556 /*0x22C*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.Det1Blank_4, SystemCheckResultItem.EDataType.OnlyResult, 560 /*0x230*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.Det1Air_4, SystemCheckResultItem.EDataType.OnlyResult, 564 /*0x234*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.Det1H2_4, SystemCheckResultItem.EDataType.OnlyResult, 568 /*0x238*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.Det2Blank_4, SystemCheckResultItem.EDataType.OnlyResult, 572 /*0x23C*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.Det2Air_4, SystemCheckResultItem.EDataType.OnlyResult, 576 /*0x240*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.Det2H2_4, SystemCheckResultItem.EDataType.OnlyResult, 580 /*0x244*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.Det3Blank_4, SystemCheckResultItem.EDataType.OnlyResult, 584 /*0x248*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.Det4Blank_4, SystemCheckResultItem.EDataType.Full, 588 /*0x24C*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.APCPressuer1, SystemCheckResultItem.EDataType.Full, 600 /*0x258*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.APCPressuer2, SystemCheckResultItem.EDataType.Full, 612 /*0x264*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.APCPressuer3, SystemCheckResultItem.EDataType.Full, 624 /*0x270*/));
-            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.APCPressuer4, SystemCheckResultItem.EDataType.OnlyResult, 696 /*0x2B8*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.CAR1Septum, SystemCheckResultItem.EDataType.Full, 84 /*0x54*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.CAR2Septum, SystemCheckResultItem.EDataType.Full, 96 /*0x60*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.CAR3Septum, SystemCheckResultItem.EDataType.Full, 108 /*0x6C*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.CAR4Septum, SystemCheckResultItem.EDataType.Full, 1056 /*0x420*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.CAR1Insert, SystemCheckResultItem.EDataType.Full, 120 /*0x78*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.CAR2Insert, SystemCheckResultItem.EDataType.Full, 132 /*0x84*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.CAR3Insert, SystemCheckResultItem.EDataType.Full, 144 /*0x90*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.CAR4Insert, SystemCheckResultItem.EDataType.Full, 1068 /*0x42C*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.OvenCRG, SystemCheckResultItem.EDataType.Full, 156 /*0x9C*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.INJ2CRG, SystemCheckResultItem.EDataType.Full, 168 /*0xA8*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.LCD, SystemCheckResultItem.EDataType.Full, 248 /*0xF8*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.Fan, SystemCheckResultItem.EDataType.Full, 260 /*0x104*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.DC5V, SystemCheckResultItem.EDataType.NoThreashold, 272 /*0x110*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.DC24V, SystemCheckResultItem.EDataType.NoThreashold, 280 /*0x118*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.DC_15V, SystemCheckResultItem.EDataType.NoThreashold, 288  /*0x120*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.RoomTemp, SystemCheckResultItem.EDataType.NoThreashold, 304  /*0x130*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.AtmPress, SystemCheckResultItem.EDataType.NoThreashold, 312  /*0x138*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.CAR1PrimPress, SystemCheckResultItem.EDataType.Full, 320  /*0x140*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.CAR2PrimPress, SystemCheckResultItem.EDataType.Full, 332 /*0x14C*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.CAR3PrimPress, SystemCheckResultItem.EDataType.Full, 344 /*0x158*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.CAR4PrimPress, SystemCheckResultItem.EDataType.Full, 1080 /*0x438*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.CPURegister, SystemCheckResultItem.EDataType.OnlyResult, 452 /*0x1C4*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.RTCRegister, SystemCheckResultItem.EDataType.OnlyResult, 456 /*0x1C8*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.DET1Rom, SystemCheckResultItem.EDataType.OnlyResult, 460 /*0x1CC*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.DET2Rom, SystemCheckResultItem.EDataType.OnlyResult, 464 /*0x1D0*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.DET3Rom, SystemCheckResultItem.EDataType.OnlyResult, 468 /*0x1D4*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.DET4Rom, SystemCheckResultItem.EDataType.OnlyResult, 472 /*0x1D8*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.DET1ADCRegister, SystemCheckResultItem.EDataType.OnlyResult, 476 /*0x1DC*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.DET2ADCRegister, SystemCheckResultItem.EDataType.OnlyResult, 480 /*0x1E0*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.DET3ADCRegister, SystemCheckResultItem.EDataType.OnlyResult, 484 /*0x1E4*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.DET4ADCRegister, SystemCheckResultItem.EDataType.OnlyResult, 488 /*0x1E8*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.DET1HighVoltage, SystemCheckResultItem.EDataType.NoThreashold, 524 /*0x20C*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.DET2HighVoltage, SystemCheckResultItem.EDataType.NoThreashold, 532 /*0x214*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.DET3HighVoltage, SystemCheckResultItem.EDataType.NoThreashold, 540 /*0x21C*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.DET4HighVoltage, SystemCheckResultItem.EDataType.NoThreashold, 548 /*0x224*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.DET1IgnitePulse, SystemCheckResultItem.EDataType.OnlyResult, 556 /*0x22C*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.DET2IgnitePulse, SystemCheckResultItem.EDataType.OnlyResult, 560 /*0x230*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.DET3IgnitePulse, SystemCheckResultItem.EDataType.OnlyResult, 564 /*0x234*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.DET4IgnitePulse, SystemCheckResultItem.EDataType.OnlyResult, 568 /*0x238*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.DET1Ignite, SystemCheckResultItem.EDataType.OnlyResult, 572 /*0x23C*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.DET2Ignite, SystemCheckResultItem.EDataType.OnlyResult, 576 /*0x240*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.DET3Ignite, SystemCheckResultItem.EDataType.OnlyResult, 580 /*0x244*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.DET4Ignite, SystemCheckResultItem.EDataType.OnlyResult, 584 /*0x248*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.DET1ECDFrequency, SystemCheckResultItem.EDataType.Full, 588 /*0x24C*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.DET2ECDFrequency, SystemCheckResultItem.EDataType.Full, 600 /*0x258*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.DET3ECDFrequency, SystemCheckResultItem.EDataType.Full, 612 /*0x264*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.DET4ECDFrequency, SystemCheckResultItem.EDataType.Full, 624 /*0x270*/));
+            _resultItemReadDefTable.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.CAR1FlowControllerRom, SystemCheckResultItem.EDataType.OnlyResult, 696 /*0x2B8*/));
             _resultItemReadDefTable.Add(new ResultItemReadDefTableData((ESystemCheckResultItemID)58, SystemCheckResultItem.EDataType.OnlyResult, 700 /*0x2BC*/));
             _resultItemReadDefTable.Add(new ResultItemReadDefTableData((ESystemCheckResultItemID)59, SystemCheckResultItem.EDataType.OnlyResult, 704 /*0x2C0*/));
             _resultItemReadDefTable.Add(new ResultItemReadDefTableData((ESystemCheckResultItemID)60, SystemCheckResultItem.EDataType.OnlyResult, 1092 /*0x444*/));
@@ -214,15 +214,15 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
             //
             // 温度モジュール
             //
-            _resultItemReadDefTableTemperatureSensor.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.TS1, SystemCheckResultItem.EDataType.Full, -1));
-            _resultItemReadDefTableTemperatureSensor.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.TS1Limit, SystemCheckResultItem.EDataType.Full, -1));
-            _resultItemReadDefTableTemperatureSensor.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.TS2, SystemCheckResultItem.EDataType.Full, -1));
-            _resultItemReadDefTableTemperatureSensor.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.TS2Limit, SystemCheckResultItem.EDataType.Full, -1));
-            _resultItemReadDefTableTemperatureSensor.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.TS3, SystemCheckResultItem.EDataType.Full, -1));
-            _resultItemReadDefTableTemperatureSensor.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.TS3Limit, SystemCheckResultItem.EDataType.Full, -1));
-            _resultItemReadDefTableTemperatureSensor.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.FRef, SystemCheckResultItem.EDataType.Full, -1));
-            _resultItemReadDefTableTemperatureSensor.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.EFCUAux, SystemCheckResultItem.EDataType.Full, -1));
-            _resultItemReadDefTableTemperatureSensor.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.EFCUDet, SystemCheckResultItem.EDataType.Full, -1));
+            _resultItemReadDefTableTemperatureSensor.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.OvenTempSensor, SystemCheckResultItem.EDataType.Full, -1));
+            _resultItemReadDefTableTemperatureSensor.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.INJ1TempSensor, SystemCheckResultItem.EDataType.Full, -1));
+            _resultItemReadDefTableTemperatureSensor.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.DET1TempSensor, SystemCheckResultItem.EDataType.Full, -1));
+            _resultItemReadDefTableTemperatureSensor.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.INJ2TempSensor, SystemCheckResultItem.EDataType.Full, -1));
+            _resultItemReadDefTableTemperatureSensor.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.DET2TempSensor, SystemCheckResultItem.EDataType.Full, -1));
+            _resultItemReadDefTableTemperatureSensor.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.AUX3TempSensor, SystemCheckResultItem.EDataType.Full, -1));
+            _resultItemReadDefTableTemperatureSensor.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.AUX4TempSensor, SystemCheckResultItem.EDataType.Full, -1));
+            _resultItemReadDefTableTemperatureSensor.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.AUX5TempSensor, SystemCheckResultItem.EDataType.Full, -1));
+            _resultItemReadDefTableTemperatureSensor.Add(new ResultItemReadDefTableData(ESystemCheckResultItemID.SateTempSensor, SystemCheckResultItem.EDataType.Full, -1));
         }
 
         #region PublicProperties
@@ -495,49 +495,49 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
             Det_ID detID;
             det = (ushort)BitConverter.ToSingle(bytes, stIdx);
             detID = (Det_ID)Enum.ToObject(typeof(Det_ID), det);
-            _detTypes.Add(new KeyValuePair<DetNo, Det_ID>(DetNo.DET1, detID));
+            _detTypes.Add(new KeyValuePair<DetNo, Det_ID>(DetNo.Det1, detID));
             stIdx += 4;
             det = (ushort)BitConverter.ToSingle(bytes, stIdx);
             detID = (Det_ID)Enum.ToObject(typeof(Det_ID), det);
-            _detTypes.Add(new KeyValuePair<DetNo, Det_ID>(DetNo.DET2, detID));
+            _detTypes.Add(new KeyValuePair<DetNo, Det_ID>(DetNo.Det2, detID));
             stIdx += 4;
             det = (ushort)BitConverter.ToSingle(bytes, stIdx);
             detID = (Det_ID)Enum.ToObject(typeof(Det_ID), det);
-            _detTypes.Add(new KeyValuePair<DetNo, Det_ID>(DetNo.DET3, detID));
+            _detTypes.Add(new KeyValuePair<DetNo, Det_ID>(DetNo.Det3, detID));
             stIdx += 4;
             det = (ushort)BitConverter.ToSingle(bytes, stIdx);
             detID = (Det_ID)Enum.ToObject(typeof(Det_ID), det);
-            _detTypes.Add(new KeyValuePair<DetNo, Det_ID>(DetNo.DET4, detID));
+            _detTypes.Add(new KeyValuePair<DetNo, Det_ID>(DetNo.Det4, detID));
             stIdx += 4;
             ushort flowType = 0;
             FlowUnitType flowUnitType;
             flowType = (ushort)BitConverter.ToSingle(bytes, stIdx);
             flowUnitType = (FlowUnitType)Enum.ToObject(typeof(FlowUnitType), flowType);
-            _flowTypes.Add(new KeyValuePair<CARPort, FlowUnitType>(CARPort.CAR1, flowUnitType));
+            _flowTypes.Add(new KeyValuePair<CARPort, FlowUnitType>(CARPort.Car1, flowUnitType));
             stIdx += 4;
             flowType = (ushort)BitConverter.ToSingle(bytes, stIdx);
             flowUnitType = (FlowUnitType)Enum.ToObject(typeof(FlowUnitType), flowType);
-            _flowTypes.Add(new KeyValuePair<CARPort, FlowUnitType>(CARPort.CAR2, flowUnitType));
+            _flowTypes.Add(new KeyValuePair<CARPort, FlowUnitType>(CARPort.Car2, flowUnitType));
             stIdx += 4;
             flowType = (ushort)BitConverter.ToSingle(bytes, stIdx);
             flowUnitType = (FlowUnitType)Enum.ToObject(typeof(FlowUnitType), flowType);
-            _flowTypes.Add(new KeyValuePair<CARPort, FlowUnitType>(CARPort.CAR3, flowUnitType));
+            _flowTypes.Add(new KeyValuePair<CARPort, FlowUnitType>(CARPort.Car3, flowUnitType));
             stIdx += 4;
             flowType = (ushort)BitConverter.ToSingle(bytes, stIdx);
             flowUnitType = (FlowUnitType)Enum.ToObject(typeof(FlowUnitType), flowType);
-            _detAPCTypes.Add(new KeyValuePair<DetAPCNo, FlowUnitType>(DetAPCNo.DET1, flowUnitType));
+            _detAPCTypes.Add(new KeyValuePair<DetAPCNo, FlowUnitType>(DetAPCNo.DetAPC1, flowUnitType));
             stIdx += 4;
             flowType = (ushort)BitConverter.ToSingle(bytes, stIdx);
             flowUnitType = (FlowUnitType)Enum.ToObject(typeof(FlowUnitType), flowType);
-            _detAPCTypes.Add(new KeyValuePair<DetAPCNo, FlowUnitType>(DetAPCNo.DET2, flowUnitType));
+            _detAPCTypes.Add(new KeyValuePair<DetAPCNo, FlowUnitType>(DetAPCNo.DetAPC2, flowUnitType));
             stIdx += 4;
             flowType = (ushort)BitConverter.ToSingle(bytes, stIdx);
             flowUnitType = (FlowUnitType)Enum.ToObject(typeof(FlowUnitType), flowType);
-            _detAPCTypes.Add(new KeyValuePair<DetAPCNo, FlowUnitType>(DetAPCNo.DET3, flowUnitType));
+            _detAPCTypes.Add(new KeyValuePair<DetAPCNo, FlowUnitType>(DetAPCNo.DetAPC3, flowUnitType));
             stIdx += 4;
             flowType = (ushort)BitConverter.ToSingle(bytes, stIdx);
             flowUnitType = (FlowUnitType)Enum.ToObject(typeof(FlowUnitType), flowType);
-            _detAPCTypes.Add(new KeyValuePair<DetAPCNo, FlowUnitType>(DetAPCNo.DET4, flowUnitType));
+            _detAPCTypes.Add(new KeyValuePair<DetAPCNo, FlowUnitType>(DetAPCNo.DetAPC4, flowUnitType));
             stIdx += 4;
 
             //
@@ -617,15 +617,15 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
                                                                     {
                                                                         {
                                                                             ESystemCheckResultItemID[] targetIDs = {
-                                                                ESystemCheckResultItemID.TS1, 
-                                                                ESystemCheckResultItemID.TS1Limit, 
-                                                                ESystemCheckResultItemID.TS2, 
-                                                                ESystemCheckResultItemID.TS2Limit, 
-                                                                ESystemCheckResultItemID.TS3, 
-                                                                ESystemCheckResultItemID.TS3Limit, 
-                                                                ESystemCheckResultItemID.FRef, 
-                                                                ESystemCheckResultItemID.EFCUAux, 
-                                                                ESystemCheckResultItemID.EFCUDet};
+                                                                ESystemCheckResultItemID.OvenTempSensor, 
+                                                                ESystemCheckResultItemID.INJ1TempSensor, 
+                                                                ESystemCheckResultItemID.DET1TempSensor, 
+                                                                ESystemCheckResultItemID.INJ2TempSensor, 
+                                                                ESystemCheckResultItemID.DET2TempSensor, 
+                                                                ESystemCheckResultItemID.AUX3TempSensor, 
+                                                                ESystemCheckResultItemID.AUX4TempSensor, 
+                                                                ESystemCheckResultItemID.AUX5TempSensor, 
+                                                                ESystemCheckResultItemID.SateTempSensor};
                                                                             for (int i = 0; i < targetIDs.Length; ++i)
                                                                             {
                                                                                 resultItem = new SystemCheckResultItem();

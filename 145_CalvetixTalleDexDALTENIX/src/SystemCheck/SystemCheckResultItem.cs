@@ -36,7 +36,7 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
 		/// <summary>
 		/// Starts as NONE so a new item reads as not judged until a result is set.
 		/// </summary>
-		private DrepResultCode				_result = DrepResultCode.NONE;		// 判定結果		
+		private DrepResultCode				_result = DrepResultCode.NoCheck;		// 判定結果		
 		private float						_actualValue;				// 実測値
 		private float						_threshold;					// 閾値
 		/// <summary>

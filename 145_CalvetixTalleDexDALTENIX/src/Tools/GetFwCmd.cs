@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Calvetix.TalleDex.GC2Def;
 using Calvetix.TalleDex.DALTENIX.Def;
-using Calvetix.Driver.CommunicationInterfaces.IDeviceNET;
 using System;
 
 namespace Calvetix.TalleDex.DALTENIX.Tools
@@ -647,26 +646,26 @@ namespace Calvetix.TalleDex.DALTENIX.Tools
                     // Column has no name command, so GetHeaterNameCommand(HeaterPort.Column)
                     // throws KeyNotFoundException, while its max-temperature and temperature codes
                     // are present.
-                    case HeaterPort.Column:
+                    case HeaterPort.Oven:
                         _dictHeaterMaxTempCommands.Add(eHeaterPort, "CMAX");
                         _dictHeaterTemperatureCommands.Add(eHeaterPort, "CITP");
                         break;
-                    case HeaterPort.Inlet:
+                    case HeaterPort.INJ1:
                         _dictHeaterNameCommands.Add(eHeaterPort, "INJ$");
                         _dictHeaterMaxTempCommands.Add(eHeaterPort, "IMAX");
                         _dictHeaterTemperatureCommands.Add(eHeaterPort, "INJT");
                         break;
-                    case HeaterPort.Detector_1:
+                    case HeaterPort.DET1:
                         _dictHeaterNameCommands.Add(eHeaterPort, "DET$");
                         _dictHeaterMaxTempCommands.Add(eHeaterPort, "DMAX");
                         _dictHeaterTemperatureCommands.Add(eHeaterPort, "DETT");
                         break;
-                    case HeaterPort.Aux_1:
+                    case HeaterPort.INJ2:
                         _dictHeaterNameCommands.Add(eHeaterPort, "AU1$");
                         _dictHeaterMaxTempCommands.Add(eHeaterPort, "AMAX");
                         _dictHeaterTemperatureCommands.Add(eHeaterPort, "AITP");
                         break;
-                    case HeaterPort.Aux_2:
+                    case HeaterPort.DET2:
                         _dictHeaterNameCommands.Add(eHeaterPort, "AU2$");
                         _dictHeaterMaxTempCommands.Add(eHeaterPort, "A2MX");
                         _dictHeaterTemperatureCommands.Add(eHeaterPort, "AUXT");
@@ -674,22 +673,22 @@ namespace Calvetix.TalleDex.DALTENIX.Tools
                     // Aux_3 reads its temperature with a code that does not follow the A?xT
                     // pattern of the other aux heaters. Keep the code exactly as the firmware
                     // expects it.
-                    case HeaterPort.Aux_3:
+                    case HeaterPort.AUX3:
                         _dictHeaterNameCommands.Add(eHeaterPort, "AU3$");
                         _dictHeaterMaxTempCommands.Add(eHeaterPort, "A3MX");
                         _dictHeaterTemperatureCommands.Add(eHeaterPort, "TCDT");
                         break;
-                    case HeaterPort.Aux_4:
+                    case HeaterPort.AUX4:
                         _dictHeaterNameCommands.Add(eHeaterPort, "AU4$");
                         _dictHeaterMaxTempCommands.Add(eHeaterPort, "A4MX");
                         _dictHeaterTemperatureCommands.Add(eHeaterPort, "AX4T");
                         break;
-                    case HeaterPort.Aux_5:
+                    case HeaterPort.AUX5:
                         _dictHeaterNameCommands.Add(eHeaterPort, "AU5$");
                         _dictHeaterMaxTempCommands.Add(eHeaterPort, "A5MX");
                         _dictHeaterTemperatureCommands.Add(eHeaterPort, "AX5T");
                         break;
-                    case HeaterPort.Aux_6:
+                    case HeaterPort.SatelliteOven:
                         _dictHeaterNameCommands.Add(eHeaterPort, "AU6$");
                         _dictHeaterMaxTempCommands.Add(eHeaterPort, "A6MX");
                         _dictHeaterTemperatureCommands.Add(eHeaterPort, "AX6T");
@@ -902,7 +901,7 @@ namespace Calvetix.TalleDex.DALTENIX.Tools
                 if (eApcPort == DetAPCNo.None) { continue; }
                 switch (eApcPort)
                 {
-                    case DetAPCNo.Detector_1:
+                    case DetAPCNo.DetAPC1:
                         _dictDetAPCMakeupGasCommands.Add(eApcPort, "MUG1");
                         _dictDetAPCMakeupFlowCommands.Add(eApcPort, "M1FL");
                         _dictDetAPCH2FlowCommands.Add(eApcPort, "H1FL");
@@ -911,7 +910,7 @@ namespace Calvetix.TalleDex.DALTENIX.Tools
                         _dictDetAPCH2FlowProgInitTimeCommands.Add(eApcPort, "H1IT");
                         _dictDetAPCAirFlowProgInitTimeCommands.Add(eApcPort, "R1IT");
                         break;
-                    case DetAPCNo.Detector_2:
+                    case DetAPCNo.DetAPC2:
                         _dictDetAPCMakeupGasCommands.Add(eApcPort, "MUG2");
                         _dictDetAPCMakeupFlowCommands.Add(eApcPort, "M2FL");
                         _dictDetAPCH2FlowCommands.Add(eApcPort, "H2FL");
@@ -920,7 +919,7 @@ namespace Calvetix.TalleDex.DALTENIX.Tools
                         _dictDetAPCH2FlowProgInitTimeCommands.Add(eApcPort, "H2IT");
                         _dictDetAPCAirFlowProgInitTimeCommands.Add(eApcPort, "R2IT");
                         break;
-                    case DetAPCNo.Detector_3:
+                    case DetAPCNo.DetAPC3:
                         _dictDetAPCMakeupGasCommands.Add(eApcPort, "MUG3");
                         _dictDetAPCMakeupFlowCommands.Add(eApcPort, "M3FL");
                         _dictDetAPCH2FlowCommands.Add(eApcPort, "H3FL");
@@ -929,7 +928,7 @@ namespace Calvetix.TalleDex.DALTENIX.Tools
                         _dictDetAPCH2FlowProgInitTimeCommands.Add(eApcPort, "H3IT");
                         _dictDetAPCAirFlowProgInitTimeCommands.Add(eApcPort, "R3IT");
                         break;
-                    case DetAPCNo.Detector_4:
+                    case DetAPCNo.DetAPC4:
                         _dictDetAPCMakeupGasCommands.Add(eApcPort, "MUG4");
                         _dictDetAPCMakeupFlowCommands.Add(eApcPort, "M4FL");
                         _dictDetAPCH2FlowCommands.Add(eApcPort, "H4FL");
@@ -950,7 +949,7 @@ namespace Calvetix.TalleDex.DALTENIX.Tools
                 if (eDetNo == DetNo.None) { continue; }
                 switch (eDetNo)
                 {
-                    case DetNo.Detector_1:
+                    case DetNo.Det1:
                         _dictDetRangeCommands.Add(eDetNo, "D1RG");
                         _dictDetECDFrequencyCommands.Add(eDetNo, "E1FS");
                         _dictDetPolarityCommands.Add(eDetNo, "D1PL");
@@ -962,7 +961,7 @@ namespace Calvetix.TalleDex.DALTENIX.Tools
                         _dictDetSignalCommands.Add(eDetNo, "SCC1");
                         _dictDetSignalChannelCommands.Add(eDetNo, "SDN1");
                         break;
-                    case DetNo.Detector_2:
+                    case DetNo.Det2:
                         _dictDetRangeCommands.Add(eDetNo, "D2RG");
                         _dictDetECDFrequencyCommands.Add(eDetNo, "E2FS");
                         _dictDetPolarityCommands.Add(eDetNo, "D2PL");
@@ -974,7 +973,7 @@ namespace Calvetix.TalleDex.DALTENIX.Tools
                         _dictDetSignalCommands.Add(eDetNo, "SCC2");
                         _dictDetSignalChannelCommands.Add(eDetNo, "SDN2");
                         break;
-                    case DetNo.Detector_3:
+                    case DetNo.Det3:
                         _dictDetRangeCommands.Add(eDetNo, "D3RG");
                         _dictDetECDFrequencyCommands.Add(eDetNo, "E3FS");
                         _dictDetPolarityCommands.Add(eDetNo, "D3PL");
@@ -986,7 +985,7 @@ namespace Calvetix.TalleDex.DALTENIX.Tools
                         _dictDetSignalCommands.Add(eDetNo, "SCC3");
                         _dictDetSignalChannelCommands.Add(eDetNo, "SDN3");
                         break;
-                    case DetNo.Detector_4:
+                    case DetNo.Det4:
                         _dictDetRangeCommands.Add(eDetNo, "D4RG");
                         _dictDetECDFrequencyCommands.Add(eDetNo, "E4FS");
                         _dictDetPolarityCommands.Add(eDetNo, "D4PL");
@@ -1037,22 +1036,22 @@ namespace Calvetix.TalleDex.DALTENIX.Tools
                 if (eAFTNo == AFTNo.None) { continue; }
                 switch (eAFTNo)
                 {
-                    case AFTNo.Aux_1:
+                    case AFTNo.AFT1:
                         _dictAFTNameCommands.Add(eAFTNo, "AF1$");
                         _dictAFTTypeCommands.Add(eAFTNo, "AF1T");
                         _dictAFTAPCPortCommands.Add(eAFTNo, "AAN1");
                         break;
-                    case AFTNo.Aux_2:
+                    case AFTNo.AFT2:
                         _dictAFTNameCommands.Add(eAFTNo, "AF2$");
                         _dictAFTTypeCommands.Add(eAFTNo, "AF2T");
                         _dictAFTAPCPortCommands.Add(eAFTNo, "AAN2");
                         break;
-                    case AFTNo.Aux_3:
+                    case AFTNo.AFT3:
                         _dictAFTNameCommands.Add(eAFTNo, "AF3$");
                         _dictAFTTypeCommands.Add(eAFTNo, "AF3T");
                         _dictAFTAPCPortCommands.Add(eAFTNo, "AAN3");
                         break;
-                    case AFTNo.Aux_4:
+                    case AFTNo.AFT4:
                         _dictAFTNameCommands.Add(eAFTNo, "AF4$");
                         _dictAFTTypeCommands.Add(eAFTNo, "AF4T");
                         _dictAFTAPCPortCommands.Add(eAFTNo, "AAN4");
@@ -1068,12 +1067,12 @@ namespace Calvetix.TalleDex.DALTENIX.Tools
                 if (eAOCPortNo == AOCNo.None) { continue; }
                 switch (eAOCPortNo)
                 {
-                    case AOCNo.Aoc_1:
+                    case AOCNo.AOC1:
                         _dictAOCCLASValue.Add(eAOCPortNo, CLASValue.AOC1Syringe);
                         _dictAOCSyringCountThresholdCommands.Add(eAOCPortNo, "ASC1");
                         _dictAOCSyringeUsedCountMonitCommands.Add(eAOCPortNo, "SYC1");
                         break;
-                    case AOCNo.Aoc_2:
+                    case AOCNo.AOC2:
                         _dictAOCCLASValue.Add(eAOCPortNo, CLASValue.AOC2Syringe);
                         _dictAOCSyringCountThresholdCommands.Add(eAOCPortNo, "ASC2");
                         _dictAOCSyringeUsedCountMonitCommands.Add(eAOCPortNo, "SYC2");
@@ -1133,16 +1132,16 @@ namespace Calvetix.TalleDex.DALTENIX.Tools
                 // The prefix letter of each program command is fixed per heater and shared with
                 // the rate, final-value and hold-time getters below. Keep all four switches
                 // mapping the same ports to the same letters.
-                case HeaterPort.Column:
+                case HeaterPort.Oven:
                     command = "CITM";
                     break;
-                case HeaterPort.Aux_6:
+                case HeaterPort.SatelliteOven:
                     command = "IITM";
                     break;
-                case HeaterPort.Aux_1:
+                case HeaterPort.INJ2:
                     command = "AITM";
                     break;
-                case HeaterPort.Aux_5:
+                case HeaterPort.AUX5:
                     command = "UITM";
                     break;
                 default:
@@ -1208,16 +1207,16 @@ namespace Calvetix.TalleDex.DALTENIX.Tools
             // unsupported ports throw ArgumentOutOfRangeException.
             switch (portNo)
             {
-                case HeaterPort.Column:
+                case HeaterPort.Oven:
                     formatCommand = "CPR{0}";
                     break;
-                case HeaterPort.Aux_6:
+                case HeaterPort.SatelliteOven:
                     formatCommand = "IPR{0}";
                     break;
-                case HeaterPort.Aux_1:
+                case HeaterPort.INJ2:
                     formatCommand = "APR{0}";
                     break;
-                case HeaterPort.Aux_5:
+                case HeaterPort.AUX5:
                     formatCommand = "UPR{0}";
                     break;
                 default:
@@ -1245,16 +1244,16 @@ namespace Calvetix.TalleDex.DALTENIX.Tools
 
             switch (portNo)
             {
-                case HeaterPort.Column:
+                case HeaterPort.Oven:
                     formatCommand = "CFP{0}";
                     break;
-                case HeaterPort.Aux_6:
+                case HeaterPort.SatelliteOven:
                     formatCommand = "IFP{0}";
                     break;
-                case HeaterPort.Aux_1:
+                case HeaterPort.INJ2:
                     formatCommand = "AFP{0}";
                     break;
-                case HeaterPort.Aux_5:
+                case HeaterPort.AUX5:
                     formatCommand = "UFP{0}";
                     break;
                 default:
@@ -1282,16 +1281,16 @@ namespace Calvetix.TalleDex.DALTENIX.Tools
 
             switch (portNo)
             {
-                case HeaterPort.Column:
+                case HeaterPort.Oven:
                     formatCommand = "CFM{0}";
                     break;
-                case HeaterPort.Aux_6:
+                case HeaterPort.SatelliteOven:
                     formatCommand = "IFM{0}";
                     break;
-                case HeaterPort.Aux_1:
+                case HeaterPort.INJ2:
                     formatCommand = "AFM{0}";
                     break;
-                case HeaterPort.Aux_5:
+                case HeaterPort.AUX5:
                     formatCommand = "UFM{0}";
                     break;
                 default:
@@ -1780,10 +1779,10 @@ namespace Calvetix.TalleDex.DALTENIX.Tools
 
             switch (detNo)
             {
-                case DetNo.Detector_1: return "SAC1";
-                case DetNo.Detector_2: return "SAC2";
-                case DetNo.Detector_3: return "SAC3";
-                case DetNo.Detector_4: return "SAC4";
+                case DetNo.Det1: return "SAC1";
+                case DetNo.Det2: return "SAC2";
+                case DetNo.Det3: return "SAC3";
+                case DetNo.Det4: return "SAC4";
                 default:
                     throw new System.ArgumentException();
             }
@@ -1806,10 +1805,10 @@ namespace Calvetix.TalleDex.DALTENIX.Tools
             // without the other makes the two getters disagree.
             switch (detNo)
             {
-                case DetNo.Detector_1: return "TPA1";
-                case DetNo.Detector_2: return "TPA2";
-                case DetNo.Detector_3: return "TPA3";
-                case DetNo.Detector_4: return "TPA4";
+                case DetNo.Det1: return "TPA1";
+                case DetNo.Det2: return "TPA2";
+                case DetNo.Det3: return "TPA3";
+                case DetNo.Det4: return "TPA4";
                 default:
                     throw new System.ArgumentException();
             }

@@ -1,7 +1,6 @@
 using System;
 using Calvetix.Driver.CommunicationInterfaces;
 using Calvetix.GCDriver;
-using Calvetix.TalleDex.Util;
 
 namespace Calvetix.TalleDex.DALTENIX.Tools
 {
@@ -44,7 +43,7 @@ namespace Calvetix.TalleDex.DALTENIX.Tools
 
             if (null != deviceSettings)
             {
-                deviceSettings.ConnectionType = GCZConnectionType.ETHERNET;
+                deviceSettings.ConnectionType = GCZConnectionType.Ethernet;
                 ((IEthernetDeviceSettings)deviceSettings).IPAddress = ipAddress;
             }
 

@@ -124,16 +124,16 @@ namespace Calvetix.TalleDex.DALTENIX.Tools
 
             switch (detNo)
             {
-                case GC2Def.DetNo.No1:
+                case GC2Def.DetNo.Det1:
                     detNum = DetNum.DetS1;
                     break;
-                case GC2Def.DetNo.No2:
+                case GC2Def.DetNo.Det2:
                     detNum = DetNum.DetS2;
                     break;
-                case DetNo.No3:
+                case DetNo.Det3:
                     detNum = DetNum.DetS3;
                     break;
-                case DetNo.No4:
+                case DetNo.Det4:
                     detNum = DetNum.DetS4;
                     break;
             }
@@ -173,16 +173,16 @@ namespace Calvetix.TalleDex.DALTENIX.Tools
             switch (detNum)
             {
                 case DetNum.DetS1:
-                    detNo = GC2Def.DetNo.No1;
+                    detNo = GC2Def.DetNo.Det1;
                     break;
                 case DetNum.DetS2:
-                    detNo = GC2Def.DetNo.No2;
+                    detNo = GC2Def.DetNo.Det2;
                     break;
                 case DetNum.DetS3:
-                    detNo = GC2Def.DetNo.No3;
+                    detNo = GC2Def.DetNo.Det3;
                     break;
                 case DetNum.DetS4:
-                    detNo = GC2Def.DetNo.No4;
+                    detNo = GC2Def.DetNo.Det4;
                     break;
             }
 
@@ -384,36 +384,36 @@ namespace Calvetix.TalleDex.DALTENIX.Tools
         {
             // The default is NSLOT1, so an internal slot value with no case below maps to slot 1,
             // not to NONE.
-            Calvetix.TalleDex.GC2Def.FlowIFSlotNoExternal flowIFSlotNo = Calvetix.TalleDex.GC2Def.FlowIFSlotNoExternal.NSLOT1;
+            Calvetix.TalleDex.GC2Def.FlowIFSlotNoExternal flowIFSlotNo = Calvetix.TalleDex.GC2Def.FlowIFSlotNoExternal.SLOT1;
 
             switch (internalSlotNo)
             {
                 case FlowIFSlotNoInternal.None:
-                    flowIFSlotNo = Calvetix.TalleDex.GC2Def.FlowIFSlotNoExternal.NONE;
+                    flowIFSlotNo = Calvetix.TalleDex.GC2Def.FlowIFSlotNoExternal.None;
                     break;
                 case FlowIFSlotNoInternal.SLOT1:
-                    flowIFSlotNo = Calvetix.TalleDex.GC2Def.FlowIFSlotNoExternal.NSLOT1;
+                    flowIFSlotNo = Calvetix.TalleDex.GC2Def.FlowIFSlotNoExternal.SLOT1;
                     break;
                 case FlowIFSlotNoInternal.SLOT2:
-                    flowIFSlotNo = Calvetix.TalleDex.GC2Def.FlowIFSlotNoExternal.NSLOT2;
+                    flowIFSlotNo = Calvetix.TalleDex.GC2Def.FlowIFSlotNoExternal.SLOT2;
                     break;
                 case FlowIFSlotNoInternal.SLOT3:
-                    flowIFSlotNo = Calvetix.TalleDex.GC2Def.FlowIFSlotNoExternal.NSLOT3;
+                    flowIFSlotNo = Calvetix.TalleDex.GC2Def.FlowIFSlotNoExternal.SLOT3;
                     break;
                 case FlowIFSlotNoInternal.SLOT4:
-                    flowIFSlotNo = Calvetix.TalleDex.GC2Def.FlowIFSlotNoExternal.NSLOT4;
+                    flowIFSlotNo = Calvetix.TalleDex.GC2Def.FlowIFSlotNoExternal.SLOT4;
                     break;
                 case FlowIFSlotNoInternal.SLOT5:
-                    flowIFSlotNo = Calvetix.TalleDex.GC2Def.FlowIFSlotNoExternal.NSLOT5;
+                    flowIFSlotNo = Calvetix.TalleDex.GC2Def.FlowIFSlotNoExternal.SLOT5;
                     break;
                 case FlowIFSlotNoInternal.SLOT6:
-                    flowIFSlotNo = Calvetix.TalleDex.GC2Def.FlowIFSlotNoExternal.NSLOT6;
+                    flowIFSlotNo = Calvetix.TalleDex.GC2Def.FlowIFSlotNoExternal.SLOT6;
                     break;
                 case FlowIFSlotNoInternal.SLOT7:
-                    flowIFSlotNo = Calvetix.TalleDex.GC2Def.FlowIFSlotNoExternal.NSLOT7;
+                    flowIFSlotNo = Calvetix.TalleDex.GC2Def.FlowIFSlotNoExternal.SLOT7Manual;
                     break;
                 case FlowIFSlotNoInternal.SLOT8:
-                    flowIFSlotNo = Calvetix.TalleDex.GC2Def.FlowIFSlotNoExternal.NSLOT8;
+                    flowIFSlotNo = Calvetix.TalleDex.GC2Def.FlowIFSlotNoExternal.SLOT8Manual;
                     break;
                 default:
                     break;
@@ -433,34 +433,34 @@ namespace Calvetix.TalleDex.DALTENIX.Tools
                 case FlowIFVirtualPort.None:
                     internalSlotNo = FlowIFSlotNoInternal.None;
                     break;
-                case FlowIFVirtualPort.Pressure1:
-                case FlowIFVirtualPort.Flow1:
-                case FlowIFVirtualPort.Gas1:
+                case FlowIFVirtualPort.Port1A:
+                case FlowIFVirtualPort.Port1B:
+                case FlowIFVirtualPort.Port1C:
                     internalSlotNo = FlowIFSlotNoInternal.SLOT1;
                     break;
-                case FlowIFVirtualPort.Pressure2:
-                case FlowIFVirtualPort.Flow2:
-                case FlowIFVirtualPort.Gas2:
+                case FlowIFVirtualPort.Port2A:
+                case FlowIFVirtualPort.Port2B:
+                case FlowIFVirtualPort.Port2C:
                     internalSlotNo = FlowIFSlotNoInternal.SLOT2;
                     break;
-                case FlowIFVirtualPort.Pressure3:
-                case FlowIFVirtualPort.Flow3:
-                case FlowIFVirtualPort.Gas3:
+                case FlowIFVirtualPort.Port3A:
+                case FlowIFVirtualPort.Port3B:
+                case FlowIFVirtualPort.Port3C:
                     internalSlotNo = FlowIFSlotNoInternal.SLOT3;
                     break;
-                case FlowIFVirtualPort.Pressure4:
-                case FlowIFVirtualPort.Flow4:
-                case FlowIFVirtualPort.Gas4:
+                case FlowIFVirtualPort.Port4A:
+                case FlowIFVirtualPort.Port4B:
+                case FlowIFVirtualPort.Port4C:
                     internalSlotNo = FlowIFSlotNoInternal.SLOT4;
                     break;
-                case FlowIFVirtualPort.Pressure5:
-                case FlowIFVirtualPort.Flow5:
-                case FlowIFVirtualPort.Gas5:
+                case FlowIFVirtualPort.Port5A:
+                case FlowIFVirtualPort.Port5B:
+                case FlowIFVirtualPort.Port5C:
                     internalSlotNo = FlowIFSlotNoInternal.SLOT5;
                     break;
-                case FlowIFVirtualPort.Pressure6:
-                case FlowIFVirtualPort.Flow6:
-                case FlowIFVirtualPort.Gas6:
+                case FlowIFVirtualPort.Port6A:
+                case FlowIFVirtualPort.Port6B:
+                case FlowIFVirtualPort.Port6C:
                     internalSlotNo = FlowIFSlotNoInternal.SLOT6;
                     break;
                 default:
@@ -616,16 +616,16 @@ namespace Calvetix.TalleDex.DALTENIX.Tools
 
             switch (detAPCNo)
             {
-                case DetAPCNo.Det1:
+                case DetAPCNo.DetAPC1:
                     flag = DetAPCControlFlag.DetAPC1_Makeup;
                     break;
-                case DetAPCNo.Det2:
+                case DetAPCNo.DetAPC2:
                     flag = DetAPCControlFlag.DetAPC2_Makeup;
                     break;
-                case DetAPCNo.Det3:
+                case DetAPCNo.DetAPC3:
                     flag = DetAPCControlFlag.DetAPC3_Makeup;
                     break;
-                case DetAPCNo.Det4:
+                case DetAPCNo.DetAPC4:
                     flag = DetAPCControlFlag.DetAPC4_Makeup;
                     break;
                 default:
@@ -646,16 +646,16 @@ namespace Calvetix.TalleDex.DALTENIX.Tools
 
             switch (detAPCNo)
             {
-                case DetAPCNo.Det1:
+                case DetAPCNo.DetAPC1:
                     flag = DetAPCControlFlag.DetAPC1_H2;
                     break;
-                case DetAPCNo.Det2:
+                case DetAPCNo.DetAPC2:
                     flag = DetAPCControlFlag.DetAPC2_H2;
                     break;
-                case DetAPCNo.Det3:
+                case DetAPCNo.DetAPC3:
                     flag = DetAPCControlFlag.DetAPC3_H2;
                     break;
-                case DetAPCNo.Det4:
+                case DetAPCNo.DetAPC4:
                     flag = DetAPCControlFlag.DetAPC4_H2;
                     break;
                 default:
@@ -676,16 +676,16 @@ namespace Calvetix.TalleDex.DALTENIX.Tools
 
             switch (detAPCNo)
             {
-                case DetAPCNo.Det1:
+                case DetAPCNo.DetAPC1:
                     flag = DetAPCControlFlag.DetAPC1_Air;
                     break;
-                case DetAPCNo.Det2:
+                case DetAPCNo.DetAPC2:
                     flag = DetAPCControlFlag.DetAPC2_Air;
                     break;
-                case DetAPCNo.Det3:
+                case DetAPCNo.DetAPC3:
                     flag = DetAPCControlFlag.DetAPC3_Air;
                     break;
-                case DetAPCNo.Det4:
+                case DetAPCNo.DetAPC4:
                     flag = DetAPCControlFlag.DetAPC4_Air;
                     break;
                 default:
@@ -711,58 +711,58 @@ namespace Calvetix.TalleDex.DALTENIX.Tools
                 case FlowPort_General.None:
                     res = 0;
                     break;
-                case FlowPort_General.NSLOT1_Pressure1:
+                case FlowPort_General.AUX_APC1:
                     res |= 1;
                     break;
-                case FlowPort_General.NSLOT1_Pressure2:
+                case FlowPort_General.AUX_APC2:
                     res |= 2;
                     break;
-                case FlowPort_General.NSLOT1_Pressure3:
+                case FlowPort_General.AUX_APC3:
                     res |= 4;
                     break;
-                case FlowPort_General.NSLOT2_Pressure1:
+                case FlowPort_General.AUX_APC4:
                     res |= 8;
                     break;
-                case FlowPort_General.NSLOT2_Pressure2:
+                case FlowPort_General.AUX_APC5:
                     res |= 16;
                     break;
-                case FlowPort_General.NSLOT2_Pressure3:
+                case FlowPort_General.AUX_APC6:
                     res |= 32;
                     break;
-                case FlowPort_General.NSLOT3_Pressure1:
+                case FlowPort_General.AUX_APC7:
                     res |= 64;
                     break;
-                case FlowPort_General.NSLOT3_Pressure2:
+                case FlowPort_General.AUX_APC8:
                     res |= 128;
                     break;
-                case FlowPort_General.NSLOT3_Pressure3:
+                case FlowPort_General.AUX_APC9:
                     res |= 256;
                     break;
-                case FlowPort_General.NSLOT4_Pressure1:
+                case FlowPort_General.AUX_APC10:
                     res |= 512;
                     break;
-                case FlowPort_General.NSLOT4_Pressure2:
+                case FlowPort_General.AUX_APC11:
                     res |= 1024;
                     break;
-                case FlowPort_General.NSLOT4_Pressure3:
+                case FlowPort_General.AUX_APC12:
                     res |= 2048;
                     break;
-                case FlowPort_General.NSLOT5_Pressure1:
+                case FlowPort_General.AUX_APC13:
                     res |= 4096;
                     break;
-                case FlowPort_General.NSLOT5_Pressure2:
+                case FlowPort_General.AUX_APC14:
                     res |= 8192;
                     break;
-                case FlowPort_General.NSLOT5_Pressure3:
+                case FlowPort_General.AUX_APC15:
                     res |= 16384;
                     break;
-                case FlowPort_General.NSLOT6_Pressure1:
+                case FlowPort_General.AUX_APC16:
                     res |= 32768;
                     break;
-                case FlowPort_General.NSLOT6_Pressure2:
+                case FlowPort_General.AUX_APC17:
                     res |= 1;
                     break;
-                case FlowPort_General.NSLOT6_Pressure3:
+                case FlowPort_General.AUX_APC18:
                     res |= 2;
                     break;
                 default:

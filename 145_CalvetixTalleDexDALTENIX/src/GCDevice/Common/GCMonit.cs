@@ -35,7 +35,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Common
         /// from an earlier one.
         /// </summary>
         private byte[] _readFileBuffer = new byte[16000];
-        private GCStatus _gcStatus = GCStatus.Off;
+        private GCStatus _gcStatus = GCStatus.NoStatus;
         #endregion メンバ変数
 
 
@@ -361,7 +361,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Common
             // the buffer's 16000 bytes.
             CRError errObj = crComm.Read("MONIT", ref _readFileBuffer, (uint)(_readFileBuffer.Length), out readByte);
 
-            if (errObj != CRError.NCBM_CR_NORMAL)
+            if (errObj != CRError.OK)
             {
                 //デバイスデータチェックはFileWithHeaderReadDataで実施するため、ここでは実施しない
                 throw new InvalidOperationException(errObj.ToString());
@@ -386,7 +386,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Common
             uint readByte = 0;
             CRError errObj = crComm.Read("STATS", ref _readFileBuffer, (uint)(_readFileBuffer.Length), out readByte);
 
-            if (errObj != CRError.NCBM_CR_NORMAL)
+            if (errObj != CRError.OK)
             {
                 //デバイスデータチェックはFileWithHeaderReadDataで実施するため、ここでは実施しない
                 throw new InvalidOperationException(errObj.ToString());
@@ -411,7 +411,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Common
             uint readByte = 0;
             CRError errObj = crComm.Read("AOCMNT", ref _readFileBuffer, (uint)(_readFileBuffer.Length), out readByte);
 
-            if (errObj != CRError.NCBM_CR_NORMAL)
+            if (errObj != CRError.OK)
             {
                 //デバイスデータチェックはFileWithHeaderReadDataで実施するため、ここでは実施しない
                 throw new InvalidOperationException(errObj.ToString());
@@ -444,7 +444,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Common
             uint readByte = 0;
             CRError errObj = crComm.Read("GERR", ref _readFileBuffer, (uint)(_readFileBuffer.Length), out readByte);
 
-            if (errObj != CRError.NCBM_CR_NORMAL)
+            if (errObj != CRError.OK)
             {
                 //デバイスデータチェックはFileWithHeaderReadDataで実施するため、ここでは実施しない
                 throw new InvalidOperationException(errObj.ToString());
@@ -490,7 +490,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Common
 
                 int intVal = 0;
                 err = crComm.Monit<int>("SFSW", out intVal);
-                if (err == CRError.NCBM_CR_NORMAL)
+                if (err == CRError.OK)
                 {
                     _softSW = (SoftSW)Enum.ToObject(typeof(SoftSW), intVal);
                 }
@@ -717,16 +717,16 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Common
                 switch (_softSW)
                 {
                     case SoftSW.Down:
-                        GCStatus = GCStatus.BcDown;
+                        GCStatus = GCStatus.Power_Off;
                         break;
                     case SoftSW.StartingUp:
-                        GCStatus = GCStatus.BcStartingUp;
+                        GCStatus = GCStatus.Power_StartingUp;
                         break;
                     case SoftSW.ReadyStarting:
-                        GCStatus = GCStatus.BcReadyStarting;
+                        GCStatus = GCStatus.Power_ReadyStarting;
                         break;
                     case SoftSW.Shuttingdown:
-                        GCStatus = GCStatus.BcShuttingDown;
+                        GCStatus = GCStatus.Power_Shuttingdown;
                         break;
                 }
 
@@ -749,7 +749,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Common
 
             if (abnormTemp)
             {
-                GCStatus = GCStatus.OverHeat;
+                GCStatus = GCStatus.GCError;
                 return;
             }           
 
@@ -780,7 +780,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Common
 
             if (isOverTemp)
             {
-                GCStatus = GCStatus.OverHeat;
+                GCStatus = GCStatus.GCError;
                 return;
             }
 
@@ -790,7 +790,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Common
                 int errorCount = this.GetValue<int>("ERRC");
                 if (errorCount != 0)
                 {
-                    GCStatus = GCStatus.ErrorAOC;
+                    GCStatus = GCStatus.AOCError;
                     return;
                 }
             }
@@ -805,7 +805,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Common
             // through to the STTS mapping below.
             if (stts == Stts.Diagnosis)
             {
-                GCStatus = GCStatus.Standby;
+                GCStatus = GCStatus.SystemCheck;
                 returnFlag = true;
             }
             else
@@ -816,7 +816,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Common
                         break;
 
                     case SysProgStat.StrtTime:
-                        GCStatus = GCStatus.StartingUp;
+                        GCStatus = GCStatus.WaitSTRTtime;
                         returnFlag = true;
                         break;
 
@@ -826,17 +826,17 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Common
                         break;
 
                     case SysProgStat.StpTime:
-                        GCStatus = GCStatus.ShuttingDown;
+                        GCStatus = GCStatus.WaitSTOPtime;
                         returnFlag = true;
                         break;
 
                     case SysProgStat.OffTime:
-                        GCStatus = GCStatus.OvenFanRun;
+                        GCStatus = GCStatus.WaitFlowOFFTime;
                         returnFlag = true;
                         break;
 
                     case SysProgStat.SlpTime:
-                        GCStatus = GCStatus.FanIdle;
+                        GCStatus = GCStatus.SleepTime;
                         returnFlag = true;
                         break;
                         
@@ -850,9 +850,9 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Common
             //ColumnUnitChg
             ColumnOrSeptumChangeProcStatus colubCtrl = this.GetValue<ColumnOrSeptumChangeProcStatus>("COCH");
             // This can overwrite a state already set from SYSP within the same pass.
-            if (colubCtrl != ColumnOrSeptumChangeProcStatus.NotChanging)
+            if (colubCtrl != ColumnOrSeptumChangeProcStatus.Idle)
             {
-                GCStatus = GCStatus.ColumnChange;
+                GCStatus = GCStatus.INJMaintainance;
                 returnFlag = true;
             }
 
@@ -861,7 +861,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Common
             // AFCS equal to 1 outranks both the column change and the SYSP result.
             if (sts == 1)
             {
-                GCStatus = GCStatus.ScramOff;
+                GCStatus = GCStatus.AFCCheck;
                 returnFlag = true;
             }
 
@@ -876,7 +876,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Common
                     GCStatus = GCStatus.Run;
                     break;
                 case Stts.Postrun:
-                    GCStatus = GCStatus.PostRun;
+                    GCStatus = GCStatus.Baking;
                     break;
                 case Stts.Ready:
                     GCStatus = GCStatus.Ready;
@@ -885,16 +885,16 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Common
                     GCStatus = GCStatus.NotReady;
                     break;
                 case Stts.Diagnosis:
-                    GCStatus = GCStatus.Standby;    //RunOrCondMonit.udtのヘッダ/*(0x08)*/
+                    GCStatus = GCStatus.SystemCheck;    //RunOrCondMonit.udtのヘッダ/*(0x08)*/
                     break;
                 case Stts.Cleanup:
-                    GCStatus = GCStatus.Cleanup;
+                    GCStatus = GCStatus.Baking;
                     break;
                 case Stts.Prerun:
-                    GCStatus = GCStatus.PreRun;
+                    GCStatus = GCStatus.Prerun;
                     break;
                 case Stts.PrepNotReady:
-                    GCStatus = GCStatus.BcPrepNotReady;
+                    GCStatus = GCStatus.Prep_NotReady;
                     break;
                 case Stts.Preparing:
                     GCStatus = GCStatus.Preparing;
@@ -956,9 +956,9 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Common
 
             if (value == (ushort)0)
             {
-                return RelayStatus.Off;
+                return RelayStatus.OpenOrPtB;
             }
-            return RelayStatus.On;
+            return RelayStatus.CloseOrPtA;
         }
 
         //GCZに定義されたリレーイベント番号から相当するコマンドとMASK値を返す        
@@ -969,140 +969,140 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Common
 
             switch (relayNo)
             {
-                case RelayEventNo.RelayEvent1:
+                case RelayEventNo.Event1:
                     {
                         command = "EMO1";
                         mask = 0x0001;
                         break;
                     }
 
-                case RelayEventNo.RelayEvent2:
+                case RelayEventNo.Event2:
                     {
                         command = "EMO1";
                         mask = 0x0002;
                         break;
                     }
 
-                case RelayEventNo.RelayEvent3:
+                case RelayEventNo.Event3:
                     {
                         command = "EMO1";
                         mask = 0x0004;
                         break;
                     }
 
-                case RelayEventNo.RelayEvent4:
+                case RelayEventNo.Event4:
                     {
                         command = "EMO1";
                         mask = 0x0008;
                         break;
                     }
 
-                case RelayEventNo.RelayEvent5:
+                case RelayEventNo.Event5:
                     {
                         command = "EMO1";
                         mask = 0x0010;
                         break;
                     }
 
-                case RelayEventNo.RelayEvent6:
+                case RelayEventNo.Event6:
                     {
                         command = "EMO1";
                         mask = 0x0020;
                         break;
                     }
 
-                case RelayEventNo.RelayEvent7:
+                case RelayEventNo.Event7:
                     {
                         command = "EMO1";
                         mask = 0x0040;
                         break;
                     }
 
-                case RelayEventNo.RelayEvent8:
+                case RelayEventNo.Event8:
                     {
                         command = "EMO1";
                         mask = 0x0080;
                         break;
                     }
 
-                case RelayEventNo.RelayEvent9:
+                case RelayEventNo.Event9:
                     {
                         command = "EMO2";
                         mask = 0x0001;
                         break;
                     }
 
-                case RelayEventNo.RelayEvent10:
+                case RelayEventNo.Event10:
                     {
                         command = "EMO2";
                         mask = 0x0002;
                         break;
                     }
 
-                case RelayEventNo.RelayEvent11:
+                case RelayEventNo.Event11:
                     {
                         command = "EMO2";
                         mask = 0x0004;
                         break;
                     }
 
-                case RelayEventNo.RelayEvent12:
+                case RelayEventNo.Event12:
                     {
                         command = "EMO2";
                         mask = 0x0008;
                         break;
                     }
 
-                case RelayEventNo.RelayEvent13:
+                case RelayEventNo.Event13:
                     {
                         command = "EMO2";
                         mask = 0x0010;
                         break;
                     }
 
-                case RelayEventNo.RelayEvent14:
+                case RelayEventNo.Event14:
                     {
                         command = "EMO2";
                         mask = 0x0020;
                         break;
                     }
 
-                case RelayEventNo.RelayEvent15:
+                case RelayEventNo.Event15:
                     {
                         command = "EMO2";
                         mask = 0x0040;
                         break;
                     }
 
-                case RelayEventNo.RelayEvent16:
+                case RelayEventNo.Event16:
                     {
                         command = "EMO2";
                         mask = 0x0080;
                         break;
                     }
 
-                case RelayEventNo.RelayEventOFF1:
+                case RelayEventNo.Event91:
                     {
                         command = "EMO3";
                         mask = 0x0001;
                         break;
                     }
 
-                case RelayEventNo.RelayEventOFF2:
+                case RelayEventNo.Event92:
                     {
                         command = "EMO3";
                         mask = 0x0002;
                         break;
                     }
 
-                case RelayEventNo.RelayEventSSR1:
+                case RelayEventNo.Event93:
                     {
                         command = "EMO4";
                         mask = 0x0001;
                         break;
                     }
 
-                case RelayEventNo.RelayEventSSR2:
+                case RelayEventNo.Event94:
                     {
                         command = "EMO4";
                         mask = 0x0002;

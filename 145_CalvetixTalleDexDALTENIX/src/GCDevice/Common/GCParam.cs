@@ -359,7 +359,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Common
 			// The one shared 30000-byte buffer is passed by ref, so the device layer can use it
 			// without a new allocation on every read.
 			CRError crError = crComm.Read(fileName, ref _readFileBuffer, (uint)_readFileBuffer.Length, out readSize);
-			if(crError != CRError.ERR_NONE)
+			if(crError != CRError.OK)
 			{
 				// Any nonzero CRError aborts the read before the cached data is touched.
 				throw new System.InvalidOperationException(crError.ToString());

@@ -74,7 +74,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Common {
             GC2Def.GCStatus realStatus = gcStatus;
             // A pseudo run is reported as InAnalysis whatever status the monitor returned.
             if (isPseudoRun) {
-                realStatus = GC2Def.GCStatus.InAnalysis;
+                realStatus = GC2Def.GCStatus.Run;
             }
 
             // Runs outside the lock, so it can interleave with SetInAnalysisDataAcquired, which
@@ -94,11 +94,11 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Common {
             lock (this) {
                 // The skip is reserved only when the status actually changes here. If the status
                 // was already InAnalysis, the next monitor update is applied normally.
-                if (_gcStatus != GC2Def.GCStatus.InAnalysis) {
+                if (_gcStatus != GC2Def.GCStatus.Run) {
                     _reservedSkip = true;
                     NCBMLogger.Logger.LogMessage(ELogLevel.Info, "_reservedSkip = true;");
                 }
-                this.SetGCStatus(GC2Def.GCStatus.InAnalysis);
+                this.SetGCStatus(GC2Def.GCStatus.Run);
             }
             NCBMLogger.Logger.LogFunctionExit(ELogLevel.Info);
         }
@@ -150,19 +150,19 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Common {
         /// <summary>
         /// 装置状態を保持する変数
         /// </summary>
-        private GC2Def.GCStatus _gcStatus = GC2Def.GCStatus.Stop;
+        private GC2Def.GCStatus _gcStatus = GC2Def.GCStatus.NoStatus;
 
         /// <summary>実際の値設定処理</summary>
         private void SetGCStatus(GC2Def.GCStatus gcStatus) {
             // Each of the three InAnalysis states counts as running. A run starts only on a move
             // from a non-running state into a running one, so moves between running states trigger
             // neither start nor finish.
-            if (   _gcStatus != GC2Def.GCStatus.InAnalysis
-                && _gcStatus != GC2Def.GCStatus.InAnalysisDataAcquired
-                && _gcStatus != GC2Def.GCStatus.InAnalysiDataFinished) {
-                if (   gcStatus == GC2Def.GCStatus.InAnalysis
-                    || gcStatus == GC2Def.GCStatus.InAnalysisDataAcquired
-                    || gcStatus == GC2Def.GCStatus.InAnalysiDataFinished) {
+            if (   _gcStatus != GC2Def.GCStatus.Run
+                && _gcStatus != GC2Def.GCStatus.Acuire
+                && _gcStatus != GC2Def.GCStatus.Run) {
+                if (   gcStatus == GC2Def.GCStatus.Run
+                    || gcStatus == GC2Def.GCStatus.Acuire
+                    || gcStatus == GC2Def.GCStatus.Run) {
                     _endOfDataManager.InstrumentStatusChangedToRun();
                     // Adhoc-処理のタイミングで、Stopped状態になることを防止するため
                     _needToCheckAdhocRun = true;
@@ -170,13 +170,13 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Common {
                 }
             }
 
-            if (   _gcStatus == GC2Def.GCStatus.InAnalysis
-                || _gcStatus == GC2Def.GCStatus.InAnalysisDataAcquired
-                || _gcStatus == GC2Def.GCStatus.InAnalysiDataFinished ) {
+            if (   _gcStatus == GC2Def.GCStatus.Run
+                || _gcStatus == GC2Def.GCStatus.Acuire
+                || _gcStatus == GC2Def.GCStatus.Run ) {
                 // A run finishes on the first move out of the running group into any other status.
-                if (   gcStatus != GC2Def.GCStatus.InAnalysis
-                    && gcStatus != GC2Def.GCStatus.InAnalysisDataAcquired
-                    && gcStatus != GC2Def.GCStatus.InAnalysiDataFinished) {
+                if (   gcStatus != GC2Def.GCStatus.Run
+                    && gcStatus != GC2Def.GCStatus.Acuire
+                    && gcStatus != GC2Def.GCStatus.Run) {
                     _endOfDataManager.InstrumentRunFinished();
                     NCBMLogger.Logger.LogMessage(ELogLevel.Info, "GCZStatusManager.SetGCStatus [RunFinished]:" + gcStatus.ToString());
                 }

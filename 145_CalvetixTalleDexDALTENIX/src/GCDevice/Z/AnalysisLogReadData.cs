@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Calvetix.TalleDex.DALTENIX.Device;
 using Calvetix.TalleDex.DALTENIX.FileTransferData;
 using Calvetix.TalleDex.GC2Def;
 using System.ComponentModel;
@@ -25,7 +24,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 		DateTime _analStartTimeUTC = DateTime.UtcNow;
 		float _analysisTime = 0;
 		int _fileNo = 0;
-		Calvetix.TalleDex.GC2Def.AnlLogErrFlg _result = Calvetix.TalleDex.GC2Def.AnlLogErrFlg.Normal;
+		Calvetix.TalleDex.GC2Def.AnlLogErrFlg _result = Calvetix.TalleDex.GC2Def.AnlLogErrFlg.Good;
 		int _errorNum = 0;
 
 		List<ErrorData> _listErrorData = new List<ErrorData>();
@@ -79,7 +78,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 			_analStartTimeUTC = DateTime.UtcNow;
 			_analysisTime = 0;
 			_fileNo = 0;
-			_result = Calvetix.TalleDex.GC2Def.AnlLogErrFlg.Normal;
+			_result = Calvetix.TalleDex.GC2Def.AnlLogErrFlg.Good;
 			_errorNum = 0;
 			_listErrorData.Clear();
 		}
@@ -191,7 +190,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 			#region Fields
 
 
-			AnlLogTrackFlg _trackResult = AnlLogTrackFlg.Normal;
+			AnlLogTrackFlg _trackResult = AnlLogTrackFlg.NotSoGood;
 			ushort _errCode = 0;
 			float _rt = 0;
 			float _monitorValue = 0;

@@ -44,9 +44,9 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             GCZHeaterConfig gczHeater = null;
             config.GetHeater(port, out gczHeater);
             // Ports reported as NoUnit, or returned as null, are left untouched.
-            if (gczHeater != null && gczHeater.UnitType != HeaterType.NoUnit)
+            if (gczHeater != null && gczHeater.UnitType != HeaterType.None)
             {
-                gczHeater.ForUse = HeaterUseType.SatelliteOven;
+                gczHeater.ForUse = HeaterUseType.SecondColumnOven;
                 // The satellite oven role also carries a 420.0 upper temperature limit.
                 gczHeater.MaxTemp = 420.0f;
                 // GetHeater returns the heater through an out parameter, so changes are written
@@ -54,25 +54,25 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                 config.SetHeater(port, gczHeater);
             }
 
-            port = HeaterPort.AuxOven_05;
+            port = HeaterPort.AUX3;
             GCZHeaterConfig gczHater05 = null;
             config.GetHeater(port, out gczHater05);
-            if (gczHater05 != null && gczHater05.UnitType != HeaterType.NoUnit)
+            if (gczHater05 != null && gczHater05.UnitType != HeaterType.None)
             {
-                gczHater05.ForUse = HeaterUseType.PCI;
+                gczHater05.ForUse = HeaterUseType.AFT_Main;
                 config.SetHeater(port, gczHater05);
             }
 
             // Auxiliary ovens 06 and 07 are both assigned the direct sampler role.
-            HeaterPort[] auxOvenPorts = new HeaterPort[] { HeaterPort.AuxOven_06, HeaterPort.AuxOven_07 };
+            HeaterPort[] auxOvenPorts = new HeaterPort[] { HeaterPort.AUX4, HeaterPort.AUX5 };
             foreach (HeaterPort p in auxOvenPorts)
             {
                 port = p;
                 GCZHeaterConfig gczAuxOven = null;
                 config.GetHeater(port, out gczAuxOven);
-                if (gczAuxOven != null && gczAuxOven.UnitType != HeaterType.NoUnit)
+                if (gczAuxOven != null && gczAuxOven.UnitType != HeaterType.None)
                 {
-                    gczAuxOven.ForUse = HeaterUseType.DirectSampler;
+                    gczAuxOven.ForUse = HeaterUseType.AFT_Sub;
                     config.SetHeater(port, gczAuxOven);
                 }
             }

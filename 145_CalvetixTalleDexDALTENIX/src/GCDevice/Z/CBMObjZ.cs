@@ -620,7 +620,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             {
                 // Returns a status value instead of throwing, so status polling keeps working
                 // while disconnected.
-                return GCStatus.GCSTATUS_NO_CONTROL;
+                return GCStatus.NotConnected;
             }
 
             return _gcInst.GCStatus;
@@ -1091,10 +1091,10 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             if (_gcInst == null)
             {
                 _gcInst = new InstrumentZ();
-                _gcInst.GCStatusChanged += new Calvetix.TalleDex.DALTENIX.GCDevice.Z.GCStatusChangeEventHandler(GCInst_GCStatusChanged);
-                _gcInst.GCError += new Calvetix.TalleDex.DALTENIX.GCDevice.Z.GCErrorEventHandler(GCInst_GCError);
-                _gcInst.CommunicationError += new Calvetix.TalleDex.DALTENIX.GCDevice.Z.CommunicationErrorEventHandler(GCInst_CommunicationError);
-                _gcInst.DataAcquired += new Calvetix.TalleDex.DALTENIX.GCDevice.Z.DataAcquiredEventHandler(GCInst_DataAcquired);
+                _gcInst.GCStatusChanged += new Calvetix.TalleDex.DALTENIX.GCStatusChangeEventHandler(GCInst_GCStatusChanged);
+                _gcInst.GCError += new Calvetix.TalleDex.DALTENIX.GCErrorEventHandler(GCInst_GCError);
+                _gcInst.CommunicationError += new Calvetix.TalleDex.DALTENIX.CommunicationErrorEventHandler(GCInst_CommunicationError);
+                _gcInst.DataAcquired += new Calvetix.TalleDex.DALTENIX.DataAcquiredEventHandler(GCInst_DataAcquired);
                 _gcInst.StoppedAdhocRun += new System.EventHandler(GCInst_StoppedAdhocRun);
                 // Subscribed after StoppedAdhocRun here but unsubscribed first in ClosePort. The
                 // order does not matter for correctness, but each added handler needs a matching
@@ -1201,10 +1201,10 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                 _gcInst.SafetyCheckRequired -= new SafetyCheckRequiredEventHandler(GCInst_SafetyCheckRequired);
                 _gcInst.ReadBarcode -= new ReadBarcodeEventHandler(GCInst_ReadBarcode);
                 _gcInst.StoppedAdhocRun -= new System.EventHandler(GCInst_StoppedAdhocRun);
-                _gcInst.DataAcquired -= new Calvetix.TalleDex.DALTENIX.GCDevice.Z.DataAcquiredEventHandler(GCInst_DataAcquired);
-                _gcInst.CommunicationError -= new Calvetix.TalleDex.DALTENIX.GCDevice.Z.CommunicationErrorEventHandler(GCInst_CommunicationError);
-                _gcInst.GCStatusChanged -= new Calvetix.TalleDex.DALTENIX.GCDevice.Z.GCStatusChangeEventHandler(GCInst_GCStatusChanged);
-                _gcInst.GCError -= new Calvetix.TalleDex.DALTENIX.GCDevice.Z.GCErrorEventHandler(GCInst_GCError);
+                _gcInst.DataAcquired -= new Calvetix.TalleDex.DALTENIX.DataAcquiredEventHandler(GCInst_DataAcquired);
+                _gcInst.CommunicationError -= new Calvetix.TalleDex.DALTENIX.CommunicationErrorEventHandler(GCInst_CommunicationError);
+                _gcInst.GCStatusChanged -= new Calvetix.TalleDex.DALTENIX.GCStatusChangeEventHandler(GCInst_GCStatusChanged);
+                _gcInst.GCError -= new Calvetix.TalleDex.DALTENIX.GCErrorEventHandler(GCInst_GCError);
                 // This warning handler is removed last. Keep it in step with the subscription in
                 // OpenPort.
                 _gcInst.WarningStartTimeInfiniteOnStart -=

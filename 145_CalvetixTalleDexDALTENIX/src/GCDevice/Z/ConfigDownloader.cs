@@ -143,7 +143,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 				short samu = 0;
 				// These two unit types always count as having a sampler, whatever UseSampler
 				// holds.
-				if (aoc1.AOCType.UnitID == Unit_ID._AOC_UCWAG || aoc1.AOCType.UnitID == Unit_ID._AOC_5890II_PLUS || aoc1.UseSampler)
+				if (aoc1.AOCType.UnitID == Unit_ID.AOC20is || aoc1.AOCType.UnitID == Unit_ID.AOC20s || aoc1.UseSampler)
 				{
 					samu = 1;
 					existSampler = true;
@@ -285,16 +285,16 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 					CARPort car = injConfig.FlowPort;
 					switch (car)
 					{
-						case CARPort.CAR_PORT1:
+						case CARPort.Car1:
 							injPortValue = 1;
 							break;
-						case CARPort.CAR_PORT2:
+						case CARPort.Car2:
 							injPortValue = 2;
 							break;
-						case CARPort.CAR_PORT3:
+						case CARPort.Car3:
 							injPortValue = 4;
 							break;
-						case CARPort.CAR_PORT4:
+						case CARPort.Car4:
 							injPortValue = 8;
 							break;
 						default:
@@ -356,8 +356,8 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 				{
 					case FlowPort_General.None:
 						continue;
-					case FlowPort_General.APCD3:
-					case FlowPort_General.APCD4:
+					case FlowPort_General.AUX_APC17:
+					case FlowPort_General.AUX_APC18:
 						// An AFT's APC port feeds the same IAP1/IAP2 split used by the flows
 						// below: APCD3 and APCD4 go to IAP2, and all other ports go to IAP1.
 						iap2 |= (IAP2Flgs)Enum.ToObject(typeof(IAP2Flgs), NCBMTools.GetAuxAPCFlagValue(apcFlowPort));
@@ -392,8 +392,8 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 				{
 					case FlowPort_General.None:
 						continue;
-					case FlowPort_General.APCD3:
-					case FlowPort_General.APCD4:
+					case FlowPort_General.AUX_APC17:
+					case FlowPort_General.AUX_APC18:
 						iap2Tmp |= (IAP2Flgs)Enum.ToObject(typeof(IAP2Flgs), DALTENIX.Tools.NCBMTools.GetAuxAPCFlagValue(flow));
 						break;
 					default:
@@ -441,7 +441,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 				GCZInjectionPortConfig config = null;
 				this._config.GetInjectionPort(injNo, out config);
 
-				if (config.InjType == Inj_ID._None)
+				if (config.InjType == Inj_ID.None)
 				{
 					continue;
 				}
@@ -517,16 +517,16 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 						switch (injNo)
 						{
 							case InjNo.Inj1:
-								rcarPort = CARPort.CAR_PORT1;
+								rcarPort = CARPort.Car1;
 								break;
 							case InjNo.Inj2:
-								rcarPort = CARPort.CAR_PORT2;
+								rcarPort = CARPort.Car2;
 								break;
 							case InjNo.Inj3:
-								rcarPort = CARPort.CAR_PORT3;
+								rcarPort = CARPort.Car3;
 								break;
 							case InjNo.Inj4:
-								rcarPort = CARPort.CAR_PORT4;
+								rcarPort = CARPort.Car4;
 								break;
 							default:
 								break;
@@ -573,12 +573,12 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 				GCZDetectorConfig config = null;
 				this._config.GetDetector(detNo, out config);
 
-				if (config.DetType == Det_ID._None)
+				if (config.DetType == Det_ID.None)
 				{
 					continue;
 				}
 
-				DetNum singleDetNum = detNo.DetNoToDetNum();
+				DetNum singleDetNum = NCBMTools.DetNoToDetNum(detNo);
 
 				// A detector that is configured but whose bit is not in the mask from the
 				// instrument is skipped entirely, including its heater names and maximum
@@ -678,7 +678,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 			foreach (HeaterPort port in heaterPortList)
 			{
 				// The oven is never treated as an extra heater.
-				if (port == HeaterPort.None || port == HeaterPort.OVEN)
+				if (port == HeaterPort.None || port == HeaterPort.Oven)
 				{
 					continue;
 				}
@@ -686,7 +686,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 				GCZHeaterConfig config = null;
 				this._config.GetHeater(port, out config);
 
-				if (config.UnitType == HeaterType._None)
+				if (config.UnitType == HeaterType.None)
 				{
 					continue;
 				}
@@ -694,7 +694,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 				// Injection and column heaters are skipped because InjectionPorts and Detectors
 				// already stage names and maximum temperatures for heaters attached to those
 				// units.
-				if (config.ForUse == HeaterUseType.INJECTION || config.ForUse == HeaterUseType.COLUMN)
+				if (config.ForUse == HeaterUseType.Inj || config.ForUse == HeaterUseType.Det)
 				{
 					continue;
 				}
@@ -732,7 +732,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 				GCZAPCConfig config = null;
 				this._config.GetAPCFlow(port, out config);
 
-				if (config.UnitType == APC_ID._None)
+				if (config.UnitType == FlowUnitType.None)
 				{
 					continue;
 				}
@@ -751,11 +751,11 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 				// to OPF1. A CONSTANT port has its bit cleared, and any other mode sets it. Both
 				// words start at zero, so for example a single non-constant port whose flag value
 				// is 2 yields OPF1 = 2.
-				if (port == FlowPort_General.APCD3 || port == FlowPort_General.APCD4)
+				if (port == FlowPort_General.AUX_APC17 || port == FlowPort_General.AUX_APC18)
 				{
 					aux = true;
 					flg = NCBMTools.GetAuxAPCFlagValue(port);
-					if (mode == AuxAPCControlMode.CONSTANT)
+					if (mode == AuxAPCControlMode.Press)
 					{
 						val2 &= (ushort)~flg;
 					}
@@ -768,7 +768,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 				{
 					car = true;
 					flg = NCBMTools.GetAuxAPCFlagValue(port);
-					if (mode == AuxAPCControlMode.CONSTANT)
+					if (mode == AuxAPCControlMode.Press)
 					{
 						val &= (ushort)~flg;
 					}
@@ -819,7 +819,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 					continue;
 				}
 
-				AFTNum singleAftNum = aft.AFTNoToAFTNum();
+				AFTNum singleAftNum = NCBMTools.AFTNoToAFTNum(aft);
 
 				if ((aftNum & singleAftNum) == 0)
 				{
@@ -879,13 +879,13 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 				bool existSampler = false;
 				switch (aocUnitId)
 				{
-					case Unit_ID._AOC_5890II_PLUS:
+					case Unit_ID.AOC20s:
 						existSampler = false;
 						break;
-					case Unit_ID._AOC_UCWAG:
+					case Unit_ID.AOC20is:
 						existSampler = true;
 						break;
-					case Unit_ID._AOC_HSS_5000:
+					case Unit_ID.AOC20i:
 						GCZAutoInjectorConfig autoConfig = null;
 						this._config.GetAOC(aocUnitId, out autoConfig);
 						existSampler = autoConfig.UseSampler;

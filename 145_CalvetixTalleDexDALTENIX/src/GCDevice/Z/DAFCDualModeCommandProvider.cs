@@ -28,7 +28,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             for (int i = 0; i < listInj.Count; i++)
             {
                 GCZInjectionPortConfig config = listInj[i];
-                if (config.InjType != Inj_ID._InjType_NONE && config.FlowType == FlowUnitType.FlowUnitType_DAFC)
+                if (config.InjType != Inj_ID.None && config.FlowType == FlowUnitType.DAFC)
                 {
                     ++_dafcNum;
                     _dictInjNoToDAFCNo.Add(config.InjNo, _dafcNum);

@@ -43,7 +43,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
         /// </summary>
         public ushort GetUSBProductID(Calvetix.TalleDex.GC2Def.Unit_ID unitID)
         {
-            return (ushort)Unit_ID.UnitID_INSTCL2010AOP2;
+            return (ushort)Unit_ID.AOC20i;
         }
 
         /// <summary>

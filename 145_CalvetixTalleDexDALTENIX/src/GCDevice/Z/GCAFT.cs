@@ -54,7 +54,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
         /// </summary>
         public void SetBackFlushMode(bool on)
         {
-            if (_lineInjCarPort == CARPort.NONE)
+            if (_lineInjCarPort == CARPort.None)
             {
                 return;
             }
@@ -70,7 +70,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
         /// </summary>
         public bool GetBackFlushMode()
         {
-            if (_lineInjCarPort == CARPort.NONE)
+            if (_lineInjCarPort == CARPort.None)
             {
                 return false;
             }
@@ -89,7 +89,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
         public void SetBackFlushTime(float value)
         {
-            if (_lineInjCarPort == CARPort.NONE)
+            if (_lineInjCarPort == CARPort.None)
             {
                 return;
             }
@@ -104,7 +104,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
         /// </summary>
         public float GetBackFlushTime()
         {
-            if (_lineInjCarPort == CARPort.NONE)
+            if (_lineInjCarPort == CARPort.None)
             {
                 throw new InvalidOperationException();
             }
@@ -130,7 +130,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
         public void SetBackFlushOnAPCPressure(float value)
         {
-            if (_lineInjCarPort == CARPort.NONE)
+            if (_lineInjCarPort == CARPort.None)
             {
                 throw new InvalidOperationException();
             }
@@ -141,7 +141,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
         public float GetBackFlushOnAPCPressure()
         {
-             if (_lineInjCarPort == CARPort.NONE)
+             if (_lineInjCarPort == CARPort.None)
             {
                 throw new InvalidOperationException();
             }
@@ -153,7 +153,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
         public void SetBackFlushOnInjPressure(float value)
         {
-             if (_lineInjCarPort == CARPort.NONE)
+             if (_lineInjCarPort == CARPort.None)
             {
                 throw new InvalidOperationException();
             }
@@ -164,7 +164,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
         public float GetBackFlushOnInjPressure()
         {
- 	        if (_lineInjCarPort == CARPort.NONE)
+ 	        if (_lineInjCarPort == CARPort.None)
             {
                 throw new InvalidOperationException();
             }
@@ -180,7 +180,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             // call then throws.
             int bfstRet = (int)_monit.GetValue<int>("BFST");
 
-            if (_lineInjCarPort == CARPort.NONE)
+            if (_lineInjCarPort == CARPort.None)
             {
                 throw new InvalidOperationException();
             }
@@ -191,24 +191,24 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             // with PORT2 gives 0x06 & 0x02 = 0x02, so BackFlushOn.
             switch (_lineInjCarPort)
             {
-                case CARPort.PORT1:
+                case CARPort.Car1:
                     checkBit = 0x01;
                     break;
-                case CARPort.PORT2:
+                case CARPort.Car2:
                     checkBit = 0x02;
                     break;
-                case CARPort.PORT3:
+                case CARPort.Car3:
                     checkBit = 0x04;
                     break;
-                case CARPort.PORT4:
+                case CARPort.Car4:
                     checkBit = 0x08;
                     break;
             }
 
-            BackFlushStatus ret = BackFlushStatus.BackFlushOff;
+            BackFlushStatus ret = BackFlushStatus.Off;
             if ((bfstRet & checkBit) != 0)
             {
-                ret = BackFlushStatus.BackFlushOn;
+                ret = BackFlushStatus.On;
             }
 
             return ret;
@@ -240,7 +240,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
         /// </summary>
         public void SetAPCPressure(float value)
         {
-            if (_apcPort == FlowPort_General.NONE)
+            if (_apcPort == FlowPort_General.None)
             {
                 return;
             }
@@ -251,7 +251,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
         public float GetAPCPressure()
         {
-            if (_apcPort == FlowPort_General.NONE)
+            if (_apcPort == FlowPort_General.None)
             {
                 throw new InvalidOperationException();
             }
@@ -262,7 +262,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
         }
         public float MonitAPCPressure()
         {
-            if (_apcPort == FlowPort_General.NONE)
+            if (_apcPort == FlowPort_General.None)
             {
                 throw new InvalidOperationException();
             }
@@ -279,7 +279,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
         /// </summary>
         public void APCOnOff(bool onOff)
         {
-            if (_apcPort == FlowPort_General.NONE)
+            if (_apcPort == FlowPort_General.None)
             {
                 throw new InvalidOperationException();
             }
@@ -299,7 +299,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
         }
         public bool IsAPCOnOff()
         {
-            if (_apcPort == FlowPort_General.NONE)
+            if (_apcPort == FlowPort_General.None)
             {
                 throw new InvalidOperationException();
             }
@@ -319,7 +319,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
         public bool IsAPCReady()
         {
-            if (_apcPort == FlowPort_General.NONE)
+            if (_apcPort == FlowPort_General.None)
             {
                 throw new InvalidOperationException();
             }
@@ -327,8 +327,8 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             string cmd = string.Empty;
             // The two ADCT3N ports report readiness in OPR2; every other port reports in OPR1.
             // This must match the split in GetAPCOnOffCommand.
-            if (_apcPort == FlowPort_General.ADCT3N1 ||
-                _apcPort == FlowPort_General.ADCT3N2)
+            if (_apcPort == FlowPort_General.AUX_APC17 ||
+                _apcPort == FlowPort_General.AUX_APC18)
             {
                 cmd = "OPR2";
             }
@@ -349,8 +349,8 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
         string GetAPCOnOffCommand()
         {
             string ret = string.Empty;
-            if (_apcPort == FlowPort_General.ADCT3N1 ||
-                _apcPort == FlowPort_General.ADCT3N2)
+            if (_apcPort == FlowPort_General.AUX_APC17 ||
+                _apcPort == FlowPort_General.AUX_APC18)
             {
                 ret = "OFO2";
             }

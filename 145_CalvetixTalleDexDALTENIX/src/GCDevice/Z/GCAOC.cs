@@ -78,23 +78,23 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z {
             // different instrument settings.
             switch (id) {
                 // Sample Wash Times (WRPT)
-                case GC2.ParamCodeGCAOC20.SampleWashTimes:
+                case GC2.ParamCodeGCAOC20.SmplWash:
                     ret = "WRPT";
                     break;
                 // Pre-solvent Wash Times (WPRS)
-                case GC2.ParamCodeGCAOC20.PreSolventWashTimes:
+                case GC2.ParamCodeGCAOC20.SolvWashPre:
                     ret = "WPRS";
                     break;
                 // Viscosity Time (WTPP)
-                case GC2.ParamCodeGCAOC20.ViscosityTime:
+                case GC2.ParamCodeGCAOC20.ViscTime:
                     ret = "WTPP";
                     break;
                 // Plunger Injection Speed (ISPD)
-                case GC2.ParamCodeGCAOC20.PlungerInectionSpeed:
+                case GC2.ParamCodeGCAOC20.PlungInjSpeed:
                     ret = "ISPD";
                     break;
                 // Syringe Injection Speed (SSPD)
-                case GC2.ParamCodeGCAOC20.SyringeInectionSpeed:
+                case GC2.ParamCodeGCAOC20.SyrInjSpeed:
                     ret = "SSPD";
                     break;
                 // Dwell Time (WAIT)
@@ -102,55 +102,55 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z {
                     ret = "WAIT";
                     break;
                 // Washing Times (WMOD)
-                case GC2.ParamCodeGCAOC20.WashingTimes:
+                case GC2.ParamCodeGCAOC20.SolvWashPost:
                     ret = "WMOD";
                     break;
                 // Injection Mode (SAND)
-                case GC2.ParamCodeGCAOC20.InectionMode:
+                case GC2.ParamCodeGCAOC20.InjMode:
                     ret = "SAND";
                     break;
                 // Solvent Pumping Times (PUMP)
-                case GC2.ParamCodeGCAOC20.SolventPumpingTimes:
+                case GC2.ParamCodeGCAOC20.PumpTimes:
                     ret = "PUMP";
                     break;
                 // Solvent Select (SOLV)                    
-                case GC2.ParamCodeGCAOC20.SolventSelect:
+                case GC2.ParamCodeGCAOC20.SolvSell:
                     ret = "SOLV";
                     break;
                 // Plunger Suction Speed (USPD)
-                case GC2.ParamCodeGCAOC20.PlungerUptakeSpeed:
+                case GC2.ParamCodeGCAOC20.PlungSuctionSpeed:
                     ret = "USPD";
                     break;
                 // Plunger Washing Speed (DSPD)
-                case GC2.ParamCodeGCAOC20.PlungerDispensingSpeed:
+                case GC2.ParamCodeGCAOC20.PlungLowerSpeed:
                     ret = "DSPD";
                     break;
                 // Solvent Flush Mode Washing Times (SLMD)
-                case GC2.ParamCodeGCAOC20.SolventFlushModeWashingTimes:
+                case GC2.ParamCodeGCAOC20.Use3Solv:
                     ret = "SLMD";
                     break;
                 // Washing Volume (UVOL)
-                case GC2.ParamCodeGCAOC20.WashingVolume:
+                case GC2.ParamCodeGCAOC20.WashVol:
                     ret = "UVOL";
                     break;
                 // Air Volume (AAIR) 
-                case GC2.ParamCodeGCAOC20.TerminalAirGap:
+                case GC2.ParamCodeGCAOC20.TermAirGap:
                     ret = "AAIR";
                     break;
                 // Injection Volume (IVOL) 
-                case GC2.ParamCodeGCAOC20.InjectionVolume:
+                case GC2.ParamCodeGCAOC20.InjVolume:
                     ret = "IVOL";
                     break;
                 // Multi Injection Count (STRI) 
-                case GC2.ParamCodeGCAOC20.MultiInjectionCount:
+                case GC2.ParamCodeGCAOC20.MultiInj:
                     ret = "STRI";
                     break;
                 // Solvent Flush Mode Wash Times (WKEY)
-                case GC2.ParamCodeGCAOC20.SolventFlushModeWashTimes:
+                case GC2.ParamCodeGCAOC20.WashKEY:
                     ret = "WKEY";
                     break;
                 // Inject Heigt (INJH) 
-                case GC2.ParamCodeGCAOC20.SyringeInjectionPosition:
+                case GC2.ParamCodeGCAOC20.SyrInjPos:
                     ret = "INJH";
                     break;
                 // 検体No. (ISNO)
@@ -180,19 +180,19 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z {
             // Changing SyringeCapacity between a set and a get therefore rescales what is read
             // back.
             switch (_aocConfig.SyringeCapacity) {
-                case GC2.AOCSyringeSize.Syringe10U:
+                case GC2.AOCSyringeSize.uL10:
                     multiplier = 10.0f;
                     break;
-                case GC2.AOCSyringeSize.Syringe2U:
+                case GC2.AOCSyringeSize.uL5:
                     multiplier = 2.0f;
                     break;
-                case GC2.AOCSyringeSize.Syringe0_4U:
+                case GC2.AOCSyringeSize.nL500:
                     multiplier = 0.4f;
                     break;
-                case GC2.AOCSyringeSize.Syringe20U:
+                case GC2.AOCSyringeSize.uL50:
                     multiplier = 20.0f;
                     break;
-                case GC2.AOCSyringeSize.Syringe100U:
+                case GC2.AOCSyringeSize.uL250:
                     multiplier = 100.0f;
                     break;
             }
@@ -283,15 +283,15 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z {
             // Unit conversion has to happen before the generic SetValue below, because the
             // instrument stores the scaled or tenth-second value, not the UI value.
             switch (id) {
-                case GC2.ParamCodeGCAOC20.InjectionVolume:
+                case GC2.ParamCodeGCAOC20.InjVolume:
                     value *= GetInjVolumeMultiplier();
                     break;
-                case GC2.ParamCodeGCAOC20.SyringeSuctionPosition:
+                case GC2.ParamCodeGCAOC20.SyrSuctionPos:
                     SetSyringeSuctionPos(value);
                     // Returns here because the position goes to two settings and has no single
                     // command ID.
                     return;
-                case GC2.ParamCodeGCAOC20.ViscosityTime:
+                case GC2.ParamCodeGCAOC20.ViscTime:
                 case GC2.ParamCodeGCAOC20.DwellTime:
                     int intValue = ConvertWaitTimeToInst(value);
                     // Wait times are sent in 0.1 s steps, and the rounded integer is then passed
@@ -317,7 +317,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z {
             float ret = 0.0f;
             
             switch (id) {
-                case GC2.ParamCodeGCAOC20.InjectionVolume:
+                case GC2.ParamCodeGCAOC20.InjVolume:
                     {
                         string cmd = GetCommand(id);
                         ret = this.GetValue<float>(cmd);
@@ -325,12 +325,12 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z {
                         ret /= param;
                         break;
                     }
-                case GC2.ParamCodeGCAOC20.SyringeSuctionPosition:
+                case GC2.ParamCodeGCAOC20.SyrSuctionPos:
                     {
                         ret = GetSyringeSuctionPos();
                         break;
                     }
-                case GC2.ParamCodeGCAOC20.ViscosityTime:
+                case GC2.ParamCodeGCAOC20.ViscTime:
                 case GC2.ParamCodeGCAOC20.DwellTime: {
                         string cmd = GetCommand(id);
                         int data = this.GetValue<int>(cmd);

@@ -41,7 +41,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
 			// AUX3 and AUX4 share the second control word; every other port, including
 			// unrecognised ones, falls back to the first.
-			if (_flowPort == FlowPort_General.AUX3 || _flowPort == FlowPort_General.AUX4)
+			if (_flowPort == FlowPort_General.AUX_APC17 || _flowPort == FlowPort_General.AUX_APC18)
 			{
 				strCommand = "OFO2";
 			}
@@ -286,7 +286,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
 			// This uses the same port split as GetControlOnOffCommand: AUX3 and AUX4 read the
 			// second ready word.
-			if (this._flowPort == FlowPort_General.AUX3 || this._flowPort == FlowPort_General.AUX4)
+			if (this._flowPort == FlowPort_General.AUX_APC17 || this._flowPort == FlowPort_General.AUX_APC18)
 			{
 				strCommand = "OPR2";
 			}

@@ -34,28 +34,28 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 			// that into ArgumentException.
 			switch( code )
 			{
-				case ParamCodeGCOven.MaxTemperature:
+				case ParamCodeGCOven.TempMax:
 					cmd = "CMAX";
 					break;
-				case ParamCodeGCOven.InitTemperature:
+				case ParamCodeGCOven.Temp:
 					cmd = "CITP";
 					break;
-				case ParamCodeGCOven.InitialTime:
+				case ParamCodeGCOven.ProgITime:
 					cmd = "CITM";
 					break;
-				case ParamCodeGCOven.UseCRG:
+				case ParamCodeGCOven.CRGOn:
 					cmd = "CRGC";
 					break;
-				case ParamCodeGCOven.EquilibTime:
+				case ParamCodeGCOven.EQTime:
 					cmd = "EQTM";
 					break;
-				case ParamCodeGCOven.CustomCoolingRate:
+				case ParamCodeGCOven.CoolingRate_Custom:
 					cmd = "CCRT";
 					break;
-				case ParamCodeGCOven.CoolingRateMode:
+				case ParamCodeGCOven.CoolingRate_Mode:
 					cmd = "CORT";
 					break;
-				case ParamCodeGCOven.SwitchTemperature:
+				case ParamCodeGCOven.CoolingRate_SwitchTemp:
 					cmd = "CLLT";
 					break;
 			}
@@ -76,13 +76,13 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
 			switch( code )
 			{
-				case ParamCodeGCOven.TempProgRate:
+				case ParamCodeGCOven.ProgRate:
 					fmt = "CPR{0}";
 					break;
-				case ParamCodeGCOven.TempProgFinalTemp:
+				case ParamCodeGCOven.ProgFTemp:
 					fmt = "CFP{0}";
 					break;
-				case ParamCodeGCOven.TempProgHoldTime:
+				case ParamCodeGCOven.ProgFTime:
 					fmt = "CFM{0}";
 					break;
 			}
@@ -154,7 +154,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 			float nValue = value;
 			switch( id )
 			{
-				case ParamCodeGCOven.UseCRG:
+				case ParamCodeGCOven.CRGOn:
 					ushort inputUse = (ushort)value;
 
 					// Only bit 0 of CRGC carries the CRG use flag. The other bits are kept from
@@ -175,7 +175,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 						nValue = nSetValue;
 					}
 					break;
-				case ParamCodeGCOven.CustomCoolingRate:
+				case ParamCodeGCOven.CoolingRate_Custom:
 					// A custom rate only takes effect in Custom mode, so CORT is switched to
 					// Custom before the rate is written.
 					base.SetValue<int>( "CORT", (int)OvenCoolingRateMode.Custom );
@@ -205,7 +205,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 			float value = 0.0f;
 			switch( id )
 			{
-				case ParamCodeGCOven.UseCRG:
+				case ParamCodeGCOven.CRGOn:
 					ushort v = base.GetValue<ushort>( cmd );
 					// Only the use flag in bit 0 is reported, as 1.0 or 0.0. Other bits of CRGC
 					// are ignored.
@@ -252,10 +252,10 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 			{
 				// Only these two ids are supported, and both test the column-oven heater bit of
 				// the FRDY ready word. Every other id throws.
-				case ParamCodeGCOven.Temperature:
-				case ParamCodeGCOven.InitTemperature:
+				case ParamCodeGCOven.TempRdy:
+				case ParamCodeGCOven.Temp:
 					cmd = "FRDY";
-					flag = (ushort)NCBMTools.GetFRDYFlagValue( HeaterPort.ColumnOven );
+					flag = (ushort)NCBMTools.GetFRDYFlagValue( HeaterPort.Oven );
 					break;
 				default:
 					break;
@@ -342,7 +342,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 		{
 			// The target and current temperature share one firmware command. Set and Get use the
 			// operating parameter, while MonitTemperarture reads the monitor value.
-			string cmd = GetFwCmd.GetHeaterTemperatureCommand( HeaterPort.ColumnOven );
+			string cmd = GetFwCmd.GetHeaterTemperatureCommand( HeaterPort.Oven );
 			base.SetValue<float>( cmd, value );
 		}
 
@@ -352,7 +352,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 		/// <returns>Target Temperature.</returns>
 		public float GetTemperature()
 		{
-			string cmd = GetFwCmd.GetHeaterTemperatureCommand( HeaterPort.ColumnOven );
+			string cmd = GetFwCmd.GetHeaterTemperatureCommand( HeaterPort.Oven );
 			return base.GetValue<float>( cmd );
 		}
 
@@ -362,7 +362,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 		/// <returns>Current Temperature.</returns>
 		public float MonitTemperarture()
 		{
-			string cmd = GetFwCmd.GetHeaterTemperatureCommand( HeaterPort.ColumnOven );
+			string cmd = GetFwCmd.GetHeaterTemperatureCommand( HeaterPort.Oven );
 			return base.MonitValue<float>( cmd );
 		}
 
@@ -387,7 +387,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 		/// </summary>
 		public void SetTemperatureProgramInitHoldTime( float value )
 		{
-			string cmd = GetFwCmd.GetHeaterTemperatureProgramInitTimeCommand( HeaterPort.ColumnOven );
+			string cmd = GetFwCmd.GetHeaterTemperatureProgramInitTimeCommand( HeaterPort.Oven );
 			base.SetValue<float>( cmd, value );
 		}
 
@@ -396,7 +396,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 		/// </summary>
 		public float GetTemperatureProgramInitHoldTime()
 		{
-			string cmd = GetFwCmd.GetHeaterTemperatureProgramInitTimeCommand( HeaterPort.ColumnOven );
+			string cmd = GetFwCmd.GetHeaterTemperatureProgramInitTimeCommand( HeaterPort.Oven );
 			return base.GetValue<float>( cmd );
 		}
 		#endregion
@@ -448,7 +448,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 		/// <param name="value">Max. Temperature.</param>
 		public void SetMaxTemperature( float value )
 		{
-			string cmd = GetFwCmd.GetHeaterMaxTempCommand( HeaterPort.ColumnOven );
+			string cmd = GetFwCmd.GetHeaterMaxTempCommand( HeaterPort.Oven );
 			base.SetValue<float>( cmd, value );
 		}
 
@@ -458,7 +458,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 		/// <returns>Max. Temperature.</returns>
 		public float GetMaxTemperature()
 		{
-			string cmd = GetFwCmd.GetHeaterMaxTempCommand( HeaterPort.ColumnOven );
+			string cmd = GetFwCmd.GetHeaterMaxTempCommand( HeaterPort.Oven );
 			return base.GetValue<float>( cmd );
 		}
 

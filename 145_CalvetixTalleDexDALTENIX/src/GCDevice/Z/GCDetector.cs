@@ -111,78 +111,78 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
             switch (id)
             {
-                case ParamCodeGCDet.DET_RANGE:
+                case ParamCodeGCDet.Range:
                     command = GetFwCmd.GetDetRangeCommand(_detNo);
                     break;
-                case ParamCodeGCDet.DET_POLARITY:
+                case ParamCodeGCDet.Polarity:
                     command = GetFwCmd.GetDetPolarityCommand(_detNo);
                     break;
-                case ParamCodeGCDet.DET_CURRENT:
+                case ParamCodeGCDet.Current:
                     command = GetFwCmd.GetDetCurrentCommand(_detNo);
                     break;
-                case ParamCodeGCDet.FTD_MODE:
+                case ParamCodeGCDet.FTDMode:
                     command = GetFwCmd.GetDetFTDModeCommand(_detNo);
                     break;
-                case ParamCodeGCDet.FTD_VOLT:
+                case ParamCodeGCDet.FTDVoltage:
                     command = GetFwCmd.GetDetFTDVoltageCommand(_detNo);
                     break;
-                case ParamCodeGCDet.HEATER_TEMP:
+                case ParamCodeGCDet.Temperature:
                     command = GetFwCmd.GetHeaterTemperatureCommand(_detConfig.HeaterPort);
                     break;
-                case ParamCodeGCDet.PRH_TEMP:
+                case ParamCodeGCDet.PreHeaterTemp:
                     command = GetFwCmd.GetHeaterTemperatureCommand(_detConfig.PreheaterPort);
                     break;
-                case ParamCodeGCDet.MAKEUP_GAS:
+                case ParamCodeGCDet.MakeupGas:
                     command = GetFwCmd.GetDetMakeupGasCommand(_detConfig.DetAPCPort);
                     break;
-                case ParamCodeGCDet.MAKEUP_FLOW:
+                case ParamCodeGCDet.MakeupFlow:
                     command = GetFwCmd.GetDetMakeupFlowCommand(_detConfig.DetAPCPort);
                     break;
-                case ParamCodeGCDet.H2_GAS:
+                case ParamCodeGCDet.HydrogenFlow:
                     command = GetFwCmd.GetDetH2FlowCommand(_detConfig.DetAPCPort);
                     break;
-                case ParamCodeGCDet.AIR_GAS:
+                case ParamCodeGCDet.AirFlow:
                     command = GetFwCmd.GetDetAirFlowCommand(_detConfig.DetAPCPort);
                     break;
-                case ParamCodeGCDet.MAKEUP_FLOW_INIT_TIME:
+                case ParamCodeGCDet.MakeupProgITime:
                     command = GetFwCmd.GetDetMakeupFlowProgramInitTimeCommand(_detConfig.DetAPCPort);
                     break;
-                case ParamCodeGCDet.H2_FLOW_INIT_TIME:
+                case ParamCodeGCDet.HydrogenProgITime:
                     command = GetFwCmd.GetDetH2FlowProgramInitTimeCommand(_detConfig.DetAPCPort);
                     break;
-                case ParamCodeGCDet.AIR_FLOW_INIT_TIME:
+                case ParamCodeGCDet.AirProgITime:
                     command = GetFwCmd.GetDetAirFlowProgramInitTimeCommand(_detConfig.DetAPCPort);
                     break;
-                case ParamCodeGCDet.MAKEUP_R_FLOW:
+                case ParamCodeGCDet.MakeupFlowR:
                     command = GetFwCmd.GetDetMakeupFlowCommand(_detConfig.DetAPCPortR);
                     break;
-                case ParamCodeGCDet.H2_R_FLOW:
+                case ParamCodeGCDet.HydrogenFlowR:
                     command = GetFwCmd.GetDetH2FlowCommand(_detConfig.DetAPCPortR);
                     break;
-                case ParamCodeGCDet.AIR_R_FLOW:
+                case ParamCodeGCDet.AirFlowR:
                     command = GetFwCmd.GetDetAirFlowCommand(_detConfig.DetAPCPortR);
                     break;
-                case ParamCodeGCDet.FPD_FILTER:
+                case ParamCodeGCDet.FPDFilter:
                     command = GetFwCmd.GetDetFPDFilterCommand(_detNo);
                     break;
-                case ParamCodeGCDet.TCD_PREAMP:
+                case ParamCodeGCDet.TCDPreamp:
                     command = GetFwCmd.GetDetTCDPreampCommand(_detNo);
                     break;
-                case ParamCodeGCDet.A_FLOW_INT_ON_OFF:
+                case ParamCodeGCDet.ColumnMakeupFlowConstantMode:
                     command = "CMFC";
                     break;
-                case ParamCodeGCDet.DET_SIGNAL:
+                case ParamCodeGCDet.Signal:
                     command = GetFwCmd.GetDetSignalCommand(_detNo);
                     break;
-                case ParamCodeGCDet.SAMPLING_RATE:
+                case ParamCodeGCDet.SamplingRate:
                     break;
-                case ParamCodeGCDet.DATA_ACQ:
+                case ParamCodeGCDet.SignalOn:
                     break;
-                case ParamCodeGCDet.DATA_ACQ_TIME:
+                case ParamCodeGCDet.StopTime:
                     break;
-                case ParamCodeGCDet.DET_DELAY_TIME:
+                case ParamCodeGCDet.DelayTime:
                     break;
-                case ParamCodeGCDet.DET_SUBT_ON_OFF:
+                case ParamCodeGCDet.SubDetNo:
                     break;
 
                 default:
@@ -207,31 +207,31 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
             switch (code)
             {
-                case ParamCodeGCDet.MAKEUP_FLOW_PROG_RATE:
+                case ParamCodeGCDet.MakeupProgRate:
                     cmdFmt = "M{1}R{0}";
                     break;
-                case ParamCodeGCDet.MAKEUP_FLOW_PROG_FINAL_FLOW:
+                case ParamCodeGCDet.MakeupProgFValue:
                     cmdFmt = "M{1}F{0}";
                     break;
-                case ParamCodeGCDet.MAKEUP_FLOW_PROG_HOLD_TIME:
+                case ParamCodeGCDet.MakeupProgFTime:
                     cmdFmt = "M{1}T{0}";
                     break;
-                case ParamCodeGCDet.H2_FLOW_PROG_RATE:
+                case ParamCodeGCDet.HydrogenProgRate:
                     cmdFmt = "H{1}R{0}";
                     break;
-                case ParamCodeGCDet.H2_FLOW_PROG_FINAL_FLOW:
+                case ParamCodeGCDet.HydrogenProgFValue:
                     cmdFmt = "H{1}F{0}";
                     break;
-                case ParamCodeGCDet.H2_FLOW_PROG_HOLD_TIME:
+                case ParamCodeGCDet.HydrogenProgFTime:
                     cmdFmt = "H{1}T{0}";
                     break;
-                case ParamCodeGCDet.AIR_FLOW_PROG_RATE:
+                case ParamCodeGCDet.AirProgRate:
                     cmdFmt = "R{1}R{0}";
                     break;
-                case ParamCodeGCDet.AIR_FLOW_PROG_FINAL_FLOW:
+                case ParamCodeGCDet.AirProgFValue:
                     cmdFmt = "R{1}F{0}";
                     break;
-                case ParamCodeGCDet.AIR_FLOW_PROG_HOLD_TIME:
+                case ParamCodeGCDet.AirProgFTime:
                     cmdFmt = "R{1}T{0}";
                     break;
                 default:
@@ -288,69 +288,69 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
             switch (id)
             {
-                case ParamCodeGCDet.DET_RANGE:
+                case ParamCodeGCDet.Range:
                     break;
-                case ParamCodeGCDet.DET_POLARITY:
+                case ParamCodeGCDet.Polarity:
                     break;
-                case ParamCodeGCDet.DET_CURRENT:
+                case ParamCodeGCDet.Current:
                     break;
-                case ParamCodeGCDet.FTD_MODE:
+                case ParamCodeGCDet.FTDMode:
                     break;
-                case ParamCodeGCDet.FTD_VOLT:
+                case ParamCodeGCDet.FTDVoltage:
                     break;
-                case ParamCodeGCDet.HEATER_TEMP:
+                case ParamCodeGCDet.Temperature:
                     break;
-                case ParamCodeGCDet.PRH_TEMP:
+                case ParamCodeGCDet.PreHeaterTemp:
                     break;
-                case ParamCodeGCDet.MAKEUP_GAS:
+                case ParamCodeGCDet.MakeupGas:
                     break;
-                case ParamCodeGCDet.MAKEUP_FLOW:
+                case ParamCodeGCDet.MakeupFlow:
                     break;
-                case ParamCodeGCDet.H2_GAS:
+                case ParamCodeGCDet.HydrogenFlow:
                     break;
-                case ParamCodeGCDet.AIR_GAS:
+                case ParamCodeGCDet.AirFlow:
                     break;
-                case ParamCodeGCDet.MAKEUP_FLOW_INIT_TIME:
+                case ParamCodeGCDet.MakeupProgITime:
                     break;
-                case ParamCodeGCDet.H2_FLOW_INIT_TIME:
+                case ParamCodeGCDet.HydrogenProgITime:
                     break;
-                case ParamCodeGCDet.AIR_FLOW_INIT_TIME:
+                case ParamCodeGCDet.AirProgITime:
                     break;
-                case ParamCodeGCDet.MAKEUP_R_FLOW:
+                case ParamCodeGCDet.MakeupFlowR:
                     break;
-                case ParamCodeGCDet.H2_R_FLOW:
+                case ParamCodeGCDet.HydrogenFlowR:
                     break;
-                case ParamCodeGCDet.AIR_R_FLOW:
+                case ParamCodeGCDet.AirFlowR:
                     break;
-                case ParamCodeGCDet.FPD_FILTER:
+                case ParamCodeGCDet.FPDFilter:
                     break;
-                case ParamCodeGCDet.TCD_PREAMP:
+                case ParamCodeGCDet.TCDPreamp:
                     break;
-                case ParamCodeGCDet.A_FLOW_INT_ON_OFF:
+                case ParamCodeGCDet.ColumnMakeupFlowConstantMode:
                     // Any nonzero value means on.
                     this.SetColumnMakeupFlowConstantMode((value == 0.0f) ? false : true);
                     return;
-                case ParamCodeGCDet.DET_SIGNAL:
+                case ParamCodeGCDet.Signal:
                     break;
-                case ParamCodeGCDet.SAMPLING_RATE:
+                case ParamCodeGCDet.SamplingRate:
                     this._samplingRate = value;
                     return;
-                case ParamCodeGCDet.DATA_ACQ:
+                case ParamCodeGCDet.SignalOn:
                     this._dataAcquire = (value == 0.0f) ? false : true;
                     return;
-                case ParamCodeGCDet.DATA_ACQ_TIME:
+                case ParamCodeGCDet.StopTime:
                     // Incoming times are divided by 60000, turning milliseconds into minutes. For
                     // example, 120000 is stored as 2.0. GetParameter multiplies by 60000 to
                     // convert back. SetDataAcqTime and SetDelayTime store their value without any
                     // conversion.
                     this._dataAcqTime = value / 60000.0f;
                     return;
-                case ParamCodeGCDet.DET_DELAY_TIME:
+                case ParamCodeGCDet.DelayTime:
                     // The delay time uses the same millisecond-to-minute conversion as the data
                     // acquisition time.
                     this._delayTime = value / 60000.0f;
                     return;
-                case ParamCodeGCDet.DET_SUBT_ON_OFF:
+                case ParamCodeGCDet.SubDetNo:
                     // The float is cut to an int and then treated as a DetNo. A value with no
                     // matching member is still cast without any check.
                     this.SetSubtractDetNo((DetNo)Enum.ToObject(typeof(DetNo), (int)value));
@@ -384,62 +384,62 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
             switch (id)
             {
-                case ParamCodeGCDet.DET_RANGE:
+                case ParamCodeGCDet.Range:
                     break;
-                case ParamCodeGCDet.DET_POLARITY:
+                case ParamCodeGCDet.Polarity:
                     break;
-                case ParamCodeGCDet.DET_CURRENT:
+                case ParamCodeGCDet.Current:
                     break;
-                case ParamCodeGCDet.FTD_MODE:
+                case ParamCodeGCDet.FTDMode:
                     break;
-                case ParamCodeGCDet.FTD_VOLT:
+                case ParamCodeGCDet.FTDVoltage:
                     break;
-                case ParamCodeGCDet.HEATER_TEMP:
+                case ParamCodeGCDet.Temperature:
                     break;
-                case ParamCodeGCDet.PRH_TEMP:
+                case ParamCodeGCDet.PreHeaterTemp:
                     break;
-                case ParamCodeGCDet.MAKEUP_GAS:
+                case ParamCodeGCDet.MakeupGas:
                     break;
-                case ParamCodeGCDet.MAKEUP_FLOW:
+                case ParamCodeGCDet.MakeupFlow:
                     break;
-                case ParamCodeGCDet.H2_GAS:
+                case ParamCodeGCDet.HydrogenFlow:
                     break;
-                case ParamCodeGCDet.AIR_GAS:
+                case ParamCodeGCDet.AirFlow:
                     break;
-                case ParamCodeGCDet.MAKEUP_FLOW_INIT_TIME:
+                case ParamCodeGCDet.MakeupProgITime:
                     break;
-                case ParamCodeGCDet.H2_FLOW_INIT_TIME:
+                case ParamCodeGCDet.HydrogenProgITime:
                     break;
-                case ParamCodeGCDet.AIR_FLOW_INIT_TIME:
+                case ParamCodeGCDet.AirProgITime:
                     break;
-                case ParamCodeGCDet.MAKEUP_R_FLOW:
+                case ParamCodeGCDet.MakeupFlowR:
                     break;
-                case ParamCodeGCDet.H2_R_FLOW:
+                case ParamCodeGCDet.HydrogenFlowR:
                     break;
-                case ParamCodeGCDet.AIR_R_FLOW:
+                case ParamCodeGCDet.AirFlowR:
                     break;
-                case ParamCodeGCDet.FPD_FILTER:
+                case ParamCodeGCDet.FPDFilter:
                     break;
-                case ParamCodeGCDet.TCD_PREAMP:
+                case ParamCodeGCDet.TCDPreamp:
                     break;
-                case ParamCodeGCDet.A_FLOW_INT_ON_OFF:
+                case ParamCodeGCDet.ColumnMakeupFlowConstantMode:
                     value = this.GetColumnMakeupFlowConstantMode() ? 1.0f : 0.0f;
                     return value;
-                case ParamCodeGCDet.DET_SIGNAL:
+                case ParamCodeGCDet.Signal:
                     break;
-                case ParamCodeGCDet.SAMPLING_RATE:
+                case ParamCodeGCDet.SamplingRate:
                     value = this._samplingRate;
                     return value;
-                case ParamCodeGCDet.DATA_ACQ:
+                case ParamCodeGCDet.SignalOn:
                     value = this._dataAcquire ? 1.0f : 0.0f;
                     return value;
-                case ParamCodeGCDet.DATA_ACQ_TIME:
+                case ParamCodeGCDet.StopTime:
                     value = this._dataAcqTime * 60000.0f;
                     return value;
-                case ParamCodeGCDet.DET_DELAY_TIME:
+                case ParamCodeGCDet.DelayTime:
                     value = this._delayTime * 60000.0f;
                     return value;
-                case ParamCodeGCDet.DET_SUBT_ON_OFF:
+                case ParamCodeGCDet.SubDetNo:
                     value = (int)this.GetSubtractDetNo();
                     return value;
 
@@ -468,7 +468,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
         public float MonitParameter(GC2Def.ParamCodeGCDet id)
         {
             // 一部ModelのMonitCommandと同じ処理を含んでいるので、一旦ここで直接処理する。
-            if(id != ParamCodeGCDet.FTD_ADJUST_STATUS)
+            if(id != ParamCodeGCDet.FTDRdy)
             {
                 // 上記以外はそのまま通過させるためだけの処理
             }
@@ -509,38 +509,38 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
             switch (id)
             {
-                case GC2Def.ParamCodeGCDet.HEATER_TEMP:
-                case GC2Def.ParamCodeGCDet.DET_TEMP:
+                case GC2Def.ParamCodeGCDet.Temperature:
+                case GC2Def.ParamCodeGCDet.TemperatureRdy:
                     onOff = this.IsReadyHeaterTemperature();
                     break;
-                case ParamCodeGCDet.PREHEATER_TEMP:
-                case ParamCodeGCDet.PRH_TEMP:
+                case ParamCodeGCDet.PreHeaterTempRdy:
+                case ParamCodeGCDet.PreHeaterTemp:
                     onOff = this.IsReadyPreheaterTemperature();
                     break;
-                case ParamCodeGCDet.MAKEUP_GAS_FLOW:
-                case ParamCodeGCDet.MAKEUP_GAS:
-                case ParamCodeGCDet.MAKEUP_FLOW:
-                case ParamCodeGCDet.A_FLOW_MF_ON_OFF:
+                case ParamCodeGCDet.MakeupRdy:
+                case ParamCodeGCDet.MakeupGas:
+                case ParamCodeGCDet.MakeupFlow:
+                case ParamCodeGCDet.MakeupPFMode:
                     onOff = this.IsReadyMakeup();
                     break;
-                case ParamCodeGCDet.H2_GAS:
-                case ParamCodeGCDet.H2_FLOW:
-                case ParamCodeGCDet.A_FLOW_HF_ON_OFF:
+                case ParamCodeGCDet.HydrogenFlow:
+                case ParamCodeGCDet.HydrogenRdy:
+                case ParamCodeGCDet.HydrogenPFMode:
                     onOff = this.IsReadyH2();
                     break;
-                case ParamCodeGCDet.AIR_GAS:
-                case ParamCodeGCDet.AIR_FLOW:
-                case ParamCodeGCDet.A_FLOW_RF_ON_OFF:
+                case ParamCodeGCDet.AirFlow:
+                case ParamCodeGCDet.AirRdy:
+                case ParamCodeGCDet.AirPFMode:
                     onOff = this.IsReadyAir();
                     break;
-                case ParamCodeGCDet.MAKEUP_R_FLOW:
-                case ParamCodeGCDet.MAKEUP_R_FLOW_INIT_TIME:
+                case ParamCodeGCDet.MakeupFlowR:
+                case ParamCodeGCDet.MakeupRdyR:
                     onOff = this.IsReadyMakeup_R();
                     break;
-                case ParamCodeGCDet.H2_R_FLOW:
+                case ParamCodeGCDet.HydrogenFlowR:
                     onOff = this.IsReadyH2_R();
                     break;
-                case ParamCodeGCDet.AIR_R_FLOW:
+                case ParamCodeGCDet.AirFlowR:
                     onOff = this.IsReadyAir_R();
                     break;
 
@@ -626,33 +626,33 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             // An unlisted code is ignored without any error.
             switch (code)
             {
-                case ParamCodeGCDet.MAKEUP_GAS:
-                case ParamCodeGCDet.MAKEUP_FLOW:
-                case ParamCodeGCDet.A_FLOW_MF_ON_OFF:
+                case ParamCodeGCDet.MakeupGas:
+                case ParamCodeGCDet.MakeupFlow:
+                case ParamCodeGCDet.MakeupPFMode:
                     MakeupGasOnOff(on);
                     break;
-                case ParamCodeGCDet.H2_GAS:
-                case ParamCodeGCDet.A_FLOW_HF_ON_OFF:
+                case ParamCodeGCDet.HydrogenFlow:
+                case ParamCodeGCDet.HydrogenPFMode:
                     H2OnOff(on);
                     break;
-                case ParamCodeGCDet.AIR_GAS:
-                case ParamCodeGCDet.A_FLOW_RF_ON_OFF:
+                case ParamCodeGCDet.AirFlow:
+                case ParamCodeGCDet.AirPFMode:
                     AirOnOff(on);
                     break;
 
-                case ParamCodeGCDet.DET_ON_OFF:
+                case ParamCodeGCDet.Detector_OnOff:
                     DetectorOnOff(on);
                     break;
-                case ParamCodeGCDet.FLAME_ON_OFF:
+                case ParamCodeGCDet.Flame_OnOff:
                     FlameOnOff(on);
                     break;
-                case ParamCodeGCDet.POWER_CTRL_ON_OFF:
+                case ParamCodeGCDet.PowerControl_OnOff:
                     PowerControlOnOff(on);
                     break;
-                case ParamCodeGCDet.FTD_ADJUST_ON_OFF:
+                case ParamCodeGCDet.Adjustment_OnOff:
                     FTDAdjustOnOff(on);
                     break;
-                case ParamCodeGCDet.POWER_ON_OFF:
+                case ParamCodeGCDet.Plasma_OnOff:
                     PlasmaOnOff(on);
                     break;
 
@@ -676,33 +676,33 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             // An unlisted code reads as off.
             switch (code)
             {
-                case ParamCodeGCDet.MAKEUP_GAS:
-                case ParamCodeGCDet.MAKEUP_FLOW:
-                case ParamCodeGCDet.A_FLOW_MF_ON_OFF:
+                case ParamCodeGCDet.MakeupGas:
+                case ParamCodeGCDet.MakeupFlow:
+                case ParamCodeGCDet.MakeupPFMode:
                     onOff = this.IsMakeupGasOnOff();
                     break;
-                case ParamCodeGCDet.H2_GAS:
-                case ParamCodeGCDet.A_FLOW_HF_ON_OFF:
+                case ParamCodeGCDet.HydrogenFlow:
+                case ParamCodeGCDet.HydrogenPFMode:
                     onOff = this.IsH2OnOff();
                     break;
-                case ParamCodeGCDet.AIR_GAS:
-                case ParamCodeGCDet.A_FLOW_RF_ON_OFF:
+                case ParamCodeGCDet.AirFlow:
+                case ParamCodeGCDet.AirPFMode:
                     onOff = this.IsAirOnOff();
                     break;
 
-                case ParamCodeGCDet.DET_ON_OFF:
+                case ParamCodeGCDet.Detector_OnOff:
                     onOff = this.IsDetectorOnOff();
                     break;
-                case ParamCodeGCDet.FLAME_ON_OFF:
+                case ParamCodeGCDet.Flame_OnOff:
                     onOff = this.IsFlameOnOff();
                     break;
-                case ParamCodeGCDet.POWER_CTRL_ON_OFF:
+                case ParamCodeGCDet.PowerControl_OnOff:
                     onOff = this.IsPowerControlOnOff();
                     break;
-                case ParamCodeGCDet.FTD_ADJUST_ON_OFF:
+                case ParamCodeGCDet.Adjustment_OnOff:
                     onOff = this.IsFTDAdjustOnOff();
                     break;
-                case ParamCodeGCDet.POWER_ON_OFF:
+                case ParamCodeGCDet.Plasma_OnOff:
                     onOff = this.IsPlasmaOnOff();
                     break;
 
@@ -1549,10 +1549,10 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             DetPolarityValue val = DetPolarityValue.Positive;
             switch (polarity)
             {
-                case DetPolarity.POSITIVE:
+                case DetPolarity.Positive:
                     val = DetPolarityValue.Positive;
                     break;
-                case DetPolarity.NEGATIVE:
+                case DetPolarity.Negative:
                 default:
                     val = DetPolarityValue.Negative;
                     break;
@@ -1569,14 +1569,14 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             string cmd = GetFwCmd.GetDetPolarityCommand(_detNo);
             DetPolarityValue polVal = GetValue<DetPolarityValue>(cmd);
             // Any unknown value read back from the instrument is reported as NEGATIVE.
-            DetPolarity val = DetPolarity.NEGATIVE;
+            DetPolarity val = DetPolarity.Negative;
             if (polVal == DetPolarityValue.Positive)
             {
-                val = DetPolarity.POSITIVE;
+                val = DetPolarity.Positive;
             }
             else if (polVal == DetPolarityValue.Negative)
             {
-                val = DetPolarity.NEGATIVE;
+                val = DetPolarity.Negative;
             }
             return val;
         }
@@ -1605,7 +1605,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
         /// フィラメント制御モードの設定を行う
         /// </summary>
         /// <param name="ftdMode"></param>
-        public void SetFTDMode(FTDFilamentCtrlMode ftdMode)
+        public void SetFTDMode(FilamentCtrlMode ftdMode)
         {
             string cmd = GetFwCmd.GetDetFTDModeCommand(_detNo);
             // The mode is sent as its integer value carried in a float.
@@ -1617,13 +1617,13 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
         /// フィラメント制御モードの設定値を取得する
         /// </summary>
         /// <returns></returns>
-        public FTDFilamentCtrlMode GetFTDMode()
+        public FilamentCtrlMode GetFTDMode()
         {
             string cmd = GetFwCmd.GetDetFTDModeCommand(_detNo);
             Int32 value = GetValue<Int32>(cmd);
             // Enum.ToObject accepts values that have no matching member, so the result may be an
             // unnamed mode.
-            FTDFilamentCtrlMode ret = (FTDFilamentCtrlMode)Enum.ToObject(typeof(FTDFilamentCtrlMode), value);
+            FilamentCtrlMode ret = (FilamentCtrlMode)Enum.ToObject(typeof(FilamentCtrlMode), value);
             return ret;
         }
 
@@ -1656,7 +1656,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
         public void SetSubtractDetNo(DetNo subtDetNo)
         {
             // When SDN is OFF, the subtraction setting is left alone and the call does nothing.
-            if (_sdnValue == SDNValue.OFF)
+            if (_sdnValue == SDNValue.None)
             {
                 // 0は部品としては動かさない。
                 return;
@@ -1670,7 +1670,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
             // NONE switches the signal type to 0 and leaves the stored subtract detector number as
             // it is.
-            if (subtDetNo == DetNo.NONE)
+            if (subtDetNo == DetNo.None)
             {
                 sigType = 0;
                 SetValue<float>(cmdSigType, sigType);
@@ -1689,11 +1689,11 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
         /// </summary>
         public DetNo GetSubtractDetNo()
         {
-            DetNo ret = DetNo.NONE;
+            DetNo ret = DetNo.None;
 
-            if (_sdnValue == SDNValue.OFF)
+            if (_sdnValue == SDNValue.None)
             {
-                return DetNo.NONE;
+                return DetNo.None;
             }
 
             string cmdSigType = GetFwCmd.GetDetSignalTypeCommand(_sdnValue);
@@ -1706,7 +1706,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             // stored.
             if (sigType == 0)
             {
-                ret = DetNo.NONE;    // SDNがoffの場合
+                ret = DetNo.None;    // SDNがoffの場合
             }
             else
             {
@@ -1737,18 +1737,18 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             // position 0, so bit 0 is the one changed.
             switch (_detConfig.DetAPCPort)
             {
-                case DetAPCNo.DA1:
+                case DetAPCNo.DetAPC1:
                     mask = 0xFFFE;
                     break;
-                case DetAPCNo.DA2:
+                case DetAPCNo.DetAPC2:
                     bit <<= 1;
                     mask = 0xFFFD;
                     break;
-                case DetAPCNo.DA3:
+                case DetAPCNo.DetAPC3:
                     bit <<= 2;
                     mask = 0xFFFB;
                     break;
-                case DetAPCNo.DA4:
+                case DetAPCNo.DetAPC4:
                     bit <<= 3;
                     mask = 0xFFF7;
                     break;
@@ -1797,16 +1797,16 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
             switch (_detConfig.DetAPCPort)
             {
-                case DetAPCNo.DA1:
+                case DetAPCNo.DetAPC1:
                     mask = 0x01;
                     break;
-                case DetAPCNo.DA2:
+                case DetAPCNo.DetAPC2:
                     mask = 0x02;
                     break;
-                case DetAPCNo.DA3:
+                case DetAPCNo.DetAPC3:
                     mask = 0x04;
                     break;
-                case DetAPCNo.DA4:
+                case DetAPCNo.DetAPC4:
                     mask = 0x08;
                     break;
             }
@@ -2413,7 +2413,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                 // Here SDN is read from the parameter copy, while the constructor reads it through
                 // GetValue.
                 SDNValue sdnVal = this._param.GetValue<SDNValue>(cmd);
-                if (sdnVal == SDNValue.OFF)
+                if (sdnVal == SDNValue.None)
                 {
                     this._monitIntensityCommand = string.Empty;
                 }

@@ -2,6 +2,7 @@ using System;
 using Calvetix.TalleDex.GC2Def;
 using Calvetix.TalleDex.DALTENIX.Tools;
 using Calvetix.TalleDex.DALTENIX.DataClass;
+using Calvetix.TalleDex.DALTENIX.Def;
 
 namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 {
@@ -11,7 +12,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
     /// </summary>
     internal class GCHeater : GCUnitBase, IGCZInstrumentHeater, IDirectMode, IGCZHeater_ParameterOperationByCode
     {
-        private HeaterPort _heaterPort = HeaterPort.NotDef;
+        private HeaterPort _heaterPort = HeaterPort.None;
         private Calvetix.TalleDex.DALTENIX.DataClass.GCZHeaterConfig _heaterConfig = null;
 
         public GCHeater(GCDevice.Common.GCMonit gcMonit, GCDevice.Common.GCParam gcParam, Comn.GCCmd gcCmd, HeaterPort portNo, Calvetix.TalleDex.DALTENIX.DataClass.GCZHeaterConfig heaterConf)
@@ -32,13 +33,13 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             string cmd = string.Empty;
             switch (id)
             {
-                case ParamCodeGCHeater.CurTemp:
+                case ParamCodeGCHeater.GCHeat_Temp:
                     cmd = GetFwCmd.GetHeaterTemperatureCommand(_heaterPort);
                     break;
-                case ParamCodeGCHeater.MaxTemp:
+                case ParamCodeGCHeater.GCHeat_TempMax:
                     cmd = GetFwCmd.GetHeaterMaxTempCommand(_heaterPort);
                     break;
-                case ParamCodeGCHeater.TempProgramInitHoldTime:
+                case ParamCodeGCHeater.GCHeat_ProgITime:
                     cmd = GetFwCmd.GetHeaterTemperatureProgramInitTimeCommand(_heaterPort);
                     break;
                 default:
@@ -87,8 +88,8 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             ushort flag;
             switch (id)
             {
-                case ParamCodeGCHeater.Temp:
-                case ParamCodeGCHeater.CurTemp:
+                case ParamCodeGCHeater.GCHeat_TempRdy:
+                case ParamCodeGCHeater.GCHeat_Temp:
                     cmd = "FRDY";
                     stat = this.MonitValue<ushort>(cmd);
                     flag = (ushort)NCBMTools.GetFRDYFlagValue(_heaterPort);
@@ -212,9 +213,9 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                 bool isenable = false;
                 switch (_heaterPort)
                 {
-                    case HeaterPort.TCD:
-                    case HeaterPort.FL:
-                    case HeaterPort.Valve:
+                    case HeaterPort.SatelliteOven:
+                    case HeaterPort.INJ2:
+                    case HeaterPort.AUX5:
 
                         isenable = true;
                         break;

@@ -10,7 +10,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
     /// <summary>
     /// 注入口
     /// </summary>
-    internal class GCInjectionPort : GCUnitBase, DALTENIX.GCDevice.Z.IGCZInstrumentInjectionPort, DALTENIX.Common.IDirectMode, DALTENIX.GCDevice.Z.IGCZInjectionPort_ParameterOperationByCode
+    internal class GCInjectionPort : GCUnitBase, DALTENIX.IGCZInstrumentInjectionPort, DALTENIX.IDirectMode, DALTENIX.IGCZInjectionPort_ParameterOperationByCode
     {
         private DALTENIX.DataClass.GCZInjectionPortConfig _injConfig;//注入口構成情報
 
@@ -44,51 +44,51 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             string cmd = string.Empty;//OCSが不明なものは空を返す
             switch (id)
             {
-                case GC2Def.ParamCodeGCInj.HeaterMaxTemperature: cmd = DALTENIX.Tools.GetFwCmd.GetHeaterMaxTempCommand(_injConfig.HeaterPort); break;
-                case GC2Def.ParamCodeGCInj.HeaterTemperature: cmd = DALTENIX.Tools.GetFwCmd.GetHeaterTemperatureCommand(_injConfig.HeaterPort); break;
-                case GC2Def.ParamCodeGCInj.HeaterTemperatureProgramInitTime: cmd = DALTENIX.Tools.GetFwCmd.GetHeaterTemperatureProgramInitTimeCommand(_injConfig.HeaterPort); break;
+                case GC2Def.ParamCodeGCInj.TempMax: cmd = DALTENIX.Tools.GetFwCmd.GetHeaterMaxTempCommand(_injConfig.HeaterPort); break;
+                case GC2Def.ParamCodeGCInj.Temp: cmd = DALTENIX.Tools.GetFwCmd.GetHeaterTemperatureCommand(_injConfig.HeaterPort); break;
+                case GC2Def.ParamCodeGCInj.TempProgITime: cmd = DALTENIX.Tools.GetFwCmd.GetHeaterTemperatureProgramInitTimeCommand(_injConfig.HeaterPort); break;
                 // These fixed commands do not depend on the configured ports.
-                case GC2Def.ParamCodeGCInj.OvencoolingFan: cmd = "OCIF"; break;
-                case GC2Def.ParamCodeGCInj.PTVFanTemperature: cmd = "PTVF"; break;
-                case GC2Def.ParamCodeGCInj.CRGC: cmd = "CRGC"; break;
+                case GC2Def.ParamCodeGCInj.FanOn: cmd = "OCIF"; break;
+                case GC2Def.ParamCodeGCInj.FanTemp: cmd = "PTVF"; break;
+                case GC2Def.ParamCodeGCInj.CRGOn: cmd = "CRGC"; break;
 
                 case GC2Def.ParamCodeGCInj.CarPress: cmd = DALTENIX.Tools.GetFwCmd.GetCarPressCommand(_injConfig.FlowPort); break;
-                case GC2Def.ParamCodeGCInj.CarPressProgInitTime: cmd = DALTENIX.Tools.GetFwCmd.GetCarPressProgInitTimeCommand(_injConfig.FlowPort); break;
+                case GC2Def.ParamCodeGCInj.CarPressProgITime: cmd = DALTENIX.Tools.GetFwCmd.GetCarPressProgInitTimeCommand(_injConfig.FlowPort); break;
 
                 case GC2Def.ParamCodeGCInj.CarFlow: cmd = DALTENIX.Tools.GetFwCmd.GetCarFlowCommand(_injConfig.FlowPort); break;
-                case GC2Def.ParamCodeGCInj.CarFlowProgInitTime: cmd = DALTENIX.Tools.GetFwCmd.GetCarFlowProgInitTimeCommand(_injConfig.FlowPort); break;
-                case GC2Def.ParamCodeGCInj.CarPurgeFlow: cmd = DALTENIX.Tools.GetFwCmd.GetCarPurgeFlowCommand(_injConfig.FlowPort); break;
-                case GC2Def.ParamCodeGCInj.CarPurgeFlowProgInitTime: cmd = DALTENIX.Tools.GetFwCmd.GetCarPurgeFlowProgInitTimeCommand(_injConfig.FlowPort); break;
-                case GC2Def.ParamCodeGCInj.CarLinearVelocity: cmd = DALTENIX.Tools.GetFwCmd.GetCarLinearVelocityCommand(_injConfig.FlowPort); break;
-                case GC2Def.ParamCodeGCInj.CarSplitRatio: cmd = DALTENIX.Tools.GetFwCmd.GetCarSplitRatioCommand(_injConfig.FlowPort); break;
-                case GC2Def.ParamCodeGCInj.CarSplitMode: cmd = DALTENIX.Tools.GetFwCmd.GetCarSplitModeCommand(_injConfig.FlowPort); break;
+                case GC2Def.ParamCodeGCInj.CarFlowProgITime: cmd = DALTENIX.Tools.GetFwCmd.GetCarFlowProgInitTimeCommand(_injConfig.FlowPort); break;
+                case GC2Def.ParamCodeGCInj.PurgeFlow: cmd = DALTENIX.Tools.GetFwCmd.GetCarPurgeFlowCommand(_injConfig.FlowPort); break;
+                case GC2Def.ParamCodeGCInj.PurgeProgITime: cmd = DALTENIX.Tools.GetFwCmd.GetCarPurgeFlowProgInitTimeCommand(_injConfig.FlowPort); break;
+                case GC2Def.ParamCodeGCInj.CarLineVelo: cmd = DALTENIX.Tools.GetFwCmd.GetCarLinearVelocityCommand(_injConfig.FlowPort); break;
+                case GC2Def.ParamCodeGCInj.CarSplRatio: cmd = DALTENIX.Tools.GetFwCmd.GetCarSplitRatioCommand(_injConfig.FlowPort); break;
+                case GC2Def.ParamCodeGCInj.CarSplMode: cmd = DALTENIX.Tools.GetFwCmd.GetCarSplitModeCommand(_injConfig.FlowPort); break;
                 case GC2Def.ParamCodeGCInj.CarCtrlMode: cmd = DALTENIX.Tools.GetFwCmd.GetCarCtrlModeCommand(_injConfig.FlowPort); break;
-                case GC2Def.ParamCodeGCInj.CarColumnFlow: cmd = DALTENIX.Tools.GetFwCmd.GetCarColumnFlowCommand(_injConfig.FlowPort); break;
-                case GC2Def.ParamCodeGCInj.CarSamplingTime: cmd = DALTENIX.Tools.GetFwCmd.GetCarSamplingTimeCommand(_injConfig.FlowPort); break;
-                case GC2Def.ParamCodeGCInj.CarSplitterFixMode: cmd = DALTENIX.Tools.GetFwCmd.GetCarSplitterFixModeCommand(_injConfig.FlowPort); break;
-                case GC2Def.ParamCodeGCInj.CarSplitterFixTime: cmd = DALTENIX.Tools.GetFwCmd.GetCarSplitterFixTimeCommand(_injConfig.FlowPort); break;
-                case GC2Def.ParamCodeGCInj.CarHighPressMode: cmd = DALTENIX.Tools.GetFwCmd.GetCarHighPressModeCommand(_injConfig.FlowPort); break;
-                case GC2Def.ParamCodeGCInj.CarHighPressPress: cmd = DALTENIX.Tools.GetFwCmd.GetCarHighPressPressCommand(_injConfig.FlowPort); break;
-                case GC2Def.ParamCodeGCInj.CarHighPressTime: cmd = DALTENIX.Tools.GetFwCmd.GetCarHighPressTimeCommand(_injConfig.FlowPort); break;
+                case GC2Def.ParamCodeGCInj.CarColmFlow: cmd = DALTENIX.Tools.GetFwCmd.GetCarColumnFlowCommand(_injConfig.FlowPort); break;
+                case GC2Def.ParamCodeGCInj.CarSmplTime: cmd = DALTENIX.Tools.GetFwCmd.GetCarSamplingTimeCommand(_injConfig.FlowPort); break;
+                case GC2Def.ParamCodeGCInj.CarSplFixMode: cmd = DALTENIX.Tools.GetFwCmd.GetCarSplitterFixModeCommand(_injConfig.FlowPort); break;
+                case GC2Def.ParamCodeGCInj.CarSplFixTime: cmd = DALTENIX.Tools.GetFwCmd.GetCarSplitterFixTimeCommand(_injConfig.FlowPort); break;
+                case GC2Def.ParamCodeGCInj.CarHiPressMode: cmd = DALTENIX.Tools.GetFwCmd.GetCarHighPressModeCommand(_injConfig.FlowPort); break;
+                case GC2Def.ParamCodeGCInj.CarHiPressPress: cmd = DALTENIX.Tools.GetFwCmd.GetCarHighPressPressCommand(_injConfig.FlowPort); break;
+                case GC2Def.ParamCodeGCInj.CarHiPressTime: cmd = DALTENIX.Tools.GetFwCmd.GetCarHighPressTimeCommand(_injConfig.FlowPort); break;
                 case GC2Def.ParamCodeGCInj.CarGasSaveMode: cmd = DALTENIX.Tools.GetFwCmd.GetCarGasSaveModeCommand(_injConfig.FlowPort); break;
                 case GC2Def.ParamCodeGCInj.CarGasSaveTime: cmd = DALTENIX.Tools.GetFwCmd.GetCarGasSaveTimeCommand(_injConfig.FlowPort); break;
                 case GC2Def.ParamCodeGCInj.CarGasSaveRatio: cmd = DALTENIX.Tools.GetFwCmd.GetCarGasSaveRatioCommand(_injConfig.FlowPort); break;
 
                 // R codes use the same command builders as the main codes but take the right or
                 // reference port, so main and R values are separate commands.
-                case GC2Def.ParamCodeGCInj.CarR_Flow: cmd = DALTENIX.Tools.GetFwCmd.GetCarFlowCommand(_injConfig.GetRightOrRefGasCarPort()); break;
-                case GC2Def.ParamCodeGCInj.CarR_FlowProgInitTime: cmd = DALTENIX.Tools.GetFwCmd.GetCarFlowProgInitTimeCommand(_injConfig.GetRightOrRefGasCarPort()); break;
-                case GC2Def.ParamCodeGCInj.CarColumnDiameter: cmd = DALTENIX.Tools.GetFwCmd.GetCarColumnDiameterCommand(_injConfig.FlowPort); break;
-                case GC2Def.ParamCodeGCInj.CarColumnFilmThickness: cmd = DALTENIX.Tools.GetFwCmd.GetCarColumnFilmThickCommand(_injConfig.FlowPort); break;
-                case GC2Def.ParamCodeGCInj.CarColumnLength: cmd = DALTENIX.Tools.GetFwCmd.GetCarColumnLengthCommand(_injConfig.FlowPort); break;
-                case GC2Def.ParamCodeGCInj.CarR_ColumnDiameter: cmd = DALTENIX.Tools.GetFwCmd.GetCarColumnDiameterCommand(_injConfig.GetRightOrRefGasCarPort()); break;
-                case GC2Def.ParamCodeGCInj.CarR_ColumnFilmThickness: cmd = DALTENIX.Tools.GetFwCmd.GetCarColumnFilmThickCommand(_injConfig.GetRightOrRefGasCarPort()); break;
-                case GC2Def.ParamCodeGCInj.CarR_ColumnLength: cmd = DALTENIX.Tools.GetFwCmd.GetCarColumnLengthCommand(_injConfig.GetRightOrRefGasCarPort()); break;
+                case GC2Def.ParamCodeGCInj.CarRFlow: cmd = DALTENIX.Tools.GetFwCmd.GetCarFlowCommand(_injConfig.GetRightOrRefGasCarPort()); break;
+                case GC2Def.ParamCodeGCInj.CarRFlowProgITim2: cmd = DALTENIX.Tools.GetFwCmd.GetCarFlowProgInitTimeCommand(_injConfig.GetRightOrRefGasCarPort()); break;
+                case GC2Def.ParamCodeGCInj.CarColmDiam: cmd = DALTENIX.Tools.GetFwCmd.GetCarColumnDiameterCommand(_injConfig.FlowPort); break;
+                case GC2Def.ParamCodeGCInj.CarColmFilmThick: cmd = DALTENIX.Tools.GetFwCmd.GetCarColumnFilmThickCommand(_injConfig.FlowPort); break;
+                case GC2Def.ParamCodeGCInj.CarColmLen: cmd = DALTENIX.Tools.GetFwCmd.GetCarColumnLengthCommand(_injConfig.FlowPort); break;
+                case GC2Def.ParamCodeGCInj.CarRColmDiam: cmd = DALTENIX.Tools.GetFwCmd.GetCarColumnDiameterCommand(_injConfig.GetRightOrRefGasCarPort()); break;
+                case GC2Def.ParamCodeGCInj.CarRColmFilmThick: cmd = DALTENIX.Tools.GetFwCmd.GetCarColumnFilmThickCommand(_injConfig.GetRightOrRefGasCarPort()); break;
+                case GC2Def.ParamCodeGCInj.CarRColmLen: cmd = DALTENIX.Tools.GetFwCmd.GetCarColumnLengthCommand(_injConfig.GetRightOrRefGasCarPort()); break;
 
-                case GC2Def.ParamCodeGCInj.CarPrimaryPress: cmd = DALTENIX.Tools.GetFwCmd.GetCarMonitPrimaryPressureCommand(_injConfig.FlowPort); break;
-                case GC2Def.ParamCodeGCInj.CarBackFlushMode: cmd = DALTENIX.Tools.GetFwCmd.GetCarBackFlushModeCommand(_injConfig.FlowPort); break;
-                case GC2Def.ParamCodeGCInj.CarColumnFlowProgInitTime: cmd = DALTENIX.Tools.GetFwCmd.GetCarColumnFlowProgInitTimeCommand(_injConfig.FlowPort); break;
-                case GC2Def.ParamCodeGCInj.CarLinearVelocityProgInitTime: cmd = DALTENIX.Tools.GetFwCmd.GetCarLinearVelocityProgInitTimeCommand(_injConfig.FlowPort); break;
+                case GC2Def.ParamCodeGCInj.MonitPrimePress: cmd = DALTENIX.Tools.GetFwCmd.GetCarMonitPrimaryPressureCommand(_injConfig.FlowPort); break;
+                case GC2Def.ParamCodeGCInj.BackFlushMode: cmd = DALTENIX.Tools.GetFwCmd.GetCarBackFlushModeCommand(_injConfig.FlowPort); break;
+                case GC2Def.ParamCodeGCInj.CarColmFlowProgITime: cmd = DALTENIX.Tools.GetFwCmd.GetCarColumnFlowProgInitTimeCommand(_injConfig.FlowPort); break;
+                case GC2Def.ParamCodeGCInj.CarLineVeloProgITime: cmd = DALTENIX.Tools.GetFwCmd.GetCarLinearVelocityProgInitTimeCommand(_injConfig.FlowPort); break;
             }
             return cmd;
         }
@@ -105,11 +105,11 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             GC2Def.CARPort cp = default(GC2Def.CARPort);
             switch (code)
             {
-                case GC2Def.ParamCodeGCInj.HeaterTemperatureProgramRate:
+                case GC2Def.ParamCodeGCInj.TempProgRate:
                     return DALTENIX.Tools.GetFwCmd.GetHeaterTemperatureProgramRateCommand(_injConfig.HeaterPort, row);
-                case GC2Def.ParamCodeGCInj.HeaterTemperatureProgramFinalValue:
+                case GC2Def.ParamCodeGCInj.TempProgFTemp:
                     return DALTENIX.Tools.GetFwCmd.GetHeaterTemperatureProgramFinalValueCommand(_injConfig.HeaterPort, row);
-                case GC2Def.ParamCodeGCInj.HeaterTemperatureProgramHoldTime:
+                case GC2Def.ParamCodeGCInj.TempProgFTime:
                     return DALTENIX.Tools.GetFwCmd.GetHeaterTemperatureProgramHoldTimeCommand(_injConfig.HeaterPort, row);
 
                 case GC2Def.ParamCodeGCInj.CarPressProgRate:
@@ -118,15 +118,15 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                     // letter after the port is R for rate, F for final value, T for time, and S
                     // for the linear velocity target.
                     cmdFormat = "P{1}R{0}"; cp = _injConfig.FlowPort; break;
-                case GC2Def.ParamCodeGCInj.CarPressProgFinalValue:
+                case GC2Def.ParamCodeGCInj.CarPressProgFPress:
                     cmdFormat = "P{1}F{0}"; cp = _injConfig.FlowPort; break;
-                case GC2Def.ParamCodeGCInj.CarPressProgHoldTime:
+                case GC2Def.ParamCodeGCInj.CarPressProgFTime:
                     cmdFormat = "P{1}T{0}"; cp = _injConfig.FlowPort; break;
 
                 // Main and R flow rows share one format and differ only in the port. The main code
                 // uses FlowPort and the R code uses the right or reference port.
                 case GC2Def.ParamCodeGCInj.CarFlowProgRate: // fall through
-                case GC2Def.ParamCodeGCInj.CarR_FlowProgRate:
+                case GC2Def.ParamCodeGCInj.CarRFlowProgRate:
                     cmdFormat = "F{1}R{0}";
                     if (code == GC2Def.ParamCodeGCInj.CarFlowProgRate)
                     {
@@ -137,10 +137,10 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                         cp = _injConfig.GetRightOrRefGasCarPort();
                     }
                     break;
-                case GC2Def.ParamCodeGCInj.CarFlowProgFinalValue:  // fall through
-                case GC2Def.ParamCodeGCInj.CarR_FlowProgFinalValue:
+                case GC2Def.ParamCodeGCInj.CarFlowProgFFlow:  // fall through
+                case GC2Def.ParamCodeGCInj.CarRFlowProgFFlow:
                     cmdFormat = "F{1}F{0}";
-                    if (code == GC2Def.ParamCodeGCInj.CarFlowProgFinalValue)
+                    if (code == GC2Def.ParamCodeGCInj.CarFlowProgFFlow)
                     {
                         cp = _injConfig.FlowPort;
                     }
@@ -149,10 +149,10 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                         cp = _injConfig.GetRightOrRefGasCarPort();
                     }
                     break;
-                case GC2Def.ParamCodeGCInj.CarFlowProgHoldTime:    // fall through
-                case GC2Def.ParamCodeGCInj.CarR_FlowProgHoldTime:
+                case GC2Def.ParamCodeGCInj.CarFlowProgFTime:    // fall through
+                case GC2Def.ParamCodeGCInj.CarRFlowProgFTime:
                     cmdFormat = "F{1}T{0}";
-                    if (code == GC2Def.ParamCodeGCInj.CarFlowProgHoldTime)
+                    if (code == GC2Def.ParamCodeGCInj.CarFlowProgFTime)
                     {
                         cp = _injConfig.FlowPort;
                     }
@@ -162,27 +162,27 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                     }
                     break;
 
-                case GC2Def.ParamCodeGCInj.CarSplitRatioProgTime:
+                case GC2Def.ParamCodeGCInj.CarSplProgTime:
                     cmdFormat = "S{1}T{0}"; cp = _injConfig.FlowPort; break;
-                case GC2Def.ParamCodeGCInj.CarSplitRatioProgSplitRatio:
+                case GC2Def.ParamCodeGCInj.CarSplProgRatio:
                     cmdFormat = "S{1}F{0}"; cp = _injConfig.FlowPort; break;
-                case GC2Def.ParamCodeGCInj.CarPurgeFlowProgRate:
+                case GC2Def.ParamCodeGCInj.PurgeProgRate:
                     cmdFormat = "G{1}R{0}"; cp = _injConfig.FlowPort; break;
-                case GC2Def.ParamCodeGCInj.CarPurgeFlowProgFinalValue:
+                case GC2Def.ParamCodeGCInj.PurgeProgFValue:
                     cmdFormat = "G{1}F{0}"; cp = _injConfig.FlowPort; break;
-                case GC2Def.ParamCodeGCInj.CarPurgeFlowProgHoldTime:
+                case GC2Def.ParamCodeGCInj.PurgeProgFTime:
                     cmdFormat = "G{1}T{0}"; cp = _injConfig.FlowPort; break;
-                case GC2Def.ParamCodeGCInj.CarColumnFlowProgRate:
+                case GC2Def.ParamCodeGCInj.CarColmFlowProgRate:
                     cmdFormat = "C{1}R{0}"; cp = _injConfig.FlowPort; break;
-                case GC2Def.ParamCodeGCInj.CarColumnFlowProgFinalValue:
+                case GC2Def.ParamCodeGCInj.CarColmFlowProgFFlow:
                     cmdFormat = "C{1}F{0}"; cp = _injConfig.FlowPort; break;
-                case GC2Def.ParamCodeGCInj.CarColumnFlowProgHoldTime:
+                case GC2Def.ParamCodeGCInj.CarColmFlowProgFTime:
                     cmdFormat = "C{1}T{0}"; cp = _injConfig.FlowPort; break;
-                case GC2Def.ParamCodeGCInj.CarLinearVelocityProgRate:
+                case GC2Def.ParamCodeGCInj.CarLineVeloProgRate:
                     cmdFormat = "V{1}R{0}"; cp = _injConfig.FlowPort; break;
-                case GC2Def.ParamCodeGCInj.CarLinearVelocityProgSpeed:
+                case GC2Def.ParamCodeGCInj.CarLineVeloProgFValue:
                     cmdFormat = "V{1}S{0}"; cp = _injConfig.FlowPort; break;
-                case GC2Def.ParamCodeGCInj.CarLinearVelocityProgTime:
+                case GC2Def.ParamCodeGCInj.CarLineVeloProgFTime:
                     cmdFormat = "V{1}T{0}"; cp = _injConfig.FlowPort; break;
             }
 
@@ -283,7 +283,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
             // リファレンス制御フラグのみ、他のフラグが存在するコマンドであるため
             // 送信値の加工を行います
-            if (id == GC2Def.ParamCodeGCInj.CRGC)
+            if (id == GC2Def.ParamCodeGCInj.CRGOn)
             {
                 ushort flag = (ushort)value;
                 flag <<= 1;
@@ -329,7 +329,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
             // リファレンス制御フラグのみ、他のフラグが存在するコマンドであるため
             // 送信値の加工を行います
-            if (id == GC2Def.ParamCodeGCInj.CRGC)
+            if (id == GC2Def.ParamCodeGCInj.CRGOn)
             {
                 ushort flag = GetValue<ushort>(cmd);
                 v = (0 != (flag & 0x02)) ? 1 : 0;
@@ -367,31 +367,31 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             ushort mask = 0;
             switch (id)
             {
-                case GC2Def.ParamCodeGCInj.Heater:
-                case GC2Def.ParamCodeGCInj.HeaterTemperature://注入口温度
+                case GC2Def.ParamCodeGCInj.TempRdy:
+                case GC2Def.ParamCodeGCInj.Temp://注入口温度
                     cmd = "FRDY";
                     mask = (ushort)DALTENIX.Tools.NCBMTools.GetFRDYFlagValue(this._injConfig.HeaterPort);
                     break;
-                case GC2Def.ParamCodeGCInj.Carrier:
-                case GC2Def.ParamCodeGCInj.CarColumnFlow:
-                case GC2Def.ParamCodeGCInj.CarLinearVelocity:
+                case GC2Def.ParamCodeGCInj.CarRdy:
+                case GC2Def.ParamCodeGCInj.CarColmFlow:
+                case GC2Def.ParamCodeGCInj.CarLineVelo:
                 case GC2Def.ParamCodeGCInj.CarPress://注入口圧力               内圧一定 キャリアガス　注入口圧力
                 case GC2Def.ParamCodeGCInj.CarFlow://注入口ガス流速           内圧一定 キャリアガス　注入口流量
-                case GC2Def.ParamCodeGCInj.CarSplitRatio:
+                case GC2Def.ParamCodeGCInj.CarSplRatio:
                     cmd = "AFRD";
                     // The boolean argument picks the carrier bit (true) or the purge bit (false)
                     // of the same flow controller.
                     mask = (ushort)DALTENIX.Tools.NCBMTools.GetCarrierFlowControllerControlFlagValue(this._injConfig.FlowPort, true);
                     break;
-                case GC2Def.ParamCodeGCInj.Purge:
-                case GC2Def.ParamCodeGCInj.CarPurgeFlow:
-                case GC2Def.ParamCodeGCInj.PurgeFCON:
+                case GC2Def.ParamCodeGCInj.PurgeRdy:
+                case GC2Def.ParamCodeGCInj.PurgeFlow:
+                case GC2Def.ParamCodeGCInj.PurgePFMode:
                     cmd = "AFRD";
                     mask = (ushort)DALTENIX.Tools.NCBMTools.GetCarrierFlowControllerControlFlagValue(this._injConfig.FlowPort, false);
                     break;
-                case GC2Def.ParamCodeGCInj.CarR_Press:
-                case GC2Def.ParamCodeGCInj.CarR_LinearVelocity:
-                case GC2Def.ParamCodeGCInj.CarR_Flow://注入口ガス流速            内圧一定 キャリアガス　注入口流量
+                case GC2Def.ParamCodeGCInj.CarRPress:
+                case GC2Def.ParamCodeGCInj.CarRRdy:
+                case GC2Def.ParamCodeGCInj.CarRFlow://注入口ガス流速            内圧一定 キャリアガス　注入口流量
                     cmd = "AFRD";
                     mask = (ushort)DALTENIX.Tools.NCBMTools.GetCarrierFlowControllerControlFlagValue(this._injConfig.GetRightOrRefGasCarPort(), true);
                     break;
@@ -487,7 +487,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             {
                 #region キャリアガスの制御
 
-                case GC2Def.ParamCodeGCInj.CarCtrlOnOff:
+                case GC2Def.ParamCodeGCInj.CarrierGasOnOff:
                 {
                     const string cmd = "FCON";
                     // FCON holds the on/off bits of every flow controller, so it is read, changed
@@ -517,8 +517,8 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                 #region パージガスの制御
 
                 // CarPurgeFlow and PurgeFCON both switch the purge bit of FlowPort.
-                case GC2Def.ParamCodeGCInj.CarPurgeFlow: // fall through
-                case GC2Def.ParamCodeGCInj.PurgeFCON:
+                case GC2Def.ParamCodeGCInj.PurgeFlow: // fall through
+                case GC2Def.ParamCodeGCInj.PurgePFMode:
                 {
                     const string cmd = "FCON";
                     uint current = base.GetValue_ForceDirect<uint>(cmd);
@@ -557,7 +557,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             {
                 #region キャリアガスの制御
 
-                case GC2Def.ParamCodeGCInj.CarCtrlOnOff:
+                case GC2Def.ParamCodeGCInj.CarrierGasOnOff:
                 {
                     const string cmd = "FCON";
                     // The state is read from _param, not from the monitor, so it reflects the
@@ -573,8 +573,8 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
                 #region パージガスの制御
 
-                case GC2Def.ParamCodeGCInj.CarPurgeFlow: // fall through
-                case GC2Def.ParamCodeGCInj.PurgeFCON:
+                case GC2Def.ParamCodeGCInj.PurgeFlow: // fall through
+                case GC2Def.ParamCodeGCInj.PurgePFMode:
                 {
                     const string cmd = "FCON";
                     ushort current = this._param.GetValue<ushort>(cmd);
@@ -727,7 +727,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             this.SetValue<float>(ColumnAdditionalLength, diffVirtualLength);
             // Film thickness is written only for the Bore column type. Other types leave the
             // instrument's stored thickness as it is.
-            if (columnType == GC2Def.ColumnType.Bore)
+            if (columnType == GC2Def.ColumnType.Packed)
             {
                 this.SetValue<float>(columnFilmThick, filmThick);
             }
@@ -2081,10 +2081,10 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             // Septum and insert counters each exist for the main port and for the R port.
             switch (counterID)
             {
-                case GC2Def.InjCounterID.SeptumCarrier:
+                case GC2Def.InjCounterID.Septum_L:
                     cmd = DALTENIX.Tools.GetFwCmd.GetCarSeptumUsedCountMonitCommand(this._injConfig.FlowPort);
                     break;
-                case GC2Def.InjCounterID.InsertCarrier:
+                case GC2Def.InjCounterID.Insert_L:
                     cmd = DALTENIX.Tools.GetFwCmd.GetCarInsertUsedCountMonitCommand(this._injConfig.FlowPort);
                     break;
                 case GC2Def.InjCounterID.Septum_R:
@@ -2108,7 +2108,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
         {
             // The coolant timer exists only when the heater port is CRGC. Other ports throw rather
             // than read a value.
-            if (this._injConfig.HeaterPort != GC2Def.HeaterPort.CRGC)
+            if (this._injConfig.HeaterPort != GC2Def.HeaterPort.INJ2)
             {
                 throw new InvalidOperationException();
             }
@@ -2133,13 +2133,13 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             DALTENIX.Def.CLASValue clas = DALTENIX.Def.CLASValue.CAR1Insert;
             switch (counterID)
             {
-                case GC2Def.InjCounterID.SeptumCarrier:
+                case GC2Def.InjCounterID.Septum_L:
                     clas = DALTENIX.Tools.GetFwCmd.GetCarSeptumUsedCountCLASValue(this._injConfig.FlowPort);//SEPTUM_ON計数
                     break;
                 case GC2Def.InjCounterID.Septum_R:
                     clas = DALTENIX.Tools.GetFwCmd.GetCarSeptumUsedCountCLASValue(this._injConfig.GetRightOrRefGasCarPort());//SEPTUM_ON計数
                     break;
-                case GC2Def.InjCounterID.InsertCarrier:
+                case GC2Def.InjCounterID.Insert_L:
                     clas = DALTENIX.Tools.GetFwCmd.GetCarInsertUsedCountCLASValue(this._injConfig.FlowPort);//INSERT_ON計数
                     break;
                 case GC2Def.InjCounterID.Insert_R:
@@ -2157,7 +2157,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
         /// </summary>
         public void ResetCRGCoolantTime()
         {
-            if (this._injConfig.HeaterPort != GC2Def.HeaterPort.CRGC)
+            if (this._injConfig.HeaterPort != GC2Def.HeaterPort.INJ2)
             {
                 throw new InvalidOperationException();
             }

@@ -21,7 +21,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 			IInstrumentDependentProc prop = null;
 			switch (gcUnitID)
 			{
-				case Unit_ID.CAGC_2030:
+				case Unit_ID.CAGC2030:
 					prop = new CAGC2030InstrumentDependentProc();
 					break;
 				default:

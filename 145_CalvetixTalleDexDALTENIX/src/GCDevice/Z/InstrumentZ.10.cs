@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 
-using Calvetix.Driver.CommunicationInterface;
 using Calvetix.GCDriver.NCBMNET;
 using Calvetix.TalleDex.DALTENIX.Comn;
 using Calvetix.TalleDex.DALTENIX.DataClass;
@@ -100,7 +99,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
                 foreach (DetNo detNo in detNoArray)
                 {
-                    if (detNo == DetNo.NONE
+                    if (detNo == DetNo.None
                         || lineInfo.ExistDet(detNo) == false)
                     {
                         // この検出器は設置されていない
@@ -417,7 +416,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
         public int GetCRGCoolantUsedTime(HeaterPort heaterPort)
         {
             string commandID = string.Empty;
-            if (heaterPort == HeaterPort.OVEN)
+            if (heaterPort == HeaterPort.Oven)
             {
                 commandID = "CLCC";
             }
@@ -466,7 +465,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             NCBMLogger.Logger.LogFunctionEnter(ELogLevel.Info);
             NCBMLogger.Logger.LogValue(ELogLevel.Info, "heaterPort", heaterPort.ToString());
             string commandID = string.Empty;
-            if (heaterPort == HeaterPort.OVEN)
+            if (heaterPort == HeaterPort.Oven)
             {
                 commandID = "CLCC";
             }
@@ -513,30 +512,30 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
             // Any counter ID not handled in the switch leaves the port as NONE, and that case
             // throws below. The same applies if the port has no right or reference carrier.
-            CARPort carPort = CARPort.NONE;
+            CARPort carPort = CARPort.None;
             bool isSeptum = true;
 
             switch (counterID)
             {
-                case InjCounterID.INJ_COUNTER_SEP:
+                case InjCounterID.Septum_L:
                     carPort = port.FlowPort;
                     isSeptum = true;
                     break;
-                case InjCounterID.INJ_COUNTER_INS:
+                case InjCounterID.Insert_L:
                     carPort = port.FlowPort;
                     isSeptum = false;
                     break;
-                case InjCounterID.INJ_AUX_COUNTER_SEP:
+                case InjCounterID.Septum_R:
                     carPort = port.GetRightOrRefGasCarPort();
                     isSeptum = true;
                     break;
-                case InjCounterID.INJ_AUX_COUNTER_INS:
+                case InjCounterID.Insert_R:
                     carPort = port.GetRightOrRefGasCarPort();
                     isSeptum = false;
                     break;
             }
 
-            if (carPort == CARPort.NONE)
+            if (carPort == CARPort.None)
             {
                 throw new InvalidOperationException();
             }
@@ -571,7 +570,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                 throw new InvalidOperationException();
             }
 
-            CARPort carPort = CARPort.NONE;
+            CARPort carPort = CARPort.None;
             bool isSeptum = true;
 
             // This uses the same port and septum/insert selection as GetCLASValue, but here it
@@ -579,25 +578,25 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             // step.
             switch (counterID)
             {
-                case InjCounterID.INJ_COUNTER_SEP:
+                case InjCounterID.Septum_L:
                     carPort = port.FlowPort;
                     isSeptum = true;
                     break;
-                case InjCounterID.INJ_COUNTER_INS:
+                case InjCounterID.Insert_L:
                     carPort = port.FlowPort;
                     isSeptum = false;
                     break;
-                case InjCounterID.INJ_AUX_COUNTER_SEP:
+                case InjCounterID.Septum_R:
                     carPort = port.GetRightOrRefGasCarPort();
                     isSeptum = true;
                     break;
-                case InjCounterID.INJ_AUX_COUNTER_INS:
+                case InjCounterID.Insert_R:
                     carPort = port.GetRightOrRefGasCarPort();
                     isSeptum = false;
                     break;
             }
 
-            if (carPort == CARPort.NONE)
+            if (carPort == CARPort.None)
             {
                 throw new InvalidOperationException();
             }
@@ -634,7 +633,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             if (IsDemoMode())
             {
                 analLog = new AnalysisLogReadData();
-                analLog.Result = AnlLogErrFlg.unknown;
+                analLog.Result = AnlLogErrFlg.Failed;
                 return;
             }
 
@@ -645,7 +644,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
             CRError err = this._crcomm.Read("GANR", ref readData, (uint)readData.Length, out readLength);
 
-            if (err != CRError.COMPLETE)
+            if (err != CRError.OK)
             {
                 throw new InvalidOperationException();
             }
@@ -723,7 +722,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             GCZLineInfo gczLineInfo = null;
             _config.GetLineInfo(out gczLineInfo);
 
-            bool existLine2 = gczLineInfo.ExistLine(LineNo.LINE_2);
+            bool existLine2 = gczLineInfo.ExistLine(LineNo.Line2);
 
             // lineUse must have exactly two entries, one per line. When Line2 exists, sampleInfo
             // must also have at least two entries, because index 1 is read.
@@ -769,7 +768,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                         // 使わないラインは対象としない
                         continue;
                     }
-                    if (aocNoArray[i] == AOCNo.NONE)
+                    if (aocNoArray[i] == AOCNo.None)
                     {
                         continue;
                     }
@@ -796,7 +795,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             else // Single line Instrument
             {
                 AOCNo aocNo = gczLineInfo.Line1Item.GetAOCNo();
-                if (aocNo != AOCNo.NONE)
+                if (aocNo != AOCNo.None)
                 {
                     if (sampleInfo[0].IsBlank) // コマンド送信は未対応
                     {
@@ -971,7 +970,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
                 // [M2-INS-015] 通信I/Fよりファイルに受渡す
                 CRError ret = _crcomm.Write("SSCH2", writeData, (uint)writeData.Length, out writeLength);
-                if (ret != CRError.COMPLETE)
+                if (ret != CRError.OK)
                 {
                     NCBMLogger.Logger.LogMessage(ELogLevel.Info, schedule2Data.GetLogMessage());
                     Exception ex = new InvalidOperationException("Failed to Send SSCHE2");
@@ -1129,47 +1128,47 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             {
                 // READY_TIME8 maps to RDY8 even though it comes after ANALYSIS_TIME in this list.
                 // The order of the cases does not matter.
-                case ParamCodeGCGeneral.READY_TIME1:
+                case ParamCodeGCGeneral.ReadyHeaterPort:
                     command = "RDY1";
                     break;
 
-                case ParamCodeGCGeneral.READY_TIME2:
+                case ParamCodeGCGeneral.ReadyDetFTDBID:
                     command = "RDY2";
                     break;
 
-                case ParamCodeGCGeneral.READY_TIME3:
+                case ParamCodeGCGeneral.ReadyCarrierFlowControl:
                     command = "RDY3";
                     break;
 
-                case ParamCodeGCGeneral.READY_TIME4:
+                case ParamCodeGCGeneral.ReadyDetAPC:
                     command = "RDY4";
                     break;
 
-                case ParamCodeGCGeneral.READY_TIME5:
+                case ParamCodeGCGeneral.ReadyAuxAPC1_16:
                     command = "RDY5";
                     break;
 
-                case ParamCodeGCGeneral.READY_TIME6:
+                case ParamCodeGCGeneral.ReadyAuxAPC17_18:
                     command = "RDY6";
                     break;
 
-                case ParamCodeGCGeneral.READY_TIME7:
+                case ParamCodeGCGeneral.ReadyBaselineDrift:
                     command = "RDY7";
                     break;
 
-                case ParamCodeGCGeneral.AUTOZERO_TIME:
+                case ParamCodeGCGeneral.AutoZeroAfterReady:
                     command = "AUTZ";
                     break;
 
-                case ParamCodeGCGeneral.ANALYSIS_TIME:
+                case ParamCodeGCGeneral.AutoIgnite:
                     command = "ATIG";
                     break;
 
-                case ParamCodeGCGeneral.READY_TIME8:
+                case ParamCodeGCGeneral.ReadyAMC:
                     command = "RDY8";
                     break;
 
-                case ParamCodeGCGeneral.BUNCHING_RATE:
+                case ParamCodeGCGeneral.PrepStartMode:
                     command = "BTPR";
                     break;
                 default:
@@ -1194,7 +1193,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             // EVNT takes the relay number as its value, negated to switch the relay on. For
             // example, relay 3 on sends -3 and relay 3 off sends 3.
             short ev = (short)relayNo;
-            if (newValue == RelayStatus.RelayOn)
+            if (newValue == RelayStatus.CloseOrPtA)
             {
                 ev *= -1;
             }
@@ -1210,7 +1209,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                 ushort mask = 0;
                 GCMonit.GetMonitRelayCommandAndMask(relayNo, out command, out mask);
                 ushort relayFlag = this._gcMonit.GetValue<ushort>(command);
-                if (newValue == RelayStatus.RelayOn)
+                if (newValue == RelayStatus.CloseOrPtA)
                 {
                     relayFlag |= mask;
                 }

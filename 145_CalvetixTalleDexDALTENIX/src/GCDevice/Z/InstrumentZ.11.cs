@@ -34,7 +34,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
         {
             // NONE is rejected before the demo-mode check, so an invalid number throws even in
             // demo mode.
-            if (hePurifierNo == HePurifierNo.NONE)
+            if (hePurifierNo == HePurifierNo.NotDefined)
             {
                 throw new InvalidOperationException();
             }
@@ -48,10 +48,10 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             string commandName = string.Empty;
             switch (hePurifierNo)
             {
-                case HePurifierNo.No1:
+                case HePurifierNo.He1:
                     commandName = "HPD1";
                     break;
-                case HePurifierNo.No2:
+                case HePurifierNo.He2:
                     commandName = "HPD2";
                     break;
             }
@@ -68,17 +68,17 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
     public bool IsHePurifierOnOff(HePurifierNo hePurifierNo)
     {
         // Unlike HePurifierOnOff, there is no demo-mode return here, so the query is always sent.
-        if (hePurifierNo == HePurifierNo.NONE)
+        if (hePurifierNo == HePurifierNo.NotDefined)
         {
             throw new InvalidOperationException();
         }
         string commandName = string.Empty;
         switch (hePurifierNo)
         {
-            case HePurifierNo.No1:
+            case HePurifierNo.He1:
                 commandName = "HPD1";
                 break;
-            case HePurifierNo.No2:
+            case HePurifierNo.He2:
                 commandName = "HPD2";
                 break;
         }
@@ -414,7 +414,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             ColumnOrSeptumChangeProcStatus status = _gcMonit.GetValue<ColumnOrSeptumChangeProcStatus>("COCH");
             // Starting is allowed only when no run is in progress or finished and the system is
             // on.
-            if (status != ColumnOrSeptumChangeProcStatus.NotExecuted)
+            if (status != ColumnOrSeptumChangeProcStatus.Idle)
             {
                 return false;
             }

@@ -1,13 +1,12 @@
 using System;
 using System.Collections.Generic;
-using Calvetix.GCDriver.GCZProtocol;
+using Calvetix.GCDriver;
 using Calvetix.GCDriver.NCBMNET;
 using Calvetix.TalleDex.GC2Def;
 using Calvetix.TalleDex.DALTENIX.DataAcq;
 using Calvetix.TalleDex.DALTENIX.DataClass;
 using Calvetix.TalleDex.DALTENIX.Def;
 using Calvetix.TalleDex.DALTENIX.GCDevice.Common;
-using Calvetix.TalleDex.DALTENIX.MC;
 using Calvetix.TalleDex.DALTENIX.Tools;
 
 namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
@@ -48,7 +47,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                 if (lineInfo.Line1Item.LineExist == true)
                 {
                     DetNo detno = lineInfo.Line1Item.GetDetNo(i);
-                    if (detno != DetNo.UNDEFINED)
+                    if (detno != DetNo.None)
                     {
                         listActiveDetNo.Add(detno);
                     }
@@ -57,7 +56,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                 if (lineInfo.Line2Item.LineExist == true)
                 {
                     DetNo detno = lineInfo.Line2Item.GetDetNo(i);
-                    if (detno != DetNo.UNDEFINED)
+                    if (detno != DetNo.None)
                     {
                         listActiveDetNo.Add(detno);
                     }
@@ -77,7 +76,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
                 foreach (DetNo detno in listActiveDetNo)
                 {
-                    if (detno == DetNo.UNDEFINED)
+                    if (detno == DetNo.None)
                     {
                         continue;
                     }
@@ -130,7 +129,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
             foreach (DetNo detno in listActiveDetNo)
             {
-                if (detno == DetNo.UNDEFINED)
+                if (detno == DetNo.None)
                 {
                     continue;
                 }
@@ -192,7 +191,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                             // same channel, Dictionary.Add throws ArgumentException.
                             foreach (DetNo det in arrDetNos)
                             {
-                                if (det == DetNo.UNDEFINED)
+                                if (det == DetNo.None)
                                 {
                                     continue;
                                 }
@@ -288,7 +287,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
                 foreach (DetNo detNo in arrDetNos)
                 {
-                    if (detNo == DetNo.UNDEFINED)
+                    if (detNo == DetNo.None)
                     {
                         continue;
                     }
@@ -434,15 +433,15 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
                     // *** Create HeaterPort and StatusLogID table.
                     Dictionary<HeaterPort, EStatusLogID> dictHeaterPort_StatusLogID = new Dictionary<HeaterPort, EStatusLogID>();
-                    dictHeaterPort_StatusLogID.Add(HeaterPort.AUX1, EStatusLogID.OvenTemp);
-                    dictHeaterPort_StatusLogID.Add(HeaterPort.AUX2, EStatusLogID.INJ1Temp);
-                    dictHeaterPort_StatusLogID.Add(HeaterPort.AUX3, EStatusLogID.DET1Temp);
-                    dictHeaterPort_StatusLogID.Add(HeaterPort.AUX4, EStatusLogID.INJ2Temp);
-                    dictHeaterPort_StatusLogID.Add(HeaterPort.AUX5, EStatusLogID.DET2Temp);
-                    dictHeaterPort_StatusLogID.Add(HeaterPort.AUX6, EStatusLogID.AUX3Temp);
-                    dictHeaterPort_StatusLogID.Add(HeaterPort.AUX7, EStatusLogID.AUX4Temp);
-                    dictHeaterPort_StatusLogID.Add(HeaterPort.AUX8, EStatusLogID.AUX5Temp);
-                    dictHeaterPort_StatusLogID.Add(HeaterPort.AUX9, EStatusLogID.AUX6Temp);
+                    dictHeaterPort_StatusLogID.Add(HeaterPort.Oven, EStatusLogID.OvenTemp);
+                    dictHeaterPort_StatusLogID.Add(HeaterPort.INJ1, EStatusLogID.INJ1Temp);
+                    dictHeaterPort_StatusLogID.Add(HeaterPort.DET1, EStatusLogID.DET1Temp);
+                    dictHeaterPort_StatusLogID.Add(HeaterPort.INJ2, EStatusLogID.INJ2Temp);
+                    dictHeaterPort_StatusLogID.Add(HeaterPort.DET2, EStatusLogID.DET2Temp);
+                    dictHeaterPort_StatusLogID.Add(HeaterPort.AUX3, EStatusLogID.AUX3Temp);
+                    dictHeaterPort_StatusLogID.Add(HeaterPort.AUX4, EStatusLogID.AUX4Temp);
+                    dictHeaterPort_StatusLogID.Add(HeaterPort.AUX5, EStatusLogID.AUX5Temp);
+                    dictHeaterPort_StatusLogID.Add(HeaterPort.SatelliteOven, EStatusLogID.AUX6Temp);
 
                     // *** Set injection ports.
                     foreach (KeyValuePair<InjNo, GCInjectionPort> kvpInjNo_Port in _dictInstalledGCInjectionPort)
@@ -459,14 +458,14 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
                         // The main and pre heater temperatures are registered only for ports whose
                         // heater is defined.
-                        if (injConf.HeaterPort != HeaterPort.UNDEFINED)
+                        if (injConf.HeaterPort != HeaterPort.None)
                         {
                             EStatusLogID injHeaterlogID = dictHeaterPort_StatusLogID[injConf.HeaterPort];
                             listStatusPlotData = statusLogDataHolder.Retrieve(injHeaterlogID);
                             acqData.RegisterInjectionPortData(injNo, GCAcquiredData.StatusDataID.InjTemperature, listStatusPlotData);
                         }
 
-                        if (injConf.HeaterPortPre != HeaterPort.UNDEFINED)
+                        if (injConf.HeaterPortPre != HeaterPort.None)
                         {
                             EStatusLogID injHeaterlogIDPre = dictHeaterPort_StatusLogID[injConf.HeaterPortPre];
                             listStatusPlotData = statusLogDataHolder.Retrieve(injHeaterlogIDPre);
@@ -476,7 +475,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                         // flow, pressure, column flow and linear velocity logs are attached to it.
                         // An unknown port leaves all four lists null, and nothing is registered.
                         CARPort carp = injConf.FlowPort;
-                        if (carp != CARPort.UNDEFINED)
+                        if (carp != CARPort.None)
                         {
                             // Re-Get ::
                             {
@@ -486,7 +485,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                                 List<PlotData> listCar_LinearVelocity = null;
                                 switch (carp)
                                 {
-                                    case CARPort.CAR1:
+                                    case CARPort.Car1:
                                         listCar_Flow = statusLogDataHolder.Retrieve(EStatusLogID.CAR1Flow);
                                         listCar_Press = statusLogDataHolder.Retrieve(EStatusLogID.CAR1Press);
                                         listCar_ColFlow = statusLogDataHolder.Retrieve(EStatusLogID.CAR1ColumnFlow);
@@ -498,7 +497,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                                                                                            EStatusLogID.CAR1ColumnFlow,
                                                                                            EStatusLogID.CAR1LinearVelocity});
                                         break;
-                                    case CARPort.CAR2:
+                                    case CARPort.Car2:
                                         listCar_Flow = statusLogDataHolder.Retrieve(EStatusLogID.CAR2Flow);
                                         listCar_Press = statusLogDataHolder.Retrieve(EStatusLogID.CAR2Press);
                                         listCar_ColFlow = statusLogDataHolder.Retrieve(EStatusLogID.CAR2ColumnFlow);
@@ -508,7 +507,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                                                                                            EStatusLogID.CAR2ColumnFlow,
                                                                                            EStatusLogID.CAR2LinearVelocity  });
                                         break;
-                                    case CARPort.CAR3:
+                                    case CARPort.Car3:
                                         listCar_Flow = statusLogDataHolder.Retrieve(EStatusLogID.CAR3Flow);
                                         listCar_Press = statusLogDataHolder.Retrieve(EStatusLogID.CAR3Press);
                                         listCar_ColFlow = statusLogDataHolder.Retrieve(EStatusLogID.CAR3ColumnFlow);
@@ -518,7 +517,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                                                                                            EStatusLogID.CAR3ColumnFlow,
                                                                                            EStatusLogID.CAR3LinearVelocity  });
                                         break;
-                                    case CARPort.CAR4:
+                                    case CARPort.Car4:
                                         listCar_Flow = statusLogDataHolder.Retrieve(EStatusLogID.CAR4Flow);
                                         listCar_Press = statusLogDataHolder.Retrieve(EStatusLogID.CAR4Press);
                                         listCar_ColFlow = statusLogDataHolder.Retrieve(EStatusLogID.CAR4ColumnFlow);
@@ -552,26 +551,26 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
                         // Right or reference gas carrier port: only its flow is attached, as the
                         // second flow of the injection port.
-                        if (injConf.GetRightOrRefGasCarPort() != CARPort.UNDEFINED)
+                        if (injConf.GetRightOrRefGasCarPort() != CARPort.None)
                         {
                             CARPort rightcarp = injConf.GetRightOrRefGasCarPort();
                             {
                                 List<PlotData> listCar_Flow2 = null;
                                 switch (rightcarp)
                                 {
-                                    case CARPort.CAR1:
+                                    case CARPort.Car1:
                                         listCar_Flow2 = statusLogDataHolder.Retrieve(EStatusLogID.CAR1Flow);
                                         listUsingStatusLogID.Add(EStatusLogID.CAR1Flow);
                                         break;
-                                    case CARPort.CAR2:
+                                    case CARPort.Car2:
                                         listCar_Flow2 = statusLogDataHolder.Retrieve(EStatusLogID.CAR2Flow);
                                         listUsingStatusLogID.Add(EStatusLogID.CAR2Flow);
                                         break;
-                                    case CARPort.CAR3:
+                                    case CARPort.Car3:
                                         listCar_Flow2 = statusLogDataHolder.Retrieve(EStatusLogID.CAR3Flow);
                                         listUsingStatusLogID.Add(EStatusLogID.CAR3Flow);
                                         break;
-                                    case CARPort.CAR4:
+                                    case CARPort.Car4:
                                         listCar_Flow2 = statusLogDataHolder.Retrieve(EStatusLogID.CAR4Flow);
                                         listUsingStatusLogID.Add(EStatusLogID.CAR4Flow);
                                         break;
@@ -593,13 +592,13 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                     if (instDepProc.SaveOrNotSatelliteOvenTempData(_config) == true)
                     {
                         // Heaterport AUX9 is registered as possible satellite oven temperature.
-                        if (_dictInstalledGCHeater.ContainsKey(HeaterPort.AUX9) == true)
+                        if (_dictInstalledGCHeater.ContainsKey(HeaterPort.SatelliteOven) == true)
                         {
                             GCZHeaterConfig heaterconf = null;
-                            _config.GetHeater(HeaterPort.AUX9, out heaterconf);
+                            _config.GetHeater(HeaterPort.SatelliteOven, out heaterconf);
                             if (heaterconf != null)
                             {
-                                if (heaterconf.UnitType != HeaterType.UNDEFINED)
+                                if (heaterconf.UnitType != HeaterType.None)
                                 {
                                     EStatusLogID statusLogID = EStatusLogID.AUX6Temp;
                                     listStatusPlotData = statusLogDataHolder.Retrieve(statusLogID);
@@ -633,9 +632,9 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             }
 
             // Call out user registered eventhandler method.
-            if (n != null)
+            if (DataAcquired != null)
             {
-                n(acqData);
+                DataAcquired(acqData);
             }
         }
 

@@ -7,14 +7,11 @@ using Calvetix.TalleDex.GC2Def.NCBM;
 using Calvetix.TalleDex.DALTENIX.DataClass;
 using Calvetix.TalleDex.DALTENIX.Err;
 using Calvetix.TalleDex.DALTENIX.Def;
-using NCBMLogger;
-using Calvetix.GCDriver.GCZProtocol;
+using Calvetix.GCDriver;
 using Calvetix.TalleDex.DALTENIX.Comn;
 using Calvetix.GCDriver.NCBMNET;
 using IDeviceNET = Calvetix.Driver.CommunicationInterfaces.IDeviceNET;
 using Calvetix.TalleDex.DALTENIX.GCDevice.Common;
-using Calvetix.TalleDex.DALTENIX.GCDevice.Z.Option;
-using Calvetix.TalleDex.DALTENIX.GCDevice.Util;
 
 namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 {
@@ -83,7 +80,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 			var heaterPorts = Enum.GetValues(typeof(HeaterPort));
 			foreach (HeaterPort heaterPort in heaterPorts)
 			{
-				if (heaterPort == HeaterPort.None || heaterPort == HeaterPort.ColumnOven)
+				if (heaterPort == HeaterPort.None || heaterPort == HeaterPort.Oven)
 				{
 					continue;
 				}
@@ -96,7 +93,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 				{
 					// Heaters used for the column oven or Pts are left out of the dictionary, so
 					// GetIGCHeater returns null for those ports as for uninstalled ones.
-					if (h.ForUse != HeaterUseType.ColumnOven && h.ForUse != HeaterUseType.Pts)
+					if (h.ForUse != HeaterUseType.SecondColumnOven && h.ForUse != HeaterUseType.AFT_Main)
 					{
 						heater = new GCHeater(_gcMonit, _gcParam, _gcCommand, heaterPort, h);
 						_dictInstalledGCHeater.Add(heaterPort, heater);
@@ -119,7 +116,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 				this._config.GetAPCFlow(apcPort, out ac);
 
 				GCAPCFlow apc = null;
-				if (ac.UnitType != CntlType.None)
+				if (ac.UnitType != FlowUnitType.None)
 				{
 					apc = new GCAPCFlow(_gcMonit, _gcParam, _gcCommand, ac);
 					_dictInstalledGCAPC.Add(apcPort, apc);
@@ -142,23 +139,23 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 					// Only these AOC20 unit types create an entry; AOC20FID goes to AOC_B1 and the
 					// rest to AOC_A1, so if both lines name non-FID units the second Add on AOC_A1
 					// throws.
-					if (unit == Unit_ID.AOC20P ||
-						unit == Unit_ID.AOC20SPLSLS ||
-						unit == Unit_ID.AOC20PPPAP ||
-						unit == Unit_ID.AOC20FID)
+					if (unit == Unit_ID.AOC20i ||
+						unit == Unit_ID.AOC20is ||
+						unit == Unit_ID.AOC20dMaster ||
+						unit == Unit_ID.AOC20dSlave)
 					{
 						GCZAutoInjectorConfig unitConfig = null;
 						this._config.GetAOC(unit, out unitConfig);
 
 						AOCNo aocPort;
 
-						if (unit == Unit_ID.AOC20FID)
+						if (unit == Unit_ID.AOC20dSlave)
 						{
-							aocPort = AOCNo.AOC_B1;
+							aocPort = AOCNo.AOC2;
 						}
 						else
 						{
-							aocPort = AOCNo.AOC_A1;
+							aocPort = AOCNo.AOC1;
 						}
 
 						if (unitConfig != null)
@@ -492,7 +489,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
 			// Re-initialisation is skipped when the comparer reports an ignited HFID detector; any
 			// other difference, or none, still leads to Initialize.
-			if ((diff & DifferentConfigFlags.DetectorHFIDIgnited) == 0)
+			if ((diff & DifferentConfigFlags.GCType) == 0)
 			{
 				Initialize(true);
 			}
@@ -565,10 +562,10 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 		private void SendScheduleThread_WarningStartTimeInfinite(object sender, EventArgs e)
 		{
 			// The event is forwarded only when a handler is attached.
-			if (this.r != null)
+			if (this.WarningStartTimeInfiniteOnStart != null)
 			{
 				NCBMLogger.Logger.LogMessage(ELogLevel.Warn, "Fire WarningStartTimeInfiniteOnStart event");
-				this.r(this, e);
+				this.WarningStartTimeInfiniteOnStart(this, e);
 			}
 		}
 
@@ -671,7 +668,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
 			switch (stopMode)
 			{
-				case AnalysisStopMode.None:
+				case AnalysisStopMode.Abort:
 					this._gcCommand.CmdExec("STOP");
 					break;
 				case AnalysisStopMode.StopCurrentAnalysis:
@@ -708,7 +705,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 			var result2 = this._crcomm.Get<float>("HPC2", out sw2);
 			// If either read fails both switches are treated as 0, so the list always holds two
 			// entries and never a mix of read and defaulted values.
-			if (result1 != CRError.NONE || result2 != CRError.NONE)
+			if (result1 != CRError.OK || result2 != CRError.OK)
 			{
 				sw1 = 0;
 				sw2 = 0;
@@ -728,7 +725,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 			var result4 = this._crcomm.Monit<string>("AF4$", out a4);
 			// Any single failed read yields four empty names, so callers always get exactly four
 			// entries.
-			if (result1 != CRError.NONE || result2 != CRError.NONE || result3 != CRError.NONE || result4 != CRError.NONE)
+			if (result1 != CRError.OK || result2 != CRError.OK || result3 != CRError.OK || result4 != CRError.OK)
 			{
 				for (int ix = 0; ix < 4; ix++)
 				{
@@ -821,7 +818,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 			// The buffer length sets the maximum read size; actual reports how much was filled,
 			// and any error other than NONE throws.
 			var result = _crcomm.Read(fileName, ref readData, (uint)readData.Length, out actual);
-			if (result != CRError.NONE)
+			if (result != CRError.OK)
 				throw new NCBMException(result.ToString());
 			return;
 		}
@@ -835,7 +832,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 		{
 			uint actual = 0;
 			var result = _crcomm.Write(fileName, sendData, (uint)sendData.Length, out actual);
-			if (result != CRError.NONE)
+			if (result != CRError.OK)
 				throw new NCBMException(result.ToString());
 			return;
 		}

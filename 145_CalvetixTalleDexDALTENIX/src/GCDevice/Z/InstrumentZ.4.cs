@@ -3,9 +3,6 @@ using Calvetix.TalleDex.DALTENIX.DataClass;
 using Calvetix.TalleDex.DALTENIX.Def;
 using Calvetix.TalleDex.DALTENIX.Err;
 using Calvetix.TalleDex.DALTENIX.FileTransferData;
-using Calvetix.TalleDex.DALTENIX.Instrument;
-using Calvetix.TalleDex.DALTENIX.NCBMStatus;
-using Calvetix.TalleDex.DALTENIX.Parameter;
 using System;
 using System.Collections.Generic;
 
@@ -16,20 +13,9 @@ using System.Timers;
 
 using Calvetix.Driver.CommunicationInterfaces; // For IDeviceNET
 using Calvetix.GCDriver; // For IDeviceGC
-using Calvetix.GCDriver.BaseProtocol;
-using Calvetix.GCDriver.Error;
-using Calvetix.GCDriver.GCZProtocol;
-using Calvetix.Driver.CommunicationInterfaces.IDeviceNET; // For IDeviceNET
-using Calvetix.Driver.CommunicationInterfaces.UsbProtNETClass;
-using Calvetix.Driver.CommunicationInterfaces.USBProtNET;
 using System.Diagnostics;
-using Calvetix.Driver.LSCUDevice;
-using Calvetix.Driver.CommunicationInterfaces.MessageDefinitions;
 
-using Calvetix.TalleDex.DALTENIX.InitialStatus;
-using Calvetix.TalleDex.DALTENIX.Utility;
 
-using Calvetix.GCDriver.DriverError;
 
 namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 {
@@ -51,7 +37,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                 // Demo mode never touches the communication link; it returns a default
                 // configuration with only line 1 marked present, and it neither caches it nor
                 // initializes.
-                config = new GCZConfig(Unit_ID.GC2480_GC);
+                config = new GCZConfig(Unit_ID.GCZ);
                 GCZGeneralConfig generalConfig = null;
                 config.GetGCConfig(out generalConfig);
 
@@ -221,10 +207,10 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
                 List<Unit_ID> aocUnitIds = new List<Unit_ID>()
                 {
-                    Unit_ID.GC2480_AOC1,
-                    Unit_ID.GC2480_AOC2,
-                    Unit_ID.GC2480_AOC3,
-                    Unit_ID.GC2480_AOC4
+                    Unit_ID.AOC20i,
+                    Unit_ID.AOC20is,
+                    Unit_ID.AOC20dMaster,
+                    Unit_ID.AOC20dSlave
                 };
 
                 // At most four autosamplers can be mapped; a fifth entry in the list would index

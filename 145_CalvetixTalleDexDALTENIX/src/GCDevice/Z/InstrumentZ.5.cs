@@ -1,14 +1,10 @@
 using System;
 using System.Collections.Generic;
 using Calvetix.TalleDex.DALTENIX.DataClass;
-using Calvetix.TalleDex.DALTENIX.GCDevice.Z.MNSend;
 using Calvetix.TalleDex.DALTENIX.FileTransferData;
 using Calvetix.TalleDex.GC2Def;
 using Calvetix.TalleDex.DALTENIX.Def;
 using Calvetix.TalleDex.DALTENIX.Tools;
-using Calvetix.TalleDex.DALTENIX.StringResource;
-using Calvetix.GCDriver.GCZProtocol.Command;
-using Calvetix.TalleDex.DALTENIX.Device;
 using Calvetix.TalleDex.DALTENIX.Command_ParameterID;
 
 namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
@@ -138,8 +134,8 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             // Add throws on a duplicate key, which is why HE_PORT_1 and HE_PORT_2 are added once
             // each.
             Dictionary<HPPort, HPC> dicHePurfiierss = new Dictionary<HPPort, HPC>();
-            dicHePurfiierss.Add(HPPort.HE_PORT_1, hepurfiiers[0]);
-            dicHePurfiierss.Add(HPPort.HE_PORT_2, hepurfiiers[1]);
+            dicHePurfiierss.Add(HPPort.HP_1, hepurfiiers[0]);
+            dicHePurfiierss.Add(HPPort.HP_2, hepurfiiers[1]);
 
             #endregion
 
@@ -207,9 +203,9 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
                 // A port with no heater or on the main unit has no heater entry, so its name comes
                 // from the config file instead of the heater list.
-                if ((port == HeaterPort.HEATER_PORT_NONE) || (port == HeaterPort.MAIN_UNIT))
+                if ((port == HeaterPort.None) || (port == HeaterPort.Oven))
                 {
-                    inj_port_configs[x].HeaterUnitType = HeaterType.NOHEAT;
+                    inj_port_configs[x].HeaterUnitType = HeaterType.None;
                     inj_port_configs[x].HeaterMaxTemp = 0;
                     inj_port_configs[x].Position = 0;
                     inj_port_configs[x].Name = names[x];
@@ -219,7 +215,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                     // Heater ports are assumed contiguous from HEATER_PORT_1, so for example
                     // HEATER_PORT_1 gives index 0; heaters must hold an entry for every heater
                     // port that can appear.
-                    int heaterindex = (int)port - (int)HeaterPort.HEATER_PORT_1;
+                    int heaterindex = (int)port - (int)HeaterPort.INJ1;
 
                     inj_port_configs[x].HeaterUnitType = heaters[heaterindex].UnitType;
                     inj_port_configs[x].HeaterMaxTemp = heaters[heaterindex].MaxTemp;
@@ -230,7 +226,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                 FlowIFSlotNoInternal flow_slot = flow_slots[x];
                 // A slot missing from the map leaves the port with no flow unit rather than
                 // throwing.
-                FlowUnitType flowType = FlowUnitType.FCU_NONE;
+                FlowUnitType flowType = FlowUnitType.None;
                 if (dictFlowSlotToType.ContainsKey(flow_slot))
                 {
                     flowType = dictFlowSlotToType[flow_slot];
@@ -239,7 +235,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                 inj_port_configs[x].FlowType = flowType;
                 inj_port_configs[x].FlowSlot = NCBMTools.FlowIFSlotNoInternalToFlowIFSlotNoExternal(flow_slot);
 
-                if (flowType != FlowUnitType.FCU_NONE)
+                if (flowType != FlowUnitType.None)
                 {
                     // The flow port is set only when a flow unit exists; otherwise it keeps its
                     // default.
@@ -248,39 +244,39 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                 }
 
                 //item.InjType
-                if ((inj_port_configs[x].FlowType == FlowUnitType.FCU_NONE) && (inj_port_configs[x].HeaterUnitType == HeaterType.NOHEAT))
+                if ((inj_port_configs[x].FlowType == FlowUnitType.None) && (inj_port_configs[x].HeaterUnitType == HeaterType.None))
                 {
                     // No flow unit and no heater means the port is treated as a valve injection.
-                    inj_port_configs[x].InjType = Inj_ID.VP;
+                    inj_port_configs[x].InjType = Inj_ID.OTHER;
                 }
-                else if ((inj_port_configs[x].FlowType != FlowUnitType.FCU_NONE) && (inj_port_configs[x].HeaterUnitType == HeaterType.NOHEAT))
+                else if ((inj_port_configs[x].FlowType != FlowUnitType.None) && (inj_port_configs[x].HeaterUnitType == HeaterType.None))
                 {
-                    inj_port_configs[x].InjType = Inj_ID.FlowOnly;
+                    inj_port_configs[x].InjType = Inj_ID.FLCN_ONLY;
 
                     // An NGRB1 unit spans two adjacent ports; when the previous port also has
                     // NGRB1, this port is the second half of that pair and is reported as VP
                     // instead of FlowOnly. The x >= 1 check keeps x - 1 in range.
-                    if ((inj_port_configs[x].FlowType == FlowUnitType.FCU_NGRB1)
+                    if ((inj_port_configs[x].FlowType == FlowUnitType.DAFC)
                         && (1 <= x) && (x <= 3)
-                        && (inj_port_configs[x - 1].FlowType == FlowUnitType.FCU_NGRB1))
+                        && (inj_port_configs[x - 1].FlowType == FlowUnitType.DAFC))
                     {
-                        inj_port_configs[x].InjType = Inj_ID.VP;
+                        inj_port_configs[x].InjType = Inj_ID.OTHER;
                     }
                 }
                 else
                 {
                     // Heater types with no matching injector fall back to VP.
-                    Inj_ID inj_id = Inj_ID.VP;
+                    Inj_ID inj_id = Inj_ID.OTHER;
                     switch (inj_port_configs[x].HeaterUnitType)
                     {
-                        case HeaterType.SPL_WR: inj_id = Inj_ID.SPL; break;
-                        case HeaterType.SPL_PREP_WR: inj_id = Inj_ID.SPL_Prep; break;
-                        case HeaterType.COC_WR: inj_id = Inj_ID.COC; break;
-                        case HeaterType.COC_PREP_WR: inj_id = Inj_ID.COC_Prep; break;
-                        case HeaterType.UNIV_WR: inj_id = Inj_ID.Univ; break;
-                        case HeaterType.VTO1_WR: inj_id = Inj_ID.DualOnMC; break;
-                        case HeaterType.PTV_WR21: inj_id = Inj_ID.PTV; break;
-                        default: inj_id = Inj_ID.VP; break;
+                        case HeaterType.SPL: inj_id = Inj_ID.SPL; break;
+                        case HeaterType.PREINJ_TOP: inj_id = Inj_ID.PCUTINJ; break;
+                        case HeaterType.OCI: inj_id = Inj_ID.OCI; break;
+                        case HeaterType.SINJ: inj_id = Inj_ID.SINJ; break;
+                        case HeaterType.WBI: inj_id = Inj_ID.WBI; break;
+                        case HeaterType.DINJ: inj_id = Inj_ID.DINJ; break;
+                        case HeaterType.PTV: inj_id = Inj_ID.PTV; break;
+                        default: inj_id = Inj_ID.OTHER; break;
                     }
 
                     inj_port_configs[x].InjType = inj_id;
@@ -291,7 +287,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
                 // An NGRB1 port takes its reference gas from the next port's carrier gas; x < 3
                 // keeps x + 1 inside the four-entry list, so port 4 never gets one.
-                if ((inj_port_configs[x].FlowType == FlowUnitType.FCU_NGRB1) && (0 <= x) && (x < 3))
+                if ((inj_port_configs[x].FlowType == FlowUnitType.DAFC) && (0 <= x) && (x < 3))
                 {
                     inj_port_configs[x].CarrierGasTypeR = carrier_gases[x + 1];
                     inj_port_configs[x].RefGasType = carrier_gases[x+1];

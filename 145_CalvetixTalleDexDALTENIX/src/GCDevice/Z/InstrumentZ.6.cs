@@ -39,7 +39,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                 detectors.Add(det);
             }
 
-            List<DetNo> detnoList = new List<DetNo>() { DetNo.DET1, DetNo.DET2, DetNo.DET3, DetNo.DET4 };                // デテクタNo.
+            List<DetNo> detnoList = new List<DetNo>() { DetNo.Det1, DetNo.Det2, DetNo.Det3, DetNo.Det4 };                // デテクタNo.
 
             // デバイス回線状態の取得
             // (instrumentfile[0]:検出器)
@@ -144,7 +144,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                 // chromatogram channel still gets a value.
                 float fTemp = 40.0f; // デフォルトのベース幅
                 
-                if (delSDNVal != SDNValue.NON)
+                if (delSDNVal != SDNValue.None)
                 {
                     // GLPECD,GLPBNPのクロマチャンネルに変換
                     EChromDataChannel chromCh = DetNoChromChannelConversionTable.GetChromDataChannelFromSDNValue(delSDNVal);
@@ -210,8 +210,8 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
             // Only HPC1 and HPC2 are read, so only purifier ports P1 and P2 can be matched below.
             Dictionary<HPPort, HPC> dicHePurifier = new Dictionary<HPPort, HPC>() { };
-            dicHePurifier.Add(HPPort.P1, hpcList[0]);
-            dicHePurifier.Add(HPPort.P2, hpcList[1]);
+            dicHePurifier.Add(HPPort.HP_1, hpcList[0]);
+            dicHePurifier.Add(HPPort.HP_2, hpcList[1]);
 
             // ECD交流周波数取得
             List<float> ECDFrequencyVal = new List<float>(); // ECD交流周波数（クロマチャンネル値）
@@ -242,18 +242,18 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                 //***********************************************
                 if (hps.Length == 0)
                 {
-                    detectors[i].HeaterUnitType = HeaterType.NON;
+                    detectors[i].HeaterUnitType = HeaterType.None;
                 }
                 else if (hps.Length == 1)
                 {
                     // 0だったらDET1やDET2のように直付けなので、装置名を返す
                     HeaterPort hp = hps[0];
                     detectors[i].HeaterPort = hp;
-                    if (hp != HeaterPort.NON)
+                    if (hp != HeaterPort.None)
                     {
                         // Heater configs are indexed from HEA1, so HEA1 is heaters[0] and HEA3 is
                         // heaters[2]; a port outside the heater list throws here.
-                        GCZHeaterConfig heater = heaters[(int)hp - (int)HeaterPort.HEA1];
+                        GCZHeaterConfig heater = heaters[(int)hp - (int)HeaterPort.INJ1];
                         detectors[i].HeaterUnitType = heater.UnitType;
                         detectors[i].HeaterMaxTemp = heater.MaxTemp;
                         detectors[i].Position = heater.Position;
@@ -276,8 +276,8 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                     // wins.
                     foreach (HeaterPort hp in hps)
                     {
-                        GCZHeaterConfig heater = heaters[(int)hp - (int)HeaterPort.HEA1];
-                        if (heater.UnitType == HeaterType.PREH)
+                        GCZHeaterConfig heater = heaters[(int)hp - (int)HeaterPort.INJ1];
+                        if (heater.UnitType == HeaterType.PRE_TCD)
                         {
                             preHeater = heater;
                         }
@@ -308,7 +308,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
                 DetAPCNo fidrange = fidRangePort[i];
                 detectors[i].DetAPCPort = fidrange;
-                if (fidrange != DetAPCNo.NON)                // FIDレンジポートの検索
+                if (fidrange != DetAPCNo.None)                // FIDレンジポートの検索
                 {
                     // Key=FIDレンジポート, Value=拡張フロー装置のタイプ
                     if (dicPortRngBrd.ContainsKey(fidrange))
@@ -318,7 +318,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                     // The slot list is indexed by APC port, not by detector: APC1 maps to
                     // fidRangeSlot[0], so a detector on APC3 takes the slot read from CND3
                     // whatever its own position.
-                    FlowIFSlotNoInternal slotFidrange = fidRangeSlot[(int)fidrange - (int)DetAPCNo.APC1];
+                    FlowIFSlotNoInternal slotFidrange = fidRangeSlot[(int)fidrange - (int)DetAPCNo.DetAPC1];
                     detectors[i].DetAPCSlot = NCBMTools.FlowIFSlotNoInternalToFlowIFSlotNoExternal(slotFidrange);
                     // Makeup gas is keyed by the APC port and not by the detector number, so this
                     // lookup assumes the port is one of APC1 to APC4.
@@ -332,28 +332,28 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                 detectors[i].InputRange = iPRange[i];
 
                 // HePurifierの取得
-                if (fidrange == DetAPCNo.NON)   // SCFなし
+                if (fidrange == DetAPCNo.None)   // SCFなし
                 {
-                    detectors[i].HePurifier = HPPort.NON;
+                    detectors[i].HePurifier = HPPort.None;
                 }
                 else
                 {
-                    HPC id = HPC.NON;
+                    HPC id = HPC.NoUse;
                     // Each APC port maps to the HPC value of the same number, e.g. APC3 maps to
                     // HPC3.
                     switch (fidrange)
                     {
-                        case DetAPCNo.APC1:
-                            id = HPC.HPC1;
+                        case DetAPCNo.DetAPC1:
+                            id = HPC.DETAPC1;
                             break;
-                        case DetAPCNo.APC2:
-                            id = HPC.HPC2;
+                        case DetAPCNo.DetAPC2:
+                            id = HPC.DETAPC2;
                             break;
-                        case DetAPCNo.APC3:
-                            id = HPC.HPC3;
+                        case DetAPCNo.DetAPC3:
+                            id = HPC.DETAPC3;
                             break;
-                        case DetAPCNo.APC4:
-                            id = HPC.HPC4;
+                        case DetAPCNo.DetAPC4:
+                            id = HPC.DETAPC4;
                             break;
                     }
 

@@ -1,17 +1,12 @@
 using System;
 using System.Collections.Generic;
 
-using Calvetix.TalleDex.DALTENIX.Common;
-using Calvetix.TalleDex.DALTENIX.ExceptionHandler;
-using Calvetix.TalleDex.DALTENIX.Resources;
 using Calvetix.TalleDex.GC2Def;
 using Calvetix.TalleDex.DALTENIX.Def;
 using Calvetix.TalleDex.DALTENIX.Tools;
-using Calvetix.TalleDex.DALTENIX.Device;
 using Calvetix.TalleDex.DALTENIX.FileTransferData;
 using Calvetix.TalleDex.DALTENIX.Command_ParameterID;
 using Calvetix.TalleDex.DALTENIX.DataClass;
-using Calvetix.TalleDex.DALTENIX.FileTransferData.FileWithHeaderData;
 
 namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 {
@@ -75,12 +70,12 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             int flagBit = 1;
             for (int i = 0; i < 16; i++)
             {
-                AuxAPCControlMode tmpApcType = AuxAPCControlMode.CONSTANT_PRESSURE;
+                AuxAPCControlMode tmpApcType = AuxAPCControlMode.Press;
                 flagBit = 1;
                 flagBit <<= i;
                 if ((tmpValue & flagBit) != 0)
                 {
-                    tmpApcType = AuxAPCControlMode.CONSTANT_FLOW;
+                    tmpApcType = AuxAPCControlMode.Flow;
                 }
                 controlModeList.Add(tmpApcType);
             }
@@ -89,12 +84,12 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             tmpValue = file0File.GetValue<int>(cmdID);
             for (int i = 0; i < 2; i++)
             {
-                AuxAPCControlMode tmpApcType = AuxAPCControlMode.CONSTANT_PRESSURE;
+                AuxAPCControlMode tmpApcType = AuxAPCControlMode.Press;
                 flagBit = 1;
                 flagBit <<= i;
                 if ((tmpValue & flagBit) != 0)
                 {
-                    tmpApcType = AuxAPCControlMode.CONSTANT_FLOW;
+                    tmpApcType = AuxAPCControlMode.Flow;
                 }
                 controlModeList.Add(tmpApcType);
             }
@@ -119,7 +114,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
                 FlowIFVirtualPort tmpSlot = slotList[i];
                 retConfigList[i].Slot = tmpSlot;
-                if (tmpSlot != FlowIFVirtualPort.FLOW_SLOT_NULL)
+                if (tmpSlot != FlowIFVirtualPort.None)
                 {
                     FlowIFSlotNoInternal slotNo = NCBMTools.VirtualSlotToInternalSlotNo(tmpSlot);
                     if (dictFlowSlotToType.ContainsKey(slotNo))
@@ -133,8 +128,8 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
                 if (dictAPC.ContainsKey(retConfigList[i].Port))
                 {
-                    retConfigList[i].ForUse = AddFlowUseType.APC;
-                    retConfigList[i].ControlMode = AuxAPCControlMode.CONSTANT_PRESSURE;
+                    retConfigList[i].ForUse = AddFlowUseType.AFT;
+                    retConfigList[i].ControlMode = AuxAPCControlMode.Press;
                 }
             }
 
@@ -213,36 +208,36 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             UInt32 auto_v = 0;
             if (useCTCauto)
             {
-                GC2Def.Unit_ID ctc_type = GC2Def.Unit_ID.GC_UNIT_CTCH;
+                GC2Def.Unit_ID ctc_type = GC2Def.Unit_ID.AOC20i;
                 cmdID = CommandParameterIDProvider.CommandToID("SAMU", ECommandType.GetSet);
                 int usingAutoMultiInjection = aoc1CfgFile.GetValue<int>(cmdID);
                 cmdID = CommandParameterIDProvider.CommandToID("SUBU", ECommandType.GetSet);
                 int usingSolventElimination = aoc1CfgFile.GetValue<int>(cmdID);
                 if (usingSolventElimination == 1)
                 {
-                    ctc_type = GC2Def.Unit_ID.GC_UNIT_CTCS;
+                    ctc_type = GC2Def.Unit_ID.AOC20s;
                 }
                 else if (usingAutoMultiInjection == 1)
                 {
-                    ctc_type = GC2Def.Unit_ID.GC_UNIT_CTCM;
+                    ctc_type = GC2Def.Unit_ID.AOC20is;
                 }
                 else
                 {
-                    ctc_type = GC2Def.Unit_ID.GC_UNIT_CTCH;
+                    ctc_type = GC2Def.Unit_ID.AOC20i;
                 }
 
                 auto_v = (UInt32)ctc_type << 16;
 
                 switch (ctc_type)
                 {
-                    case GC2Def.Unit_ID.GC_UNIT_CTCH:
-                        auto_v |= (UInt32)GC2Def.Unit_No.GC_UNIT_MULTI;
+                    case GC2Def.Unit_ID.AOC20i:
+                        auto_v |= (UInt32)Unit_No.GC_UNIT_MULTI;
                         break;
-                    case GC2Def.Unit_ID.GC_UNIT_CTCM:
-                        auto_v |= (UInt32)GC2Def.Unit_No.GC_UNIT_ULTRA;
+                    case GC2Def.Unit_ID.AOC20is:
+                        auto_v |= (UInt32)Unit_No.GC_UNIT_ULTRA;
                         break;
-                    case GC2Def.Unit_ID.GC_UNIT_CTCS:
-                        auto_v |= (UInt32)GC2Def.Unit_No.GC_UNIT_SAIS;
+                    case GC2Def.Unit_ID.AOC20s:
+                        auto_v |= (UInt32)Unit_No.GC_UNIT_SAIS;
                         break;
                     default:
                         break;
@@ -268,7 +263,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                     int injIndex = i;
                     int injNo = i + 1;
                     GC2Def.Inj_ID injType = injs[injIndex].InjType;
-                    if (injType != GC2Def.Inj_ID.GC_INJU_NULL)
+                    if (injType != GC2Def.Inj_ID.None)
                     {
                         inj_v = (UInt32)injNo | ((UInt32)injType << 16);
                     }
@@ -288,36 +283,36 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             if ((useDetector & 0x1) != 0)
             {
                 Det_ID type1 = dets[0].DetType;
-                if (type1 != Det_ID.GC_DETU_NULL)
+                if (type1 != Det_ID.None)
                 {
-                    det_v.Add(new KeyValuePair<DetNo,Det_ID>(DetNo.GC_DETU_1, type1));
+                    det_v.Add(new KeyValuePair<DetNo,Det_ID>(DetNo.Det1, type1));
                 }
             }
 
             if ((useDetector & 0x2) != 0)
             {
                 Det_ID type2 = dets[1].DetType;
-                if (type2 != Det_ID.GC_DETU_NULL)
+                if (type2 != Det_ID.None)
                 {
-                    det_v.Add(new KeyValuePair<DetNo, Det_ID>(DetNo.GC_DETU_2, type2));
+                    det_v.Add(new KeyValuePair<DetNo, Det_ID>(DetNo.Det2, type2));
                 }
             }
 
             if ((useDetector & 0x4) != 0)
             {
                 Det_ID type3 = dets[2].DetType;
-                if (type3 != Det_ID.GC_DETU_NULL)
+                if (type3 != Det_ID.None)
                 {
-                    det_v.Add(new KeyValuePair<DetNo, Det_ID>(DetNo.GC_DETU_3, type3));
+                    det_v.Add(new KeyValuePair<DetNo, Det_ID>(DetNo.Det3, type3));
                 }
             }
 
             if ((useDetector & 0x8) != 0)
             {
                 Det_ID type4 = dets[3].DetType;
-                if (type4 != Det_ID.GC_DETU_NULL)
+                if (type4 != Det_ID.None)
                 {
-                    det_v.Add(new KeyValuePair<DetNo, Det_ID>(DetNo.GC_DETU_4, type4));
+                    det_v.Add(new KeyValuePair<DetNo, Det_ID>(DetNo.Det4, type4));
                 }
             }
 
@@ -338,7 +333,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             cmdID = CommandParameterIDProvider.CommandToID(formatName, ECommandType.GetSet);
             uint useAFT = file0File.GetValue<uint>(cmdID);
             uint aft_v = 0;
-            AFTType aftType = AFTType.AFT_NULL;
+            AFTType aftType = AFTType.None;
             if (useAFT != 0)
             {
                 aftType = afts[(int)useAFT - 1].AFTType;
@@ -355,9 +350,9 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             switch (gctype)
             {
                 case GCtype.GC2030:
-                    return Unit_ID.GC_UNIT_GC;
+                    return Unit_ID.GCZ;
                 case GCtype.CAGC2030:
-                    return Unit_ID.GC_UNIT_GCCA;
+                    return Unit_ID.CAGC2030;
                 default:
                     throw new ArgumentException();
             }
@@ -365,17 +360,17 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
         private PRGInst Inst_RelayFlgsToPRGInst(Inst_RelayFlgs flags)
         {
-            PRGInst instPrgType = PRGInst.OFF;
+            PRGInst instPrgType = PRGInst.None;
 
             if ((flags & Inst_RelayFlgs.PRG_A) == Inst_RelayFlgs.PRG_A
                  && (flags & Inst_RelayFlgs.PRG_B) == Inst_RelayFlgs.PRG_B)
             {
-                instPrgType = PRGInst.SYNC_STEP_PROG;
+                instPrgType = PRGInst.PRG_AandB;
             }
             else if ((flags & Inst_RelayFlgs.PRG_A) == Inst_RelayFlgs.PRG_A
                 && (flags & Inst_RelayFlgs.PRG_C) == Inst_RelayFlgs.PRG_C)
             {
-                instPrgType = PRGInst.SYNC_CONTINUOUS_PROG;
+                instPrgType = PRGInst.PRG_AandC;
             }
 
             return instPrgType;

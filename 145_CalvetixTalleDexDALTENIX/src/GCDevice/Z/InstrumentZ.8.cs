@@ -5,14 +5,7 @@ using Calvetix.TalleDex.GC2Def;
 using Calvetix.TalleDex.DALTENIX.Command_ParameterID;
 using Calvetix.TalleDex.DALTENIX.DataClass;
 using Calvetix.TalleDex.DALTENIX.Def;
-using Calvetix.TalleDex.DALTENIX.Exceptions;
 using Calvetix.TalleDex.DALTENIX.FileTransferData;
-using Calvetix.TalleDex.DALTENIX.GCDevice.AOC;
-using Calvetix.TalleDex.DALTENIX.GCDevice.Config.Autosampler;
-using Calvetix.TalleDex.DALTENIX.GCDevice.GasUnit;
-using Calvetix.TalleDex.DALTENIX.GCDevice.InjPort;
-using Calvetix.TalleDex.DALTENIX.GCDevice.Maintenance;
-using Calvetix.TalleDex.DALTENIX.Strings;
 using Calvetix.TalleDex.DALTENIX.Tools;
 
 namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
@@ -23,11 +16,6 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
     partial class InstrumentZ : IDirectCommand, IGCConnection, IGCZSystemCheckWithEstimatedTime, IGCZSystemCheck
         , IGCZInstrumentAOCOverlap, IGCZAFCLeakCheck, IGCZ_InjMaintenance, IGCZ_PseudoRun, IEndOfDataOperation
     {
-        /// <summary>
-        /// ICRComm
-        /// </summary>
-        private ICRComm _crcomm;
-
         /// <summary>
         /// GetLineInfoFromInstrument
         /// </summary>
@@ -82,12 +70,12 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                     // from Inj1 onward matching the order GetHeatersFromInstrument builds (Inj1,
                     // Det1, Inj2, Det2, Aux3..Aux6); a flag mapping outside that range would index
                     // out of bounds.
-                    int idx = ((int)hport) - (int)(HeaterPort.Inj1);
+                    int idx = ((int)hport) - (int)(HeaterPort.INJ1);
                     GCZHeaterConfig heaterCfg = heaters[idx];
                     if (heaterCfg.UnitType == HeaterType.None) continue;
                     // Only heaters marked AutoInstall are reported; Secure and Dependence heaters
                     // set later in GetHeatersFromInstrument are excluded here.
-                    if (heaterCfg.ForUse != HeaterUseType.AutoInstall) continue;
+                    if (heaterCfg.ForUse != HeaterUseType.AddHeater) continue;
                     // Each entry packs the port in the low 16 bits and the heater unit type in the
                     // high 16 bits, e.g. port 3 with type 2 gives 0x00020003. Unused slots stay 0.
                     uint flgValue = (uint)hport | ((uint)heaterCfg.UnitType) << 16;
@@ -123,8 +111,8 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                         switch (apcPort)
                         {
                             case FlowPort_General.None: continue;
-                            case FlowPort_General.LineAPC1:
-                            case FlowPort_General.LineAPC2:
+                            case FlowPort_General.AUX_APC17:
+                            case FlowPort_General.AUX_APC18:
                                 uint setvalue1 = NCBMTools.GetAuxAPCFlagValue(apcPort);
                                 // Line APC ports are shifted into the upper half so they line up
                                 // with the IAP2 bits combined below; other ports land in the IAP1
@@ -163,7 +151,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                         if ((iapSetting & bitSrc) != 0)
                         {
                             GCZAPCConfig apcCfg = apcs[i];
-                            if (apcCfg.UnitType == InterfaceSlotType.None) continue;
+                            if (apcCfg.UnitType == FlowUnitType.None) continue;
                             // Same packing as the heaters: port in the low 16 bits, slot type in
                             // the high 16 bits.
                             flgValue = (uint)apcCfg.Port | ((uint)apcCfg.UnitType) << 16;
@@ -193,9 +181,9 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             // heaters[idx] lookup in GetLineInfoFromInstrument; all lists must keep the same order
             // and length.
             List<HeaterPort> pos = new List<HeaterPort>(new HeaterPort[] {
-                HeaterPort.Inj1, HeaterPort.Det1, 
-                HeaterPort.Inj2, HeaterPort.Det2, HeaterPort.Aux3,
-                HeaterPort.Aux4, HeaterPort.Aux5, HeaterPort.Aux6
+                HeaterPort.INJ1, HeaterPort.DET1, 
+                HeaterPort.INJ2, HeaterPort.DET2, HeaterPort.AUX3,
+                HeaterPort.AUX4, HeaterPort.AUX5, HeaterPort.SatelliteOven
             });
 
             int len = pos.Count;
@@ -313,7 +301,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                     ushort force_port = (ushort)force;
                     if ((force_port & hport) != 0)
                     {
-                        retval[i].ForUse = HeaterUseType.Secure;
+                        retval[i].ForUse = HeaterUseType.Inj;
                     }
                 }
             }
@@ -328,7 +316,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                     ushort dep_port = (ushort)dep;
                     if ((dep_port & hport) != 0)
                     {
-                        retval[i].ForUse = HeaterUseType.Dependence;
+                        retval[i].ForUse = HeaterUseType.Det;
                     }
                 }
             }

@@ -6,37 +6,15 @@ using System.Globalization;
 
 using Calvetix.GCDriver;
 using Calvetix.GCDriver.NCBMNET;
-using Calvetix.GCDriver.GCZProtNET;
 using Calvetix.Driver.CommunicationInterfaces;
-using Calvetix.Driver.CommunicationInterfaces.IDeviceNET;
-using Calvetix.Driver.CommunicationInterfaces.USBProtNET;
 using Calvetix.TalleDex.DALTENIX.GCDevice.Z;
 using Calvetix.TalleDex.DALTENIX.Def;
-using Calvetix.TalleDex.DALTENIX.UpgradeTool;
 using Calvetix.TalleDex.DALTENIX.DataClass;
-using Calvetix.TalleDex.DALTENIX.Monitor;
-using Calvetix.TalleDex.DALTENIX.Command;
 using Calvetix.TalleDex.DALTENIX.FileTransferData;
 using Calvetix.TalleDex.DALTENIX.Command_ParameterID;
-using Calvetix.TalleDex.DALTENIX.GCFile;
-using Calvetix.TalleDex.DALTENIX.GCFile.Z;
-using Calvetix.TalleDex.DALTENIX.ReadWrite;
-using Calvetix.Driver.Api.USBProtocol;
 
-using GC = Calvetix.GCDriverBase.GC;
-using Calvetix.TalleDex.GC2Comm;
-using Calvetix.TalleDex.DALTENIX.CommandIO;
 using Calvetix.TalleDex.DALTENIX.Tools;
-using GcZTypes = Calvetix.GCDriver.GCZProtNET.Types;
-using COMTypes = Calvetix.Driver.Api.USBProtocol.Types;
-using IDTypes = Calvetix.Driver.CommunicationInterfaces.IDeviceNET.Types;
 using Calvetix.TalleDex.GC2Def;
-using Calvetix.TalleDex.DALTENIX.LibMath;
-using Calvetix.TalleDex.DALTENIX.DataFile;
-using Calvetix.TalleDex.DALTENIX.FileIO;
-using Calvetix.TalleDex.DALTENIX.Params;
-using Calvetix.TalleDex.DALTENIX.GCProgram;
-using GC2Def = Calvetix.TalleDex.GC2Def.Define;
 
 
 #endregion
@@ -118,7 +96,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             target.Fan = 0;
             foreach (GCZInjectionPortConfig inj in injs)
             {
-                if (inj.InjType == Inj_ID.WSInjA || inj.InjType == Inj_ID.WSInjB)
+                if (inj.InjType == Inj_ID.PTV || inj.InjType == Inj_ID.OCI)
                 {
                     target.Fan = 1; // SSWSInjに対応
                     break;
@@ -254,7 +232,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             // heaters it stays false.
             foreach (GCZHeaterConfig ht in heaters)
             {
-                if (ht.UnitType == HeaterType.MSLine || ht.UnitType == HeaterType.MSTrap)
+                if (ht.UnitType == HeaterType.MS_A || ht.UnitType == HeaterType.MS_B)
                 {
                     target.UseMS = true;
                     break;
@@ -272,7 +250,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                 // which keeps later slots from shifting position.
                 foreach (FlowIFSlotNoInternal slot in new FlowIFSlotNoInternal[] { FlowIFSlotNoInternal.SLOT1, FlowIFSlotNoInternal.SLOT2, FlowIFSlotNoInternal.SLOT3, FlowIFSlotNoInternal.SLOT4, FlowIFSlotNoInternal.SLOT5, FlowIFSlotNoInternal.SLOT6 })
                 {
-                    var type = FlowUnitType.UnKnown;
+                    var type = FlowUnitType.None;
                     if (dictFlowSlotToType.ContainsKey(slot))
                     {
                         type = dictFlowSlotToType[slot];
@@ -332,12 +310,12 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             List<GCZAutoInjectorConfig> ret = new List<GCZAutoInjectorConfig>();
 
             // OCの台数分だけ回す。
-            List<Unit_ID> unitIds = new List<Unit_ID>(new Unit_ID[] { Unit_ID.OC1, Unit_ID.OC2, Unit_ID.OC3, Unit_ID.OC4 });
+            List<Unit_ID> unitIds = new List<Unit_ID>(new Unit_ID[] { Unit_ID.AOC20i, Unit_ID.AOC20is, Unit_ID.AOC20dMaster, Unit_ID.AOC20dSlave });
             foreach (Unit_ID unitId in unitIds)
             {
                 GCZAutoInjectorConfig aoc = new GCZAutoInjectorConfig();
                 aoc.AOCType.UnitID = unitId;
-                aoc.SamplerType.UnitID = Unit_ID.Sampler;
+                aoc.SamplerType.UnitID = Unit_ID.AOC20s;
                 ret.Add(aoc);
             }
 
@@ -500,13 +478,13 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                 // SDKがまだ追加されていないユーザは実行されることがある。
                 switch (detNo)
                 {
-                case DetNo.Det_1:
+                case DetNo.Det1:
                     return EChromDataChannel.Ch1;
-                case DetNo.Det_2:
+                case DetNo.Det2:
                     return EChromDataChannel.Ch2;
-                case DetNo.Det_3:
+                case DetNo.Det3:
                     return EChromDataChannel.Ch3;
-                case DetNo.Det_4:
+                case DetNo.Det4:
                     return EChromDataChannel.Ch4;
                 default:
                     // Any detector number outside Det_1 to Det_4 ends up here, and the exception

@@ -2,7 +2,6 @@ using System;
 using Calvetix.TalleDex.GC2Def;
 using Calvetix.TalleDex.DALTENIX.Comn;
 using Calvetix.TalleDex.DALTENIX.Command_ParameterID;
-using Calvetix.TalleDex.DALTENIX.GCDevice.Comn;
 using Calvetix.TalleDex.DALTENIX.GCDevice.Common;
 using Calvetix.TalleDex.DALTENIX.GCDevice.Z;
 using System.Collections.Generic;
@@ -17,7 +16,6 @@ using Calvetix.TalleDex.DALTENIX.SystemCheck;
 using Calvetix.TalleDex.DALTENIX.AFCLeakCheck;
 using System.IO;
 using Calvetix.TalleDex.DALTENIX.StartUp;
-using Calvetix.TalleDex.DALTENIX.SendSchedule;
 using System.Net.NetworkInformation;
 
 namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
@@ -355,7 +353,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 		private void GCZStatusManager_GCStatusChanged(GCStatus status)
 		{
 			// Reaching Standby counts as the soft switch going off for any active acquisition.
-			if (status == GCStatus.Standby && _gcAD != null)
+			if (status == GCStatus.SystemCheck && _gcAD != null)
 			{
 				_gcAD.OnSoftSwitchOff();
 			}
@@ -424,7 +422,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 					strBld.AppendLine(string.Format("Connection type: {0}", _hwComConf.HWType));
 					strBld.AppendLine(string.Format("Target: {0}", _hwComConf.Addr));
 					strBld.AppendLine("------");
-					if (_hwComConf.HWType == HWConnectType.Eth)
+					if (_hwComConf.HWType == HWConnectType.HwEthernet)
 					{
 						foreach (NetworkInterface nic in NetworkInterface.GetAllNetworkInterfaces())
 						{
@@ -472,7 +470,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 			GCStatus updateStatus = e.GCStatus;
 
 			// INJ が押されたとき。
-			if (e.GCStatus == GCStatus.Starting || e.GCStatus == GCStatus.Preparing)
+			if (e.GCStatus == GCStatus.Prerun || e.GCStatus == GCStatus.Preparing)
 			{
 				// ボスボタンが押されたとき。
 				if (_gcAD != null)
@@ -485,13 +483,13 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 					// AD中でなければ、分析前
 					else
 					{
-						updateStatus = GCStatus.Starting;
+						updateStatus = GCStatus.Prerun;
 					}
 				}
 				// ボスボタンが押されていない(INT が押されて停止しているのなら_gcAD が null になっている)とき。
 				else
 				{
-					updateStatus = GCStatus.Starting;
+					updateStatus = GCStatus.Prerun;
 				}
 			}
 
@@ -682,7 +680,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 			_lineUseflg.Add(false);
 
 			IDeviceSettingsFactory idevfactory = new IDeviceSettingsFactory();
-			if (HWConnectType.USB == _hwComConf.HWType)
+			if (HWConnectType.HwUSB == _hwComConf.HWType)
 				_iDeviceSetting = idevfactory.CreateUSBSettings( _hwComConf.Addr );
 			else
 				_iDeviceSetting = idevfactory.CreateEthernetSettings( _hwComConf.Addr );

@@ -261,14 +261,14 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
         private bool IsGCStatusOKtoStartSchedule()
         {
             bool retVal = true;
-            GCStatus gcStatus = _gcMonit.GCStatus;
+            GC2Def.GCStatus gcStatus = _gcMonit.GCStatus;
             switch (gcStatus)
             {
-                case GCStatus.INITIAL: // 0x07
+                case GC2Def.GCStatus.Baking: // 0x07
                     retVal = false;
                     break;
 
-                case GCStatus.STARTSCHEDULE: // 0x0B
+                case GC2Def.GCStatus.SystemCheck: // 0x0B
                     retVal = false;
                     break;
 

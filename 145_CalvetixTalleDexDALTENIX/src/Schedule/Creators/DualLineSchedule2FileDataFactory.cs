@@ -48,10 +48,10 @@ namespace Calvetix.TalleDex.DALTENIX.Schedule.Creators
             //AOC Confinguration
             switch (lineAOCNos[0])
             {
-                case AOCNo.NoAOC:
+                case AOCNo.None:
                     switch (lineAOCNos[1])
                     {
-                        case AOCNo.NoAOC:
+                        case AOCNo.None:
                             _installedAOCType = InstalledAOCType.NoAOC;
                             break;
                         case AOCNo.AOC1:
@@ -64,7 +64,7 @@ namespace Calvetix.TalleDex.DALTENIX.Schedule.Creators
                 case AOCNo.AOC1:
                     switch (lineAOCNos[1])
                     {
-                        case AOCNo.NoAOC:
+                        case AOCNo.None:
                             _installedAOCType = InstalledAOCType.OnlyAOC1_Line1;
                             break;
                         case AOCNo.AOC1:
@@ -77,7 +77,7 @@ namespace Calvetix.TalleDex.DALTENIX.Schedule.Creators
                 case AOCNo.AOC2:
                     switch (lineAOCNos[1])
                     {
-                        case AOCNo.NoAOC:
+                        case AOCNo.None:
                             throw new System.ArgumentException("AOC2 exist, but AOC1 NOT exist");
                         case AOCNo.AOC1:
                             _installedAOCType = InstalledAOCType.DualAOC_AOC1Line2;

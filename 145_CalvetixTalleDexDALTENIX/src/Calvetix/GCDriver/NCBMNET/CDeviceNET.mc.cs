@@ -406,49 +406,49 @@ namespace Calvetix.GCDriver.NCBMNET
                     {
                         // The numbers in these comments are the HRESULTs that match each reason,
                         // and the same numbers appear in the COM branch below.
-                        case IDeviceException.Reason.REASON_ABORT:              // 0x80004004
+                        case IDeviceException.Reason.PROT_E_ABORT:              // 0x80004004
                             cresult = CRError.E_ABORT;
                             break;
-                        case IDeviceException.Reason.REASON_ACCESSDENIED:       // 0x80070005
+                        case IDeviceException.Reason.PROT_E_ACCESSDENIED:       // 0x80070005
                             cresult = CRError.CBM_E_PROT_ACCESSDENIED;
                             break;
-                        case IDeviceException.Reason.REASON_BUSY:               // 0x800400AA
+                        case IDeviceException.Reason.PROT_E_BUSY:               // 0x800400AA
                             cresult = CRError.CBM_E_PROT_BUSY;
                             break;
-                        case IDeviceException.Reason.REASON_DRIVERERROR:        // 0x800407D1
+                        case IDeviceException.Reason.PROT_E_DRIVER_ERROR:        // 0x800407D1
                             cresult = CRError.CBM_E_PROT_DRIVER_ERROR;
                             break;
-                        case IDeviceException.Reason.REASON_HARDWAREERROR:      // 0x80040039
+                        case IDeviceException.Reason.PROT_E_HARDWARE_ERROR:      // 0x80040039
                             cresult = CRError.CBM_E_PROT_HARDWARE_ERROR;
                             break;
-                        case IDeviceException.Reason.REASON_INTERNALERROR:      // 0x80040001
+                        case IDeviceException.Reason.PROT_E_INVALID_CMD:      // 0x80040001
                             cresult = CRError.CBM_E_PROT_INVALID_CMD;
                             break;
-                        case IDeviceException.Reason.REASON_INVALIDARG:         // 0x8004000D
+                        case IDeviceException.Reason.PROT_E_INVALID_DATA:         // 0x8004000D
                             cresult = CRError.CBM_E_SIZEMISMATCH;
                             break;
-                        case IDeviceException.Reason.REASON_INVALIDHANDLE:      // 0x80070006
+                        case IDeviceException.Reason.PROT_E_INVALID_HANDLE:      // 0x80070006
                             cresult = CRError.CBM_E_PROT_INVALID_HANDLE;
                             break;
-                        case IDeviceException.Reason.REASON_INVALIDPARAMETER:   // 0x80070057
+                        case IDeviceException.Reason.PROT_E_INVALID_PARAMETER:   // 0x80070057
                             cresult = CRError.CBM_E_PROT_INVALID_PARAMETER;
                             break;
-                        case IDeviceException.Reason.REASON_NOMEMORY:           // 0x8007000E
+                        case IDeviceException.Reason.PROT_E_NO_MEMORY:           // 0x8007000E
                             cresult = CRError.CBM_E_PROT_NO_MEMORY;
                             break;
-                        case IDeviceException.Reason.REASON_NOTAPPLICABLE:      // 0x80040014
+                        case IDeviceException.Reason.PROT_E_NO_TARGET:      // 0x80040014
                             cresult = CRError.CBM_E_PROT_NO_TARGET;
                             break;
-                        case IDeviceException.Reason.REASON_TYPEMISMATCH:       // 0x80043E80
+                        case IDeviceException.Reason.PROT_E_NOTENOUCH_SPEED:       // 0x80043E80
                             cresult = CRError.CBM_E_TYPEMISMATCH;
                             break;
-                        case IDeviceException.Reason.REASON_RETRY:              // 0x800404D5
+                        case IDeviceException.Reason.PROT_E_RETRY_EXCEEDED:              // 0x800404D5
                             cresult = CRError.CBM_E_PROT_RETRY_EXCEEDED;
                             break;
-                        case IDeviceException.Reason.REASON_TIMEOUT:            // 0x8004041D
+                        case IDeviceException.Reason.PROT_E_TIMEOUT:            // 0x8004041D
                             cresult = CRError.CBM_E_PROT_TIMEOUT;
                             break;
-                        case IDeviceException.Reason.REASON_TYPE_E_UNEXPECTED:  // 0x8000FFFF
+                        case IDeviceException.Reason.PROT_E_UNEXPECTED:  // 0x8000FFFF
                             cresult = CRError.E_UNEXPECTED;
                             break;
                         default:
