@@ -2,9 +2,9 @@ using System;
 using System.Diagnostics;
 using System.Reflection;
 using System.IO;
-using Calvetix.GCDriver.NLog;
-using Calvetix.GCDriver.NLog.Targets;
-using Calvetix.GCDriver.NLog.Config;
+using NLog;
+using NLog.Targets;
+using NLog.Config;
 
 namespace Calvetix.GCDriver.NCBM3Logger
 {
@@ -15,7 +15,7 @@ namespace Calvetix.GCDriver.NCBM3Logger
     {
         private const string LOGGER_NAME = "Calvetix.GCLogger";
         private const string SETTINGS_FILE = "Calvetix.GCDriver.NLog.dll.nlog";
-        private Calvetix.GCDriver.NLog.Logger _logger;
+        private NLog.Logger _logger;
 
 
         public Logger()
@@ -100,22 +100,22 @@ namespace Calvetix.GCDriver.NCBM3Logger
                 return;
             switch (logLevel)
             {
-                case Calvetix.TalleDex.DALTENIX.ELogLevel.ENCBM3_ZERROR_LEVEL_FATAL:
+                case Calvetix.TalleDex.DALTENIX.ELogLevel.Fatal:
                     _logger.FatalException(message, exception);
                     break;
-                                case Calvetix.TalleDex.DALTENIX.ELogLevel.ENCBM3_ZERROR_LEVEL_ERROR:
+                                case Calvetix.TalleDex.DALTENIX.ELogLevel.Error:
                     _logger.ErrorException(message, exception);
                     break;
-                case Calvetix.TalleDex.DALTENIX.ELogLevel.ENCBM3_ZERROR_LEVEL_WARN:
+                case Calvetix.TalleDex.DALTENIX.ELogLevel.Warn:
                     _logger.WarnException(message, exception);
                     break;
-                case Calvetix.TalleDex.DALTENIX.ELogLevel.ENCBM3_ZERROR_LEVEL_INFO:
+                case Calvetix.TalleDex.DALTENIX.ELogLevel.Info:
                     _logger.InfoException(message, exception);
                     break;
-                case Calvetix.TalleDex.DALTENIX.ELogLevel.ENCBM3_ZERROR_LEVEL_TRACE:
+                case Calvetix.TalleDex.DALTENIX.ELogLevel.Trace:
                     _logger.TraceException(message, exception);
                     break;
-                case Calvetix.TalleDex.DALTENIX.ELogLevel.ENCBM3_ZERROR_LEVEL_DEBUG:
+                case Calvetix.TalleDex.DALTENIX.ELogLevel.Debug:
                     _logger.DebugException(message, exception);
                     break;
                 default:
@@ -134,27 +134,27 @@ namespace Calvetix.GCDriver.NCBM3Logger
             // level is enabled, so trace output follows the configured rules.
             switch (logLevel)
             {
-                case Calvetix.TalleDex.DALTENIX.ELogLevel.ENCBM3_ZERROR_LEVEL_FATAL:
+                case Calvetix.TalleDex.DALTENIX.ELogLevel.Fatal:
                     _logger.Fatal(message);
                     enabled = _logger.IsEnabled(LogLevel.Fatal);
                     break;
-                case Calvetix.TalleDex.DALTENIX.ELogLevel.ENCBM3_ZERROR_LEVEL_ERROR:
+                case Calvetix.TalleDex.DALTENIX.ELogLevel.Error:
                     _logger.Error(message);
                     enabled = _logger.IsEnabled(LogLevel.Error);
                     break;
-                case Calvetix.TalleDex.DALTENIX.ELogLevel.ENCBM3_ZERROR_LEVEL_WARN:
+                case Calvetix.TalleDex.DALTENIX.ELogLevel.Warn:
                     _logger.Warn(message);
                     enabled = _logger.IsEnabled(LogLevel.Warn);
                     break;
-                case Calvetix.TalleDex.DALTENIX.ELogLevel.ENCBM3_ZERROR_LEVEL_INFO:
+                case Calvetix.TalleDex.DALTENIX.ELogLevel.Info:
                     _logger.Info(message);
                     enabled = _logger.IsEnabled(LogLevel.Info);
                     break;
-                case Calvetix.TalleDex.DALTENIX.ELogLevel.ENCBM3_ZERROR_LEVEL_TRACE:
+                case Calvetix.TalleDex.DALTENIX.ELogLevel.Trace:
                     _logger.Trace(message);
                     enabled = _logger.IsEnabled(LogLevel.Trace);
                     break;
-                case Calvetix.TalleDex.DALTENIX.ELogLevel.ENCBM3_ZERROR_LEVEL_DEBUG:
+                case Calvetix.TalleDex.DALTENIX.ELogLevel.Debug:
                     _logger.Debug(message);
                     enabled = _logger.IsEnabled(LogLevel.Debug);
                     break;
@@ -167,7 +167,7 @@ namespace Calvetix.GCDriver.NCBM3Logger
             if (enabled)
             {
                 // The level name is joined to the message with no separator, for example a fatal
-                // "x" comes out as ENCBM3_ZERROR_LEVEL_FATALx.
+                // "x" comes out as Fatalx.
                 Trace.WriteLine(logLevel.ToString() + message);
             }
         }
