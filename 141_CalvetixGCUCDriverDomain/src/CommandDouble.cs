@@ -9,7 +9,7 @@ namespace Calvetix.GCUCDriverDomain
     /// A numeric instrument command whose argument is checked against a range, a step counted from
     /// the minimum, and the number of decimal places implied by the step.
     /// </summary>
-    public class CommandDouble : GenericCommand<DoubleValue>, ICommandDouble
+    public class CommandDouble : GenericCommand<DoubleValue>, ICommandDouble, ICommandWithArgData
     {
         private GenericDataResourceProvider _resourceProvider = new GenericDataResourceProvider();
         /// <summary>
@@ -137,7 +137,7 @@ namespace Calvetix.GCUCDriverDomain
             IValueDouble doubleValue = value as IValueDouble;
             if (doubleValue == null)
             {
-                return new ValidationResult(false, _resourceProvider.GetString(GenericDataResourceProvider.Eid.ERROR_WRONG_VALUE_TYPE_FPR_DOUBLE, false));
+                return new ValidationResult(false, _resourceProvider.GetString(GenericDataResourceProvider.Eid.ValidationError_InvalidType, false));
             }
             Double doubleValueObject = doubleValue.GetValue();
             return ValidateValue(doubleValueObject);
@@ -173,7 +173,7 @@ namespace Calvetix.GCUCDriverDomain
 
         public String GetRangeInformation()
         {
-            return String.Format(_resourceProvider.GetString(GenericDataResourceProvider.Eid.INFORMATION_ABOUT_RANGE, false), _min, _max, _increment);
+            return String.Format(_resourceProvider.GetString(GenericDataResourceProvider.Eid.Range_MinMaxIncrement, false), _min, _max, _increment);
         }
 
         public String GetUnit()

@@ -12,7 +12,7 @@ namespace Calvetix.GCUCDriverDomain
         {
             StringData stringData = new StringData("DemoData", "Demo data", "DEMO", available: true, isReadonly: false);
             IConfigData configData = new DefaultConfigData("DemoConfig", "Demo Configuration",
-                available: true, isReadonly: false, dataCollection: new IIDData[]{stringData});
+                isAvailable: true, isReadOnly: false, members: new IIDData[]{stringData});
             return configData;
         }
     }

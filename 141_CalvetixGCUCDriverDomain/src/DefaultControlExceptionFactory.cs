@@ -53,7 +53,7 @@ namespace Calvetix.GCUCDriverDomain
 				= (exception != null) ? new UCControlException(actionCode, exception) : new UCControlException(actionCode, message);
 
 			// Every exception is logged when it is created, at a level chosen from the action
-			// code. For example, Declined logs at INFO and ReceivingError logs at ERROR.
+			// code. For example, LogInformationMessage logs at Info and LogAndAbortSequence at Error.
 			this._logger.LogException(level, strErrorMessage, exceptionThrow);
 
 			return exceptionThrow;
@@ -73,36 +73,36 @@ namespace Calvetix.GCUCDriverDomain
 		private ELogLevel GetLogLevel(UCControlException.UCActions actionCode)
 		{
 			if (
-				(actionCode == UCControlException.UCActions.Declined) ||
-				(actionCode == UCControlException.UCActions.Aborted) )
+				(actionCode == UCControlException.UCActions.LogInformationMessage) ||
+				(actionCode == UCControlException.UCActions.LogAndUserStoppedCurrentRun) )
 			{
 				// INFO相当
-				return ELogLevel.INFO;
+				return ELogLevel.Info;
 			}
 
-			if (actionCode == UCControlException.UCActions.ShutDown)
+			if (actionCode == UCControlException.UCActions.LogWarningMessage)
 			{
 				// WARN相当
-				return ELogLevel.WARN;
-			}
-
-			if (actionCode == UCControlException.UCActions.ReceivingError)
-			{
-				// ERROR相当
-				return ELogLevel.ERROR;
+				return ELogLevel.Warn;
 			}
 
 			if (
-				(actionCode == UCControlException.UCActions.NoAdjustment) ||
-				(actionCode == UCControlException.UCActions.NoResponse) ||
-				(actionCode == UCControlException.UCActions.ResponseError) )
+				(actionCode == UCControlException.UCActions.LogAndAbortSequence) ||
+				(actionCode == UCControlException.UCActions.LogAndAbortCurrentRunOnly) ||
+				(actionCode == UCControlException.UCActions.LogAndAbortSequenceAfterRunCompletes) )
+			{
+				// ERROR相当
+				return ELogLevel.Error;
+			}
+
+			if (actionCode == UCControlException.UCActions.LogDataAuditTrailEntry)
 			{
 				// DEBUG相当
-				return ELogLevel.DEBUG;
+				return ELogLevel.Debug;
 			}
 
 			// それ以外
-			return ELogLevel.INFO;
+			return ELogLevel.Info;
 		}
 	}
 }

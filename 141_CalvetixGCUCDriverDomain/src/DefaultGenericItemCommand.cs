@@ -8,7 +8,7 @@ namespace Calvetix.GCUCDriverDomain
 	/// <summary>
 	/// デザイナ上で操作可能なコマンドの標準実装
 	/// </summary>
-	public class DefaultGenericItemCommand : IUCGenericItemAction
+	public class DefaultGenericItemCommand : IUCGenericItemAction, IUCGenericIFCommonControl
 	{
 		#region 変数
 		/// <summary>
@@ -56,7 +56,7 @@ namespace Calvetix.GCUCDriverDomain
 		/// </summary>
 		public EItemCheckState CheckState
 		{
-			get { return EItemCheckState.None; }
+			get { return EItemCheckState.Unchecked; }
 		}
 
 		/// <summary>
@@ -156,13 +156,13 @@ namespace Calvetix.GCUCDriverDomain
 		{
 			try
 			{
-				_logger.LogFunctionEnter(ELogLevel.DEBUG);
+				_logger.LogFunctionEnter(ELogLevel.Debug);
 
 				// A missing handler is logged as an error and the request is skipped. The finally
 				// block still writes the exit log entry.
 				if (DriverRequest == null)
 				{
-					_logger.LogMessage(ELogLevel.ERROR, "DriverRequest event was null");
+					_logger.LogMessage(ELogLevel.Error, "DriverRequest event was null");
 					return;
 				}
 
@@ -170,7 +170,7 @@ namespace Calvetix.GCUCDriverDomain
 			}
 			finally
 			{
-				_logger.LogFunctionExit(ELogLevel.DEBUG);
+				_logger.LogFunctionExit(ELogLevel.Debug);
 			}
 		}
 
@@ -178,11 +178,11 @@ namespace Calvetix.GCUCDriverDomain
 		{
 			try
 			{
-				_logger.LogFunctionEnter(ELogLevel.DEBUG);
+				_logger.LogFunctionEnter(ELogLevel.Debug);
 
 				if (LogEntry == null)
 				{
-					_logger.LogMessage(ELogLevel.ERROR, "LogEntryt event was null.");
+					_logger.LogMessage(ELogLevel.Error, "LogEntryt event was null.");
 					return;
 				}
 
@@ -190,7 +190,7 @@ namespace Calvetix.GCUCDriverDomain
 			}
 			finally
 			{
-				_logger.LogFunctionExit(ELogLevel.DEBUG);
+				_logger.LogFunctionExit(ELogLevel.Debug);
 			}
 		}
 		#endregion
@@ -205,7 +205,7 @@ namespace Calvetix.GCUCDriverDomain
 		{
 			try
 			{
-				_logger.LogFunctionEnter(ELogLevel.DEBUG);
+				_logger.LogFunctionEnter(ELogLevel.Debug);
 
 				// A missing handler is not logged here, unlike the driver request and log entry
 				// events.
@@ -216,7 +216,7 @@ namespace Calvetix.GCUCDriverDomain
 			}
 			finally
 			{
-				_logger.LogFunctionExit(ELogLevel.DEBUG);
+				_logger.LogFunctionExit(ELogLevel.Debug);
 			}
 		}
 
@@ -224,7 +224,7 @@ namespace Calvetix.GCUCDriverDomain
 		{
 			try
 			{
-				_logger.LogFunctionEnter(ELogLevel.DEBUG);
+				_logger.LogFunctionEnter(ELogLevel.Debug);
 
 				if (RequestResponse == null)
 					return;
@@ -233,7 +233,7 @@ namespace Calvetix.GCUCDriverDomain
 			}
 			finally
 			{
-				_logger.LogFunctionExit(ELogLevel.DEBUG);
+				_logger.LogFunctionExit(ELogLevel.Debug);
 			}
 		}
 		#endregion

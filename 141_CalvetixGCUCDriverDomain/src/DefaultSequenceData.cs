@@ -78,20 +78,20 @@ namespace Calvetix.GCUCDriverDomain
         }
 
         /// <summary>
-        /// An empty slot makes the result Fail. A filled slot whose own validation fails gives
-        /// Caution, but never lowers an existing Fail.
+        /// An empty slot makes the result FatalError. A filled slot whose own validation fails gives
+        /// RecoverableError, but never lowers an existing FatalError.
         /// </summary>
         public SequenceValidationResult Validate()
         {
             var errorMessageCollection = new UCSequenceErrors();
-            ESequenceValidationResult result = ESequenceValidationResult.Fine;
+            ESequenceValidationResult result = ESequenceValidationResult.Success;
             foreach (var oneMthodAndID in _sequence)
             {
                 if (oneMthodAndID.Value == null)
                 {
                     var errInfo = new UCSequenceError(String.Format(SequenceResource.ValidationError_NotFound, oneMthodAndID.Key));
                     errorMessageCollection.Add(errInfo);
-                    result = ESequenceValidationResult.Fail;
+                    result = ESequenceValidationResult.FatalError;
                 }
                 else
                 {
@@ -99,11 +99,11 @@ namespace Calvetix.GCUCDriverDomain
                     IValidationResult validatedResult = method.Validate();
                     if (!validatedResult.GetResult())
                     {
-                        var errInfo = new UCSequenceError(string.Format(SequenceResource.ValidationError_NotFound, oneMthodAndID.Key));
+                        var errInfo = new UCSequenceError(string.Format(SequenceResource.ValidationError_InvalidMethod, oneMthodAndID.Key));
                         errorMessageCollection.Add(errInfo);
-                        // Keeps Fail once it is set, so the order of entries does not change the
+                        // Keeps FatalError once it is set, so the order of entries does not change the
                         // overall result.
-                        result = result == ESequenceValidationResult.Fail ? ESequenceValidationResult.Fail : ESequenceValidationResult.Caution;
+                        result = result == ESequenceValidationResult.FatalError ? ESequenceValidationResult.FatalError : ESequenceValidationResult.RecoverableError;
                     }
                 }
             }

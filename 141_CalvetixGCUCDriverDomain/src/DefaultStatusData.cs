@@ -139,7 +139,7 @@ namespace Calvetix.GCUCDriverDomain {
         }
 
         public IValueAbstruct GetDefault() {
-            // Without a config member, or with a non-struct root value, this falls back to the
+            // Without a config member, or with a non-struct root default, this falls back to the
             // root default.
             var target = _rootData.FirstOrDefault(one => one.GetID() == _configID) as IIDDataStruct;
             if (target == null) {
@@ -147,12 +147,11 @@ namespace Calvetix.GCUCDriverDomain {
             }
             var value = target.GetValue();
 
-            var rootValue = _rootData.GetValue() as IValueStruct;
+            var rootValue = _rootData.GetDefault() as IValueStruct;
             if (rootValue == null) {
                 return _rootData.GetDefault();
             }
-            // The result is built from the current root and config values rather than the declared
-            // defaults.
+            // The declared root defaults, with the current config value in place of the default one.
             return rootValue.CreateChanged(value);
         }
 

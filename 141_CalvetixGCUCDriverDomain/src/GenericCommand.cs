@@ -56,6 +56,24 @@ namespace Calvetix.GCUCDriverDomain
 		{
 			_value = value;
 		}
+
+		/// <summary>
+		/// 指示値を規定値と同じにして生成します
+		/// </summary>
+		protected GenericCommand(
+			string id, string deviceID, string displayName, string displayNameInvariant,
+			valueType defaultValue, IGenericCommandPerformer<valueType> performer,
+			ICommandXMLFormatArg format)
+		{
+			_id = id;
+			_categoryID = deviceID;
+			_displayName = displayName;
+			_displayNameInvariant = displayNameInvariant;
+			_defaultValue = defaultValue;
+			_value = defaultValue;
+			_performer = performer;
+			_format = format;
+		}
 		#endregion
 
 		#region 読み取り専用のプロパティ

@@ -1,5 +1,4 @@
 using Calvetix.GCKeyValueMetaData;
-using Calvetix.UniversalControl.DriverInterfaces;
 
 namespace Calvetix.GCUCDriverDomain
 {

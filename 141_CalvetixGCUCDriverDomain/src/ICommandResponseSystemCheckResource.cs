@@ -1,4 +1,3 @@
-using Calvetix.UniversalControl.DriverInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
 
 namespace Calvetix.GCUCDriverDomain

@@ -1,7 +1,6 @@
 using Calvetix.GCKeyValueMetaData;
 using Calvetix.UniversalControl.ConfigInterfaces;
 using Calvetix.UniversalControl.DataInterfaces;
-using Calvetix.UniversalControl.DeviceInterfaces;
 
 namespace Calvetix.GCUCDriverDomain
 {

@@ -14,12 +14,13 @@ namespace Calvetix.GCUCDriverDomain {
         public StructData _rootData { get; private set; }
 
         /// <summary>
-        /// configData is used only for its id; ConfigData itself is never assigned and stays null.
+        /// configData becomes the ConfigData member, found by its id as this method's config.
         /// </summary>
         public DefaultMethodData(string id, string displayName, bool isAvailable, bool isReadonly, IConfigData configData, params IIDData[] members) : base(id, displayName, isAvailable, isReadonly, configData.GetID()) {
             // The root struct's id is the method id plus "_root", e.g. "Method1" becomes
             // "Method1_root".
             _rootData = new StructData(id + "_root", displayName, isAvailable, isReadonly, members);
+            ConfigData = configData;
         }
     }
 

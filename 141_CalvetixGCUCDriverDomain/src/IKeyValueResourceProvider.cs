@@ -1,5 +1,4 @@
 using Calvetix.GCKeyValueMetaData;
-using Calvetix.UniversalControl.QueryInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using System;
 using System.Collections.Generic;

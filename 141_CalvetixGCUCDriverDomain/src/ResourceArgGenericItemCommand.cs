@@ -16,7 +16,7 @@ namespace Calvetix.GCUCDriverDomain
     /// Offers one driver command to the host as an item it can execute. If the command has an
     /// argument, that argument is exposed as an editable resource under the root "Arguments".
     /// </summary>
-    public class ResourceArgGenericItemCommand : IUCGenericItemAction, IUCGenericIFCommonEvents, IUCResourcesProvider
+    public class ResourceArgGenericItemCommand : IUCGenericItemAction, IUCGenericIFCommonEvents, IUCGenericIFCommonControl, IUCResourcesProvider
     {
         private ILogger _logger;
         private ICommand _command;
@@ -38,12 +38,12 @@ namespace Calvetix.GCUCDriverDomain
             IIDData argData = commandWithArgData == null ? null : commandWithArgData.CreateCurrentData();
             if (argData == null)
             {
-                _arguments = new StructData(ARGUMENT_ROOT_ID, ARGUMENT_ROOT_ID, available: true, isReadonly:false, dataCollection: new IIDData[]{});
+                _arguments = new StructData(ARGUMENT_ROOT_ID, ARGUMENT_ROOT_ID, available: true, isReadonly:false, members: new IIDData[]{});
 
             }
             else
             {
-                _arguments = new StructData(ARGUMENT_ROOT_ID, ARGUMENT_ROOT_ID, available: true, isReadonly: false, dataCollection: new IIDData[]{argData});
+                _arguments = new StructData(ARGUMENT_ROOT_ID, ARGUMENT_ROOT_ID, available: true, isReadonly: false, members: new IIDData[]{argData});
             }
             _argID = argData == null ? String.Empty : argData.GetID();
         }
@@ -62,7 +62,7 @@ namespace Calvetix.GCUCDriverDomain
         #region IUCGenericItemAction implements
         public EItemCheckState CheckState
         {
-            get {return EItemCheckState.NOT_CHECK;}
+            get {return EItemCheckState.Unchecked;}
         }
 
         /// <summary>
@@ -169,17 +169,17 @@ namespace Calvetix.GCUCDriverDomain
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.INOUT);
+                _logger.LogFunctionEnter(ELogLevel.Trace);
                 if (DriverRequest == null)
                 {
-                    _logger.LogMessage(ELogLevel.TRACE, "DriverRequest event was null");
+                    _logger.LogMessage(ELogLevel.Trace, "DriverRequest event was null");
                     return;
                 }
                 DriverRequest(identifers, ref  driverRequestList);
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.INOUT);
+                _logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -189,17 +189,17 @@ namespace Calvetix.GCUCDriverDomain
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.INOUT);
+                _logger.LogFunctionEnter(ELogLevel.Trace);
                 if (LogEntry == null)
                 {
-                    _logger.LogMessage(ELogLevel.TRACE, "LogEntryt event was null.");
+                    _logger.LogMessage(ELogLevel.Trace, "LogEntryt event was null.");
                     return;
                 }
                 LogEntry(strLogMessage, strENErrorMessage);
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.INOUT);
+                _logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -209,7 +209,7 @@ namespace Calvetix.GCUCDriverDomain
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.INOUT);
+                _logger.LogFunctionEnter(ELogLevel.Trace);
                 if (DirectControl == null)
                 {
                     return;
@@ -218,7 +218,7 @@ namespace Calvetix.GCUCDriverDomain
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.INOUT);
+                _logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -231,7 +231,7 @@ namespace Calvetix.GCUCDriverDomain
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.INOUT);
+                _logger.LogFunctionEnter(ELogLevel.Trace);
                 if (RequestResponse == null)
                 {
                     return;
@@ -240,7 +240,7 @@ namespace Calvetix.GCUCDriverDomain
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.INOUT);
+                _logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
         #endregion
