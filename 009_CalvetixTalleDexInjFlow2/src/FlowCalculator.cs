@@ -284,13 +284,13 @@ namespace Calvetix.TalleDex.InjFlow2
 					// Quadratic fit in Celsius temperature; helium at 0 C gives 18.6738.
 					fVisco = (-8.329259699999999E-06) * Math.Pow(dT, 2) + 0.042040741 * dT + 18.673799;
 					break;
-				case 1:	//GAS_TYPE_H2
+				case 1:	//GAS_TYPE_N2
 					fVisco = (-2.4351161E-05) * Math.Pow(dT, 2) + 0.04659664 * dT + 16.55857;
 					break;
-				case 2:	//GAS_TYPE_N2
+				case 2:	//GAS_TYPE_H2
 					fVisco = (-1.1589983000000001E-05) * Math.Pow(dT, 2) + 0.021366838 * dT + 8.3138983;
 					break;
-				case 3:	//GAS_TYPE_CO2
+				case 3:	//GAS_TYPE_AR
 					fVisco = (-3.1349499000000006E-05) * Math.Pow(dT, 2) + 0.063860881 * dT + 20.903605;
 					break;
 			}

@@ -206,7 +206,7 @@ namespace Calvetix.TalleDex.InjFlow2
 			_splitFlow_prev=0;	
 
 			// 本体タイプ
-			_gcType = Unit_ID.GC2;
+			_gcType = Unit_ID.GCZ;
 
 			_isBackFlush = false;
 			_px = 0;
@@ -227,7 +227,7 @@ namespace Calvetix.TalleDex.InjFlow2
         public CalcResult Recalculate( CalculateMode fix )
 		{	
 			// 初期化されていない場合
-			if( _injType == Inj_ID.NON )
+			if( _injType == Inj_ID.None )
 			{
 				// _injType stays NON until SetInjInfo succeeds, so nothing can be recalculated
 				// before then.
@@ -235,27 +235,25 @@ namespace Calvetix.TalleDex.InjFlow2
                 return CalcResult.Failed;
 			}
 
-			// FID2, GC2供給で注入口がMMS_LESSまたはMMS GC/Aなら再計算不要
-			if( _injType == Inj_ID.MMS_LESS || _injType == Inj_ID.MMS_GCA || 
-				( _injType == Inj_ID.FCG 
-					&& ( _flowType == FlowUnitType.INT_GC_2_LESS
-						|| _flowType == FlowUnitType.NON )))
+			// 流量ユニットのないFLCN専用ポートなら再計算不要 (the GC2030 IDs have no MMS inlet and no GC-2-fed splitless unit)
+			if( _injType == Inj_ID.FLCN_ONLY 
+					&& _flowType == FlowUnitType.None )
 			{
                 return CalcResult.Notcalculated;
 			}
 
 			// CPGかつスプリットモードがPCTの場合
-			if( _controlMode == (Int16)ControlMode.CFLOW && _splitMode == (Int16)SplitModeType.PCT )
+			if( _controlMode == (Int16)CARCtrlMode.Flow && _splitMode == (Int16)SPLMode.Direct )
 			{
                 // With constant flow and PCT split, only purge and total flow are tied. Purge flow
                 // can never exceed total flow, e.g. total 10 with purge 12 gives purge 10. This
                 // path skips CheckVal, so the backup copies are not refreshed.
-                if (fix == CalculateMode.TOTALFLOW )
+                if (fix == CalculateMode.FlowTotal )
 				{
 					_purgeFlow = _totalFlow < _purgeFlow ? _totalFlow : _purgeFlow;
                     return CalcResult.Calculated;
 				}
-				if( fix == CalculateMode.PURGEFLOW )
+				if( fix == CalculateMode.FlowPurge )
 				{
 					_totalFlow = _totalFlow < _purgeFlow ? _purgeFlow : _totalFlow;
                     return CalcResult.Calculated;
@@ -265,7 +263,7 @@ namespace Calvetix.TalleDex.InjFlow2
 
 			// CZ ABI対策
 			// ConditionがちゃんとカラムタイプをもっていなくてIsPayingOnがfalseのときに再計算を行わない
-			if( _columnType == (Int16)Column_ID.CZ_CYANO_ABI )
+			if( !Enum.IsDefined( typeof(ColumnType), (int)_columnType ) )
             {
                 return CalcResult.Notcalculated;
             }
@@ -275,24 +273,24 @@ namespace Calvetix.TalleDex.InjFlow2
             CalcResult result = CalcResult.Failed;
 			switch( fix )
 			{
-				case CalculateMode.AUTO:
+				case CalculateMode.AccordingToControlMode:
 				{
 					// AUTO picks the quantity to hold fixed from the control mode. An unknown mode
 					// asserts and then falls back to holding carrier flow.
-					CalculateMode mode = CalculateMode.CARFRLOW;
+					CalculateMode mode = CalculateMode.FlowCarrier;
 					switch( _controlMode )
 					{
-						case (Int16)ControlMode.CFLOW   : return CalcResult.Notcalculated;
-						case (Int16)ControlMode.CLVEL   : mode = CalculateMode.VELOCITY; break;
-						case (Int16)ControlMode.CPRESS  : mode = CalculateMode.PRESSURE; break;
-						case (Int16)ControlMode.CCPRESS : mode = CalculateMode.CARFRLOW; break;
+						case (Int16)CARCtrlMode.Flow   : return CalcResult.Notcalculated;
+						case (Int16)CARCtrlMode.LinerVel   : mode = CalculateMode.VelocityCarrier; break;
+						case (Int16)CARCtrlMode.Press  : mode = CalculateMode.PressCarrier; break;
+						case (Int16)CARCtrlMode.ColmnFlow : mode = CalculateMode.FlowCarrier; break;
 						default : Trace.Assert( false , "無効な制御モードが選択されました。" ); break;
 					}
 					return Recalculate( mode );
 				}
-				case CalculateMode.PRESSURE:
-				case CalculateMode.VELOCITY:
-				case CalculateMode.CARFRLOW:
+				case CalculateMode.PressCarrier:
+				case CalculateMode.VelocityCarrier:
+				case CalculateMode.FlowCarrier:
 				{
 					// キャリアフラットの再計算
 					result = RecalcCarFlow( fix );
@@ -305,10 +303,10 @@ namespace Calvetix.TalleDex.InjFlow2
 					if( IsErrorCode( result ) ) return result;
 				}
 				break;
-				case CalculateMode.PURGEFLOW:
+				case CalculateMode.FlowPurge:
 				{
 					// CFLOW
-					if( _controlMode == (Int16)ControlMode.CFLOW )
+					if( _controlMode == (Int16)CARCtrlMode.Flow )
 					{
 						// Under constant flow only purge and total are reconciled: total is raised
 						// to at least the purge flow.
@@ -319,10 +317,10 @@ namespace Calvetix.TalleDex.InjFlow2
 					if( IsErrorCode( result ) ) return result;
 				}
 				break;
-				case CalculateMode.TOTALFLOW:
+				case CalculateMode.FlowTotal:
 				{
 					// CFLOW
-					if( _controlMode == (Int16)ControlMode.CFLOW )
+					if( _controlMode == (Int16)CARCtrlMode.Flow )
 					{
 						_purgeFlow = _totalFlow < _purgeFlow ? _totalFlow : _purgeFlow;
                         return CalcResult.Calculated;
@@ -335,20 +333,20 @@ namespace Calvetix.TalleDex.InjFlow2
 						if( _carFlow < 0 )      _carFlow = _carFlow_prev;
 						else
 						{
-							result = RecalcCarFlow( CalculateMode.CARFRLOW );
+							result = RecalcCarFlow( CalculateMode.FlowCarrier );
 							if( IsErrorCode( result ) ) return result;
 						}
 					}
 
 					// FID2なら割り込み
-					if( ( _injType == Inj_ID.FID_Is ) || ( _injType == Inj_ID.FID2_Is ) || ( _injType == Inj_ID.PRE_Is )
-						|| ( _injType == Inj_ID.FCG && ( _flowType == FlowUnitType.INT_FID || _flowType == FlowUnitType.INT_PRE ) ) )
+					if( ( _injType == Inj_ID.SPL ) || ( _injType == Inj_ID.PTV ) || ( _injType == Inj_ID.PCUTINJ )
+						|| ( _injType == Inj_ID.FLCN_ONLY && ( _flowType == FlowUnitType.AFC_PU || _flowType == FlowUnitType.AFC_PrecutInj ) ) )
 					{
 						// Split-capable injectors outside PCT mode give the remainder to split
 						// flow, e.g. total 50, purge 3, carrier 1 gives split 46 and ratio 46. A
 						// -1 ratio is kept. The break skips the non-split path below but still
 						// rebuilds total flow at the end.
-						if( _splitMode != (Int16)SplitModeType.PCT )
+						if( _splitMode != (Int16)SPLMode.Direct )
 						{
 							// 更新していく
 							if( ValueChecker.EqualsFloat( 0, _carFlow ) )
@@ -376,18 +374,18 @@ namespace Calvetix.TalleDex.InjFlow2
 					{
 						_carFlow = 0;
 					}
-					result = RecalcCarFlow( CalculateMode.CARFRLOW );
+					result = RecalcCarFlow( CalculateMode.FlowCarrier );
 					if( IsErrorCode( result ) ) return result;
 
 				}
 				break;
-				case CalculateMode.SPLITRATE:
+				case CalculateMode.SplitRatio:
 				{
 					// A split ratio has meaning only for split-capable injectors. Other injectors
 					// fail without touching the stored values.
-					if( ! ( ( _injType == Inj_ID.FID_Is ) || ( _injType == Inj_ID.FID2_Is )
-						|| ( _injType == Inj_ID.PRE_Is )
-						|| ( _injType == Inj_ID.FCG && ( _flowType == FlowUnitType.INT_PRE || _flowType == FlowUnitType.INT_FID ) ) ) )
+					if( ! ( ( _injType == Inj_ID.SPL ) || ( _injType == Inj_ID.PTV )
+						|| ( _injType == Inj_ID.PCUTINJ )
+						|| ( _injType == Inj_ID.FLCN_ONLY && ( _flowType == FlowUnitType.AFC_PrecutInj || _flowType == FlowUnitType.AFC_PU ) ) ) )
 						return CalcResult.Failed;
 
 					// スプリットフラットは、割合から再計算を行うのがデフォルト条件
@@ -395,22 +393,22 @@ namespace Calvetix.TalleDex.InjFlow2
 						_splitFlow = _carFlow * _splitRatio;
 				}
 				break;
-				case CalculateMode.PACKED_VELOCITY:
+				case CalculateMode.ForInitialMethod:
 				{
 					// Only these FID-type injectors accept the packed-velocity mode.
-					if( _injType != Inj_ID.FID_Is && _injType != Inj_ID.FID2_Is
-						&& !( _injType == Inj_ID.FCG && _flowType == FlowUnitType.INT_FID ) )
+					if( _injType != Inj_ID.SPL && _injType != Inj_ID.PTV
+						&& !( _injType == Inj_ID.FLCN_ONLY && _flowType == FlowUnitType.AFC_PU ) )
 						return CalcResult.Failed;
 
 					// キャリアフラット再計算、逆圧計算式を利用して再計算するので
 					// 無限ループを回避するためRecalcCarFlowを使用
-					result = RecalcCarFlow( CalculateMode.AUTO );
+					result = RecalcCarFlow( CalculateMode.AccordingToControlMode );
 					if( IsErrorCode( result ) ) return result;
 				
 					// 再計算したキャリアフラットからスプリットフラット再計算(を行わないという処置)
 					if( _totalFlow > _carFlow + _purgeFlow )
 					{
-						return Recalculate( CalculateMode.TOTALFLOW );
+						return Recalculate( CalculateMode.FlowTotal );
 					}
 				}
 				break;
@@ -446,7 +444,7 @@ namespace Calvetix.TalleDex.InjFlow2
         {
             bool ret = false;
             // Constant flow with PCT split is always accepted without the flow check.
-            if (_controlMode == (Int16)ControlMode.CFLOW && _splitMode == (Int16)SplitModeType.PCT)
+            if (_controlMode == (Int16)CARCtrlMode.Flow && _splitMode == (Int16)SPLMode.Direct)
                 ret = true;
             else
                 ret = CheckFlow();
@@ -527,7 +525,7 @@ namespace Calvetix.TalleDex.InjFlow2
         /// <returns></returns>
 		public bool SetInjInfo( Int16 injType, Int16 flowType, Int16 gasType,Single atmPress)
 		{
-			if( injType == (Int16)Inj_ID.NON   || gasType == (Int16)Gas_ID.NON )
+			if( injType == (Int16)Inj_ID.None   || !Enum.IsDefined( typeof(CarGasType), (int)gasType ) )
 			{
 				System.Diagnostics.Trace.Write("Error InjFlow.SetInjInfo - Invalid InjType, GasType or APC.\n");
 				return false;
@@ -648,10 +646,10 @@ namespace Calvetix.TalleDex.InjFlow2
 			if( recalc )	{
 				// When leaving constant flow, column values are rebuilt from total flow. Otherwise
 				// the new mode's fixed quantity drives the recalculation.
-				if( prevMode == (Int16)ControlMode.CFLOW )
-					result = Recalculate( CalculateMode.TOTALFLOW );
+				if( prevMode == (Int16)CARCtrlMode.Flow )
+					result = Recalculate( CalculateMode.FlowTotal );
 				else
-					result = Recalculate( CalculateMode.AUTO );
+					result = Recalculate( CalculateMode.AccordingToControlMode );
 			}
 			else{
 				result = CalcResult.Notcalculated;
@@ -685,7 +683,7 @@ namespace Calvetix.TalleDex.InjFlow2
 
 			if( isRecalc )
 				// 再計算
-				return (int)Recalculate( CalculateMode.PURGEFLOW );
+				return (int)Recalculate( CalculateMode.FlowPurge );
 			else
 				return 1;
 		}
@@ -714,7 +712,7 @@ namespace Calvetix.TalleDex.InjFlow2
 
 			if( isRecalc )
 				// 再計算
-				return (int)Recalculate( CalculateMode.CARFRLOW );
+				return (int)Recalculate( CalculateMode.FlowCarrier );
 			else
 				return 1;
 		}
@@ -743,7 +741,7 @@ namespace Calvetix.TalleDex.InjFlow2
 
 			if( isRecalc )
 				// 再計算
-				return (int)Recalculate( CalculateMode.PRESSURE );
+				return (int)Recalculate( CalculateMode.PressCarrier );
 			else
 				return 1;
 
@@ -773,7 +771,7 @@ namespace Calvetix.TalleDex.InjFlow2
 
 			if( isRecalc )
 				// 再計算
-				return (int)Recalculate( CalculateMode.VELOCITY );
+				return (int)Recalculate( CalculateMode.VelocityCarrier );
 			else
 				return 1;
 
@@ -798,7 +796,7 @@ namespace Calvetix.TalleDex.InjFlow2
 			if( isRecalc )	{
 				// Switching between two non-PCT split modes changes no flow relationship, so no
 				// recalculation is needed. Involving PCT on either side does require one.
-				if( _splitMode != (Int16)SplitModeType.PCT && mode != (Int16)SplitModeType.PCT )
+				if( _splitMode != (Int16)SPLMode.Direct && mode != (Int16)SPLMode.Direct )
 				{
 					_splitMode = mode;
 					result = CalcResult.Notcalculated;
@@ -806,10 +804,11 @@ namespace Calvetix.TalleDex.InjFlow2
 				else
 				{
 					_splitMode = mode;
-					result = Recalculate( CalculateMode.AUTO );
+					result = Recalculate( CalculateMode.AccordingToControlMode );
 				}
 			}
 			else{
+				_splitMode = mode;
 				result = CalcResult.Notcalculated;
 			}
 
@@ -842,7 +841,7 @@ namespace Calvetix.TalleDex.InjFlow2
 
 			if( isRecalc )
 				// 再計算
-				return (int)Recalculate( CalculateMode.SPLITRATE );
+				return (int)Recalculate( CalculateMode.SplitRatio );
 			else
 				return 1;
 		}
@@ -871,7 +870,7 @@ namespace Calvetix.TalleDex.InjFlow2
 
 			if( isRecalc )
 				// 再計算
-				return (int)Recalculate( CalculateMode.TOTALFLOW );
+				return (int)Recalculate( CalculateMode.FlowTotal );
 			else
 				return 1;
 
@@ -903,12 +902,12 @@ namespace Calvetix.TalleDex.InjFlow2
 			if( isRecalc )
 			{
 				// CPGの場合は何もしないelse再計算
-				if( _controlMode == (Int16)ControlMode.CFLOW )
+				if( _controlMode == (Int16)CARCtrlMode.Flow )
 					return 1;
 				else if( IsBackFlush )
-					return (int)Recalculate(CalculateMode.PRESSURE);
+					return (int)Recalculate(CalculateMode.PressCarrier);
 				else
-					return (int)Recalculate( CalculateMode.AUTO );
+					return (int)Recalculate( CalculateMode.AccordingToControlMode );
 			}
 			else
 				return 1;
@@ -939,7 +938,7 @@ namespace Calvetix.TalleDex.InjFlow2
 
 			if( isRecalc )
 				// 再計算
-				return (int)Recalculate( CalculateMode.AUTO );
+				return (int)Recalculate( CalculateMode.AccordingToControlMode );
 			else
 				return 1;
 
@@ -965,12 +964,12 @@ namespace Calvetix.TalleDex.InjFlow2
 			{
 				// バックフラッシュ中ならキャリアガスの圧力を再計算
 				if(IsBackFlush)
-					return (int)Recalculate(CalculateMode.PRESSURE);
+					return (int)Recalculate(CalculateMode.PressCarrier);
 				// CPGの場合は何もしないelse再計算
-				else if( _controlMode == (Int16)ControlMode.CFLOW )
+				else if( _controlMode == (Int16)CARCtrlMode.Flow )
 					return 1;
 				else
-					return (int)Recalculate( CalculateMode.AUTO );
+					return (int)Recalculate( CalculateMode.AccordingToControlMode );
 			}
 			else
 				return 1;
@@ -998,16 +997,16 @@ namespace Calvetix.TalleDex.InjFlow2
             {
                 // バックフラッシュなら圧力再計算
                 if (IsBackFlush)
-                    return (int)Recalculate(CalculateMode.PRESSURE);
+                    return (int)Recalculate(CalculateMode.PressCarrier);
 
                 switch (_controlMode)
                 {
                     // Pは圧力から再計算を行う
-                    case (Int16)ControlMode.CPRESS:
-                        return (int)Recalculate(CalculateMode.PRESSURE);
+                    case (Int16)CARCtrlMode.Press:
+                        return (int)Recalculate(CalculateMode.PressCarrier);
                     // U， Vならば再計算を行う
-                    case (Int16)ControlMode.CLVEL:
-                    case (Int16)ControlMode.CCPRESS:
+                    case (Int16)CARCtrlMode.LinerVel:
+                    case (Int16)CARCtrlMode.ColmnFlow:
                         // A flow or velocity at or below its tolerance leaves nothing sound to
                         // recompute from. Px is restored and the call reports no change.
                         if (_carFlow <= _carFlowforRecalc_ErrorThrethold ||
@@ -1024,9 +1023,9 @@ namespace Calvetix.TalleDex.InjFlow2
                             _carFlow = 0;
                             _carVelocity = 0;
                         }
-                        return (int)Recalculate(CalculateMode.AUTO);
+                        return (int)Recalculate(CalculateMode.AccordingToControlMode);
                     // その他(CPG)の場合は何もしない
-                    case (Int16)ControlMode.CFLOW:
+                    case (Int16)CARCtrlMode.Flow:
                     default:
                         return 1;
                 }              
@@ -1064,7 +1063,7 @@ namespace Calvetix.TalleDex.InjFlow2
 
 			switch( fix )
 			{
-				case CalculateMode.PRESSURE:
+				case CalculateMode.PressCarrier:
 				{
 					if( _carPress < 0 )
 					{
@@ -1091,7 +1090,7 @@ namespace Calvetix.TalleDex.InjFlow2
 					}
 				}
 				break;
-				case CalculateMode.VELOCITY:
+				case CalculateMode.VelocityCarrier:
 				{
 					if( _carVelocity < 0 )
 					{
@@ -1118,7 +1117,7 @@ namespace Calvetix.TalleDex.InjFlow2
 					}
 				}
 				break;
-				case CalculateMode.CARFRLOW:
+				case CalculateMode.FlowCarrier:
 				{
 					if( _carFlow < 0 )
 					{
@@ -1161,12 +1160,12 @@ namespace Calvetix.TalleDex.InjFlow2
 		private CalcResult RecalcSplitFlow()
 		{
 			// Non-split injectors and PCT mode always get zero split flow.
-			if(! (( _injType == Inj_ID.FID_Is) || ( _injType == Inj_ID.FID2_Is ) 
-				|| ( _injType == Inj_ID.PRE_Is )
-				|| (( _injType == Inj_ID.FCG) && (( _flowType == FlowUnitType.INT_FID)||( _flowType == FlowUnitType.INT_PRE)))))
+			if(! (( _injType == Inj_ID.SPL) || ( _injType == Inj_ID.PTV ) 
+				|| ( _injType == Inj_ID.PCUTINJ )
+				|| (( _injType == Inj_ID.FLCN_ONLY) && (( _flowType == FlowUnitType.AFC_PU)||( _flowType == FlowUnitType.AFC_PrecutInj)))))
 				_splitFlow = 0;
 			// "SPLIT_MODE:" > NONE:0;LEFT:1;PCT:2
-			else if( _splitMode == (Int16)SplitModeType.PCT )
+			else if( _splitMode == (Int16)SPLMode.Direct )
 				_splitFlow = 0;
 			// SPLIT RATIOは-1もしくは正値
 			else if ( _splitRatio < 0 )
