@@ -14,6 +14,7 @@ namespace Calvetix.GCDriver.Unit
       , ICommandDouble
       , ICommandValidate
       , ICommandUnit
+      , ICommandWithArgData
     {
         private IPressureMetaData _metaData;
         private EPressureUnit _internalUnit;
@@ -132,7 +133,7 @@ namespace Calvetix.GCDriver.Unit
             IValueDouble doubleValue = value as IValueDouble;
             if( doubleValue == null )
             {
-                return new ValidationResult(false, _resourceProvider.GetString(GenericDataResourceProvider.Eid.BadValueTypeErr));
+                return new ValidationResult(false, _resourceProvider.GetString(GenericDataResourceProvider.Eid.ValidationError_InvalidType, false));
             }
             double receivedDoubleValue = doubleValue.GetValue();
             return ValidateValue(receivedDoubleValue);
@@ -182,7 +183,7 @@ namespace Calvetix.GCDriver.Unit
             double increment = converter.GetIncrement();
 
             return string.Format(
-                _resourceProvider.GetString(GenericDataResourceProvider.Eid.RangeInformation),
+                _resourceProvider.GetString(GenericDataResourceProvider.Eid.Range_MinMaxIncrement, false),
                 new object[]
                 {
                     min,

@@ -90,7 +90,7 @@ namespace Calvetix.GCDriver.Unit
             GenericDataResourceProvider resourceProvider = new GenericDataResourceProvider();
 
             return string.Format(
-                resourceProvider.GetString(GenericDataResourceProvider.Eid.RangeInformation),
+                resourceProvider.GetString(GenericDataResourceProvider.Eid.Range_MinMaxIncrement, false),
                 new object[]
                 {
                     minString,

@@ -12,7 +12,7 @@ namespace Calvetix.GCDriver.Unit
     /// the related values by the metadata's pressure data ID, and limits, display values and
     /// validation are converted to that unit on demand.
     /// </summary>
-    public class PressureDoubleDataInput : DoubleDataInput, IMetaDataDependentUnitDouble
+    public class PressureDoubleDataInput : DoubleDataInput, IMetaDataDependentUnitDouble, IMetaDataDependentInputValidate, IMetaDataDependentReadOnly, IMetaDataDependentMinMaxDouble
     {
         private IPressureMetaData _metaData;
 
@@ -104,7 +104,7 @@ namespace Calvetix.GCDriver.Unit
             var max = convertedMax.ToString("f" + decimalPlaces.ToString());
 
             var provider = new GenericDataResourceProvider();
-            return string.Format(provider.GetString(GenericDataResourceProvider.Eid.RangeInformationStringPattern1, false), min, max, increment);
+            return string.Format(provider.GetString(GenericDataResourceProvider.Eid.Range_MinMaxIncrement, false), min, max, increment);
         }
 
         public string GetRangeInformation(List<IValueAbstruct> candidateRelatedValues)
