@@ -141,9 +141,9 @@ namespace Calvetix.SystemCheck.SCRViewer
             }
 
             // Write appends, so OpenNew must come first to replace the previous report instead of
-            // adding to it.
-            this.BrowserResult.Document.OpenNew(true);
-            this.BrowserResult.Document.Write(html);
+            // adding to it. A control without a browser engine (Mono) has no Document even then.
+            this.BrowserResult.Document?.OpenNew(true);
+            this.BrowserResult.Document?.Write(html);
 
 
             // The buttons are enabled only after the HTML has been written.
@@ -497,10 +497,10 @@ namespace Calvetix.SystemCheck.SCRViewer
             string html = factory.Create();
 
             // HTMLを表示
-            this.BrowserResult.Document.OpenNew(true);
+            this.BrowserResult.Document?.OpenNew(true);
             // This writes into the existing Document, so it relies on a report having been loaded
             // first. Otherwise the combo box stays disabled.
-            this.BrowserResult.Document.Write(html);
+            this.BrowserResult.Document?.Write(html);
 
         }
 
