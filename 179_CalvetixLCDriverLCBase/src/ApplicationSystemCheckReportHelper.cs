@@ -35,12 +35,12 @@ namespace Calvetix.LCDriver.LCBase
             }
             catch (DirectoryNotFoundException e)
             {
-                DriverLogger.LogMessage(DriverLogger.LogLevel.WARN, "Failed to load systemcheck report data. " + e.Message);
+                DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, "Failed to load systemcheck report data. " + e.Message);
                 return null;
             }
             catch (FileNotFoundException e)
             {
-                DriverLogger.LogMessage(DriverLogger.LogLevel.WARN, "Failed to load systemcheck report data. " + e.Message);
+                DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, "Failed to load systemcheck report data. " + e.Message);
                 return null;
             }
         }
@@ -86,7 +86,7 @@ namespace Calvetix.LCDriver.LCBase
             }
             catch (FileNotFoundException e)
             {
-                DriverLogger.LogMessage(DriverLogger.LogLevel.WARN, "Failed to parse systemcheck report data. " + e.Message);
+                DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, "Failed to parse systemcheck report data. " + e.Message);
                 return null;
             }
         }

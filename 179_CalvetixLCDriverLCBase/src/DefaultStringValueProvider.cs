@@ -1,7 +1,6 @@
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
-using Calvetix.UniversalControl.KeyValues;
 
 namespace Calvetix.LCDriver.LCBase
 {

@@ -248,8 +248,8 @@ namespace Calvetix.LCDriver.LCBase
             public CbmSystemCheck(DemoEngine parent)
             {
                 _parent = parent;
-                // Starts in System mode and the Idle state, with no result and no components.
-                _mode = EnumSystemCheckMode.System;
+                // Starts in Check mode and the Idle state, with no result and no components.
+                _mode = EnumSystemCheckMode.Check;
                 _state = EnumSystemCheckState.Idle;
                 _result = null;
                 _checkComponents = null;
@@ -332,11 +332,11 @@ namespace Calvetix.LCDriver.LCBase
                 _status.TotalTime = 0;
                 for (var i = 0; i < 9; ++i)
                 {
-                    _status.LineStatus[i] = EnumAutoPurgeStatus.Idle;
+                    _status.LineStatus[i] = EnumAutoPurgeStatus.None;
                 }
                 for (var i = 0; i < 4; ++i)
                 {
-                    _status.SamplerStatus[i] = EnumAutoPurgeStatus.Idle;
+                    _status.SamplerStatus[i] = EnumAutoPurgeStatus.None;
                 }
             }
 
@@ -344,8 +344,8 @@ namespace Calvetix.LCDriver.LCBase
             {
                 _parent = parent;
                 _executeBeforeRun = false;
-                // Starts in the End state, not flagged to run before an analysis.
-                _state = EnumAutoPurgeRunState.End;
+                // Starts in the Done state, not flagged to run before an analysis.
+                _state = EnumAutoPurgeRunState.Done;
                 _status = new AutoPurgeStatusData();
                 _method = new AutoPurgeMethodData();
             }
@@ -1065,23 +1065,23 @@ namespace Calvetix.LCDriver.LCBase
             int ret = -1;
 
             // Each case reads one unitID entry per pump it takes: one for most types, two for
-            // DualLP and three for QuadLP. A shorter array throws IndexOutOfRangeException partway
+            // BGE and three for TGE. A shorter array throws IndexOutOfRangeException partway
             // through, and the pumps already handled stay marked in use.
             switch (type)
             {
-            case EnumComponentID.SysCon:
+            case EnumComponentID.SYSCON:
                 if (!_componentConfig.Syscon.UseFlag)
                 {
-                    // Setting UseFlag claims the slot, so a second SysCon returns -1.
+                    // Setting UseFlag claims the slot, so a second SYSCON returns -1.
                     _componentConfig.Syscon.UseFlag = true;
                     _componentConfig.Syscon.UnitID = unitID[0];
                     ret = 0;
                 }
                 break;
-            case EnumComponentID.SingleLP:
-                // Single pumps are refused while AutomaticMixf4 is set, and they never change the
+            case EnumComponentID.ISO:
+                // Single pumps are refused while BGEx2 is set, and they never change the
                 // mode themselves.
-                if (_pumpMode != EnumSolventDeliveryMode.AutomaticMixf4)
+                if (_pumpMode != EnumSolventDeliveryMode.BGEx2)
                 {
                     if (!_componentConfig.Pump(port).UseFlag)
                     {
@@ -1091,7 +1091,7 @@ namespace Calvetix.LCDriver.LCBase
                     }
                 }
                 break;
-            case EnumComponentID.DualLP:
+            case EnumComponentID.BGE:
                 if (port == 0)
                 {
                     if (!_componentConfig.Pump(0).UseFlag && !_componentConfig.Pump(1).UseFlag)
@@ -1100,12 +1100,12 @@ namespace Calvetix.LCDriver.LCBase
                         _componentConfig.Pump(0).UnitID = unitID[0];
                         _componentConfig.Pump(1).UseFlag = true;
                         _componentConfig.Pump(1).UnitID = unitID[1];
-                        // A dual pair on port 0 keeps AutomaticMixf4 if the port 2 pair has
-                        // already set it. Otherwise the mode becomes Dual_Non_gradient. Either
-                        // connection order of the two pairs therefore ends in AutomaticMixf4.
-                        if (_pumpMode != EnumSolventDeliveryMode.AutomaticMixf4)
+                        // A dual pair on port 0 keeps BGEx2 if the port 2 pair has
+                        // already set it. Otherwise the mode becomes BGE. Either
+                        // connection order of the two pairs therefore ends in BGEx2.
+                        if (_pumpMode != EnumSolventDeliveryMode.BGEx2)
                         {
-                            _pumpMode = EnumSolventDeliveryMode.Dual_Non_gradient;
+                            _pumpMode = EnumSolventDeliveryMode.BGE;
                         }
                         // The number returned is the one for the first pump of the pair.
                         ret = CNFNO.PUMP(port);
@@ -1117,27 +1117,27 @@ namespace Calvetix.LCDriver.LCBase
                     {
                         // A second dual pair on port 2 is accepted only in two cases: pumps 0 and
                         // 1 are both free, or they were taken together as a dual pair (mode
-                        // Dual_Non_gradient). A single pump on 0 or 1 blocks it, and so does a
-                        // quaternary unit. On success the mode becomes AutomaticMixf4, and from
-                        // then on SingleLP and SingleHP connections return -1.
-                        if ((_pumpMode == EnumSolventDeliveryMode.Dual_Non_gradient)
+                        // BGE). A single pump on 0 or 1 blocks it, and so does a
+                        // quaternary unit. On success the mode becomes BGEx2, and from
+                        // then on ISO and BINPUMP connections return -1.
+                        if ((_pumpMode == EnumSolventDeliveryMode.BGE)
                             || !(_componentConfig.Pump(0).UseFlag || _componentConfig.Pump(1).UseFlag))
                         {
                             _componentConfig.Pump(2).UseFlag = true;
                             _componentConfig.Pump(2).UnitID = unitID[0];
                             _componentConfig.Pump(3).UseFlag = true;
                             _componentConfig.Pump(3).UnitID = unitID[1];
-                            _pumpMode = EnumSolventDeliveryMode.AutomaticMixf4;
+                            _pumpMode = EnumSolventDeliveryMode.BGEx2;
                             ret = CNFNO.PUMP(port);
                         }
                     }
                 }
                 break;
-            case EnumComponentID.QuadLP:
+            case EnumComponentID.TGE:
                 if (port == 0)
                 {
                     // The quaternary unit takes pumps 0, 1 and 2 together, and only on port 0,
-                    // leaving pump 3 free. The mode is then set to Quad_gradient whatever it was
+                    // leaving pump 3 free. The mode is then set to TGE whatever it was
                     // before.
                     if (!_componentConfig.Pump(0).UseFlag && !_componentConfig.Pump(1).UseFlag
                      && !_componentConfig.Pump(2).UseFlag)
@@ -1148,16 +1148,16 @@ namespace Calvetix.LCDriver.LCBase
                         _componentConfig.Pump(1).UnitID = unitID[1];
                         _componentConfig.Pump(2).UseFlag = true;
                         _componentConfig.Pump(2).UnitID = unitID[2];
-                        _pumpMode = EnumSolventDeliveryMode.Quad_gradient;
+                        _pumpMode = EnumSolventDeliveryMode.TGE;
                         ret = CNFNO.PUMP(port);
                     }
                 }
                 break;
-            case EnumComponentID.QuadPr:
-                // This type is accepted only on port 0, and only while the mode is still None.
-                // DualLP, QuadLP and an earlier QuadPr all change the mode; single pumps do not. A
+            case EnumComponentID.LPGE:
+                // This type is accepted only on port 0, and only while the mode is still ISO.
+                // BGE, TGE and an earlier LPGE all change the mode; single pumps do not. A
                 // single pump on another port therefore does not block this one.
-                if (_pumpMode == EnumSolventDeliveryMode.None)
+                if (_pumpMode == EnumSolventDeliveryMode.ISO)
                 {
                     if (port == 0)
                     {
@@ -1165,16 +1165,16 @@ namespace Calvetix.LCDriver.LCBase
                         {
                             _componentConfig.Pump(0).UseFlag = true;
                             _componentConfig.Pump(0).UnitID = unitID[0];
-                            _pumpMode = EnumSolventDeliveryMode.QuatPourMode;
+                            _pumpMode = EnumSolventDeliveryMode.LPGE;
                             ret = CNFNO.PUMP(port);
                         }
                     }
                 }
                 break;
-            case EnumComponentID.SingleHP:
-                // Same rule as SingleLP: refused under AutomaticMixf4, and the mode is left as it
+            case EnumComponentID.BINPUMP:
+                // Same rule as ISO: refused under BGEx2, and the mode is left as it
                 // is.
-                if (_pumpMode != EnumSolventDeliveryMode.AutomaticMixf4)
+                if (_pumpMode != EnumSolventDeliveryMode.BGEx2)
                 {
                     if (!_componentConfig.Pump(port).UseFlag)
                     {
@@ -1184,17 +1184,17 @@ namespace Calvetix.LCDriver.LCBase
                     }
                 }
                 break;
-            case EnumComponentID.Sampler:
+            case EnumComponentID.SAMPLER:
                 if (!_componentConfig.Sampler.UseFlag)
                 {
                     _componentConfig.Sampler.UseFlag = true;
                     _componentConfig.Sampler.UnitID = unitID[0];
-                    // Sampler, Pda and FlowDetector return fixed module numbers rather than a
+                    // SAMPLER, SUBCON and SUBCONB return fixed module numbers rather than a
                     // CNFNO lookup.
                     ret = 9;
                 }
                 break;
-            case EnumComponentID.Oven:
+            case EnumComponentID.OVEN:
                 if (!_componentConfig.Oven(port).UseFlag)
                 {
                     _componentConfig.Oven(port).UseFlag = true;
@@ -1202,10 +1202,10 @@ namespace Calvetix.LCDriver.LCBase
                     ret = CNFNO.CTO(port);
                 }
                 break;
-            case EnumComponentID.Detector:
-            // FtDetector uses the same detector slots as Detector, so the two types exclude each
+            case EnumComponentID.UV:
+            // RF uses the same detector slots as UV, so the two types exclude each
             // other on the same port.
-            case EnumComponentID.FtDetector:
+            case EnumComponentID.RF:
                 if (!_componentConfig.Detector(port).UseFlag)
                 {
                     _componentConfig.Detector(port).UseFlag = true;
@@ -1213,7 +1213,7 @@ namespace Calvetix.LCDriver.LCBase
                     ret = CNFNO.DET(port);
                 }
                 break;
-            case EnumComponentID.AnalogDetector:
+            case EnumComponentID.AD:
                 // _installed_Analog has two entries, so port must be 0 or 1. No unit ID is
                 // recorded for this type.
                 if (!_installed_Analog[port])
@@ -1222,8 +1222,8 @@ namespace Calvetix.LCDriver.LCBase
                     ret = CNFNO.AD(port);
                 }
                 break;
-            case EnumComponentID.Pda:
-                // Pda uses the first sub-controller slot and FlowDetector the second, so each can
+            case EnumComponentID.SUBCON:
+                // SUBCON uses the first sub-controller slot and SUBCONB the second, so each can
                 // be connected once.
                 if (!_componentConfig.Subcon(0).UseFlag)
                 {
@@ -1232,7 +1232,7 @@ namespace Calvetix.LCDriver.LCBase
                     ret = 12;
                 }
                 break;
-            case EnumComponentID.FlowDetector:
+            case EnumComponentID.SUBCONB:
                 if (!_componentConfig.Subcon(1).UseFlag)
                 {
                     _componentConfig.Subcon(1).UseFlag = true;
@@ -1563,10 +1563,10 @@ namespace Calvetix.LCDriver.LCBase
             _componentConfig = new ComponentConfig();
             _installed_Analog = new bool[2];
 
-            _pumpMode = EnumSolventDeliveryMode.None;
+            _pumpMode = EnumSolventDeliveryMode.ISO;
             // The field is written directly, so PressureUnitChanged is not raised for this
             // default.
-            _pressureUnit = EnumPressureUnit.Mega;
+            _pressureUnit = EnumPressureUnit.Unit_MPa;
 
             _syncInj = false;
             _useSIL = false;

@@ -38,7 +38,7 @@ namespace Calvetix.LCDriver.LCBase
             : base(id, name, enName, description, isCheckStyle)
         {
             _commandID = command;
-            _checkState = EItemCheckState.HideCheck;
+            _checkState = EItemCheckState.Unchecked;
             // The helper pulls its driver queries through DoDriverRequest, so they only get
             // answers once a DriverRequest handler is attached.
             _driverRequestHelper = new DriverRequestHelper(new DriverRequestDelegate(DoDriverRequest));
@@ -106,11 +106,11 @@ namespace Calvetix.LCDriver.LCBase
             {
                 return false;
             }
-            if (_deviceAccessRights.ManualControlMode == ManualControlMode.ManualControlDisable)
+            if (_deviceAccessRights.ManualControlMode == ManualControlMode.Never)
             {
                 return false;
             }
-            if (_deviceAccessRights.ManualControlMode == ManualControlMode.ManualControlIfNotRunning)
+            if (_deviceAccessRights.ManualControlMode == ManualControlMode.IdleOnly)
             {
                 if (IsRunning())
                 {
@@ -129,7 +129,7 @@ namespace Calvetix.LCDriver.LCBase
         }
 
         /// <summary>
-        /// A null reply or any result other than Success counts as not running.
+        /// A null reply or any result other than eSuccess counts as not running.
         /// </summary>
         protected bool IsRunning()
         {
@@ -138,7 +138,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 return false;
             }
-            if (result.ReturnValue != EDriverRequestReturnValue.Success)
+            if (result.ReturnValue != EDriverRequestReturnValue.eSuccess)
             {
                 return false;
             }
@@ -168,10 +168,10 @@ namespace Calvetix.LCDriver.LCBase
         }
         protected virtual void OnReturnedRequestResponse(XElement response)
         {
-            // The Data element holds the ResultData XML as text; anything other than Success is
+            // The Data element holds the ResultData XML as text; anything other than OK is
             // written to the log.
             ResultData result = ResultData.Serializer.Deserialize(new StringReader(response.Element("Data").Value)) as ResultData;
-            if (result.ResourceResult == EResourceResult.Success.ToString())
+            if (result.ResourceResult == EResourceResult.OK.ToString())
             {
                 return;
             }
@@ -188,8 +188,8 @@ namespace Calvetix.LCDriver.LCBase
         /// </summary>
         protected void CreateResponseMessageString(String resourceResult, out String localizedMessage, out String englishMessage)
         {
-            localizedMessage = String.Format(Resources.MessageString.DirectCommand_Failed_NotConnected, _name);
-            englishMessage = String.Format(Resources.MessageString.ResourceManager.GetString("DirectCommand_Failed_NotConnected", CultureInfo.InvariantCulture), _name);
+            localizedMessage = String.Format(CommonData.Resources.MessageString.DirectCommand_Failed_NotConnected, _name);
+            englishMessage = String.Format(CommonData.Resources.MessageString.ResourceManager.GetString("DirectCommand_Failed_NotConnected", CultureInfo.InvariantCulture), _name);
         }
         #endregion Method
 

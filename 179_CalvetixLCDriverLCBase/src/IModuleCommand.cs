@@ -1,5 +1,5 @@
 using Calvetix.UniversalControl.KeyValueInterfaces;
-using Calvetix.LCDriver.CommonData.TimeProgramData;
+using static Calvetix.LCDriver.CommonData.TimeProgramData;
 namespace Calvetix.LCDriver.LCBase
 {
     public interface IModuleCommand

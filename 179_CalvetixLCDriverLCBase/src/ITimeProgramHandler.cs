@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Calvetix.LCDriver.CommonData.TimeProgramData;
+using Calvetix.LCDriver.CommonData;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;

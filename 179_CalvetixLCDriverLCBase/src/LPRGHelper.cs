@@ -12,14 +12,14 @@ namespace Calvetix.LCDriver.LCBase
     public class LPRGHelper
     {
         /// <summary>
-        /// Valve steps are converted with NoSupport for every valve type; steps are kept in list
+        /// Valve steps are converted with FcvType0 for every valve type; steps are kept in list
         /// order.
         /// </summary>
         public static LPRG CreateProgram(List<TimeProgramData> timeProgram)
         {
             LPRG lprg = new LPRG();
 
-            EnumFcvType type = EnumFcvType.NoSupport;
+            EnumFcvType type = EnumFcvType.FcvType0;
             foreach (var program in timeProgram)
             {
                 var step = CreateProgramStep(program, type, type, type, type, type);
@@ -45,7 +45,7 @@ namespace Calvetix.LCDriver.LCBase
         {
             LPRG lprg = new LPRG();
 
-            EnumFcvType type = EnumFcvType.NoSupport;
+            EnumFcvType type = EnumFcvType.FcvType0;
             foreach (var program in timeProgram)
             {
                 var step = CreateProgramStep(program, pumpA_FCVType, pumpB_FCVType, pumpC_FCVType, pumpD_FCVType, type);
@@ -59,13 +59,13 @@ namespace Calvetix.LCDriver.LCBase
         }
 
         /// <summary>
-        /// Only code 86 uses the given valve type; pump valve codes use NoSupport.
+        /// Only code 86 uses the given valve type; pump valve codes use FcvType0.
         /// </summary>
         public static LPRG CreateSubconAProgram(List<TimeProgramData> timeProgram, EnumFcvType subconA_FCVType)
         {
             LPRG lprg = new LPRG();
 
-            EnumFcvType type = EnumFcvType.NoSupport;
+            EnumFcvType type = EnumFcvType.FcvType0;
             foreach (var program in timeProgram)
             {
                 var step = CreateProgramStep(program, type, type, type, type, subconA_FCVType);
@@ -107,19 +107,19 @@ namespace Calvetix.LCDriver.LCBase
                 // Codes 197 to 200 are the valve commands for pumps A to D and 86 for subcon A;
                 // their values are parsed according to the valve type.
                 case 197:
-                    value = ValveValue.Parse((int)pumpA_FCVType, data.Command.GetValue());
+                    value = ValveValue.Parse((int)pumpA_FCVType, data.Command.GetValue() as string);
                     break;
                 case 198:
-                    value = ValveValue.Parse((int)pumpB_FCVType, data.Command.GetValue());
+                    value = ValveValue.Parse((int)pumpB_FCVType, data.Command.GetValue() as string);
                     break;
                 case 199:
-                    value = ValveValue.Parse((int)pumpC_FCVType, data.Command.GetValue());
+                    value = ValveValue.Parse((int)pumpC_FCVType, data.Command.GetValue() as string);
                     break;
                 case 200:
-                    value = ValveValue.Parse((int)pumpD_FCVType, data.Command.GetValue());
+                    value = ValveValue.Parse((int)pumpD_FCVType, data.Command.GetValue() as string);
                     break;
                 case 86:
-                    value = ValveValue.Parse((int)subconA_FCVType, data.Command.GetValue());
+                    value = ValveValue.Parse((int)subconA_FCVType, data.Command.GetValue() as string);
                     break;
                 default:
                     value = data.Command.GetSingle();

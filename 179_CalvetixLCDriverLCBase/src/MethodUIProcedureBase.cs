@@ -34,7 +34,7 @@ namespace Calvetix.LCDriver.LCBase
            {
                return message;
            }
-           return String.Format(Resources.ErrorMessage_MethodUI, message, sectionName);
+           return String.Format(Properties.Resources.ErrorMessage_MethodUI, message, sectionName);
        }
     }
 }

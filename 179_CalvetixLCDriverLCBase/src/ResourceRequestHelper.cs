@@ -89,9 +89,9 @@ namespace Calvetix.LCDriver.LCBase
             PropertyInt newProperty = new PropertyInt();
             newProperty.ID = id;
             newProperty.Value = value;
-            // The type tag must match the property subclass added on the next line, here int32
+            // The type tag must match the property subclass added on the next line, here PropertyInt
             // with PropertyInt.
-            propertyTypeList.Add(EnumPropertyType.int32);
+            propertyTypeList.Add(EnumPropertyType.PropertyInt);
             propertyValueList.Add(newProperty);
 
             // New arrays are built on each call, so adding n properties copies the arrays n times.
@@ -129,9 +129,9 @@ namespace Calvetix.LCDriver.LCBase
             PropertyDouble newProperty = new PropertyDouble();
             newProperty.ID = id;
             newProperty.Value = value;
-            // The floatdouble tag goes with PropertyDouble, so the index stays aligned with
+            // The PropertyDouble tag goes with PropertyDouble, so the index stays aligned with
             // PropertyValue.
-            propertyTypeList.Add(EnumPropertyType.floatdouble);
+            propertyTypeList.Add(EnumPropertyType.PropertyDouble);
             propertyValueList.Add(newProperty);
 
             this.PropertyTypes = propertyTypeList.ToArray();
@@ -169,8 +169,8 @@ namespace Calvetix.LCDriver.LCBase
             PropertyString newProperty = new PropertyString();
             newProperty.ID = id;
             newProperty.Value = value;
-            // @string is the escaped enum member named string, and it pairs with PropertyString.
-            propertyTypeList.Add(EnumPropertyType.@string);
+            // The PropertyString tag pairs with PropertyString.
+            propertyTypeList.Add(EnumPropertyType.PropertyString);
             propertyValueList.Add(newProperty);
 
             this.PropertyTypes = propertyTypeList.ToArray();
@@ -207,8 +207,8 @@ namespace Calvetix.LCDriver.LCBase
             PropertyBool newProperty = new PropertyBool();
             newProperty.ID = id;
             newProperty.Value = value;
-            // The boolean tag goes with PropertyBool, so both arrays keep the same length.
-            propertyTypeList.Add(EnumPropertyType.boolean);
+            // The PropertyBool tag goes with PropertyBool, so both arrays keep the same length.
+            propertyTypeList.Add(EnumPropertyType.PropertyBool);
             propertyValueList.Add(newProperty);
 
             this.PropertyTypes = propertyTypeList.ToArray();

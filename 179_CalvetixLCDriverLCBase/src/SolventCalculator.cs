@@ -271,18 +271,18 @@ namespace Calvetix.LCDriver.LCBase
             }
 
             int signalCount;
-            // Sets how many solvents the pump mixes. DP and LPG use A and B, BP uses A to C, QE
-            // uses A to D, and any other ID uses A only.
+            // Sets how many solvents the pump mixes. BGE and BINPUMP use A and B, TGE uses A to C,
+            // LPGE uses A to D, and any other ID uses A only.
             switch (_componentID)
             {
-                case EnumComponentID.DP:
-                case EnumComponentID.LPG:
+                case EnumComponentID.BGE:
+                case EnumComponentID.BINPUMP:
                     signalCount = 2;
                     break;
-                case EnumComponentID.BP:
+                case EnumComponentID.TGE:
                     signalCount = 3;
                     break;
-                case EnumComponentID.QE:
+                case EnumComponentID.LPGE:
                     signalCount = 4;
                     break;
                 default:

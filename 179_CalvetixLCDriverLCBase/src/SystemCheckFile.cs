@@ -87,7 +87,7 @@ namespace Calvetix.LCDriver.LCBase
                 // Only IOException is caught here, so a parse failure from
                 // SystemCheckMethodData.Parse still reaches the caller.
                 Trace.WriteLine(ex.Message);
-                DriverLogger.LogMessage(DriverLogger.LogLevel.ERROR, "Failed to load systemcheck setting file. Use default setting." + ex.Message);
+                DriverLogger.LogMessage(DriverLogger.LogLevel.Error, "Failed to load systemcheck setting file. Use default setting." + ex.Message);
             }
 
             return new SystemCheckMethodData();
@@ -113,7 +113,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 // A failed save is logged and swallowed, so the caller cannot tell that the
                 // setting was not written.
-                DriverLogger.LogMessage(DriverLogger.LogLevel.ERROR, "Failed to save systemcheck method data. " + ex.Message);
+                DriverLogger.LogMessage(DriverLogger.LogLevel.Error, "Failed to save systemcheck method data. " + ex.Message);
             }
         }
 
@@ -124,7 +124,7 @@ namespace Calvetix.LCDriver.LCBase
         {
             if (report == null)
             {
-                DriverLogger.LogMessage(DriverLogger.LogLevel.ERROR, "Failed to create system check report.");
+                DriverLogger.LogMessage(DriverLogger.LogLevel.Error, "Failed to create system check report.");
                 return;
             }
 

@@ -37,12 +37,12 @@ namespace Calvetix.LCDriver.LCBase
             }
             catch (DirectoryNotFoundException ex)
             {
-                DriverLogger.LogMessage(DriverLogger.LogLevel.ERROR, "Failed to load systemcheck report data. " + ex.Message);
+                DriverLogger.LogMessage(DriverLogger.LogLevel.Error, "Failed to load systemcheck report data. " + ex.Message);
                 return null;
             }
             catch (FileNotFoundException ex)
             {
-                DriverLogger.LogMessage(DriverLogger.LogLevel.ERROR, "Failed to load systemcheck report data. " + ex.Message);
+                DriverLogger.LogMessage(DriverLogger.LogLevel.Error, "Failed to load systemcheck report data. " + ex.Message);
                 return null;
             }
         }
@@ -78,7 +78,7 @@ namespace Calvetix.LCDriver.LCBase
             }
             catch (FileNotFoundException ex)
             {
-                DriverLogger.LogMessage(DriverLogger.LogLevel.ERROR, "Failed to parse systemcheck report data. " + ex.Message);
+                DriverLogger.LogMessage(DriverLogger.LogLevel.Error, "Failed to parse systemcheck report data. " + ex.Message);
                 return null;
             }
         }

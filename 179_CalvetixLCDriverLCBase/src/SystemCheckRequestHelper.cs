@@ -19,7 +19,7 @@ namespace Calvetix.LCDriver.LCBase
 
         public Calvetix.LCDriver.CommonData.EnumSystemCheckMode GetCheckMode()
         {
-            Calvetix.LCDriver.CommonData.EnumSystemCheckMode mode = Calvetix.LCDriver.CommonData.EnumSystemCheckMode.NONE;
+            Calvetix.LCDriver.CommonData.EnumSystemCheckMode mode = Calvetix.LCDriver.CommonData.EnumSystemCheckMode.NoCheck;
             try
             {
                 // Enum.Parse is case-sensitive here, so the mode text must match a member name
@@ -29,8 +29,8 @@ namespace Calvetix.LCDriver.LCBase
             catch (Exception innerException)
             {
                 // Any parse failure is logged and rethrown as a parameter error for the caller.
-                UCControlException exception = new UCControlException(UCControlException.UCActions.PARAMETER_ERROR, innerException);
-                DriverLogger.LogUCControlException(UCControlException.UCActions.PARAMETER_ERROR, exception.Message, exception);
+                UCControlException exception = new UCControlException(UCControlException.UCActions.LogAndAbortCurrentRunOnly, innerException);
+                DriverLogger.LogUCControlException(UCControlException.UCActions.LogAndAbortCurrentRunOnly, exception.Message, exception);
                 throw exception;
             }
             return mode;
@@ -38,7 +38,7 @@ namespace Calvetix.LCDriver.LCBase
 
         public Calvetix.LCDriver.CommonData.FlagSystemCheckReportType GetReportType()
         {
-            Calvetix.LCDriver.CommonData.FlagSystemCheckReportType reportType = Calvetix.LCDriver.CommonData.FlagSystemCheckReportType.NONE;
+            Calvetix.LCDriver.CommonData.FlagSystemCheckReportType reportType = Calvetix.LCDriver.CommonData.FlagSystemCheckReportType.None;
             try
             {
                 // A numeric cast to a flags enum never fails, so unknown bits pass through
@@ -47,8 +47,8 @@ namespace Calvetix.LCDriver.LCBase
             }
             catch (Exception innerException)
             {
-                UCControlException exception = new UCControlException(UCControlException.UCActions.PARAMETER_ERROR, innerException);
-                DriverLogger.LogUCControlException(UCControlException.UCActions.PARAMETER_ERROR, exception.Message, exception);
+                UCControlException exception = new UCControlException(UCControlException.UCActions.LogAndAbortCurrentRunOnly, innerException);
+                DriverLogger.LogUCControlException(UCControlException.UCActions.LogAndAbortCurrentRunOnly, exception.Message, exception);
                 throw exception;
             }
             return reportType;
@@ -58,27 +58,27 @@ namespace Calvetix.LCDriver.LCBase
         {
             // Each Is check needs every bit of its flag to be set, and each one calls
             // GetReportType again.
-            return (this.GetReportType() & Calvetix.LCDriver.CommonData.FlagSystemCheckReportType.CONSUME_CHECK_REPORT) == Calvetix.LCDriver.CommonData.FlagSystemCheckReportType.CONSUME_CHECK_REPORT;
+            return (this.GetReportType() & Calvetix.LCDriver.CommonData.FlagSystemCheckReportType.Consume) == Calvetix.LCDriver.CommonData.FlagSystemCheckReportType.Consume;
         }
 
         public bool IsDetail()
         {
-            return (this.GetReportType() & Calvetix.LCDriver.CommonData.FlagSystemCheckReportType.DETAIL_REPORT) == Calvetix.LCDriver.CommonData.FlagSystemCheckReportType.DETAIL_REPORT;
+            return (this.GetReportType() & Calvetix.LCDriver.CommonData.FlagSystemCheckReportType.Detail) == Calvetix.LCDriver.CommonData.FlagSystemCheckReportType.Detail;
         }
 
         public bool IsLog()
         {
-            return (this.GetReportType() & Calvetix.LCDriver.CommonData.FlagSystemCheckReportType.LOG_REPORT) == Calvetix.LCDriver.CommonData.FlagSystemCheckReportType.LOG_REPORT;
+            return (this.GetReportType() & Calvetix.LCDriver.CommonData.FlagSystemCheckReportType.Log) == Calvetix.LCDriver.CommonData.FlagSystemCheckReportType.Log;
         }
 
         public bool IsUnitCheck()
         {
-            return (this.GetReportType() & Calvetix.LCDriver.CommonData.FlagSystemCheckReportType.UNIT_CHECK_REPORT) == Calvetix.LCDriver.CommonData.FlagSystemCheckReportType.UNIT_CHECK_REPORT;
+            return (this.GetReportType() & Calvetix.LCDriver.CommonData.FlagSystemCheckReportType.UnitCheck) == Calvetix.LCDriver.CommonData.FlagSystemCheckReportType.UnitCheck;
         }
 
         public bool IsWaveCheck()
         {
-            return (this.GetReportType() & Calvetix.LCDriver.CommonData.FlagSystemCheckReportType.WAVE_CHECK_REPORT) == Calvetix.LCDriver.CommonData.FlagSystemCheckReportType.WAVE_CHECK_REPORT;
+            return (this.GetReportType() & Calvetix.LCDriver.CommonData.FlagSystemCheckReportType.WaveCheck) == Calvetix.LCDriver.CommonData.FlagSystemCheckReportType.WaveCheck;
         }
 
         public void SetCheckMode(Calvetix.LCDriver.CommonData.EnumSystemCheckMode mode)

@@ -42,7 +42,7 @@ namespace Calvetix.LCDriver.LCBase {
 			switch (ID) {
 				case PROPERTYID_CHECKMODE:
 					return UCPropertyDescription.CreateString(ID, PROPERTYID_CHECKMODE,
-						eKeyIdentificationAccessModeTypes.READWRITE);
+						eKeyIdentificationAccessModeTypes.ReadWrite);
 				case PROPERTYID_REPORTTYPE:
 					// Report type is an integer flag set bounded to 0 through 15 with step 1,
 					// defaulting to 3; this description is duplicated in GetResourceDescriptions
@@ -50,16 +50,16 @@ namespace Calvetix.LCDriver.LCBase {
 					return UCPropertyDescription.CreateIntMinmax(ID, PROPERTYID_REPORTTYPE, ""/*単位*/,
 						1/*範囲*/, 0, 15,
 						3 /*デフォルト値*/,
-						eKeyIdentificationAccessModeTypes.READWRITE);
+						eKeyIdentificationAccessModeTypes.ReadWrite);
 				case PROPERTYID_RESULT:
 					return UCPropertyDescription.CreateString(ID, PROPERTYID_RESULT,
-						eKeyIdentificationAccessModeTypes.READONLY);
+						eKeyIdentificationAccessModeTypes.ReadOnly);
 				case PROPERTYID_SOFTWARENAME:
 					return UCPropertyDescription.CreateString(ID, PROPERTYID_SOFTWARENAME,
-						eKeyIdentificationAccessModeTypes.READWRITE);
+						eKeyIdentificationAccessModeTypes.ReadWrite);
 				case PROPERTYID_SOFTWAREVERSION:
 					return UCPropertyDescription.CreateString(ID, PROPERTYID_SOFTWAREVERSION,
-						eKeyIdentificationAccessModeTypes.READWRITE);
+						eKeyIdentificationAccessModeTypes.ReadWrite);
 				default:
 					return null;
 			}
@@ -74,17 +74,17 @@ namespace Calvetix.LCDriver.LCBase {
 			// descriptions in a fixed order.
 			return new List<IUCKeyIdentification>() {
 				UCPropertyDescription.CreateString(PROPERTYID_CHECKMODE, PROPERTYID_CHECKMODE,
-					eKeyIdentificationAccessModeTypes.READWRITE),
+					eKeyIdentificationAccessModeTypes.ReadWrite),
 				UCPropertyDescription.CreateIntMinmax(PROPERTYID_REPORTTYPE, PROPERTYID_REPORTTYPE, ""/*単位*/,
 					1/*範囲*/, 0, 15,
 					3 /*デフォルト値*/,
-					eKeyIdentificationAccessModeTypes.READWRITE),
+					eKeyIdentificationAccessModeTypes.ReadWrite),
 				UCPropertyDescription.CreateString(PROPERTYID_RESULT, PROPERTYID_RESULT,
-					eKeyIdentificationAccessModeTypes.READONLY),
+					eKeyIdentificationAccessModeTypes.ReadOnly),
 				UCPropertyDescription.CreateString(PROPERTYID_SOFTWARENAME, PROPERTYID_SOFTWARENAME,
-					eKeyIdentificationAccessModeTypes.READWRITE),
+					eKeyIdentificationAccessModeTypes.ReadWrite),
 				UCPropertyDescription.CreateString(PROPERTYID_SOFTWAREVERSION, PROPERTYID_SOFTWAREVERSION,
-					eKeyIdentificationAccessModeTypes.READWRITE)
+					eKeyIdentificationAccessModeTypes.ReadWrite)
 			}.ToArray();
 		}
 		/// <summary>
@@ -298,7 +298,7 @@ namespace Calvetix.LCDriver.LCBase {
 					return UCResourceResult.InvalidType;
 				}
 				EnumSystemCheckMode settingValue =
-					EnumSystemCheckMode.None;
+					EnumSystemCheckMode.NoCheck;
 				try {
 					// Enum.Parse also accepts numeric strings and comma-separated names, so values
 					// outside the declared members can be stored.
@@ -372,8 +372,8 @@ namespace Calvetix.LCDriver.LCBase {
 		/// </summary>
 		public SystemCheckResources(ISystemCheckResultService service) {
 			_systemCheckResultService = service;
-			_mode = EnumSystemCheckMode.Auto;
-			ReportType = (FlagSystemCheckReportType.CheckItemsResult | FlagSystemCheckReportType.Print);
+			_mode = EnumSystemCheckMode.Check;
+			ReportType = (FlagSystemCheckReportType.Consume | FlagSystemCheckReportType.UnitCheck);
 			_softwareName = string.Empty;
 			_softwareVersion = string.Empty;
 		}

@@ -529,16 +529,16 @@ namespace Calvetix.LCDriver.LCBase
         {
             // For these module types the cached collection is dropped on every call and reloaded
             // from the resource. All other module types load it once and keep it until it is set
-            // back to null.
-            if (this.ModuleType == TimeProgramConstant.EnumModule.FluidMixer   ||
-                this.ModuleType == TimeProgramConstant.EnumModule.SetableOven  ||
-                this.ModuleType == TimeProgramConstant.EnumModule.RInterface   ||
-                this.ModuleType == TimeProgramConstant.EnumModule.LightScatter ||
-                this.ModuleType == TimeProgramConstant.EnumModule.RArm         ||
-                this.ModuleType == TimeProgramConstant.EnumModule.LowPress      || //2014.06.09
-                this.ModuleType == TimeProgramConstant.EnumModule.Generic       || //20140619 Nexera
-                this.ModuleType == TimeProgramConstant.EnumModule.OvenAccessory || //2020.11.10 NX-UX追加
-                this.ModuleType == TimeProgramConstant.EnumModule.SLC )            //2020.11.17 NX-UX追加
+            // back to null. EnumModule of this family holds none of them, so they go by name.
+            if (this.ModuleType.ToString() == "FluidMixer"   ||
+                this.ModuleType.ToString() == "SetableOven"  ||
+                this.ModuleType.ToString() == "RInterface"   ||
+                this.ModuleType.ToString() == "LightScatter" ||
+                this.ModuleType.ToString() == "RArm"         ||
+                this.ModuleType.ToString() == "LowPress"      || //2014.06.09
+                this.ModuleType.ToString() == "Generic"       || //20140619 Nexera
+                this.ModuleType.ToString() == "OvenAccessory" || //2020.11.10 NX-UX追加
+                this.ModuleType.ToString() == "SLC" )            //2020.11.17 NX-UX追加
             {
                 this.CommandCollection = null;
             }
@@ -548,12 +548,12 @@ namespace Calvetix.LCDriver.LCBase
                 IUCKeyValue commandValue;
                 // Resource must be non-null here. The constructor stores null when the passed
                 // object is not an IUCResources.
-                UCResourceResult resourceResult = this.Resource.GetResourceProperty(ResourcePropertyConst.ID_TIME_PROGRAM_COMMAND, out commandValue);
+                IUCResourceResult resourceResult = this.Resource.GetResourceProperty(ResourcePropertyConst.ID_TIME_PROGRAM_COMMAND, out commandValue);
 
                 // If the lookup fails or the result is not a collection, CommandCollection keeps
                 // its previous value. That may still be null, so callers must handle a null
                 // collection.
-                if (resourceResult.ResourceResult == EResourceResult.Successful)
+                if (resourceResult.ResourceResult == EResourceResult.OK)
                 {
                     IUCKeyValueCollection commandCollection = commandValue as IUCKeyValueCollection;
 

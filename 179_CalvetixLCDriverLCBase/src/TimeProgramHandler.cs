@@ -19,24 +19,24 @@ namespace Calvetix.LCDriver.LCBase
     {
         /// <summary>
         /// These defaults hold for every handler a factory method does not configure. A plain
-        /// builder from GetBuilder keeps SYSTEM and port PA.
+        /// builder from GetBuilder keeps SYSCON and port A.
         /// </summary>
-        private EnumComponentID _componentID = EnumComponentID.SYSTEM;
-        private EnumModulePort _port = EnumModulePort.PA;
+        private EnumComponentID _componentID = EnumComponentID.SYSCON;
+        private EnumModulePort _port = EnumModulePort.A;
         /// <summary>
-        /// Only the SYSTEM handler reads this. The medium variant adds a Power command to the
+        /// Only the SYSCON handler reads this. The CBM20A variant adds a Power command to the
         /// syscon command list.
         /// </summary>
-        private EnumSysconType _sysconModel = EnumSysconType.NONE;
+        private EnumSysconType _sysconModel = EnumSysconType.Unknown;
         /// <summary>
         /// This is stored by the syscon factory, but none of the shown code reads it.
         /// </summary>
         private bool _pumpInstalled = false;
-        private EnumOvenType _ovenModel = EnumOvenType.NONE;
-        private EnumOvenValveModel _ovenValveLModel = EnumOvenValveModel.NONE;
-        private EnumOvenValveModel _ovenValveRModel = EnumOvenValveModel.NONE;
-        private EnumUvdType _uvModel = EnumUvdType.NONE;
-        private EnumRidType _ridModel = EnumRidType.NONE;
+        private EnumOvenType _ovenModel = EnumOvenType.Unknown;
+        private EnumOvenValveModel _ovenValveLModel = EnumOvenValveModel.None;
+        private EnumOvenValveModel _ovenValveRModel = EnumOvenValveModel.None;
+        private EnumUvdType _uvModel = EnumUvdType.Unknown;
+        private EnumRidType _ridModel = EnumRidType.Unknown;
 
         /// <summary>
         /// There is one dictionary per component kind, keyed by resource key name.
@@ -91,10 +91,10 @@ namespace Calvetix.LCDriver.LCBase
         /// <returns>Syconタイムプログラムデータプロパティハンドラ</returns>
         public ITimeProgramHandler CreateSysconTimeProgramDataHandler(EnumSysconType model, bool pumpInstalled)
         {
-            // A syscon handler always uses SYSTEM, whatever port the caller has. Port stays at its
-            // default PA.
+            // A syscon handler always uses SYSCON, whatever port the caller has. Port stays at its
+            // default A.
             TimeProgramHandler handler = new TimeProgramHandler();
-            handler._componentID = EnumComponentID.SYSTEM;
+            handler._componentID = EnumComponentID.SYSCON;
             handler._sysconModel = model;
             handler._pumpInstalled = pumpInstalled;
             return handler;
@@ -109,7 +109,7 @@ namespace Calvetix.LCDriver.LCBase
         public ITimeProgramHandler CreatePumpTimeProgramDataHandler(EnumComponentID id, EnumModulePort port)
         {
             // Unlike the other factories, the pump component ID comes from the caller. Only the
-            // PUMP_A to PUMP_L values match a case in the load and describe switches. Any other ID
+            // ISO, BGE, TGE, BINPUMP and LPGE values match a case in the load and describe switches. Any other ID
             // yields no command description.
             TimeProgramHandler handler = new TimeProgramHandler();
             handler._componentID = id;
@@ -126,7 +126,7 @@ namespace Calvetix.LCDriver.LCBase
             // The sampler has no port or model. Its command set is fixed at Rinse, Inject and
             // Spurge.
             TimeProgramHandler handler = new TimeProgramHandler();
-            handler._componentID = EnumComponentID.AUTOSAMPLER;
+            handler._componentID = EnumComponentID.SAMPLER;
             return handler;
         }
 
@@ -143,7 +143,7 @@ namespace Calvetix.LCDriver.LCBase
             // The two valve models are stored separately, so the left and right valve keys can be
             // loaded independently. Either valve can be absent.
             TimeProgramHandler handler = new TimeProgramHandler();
-            handler._componentID = EnumComponentID.COLUMN_OVEN;
+            handler._componentID = EnumComponentID.OVEN;
             handler._port = port;
             handler._ovenModel = model;
             handler._ovenValveLModel = valveLModel;
@@ -162,7 +162,7 @@ namespace Calvetix.LCDriver.LCBase
             // Only ports PA and PB produce a UV command description. Any other port leaves the
             // record with just Time and Comment.
             TimeProgramHandler handler = new TimeProgramHandler();
-            handler._componentID = EnumComponentID.UVD;
+            handler._componentID = EnumComponentID.UV;
             handler._uvModel = model;
             handler._port = port;
             return handler;
@@ -177,7 +177,7 @@ namespace Calvetix.LCDriver.LCBase
         {
             // As for the UV detector, only PA and PB produce a command description.
             TimeProgramHandler handler = new TimeProgramHandler();
-            handler._componentID = EnumComponentID.FLD;
+            handler._componentID = EnumComponentID.RF;
             handler._port = port;
             return handler;
         }
@@ -205,17 +205,17 @@ namespace Calvetix.LCDriver.LCBase
         /// <returns>サブコンタイムプログラムデータプロパティハンドラ</returns>
         public ITimeProgramHandler CreateSubconTimeProgramDataHandler(EnumModulePort port)
         {
-            // The subcontroller component follows the port. PA gives SUBCON_OVEN and every other
-            // port gives SUBCON_UV. That choice then selects the A command set with 6 entries or
+            // The subcontroller component follows the port. A gives SUBCON and every other
+            // port gives SUBCONB. That choice then selects the A command set with 6 entries or
             // the B command set with 4.
             TimeProgramHandler handler = new TimeProgramHandler();
-            if (port == EnumModulePort.PA)
+            if (port == EnumModulePort.A)
             {
-                handler._componentID = EnumComponentID.SUBCON_OVEN;
+                handler._componentID = EnumComponentID.SUBCON;
             }
             else
             {
-                handler._componentID = EnumComponentID.SUBCON_UV;
+                handler._componentID = EnumComponentID.SUBCONB;
             }
             return handler;
         }
@@ -244,20 +244,20 @@ namespace Calvetix.LCDriver.LCBase
         public List<TimeProgramData> CreateTimeProgram(IUCKeyValue value, out EResourceResult result)
         {
             // The top-level value must be a collection. Any other value type is rejected with
-            // IsNotKeyValueCollection and a null list.
+            // InvalidType and a null list.
             IUCKeyValueCollection timeProgramValue = value as IUCKeyValueCollection;
             if (timeProgramValue == null)
             {
-                result = EResourceResult.IsNotKeyValueCollection;
+                result = EResourceResult.InvalidType;
                 return null;
             }
 
             // This holds the reason for the first failure. It is only reported when isOk is false.
-            EResourceResult dataResult = EResourceResult.KeyMismatch;
+            EResourceResult dataResult = EResourceResult.UnknownID;
             List<TimeProgramData> recTimeProgram = new List<TimeProgramData>();
             IUCKeyValue[] timeProgramDataValues = timeProgramValue.Entries;
             bool isOk = true;
-            // Null or empty Entries is not an error. The method returns Success with an empty
+            // Null or empty Entries is not an error. The method returns OK with an empty
             // list.
             if (timeProgramDataValues != null)
             {
@@ -271,7 +271,7 @@ namespace Calvetix.LCDriver.LCBase
                     {
                         //自分の子供は無い
                         isOk = false;
-                        dataResult = EResourceResult.KeyMismatch;
+                        dataResult = EResourceResult.UnknownID;
                         break;
                     }
 
@@ -287,11 +287,10 @@ namespace Calvetix.LCDriver.LCBase
                     recTimeProgram.Add(timePropramData);
                 }
             }
-            // The whole-list result is Success, while a single record reports NoError. Callers
-            // comparing against one value should note the difference.
+            // The whole-list result is OK, as is the result of a single record.
             if (isOk)
             {
-                result = EResourceResult.Success;
+                result = EResourceResult.OK;
                 return recTimeProgram;
             }
             result = dataResult;
@@ -319,7 +318,7 @@ namespace Calvetix.LCDriver.LCBase
         {
             // Each call starts from a fresh default collection, so the records of earlier calls
             // are not carried over.
-            IUCKeyValue recordValue = _timeProgramDesc.CreateDefaultValue();
+            IUCKeyValue recordValue = (_timeProgramDesc as IUCKeyIdentificationDefault).CreateDefaultValue();
             if (timeProgram != null)
             {
                 foreach (TimeProgramData src in timeProgram)
@@ -364,35 +363,35 @@ namespace Calvetix.LCDriver.LCBase
             // description building then adds no command element.
             switch (_componentID)
             {
-                case EnumComponentID.SYSTEM:
+                case EnumComponentID.SYSCON:
                     LoadDescriptions(TP_Syscon.ResourceManager, _tpSysconDict);
                     break;
-                case EnumComponentID.PUMP_A:
-                case EnumComponentID.PUMP_B:
-                case EnumComponentID.PUMP_C:
-                case EnumComponentID.PUMP_D:
-                case EnumComponentID.PUMP_L:
+                case EnumComponentID.ISO:
+                case EnumComponentID.BGE:
+                case EnumComponentID.TGE:
+                case EnumComponentID.BINPUMP:
+                case EnumComponentID.LPGE:
                     LoadDescriptions(TP_Pump.ResourceManager, _tpPumpDict);
                     break;
-                case EnumComponentID.AUTOSAMPLER:
+                case EnumComponentID.SAMPLER:
                     LoadDescriptions(TP_Sampler.ResourceManager, _tpSamplerDict);
                     break;
-                case EnumComponentID.COLUMN_OVEN:
+                case EnumComponentID.OVEN:
                     // The oven dictionary is built in layers: the common oven keys, then model
                     // keys, then left and right valve keys.
                     LoadTimeProgramPropertyDescription_Oven(_ovenModel, _ovenValveLModel, _ovenValveRModel, _tpOvenDict);
                     break;
-                case EnumComponentID.UVD:
+                case EnumComponentID.UV:
                     LoadTimeProgramPropertyDescription_Uvd(_uvModel, _tpUvdDict);
                     break;
-                case EnumComponentID.FLD:
+                case EnumComponentID.RF:
                     LoadDescriptions(TP_Fld.ResourceManager, _tpFldDict);
                     break;
                 case EnumComponentID.RID:
                     LoadDescriptions(TP_Rid.ResourceManager, _tpRidDict);
                     break;
-                case EnumComponentID.SUBCON_OVEN:
-                case EnumComponentID.SUBCON_UV:
+                case EnumComponentID.SUBCON:
+                case EnumComponentID.SUBCONB:
                     LoadDescriptions(TP_Subcon.ResourceManager, _tpSubconDict);
                     break;
             }
@@ -417,12 +416,12 @@ namespace Calvetix.LCDriver.LCBase
             // Oven types not listed here get only the common oven keys.
             switch (model)
             {
-                case EnumOvenType.CTO_20AC:
-                case EnumOvenType.CTO_20A:
+                case EnumOvenType.CTO20AC:
+                case EnumOvenType.CTO20A:
                     LoadDescriptions(TP_CTO20AC.ResourceManager, dict);
                     break;
-                case EnumOvenType.CTO_30A:
-                case EnumOvenType.CTO_20AS:
+                case EnumOvenType.CTO30A:
+                case EnumOvenType.CTO30AS:
                     LoadDescriptions(TP_CTO30A.ResourceManager, dict);
                     break;
             }
@@ -431,25 +430,25 @@ namespace Calvetix.LCDriver.LCBase
             // CreateTimeProgramOvenCommandDesc then leaves that valve out.
             switch (rvL)
             {
-                case EnumOvenValveModel.DUMMY2:
-                case EnumOvenValveModel.TZF_Type1:
-                case EnumOvenValveModel.TZF_Type1NM:
+                case EnumOvenValveModel.FCV12AH:
+                case EnumOvenValveModel.FCV32AH:
+                case EnumOvenValveModel.FCV36AH:
                     LoadDescriptions(TP_RVL2.ResourceManager, dict);
                     break;
-                case EnumOvenValveModel.DUMMY6:
-                case EnumOvenValveModel.TZF_Type2:
+                case EnumOvenValveModel.FCV14AH:
+                case EnumOvenValveModel.FCV34AH:
                     LoadDescriptions(TP_RVL6.ResourceManager, dict);
                     break;
             }
             switch (rvR)
             {
-                case EnumOvenValveModel.DUMMY2:
-                case EnumOvenValveModel.TZF_Type1:
-                case EnumOvenValveModel.TZF_Type1NM:
+                case EnumOvenValveModel.FCV12AH:
+                case EnumOvenValveModel.FCV32AH:
+                case EnumOvenValveModel.FCV36AH:
                     LoadDescriptions(TP_RVR2.ResourceManager, dict);
                     break;
-                case EnumOvenValveModel.DUMMY6:
-                case EnumOvenValveModel.TZF_Type2:
+                case EnumOvenValveModel.FCV14AH:
+                case EnumOvenValveModel.FCV34AH:
                     LoadDescriptions(TP_RVR6.ResourceManager, dict);
                     break;
             }
@@ -469,10 +468,10 @@ namespace Calvetix.LCDriver.LCBase
             LoadDescriptions(TP_Uvd.ResourceManager, dict);
             switch (model)
             {
-                case EnumUvdType.UV:
+                case EnumUvdType.SPD20A:
                     LoadDescriptions(TP_SPD20A.ResourceManager, dict);
                     break;
-                case EnumUvdType.PDA:
+                case EnumUvdType.SPD20AV:
                     LoadDescriptions(TP_SPD20AV.ResourceManager, dict);
                     break;
             }
@@ -517,57 +516,57 @@ namespace Calvetix.LCDriver.LCBase
 
             switch (_componentID)
             {
-                case EnumComponentID.SYSTEM:
+                case EnumComponentID.SYSCON:
                     elements.Add(CreateTimeProgramSysconCommandDesc());
                     break;
-                case EnumComponentID.PUMP_A:
-                case EnumComponentID.PUMP_B:
-                case EnumComponentID.PUMP_C:
-                case EnumComponentID.PUMP_D:
-                case EnumComponentID.PUMP_L:
+                case EnumComponentID.ISO:
+                case EnumComponentID.BGE:
+                case EnumComponentID.TGE:
+                case EnumComponentID.BINPUMP:
+                case EnumComponentID.LPGE:
                     elements.Add(CreateTimeProgramPumpCommandDesc(_tpPumpDict));
                     break;
-                case EnumComponentID.AUTOSAMPLER:
+                case EnumComponentID.SAMPLER:
                     elements.Add(CreateTimeProgramSamplerCommandDesc(_tpSamplerDict));
                     break;
-                case EnumComponentID.COLUMN_OVEN:
+                case EnumComponentID.OVEN:
                     // The port selects the oven command ID, and CreateTimeProgramData maps that ID
                     // back to a port. The four IDs must stay distinct. A port outside PA to PD
                     // adds no command element.
                     switch (_port)
                     {
-                        case EnumModulePort.PA:
+                        case EnumModulePort.A:
                             elements.Add(CreateTimeProgramOvenCommandDesc(Properties.Resources.PropertyID_OvenA_Command, Properties.Resources.PropertyName_OvenA_Command, _tpOvenDict));
                             break;
-                        case EnumModulePort.PB:
+                        case EnumModulePort.B:
                             elements.Add(CreateTimeProgramOvenCommandDesc(Properties.Resources.PropertyID_OvenB_Command, Properties.Resources.PropertyName_OvenB_Command, _tpOvenDict));
                             break;
-                        case EnumModulePort.PC:
+                        case EnumModulePort.C:
                             elements.Add(CreateTimeProgramOvenCommandDesc(Properties.Resources.PropertyID_OvenC_Command, Properties.Resources.PropertyName_OvenC_Command, _tpOvenDict));
                             break;
-                        case EnumModulePort.PD:
+                        case EnumModulePort.D:
                             elements.Add(CreateTimeProgramOvenCommandDesc(Properties.Resources.PropertyID_OvenD_Command, Properties.Resources.PropertyName_OvenD_Command, _tpOvenDict));
                             break;
                     }
                     break;
-                case EnumComponentID.UVD:
+                case EnumComponentID.UV:
                     switch (_port)
                     {
-                        case EnumModulePort.PA:
+                        case EnumModulePort.A:
                             elements.Add(CreateTimeProgramUvdCommandDesc(Properties.Resources.PropertyID_UVA_Command, Properties.Resources.PropertyName_UVA_Command, _tpUvdDict));
                             break;
-                        case EnumModulePort.PB:
+                        case EnumModulePort.B:
                             elements.Add(CreateTimeProgramUvdCommandDesc(Properties.Resources.PropertyID_UVB_Command, Properties.Resources.PropertyName_UVB_Command, _tpUvdDict));
                             break;
                     }
                     break;
-                case EnumComponentID.FLD:
+                case EnumComponentID.RF:
                     switch (_port)
                     {
-                        case EnumModulePort.PA:
+                        case EnumModulePort.A:
                             elements.Add(CreateTimeProgramFldCommandDesc(Properties.Resources.PropertyID_RFA_Command, Properties.Resources.PropertyName_RFA_Command, _tpFldDict));
                             break;
-                        case EnumModulePort.PB:
+                        case EnumModulePort.B:
                             elements.Add(CreateTimeProgramFldCommandDesc(Properties.Resources.PropertyID_RFB_Command, Properties.Resources.PropertyName_RFB_Command, _tpFldDict));
                             break;
                     }
@@ -575,26 +574,26 @@ namespace Calvetix.LCDriver.LCBase
                 case EnumComponentID.RID:
                     switch (_port)
                     {
-                        case EnumModulePort.PA:
+                        case EnumModulePort.A:
                             elements.Add(CreateTimeProgramRidCommandDesc(Properties.Resources.PropertyID_RIDA_Command, Properties.Resources.PropertyName_RIDA_Command, _tpRidDict));
                             break;
-                        case EnumModulePort.PB:
+                        case EnumModulePort.B:
                             elements.Add(CreateTimeProgramRidCommandDesc(Properties.Resources.PropertyID_RIDB_Command, Properties.Resources.PropertyName_RIDB_Command, _tpRidDict));
                             break;
                     }
                     break;
-                case EnumComponentID.SUBCON_OVEN:
+                case EnumComponentID.SUBCON:
                     elements.Add(CreateTimeProgramSubconCommandDesc(Properties.Resources.PropertyID_SubconA_Command, Properties.Resources.PropertyName_SubconA_Command, _tpSubconDict));
                     break;
-                case EnumComponentID.SUBCON_UV:
+                case EnumComponentID.SUBCONB:
                     elements.Add(CreateTimeProgramSubconCommandDesc(Properties.Resources.PropertyID_SubconB_Command, Properties.Resources.PropertyName_SubconB_Command, _tpSubconDict));
                     break;
             }
             // The default record carries only Time and Comment. It has no command, because the
             // command kind varies per entry.
             defaultValue = UCProperties.CreateCollection();
-            defaultValue.Add(elements[0].CreateDefaultValue());
-            defaultValue.Add(elements[1].CreateDefaultValue());
+            defaultValue.Add((elements[0] as IUCKeyIdentificationDefault).CreateDefaultValue());
+            defaultValue.Add((elements[1] as IUCKeyIdentificationDefault).CreateDefaultValue());
             // The record ID is also used as its display name, because the ID resource is passed
             // twice.
             IUCKeyIdentification propDesc = UCPropertyDescription.CreateCollection(
@@ -614,10 +613,10 @@ namespace Calvetix.LCDriver.LCBase
         private IUCKeyIdentification CreateTimeProgramSysconCommandDesc()
         {
             IUCKeyIdentification[] elements = null;
-            // Only the medium syscon model offers Power. For other models Power is absent from the
+            // Only the CBM20A syscon model offers Power. For other models Power is absent from the
             // description, but it is still accepted when parsing if the key exists in the
             // dictionary.
-            if (_sysconModel == EnumSysconType.syscon_Mediium)
+            if (_sysconModel == EnumSysconType.CBM20A)
             {
                 elements = new IUCKeyIdentification[5];
                 elements[0] = _tpSysconDict["Power"];
@@ -657,33 +656,33 @@ namespace Calvetix.LCDriver.LCBase
             IUCKeyIdentification[] elements = null;
 
             // The number of solenoid valves depends on the pump component and the port. For
-            // example, PUMP_B on port PA offers A and B, while PUMP_B on any other port offers C
+            // example, BGE on port A offers A and B, while BGE on any other port offers C
             // and D.
             switch (_componentID)
             {
-                case EnumComponentID.PUMP_A:
+                case EnumComponentID.ISO:
                     elements = new IUCKeyIdentification[1];
                     // The valve letter follows the port, from PA to SolenoidValveA through PD to
                     // SolenoidValveD. Any other port leaves elements[0] null.
                     switch (_port)
                     {
-                        case EnumModulePort.PA:
+                        case EnumModulePort.A:
                             elements[0] = dict["SolenoidValveA"];
                             break;
-                        case EnumModulePort.PB:
+                        case EnumModulePort.B:
                             elements[0] = dict["SolenoidValveB"];
                             break;
-                        case EnumModulePort.PC:
+                        case EnumModulePort.C:
                             elements[0] = dict["SolenoidValveC"];
                             break;
-                        case EnumModulePort.PD:
+                        case EnumModulePort.D:
                             elements[0] = dict["SolenoidValveD"];
                             break;
                     }
                     break;
-                case EnumComponentID.PUMP_B:
+                case EnumComponentID.BGE:
                     elements = new IUCKeyIdentification[2];
-                    if (_port == EnumModulePort.PA)
+                    if (_port == EnumModulePort.A)
                     {
                         elements[0] = dict["SolenoidValveA"];
                         elements[1] = dict["SolenoidValveB"];
@@ -694,32 +693,32 @@ namespace Calvetix.LCDriver.LCBase
                         elements[1] = dict["SolenoidValveD"];
                     }
                     break;
-                case EnumComponentID.PUMP_C:
-                    // PUMP_C always offers valves A to C and ignores the port.
+                case EnumComponentID.TGE:
+                    // TGE always offers valves A to C and ignores the port.
                     elements = new IUCKeyIdentification[3];
                     elements[0] = dict["SolenoidValveA"];
                     elements[1] = dict["SolenoidValveB"];
                     elements[2] = dict["SolenoidValveC"];
                     break;
-                case EnumComponentID.PUMP_D:
-                    // PUMP_D offers only valve A, whatever the port.
+                case EnumComponentID.BINPUMP:
+                    // BINPUMP offers only valve A, whatever the port.
                     elements = new IUCKeyIdentification[1];
                     elements[0] = dict["SolenoidValveA"];
                     break;
-                case EnumComponentID.PUMP_L:
+                case EnumComponentID.LPGE:
                     elements = new IUCKeyIdentification[1];
                     switch (_port)
                     {
-                        case EnumModulePort.PA:
+                        case EnumModulePort.A:
                             elements[0] = dict["SolenoidValveA"];
                             break;
-                        case EnumModulePort.PB:
+                        case EnumModulePort.B:
                             elements[0] = dict["SolenoidValveB"];
                             break;
-                        case EnumModulePort.PC:
+                        case EnumModulePort.C:
                             elements[0] = dict["SolenoidValveC"];
                             break;
-                        case EnumModulePort.PD:
+                        case EnumModulePort.D:
                             elements[0] = dict["SolenoidValveD"];
                             break;
                     }
@@ -962,13 +961,13 @@ namespace Calvetix.LCDriver.LCBase
         /// <returns>タイムプログラムデータ</returns>
         private TimeProgramData CreateTimeProgramData(IUCKeyValue value, out EResourceResult result)
         {
-            // KeyMismatch is the fallback reason for any rejection that does not set a more
+            // UnknownID is the fallback reason for any rejection that does not set a more
             // specific result.
-            result = EResourceResult.KeyMismatch;
+            result = EResourceResult.UnknownID;
             IUCKeyValueCollection propBagFm = value as IUCKeyValueCollection;
             if (propBagFm == null)
             {
-                result = EResourceResult.IsNotKeyValueCollection;
+                result = EResourceResult.InvalidType;
                 return null;
             }
 
@@ -991,7 +990,7 @@ namespace Calvetix.LCDriver.LCBase
                     if (existTimeData)
                     {
                         isOk = false;
-                        result = EResourceResult.KeyMismatch;
+                        result = EResourceResult.UnknownID;
                         break;
                     }
                     // The time is validated against its description before the cast. This keeps
@@ -1009,7 +1008,7 @@ namespace Calvetix.LCDriver.LCBase
                     if (existCommentData)
                     {
                         isOk = false;
-                        result = EResourceResult.KeyMismatch;
+                        result = EResourceResult.UnknownID;
                         break;
                     }
                     // The comment is optional. When it is absent, data.Comment keeps its default.
@@ -1028,7 +1027,7 @@ namespace Calvetix.LCDriver.LCBase
                     if (existCommand)
                     {
                         isOk = false;
-                        result = EResourceResult.KeyMismatch;
+                        result = EResourceResult.UnknownID;
                         break;
                     }
                     // These IDs are compared against the resource strings of every component, not
@@ -1051,51 +1050,51 @@ namespace Calvetix.LCDriver.LCBase
                         // The port is passed as its int value. The command factory uses it to pick
                         // the port-specific command type, which GetTimeProgramCommandValue later
                         // maps back to the ID.
-                        command = CreateOvenCommand((int)EnumModulePort.PA, values[i], out result);
+                        command = CreateOvenCommand((int)EnumModulePort.A, values[i], out result);
                     }
                     else if (values[i].ID == Properties.Resources.PropertyID_OvenB_Command)
                     {
-                        command = CreateOvenCommand((int)EnumModulePort.PB, values[i], out result);
+                        command = CreateOvenCommand((int)EnumModulePort.B, values[i], out result);
                     }
                     else if (values[i].ID == Properties.Resources.PropertyID_OvenC_Command)
                     {
-                        command = CreateOvenCommand((int)EnumModulePort.PC, values[i], out result);
+                        command = CreateOvenCommand((int)EnumModulePort.C, values[i], out result);
                     }
                     else if (values[i].ID == Properties.Resources.PropertyID_OvenD_Command)
                     {
-                        command = CreateOvenCommand((int)EnumModulePort.PD, values[i], out result);
+                        command = CreateOvenCommand((int)EnumModulePort.D, values[i], out result);
                     }
                     else if (values[i].ID == Properties.Resources.PropertyID_UVA_Command)
                     {
-                        command = CreateUvdCommand((int)EnumModulePort.PA, values[i], out result);
+                        command = CreateUvdCommand((int)EnumModulePort.A, values[i], out result);
                     }
                     else if (values[i].ID == Properties.Resources.PropertyID_UVB_Command)
                     {
-                        command = CreateUvdCommand((int)EnumModulePort.PB, values[i], out result);
+                        command = CreateUvdCommand((int)EnumModulePort.B, values[i], out result);
                     }
                     else if (values[i].ID == Properties.Resources.PropertyID_RFA_Command)
                     {
-                        command = CreateFldCommand((int)EnumModulePort.PA, values[i], out result);
+                        command = CreateFldCommand((int)EnumModulePort.A, values[i], out result);
                     }
                     else if (values[i].ID == Properties.Resources.PropertyID_RFB_Command)
                     {
-                        command = CreateFldCommand((int)EnumModulePort.PB, values[i], out result);
+                        command = CreateFldCommand((int)EnumModulePort.B, values[i], out result);
                     }
                     else if (values[i].ID == Properties.Resources.PropertyID_SubconA_Command)
                     {
-                        command = CreateSubconCommand((int)EnumModulePort.PA, values[i], out result);
+                        command = CreateSubconCommand((int)EnumModulePort.A, values[i], out result);
                     }
                     else if (values[i].ID == Properties.Resources.PropertyID_SubconB_Command)
                     {
-                        command = CreateSubconCommand((int)EnumModulePort.PB, values[i], out result);
+                        command = CreateSubconCommand((int)EnumModulePort.B, values[i], out result);
                     }
                     else if (values[i].ID == Properties.Resources.PropertyID_RIDA_Command)
                     {
-                        command = CreateRidCommand((int)EnumModulePort.PA, values[i], out result);
+                        command = CreateRidCommand((int)EnumModulePort.A, values[i], out result);
                     }
                     else if (values[i].ID == Properties.Resources.PropertyID_RIDB_Command)
                     {
-                        command = CreateRidCommand((int)EnumModulePort.PB, values[i], out result);
+                        command = CreateRidCommand((int)EnumModulePort.B, values[i], out result);
                     }
 
                     // An ID that matches no command leaves command null, and the record is
@@ -1114,13 +1113,13 @@ namespace Calvetix.LCDriver.LCBase
                 // A record must contain both a time and a command. A missing comment is allowed.
                 if (!existTimeData || !existCommand)
                 {
-                    result = EResourceResult.KeyMismatch;
+                    result = EResourceResult.UnknownID;
                     isOk = false;
                 }
             }
             if (isOk)
             {
-                result = EResourceResult.NoError;
+                result = EResourceResult.OK;
                 return data;
             }
             return null;
@@ -1139,22 +1138,22 @@ namespace Calvetix.LCDriver.LCBase
             IUCKeyValueCollection collection = value as IUCKeyValueCollection;
             if (collection == null)
             {
-                result = EResourceResult.IsNotKeyValueCollection;
+                result = EResourceResult.InvalidType;
                 return null;
             }
             IUCKeyValue[] values = collection.Entries;
             if ((values == null) || (values.Length < 1) || (values[0] == null))
             {
-                result = EResourceResult.KeyMismatch;
+                result = EResourceResult.UnknownID;
                 return null;
             }
             IUCKeyValue element = values[0];
             IUCKeyIdentification key = null;
             // The lookup uses only this handler's loaded keys. A key for a model or valve that was
-            // not loaded is rejected with KeyMismatch.
+            // not loaded is rejected with UnknownID.
             if (!_tpSysconDict.TryGetValue(element.ID, out key))
             {
-                result = EResourceResult.KeyMismatch;
+                result = EResourceResult.UnknownID;
                 return null; //自分の子供は無い
             }
             // CheckSetValue also supplies the failure reason. It runs before the cast below so
@@ -1188,8 +1187,8 @@ namespace Calvetix.LCDriver.LCBase
             }
             
             // If the key is in the dictionary but matches no case, comm stays null. The caller
-            // then treats the record as failed, even though result says NoError.
-            result = EResourceResult.NoError;
+            // then treats the record as failed, even though result says OK.
+            result = EResourceResult.OK;
             return comm;
         }
 
@@ -1204,20 +1203,20 @@ namespace Calvetix.LCDriver.LCBase
             IUCKeyValueCollection collection = value as IUCKeyValueCollection;
             if (collection == null)
             {
-                result = EResourceResult.IsNotKeyValueCollection;
+                result = EResourceResult.InvalidType;
                 return null;
             }
             IUCKeyValue[] values = collection.Entries;
             if ((values == null) || (values.Length < 1) || (values[0] == null))
             {
-                result = EResourceResult.KeyMismatch;
+                result = EResourceResult.UnknownID;
                 return null;
             }
             IUCKeyValue element = values[0];
             IUCKeyIdentification key = null;
             if (!_tpPumpDict.TryGetValue(element.ID, out key))
             {
-                result = EResourceResult.KeyMismatch;
+                result = EResourceResult.UnknownID;
                 return null; //自分の子供は無い
             }
             if (!UCPropertyDescription.CheckSetValue(key, element, out result))
@@ -1256,7 +1255,7 @@ namespace Calvetix.LCDriver.LCBase
                     break;
             }
             
-            result = EResourceResult.NoError;
+            result = EResourceResult.OK;
             return comm;
         }
 
@@ -1271,20 +1270,20 @@ namespace Calvetix.LCDriver.LCBase
             IUCKeyValueCollection collection = value as IUCKeyValueCollection;
             if (collection == null)
             {
-                result = EResourceResult.IsNotKeyValueCollection;
+                result = EResourceResult.InvalidType;
                 return null;
             }
             IUCKeyValue[] values = collection.Entries;
             if ((values == null) || (values.Length < 1) || (values[0] == null))
             {
-                result = EResourceResult.KeyMismatch;
+                result = EResourceResult.UnknownID;
                 return null;
             }
             IUCKeyValue element = values[0];
             IUCKeyIdentification key = null;
             if (!_tpSamplerDict.TryGetValue(element.ID, out key))
             {
-                result = EResourceResult.KeyMismatch;
+                result = EResourceResult.UnknownID;
                 return null; //自分の子供は無い
             }
             if (!UCPropertyDescription.CheckSetValue(key, element, out result))
@@ -1308,7 +1307,7 @@ namespace Calvetix.LCDriver.LCBase
                     comm = new TimeProgramData.Autosampler_Command_Spurge();
                     break;
             }
-            result = EResourceResult.NoError;
+            result = EResourceResult.OK;
 
             return comm;
         }
@@ -1325,20 +1324,20 @@ namespace Calvetix.LCDriver.LCBase
             IUCKeyValueCollection collection = value as IUCKeyValueCollection;
             if (collection == null)
             {
-                result = EResourceResult.IsNotKeyValueCollection;
+                result = EResourceResult.InvalidType;
                 return null;
             }
             IUCKeyValue[] values = collection.Entries;
             if ((values == null) || (values.Length < 1) || (values[0] == null))
             {
-                result = EResourceResult.KeyMismatch;
+                result = EResourceResult.UnknownID;
                 return null;
             }
             IUCKeyValue element = values[0];
             IUCKeyIdentification key = null;
             if (!_tpOvenDict.TryGetValue(element.ID, out key))
             {
-                result = EResourceResult.KeyMismatch;
+                result = EResourceResult.UnknownID;
                 return null; //自分の子供は無い
             }
             if (!UCPropertyDescription.CheckSetValue(key, element, out result))
@@ -1377,7 +1376,7 @@ namespace Calvetix.LCDriver.LCBase
                     (comm as TimeProgramData.Oven_Command_ValveR_Position).Rvr = (element as IUCKeyValueInt).Value;
                     break;
             }
-            result = EResourceResult.NoError;
+            result = EResourceResult.OK;
             return comm;
         }
 
@@ -1393,20 +1392,20 @@ namespace Calvetix.LCDriver.LCBase
             IUCKeyValueCollection collection = value as IUCKeyValueCollection;
             if (collection == null)
             {
-                result = EResourceResult.IsNotKeyValueCollection;
+                result = EResourceResult.InvalidType;
                 return null;
             }
             IUCKeyValue[] values = collection.Entries;
             if ((values == null) || (values.Length < 1) || (values[0] == null))
             {
-                result = EResourceResult.KeyMismatch;
+                result = EResourceResult.UnknownID;
                 return null;
             }
             IUCKeyValue element = values[0];
             IUCKeyIdentification key = null;
             if (!_tpUvdDict.TryGetValue(element.ID, out key))
             {
-                result = EResourceResult.KeyMismatch;
+                result = EResourceResult.UnknownID;
                 return null; //自分の子供は無い
             }
             if (!UCPropertyDescription.CheckSetValue(key, element, out result))
@@ -1474,7 +1473,7 @@ namespace Calvetix.LCDriver.LCBase
                     comm = TimeProgramData.UVD_Command_Mark.Create(port);
                     break;
             }
-            result = EResourceResult.NoError;
+            result = EResourceResult.OK;
             return comm;
         }
 
@@ -1490,20 +1489,20 @@ namespace Calvetix.LCDriver.LCBase
             IUCKeyValueCollection collection = value as IUCKeyValueCollection;
             if (collection == null)
             {
-                result = EResourceResult.IsNotKeyValueCollection;
+                result = EResourceResult.InvalidType;
                 return null;
             }
             IUCKeyValue[] values = collection.Entries;
             if ((values == null) || (values.Length < 1) || (values[0] == null))
             {
-                result = EResourceResult.KeyMismatch;
+                result = EResourceResult.UnknownID;
                 return null;
             }
             IUCKeyValue element = values[0];
             IUCKeyIdentification key = null;
             if (!_tpFldDict.TryGetValue(element.ID, out key))
             {
-                result = EResourceResult.KeyMismatch;
+                result = EResourceResult.UnknownID;
                 return null; //自分の子供は無い
             }
             if (!UCPropertyDescription.CheckSetValue(key, element, out result))
@@ -1607,7 +1606,7 @@ namespace Calvetix.LCDriver.LCBase
                     break;
 
             }
-            result = EResourceResult.NoError;
+            result = EResourceResult.OK;
             return comm;
 
         }
@@ -1623,20 +1622,20 @@ namespace Calvetix.LCDriver.LCBase
             IUCKeyValueCollection collection = value as IUCKeyValueCollection;
             if (collection == null)
             {
-                result = EResourceResult.IsNotKeyValueCollection;
+                result = EResourceResult.InvalidType;
                 return null;
             }
             IUCKeyValue[] values = collection.Entries;
             if ((values == null) || (values.Length < 1) || (values[0] == null))
             {
-                result = EResourceResult.KeyMismatch;
+                result = EResourceResult.UnknownID;
                 return null;
             }
             IUCKeyValue element = values[0];
             IUCKeyIdentification key = null;
             if (!_tpRidDict.TryGetValue(element.ID, out key))
             {
-                result = EResourceResult.KeyMismatch;
+                result = EResourceResult.UnknownID;
                 return null; //自分の子供は無い
             }
             if (!UCPropertyDescription.CheckSetValue(key, element, out result))
@@ -1693,7 +1692,7 @@ namespace Calvetix.LCDriver.LCBase
                     comm = TimeProgramData.RID_Command_Zero.Create(port);
                     break;
             }
-            result = EResourceResult.NoError;
+            result = EResourceResult.OK;
             return comm;
         }
 
@@ -1709,20 +1708,20 @@ namespace Calvetix.LCDriver.LCBase
             IUCKeyValueCollection collection = value as IUCKeyValueCollection;
             if (collection == null)
             {
-                result = EResourceResult.IsNotKeyValueCollection;
+                result = EResourceResult.InvalidType;
                 return null;
             }
             IUCKeyValue[] values = collection.Entries;
             if ((values == null) || (values.Length < 1) || (values[0] == null))
             {
-                result = EResourceResult.KeyMismatch;
+                result = EResourceResult.UnknownID;
                 return null;
             }
             IUCKeyValue element = values[0];
             IUCKeyIdentification key = null;
             if (!_tpSubconDict.TryGetValue(element.ID, out key))
             {
-                result = EResourceResult.KeyMismatch;
+                result = EResourceResult.UnknownID;
                 return null; //自分の子供は無い
             }
             if (!UCPropertyDescription.CheckSetValue(key, element, out result))
@@ -1765,7 +1764,7 @@ namespace Calvetix.LCDriver.LCBase
                     (comm as TimeProgramData.Subcon_Command_DegassingUnitMode).DegassingUnitState = (element as IUCKeyValueInt).Value;
                     break;
             }
-            result = EResourceResult.NoError;
+            result = EResourceResult.OK;
             return comm;
         }
 
@@ -1782,9 +1781,9 @@ namespace Calvetix.LCDriver.LCBase
             IUCKeyValue commandValue = GetTimeProgramCommandValue(src.Command);
             if (commandValue != null)
             {
-                IUCKeyValue timeValue = _timeProgramTimeDesc.CreateDefaultValue();
+                IUCKeyValue timeValue = (_timeProgramTimeDesc as IUCKeyIdentificationDefault).CreateDefaultValue();
                 (timeValue as IUCKeyValueDouble).Value = src.Time;
-                IUCKeyValue commentValue = _timeProgramCommentDesc.CreateDefaultValue();
+                IUCKeyValue commentValue = (_timeProgramCommentDesc as IUCKeyIdentificationDefault).CreateDefaultValue();
                 (commentValue as IUCKeyValueString).Value = src.Comment;
                 recordValue = UCProperties.CreateCollection();
                 // The record ID must equal PropertyID_TimeProgramData, because CreateTimeProgram
@@ -1905,7 +1904,7 @@ namespace Calvetix.LCDriver.LCBase
                 {
                     // The value is built from the description default and then overwritten. Any
                     // other default attributes of the key are kept.
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueInt).Value
                         = (src as TimeProgramData.Syscon_Command_Power).Power;
                 }
@@ -1914,7 +1913,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (_tpSysconDict.TryGetValue("Event", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueInt).Value
                         = (src as TimeProgramData.Syscon_Command_Event).Event;
                 }
@@ -1924,21 +1923,21 @@ namespace Calvetix.LCDriver.LCBase
                 // Commands with no value are written as the unchanged default of their key.
                 if (_tpSysconDict.TryGetValue("Start", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                 }
             }
             else if (src is TimeProgramData.Syscon_Command_Stop)
             {
                 if (_tpSysconDict.TryGetValue("Stop", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                 }
             }
             else if (src is TimeProgramData.Syscon_Command_Purge)
             {
                 if (_tpSysconDict.TryGetValue("Purge", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueInt).Value
                         = (src as TimeProgramData.Syscon_Command_Purge).Purge;
                 }
@@ -1973,7 +1972,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (_tpPumpDict.TryGetValue("SolenoidValveA", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueString).Value
                         = (src as TimeProgramData.Pump_Command_SolenoidValveA).SolenoidValve;
                 }
@@ -1982,7 +1981,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (_tpPumpDict.TryGetValue("SolenoidValveB", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueString).Value
                         = (src as TimeProgramData.Pump_Command_SolenoidValveB).SolenoidValve;
                 }
@@ -1991,7 +1990,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (_tpPumpDict.TryGetValue("SolenoidValveC", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueString).Value
                         = (src as TimeProgramData.Pump_Command_SolenoidValveC).SolenoidValve;
                 }
@@ -2000,7 +1999,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (_tpPumpDict.TryGetValue("SolenoidValveD", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueString).Value
                         = (src as TimeProgramData.Pump_Command_SolenoidValveD).SolenoidValve;
                 }
@@ -2029,21 +2028,21 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (_tpSamplerDict.TryGetValue("Rinse", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                 }
             }
             else if (src is TimeProgramData.Autosampler_Command_Inject)
             {
                 if (_tpSamplerDict.TryGetValue("Inject", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                 }
             }
             else if (src is TimeProgramData.Autosampler_Command_Spurge)
             {
                 if (_tpSamplerDict.TryGetValue("Spurge", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                 }
             }
 
@@ -2072,7 +2071,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("Temperature", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueDouble).Value
                         = (src as TimeProgramData.Oven_Command_Temperature).Temperature;
                 }
@@ -2081,7 +2080,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("LinearTemperature", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueDouble).Value
                         = (src as TimeProgramData.Oven_Command_LinearTemp).LinearTemperature;
                 }
@@ -2090,7 +2089,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("OvenOff", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                 }
             }
             else if (src is TimeProgramData.Oven_Command_ValveL_Position)
@@ -2099,7 +2098,7 @@ namespace Calvetix.LCDriver.LCBase
                 // dropped from the output.
                 if (dict.TryGetValue("ValveL_Position", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueInt).Value
                         = (src as TimeProgramData.Oven_Command_ValveL_Position).Rvl;
                 }
@@ -2108,7 +2107,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("ValveR_Position", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueInt).Value
                         = (src as TimeProgramData.Oven_Command_ValveR_Position).Rvr;
                 }
@@ -2141,7 +2140,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("Wavelength1", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueDouble).Value
                         = (src as TimeProgramData.UVD_Command_Wavelength1).Wavelength;
                 }
@@ -2150,7 +2149,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("Wavelength2", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueDouble).Value
                         = (src as TimeProgramData.UVD_Command_Wavelength2).Wavelength;
                 }
@@ -2159,7 +2158,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("Lamp", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueInt).Value
                         = (src as TimeProgramData.UVD_Command_Lamp).Lamp;
                 }
@@ -2168,7 +2167,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("Response", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueInt).Value
                         = (src as TimeProgramData.UVD_Command_Response).Response;
                 }
@@ -2177,7 +2176,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("Polarity", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueInt).Value
                         = (src as TimeProgramData.UVD_Command_PolarityType).Polarity;
                 }
@@ -2186,7 +2185,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("CellTemperature", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueDouble).Value
                         = (src as TimeProgramData.UVD_Command_CellTemperature).Temperature;
                 }
@@ -2195,7 +2194,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("Waste", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueInt).Value
                         = (src as TimeProgramData.UVD_Command_Waste).Waste;
                 }
@@ -2204,7 +2203,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("RecorderOutputRange", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueDouble).Value
                         = (src as TimeProgramData.UVD_Command_RecorderOutputRange).RecorderRange;
                 }
@@ -2213,21 +2212,21 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("Plot", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                 }
             }
             else if (src is TimeProgramData.UVD_Command_Zero)
             {
                 if (dict.TryGetValue("Zero", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                 }
             }
             else if (src is TimeProgramData.UVD_Command_Mark)
             {
                 if (dict.TryGetValue("Mark", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                 }
             }
 
@@ -2256,7 +2255,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("ExcitationWavelength1", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueDouble).Value
                         = (src as TimeProgramData.FLD_Command_ExcitationWavelength1).Wavelength;
                 }
@@ -2265,7 +2264,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("EmissionWavelength1", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueDouble).Value
                         = (src as TimeProgramData.FLD_Command_EmissionWavelength1).Wavelength;
                 }
@@ -2274,7 +2273,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("ExcitationWavelength2", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueDouble).Value
                         = (src as TimeProgramData.FLD_Command_ExcitationWavelength2).Wavelength;
                 }
@@ -2283,7 +2282,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("EmissionWavelength2", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueDouble).Value
                         = (src as TimeProgramData.FLD_Command_EmissionWavelength2).Wavelength;
                 }
@@ -2292,7 +2291,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("ExcitationWavelength3", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueDouble).Value
                         = (src as TimeProgramData.FLD_Command_ExcitationWavelength3).Wavelength;
                 }
@@ -2301,7 +2300,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("EmissionWavelength3", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueDouble).Value
                         = (src as TimeProgramData.FLD_Command_EmissionWavelength3).Wavelength;
                 }
@@ -2310,7 +2309,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("ExcitationWavelength4", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueDouble).Value
                         = (src as TimeProgramData.FLD_Command_ExcitationWavelength4).Wavelength;
                 }
@@ -2319,7 +2318,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("EmissionWavelength4", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueDouble).Value
                         = (src as TimeProgramData.FLD_Command_EmissionWavelength4).Wavelength;
                 }
@@ -2328,7 +2327,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("Lamp", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueInt).Value
                         = (src as TimeProgramData.FLD_Command_Lamp).XeLamp;
                 }
@@ -2337,7 +2336,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("Response", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueInt).Value
                         = (src as TimeProgramData.FLD_Command_Response).Response;
                 }
@@ -2348,7 +2347,7 @@ namespace Calvetix.LCDriver.LCBase
                 {
                     // The bool is written back from the property named Temperature, mirroring
                     // CreateFldCommand.
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueBool).Value
                         = (src as TimeProgramData.FLD_Command_UseTemperatureControl).Temperature;
                 }
@@ -2357,7 +2356,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("Gain", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueInt).Value
                         = (src as TimeProgramData.FLD_Command_Gain).Gain;
                 }
@@ -2366,7 +2365,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("Sensitivity", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueInt).Value
                         = (src as TimeProgramData.FLD_Command_Sensitivity).Sensitivity;
                 }
@@ -2375,7 +2374,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("AnalogOutput1Range", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueInt).Value
                         = (src as TimeProgramData.FLD_Command_AnalogOutput1Range).RecorderRange;
                 }
@@ -2384,7 +2383,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("AnalogOutput2Range", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueInt).Value
                         = (src as TimeProgramData.FLD_Command_AnalogOutput2Range).RecorderRange;
                 }
@@ -2395,21 +2394,21 @@ namespace Calvetix.LCDriver.LCBase
                 // the FLD dictionary, so they do not clash with the UV keys of the same name.
                 if (dict.TryGetValue("Plot", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                 }
             }
             else if (src is TimeProgramData.FLD_Command_Zero)
             {
                 if (dict.TryGetValue("Zero", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                 }
             }
             else if (src is TimeProgramData.FLD_Command_Mark)
             {
                 if (dict.TryGetValue("Mark", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                 }
             }
 
@@ -2438,14 +2437,14 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("Balance", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                 }
             }
             else if (src is TimeProgramData.RID_Command_CellTemperature)
             {
                 if (dict.TryGetValue("CellTemperature", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueDouble).Value
                         = (src as TimeProgramData.RID_Command_CellTemperature).Temperature;
                 }
@@ -2454,14 +2453,14 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("Mark", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                 }
             }
             else if (src is TimeProgramData.RID_Command_PolarityType)
             {
                 if (dict.TryGetValue("Polarity", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueInt).Value
                         = (src as TimeProgramData.RID_Command_PolarityType).Polarity;
                 }
@@ -2470,21 +2469,21 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("PurgeStart", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                 }
             }
             else if (src is TimeProgramData.RID_Command_PurgeEnd)
             {
                 if (dict.TryGetValue("PurgeEnd", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                 }
             }
             else if (src is TimeProgramData.RID_Command_RecorderOutputRange)
             {
                 if (dict.TryGetValue("RecorderOutputRange", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueDouble).Value
                         = (src as TimeProgramData.RID_Command_RecorderOutputRange).RecorderRange;
                 }
@@ -2493,7 +2492,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("Response", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueInt).Value
                         = (src as TimeProgramData.RID_Command_Response).Response;
                 }
@@ -2502,7 +2501,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("ThresholdLevel", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueDouble).Value
                         = (src as TimeProgramData.RID_Command_ThresholdLevel).ThresholdLevel;
                 }
@@ -2511,7 +2510,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("Zero", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                 }
             }
 
@@ -2542,7 +2541,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("ValveA_Position", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueInt).Value
                         = (src as TimeProgramData.Subcon_Command_ValveA_Position).Valve;
                 }
@@ -2551,7 +2550,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("ValveB_Position", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueInt).Value
                         = (src as TimeProgramData.Subcon_Command_ValveB_Position).Valve;
                 }
@@ -2560,7 +2559,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("ValveC_Position", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueInt).Value
                         = (src as TimeProgramData.Subcon_Command_ValveC_Position).Valve;
                 }
@@ -2569,7 +2568,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("ValveD_Position", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueInt).Value
                         = (src as TimeProgramData.Subcon_Command_ValveD_Position).Valve;
                 }
@@ -2578,7 +2577,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("SolenoidValve_Position", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueString).Value
                         = (src as TimeProgramData.Subcon_Command_SolenoidValve_Position).SolenoidValve;
                 }
@@ -2587,7 +2586,7 @@ namespace Calvetix.LCDriver.LCBase
             {
                 if (dict.TryGetValue("DegassingUnitMode", out key))
                 {
-                    element = key.CreateDefaultValue();
+                    element = (key as IUCKeyIdentificationDefault).CreateDefaultValue();
                     (element as IUCKeyValueInt).Value
                         = (src as TimeProgramData.Subcon_Command_DegassingUnitMode).DegassingUnitState;
                 }

@@ -48,7 +48,7 @@ namespace Calvetix.LCDriver.LCBase
             }
             if (rcValue.ID == "UseAcquisitionStopTime")
             {
-                if (OptionalSettings.Settings.ReportMode != EnumReportMode.ExtendedMethodReport)
+                if (OptionalSettings.Settings.ReportMode != EnumReportMode.ShowHidden)
                 {
                     return null;
                 }
