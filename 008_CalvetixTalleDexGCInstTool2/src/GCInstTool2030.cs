@@ -2,7 +2,7 @@ using System;
 using System.Text;
 
 using Calvetix.TalleDex.GC2Def;
-using Calvetix.TalleDex.GC2Tool;
+using Calvetix.TalleDex.GUC.CalvetixGC2.Tool;
 
 namespace Calvetix.TalleDex.GCInstTool2
 {
@@ -27,7 +27,7 @@ namespace Calvetix.TalleDex.GCInstTool2
             // The resource manager is initialised before anything else, so every name lookup in
             // this object runs after it.
             Calvetix.TalleDex.GUC.CalvetixGC2.Tool.CResourceManager.Initialize();
-            _deviceID = (short)GCModel.GC2030;
+            _deviceID = (short)Unit_ID.GCZ;
             _hssRes = new HSResource();
         }
 
@@ -39,28 +39,28 @@ namespace Calvetix.TalleDex.GCInstTool2
             // With no default case, an unknown type leaves strName unchanged and raises no assert.
             switch(nType)
             {
-                case (Int16)AOCType.AIMULTI40:
+                case (Int16)Unit_ID.AOC20i:
                     strName = Properties.Resources.IDS_AOC20i;
                     break;
-                case (Int16)AOCType.AIMULTI40S:
+                case (Int16)Unit_ID.AOC20is:
                     strName = Properties.Resources.IDS_AOC20is;
                     break;
-                case (Int16)AOCType.AI100GCM:
+                case (Int16)Unit_ID.AOC20dMaster:
                     strName = Properties.Resources.IDS_AOC20d_M;
                     break;
-                case (Int16)AOCType.AI100GCS:
+                case (Int16)Unit_ID.AOC20dSlave:
                     strName = Properties.Resources.IDS_AOC20d_S;
                     break;
-                case (Int16)AOCType.AI100SAMP:
+                case (Int16)Unit_ID.AOC20s:
                     strName = Properties.Resources.IDS_AOC20S;
                     break;
-                case (Int16)AOCType.TurboMatrix_HS4:
+                case (Int16)Unit_ID.HSS_TurboMatrix:
                     strName = Properties.Resources.IDS_TURBO_MATRIX_HS;
                     break;
-                case (Int16)AOCType.HS20:
+                case (Int16)Unit_ID.HSS_CalvetixHS20:
                     strName = Properties.Resources.IDS_HS20;
                     break;
-                case (Int16)AOCType.HS10:
+                case (Int16)Unit_ID.HSS_GLHS10:
                     strName = Properties.Resources.IDS_HS10;
                     break;
             }
@@ -73,34 +73,34 @@ namespace Calvetix.TalleDex.GCInstTool2
         {
             switch(nType)
             {
-                case (Int16)VaporHeaterType.NON:
+                case (Int16)Inj_ID.None:
                     strName = Properties.Resources.IDS_NONE;
                     break;
-                case (Int16)VaporHeaterType.SPL:
+                case (Int16)Inj_ID.SPL:
                     strName = Properties.Resources.IDS_SPL;
                     break;
-                case (Int16)VaporHeaterType.SPLLesshelium:
+                case (Int16)Inj_ID.OCI:
                     strName = Properties.Resources.IDS_OCI;
                     break;
-                case (Int16)VaporHeaterType.PTV:
+                case (Int16)Inj_ID.PTV:
                     strName = Properties.Resources.IDS_PTV;
                     break;
-                case (Int16)VaporHeaterType.WBIONLY:
+                case (Int16)Inj_ID.WBI:
                     strName = Properties.Resources.IDS_WBI;
                     break;
-                case (Int16)VaporHeaterType.SPLIONLY:
+                case (Int16)Inj_ID.SINJ:
                     strName = Properties.Resources.IDS_SINJ;
                     break;
-                case (Int16)VaporHeaterType.PCUT:
+                case (Int16)Inj_ID.PCUTINJ:
                     strName = Properties.Resources.IDS_PCUTINJ;
                     break;
-                case (Int16)VaporHeaterType.DINJ:
+                case (Int16)Inj_ID.DINJ:
                     strName = Properties.Resources.IDS_DINJ;
                     break;
-                case (Int16)VaporHeaterType.CAR:
+                case (Int16)Inj_ID.FLCN_ONLY:
                     strName = Properties.Resources.IDS_CAR;
                     break;
-                case (Int16)VaporHeaterType.OTHER:
+                case (Int16)Inj_ID.OTHER:
                     strName = Properties.Resources.IDS_OTHER;
                     break;
                 // An unknown type only raises a trace assert. strName keeps whatever value the
@@ -125,7 +125,7 @@ namespace Calvetix.TalleDex.GCInstTool2
         {
             switch( nDetType )
             {
-                case (Int16)Det_ID.NONDET:          // なし
+                case (Int16)Det_ID.None:          // なし
                     strName = Properties.Resources.IDS_NONE;
                     break;
                 case (Int16)Det_ID.FID:             // FID
@@ -134,7 +134,7 @@ namespace Calvetix.TalleDex.GCInstTool2
                 case (Int16)Det_ID.FPD:             // FPD
                     // Both branches set the same resource, so the heater type does not change the
                     // name shown here.
-                    if( nHeaterType == (Int16)GCTUType.PFPD ){
+                    if( nHeaterType == (Int16)HeaterType.PFPD ){
                         strName = Properties.Resources.IDS_FPD;
                     }else{
                         strName = Properties.Resources.IDS_FPD;
@@ -143,27 +143,24 @@ namespace Calvetix.TalleDex.GCInstTool2
                 case (Int16)Det_ID.FTD:		        // FTD
                     strName = Properties.Resources.IDS_FTD;
                     break;
-                case (Int16)Det_ID.ECDT:            // ECD
-                case (Int16)Det_ID.ECDP:            // ECD
+                case (Int16)Det_ID.ECD:            // ECD
+                case (Int16)Det_ID.ECD_EX:            // ECD
                     // Both branches set the same resource here too.
-                    if( nHeaterType == (Int16)GCTUType.PECD ){
+                    if( nHeaterType == (Int16)HeaterType.ECD90 ){
                         strName = Properties.Resources.IDS_ECD;
                     }else{
                         strName = Properties.Resources.IDS_ECD;
                     }
                     break;
-                case (Int16)Det_ID.TCDXS:           // TCD
+                case (Int16)Det_ID.TCD_S:           // TCD
                     strName = Properties.Resources.IDS_TCDXS;
                     break;
-                case (Int16)Det_ID.TCDXL:
+                case (Int16)Det_ID.TCD_L:
                     strName = Properties.Resources.IDS_TCDXL;
                     break;
-                case (Int16)Det_ID.OtherTCDP:
-                case (Int16)Det_ID.Altech_Det: // Altech
+                case (Int16)Det_ID.AD_V:
+                case (Int16)Det_ID.AD_I: // Altech
                     strName = Properties.Resources.IDS_DET_OTHER;
-                    break;
-                case (Int16)Det_ID.MS:
-                    strName = Properties.Resources.IDS_DET_MS;
                     break;
                 case (Int16)Det_ID.BID:             // BID
                     strName = Properties.Resources.IDS_DET_BID;
@@ -188,7 +185,7 @@ namespace Calvetix.TalleDex.GCInstTool2
         {
             switch(nPort)
             {
-                case (Int16)HeaterPort.COL:       // カラム
+                case (Int16)HeaterPort.Oven:       // カラム
                     strName = Properties.Resources.IDS_COLUMN_OVEN;
                     break;
                 case (Int16)HeaterPort.INJ1:      // INJ1
@@ -212,10 +209,10 @@ namespace Calvetix.TalleDex.GCInstTool2
                 case (Int16)HeaterPort.AUX5:      // AUX5
                     strName = Properties.Resources.IDS_AUX5;
                     break;
-                case (Int16)HeaterPort.SATELLITE: // SATELLITE
+                case (Int16)HeaterPort.SatelliteOven: // SATELLITE
                     strName = Properties.Resources.IDS_SATELLITE;
                     break;
-                case (Int16)HeaterPort.Nonuse:    // 使用しない
+                case (Int16)HeaterPort.None:    // 使用しない
                     strName = Properties.Resources.IDS_NONE;
                     break;
                 default:
@@ -234,36 +231,36 @@ namespace Calvetix.TalleDex.GCInstTool2
             HeaterType heaterType = (HeaterType)Enum.ToObject(typeof(HeaterType), nType);
             switch(heaterType)
             {
-                case HeaterType.NONE:          // なし
+                case HeaterType.None:          // なし
                     // A heater with no unit gives an empty name, not the text used for "none".
                     strName = "";
                     break;
-                case HeaterType.CONTROLLER:    // コントローラー
+                case HeaterType.CON:    // コントローラー
                     strName = Properties.Resources.IDS_CON;
                     break;
-                case HeaterType.VALVE:         // バルブ
+                case HeaterType.VLV:         // バルブ
                     strName = Properties.Resources.IDS_VALVE;
                     break;
-                case HeaterType.MSA:           // MSA
+                case HeaterType.MS_A:           // MSA
                     strName = Properties.Resources.IDS_MSA;
                     break;
-                case HeaterType.MSB:           // MSB
+                case HeaterType.MS_B:           // MSB
                     strName = Properties.Resources.IDS_MSB;
                     break;
-                case HeaterType.PNT:           // PNT INJ
+                case HeaterType.PandT:           // PNT INJ
                     strName = Properties.Resources.IDS_PANDT;
                     break;
                 case HeaterType.FID:           // FID
                     strName = Properties.Resources.IDS_FID;
                     break;
-                case HeaterType.ECDV1:         // ECD
-                case HeaterType.PECD:          // ECD
+                case HeaterType.ECD:         // ECD
+                case HeaterType.ECD90:          // ECD
                     strName = Properties.Resources.IDS_ECD;
                     break;
-                case HeaterType.TCDXS:         // XS
+                case HeaterType.TCD:         // XS
                     strName = Properties.Resources.IDS_GCTU_TCDXS;
                     break;
-                case HeaterType.PRETCD:        // PreTCD
+                case HeaterType.PRE_TCD:        // PreTCD
                     strName = Properties.Resources.IDS_GCTU_PRETCD;
                     break;
                 case HeaterType.FTD:           // FTD
@@ -275,16 +272,16 @@ namespace Calvetix.TalleDex.GCInstTool2
                 case HeaterType.PTV:           // PTV
                     strName = Properties.Resources.IDS_PTV;
                     break;
-                case HeaterType.OCISPLESSHeLum: // OCI
+                case HeaterType.OCI: // OCI
                     strName = Properties.Resources.IDS_OCI;
                     break;
-                case HeaterType.WBIONLY:       // WBI
+                case HeaterType.WBI:       // WBI
                     strName = Properties.Resources.IDS_WBI;
                     break;
-                case HeaterType.SISISPLIT:     // SInj
+                case HeaterType.SINJ:     // SInj
                     strName = Properties.Resources.IDS_SINJ;
                     break;
-                case HeaterType.FPDPLS:        // FPD
+                case HeaterType.FPDplus:        // FPD
                     strName = Properties.Resources.IDS_GCTU_FPDPLS;
                     break;
                 case HeaterType.DINJ:          // DINJ
@@ -296,36 +293,31 @@ namespace Calvetix.TalleDex.GCInstTool2
                 case HeaterType.DFID:          // DFID
                     strName = Properties.Resources.IDS_GCTU_DFID;
                     break;
-                case HeaterType.TCDPDirect:    // TCD
-                case HeaterType.DTCD:          // DTCD
+                case HeaterType.TCD_PACKED_NON_PRE:    // TCD
+                case HeaterType.TCD_PACKED_WITH_PRE:          // DTCD
                     strName = Properties.Resources.IDS_GCTU_DTCD;
                     break;
                 case HeaterType.PFPD:          // FPD
                     strName = Properties.Resources.IDS_GCTU_PFPD;
                     break;
-                case HeaterType.PECD2:         // PECD
+                case HeaterType.PECD:         // PECD
                     strName = Properties.Resources.IDS_GCTU_PECD;
                     break;
-                case HeaterType.HID:           // HID
+                case HeaterType.OTHER:           // HID
                     strName = Properties.Resources.IDS_GCTU_OTHER;
                     break;
                 case HeaterType.BID:           // BID
                     strName = Properties.Resources.IDS_GCTU_BID;
                     break;
-                case HeaterType.Peripheral:    // SATELLITE
+                case HeaterType.StltOVN:    // SATELLITE
                     strName = Properties.Resources.IDS_SATELLITE;
                     break;
-                case HeaterType.METHANIZER:    // METHANIZER
+                case HeaterType.Methanizer:    // METHANIZER
                     strName = Properties.Resources.IDS_METHANIZER;
                     break;
-                case HeaterType.PCUT_INJ:      // PCutInj
-                case HeaterType.PCUTINJ:
+                case HeaterType.PREINJ_TOP:      // PCutInj
+                case HeaterType.PTRINJ_BOTTOM:
                     strName = Properties.Resources.IDS_PCUTINJ;
-                    break;
-                case HeaterType.CAR:
-                    // CAR gives the same "---" placeholder as an unknown heater type, but without
-                    // raising the assert.
-                    strName = "---";
                     break;
                 default:
                     System.Diagnostics.Trace.Assert(false, "不正な温調が指定された");
@@ -383,46 +375,46 @@ namespace Calvetix.TalleDex.GCInstTool2
         {
             switch(nType)
             {
-                case (Int16)FlowUnitType.NON:                     // なし
+                case (Int16)FlowUnitType.None:                     // なし
                     strName = Properties.Resources.IDS_NONE;
                     break;
-                case (Int16)FlowUnitType.AFC_CPU_R:               // CPUコントロールAFC
+                case (Int16)FlowUnitType.AFC_PU:               // CPUコントロールAFC
                     strName = Properties.Resources.IDS_FLOWUNIT_AFCPUR;
                     break;
-                case (Int16)FlowUnitType.DET_AFC_FID:             // MainAFC(FID用)
+                case (Int16)FlowUnitType.DAPC_FID:             // MainAFC(FID用)
                     strName = Properties.Resources.IDS_FLOWUNIT_DETAPCFID;
                     break;
-                case (Int16)FlowUnitType.DET_AFC_TCD:             // MainAFC(TCD用)
+                case (Int16)FlowUnitType.DAPC_TCD:             // MainAFC(TCD用)
                     strName = Properties.Resources.IDS_FLOWUNIT_DETAPCTCD;
                     break;
-                case (Int16)FlowUnitType.AUX_AFC_NPD:             // AuxAFC
+                case (Int16)FlowUnitType.AUX_APC3:             // AuxAFC
                     strName = Properties.Resources.IDS_FLOWUNIT_AUXAPC3;
                     break;
-                case (Int16)FlowUnitType.DET_AFC_FPD:             // MainAFC(FPD用)
+                case (Int16)FlowUnitType.DAPC_FPD:             // MainAFC(FPD用)
                     strName = Properties.Resources.IDS_FLOWUNIT_DETAPCFPD;
                     break;
-                case (Int16)FlowUnitType.DET_AFC_BID:             // MainAFC(BID用)
+                case (Int16)FlowUnitType.DAPC_BID:             // MainAFC(BID用)
                     strName = Properties.Resources.IDS_FLOWUNIT_DETAPCBID;
                     break;
-                case (Int16)FlowUnitType.MAKEUP_AFC:              // DetEPC
+                case (Int16)FlowUnitType.DAFC:              // DetEPC
                     strName = Properties.Resources.IDS_FLOWUNIT_DAFC;
                     break;
-                case (Int16)FlowUnitType.DET_MFC:                 // DetMFC
+                case (Int16)FlowUnitType.DAMC:                 // DetMFC
                     strName = Properties.Resources.IDS_FLOWUNIT_DAMC; 
                     break;
-                case (Int16)FlowUnitType.AFC_WBI_R:               // VT用チャネル
+                case (Int16)FlowUnitType.AFC_WBI:               // VT用チャネル
                     strName = Properties.Resources.IDS_FLOWUNIT_AFCWBI;
                     break;
-                case (Int16)FlowUnitType.AFC_PCUTINJ:             // PCUT
+                case (Int16)FlowUnitType.AFC_PrecutInj:             // PCUT
                     strName = Properties.Resources.IDS_FLOWUNIT_AFCPCUTINJ;
                     break;
-                case (Int16)FlowUnitType.DET_AFC_ECD:             // DetEPC(ECD)
+                case (Int16)FlowUnitType.DAPC_ECD:             // DetEPC(ECD)
                     strName = Properties.Resources.IDS_FLOWUNIT_DETAPCECD;
                     break;
-                case (Int16)FlowUnitType.DET_AFC_HID:             // DetEPC(HID)
+                case (Int16)FlowUnitType.DAPC_FTD:             // DetEPC(HID)
                     strName = Properties.Resources.IDS_FLOWUNIT_DETAPCFTD;
                     break;
-                case (Int16)FlowUnitType.AUX_AFC_SCD:             // SCD&ChemIEPC
+                case (Int16)FlowUnitType.DAPC_SCD:             // SCD&ChemIEPC
                     strName = Properties.Resources.IDS_FLOWUNIT_DETAPCSCD;
                     break;
                 case (Int16)FlowUnitType.AUX_APC1:                // AUX APC1
@@ -431,7 +423,7 @@ namespace Calvetix.TalleDex.GCInstTool2
                 case (Int16)FlowUnitType.AUX_APC2:                // AUX APC2
                     strName = Properties.Resources.IDS_FLOWUNIT_AUX_APC2;
                     break;
-                case (Int16)FlowUnitType.OTHER_CHANNEL:           // その他
+                case (Int16)FlowUnitType.OTHER:           // その他
                     strName = Properties.Resources.IDS_FLOWUNIT_OTHER;
                     break;
                 default:
@@ -486,19 +478,19 @@ namespace Calvetix.TalleDex.GCInstTool2
         {
             switch(nType)
             {
-                case (Int16)AFTType.NON:       // NON
+                case (Int16)AFTType.None:       // NON
                     strName = Properties.Resources.IDS_NONE;		        
                     break;
-                case (Int16)AFTType.AFTBF:     // AFT(BF)
+                case (Int16)AFTType.BackFlash:     // AFT(BF)
                     strName = Properties.Resources.IDS_AFTBF;
                     break;
-                case (Int16)AFTType.AFT_HEART_CUTTING: // AFT(Heart Cutting)
+                case (Int16)AFTType.HeartCut: // AFT(Heart Cutting)
                     strName = Properties.Resources.IDS_AFTHEARTCUT;
                     break;
-                case (Int16)AFTType.AFT_SW:    // AFT(Det SW)
+                case (Int16)AFTType.Switch:    // AFT(Det SW)
                     strName = Properties.Resources.IDS_AFTDETSW;
                     break;
-                case (Int16)AFTType.AFT_DIV:   // AFT(Det DIV)
+                case (Int16)AFTType.Divider:   // AFT(Det DIV)
                     strName = Properties.Resources.IDS_AFTDETDIV;
                     break;
 				default:
@@ -514,10 +506,10 @@ namespace Calvetix.TalleDex.GCInstTool2
         {
             switch(nDet)
             {
-                case (Int16)AFTSwitchingDetector.FIRST:
+                case (Int16)DetNo.Det1:
                     strName =  Properties.Resources.IDS_AFTSW_1ST;
                     break;
-                case (Int16)AFTSwitchingDetector.SECOND:
+                case (Int16)DetNo.Det2:
                     strName =  Properties.Resources.IDS_AFTSW_2ND;
                     break;
 				default:
@@ -539,7 +531,7 @@ namespace Calvetix.TalleDex.GCInstTool2
         //*** フローユニットタイプからキャリアガス入口圧指定有無を取得する ***
         public bool IsExistCarrierOnFlowUnit(short nType)
         {
-            if (nType == (Int16)FlowUnitType.NON)
+            if (nType == (Int16)FlowUnitType.None)
             {
                 return false;
             }
@@ -549,19 +541,19 @@ namespace Calvetix.TalleDex.GCInstTool2
         //*** SPLIT modeの有無
         public bool IsExistSplitMode(short nInjType, short nFlowType)
         {
-            if (nFlowType == (Int16)FlowUnitType.NON)
+            if (nFlowType == (Int16)FlowUnitType.None)
             {
                 // なし
                 return false;
             }
             // Split mode exists for SPL and PTV on any flow unit, and for CAR only on AFC_CPU_R. A
             // missing flow unit rules it out first.
-            if ((Int16)VaporHeaterType.SPL == nInjType || (Int16)VaporHeaterType.PTV == nInjType )
+            if ((Int16)Inj_ID.SPL == nInjType || (Int16)Inj_ID.PTV == nInjType )
             {
                 return true;
             }
 
-            if( (Int16)VaporHeaterType.CAR == nInjType && (Int16)FlowUnitType.AFC_CPU_R == nFlowType )
+            if( (Int16)Inj_ID.FLCN_ONLY == nInjType && (Int16)FlowUnitType.AFC_PU == nFlowType )
             {
                 return true;
             }
@@ -572,17 +564,17 @@ namespace Calvetix.TalleDex.GCInstTool2
         //*** Sampling Timeの有無
         public bool IsExistSamplingTimeOnFlowUnit(short nInjType, short nFlowType)
         {
-            if (nFlowType == (Int16)FlowUnitType.NON)
+            if (nFlowType == (Int16)FlowUnitType.None)
             {
                 // なし
                 return false;
             }
-            if ((Int16)VaporHeaterType.SPL == nInjType || (Int16)VaporHeaterType.PTV == nInjType)
+            if ((Int16)Inj_ID.SPL == nInjType || (Int16)Inj_ID.PTV == nInjType)
             {
                 return true;
             }
 
-            if ((Int16)VaporHeaterType.CAR == nInjType && (Int16)FlowUnitType.AFC_CPU_R == nFlowType)
+            if ((Int16)Inj_ID.FLCN_ONLY == nInjType && (Int16)FlowUnitType.AFC_PU == nFlowType)
             {
                 return true;
             }
@@ -593,16 +585,16 @@ namespace Calvetix.TalleDex.GCInstTool2
         public bool IsExistSplitRatio(short nInjType, short nFlowType)
         {
             // Split Mode
-            if (((Int16)VaporHeaterType.SPL == nInjType)
-                || ((Int16)VaporHeaterType.PTV == nInjType) || ((Int16)VaporHeaterType.PCUT == nInjType))
+            if (((Int16)Inj_ID.SPL == nInjType)
+                || ((Int16)Inj_ID.PTV == nInjType) || ((Int16)Inj_ID.PCUTINJ == nInjType))
             {
                 return true;
             }
             else
             {
-                if( (Int16)VaporHeaterType.CAR == nInjType )
+                if( (Int16)Inj_ID.FLCN_ONLY == nInjType )
                 {
-                    if( ((Int16)FlowUnitType.AFC_CPU_R == nFlowType) || ((Int16)FlowUnitType.AFC_PCUTINJ == nFlowType) )
+                    if( ((Int16)FlowUnitType.AFC_PU == nFlowType) || ((Int16)FlowUnitType.AFC_PrecutInj == nFlowType) )
                     {
                         return true;
                     }
@@ -616,15 +608,15 @@ namespace Calvetix.TalleDex.GCInstTool2
         public bool IsExistPurgeOnFlowUnit(short nInjType, short nType)
         {
 			//SInj、DINJは固定false
-			if( (Int16)VaporHeaterType.SPLIONLY == nInjType || (Int16)VaporHeaterType.DINJ == nInjType )
+			if( (Int16)Inj_ID.SINJ == nInjType || (Int16)Inj_ID.DINJ == nInjType )
 			{
 				return false;
 			}
 			switch(nType)
 			{
-				case (Int16)FlowUnitType.AFC_CPU_R:				    //    CPUコントロールAFC
-				case (Int16)FlowUnitType.AFC_WBI_R:					// 04 VT用チャネル
-				case (Int16)FlowUnitType.AFC_PCUTINJ:				// 05 PCUT
+				case (Int16)FlowUnitType.AFC_PU:				    //    CPUコントロールAFC
+				case (Int16)FlowUnitType.AFC_WBI:					// 04 VT用チャネル
+				case (Int16)FlowUnitType.AFC_PrecutInj:				// 05 PCUT
 					return true;
 				default:
 					return false;
@@ -654,9 +646,9 @@ namespace Calvetix.TalleDex.GCInstTool2
         {
             switch (nType)
             {
-                case (Int16)FlowUnitType.AFC_CPU_R:                // CPUコントロールAFC
-                case (Int16)FlowUnitType.AFC_WBI_R:                // VT用チャネル
-                case (Int16)FlowUnitType.AFC_PCUTINJ:              // PCUTINJ
+                case (Int16)FlowUnitType.AFC_PU:                // CPUコントロールAFC
+                case (Int16)FlowUnitType.AFC_WBI:                // VT用チャネル
+                case (Int16)FlowUnitType.AFC_PrecutInj:              // PCUTINJ
                     return true;
                 default:
                     return false;
@@ -668,11 +660,11 @@ namespace Calvetix.TalleDex.GCInstTool2
         {
             switch (nType)
             {
-                case (Int16)FlowUnitType.AFC_CPU_R:                // CPUコントロールAFC
-                case (Int16)FlowUnitType.MAKEUP_AFC:
-                case (Int16)FlowUnitType.AFC_WBI_R:                // VT用チャネル
-                case (Int16)FlowUnitType.AFC_PCUTINJ:              // PCUTINJ
-				case (Int16)FlowUnitType.DET_MFC:                  // DetMFC
+                case (Int16)FlowUnitType.AFC_PU:                // CPUコントロールAFC
+                case (Int16)FlowUnitType.DAFC:
+                case (Int16)FlowUnitType.AFC_WBI:                // VT用チャネル
+                case (Int16)FlowUnitType.AFC_PrecutInj:              // PCUTINJ
+				case (Int16)FlowUnitType.DAMC:                  // DetMFC
                     return true;
                 default:
                     return false;
@@ -684,8 +676,8 @@ namespace Calvetix.TalleDex.GCInstTool2
         {
             // && binds tighter than ||. TCDXS therefore always has a preheater, while TCDXL needs
             // a DTCD heater unit.
-            if ((Int16)Det_ID.TCDXL == nType && (Int16)GCTUType.DTCD == nHeaterType ||
-                (Int16)Det_ID.TCDXS == nType)
+            if ((Int16)Det_ID.TCD_L == nType && (Int16)HeaterType.TCD_PACKED_WITH_PRE == nHeaterType ||
+                (Int16)Det_ID.TCD_S == nType)
             {
                 return true;
             }
@@ -699,12 +691,12 @@ namespace Calvetix.TalleDex.GCInstTool2
             // These detector types have no flame; every other type, including NONDET and any
             // unknown value, returns true.
             if (nType == (Int16)Det_ID.FTD ||
-                nType == (Int16)Det_ID.ECDT ||
-                nType == (Int16)Det_ID.TCDXS ||
-                nType == (Int16)Det_ID.TCDXL ||
+                nType == (Int16)Det_ID.ECD ||
+                nType == (Int16)Det_ID.TCD_S ||
+                nType == (Int16)Det_ID.TCD_L ||
                 nType == (Int16)Det_ID.BID ||
-                nType == (Int16)Det_ID.OtherTCDP ||
-				nType == (Int16)Det_ID.Altech_Det )
+                nType == (Int16)Det_ID.AD_V ||
+				nType == (Int16)Det_ID.AD_I )
             {
 				return false;
 			}
@@ -719,7 +711,7 @@ namespace Calvetix.TalleDex.GCInstTool2
             FlowUnitType flowUnitType = (FlowUnitType)Enum.ToObject(typeof(FlowUnitType), nFlowUnitType);
 
             // Makeup is never offered for no detector, FPD or BID, whatever the flow unit.
-            if((detectorType == Det_ID.NONDET) || (detectorType == Det_ID.FPD) || (detectorType == Det_ID.BID))
+            if((detectorType == Det_ID.None) || (detectorType == Det_ID.FPD) || (detectorType == Det_ID.BID))
             {
                 //
                 // Det未設定の場合/FPDの場合/BIDの場合、Makeupは常に設定不可。
@@ -727,7 +719,7 @@ namespace Calvetix.TalleDex.GCInstTool2
                 return false;
             }
 
-            if((flowUnitType == FlowUnitType.NON) || (flowUnitType == FlowUnitType.DET_AFC_FPD) || (flowUnitType == FlowUnitType.DET_AFC_BID))
+            if((flowUnitType == FlowUnitType.None) || (flowUnitType == FlowUnitType.DAPC_FPD) || (flowUnitType == FlowUnitType.DAPC_BID))
             {
                 //
                 // "なし"、"MainAFC(FPD用)" 、"MainAFC(BID用)"
@@ -737,7 +729,7 @@ namespace Calvetix.TalleDex.GCInstTool2
             }
 
             // A TCD XL accepts makeup only on DetMFC.
-            if((detectorType == Det_ID.TCDXL) && (flowUnitType != FlowUnitType.DET_MFC))
+            if((detectorType == Det_ID.TCD_L) && (flowUnitType != FlowUnitType.DAMC))
             {
                 //
                 // TCD XLの場合、DetMFC以外は指定不可。
@@ -757,7 +749,7 @@ namespace Calvetix.TalleDex.GCInstTool2
                 nDetectorType == (short)Det_ID.FPD ||
 				nDetectorType == (short)Det_ID.FTD )
             {
-                if (nFlowUnitType != (short)FlowUnitType.NON )
+                if (nFlowUnitType != (short)FlowUnitType.None )
                 {
                     return true;
                 }
@@ -774,7 +766,7 @@ namespace Calvetix.TalleDex.GCInstTool2
 				nDetectorType == (short)Det_ID.FTD )
             {
                 if (
-					nFlowUnitType != (short)FlowUnitType.NON )
+					nFlowUnitType != (short)FlowUnitType.None )
                 {
                     return true;
                 }
@@ -789,12 +781,12 @@ namespace Calvetix.TalleDex.GCInstTool2
             bool flag = false;
             // These are the same exclusions as IsExistMakeupOnDetector, except for the TCD XL
             // rule. Makeup programs can therefore be offered where makeup itself is not.
-            if ((Det_ID)nDetectorType != Det_ID.NONDET && 
+            if ((Det_ID)nDetectorType != Det_ID.None && 
                 (Det_ID)nDetectorType != Det_ID.FPD &&
 				(Det_ID)nDetectorType != Det_ID.BID &&
-                (FlowUnitType)nFlowUnitType != FlowUnitType.NON &&
-                (FlowUnitType)nFlowUnitType != FlowUnitType.DET_AFC_FPD &&
-                (FlowUnitType)nFlowUnitType != FlowUnitType.DET_AFC_BID)
+                (FlowUnitType)nFlowUnitType != FlowUnitType.None &&
+                (FlowUnitType)nFlowUnitType != FlowUnitType.DAPC_FPD &&
+                (FlowUnitType)nFlowUnitType != FlowUnitType.DAPC_BID)
             {
                 flag = true; 
             }
@@ -810,7 +802,7 @@ namespace Calvetix.TalleDex.GCInstTool2
                 nDetectorType == (short)Det_ID.FPD ||
 				nDetectorType == (short)Det_ID.FTD )
             {
-                if (nFlowUnitType != (short)FlowUnitType.NON )
+                if (nFlowUnitType != (short)FlowUnitType.None )
                 {
                     flag = true;
                 }
@@ -831,7 +823,7 @@ namespace Calvetix.TalleDex.GCInstTool2
 				nDetectorType == (short)Det_ID.FTD )
             {
                 if (
-						nFlowUnitType != (short)FlowUnitType.NON )
+						nFlowUnitType != (short)FlowUnitType.None )
                 {
                     flag = true;
                 }
@@ -853,7 +845,7 @@ namespace Calvetix.TalleDex.GCInstTool2
                 case (short)HeaterPort.INJ2:    // INJ2
                 case (short)HeaterPort.AUX5:    // AUX5
                     // SPL・WBIonly時は無効
-                    if ((Int16)VaporHeaterType.SPL == nInjType || (Int16)VaporHeaterType.WBIONLY == nInjType)
+                    if ((Int16)Inj_ID.SPL == nInjType || (Int16)Inj_ID.WBI == nInjType)
                     {
                         flag = false;
                     }
@@ -924,16 +916,16 @@ namespace Calvetix.TalleDex.GCInstTool2
         {
             switch(nGasType)
             {
-                case (short)GasTypes.GASHE : // use He
+                case (short)CarGasType.He : // use He
                     strName = Properties.Resources.IDS_GAS_HE;
                     break;
-                case (short)GasTypes.GASAIR : // use N2 or Air
+                case (short)CarGasType.N2 : // use N2 or Air
                     strName = Properties.Resources.IDS_GAS_N2AIR;
                     break;
-                case (short)GasTypes.GASH2 : // use H2
+                case (short)CarGasType.H2 : // use H2
                     strName = Properties.Resources.IDS_GAS_H2;
                     break;
-                case (short)GasTypes.GASAR : // use AR
+                case (short)CarGasType.Ar : // use AR
                     strName = Properties.Resources.IDS_GAS_AR;
                     break;
                 default:
@@ -949,16 +941,16 @@ namespace Calvetix.TalleDex.GCInstTool2
         {
             switch(nGasType)
             {
-                case (short)GasTypes.GASHE : // use He
+                case (short)CarGasType.He : // use He
                     strName = Properties.Resources.IDS_GAS_HE;
                     break;
-                case (short)GasTypes.GASAIR : // use N2 or Air
+                case (short)CarGasType.N2 : // use N2 or Air
                     strName = Properties.Resources.IDS_GAS_N2AIR;
                     break;
-                case (short)GasTypes.GASH2 : // use H2
+                case (short)CarGasType.H2 : // use H2
                     strName = Properties.Resources.IDS_GAS_H2;
                     break;
-                case (short)GasTypes.GASAR : // use AR
+                case (short)CarGasType.Ar : // use AR
                     strName = Properties.Resources.IDS_GAS_AR;
                     break;
                 default:
@@ -974,16 +966,16 @@ namespace Calvetix.TalleDex.GCInstTool2
         {
             switch(nGasType)
             {
-                case (short)GasTypes.GASHE : // use He
+                case (short)CarGasType.He : // use He
                     strName = Properties.Resources.IDS_GAS_HE;
                     break;
-                case (short)GasTypes.GASAIR : // use N2 or Air
+                case (short)CarGasType.N2 : // use N2 or Air
                     strName =Properties.Resources.IDS_GAS_N2AIR;
                     break;
-                case (short)GasTypes.GASH2 : // use H2
+                case (short)CarGasType.H2 : // use H2
                     strName = Properties.Resources.IDS_GAS_H2;
                     break;
-                case (short)GasTypes.GASAR : // use AR
+                case (short)CarGasType.Ar : // use AR
                     strName = Properties.Resources.IDS_GAS_AR; 
                     break;
                 default:
@@ -999,13 +991,13 @@ namespace Calvetix.TalleDex.GCInstTool2
         {
             switch(nPressUnit)
             {
-                case (short)GasPressureUnit.KPA : // use kPa
+                case (short)PressUnit.kPa : // use kPa
                     strName = Properties.Resources.IDS_GASPRESSUNIT_KPA;
                     break;
-                case (short)GasPressureUnit.BAR: // use bar
+                case (short)PressUnit.bar: // use bar
                     strName = Properties.Resources.IDS_GASPRESSUNIT_BAR;
                     break;
-                case (short)GasPressureUnit.PSI: // use psi
+                case (short)PressUnit.psi: // use psi
                     strName = Properties.Resources.IDS_GASPRESSUNIT_PSI;
                     break;
                 default:
@@ -1054,7 +1046,7 @@ namespace Calvetix.TalleDex.GCInstTool2
         //無し・・・false
         public bool IsExistFlowUnit(short nFlowType)
         {
-            if(nFlowType == (Int16)FlowUnitType.NON)
+            if(nFlowType == (Int16)FlowUnitType.None)
             {
                 return false;
             }
@@ -1138,58 +1130,58 @@ namespace Calvetix.TalleDex.GCInstTool2
 
             switch (filterTimeConst)
             {
-                case CutOffFreq.ms02:
+                case CutOffFreq.T2msec:
                     valueStr = 2;
                     valueFlag = true;
                     break;
 
-                case CutOffFreq.ms04:
+                case CutOffFreq.T4msec:
                     valueStr = 4;
                     valueFlag = true;
                     break;
 
-                case CutOffFreq.ms10:
+                case CutOffFreq.T10msec:
                     valueStr = 10;
                     valueFlag = true;
                     break;
 
-                case CutOffFreq.ms20:
+                case CutOffFreq.T20msec:
                     valueStr = 20;
                     valueFlag = true;
                     break;
 
-                case CutOffFreq.ms50:
+                case CutOffFreq.T50msec:
                     valueStr = 50;
                     valueFlag = true;
                     break;
 
-                case CutOffFreq.ms100:
+                case CutOffFreq.T100msec:
                     valueStr = 100;
                     valueFlag = true;
                     break;
 
-                case CutOffFreq.ms200:
+                case CutOffFreq.T200msec:
                     valueStr = 200;
                     valueFlag = true;
                     break;
 
-                case CutOffFreq.ms500:
+                case CutOffFreq.T500msec:
                     valueStr = 500;
                     valueFlag = true;
                     break;
 
-                case CutOffFreq.ms1000:
+                case CutOffFreq.T1s:
                     valueStr = 1000;
                     valueFlag = true;
                     break;
 
-                case CutOffFreq.ms2000:
+                case CutOffFreq.T2s:
                     valueStr = 2000;
                     valueFlag = true;
                     break;
 
                 // Auto shows fixed text with no "ms" suffix, even when appendUnit is true.
-                case CutOffFreq.Auto_a:
+                case CutOffFreq.Auto:
                     valueFlag = false;
                     unitFlag = false;
                     setString = Properties.Resources.FILTERTIMECONST_AUTO;
@@ -1227,9 +1219,9 @@ namespace Calvetix.TalleDex.GCInstTool2
         {
             switch (nType)
             {
-                case (short)Det_ID.ECDT:             // ECD
-                case (short)Det_ID.TCDXS:            // TCD
-                case (short)Det_ID.TCDXL:            // TCD
+                case (short)Det_ID.ECD:             // ECD
+                case (short)Det_ID.TCD_S:            // TCD
+                case (short)Det_ID.TCD_L:            // TCD
                 case (short)Det_ID.FTD:              // FTD
                     return true;                    
                 default:
@@ -1263,7 +1255,7 @@ namespace Calvetix.TalleDex.GCInstTool2
                     // never sees it.
                     nParamID = (short)GasFlowPanel.IDC_CarrierINJ;
                     //Gas Control Mode が Linear Velocity かつ Split Mode が N の場合は不可。
-                    if ((nSplitMode == (short)CarrierGasSpritMode.N) && (nFlowMode == (short)ControlMode.Linear))
+                    if ((nSplitMode == (short)SPLMode.Splitless) && (nFlowMode == (short)CARCtrlMode.LinerVel))
                     {
                         bEnable = false;
                     }
@@ -1271,7 +1263,7 @@ namespace Calvetix.TalleDex.GCInstTool2
                 case 2: //Carrier Gas INJ240 - 41XX(AFC/AFM for DET)
                     nParamID = (short)GasFlowPanel.IDC_CarrierINJ240;
                     //Split Mode が N かつ Gas Control Mode が Linear Velocity 以外の場合は不可。
-                    if ((nSplitMode == (short)CarrierGasSpritMode.N) && (nFlowMode != (short)ControlMode.Linear))
+                    if ((nSplitMode == (short)SPLMode.Splitless) && (nFlowMode != (short)CARCtrlMode.LinerVel))
                     {
                         bEnable = false;
                     }
@@ -1339,12 +1331,12 @@ namespace Calvetix.TalleDex.GCInstTool2
 
             switch (nType)
             {
-                case (short)VaporHeaterType.SPL:              // SPL
-                case (short)VaporHeaterType.PTV:              // PTV
+                case (short)Inj_ID.SPL:              // SPL
+                case (short)Inj_ID.PTV:              // PTV
                     // For SPL and PTV, the pressure field is locked only when Direct mode is
                     // combined with constant-pressure control.
-                    if(nMode == (short)SplitMode.Direct && 
-                       nCtrl == (short)PrsConstFlowVelConst.Press_Constant )
+                    if(nMode == (short)SPLMode.Direct && 
+                       nCtrl == (short)CARCtrlMode.Press )
                     {
                         enable = false;
                     }
@@ -1353,9 +1345,9 @@ namespace Calvetix.TalleDex.GCInstTool2
                        enable = true;
                     }
                     break;
-                case (short)VaporHeaterType.SPLLesshelium:    // SPLLesshelium
-                case (short)VaporHeaterType.WBIONLY:          // WBIONLY
-                    if( nCtrl == (short)PrsConstFlowVelConst.Press_Constant)
+                case (short)Inj_ID.OCI:    // SPLLesshelium
+                case (short)Inj_ID.WBI:          // WBIONLY
+                    if( nCtrl == (short)CARCtrlMode.Press)
                     {
                         enable = false;
                     }
@@ -1364,19 +1356,19 @@ namespace Calvetix.TalleDex.GCInstTool2
                        enable = true;
                     }
                     break;
-                case (short)VaporHeaterType.SPLIONLY:         // SPLIONLY
+                case (short)Inj_ID.SINJ:         // SPLIONLY
                     enable = false;
                     break;
-                case (short)VaporHeaterType.OTHER:          // OTHER
-                case (short)VaporHeaterType.CAR:              // CAR
-				case (short)VaporHeaterType.NON:              // NON
+                case (short)Inj_ID.OTHER:          // OTHER
+                case (short)Inj_ID.FLCN_ONLY:              // CAR
+				case (short)Inj_ID.None:              // NON
                     // For CAR, OTHER and NON, the lock depends on the flow unit. AFC_CPU_R follows
                     // the SPL rule, AFC_WBI_R follows the WBI rule, AFC_PCUTINJ is always enabled,
                     // and every other unit is disabled.
-                    if( nFlowType == (short)FlowUnitType.AFC_CPU_R )
+                    if( nFlowType == (short)FlowUnitType.AFC_PU )
                     {
-                        if( nMode == (short)SplitMode.Direct &&
-                            nCtrl == (short)PrsConstFlowVelConst.Press_Constant )
+                        if( nMode == (short)SPLMode.Direct &&
+                            nCtrl == (short)CARCtrlMode.Press )
                         {
                             enable = false;
                         }
@@ -1385,9 +1377,9 @@ namespace Calvetix.TalleDex.GCInstTool2
                             enable = true;
                         }
                     }
-                    else if( nFlowType == (short)FlowUnitType.AFC_WBI_R )
+                    else if( nFlowType == (short)FlowUnitType.AFC_WBI )
                     {
-                        if( nCtrl == (short)PrsConstFlowVelConst.Press_Constant )
+                        if( nCtrl == (short)CARCtrlMode.Press )
                         {
                             enable = false;
                         }
@@ -1396,11 +1388,11 @@ namespace Calvetix.TalleDex.GCInstTool2
                             enable = true;
                         }
                     }
-                    else if( nFlowType == (short)FlowUnitType.AFC_PCUTINJ )
+                    else if( nFlowType == (short)FlowUnitType.AFC_PrecutInj )
                     {
                         enable = true;
                     }
-                    else if( nFlowType == (short)FlowUnitType.MAKEUP_AFC )
+                    else if( nFlowType == (short)FlowUnitType.DAFC )
                     {
                         enable = false;
                     }
@@ -1425,10 +1417,10 @@ namespace Calvetix.TalleDex.GCInstTool2
 
             switch (nType)
             {
-                case (short)VaporHeaterType.SPL:              // SPL
-                case (short)VaporHeaterType.PTV:              // PTV
-                    if (nMode == (short)SplitMode.Direct &&
-                       nCtrl == (short)PrsConstFlowVelConst.Press_Constant)
+                case (short)Inj_ID.SPL:              // SPL
+                case (short)Inj_ID.PTV:              // PTV
+                    if (nMode == (short)SPLMode.Direct &&
+                       nCtrl == (short)CARCtrlMode.Press)
                     {
                         enable = false;
                     }
@@ -1437,9 +1429,9 @@ namespace Calvetix.TalleDex.GCInstTool2
                         enable = true;
                     }
                     break;
-                case (short)VaporHeaterType.SPLLesshelium:    // SPLLesshelium
-                case (short)VaporHeaterType.WBIONLY:          // WBIONLY
-                    if (nCtrl == (short)PrsConstFlowVelConst.Press_Constant)
+                case (short)Inj_ID.OCI:    // SPLLesshelium
+                case (short)Inj_ID.WBI:          // WBIONLY
+                    if (nCtrl == (short)CARCtrlMode.Press)
                     {
                         enable = false;
                     }
@@ -1448,16 +1440,16 @@ namespace Calvetix.TalleDex.GCInstTool2
                         enable = true;
                     }
                     break;
-                case (short)VaporHeaterType.OTHER:          // OTHER
-                case (short)VaporHeaterType.CAR:              // CAR
-				case (short)VaporHeaterType.NON:              // NON
+                case (short)Inj_ID.OTHER:          // OTHER
+                case (short)Inj_ID.FLCN_ONLY:              // CAR
+				case (short)Inj_ID.None:              // NON
                     // This follows the same rules as IsEnableInjPress, with one difference:
                     // MAKEUP_AFC enables the column field here. There is also no SPLIONLY case, so
                     // that type stays enabled.
-                    if (nFlowType == (short)FlowUnitType.AFC_CPU_R)
+                    if (nFlowType == (short)FlowUnitType.AFC_PU)
                     {
-                        if (nMode == (short)SplitMode.Direct &&
-                            nCtrl == (short)PrsConstFlowVelConst.Press_Constant)
+                        if (nMode == (short)SPLMode.Direct &&
+                            nCtrl == (short)CARCtrlMode.Press)
                         {
                             enable = false;
                         }
@@ -1466,9 +1458,9 @@ namespace Calvetix.TalleDex.GCInstTool2
                             enable = true;
                         }
                     }
-                    else if (nFlowType == (short)FlowUnitType.AFC_WBI_R)
+                    else if (nFlowType == (short)FlowUnitType.AFC_WBI)
                     {
-                        if (nCtrl == (short)PrsConstFlowVelConst.Press_Constant)
+                        if (nCtrl == (short)CARCtrlMode.Press)
                         {
                             enable = false;
                         }
@@ -1477,11 +1469,11 @@ namespace Calvetix.TalleDex.GCInstTool2
                             enable = true;
                         }
                     }
-                    else if (nFlowType == (short)FlowUnitType.AFC_PCUTINJ)
+                    else if (nFlowType == (short)FlowUnitType.AFC_PrecutInj)
                     {
                         enable = true;
                     }
-					else if (nFlowType == (short)FlowUnitType.MAKEUP_AFC)
+					else if (nFlowType == (short)FlowUnitType.DAFC)
 					{
 						enable = true;
 					}
@@ -1504,10 +1496,10 @@ namespace Calvetix.TalleDex.GCInstTool2
 
             switch (nType)
             {
-                case (short)VaporHeaterType.SPL:              // SPL
-                case (short)VaporHeaterType.PTV:              // PTV
-                    if (nMode == (short)SplitMode.Direct &&
-                       nCtrl == (short)PrsConstFlowVelConst.Press_Constant)
+                case (short)Inj_ID.SPL:              // SPL
+                case (short)Inj_ID.PTV:              // PTV
+                    if (nMode == (short)SPLMode.Direct &&
+                       nCtrl == (short)CARCtrlMode.Press)
                     {
                         enable = false;
                     }
@@ -1516,9 +1508,9 @@ namespace Calvetix.TalleDex.GCInstTool2
                         enable = true;
                     }
                     break;
-                case (short)VaporHeaterType.SPLLesshelium:    // SPLLesshelium
-                case (short)VaporHeaterType.WBIONLY:          // WBIONLY
-                    if (nCtrl == (short)PrsConstFlowVelConst.Press_Constant)
+                case (short)Inj_ID.OCI:    // SPLLesshelium
+                case (short)Inj_ID.WBI:          // WBIONLY
+                    if (nCtrl == (short)CARCtrlMode.Press)
                     {
                         enable = false;
                     }
@@ -1527,16 +1519,16 @@ namespace Calvetix.TalleDex.GCInstTool2
                         enable = true;
                     }
                     break;
-                case (short)VaporHeaterType.SPLIONLY:         // SPLIONLY
+                case (short)Inj_ID.SINJ:         // SPLIONLY
                     enable = false;
                     break;
-                case (short)VaporHeaterType.OTHER:          // OTHER
-                case (short)VaporHeaterType.CAR:              // CAR
-				case (short)VaporHeaterType.NON:              // NON
-                    if (nFlowType == (short)FlowUnitType.AFC_CPU_R)
+                case (short)Inj_ID.OTHER:          // OTHER
+                case (short)Inj_ID.FLCN_ONLY:              // CAR
+				case (short)Inj_ID.None:              // NON
+                    if (nFlowType == (short)FlowUnitType.AFC_PU)
                     {
-                        if (nMode == (short)SplitMode.Direct &&
-                            nCtrl == (short)PrsConstFlowVelConst.Press_Constant)
+                        if (nMode == (short)SPLMode.Direct &&
+                            nCtrl == (short)CARCtrlMode.Press)
                         {
                             enable = false;
                         }
@@ -1545,9 +1537,9 @@ namespace Calvetix.TalleDex.GCInstTool2
                             enable = true;
                         }
                     }
-                    else if (nFlowType == (short)FlowUnitType.AFC_WBI_R)
+                    else if (nFlowType == (short)FlowUnitType.AFC_WBI)
                     {
-                        if (nCtrl == (short)PrsConstFlowVelConst.Press_Constant)
+                        if (nCtrl == (short)CARCtrlMode.Press)
                         {
                             enable = false;
                         }
@@ -1556,11 +1548,11 @@ namespace Calvetix.TalleDex.GCInstTool2
                             enable = true;
                         }
                     }
-                    else if (nFlowType == (short)FlowUnitType.AFC_PCUTINJ)
+                    else if (nFlowType == (short)FlowUnitType.AFC_PrecutInj)
                     {
                         enable = true;
                     }
-                    else if (nFlowType == (short)FlowUnitType.MAKEUP_AFC)
+                    else if (nFlowType == (short)FlowUnitType.DAFC)
                     {
                         enable = false;
                     }
@@ -1583,12 +1575,12 @@ namespace Calvetix.TalleDex.GCInstTool2
 
             switch (nInjType)
             {
-                case (short)VaporHeaterType.SPL:              // SPL
-                case (short)VaporHeaterType.PTV:              // PTV
+                case (short)Inj_ID.SPL:              // SPL
+                case (short)Inj_ID.PTV:              // PTV
                     // This is the inverse of the pressure rule. Total Flow is locked in Direct
                     // mode unless control is constant-pressure.
-                    if (nMode == (short)SplitMode.Direct &&
-                       nCtrl != (short)PrsConstFlowVelConst.Press_Constant)
+                    if (nMode == (short)SPLMode.Direct &&
+                       nCtrl != (short)CARCtrlMode.Press)
                     {
                         enable = false;
                     }
@@ -1597,9 +1589,9 @@ namespace Calvetix.TalleDex.GCInstTool2
                         enable = true;
                     }
                     break;
-                case (short)VaporHeaterType.SPLLesshelium:    // SPLLesshelium
-                case (short)VaporHeaterType.WBIONLY:          // WBIONLY
-                    if (nCtrl != (short)PrsConstFlowVelConst.Press_Constant)
+                case (short)Inj_ID.OCI:    // SPLLesshelium
+                case (short)Inj_ID.WBI:          // WBIONLY
+                    if (nCtrl != (short)CARCtrlMode.Press)
                     {
                         enable = false;
                     }
@@ -1608,16 +1600,16 @@ namespace Calvetix.TalleDex.GCInstTool2
                         enable = true;
                     }
                     break;
-                case (short)VaporHeaterType.SPLIONLY:         // SPLIONLY
+                case (short)Inj_ID.SINJ:         // SPLIONLY
                     enable = false;
                     break;
-                case (short)VaporHeaterType.OTHER:          // OTHER
-                case (short)VaporHeaterType.CAR:              // CAR
-				case (short)VaporHeaterType.NON:              // NON
-                    if (nFlowType == (short)FlowUnitType.AFC_CPU_R)
+                case (short)Inj_ID.OTHER:          // OTHER
+                case (short)Inj_ID.FLCN_ONLY:              // CAR
+				case (short)Inj_ID.None:              // NON
+                    if (nFlowType == (short)FlowUnitType.AFC_PU)
                     {
-                        if (nMode == (short)SplitMode.Direct &&
-                            nCtrl != (short)PrsConstFlowVelConst.Press_Constant)
+                        if (nMode == (short)SPLMode.Direct &&
+                            nCtrl != (short)CARCtrlMode.Press)
                         {
                             enable = false;
                         }
@@ -1626,9 +1618,9 @@ namespace Calvetix.TalleDex.GCInstTool2
                             enable = true;
                         }
                     }
-                    else if (nFlowType == (short)FlowUnitType.AFC_WBI_R)
+                    else if (nFlowType == (short)FlowUnitType.AFC_WBI)
                     {
-                        if (nCtrl != (short)PrsConstFlowVelConst.Press_Constant)
+                        if (nCtrl != (short)CARCtrlMode.Press)
                         {
                             enable = false;
                         }
@@ -1637,11 +1629,11 @@ namespace Calvetix.TalleDex.GCInstTool2
                             enable = true;
                         }
                     }
-                    else if (nFlowType == (short)FlowUnitType.AFC_PCUTINJ)
+                    else if (nFlowType == (short)FlowUnitType.AFC_PrecutInj)
                     {
                         enable = true;
                     }
-                    else if (nFlowType == (short)FlowUnitType.MAKEUP_AFC)
+                    else if (nFlowType == (short)FlowUnitType.DAFC)
                     {
                         enable = false;
                     }
@@ -1664,11 +1656,11 @@ namespace Calvetix.TalleDex.GCInstTool2
 
             switch (nInjType)
             {
-                case (short)VaporHeaterType.SPL:              // SPL
-                case (short)VaporHeaterType.PTV:              // PTV
+                case (short)Inj_ID.SPL:              // SPL
+                case (short)Inj_ID.PTV:              // PTV
                     // For SPL and PTV, Split Ratio is disabled in Direct mode, whatever the
                     // control mode.
-                    if (nMode == (short)SplitMode.Direct )
+                    if (nMode == (short)SPLMode.Direct )
                     {
                         enable = false;
                     }
@@ -1677,17 +1669,17 @@ namespace Calvetix.TalleDex.GCInstTool2
                         enable = true;
                     }
                     break;
-                case (short)VaporHeaterType.NON:              // NON
-                case (short)VaporHeaterType.SPLIONLY:         // SPLIONLY
-                case (short)VaporHeaterType.SPLLesshelium:    // SPLLesshelium
-                case (short)VaporHeaterType.WBIONLY:          // WBIONLY
-                case (short)VaporHeaterType.OTHER:            // その他
+                case (short)Inj_ID.None:              // NON
+                case (short)Inj_ID.SINJ:         // SPLIONLY
+                case (short)Inj_ID.OCI:    // SPLLesshelium
+                case (short)Inj_ID.WBI:          // WBIONLY
+                case (short)Inj_ID.OTHER:            // その他
                     enable = false;
                     break;
-                case (short)VaporHeaterType.CAR:              // Carrier > スプリット設定 設定有り
-                    if (nFlowType == (short)FlowUnitType.AFC_CPU_R)     // フローユニットの場合
+                case (short)Inj_ID.FLCN_ONLY:              // Carrier > スプリット設定 設定有り
+                    if (nFlowType == (short)FlowUnitType.AFC_PU)     // フローユニットの場合
                     {
-                        if (nMode == (short)SplitMode.Direct)
+                        if (nMode == (short)SPLMode.Direct)
                         {
                             enable = false;
                         }
@@ -1696,12 +1688,12 @@ namespace Calvetix.TalleDex.GCInstTool2
                             enable = true;
                         }
                     }
-                    else if (nFlowType == (short)FlowUnitType.AFC_WBI_R ||
-						     nFlowType == (short)FlowUnitType.MAKEUP_AFC)
+                    else if (nFlowType == (short)FlowUnitType.AFC_WBI ||
+						     nFlowType == (short)FlowUnitType.DAFC)
 					{    
 						enable = false;
                     }
-                    else if (nFlowType == (short)FlowUnitType.AFC_PCUTINJ)
+                    else if (nFlowType == (short)FlowUnitType.AFC_PrecutInj)
                     {
                         enable = true;
                     }
@@ -1721,8 +1713,8 @@ namespace Calvetix.TalleDex.GCInstTool2
         public bool IsExistModeOnInjType(short nType, short nFlowType)
         {
             // The Mode item appears only for DINJ, for SInj, and for a CAR injector on MAKEUP_AFC.
-            if (nType == (short)VaporHeaterType.DINJ || nType == (short)VaporHeaterType.SPLIONLY ||
-                (nType == (short)VaporHeaterType.CAR && nFlowType == (int)FlowUnitType.MAKEUP_AFC))
+            if (nType == (short)Inj_ID.DINJ || nType == (short)Inj_ID.SINJ ||
+                (nType == (short)Inj_ID.FLCN_ONLY && nFlowType == (int)FlowUnitType.DAFC))
             {
                 return true;
             }
@@ -1739,7 +1731,7 @@ namespace Calvetix.TalleDex.GCInstTool2
         public bool IsExistInterferenceFilterOnDetector(short nDetType, short nHeaterUnitType)
         {
             // FPDで、ヒーターユニットがPFPDのとき
-            if(((Int16)Det_ID.FPD == nDetType )&& ((Int16)GCTUType.PFPD == nHeaterUnitType ))
+            if(((Int16)Det_ID.FPD == nDetType )&& ((Int16)HeaterType.PFPD == nHeaterUnitType ))
             {
                 return true;
             }
@@ -1749,7 +1741,7 @@ namespace Calvetix.TalleDex.GCInstTool2
         //*** Det詳細パネルのTCD Preamp項目表示有無 ***
         public bool IsExistTCDPreampOnDetector(short nType)
         {
-            if (nType == (int)Det_ID.TCDXL)
+            if (nType == (int)Det_ID.TCD_L)
             {
                 return true;
             }
@@ -1759,7 +1751,7 @@ namespace Calvetix.TalleDex.GCInstTool2
         //*** Det詳細パネルのModeの表示制御(Single(L)) ***
         public bool IsExistSingleMode_L(short nMode)
         {
-            if (nMode == (short)DetChannelMode.Dual || nMode == (short)DetChannelMode.SingleL)
+            if (nMode == (short)DualMode.Dual || nMode == (short)DualMode.SingleL)
             {
                 return true;
             }
@@ -1769,7 +1761,7 @@ namespace Calvetix.TalleDex.GCInstTool2
         //*** Det詳細パネルのModeの表示制御(Single(R)) ***
         public bool IsExistSingleMode_R(short nMode)
         {
-            if (nMode == (short)DetChannelMode.Dual || nMode == (short)DetChannelMode.SingleR)
+            if (nMode == (short)DualMode.Dual || nMode == (short)DualMode.SingleR)
             {
                 return true;
             }
@@ -1783,13 +1775,13 @@ namespace Calvetix.TalleDex.GCInstTool2
         {
             switch (nMode)
             {
-                case (short)DetChannelMode.Dual:
+                case (short)DualMode.Dual:
                     strName = Properties.Resources.IDS_MODE_DUAL;
                     break;
-                case (short)DetChannelMode.SingleL:
+                case (short)DualMode.SingleL:
                     strName = Properties.Resources.IDS_MODE_SINGLE_L;
                     break;
-                case (short)DetChannelMode.SingleR:
+                case (short)DualMode.SingleR:
                     strName = Properties.Resources.IDS_MODE_SINGLE_R;
                     break;
                 default:
@@ -1805,13 +1797,13 @@ namespace Calvetix.TalleDex.GCInstTool2
         {
             switch (nFilter)
             {
-                case (short)FPDWaveLength.Phosphorus:
+                case (short)InterferenceFilter.P:
                     strName = Properties.Resources.IDS_FPD_FILTER_P;
                     break;
-                case (short)FPDWaveLength.Sulfer:
+                case (short)InterferenceFilter.S:
                     strName = Properties.Resources.IDS_FPD_FILTER_S;
                     break;
-				case (short)FPDWaveLength.SulferUnSaturation:
+				case (short)InterferenceFilter.Sn:
                     strName = Properties.Resources.IDS_FPD_FILTER_SN;
                     break;
                 default:
@@ -1827,9 +1819,9 @@ namespace Calvetix.TalleDex.GCInstTool2
 
             switch (nFlowType)
             {
-                case (short)FlowUnitType.AFC_CPU_R:		// CPUコントロール
-                case (short)FlowUnitType.AFC_WBI_R:		// VT用チャネル
-                case (short)FlowUnitType.AFC_PCUTINJ:	// PCUTINJ
+                case (short)FlowUnitType.AFC_PU:		// CPUコントロール
+                case (short)FlowUnitType.AFC_WBI:		// VT用チャネル
+                case (short)FlowUnitType.AFC_PrecutInj:	// PCUTINJ
                     bRet = true;
                     break;
                 default:
@@ -1861,7 +1853,7 @@ namespace Calvetix.TalleDex.GCInstTool2
             {
                 return false;
             }
-            if ((int)FlowUnitType.DET_AFC_BID != nFlowUnitType)
+            if ((int)FlowUnitType.DAPC_BID != nFlowUnitType)
             {
                 return false;
             }
@@ -1876,7 +1868,7 @@ namespace Calvetix.TalleDex.GCInstTool2
             {
                 return false;
             }
-            if ((int)FlowUnitType.DET_AFC_BID != nFlowUnitType)
+            if ((int)FlowUnitType.DAPC_BID != nFlowUnitType)
             {
                 return false;
             }
@@ -1913,8 +1905,8 @@ namespace Calvetix.TalleDex.GCInstTool2
         public bool IsExistRefGasOnInj(short nInjType, short nFlowType)
         {
             // A reference gas applies only to SInj or CAR fed by MAKEUP_AFC.
-            if ((Int16)VaporHeaterType.SPLIONLY == nInjType && (Int16)FlowUnitType.MAKEUP_AFC==nFlowType ||
-            (Int16)VaporHeaterType.CAR==nInjType && (Int16)FlowUnitType.MAKEUP_AFC==nFlowType)
+            if ((Int16)Inj_ID.SINJ == nInjType && (Int16)FlowUnitType.DAFC==nFlowType ||
+            (Int16)Inj_ID.FLCN_ONLY==nInjType && (Int16)FlowUnitType.DAFC==nFlowType)
             {
                 return true;
             }
@@ -1926,15 +1918,15 @@ namespace Calvetix.TalleDex.GCInstTool2
         public bool IsUsedCarrierGasContollerOnInj(short nInjType, short nHeaterType, short nFlowType)
         {
             // All three conditions must hold: a CAR injector, no heater unit, and some flow unit.
-            if ((Int16)VaporHeaterType.CAR != nInjType)
+            if ((Int16)Inj_ID.FLCN_ONLY != nInjType)
             {
                 return false;
             }
-            if ((Int16)HeaterType.NONE != nHeaterType)
+            if ((Int16)HeaterType.None != nHeaterType)
             {
                 return false;
             }
-            if ((Int16)FlowUnitType.NON == nFlowType)
+            if ((Int16)FlowUnitType.None == nFlowType)
             {
                 return false;
             }
@@ -1946,7 +1938,7 @@ namespace Calvetix.TalleDex.GCInstTool2
         // Injector＝PCut
         public bool IsExistPreCutInj(short nInjType)
         {
-            if ((Int16)VaporHeaterType.PCUT == nInjType)
+            if ((Int16)Inj_ID.PCUTINJ == nInjType)
             {
                 return true;
             }
@@ -1957,7 +1949,7 @@ namespace Calvetix.TalleDex.GCInstTool2
         //ヒータ設定がNoneならば、使用無し
         public bool IsExistHeaterOnInj(short nHeaterType)
         {
-            if ((Int16)HeaterType.NONE == nHeaterType )
+            if ((Int16)HeaterType.None == nHeaterType )
             {
                 return false;
             }
@@ -1967,7 +1959,7 @@ namespace Calvetix.TalleDex.GCInstTool2
         public bool IsExistRefGasOnDet(short nDetType, short nDetAPCType)
         {
             // Detectorタイプが「TCD XL」かつ「Flow Unit」のタイプがDetMFCの場合リファレンスガスを選択可能とする。
-            if ((short)Det_ID.TCDXL == nDetType && (short)FlowUnitType.DET_MFC == nDetAPCType )
+            if ((short)Det_ID.TCD_L == nDetType && (short)FlowUnitType.DAMC == nDetAPCType )
             {
                 return true;
             }
@@ -1980,8 +1972,8 @@ namespace Calvetix.TalleDex.GCInstTool2
         {
            // The detector type and heater type must match as a pair: ECDP with PECD, or ECDT with
            // ECDV1.
-           if (((short)Det_ID.ECDP == nDetType && (short)HeaterType.PECD == nHeaterType) ||
-               ((short)Det_ID.ECDT == nDetType && (short)HeaterType.ECDV1 == nHeaterType))
+           if (((short)Det_ID.ECD_EX == nDetType && (short)HeaterType.ECD90 == nHeaterType) ||
+               ((short)Det_ID.ECD == nDetType && (short)HeaterType.ECD == nHeaterType))
             {
                 return true;
             }
@@ -2000,15 +1992,15 @@ namespace Calvetix.TalleDex.GCInstTool2
             PrimaryPressure setting = (PrimaryPressure)Enum.ToObject(typeof(PrimaryPressure), nSetting);
             switch(setting)
             {
-                case PrimaryPressure.Low:
+                case PrimaryPressure.e400:
                     valueFrom = 300;
                     valueTo = 500;
                     break;
-                case PrimaryPressure.Low70kPa:
+                case PrimaryPressure.e600:
                     valueFrom = 500;
                     valueTo = 900;
                     break;
-                case PrimaryPressure.High:
+                case PrimaryPressure.e980:
                     valueFrom = 900;
                     valueTo = 980;
                     break;
@@ -2016,20 +2008,20 @@ namespace Calvetix.TalleDex.GCInstTool2
 
             // The ranges are held in kPa and converted to the display unit. When the setting is
             // not one of the three known values, both ends stay 0 and the result reads "0.0-0.0".
-            valueFromCnv = ConvertPressureUnit(valueFrom, (int)GasPressureUnit.KPA, nGasPressUnit);
-            valueToCnv = ConvertPressureUnit(valueTo,   (int)GasPressureUnit.KPA, nGasPressUnit);
+            valueFromCnv = ConvertPressureUnit(valueFrom, (int)PressUnit.kPa, nGasPressUnit);
+            valueToCnv = ConvertPressureUnit(valueTo,   (int)PressUnit.kPa, nGasPressUnit);
             switch( nGasPressUnit )
             {
-                case (short)GasPressureUnit.KPA:    // kPa
+                case (short)PressUnit.kPa:    // kPa
                     strParam = String.Format("{0:F1}-{1:F1}", valueFromCnv, valueToCnv);
                     break;
-                case (short)GasPressureUnit.BAR:    // bar
+                case (short)PressUnit.bar:    // bar
                     // bar gets two decimals because values here are hundreds of times smaller than
                     // in kPa. For example, 300 kPa shows as "3.00", where one decimal would lose
                     // precision.
                     strParam = String.Format("{0:F2}-{1:F2}", valueFromCnv, valueToCnv);
                     break;
-                case (short)GasPressureUnit.PSI:    // psi
+                case (short)PressUnit.psi:    // psi
                     strParam = String.Format("{0:F1}-{1:F1}", valueFromCnv, valueToCnv);
                     break;
                 default:
@@ -2196,15 +2188,15 @@ namespace Calvetix.TalleDex.GCInstTool2
 
             switch (nNowUnit)
             {
-                case (int)GasPressureUnit.KPA: // now: kPa
+                case (int)PressUnit.kPa: // now: kPa
                     // An unknown target unit, or a target equal to the source unit, leaves the
                     // value unchanged. An unknown source unit does the same.
                     switch (nNextUnit)
                     {
-                        case (int)GasPressureUnit.BAR: // kPa -> bar
+                        case (int)PressUnit.bar: // kPa -> bar
                             dPressure = dPressure / (double)100.0;
                             break;
-                        case (int)GasPressureUnit.PSI: // kPa -> psi
+                        case (int)PressUnit.psi: // kPa -> psi
                             // The psi factor 6.894999980926514 is used in every psi conversion,
                             // both forward and back. A round trip therefore returns the starting
                             // value except for floating-point rounding. Example: 300 kPa gives
@@ -2213,26 +2205,26 @@ namespace Calvetix.TalleDex.GCInstTool2
                             break;
                     }
                     break;
-                case (int)GasPressureUnit.BAR: // now: bar
+                case (int)PressUnit.bar: // now: bar
                     switch (nNextUnit)
                     {
-                        case (int)GasPressureUnit.KPA: // bar -> kPa
+                        case (int)PressUnit.kPa: // bar -> kPa
                             dPressure = dPressure * (double)100.0;
                             break;
-                        case (int)GasPressureUnit.PSI: // bar -> psi
+                        case (int)PressUnit.psi: // bar -> psi
                             // Converting bar to psi goes through kPa (× 100) and then divides by
                             // the psi factor. Example: 1 bar gives about 14.50 psi.
                             dPressure = dPressure * (double)100.0 / (double)6.894999980926514;
                             break;
                     }
                     break;
-                case (int)GasPressureUnit.PSI: // now: psi
+                case (int)PressUnit.psi: // now: psi
                     switch (nNextUnit)
                     {
-                        case (int)GasPressureUnit.KPA: // psi -> kPa
+                        case (int)PressUnit.kPa: // psi -> kPa
                             dPressure = dPressure * (double)6.894999980926514;
                             break;
-                        case (int)GasPressureUnit.BAR: // psi -> bar
+                        case (int)PressUnit.bar: // psi -> bar
                             dPressure = dPressure * (double)6.894999980926514 / (double)100.0;
                             break;
                     }
@@ -2244,7 +2236,7 @@ namespace Calvetix.TalleDex.GCInstTool2
 
 		public bool IsExistheaterOnDetector(short nType, short nHeaterType)
 		{
-			if (nHeaterType == (short)HeaterType.NONE)
+			if (nHeaterType == (short)HeaterType.None)
 			{
 				return false;
 			}
@@ -2377,12 +2369,12 @@ namespace Calvetix.TalleDex.GCInstTool2
         {
             bool existFlag = false;
 
-            if ((Int16)VaporHeaterType.SPL == nInjType || (Int16)VaporHeaterType.PTV == nInjType ||
-                (Int16)VaporHeaterType.PCUT == nInjType)
+            if ((Int16)Inj_ID.SPL == nInjType || (Int16)Inj_ID.PTV == nInjType ||
+                (Int16)Inj_ID.PCUTINJ == nInjType)
             {
                 existFlag = true;
             }
-            else if ((Int16)VaporHeaterType.SPLLesshelium == nInjType || (Int16)VaporHeaterType.WBIONLY == nInjType)
+            else if ((Int16)Inj_ID.OCI == nInjType || (Int16)Inj_ID.WBI == nInjType)
             {
                 // For SPLLesshelium and WBIONLY, advanced settings appear only when the flow
                 // control mode is exactly 2.
@@ -2391,9 +2383,9 @@ namespace Calvetix.TalleDex.GCInstTool2
                     existFlag = true;
                 }
             }
-            else if ((Int16)VaporHeaterType.CAR == nInjType)
+            else if ((Int16)Inj_ID.FLCN_ONLY == nInjType)
             {
-                if ((Int16)FlowUnitType.AFC_CPU_R == nFlowType || (Int16)FlowUnitType.AFC_PCUTINJ == nFlowType)
+                if ((Int16)FlowUnitType.AFC_PU == nFlowType || (Int16)FlowUnitType.AFC_PrecutInj == nFlowType)
                 {
                     existFlag = true;
                 }
@@ -2409,8 +2401,8 @@ namespace Calvetix.TalleDex.GCInstTool2
 
             switch (nFlowType)
             {
-                case (short)FlowUnitType.AFC_CPU_R:     // CPUコントロールAFC
-                case (short)FlowUnitType.AFC_PCUTINJ:   // PCUTINJ
+                case (short)FlowUnitType.AFC_PU:     // CPUコントロールAFC
+                case (short)FlowUnitType.AFC_PrecutInj:   // PCUTINJ
                     existFlag = true;
                     break;
             }
@@ -2425,9 +2417,9 @@ namespace Calvetix.TalleDex.GCInstTool2
 
             // The gas saver needs AFC_CPU_R or AFC_PCUTINJ, in Split or Splitless mode. The
             // injector type is not checked.
-            if ((Int16)FlowUnitType.AFC_CPU_R == nFlowType || (Int16)FlowUnitType.AFC_PCUTINJ == nFlowType)
+            if ((Int16)FlowUnitType.AFC_PU == nFlowType || (Int16)FlowUnitType.AFC_PrecutInj == nFlowType)
             {
-                if ((short)SplitMode.Split == nSplitMode || (short)SplitMode.Splitless == nSplitMode)
+                if ((short)SPLMode.Split == nSplitMode || (short)SPLMode.Splitless == nSplitMode)
                 {
                     existFlag = true;
                 }
@@ -2442,9 +2434,9 @@ namespace Calvetix.TalleDex.GCInstTool2
             bool existFlag = false;
 
             // Splitter hold uses the same flow units, but in Split mode only.
-            if ((Int16)FlowUnitType.AFC_CPU_R == nFlowType || (Int16)FlowUnitType.AFC_PCUTINJ == nFlowType)
+            if ((Int16)FlowUnitType.AFC_PU == nFlowType || (Int16)FlowUnitType.AFC_PrecutInj == nFlowType)
             {
-                if ((short)SplitMode.Split == nSplitMode)
+                if ((short)SPLMode.Split == nSplitMode)
                 {
                     existFlag = true;
                 }
@@ -2457,11 +2449,11 @@ namespace Calvetix.TalleDex.GCInstTool2
         public bool IsExistDualColumn(short nInjType, short nInjFlowType)
         {
             // A right-hand column exists for a DINJ injector, or for any injector on MAKEUP_AFC.
-            if ((Int16)VaporHeaterType.DINJ == nInjType ) // 該当
+            if ((Int16)Inj_ID.DINJ == nInjType ) // 該当
             {
                 return true;
             }
-            if ((Int16)FlowUnitType.MAKEUP_AFC == nInjFlowType) // 該当
+            if ((Int16)FlowUnitType.DAFC == nInjFlowType) // 該当
             {
                 return true;
             }
@@ -2496,7 +2488,7 @@ namespace Calvetix.TalleDex.GCInstTool2
             HeaterPort port = (HeaterPort)Enum.ToObject(typeof(HeaterPort), heaterPort);
             switch (port)
             {
-                case HeaterPort.SATELLITE:  // SATELLITE
+                case HeaterPort.SatelliteOven:  // SATELLITE
                     existFlag = true;
                     break;
                 default:
@@ -2514,13 +2506,13 @@ namespace Calvetix.TalleDex.GCInstTool2
             
             switch (nMode)
             {               
-                case (short)SplitMode.Split:
+                case (short)SPLMode.Split:
                     modeStr = Properties.Resources.IDS_SINJ_MODE_DUAL;
                     break;
-                case (short)SplitMode.Splitless:
+                case (short)SPLMode.Splitless:
                     modeStr = Properties.Resources.IDS_SINJ_MODE_MAIN;
                     break;
-                case (short)SplitMode.Direct:
+                case (short)SPLMode.Direct:
                     modeStr = Properties.Resources.IDS_SINJ_MODE_SUB;
                     break;
                 default:

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 
 using Calvetix.TalleDex.GC2Def;
-using Calvetix.TalleDex.GC2Tool;
+using Calvetix.TalleDex.GUC.CalvetixGC2.Tool;
 
 namespace Calvetix.TalleDex.GCInstTool2
 {
