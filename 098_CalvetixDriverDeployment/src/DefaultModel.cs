@@ -59,9 +59,9 @@ namespace Calvetix.DriverDeployment
                 return false;
             }
 
-            // Each initialization resets the mode to Install; callers wanting Uninstall must set
+            // Each initialization resets the mode to Add; callers wanting Remove must set
             // Mode after this call.
-            _mode = EnumMode.Install;
+            _mode = EnumMode.Add;
 
             // Update installed status.
             this.UpdateDeploymentInfo();
@@ -92,7 +92,7 @@ namespace Calvetix.DriverDeployment
                 info.LatestVersion = pkg.LatestVersion;
                 info.LatestInstallerVersion = pkg.LatestInstallerVersion;
                 info.HasAction = true;
-                info.Status = EnumDeploymentStatus.Deploy;
+                info.Status = EnumDeploymentStatus.Preparing;
                 info.MsiFilePath = pkg.MsiFilePath;
                 info.DependentPackageList = pkg.DependentPackageList;
                 DeploymentList.Add(info);
@@ -108,8 +108,15 @@ namespace Calvetix.DriverDeployment
 
         }
 
+        /// <summary>
+        /// Arguments the pages add (e.g. PRODUCT_ID); each name once, the last value wins.
+        /// </summary>
+        private List<ShellExecuteInstall.MsiExecArgument> _arguments = new List<ShellExecuteInstall.MsiExecArgument>();
+
         public void AddArgument(string argument, string value)
         {
+            _arguments.RemoveAll(m => m.Argument == argument);
+            _arguments.Add(new ShellExecuteInstall.MsiExecArgument() { Argument = argument, Value = value });
         }
 
         /// <summary>
@@ -148,8 +155,8 @@ namespace Calvetix.DriverDeployment
             // Create execute infomation.
             _list = new List<ShellExecuteInstall.MsiExecInfo>();
 
-            // One empty argument list is shared by every package entry.
-            List<ShellExecuteInstall.MsiExecArgument> valdArg = new List<ShellExecuteInstall.MsiExecArgument>();
+            // One argument list, the pages' arguments, is shared by every package entry.
+            List<ShellExecuteInstall.MsiExecArgument> valdArg = new List<ShellExecuteInstall.MsiExecArgument>(_arguments);
             ShellExecuteInstall.MsiExecArgument marg = new ShellExecuteInstall.MsiExecArgument();
             foreach (var package in DeploymentList)
             {
@@ -166,7 +173,7 @@ namespace Calvetix.DriverDeployment
                     // The uninstall flag comes from Mode when the list is built; changing Mode
                     // later does not alter a list that already exists.
                     msiexecInfo.Initialize(package.Guid, path
-                        , this.Mode == EnumMode.Uninstall, package.IsInstalled(), valdArg);
+                        , this.Mode == EnumMode.Remove, package.IsInstalled(), valdArg);
                     _list.Add(msiexecInfo);
                 }
             }

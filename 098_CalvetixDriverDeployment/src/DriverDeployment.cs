@@ -485,7 +485,7 @@ namespace Calvetix.DriverDeployment
 			// the user's earlier choices are lost.
 			_dataTable.Rows.Clear();
 			foreach (PackageFeature package in _packageList) {
-				if (_model.Mode == EnumMode.Uninstall) {
+				if (_model.Mode == EnumMode.Remove) {
 					// アンインストールモードの設定
 					//     常に未チェック
 					package.Action = false;
@@ -493,7 +493,7 @@ namespace Calvetix.DriverDeployment
 					// インストールモードの場合
 					//     最新、または未インストール       未チェック
 					//     それ以外                          チェック
-					if (((_model.Mode == EnumMode.Install) && package.IsLatest) || ((_model.Mode == EnumMode.Uninstall) && !package.IsInstalled)) {
+					if (((_model.Mode == EnumMode.Add) && package.IsLatest) || ((_model.Mode == EnumMode.Remove) && !package.IsInstalled)) {
 						package.Action = false;	
 					} else {
 						package.Action = true;
@@ -502,7 +502,7 @@ namespace Calvetix.DriverDeployment
 
 				// In uninstall mode, packages that are not installed get no row, so they can't be
 				// chosen.
-				if ((_model.Mode == EnumMode.Uninstall) && !package.IsInstalled) {
+				if ((_model.Mode == EnumMode.Remove) && !package.IsInstalled) {
 					continue;
 				}
 
@@ -541,7 +541,7 @@ namespace Calvetix.DriverDeployment
 				DataRow dependRow = null;
 				
 				// 親のチェック状態を検査
-				bool actionStateChecked = (Mode == EnumMode.Uninstall);
+				bool actionStateChecked = (Mode == EnumMode.Remove);
 
 				foreach (string guid in dependPackage.DependentPackageList) {
 					PackageFeature pf = _packageList.FirstOrDefault((m) => m.Guid == guid);
@@ -567,11 +567,11 @@ namespace Calvetix.DriverDeployment
 						}
 						switch (Mode)
 						{
-							case EnumMode.Install:
+							case EnumMode.Add:
 								// or
 								actionStateChecked = actionStateChecked || (bool) row["Action"];
 								break;
-							case EnumMode.Uninstall:
+							case EnumMode.Remove:
 								// and
 								actionStateChecked = actionStateChecked && (bool) row["Action"];
 								break;

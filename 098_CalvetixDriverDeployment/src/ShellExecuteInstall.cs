@@ -36,7 +36,7 @@ namespace Calvetix.DriverDeployment
 
         /// <summary>
         /// Checked only between packages; a running MsiExec is not stopped, and later packages
-        /// become KilledUnknown.
+        /// become Canceled.
         /// </summary>
         public void Abort()
         {
@@ -67,28 +67,28 @@ namespace Calvetix.DriverDeployment
 
         private bool InstallPackage(MsiExecInfo item)
         {
-            if (_isCancel) { item.UpdateStatus(EnumDeploymentStatus.KilledUnknown); return false; }
+            if (_isCancel) { item.UpdateStatus(EnumDeploymentStatus.Canceled); return false; }
             string preArguments = item.PreCreateArgument();
             if (!string.IsNullOrEmpty(preArguments))
             {
                 // Its exit code only sets the status; the install step runs whatever the removal
                 // returned.
-                DoMsiExecProcess(preArguments, item, EnumDeploymentStatus.BeforeRemove, EnumDeploymentStatus.BeforeRemove);
+                DoMsiExecProcess(preArguments, item, EnumDeploymentStatus.Uninstalling, EnumDeploymentStatus.Uninstalling);
             }
 
             string msiPackage = item.GetMsiPackage();
             string argument = item.CreateArgument();
             if (!IsFileExist(msiPackage))
             {
-                item.UpdateStatus(EnumDeploymentStatus.InstallFileError);
+                item.UpdateStatus(EnumDeploymentStatus.NotFound);
                 return false;
             }
-            return DoMsiExecProcess(argument, item, EnumDeploymentStatus.Executing, EnumDeploymentStatus.Completed);
+            return DoMsiExecProcess(argument, item, EnumDeploymentStatus.Installing, EnumDeploymentStatus.Finished);
         }
 
         /// <summary>
         /// Returns true whenever MsiExec ran to exit, even with a failing exit code. On a caught
-        /// start error the status stays at doingStatus.
+        /// start error the status stays as it was (doingStatus is set only once MsiExec runs).
         /// </summary>
         private bool DoMsiExecProcess(string argument, MsiExecInfo item, EnumDeploymentStatus doingStatus, EnumDeploymentStatus finishStatus)
         {
@@ -222,7 +222,7 @@ namespace Calvetix.DriverDeployment
                 _argumentList.AddRange(argumentList);
                 _productCode = productCode;
 
-                this.UpdateStatus(EnumDeploymentStatus.FileNotFound);
+                this.UpdateStatus(EnumDeploymentStatus.Preparing);
             }
 
             public void UpdateStatus(EnumDeploymentStatus status)
@@ -232,21 +232,21 @@ namespace Calvetix.DriverDeployment
 
             public void UpdateStatus(int resultCode)
             {
-                // 0 and 3010 become Completed, any other code UnknownError; the raw code is kept
+                // 0 and 3010 become Finished, any other code Failed; the raw code is kept
                 // either way.
-                EnumDeploymentStatus status = (IsSuccess(resultCode) ? EnumDeploymentStatus.Completed : EnumDeploymentStatus.UnknownError);
+                EnumDeploymentStatus status = (IsSuccess(resultCode) ? EnumDeploymentStatus.Finished : EnumDeploymentStatus.Failed);
                 OnUpdateStatus(status, resultCode);
             }
 
             /// <summary>
-            /// Status-only updates store a result code of 0. Executing shows as Removing for
+            /// Status-only updates store a result code of 0. Installing shows as Uninstalling for
             /// uninstall packages.
             /// </summary>
             private void OnUpdateStatus(EnumDeploymentStatus status, int resultCode = 0)
             {
-                if (_isUninstall && status == EnumDeploymentStatus.Executing)
+                if (_isUninstall && status == EnumDeploymentStatus.Installing)
                 {
-                    status = EnumDeploymentStatus.Removing;
+                    status = EnumDeploymentStatus.Uninstalling;
                 }
                 lock (_lockObject)
                 {
@@ -257,7 +257,7 @@ namespace Calvetix.DriverDeployment
 
             public EnumDeploymentStatus GetStatus(out int resultCode)
             {
-                EnumDeploymentStatus status = EnumDeploymentStatus.FileNotFound;
+                EnumDeploymentStatus status = EnumDeploymentStatus.Preparing;
                 lock (_lockObject)
                 {
                     status = _status;

@@ -20,6 +20,7 @@ namespace Calvetix.DriverDeployment.ChromeleonDrivers
         internal static readonly string KeyWelcome = "Welcome";
         internal static readonly string KeySelectMode = "SelectMode";
         internal static readonly string KeySelectPackage = "SelectPackage";
+        internal static readonly string KeyProductID = "ProductID";
         internal static readonly string KeyVerifyReady = "VerifyReady";
         internal static readonly string KeyFinish = "Finish";
  
@@ -50,28 +51,33 @@ namespace Calvetix.DriverDeployment.ChromeleonDrivers
             UpdateDataSet();
 
             DefaultPageViewModel pageViewModel = new DefaultPageViewModel();
-            pageViewModel.Initialize("", KeySelectMode, null, null, false, true, true);
+            pageViewModel.Initialize("", KeySelectMode, null, null, false, true, true, false);
             AddPage(KeyWelcome, new WelcomeUI(), pageViewModel);
 
             pageViewModel = new SelectModePageViewModel();
-            pageViewModel.Initialize(KeyWelcome, KeySelectPackage, null, null, true, false, true);
+            pageViewModel.Initialize(KeyWelcome, KeySelectPackage, null, null, true, false, true, false);
             AddPage(KeySelectMode, new SelectModeUI(), pageViewModel);
 
             SelectPackagePageViewModel selectPackagePageViewModel = new SelectPackagePageViewModel(
-                KeyVerifyReady,
+                KeyProductID,
                 KeyVerifyReady,
                 KeySelectMode,
                 KeySelectMode,
                 null);
-            selectPackagePageViewModel.Initialize(KeySelectMode, KeyVerifyReady, null, null, true, true, true);
+            selectPackagePageViewModel.Initialize(KeySelectMode, KeyVerifyReady, null, null, true, true, true, false);
             // Both package pages share PackageTableSet, so boxes ticked here show up on the verify
             // page.
             AddPage(KeySelectPackage, new SelectPackageUI(PackageTableSet, Calvetix.DriverDeployment.Resources.Messages.SelectPackage_Title), selectPackagePageViewModel);
 
+            // Product ID: asked before installing; its action adds PRODUCT_ID to the installer arguments.
+            pageViewModel = new ProductIDPageViewModel();
+            pageViewModel.Initialize(KeySelectPackage, KeyVerifyReady, null, null, true, true, true, false);
+            AddPage(KeyProductID, new ProductIDUI(), pageViewModel);
+
             selectPackagePageViewModel = new SelectPackagePageViewModel(
                 KeyFinish,
                 KeyFinish,
-                KeySelectPackage,
+                KeyProductID,
                 KeySelectPackage,
                 Calvetix.DriverDeployment.Resources.Messages.Button_Remove);
             selectPackagePageViewModel.Initialize(KeySelectPackage, KeyFinish, null, Calvetix.DriverDeployment.Resources.Messages.Button_Install, true, true, true, true);
@@ -79,7 +85,7 @@ namespace Calvetix.DriverDeployment.ChromeleonDrivers
             AddPage(KeyVerifyReady, new SelectPackageUI(PackageTableSet, Calvetix.DriverDeployment.Resources.Messages.VerifyReady_Title_Add, true),
                 selectPackagePageViewModel);
             pageViewModel = new DefaultPageViewModel();
-            pageViewModel.Initialize(KeyVerifyReady, "", null, Calvetix.DriverDeployment.Resources.Messages.Button_Finish, false, true, false);
+            pageViewModel.Initialize(KeyVerifyReady, "", null, Calvetix.DriverDeployment.Resources.Messages.Button_Finish, false, true, false, false);
             pageViewModel.IsFinishPage();
 
             AddPage(KeyFinish, new WelcomeUI(Calvetix.DriverDeployment.Resources.Messages.FinishMain,
@@ -452,16 +458,16 @@ namespace Calvetix.DriverDeployment.ChromeleonDrivers
         /// <summary>
         /// The table is rebuilt on every mode change, and each package's Action is reset, which
         /// discards earlier ticks. Example: A is installed and latest, B is installed but older, C
-        /// is not installed. In UPGRADE, B and C are ticked and all three rows are shown. In
-        /// REMOVAL, A and B are ticked and C's row is left out.
+        /// is not installed. In Add, B and C are ticked and all three rows are shown. In
+        /// Remove, A and B are ticked and C's row is left out.
         /// </summary>
         public void UpdateDataSet()
         {
             _dataTable.Rows.Clear();
             foreach (PackageFeature package in _packageList)
             {
-                if (((_model.Mode == EnumMode.UPGRADE) && (package.IsLatest == true)) ||
-                   ((_model.Mode == EnumMode.REMOVAL) && (package.IsInstalled == false)))
+                if (((_model.Mode == EnumMode.Add) && (package.IsLatest == true)) ||
+                   ((_model.Mode == EnumMode.Remove) && (package.IsInstalled == false)))
                 {
                     package.Action = false;
                 }
@@ -470,7 +476,7 @@ namespace Calvetix.DriverDeployment.ChromeleonDrivers
                     package.Action = true;
                 }
 
-                if ((_model.Mode != EnumMode.REMOVAL) || (package.Action == true))
+                if ((_model.Mode != EnumMode.Remove) || (package.Action == true))
                 {
                     _dataTable.Rows.Add(
                         new object[] {

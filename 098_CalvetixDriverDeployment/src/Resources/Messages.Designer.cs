@@ -113,6 +113,18 @@ namespace Calvetix.DriverDeployment.Resources {
             }
         }
         
+        public static string ProductID_Description {
+            get {
+                return ResourceManager.GetString("ProductID_Description", resourceCulture);
+            }
+        }
+        
+        public static string ProductID_Title {
+            get {
+                return ResourceManager.GetString("ProductID_Title", resourceCulture);
+            }
+        }
+        
         public static string SelectMode_Title {
             get {
                 return ResourceManager.GetString("SelectMode_Title", resourceCulture);
