@@ -50,7 +50,7 @@ namespace Calvetix.GCDriver.GCDriverExtension
 		/// <returns></returns>
 		public EExtStatusTypeDisplay GetStatusDisplayType()
 		{
-			if (_statusType == EExtStatusType.NoStatus)
+			if (_statusType == EExtStatusType.NoStatusOrNotConnected)
 			{
 				return EExtStatusTypeDisplay.NoStatus;
 			}

@@ -176,8 +176,7 @@ namespace Calvetix.GCDriver.GCDriverExtension
 
             
 
-            // pressureUnit must be XML text; its child elements are copied ahead of the module
-            // entries.
+            // pressureUnit is written as the text of the system info's PressureUnit element.
             XElement uiInfoElement = _systemInfo.CreateForViewer(pressureUnit);
 
 

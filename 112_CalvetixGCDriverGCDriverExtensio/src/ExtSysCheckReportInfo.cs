@@ -41,14 +41,12 @@ namespace Calvetix.GCDriver.GCDriverExtension
 		/// <returns></returns>
 		public XElement Create()
 		{
-			// This always writes the fixed file names. The paths set in the constructor are not
-			// used.
 			var reportFormat = new XElement(
 				"ReportInfo",
 				new XElement("ReportName", "CalvetixGC_SystemCheckReport"),
 				new XElement("ReportID", "CalvetixGC_SystemCheckReport"),
-				new XElement("CSSPath", "RCReportStyleSingle.css"),
-				new XElement("LogoPath", "calvetix_logo_1.JPG")
+				new XElement("CSSPath", this._cssPath),
+				new XElement("LogoPath", this._logoPath)
 			);
 
 			return reportFormat;
