@@ -409,23 +409,23 @@ namespace Calvetix.GCDriver.HS20Definitions
                 OvenEquilExtendedReasons reason = OvenEquilExtendedReasons.NotExtended;
                 if ((equilExtend & 0b0000_0000_0001) != 0)
                 {
-                    reason |= OvenEquilExtendedReasons.EquilOutOfRange;
+                    reason |= OvenEquilExtendedReasons.GCNotReady;
                 }
                 if ((equilExtend & 0b0000_0000_0010) != 0)
                 {
-                    reason |= OvenEquilExtendedReasons.EquilCarryingProc;
+                    reason |= OvenEquilExtendedReasons.TrapNotReady;
                 }
                 if ((equilExtend & 0b0000_0000_0100) != 0)
                 {
-                    reason |= OvenEquilExtendedReasons.OvenEquilAgitateProc;
+                    reason |= OvenEquilExtendedReasons.ProcessPreviousRow;
                 }
                 if ((equilExtend & 0b0000_0000_1000) != 0)
                 {
-                    reason |= OvenEquilExtendedReasons.StepChangeNeedleToVent;
+                    reason |= OvenEquilExtendedReasons.CarryInVial;
                 }
                 if ((equilExtend & 0b0000_0001_0000) != 0)
                 {
-                    reason |= OvenEquilExtendedReasons.StepChangePend;
+                    reason |= OvenEquilExtendedReasons.CarryOutVial;
                 }
                 logMemory.OvenEquilExtendReason = reason;
                 logMemory.RunResult = GetRunResults(
