@@ -1,6 +1,4 @@
 using Calvetix.GCDriver.HS10Definitions.EnumDefinitions;
-using Calvetix.GCKeyValueMetaData.Interface;
-using Calvetix.GCKeyValueMetaData.Schema;
 
 namespace Calvetix.GCDriver.HS10Definitions
 {
