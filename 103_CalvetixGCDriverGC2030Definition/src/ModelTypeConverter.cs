@@ -11,17 +11,17 @@ namespace Calvetix.GCDriver.GC2030Definitions
 
         /// <summary>
         /// EGCModel→Unit_IDの変換
-        /// サポートされていないモデルであれば、Unit_ID.UT_UNKNOWNを返却.
+        /// サポートされていないモデルであれば、Unit_ID.UNKNOWNを返却.
         /// </summary>
         public Unit_ID ToNCBMUnitID(EGCZModel gczModel)
         {
-            // Only GC2030 is supported; every other model, including UNKNOWN, gives UT_UNKNOWN.
+            // Only GC2030 is supported; every other model, including UNKNOWN, gives Unit_ID.UNKNOWN.
             switch (gczModel)
             {
                 case EGCZModel.GC2030:
-                    return Unit_ID.UT_NCBM_GC2030;
+                    return Unit_ID.GCZ;
             }
-            return Unit_ID.UT_UNKNOWN;
+            return Unit_ID.UNKNOWN;
         }
 
         /// <summary>
@@ -32,7 +32,7 @@ namespace Calvetix.GCDriver.GC2030Definitions
         {
             switch (unitID)
             {
-                case Unit_ID.UT_NCBM_GC2030:
+                case Unit_ID.GCZ:
                     return EGCZModel.GC2030;
             }
             return EGCZModel.UNKNOWN;
@@ -43,24 +43,24 @@ namespace Calvetix.GCDriver.GC2030Definitions
 
         /// <summary>
         /// EAOCType→Unit_IDの変換
-        /// サポートされていないモデルであれば、Unit_ID.UT_UNKNOWNを返却.
+        /// サポートされていないモデルであれば、Unit_ID.UNKNOWNを返却.
         /// </summary>
         public Unit_ID ToNCBMUnitID(EAOCType aocModel)
         {
             switch (aocModel)
             {
                 case EAOCType.AOC20i:
-                    return Unit_ID.UT_NCBM_AOC20I;
+                    return Unit_ID.AOC20i;
                 case EAOCType.AOC20is:
-                    return Unit_ID.UT_NCBM_AOC20IS;
+                    return Unit_ID.AOC20is;
                 case EAOCType.AOC20s:
-                    return Unit_ID.UT_NCBM_AOC20S;
+                    return Unit_ID.AOC20s;
                 case EAOCType.AOC20dMaster:
-                    return Unit_ID.UT_NCBM_AOC20D_MASTER;
+                    return Unit_ID.AOC20dMaster;
                 case EAOCType.AOC20dSlave:
-                    return Unit_ID.UT_NCBM_AOC20D_SLAVE;
+                    return Unit_ID.AOC20dSlave;
             }
-            return Unit_ID.UT_UNKNOWN;
+            return Unit_ID.UNKNOWN;
         }
 
         /// <summary>
@@ -74,15 +74,15 @@ namespace Calvetix.GCDriver.GC2030Definitions
             // upper 16 bits that ToAOCValue adds.
             switch (unitID)
             {
-                case Unit_ID.UT_NCBM_AOC20I:
+                case Unit_ID.AOC20i:
                     return EAOCType.AOC20i;
-                case Unit_ID.UT_NCBM_AOC20IS:
+                case Unit_ID.AOC20is:
                     return EAOCType.AOC20is;
-                case Unit_ID.UT_NCBM_AOC20S:
+                case Unit_ID.AOC20s:
                     return EAOCType.AOC20s;
-                case Unit_ID.UT_NCBM_AOC20D_MASTER:
+                case Unit_ID.AOC20dMaster:
                     return EAOCType.AOC20dMaster;
-                case Unit_ID.UT_NCBM_AOC20D_SLAVE:
+                case Unit_ID.AOC20dSlave:
                     return EAOCType.AOC20dSlave;
             }
             return EAOCType.UNKNOWN;
@@ -90,16 +90,16 @@ namespace Calvetix.GCDriver.GC2030Definitions
 
         /// <summary>
         /// EAOCSamplerType→Unit_IDの変換
-        /// サポートされていないモデルであれば、Unit_ID.UT_UNKNOWNを返却.
+        /// サポートされていないモデルであれば、Unit_ID.UNKNOWNを返却.
         /// </summary>
         public Unit_ID ToNCBMUnitID(EAOCSamplerType aocSamplerModel)
         {
             switch (aocSamplerModel)
             {
                 case EAOCSamplerType.AOC20s:
-                    return Unit_ID.UT_NCBM_AOC20S;
+                    return Unit_ID.AOC20s;
             }
-            return Unit_ID.UT_UNKNOWN;
+            return Unit_ID.UNKNOWN;
         }
 
         /// <summary>
@@ -112,7 +112,7 @@ namespace Calvetix.GCDriver.GC2030Definitions
             // AOC20s is the only ID that maps to a sampler; every other ID gives NONE.
             switch(unit_ID)
             {
-                case Unit_ID.UT_NCBM_AOC20S:
+                case Unit_ID.AOC20s:
                     return EAOCSamplerType.AOC20s;
             }
             return EAOCSamplerType.NONE;
@@ -123,7 +123,7 @@ namespace Calvetix.GCDriver.GC2030Definitions
         /// </summary>
         public uint ToAOCValue(EAOCType aocType)
         {
-            // An unsupported AOC type gives UT_UNKNOWN here, which is still shifted and returned
+            // An unsupported AOC type gives Unit_ID.UNKNOWN here, which is still shifted and returned
             // with no sub-code set.
             Unit_ID unitID = this.ToNCBMUnitID(aocType);
             uint unitIDsetting = (uint)unitID;                      //GC 2030は最上位16bit、2025互換は下位16bit
@@ -132,23 +132,23 @@ namespace Calvetix.GCDriver.GC2030Definitions
             unitIDsetting = unitIDsetting << 16;
             switch(unitID)
             {
-                case Unit_ID.UT_NCBM_AOC20I:
+                case Unit_ID.AOC20i:
                     // For example, with an AOC20i ID of 0x0005 the result would be 0x00050001.
                     unitIDsetting |= 1;
 
                     break;
-                case Unit_ID.UT_NCBM_AOC20IS:
+                case Unit_ID.AOC20is:
                     unitIDsetting |= 2;
                     break;
-                case Unit_ID.UT_NCBM_AOC20D_MASTER:
+                case Unit_ID.AOC20dMaster:
                     unitIDsetting |= 3;
                     break;
-                case Unit_ID.UT_NCBM_AOC20D_SLAVE:
+                case Unit_ID.AOC20dSlave:
                     unitIDsetting |= 4;
                     break;
                 // AOC20s and unknown types keep a zero low half, so only the upper 16 bits tell
                 // them apart.
-                default:        //サンプラとの共有はAOCType.AOC20s(==Unit_ID.UT_NCBM_AOC20S)のみ
+                default:        //サンプラとの共有はAOCType.AOC20s(==Unit_ID.AOC20s)のみ
                     break;
             }
             return unitIDsetting;

@@ -17,39 +17,39 @@ namespace Calvetix.GCDriver.GC2030Definitions
         /// </summary>
         private Dictionary<ERelayOutTrigger, RelayOutUseType> _relayTable = new Dictionary<ERelayOutTrigger, RelayOutUseType>()
         {
-            { ERelayOutTrigger.Error, RelayOutUseType.UT_RELAY_ERROR },
-            { ERelayOutTrigger.NoUse,RelayOutUseType.UT_RELAY_NO_USE },
-            { ERelayOutTrigger.Ready, RelayOutUseType.UT_RELAY_READY },
-            { ERelayOutTrigger.Run, RelayOutUseType.UT_RELAY_RUN },
-            { ERelayOutTrigger.Start, RelayOutUseType.UT_RELAY_START },
+            { ERelayOutTrigger.Error, RelayOutUseType.Error },
+            { ERelayOutTrigger.NoUse,RelayOutUseType.NoUse },
+            { ERelayOutTrigger.Ready, RelayOutUseType.Ready },
+            { ERelayOutTrigger.Run, RelayOutUseType.Run },
+            { ERelayOutTrigger.Start, RelayOutUseType.Start },
         };
 
         /// <summary>
-        /// Same as the base table plus Event91; a UT_RELAY_EV92 value has no entry here, so it maps
+        /// Same as the base table plus Event91; an Event92 value has no entry here, so it maps
         /// back to NoUse.
         /// </summary>
         private Dictionary<ERelay3OutTrigger, RelayOutUseType> _relay3Table = new Dictionary<ERelay3OutTrigger, RelayOutUseType>()
         {
-            { ERelay3OutTrigger.Error, RelayOutUseType.UT_RELAY_ERROR },
-            { ERelay3OutTrigger.NoUse,RelayOutUseType.UT_RELAY_NO_USE },
-            { ERelay3OutTrigger.Ready, RelayOutUseType.UT_RELAY_READY },
-            { ERelay3OutTrigger.Run, RelayOutUseType.UT_RELAY_RUN },
-            { ERelay3OutTrigger.Start, RelayOutUseType.UT_RELAY_START },
-            { ERelay3OutTrigger.Event91, RelayOutUseType.UT_RELAY_EV91 },
+            { ERelay3OutTrigger.Error, RelayOutUseType.Error },
+            { ERelay3OutTrigger.NoUse,RelayOutUseType.NoUse },
+            { ERelay3OutTrigger.Ready, RelayOutUseType.Ready },
+            { ERelay3OutTrigger.Run, RelayOutUseType.Run },
+            { ERelay3OutTrigger.Start, RelayOutUseType.Start },
+            { ERelay3OutTrigger.Event91, RelayOutUseType.Event91 },
         };
 
         /// <summary>
-        /// Same as the base table plus Event92; a UT_RELAY_EV91 value has no entry here, so it maps
+        /// Same as the base table plus Event92; an Event91 value has no entry here, so it maps
         /// back to NoUse.
         /// </summary>
         private Dictionary<ERelay4OutTrigger, RelayOutUseType> _relay4Table = new Dictionary<ERelay4OutTrigger, RelayOutUseType>()
         {
-            { ERelay4OutTrigger.Error, RelayOutUseType.UT_RELAY_ERROR },
-            { ERelay4OutTrigger.NoUse,RelayOutUseType.UT_RELAY_NO_USE },
-            { ERelay4OutTrigger.Ready, RelayOutUseType.UT_RELAY_READY },
-            { ERelay4OutTrigger.Run, RelayOutUseType.UT_RELAY_RUN },
-            { ERelay4OutTrigger.Start, RelayOutUseType.UT_RELAY_START },
-            { ERelay4OutTrigger.Event92, RelayOutUseType.UT_RELAY_EV92 },
+            { ERelay4OutTrigger.Error, RelayOutUseType.Error },
+            { ERelay4OutTrigger.NoUse,RelayOutUseType.NoUse },
+            { ERelay4OutTrigger.Ready, RelayOutUseType.Ready },
+            { ERelay4OutTrigger.Run, RelayOutUseType.Run },
+            { ERelay4OutTrigger.Start, RelayOutUseType.Start },
+            { ERelay4OutTrigger.Event92, RelayOutUseType.Event92 },
         };
 
         /// <summary>
@@ -58,11 +58,11 @@ namespace Calvetix.GCDriver.GC2030Definitions
         /// </summary>
         private Dictionary<ERelayInTrigger, RelayInUseType> _relayInTable = new Dictionary<ERelayInTrigger, RelayInUseType>
         {
-            { ERelayInTrigger.NoUse, RelayInUseType.UT_RIN_NO_USE },
-            { ERelayInTrigger.Start, RelayInUseType.UT_RIN_START },
-            { ERelayInTrigger.Wait, RelayInUseType.UT_RIN_WAIT },
-            { ERelayInTrigger.Prep, RelayInUseType.UT_RIN_PREP },
-            { ERelayInTrigger.Stop, RelayInUseType.UT_RIN_STOP },
+            { ERelayInTrigger.NoUse, RelayInUseType.NoUse },
+            { ERelayInTrigger.Start, RelayInUseType.Start },
+            { ERelayInTrigger.Wait, RelayInUseType.Wait },
+            { ERelayInTrigger.Prep, RelayInUseType.Prep },
+            { ERelayInTrigger.Stop, RelayInUseType.Stop },
         };
 
         #endregion
@@ -95,7 +95,7 @@ namespace Calvetix.GCDriver.GC2030Definitions
         /// </summary>
         public ERelay3OutTrigger ToRelay3Trigger(RelayOutUseType useType)
         {
-            // The fallback is NoUse, so an unmapped code and an explicit UT_RELAY_NO_USE give the
+            // The fallback is NoUse, so an unmapped code and an explicit NoUse give the
             // same result.
             if (_relay3Table.ContainsValue(useType))
             {
@@ -129,7 +129,7 @@ namespace Calvetix.GCDriver.GC2030Definitions
         /// </summary>
         public ERelayInTrigger ToRelayInTrigger(RelayInUseType useType)
         {
-            // Codes outside the table, including UT_UNKNOWN, come back as NoUse rather than
+            // Codes outside the table come back as NoUse rather than
             // throwing.
             if (_relayInTable.ContainsValue(useType))
             {
@@ -143,7 +143,7 @@ namespace Calvetix.GCDriver.GC2030Definitions
         }
 
         /// <summary>
-        /// ERelayOutTrigger→RelayOutUseTypeの変換。中身がない場合はUT_UNKNOWNを返却。
+        /// ERelayOutTrigger→RelayOutUseTypeの変換。中身がない場合はNoUseを返却。
         /// </summary>
         public RelayOutUseType ToRelayUseType(ERelayOutTrigger outTrigger)
         {
@@ -153,12 +153,12 @@ namespace Calvetix.GCDriver.GC2030Definitions
             {
                 return _relayTable[outTrigger];
             }
-            return RelayOutUseType.UT_UNKNOWN;
+            return RelayOutUseType.NoUse;
 
         }
 
         /// <summary>
-        /// ERelay3OutTrigger→RelayOutUseTypeの変換。中身がない場合はUT_UNKNOWNを返却。
+        /// ERelay3OutTrigger→RelayOutUseTypeの変換。中身がない場合はNoUseを返却。
         /// </summary>
         public RelayOutUseType ToRelayUseType(ERelay3OutTrigger out3Trigger)
         {
@@ -166,11 +166,11 @@ namespace Calvetix.GCDriver.GC2030Definitions
             {
                 return _relay3Table[out3Trigger];
             }
-            return RelayOutUseType.UT_UNKNOWN;
+            return RelayOutUseType.NoUse;
         }
 
         /// <summary>
-        /// ERelay4OutTrigger→RelayOutUseTypeの変換。中身がない場合はUT_UNKNOWNを返却。
+        /// ERelay4OutTrigger→RelayOutUseTypeの変換。中身がない場合はNoUseを返却。
         /// </summary>
         public RelayOutUseType ToRelayUseType(ERelay4OutTrigger out4Trigger)
         {
@@ -178,21 +178,21 @@ namespace Calvetix.GCDriver.GC2030Definitions
             {
                 return _relay4Table[out4Trigger];
             }
-            return RelayOutUseType.UT_UNKNOWN;
+            return RelayOutUseType.NoUse;
         }
 
         /// <summary>
-        /// ERelayInTrigger→RelayInUseTypeの変換。中身がない場合はUT_UNKNOWNを返却。
+        /// ERelayInTrigger→RelayInUseTypeの変換。中身がない場合はNoUseを返却。
         /// </summary>
         public RelayInUseType ToRelayUseType(ERelayInTrigger inTrigger)
         {
-            // Unlike the reverse direction, an unmapped trigger gives UT_UNKNOWN here, not NoUse,
-            // so a round trip does not preserve unknown values.
+            // As in the reverse direction, an unmapped trigger gives NoUse (the use types of
+            // GC2Def have no unknown member).
             if (_relayInTable.ContainsKey(inTrigger))
             {
                 return _relayInTable[inTrigger];
             }
-            return RelayInUseType.UT_UNKNOWN;
+            return RelayInUseType.NoUse;
         }
         #endregion
     }
