@@ -1,5 +1,5 @@
 using System;
-using Calvetix.GCDriver.NLog;
+using NLog;
 
 namespace Calvetix.ChromeleonGCDriver.Infrastructure
 {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Xml;
-using Calvetix.GCDriver.NLog;
+using NLog;
 
 
 namespace Calvetix.ChromeleonGCDriver.Infrastructure
