@@ -1,8 +1,8 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using Calvetix.GCDriver.NLog;
-using Calvetix.GCDriver.NLog.Config;
+using NLog;
+using NLog.Config;
 
 namespace Calvetix.ChromeleonGCDriver.AssemblyInfrastructure
 {

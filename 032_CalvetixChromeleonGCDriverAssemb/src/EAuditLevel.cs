@@ -1,6 +1,6 @@
 namespace Calvetix.ChromeleonGCDriver.AssemblyInfrastructure
 {
-    using log = global::Calvetix.GCDriver.NLog;
+    using log = global::NLog;
 
     /// <summary>
     /// Severity levels run from Abort, the most severe, to Expert.
