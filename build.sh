@@ -6,4 +6,4 @@ cd "$(dirname "$0")"
 export MONO_IOMAP=all
 dotnet build Calvetix.sln -nologo -v q
 runner="${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
-xvfb-run -a mono "$runner" out/tests/*.Tests.dll
+xvfb-run -a mono "$runner" out/tests/*.Tests.dll -parallel none

@@ -54,12 +54,12 @@ namespace Calvetix.LCDriver.CBM20A.LCBase
             timeProgramTable.Name = sectionData.Name;
             for (int count = 0; count < _timeProgramLineCollection.Count; count++)
             {
-                // CreateOneRow returns null for a line without a time or a command, and that null
-                // is still added, so the row count always equals the line count.
+                // CreateOneRow returns null for a line without a time or a command; the table skips
+                // that null, so such a line gives no row and later rows keep their line index.
                 RowData oneRow = CreateOneRow(count, this._timeProgramLineCollection[count]);
                 timeProgramTable.Add(oneRow);
             }
-            timeProgramTable.SetTabelFormat(new ReportTableFormat.TableTimeProgram());
+            timeProgramTable.SetTabelFormat(new Calvetix.LCDriver.DataHelper.ReportTableFormat.TableTimeProgram());
             sectionData.Add(timeProgramTable);
             return sectionData;
 		}
@@ -91,9 +91,9 @@ namespace Calvetix.LCDriver.CBM20A.LCBase
             });
 
             IUCKeyValueString timeComment = GetValueEntry(timeProgramStruct, "Comment") as IUCKeyValueString;
-		    // A missing comment becomes an empty string, so every complete row ends with a comment
-		    // cell.
-		    string commentValue = timeComment != null ? timeComment.Value : string.Empty;
+		    // A missing comment, or one without a value, becomes an empty string, so every complete
+		    // row ends with a comment cell.
+		    string commentValue = timeComment != null && timeComment.Value != null ? timeComment.Value : string.Empty;
             ParameterData comment = this._timePGMKeyIDRepository.CreateReportDataOfComment(commentValue);
             reportRowData.Add(comment);
 		    return reportRowData;

@@ -2,7 +2,7 @@ namespace Calvetix.LCDriver.LCBase.Resources {
     /// <summary>
     ///   Row names of the method report (time program rows, acquisition stop time).
     /// </summary>
-    internal class MethodReportStrings {
+    public class MethodReportStrings {
         
         private static global::System.Resources.ResourceManager resourceMan;
         
@@ -17,25 +17,37 @@ namespace Calvetix.LCDriver.LCBase.Resources {
             }
         }
         
-        internal static string AcquisitionStopTime_SameAsStopTime {
+        public static string AcquisitionStopTime_SameAsStopTime {
             get {
                 return ResourceManager.GetString("AcquisitionStopTime_SameAsStopTime", resourceCulture);
             }
         }
         
-        internal static string Comment {
+        public static string Command {
+            get {
+                return ResourceManager.GetString("Command", resourceCulture);
+            }
+        }
+        
+        public static string Comment {
             get {
                 return ResourceManager.GetString("Comment", resourceCulture);
             }
         }
         
-        internal static string Time {
+        public static string Time {
             get {
                 return ResourceManager.GetString("Time", resourceCulture);
             }
         }
         
-        internal static string Value {
+        public static string TimeProgram {
+            get {
+                return ResourceManager.GetString("TimeProgram", resourceCulture);
+            }
+        }
+        
+        public static string Value {
             get {
                 return ResourceManager.GetString("Value", resourceCulture);
             }
