@@ -184,7 +184,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDataHelper
                         var signal = new SignalSettingsFromUC(
                             id, _id,
                             index,
-                            SignalType.IntensityData,
+                            SignalType.Chromatogram,
                             traceInfo.TraceName,
                             traceInfo.YAxisTitle,
                             1);
@@ -216,7 +216,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDataHelper
                         var signal = new SignalSettingsFromUC(
                             id, _id,
                             index,
-                            SignalType.UvSpectrum,
+                            SignalType.Spectrum,
                             traceInfo.TraceName,
                             traceInfo.YAxisTitle,
                             traceInfo.XAxisTitle,
@@ -248,7 +248,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDataHelper
                         var signal = new SignalSettingsFromUC(
                             id, _id,
                             index,
-                            SignalType.AuxData,
+                            SignalType.Aux,
                             traceInfo.TraceName,
                             traceInfo.YAxisTitle,
                             1);

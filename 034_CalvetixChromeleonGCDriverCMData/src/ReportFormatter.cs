@@ -41,7 +41,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDataHelper
             if (string.IsNullOrEmpty(_reportTypeXML))
             {
                 _logger.LogMessage(EAuditLevel.Error, "IsNullOrEmpty(_reportTypeXML) is true. Return empty.");
-                _logger.LogMessage(EAuditLevel.Information, "ReportXML is not correct.");
+                _logger.LogMessage(EAuditLevel.Message, "ReportXML is not correct.");
                 return "";
             }
 
@@ -55,7 +55,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDataHelper
                 {
                     _logger.LogMessage(EAuditLevel.Error, "Failed to deserialize reportXML.");
                     _logger.Trace(_reportTypeXML);
-                    _logger.LogMessage(EAuditLevel.Information, "ReportXML is not correct.");
+                    _logger.LogMessage(EAuditLevel.Message, "ReportXML is not correct.");
                     return "";
                 }
 
@@ -87,7 +87,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDataHelper
             catch (Exception ex)
             {
                 _logger.LogMessage(EAuditLevel.Error, "Exception occured at Format() method", ex);
-                _logger.LogMessage(EAuditLevel.Information, "ReportXML is not correct.", ex);
+                _logger.LogMessage(EAuditLevel.Message, "ReportXML is not correct.", ex);
                 return "";
             }
         }

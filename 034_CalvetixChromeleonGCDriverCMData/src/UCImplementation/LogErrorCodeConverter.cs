@@ -19,35 +19,35 @@ namespace Calvetix.ChromeleonGCDriver.CMDataHelper.UCImplementation
         {
             switch (nErrorCode)
             {
-                // Internal errors map to Comment, like NoError, while device errors map only to
-                // Warning.
-                case ELogErrorCodes.eLogErrorCode_NoError:
-                return EAuditLevel.eAuditLevel_Comment;
+                // The data audit trail entry maps to Message, like an information message, while a
+                // user-stopped run maps only to Warning.
+                case ELogErrorCodes.eLogInformationMessage:
+                return EAuditLevel.Message;
                 
-                case ELogErrorCodes.eLogErrorCode_SyntaxOrConnectionTest:
-                return EAuditLevel.eAuditLevel_Warning;
+                case ELogErrorCodes.eLogWarningMessage:
+                return EAuditLevel.Warning;
 
-                case ELogErrorCodes.eLogErrorCode_InternalError:
-                return EAuditLevel.eAuditLevel_Comment;
+                case ELogErrorCodes.eLogDataAuditTrailEntry:
+                return EAuditLevel.Message;
                 
-                case ELogErrorCodes.eLogErrorCode_ConnectError:
-                return EAuditLevel.eAuditLevel_Error;
+                case ELogErrorCodes.eLogAndAbortCurrentRunOnly:
+                return EAuditLevel.Error;
                 
-                // Protocol and unknown errors are the only codes that map to FatalError.
-                case ELogErrorCodes.eLogErrorCode_ProtocolError:
-                return EAuditLevel.eAuditLevel_FatalError;
+                // The two sequence aborts are the only codes that map to Abort.
+                case ELogErrorCodes.eLogAndAbortSequence:
+                return EAuditLevel.Abort;
                 
-                case ELogErrorCodes.eLogErrorCode_UnknownError:
-                return EAuditLevel.eAuditLevel_FatalError;
+                case ELogErrorCodes.eLogAndAbortSequenceAfterRunCompletes:
+                return EAuditLevel.Abort;
                 
-                case ELogErrorCodes.eLogErrorCode_DeviceError:
-                return EAuditLevel.eAuditLevel_Warning;
+                case ELogErrorCodes.eLogAndUserStoppedCurrentRun:
+                return EAuditLevel.Warning;
                 
                 default:
                 break;
             }
-            // Any code not listed falls back to Comment.
-            return EAuditLevel.eAuditLevel_Comment;                
+            // Any code not listed (eUnknown) falls back to Message.
+            return EAuditLevel.Message;                
 
         }
     }

@@ -192,9 +192,9 @@ namespace Calvetix.ChromeleonGCDriver.CMDataHelper.UCImplementation
             // Use GetTargetEntryFromUCName to go deeper.
             IUCResourceResult res = ucResources.GetResourceProperty(ucPropertyPath[0], out ucKeyValue);
 
-            if (res.ResourceResult != EResourceResult.eResourceResult_OK)
+            if (res.ResourceResult != EResourceResult.OK)
             {
-                _logger.LogMessage(EAuditLevel.eAuditLevel_Error,
+                _logger.LogMessage(EAuditLevel.Error,
                     "Failed to get CBM property at Get CBMKeyValue. CBM property name:" + ucName +
                     ", Error type:" + res.ResourceResult.ToString() + ", Error string:" + res.ResultString);
                 // On a failed lookup the error is logged and null is returned. The out value is
@@ -232,7 +232,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDataHelper.UCImplementation
             {
                 if (collection == null)
                 {
-                    _logger.LogMessage(EAuditLevel.eAuditLevel_Error, "Failed to get target entry. abmName:" + ucName);
+                    _logger.LogMessage(EAuditLevel.Error, "Failed to get target entry. abmName:" + ucName);
                     return null;
                 }
                 if (pathIndex == pathLength - 1)
