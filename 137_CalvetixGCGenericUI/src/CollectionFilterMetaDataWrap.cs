@@ -310,7 +310,7 @@ namespace Calvetix.GCGenericUI
                         filterMeta.Value.GetFilterName(),
                         columnFilterNames.First().GetValue(),
                         columnFilterNames,
-                        true);
+                        true, false);
 
                     children.Add(filter);
                 }

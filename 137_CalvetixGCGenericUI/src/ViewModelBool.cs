@@ -8,7 +8,7 @@ namespace Calvetix.GCGenericUI
 	/// View model for one boolean setting. It keeps the edited value, the last saved value for
 	/// dirty tracking and an optional snapshot.
 	/// </summary>
-	public class ViewModelBool : IViewModelBool
+	public class ViewModelBool : IViewModelBool, IViewModelDependent
 	{
 		IIDMetaData _idMetaData;
 		IValueBool _value;
@@ -37,7 +37,7 @@ namespace Calvetix.GCGenericUI
 		readonly DependentActionTrigger _triggerAction = new DependentActionTrigger();
 
 
-		public ViewModelBool(IIDDataValue idDataValue)
+		public ViewModelBool(IIDData idDataValue)
 		{
 			this._idMetaData = idDataValue;
 			this._dependentAction = new DependentAction(idDataValue);
@@ -49,7 +49,7 @@ namespace Calvetix.GCGenericUI
 			this._displayName = displayNameData != null ? displayNameData.GetShortDisplayName() : this._idMetaData.GetDisplayName();
 		}
 
-		public ViewModelBool(IIDDataValue idDataValue,IDependentAction dependentAction):this(idDataValue)
+		public ViewModelBool(IIDData idDataValue,IDependentAction dependentAction):this(idDataValue)
 		{
 			// Replaces the default action built from the same data.
 			this._dependentAction = dependentAction;

@@ -28,11 +28,11 @@ namespace Calvetix.GCGenericUI
         #endregion data member
 
         #region constructor
-        public ViewModelDouble(IIDDataValue idDataValue) 
+        public ViewModelDouble(IIDData idDataValue) 
             : this(idDataValue, new DependentAction(idDataValue))
         {
         }
-        public ViewModelDouble(IIDDataValue idDataValue, IDependentAction dependentAction)
+        public ViewModelDouble(IIDData idDataValue, IDependentAction dependentAction)
         {
             _idMetaData = idDataValue;
             _dependentAction = dependentAction;
@@ -192,17 +192,17 @@ namespace Calvetix.GCGenericUI
             get { return _displayName; }
         }
         /// <summary>
-        /// Disabled settings write nothing. On NoUpdate, the current value becomes the new
+        /// Disabled settings write nothing. On Success, the current value becomes the new
         /// baseline.
         /// </summary>
         public virtual EUpdateResult SetDataTo(IIDData targetData)
         {
             if (!_enabled) {
-                return EUpdateResult.NoUpdate;
+                return EUpdateResult.Success;
             }
             IValueAbstruct value = GetInternalValue();
             EUpdateResult result = targetData.Update(value);
-            if (result == EUpdateResult.NoUpdate) {
+            if (result == EUpdateResult.Success) {
                 _oldDisplayValue = CreateClone(_displayValue);
             }
             return result;

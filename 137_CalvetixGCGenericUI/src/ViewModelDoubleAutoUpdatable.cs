@@ -8,7 +8,7 @@ public class ViewModelDoubleAutoUpdatable : ViewModelDouble
     private IMetaDataDependentAutoUpdatable? _autoUpdation;
     private readonly List<IValueAbstruct> _refValueCollection = new();
 
-    public ViewModelDoubleAutoUpdatable(IIDDataValue idDataValue) : base(idDataValue)
+    public ViewModelDoubleAutoUpdatable(IIDData idDataValue) : base(idDataValue)
     {
         _autoUpdation = idDataValue as IMetaDataDependentAutoUpdatable;
     }

@@ -26,7 +26,7 @@ namespace Calvetix.GCGenericUI
         /// The value is shown as stored, with no unit conversion, so GetDisplayValue does not need
         /// the dependent action yet.
         /// </summary>
-        public ViewModelDoubleIndicator(IIDDataValue idDataValue, IDependentAction dependentAction)
+        public ViewModelDoubleIndicator(IIDData idDataValue, IDependentAction dependentAction)
         {
             _idMetaData = idDataValue;
             _displayValue = GetDisplayValue(idDataValue as IIDData);
@@ -34,7 +34,7 @@ namespace Calvetix.GCGenericUI
             _displayName = _idMetaData.GetDisplayName();
         }
 
-        public ViewModelDoubleIndicator(IIDDataValue idDataValue)
+        public ViewModelDoubleIndicator(IIDData idDataValue)
             : this(idDataValue, new DependentAction(idDataValue))
         { 
         }
@@ -114,7 +114,7 @@ namespace Calvetix.GCGenericUI
         {
             if (!_enabled)
             {
-                return EUpdateResult.NoUpdate;
+                return EUpdateResult.Success;
             }
             IValueAbstruct value = GetInternalValue();
             EUpdateResult result = targetData.Update(value);
@@ -136,7 +136,7 @@ namespace Calvetix.GCGenericUI
         /// </summary>
         public EUpdateResult RestoreTo(IIDData targetData)
         {
-            return EUpdateResult.NoUpdate;
+            return EUpdateResult.Success;
         }
         public bool Readonly
         {

@@ -517,14 +517,14 @@ namespace Calvetix.GCGenericUI
 			// unchanged.
 			if (!_enabled)
 			{
-				return EUpdateResult.Changed;
+				return EUpdateResult.Success;
 			}
 
 			IValueAbstruct value = GetInternalValue();
 			EUpdateResult res = targetData.Update(value);
 			// Re-basing the old value after a successful commit makes IsDirty false until the next
 			// edit.
-			if (res == EUpdateResult.Changed)
+			if (res == EUpdateResult.Success)
 			{
 				// 次回以降の変更点検知のために、新値を旧値にも見せかける
 				_oldInternalValue = CreateClone(_internalValue);

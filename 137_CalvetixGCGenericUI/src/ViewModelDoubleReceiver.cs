@@ -7,11 +7,11 @@ namespace Calvetix.GCGenericUI
     /// </summary>
     public class ViewModelDoubleReceiver : ViewModelDouble, IViewModelValueReceiver
     {
-        public ViewModelDoubleReceiver(IIDDataValue idDataValue) 
+        public ViewModelDoubleReceiver(IIDData idDataValue) 
             : base(idDataValue)
         {
         }
-        public ViewModelDoubleReceiver(IIDDataValue idDataValue, IDependentAction dependentAction) 
+        public ViewModelDoubleReceiver(IIDData idDataValue, IDependentAction dependentAction) 
             : base(idDataValue, dependentAction)
         { 
         }

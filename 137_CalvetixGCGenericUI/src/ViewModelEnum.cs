@@ -7,7 +7,7 @@ using Calvetix.GCKeyValueMetaData;
 
 namespace Calvetix.GCGenericUI
 {
-	public class ViewModelEnum : IViewModelPossibleString
+	public class ViewModelEnum : IViewModelPossibleString, IViewModelDependent
 	{
 		private IIDMetaData _idMetaData;
 		private IMetaDataPossibleString _possibleString;
@@ -26,7 +26,7 @@ namespace Calvetix.GCGenericUI
 		private IPossibleStringUIRangeUpdate _targetUI;
 		private bool _inError;
 
-		public ViewModelEnum(IIDDataValue idDataValue)
+		public ViewModelEnum(IIDData idDataValue)
 		{
 			_idMetaData = idDataValue;
 			// The value must be an IValueString and the metadata an IMetaDataPossibleString, or
@@ -42,7 +42,7 @@ namespace Calvetix.GCGenericUI
 			}
 		}
 
-		public ViewModelEnum(IIDDataValue idDataValue, IDependentActionEnum dependentAction)
+		public ViewModelEnum(IIDData idDataValue, IDependentActionEnum dependentAction)
 			: this(idDataValue)
 		{
 			// Replaces the DependentActionEnum built by the other constructor.
@@ -121,9 +121,9 @@ namespace Calvetix.GCGenericUI
 		{
 			// A disabled setting is not written and reports success.
 			if (_enabled == false)
-				return EUpdateResult.NoError;
+				return EUpdateResult.Success;
 			var result = targetData.Update(_value);
-			if (result == EUpdateResult.NoError)
+			if (result == EUpdateResult.Success)
 			{
 				// The baseline moves only after a successful write, which clears IsDirty. On
 				// failure the setting stays dirty.
@@ -299,6 +299,13 @@ namespace Calvetix.GCGenericUI
 						// null.
 						var match = table.FirstOrDefault(one => one.Value == value);
 						value = match.Key;    //one.Value -> one.Key
+						// The key is the internal value already, so it skips the display-to-value
+						// conversion below, which would find no entry for it.
+						if (value != null)
+						{
+							this.Value = value;
+							return;
+						}
 					}
 				}
 				var Value = CreateInternalValue(value);

@@ -25,14 +25,14 @@ namespace Calvetix.GCGenericUI
         /// IMetaDataDependentGetValue. Otherwise it stays null and FireDependentAction does
         /// nothing.
         /// </summary>
-        public ViewModelEnumIndicator(IIDDataValue idDataValue, IDependentAction dependentAction)
+        public ViewModelEnumIndicator(IIDData idDataValue, IDependentAction dependentAction)
         {
             _dependentGetValue = idDataValue as IMetaDataDependentGetValue;
             _internalViewModel = new ViewModelEnum(idDataValue);
             _dependentAction = dependentAction;
         }
 
-        public ViewModelEnumIndicator(IIDDataValue idDataValue)
+        public ViewModelEnumIndicator(IIDData idDataValue)
             : this(idDataValue, new DependentAction(idDataValue))
         {
 

@@ -7,12 +7,12 @@ namespace Calvetix.GCGenericUI
     /// </summary>
     public class ViewModelEnumReceiver : ViewModelEnum, IViewModelValueReceiver
     {
-        public ViewModelEnumReceiver(IIDDataValue idDataValue)
+        public ViewModelEnumReceiver(IIDData idDataValue)
             : base(idDataValue)
         {
         }
 
-        public ViewModelEnumReceiver(IIDDataValue idDataValue, IDependentActionEnum dependentAction)
+        public ViewModelEnumReceiver(IIDData idDataValue, IDependentActionEnum dependentAction)
             : base(idDataValue, dependentAction)
         {
 

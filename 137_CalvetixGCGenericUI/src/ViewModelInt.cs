@@ -7,7 +7,7 @@ namespace Calvetix.GCGenericUI
     /// Int setting for a form. _oldValue is the last loaded or saved number and IsDirty compares
     /// against it, while _snapshot is a separate undo point.
     /// </summary>
-    public class ViewModelInt : IViewModelInt
+    public class ViewModelInt : IViewModelInt, IViewModelDependent
     {
         private IIDMetaData _idMetaData;
         private IValueInt _value;
@@ -33,7 +33,7 @@ namespace Calvetix.GCGenericUI
         private bool _inError;
 
 
-        public ViewModelInt(IIDDataValue idDataValue) 
+        public ViewModelInt(IIDData idDataValue) 
         { 
             _idMetaData = idDataValue;
             _dependentAction = new DependentAction(idDataValue);
@@ -43,7 +43,7 @@ namespace Calvetix.GCGenericUI
             _displayName = _idMetaData.GetDisplayName();
         }
 
-        public ViewModelInt(IIDDataValue idDataValue, IDependentAction dependentAction) : this(idDataValue)
+        public ViewModelInt(IIDData idDataValue, IDependentAction dependentAction) : this(idDataValue)
         {
             _dependentAction = dependentAction;
         }

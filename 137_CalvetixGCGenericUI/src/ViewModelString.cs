@@ -30,7 +30,7 @@ namespace Calvetix.GCGenericUI
 
         private bool _inError;
 
-        public ViewModelString(IIDDataValue idDataValue)
+        public ViewModelString(IIDData idDataValue)
         {
             _idMetaData = idDataValue;
             _dependentAction = new DependentAction(idDataValue);
@@ -45,7 +45,7 @@ namespace Calvetix.GCGenericUI
         /// The chained constructor first builds a default DependentAction, then replaces it with
         /// the one given.
         /// </summary>
-        public ViewModelString(IIDDataValue idDataValue, IDependentAction dependentAction)
+        public ViewModelString(IIDData idDataValue, IDependentAction dependentAction)
             : this(idDataValue)
         {
             _dependentAction = dependentAction;

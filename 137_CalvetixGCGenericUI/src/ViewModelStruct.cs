@@ -62,12 +62,12 @@ namespace Calvetix.GCGenericUI
     {
       IIDDataStruct structData = targetData as IIDDataStruct;
       if (null == structData)
-        return EUpdateResult.ERROR_WRONG_DATA_TYPE;
+        return EUpdateResult.InvalidType;
 
 
       // A disabled struct writes nothing to the target but still reports success.
       if (false == _enabled)
-        return EUpdateResult.SUCCEEDED;
+        return EUpdateResult.Success;
 
 
       // Target members with no matching view model, or whose view model is not writable, are left
@@ -79,7 +79,7 @@ namespace Calvetix.GCGenericUI
         if (null != one)
         {
           EUpdateResult updateResult = one.SetDataTo(oneMenber);
-          if (EUpdateResult.SUCCEEDED != updateResult)
+          if (EUpdateResult.Success != updateResult)
             return updateResult;
         }
       }
@@ -88,7 +88,7 @@ namespace Calvetix.GCGenericUI
       IUpdatableRootMetaData updatableRootMetaData = targetData as IUpdatableRootMetaData;
       if (null != updatableRootMetaData)
         updatableRootMetaData.UpdateMetaData();
-      return EUpdateResult.SUCCEEDED;
+      return EUpdateResult.Success;
     }
 
     public EUpdateResult RestoreTo(IIDData targetData)
@@ -96,7 +96,7 @@ namespace Calvetix.GCGenericUI
 
       IIDDataStruct structData = targetData as IIDDataStruct;
       if (null == structData)
-        return EUpdateResult.ERROR_WRONG_DATA_TYPE;
+        return EUpdateResult.InvalidType;
 
        // The whole structure is reset first. Member restores run afterwards, so each member's own
        // restore wins over this bulk value. Member results are ignored, so this method always
@@ -115,7 +115,7 @@ namespace Calvetix.GCGenericUI
       IUpdatableRootMetaData updatableRootMetaData = targetData as IUpdatableRootMetaData;
       if (null != updatableRootMetaData)
         updatableRootMetaData.UpdateMetaData();
-      return EUpdateResult.SUCCEEDED;
+      return EUpdateResult.Success;
     }
 
     public bool Readonly

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace Calvetix.GCGenericUI
+{
+    public interface IIDDataUIFactory
+    {
+        List<IIDDataUI> Create(IViewModel viewModel);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Calvetix.GCGenericUI
+{
+    public interface IViewModelFactory<T>
+    {
+        IViewModelStruct Create(T data);
+    }
+}

@@ -1,0 +1,7 @@
+namespace Calvetix.GCGenericUI
+{
+    public interface IViewModelInt : IViewModelWritable
+    {
+        int Value { get; set; }
+    }
+}

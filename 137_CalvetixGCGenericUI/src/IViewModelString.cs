@@ -1,0 +1,7 @@
+namespace Calvetix.GCGenericUI
+{
+    public interface IViewModelString : IViewModelWritable
+    {
+        string Value { get; set; }
+    }
+}
