@@ -30,7 +30,7 @@ namespace Calvetix.GCDriver.GCAutoInjectorDomain
     /// <summary>
     /// 注入量の初期値を取得します。
     /// </summary>
-    /// <returns>初期値。nLの単位</returns>
+    /// <returns>初期値。μLの単位</returns>
     public double GetDefault()
     {
       return this._loopVolume;
@@ -44,7 +44,7 @@ namespace Calvetix.GCDriver.GCAutoInjectorDomain
     {
       UnitStrings unitstr = new UnitStrings();
 
-      return unitstr.Get(UnitStrings.Eid.Unit_nL);
+      return unitstr.Get(UnitStrings.Eid.Unit_uL);
     }
 
     /// <summary>

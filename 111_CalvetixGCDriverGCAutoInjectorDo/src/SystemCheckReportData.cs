@@ -86,19 +86,19 @@ namespace Calvetix.GCDriver.GCAutoInjectorDomain
     /// </summary>
     private string GetDisplayValue(EExtSysCheckOverallResult result)
     {
-      if (result == EExtSysCheckOverallResult.EPassed)
+      if (result == EExtSysCheckOverallResult.Passed)
       {
         return Resource.SystemCheckOverallResult_Passed;
       }
-      else if (result == EExtSysCheckOverallResult.EFailed)
+      else if (result == EExtSysCheckOverallResult.Failed)
       {
         return Resource.SystemCheckOverallResult_Failed;
       }
-      else if (result == EExtSysCheckOverallResult.ENoCheck)
+      else if (result == EExtSysCheckOverallResult.NoCheck)
       {
         return Resource.SystemCheckOverallResult_NoCheck;
       }
-      else if (result == EExtSysCheckOverallResult.EImpossible)
+      else if (result == EExtSysCheckOverallResult.Impossible)
       {
         return Resource.SystemCheckOverallResult_Impossible;
       }
@@ -128,7 +128,7 @@ namespace Calvetix.GCDriver.GCAutoInjectorDomain
       // defaults, not values from an earlier report.
       this.LocalDateChecked.UpdateByStringValue(DateTime.MinValue.ToString());
       this.Performer.UpdateByStringValue(string.Empty);
-      this.Summary.UpdateByStringValue(this.GetDisplayValue(EExtSysCheckOverallResult.ENoCheck));
+      this.Summary.UpdateByStringValue(this.GetDisplayValue(EExtSysCheckOverallResult.NoCheck));
       this.Modules.Clear();
       this.Items.Clear();
 
