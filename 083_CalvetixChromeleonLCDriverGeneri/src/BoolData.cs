@@ -4,7 +4,7 @@ using Calvetix.ChromeleonLCDriver.KeyValueMetaData;
 namespace Calvetix.ChromeleonLCDriver.GenericData
 {
     /// <summary>ブール値リモート入力・出力の一行パラメータ<para>One-line parameter of remote input / output of Boolean value</para></summary>
-    public class BoolData : IIDDataValue, IMetaDataNamedBool
+    public class BoolData : IIDData, IMetaDataNamedBool
     {
         /// <summary>設定ID<para>Configuration ID</para></summary>
         private string _id;
@@ -114,16 +114,16 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
         /// <returns>更新結果<para>Update result</para></returns>
         public EUpdateResult Update(IValueAbstruct value)
         {
-            // The id is checked first, so a wrong id with a wrong type reports IdIsChanged.
+            // The id is checked first, so a wrong id with a wrong type reports InvalidID.
             if (value.GetID() != _id)
             {
-                return EUpdateResult.IdIsChanged;
+                return EUpdateResult.InvalidID;
             }
 
             var typeTgt = value as IValueBool;
             if (typeTgt == null)
             {
-                return EUpdateResult.ValueTypeIsChanged;
+                return EUpdateResult.InvalidType;
             }
 
             // The value is changed in place only after both checks pass.
@@ -143,9 +143,8 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
                 return null;
             }
 
-            // The id, the labels' source and the flags are carried over, but the custom true and
-            // false labels are not passed on, so the copy shows the defaults.
-            return new BoolData(_id, _displayName, _defaultValue, _available, _isReadonly, converted.GetValue());
+            // The id, the flags and the custom true and false labels are carried over.
+            return new BoolData(_id, _displayName, _defaultValue, _available, _isReadonly, _trueDisplayValue, _falseDisplayValue, converted.GetValue());
         }
 
         /// <summary>設定値IDを返す<para>Returns the setting value ID</para></summary>

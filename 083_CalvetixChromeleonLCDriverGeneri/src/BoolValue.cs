@@ -6,7 +6,7 @@ using Calvetix.ChromeleonLCDriver.KeyValueMetaData;
 namespace Calvetix.ChromeleonLCDriver.GenericData
 {
     /// <summary>リモート入力・出力の値（true/false）<para>Value of remote input/output (true/false)</para></summary>
-    public class BoolValue : IValueBool
+    public class BoolValue : IValueBool, IValueXelementCreator
     {
         /// <summary>値<para>Value</para></summary>
         private bool _value;

@@ -88,7 +88,7 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
             var typeTgt = value as IValueCollection;
             if (typeTgt == null)
             {
-                return EUpdateResult.ValueTypeIsChanged;
+                return EUpdateResult.InvalidType;
             }
 
             // Existing entries are dropped before rebuilding, so an empty collection clears them

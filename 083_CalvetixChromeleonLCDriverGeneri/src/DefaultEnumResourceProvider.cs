@@ -31,7 +31,7 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
         {
             // Resource keys follow the form enum name, underscore, value, for example Mode_Auto.
             var resourceKey = enumName + "_" + enumValue;
-            var resource = this._resourceManager != null ? this._resourceManager.GetString(resourceKey) : enumName;
+            var resource = this._resourceManager != null ? this._resourceManager.GetString(resourceKey) : enumValue;
             // A key missing from the resources falls back to the raw value text, so the label is
             // never null when a manager is given.
             if (resource == null) { return enumValue; }

@@ -6,7 +6,7 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
    /// <summary>
    /// Decimal setting with unit, range and step; the allowed decimal places follow from the step.
    /// </summary>
-   public class DoubleData : IIDDataValue, IMetaDataUnit, IMetaDataMinMaxDouble, IMetaDataDecimalPlaces, IMetaDataIncrementDouble
+   public class DoubleData : IIDData, IMetaDataUnit, IMetaDataMinMaxDouble, IMetaDataDecimalPlaces, IMetaDataIncrementDouble
    {
 
       #region Field
@@ -69,7 +69,7 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
       }
       #endregion Constructor
 
-      #region IIDDataValue メンバ
+      #region IIDData メンバ
       public IValueAbstruct GetValue()
       {
          return new DoubleValue( _id, _value, _decimalPlaces );
@@ -82,17 +82,17 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
       {
          if( value.GetID() != _id )
          {
-            return EUpdateResult.ID_NOT_MATCH;
+            return EUpdateResult.InvalidID;
          }
 
          var doubleValue = value as IValueDouble;
          if( doubleValue == null )
          {
-            return EUpdateResult.INVALID_VALUE_TYPE;
+            return EUpdateResult.InvalidType;
          }
 
          _value = doubleValue.GetValue();
-         return EUpdateResult.SUCCESS;
+         return EUpdateResult.Success;
       }
 
       /// <summary>
@@ -109,7 +109,7 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
          double dValue = doubleValue.GetValue();
          return new DoubleData( _id, _displayName, _defaultValue, _unit, _minValue, _maxValue, _increment, _available, _isReadonly, dValue );
       }
-      #endregion IIDDataValue メンバ
+      #endregion IIDData メンバ
 
       #region IIDMetaData メンバ
 
@@ -237,7 +237,7 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
       public EUpdateResult UpdateByDoubleValue( double value )
       {
          _value = value;
-         return EUpdateResult.SUCCESS;
+         return EUpdateResult.Success;
       }
 
       #endregion

@@ -6,7 +6,7 @@ using Calvetix.ChromeleonLCDriver.KeyValueMetaData;
 namespace Calvetix.ChromeleonLCDriver.GenericData
 {
     /// <summary>実数の値<para>Value of double</para></summary>
-    public class DoubleValue : IValueDouble
+    public class DoubleValue : IValueDouble, IValueXelementCreator
     {
         /// <summary>値<para>Value</para></summary>
         private double _value;

@@ -10,7 +10,7 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
    /// Choice setting whose stored value is the internal name of one entry in a list of named
    /// strings.
    /// </summary>
-   public class EnumData : IIDDataValue, IMetaDataPossibleString, IMetaDataDisplayValue
+   public class EnumData : IIDData, IMetaDataPossibleString, IMetaDataDisplayValue
    {
       #region Field
       private List<INamedString> _namedValueCollection = new List<INamedString>();
@@ -92,7 +92,7 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
 
       #endregion Constructor
 
-      #region IIDDataValue メンバ
+      #region IIDData メンバ
 
       public IValueAbstruct GetValue()
       {
@@ -103,24 +103,24 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
       {
          if( value.GetID() != _id )
          {
-            return EUpdateResult.ID_NOT_MATCH;
+            return EUpdateResult.InvalidID;
          }
 
          var stringValue = value as IValueString;
          if( stringValue == null )
          {
-            return EUpdateResult.INVALID_VALUE_TYPE;
+            return EUpdateResult.InvalidType;
          }
 
          string str = stringValue.GetValue();
          // Only internal names are accepted, not display texts.
          if( _namedValueCollection.Exists( one => one.GetValue() == str ) == false )
          {
-            return EUpdateResult.INVALID_VALUE_TYPE;
+            return EUpdateResult.InvalidType;
          }
 
          _value = str;
-         return EUpdateResult.SUCCESS;
+         return EUpdateResult.Success;
       }
 
       public virtual IIDData CreateChanged( IValueAbstruct newValue )
@@ -140,7 +140,7 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
 
          return new EnumData( _id, _displayName, _defaultValue, _namedValueCollection, _available, _isReadonly, str );
       }
-      #endregion IIDDataValue メンバ
+      #endregion IIDData メンバ
 
       #region IIDMetaData メンバ
 
@@ -304,17 +304,17 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
 
          if( typeof( T ).IsEnum == false )
          {
-            return EUpdateResult.INVALID_VALUE_TYPE;
+            return EUpdateResult.InvalidType;
          }
 
          string str = value.ToString();
          if( _namedValueCollection.Exists( one => one.GetValue() == str ) == false )
          {
-            return EUpdateResult.INVALID_VALUE_TYPE;
+            return EUpdateResult.InvalidType;
          }
 
          _value = str;
-         return EUpdateResult.SUCCESS;
+         return EUpdateResult.Success;
       }
    }
 }

@@ -7,7 +7,7 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
     /// availability and read-only flag. The value is stored as given; range checks happen only in
     /// Validate, never on update.
     /// </summary>
-    public class IntData : IIDDataValue, IMetaDataUnit, IMetaDataMinMaxInt, IMetaDataIncrementInt
+    public class IntData : IIDData, IMetaDataUnit, IMetaDataMinMaxInt, IMetaDataIncrementInt
     {
         // ID
         private string _id = string.Empty;
@@ -104,14 +104,14 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
             // IDが異なる
             if (value.GetID() != _id)
             {
-                return EUpdateResult.NotFound;
+                return EUpdateResult.InvalidID;
             }
 
             // IntValueではない
             IValueInt intValue = value as IValueInt;
             if (intValue == null)
             {
-                return EUpdateResult.Error;
+                return EUpdateResult.InvalidType;
             }
 
             // 値を格納して更新完了

@@ -6,7 +6,7 @@ using Calvetix.ChromeleonLCDriver.KeyValueMetaData;
 namespace Calvetix.ChromeleonLCDriver.GenericData
 {
     /// <summary>整数の値<para>Value of integer</para></summary>
-    public class IntValue : IValueInt
+    public class IntValue : IValueInt, IValueXelementCreator
     {
         /// <summary>値<para>Value</para></summary>
         private int _value;

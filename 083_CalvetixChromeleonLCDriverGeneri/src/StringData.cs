@@ -5,7 +5,7 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
     /// A text setting. Validate checks only the length; the value is stored unchanged, and null is
     /// not handled.
     /// </summary>
-    public class StringData : IIDDataValue
+    public class StringData : IIDData
     {
         // ID
         private string _id;
@@ -139,14 +139,14 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
             // IDが異なる
             if (value.GetID() != _id)
             {
-                return EUpdateResult.NotFound;
+                return EUpdateResult.InvalidID;
             }
 
             // StringValueではない
             IValueString stringValue = value as IValueString;
             if (stringValue == null)
             {
-                return EUpdateResult.Error;
+                return EUpdateResult.InvalidType;
             }
 
             // 値を格納して更新完了

@@ -5,7 +5,7 @@ using Calvetix.ChromeleonLCDriver.KeyValueMetaData;
 namespace Calvetix.ChromeleonLCDriver.GenericData
 {
     /// <summary>文字列の値<para>Value of string</para></summary>
-    public class StringValue : IValueString
+    public class StringValue : IValueString, IValueXelementCreator
     {
         /// <summary>値<para>Value</para></summary>
         private string _value;

@@ -101,7 +101,7 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
                 IEnumerable<IValueAbstruct> col = value as IEnumerable<IValueAbstruct>;
                 if (col == null)
                 {
-                    return EUpdateResult.Error;
+                    return EUpdateResult.InvalidType;
                 }
                 // The list is cleared before the new entries are checked. A rejected entry is
                 // dropped without notice, and the result is still Success, even when every entry
@@ -121,11 +121,11 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
             var oldContent = _elements.FirstOrDefault(one => one.GetID() == value.GetID());
             if (oldContent == null)
             {
-                return EUpdateResult.NotFound;
+                return EUpdateResult.InvalidID;
             }
             if (_defaultElement.CreateChanged(value) == null)
             {
-                return EUpdateResult.Error;
+                return EUpdateResult.InvalidType;
             }
             // Removing the old entry and inserting the new one at its old index keeps the list
             // order.
@@ -344,7 +344,7 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
             // makes List.Insert throw.
             if (_defaultElement.CreateChanged(value) == null)
             {
-                return EUpdateResult.Error;
+                return EUpdateResult.InvalidType;
             }
             _elements.Insert(index, value);
             return EUpdateResult.Success;
@@ -357,10 +357,10 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
         /// <returns>EUpdateResult</returns>
         public EUpdateResult Remove(int index)
         {
-            // An out-of-range index reports NotFound instead of throwing.
+            // An out-of-range index reports InvalidID instead of throwing.
             if (index < 0 || _elements.Count() <= index)
             {
-                return EUpdateResult.NotFound;
+                return EUpdateResult.InvalidID;
             }
             _elements.RemoveAt(index);
             return EUpdateResult.Success;

@@ -122,7 +122,7 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
                 });
             if (member == null)
             {
-                return EUpdateResult.IdNotFound;
+                return EUpdateResult.InvalidID;
             }
             return member.Update(value);
         }

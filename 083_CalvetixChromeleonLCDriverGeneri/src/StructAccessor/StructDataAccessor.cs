@@ -100,13 +100,13 @@ namespace Calvetix.ChromeleonLCDriver.GenericData.StructAccessor
         {
             if ( _targetType != target.GetType() )
             {
-                return EUpdateResult.TargetNotFound;
+                return EUpdateResult.InvalidID;
             }
 
             var updateTarget = Find(target, value.GetID() );
             if ( updateTarget == null )
             {
-                return EUpdateResult.FieldNotFound;
+                return EUpdateResult.InvalidID;
             }
             return updateTarget.Update( value );
         }
