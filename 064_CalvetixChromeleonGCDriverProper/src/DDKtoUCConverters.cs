@@ -88,7 +88,7 @@ namespace Calvetix.ChromeleonGCDriver.PropertyConverter
 
                 result.AddRange(converted);
             }
-            return new DDKtoUCOverallResult(failedIDs, notFoundIDs, result, noUsedNotFilled);
+            return new DDKtoUCOverallResult(notFoundIDs, failedIDs, result, noUsedNotFilled);
         }
 
         private List<IPropertyValueInternal> GetTarget(List<IPropertyValueInternal> propertyValues, List<PropertyValueId> targetIDCollection, out List<PropertyValueId> notFoundIDCollection)

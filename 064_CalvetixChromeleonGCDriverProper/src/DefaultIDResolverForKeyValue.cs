@@ -56,7 +56,7 @@ namespace Calvetix.ChromeleonGCDriver.PropertyConverter
 
                      IUCResourceResult correctResult = resources.CheckResource(oneKeyIdentification.ID);
                      // Only keys whose resource check reports Good are included.
-                     if (correctResult.ResourceResult == EResourceResult.Good)
+                     if (correctResult.ResourceResult == EResourceResult.OK)
                      {
 
                             IUCKeyIdentificationCollection collectionIdentification =

@@ -27,4 +27,11 @@ namespace Calvetix.ChromeleonGCDriver.PropertyConverter
 		T Value { get; }
 	}
 
+	/// <summary>
+	/// Marks a value the user filled in (not a default); DDKtoUCConverters reports unused values only when not filled.
+	/// </summary>
+	public interface IPropertyValueInternalFilled : IPropertyValueInternal
+	{
+	}
+
 }

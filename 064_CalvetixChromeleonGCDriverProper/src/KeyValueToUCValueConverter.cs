@@ -8,7 +8,7 @@ namespace Calvetix.ChromeleonGCDriver.PropertyConverter
 	/// Turns an instrument key value into a typed value tagged with the given id; a collection is
 	/// walked along the id's parent chain.
 	/// </summary>
-	public class KeyValueToUCValueConverter
+	public class KeyValueToUCValueConverter : IKeyValueToUCValueConverter
 	{
 		public IUCValueInternal Convert(IUCKeyValue keyValue, UCValueId id)
 		{

@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Calvetix.UniversalControl.DeviceInterface;
 
 using Calvetix.UniversalControl.ProcessInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
-using Calvetix.UniversalControl.PropertyInterfaces;
 
-using Calvetix.UniversalControl.StreamData2;
 
 namespace Calvetix.ChromeleonGCDriver.PropertyConverter
 {

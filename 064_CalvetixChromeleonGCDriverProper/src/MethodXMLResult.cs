@@ -1,12 +1,7 @@
 using System.Collections.Generic;
-using Calvetix.UniversalControl.DeviceInterface;
 
 using Calvetix.UniversalControl.ResourceInterfaces;
-using Calvetix.UniversalControl.ExceptionMessageHandle;
-using Calvetix.UniversalControl.Baselib;
-using Calvetix.UniversalControl.Logging;
 using Calvetix.ChromeleonGCDriver.AssemblyInfrastructure;
-using Calvetix.UniversalControl.StreamData2;
 
 namespace Calvetix.ChromeleonGCDriver.PropertyConverter
 {
@@ -57,10 +52,10 @@ namespace Calvetix.ChromeleonGCDriver.PropertyConverter
         //------------------------------------------------------------------
         public void WriteMessageTo(DriverLogger logger)
         {
-            // An empty message writes no log entry at all; otherwise it is logged at Manipulate
+            // An empty message writes no log entry at all; otherwise it is logged at Message
             // level.
             if (!string.IsNullOrEmpty(_logMessage))
-                logger.LogMessage(EAuditLevel.Manipulate, _logMessage);
+                logger.LogMessage(EAuditLevel.Message, _logMessage);
         }
 
         //------------------------------------------------------------------

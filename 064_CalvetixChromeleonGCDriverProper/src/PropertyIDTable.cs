@@ -1,13 +1,10 @@
 using System.Collections.Generic;
-using Calvetix.UniversalControl.DeviceInterface;
 
 using Calvetix.UniversalControl.ProcessInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
-using Calvetix.UniversalControl.PropertyInterfaces;
 
 using Calvetix.ChromeleonGCDriver.AssemblyInfrastructure;
-using Calvetix.UniversalControl.StreamData2;
 
 namespace Calvetix.ChromeleonGCDriver.PropertyConverter
 {

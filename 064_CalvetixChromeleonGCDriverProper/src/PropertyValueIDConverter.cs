@@ -1,10 +1,8 @@
 using System.Collections.Generic;
-using Calvetix.UniversalControl.DeviceInterface;
 
 using Calvetix.UniversalControl.ProcessInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
-using Calvetix.UniversalControl.PropertyInterfaces;
 
 namespace Calvetix.ChromeleonGCDriver.PropertyConverter
 {

@@ -1,13 +1,10 @@
 using System.Linq;
 using System.Text;
-using Calvetix.UniversalControl.DeviceInterface;
 
 using Calvetix.UniversalControl.ProcessInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
-using Calvetix.UniversalControl.PropertyInterfaces;
 using Calvetix.ChromeleonGCDriver.AbstructConfig;
-using Calvetix.UniversalControl.StreamData2;
 
 namespace Calvetix.ChromeleonGCDriver.PropertyConverter
 {

@@ -1,12 +1,9 @@
-using Calvetix.UniversalControl.DeviceInterface;
 
 using Calvetix.UniversalControl.ProcessInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
-using Calvetix.UniversalControl.PropertyInterfaces;
 using Calvetix.ChromeleonGCDriver.AbstructConfig;
 using Calvetix.ChromeleonGCDriver.AssemblyInfrastructure;
-using Calvetix.UniversalControl.StreamData2;
 
 namespace Calvetix.ChromeleonGCDriver.PropertyConverter
 {

@@ -22,7 +22,7 @@ namespace Calvetix.ChromeleonGCDriver.PropertyConverter
             IUCKeyValue keyVal;
             IUCResourceResult res = _resources.GetResourceProperty(keyValueID, out keyVal);
             // A success result alone is not enough: a null key value is also reported as failure.
-            if (res.ResourceResult != EResourceResult.Success || null == keyVal)
+            if (res.ResourceResult != EResourceResult.OK || null == keyVal)
             {
                 return new KeyValuePair<bool, T>(false, default(T));
             }

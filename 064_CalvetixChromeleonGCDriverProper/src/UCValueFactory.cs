@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Calvetix.ChromeleonGCDriver.AbstructConfig;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.ProcessInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
 
@@ -51,8 +52,8 @@ namespace Calvetix.ChromeleonGCDriver.PropertyConverter
                     IUCKeyIdentificationAccessMode access =
                         resourceDescriptions.GetResourceDescription(oneID.Key) as IUCKeyIdentificationAccessMode;
 
-                    // Keys with no access mode information or access mode NONE are skipped.
-                    if (access !=null && (access.AccessMode!=eKeyIdentificationAccessModeTypes.NONE))
+                    // Keys with no access mode information or access mode Execute (no value) are skipped.
+                    if (access !=null && (access.AccessMode!=eKeyIdentificationAccessModeTypes.Execute))
                     {
                         IUCKeyValue value = oneID.GetKeyValue(resourceInternal);
                         IUCValueInternal oneResult = converter.Convert(value,oneID);

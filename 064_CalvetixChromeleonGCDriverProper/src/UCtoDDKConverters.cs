@@ -63,7 +63,7 @@ namespace Calvetix.ChromeleonGCDriver.PropertyConverter
 
                 result.AddRange(converted);
             }
-            return new UCtoDDKOverallResult(failedIDs, notFoundIDs, result);
+            return new UCtoDDKOverallResult(notFoundIDs, failedIDs, result);
         }
 
         private List<IUCValueInternal> GetTarget(List<IUCValueInternal> propertyValues,List<UCValueId> targetIDCollection, out List<UCValueId> notFoundIDCollection)
