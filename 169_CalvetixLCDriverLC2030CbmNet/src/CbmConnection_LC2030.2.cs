@@ -47,8 +47,8 @@ namespace Calvetix.LCDriver.LC2030.CbmNet {
             _componentConfig = new ComponentConfig();
             _installed_Analog = new bool[2];
 
-            _pumpMode = EnumSolventDeliveryMode.CONSTANT_FLOW;
-            _pressureUnit = EnumPressureUnit.MegaPascal;
+            _pumpMode = EnumSolventDeliveryMode.ISO;
+            _pressureUnit = EnumPressureUnit.Unit_MPa;
             _ctoSel = new bool[4];
 
             // データ定義の初期化
@@ -107,7 +107,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet {
             _acquisitionRunning = false;
             _stopTime = 1;
 
-            _systemCheckRunState = EnumSystemCheckState.NOT_RUNNING;
+            _systemCheckRunState = EnumSystemCheckState.Idle;
             _systemCheckRunning = false;
             _systemCheck = new CbmSystemCheck(this);
             _systemCheckStartEvent = new AutoResetEvent(false);
@@ -577,7 +577,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet {
                 if (param.IsPressure) {
                     var p = new LCPAR();
                     p.Code = param.Code;
-                    p.Value = (float)UnitConverter.ConvertPressureUnitCbm(param.Value, _pressureUnit, EnumPressureUnit.MegaPascal);
+                    p.Value = (float)UnitConverter.ConvertPressureUnitCbm(param.Value, _pressureUnit, EnumPressureUnit.Unit_MPa);
                     convertedParameters.Add(p);
                 }
                 else {
@@ -619,7 +619,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet {
                 if (param.IsPressure) {
                     var p = new LCPAR();
                     p.Code = param.Code;
-                    p.Value = (float)UnitConverter.ConvertPressureUnitCbm(param.Value, pressureUnit, EnumPressureUnit.MegaPascal);
+                    p.Value = (float)UnitConverter.ConvertPressureUnitCbm(param.Value, pressureUnit, EnumPressureUnit.Unit_MPa);
                     convertedParameters.Add(p);
                 }
                 else {
@@ -701,7 +701,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet {
         internal EnumSystemCheckState SystemCheckRunState {
             get {
                 if (!Connected) {
-                    return EnumSystemCheckState.NOT_RUNNING;
+                    return EnumSystemCheckState.Idle;
                 }
                 return _systemCheckRunState;
             }
@@ -752,7 +752,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet {
             // Estimated times use the extended table only in EXTENDED mode.
             var CBComponents = _componentConfig.GetSystemCheckComponents_LC2030();
 
-            bool ext = mode == EnumSystemCheckMode.EXTENDED;
+            bool ext = mode == EnumSystemCheckMode.StrictCheck;
             foreach (var component in CBComponents) {
                 var scc = new SystemCheckComponent();
                 scc.Name = component.Name;
@@ -776,7 +776,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet {
 
             // A cancel is only signalled while a check is busy. A cancel in any other state is
             // dropped, so it can never stop the next run.
-            if (_systemCheckRunState == EnumSystemCheckState.RUNNING_BUSY) {
+            if (_systemCheckRunState == EnumSystemCheckState.Running) {
                 _systemCheckCancelEvent.Set();
             }
         }
@@ -784,7 +784,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet {
         internal SystemCheckReportData GetSystemCheckResult() {
             // A result is returned only once the check has left the running states. Otherwise the
             // result is null.
-            if (_systemCheckRunState == EnumSystemCheckState.NOT_RUNNING) {
+            if (_systemCheckRunState == EnumSystemCheckState.Idle) {
                 return _systemCheck.Result;
             }
             return null;
@@ -830,7 +830,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet {
         #region AutoPurge
         private bool IsAutoPurgeRunning {
             get {
-                if (_autoPurge.State == EnumAutoPurgeRunState.RUNNING_BUSY) {
+                if (_autoPurge.State == EnumAutoPurgeRunState.Run) {
                     return true;
                 }
                 return false;
@@ -873,7 +873,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet {
         }
 
         internal void CancelAutoPurge(int line) {
-            if (_autoPurge.State == EnumAutoPurgeRunState.RUNNING_BUSY) {
+            if (_autoPurge.State == EnumAutoPurgeRunState.Run) {
                 // The line numbers go into a queue because several Set calls on an AutoResetEvent
                 // before the purge thread wakes count as one signal. The queue keeps every
                 // requested line.
@@ -1016,7 +1016,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet {
             for (int ch = 0; ch < 11; ch++) {
                 // The STLOG channel has its own buffer and takes its sampling period from
                 // _smpRate. All other channels reset with a zero end time.
-                if (ch == (int)EnumAdbufoff.STLOG) {
+                if (ch == (int)LBUF.INDEX_MONITOR) {
                     _stLogBuffer.Reset();
                     _lbufSt.SamplingPeriod = _smpRate[ch];
                 }
@@ -1031,7 +1031,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet {
                 bool buffering = false;
                 for (int ch = 0; ch < 11; ch++) {
                     if (_bufUse[ch]) {
-                        if (ch == (int)EnumAdbufoff.STLOG) {
+                        if (ch == (int)LBUF.INDEX_MONITOR) {
                             _stLogBuffer.Reset();
                             _lbufSt.SamplingPeriod = _smpRate[ch];
                         }
@@ -1097,7 +1097,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet {
                         break;
                     }
 
-                case EnumComponentID.LC_PUMP: {
+                case EnumComponentID.PUMP: {
                         if (!_componentConfig.Pump(port).UseFlag) {
                             _componentConfig.Pump(port).UseFlag = true;
                             _componentConfig.Pump(port).UnitID = unitID[0];
@@ -1106,7 +1106,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet {
                         break;
                     }
 
-                case EnumComponentID.LC_AUTOINJECTOR: {
+                case EnumComponentID.SAMPLER: {
                         if (!_componentConfig.Sampler.UseFlag) {
                             _componentConfig.Sampler.UseFlag = true;
                             _componentConfig.Sampler.UnitID = unitID[0];
@@ -1115,7 +1115,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet {
                         break;
                     }
 
-                case EnumComponentID.CTO: {
+                case EnumComponentID.OVEN: {
                         if (!_componentConfig.Oven(port).UseFlag) {
                             _componentConfig.Oven(port).UseFlag = true;
                             _componentConfig.Oven(port).UnitID = unitID[0];
@@ -1124,10 +1124,10 @@ namespace Calvetix.LCDriver.LC2030.CbmNet {
                         break;
                     }
 
-                case EnumComponentID.LC_SPD:
-                case EnumComponentID.LC_RID:
-                case EnumComponentID.LC_FLD:
-                case EnumComponentID.LC_VWD:
+                case EnumComponentID.UV:
+                case EnumComponentID.RID:
+                case EnumComponentID.RF:
+                case EnumComponentID.UVD2:
                     if (!_componentConfig.Detector(port).UseFlag) {
                         _componentConfig.Detector(port).UseFlag = true;
                         _componentConfig.Detector(port).UnitID = unitID[0];

@@ -164,7 +164,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     // no sequence is running.
                     this.KeyLock = true;
                     _systemCheckRunning = true;
-                    _systemCheckRunState = EnumSystemCheckState.FETCHING;
+                    _systemCheckRunState = EnumSystemCheckState.Running;
                     
                     /* System Check Start */
                     NotifyCbmError(-1, null);
@@ -218,11 +218,11 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     }
 
                     /* keep abort state, otherwise ready again */
-                    if (_systemCheckRunState != EnumSystemCheckState.ABORT)
+                    if (_systemCheckRunState != EnumSystemCheckState.Error)
                     {
                         // An ABORT state is kept after the run so callers can see it. Any other
                         // state goes back to NONE.
-                        _systemCheckRunState = EnumSystemCheckState.NONE;
+                        _systemCheckRunState = EnumSystemCheckState.Idle;
                     }
 
                     _systemCheckRunning = false;
@@ -247,7 +247,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             {
                 // A closed device means failure right away, with no command sent. The state
                 // becomes ABORT and code -2 is reported.
-                _systemCheckRunState = EnumSystemCheckState.ABORT;
+                _systemCheckRunState = EnumSystemCheckState.Error;
 
                 /* Connection Failed */
                 NotifyCbmError(-2, null);
@@ -273,7 +273,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             bool abort;
 
             /* Check prepo/exec mode */
-            if (_systemCheck.Mode != EnumSystemCheckMode.NONE)
+            if (_systemCheck.Mode != EnumSystemCheckMode.NoCheck)
             {
                 /* Execute VP command */
                 switch (device.ID)
@@ -281,7 +281,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     // Only device ID 54 can run VPEXE, and only in EXEC mode. Every other case
                     // runs VPREPO.
                     case 54:
-                        if (_systemCheck.Mode == EnumSystemCheckMode.EXEC)
+                        if (_systemCheck.Mode == EnumSystemCheckMode.StrictCheck)
                         {
                             command = "VPEXE";
                             // VPEXE is allowed 600000 ms, that is 10 minutes, before timing out.
@@ -313,7 +313,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                 {
                     // A rejected command counts as a connection failure and aborts the whole
                     // check.
-                    this._systemCheckRunState = EnumSystemCheckState.ABORT;
+                    this._systemCheckRunState = EnumSystemCheckState.Error;
 
                     /* Connection Failed */
                     NotifyCbmError(-2, null);
@@ -354,7 +354,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
 
                         // AbortSystemCheck sets ABORT before it signals the event, so a driver
                         // abort is reported as code -2 and a user cancel as code -4.
-                        if (_systemCheckRunState != EnumSystemCheckState.ABORT)
+                        if (_systemCheckRunState != EnumSystemCheckState.Error)
                         {
                             /* Cancelled by user */
                             NotifyCbmError(-4, null);
@@ -376,7 +376,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     if (elapsedTicks > waitTime)
                     {
                         /* Execf timeout */
-                        this._systemCheckRunState = EnumSystemCheckState.ABORT;
+                        this._systemCheckRunState = EnumSystemCheckState.Error;
                         abort = true;
 
                         /* Connection Failed */
@@ -390,10 +390,10 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                 {
                     // Read before the state is changed: true only for a user cancel, where the
                     // check may return to NONE afterwards.
-                    bool normal = (_systemCheckRunState == EnumSystemCheckState.ABORT) ? false : true;
+                    bool normal = (_systemCheckRunState == EnumSystemCheckState.Error) ? false : true;
 
                     // EXEC_ABORT marks the time spent waiting for VPSTOP to take effect.
-                    _systemCheckRunState = EnumSystemCheckState.EXEC_ABORT;
+                    _systemCheckRunState = EnumSystemCheckState.Stopping;
 
                     lock (_cbmDevice)
                     {
@@ -411,7 +411,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                         {
                             // Leaves without waiting if the state is ABORT, set here by a timeout
                             // or from outside by AbortSystemCheck.
-                            if (_systemCheckRunState == EnumSystemCheckState.ABORT)
+                            if (_systemCheckRunState == EnumSystemCheckState.Error)
                             {
                                 break;
                             }
@@ -437,7 +437,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                             // timeout this fires on the first pass.
                             if (elapsedTicks > waitTime)
                             {
-                                this._systemCheckRunState = EnumSystemCheckState.ABORT;
+                                this._systemCheckRunState = EnumSystemCheckState.Error;
                             }
 
                             Thread.Sleep(500);
@@ -446,18 +446,18 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     else
                     {
                         // If VPSTOP itself fails, the result is ABORT.
-                        this._systemCheckRunState = EnumSystemCheckState.ABORT;
+                        this._systemCheckRunState = EnumSystemCheckState.Error;
                     }
 
                     // A user cancel whose stop finished cleanly returns to NONE. Every other path
                     // ends in ABORT. Both return false, so the check thread stops either way.
-                    if ((normal == true) && (_systemCheckRunState == EnumSystemCheckState.EXEC_ABORT))
+                    if ((normal == true) && (_systemCheckRunState == EnumSystemCheckState.Stopping))
                     {
-                        this._systemCheckRunState = EnumSystemCheckState.NONE;
+                        this._systemCheckRunState = EnumSystemCheckState.Idle;
                     }
                     else
                     {
-                        this._systemCheckRunState = EnumSystemCheckState.ABORT;
+                        this._systemCheckRunState = EnumSystemCheckState.Error;
                     }
 
                     return false;
@@ -518,7 +518,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             /* Check Connection */
             if (_cbmDevice.Opened == false)
             {
-                _systemCheckRunState = EnumSystemCheckState.ABORT;
+                _systemCheckRunState = EnumSystemCheckState.Error;
 
                 /* Connection Failed */
                 NotifyCbmError(-2, null);
@@ -532,7 +532,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             bool abort;
 
             /* Check prepo/exec mode */
-            if (_systemCheck.Mode != EnumSystemCheckMode.NONE)
+            if (_systemCheck.Mode != EnumSystemCheckMode.NoCheck)
             {
                 /* Execute VP command */
                 command = "VPLOG";
@@ -549,7 +549,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                 /* execute failed */
                 if (result != 0)
                 {
-                    this._systemCheckRunState = EnumSystemCheckState.ABORT;
+                    this._systemCheckRunState = EnumSystemCheckState.Error;
 
                     /* Connection Failed */
                     NotifyCbmError(-2, null);
@@ -585,7 +585,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                         /* abort by driver's method(Cancel Abort case does not wait for VP command finish) */
                         abort = true;
 
-                        if (_systemCheckRunState != EnumSystemCheckState.ABORT)
+                        if (_systemCheckRunState != EnumSystemCheckState.Error)
                         {
                             /* Cancelled by user */
                             NotifyCbmError(-4, null);
@@ -604,7 +604,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     if (elapsedTicks > waitTime)
                     {
                         /* Execf timeout */
-                        this._systemCheckRunState = EnumSystemCheckState.ABORT;
+                        this._systemCheckRunState = EnumSystemCheckState.Error;
                         abort = true;
 
                         /* Connection Failed */
@@ -616,9 +616,9 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                 /* VP command abort */
                 if (abort == true)
                 {
-                    bool normal = (_systemCheckRunState == EnumSystemCheckState.ABORT) ? false : true;
+                    bool normal = (_systemCheckRunState == EnumSystemCheckState.Error) ? false : true;
 
-                    _systemCheckRunState = EnumSystemCheckState.EXEC_ABORT;
+                    _systemCheckRunState = EnumSystemCheckState.Stopping;
 
                     lock (_cbmDevice)
                     {
@@ -632,7 +632,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
 
                         while (true)
                         {
-                            if (_systemCheckRunState == EnumSystemCheckState.ABORT)
+                            if (_systemCheckRunState == EnumSystemCheckState.Error)
                             {
                                 break;
                             }
@@ -654,7 +654,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                             int elapsedTicks = (nowTicks >= stopTicks) ? nowTicks - stopTicks : int.MaxValue - stopTicks + nowTicks;
                             if (elapsedTicks > waitTime)
                             {
-                                this._systemCheckRunState = EnumSystemCheckState.ABORT;
+                                this._systemCheckRunState = EnumSystemCheckState.Error;
                             }
 
                             Thread.Sleep(500);
@@ -662,16 +662,16 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     }
                     else
                     {
-                        this._systemCheckRunState = EnumSystemCheckState.ABORT;
+                        this._systemCheckRunState = EnumSystemCheckState.Error;
                     }
 
-                    if ((normal == true) && (_systemCheckRunState == EnumSystemCheckState.EXEC_ABORT))
+                    if ((normal == true) && (_systemCheckRunState == EnumSystemCheckState.Stopping))
                     {
-                        this._systemCheckRunState = EnumSystemCheckState.NONE;
+                        this._systemCheckRunState = EnumSystemCheckState.Idle;
                     }
                     else
                     {
-                        this._systemCheckRunState = EnumSystemCheckState.ABORT;
+                        this._systemCheckRunState = EnumSystemCheckState.Error;
                     }
 
                     return false;
@@ -713,7 +713,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
         {
             // ABORT is set before the event is signalled, so the waiting loop sees it and reports
             // code -2.
-            _systemCheckRunState = EnumSystemCheckState.ABORT;
+            _systemCheckRunState = EnumSystemCheckState.Error;
 
             /* Cancel wait */
             _systemCheckCancelEvent.Set();
@@ -725,7 +725,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
         private void InitializeSystemCheck()
         {
             // Starts idle, then restores the last saved pass/fail and date.
-            _systemCheckRunState = EnumSystemCheckState.NONE;
+            _systemCheckRunState = EnumSystemCheckState.Idle;
 
             /* Load last result */
             LoadSystemCheckLastResult();
@@ -829,7 +829,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                         switch (vpResult)
                         {
                             case 1:     /* main check item */
-                                if ((flag & FlagSystemCheckReportType.FLAG_TYPE_MAIN_CHECK_ITEMS) == FlagSystemCheckReportType.FLAG_TYPE_MAIN_CHECK_ITEMS)
+                                if ((flag & FlagSystemCheckReportType.UnitCheck) == FlagSystemCheckReportType.UnitCheck)
                                 {
                                     /* add */
                                     SystemCheckResultItem item = new SystemCheckResultItem();
@@ -845,7 +845,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                                 break;
 
                             case 2:     /* main check item(amp) */
-                                if ((flag & FlagSystemCheckReportType.FLAG_TYPE_MAIN_CHECK_ITEMS_AMP) == FlagSystemCheckReportType.FLAG_TYPE_MAIN_CHECK_ITEMS_AMP)
+                                if ((flag & FlagSystemCheckReportType.Detail) == FlagSystemCheckReportType.Detail)
                                 {
                                     /* add */
                                     SystemCheckResultItem item = new SystemCheckResultItem();
@@ -861,7 +861,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                                 break;
 
                             case 3:     /* leak check item */
-                                if ((flag & FlagSystemCheckReportType.FLAG_TYPE_LEAK_CHECK_ITEMS) == FlagSystemCheckReportType.FLAG_TYPE_LEAK_CHECK_ITEMS)
+                                if ((flag & FlagSystemCheckReportType.Consume) == FlagSystemCheckReportType.Consume)
                                 {
                                     /* add */
                                     SystemCheckResultItem item = new SystemCheckResultItem();
@@ -899,7 +899,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                                 break;
 
                             case 9:     /* maintenance log */
-                                if ((flag & FlagSystemCheckReportType.FLAG_TYPE_LOGS) == FlagSystemCheckReportType.FLAG_TYPE_LOGS)
+                                if ((flag & FlagSystemCheckReportType.Log) == FlagSystemCheckReportType.Log)
                                 {
                                     /* add */
                                     SystemCheckResultLogItem log = new SystemCheckResultLogItem();
@@ -912,7 +912,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                                 break;
 
                             case 10:    /* operation log */
-                                if ((flag & FlagSystemCheckReportType.FLAG_TYPE_LOGS) == FlagSystemCheckReportType.FLAG_TYPE_LOGS)
+                                if ((flag & FlagSystemCheckReportType.Log) == FlagSystemCheckReportType.Log)
                                 {
                                     SystemCheckResultLogItem log = new SystemCheckResultLogItem();
                                     log.Date = vpReport.Date;
@@ -922,7 +922,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                                 break;
 
                             case 11:    /* error log */
-                                if ((flag & FlagSystemCheckReportType.FLAG_TYPE_LOGS) == FlagSystemCheckReportType.FLAG_TYPE_LOGS)
+                                if ((flag & FlagSystemCheckReportType.Log) == FlagSystemCheckReportType.Log)
                                 {
                                     SystemCheckResultLogItem log = new SystemCheckResultLogItem();
                                     log.Date = vpReport.Date;
@@ -932,7 +932,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                                 break;
 
                             case 12:    /* Wave Check */
-                                if ((flag & FlagSystemCheckReportType.FLAG_TYPE_WAVECHECK) == FlagSystemCheckReportType.FLAG_TYPE_WAVECHECK)
+                                if ((flag & FlagSystemCheckReportType.WaveCheck) == FlagSystemCheckReportType.WaveCheck)
                                 {
                                     /* add */
                                     SystemCheckResultItem item = new SystemCheckResultItem();
@@ -952,7 +952,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                                 break;
 
                             case 22:    /* Wave Check */
-                                if ((flag & FlagSystemCheckReportType.FLAG_TYPE_WAVECHECK) == FlagSystemCheckReportType.FLAG_TYPE_WAVECHECK)
+                                if ((flag & FlagSystemCheckReportType.WaveCheck) == FlagSystemCheckReportType.WaveCheck)
                                 {
                                     /* add */
                                     SystemCheckResultItem item = new SystemCheckResultItem();
@@ -973,7 +973,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                                 break;
 
                             case 13:
-                                if ((flag & FlagSystemCheckReportType.FLAG_TYPE_WAVECHECK) == FlagSystemCheckReportType.FLAG_TYPE_WAVECHECK)
+                                if ((flag & FlagSystemCheckReportType.WaveCheck) == FlagSystemCheckReportType.WaveCheck)
                                 {
                                     /* Wave name */
                                     WavelengthCheckItem waveItem = new WavelengthCheckItem();
@@ -986,7 +986,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                                 break;
 
                             case 14:
-                                if ((flag & FlagSystemCheckReportType.FLAG_TYPE_WAVECHECK) == FlagSystemCheckReportType.FLAG_TYPE_WAVECHECK)
+                                if ((flag & FlagSystemCheckReportType.WaveCheck) == FlagSystemCheckReportType.WaveCheck)
                                 {
                                     /* Wave name */
                                     WavelengthCheckItem waveItem = new WavelengthCheckItem();
@@ -999,7 +999,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                                 break;
 
                             case 15:
-                                if ((flag & FlagSystemCheckReportType.FLAG_TYPE_WAVECHECK) == FlagSystemCheckReportType.FLAG_TYPE_WAVECHECK)
+                                if ((flag & FlagSystemCheckReportType.WaveCheck) == FlagSystemCheckReportType.WaveCheck)
                                 {
                                     /* Wave name */
                                     WavelengthCheckItem waveItem = new WavelengthCheckItem();
@@ -1012,7 +1012,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                                 break;
 
                             case 16:
-                                if ((flag & FlagSystemCheckReportType.FLAG_TYPE_WAVECHECK) == FlagSystemCheckReportType.FLAG_TYPE_WAVECHECK)
+                                if ((flag & FlagSystemCheckReportType.WaveCheck) == FlagSystemCheckReportType.WaveCheck)
                                 {
                                     /* Wave name */
                                     WavelengthCheckItem waveItem = new WavelengthCheckItem();
@@ -1025,7 +1025,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                                 break;
 
                             case 19:    /* Blank line */
-                                if ((flag & FlagSystemCheckReportType.FLAG_TYPE_MAIN_CHECK_ITEMS) == FlagSystemCheckReportType.FLAG_TYPE_MAIN_CHECK_ITEMS)
+                                if ((flag & FlagSystemCheckReportType.UnitCheck) == FlagSystemCheckReportType.UnitCheck)
                                 {
                                     /* Blank line */
                                     SystemCheckResultItem item = new SystemCheckResultItem();
@@ -1047,7 +1047,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     // Validation entries come only from here.
                     if (checkedDevice.CH == 0)
                     {
-                        if ((flag & FlagSystemCheckReportType.FLAG_TYPE_LOGS) == FlagSystemCheckReportType.FLAG_TYPE_LOGS)
+                        if ((flag & FlagSystemCheckReportType.Log) == FlagSystemCheckReportType.Log)
                         {
                             this.CreateSystemCheckResultLogs(0, logList_Validation);
                             this.CreateSystemCheckResultLogs(1, logList_Maintenance);

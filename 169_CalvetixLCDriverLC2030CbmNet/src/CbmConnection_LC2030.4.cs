@@ -31,10 +31,10 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                 if (waitResult == 1)
                 {
                     // A start request while a purge is RUNNING is ignored rather than queued.
-                    if (this._autoPurge.State != EnumAutoPurgeRunState.RUNNING)
+                    if (this._autoPurge.State != EnumAutoPurgeRunState.Run)
                     {
                         // 実行中でない場合
-                        this.NotifyCbmError((int)AutoPurgeCancelResult.CANCEL_ALL_THREAD, null);
+                        this.NotifyCbmError((int)CbmError.ERRORCODE_AUTOPURGE_STARTED, null);
 
                         this.DoPreAutoPurgePhase();
 
@@ -45,7 +45,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                         if (result != 0)
                         {
                             // 設定失敗の場合
-                            this.DoPostAutoPurgePhase(EnumAutoPurgeRunState.ERROR);
+                            this.DoPostAutoPurgePhase(EnumAutoPurgeRunState.Error);
                             // After a failed setup the post phase still runs with ERROR, and the
                             // thread goes back to waiting.
                             continue;
@@ -56,7 +56,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                         result = this.StartAutoPurge();
                         if (result != 0)
                         {
-                            this.DoPostAutoPurgePhase(EnumAutoPurgeRunState.ERROR);
+                            this.DoPostAutoPurgePhase(EnumAutoPurgeRunState.Error);
                         }
                         else
                         {
@@ -84,7 +84,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
         /// <summary>自動パージのセットアップ処理</summary>
         private int SetupAutoPurge()
         {
-            int ret = (int)ComCmdError.SUCCESS;
+            int ret = (int)CRError.S_OK;
             AutoPurgeMethodData method = this._autoPurge.Method;
             if (method == null) return -1;
             // Slots 0..3 are the pump lines. Their purge time is sent before the line is marked
@@ -138,14 +138,14 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     {
                         return ret;
                     }
-                    this._autoPurge.Status.LineStatus[i] = EnumAutoPurgeStatus.READY;
+                    this._autoPurge.Status.LineStatus[i] = EnumAutoPurgeStatus.Wait;
                     this._autoPurge.Status.LineProgress[i] = 0;
                 }
                 else
                 {
                     // An unused line that was RESERVED gets its progress set to the start index,
                     // so its display does not look like a purge that is waiting to run.
-                    if (this._autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.RESERVED)
+                    if (this._autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.None)
                     {
                         this._autoPurge.Status.LineProgress[i] = FLOWPROGRAM_START_INDEX;
                     }
@@ -159,7 +159,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                 {
                     lock (this._cbmDevice)
                     {
-                        ret = this._cbmCommand.Set("PRGTR0", method.SamplerPurgeTime[3]);
+                        ret = this._cbmCommand.Set("PRGTR0", (float)method.SamplerPurgeTime[3]);
                     }
                     if (ret != 0)
                     { 
@@ -167,7 +167,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     }
                     lock (this._cbmDevice)
                     {
-                        ret = this._cbmCommand.Set("PRGTR1", method.SamplerPurgeTime[1]);
+                        ret = this._cbmCommand.Set("PRGTR1", (float)method.SamplerPurgeTime[1]);
                     }
                     if (ret != 0) 
                     { 
@@ -175,25 +175,25 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     }
                     lock (this._cbmDevice)
                     {
-                        ret = this._cbmCommand.Set("PRGTR2", method.SamplerPurgeTime[2]);
+                        ret = this._cbmCommand.Set("PRGTR2", (float)method.SamplerPurgeTime[2]);
                     }
                     if (ret != 0) 
                     { 
                         return ret; 
                     }
-                    this._autoPurge.Status.SamplerStatus[0] = EnumAutoPurgeStatus.READY;
-                    this._autoPurge.Status.SamplerStatus[1] = EnumAutoPurgeStatus.READY;
-                    this._autoPurge.Status.SamplerStatus[2] = EnumAutoPurgeStatus.READY;
+                    this._autoPurge.Status.SamplerStatus[0] = EnumAutoPurgeStatus.Wait;
+                    this._autoPurge.Status.SamplerStatus[1] = EnumAutoPurgeStatus.Wait;
+                    this._autoPurge.Status.SamplerStatus[2] = EnumAutoPurgeStatus.Wait;
                     // The fourth sampler slot is marked READY only when RNSDSOL is 0; otherwise it
                     // keeps its previous state.
                     if (this._ltbl.Par2.RNSDSOL == 0)
                     {
-                        this._autoPurge.Status.SamplerStatus[3] = EnumAutoPurgeStatus.READY;
+                        this._autoPurge.Status.SamplerStatus[3] = EnumAutoPurgeStatus.Wait;
                     }
                 }
                 // The sampler line is marked READY even when the rinse type is not 2, so
                 // StartAutoPurge still starts the sampler purge.
-                this._autoPurge.Status.LineStatus[4] = EnumAutoPurgeStatus.READY;
+                this._autoPurge.Status.LineStatus[4] = EnumAutoPurgeStatus.Wait;
                 this._autoPurge.Status.LineProgress[4] = 0;
             }
             if (method.InitConc == true)
@@ -203,14 +203,14 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     ret = this._cbmCommand.Set("DPURG.I", method.InitConcTime);
                 }
                 if (ret != 0) { return ret; }
-                this._autoPurge.Status.LineStatus[5] = EnumAutoPurgeStatus.READY;
+                this._autoPurge.Status.LineStatus[5] = EnumAutoPurgeStatus.Wait;
                 this._autoPurge.Status.LineProgress[5] = 0;
             }
             // A zero or negative wait time skips warm-up entirely. Slot 6 then stays out of READY,
             // and ProcessAutoPurge does not enter the flow-up wait.
             if (method.WaitTime > 0)
             {
-                this._autoPurge.Status.LineStatus[6] = EnumAutoPurgeStatus.READY;
+                this._autoPurge.Status.LineStatus[6] = EnumAutoPurgeStatus.Wait;
                 this._autoPurge.Status.LineProgress[6] = 0;
             }
             else
@@ -220,13 +220,13 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             if (method.RIDetectorA_ExecutePurge == true)
             {
                 this.SetRIDAutoPurgeTime(0, method.RIDetectorA_PurgeTime);
-                this._autoPurge.Status.LineStatus[7] = EnumAutoPurgeStatus.READY;
+                this._autoPurge.Status.LineStatus[7] = EnumAutoPurgeStatus.Wait;
                 this._autoPurge.Status.LineProgress[7] = 0;
             }
             if (method.RIDetectorB_ExecutePurge == true)
             {
                 this.SetRIDAutoPurgeTime(1, method.RIDetectorB_PurgeTime);
-                this._autoPurge.Status.LineStatus[8] = EnumAutoPurgeStatus.READY;
+                this._autoPurge.Status.LineStatus[8] = EnumAutoPurgeStatus.Wait;
                 this._autoPurge.Status.LineProgress[8] = 0;
             }
             // Holds the result of the last command sent. The detector steps above do not change
@@ -236,7 +236,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
         /// <summary>自動パージ開始処理</summary>
         private int StartAutoPurge()
         {
-            int ret = (int)ComCmdError.SUCCESS;
+            int ret = (int)CRError.S_OK;
             AutoPurgeMethodData method = this._autoPurge.Method;
             if (method == null) 
             { 
@@ -246,7 +246,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             {
                 // Only lines that setup marked READY get PPURGE with their line code; failure of
                 // any command stops the start and is reported as an error.
-                if (this._autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.READY)
+                if (this._autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.Wait)
                 {
                     lock (this._cbmDevice)
                     {
@@ -258,7 +258,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     }
                 }
             }
-            if (this._autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.READY)
+            if (this._autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Wait)
             {
                 lock (this._cbmDevice)
                 {
@@ -269,7 +269,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     return ret; 
                 }
             }
-            if (this._autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.READY)
+            if (this._autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.Wait)
             {
                 lock (this._cbmDevice)
                 {
@@ -297,7 +297,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                 {
                     if (isError == true) // ステータスの取得に失敗し、かつエラーだった場合
                     {
-                        return EnumAutoPurgeRunState.ERROR;
+                        return EnumAutoPurgeRunState.Error;
                     }
                     else
                     {
@@ -329,11 +329,11 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                 }
                 catch
                 {
-                    return EnumAutoPurgeRunState.ERROR;
+                    return EnumAutoPurgeRunState.Error;
                 }
             }
             // 立ち上げ待ち開始
-            if (this._autoPurge.Status.LineStatus[6] == EnumAutoPurgeStatus.READY)
+            if (this._autoPurge.Status.LineStatus[6] == EnumAutoPurgeStatus.Wait)
             {
                 int ret = 0;
                 // 2秒待ち
@@ -342,7 +342,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                 // the wait loops rely on start and now both lying in 0..int.MaxValue.
                 this._autoPurge.CurrentStartTime = System.Environment.TickCount & int.MaxValue;
                 this._autoPurge.CurrentElapsedTime = 0;
-                this._autoPurge.Status.LineStatus[6] = EnumAutoPurgeStatus.PROCESSING;
+                this._autoPurge.Status.LineStatus[6] = EnumAutoPurgeStatus.Purging;
                 // ポンプオフ状態で立ち上げ待ちに入った場合は、立ち上げ待ち後にポンプオフに戻す
                 bool prePumpOn = this.PumpOn;
                 lock (this._cbmDevice)
@@ -378,7 +378,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                             {
                                 // During warm-up only a whole cancel or a warm-up cancel ends the
                                 // wait. Other requests are taken out of the queue and dropped.
-                                if (item == (int)AutoPurgeCancelResult.CANCEL_ALL_LINE || item == (int)EnumAutoPurgeLineNumber.WARMUP_LINE)
+                                if (item == (int)AutoPurgeLine.ALL_LINE || item == (int)AutoPurgeLine.WARMUP)
                                 {
                                     canceled = true;
                                     this.DoCancelAutoPurge(item);
@@ -408,7 +408,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                         this.UpdateAutoPurgeStatus(ref isError);
                         if (isError == true)
                         {
-                            return EnumAutoPurgeRunState.ERROR;
+                            return EnumAutoPurgeRunState.Error;
                         }
                     }
                 }
@@ -432,32 +432,32 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                 }
                 if (canceled == false)
                 {
-                    this._autoPurge.Status.LineStatus[6] = EnumAutoPurgeStatus.COMPLETED;
+                    this._autoPurge.Status.LineStatus[6] = EnumAutoPurgeStatus.Done;
                 }
                 else
                 {
-                    this._autoPurge.Status.LineStatus[6] = EnumAutoPurgeStatus.CANCELED;
+                    this._autoPurge.Status.LineStatus[6] = EnumAutoPurgeStatus.Cancel;
                 }
                 if (ret != 0)
                 {
-                    return EnumAutoPurgeRunState.ERROR;
+                    return EnumAutoPurgeRunState.Error;
                 }
             }
             // RIDパージ
-            if (this._autoPurge.Status.LineStatus[7] == EnumAutoPurgeStatus.READY)
+            if (this._autoPurge.Status.LineStatus[7] == EnumAutoPurgeStatus.Wait)
             {
                 // The RID A result is checked only for ERROR, so a cancelled A still goes on to B.
                 // The flag keeps B from switching the pump on again.
                 EnumAutoPurgeRunState ret = this.ProcessRIDAutoPurge(method, 0, ref isPumpOnForRIDAutopurge);
-                if (ret == EnumAutoPurgeRunState.ERROR)
+                if (ret == EnumAutoPurgeRunState.Error)
                 {
                     return ret;
                 }
             }
-            if (this._autoPurge.Status.LineStatus[8] == EnumAutoPurgeStatus.READY)
+            if (this._autoPurge.Status.LineStatus[8] == EnumAutoPurgeStatus.Wait)
             {
                 EnumAutoPurgeRunState ret = this.ProcessRIDAutoPurge(method, 1, ref isPumpOnForRIDAutopurge);
-                if (ret == EnumAutoPurgeRunState.ERROR)
+                if (ret == EnumAutoPurgeRunState.Error)
                 {
                     return ret;
                 }
@@ -467,7 +467,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             this.UpdateAutoPurgeStatus(ref isError);
             if (isError == true)
             {
-                return EnumAutoPurgeRunState.ERROR;
+                return EnumAutoPurgeRunState.Error;
             }
 
             // ステータス確認。
@@ -476,7 +476,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             // reported as CANCELED.
             for (int i = 0; i < 9; i++)
             {
-                if (this._autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.COMPLETED)
+                if (this._autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.Done)
                 {
                     isPurged = true;
                     break;
@@ -521,11 +521,11 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             }
             if (isPurged == true)
             {
-                return EnumAutoPurgeRunState.NORMAL;
+                return EnumAutoPurgeRunState.Done;
             }
             else
             {
-                return EnumAutoPurgeRunState.CANCELED;
+                return EnumAutoPurgeRunState.Cancel;
             }
         }
         /// <summary>RIDオートパージ処理</summary>
@@ -540,7 +540,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             this._autoPurge.CurrentStartTime = System.Environment.TickCount & int.MaxValue;
             this._autoPurge.CurrentElapsedTime = 0;
             bool canceled = false;
-            int[] detLineIndex = { (int)EnumAutoPurgeLineNumber.RIDA_PURGE_LINE, (int)EnumAutoPurgeLineNumber.RIDB_PURGE_LINE };
+            int[] detLineIndex = { (int)AutoPurgeLine.RIDA, (int)AutoPurgeLine.RIDB };
             string[] ridAutopurgeCommand = { "ARIDPRG", "BRIDPRG" };
             int[] normalCalTime = { method.RIDetectorA_PurgeTime, method.RIDetectorB_PurgeTime };
             // Flow and pump are set up only for the first detector. The flag is set even when pump
@@ -583,7 +583,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                 result = this._cbmCommand.Set(ridAutopurgeCommand[detIndex], 1);
                 // The line is marked PROCESSING even if the command failed. In that case the wait
                 // is skipped, the line becomes COMPLETED, and ERROR is returned at the end.
-                this._autoPurge.Status.LineStatus[detLineIndex[detIndex]] = EnumAutoPurgeStatus.PROCESSING;
+                this._autoPurge.Status.LineStatus[detLineIndex[detIndex]] = EnumAutoPurgeStatus.Purging;
             }
             if (result == 0)
             {
@@ -604,7 +604,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                         {
                             // Only a whole cancel or a cancel of this detector's line stops the
                             // wait.
-                            if (item == (int)AutoPurgeCancelResult.CANCEL_ALL_LINE || item == (int)detLineIndex[detIndex])
+                            if (item == (int)AutoPurgeLine.ALL_LINE || item == (int)detLineIndex[detIndex])
                             {
                                 canceled = true;
                                 this.DoCancelAutoPurge(item);
@@ -632,32 +632,32 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     this.UpdateAutoPurgeStatus(ref isError);
                     if (isError == true)
                     {
-                        return EnumAutoPurgeRunState.ERROR;
+                        return EnumAutoPurgeRunState.Error;
                     }
                 }
             }
             if (canceled == true)
             {
                 this.CancelRIDAutoPurge(detIndex);
-                this._autoPurge.Status.LineStatus[detLineIndex[detIndex]] = EnumAutoPurgeStatus.CANCELED;
+                this._autoPurge.Status.LineStatus[detLineIndex[detIndex]] = EnumAutoPurgeStatus.Cancel;
                 // RIDAutopurgeオフコマンドを送信
                 this._cbmCommand.Set(ridAutopurgeCommand[detIndex], 0);
                 this.SetPumpOn(false);
-                ret = EnumAutoPurgeRunState.CANCELED;
+                ret = EnumAutoPurgeRunState.Cancel;
             }
             else
             {
                 // PROCESSING->COMPLETED
-                if (this._autoPurge.Status.LineStatus[detLineIndex[detIndex]] == EnumAutoPurgeStatus.PROCESSING)
+                if (this._autoPurge.Status.LineStatus[detLineIndex[detIndex]] == EnumAutoPurgeStatus.Purging)
                 {
-                    this._autoPurge.Status.LineStatus[detLineIndex[detIndex]] = EnumAutoPurgeStatus.COMPLETED;
+                    this._autoPurge.Status.LineStatus[detLineIndex[detIndex]] = EnumAutoPurgeStatus.Done;
                 }
-                ret = EnumAutoPurgeRunState.NORMAL;
+                ret = EnumAutoPurgeRunState.Done;
             }
             lock (this._cbmDevice)
             {
                 // RIDBのパージが控えていない場合はポンプオフしてフローを元に戻す
-                if (this._autoPurge.Status.LineStatus[detLineIndex[1]] != EnumAutoPurgeStatus.READY)
+                if (this._autoPurge.Status.LineStatus[detLineIndex[1]] != EnumAutoPurgeStatus.Wait)
                 {
                     this.SetPumpOn(false);
                     // フローを元に戻す
@@ -674,7 +674,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
 
             if (result != 0)
             {
-                return EnumAutoPurgeRunState.ERROR;
+                return EnumAutoPurgeRunState.Error;
             }
 
             return ret;
@@ -682,16 +682,16 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
         /// <summary>自動パージキャンセル処理</summary>
         private int DoCancelAutoPurge(int line)
         {
-            int ret = (int)ComCmdError.SUCCESS;
+            int ret = (int)CRError.S_OK;
             switch (line)
             {
                 // A whole cancel clears warm-up too. Every device-line cancel also cancels the
                 // pending warm-up.
-                case (int)AutoPurgeCancelResult.CANCEL_ALL_LINE: // 全体キャンセル
+                case (int)AutoPurgeLine.ALL_LINE: // 全体キャンセル
                     ret = this.CancelAllLine();
                     CancelWarmUp();
                     break;
-                case (int)AutoPurgeCancelResult.CANCEL_SAMPLER_LINE: // サンプラスキップ要求
+                case (int)AutoPurgeLine.AS_SKIP: // サンプラスキップ要求
                     lock (this._cbmDevice)
                     {
                         this.NotifySamplerLineSkip();
@@ -699,28 +699,28 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     }
                     CancelWarmUp();
                     break;
-                case (int)EnumAutoPurgeLineNumber.PUMP_LINE_A:
-                case (int)EnumAutoPurgeLineNumber.PUMP_LINE_B:
-                case (int)EnumAutoPurgeLineNumber.PUMP_LINE_C:
-                case (int)EnumAutoPurgeLineNumber.PUMP_LINE_D:
+                case (int)AutoPurgeLine.LINE1:
+                case (int)AutoPurgeLine.LINE2:
+                case (int)AutoPurgeLine.LINE3:
+                case (int)AutoPurgeLine.LINE4:
                     ret = this.CancelPumpLine(line);
                     CancelWarmUp();
                     break;
-                case (int)EnumAutoPurgeLineNumber.SIL_PURGE_LINE:
+                case (int)AutoPurgeLine.SAMPLER:
                     ret = this.CancelSamplerLine(line);
                     CancelWarmUp();
                     break;
-                case (int)EnumAutoPurgeLineNumber.INITCONC_LINE:
+                case (int)AutoPurgeLine.INITCONC:
                     ret = this.CancelInitConc();
                     CancelWarmUp();
                     break;
-                case (int)EnumAutoPurgeLineNumber.WARMUP_LINE:
+                case (int)AutoPurgeLine.WARMUP:
                     CancelWarmUp();
                     break;
-                case (int)EnumAutoPurgeLineNumber.RIDA_PURGE_LINE:
+                case (int)AutoPurgeLine.RIDA:
                     CancelRIDAutoPurge(0);
                     break;
-                case (int)EnumAutoPurgeLineNumber.RIDB_PURGE_LINE:
+                case (int)AutoPurgeLine.RIDB:
                     CancelRIDAutoPurge(1);
                     break;
                 default:
@@ -731,7 +731,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
         /// <summary>ライン毎のパージキャンセル処理：全体のキャンセル</summary>
         private int CancelAllLine()
         {
-            int ret = (int)ComCmdError.SUCCESS;
+            int ret = (int)CRError.S_OK;
             lock (this._cbmDevice)
             {
                 // PPURGE 0 stops all pump lines. The status arrays change only when the device
@@ -742,27 +742,27 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             {
                 for (int i = 0; i < 9; i++)
                 {
-                    if (this._autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.READY || this._autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.PROCESSING)
+                    if (this._autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.Wait || this._autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.Purging)
                     {
-                        this._autoPurge.Status.LineStatus[i] = EnumAutoPurgeStatus.CANCELED;
+                        this._autoPurge.Status.LineStatus[i] = EnumAutoPurgeStatus.Cancel;
                     }
                 }
                 for (int i = 0; i < 4; i++)
                 {
-                    if (this._autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.READY || this._autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.PROCESSING)
+                    if (this._autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.Wait || this._autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.Purging)
                     {
-                        this._autoPurge.Status.SamplerStatus[i] = EnumAutoPurgeStatus.CANCELED;
+                        this._autoPurge.Status.SamplerStatus[i] = EnumAutoPurgeStatus.Cancel;
                     }
                 }
             }
-            this.NotifyCbmError((int)AutoPurgeCancelResult.CANCEL_AUTOPURGE_ALL_LINE, null);
+            this.NotifyCbmError((int)CbmError.ERRORCODE_AUTOPURGE_CANCELED_ALL, null);
             return ret;
         }
         /// <summary>ライン毎のパージキャンセル処理：ポンプライン</summary>
         private int CancelPumpLine(int line)
         {
-            int ret = (int)ComCmdError.SUCCESS;
-            if (this._autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.READY || this._autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.PROCESSING)
+            int ret = (int)CRError.S_OK;
+            if (this._autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.Wait || this._autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.Purging)
             {
                 lock (this._cbmDevice)
                 {
@@ -772,21 +772,21 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                 }
                 if (ret == 0)
                 {
-                    this._autoPurge.Status.LineStatus[line] = EnumAutoPurgeStatus.CANCELED;
+                    this._autoPurge.Status.LineStatus[line] = EnumAutoPurgeStatus.Cancel;
                 }
                 switch (line)
                 {
-                    case (int)EnumAutoPurgeLineNumber.PUMP_LINE_A:
-                        this.NotifyCbmError((int)AutoPurgeCancelResult.CANCEL_AUTOPURGE_LINE_A, null);
+                    case (int)AutoPurgeLine.LINE1:
+                        this.NotifyCbmError((int)CbmError.ERRORCODE_AUTOPURGE_CANCELED_1ST_LINE, null);
                         break;
-                    case (int)EnumAutoPurgeLineNumber.PUMP_LINE_B:
-                        this.NotifyCbmError((int)AutoPurgeCancelResult.CANCEL_AUTOPURGE_LINE_B, null);
+                    case (int)AutoPurgeLine.LINE2:
+                        this.NotifyCbmError((int)CbmError.ERRORCODE_AUTOPURGE_CANCELED_2ND_LINE, null);
                         break;
-                    case (int)EnumAutoPurgeLineNumber.PUMP_LINE_C:
-                        this.NotifyCbmError((int)AutoPurgeCancelResult.CANCEL_AUTOPURGE_LINE_C, null);
+                    case (int)AutoPurgeLine.LINE3:
+                        this.NotifyCbmError((int)CbmError.ERRORCODE_AUTOPURGE_CANCELED_3RD_LINE, null);
                         break;
-                    case (int)EnumAutoPurgeLineNumber.PUMP_LINE_D:
-                        this.NotifyCbmError((int)AutoPurgeCancelResult.CANCEL_AUTOPURGE_LINE_D, null);
+                    case (int)AutoPurgeLine.LINE4:
+                        this.NotifyCbmError((int)CbmError.ERRORCODE_AUTOPURGE_CANCELED_4TH_LINE, null);
                         break;
                     default:
                         break;
@@ -797,12 +797,12 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
         /// <summary>ライン毎のパージキャンセル処理：サンプラライン</summary>
         private int CancelSamplerLine(int line)
         {
-            int ret = (int)ComCmdError.SUCCESS;
-            if (this._autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.READY || this._autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.PROCESSING)
+            int ret = (int)CRError.S_OK;
+            if (this._autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Wait || this._autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Purging)
             {
                 // An active SIL-30A sampler is stopped with IPURGE. Other samplers, and a sampler
                 // line still READY, get SIL.APG again.
-                if (this._autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.PROCESSING)
+                if (this._autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Purging)
                 {
                     if (LCID.IsSIL30A(this._componentConfig.Sampler.ID))
                     {
@@ -830,24 +830,24 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                 {
                     for (int i = 0; i < 4; i++)
                     {
-                        if (this._autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.READY || this._autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.PROCESSING)
+                        if (this._autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.Wait || this._autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.Purging)
                         {
-                            this._autoPurge.Status.SamplerStatus[i] = EnumAutoPurgeStatus.CANCELED;
+                            this._autoPurge.Status.SamplerStatus[i] = EnumAutoPurgeStatus.Cancel;
                         }
                     }
                     // The line index passed in is SIL_PURGE_LINE, the same slot as index 4 tested
                     // above.
-                    this._autoPurge.Status.LineStatus[line] = EnumAutoPurgeStatus.CANCELED;
+                    this._autoPurge.Status.LineStatus[line] = EnumAutoPurgeStatus.Cancel;
                 }
-                this.NotifyCbmError((int)AutoPurgeCancelResult.CANCEL_AUTOPURGE_SAMPLER_LINE, null);
+                this.NotifyCbmError((int)CbmError.ERRORCODE_AUTOPURGE_CANCELED_SAMPLER, null);
             }
             return ret;
         }
         /// <summary>ライン毎のパージキャンセル処理：初期濃度高速化ライン</summary>
         private int CancelInitConc()
         {
-            int ret = (int)ComCmdError.SUCCESS;
-            if (this._autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.READY || this._autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.PROCESSING)
+            int ret = (int)CRError.S_OK;
+            if (this._autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.Wait || this._autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.Purging)
             {
                 lock (this._cbmDevice)
                 {
@@ -855,30 +855,30 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                 }
                 if (ret == 0)
                 {
-                    this._autoPurge.Status.LineStatus[5] = EnumAutoPurgeStatus.CANCELED;
+                    this._autoPurge.Status.LineStatus[5] = EnumAutoPurgeStatus.Cancel;
                 }
-                this.NotifyCbmError((int)AutoPurgeCancelResult.CANCEL_AUTOPURGE_INITCONC_LINE, null);
+                this.NotifyCbmError((int)CbmError.ERRORCODE_AUTOPURGE_CANCELED_INITCONC, null);
             }
             return ret;
         }
         /// <summary>ライン毎のパージキャンセル処理：送液立ち上げ待ち</summary>
         private void CancelWarmUp()
         {
-            if (this._autoPurge.Status.LineStatus[6] == EnumAutoPurgeStatus.READY || this._autoPurge.Status.LineStatus[6] == EnumAutoPurgeStatus.PROCESSING)
+            if (this._autoPurge.Status.LineStatus[6] == EnumAutoPurgeStatus.Wait || this._autoPurge.Status.LineStatus[6] == EnumAutoPurgeStatus.Purging)
             {
-                this._autoPurge.Status.LineStatus[6] = EnumAutoPurgeStatus.CANCELED;
-                this.NotifyCbmError((int)AutoPurgeCancelResult.CANCEL_AUTOPURGE_WARMUP_LINE, null);
+                this._autoPurge.Status.LineStatus[6] = EnumAutoPurgeStatus.Cancel;
+                this.NotifyCbmError((int)CbmError.ERRORCODE_AUTOPURGE_CANCELED_WARMUP, null);
             }
         }
         /// <summary>ライン毎のパージキャンセル処理：RIDA/RIDBパージ</summary>
         private void CancelRIDAutoPurge(int detIndex)
         {
-            int[] detLineIndex = { (int)EnumAutoPurgeLineNumber.RIDA_PURGE_LINE, (int)EnumAutoPurgeLineNumber.RIDB_PURGE_LINE };
-            int[] detCancelResult = { (int)AutoPurgeCancelResult.CANCEL_RID_AUTOPURGE_A_LINE, (int)AutoPurgeCancelResult.CANCEL_RID_AUTOPURGE_B_LINE };
+            int[] detLineIndex = { (int)AutoPurgeLine.RIDA, (int)AutoPurgeLine.RIDB };
+            int[] detCancelResult = { (int)CbmError.ERRORCODE_AUTOPURGE_CANCELED_RID_A_AUTOPURGE, (int)CbmError.ERRORCODE_AUTOPURGE_CANCELED_RID_B_AUTOPURGE };
             // Only READY or PROCESSING lines change, so repeated cancels notify only once.
-            if (this._autoPurge.Status.LineStatus[detLineIndex[detIndex]] == EnumAutoPurgeStatus.READY || this._autoPurge.Status.LineStatus[detLineIndex[detIndex]] == EnumAutoPurgeStatus.PROCESSING)
+            if (this._autoPurge.Status.LineStatus[detLineIndex[detIndex]] == EnumAutoPurgeStatus.Wait || this._autoPurge.Status.LineStatus[detLineIndex[detIndex]] == EnumAutoPurgeStatus.Purging)
             {
-                this._autoPurge.Status.LineStatus[detLineIndex[detIndex]] = EnumAutoPurgeStatus.CANCELED;
+                this._autoPurge.Status.LineStatus[detLineIndex[detIndex]] = EnumAutoPurgeStatus.Cancel;
                 this.NotifyCbmError((int)detCancelResult[detIndex], null);
             }
         }

@@ -17,17 +17,17 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             // checks run in the order injector, needle, syringe line, common, so only the first
             // executing sampler step is reported.
             if ((from state in _autoPurge.Status.LineStatus
-                 where state == EnumAutoPurgeStatus.EXECUTING
+                 where state == EnumAutoPurgeStatus.Purging
                  select state).Count() == 0)
             {
                 return;
             }
 
-            if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.EXECUTING)
+            if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.Purging)
             {
                 NotifyCbmError(-14, null);
             }
-            else if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.EXECUTING)
+            else if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.Purging)
             {
                 if (_autoPurge.Method.SamplerRinseType == 2)
                 {
@@ -38,7 +38,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     NotifyCbmError(-15, null);
                 }
             }
-            else if (_autoPurge.Status.SamplerStatus[1] == EnumAutoPurgeStatus.EXECUTING)
+            else if (_autoPurge.Status.SamplerStatus[1] == EnumAutoPurgeStatus.Purging)
             {
                 if (_autoPurge.Method.SamplerRinsingPortSolution == 1)
                 {
@@ -49,7 +49,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     NotifyCbmError(-16, null);
                 }
             }
-            else if (_autoPurge.Status.SamplerStatus[2] == EnumAutoPurgeStatus.EXECUTING)
+            else if (_autoPurge.Status.SamplerStatus[2] == EnumAutoPurgeStatus.Purging)
             {
                 if (_autoPurge.Method.SamplerRinsingPortSolution == 1)
                 {
@@ -71,7 +71,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
 
             _autoPurge.InitializeStatus();
 
-            _autoPurge.State = EnumAutoPurgeRunState.EXECUTE;
+            _autoPurge.State = EnumAutoPurgeRunState.Run;
         }
 
         private void DoPostAutoPurgePhase(EnumAutoPurgeRunState state)
@@ -86,11 +86,11 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                 KeyLock = false;
             }
 
-            if (state == EnumAutoPurgeRunState.END)
+            if (state == EnumAutoPurgeRunState.Done)
             {
                 NotifyCbmError(-7, null);
             }
-            if (state == EnumAutoPurgeRunState.CANCEL)
+            if (state == EnumAutoPurgeRunState.Error)
             {
                 NotifyCbmError(-6, null);
             }
@@ -179,14 +179,14 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     if (IsStagedMethod == false && ((status2 & status) != 0))
                     {
                         // 実行中
-                        if (_autoPurge.Status.LineStatus[index] == EnumAutoPurgeStatus.STANDBY)
+                        if (_autoPurge.Status.LineStatus[index] == EnumAutoPurgeStatus.Wait)
                         {
                             _autoPurge.CurrentStartTime = Environment.TickCount & int.MaxValue;
                             _autoPurge.CurrentElapsedTime = 0;
 
-                            _autoPurge.Status.LineStatus[index] = EnumAutoPurgeStatus.EXECUTING;
+                            _autoPurge.Status.LineStatus[index] = EnumAutoPurgeStatus.Purging;
                         }
-                        else if (_autoPurge.Status.LineStatus[index] == EnumAutoPurgeStatus.EXECUTING)
+                        else if (_autoPurge.Status.LineStatus[index] == EnumAutoPurgeStatus.Purging)
                         {
                             int _tick = Environment.TickCount & int.MaxValue;
 
@@ -200,14 +200,14 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     else if (IsStagedMethod == true && ((status6 & status) != 0))
                     {
                         // 実行中
-                        if (_autoPurge.Status.LineStatus[index] == EnumAutoPurgeStatus.STANDBY)
+                        if (_autoPurge.Status.LineStatus[index] == EnumAutoPurgeStatus.Wait)
                         {
                             _autoPurge.CurrentStartTime = Environment.TickCount & int.MaxValue;
                             _autoPurge.CurrentElapsedTime = 0;
 
-                            _autoPurge.Status.LineStatus[index] = EnumAutoPurgeStatus.EXECUTING;
+                            _autoPurge.Status.LineStatus[index] = EnumAutoPurgeStatus.Purging;
                         }
-                        else if (_autoPurge.Status.LineStatus[index] == EnumAutoPurgeStatus.EXECUTING)
+                        else if (_autoPurge.Status.LineStatus[index] == EnumAutoPurgeStatus.Purging)
                         {
                             int _tick = Environment.TickCount & int.MaxValue;
 
@@ -216,9 +216,9 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     }
                     else
                     {
-                        if (_autoPurge.Status.LineStatus[index] == EnumAutoPurgeStatus.EXECUTING)
+                        if (_autoPurge.Status.LineStatus[index] == EnumAutoPurgeStatus.Purging)
                         {
-                            _autoPurge.Status.LineStatus[index] = EnumAutoPurgeStatus.DONE;
+                            _autoPurge.Status.LineStatus[index] = EnumAutoPurgeStatus.Done;
                         }
                     }
                 }
@@ -252,22 +252,22 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                              (status2 & STATUS2_IPURGING_INJ) != 0)
                         {
                             // 実行中
-                            if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.STANDBY)
+                            if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.Wait)
                             {
                                 needStartTime = true;
 
-                                _autoPurge.Status.SamplerStatus[0] = EnumAutoPurgeStatus.EXECUTING;
+                                _autoPurge.Status.SamplerStatus[0] = EnumAutoPurgeStatus.Purging;
                             }
-                            else if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.EXECUTING)
+                            else if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.Purging)
                             {
                                 needUpdateTime = true;
                             }
                         }
                         else
                         {
-                            if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.EXECUTING)
+                            if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.Purging)
                             {
-                                _autoPurge.Status.SamplerStatus[0] = EnumAutoPurgeStatus.DONE;
+                                _autoPurge.Status.SamplerStatus[0] = EnumAutoPurgeStatus.Done;
                             }
                         }
                         //--------------------------
@@ -277,22 +277,22 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                              (status2 & STATUS2_IPURGING_RNS) != 0)
                         {
                             // 実行中
-                            if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.STANDBY)
+                            if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.Wait)
                             {
                                 needStartTime = true;
 
-                                _autoPurge.Status.SamplerStatus[3] = EnumAutoPurgeStatus.EXECUTING;
+                                _autoPurge.Status.SamplerStatus[3] = EnumAutoPurgeStatus.Purging;
                             }
-                            else if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.EXECUTING)
+                            else if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.Purging)
                             {
                                 needUpdateTime = true;
                             }
                         }
                         else
                         {
-                            if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.EXECUTING)
+                            if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.Purging)
                             {
-                                _autoPurge.Status.SamplerStatus[3] = EnumAutoPurgeStatus.DONE;
+                                _autoPurge.Status.SamplerStatus[3] = EnumAutoPurgeStatus.Done;
                             }
                         }
                         //--------------------------
@@ -301,22 +301,22 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                         if ((status2 & 0x10000000) == 0x10000000)
                         {
                             // 実行中
-                            if (_autoPurge.Status.SamplerStatus[1] == EnumAutoPurgeStatus.STANDBY)
+                            if (_autoPurge.Status.SamplerStatus[1] == EnumAutoPurgeStatus.Wait)
                             {
                                 needStartTime = true;
 
-                                _autoPurge.Status.SamplerStatus[1] = EnumAutoPurgeStatus.EXECUTING;
+                                _autoPurge.Status.SamplerStatus[1] = EnumAutoPurgeStatus.Purging;
                             }
-                            else if (_autoPurge.Status.SamplerStatus[1] == EnumAutoPurgeStatus.EXECUTING)
+                            else if (_autoPurge.Status.SamplerStatus[1] == EnumAutoPurgeStatus.Purging)
                             {
                                 needUpdateTime = true;
                             }
                         }
                         else
                         {
-                            if (_autoPurge.Status.SamplerStatus[1] == EnumAutoPurgeStatus.EXECUTING)
+                            if (_autoPurge.Status.SamplerStatus[1] == EnumAutoPurgeStatus.Purging)
                             {
-                                _autoPurge.Status.SamplerStatus[1] = EnumAutoPurgeStatus.DONE;
+                                _autoPurge.Status.SamplerStatus[1] = EnumAutoPurgeStatus.Done;
                             }
                         }
                         //--------------------------
@@ -325,22 +325,22 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                         if ((status2 & 0x20000000) == 0x20000000)
                         {
                             // 実行中
-                            if (_autoPurge.Status.SamplerStatus[2] == EnumAutoPurgeStatus.STANDBY)
+                            if (_autoPurge.Status.SamplerStatus[2] == EnumAutoPurgeStatus.Wait)
                             {
                                 needStartTime = true;
 
-                                _autoPurge.Status.SamplerStatus[2] = EnumAutoPurgeStatus.EXECUTING;
+                                _autoPurge.Status.SamplerStatus[2] = EnumAutoPurgeStatus.Purging;
                             }
-                            else if (_autoPurge.Status.SamplerStatus[2] == EnumAutoPurgeStatus.EXECUTING)
+                            else if (_autoPurge.Status.SamplerStatus[2] == EnumAutoPurgeStatus.Purging)
                             {
                                 needUpdateTime = true;
                             }
                         }
                         else
                         {
-                            if (_autoPurge.Status.SamplerStatus[2] == EnumAutoPurgeStatus.EXECUTING)
+                            if (_autoPurge.Status.SamplerStatus[2] == EnumAutoPurgeStatus.Purging)
                             {
-                                _autoPurge.Status.SamplerStatus[2] = EnumAutoPurgeStatus.DONE;
+                                _autoPurge.Status.SamplerStatus[2] = EnumAutoPurgeStatus.Done;
                             }
                         }
                     }
@@ -358,22 +358,22 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                         if ((status2 & STATUS2_IPURGING_RNS) != 0)
                         {
                             // 実行中
-                            if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.STANDBY)
+                            if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.Wait)
                             {
                                 needStartTime = true;
 
-                                _autoPurge.Status.SamplerStatus[3] = EnumAutoPurgeStatus.EXECUTING;
+                                _autoPurge.Status.SamplerStatus[3] = EnumAutoPurgeStatus.Purging;
                             }
-                            else if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.EXECUTING)
+                            else if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.Purging)
                             {
                                 needUpdateTime = true;
                             }
                         }
                         else
                         {
-                            if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.EXECUTING)
+                            if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.Purging)
                             {
-                                _autoPurge.Status.SamplerStatus[3] = EnumAutoPurgeStatus.DONE;
+                                _autoPurge.Status.SamplerStatus[3] = EnumAutoPurgeStatus.Done;
                             }
                         }
                         //--------------------------
@@ -382,22 +382,22 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                         if ((status2 & STATUS2_IPURGING_INJ) != 0)
                         {
                             // 実行中
-                            if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.STANDBY)
+                            if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.Wait)
                             {
                                 needStartTime = true;
 
-                                _autoPurge.Status.SamplerStatus[0] = EnumAutoPurgeStatus.EXECUTING;
+                                _autoPurge.Status.SamplerStatus[0] = EnumAutoPurgeStatus.Purging;
                             }
-                            else if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.EXECUTING)
+                            else if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.Purging)
                             {
                                 needUpdateTime = true;
                             }
                         }
                         else
                         {
-                            if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.EXECUTING)
+                            if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.Purging)
                             {
-                                _autoPurge.Status.SamplerStatus[0] = EnumAutoPurgeStatus.DONE;
+                                _autoPurge.Status.SamplerStatus[0] = EnumAutoPurgeStatus.Done;
                             }
                         }
                     }
@@ -408,7 +408,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     bool samplerRunning = false;
                     for (int i = 0; i < 4; i++)
                     {
-                        if (_autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.EXECUTING)
+                        if (_autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.Purging)
                         {
                             samplerRunning = true;
                             break;
@@ -416,16 +416,16 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     }
                     if (samplerRunning == true)
                     {
-                        if (_autoPurge.Status.LineStatus[(int)EnumAutoPurgeCategory.SAMPLER] == EnumAutoPurgeStatus.STANDBY)
+                        if (_autoPurge.Status.LineStatus[(int)AutoPurgeLine.SAMPLER] == EnumAutoPurgeStatus.Wait)
                         {
-                            _autoPurge.Status.LineStatus[(int)EnumAutoPurgeCategory.SAMPLER] = EnumAutoPurgeStatus.EXECUTING;
+                            _autoPurge.Status.LineStatus[(int)AutoPurgeLine.SAMPLER] = EnumAutoPurgeStatus.Purging;
                         }
                     }
                     else
                     {
-                        if (_autoPurge.Status.LineStatus[(int)EnumAutoPurgeCategory.SAMPLER] == EnumAutoPurgeStatus.EXECUTING)
+                        if (_autoPurge.Status.LineStatus[(int)AutoPurgeLine.SAMPLER] == EnumAutoPurgeStatus.Purging)
                         {
-                            _autoPurge.Status.LineStatus[(int)EnumAutoPurgeCategory.SAMPLER] = EnumAutoPurgeStatus.DONE;
+                            _autoPurge.Status.LineStatus[(int)AutoPurgeLine.SAMPLER] = EnumAutoPurgeStatus.Done;
                         }
                     }
                 }
@@ -434,22 +434,22 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     if ((status1 & 0x00000800) != 0)
                     {
                         // 実行中
-                        if (_autoPurge.Status.LineStatus[(int)EnumAutoPurgeCategory.SAMPLER] == EnumAutoPurgeStatus.STANDBY)
+                        if (_autoPurge.Status.LineStatus[(int)AutoPurgeLine.SAMPLER] == EnumAutoPurgeStatus.Wait)
                         {
                             needStartTime = true;
 
-                            _autoPurge.Status.LineStatus[(int)EnumAutoPurgeCategory.SAMPLER] = EnumAutoPurgeStatus.EXECUTING;
+                            _autoPurge.Status.LineStatus[(int)AutoPurgeLine.SAMPLER] = EnumAutoPurgeStatus.Purging;
                         }
-                        else if (_autoPurge.Status.LineStatus[(int)EnumAutoPurgeCategory.SAMPLER] == EnumAutoPurgeStatus.EXECUTING)
+                        else if (_autoPurge.Status.LineStatus[(int)AutoPurgeLine.SAMPLER] == EnumAutoPurgeStatus.Purging)
                         {
                             needUpdateTime = true;
                         }
                     }
                     else
                     {
-                        if (_autoPurge.Status.LineStatus[(int)EnumAutoPurgeCategory.SAMPLER] == EnumAutoPurgeStatus.EXECUTING)
+                        if (_autoPurge.Status.LineStatus[(int)AutoPurgeLine.SAMPLER] == EnumAutoPurgeStatus.Purging)
                         {
-                            _autoPurge.Status.LineStatus[(int)EnumAutoPurgeCategory.SAMPLER] = EnumAutoPurgeStatus.DONE;
+                            _autoPurge.Status.LineStatus[(int)AutoPurgeLine.SAMPLER] = EnumAutoPurgeStatus.Done;
                         }
                     }
                 }
@@ -475,14 +475,14 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                 if ((status3 & 0x80) != 0)
                 {
                     // 実行中
-                    if (_autoPurge.Status.LineStatus[(int)EnumAutoPurgeCategory.INIT_CONC] == EnumAutoPurgeStatus.STANDBY)
+                    if (_autoPurge.Status.LineStatus[(int)AutoPurgeLine.INITCONC] == EnumAutoPurgeStatus.Wait)
                     {
                         _autoPurge.CurrentStartTime = Environment.TickCount & int.MaxValue;
                         _autoPurge.CurrentElapsedTime = 0;
 
-                        _autoPurge.Status.LineStatus[(int)EnumAutoPurgeCategory.INIT_CONC] = EnumAutoPurgeStatus.EXECUTING;
+                        _autoPurge.Status.LineStatus[(int)AutoPurgeLine.INITCONC] = EnumAutoPurgeStatus.Purging;
                     }
-                    else if (_autoPurge.Status.LineStatus[(int)EnumAutoPurgeCategory.INIT_CONC] == EnumAutoPurgeStatus.EXECUTING)
+                    else if (_autoPurge.Status.LineStatus[(int)AutoPurgeLine.INITCONC] == EnumAutoPurgeStatus.Purging)
                     {
                         int _tick = Environment.TickCount & int.MaxValue;
 
@@ -491,9 +491,9 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                 }
                 else
                 {
-                    if (_autoPurge.Status.LineStatus[(int)EnumAutoPurgeCategory.INIT_CONC] == EnumAutoPurgeStatus.EXECUTING)
+                    if (_autoPurge.Status.LineStatus[(int)AutoPurgeLine.INITCONC] == EnumAutoPurgeStatus.Purging)
                     {
-                        _autoPurge.Status.LineStatus[(int)EnumAutoPurgeCategory.INIT_CONC] = EnumAutoPurgeStatus.DONE;
+                        _autoPurge.Status.LineStatus[(int)AutoPurgeLine.INITCONC] = EnumAutoPurgeStatus.Done;
                     }
                 }
             }
@@ -503,14 +503,14 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
 
             for (int i = 0; i < 4; i++)
             {
-                if (_autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.STANDBY)
+                if (_autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.Wait)
                 {
                     _autoPurge.Status.LineProgress[i] = 0;
 
                     totalTime += _autoPurge.Method.PurgeTime[i] * 60;
                     remainTime += _autoPurge.Method.PurgeTime[i] * 60;
                 }
-                else if (_autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.EXECUTING)
+                else if (_autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.Purging)
                 {
                     // Progress is in percent: elapsed ms / 10 / seconds equals elapsed ms * 100 /
                     // (seconds * 1000). Example: 90000 ms of a 3-minute purge gives 9000 / 180 =
@@ -535,7 +535,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                         remainTime += _delta;
                     }
                 }
-                else if (_autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.DONE)
+                else if (_autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.Done)
                 {
                     _autoPurge.Status.LineProgress[i] = FLOWPROGRAM_START_INDEX;
 
@@ -547,14 +547,14 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             {
                 for (int i = 0; i < 4; i++)
                 {
-                    if (_autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.STANDBY)
+                    if (_autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.Wait)
                     {
                         _autoPurge.Status.SamplerProgress[i] = 0;
 
                         totalTime += (int)(_autoPurge.Method.SamplerPurgeTime[i] * 60);
                         remainTime += (int)(_autoPurge.Method.SamplerPurgeTime[i] * 60);
                     }
-                    else if (_autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.EXECUTING)
+                    else if (_autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.Purging)
                     {
                         // The SamplerPurgeTime value is multiplied by 60 and then truncated to
                         // whole seconds. A value under 1/60 gives 0 and this division throws.
@@ -573,7 +573,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                             remainTime += _delta;
                         }
                     }
-                    else if (_autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.DONE)
+                    else if (_autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.Done)
                     {
                         _autoPurge.Status.SamplerProgress[i] = FLOWPROGRAM_START_INDEX;
 
@@ -583,19 +583,19 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             }
             else
             {
-                if (_autoPurge.Status.LineStatus[(int)EnumAutoPurgeCategory.SAMPLER] == EnumAutoPurgeStatus.STANDBY)
+                if (_autoPurge.Status.LineStatus[(int)AutoPurgeLine.SAMPLER] == EnumAutoPurgeStatus.Wait)
                 {
-                    _autoPurge.Status.LineProgress[(int)EnumAutoPurgeCategory.SAMPLER] = 0;
+                    _autoPurge.Status.LineProgress[(int)AutoPurgeLine.SAMPLER] = 0;
 
                     totalTime += (int)(_autoPurge.Method.SamplerPurgeTime[0] * 60);
                     remainTime += (int)(_autoPurge.Method.SamplerPurgeTime[0] * 60);
                 }
-                else if (_autoPurge.Status.LineStatus[(int)EnumAutoPurgeCategory.SAMPLER] == EnumAutoPurgeStatus.EXECUTING)
+                else if (_autoPurge.Status.LineStatus[(int)AutoPurgeLine.SAMPLER] == EnumAutoPurgeStatus.Purging)
                 {
-                    _autoPurge.Status.LineProgress[(int)EnumAutoPurgeCategory.SAMPLER] = _autoPurge.CurrentElapsedTime / 10 / (int)(_autoPurge.Method.SamplerPurgeTime[0] * 60);
-                    if (_autoPurge.Status.LineProgress[(int)EnumAutoPurgeCategory.SAMPLER] >= FLOWPROGRAM_START_INDEX)
+                    _autoPurge.Status.LineProgress[(int)AutoPurgeLine.SAMPLER] = _autoPurge.CurrentElapsedTime / 10 / (int)(_autoPurge.Method.SamplerPurgeTime[0] * 60);
+                    if (_autoPurge.Status.LineProgress[(int)AutoPurgeLine.SAMPLER] >= FLOWPROGRAM_START_INDEX)
                     {
-                        _autoPurge.Status.LineProgress[(int)EnumAutoPurgeCategory.SAMPLER] = 99;
+                        _autoPurge.Status.LineProgress[(int)AutoPurgeLine.SAMPLER] = 99;
                     }
 
                     totalTime += (int)(_autoPurge.Method.SamplerPurgeTime[0] * 60);
@@ -607,27 +607,27 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                         remainTime += _delta;
                     }
                 }
-                else if (_autoPurge.Status.LineStatus[(int)EnumAutoPurgeCategory.SAMPLER] == EnumAutoPurgeStatus.DONE)
+                else if (_autoPurge.Status.LineStatus[(int)AutoPurgeLine.SAMPLER] == EnumAutoPurgeStatus.Done)
                 {
-                    _autoPurge.Status.LineProgress[(int)EnumAutoPurgeCategory.SAMPLER] = FLOWPROGRAM_START_INDEX;
+                    _autoPurge.Status.LineProgress[(int)AutoPurgeLine.SAMPLER] = FLOWPROGRAM_START_INDEX;
 
                     totalTime += (int)(_autoPurge.Method.SamplerPurgeTime[0] * 60);
                 }
             }
 
-            if (_autoPurge.Status.LineStatus[(int)EnumAutoPurgeCategory.INIT_CONC] == EnumAutoPurgeStatus.STANDBY)
+            if (_autoPurge.Status.LineStatus[(int)AutoPurgeLine.INITCONC] == EnumAutoPurgeStatus.Wait)
             {
-                _autoPurge.Status.LineProgress[(int)EnumAutoPurgeCategory.INIT_CONC] = 0;
+                _autoPurge.Status.LineProgress[(int)AutoPurgeLine.INITCONC] = 0;
 
                 totalTime += _autoPurge.Method.InitConcTime * 60;
                 remainTime += _autoPurge.Method.InitConcTime * 60;
             }
-            else if (_autoPurge.Status.LineStatus[(int)EnumAutoPurgeCategory.INIT_CONC] == EnumAutoPurgeStatus.EXECUTING)
+            else if (_autoPurge.Status.LineStatus[(int)AutoPurgeLine.INITCONC] == EnumAutoPurgeStatus.Purging)
             {
-                _autoPurge.Status.LineProgress[(int)EnumAutoPurgeCategory.INIT_CONC] = _autoPurge.CurrentElapsedTime / 10 / (_autoPurge.Method.InitConcTime * 60);
-                if (_autoPurge.Status.LineProgress[(int)EnumAutoPurgeCategory.INIT_CONC] >= FLOWPROGRAM_START_INDEX)
+                _autoPurge.Status.LineProgress[(int)AutoPurgeLine.INITCONC] = _autoPurge.CurrentElapsedTime / 10 / (_autoPurge.Method.InitConcTime * 60);
+                if (_autoPurge.Status.LineProgress[(int)AutoPurgeLine.INITCONC] >= FLOWPROGRAM_START_INDEX)
                 {
-                    _autoPurge.Status.LineProgress[(int)EnumAutoPurgeCategory.INIT_CONC] = 99;
+                    _autoPurge.Status.LineProgress[(int)AutoPurgeLine.INITCONC] = 99;
                 }
 
                 totalTime += _autoPurge.Method.InitConcTime * 60;
@@ -639,26 +639,26 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     remainTime += _delta;
                 }
             }
-            else if (_autoPurge.Status.LineStatus[(int)EnumAutoPurgeCategory.INIT_CONC] == EnumAutoPurgeStatus.DONE)
+            else if (_autoPurge.Status.LineStatus[(int)AutoPurgeLine.INITCONC] == EnumAutoPurgeStatus.Done)
             {
-                _autoPurge.Status.LineProgress[(int)EnumAutoPurgeCategory.INIT_CONC] = FLOWPROGRAM_START_INDEX;
+                _autoPurge.Status.LineProgress[(int)AutoPurgeLine.INITCONC] = FLOWPROGRAM_START_INDEX;
 
                 totalTime += _autoPurge.Method.InitConcTime * 60;
             }
 
-            if (_autoPurge.Status.LineStatus[(int)EnumAutoPurgeCategory.WAIT] == EnumAutoPurgeStatus.STANDBY)
+            if (_autoPurge.Status.LineStatus[(int)AutoPurgeLine.WARMUP] == EnumAutoPurgeStatus.Wait)
             {
-                _autoPurge.Status.LineProgress[(int)EnumAutoPurgeCategory.WAIT] = 0;
+                _autoPurge.Status.LineProgress[(int)AutoPurgeLine.WARMUP] = 0;
 
                 totalTime += _autoPurge.Method.WaitTime * 60;
                 remainTime += _autoPurge.Method.WaitTime * 60;
             }
-            else if (_autoPurge.Status.LineStatus[(int)EnumAutoPurgeCategory.WAIT] == EnumAutoPurgeStatus.EXECUTING)
+            else if (_autoPurge.Status.LineStatus[(int)AutoPurgeLine.WARMUP] == EnumAutoPurgeStatus.Purging)
             {
-                _autoPurge.Status.LineProgress[(int)EnumAutoPurgeCategory.WAIT] = _autoPurge.CurrentElapsedTime / 10 / (_autoPurge.Method.WaitTime * 60);
-                if (_autoPurge.Status.LineProgress[(int)EnumAutoPurgeCategory.WAIT] >= FLOWPROGRAM_START_INDEX)
+                _autoPurge.Status.LineProgress[(int)AutoPurgeLine.WARMUP] = _autoPurge.CurrentElapsedTime / 10 / (_autoPurge.Method.WaitTime * 60);
+                if (_autoPurge.Status.LineProgress[(int)AutoPurgeLine.WARMUP] >= FLOWPROGRAM_START_INDEX)
                 {
-                    _autoPurge.Status.LineProgress[(int)EnumAutoPurgeCategory.WAIT] = 99;
+                    _autoPurge.Status.LineProgress[(int)AutoPurgeLine.WARMUP] = 99;
                 }
 
                 totalTime += _autoPurge.Method.WaitTime * 60;
@@ -670,26 +670,26 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     remainTime += _delta;
                 }
             }
-            else if (_autoPurge.Status.LineStatus[(int)EnumAutoPurgeCategory.WAIT] == EnumAutoPurgeStatus.DONE)
+            else if (_autoPurge.Status.LineStatus[(int)AutoPurgeLine.WARMUP] == EnumAutoPurgeStatus.Done)
             {
-                _autoPurge.Status.LineProgress[(int)EnumAutoPurgeCategory.WAIT] = FLOWPROGRAM_START_INDEX;
+                _autoPurge.Status.LineProgress[(int)AutoPurgeLine.WARMUP] = FLOWPROGRAM_START_INDEX;
 
                 totalTime += _autoPurge.Method.WaitTime * 60;
             }
 
-            if (_autoPurge.Status.LineStatus[(int)EnumAutoPurgeCategory.RIDETECTOR_A] == EnumAutoPurgeStatus.STANDBY)
+            if (_autoPurge.Status.LineStatus[(int)AutoPurgeLine.RIDA] == EnumAutoPurgeStatus.Wait)
             {
-                _autoPurge.Status.LineProgress[(int)EnumAutoPurgeCategory.RIDETECTOR_A] = 0;
+                _autoPurge.Status.LineProgress[(int)AutoPurgeLine.RIDA] = 0;
 
                 totalTime += _autoPurge.Method.RIDetectorA_PurgeTime * 60;
                 remainTime += _autoPurge.Method.RIDetectorA_PurgeTime * 60;
             }
-            else if (_autoPurge.Status.LineStatus[(int)EnumAutoPurgeCategory.RIDETECTOR_A] == EnumAutoPurgeStatus.EXECUTING)
+            else if (_autoPurge.Status.LineStatus[(int)AutoPurgeLine.RIDA] == EnumAutoPurgeStatus.Purging)
             {
-                _autoPurge.Status.LineProgress[(int)EnumAutoPurgeCategory.RIDETECTOR_A] = _autoPurge.CurrentElapsedTime / 10 / (_autoPurge.Method.RIDetectorA_PurgeTime * 60);
-                if (_autoPurge.Status.LineProgress[(int)EnumAutoPurgeCategory.RIDETECTOR_A] >= FLOWPROGRAM_START_INDEX)
+                _autoPurge.Status.LineProgress[(int)AutoPurgeLine.RIDA] = _autoPurge.CurrentElapsedTime / 10 / (_autoPurge.Method.RIDetectorA_PurgeTime * 60);
+                if (_autoPurge.Status.LineProgress[(int)AutoPurgeLine.RIDA] >= FLOWPROGRAM_START_INDEX)
                 {
-                    _autoPurge.Status.LineProgress[(int)EnumAutoPurgeCategory.RIDETECTOR_A] = 99;
+                    _autoPurge.Status.LineProgress[(int)AutoPurgeLine.RIDA] = 99;
                 }
 
                 totalTime += _autoPurge.Method.RIDetectorA_PurgeTime * 60;
@@ -701,26 +701,26 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     remainTime += _delta;
                 }
             }
-            else if (_autoPurge.Status.LineStatus[(int)EnumAutoPurgeCategory.RIDETECTOR_A] == EnumAutoPurgeStatus.DONE)
+            else if (_autoPurge.Status.LineStatus[(int)AutoPurgeLine.RIDA] == EnumAutoPurgeStatus.Done)
             {
-                _autoPurge.Status.LineProgress[(int)EnumAutoPurgeCategory.RIDETECTOR_A] = FLOWPROGRAM_START_INDEX;
+                _autoPurge.Status.LineProgress[(int)AutoPurgeLine.RIDA] = FLOWPROGRAM_START_INDEX;
 
                 totalTime += _autoPurge.Method.RIDetectorA_PurgeTime * 60;
             }
 
-            if (_autoPurge.Status.LineStatus[(int)EnumAutoPurgeCategory.RIDETECTOR_B] == EnumAutoPurgeStatus.STANDBY)
+            if (_autoPurge.Status.LineStatus[(int)AutoPurgeLine.RIDB] == EnumAutoPurgeStatus.Wait)
             {
-                _autoPurge.Status.LineProgress[(int)EnumAutoPurgeCategory.RIDETECTOR_B] = 0;
+                _autoPurge.Status.LineProgress[(int)AutoPurgeLine.RIDB] = 0;
 
                 totalTime += _autoPurge.Method.RIDetectorB_PurgeTime * 60;
                 remainTime += _autoPurge.Method.RIDetectorB_PurgeTime * 60;
             }
-            else if (_autoPurge.Status.LineStatus[(int)EnumAutoPurgeCategory.RIDETECTOR_B] == EnumAutoPurgeStatus.EXECUTING)
+            else if (_autoPurge.Status.LineStatus[(int)AutoPurgeLine.RIDB] == EnumAutoPurgeStatus.Purging)
             {
-                _autoPurge.Status.LineProgress[(int)EnumAutoPurgeCategory.RIDETECTOR_B] = _autoPurge.CurrentElapsedTime / 10 / (_autoPurge.Method.RIDetectorB_PurgeTime * 60);
-                if (_autoPurge.Status.LineProgress[(int)EnumAutoPurgeCategory.RIDETECTOR_B] >= FLOWPROGRAM_START_INDEX)
+                _autoPurge.Status.LineProgress[(int)AutoPurgeLine.RIDB] = _autoPurge.CurrentElapsedTime / 10 / (_autoPurge.Method.RIDetectorB_PurgeTime * 60);
+                if (_autoPurge.Status.LineProgress[(int)AutoPurgeLine.RIDB] >= FLOWPROGRAM_START_INDEX)
                 {
-                    _autoPurge.Status.LineProgress[(int)EnumAutoPurgeCategory.RIDETECTOR_B] = 99;
+                    _autoPurge.Status.LineProgress[(int)AutoPurgeLine.RIDB] = 99;
                 }
 
                 totalTime += _autoPurge.Method.RIDetectorB_PurgeTime * 60;
@@ -732,9 +732,9 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     remainTime += _delta;
                 }
             }
-            else if (_autoPurge.Status.LineStatus[(int)EnumAutoPurgeCategory.RIDETECTOR_B] == EnumAutoPurgeStatus.DONE)
+            else if (_autoPurge.Status.LineStatus[(int)AutoPurgeLine.RIDB] == EnumAutoPurgeStatus.Done)
             {
-                _autoPurge.Status.LineProgress[(int)EnumAutoPurgeCategory.RIDETECTOR_B] = FLOWPROGRAM_START_INDEX;
+                _autoPurge.Status.LineProgress[(int)AutoPurgeLine.RIDB] = FLOWPROGRAM_START_INDEX;
 
                 totalTime += _autoPurge.Method.RIDetectorB_PurgeTime * 60;
             }
@@ -757,10 +757,10 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             // Only the categories from SOLVENT_A through INIT_CONC decide whether the purge is
             // still running; WAIT and the detector steps are counted in the time totals but never
             // keep it alive here.
-            for (int i = (int)EnumAutoPurgeCategory.SOLVENT_A; i <= (int)EnumAutoPurgeCategory.INIT_CONC; i++)
+            for (int i = (int)AutoPurgeLine.LINE1; i <= (int)AutoPurgeLine.INITCONC; i++)
             {
-                if (_autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.STANDBY ||
-                    _autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.EXECUTING)
+                if (_autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.Wait ||
+                    _autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.Purging)
                 {
                     isRunning = true;
                     break;

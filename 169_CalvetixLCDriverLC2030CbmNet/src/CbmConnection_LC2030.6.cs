@@ -1,10 +1,6 @@
 using System;
 using Calvetix.LCDriver.CbmNet;
 using Calvetix.LCDriver.CommonData;
-using Calvetix.LCDriver.CommonData.MethodConverter;
-using Calvetix.LCDriver.CommonData.MethodTable;
-using Calvetix.LCDriver.CommonData.OptionalSettings;
-using Calvetix.LCDriver.CommonData.Graph;
 
 namespace Calvetix.LCDriver.LC2030.CbmNet
 {
@@ -62,7 +58,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                             {
                                 _lerr = lerr;
                             }
-                            NotifyCbmError(ErrorType.DetectorError, lerr);
+                            NotifyCbmError(CbmError.ERRORCODE_CBMERROR, lerr);
                         }
                     }
 
@@ -112,15 +108,15 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     {
                         if (iLink == 0)
                         {
-                            NotifyCbmError(ErrorType.NotReadyOperationStatus);
+                            NotifyCbmError(CbmError.ERRORCODE_INSTREMOTE, null);
                         }
                         else if (iLink == 1)
                         {
-                            NotifyCbmError(ErrorType.StopOperationStatus);
+                            NotifyCbmError(CbmError.ERRORCODE_INSTLOCAL, null);
                         }
                         else if (iLink == 2)
                         {
-                            NotifyCbmError(ErrorType.RunOperationStatus);
+                            NotifyCbmError(CbmError.ERRORCODE_LINKERROR, null);
                         }
                         _localTable[i] = iLink;
                     }
@@ -374,9 +370,9 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             if (_componentConfig.Pump(0).CH <= 0)
             {
                 LERR_LC2030 err = new LERR_LC2030();
-                err.ID = (byte)MODID.DV;
+                err.ID = (byte)UNITID.PUMP;
                 err.Port = (byte)0;
-                NotifyCbmError(ErrorType.ConfigurationError, err);
+                NotifyCbmError(CbmError.ERRORCODE_UNITNOTPRESENT, err);
                 return -1;
             }
             // Channels start at 1, so channel N is slot N-1 of _localTable; 0 marks the channel as
@@ -387,8 +383,8 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             if (_componentConfig.Sampler.CH <= 0)
             {
                 LERR_LC2030 err = new LERR_LC2030();
-                err.ID = (byte)MODID.AU;
-                NotifyCbmError(ErrorType.ConfigurationError, err);
+                err.ID = (byte)UNITID.SIL;
+                NotifyCbmError(CbmError.ERRORCODE_UNITNOTPRESENT, err);
                 return -1;
             }
             _localTable[_componentConfig.Sampler.CH - 1] = 0;
@@ -397,9 +393,9 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             if (_componentConfig.Oven(0).CH <= 0)
             {
                 LERR_LC2030 err = new LERR_LC2030();
-                err.ID = (byte)MODID.OV;
+                err.ID = (byte)UNITID.CTO;
                 err.Port = (byte)0;
-                NotifyCbmError(ErrorType.ConfigurationError, err);
+                NotifyCbmError(CbmError.ERRORCODE_UNITNOTPRESENT, err);
                 return -1;
             }
             _localTable[_componentConfig.Oven(0).CH - 1] = 0;
@@ -410,9 +406,9 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                 if (_componentConfig.Detector(0).CH <= 0)
                 {
                     LERR_LC2030 err = new LERR_LC2030();
-                    err.ID = (byte)MODID.DT;
+                    err.ID = (byte)UNITID.DET;
                     err.Port = (byte)0;
-                    NotifyCbmError(ErrorType.ConfigurationError, err);
+                    NotifyCbmError(CbmError.ERRORCODE_UNITNOTPRESENT, err);
                     return -1;
                 }
                 _localTable[_componentConfig.Detector(0).CH - 1] = 0;
@@ -425,7 +421,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                 {
                     LERR_LC2030 err = new LERR_LC2030();
                     err.Port = (byte)_componentConfig.Detector(0).CH;
-                    NotifyCbmError(ErrorType.DriverMismatch, err);
+                    NotifyCbmError(CbmError.ERRORCODE_UNCONFIGUREDUNIT, err);
                     return -1;
                 }
             }
@@ -436,9 +432,9 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                 if (_componentConfig.Detector(1).CH <= 0)
                 {
                     LERR_LC2030 err = new LERR_LC2030();
-                    err.ID = (byte)MODID.DT;
+                    err.ID = (byte)UNITID.DET;
                     err.Port = (byte)1;
-                    NotifyCbmError(ErrorType.ConfigurationError, err);
+                    NotifyCbmError(CbmError.ERRORCODE_UNITNOTPRESENT, err);
                     return -1;
                 }
                 _localTable[_componentConfig.Detector(1).CH - 1] = 0;
@@ -449,7 +445,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                 {
                     LERR_LC2030 err = new LERR_LC2030();
                     err.Port = (byte)_componentConfig.Detector(1).CH;
-                    NotifyCbmError(ErrorType.DriverMismatch, err);
+                    NotifyCbmError(CbmError.ERRORCODE_UNCONFIGUREDUNIT, err);
                     return -1;
                 }
             }
@@ -1246,7 +1242,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             if (lprgSrc.IsOverStopTime())
             {
                 // オーバーフローイベントのエラー通知
-                NotifyCbmError(ErrorType.EventOverStopTime);
+                NotifyCbmError(CbmError.ERRORCODE_PROGRAM_OVER_STOPTIME, null);
             }
             return lprgSrc.ToByteArray();
         }
@@ -1290,7 +1286,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             int iMaxAcqTime = 3;
             for (int i = 0; i < 11; i++)
             {
-                if (i != (int)ACQ.MS && _bufUse[i])
+                if (i != (int)LBUF.INDEX_MONITOR && _bufUse[i])
                 {
                     if (_acqEndTime[i] > iMaxAcqTime)
                     {
@@ -1322,19 +1318,19 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             // A mode not listed here gives 0, the same as Flow.
             switch (_pumpMode)
             {
-                case EnumSolventDeliveryMode.Flow:
+                case EnumSolventDeliveryMode.ISO:
                     bSlvMod = 0;
                     break;
-                case EnumSolventDeliveryMode.Iso:
+                case EnumSolventDeliveryMode.BGE:
                     bSlvMod = 1;
                     break;
-                case EnumSolventDeliveryMode.Ext:
+                case EnumSolventDeliveryMode.TGE:
                     bSlvMod = 2;
                     break;
-                case EnumSolventDeliveryMode.Syr:
+                case EnumSolventDeliveryMode.LPGE:
                     bSlvMod = 3;
                     break;
-                case EnumSolventDeliveryMode.Grd:
+                case EnumSolventDeliveryMode.BGEx2:
                     bSlvMod = 4;
                     break;
             }
@@ -1358,19 +1354,19 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     switch (iResult)
                     {
                         case 0:
-                            _pumpMode = EnumSolventDeliveryMode.Flow;
+                            _pumpMode = EnumSolventDeliveryMode.ISO;
                             break;
                         case 1:
-                            _pumpMode = EnumSolventDeliveryMode.Iso;
+                            _pumpMode = EnumSolventDeliveryMode.BGE;
                             break;
                         case 2:
-                            _pumpMode = EnumSolventDeliveryMode.Ext;
+                            _pumpMode = EnumSolventDeliveryMode.TGE;
                             break;
                         case 3:
-                            _pumpMode = EnumSolventDeliveryMode.Syr;
+                            _pumpMode = EnumSolventDeliveryMode.LPGE;
                             break;
                         case 4:
-                            _pumpMode = EnumSolventDeliveryMode.Grd;
+                            _pumpMode = EnumSolventDeliveryMode.BGEx2;
                             break;
                     }
                 }

@@ -188,8 +188,8 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             {
                 _parent = parent;
 
-                Mode = EnumSystemCheckMode.SIMPLE;//default
-                ReportType = FlagSystemCheckReportType.PREPMACHINE;
+                Mode = EnumSystemCheckMode.Check;//default
+                ReportType = FlagSystemCheckReportType.UnitCheck;
                 Result = null;
                 CheckComponents = null;
 
@@ -314,12 +314,12 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                 // AutoPurgeStatusData must be at least that long, or this loop throws.
                 for (int index = 0; index < 9; index++)
                 {
-                    _status.LineStatus[index] = EnumAutoPurgeStatus.NONE;
+                    _status.LineStatus[index] = EnumAutoPurgeStatus.None;
                 }
 
                 for (int index = 0; index < 4; index++)
                 {
-                    _status.SamplerStatus[index] = EnumAutoPurgeStatus.NONE;
+                    _status.SamplerStatus[index] = EnumAutoPurgeStatus.None;
                 }
             }
         
@@ -331,7 +331,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             {
                 _parent = parent;
                 _executeBeforeRun = false;
-                _state = Calvetix.LCDriver.CommonData.EnumAutoPurgeRunState.NONE;
+                _state = Calvetix.LCDriver.CommonData.EnumAutoPurgeRunState.None;
                 _status = new AutoPurgeStatusData();//ステータス
                 _method = new AutoPurgeMethodData();//メソッド
             }
@@ -493,16 +493,16 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             // Any unit not listed here falls back to 0, the same code as MPa.
             switch (_pressureUnit)
             {
-                case EnumPressureUnit.MPA://mpa(10^6Pa)
+                case EnumPressureUnit.Unit_MPa://mpa(10^6Pa)
                     press_prm = 0;
                     break;
-                case EnumPressureUnit.BAR://bar(10^5Pa)
+                case EnumPressureUnit.Unit_bar://bar(10^5Pa)
                     press_prm = 1;
                     break;
-                case EnumPressureUnit.KSIG:// ksig(0.9866atm) ゲージ圧
+                case EnumPressureUnit.Unit_psi:// ksig(0.9866atm) ゲージ圧
                     press_prm = 2;
                     break;
-                case EnumPressureUnit.KGF://kgf(0.9866atm) ゲージ圧
+                case EnumPressureUnit.Unit_kgf://kgf(0.9866atm) ゲージ圧
                     press_prm = 3;
                     break;
             }
@@ -859,7 +859,6 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             return 0;
         }
 
-        private string _connectKeyInfo = null;
         /// <summary>
         /// 接続鍵情報を返します。
         /// </summary>

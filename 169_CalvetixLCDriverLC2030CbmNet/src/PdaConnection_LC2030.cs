@@ -405,12 +405,12 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             _systemCheck.ReportType = reportType;
 
             // チェック対象の部品
-            bool fullCheck = (mode == EnumSystemCheckMode.ConfirmOperation);
+            bool fullCheck = (mode == EnumSystemCheckMode.StrictCheck);
             SystemCheckComponent component = new SystemCheckComponent();
             component.Name = Properties.Resources.ComponentName_PDA;
             // ConfirmOperation counts as the full check for the time estimate, matching the longer
             // timeout in GetVPReport.
-            component.EstimatedTime = LCID.GetEstimatedTimeForVPReport((int)LCID.LCVPReportEvent.PDAReport, fullCheck);
+            component.EstimatedTime = LCID.GetEstimatedTimeForVPReport(LCID.LC2030_PDA, fullCheck);
 
             this._systemCheck.CheckComponents = new SystemCheckComponent[] { component };
 
@@ -427,12 +427,12 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                 return;
 
             // A cancel is signalled only while Executing; in other states it is ignored.
-            if (_systemCheckRunState == EnumSystemCheckState.Executing)
+            if (_systemCheckRunState == EnumSystemCheckState.Running)
                 _systemCheckCancelEvent.Set();
         }
         public SystemCheckResult GetSystemCheckResult()
         {
-            if (_systemCheckRunState == EnumSystemCheckState.Ready)
+            if (_systemCheckRunState == EnumSystemCheckState.Idle)
                 return _systemCheck.Result;
 
             return null;
@@ -627,7 +627,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             _systemKeyLock = false;
             _sequenceRunning = false;
 
-            _dataBuffer = new ADBufPDA(EnumPDAType.PDMPDA);
+            _dataBuffer = new ADBufPDA(EnumPDAType.LC2030);
             _dataBuffer.SetMonitorDataBuffer(_pdaMonitorData.Signals);
             _dataBuffer.SetSpectrumMonitorDataBuffer(_pdaSpectrumMonitorData);
             _monitorDataBuffer = new MDBufPDA();
@@ -646,7 +646,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             _systemCheckLastResult = string.Empty;
             _systemCheckLastDateChecked = string.Empty;
 
-            _systemCheckRunState = EnumSystemCheckState.Ready;
+            _systemCheckRunState = EnumSystemCheckState.Idle;
             _systemCheckRunning = false;
             _systemCheck = new CbmSystemCheck(this);
             _systemCheckStartEvent = new AutoResetEvent(false);
@@ -886,8 +886,8 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             public CbmSystemCheck(PdaConnection_LC2030 parent)
             {
                 _parent = parent;
-                this.Mode = EnumSystemCheckMode.QuickCheck;
-                this.ReportType = FlagSystemCheckReportType.Electric;
+                this.Mode = EnumSystemCheckMode.Check;
+                this.ReportType = FlagSystemCheckReportType.UnitCheck;
                 this.Result = null;
                 this.CheckComponents = null;
                 this.CurrentIndex = 0;
@@ -1872,7 +1872,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     // KeyLock blocks SetLamp and SetCellTemp, and _systemCheckRunning makes IsBusy
                     // true for the whole check.
                     _systemCheckRunning = true;
-                    _systemCheckRunState = EnumSystemCheckState.Executing;
+                    _systemCheckRunState = EnumSystemCheckState.Running;
 
                     // エラーは一度クリアしておく。
                     NotifyPdaError(CODE_RECOVERED, null);
@@ -1905,8 +1905,8 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     }
 
                     // 異常中止以外は待機状態に戻す
-                    if (_systemCheckRunState != EnumSystemCheckState.Aborting)
-                        _systemCheckRunState = EnumSystemCheckState.Ready;
+                    if (_systemCheckRunState != EnumSystemCheckState.Error)
+                        _systemCheckRunState = EnumSystemCheckState.Idle;
 
                     // An Aborting state is kept after the check, so result and report stay null
                     // until the next check starts or a reconnect resets the state.
@@ -1925,7 +1925,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             // 通信チェック
             if (!_pdaDevice.Opened)
             {
-                _systemCheckRunState = EnumSystemCheckState.Aborting;
+                _systemCheckRunState = EnumSystemCheckState.Error;
                 // VPレポートエラー発行
                 NotifyPdaError(CODE_ABORT_SYSTEM_CHECK, null);
 
@@ -1938,7 +1938,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             int timeout;
             // The full check waits up to 300000 ms (5 min) and the quick check up to 60000 ms (1
             // min) for the device to return to standby.
-            if (_systemCheck.Mode == EnumSystemCheckMode.ConfirmOperation)
+            if (_systemCheck.Mode == EnumSystemCheckMode.StrictCheck)
             {
                 isFullCheck = true;
                 timeout = 300000;
@@ -1961,7 +1961,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                 err = StartSystemCheck();
                 if (err != 0)
                 {
-                    _systemCheckRunState = EnumSystemCheckState.Aborting;
+                    _systemCheckRunState = EnumSystemCheckState.Error;
                     NotifyPdaError(CODE_ABORT_SYSTEM_CHECK, null);
 
                     // スペクトラムモニターを戻す
@@ -1994,7 +1994,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                 {
                     isCancel = true;
                     // 異常による中止
-                    if (_systemCheckRunState == EnumSystemCheckState.Aborting)
+                    if (_systemCheckRunState == EnumSystemCheckState.Error)
                     {
                         NotifyPdaError(CODE_ABORT_SYSTEM_CHECK, null);
                         break;
@@ -2013,7 +2013,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     int elapsedTime = timeDiff >= tickCount ? timeDiff - tickCount : int.MaxValue - tickCount + timeDiff;
                     if (elapsedTime > timeout)
                     {
-                        _systemCheckRunState = EnumSystemCheckState.Aborting;
+                        _systemCheckRunState = EnumSystemCheckState.Error;
                         isCancel = true;
                         NotifyPdaError(CODE_ABORT_SYSTEM_CHECK, null);
                         break;
@@ -2024,7 +2024,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             if (isCancel)
             {
                 // 診断を停止する
-                bool isAborting = (_systemCheckRunState == EnumSystemCheckState.Aborting);
+                bool isAborting = (_systemCheckRunState == EnumSystemCheckState.Error);
                 _systemCheckRunState = EnumSystemCheckState.Stopping;
                 lock (_pdaDevice)
                 {
@@ -2040,7 +2040,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                         // Aborting can also be set from another thread, through AbortSystemCheck
                         // when an error is notified. The stop wait uses the same start tick, so
                         // its timeout is not restarted by the stop request.
-                        if ((_systemCheckRunState == EnumSystemCheckState.Aborting) || (_pdaStatus.Action == ACTION_STANDBY))
+                        if ((_systemCheckRunState == EnumSystemCheckState.Error) || (_pdaStatus.Action == ACTION_STANDBY))
                         {
                             break;
                         }
@@ -2048,7 +2048,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                         int timeDiff = Environment.TickCount & Int32.MaxValue;
                         int timeAbs = timeDiff >= tickCount ? timeDiff - tickCount : int.MaxValue - tickCount + timeDiff;
                         if (timeAbs > timeout)
-                            _systemCheckRunState = EnumSystemCheckState.Aborting;
+                            _systemCheckRunState = EnumSystemCheckState.Error;
 
                         Thread.Sleep(500);
                     }
@@ -2056,7 +2056,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                 else
                 {
                     // NG 診断停止できない
-                    _systemCheckRunState = EnumSystemCheckState.Aborting;
+                    _systemCheckRunState = EnumSystemCheckState.Error;
                 }
 
                 // Only a user cancel whose stop completed returns to Ready; every other path ends
@@ -2064,11 +2064,11 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                 if ((!isAborting) && (_systemCheckRunState == EnumSystemCheckState.Stopping))
                 {
                     // ユーザーが診断を中止した場合
-                    _systemCheckRunState = EnumSystemCheckState.Ready;
+                    _systemCheckRunState = EnumSystemCheckState.Idle;
                 }
                 else
                 {
-                    _systemCheckRunState = EnumSystemCheckState.Aborting;
+                    _systemCheckRunState = EnumSystemCheckState.Error;
                 }
 
                 // スペクトラムモニターを戻す
@@ -2146,7 +2146,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                 switch (itemType)
                 {
                     case LINE_SYS_ELECTRIC://電気系
-                        if ((type & FlagSystemCheckReportType.Electric) == FlagSystemCheckReportType.Electric)
+                        if ((type & FlagSystemCheckReportType.UnitCheck) == FlagSystemCheckReportType.UnitCheck)
                         {
                             SystemCheckResultItem resultItem = new SystemCheckResultItem();
                             resultItem.Key = item.Key;
@@ -2160,7 +2160,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                         }
                         break;
                     case LINE_SYS_OPTICAL://光学系
-                        if ((type & FlagSystemCheckReportType.Optical) == FlagSystemCheckReportType.Optical)
+                        if ((type & FlagSystemCheckReportType.Detail) == FlagSystemCheckReportType.Detail)
                         {
                             SystemCheckResultItem resultItem = new SystemCheckResultItem();
                             resultItem.Key = item.Key;
@@ -2174,7 +2174,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                         }
                         break;
                     case LINE_SYS_PHOTO://測光系
-                        if ((type & FlagSystemCheckReportType.Photometric) == FlagSystemCheckReportType.Photometric)
+                        if ((type & FlagSystemCheckReportType.Consume) == FlagSystemCheckReportType.Consume)
                         {
                             SystemCheckResultItem resultItem = new SystemCheckResultItem();
                             resultItem.Key = item.Key;
@@ -2207,7 +2207,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                         modelInfo.Add(flowCellItem);
                         break;
                     case LINE_MAINTENANCE_LOG://メンテナンスログ
-                        if ((type & FlagSystemCheckReportType.MaintenanceLog) == FlagSystemCheckReportType.MaintenanceLog)
+                        if ((type & FlagSystemCheckReportType.Log) == FlagSystemCheckReportType.Log)
                         {
                             SystemCheckResultLogItem logItem = new SystemCheckResultLogItem();
                             logItem.Date = item.Date;
@@ -2216,7 +2216,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                         }
                         break;
                     case LINE_OPERATION_LOG://動作ログ
-                        if ((type & FlagSystemCheckReportType.MaintenanceLog) == FlagSystemCheckReportType.MaintenanceLog)
+                        if ((type & FlagSystemCheckReportType.Log) == FlagSystemCheckReportType.Log)
                         {
                             SystemCheckResultLogItem logItem = new SystemCheckResultLogItem();
                             logItem.Date = item.Date;
@@ -2225,7 +2225,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                         }
                         break;
                     case LINE_ERROR_LOG://エラーログ
-                        if ((type & FlagSystemCheckReportType.MaintenanceLog) == FlagSystemCheckReportType.MaintenanceLog)
+                        if ((type & FlagSystemCheckReportType.Log) == FlagSystemCheckReportType.Log)
                         {
                             SystemCheckResultLogItem logItem = new SystemCheckResultLogItem();
                             logItem.Date = item.Date;
@@ -2234,7 +2234,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                         }
                         break;
                     case LINE_WAVELENGTH:
-                        if ((type & FlagSystemCheckReportType.WavelengthCheck) == FlagSystemCheckReportType.WavelengthCheck)
+                        if ((type & FlagSystemCheckReportType.WaveCheck) == FlagSystemCheckReportType.WaveCheck)
                         {
                             SystemCheckResultItem resultItem = new SystemCheckResultItem();
                             resultItem.Key = item.Key;
@@ -2256,7 +2256,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                         }
                         break;
                     case LINE_WAVELENGTH_UVD2H0:
-                        if ((type & FlagSystemCheckReportType.WavelengthCheck) == FlagSystemCheckReportType.WavelengthCheck)
+                        if ((type & FlagSystemCheckReportType.WaveCheck) == FlagSystemCheckReportType.WaveCheck)
                         {
                             // D2(245nm) ゼロ次光とD2(656nm) ゼロ次光
                             WavelengthCheckItem checkItem = new WavelengthCheckItem();
@@ -2266,7 +2266,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                         }
                         break;
                     case LINE_WAVELENGTH_UVD2D2:
-                        if ((type & FlagSystemCheckReportType.WavelengthCheck) == FlagSystemCheckReportType.WavelengthCheck)
+                        if ((type & FlagSystemCheckReportType.WaveCheck) == FlagSystemCheckReportType.WaveCheck)
                         {
                             // D2(245nm) ゼロ次光と660nm(W)
                             WavelengthCheckItem checkItem = new WavelengthCheckItem();
@@ -2276,7 +2276,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                         }
                         break;
                     case LINE_WAVELENGTH_W0SSTH:
-                        if ((type & FlagSystemCheckReportType.WavelengthCheck) == FlagSystemCheckReportType.WavelengthCheck)
+                        if ((type & FlagSystemCheckReportType.WaveCheck) == FlagSystemCheckReportType.WaveCheck)
                         {
                             // Hoゼロ次光とTH-Hoスペクトル
                             WavelengthCheckItem checkItem = new WavelengthCheckItem();
@@ -2287,7 +2287,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                         break;
                     case LINE_WAVELENGTH_W0SSSH:
                         {
-                            if ((type & FlagSystemCheckReportType.WavelengthCheck) == FlagSystemCheckReportType.WavelengthCheck)
+                            if ((type & FlagSystemCheckReportType.WaveCheck) == FlagSystemCheckReportType.WaveCheck)
                             {
                                 // Hoゼロ次光とSH-Hoスペクトル
                                 WavelengthCheckItem checkItem = new WavelengthCheckItem();
@@ -2415,12 +2415,12 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
         /// </summary>
         private void AbortSystemCheck()
         {
-            _systemCheckRunState = EnumSystemCheckState.Aborting;
+            _systemCheckRunState = EnumSystemCheckState.Error;
             _systemCheckCancelEvent.Set();
         }
         private void InitializeSystemCheck()
         {
-            _systemCheckRunState = EnumSystemCheckState.Ready;
+            _systemCheckRunState = EnumSystemCheckState.Idle;
         }
         /// <summary>
         /// 自己診断を中止する。
@@ -3105,7 +3105,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
         /// <summary>
         /// システムチェック実行状態
         /// </summary>
-        internal EnumSystemCheckState SystemCheckRunState { get { return Connected ? _systemCheckRunState : EnumSystemCheckState.Ready; } }
+        internal EnumSystemCheckState SystemCheckRunState { get { return Connected ? _systemCheckRunState : EnumSystemCheckState.Idle; } }
         /// <summary>
         /// システムチェック 前回結果
         /// </summary>
@@ -3118,7 +3118,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
         {
             // The report is returned only in Ready, so it is null while running and after an
             // aborted check.
-            if (_systemCheckRunState == EnumSystemCheckState.Ready)
+            if (_systemCheckRunState == EnumSystemCheckState.Idle)
                 return _systemCheck.Report;
 
             return null;
