@@ -120,7 +120,7 @@ namespace Calvetix.GCUCDriverUI
         public bool ReadOnly
         {
             get { return !this._buttonSubmit.Enabled; }
-            set { this._buttonSubmit.Enabled = value; }
+            set { this._buttonSubmit.Enabled = !value; }
         }
 
         #endregion

@@ -92,7 +92,7 @@ namespace Calvetix.GCUCDriverUI
 
             // The parsed result replaces the stored response by reference, so each reply
             // overwrites the previous one.
-            provider.TryParseResponse(xmlResponse, ref _response);
+            provider.TryParseResponse(xmlResponse, out _response);
         }
 
         #endregion
@@ -234,7 +234,7 @@ namespace Calvetix.GCUCDriverUI
 
         public EUIMode Mode
         {
-            get { return EUIMode.Control; }
+            get { return EUIMode.NonModal; }
         }
 
         #endregion
