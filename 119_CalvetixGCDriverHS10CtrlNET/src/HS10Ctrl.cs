@@ -50,7 +50,7 @@ namespace Calvetix.GCDriver.HS10CtrlNET
             // The apartment is only logged, and construction goes on in any apartment.
             if (Thread.CurrentThread.GetApartmentState() != ApartmentState.MTA)
             {
-                Logger.LogMessage(ELogLevel.DEBUG, "HS10Ctrl created in Not MTA");
+                Logger.LogMessage(ELogLevel.Debug, "HS10Ctrl created in Not MTA");
             }
 
             _proxy = new HS10CtrlProxy();
@@ -69,7 +69,7 @@ namespace Calvetix.GCDriver.HS10CtrlNET
             }
             catch (Exception e)
             {
-                Logger.LogException(ELogLevel.ERROR, "Failed AdviseEventSink", e);
+                Logger.LogException(ELogLevel.Error, "Failed AdviseEventSink", e);
             }
             finally
             {
@@ -102,7 +102,7 @@ namespace Calvetix.GCDriver.HS10CtrlNET
         {
             if (Thread.CurrentThread.GetApartmentState() != ApartmentState.MTA)
             {
-                Logger.LogMessage(ELogLevel.DEBUG, "EventSink_OnHS10CtrlEvent called in Not MTA");
+                Logger.LogMessage(ELogLevel.Debug, "EventSink_OnHS10CtrlEvent called in Not MTA");
             }
 
             // Sink events are handled on the thread that delivers them. The sampling-log watcher
@@ -229,7 +229,7 @@ namespace Calvetix.GCDriver.HS10CtrlNET
             {
                 var message = string.Format("SetInstProperty failed (propID {0} / value {1})",
                     propID.ToString(), propValue.ToString());
-                Logger.LogException(ELogLevel.ERROR, message, e);
+                Logger.LogException(ELogLevel.Error, message, e);
                 var comException = e as COMException;
                 if (comException != null)
                 {
@@ -237,7 +237,7 @@ namespace Calvetix.GCDriver.HS10CtrlNET
                     // case.
                     if (comException.ErrorCode == unchecked((int)0x90128807))
                     {
-                        Logger.LogMessage(ELogLevel.WARN, "COMException:0x9012807 ( R_REJECTED )");
+                        Logger.LogMessage(ELogLevel.Warn, "COMException:0x9012807 ( R_REJECTED )");
                     }
                 }
                 throw e;
@@ -254,7 +254,7 @@ namespace Calvetix.GCDriver.HS10CtrlNET
             }
             catch (Exception e)
             {
-                Logger.LogException(ELogLevel.ERROR, "Failed GetDeviceList", e);
+                Logger.LogException(ELogLevel.Error, "Failed GetDeviceList", e);
             }
             // A failed call or a result that is not an array yields an empty list. Every element
             // must be a string, because the foreach cast throws InvalidCastException otherwise.
@@ -266,7 +266,7 @@ namespace Calvetix.GCDriver.HS10CtrlNET
                     listSerialNo.Add(serial);
                 }
             }
-            Logger.LogMessage(ELogLevel.INFO, string.Format("GetDeviceList : {0}", listSerialNo.Count));
+            Logger.LogMessage(ELogLevel.Info, string.Format("GetDeviceList : {0}", listSerialNo.Count));
         }
 
         public bool Connect(string serialNo, HS10DemoConfigData demoConfig)
@@ -283,7 +283,7 @@ namespace Calvetix.GCDriver.HS10CtrlNET
             _iHS10Ctrl.IsConnect(out demoMode);
             if (demoMode != 0)
             {
-                Logger.LogMessage(ELogLevel.WARN, "Connect() called, but Already Connected");
+                Logger.LogMessage(ELogLevel.Warn, "Connect() called, but Already Connected");
             }
             try
             {
@@ -293,7 +293,7 @@ namespace Calvetix.GCDriver.HS10CtrlNET
             catch (Exception e)
             {
                 result = false;
-                Logger.LogException(ELogLevel.ERROR, "Failed Connect", e);
+                Logger.LogException(ELogLevel.Error, "Failed Connect", e);
             }
             return result;
         }
@@ -306,7 +306,7 @@ namespace Calvetix.GCDriver.HS10CtrlNET
             }
             catch (Exception e)
             {
-                Logger.LogException(ELogLevel.ERROR, "Failed Disconnect", e);
+                Logger.LogException(ELogLevel.Error, "Failed Disconnect", e);
             }
         }
 
@@ -320,7 +320,7 @@ namespace Calvetix.GCDriver.HS10CtrlNET
             }
             catch (Exception e)
             {
-                Logger.LogException(ELogLevel.ERROR, "Failed IsConnect", e);
+                Logger.LogException(ELogLevel.Error, "Failed IsConnect", e);
                 connecting = false;
             }
             // Only a nonzero value counts as connected. If the call threw, demoMode stays 0 and
@@ -360,7 +360,7 @@ namespace Calvetix.GCDriver.HS10CtrlNET
                 }
                 catch (Exception ex)
                 {
-                    Logger.LogException(ELogLevel.ERROR,
+                    Logger.LogException(ELogLevel.Error,
                         "Failed SaveDownloadedBatchTable (serialize)", ex);
                 }
             }
@@ -374,7 +374,7 @@ namespace Calvetix.GCDriver.HS10CtrlNET
                 }
                 catch (Exception ex)
                 {
-                    Logger.LogException(ELogLevel.ERROR,
+                    Logger.LogException(ELogLevel.Error,
                         "Failed SaveDownloadedBatchTable (deserialize)", ex);
                 }
             }
@@ -396,7 +396,7 @@ namespace Calvetix.GCDriver.HS10CtrlNET
             }
             catch (Exception e)
             {
-                Logger.LogException(ELogLevel.ERROR, "Failed DownloadBatch", e);
+                Logger.LogException(ELogLevel.Error, "Failed DownloadBatch", e);
                 bDownLoad = false;
             }
             return bDownLoad;
@@ -426,7 +426,7 @@ namespace Calvetix.GCDriver.HS10CtrlNET
                     _stopWatch.Stop();
                     if (_stopWatch.ElapsedMilliseconds < 500)
                     {
-                        Logger.LogMessage(ELogLevel.TRACE, "Duplicated stop request found.");
+                        Logger.LogMessage(ELogLevel.Trace, "Duplicated stop request found.");
                         _stopWatch.Start();
                         return;
                     }
@@ -545,10 +545,10 @@ namespace Calvetix.GCDriver.HS10CtrlNET
                 int can_execute;
                 // The tray turns only when the device reports that the function can execute.
                 // Otherwise, and on any exception, nothing happens.
-                _iHS10Ctrl.CanExecuteFunction((ushort)EFunction.RotateVialTray, out can_execute);
+                _iHS10Ctrl.CanExecuteFunction((ushort)ExecuteFunctionID.RotateVialTray, out can_execute);
                 if (can_execute == 1)
                 {
-                    _iHS10Ctrl.ExecuteFunction((ushort)EFunction.RotateVialTray, null);
+                    _iHS10Ctrl.ExecuteFunction((ushort)ExecuteFunctionID.RotateVialTray, null);
                 }
             }
             catch (Exception)
@@ -744,7 +744,7 @@ namespace Calvetix.GCDriver.HS10CtrlNET
         public void SetHeaterTargetValue(HeaterID heaterID, double value)
         {
             // The exit log is written only on success, since exceptions are rethrown before it.
-            Logger.LogFunctionEnter(ELogLevel.INFO);
+            Logger.LogFunctionEnter(ELogLevel.Info);
             try
             {
                 _iHS10Ctrl.SetHeaterTargetValue((ushort)heaterID, value);
@@ -753,7 +753,7 @@ namespace Calvetix.GCDriver.HS10CtrlNET
             {
                 throw e;
             }
-            Logger.LogFunctionExit(ELogLevel.INFO);
+            Logger.LogFunctionExit(ELogLevel.Info);
         }
 
         public void ValveOnOff(ValveID valveID, bool onOrInject)
@@ -775,7 +775,7 @@ namespace Calvetix.GCDriver.HS10CtrlNET
 
         public void StartSystemCheck(HS10SystemCheckSettings settings)
         {
-            Logger.LogFunctionEnter(ELogLevel.INFO);
+            Logger.LogFunctionEnter(ELogLevel.Info);
             try
             {
                 byte[] convert = settings.GetBytes();
@@ -785,23 +785,23 @@ namespace Calvetix.GCDriver.HS10CtrlNET
             }
             catch (Exception e)
             {
-                Logger.LogException(ELogLevel.ERROR, "StartSystemCheck", e);
+                Logger.LogException(ELogLevel.Error, "StartSystemCheck", e);
             }
-            Logger.LogFunctionExit(ELogLevel.INFO);
+            Logger.LogFunctionExit(ELogLevel.Info);
         }
 
         public void StopSystemCheck()
         {
-            Logger.LogFunctionEnter(ELogLevel.INFO);
+            Logger.LogFunctionEnter(ELogLevel.Info);
             try
             {
                 _iHS10Ctrl.StopSystemCheck();
             }
             catch (Exception e)
             {
-                Logger.LogException(ELogLevel.ERROR, "StopSystemCheck", e);
+                Logger.LogException(ELogLevel.Error, "StopSystemCheck", e);
             }
-            Logger.LogFunctionExit(ELogLevel.INFO);
+            Logger.LogFunctionExit(ELogLevel.Info);
         }
 
         public void GetSystemCheckStatus(out HS10SystemCheckStatus systemCheckStatus)
@@ -813,7 +813,7 @@ namespace Calvetix.GCDriver.HS10CtrlNET
             }
             catch (Exception e)
             {
-                Logger.LogException(ELogLevel.ERROR, "GetSystemCheckStatus", e);
+                Logger.LogException(ELogLevel.Error, "GetSystemCheckStatus", e);
             }
             systemCheckStatus = HS10SystemCheckStatus.FromBytes((byte[])status);
         }
@@ -827,7 +827,7 @@ namespace Calvetix.GCDriver.HS10CtrlNET
             }
             catch (Exception e)
             {
-                Logger.LogException(ELogLevel.ERROR, "GetSystemCheckResult", e);
+                Logger.LogException(ELogLevel.Error, "GetSystemCheckResult", e);
             }
             systemCheckResult = HS10SystemCheckResult.FromBytes((byte[])result);
         }

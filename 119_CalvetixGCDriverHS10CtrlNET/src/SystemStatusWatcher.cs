@@ -20,7 +20,7 @@ namespace Calvetix.GCDriver.HS10CtrlNET
 		/// <summary>
 		/// HS10の操作ステータス
 		/// </summary>
-		private SystemStatusID _systemStatusID = SystemStatusID.NoOperation;
+		private SystemStatusID _systemStatusID = SystemStatusID.NotConnected;
 
 		/// <summary>
 		/// HS10オーブンホルダの操作ステータス
@@ -76,7 +76,7 @@ namespace Calvetix.GCDriver.HS10CtrlNET
 				Thread.Sleep(this._interval);
 				if (this._hs10Ctrl != null)
 				{
-					SystemStatusID currentSystemStatusID = SystemStatusID.NoOperation;
+					SystemStatusID currentSystemStatusID = SystemStatusID.NotConnected;
 					uint statusID = 0;
 					uint modeID = 0;
 					bool isBatchRunning = false;
@@ -105,14 +105,14 @@ namespace Calvetix.GCDriver.HS10CtrlNET
 					catch (Exception)
 					{
 						// Any failed device call is treated as no operation, so that poll raises
-						// no event and the next good poll compares against NoOperation.
-						currentSystemStatusID = SystemStatusID.NoOperation;
+						// no event and the next good poll compares against NotConnected.
+						currentSystemStatusID = SystemStatusID.NotConnected;
 					}
 					finally
 					{
 						// Change reporting runs here so that it still happens, or is suppressed,
 						// after a caught failure.
-						if (currentSystemStatusID != SystemStatusID.NoOperation)
+						if (currentSystemStatusID != SystemStatusID.NotConnected)
 						{
 							SystemStatusID? statusDiff = this.GetSystemStatusIDDiff(currentSystemStatusID);
 							List<HS10BatchActionStatus> ovenHolderDiff = this.GetOvenHolderStatusDiff(currentOvenHolderStatus);
@@ -155,9 +155,9 @@ namespace Calvetix.GCDriver.HS10CtrlNET
 			{
 				return null;
 			}
-			// Moves among Sleep, Prepare and Ready are not reported; for example Sleep to Ready
-			// gives null, Ready to any other status gives that status.
-			List<SystemStatusID> onlyEvent = new List<SystemStatusID>() { SystemStatusID.Sleep, SystemStatusID.Prepare, SystemStatusID.Ready };
+			// Moves among HeaterOff, WaitTempReady and Ready are not reported; for example HeaterOff
+			// to Ready gives null, Ready to any other status gives that status.
+			List<SystemStatusID> onlyEvent = new List<SystemStatusID>() { SystemStatusID.HeaterOff, SystemStatusID.WaitTempReady, SystemStatusID.Ready };
 			if (onlyEvent.Contains(systemStatusID) && onlyEvent.Contains(this._systemStatusID))
 			{
 				return null;
