@@ -21,14 +21,14 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
         /// Claims a slot in _componentConfig and returns its configuration number. It returns -1
         /// when the slot is already used, the type does not fit the current pump mode, or the port
         /// is not accepted. unitID must hold one entry per pump the type occupies: two for
-        /// GradSingle and three for GradTernary.
+        /// BGE and three for TGE.
         /// </summary>
         public int ConnectModule(EnumComponentID type, int port, string[] unitID)
         {
             int err = -1;
             switch (type)
             {
-                case EnumComponentID.Syscon:
+                case EnumComponentID.SYSCON:
                     {
                         // check duplication
                         if (_componentConfig.Syscon.UseFlag == false)
@@ -39,17 +39,17 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         }
                         break;
                     }
-                case EnumComponentID.Pump:
+                case EnumComponentID.ISO:
                     {
                         // check duplication
-                        if ((_pumpMode == EnumSolventDeliveryMode.DualGradient) || (_componentConfig.Pump(port).UseFlag == true))
+                        if ((_pumpMode == EnumSolventDeliveryMode.BGEx2) || (_componentConfig.Pump(port).UseFlag == true))
                             break;
                         _componentConfig.Pump(port).UseFlag = true;
                         _componentConfig.Pump(port).UnitID = unitID[0];
                         err = CNFNO.PUMP(port);
                         break;
                     }
-                case EnumComponentID.GradSingle:
+                case EnumComponentID.BGE:
                     {
                         // check duplication
                         if ((port == 0) && (_componentConfig.Pump(0).UseFlag == false) && (_componentConfig.Pump(1).UseFlag == false))
@@ -58,28 +58,28 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                             _componentConfig.Pump(0).UnitID = unitID[0];
                             _componentConfig.Pump(1).UseFlag = true;
                             _componentConfig.Pump(1).UnitID = unitID[1];
-                            if (_pumpMode != EnumSolventDeliveryMode.DualGradient)
+                            if (_pumpMode != EnumSolventDeliveryMode.BGEx2)
                             {
-                                _pumpMode = EnumSolventDeliveryMode.SingleGradient;
+                                _pumpMode = EnumSolventDeliveryMode.BGE;
                             }
                             err = CNFNO.PUMP(port);
                         }
                         else if ((port == 2) && (_componentConfig.Pump(2).UseFlag == false) && (_componentConfig.Pump(3).UseFlag == false))
                         {
                             // check duplication
-                            if ((_pumpMode == EnumSolventDeliveryMode.SingleGradient) || ((_componentConfig.Pump(0).UseFlag == false) && (_componentConfig.Pump(1).UseFlag == false)))
+                            if ((_pumpMode == EnumSolventDeliveryMode.BGE) || ((_componentConfig.Pump(0).UseFlag == false) && (_componentConfig.Pump(1).UseFlag == false)))
                             {
                                 _componentConfig.Pump(2).UseFlag = true;
                                 _componentConfig.Pump(2).UnitID = unitID[0];
                                 _componentConfig.Pump(3).UseFlag = true;
                                 _componentConfig.Pump(3).UnitID = unitID[1];
-                                _pumpMode = EnumSolventDeliveryMode.DualGradient;
+                                _pumpMode = EnumSolventDeliveryMode.BGEx2;
                                 err = CNFNO.PUMP(port);
                             }
                         }
                         break;
                     }
-                case EnumComponentID.GradTernary:
+                case EnumComponentID.TGE:
                     {
                         if (port != 0)
                             break;
@@ -92,36 +92,36 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                             _componentConfig.Pump(1).UnitID = unitID[1];
                             _componentConfig.Pump(2).UseFlag = true;
                             _componentConfig.Pump(2).UnitID = unitID[2];
-                            _pumpMode = EnumSolventDeliveryMode.TernaryGradient;
+                            _pumpMode = EnumSolventDeliveryMode.TGE;
                             err = CNFNO.PUMP(port);
                         }
                         break;
                     }
-                case EnumComponentID.Iso:
+                case EnumComponentID.LPGE:
                     {
                         if (port != 0)
                             break;
                         // check duplication
-                        if ((_pumpMode == EnumSolventDeliveryMode.Undefined) && (_componentConfig.Pump(0).UseFlag == false))
+                        if ((_pumpMode == EnumSolventDeliveryMode.ISO) && (_componentConfig.Pump(0).UseFlag == false))
                         {
                             _componentConfig.Pump(0).UseFlag = true;
                             _componentConfig.Pump(0).UnitID = unitID[0];
-                            _pumpMode = EnumSolventDeliveryMode.Isocratic;
+                            _pumpMode = EnumSolventDeliveryMode.LPGE;
                             err = CNFNO.PUMP(port);
                         }
                         break;
                     }
-                case EnumComponentID.FlowProgram:
+                case EnumComponentID.BINPUMP:
                     {
                         // check duplication
-                        if ((_pumpMode == EnumSolventDeliveryMode.DualGradient) || (_componentConfig.Pump(port).UseFlag == true))
+                        if ((_pumpMode == EnumSolventDeliveryMode.BGEx2) || (_componentConfig.Pump(port).UseFlag == true))
                             break;
                         _componentConfig.Pump(port).UseFlag = true;
                         _componentConfig.Pump(port).UnitID = unitID[0];
                         err = CNFNO.PUMP(port);
                         break;
                     }
-                case EnumComponentID.Sampler:
+                case EnumComponentID.SAMPLER:
                     {
                         // check duplication
                         if (_componentConfig.Sampler.UseFlag == false)
@@ -132,7 +132,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         }
                         break;
                     }
-                case EnumComponentID.Oven:
+                case EnumComponentID.OVEN:
                     {
                         // check duplication
                         if (_componentConfig.Oven(port).UseFlag == false)
@@ -143,9 +143,9 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         }
                         break;
                     }
-                case EnumComponentID.Detector:
-                case EnumComponentID.ReferenceDetector:
-                case EnumComponentID.RIDetector:
+                case EnumComponentID.UV:
+                case EnumComponentID.RF:
+                case EnumComponentID.RID:
                     {
                         // port: 1ch = 0, 2ch = 1
                         // check duplication
@@ -157,7 +157,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         }
                         break;
                     }
-                case EnumComponentID.Analog: // vnet2
+                case EnumComponentID.AD: // vnet2
                     {
                         // check duplication
                         if (_installed_Analog[port] == false)
@@ -167,7 +167,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         }
                         break;
                     }
-                case EnumComponentID.Subboard1:
+                case EnumComponentID.SUBCON:
                     {
                         if (_componentConfig.Subcon(0).UseFlag == false)
                         {
@@ -177,7 +177,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         }
                         break;
                     }
-                case EnumComponentID.Subboard2:
+                case EnumComponentID.SUBCONB:
                     {
                         if (_componentConfig.Subcon(1).UseFlag == false)
                         {
@@ -187,7 +187,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         }
                         break;
                     }
-                case EnumComponentID.Frc:
+                case EnumComponentID.FRC:
                     {
                         if (_componentConfig.Frc.UseFlag == false)
                         {
@@ -197,7 +197,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         }
                         break;
                     }
-                case EnumComponentID.PdaBase:
+                case EnumComponentID.PDA:
                     {
                         if (_componentConfig.PDA.UseFlag == false)
                         {
@@ -244,7 +244,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                     newPar.Code = par.Code;
                     newPar.Value = (float)UnitConverter.ConvertPressureUnitCbm(par.Value,
                         _pressureUnit,
-                        EnumPressureUnit.SI);
+                        EnumPressureUnit.Unit_MPa);
                     newLcpar.Add(newPar);
                 }
                 else
@@ -288,7 +288,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                     newPar.Code = par.Code;
                     newPar.Value = (float)UnitConverter.ConvertPressureUnitCbm(par.Value,
                         pressureUnit,
-                        EnumPressureUnit.SI);
+                        EnumPressureUnit.Unit_MPa);
                     newLcpar.Add(newPar);
                 }
                 else
@@ -443,10 +443,10 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
         {
             get
             {
-                // While disconnected this always reports READY, whatever the stored state is.
+                // While disconnected this always reports Idle, whatever the stored state is.
                 if (!Connected)
                 {
-                    return EnumSystemCheckState.READY;
+                    return EnumSystemCheckState.Idle;
                 }
                 return _systemCheckRunState;
             }
@@ -499,7 +499,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
 
             List<SystemCheckComponent> checkComponents = new List<SystemCheckComponent>();
             var components = _componentConfig.GetSystemCheckComponents();
-            bool vanto = (mode == EnumSystemCheckMode.VanToVan);
+            bool vanto = (mode == EnumSystemCheckMode.StrictCheck);
 
             foreach (var component in components)
             {
@@ -522,7 +522,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
             {
                 return;
             }
-            if (_systemCheckRunState == EnumSystemCheckState.RUNNING)
+            if (_systemCheckRunState == EnumSystemCheckState.Running)
             {
                 _systemCheckCancelEvent.Set();
             }
@@ -530,8 +530,8 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
 
         internal SystemCheckReportData GetSystemCheckResult()
         {
-            // A result is returned only in the READY state, otherwise null.
-            if (_systemCheckRunState == EnumSystemCheckState.READY)
+            // A result is returned only in the Idle state, otherwise null.
+            if (_systemCheckRunState == EnumSystemCheckState.Idle)
             {
                 return _systemCheck.Result;
             }
@@ -620,7 +620,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
 
         internal void CancelAutoPurge(int line)
         {
-            if (_autoPurge.State == EnumAutoPurgeRunState.RUNNING)
+            if (_autoPurge.State == EnumAutoPurgeRunState.Run)
             {
                 // An AutoResetEvent does not count repeated Set calls, so each line goes into the
                 // queue. Several cancels made before the purge thread wakes are then all kept.
@@ -662,12 +662,12 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
             _monitorCycle = 1000;
             _componentConfig = new ComponentConfig();
             _installed_Analog = new bool[2] { false, false };
-            _pumpMode = EnumSolventDeliveryMode.Undefined;
-            _pressureUnit = EnumPressureUnit.SI;
+            _pumpMode = EnumSolventDeliveryMode.ISO;
+            _pressureUnit = EnumPressureUnit.Unit_MPa;
             _ctoSel = new bool[4];
 
             _wsaProt = new WSAProtNET();
-            _cbmDevice = new CBMDevice(isHex: false);
+            _cbmDevice = new CBMDevice(bDemoMode: false);
             _cbmCommand = new CBMCommand(_cbmDevice);
             _cbmFile = new CBMFile(_cbmDevice);
 
@@ -714,7 +714,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
             _acquisitionRunning = false;
             _stopTime = 1; // NORMAL_STOP
 
-            _systemCheckRunState = EnumSystemCheckState.READY;
+            _systemCheckRunState = EnumSystemCheckState.Idle;
             _systemCheckRunning = false;
             _systemCheck = new CbmSystemCheck(this);
             _systemCheckStartEvent = new AutoResetEvent(false);

@@ -256,7 +256,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
         {
             get
             {
-                if (_autoPurge.State == EnumAutoPurgeRunState.RUN)
+                if (_autoPurge.State == EnumAutoPurgeRunState.Run)
                 {
                     return true;
                 }
@@ -303,9 +303,9 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
         {
             // Every channel below PROGRAM is reset whether in use or not. The STDLOG channel uses
             // the log buffer and takes its sampling period from _smpRate.
-            for (int i = 0; i < (int)EnumBufferCh.PROGRAM; ++i)
+            for (int i = 0; i < (int)LBUF.MAX_DATABUFFER; ++i)
             {
-                if ((int)EnumBufferCh.STDLOG == i)
+                if ((int)LBUF.INDEX_MONITOR == i)
                 {
                     _stLogBuffer.Reset();
                     _lbufSt.SamplingPeriod = _smpRate[i];
@@ -323,11 +323,11 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
             {
                 bool start = false;
 
-                for (int i = 0; i < (int)EnumBufferCh.PROGRAM; ++i)
+                for (int i = 0; i < (int)LBUF.MAX_DATABUFFER; ++i)
                 {
                     if (_bufUse[i])
                     {
-                        if ((int)EnumBufferCh.STDLOG == i)
+                        if ((int)LBUF.INDEX_MONITOR == i)
                         {
                             _stLogBuffer.Reset();
                             _lbufSt.SamplingPeriod = _smpRate[i];
@@ -357,7 +357,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                     }
                     if (ret == 0)
                     {
-                        for (int i = 0; i < (int)EnumBufferCh.PROGRAM; ++i)
+                        for (int i = 0; i < (int)LBUF.MAX_DATABUFFER; ++i)
                         {
                             _bufRunning[i] = _bufUse[i];
                         }
@@ -529,7 +529,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                 {
                     KeyLock = true;
                     _systemCheckRunning = true;
-                    _systemCheckRunState = EnumSystemCheckState.START;
+                    _systemCheckRunState = EnumSystemCheckState.Running;
                     NotifyCbmError(-1, null);
                     bool abort = false;
                     ComponentDevice[] devices = _componentConfig.GetSystemCheckComponents();
@@ -557,9 +557,9 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         
                         NotifyCbmError(-3, null);
                     }
-                    if (_systemCheckRunState != EnumSystemCheckState.ERROR)
+                    if (_systemCheckRunState != EnumSystemCheckState.Error)
                     {
-                        _systemCheckRunState = EnumSystemCheckState.NONE;
+                        _systemCheckRunState = EnumSystemCheckState.Idle;
                     }
 
                     _systemCheckRunning = false;
@@ -580,7 +580,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
         {
             if (_cbmDevice.Opened == false)
             {
-                _systemCheckRunState = EnumSystemCheckState.ERROR;
+                _systemCheckRunState = EnumSystemCheckState.Error;
                 NotifyCbmError(-2, null);
                 return false;
             }
@@ -601,7 +601,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
 
             int ret = 0;
 
-            if (_systemCheck.Mode != EnumSystemCheckMode.NONE)
+            if (_systemCheck.Mode != EnumSystemCheckMode.NoCheck)
             {
                 string cmd;
                 int timeout;
@@ -616,7 +616,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                     case 74:
                     case 77:
                     case 78:
-                        if (_systemCheck.Mode == EnumSystemCheckMode.TEST)
+                        if (_systemCheck.Mode == EnumSystemCheckMode.StrictCheck)
                         {
                             cmd = "VPEXE";
                             timeout = 1000 * 60 * 5;
@@ -628,7 +628,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         }
                         break;
                     case 54:
-                        if (_systemCheck.Mode == EnumSystemCheckMode.TEST)
+                        if (_systemCheck.Mode == EnumSystemCheckMode.StrictCheck)
                         {
                             cmd = "VPEXE";
                             timeout = 1000 * 60 * 10;
@@ -652,7 +652,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
 
                 if (ret != 0)
                 {
-                    _systemCheckRunState = EnumSystemCheckState.ERROR;
+                    _systemCheckRunState = EnumSystemCheckState.Error;
                     NotifyCbmError(-2, null);
                     return false;
                 }
@@ -680,11 +680,11 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
 
                     // This wait doubles as the 500 ms poll interval. A set cancel event ends the
                     // wait at once. Code -2 is reported if the cancel came from AbortSystemCheck,
-                    // which marks ERROR first, and -4 for a plain cancel.
+                    // which marks Error first, and -4 for a plain cancel.
                     if (_systemCheckCancelEvent.WaitOne(500))
                     {
                         abort = true;
-                        if (_systemCheckRunState == EnumSystemCheckState.ERROR)
+                        if (_systemCheckRunState == EnumSystemCheckState.Error)
                         {
                             NotifyCbmError(-2, null);
                         }
@@ -704,7 +704,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
 
                 if (state > timeout)
                 {
-                    _systemCheckRunState = EnumSystemCheckState.ERROR;
+                    _systemCheckRunState = EnumSystemCheckState.Error;
                     abort = true;
                     NotifyCbmError(-2, null);
                 }
@@ -712,9 +712,9 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                 if (abort)
                 {
                     // Records whether the abort was an error before the state is moved to
-                    // CANCELING, because the state is overwritten during the stop wait.
-                    bool error = _systemCheckRunState == EnumSystemCheckState.ERROR;
-                    _systemCheckRunState = EnumSystemCheckState.CANCELING;
+                    // Stopping, because the state is overwritten during the stop wait.
+                    bool error = _systemCheckRunState == EnumSystemCheckState.Error;
+                    _systemCheckRunState = EnumSystemCheckState.Stopping;
 
                     lock (_cbmDevice)
                     {
@@ -726,10 +726,10 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         while (true)
                         {
                             // This stop-wait loop exits only when the device reports idle or the
-                            // state turns ERROR. The ERROR state is set once the original timeout,
+                            // state turns Error. The Error state is set once the original timeout,
                             // measured from time0, has passed. If Monit keeps failing, only that
                             // timeout ends the loop.
-                            if (_systemCheckRunState == EnumSystemCheckState.ERROR)
+                            if (_systemCheckRunState == EnumSystemCheckState.Error)
                             {
                                 break;
                             }
@@ -748,7 +748,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                             int time3 = Environment.TickCount & 0x7fffffff;
                             if ((time3 >= time0 ? time3 - time0 : int.MaxValue - time0 + time3) > timeout)
                             {
-                                _systemCheckRunState = EnumSystemCheckState.ERROR;
+                                _systemCheckRunState = EnumSystemCheckState.Error;
                             }
 
                             Thread.Sleep(500);
@@ -756,25 +756,25 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                     }
                     else
                     {
-                        _systemCheckRunState = EnumSystemCheckState.ERROR;
+                        _systemCheckRunState = EnumSystemCheckState.Error;
                     }
-                    // The check ends as NONE only for a user cancel that stopped cleanly. Any
-                    // earlier error or a stop failure leaves it as ERROR. Either way the device
+                    // The check ends as Idle only for a user cancel that stopped cleanly. Any
+                    // earlier error or a stop failure leaves it as Error. Either way the device
                     // check fails.
-                    if (!error && _systemCheckRunState == EnumSystemCheckState.CANCELING)
+                    if (!error && _systemCheckRunState == EnumSystemCheckState.Stopping)
                     {
-                        _systemCheckRunState = EnumSystemCheckState.NONE;
+                        _systemCheckRunState = EnumSystemCheckState.Idle;
                     }
                     else
                     {
-                        _systemCheckRunState = EnumSystemCheckState.ERROR;
+                        _systemCheckRunState = EnumSystemCheckState.Error;
                     }
 
                     return false;
                 }
             }
 
-            // ret here is 0 both when the mode is NONE and after a normal finish, so the stored
+            // ret here is 0 both when the mode is NoCheck and after a normal finish, so the stored
             // report file is read in both cases.
             if (ret == 0)
             {
@@ -804,13 +804,13 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
         {
             if (_pda == null || _pda.Connected == false)
             {
-                _systemCheckRunState = EnumSystemCheckState.ERROR;
+                _systemCheckRunState = EnumSystemCheckState.Error;
                 NotifyCbmError(-2, null);
                 return false;
             }
             bool succeed = true;
             int timeout;
-            if (_systemCheck.Mode == EnumSystemCheckMode.TEST)
+            if (_systemCheck.Mode == EnumSystemCheckMode.StrictCheck)
             {
                 timeout = 1000 * 60 * 5;
             }
@@ -822,7 +822,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
             succeed = _pda.DoSystemCheck(_systemCheck.Mode, _systemCheck.ReportType);
             if (succeed == false)
             {
-                _systemCheckRunState = EnumSystemCheckState.ERROR;
+                _systemCheckRunState = EnumSystemCheckState.Error;
                 NotifyCbmError(-2, null);
                 return false;
             }
@@ -836,11 +836,11 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
             do
             {
                 EnumSystemCheckState pdaState = _pda.SystemCheck.State;
-                if (pdaState == EnumSystemCheckState.NONE)
+                if (pdaState == EnumSystemCheckState.Idle)
                 {
                     break;
                 }
-                else if (pdaState == EnumSystemCheckState.ERROR)
+                else if (pdaState == EnumSystemCheckState.Error)
                 {
                     pdaError = true;
                     break;
@@ -849,7 +849,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                 if (_systemCheckCancelEvent.WaitOne(500))
                 {
                     abort = true;
-                    if (_systemCheckRunState == EnumSystemCheckState.ERROR)
+                    if (_systemCheckRunState == EnumSystemCheckState.Error)
                     {
                         NotifyCbmError(-2, null);
                     }
@@ -867,7 +867,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
 
             if (state > timeout)
             {
-                _systemCheckRunState = EnumSystemCheckState.ERROR;
+                _systemCheckRunState = EnumSystemCheckState.Error;
                 abort = true;
                 NotifyCbmError(-2, null);
             }
@@ -876,7 +876,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
             // both notify -2.
             if (pdaError)
             {
-                _systemCheckRunState = EnumSystemCheckState.ERROR;
+                _systemCheckRunState = EnumSystemCheckState.Error;
                 NotifyCbmError(-2, null);
 
                 return false;
@@ -884,35 +884,35 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
 
             if (abort)
             {
-                bool error = _systemCheckRunState == EnumSystemCheckState.ERROR;
-                _systemCheckRunState = EnumSystemCheckState.CANCELING;
+                bool error = _systemCheckRunState == EnumSystemCheckState.Error;
+                _systemCheckRunState = EnumSystemCheckState.Stopping;
 
                 _pda.CancelSystemCheck();
                 Thread.Sleep(1000);
                 while (true)
                 {
-                    if (_systemCheckRunState == EnumSystemCheckState.ERROR)
+                    if (_systemCheckRunState == EnumSystemCheckState.Error)
                     {
                         break;
                     }
                     EnumSystemCheckState pdaState = _pda.SystemCheck.State;
-                    if (pdaState == EnumSystemCheckState.NONE || pdaState == EnumSystemCheckState.ERROR)
+                    if (pdaState == EnumSystemCheckState.Idle || pdaState == EnumSystemCheckState.Error)
                     {
                         break;
                     }
                     int time3 = Environment.TickCount & 0x7fffffff;
                     if ((time3 >= time0 ? time3 - time0 : int.MaxValue - time0 + time3) > timeout)
                     {
-                        _systemCheckRunState = EnumSystemCheckState.ERROR;
+                        _systemCheckRunState = EnumSystemCheckState.Error;
                     }
 
                     Thread.Sleep(500);
                 }
                 // The PDA path leaves the state unchanged when the cancel did not finish cleanly.
-                // GetVPReport instead forces ERROR in that case.
-                if (!error && _systemCheckRunState == EnumSystemCheckState.CANCELING)
+                // GetVPReport instead forces Error in that case.
+                if (!error && _systemCheckRunState == EnumSystemCheckState.Stopping)
                 {
-                    _systemCheckRunState = EnumSystemCheckState.NONE;
+                    _systemCheckRunState = EnumSystemCheckState.Idle;
                 }
 
                 return false;
@@ -929,13 +929,13 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
         private void AbortSystemCheck()
         {
             //キャンセルEvent発行
-            _systemCheckRunState = EnumSystemCheckState.ERROR;
+            _systemCheckRunState = EnumSystemCheckState.Error;
             _systemCheckCancelEvent.Set();
         }
 
         private void InitializeSystemCheck()
         {
-            _systemCheckRunState = EnumSystemCheckState.NONE;
+            _systemCheckRunState = EnumSystemCheckState.Idle;
             LoadSystemCheckLastResult();
         }
 

@@ -260,20 +260,20 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                 if (signaledHandle == 1)
                 {
                     // StartAutoPurge
-                    if (_autoPurge.State != EnumAutoPurgeRunState.Running)
+                    if (_autoPurge.State != EnumAutoPurgeRunState.Run)
                     {
                         NotifyCbmError(-5, null);
 
                         DoPreAutoPurgePhase();
 
                         if (SetupAutoPurge() != 0)
-                            DoPostAutoPurgePhase(EnumAutoPurgeRunState.AbnormalEnd);
+                            DoPostAutoPurgePhase(EnumAutoPurgeRunState.Error);
                         else
                         {
                             Thread.Sleep(2000);
 
                             if (StartAutoPurge() != 0)
-                                DoPostAutoPurgePhase(EnumAutoPurgeRunState.AbnormalEnd);
+                                DoPostAutoPurgePhase(EnumAutoPurgeRunState.Error);
                             else
                             {
                                 EnumAutoPurgeRunState state = ProcessAutoPurge();
@@ -343,7 +343,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                 {
                     // バージョンコンパチビリティ向上のために、PurgeLineが0のライン
                     // の進捗に FLOWPROGRAM_START_INDEX(100) を設定してハンドリングする。
-                    if (_autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.Ready)
+                    if (_autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.None)
                         _autoPurge.Status.LineProgress[i] = FLOWPROGRAM_START_INDEX;
                 }
             }
@@ -379,19 +379,19 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                     if (result != 0)
                         return result;
 
-                    _autoPurge.Status.SamplerStatus[(int)EnumAutoPurgeSamplerLine.Sapppurge] =
+                    _autoPurge.Status.SamplerStatus[(int)AutoPurgeASLine.ML] =
                         EnumAutoPurgeStatus.Wait;
 
-                    _autoPurge.Status.SamplerStatus[(int)EnumAutoPurgeSamplerLine.NeedlePurge] =
+                    _autoPurge.Status.SamplerStatus[(int)AutoPurgeASLine.R1] =
                         EnumAutoPurgeStatus.Wait;
 
-                    _autoPurge.Status.SamplerStatus[(int)EnumAutoPurgeSamplerLine.SyringePurge] =
+                    _autoPurge.Status.SamplerStatus[(int)AutoPurgeASLine.R2] =
                         EnumAutoPurgeStatus.Wait;
 
                     // WashVial1Purge is only awaited when RNSDSOL is 0.
                     if (_ltbl.Par2.RNSDSOL == 0)
                     {
-                        _autoPurge.Status.SamplerStatus[(int)EnumAutoPurgeSamplerLine.WashVial1Purge] =
+                        _autoPurge.Status.SamplerStatus[(int)AutoPurgeASLine.R0] =
                             EnumAutoPurgeStatus.Wait;
                     }
                 }
@@ -413,13 +413,13 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                     if (result != 0)
                         return result;
 
-                    _autoPurge.Status.SamplerStatus[(int)EnumAutoPurgeSamplerLine.NeedleValve] = EnumAutoPurgeStatus.Wait;
-                    _autoPurge.Status.SamplerStatus[(int)EnumAutoPurgeSamplerLine.Solenoid] = EnumAutoPurgeStatus.Wait;
+                    _autoPurge.Status.SamplerStatus[(int)AutoPurgeASLine.ML] = EnumAutoPurgeStatus.Wait;
+                    _autoPurge.Status.SamplerStatus[(int)AutoPurgeASLine.R0] = EnumAutoPurgeStatus.Wait;
                 }
 
                 // All sampler purging is tracked as line F in the line status.
-                _autoPurge.Status.LineStatus[(int)EnumAutoPurgeLine.F] = EnumAutoPurgeStatus.Wait;
-                _autoPurge.Status.LineProgress[(int)EnumAutoPurgeLine.F] = 0;
+                _autoPurge.Status.LineStatus[(int)AutoPurgeLine.SAMPLER] = EnumAutoPurgeStatus.Wait;
+                _autoPurge.Status.LineProgress[(int)AutoPurgeLine.SAMPLER] = 0;
             }
 
             // Control valve
@@ -433,21 +433,21 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                 if (result != 0)
                     return result;
 
-                _autoPurge.Status.LineStatus[(int)EnumAutoPurgeLine.I] = EnumAutoPurgeStatus.Wait;
-                _autoPurge.Status.LineProgress[(int)EnumAutoPurgeLine.I] = 0;
+                _autoPurge.Status.LineStatus[(int)AutoPurgeLine.INITCONC] = EnumAutoPurgeStatus.Wait;
+                _autoPurge.Status.LineProgress[(int)AutoPurgeLine.INITCONC] = 0;
             }
 
             // 流路切り替えウエイト
             if (method.WaitTime > 0)
             {
-                _autoPurge.Status.LineStatus[(int)EnumAutoPurgeLine.Wait] = EnumAutoPurgeStatus.Wait;
-                _autoPurge.Status.LineProgress[(int)EnumAutoPurgeLine.Wait] = 0;
+                _autoPurge.Status.LineStatus[(int)AutoPurgeLine.WARMUP] = EnumAutoPurgeStatus.Wait;
+                _autoPurge.Status.LineProgress[(int)AutoPurgeLine.WARMUP] = 0;
             }
             else
             {
                 // バージョンコンパチビリティ向上のために、WaitTimeが0の場合は
                 // 流路切替処理自体を行わず FLOWPROGRAM_START_INDEX(100) を設定してハンドリングする。
-                _autoPurge.Status.LineProgress[(int)EnumAutoPurgeLine.Wait] = FLOWPROGRAM_START_INDEX;
+                _autoPurge.Status.LineProgress[(int)AutoPurgeLine.WARMUP] = FLOWPROGRAM_START_INDEX;
             }
 
             // RID Purge A
@@ -456,8 +456,8 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                 // The result of setting the RID time is not checked, so it cannot make setup fail.
                 SetRIDAutoPurgeTime(0, method.RIDetectorA_PurgeTime);
 
-                _autoPurge.Status.LineStatus[(int)EnumAutoPurgeLine.RA] = EnumAutoPurgeStatus.Wait;
-                _autoPurge.Status.LineProgress[(int)EnumAutoPurgeLine.RA] = 0;
+                _autoPurge.Status.LineStatus[(int)AutoPurgeLine.RIDA] = EnumAutoPurgeStatus.Wait;
+                _autoPurge.Status.LineProgress[(int)AutoPurgeLine.RIDA] = 0;
             }
 
             // RID Purge B
@@ -465,8 +465,8 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
             {
                 SetRIDAutoPurgeTime(1, method.RIDetectorB_PurgeTime);
 
-                _autoPurge.Status.LineStatus[(int)EnumAutoPurgeLine.RB] = EnumAutoPurgeStatus.Wait;
-                _autoPurge.Status.LineProgress[(int)EnumAutoPurgeLine.RB] = 0;
+                _autoPurge.Status.LineStatus[(int)AutoPurgeLine.RIDB] = EnumAutoPurgeStatus.Wait;
+                _autoPurge.Status.LineProgress[(int)AutoPurgeLine.RIDB] = 0;
             }
 
             // This is the result of the last command sent, or 0 when no command was needed.
@@ -499,7 +499,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
             }
 
             // Sampler
-            if (_autoPurge.Status.LineStatus[(int)EnumAutoPurgeLine.F] == EnumAutoPurgeStatus.Wait)
+            if (_autoPurge.Status.LineStatus[(int)AutoPurgeLine.SAMPLER] == EnumAutoPurgeStatus.Wait)
             {
                 lock (_cbmDevice)
                 {
@@ -511,7 +511,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
             }
 
             // Control valve
-            if (_autoPurge.Status.LineStatus[(int)EnumAutoPurgeLine.I] == EnumAutoPurgeStatus.Wait)
+            if (_autoPurge.Status.LineStatus[(int)AutoPurgeLine.INITCONC] == EnumAutoPurgeStatus.Wait)
             {
                 lock (_cbmDevice)
                 {
@@ -528,7 +528,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
         /// <summary>
         /// Runs its phases in order: poll until the device steps finish, the timed flow-switch
         /// wait, RID A, RID B, then the post-purge pump and oven actions. Any error returns
-        /// AbnormalEnd at once and skips the later phases.
+        /// Error at once and skips the later phases.
         /// </summary>
         private EnumAutoPurgeRunState ProcessAutoPurge()
         {
@@ -551,7 +551,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                     if (!isError)
                         break;
                     else
-                        return EnumAutoPurgeRunState.AbnormalEnd;
+                        return EnumAutoPurgeRunState.Error;
                 }
 
                 try
@@ -576,11 +576,11 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                 }
                 catch (Exception)
                 {
-                    return EnumAutoPurgeRunState.AbnormalEnd;
+                    return EnumAutoPurgeRunState.Error;
                 }
             }
 
-            if (_autoPurge.Status.LineStatus[(int)EnumAutoPurgeLine.Wait] == EnumAutoPurgeStatus.Wait)
+            if (_autoPurge.Status.LineStatus[(int)AutoPurgeLine.WARMUP] == EnumAutoPurgeStatus.Wait)
             {
                 int result = 0;
                 // The wait phase starts 2 s after the device steps finish, and its timer starts
@@ -589,7 +589,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
 
                 _autoPurge.CurrentStartTime = Environment.TickCount & Int32.MaxValue;
                 _autoPurge.CurrentElapsedTime = 0;
-                _autoPurge.Status.LineStatus[(int)EnumAutoPurgeLine.Wait] = EnumAutoPurgeStatus.Running;
+                _autoPurge.Status.LineStatus[(int)AutoPurgeLine.WARMUP] = EnumAutoPurgeStatus.Purging;
 
                 // The pump state before the wait decides whether the pump is switched off
                 // afterwards.
@@ -629,7 +629,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                             {
                                 // In this phase only -2 or the Wait line end the wait. Other
                                 // dequeued causes are dropped without action.
-                                if (cancelCause == -2 || cancelCause == (int)EnumAutoPurgeLine.Wait)
+                                if (cancelCause == -2 || cancelCause == (int)AutoPurgeLine.WARMUP)
                                 {
                                     userCancel = true;
                                     DoCancelAutoPurge(cancelCause);
@@ -663,7 +663,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                     }
 
                     if (isError)
-                        return EnumAutoPurgeRunState.AbnormalEnd;
+                        return EnumAutoPurgeRunState.Error;
                 }
 
                 // The pump is switched off only if it was off before the wait and the method does
@@ -689,29 +689,29 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                     _cbmCommand.Set("T.FLOW4", _lpar.GetValue(197));
                 }
 
-                // A cancelled wait is marked Skip, so it does not count as completed below.
+                // A cancelled wait is marked Cancel, so it does not count as completed below.
                 if (userCancel)
-                    _autoPurge.Status.LineStatus[(int)EnumAutoPurgeLine.Wait] = EnumAutoPurgeStatus.Skip;
+                    _autoPurge.Status.LineStatus[(int)AutoPurgeLine.WARMUP] = EnumAutoPurgeStatus.Cancel;
                 else
-                    _autoPurge.Status.LineStatus[(int)EnumAutoPurgeLine.Wait] = EnumAutoPurgeStatus.Complete;
+                    _autoPurge.Status.LineStatus[(int)AutoPurgeLine.WARMUP] = EnumAutoPurgeStatus.Done;
 
                 // A pump-on failure is reported only after the flows have been restored.
                 if (result != 0)
-                    return EnumAutoPurgeRunState.AbnormalEnd;
+                    return EnumAutoPurgeRunState.Error;
             }
 
-            if (_autoPurge.Status.LineStatus[(int)EnumAutoPurgeLine.RA] == EnumAutoPurgeStatus.Wait)
+            if (_autoPurge.Status.LineStatus[(int)AutoPurgeLine.RIDA] == EnumAutoPurgeStatus.Wait)
             {
                 EnumAutoPurgeRunState state = ProcessRIDAutoPurge(method, 0, ref ridUserCancel);
 
-                if (state == EnumAutoPurgeRunState.AbnormalEnd)
+                if (state == EnumAutoPurgeRunState.Error)
                     return state;
             }
-            if (_autoPurge.Status.LineStatus[(int)EnumAutoPurgeLine.RB] == EnumAutoPurgeStatus.Wait)
+            if (_autoPurge.Status.LineStatus[(int)AutoPurgeLine.RIDB] == EnumAutoPurgeStatus.Wait)
             {
                 EnumAutoPurgeRunState state = ProcessRIDAutoPurge(method, 1, ref ridUserCancel);
 
-                if (state == EnumAutoPurgeRunState.AbnormalEnd)
+                if (state == EnumAutoPurgeRunState.Error)
                     return state;
             }
 
@@ -719,14 +719,14 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
             UpdateAutoPurgeStatus(ref isError);
 
             if (isError)
-                return EnumAutoPurgeRunState.AbnormalEnd;
+                return EnumAutoPurgeRunState.Error;
 
             // 完了した手順があるかどうかを確認
             existCompleted = false;
-            // Any single Complete line counts, including the Wait line and the RID lines.
-            for (int i = 0; i < (int)EnumAutoPurgeLine.Length; i++)
+            // Any single Done line counts, including the Wait line and the RID lines.
+            for (int i = 0; i < (int)AutoPurgeLine.MAX_LINE; i++)
             {
-                if (_autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.Complete)
+                if (_autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.Done)
                 {
                     existCompleted = true;
                     break;
@@ -766,10 +766,10 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                 SetOvenOn(true);
 
 
-            if (!existCompleted)
-                return EnumAutoPurgeRunState.Completed;
+            if (existCompleted)
+                return EnumAutoPurgeRunState.Done;
             else
-                return EnumAutoPurgeRunState.UserCanceled;
+                return EnumAutoPurgeRunState.Cancel;
         }
 
         #endregion

@@ -20,7 +20,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
         {
             EnumAutoPurgeRunState ret;
 
-            int hr = (int)EnumErrorCode.SUCCESS;
+            int hr = CRError.S_OK;
 
             Thread.Sleep(2000);
 
@@ -35,7 +35,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
             /* オートパージ項目の番号と、オートパージを開始するレジスタ名称、
                パージ時間をセットするレジスタ名称と、その時間(分値)
             */
-            int[] autoPurgeFlag = { (int)EnumPurgeLine.R1, (int)EnumPurgeLine.R2 };
+            int[] autoPurgeFlag = { (int)AutoPurgeLine.RIDA, (int)AutoPurgeLine.RIDB };
             string[] REG_AUTOPURGE_FLAG = { "ARIDPRG", "BRIDPRG" };
             string[] REG_AUTOPURGE_TIME = { "ARIDPTM", "BRIDPTM" };
 
@@ -63,7 +63,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                 // still set, so a later call will not set the purge flows again.
                 hr = SetPumpOn(true);
 
-                if (hr != (int)EnumErrorCode.SUCCESS)
+                if (hr != CRError.S_OK)
                 {
                     lock (_cbmDevice)
                     {
@@ -87,10 +87,10 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                 hr = _cbmCommand.Set(REG_AUTOPURGE_TIME[detIndex], (float)autopurgeTime[detIndex]);
                 hr = _cbmCommand.Set(REG_AUTOPURGE_FLAG[detIndex], (float)EnumSwitch.ON);
 
-                _autoPurge.Status.LineStatus[autoPurgeFlag[detIndex]] = EnumAutoPurgeStatus.Now;    // 実行中
+                _autoPurge.Status.LineStatus[autoPurgeFlag[detIndex]] = EnumAutoPurgeStatus.Purging;    // 実行中
             }
 
-            if (hr == (int)EnumErrorCode.SUCCESS)
+            if (hr == CRError.S_OK)
             {
                 while (true)
                 {
@@ -114,7 +114,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
 
                         foreach (int cancelLine in autoPurgeCancelQueue)
                         {
-                            if (cancelLine == (int)EnumPurgeLine.All ||
+                            if (cancelLine == (int)AutoPurgeLine.ALL_LINE ||
                                 cancelLine == autoPurgeFlag[detIndex])
                             {
                                 isCanceled = true;
@@ -177,11 +177,11 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
             // キャンセルされた場合は、状態を中止に設定して、オートパージを停止する。
             if (isCanceled == true)
             {
-                // CancelRIDAutoPurge acts only while the line is Now or Wait. If the cancel
-                // handler has already set it to Stop, no second notification is sent. The next
-                // line sets Stop in any case.
+                // CancelRIDAutoPurge acts only while the line is Purging or Wait. If the cancel
+                // handler has already set it to Cancel, no second notification is sent. The next
+                // line sets Cancel in any case.
                 CancelRIDAutoPurge(detIndex);
-                _autoPurge.Status.LineStatus[autoPurgeFlag[detIndex]] = EnumAutoPurgeStatus.Stop; // 中止
+                _autoPurge.Status.LineStatus[autoPurgeFlag[detIndex]] = EnumAutoPurgeStatus.Cancel; // 中止
 
                 // オートパージをOFFにして終了
                 _cbmCommand.Set(REG_AUTOPURGE_FLAG[detIndex], (float)EnumSwitch.OFF);
@@ -193,12 +193,12 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                 // キャンセルされなかった場合は、終了処理
 
                 // パージを開始した項目が実行中のままなら、状態を終了に設定する。
-                if (_autoPurge.Status.LineStatus[autoPurgeFlag[detIndex]] == EnumAutoPurgeStatus.Now)
+                if (_autoPurge.Status.LineStatus[autoPurgeFlag[detIndex]] == EnumAutoPurgeStatus.Purging)
                 {
-                    _autoPurge.Status.LineStatus[autoPurgeFlag[detIndex]] = EnumAutoPurgeStatus.Completed; // 終了
+                    _autoPurge.Status.LineStatus[autoPurgeFlag[detIndex]] = EnumAutoPurgeStatus.Done; // 終了
                 }
 
-                ret = EnumAutoPurgeRunState.Normal;
+                ret = EnumAutoPurgeRunState.Done;
             }
 
             // ＲＩＤＢのオートパージが待機中でなければ、ポンプを停止してLPARの値にレジスタを戻す。
@@ -225,7 +225,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
 
             // hr holds the result of switching the purge flag on. A failure there skips the wait
             // loop and turns any result into Error.
-            if (hr != (int)EnumErrorCode.SUCCESS)
+            if (hr != CRError.S_OK)
             {
                 ret = EnumAutoPurgeRunState.Error;
             }
@@ -240,17 +240,17 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
         /// <returns>メソッドの戻り値</returns>
         private int DoCancelAutoPurge(int line)
         {
-            int rt = (int)EnumErrorCode.SUCCESS;
+            int rt = CRError.S_OK;
 
             // Every cancel except R1, R2 and unknown values also cancels warm-up. Unknown values
             // do nothing and return SUCCESS.
             switch (line)
             {
-                case (int)EnumPurgeLine.All:
+                case (int)AutoPurgeLine.ALL_LINE:
                     rt = CancelAllLine();
                     CancelWarmUp();
                     break;
-                case (int)EnumPurgeLine.SamplerLineSkip:
+                case (int)AutoPurgeLine.AS_SKIP:
                     lock (_cbmDevice)
                     {
                         // The notification reads the sampler status before SILSKIP is sent. Both
@@ -260,29 +260,29 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                     }
                     CancelWarmUp();
                     break;
-                case (int)EnumPurgeLine.LineA_Pump:
-                case (int)EnumPurgeLine.LineB_Pump:
-                case (int)EnumPurgeLine.LineC_Pump:
-                case (int)EnumPurgeLine.LineD_Pump:
+                case (int)AutoPurgeLine.LINE1:
+                case (int)AutoPurgeLine.LINE2:
+                case (int)AutoPurgeLine.LINE3:
+                case (int)AutoPurgeLine.LINE4:
                     rt = CancelPumpLine(line);
                     CancelWarmUp();
                     break;
-                case (int)EnumPurgeLine.LineE_Sampler:
+                case (int)AutoPurgeLine.SAMPLER:
                     rt = CancelSamplerLine(line);
                     CancelWarmUp();
                     break;
-                case (int)EnumPurgeLine.InitConc:
+                case (int)AutoPurgeLine.INITCONC:
                     rt = CancelInitConc();
                     CancelWarmUp();
                     break;
-                case (int)EnumPurgeLine.WarmUp:
+                case (int)AutoPurgeLine.WARMUP:
                     CancelWarmUp();
                     break;
-                case (int)EnumPurgeLine.R1:
-                    CancelRIDAutoPurge((int)EnumDeviceId.PumpA);
+                case (int)AutoPurgeLine.RIDA:
+                    CancelRIDAutoPurge((int)EnumModulePort.A);
                     break;
-                case (int)EnumPurgeLine.R2:
-                    CancelRIDAutoPurge((int)EnumDeviceId.PumpB);
+                case (int)AutoPurgeLine.RIDB:
+                    CancelRIDAutoPurge((int)EnumModulePort.B);
                     break;
             }
 
@@ -295,7 +295,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
         /// <returns>メソッドの戻り値</returns>
         private int CancelAllLine()
         {
-            int rt = (int)EnumErrorCode.SUCCESS;
+            int rt = CRError.S_OK;
 
             lock (_cbmDevice)
             {
@@ -303,29 +303,29 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                 rt = _cbmCommand.Set("PPURGE", (float)EnumSwitch.OFF);
             }
 
-            if (rt == (int)EnumErrorCode.SUCCESS)
+            if (rt == CRError.S_OK)
             {
                 // オートパージの進行状況を中止に修正する
                 for (int i = 0; i < 9; i++)
                 {
-                    if (_autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.Now ||
+                    if (_autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.Purging ||
                         _autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.Wait)
                     {
-                        _autoPurge.Status.LineStatus[i] = EnumAutoPurgeStatus.Stop;
+                        _autoPurge.Status.LineStatus[i] = EnumAutoPurgeStatus.Cancel;
                     }
                 }
 
                 for (int i = 0; i < 4; i++)
                 {
-                    if (_autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.Now ||
+                    if (_autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.Purging ||
                         _autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.Wait)
                     {
-                        _autoPurge.Status.SamplerStatus[i] = EnumAutoPurgeStatus.Stop;
+                        _autoPurge.Status.SamplerStatus[i] = EnumAutoPurgeStatus.Cancel;
                     }
                 }
             }
 
-            NotifyCbmError((int)EnumErrorCode.CANCEL, null);
+            NotifyCbmError(CbmError.ERRORCODE_AUTOPURGE_CANCELED_ALL, null);
 
             return rt;
         }
@@ -337,37 +337,37 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
         /// <returns>メソッドの戻り値</returns>
         private int CancelPumpLine(int line)
         {
-            int rt = (int)EnumErrorCode.SUCCESS;
+            int rt = CRError.S_OK;
 
-            if (_autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.Now ||
+            if (_autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.Purging ||
                 _autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.Wait)
             {
                 lock (_cbmDevice)
                 {
                     // The line's PurgeLine value from the method is written to PPURGE to cancel
-                    // that line. Status becomes Stop only if the write succeeds. The notification
+                    // that line. Status becomes Cancel only if the write succeeds. The notification
                     // is sent either way.
                     rt = _cbmCommand.Set("PPURGE", (float)_autoPurge.Method.PurgeLine[line]);
                 }
 
-                if (rt == (int)EnumErrorCode.SUCCESS)
+                if (rt == CRError.S_OK)
                 {
-                    _autoPurge.Status.LineStatus[line] = EnumAutoPurgeStatus.Stop;
+                    _autoPurge.Status.LineStatus[line] = EnumAutoPurgeStatus.Cancel;
                 }
 
                 switch (line)
                 {
-                    case (int)EnumPurgeLine.LineA_Pump:
-                        NotifyCbmError((int)EnumErrorCode.PURGECHK_LNA_EXECCANCEL, null);
+                    case (int)AutoPurgeLine.LINE1:
+                        NotifyCbmError(CbmError.ERRORCODE_AUTOPURGE_CANCELED_1ST_LINE, null);
                         break;
-                    case (int)EnumPurgeLine.LineB_Pump:
-                        NotifyCbmError((int)EnumErrorCode.PURGECHK_LNB_EXECCANCEL, null);
+                    case (int)AutoPurgeLine.LINE2:
+                        NotifyCbmError(CbmError.ERRORCODE_AUTOPURGE_CANCELED_2ND_LINE, null);
                         break;
-                    case (int)EnumPurgeLine.LineC_Pump:
-                        NotifyCbmError((int)EnumErrorCode.PURGECHK_LNC_EXECCANCEL, null);
+                    case (int)AutoPurgeLine.LINE3:
+                        NotifyCbmError(CbmError.ERRORCODE_AUTOPURGE_CANCELED_3RD_LINE, null);
                         break;
-                    case (int)EnumPurgeLine.LineD_Pump:
-                        NotifyCbmError((int)EnumErrorCode.PURGECHK_LND_EXECCANCEL, null);
+                    case (int)AutoPurgeLine.LINE4:
+                        NotifyCbmError(CbmError.ERRORCODE_AUTOPURGE_CANCELED_4TH_LINE, null);
                         break;
                 }
             }
@@ -382,14 +382,14 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
         /// <returns>メソッドの戻り値</returns>
         private int CancelSamplerLine(int line)
         {
-            int rt = (int)EnumErrorCode.SUCCESS;
+            int rt = CRError.S_OK;
 
-            if (_autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.Now ||
+            if (_autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.Purging ||
                 _autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.Wait)
             {
                 // A running purge on an SIL-30A is stopped with IPURGE. Every other running or
                 // waiting case uses SIL.APG.
-                if (_autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.Now)
+                if (_autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.Purging)
                 {
                     if (LCID.IsSIL30A(this._componentConfig.Sampler.ID))
                     {
@@ -414,23 +414,23 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                     }
                 }
 
-                if (rt == (int)EnumErrorCode.SUCCESS)
+                if (rt == CRError.S_OK)
                 {
                     // A successful sampler cancel stops every running or waiting sampler entry,
                     // not just one.
                     for (int i = 0; i < 4; i++)
                     {
-                        if (_autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.Now ||
+                        if (_autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.Purging ||
                             _autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.Wait)
                         {
-                            _autoPurge.Status.SamplerStatus[i] = EnumAutoPurgeStatus.Stop;
+                            _autoPurge.Status.SamplerStatus[i] = EnumAutoPurgeStatus.Cancel;
                         }
                     }
 
-                    _autoPurge.Status.LineStatus[line] = EnumAutoPurgeStatus.Stop;
+                    _autoPurge.Status.LineStatus[line] = EnumAutoPurgeStatus.Cancel;
                 }
 
-                NotifyCbmError((int)EnumErrorCode.PURGECHK_SLN_EXECCANCEL, null);
+                NotifyCbmError(CbmError.ERRORCODE_AUTOPURGE_CANCELED_SAMPLER, null);
             }
 
             return rt;
@@ -442,10 +442,10 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
         /// <returns>メソッドの戻り値</returns>
         private int CancelInitConc()
         {
-            int rt = (int)EnumErrorCode.SUCCESS;
+            int rt = CRError.S_OK;
 
-            if (_autoPurge.Status.LineStatus[(int)EnumTask.InitialConcentrate] == EnumAutoPurgeStatus.Now ||
-                _autoPurge.Status.LineStatus[(int)EnumTask.InitialConcentrate] == EnumAutoPurgeStatus.Wait)
+            if (_autoPurge.Status.LineStatus[(int)AutoPurgeLine.INITCONC] == EnumAutoPurgeStatus.Purging ||
+                _autoPurge.Status.LineStatus[(int)AutoPurgeLine.INITCONC] == EnumAutoPurgeStatus.Wait)
             {
                 lock (_cbmDevice)
                 {
@@ -453,12 +453,12 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                     rt = _cbmCommand.Set("INICONC", 0.0f); // 初期化濃度タスクを停止する。
                 }
 
-                if (rt == (int)EnumErrorCode.SUCCESS)
+                if (rt == CRError.S_OK)
                 {
-                    _autoPurge.Status.LineStatus[(int)EnumTask.InitialConcentrate] = EnumAutoPurgeStatus.Stop;
+                    _autoPurge.Status.LineStatus[(int)AutoPurgeLine.INITCONC] = EnumAutoPurgeStatus.Cancel;
                 }
 
-                NotifyCbmError((int)EnumErrorCode.INICONC_EXECCANCEL, null);
+                NotifyCbmError(CbmError.ERRORCODE_AUTOPURGE_CANCELED_INITCONC, null);
             }
 
             return rt;
@@ -469,13 +469,13 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
         /// </summary>
         private void CancelWarmUp()
         {
-            if (_autoPurge.Status.LineStatus[(int)EnumTask.WarmUp] == EnumAutoPurgeStatus.Now ||
-                _autoPurge.Status.LineStatus[(int)EnumTask.WarmUp] == EnumAutoPurgeStatus.Wait)
+            if (_autoPurge.Status.LineStatus[(int)AutoPurgeLine.WARMUP] == EnumAutoPurgeStatus.Purging ||
+                _autoPurge.Status.LineStatus[(int)AutoPurgeLine.WARMUP] == EnumAutoPurgeStatus.Wait)
             {
                 // Warm-up is cancelled in status only. No command is sent to the device.
-                _autoPurge.Status.LineStatus[(int)EnumTask.WarmUp] = EnumAutoPurgeStatus.Stop;
+                _autoPurge.Status.LineStatus[(int)AutoPurgeLine.WARMUP] = EnumAutoPurgeStatus.Cancel;
 
-                NotifyCbmError((int)EnumErrorCode.WARMUPCHK_EXECCANCEL, null);
+                NotifyCbmError(CbmError.ERRORCODE_AUTOPURGE_CANCELED_WARMUP, null);
             }
         }
 
@@ -485,13 +485,13 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
         /// <param name="detIndex">[in]０：ＲＩＤＡ　１：ＲＩＤＢ</param>
         private void CancelRIDAutoPurge(int detIndex)
         {
-            int[] autoPurgeFlag = { (int)EnumPurgeLine.R1, (int)EnumPurgeLine.R2 };
-            int[] error = { (int)EnumErrorCode.RIDPURGECHK_EXECCANCEL, (int)EnumErrorCode.RIDPURGECHK_EXECCANCEL_B };
+            int[] autoPurgeFlag = { (int)AutoPurgeLine.RIDA, (int)AutoPurgeLine.RIDB };
+            int[] error = { CbmError.ERRORCODE_AUTOPURGE_CANCELED_RID_A_AUTOPURGE, CbmError.ERRORCODE_AUTOPURGE_CANCELED_RID_B_AUTOPURGE };
 
-            if (_autoPurge.Status.LineStatus[autoPurgeFlag[detIndex]] == EnumAutoPurgeStatus.Now ||
+            if (_autoPurge.Status.LineStatus[autoPurgeFlag[detIndex]] == EnumAutoPurgeStatus.Purging ||
                 _autoPurge.Status.LineStatus[autoPurgeFlag[detIndex]] == EnumAutoPurgeStatus.Wait)
             {
-                _autoPurge.Status.LineStatus[autoPurgeFlag[detIndex]] = EnumAutoPurgeStatus.Stop;
+                _autoPurge.Status.LineStatus[autoPurgeFlag[detIndex]] = EnumAutoPurgeStatus.Cancel;
 
                 NotifyCbmError(error[detIndex], null);
             }
@@ -503,49 +503,49 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
         private void NotifySamplerLineSkip()
         {
             // Nothing is reported unless some line is running.
-            if (_autoPurge.Status.LineStatus.Count(state => state == EnumAutoPurgeStatus.Now) == 0)
+            if (_autoPurge.Status.LineStatus.Count(state => state == EnumAutoPurgeStatus.Purging) == 0)
             {
                 return;
             }
 
             // Only the first running sampler line is reported, checked in the order Line1, Extra,
             // Line2, Line3.
-            if (_autoPurge.Status.SamplerStatus[(int)EnumSamplerLine.Line1] == EnumAutoPurgeStatus.Now)
+            if (_autoPurge.Status.SamplerStatus[(int)AutoPurgeASLine.ML] == EnumAutoPurgeStatus.Purging)
             {
-                NotifyCbmError((int)EnumErrorCode.SLINE_SKIP, null);
+                NotifyCbmError(CbmError.ERRORCODE_AUTOPURGE_SKIPPED_ML, null);
             }
-            else if (_autoPurge.Status.SamplerStatus[(int)EnumSamplerLine.Extra] == EnumAutoPurgeStatus.Now)
+            else if (_autoPurge.Status.SamplerStatus[(int)AutoPurgeASLine.R0] == EnumAutoPurgeStatus.Purging)
             {
                 // The message depends on the rinse settings of the method.
                 if (_autoPurge.Method.SamplerRinseType == (int)EnumRinseOption.LeftPort_Any_Rinse_Port)
                 {
-                    NotifyCbmError((int)EnumErrorCode.SLINE_SKIP_EXRINS, null);
+                    NotifyCbmError(CbmError.ERRORCODE_AUTOPURGE_SKIPPED_PORT3_R0, null);
                 }
                 else
                 {
-                    NotifyCbmError((int)EnumErrorCode.SLINE_SKIP_SRINS, null);
+                    NotifyCbmError(CbmError.ERRORCODE_AUTOPURGE_SKIPPED_PORT1_R0, null);
                 }
             }
-            else if (_autoPurge.Status.SamplerStatus[(int)EnumSamplerLine.Line2] == EnumAutoPurgeStatus.Now)
+            else if (_autoPurge.Status.SamplerStatus[(int)AutoPurgeASLine.R1] == EnumAutoPurgeStatus.Purging)
             {
                 if (_autoPurge.Method.SamplerRinsingPortSolution == (int)EnumRinsingPortSolution.Port1)
                 {
-                    NotifyCbmError((int)EnumErrorCode.SLINE_SKIP_RINS1_PORT1, null);
+                    NotifyCbmError(CbmError.ERRORCODE_AUTOPURGE_SKIPPED_PORT1_R1, null);
                 }
                 else
                 {
-                    NotifyCbmError((int)EnumErrorCode.SLINE_SKIP_RINS1, null);
+                    NotifyCbmError(CbmError.ERRORCODE_AUTOPURGE_SKIPPED_PORT2_R1, null);
                 }
             }
-            else if (_autoPurge.Status.SamplerStatus[(int)EnumSamplerLine.Line3] == EnumAutoPurgeStatus.Now)
+            else if (_autoPurge.Status.SamplerStatus[(int)AutoPurgeASLine.R2] == EnumAutoPurgeStatus.Purging)
             {
                 if (_autoPurge.Method.SamplerRinsingPortSolution == (int)EnumRinsingPortSolution.Port1)
                 {
-                    NotifyCbmError((int)EnumErrorCode.SLINE_SKIP_RINS2_PORT1, null);
+                    NotifyCbmError(CbmError.ERRORCODE_AUTOPURGE_SKIPPED_PORT1_R2, null);
                 }
                 else
                 {
-                    NotifyCbmError((int)EnumErrorCode.SLINE_SKIP_RINS2, null);
+                    NotifyCbmError(CbmError.ERRORCODE_AUTOPURGE_SKIPPED_PORT2_R2, null);
                 }
             }
         }
@@ -556,10 +556,10 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
         private void DoPreAutoPurgePhase()
         {
             this.KeyLock = true;
-            // Status is reset before State is set to Now, so readers see a fresh status once the
+            // Status is reset before State is set to Run, so readers see a fresh status once the
             // run is reported as running.
             _autoPurge.InitializeStatus();
-            _autoPurge.State = EnumAutoPurgeRunState.Now;
+            _autoPurge.State = EnumAutoPurgeRunState.Run;
         }
 
         /// <summary>
@@ -577,17 +577,17 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                 this.KeyLock = false;
             }
 
-            // A Cancel state sends no notification here. Only Normal and Error do.
-            if (state == EnumAutoPurgeRunState.Normal)
+            // A Cancel state sends no notification here. Only Done and Error do.
+            if (state == EnumAutoPurgeRunState.Done)
             {
                 // オートパージメソッドが正常に終了しました
-                NotifyCbmError((int)EnumErrorCode.RUN_COMPLEAT, null);
+                NotifyCbmError(CbmError.ERRORCODE_AUTOPURGE_FINISHED, null);
             }
 
             if (state == EnumAutoPurgeRunState.Error)
             {
                 // オートパージメソッドが中止されました。
-                NotifyCbmError((int)EnumErrorCode.RUN_CANCEL, null);
+                NotifyCbmError(CbmError.ERRORCODE_AUTOPURGE_ABORTED_BYERROR, null);
             }
         }
     }

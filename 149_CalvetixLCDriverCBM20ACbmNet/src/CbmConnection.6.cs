@@ -64,9 +64,9 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                 {
                     if ((status2 & purgeFlag) > 0)
                     {
-                        // An entry only ever moves NotPurged, then Purging, then Finished. A flag
-                        // that comes on again after Finished is ignored.
-                        if (_autoPurge.Status.LineStatus[lineNo] == EnumAutoPurgeStatus.NotPurged)
+                        // An entry only ever moves Wait, then Purging, then Done. A flag
+                        // that comes on again after Done is ignored.
+                        if (_autoPurge.Status.LineStatus[lineNo] == EnumAutoPurgeStatus.Wait)
                         {
                             // パージ開始を記録
                             _autoPurge.CurrentStartTime = Environment.TickCount & Int32.MaxValue; // (0x7fffffff);
@@ -92,7 +92,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         if (_autoPurge.Status.LineStatus[lineNo] == EnumAutoPurgeStatus.Purging)
                         {
                             // パージ完了
-                            _autoPurge.Status.LineStatus[lineNo] = EnumAutoPurgeStatus.Finished;
+                            _autoPurge.Status.LineStatus[lineNo] = EnumAutoPurgeStatus.Done;
                         }
                     }
                 }
@@ -119,7 +119,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         // 注入針
                         if (((status2 & 0x08000000u) > 0) && ((status2 & (STATUS2_IPURGING_INJ)) > 0))
                         {
-                            if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.NotPurged)
+                            if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.Wait)
                             {
                                 newStart = true;
                                 _autoPurge.Status.SamplerStatus[0] = EnumAutoPurgeStatus.Purging;
@@ -133,14 +133,14 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         {
                             if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.Purging)
                             {
-                                _autoPurge.Status.SamplerStatus[0] = EnumAutoPurgeStatus.Finished;
+                                _autoPurge.Status.SamplerStatus[0] = EnumAutoPurgeStatus.Done;
                             }
                         }
 
                         // リンスポート
                         if (((status2 & 0x08000000u) > 0) && ((status2 & (STATUS2_IPURGING_RNS)) > 0))
                         {
-                            if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.NotPurged)
+                            if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.Wait)
                             {
                                 newStart = true;
                                 _autoPurge.Status.SamplerStatus[3] = EnumAutoPurgeStatus.Purging;
@@ -154,14 +154,14 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         {
                             if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.Purging)
                             {
-                                _autoPurge.Status.SamplerStatus[3] = EnumAutoPurgeStatus.Finished;
+                                _autoPurge.Status.SamplerStatus[3] = EnumAutoPurgeStatus.Done;
                             }
                         }
 
                         // LSELポートまたはLSEDポート1
                         if ((status2 & 0x10000000u) > 0)
                         {
-                            if (_autoPurge.Status.SamplerStatus[1] == EnumAutoPurgeStatus.NotPurged)
+                            if (_autoPurge.Status.SamplerStatus[1] == EnumAutoPurgeStatus.Wait)
                             {
                                 newStart = true;
                                 _autoPurge.Status.SamplerStatus[1] = EnumAutoPurgeStatus.Purging;
@@ -175,14 +175,14 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         {
                             if (_autoPurge.Status.SamplerStatus[1] == EnumAutoPurgeStatus.Purging)
                             {
-                                _autoPurge.Status.SamplerStatus[1] = EnumAutoPurgeStatus.Finished;
+                                _autoPurge.Status.SamplerStatus[1] = EnumAutoPurgeStatus.Done;
                             }
                         }
 
                         // LSEDポート2
                         if ((status2 & 0x20000000u) > 0)
                         {
-                            if (_autoPurge.Status.SamplerStatus[2] == EnumAutoPurgeStatus.NotPurged)
+                            if (_autoPurge.Status.SamplerStatus[2] == EnumAutoPurgeStatus.Wait)
                             {
                                 newStart = true;
                                 _autoPurge.Status.SamplerStatus[2] = EnumAutoPurgeStatus.Purging;
@@ -196,7 +196,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         {
                             if (_autoPurge.Status.SamplerStatus[2] == EnumAutoPurgeStatus.Purging)
                             {
-                                _autoPurge.Status.SamplerStatus[2] = EnumAutoPurgeStatus.Finished;
+                                _autoPurge.Status.SamplerStatus[2] = EnumAutoPurgeStatus.Done;
                             }
                         }
                     }
@@ -206,7 +206,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         // リンスポート
                         if ((status2 & STATUS2_IPURGING_RNS) > 0)
                         {
-                            if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.NotPurged)
+                            if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.Wait)
                             {
                                 newStart = true;
                                 _autoPurge.Status.SamplerStatus[3] = EnumAutoPurgeStatus.Purging;
@@ -220,7 +220,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         {
                             if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.Purging)
                             {
-                                _autoPurge.Status.SamplerStatus[3] = EnumAutoPurgeStatus.Finished;
+                                _autoPurge.Status.SamplerStatus[3] = EnumAutoPurgeStatus.Done;
                             }
                         }
 
@@ -229,7 +229,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         //  →どの方法でも針パージが行われるよう、リンスポートパージの状況によらない
                         if ((status2 & STATUS2_IPURGING_INJ) > 0)
                         {
-                            if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.NotPurged)
+                            if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.Wait)
                             {
                                 newStart = true;
                                 _autoPurge.Status.SamplerStatus[0] = EnumAutoPurgeStatus.Purging;
@@ -243,7 +243,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         {
                             if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.Purging)
                             {
-                                _autoPurge.Status.SamplerStatus[0] = EnumAutoPurgeStatus.Finished;
+                                _autoPurge.Status.SamplerStatus[0] = EnumAutoPurgeStatus.Done;
                             }
                         }
 
@@ -260,10 +260,10 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         }
                     }
                     // LineStatus[4] stays Purging while any of the four sampler entries is
-                    // Purging, and it becomes Finished only once none is.
+                    // Purging, and it becomes Done only once none is.
                     if (isInjNeedle)
                     {
-                        if (_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.NotPurged)
+                        if (_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Wait)
                         {
                             _autoPurge.Status.LineStatus[4] = EnumAutoPurgeStatus.Purging;
                         }
@@ -272,7 +272,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                     {
                         if (_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Purging)
                         {
-                            _autoPurge.Status.LineStatus[4] = EnumAutoPurgeStatus.Finished;
+                            _autoPurge.Status.LineStatus[4] = EnumAutoPurgeStatus.Done;
                         }
                     }
                 }
@@ -280,7 +280,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                 {
                     if ((status1 & STATUS1_PURGE) > 0)
                     {
-                        if (_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.NotPurged)
+                        if (_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Wait)
                         {
                             newStart = true;
                             _autoPurge.Status.LineStatus[4] = EnumAutoPurgeStatus.Purging;
@@ -294,7 +294,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                     {
                         if (_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Purging)
                         {
-                            _autoPurge.Status.LineStatus[4] = EnumAutoPurgeStatus.Finished;
+                            _autoPurge.Status.LineStatus[4] = EnumAutoPurgeStatus.Done;
                         }
                     }
                 }
@@ -321,7 +321,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
             {
                 if ((status3 & 0x80u) > 0)
                 {
-                    if (_autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.NotPurged)
+                    if (_autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.Wait)
                     {
                         // パージ開始を記録
                         _autoPurge.CurrentStartTime = Environment.TickCount & Int32.MaxValue; // (0x7fffffff);
@@ -340,7 +340,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                     if (_autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.Purging)
                     {
                         // パージ完了
-                        _autoPurge.Status.LineStatus[5] = EnumAutoPurgeStatus.Finished;
+                        _autoPurge.Status.LineStatus[5] = EnumAutoPurgeStatus.Done;
                     }
                 }
             }
@@ -354,7 +354,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
             // because integer division by zero throws.
             for (Int32 lineStatusIdx = 0; lineStatusIdx < 4; lineStatusIdx++)
             {
-                if (_autoPurge.Status.LineStatus[lineStatusIdx] == EnumAutoPurgeStatus.NotPurged)
+                if (_autoPurge.Status.LineStatus[lineStatusIdx] == EnumAutoPurgeStatus.Wait)
                 {
                     // 未パージ
                     _autoPurge.Status.LineProgress[lineStatusIdx] = 0;
@@ -384,7 +384,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         remainTime += remain_series_time;
                     }
                 }
-                else if (_autoPurge.Status.LineStatus[lineStatusIdx] == EnumAutoPurgeStatus.Finished)
+                else if (_autoPurge.Status.LineStatus[lineStatusIdx] == EnumAutoPurgeStatus.Done)
                 {
                     // パージ完了
                     _autoPurge.Status.LineProgress[lineStatusIdx] = 100;
@@ -398,7 +398,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                 // 針パージは4種類
                 for (Int32 samplerStatusIdx = 0; samplerStatusIdx < 4; samplerStatusIdx++)
                 {
-                    if (_autoPurge.Status.SamplerStatus[samplerStatusIdx] == EnumAutoPurgeStatus.NotPurged)
+                    if (_autoPurge.Status.SamplerStatus[samplerStatusIdx] == EnumAutoPurgeStatus.Wait)
                     {
                         // 未パージ
                         _autoPurge.Status.SamplerProgress[samplerStatusIdx] = 0;
@@ -427,7 +427,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                             remainTime += remain_series_time;
                         }
                     }
-                    else if (_autoPurge.Status.SamplerStatus[samplerStatusIdx] == EnumAutoPurgeStatus.Finished)
+                    else if (_autoPurge.Status.SamplerStatus[samplerStatusIdx] == EnumAutoPurgeStatus.Done)
                     {
                         // パージ完了
                         _autoPurge.Status.SamplerProgress[samplerStatusIdx] = 100;
@@ -438,7 +438,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
             }
             else
             {
-                if (_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.NotPurged)
+                if (_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Wait)
                 {
                     // 未パージ
                     _autoPurge.Status.LineProgress[4] = 0;
@@ -465,7 +465,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         remainTime += remain_series_time;
                     }
                 }
-                else if (_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Finished)
+                else if (_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Done)
                 {
                     // パージ完了
                     _autoPurge.Status.LineProgress[4] = 100;
@@ -475,7 +475,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
             }
 
             // 溶媒置換パージ
-            if (_autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.NotPurged)
+            if (_autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.Wait)
             {
                 // 未パージ
                 _autoPurge.Status.LineProgress[5] = 0;
@@ -502,7 +502,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                     remainTime += remain_series_time;
                 }
             }
-            else if (_autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.Finished)
+            else if (_autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.Done)
             {
                 // パージ完了
                 _autoPurge.Status.LineProgress[5] = 100;
@@ -511,7 +511,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
             }
 
             // 平衡化(現状、自動パージとしては意味がないかもしれないが、イベント上表現)
-            if (_autoPurge.Status.LineStatus[6] == EnumAutoPurgeStatus.NotPurged)
+            if (_autoPurge.Status.LineStatus[6] == EnumAutoPurgeStatus.Wait)
             {
                 // 未パージ
                 _autoPurge.Status.LineProgress[6] = 0;
@@ -540,7 +540,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                     remainTime += remain_series_time;
                 }
             }
-            else if (_autoPurge.Status.LineStatus[6] == EnumAutoPurgeStatus.Finished)
+            else if (_autoPurge.Status.LineStatus[6] == EnumAutoPurgeStatus.Done)
             {
                 // パージ完了
                 _autoPurge.Status.LineProgress[6] = 100;
@@ -549,7 +549,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
             }
 
             // RI検出器Aパージ
-            if (_autoPurge.Status.LineStatus[7] == EnumAutoPurgeStatus.NotPurged)
+            if (_autoPurge.Status.LineStatus[7] == EnumAutoPurgeStatus.Wait)
             {
                 // 未パージ
                 _autoPurge.Status.LineProgress[7] = 0;
@@ -576,7 +576,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                     remainTime += remain_series_time;
                 }
             }
-            else if (_autoPurge.Status.LineStatus[7] == EnumAutoPurgeStatus.Finished)
+            else if (_autoPurge.Status.LineStatus[7] == EnumAutoPurgeStatus.Done)
             {
                 // パージ完了
                 _autoPurge.Status.LineProgress[7] = 100;
@@ -585,7 +585,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
             }
 
             // RI検出器Bパージ
-            if (_autoPurge.Status.LineStatus[8] == EnumAutoPurgeStatus.NotPurged)
+            if (_autoPurge.Status.LineStatus[8] == EnumAutoPurgeStatus.Wait)
             {
                 // 未パージ
                 _autoPurge.Status.LineProgress[8] = 0;
@@ -612,7 +612,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                     remainTime += remain_series_time;
                 }
             }
-            else if (_autoPurge.Status.LineStatus[8] == EnumAutoPurgeStatus.Finished)
+            else if (_autoPurge.Status.LineStatus[8] == EnumAutoPurgeStatus.Done)
             {
                 // パージ完了
                 _autoPurge.Status.LineProgress[8] = 100;
@@ -636,11 +636,11 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
 
             // パージ中か
             bool isPurging = false;
-            // Only entries 0 to 5 decide the result; entries 6 to 8 never do. NotPurged counts as
-            // still purging, so true is returned until every one of 0 to 5 has reached Finished.
+            // Only entries 0 to 5 decide the result; entries 6 to 8 never do. Wait counts as
+            // still purging, so true is returned until every one of 0 to 5 has reached Done.
             for (Int32 lineStatusIdx = 0; lineStatusIdx <= 5; lineStatusIdx++)
             {
-                if ((_autoPurge.Status.LineStatus[lineStatusIdx] == EnumAutoPurgeStatus.NotPurged) ||
+                if ((_autoPurge.Status.LineStatus[lineStatusIdx] == EnumAutoPurgeStatus.Wait) ||
                     (_autoPurge.Status.LineStatus[lineStatusIdx] == EnumAutoPurgeStatus.Purging))
                 {
                     isPurging = true;

@@ -1213,18 +1213,18 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
         private byte GetSlvMod()
         {
             byte ret = 0;
-            // Modes not listed map to 0, the same code as A1B0.
+            // Modes not listed map to 0, the same code as ISO.
             switch (_pumpMode)
             {
-                case EnumSolventDeliveryMode.A1B0:
+                case EnumSolventDeliveryMode.ISO:
                     ret = 0; break;
-                case EnumSolventDeliveryMode.A09B01:
+                case EnumSolventDeliveryMode.BGE:
                     ret = 1; break;
-                case EnumSolventDeliveryMode.A08B02:
+                case EnumSolventDeliveryMode.TGE:
                     ret = 2; break;
-                case EnumSolventDeliveryMode.A07B03:
+                case EnumSolventDeliveryMode.LPGE:
                     ret = 3; break;
-                case EnumSolventDeliveryMode.A06B04:
+                case EnumSolventDeliveryMode.BGEx2:
                     ret = 4; break;
             }
             return (ret);
@@ -1237,16 +1237,16 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
         private byte GetPress()
         {
             byte ret = 0;
-            // Units not listed map to 0, the same code as MPA.
+            // Units not listed map to 0, the same code as Unit_MPa.
             switch (_pressureUnit)
             {
-                case EnumPressureUnit.MPA:
+                case EnumPressureUnit.Unit_MPa:
                     ret = 0; break;
-                case EnumPressureUnit.KGFCM2:
+                case EnumPressureUnit.Unit_kgf:
                     ret = 1; break;
-                case EnumPressureUnit.LBSIN2:
+                case EnumPressureUnit.Unit_psi:
                     ret = 2; break;
-                case EnumPressureUnit.NO_LOAD:
+                case EnumPressureUnit.Unit_bar:
                     ret = 3; break;
             }
             return (ret);

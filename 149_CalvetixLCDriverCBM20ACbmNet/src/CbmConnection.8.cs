@@ -256,8 +256,8 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
             public CbmSystemCheck(CbmConnection parent)
             {
                 _parent = parent;
-                Mode = EnumSystemCheckMode.Standard;
-                ReportType = FlagSystemCheckReportType.Text;
+                Mode = EnumSystemCheckMode.Check;
+                ReportType = FlagSystemCheckReportType.None;
                 Result = null;
                 CheckComponents = null;
                 CurrentIndex = 0;
@@ -321,9 +321,9 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                 _status.RemainTime = 0.0;
                 _status.TotalTime = 0.0;
                 for (int line = 0; line < 9; line++)
-                    _status.LineStatus[line] = EnumAutoPurgeStatus.NotActive;
+                    _status.LineStatus[line] = EnumAutoPurgeStatus.None;
                 for (int sampler = 0; sampler < 4; sampler++)
-                    _status.SamplerStatus[sampler] = EnumAutoPurgeStatus.NotActive;
+                    _status.SamplerStatus[sampler] = EnumAutoPurgeStatus.None;
             }
 
             public CbmAutoPurge(CbmConnection parent)

@@ -709,7 +709,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
 
             // The monitor signal array and the spectrum monitor data object are handed to the data
             // buffer. Nothing in this class writes them, and Monitor exposes the same instances.
-            _dataBuffer = new ADBufPDA(CommonData.EnumPDAType.CBM20ALite);
+            _dataBuffer = new ADBufPDA(CommonData.EnumPDAType.SPDM20A);
             _dataBuffer.SetMonitorDataBuffer( _pdaMonitorData.Signals );
             _dataBuffer.SetSpectrumMonitorDataBuffer( _pdaSpectrumMonitorData );
             _monitorDataBuffer = new MDBufPDA();
@@ -728,7 +728,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
             _systemCheckLastResult = string.Empty;
             _systemCheckLastDateChecked = string.Empty;
 
-            _systemCheckRunState = CommonData.EnumSystemCheckState.Stopped;
+            _systemCheckRunState = CommonData.EnumSystemCheckState.Idle;
             _systemCheckRunning = false;
             _systemCheck = new CbmSystemCheck( this );
             _systemCheckStartEvent = new AutoResetEvent( false );
@@ -1375,7 +1375,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                 // level or above stops the loop and stays queued with everything behind it. The
                 // queue is trimmed even when not connected.
                 while(_errorQueue.Count > 0){
-                    if(_errorQueue.Peek().ErrLevel >= (int)EnumPdaLogLevel.error)
+                    if(_errorQueue.Peek().ErrLevel >= (int)EnumPdaLogLevel.Error)
                         break;
                     _errorQueue.Dequeue();
                 }
@@ -1480,7 +1480,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
             _systemCheck.Mode = mode;
             _systemCheck.ReportType = reportType;
 
-            bool verbose = (mode == CommonData.EnumSystemCheckMode.Verbose);
+            bool verbose = (mode == CommonData.EnumSystemCheckMode.StrictCheck);
 
             CommonData.SystemCheckComponent com =
                 new CommonData.SystemCheckComponent();
@@ -1507,7 +1507,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
         {
             if(!Connected)
                 return;
-            // Only a Running check can be cancelled. In Cancelling or Aborted the request is
+            // Only a Running check can be cancelled. In Stopping or Error the request is
             // dropped.
             if(_systemCheckRunState == CommonData.EnumSystemCheckState.Running){
                 _systemCheckCancelEvent.Set();
@@ -1520,9 +1520,9 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
         /// <returns>システムチェック結果</returns>
         public new CommonData.SystemCheckResult GetSystemCheckResult()
         {
-            // Results are handed out only in Stopped. While a check runs, cancels or has ended
-            // Aborted, null is returned; a new connect resets the state to Stopped.
-            if(_systemCheckRunState == CommonData.EnumSystemCheckState.Stopped){
+            // Results are handed out only in Idle. While a check runs, cancels or has ended
+            // Error, null is returned; a new connect resets the state to Idle.
+            if(_systemCheckRunState == CommonData.EnumSystemCheckState.Idle){
                 return _systemCheck.Result;
             }
             else{
@@ -1864,7 +1864,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                             }
                             // Warning レベルの場合は Clear する
                             if(maxlogLevel ==
-                                (int)(CommonData.EnumLogLevel.Warning))
+                                (int)(EnumPdaLogLevel.Warning))
                             {
                                 // When the worst error is only a warning, the device error is
                                 // cleared at once. The warnings are still reported through the
@@ -1877,7 +1877,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                                 // alone never block later fetches.
                                 foreach(PdaErrorInfo err2 in errors){
                                     if(err2.ErrLevel >=
-                                        (int)(CommonData.EnumLogLevel.Error))
+                                        (int)(EnumPdaLogLevel.Error))
                                     {
                                         _errorQueue.Enqueue( err2 );
                                     }
@@ -2207,10 +2207,10 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                             EVENT_CHECK_COMPLETED, null );
                     }
 					
-                    // Aborted is kept so callers can see it; Running or Stopped both end as
-                    // Stopped.
-                    if(_systemCheckRunState != CommonData.EnumSystemCheckState.Aborted){
-						_systemCheckRunState = CommonData.EnumSystemCheckState.Stopped;
+                    // Error is kept so callers can see it; Running or Idle both end as
+                    // Idle.
+                    if(_systemCheckRunState != CommonData.EnumSystemCheckState.Error){
+						_systemCheckRunState = CommonData.EnumSystemCheckState.Idle;
                     }
                     _systemCheckRunning = false;
                     KeyLock = false;
@@ -2230,7 +2230,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
             // Without an open device, the check is aborted before background acquisition is
             // touched.
             if(!_pdaDevice.Opened){
-                _systemCheckRunState = CommonData.EnumSystemCheckState.Aborted;
+                _systemCheckRunState = CommonData.EnumSystemCheckState.Error;
 
                 NotifyPdaError(
                     EVENT_CHECK_ABORTED,
@@ -2242,9 +2242,9 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
 
             bool verbose;
             int timeout;
-            // Verbose runs the PDA self-check and waits up to 300 s for it. Simple mode skips the
+            // StrictCheck runs the PDA self-check and waits up to 300 s for it. Check mode skips the
             // self-check and only asks the device for its report, with a 60 s limit.
-            if(_systemCheck.Mode == CommonData.EnumSystemCheckMode.Verbose){
+            if(_systemCheck.Mode == CommonData.EnumSystemCheckMode.StrictCheck){
                 verbose = true;
                 timeout = 300 * 1000;   // 300s
             }
@@ -2265,7 +2265,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
 				
                 err = StartPdaSystemCheck();
                 if(err != 0){
-                    _systemCheckRunState = CommonData.EnumSystemCheckState.Aborted;
+                    _systemCheckRunState = CommonData.EnumSystemCheckState.Error;
                     NotifyPdaError(
                         EVENT_CHECK_ABORTED,
                         null );
@@ -2282,13 +2282,13 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
             bool aborted = false;
    
             // The cancel event is polled every 500 ms while the self-check runs. AbortSystemCheck
-            // sets the state to Aborted before signaling, which is how an abort is told apart from
+            // sets the state to Error before signaling, which is how an abort is told apart from
             // a user cancel. The timeout is measured from the start of this wait, with the masked
             // tick wrap handled as in CheckWaitMethod.
             while(_pdaSystemCheckRunning){
                 if(_systemCheckCancelEvent.WaitOne( 500, false )){
                     aborted = true;
-                    if(_systemCheckRunState == CommonData.EnumSystemCheckState.Aborted){
+                    if(_systemCheckRunState == CommonData.EnumSystemCheckState.Error){
                         NotifyPdaError(
                             EVENT_CHECK_ABORTED,
                             null );
@@ -2306,7 +2306,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                     (currentTime >= startTime) ?
                     (currentTime - startTime) : (Int32.MaxValue - startTime + currentTime);
                 if(diff > timeout){
-                    _systemCheckRunState = CommonData.EnumSystemCheckState.Aborted;
+                    _systemCheckRunState = CommonData.EnumSystemCheckState.Error;
                     aborted = true;
 
                     NotifyPdaError(
@@ -2318,10 +2318,10 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
 
             if(aborted){
                 // Whether the stop came from a user cancel is recorded before the state is
-                // overwritten with Cancelling.
+                // overwritten with Stopping.
                 bool notAborted =
-                    _systemCheckRunState != CommonData.EnumSystemCheckState.Aborted;
-                _systemCheckRunState = CommonData.EnumSystemCheckState.Cancelling;
+                    _systemCheckRunState != CommonData.EnumSystemCheckState.Error;
+                _systemCheckRunState = CommonData.EnumSystemCheckState.Stopping;
                 // The self-check thread is asked to stop and gets only what is left of the
                 // original timeout, counted from the same start time. An abort, the timeout or the
                 // thread finishing ends this wait.
@@ -2332,7 +2332,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                     Thread.Sleep( 1000 );
 
                     while(true){
-                        if(_systemCheckRunState == CommonData.EnumSystemCheckState.Aborted)
+                        if(_systemCheckRunState == CommonData.EnumSystemCheckState.Error)
                             break;
 
                         if(!_pdaSystemCheckRunning)
@@ -2344,22 +2344,22 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                             (currentTime - startTime) :
                             (Int32.MaxValue - startTime + currentTime);
                         if(diff > timeout){
-                            _systemCheckRunState = CommonData.EnumSystemCheckState.Aborted;
+                            _systemCheckRunState = CommonData.EnumSystemCheckState.Error;
                         }
 
                         Thread.Sleep( 500 );
                     }
                 }
                 else{
-                    _systemCheckRunState = CommonData.EnumSystemCheckState.Aborted;
+                    _systemCheckRunState = CommonData.EnumSystemCheckState.Error;
                 }
-                // A user cancel that wound down in time ends as Stopped. An abort, a timeout or a
-                // failed stop request ends as Aborted.
-                if(notAborted && _systemCheckRunState == CommonData.EnumSystemCheckState.Cancelling){
-                    _systemCheckRunState = CommonData.EnumSystemCheckState.Stopped;
+                // A user cancel that wound down in time ends as Idle. An abort, a timeout or a
+                // failed stop request ends as Error.
+                if(notAborted && _systemCheckRunState == CommonData.EnumSystemCheckState.Stopping){
+                    _systemCheckRunState = CommonData.EnumSystemCheckState.Idle;
                 }
                 else{
-                    _systemCheckRunState = CommonData.EnumSystemCheckState.Aborted;
+                    _systemCheckRunState = CommonData.EnumSystemCheckState.Error;
                 }
                 _needsResumeSpectrumMonitor = true;
                 return false;
@@ -2368,7 +2368,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
             // In verbose mode the report is read only when every self-check test passed; a failed
             // test aborts the check.
             if(verbose && !_pdaSystemCheckCompleted){
-                _systemCheckRunState = CommonData.EnumSystemCheckState.Aborted;
+                _systemCheckRunState = CommonData.EnumSystemCheckState.Error;
                 NotifyPdaError(
                     EVENT_CHECK_ABORTED,
                     null );
@@ -2446,7 +2446,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                 int type = VPReport.ParseLine_PDA( report[i], out item );
                 switch(type){
                     case 1:     // 検査項目
-                        if((flags & CommonData.FlagSystemCheckReportType.WavelengthCheck) != CommonData.FlagSystemCheckReportType.WavelengthCheck)
+                        if((flags & CommonData.FlagSystemCheckReportType.WaveCheck) != CommonData.FlagSystemCheckReportType.WaveCheck)
                             continue;
 
                         CommonData.SystemCheckResultItem checkD2 = new CommonData.SystemCheckResultItem();
@@ -2462,7 +2462,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         break;
 
                     case 2:     // 検査項目
-                        if((flags & CommonData.FlagSystemCheckReportType.LampEnergy) != CommonData.FlagSystemCheckReportType.LampEnergy)
+                        if((flags & CommonData.FlagSystemCheckReportType.Consume) != CommonData.FlagSystemCheckReportType.Consume)
                             continue;
 
                         CommonData.SystemCheckResultItem checkH2 = new CommonData.SystemCheckResultItem();
@@ -2478,7 +2478,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         break;
 
                     case 3:     // 検査項目
-                        if((flags & CommonData.FlagSystemCheckReportType.PrincipalCheck) != CommonData.FlagSystemCheckReportType.PrincipalCheck)
+                        if((flags & CommonData.FlagSystemCheckReportType.UnitCheck) != CommonData.FlagSystemCheckReportType.UnitCheck)
                             continue;
 
                         CommonData.SystemCheckResultItem checkVslit = new CommonData.SystemCheckResultItem();
@@ -2549,7 +2549,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         break;
 
                     case 12:    // 波長精度データの見出し
-                        if((flags & CommonData.FlagSystemCheckReportType.Verbose) != CommonData.FlagSystemCheckReportType.Verbose)
+                        if((flags & CommonData.FlagSystemCheckReportType.Detail) != CommonData.FlagSystemCheckReportType.Detail)
                             continue;
 
                         // Type 12 opens both wavelength data sets. Lines of types 13-16 are
@@ -2574,7 +2574,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         break;
 
                     case 13:
-                        if((flags & CommonData.FlagSystemCheckReportType.Verbose) != CommonData.FlagSystemCheckReportType.Verbose)
+                        if((flags & CommonData.FlagSystemCheckReportType.Detail) != CommonData.FlagSystemCheckReportType.Detail)
                             continue;
 
                         CommonData.WavelengthCheckItem lamA = new CommonData.WavelengthCheckItem();
@@ -2584,7 +2584,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         break;
 
                     case 14:
-                        if((flags & CommonData.FlagSystemCheckReportType.Verbose) != CommonData.FlagSystemCheckReportType.Verbose)
+                        if((flags & CommonData.FlagSystemCheckReportType.Detail) != CommonData.FlagSystemCheckReportType.Detail)
                             continue;
 
                         CommonData.WavelengthCheckItem lamB = new CommonData.WavelengthCheckItem();
@@ -2594,7 +2594,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         break;
 
                     case 15:
-                        if((flags & CommonData.FlagSystemCheckReportType.Verbose) != CommonData.FlagSystemCheckReportType.Verbose)
+                        if((flags & CommonData.FlagSystemCheckReportType.Detail) != CommonData.FlagSystemCheckReportType.Detail)
                             continue;
 
                         CommonData.WavelengthCheckItem absLamA = new CommonData.WavelengthCheckItem();
@@ -2604,7 +2604,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                         break;
 
                     case 16:
-                        if((flags & CommonData.FlagSystemCheckReportType.Verbose) != CommonData.FlagSystemCheckReportType.Verbose)
+                        if((flags & CommonData.FlagSystemCheckReportType.Detail) != CommonData.FlagSystemCheckReportType.Detail)
                             continue;
 
                         CommonData.WavelengthCheckItem absLamB = new CommonData.WavelengthCheckItem();
@@ -2706,7 +2706,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
         /// </summary>
         private void AbortSystemCheck()
         {
-            _systemCheckRunState = CommonData.EnumSystemCheckState.Aborted;
+            _systemCheckRunState = CommonData.EnumSystemCheckState.Error;
             _systemCheckCancelEvent.Set();
         }
 
@@ -2715,7 +2715,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
         /// </summary>
         private void InitializeSystemCheck()
         {
-            _systemCheckRunState = CommonData.EnumSystemCheckState.Stopped;
+            _systemCheckRunState = CommonData.EnumSystemCheckState.Idle;
         }
 
         /// <summary>
@@ -2792,7 +2792,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
             {
                 // Reports Stopped whenever not connected, whatever the last check left behind.
                 if(!Connected){
-                    return CommonData.EnumSystemCheckState.Stopped;
+                    return CommonData.EnumSystemCheckState.Idle;
                 }
                 return _systemCheckRunState;
             }
@@ -2826,7 +2826,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
         /// <returns>システムチェックレポート</returns>
         internal CommonData.SystemCheckReportData GetSystemCheckReport()
         {
-            if(_systemCheckRunState == CommonData.EnumSystemCheckState.Stopped){
+            if(_systemCheckRunState == CommonData.EnumSystemCheckState.Idle){
                 return _systemCheck.Report;
             }
             else{
@@ -3626,7 +3626,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
             if(err != 0)
                 return err;
 
-            PdaVariableSlitCheckResult r;
+            int r;
             // Slit 1 data is judged against table 0 and slit 2 data against table 1.
             err = PDASysChk.JudgeVariableSlit(
                 measuredSample,
@@ -3801,8 +3801,8 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
             public CbmSystemCheck( PdaConnection_M20A parent )
             {
                 _parent = parent;
-                Mode = CommonData.EnumSystemCheckMode.Simple;
-                ReportType = CommonData.FlagSystemCheckReportType.WavelengthCheck;
+                Mode = CommonData.EnumSystemCheckMode.Check;
+                ReportType = CommonData.FlagSystemCheckReportType.WaveCheck;
                 Result = null;
                 CheckComponents = null;
                 CurrentIndex = 0;
