@@ -54,7 +54,7 @@ namespace Calvetix.ChromeleonLCDriver.DataConverter
             {
                 // Roots whose resource check is not Ok are skipped entirely, including their
                 // children.
-                if (resource.CheckResource(rootOne.ID).ResourceResult != EResourceResult.Ok)
+                if (resource.CheckResource(rootOne.ID).ResourceResult != EResourceResult.OK)
                 {//対象外のResourceであればスルー
                     continue;
                 }

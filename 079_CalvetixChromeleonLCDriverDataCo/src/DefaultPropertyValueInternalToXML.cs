@@ -53,7 +53,7 @@ namespace Calvetix.ChromeleonLCDriver.DataConverter
             // same order.
             for (int iResult = 0; iResult < results.Length; iResult++)
             {
-                if (results[iResult].ResourceResult == EResourceResult.Ok)
+                if (results[iResult].ResourceResult == EResourceResult.OK)
                 {
                     continue;
                 }
@@ -63,9 +63,9 @@ namespace Calvetix.ChromeleonLCDriver.DataConverter
                 logger.LogMessageWithoutAudit(EAuditLevel.Warning,
                     idInErrorLog + "- ResourceResultError result: " + results[iResult].ResourceResult
                     + "message: " + results[iResult].ResultString);
-                // NotAvailable is logged a second time at Error level, pointing the user to the
+                // Unavailable is logged a second time at Error level, pointing the user to the
                 // program file commands.
-                if (results[iResult].ResourceResult == EResourceResult.NotAvailable)
+                if (results[iResult].ResourceResult == EResourceResult.Unavailable)
                 {
                     logger.LogMessageWithoutAudit(EAuditLevel.Error,
                         string.Format("{0} - Failed to set on instrument. Please check the Commands in Program File.", idInErrorLog));
@@ -101,7 +101,7 @@ namespace Calvetix.ChromeleonLCDriver.DataConverter
                 }
                 IUCKeyValue mainKeyValue;
                 IUCResourceResult resourceResult = resources.GetResourceProperty(idArray[0], out mainKeyValue);
-                if (resourceResult.ResourceResult != EResourceResult.Ok)
+                if (resourceResult.ResourceResult != EResourceResult.OK)
                 {//対象外にできないため落とす
                     continue;
                 }

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using Calvetix.ChromeleonLCDriver.Infrastructure;
+using Calvetix.ChromeleonGCDriver.Infrastructure;
 using Calvetix.ChromeleonLCDriver.AbstructInstrument;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
