@@ -20,31 +20,30 @@ namespace Calvetix.LCDriver.LC2030.IntegratedBaseData
             {
                 // Every model in this group reports a cooler; a new model variant with a cooler
                 // has to be added here, or it falls through to false.
-                case EnumIntegratedLCModel.BELRARO:/*BELRARO*/
-                case EnumIntegratedLCModel.M20AT:/*M20AT*/
-                case EnumIntegratedLCModel.M20AF:/*M20AF*/
-                case EnumIntegratedLCModel.M20ASib:/*M20A 検体導入バルブ有*/
-                case EnumIntegratedLCModel.M20ABc:/*M20A バイオアドバンスコンフィグ*/
-                case EnumIntegratedLCModel.M20ASibBc:/*M20A 検体導入バルブ有・バイオアドバンスコンフィグ*/
-                case EnumIntegratedLCModel.M20ASp:/*M20A スプリット流路対応*/
-                case EnumIntegratedLCModel.M20ASpBc:/*M20A スプリット流路対応・バイオアドバンスコンフィグ*/
-                case EnumIntegratedLCModel.M20A:/*M20A*/
-                case EnumIntegratedLCModel.BELRAROSib:/*BELRARO 検体導入バルブ有*/
-                case EnumIntegratedLCModel.BELRAROBc:/*BELRARO バイオアドバンスコンフィグ*/
-                case EnumIntegratedLCModel.BELRAROSibBc:/*BELRARO 検体導入バルブ有・バイオアドバンスコンフィグ*/
-                case EnumIntegratedLCModel.BELRAROTw:/*BELRARO TwinLine*/
-                case EnumIntegratedLCModel.BELRAROSp:
-                case EnumIntegratedLCModel.BELRAROSpBc:
-                case EnumIntegratedLCModel.M20ATw:
+                case EnumIntegratedLCModel.LC2030C:
+                case EnumIntegratedLCModel.LC2030C3D:
+                case EnumIntegratedLCModel.LC2040C:
+                case EnumIntegratedLCModel.LC2040C3D:
+                case EnumIntegratedLCModel.LC2030CS:
+                case EnumIntegratedLCModel.LC2030CLT:
+                case EnumIntegratedLCModel.LC2040CLT:
+                case EnumIntegratedLCModel.LC2040CMT:
+                case EnumIntegratedLCModel.LC2040C3DMT:
+                case EnumIntegratedLCModel.LC2030CPlus:
+                case EnumIntegratedLCModel.LC2030C3DPlus:
+                case EnumIntegratedLCModel.LC2040CPlus:
+                case EnumIntegratedLCModel.LC2040C3DPlus:
+                case EnumIntegratedLCModel.LC2030CLTPlus:
+                case EnumIntegratedLCModel.LC2040CLTPlus:
+                case EnumIntegratedLCModel.LC2040CMTPlus:
+                case EnumIntegratedLCModel.LC2040C3DMTPlus:
                     result = true;
                     break;
 
                 // These models are listed to make their lack of a cooler explicit; removing them
                 // leaves the result the same, because the default is already false.
-                case EnumIntegratedLCModel.M30T:/*M30T*/
-                case EnumIntegratedLCModel.M20T:/*M20T*/
-                case EnumIntegratedLCModel.M30T_Bc:/*M30T バイオアドバンスコンフィグ*/
-                case EnumIntegratedLCModel.M20T_Bc:/*M20T バイオアドバンスコンフィグ*/
+                case EnumIntegratedLCModel.LC2030:
+                case EnumIntegratedLCModel.LC2030Plus:
                     result = false;
                     break;
             }

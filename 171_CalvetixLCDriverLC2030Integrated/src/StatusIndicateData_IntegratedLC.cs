@@ -43,291 +43,291 @@ namespace Calvetix.LCDriver.LC2030.IntegratedBaseData
             CBMErrorStatus cErrStatus = (CBMErrorStatus)cbmErrorStatus;
             CBMNotReadyStatus cNotReadyStatus = (CBMNotReadyStatus)cbmNotReadyStatus;
 
-            // Fatal, error and warning bits come before every other test, so an active fault
-            // always hides whatever operation is in progress.
-            if ((c6Status & CBMStatus6.LC_STATUS_FATAL) == CBMStatus6.LC_STATUS_FATAL)
+            // Power down, shutdown sequence and initializing of the integrated LC come before every
+            // other test, so they hide whatever operation is in progress.
+            if ((c6Status & CBMStatus6.PowerDown) == CBMStatus6.PowerDown)
             {
-                return EnumSystemStatus.FatalError; //回復不能
+                return EnumSystemStatus.IntegratedLC_PowerDown;
             }
-            else if ((c6Status & CBMStatus6.LC_STATUS_ERROR) == CBMStatus6.LC_STATUS_ERROR)
+            else if ((c6Status & CBMStatus6.ShutdownSequencing) == CBMStatus6.ShutdownSequencing)
             {
-                return EnumSystemStatus.FatalError; //回復不能
+                return EnumSystemStatus.IntegratedLC_ShutdownSequencing;
             }
-            else if ((c6Status & CBMStatus6.LC_STATUS_WARNING) == CBMStatus6.LC_STATUS_WARNING)
+            else if ((c6Status & CBMStatus6.Initializing) == CBMStatus6.Initializing)
             {
-                return EnumSystemStatus.Warning; //回復可能
+                return EnumSystemStatus.IntegratedLC_Initializing;
             }
 
-            // Controller initialization is tested before power and communication faults, so it
-            // takes priority over them.
-            if ((c1Status & CBMStatus1.IS_INITIALIZING) == CBMStatus1.IS_INITIALIZING)
+            // The controller error bit is tested before maintenance validation and the link and
+            // local-mode states, so it takes priority over them.
+            if ((c1Status & CBMStatus1.LC_ERROR) == CBMStatus1.LC_ERROR)
             {
-                return EnumSystemStatus.Initializing; // System controllerの初期化中
+                return EnumSystemStatus.Error;
             }
-            else if ((c6Status & CBMStatus6.IS_POWER_NG) == CBMStatus6.IS_POWER_NG)
+            else if ((c6Status & CBMStatus6.MeintananceValidation) == CBMStatus6.MeintananceValidation)
             {
-                return EnumSystemStatus.PowerError;
+                return EnumSystemStatus.IntegratedLC_MeintenanceValidation;
             }
-            else if ((cErrStatus & CBMErrorStatus.CBM_ERR_TIMEOUT_BUSY) == CBMErrorStatus.CBM_ERR_TIMEOUT_BUSY)
+            else if ((cErrStatus & CBMErrorStatus.OpticalLinkOff) == CBMErrorStatus.OpticalLinkOff)
             {
-                return EnumSystemStatus.Error_CommunicationBusy;
+                return EnumSystemStatus.OpticalLinkOff;
             }
-            else if ((cNotReadyStatus & CBMNotReadyStatus.CBM_ERR_CAN) == CBMNotReadyStatus.CBM_ERR_CAN)
+            else if ((cNotReadyStatus & CBMNotReadyStatus.LocalMode) == CBMNotReadyStatus.LocalMode)
             {
-                return EnumSystemStatus.Error_CommunicationCAN;
+                return EnumSystemStatus.LocalMode;
             }
-            else if ((c3Status & CBMStatus3.IS_PUMPA_VACUUM_DEGAS) == CBMStatus3.IS_PUMPA_VACUUM_DEGAS)
+            else if ((c3Status & CBMStatus3.STACK_OPEN) == CBMStatus3.STACK_OPEN)
             {
-                return EnumSystemStatus.PumpConditioning;
+                return EnumSystemStatus.StackOpen;
             }
-            else if ((c3Status & CBMStatus3.IS_INITIAL_FILL_MODE_SET_PROFILE) == CBMStatus3.IS_INITIAL_FILL_MODE_SET_PROFILE)
+            else if ((c3Status & CBMStatus3.SAFTY_LOCK) == CBMStatus3.SAFTY_LOCK)
             {
-                return EnumSystemStatus.PumpInitialFillModeSetProfile;
+                return EnumSystemStatus.SILDoorOpen_SafetyLock;
             }
-            else if ((c3Status & CBMStatus3.IS_INITIAL_FILL_MODE_FRST_FLOW) == CBMStatus3.IS_INITIAL_FILL_MODE_FRST_FLOW)
+            else if ((c3Status & CBMStatus3.SILDOOR_OPEN) == CBMStatus3.SILDOOR_OPEN)
             {
-                return EnumSystemStatus.PumpInitialFillModeFirstFlow;
+                return EnumSystemStatus.SILDoorOpen;
             }
-            else if ((c3Status & CBMStatus3.IS_HIGH_FLOW_PURGE_WAIT) == CBMStatus3.IS_HIGH_FLOW_PURGE_WAIT)
+            else if ((c3Status & CBMStatus3.ST3_MON_SIL_RACK_OPEN_L) == CBMStatus3.ST3_MON_SIL_RACK_OPEN_L)
             {
-                return EnumSystemStatus.Purging;
+                return EnumSystemStatus.NoRack_RackPlateL;
             }
-            else if ((c3Status & CBMStatus3.IS_HIGH_FLOW_NORMAL_WAIT) == CBMStatus3.IS_HIGH_FLOW_NORMAL_WAIT)
+            else if ((c3Status & CBMStatus3.ST3_MON_SIL_RACK_OPEN_M) == CBMStatus3.ST3_MON_SIL_RACK_OPEN_M)
             {
-                return EnumSystemStatus.HighFlowNormalWait;
+                return EnumSystemStatus.NoRack_RackPlateM;
             }
-            else if ((c3Status & CBMStatus3.IS_HIGH_FLOW_STANDBY_WAIT) == CBMStatus3.IS_HIGH_FLOW_STANDBY_WAIT)
+            else if ((c3Status & CBMStatus3.ST3_MON_SIL_RACK_OPEN_R) == CBMStatus3.ST3_MON_SIL_RACK_OPEN_R)
             {
-                return EnumSystemStatus.HighFlowStandbyWait;
+                return EnumSystemStatus.NoRack_RackPlateR;
             }
-            else if ((c3Status & CBMStatus3.IS_HIGH_FLOW_SLOW_WAIT) == CBMStatus3.IS_HIGH_FLOW_SLOW_WAIT)
+            else if ((c3Status & CBMStatus3.ST3_MON_SIL_RACK_OPEN_CTRL) == CBMStatus3.ST3_MON_SIL_RACK_OPEN_CTRL)
             {
-                return EnumSystemStatus.HighFlowSlowWait;
+                return EnumSystemStatus.NoRack_CtlRack;
             }
-            else if ((c4Status & CBMStatus4.IS_AUTOSAMPLER_INITIALIZING) == CBMStatus4.IS_AUTOSAMPLER_INITIALIZING)
+            else if ((c4Status & CBMStatus4.ST4_MON_SIL_DOOR_OPEN_CTRL) == CBMStatus4.ST4_MON_SIL_DOOR_OPEN_CTRL)
             {
-                return EnumSystemStatus.AutosamplerInitializing;
+                return EnumSystemStatus.SILDoorOpen_CtrlRack;
             }
-            else if ((c3Status & CBMStatus3.IS_PUMPA_PMT_CALIBRATING) == CBMStatus3.IS_PUMPA_PMT_CALIBRATING)
+            else if ((c3Status & CBMStatus3.ST3_MON_SIL_DOOR_OPEN_FPANEL) == CBMStatus3.ST3_MON_SIL_DOOR_OPEN_FPANEL)
             {
-                return EnumSystemStatus.PumpCalibrating;
+                return EnumSystemStatus.SILDoorOpen_FrontPanel;
             }
-            else if ((c3Status & CBMStatus3.IS_COLUMN_WARMUP) == CBMStatus3.IS_COLUMN_WARMUP)
+            else if ((c3Status & CBMStatus3.CHANGING_RACK) == CBMStatus3.CHANGING_RACK)
             {
-                return EnumSystemStatus.ColumnWarmingUp;
+                return EnumSystemStatus.ChangingRack;
             }
-            else if ((c3Status & CBMStatus3.IS_COLUMN_COOLDOWN) == CBMStatus3.IS_COLUMN_COOLDOWN)
+            else if ((c3Status & CBMStatus3.INIT_CHANGER) == CBMStatus3.INIT_CHANGER)
             {
-                return EnumSystemStatus.ColumnCoolingDown;
+                return EnumSystemStatus.InitializingChanger;
             }
-            else if ((c4Status & CBMStatus4.IS_DETECTOR_INITIALIZING) == CBMStatus4.IS_DETECTOR_INITIALIZING)
+            else if ((c4Status & CBMStatus4.ST4_MON_SIL_Z_HOME) == CBMStatus4.ST4_MON_SIL_Z_HOME)
             {
-                return EnumSystemStatus.DetectorInitializing;
+                return EnumSystemStatus.SILNeedleZHome;
             }
-            else if ((c3Status & CBMStatus3.IS_PARAM_SEND_AFTER_RST) == CBMStatus3.IS_PARAM_SEND_AFTER_RST)
+            else if ((c3Status & CBMStatus3.WAIT_SIL) == CBMStatus3.WAIT_SIL)
             {
-                return EnumSystemStatus.ModuleParameterSendingAfterReset;
+                return EnumSystemStatus.WaitSIL;
             }
-            else if ((c2Status & CBMStatus2.IS_AUTOSAMPLER_WAIT_SYRINGE_INITIALIZING) == CBMStatus2.IS_AUTOSAMPLER_WAIT_SYRINGE_INITIALIZING)
+            else if ((c2Status & CBMStatus2.LC_ST2_B_IPURGING_R0) == CBMStatus2.LC_ST2_B_IPURGING_R0)
             {
-                if ((c2Status & CBMStatus2.IS_AUTOSAMPLER_WAIT_MODE_MANUAL) == CBMStatus2.IS_AUTOSAMPLER_WAIT_MODE_MANUAL)
+                if ((c2Status & CBMStatus2.LC_ST2_B_IPURGING_INJ) == CBMStatus2.LC_ST2_B_IPURGING_INJ)
                 {
-                    return EnumSystemStatus.AutosamplerWaitingManualControl;
+                    return EnumSystemStatus.PurgeMeasuringLineWithR0;
                 }
                 else
                 {
-                    return EnumSystemStatus.AutosamplerWaitingSamplerInitialize;
+                    return EnumSystemStatus.PurgeRinsePortWithR0;
                 }
             }
-            else if ((c2Status & CBMStatus2.IS_AUTOSAMPLER_WAIT_RACK_INITIALIZING) == CBMStatus2.IS_AUTOSAMPLER_WAIT_RACK_INITIALIZING)
+            else if ((c2Status & CBMStatus2.LC_ST2_B_IPURGING_R1) == CBMStatus2.LC_ST2_B_IPURGING_R1)
             {
-                return EnumSystemStatus.AutosamplerWaitingRackInitialize;
+                return EnumSystemStatus.PurgeRinsePortWithR1;
             }
-            else if ((c2Status & CBMStatus2.IS_AUTOSAMPLER_WAIT_SAMPLE_COOLER) == CBMStatus2.IS_AUTOSAMPLER_WAIT_SAMPLE_COOLER)
+            else if ((c2Status & CBMStatus2.LC_ST2_B_IPURGING_R2) == CBMStatus2.LC_ST2_B_IPURGING_R2)
             {
-                return EnumSystemStatus.AutosamplerWaitingSampleCooler;
+                return EnumSystemStatus.PurgeRinsePortWithR2;
             }
-            else if ((c1Status & CBMStatus1.IS_PUMPA_PVSW_UNMATCHED) == CBMStatus1.IS_PUMPA_PVSW_UNMATCHED)
+            else if ((c1Status & CBMStatus1.LC_PURGE) == CBMStatus1.LC_PURGE)
             {
-                return EnumSystemStatus.Pump1_PVSW_UnmatchError;   //回復可能
+                return EnumSystemStatus.Purge;
             }
-            else if ((c1Status & CBMStatus1.IS_PUMPC_PVSW_UNMATCHED) == CBMStatus1.IS_PUMPC_PVSW_UNMATCHED)
+            else if ((c1Status & CBMStatus1.LC_WAITSUPP) == CBMStatus1.LC_WAITSUPP)
             {
-                return EnumSystemStatus.Pump2_PVSW_UnmatchError;    //回復可能
+                return EnumSystemStatus.WaitSuppressor;
             }
-            else if ((c1Status & CBMStatus1.IS_MANUAL_OPERATION) == CBMStatus1.IS_MANUAL_OPERATION)
+            else if ((c1Status & CBMStatus1.LC_PAUSE) == CBMStatus1.LC_PAUSE)
             {
-                return EnumSystemStatus.ManualOperation;
+                return EnumSystemStatus.Pause;
             }
-            else if ((c1Status & CBMStatus1.IS_EQUILIBRATING) == CBMStatus1.IS_EQUILIBRATING)
+            else if ((c1Status & CBMStatus1.LC_HOLD) == CBMStatus1.LC_HOLD)
             {
-                return EnumSystemStatus.Equilibrating;
+                return EnumSystemStatus.Hold;
             }
-            else if ((c1Status & CBMStatus1.IS_WAITING_FOR_START) == CBMStatus1.IS_WAITING_FOR_START)
+            else if ((c1Status & CBMStatus1.LC_RUN) == CBMStatus1.LC_RUN)
             {
                 if (!systemIsReadyForRun)
                 {
-                    return EnumSystemStatus.WaitingForStart_NotReady;
+                    return EnumSystemStatus.PerformingTimeProgram;
                 }
                 else
                 {
-                    return EnumSystemStatus.WaitingForStart;
+                    return EnumSystemStatus.Running;
                 }
             }
-            else if ((c2Status & CBMStatus2.IS_PUMPA_WAIT_PORTA) == CBMStatus2.IS_PUMPA_WAIT_PORTA)
+            else if ((c2Status & CBMStatus2.LC_PUMP_PURGE_A) == CBMStatus2.LC_PUMP_PURGE_A)
             {
                 if (!hasValvePortA)
                 {
-                    return EnumSystemStatus.Pump1WaitPortA_Virtual;
+                    return EnumSystemStatus.PumpPurgeA;
                 }
                 else
                 {
-                    return EnumSystemStatus.Pump1WaitPortA;
+                    return EnumSystemStatus.IntegratedLC_PumpPurgeA1;
                 }
             }
-            else if ((c2Status & CBMStatus2.IS_PUMPA_WAIT_PORTB) == CBMStatus2.IS_PUMPA_WAIT_PORTB)
+            else if ((c2Status & CBMStatus2.LC_PUMP_PURGE_B) == CBMStatus2.LC_PUMP_PURGE_B)
             {
                 if (!hasValvePortB)
                 {
-                    return EnumSystemStatus.Pump1WaitPortB_Virtual;
+                    return EnumSystemStatus.PumpPurgeB;
                 }
                 else
                 {
-                    return EnumSystemStatus.Pump1WaitPortB;
+                    return EnumSystemStatus.IntegratedLC_PumpPurgeB1;
                 }
             }
-            else if ((c2Status & CBMStatus2.IS_PUMPC_WAIT_PORTC) == CBMStatus2.IS_PUMPC_WAIT_PORTC)
+            else if ((c2Status & CBMStatus2.LC_PUMP_PURGE_C) == CBMStatus2.LC_PUMP_PURGE_C)
             {
                 if (!hasValvePortC)
                 {
-                    return EnumSystemStatus.Pump2WaitPortC_Virtual;
+                    return EnumSystemStatus.PumpPurgeC;
                 }
                 else
                 {
-                    return EnumSystemStatus.Pump2WaitPortC;
+                    return EnumSystemStatus.IntegratedLC_PumpPurgeC1;
                 }
             }
-            else if ((c2Status & CBMStatus2.IS_PUMPC_WAIT_PORTD) == CBMStatus2.IS_PUMPC_WAIT_PORTD)
+            else if ((c2Status & CBMStatus2.LC_PUMP_PURGE_D) == CBMStatus2.LC_PUMP_PURGE_D)
             {
                 if (!hasValvePortD)
                 {
-                    return EnumSystemStatus.Pump2WaitPortD_Virtual;
+                    return EnumSystemStatus.PumpPurgeD;
                 }
                 else
                 {
-                    return EnumSystemStatus.Pump2WaitPortD;
+                    return EnumSystemStatus.IntegratedLC_PumpPurgeD1;
                 }
             }
-            else if ((c6Status & CBMStatus6.IS_COL1_WAIT_FOR_TEMP) == CBMStatus6.IS_COL1_WAIT_FOR_TEMP)
+            else if ((c6Status & CBMStatus6.PurgeA2) == CBMStatus6.PurgeA2)
             {
-                return EnumSystemStatus.Column1WaitingForTemperature;
+                return EnumSystemStatus.IntegratedLC_PumpPurgeA2;
             }
-            else if ((c6Status & CBMStatus6.IS_COL2_WAIT_FOR_TEMP) == CBMStatus6.IS_COL2_WAIT_FOR_TEMP)
+            else if ((c6Status & CBMStatus6.PurgeB2) == CBMStatus6.PurgeB2)
             {
-                return EnumSystemStatus.Column2WaitingForTemperature;
+                return EnumSystemStatus.IntegratedLC_PumpPurgeB2;
             }
-            else if ((c6Status & CBMStatus6.IS_COL3_WAIT_FOR_TEMP) == CBMStatus6.IS_COL3_WAIT_FOR_TEMP)
+            else if ((c6Status & CBMStatus6.PurgeC2) == CBMStatus6.PurgeC2)
             {
-                return EnumSystemStatus.Column3WaitingForTemperature;
+                return EnumSystemStatus.IntegratedLC_PumpPurgeC2;
             }
-            else if ((c6Status & CBMStatus6.IS_COL4_WAIT_FOR_TEMP) == CBMStatus6.IS_COL4_WAIT_FOR_TEMP)
+            else if ((c6Status & CBMStatus6.PurgeD2) == CBMStatus6.PurgeD2)
             {
-                return EnumSystemStatus.Column4WaitingForTemperature;
+                return EnumSystemStatus.IntegratedLC_PumpPurgeD2;
             }
-            else if ((c3Status & CBMStatus3.IS_COL_EX_WAIT_FOR_TEMP) == CBMStatus3.IS_COL_EX_WAIT_FOR_TEMP)
+            else if ((c3Status & CBMStatus3.INIT_CONC_REPLACEMENT) == CBMStatus3.INIT_CONC_REPLACEMENT)
             {
-                return EnumSystemStatus.ColumnExWaitingForTemperature;
+                return EnumSystemStatus.InitConcFlow;
             }
-            else if ((rd1Status & RIDStatus.IS_WARM_UP) == RIDStatus.IS_WARM_UP || (rd2Status & RIDStatus.IS_WARM_UP) == RIDStatus.IS_WARM_UP)
+            else if ((rd1Status & RIDStatus.ExecutinAutopurge) == RIDStatus.ExecutinAutopurge || (rd2Status & RIDStatus.ExecutinAutopurge) == RIDStatus.ExecutinAutopurge)
             {
-                return EnumSystemStatus.DetectorPurge;  //DetectorPurge in observed in RID200
+                return EnumSystemStatus.ExecutingRIDetectorAutopurge;
             }
-            else if ((c3Status & CBMStatus3.IS_STABILIZING) == CBMStatus3.IS_STABILIZING)
+            else if ((c3Status & CBMStatus3.WARM_UP) == CBMStatus3.WARM_UP)
             {
-                return EnumSystemStatus.Stabilizing;
+                return EnumSystemStatus.IntagratedLC_WarmUp;
             }
-            else if ((c2Status & CBMStatus2.IS_SYRINGE_WASH) == CBMStatus2.IS_SYRINGE_WASH)
+            else if ((c2Status & CBMStatus2.LC_DRAIN_OPEN) == CBMStatus2.LC_DRAIN_OPEN)
             {
-                return EnumSystemStatus.SyringeWashing;
+                return EnumSystemStatus.IntegratedLC_DrainOpen;
             }
-            else if ((c1Status & CBMStatus1.IS_AUTOSAMPLER_WAIT_DOOR) == CBMStatus1.IS_AUTOSAMPLER_WAIT_DOOR)
+            else if ((c1Status & CBMStatus1.LC_WAITCTO) == CBMStatus1.LC_WAITCTO)
             {
-                return EnumSystemStatus.AutosamplerRackChangingWaiting;
+                return EnumSystemStatus.WaitOven;
             }
-            else if ((c2Status & CBMStatus2.IS_AUTOSAMPLER_RACK_INITIALIZING) == CBMStatus2.IS_AUTOSAMPLER_RACK_INITIALIZING)
+            else if ((c2Status & CBMStatus2.LC_CTO_A_NOT_READY) == CBMStatus2.LC_CTO_A_NOT_READY)
             {
-                return EnumSystemStatus.AutosamplerRackInitializing;
+                return EnumSystemStatus.WaitOvenA;
             }
-            else if ((c2Status & CBMStatus2.IS_AUTOSAMPLER_SLOWDOWN) == CBMStatus2.IS_AUTOSAMPLER_SLOWDOWN)
+            else if ((c2Status & CBMStatus2.LC_CTO_B_NOT_READY) == CBMStatus2.LC_CTO_B_NOT_READY)
             {
-                return EnumSystemStatus.AutosamplerRackSlowingDown;
+                return EnumSystemStatus.WaitOvenB;
             }
-            else if ((c2Status & CBMStatus2.IS_AUTOSAMPLER_RACK_CALIBRATING) == CBMStatus2.IS_AUTOSAMPLER_RACK_CALIBRATING)
+            else if ((c2Status & CBMStatus2.LC_CTO_C_NOT_READY) == CBMStatus2.LC_CTO_C_NOT_READY)
             {
-                return EnumSystemStatus.AutosamplerRackCalibrating;
+                return EnumSystemStatus.WaitOvenC;
             }
-            else if ((c2Status & CBMStatus2.IS_AUTOSAMPLER_RACK_SETTING_CHECK) == CBMStatus2.IS_AUTOSAMPLER_RACK_SETTING_CHECK)
+            else if ((c2Status & CBMStatus2.LC_CTO_D_NOT_READY) == CBMStatus2.LC_CTO_D_NOT_READY)
             {
-                return EnumSystemStatus.AutosamplerRackSettingCheck;
+                return EnumSystemStatus.WaitOvenD;
             }
-            else if ((c1Status & CBMStatus1.IS_AUTOSAMPLER_WAIT_DOOR_CLOSE) == CBMStatus1.IS_AUTOSAMPLER_WAIT_DOOR_CLOSE)
+            else if ((c1Status & CBMStatus1.LC_CTONOTREADY) == CBMStatus1.LC_CTONOTREADY)
             {
-                return EnumSystemStatus.AutosamplerRackChangingWaiting;
+                return EnumSystemStatus.WaitOven;
             }
-            else if ((c3Status & CBMStatus3.IS_SYRINGE_CHECK) == CBMStatus3.IS_SYRINGE_CHECK)
+            else if ((c3Status & CBMStatus3.CHECKING_RACK) == CBMStatus3.CHECKING_RACK)
             {
-                return EnumSystemStatus.SyringeVerificationRun;
+                return EnumSystemStatus.DetectingRack;
             }
-            else if ((c2Status & CBMStatus2.IS_VALVE_NORIVAL) == CBMStatus2.IS_VALVE_NORIVAL)
+            else if ((c2Status & CBMStatus2.LC_INJECT_READY) == CBMStatus2.LC_INJECT_READY)
             {
-                return EnumSystemStatus.ValveRequestParam;
+                return EnumSystemStatus.WaitingForStartSignal;
             }
-            else if ((c1Status & CBMStatus1.IS_VALVE_INITIALIZING) == CBMStatus1.IS_VALVE_INITIALIZING || (c2Status & CBMStatus2.IS_VALVE_PARAM_SENDING) == CBMStatus2.IS_VALVE_PARAM_SENDING)
+            else if ((c1Status & CBMStatus1.LC_WAITPAC) == CBMStatus1.LC_WAITPAC || (c2Status & CBMStatus2.LC_WAIT_INJIN) == CBMStatus2.LC_WAIT_INJIN)
             {
-                return EnumSystemStatus.ValveRequestParam;
+                return EnumSystemStatus.WaitingForStartSignal;
             }
-            else if ((c3Status & CBMStatus3.IS_DETECTOR_CALIBRATING) == CBMStatus3.IS_DETECTOR_CALIBRATING)
+            else if ((c3Status & CBMStatus3.ST3_MON_SIL_POSTTREAT) == CBMStatus3.ST3_MON_SIL_POSTTREAT)
             {
-                return EnumSystemStatus.DetectorCalibrating;
+                return EnumSystemStatus.Posttreatment;
             }
-            else if ((c3Status & CBMStatus3.IS_DETECTOR_RUN_IN) == CBMStatus3.IS_DETECTOR_RUN_IN)
+            else if ((c3Status & CBMStatus3.ST3_MON_SIL_PRETREAT) == CBMStatus3.ST3_MON_SIL_PRETREAT)
             {
-                return EnumSystemStatus.DetectorRunInOCT;
+                return EnumSystemStatus.Pretreatment;
             }
-            else if ((c3Status & CBMStatus3.IS_PUMP_VALVE_CHECK) == CBMStatus3.IS_PUMP_VALVE_CHECK)
+            else if ((c3Status & CBMStatus3.ST3_MON_SIL_STOP) == CBMStatus3.ST3_MON_SIL_STOP)
             {
-                return EnumSystemStatus.ExecutingCheckValves;
+                return EnumSystemStatus.Stopping;
             }
-            else if ((c1Status & CBMStatus1.IS_VALVE_INITIALIZING) == CBMStatus1.IS_VALVE_INITIALIZING)
+            else if ((c1Status & CBMStatus1.LC_WAITPAC) == CBMStatus1.LC_WAITPAC)
             {
-                return EnumSystemStatus.ValveInitializing;
+                return EnumSystemStatus.WaitingDP;
             }
 
             // 以下、システムチェック中(Not Busyで統一)
             // System check
-            if ((systemCheckRunState == EnumSystemCheckState.Ready) || (systemCheckRunState == EnumSystemCheckState.Running))
+            if ((systemCheckRunState == EnumSystemCheckState.Running) || (systemCheckRunState == EnumSystemCheckState.Stopping))
             {
-                return EnumSystemStatus.SystemCheckRun;
+                return EnumSystemStatus.PerformingSystemCheck;
             }
 
             // CBMStatus4
-            if ((c4Status & (CBMStatus4.IS_WAIT_TIME_PROGRAM | CBMStatus4.IS_WAIT_TIME_CONTACT_CHECK | CBMStatus4.IS_WAIT_SYRINGE_COVER_OPEN | CBMStatus4.IS_WAIT_RACK_DOOR_CLOSE)) != 0x0)
+            if ((c4Status & (CBMStatus4.OvenDoorOpenA | CBMStatus4.OvenDoorOpenB | CBMStatus4.OvenDoorOpenC | CBMStatus4.OvenDoorOpenD)) != 0x0)
             {
-                return EnumSystemStatus.Stop;
+                return EnumSystemStatus.OvenDoorOpen;
             }
-            else if ((c4Status & CBMStatus4.IS_PARAUNIT_CONTROL) == CBMStatus4.IS_PARAUNIT_CONTROL)
+            else if ((c4Status & CBMStatus4.SampleCoolerNotReady) == CBMStatus4.SampleCoolerNotReady)
             {
-                return EnumSystemStatus.AutosamplerControlCheck;
+                return EnumSystemStatus.WaitSampleCooler;
             }
 
-            // Isocratic→Gradientを実行中にRunしたとき
-            if (c4Status.HasFlag(CBMStatus4.IS_CHANGE_PUMPA_OP_MODE) || c4Status.HasFlag(CBMStatus4.IS_CHANGE_PUMPC_OP_MODE))
+            // 検出セルA/Bの温調待ち
+            if (c4Status.HasFlag(CBMStatus4.DetACellTempNotReady) || c4Status.HasFlag(CBMStatus4.DetBCellTempNotReady))
             {
-                return EnumSystemStatus.Executing;
+                return EnumSystemStatus.WaitFlowCellThermostat;
             }
             else if (RIDetectorIsWaiting(rd1Status, rd2Status))
             {
-                return EnumSystemStatus.DetectorWaitStart;
+                return EnumSystemStatus.WaitingForRIDetector;
             }
             // Ready
             return EnumSystemStatus.Ready;
@@ -339,12 +339,12 @@ namespace Calvetix.LCDriver.LC2030.IntegratedBaseData
         private static bool RIDetectorIsWaiting(RIDStatus rid1, RIDStatus rid2)
         {
             bool isWaiting = false;
-            if ((rid1 & RIDStatus.IS_WAIT_TIME_PROGRAM) == RIDStatus.IS_WAIT_TIME_PROGRAM ||
-                (rid1 & RIDStatus.IS_WAIT_TIME_CONTACT_CHECK) == RIDStatus.IS_WAIT_TIME_CONTACT_CHECK ||
-                (rid1 & RIDStatus.IS_WAIT_SYRINGE_COVER_OPEN) == RIDStatus.IS_WAIT_SYRINGE_COVER_OPEN ||
-                (rid2 & RIDStatus.IS_WAIT_TIME_PROGRAM) == RIDStatus.IS_WAIT_TIME_PROGRAM ||
-                (rid2 & RIDStatus.IS_WAIT_TIME_CONTACT_CHECK) == RIDStatus.IS_WAIT_TIME_CONTACT_CHECK ||
-                (rid2 & RIDStatus.IS_WAIT_SYRINGE_COVER_OPEN) == RIDStatus.IS_WAIT_SYRINGE_COVER_OPEN)
+            if ((rid1 & RIDStatus.SeekingHome) == RIDStatus.SeekingHome ||
+                (rid1 & RIDStatus.CalcOptimumAmountLight) == RIDStatus.CalcOptimumAmountLight ||
+                (rid1 & RIDStatus.RunningMidEn) == RIDStatus.RunningMidEn ||
+                (rid2 & RIDStatus.SeekingHome) == RIDStatus.SeekingHome ||
+                (rid2 & RIDStatus.CalcOptimumAmountLight) == RIDStatus.CalcOptimumAmountLight ||
+                (rid2 & RIDStatus.RunningMidEn) == RIDStatus.RunningMidEn)
             {
                 isWaiting = true;
             }

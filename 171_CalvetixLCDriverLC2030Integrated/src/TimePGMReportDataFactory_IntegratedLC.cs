@@ -46,7 +46,7 @@ namespace Calvetix.LCDriver.LC2030.IntegratedBaseData
             foreach (TimeProgramData timeProgramData in _timeProgramList)
             {
                 IUCKeyValueCollection timeProgramDataValue = GetTimeProgramDataValue(timeProgramData);
-                if (timeProgramDataValue != null)
+                if (timeProgramDataValue != null && timeProgramDataValue.Entries != null)
                 {
                     timeProgram.Add(timeProgramDataValue);
                 }
