@@ -563,12 +563,13 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Configuration
                         DeviceOrder = index,
                         DeviceName = settings.DeviceName,
                         UnitID = settings.UnitID,
-                        CBMConfiguration = settings.CBMConfiguration,
+                        TypeName = settings.TypeName,
                         SignalSettings = settings.SignalSettings,
                         ModuleID = settings.ModuleID,
                         ModelName = settings.ModelName,
                         Enabled = settings.Enabled,
                         PackageKey = settings.PackageKey,
+                        CBMConfiguration = settings.CBMConfiguration,
                         NameSettings = settings.NameSettings
                     };
 

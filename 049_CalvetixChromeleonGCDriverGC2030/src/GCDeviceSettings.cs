@@ -50,7 +50,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Configuration
         /// <summary>
         /// The Device type.
         /// </summary>
-        public string TypeName { get; private set; }
+        public string TypeName { get; set; }
 
         /// <summary>
         /// Device model.
@@ -71,8 +71,6 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Configuration
             set
             {
                 this._ucConfigXML = value;
-                // Module info is appended, never cleared, so setting this property again adds the
-                // same modules a second time.
                 UpdateGCModulesInfo();
 
                 // The deserializing path can reach this setter before NameSettings is assigned, so
@@ -103,7 +101,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Configuration
             if (gcConfigIFMod == null) return;
             gcConfigIFMod.SetConfigSettings(_ucConfigXML);
             var gcModuleInfoList = gcConfigIFMod.GetModulesInfo();
-            this._gcModulesInfoList.AddRange(gcModuleInfoList);
+            this._gcModulesInfoList = new List<GCModuleInfo>(gcModuleInfoList);
             this._pressureUnitDigits = gcConfigIFMod.GetPressureUnitDigits();
         }
 

@@ -47,12 +47,13 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Configuration
             DeviceOrder = orderNo,
             DeviceName = oneSetting.DeviceName,
             UnitID = oneSetting.UnitID,
-            CBMConfiguration = oneSetting.CBMConfiguration,
+            TypeName = oneSetting.TypeName,
             SignalSettings = oneSetting.SignalSettings,
             ModuleID = oneSetting.ModuleID,
             ModelName = oneSetting.ModelName,
             Enabled = oneSetting.Enabled,
             PackageKey = oneSetting.PackageKey,
+            CBMConfiguration = oneSetting.CBMConfiguration,
             NameSettings = oneSetting.NameSettings
           };
           this._extractedList.Add(gcDeviceSettings);

@@ -419,7 +419,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Configuration
 		string CreateSignalName(Calvetix.ChromeleonGCDriver.AbstructConfig.ISignalSettings signalSettings, LogicalIDNameTable nameSettings, List<GCModuleInfo> moduleInfo)
 		{
 			// 補機信号の場合は自動命名ロジックを適用する
-			if (this.Type == SignalType.Auxiliary)
+			if (this.Type == SignalType.Aux)
 			{
 				// Only the first module that lists the signal is used. If no module lists it, the
 				// filtered Name is kept.
@@ -692,7 +692,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Configuration
             var driver = systemProvidedConfig.Element(DRIVER_ENTRY);
             if (driver == null)
             {
-                logger.LogMessage(AssemblyInfrastructure.EAuditLevel.AuditBehavior, "No driver entry");
+                logger.LogMessage(AssemblyInfrastructure.EAuditLevel.Error, "No driver entry");
                 return false;
             }
 

@@ -237,7 +237,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Configuration
     private IUCTraceRunInfoBase CreateTraceRunInfo(SignalType signalType, int traceNum)
     {
       //種類ごとに分岐する
-      if (signalType == SignalType.Chrom)
+      if (signalType == SignalType.Chromatogram)
       {
         //クロマトグラム
         var chromTraceIf = this._processIF as IUCProcessIFChromTrace;
@@ -249,7 +249,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Configuration
         chromTraceIf.GetChromTraceRunInfo(traceNum, out info);
         return info;
       }
-      else if (signalType == SignalType.UvSpectrum)
+      else if (signalType == SignalType.Spectrum)
       {
         //UVスペクトラム
         var uvTraceIf = this._processIF as IUCProcessIFUVSpectrumTrace;

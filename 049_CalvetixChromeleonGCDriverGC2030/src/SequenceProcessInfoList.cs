@@ -40,9 +40,9 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Configuration
         sequenceProcess.GetSequenceProcessingMode(out processMode,
           out acqMode, out openChromatogram);
         //全測定処理OnかAll Save時にDataProcessing処理
-        var isDataProactive = processMode == UCIF.ESequenceProcessModes.DataProactive;
+        var isDataProactive = processMode == UCIF.ESequenceProcessModes.eNextSampleOverlap;
         //全データ測定Onで単独時にExternalProcessing処理
-        var isExternal = processMode == UCIF.ESequenceProcessModes.ExternalProcessing;
+        var isExternal = processMode == UCIF.ESequenceProcessModes.eFullSequenceDownload;
         //Json表示用リストのキー
         var ucID = new UCIFUniqueID(one.ModuleID, one.DeviceOrder);
         //リストに登録
