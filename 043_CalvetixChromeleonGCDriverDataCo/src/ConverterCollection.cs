@@ -58,7 +58,7 @@ namespace Calvetix.ChromeleonGCDriver.DataConverter
                 nonNullConverted.ForEach(one => convertedValues.Add(one));
             }
 
-            return new OverallConvertResult(failedIDCollection, notFoundIDs, convertedValues);
+            return new OverallConvertResult(notFoundIDs, failedIDCollection, convertedValues);
         }
 
         /// <summary>

@@ -81,7 +81,7 @@ namespace Calvetix.ChromeleonGCDriver.DataConverter
                 // if CheckResource returns no error.
                 IUCResourceResult result = resources.CheckResource(identification.ID);
 
-                if (result.ResourceResult != EResourceResult.ERRORRESULT_NOERROR)
+                if (result.ResourceResult != EResourceResult.OK)
                 {
                     continue;
                 }

@@ -61,15 +61,15 @@ namespace Calvetix.ChromeleonGCDriver.DataConverter
 
             for (int index = 0; index < results.Length; ++index)
             {
-                if (results[index].ResourceResult != EResourceResult.ERRORRESULT_NOERROR)
+                if (results[index].ResourceResult != EResourceResult.OK)
                 {
-                    // For non-failure results the message is logged only at Information level.
+                    // For non-failure results the message is logged only at Message level.
                     string id = keyValues[index] != null ? keyValues[index].ID : "None Value";
 
-                    logger.LogMessage(EAuditLevel.Information, id + "- ResourceResultError result: " + results[index].ResourceResult + "message: " + results[index].ResultString);
+                    logger.LogMessage(EAuditLevel.Message, id + "- ResourceResultError result: " + results[index].ResourceResult + "message: " + results[index].ResultString);
 
                     // 一部のResourceResultはエラーではないため、FailedToSetに限ってエラーを出力する。
-                    if (results[index].ResourceResult == EResourceResult.ERROR_FAILEDTOSET)
+                    if (results[index].ResourceResult == EResourceResult.Unavailable)
                     {
                         logger.LogMessage(EAuditLevel.Error, string.Format("{0} - Failed to set on instrument. Please check the Commands in Program File.", id));
                     }
@@ -111,7 +111,7 @@ namespace Calvetix.ChromeleonGCDriver.DataConverter
                 IUCKeyValue first;
                 // The first segment is looked up at the top level; IDs the driver does not know
                 // are dropped silently.
-                if (resources.GetResourceProperty(ucID[0], out first).ResourceResult != EResourceResult.ERRORRESULT_NOERROR)
+                if (resources.GetResourceProperty(ucID[0], out first).ResourceResult != EResourceResult.OK)
                 {
                     // ID未発見の場合 （Siruculatorから飛んでくる）
                     continue;

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Calvetix.ChromeleonGCDriver.AbstructInstrument;
-using Calvetix.UniversalControl.Common.KeyValues;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Calvetix.ChromeleonGCDriver.AbstructInstrument;
 using Calvetix.ChromeleonGCDriver.Infrastructure;
-using Calvetix.UniversalControl.Common.KeyValues;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.ProcessInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;

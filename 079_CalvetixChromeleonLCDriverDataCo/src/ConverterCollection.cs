@@ -69,7 +69,7 @@ namespace Calvetix.ChromeleonLCDriver.DataConverter
                     .ForEach(one => convertedValues.Add(one));
             }
 
-            return new OverallConvertResult(convertOKIDs, notFoundIDs, convertedValues);   
+            return new OverallConvertResult(notFoundIDs, convertOKIDs, convertedValues);
         }
         /// <summary>
         /// 今回のの引数がUC型からDDK型となっている、既存コードとの互換性のため残している
