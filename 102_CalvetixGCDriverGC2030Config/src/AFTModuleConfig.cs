@@ -100,10 +100,10 @@ namespace Calvetix.GCDriver.GC2030Config
             {
                 switch (type)
                 {
-                    case AFTType.Flow_2SPLIT:
-                    case AFTType.Flow_3SPLIT:
-                    case AFTType.Flow_4SPLIT: //2~4SPLIT
-                        if (APCPort.GetEnumValue() == FlowPort_General.NONE)
+                    case AFTType.Switch:
+                    case AFTType.BackFlash:
+                    case AFTType.HeartCut: //2~4SPLIT
+                        if (APCPort.GetEnumValue() == FlowPort_General.None)
                         {
                             enabled = false;
                         }
@@ -141,7 +141,7 @@ namespace Calvetix.GCDriver.GC2030Config
         public bool IsUsing()
         {
             // A module is in use only when it is assigned to a line, whatever its unit type.
-            return (LineNo.GetEnumValue() == ELineNo.None) ? false : true;
+            return (LineNo.GetEnumValue() == ELineNo.NotInLine) ? false : true;
         }
 
         internal void UpdateBy(GCZAFTConfig aftConfig)

@@ -59,7 +59,7 @@ namespace Calvetix.GCDriver.GC2030Config
             this.Name = new AsciiStringDataVisible(
                     id: idCreator.Create(() => Name),
                     displayName: ConfigResource.UnitName,
-                    minLength: 1, maxLength: 7, padChar: " ",
+                    minlength: 1, maxlength: 7, defaultValue: " ",
                     available: true, isReadonly: this.IsReadonly());
 
             this.Slot = new EnumDataSimpleVisible<FlowIFVirtualPort>(
@@ -80,7 +80,7 @@ namespace Calvetix.GCDriver.GC2030Config
             this.ControlMode = new EnumDataSimpleVisible<AuxAPCControlMode>(
                     id: idCreator.Create(() => ControlMode),
                     displayName: ConfigResource.FlowControlMode,
-                    defaultValue: AuxAPCControlMode.ConstFlow,
+                    defaultValue: AuxAPCControlMode.Flow,
                     resourceProvider: _provider,
                     available: false,
                     isReadonly: true);
@@ -90,7 +90,7 @@ namespace Calvetix.GCDriver.GC2030Config
         {
             // Availability follows the unit type, while visibility follows ForUse, which is
             // handled separately by IsVisible.
-            bool isAvailable = !(this.UnitType.GetEnumValue() == FlowUnitType.NONE);
+            bool isAvailable = !(this.UnitType.GetEnumValue() == FlowUnitType.None);
             this.SetAvailable(isAvailable);
             Name.UpdateVisible(IsVisible());
             ForUse.UpdateVisible(IsVisible());
@@ -140,8 +140,8 @@ namespace Calvetix.GCDriver.GC2030Config
         {
             // Both a unit type and a port are needed. A NONE value in either makes the module
             // unavailable.
-            return (this.UnitType.GetEnumValue() != FlowUnitType.NONE)
-                && !(this.Port.GetEnumValue() == FlowPort_General.NONE);
+            return (this.UnitType.GetEnumValue() != FlowUnitType.None)
+                && !(this.Port.GetEnumValue() == FlowPort_General.None);
         }
 
         internal void UpdateBy(GCZAPCConfig apcConfig)
@@ -179,7 +179,7 @@ namespace Calvetix.GCDriver.GC2030Config
         public bool IsVisible()
         {
             // Only FOR_NOTHING hides the module. Every other use type shows it.
-            return !(this.ForUse.GetEnumValue() == AddFlowUseType.FOR_NOTHING);
+            return !(this.ForUse.GetEnumValue() == AddFlowUseType.AFT);
         }
 
         public ExtSysCheckReportModuleInfo CreateModuleInfo()

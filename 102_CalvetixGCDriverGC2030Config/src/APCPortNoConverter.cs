@@ -12,24 +12,24 @@ namespace Calvetix.GCDriver.GC2030Config
     public class APCPortNoConverter
     {
         private Dictionary<FlowPort_General, EExtAPCPort> _table = new Dictionary<FlowPort_General,EExtAPCPort>() {
-            { FlowPort_General.Port_A, EExtAPCPort.A },
-            { FlowPort_General.Port_B, EExtAPCPort.B },
-            { FlowPort_General.Port_C, EExtAPCPort.C },
-            { FlowPort_General.Port_D, EExtAPCPort.D },
-            { FlowPort_General.Port_E, EExtAPCPort.E },
-            { FlowPort_General.Port_F, EExtAPCPort.F },
-            { FlowPort_General.Port_G, EExtAPCPort.G },
-            { FlowPort_General.Port_H, EExtAPCPort.H },
-            { FlowPort_General.Port_I, EExtAPCPort.I },
-            { FlowPort_General.Port_J, EExtAPCPort.J },
-            { FlowPort_General.Port_K, EExtAPCPort.K },
-            { FlowPort_General.Port_L, EExtAPCPort.L },
-            { FlowPort_General.Port_M, EExtAPCPort.M },
-            { FlowPort_General.Port_N, EExtAPCPort.N },
-            { FlowPort_General.Port_O, EExtAPCPort.O },
-            { FlowPort_General.Port_P, EExtAPCPort.P },
-            { FlowPort_General.Port_Q, EExtAPCPort.Q },
-            { FlowPort_General.Port_R, EExtAPCPort.R }
+            { FlowPort_General.AUX_APC1, EExtAPCPort.APC1 },
+            { FlowPort_General.AUX_APC2, EExtAPCPort.APC2 },
+            { FlowPort_General.AUX_APC3, EExtAPCPort.APC3 },
+            { FlowPort_General.AUX_APC4, EExtAPCPort.APC4 },
+            { FlowPort_General.AUX_APC5, EExtAPCPort.APC5 },
+            { FlowPort_General.AUX_APC6, EExtAPCPort.APC6 },
+            { FlowPort_General.AUX_APC7, EExtAPCPort.APC7 },
+            { FlowPort_General.AUX_APC8, EExtAPCPort.APC8 },
+            { FlowPort_General.AUX_APC9, EExtAPCPort.APC9 },
+            { FlowPort_General.AUX_APC10, EExtAPCPort.APC10 },
+            { FlowPort_General.AUX_APC11, EExtAPCPort.APC11 },
+            { FlowPort_General.AUX_APC12, EExtAPCPort.APC12 },
+            { FlowPort_General.AUX_APC13, EExtAPCPort.APC13 },
+            { FlowPort_General.AUX_APC14, EExtAPCPort.APC14 },
+            { FlowPort_General.AUX_APC15, EExtAPCPort.APC15 },
+            { FlowPort_General.AUX_APC16, EExtAPCPort.APC16 },
+            { FlowPort_General.AUX_APC17, EExtAPCPort.APC17 },
+            { FlowPort_General.AUX_APC18, EExtAPCPort.APC18 }
         };
 
         #region Public Methods
@@ -41,7 +41,7 @@ namespace Calvetix.GCDriver.GC2030Config
         {
             if ( _table.ContainsKey( value ) == false )
             {
-                return EExtAPCPort.NoConfig;
+                return EExtAPCPort.None;
             }
             
             return _table[ value ];
@@ -55,7 +55,7 @@ namespace Calvetix.GCDriver.GC2030Config
         {
             if ( _table.ContainsValue( value ) == false )
             {
-                return FlowPort_General.NoConfig;
+                return FlowPort_General.None;
             }
             
             return _table.FirstOrDefault( one => one.Value == value ).Key;

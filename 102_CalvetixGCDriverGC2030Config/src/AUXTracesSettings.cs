@@ -42,7 +42,7 @@ namespace Calvetix.GCDriver.GC2030Config
             // The sampling period is active only while EnableAUXTraces is true.
             var onOffCondition = new GCGenericData.BoolOnOffCondition(EnableAUXTraces.GetID(), true);
             AUXSamplingPeriod = new OnOffIntData(propGetter.GetName(() => AUXSamplingPeriod), ConfigResource.SamplingPeriod,
-															1, unit.Get(UnitStrings.Eid.SEC_S),
+															1, unit.Get(UnitStrings.Eid.Unit_s),
 															1, 12, 1, true, IsReadonly(), onOffCondition);
 		}
 

@@ -74,16 +74,16 @@ namespace Calvetix.GCDriver.GC2030Config
                 id: idCreator.Create(() => LineNo),
                 displayName: ConfigResource.LineNo,
                 resourceProvider: _resourceProvider,
-                available: true,
+                isAvailable: true,
                 isReadonly: this.IsReadonly(),
-                maxlinesID: _maxNumberOflinesID
+                conditionDataID: _maxNumberOflinesID
             );
 
             AOCInfo = new DeviceInformation<EAOCType>(
                     id: idCreator.Create(() => AOCInfo),
-                    isReadonly: this.IsReadonly(),
-                    srcEnum: EAOCType.NONE,
-                    titleColumnWidth: 15
+                    isReadOnly: this.IsReadonly(),
+                    nullDeviceType: EAOCType.None,
+                    serialNoLength: 15
                 );
 
             this.VialCapacity = new EnumDataSimple<AOCVialType>(
@@ -97,14 +97,14 @@ namespace Calvetix.GCDriver.GC2030Config
             SyringeCapacity = new EnumDataSimple<AOCSyringeSize>(
                     id: idCreator.Create(() => SyringeCapacity),
                     displayName: ConfigResource.SyringeCapacity,
-                    defaultValue: AOCSyringeSize.SYRINGE_SPECIAL_25UL,
-                    availableEnumValueArray: new List<AOCSyringeSize>()
+                    defaultValue: AOCSyringeSize.nL500,
+                    range: new List<AOCSyringeSize>()
                     {
-                        AOCSyringeSize.SYRINGE_SPECIAL_25UL,
-                        AOCSyringeSize.SYRINGE_SPECIAL_5UL,
-                        AOCSyringeSize.SYRINGE_SPECIAL_1UL,
-                        AOCSyringeSize.SYRINGE_SMALL,
-                        AOCSyringeSize.SYRINGE_LARGE
+                        AOCSyringeSize.nL500,
+                        AOCSyringeSize.uL5,
+                        AOCSyringeSize.uL10,
+                        AOCSyringeSize.uL50,
+                        AOCSyringeSize.uL250
                     },
                     resourceProvider: _resourceProvider,
                     available: true,
@@ -121,9 +121,9 @@ namespace Calvetix.GCDriver.GC2030Config
 
             SamplerInfo = new DeviceInformation<EAOCSamplerType>(
                     id: idCreator.Create(() => SamplerInfo),
-                    isReadonly: this.IsReadonly(),
-                    srcEnum: EAOCSamplerType.NONE,
-                    titleColumnWidth: 15
+                    isReadOnly: this.IsReadonly(),
+                    nullDeviceType: EAOCSamplerType.NONE,
+                    serialNoLength: 15
                 );
 
             // Barcode reading is offered only when the optional settings support it.
@@ -153,15 +153,15 @@ namespace Calvetix.GCDriver.GC2030Config
 
             // Starts the unit type at NONE so that IsAvailableModule and UpdateMetaData treat a
             // fresh entry as having no autosampler until UpdateBy loads one.
-            AOCInfo.UnitType.UpdateByEnum(EAOCType.NONE);
+            AOCInfo.UnitType.UpdateByEnum(EAOCType.None);
         }
 
         public bool IsAvailableModule()
         {
             // A module counts only when it has both a real AOC type and an assigned line. Either
             // one being NONE makes it unavailable.
-            return (this.AOCInfo.UnitType.GetEnumValue() != EAOCType.NONE)
-                    && (GetLineNo() != ELineNo.NONE_LINE);
+            return (this.AOCInfo.UnitType.GetEnumValue() != EAOCType.None)
+                    && (GetLineNo() != ELineNo.NotInLine);
         }
 
         public ELineNo GetLineNo()
@@ -203,66 +203,66 @@ namespace Calvetix.GCDriver.GC2030Config
             GC2030OptionalSettings optionalSettings = new GC2030OptionalSettings();
             // Becomes true only when no line is assigned and the optional setting disables the
             // volume check.
-            bool isVisibleApi = ((this.LineNo.GetEnumValue() == ELineNo.NONE_LINE)
+            bool isVisibleApi = ((this.LineNo.GetEnumValue() == ELineNo.NotInLine)
 											  && optionalSettings.DisableVolumeCheckInNoAOC);
             AOCSyringeSize syringeSize = this.SyringeCapacity.GetEnumValue();
 
             UnitStrings unitStrings = new UnitStrings();
-            if (syringeSize == AOCSyringeSize.SYRINGE_SPECIAL_25UL)
+            if (syringeSize == AOCSyringeSize.nL500)
             {
                 DoubleData howMuchData = new DoubleData(
                         id: VOLUME_INFO_DATA_ID,
                         displayName: VOLUME_INFO_DATA_ID,
                         defaultValue: 0.05,
-                        unit: unitStrings.Get(UnitStrings.Eid._uL),
-                        minValue: 0.01,
-                        maxValue: 0.50,
-                        step: 0.01,
+                        unit: unitStrings.Get(UnitStrings.Eid.Unit_uL),
+                        min: 0.01,
+                        max: 0.50,
+                        increment: 0.01,
                         available: true,
                         isReadonly: true);
 
                 return new GCVolumeInfo(howMuchData, isVisibleApi);
             }
-            else if (syringeSize == AOCSyringeSize.SYRINGE_SPECIAL_5UL)
+            else if (syringeSize == AOCSyringeSize.uL5)
             {
                 DoubleData howMuchData = new DoubleData(
                         id: VOLUME_INFO_DATA_ID,
                         displayName: VOLUME_INFO_DATA_ID,
                         defaultValue: 0.50,
-                        unit: unitStrings.Get(UnitStrings.Eid._uL),
-                        minValue: 0.1,
-                        maxValue: 4.0,
-                        step: 0.1,
+                        unit: unitStrings.Get(UnitStrings.Eid.Unit_uL),
+                        min: 0.1,
+                        max: 4.0,
+                        increment: 0.1,
                         available: true,
                         isReadonly: true);
 
                 return new GCVolumeInfo(howMuchData, isVisibleApi);
             }
-            else if (syringeSize == AOCSyringeSize.SYRINGE_SPECIAL_1UL)
+            else if (syringeSize == AOCSyringeSize.uL10)
             {
                 DoubleData howMuchData = new DoubleData(
                         id: VOLUME_INFO_DATA_ID,
                         displayName: VOLUME_INFO_DATA_ID,
                         defaultValue: 1.0,
-                        unit: unitStrings.Get(UnitStrings.Eid._uL),
-                        minValue: 0.1,
-                        maxValue: 8.0,
-                        step: 0.1,
+                        unit: unitStrings.Get(UnitStrings.Eid.Unit_uL),
+                        min: 0.1,
+                        max: 8.0,
+                        increment: 0.1,
                         available: true,
                         isReadonly: true);
 
                 return new GCVolumeInfo(howMuchData, isVisibleApi);
             }
-            else if (syringeSize == AOCSyringeSize.SYRINGE_SMALL)
+            else if (syringeSize == AOCSyringeSize.uL50)
             {
                 DoubleData howMuchData = new DoubleData(
                         id: VOLUME_INFO_DATA_ID,
                         displayName: VOLUME_INFO_DATA_ID,
                         defaultValue: 5.0,
-                        unit: unitStrings.Get(UnitStrings.Eid._uL),
-                        minValue: 0.5,
-                        maxValue: 40,
-                        step: 0.5,
+                        unit: unitStrings.Get(UnitStrings.Eid.Unit_uL),
+                        min: 0.5,
+                        max: 40,
+                        increment: 0.5,
                         available: true,
                         isReadonly: true);
 
@@ -274,10 +274,10 @@ namespace Calvetix.GCDriver.GC2030Config
                         id: VOLUME_INFO_DATA_ID,
                         displayName: VOLUME_INFO_DATA_ID,
                         defaultValue: 25.0,
-                        unit: unitStrings.Get(UnitStrings.Eid._uL),
-                        minValue: 2.5,
-                        maxValue: 200,
-                        step: 2.5,
+                        unit: unitStrings.Get(UnitStrings.Eid.Unit_uL),
+                        min: 2.5,
+                        max: 200,
+                        increment: 2.5,
                         available: true,
                         isReadonly: true);
 
@@ -297,13 +297,13 @@ namespace Calvetix.GCDriver.GC2030Config
                 displayName: VIAL_INFO_DATA_ID,
                 defaultValue: 1,
                 unit: string.Empty,
-                minValue: 1,
-                maxValue: maxVialNo,
-                step: 1,
+                min: 1,
+                max: maxVialNo,
+                increment: 1,
                 available: true,
                 isReadonly: true);
 
-            bool isVisible = (this.LineNo.GetEnumValue() == ELineNo.NONE_LINE);
+            bool isVisible = (this.LineNo.GetEnumValue() == ELineNo.NotInLine);
 
             return new GCVialInfo(vialNoData, isVisible);
         }
@@ -319,13 +319,13 @@ namespace Calvetix.GCDriver.GC2030Config
                 displayName: VIAL_INFO_DATA_ID,
                 defaultValue: 1,
                 unit: string.Empty,
-                minValue: 1,
-                maxValue: maxNo,
-                step: 1,
+                min: 1,
+                max: maxNo,
+                increment: 1,
                 available: true,
                 isReadonly: true);
 
-            bool isVisible = (this.LineNo.GetEnumValue() == ELineNo.NONE_LINE);
+            bool isVisible = (this.LineNo.GetEnumValue() == ELineNo.NotInLine);
 
             return new GCVialInfo(vialNoData, isVisible);
         }
@@ -340,10 +340,10 @@ namespace Calvetix.GCDriver.GC2030Config
             AOCTurretType turretType = this.RackType.GetEnumValue();
             AOCVialType vialType = this.VialCapacity.GetEnumValue();
 
-            if (aocType == EAOCType.CTC_CTC_2_6mL)
+            if (aocType == EAOCType.AOC20i)
             {
                 // Every rack type other than LARGE_6POS counts as the 15-position rack.
-                if (turretType != AOCTurretType.LARGE_6POS)
+                if (turretType != AOCTurretType.Long)
                 {
                     return 15;
                 }
@@ -352,9 +352,9 @@ namespace Calvetix.GCDriver.GC2030Config
                     return 6;
                 }
             }
-            else if (aocType == EAOCType.CTC_CTC_15mL)
+            else if (aocType == EAOCType.AOC20is)
             {
-                if (vialType == AOCVialType.MINI_VIAL)
+                if (vialType == AOCVialType.Vial4ml)
                 {
                     return 96;
                 }
@@ -363,14 +363,14 @@ namespace Calvetix.GCDriver.GC2030Config
                     return 150;
                 }
             }
-            else if (aocType == EAOCType.SIGNIVONE || aocType == EAOCType.CTC_LAAS)
+            else if (aocType == EAOCType.AOC20dMaster || aocType == EAOCType.AOC20dSlave)
             {
                 // The AOC-20s vial range applies only when the flag is on and the detected sampler
                 // really is an AOC_20s. Otherwise the turret range is used.
                 if (this.UseAOC20s.GetBoolValue()
-                    && this.SamplerInfo.UnitType.GetEnumValue() == EAOCSamplerType.AOC_20s)
+                    && this.SamplerInfo.UnitType.GetEnumValue() == EAOCSamplerType.AOC20s)
                 {
-                    if (vialType == AOCVialType.MINI_VIAL)
+                    if (vialType == AOCVialType.Vial4ml)
                     {
                         return 96;
                     }
@@ -381,7 +381,7 @@ namespace Calvetix.GCDriver.GC2030Config
                 }
                 else
                 {
-                    if (turretType != AOCTurretType.LARGE_6POS)
+                    if (turretType != AOCTurretType.Long)
                     {
                         return 15;
                     }
@@ -400,7 +400,7 @@ namespace Calvetix.GCDriver.GC2030Config
         {
             // The whole entry's availability follows the AOC type. It is recomputed here instead
             // of being stored when the data loads.
-            bool isAvailable = !(this.AOCInfo.UnitType.GetEnumValue() == EAOCType.NONE);
+            bool isAvailable = !(this.AOCInfo.UnitType.GetEnumValue() == EAOCType.None);
             this.SetAvailable(isAvailable);
             this.AOCInfo.UpdateMetaData();
             this.SamplerInfo.UpdateMetaData();
@@ -463,14 +463,14 @@ namespace Calvetix.GCDriver.GC2030Config
             int portNo = this.AOCInfo.PortNo.GetIntValue();
             if (portNo == 1)
             {
-                return AOCNo.AOC_1;
+                return AOCNo.AOC1;
             }
             else if (portNo == 2)
             {
-                return AOCNo.AOC_2;
+                return AOCNo.AOC2;
             }
 
-            return AOCNo.NONE_AOC;
+            return AOCNo.None;
         }
 
         public ExtSysCheckReportModuleInfo CreateModuleInfo()

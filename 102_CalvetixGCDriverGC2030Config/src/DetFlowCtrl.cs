@@ -109,7 +109,7 @@ namespace Calvetix.GCDriver.GC2030Config
 
             string displayName = CreateGasTypeDisplayName();
             // BPD always fixes its gas type as read-only, even when the block itself is editable.
-            bool isReadOnly = (_detType == Det_ID.BPD || IsReadonly());
+            bool isReadOnly = (_detType == Det_ID.BID || IsReadonly());
             List<CarGasType> range = CreateGasTypeRange();
             var v = this.GasType.GetEnumValue();
             // A stored gas no longer in the range falls back to the first entry; for example Ar
@@ -121,7 +121,7 @@ namespace Calvetix.GCDriver.GC2030Config
             GasType = new EnumDataSimple<CarGasType>(entryIDCreator.Create(() => GasType), displayName, range.FirstOrDefault(), range, resourceProvider, isEnabledDetFlowGasType, isReadOnly);
             GasType.UpdateByEnum(v);
             // リファレンスガスで使用するTCDのみ、RefGasTypeを使用可能にする
-            RefGasType.SetAvailable(APCType.GetEnumValue() == FlowUnitType.GS2030_INTERNAL_cUPS_TCD && _detType == Det_ID.TCD);
+            RefGasType.SetAvailable(APCType.GetEnumValue() == FlowUnitType.DAPC_TCD && _detType == Det_ID.TCD_L);
         }
 
         /// <summary>
@@ -129,11 +129,11 @@ namespace Calvetix.GCDriver.GC2030Config
         /// </summary>
         private string CreateGasTypeDisplayName()
         {
-            if (_detType == Det_ID.ECD || _detType == Det_ID.ECD3)
+            if (_detType == Det_ID.ECD || _detType == Det_ID.ECD_EX)
             {
                 return ConfigResource.ECDGasType;
             }
-            if (_detType == Det_ID.BPD)
+            if (_detType == Det_ID.BID)
             {
                 return ConfigResource.DischargeGasType;
             }
@@ -148,16 +148,16 @@ namespace Calvetix.GCDriver.GC2030Config
         {
             // Every range ends with Auto; the first entry is the default, so ECD defaults to Ar
             // and all others to He.
-            if (_detType == Det_ID.ECD || _detType == Det_ID.ECD3)
+            if (_detType == Det_ID.ECD || _detType == Det_ID.ECD_EX)
             {
-                return new List<CarGasType>() { CarGasType.Ar, CarGasType.Auto };
+                return new List<CarGasType>() { CarGasType.Ar, CarGasType.H2 };
             }
-            if (_detType == Det_ID.FPD || _detType == Det_ID.FTFPD)
+            if (_detType == Det_ID.FPD || _detType == Det_ID.FTD)
             {
-                return new List<CarGasType>() { CarGasType.He, CarGasType.Ar, CarGasType.Auto };
+                return new List<CarGasType>() { CarGasType.He, CarGasType.Ar, CarGasType.H2 };
             }
 
-            return new List<CarGasType>() { CarGasType.He, CarGasType.Ar, CarGasType.N2, CarGasType.Auto };
+            return new List<CarGasType>() { CarGasType.He, CarGasType.Ar, CarGasType.N2, CarGasType.H2 };
         }
 
         /// <summary>
@@ -173,13 +173,13 @@ namespace Calvetix.GCDriver.GC2030Config
 
             // With a unit fitted, TCD only uses this gas when the unit is the internal TCD type;
             // detectors not listed never do.
-            return (_detType == Det_ID.BPD ||
+            return (_detType == Det_ID.BID ||
                     _detType == Det_ID.ECD ||
-                    _detType == Det_ID.ECD3 ||
+                    _detType == Det_ID.ECD_EX ||
                     _detType == Det_ID.FPD ||
-                    _detType == Det_ID.FTFPD ||
+                    _detType == Det_ID.FTD ||
                     _detType == Det_ID.FID ||
-                    (_detType == Det_ID.TCD && type == FlowUnitType.GS2030_INTERNAL_cUPS_TCD));
+                    (_detType == Det_ID.TCD_L && type == FlowUnitType.DAPC_TCD));
         }
 
         /// <summary>

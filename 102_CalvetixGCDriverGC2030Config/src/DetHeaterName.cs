@@ -87,8 +87,8 @@ namespace Calvetix.GCDriver.GC2030Config
                 return false;
             }
 
-            if ((heaterPortVal == HeaterPort.NONE) ||
-                (heaterTypeVal == HeaterType.NONE))
+            if ((heaterPortVal == HeaterPort.None) ||
+                (heaterTypeVal == HeaterType.None))
             {
                 return false;
             }

@@ -56,7 +56,7 @@ namespace Calvetix.GCDriver.GC2030Config
             Port = new EnumDataSimple<Calvetix.TalleDex.GC2Def.HeaterPort>(eic.Create(() => Port), ConfigResource.HeaterPort, provider, true, true);
             UnitType = new EnumDataSimple<Calvetix.TalleDex.GC2Def.HeaterType>(eic.Create<EnumDataSimple<Calvetix.TalleDex.GC2Def.HeaterType>>(() => UnitType), ConfigResource.HeaterUnitType, provider, true, true);
             // MaxTemp defaults to 470 and accepts 10 to 470 in steps of 0.1, in the degree unit.
-            MaxTemp = new DoubleData(eic.Create<DoubleData>(() => MaxTemp), ConfigResource.HeaterUnitMaxTemp, 470, unitStrs.Get(UnitStrings.Eid.deg), 10, 470, 0.1, true, IsReadonly());
+            MaxTemp = new DoubleData(eic.Create<DoubleData>(() => MaxTemp), ConfigResource.HeaterUnitMaxTemp, 470, unitStrs.Get(UnitStrings.Eid.Unit_Celsius), 10, 470, 0.1, true, IsReadonly());
 
         }
 

@@ -20,7 +20,7 @@ namespace Calvetix.GCDriver.GC2030Config
         public DoubleData Create(string id, string displayName)
         {
             double init = 0.0;
-            if (_detType == Det_ID.DET_FID || _detType == Det_ID.DET_TCD)
+            if (_detType == Det_ID.TCD_S || _detType == Det_ID.TCD_L)
             {
                 // FID and TCD start at 2.0, within their 0 to 3.5 range; other types start at 0.
                 init = 2.0;
@@ -31,23 +31,23 @@ namespace Calvetix.GCDriver.GC2030Config
 
         private bool IsAvailable()
         {
-            return _detType == Det_ID.DET_ECD
-                || _detType == Det_ID.DET_NPD
-                || _detType == Det_ID.DET_FID
-                || _detType == Det_ID.DET_TCD;
+            return _detType == Det_ID.ECD
+                || _detType == Det_ID.FTD
+                || _detType == Det_ID.TCD_S
+                || _detType == Det_ID.TCD_L;
         }
 
         private double GetMaxValue()
         {
-            if (_detType == Det_ID.DET_ECD)
+            if (_detType == Det_ID.ECD)
             {
                 return 100.0;
             }
-            else if (_detType == Det_ID.DET_NPD)
+            else if (_detType == Det_ID.FTD)
             {
                 return 200;
             }
-            else if (_detType == Det_ID.DET_FID || _detType == Det_ID.DET_TCD)
+            else if (_detType == Det_ID.TCD_S || _detType == Det_ID.TCD_L)
             {
                 return 3.5;
 
@@ -58,7 +58,7 @@ namespace Calvetix.GCDriver.GC2030Config
 
         private double GetIncrement()
         {
-            if (_detType == Det_ID.DET_FID || _detType == Det_ID.DET_TCD)
+            if (_detType == Det_ID.TCD_S || _detType == Det_ID.TCD_L)
             {
                 return 0.01;
             }
@@ -70,11 +70,11 @@ namespace Calvetix.GCDriver.GC2030Config
             UnitStrings unit = new UnitStrings();
             // FID and TCD use microamperes with a 0.01 step; the other types use the other unit
             // with a step of 1.
-            if (_detType == Det_ID.DET_FID || _detType == Det_ID.DET_TCD)
+            if (_detType == Det_ID.TCD_S || _detType == Det_ID.TCD_L)
             {
-                return unit.Get(UnitStrings.Eid.MicroAmpere);
+                return unit.Get(UnitStrings.Eid.Unit_mA);
             }
-            return unit.Get(UnitStrings.Eid.Ampare);
+            return unit.Get(UnitStrings.Eid.Unit_nA);
         }
     }
 }

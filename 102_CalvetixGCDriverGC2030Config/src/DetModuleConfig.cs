@@ -60,7 +60,7 @@ namespace Calvetix.GCDriver.GC2030Config
 
         private string _maxNumberOflinesID = string.Empty;
 
-        private DetNo _detNo = DetNo.DET_NO_NONE;
+        private DetNo _detNo = DetNo.None;
 
         public DetModuleConfig(string id, string displayName, bool available, bool isReadonly,
                                 string maxNumberOflinesID, EnumDataSimple<ECDMaxTempSetting> ecdMaxTemp, DetNo detNo)
@@ -100,23 +100,23 @@ namespace Calvetix.GCDriver.GC2030Config
             // This flag is read-only to the user and is only set from the instrument record in
             // UpdateBy.
             this.ExistPowerController = new BoolData(
-                creator.Create(() => this.ExistPowerController), "Exist power controller", false, canModify: true, isReadonly: true);
+                creator.Create(() => this.ExistPowerController), "Exist power controller", false, available: true, isReadonly: true);
 
             this.HePurifier = new EnumDataSimple<HPPort>(
                                 creator.Create(() => this.HePurifier),
-                                ConfigResource.HePurifier, resourceProvider);
+                                ConfigResource.HePurifier, resourceProvider, true, true);
 
             // The position accepts 0 to 9 in steps of 1; CreateNCBMData narrows it to a 16-bit
             // integer, which this range always fits.
             this.Position = new IntData(
                             creator.Create(() => this.Position),
-                            "Position", defaultValue: 0, unitString: string.Empty, minimum: 0, maximum: 9, stepSize: 1);
+                            "Position", defaultValue: 0, unit: string.Empty, min: 0, max: 9, increment: 1, available: true, isReadonly: true);
 
             // The port defaults to the detector number passed to the constructor, so a new module
             // points at its own port until the record overrides it.
             this.Port = new EnumDataSimple<DetNo>(
                         creator.Create(() => this.Port),
-                        ConfigResource.DetPortNo, defaultValue: this._detNo, resourceProvider: resourceProvider);
+                        ConfigResource.DetPortNo, defaultValue: this._detNo, resourceProvider: resourceProvider, available: true, isReadonly: true);
         }
 
         private void Initialize()
@@ -130,24 +130,24 @@ namespace Calvetix.GCDriver.GC2030Config
 
 
             this.UnitType = new EnumDataSimple<Det_ID>(creator.Create(() => this.UnitType),
-                                ConfigResource.DetUnitType, resourceProvider);
+                                ConfigResource.DetUnitType, resourceProvider, true, true);
 
             this.LineNo = new LineNoData(
                             creator.Create(() => this.LineNo),
-                            ConfigResource.LineNo, resourceProvider: resourceProvider, available: true, isReadonly: this.IsReadonly(), maxLineID: this._maxNumberOflinesID);
+                            ConfigResource.LineNo, resourceProvider: resourceProvider, isAvailable: true, isReadonly: this.IsReadonly(), conditionDataID: this._maxNumberOflinesID);
 
-            // The name must be 1 to 7 characters with no spaces.
+            // The name must be 1 to 7 characters; it defaults to a single space.
             this.Name = new AsciiStringData(
                             creator.Create(() => this.Name),
-                            ConfigResource.UnitName, minLength: 1, maxLength: 7, invalidCharacters: " ", available: true, isReadonly: this.IsReadonly());
+                            ConfigResource.UnitName, minlength: 1, maxlength: 7, defaultValue: " ", available: true, isReadonly: this.IsReadonly());
 
             // The power controller setting depends on ExistPowerController: the condition is keyed
             // by that setting's ID.
-            BoolOnOffCondition onOffCondition = new BoolOnOffCondition(this.ExistPowerController.GetID());
+            BoolOnOffCondition onOffCondition = new BoolOnOffCondition(this.ExistPowerController.GetID(), true);
 
             this.UsePowerController = new OnOffBoolData(
-                                        creator.Create(() => this.UsePowerController), ConfigResource.UsePowerControl, isReadonly: this.IsReadonly(), canModifyAtReady: true,
-                                        onOffCondition: onOffCondition);
+                                        creator.Create(() => this.UsePowerController), ConfigResource.UsePowerControl, defaultValue: false, available: true, isReadonly: this.IsReadonly(),
+                                        condition: onOffCondition);
 
 
             this.BasePeriod = new EnumDataSimple<EDetBasePeriod>(
@@ -164,10 +164,10 @@ namespace Calvetix.GCDriver.GC2030Config
             // Dummy_OFF is removed so the filter time constant list offers every value except it;
             // the default is FILTER_TIME2_0.
             var list = new List<CutOffFreq>((CutOffFreq[])Enum.GetValues(typeof(CutOffFreq)));
-            list.Remove(CutOffFreq.Dummy_OFF);
+            list.Remove(CutOffFreq.Auto);
             this.FilterTimeConst = new EnumDataSimple<CutOffFreq>(
                                         creator.Create(() => this.FilterTimeConst),
-                                        ConfigResource.FilterTimeConst, defaultValue: CutOffFreq.FILTER_TIME2_0, selectableValue: list, resourceProvider: resourceProvider, available: true, isReadonly: this.IsReadonly());
+                                        ConfigResource.FilterTimeConst, defaultValue: CutOffFreq.T200msec, range: list, resourceProvider: resourceProvider, available: true, isReadonly: this.IsReadonly());
 
 
             this.Preamprifier = new EnumDataSimple<PreampX>(
@@ -182,19 +182,19 @@ namespace Calvetix.GCDriver.GC2030Config
             // type's default value; UpdateMetaData rebuilds Flow once the real type is known.
             this.Flow = new DetFlowCtrl(
                           creator.Create(() => this.Flow),
-                          title: ConfigResource.DetFlowCtrl, available: true, isReadonly: this.IsReadonly(), detId: this.UnitType.GetEnumValue());
+                          displayName: ConfigResource.DetFlowCtrl, available: true, isReadonly: this.IsReadonly(), detType: this.UnitType.GetEnumValue());
 
             this.Mode = new EnumDataSimple<DualMode>(
                             creator.Create(() => this.Mode), ConfigResource.DetDualMode, resourceProvider, true, this.IsReadonly());
 
             this.FlowR = new DetFlowCtrl(
                           creator.Create(() => this.FlowR),
-                          title: ConfigResource.DetFlowCtrl_R, available: true, isReadonly: this.IsReadonly(), detId: this.UnitType.GetEnumValue());
+                          displayName: ConfigResource.DetFlowCtrl_R, available: true, isReadonly: this.IsReadonly(), detType: this.UnitType.GetEnumValue());
 
             // The ECD frequency accepts 0 to 160 kHz in steps of 1, with a default of 40.
             this.ECDFrequency = new IntData(
                                     creator.Create(() => this.ECDFrequency),
-                                    ConfigResource.ECDFrequency, 40, unitStrings.Get(UnitStrings.Eid.kHz), 0, 160, 1, true, this.IsReadonly());
+                                    ConfigResource.ECDFrequency, 40, unitStrings.Get(UnitStrings.Eid.Unit_kHz), 0, 160, 1, true, this.IsReadonly());
 
             this.FPDFilter = new EnumDataSimple<InterferenceFilter>(
                                 creator.Create(() => this.FPDFilter), ConfigResource.InterferenceFilter, resourceProvider, true, this.IsReadonly());
@@ -217,7 +217,7 @@ namespace Calvetix.GCDriver.GC2030Config
             // with both port and type set, and most types need a flow controller. The three types
             // in the first case group need no flow controller.
             bool available = true;
-            if (this.UnitType.GetEnumValue() == Det_ID.Det_None)
+            if (this.UnitType.GetEnumValue() == Det_ID.None)
             {
                 available = false;
             }
@@ -225,19 +225,19 @@ namespace Calvetix.GCDriver.GC2030Config
             {
                 switch (this.UnitType.GetEnumValue())
                 {
-                    case Det_ID.Det_FID_MICROAMP:
-                    case Det_ID.Det_FID_WITH_METHANIZER_MICROAMP:
-                    case Det_ID.Det_COMPACT_AFID_FID:
+                    case Det_ID.TCD_L:
+                    case Det_ID.AD_V:
+                    case Det_ID.AD_I:
                         break;
 
-                    case Det_ID.Det_FID_WITH_METHANIZER:
+                    case Det_ID.TCD_S:
                         {
-                            if ((this.PreHeater.Port.GetEnumValue() == HeaterPort.HTR_PORT_NONE) ||
-                                (this.PreHeater.UnitType.GetEnumValue() == HeaterType.HTR_TYPE_NONE))
+                            if ((this.PreHeater.Port.GetEnumValue() == HeaterPort.None) ||
+                                (this.PreHeater.UnitType.GetEnumValue() == HeaterType.None))
                             {
                                 available = false;
                             }
-                            if (this.Flow.APCType.GetEnumValue() == FlowUnitType.Type_None)
+                            if (this.Flow.APCType.GetEnumValue() == FlowUnitType.None)
                             {
                                 available = false;
                             }
@@ -246,7 +246,7 @@ namespace Calvetix.GCDriver.GC2030Config
 
                     default:
                         {
-                            if (this.Flow.APCType.GetEnumValue() == FlowUnitType.Type_None)
+                            if (this.Flow.APCType.GetEnumValue() == FlowUnitType.None)
                             {
                             available = false;
                         }
@@ -273,13 +273,13 @@ namespace Calvetix.GCDriver.GC2030Config
             // it has any type at all.
             bool isPreHeterReadonly = false;
             HeaterType heaterType = this.PreHeater.UnitType.GetEnumValue();
-            if (heaterType == HeaterType.HTR_TYPE_GC)
+            if (heaterType == HeaterType.TCD_PACKED_WITH_PRE)
             {
                 isPreHeterReadonly = true;
             }
-            else if (this.UnitType.GetEnumValue() == Det_ID.Det_FID_WITH_METHANIZER)
+            else if (this.UnitType.GetEnumValue() == Det_ID.TCD_S)
             {
-                if (heaterType != HeaterType.HTR_TYPE_NONE)
+                if (heaterType != HeaterType.None)
                 {
                     isPreHeterReadonly = true;
                 }
@@ -287,18 +287,18 @@ namespace Calvetix.GCDriver.GC2030Config
             this.PreHeater.SetAvailable(isPreHeterReadonly);
 
             // pre amplifier
-            this.Preamprifier.SetAvailable(this.UnitType.GetEnumValue() == Det_ID.Det_FID_MICROAMP);
+            this.Preamprifier.SetAvailable(this.UnitType.GetEnumValue() == Det_ID.TCD_L);
             // input range
-            this.InputRange.SetAvailable(this.UnitType.GetEnumValue() == Det_ID.Det_FID_WITH_METHANIZER_MICROAMP);
+            this.InputRange.SetAvailable(this.UnitType.GetEnumValue() == Det_ID.AD_V);
 
             //--CH検出器.
-            this.Mode.SetAvailable(this.UnitType.GetEnumValue() == Det_ID.Det_FID_WITH_METHANIZER_CH);
+            this.Mode.SetAvailable(this.UnitType.GetEnumValue() == Det_ID.DFID);
 
             // frequency
-            this.ECDFrequency.SetAvailable(this.UnitType.GetEnumValue() == Det_ID.Det_ECD);
+            this.ECDFrequency.SetAvailable(this.UnitType.GetEnumValue() == Det_ID.ECD);
 
             // interference filter
-            this.FPDFilter.SetAvailable(this.UnitType.GetEnumValue() == Det_ID.Det_FPD);
+            this.FPDFilter.SetAvailable(this.UnitType.GetEnumValue() == Det_ID.FPD);
 
 
             // Flow is rebuilt with a title and detector type that match the current UnitType. The
@@ -308,20 +308,20 @@ namespace Calvetix.GCDriver.GC2030Config
 
             // A CH detector uses FlowR as a second line, so its main flow controller takes the
             // left-side title.
-            var title = this.UnitType.GetEnumValue() == Det_ID.Det_FID_WITH_METHANIZER_CH ?
+            var title = this.UnitType.GetEnumValue() == Det_ID.DFID ?
                                 ConfigResource.DetFlowCtrl_L : ConfigResource.DetFlowCtrl;
 
             this.Flow = new DetFlowCtrl(creator.Create(() => this.Flow),
-                                        title: title,
-                                        available: (this.UnitType.GetEnumValue() != Det_ID.Det_None),
+                                        displayName: title,
+                                        available: (this.UnitType.GetEnumValue() != Det_ID.None),
                                         isReadonly: this.IsReadonly(),
-                                        detId: this.UnitType.GetEnumValue());
+                                        detType: this.UnitType.GetEnumValue());
 
             this.Flow.Update(gasFlowValue);
 
 
             //--CH検出器.
-            this.FlowR.SetAvailable(this.UnitType.GetEnumValue() == Det_ID.Det_FID_WITH_METHANIZER_CH);
+            this.FlowR.SetAvailable(this.UnitType.GetEnumValue() == Det_ID.DFID);
 
 
             // Flow must be updated after the rebuild above, because the new instance has no meta
@@ -337,8 +337,8 @@ namespace Calvetix.GCDriver.GC2030Config
         /// </summary>
         public bool IsAvailableModule()
         {
-            return ((this.Port.GetEnumValue() != DetNo.DET_NO_NONE) &&
-                    (this.UnitType.GetEnumValue() != Det_ID.Det_None));
+            return ((this.Port.GetEnumValue() != DetNo.None) &&
+                    (this.UnitType.GetEnumValue() != Det_ID.None));
         }
 
         public ELineNo GetLineNo()
@@ -351,7 +351,7 @@ namespace Calvetix.GCDriver.GC2030Config
         /// </summary>
         public bool IsUsing()
         {
-            return IsAvailableModule() && (GetLineNo() != ELineNo.LINE_NO_NONE);
+            return IsAvailableModule() && (GetLineNo() != ELineNo.NotInLine);
         }
 
         /// <summary>
@@ -365,7 +365,7 @@ namespace Calvetix.GCDriver.GC2030Config
             }
 
             var detID = this.UnitType.GetEnumValue();
-            return (detID == Det_ID.Det_RID_WITH_METHANIZER || detID == Det_ID.Det_HALL_800c);
+            return (detID == Det_ID.FTD || detID == Det_ID.BID);
         }
 
         /// <summary>
@@ -408,7 +408,7 @@ namespace Calvetix.GCDriver.GC2030Config
             // FlowR is filled only when the record has a right-side controller port; otherwise it
             // keeps its current values. It shares the main APC type and slot, but has its own port
             // and gas.
-            if (ncbmDetConfig.DetAPCPortR != DetAPCNo.DET_APC_NO_NONE)
+            if (ncbmDetConfig.DetAPCPortR != DetAPCNo.None)
             {
                 this.FlowR.APCType.UpdateByEnum(ncbmDetConfig.DetAPCType);
                 this.FlowR.APCPort.UpdateByEnum(ncbmDetConfig.DetAPCPortR);
@@ -429,8 +429,8 @@ namespace Calvetix.GCDriver.GC2030Config
         /// </summary>
         public bool HasMakeupGas()
         {
-            var targetList = new List<Det_ID> { Det_ID.Det_FID, Det_ID.Det_FID_WITH_METHANIZER, Det_ID.Det_FID_MICROAMP, Det_ID.Det_RID_WITH_METHANIZER };
-            var result = targetList.Contains(this.UnitType.GetEnumValue()) && this.Flow.APCType.GetEnumValue() != FlowUnitType.Type_None;
+            var targetList = new List<Det_ID> { Det_ID.FID, Det_ID.TCD_S, Det_ID.TCD_L, Det_ID.FTD };
+            var result = targetList.Contains(this.UnitType.GetEnumValue()) && this.Flow.APCType.GetEnumValue() != FlowUnitType.None;
             return result;
         }
 
@@ -442,13 +442,13 @@ namespace Calvetix.GCDriver.GC2030Config
         {
             var targetList = new List<Det_ID>()
             {
-                Det_ID.Det_FID,
-                Det_ID.Det_FPD,
-                Det_ID.Det_RID_WITH_METHANIZER,
+                Det_ID.FID,
+                Det_ID.FPD,
+                Det_ID.FTD,
             };
 
             bool result = targetList.Contains(this.UnitType.GetEnumValue());
-            return result && (this.Flow.APCType.GetEnumValue() != FlowUnitType.Type_None || this.FlowR.APCType.GetEnumValue() != FlowUnitType.Type_None);
+            return result && (this.Flow.APCType.GetEnumValue() != FlowUnitType.None || this.FlowR.APCType.GetEnumValue() != FlowUnitType.None);
         }
 
         public bool HasAir()
@@ -458,27 +458,27 @@ namespace Calvetix.GCDriver.GC2030Config
 
         public bool HasRefGas()
         {
-            return (this.UnitType.GetEnumValue() == Det_ID.Det_FID_MICROAMP && this.Flow.APCType.GetEnumValue() == FlowUnitType.Ref_Mgc970_Pneumatic);
+            return (this.UnitType.GetEnumValue() == Det_ID.TCD_L && this.Flow.APCType.GetEnumValue() == FlowUnitType.DAPC_TCD);
         }
 
         public bool HasECDGas()
         {
-            return (this.UnitType.GetEnumValue() == Det_ID.Det_ECD) || (this.UnitType.GetEnumValue() == Det_ID.Det_TCD);
+            return (this.UnitType.GetEnumValue() == Det_ID.ECD) || (this.UnitType.GetEnumValue() == Det_ID.ECD_EX);
         }
 
         public bool HasDischargeGas()
         {
-            return (this.UnitType.GetEnumValue() == Det_ID.Det_HALL_800c);
+            return (this.UnitType.GetEnumValue() == Det_ID.BID);
         }
 
         public bool HasCurrentController()
         {
             var id = this.UnitType.GetEnumValue();
-            return id == Det_ID.Det_RID_WITH_METHANIZER ||
-                   id == Det_ID.Det_ECD ||
-                   id == Det_ID.Det_TCD ||
-                   id == Det_ID.Det_FID_MICROAMP ||
-                   id == Det_ID.Det_FID_WITH_METHANIZER;
+            return id == Det_ID.FTD ||
+                   id == Det_ID.ECD ||
+                   id == Det_ID.ECD_EX ||
+                   id == Det_ID.TCD_L ||
+                   id == Det_ID.TCD_S;
         }
 
         public bool HasPreHeater()
@@ -489,8 +489,8 @@ namespace Calvetix.GCDriver.GC2030Config
         public bool HasCurrentPolarity()
         {
             var id = this.UnitType.GetEnumValue();
-            return id == Det_ID.Det_FID_MICROAMP ||
-                   id == Det_ID.Det_FID_WITH_METHANIZER;
+            return id == Det_ID.TCD_L ||
+                   id == Det_ID.TCD_S;
         }
 
         /// <summary>
@@ -503,9 +503,9 @@ namespace Calvetix.GCDriver.GC2030Config
             Det_ID detID = this.UnitType.GetEnumValue();
 
             // --- ECD
-            if ((detID == Det_ID.Det_ECD) || (detID == Det_ID.Det_TCD))
+            if ((detID == Det_ID.ECD) || (detID == Det_ID.ECD_EX))
             {
-                if (this._ecdMaxTemp.GetEnumValue() == ECDMaxTempSetting.HIGH)
+                if (this._ecdMaxTemp.GetEnumValue() == ECDMaxTempSetting.High)
                 {
                     return 400.0;
                 }
@@ -514,26 +514,26 @@ namespace Calvetix.GCDriver.GC2030Config
 
             switch (detID)
             {
-                case Det_ID.Det_FID:
-                case Det_ID.Det_RID_WITH_METHANIZER:
-                case Det_ID.Det_FPD:
-                case Det_ID.Det_COMPACT_AFID_FID:
-                case Det_ID.Det_FID_WITH_METHANIZER_MICROAMP:
+                case Det_ID.FID:
+                case Det_ID.FTD:
+                case Det_ID.FPD:
+                case Det_ID.AD_I:
+                case Det_ID.AD_V:
                     return 450.0;
             }
 
-            if ((detID == Det_ID.Det_FID_WITH_METHANIZER) ||
-                (detID == Det_ID.Det_FID_MICROAMP))
+            if ((detID == Det_ID.TCD_S) ||
+                (detID == Det_ID.TCD_L))
             {
                 return 400.0;
             }
             // --- HALL
-            if (detID == Det_ID.Det_HALL_800c)
+            if (detID == Det_ID.BID)
             {
                 return 350.0;
             }
 
-            if (detID == Det_ID.Det_FID_WITH_METHANIZER_CH)
+            if (detID == Det_ID.DFID)
             {
                 return 400.0;
             }
@@ -548,26 +548,26 @@ namespace Calvetix.GCDriver.GC2030Config
         public double GetMakeupFlowMaxValue()
         {
             Det_ID detID = this.UnitType.GetEnumValue();
-            Gas_ID gasID = this.Flow.GasType.GetEnumValue();
+            CarGasType gasID = this.Flow.GasType.GetEnumValue();
             FlowUnitType flowID = this.Flow.APCType.GetEnumValue();
-            if (flowID == FlowUnitType.Type_None)
+            if (flowID == FlowUnitType.None)
             {
                 return 1200.0;
             }
-            if ((detID == Det_ID.Det_FID) ||
-                (detID == Det_ID.Det_RID_WITH_METHANIZER))
+            if ((detID == Det_ID.FID) ||
+                (detID == Det_ID.FTD))
             {
                 return 100.0;
             }
-            if (detID == Det_ID.Det_FID_WITH_METHANIZER)
+            if (detID == Det_ID.TCD_S)
             {
                 return 20.0;
             }
-            if (detID == Det_ID.Det_FID_MICROAMP)
+            if (detID == Det_ID.TCD_L)
             {
                 return 100.0;
             }
-            if (detID == Det_ID.Det_HALL_800c)
+            if (detID == Det_ID.BID)
             {
                 return 100.0;
             }
@@ -580,7 +580,7 @@ namespace Calvetix.GCDriver.GC2030Config
         public double GetMakeupFlowDefaultValue()
         {
             FlowUnitType flowID = this.Flow.APCType.GetEnumValue();
-            if (flowID == FlowUnitType.Type_None)
+            if (flowID == FlowUnitType.None)
             {
                 return 0.0;
             }
@@ -589,16 +589,16 @@ namespace Calvetix.GCDriver.GC2030Config
 
             switch (detID)
             {
-                case Det_ID.Det_FID:
+                case Det_ID.FID:
                     return 24.0;
 
-                case Det_ID.Det_RID_WITH_METHANIZER:
+                case Det_ID.FTD:
                     return 27.5;
 
-                case Det_ID.Det_FID_WITH_METHANIZER:
+                case Det_ID.TCD_S:
                     return 8.0;
 
-                case Det_ID.Det_FID_MICROAMP:
+                case Det_ID.TCD_L:
                     return 30.0;
 
                 default:
@@ -613,7 +613,7 @@ namespace Calvetix.GCDriver.GC2030Config
         public double GetH2FlowMaxValue()
         {
             FlowUnitType flowID = this.Flow.APCType.GetEnumValue();
-            if (flowID == FlowUnitType.Type_None)
+            if (flowID == FlowUnitType.None)
             {
                 return 100.0;
             }
@@ -622,13 +622,13 @@ namespace Calvetix.GCDriver.GC2030Config
 
             switch (detID)
             {
-                case Det_ID.Det_FID:
+                case Det_ID.FID:
                     return 100.0;
 
-                case Det_ID.Det_RID_WITH_METHANIZER:
+                case Det_ID.FTD:
                     return 30.0;
 
-                case Det_ID.Det_FPD:
+                case Det_ID.FPD:
                     return 250.0;
 
                 default:
@@ -643,22 +643,22 @@ namespace Calvetix.GCDriver.GC2030Config
         public double GetMethodH2FlowDefaultValue(FlowUnitType injflowUnitType)
         {
             FlowUnitType flowID = this.Flow.APCType.GetEnumValue();
-            if (flowID == FlowUnitType.Type_None)
+            if (flowID == FlowUnitType.None)
             {
                 return 0.0;
             }
 
             Det_ID detID = this.UnitType.GetEnumValue();
 
-            if (detID == Det_ID.Det_FID)
+            if (detID == Det_ID.FID)
             {
                 return 32.0;
             }
-            else if (detID == Det_ID.Det_RID_WITH_METHANIZER)
+            else if (detID == Det_ID.FTD)
             {
                 return 1.5;
             }
-            else if (detID == Det_ID.Det_FPD)
+            else if (detID == Det_ID.FPD)
             {
                 return this.GetFPDH2FlowDefaultValue();
             }
@@ -677,15 +677,15 @@ namespace Calvetix.GCDriver.GC2030Config
 
             switch (filterType)
             {
-                case InterferenceFilter.S_610nm:
+                case InterferenceFilter.Sn:
                     result = 62.5;
                     break;
 
-                case InterferenceFilter.S_526nm:
+                case InterferenceFilter.P:
                     result = 40.0;
                     break;
 
-                case InterferenceFilter.S_394nm:
+                case InterferenceFilter.S:
                     result = 75.0;
                     break;
             }
@@ -702,9 +702,9 @@ namespace Calvetix.GCDriver.GC2030Config
 
             switch (detID)
             {
-                case Det_ID.Det_FID:
-                case Det_ID.Det_RID_WITH_METHANIZER:
-                case Det_ID.Det_FPD:
+                case Det_ID.FID:
+                case Det_ID.FTD:
+                case Det_ID.FPD:
                     return 1000.0;
             }
             return 1200.0;
@@ -716,22 +716,22 @@ namespace Calvetix.GCDriver.GC2030Config
         public double GetAirFlowDefaultValue(FlowUnitType injflowUnitType)
         {
             FlowUnitType flowID = this.Flow.APCType.GetEnumValue();
-            if (flowID == FlowUnitType.Type_None)
+            if (flowID == FlowUnitType.None)
             {
                 return 0.0;
             }
 
             Det_ID detID = this.UnitType.GetEnumValue();
 
-            if (detID == Det_ID.Det_FID)
+            if (detID == Det_ID.FID)
             {
                 return 200.0;
             }
-            else if (detID == Det_ID.Det_RID_WITH_METHANIZER)
+            else if (detID == Det_ID.FTD)
             {
                 return 145.0;
             }
-            else if (detID == Det_ID.Det_FPD)
+            else if (detID == Det_ID.FPD)
             {
                 return this.GetFPDAirFlowDefaultValue();
             }
@@ -750,15 +750,15 @@ namespace Calvetix.GCDriver.GC2030Config
 
             switch (filterType)
             {
-                case InterferenceFilter.S_610nm:
+                case InterferenceFilter.Sn:
                     result = 90.0;
                     break;
 
-                case InterferenceFilter.S_526nm:
+                case InterferenceFilter.P:
                     result = 60.0;
                     break;
 
-                case InterferenceFilter.S_394nm:
+                case InterferenceFilter.S:
                     result = 65.0;
                     break;
             }
@@ -772,7 +772,7 @@ namespace Calvetix.GCDriver.GC2030Config
         /// </summary>
         public bool CanSetMethodTempPre()
         {
-            return HasPreHeater() && ((this.UnitType.GetEnumValue() == Det_ID.Det_FID_MICROAMP) && this.PreHeater.UnitType.GetEnumValue() == HeaterType.HTR_TYPE_GC);
+            return HasPreHeater() && ((this.UnitType.GetEnumValue() == Det_ID.TCD_L) && this.PreHeater.UnitType.GetEnumValue() == HeaterType.TCD_PACKED_WITH_PRE);
         }
 
         public DetMethodCurrentFactory GetDetMethodCurrentFactory()
@@ -790,7 +790,7 @@ namespace Calvetix.GCDriver.GC2030Config
             var unitStrings = new UnitStrings();
             var name = Name.GetStringValue();
             var id = new GCZChromTraceID(Port.GetEnumValue(), LineNo.GetEnumValue(), string.Format(SIGNAL_INDEX_FORMAT, signalIndex));
-            var ctInfo = new GCZChromTraceInfo(signalIndex, isDual, name, unitStrings.Get(UnitStrings.Eid.CPS), name, id);
+            var ctInfo = new GCZChromTraceInfo(signalIndex, isDual, name, unitStrings.Get(UnitStrings.Eid.Unit_uV), name, id);
             return ctInfo;
         }
 

@@ -9,21 +9,21 @@ namespace Calvetix.GCDriver.GC2030Config
 		/// <summary>GC2000の圧力単位列挙をEPrressureUnitに変換する</summary>
 		public EPressureUnit ToEUnit(PressUnit gczUnit)
 		{
-			if (gczUnit == PressUnit.KiloPascal)
-				return EPressureUnit.KiloPascal;
-			if (gczUnit == PressUnit.PSI)
-				return EPressureUnit.PSI;
-			return EPressureUnit.KgfCM2;
+			if (gczUnit == PressUnit.kPa)
+				return EPressureUnit.Kpa;
+			if (gczUnit == PressUnit.psi)
+				return EPressureUnit.Psi;
+			return EPressureUnit.Bar;
 		}
 
 		/// <summary>EPrressureUnitをGC2000の圧力単位列挙に変換する</summary>
 		public PressUnit ToGCZUnit(EPressureUnit eUnit)
 		{
-			if (eUnit == EPressureUnit.KiloPascal)
-				return PressUnit.KiloPascal;
-			if (eUnit == EPressureUnit.PSI)
-				return PressUnit.PSI;
-			return PressUnit.KgfCM2;
+			if (eUnit == EPressureUnit.Kpa)
+				return PressUnit.kPa;
+			if (eUnit == EPressureUnit.Psi)
+				return PressUnit.psi;
+			return PressUnit.bar;
 		}
 	}
 }

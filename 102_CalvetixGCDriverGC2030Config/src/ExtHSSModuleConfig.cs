@@ -2,12 +2,9 @@ using Calvetix.GCDriver.GC2030Definitions;
 using Calvetix.GCDriver.GCDriverExtension;
 using Calvetix.GCDriver.SupportedDevices;
 using Calvetix.GCGenericData;
-using Calvetix.GCInfrastructureServices.Data;
 using Calvetix.GCKeyValueMetaData;
-using Calvetix.GCUCInformation.Resources;
 using Calvetix.TalleDex.GC2Def;
 using Calvetix.TalleDex.DALTENIX.DataClass;
-using ComConfig= Calvetix.TalleDex.DALTENIX.ComConfig;
 
 namespace Calvetix.GCDriver.GC2030Config
 {
@@ -53,7 +50,7 @@ namespace Calvetix.GCDriver.GC2030Config
             GCZEnumResourceProvider resources = new GCZEnumResourceProvider();
             EntryIDCreator idCreator = new EntryIDCreator(this.GetID());
             HSSSerialNo = new StringData(idCreator.Create(() => this.HSSSerialNo), "SerialNo", string.Empty, true, this.IsReadonly());
-            ExtensionID = new EnumDataSimple<EDllID>(idCreator.Create(() => this.ExtensionID), "Extension ID", EDllID.HSS2, resources, true, this.IsReadonly());
+            ExtensionID = new EnumDataSimple<EDllID>(idCreator.Create(() => this.ExtensionID), "Extension ID", EDllID.HS20, resources, true, this.IsReadonly());
             LineNo = new LineNoData(idCreator.Create(() => this.LineNo), ConfigResource.LineNo, resources, true, this.IsReadonly(), _maxNumberOflinesID);
             // Both APC entries take the LineNo ID, so the APCs offered follow the chosen line.
             VialAPC = new HSSAPC(idCreator.Create(() => this.VialAPC), "Vial APC", resources, true, this.IsReadonly(), this.LineNo.GetID(), _apcsConfigID);
@@ -70,11 +67,11 @@ namespace Calvetix.GCDriver.GC2030Config
             var converter = new APCPortNoConverter();
             FlowPort_General flowPort = converter.ToInternal(apcPort);
             // Purposes other than Vial and Dry leave both APC entries unchanged.
-            if (apcPurpose == EExtAPCPurpose.Vial)
+            if (apcPurpose == EExtAPCPurpose.HSS_Vial)
             {
                 this.VialAPC.UpdateByEnum(flowPort);
             }
-            else if (apcPurpose == EExtAPCPurpose.Dry)
+            else if (apcPurpose == EExtAPCPurpose.HSS_DryPurge)
             {
                 this.DryPurgeAPC.UpdateByEnum(flowPort);
             }
@@ -83,7 +80,7 @@ namespace Calvetix.GCDriver.GC2030Config
         public bool IsAvailableModule()
         {
             // The extension counts as present only once it has been given a line.
-            return  (this.LineNo.GetEnumValue() != ELineNo.Unknown);
+            return  (this.LineNo.GetEnumValue() != ELineNo.NotInLine);
         }
 
         public ELineNo GetLineNo()

@@ -36,21 +36,21 @@ namespace Calvetix.GCDriver.GC2030Config
                  this.IsAvailable(),
                  isReadOnly,
                  _maxNumberOfLinesID,
-                 AFTNo.AFT_001);
+                 AFTNo.AFT1);
 
             this.AFT2 = new AFTModuleConfig(getter.GetName<AFTModuleConfig>(() => this.AFT2),
                  String.Format(ConfigResource.AFT_FORMAT, 2),
                  this.IsAvailable(),
                  isReadOnly,
                  _maxNumberOfLinesID,
-                 AFTNo.AFT_002);
+                 AFTNo.AFT2);
 
             this.AFT3 = new AFTModuleConfig(getter.GetName<AFTModuleConfig>(() => this.AFT3),
                  String.Format(ConfigResource.AFT_FORMAT, 3),
                  this.IsAvailable(),
                  isReadOnly,
                  _maxNumberOfLinesID,
-                 AFTNo.AFT_003);
+                 AFTNo.AFT3);
 
 
             this.AFT4 = new AFTModuleConfig(getter.GetName<AFTModuleConfig>(() => this.AFT4),
@@ -58,7 +58,7 @@ namespace Calvetix.GCDriver.GC2030Config
                  this.IsAvailable(),
                  isReadOnly,
                  _maxNumberOfLinesID,
-                 AFTNo.AFT_004);
+                 AFTNo.AFT4);
         }
 
         public override IIDData CreateChanged(IValueAbstruct value)
@@ -101,16 +101,16 @@ namespace Calvetix.GCDriver.GC2030Config
             var moduleConfigs = this.OfType<AFTModuleConfig>().ToList();
             // Every module is cleared first so a module moved off a line does not keep its old
             // assignment; only lines the instrument reports are then set again.
-            moduleConfigs.ForEach(one => one.LineNo.UpdateByEnum(ELineNo.None));
+            moduleConfigs.ForEach(one => one.LineNo.UpdateByEnum(ELineNo.NotInLine));
 
             //指定があったものだけ設定
-            if (lineInfo.ExistLine(LineNo.Line_001))
+            if (lineInfo.ExistLine(LineNo.Line1))
             {
-                this.UpdateLineNo(ELineNo.Line_001, lineInfo.Line1Item);
+                this.UpdateLineNo(ELineNo.Line1, lineInfo.Line1Item);
             }
-            if (lineInfo.ExistLine(LineNo.Line_002))
+            if (lineInfo.ExistLine(LineNo.Line2))
             {
-                this.UpdateLineNo(ELineNo.Line_002, lineInfo.Line2Item);
+                this.UpdateLineNo(ELineNo.Line2, lineInfo.Line2Item);
             }
 
         }

@@ -15,7 +15,7 @@ namespace Calvetix.GCDriver.GC2030Config
     public class GCAPCModules : StructDataBase<GCAPCModules>, IModulesConfig
     {
         public GCAPCModules(bool isReadOnly)
-            : base(DATA_ID, ConfigResource.APCModules, isAvailable: true, isReadOnly: isReadOnly)
+            : base(DATA_ID, ConfigResource.APCModules, available: true, isReadonly: isReadOnly)
         {
             Initialize();
         }
@@ -32,58 +32,58 @@ namespace Calvetix.GCDriver.GC2030Config
             // display name.
             APCFlow1 = new APCModuleConfig(nameGetter.GetName(() => APCFlow1),
                 string.Format(ConfigResource.AdditionalFlowFormat,i++ ), IsAvailable(), IsReadonly(), 
-                FlowPort_General.FlowPort_1);
+                FlowPort_General.AUX_APC1);
             APCFlow2 = new APCModuleConfig(nameGetter.GetName(() => APCFlow2), 
                 string.Format(ConfigResource.AdditionalFlowFormat, i++), IsAvailable(), IsReadonly(),
-                FlowPort_General.FlowPort_2);
+                FlowPort_General.AUX_APC2);
             APCFlow3 = new APCModuleConfig(nameGetter.GetName(() => APCFlow3),
                 string.Format(ConfigResource.AdditionalFlowFormat, i++), IsAvailable(), IsReadonly(), 
-                FlowPort_General.FlowPort_3);
+                FlowPort_General.AUX_APC3);
             APCFlow4 = new APCModuleConfig(nameGetter.GetName(() => APCFlow4),
                 string.Format(ConfigResource.AdditionalFlowFormat, i++), IsAvailable(), IsReadonly(), 
-                FlowPort_General.FlowPort_4);
+                FlowPort_General.AUX_APC4);
             APCFlow5 = new APCModuleConfig(nameGetter.GetName(() => APCFlow5),
                 string.Format(ConfigResource.AdditionalFlowFormat, i++), IsAvailable(), IsReadonly(), 
-                FlowPort_General.FlowPort_5);
+                FlowPort_General.AUX_APC5);
             APCFlow6 = new APCModuleConfig(nameGetter.GetName(() => APCFlow6),
                 string.Format(ConfigResource.AdditionalFlowFormat, i++), IsAvailable(), IsReadonly(), 
-                FlowPort_General.FlowPort_6);
+                FlowPort_General.AUX_APC6);
             APCFlow7 = new APCModuleConfig(nameGetter.GetName(() => APCFlow7),
                 string.Format(ConfigResource.AdditionalFlowFormat, i++), IsAvailable(), IsReadonly(),
-                FlowPort_General.FlowPort_7);
+                FlowPort_General.AUX_APC7);
             APCFlow8 = new APCModuleConfig(nameGetter.GetName(() => APCFlow8),
                 string.Format(ConfigResource.AdditionalFlowFormat, i++), IsAvailable(), IsReadonly(), 
-                FlowPort_General.FlowPort_8);
+                FlowPort_General.AUX_APC8);
             APCFlow9 = new APCModuleConfig(nameGetter.GetName(() => APCFlow9),
                string.Format(ConfigResource.AdditionalFlowFormat, i++), IsAvailable(), IsReadonly(),
-               FlowPort_General.FlowPort_9);
+               FlowPort_General.AUX_APC9);
             APCFlow10 = new APCModuleConfig(nameGetter.GetName(() => APCFlow10),
                 string.Format(ConfigResource.AdditionalFlowFormat, i++), IsAvailable(), IsReadonly(),
-                 FlowPort_General.FlowPort_10);
+                 FlowPort_General.AUX_APC10);
             APCFlow11 = new APCModuleConfig(nameGetter.GetName(() => APCFlow11),
               string.Format(ConfigResource.AdditionalFlowFormat, i++), IsAvailable(), IsReadonly(),
-              FlowPort_General.FlowPort_11);
+              FlowPort_General.AUX_APC11);
             APCFlow12 = new APCModuleConfig(nameGetter.GetName(() => APCFlow12),
               string.Format(ConfigResource.AdditionalFlowFormat, i++), IsAvailable(), IsReadonly(),
-              FlowPort_General.FlowPort_12);
+              FlowPort_General.AUX_APC12);
             APCFlow13 = new APCModuleConfig(nameGetter.GetName(() => APCFlow13),
               string.Format(ConfigResource.AdditionalFlowFormat, i++), IsAvailable(), IsReadonly(),
-              FlowPort_General.FlowPort_13);
+              FlowPort_General.AUX_APC13);
             APCFlow14 = new APCModuleConfig(nameGetter.GetName(() => APCFlow14),
               string.Format(ConfigResource.AdditionalFlowFormat, i++), IsAvailable(), IsReadonly(),
-              FlowPort_General.FlowPort_14);
+              FlowPort_General.AUX_APC14);
             APCFlow15 = new APCModuleConfig(nameGetter.GetName(() => APCFlow15),
               string.Format(ConfigResource.AdditionalFlowFormat, i++), IsAvailable(), IsReadonly(),
-              FlowPort_General.FlowPort_15);
+              FlowPort_General.AUX_APC15);
             APCFlow16 = new APCModuleConfig(nameGetter.GetName(() => APCFlow16),
               string.Format(ConfigResource.AdditionalFlowFormat, i++), IsAvailable(), IsReadonly(),
-              FlowPort_General.FlowPort_16);
+              FlowPort_General.AUX_APC16);
             APCFlow17 = new APCModuleConfig(nameGetter.GetName(() => APCFlow17),
               string.Format(ConfigResource.AdditionalFlowFormat, i++), IsAvailable(), IsReadonly(),
-              FlowPort_General.FlowPort_17);
+              FlowPort_General.AUX_APC17);
             APCFlow18 = new APCModuleConfig(nameGetter.GetName(() => APCFlow18),
               string.Format(ConfigResource.AdditionalFlowFormat, i++), IsAvailable(), IsReadonly(),
-              FlowPort_General.FlowPort_18);
+              FlowPort_General.AUX_APC18);
         }
 
         public APCModuleConfig APCFlow1 { get; private set; }
@@ -146,10 +146,10 @@ namespace Calvetix.GCDriver.GC2030Config
            {
                 var flowPortNo = one.Port.GetEnumValue();
                 GCZAPCConfig ncbm3config;
-              var ret= ncbm3Config.GetAPCFlow(flowPortNo, out ncbm3config);
+              ncbm3Config.GetAPCFlow(flowPortNo, out ncbm3config);
                // When the instrument data has no flow on this port, the reported port is
                // FlowPort_Nothing. The local settings are then kept as they are.
-               if (ncbm3config.Port == FlowPort_General.FlowPort_Nothing)
+               if (ncbm3config.Port == FlowPort_General.None)
                {
                    continue;
                }
@@ -324,7 +324,7 @@ namespace Calvetix.GCDriver.GC2030Config
         public HePurifierPort He2FlowControl { get; private set; } // He 2 Purifier exit flow adjustment
 
         public HePurifiersSettings(bool isReadOnly) : 
-            base(DATA_ID, ConfigResource.HePurifiers, isAvailable: true, isReadOnly: isReadOnly)
+            base(DATA_ID, ConfigResource.HePurifiers, available: true, isReadonly: isReadOnly)
         {
             Initialize();
         }

@@ -58,7 +58,7 @@ namespace Calvetix.GCDriver.GC2030Config
                 , ConfigResource.AOC20is, IsAvailable(), isReadOnly, _maxNumberOfLinesID, true);
             // When this optional setting is on, AOC20dM and AOC20dS are created unavailable, and
             // their line and syringe data are neither read nor assigned below.
-            var isAvailableAux = optionalSettings.NotConfigAutoInjectorLine2;
+            var isAvailableAux = !optionalSettings.NotConfigAutoInjectorLine2;
             AOC20dM = new AutoSamplerModuleConfig(nameGetter.GetName(() => AOC20dM)
                 , ConfigResource.AOC20dM, isAvailableAux && IsAvailable(), isReadOnly, _maxNumberOfLinesID, false);
             AOC20dS = new AutoSamplerModuleConfig(nameGetter.GetName(() => AOC20dS)
@@ -96,23 +96,23 @@ namespace Calvetix.GCDriver.GC2030Config
         {
             // Unit IDs that match no branch are ignored, so an unknown unit leaves every line
             // assignment unchanged.
-            if (aocUnitID == Unit_ID.AOC20i_ID)
+            if (aocUnitID == Unit_ID.AOC20i)
             {
                 AOC20i.LineNo.UpdateByEnum(lineNo);
             }
-            else if (aocUnitID == Unit_ID.AOC20is_ID)
+            else if (aocUnitID == Unit_ID.AOC20is)
             {
                 AOC20is.LineNo.UpdateByEnum(lineNo);
             }
-            else if (aocUnitID == Unit_ID.AOC20dM_ID)
+            else if (aocUnitID == Unit_ID.AOC20dMaster)
             {
                 AOC20dM.LineNo.UpdateByEnum(lineNo);
             }
-            else if (aocUnitID == Unit_ID.AOC20dS_ID)
+            else if (aocUnitID == Unit_ID.AOC20dSlave)
             {
                 AOC20dS.LineNo.UpdateByEnum(lineNo);
             }
-            else if (aocUnitID == Unit_ID.ExtHSS3_ID || aocUnitID == Unit_ID.ExtHSS1_ID) //ѭߞ֨ϙ
+            else if (aocUnitID == Unit_ID.HSS_CalvetixHS20 || aocUnitID == Unit_ID.HSS_GLHS10) //ѭߞ֨ϙ
             {
                 ExtHSS.LineNo.UpdateByEnum(lineNo);
             }
@@ -128,12 +128,12 @@ namespace Calvetix.GCDriver.GC2030Config
             allAOCModules.ForEach(one => one.LineNo.UpdateByEnum(default(ELineNo)));
             ExtHSS.LineNo.UpdateByEnum(default(ELineNo));
 
-            if (lineInfo.ExistLine(LineNo.Line1) && lineInfo.Line1Item.GetAOCNo() != AOCNo.NONE)
+            if (lineInfo.ExistLine(LineNo.Line1) && lineInfo.Line1Item.GetAOCNo() != AOCNo.None)
             {
                 var aocUnitID = lineInfo.Line1Item.GetAOCUnitID();
                 // With the line-2 setting on, AOC20dM or AOC20dS found on line 1 is skipped,
                 // because those modules are unavailable in that mode.
-                if (!optionalSettings.NotConfigAutoInjectorLine2 || !(aocUnitID == Unit_ID.AOC20dM_ID || aocUnitID == Unit_ID.AOC20dS_ID))
+                if (!optionalSettings.NotConfigAutoInjectorLine2 || !(aocUnitID == Unit_ID.AOC20dMaster || aocUnitID == Unit_ID.AOC20dSlave))
                 {
                     this.UpdateEntry(aocUnitID, ELineNo.Line1);
                 }
@@ -146,7 +146,7 @@ namespace Calvetix.GCDriver.GC2030Config
                 return;
             }
 
-            if (lineInfo.ExistLine(LineNo.Line2) && lineInfo.Line2Item.GetAOCNo() != AOCNo.NONE)
+            if (lineInfo.ExistLine(LineNo.Line2) && lineInfo.Line2Item.GetAOCNo() != AOCNo.None)
             {
                 var line2UnitD = lineInfo.Line2Item.GetAOCUnitID();
                 this.UpdateEntry(line2UnitD, ELineNo.Line2);
@@ -163,15 +163,15 @@ namespace Calvetix.GCDriver.GC2030Config
 
             if (!optionalSettings.NotConfigAutoInjectorLine2)
             {
-                validMemberTypes.Add(EAOCType.AOC20dM);
-                validMemberTypes.Add(EAOCType.AOC20dS);
+                validMemberTypes.Add(EAOCType.AOC20dMaster);
+                validMemberTypes.Add(EAOCType.AOC20dSlave);
             }
 
             foreach (var one in validMemberTypes)
             {
                 Unit_ID aocUnitID=converter.ToNCBMUnitID(one);
                 // Types that convert to Unit_ID.NONE have no instrument record and are skipped.
-                if (aocUnitID != Unit_ID.NONE)
+                if (aocUnitID != Unit_ID.UNKNOWN)
                 {
                     GCZAutoInjectorConfig ncbm;
                     ncbm3Config.GetAOC(aocUnitID, out ncbm);
@@ -181,7 +181,7 @@ namespace Calvetix.GCDriver.GC2030Config
                         member.UpdateBy(ncbm);
                         // Instrument thresholds are converted to int here, and back to Int16 when
                         // written out; the 0 to 9999 range fits in both.
-                        var targetIntData= one == EAOCType.AOC20dS?this.SyringeUsedSlave:this.SyringeUsed;
+                        var targetIntData= one == EAOCType.AOC20dSlave?this.SyringeUsedSlave:this.SyringeUsed;
                         targetIntData.UpdateByIntValue(Convert.ToInt32(ncbm.SyringUsedCountThreshold));
                     }
                 }
@@ -204,8 +204,8 @@ namespace Calvetix.GCDriver.GC2030Config
             var validMemberTypes = new List<EAOCType>();
             validMemberTypes.Add(EAOCType.AOC20i);
             validMemberTypes.Add(EAOCType.AOC20is);
-            validMemberTypes.Add(EAOCType.AOC20dM);
-            validMemberTypes.Add(EAOCType.AOC20dS);
+            validMemberTypes.Add(EAOCType.AOC20dMaster);
+            validMemberTypes.Add(EAOCType.AOC20dSlave);
 
             foreach (var one in validMemberTypes)
             {
@@ -213,7 +213,7 @@ namespace Calvetix.GCDriver.GC2030Config
                 if (member != null)
                 {
                     var ncbm = member.CreateNCBMData();
-                    var targetIntData = one == EAOCType.AOC20dS ? SyringeUsedSlave : SyringeUsed;
+                    var targetIntData = one == EAOCType.AOC20dSlave ? SyringeUsedSlave : SyringeUsed;
                     ncbm.SyringUsedCountThreshold = Convert.ToInt16(targetIntData.GetIntValue());
                     // Add throws if two types convert to the same Unit_ID.
                     dict.Add(converter.ToNCBMUnitID(one), ncbm);
@@ -227,12 +227,12 @@ namespace Calvetix.GCDriver.GC2030Config
             var converter = new ModelTypeConverter();
             // Starts from the Undefined value, which is returned when no module sits on lineNo. If
             // several match, the last one in list order wins.
-            var aocValue = converter.ToAOCValue(EAOCType.Undefined);
+            var aocValue = converter.ToAOCValue(EAOCType.UNKNOWN);
             var validMemberTypes = new List<EAOCType>();
             validMemberTypes.Add(EAOCType.AOC20i);
             validMemberTypes.Add(EAOCType.AOC20is);
-            validMemberTypes.Add(EAOCType.AOC20dM);
-            validMemberTypes.Add(EAOCType.AOC20dS);
+            validMemberTypes.Add(EAOCType.AOC20dMaster);
+            validMemberTypes.Add(EAOCType.AOC20dSlave);
 
             foreach (var one in validMemberTypes)
             {
@@ -295,11 +295,11 @@ namespace Calvetix.GCDriver.GC2030Config
             {
                 return this.AOC20is;
             }
-            else if (aocType == EAOCType.AOC20dM)
+            else if (aocType == EAOCType.AOC20dMaster)
             {
                 return this.AOC20dM;
             }
-            else if (aocType == EAOCType.AOC20dS)
+            else if (aocType == EAOCType.AOC20dSlave)
             {
                 return this.AOC20dS;
             }

@@ -68,7 +68,7 @@ namespace Calvetix.GCDriver.GC2030Config
             // steps.
             OvenCRGThreshold = new OnOffIntData(propertyName.GetName(() => OvenCRGThreshold),
                                                 ConfigResource.CRGSystemCheckSettingsColumnOven, 100,
-                                                unit.Get(UnitStrings.Eid.DegreeCentigradePermin),
+                                                unit.Get(UnitStrings.Eid.Unit_C_min),
                                                 0, 9999, 1, true, IsReadonly(), ovenCRGCondition);
 
             // This threshold depends on two other items, the INJ2 enable flag and the INJ2 name,

@@ -125,9 +125,9 @@ namespace Calvetix.GCDriver.GC2030Config
         {
             if (this.CommunicationType.GetEnumValue() != EGCCommunicationType.TCPIP)
             {
-                return HWConnectType.SERIALNO;
+                return HWConnectType.HwUSB;
             }
-            return HWConnectType.TCP;
+            return HWConnectType.HwEthernet;
         }
 
         /// <summary>

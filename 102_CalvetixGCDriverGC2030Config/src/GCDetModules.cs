@@ -64,13 +64,13 @@ namespace Calvetix.GCDriver.GC2030Config
                                                                 "ECD Max Temperature", resource, false, true );
 
             Det1 = new DetModuleConfig( nameGetter.GetName( () => Det1 ), string.Format( GCDriver.GC2030Config.ConfigResource.DetConfigFormat, 1 ),
-                                        IsAvailable(), isReadOnly, _maxNumberOfLinesID, ECDMaxTemp, DetNo.DET1 );
+                                        IsAvailable(), isReadOnly, _maxNumberOfLinesID, ECDMaxTemp, DetNo.Det1 );
             Det2 = new DetModuleConfig( nameGetter.GetName( () => Det2 ), string.Format( GCDriver.GC2030Config.ConfigResource.DetConfigFormat, 2 ),
-                                        IsAvailable(), isReadOnly, _maxNumberOfLinesID, ECDMaxTemp, DetNo.DET2 );
+                                        IsAvailable(), isReadOnly, _maxNumberOfLinesID, ECDMaxTemp, DetNo.Det2 );
             Det3 = new DetModuleConfig( nameGetter.GetName( () => Det3 ), string.Format( GCDriver.GC2030Config.ConfigResource.DetConfigFormat, 3 ),
-                                        IsAvailable(), isReadOnly, _maxNumberOfLinesID, ECDMaxTemp, DetNo.DET3 );
+                                        IsAvailable(), isReadOnly, _maxNumberOfLinesID, ECDMaxTemp, DetNo.Det3 );
             Det4 = new DetModuleConfig( nameGetter.GetName( () => Det4 ), string.Format( GCDriver.GC2030Config.ConfigResource.DetConfigFormat, 4 ),
-                                        IsAvailable(), isReadOnly, _maxNumberOfLinesID, ECDMaxTemp, DetNo.DET4 );
+                                        IsAvailable(), isReadOnly, _maxNumberOfLinesID, ECDMaxTemp, DetNo.Det4 );
         }
 
         public override IIDData CreateChanged( IValueAbstruct value )
@@ -93,7 +93,7 @@ namespace Calvetix.GCDriver.GC2030Config
                 DetNo detNo = lineItem.GetDetNo( i );
                 // Empty detector slots in a line item are skipped; a port with no matching module
                 // is ignored.
-                if( detNo != DetNo.DET_NOT_INSTALLED ) {
+                if( detNo != DetNo.None ) {
                     DetModuleConfig detConfig = GetModuleConfig( detNo );
                     if( detConfig != null ) {
                         detConfig.LineNo.UpdateByEnum( lineNo );
@@ -108,16 +108,16 @@ namespace Calvetix.GCDriver.GC2030Config
             // both lines ends up as NONE rather than keeping its old line.
             List<DetModuleConfig> dets = this.OfType<DetModuleConfig>().ToList();
             dets.ForEach( ( one ) => {
-                one.LineNo.UpdateByEnum( ELineNo.NONE );
+                one.LineNo.UpdateByEnum( ELineNo.NotInLine );
             } );
 
             // Line 2 is applied after line 1, so a detector listed on both lines ends up assigned
             // to line 2.
-            if( lineInfo.ExistLine( LineNo.LINE_1 ) ) {
-                UpdateLineNo( ELineNo.LINE1, lineInfo.Line1Item );
+            if( lineInfo.ExistLine( LineNo.Line1 ) ) {
+                UpdateLineNo( ELineNo.Line1, lineInfo.Line1Item );
             }
-            if( lineInfo.ExistLine( LineNo.LINE_2 ) ) {
-                UpdateLineNo( ELineNo.LINE2, lineInfo.Line2Item );
+            if( lineInfo.ExistLine( LineNo.Line2 ) ) {
+                UpdateLineNo( ELineNo.Line2, lineInfo.Line2Item );
             }
         }
 
@@ -146,7 +146,7 @@ namespace Calvetix.GCDriver.GC2030Config
         {
             // A detector counts only when it has both a port and an installed unit type; either
             // one being unset is enough to exclude it.
-            return( GetMembers<DetModuleConfig>().Exists( ( one ) => one.Port.GetEnumValue() != DetNo.DET_NOT_INSTALLED && one.UnitType.GetEnumValue() != Det_ID.NOT_INSTALLED ) );
+            return( GetMembers<DetModuleConfig>().Exists( ( one ) => one.Port.GetEnumValue() != DetNo.None && one.UnitType.GetEnumValue() != Det_ID.None ) );
         }
 
         public bool ExistReadyCheckDet()
@@ -173,7 +173,7 @@ namespace Calvetix.GCDriver.GC2030Config
             List<DetModuleConfig> avails = GetAvailableDets();
             // Line 1 detectors come first, each line ordered by port; the position in this list
             // becomes the trace signal index, so this order must not change.
-            List<DetModuleConfig> r1 = avails.FindAll( ( one ) => one.LineNo.GetEnumValue() == ELineNo.LINE1 ).OrderBy( ( one ) => one.Port.GetEnumValue() ).ToList();
+            List<DetModuleConfig> r1 = avails.FindAll( ( one ) => one.LineNo.GetEnumValue() == ELineNo.Line1 ).OrderBy( ( one ) => one.Port.GetEnumValue() ).ToList();
 
             GC2030OptionalSettings op = new GC2030OptionalSettings();
             // When line 2 data is ignored, only line 1 detectors produce traces, and line 2
@@ -182,7 +182,7 @@ namespace Calvetix.GCDriver.GC2030Config
                 return r1;
             }
 
-            List<DetModuleConfig> r2 = avails.FindAll( ( one ) => one.LineNo.GetEnumValue() == ELineNo.LINE2 ).OrderBy( ( one ) => one.Port.GetEnumValue() ).ToList();
+            List<DetModuleConfig> r2 = avails.FindAll( ( one ) => one.LineNo.GetEnumValue() == ELineNo.Line2 ).OrderBy( ( one ) => one.Port.GetEnumValue() ).ToList();
 
             List<DetModuleConfig> rs = new List<DetModuleConfig>();
             rs.AddRange( r1 );
@@ -336,7 +336,7 @@ namespace Calvetix.GCDriver.GC2030Config
                 idCreator.Create( () => MaxTemp ),
                 ConfigResource.HeaterUnitMaxTemp,
                 470,
-                unitString.Get( Unit.UnitStrings.Eid.DEGREE_C_ABS ),
+                unitString.Get( Unit.UnitStrings.Eid.Unit_Celsius ),
                 10,
                 470,
                 0.1,
@@ -350,12 +350,12 @@ namespace Calvetix.GCDriver.GC2030Config
         /// </summary>
         public bool IsAvailableModule()
         {
-            return( UnitType.GetEnumValue() != HeaterType.NONE );
+            return( UnitType.GetEnumValue() != HeaterType.None );
         }
 
         internal void UpdateMetaData()
         {
-            bool isAvailable = ( Port.GetEnumValue() != HeaterPort.NONE && UnitType.GetEnumValue() != HeaterType.NONE );
+            bool isAvailable = ( Port.GetEnumValue() != HeaterPort.None && UnitType.GetEnumValue() != HeaterType.None );
             MaxTemp.SetAvailable( isAvailable );
         }
     }
@@ -654,7 +654,7 @@ namespace Calvetix.GCDriver.GC2030Config
                 "MaxVolume",
                 VialVolumeResource.MaxVolume,
                 double.MaxValue,
-                unitString.Get( GCDriver.Unit.UnitStrings.Eid.UL ),
+                unitString.Get( GCDriver.Unit.UnitStrings.Eid.Unit_uL ),
                 0,
                 float.MaxValue,
                 DecimalPlacesService.DOUBLE_EPSILON,
@@ -664,7 +664,7 @@ namespace Calvetix.GCDriver.GC2030Config
                 "MinVolume",
                 VialVolumeResource.MinVolume,
                 0,
-                unitString.Get( GCDriver.Unit.UnitStrings.Eid.UL ),
+                unitString.Get( GCDriver.Unit.UnitStrings.Eid.Unit_uL ),
                 0,
                 float.MaxValue,
                 DecimalPlacesService.DOUBLE_EPSILON,
@@ -673,7 +673,7 @@ namespace Calvetix.GCDriver.GC2030Config
                 "DefaultVolume",
                 VialVolumeResource.DefaultVolume,
                 1,
-                unitString.Get( GCDriver.Unit.UnitStrings.Eid.UL ),
+                unitString.Get( GCDriver.Unit.UnitStrings.Eid.Unit_uL ),
                 0,
                 float.MaxValue,
                 DecimalPlacesService.DOUBLE_EPSILON,
@@ -684,7 +684,7 @@ namespace Calvetix.GCDriver.GC2030Config
                 "VolumeStep",
                 VialVolumeResource.VolumeStep,
                 DecimalPlacesService.DOUBLE_EPSILON,
-                unitString.Get( GCDriver.Unit.UnitStrings.Eid.UL ),
+                unitString.Get( GCDriver.Unit.UnitStrings.Eid.Unit_uL ),
                 0,
                 float.MaxValue,
                 DecimalPlacesService.DOUBLE_EPSILON,

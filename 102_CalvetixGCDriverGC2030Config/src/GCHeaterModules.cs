@@ -45,49 +45,49 @@ namespace Calvetix.GCDriver.GC2030Config
                 ConfigResource.HeaterInj1,
                 IsAvailable(),
                 isReadOnly,
-                HeaterPort.PNo_HeaterINJ1 );
+                HeaterPort.INJ1 );
             HeaterDet1 = new HeaterModuleConfig(
                 nameGetter.GetName<HeaterModuleConfig>( () => HeaterDet1 ),
                 ConfigResource.HeaterDet1,
                 IsAvailable(),
                 isReadOnly,
-                HeaterPort.PNo_HeaterDet1 );
+                HeaterPort.DET1 );
             HeaterINJ2 = new HeaterModuleConfig(
                 nameGetter.GetName<HeaterModuleConfig>( () => HeaterINJ2 ),
                 ConfigResource.HeaterInj2,
                 IsAvailable(),
                 isReadOnly,
-                HeaterPort.PNo_HeaterINJ2 );
+                HeaterPort.INJ2 );
             HeaterDet2 = new HeaterModuleConfig(
               nameGetter.GetName<HeaterModuleConfig>( () => HeaterDet2 ),
               ConfigResource.HeaterDet2,
               IsAvailable(),
               isReadOnly,
-              HeaterPort.PNo_HeaterDET2 );
+              HeaterPort.DET2 );
             HeaterAUX3 = new HeaterModuleConfig(
                 nameGetter.GetName<HeaterModuleConfig>( () => HeaterAUX3 ),
                 ConfigResource.HeaterAUX3,
                 IsAvailable(),
                 isReadOnly,
-                HeaterPort.PNo_HeaterAUX3 );
+                HeaterPort.AUX3 );
             HeaterAUX4 = new HeaterModuleConfig(
                nameGetter.GetName<HeaterModuleConfig>( () => HeaterAUX4 ),
                ConfigResource.HeaterAUX4,
                IsAvailable(),
                isReadOnly,
-               HeaterPort.PNo_HeaterAUX4 );
+               HeaterPort.AUX4 );
             HeaterAUX5 = new HeaterModuleConfig(
              nameGetter.GetName<HeaterModuleConfig>( () => HeaterAUX5 ),
              ConfigResource.HeaterDet2,
              IsAvailable(),
              isReadOnly,
-             HeaterPort.PNo_HeaterAUX5 );
+             HeaterPort.AUX5 );
             HeaterSAT = new HeaterModuleConfig(
                nameGetter.GetName<HeaterModuleConfig>(() => HeaterSAT),
                ConfigResource.HeaterSAT,
                IsAvailable(),
                isReadOnly,
-               HeaterPort.PNo_HeaterSAT );
+               HeaterPort.SatelliteOven );
         }
 
         public override IIDData CreateChanged( IValueAbstruct value )
@@ -101,13 +101,13 @@ namespace Calvetix.GCDriver.GC2030Config
         /// </summary>
         internal void UpdateBy(GCZConfig ncbm3Config)
         {
-            List<HeaterModuleConfig> myHeaters = OfType<HeaterModuleConfig>().ToList();
+            List<HeaterModuleConfig> myHeaters = this.OfType<HeaterModuleConfig>().ToList();
             foreach (HeaterModuleConfig heater in myHeaters)
             {
                 HeaterPort port = heater.Port.GetEnumValue();
                 GCZHeaterConfig ncbm3Heater;
                 ncbm3Config.GetHeater(port, out ncbm3Heater);
-                if (ncbm3Heater.Port != HeaterPort.PNo_NoConfig)
+                if (ncbm3Heater.Port != HeaterPort.None)
                 {
                     heater.UpdateBy(ncbm3Heater);
                 }
@@ -120,7 +120,7 @@ namespace Calvetix.GCDriver.GC2030Config
         /// </summary>
         public bool ExistHeater()
         {
-            return GetMembers<HeaterModuleConfig>().Exists( one => one.Port.GetEnumValue() != HeaterPort.PNo_NoConfig && one.UnitType.GetEnumValue() != HeaterType.Empty);
+            return GetMembers<HeaterModuleConfig>().Exists( one => one.Port.GetEnumValue() != HeaterPort.None && one.UnitType.GetEnumValue() != HeaterType.None);
         }
 
         /// <summary>
@@ -158,7 +158,7 @@ namespace Calvetix.GCDriver.GC2030Config
 
         public List<HeaterModuleConfig> GetAvailableHeaters()
         {
-            return GetMembers<HeaterModuleConfig>().FindAll( one => one.Port.GetEnumValue() != HeaterPort.PNo_NoConfig && one.UnitType.GetEnumValue() != HeaterType.Empty );
+            return GetMembers<HeaterModuleConfig>().FindAll( one => one.Port.GetEnumValue() != HeaterPort.None && one.UnitType.GetEnumValue() != HeaterType.None );
         }
 
         internal void UpdateMetaData()
@@ -230,7 +230,7 @@ namespace Calvetix.GCDriver.GC2030Config
             foreach (HeaterModuleConfig one in this.OfType<HeaterModuleConfig>())
             {
                 if (one.IsAvailableModule() == true
-                    && one.Purpose.GetEnumValue() == HeaterUseType.Normal)
+                    && one.Purpose.GetEnumValue() == HeaterUseType.AddHeater)
                 {
                     list.Add(one.CreateModuleInfo());
                 }

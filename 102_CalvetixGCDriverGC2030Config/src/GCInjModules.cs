@@ -27,10 +27,10 @@ namespace Calvetix.GCDriver.GC2030Config
             // Each module gets the line-count and unit data IDs so it can resolve its own
             // dependent settings; its ID is DATA_ID_NO_INDEX plus the port number, e.g. the prefix
             // followed by "1".
-            Inj1 = new InjModuleConfig(InjModuleConfig.DATA_ID_NO_INDEX + "1", string.Format(ConfigResource.InjConfig_NoIndex, 1), IsAvailable(), isReadOnly, _maxNumberOfLinesID, _unitDataID, InjNo.INJ1);
-            Inj2 = new InjModuleConfig(InjModuleConfig.DATA_ID_NO_INDEX + "2", string.Format(ConfigResource.InjConfig_NoIndex, 2), IsAvailable(), isReadOnly, _maxNumberOfLinesID, _unitDataID, InjNo.INJ2);
-            Inj3 = new InjModuleConfig(InjModuleConfig.DATA_ID_NO_INDEX + "3", string.Format(ConfigResource.InjConfig_NoIndex, 3), IsAvailable(), isReadOnly, _maxNumberOfLinesID, _unitDataID, InjNo.INJ3);
-            Inj4 = new InjModuleConfig(InjModuleConfig.DATA_ID_NO_INDEX + "4", string.Format(ConfigResource.InjConfig_NoIndex, 4), IsAvailable(), isReadOnly, _maxNumberOfLinesID, _unitDataID, InjNo.INJ4);
+            Inj1 = new InjModuleConfig(InjModuleConfig.DATA_ID_NO_INDEX + "1", string.Format(ConfigResource.InjConfig_NoIndex, 1), IsAvailable(), isReadOnly, _maxNumberOfLinesID, _unitDataID, InjNo.Inj1);
+            Inj2 = new InjModuleConfig(InjModuleConfig.DATA_ID_NO_INDEX + "2", string.Format(ConfigResource.InjConfig_NoIndex, 2), IsAvailable(), isReadOnly, _maxNumberOfLinesID, _unitDataID, InjNo.Inj2);
+            Inj3 = new InjModuleConfig(InjModuleConfig.DATA_ID_NO_INDEX + "3", string.Format(ConfigResource.InjConfig_NoIndex, 3), IsAvailable(), isReadOnly, _maxNumberOfLinesID, _unitDataID, InjNo.Inj3);
+            Inj4 = new InjModuleConfig(InjModuleConfig.DATA_ID_NO_INDEX + "4", string.Format(ConfigResource.InjConfig_NoIndex, 4), IsAvailable(), isReadOnly, _maxNumberOfLinesID, _unitDataID, InjNo.Inj4);
         }
 
         private string _maxNumberOfLinesID = string.Empty;
@@ -65,7 +65,7 @@ namespace Calvetix.GCDriver.GC2030Config
         {
             InjNo injectionPortNo = lineItem.GetInjPort();
             // A line item with no injection port leaves every module's line at NONE.
-            if (injectionPortNo == InjNo.INJECTIONPORT_NONE)
+            if (injectionPortNo == InjNo.None)
             {
                 return;
             }
@@ -79,15 +79,15 @@ namespace Calvetix.GCDriver.GC2030Config
             List<InjModuleConfig> members = this.OfType<InjModuleConfig>().ToList();
             // Every module is reset to NONE first, so a module not named by any existing line
             // keeps no stale line assignment.
-            members.ForEach(one => one.LineNo.UpdateByEnum(ELineNo.NONE));
+            members.ForEach(one => one.LineNo.UpdateByEnum(ELineNo.NotInLine));
 
-            if (lineInfo.ExistLine(LineNo.LINE1))
+            if (lineInfo.ExistLine(LineNo.Line1))
             {
                 UpdateLineNo(ELineNo.Line1, lineInfo.Line1Item);
             }
             // Line 2 is applied after line 1, so if both name the same port, that module ends up
             // on Line2.
-            if (lineInfo.ExistLine(LineNo.LINE2))
+            if (lineInfo.ExistLine(LineNo.Line2))
             {
                 UpdateLineNo(ELineNo.Line2, lineInfo.Line2Item);
             }
@@ -112,7 +112,7 @@ namespace Calvetix.GCDriver.GC2030Config
         {
             List<InjModuleConfig> injs = GetMembers<InjModuleConfig>();
             // True when at least one module has a flow controller type other than NONE.
-            return injs.Exists(one => one.InjFlowCtrl.FlowType.GetEnumValue() != FlowUnitType.NONE);
+            return injs.Exists(one => one.InjFlowCtrl.FlowType.GetEnumValue() != FlowUnitType.None);
         }
 
         public List<InjModuleConfig> GetAvailableInjs()

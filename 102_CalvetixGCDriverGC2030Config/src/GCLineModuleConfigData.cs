@@ -30,11 +30,11 @@ namespace Calvetix.GCDriver.GC2030Config
         {
             this._lineNo = lineNo;
             this.AOC = aoc != null ? aoc : new AutoSamplerModuleConfig(NULL_DATA_ID, NULL_DATA_ID, false, true, string.Empty, false);
-            this.Inj = inj != null ? inj : new InjModuleConfig(NULL_DATA_ID, NULL_DATA_ID, false, true, string.Empty, string.Empty, InjNo.AIS);
+            this.Inj = inj != null ? inj : new InjModuleConfig(NULL_DATA_ID, NULL_DATA_ID, false, true, string.Empty, string.Empty, InjNo.None);
             // detModules must not be null. The detectors are sorted by port value, and equal ports
             // keep their input order because OrderBy is stable.
             this.OrderdDets = detModules.OrderBy(one => one.Port.GetEnumValue()).ToList();
-            this.AFT = aft != null ? aft : new AFTModuleConfig(NULL_DATA_ID, NULL_DATA_ID, false, true, string.Empty, AFTNo.AFT);
+            this.AFT = aft != null ? aft : new AFTModuleConfig(NULL_DATA_ID, NULL_DATA_ID, false, true, string.Empty, AFTNo.None);
             // This checks the arguments, not the placeholders. A line is valid only if at least
             // one real module or detector was given.
             this._isAvailableLine = aoc != null || inj != null || 0 < this.OrderdDets.Count() || aft != null;

@@ -19,10 +19,10 @@ namespace Calvetix.GCDriver.GC2030Config
 
             // kPa uses 3 decimal places when PressDigits is small, otherwise 1; MPa is fixed at 1
             // and psi at 2.
-            var kpaFractionBits = (gcUnit.PressDigits.GetEnumValue() == EPressureUnitDidits.small ? 3 : 1); //10Уboɞʘ˜λΪ0.001,޷ʘ˜λΪ0.01ճ 
-            _decimalPlacesTable.Add(EPressureUnit.MPa, 1);　//׌ԴȎͬg
-            _decimalPlacesTable.Add(EPressureUnit.psi, 2);
-            _decimalPlacesTable.Add(EPressureUnit.kPa, kpaFractionBits);
+            var kpaFractionBits = (gcUnit.PressDigits.GetEnumValue() == EPressureUnitDidits.Add ? 3 : 1); //10Уboɞʘ˜λΪ0.001,޷ʘ˜λΪ0.01ճ 
+            _decimalPlacesTable.Add(EPressureUnit.Bar, 1);　//׌ԴȎͬg
+            _decimalPlacesTable.Add(EPressureUnit.Psi, 2);
+            _decimalPlacesTable.Add(EPressureUnit.Kpa, kpaFractionBits);
             _pressureUnitDataID = gcUnit.PressUnit.GetID();
         }
 
@@ -45,7 +45,7 @@ namespace Calvetix.GCDriver.GC2030Config
 
             // kPa results are truncated to a multiple of 10 with integer division, for example
             // 123.7 becomes 124, then 120.
-            if (pressureUnit == EPressureUnit.kPa) //֧ųscalepoint16Ӱ졣ุڼ㾫Ⱦ°ӳãܲ
+            if (pressureUnit == EPressureUnit.Kpa) //֧ųscalepoint16Ӱ졣ุڼ㾫Ⱦ°ӳãܲ
             {
                 // Convert.ToInt32 rounds half to even before the division, so 125.5 becomes 126,
                 // then 120.
@@ -74,17 +74,17 @@ namespace Calvetix.GCDriver.GC2030Config
             var unitStrings = new UnitStrings();
 
             // Any unit that is neither psi nor kPa is shown as MPa.
-            if (pressureUnit == EPressureUnit.psi)
+            if (pressureUnit == EPressureUnit.Psi)
             {
-                return unitStrings.Get(UnitStrings.Eid.psi);
+                return unitStrings.Get(UnitStrings.Eid.Unit_Psi);
             }
-            else if (pressureUnit == EPressureUnit.kPa)
+            else if (pressureUnit == EPressureUnit.Kpa)
             {
-                return unitStrings.Get(UnitStrings.Eid.kPa);
+                return unitStrings.Get(UnitStrings.Eid.Unit_KPa);
             }
             else
             {
-                return unitStrings.Get(UnitStrings.Eid.MPa);
+                return unitStrings.Get(UnitStrings.Eid.Unit_Bar);
             }
         }
     }

@@ -34,7 +34,7 @@ namespace Calvetix.GCDriver.GC2030Config
                 ConfigResource.PressureDigits, provider, true, this.IsReadonly());
             // Default 970, range 0 to 9999.9 in steps of 0.1.
             MaxkPa = new DoubleData(getter.GetName(() => MaxkPa),
-                ConfigResource.MaxkPa, 970, us.Get(UnitStrings.Eid.KPaAbsolute),
+                ConfigResource.MaxkPa, 970, us.Get(UnitStrings.Eid.Unit_KPa),
                 0, 9999.9, 0.1, true, true);
         }
 

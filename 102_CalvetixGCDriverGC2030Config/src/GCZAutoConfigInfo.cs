@@ -1,10 +1,8 @@
 using System;
 using System.Collections;
-using Calvetix.Common;
 using Calvetix.GCDriver.GC2030Definitions;
 using Calvetix.GCDriver.GCDriverExtension;
 using Calvetix.GCGenericData;
-using Calvetix.GCGenericData.EnumToResource;
 using Calvetix.GCInfrastructureServices;
 using Calvetix.GCKeyValueMetaData;
 using Calvetix.GCUCDriverDomain;
@@ -44,11 +42,11 @@ namespace Calvetix.GCDriver.GC2030Config
         /// </summary>
         public Calvetix.TalleDex.GC2Def.HWConnectType GetNCBMConnectionType()
         {
-            if (this.CommunicationType.GetEnumValue() != EGCCommunicationType.Tcp_Ip)
+            if (this.CommunicationType.GetEnumValue() != EGCCommunicationType.TCPIP)
             {
-                return HWConnectType.SerialUSB;
+                return HWConnectType.HwUSB;
             }
-            return HWConnectType.Ethernet;
+            return HWConnectType.HwEthernet;
         }
 
         /// <summary>
@@ -57,7 +55,7 @@ namespace Calvetix.GCDriver.GC2030Config
         /// </summary>
         public string GetNCBMTaarget()
         {
-            if (this.CommunicationType.GetEnumValue() != EGCCommunicationType.Tcp_Ip)
+            if (this.CommunicationType.GetEnumValue() != EGCCommunicationType.TCPIP)
             {
                 return this.SerialNo.GetStringValue();
             }
@@ -91,8 +89,8 @@ namespace Calvetix.GCDriver.GC2030Config
             // TCP/IP becomes the default when the USB option is hidden; otherwise USB is the
             // default.
             EGCCommunicationType defalutCommunicationType = ( option.HideUSB == true )
-                                                                ? EGCCommunicationType.Tcp_Ip
-                                                                : EGCCommunicationType.UsbCom;
+                                                                ? EGCCommunicationType.TCPIP
+                                                                : EGCCommunicationType.USB;
 
             bool canCommunicationSelectable = option.HideUSB;
             
@@ -117,7 +115,7 @@ namespace Calvetix.GCDriver.GC2030Config
             ConnectionInfoCondition serialNoOnCondition = new ConnectionInfoCondition(
                 IsDemoMode.GetID(),
                 CommunicationType.GetID(),
-                EGCCommunicationType.UsbCom );
+                EGCCommunicationType.USB );
 
             SerialNo = new OnOffStringData(
                 nameGetter.GetName<OnOffStringData>( () => SerialNo ),
@@ -133,7 +131,7 @@ namespace Calvetix.GCDriver.GC2030Config
             ConnectionInfoCondition ipAddreassOnCondition = new ConnectionInfoCondition(
                 IsDemoMode.GetID(),
                 CommunicationType.GetID(),
-                EGCCommunicationType.Tcp_Ip );
+                EGCCommunicationType.TCPIP );
             
             IPAddress = new IPAddressData(
                 nameGetter.GetName<IPAddressData>( () => IPAddress ),
@@ -153,7 +151,7 @@ namespace Calvetix.GCDriver.GC2030Config
             UCConnectionInfo data = new UCConnectionInfo();
             data.Type = CommunicationType.GetEnumValue().ToString();
 
-            if ( CommunicationType.GetEnumValue() == EGCCommunicationType.Tcp_Ip )
+            if ( CommunicationType.GetEnumValue() == EGCCommunicationType.TCPIP )
             {
                 data.Address = IPAddress.GetStringValue();
             }

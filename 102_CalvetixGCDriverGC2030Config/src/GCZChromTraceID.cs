@@ -24,7 +24,7 @@ namespace Calvetix.GCDriver.GC2030Config
         }
         public bool IsValid()
         {
-            return (_detNo != DetNo.NONE);
+            return (_detNo != DetNo.None);
         }
         public DetNo GetDetID()
         {
@@ -48,12 +48,12 @@ namespace Calvetix.GCDriver.GC2030Config
         public string ToIDString()
         {
             StringBuilder strBuilder = new StringBuilder();
-            if (_lineNo != GC2030Definitions.ELineNo.None)
+            if (_lineNo != GC2030Definitions.ELineNo.NotInLine)
             {
                 strBuilder.Append(_lineNo);
                 strBuilder.Append("_");
             }
-            if (_detNo != DetNo.NONE)
+            if (_detNo != DetNo.None)
             {
                 strBuilder.Append(_detNo);
             }

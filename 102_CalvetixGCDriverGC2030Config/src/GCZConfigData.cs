@@ -12,7 +12,7 @@ using Calvetix.GCUCKeyValue;
 using Calvetix.GCDriver.Unit;
 using Calvetix.TalleDex.GC2Def;
 using Calvetix.TalleDex.DALTENIX.DataClass;
-using Calvetix.TalleDex.DALTENIX.GCDevice.Z.GCAcquiredData;
+using static Calvetix.TalleDex.DALTENIX.GCDevice.Z.GCAcquiredData;
 using Calvetix.UniversalControl.ConfigInterfaces;
 using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
@@ -110,7 +110,7 @@ namespace Calvetix.GCDriver.GC2030Config
             var nameGetter = new PropertyNameGetter();
 
             // The unit type starts as NOT_SET, and GC2030 is passed as the extra integer argument.
-            GCInfo = new DeviceInformation<EGCZModel>(nameGetter.GetName(() => GCInfo), this.IsReadonly(), EGCZModel.NOT_SET, (int)EGCZModel.GC2030);
+            GCInfo = new DeviceInformation<EGCZModel>(nameGetter.GetName(() => GCInfo), this.IsReadonly(), EGCZModel.NONE, (int)EGCZModel.GC2030);
             CommunicationSettings = new GCCommunicationSettings();
             GCGeneral = new GCGeneral(this.IsReadonly());
             // Order matters here. Modules needs the pressure unit ID from GCGeneral, so GCGeneral
@@ -134,9 +134,9 @@ namespace Calvetix.GCDriver.GC2030Config
             switch (gczModel)
             {
                 default:
-                    return EDllID.CalvetixGcDriver;
-                case EGCZModel.NEXISGC:
-                    return EDllID.CalvetixDriverNexisGC;
+                    return EDllID.Other;
+                case EGCZModel.GC2030:
+                    return EDllID.GCZ;
             }
         }
 
@@ -173,7 +173,7 @@ namespace Calvetix.GCDriver.GC2030Config
             }
             try
             {
-                var element = XElement.Parse(configXML);
+                var element = XElement.Parse(configXML, LoadOptions.PreserveWhitespace);
                 IValueAbstruct changed;
                 // The return value is ignored. A null changed value, malformed XML or any
                 // exception all fall back to GetDefault, so this method never throws for bad
@@ -211,7 +211,7 @@ namespace Calvetix.GCDriver.GC2030Config
                                              && deviceTypeService.IsHSS(Modules.GCAutoSamplers.ExtHSS.ExtensionID.GetEnumValue()));
             ucConfigOption.WantUploadMethodSupport = wantUploadMethodSupport;
             // The method volume option is on when an auto-sampler exists on either line.
-            ucConfigOption.MethodVolumeOption = Modules.GCAutoSamplers.AOCExists(ELineNo.LINE1) || Modules.GCAutoSamplers.AOCExists(ELineNo.LINE2);
+            ucConfigOption.MethodVolumeOption = Modules.GCAutoSamplers.AOCExists(ELineNo.Line1) || Modules.GCAutoSamplers.AOCExists(ELineNo.Line2);
             return ucConfigOption;
         }
 
@@ -233,13 +233,13 @@ namespace Calvetix.GCDriver.GC2030Config
         private string GetAddressString(EGCCommunicationType connectionType)
         {
             // シリアル通信
-            if (connectionType == EGCCommunicationType.SERIAL)
+            if (connectionType == EGCCommunicationType.USB)
             {
                 // For serial links the identify serial number serves as the address.
                 return CommunicationSettings.IdentifySerialNo.GetStringValue();
             }
             // TCP/IP通信
-            if (connectionType == EGCCommunicationType.ETHERNET)
+            if (connectionType == EGCCommunicationType.TCPIP)
             {
                 return CommunicationSettings.IPAddress.GetStringValue();
             }
@@ -286,11 +286,11 @@ namespace Calvetix.GCDriver.GC2030Config
             {
                 // The primary injector resource is built fresh from line 1's vial and volume data
                 // on every call, so it always reflects the current modules.
-                return new UCResources(new DefaultValueConverter(), CreateVialVolumeData(ELineNo.LINE1));
+                return new UCResources(new DefaultValueConverter(), CreateVialVolumeData(ELineNo.Line1));
             }
             if (IDENTIFER_SEC_INJECTOR == identifer)
             {
-                return new UCResources(new DefaultValueConverter(), CreateVialVolumeData(ELineNo.LINE2));
+                return new UCResources(new DefaultValueConverter(), CreateVialVolumeData(ELineNo.Line2));
             }
 
             // An identifier not listed in GetIdentifiers gives null.
@@ -451,15 +451,15 @@ namespace Calvetix.GCDriver.GC2030Config
             // A heater matches only when both ports are equal and set. NOT_SET never matches, even
             // against NOT_SET. The first match wins if ports repeat.
             var heater = heaterModules.OfType<HeaterModuleConfig>()
-                 .FirstOrDefault(one => (one.Port.GetEnumValue() != HeaterPort.NOT_SET)
+                 .FirstOrDefault(one => (one.Port.GetEnumValue() != HeaterPort.None)
                                         && (one.Port.GetEnumValue() == injHeater.Port.GetEnumValue()));
             // Heaters of GENERAL purpose keep their own maximum temperature and are not tied to a
             // module.
-            if (null == heater || heater.Purpose.GetEnumValue() == HeaterUseType.GENERAL)
+            if (null == heater || heater.Purpose.GetEnumValue() == HeaterUseType.AddHeater)
             {
                 return; //ヒータが存在しない場合は何もしない
             }
-            string maxTempID = injHeater.Port.GetEnumValue() != HeaterPort.NOT_SET ? injHeater.MaxTemp.GetID() : string.Empty;
+            string maxTempID = injHeater.Port.GetEnumValue() != HeaterPort.None ? injHeater.MaxTemp.GetID() : string.Empty;
             // The heater's maximum temperature is tied to the module's MaxTemp ID, so the module's
             // limit governs it.
             heater.MaxTemp.SetModuleTempID(maxTempID);
@@ -475,13 +475,13 @@ namespace Calvetix.GCDriver.GC2030Config
             // Same matching rule as for injector heaters: both ports equal, set, and the heater
             // not GENERAL.
             var heater = heaterModules.OfType<HeaterModuleConfig>()
-                 .FirstOrDefault(one => (one.Port.GetEnumValue() != HeaterPort.NOT_SET)
+                 .FirstOrDefault(one => (one.Port.GetEnumValue() != HeaterPort.None)
                                         && (one.Port.GetEnumValue() == detHeater.Port.GetEnumValue()));
-            if (null == heater || heater.Purpose.GetEnumValue() == HeaterUseType.GENERAL)
+            if (null == heater || heater.Purpose.GetEnumValue() == HeaterUseType.AddHeater)
             {
                 return; //ヒータが存在しない場合は何もしない
             }
-            string maxTempID = detHeater.Port.GetEnumValue() != HeaterPort.NOT_SET ? detHeater.MaxTemp.GetID() : string.Empty;
+            string maxTempID = detHeater.Port.GetEnumValue() != HeaterPort.None ? detHeater.MaxTemp.GetID() : string.Empty;
             heater.MaxTemp.SetModuleTempID(maxTempID);
         }
 
@@ -494,13 +494,13 @@ namespace Calvetix.GCDriver.GC2030Config
         {
             // Same matching rule as for injector heaters, applied to the detector pre-heater slot.
             var heater = heaterModules.OfType<HeaterModuleConfig>()
-                 .FirstOrDefault(one => (one.Port.GetEnumValue() != HeaterPort.NOT_SET)
+                 .FirstOrDefault(one => (one.Port.GetEnumValue() != HeaterPort.None)
                                         && (one.Port.GetEnumValue() == detPreHeater.Port.GetEnumValue()));
-            if (null == heater || heater.Purpose.GetEnumValue() == HeaterUseType.GENERAL)
+            if (null == heater || heater.Purpose.GetEnumValue() == HeaterUseType.AddHeater)
             {
                 return; //ヒータが存在しない場合は何もしない
             }
-            string maxTempID = detPreHeater.Port.GetEnumValue() != HeaterPort.NOT_SET ? detPreHeater.MaxTemp.GetID() : string.Empty;
+            string maxTempID = detPreHeater.Port.GetEnumValue() != HeaterPort.None ? detPreHeater.MaxTemp.GetID() : string.Empty;
             heater.MaxTemp.SetModuleTempID(maxTempID);
         }
         #endregion
@@ -509,7 +509,7 @@ namespace Calvetix.GCDriver.GC2030Config
         public GCLineModuleConfigData GetLineConfigData(ELineNo lineNo)
         {
             // NOT_SET gives an empty line config with no modules instead of searching.
-            if (ELineNo.NOT_SET == lineNo)
+            if (ELineNo.NotInLine == lineNo)
             {
                 return new GCLineModuleConfigData(lineNo);
             }
@@ -533,7 +533,7 @@ namespace Calvetix.GCDriver.GC2030Config
             // A line is out of range when its numeric value exceeds NumberOfLines. For example,
             // with NumberOfLines 1, LINE2 gets data built with false.
             if (Modules.NumberOfLines.GetIntValue() < (int)lineNo
-                || ELineNo.NOT_SET == lineNo)
+                || ELineNo.NotInLine == lineNo)
             {
                 return new GC2030VialVolumeData(false);
             }
@@ -557,13 +557,13 @@ namespace Calvetix.GCDriver.GC2030Config
             // cases.
             bool disableVolumeInfo = gcZOptionalSettings.DisableVolumeCheckInNoAOC;
             if ((Modules.NumberOfLines.GetIntValue() < (int)lineNo)
-                || (ELineNo.NOT_SET == lineNo))
+                || (ELineNo.NotInLine == lineNo))
             {
                 // Fallback volume: 1.0 µL, range 0 to float.MaxValue. The two fallbacks differ
                 // only in the flag before the last one (false here, true when the line exists but
                 // has no auto-sampler).
                 var volumeData = new DoubleData(AutoSamplerModuleConfig.VOLUME_INFO_DATA_ID, AutoSamplerModuleConfig.VOLUME_INFO_DATA_ID,
-                                                1.0, unitString.Get(UnitStrings.Eid.UL), 0.0, float.MaxValue,
+                                                1.0, unitString.Get(UnitStrings.Eid.Unit_uL), 0.0, float.MaxValue,
                                                 DecimalPlacesService.DOUBLE_EPSILON, false, true);
                 return new GCVolumeInfo(volumeData, disableVolumeInfo);
             }
@@ -572,7 +572,7 @@ namespace Calvetix.GCDriver.GC2030Config
             if (null == aoc)
             {
                 var volumeData = new DoubleData(AutoSamplerModuleConfig.VOLUME_INFO_DATA_ID, AutoSamplerModuleConfig.VOLUME_INFO_DATA_ID,
-                                                1.0, unitString.Get(UnitStrings.Eid.UL), 0.0, float.MaxValue,
+                                                1.0, unitString.Get(UnitStrings.Eid.Unit_uL), 0.0, float.MaxValue,
                                                 DecimalPlacesService.DOUBLE_EPSILON, true, true);
                 return new GCVolumeInfo(volumeData, disableVolumeInfo);
             }
@@ -603,20 +603,20 @@ namespace Calvetix.GCDriver.GC2030Config
 
             var unit = this.GCInfo.UnitType.GetDisplayValue();
             //オーブン温度
-            var statusTraceIDOven = new GCZStatusTraceID(StatusDataID.Oven, SIGNAL_ID_OVEN);
+            var statusTraceIDOven = new GCZStatusTraceID(StatusDataID.OvenTemperature, SIGNAL_ID_OVEN);
             // The oven trace always takes startIndex itself. Injector traces follow with
             // consecutive indexes: with startIndex 0 the oven is 0 and line 1's injector traces
             // start at 1.
-            var statusTraceInfoOven = new GCZStatusTraceInfo(startIndex, TraceResource.AUX_OvenTemp, unitString.Get(UnitStrings.Eid.C_DEG), unit, statusTraceIDOven);
+            var statusTraceInfoOven = new GCZStatusTraceInfo(startIndex, TraceResource.AUX_OvenTemp, unitString.Get(UnitStrings.Eid.Unit_Celsius), unit, statusTraceIDOven);
             statusTraceInfoList.Add(statusTraceInfoOven);
 
-            GCLineModuleConfigData firstLineConfigData = GetLineConfigData(ELineNo.LINE1);
+            GCLineModuleConfigData firstLineConfigData = GetLineConfigData(ELineNo.Line1);
             // The next index is startIndex plus the traces added so far, so line 2 continues
             // directly after line 1 with no gaps.
             List<GCZStatusTraceInfo> firstInjStatusTraceList = firstLineConfigData.Inj.CreateStatusTraceInfoList(startIndex + statusTraceInfoList.Count(), unit, this.GCGeneral.PressUnitMax.PressUnit.GetDisplayValue());
             statusTraceInfoList.AddRange(firstInjStatusTraceList);
 
-            GCLineModuleConfigData secondLineConfigData = GetLineConfigData(ELineNo.LINE2);
+            GCLineModuleConfigData secondLineConfigData = GetLineConfigData(ELineNo.Line2);
             List<GCZStatusTraceInfo> secondInjStatusTraceList = secondLineConfigData.Inj.CreateStatusTraceInfoList(startIndex + statusTraceInfoList.Count(), unit, this.GCGeneral.PressUnitMax.PressUnit.GetDisplayValue());
             statusTraceInfoList.AddRange(secondInjStatusTraceList);
 
@@ -630,7 +630,7 @@ namespace Calvetix.GCDriver.GC2030Config
         /// <returns></returns>
         public bool CanStartRun()
         {
-            GCLineModuleConfigData firstLineConfigData = GetLineConfigData(ELineNo.LINE1);
+            GCLineModuleConfigData firstLineConfigData = GetLineConfigData(ELineNo.Line1);
             List<DetModuleConfig> availableDets = Modules.GCDets.GetAvailableDets();
             // A run can start only when line 1 is valid and at least one detector is available.
             // Line 2 is not checked.
@@ -676,7 +676,7 @@ namespace Calvetix.GCDriver.GC2030Config
     {
         // Every type other than ETHERNET, including unknown types, uses the serial identifier
         // here. GetAddressString returns empty for unknown types instead.
-        if (CommunicationSettings.CommunicationType.GetEnumValue() != EGCCommunicationType.ETHERNET)
+        if (CommunicationSettings.CommunicationType.GetEnumValue() != EGCCommunicationType.TCPIP)
         {
             return CommunicationSettings.IdentifySerialNo.GetStringValue();
         }
@@ -685,7 +685,7 @@ namespace Calvetix.GCDriver.GC2030Config
 
     public string GetConnectionID()
     {
-        string rawID = CommunicationSettings.CommunicationType.GetEnumValue() == EGCCommunicationType.ETHERNET
+        string rawID = CommunicationSettings.CommunicationType.GetEnumValue() == EGCCommunicationType.TCPIP
                         ? CommunicationSettings.IPAddress.GetStringValue() : CommunicationSettings.IdentifySerialNo.GetStringValue();
         var replacer = new PathInvalidCharReplacer();
         // The ID is made file-name-safe, so it may differ from the raw address.
@@ -705,7 +705,7 @@ namespace Calvetix.GCDriver.GC2030Config
         // traces, 4 gives NOT_SET and 3 reads element 2.
         if (chromTraceInfoList.Count() < traceNo)
         {
-            return DetNo.NOT_SET;
+            return DetNo.None;
         }
         GCZChromTraceID traceID = chromTraceInfoList[traceNo - 1].GetTraceID( );
         return traceID.GetDetID( );
@@ -727,15 +727,15 @@ namespace Calvetix.GCDriver.GC2030Config
     {
         // The incoming int is compared with the enum's numeric values. Anything other than LINE1
         // or LINE2 becomes NOT_SET.
-        if (lineNo == (int)ELineNo.LINE1)
+        if (lineNo == (int)ELineNo.Line1)
         {
-            return ELineNo.LINE1;
+            return ELineNo.Line1;
         }
-        if (lineNo == (int)ELineNo.LINE2)
+        if (lineNo == (int)ELineNo.Line2)
         {
-            return ELineNo.LINE2;
+            return ELineNo.Line2;
         }
-        return ELineNo.NOT_SET;
+        return ELineNo.NotInLine;
     }
 
     /// <summary>
@@ -747,16 +747,16 @@ namespace Calvetix.GCDriver.GC2030Config
         ELineNo hssConnectedLine = GetLineNo(hssConfig.GetLineNo());
         this.Modules.GCAutoSamplers.ExtHSS.LineNo.UpdateByEnum(hssConnectedLine);
 
-        this.Modules.GCAutoSamplers.ExtHSS.SetAPCNo(hssConfig.GetVialAPC(), EExtAPCPurpose.VIAL);
-        this.Modules.GCAutoSamplers.ExtHSS.SetAPCNo(hssConfig.GetDryPurgeAPC(), EExtAPCPurpose.DRY_PURGE);
+        this.Modules.GCAutoSamplers.ExtHSS.SetAPCNo(hssConfig.GetVialAPC(), EExtAPCPurpose.HSS_Vial);
+        this.Modules.GCAutoSamplers.ExtHSS.SetAPCNo(hssConfig.GetDryPurgeAPC(), EExtAPCPurpose.HSS_DryPurge);
 
         this.Modules.GCAutoSamplers.ExtHSS.EnableNeedleCheck.UpdateByBoolValue(hssConfig.IsNeedleCheckEnabled());
         this.Modules.GCAutoSamplers.ExtHSS.NeedleCheckPressure.UpdateByDoubleValue(hssConfig.GetNeedleCheckPressureKpa());
 
         // Every transfer-line type other than INSIDE, unknown values included, is stored as
         // OUTSIDE.
-        EHSSTransferLineType transferLineType = (hssConfig.GetTransferLineType() == EExtHSSTransferLineType.INSIDE) ?
-                                                EHSSTransferLineType.INSIDE : EHSSTransferLineType.OUTSIDE;
+        EHSSTransferLineType transferLineType = (hssConfig.GetTransferLineType() == EExtHSSTransferLineType.Normal) ?
+                                                EHSSTransferLineType.Normal : EHSSTransferLineType.Long;
         this.Modules.GCAutoSamplers.ExtHSS.TransferLineType.UpdateByEnum(transferLineType);
     }
 
@@ -775,7 +775,7 @@ namespace Calvetix.GCDriver.GC2030Config
                                                                     new GCZExpectedTraceDeviceID(),                   //デバイスID
                                                                     expectedTraceInfoList.Count() + 1,     //trace no.
                                                                     TraceResource.AUX_OvenTemp,          //tratceディスプレイ名
-                                                                unitString.Get(UnitStrings.Eid.C_DEG),         //単位
+                                                                unitString.Get(UnitStrings.Eid.Unit_Celsius),         //単位
                                                                 this.GCInfo.UnitType.GetDisplayValue());          //デバイス名
         expectedTraceInfoList.Add(ovenTempTrace);
 
@@ -783,7 +783,7 @@ namespace Calvetix.GCDriver.GC2030Config
         // its detector traces, which fixes the trace numbers that follow.
         foreach (ELineNo lineNo in Enum.GetValues(typeof(ELineNo)))
         {
-            if (ELineNo.NOT_SET == lineNo)
+            if (ELineNo.NotInLine == lineNo)
             {
                 continue;
             }
@@ -802,7 +802,7 @@ namespace Calvetix.GCDriver.GC2030Config
                                                                             new GCZExpectedTraceDeviceID(Modules.GCHeaters.HeaterSAT.Port.GetEnumValue()),           //デバイスID
                                                                             expectedTraceInfoList.Count() + 1,           //trace no.
                                                                     string.Format(TraceResource.AUX_InjTemp_FORMAT, Modules.GCHeaters.HeaterSAT.Name.GetStringValue()),           //tratceディスプレイ名
-                                                                        unitString.Get(UnitStrings.Eid.DEG_C),                 //単位
+                                                                        unitString.Get(UnitStrings.Eid.Unit_Celsius),                 //単位
                                                                         unitC        //デバイス名
                                                                         );
             expectedTraceInfoList.Add(heaterTempTrace);
@@ -817,12 +817,12 @@ namespace Calvetix.GCDriver.GC2030Config
             }
             // An APC used as the HSS vial or dry-purge APC gets no trace here, unless its port is
             // NOT_SET. An APC in any control mode other than PRESSURE or FLOW is skipped.
-            if (apc.Port.GetEnumValue() == FlowPort_General.NOT_SET
+            if (apc.Port.GetEnumValue() == FlowPort_General.None
                 || (Modules.GCAutoSamplers.ExtHSS.DryPurgeAPC.GetEnumValue() != apc.Port.GetEnumValue()
                 && Modules.GCAutoSamplers.ExtHSS.VialAPC.GetEnumValue() != apc.Port.GetEnumValue()))
             {
                 //制御モードによってはトレースを表示しない
-                if (apc.ControlMode.GetEnumValue() == AuxAPCControlMode.PRESSURE)
+                if (apc.ControlMode.GetEnumValue() == AuxAPCControlMode.Press)
                 {
                     GCZExpectedTraceInfo addFlowPressure = new GCZExpectedTraceInfo(GCZExpectedTraceInfo.ETraceType.AddFlowPressure,
                                                                                         new GCZExpectedTraceDeviceID(apc.Port.GetEnumValue()),                   //デバイスID
@@ -833,13 +833,13 @@ namespace Calvetix.GCDriver.GC2030Config
                                                                                                                               );
                     expectedTraceInfoList.Add(addFlowPressure);
                 }
-                else if (apc.ControlMode.GetEnumValue() == AuxAPCControlMode.FLOW)
+                else if (apc.ControlMode.GetEnumValue() == AuxAPCControlMode.Flow)
                 {
                     GCZExpectedTraceInfo addFlow = new GCZExpectedTraceInfo(GCZExpectedTraceInfo.ETraceType.AddFlow,
                                                                                         new GCZExpectedTraceDeviceID(apc.Port.GetEnumValue()),                   //デバイスID
                                                                                         expectedTraceInfoList.Count() + 1,           //trace no.
                                                                                 string.Format(TraceResource.AUX_AddFlow_FORMAT, apc.Name.GetStringValue()),           //tratceディスプレイ名
-                                                                                unitString.Get(UnitStrings.Eid.ML),                 //単位
+                                                                                unitString.Get(UnitStrings.Eid.Unit_mL_min),                 //単位
                                                                                 this.GCInfo.UnitType.GetDisplayValue()        //デバイス名
                                                                                                                                 );
                     expectedTraceInfoList.Add(addFlow);
@@ -860,35 +860,35 @@ namespace Calvetix.GCDriver.GC2030Config
         }
         var unitString = new UnitStrings( );
         // Any line other than LINE1 is labelled 2 in the display names.
-        int lineFlg = (lineNo == ELineNo.LINE1) ? 1 : 2;
+        int lineFlg = (lineNo == ELineNo.Line1) ? 1 : 2;
         string injName = inj.Name.GetStringValue();
         string unit = this.GCInfo.UnitType.GetDisplayValue();
 
         //インジェクタ温調
-        if (HeaterPort.NOT_SET != inj.Heater.Port.GetEnumValue())
+        if (HeaterPort.None != inj.Heater.Port.GetEnumValue())
         {
             GCZExpectedTraceInfo injTempTrace = new GCZExpectedTraceInfo(GCZExpectedTraceInfo.ETraceType.InjTemp,
                                                                             new GCZExpectedTraceDeviceID(lineNo, inj.InjPortNo.GetEnumValue()),           //デバイスID
                                                                             expectedInfoFactoryList.Count() + 1,     //trace no.
                                                                     string.Format(TraceResource.AUX_InjTemp_FORMAT, injName),  //tratceディスプレイ名
-                                                                        unitString.Get(UnitStrings.Eid.C_DEG),          //単位
+                                                                        unitString.Get(UnitStrings.Eid.Unit_Celsius),          //単位
                                                                         unit);     //デバイス名
             expectedInfoFactoryList.Add(injTempTrace);
         }
         //キャリアガス流量
-        if (CARPort.NOT_SET != inj.InjFlowCtrl.FlowPort.GetEnumValue())
+        if (CARPort.None != inj.InjFlowCtrl.FlowPort.GetEnumValue())
         {
             GCZExpectedTraceInfo carFlowTrace = new GCZExpectedTraceInfo(GCZExpectedTraceInfo.ETraceType.CarrierGasFlow,
                                                                                 new GCZExpectedTraceDeviceID(lineNo, inj.InjPortNo.GetEnumValue()),           //デバイスID
                                                                                 expectedInfoFactoryList.Count() + 1,     //trace no.
                                                                         string.Format(TraceResource.AUX_CarFlow_FORMAT, lineFlg),  //tratceディスプレイ名
-                                                                            unitString.Get(UnitStrings.Eid.ML),          //単位
+                                                                            unitString.Get(UnitStrings.Eid.Unit_mL_min),          //単位
                                                                             unit);     //デバイス名
             expectedInfoFactoryList.Add(carFlowTrace);
         }
         //キャリアガス圧力
-        if (CARPort.NOT_SET != inj.InjFlowCtrl.FlowPort.GetEnumValue()
-            && InjUnitTypeList.SPLIT_SPLITLESS_TJ != inj.UnitType.GetEnumValue())
+        if (CARPort.None != inj.InjFlowCtrl.FlowPort.GetEnumValue()
+            && Inj_ID.SPL != inj.UnitType.GetEnumValue())
         {
             GCZExpectedTraceInfo carPressureTrace = new GCZExpectedTraceInfo(GCZExpectedTraceInfo.ETraceType.CarrierGasPressure,
                                                                                 new GCZExpectedTraceDeviceID(lineNo, inj.InjPortNo.GetEnumValue()),           //デバイスID
@@ -903,7 +903,7 @@ namespace Calvetix.GCDriver.GC2030Config
                                                                                 new GCZExpectedTraceDeviceID(lineNo, inj.InjPortNo.GetEnumValue()),           //デバイスID
                                                                                 expectedInfoFactoryList.Count() + 1,     //trace no.
                                                                         string.Format(TraceResource.AUX_InjLinearVerocity_FORMAT, lineFlg),  //tratceディスプレイ名
-                                                                        unitString.Get(UnitStrings.Eid.M_PER_SEC),          //単位
+                                                                        unitString.Get(UnitStrings.Eid.Unit_cm_s),          //単位
                                                                         unit);     //デバイス名
         expectedInfoFactoryList.Add(linearVelocityTrace);
         //カラム流量
@@ -911,7 +911,7 @@ namespace Calvetix.GCDriver.GC2030Config
                                                                                 new GCZExpectedTraceDeviceID(lineNo, inj.InjPortNo.GetEnumValue()),           //デバイスID
                                                                                 expectedInfoFactoryList.Count() + 1,     //trace no.
                                                                                 string.Format(TraceResource.AUX_CarColumnFlow_FORMAT, lineFlg),  //tratceディスプレイ名
-                                                                        unitString.Get(UnitStrings.Eid.ML),          //単位
+                                                                        unitString.Get(UnitStrings.Eid.Unit_mL_min),          //単位
                                                                         unit);     //デバイス名
         expectedInfoFactoryList.Add(injColFlowTrace);
         //スプリット排気流量
@@ -919,20 +919,20 @@ namespace Calvetix.GCDriver.GC2030Config
                                                                                 new GCZExpectedTraceDeviceID(lineNo, inj.InjPortNo.GetEnumValue()),           //デバイスID
                                                                                 expectedInfoFactoryList.Count() + 1,     //trace no.
                                                                                 string.Format(TraceResource.AUX_InjPurgeFlow_FORMAT, lineFlg),  //tratceディスプレイ名
-                                                                                unitString.Get(UnitStrings.Eid.ML),          //単位
+                                                                                unitString.Get(UnitStrings.Eid.Unit_mL_min),          //単位
                                                                                 unit);     //デバイス名
         expectedInfoFactoryList.Add(injPurgeFlowTrace);
         //リファレンスフロー 
-        if (CARPort.NOT_SET != inj.InjFlowCtrl.FlowPort.GetEnumValue()
-            && InjUnitTypeList.SPLIT_SPLITLESS_TJ == inj.UnitType.GetEnumValue()
-            && DualMode.NOT_USE == inj.InjDualMode.GetEnumValue()
+        if (CARPort.None != inj.InjFlowCtrl.FlowPort.GetEnumValue()
+            && Inj_ID.SPL == inj.UnitType.GetEnumValue()
+            && DualMode.SingleL == inj.InjDualMode.GetEnumValue()
             )
         {
             GCZExpectedTraceInfo injColFlowLVLiTrace = new GCZExpectedTraceInfo(GCZExpectedTraceInfo.ETraceType.InjReferenceFlow,
                                                                                     new GCZExpectedTraceDeviceID(lineNo, inj.InjPortNo.GetEnumValue()),           //デバイスID
                                                                                     expectedInfoFactoryList.Count() + 1,     //trace no.
                                                                                 string.Format(TraceResource.AUX_InjReferenceFlow_FORMAT, lineFlg),  //tratceディスプレイ名
-                                                                                unitString.Get(UnitStrings.Eid.ML),          //単位
+                                                                                unitString.Get(UnitStrings.Eid.Unit_mL_min),          //単位
                                                                                 unit);     //デバイス名
             expectedInfoFactoryList.Add(injColFlowLVLiTrace);
         }
@@ -962,67 +962,67 @@ namespace Calvetix.GCDriver.GC2030Config
             //メークアップ流量
             if (Det_ID.FID == det.UnitType.GetEnumValue()
                 || Det_ID.FPD == det.UnitType.GetEnumValue()
-                || Det_ID.FPD3FLAME == det.UnitType.GetEnumValue()
-                || Det_ID.FPD3LAME == det.UnitType.GetEnumValue()
+                || Det_ID.FID == det.UnitType.GetEnumValue()
+                || Det_ID.FTD == det.UnitType.GetEnumValue()
                 )
             {
                 GCZExpectedTraceInfo detMakeUpFlowTrace = new GCZExpectedTraceInfo(GCZExpectedTraceInfo.ETraceType.DetMakeupFlow,
                                                                         new GCZExpectedTraceDeviceID(det.LineNo.GetEnumValue(), det.Port.GetEnumValue()),           //デバイスID
                                                                         expectedInfoFactoryList.Count() + 1,     //trace no.
                                                                     string.Format(TraceResource.AUX_DetMakeup_FORMAT, detName),  //tratceディスプレイ名
-                                                                        unitString.Get(UnitStrings.Eid.ML),          //単位
+                                                                        unitString.Get(UnitStrings.Eid.Unit_mL_min),          //単位
                                                                         this.GCInfo.UnitType.GetDisplayValue());     //デバイス名
                 expectedInfoFactoryList.Add(detMakeUpFlowTrace);
             }
 
             //リファレンスフロー(Shared時は出力する)
 
-            if (Det_ID.FID == det.UnitType.GetEnumValue() && FlowUnitType.SHARED == det.Flow.APCType.GetEnumValue())
+            if (Det_ID.FID == det.UnitType.GetEnumValue() && FlowUnitType.DAPC_FID == det.Flow.APCType.GetEnumValue())
             {
                 GCZExpectedTraceInfo detReferenceFlowTrace = new GCZExpectedTraceInfo(GCZExpectedTraceInfo.ETraceType.DetReferenceFlow,
                                                                         new GCZExpectedTraceDeviceID(det.LineNo.GetEnumValue(), det.Port.GetEnumValue()),           //デバイスID
                                                                         expectedInfoFactoryList.Count() + 1,     //trace no.
                                                                         string.Format(TraceResource.AUX_DetReferenceFlow, detName),  //tratceディスプレイ名
-                                                                        unitString.Get(UnitStrings.Eid.ML),          //単位
+                                                                        unitString.Get(UnitStrings.Eid.Unit_mL_min),          //単位
                                                                         this.GCInfo.UnitType.GetDisplayValue());     //デバイス名
                 expectedInfoFactoryList.Add(detReferenceFlowTrace);
             }
             //H2流量
             if (Det_ID.FPD == det.UnitType.GetEnumValue()
-                || Det_ID.FPD3FLAME == det.UnitType.GetEnumValue()
-                || Det_ID.NPD == det.UnitType.GetEnumValue()
+                || Det_ID.FID == det.UnitType.GetEnumValue()
+                || Det_ID.FTD == det.UnitType.GetEnumValue()
                 )
             {
                 GCZExpectedTraceInfo detH2FlowTrace = new GCZExpectedTraceInfo(GCZExpectedTraceInfo.ETraceType.DetH2Flow,
                                                                         new GCZExpectedTraceDeviceID(det.LineNo.GetEnumValue(), det.Port.GetEnumValue()),           //デバイスID
                                                                         expectedInfoFactoryList.Count() + 1,     //trace no.
                                                                         string.Format(TraceResource.AUX_DetH2Flow_FORMAT, detName),  //tratceディスプレイ名
-                                                                        unitString.Get(UnitStrings.Eid.ML),          //単位
+                                                                        unitString.Get(UnitStrings.Eid.Unit_mL_min),          //単位
                                                                         this.GCInfo.UnitType.GetDisplayValue());     //デバイス名
                 expectedInfoFactoryList.Add(detH2FlowTrace);
             }
             //空気流量
             if (Det_ID.FPD == det.UnitType.GetEnumValue()
-                || Det_ID.FPD3FLAME == det.UnitType.GetEnumValue()
-                || Det_ID.NPD == det.UnitType.GetEnumValue()
+                || Det_ID.FID == det.UnitType.GetEnumValue()
+                || Det_ID.FTD == det.UnitType.GetEnumValue()
                 )
             {
                 GCZExpectedTraceInfo detAirFlowTrace = new GCZExpectedTraceInfo(GCZExpectedTraceInfo.ETraceType.DetAirFlow,
                                                                         new GCZExpectedTraceDeviceID(det.LineNo.GetEnumValue(), det.Port.GetEnumValue()),           //デバイスID
                                                                         expectedInfoFactoryList.Count() + 1,     //trace no.
                                                                         string.Format(TraceResource.AUX_DetAirFlow_FORMAT, detName),  //tratceディスプレイ名
-                                                                        unitString.Get(UnitStrings.Eid.ML),          //単位
+                                                                        unitString.Get(UnitStrings.Eid.Unit_mL_min),          //単位
                                                                         this.GCInfo.UnitType.GetDisplayValue());     //デバイス名
                 expectedInfoFactoryList.Add(detAirFlowTrace);
             }
             //排気流量
-            if (Det_ID.HDD == det.UnitType.GetEnumValue())
+            if (Det_ID.BID == det.UnitType.GetEnumValue())
             {
                 GCZExpectedTraceInfo detDischargeGasFlow = new GCZExpectedTraceInfo(GCZExpectedTraceInfo.ETraceType.DetDischargeGasFlow,
                                                                         new GCZExpectedTraceDeviceID(det.LineNo.GetEnumValue(), det.Port.GetEnumValue()),           //デバイスID
                                                                         expectedInfoFactoryList.Count() + 1,     //trace no.
                                                                         string.Format(TraceResource.AUX_DetDischargeFlow_FORMAT, detName),  //tratceディスプレイ名
-                                                                        unitString.Get(UnitStrings.Eid.ML),          //単位
+                                                                        unitString.Get(UnitStrings.Eid.Unit_mL_min),          //単位
                                                                         this.GCInfo.UnitType.GetDisplayValue());     //デバイス名
                 expectedInfoFactoryList.Add(detDischargeGasFlow);
             }
@@ -1033,7 +1033,7 @@ namespace Calvetix.GCDriver.GC2030Config
                                                                         new GCZExpectedTraceDeviceID(det.LineNo.GetEnumValue(), det.Port.GetEnumValue()),           //デバイスID
                                                                         expectedInfoFactoryList.Count() + 1,     //trace no.
                                                                         string.Format(TraceResource.AUX_DetEcdGasFlow_FORMAT, detName),  //tratceディスプレイ名
-                                                                        unitString.Get(UnitStrings.Eid.ML),          //単位
+                                                                        unitString.Get(UnitStrings.Eid.Unit_mL_min),          //単位
                                                                         this.GCInfo.UnitType.GetDisplayValue());     //デバイス名
                 expectedInfoFactoryList.Add(detEcdGasFlow);
             }
@@ -1106,7 +1106,7 @@ namespace Calvetix.GCDriver.GC2030Config
             }
             // The oven entry is always present, with NA as its line, and the ID is used for all
             // three name fields.
-            infos.Add(new GCModuleInfo(EGCModuleLine.NA, GCModuleInfoIDs.GC_SYSTEM_OVEN, GCModuleInfoIDs.GC_SYSTEM_OVEN, GCModuleInfoIDs.GC_SYSTEM_OVEN,
+            infos.Add(new GCModuleInfo(EGCModuleLine.Shared, GCModuleInfoIDs.GC_SYSTEM_OVEN, GCModuleInfoIDs.GC_SYSTEM_OVEN, GCModuleInfoIDs.GC_SYSTEM_OVEN,
                       true, false, false, new List<string>(), ovenSignalNos));
 
 
@@ -1115,7 +1115,7 @@ namespace Calvetix.GCDriver.GC2030Config
             foreach (var one in this.Modules.GCInjs.GetInjs().Where(inj => inj.IsUsing()))
             {
                 // Every line other than LINE2, NOT_SET included, is reported as LINE1.
-                EGCModuleLine gCModuleLine = one.LineNo.GetEnumValue() == ELineNo.LINE2 ? EGCModuleLine.LINE2 : EGCModuleLine.LINE1;
+                EGCModuleLine gCModuleLine = one.LineNo.GetEnumValue() == ELineNo.Line2 ? EGCModuleLine.Line2 : EGCModuleLine.Line1;
                 // Status traces are linked to the injector by port number.
                 var statusTraces = statusTraceList.Where(oneInfo => (oneInfo.GetTraceID().GetInjID() == one.InjPortNo.GetEnumValue()));
                 var statusSignalNos = new List<string>();
@@ -1131,18 +1131,18 @@ namespace Calvetix.GCDriver.GC2030Config
                 infos.Add(new GCModuleInfo(gCModuleLine, logicalID, unitType, deviceName,
                                            false, false, false, new List<string>(), statusSignalNos));
                 //インジェクタのカラム冷却ファンがあれば追加
-                EGCModuleLine gcModuleLine = one.LineNo.GetEnumValue() == ELineNo.LINE2 ? EGCModuleLine.LINE2 : EGCModuleLine.LINE1;
+                EGCModuleLine gcModuleLine = one.LineNo.GetEnumValue() == ELineNo.Line2 ? EGCModuleLine.Line2 : EGCModuleLine.Line1;
                 // Column entries are added only for the sides the injector enables; their IDs
                 // match the column categories that Find accepts.
                 if (one.EnableLColumn())
                 {
-                    var columnID = one.LineNo.GetEnumValue() == ELineNo.LINE2 ? GCModuleInfoIDs.LINE2_COLUMN_L : GCModuleInfoIDs.LINE1_COLUMN_L;
+                    var columnID = one.LineNo.GetEnumValue() == ELineNo.Line2 ? GCModuleInfoIDs.LINE2_COLUMN_L : GCModuleInfoIDs.LINE1_COLUMN_L;
                     infos.Add(new GCModuleInfo(gcModuleLine, columnID, columnID, columnID,
                                                false, false, false, new List<string>(), new List<string>()));
                 }
                 if (one.EnableRColumn())
                 {
-                    var columnID = one.LineNo.GetEnumValue() == ELineNo.LINE2 ? GCModuleInfoIDs.LINE2_COLUMN_R : GCModuleInfoIDs.LINE1_COLUMN_R;
+                    var columnID = one.LineNo.GetEnumValue() == ELineNo.Line2 ? GCModuleInfoIDs.LINE2_COLUMN_R : GCModuleInfoIDs.LINE1_COLUMN_R;
                     infos.Add(new GCModuleInfo(gcModuleLine, columnID, columnID, columnID,
                                                false, false, false, new List<string>(), new List<string>()));
                 }
@@ -1150,7 +1150,7 @@ namespace Calvetix.GCDriver.GC2030Config
             //Det
             foreach (var one in this.Modules.GCDets.GetDets().Where(det => det.IsUsing()))
             {
-                EGCModuleLine gCModuleLine = one.LineNo.GetEnumValue() == ELineNo.LINE2 ? EGCModuleLine.LINE2 : EGCModuleLine.LINE1;
+                EGCModuleLine gCModuleLine = one.LineNo.GetEnumValue() == ELineNo.Line2 ? EGCModuleLine.Line2 : EGCModuleLine.Line1;
                 // Chromatogram traces are linked to the detector by port.
                 var chromTraces = chromTraceList.Where(oneInfo => (oneInfo.GetTraceID().GetDetID() == one.Port.GetEnumValue()));
                 var chromSignalNos = new List<string>();
@@ -1169,7 +1169,7 @@ namespace Calvetix.GCDriver.GC2030Config
             //AOC
             foreach (var one in this.Modules.GCAutoSamplers.GetAOCs().Where(aoc => aoc.IsAvailableModule()))
             {
-                EGCModuleLine gCModuleLine = one.LineNo.GetEnumValue() == ELineNo.LINE2 ? EGCModuleLine.LINE2 : EGCModuleLine.LINE1;
+                EGCModuleLine gCModuleLine = one.LineNo.GetEnumValue() == ELineNo.Line2 ? EGCModuleLine.Line2 : EGCModuleLine.Line1;
 
                 var logicalID = gcmoduleIDs.CreateAOCLogicalDeviceID(one.AOCInfo.UnitType.GetEnumValue());
                 var unitType = one.AOCInfo.UnitType.GetEnumValue().ToString();
@@ -1181,7 +1181,7 @@ namespace Calvetix.GCDriver.GC2030Config
             //AFT
             foreach (var one in this.Modules.GCAFTs.GetAfts().Where(aft => aft.IsUsing()))
             {
-                EGCModuleLine gCModuleLine = one.LineNo.GetEnumValue() == ELineNo.LINE2 ? EGCModuleLine.LINE2 : EGCModuleLine.LINE1;
+                EGCModuleLine gCModuleLine = one.LineNo.GetEnumValue() == ELineNo.Line2 ? EGCModuleLine.Line2 : EGCModuleLine.Line1;
 
                 var logicalID = gcmoduleIDs.CreateAFTLogicalDeviceID(one.AFTNo.GetEnumValue());
                 var unitType = one.UnitType.GetEnumValue().ToString();
@@ -1195,7 +1195,7 @@ namespace Calvetix.GCDriver.GC2030Config
                 var logicalID = gcmoduleIDs.CreateHeaterLogicalDeviceID(one.Port.GetEnumValue());
                 var unitType = one.UnitType.GetEnumValue().ToString();
                 var deviceName = one.Name.GetStringValue();
-                infos.Add(new GCModuleInfo(EGCModuleLine.NA, logicalID, unitType, deviceName,
+                infos.Add(new GCModuleInfo(EGCModuleLine.Shared, logicalID, unitType, deviceName,
                                     false, false, false, new List<string>(), new List<string>()));
             }
             //APC
@@ -1204,7 +1204,7 @@ namespace Calvetix.GCDriver.GC2030Config
                 var logicalID = gcmoduleIDs.CreateAPCLogicalDeviceID(one.Port.GetEnumValue());
                 var unitType = one.UnitType.GetEnumValue().ToString();
                 var deviceName = one.Name.GetStringValue();
-                infos.Add(new GCModuleInfo(EGCModuleLine.NA, logicalID, unitType, deviceName,
+                infos.Add(new GCModuleInfo(EGCModuleLine.Shared, logicalID, unitType, deviceName,
                                     false, false, false, new List<string>(), new List<string>()));
             }
 
@@ -1234,8 +1234,8 @@ namespace Calvetix.GCDriver.GC2030Config
                                                        digit, sampler.DefaultVolume.GetUnitString());
 
                 // Keys other than LINE1 and LINE2 are reported as NA.
-                EGCModuleLine eGCModuleLine = one.Key == ELineNo.LINE1 ? EGCModuleLine.LINE1
-                                              : one.Key == ELineNo.LINE2 ? EGCModuleLine.LINE2 : EGCModuleLine.NA;
+                EGCModuleLine eGCModuleLine = one.Key == ELineNo.Line1 ? EGCModuleLine.Line1
+                                              : one.Key == ELineNo.Line2 ? EGCModuleLine.Line2 : EGCModuleLine.Shared;
 
                 var injInfo = new GCInjectorInfo(eGCModuleLine, one.Value, posInfo, volInfo);
                 rtnD.Add(injInfo);

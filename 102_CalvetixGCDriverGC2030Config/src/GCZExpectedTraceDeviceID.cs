@@ -84,7 +84,7 @@ namespace Calvetix.GCDriver.GC2030Config
         /// </summary>
         public string ToIDString()
         {
-            if (_lineNo != ELineNo.None)
+            if (_lineNo != ELineNo.NotInLine)
             {
                 StringBuilder sb = new StringBuilder();
                 sb.Append(_lineNo.ToString());
@@ -108,12 +108,12 @@ namespace Calvetix.GCDriver.GC2030Config
             {
                 // Without a line, the flow port is used before the heater port; if neither is set
                 // the result is an empty string.
-                if (_apcNo != FlowPort_General.NONE)
+                if (_apcNo != FlowPort_General.None)
                 {
                     return _apcNo.ToString();
                 }
 
-                else if (_heaterNo != HeaterPort.NONE)
+                else if (_heaterNo != HeaterPort.None)
                 {
                     return _heaterNo.ToString();
                 }

@@ -9,7 +9,7 @@ using Calvetix.GCUCInformation;
 using Calvetix.GCDriver.GC2030Definitions;
 using Calvetix.TalleDex.GC2Def;
 using Calvetix.TalleDex.DALTENIX.DataClass;
-using Calvetix.TalleDex.DALTENIX.GCDevice.Z.GCAcquiredData;
+using static Calvetix.TalleDex.DALTENIX.GCDevice.Z.GCAcquiredData;
 using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.GCInfrastructureServices;
 using Calvetix.GCDriver.GCDriverExtension;
@@ -173,7 +173,7 @@ namespace Calvetix.GCDriver.GC2030Config
 		private int GetAssociationNo()
 		{
 			if (!this._isDual) return -1;
-			if (this._traceID.GetLineNo() == ELineNo.二系統)
+			if (this._traceID.GetLineNo() == ELineNo.Line2)
 				return 1;
 			else
 				return 0;
@@ -298,7 +298,7 @@ namespace Calvetix.GCDriver.GC2030Config
 			List<IModuleConfig> results = new List<IModuleConfig>();
 			inLines.ForEach((one) => { results.Add(one); });
 
-			if (lineNo == ELineNo.LineNullValue)
+			if (lineNo == ELineNo.NotInLine)
 			{
 				var other = cofigs.FindAll(
 					(one) => { return !(one is ILineModuleConfig); });
@@ -338,7 +338,7 @@ namespace Calvetix.GCDriver.GC2030Config
 		{
 			GCZGeneralConfig gcConfig;
 			ncbm3Config.GetGCConfig(out gcConfig);
-			var number = gcConfig.LineInfo.ExistLine(LineNo.二系統) ? 2 : 1;
+			var number = gcConfig.LineInfo.ExistLine(LineNo.Line2) ? 2 : 1;
 			this.NumberOfLines.UpdateByIntValue(number);
 
 			this.GCInjs.UpdateBy(ncbm3Config);
@@ -356,26 +356,26 @@ namespace Calvetix.GCDriver.GC2030Config
 
 			lineInfo.Line1Item.LineExist = true;
 			lineInfo.Line1Item.AutoSampler =
-				this.GCAutoSamplers.CreateNCBMLineInfo(ELineNo.一系統);
+				this.GCAutoSamplers.CreateNCBMLineInfo(ELineNo.Line1);
 			lineInfo.Line1Item.Inj =
-				this.GCInjs.CreateNCBMLineInfo(ELineNo.一系統);
+				this.GCInjs.CreateNCBMLineInfo(ELineNo.Line1);
 			lineInfo.Line1Item.Det =
-				this.GCDets.CreateNCBMLineInfo(ELineNo.一系統);
+				this.GCDets.CreateNCBMLineInfo(ELineNo.Line1);
 			lineInfo.Line1Item.AFT =
-				this.GCAFTs.CreateNCBMLineInfo(ELineNo.一系統);
+				this.GCAFTs.CreateNCBMLineInfo(ELineNo.Line1);
 
 			lineInfo.Line2Item.LineExist =
 				(this.NumberOfLines.GetIntValue() == 2);
 			if (lineInfo.Line2Item.LineExist)
 			{
 				lineInfo.Line2Item.AutoSampler =
-					this.GCAutoSamplers.CreateNCBMLineInfo(ELineNo.二系統);
+					this.GCAutoSamplers.CreateNCBMLineInfo(ELineNo.Line2);
 				lineInfo.Line2Item.Inj =
-					this.GCInjs.CreateNCBMLineInfo(ELineNo.二系統);
+					this.GCInjs.CreateNCBMLineInfo(ELineNo.Line2);
 				lineInfo.Line2Item.Det =
-					this.GCDets.CreateNCBMLineInfo(ELineNo.二系統);
+					this.GCDets.CreateNCBMLineInfo(ELineNo.Line2);
 				lineInfo.Line2Item.AFT =
-					this.GCAFTs.CreateNCBMLineInfo(ELineNo.二系統);
+					this.GCAFTs.CreateNCBMLineInfo(ELineNo.Line2);
 			}
 
 			lineInfo.AddHeater = this.GCHeaters.CreateNCBMLineInfo();
@@ -428,7 +428,7 @@ namespace Calvetix.GCDriver.GC2030Config
 				//通常通らない
 				return null;
 
-			var noLineStr = ELineNo.LineNullValue.ToString();
+			var noLineStr = ELineNo.NotInLine.ToString();
 
 			var is2DControlModeThread = new_CtrlMode_AOCM.GetValue() != noLineStr;
 			var is2DControlModeSystem = new_CtrlMode_AOCS.GetValue() != noLineStr;
@@ -444,7 +444,7 @@ namespace Calvetix.GCDriver.GC2030Config
 
 			var isAOC202Valid = new_AOC20LineNo.GetValue() != noLineStr;
 			var isAOC20sValid = new_AOC20sLineNo.GetValue() != noLineStr;
-			var line2Str = ELineNo.二系統.ToString();
+			var line2Str = ELineNo.Line2.ToString();
 			bool isUsingLine2 = new_AOC20LineNo.GetValue() == line2Str ||
 				new_AOC20sLineNo.GetValue() == line2Str ||
 				new_CtrlMode_AOCM.GetValue() == line2Str ||
@@ -531,7 +531,7 @@ namespace Calvetix.GCDriver.GC2030Config
 		/// <summary>有効か</summary>
 		public bool IsValid()
 		{
-			return this._statusID != StatusDataID.NotUsed;
+			return this._statusID != StatusDataID.None;
 		}
 
 		public StatusDataID GetStatusID()
@@ -558,13 +558,13 @@ namespace Calvetix.GCDriver.GC2030Config
 		public string ToIDString()
 		{
 			StringBuilder id = new StringBuilder();
-			if (this._lineNo != ELineNo.LineNullValue)
+			if (this._lineNo != ELineNo.NotInLine)
 			{
 				id.Append(this._lineNo);
 				id.Append("_");
 			}
 
-			if (this._injNo != TalleDex.GC2Def.InjNo.InjNullValue)
+			if (this._injNo != TalleDex.GC2Def.InjNo.None)
 			{
 				id.Append(this._injNo);
 				id.Append("_");
@@ -575,12 +575,12 @@ namespace Calvetix.GCDriver.GC2030Config
 
 		public bool IsOven()
 		{
-			return this._statusID == StatusDataID.Oven;
+			return this._statusID == StatusDataID.OvenTemperature;
 		}
 
 		public bool IsInjPressure()
 		{
-			return this._statusID == StatusDataID.Pressure;
+			return this._statusID == StatusDataID.InjPressure;
 		}
 	}
 	#endregion
@@ -631,7 +631,7 @@ namespace Calvetix.GCDriver.GC2030Config
 		/// <summary>NCBM3Zデータから必要な情報をアップデート</summary>
 		internal void UpdateBy(GCZGeneralConfig gcConfig)
 		{
-			var enableOven = (gcConfig.CRG & CRGInst.Oven) == CRGInst.Oven;
+			var enableOven = (gcConfig.CRG & CRGInst.ColumnOven) == CRGInst.ColumnOven;
 			this.EnableOvenCRG.UpdateByBoolValue(enableOven);
 			var enableInj2 = (gcConfig.CRG & CRGInst.INJ2) == CRGInst.INJ2;
 			this.EnableInj2CRG.UpdateByBoolValue(enableInj2);
@@ -650,7 +650,7 @@ namespace Calvetix.GCDriver.GC2030Config
 			}
 			if (this.EnableOvenCRG.GetBoolValue())
 			{
-				inst = inst | CRGInst.Oven;
+				inst = inst | CRGInst.ColumnOven;
 			}
 			//設定状態構成
 			gcConfig.CRG = inst;

@@ -76,7 +76,7 @@ namespace Calvetix.GCDriver.GC2030Config
             IValueString lineNoStrValue =
                  candidateRelatedValues.FirstOrDefault(one => (one.GetID() == _lineNoID)) as IValueString;
             // ラインNo情報が見つからない、またはラインNoが"なし"の場合は常に"OK"
-            if (lineNoStrValue == null || lineNoStrValue.GetValue() == ELineNo.None.ToString())
+            if (lineNoStrValue == null || lineNoStrValue.GetValue() == ELineNo.NotInLine.ToString())
             {
                 // A missing line number value counts the same as line "None", and both skip the
                 // check.

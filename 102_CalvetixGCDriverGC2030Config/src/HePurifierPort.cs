@@ -21,20 +21,20 @@ namespace Calvetix.GCDriver.GC2030Config
         /// キャリアガス流路NoとHePort
         /// </summary>
         private Dictionary<CARPort, HPC> _carNoHPCTable = new Dictionary<CARPort, HPC>(){
-			{ CARPort.Inj1, HPC.HPC1_INJ1 },
-			{ CARPort.Inj2, HPC.HPC2_INJ2 },
-			{ CARPort.Inj3, HPC.HPC3_INJ3 },
-			{ CARPort.Inj4, HPC.HPC4_INJ4 },			
+			{ CARPort.Car1, HPC.CAR1 },
+			{ CARPort.Car2, HPC.CAR2 },
+			{ CARPort.Car3, HPC.CAR3 },
+			{ CARPort.Car4, HPC.CAR4 },			
 		};
 
         /// <summary>
         /// 検出器APCとHePort
         /// </summary>
         private Dictionary<DetAPCNo, HPC> _detNoHPCTable = new Dictionary<DetAPCNo, HPC>(){
-			{ DetAPCNo.Apc1, HPC.HPC5_DET1 },
-			{ DetAPCNo.Apc2, HPC.HPC6_DET2 },
-			{ DetAPCNo.Apc3, HPC.HPC7_DET3 },
-			{ DetAPCNo.Apc4, HPC.HPC8_DET4 }			
+			{ DetAPCNo.DetAPC1, HPC.DETAPC1 },
+			{ DetAPCNo.DetAPC2, HPC.DETAPC2 },
+			{ DetAPCNo.DetAPC3, HPC.DETAPC3 },
+			{ DetAPCNo.DetAPC4, HPC.DETAPC4 }			
 		};
 
         /// <summary>
@@ -89,9 +89,9 @@ namespace Calvetix.GCDriver.GC2030Config
             //表示用辞書
             Dictionary<HPC, string> displayTable = new Dictionary<HPC, string>();
             //「なし」の項目は無条件で追加
-            string noneDisplay = _provider.Get(typeof(HPC).Name, HPC.None.ToString());
+            string noneDisplay = _provider.Get(typeof(HPC).Name, HPC.NoUse.ToString());
             // "None" is always offered as a choice, even when no injector or detector is in use.
-            displayTable.Add(HPC.None, noneDisplay);
+            displayTable.Add(HPC.NoUse, noneDisplay);
             //HePort表示値作成処理（全注入口、全検出器検出器）
             //キャリアガス流路
             foreach (InjModuleConfig injModuleConfig in injModules.OfType<InjModuleConfig>().OrderBy(one => one.InjFlowCtrl.FlowPort.GetEnumValue()))

@@ -1,11 +1,9 @@
 using Calvetix.GCDriver.GC2030Config;
 using Calvetix.GCDriver.GC2030Definitions;
 using Calvetix.GCGenericData;
-using Calvetix.GCInfrastructureServices.Data;
 using Calvetix.GCKeyValueMetaData;
 using Calvetix.GCUCDriverDomain;
 using Calvetix.GCUCInformation;
-using Calvetix.GCUCInformation.Resources;
 using Calvetix.TalleDex.GC2Def;
 using Calvetix.TalleDex.DALTENIX.DataClass;
 using System.Collections.Generic;
@@ -65,7 +63,7 @@ namespace Calvetix.GCDriver.GC2030Config
             // UnitType still holds its default here, so the 520 branch depends on that default.
             var maxHeaterValue = GetHeaterMaxValue();
             // Default 420 °C with range 10 up to the port limit (420, 470 or 520) in steps of 0.1.
-            MaxTemp = new MaxHeaterTemp(idCreator.Create(() => this.MaxTemp), ConfigResource.HeaterUnitMaxTemp, 420, unitStrings.Get(UnitStrings.Eid.Temp_C), 10, maxHeaterValue, 0.1, true, this.IsReadonly());
+            MaxTemp = new MaxHeaterTemp(idCreator.Create(() => this.MaxTemp), ConfigResource.HeaterUnitMaxTemp, 420, unitStrings.Get(UnitStrings.Eid.Unit_Celsius), 10, maxHeaterValue, 0.1, true, this.IsReadonly());
             Use = new BoolDataVisible(idCreator.Create(() => this.Use), ConfigResource.HeaterUsing, false, true, this.IsReadonly());
         }
 
@@ -73,18 +71,18 @@ namespace Calvetix.GCDriver.GC2030Config
         {
             HeaterType unitType = UnitType.GetEnumValue();
             // Any known unit type counts as available while the module has an assigned purpose.
-            bool isAvailable = unitType != HeaterType.Unknown;
+            bool isAvailable = unitType != HeaterType.None;
             // Available unit type and used for cooling fan is same.
-            if (Purpose.GetEnumValue() == HeaterUseType.Unknown)
+            if (Purpose.GetEnumValue() == HeaterUseType.AddHeater)
             {
                 switch (unitType)
                 {
-                    case HeaterType.CoolingFanV24:
-                    case HeaterType.CoolingFanV12:
-                    case HeaterType.CoolingFanK24:
-                    case HeaterType.CoolingFanK12:
-                    case HeaterType.CoolingFanV12LowSpeed:
-                    case HeaterType.CoolingFanV24LowSpeed:
+                    case HeaterType.VLV:
+                    case HeaterType.MS_A:
+                    case HeaterType.MS_B:
+                    case HeaterType.PandT:
+                    case HeaterType.StltOVN:
+                    case HeaterType.Methanizer:
                         isAvailable = true;
                         break;
                     default:
@@ -107,17 +105,17 @@ namespace Calvetix.GCDriver.GC2030Config
         {
             var port = Port.GetEnumValue();
             // Support_F ports are capped at 420 °C whatever the unit type.
-            if (port == HeaterPort.Support_F)
+            if (port == HeaterPort.SatelliteOven)
             {
                 return 420;
             }
-            else if ((port == HeaterPort.Detector) || (port == HeaterPort.Detector_BID))
+            else if ((port == HeaterPort.DET1) || (port == HeaterPort.DET2))
             {
                 var unitType = UnitType.GetEnumValue();
                 // Only 24 V and K24 detector heaters on a detector port reach 520 °C; every other
                 // combination falls through to 470 °C.
-                if ((unitType == HeaterType.DetectorV24) ||
-                    (unitType == HeaterType.DetectorK24))
+                if ((unitType == HeaterType.FID) ||
+                    (unitType == HeaterType.FTD))
                 {
                     return 520;
                 }
@@ -149,8 +147,8 @@ namespace Calvetix.GCDriver.GC2030Config
         {
             // Both a known unit type and a known port are needed; either being Unknown
             // disqualifies the module.
-            if (UnitType.GetEnumValue() == HeaterType.Unknown ||
-                Port.GetEnumValue() == HeaterPort.Unknown)
+            if (UnitType.GetEnumValue() == HeaterType.None ||
+                Port.GetEnumValue() == HeaterPort.None)
             {
                 return false;
             }
@@ -189,7 +187,7 @@ namespace Calvetix.GCDriver.GC2030Config
         /// </summary>
         public bool IsVisible()
         {
-            return Purpose.GetEnumValue() == HeaterUseType.Unknown;
+            return Purpose.GetEnumValue() == HeaterUseType.AddHeater;
         }
 
         #region SystemCheckFileReporter

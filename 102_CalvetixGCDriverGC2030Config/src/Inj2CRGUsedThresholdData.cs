@@ -15,7 +15,7 @@ namespace Calvetix.GCDriver.GC2030Config
 		string _inj2NameDataID = string.Empty;
 
 		public Inj2CRGUsedThresholdData(string id, bool isReadonly, string conditionDataID, string inj2NameDataID)
-			: base(id, ConfigResource.CRGSystemCheckSettingsINJ2, 100, new UnitStrings().Get(UnitStrings.Eid.PPB),
+			: base(id, ConfigResource.CRGSystemCheckSettingsINJ2, 100, new UnitStrings().Get(UnitStrings.Eid.Unit_C_min),
 					0, 9999, 1, false, isReadonly)
 		{
 			_conditionDataID = conditionDataID;

@@ -47,7 +47,7 @@ namespace Calvetix.GCDriver.GC2030Config
         private GCZEnumResourceProvider _provider = new GCZEnumResourceProvider();
 
         public InjFlowCtrlSettings(string id, string displayName, bool isReadonly, Inj_ID injType, string unitDataID, string dualModeDataID)
-            : base(id, displayName, injType != Inj_ID.Unavailable, isReadonly)
+            : base(id, displayName, injType != Inj_ID.None, isReadonly)
         {
             _injType = injType;
             _unitDataID = unitDataID;
@@ -74,19 +74,19 @@ namespace Calvetix.GCDriver.GC2030Config
             //--データ作成
             this.FlowType = new EnumDataSimple<FlowUnitType>(idCreator.Create<EnumDataSimple<FlowUnitType>>(() => this.FlowType),
                                                                ConfigResource.FlowType,
-                                                               FlowUnitType.NotInstall,
+                                                               FlowUnitType.None,
                                                                _provider,
                                                                true, true);
 
             this.FlowPort = new EnumDataSimple<CARPort>(idCreator.Create<EnumDataSimple<CARPort>>(() => this.FlowPort),
                                                                ConfigResource.FlowPort,
-                                                               CARPort.NotInstall,
+                                                               CARPort.None,
                                                                _provider,
                                                                true, true);
 
             this.FlowSlot = new EnumDataSimple<FlowIFSlotNoExternal>(idCreator.Create<EnumDataSimple<FlowIFSlotNoExternal>>(() => this.FlowSlot),
                                                                ConfigResource.FlowSlot,
-                                                               FlowIFSlotNoExternal.NotInstall,
+                                                               FlowIFSlotNoExternal.None,
                                                                _provider,
                                                                true, true);
 
@@ -100,11 +100,11 @@ namespace Calvetix.GCDriver.GC2030Config
 
             //参照ガス
             var onOffCondition = new EnumOnOffCondition<DualMode>(_dualModeDataID,
-                                        one => one == DualMode.NotInstall);
+                                        one => one == DualMode.SingleL);
 
             this.RefGasType = new OnOffEnumData<CarGasType>(idCreator.Create<OnOffEnumData<CarGasType>>(() => this.RefGasType),
                                                                 ConfigResource.RefGasType,
-                                                                CarGasType.Argon,
+                                                                CarGasType.Ar,
                                                                 new GCZEnumResourceProvider(),
                                                                 true, this.IsReadonly(),
                                                                 onOffCondition);
@@ -115,7 +115,7 @@ namespace Calvetix.GCDriver.GC2030Config
             var idCreator = new EntryIDCreator(this.GetID());
             // A controller that is not installed hides the whole group, and the child flags below
             // are left as they were.
-            var visiable = this.FlowType.GetEnumValue() != FlowUnitType.NotInstall;
+            var visiable = this.FlowType.GetEnumValue() != FlowUnitType.None;
             this.SetAvailable(visiable);
             if (visiable == false)
             {
@@ -125,19 +125,19 @@ namespace Calvetix.GCDriver.GC2030Config
             // Primary pressure applies only to a fitted controller on an injector other than the
             // two 24 types; the other-unit injector also drops it when the controller is of the
             // other gas type.
-            var usePrimPress = (_injType != Inj_ID.Unavailable &&
-                                this.FlowType.GetEnumValue() != FlowUnitType.NotInstall &&
-                                _injType != Inj_ID.MCT24 &&
-                                _injType != Inj_ID.MCTVAP24 &&
-                                (_injType != Inj_ID.MCT99_OTHER_UNIT ||
-                                 this.FlowType.GetEnumValue() != FlowUnitType.OtherGasType));
+            var usePrimPress = (_injType != Inj_ID.None &&
+                                this.FlowType.GetEnumValue() != FlowUnitType.None &&
+                                _injType != Inj_ID.OCI &&
+                                _injType != Inj_ID.WBI &&
+                                (_injType != Inj_ID.OTHER ||
+                                 this.FlowType.GetEnumValue() != FlowUnitType.OTHER));
 
             ((EnumDataSimple<PrimaryPressure>)this.FlowPrimPress).SetAvailable(usePrimPress);
 
             // Reference gas type is offered only for a controller of the other gas type on an
             // available injector.
-            var isDesign = _injType != Inj_ID.Unavailable &&
-                        this.FlowType.GetEnumValue() == FlowUnitType.OtherGasType;
+            var isDesign = _injType != Inj_ID.None &&
+                        this.FlowType.GetEnumValue() == FlowUnitType.OTHER;
             ((EnumDataSimple<CarGasType>)this.RefGasType).SetAvailable(isDesign);
         }
         #endregion
@@ -145,16 +145,16 @@ namespace Calvetix.GCDriver.GC2030Config
         public bool IsUsing()
         {
             // Use is judged by the port alone, not by the flow type.
-            return this.FlowPort.GetEnumValue() != CARPort.NotInstall ;
+            return this.FlowPort.GetEnumValue() != CARPort.None ;
         }
 
         public bool IsEnabledPurgeFlow()
         {
             var unitType = this.FlowType.GetEnumValue();
             // Purge flow is enabled only for the AR, N2 and NonDepends unit types.
-            if (unitType == FlowUnitType.AR
-                || unitType == FlowUnitType.N2
-                || unitType == FlowUnitType.NonDepends)
+            if (unitType == FlowUnitType.AFC_PU
+                || unitType == FlowUnitType.AFC_WBI
+                || unitType == FlowUnitType.AFC_PrecutInj)
             {
                 return true;
             }

@@ -43,9 +43,9 @@ namespace Calvetix.GCDriver.GC2030Config
             }
             Type type = typeof(TalleDex.GC2Def.PrimaryPressure);
             List<TalleDex.GC2Def.PrimaryPressure> valList = new List<TalleDex.GC2Def.PrimaryPressure>();
-            valList.Add(TalleDex.GC2Def.PrimaryPressure.hPa);
-            valList.Add(TalleDex.GC2Def.PrimaryPressure.kPa);
-            valList.Add(TalleDex.GC2Def.PrimaryPressure.psi);
+            valList.Add(TalleDex.GC2Def.PrimaryPressure.e400);
+            valList.Add(TalleDex.GC2Def.PrimaryPressure.e600);
+            valList.Add(TalleDex.GC2Def.PrimaryPressure.e980);
 
             List<INamedString> nsList = new List<INamedString>();
             foreach (TalleDex.GC2Def.PrimaryPressure val in valList)

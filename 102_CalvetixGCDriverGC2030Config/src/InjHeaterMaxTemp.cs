@@ -25,7 +25,7 @@ namespace Calvetix.GCDriver.GC2030Config {
             id,
             displayName,
             20.0,
-            new UnitStrings().Get(UnitStrings.Eid.DEGREE_CELSIUS),
+            new UnitStrings().Get(UnitStrings.Eid.Unit_Celsius),
             10.0,
             520.0,
             0.1,
@@ -48,7 +48,7 @@ namespace Calvetix.GCDriver.GC2030Config {
             id,
             displayName,
             20.0,
-            new UnitStrings().Get(UnitStrings.Eid.DEGREE_CELSIUS),
+            new UnitStrings().Get(UnitStrings.Eid.Unit_Celsius),
             10.0,
             520.0,
             0.1,
@@ -99,8 +99,8 @@ namespace Calvetix.GCDriver.GC2030Config {
             // The upper limit is 520.0 only when the port is INJECTION or DET and the type is FID
             // or NPD; every other pairing caps at 470.0. Because the base range ends at 520.0, the
             // tighter cap is applied here rather than through base validation.
-            var max = (port == HeaterPort.INJECTION || port == HeaterPort.DET) &&
-                      (type == HeaterType.FID || type == HeaterType.NPD) ? 520.0 : 470.0;
+            var max = (port == HeaterPort.INJ1 || port == HeaterPort.DET1) &&
+                      (type == HeaterType.FID || type == HeaterType.FTD) ? 520.0 : 470.0;
 
             var x = value as IValueDouble;
             if (x == null) {
@@ -140,7 +140,7 @@ namespace Calvetix.GCDriver.GC2030Config {
                 return false;
             }
 
-            if (port == HeaterPort.NONE || type == HeaterType.NONE) {
+            if (port == HeaterPort.None || type == HeaterType.None) {
                 return false;
             }
 

@@ -10,7 +10,7 @@ namespace Calvetix.GCDriver.GC2030Config
     using Calvetix.GCUCDriverDomain;
     using Calvetix.TalleDex.GC2Def;
     using Calvetix.TalleDex.DALTENIX.DataClass;
-    using Calvetix.TalleDex.DALTENIX.GCDevice.Z.GCAcquiredData;
+    using static Calvetix.TalleDex.DALTENIX.GCDevice.Z.GCAcquiredData;
 
     using Calvetix.GCDriver.Unit;
 
@@ -103,7 +103,7 @@ namespace Calvetix.GCDriver.GC2030Config
             var creator = new EntryIDCreator(GetID());
             var enumProvider = new GCZEnumResourceProvider();
 
-            this.UnitType = new EnumDataSimple<Inj_ID>(creator.Create<EnumDataSimple<Inj_ID>>(() => UnitType), ConfigResource.InjType, Inj_ID.GCZ_INJ_NONE, enumProvider, true, true);
+            this.UnitType = new EnumDataSimple<Inj_ID>(creator.Create<EnumDataSimple<Inj_ID>>(() => UnitType), ConfigResource.InjType, Inj_ID.None, enumProvider, true, true);
 
             this.InjPortNo = new EnumDataSimple<InjNo>(creator.Create<EnumDataSimple<InjNo>>(() => InjPortNo), ConfigResource.InjPortNo, _injNo, enumProvider, true, true);
 
@@ -112,16 +112,16 @@ namespace Calvetix.GCDriver.GC2030Config
             // The name must be 1 to 7 ASCII characters, padded with a space.
             this.Name = new AsciiStringData(creator.Create<AsciiStringData>(() => Name), ConfigResource.UnitName, 1, 7, " ", true, IsReadonly());
 
-            InjDualMode = new EnumDataSimple<DualMode>(creator.Create<EnumDataSimple<DualMode>>(() => InjDualMode), ConfigResource.InjDualMode, DualMode.NORMAL_MODE, enumProvider, true, IsReadonly());
+            InjDualMode = new EnumDataSimple<DualMode>(creator.Create<EnumDataSimple<DualMode>>(() => InjDualMode), ConfigResource.InjDualMode, DualMode.SingleL, enumProvider, true, IsReadonly());
 
             // The main carrier gas is switched off whenever the injector is in backflush mode.
-            var cg1 = new EnumOnOffCondition<DualMode>(this.InjDualMode.GetID(), mode => (mode != DualMode.BACKFLUSH_MODE));
-            this.CarrierGasType = new OnOffEnumData<CarGasType>(creator.Create<OnOffEnumData<CarGasType>>(() => CarrierGasType), ConfigResource.CarrierGasType, CarGasType.GCZ_HE, new GCZEnumResourceProvider(), true, IsReadonly(), cg1);
+            var cg1 = new EnumOnOffCondition<DualMode>(this.InjDualMode.GetID(), mode => (mode != DualMode.SingleR));
+            this.CarrierGasType = new OnOffEnumData<CarGasType>(creator.Create<OnOffEnumData<CarGasType>>(() => CarrierGasType), ConfigResource.CarrierGasType, CarGasType.He, new GCZEnumResourceProvider(), true, IsReadonly(), cg1);
 
             // The R-side carrier gas is switched on only when the mode is not normal, that is in
             // dual or backflush mode.
-            var cg2 = new EnumOnOffCondition<DualMode>(this.InjDualMode.GetID(), mode => (mode != DualMode.NORMAL_MODE));
-            this.CarrierGasTypeR = new OnOffEnumData<CarGasType>(creator.Create<OnOffEnumData<CarGasType>>(() => CarrierGasTypeR), ConfigResource.CarrierGasR, CarGasType.GCZ_HE, enumProvider, true, IsReadonly(), cg2);
+            var cg2 = new EnumOnOffCondition<DualMode>(this.InjDualMode.GetID(), mode => (mode != DualMode.SingleL));
+            this.CarrierGasTypeR = new OnOffEnumData<CarGasType>(creator.Create<OnOffEnumData<CarGasType>>(() => CarrierGasTypeR), ConfigResource.CarrierGasR, CarGasType.He, enumProvider, true, IsReadonly(), cg2);
 
             this.Heater = new InjHeaterSettings(creator.Create<InjHeaterSettings>(() => Heater), ConfigResource.InjHeater, true, IsReadonly());
 
@@ -129,7 +129,7 @@ namespace Calvetix.GCDriver.GC2030Config
 
             // The flow settings start as GCZ_INJ_NONE and are rebuilt for the real type in
             // UpdateMetaData.
-            this.InjFlowCtrl = new InjFlowCtrlSettings(creator.Create<InjFlowCtrlSettings>(() => InjFlowCtrl), ConfigResource.FlowCtrl, IsReadonly(), Inj_ID.GCZ_INJ_NONE, _unitDataID, InjDualMode.GetID());
+            this.InjFlowCtrl = new InjFlowCtrlSettings(creator.Create<InjFlowCtrlSettings>(() => InjFlowCtrl), ConfigResource.FlowCtrl, IsReadonly(), Inj_ID.None, _unitDataID, InjDualMode.GetID());
             // The septum and insert usage limits are counts from 0 to 9999. CreateNCBMData narrows
             // them to short, which holds this range.
             this.SeptumUsedThreshold = new IntData(creator.Create<IntData>(() => SeptumUsedThreshold), ConfigResource.InjSeptumThreshold, 0, string.Empty, 0, 9999, 1, true, IsReadonly());
@@ -148,7 +148,7 @@ namespace Calvetix.GCDriver.GC2030Config
             var type = this.UnitType.GetEnumValue();
             var flowType = this.InjFlowCtrl.FlowType.GetEnumValue();
 
-            var available = (type != Inj_ID.GCZ_INJ_NONE);
+            var available = (type != Inj_ID.None);
             SetAvailable(available);
             // When the type is GCZ_INJ_NONE, the whole module is marked unavailable and the child
             // settings keep their previous availability.
@@ -157,17 +157,17 @@ namespace Calvetix.GCDriver.GC2030Config
 
             // The RHE add-on covers the two RHE injector types, plus GCZ_INJ_OTHERS when its flow
             // unit is GCZ_FLOW_DP_PC. This same test decides whether dual mode can be edited.
-            var isRHEAddon = (type == Inj_ID.GCZ_INJ_SL_AOC_RHE) || (type == Inj_ID.GCZ_INJ_SL_RHE) || ((type == Inj_ID.GCZ_INJ_OTHERS) && (flowType == FlowUnitType.GCZ_FLOW_DP_PC));
+            var isRHEAddon = (type == Inj_ID.DINJ) || (type == Inj_ID.OTHER) || ((type == Inj_ID.FLCN_ONLY) && (flowType == FlowUnitType.DAFC));
 
             // The current mode is read before InjDualMode is replaced, because the new instance
             // starts at NORMAL_MODE and would otherwise lose the user's setting.
             var prevDual = InjDualMode.GetEnumValue();
-            var modeRange = new List<DualMode>() { DualMode.DUAL_MODE, DualMode.NORMAL_MODE };
-            if (type == Inj_ID.GCZ_INJ_SL_AOC_RHE)
-                modeRange.Add(DualMode.BACKFLUSH_MODE);
+            var modeRange = new List<DualMode>() { DualMode.Dual, DualMode.SingleL };
+            if (type == Inj_ID.DINJ)
+                modeRange.Add(DualMode.SingleR);
 
             IEnumResourceProvider resourceProvider;
-            if (type == Inj_ID.GCZ_INJ_SL_AOC_RHE)
+            if (type == Inj_ID.DINJ)
                 resourceProvider = enumProvider;
             else
                 resourceProvider = new GCZSInjDualModeResourceProvider();
@@ -179,7 +179,7 @@ namespace Calvetix.GCDriver.GC2030Config
             InjDualMode = new EnumDataSimple<DualMode>(
                                     creator.Create<EnumDataSimple<DualMode>>(() => InjDualMode),
                                     ConfigResource.InjDualMode,
-                                    DualMode.NORMAL_MODE,
+                                    DualMode.SingleL,
                                     modeRange,
                                     resourceProvider,
                                     isRHEAddon,
@@ -189,19 +189,19 @@ namespace Calvetix.GCDriver.GC2030Config
             // UpdateByEnum decides the outcome, not this method.
             InjDualMode.UpdateByEnum(prevDual);
 
-            var isInj = ((this.UnitType.GetEnumValue() != Inj_ID.GCZ_INJ_NONE) && (this.UnitType.GetEnumValue() != Inj_ID.GCZ_INJ_OTHERS));
+            var isInj = ((this.UnitType.GetEnumValue() != Inj_ID.None) && (this.UnitType.GetEnumValue() != Inj_ID.FLCN_ONLY));
             Heater.SetAvailable(isInj);
 
-            var isPreColumnAvailable = this.UnitType.GetEnumValue() == Inj_ID.GCZ_INJ_SL_BACKFLUSH;
+            var isPreColumnAvailable = this.UnitType.GetEnumValue() == Inj_ID.PCUTINJ;
             this.PreColumnHeater.SetAvailable(isPreColumnAvailable);
             this.BackflushAutoReturnTime.SetAvailable(isPreColumnAvailable);
 
-            var isLine = (this.UnitType.GetEnumValue() != Inj_ID.GCZ_INJ_NONE) && (this.UnitType.GetEnumValue() != Inj_ID.GCZ_INJ_OTHERS);
+            var isLine = (this.UnitType.GetEnumValue() != Inj_ID.None) && (this.UnitType.GetEnumValue() != Inj_ID.FLCN_ONLY);
             this.SeptumUsedThreshold.SetAvailable(isLine);
             this.InsertUsedThreshold.SetAvailable(isLine);
 
-            ((EnumDataSimple<CarGasType>)CarrierGasType).SetAvailable((this.UnitType.GetEnumValue() != Inj_ID.GCZ_INJ_NONE));
-            ((EnumDataSimple<CarGasType>)CarrierGasTypeR).SetAvailable(this.UnitType.GetEnumValue() == Inj_ID.GCZ_INJ_SL_AOC_RHE);
+            ((EnumDataSimple<CarGasType>)CarrierGasType).SetAvailable((this.UnitType.GetEnumValue() != Inj_ID.None));
+            ((EnumDataSimple<CarGasType>)CarrierGasTypeR).SetAvailable(this.UnitType.GetEnumValue() == Inj_ID.DINJ);
 
             // The flow settings are rebuilt for the current unit type, and their previous values
             // are then copied back in. They take InjDualMode.GetID(), so they must be created
@@ -218,7 +218,7 @@ namespace Calvetix.GCDriver.GC2030Config
         {
             // Both a port number and a unit type must be set. The line number is checked
             // separately, in IsUsing.
-            return (InjPortNo.GetEnumValue() != InjNo.GCZ_INJ_NONE) && (UnitType.GetEnumValue() != Inj_ID.GCZ_INJ_NONE);
+            return (InjPortNo.GetEnumValue() != InjNo.None) && (UnitType.GetEnumValue() != Inj_ID.None);
         }
 
         /// <summary>
@@ -284,19 +284,19 @@ namespace Calvetix.GCDriver.GC2030Config
             var type = UnitType.GetEnumValue();
             var flowType = InjFlowCtrl.FlowType.GetEnumValue();
 
-            if ((type == Inj_ID.GCZ_INJ_SL_SPLIT)
-                || (type == Inj_ID.GCZ_INJ_SL_SPLITLESS)
-                || (type == Inj_ID.GCZ_INJ_SL_BACKFLUSH)
-                || (type == Inj_ID.GCZ_INJ_NPP_DUAL)
-                || (type == Inj_ID.GCZ_INJ_NPP_DUAL_SYSTEM))
+            if ((type == Inj_ID.SPL)
+                || (type == Inj_ID.PTV)
+                || (type == Inj_ID.PCUTINJ)
+                || (type == Inj_ID.WBI)
+                || (type == Inj_ID.SINJ))
             {
                 return true;
             }
-            else if (type == Inj_ID.GCZ_INJ_OTHERS)
+            else if (type == Inj_ID.FLCN_ONLY)
             {
-                if ((flowType == FlowUnitType.GCZ_FLOW_C) || (flowType == FlowUnitType.GCZ_FLOW_PC))
+                if ((flowType == FlowUnitType.AFC_PU) || (flowType == FlowUnitType.AFC_WBI))
                     return true;
-                else if (flowType == FlowUnitType.GCZ_FLOW_SPC)
+                else if (flowType == FlowUnitType.AFC_PrecutInj)
                     return true;
                 else
                     return false;
@@ -319,7 +319,7 @@ namespace Calvetix.GCDriver.GC2030Config
             var unitStrings = new UnitStrings();
 
             // With no heater and no flow controller, nothing is traced.
-            if ((heaterPort == HeaterPort.GCZ_No_Connect) && (flowType == FlowUnitType.GCZ_FLOW_NONE))
+            if ((heaterPort == HeaterPort.None) && (flowType == FlowUnitType.None))
                 return new List<GCZStatusTraceInfo>();
 
             var result = new List<GCZStatusTraceInfo>();
@@ -327,18 +327,18 @@ namespace Calvetix.GCDriver.GC2030Config
 
             // The temperature signal is added only when a heater port is connected, and its label
             // uses the unit name.
-            if (heaterPort != HeaterPort.GCZ_No_Connect)
+            if (heaterPort != HeaterPort.None)
             {
                 var tempID = new GCZStatusTraceID(
                                     InjPortNo.GetEnumValue(),
                                     LineNo.GetEnumValue(),
-                                    StatusDataID.GCZ_SD_INJECTION_TEMPERATURE,
+                                    StatusDataID.InjTemperature,
                                     string.Format(INJTEMP_SIGNAL_ID_FORMAT, Convert.ToInt32(LineNo.GetEnumValue())));
 
                 var tempInfo = new GCZStatusTraceInfo(
                                             localIndex,
                                             string.Format(TraceResource.AUX_InjTemp_FORMAT, this.Name.GetStringValue()),
-                                            unitStrings.Get(UnitStrings.Eid.DataUnit_degC),
+                                            unitStrings.Get(UnitStrings.Eid.Unit_Celsius),
                                             gcName,
                                             tempID);
                 result.Add(tempInfo);
@@ -346,22 +346,22 @@ namespace Calvetix.GCDriver.GC2030Config
             }
 
             // Without a flow unit, the list ends with the temperature signal only.
-            if (flowType == FlowUnitType.GCZ_FLOW_NONE)
+            if (flowType == FlowUnitType.None)
                 return result;
 
             switch (flowType)
             {
                 // GCZ_FLOW_DP_PC has no carrier pressure signal. Every other flow unit gets one,
                 // shown in the given pressure unit.
-                case FlowUnitType.GCZ_FLOW_NONE:
-                case FlowUnitType.GCZ_FLOW_DP_PC:
+                case FlowUnitType.None:
+                case FlowUnitType.DAFC:
                     break;
 
                 default:
                     var carPTraceID = new GCZStatusTraceID(
                                                 InjPortNo.GetEnumValue(),
                                                 LineNo.GetEnumValue(),
-                                                StatusDataID.GCZ_SD_CARRIER_PRESSURE,
+                                                StatusDataID.InjPressure,
                                                 string.Format(INJCARGAS_PRESS_ID_FORMAT, Convert.ToInt32(LineNo.GetEnumValue())));
 
                     var carPTraceInfo = new GCZStatusTraceInfo(
@@ -380,29 +380,29 @@ namespace Calvetix.GCDriver.GC2030Config
             var carFTraceID = new GCZStatusTraceID(
                                         InjPortNo.GetEnumValue(),
                                         LineNo.GetEnumValue(),
-                                        StatusDataID.GCZ_SD_CARRIER_FLOW,
+                                        StatusDataID.InjFlow,
                                         string.Format(INJCARGAS_FLOW_ID_FORMAT, Convert.ToInt32(LineNo.GetEnumValue())));
             var carFTraceInfo = new GCZStatusTraceInfo(
                                         localIndex,
                                         string.Format(TraceResource.AUX_CarFlow_FORMAT, Convert.ToInt32(LineNo.GetEnumValue())),
-                                        unitStrings.Get(UnitStrings.Eid.DataUnit_mlmin),
+                                        unitStrings.Get(UnitStrings.Eid.Unit_mL_min),
                                         gcName,
                                         carFTraceID);
             result.Add(carFTraceInfo);
             localIndex++;
 
             // 流量単位がRHE用の場合
-            if ((flowType == FlowUnitType.GCZ_FLOW_DP_PC) && (dualMode == DualMode.DUAL_MODE))
+            if ((flowType == FlowUnitType.DAFC) && (dualMode == DualMode.Dual))
             {
                 var carFRTraceID = new GCZStatusTraceID(
                                             InjPortNo.GetEnumValue(),
                                             LineNo.GetEnumValue(),
-                                            StatusDataID.GCZ_SD_CARRIER_FLOW_R,
+                                            StatusDataID.InjFlow2,
                                             string.Format(INJCARGASR_FLOW_ID_FORMAT, Convert.ToInt32(LineNo.GetEnumValue())));
                 var carFRTraceInfo = new GCZStatusTraceInfo(
                                             localIndex,
                                             string.Format(TraceResource.AUX_CarRFlow_FORMAT, Convert.ToInt32(LineNo.GetEnumValue())),
-                                            unitStrings.Get(UnitStrings.Eid.DataUnit_mlmin),
+                                            unitStrings.Get(UnitStrings.Eid.Unit_mL_min),
                                             gcName,
                                             carFRTraceID);
                 result.Add(carFRTraceInfo);
@@ -410,34 +410,34 @@ namespace Calvetix.GCDriver.GC2030Config
             }
 
             // Column flow and linear velocity are traced only for the C and PC flow units.
-            if ((flowType == FlowUnitType.GCZ_FLOW_C) || (flowType == FlowUnitType.GCZ_FLOW_PC))
+            if ((flowType == FlowUnitType.AFC_PU) || (flowType == FlowUnitType.AFC_WBI))
             {
                 var carColFTraceID = new GCZStatusTraceID(
                                             InjPortNo.GetEnumValue(),
                                             LineNo.GetEnumValue(),
-                                            StatusDataID.GCZ_SD_CARRIER_COLUMNFLOW,
+                                            StatusDataID.InjColumnFlow,
                                             string.Format(INJCARCOL_FLOW_ID_FORMAT, Convert.ToInt32(LineNo.GetEnumValue())));
                 var carColFTraceInfo = new GCZStatusTraceInfo(
                                             localIndex,
                                             string.Format(TraceResource.AUX_CarColumnFlow_FORMAT, Convert.ToInt32(LineNo.GetEnumValue())),
-                                            unitStrings.Get(UnitStrings.Eid.DataUnit_mlmin),
+                                            unitStrings.Get(UnitStrings.Eid.Unit_mL_min),
                                             gcName,
                                             carColFTraceID);
                 result.Add(carColFTraceInfo);
                 localIndex++;
             }
 
-            if ((flowType == FlowUnitType.GCZ_FLOW_C) || (flowType == FlowUnitType.GCZ_FLOW_PC))
+            if ((flowType == FlowUnitType.AFC_PU) || (flowType == FlowUnitType.AFC_WBI))
             {
                 var carLvFTraceID = new GCZStatusTraceID(
                                             InjPortNo.GetEnumValue(),
                                             LineNo.GetEnumValue(),
-                                            StatusDataID.GCZ_SD_CARRIER_COLUMNLV,
+                                            StatusDataID.InjLinearVelocity,
                                             string.Format(INJCARLV_FLOW_ID_FORMAT, Convert.ToInt32(LineNo.GetEnumValue())));
                 var carLvFTraceInfo = new GCZStatusTraceInfo(
                                             localIndex,
                                             string.Format(TraceResource.AUX_CarLVeleocity_FORMAT, Convert.ToInt32(LineNo.GetEnumValue())),
-                                            unitStrings.Get(UnitStrings.Eid.DataUnit_mlmin),
+                                            unitStrings.Get(UnitStrings.Eid.Unit_mL_min),
                                             gcName,
                                             carLvFTraceID);
                 result.Add(carLvFTraceInfo);
@@ -518,7 +518,7 @@ namespace Calvetix.GCDriver.GC2030Config
         public bool IsUsing()
         {
             // The unit is in use only when it is available and assigned to a line.
-            return IsAvailableModule() && (GetLineNo() != ELineNo.None);
+            return IsAvailableModule() && (GetLineNo() != ELineNo.NotInLine);
         }
 
         #region RContolSettings
@@ -530,7 +530,7 @@ namespace Calvetix.GCDriver.GC2030Config
         {
             // When dual mode is unavailable, the L column is always allowed. Otherwise backflush
             // mode disables it.
-            return (!(this.InjDualMode.IsAvailable()) || (this.InjDualMode.GetEnumValue() != DualMode.BACKFLUSH_MODE));
+            return (!(this.InjDualMode.IsAvailable()) || (this.InjDualMode.GetEnumValue() != DualMode.SingleR));
         }
 
         /// <summary>
@@ -540,10 +540,10 @@ namespace Calvetix.GCDriver.GC2030Config
         {
             // The R column needs an R-capable setup: AOC RHE, or SL RHE or OTHERS with
             // GCZ_FLOW_DP_PC. It is also blocked in normal mode when dual mode is available.
-            return ((this.UnitType.GetEnumValue() == Inj_ID.GCZ_INJ_SL_AOC_RHE)
-                    || ((this.UnitType.GetEnumValue() == Inj_ID.GCZ_INJ_SL_RHE) && (this.InjFlowCtrl.FlowType.GetEnumValue() == FlowUnitType.GCZ_FLOW_DP_PC))
-                    || ((this.UnitType.GetEnumValue() == Inj_ID.GCZ_INJ_OTHERS) && (this.InjFlowCtrl.FlowType.GetEnumValue() == FlowUnitType.GCZ_FLOW_DP_PC)))
-                    && (!(this.InjDualMode.IsAvailable()) || (this.InjDualMode.GetEnumValue() != DualMode.NORMAL_MODE));
+            return ((this.UnitType.GetEnumValue() == Inj_ID.DINJ)
+                    || ((this.UnitType.GetEnumValue() == Inj_ID.OTHER) && (this.InjFlowCtrl.FlowType.GetEnumValue() == FlowUnitType.DAFC))
+                    || ((this.UnitType.GetEnumValue() == Inj_ID.FLCN_ONLY) && (this.InjFlowCtrl.FlowType.GetEnumValue() == FlowUnitType.DAFC)))
+                    && (!(this.InjDualMode.IsAvailable()) || (this.InjDualMode.GetEnumValue() != DualMode.SingleL));
         }
 
         #endregion RContolSettings

@@ -33,7 +33,7 @@ namespace Calvetix.GCDriver.GC2030Config
             // Range is 1 to 9999 minutes with a step of 1 and a default of 1.
             this.TimeToBackLightOff = new OnOffIntData(getter.GetName<OnOffIntData>(() => this.TimeToBackLightOff), ConfigResource.TimeToBackLightOff,
                                                                                      1, 
-                                                                                     unitString.Get(UnitStrings.Eid.MIN),
+                                                                                     unitString.Get(UnitStrings.Eid.Unit_min),
                                                                                      1, 9999,
                                                                                      1,
                                                                                      true,

@@ -19,7 +19,7 @@ namespace Calvetix.GCDriver.GC2030Config
 
 		#region コンストラクタ
 		public LineNoData(string id,string displayName,IEnumResourceProvider resourceProvider,bool isAvailable,bool isReadonly,string conditionDataID)
-			: base(id, displayName, ELineNo.Line1, resourceProvider, isAvailable, isReadonly)
+			: base(id, displayName, ELineNo.NotInLine, resourceProvider, isAvailable, isReadonly)
 		{
 			_conditionDataID = conditionDataID;
 			_resourceProvider = resourceProvider;

@@ -10,7 +10,7 @@ namespace Calvetix.GCDriver.GC2030Config
     /// Read-only view of the makeup gas setting under its own id. Values and display text are
     /// delegated to the wrapped enum data, and updates through this class are ignored.
     /// </summary>
-    public class RefGasType : IIDDataValue, IIDData, IIDMetaData, IMetaDataPossibleString, IMetaDataDisplayValue,
+    public class RefGasType : IIDData, IIDMetaData, IMetaDataPossibleString, IMetaDataDisplayValue,
                               IUpdatableMetaData, IMetaDataDependentGetValue, IMetaDataDependent
     {
         private string _id;
@@ -46,11 +46,11 @@ namespace Calvetix.GCDriver.GC2030Config
         /// </summary>
         public EUpdateResult Update(IValueAbstruct value)
         {
-            return EUpdateResult.Updated;
+            return EUpdateResult.Success;
         }
         #endregion IValue
 
-        #region IIDDataValue
+        #region IIDData
 
         /// <summary>
         /// The new value is ignored. The copy shares the same wrapped makeup gas object, so changes
@@ -61,7 +61,7 @@ namespace Calvetix.GCDriver.GC2030Config
             return new RefGasType(_id, _displayName, _available, _makupGasType);
         }
 
-        #endregion IIDDataValue
+        #endregion IIDData
 
         #region IMetaData
 
@@ -191,7 +191,7 @@ namespace Calvetix.GCDriver.GC2030Config
         /// </summary>
         public EUpdateResult UpdateByEnum(CarGasType value)
         {
-            return EUpdateResult.Updated;
+            return EUpdateResult.Success;
         }
         #endregion
 

@@ -54,7 +54,7 @@ namespace Calvetix.GCDriver.GC2030Config
             CreatePolarityNamedStrings(polarityNamedString);
             // High is used both as the current default and as the value passed alongside the off
             // condition.
-            RelayPolarity pwmDefaultValue = RelayPolarity.High;
+            RelayPolarity pwmDefaultValue = RelayPolarity.Close_PtA;
             // Must run after Trigger is assigned above, because the condition reads
             // Trigger.GetID(); calling it earlier would dereference a null Trigger.
             IOnOffCondition polarityOnOffCondition = CreatePolarityOnOffCondition();
@@ -62,8 +62,8 @@ namespace Calvetix.GCDriver.GC2030Config
             // Find returns null when no entry has the High value, and GetDisplayValue would then
             // throw; CreatePolarityNamedStrings adds both High and Low in every branch, so both
             // lookups succeed.
-            dispStr.Add(RelayPolarity.High, polarityNamedString.Find((one) => { return one.GetValue() == RelayPolarity.High.ToString(); }).GetDisplayValue());
-            dispStr.Add(RelayPolarity.Low, polarityNamedString.Find((one) => { return one.GetValue() == RelayPolarity.Low.ToString(); }).GetDisplayValue());
+            dispStr.Add(RelayPolarity.Close_PtA, polarityNamedString.Find((one) => { return one.GetValue() == RelayPolarity.Close_PtA.ToString(); }).GetDisplayValue());
+            dispStr.Add(RelayPolarity.Open_PtB, polarityNamedString.Find((one) => { return one.GetValue() == RelayPolarity.Open_PtB.ToString(); }).GetDisplayValue());
 
             Polarity = new OnOffEnumData<RelayPolarity>(
                 entryIDCreator.Create(() => Polarity),
@@ -97,37 +97,37 @@ namespace Calvetix.GCDriver.GC2030Config
             // through to the input triggers.
             if (GetID().Equals("Relay1") || GetID().Equals("Relay2"))
             {
-                triggerNamedString.Add(new NamedString(ERelayOutTrigger.OvenOnTime.ToString(), GetDisplayName(ERelayOutTrigger.OvenOnTime)));
-                triggerNamedString.Add(new NamedString(ERelayOutTrigger.OvenState.ToString(), GetDisplayName(ERelayOutTrigger.OvenState)));
-                triggerNamedString.Add(new NamedString(ERelayOutTrigger.RunStartPulse.ToString(), GetDisplayName(ERelayOutTrigger.RunStartPulse)));
-                triggerNamedString.Add(new NamedString(ERelayOutTrigger.RunState.ToString(), GetDisplayName(ERelayOutTrigger.RunState)));
-                triggerNamedString.Add(new NamedString(ERelayOutTrigger.Off.ToString(), GetDisplayName(ERelayOutTrigger.Off)));
+                triggerNamedString.Add(new NamedString(ERelayOutTrigger.Ready.ToString(), GetDisplayName(ERelayOutTrigger.Ready)));
+                triggerNamedString.Add(new NamedString(ERelayOutTrigger.Run.ToString(), GetDisplayName(ERelayOutTrigger.Run)));
+                triggerNamedString.Add(new NamedString(ERelayOutTrigger.Start.ToString(), GetDisplayName(ERelayOutTrigger.Start)));
+                triggerNamedString.Add(new NamedString(ERelayOutTrigger.Error.ToString(), GetDisplayName(ERelayOutTrigger.Error)));
+                triggerNamedString.Add(new NamedString(ERelayOutTrigger.NoUse.ToString(), GetDisplayName(ERelayOutTrigger.NoUse)));
             }
             else if (GetID().Equals("Relay3"))
             {
-                triggerNamedString.Add(new NamedString(ERelay3OutTrigger.OvenOnTime.ToString(), GetDisplayName(ERelay3OutTrigger.OvenOnTime)));
-                triggerNamedString.Add(new NamedString(ERelay3OutTrigger.OvenState.ToString(), GetDisplayName(ERelay3OutTrigger.OvenState)));
-                triggerNamedString.Add(new NamedString(ERelay3OutTrigger.RunStartPulse.ToString(), GetDisplayName(ERelay3OutTrigger.RunStartPulse)));
-                triggerNamedString.Add(new NamedString(ERelay3OutTrigger.RunState.ToString(), GetDisplayName(ERelay3OutTrigger.RunState)));
-                triggerNamedString.Add(new NamedString(ERelay3OutTrigger.TriggerRelay4.ToString(), GetDisplayName(ERelay3OutTrigger.TriggerRelay4)));
-                triggerNamedString.Add(new NamedString(ERelay3OutTrigger.Off.ToString(), GetDisplayName(ERelay3OutTrigger.Off)));
+                triggerNamedString.Add(new NamedString(ERelay3OutTrigger.Ready.ToString(), GetDisplayName(ERelay3OutTrigger.Ready)));
+                triggerNamedString.Add(new NamedString(ERelay3OutTrigger.Run.ToString(), GetDisplayName(ERelay3OutTrigger.Run)));
+                triggerNamedString.Add(new NamedString(ERelay3OutTrigger.Start.ToString(), GetDisplayName(ERelay3OutTrigger.Start)));
+                triggerNamedString.Add(new NamedString(ERelay3OutTrigger.Error.ToString(), GetDisplayName(ERelay3OutTrigger.Error)));
+                triggerNamedString.Add(new NamedString(ERelay3OutTrigger.Event91.ToString(), GetDisplayName(ERelay3OutTrigger.Event91)));
+                triggerNamedString.Add(new NamedString(ERelay3OutTrigger.NoUse.ToString(), GetDisplayName(ERelay3OutTrigger.NoUse)));
             }
             else if (GetID().Equals("Relay4"))
             {
-                triggerNamedString.Add(new NamedString(ERelay4OutTrigger.OvenOnTime.ToString(), GetDisplayName(ERelay4OutTrigger.OvenOnTime)));
-                triggerNamedString.Add(new NamedString(ERelay4OutTrigger.OvenState.ToString(), GetDisplayName(ERelay4OutTrigger.OvenState)));
-                triggerNamedString.Add(new NamedString(ERelay4OutTrigger.RunStartPulse.ToString(), GetDisplayName(ERelay4OutTrigger.RunStartPulse)));
-                triggerNamedString.Add(new NamedString(ERelay4OutTrigger.RunState.ToString(), GetDisplayName(ERelay4OutTrigger.RunState)));
-                triggerNamedString.Add(new NamedString(ERelay4OutTrigger.TriggerFromRelay3.ToString(), GetDisplayName(ERelay4OutTrigger.TriggerFromRelay3)));
-                triggerNamedString.Add(new NamedString(ERelay4OutTrigger.Off.ToString(), GetDisplayName(ERelay4OutTrigger.Off)));
+                triggerNamedString.Add(new NamedString(ERelay4OutTrigger.Ready.ToString(), GetDisplayName(ERelay4OutTrigger.Ready)));
+                triggerNamedString.Add(new NamedString(ERelay4OutTrigger.Run.ToString(), GetDisplayName(ERelay4OutTrigger.Run)));
+                triggerNamedString.Add(new NamedString(ERelay4OutTrigger.Start.ToString(), GetDisplayName(ERelay4OutTrigger.Start)));
+                triggerNamedString.Add(new NamedString(ERelay4OutTrigger.Error.ToString(), GetDisplayName(ERelay4OutTrigger.Error)));
+                triggerNamedString.Add(new NamedString(ERelay4OutTrigger.Event92.ToString(), GetDisplayName(ERelay4OutTrigger.Event92)));
+                triggerNamedString.Add(new NamedString(ERelay4OutTrigger.NoUse.ToString(), GetDisplayName(ERelay4OutTrigger.NoUse)));
             }
             else
             {
-                triggerNamedString.Add(new NamedString(ERelayInTrigger.OvenReady.ToString(), GetDisplayName(ERelayInTrigger.OvenReady)));
-                triggerNamedString.Add(new NamedString(ERelayInTrigger.RunEnabled.ToString(), GetDisplayName(ERelayInTrigger.RunEnabled)));
-                triggerNamedString.Add(new NamedString(ERelayInTrigger.RunStartTrigerLevel.ToString(), GetDisplayName(ERelayInTrigger.RunStartTrigerLevel)));
-                triggerNamedString.Add(new NamedString(ERelayInTrigger.RunStartTrigerPulse.ToString(), GetDisplayName(ERelayInTrigger.RunStartTrigerPulse)));
-                triggerNamedString.Add(new NamedString(ERelayInTrigger.Off.ToString(), GetDisplayName(ERelayInTrigger.Off)));
+                triggerNamedString.Add(new NamedString(ERelayInTrigger.Start.ToString(), GetDisplayName(ERelayInTrigger.Start)));
+                triggerNamedString.Add(new NamedString(ERelayInTrigger.Wait.ToString(), GetDisplayName(ERelayInTrigger.Wait)));
+                triggerNamedString.Add(new NamedString(ERelayInTrigger.Prep.ToString(), GetDisplayName(ERelayInTrigger.Prep)));
+                triggerNamedString.Add(new NamedString(ERelayInTrigger.Stop.ToString(), GetDisplayName(ERelayInTrigger.Stop)));
+                triggerNamedString.Add(new NamedString(ERelayInTrigger.NoUse.ToString(), GetDisplayName(ERelayInTrigger.NoUse)));
             }
             return triggerNamedString;
         }
@@ -138,13 +138,13 @@ namespace Calvetix.GCDriver.GC2030Config
             {
                 // These relays and inputs show fixed "Open"/"Close" texts instead of localized
                 // names, with Low mapped to Open and High to Close.
-                polarityNamedString.Add(new NamedString(RelayPolarity.Low.ToString(), "Open"));
-                polarityNamedString.Add(new NamedString(RelayPolarity.High.ToString(), "Close"));
+                polarityNamedString.Add(new NamedString(RelayPolarity.Open_PtB.ToString(), "Open"));
+                polarityNamedString.Add(new NamedString(RelayPolarity.Close_PtA.ToString(), "Close"));
             }
             else
             {
-                polarityNamedString.Add(new NamedString(RelayPolarity.High.ToString(), GetDisplayName(RelayPolarity.High)));
-                polarityNamedString.Add(new NamedString(RelayPolarity.Low.ToString(), GetDisplayName(RelayPolarity.Low)));
+                polarityNamedString.Add(new NamedString(RelayPolarity.Close_PtA.ToString(), GetDisplayName(RelayPolarity.Close_PtA)));
+                polarityNamedString.Add(new NamedString(RelayPolarity.Open_PtB.ToString(), GetDisplayName(RelayPolarity.Open_PtB)));
             }
             return polarityNamedString;
         }
@@ -173,14 +173,14 @@ namespace Calvetix.GCDriver.GC2030Config
                 // contact is then chained to the other relay.
                 ret = new EnumOnOffCondition<ERelay3OutTrigger>(
                     Trigger.GetID(),
-                    (triggerType) => { return (ERelay3OutTrigger.TriggerRelay4 != triggerType); });
+                    (triggerType) => { return (ERelay3OutTrigger.Event91 != triggerType); });
             }
             else if (typeof(TEnumTrigger).Equals(typeof(ERelay4OutTrigger)))
             {
                 // Polarity is switched off only while Relay4 takes its trigger from Relay3.
                 ret = new EnumOnOffCondition<ERelay4OutTrigger>(
                     Trigger.GetID(),
-                    (triggerType) => { return (ERelay4OutTrigger.TriggerFromRelay3 != triggerType); });
+                    (triggerType) => { return (ERelay4OutTrigger.Event92 != triggerType); });
             }
             else
             {

@@ -80,8 +80,8 @@ namespace Calvetix.GCDriver.GC2030Config
 
 			// Each flag is true only when Relay equals that single value exactly, so a record
 			// holding AB and AC combined sets neither flag.
-			EnablePRGAB.UpdateByBoolValue(gcConfig.Relay == Calvetix.TalleDex.GC2Def.PRGInst.AB);
-			EnablePRGAC.UpdateByBoolValue(gcConfig.Relay == Calvetix.TalleDex.GC2Def.PRGInst.AC);
+			EnablePRGAB.UpdateByBoolValue(gcConfig.Relay == Calvetix.TalleDex.GC2Def.PRGInst.PRG_AandB);
+			EnablePRGAC.UpdateByBoolValue(gcConfig.Relay == Calvetix.TalleDex.GC2Def.PRGInst.PRG_AandC);
 		}
 
 		/// <summary>
@@ -92,16 +92,16 @@ namespace Calvetix.GCDriver.GC2030Config
 		{
 			// Starts from NONE and ORs in each enabled flag, so enabling both writes AB | AC and
 			// enabling neither writes NONE.
-			Calvetix.TalleDex.GC2Def.PRGInst prgInst = Calvetix.TalleDex.GC2Def.PRGInst.NONE;
+			Calvetix.TalleDex.GC2Def.PRGInst prgInst = Calvetix.TalleDex.GC2Def.PRGInst.None;
 
 			if (EnablePRGAB.GetBoolValue())
 			{
-				prgInst |= Calvetix.TalleDex.GC2Def.PRGInst.AB;
+				prgInst |= Calvetix.TalleDex.GC2Def.PRGInst.PRG_AandB;
 			}
 
 			if (EnablePRGAC.GetBoolValue())
 			{
-				prgInst |= Calvetix.TalleDex.GC2Def.PRGInst.AC;
+				prgInst |= Calvetix.TalleDex.GC2Def.PRGInst.PRG_AandC;
 			}
 
 			gcConfig.Relay = prgInst;

@@ -3,7 +3,6 @@ using Calvetix.GCDriver.GC2030Definitions;
 using Calvetix.GCGenericData;
 using Calvetix.GCInfrastructureServices;
 using Calvetix.GCKeyValueMetaData;
-using Calvetix.GCUCInformation.Resources;
 using Calvetix.TalleDex.GC2Def;
 using Calvetix.TalleDex.DALTENIX.DataClass;
 using System.Collections.Generic;
@@ -33,7 +32,7 @@ namespace Calvetix.GCDriver.GC2030Config
 
         private void Initialize()
         {
-            var isAvailable = _aftType != AFTType.Unknown;
+            var isAvailable = _aftType != AFTType.None;
             SetAvailable(isAvailable);
 
             EntryIDCreator idCreator = new EntryIDCreator(this.GetID());
@@ -41,30 +40,30 @@ namespace Calvetix.GCDriver.GC2030Config
 
             List<ENumOfRestrictor> restrictorNum = new List<ENumOfRestrictor>()
             {
-                ENumOfRestrictor.Regist2
+                ENumOfRestrictor.Two
             };
             // Three restrictors can only be chosen when no APC port is assigned; with an APC the
             // count stays at two and is read-only.
             if (_apcPort == FlowPort_General.None)
             {
-                restrictorNum.Add(ENumOfRestrictor.Regist3);
+                restrictorNum.Add(ENumOfRestrictor.Three);
             }
             bool isNumReadonly = this.IsReadonly() || _apcPort != FlowPort_General.None;
             NumberOfRestrictors = new EnumDataSimple<ENumOfRestrictor>(idCreator.Create(() => this.NumberOfRestrictors),
-                ConfigResource.NumberOfRestrictors, ENumOfRestrictor.Regist2, restrictorNum, resource, _aftType == AFTType.Type3, isNumReadonly);
+                ConfigResource.NumberOfRestrictors, ENumOfRestrictor.Two, restrictorNum, resource, _aftType == AFTType.Divider, isNumReadonly);
 
             // Type4 has no first restrictor even when it is available.
-            bool enableRestrictor1 = (isAvailable && _aftType != AFTType.Type4);
+            bool enableRestrictor1 = (isAvailable && _aftType != AFTType.HeartCut);
 
             // With a single restrictor the plain name is used; numbered names appear only when a
             // second restrictor exists.
-            string restrictor1Name = (_aftType == AFTType.Type2 || _aftType == AFTType.Type3) ? ConfigResource.Restrictor1 : ConfigResource.Restrictor;
+            string restrictor1Name = (_aftType == AFTType.Switch || _aftType == AFTType.Divider) ? ConfigResource.Restrictor1 : ConfigResource.Restrictor;
             Restrictor1 = new RestrictorSwDiv(idCreator.Create(() => this.Restrictor1), restrictor1Name, enableRestrictor1, this.IsReadonly());
 
-            bool enableRestrictor2 = (_aftType == AFTType.Type2 || _aftType == AFTType.Type3);
+            bool enableRestrictor2 = (_aftType == AFTType.Switch || _aftType == AFTType.Divider);
             Restrictor2 = new RestrictorSwDiv(idCreator.Create(() => this.Restrictor2), ConfigResource.Restrictor2, enableRestrictor2, this.IsReadonly());
 
-            bool enableRestrictor3 = (_aftType == AFTType.Type3 && _apcPort == FlowPort_General.None);
+            bool enableRestrictor3 = (_aftType == AFTType.Divider && _apcPort == FlowPort_General.None);
             Restrictor3 = new RestrictorSwNo3(idCreator.Create(() => this.Restrictor3), enableRestrictor3, this.IsReadonly(), NumberOfRestrictors.GetID());
         }
 
@@ -93,13 +92,13 @@ namespace Calvetix.GCDriver.GC2030Config
         internal void UpdateBy(GCZAFTConfig aftConfig)
         {
             // Any count other than 3, including 0 or 1, is stored as two restrictors.
-            var restrictorNum = (aftConfig.RegistNum == 3) ? ENumOfRestrictor.Regist3 : ENumOfRestrictor.Regist2;
+            var restrictorNum = (aftConfig.RegistNum == 3) ? ENumOfRestrictor.Three : ENumOfRestrictor.Two;
             this.NumberOfRestrictors.UpdateByEnum(restrictorNum);
-            this.Restrictor1.Length.UpdateByDoubleValue((double)aftConfig.Regist1Length);
+            this.Restrictor1.Length.UpdateByDoubleValue((double)(decimal)aftConfig.Regist1Length);
             this.Restrictor1.InnerDiameter.UpdateByDoubleValue((double)(decimal)aftConfig.Regist1InnerDiameter);
-            this.Restrictor2.Length.UpdateByDoubleValue((double)aftConfig.Regist2Length);
+            this.Restrictor2.Length.UpdateByDoubleValue((double)(decimal)aftConfig.Regist2Length);
             this.Restrictor2.InnerDiameter.UpdateByDoubleValue((double)(decimal)aftConfig.Regist2InnerDiameter);
-            this.Restrictor3.Length.UpdateByDoubleValue((double)aftConfig.Regist3Length);
+            this.Restrictor3.Length.UpdateByDoubleValue((double)(decimal)aftConfig.Regist3Length);
             this.Restrictor3.InnerDiameter.UpdateByDoubleValue((double)(decimal)aftConfig.Regist3InnerDiameter);
         }
     }

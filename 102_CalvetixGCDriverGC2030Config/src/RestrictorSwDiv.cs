@@ -33,9 +33,9 @@ namespace Calvetix.GCDriver.GC2030Config
             // Length: default 1.0 mm, range 0.1 to 250.0, step 0.1. Inner diameter: default 0.15,
             // range 0.01 to 6.0, step 0.01.
             Length = new DoubleData(creator.Create(() => Length), ConfigResource.RestrictorLength
-                                              , 1.0, unitStrings.Get(UnitStrings.Eid.mm), 0.1, 250.0, 0.1, IsAvailable(), IsReadonly());
+                                              , 1.0, unitStrings.Get(UnitStrings.Eid.Unit_mm), 0.1, 250.0, 0.1, IsAvailable(), IsReadonly());
             InnerDiameter = new DoubleData(creator.Create(() => InnerDiameter), ConfigResource.RestrictorInnerDiameter
-                                           , 0.15, unitStrings.Get(UnitStrings.Eid.mmid), 0.01, 6.0, 0.01, IsAvailable(), IsReadonly());
+                                           , 0.15, unitStrings.Get(UnitStrings.Eid.Unit_mm), 0.01, 6.0, 0.01, IsAvailable(), IsReadonly());
         }
 
         /// <summary>

@@ -46,13 +46,13 @@ namespace Calvetix.GCDriver.GC2030Config
             this.Length = new GCGenericData.OnOffDoubleData(
                 createName.Create<GCGenericData.OnOffDoubleData>(() => this.Length),
                 ConfigResource.RestrictorLength,
-                0.1, unitStrings.Get(UnitStrings.Eid.m), 0.1, 250, 0.1, true, this.IsReadonly(), condition);
+                0.1, unitStrings.Get(UnitStrings.Eid.Unit_m), 0.1, 250, 0.1, true, this.IsReadonly(), condition);
 
             // Inner diameter in millimetres, from 0.01 to 6 in steps of 0.01.
             this.InnerDiameter = new GCGenericData.OnOffDoubleData(
                 createName.Create<GCGenericData.OnOffDoubleData>(() => this.InnerDiameter),
                 ConfigResource.RestrictorInnerDiameter,
-                0.01, unitStrings.Get(UnitStrings.Eid.mm), 0.01, 6, 0.01, true, this.IsReadonly(), condition);
+                0.01, unitStrings.Get(UnitStrings.Eid.Unit_mm), 0.01, 6, 0.01, true, this.IsReadonly(), condition);
         }
         /// <summary>
         /// All constructor arguments are passed so the copy keeps the same ID, state and

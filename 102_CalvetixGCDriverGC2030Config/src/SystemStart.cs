@@ -78,9 +78,9 @@ namespace Calvetix.GCDriver.GC2030Config
             // that flag is on.
             BoolOnOffCondition boolOnOffConditionForStartTime = new BoolOnOffCondition(EnableStartTime.GetID(), true);
             // The start time runs from 0 to 6000 seconds in steps of 0.1 and defaults to 0.
-            StartTime = new OnOffDoubleData(propertyName.GetName(() => StartTime), ConfigResource.StartTime, 0, unit.Get(UnitStrings.Eid.Second), 0, 6000, 0.1, true, IsReadonly(), boolOnOffConditionForStartTime);
+            StartTime = new OnOffDoubleData(propertyName.GetName(() => StartTime), ConfigResource.StartTime, 0, unit.Get(UnitStrings.Eid.Unit_s), 0, 6000, 0.1, true, IsReadonly(), boolOnOffConditionForStartTime);
             // The wait time allows up to 9999 seconds, a wider range than StartTime's 6000.
-            PrepRunWaitTime = new DoubleData(propertyName.GetName(() => PrepRunWaitTime), ConfigResource.PrepRunWaitTime, 0, unit.Get(UnitStrings.Eid.Second), 0, 9999, 0.1, true, IsReadonly());
+            PrepRunWaitTime = new DoubleData(propertyName.GetName(() => PrepRunWaitTime), ConfigResource.PrepRunWaitTime, 0, unit.Get(UnitStrings.Eid.Unit_s), 0, 9999, 0.1, true, IsReadonly());
             DetOnAtStart = new BoolData(propertyName.GetName(() => DetOnAtStart), ConfigResource.DetOnAtStart, true, true, IsReadonly(), ConfigResource.BoolExecution_DisplayTrue, ConfigResource.BoolExecution_DisplayFalse);
             CleanUpAtStart = new BoolData(propertyName.GetName(() => CleanUpAtStart), ConfigResource.CleanUpAtStart, false, true, IsReadonly(), ConfigResource.BoolExecution_DisplayTrue, ConfigResource.BoolExecution_DisplayFalse);
         }

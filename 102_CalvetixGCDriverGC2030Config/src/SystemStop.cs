@@ -54,12 +54,12 @@ namespace Calvetix.GCDriver.GC2030Config
             GCZEnumResourceProvider provider = new GCZEnumResourceProvider();
 
             // 停止時間
-            this.StopTime = new DoubleData(getter.GetName(() => StopTime), ConfigResource.StopTime, 0, unitStrs.Get(UnitStrings.Eid.min), 0, 6000, 0.1, true, this.IsReadonly());
+            this.StopTime = new DoubleData(getter.GetName(() => StopTime), ConfigResource.StopTime, 0, unitStrs.Get(UnitStrings.Eid.Unit_min), 0, 6000, 0.1, true, this.IsReadonly());
             // 流量停止時間オンオフ
             this.EnableFlowOffTime = new BoolDataShortName(getter.GetName(() => EnableFlowOffTime), ConfigResource.FlowOffTimeOn, true, true, this.IsReadonly(),ConfigResource.BoolExecution_DisplayTrue,ConfigResource.BoolExecution_DisplayFalse, ConfigResource.FlowOffTime);
             // FlowOffTime is active only while EnableFlowOffTime is true.
             var flowOffTimeOnOff = new BoolOnOffCondition(EnableFlowOffTime.GetID(), true);
-            this.FlowOffTime = new OnOffDoubleData(getter.GetName(() => FlowOffTime), ConfigResource.FlowOffTime, 0.1, unitStrs.Get(UnitStrings.Eid.min), 0, 6000, 0.1, true, this.IsReadonly(), flowOffTimeOnOff);
+            this.FlowOffTime = new OnOffDoubleData(getter.GetName(() => FlowOffTime), ConfigResource.FlowOffTime, 0.1, unitStrs.Get(UnitStrings.Eid.Unit_min), 0, 6000, 0.1, true, this.IsReadonly(), flowOffTimeOnOff);
 
             // 自動電源オフオンオフ(赤外線センサがONのときのみ)
             var sesorOnOff = new BoolOnOffCondition(EnableFlowOffTime.GetID(), true);
@@ -82,7 +82,7 @@ namespace Calvetix.GCDriver.GC2030Config
 
             // The sleep time's lower bound is 0.1 rather than 0, so a zero sleep time is rejected.
             // It defaults to 0.1 minutes.
-            this.SleepTime = new OnOffDoubleData(getter.GetName(() => SleepTime), ConfigResource.SleepTime, 0.10, unitStrs.Get(UnitStrings.Eid.min), 0.1, 6000, 0.1, true, this.IsReadonly(), con);
+            this.SleepTime = new OnOffDoubleData(getter.GetName(() => SleepTime), ConfigResource.SleepTime, 0.10, unitStrs.Get(UnitStrings.Eid.Unit_min), 0.1, 6000, 0.1, true, this.IsReadonly(), con);
 
         }
 

@@ -43,7 +43,7 @@ namespace Calvetix.GCDriver.GC2030Config
 
             this.SystemStartMode = new GCGenericData.EnumDataSimple<PowerOnWay>(
                 nameGetter.GetName<GCGenericData.EnumDataSimple<PowerOnWay>>(() => this.SystemStartMode),
-                ConfigResource.WhenPowerOn, PowerOnWay.SystemOnAndDetOn, enumProvider, true, this.IsReadonly());
+                ConfigResource.WhenPowerOn, PowerOnWay.Auto, enumProvider, true, this.IsReadonly());
 
             this.EnableStartTime = new GCGenericData.BoolDataShortName(
                 nameGetter.GetName<GCGenericData.BoolDataShortName>(() => this.EnableStartTime),
@@ -57,7 +57,7 @@ namespace Calvetix.GCDriver.GC2030Config
                 nameGetter.GetName<GCGenericData.OnOffDoubleData>(() => this.StartTime),
                 ConfigResource.StartTime,
                 0,
-                unitString.Get(UnitStrings.Eid.MIN), 
+                unitString.Get(UnitStrings.Eid.Unit_min), 
                 0,
                 6000, 0.1, true, this.IsReadonly(), startTimeCondition);
 
@@ -66,7 +66,7 @@ namespace Calvetix.GCDriver.GC2030Config
                 nameGetter.GetName<GCGenericData.DoubleData>(() => this.PrepRunWaitTime),
                 ConfigResource.PrepRunWaitTime,
                 0,
-                unitString.Get(UnitStrings.Eid.MIN),
+                unitString.Get(UnitStrings.Eid.Unit_min),
                 0,
                 9999, 0.1, true, this.IsReadonly());
 
@@ -74,7 +74,7 @@ namespace Calvetix.GCDriver.GC2030Config
                 nameGetter.GetName<GCGenericData.DoubleData>(() => this.StopTime),
                 ConfigResource.StopTime,
                 0,
-                unitString.Get(UnitStrings.Eid.MIN),
+                unitString.Get(UnitStrings.Eid.Unit_min),
                 0,
                 6000, 0.1, true, this.IsReadonly());
 
@@ -89,7 +89,7 @@ namespace Calvetix.GCDriver.GC2030Config
                 nameGetter.GetName<GCGenericData.OnOffDoubleData>(() => this.FlowOffTime),
                 ConfigResource.FlowOffTime,
                 0.1,
-                unitString.Get(UnitStrings.Eid.MIN), 
+                unitString.Get(UnitStrings.Eid.Unit_min), 
                 0,
                 6000, 0.1, true, this.IsReadonly(), flowOffTimeCondition);
 
@@ -124,7 +124,7 @@ namespace Calvetix.GCDriver.GC2030Config
                 nameGetter.GetName<GCGenericData.OnOffDoubleData>(() => this.SleepTime),
                 ConfigResource.SleepTime,
                 0.1,
-                unitString.Get(UnitStrings.Eid.MIN),
+                unitString.Get(UnitStrings.Eid.Unit_min),
                 0.1,
                 6000, 0.1, true, this.IsReadonly(), sleepTimeCondition);
 
