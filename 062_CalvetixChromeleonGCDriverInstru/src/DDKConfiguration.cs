@@ -106,6 +106,7 @@ namespace Calvetix.ChromeleonGCDriver.InstrumentDomain
             }
             catch (Exception ex)
             {
+                _isValid = false;
                 _logger.LogMessage(EAuditLevel.Error, "Failed to parse configuration xml by some error.", ex);
             }
         }
@@ -343,7 +344,7 @@ namespace Calvetix.ChromeleonGCDriver.InstrumentDomain
         bool IsOverlapEnabled()
         {
             var ucCreator = new UCCreator(_packageKey);
-            return IsTargetTypeEnabled(ucCreator, _deviceSettingsList, SequenceProcessModes.Overlap);
+            return IsTargetTypeEnabled(ucCreator, _deviceSettingsList, SequenceProcessModes.NextSampleOverlap);
         }
 
         /// <summary>
@@ -375,7 +376,7 @@ namespace Calvetix.ChromeleonGCDriver.InstrumentDomain
 
         /// <summary>
         /// Asks the module's config interface for its acquisition mode; modules without that
-        /// interface report Non and are left out of the map.
+        /// interface report None and are left out of the map.
         /// </summary>
         SequenceProcessModes GetSupportProcessMode(UCCreator creator, IDeviceSettings device)
         {
@@ -383,34 +384,34 @@ namespace Calvetix.ChromeleonGCDriver.InstrumentDomain
             var seqIf = configIf as IUCConfigIFSequenceProcessModes;
             if (seqIf == null)
             {
-                return SequenceProcessModes.Non;
+                return SequenceProcessModes.None;
             }
             seqIf.SetConfigSettings(device.CBMConfiguration);
             ESequenceProcessModes acquitionMode, controlMode;
             bool exsistsDurationSetting;
             seqIf.GetSequenceProcessingMode(out acquitionMode, out controlMode, out exsistsDurationSetting);
-            if (acquitionMode == ESequenceProcessModes.Overlap)
+            if (acquitionMode == ESequenceProcessModes.eNextSampleOverlap)
             {
-                return SequenceProcessModes.Overlap;
+                return SequenceProcessModes.NextSampleOverlap;
             }
-            if (acquitionMode == ESequenceProcessModes.FullSequenceDownloadEnabled)
+            if (acquitionMode == ESequenceProcessModes.eFullSequenceDownload)
             {
-                return SequenceProcessModes.FullData;
+                return SequenceProcessModes.FullSequenceDownload;
             }
-            // Any acquisition mode other than Overlap or full download counts as NonOverlap.
-            return SequenceProcessModes.NonOverlap;
+            // Any acquisition mode other than Overlap or full download counts as NormalSequence.
+            return SequenceProcessModes.NormalSequence;
         }
 
         bool IsFullSequenceDownloadEnabled()
         {
             var ucCreator = new UCCreator(_packageKey);
-            return IsTargetTypeEnabled(ucCreator, _deviceSettingsList, SequenceProcessModes.FullData);
+            return IsTargetTypeEnabled(ucCreator, _deviceSettingsList, SequenceProcessModes.FullSequenceDownload);
         }
 
         /// <summary>
-        /// A combined device is mapped to FullData ahead of Overlap when its sub-devices support
+        /// A combined device is mapped to FullSequenceDownload ahead of NextSampleOverlap when its sub-devices support
         /// both, and is left out when they support neither; plain devices are left out only for
-        /// Non.
+        /// None.
         /// </summary>
         Dictionary<IDeviceSettings, SequenceProcessModes> GetSequenceProcessTypeMap()
         {
@@ -421,20 +422,20 @@ namespace Calvetix.ChromeleonGCDriver.InstrumentDomain
                 if (oneSetting is IDeviceSettingsCombined)
                 {
                     IDeviceSettingsCombined combined = oneSetting as IDeviceSettingsCombined;
-                    if (IsTargetTypeEnabled(ucCreator, combined.GetSubDeviceSettings(), SequenceProcessModes.FullData))
+                    if (IsTargetTypeEnabled(ucCreator, combined.GetSubDeviceSettings(), SequenceProcessModes.FullSequenceDownload))
                     {
-                        ret.Add(oneSetting, SequenceProcessModes.FullData);
+                        ret.Add(oneSetting, SequenceProcessModes.FullSequenceDownload);
                         continue;
                     }
-                    if (IsTargetTypeEnabled(ucCreator, combined.GetSubDeviceSettings(), SequenceProcessModes.Overlap))
+                    if (IsTargetTypeEnabled(ucCreator, combined.GetSubDeviceSettings(), SequenceProcessModes.NextSampleOverlap))
                     {
-                        ret.Add(oneSetting, SequenceProcessModes.Overlap);
+                        ret.Add(oneSetting, SequenceProcessModes.NextSampleOverlap);
                         continue;
                     }
                     continue;
                 }
                 var support = GetSupportProcessMode(ucCreator, oneSetting);
-                if (support == SequenceProcessModes.Non)
+                if (support == SequenceProcessModes.None)
                 {
                     continue;
                 }

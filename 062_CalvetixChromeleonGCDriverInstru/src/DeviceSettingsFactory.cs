@@ -1,9 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Text;
 using System.Xml.Linq;
 using Calvetix.ChromeleonGCDriver.AbstructInstrument;
-using Calvetix.ChromeleonGCDriver.DataHelper;
+using Calvetix.ChromeleonGCDriver.CMDataHelper;
 
 namespace Calvetix.ChromeleonGCDriver.InstrumentDomain
 {
@@ -73,7 +74,7 @@ namespace Calvetix.ChromeleonGCDriver.InstrumentDomain
             // Replaces the shared converter so that signal names use this device's name; later
             // calls, including CreateCombinedDeviceSettings, keep that prefix.
             _signalSettingsConverter = _signalSettingsConverter.CreateChanged(helper.Name);
-            List<SignalSettings> list = _signalSettingsConverter.Convert(helper.Signals, moduleID);
+            List<SignalSettings> list = _signalSettingsConverter.Convert(ToSignalSettings(helper.Signals), moduleID);
 
             RackSetting rackSetting = _rackSettingsFactory.Create(moduleID, helper.Unit, packageKey, helper.Config);
             return new DeviceSettings(helper.Name, moduleID, helper.Unit, helper.Type, helper.Model, helper.Config, list, rackSetting, deviceOrder);
@@ -82,10 +83,27 @@ namespace Calvetix.ChromeleonGCDriver.InstrumentDomain
         public IDeviceSettingsCombined CreateCombinedDeviceSettings(string packageKey, string moduleID, string configXML, string autoConfigID, string systemControlerName, int deviceOrder)
         {
             var helper = new DeviceSettingsHelper(packageKey, moduleID, configXML);
-            List<SignalSettings> list = _signalSettingsConverter.Convert(helper.Signals, moduleID);
+            List<SignalSettings> list = _signalSettingsConverter.Convert(ToSignalSettings(helper.Signals), moduleID);
             // The rack setting starts as null here, unlike in CreateDeviceSettings.
             return new DeviceSettingsCombined(systemControlerName, moduleID, helper.Unit, helper.Type, helper.Model, helper.Config, list, null, autoConfigID,
                 packageKey, _signalSettingsConverter, _rackSettingsFactory, this, deviceOrder);
+        }
+
+        /// <summary>
+        /// The helper reads the module's signals in the configuration-side form; they are carried
+        /// over one by one (null stays null, which Convert turns into an empty list).
+        /// </summary>
+        static List<ISignalSettings> ToSignalSettings(List<AbstructConfig.ISignalSettings> signals)
+        {
+            if (signals == null)
+            {
+                return null;
+            }
+            return signals.Select(one => (ISignalSettings)new SignalSettings((SignalType)Enum.Parse(typeof(SignalType), one.Type.ToString()), one.SignalID, one.TraceNum)
+            {
+                ModuleID = one.ModuleID, Enabled = one.Enabled, Name = one.Name, Unit = one.Unit, Factor = one.Factor,
+                XUnit = one is AbstructConfig.ISpectrumSignalSettings ? ((AbstructConfig.ISpectrumSignalSettings)one).XUnit : string.Empty
+            }).ToList();
         }
     }
 }

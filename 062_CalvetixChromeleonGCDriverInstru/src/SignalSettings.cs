@@ -18,7 +18,7 @@ namespace Calvetix.ChromeleonGCDriver.InstrumentDomain
         string _signalID = string.Empty;
         string _moduleID = string.Empty;
         int _traceNum = 0;
-        SignalType _type = SignalType.unknown;
+        SignalType _type = SignalType.Chromatogram;
         bool _enabled = true;
         string _name = string.Empty;
         string _unit = string.Empty;
@@ -198,9 +198,9 @@ namespace Calvetix.ChromeleonGCDriver.InstrumentDomain
             target.Factor = signal.Factor;
             target.Name = signal.Name;
             target.Unit = signal.Unit;
-            // Only detector signals copy XUnit, and the cast assumes such a signal also implements
+            // Only spectrum signals copy XUnit, and the cast assumes such a signal also implements
             // ISpectrumSignalSettings; otherwise this throws.
-            if (signal.Type == SignalType.detector)
+            if (signal.Type == SignalType.Spectrum)
             {
                 ISpectrumSignalSettings spectrum = signal as ISpectrumSignalSettings;
                 target.XUnit = spectrum.XUnit;
