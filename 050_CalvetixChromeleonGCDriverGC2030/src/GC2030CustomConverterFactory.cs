@@ -289,7 +289,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Converter
                 // The DDK-side ID is built from the map's DDK ID and logical device with an empty
                 // parent, because time programs have no parent. Ramps below pass the map's parent
                 // instead.
-                PropertyValueId ddkID = new PropertyValueId(EPropertyValueType.TimeProgram, ucID.UCIFId, timeMap.DDKID, string.Empty, timeMap.LogicalDeviceID);
+                PropertyValueId ddkID = new PropertyValueId(EPropertyValueType.Time, ucID.UCIFId, timeMap.DDKID, string.Empty, timeMap.LogicalDeviceID);
                 converters.Add(new MapIDConverterElement(ucID, ddkID));
             }
 
@@ -298,7 +298,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Converter
             foreach (UCValueId ucID in rampIDs)
             {
                 RampProgramIDMap rampMap = RampProgramIDMap.RampProgramMapList().FirstOrDefault(one => one.IsCorrespondMap(ucID.Key));
-                PropertyValueId ddkID = new PropertyValueId(EPropertyValueType.RampProgram, ucID.UCIFId, rampMap.DDKID, rampMap.DDKParentID, rampMap.LogicalDeviceID);
+                PropertyValueId ddkID = new PropertyValueId(EPropertyValueType.Ramp, ucID.UCIFId, rampMap.DDKID, rampMap.DDKParentID, rampMap.LogicalDeviceID);
                 converters.Add(new MapIDConverterElement(ucID, ddkID));
             }
 

@@ -256,9 +256,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Converter
             {
                 value = Math.Round(value, _value_digits, MidpointRounding.AwayFromZero);
             }
-            // The previous row is not linked here, so rows built from device points do not carry a
-            // chain to earlier rows.
-            return new RampProgramRowValue(rate, value, time, null);
+            return new RampProgramRowValue(rate, value, time, previousRow);
         }
     
         /// <summary>
@@ -301,7 +299,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Converter
             foreach (RampProgramRowValue up in this._rampProgramUCFormat)
             {
 
-                var id = new PropertyValueId(EPropertyValueType.REAL,
+                var id = new PropertyValueId(EPropertyValueType.Ramp,
                     this._ucid,
                     this._map.DDKID,
                     this._map.DDKParentID,
