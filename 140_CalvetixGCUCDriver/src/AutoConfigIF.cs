@@ -3,7 +3,6 @@ using Calvetix.UniversalControl.Types;
 using Calvetix.UniversalControl.GenericInterfaces;
 using Calvetix.UniversalControl.AutoConfigControlInterfaces;
 using Calvetix.UniversalControl.DataInterfaces;
-using Calvetix.UniversalControl.UCOperationInterfaces;
 
 using Calvetix.GCGenericUI;
 using Calvetix.GCGenericAuditTrail;
@@ -17,7 +16,7 @@ namespace Calvetix.GCUCDriver
     /// Generic auto-configuration wrapper. Both type parameters must be reference types, so their
     /// fields can start as null.
     /// </summary>
-    public class AutoConfigIF<TypeAutoConfigInfo, TypeConfigData> : IUCAutoConfigControlIF
+    public abstract class AutoConfigIF<TypeAutoConfigInfo, TypeConfigData> : IUCAutoConfigControlIF
         where TypeAutoConfigInfo : class, IAutoConfigInfo
         where TypeConfigData : class, IConfigData
     {
@@ -36,6 +35,58 @@ namespace Calvetix.GCUCDriver
         }
 
         private string _deviceID = string.Empty;
+
+        /// <summary>
+        /// コンストラクタ
+        /// </summary>
+        /// <param name="defaultAutoConfigInfo">自己設定情報の初期値</param>
+        /// <param name="defaultConfigData">Config情報の初期値</param>
+        /// <param name="deviceID">GetDeviceInformationで返すデバイスID</param>
+        /// <param name="logger">ロガー</param>
+        public AutoConfigIF(TypeAutoConfigInfo defaultAutoConfigInfo, TypeConfigData defaultConfigData, string deviceID, GCInfrastructureServices.ILogger logger)
+        {
+            _defaultAutoConfigInfo = defaultAutoConfigInfo;
+            _defaultConfigData = defaultConfigData;
+            _deviceID = deviceID;
+            _logger = logger;
+        }
+
+        /// <summary>
+        /// 自己設定情報からConfig情報を生成する（派生クラスで機器から読む）
+        /// </summary>
+        protected abstract TypeConfigData CreateConfigData(TypeAutoConfigInfo autoConfigInfo);
+
+        #region IUCAutoConfigControlIF
+
+        /// <summary>
+        /// 自己設定情報を受け取り、Config情報を生成します。
+        /// </summary>
+        public void SetAutoConfigInfo(string xmlAutoConfigInfo)
+        {
+            try
+            {
+                _logger.LogFunctionEnter(GCInfrastructureServices.ELogLevel.Debug);
+                _autoConfigInfo = _defaultAutoConfigInfo.CreateChangedByXML(xmlAutoConfigInfo) as TypeAutoConfigInfo;
+                // A failed attempt leaves no config, so GetDeviceInformation falls back to the default.
+                _configData = null;
+                _configData = CreateConfigData(_autoConfigInfo);
+            }
+            finally
+            {
+                _logger.LogFunctionExit(GCInfrastructureServices.ELogLevel.Debug);
+            }
+        }
+
+        /// <summary>
+        /// デバイスIDと生成したConfig情報(なければ初期値)を返します。
+        /// </summary>
+        public void GetDeviceInformation(out string[] deviceID, out string[] autoConfigSettings)
+        {
+            TypeConfigData configData = _configData ?? _defaultConfigData;
+            deviceID = new string[] { _deviceID };
+            autoConfigSettings = new string[] { configData.GetXmlValue() };
+        }
+        #endregion
 
         #region IUCAutoConfigControlIFBaseEvent
 

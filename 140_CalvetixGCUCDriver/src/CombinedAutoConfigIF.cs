@@ -73,7 +73,7 @@ namespace Calvetix.GCUCDriver
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.INFO);
+                Logger.LogFunctionEnter(ELogLevel.Info);
 
                 List<CombinedAutoConfigDataElement> subAutoConfigSettingsCollection = new List<CombinedAutoConfigDataElement>();
 
@@ -100,7 +100,7 @@ namespace Calvetix.GCUCDriver
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.INFO);
+                Logger.LogFunctionExit(ELogLevel.Info);
             }
         }
 
@@ -108,7 +108,7 @@ namespace Calvetix.GCUCDriver
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.INFO);
+                Logger.LogFunctionEnter(ELogLevel.Info);
 
                 var info = new CombinedAutoConfigInfo(xmlAutoConfigInfo);
 
@@ -127,7 +127,7 @@ namespace Calvetix.GCUCDriver
                         // skipped; it stays marked in use but keeps its previous settings.
                         if (string.IsNullOrEmpty(autoconfigInfo))
                         {
-                            Logger.LogMessage(ELogLevel.ERROR, "Autoconfig XML was null. (ID:" + one.GetID() + ")");
+                            Logger.LogMessage(ELogLevel.Error, "Autoconfig XML was null. (ID:" + one.GetID() + ")");
                             continue;
                         }
 
@@ -137,7 +137,7 @@ namespace Calvetix.GCUCDriver
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.INFO);
+                Logger.LogFunctionExit(ELogLevel.Info);
             }
         }
 
@@ -147,7 +147,7 @@ namespace Calvetix.GCUCDriver
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.INFO);
+                Logger.LogFunctionEnter(ELogLevel.Info);
 
                 // The ref array lets the handler fill in the requests; with no subscriber it is
                 // left unchanged and only a warning is logged.
@@ -156,11 +156,11 @@ namespace Calvetix.GCUCDriver
                     driverRequest(identifers, ref driverRequestList);
                     return;
                 }
-                Logger.LogMessage(ELogLevel.WARN, "driverRequest event was null.");
+                Logger.LogMessage(ELogLevel.Warn, "driverRequest event was null.");
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.INFO);
+                Logger.LogFunctionExit(ELogLevel.Info);
             }
         }
     }

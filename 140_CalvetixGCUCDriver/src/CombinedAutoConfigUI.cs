@@ -96,8 +96,8 @@ namespace Calvetix.GCUCDriver
             try
             {
                 Logger.LogFunctionEnter(ELogLevel.Debug);
-                Logger.LogValue(ELogLevel.Vomit, "AutoConfigUI ID", id);
-                Logger.LogValue(ELogLevel.Vomit, "AutoConfigUI Type", autoConfigUI.GetType().Name);
+                Logger.LogValue(ELogLevel.Trace, "AutoConfigUI ID", id);
+                Logger.LogValue(ELogLevel.Trace, "AutoConfigUI Type", autoConfigUI.GetType().Name);
 
                 this._autoConfigUItable.Add(id, autoConfigUI);
             }
@@ -129,7 +129,7 @@ namespace Calvetix.GCUCDriver
                     // constructor stores UserControls only.
                     if (ctrl == null)
                     {
-                        Logger.LogMessage(ELogLevel.Warning, "Not a user control.");
+                        Logger.LogMessage(ELogLevel.Warn, "Not a user control.");
                         continue;
                     }
 

@@ -32,11 +32,11 @@ namespace Calvetix.GCUCDriver
         public CombinedConfigIF()
         {
             _logger = new DefaultLogger();
-            // The parameterless form starts with one device's default data registered under the
-            // identifier "01".
+            // The parameterless form starts with one device's default data registered under its
+            // own ID (the key becomes an XML element name in the combined XML).
             DefaultConfigDataCreator creator = new DefaultConfigDataCreator();
             IConfigData defaultConfigData = creator.Create();
-            _combinedConfigData = new DefaultCombinedConfigData(new Dictionary<string, IConfigData>() { { "01", defaultConfigData } });
+            _combinedConfigData = new DefaultCombinedConfigData(new Dictionary<string, IConfigData>() { { defaultConfigData.GetID(), defaultConfigData } });
         }
 
         /// <summary>
@@ -57,11 +57,11 @@ namespace Calvetix.GCUCDriver
         /// <param name="moduleInfos">Controlled by self driver</param>
         public void GetModuleConfigurations(ref IUCCombinedConfigModuleInfo[] moduleInfos)
         {
-            Logger.LogFunctionEnter(ELogLevel.DETAIL);
+            Logger.LogFunctionEnter(ELogLevel.Trace);
             // Copies the list into a new array on each call, so the caller's array is detached
             // from the held data.
             moduleInfos = _combinedConfigData.GetCombinedConfigModuleInfoList().ToArray();
-            Logger.LogFunctionExit(ELogLevel.DETAIL);
+            Logger.LogFunctionExit(ELogLevel.Trace);
         }
 
         /// <summary>
@@ -70,9 +70,9 @@ namespace Calvetix.GCUCDriver
         /// <param name="configOptions">Accquisition time specs, id number of files</param>
         public virtual void GetConfigOptions(out IUCConfigOptions configOptions)
         {
-            Logger.LogFunctionEnter(Calvetix.GCInfrastructureServices.ELogLevel.DETAIL);
+            Logger.LogFunctionEnter(Calvetix.GCInfrastructureServices.ELogLevel.Trace);
             configOptions = _combinedConfigData.CreateConfigOptions();
-            Logger.LogFunctionExit(Calvetix.GCInfrastructureServices.ELogLevel.DETAIL);
+            Logger.LogFunctionExit(Calvetix.GCInfrastructureServices.ELogLevel.Trace);
         }
 
         /// <summary>
@@ -81,9 +81,9 @@ namespace Calvetix.GCUCDriver
         /// <param name="connectionInfo">Connection information</param>
         public virtual void GetConnectionInfo(out IUCConnectionInfo connectionInfo)
         {
-            Logger.LogFunctionEnter(Calvetix.GCInfrastructureServices.ELogLevel.DETAIL);
+            Logger.LogFunctionEnter(Calvetix.GCInfrastructureServices.ELogLevel.Trace);
             connectionInfo = _combinedConfigData.CreateConnectionInfo();
-            Logger.LogFunctionExit(Calvetix.GCInfrastructureServices.ELogLevel.DETAIL);
+            Logger.LogFunctionExit(Calvetix.GCInfrastructureServices.ELogLevel.Trace);
         }   
 
         /// <summary>
@@ -92,9 +92,9 @@ namespace Calvetix.GCUCDriver
         /// <param name="xmlConfigSettings">Default configuration.</param>
         public virtual void GetDefaultConfigSettings(out string xmlConfigSettings)
         {
-            Logger.LogFunctionEnter(Calvetix.GCInfrastructureServices.ELogLevel.DETAIL);
+            Logger.LogFunctionEnter(Calvetix.GCInfrastructureServices.ELogLevel.Trace);
             xmlConfigSettings = _combinedConfigData.GetDefaultXml();
-            Logger.LogFunctionExit(Calvetix.GCInfrastructureServices.ELogLevel.DETAIL);
+            Logger.LogFunctionExit(Calvetix.GCInfrastructureServices.ELogLevel.Trace);
         }
 
         /// <summary>
@@ -103,10 +103,10 @@ namespace Calvetix.GCUCDriver
         /// <param name="slots">keyslot's number</param>
         public virtual void GetKeySlots(out int[] slots)
         {
-            Logger.LogFunctionEnter(Calvetix.GCInfrastructureServices.ELogLevel.DETAIL);
+            Logger.LogFunctionEnter(Calvetix.GCInfrastructureServices.ELogLevel.Trace);
             // Always reports null, meaning this driver declares no key slots.
             slots = null;
-            Logger.LogFunctionExit(Calvetix.GCInfrastructureServices.ELogLevel.DETAIL);
+            Logger.LogFunctionExit(Calvetix.GCInfrastructureServices.ELogLevel.Trace);
         }
 
         /// <summary>
@@ -115,13 +115,13 @@ namespace Calvetix.GCUCDriver
         /// <param name="xmlConfigSettings">Current configuration</param>
         public virtual void SetConfigSettings(string xmlConfigSettings)
         {
-            Logger.LogFunctionEnter(Calvetix.GCInfrastructureServices.ELogLevel.DETAIL);
-            Logger.LogValue(Calvetix.GCInfrastructureServices.ELogLevel.DETAIL, Calvetix.GCInfrastructureServices.LogName.LOGVALUE_CONFIG, xmlConfigSettings);
+            Logger.LogFunctionEnter(Calvetix.GCInfrastructureServices.ELogLevel.Trace);
+            Logger.LogValue(Calvetix.GCInfrastructureServices.ELogLevel.Trace, Calvetix.GCInfrastructureServices.LogName.LOGVALUE_CONFIG, xmlConfigSettings);
             // Replaces the held data with the object CreateChanged returns instead of changing it
             // in place, so a failure inside CreateChanged leaves the previous configuration in
             // force.
             _combinedConfigData = _combinedConfigData.CreateChanged(xmlConfigSettings);
-            Logger.LogFunctionExit(Calvetix.GCInfrastructureServices.ELogLevel.DETAIL);
+            Logger.LogFunctionExit(Calvetix.GCInfrastructureServices.ELogLevel.Trace);
         }
 
         /// <summary>
@@ -148,7 +148,7 @@ namespace Calvetix.GCUCDriver
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.DETAIL);
+                Logger.LogFunctionEnter(ELogLevel.Trace);
                 // Raising an event with no subscriber would throw a NullReferenceException, so the
                 // missing handler is logged as an error and the request is dropped.
                 if (DriverRequest != null)
@@ -159,14 +159,14 @@ namespace Calvetix.GCUCDriver
                 }
                 else
                 {
-                    Logger.LogMessage(Calvetix.GCInfrastructureServices.ELogLevel.ERROR, "DriverRequest event was null.");
+                    Logger.LogMessage(Calvetix.GCInfrastructureServices.ELogLevel.Error, "DriverRequest event was null.");
                 }
             }
             finally
             {
                 // Kept in finally so the exit log is written even when a handler throws; the
                 // exception still propagates.
-                Logger.LogFunctionExit(ELogLevel.DETAIL);
+                Logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -174,7 +174,7 @@ namespace Calvetix.GCUCDriver
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.DETAIL);
+                Logger.LogFunctionEnter(ELogLevel.Trace);
                 // With no subscriber the message goes only to the local logger as an error.
                 if (LogEntry != null)
                 {
@@ -182,12 +182,12 @@ namespace Calvetix.GCUCDriver
                 }
                 else
                 {
-                    Logger.LogMessage(Calvetix.GCInfrastructureServices.ELogLevel.ERROR, "LogEntry event was null.");
+                    Logger.LogMessage(Calvetix.GCInfrastructureServices.ELogLevel.Error, "LogEntry event was null.");
                 }
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.DETAIL);
+                Logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -199,9 +199,9 @@ namespace Calvetix.GCUCDriver
         /// <param name="xmlConfigSettings">Current configuration</param>
         public void GetConfigSettings(out string xmlConfigSettings)
         {
-            Logger.LogFunctionEnter(Calvetix.GCInfrastructureServices.ELogLevel.DETAIL);
+            Logger.LogFunctionEnter(Calvetix.GCInfrastructureServices.ELogLevel.Trace);
             xmlConfigSettings = _combinedConfigData.GetXml();
-            Logger.LogFunctionExit(Calvetix.GCInfrastructureServices.ELogLevel.DETAIL);
+            Logger.LogFunctionExit(Calvetix.GCInfrastructureServices.ELogLevel.Trace);
         }
 
         /// <summary>
@@ -210,11 +210,11 @@ namespace Calvetix.GCUCDriver
         /// <param name="xmlAutoConfigSettings">Configuration that was got from automatic configuration</param>
         public void SetAutoConfigSettings(string xmlAutoConfigSettings)
         {
-            Logger.LogFunctionEnter(Calvetix.GCInfrastructureServices.ELogLevel.DETAIL);
+            Logger.LogFunctionEnter(Calvetix.GCInfrastructureServices.ELogLevel.Trace);
             // Same swap-on-success pattern as SetConfigSettings, but built from the
             // auto-configuration XML.
             _combinedConfigData = _combinedConfigData.CreateChangedByAutoConfigXML(xmlAutoConfigSettings);
-            Logger.LogFunctionExit(Calvetix.GCInfrastructureServices.ELogLevel.DETAIL);
+            Logger.LogFunctionExit(Calvetix.GCInfrastructureServices.ELogLevel.Trace);
         }
 
         /// <summary>
@@ -226,7 +226,7 @@ namespace Calvetix.GCUCDriver
         {
             try
             {
-                Logger.LogFunctionEnter(Calvetix.GCInfrastructureServices.ELogLevel.DETAIL);
+                Logger.LogFunctionEnter(Calvetix.GCInfrastructureServices.ELogLevel.Trace);
                 // Pairs the two arrays by position: deviceIDs[i] goes with
                 // moduleConfigurations[i].
                 Dictionary<string, string> devicedIDToModuleConfiguration = new Dictionary<string, string>();
@@ -239,7 +239,7 @@ namespace Calvetix.GCUCDriver
                     if (moduleConfigurations.Count() <= i)
                     {
                         // Logs the array index, not the device ID.
-                        Logger.LogMessage(ELogLevel.WARN, "Skipped (ID:" + i.ToString() + ")");
+                        Logger.LogMessage(ELogLevel.Warn, "Skipped (ID:" + i.ToString() + ")");
                         continue;
                     }
                     //deviceIDsとmoduleConfigurationsは同じ位置に同じIDを持つ。
@@ -251,7 +251,7 @@ namespace Calvetix.GCUCDriver
             }
             finally
             {
-                Logger.LogFunctionExit(Calvetix.GCInfrastructureServices.ELogLevel.DETAIL);
+                Logger.LogFunctionExit(Calvetix.GCInfrastructureServices.ELogLevel.Trace);
             }
         }
 

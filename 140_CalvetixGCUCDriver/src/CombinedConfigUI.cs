@@ -56,42 +56,42 @@ namespace Calvetix.GCUCDriver
 
         public void GetConfigSettings(out string xmlConfigSettings)
         {
-            Logger.LogFunctionEnter(ELogLevel.TRACE);
+            Logger.LogFunctionEnter(ELogLevel.Trace);
 
             ICombinedConfigData combinedConfigData = _ui.Create();
             xmlConfigSettings = combinedConfigData.GetXml();
 
-            Logger.LogFunctionExit(ELogLevel.TRACE);
+            Logger.LogFunctionExit(ELogLevel.Trace);
         }
 
         public void GetConnectionInfo(out IUCConnectionInfo connectionInfo)
         {
-            Logger.LogFunctionEnter(ELogLevel.TRACE);
+            Logger.LogFunctionEnter(ELogLevel.Trace);
 
             connectionInfo = _connectionInfo;
 
-            Logger.LogFunctionExit(ELogLevel.TRACE);
+            Logger.LogFunctionExit(ELogLevel.Trace);
         }
 
         public void SetConfigSettings(string xmlConfigSettings)
         {
-            Logger.LogFunctionEnter(ELogLevel.TRACE);
-            Logger.LogValue(ELogLevel.DUMP, LogName.LOGVALUE_CONFIG, xmlConfigSettings);
+            Logger.LogFunctionEnter(ELogLevel.Trace);
+            Logger.LogValue(ELogLevel.Trace, LogName.LOGVALUE_CONFIG, xmlConfigSettings);
 
             // Stored as the baseline that IsDirty compares against.
             _originalXML = xmlConfigSettings;
             _ui.UpdateUI(xmlConfigSettings);
 
-            Logger.LogFunctionExit(ELogLevel.TRACE);
+            Logger.LogFunctionExit(ELogLevel.Trace);
         }
 
         public void SetConnectionInfo(IUCConnectionInfo connectionInfo)
         {
-            Logger.LogFunctionEnter(ELogLevel.TRACE);
+            Logger.LogFunctionEnter(ELogLevel.Trace);
 
             _connectionInfo = connectionInfo;
 
-            Logger.LogFunctionExit(ELogLevel.TRACE);
+            Logger.LogFunctionExit(ELogLevel.Trace);
         }
 
         /// <summary>
@@ -99,22 +99,22 @@ namespace Calvetix.GCUCDriver
         /// </summary>
         public virtual void ShowHelp()
         {
-            Logger.LogFunctionEnter(ELogLevel.TRACE);
+            Logger.LogFunctionEnter(ELogLevel.Trace);
 
-            Logger.LogFunctionExit(ELogLevel.TRACE);
+            Logger.LogFunctionExit(ELogLevel.Trace);
         }
 
         public bool ValidateConfigSettings()
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.TRACE);
+                Logger.LogFunctionEnter(ELogLevel.Trace);
 
                 return _ui.ValidateConfigSettings();
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.TRACE);
+                Logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -128,7 +128,7 @@ namespace Calvetix.GCUCDriver
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.TRACE);
+                Logger.LogFunctionEnter(ELogLevel.Trace);
 
                 if (DriverRequest != null)
                 {
@@ -137,11 +137,11 @@ namespace Calvetix.GCUCDriver
                 }
 
                 // With no subscriber the request list is left as passed in.
-                Logger.LogMessage(ELogLevel.ERROR, "DriverRequest event was null");
+                Logger.LogMessage(ELogLevel.Error, "DriverRequest event was null");
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.TRACE);
+                Logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -151,7 +151,7 @@ namespace Calvetix.GCUCDriver
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.TRACE);
+                Logger.LogFunctionEnter(ELogLevel.Trace);
 
                 if (LogEntry != null)
                 {
@@ -159,11 +159,11 @@ namespace Calvetix.GCUCDriver
                     return;
                 }
 
-                Logger.LogMessage(ELogLevel.ERROR, "LogEntry event was null");
+                Logger.LogMessage(ELogLevel.Error, "LogEntry event was null");
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.TRACE);
+                Logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -176,12 +176,12 @@ namespace Calvetix.GCUCDriver
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.TRACE);
+                Logger.LogFunctionEnter(ELogLevel.Trace);
                 ICombinedConfigData createdData = _ui.Create();
                 // With no data from the editor the panel reports clean and raises nothing.
                 if (createdData == null)
                 {
-                    Logger.LogMessage(ELogLevel.WARN, "failed to create the new data from this UI.");
+                    Logger.LogMessage(ELogLevel.Warn, "failed to create the new data from this UI.");
                     return false;
                 }
 
@@ -197,23 +197,23 @@ namespace Calvetix.GCUCDriver
                     // DirtyEvent again.
                     FireDirtyEvent();
                 }
-                Logger.LogValue(ELogLevel.DUMP, "Is dirty:", isDirty.ToString());
+                Logger.LogValue(ELogLevel.Trace, "Is dirty:", isDirty.ToString());
                 return isDirty;
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.TRACE);
+                Logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
         public void SetReadOnlyMode(bool readOnly)
         {
-            Logger.LogFunctionEnter(ELogLevel.TRACE);
-            Logger.LogValue(ELogLevel.DUMP, "Is readonly:", readOnly.ToString());
+            Logger.LogFunctionEnter(ELogLevel.Trace);
+            Logger.LogValue(ELogLevel.Trace, "Is readonly:", readOnly.ToString());
 
             _ui.SetReadOnly(readOnly);
 
-            Logger.LogFunctionExit(ELogLevel.TRACE);
+            Logger.LogFunctionExit(ELogLevel.Trace);
         }
 
         #endregion
@@ -226,17 +226,17 @@ namespace Calvetix.GCUCDriver
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.TRACE);
+                Logger.LogFunctionEnter(ELogLevel.Trace);
                 if (DirtyEvent != null)
                 {
                     DirtyEvent();
                     return;
                 }
-                Logger.LogMessage(ELogLevel.ERROR, "DirtyEvent event was null.");
+                Logger.LogMessage(ELogLevel.Error, "DirtyEvent event was null.");
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.TRACE);
+                Logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 

@@ -160,6 +160,17 @@ namespace Calvetix.GCUCDriver
 
 
         /// <summary>
+        /// 標準のConfigを返す
+        /// </summary>
+        /// <param name="xmlConfigSettings"></param>
+        public void GetDefaultConfigSettings(out string xmlConfigSettings)
+        {
+            Logger.LogFunctionEnter(ELogLevel.Debug);
+            xmlConfigSettings = _configData.GetDefaultXmlValue();
+            Logger.LogFunctionExit(ELogLevel.Debug);
+        }
+
+        /// <summary>
         /// 機器とサンプル情報をクライアントに変えす．
         /// 必要に応じてコントロールにより変更し，呼び出し元に戻す．
         /// </summary>
@@ -407,6 +418,27 @@ namespace Calvetix.GCUCDriver
         #endregion
 
         #region IUCConfigIFConfigAuditTrail の実装
+        /// <summary>
+        /// 共通の監査証跡出力用メソッド
+        /// </summary>
+        private AuditTrailData CreateAuditTrailData(string oldSettings, string newSettings)
+        {
+            // 不正なXMLによる呼び出しは空の監査証跡になる
+            T oldData = _configData.CreateChangedByXML(oldSettings) as T;
+            if (oldData == null)
+            {
+                Logger.LogMessage(ELogLevel.Error, "(Invalid old config):" + oldSettings);
+                return new AuditTrailData();
+            }
+            T newData = _configData.CreateChangedByXML(newSettings) as T;
+            if (newData == null)
+            {
+                Logger.LogMessage(ELogLevel.Error, "(Invalid new config):" + newSettings);
+                return new AuditTrailData();
+            }
+            return _auditTrailfactory.Create(oldData, newData);
+        }
+
         /// <summary>
         /// oldMethodSettingsからnewMethodSettingsへの変更部を監査証跡化し
         /// 文字列を返す

@@ -99,21 +99,21 @@ namespace Calvetix.GCUCDriver
 
       private void SetupUI( IRootDataUI ui, IViewModelStruct viewModel )
       {
-         Logger.LogFunctionEnter( ELogLevel.mDEBUG );
+         Logger.LogFunctionEnter( ELogLevel.Debug );
 
          // A UI that is not a UserControl is logged and not shown; the stored reference still
          // stays in place.
          var control = ui as UserControl;
          if ( control == null )
          {
-            Logger.LogMessage( ELogLevel.mERROR, "Not a user control." );
+            Logger.LogMessage( ELogLevel.Error, "Not a user control." );
             return;
          }
          control.Dock = DockStyle.Fill;
 
          Controls.Add( control );
 
-         Logger.LogFunctionExit( ELogLevel.mDEBUG );
+         Logger.LogFunctionExit( ELogLevel.Debug );
       }
 
 
@@ -129,7 +129,7 @@ namespace Calvetix.GCUCDriver
       {
          try
          {
-            Logger.LogFunctionEnter( ELogLevel.mDEBUG );
+            Logger.LogFunctionEnter( ELogLevel.Debug );
 
             var valueMap = _config.GetValue();
 
@@ -138,16 +138,16 @@ namespace Calvetix.GCUCDriver
             var updateValue = _config.CreateChanged( valueMap ) as T;
             if ( updateValue == null )
             {
-               Logger.LogMessage( ELogLevel.mFATAL, "Invalid type" );
+               Logger.LogMessage( ELogLevel.Fatal, "Invalid type" );
                return null;
             }
 
             // Requires a view model, which exists only after one of the SetConfigSettings
             // overloads has run.
             var result = _configViewModel.SetDataTo( updateValue );
-            if ( result != EUpdateResult.mSUCCESS )
+            if ( result != EUpdateResult.Success )
             {
-               Logger.LogMessage( ELogLevel.mFATAL, "Failed to set viewmodel data to new data." );
+               Logger.LogMessage( ELogLevel.Fatal, "Failed to set viewmodel data to new data." );
                return null;
             }
 
@@ -155,8 +155,16 @@ namespace Calvetix.GCUCDriver
          }
          finally
          {
-            Logger.LogFunctionExit( ELogLevel.mDEBUG );
+            Logger.LogFunctionExit( ELogLevel.Debug );
          }
+      }
+
+      /// <summary>
+      /// UIデータが作れない場合のデフォルトXML
+      /// </summary>
+      private string CreateDefaultXML()
+      {
+         return _config.GetDefaultXmlValue();
       }
 
 #endregion      
@@ -166,11 +174,11 @@ namespace Calvetix.GCUCDriver
       {
          try
          {
-            Logger.LogFunctionEnter( ELogLevel.mDEBUG );
+            Logger.LogFunctionEnter( ELogLevel.Debug );
             var configData = CreateUIData() as IIDDataStruct;
             if ( configData == null )
             {
-               Logger.LogMessage( ELogLevel.mFATAL, "failed to create the new data from this UI." );
+               Logger.LogMessage( ELogLevel.Fatal, "failed to create the new data from this UI." );
                // The host always receives XML: on failure the default XML replaces the edited
                // values.
                xmlConfigSettings = CreateDefaultXML();
@@ -181,23 +189,23 @@ namespace Calvetix.GCUCDriver
          }
          finally
          {
-            Logger.LogFunctionExit( ELogLevel.mDEBUG );
+            Logger.LogFunctionExit( ELogLevel.Debug );
          }
       }
 
       public void GetConnectionInfo( out IUCConnectionInfo connectionInfo )
       {
-         Logger.LogFunctionEnter( ELogLevel.mDEBUG );
+         Logger.LogFunctionEnter( ELogLevel.Debug );
          connectionInfo = _connectionInfo;
-         Logger.LogFunctionExit( ELogLevel.mDEBUG );
+         Logger.LogFunctionExit( ELogLevel.Debug );
       }
 
       public void SetConfigSettings( string xmlConfigSettings )
       {
          try
          {
-            Logger.LogFunctionEnter( ELogLevel.mDEBUG );
-            Logger.LogValue( ELogLevel.mDebug, LogName.LOGVALUE_CONFIG, xmlConfigSettings );
+            Logger.LogFunctionEnter( ELogLevel.Debug );
+            Logger.LogValue( ELogLevel.Debug, LogName.LOGVALUE_CONFIG, xmlConfigSettings );
             // The stored config is updated in place, so the object passed as the default config to
             // the constructor changes as well.
             var valueMap = _config.GetXMLResolved( xmlConfigSettings );
@@ -214,7 +222,7 @@ namespace Calvetix.GCUCDriver
          }
          finally
          {
-            Logger.LogFunctionExit( ELogLevel.mDEBUG );
+            Logger.LogFunctionExit( ELogLevel.Debug );
          }
       }
 
@@ -226,7 +234,7 @@ namespace Calvetix.GCUCDriver
       {
          try
          {
-            Logger.LogFunctionEnter( ELogLevel.mDEBUG );
+            Logger.LogFunctionEnter( ELogLevel.Debug );
 
             var valueMap = configData.GetValue();
             _config.Update( valueMap );
@@ -238,34 +246,34 @@ namespace Calvetix.GCUCDriver
          }
          finally
          {
-            Logger.LogFunctionExit( ELogLevel.mDEBUG );
+            Logger.LogFunctionExit( ELogLevel.Debug );
          }
       }
 
       public void SetConnectionInfo( IUCConnectionInfo connectionInfo )
       {
-         Logger.LogFunctionEnter( ELogLevel.mDEBUG );
+         Logger.LogFunctionEnter( ELogLevel.Debug );
          _connectionInfo = connectionInfo;
-         Logger.LogFunctionExit( ELogLevel.mDEBUG );
+         Logger.LogFunctionExit( ELogLevel.Debug );
       }
 
       public virtual void ShowHelp()
       {
-         Logger.LogFunctionEnter( ELogLevel.mDEBUG );
-         Logger.LogFunctionExit( ELogLevel.mDEBUG );
+         Logger.LogFunctionEnter( ELogLevel.Debug );
+         Logger.LogFunctionExit( ELogLevel.Debug );
       }
 
       public virtual bool ValidateConfigSettings()
       {
          try
          {
-            Logger.LogFunctionEnter( ELogLevel.mDEBUG );
+            Logger.LogFunctionEnter( ELogLevel.Debug );
             // Settings count as valid when the view model reports no error.
             return !_configViewModel.InErrorState;
          }
          finally
          {
-            Logger.LogFunctionExit( ELogLevel.mDEBUG );
+            Logger.LogFunctionExit( ELogLevel.Debug );
          }
       }
 
@@ -281,19 +289,19 @@ namespace Calvetix.GCUCDriver
       {
          try
          {
-            Logger.LogFunctionEnter( ELogLevel.mDEBUG );
+            Logger.LogFunctionEnter( ELogLevel.Debug );
             if ( DriverRequest != null )
             {
                DriverRequest( identifers, ref driverRequestList );
                return;
             }
 
-            Logger.LogMessage( ELogLevel.mDEBUG, "DriverRequest event was null." );
+            Logger.LogMessage( ELogLevel.Debug, "DriverRequest event was null." );
 
          }
          finally
          {
-            Logger.LogFunctionExit( ELogLevel.mDEBUG );
+            Logger.LogFunctionExit( ELogLevel.Debug );
          }
 
       }
@@ -302,18 +310,18 @@ namespace Calvetix.GCUCDriver
       {
          try
          {
-            Logger.LogFunctionEnter( ELogLevel.mDEBUG );
+            Logger.LogFunctionEnter( ELogLevel.Debug );
             if ( LogEntry != null )
             {
                LogEntry( strLogMessage, strENErrorMessage );
                return;
             }
 
-            Logger.LogMessage( ELogLevel.mDEBUG, "LogEntry event was null." );
+            Logger.LogMessage( ELogLevel.Debug, "LogEntry event was null." );
          }
          finally
          {
-            Logger.LogFunctionExit( ELogLevel.mDEBUG );
+            Logger.LogFunctionExit( ELogLevel.Debug );
          }
 
       }
@@ -327,25 +335,25 @@ namespace Calvetix.GCUCDriver
       {
          try
          {
-            Logger.LogFunctionEnter( ELogLevel.mDEBUG );
+            Logger.LogFunctionEnter( ELogLevel.Debug );
             // Reads the view model's own flag; SetDirty only raises the event and does not change
             // this value.
             return _configViewModel.IsDirty;
          }
          finally
          {
-            Logger.LogFunctionExit( ELogLevel.mDEBUG );
+            Logger.LogFunctionExit( ELogLevel.Debug );
          }
       }
 
       public void SetReadOnlyMode( bool readOnly )
       {
-         Logger.LogFunctionEnter( ELogLevel.mDEBUG );
-         Logger.LogValue( ELogLevel.mDebug, "Is readonly:", readOnly.ToString() );
+         Logger.LogFunctionEnter( ELogLevel.Debug );
+         Logger.LogValue( ELogLevel.Debug, "Is readonly:", readOnly.ToString() );
          // Applies to the current view model only; a later load builds a new view model, so
          // read-only mode must be set again after it.
          _configViewModel.Readonly = readOnly;
-         Logger.LogFunctionExit( ELogLevel.mDEBUG );
+         Logger.LogFunctionExit( ELogLevel.Debug );
       }
 
       public event DirtyEventHandler DirtyEvent;
@@ -354,18 +362,18 @@ namespace Calvetix.GCUCDriver
       {
          try
          {
-            Logger.LogFunctionEnter( ELogLevel.mDEBUG );
+            Logger.LogFunctionEnter( ELogLevel.Debug );
             if ( DirtyEvent != null )
             {
                DirtyEvent();
                return;
             }
 
-            Logger.LogMessage( ELogLevel.mDEBUG, "DirtyEvent event was null." );
+            Logger.LogMessage( ELogLevel.Debug, "DirtyEvent event was null." );
          }
          finally
          {
-            Logger.LogFunctionExit( ELogLevel.mDEBUG );
+            Logger.LogFunctionExit( ELogLevel.Debug );
          }
       }
 

@@ -85,10 +85,10 @@ namespace Calvetix.GCUCDriver
         public virtual void AbortRun()
         {
             try {
-                this.Logger.LogFunctionEnter(ELogLevel.DEBUG);
+                this.Logger.LogFunctionEnter(ELogLevel.Debug);
             }
             finally {
-                this.Logger.LogFunctionExit(ELogLevel.DEBUG);
+                this.Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -99,13 +99,13 @@ namespace Calvetix.GCUCDriver
         public virtual void DownloadConfigSettings(string xmlConfigSettings)
         {
             try {
-                this.Logger.LogFunctionEnter(ELogLevel.DEBUG);
+                this.Logger.LogFunctionEnter(ELogLevel.Debug);
                 // Unlike SetConfigSettings, this only logs the settings; status and method data
                 // are not updated.
-                this.Logger.LogValue(ELogLevel.INFO, LogName.LOGVALUE_CONFIG, xmlConfigSettings);
+                this.Logger.LogValue(ELogLevel.Info, LogName.LOGVALUE_CONFIG, xmlConfigSettings);
             }
             finally {
-                this.Logger.LogFunctionExit(ELogLevel.DEBUG);
+                this.Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -117,13 +117,13 @@ namespace Calvetix.GCUCDriver
         public virtual void InitializeDevice()
         {
             try {
-                this.Logger.LogFunctionEnter(ELogLevel.DEBUG);
+                this.Logger.LogFunctionEnter(ELogLevel.Debug);
                 // Only this and TerminateDevice raise a connection-state event; the other
                 // run-state Fire methods are available to derived classes.
-                this.FireSetDeviceConnectionState(EDeviceConnectionStates.Connected);
+                this.FireSetDeviceConnectionState(EDeviceConnectionStates.eOnline);
             }
             finally {
-                this.Logger.LogFunctionExit(ELogLevel.DEBUG);
+                this.Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -134,28 +134,28 @@ namespace Calvetix.GCUCDriver
         public void SetConfigSettings(string xmlConfigSettings)
         {
             try {
-                this.Logger.LogFunctionEnter(ELogLevel.DEBUG);
+                this.Logger.LogFunctionEnter(ELogLevel.Debug);
                 // Status data is updated before method data; if either UpdateConfig throws, the
                 // config value is not logged, but the finally block still logs the function exit.
                 _statusData.UpdateConfig(xmlConfigSettings);
                 _methodData.UpdateConfig(xmlConfigSettings);
-                this.Logger.LogValue(ELogLevel.INFO, LogName.LOGVALUE_CONFIG, xmlConfigSettings);
+                this.Logger.LogValue(ELogLevel.Info, LogName.LOGVALUE_CONFIG, xmlConfigSettings);
             }
             finally {
-                this.Logger.LogFunctionExit(ELogLevel.DEBUG);
+                this.Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
         public void SetConnectionInfo(IUCConnectionInfo connectionInfo)
         {
             try {
-                this.Logger.LogFunctionEnter(ELogLevel.DEBUG);
+                this.Logger.LogFunctionEnter(ELogLevel.Debug);
                 // The stored connection info is replaced outright, and a null argument is accepted
                 // without checks.
                 this._connectionInfo = connectionInfo;
             }
             finally {
-                this.Logger.LogFunctionExit(ELogLevel.DEBUG);
+                this.Logger.LogFunctionExit(ELogLevel.Debug);
             }
 
         }
@@ -163,12 +163,12 @@ namespace Calvetix.GCUCDriver
         public virtual void SetInstrumentInfo(string tempPath, string instID)
         {
             try {
-                this.Logger.LogFunctionEnter(ELogLevel.DEBUG);
-                this.Logger.LogValue(ELogLevel.INFO, "Temp Path", tempPath);
-                this.Logger.LogValue(ELogLevel.INFO, "Inst ID", instID);
+                this.Logger.LogFunctionEnter(ELogLevel.Debug);
+                this.Logger.LogValue(ELogLevel.Info, "Temp Path", tempPath);
+                this.Logger.LogValue(ELogLevel.Info, "Inst ID", instID);
             }
             finally {
-                this.Logger.LogFunctionExit(ELogLevel.DEBUG);
+                this.Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -180,10 +180,10 @@ namespace Calvetix.GCUCDriver
         public virtual void StartRun()
         {
             try {
-                this.Logger.LogFunctionEnter(ELogLevel.DEBUG);
+                this.Logger.LogFunctionEnter(ELogLevel.Debug);
             }
             finally {
-                this.Logger.LogFunctionExit(ELogLevel.DEBUG);
+                this.Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -196,13 +196,13 @@ namespace Calvetix.GCUCDriver
         public virtual void TerminateDevice()
         {
             try {
-                this.Logger.LogFunctionEnter(ELogLevel.DEBUG);
+                this.Logger.LogFunctionEnter(ELogLevel.Debug);
                 // Disconnected is raised while the host is closing, so any handler still attached
                 // receives it during shutdown.
-                this.FireSetDeviceConnectionState(EDeviceConnectionStates.Disconnected);
+                this.FireSetDeviceConnectionState(EDeviceConnectionStates.eOffline);
             }
             finally {
-                this.Logger.LogFunctionExit(ELogLevel.DEBUG);
+                this.Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -221,7 +221,7 @@ namespace Calvetix.GCUCDriver
         private void FireDeviceNotification(EDeviceNotification notifyID, string xmlNotify)
         {
             try {
-                this.Logger.LogFunctionEnter(ELogLevel.DEBUG);
+                this.Logger.LogFunctionEnter(ELogLevel.Debug);
                 // An exception thrown by a host handler propagates to the caller of this method
                 // after the exit has been logged.
                 if (this.DeviceNotification != null) {
@@ -236,10 +236,10 @@ namespace Calvetix.GCUCDriver
                     return;
                 }
 
-                this.Logger.LogMessage(ELogLevel.WARN, "DeviceNotification event was not set.");
+                this.Logger.LogMessage(ELogLevel.Warn, "DeviceNotification event was not set.");
             }
             finally {
-                this.Logger.LogFunctionExit(ELogLevel.DEBUG);
+                this.Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -256,7 +256,7 @@ namespace Calvetix.GCUCDriver
         private void FireDriverRequest(string[] identifers, ref IUCDriverRequest[] driverRequestList)
         {
             try {
-                this.Logger.LogFunctionEnter(ELogLevel.DEBUG);
+                this.Logger.LogFunctionEnter(ELogLevel.Debug);
                 if (this.DriverRequest != null) {
                     // Returning inside the try still runs the finally block, so the exit is logged
                     // whether or not a handler is attached.
@@ -269,10 +269,10 @@ namespace Calvetix.GCUCDriver
                     return;
                 }
 
-                this.Logger.LogMessage(ELogLevel.WARN, "DriverRequest event was not set.");
+                this.Logger.LogMessage(ELogLevel.Warn, "DriverRequest event was not set.");
             }
             finally {
-                this.Logger.LogFunctionExit(ELogLevel.DEBUG);
+                this.Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -284,7 +284,7 @@ namespace Calvetix.GCUCDriver
         private void FireLogError(ELogErrorCodes errorCode, string errorMessage, string ENerrorMessage)
         {
             try {
-                this.Logger.LogFunctionEnter(ELogLevel.DEBUG);
+                this.Logger.LogFunctionEnter(ELogLevel.Debug);
                 if (this.LogError != null) {
                     this.LogError(errorCode, errorMessage, ENerrorMessage);
                     return;
@@ -295,10 +295,10 @@ namespace Calvetix.GCUCDriver
                     return;
                 }
 
-                this.Logger.LogMessage(ELogLevel.WARN, "LogError event was not set.");
+                this.Logger.LogMessage(ELogLevel.Warn, "LogError event was not set.");
             }
             finally {
-                this.Logger.LogFunctionExit(ELogLevel.DEBUG);
+                this.Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -316,12 +316,12 @@ namespace Calvetix.GCUCDriver
         public virtual void GetDeviceStatus(out string xmlStatus)
         {
             try {
-                this.Logger.LogFunctionEnter(ELogLevel.DEBUG);
+                this.Logger.LogFunctionEnter(ELogLevel.Debug);
                 // An empty string signals that no status data is available.
                 xmlStatus = string.Empty;    // no data
             }
             finally {
-                this.Logger.LogFunctionExit(ELogLevel.DEBUG);
+                this.Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -337,8 +337,8 @@ namespace Calvetix.GCUCDriver
             try {
                 // This method logs entry and exit at INFO rather than DEBUG, so resource requests
                 // stay visible at the higher log level.
-                this.Logger.LogFunctionEnter(ELogLevel.INFO);
-                this.Logger.LogValue(ELogLevel.INFO, "Requested resources ID", identifier);
+                this.Logger.LogFunctionEnter(ELogLevel.Info);
+                this.Logger.LogValue(ELogLevel.Info, "Requested resources ID", identifier);
 
                 // Either data object may not implement IKeyValueResourceProvider; the 'as' cast
                 // then yields null and that source is skipped.
@@ -359,7 +359,7 @@ namespace Calvetix.GCUCDriver
                 resources = null;
             }
             finally {
-                this.Logger.LogFunctionExit(ELogLevel.INFO);
+                this.Logger.LogFunctionExit(ELogLevel.Info);
             }
         }
 
@@ -378,100 +378,100 @@ namespace Calvetix.GCUCDriver
         public virtual void AcquisitionIsComplete()
         {
             try {
-                this.Logger.LogFunctionEnter(ELogLevel.DEBUG);
+                this.Logger.LogFunctionEnter(ELogLevel.Debug);
             }
             finally {
-                this.Logger.LogFunctionExit(ELogLevel.DEBUG);
+                this.Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
         public virtual void DownloadSettings(string method, IUCDownloadInfo downloadInfo)
         {
             try {
-                this.Logger.LogFunctionEnter(ELogLevel.DEBUG);
+                this.Logger.LogFunctionEnter(ELogLevel.Debug);
 
                 // A null downloadInfo throws here, before the method text is logged; the exit is
                 // still logged by the finally block.
-                this.Logger.LogValue(ELogLevel.INFO, "Is download only", downloadInfo.DownloadOnly.ToString());
-                this.Logger.LogValue(ELogLevel.INFO, "Injecton Location", downloadInfo.InjectionLocation);
-                this.Logger.LogValue(ELogLevel.INFO, LogName.LOGVALUE_METHOD, method);
+                this.Logger.LogValue(ELogLevel.Info, "Is download only", downloadInfo.DownloadOnly.ToString());
+                this.Logger.LogValue(ELogLevel.Info, "Injecton Location", downloadInfo.InjectionLocation);
+                this.Logger.LogValue(ELogLevel.Info, LogName.LOGVALUE_METHOD, method);
             }
             finally {
-                this.Logger.LogFunctionExit(ELogLevel.DEBUG);
+                this.Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
         public virtual void InitializeDeviceForRun(IUCInitializeDeviceFlags flags)
         {
             try {
-                this.Logger.LogFunctionEnter(ELogLevel.DEBUG);
+                this.Logger.LogFunctionEnter(ELogLevel.Debug);
                 // A null flags argument throws on this first property access; nothing about the
                 // mode is logged in that case.
-                this.Logger.LogValue(ELogLevel.INFO, "Is Shutdown mode", flags.Shutdown.ToString());
-                this.Logger.LogValue(ELogLevel.INFO, "Is Preview mode", flags.Preview.ToString());
-                this.Logger.LogValue(ELogLevel.INFO, "Is Baseline check mode", flags.BaselineCheck.ToString());
+                this.Logger.LogValue(ELogLevel.Info, "Is Shutdown mode", flags.Shutdown.ToString());
+                this.Logger.LogValue(ELogLevel.Info, "Is Preview mode", flags.Preview.ToString());
+                this.Logger.LogValue(ELogLevel.Info, "Is Baseline check mode", flags.BaselineCheck.ToString());
             }
             finally {
-                this.Logger.LogFunctionExit(ELogLevel.DEBUG);
+                this.Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
         public virtual bool IsDeviceInitializedForRun()
         {
             try {
-                this.Logger.LogFunctionEnter(ELogLevel.DEBUG);
+                this.Logger.LogFunctionEnter(ELogLevel.Debug);
                 // The return value is fixed before the finally block runs, so the exit log follows
                 // it without changing the result.
                 return true;
             }
             finally {
-                this.Logger.LogFunctionExit(ELogLevel.DEBUG);
+                this.Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
         public virtual EDeviceReadyForInjection IsDeviceReadyForInjection()
         {
             try {
-                this.Logger.LogFunctionEnter(ELogLevel.DEBUG);
+                this.Logger.LogFunctionEnter(ELogLevel.Debug);
                 // The device always reports ready, so the host never waits on this driver before
                 // injecting.
-                return EDeviceReadyForInjection.DeviceReady;
+                return EDeviceReadyForInjection.eDeviceReady;
             }
             finally {
-                this.Logger.LogFunctionExit(ELogLevel.DEBUG);
+                this.Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
         public virtual bool IsDeviceRunComplete()
         {
             try {
-                this.Logger.LogFunctionEnter(ELogLevel.DEBUG);
+                this.Logger.LogFunctionEnter(ELogLevel.Debug);
                 // Run completion is always reported, so the host sees every run as finished as
                 // soon as it asks.
                 return true;
             }
             finally {
-                this.Logger.LogFunctionExit(ELogLevel.DEBUG);
+                this.Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
         public virtual void RunHasBeenTriggered()
         {
             try {
-                this.Logger.LogFunctionEnter(ELogLevel.DEBUG);
+                this.Logger.LogFunctionEnter(ELogLevel.Debug);
             }
             finally {
-                this.Logger.LogFunctionExit(ELogLevel.DEBUG);
+                this.Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
         public virtual void SystemIsReadyForRun()
         {
             try {
-                this.Logger.LogFunctionEnter(ELogLevel.DEBUG);
+                this.Logger.LogFunctionEnter(ELogLevel.Debug);
             }
             finally {
-                this.Logger.LogFunctionExit(ELogLevel.DEBUG);
+                this.Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -488,10 +488,10 @@ namespace Calvetix.GCUCDriver
         protected void FireSetDeviceConnectionState(EDeviceConnectionStates state)
         {
             try {
-                this.Logger.LogFunctionEnter(ELogLevel.DEBUG);
+                this.Logger.LogFunctionEnter(ELogLevel.Debug);
                 // The state is logged before the handler runs, so the log records the state even
                 // when the handler throws.
-                this.Logger.LogValue(ELogLevel.INFO, "Connection state", state.ToString());
+                this.Logger.LogValue(ELogLevel.Info, "Connection state", state.ToString());
 
                 if (this.SetDeviceConnectionState != null) {
                     this.SetDeviceConnectionState(state);
@@ -503,11 +503,11 @@ namespace Calvetix.GCUCDriver
                     return;
                 }
 
-                this.Logger.LogMessage(ELogLevel.WARN, "SetDeviceConnectionState event was null.");
+                this.Logger.LogMessage(ELogLevel.Warn, "SetDeviceConnectionState event was null.");
 
             }
             finally {
-                this.Logger.LogFunctionExit(ELogLevel.DEBUG);
+                this.Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -517,8 +517,8 @@ namespace Calvetix.GCUCDriver
         protected void FireSetDeviceErrorState(EDeviceErrorStates state)
         {
             try {
-                this.Logger.LogFunctionEnter(ELogLevel.DEBUG);
-                this.Logger.LogValue(ELogLevel.INFO, "Error state", state.ToString());
+                this.Logger.LogFunctionEnter(ELogLevel.Debug);
+                this.Logger.LogValue(ELogLevel.Info, "Error state", state.ToString());
 
                 if (this.SetDeviceErrorState != null) {
                     this.SetDeviceErrorState(state);
@@ -530,11 +530,11 @@ namespace Calvetix.GCUCDriver
                     return;
                 }
 
-                this.Logger.LogMessage(ELogLevel.WARN, "SetDeviceErrorState event was null.");
+                this.Logger.LogMessage(ELogLevel.Warn, "SetDeviceErrorState event was null.");
 
             }
             finally {
-                this.Logger.LogFunctionExit(ELogLevel.DEBUG);
+                this.Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -544,8 +544,8 @@ namespace Calvetix.GCUCDriver
         protected void FireSetDeviceReadyState(EDeviceReadyStates state)
         {
             try {
-                this.Logger.LogFunctionEnter(ELogLevel.DEBUG);
-                this.Logger.LogValue(ELogLevel.INFO, "Ready state", state.ToString());
+                this.Logger.LogFunctionEnter(ELogLevel.Debug);
+                this.Logger.LogValue(ELogLevel.Info, "Ready state", state.ToString());
 
                 if (this.SetDeviceReadyState != null) {
                     this.SetDeviceReadyState(state);
@@ -557,11 +557,11 @@ namespace Calvetix.GCUCDriver
                     return;
                 }
 
-                this.Logger.LogMessage(ELogLevel.WARN, "SetDeviceReadyState event was null.");
+                this.Logger.LogMessage(ELogLevel.Warn, "SetDeviceReadyState event was null.");
 
             }
             finally {
-                this.Logger.LogFunctionExit(ELogLevel.DEBUG);
+                this.Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -571,8 +571,8 @@ namespace Calvetix.GCUCDriver
         protected void FireSetDeviceRunState(EDeviceRunStates state)
         {
             try {
-                this.Logger.LogFunctionEnter(ELogLevel.DEBUG);
-                this.Logger.LogValue(ELogLevel.INFO, "Run state", state.ToString());
+                this.Logger.LogFunctionEnter(ELogLevel.Debug);
+                this.Logger.LogValue(ELogLevel.Info, "Run state", state.ToString());
 
                 if (this.SetDeviceRunState != null) {
                     this.SetDeviceRunState(state);
@@ -584,11 +584,11 @@ namespace Calvetix.GCUCDriver
                     return;
                 }
 
-                this.Logger.LogMessage(ELogLevel.WARN, "SetDeviceRunState event was null.");
+                this.Logger.LogMessage(ELogLevel.Warn, "SetDeviceRunState event was null.");
 
             }
             finally {
-                this.Logger.LogFunctionExit(ELogLevel.DEBUG);
+                this.Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
     }

@@ -5,8 +5,6 @@ using Calvetix.GCInfrastructureServices;
 using Calvetix.UniversalControl;
 using Calvetix.UniversalControl.ControlInterfaces;
 using Calvetix.UniversalControl.DataInterfaces;
-using Calvetix.UniversalControl.Information;
-using Calvetix.UniversalControl.Methods;
 using Calvetix.UniversalControl.Types;
 
 namespace Calvetix.GCUCDriver
@@ -68,7 +66,7 @@ namespace Calvetix.GCUCDriver
         {
             try
             {
-                this._logger.LogFunctionEnter(ELogLevel.TRACE);
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
                 // The field is read twice, once for the check and once for the call, so a remove
                 // between them on another thread could leave it null at the call.
@@ -78,13 +76,13 @@ namespace Calvetix.GCUCDriver
                 }
                 else
                 {
-                    this._logger.LogMessage(ELogLevel.ERROR, "DeviceNotification event was not set.");
+                    this._logger.LogMessage(ELogLevel.Error, "DeviceNotification event was not set.");
                 }
 
             }
             finally
             {
-                this._logger.LogFunctionExit(ELogLevel.TRACE);
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -107,7 +105,7 @@ namespace Calvetix.GCUCDriver
         {
             try
             {
-                this._logger.LogFunctionEnter(ELogLevel.TRACE);
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
                 if (null != _driverRequestEventHandler)
                 {
@@ -117,12 +115,12 @@ namespace Calvetix.GCUCDriver
                 }
                 else
                 {
-                    this._logger.LogMessage(ELogLevel.ERROR, "DriverRequest event was not set.");
+                    this._logger.LogMessage(ELogLevel.Error, "DriverRequest event was not set.");
                 }
             }
             finally
             {
-                this._logger.LogFunctionExit(ELogLevel.TRACE);
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -145,7 +143,7 @@ namespace Calvetix.GCUCDriver
         {
             try
             {
-                this._logger.LogFunctionEnter(ELogLevel.TRACE);
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
                 if (null != _logErrorEventHandler)
                 {
@@ -153,12 +151,12 @@ namespace Calvetix.GCUCDriver
                 }
                 else
                 {
-                    this._logger.LogMessage(ELogLevel.ERROR, "LogError event was not set.");
+                    this._logger.LogMessage(ELogLevel.Error, "LogError event was not set.");
                 }
             }
             finally
             {
-                this._logger.LogFunctionExit(ELogLevel.TRACE);
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
         #endregion
@@ -185,8 +183,8 @@ namespace Calvetix.GCUCDriver
         {
             try
             {
-                this._logger.LogFunctionEnter(ELogLevel.TRACE);
-                this._logger.LogValue(ELogLevel.TRACE, "Connection state", state.ToString());
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
+                this._logger.LogValue(ELogLevel.Trace, "Connection state", state.ToString());
 
                 if (null != _connectionStateEventHandler)
                 {
@@ -194,12 +192,12 @@ namespace Calvetix.GCUCDriver
                 }
                 else
                 {
-                    this._logger.LogMessage(ELogLevel.ERROR, "SetDeviceConnectionState event was null.");
+                    this._logger.LogMessage(ELogLevel.Error, "SetDeviceConnectionState event was null.");
                 }
             }
             finally
             {
-                this._logger.LogFunctionExit(ELogLevel.TRACE);
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -222,8 +220,8 @@ namespace Calvetix.GCUCDriver
         {
             try
             {
-                this._logger.LogFunctionEnter(ELogLevel.TRACE);
-                this._logger.LogValue(ELogLevel.TRACE, "Error state", state.ToString());
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
+                this._logger.LogValue(ELogLevel.Trace, "Error state", state.ToString());
 
                 if (null != _errorStateEvent)
                 {
@@ -232,12 +230,12 @@ namespace Calvetix.GCUCDriver
                 }
                 else
                 {
-                    this._logger.LogMessage(ELogLevel.ERROR, "SetDeviceErrorState event was null.");
+                    this._logger.LogMessage(ELogLevel.Error, "SetDeviceErrorState event was null.");
                 }
             }
             finally
             {
-                this._logger.LogFunctionExit(ELogLevel.TRACE);
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -259,8 +257,8 @@ namespace Calvetix.GCUCDriver
         {
             try
             {
-                this._logger.LogFunctionEnter(ELogLevel.TRACE);
-                this._logger.LogValue(ELogLevel.TRACE, "Ready state", state.ToString());
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
+                this._logger.LogValue(ELogLevel.Trace, "Ready state", state.ToString());
 
                 if (null != _readyStateEvent)
                 {
@@ -268,12 +266,12 @@ namespace Calvetix.GCUCDriver
                 }
                 else
                 {
-                    this._logger.LogMessage(ELogLevel.ERROR, "SetDeviceReadyState event was null.");
+                    this._logger.LogMessage(ELogLevel.Error, "SetDeviceReadyState event was null.");
                 }
             }
             finally
             {
-                this._logger.LogFunctionExit(ELogLevel.TRACE);
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -296,8 +294,8 @@ namespace Calvetix.GCUCDriver
         {
             try
             {
-                this._logger.LogFunctionEnter(ELogLevel.TRACE);
-                this._logger.LogValue(ELogLevel.TRACE, "Run state", state.ToString());
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
+                this._logger.LogValue(ELogLevel.Trace, "Run state", state.ToString());
 
                 if (null != _runStateEvent)
                 {
@@ -305,12 +303,12 @@ namespace Calvetix.GCUCDriver
                 }
                 else
                 {
-                    this._logger.LogMessage(ELogLevel.ERROR, "SetDeviceRunState event was null.");
+                    this._logger.LogMessage(ELogLevel.Error, "SetDeviceRunState event was null.");
                 }
             }
             finally
             {
-                this._logger.LogFunctionExit(ELogLevel.TRACE);
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
         #endregion

@@ -189,7 +189,7 @@ namespace Calvetix.GCUCDriver
             UserControl control = ui as UserControl;
             if (control == null)
             {
-                Logger.LogMessage(ELogLevel.Warning, "Not a user control.");
+                Logger.LogMessage(ELogLevel.Warn, "Not a user control.");
                 return;
             }
             control.Dock = DockStyle.Fill;
@@ -530,7 +530,7 @@ namespace Calvetix.GCUCDriver
         public void SetReadOnlyMode(bool readOnly)
         {
             Logger.LogFunctionEnter(ELogLevel.Trace);
-            Logger.LogValue(ELogLevel.Detail, "Is readonly:", readOnly.ToString());
+            Logger.LogValue(ELogLevel.Trace, "Is readonly:", readOnly.ToString());
             // Needs a config load first, because _viewModel is created there.
             _viewModel.Readonly = readOnly;
             Logger.LogFunctionExit(ELogLevel.Trace);

@@ -687,6 +687,32 @@ namespace Calvetix.GCUCDriver
 
         #region IDataResolverProvider の実装
         /// <summary>
+        /// このデバイスのメソッドかどうかを調べる
+        /// </summary>
+        /// <param name="methodSettings"></param>
+        /// <param name="inconsistencies"></param>
+        public virtual EConsistentMethod IsConsistentMethod(string methodSettings, out string inconsistencies)
+        {
+            try
+            {
+                Logger.LogFunctionEnter(ELogLevel.Debug);
+                // A method of another device (other root element) cannot be resolved to this one.
+                if (!_methodData.IsAcceptable(methodSettings))
+                {
+                    inconsistencies = "Not a method of " + _methodData.GetDisplayName() + ".";
+                    return EConsistentMethod.eNotResolvable;
+                }
+
+                inconsistencies = string.Empty;
+                return EConsistentMethod.eConsistent;
+            }
+            finally
+            {
+                Logger.LogFunctionExit(ELogLevel.Debug);
+            }
+        }
+
+        /// <summary>
         /// 自動解決する
         /// </summary>
         /// <param name="oldMethod"></param>

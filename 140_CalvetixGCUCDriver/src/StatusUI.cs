@@ -122,6 +122,11 @@ namespace Calvetix.GCUCDriver
         /// <param name="logger">Logger</param>
         public StatusUI(T initialStatus, ICommandProvider commandProvider, IViewModelFactory<T> viewModelFactory, IRootDataUIDirectControl ui, ILogger logger) : this(initialStatus, commandProvider, viewModelFactory, new NullViewModelCommandFactory(), ui, logger) { }
 
+        /// <summary>
+        /// The UI is given later through SetUI.
+        /// </summary>
+        public StatusUI(T initialStatus, ICommandProvider commandProvider, IViewModelFactory<T> viewModelFactory, IViewModelFactoryCommand commandViewModelFactory, ILogger logger) : this(initialStatus, commandProvider, viewModelFactory, commandViewModelFactory, null, logger) { }
+
         #endregion //constructor
 
 
@@ -148,7 +153,7 @@ namespace Calvetix.GCUCDriver
         {
             // Order matters: the status model and command provider must take the new settings
             // before the view models are built from them, and the UI is refreshed last with both.
-            this.Logger.LogFunctionEnter(ELogLevel.INFO);
+            this.Logger.LogFunctionEnter(ELogLevel.Info);
 
             // status model
             _status.UpdateConfig(xmlConfigSettings);
@@ -164,7 +169,7 @@ namespace Calvetix.GCUCDriver
             // actual contents
             _ui.UpdateUI(_viewModel, _commandViewModelCollection);
 
-            this.Logger.LogFunctionExit(ELogLevel.INFO);
+            this.Logger.LogFunctionExit(ELogLevel.Info);
         }
 
         /// <summary>
@@ -176,17 +181,17 @@ namespace Calvetix.GCUCDriver
         {
             try
             {
-                this.Logger.LogFunctionEnter(ELogLevel.INFO);
+                this.Logger.LogFunctionEnter(ELogLevel.Info);
 
                 // A null or empty status is logged and ignored, so the current view models and
                 // display are kept unchanged.
                 if (string.IsNullOrEmpty(xmlStatus))
                 {
-                    this.Logger.LogMessage(ELogLevel.INFO, "Status XML was null or empty.");
+                    this.Logger.LogMessage(ELogLevel.Info, "Status XML was null or empty.");
                     return;
                 }
 
-                this.Logger.LogValue(ELogLevel.DEBUG, LogName.LOGVALUE_STATUS, xmlStatus);
+                this.Logger.LogValue(ELogLevel.Debug, LogName.LOGVALUE_STATUS, xmlStatus);
                 UpdateDataAndViewModel(xmlStatus);
 
                 // Runs after the status model has been updated, so command view models that track
@@ -203,7 +208,7 @@ namespace Calvetix.GCUCDriver
             }
             finally
             {
-                this.Logger.LogFunctionExit(ELogLevel.INFO);
+                this.Logger.LogFunctionExit(ELogLevel.Info);
             }
         }
 
@@ -241,9 +246,9 @@ namespace Calvetix.GCUCDriver
         /// </summary>
         public virtual void ShowHelp()
         {
-            this.Logger.LogFunctionEnter(ELogLevel.INFO);
+            this.Logger.LogFunctionEnter(ELogLevel.Info);
             // do nothing
-            this.Logger.LogFunctionExit(ELogLevel.INFO);
+            this.Logger.LogFunctionExit(ELogLevel.Info);
         }
 
         #endregion //IStatusUIElement
@@ -259,7 +264,7 @@ namespace Calvetix.GCUCDriver
         {
             try
             {
-                this.Logger.LogFunctionEnter(ELogLevel.INFO);
+                this.Logger.LogFunctionEnter(ELogLevel.Info);
 
                 // The ref array lets the handler fill in the requests; with no subscriber it is
                 // left as passed in and only a warning is logged.
@@ -269,11 +274,11 @@ namespace Calvetix.GCUCDriver
                     return;
                 }
 
-                Logger.LogMessage(ELogLevel.WARN, "DriverRequest event was null.");
+                Logger.LogMessage(ELogLevel.Warn, "DriverRequest event was null.");
             }
             finally
             {
-                this.Logger.LogFunctionExit(ELogLevel.INFO);
+                this.Logger.LogFunctionExit(ELogLevel.Info);
             }
         }
 
@@ -306,7 +311,7 @@ namespace Calvetix.GCUCDriver
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.INFO);
+                Logger.LogFunctionEnter(ELogLevel.Info);
 
                 // An external sender, once set, takes over from the DirectControl event entirely;
                 // the event is raised only when no external sender exists.
@@ -326,7 +331,7 @@ namespace Calvetix.GCUCDriver
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.INFO);
+                Logger.LogFunctionExit(ELogLevel.Info);
             }
         }
 
@@ -334,7 +339,7 @@ namespace Calvetix.GCUCDriver
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.INFO);
+                Logger.LogFunctionEnter(ELogLevel.Info);
 
                 if (_externalSender != null)
                 {
@@ -350,7 +355,7 @@ namespace Calvetix.GCUCDriver
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.INFO);
+                Logger.LogFunctionExit(ELogLevel.Info);
             }
         }
 
@@ -358,7 +363,7 @@ namespace Calvetix.GCUCDriver
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.INFO);
+                Logger.LogFunctionEnter(ELogLevel.Info);
 
                 if (_externalSender != null)
                 {
@@ -372,11 +377,11 @@ namespace Calvetix.GCUCDriver
                     return;
                 }
 
-                Logger.LogMessage(ELogLevel.WARN, "LogEntryt event was null.");
+                Logger.LogMessage(ELogLevel.Warn, "LogEntryt event was null.");
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.INFO);
+                Logger.LogFunctionExit(ELogLevel.Info);
             }
         }
 
@@ -444,6 +449,30 @@ namespace Calvetix.GCUCDriver
             }
 
             return isCorrespomding;
+        }
+
+        public virtual bool IsCorrespondingStatus(string xmlStatus)
+        {
+            bool isCorrespomding;
+            try
+            {
+                // Same rule as IsCorresponding, asked of the status model.
+                isCorrespomding = _status?.IsAcceptable(xmlStatus) ?? false;
+            }
+            catch
+            {
+                isCorrespomding = false;
+            }
+
+            return isCorrespomding;
+        }
+
+        /// <summary>
+        /// Only CanPerform leaves the panel writable.
+        /// </summary>
+        public virtual void SetReadonly(EDirectControlRW cdsReadOnly)
+        {
+            SetReadonlyMode(cdsReadOnly != EDirectControlRW.CanPerform);
         }
 
         /// <summary>

@@ -104,8 +104,8 @@ namespace Calvetix.GCUCDriver
         {          
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.PARAM);
-                Logger.LogValue(ELogLevel.DEBUG, LogName.LOGVALUE_CONFIG, xmlConfigSettings);
+                Logger.LogFunctionEnter(ELogLevel.Debug);
+                Logger.LogValue(ELogLevel.Debug, LogName.LOGVALUE_CONFIG, xmlConfigSettings);
 
 
                 // Invoke blocks until the re-entered call has finished on the UI thread. That call
@@ -113,7 +113,7 @@ namespace Calvetix.GCUCDriver
                 if (InvokeRequired)
                 {
                     Invoke(new DelegateSetConfigSettings(SetConfigSettings), new object[]{deviceNum, xmlConfigSettings});
-                    Logger.LogMessage(ELogLevel.PARAM, "InvokeRequired");
+                    Logger.LogMessage(ELogLevel.Debug, "InvokeRequired");
                     return;
                 }
                 // Empty config returns before the read-only refresh below, so the elements keep
@@ -132,12 +132,12 @@ namespace Calvetix.GCUCDriver
                 }
 
                 EDirectControlRW readOnlyState = IsCDSReadOnlyState();
-                _logger.LogMessage(ELogLevel.DEBUG, "CDS readonly state:" + readOnlyState.ToString());
+                _logger.LogMessage(ELogLevel.Debug, "CDS readonly state:" + readOnlyState.ToString());
                 _statusUIElements.ForEach(oneUIElement => oneUIElement.SetCDSReadonly(readOnlyState));
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.PARAM);
+                Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
         public virtual void SetCurrentRunInfo(string vialNumber, double volume)
@@ -192,12 +192,12 @@ namespace Calvetix.GCUCDriver
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.PARAM);
+                Logger.LogFunctionEnter(ELogLevel.Debug);
 
                 //イベントが登録されていなければ終了
                 if (LogEntry == null)
                 {
-                    Logger.LogMessage(ELogLevel.DEBUG, "Event handler was not set.");
+                    Logger.LogMessage(ELogLevel.Debug, "Event handler was not set.");
                     return;
                 }
 
@@ -209,12 +209,12 @@ namespace Calvetix.GCUCDriver
                 }
                 else
                 {
-                    Logger.LogMessage(ELogLevel.DEBUG, "GCUnifiedStatusUI.DoLogEntry() : string is empty.");
+                    Logger.LogMessage(ELogLevel.Debug, "GCUnifiedStatusUI.DoLogEntry() : string is empty.");
                 }
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.PARAM);
+                Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -242,9 +242,9 @@ namespace Calvetix.GCUCDriver
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.PARAM);
+                Logger.LogFunctionEnter(ELogLevel.Debug);
                 // The whole direct-control XML is logged at DEBUG.
-                Logger.LogMessage(ELogLevel.DEBUG, directControlXML);
+                Logger.LogMessage(ELogLevel.Debug, directControlXML);
 
                 if (UnifiedDirectControl != null)
                 {
@@ -252,11 +252,11 @@ namespace Calvetix.GCUCDriver
                     return;
                 }
 
-                Logger.LogMessage(ELogLevel.DEBUG, "Event handler was not set.");
+                Logger.LogMessage(ELogLevel.Debug, "Event handler was not set.");
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.PARAM);
+                Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -264,8 +264,8 @@ namespace Calvetix.GCUCDriver
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.PARAM);
-                Logger.LogMessage(ELogLevel.DEBUG, requestResponseXML);
+                Logger.LogFunctionEnter(ELogLevel.Debug);
+                Logger.LogMessage(ELogLevel.Debug, requestResponseXML);
 
                 if (UnifiedRequestResponse != null)
                 {
@@ -273,11 +273,11 @@ namespace Calvetix.GCUCDriver
                     return;
                 }
 
-                Logger.LogMessage(ELogLevel.DEBUG, "Event handler was not set.");
+                Logger.LogMessage(ELogLevel.Debug, "Event handler was not set.");
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.PARAM);
+                Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
         #endregion
@@ -313,60 +313,60 @@ namespace Calvetix.GCUCDriver
         protected void SetCDSReadOnlyState()
         {
             EDirectControlRW readOnlyState = IsCDSReadOnlyState();
-            _logger.LogMessage(ELogLevel.DEBUG, "CDS readonly state:" + readOnlyState.ToString());
+            _logger.LogMessage(ELogLevel.Debug, "CDS readonly state:" + readOnlyState.ToString());
             _statusUIElements.ForEach(oneUIElement => oneUIElement.SetCDSReadonly(readOnlyState));
         }
 
         /// <summary>
         /// Works out how far manual control is allowed, from replies the host puts in the request
-        /// array. A missing reply or one that is not OK gives RW, so the check never locks when
-        /// nothing answers. Offline gives LOCK, running gives LOCK, and when not running the
-        /// direct-control reply picks RW (true) or READ (false).
+        /// array. A missing reply or one that is not OK gives CanPerform, so the check never locks
+        /// when nothing answers. Offline gives NoRights, running gives NoRights, and when not running
+        /// the direct-control reply picks CanPerform (true) or ReadOnly (false).
         /// </summary>
         private EDirectControlRW IsCDSReadOnlyState()
         {
             IUCDriverRequest[] driverRequestList = null;
 
             FireDriverRequestEventHandler(StatusUIDriverRequestID.DRIVER_REQUEST_IDENTIFERS, ref driverRequestList);
-            // No DriverRequest handler, or a handler that leaves the array null, means RW.
+            // No DriverRequest handler, or a handler that leaves the array null, means CanPerform.
             if (driverRequestList == null)
             {
-                return EDirectControlRW.RW;
+                return EDirectControlRW.CanPerform;
             }
 
             //オンラインモードであるかを調査
             IUCDriverRequestBoolean onlineMode = driverRequestList.Where(one => one.Identifier == StatusUIDriverRequestID.ONLINE_MODE).FirstOrDefault() as IUCDriverRequestBoolean;
-            if (onlineMode == null || onlineMode.ReturnValue != EDriverRequestReturnValue.OK)
+            if (onlineMode == null || onlineMode.ReturnValue != EDriverRequestReturnValue.eSuccess)
             {
-                return EDirectControlRW.RW;
+                return EDirectControlRW.CanPerform;
             }
 
             // The run state is only checked once the device is known to be online.
             if (onlineMode.RequestValue == false)
             {
-                return EDirectControlRW.LOCK;
+                return EDirectControlRW.NoRights;
             }
 
             // A run reply that is missing or not OK counts as not running.
             IUCDriverRequestBoolean onlineRun = driverRequestList.Where(one => one.Identifier == StatusUIDriverRequestID.IN_RUN).FirstOrDefault() as IUCDriverRequestBoolean;
-            bool isInRun = (onlineRun != null && onlineRun.ReturnValue == EDriverRequestReturnValue.OK && onlineRun.RequestValue == true);
+            bool isInRun = (onlineRun != null && onlineRun.ReturnValue == EDriverRequestReturnValue.eSuccess && onlineRun.RequestValue == true);
             if (isInRun)
             {
-                return EDirectControlRW.LOCK;
+                return EDirectControlRW.NoRights;
             }
 
             IUCDriverRequestBoolean isDirectControlInNotRun = driverRequestList.Where(one => one.Identifier == StatusUIDriverRequestID.DIRECTCONTROL_IN_NOTRUNNING).FirstOrDefault() as IUCDriverRequestBoolean;
-            if (isDirectControlInNotRun == null || isDirectControlInNotRun.ReturnValue != EDriverRequestReturnValue.OK)
+            if (isDirectControlInNotRun == null || isDirectControlInNotRun.ReturnValue != EDriverRequestReturnValue.eSuccess)
             {
-                return EDirectControlRW.RW;
+                return EDirectControlRW.CanPerform;
             }
 
             if (isDirectControlInNotRun.RequestValue)
             {
-                return EDirectControlRW.RW;
+                return EDirectControlRW.CanPerform;
             }
 
-            return EDirectControlRW.READ;
+            return EDirectControlRW.ReadOnly;
         }
 
         /// <summary>

@@ -96,10 +96,8 @@ namespace Calvetix.GCUCDriverDomain {
                     table.Add(pair.Key, pair.Value);
                     continue;
                 }
-                // The matching child is wrapped as its own document so each config parses its own
-                // section.
-                XDocument xml = new XDocument(new XDeclaration("1.0", "utf-8", "true"), elem);
-                var newData = pair.Value.CreateChangedByXML(xml.ToString());
+                // The child holds the config XML as text (see CreateXML), so its text is the config.
+                var newData = pair.Value.CreateChangedByXML(elem.Value);
                 var data = newData as IConfigData;
                 // When a config cannot be rebuilt from its section, the old config is kept instead
                 // of dropping the entry.

@@ -3,7 +3,6 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Drawing;
 using Infragistics.Win.AppStyling;
-using Calvetix.LCDriver.CommonData.OptionalSettings;
 
 namespace Calvetix.LCDriver.LCBaseUI
 {

@@ -2,18 +2,15 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using Calvetix.UniversalControl.ComponentInterfaces;
 using Calvetix.UniversalControl.UI.MethodInterfaces;
 using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.UniversalControl;
-using Calvetix.UniversalControl.Components.DataClasses;
 using System.Windows.Forms;
 using Calvetix.LCDriver.LCBase;
 using Calvetix.LCDriver.LCBaseUI.UIData;
 using Calvetix.LCDriver.LCBaseUI.Properties;
 using Calvetix.LCDriver.DataHelper;
 using Infragistics.Win;
-using Calvetix.LCDriver.CommonData.TimeProgramConstant;
 using Calvetix.LCDriver.CommonData;
 namespace Calvetix.LCDriver.LCBaseUI
 {
@@ -861,14 +858,14 @@ namespace Calvetix.LCDriver.LCBaseUI
             // 
             // _timeProgramUI
             // 
-            this._timeProgramUI.CommandModule = Calvetix.LCDriver.CommonData.TimeProgramConstant.EnumModule.UV;
+            this._timeProgramUI.CommandModule = Calvetix.LCDriver.CommonData.TimeProgramConstant.EnumModule.UVD_A;
             resources.ApplyResources(this._timeProgramUI, "_timeProgramUI");
             this._timeProgramUI.FlowProgramLine = 0;
             this._timeProgramUI.FormErrorBaseIndex = 0;
             this._timeProgramUI.IsDirty = false;
             this._timeProgramUI.IsFastLC = false;
             this._timeProgramUI.Name = "_timeProgramUI";
-            this._timeProgramUI.AddErrorEvent += new Calvetix.LCDriver.CommonData.CommonEvent.AddErrorInformationEventHandler(this._timeProgramUI_AddErrorEvent);
+            this._timeProgramUI.AddErrorEvent += new Calvetix.LCDriver.LCBaseUI.CommonEvent.AddErrorInformationEventHandler(this._timeProgramUI_AddErrorEvent);
             // 
             // _ultraPanelAdvanced
             // 

@@ -36,7 +36,7 @@ namespace Calvetix.LCDriver.LCBaseUI
         private bool _isSingleDetector = false;
 
         /// <summary> タイルサイズ </summary>
-        protected EnumTileSize _tileSize = EnumTileSize.None;
+        protected EnumTileSize _tileSize = EnumTileSize.Normal;
         /// <summary> 親タイルパネル </summary>
         protected ITilePanel _parentTile = null;
 
@@ -444,7 +444,7 @@ namespace Calvetix.LCDriver.LCBaseUI
         private Control GetCurrentTile()
         {
             ITileBase tile = null;
-            // Only Large selects the L variants. Every other size, including None, uses the
+            // Only Large selects the L variants. Every other size uses the
             // standard ones.
             if (_tileSize == EnumTileSize.Large)
             {

@@ -268,7 +268,7 @@ namespace Calvetix.LCDriver.LCBaseUI
                     IUCKeyIdentificationDefault i2 = p.Desc as IUCKeyIdentificationDefault;
                     if (i2 != null)
                     {
-                        ctrl.InitializeValue = ((Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueInt)i2.CreateDefaultValue()).Value;
+                        ctrl.InitializeValue = ((Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueDouble)i2.CreateDefaultValue()).Value;
                     }
 
                     IUCKeyIdentificationUnit i3 = p.Desc as IUCKeyIdentificationUnit;

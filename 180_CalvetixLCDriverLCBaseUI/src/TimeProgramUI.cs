@@ -90,7 +90,7 @@ namespace Calvetix.LCDriver.LCBaseUI {
 		public TimeProgramUIProcedureBase Procedure {
 			set {
 				_procedure = value;
-				if (this._module != CommonData.TimeProgramConstant.EnumModule.Undefinition) {
+				if (this._module != CommonData.TimeProgramConstant.EnumModule.Unknown) {
 					this._module = _procedure.Module;
 				}
 			}
@@ -141,7 +141,7 @@ namespace Calvetix.LCDriver.LCBaseUI {
 			this._ultraGridTimeProgram.DisplayLayout.Bands[0].Columns["Comment"].Hidden = !useTimeProgramComment;
 
 			// 初期化
-			this.CommandModule = CommonData.TimeProgramConstant.EnumModule.Undefinition;
+			this.CommandModule = CommonData.TimeProgramConstant.EnumModule.Unknown;
 			FormErrorBaseIndex = FORM_ERROR_BASE_INDEX;
 
 			// Column captions come from resources so the headers follow the UI language.
@@ -283,8 +283,8 @@ namespace Calvetix.LCDriver.LCBaseUI {
 
 			// check unit module maximum.
 			if (isValid) {
-				if (this._module == CommonData.TimeProgramConstant.EnumModule.VALVE ||
-					this._module == CommonData.TimeProgramConstant.EnumModule.LT_FLOW ||
+				if (this._module == CommonData.TimeProgramConstant.EnumModule.Subcon ||
+					this._module == CommonData.TimeProgramConstant.EnumModule.Pumps ||
 					(this._procedure != null && this._procedure.RequiresValidateRowCount()) ) {
 					//Flow Programに依存.
 					maxLine = this.IsFastLC ? TimeProgramUIProcedureBase.MAX_TOTAL_TIME_PROGRAM_LINE_FAST_LC : TimeProgramUIProcedureBase.MAX_TOTAL_TIME_PROGRAM_LINE;
@@ -351,15 +351,12 @@ namespace Calvetix.LCDriver.LCBaseUI {
 			}
 
 			// 選択されたモジュールが検出器の場合
-			if (this.CommandModule == CommonData.TimeProgramConstant.EnumModule.CHANNEL2 ||
-				this.CommandModule == CommonData.TimeProgramConstant.EnumModule.CHANNEL3 ||
-				this.CommandModule == CommonData.TimeProgramConstant.EnumModule.CHANNEL4 ||
-				this.CommandModule == CommonData.TimeProgramConstant.EnumModule.RID ||
-				this.CommandModule == CommonData.TimeProgramConstant.EnumModule.FLD ||
-				this.CommandModule == CommonData.TimeProgramConstant.EnumModule.GENERIC ||
-				this.CommandModule == CommonData.TimeProgramConstant.EnumModule.CHANNEL5 ||
+			if (this.CommandModule == CommonData.TimeProgramConstant.EnumModule.FLD_A ||
+				this.CommandModule == CommonData.TimeProgramConstant.EnumModule.FLD_B ||
+				this.CommandModule == CommonData.TimeProgramConstant.EnumModule.RID_B ||
+				this.CommandModule == CommonData.TimeProgramConstant.EnumModule.RID_A ||
 				// 検出器選択
-				this.CommandModule == CommonData.TimeProgramConstant.EnumModule.UVD2 ||
+				this.CommandModule == CommonData.TimeProgramConstant.EnumModule.UVD_B ||
                 // コマンド制限
                 ( _procedure != null && _procedure.RequiresUpdateValueList())
                 ) {
@@ -381,7 +378,7 @@ namespace Calvetix.LCDriver.LCBaseUI {
 			this._ultraGridTimeProgram.DisplayLayout.Bands[0].Columns["Command"].ValueList
 				= ((ValueList)this._moduleList.FindByDataValue(this.CommandModule).Tag);
 			this._ultraGridTimeProgram.DisplayLayout.Bands[0].Columns["Command"].Style
-				= ColumnStyle.DropDownList;
+				= Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
 		}
 
 		/// <summary>
@@ -398,13 +395,12 @@ namespace Calvetix.LCDriver.LCBaseUI {
 			}
 
 			if (item != null) {
-				if (module == CommonData.TimeProgramConstant.EnumModule.CHANNEL2 ||
-					module == CommonData.TimeProgramConstant.EnumModule.CHANNEL3 ||
-					module == CommonData.TimeProgramConstant.EnumModule.CHANNEL4 ||
-					module == CommonData.TimeProgramConstant.EnumModule.RID ||
-					module == CommonData.TimeProgramConstant.EnumModule.CHANNEL5 ||
+				if (module == CommonData.TimeProgramConstant.EnumModule.FLD_A ||
+					module == CommonData.TimeProgramConstant.EnumModule.FLD_B ||
+					module == CommonData.TimeProgramConstant.EnumModule.RID_B ||
+					module == CommonData.TimeProgramConstant.EnumModule.RID_A ||
 					// 検出器選択
-					module == CommonData.TimeProgramConstant.EnumModule.UVD2
+					module == CommonData.TimeProgramConstant.EnumModule.UVD_B
 					) {
 
 					// The item's Tag is refreshed on every call for these modules, so connected
@@ -645,9 +641,9 @@ namespace Calvetix.LCDriver.LCBaseUI {
 				// ValueList in Tag. Otherwise the value is typed freely.
 				ValueList possibleValueList = GetPossibleValueListForCommand((ValueList)row.Cells["Command"].ValueListResolved, command);
 				if (possibleValueList != null) {
-					valueCell.Style = ColumnStyle.DropDownList;
+					valueCell.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDownList;
 				} else {
-					valueCell.Style = ColumnStyle.Default;
+					valueCell.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Default;
 				}
 				valueCell.ValueList = possibleValueList;
 
@@ -839,7 +835,7 @@ namespace Calvetix.LCDriver.LCBaseUI {
 			System.Data.DataRow row) {
 
 			CommonData.TimeProgramConstant.EnumModule moduleType
-				= CommonData.TimeProgramConstant.EnumModule.Undefinition;
+				= CommonData.TimeProgramConstant.EnumModule.Unknown;
 			if (module is CommonData.TimeProgramConstant.EnumModule) {
 				moduleType = (CommonData.TimeProgramConstant.EnumModule)module;
 			}
@@ -1122,7 +1118,7 @@ namespace Calvetix.LCDriver.LCBaseUI {
 				Object value = e.ProposedValue;
 
 				// 表示用9.0048 -> 900.48に変換.
-				CommonData.TimeProgramConstant.EnumModule module = CommonData.TimeProgramConstant.EnumModule.Undefinition;
+				CommonData.TimeProgramConstant.EnumModule module = CommonData.TimeProgramConstant.EnumModule.Unknown;
 				if (e.Row.ItemArray.GetValue(1) is CommonData.TimeProgramConstant.EnumModule) {
 					module = (CommonData.TimeProgramConstant.EnumModule)e.Row.ItemArray.GetValue(1);
 				} 
@@ -1131,11 +1127,10 @@ namespace Calvetix.LCDriver.LCBaseUI {
 				//TimeTagのValueからModuleを取得するとNullが返るため、Command Typeから直接Moduleを取得する		
 				// GetValueの返り値はobject型
 
-				if (!(module == CommonData.TimeProgramConstant.EnumModule.UVD ||
-					module == CommonData.TimeProgramConstant.EnumModule.RID ||
-					module == CommonData.TimeProgramConstant.EnumModule.FLD ||
-					module == CommonData.TimeProgramConstant.EnumModule.GENERIC ||
-					module == CommonData.TimeProgramConstant.EnumModule.UVD2
+				if (!(module == CommonData.TimeProgramConstant.EnumModule.UVD_A ||
+					module == CommonData.TimeProgramConstant.EnumModule.RID_A ||
+					module == CommonData.TimeProgramConstant.EnumModule.FLD_A ||
+					module == CommonData.TimeProgramConstant.EnumModule.UVD_B
 													)) {
 				 return;
 				}
@@ -1154,7 +1149,7 @@ namespace Calvetix.LCDriver.LCBaseUI {
 
                 if (type is CommonData.TimeProgramConstant.EnumUVDCommand) {
 					switch (((CommonData.TimeProgramConstant.EnumUVDCommand)type)) {
-					case CommonData.TimeProgramConstant.EnumUVDCommand.RECORDER_OUTPUT:
+					case CommonData.TimeProgramConstant.EnumUVDCommand.RecorderRange:
 						e.ProposedValue = TimeProgramData.UVD_Command_RecorderOutputRange.GetDigitText(e.ProposedValue);
 						break;
 					default:
@@ -1162,13 +1157,13 @@ namespace Calvetix.LCDriver.LCBaseUI {
 					}
 				} else if (type is CommonData.TimeProgramConstant.EnumRIDCommand) {
 					switch ((CommonData.TimeProgramConstant.EnumRIDCommand)type) {
-					case TimeProgramConstant.EnumRIDCommand.RECORDER_OUTPUT_RANGE:
+					case TimeProgramConstant.EnumRIDCommand.RecorderRange:
 						e.ProposedValue = TimeProgramData.RID_Command_RecorderOutputRange.GetDigitText(e.ProposedValue);
 						break;
-					case TimeProgramConstant.EnumRIDCommand.DEVELOP_COMP_TARGET:
+					case TimeProgramConstant.EnumRIDCommand.ThresholdLevel:
 						e.ProposedValue = TimeProgramData.RID_Command_ThresholdLevel.GetDigitText(e.ProposedValue);
 						break;
-					case TimeProgramConstant.EnumRIDCommand.CELL_TEMP:
+					case TimeProgramConstant.EnumRIDCommand.CellTemp:
 						e.ProposedValue = TimeProgramData.RID_Command_CellTemperature.GetDigitText(e.ProposedValue);
 						break;
 					default:
@@ -1310,15 +1305,12 @@ namespace Calvetix.LCDriver.LCBaseUI {
 				return;
 			}
 
-			if (CommandModule == CommonData.TimeProgramConstant.EnumModule.CHANNEL2 ||
-				CommandModule == CommonData.TimeProgramConstant.EnumModule.CHANNEL3 ||
-				CommandModule == CommonData.TimeProgramConstant.EnumModule.CHANNEL4 ||
-				CommandModule == CommonData.TimeProgramConstant.EnumModule.RID ||
-				CommandModule == CommonData.TimeProgramConstant.EnumModule.FLD ||
-				CommandModule == CommonData.TimeProgramConstant.EnumModule.GENERIC ||
-				CommandModule == CommonData.TimeProgramConstant.EnumModule.CHANNEL5 ||
+			if (CommandModule == CommonData.TimeProgramConstant.EnumModule.FLD_A ||
+				CommandModule == CommonData.TimeProgramConstant.EnumModule.FLD_B ||
+				CommandModule == CommonData.TimeProgramConstant.EnumModule.RID_B ||
+				CommandModule == CommonData.TimeProgramConstant.EnumModule.RID_A ||
 				// 検出器選択
-				this.CommandModule == CommonData.TimeProgramConstant.EnumModule.UVD2
+				this.CommandModule == CommonData.TimeProgramConstant.EnumModule.UVD_B
 				) {
 				ValueList commandValueList 
 					= this._procedure.UpdateDetectorValueList(CommandModule);
@@ -1695,7 +1687,7 @@ namespace Calvetix.LCDriver.LCBaseUI {
 
 			foreach (UltraGridRow row in this._ultraGridTimeProgram.Rows) {
 				switch (this.CommandModule) {
-				case CommonData.TimeProgramConstant.EnumModule.CHANNEL2:
+				case CommonData.TimeProgramConstant.EnumModule.FLD_A:
 					if (this.CommandModule == module) {
 						if (row.Cells["Command"].Value is CommonData.TimeProgramConstant.EnumFLDCommand) {
 							fldCommand = (CommonData.TimeProgramConstant.EnumFLDCommand)row.Cells["Command"].Value;
@@ -1712,7 +1704,7 @@ namespace Calvetix.LCDriver.LCBaseUI {
 						}
 					}
 					break;
-				case CommonData.TimeProgramConstant.EnumModule.CHANNEL3:
+				case CommonData.TimeProgramConstant.EnumModule.FLD_B:
 					if (this.CommandModule == module) {
 						if (row.Cells["Command"].Value is CommonData.TimeProgramConstant.EnumFLDCommand) {
 							fldCommand = (CommonData.TimeProgramConstant.EnumFLDCommand)row.Cells["Command"].Value;
@@ -1725,8 +1717,8 @@ namespace Calvetix.LCDriver.LCBaseUI {
 						}
 					}
 					break;
-				case CommonData.TimeProgramConstant.EnumModule.UVD:
-				case CommonData.TimeProgramConstant.EnumModule.UVD2:
+				case CommonData.TimeProgramConstant.EnumModule.UVD_A:
+				case CommonData.TimeProgramConstant.EnumModule.UVD_B:
 					if (this.CommandModule == module) {
 						if (row.Cells["Command"].Value is CommonData.TimeProgramConstant.EnumUVDCommand) {
 							uvdCommand = (CommonData.TimeProgramConstant.EnumUVDCommand)row.Cells["Command"].Value;
@@ -1739,7 +1731,7 @@ namespace Calvetix.LCDriver.LCBaseUI {
 						}
 					}
 					break;
-				case CommonData.TimeProgramConstant.EnumModule.RID:
+				case CommonData.TimeProgramConstant.EnumModule.RID_A:
 					if (this.CommandModule == module) {
 						if (row.Cells["Command"].Value is CommonData.TimeProgramConstant.EnumUVDCommand) {
 							uvdCommand = (CommonData.TimeProgramConstant.EnumUVDCommand)row.Cells["Command"].Value;
@@ -1784,20 +1776,20 @@ namespace Calvetix.LCDriver.LCBaseUI {
 		private int GetWavelengthMode(CommonData.TimeProgramConstant.EnumFLDCommand fldCommand) {
 			int wavelengthMode = 0;
 			switch (fldCommand) {
-			case CommonData.TimeProgramConstant.EnumFLDCommand.EX_WAVELENGTH1:
-			case CommonData.TimeProgramConstant.EnumFLDCommand.EM_WAVELENGTH1:
+			case CommonData.TimeProgramConstant.EnumFLDCommand.ExWavelength:
+			case CommonData.TimeProgramConstant.EnumFLDCommand.EmWavelength:
 				wavelengthMode = 1;
 				break;
-			case CommonData.TimeProgramConstant.EnumFLDCommand.EX_WAVELENGTH2:
-			case CommonData.TimeProgramConstant.EnumFLDCommand.EM_WAVELENGTH2:
+			case CommonData.TimeProgramConstant.EnumFLDCommand.ExWavelength2Ch:
+			case CommonData.TimeProgramConstant.EnumFLDCommand.EmWavelength2Ch:
 				wavelengthMode = 2;
 				break;
-			case CommonData.TimeProgramConstant.EnumFLDCommand.EX_WAVELENGTH3:
-			case CommonData.TimeProgramConstant.EnumFLDCommand.EM_WAVELENGTH3:
+			case CommonData.TimeProgramConstant.EnumFLDCommand.ExWavelength3Ch:
+			case CommonData.TimeProgramConstant.EnumFLDCommand.EmWavelength3Ch:
 				wavelengthMode = 3;
 				break;
-			case CommonData.TimeProgramConstant.EnumFLDCommand.EX_WAVELENGTH4:
-			case CommonData.TimeProgramConstant.EnumFLDCommand.EM_WAVELENGTH4:
+			case CommonData.TimeProgramConstant.EnumFLDCommand.ExWavelength4Ch:
+			case CommonData.TimeProgramConstant.EnumFLDCommand.EmWavelength4Ch:
 				wavelengthMode = 4;
 				break;
 			default:
@@ -1814,10 +1806,10 @@ namespace Calvetix.LCDriver.LCBaseUI {
 		private int GetWavelengthMode(CommonData.TimeProgramConstant.EnumUVDCommand uvdCommand) {
 			int wavelengthMode = 0;
 			switch (uvdCommand) {
-			case CommonData.TimeProgramConstant.EnumUVDCommand.WAVELENGTH1:
+			case CommonData.TimeProgramConstant.EnumUVDCommand.Wavelength1Ch:
 				wavelengthMode = 1;
 				break;
-			case CommonData.TimeProgramConstant.EnumUVDCommand.WAVELENGTH2:
+			case CommonData.TimeProgramConstant.EnumUVDCommand.Wavelength2Ch:
 				wavelengthMode = 2;
 				break;
 			default:
@@ -1872,9 +1864,9 @@ namespace Calvetix.LCDriver.LCBaseUI {
 						} else {
 							pumpCommand = unchecked((CommonData.TimeProgramConstant.EnumPumpCommand)(-1));
 						}
-						// Rows with B_CONC are removed whenever this grid's module matches the
+						// Rows with SV_PumpB are removed whenever this grid's module matches the
 						// changed module.
-						if (pumpCommand == CommonData.TimeProgramConstant.EnumPumpCommand.B_CONC) {
+						if (pumpCommand == CommonData.TimeProgramConstant.EnumPumpCommand.SV_PumpB) {
 							deleteRows.Add(row);
 							ClearErrorProvider(row);
 						}

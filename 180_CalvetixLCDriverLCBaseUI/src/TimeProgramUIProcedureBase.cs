@@ -42,7 +42,7 @@ namespace Calvetix.LCDriver.LCBaseUI
         }
 
         public TimeProgramUIProcedureBase()
-            : this(TimeProgramConstant.EnumModule.MODULE_NONE)
+            : this(TimeProgramConstant.EnumModule.Unknown)
         { }
 
         public TimeProgramUIProcedureBase(TimeProgramConstant.EnumModule module)
@@ -129,12 +129,12 @@ namespace Calvetix.LCDriver.LCBaseUI
         }
 
         /// <summary>
-        /// The base maps every module to MODULE_NONE with empty text. Subclasses provide the real
+        /// The base maps every module to Unknown with empty text. Subclasses provide the real
         /// mapping.
         /// </summary>
         protected virtual void GetModuleType(int moduleID, int port, string moduleName, out TimeProgramConstant.EnumModule moduleType, out string moduleText)
         {
-            moduleType = TimeProgramConstant.EnumModule.MODULE_NONE;
+            moduleType = TimeProgramConstant.EnumModule.Unknown;
             moduleText = "";
         }
 

@@ -38,7 +38,42 @@ namespace Calvetix
          }
 #endregion
       
+#region Constructor
+
+         public AutoConfigUI()
+         {
+            InitializeComponent();
+            _logger = new DefaultLogger();
+         }
+
+         public AutoConfigUI(TypeAutoConfigInfo defaultAutoConfigInfo, IViewModelFactory<TypeAutoConfigInfo> viewModelFactory, IRootDataUI ui, ILogger logger)
+         {
+            InitializeComponent();
+            _logger = logger;
+            _defaultAutoConfigInfo = defaultAutoConfigInfo;
+            _viewModelFactory = viewModelFactory;
+            _ui = ui;
+            _autoConfigInfoViewModel = _viewModelFactory.Create(_defaultAutoConfigInfo);
+            SetUI(_ui, _autoConfigInfoViewModel);
+         }
+
+#endregion
+
 #region Private_Method
+
+         /// <summary>
+         /// 初期値のコピーにUIの入力値を移した自己設定情報を作る。失敗時はnull。
+         /// </summary>
+         protected TypeAutoConfigInfo CreateUIData()
+         {
+            var updateValue = _defaultAutoConfigInfo.CreateChanged(_defaultAutoConfigInfo.GetValue()) as TypeAutoConfigInfo;
+            if (updateValue == null || _autoConfigInfoViewModel.SetDataTo(updateValue) != EUpdateResult.Success)
+            {
+               _logger.LogMessage(ELogLevel.Error, "Failed to set viewmodel data to new data.");
+               return null;
+            }
+            return updateValue;
+         }
 
          /// <summary>
          /// The view model is pushed to the UI before the type check, so a UI that is not a
@@ -46,20 +81,20 @@ namespace Calvetix
          /// </summary>
          private void SetUI(IRootDataUI ui,IViewModelStruct viewModel)
          {
-            _logger.LogFunctionEnter(ELogLevel.mDEBUG);
+            _logger.LogFunctionEnter(ELogLevel.Debug);
 
             ui.UpdateUI(viewModel);
 
             var control = ui as UserControl;
             if(control == null)
             {
-               _logger.LogMessage(ELogLevel.mERROR,"Not a user control.");
+               _logger.LogMessage(ELogLevel.Error,"Not a user control.");
                return;
             }
             control.Dock = DockStyle.Fill;
 
             Controls.Add(control);
-            _logger.LogFunctionExit(ELogLevel.mDEBUG);
+            _logger.LogFunctionExit(ELogLevel.Debug);
          }
          
 #endregion
@@ -80,6 +115,12 @@ namespace Calvetix
             connectionInfo = configInfo.CreateConnectionInfo();
          }
 
+         public void GetAutoConfigInfo(out string xmlAutoConfigInfo)
+         {
+            TypeAutoConfigInfo configInfo = CreateUIData();
+            xmlAutoConfigInfo = (configInfo == null) ? _defaultAutoConfigInfo.GetDefaultXmlValue() : configInfo.GetXmlValue();
+         }
+
          public virtual void ShowHelp()
          {
          }
@@ -89,13 +130,13 @@ namespace Calvetix
          {
             try
             {
-               _logger.LogFunctionEnter(ELogLevel.mDEBUG);
+               _logger.LogFunctionEnter(ELogLevel.Debug);
                // Requires a view model; its error state alone decides validity.
                return !_autoConfigInfoViewModel.InErrorState;
             }
             finally
             {
-               _logger.LogFunctionExit(ELogLevel.mDEBUG);
+               _logger.LogFunctionExit(ELogLevel.Debug);
             }
          }
          

@@ -71,11 +71,11 @@ namespace Calvetix.LCDriver.LCBaseUI.PretreatUI
         private void CreateSourceVialCombo()
         {
             this._ultraComboSourceVial.Items.Clear();
-            this._ultraComboSourceVial.Items.Add(PretreatData.EnumSourceVialMode.AUTO, Resources.SourceVial_AutoSettings);
-            this._ultraComboSourceVial.Items.Add(PretreatData.EnumSourceVialMode.TRAY_VIAL, Resources.SourceVial_SpecifyVial);
+            this._ultraComboSourceVial.Items.Add(PretreatData.EnumSourceVialMode.Auto, Resources.SourceVial_AutoSettings);
+            this._ultraComboSourceVial.Items.Add(PretreatData.EnumSourceVialMode.SpecifyVial, Resources.SourceVial_SpecifyVial);
             // AUTO is only the starting value, and the bound SourceVial value replaces it once
             // data is set.
-            this._ultraComboSourceVial.Value = PretreatData.EnumSourceVialMode.AUTO;
+            this._ultraComboSourceVial.Value = PretreatData.EnumSourceVialMode.Auto;
         }
 
         /// <summary>
@@ -105,17 +105,17 @@ namespace Calvetix.LCDriver.LCBaseUI.PretreatUI
             {
                 switch (mode)
                 {
-                    case PretreatData.EnumDiluentVialMode.RINSE_0:
-                        this._ultraComboDiluentVial.Items.Add(PretreatData.EnumDiluentVialMode.RINSE_0, Resources.RinsePortLiquid_R0);
+                    case PretreatData.EnumDiluentVialMode.R0:
+                        this._ultraComboDiluentVial.Items.Add(PretreatData.EnumDiluentVialMode.R0, Resources.RinsePortLiquid_R0);
                         break;
-                    case PretreatData.EnumDiluentVialMode.RINSE_1:
-                        this._ultraComboDiluentVial.Items.Add(PretreatData.EnumDiluentVialMode.RINSE_1, Resources.RinsePortLiquid_R1);
+                    case PretreatData.EnumDiluentVialMode.R1:
+                        this._ultraComboDiluentVial.Items.Add(PretreatData.EnumDiluentVialMode.R1, Resources.RinsePortLiquid_R1);
                         break;
-                    case PretreatData.EnumDiluentVialMode.RINSE_2:
-                        this._ultraComboDiluentVial.Items.Add(PretreatData.EnumDiluentVialMode.RINSE_2, Resources.RinsePortLiquid_R2);
+                    case PretreatData.EnumDiluentVialMode.R2:
+                        this._ultraComboDiluentVial.Items.Add(PretreatData.EnumDiluentVialMode.R2, Resources.RinsePortLiquid_R2);
                         break;
-                    case PretreatData.EnumDiluentVialMode.TRAY_VIAL:
-                        this._ultraComboDiluentVial.Items.Add(PretreatData.EnumDiluentVialMode.TRAY_VIAL, Resources.SourceVial_SpecifyVial);
+                    case PretreatData.EnumDiluentVialMode.SpecifyVial:
+                        this._ultraComboDiluentVial.Items.Add(PretreatData.EnumDiluentVialMode.SpecifyVial, Resources.SourceVial_SpecifyVial);
                         break;
                     default:
                         break;

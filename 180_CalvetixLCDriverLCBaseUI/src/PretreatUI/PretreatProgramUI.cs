@@ -855,7 +855,7 @@ namespace Calvetix.LCDriver.LCBaseUI.PretreatUI
             }
 
             string errMessage = "";
-            bool result = PretreatData.ValidateComment(_ultraTextEditorComment.Text, ref errMessage);
+            bool result = PretreatData.ValidateComment(_ultraTextEditorComment.Text, out errMessage);
             if (result)
             {
                 SetErrorProvider(_ultraTextEditorComment, "");

@@ -4,9 +4,8 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
 using Calvetix.LCDriver.CommonData;
-using Calvetix.LCDriver.CommonData.PretreatData;
+using static Calvetix.LCDriver.CommonData.PretreatData;
 using Calvetix.LCDriver.LCBaseUI.Properties;
-using Calvetix.LCDriver.LCBaseUI.CommonUI;
 using Calvetix.LCDriver.LCBaseUI.UIData;
 
 using UserControl = System.Windows.Forms.UserControl;
@@ -46,7 +45,7 @@ namespace Calvetix.LCDriver.LCBaseUI.PretreatUI
         private void CreateSourceVialCombo()
         {
             _ultraComboSourceVial.Items.Clear();
-            _ultraComboSourceVial.Items.Add(EnumSourceVialMode.AutoSettings, Resources.SourceVial_AutoSettings);
+            _ultraComboSourceVial.Items.Add(EnumSourceVialMode.Auto, Resources.SourceVial_AutoSettings);
             _ultraComboSourceVial.Items.Add(EnumSourceVialMode.SpecifyVial, Resources.SourceVial_SpecifyVial);
         }
 

@@ -125,7 +125,7 @@ namespace Calvetix.LCDriver.LCBaseUI.PretreatUI
             pretreatReagentUIData1.Reagent3VialNumberText = null;
             pretreatReagentUIData1.Reagent3VolumeEnabled = false;
             pretreatReagentUIData1.Reagent3VolumeText = null;
-            pretreatReagentUIData1.SourceVial = Calvetix.LCDriver.CommonData.PretreatData.EnumSourceVialMode.Reagent2;
+            pretreatReagentUIData1.SourceVial = Calvetix.LCDriver.CommonData.PretreatData.EnumSourceVialMode.Auto;
             pretreatReagentUIData1.SourceVialNumberEnabled = false;
             pretreatReagentUIData1.SourceVialNumberText = null;
             pretreatReagentUIData1.SourceVialOffsetEnabled = false;

@@ -8,10 +8,9 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 
-using Calvetix.LCDriver.CommonData.PretreatData;
+using static Calvetix.LCDriver.CommonData.PretreatData;
 using Calvetix.LCDriver.LCBase;
 using Calvetix.LCDriver.LCBaseUI.UIData;
-using Calvetix.LCDriver.LCBaseUI.Generics;
 
 namespace Calvetix.LCDriver.LCBaseUI.PretreatUI
 {

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using Calvetix.LCDriver.LCBaseUI.Helper;
 
 namespace Calvetix.LCDriver.LCBaseUI.PretreatUI
 {

@@ -1333,11 +1333,11 @@ namespace Calvetix.LCDriver.LCBaseUI.UIData
         {
             switch (injectionTiming)
             {
-                case (int)InjectionTiming.BeforeSample:
+                case (int)CoInjectionTiming.BeforeSample:
                     return CoInjectionTiming.BeforeSample;
-                case (int)InjectionTiming.AfterSample:
+                case (int)CoInjectionTiming.AfterSample:
                     return CoInjectionTiming.AfterSample;
-                case (int)InjectionTiming.BeforeAfterSample:
+                case (int)CoInjectionTiming.BeforeAfterSample:
                     return CoInjectionTiming.BeforeAfterSample;
             }
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Calvetix.LCDriver.CommonData;
-using Calvetix.LCDriver.CommonData.PretreatData;
+using static Calvetix.LCDriver.CommonData.PretreatData;
 using Calvetix.LCDriver.LCBase;
 using Calvetix.LCDriver.LCBaseUI.Properties;
 
@@ -123,7 +123,7 @@ namespace Calvetix.LCDriver.LCBaseUI.UIData
         {
             // Specified mode enables tray and vial entry and disables offset entry; AutoSet does
             // the opposite.
-            var specifyVial = _sourceVial == EnumSourceVialMode.Specified;
+            var specifyVial = _sourceVial == EnumSourceVialMode.SpecifyVial;
             SourceVialTrayNumberEnabled = specifyVial;
             SourceVialNumberEnabled = specifyVial;
             SourceVialOffsetEnabled = !specifyVial;
@@ -305,7 +305,7 @@ namespace Calvetix.LCDriver.LCBaseUI.UIData
 
         private void OnDiluentVialSettingChanged()
         {
-            var specifyVial = _diluentVialSetting == EnumDiluentVialMode.Specified;
+            var specifyVial = _diluentVialSetting == EnumDiluentVialMode.SpecifyVial;
             DilutionVialTrayNumberEnabled = specifyVial;
             DilutionVialNumberEnabled = specifyVial;
         }
@@ -727,7 +727,7 @@ namespace Calvetix.LCDriver.LCBaseUI.UIData
 
         private void ValidateDilutionUIData()
         {
-            updateValidationResults(_sourceVial == EnumSourceVialMode.Specified);
+            updateValidationResults(_sourceVial == EnumSourceVialMode.SpecifyVial);
             ValidateDilutionVialTrayNumber();
             ValidateDilutionVialNumber();
             ValidateDilutionFactor();
@@ -745,27 +745,27 @@ namespace Calvetix.LCDriver.LCBaseUI.UIData
         {
             if(diluentVial == 0)
             { 
-                return EnumDiluentVialMode.AutoSet;
+                return EnumDiluentVialMode.R0;
             }
-            return EnumDiluentVialMode.Specified;
+            return EnumDiluentVialMode.SpecifyVial;
         }
 
         private EnumSourceVialMode convertToEnumSourceVial(int sourceVial)
         {
             if(sourceVial == 0)
             {
-                return EnumSourceVialMode.AutoSet;
+                return EnumSourceVialMode.Auto;
             }
-            return EnumSourceVialMode.Specified;
+            return EnumSourceVialMode.SpecifyVial;
         }
 
         private int convertToIntSourceVial()
         {
             switch (_sourceVial)
             {
-                case EnumSourceVialMode.AutoSet:
+                case EnumSourceVialMode.Auto:
                     return 0;
-                case EnumSourceVialMode.Specified:
+                case EnumSourceVialMode.SpecifyVial:
                     return 1;
             }
             return 0;
@@ -865,9 +865,9 @@ namespace Calvetix.LCDriver.LCBaseUI.UIData
         {
             switch (_diluentVialSetting)
             {
-                case EnumDiluentVialMode.AutoSet:
+                case EnumDiluentVialMode.R0:
                     return 0;
-                case EnumDiluentVialMode.Specified:
+                case EnumDiluentVialMode.SpecifyVial:
                     return 1;
             }
             return 0;
@@ -941,11 +941,11 @@ namespace Calvetix.LCDriver.LCBaseUI.UIData
         private void OnSetRackSettingsList()
         {
             updateKeyDescription();
-            if(_diluentVialSetting == EnumDiluentVialMode.Specified)
+            if(_diluentVialSetting == EnumDiluentVialMode.SpecifyVial)
             {
                 ValidateDilutionVialNumber();
             }
-            if (_sourceVial == EnumSourceVialMode.Specified)
+            if (_sourceVial == EnumSourceVialMode.SpecifyVial)
             {
                 ValidateSourceVialNumber();
             }

@@ -6,7 +6,7 @@ using Infragistics.Win.UltraWinGrid;
 using Calvetix.LCDriver.LCBase;
 using Calvetix.LCDriver.LCBaseUI.Properties;
 using Calvetix.LCDriver.CommonData;
-using Calvetix.LCDriver.CommonData.PretreatData;
+using static Calvetix.LCDriver.CommonData.PretreatData;
 
 namespace Calvetix.LCDriver.LCBaseUI.UIData
 {
@@ -1067,7 +1067,7 @@ namespace Calvetix.LCDriver.LCBaseUI.UIData
         {
             // Any non-zero stored value maps to SpecifyVial. A value of 2 reads as SpecifyVial and
             // is written back as 1.
-            return (sourceVial == 0) ? EnumSourceVialMode.NoSpecify : EnumSourceVialMode.SpecifyVial;
+            return (sourceVial == 0) ? EnumSourceVialMode.Auto : EnumSourceVialMode.SpecifyVial;
         }
 
         /// <summary>
@@ -1077,7 +1077,7 @@ namespace Calvetix.LCDriver.LCBaseUI.UIData
         {
             switch (sourceVial)
             {
-                case EnumSourceVialMode.NoSpecify:
+                case EnumSourceVialMode.Auto:
                     break;
                 case EnumSourceVialMode.SpecifyVial:
                     return 1;

@@ -34,7 +34,7 @@ namespace Calvetix.LCDriver.LCBaseUI.UIData
         {
             // Starts empty so every mode check is false until SetPretreatModeList supplies a list.
             _pretreatModeList = new List<EnumPretreatMode>();//default value
-            PretreatMode = EnumPretreatMode.DirectUI;//default value
+            PretreatMode = EnumPretreatMode.Standard;//default value
         }
         
         /// <summary>

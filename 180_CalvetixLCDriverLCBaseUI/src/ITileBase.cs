@@ -1,0 +1,11 @@
+using System;
+
+namespace Calvetix.LCDriver.LCBaseUI
+{
+    /// <summary>
+    /// StatusUIBaseが切り替えて表示するタイル(Controlであること)
+    /// </summary>
+    public interface ITileBase : IDisposable
+    {
+    }
+}
