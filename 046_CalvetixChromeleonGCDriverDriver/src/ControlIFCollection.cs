@@ -59,7 +59,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine {
         try {
           oneElement.ContorlIF.TerminateDevice();
         } catch (Exception e) {
-          _logger.LogMessage(EAuditLevel.Minor, oneElement.ID.GetUniqueIDString() + " Failed to disonnect.", e);
+          _logger.LogMessage(EAuditLevel.Warning, oneElement.ID.GetUniqueIDString() + " Failed to disonnect.", e);
         }
       }
     }
@@ -74,7 +74,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine {
         try {
           oneElement.ContorlIF.InitializeDevice();
         } catch (Exception e) {
-          _logger.LogMessage(EAuditLevel.Minor, oneElement.ID.GetUniqueIDString() + " Failed to connect.", e);
+          _logger.LogMessage(EAuditLevel.Warning, oneElement.ID.GetUniqueIDString() + " Failed to connect.", e);
           success = false;
         }
       }
@@ -98,7 +98,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine {
         try {
           keyValue.Value.InitializeDeviceForRun(initializeDeviceFlag);
         } catch (Exception ex) {
-          _logger.LogMessage(EAuditLevel.Minor, keyValue.Key.GetUniqueIDString() + " Failed to initialize device for run.", ex);
+          _logger.LogMessage(EAuditLevel.Warning, keyValue.Key.GetUniqueIDString() + " Failed to initialize device for run.", ex);
         }
       }
     }
@@ -115,7 +115,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine {
     public bool IsReadyForInjectionAll() {
       List<KeyValuePair<UCIFUniqueID, IUCControlRun>> filteredIfList = GetFilteredIF<IUCControlRun>();
       if (0 < filteredIfList.Count())
-        return filteredIfList.All((one) => { return one.Value.IsDeviceReadyForInjection().Equals(EDeviceReadyForInjection.Ready); });
+        return filteredIfList.All((one) => { return one.Value.IsDeviceReadyForInjection().Equals(EDeviceReadyForInjection.eDeviceReady); });
       return true;
     }
 
@@ -136,7 +136,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine {
         try {
           keyValue.Value.RunHasBeenTriggered();
         } catch (Exception ex) {
-          _logger.LogMessage(EAuditLevel.Minor, keyValue.Key.GetUniqueIDString() + " Failed to run has been triggered.", ex);
+          _logger.LogMessage(EAuditLevel.Warning, keyValue.Key.GetUniqueIDString() + " Failed to run has been triggered.", ex);
         }
       }
     }
@@ -157,7 +157,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine {
           try {
             keyValue.Value.PerformInjection(sampleEntry.InjectionInfo);
           } catch (Exception ex) {
-            _logger.LogMessage(EAuditLevel.Minor, keyValue.Key.GetUniqueIDString() + " Failed to perform injection.", ex);
+            _logger.LogMessage(EAuditLevel.Warning, keyValue.Key.GetUniqueIDString() + " Failed to perform injection.", ex);
           }
         }
       }
@@ -176,7 +176,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine {
         try {
           onecontrol.Value.StartRun();
         } catch (Exception ex) {
-          _logger.LogMessage(EAuditLevel.Minor, onecontrol.Key.GetUniqueIDString() + " Failed to start run.", ex);
+          _logger.LogMessage(EAuditLevel.Warning, onecontrol.Key.GetUniqueIDString() + " Failed to start run.", ex);
         }
       }
     }
@@ -188,7 +188,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine {
         try {
           keyValue.Value.StartRun();
         } catch (Exception ex) {
-          _logger.LogMessage(EAuditLevel.Minor, keyValue.Key.GetUniqueIDString() + " Failed to start run.", ex);
+          _logger.LogMessage(EAuditLevel.Warning, keyValue.Key.GetUniqueIDString() + " Failed to start run.", ex);
         }
       }
     }
@@ -199,7 +199,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine {
         try {
           keyValue.Value.AcquisitionIsComplete();
         } catch (Exception ex) {
-          _logger.LogMessage(EAuditLevel.Minor, keyValue.Key.GetUniqueIDString() + " Failed to AcquisitionIsComplete.", ex);
+          _logger.LogMessage(EAuditLevel.Warning, keyValue.Key.GetUniqueIDString() + " Failed to AcquisitionIsComplete.", ex);
         }
       }
     }
@@ -237,7 +237,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine {
         try {
           keyValue.Value.AbortRun();
         } catch (Exception ex) {
-          _logger.LogMessage(EAuditLevel.Minor, keyValue.Key.GetUniqueIDString() + " Failed to AbortRun.", ex);
+          _logger.LogMessage(EAuditLevel.Warning, keyValue.Key.GetUniqueIDString() + " Failed to AbortRun.", ex);
         }
       }
     }
@@ -250,7 +250,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine {
           // A device with no method in the system method is skipped and the remaining devices
           // still get theirs.
           if (methodInfo == null) {
-            _logger.LogMessage(EAuditLevel.Minor, keyValue.Key.GetUniqueIDString() + " No DevcieMethodInfo found.");
+            _logger.LogMessage(EAuditLevel.Warning, keyValue.Key.GetUniqueIDString() + " No DevcieMethodInfo found.");
             continue;
           }
 
@@ -263,7 +263,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine {
 
           keyValue.Value.DownloadSettings(methodInfo.MethodXml, downloadInfo);
         } catch (Exception ex) {
-          _logger.LogMessage(EAuditLevel.Minor,  keyValue.Key.GetUniqueIDString() + " Failed to Download.", ex);
+          _logger.LogMessage(EAuditLevel.Warning,  keyValue.Key.GetUniqueIDString() + " Failed to Download.", ex);
         }
       }
     }
@@ -274,7 +274,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine {
         try {
           keyValue.Value.InitializeDeviceForPreSequencePhase();
         } catch (Exception ex) {
-          _logger.LogMessage(EAuditLevel.Minor, keyValue.Key.GetUniqueIDString() + " Failed to InitializeDeviceForPreSequencePhase.", ex);
+          _logger.LogMessage(EAuditLevel.Warning, keyValue.Key.GetUniqueIDString() + " Failed to InitializeDeviceForPreSequencePhase.", ex);
         }
       }
     }
@@ -285,7 +285,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine {
         try {
           keyValue.Value.InitializeDeviceForPostSequencePhase();
         } catch (Exception ex) {
-          _logger.LogMessage(EAuditLevel.Minor, keyValue.Key.GetUniqueIDString() + " Failed to InitializeDeviceForPostSequencePhase.", ex);
+          _logger.LogMessage(EAuditLevel.Warning, keyValue.Key.GetUniqueIDString() + " Failed to InitializeDeviceForPostSequencePhase.", ex);
         }
       }
     }
@@ -310,7 +310,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine {
         try {
           keyValue.Value.PerformPreSequencePhase();
         } catch (Exception ex) {
-          _logger.LogMessage(EAuditLevel.Minor, keyValue.Key.GetUniqueIDString() + " Failed to PerformPreSequencePhase.", ex);
+          _logger.LogMessage(EAuditLevel.Warning, keyValue.Key.GetUniqueIDString() + " Failed to PerformPreSequencePhase.", ex);
         }
       }
     }
@@ -321,7 +321,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine {
         try {
           keyValue.Value.PerformPostSequencePhase();
         } catch (Exception ex) {
-          _logger.LogMessage(EAuditLevel.Minor, keyValue.Key.GetUniqueIDString() + " Failed to PerformPostSequencePhase.", ex);
+          _logger.LogMessage(EAuditLevel.Warning, keyValue.Key.GetUniqueIDString() + " Failed to PerformPostSequencePhase.", ex);
         }
       }
     }
@@ -349,7 +349,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine {
         // Duplicate channels are never read on their own; they receive a copy of their source
         // channel's data below, so each trace is read from the device only once.
         if (oneId.IsDuplication()) continue; //重複チャンネルはスキップ
-        if (oneId.SignalType == SignalType.Chromatgram) {
+        if (oneId.SignalType == SignalType.Chromatogram) {
           KeyValuePair<UCIFUniqueID, IUCControlChromTraces> oneIf = 
             chromTracesIfList.FirstOrDefault((one) => { return one.Key.AreSame(oneId.IfID); });
 
@@ -370,7 +370,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine {
             }
           }
 
-        } else if (oneId.SignalType == SignalType.Auxiliary) {
+        } else if (oneId.SignalType == SignalType.Aux) {
           KeyValuePair<UCIFUniqueID, IUCControlAuxTraces> oneIf =
             auxTracesIfList.FirstOrDefault((one) => { return one.Key.AreSame(oneId.IfID); });
 

@@ -12,7 +12,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
     {
         private readonly UCIFUniqueID _ucIFId;
         private DDKConnectionState _ddkConnectionState;
-        private EDeviceConnectionStates _ucConnectionState = EDeviceConnectionStates.NotConnected;
+        private EDeviceConnectionStates _ucConnectionState = EDeviceConnectionStates.eNotInitialized;
         private EDeviceErrorStates _ucErrorState;
         private EDeviceReadyStates _ucReadyState;
         private DDKRunState _ddkRunState;
@@ -76,8 +76,8 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
             if (_ddkConnectionState == DDKConnectionState.Online)
             {
                 //制御モジュール接続状態が「オフライン」または「未接続」
-                if (_ucConnectionState == EDeviceConnectionStates.Offline ||
-                    _ucConnectionState == EDeviceConnectionStates.NotConnected)
+                if (_ucConnectionState == EDeviceConnectionStates.eOffline ||
+                    _ucConnectionState == EDeviceConnectionStates.eNotInitialized)
                 {
                     // Online with the control offline or unconnected: mark communication as lost.
                     _ddkConnectionState = DDKConnectionState.Offline;
@@ -87,7 +87,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
             if (_ddkConnectionState == DDKConnectionState.Connecting)
             {
                 //制御モジュール接続状態が「オンライン」
-                if (_ucConnectionState == EDeviceConnectionStates.Online)
+                if (_ucConnectionState == EDeviceConnectionStates.eOnline)
                 {
                     // Connecting completes only once the control reports online; other reports
                     // leave it connecting.
@@ -98,7 +98,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
             if (_ddkConnectionState == DDKConnectionState.Disconnecting)
             {
                 //制御モジュール接続状態が「未接続」
-                if (_ucConnectionState == EDeviceConnectionStates.NotConnected)
+                if (_ucConnectionState == EDeviceConnectionStates.eNotInitialized)
                 {
                     // Disconnecting completes only on not-connected; a plain offline report leaves
                     // it disconnecting.
@@ -134,7 +134,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
             if (_ddkConnectionState != DDKConnectionState.Online)
                 return false;
 
-            if (_ucConnectionState != EDeviceConnectionStates.Online)
+            if (_ucConnectionState != EDeviceConnectionStates.eOnline)
                 return false;
 
             if(_ddkRunState == DDKRunState.Idle)

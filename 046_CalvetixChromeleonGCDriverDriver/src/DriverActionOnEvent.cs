@@ -213,7 +213,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
 
             AbortSample();
 
-            this._logger.Execute(EAuditLevel.Info, Messages.COMMAND_DoAbortRun);
+            this._logger.Execute(EAuditLevel.Message, Messages.COMMAND_DoAbortRun);
         }
 
         /// <summary>
@@ -256,7 +256,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
             var result = this._sequence.ExecuteSequence(instrumentID, sampleEngine, needToWait);
             if (!result)
             {
-                this._logger.Execute(EAuditLevel.Info, Messages.ERROR_FailedToStartSequence);
+                this._logger.Execute(EAuditLevel.Message, Messages.ERROR_FailedToStartSequence);
             }
         }
 
@@ -268,7 +268,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
         {
             this._logger.Trace("OnTransferPreflightToRun is called for execute program.");
 
-            this._logger.Execute(EAuditLevel.Warn, Messages.WARNING_StandAloneProgram);
+            this._logger.Execute(EAuditLevel.Warning, Messages.WARNING_StandAloneProgram);
 
             this._controlEngine.Download(systemMethodInfo, UCDownloadInformarion.ForDownloadOnly());
         }

@@ -39,9 +39,9 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
 
             result.WriteMessageTo(_logger);
             // A failed conversion leaves an empty XML, which makes IsValid false, and the overlap
-            // mode becomes Unavailable.
+            // mode becomes None.
             _methodXMLCache = result.IsSuccessed() ? result.MethodXML : string.Empty;
-            _overlapModeCache = (MethodOverlapModes)(result.IsSuccessed() ? OverlapModeConverter.Convert(result.MethodOverlap) : MethodOverlaps.Unavailable);
+            _overlapModeCache = (MethodOverlapModes)(result.IsSuccessed() ? OverlapModeConverter.Convert(result.MethodOverlap) : MethodOverlapModes.None);
         }
 
         /// <summary>
@@ -103,7 +103,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
                 {
                     lst.Add(otherOne);
 
-                    _logger.LogMessage(EAuditLevel.Trace, "Merged:" + otherOne.ID.GetUIDString());
+                    _logger.LogMessage(EAuditLevel.Debug, "Merged:" + otherOne.ID.GetUIDString());
                 }
             }
 

@@ -409,7 +409,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
             {
                 _control.AbortRun();
                 _logger.LogMessage(EAuditLevel.Error, Messages.ERROR_Fatal);
-                _logger.LogMessage(EAuditLevel.Exception, ex.Message, ex);
+                _logger.LogMessage(EAuditLevel.Error, ex.Message, ex);
             }
 
             _logger.Trace("Sample engine thread is stopped.");
@@ -713,7 +713,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
             _logger.Trace("Start initializing device for run.");
 
             _control.InitializeDeviceForRun(_currentSample.InitializedDeviceFlag);
-            _logger.LogMessage(EAuditLevel.Exception, "Initializing Run ...");
+            _logger.LogMessage(EAuditLevel.Error, "Initializing Run ...");
 
             _logger.Trace("Waiting for 'IsDeviceInitializedForRun()' ... _currentSample.ID:" + _currentSample.ID);
 
@@ -732,7 +732,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
                 if (sleepCount <= 0)
                 {
                     string reason = string.Format("Error starting run (IsDeviceInitializedForRun() returned false for more than {0} sec)", _initializeDeviceForRunTimeout);
-                    _logger.LogMessage(EAuditLevel.Exception, reason);
+                    _logger.LogMessage(EAuditLevel.Error, reason);
                     _logger.LogMessage(EAuditLevel.Error, Messages.ERROR_FailedToDeviceInitializedForRun);
                     return false;
                 }

@@ -32,7 +32,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
             }
 
             SendReceiveCommand command = new SendReceiveCommand(inputString);
-            if (command.Command == SendReceiveCommandType.RequestResponse)
+            if (command.Command == SendReceiveCommandType.UCRequest)
             {
                 return RequestResponse(command.ModuleID, command.Argument);
             }
@@ -40,7 +40,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
             {
                 return PerformAutoConfig(command.Argument);
             }
-            else if (command.Command == SendReceiveCommandType.DirectControl)
+            else if (command.Command == SendReceiveCommandType.UCCommand)
             {
                 return DoDirectControl(command.ModuleID, command.Argument);
             }
@@ -81,7 +81,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
             }
             catch (Exception e)
             {
-                _logger.LogMessage(EAuditLevel.Fatal, e.Message, e);
+                _logger.LogMessage(EAuditLevel.Abort, e.Message, e);
             }
 
             return string.Empty;
@@ -114,7 +114,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
             }
             catch (Exception e)
             {
-                _logger.LogMessage(EAuditLevel.Fatal, e.Message, e);
+                _logger.LogMessage(EAuditLevel.Abort, e.Message, e);
             }
 
             return string.Empty;

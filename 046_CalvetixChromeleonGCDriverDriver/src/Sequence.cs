@@ -4,7 +4,6 @@ using System.Linq;
 using Calvetix.ChromeleonGCDriver.AssemblyInfrastructure;
 using Calvetix.ChromeleonGCDriver.CMDataHelper.UCImplementation;
 using Calvetix.ChromeleonGCDriver.Configuration;
-using Calvetix.ChromeleonGCDriver.Configuration.UCConfig;
 using Calvetix.UniversalControl.AutoConfigControlInterfaces;
 using Calvetix.UniversalControl.ControlInterfaces;
 using Calvetix.UniversalControl.DataInterfaces;

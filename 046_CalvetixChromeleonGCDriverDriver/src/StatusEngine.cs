@@ -76,7 +76,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
                     }
                     catch (Exception e)
                     {
-                        _logger.LogMessage(EAuditLevel.Fatal, "Exception in status updation at end of status updation thread.", e);
+                        _logger.LogMessage(EAuditLevel.Abort, "Exception in status updation at end of status updation thread.", e);
                     }
                     break;
                 }
@@ -90,7 +90,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
                 }
                 catch (Exception e)
                 {
-                    _logger.LogMessage(EAuditLevel.Fatal, "Exception in status thread", e);
+                    _logger.LogMessage(EAuditLevel.Abort, "Exception in status thread", e);
                     //System error occured in Driver.
                     _logger.LogMessage(EAuditLevel.Error, Messages.ERROR_ExceptionInStatusThread);
                     // Any exception ends polling for good. The thread does not restart itself.

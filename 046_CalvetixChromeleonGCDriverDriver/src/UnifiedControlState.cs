@@ -93,7 +93,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
             EAuditLevel eLevel = LogErrorCodeConverter.ConvertToEAuditLevel(nErrorCode);
             // Only a method interruption asks the host to show a dialog; other codes are just
             // logged at their audit level.
-            bool isShowDialog = (nErrorCode == ELogErrorCodes.UniversalControl_MethodInterruption);
+            bool isShowDialog = (nErrorCode == ELogErrorCodes.eLogAndUserStoppedCurrentRun);
             _statusChangedHandler.NotifyMessage(eLevel, strErrorMessage, isShowDialog);
         }
 
@@ -151,11 +151,11 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
 
         private void UpdateUnifiedRunState()
         {
-            // Started covers both StartAnalyzing and Analyzing; Running needs Analyzing. One
+            // Started covers both injecting and run; Running needs run. One
             // module in that state is enough.
-            _isActualStarted = _controlStates.Exists(one => (one.UCRunState == EDeviceRunStates.StartAnalyzing) ||
-                                                            (one.UCRunState == EDeviceRunStates.Analyzing));
-            _isActualRunning = _controlStates.Exists(one => one.UCRunState == EDeviceRunStates.Analyzing);
+            _isActualStarted = _controlStates.Exists(one => (one.UCRunState == EDeviceRunStates.eRInjecting) ||
+                                                            (one.UCRunState == EDeviceRunStates.eRRun));
+            _isActualRunning = _controlStates.Exists(one => one.UCRunState == EDeviceRunStates.eRRun);
         }
 
         public bool IsInActualStarted()
