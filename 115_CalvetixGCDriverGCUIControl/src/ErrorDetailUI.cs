@@ -62,7 +62,7 @@ namespace Calvetix.GCDriver.GCUIControl
             // allows clearing for that DllID.
             this._needClearError = this._viewModel.CanClearError(this._currentError.DllID)
                                    &&
-                                   (this._currentError.ErrorType == ExtErrorData.ExtErrorType.MECHAERROR);
+                                   (this._currentError.ErrorType == ExtErrorData.ExtErrorType.Error);
             this._ultraLabelErrorType.Text = this._currentError.ErrorTypeDisplay;
             this._ultraLabelCode.Text = this._currentError.ErrorCode;
             // The code and its caption are hidden when the code is null or empty.

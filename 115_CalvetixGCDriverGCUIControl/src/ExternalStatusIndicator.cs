@@ -23,7 +23,7 @@ namespace Calvetix.GCDriver.GCUIControl
         private readonly int SMALL_WIDTH = 445;
         private readonly int LARGE_HEIGHT = 38;
         private readonly int SMALL_HEIGHT = 28;
-        private EUISizeMode _size = EUISizeMode.SMALL;
+        private EUISizeMode _size = EUISizeMode.Small;
 
         private float _pointToPixel;
         private EDllID _dllID;
@@ -34,7 +34,7 @@ namespace Calvetix.GCDriver.GCUIControl
 		/// <summary>
 		/// コンストラクタ
 		/// </summary>
-		public ExternalStatusIndicator(): this(EDllID.UNSPECIFIED)
+		public ExternalStatusIndicator(): this(EDllID.Other)
 		{
 		}
 
@@ -110,12 +110,12 @@ namespace Calvetix.GCDriver.GCUIControl
         /// <summary>
         /// サイズの変更
         /// </summary>
-        /// <param name="size">LARGE, SMALL</param>
+        /// <param name="size">Large, Small</param>
         public void SetSize(EUISizeMode size)
         {
-            this.Height = size == EUISizeMode.LARGE ? this.LARGE_HEIGHT : this.SMALL_HEIGHT;
+            this.Height = size == EUISizeMode.Large ? this.LARGE_HEIGHT : this.SMALL_HEIGHT;
             // Convert.ToInt32 rounds halves to even: 445 × 1.5 = 667.5 gives 668.
-            this.Width = size == EUISizeMode.LARGE ? Convert.ToInt32(this.LARGE_WIDTH * this._widthRate) : Convert.ToInt32(this.SMALL_WIDTH * this._widthRate);
+            this.Width = size == EUISizeMode.Large ? Convert.ToInt32(this.LARGE_WIDTH * this._widthRate) : Convert.ToInt32(this.SMALL_WIDTH * this._widthRate);
 
             // Width and _size are set before the refit, because the fit reads both.
             this._size = size;
@@ -124,16 +124,16 @@ namespace Calvetix.GCDriver.GCUIControl
             int space = 0;
             // Large mode takes the designer maximum sizes and small mode the minimum, e.g. 75×38
             // against 55×28.
-            this._ultraLabelAnalysisTime.Size = size == EUISizeMode.LARGE ? this._ultraLabelAnalysisTime.MaximumSize : this._ultraLabelAnalysisTime.MinimumSize;
-            this._ultraLabelUnit.Size = size == EUISizeMode.LARGE ? this._ultraLabelUnit.MaximumSize : this._ultraLabelUnit.MinimumSize;
+            this._ultraLabelAnalysisTime.Size = size == EUISizeMode.Large ? this._ultraLabelAnalysisTime.MaximumSize : this._ultraLabelAnalysisTime.MinimumSize;
+            this._ultraLabelUnit.Size = size == EUISizeMode.Large ? this._ultraLabelUnit.MaximumSize : this._ultraLabelUnit.MinimumSize;
             
-            if (size == EUISizeMode.SMALL)
+            if (size == EUISizeMode.Small)
             {
                 space = 0;
                 this._ultraLabelAnalysisTime.Appearance.FontData.SizeInPoints = 9 * this._pointToPixel;
                 this._ultraLabelUnit.Appearance.FontData.SizeInPoints = 8.25f * this._pointToPixel;
             }
-            if (size == EUISizeMode.LARGE)
+            if (size == EUISizeMode.Large)
             {
                 space = 3;
                 this._ultraLabelAnalysisTime.Appearance.FontData.SizeInPoints = 12.25f * this._pointToPixel;
@@ -158,7 +158,7 @@ namespace Calvetix.GCDriver.GCUIControl
         /// </summary>
         private float GetStatusTextFontSize(EUISizeMode sizeMode, string statusText)
 		{
-			float defaultPoint = sizeMode == EUISizeMode.LARGE ? 19 * this._pointToPixel : 14 * this._pointToPixel;
+			float defaultPoint = sizeMode == EUISizeMode.Large ? 19 * this._pointToPixel : 14 * this._pointToPixel;
 			using (Graphics g = this._ultraLabelSystemStatus.CreateGraphics())
 			{
 				// Measured at the default size, not the current one, so repeated refits do not

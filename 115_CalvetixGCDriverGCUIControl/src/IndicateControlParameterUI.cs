@@ -11,10 +11,10 @@ namespace Calvetix.GCDriver.GCUIControl
     public partial class IndicateControlParameterUI : UserControl, IRootDataUIDirectControl, IRootDataUIStatus
     {
         /// <summary>
-        /// Only ParameterOnlyUIWithMonitorAndDirectControl hides the setpoint label. The other
-        /// modes, including this FullUI default, leave it to the other conditions.
+        /// Only Abstruct hides the setpoint label. The other modes, including this Normal
+        /// default, leave it to the other conditions.
         /// </summary>
-        Calvetix.GCUCDriverUI.EUIContentsMode _contentsMode = Calvetix.GCUCDriverUI.EUIContentsMode.FullUI;
+        Calvetix.GCUCDriverUI.EUIContentsMode _contentsMode = Calvetix.GCUCDriverUI.EUIContentsMode.Normal;
 
         /// <summary>
         /// Built from this control. SetUIMode uses it to scale sizes and fonts.
@@ -194,8 +194,8 @@ namespace Calvetix.GCDriver.GCUIControl
         private void UpdateSettingsVisible()
         {
             // Shown only if a settings model exists, it is enabled, and the mode is not
-            // ParameterOnlyUIWithMonitorAndDirectControl.
-            _lbSettings.Visible = _hasSettings && _enableSettings && (_contentsMode != Calvetix.GCUCDriverUI.EUIContentsMode.ParameterOnlyUIWithMonitorAndDirectControl);
+            // Abstruct.
+            _lbSettings.Visible = _hasSettings && _enableSettings && (_contentsMode != Calvetix.GCUCDriverUI.EUIContentsMode.Abstruct);
             this.UpdateThisVisible();
         }
 
@@ -470,7 +470,7 @@ namespace Calvetix.GCDriver.GCUIControl
             this._lbSettings.Left = this._lbUnit.Right;
 
             // The originals are pixel sizes (11, 15, 9.5, 11). The converter is applied even in
-            // FullSizeUI.
+            // Small.
             this._lbName.Appearance.FontData.SizeInPoints = GetFontSize(_originalNameFontSize, sizeMode);
             this._lbMonitor.Appearance.FontData.SizeInPoints = GetFontSize(_originalMonitorFontSize, sizeMode);
             this._lbUnit.Appearance.FontData.SizeInPoints = GetFontSize(_originalUnitFontSize, sizeMode);
@@ -484,11 +484,11 @@ namespace Calvetix.GCDriver.GCUIControl
         /// </summary>
         /// <param name="originalSize">元のサイズ</param>
         /// <param name="sizeMode">グリッドのモード</param>
-        /// <returns>sizeModeがFullSizeUIならoriginalSize、そうでなければoriginalSizeを拡大したサイズ</returns>
+        /// <returns>sizeModeがSmallならoriginalSize、そうでなければoriginalSizeを拡大したサイズ</returns>
         private Size GetSize(Size originalSize, Calvetix.GCUCDriverUI.EUISizeMode sizeMode)
         {
-            // FullSizeUI keeps the designer size. Every other mode enlarges it.
-            return (sizeMode == Calvetix.GCUCDriverUI.EUISizeMode.FullSizeUI) ? originalSize : _converter.GetEnlargedSize(originalSize);
+            // Small keeps the designer size. Large enlarges it.
+            return (sizeMode == Calvetix.GCUCDriverUI.EUISizeMode.Small) ? originalSize : _converter.GetEnlargedSize(originalSize);
         }
 
         /// <summary>
@@ -496,10 +496,10 @@ namespace Calvetix.GCDriver.GCUIControl
         /// </summary>
         /// <param name="originalSize">元のフォントサイズ</param>
         /// <param name="sizeMode">グリッドのモード</param>
-        /// <returns>sizeModeがFullSizeUIならoriginalSizeをモニタサイズにしたサイズ、そうでなければoriginalSizeを拡大したサイズ</returns>
+        /// <returns>sizeModeがSmallならoriginalSizeをモニタサイズにしたサイズ、そうでなければoriginalSizeを拡大したサイズ</returns>
         private float GetFontSize(float originalSize, EUISizeMode sizeMode)
         {
-            return (sizeMode == EUISizeMode.FullSizeUI) ? _converter.ToFontMonitorSize(originalSize) : _converter.ToFontMonitorEnlargedSize(originalSize);
+            return (sizeMode == EUISizeMode.Small) ? _converter.ToFontMonitorSize(originalSize) : _converter.ToFontMonitorEnlargedSize(originalSize);
         }
 
         /// <summary>

@@ -164,7 +164,7 @@ namespace Calvetix.GCDriver.GCUIControl
 
         private Size GetSize(Size originalSize, EUISizeMode sizeMode)
         {
-            if (sizeMode == EUISizeMode.Monitor100)
+            if (sizeMode == EUISizeMode.Small)
             {
                 return originalSize;
             }
@@ -176,7 +176,7 @@ namespace Calvetix.GCDriver.GCUIControl
 
         private float GetFontSize(float originalSize, EUISizeMode sizeMode)
         {
-            if (sizeMode == EUISizeMode.Monitor100)
+            if (sizeMode == EUISizeMode.Small)
             {
                 return this._converter.ToFontMonitorSize(originalSize);
             }

@@ -43,7 +43,7 @@ namespace Calvetix.GCDriver.GCUIControl
 
         private Size GetSize(Size originalSize, EUISizeMode sizeMode)
         {
-            if (sizeMode == EUISizeMode.Compact)
+            if (sizeMode == EUISizeMode.Small)
             {
                 return originalSize;
             }
@@ -54,8 +54,8 @@ namespace Calvetix.GCDriver.GCUIControl
         private float GetFontSize(float originalSize, EUISizeMode sizeMode)
         {
             // The designer font is given in pixel units while SizeInPoints is set here, so even
-            // Compact goes through the converter.
-            if (sizeMode == EUISizeMode.Compact)
+            // Small goes through the converter.
+            if (sizeMode == EUISizeMode.Small)
             {
                 return _converter.ToFontMonitorSize(originalSize);
             }

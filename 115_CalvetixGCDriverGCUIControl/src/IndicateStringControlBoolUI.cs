@@ -358,7 +358,7 @@ namespace Calvetix.GCDriver.GCUIControl
 
         private Size GetSize(Size originalSize, EUISizeMode sizeMode)
         {
-            if (sizeMode == EUISizeMode.Original)
+            if (sizeMode == EUISizeMode.Small)
             {
                 return originalSize;
             }
@@ -370,7 +370,7 @@ namespace Calvetix.GCDriver.GCUIControl
 
         private float GetFontSize(float originalSize, EUISizeMode sizeMode)
         {
-            if (sizeMode == EUISizeMode.Original)
+            if (sizeMode == EUISizeMode.Small)
             {
                 return _converter.ToFontMonitorSize(originalSize);
             }

@@ -29,9 +29,9 @@ namespace Calvetix.GCDriver.GCUIControl
                 return ColorReady;
             if (extStatusDisplayType == EExtStatusTypeDisplay.Running)
                 return ColorRunning;
-            if (extStatusDisplayType == EExtStatusTypeDisplay.Processing)
+            if (extStatusDisplayType == EExtStatusTypeDisplay.NotReady)
                 return ColorProcessing;
-            // Any value other than Error, Ready, Running or Processing, including ones added to
+            // Any value other than Error, Ready, Running or NotReady, including ones added to
             // the enum later, falls through to the disconnected grey.
             return ColorDisconnect;
         }

@@ -16,7 +16,7 @@ namespace Calvetix.GCDriver.GCUIControl
         /// <summary>
         /// Identifies the main device's indicator, so SetGCArea can find and replace it later.
         /// </summary>
-        private EDllID _gcID = EDllID.GC;
+        private EDllID _gcID = EDllID.GCZ;
 
         private List<ExternalStatusIndicator> _extIndicatorUIs = new List<ExternalStatusIndicator>();
 
@@ -53,8 +53,8 @@ namespace Calvetix.GCDriver.GCUIControl
 
         public void SetSize(EUISizeMode size)
         {
-            // Any mode other than Maximum takes MinimumSize.
-            Size = size == EUISizeMode.Maximum ? MaximumSize : MinimumSize;
+            // Any mode other than Large takes MinimumSize.
+            Size = size == EUISizeMode.Large ? MaximumSize : MinimumSize;
             if (_extIndicatorUIs.Count > 0)
             {
                 // Indicators must be resized before arranging, because ArrangeIndicator reads

@@ -133,13 +133,13 @@ namespace Calvetix.GCDriver.GCUIControl {
             }
             set {
                 _latestStatusValue = value;
-                // The text is looked up as "SystemCheck_LatestStatus_" plus the value, e.g. "Base"
-                // uses "SystemCheck_LatestStatus_Base". Without such a resource the raw value is
+                // The text is looked up as "SystemCheck_LatestStatus_" plus the value, e.g. "Passed"
+                // uses "SystemCheck_LatestStatus_Passed". Without such a resource the raw value is
                 // shown.
                 var text = GCUIResource.ResourceManager.GetString("SystemCheck_LatestStatus_" + value);
                 _ultraLabelResult.Text = string.IsNullOrEmpty(text) ? value : text;
-                // Only the Base result is blue; every other value, including an empty one, is red.
-                _ultraLabelResult.Appearance.ForeColor = value == EExtSysCheckOverallResult.Base.ToString() ? Color.Blue : Color.Red;
+                // Only the Passed result is blue; every other value, including an empty one, is red.
+                _ultraLabelResult.Appearance.ForeColor = value == EExtSysCheckOverallResult.Passed.ToString() ? Color.Blue : Color.Red;
             }
         }
 

@@ -373,7 +373,7 @@ namespace Calvetix.GCDriver.GCUIControl
             }
 
             //　Display型からInternal型に変更 VOLUME型のinternalをつくるために、コレクションが以前の値を求められるように。
-            List<IValueAbstruct> copyList = _pgmDisplayViewModel.GetValueCopy();
+            List<IValueAbstruct> copyList = _pgmDisplayViewModel.GetElementRelatedValues();
             // The whole table is converted to internal form, with a copy of the values as the
             // dependent list. A non-collection result falls back to the unconverted merge.
             var internalCollection = dependentMetaData.CreateInternal(copyList, displayValues) as IValueCollection;

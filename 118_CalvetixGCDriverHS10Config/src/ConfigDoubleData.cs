@@ -88,7 +88,7 @@ namespace Calvetix.GCDriver.HS10Config
             // Only UInt16 is accepted. The value is used unscaled, since this class has no factor.
             if (!(obj is UInt16))
             {
-                return GCKeyValueMetaData.EUpdateResult.ValueTypeError;
+                return GCKeyValueMetaData.EUpdateResult.InvalidType;
             }
 
             // A UInt16 always fits in a double exactly, so reading back loses nothing.

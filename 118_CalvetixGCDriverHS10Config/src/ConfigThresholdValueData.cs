@@ -80,7 +80,7 @@ namespace Calvetix.GCDriver.HS10Config
             hsCtrl.GetInstProperty(this._propertyID, out obj);
             if (!(obj is UInt32))
             {
-                return GCKeyValueMetaData.EUpdateResult.ValueTypeError;
+                return GCKeyValueMetaData.EUpdateResult.InvalidType;
             }
 
             // Convert.ToInt32 throws OverflowException for values above Int32.MaxValue, for
@@ -209,5 +209,14 @@ namespace Calvetix.GCDriver.HS10Config
             // exactly, including case.
             return needleCheckType.GetValue() == EThresholdType.Value.ToString();
         }
+    }
+
+    /// <summary>
+    /// システムチェック閾値の種別。メンバー名を文字列として比較するので、名前の変更は検証を変える。
+    /// </summary>
+    public enum EThresholdType
+    {
+        Value,
+        Percent,
     }
 }

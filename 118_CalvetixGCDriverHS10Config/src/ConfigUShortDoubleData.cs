@@ -103,7 +103,7 @@ namespace Calvetix.GCDriver.HS10Config
             // ValueTypeError.
             if (!(obj is UInt16))
             {
-                return GCKeyValueMetaData.EUpdateResult.ValueTypeError;
+                return GCKeyValueMetaData.EUpdateResult.InvalidType;
             }
 
             // The raw value is divided by the factor as a double, so no integer truncation

@@ -62,7 +62,7 @@ namespace Calvetix.GCDriver.HS10Config
             // Extend time is 1 to 60 minutes in steps of 1, default 1, and is tied to the GCReady
             // item by its full ID, so the two IDs must stay in step.
             this.GCReadyExtendTime = new ReadyCheckIntData(
-                this.GetID() + "_" + "GCReadyExtendTime", ConfigResource.GCReadyExtendTime, 1, unitStrings.Get( UnitStrings.Eid.Min ), 1, 60, 1, 
+                this.GetID() + "_" + "GCReadyExtendTime", ConfigResource.GCReadyExtendTime, 1, unitStrings.Get( UnitStrings.Eid.Unit_min ), 1, 60, 1, 
                 this.IsAvailable(), this.IsReadonly(), this.GetID() + "_" + GC_READY_ID, this._isConfig, HS10ConfigData.ENABLE_OVERLAP_INJECTION );
 
             // The analysis mode is editable only when the item is available and this is a
@@ -71,7 +71,7 @@ namespace Calvetix.GCDriver.HS10Config
 
             this.AnalysisMode = new BatchEnumData(
                 this.GetID() + "_" + "AnalysisMode",
-                ConfigResource.AnalysisMode, HS10Definitions.AnalysisModes.Analysis.ToString(), typeof( AnalysisModes ), provider, isConfigInjector, this.IsReadonly(), this._isConfig, HS10ConfigData.ENABLE_OVERLAP_INJECTION );
+                ConfigResource.AnalysisMode, HS10Definitions.AnalysisModes.Constant.ToString(), typeof( AnalysisModes ), provider, isConfigInjector, this.IsReadonly(), this._isConfig, HS10ConfigData.ENABLE_OVERLAP_INJECTION );
 
             // The no-vial action defaults to Skip and is enabled only when the optional settings
             // allow skip on error.

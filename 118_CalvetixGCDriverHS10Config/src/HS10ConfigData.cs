@@ -106,16 +106,16 @@ namespace Calvetix.GCDriver.HS10Config
             UnitStrings unitStrings = new UnitStrings();
             IEnumResourceProvider provider = new ConfigEnumResourceProvider( ConfigResource.ResourceManager );
 
-            // The driver DLL ID starts as the demo driver and is not editable here.
-            this.DllID = new EnumData( "DriverDllID", ConfigResource.DllID, EDllID.HS10DemoDriver.ToString(), typeof( EDllID ), provider, false, true );
+            // The driver DLL ID is HS10 and is not editable here.
+            this.DllID = new EnumData( "DriverDllID", ConfigResource.DllID, EDllID.HS10.ToString(), typeof( EDllID ), provider, false, true );
 
             // Serial number and ROM version are read-only, at most 16 characters, and are filled
             // from the instrument properties.
-            this.SerialNo = new ConfigStringData( "SerialNo", ConfigResource.SerialNumber, 16, string.Empty, isAvailable, true, InstPropertyID.ID_SERIAL_NO );
-            this.ROMVer = new ConfigStringData( "RomVer", ConfigResource.RomVer, 16, string.Empty, isAvailable, true, InstPropertyID.ID_ROM_VER );
+            this.SerialNo = new ConfigStringData( "SerialNo", ConfigResource.SerialNumber, 16, string.Empty, isAvailable, true, InstPropertyID.SerialNo );
+            this.ROMVer = new ConfigStringData( "RomVer", ConfigResource.RomVer, 16, string.Empty, isAvailable, true, InstPropertyID.RomVersion );
             this.UnitID = new StringData( "UnitID", ConfigResource.UnitID, 15, string.Empty, isAvailable, isReadonly );
             // The sample loop runs from 0.0 to 25.4 in steps of 0.1, with a default of 1.0.
-            this.SampleLoop = new ConfigDoubleData( "SampleLoop", ConfigResource.SampleLoop, 1.0, unitStrings.Get( UnitStrings.Eid.MicroLitr ), 0.0, 25.4, 0.1, isAvailable, isReadonly, InstPropertyID.ID_SAMPLE_LOOPSIZE );
+            this.SampleLoop = new ConfigDoubleData( "SampleLoop", ConfigResource.SampleLoop, 1.0, unitStrings.Get( UnitStrings.Eid.Unit_uL ), 0.0, 25.4, 0.1, isAvailable, isReadonly, InstPropertyID.LoopVolume );
             this.PurgeAPC = new ConfigAPCPortData("PurgeAPC", ConfigResource.PurgeAPC, provider, isAvailable && settings.EnableGCAssociation, isReadonly);
             // Line number is 1 or 2 and is editable only when GC association is enabled.
             this.LineNo = new IntData( HS10ConfigData.ID_LINE_NO, ConfigResource.LineNo, 1, string.Empty, 1, 2, 1, isAvailable && settings.EnableGCAssociation, isReadonly );
@@ -445,7 +445,7 @@ namespace Calvetix.GCDriver.HS10Config
 
         public EExtHSSTransferLineType GetTransferLineType()
         {
-            return EExtHSSTransferLineType.Resistance_and_Cooling;
+            return EExtHSSTransferLineType.Normal;
         }
 
         #endregion
@@ -482,7 +482,7 @@ namespace Calvetix.GCDriver.HS10Config
             bool isStandAlone = string.IsNullOrEmpty(this.AssociatedGC.GetStringValue());
 
             // Any value other than 2 maps to line One.
-            var lineNumber = (LineNo.GetIntValue() == 2) ? EGCModuleLine.Two : EGCModuleLine.One;
+            var lineNumber = (LineNo.GetIntValue() == 2) ? EGCModuleLine.Line2 : EGCModuleLine.Line1;
 
             string name = "HS10";
             string serialNumber = this.UnitID.GetStringValue();
@@ -511,7 +511,7 @@ namespace Calvetix.GCDriver.HS10Config
 
             var gcModuleID = id.ToIDString();
 
-            var lineNumber = (LineNo.GetIntValue() == 2) ? EGCModuleLine.Two : EGCModuleLine.One;
+            var lineNumber = (LineNo.GetIntValue() == 2) ? EGCModuleLine.Line2 : EGCModuleLine.Line1;
 
             HS10InjData injData = new HS10InjData();
 

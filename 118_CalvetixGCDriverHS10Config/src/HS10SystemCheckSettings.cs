@@ -72,11 +72,11 @@ namespace Calvetix.GCDriver.HS10Config
             // Unlike the ConfigXxxData classes, this sends whatever the read-only and availability
             // flags are. Convert.ToUInt32 throws OverflowException on a negative value, which the
             // 0 minimum is meant to keep out.
-            hsCtrl.SetCounterThreshold(HS10Definitions.CounterID.SwitchingValve, Convert.ToUInt32(this.SwitchingValveTimes.GetIntValue()));
+            hsCtrl.SetCounterThreshold(HS10Definitions.CounterID.V1, Convert.ToUInt32(this.SwitchingValveTimes.GetIntValue()));
             // Thresholds are sent one at a time. If one call throws, the counters after it are not
             // sent.
             hsCtrl.SetCounterThreshold(HS10Definitions.CounterID.Needle, Convert.ToUInt32(this.NeedleTimes.GetIntValue()));
-            hsCtrl.SetCounterThreshold(HS10Definitions.CounterID.LoopUnit, Convert.ToUInt32(this.LoopUnitTimes.GetIntValue()));
+            hsCtrl.SetCounterThreshold(HS10Definitions.CounterID.SampleLoop, Convert.ToUInt32(this.LoopUnitTimes.GetIntValue()));
         }
     }
 }

@@ -282,10 +282,9 @@ namespace Calvetix.GCDriver.GCUIControl.TileStatusUI
 
         private Image GetContentsModeImage()
         {
-            // CustomStandard is treated like Normal. The icon shows the mode the button will
+            // The icon shows the mode the button will
             // switch to.
-            if(this._contents == EUIContentsMode.CustomStandard ||
-               this._contents == EUIContentsMode.Normal)
+            if(this._contents == EUIContentsMode.Normal)
             {
                 return (this._size == EUISizeMode.Small) ? TileStatusResource.Detail : TileStatusResource.Detail_L;
             }
@@ -339,7 +338,7 @@ namespace Calvetix.GCDriver.GCUIControl.TileStatusUI
             }
 
             // Normal -> Detail
-            if (this._contents == EUIContentsMode.Normal || this._contents == EUIContentsMode.CustomStandard)
+            if (this._contents == EUIContentsMode.Normal)
             {
                 this._toolTipChangeDisplay.SetToolTip(this._btContents, TileViewResource.ToolTip_ShowNormal);
                 this._notifyContentsChanged.NotifyContentsChanged(this._identificationNo, EUIContentsMode.Detail);

@@ -67,8 +67,8 @@ namespace Calvetix.GCDriver.GCUIControl.TileStatusUI
         /// </summary>
         public Size CalculateFrame(EUIContentsMode mode, EUISizeMode size)
         {
-            // Maximize keeps the base size. Every other size mode scales by MULTIPLE_TO_LARGE.
-            decimal enlargementRate = size == EUISizeMode.Maximize ? 1.0m : MULTIPLE_TO_LARGE;
+            // Small keeps the base size. Large scales by MULTIPLE_TO_LARGE.
+            decimal enlargementRate = size == EUISizeMode.Small ? 1.0m : MULTIPLE_TO_LARGE;
 
             // Any mode other than Abstruct or Detail falls through to the normal size.
             if (EUIContentsMode.Abstruct == mode)
@@ -90,7 +90,7 @@ namespace Calvetix.GCDriver.GCUIControl.TileStatusUI
         /// </summary>
         public Size CalculateArea(EUIContentsMode mode, EUISizeMode size)
         {
-            decimal enlargementRate = size == EUISizeMode.Maximize ? 1.00m : MULTIPLE_TO_LARGE;
+            decimal enlargementRate = size == EUISizeMode.Small ? 1.00m : MULTIPLE_TO_LARGE;
 
             if (EUIContentsMode.Abstruct == mode)
             {
@@ -138,7 +138,7 @@ namespace Calvetix.GCDriver.GCUIControl.TileStatusUI
         {
             // Uses the same rule as the tile sizes, so any size scaled here stays in proportion to
             // the tiles.
-            decimal enlargementRate = sizeMode == EUISizeMode.Maximize ? 1.0m : MULTIPLE_TO_LARGE;
+            decimal enlargementRate = sizeMode == EUISizeMode.Small ? 1.0m : MULTIPLE_TO_LARGE;
 
             return this.GetSize(originalSize, enlargementRate);
         }
@@ -148,7 +148,7 @@ namespace Calvetix.GCDriver.GCUIControl.TileStatusUI
         /// </summary>
         public Point Calculate(EUISizeMode sizeMode, Point originalPosition)
         {
-            decimal enlargementRate = sizeMode == EUISizeMode.Maximize ? 1.0m : MULTIPLE_TO_LARGE;
+            decimal enlargementRate = sizeMode == EUISizeMode.Small ? 1.0m : MULTIPLE_TO_LARGE;
 
             // Positions use the same factor and rounding as sizes, so a tile at (10,20) moves to
             // (14,27) when enlarged. That is 13.6 and 27.2 rounded.

@@ -21,7 +21,7 @@ namespace Calvetix.GCDriver.GCUIControl.TileStatusUI
         private FrameCategoryState _frame4State = new FrameCategoryState();
         private LineModuleTable _lineModuleIDs = new LineModuleTable();
 
-        private EUISizeMode _size = EUISizeMode.Middle;
+        private EUISizeMode _size = EUISizeMode.Small;
 
         public UnifiedTileViewState(LineModuleTable lineModuleIDs)
         {
@@ -163,14 +163,14 @@ namespace Calvetix.GCDriver.GCUIControl.TileStatusUI
 
         /// <summary>
         /// Expects the fourth tile to be set already, since it is used without a null check. The
-        /// chosen label's category becomes tile 4's category, and tile 4 then takes Control mode.
+        /// chosen label's category becomes tile 4's category, and tile 4 then takes Detail mode.
         /// </summary>
         public void SetCategoryToMinStatus(EMinStatusNo minStatusNo)
         {
             _frame4State = this.CreateState(minStatusNo);
 
             _tileViewStates[TILE_COUNT - 1].Category = _frame4State.CurrentCategory;
-            this.NotifyContentsChanged(TILE_COUNT, EUIContentsMode.Control);
+            this.NotifyContentsChanged(TILE_COUNT, EUIContentsMode.Detail);
 
             // Only the names are raised again, not the EnableMinStatus values.
             this.NotifyPropertyChanged("DisplayNameMinStatus1");
@@ -202,29 +202,29 @@ namespace Calvetix.GCDriver.GCUIControl.TileStatusUI
         {
             if (_tileViewStates.Count()<=1){ return; }
 
-            // Control mode is exclusive: the identified tile, counted from 1, gets Control and
-            // every other tile is Disabled.
-            if (contentsMode == EUIContentsMode.Control)
+            // Detail mode is exclusive: the identified tile, counted from 1, gets Detail and
+            // every other tile is Abstruct.
+            if (contentsMode == EUIContentsMode.Detail)
             {
                 for( int number = 0; number < _tileViewStates.Count(); number++)
                 {
                     if ( _tileViewStates[ number ] != null)
                     {
-                        _tileViewStates[ number ].ContentsMode = (number == identificationNo - 1) ? contentsMode : EUIContentsMode.Disabled;
+                        _tileViewStates[ number ].ContentsMode = (number == identificationNo - 1) ? contentsMode : EUIContentsMode.Abstruct;
                     }
 
                 }
             }
 
-            // Both branches of the choice give Setting, so every tile ends up in Setting mode.
+            // Both branches of the choice give Normal, so every tile ends up in Normal mode.
             // Other modes change nothing.
-            if (contentsMode == EUIContentsMode.Setting)
+            if (contentsMode == EUIContentsMode.Normal)
             {
                 for (int number = 0; number < _tileViewStates.Count(); number++)
                 {
                     if (_tileViewStates[number] != null)
                     {
-                        _tileViewStates[number].ContentsMode = (number == identificationNo - 1) ? contentsMode : EUIContentsMode.Setting;
+                        _tileViewStates[number].ContentsMode = (number == identificationNo - 1) ? contentsMode : EUIContentsMode.Normal;
                     }
 
                 }
@@ -244,8 +244,8 @@ namespace Calvetix.GCDriver.GCUIControl.TileStatusUI
 
         private ModulesCategory _category = new ModulesCategory();
         private string _moduleID = string.Empty;
-        private EUISizeMode _size = EUISizeMode.Middle;
-        private EUIContentsMode _contents = EUIContentsMode.Setting;
+        private EUISizeMode _size = EUISizeMode.Small;
+        private EUIContentsMode _contents = EUIContentsMode.Normal;
 
         public ModulesFrameViewState(CategoryModuleTable table)
         {

@@ -55,56 +55,56 @@ namespace Calvetix.GCDriver.GCUIControl.TileStatusUI
             // 
             this._modulesFrameView1.BackColor = System.Drawing.SystemColors.Control;
             this._modulesFrameView1.Category = null;
-            this._modulesFrameView1.ContentsMode = Calvetix.GCUCDriverUI.EUIContentsMode.Setting;
+            this._modulesFrameView1.ContentsMode = Calvetix.GCUCDriverUI.EUIContentsMode.Normal;
             this._modulesFrameView1.EnableSelectButton = true;
             this._modulesFrameView1.Location = new System.Drawing.Point(3, 5);
             this._modulesFrameView1.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this._modulesFrameView1.ModuleID = null;
             this._modulesFrameView1.Name = "_modulesFrameView1";
             this._modulesFrameView1.Size = new System.Drawing.Size(220, 170);
-            this._modulesFrameView1.SizeMode = Calvetix.GCUCDriverUI.EUISizeMode.Middle;
+            this._modulesFrameView1.SizeMode = Calvetix.GCUCDriverUI.EUISizeMode.Small;
             this._modulesFrameView1.TabIndex = 15;
             // 
             // _modulesFrameView2
             // 
             this._modulesFrameView2.BackColor = System.Drawing.SystemColors.Control;
             this._modulesFrameView2.Category = null;
-            this._modulesFrameView2.ContentsMode = Calvetix.GCUCDriverUI.EUIContentsMode.Setting;
+            this._modulesFrameView2.ContentsMode = Calvetix.GCUCDriverUI.EUIContentsMode.Normal;
             this._modulesFrameView2.EnableSelectButton = true;
             this._modulesFrameView2.Location = new System.Drawing.Point(229, 5);
             this._modulesFrameView2.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this._modulesFrameView2.ModuleID = null;
             this._modulesFrameView2.Name = "_modulesFrameView2";
             this._modulesFrameView2.Size = new System.Drawing.Size(220, 170);
-            this._modulesFrameView2.SizeMode = Calvetix.GCUCDriverUI.EUISizeMode.Middle;
+            this._modulesFrameView2.SizeMode = Calvetix.GCUCDriverUI.EUISizeMode.Small;
             this._modulesFrameView2.TabIndex = 16;
             // 
             // _modulesFrameView3
             // 
             this._modulesFrameView3.BackColor = System.Drawing.SystemColors.Control;
             this._modulesFrameView3.Category = null;
-            this._modulesFrameView3.ContentsMode = Calvetix.GCUCDriverUI.EUIContentsMode.Setting;
+            this._modulesFrameView3.ContentsMode = Calvetix.GCUCDriverUI.EUIContentsMode.Normal;
             this._modulesFrameView3.EnableSelectButton = true;
             this._modulesFrameView3.Location = new System.Drawing.Point(455, 5);
             this._modulesFrameView3.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this._modulesFrameView3.ModuleID = null;
             this._modulesFrameView3.Name = "_modulesFrameView3";
             this._modulesFrameView3.Size = new System.Drawing.Size(220, 170);
-            this._modulesFrameView3.SizeMode = Calvetix.GCUCDriverUI.EUISizeMode.Middle;
+            this._modulesFrameView3.SizeMode = Calvetix.GCUCDriverUI.EUISizeMode.Small;
             this._modulesFrameView3.TabIndex = 17;
             // 
             // _modulesFrameView4
             // 
             this._modulesFrameView4.BackColor = System.Drawing.SystemColors.Control;
             this._modulesFrameView4.Category = null;
-            this._modulesFrameView4.ContentsMode = Calvetix.GCUCDriverUI.EUIContentsMode.Setting;
+            this._modulesFrameView4.ContentsMode = Calvetix.GCUCDriverUI.EUIContentsMode.Normal;
             this._modulesFrameView4.EnableSelectButton = true;
             this._modulesFrameView4.Location = new System.Drawing.Point(681, 5);
             this._modulesFrameView4.Margin = new System.Windows.Forms.Padding(3, 5, 3, 5);
             this._modulesFrameView4.ModuleID = null;
             this._modulesFrameView4.Name = "_modulesFrameView4";
             this._modulesFrameView4.Size = new System.Drawing.Size(220, 170);
-            this._modulesFrameView4.SizeMode = Calvetix.GCUCDriverUI.EUISizeMode.Middle;
+            this._modulesFrameView4.SizeMode = Calvetix.GCUCDriverUI.EUISizeMode.Small;
             this._modulesFrameView4.TabIndex = 18;
             // 
             // _minStatusUI3
@@ -116,7 +116,7 @@ namespace Calvetix.GCDriver.GCUIControl.TileStatusUI
             this._minStatusUI3.Margin = new System.Windows.Forms.Padding(0);
             this._minStatusUI3.Name = "_minStatusUI3";
             this._minStatusUI3.Size = new System.Drawing.Size(124, 17);
-            this._minStatusUI3.SizeMode = Calvetix.GCUCDriverUI.EUISizeMode.Middle;
+            this._minStatusUI3.SizeMode = Calvetix.GCUCDriverUI.EUISizeMode.Small;
             this._minStatusUI3.TabIndex = 18;
             // 
             // _minStatusUI2
@@ -128,7 +128,7 @@ namespace Calvetix.GCDriver.GCUIControl.TileStatusUI
             this._minStatusUI2.Margin = new System.Windows.Forms.Padding(0);
             this._minStatusUI2.Name = "_minStatusUI2";
             this._minStatusUI2.Size = new System.Drawing.Size(124, 17);
-            this._minStatusUI2.SizeMode = Calvetix.GCUCDriverUI.EUISizeMode.Middle;
+            this._minStatusUI2.SizeMode = Calvetix.GCUCDriverUI.EUISizeMode.Small;
             this._minStatusUI2.TabIndex = 17;
             // 
             // _minStatusUI1
@@ -140,7 +140,7 @@ namespace Calvetix.GCDriver.GCUIControl.TileStatusUI
             this._minStatusUI1.Margin = new System.Windows.Forms.Padding(0);
             this._minStatusUI1.Name = "_minStatusUI1";
             this._minStatusUI1.Size = new System.Drawing.Size(124, 17);
-            this._minStatusUI1.SizeMode = Calvetix.GCUCDriverUI.EUISizeMode.Middle;
+            this._minStatusUI1.SizeMode = Calvetix.GCUCDriverUI.EUISizeMode.Small;
             this._minStatusUI1.TabIndex = 16;
             // 
             // UnifiedTileView

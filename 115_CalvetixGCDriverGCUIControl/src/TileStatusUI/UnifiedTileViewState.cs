@@ -42,9 +42,9 @@ namespace Calvetix.GCDriver.GCUIControl.TileStatusUI
 
         private void SetMargin()
         {
-            // Gap is 5 px in Middle and 7 otherwise. Only the last tile gets a right margin. With
+            // Gap is 5 px in Small and 7 otherwise. Only the last tile gets a right margin. With
             // Width 905, label width 124 and a gap of 5, the labels sit at Left 776.
-            int middle = (_sizeMode == EUISizeMode.Middle) ? 5 : 7;
+            int middle = (_sizeMode == EUISizeMode.Small) ? 5 : 7;
             _modulesFrameView1.Margin = new Padding(middle, middle, 0, middle);
             _modulesFrameView2.Margin = new Padding(middle, middle, 0, middle);
             _modulesFrameView3.Margin = new Padding(middle, middle, 0, middle);
@@ -136,9 +136,9 @@ namespace Calvetix.GCDriver.GCUIControl.TileStatusUI
             SizeCalculator calculator = new SizeCalculator();
             Size frameSize = calculator.Calculate( _sizeMode , _originalFrameSize );
 
-            // Only DualStatus reports the scaled frame size. Other modes report the unscaled
+            // Only Large reports the scaled frame size. Other modes report the unscaled
             // control size.
-            return ( _sizeMode != EUISizeMode.DualStatus ) ? _originalSize.Height : frameSize.Height;
+            return ( _sizeMode != EUISizeMode.Large ) ? _originalSize.Height : frameSize.Height;
         }
 
         public int GetWidth()
@@ -147,7 +147,7 @@ namespace Calvetix.GCDriver.GCUIControl.TileStatusUI
             SizeCalculator calculator = new SizeCalculator();
             Size frameSize = calculator.Calculate( _sizeMode , _originalFrameSize );
 
-            return ( _sizeMode != EUISizeMode.DualStatus ) ? _originalSize.Width : frameSize.Width;
+            return ( _sizeMode != EUISizeMode.Large ) ? _originalSize.Width : frameSize.Width;
         }
     }
 }
