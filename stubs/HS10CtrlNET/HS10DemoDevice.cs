@@ -80,6 +80,9 @@ namespace Calvetix.GCDriver.HS10CtrlNET
             {
                 case HS10Command.Connect:
                     _properties[(uint)InstPropertyID.SerialNo] = request.ReadString();
+                    // Like a real unit, the demo HS-10 has a ROM version and a sample loop from the start.
+                    if (!_properties.ContainsKey((uint)InstPropertyID.RomVersion)) _properties[(uint)InstPropertyID.RomVersion] = "1.00";
+                    if (!_properties.ContainsKey((uint)InstPropertyID.LoopVolume)) _properties[(uint)InstPropertyID.LoopVolume] = (ushort)1;
                     break;
                 case HS10Command.GetStatus:
                     HS10CtrlObj.WriteBlob(answer, CreateStatusRecord());
