@@ -168,7 +168,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
             {
                 // Only keys already in the map are updated from the method; method properties not
                 // already in the map are ignored.
-                if (methodResources.GetResourceProperty(keyValueID, out resourceValue).ResourceResult == EResourceResult.Ok)
+                if (methodResources.GetResourceProperty(keyValueID, out resourceValue).ResourceResult == EResourceResult.OK)
                 {
                     delta.Add(keyValueID, resourceValue);
                     continue;

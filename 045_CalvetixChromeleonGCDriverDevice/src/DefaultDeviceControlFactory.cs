@@ -15,7 +15,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
         private string _programDataDirectoryPath;
         private Dictionary<string, IUCUnifiedControlIFBase> _unifiedControlIFTable = new Dictionary<string, IUCUnifiedControlIFBase>();
         private IDeviceReadyCheck _readyCheck = new NullDeviceReadyCheck();
-        private IUCDemoResponseFactory _ucCommandDemoResponseFactory;
+        private IUCDemoResponseFactory _ucCommandDemoResponseFactory = new DefaultDemoResponseFactory();
 
         /// <param name="folderName">プログラムデータ格納先のフォルダ名</param>
         public DefaultDeviceControlFactory(string folderName, IDeviceReadyCheck readyCheck)

@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using Calvetix.ChromeleonGCDriver.AbstructInstrument;
 using Calvetix.ChromeleonGCDriver.Infrastructure;
-using Calvetix.ChromeleonGCDriver.DataHelper;
-using Calvetix.ChromeleonGCDriver.DataHelper.UCImplementation;
+using Calvetix.ChromeleonGCDriver.CMDataHelper;
+using Calvetix.ChromeleonGCDriver.CMDataHelper.UCImplementation;
 using Calvetix.ChromeleonGCDriver.DeviceControl.Simulation;
 using Calvetix.ChromeleonGCDriver.DeviceControl.Resources;
 using Calvetix.UniversalControl.ControlInterfaces;
@@ -45,7 +45,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
         string _packageKey = null;
         DemoRunStatus _demoRunState;
         public DemoRunStatus DemoRunState { get { return _demoRunState; } set { _demoRunState = value; } }
-        private EDeviceConnectionStates _deviceConnectionState = EDeviceConnectionStates.Disconnected;
+        private EDeviceConnectionStates _deviceConnectionState = EDeviceConnectionStates.eOffline;
         readonly IUCProcessIFMethod _processIF = null;
         readonly IUCResources _processResources = null;
         public event RunStateEventHandler SetDeviceRunStateEvent;
@@ -121,12 +121,12 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
                 return null;
             }
             IUCResources resourceInterfaceInProcess;
-            resourceIF.GetResourceInterface(UCResourceIdentifier.Conditions.ToStringExt(), out resourceInterfaceInProcess);
+            resourceIF.GetResourceInterface(UCResourceIdentifier.Method.ToStringExt(), out resourceInterfaceInProcess);
             return resourceInterfaceInProcess;
         }
 
         /// <summary>
-        /// Collects the status, conditions, eventing and method-settings descriptions from the
+        /// Collects the status, method, pretreatment and config descriptions from the
         /// control interface. A resource that is not an IUCResourceDescriptions is stored as null
         /// and is skipped later.
         /// </summary>
@@ -136,17 +136,17 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
             IUCResources resourceInterface;
             resourceIF.GetResourceInterface(UCResourceIdentifier.Status.ToStringExt(), out resourceInterface);
             IUCResources resourceInterfaceInProcess;
-            resourceIF.GetResourceInterface(UCResourceIdentifier.Conditions.ToStringExt(), out resourceInterfaceInProcess);
+            resourceIF.GetResourceInterface(UCResourceIdentifier.Method.ToStringExt(), out resourceInterfaceInProcess);
             IUCResources resourceInterfacePropertyInProcess;
-            resourceIF.GetResourceInterface(UCResourceIdentifier.Eventing.ToStringExt(), out resourceInterfacePropertyInProcess);
+            resourceIF.GetResourceInterface(UCResourceIdentifier.Pretreatment.ToStringExt(), out resourceInterfacePropertyInProcess);
             IUCResources resourceInterfaceMethodSettings;
-            resourceIF.GetResourceInterface(UCResourceIdentifier.MethodSettings.ToStringExt(), out resourceInterfaceMethodSettings);
+            resourceIF.GetResourceInterface(UCResourceIdentifier.Config.ToStringExt(), out resourceInterfaceMethodSettings);
             Dictionary<UCResourceIdentifier, IUCResourceDescriptions> descriptionMap = new Dictionary<UCResourceIdentifier, IUCResourceDescriptions>()
             {
                 {UCResourceIdentifier.Status, resourceInterface as IUCResourceDescriptions},
-                {UCResourceIdentifier.Conditions, resourceInterfaceInProcess as IUCResourceDescriptions},
-                {UCResourceIdentifier.Eventing, resourceInterfacePropertyInProcess as IUCResourceDescriptions},
-                {UCResourceIdentifier.MethodSettings, resourceInterfaceMethodSettings as IUCResourceDescriptions},
+                {UCResourceIdentifier.Method, resourceInterfaceInProcess as IUCResourceDescriptions},
+                {UCResourceIdentifier.Pretreatment, resourceInterfacePropertyInProcess as IUCResourceDescriptions},
+                {UCResourceIdentifier.Config, resourceInterfaceMethodSettings as IUCResourceDescriptions},
             };
             return descriptionMap;
         }
@@ -378,15 +378,15 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
             // result is checked. If the read failed, null is still returned below.
             value = _ucDemoResponseFactory.ChangePropetyValue(_demoRunState, keyValueID, value, 0);
             
-            if (result.ResourceResult != EResourceResult.Succeeded)
+            if (result.ResourceResult != EResourceResult.OK)
             {
-                if (result.ResourceResult == EResourceResult.Failed_CurrentlyUnavailable)
+                if (result.ResourceResult == EResourceResult.Unavailable)
                 {
                     _logger.LogMessage(EAuditLevel.Warning, Message.ERROR_GetPropertyUnavailableNow);
                 }
-                // Any failure is logged as an alert. An unavailable property is also logged as a
+                // Any failure is logged as an error. An unavailable property is also logged as a
                 // warning first.
-                _logger.LogMessage(EAuditLevel.Alert, string.Format(Message.ERROR_FailedToGetProperty, keyValueID));
+                _logger.LogMessage(EAuditLevel.Error, string.Format(Message.ERROR_FailedToGetProperty, keyValueID));
                 return null;
             }
             return value;
@@ -420,7 +420,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
         {
             // Ready only when online, connected and idle at the same time; Connect sets all three.
             if (_ddkConnectionState != DDKConnectionState.Online ||
-                _deviceConnectionState != EDeviceConnectionStates.Connected ||
+                _deviceConnectionState != EDeviceConnectionStates.eOnline ||
                 DDKRunState != DDKRunState.Idle)
             {
                 return false;
@@ -463,7 +463,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
         /// <summary>
         /// Rebuilds the trace run-info maps from the signal settings, so earlier entries are
         /// cleared. The same TraceNum twice within one signal type makes Dictionary.Add throw. Only
-        /// the last UVSpectrum signal's run info is kept.
+        /// the last Spectrum signal's run info is kept.
         /// </summary>
         private void UpdateTraceRunInfo()
         {
@@ -474,13 +474,13 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
             _auxTraceRunInfoMap = new Dictionary<int, IUCAuxTraceRunInfo>();
             foreach (var signal in _deviceSettings.SignalSettingsList)
             {
-                if (signal.Type == SignalType.Chrom)
+                if (signal.Type == SignalType.Chromatogram)
                 {
                     IUCChromTraceRunInfo traceRunInfo;
                     chromTraceIF.GetChromTraceRunInfo(signal.TraceNum, out traceRunInfo);
                     _chromTraceRunInfoMap.Add(signal.TraceNum, traceRunInfo);
                 }
-                else if (signal.Type == SignalType.UVSpectrum)
+                else if (signal.Type == SignalType.Spectrum)
                 {
                     uvTraceIF.GetUVSpectrumTraceRunInfo(signal.TraceNum, out _spectrumTraceRunInfo);
                 }
@@ -603,7 +603,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
             // This is where data generation actually starts; StartRun only records the manual
             // flag.
             _demoRunState = DemoRunStatus.Running;
-            _deviceRunState = EDeviceRunStates.Run;
+            _deviceRunState = EDeviceRunStates.eRRun;
             _dataEngine.Start(_isManualRun);
         }
 
@@ -694,7 +694,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
             // Connect find it ready. This always succeeds.
             _dataEngine.InitializeEngine();
             _demoRunState = DemoRunStatus.IDLE;
-            _deviceConnectionState = EDeviceConnectionStates.Connected;
+            _deviceConnectionState = EDeviceConnectionStates.eOnline;
             _ddkConnectionState = DDKConnectionState.Online;
             DDKRunState = DDKRunState.Idle;
             return true;
@@ -709,7 +709,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
             // Connect can set them up again later.
             _dataEngine.TerminateEngine();
             _demoRunState = DemoRunStatus.NotConnected;
-            _deviceConnectionState = EDeviceConnectionStates.Disconnected;
+            _deviceConnectionState = EDeviceConnectionStates.eOffline;
             ConnectionState = DDKConnectionState.Offline;
             DDKRunState = DDKRunState.Idle;
         }

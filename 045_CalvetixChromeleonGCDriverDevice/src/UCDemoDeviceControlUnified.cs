@@ -7,7 +7,7 @@ using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.UniversalControl.ProcessInterfaces;
 using Calvetix.ChromeleonGCDriver.AbstructInstrument;
 using Calvetix.UniversalControl.ResourceInterfaces;
-using Calvetix.ChromeleonGCDriver.DataHelper.UCImplementation;
+using Calvetix.ChromeleonGCDriver.CMDataHelper.UCImplementation;
 using Calvetix.ChromeleonGCDriver.Infrastructure;
 using Calvetix.UniversalControl.ControlInterfaces;
 using Calvetix.ChromeleonGCDriver.DeviceControl.Simulation;
@@ -24,7 +24,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
         //変数
         private string _instrumentName;
 
-        private EDeviceConnectionStates _deviceConnectionState = EDeviceConnectionStates.eDCS_Disconnected;
+        private EDeviceConnectionStates _deviceConnectionState = EDeviceConnectionStates.eOffline;
         public event RunStateEventHandler SetDeviceRunStateEvent;
 
         private bool _isMasterDevice;
@@ -98,7 +98,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
             // DownloadMethodSettings and SetContorlDeviceRuntime then use that null interface.
             if (string.IsNullOrEmpty(configSettings))
             {
-                _logger.LogMessage(EAuditLevel.error, Resources.Message.ERROR_InvalidDDKConfig);
+                _logger.LogMessage(EAuditLevel.Error, Resources.Message.ERROR_InvalidDDKConfig);
                 return null;
             }
 
@@ -118,7 +118,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
         {
             var providerIF = this._processIF as IUCResourcesProvider;
             IUCResources result;
-            providerIF.GetResourceInterface(UCResourceIdentifier.Wavelenght.ToStringExt(), out result);
+            providerIF.GetResourceInterface(UCResourceIdentifier.Method.ToStringExt(), out result);
             return result;
         }
 
@@ -130,18 +130,18 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
             providerIF.GetResourceInterface(this._deviceNumber, UCResourceIdentifier.Status.ToStringExt(), out status);
 
             IUCResources wavelenght;
-            providerIF.GetResourceInterface(this._deviceNumber, UCResourceIdentifier.Wavelenght.ToStringExt(), out wavelenght);
+            providerIF.GetResourceInterface(this._deviceNumber, UCResourceIdentifier.Method.ToStringExt(), out wavelenght);
             IUCResources option;
-            providerIF.GetResourceInterface(this._deviceNumber, UCResourceIdentifier.Option.ToStringExt(), out option);
+            providerIF.GetResourceInterface(this._deviceNumber, UCResourceIdentifier.Config.ToStringExt(), out option);
             IUCResources ptLamp;
-            providerIF.GetResourceInterface(this._deviceNumber, UCResourceIdentifier.PtLamp.ToStringExt(), out ptLamp);
+            providerIF.GetResourceInterface(this._deviceNumber, UCResourceIdentifier.Pretreatment.ToStringExt(), out ptLamp);
 
             return new Dictionary<UCResourceIdentifier, IUCResourceDescriptions>()
             {
                 { UCResourceIdentifier.Status, status as IUCResourceDescriptions },
-                { UCResourceIdentifier.Wavelenght, wavelenght as IUCResourceDescriptions },
-                { UCResourceIdentifier.Option, option as IUCResourceDescriptions },
-                { UCResourceIdentifier.PtLamp, ptLamp as IUCResourceDescriptions }
+                { UCResourceIdentifier.Method, wavelenght as IUCResourceDescriptions },
+                { UCResourceIdentifier.Config, option as IUCResourceDescriptions },
+                { UCResourceIdentifier.Pretreatment, ptLamp as IUCResourceDescriptions }
             };
         }
 
@@ -373,15 +373,15 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
                 );
             //----------------
 
-            if (resourceProperty.ResourceResult != EResourceResult.successfully)
+            if (resourceProperty.ResourceResult != EResourceResult.OK)
             {
                 // A read that is not possible at this moment logs a warning and also the general
                 // error, and both cases return null.
-                if (resourceProperty.ResourceResult == EResourceResult.failedPropertyReadNotPossibleNow)
+                if (resourceProperty.ResourceResult == EResourceResult.Unavailable)
                 {
-                    _logger.LogMessage(EAuditLevel.warning, Resources.Message.ERROR_GetPropertyUnavailableNow);
+                    _logger.LogMessage(EAuditLevel.Warning, Resources.Message.ERROR_GetPropertyUnavailableNow);
                 }
-                _logger.LogMessage(EAuditLevel.error, $"{string.Format(Resources.Message.ERROR_FailedToGetProperty, keyValueID)}");
+                _logger.LogMessage(EAuditLevel.Error, $"{string.Format(Resources.Message.ERROR_FailedToGetProperty, keyValueID)}");
                 return null;
             }
             return property;
@@ -429,11 +429,11 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
             if (nErrorCode == (ELogErrorCodes)(-1979707386))
             {
                 if (!this._systemIsInRunningMode) return;
-                _logger.LogMessage(LogErrorCodeConverter.ConvertToEAuditLevel(nErrorCode), strErrorMessage);
+                _logger.LogMessage((EAuditLevel)LogErrorCodeConverter.ConvertToEAuditLevel(nErrorCode), strErrorMessage);
                 return;
             }
 
-            _logger.LogMessage(LogErrorCodeConverter.ConvertToEAuditLevel(nErrorCode), strErrorMessage);
+            _logger.LogMessage((EAuditLevel)LogErrorCodeConverter.ConvertToEAuditLevel(nErrorCode), strErrorMessage);
         }
 
         /// <summary>
@@ -445,7 +445,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
             // All three conditions are required: DDK online, device connected and no DDK run in
             // progress. Connect sets all three.
             if (this._ddkConnectionState != DDKConnectionState.Online ||
-                this._deviceConnectionState != EDeviceConnectionStates.eDCS_Connected ||
+                this._deviceConnectionState != EDeviceConnectionStates.eOnline ||
                 this.DDKRunState != DDKRunState.Idle)
             {
                 return false;
@@ -519,7 +519,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
                     // configured, the last one in the list wins.
                     _spectrumTraceRunInfo = info;
                 }
-                else if (signalSetting.Type == SignalType.Auxiliary)
+                else if (signalSetting.Type == SignalType.Aux)
                 {
                     processIFAuxTrace.GetAuxTraceRunInfo(signalSetting.TraceNum, out var info);
                     _auxTraceRunInfoMap.Add(signalSetting.TraceNum, info);
@@ -652,7 +652,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
         public void RunHasBeenTriggered()
         {
             this._demoRunState = DemoRunStatus.Running;
-            this._deviceRunState = EDeviceRunStates.eDRS_Acquiring;
+            this._deviceRunState = EDeviceRunStates.eRRun;
 
             // The manual flag recorded by StartRun or reset by the download is passed to the
             // engine here, at trigger time.
@@ -796,7 +796,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
             // terminates it in the reverse order.
             this._dataEngine.InitializeEngine();
             this._demoRunState = DemoRunStatus.IDLE;
-            this._deviceConnectionState = Calvetix.UniversalControl.Types.EDeviceConnectionStates.eDCS_Connected;
+            this._deviceConnectionState = Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOnline;
             this._ddkConnectionState = DDKConnectionState.Online;
             this.DDKRunState = DDKRunState.Idle;
             return true;
@@ -809,7 +809,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
         {
             this._dataEngine.TerminateEngine();
             this._demoRunState = DemoRunStatus.NotConnected;
-            this._deviceConnectionState = Calvetix.UniversalControl.Types.EDeviceConnectionStates.eDCS_Disconnected;
+            this._deviceConnectionState = Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOffline;
             this.ConnectionState = DDKConnectionState.Offline;
             this.DDKRunState = DDKRunState.Idle;
         }
@@ -844,14 +844,14 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
             if (string.IsNullOrEmpty(xmlRequest))
             {
                 xmlResponse = "";
-                _logger.LogMessage(EAuditLevel.info, $"No request information at {nameof(DoRequestResponse)}.");
+                _logger.LogMessage(EAuditLevel.Message, $"No request information at {nameof(DoRequestResponse)}.");
                 return;
             }
 
             var deviceControlIF = _unifiedControlIF as IUCUnifiedControlDeviceControl;
             if (deviceControlIF == null)
             {
-                _logger.LogMessage(EAuditLevel.info, $"UnifiedControl is not support IUCUnifiedControlDeviceControl interface.");
+                _logger.LogMessage(EAuditLevel.Message, $"UnifiedControl is not support IUCUnifiedControlDeviceControl interface.");
             }
             // This block repeats the check above so that the out parameter is assigned before
             // returning.

@@ -7,8 +7,8 @@ using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.ChromeleonGCDriver.Infrastructure;
-using Calvetix.ChromeleonGCDriver.DataHelper;
-using Calvetix.ChromeleonGCDriver.DataHelper.UCImplementation;
+using Calvetix.ChromeleonGCDriver.CMDataHelper;
+using Calvetix.ChromeleonGCDriver.CMDataHelper.UCImplementation;
 using Calvetix.ChromeleonGCDriver.DeviceControl.Resources;
 
 namespace Calvetix.ChromeleonGCDriver.DeviceControl
@@ -66,7 +66,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
         /// <summary>
         /// UC接続状態.
         /// </summary>
-        private EDeviceConnectionStates _deviceConnectionState = EDeviceConnectionStates.Offline;
+        private EDeviceConnectionStates _deviceConnectionState = EDeviceConnectionStates.eOffline;
 
         /// <summary>
         /// UC装置エラー状態.
@@ -225,7 +225,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
             {
                 //接続NG.
                 _ddkConnectionState = DDKConnectionState.Offline;
-                _logger.LogMessage(EAuditLevel.Trace, e.Message);
+                _logger.LogMessage(EAuditLevel.Debug, e.Message);
                 return false;
             }
 
@@ -367,11 +367,11 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
 
             IUCKeyValue value;
             var resourceResult = resources.GetResourceProperty(keyValueID, out value);
-            // Any result other than NoError yields null; ResourcePropertyNotValid adds a warning
+            // Any result other than OK yields null; Unavailable adds a warning
             // before the common error entry.
-            if (resourceResult.ResourceResult != EResourceResult.NoError)
+            if (resourceResult.ResourceResult != EResourceResult.OK)
             {
-                if (resourceResult.ResourceResult == EResourceResult.ResourcePropertyNotValid)
+                if (resourceResult.ResourceResult == EResourceResult.Unavailable)
                 {
                     _logger.LogMessage(EAuditLevel.Warning, Message.ERROR_GetPropertyUnavailableNow);
                 }
@@ -445,7 +445,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
                 return false;
             }
 
-            if (_deviceConnectionState != EDeviceConnectionStates.Online)
+            if (_deviceConnectionState != EDeviceConnectionStates.eOnline)
             {
                 return false;
             }
@@ -512,7 +512,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
                 return false;
             }
 
-            return controlRun.IsDeviceReadyForInjection() == EDeviceReadyForInjection.Ready;
+            return controlRun.IsDeviceReadyForInjection() == EDeviceReadyForInjection.eDeviceReady;
         }
 
         /// <summary>
@@ -639,7 +639,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
             _logger.Trace(string.Format("OnLogError {0} called. Message: {1}", nErrorCode, strENErrorMessage));
 
             //MissingVialだけは特殊対応が必要.
-            if (nErrorCode == ELogErrorCodes.UCShared_PreTray_OutOfVail)
+            if (nErrorCode == ELogErrorCodes.eLogDataAuditTrailEntry)
             {
                 //むやみやたらと呼ばれないように、システムがRunにならないうちは基本無視する.
                 if (_systemIsInRunningMode == false)
@@ -647,13 +647,13 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
                     return;
                 }
                 _logger.LogMessage(
-                    LogErrorCodeConverter.ConvertToEAuditLevel(nErrorCode), 
+                    (EAuditLevel)LogErrorCodeConverter.ConvertToEAuditLevel(nErrorCode), 
                     strErrorMessage);
                 return;
             }
 
             _logger.LogMessage(
-                LogErrorCodeConverter.ConvertToEAuditLevel(nErrorCode), 
+                (EAuditLevel)LogErrorCodeConverter.ConvertToEAuditLevel(nErrorCode), 
                 strErrorMessage);
         }
 
@@ -679,24 +679,24 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
         /// </summary>
         private void UpdateDDKConnectionState()
         {
-            // Only an Online connection that drops to Offline or ConnectionError counts as lost
+            // Only an Online connection that drops to eOffline or eNotInitialized counts as lost
             // communication; subscribers are notified before the state turns Offline.
             if (_ddkConnectionState == DDKConnectionState.Online
-                && (_deviceConnectionState == EDeviceConnectionStates.Offline
-                || _deviceConnectionState == EDeviceConnectionStates.ConnectionError))
+                && (_deviceConnectionState == EDeviceConnectionStates.eOffline
+                || _deviceConnectionState == EDeviceConnectionStates.eNotInitialized))
             {
-                _logger.LogMessage(EAuditLevel.Trace, Message.ERROR_DeviceDisconnected);
+                _logger.LogMessage(EAuditLevel.Debug, Message.ERROR_DeviceDisconnected);
                 //切断
                 NotifyDisconnect();
                 _ddkConnectionState = DDKConnectionState.Offline;
             }
             else if (_ddkConnectionState == DDKConnectionState.Connecting
-                && _deviceConnectionState == EDeviceConnectionStates.Online)
+                && _deviceConnectionState == EDeviceConnectionStates.eOnline)
             {
                 _ddkConnectionState = DDKConnectionState.Online;
             }
             else if (_ddkConnectionState == DDKConnectionState.Disconnecting
-                && _deviceConnectionState == EDeviceConnectionStates.Offline)
+                && _deviceConnectionState == EDeviceConnectionStates.eOffline)
             {
                 _ddkConnectionState = DDKConnectionState.Offline;
             }
@@ -888,7 +888,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
             // A null or empty command is logged and dropped before any device call.
             if (string.IsNullOrEmpty(xmlDirectInfo))
             {
-                _logger.LogMessage(EAuditLevel.Waring, "No direct information at DoDirectControl.");
+                _logger.LogMessage(EAuditLevel.Warning, "No direct information at DoDirectControl.");
                 return;
             }
             
@@ -914,7 +914,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
             if (string.IsNullOrEmpty(xmlRequest))
             {
                 xmlResponse = "";
-                _logger.LogMessage(EAuditLevel.Waring, "No request information at DoRequestResponse.");
+                _logger.LogMessage(EAuditLevel.Warning, "No request information at DoRequestResponse.");
                 return;
             }
             
@@ -973,7 +973,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
             // The property is read first, so an ID the resource does not know is rejected before
             // any write.
             var resourceResult = resources.GetResourceProperty(setValue.ID, out keyValue);
-            if (resourceResult.ResourceResult != EResourceResult.NoError)
+            if (resourceResult.ResourceResult != EResourceResult.OK)
             {
                 _logger.LogMessage(EAuditLevel.Error,
                     string.Format("There is no keyValue named [{0}] in identifer [{1}]. (ResourceResult is {2})", 
@@ -982,7 +982,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
             }
             
             resourceResult = resources.SetResourceProperty(setValue);
-            if (resourceResult.ResourceResult != EResourceResult.NoError)
+            if (resourceResult.ResourceResult != EResourceResult.OK)
             {
                 _logger.LogMessage(EAuditLevel.Error,
                     string.Format("Fail to set resource property named [{0}] in identifer [{1}]. (ResourceResult is {2})", 
@@ -1009,7 +1009,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
 
             IUCKeyValue keyValue = null;
             var resourceResult = resources.GetResourceProperty(resourceID, out keyValue);
-            if (resourceResult.ResourceResult != EResourceResult.NoError)
+            if (resourceResult.ResourceResult != EResourceResult.OK)
             {
                 _logger.LogMessage(EAuditLevel.Error,
                     string.Format("There is no keyValue named [{0}] in identifer [{1}]. (ResourceResult is {2})",
@@ -1029,7 +1029,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
             var controlDeviceControl = _controlIF as IUCControlDeviceControl;
             if (controlDeviceControl == null)
             {
-                _logger.LogMessage(EAuditLevel.Waring, string.Format("UnifiedControl is not support IUCUnifiedControlDeviceControl interface."));
+                _logger.LogMessage(EAuditLevel.Warning, string.Format("UnifiedControl is not support IUCUnifiedControlDeviceControl interface."));
             }
             
             return controlDeviceControl;

@@ -54,7 +54,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
             base.OnLogError(nErrorCode, strErrorMessage, strENErrorMessage);
             
             //バイアル飛ばし対応
-            if (nErrorCode == ELogErrorCodes.UCShared_AS_MissedVial && _handler != null)
+            if (nErrorCode == ELogErrorCodes.eLogAndAbortCurrentRunOnly && _handler != null)
             {
                 _handler.NotifyMissingVial(strErrorMessage);
             }

@@ -8,7 +8,7 @@ using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.Types;
 using Calvetix.UniversalControl.UnifiedControlInterfaces;
 using Calvetix.ChromeleonGCDriver.Infrastructure;
-using Calvetix.ChromeleonGCDriver.DataHelper.UCImplementation;
+using Calvetix.ChromeleonGCDriver.CMDataHelper.UCImplementation;
 using Calvetix.ChromeleonGCDriver.DeviceControl.Resources;
 using EDeviceConnectionStates = Calvetix.UniversalControl.Types.EDeviceConnectionStates;
 
@@ -38,7 +38,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
         private readonly IUCUnifiedControlIFBase _unifiedControlIF;
         private readonly DriverLogger _logger;
         private DDKConnectionState _ddkConnectionState;
-        private EDeviceConnectionStates _deviceConnectionState = EDeviceConnectionStates.DeviceDisconnected;
+        private EDeviceConnectionStates _deviceConnectionState = EDeviceConnectionStates.eOffline;
         private EDeviceErrorStates _deviceErrorState;
         private EDeviceReadyStates _deviceReadyState;
         private EDeviceRunStates _deviceRunState;
@@ -168,15 +168,15 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
             }
             IUCKeyValue keyValue;
             var result = resource.GetResourceProperty(keyValueID, out keyValue);
-            if (result.ResourceResult != EResourceResult.ResourceResultOK)
+            if (result.ResourceResult != EResourceResult.OK)
             {
-                // The "not running" result adds an alert before the general failure entry, so two
+                // The Unavailable result adds a warning before the general failure entry, so two
                 // entries are logged in that case.
-                if(result.ResourceResult == EResourceResult.ResourceResultDeviceIsNotRunning)
+                if(result.ResourceResult == EResourceResult.Unavailable)
                 {
-                    _logger.LogMessage(EAuditLevel.Alert, Message.ERROR_GetPropertyUnavailableNow);
+                    _logger.LogMessage(EAuditLevel.Warning, Message.ERROR_GetPropertyUnavailableNow);
                 }
-                _logger.LogMessage(EAuditLevel.CommandError, string.Format(Message.ERROR_FailedToGetProperty, keyValueID));
+                _logger.LogMessage(EAuditLevel.Error, string.Format(Message.ERROR_FailedToGetProperty, keyValueID));
                 return null;
             }
             return keyValue;
@@ -212,11 +212,11 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
             {
                 if(_systemIsInRunningMode)
                 {
-                    _logger.LogMessage(LogErrorCodeConverter.ConvertToEAuditLevel(nErrorCode), strErrorMessage);
+                    _logger.LogMessage((EAuditLevel)LogErrorCodeConverter.ConvertToEAuditLevel(nErrorCode), strErrorMessage);
                 }
                 return;
             }
-            _logger.LogMessage(LogErrorCodeConverter.ConvertToEAuditLevel(nErrorCode), strErrorMessage);
+            _logger.LogMessage((EAuditLevel)LogErrorCodeConverter.ConvertToEAuditLevel(nErrorCode), strErrorMessage);
         }
 
         private void OnSetDeviceConnectionState(int nDeviceNum, EDeviceConnectionStates eState)
@@ -229,22 +229,22 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
 
         /// <summary>
         /// Maps the device-reported connection state onto the DDK state. Online drops to Offline on
-        /// DeviceWaitReconnect or DeviceDisconnected, Connecting becomes Online only on
-        /// DeviceConnectionComplete, and Disconnecting becomes Offline only on DeviceDisconnected.
+        /// eNotInitialized or eOffline, Connecting becomes Online only on
+        /// eOnline, and Disconnecting becomes Offline only on eOffline.
         /// Any other pairing leaves the DDK state as it is.
         /// </summary>
         protected void UpdateDDKConnectionState()
         {
             if (_ddkConnectionState == DDKConnectionState.Online)
             {
-                if (_deviceConnectionState == EDeviceConnectionStates.DeviceWaitReconnect || _deviceConnectionState == EDeviceConnectionStates.DeviceDisconnected)
+                if (_deviceConnectionState == EDeviceConnectionStates.eNotInitialized || _deviceConnectionState == EDeviceConnectionStates.eOffline)
                 {
                     // Every device instance sees the disconnect, so only the master logs the
                     // system error to avoid one entry per device; all instances still raise
                     // LostCommunication.
                     if (_isMasterDevice)
                     {
-                        _logger.LogMessage(EAuditLevel.SystemError, Message.ERROR_DeviceDisconnected);
+                        _logger.LogMessage(EAuditLevel.Error, Message.ERROR_DeviceDisconnected);
                     }
                     // Listeners are notified while the state still reads Online and only then does
                     // it switch to Offline.
@@ -252,11 +252,11 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
                     _ddkConnectionState = DDKConnectionState.Offline;
                 }
             }
-            else if (_ddkConnectionState == DDKConnectionState.Connecting && _deviceConnectionState == EDeviceConnectionStates.DeviceConnectionComplete)
+            else if (_ddkConnectionState == DDKConnectionState.Connecting && _deviceConnectionState == EDeviceConnectionStates.eOnline)
             {
                 _ddkConnectionState = DDKConnectionState.Online;
             }
-            else if (_ddkConnectionState == DDKConnectionState.Disconnecting && _deviceConnectionState == EDeviceConnectionStates.DeviceDisconnected)
+            else if (_ddkConnectionState == DDKConnectionState.Disconnecting && _deviceConnectionState == EDeviceConnectionStates.eOffline)
             {
                 _ddkConnectionState = DDKConnectionState.Offline;
             }
@@ -266,7 +266,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
         {
             if (nDeviceNum != _deviceNumber) { return; }
             _deviceErrorState = eState;
-            _logger.LogMessage(EAuditLevel.CommandError, string.Format("DeviceErrorState changed -> {0}.", eState));
+            _logger.LogMessage(EAuditLevel.Error, string.Format("DeviceErrorState changed -> {0}.", eState));
         }
 
         private void OnSetDeviceReadyState(int nDeviceNum, EDeviceReadyStates eState)
@@ -296,7 +296,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
         public bool IsReadyForRun()
         {
             //接続してない || コールバックイベントで接続が完了していない || Ready じゃない場合Sequence開始が出来ない。
-            if (_ddkConnectionState != DDKConnectionState.Online || _deviceConnectionState != EDeviceConnectionStates.DeviceConnectionComplete || this.DDKRunState != DDKRunState.Idle)
+            if (_ddkConnectionState != DDKConnectionState.Online || _deviceConnectionState != EDeviceConnectionStates.eOnline || this.DDKRunState != DDKRunState.Idle)
             {
                 return false;
             }
@@ -352,9 +352,9 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
                 return false;
             }
 
-            // Only the exact ReadyForInjection value counts as ready; every other value is treated
+            // Only the exact eDeviceReady value counts as ready; every other value is treated
             // as not ready.
-            return (unifiedRunControlInterface.IsDeviceReadyForInjection() == EDeviceReadyForInjection.ReadyForInjection);
+            return (unifiedRunControlInterface.IsDeviceReadyForInjection() == EDeviceReadyForInjection.eDeviceReady);
         }
 
         public void SystemIsReadyForRun()
@@ -565,7 +565,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
                     // A failed initialize resets the state so a new Connect can start from
                     // Offline.
                     _ddkConnectionState = DDKConnectionState.Offline;
-                    Logger.LogMessage(EAuditLevel.SystemError, ex.Message);
+                    Logger.LogMessage(EAuditLevel.Error, ex.Message);
                     return false;
                 }
 
@@ -576,7 +576,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
 
         public void Disconnect()
         {
-            // Disconnecting is set before TerminateDevice, so the DeviceDisconnected callback that
+            // Disconnecting is set before TerminateDevice, so the eOffline callback that
             // follows completes the change to Offline.
             this.ConnectionState = DDKConnectionState.Disconnecting;
             this.DDKRunState = DDKRunState.Idle;
@@ -648,12 +648,12 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
             catch (UCControlException ex)
             {
                 xmlResponse = "";
-                _logger.LogMessage(EAuditLevel.CommandError, ex.Message, ex);
+                _logger.LogMessage(EAuditLevel.Error, ex.Message, ex);
             }
             catch (Exception ex)
             {
                 xmlResponse = "";
-                _logger.LogMessage(EAuditLevel.CommandError, ex.Message, ex);
+                _logger.LogMessage(EAuditLevel.Error, ex.Message, ex);
             }
         }
 
@@ -665,29 +665,29 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
         {
             if (setValue == null)
             {
-                _logger.LogMessage(EAuditLevel.CommandError, "SetProperty's argument is null.");
+                _logger.LogMessage(EAuditLevel.Error, "SetProperty's argument is null.");
                 return false;
             }
             var resources = GetResources(identifer.ToString());
             if (resources == null)
             {
-                _logger.LogMessage(EAuditLevel.CommandError, string.Format("Resource identier [{0}] is not supported.", identifer));
+                _logger.LogMessage(EAuditLevel.Error, string.Format("Resource identier [{0}] is not supported.", identifer));
                 return false;
             }
 
             IUCKeyValue currentValue = null;
             var resourceResult = resources.GetResourceProperty(setValue.ID, out currentValue);
-            if (resourceResult.ResourceResult != EResourceResult.ResourceResultOK)
+            if (resourceResult.ResourceResult != EResourceResult.OK)
             {
-                _logger.LogMessage(EAuditLevel.CommandError, string.Format("There is no keyValue named [{0}] in identifer [{1}]. (ResourceResult is {2})", setValue.ID, identifer, resourceResult.ResourceResult));
+                _logger.LogMessage(EAuditLevel.Error, string.Format("There is no keyValue named [{0}] in identifer [{1}]. (ResourceResult is {2})", setValue.ID, identifer, resourceResult.ResourceResult));
                 return false;
             }
 
             resourceResult = resources.SetResourceProperty(setValue);
 
-            if (resourceResult.ResourceResult != EResourceResult.ResourceResultOK)
+            if (resourceResult.ResourceResult != EResourceResult.OK)
             {
-                _logger.LogMessage(EAuditLevel.CommandError, string.Format("Fail to set resource property named [{0}] in identifer [{1}]. (ResourceResult is {2})", currentValue.ID, identifer, resourceResult.ResourceResult));
+                _logger.LogMessage(EAuditLevel.Error, string.Format("Fail to set resource property named [{0}] in identifer [{1}]. (ResourceResult is {2})", currentValue.ID, identifer, resourceResult.ResourceResult));
                 return false;
             }
 
@@ -702,15 +702,15 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
             var resources = GetResources(identifer.ToString());
             if (resources == null)
             {
-                _logger.LogMessage(EAuditLevel.CommandError, string.Format("Resource identier [{0}] is not supported.", identifer));
+                _logger.LogMessage(EAuditLevel.Error, string.Format("Resource identier [{0}] is not supported.", identifer));
                 return null;
             }
 
             IUCKeyValue currentValue = null;
             var resourceResult = resources.GetResourceProperty(resourceID, out currentValue);
-            if (resourceResult.ResourceResult != EResourceResult.ResourceResultOK)
+            if (resourceResult.ResourceResult != EResourceResult.OK)
             {
-                _logger.LogMessage(EAuditLevel.CommandError, string.Format("There is no keyValue named [{0}] in identifer [{1}]. (ResourceResult is {2})", resourceID, identifer, resourceResult.ResourceResult));
+                _logger.LogMessage(EAuditLevel.Error, string.Format("There is no keyValue named [{0}] in identifer [{1}]. (ResourceResult is {2})", resourceID, identifer, resourceResult.ResourceResult));
                 return null;
             }
             return currentValue;

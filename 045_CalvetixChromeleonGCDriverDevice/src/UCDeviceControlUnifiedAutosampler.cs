@@ -32,7 +32,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
         {
             base.OnLogError(nDeviceNum, nErrorCode, strErrorMessage, strENErrorMessage);
             // 虚瓶発生（イベントの判断としてしまっているが、他にない）
-            if (nErrorCode == ELogErrorCodes.GCD_ERROR_VIAL_EMPTY && _handler != null) // -1979707390
+            if (nErrorCode == ELogErrorCodes.eLogAndAbortCurrentRunOnly && _handler != null) // -1979707390
             {
                 _handler.NotifyMissingVial(strErrorMessage);
             }

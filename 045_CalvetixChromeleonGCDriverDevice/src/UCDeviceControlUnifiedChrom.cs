@@ -1,5 +1,5 @@
 using Calvetix.ChromeleonGCDriver.AbstructInstrument;
-using Calvetix.ChromeleonGCDriver.DataHelper.UCImplementation;
+using Calvetix.ChromeleonGCDriver.CMDataHelper.UCImplementation;
 using Calvetix.ChromeleonGCDriver.Infrastructure;
 using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.UniversalControl.UnifiedControlInterfaces;

@@ -25,7 +25,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl.Simulation
 
         private Queue<IUCUVSpectra> _spectrumQueue;
         // map of trace number and ChromatQueue( dictionary key: trace number,value:queue of points )
-        private Dictionary<int, Queue<Point>> _chromatQueueMap;
+        private Dictionary<int, Queue<Point>> _chromatQueueMap = new Dictionary<int, Queue<Point>>();
 
         private bool _abortRun = false;
         private bool _endOfAcuisition = true;
@@ -37,7 +37,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl.Simulation
         private Dictionary<int, IUCChromTraceRunInfo> _chromTraceRunInfoMap;
         private Dictionary<int, IUCKeyValue> _wavelengthSettings2D;
         // map of trace number and AuxQueue( dictionary key: trace number,value:queue of points )
-        private Dictionary<int, Queue<Point>> _auxQueueMap;
+        private Dictionary<int, Queue<Point>> _auxQueueMap = new Dictionary<int, Queue<Point>>();
         private Dictionary<int, IUCAuxTraceRunInfo> _auxTraceRunInfoMap;
 
         private double _elapsedTime;
@@ -119,7 +119,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl.Simulation
         {
             _abortRun = true;
 
-            _terminateEvent.Set();
+            _terminateEvent?.Set();
 
             if (_acquisitionThread == null)
             {
@@ -516,7 +516,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl.Simulation
                 // Unlike chromatograms, an unknown aux trace returns empty arrays rather than
                 // null.
                 time = new double[0]; auxData = new double[0];
-                traceDataInfo = new DataHelper.UCImplementation.UCAuxTraceDataInfo(true);
+                traceDataInfo = new CMDataHelper.UCImplementation.UCAuxTraceDataInfo(true);
                 return;
             }
 
@@ -528,7 +528,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl.Simulation
                 auxData = auxQueue.Select(point => point.Y).ToArray();
                 auxQueue.Clear();
             }
-            traceDataInfo = new DataHelper.UCImplementation.UCAuxTraceDataInfo(_endOfAcuisition);
+            traceDataInfo = new CMDataHelper.UCImplementation.UCAuxTraceDataInfo(_endOfAcuisition);
         }
     }
 }

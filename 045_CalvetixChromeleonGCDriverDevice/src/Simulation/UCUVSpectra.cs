@@ -58,10 +58,9 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl.Simulation
         }
 
         /// <summary>
-        /// By default all four peak status flags are combined, so a new spectrum carries every
-        /// status until a caller assigns one.
+        /// By default the status is Unknown (all four low flags, 15), until a caller assigns one.
         /// </summary>
-        private Calvetix.UniversalControl.DataInterfaces.EPeakStatus _peakStatus = Calvetix.UniversalControl.DataInterfaces.EPeakStatus.PreIntegration | Calvetix.UniversalControl.DataInterfaces.EPeakStatus.PostIntegration | Calvetix.UniversalControl.DataInterfaces.EPeakStatus.Start | Calvetix.UniversalControl.DataInterfaces.EPeakStatus.Stop;
+        private Calvetix.UniversalControl.DataInterfaces.EPeakStatus _peakStatus = Calvetix.UniversalControl.DataInterfaces.EPeakStatus.Unknown;
         public Calvetix.UniversalControl.DataInterfaces.EPeakStatus PeakStatus
         {
             get => _peakStatus;
