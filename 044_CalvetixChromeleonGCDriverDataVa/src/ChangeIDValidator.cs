@@ -28,8 +28,6 @@ namespace Calvetix.ChromeleonGCDriver.DataValidator
         public ChangeIDValidator(string id, ChangeIDConverter changeIDConverter, IDeviceSettings deviceSettings)
         {
             _idToNameService = new DDKInternalIDtoName(deviceSettings);
-            //物理時間に対するConvertでなければ初期値として扱う
-            _isinitial = ((0 >= changeIDConverter.GetTargetPropertyIDs().Count()) || (false == changeIDConverter.GetTargetPropertyIDs()[0].Contains("@Time")));
             _validatorID = id;
             if( changeIDConverter == null )
             {
@@ -37,6 +35,8 @@ namespace Calvetix.ChromeleonGCDriver.DataValidator
                 // Initialize always has a converter to read from.
                 changeIDConverter = new ChangeIDConverter(id, "", "", null, false);
             }
+            //物理時間に対するConvertでなければ初期値として扱う
+            _isinitial = ((0 >= changeIDConverter.GetTargetPropertyIDs().Count()) || (false == changeIDConverter.GetTargetPropertyIDs()[0].Contains("@Time")));
             _changeIDConverter = changeIDConverter;
             _isFlowDevice = false;
             Initialize();
