@@ -228,7 +228,7 @@ namespace Calvetix.GCDriver.HS10Method
 				"OvenTemp", 
 				MethodResource.OvenTemp,
                 ovenRange.DefaultValue,				// 初期値
-                units.Get(UnitStrings.Eid.SI_TEMPERATURE),						// 単位
+                units.Get(UnitStrings.Eid.Unit_Celsius),						// 単位
 				ovenRange.Min,								// setting 0の最小値
 				ovenRange.Max,								// setting 0の最大値
                 ovenRange.Increment,						// setting 0の刻み幅
@@ -241,7 +241,7 @@ namespace Calvetix.GCDriver.HS10Method
                 SAMPLELINE_TEMP_ID,
 				MethodResource.SampleLineTemp,
                 sampleLineRange.DefaultValue,				// 初期値
-                units.Get(UnitStrings.Eid.SI_TEMPERATURE),						// 単位
+                units.Get(UnitStrings.Eid.Unit_Celsius),						// 単位
 				sampleLineRange.Min,								// setting 0の最小値
                 sampleLineRange.Max,								// setting 0の最大値
                 sampleLineRange.Increment,						// setting 0の刻み幅
@@ -254,7 +254,7 @@ namespace Calvetix.GCDriver.HS10Method
 				"TransferLineTemp",
 				MethodResource.TransferLineTemp,
                 transferLineRange.DefaultValue,				// 初期値
-                units.Get(UnitStrings.Eid.SI_TEMPERATURE),						// 単位
+                units.Get(UnitStrings.Eid.Unit_Celsius),						// 単位
                 transferLineRange.Min,								// setting 0の最小値
                 transferLineRange.Max,								// setting 0の最大値
                 transferLineRange.Increment,						// setting 0の刻み幅
@@ -263,15 +263,15 @@ namespace Calvetix.GCDriver.HS10Method
 
 			// Vial親圧
 			bool isVialGasPressurizable =
-				!(this.ConfigData.VialPressurizeAPC.GetEnumValue<HS10APCPort>() == HS10APCPort.APC1);
+				!(this.ConfigData.VialPressurizeAPC.GetEnumValue<HS10APCPort>() == HS10APCPort.None);
 
-			// Vial pressure is active only when the vial pressurizing APC port is not APC1. It
+			// Vial pressure is active only when a vial pressurizing APC port is set. It
 			// takes 0 to 600 in steps of 0.1.
 			this.VialGasPressure = new PressureData(
 				"VialGasPressure",
 				MethodResource.VialGasPressure,
 				0.0,										// 初期値
-                units.Get(UnitStrings.Eid.APC_PRESSURE),						// 単位
+                units.Get(UnitStrings.Eid.Unit_KPa),						// 単位
 				0.0,										// setting 0の最小値
                 600.0,										// setting 0の最大値
                 0.1,										// setting 0の刻み幅
@@ -286,20 +286,20 @@ namespace Calvetix.GCDriver.HS10Method
 												true,					// Run 0/1
 												false);							// setting 2
 
-			// Both agitation times are active only when the agitation level is not MSN_SW_NR. This
+			// Both agitation times are active only when the agitation level is not Off. This
 			// matches the mixing Off branch in CreateBatchPreProcess.
 			EnumOnOffCondition<AgitateModes> agitationTimeRunCondition =
 				new EnumOnOffCondition<AgitateModes>(this.AgitationLevel.GetID(),
 					mode =>
 					{
-						return mode != AgitateModes.MSN_SW_NR;
+						return mode != AgitateModes.Off;
 					});
 			// 攪拌時間
 			this.AgitationTime = new OnOffDoubleData(
 				"AgitationTime",
 				MethodResource.AgitationTime,
                                           5.0,				// 初期値
-                                          units.Get(UnitStrings.Eid.TIME),						// 単位
+                                          units.Get(UnitStrings.Eid.Unit_min),						// 単位
 				0.0,									// setting 0の最小値
                                          999.99,				// setting 0の最大値
                                           0.01,				// setting 0の刻み幅
@@ -312,7 +312,7 @@ namespace Calvetix.GCDriver.HS10Method
 				"AgitationEquilibriumTime",
 				MethodResource.AgitationEquilibriumTime,
                                           5.0,				// 初期値
-                                          units.Get(UnitStrings.Eid.TIME),						// 単位
+                                          units.Get(UnitStrings.Eid.Unit_min),						// 単位
                                           0.0,									// setting 0の最小値
                                          999.99,				// setting 0の最大値
                                           0.01,				// setting 0の刻み幅
@@ -325,7 +325,7 @@ namespace Calvetix.GCDriver.HS10Method
 				"ThermostaticTime",
 				MethodResource.ThermostaticTime,
                                           5.0,				// 初期値
-                                          units.Get(UnitStrings.Eid.TIME),						// 単位
+                                          units.Get(UnitStrings.Eid.Unit_min),						// 単位
                                           0.0,									// setting 0の最小値
                                          999.99,				// setting 0の最大値
                                           0.01,				// setting 0の刻み幅
@@ -337,7 +337,7 @@ namespace Calvetix.GCDriver.HS10Method
 				"PressurizationTime",
 				MethodResource.PressurizationTime,
                                 5.0,				// 初期値
-                                units.Get(UnitStrings.Eid.TIME),						// 単位
+                                units.Get(UnitStrings.Eid.Unit_min),						// 単位
                                           0.0,									// setting 0の最小値
                                          999.99,				// setting 0の最大値
                                           0.01,				// setting 0の刻み幅
@@ -349,7 +349,7 @@ namespace Calvetix.GCDriver.HS10Method
 				"PressurizeEquilibriumTime",
 				MethodResource.PressurizeEquilibriumTime,
                                           5.0,				// 初期値
-                                          units.Get(UnitStrings.Eid.TIME),						// 単位
+                                          units.Get(UnitStrings.Eid.Unit_min),						// 単位
                                           0.0,									// setting 0の最小値
                                          999.99,				// setting 0の最大値
                                           0.01,				// setting 0の刻み幅
@@ -361,7 +361,7 @@ namespace Calvetix.GCDriver.HS10Method
 				"LoadTime",
 				MethodResource.LoadTime,
                            5.0,				// 初期値
-                           units.Get(UnitStrings.Eid.TIME),						// 単位
+                           units.Get(UnitStrings.Eid.Unit_min),						// 単位
                                           0.0,									// setting 0の最小値
                                          999.99,				// setting 0の最大値
                                           0.01,				// setting 0の刻み幅
@@ -373,7 +373,7 @@ namespace Calvetix.GCDriver.HS10Method
 				"LoadEquilibriumTime",
 				MethodResource.LoadEquilibriumTime,
                                           5.0,				// 初期値
-                                          units.Get(UnitStrings.Eid.TIME),						// 単位
+                                          units.Get(UnitStrings.Eid.Unit_min),						// 単位
                                           0.0,									// setting 0の最小値
                                          999.99,				// setting 0の最大値
                                           0.01,				// setting 0の刻み幅
@@ -388,7 +388,7 @@ namespace Calvetix.GCDriver.HS10Method
                 INJECT_TIME_ID,
 				MethodResource.InjectTime,                                        
                                 5.0,				// 初期値
-                                units.Get(UnitStrings.Eid.TIME),						// 単位
+                                units.Get(UnitStrings.Eid.Unit_min),						// 単位
                                 minInjectTime,				// setting 0の最小値
                                          999.99,				// setting 0の最大値
                                           0.01,				// setting 0の刻み幅
@@ -400,7 +400,7 @@ namespace Calvetix.GCDriver.HS10Method
 				"GCCycleTime",
 				MethodResource.GCCycleTime,
 								 5.0,				// 初期値
-                                units.Get(UnitStrings.Eid.TIME),						// 単位
+                                units.Get(UnitStrings.Eid.Unit_min),						// 単位
 														0.0,									// setting 0の最小値
 										 999.99,				// setting 0の最大値
 										  0.01,				// setting 0の刻み幅
@@ -488,18 +488,18 @@ namespace Calvetix.GCDriver.HS10Method
             result.EquilibTime = Convert.ToInt32(this.ThermostaticTime.GetDoubleValue() * 100);
 
             // 攪拌
-            if (AgitationLevel.GetEnumValue<AgitateModes>() == AgitateModes.MSN_SW_NR)
+            if (AgitationLevel.GetEnumValue<AgitateModes>() == AgitateModes.Off)
             {
                 result.ExecMixing = MixingModes.Off;
-                // With agitation off, the intensity is fixed at LEVEL3 and does not come from the
+                // With agitation off, the intensity is fixed at Level3 and does not come from the
                 // agitation level.
-                result.MixingIntensity = MixingIntensityLevel.LEVEL3;
+                result.MixingIntensity = MixingIntensityLevel.Level3;
             }
             else
             {
                 result.ExecMixing = MixingModes.On;
                 // Relies on AgitateModes values mapping onto MixingIntensityLevel for every mode
-                // except MSN_SW_NR.
+                // except Off.
                 result.MixingIntensity = this.AgitationLevel.GetEnumValue<MixingIntensityLevel>();
             }
 
@@ -515,13 +515,13 @@ namespace Calvetix.GCDriver.HS10Method
             bool enableOverlapInjection = ConfigData.EnableOverlapInjection.GetBoolValue();
 
             // With overlap injection on, the config's batch settings replace the method's, and
-            // only then can the analysis mode select MHE. Otherwise the mode is always Event and
+            // only then can the analysis mode select MHE. Otherwise the mode is always Constant and
             // MHE is always off.
             HS10BatchConfig batchData = enableOverlapInjection ? ConfigData.BatchConfig : BatchData;
             SetBatchData(batchData, result);
 
             AnalysisModes analysisMode = enableOverlapInjection ?
-                batchData.AnalysisMode.GetEnumValue<AnalysisModes>() : AnalysisModes.Event;
+                batchData.AnalysisMode.GetEnumValue<AnalysisModes>() : AnalysisModes.Constant;
 
             result.MHEMode =
                 analysisMode == AnalysisModes.MHE ? MHEModes.On : MHEModes.Off;
@@ -535,20 +535,20 @@ namespace Calvetix.GCDriver.HS10Method
         private void SetBatchData(HS10BatchConfig batchData, HS10BatchPreprocess target)
         {
             bool isSystemReady = batchData.SystemReady.GetBoolValue();
-            target.CheckTempReady = isSystemReady ? ReadyCheckModes.SystemReadyCheck : ReadyCheckModes.No;
+            target.CheckTempReady = isSystemReady ? ReadyCheckModes.On : ReadyCheckModes.Off;
 
             VialNotFoundActions action = batchData.NoVialAction.GetEnumValue<VialNotFoundActions>();
-            target.ActionNoVial = action == VialNotFoundActions.Standby ? NoVialActions.Standby : NoVialActions.SkipStop;
+            target.ActionNoVial = action == VialNotFoundActions.Abort ? NoVialActions.Stop : NoVialActions.Skip;
 
             if (batchData.GCReady.GetBoolValue())
             {
-                target.WaitGCReady = ReadyCheckModes.GCReadyCheck;
-                target.ActionWaitGCReadyForCycleTime = GCReadyWaitActions.GETGC_CSREADYWAIT1;
+                target.WaitGCReady = ReadyCheckModes.On;
+                target.ActionWaitGCReadyForCycleTime = GCReadyWaitActions.Stop;
             }
             else
             {
-                target.WaitGCReady = ReadyCheckModes.No;
-                target.ActionWaitGCReadyForCycleTime = GCReadyWaitActions.GETGC_BLNKWAIT1;
+                target.WaitGCReady = ReadyCheckModes.Off;
+                target.ActionWaitGCReadyForCycleTime = GCReadyWaitActions.Continue;
             }
         }
 

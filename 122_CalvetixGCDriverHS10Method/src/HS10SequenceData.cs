@@ -143,7 +143,7 @@ namespace Calvetix.GCDriver.HS10Method
         {
             if (!_idMethodTable.ContainsKey(methodId))
             {
-                this._logger.LogMessage(ELogLevel.Warning, "No Method:" + methodId);
+                this._logger.LogMessage(ELogLevel.Warn, "No Method:" + methodId);
                 return this._defaultMethodData;
             }
 
@@ -151,7 +151,7 @@ namespace Calvetix.GCDriver.HS10Method
 
             if (data == null)
             {
-                this._logger.LogMessage(ELogLevel.Warning, "Not a corresponding Method: " + _idMethodTable[methodId]);
+                this._logger.LogMessage(ELogLevel.Warn, "Not a corresponding Method: " + _idMethodTable[methodId]);
                 return this._defaultMethodData;
             }
 
@@ -181,7 +181,7 @@ namespace Calvetix.GCDriver.HS10Method
 
                     if (vialInfo == null)
                     {
-                        this._logger.LogMessage(ELogLevel.Warning, "Could not create vialinfo: " + type.InjectorTypeID);
+                        this._logger.LogMessage(ELogLevel.Warn, "Could not create vialinfo: " + type.InjectorTypeID);
                         continue;
                     }
 
@@ -196,7 +196,7 @@ namespace Calvetix.GCDriver.HS10Method
                         errors.Add(new UCSequenceError(errMsg));
 
                         SequenceValidationResult result = new SequenceValidationResult(
-                            ESequenceValidationResult.InvalidSequenceEntry, errors);
+                            ESequenceValidationResult.FatalError, errors);
 
                         return result;
                     }
@@ -212,7 +212,7 @@ namespace Calvetix.GCDriver.HS10Method
                         errors.Add(new UCSequenceError(MethodResource.SequenceValidateError_NotHS10));
 
                         SequenceValidationResult result = new SequenceValidationResult(
-                            ESequenceValidationResult.InvalidSequenceEntry, errors);
+                            ESequenceValidationResult.FatalError, errors);
 
                         return result;
 
@@ -229,7 +229,7 @@ namespace Calvetix.GCDriver.HS10Method
                             errors.Add(new UCSequenceError(MethodResource.SequenceValidateError_VolumeZero));
 
                             SequenceValidationResult result = new SequenceValidationResult(
-                                ESequenceValidationResult.InvalidSequenceEntry, errors);
+                                ESequenceValidationResult.FatalError, errors);
 
                             return result;
                         }
@@ -243,7 +243,7 @@ namespace Calvetix.GCDriver.HS10Method
 
                         if (volumeInfo == null)
                         {
-                            this._logger.LogMessage(ELogLevel.Warning, "Could not create volumeinfo: " + type.InjectorTypeID);
+                            this._logger.LogMessage(ELogLevel.Warn, "Could not create volumeinfo: " + type.InjectorTypeID);
                             // Skips to the next injector in this entry.
                             continue;
                         }
@@ -254,7 +254,7 @@ namespace Calvetix.GCDriver.HS10Method
                             errors.Add(new UCSequenceError(errMsg));
 
                             SequenceValidationResult result = new SequenceValidationResult(
-                                ESequenceValidationResult.InvalidSequenceEntry, errors);
+                                ESequenceValidationResult.FatalError, errors);
 
                             return result;
                         }

@@ -55,7 +55,7 @@ namespace Calvetix.GCDriver.HS10Method
         }
         internal static string AgitateMode_Off
         {
-            get { return ResourceManager.GetString("AgitateMode_Off", resourceCulture); }
+            get { return ResourceManager.GetString("AgitateModes_Off", resourceCulture); }
         }
         internal static string AgitationEquilibriumTime
         {
