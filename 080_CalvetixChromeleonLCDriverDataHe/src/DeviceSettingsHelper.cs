@@ -175,7 +175,7 @@ namespace Calvetix.ChromeleonLCDriver.DataHelper
                     {
                         sigID = info.SignalID;
                         SignalSettingsFromUC s = new SignalSettingsFromUC(
-                            sigID, this.ID, i, SignalType.UVChromTrace, chromInfo.TraceName, chromInfo.YAxisTitle, 1.0);
+                            sigID, this.ID, i, SignalType.Chromatogram, chromInfo.TraceName, chromInfo.YAxisTitle, 1.0);
                         ret.Add(s);
                     }
                 }
@@ -200,7 +200,7 @@ namespace Calvetix.ChromeleonLCDriver.DataHelper
                     {
                         sigID = info.SignalID;
                         SignalSettingsFromUC s = new SignalSettingsFromUC(
-                            sigID, this.ID, i, SignalType.UVSpectrum, specInfo.TraceName, specInfo.YAxisTitle, specInfo.XAxisTitle, 1.0);
+                            sigID, this.ID, i, SignalType.Spectrum, specInfo.TraceName, specInfo.YAxisTitle, specInfo.XAxisTitle, 1.0);
                         ret.Add(s);
                     }
                 }
@@ -225,7 +225,7 @@ namespace Calvetix.ChromeleonLCDriver.DataHelper
                     {
                         sigID = info.SignalID;
                         SignalSettingsFromUC s = new SignalSettingsFromUC(
-                            sigID, this.ID, i, SignalType.Auxtrace, auxInfo.TraceName, auxInfo.YAxisTitle, 1.0);
+                            sigID, this.ID, i, SignalType.Aux, auxInfo.TraceName, auxInfo.YAxisTitle, 1.0);
                         ret.Add(s);
                     }
                 }

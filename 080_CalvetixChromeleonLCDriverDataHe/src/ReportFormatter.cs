@@ -36,7 +36,7 @@ namespace Calvetix.ChromeleonLCDriver.DataHelper
         {
             _reportTypeXML = report;
             _tableFomatterDictionary = tableFomatterDictionary;
-            _logger = new DriverLogger(this);
+            _logger = new DriverLogger(this, string.Empty);
             
         }
         /// <summary>
@@ -47,7 +47,7 @@ namespace Calvetix.ChromeleonLCDriver.DataHelper
         {
             if (string.IsNullOrEmpty(_reportTypeXML))
             {
-                _logger.LogMessage(EAuditLevel.Trace, "IsNullOrEmpty(_reportTypeXML) is true. Return empty.");
+                _logger.LogMessage(EAuditLevel.Debug, "IsNullOrEmpty(_reportTypeXML) is true. Return empty.");
                 _logger.LogMessage(EAuditLevel.Error, "ReportXML is not correct.");
 
                 return "";
@@ -65,7 +65,7 @@ namespace Calvetix.ChromeleonLCDriver.DataHelper
                 // document yields empty output and no exception.
                 if (!serializer.CanDeserialize(reader))
                 {
-                    _logger.LogMessage(EAuditLevel.Trace, "Failed to deserialize reportXML.");
+                    _logger.LogMessage(EAuditLevel.Debug, "Failed to deserialize reportXML.");
                     _logger.Trace(_reportTypeXML);
                     _logger.LogMessage(EAuditLevel.Error, "ReportXML is not correct.");
 
@@ -95,7 +95,7 @@ namespace Calvetix.ChromeleonLCDriver.DataHelper
             }
             catch(Exception e)
             {
-                _logger.LogMessage(EAuditLevel.Trace, "Exception occurred at Format() method", e);
+                _logger.LogMessage(EAuditLevel.Debug, "Exception occurred at Format() method", e);
                 _logger.LogMessage(EAuditLevel.Error, "ReportXML is not correct.",e);
                 
                 return "";

@@ -490,7 +490,7 @@ namespace Calvetix.LCDriver.DataHelper
     /// <summary>
     /// クロマトグラフ装置から返されたクロマトグラフデータに関する情報を取得するクラスです。
     /// </summary>
-    internal class ChromTraceInfoHelper : TraceInfoBaseHelper, IUCChromTraceInfo
+    internal class ChromTraceInfoHelper : TraceInfoBaseHelper, IUCChromTraceInfo, IUCTraceInfoEx
     {
         #region IUCChromTraceInfo メンバー
         /// <summary>
@@ -539,7 +539,7 @@ namespace Calvetix.LCDriver.DataHelper
     /// <summary>
     /// クロマトグラフ装置から返されたスペクトラムデータに関する情報を取得するクラスです。
     /// </summary>
-    internal class SpectrumTraceInfoHelper : TraceInfoBaseHelper, IUC3DUVSpectrumTraceInfo, IUCUVSpectrumTraceInfo
+    internal class SpectrumTraceInfoHelper : TraceInfoBaseHelper, IUC3DUVSpectrumTraceInfo, IUCUVSpectrumTraceInfo, IUCTraceInfoEx
     {
         #region IUCUVSpectrumTraceInfo メンバー
 
@@ -597,7 +597,7 @@ namespace Calvetix.LCDriver.DataHelper
     /// <summary>
     /// AUXデータに関する情報を取得するクラスです。
     /// </summary>
-    internal class AuxTraceInfoHelper : TraceInfoBaseHelper, IUCAuxTraceInfo
+    internal class AuxTraceInfoHelper : TraceInfoBaseHelper, IUCAuxTraceInfo, IUCTraceInfoEx
     {
         #region IUCAuxTraceInfo メンバー
 
@@ -630,7 +630,7 @@ namespace Calvetix.LCDriver.DataHelper
     /// <summary>
     /// モニターデータに関する情報を取得するクラスです。
     /// </summary>
-    internal class MonitorTraceInfoHelper : TraceInfoBaseHelper, IUCMonitorTraceInfo
+    internal class MonitorTraceInfoHelper : TraceInfoBaseHelper, IUCMonitorTraceInfo, IUCTraceInfoEx
     {
         #region IUCMonitorTraceInfo メンバー
         /// <summary>
@@ -662,7 +662,7 @@ namespace Calvetix.LCDriver.DataHelper
     /// <summary>
     /// スペクトラムモニターデータに関するデータのための情報を提供するクラスです。
     /// </summary>
-    internal class SpectrumMonitorTraceInfoHelper : TraceInfoBaseHelper, IUCUVSpectrumMonitorTraceInfo
+    internal class SpectrumMonitorTraceInfoHelper : TraceInfoBaseHelper, IUCUVSpectrumMonitorTraceInfo, IUCTraceInfoEx
     {
         #region IUCUVSpectrumMonitorTraceInfo メンバー
 

@@ -522,4 +522,19 @@ public class LCDriverDataHelperTests
         Assert.Contains("schemaVersion=\"1.0.0.0\"", xml);
         Assert.Contains("<Value>1.00</Value>", xml);
     }
+
+    [Fact]
+    public void TraceInfosCarryTheSignalIdentifiersTheHostReadsAndTheirCopiesKeepThem()
+    {
+        var chrom = Calvetix.LCDriver.DataHelper.DataFactory.CreateChromTraceInfo();
+        var ex = (Calvetix.UniversalControl.DataInterfaces.IUCTraceInfoEx)chrom;
+        ex.SignalID = "UV1";
+        ex.SignalIndex = 2;
+        var copy = (Calvetix.UniversalControl.DataInterfaces.IUCTraceInfoEx)Calvetix.LCDriver.DataHelper.DataFactory.CreateChromTraceInfo(chrom);
+        Assert.Equal("UV1", copy.SignalID);
+        Assert.Equal(2, copy.SignalIndex);
+        Assert.IsAssignableFrom<Calvetix.UniversalControl.DataInterfaces.IUCTraceInfoEx>(Calvetix.LCDriver.DataHelper.DataFactory.CreateAuxTraceInfo());
+        Assert.IsAssignableFrom<Calvetix.UniversalControl.DataInterfaces.IUCTraceInfoEx>(Calvetix.LCDriver.DataHelper.DataFactory.CreateMonitorTraceInfo());
+        Assert.IsAssignableFrom<Calvetix.UniversalControl.DataInterfaces.IUCTraceInfoEx>(Calvetix.LCDriver.DataHelper.DataFactory.CreateSpectrumTraceInfo());
+    }
 }

@@ -6,30 +6,30 @@ namespace Calvetix.ChromeleonLCDriver.DataHelper.UCImplementation
     public class LogErrorCodeConverter
     {
         /// <summary>
-        /// Failure is the only code that maps to Fatal, and Information and Trace both map to
-        /// Audit.
+        /// The two sequence aborts are the only codes that map to Abort, and information
+        /// messages and data audit trail entries both map to Message.
         /// </summary>
         public static EAuditLevel ConvertToEAuditLevel(ELogErrorCodes nErrorCode)
         {
             switch (nErrorCode)
             {
-                case ELogErrorCodes.AutoChangeMethod:
-                    return EAuditLevel.Information;
-                case ELogErrorCodes.ChangeIPParam:
+                case ELogErrorCodes.eLogAndAbortCurrentRunOnly:
+                    return EAuditLevel.Error;
+                case ELogErrorCodes.eLogAndUserStoppedCurrentRun:
                     return EAuditLevel.Warning;
-                case ELogErrorCodes.ChangeMethod:
-                    return EAuditLevel.Information;
-                case ELogErrorCodes.Failure:
-                    return EAuditLevel.Fatal;
-                case ELogErrorCodes.Information:
-                    return EAuditLevel.Audit;
-                case ELogErrorCodes.Trace:
-                    return EAuditLevel.Audit;
-                case ELogErrorCodes.Warning:
+                case ELogErrorCodes.eLogAndAbortSequenceAfterRunCompletes:
+                    return EAuditLevel.Abort;
+                case ELogErrorCodes.eLogAndAbortSequence:
+                    return EAuditLevel.Abort;
+                case ELogErrorCodes.eLogInformationMessage:
+                    return EAuditLevel.Message;
+                case ELogErrorCodes.eLogDataAuditTrailEntry:
+                    return EAuditLevel.Message;
+                case ELogErrorCodes.eLogWarningMessage:
                     return EAuditLevel.Warning;
-                // Codes not listed, including later ones, are logged as Information.
+                // Codes not listed (eUnknown) are logged as Message.
                 default:
-                    return EAuditLevel.Information;
+                    return EAuditLevel.Message;
             }
         }
     }            
