@@ -67,7 +67,7 @@ namespace Calvetix.GCDriver.HS10DirectControl {
         
         /// <summary>
         ///   Function name:{0}
-        ///[Message]{1}
+        ///[Message]An error occurred while performing the command.
         /// 一致するローカライズされた文字列を検索します。
         /// </summary>
         internal static string ErrorMessageFormat {

@@ -1,5 +1,4 @@
 using Calvetix.GCGenericData;
-using Calvetix.GCGenericData.KeyValue;
 using Calvetix.GCKeyValueMetaData;
 using Calvetix.GCUCDriverDomain;
 using Calvetix.GCUCKeyValue;

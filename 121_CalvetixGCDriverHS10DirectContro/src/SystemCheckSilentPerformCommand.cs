@@ -70,8 +70,8 @@ namespace Calvetix.GCDriver.HS10DirectControl
 
         }
         /// <summary>
-        /// Reads the consumables default from resources; when absent, returns the argument data
-        /// cast to this interface, which may be null and never is this command.
+        /// Reads the consumables default from resources; when absent, returns a silent command with
+        /// a copy of the current argument.
         /// </summary>
         public ICommandUseResourceArg CreateChangedByResources(IUCResources resources)
         {
@@ -80,8 +80,8 @@ namespace Calvetix.GCDriver.HS10DirectControl
 
             if (defaultBool == null)
             {
-                var arg = ArgumentData.CreateChanged(ArgumentData.GetValue());
-                return arg as ICommandUseResourceArg;
+                var arg = ArgumentData.CreateChanged(ArgumentData.CheckConsumables.GetBoolValue());
+                return new SystemCheckSilentPerformCommand(arg, SystemCheckCtrl);
             }
 
             var newArg = ArgumentData.CreateChanged(defaultBool.GetValue());
@@ -90,7 +90,7 @@ namespace Calvetix.GCDriver.HS10DirectControl
         }
 
         /// <summary>
-        /// Null unless the resource lookup is Accepted; the value is then converted against the
+        /// Null unless the resource lookup is OK; the value is then converted against the
         /// given default.
         /// </summary>
         private IValueAbstruct GetValue(IUCResources resources, IValueAbstruct defaultValue)
@@ -100,7 +100,7 @@ namespace Calvetix.GCDriver.HS10DirectControl
             IUCKeyValue propData;
             IUCResourceResult result = resources.GetResourceProperty(defaultValue.GetID(), out propData);
 
-            if (result.ResourceResult != EResourceResult.Accepted)
+            if (result.ResourceResult != EResourceResult.OK)
             {
                 return null;
             }
