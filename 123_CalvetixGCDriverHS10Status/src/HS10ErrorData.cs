@@ -1,6 +1,5 @@
 using System;
 
-using Calvetix.DriverCommon;
 using Calvetix.GCDriver.HS10CtrlNET;
 using Calvetix.GCDriver.HS10Definitions;
 
@@ -76,12 +75,12 @@ namespace Calvetix.GCDriver.HS10Status{
 			UInt16 uint16 = Convert.ToUInt16(intID);
 			var message = res.Get(uint16);
 
-			// Any level other than Warning is reported as an error, in both the caption and the
+			// Any level other than Level4 (the instrument's warning level) is reported as an error, in both the caption and the
 			// error type.
-			string type = Level.GetEnumValue() == ErrorLevel.Warning ? StatusResource.HS10Warning : StatusResource.HS10Error;
-			ExtErrorData.ExtErrorType errorType = Level.GetEnumValue() == ErrorLevel.Warning ? ExtErrorData.ExtErrorType.Warning : ExtErrorData.ExtErrorType.Error;
+			string type = Level.GetEnumValue() == ErrorLevel.Level4 ? StatusResource.HS10Warning : StatusResource.HS10Error;
+			ExtErrorData.ExtErrorType errorType = Level.GetEnumValue() == ErrorLevel.Level4 ? ExtErrorData.ExtErrorType.Warning : ExtErrorData.ExtErrorType.Error;
 
-			return new ExtErrorData(SupportedDevices.EDllID.HS10Ctrl, this.ErrorGUID.GetStringValue(), errorType, type, true, intID, message, CreateErrorMessageID());
+			return new ExtErrorData(SupportedDevices.EDllID.HS10, this.ErrorGUID.GetStringValue(), errorType, type, true, intID, message, CreateErrorMessageID());
 		}
 	}
 }

@@ -140,7 +140,7 @@ namespace Calvetix.GCDriver.HS10Status
               true //未接続状態を表示するか
               );
             //オーブン温度
-            var dUnit = unit.Get(UnitStrings.Eid.Decimal);
+            var dUnit = unit.Get(UnitStrings.Eid.Unit_Celsius);
             // The monitor starts at 0 while the setting starts at 25, so the two differ until the
             // first update.
             OvenTempMonitor = new DoubleData(
@@ -243,7 +243,7 @@ namespace Calvetix.GCDriver.HS10Status
                 "PressureProfileMonitor",
                 StatusResource.PressureProfileMonitor,
                 0,
-                unit.Get(UnitStrings.Eid.MPa),
+                unit.Get(UnitStrings.Eid.Unit_KPa),
                 0,
                 double.MaxValue,
                 0.1,
@@ -406,7 +406,7 @@ namespace Calvetix.GCDriver.HS10Status
             //圧力プロファイル
             //装置の圧力値は0.1単位のため10で割る
             var doublevalue = System.Convert.ToDouble(hs10Status.Pressure) / 10.0;
-            // The raw pressure is divided by 10 to get MPa, so a raw 15 becomes 1.5 MPa.
+            // The raw pressure is divided by 10 to get kPa, so a raw 15 becomes 1.5 kPa.
             PressureProfie.UpdateByDoubleValue(doublevalue);
             //HS10消耗品
 
@@ -481,11 +481,11 @@ namespace Calvetix.GCDriver.HS10Status
             // Any status outside the five listed here, including NotConnected, is treated as not
             // operable.
             var status = HS10StatusSummary.GetEnumValue<SystemStatusID>();
-            return (status == SystemStatusID.Standby || //スタンバイ
-              status == SystemStatusID.NoAction ||  //休止中
-              status == SystemStatusID.WaitReady ||  //Ready待ち
+            return (status == SystemStatusID.NotReady || //スタンバイ
+              status == SystemStatusID.HeaterOff ||  //休止中
+              status == SystemStatusID.WaitTempReady ||  //Ready待ち
               status == SystemStatusID.Ready ||  //Ready
-              status ==  SystemStatusID.Stopping  //機器処理停止中
+              status ==  SystemStatusID.Aborting  //機器処理停止中
               );
 
         }

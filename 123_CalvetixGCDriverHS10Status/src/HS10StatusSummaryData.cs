@@ -6,15 +6,15 @@ namespace Calvetix.GCDriver.HS10Status
 {
     /// <summary>
     /// A status summary for the host, built either from raw values or from status XML. Until
-    /// parsing succeeds the status defaults to Others, which shows as an error.
+    /// parsing succeeds the status defaults to Error, which shows as an error.
     /// </summary>
     public class HS10StatusSummaryData: IExtensionStatusSummary
     {
         #region statusメンバ
         /// <summary>
-        /// Others is the value the status keeps when the XML lacks a summary.
+        /// Error is the value the status keeps when the XML lacks a summary.
         /// </summary>
-        private Calvetix.GCDriver.HS10Definitions.SystemStatusID _statusID = Calvetix.GCDriver.HS10Definitions.SystemStatusID.Others;
+        private Calvetix.GCDriver.HS10Definitions.SystemStatusID _statusID = Calvetix.GCDriver.HS10Definitions.SystemStatusID.Error;
         private bool _isAborting;
         #endregion
 
@@ -35,7 +35,7 @@ namespace Calvetix.GCDriver.HS10Status
         {
             var xml = XElement.Parse(statusXML);
             var target = xml.Element(HS10StatusData.SUMMARY_ID);
-            // An empty summary leaves the status at Others and never reads the abort flag.
+            // An empty summary leaves the status at Error and never reads the abort flag.
             if (target == null || string.IsNullOrEmpty(target.Value))
             {
                 return;
@@ -82,69 +82,66 @@ namespace Calvetix.GCDriver.HS10Status
         }
 
         /// <summary>
-        /// The checks run in this order: offline, error, warning, caution, then OK. Any status not
-        /// listed here counts as OK.
+        /// The checks run in this order: offline, error, not ready, caution (shown as not ready),
+        /// then ready. Any status not listed here counts as ready.
         /// </summary>
         public EExtStatusTypeDisplay GetStatusDisplayType()
         {
             if (_statusID == Calvetix.GCDriver.HS10Definitions.SystemStatusID.NotConnected)
             {
-                return EExtStatusTypeDisplay.OFFLINE;
+                return EExtStatusTypeDisplay.NoStatus;
             }
-            if (_statusID == Calvetix.GCDriver.HS10Definitions.SystemStatusID.Others)
+            if (_statusID == Calvetix.GCDriver.HS10Definitions.SystemStatusID.Error)
             {
-                return EExtStatusTypeDisplay.ERROR;
+                return EExtStatusTypeDisplay.Error;
             }
-            if (_statusID == Calvetix.GCDriver.HS10Definitions.SystemStatusID.Standby)
+            if (_statusID == Calvetix.GCDriver.HS10Definitions.SystemStatusID.NotReady)
             {
-                return EExtStatusTypeDisplay.WARNING;
+                return EExtStatusTypeDisplay.NotReady;
             }
-            // Reagent, security module and heater-time states show as a caution.
-            if (_statusID == Calvetix.GCDriver.HS10Definitions.SystemStatusID.ReagentBottleEmpty
-                || _statusID == Calvetix.GCDriver.HS10Definitions.SystemStatusID.SecurityModuleError
-                || _statusID == Calvetix.GCDriver.HS10Definitions.SystemStatusID.HeaterOnTimeSystemError
-                || _statusID == Calvetix.GCDriver.HS10Definitions.SystemStatusID.ReagentBottleM150Show
-                || _statusID == Calvetix.GCDriver.HS10Definitions.SystemStatusID.SecurityModule
-                || _statusID == Calvetix.GCDriver.HS10Definitions.SystemStatusID.HeaterOnTimeWarning
-                || _statusID == Calvetix.GCDriver.HS10Definitions.SystemStatusID.ReagentBottleLow)
+            // Initializing, heater-off, heating and system check (security module) states show as a caution.
+            if (_statusID == Calvetix.GCDriver.HS10Definitions.SystemStatusID.Initializing
+                || _statusID == Calvetix.GCDriver.HS10Definitions.SystemStatusID.SystemCheck
+                || _statusID == Calvetix.GCDriver.HS10Definitions.SystemStatusID.HeaterOff
+                || _statusID == Calvetix.GCDriver.HS10Definitions.SystemStatusID.WaitTempReady)
             {
-                return EExtStatusTypeDisplay.CAUTION;
+                return EExtStatusTypeDisplay.NotReady;
             }
-            return EExtStatusTypeDisplay.OK;
+            return EExtStatusTypeDisplay.Ready;
         }
 
         /// <summary>
         /// The abort flag only applies after the offline, error and warning checks, so a
-        /// NotConnected, Others or Standby status still wins while aborting.
+        /// NotConnected, Error or NotReady status still wins while aborting.
         /// </summary>
         public EExtStatusType GetStatusType()
         {
             if(_statusID == Calvetix.GCDriver.HS10Definitions.SystemStatusID.NotConnected)
             {
-                return EExtStatusType.OFFLINE;
+                return EExtStatusType.NoStatusOrNotConnected;
             }
-            if (_statusID == Calvetix.GCDriver.HS10Definitions.SystemStatusID.Others)
+            if (_statusID == Calvetix.GCDriver.HS10Definitions.SystemStatusID.Error)
             {
-                return EExtStatusType.ERROR;
+                return EExtStatusType.Error;
             }
-            if (_statusID == Calvetix.GCDriver.HS10Definitions.SystemStatusID.Standby)
+            if (_statusID == Calvetix.GCDriver.HS10Definitions.SystemStatusID.NotReady)
             {
-                return EExtStatusType.WARNING;
+                return EExtStatusType.NotReadyOrProcessing;
             }
-            // This differs from IsOperatable: Pump counts here, while Standby was already caught
-            // as a warning and Stopping is included in both.
+            // This differs from IsOperatable: Maintenance counts here, while NotReady was already caught
+            // as a warning and Aborting is included in both.
             if (_statusID == Calvetix.GCDriver.HS10Definitions.SystemStatusID.Ready
-                || _statusID == Calvetix.GCDriver.HS10Definitions.SystemStatusID.NoAction
-                || _statusID == Calvetix.GCDriver.HS10Definitions.SystemStatusID.WaitReady
-                || _statusID == Calvetix.GCDriver.HS10Definitions.SystemStatusID.Pump
-                || _statusID == Calvetix.GCDriver.HS10Definitions.SystemStatusID.Stopping
+                || _statusID == Calvetix.GCDriver.HS10Definitions.SystemStatusID.HeaterOff
+                || _statusID == Calvetix.GCDriver.HS10Definitions.SystemStatusID.WaitTempReady
+                || _statusID == Calvetix.GCDriver.HS10Definitions.SystemStatusID.Maintenance
+                || _statusID == Calvetix.GCDriver.HS10Definitions.SystemStatusID.Aborting
                 || _isAborting
                 )
             {
-                return EExtStatusType.OPERATION;
+                return EExtStatusType.Ready;
             }
-            // Any status not listed here counts as extended.
-            return EExtStatusType.EXTENDED;
+            // Any status not listed here counts as running.
+            return EExtStatusType.RunningCorrectly;
         }
     }
 }

@@ -67,9 +67,9 @@ namespace Calvetix.GCDriver.HS10Status
             UnitStrings units = new UnitStrings();
 
             this.State = new EnumData("SystemCheck_State", StatusResource.SystemCheck_State, typeof(HS10SystemCheckStatus.ExecStates), enumResourceProvider, true, true);
-            this.TotalTimeInSec = new IntData("SystemCheck_TotalTimeSec", StatusResource.SystemCheck_TotalTime, SystemCheckTotalTime, units.Get(UnitStrings.Eid.sec), 0, int.MaxValue, 1, true, true);
-            this.RemainTimeInSec = new IntData("SystemCheck_RemainTimeInSec", StatusResource.SystemCheck_RemainTimeInSec, SystemCheckTotalTime, units.Get(UnitStrings.Eid.sec), 0, int.MaxValue, 1, true, true);
-            this.ProgressPercent = new IntData("SystemCheck_ProgressPercent", StatusResource.SystemCheck_ProgressPercent, 0, units.Get(UnitStrings.Eid.percent), 0, 100, 1, true, true);
+            this.TotalTimeInSec = new IntData("SystemCheck_TotalTimeSec", StatusResource.SystemCheck_TotalTime, SystemCheckTotalTime, units.Get(UnitStrings.Eid.Unit_s), 0, int.MaxValue, 1, true, true);
+            this.RemainTimeInSec = new IntData("SystemCheck_RemainTimeInSec", StatusResource.SystemCheck_RemainTimeInSec, SystemCheckTotalTime, units.Get(UnitStrings.Eid.Unit_s), 0, int.MaxValue, 1, true, true);
+            this.ProgressPercent = new IntData("SystemCheck_ProgressPercent", StatusResource.SystemCheck_ProgressPercent, 0, units.Get(UnitStrings.Eid.Unit_Percent), 0, 100, 1, true, true);
             this.Finished = new BoolData("SystemCheck_Finished", StatusResource.SystemCheck_Finished, false, true, true);
         }
 
@@ -123,23 +123,22 @@ namespace Calvetix.GCDriver.HS10Status
             double remainTime = (Convert.ToDouble(this.RemainTimeInSec.GetIntValue()) / _SEC_IN_MIN);
             double totalTime = (Convert.ToDouble(this.TotalTimeInSec.GetIntValue()) / _SEC_IN_MIN);
             IValue value = this.State.GetValue() as IValue;
-            // Idle shows an empty status text, so the state list always holds exactly one entry,
+            // NotExec shows an empty status text, so the state list always holds exactly one entry,
             // possibly with an empty value.
-            string state = (value != null && this.State.GetEnumValue<HS10SystemCheckStatus.ExecStates>() != HS10SystemCheckStatus.ExecStates.Idle)
+            string state = (value != null && this.State.GetEnumValue<HS10SystemCheckStatus.ExecStates>() != HS10SystemCheckStatus.ExecStates.NotExec)
                                ? this.State.GetDisplayValue(value)
                                : string.Empty;
             List<KeyValuePair<string, string>> stateList = !string.IsNullOrEmpty(state)
                                                                 ? new List<KeyValuePair<string, string>>() {new KeyValuePair<string, string>(StatusResource.HS10Status, state)}
                                                                 : new List<KeyValuePair<string, string>>() {new KeyValuePair<string, string>(StatusResource.HS10Status, string.Empty)};
             int progress = this.ProgressPercent.GetIntValue();
-            // A check that has started but reports no progress yet is shown as 1 % so the display
+            // A check that is executing but reports no progress yet is shown as 1 % so the display
             // visibly advances.
-            if ((progress <= 0) && (this.State.GetEnumValue<HS10SystemCheckStatus.ExecStates>() == HS10SystemCheckStatus.ExecStates.CheckStart)) {
+            if ((progress <= 0) && (this.State.GetEnumValue<HS10SystemCheckStatus.ExecStates>() == HS10SystemCheckStatus.ExecStates.Executing)) {
                 progress = 1;
             }
-            var isInRun = this.State.GetEnumValue<HS10SystemCheckStatus.ExecStates>() == HS10SystemCheckStatus.ExecStates.Run ||
-                          this.State.GetEnumValue<HS10SystemCheckStatus.ExecStates>() == HS10SystemCheckStatus.ExecStates.CheckStart;
-            var isErrorStop = this.State.GetEnumValue<HS10SystemCheckStatus.ExecStates>() == HS10SystemCheckStatus.ExecStates.ErrStop;
+            var isInRun = this.State.GetEnumValue<HS10SystemCheckStatus.ExecStates>() == HS10SystemCheckStatus.ExecStates.Executing;
+            var isErrorStop = this.State.GetEnumValue<HS10SystemCheckStatus.ExecStates>() == HS10SystemCheckStatus.ExecStates.Aborted;
             var isFinished = this.Finished.GetBoolValue();
 
             return new ExtSysCheckStatus(totalTime, remainTime, progress, stateList, isInRun, isErrorStop, isFinished);
@@ -161,13 +160,13 @@ namespace Calvetix.GCDriver.HS10Status
                     : (int)systemCheckStatus.TotalTime;
             this.TotalTimeInSec.UpdateByIntValue(time);
 
-            // Finished is true only on the update where the state first reaches Complete, UserStop
-            // or ErrStop while the previous frame was not ready, so it signals the transition
+            // Finished is true only on the update where the state first reaches Finished, Stopped
+            // or Aborted while the previous frame was not ready, so it signals the transition
             // rather than a lasting state.
             var isfinish = !isSystemCheckReady &&
-                ((systemCheckStatus.State == HS10SystemCheckStatus.ExecStates.Complete) ||
-                 (systemCheckStatus.State == HS10SystemCheckStatus.ExecStates.UserStop) ||
-                 (systemCheckStatus.State == HS10SystemCheckStatus.ExecStates.ErrStop));
+                ((systemCheckStatus.State == HS10SystemCheckStatus.ExecStates.Finished) ||
+                 (systemCheckStatus.State == HS10SystemCheckStatus.ExecStates.Stopped) ||
+                 (systemCheckStatus.State == HS10SystemCheckStatus.ExecStates.Aborted));
 
             this.Finished.UpdateByBoolValue(isfinish);
         }
@@ -177,14 +176,14 @@ namespace Calvetix.GCDriver.HS10Status
         public bool IsInRun() {
             var state = this.State.GetEnumValue<HS10SystemCheckStatus.ExecStates>();
             int progress = this.ProgressPercent.GetIntValue();
-            // CheckStart with no progress counts as running, matching the 1 % shown by
+            // Executing with no progress counts as running, matching the 1 % shown by
             // CreateViewModel.
-            if ((progress <= 0) && (state == HS10SystemCheckStatus.ExecStates.CheckStart)) {
+            if ((progress <= 0) && (state == HS10SystemCheckStatus.ExecStates.Executing)) {
                 return true;
             }
-            // Progress of exactly 100 counts as not running even in Run or CheckStart.
+            // Progress of exactly 100 counts as not running even while Executing.
             if ((0 < progress) && (progress < _PROGRESS_MAX)
-                && (state == HS10SystemCheckStatus.ExecStates.CheckStart || state == HS10SystemCheckStatus.ExecStates.Run)) {
+                && (state == HS10SystemCheckStatus.ExecStates.Executing)) {
                 return true;
             }
             return false;

@@ -122,7 +122,7 @@ namespace Calvetix.GCDriver.HS10Status
             OvenEquilTime = new DoubleData(GetID() + "_OvenEquilTime",
                                                     StatusResource.VialStatus_OvenEquilTime,
                                                     0,
-                                                    unitStrings.Get(UnitStrings.Eid.Time),
+                                                    unitStrings.Get(UnitStrings.Eid.Unit_min),
                                                     double.MinValue,    //Min
                                                     double.MaxValue,    //Max
                                                     0.1,                //Step

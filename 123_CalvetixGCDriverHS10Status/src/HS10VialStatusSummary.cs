@@ -32,15 +32,15 @@ namespace Calvetix.GCDriver.HS10Status
         /// <param name="actionPhase">バイアル状態エンティティ状態</param>
         /// <param name="equilibTimeInMin">平衡時間</param>
         public HS10VialStatusSummary(string summaryID, string displayName, bool isEnabled, ModeID actionPhase, double equilibTimeInMin) {
-            // Injecting is set only for Injection and InjectionReturn; equilibrium covers those
-            // and the earlier pressure, vent and equilibrium phases.
+            // Injecting is set only for Inject and InjectEquilib; equilibrium covers those and the
+            // earlier equilibration, agitation, pressurizing and loading phases.
             this._summaryID = summaryID;
             this._isEnabled = isEnabled;
             this._displayName = displayName;
             this._statusSummary = actionPhase;
             switch (actionPhase) {
-                case ModeID.Injection:
-                case ModeID.InjectionReturn:
+                case ModeID.Inject:
+                case ModeID.InjectEquilib:
                     this._isInjecting = true;
                     break;
                 default:
@@ -49,17 +49,17 @@ namespace Calvetix.GCDriver.HS10Status
             }
             this._equilibTimeInMin = equilibTimeInMin;
             switch (actionPhase) {
-                case ModeID.EquilibiriumRemain:
-                case ModeID.EquilibiriumRemainReturn:
-                case ModeID.EquilibiriumStart:
-                case ModeID.EquilibiriumStartReturn:
-                case ModeID.Pressure:
-                case ModeID.PressureReturn:
-                case ModeID.PressureSlopeEnd:
-                case ModeID.PressureSlopeEndReturn:
-                case ModeID.Venting:
-                case ModeID.Injection:
-                case ModeID.InjectionReturn:
+                case ModeID.Equilib:
+                case ModeID.Mixing:
+                case ModeID.MixingEquilib:
+                case ModeID.Pressurize:
+                case ModeID.WaitFinishPressurize:
+                case ModeID.PressurizeEquilib:
+                case ModeID.Sampling:
+                case ModeID.WaitFinishSampling:
+                case ModeID.SamplingEquilib:
+                case ModeID.Inject:
+                case ModeID.InjectEquilib:
                     this._isInEquilib = true;
                     break;
                 default:

@@ -1,4 +1,3 @@
-using Calvetix.DriverCommon;
 using Calvetix.GCDriver.HS10CtrlNET;
 using Calvetix.GCDriver.HS10Definitions;
 
