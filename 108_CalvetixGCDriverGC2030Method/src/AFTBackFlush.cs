@@ -60,15 +60,15 @@ namespace Calvetix.GCDriver.GC2030Method
         /// </summary>
         string GetColumOutPressureDisplayName(AFTType aftType)
         {
-            if (aftType == AFTType.APC)
+            if (aftType == AFTType.BackFlash)
             {
                 return MethodResource.AFTAPCBFPressure;
             }
-            else if (aftType == AFTType.SPLIT)
+            else if (aftType == AFTType.Divider)
             {
                 return MethodResource.AFTSplittingBFPressure;
             }
-            else if (aftType == AFTType.COLUMNS || aftType == AFTType.SWITCHING)
+            else if (aftType == AFTType.HeartCut || aftType == AFTType.Switch)
             {
                 return MethodResource.AFTSwitchingBFPressure;
             }
@@ -82,7 +82,7 @@ namespace Calvetix.GCDriver.GC2030Method
             var gcPressMetaData = new GCPressureMetaData(_gcUnit);
 
             // Backflush is enabled by default only for APC hardware.
-            var aftEnableBF = _aftType == AFTType.APC;
+            var aftEnableBF = _aftType == AFTType.BackFlash;
             this.EnableBF = new BoolData(
                 entryCreator.Create((Expression<Func<BoolData>>)(() => EnableBF)),
                 MethodResource.AFTEnableBF,
@@ -98,7 +98,7 @@ namespace Calvetix.GCDriver.GC2030Method
                 entryCreator.Create((Expression<Func<OnOffDoubleData>>)(() => StartTimeBF)),
                 MethodResource.BackFlushTime,
                 0,
-                unitString.Get(UnitStrings.Eid.min),
+                unitString.Get(UnitStrings.Eid.Unit_min),
                 0,
                 9999.99,
                 0.01,
@@ -113,7 +113,7 @@ namespace Calvetix.GCDriver.GC2030Method
                 entryCreator.Create((Expression<Func<PressureDoubleDataInput>>)(() => APCPressBF)),
                 GetColumOutPressureDisplayName(_aftType),
                 150,
-                unitString.Get(UnitStrings.Eid.kPa),
+                unitString.Get(UnitStrings.Eid.Unit_KPa),
                 0,
                 cTubeMax,
                 0.1,
@@ -125,7 +125,7 @@ namespace Calvetix.GCDriver.GC2030Method
                 entryCreator.Create((Expression<Func<PressureDoubleDataInput>>)(() => InjPressBF)),
                 MethodResource.AFTInjBFPressure,
                 20,
-                unitString.Get(UnitStrings.Eid.kPa),
+                unitString.Get(UnitStrings.Eid.Unit_KPa),
                 0,
                 cTubeMax,
                 0.1,
@@ -138,7 +138,7 @@ namespace Calvetix.GCDriver.GC2030Method
                 entryCreator.Create((Expression<Func<OnOffDoubleDataInput>>)(() => ColumnFlowBF)),
                 MethodResource.ColumnFlowBF,
                 0,
-                unitString.Get(UnitStrings.Eid.ml_min),
+                unitString.Get(UnitStrings.Eid.Unit_mL_min),
                 -9999.99,
                 9999.99,
                 0.01,
@@ -151,7 +151,7 @@ namespace Calvetix.GCDriver.GC2030Method
                entryCreator.Create((Expression<Func<OnOffDoubleDataInput>>)(() => LVelocityBF)),
                MethodResource.LVelocityBF,
                0,
-               unitString.Get(UnitStrings.Eid.cm_s),
+               unitString.Get(UnitStrings.Eid.Unit_cm_s),
                -9999.9,
                9999.9,
                0.1,
@@ -162,12 +162,12 @@ namespace Calvetix.GCDriver.GC2030Method
 
             // Restrictor flow is available only for APC hardware, whatever the availability of
             // this struct.
-            var restrictorFlowBF_enable = _aftType == AFTType.APC;
+            var restrictorFlowBF_enable = _aftType == AFTType.BackFlash;
             this.RestrictorFlowBF = new OnOffDoubleDataInput(
                entryCreator.Create((Expression<Func<OnOffDoubleDataInput>>)(() => RestrictorFlowBF)),
                MethodResource.RestrictorFlowBF,
                0,
-               unitString.Get(UnitStrings.Eid.ml_min),
+               unitString.Get(UnitStrings.Eid.Unit_mL_min),
                -9999.9,
                9999.9,
                0.1,
@@ -179,7 +179,7 @@ namespace Calvetix.GCDriver.GC2030Method
                entryCreator.Create((Expression<Func<OnOffDoubleDataInput>>)(() => DeadTimeBF)),
                MethodResource.BackFlushDeadTime,
                0,
-               unitString.Get(UnitStrings.Eid.min),
+               unitString.Get(UnitStrings.Eid.Unit_min),
                -9999.99,
                9999.99,
                0.01,

@@ -144,8 +144,8 @@ namespace Calvetix.GCDriver.GC2030Method
             // Pressure
             //-----------------------------------------------
             var lineNo = (this._aftConfig != null) ? this._aftConfig.LineNo.GetEnumValue() : ELineNo.Line1;
-            var unitType = (this._aftConfig != null) ? this._aftConfig.UnitType.GetEnumValue() : AFTType.ColumnOutPressureSensing;
-            var port = (this._aftConfig != null) ? this._aftConfig.APCPort.GetEnumValue() : FlowPort_General.NotAssigned;
+            var unitType = (this._aftConfig != null) ? this._aftConfig.UnitType.GetEnumValue() : AFTType.BackFlash;
+            var port = (this._aftConfig != null) ? this._aftConfig.APCPort.GetEnumValue() : FlowPort_General.None;
             // These values apply only when _aftConfig is present; with no config the unit falls
             // back to Line1, column-out pressure sensing, no APC port and two restrictors.
             var restrictors = (this._aftConfig != null) ? this._aftConfig.Restrictors.NumberOfRestrictors.GetEnumValue() : ENumOfRestrictor.Two;
@@ -154,25 +154,25 @@ namespace Calvetix.GCDriver.GC2030Method
             var maxkPa = this._gcUnit.MaxkPa.GetDoubleValue();
             // Restrictor-type units start the column-out pressure at 120 kPa; every other type
             // starts at 40 kPa.
-            var defaultValue = (unitType == AFTType.SwitchingRestrictor || unitType == AFTType.PressureDividerRestrictor) ? 120.0 : 40.0;
+            var defaultValue = (unitType == AFTType.Switch || unitType == AFTType.Divider) ? 120.0 : 40.0;
             
             this.APCPressure = new PressureDoubleDataInput(creator.Create(() => this.APCPressure),
                 columnOutPressureDisplayName,
-                defaultValue,   uStr.Get(UnitStrings.Eid.kPa), 0, maxkPa, 0.1, 
-                (this.IsAvailable() && (port != FlowPort_General.NotAssigned)), 
+                defaultValue,   uStr.Get(UnitStrings.Eid.Unit_KPa), 0, maxkPa, 0.1, 
+                (this.IsAvailable() && (port != FlowPort_General.None)), 
                 false, new GCPressureMetaData(this._gcUnit));
 
           
             this.BackFlush = new AFTBackFlush(creator.Create(() => this.BackFlush),
-                MethodResource.BackFlush, this.IsAvailable() && (port != FlowPort_General.NotAssigned), unitType, this._gcUnit);
+                MethodResource.BackFlush, this.IsAvailable() && (port != FlowPort_General.None), unitType, this._gcUnit);
 
             //SubProgramの設定（Switchingで使うProgramのEntryCount）
             bool isSwitchingPGMEnable
-                = this.IsAvailable() && ((unitType == AFTType.SwitchingRestrictor) || (unitType == AFTType.PressureDividerRestrictor));
+                = this.IsAvailable() && ((unitType == AFTType.Switch) || (unitType == AFTType.Divider));
 
             var switchingPGMElement
                 = new DoubleData(creator.Create(() => this.SwitchingPGM) + ".Element",
-                        MethodResource.AFTSwitchingProgramElement, 0.01, uStr.Get(UnitStrings.Eid.min), 0.01, 9999.99, 0.01, isSwitchingPGMEnable, false);
+                        MethodResource.AFTSwitchingProgramElement, 0.01, uStr.Get(UnitStrings.Eid.Unit_min), 0.01, 9999.99, 0.01, isSwitchingPGMEnable, false);
 
             this.SwitchingPGM
                 = new CollectionData<DoubleData>(creator.Create(() => this.SwitchingPGM),
@@ -181,7 +181,7 @@ namespace Calvetix.GCDriver.GC2030Method
             //-----------------------------------------------
             // Switching
             //-----------------------------------------------
-            var isSwitchingEnable = (this.IsAvailable() && (unitType == AFTType.SwitchingRestrictor));
+            var isSwitchingEnable = (this.IsAvailable() && (unitType == AFTType.Switch));
 
             this.Switching
                 = new AFTSwiching(creator.Create(() => this.Switching),
@@ -195,15 +195,15 @@ namespace Calvetix.GCDriver.GC2030Method
             //-----------------------------------------------
             // Restrictor
             //-----------------------------------------------
-            var restrictrorFlowDisplayName = (unitType == AFTType.RestrictorAsBuilt) ? MethodResource.RestrictorFlow : MethodResource.Restrictor1Flow;
+            var restrictrorFlowDisplayName = (unitType == AFTType.BackFlash) ? MethodResource.RestrictorFlow : MethodResource.Restrictor1Flow;
             this.R1Flow
                 = new DoubleDataInput(creator.Create(() => this.R1Flow),
-                    restrictrorFlowDisplayName, 0,                  uStr.Get(UnitStrings.Eid.mL_min), 0, Convert.ToDouble(float.MaxValue), 0.1, this.IsAvailable());
+                    restrictrorFlowDisplayName, 0,                  uStr.Get(UnitStrings.Eid.Unit_mL_min), 0, Convert.ToDouble(float.MaxValue), 0.1, this.IsAvailable(), false);
 
-            var isR2FlowEnable = this.IsAvailable() && (unitType == AFTType.SwitchingRestrictor || unitType == AFTType.PressureDividerRestrictor);
+            var isR2FlowEnable = this.IsAvailable() && (unitType == AFTType.Switch || unitType == AFTType.Divider);
             this.R2Flow
                 = new DoubleDataInput(creator.Create(() => this.R2Flow),
-                    MethodResource.Restrictor2Flow, 0, uStr.Get(UnitStrings.Eid.mL_min), 0, Convert.ToDouble(float.MaxValue), 0.1, isR2FlowEnable);
+                    MethodResource.Restrictor2Flow, 0, uStr.Get(UnitStrings.Eid.Unit_mL_min), 0, Convert.ToDouble(float.MaxValue), 0.1, isR2FlowEnable, false);
 
             // The earlier IsAvailable and isR2FlowEnable checks short-circuit before _aftConfig is
             // read, so R3 is reached only when a config exists; R3 is enabled only for a
@@ -212,21 +212,21 @@ namespace Calvetix.GCDriver.GC2030Method
 
             this.R3Flow
                 = new DoubleDataInput(creator.Create(() => this.R3Flow),
-                    MethodResource.Restrictor3Flow, 0, uStr.Get(UnitStrings.Eid.mL_min), 0, Convert.ToDouble(float.MaxValue), 0.1, restrictor3);
+                    MethodResource.Restrictor3Flow, 0, uStr.Get(UnitStrings.Eid.Unit_mL_min), 0, Convert.ToDouble(float.MaxValue), 0.1, restrictor3, false);
         }
 
         private string GetColumOutPressureDisplayName(AFTType aftType)
         {
-            if (aftType == AFTType.RestrictorAsBuilt)
+            if (aftType == AFTType.BackFlash)
             {
                 return MethodResource.AFTColumnOutAsAPC;
             }
-            else if (aftType == AFTType.PressureDividerRestrictor)
+            else if (aftType == AFTType.Divider)
             {
                 return MethodResource.AFTColumnOutAsDivider;
             }
             //Switchingの場合
-            else if ((aftType == AFTType.SwitchingRestrictor) || (aftType == AFTType.SwitchingNonRestrictor))
+            else if ((aftType == AFTType.Switch) || (aftType == AFTType.HeartCut))
             {
                 return MethodResource.AFTColumnOutAsSwitch;
             }
@@ -303,7 +303,7 @@ namespace Calvetix.GCDriver.GC2030Method
             if (this._aftConfig == null)
             {
                 //見つからなかったらNotUsedとする
-                return AFTType.NotUsed;
+                return AFTType.None;
             }
 
             return this._aftConfig.UnitType.GetEnumValue();

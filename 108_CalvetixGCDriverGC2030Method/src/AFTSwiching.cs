@@ -64,12 +64,12 @@ namespace Calvetix.GCDriver.GC2030Method
                 idCreator.Create<DoubleDataInput>(() => Rate),
                 MethodResource.AFTSWRecoveryRate,
                 0.0,
-                unitStrings.Get(UnitStrings.Eid.SWEndRate),
+                unitStrings.Get(UnitStrings.Eid.Unit_Percent),
                 0.0,
                 100.0,
                 0.1,
-                enabledChange: true,
-                visibled: true
+                available: true,
+                isReadonly: false
                 );
 
             // Whether flow and linear velocity can be changed follows this group's availability at
@@ -78,7 +78,7 @@ namespace Calvetix.GCDriver.GC2030Method
                 idCreator.Create<DoubleDataInput>(() => Flow),
                 MethodResource.SecondColumnFlow,
                 0.0,
-                unitStrings.Get(UnitStrings.Eid.AFTControlcolflow),
+                unitStrings.Get(UnitStrings.Eid.Unit_mL_min),
                 0.0,
                 0.01,
                 this.IsAvailable(),
@@ -88,7 +88,7 @@ namespace Calvetix.GCDriver.GC2030Method
                 idCreator.Create<DoubleDataInput>(() => LVelocity),
                 MethodResource.SecondColumnLVelocity,
                 0.0,
-                unitStrings.Get(UnitStrings.Eid.AFTLinearVelocity),
+                unitStrings.Get(UnitStrings.Eid.Unit_cm_s),
                 0.0,
                 0.1,
                 this.IsAvailable(),

@@ -3,7 +3,6 @@ using Calvetix.GCDriver.GC2030Definitions;
 using Calvetix.GCDriver.Unit;
 using Calvetix.GCGenericData;
 using Calvetix.GCInfrastructureServices;
-using Calvetix.GCInfrastructureServices.DataControl;
 using Calvetix.GCKeyValueMetaData;
 using Calvetix.TalleDex.GC2Def;
 using System;
@@ -81,33 +80,33 @@ namespace Calvetix.GCDriver.GC2030Method
             this.DwellTime = new DoubleData(this.GetID<DoubleData>((Expression<Func<DoubleData>>)(() => this.DwellTime)), MethodResource.DwellTime, 0.0, "s", 0.0, 99.9, 0.1, true, false);
             List<AOCTerminalAirGap> terminalAirGapList = new List<AOCTerminalAirGap>()
       {
-        AOCTerminalAirGap.AIR_GAP_AFTER,
-        AOCTerminalAirGap.AIR_GAP_NONE
+        AOCTerminalAirGap.Yes,
+        AOCTerminalAirGap.No
       };
-            this.AirGap = new EnumDataSimple<AOCTerminalAirGap>(this.GetID<EnumDataSimple<AOCTerminalAirGap>>((Expression<Func<EnumDataSimple<AOCTerminalAirGap>>>)(() => this.AirGap)), MethodResource.AirGap, AOCTerminalAirGap.AIR_GAP_NONE, (IEnumerable<AOCTerminalAirGap>)terminalAirGapList, (IEnumResourceProvider)enumResourceProvider, true, false);
+            this.AirGap = new EnumDataSimple<AOCTerminalAirGap>(this.GetID<EnumDataSimple<AOCTerminalAirGap>>((Expression<Func<EnumDataSimple<AOCTerminalAirGap>>>)(() => this.AirGap)), MethodResource.AirGap, AOCTerminalAirGap.No, (List<AOCTerminalAirGap>)terminalAirGapList, (IEnumResourceProvider)enumResourceProvider, true, false);
             List<AOCPlungerSpeed> aocPlungerSpeedList = new List<AOCPlungerSpeed>()
       {
-        AOCPlungerSpeed.AOC_PLUNGER_SPEED_HIGH,
-        AOCPlungerSpeed.AOC_PLUNGER_SPEED_MEDIUM,
-        AOCPlungerSpeed.AOC_PLUNGER_SPEED_LOW
+        AOCPlungerSpeed.High,
+        AOCPlungerSpeed.Medium,
+        AOCPlungerSpeed.Low
       };
-            this.PlungerWashingSpeed = new EnumDataSimple<AOCPlungerSpeed>(this.GetID<EnumDataSimple<AOCPlungerSpeed>>((Expression<Func<EnumDataSimple<AOCPlungerSpeed>>>)(() => this.PlungerWashingSpeed)), MethodResource.PlungerWashingSpeed, AOCPlungerSpeed.AOC_PLUNGER_SPEED_HIGH, (IEnumerable<AOCPlungerSpeed>)aocPlungerSpeedList, (IEnumResourceProvider)enumResourceProvider, true, false);
+            this.PlungerWashingSpeed = new EnumDataSimple<AOCPlungerSpeed>(this.GetID<EnumDataSimple<AOCPlungerSpeed>>((Expression<Func<EnumDataSimple<AOCPlungerSpeed>>>)(() => this.PlungerWashingSpeed)), MethodResource.PlungerWashingSpeed, AOCPlungerSpeed.High, (List<AOCPlungerSpeed>)aocPlungerSpeedList, (IEnumResourceProvider)enumResourceProvider, true, false);
             // Without a config, the 5 uL syringe is assumed for the washing-volume labels.
-            AOCSyringeSize size = this._aocModuleConfig != null ? this._aocModuleConfig.SyringeCapacity.GetEnumValue() : AOCSyringeSize.SYRINGE_SIZE_5uL;
+            AOCSyringeSize size = this._aocModuleConfig != null ? this._aocModuleConfig.SyringeCapacity.GetEnumValue() : AOCSyringeSize.uL5;
             // Only the labels depend on syringe size; the selectable values are always WASH_AFTER
             // and WASH_BEFORE.
             IEnumResourceProvider enumResourceProvider1 = (IEnumResourceProvider)new WashingVolumeResourceProvider(size);
             List<AOCWashingVolume> aocWashingVolumeList = new List<AOCWashingVolume>()
       {
-        AOCWashingVolume.WASH_AFTER,
-        AOCWashingVolume.WASH_BEFORE
+        AOCWashingVolume.Percent80,
+        AOCWashingVolume.Percent60
       };
-            this.WashingVolume = new EnumDataSimple<AOCWashingVolume>(this.GetID<EnumDataSimple<AOCWashingVolume>>((Expression<Func<EnumDataSimple<AOCWashingVolume>>>)(() => this.WashingVolume)), MethodResource.WashingVolume, AOCWashingVolume.WASH_BEFORE, (IEnumerable<AOCWashingVolume>)aocWashingVolumeList, enumResourceProvider1, true, false);
+            this.WashingVolume = new EnumDataSimple<AOCWashingVolume>(this.GetID<EnumDataSimple<AOCWashingVolume>>((Expression<Func<EnumDataSimple<AOCWashingVolume>>>)(() => this.WashingVolume)), MethodResource.WashingVolume, AOCWashingVolume.Percent60, (List<AOCWashingVolume>)aocWashingVolumeList, enumResourceProvider1, true, false);
             // The lower suction-position limit is -10 mm only for the 107 vial type and -2 mm
             // otherwise, including when there is no config. The upper limit stays at 20.
-            int maxValue = this._aocModuleConfig != null && this._aocModuleConfig.VialCapacity.GetEnumValue() == AOCVialType.AOC_VIAL_TYPE_107 ? -10 : -2;
-            this.SyringeSuctionPos = new IntData(this.GetID<IntData>((Expression<Func<IntData>>)(() => this.SyringeSuctionPos)), MethodResource.SyringeSuctionPos, 0, unitStrings.Get(UnitStrings.Eid.mm), maxValue, 20, 1, true, false);
-            this.SyringeInjectionPos = new IntData(this.GetID<IntData>((Expression<Func<IntData>>)(() => this.SyringeInjectionPos)), MethodResource.SyringeInjectionPos, 0, unitStrings.Get(UnitStrings.Eid.mm), 0, 22, 1, true, false);
+            int maxValue = this._aocModuleConfig != null && this._aocModuleConfig.VialCapacity.GetEnumValue() == AOCVialType.Vial4ml ? -10 : -2;
+            this.SyringeSuctionPos = new IntData(this.GetID<IntData>((Expression<Func<IntData>>)(() => this.SyringeSuctionPos)), MethodResource.SyringeSuctionPos, 0, unitStrings.Get(UnitStrings.Eid.Unit_mm), maxValue, 20, 1, true, false);
+            this.SyringeInjectionPos = new IntData(this.GetID<IntData>((Expression<Func<IntData>>)(() => this.SyringeInjectionPos)), MethodResource.SyringeInjectionPos, 0, unitStrings.Get(UnitStrings.Eid.Unit_mm), 0, 22, 1, true, false);
             // First flag: three-solvent-vial option. Second flag: solvent selection. At most one
             // is ever set; both stay off without a config and for unlisted models.
             bool isAvailable1 = false;
@@ -116,16 +115,16 @@ namespace Calvetix.GCDriver.GC2030Method
             {
                 switch (this._aocModuleConfig.AOCInfo.UnitType.GetEnumValue())
                 {
-                    case EAOCType.Model_AOC5050:
+                    case EAOCType.AOC20is:
                         isAvailable1 = true;
                         isAvailable2 = false;
                         break;
-                    case EAOCType.Model_AOC20i:
+                    case EAOCType.AOC20i:
                         isAvailable1 = false;
                         isAvailable2 = true;
                         break;
-                    case EAOCType.Model_A20:
-                    case EAOCType.Model_A20Plus:
+                    case EAOCType.AOC20dMaster:
+                    case EAOCType.AOC20dSlave:
                         // The A20 and A20Plus behave like an AOC20i when UseAOC20s is set, and
                         // like the AOC5050 otherwise.
                         if (this._aocModuleConfig.UseAOC20s.GetBoolValue())

@@ -68,8 +68,8 @@ namespace Calvetix.GCDriver.GC2030Method
             List<AOCInjectionMode> defaultInjMode = new List<AOCInjectionMode>()
             {
                 AOCInjectionMode.Normal,
-                AOCInjectionMode.LL,
-                AOCInjectionMode.Standard,
+                AOCInjectionMode.Slvt_Air_Smpl,
+                AOCInjectionMode.Slvt_Smpl_Air,
             };
 
             // Solvent wash modes C and D are offered only when the AOC-20s option is set, or when
@@ -77,20 +77,20 @@ namespace Calvetix.GCDriver.GC2030Method
             // chosen.
             if ((_aocModuleConfig == null) || (_aocModuleConfig.UseAOC20s.GetBoolValue() == true)) 
             {
-                defaultInjMode.Add(AOCInjectionMode.SolventWashC);
-                defaultInjMode.Add(AOCInjectionMode.SolventWashD);
+                defaultInjMode.Add(AOCInjectionMode.Slvt_Air_Std_Air_Smpl_Air);
+                defaultInjMode.Add(AOCInjectionMode.Slvt_Std_Smpl_Air);
             }
 
             // Entry ids follow "<aocID>_<PropertyName>", for example "AOC1_InjMode".
             this.InjMode = new EnumDataSimple<AOCInjectionMode>(string.Format("{0}_" + nameGetter.GetName(() => this.InjMode), _aocID),
                 MethodResource.AOCInjectionMode, AOCInjectionMode.Normal, defaultInjMode,
-                provider, true);
+                provider, true, false);
 
             var condition = new EnumOnOffCondition<AOCInjectionMode>(this.InjMode.GetID(),
                 (AOCInjectionMode mode) => { return mode != AOCInjectionMode.Normal; });
 
             this.SolventWashTimes = new OnOffEnumData<ESolventWashTimes>(string.Format("{0}_" + nameGetter.GetName(() => this.SolventWashTimes), _aocID),
-               MethodResource.SolventWashTimes, provider, true, condition);
+               MethodResource.SolventWashTimes, provider, true, false, condition);
         }
     }
 }

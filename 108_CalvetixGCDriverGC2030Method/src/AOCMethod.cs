@@ -61,7 +61,7 @@ namespace Calvetix.GCDriver.GC2030Method
         /// A null config is tolerated, and every getter below then falls back to a default.
         /// </summary>
         public AOCMethod(string id, string displayName, AutoSamplerModuleConfig aocModuleConfig)
-            : base(id, displayName, aocModuleConfig != null && aocModuleConfig.AOCInfo.UnitType.GetEnumValue() != EAOCType.UN_AVAILABLE, false)
+            : base(id, displayName, aocModuleConfig != null && aocModuleConfig.AOCInfo.UnitType.GetEnumValue() != EAOCType.UNKNOWN, false)
         {
             this._aocModuleConfig = aocModuleConfig;
             // Initialize needs _aocModuleConfig set first, because it reads the volume range and
@@ -89,7 +89,7 @@ namespace Calvetix.GCDriver.GC2030Method
 
             // Presolvent rinses are switched on only while the injection mode is NORMAL. In any
             // other mode the OnOff item is off.
-            var workingSyringecondition = new EnumOnOffCondition<AOCInjectionMode>(this.Mode.InjMode.GetID(), mode => (mode == AOCInjectionMode.NORMAL));
+            var workingSyringecondition = new EnumOnOffCondition<AOCInjectionMode>(this.Mode.InjMode.GetID(), mode => (mode == AOCInjectionMode.Normal));
 
             this.RinsesPresolvent = new OnOffIntData(idCreator.Create(() => this.RinsesPresolvent), MethodResource.RinsesPresolvent, 0, string.Empty, 0, 99, 1, true, false, workingSyringecondition);
 
@@ -100,23 +100,23 @@ namespace Calvetix.GCDriver.GC2030Method
             this.RinsesSample = new IntData(idCreator.Create(() => this.RinsesSample), MethodResource.RinsesSample, 2, string.Empty, 0, 99, 1, true, false);
 
             var plungerSuctionSpeed = new List<AOCPlungerSpeed>();
-            plungerSuctionSpeed.Add(AOCPlungerSpeed.AOC_MAX);
-            plungerSuctionSpeed.Add(AOCPlungerSpeed.AOC_NORM);
-            plungerSuctionSpeed.Add(AOCPlungerSpeed.AOC_MIN);
-            this.PlungerSuctionSpeed = new EnumDataSimple<AOCPlungerSpeed>(idCreator.Create(() => this.PlungerSuctionSpeed), MethodResource.PlungerSuctionSpeed, AOCPlungerSpeed.AOC_MAX, plungerSuctionSpeed, provider, true, false);
+            plungerSuctionSpeed.Add(AOCPlungerSpeed.High);
+            plungerSuctionSpeed.Add(AOCPlungerSpeed.Medium);
+            plungerSuctionSpeed.Add(AOCPlungerSpeed.Low);
+            this.PlungerSuctionSpeed = new EnumDataSimple<AOCPlungerSpeed>(idCreator.Create(() => this.PlungerSuctionSpeed), MethodResource.PlungerSuctionSpeed, AOCPlungerSpeed.High, plungerSuctionSpeed, provider, true, false);
 
             // The range 0.0 to 99.9 s in steps of 0.1 allows at most 1000 distinct settings. The
             // default is 0.2 s.
-            this.ViscosityCompTime = new DoubleData(idCreator.Create(() => this.ViscosityCompTime), MethodResource.ViscosityCompTime, 0.2, unit.Get(UnitStrings.Eid.sec), 0.0, 99.9, 0.1, true, false);
+            this.ViscosityCompTime = new DoubleData(idCreator.Create(() => this.ViscosityCompTime), MethodResource.ViscosityCompTime, 0.2, unit.Get(UnitStrings.Eid.Unit_s), 0.0, 99.9, 0.1, true, false);
 
             // Injection speed reuses the suction-speed choice list, so both offer the same three
             // speeds.
-            this.PlungerInjectionSpeed = new EnumDataSimple<AOCPlungerSpeed>(idCreator.Create(() => this.PlungerInjectionSpeed), MethodResource.PlungerInjectionSpeed, AOCPlungerSpeed.AOC_MAX, plungerSuctionSpeed, provider, true, false);
+            this.PlungerInjectionSpeed = new EnumDataSimple<AOCPlungerSpeed>(idCreator.Create(() => this.PlungerInjectionSpeed), MethodResource.PlungerInjectionSpeed, AOCPlungerSpeed.High, plungerSuctionSpeed, provider, true, false);
 
             var syringeInsertionSpeed = new List<AOCSyringeSpeed>();
-            syringeInsertionSpeed.Add(AOCSyringeSpeed.AOC_NORM);
-            syringeInsertionSpeed.Add(AOCSyringeSpeed.AOC_MIN);
-            this.SyringeInsertionSpeed = new EnumDataSimple<AOCSyringeSpeed>(idCreator.Create(() => this.SyringeInsertionSpeed), MethodResource.SyringeInsertionSpeed, AOCSyringeSpeed.AOC_NORM, syringeInsertionSpeed, provider, true, false);
+            syringeInsertionSpeed.Add(AOCSyringeSpeed.High);
+            syringeInsertionSpeed.Add(AOCSyringeSpeed.Low);
+            this.SyringeInsertionSpeed = new EnumDataSimple<AOCSyringeSpeed>(idCreator.Create(() => this.SyringeInsertionSpeed), MethodResource.SyringeInsertionSpeed, AOCSyringeSpeed.High, syringeInsertionSpeed, provider, true, false);
 
             this.Advanced = new AOCAdvancedSettings(GetID(), this._aocModuleConfig);
         }
@@ -142,7 +142,7 @@ namespace Calvetix.GCDriver.GC2030Method
 
         public EAOCType GetAOCType()
         {
-            return this._aocModuleConfig != null ? this._aocModuleConfig.AOCInfo.UnitType.GetEnumValue() : EAOCType.UN_AVAILABLE;
+            return this._aocModuleConfig != null ? this._aocModuleConfig.AOCInfo.UnitType.GetEnumValue() : EAOCType.UNKNOWN;
         }
 
         public string GetAOCName()
@@ -182,7 +182,7 @@ namespace Calvetix.GCDriver.GC2030Method
             if (this.Mode.SolventWashTimes.IsAvailable())
             {
                 // Any value other than ESWT_2WASHES is sent as three washes.
-                var times = this.Mode.SolventWashTimes.GetEnumValue() == ESolventWashTimes.ESWT_2WASHES ? TalleDex.GC2Def.AOCSolventFlushModeWashTimes.AOC_2_WASHES : TalleDex.GC2Def.AOCSolventFlushModeWashTimes.AOC_3_WASHES;
+                var times = this.Mode.SolventWashTimes.GetEnumValue() == ESolventWashTimes.SameAspPostsolvent ? TalleDex.GC2Def.AOCSolventFlushModeWashTimes.SameAsRinseWithSolvent : TalleDex.GC2Def.AOCSolventFlushModeWashTimes.SameAsRinseWithSample;
                 aocCtrl.SetSolventFlushModeWashTimes(times);
             }
             if (this.Advanced.MultiInjectionCount.IsAvailable())
@@ -241,7 +241,7 @@ namespace Calvetix.GCDriver.GC2030Method
             if (this.Mode.SolventWashTimes.IsAvailable()) {
                 // Only AOC_3_WASHES maps to three washes, and every other reply is read as two.
                 // This mapping is the reverse of the one in SendBy.
-                var times = aocCtrl.GetSolventFlushModeWashTimes() == TalleDex.GC2Def.AOCSolventFlushModeWashTimes.AOC_3_WASHES ? ESolventWashTimes.ESWT_3WASHES : ESolventWashTimes.ESWT_2WASHES;
+                var times = aocCtrl.GetSolventFlushModeWashTimes() == TalleDex.GC2Def.AOCSolventFlushModeWashTimes.SameAsRinseWithSample ? ESolventWashTimes.SameAsPresolvent : ESolventWashTimes.SameAspPostsolvent;
                 this.Mode.SolventWashTimes.UpdateByEnum(times);
             }
             if (this.Advanced.MultiInjectionCount.IsAvailable())

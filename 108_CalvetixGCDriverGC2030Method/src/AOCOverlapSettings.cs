@@ -53,21 +53,21 @@ namespace Calvetix.GCDriver.GC2030Method
 
             // Only Enabled and Disabled are offered as choices, in that order.
             var items = new List<TalleDex.GC2Def.AOC_ActivateOverlap>();
-            items.Add(TalleDex.GC2Def.AOC_ActivateOverlap.Enabled);
-            items.Add(TalleDex.GC2Def.AOC_ActivateOverlap.Disabled);
+            items.Add(TalleDex.GC2Def.AOC_ActivateOverlap.On);
+            items.Add(TalleDex.GC2Def.AOC_ActivateOverlap.Off);
 
             // Activte
             Activate = new EnumDataSimple<TalleDex.GC2Def.AOC_ActivateOverlap>(
                 idc.Create(() => Activate),
                 MethodResource.ActivateOverlap,
-                TalleDex.GC2Def.AOC_ActivateOverlap.Disabled,
+                TalleDex.GC2Def.AOC_ActivateOverlap.Off,
                 items,
                 enumProvider,
                 true,
                 false);
 
             // Activeが有効になる条件
-            var activateOnOffCondition = new EnumOnOffCondition<TalleDex.GC2Def.AOC_ActivateOverlap>(Activate.GetID(), onOff => onOff == TalleDex.GC2Def.AOC_ActivateOverlap.Enabled);
+            var activateOnOffCondition = new EnumOnOffCondition<TalleDex.GC2Def.AOC_ActivateOverlap>(Activate.GetID(), onOff => onOff == TalleDex.GC2Def.AOC_ActivateOverlap.On);
 
             // OverlapTypeの制御
             OverlapType = new OnOffEnumData<TalleDex.GC2Def.AOCOverlapType>(
@@ -81,13 +81,13 @@ namespace Calvetix.GCDriver.GC2030Method
             var timeOnOffCondition = new TwoEnumOnOffCondition<TalleDex.GC2Def.AOC_ActivateOverlap, TalleDex.GC2Def.AOCOverlapType>(
                 Activate.GetID(),
                 OverlapType.GetID(),
-                (onOff, overlapType) => onOff == TalleDex.GC2Def.AOC_ActivateOverlap.Enabled && overlapType != TalleDex.GC2Def.AOCOverlapType.None);
+                (onOff, overlapType) => onOff == TalleDex.GC2Def.AOC_ActivateOverlap.On && overlapType != TalleDex.GC2Def.AOCOverlapType.Immediate);
 
             // Time
             Time = new OnOffDoubleData(idc.Create(() => Time),
                 MethodResource.OverlapTime,
                 0.0,
-                unitString.Get(UnitStrings.Eid.min),
+                unitString.Get(UnitStrings.Eid.Unit_min),
                 0.0,
                 9999.0,
                 0.1D,

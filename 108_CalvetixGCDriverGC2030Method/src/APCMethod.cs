@@ -92,7 +92,7 @@ namespace Calvetix.GCDriver.GC2030Method
                         _apcID + propertyNameGetter.GetName<PressureDoubleDataInput>(() => Pressure), // IDはPressureとする
                         pressProgName,
                         0.0, 
-                        unit.Get(UnitStrings.Eid.KPa), 
+                        unit.Get(UnitStrings.Eid.Unit_KPa), 
                         0.0, 
                         pressMaxValue, 
                         0.1, 
@@ -134,7 +134,7 @@ namespace Calvetix.GCDriver.GC2030Method
                     _apcID + propertyNameGetter.GetName<DoubleData>(() => Flow), // IDはFlowとする
                     flowProgName,
                     0.0, 
-                    unit.Get(UnitStrings.Eid.Mml),
+                    unit.Get(UnitStrings.Eid.Unit_mL_min),
                     0.0, 
                     flowMaxValue, 
                     0.1, 
@@ -187,7 +187,7 @@ namespace Calvetix.GCDriver.GC2030Method
         public FlowPort_General GetApcFlowPort()
         {
             if (_apcConfig == null)
-                return FlowPort_General.Port_None;
+                return FlowPort_General.None;
 
             return _apcConfig.Port.GetEnumValue();
         }

@@ -23,7 +23,7 @@ namespace Calvetix.GCDriver.GC2030Method
 
         public ColumnFlowData(string id, double defaultValue, double min, double max, double increment, bool available,
             bool isReadonly, ICondition condition, bool isH2Gas, string columnTypeDataID) :
-            base(id, MethodResource.ColumnFlow, defaultValue, new UnitStrings().Get(UnitStrings.Eid.mLoverMin), min,
+            base(id, MethodResource.ColumnFlow, defaultValue, new UnitStrings().Get(UnitStrings.Eid.Unit_mL_min), min,
                 max, increment, available, isReadonly)
         {
             _condition = condition;
@@ -58,7 +58,7 @@ namespace Calvetix.GCDriver.GC2030Method
             var doubleValue = valueToValidate.GetValue();
             // This compares against the column type enum name as a string, so any value other than
             // the packed name gets the 100 limit.
-            var max = columnType.GetValue() == ColumnType.Pack.ToString() ? 50 : 100;
+            var max = columnType.GetValue() == ColumnType.Packed.ToString() ? 50 : 100;
             // The epsilon widens both bounds, so a value that lands just off min or max through
             // double rounding still counts as in range.
             var inrange = GetMin() < doubleValue + DecimalPlacesService.RANGE_CHECK_EPSILON
@@ -111,7 +111,7 @@ namespace Calvetix.GCDriver.GC2030Method
             if (valueToValidate == null)
                 return new ValidationResult(false, MethodMessageResource.Error_InvalidDataType);
 
-            var max = columnType.GetValue() == ColumnType.Pack.ToString() ? 50 : 100;
+            var max = columnType.GetValue() == ColumnType.Packed.ToString() ? 50 : 100;
             var doubleValue = valueToValidate.GetValue();
             var decimalPlace = new DecimalPlacesService();
             var decimals = decimalPlace.GetDecimalPlaces(doubleValue);

@@ -95,24 +95,24 @@ namespace Calvetix.GCDriver.GC2030Method
 
             // DV and DV2 flow units default to a single packed column; every other unit type
             // defaults to WCOT.
-            ColumnType cType = ((_flowUnitType == FlowUnitType.DV) || (_flowUnitType == FlowUnitType.DV2)) ?
-                TalleDex.GC2Def.ColumnType.SinglePacked : TalleDex.GC2Def.ColumnType.WCOT;
+            ColumnType cType = ((_flowUnitType == FlowUnitType.AFC_WBI) || (_flowUnitType == FlowUnitType.AFC_WBI)) ?
+                TalleDex.GC2Def.ColumnType.Packed : TalleDex.GC2Def.ColumnType.Capillary;
             ColumnType = new EnumDataSimple<ColumnType>(ec.Create("Type"), MethodResource.ColumnType, cType,
                 enumRP, IsAvailable(), false);
 
             // Film thickness only applies to a WCOT column; for any other column type the input is
             // switched off.
             EnumOnOffCondition<ColumnType> onOffCondition = new EnumOnOffCondition<ColumnType>(ColumnType.GetID(),
-                columnType => (columnType == TalleDex.GC2Def.ColumnType.WCOT));
+                columnType => (columnType == TalleDex.GC2Def.ColumnType.Capillary));
             // Default 0.5 µm film, range 0.0 to 300 in steps of 0.01.
             Thickness = new OnOffDoubleDataInput(ec.Create(() => Thickness), MethodResource.ColumnFilmThickness, 0.5,
-                sysUnitStr.Get(UnitStrings.Eid.Microns), 0.0, 300, 0.01, IsAvailable(), false, onOffCondition);
+                sysUnitStr.Get(UnitStrings.Eid.Unit_um), 0.0, 300, 0.01, IsAvailable(), false, onOffCondition);
             Diameter = new DoubleDataInput(ec.Create(() => Diameter), MethodResource.ColumnInnerDiameter, 0.32,
-                sysUnitStr.Get(UnitStrings.Eid.mmID), 0.01, 6.0, 0.01, IsAvailable(), false);
+                sysUnitStr.Get(UnitStrings.Eid.Unit_mm), 0.01, 6.0, 0.01, IsAvailable(), false);
             MaxTemp = new DoubleData(ec.Create(() => MaxTemp), MethodResource.ColumnMaxTemp, 400.0,
-                sysUnitStr.Get(UnitStrings.Eid.Temp), 0.0, 470.0, 0.1, IsAvailable(), false);
+                sysUnitStr.Get(UnitStrings.Eid.Unit_Celsius), 0.0, 470.0, 0.1, IsAvailable(), false);
             Length = new DoubleDataInput(ec.Create(() => Length), MethodResource.ColumLength, 25.0,
-                sysUnitStr.Get(UnitStrings.Eid.Meter), 0.1, 250.0, 0.1, IsAvailable(), false);
+                sysUnitStr.Get(UnitStrings.Eid.Unit_m), 0.1, 250.0, 0.1, IsAvailable(), false);
 
             // The activation date defaults to local midnight today, stored as UTC; for example
             // 00:00 local at UTC+9 becomes 15:00 UTC the day before.

@@ -1,7 +1,6 @@
 using Calvetix.GCDriver.GC2030Config;
 using Calvetix.GCGenericData;
 using Calvetix.GCInfrastructureServices;
-using Calvetix.GCInfrastructureServices.DataControl;
 using Calvetix.GCKeyValueMetaData;
 
 namespace Calvetix.GCDriver.GC2030Method

@@ -51,7 +51,7 @@ namespace Calvetix.GCDriver.GC2030Method
         private OvenTempProgram _ovenPGM;
 
         public DetDataAcq(string id, string displayName, DetModuleConfig detConfig, Dictionary<DetNo, string> detNameTable, OvenTempProgram ovenPGM)
-            : base(id, displayName)
+            : base(id, displayName, true, false)
         {
             this._detConfig = detConfig;
             this._ovenPGM = ovenPGM;
@@ -112,7 +112,7 @@ namespace Calvetix.GCDriver.GC2030Method
                 this.SamplingCycle.GetID(),
                 this.SamplingCycle.GetDisplayName(),
                 this.SamplingCycle.GetDefaultIntValue(),
-                unit.Get(UnitStrings.Eid.Frequency_Hz),
+                unit.Get(UnitStrings.Eid.Unit_Hz),
                 this.SamplingCycle.IsAvailable(),
                 this.SamplingCycle.IsReadonly(),
                 range,
@@ -132,7 +132,7 @@ namespace Calvetix.GCDriver.GC2030Method
             GCZEnumResourceProvider resource = new GCZEnumResourceProvider();
             this.SamplingUnitDisplay = new EnumDataSimple<ESamplingUnit>(
                   creator.Create<EnumDataSimple<ESamplingUnit>>(() => this.SamplingUnitDisplay),
-                  MethodResource.SamplingUnit, resource, true);
+                  MethodResource.SamplingUnit, resource, true, false);
 
             List<INamedInt> testList = CreateSamplingCycleRange();
             // If the range list is empty the default cycle falls back to 1.
@@ -140,10 +140,10 @@ namespace Calvetix.GCDriver.GC2030Method
 
             this.SamplingCycle = new IntDataPossible(
                  creator.Create<IntDataPossible>(() => this.SamplingCycle),
-                 MethodResource.SamplingCycle, defaultValue, unit.Get(UnitStrings.Eid.Point_Sample), true, false, testList);
+                 MethodResource.SamplingCycle, defaultValue, unit.Get(UnitStrings.Eid.Unit_ms), true, false, testList);
 
             this.EndTime = new DetEndTime(
-                 creator.Create<DetEndTime>(() => this.EndTime), MethodResource.EndTime, 60.0, unit.Get(UnitStrings.Eid.Time_Min),
+                 creator.Create<DetEndTime>(() => this.EndTime), MethodResource.EndTime, 60.0, unit.Get(UnitStrings.Eid.Unit_min),
                 0.01, 9999.99, 0.01, true, false, _ovenPGM);
 
             // End time is hidden when the acquisition time is set from outside the method.
@@ -153,11 +153,11 @@ namespace Calvetix.GCDriver.GC2030Method
             bool enableDetectorDelayTime = settings.EnableDetectorDelayTime;
             this.DelayTime = new DetDelayTime(
                  creator.Create<DetDelayTime>(() => this.DelayTime), MethodResource.DetDelayTime,
-                unit.Get(UnitStrings.Eid.Time_Min), enableDetectorDelayTime, false, this.EndTime.GetID());
+                unit.Get(UnitStrings.Eid.Unit_min), enableDetectorDelayTime, false, this.EndTime.GetID());
 
             this.SubtractDet = new EnumDataSimple<DetNo>(
                  creator.Create<EnumDataSimple<DetNo>>(() => this.SubtractDet), MethodResource.SubtractDet,
-                _detRangeTable, true, false);
+                DetNo.None, _detRangeTable, true, false, DetNo.None);
         }
 
         /// <summary>
@@ -173,10 +173,10 @@ namespace Calvetix.GCDriver.GC2030Method
             // Column-oven base periods get 10 multiples; all other base periods get 20.
             switch (basePeriod)
             {
-                case EDetBasePeriod.ColumnOven_100ms:
-                case EDetBasePeriod.ColumnOven_200ms:
-                case EDetBasePeriod.ColumnOven_500ms:
-                case EDetBasePeriod.ColumnOven_1000ms:
+                case EDetBasePeriod.Period100ms:
+                case EDetBasePeriod.Period200ms:
+                case EDetBasePeriod.Period500ms:
+                case EDetBasePeriod.Period1000ms:
                     {
                         times = 10;
                         break;

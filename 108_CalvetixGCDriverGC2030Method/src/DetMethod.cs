@@ -83,31 +83,31 @@ namespace Calvetix.GCDriver.GC2030Method
             // are taken for that value.
             var injFlowType = (_correspondingInjConfig != null) ? _correspondingInjConfig.InjFlowCtrl.FlowType.GetEnumValue() : 0;
             var detType = _detConfig.UnitType.GetEnumValue();
-            Temp = new DoubleData(idc.Create(() => Temp), MethodResource.DetTemperature, 25.0, unit.Get(0), 0.0, _detConfig.GetMethodMaxTemp(), 0.1, _detConfig.Heater.IsUsing(), false);
+            Temp = new DoubleData(idc.Create(() => Temp), MethodResource.DetTemperature, 25.0, unit.Get(UnitStrings.Eid.Unit_Celsius), 0.0, _detConfig.GetMethodMaxTemp(), 0.1, _detConfig.Heater.IsUsing(), false);
             AcqInfo = new DetDataAcq(idc.Create(() => AcqInfo), MethodResource.DetAcqSettings, _detConfig, _detNameTable, _ovenPGM);
-            TempPre = new DoubleData(idc.Create(() => TempPre), MethodResource.DetTemperaturePre, 25.0, unit.Get(0), 0.0, 400.0, 0.1, _detConfig.CanSetMethodTempPre());
+            TempPre = new DoubleData(idc.Create(() => TempPre), MethodResource.DetTemperaturePre, 25.0, unit.Get(UnitStrings.Eid.Unit_Celsius), 0.0, 400.0, 0.1, _detConfig.CanSetMethodTempPre(), false);
             Current = _detConfig.GetDetMethodCurrentFactory().Create(idc.Create(() => Current), MethodResource.DetCurrent);
-            Polarity = new EnumDataSimple<DetPolarity>(idc.Create(() => Polarity), MethodResource.DetMethodPolarity, DetPolarity.PLUS, new List<DetPolarity>() { DetPolarity.PLUS, DetPolarity.MINUS }, gcz_provider, _detConfig.HasCurrentPolarity());
+            Polarity = new EnumDataSimple<DetPolarity>(idc.Create(() => Polarity), MethodResource.DetMethodPolarity, DetPolarity.Positive, new List<DetPolarity>() { DetPolarity.Positive, DetPolarity.Negative }, gcz_provider, _detConfig.HasCurrentPolarity(), false);
             // Filament control and both of its values exist only for an FTD detector.
-            Filament = new EnumDataSimple<FilamentCtrlMode>(idc.Create(() => Filament), MethodResource.FilamentCtrlMode, gcz_provider, _detConfig.UnitType.GetEnumValue() == Det_ID.FTD);
+            Filament = new EnumDataSimple<FilamentCtrlMode>(idc.Create(() => Filament), MethodResource.FilamentCtrlMode, gcz_provider, _detConfig.UnitType.GetEnumValue() == Det_ID.FTD, false);
             // FCtrlI is on only in CURRENT mode, and FCtrlV only in VOLTAGE mode.
-            var isCurrentMode = new EnumOnOffCondition<FilamentCtrlMode>(Filament.GetID(), (mode) => mode == FilamentCtrlMode.CURRENT);
-            FCtrlI = new OnOffDoubleData(idc.Create(() => FCtrlI), MethodResource.FilamentCtrlModeCurrent, 1.0, unit.Get(23), 0.0, 10.0, 0.01, _detConfig.UnitType.GetEnumValue() == Det_ID.FTD, false, isCurrentMode);
-            var isVoltageMode = new EnumOnOffCondition<FilamentCtrlMode>(Filament.GetID(), (mode) => mode == FilamentCtrlMode.VOLTAGE);
-            FCtrlV = new OnOffIntData(idc.Create(() => FCtrlV), MethodResource.FilamentCtrlModeVoltage, 0, unit.Get(5), 0, 100, 1, _detConfig.UnitType.GetEnumValue() == Det_ID.FTD, false, isVoltageMode);
+            var isCurrentMode = new EnumOnOffCondition<FilamentCtrlMode>(Filament.GetID(), (mode) => mode == FilamentCtrlMode.Current);
+            FCtrlI = new OnOffDoubleData(idc.Create(() => FCtrlI), MethodResource.FilamentCtrlModeCurrent, 1.0, unit.Get(UnitStrings.Eid.Unit_pA), 0.0, 10.0, 0.01, _detConfig.UnitType.GetEnumValue() == Det_ID.FTD, false, isCurrentMode);
+            var isVoltageMode = new EnumOnOffCondition<FilamentCtrlMode>(Filament.GetID(), (mode) => mode == FilamentCtrlMode.Voltage);
+            FCtrlV = new OnOffIntData(idc.Create(() => FCtrlV), MethodResource.FilamentCtrlModeVoltage, 0, unit.Get(UnitStrings.Eid.Unit_Percent), 0, 100, 1, _detConfig.UnitType.GetEnumValue() == Det_ID.FTD, false, isVoltageMode);
             var makeupMax = _detConfig.GetMakeupFlowMaxValue();
             var makeupDef = _detConfig.GetMakeupFlowDefaultValue();
-            MakeupFlow = new DoubleData(idc.Create(() => MakeupFlow), MethodResource.DetMakeupFlow, makeupDef, unit.Get(14), 0.0, makeupMax, 0.1, _detConfig.HasMakeupGas(), false);
+            MakeupFlow = new DoubleData(idc.Create(() => MakeupFlow), MethodResource.DetMakeupFlow, makeupDef, unit.Get(UnitStrings.Eid.Unit_mL_min), 0.0, makeupMax, 0.1, _detConfig.HasMakeupGas(), false);
             // Constant makeup flow is offered only when no AFT or second detector shares this
             // line, the APC is not off, and the detector is TCD, FTD, ECD or AFID.
             var flowConstEnable =
                 (_existAFTOrSecDetOnSameLine == false) &&
-                ((apcType != FlowUnitType._Off) &&
-                    ((detType == Det_ID.TCD) ||
+                ((apcType != FlowUnitType.None) &&
+                    ((detType == Det_ID.TCD_L) ||
                         (detType == Det_ID.FTD) ||
                         (detType == Det_ID.ECD) ||
-                        (detType == Det_ID.AFID)));
-			var flowConstDisplayName = (detType == Det_ID.ECD || detType == Det_ID.AFID) ? MethodResource.DetFlowConst_ECD : MethodResource.DetFlowConst;
+                        (detType == Det_ID.ECD_EX)));
+			var flowConstDisplayName = (detType == Det_ID.ECD || detType == Det_ID.ECD_EX) ? MethodResource.DetFlowConst_ECD : MethodResource.DetFlowConst;
 			FlowConst = new BoolData(idc.Create(() => FlowConst), flowConstDisplayName, false, flowConstEnable, false, MethodResource.BoolExecution_DisplayTrue, MethodResource.BoolExecution_DisplayFalse);
             // Program rows allow a rate from -400 to 400 and a flow from 0 up to the same maximum
             // as the setpoint, in steps of 0.1. Each element is linked to its setpoint by ID.
@@ -122,22 +122,22 @@ namespace Calvetix.GCDriver.GC2030Method
             var refGasDef = _detConfig.GetMethodH2FlowDefaultValue(injFlowType);
             var refGasMax = _detConfig.GetH2FlowMaxValue();
             // A reference gas flow exists only for an FID whose APC type is ECDECDFLOW.
-            var enableDetRefGasFlow = (detType == Det_ID.FID && apcType == FlowUnitType.ECDECDFLOW);
-            RefGasFlow = new DoubleData(idc.Create(() => RefGasFlow), MethodResource.DetRefGasFlow, 30.0, unit.Get(14), 0.0, 100.0, 0.1, enableDetRefGasFlow);
+            var enableDetRefGasFlow = (detType == Det_ID.FID && apcType == FlowUnitType.DAPC_ECD);
+            RefGasFlow = new DoubleData(idc.Create(() => RefGasFlow), MethodResource.DetRefGasFlow, 30.0, unit.Get(UnitStrings.Eid.Unit_mL_min), 0.0, 100.0, 0.1, enableDetRefGasFlow, false);
             var refGasElm = new FlowProgramElement(idc.Create(() => RefGasPGM) + "Element", MethodResource.DetRefGasFlowProgramElement, -400.0, 400.0, 0.0, 100.0, 0.1, RefGasFlow.GetID());
             RefGasPGM = new ParameterProgram<FlowProgramElement>(idc.Create(() => RefGasPGM), MethodResource.DetRefGasFlowProgram, enableDetRefGasFlow, refGasElm, RefGasFlow);
-            H2Flow = new DoubleData(idc.Create(() => H2Flow), MethodResource.DetH2Flow, refGasDef, unit.Get(14), 0.0, refGasMax, 0.1, _detConfig.HasH2());
+            H2Flow = new DoubleData(idc.Create(() => H2Flow), MethodResource.DetH2Flow, refGasDef, unit.Get(UnitStrings.Eid.Unit_mL_min), 0.0, refGasMax, 0.1, _detConfig.HasH2(), false);
             var h2element = new FlowProgramElement(idc.Create(() => H2PGM) + "Element", MethodResource.FlowProgramElement, -400.0, 400.0, 0.0, refGasMax,0.1, H2Flow.GetID());
             H2PGM = new ParameterProgram<FlowProgramElement>(idc.Create(() => H2PGM), MethodResource.DetH2GasFlowProgram, _detConfig.HasH2(), h2element, H2Flow);
             var airDef = _detConfig.GetAirFlowDefaultValue(injFlowType);
             var airMax = _detConfig.GetAirFlowMaxValue();
-            AirFlow = new DoubleData(idc.Create(() => AirFlow), MethodResource.DetAirFlow, airDef, unit.Get(14), 0.0, airMax, 0.1, _detConfig.HasAir());
+            AirFlow = new DoubleData(idc.Create(() => AirFlow), MethodResource.DetAirFlow, airDef, unit.Get(UnitStrings.Eid.Unit_mL_min), 0.0, airMax, 0.1, _detConfig.HasAir(), false);
             var airElm = new FlowProgramElement(idc.Create(() => AirPGM) + "Element", MethodResource.FlowProgramElement, -400.0, 400.0, 0.0, airMax, 0.1, AirFlow.GetID());
             AirPGM = new ParameterProgram<FlowProgramElement>(idc.Create(() => AirPGM), MethodResource.DetAirFlowProgram, _detConfig.HasAir(), airElm, AirFlow);
-            DischGasFlow = new DoubleDataInput(idc.Create(() => DischGasFlow), MethodResource.DischargeGasFlow, 50.0, unit.Get(14), 0.0, 100.0, 0.1, _detConfig.HasDischargeGas());
+            DischGasFlow = new DoubleDataInput(idc.Create(() => DischGasFlow), MethodResource.DischargeGasFlow, 50.0, unit.Get(UnitStrings.Eid.Unit_mL_min), 0.0, 100.0, 0.1, _detConfig.HasDischargeGas(), false);
             var disGasElm = new FlowProgramElement(idc.Create(() => DischGasPGM) + "Element", MethodResource.FlowProgramElement, -400.0, 400.0, 0.0, 100.0, 0.1, DischGasFlow.GetID());
             DischGasPGM = new ParameterProgram<FlowProgramElement>(idc.Create(() => DischGasPGM), MethodResource.DetDischargeGasFlowProgram, _detConfig.HasDischargeGas(), disGasElm, DischGasFlow);
-            ECDGasFlow = new DoubleData(idc.Create(() => ECDGasFlow), MethodResource.ECDGasFlow, 15.0, unit.Get(14), 0.0, 200.0, 0.1, _detConfig.HasECDGas());
+            ECDGasFlow = new DoubleData(idc.Create(() => ECDGasFlow), MethodResource.ECDGasFlow, 15.0, unit.Get(UnitStrings.Eid.Unit_mL_min), 0.0, 200.0, 0.1, _detConfig.HasECDGas(), false);
             var ecdGasElm = new FlowProgramElement(idc.Create(() => ECDGasPGM) + "Element", MethodResource.FlowProgramElement, -400.0, 400.0, 0.0, 200.0, 0.1, ECDGasFlow.GetID());
             // Tested on flowConstEnable, which is the same flag that made FlowConst available.
             var ecdFlowConstCondition = flowConstEnable ? new BoolOnOffCondition(FlowConst.GetID(), false) as IOnOffCondition : new AlwaysOnCondition() as IOnOffCondition;
@@ -151,19 +151,19 @@ namespace Calvetix.GCDriver.GC2030Method
         {
             if (_detConfig == null)
             {
-                return ELineNo.LINE_NONE;
+                return ELineNo.NotInLine;
             }
             return _detConfig.LineNo.GetEnumValue();
         }
 
         /// <summary>
-        /// Returns DetNo.NONE when there is no configuration.
+        /// Returns DetNo.None when there is no configuration.
         /// </summary>
         public DetNo GetPortNo()
         {
             if (_detConfig == null)
             {
-                return DetNo.NONE;
+                return DetNo.None;
             }
             return _detConfig.Port.GetEnumValue();
         }
@@ -175,7 +175,7 @@ namespace Calvetix.GCDriver.GC2030Method
         {
             if (_detConfig == null)
             {
-                return Det_ID.UNKNOWN;
+                return Det_ID.None;
             }
             return _detConfig.UnitType.GetEnumValue();
         }
@@ -228,7 +228,7 @@ namespace Calvetix.GCDriver.GC2030Method
             }
             // The pre-heater temperature also needs a pre-heater port in the configuration. Being
             // available on its own is not enough.
-            if (TempPre.IsAvailable() && _detConfig.PreHeater.Port.GetEnumValue() != HeaterPort.NONE)
+            if (TempPre.IsAvailable() && _detConfig.PreHeater.Port.GetEnumValue() != HeaterPort.None)
             {
                 detCtrl.SetPreheaterTemperature(float_conv.ToFloat(TempPre.GetDoubleValue()));
             }
@@ -242,19 +242,19 @@ namespace Calvetix.GCDriver.GC2030Method
             }
             // Every mode other than CURRENT goes to the instrument as VOLTAGE. The same mode
             // decides below which of FCtrlV or FCtrlI is sent.
-            var ftdMode = (Filament.GetEnumValue() == FilamentCtrlMode.CURRENT) ? FTDFilamentCtrlMode.CURRENT : FTDFilamentCtrlMode.VOLTAGE;
+            var ftdMode = (Filament.GetEnumValue() == FilamentCtrlMode.Current) ? FilamentCtrlMode.Current : FilamentCtrlMode.Voltage;
             if (Filament.IsAvailable())
             {
                 detCtrl.SetFTDMode(ftdMode);
             }
-            if (FCtrlV.IsAvailable() && ftdMode == FTDFilamentCtrlMode.VOLTAGE)
+            if (FCtrlV.IsAvailable() && ftdMode == FilamentCtrlMode.Voltage)
             {
                 // The cast to short holds for the 0 to 100 range FCtrlV allows.
                 detCtrl.SetFTDVoltage((short)FCtrlV.GetIntValue());
             }
             // The filament current shares SetCurrent with Current above. Because it is sent later,
             // in current mode the filament value is the one left on the instrument.
-            if (FCtrlI.IsAvailable() && ftdMode == FTDFilamentCtrlMode.CURRENT)
+            if (FCtrlI.IsAvailable() && ftdMode == FilamentCtrlMode.Current)
             {
                 detCtrl.SetCurrent(float_conv.ToFloat(FCtrlI.GetDoubleValue()));
             }
@@ -450,7 +450,7 @@ namespace Calvetix.GCDriver.GC2030Method
             {
                 Temp.UpdateByDoubleValue(float_conv.ToDouble(detCtrl.GetHeaterTemperature()));
             }
-            if (TempPre.IsAvailable() && _detConfig.PreHeater.Port.GetEnumValue() != HeaterPort.NONE)
+            if (TempPre.IsAvailable() && _detConfig.PreHeater.Port.GetEnumValue() != HeaterPort.None)
             {
                 TempPre.UpdateByDoubleValue(float_conv.ToDouble(detCtrl.GetPreheaterTemperature()));
             }
@@ -465,7 +465,7 @@ namespace Calvetix.GCDriver.GC2030Method
             if (Filament.IsAvailable())
             {
                 // Any mode other than CURRENT read from the instrument is stored as VOLTAGE.
-                var mode = (detCtrl.GetFTDMode() == FTDFilamentCtrlMode.CURRENT) ? FilamentCtrlMode.CURRENT : FilamentCtrlMode.VOLTAGE;
+                var mode = (detCtrl.GetFTDMode() == FilamentCtrlMode.Current) ? FilamentCtrlMode.Current : FilamentCtrlMode.Voltage;
                 Filament.UpdateByEnum(mode);
             }
             if (FCtrlV.IsAvailable())

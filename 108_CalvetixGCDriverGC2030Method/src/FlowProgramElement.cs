@@ -1,8 +1,6 @@
-using Calvetix.DriverCommon;
 using Calvetix.GCDriver.Unit;
 using Calvetix.GCGenericData;
 using Calvetix.GCInfrastructureServices;
-using Calvetix.GCInfrastructureServices.DataControl;
 using Calvetix.GCKeyValueMetaData;
 using Calvetix.GCUCDriverDomain;
 using Calvetix.GCUCKeyValue;
@@ -83,11 +81,11 @@ namespace Calvetix.GCDriver.GC2030Method
             // Entry IDs combine the parent ID with the property name, for example parent "Carrier"
             // gives "CarrierFlowRate". They must stay unique within the parent and stable for
             // values that are already saved.
-            Rate = new DoubleData(string.Format(ENTRY_ID_FORMAT, _parentID, propertyNameGetter.GetName<DoubleData>(() => Rate)), MethodResource.ProgramRate, 0.0, unitStrings.Get(UnitStrings.Eid.DegreesCPerMinute), _rateMin, _rateMax, 0.01, true, false);
+            Rate = new DoubleData(string.Format(ENTRY_ID_FORMAT, _parentID, propertyNameGetter.GetName<DoubleData>(() => Rate)), MethodResource.ProgramRate, 0.0, unitStrings.Get(UnitStrings.Eid.Unit_mL_min2), _rateMin, _rateMax, 0.01, true, false);
             // Flow is a DoubleDataInput and uses the caller's range and increment, while Rate and
             // HoldTime use fixed steps of 0.01.
-            Flow = new DoubleDataInput(string.Format(ENTRY_ID_FORMAT, _parentID, propertyNameGetter.GetName<DoubleDataInput>(() => Flow)), MethodResource.ProgramFlow, 0.0, unitStrings.Get(UnitStrings.Eid.ml), _flowMin, _flowMax, _flowIncrement, true, false);
-            HoldTime = new DoubleData(string.Format(ENTRY_ID_FORMAT, _parentID, propertyNameGetter.GetName<DoubleData>(() => HoldTime)), MethodResource.ProgramHoldTime, 0.0, unitStrings.Get(UnitStrings.Eid.milliSeconds), 0.0, 9999.99, 0.01, true, false);
+            Flow = new DoubleDataInput(string.Format(ENTRY_ID_FORMAT, _parentID, propertyNameGetter.GetName<DoubleDataInput>(() => Flow)), MethodResource.ProgramFlow, 0.0, unitStrings.Get(UnitStrings.Eid.Unit_mL_min), _flowMin, _flowMax, _flowIncrement, true, false);
+            HoldTime = new DoubleData(string.Format(ENTRY_ID_FORMAT, _parentID, propertyNameGetter.GetName<DoubleData>(() => HoldTime)), MethodResource.ProgramHoldTime, 0.0, unitStrings.Get(UnitStrings.Eid.Unit_min), 0.0, 9999.99, 0.01, true, false);
         }
 
         public string GetHoldTimeID()
@@ -195,7 +193,7 @@ namespace Calvetix.GCDriver.GC2030Method
                 flag = false;
                 str = validationResult3.GetMessage();
             }
-            return (IValidationResult)new ValidationResultCollection(flag, str, (IEnumerable<IValidationResultElement>)validationResultElementList);
+            return (IValidationResult)new ValidationResultCollection(flag, str, (List<IValidationResultElement>)validationResultElementList);
         }
 
         /// <summary>

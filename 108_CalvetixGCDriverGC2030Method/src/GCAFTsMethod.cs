@@ -48,18 +48,18 @@ namespace Calvetix.GCDriver.GC2030Method
         /// </summary>
         public void Initialize()
         {
-            var aftL1 = _gczConfigData.Modules.GCAFTs.GetAFTConfig(ELineNo.L1);
+            var aftL1 = _gczConfigData.Modules.GCAFTs.GetAFTConfig(ELineNo.Line1);
             // The APC lookup is skipped when the line has no AFT, because the APC port comes from
             // the AFT config.
             var apcConfig1 = aftL1 == null ? null : _gczConfigData.Modules.GCAPCs.GetAPCConfig(aftL1.APCPort.GetEnumValue());
-            FlowUnitType unitTypeL1 = (apcConfig1 == null) ? FlowUnitType.mlpm : apcConfig1.UnitType.GetEnumValue();
+            FlowUnitType unitTypeL1 = (apcConfig1 == null) ? FlowUnitType.None : apcConfig1.UnitType.GetEnumValue();
 
-            var aftL2 = _gczConfigData.Modules.GCAFTs.GetAFTConfig(ELineNo.L2);
+            var aftL2 = _gczConfigData.Modules.GCAFTs.GetAFTConfig(ELineNo.Line2);
             var apcConfig2 = aftL2 == null ? null : _gczConfigData.Modules.GCAPCs.GetAPCConfig(aftL2.APCPort.GetEnumValue());
-            FlowUnitType unitTypeL2 = (apcConfig2 == null) ? FlowUnitType.mlpm : apcConfig2.UnitType.GetEnumValue();
+            FlowUnitType unitTypeL2 = (apcConfig2 == null) ? FlowUnitType.None : apcConfig2.UnitType.GetEnumValue();
 
-            var injL1 = _gczConfigData.Modules.GCInjs.GetInjConfig(ELineNo.L1);
-            var injL2 = _gczConfigData.Modules.GCInjs.GetInjConfig(ELineNo.L2);
+            var injL1 = _gczConfigData.Modules.GCInjs.GetInjConfig(ELineNo.Line1);
+            var injL2 = _gczConfigData.Modules.GCInjs.GetInjConfig(ELineNo.Line2);
 
             var getter = new PropertyNameGetter();
             AFT1Method = new AFTMethod(getter.GetName<AFTMethod>(() => this.AFT1Method),
@@ -77,13 +77,13 @@ namespace Calvetix.GCDriver.GC2030Method
         /// </summary>
         public void InitializeBy(IValueProvider valueProvider)
         {
-            AFTMethod aftL1Method = GetMembers<AFTMethod>().FirstOrDefault(one => one.GetLineNo() == ELineNo.L1);
+            AFTMethod aftL1Method = GetMembers<AFTMethod>().FirstOrDefault(one => one.GetLineNo() == ELineNo.Line1);
             if (aftL1Method != null && aftL1Method.IsAvailable())
             {
                 aftL1Method.InitializeBy(valueProvider);
             }
 
-            AFTMethod aftL2Method = GetMembers<AFTMethod>().FirstOrDefault(one => one.GetLineNo() == ELineNo.L2);
+            AFTMethod aftL2Method = GetMembers<AFTMethod>().FirstOrDefault(one => one.GetLineNo() == ELineNo.Line2);
             if (aftL2Method != null && aftL2Method.IsAvailable())
             {
                 aftL2Method.InitializeBy(valueProvider);

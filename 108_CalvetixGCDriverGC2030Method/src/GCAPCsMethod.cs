@@ -61,7 +61,7 @@ namespace Calvetix.GCDriver.GC2030Method
 		/// The group is available when at least one pressure controller module is available.
 		/// </summary>
 		public GCAPCsMethod(GCPressureUnitMax unitSettings, GCAPCModules apcModules, ExtHSSModuleConfig extHSS)
-			: base(DATA_ID, MethodResource.APCsMethod, apcModules.ExistAvailableOne(), isHidden: false)
+			: base(DATA_ID, MethodResource.APCsMethod, apcModules.ExistAvailableOne(), isReadonly: false)
 		{
 			_unitSettings = unitSettings;
 			_apcModules = apcModules;

@@ -80,7 +80,7 @@ namespace Calvetix.GCDriver.GC2030Method
             Dictionary<DetNo, string> dets = new Dictionary<DetNo, string>();
             // NoAssign is added first, so the choice list always holds a "none" entry even when no
             // detector is available.
-            dets.Add(DetNo.NoAssign, MethodResource.SubtractDet_None_Value);
+            dets.Add(DetNo.None, MethodResource.SubtractDet_None_Value);
             foreach (var one in this._detsConfig.GetAvailableDets())
             {
                 // Dictionary.Add throws if two available detectors report the same port, so each
@@ -169,7 +169,7 @@ namespace Calvetix.GCDriver.GC2030Method
         {
             // Unknown short-circuits to null before the lookup, so a detector without a line never
             // matches an injector.
-            if (lineNo == ELineNo.Unknown)
+            if (lineNo == ELineNo.NotInLine)
             {
                 return null;
             }
@@ -186,7 +186,7 @@ namespace Calvetix.GCDriver.GC2030Method
         /// <returns>指定したラインのAFT設定</returns>
         private AFTModuleConfig GetLineAFTConfig(ELineNo lineNo)
         {
-            if (lineNo == ELineNo.Unknown)
+            if (lineNo == ELineNo.NotInLine)
             {
                 return null;
             }

@@ -9,7 +9,6 @@ using Calvetix.GCKeyValueMetaData;
 using Calvetix.GCUCKeyValue;
 using Calvetix.TalleDex.GC2Def;
 using Calvetix.TalleDex.GC2Def.NCBM;
-using Calvetix.TalleDex.DALTENIX.Device;
 using Calvetix.TalleDex.DALTENIX.GCDevice.Z;
 
 namespace Calvetix.GCDriver.GC2030Method
@@ -86,7 +85,7 @@ namespace Calvetix.GCDriver.GC2030Method
                 }
                 var detType = detModuleConfig.UnitType.GetEnumValue();
                 var flowType = detModuleConfig.Flow.APCType.GetEnumValue();
-                if (detType == Det_ID.FID1 || detType == Det_ID.FID2)
+                if (detType == Det_ID.FID || detType == Det_ID.DFID)
                 { 
                     // 判断当前存在是流量或压力控制的apc
                     if(flowType != FlowUnitType.None)
@@ -133,13 +132,13 @@ namespace Calvetix.GCDriver.GC2030Method
                 {
                     detFlame |= (int)Det_StartMode_Bit.DET_START_RETRY;
                 }
-                gczCtrl.SetGeneralParameter(ParamCodeGCGeneral.DetStartMode,detFlame);
+                gczCtrl.SetGeneralParameter(ParamCodeGCGeneral.AutoIgnite,detFlame);
             }
 
             if (AutoZero.ZeroAfterReady.IsAvailable())
             {
                 // The boolean goes over as a float, 1 for on and 0 for off.
-                gczCtrl.SetGeneralParameter(ParamCodeGCGeneral.ZeroAfterReady,Convert.ToSingle(AutoZero.ZeroAfterReady.GetBoolValue()));
+                gczCtrl.SetGeneralParameter(ParamCodeGCGeneral.AutoZeroAfterReady,Convert.ToSingle(AutoZero.ZeroAfterReady.GetBoolValue()));
             }
             if (Prep.PrepStart.IsAvailable())
             {
@@ -210,7 +209,7 @@ namespace Calvetix.GCDriver.GC2030Method
             }
             // Example: oven, INJ1 and SAT ready gives bits 0, 1 and 8, so 1 + 2 + 256 = 259 is
             // sent.
-            gczCtrl.SetGeneralParameter(ParamCodeGCGeneral.ReadyCheckHeaterUnit, Convert.ToSingle(heaterUnitSetValue));
+            gczCtrl.SetGeneralParameter(ParamCodeGCGeneral.ReadyHeaterPort, Convert.ToSingle(heaterUnitSetValue));
 
             ulong detUnitSetValue = 0;
             // External wait shares the detector mask at bit 0. The detectors start at bit 1.
@@ -234,7 +233,7 @@ namespace Calvetix.GCDriver.GC2030Method
             {
                 detUnitSetValue = FilpBit(detUnitSetValue, 4, ReadyCheck.DetUnit.Det4Ready.GetBoolValue());
             }
-            gczCtrl.SetGeneralParameter(ParamCodeGCGeneral.ReadyCheckDetUnit, Convert.ToSingle(detUnitSetValue));
+            gczCtrl.SetGeneralParameter(ParamCodeGCGeneral.ReadyDetFTDBID, Convert.ToSingle(detUnitSetValue));
 
             ulong injFlowsSetValue = 0;
             if (ReadyCheck.InjFlows.Car1Ready.IsAvailable())
@@ -269,7 +268,7 @@ namespace Calvetix.GCDriver.GC2030Method
             {
                 injFlowsSetValue = FilpBit(injFlowsSetValue, 7, ReadyCheck.InjFlows.Purge4Ready.GetBoolValue());
             }
-            gczCtrl.SetGeneralParameter(ParamCodeGCGeneral.ReadyCheckInjFlows, Convert.ToSingle(injFlowsSetValue));
+            gczCtrl.SetGeneralParameter(ParamCodeGCGeneral.ReadyCarrierFlowControl, Convert.ToSingle(injFlowsSetValue));
           
             // Each detector APC uses three bits, starting at bit 0 for APC1, bit 3 for APC2, bit 6
             // for APC3 and bit 9 for APC4. Within each group H2 and Ref share the first bit, and
@@ -358,7 +357,7 @@ namespace Calvetix.GCDriver.GC2030Method
             {
                 detApcsSetValue = FilpBit(detApcsSetValue, 9, ReadyCheck.DetApcs.DetAPC4.Ref.GetBoolValue());
             }
-            gczCtrl.SetGeneralParameter(ParamCodeGCGeneral.ReadyCheckDetApcs, Convert.ToSingle(detApcsSetValue));
+            gczCtrl.SetGeneralParameter(ParamCodeGCGeneral.ReadyDetAPC, Convert.ToSingle(detApcsSetValue));
 
             // The APC/AFT ready flags are split across two parameters. The first holds APC1 to
             // APC16 in bits 0 to 15.
@@ -427,7 +426,7 @@ namespace Calvetix.GCDriver.GC2030Method
             {
                 apcAftsSetValue1 = FilpBit(apcAftsSetValue1, 15, ReadyCheck.APCAFTs.APC16Ready.GetBoolValue());
             }
-            gczCtrl.SetGeneralParameter(ParamCodeGCGeneral.ReadyCheckAPCAFTsPart1, Convert.ToSingle(apcAftsSetValue1));
+            gczCtrl.SetGeneralParameter(ParamCodeGCGeneral.ReadyAuxAPC1_16, Convert.ToSingle(apcAftsSetValue1));
 
             // The second holds APC17 and APC18 in bits 0 and 1.
             ulong apcAftsSetValue2 = 0;
@@ -440,7 +439,7 @@ namespace Calvetix.GCDriver.GC2030Method
                 apcAftsSetValue2 = FilpBit(apcAftsSetValue2, 1, ReadyCheck.APCAFTs.APC18Ready.GetBoolValue());
             }
 
-            gczCtrl.SetGeneralParameter(ParamCodeGCGeneral.ReadyCheckAPCAFTsPart2, Convert.ToSingle(apcAftsSetValue2));
+            gczCtrl.SetGeneralParameter(ParamCodeGCGeneral.ReadyAuxAPC17_18, Convert.ToSingle(apcAftsSetValue2));
 
             ulong detBaselineSetValue = 0;
             if (ReadyCheck.DetBaseline.Drift1Ready.IsAvailable())
@@ -459,7 +458,7 @@ namespace Calvetix.GCDriver.GC2030Method
             {
                 detBaselineSetValue = FilpBit(detBaselineSetValue, 3, ReadyCheck.DetBaseline.Drift4Ready.GetBoolValue());
             }
-            gczCtrl.SetGeneralParameter(ParamCodeGCGeneral.ReadyCheckDetBaseline, Convert.ToSingle(detBaselineSetValue));
+            gczCtrl.SetGeneralParameter(ParamCodeGCGeneral.ReadyBaselineDrift, Convert.ToSingle(detBaselineSetValue));
         }
 
         /// <summary>
@@ -473,7 +472,7 @@ namespace Calvetix.GCDriver.GC2030Method
             {
                 // The controller returns a float. It is truncated to int before testing the
                 // start-mode bits.
-                int detFlame = (int)gczCtrl.GetGeneralParameter(ParamCodeGCGeneral.DetStartMode);
+                int detFlame = (int)gczCtrl.GetGeneralParameter(ParamCodeGCGeneral.AutoIgnite);
                 bool isOn = false;
                 isOn = (detFlame & (int) Det_StartMode_Bit.DET_START_AUTOFLAME) != 0;
                 DetFlame.AutoFlameOn.UpdateByBoolValue(isOn);
@@ -483,7 +482,7 @@ namespace Calvetix.GCDriver.GC2030Method
 
             if (AutoZero.ZeroAfterReady.IsAvailable())
             {
-                var zeroAfterReady = gczCtrl.GetGeneralParameter(ParamCodeGCGeneral.ZeroAfterReady);
+                var zeroAfterReady = gczCtrl.GetGeneralParameter(ParamCodeGCGeneral.AutoZeroAfterReady);
                 // Any non-zero value reads as on.
                 AutoZero.ZeroAfterReady.UpdateByBoolValue(Convert.ToBoolean(zeroAfterReady));
             }
@@ -509,7 +508,7 @@ namespace Calvetix.GCDriver.GC2030Method
         /// </summary>
         private void UploadReadyCheck(CBMObjZ gczCtrl)
         {
-            var ptHeaterUnit = gczCtrl.GetGeneralParameter(ParamCodeGCGeneral.ReadyCheckHeaterUnit);
+            var ptHeaterUnit = gczCtrl.GetGeneralParameter(ParamCodeGCGeneral.ReadyHeaterPort);
             // GetFloatBit returns 16 entries, so indices 0 to 15 are valid here.
             var arrayHeaterUnit = GetFloatBit(ptHeaterUnit);
 
@@ -550,7 +549,7 @@ namespace Calvetix.GCDriver.GC2030Method
                 ReadyCheck.HeaterUnit.SatHTReady.UpdateByBoolValue(arrayHeaterUnit[8]);
             }
 
-            var ptDetUnit = gczCtrl.GetGeneralParameter(ParamCodeGCGeneral.ReadyCheckDetUnit);
+            var ptDetUnit = gczCtrl.GetGeneralParameter(ParamCodeGCGeneral.ReadyDetFTDBID);
             var arrayDetUnit = GetFloatBit(ptDetUnit);
 
             if (ReadyCheck.ExternalWait.IsAvailable())
@@ -574,7 +573,7 @@ namespace Calvetix.GCDriver.GC2030Method
                 ReadyCheck.DetUnit.Det4Ready.UpdateByBoolValue(arrayDetUnit[4]);
             }
 
-            var ptInjFlow = gczCtrl.GetGeneralParameter(ParamCodeGCGeneral.ReadyCheckInjFlows);
+            var ptInjFlow = gczCtrl.GetGeneralParameter(ParamCodeGCGeneral.ReadyCarrierFlowControl);
             var arrayInjflow = GetFloatBit(ptInjFlow);
 
             if (ReadyCheck.InjFlows.Car1Ready.IsAvailable())
@@ -610,7 +609,7 @@ namespace Calvetix.GCDriver.GC2030Method
                 ReadyCheck.InjFlows.Purge4Ready.UpdateByBoolValue(arrayInjflow[7]);
             }
 
-            var ptDetApcs = gczCtrl.GetGeneralParameter(ParamCodeGCGeneral.ReadyCheckDetApcs);
+            var ptDetApcs = gczCtrl.GetGeneralParameter(ParamCodeGCGeneral.ReadyDetAPC);
             var arrayDetApcs = GetFloatBit(ptDetApcs);
 
             // The shared ECD and Ref bits are not read back. Only the H2, Air and Makeup entries
@@ -668,7 +667,7 @@ namespace Calvetix.GCDriver.GC2030Method
             }
             
 
-            var ptApcAft1 = gczCtrl.GetGeneralParameter(ParamCodeGCGeneral.ReadyCheckAPCAFTsPart1);
+            var ptApcAft1 = gczCtrl.GetGeneralParameter(ParamCodeGCGeneral.ReadyAuxAPC1_16);
             var arrayApcAft1 = GetFloatBit(ptApcAft1);
             if (ReadyCheck.APCAFTs.APC1Ready.IsAvailable())
             {
@@ -735,7 +734,7 @@ namespace Calvetix.GCDriver.GC2030Method
                 ReadyCheck.APCAFTs.APC16Ready.UpdateByBoolValue(arrayApcAft1[15]);
             }
 
-            var ptApcAft2 = gczCtrl.GetGeneralParameter(ParamCodeGCGeneral.ReadyCheckAPCAFTsPart2);
+            var ptApcAft2 = gczCtrl.GetGeneralParameter(ParamCodeGCGeneral.ReadyAuxAPC17_18);
             var arrayApcAft2 = GetFloatBit(ptApcAft2);
             if (ReadyCheck.APCAFTs.APC17Ready.IsAvailable())
             {
@@ -746,7 +745,7 @@ namespace Calvetix.GCDriver.GC2030Method
                 ReadyCheck.APCAFTs.APC18Ready.UpdateByBoolValue(arrayApcAft2[1]);
             }
 
-            var ptDetBaseline = gczCtrl.GetGeneralParameter(ParamCodeGCGeneral.ReadyCheckDetBaseline);
+            var ptDetBaseline = gczCtrl.GetGeneralParameter(ParamCodeGCGeneral.ReadyBaselineDrift);
             var arrayDetBaseline = GetFloatBit(ptDetBaseline);
             if (ReadyCheck.DetBaseline.Drift1Ready.IsAvailable())
             {

@@ -23,7 +23,7 @@ namespace Calvetix.GCDriver.GC2030Method
         public static readonly string DATA_ID = "HeaterssMethod";
 
         private GC2Config.GCHeaterModules _heatersConfig = null;
-        private ECDMaxTempSetting _ecdMaxTemp = ECDMaxTempSetting.Temp350;
+        private ECDMaxTempSetting _ecdMaxTemp = ECDMaxTempSetting.Normal;
         private GC2Config.GCCRG _crgConfig = null;
         
         public DoubleData Inj1Temp { get; private set; }
@@ -64,7 +64,7 @@ namespace Calvetix.GCDriver.GC2030Method
         private void Initialize()
         {
             var name = new PropertyNameGetter();
-            var unit = new UnitStrings().Get(UnitStrings.Eid.StrCelsius);
+            var unit = new UnitStrings().Get(UnitStrings.Eid.Unit_Celsius);
 
             Inj1Temp = CreateEntry(name.GetName(() => Inj1Temp), _heatersConfig.HeaterINJ1, unit);
             Det1Temp = CreateEntry(name.GetName(() => Det1Temp), _heatersConfig.HeaterDet1, unit);
@@ -79,7 +79,7 @@ namespace Calvetix.GCDriver.GC2030Method
             // The temperature program is enabled under the same conditions as the SAT entry and
             // shares SATTemp, so it is only usable when the SAT heater is present, in use and set
             // for GC.
-            bool enable = IsAvailable() && _heatersConfig.HeaterSAT.IsAvailableModule() && _heatersConfig.HeaterSAT.IsUsing() && _heatersConfig.HeaterSAT.Purpose.GetEnumValue() == HeaterUseType.GC;
+            bool enable = IsAvailable() && _heatersConfig.HeaterSAT.IsAvailableModule() && _heatersConfig.HeaterSAT.IsUsing() && _heatersConfig.HeaterSAT.Purpose.GetEnumValue() == HeaterUseType.AddHeater;
             this.HeaterTempProgram = new HeaterTempProgram(enable, SATTemp);
         }
 
@@ -91,7 +91,7 @@ namespace Calvetix.GCDriver.GC2030Method
             // An entry is enabled only when the method is available and the heater module is
             // present, in use and set for GC; otherwise it keeps its range and the 25.0 default
             // and is skipped by SendBy and UpdateBy.
-            bool enable = IsAvailable() && heaterConfig.IsAvailableModule() && heaterConfig.IsUsing() && heaterConfig.Purpose.GetEnumValue() == HeaterUseType.GC;
+            bool enable = IsAvailable() && heaterConfig.IsAvailableModule() && heaterConfig.IsUsing() && heaterConfig.Purpose.GetEnumValue() == HeaterUseType.AddHeater;
 
             // Default 25.0, step 0.1, with min and max taken from the heater type, port and
             // cooling option.
@@ -111,25 +111,25 @@ namespace Calvetix.GCDriver.GC2030Method
             {
                 case HeaterType.FID: return 420;
                 case HeaterType.TCD:
-                case HeaterType.PPD:
-                case HeaterType.TECD:
-                case HeaterType.FPD:
+                case HeaterType.PFPD:
+                case HeaterType.PECD:
+                case HeaterType.FPDplus:
                 case HeaterType.BID: return 350;
-                case HeaterType.TAU_A:
-                case HeaterType.PN:
-                case HeaterType.ECD_LW:
+                case HeaterType.SCD:
+                case HeaterType.Methanizer:
+                case HeaterType.ECD90:
                 case HeaterType.FTD: return 400;
                 case HeaterType.ECD:
-                    if (_ecdMaxTemp == ECDMaxTempSetting.Temp350) return 350;
-                    if (_ecdMaxTemp == ECDMaxTempSetting.Temp400) return 400;
+                    if (_ecdMaxTemp == ECDMaxTempSetting.Normal) return 350;
+                    if (_ecdMaxTemp == ECDMaxTempSetting.High) return 400;
                     break;
             }
-            if (heaterConfig.Port.GetEnumValue() == HeaterPort.PORTSET2)
+            if (heaterConfig.Port.GetEnumValue() == HeaterPort.INJ2)
             {
                 switch (heaterType)
                 {
-                    case HeaterType.NIC3:
-                    case HeaterType.NIC63:
+                    case HeaterType.PTV:
+                    case HeaterType.OCI:
                         return 510;
                 }
             }
@@ -143,12 +143,12 @@ namespace Calvetix.GCDriver.GC2030Method
         private double GetMinTemp(GC2Config.HeaterModuleConfig heaterConfig)
         {
             HeaterType heaterType = heaterConfig.UnitType.GetEnumValue();
-            if (heaterConfig.Port.GetEnumValue() == HeaterPort.PORTSET2)
+            if (heaterConfig.Port.GetEnumValue() == HeaterPort.INJ2)
             {
                 switch (heaterType)
                 {
-                    case HeaterType.NIC3:
-                    case HeaterType.NIC63:
+                    case HeaterType.PTV:
+                    case HeaterType.OCI:
                         //CRGは仕様の為Temp下限を反映させる
                         if (_crgConfig.EnableInj2CRG.GetBoolValue())
                         {
@@ -168,21 +168,21 @@ namespace Calvetix.GCDriver.GC2030Method
         internal void SendBy(CBMObjZ gczCtrl)
         {
             DoubleFloatConverter converter = new DoubleFloatConverter();
-            var inj1 = gczCtrl.GetIGCHeater(HeaterPort.PORTSET0);
+            var inj1 = gczCtrl.GetIGCHeater(HeaterPort.INJ1);
             if (inj1 != null && Inj1Temp.IsAvailable()) inj1.SetTemperature(converter.ToFloat(Inj1Temp.GetDoubleValue()));
-            var inj2 = gczCtrl.GetIGCHeater(HeaterPort.PORTSET2);
+            var inj2 = gczCtrl.GetIGCHeater(HeaterPort.INJ2);
             if (inj2 != null && Inj2Temp.IsAvailable()) inj2.SetTemperature(converter.ToFloat(Inj2Temp.GetDoubleValue()));
-            var det1 = gczCtrl.GetIGCHeater(HeaterPort.PORTSET1);
+            var det1 = gczCtrl.GetIGCHeater(HeaterPort.DET1);
             if (det1 != null && Det1Temp.IsAvailable()) det1.SetTemperature(converter.ToFloat(Det1Temp.GetDoubleValue()));
-            var det2 = gczCtrl.GetIGCHeater(HeaterPort.PORTSET3);
+            var det2 = gczCtrl.GetIGCHeater(HeaterPort.DET2);
             if (det2 != null && Det2Temp.IsAvailable()) det2.SetTemperature(converter.ToFloat(Det2Temp.GetDoubleValue()));
-            var aux3 = gczCtrl.GetIGCHeater(HeaterPort.PORTSET4);
+            var aux3 = gczCtrl.GetIGCHeater(HeaterPort.AUX3);
             if (aux3 != null && AUX3Temp.IsAvailable()) aux3.SetTemperature(converter.ToFloat(AUX3Temp.GetDoubleValue()));
-            var aux4 = gczCtrl.GetIGCHeater(HeaterPort.PORTSET5);
+            var aux4 = gczCtrl.GetIGCHeater(HeaterPort.AUX4);
             if (aux4 != null && AUX4Temp.IsAvailable()) aux4.SetTemperature(converter.ToFloat(AUX4Temp.GetDoubleValue()));
-            var aux5 = gczCtrl.GetIGCHeater(HeaterPort.PORTSET6);
+            var aux5 = gczCtrl.GetIGCHeater(HeaterPort.AUX5);
             if (aux5 != null && AUX5Temp.IsAvailable()) aux5.SetTemperature(converter.ToFloat(AUX5Temp.GetDoubleValue()));
-            var sat = gczCtrl.GetIGCHeater(HeaterPort.SAT);
+            var sat = gczCtrl.GetIGCHeater(HeaterPort.SatelliteOven);
             // The program is sent only with the SAT temperature, after it, and only when the
             // program itself is available.
             if (sat != null && SATTemp.IsAvailable())
@@ -219,21 +219,21 @@ namespace Calvetix.GCDriver.GC2030Method
         internal void UpdateBy(CBMObjZ gczCtrl)
         {
             DoubleFloatConverter converter = new DoubleFloatConverter();
-            var inj1 = gczCtrl.GetIGCHeater(HeaterPort.PORTSET0);
+            var inj1 = gczCtrl.GetIGCHeater(HeaterPort.INJ1);
             if (inj1 != null && Inj1Temp.IsAvailable()) Inj1Temp.UpdateByDoubleValue(converter.ToDouble(inj1.GetTemperature()));
-            var inj2 = gczCtrl.GetIGCHeater(HeaterPort.PORTSET2);
+            var inj2 = gczCtrl.GetIGCHeater(HeaterPort.INJ2);
             if (inj2 != null && Inj2Temp.IsAvailable()) Inj2Temp.UpdateByDoubleValue(converter.ToDouble(inj2.GetTemperature()));
-            var det1 = gczCtrl.GetIGCHeater(HeaterPort.PORTSET1);
+            var det1 = gczCtrl.GetIGCHeater(HeaterPort.DET1);
             if (det1 != null && Det1Temp.IsAvailable()) Det1Temp.UpdateByDoubleValue(converter.ToDouble(det1.GetTemperature()));
-            var det2 = gczCtrl.GetIGCHeater(HeaterPort.PORTSET3);
+            var det2 = gczCtrl.GetIGCHeater(HeaterPort.DET2);
             if (det2 != null && Det2Temp.IsAvailable()) Det2Temp.UpdateByDoubleValue(converter.ToDouble(det2.GetTemperature()));
-            var aux3 = gczCtrl.GetIGCHeater(HeaterPort.PORTSET4);
+            var aux3 = gczCtrl.GetIGCHeater(HeaterPort.AUX3);
             if (aux3 != null && AUX3Temp.IsAvailable()) AUX3Temp.UpdateByDoubleValue(converter.ToDouble(aux3.GetTemperature()));
-            var aux4 = gczCtrl.GetIGCHeater(HeaterPort.PORTSET5);
+            var aux4 = gczCtrl.GetIGCHeater(HeaterPort.AUX4);
             if (aux4 != null && AUX4Temp.IsAvailable()) AUX4Temp.UpdateByDoubleValue(converter.ToDouble(aux4.GetTemperature()));
-            var aux5 = gczCtrl.GetIGCHeater(HeaterPort.PORTSET6);
+            var aux5 = gczCtrl.GetIGCHeater(HeaterPort.AUX5);
             if (aux5 != null && AUX5Temp.IsAvailable()) AUX5Temp.UpdateByDoubleValue(converter.ToDouble(aux5.GetTemperature()));
-            var sat = gczCtrl.GetIGCHeater(HeaterPort.SAT);
+            var sat = gczCtrl.GetIGCHeater(HeaterPort.SatelliteOven);
             if (sat != null && SATTemp.IsAvailable()) 
             {
                 SATTemp.UpdateByDoubleValue(converter.ToDouble(sat.GetTemperature()));

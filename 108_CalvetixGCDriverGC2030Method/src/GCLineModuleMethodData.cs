@@ -73,15 +73,15 @@ namespace Calvetix.GCDriver.GC2030Method
             this.OrderdDets = new List<DetMethod>();
             // Missing column data is replaced by a placeholder with ID "NULL", so Column and
             // ColumnR are never null after construction.
-            this.Column = column ?? new ColumnMethod(NULL_DATA_ID, MethodResource.Column, MethodResource.Column, false, lineNo, FlowUnitType.Unknown);
-            this.ColumnR = columnR ?? new ColumnMethod(NULL_DATA_ID, MethodResource.Column, MethodResource.Column, false, lineNo, FlowUnitType.Unknown);
+            this.Column = column ?? new ColumnMethod(NULL_DATA_ID, MethodResource.Column, MethodResource.Column, false, lineNo, FlowUnitType.None);
+            this.ColumnR = columnR ?? new ColumnMethod(NULL_DATA_ID, MethodResource.Column, MethodResource.Column, false, lineNo, FlowUnitType.None);
             // The fallback autosampler config also uses the "NULL" ID, marking it as a placeholder
             // rather than a configured unit.
             this.AOC = aoc ?? new AOCMethod(NULL_DATA_ID, NULL_DATA_ID, new AutoSamplerModuleConfig(NULL_DATA_ID, NULL_DATA_ID, false, true, string.Empty, false));
             
             // One placeholder injector config is shared by the Inj fallback and the AFT fallback
             // below.
-            InjModuleConfig dummyInjConfig = new InjModuleConfig(NULL_DATA_ID, NULL_DATA_ID, false, true, string.Empty, string.Empty, InjNo.Unknown);
+            InjModuleConfig dummyInjConfig = new InjModuleConfig(NULL_DATA_ID, NULL_DATA_ID, false, true, string.Empty, string.Empty, InjNo.None);
             // This must run after Column is assigned, because the fallback reads
             // this.Column.ColumnType; if it ran earlier with a null column argument, it would
             // dereference null.
@@ -97,12 +97,12 @@ namespace Calvetix.GCDriver.GC2030Method
             // Unlike the other fallbacks, the AFT placeholder takes the caller's gcCRG instead of
             // a fresh one.
             this.AFT = aft ?? new AFTMethod(NULL_DATA_ID, NULL_DATA_ID, 
-                                            new AFTModuleConfig(NULL_DATA_ID, NULL_DATA_ID, false, true, string.Empty, AFTNo.Unknown), 
+                                            new AFTModuleConfig(NULL_DATA_ID, NULL_DATA_ID, false, true, string.Empty, AFTNo.None), 
                                             dummyInjConfig, 
                                             new GCPressureUnitMax(true), 
                                             string.Empty, 
                                             gcCRG, 
-                                            FlowUnitType.Unknown);
+                                            FlowUnitType.None);
        }
        
         /// <summary>

@@ -96,7 +96,7 @@ namespace Calvetix.GCDriver.GC2030Method
             // ★設定温度
             Temp = new OvenTemp(
                 entryIDCreator.Create(() => Temp),
-                unitStrings.Get(UnitStrings.Eid.Temperature_C),
+                unitStrings.Get(UnitStrings.Eid.Unit_Celsius),
                 ovenMinTemp,
                 UseCRG.GetID(),
                 _columnMaxTempList
@@ -110,7 +110,7 @@ namespace Calvetix.GCDriver.GC2030Method
                 entryIDCreator.Create(() => EquilTime),
                 MethodResource.OvenEquilibrationTime,
                 OvenEquilTime.SWEET_VALUE,
-                unitStrings.Get(UnitStrings.Eid.Time_Min),
+                unitStrings.Get(UnitStrings.Eid.Unit_min),
                 OvenEquilTime.MIN,
                 OvenEquilTime.MAX,
                 OvenEquilTime.INCREMENT,
@@ -183,13 +183,13 @@ namespace Calvetix.GCDriver.GC2030Method
                     if (aProgram == null)
                     {
                         ovenCtrl.SetTemperatureProgram(
-                            RateNo: (short)no, Rate: 0.0f, Temperature: 0.0f, HoldTime: 0.0f);
+                            row: (short)no, rate: 0.0f, finalValue: 0.0f, holdTime: 0.0f);
                         break;
                     }
-                    ovenCtrl.SetTemperatureProgram(RateNo: (short)no,
-                        Rate: doubleFloat.ToFloat(aProgram.Rate.GetDoubleValue()),
-                        Temperature: doubleFloat.ToFloat(aProgram.Temp.GetDoubleValue()),
-                        HoldTime: doubleFloat.ToFloat(aProgram.HoldTime.GetDoubleValue()));
+                    ovenCtrl.SetTemperatureProgram(row: (short)no,
+                        rate: doubleFloat.ToFloat(aProgram.Rate.GetDoubleValue()),
+                        finalValue: doubleFloat.ToFloat(aProgram.Temp.GetDoubleValue()),
+                        holdTime: doubleFloat.ToFloat(aProgram.HoldTime.GetDoubleValue()));
                 }
             }
 
@@ -211,7 +211,7 @@ namespace Calvetix.GCDriver.GC2030Method
             if (HoldLastTemp.IsAvailable())
             {
                 ColumnOvenKeepProgramFinalValue keepFinalValue = HoldLastTemp.GetBoolValue() ?
-                    ColumnOvenKeepProgramFinalValue.コンフィグのKeepProgramFinalValue値 : ColumnOvenKeepProgramFinalValue.現状維持;
+                    ColumnOvenKeepProgramFinalValue.Keep : ColumnOvenKeepProgramFinalValue.NotKeep;
                 ovenCtrl.SetKeepProgramFinalValue(keepFinalValue);
             }
         }
@@ -284,7 +284,7 @@ namespace Calvetix.GCDriver.GC2030Method
                 // Any instrument value other than the configuration-keep value reads back as
                 // false.
                 bool holdLastTemp = ovenCtrl.GetKeepProgramFinalValue() ==
-                    ColumnOvenKeepProgramFinalValue.コンフィグのKeepProgramFinalValue値;
+                    ColumnOvenKeepProgramFinalValue.Keep;
                 HoldLastTemp.UpdateByBoolValue(holdLastTemp);
             }
         }

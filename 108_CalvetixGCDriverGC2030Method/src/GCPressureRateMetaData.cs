@@ -24,21 +24,21 @@ namespace Calvetix.GCDriver.GC2030Method
         {
             // The Mml decimal places depend on the digit setting: Single gives 3, any other
             // setting gives 2. Kpa and Psi always use 2.
-            int digits = gcUnit.PressDigits.GetEnumValue() == EPressureUnitDidits.Single ? 3 : 2;
+            int digits = gcUnit.PressDigits.GetEnumValue() == EPressureUnitDidits.Add ? 3 : 2;
 
             this._decimalPlacesTable.Add(EPressureUnit.Kpa, 2);
             this._decimalPlacesTable.Add(EPressureUnit.Psi, 2);
-            this._decimalPlacesTable.Add(EPressureUnit.Mml, digits);
+            this._decimalPlacesTable.Add(EPressureUnit.Bar, digits);
 
             UnitStrings unit = new UnitStrings();
 
-            this._displayUnitTable.Add(EPressureUnit.Kpa, unit.Get(UnitStrings.Eid.PressureRateKPa));
-            this._displayUnitTable.Add(EPressureUnit.Psi, unit.Get(UnitStrings.Eid.PressureRatePsi));
-            this._displayUnitTable.Add(EPressureUnit.Mml, unit.Get(UnitStrings.Eid.PressureRateMml));
+            this._displayUnitTable.Add(EPressureUnit.Kpa, unit.Get(UnitStrings.Eid.Unit_kPa_min));
+            this._displayUnitTable.Add(EPressureUnit.Psi, unit.Get(UnitStrings.Eid.Unit_psi_min));
+            this._displayUnitTable.Add(EPressureUnit.Bar, unit.Get(UnitStrings.Eid.Unit_bar_min));
 
-            this._displayUnitTableInvariant.Add(EPressureUnit.Kpa, unit.GetInvariant(UnitStrings.Eid.PressureRateKPa));
-            this._displayUnitTableInvariant.Add(EPressureUnit.Psi, unit.GetInvariant(UnitStrings.Eid.PressureRatePsi));
-            this._displayUnitTableInvariant.Add(EPressureUnit.Mml, unit.GetInvariant(UnitStrings.Eid.PressureRateMml));
+            this._displayUnitTableInvariant.Add(EPressureUnit.Kpa, unit.GetInvariant(UnitStrings.Eid.Unit_kPa_min));
+            this._displayUnitTableInvariant.Add(EPressureUnit.Psi, unit.GetInvariant(UnitStrings.Eid.Unit_psi_min));
+            this._displayUnitTableInvariant.Add(EPressureUnit.Bar, unit.GetInvariant(UnitStrings.Eid.Unit_bar_min));
 
             // Only the ID of the pressure unit setting is stored. The current unit is read later
             // through that ID.
@@ -61,7 +61,7 @@ namespace Calvetix.GCDriver.GC2030Method
 
             // Mml limits are rounded to whole numbers. Convert.ToInt32 rounds to even, so 2.5
             // becomes 2 and 3.5 becomes 4.
-            if (pressureUnit == EPressureUnit.Mml)
+            if (pressureUnit == EPressureUnit.Bar)
                 return Convert.ToDouble(Convert.ToInt32(convertedValue));
 
             else
@@ -87,11 +87,11 @@ namespace Calvetix.GCDriver.GC2030Method
             UnitStrings unit = new UnitStrings();
 
             if (pressureUnit == EPressureUnit.Psi)
-                return unit.Get(UnitStrings.Eid.PressureRatePsi);
-            else if (pressureUnit == EPressureUnit.Mml)
-                return unit.Get(UnitStrings.Eid.PressureRateMml);
+                return unit.Get(UnitStrings.Eid.Unit_psi_min);
+            else if (pressureUnit == EPressureUnit.Bar)
+                return unit.Get(UnitStrings.Eid.Unit_bar_min);
             else
-                return unit.Get(UnitStrings.Eid.PressureRateKPa);
+                return unit.Get(UnitStrings.Eid.Unit_kPa_min);
         }
 
 

@@ -19,7 +19,7 @@ namespace Calvetix.GCDriver.GC2030Method
         /// <summary>
         /// ГfГtГHГ‹ГgоЧКfААГfБ[Г^
         /// </summary>
-        private IIDDataValue _initialValueData;
+        private IIDData _initialValueData;
         /// <summary>
         /// ГfБ[Г^иџКm
         /// </summary>
@@ -47,7 +47,7 @@ namespace Calvetix.GCDriver.GC2030Method
         /// <param name="entries">ГtГBБ[ГhГfБ[Г^</param>
         public GCProgramData(string id, string displayName, T defaultEntry,
             IOnOffCondition condition, bool available, bool isReadonly,
-            ICollectionDataValidator validator, IIDDataValue initialValueData, params IIDData[] entries)
+            ICollectionDataValidator validator, IIDData initialValueData, params IIDData[] entries)
         {
             // The table and the initial value object are kept as given; the initial value is then
             // written into the first row, so on construction the initial value wins over whatever
@@ -259,7 +259,7 @@ namespace Calvetix.GCDriver.GC2030Method
             var valColl = value as IValueCollection;
             if (valColl == null)
             {
-                return EUpdateResult.Failure;
+                return EUpdateResult.InvalidType;
             }
 
             List<IValueAbstruct> newList = new List<IValueAbstruct>();

@@ -21,10 +21,10 @@ namespace Calvetix.GCDriver.GC2030Method
         /// </summary>
         private ICollectionDataValidator _validator;
 
-        private IIDDataValue _initialValueData;
+        private IIDData _initialValueData;
 
         public GCProgramDataOven(string id, string displayName, T defaultEntry, bool available, bool isReadonly, ICollectionDataValidator validator,
-            IIDDataValue initialValueData,
+            IIDData initialValueData,
             params IIDData[] entries)
             : base(id, displayName, defaultEntry, new AlwaysOnCondition(), available, isReadonly, validator, initialValueData, entries)
         {

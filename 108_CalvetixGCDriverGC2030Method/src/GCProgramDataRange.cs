@@ -11,7 +11,7 @@ namespace Calvetix.GCDriver.GC2030Method
     {
         #region Initialed Data
 
-        private IIDDataValue _initialValueData;
+        private IIDData _initialValueData;
         private readonly ICollectionDataValidator _validator;
         private IOnOffCondition _condition;
         private string _valueID = string.Empty;
@@ -23,7 +23,7 @@ namespace Calvetix.GCDriver.GC2030Method
 
         public GCProgramDataRange(string id, string displayName, T defaultEntry,
             IOnOffCondition condition, bool available, bool isReadonly,
-            ICollectionDataValidator validator, IIDDataValue initialValueData,
+            ICollectionDataValidator validator, IIDData initialValueData,
             params IIDData[] entries)
             : base(id, displayName, defaultEntry, condition, available, isReadonly, validator, initialValueData, entries)
         {
@@ -35,7 +35,7 @@ namespace Calvetix.GCDriver.GC2030Method
 
         public GCProgramDataRange(string id, string displayName, T defaultEntry,
             IOnOffCondition condition, bool available, bool isReadonly,
-            IIDDataValue initialValueData,
+            IIDData initialValueData,
             params IIDData[] entries)
             : this(id, displayName, defaultEntry, condition, available, isReadonly, new NullCollectionDataValidator(), initialValueData, entries)
         {

@@ -46,95 +46,95 @@ namespace Calvetix.GCDriver.GC2030Method {
             DetMethod detMethod = null;
             APCMethod apcMethod = null;
             switch (gczExpectedTraceInfo.TraceType) {
-                case GCZExpectedTraceInfo.ETraceType.OVEN_TEMP: // Oven
+                case GCZExpectedTraceInfo.ETraceType.OvenTemp: // Oven
                     expectedTrace = this.SetOvenTempProgram();
                     break;
-                case GCZExpectedTraceInfo.ETraceType.INJ_TEMP: // Inj
+                case GCZExpectedTraceInfo.ETraceType.InjTemp: // Inj
                     expectedTrace = this.SetInjTempProgram(gczExpectedTraceInfo);
                     break;
-                case GCZExpectedTraceInfo.ETraceType.INJ_TOTAL_FLOW: // Inj
+                case GCZExpectedTraceInfo.ETraceType.CarrierGasFlow: // Inj
                     injMethod = this.GetLineInjMethod(gczExpectedTraceInfo);
                     if (injMethod != null) {
                         // Total flow only has a curve in constant-flow mode; in other modes it is
                         // not the programmed quantity, so an empty trace is returned.
-                        expectedTrace = injMethod.CarrierGas.FlowCtrlMode.GetEnumValue() == CARCtrlMode.CONSTANT_FLOW ? this.SetFlowProgram(injMethod.TotalFlowPGM) : new ExpectedTrace();
+                        expectedTrace = injMethod.CarrierGas.FlowCtrlMode.GetEnumValue() == CARCtrlMode.Flow ? this.SetFlowProgram(injMethod.TotalFlowPGM) : new ExpectedTrace();
                     }
                     break;
-                case GCZExpectedTraceInfo.ETraceType.INJ_CARRIER_GAS_PRESS: // Inj
+                case GCZExpectedTraceInfo.ETraceType.CarrierGasPressure: // Inj
                     expectedTrace = this.SetCarrierGasPressProgram(gczExpectedTraceInfo);
                     break;
-                case GCZExpectedTraceInfo.ETraceType.INJ_LINER_VELOCITY: // Inj
+                case GCZExpectedTraceInfo.ETraceType.InjLinearVerocity: // Inj
                     expectedTrace = this.SetLinearVerocityProgram(gczExpectedTraceInfo);
                     break;
-                case GCZExpectedTraceInfo.ETraceType.INJ_COLUMN_FLOW: // Inj
+                case GCZExpectedTraceInfo.ETraceType.InjColumnFlow: // Inj
                     injMethod = this.GetLineInjMethod(gczExpectedTraceInfo);
                     if (injMethod != null) {
                         // Column flow is drawn only in LINEAR_FLOW mode.
-                        expectedTrace = injMethod.CarrierGas.FlowCtrlMode.GetEnumValue() == CARCtrlMode.LINEAR_FLOW ? this.SetFlowProgram(injMethod.ColumnFlowPGM) : new ExpectedTrace();
+                        expectedTrace = injMethod.CarrierGas.FlowCtrlMode.GetEnumValue() == CARCtrlMode.ColmnFlow ? this.SetFlowProgram(injMethod.ColumnFlowPGM) : new ExpectedTrace();
                     }
                     break;
-                case GCZExpectedTraceInfo.ETraceType.INJ_PURGE_FLOW: // Inj
+                case GCZExpectedTraceInfo.ETraceType.InjPurgeFlow: // Inj
                     injMethod = this.GetLineInjMethod(gczExpectedTraceInfo);
                     if (injMethod != null) {
                         expectedTrace = this.SetFlowProgram(injMethod.PurgeFlowPGM);
                     }
                     break;
-                case GCZExpectedTraceInfo.ETraceType.INJ_REF_FLOW: // Inj
+                case GCZExpectedTraceInfo.ETraceType.InjReferenceFlow: // Inj
                     injMethod = this.GetLineInjMethod(gczExpectedTraceInfo);
                     if (injMethod != null) {
                         expectedTrace = this.SetFlowProgram(injMethod.RefGasFlowPGM);
                     }
                     break;
-                case GCZExpectedTraceInfo.ETraceType.INJ_SPLIT_RATIO:  //Inj
+                case GCZExpectedTraceInfo.ETraceType.InjSplitRatio:  //Inj
                     expectedTrace = this.SetSplitRatioProgram(gczExpectedTraceInfo);
                     break;
-                case GCZExpectedTraceInfo.ETraceType.DET_MAKEUP_FLOW:  //Det
+                case GCZExpectedTraceInfo.ETraceType.DetMakeupFlow:  //Det
                 // Makeup and auxiliary flow share the makeup program, so both trace types give the
                 // same curve.
-                case GCZExpectedTraceInfo.ETraceType.DET_AUXILIARY_FLOW: //Det
+                case GCZExpectedTraceInfo.ETraceType.DetEcdGasFlow: //Det
                     detMethod = this.GetDetMethod(gczExpectedTraceInfo);
                     if (detMethod != null) {
                         expectedTrace = this.SetFlowProgram(detMethod.MakeupPGM);
                     }
                     break;
-                case GCZExpectedTraceInfo.ETraceType.DET_REF_FLOW:  //Det
+                case GCZExpectedTraceInfo.ETraceType.DetReferenceFlow:  //Det
                     detMethod = this.GetDetMethod(gczExpectedTraceInfo);
                     if (detMethod != null) {
                         expectedTrace = this.SetFlowProgram(detMethod.RefGasPGM);
                     }
                     break;
-                case GCZExpectedTraceInfo.ETraceType.DET_H2_FLOW:  //Det
+                case GCZExpectedTraceInfo.ETraceType.DetH2Flow:  //Det
                     detMethod = this.GetDetMethod(gczExpectedTraceInfo);
                     if (detMethod != null) {
                         expectedTrace = this.SetFlowProgram(detMethod.H2PGM);
                     }
                     break;
-                case GCZExpectedTraceInfo.ETraceType.DET_AIR_FLOW: //Det
+                case GCZExpectedTraceInfo.ETraceType.DetAirFlow: //Det
                     detMethod = this.GetDetMethod(gczExpectedTraceInfo);
                     if (detMethod != null) {
                         expectedTrace = this.SetFlowProgram(detMethod.AirPGM);
                     }
                     break;
-                case GCZExpectedTraceInfo.ETraceType.DET_DISCHARGE_FLOW: // ECD
+                case GCZExpectedTraceInfo.ETraceType.DetDischargeGasFlow: // ECD
                     detMethod = this.GetDetMethod(gczExpectedTraceInfo);
                     if (detMethod != null) {
                         expectedTrace = this.SetFlowProgram(detMethod.DischGasPGM);
                     }
                     break;
-                case GCZExpectedTraceInfo.ETraceType.HEATER_TEMP: //Heater
+                case GCZExpectedTraceInfo.ETraceType.AddHeaterTemp: //Heater
                     // The heater curve is built only when SATTemp is available, on top of the
                     // checks inside SetHeaterTempProgram.
                     if (this._methodData.HeatersMethod.SATTemp.IsAvailable()) {
                         expectedTrace = this.SetHeaterTempProgram(gczExpectedTraceInfo);
                     }
                     break;
-                case GCZExpectedTraceInfo.ETraceType.APC_PRESS: //apc
+                case GCZExpectedTraceInfo.ETraceType.AddFlowPressure: //apc
                     apcMethod = this.GetAPCMethod(gczExpectedTraceInfo);
                     if (apcMethod != null) {
                         expectedTrace = this.SetPressureProgram(apcMethod.PressureProgram);
                     }
                     break;
-                case GCZExpectedTraceInfo.ETraceType.APC_FLOW: //apc
+                case GCZExpectedTraceInfo.ETraceType.AddFlow: //apc
                     apcMethod = this.GetAPCMethod(gczExpectedTraceInfo);
                     if (apcMethod != null) {
                         expectedTrace = this.SetFlowProgram(apcMethod.FlowProgram);
@@ -217,7 +217,7 @@ namespace Calvetix.GCDriver.GC2030Method {
             InjMethod injMethod = this.GetLineInjMethod(traceInfo);
             if (injMethod == null || !injMethod.LVelocityPGM.IsAvailable() ||
                 injMethod.LVelocityPGM.Elements.Count() <= 0 ||
-                injMethod.CarrierGas.FlowCtrlMode.GetEnumValue() != CARCtrlMode.LINEAR_VELOCITY) {
+                injMethod.CarrierGas.FlowCtrlMode.GetEnumValue() != CARCtrlMode.LinerVel) {
                 return expectedTrace;
             }
             ParameterProgram<LinearVelocityProgramElement> pgm = injMethod.LVelocityPGM;
@@ -318,7 +318,7 @@ namespace Calvetix.GCDriver.GC2030Method {
             // Drawn only in CONSTANT_PRESS mode; in other modes pressure is derived from another
             // control value rather than programmed.
             if (injMethod == null || !injMethod.PressPGM.IsAvailable()
-                || injMethod.PressPGM.Elements.Count() <= 0 || injMethod.CarrierGas.FlowCtrlMode.GetEnumValue() != CARCtrlMode.CONSTANT_PRESS) {
+                || injMethod.PressPGM.Elements.Count() <= 0 || injMethod.CarrierGas.FlowCtrlMode.GetEnumValue() != CARCtrlMode.Press) {
                 return expectedTrace;
             }
             PressPgmDisplayValueCreator pgmDispCreator = new PressPgmDisplayValueCreator(injMethod.PressPGM.Elements.GetEntryMetaData(), this._methodData);
@@ -428,16 +428,16 @@ namespace Calvetix.GCDriver.GC2030Method {
         private DetMethod GetDetMethod(GCZExpectedTraceInfo expectedInfo) {
             DetMethod detMethod = null;
             switch (expectedInfo.DeviceID.DetPort) {
-                case DetNo.THE_FIRST_DETECTOR:
+                case DetNo.Det1:
                     detMethod = this._methodData.DetsMethod.Det1Method;
                     break;
-                case DetNo.THE_SECOND_DETECTOR:
+                case DetNo.Det2:
                     detMethod = this._methodData.DetsMethod.Det2Method;
                     break;
-                case DetNo.THE_THIRD_DETECTOR:
+                case DetNo.Det3:
                     detMethod = this._methodData.DetsMethod.Det3Method;
                     break;
-                case DetNo.THE_FOURTH_DETECTOR:
+                case DetNo.Det4:
                     detMethod = this._methodData.DetsMethod.Det4Method;
                     break;
             }

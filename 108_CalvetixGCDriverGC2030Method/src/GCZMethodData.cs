@@ -12,7 +12,6 @@ using Calvetix.TalleDex.GC2Def;
 using Calvetix.TalleDex.DALTENIX.GCDevice.Z;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using System.Xml.Linq;
-using Calvetix.GCDriver.CommonDefinitions;
 
 
 namespace Calvetix.GCDriver.GC2030Method
@@ -272,7 +271,7 @@ namespace Calvetix.GCDriver.GC2030Method
         public GCLineModuleMethodData GetLineMethodData(ELineNo lineNo)
         {
             // ラインメソッド初期化
-            if (ELineNo.NON == lineNo) // 系統指定なし
+            if (ELineNo.NotInLine == lineNo) // 系統指定なし
             {
                 // ライン番号のみ指定で、詳細メソッドデータの指定がないものを返却
                 var lineNon = new GCLineModuleMethodData(lineNo);
@@ -501,7 +500,7 @@ namespace Calvetix.GCDriver.GC2030Method
         public IVialInfo GetVialInfo(ELineNo lineNo)
         {
             // A line above the configured count, or no line, gives a single-vial range.
-            if (this.ConfigData.Modules.NumberOfLines.GetIntValue() < (int)lineNo || lineNo == ELineNo.NON)
+            if (this.ConfigData.Modules.NumberOfLines.GetIntValue() < (int)lineNo || lineNo == ELineNo.NotInLine)
             {
                 // このラインが存在しなければ、最大1で作成
                 return new GCVialInfo(new IntData(AutoSamplerModuleConfig.VIAL_INFO_DATA_ID,
@@ -550,17 +549,17 @@ namespace Calvetix.GCDriver.GC2030Method
             var rackType = aocConfig.RackType.GetEnumValue();
             var vialCap = aocConfig.VialCapacity.GetEnumValue();
             // Unknown or unconnected samplers allow only vial 1.
-            if (unitType == EAOCType.Unknown // 検出失敗
-                || unitType == EAOCType.AOCNone) // 非接続 GC測定前はUnknownに変更されるため、念のための確認
+            if (unitType == EAOCType.UNKNOWN // 検出失敗
+                || unitType == EAOCType.None) // 非接続 GC測定前はUnknownに変更されるため、念のための確認
             {
                 return 1; // それ以外は1が最大本数
             }
-            else if (unitType == EAOCType.AOC_5000H
+            else if (unitType == EAOCType.AOC20is
                 || (aocConfig.UseAOC20s.GetBoolValue() == true 
-                && aocConfig.SamplerInfo.UnitType.GetEnumValue() == EAOCType.AOC_5000))
+                && aocConfig.SamplerInfo.UnitType.GetEnumValue() == EAOCSamplerType.AOC20s))
             {  // 正規名称の AOC-5000H または AOC-5000 + AOC-20sが選択されている
                 // A selected vial capacity gives 96 vials, none gives 150.
-                if(vialCap != AOCVialType.NONE) // AOC-005ならそのキャパシティ
+                if(vialCap != AOCVialType.Vial1_5ml) // AOC-005ならそのキャパシティ
                 {
                    return 96;
                 }
@@ -574,9 +573,9 @@ namespace Calvetix.GCDriver.GC2030Method
                 // Using three solvent vials takes turret slots: AOC-20 racks drop from 6 to 2,
                 // others from 15 to 11.
                 AOCSolventVialNum slvVialnum = aocMethod.Advanced.Use3SolventVials.GetEnumValue();
-                if (rackType == AOCTurretType.AOC20) // AOC-20
+                if (rackType == AOCTurretType.Long) // AOC-20
                 {
-                    if (slvVialnum == AOCSolventVialNum.IsNotExist )
+                    if (slvVialnum == AOCSolventVialNum.Vial_1 )
                     {
                         return 6;  // ３溶媒使用せず=6
                     }
@@ -587,7 +586,7 @@ namespace Calvetix.GCDriver.GC2030Method
                 }
                 else // AOC-21 or AOC-21A or AOC-23
                 {
-                    if (slvVialnum == AOCSolventVialNum.IsNotExist )
+                    if (slvVialnum == AOCSolventVialNum.Vial_1 )
                     {
                         return 15;  // ３溶媒使用せず=15
                     }
@@ -680,35 +679,35 @@ namespace Calvetix.GCDriver.GC2030Method
                     // Heater categories wrap the single temperature in a structure; SAT also
                     // carries the heater temperature program. Other heater ports fall through to
                     // null.
-                    if(port.Value == HeaterPort.Inj1)
+                    if(port.Value == HeaterPort.INJ1)
                     {
                         return new StructData(category,category, true, false, this.HeatersMethod.Inj1Temp);
                     }
-                    else if (port.Value == HeaterPort.Det1)
+                    else if (port.Value == HeaterPort.DET1)
                     {
                         return new StructData(category, category, true, false, this.HeatersMethod.Det1Temp);
                     }
-                    else if(port.Value == HeaterPort.Inj2)
+                    else if(port.Value == HeaterPort.INJ2)
                     {
                         return new StructData(category, category, true, false, this.HeatersMethod.Inj2Temp);
                     }
-                    else if (port.Value == HeaterPort.Det2)
+                    else if (port.Value == HeaterPort.DET2)
                     {
                         return new StructData(category, category, true, false, this.HeatersMethod.Det2Temp);
                     }
-                    else if (port.Value == HeaterPort.H3)
+                    else if (port.Value == HeaterPort.AUX3)
                     {
                         return new StructData(category, category, true, false, this.HeatersMethod.AUX3Temp);
                     }
-                    else if (port.Value == HeaterPort.H4)
+                    else if (port.Value == HeaterPort.AUX4)
                     {
                         return new StructData(category, category, true, false, this.HeatersMethod.AUX4Temp);
                     }
-                    else if (port.Value == HeaterPort.H5)
+                    else if (port.Value == HeaterPort.AUX5)
                     {
                         return new StructData(category, category, true, false, this.HeatersMethod.AUX5Temp);
                     }
-                    else if(port.Value == HeaterPort.SAT)
+                    else if(port.Value == HeaterPort.SatelliteOven)
                     {
                         return new StructData(category, category, true, false, this.HeatersMethod.SATTemp, this.HeatersMethod.HeaterTempProgram);
                     }

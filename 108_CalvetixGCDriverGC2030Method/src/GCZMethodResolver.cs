@@ -37,7 +37,7 @@ namespace Calvetix.GCDriver.GC2030Method
                 // Entries with no sampler number or not installed are skipped, and a target is
                 // only written when it exists and is installed in the current config, so values
                 // never land on absent hardware.
-                if (oneAOC.GetAOCNo() != AOCNo.NONE && oneAOC.IsAvailable())
+                if (oneAOC.GetAOCNo() != AOCNo.None && oneAOC.IsAvailable())
                 {
                     AOCMethod target = targetAllDefault.AOCsMethod.OfType<AOCMethod>().FirstOrDefault(oneTarget => oneTarget.GetAOCNo() == oneAOC.GetAOCNo());
                     if (target != null && target.IsAvailable())
@@ -47,7 +47,7 @@ namespace Calvetix.GCDriver.GC2030Method
 
             foreach (InjMethod oneInj in methodData.InjsMethod.OfType<InjMethod>())
             {
-                if (oneInj.GetInjNo() != InjNo.NONE && oneInj.IsAvailable())
+                if (oneInj.GetInjNo() != InjNo.None && oneInj.IsAvailable())
                 {
                     InjMethod target = targetAllDefault.InjsMethod.OfType<InjMethod>().FirstOrDefault(oneTarget => oneTarget.GetInjNo() == oneInj.GetInjNo());
                     if (target != null && target.IsAvailable())
@@ -81,7 +81,7 @@ namespace Calvetix.GCDriver.GC2030Method
             targetAllDefault.OvenMethod.Update(methodData.OvenMethod.GetValue());
             foreach (AFTMethod oneAFT in methodData.AFTsMethod.OfType<AFTMethod>())
             {
-                if (oneAFT.GetPortNo() != AFTNo.NONE && oneAFT.IsAvailable())
+                if (oneAFT.GetPortNo() != AFTNo.None && oneAFT.IsAvailable())
                 {
                     AFTMethod target = targetAllDefault.AFTsMethod.OfType<AFTMethod>().FirstOrDefault(oneTarget => oneTarget.GetPortNo() == oneAFT.GetPortNo());
                     if (target != null && target.IsAvailable())
@@ -290,13 +290,13 @@ namespace Calvetix.GCDriver.GC2030Method
                             SetToDefault(targetMethodData.HeatersMethod.Det1Temp);
                         if (currentOne.Port.GetEnumValue() == HeaterPort.DET2)
                             SetToDefault(targetMethodData.HeatersMethod.Det2Temp);
-                        if (currentOne.Port.GetEnumValue() == HeaterPort.AUXFTS1)
+                        if (currentOne.Port.GetEnumValue() == HeaterPort.AUX3)
                             SetToDefault(targetMethodData.HeatersMethod.AUX3Temp);
-                        if (currentOne.Port.GetEnumValue() == HeaterPort.AUXFTS2)
+                        if (currentOne.Port.GetEnumValue() == HeaterPort.AUX4)
                             SetToDefault(targetMethodData.HeatersMethod.AUX4Temp);
-                        if (currentOne.Port.GetEnumValue() == HeaterPort.AUXFTS3)
+                        if (currentOne.Port.GetEnumValue() == HeaterPort.AUX5)
                             SetToDefault(targetMethodData.HeatersMethod.AUX5Temp);
-                        if (currentOne.Port.GetEnumValue() == HeaterPort.AUXFTS4)
+                        if (currentOne.Port.GetEnumValue() == HeaterPort.SatelliteOven)
                         {
                             SetToDefault(targetMethodData.HeatersMethod.SATTemp);
                             SetToDefault(targetMethodData.HeatersMethod.HeaterTempProgram);

@@ -52,7 +52,7 @@ namespace Calvetix.GCDriver.GC2030Method
 
                     string valueIDPart = externalID.Substring(4);
                     // Any line other than L2 maps to 1.
-                    int lineno = (injMethod.GetLineNo() == ELineNo.L2) ? 2 : 1;
+                    int lineno = (injMethod.GetLineNo() == ELineNo.Line2) ? 2 : 1;
                     return "Inj" + lineno + valueIDPart;
                 }
                 catch
@@ -75,7 +75,7 @@ namespace Calvetix.GCDriver.GC2030Method
                     }
 
                     string valueIDPart = externalID.Substring(4);
-                    int lineno = (aftMethod.GetLineNo() == ELineNo.L2) ? 2 : 1;
+                    int lineno = (aftMethod.GetLineNo() == ELineNo.Line2) ? 2 : 1;
                     return "AFT" + lineno + valueIDPart;
                 }
                 catch
@@ -94,23 +94,23 @@ namespace Calvetix.GCDriver.GC2030Method
                 if (aocType == "AOC1")
                 {
                     var aoc1Method = _current.AOCsMethod.OfType<AOCMethod>()
-                        .FirstOrDefault(one => one.GetAOCType() != AOCType.MC && one.GetLineNo() != ELineNo.Common);
+                        .FirstOrDefault(one => one.GetAOCType() != EAOCType.AOC20dSlave && one.GetLineNo() != ELineNo.NotInLine);
                     if (aoc1Method == null)
                     {
                         return externalID;
                     }
-                    lineno = (aoc1Method.GetLineNo() == ELineNo.L2) ? 2 : 1;
+                    lineno = (aoc1Method.GetLineNo() == ELineNo.Line2) ? 2 : 1;
                 }
 
                 if (aocType == "AOC2")
                 {
                     var aoc2Method = _current.AOCsMethod.OfType<AOCMethod>()
-                        .FirstOrDefault(one => one.GetAOCType() == AOCType.MC);
+                        .FirstOrDefault(one => one.GetAOCType() == EAOCType.AOC20dSlave);
                     if (aoc2Method == null)
                     {
                         return externalID;
                     }
-                    lineno = (aoc2Method.GetLineNo() == ELineNo.L2) ? 2 : 1;
+                    lineno = (aoc2Method.GetLineNo() == ELineNo.Line2) ? 2 : 1;
                 }
 
                 string valueIDPart = externalID.Substring(4);
@@ -158,7 +158,7 @@ namespace Calvetix.GCDriver.GC2030Method
                 {
                     string valueIDPart = internalID.Substring(4);
                     // Any AOC type other than MC is written as AOC1.
-                    string aocType = (aocMethod.GetAOCType() == AOCType.MC) ? "AOC2" : "AOC1";
+                    string aocType = (aocMethod.GetAOCType() == EAOCType.AOC20dSlave) ? "AOC2" : "AOC1";
                     return aocType + valueIDPart;
                 }
             }

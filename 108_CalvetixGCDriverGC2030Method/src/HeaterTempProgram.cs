@@ -16,7 +16,7 @@ namespace Calvetix.GCDriver.GC2030Method
         /// </summary>
         public static readonly string DATA_ID = "HeaterTempProgram";
         
-        private IIDDataValue _initialValue;
+        private IIDData _initialValue;
 
         /// <summary>
         /// 要素データを取得します。
@@ -47,7 +47,7 @@ namespace Calvetix.GCDriver.GC2030Method
         /// 昇温プログラムのトータル時間を取得します。
         /// </summary>
         /// <returns>トータル時間</returns>
-        public IIDDataValue GetTotalTime()
+        public IIDData GetTotalTime()
         {
             return this.TotalTime;
         }
@@ -55,7 +55,7 @@ namespace Calvetix.GCDriver.GC2030Method
         /// <summary>
         /// 使用設定と初期値で初期化するコンストラクタ。
         /// </summary>
-        public HeaterTempProgram(bool available, IIDDataValue initialValue)
+        public HeaterTempProgram(bool available, IIDData initialValue)
             : base(DATA_ID, MethodResource.OvenTempProgram, available, false)
         {
             this._initialValue = initialValue;

@@ -7,6 +7,6 @@ namespace Calvetix.GCDriver.GC2030Method
     public interface IGCZProgramTotalTime
     {
         IIDDataCollection GetPGMElements();
-        IIDDataValue GetTotalTime();
+        IIDData GetTotalTime();
     }
 }

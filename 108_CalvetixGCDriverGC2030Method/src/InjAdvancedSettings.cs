@@ -77,23 +77,23 @@ namespace Calvetix.GCDriver.GC2030Method
         {
             // A null config gives NONE for both unit and flow type. Every option below is then
             // built as unavailable.
-            var injID = _injConfig != null ? _injConfig.UnitType.GetEnumValue() : Inj_ID.NONE;
-            var flowType = _injConfig != null ? _injConfig.InjFlowCtrl.FlowType.GetEnumValue() : FlowUnitType.NONE;
+            var injID = _injConfig != null ? _injConfig.UnitType.GetEnumValue() : Inj_ID.None;
+            var flowType = _injConfig != null ? _injConfig.InjFlowCtrl.FlowType.GetEnumValue() : FlowUnitType.None;
 
             // High-pressure injection applies to the listed unit types. It also applies to an
             // undefined unit whose flow control is carrier gas flow or linear velocity.
             bool availableHPI =
-                injID == Inj_ID.WBM6ZSP1 || injID == Inj_ID.WBM6ZSP2 ||
-                injID == Inj_ID.FID ||
-                (injID == Inj_ID.Undefined && (flowType == FlowUnitType.CarGasFlow || flowType == FlowUnitType.CarGasLinearVelocity));
+                injID == Inj_ID.SPL || injID == Inj_ID.PTV ||
+                injID == Inj_ID.WBI ||
+                (injID == Inj_ID.OTHER && (flowType == FlowUnitType.DAFC || flowType == FlowUnitType.DAMC));
 
             HPressInj = new InjHighPressInjectionSettings(_injID, _gcUnit, availableHPI);
 
             // Carrier gas saver follows the same rule as high-pressure injection, except that FID
             // is excluded.
             bool avairableCGS =
-                injID == Inj_ID.WBM6ZSP1 || injID == Inj_ID.WBM6ZSP2 ||
-                (injID == Inj_ID.Undefined && (flowType == FlowUnitType.CarGasFlow || flowType == FlowUnitType.CarGasLinearVelocity));
+                injID == Inj_ID.SPL || injID == Inj_ID.PTV ||
+                (injID == Inj_ID.OTHER && (flowType == FlowUnitType.DAFC || flowType == FlowUnitType.DAMC));
 
             CarGasSaver = new InjCarGasSaverSettings(_injID, avairableCGS);
 
@@ -101,7 +101,7 @@ namespace Calvetix.GCDriver.GC2030Method
             bool availableSPH = availableHPI;
             SplitterHold = new InjSplitterHoldSettings(_injID, availableSPH);
 
-            bool availableFE = injID == Inj_ID.WBM6ZSP2 || injID == Inj_ID.FET;
+            bool availableFE = injID == Inj_ID.PTV || injID == Inj_ID.OCI;
             Fan = new InjFanSettings(_injID, availableFE);
 
             // Backflush is always built as unavailable here, whatever the config says.
@@ -111,11 +111,11 @@ namespace Calvetix.GCDriver.GC2030Method
             // The split ratio program uses the high-pressure injection rule and additionally
             // requires a flow control type other than NONE.
             bool availableSPLP =
-                flowType != FlowUnitType.NONE &&
+                flowType != FlowUnitType.None &&
                 (
-                injID == Inj_ID.WBM6ZSP1 || injID == Inj_ID.WBM6ZSP2 ||
-                injID == Inj_ID.FID ||
-                (injID == Inj_ID.Undefined && (flowType == FlowUnitType.CarGasFlow || flowType == FlowUnitType.CarGasLinearVelocity))
+                injID == Inj_ID.SPL || injID == Inj_ID.PTV ||
+                injID == Inj_ID.WBI ||
+                (injID == Inj_ID.OTHER && (flowType == FlowUnitType.DAFC || flowType == FlowUnitType.DAMC))
                 );
 
             SPLProgram = new SplitRatioProgram(_injID, availableSPLP);

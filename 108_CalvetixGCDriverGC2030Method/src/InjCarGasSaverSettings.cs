@@ -108,7 +108,7 @@ namespace Calvetix.GCDriver.GC2030Method
                         injIDCreator.Create<OnOffDoubleData>(() => Time),
                         MethodResource.InjCarGasSaveTime,
                         1.0,
-                        unit.Get(UnitStrings.Eid.Minute),
+                        unit.Get(UnitStrings.Eid.Unit_min),
                         0, 9999.99,
                         0.01,
                         this.IsAvailable(),

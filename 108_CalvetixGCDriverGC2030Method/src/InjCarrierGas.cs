@@ -15,18 +15,18 @@ namespace Calvetix.GCDriver.GC2030Method
         /// True unless the injection mode is PTV while carrier control is FLOW, so only that pair
         /// turns a value off.
         /// </summary>
-        private static readonly Func<SPLMode, CARCtrlMode, bool> SP_CONTROL = (splMode, flowMode) => splMode != SPLMode.PTV || flowMode != CARCtrlMode.FLOW;
-        private static readonly Func<CARCtrlMode, bool> PRESS_ONLY = (flowMode) => flowMode == CARCtrlMode.PRESS;
-        private static readonly Func<CARCtrlMode, bool> LV_ONLY = (flowMode) => flowMode == CARCtrlMode.VELOCITY;
+        private static readonly Func<SPLMode, CARCtrlMode, bool> SP_CONTROL = (splMode, flowMode) => splMode != SPLMode.Direct || flowMode != CARCtrlMode.Flow;
+        private static readonly Func<CARCtrlMode, bool> PRESS_ONLY = (flowMode) => flowMode == CARCtrlMode.Press;
+        private static readonly Func<CARCtrlMode, bool> LV_ONLY = (flowMode) => flowMode == CARCtrlMode.LinerVel;
         /// <summary>
         /// Active in every control mode except PURGE.
         /// </summary>
-        private static readonly Func<CARCtrlMode, bool> NO_PLANTYPE = (flowMode) => flowMode != CARCtrlMode.PURGE;
+        private static readonly Func<CARCtrlMode, bool> NO_PLANTYPE = (flowMode) => flowMode != CARCtrlMode.Flow;
         /// <summary>
         /// Always true; the value stays active whatever the injection mode and control mode are.
         /// </summary>
         private static readonly Func<SPLMode, CARCtrlMode, bool> INJECTION_MODE_COND = (splMode, flowMode) => true;
-        private static readonly Func<SPLMode, bool> SPLMODE_COND = (splMode) => splMode != SPLMode.PTV;
+        private static readonly Func<SPLMode, bool> SPLMODE_COND = (splMode) => splMode != SPLMode.Direct;
         /// <summary>
         /// Always true, unlike SPLMODE_COND, so PTV does not turn split ratio off.
         /// </summary>
@@ -97,18 +97,18 @@ namespace Calvetix.GCDriver.GC2030Method
             UnitStrings unitString = new UnitStrings();
 
             // With no module config the limit is 1300, the same as for a non-helium gas.
-            double maxFlowLimit = ((_injModuleConfig != null) && (_injModuleConfig.CarrierGasType.GetEnumValue() == CarGasType.HE) ? 500 : 1300);
+            double maxFlowLimit = ((_injModuleConfig != null) && (_injModuleConfig.CarrierGasType.GetEnumValue() == CarGasType.He) ? 500 : 1300);
             
             // Without a module config every setting falls back to a default: PS_DM00, PRESSURE
             // flow unit, dual mode off, injection port 1 and heater port P1.
-            var injId = _injModuleConfig != null ? _injModuleConfig.UnitType.GetEnumValue() : Inj_ID.PS_DM00;
+            var injId = _injModuleConfig != null ? _injModuleConfig.UnitType.GetEnumValue() : Inj_ID.None;
             // Reads the same setting as flowUnitType below. Both are kept because later code uses
             // each name.
-            var UnitType = _injModuleConfig != null ? _injModuleConfig.InjFlowCtrl.FlowType.GetEnumValue() : FlowUnitType.PRESSURE;
-            var dualMode = _injModuleConfig != null ? _injModuleConfig.InjDualMode.GetEnumValue() : DualMode.Off;
-            var flowUnitType = _injModuleConfig != null ? _injModuleConfig.InjFlowCtrl.FlowType.GetEnumValue() : FlowUnitType.PRESSURE;
-            var injPortNo = _injModuleConfig != null ? _injModuleConfig.InjPortNo.GetEnumValue() : InjNo.INJ_NO1;
-            var heaterPort = _injModuleConfig != null ? _injModuleConfig.Heater.Port.GetEnumValue() : HeaterPort.P1;
+            var UnitType = _injModuleConfig != null ? _injModuleConfig.InjFlowCtrl.FlowType.GetEnumValue() : FlowUnitType.AFC_PU;
+            var dualMode = _injModuleConfig != null ? _injModuleConfig.InjDualMode.GetEnumValue() : DualMode.SingleL;
+            var flowUnitType = _injModuleConfig != null ? _injModuleConfig.InjFlowCtrl.FlowType.GetEnumValue() : FlowUnitType.AFC_PU;
+            var injPortNo = _injModuleConfig != null ? _injModuleConfig.InjPortNo.GetEnumValue() : InjNo.Inj1;
+            var heaterPort = _injModuleConfig != null ? _injModuleConfig.Heater.Port.GetEnumValue() : HeaterPort.INJ1;
             InjProgramConditionFactory factory = new InjProgramConditionFactory
             (injId, flowUnitType, injPortNo, heaterPort, dualMode);
 
@@ -122,12 +122,12 @@ namespace Calvetix.GCDriver.GC2030Method
             GCPressureMetaData pressMetaData = new GCPressureMetaData(_gcUnit);
             double maxPressKpa = _gcUnit.MaxkPa.GetDoubleValue();
 
-            IOnOffCondition pressCond = GetPressCondition(injId, UnitType, CARCtrlMode.PRESS);
+            IOnOffCondition pressCond = GetPressCondition(injId, UnitType, CARCtrlMode.Press);
             // Default 100 kPa, range 0 to the unit's maximum kPa, step 2/20.0 = 0.1.
             this.Pressure = new PressureDoubleDataInput(
                 editorId.Create<PressureDoubleDataInput>(() => Pressure),
                 MethodResource.Pressure,
-                100, unitString.Get(UnitStrings.Eid.kPa), 
+                100, unitString.Get(UnitStrings.Eid.Unit_KPa), 
                 0, maxPressKpa, 2 / 20.0,
                 factory.IsPressureEnabled(), false,
                 pressMetaData, pressCond);
@@ -136,7 +136,7 @@ namespace Calvetix.GCDriver.GC2030Method
             this.PurgeFlow = new OnOffDoubleDataInput(
             editorId.Create<OnOffDoubleDataInput>(() => PurgeFlow),
             MethodResource.PurgeFlow,
-            3, unitString.Get(UnitStrings.Eid.Ml_min), 0, maxFlowLimit,
+            3, unitString.Get(UnitStrings.Eid.Unit_mL_min), 0, maxFlowLimit,
             0.1, factory.IsPurgeFlowEnabled(), false,
             purgeFlowCond
             );
@@ -145,24 +145,24 @@ namespace Calvetix.GCDriver.GC2030Method
             // condition ID; reordering would read PurgeFlow while it is still null.
             string totalFlowCondID = this.PurgeFlow.GetID();
             // Total flow only supports a time program when the flow unit is VELOCITY.
-            bool totalFlowTimeProgram = UnitType == FlowUnitType.VELOCITY;
+            bool totalFlowTimeProgram = UnitType == FlowUnitType.DAMC;
             IOnOffCondition totalFlowCond = GetTotalFlowCondition(injId, UnitType);
             this.TotalFlow = new TotalFlowData(
                 editorId.Create<TotalFlowData>(() => TotalFlow),
-                MethodResource.TotalFlow, 50, unitString.Get(UnitStrings.Eid.Ml_min),
+                MethodResource.TotalFlow, 50, unitString.Get(UnitStrings.Eid.Unit_mL_min),
                 0, maxFlowLimit, 0.1,
                 factory.IsFlowEnabled(), totalFlowTimeProgram, totalFlowCond, totalFlowCondID);
 
             bool isAvailable = IsAvailable();
             // Column flow limits: when true the range is 0.1 to 100 mL/min, otherwise 0.01 up to
             // maxFlowLimit (500 for helium, 1300 for other gases).
-            bool injType = injId == Inj_ID.COOC || (injId == Inj_ID.DCOC && UnitType == FlowUnitType.FLOW);
+            bool injType = injId == Inj_ID.OCI || (injId == Inj_ID.DINJ && UnitType == FlowUnitType.DAFC);
 
             double colFMin = injType ? 0.1 : 0.01;
             double colFMax = injType ? 100 : maxFlowLimit;
             double defaultColumnFlow = GetColumnFlowDefaultValue(flowUnitType);
             // With no module config the carrier is treated as non-helium.
-            bool IsHeliumCarrier = _injModuleConfig != null ? (_injModuleConfig.CarrierGasType.GetEnumValue() == CarGasType.HE) : false;
+            bool IsHeliumCarrier = _injModuleConfig != null ? (_injModuleConfig.CarrierGasType.GetEnumValue() == CarGasType.He) : false;
             ICondition colFCond = GetColumnFlowCondition(injId, UnitType);
             this.ColumnFlow = new ColumnFlowData(
                     editorId.Create<ColumnFlowData>(() => ColumnFlow),
@@ -170,20 +170,20 @@ namespace Calvetix.GCDriver.GC2030Method
                     factory.IsColumnFlowEnabled(), false,
                     colFCond, IsHeliumCarrier, _columnTypeID);
 
-            IOnOffCondition lvCond = GetLVCondition(injId, UnitType, CARCtrlMode.VELOCITY);
+            IOnOffCondition lvCond = GetLVCondition(injId, UnitType, CARCtrlMode.LinerVel);
             // Default 40 cm/s, range 0 to 100000, step 0.1.
             this.LinearVelocity = new OnOffDoubleDataInput(
                 editorId.Create<OnOffDoubleDataInput>(() => LinearVelocity),
                 MethodResource.LinearVelocity,
-                40, unitString.Get(UnitStrings.Eid.CmSec), 0, 100000,
+                40, unitString.Get(UnitStrings.Eid.Unit_cm_s), 0, 100000,
                 0.1, factory.IsLVelocityEnabled(), false,
                 lvCond);
 
             // Split ratio starts on only when this data is available and the injector is not an
             // on-column type; DCOC counts as on-column under FLOW or VELOCITY control.
-            bool splitRatioDefValueOnOff = isAvailable && !(injId == Inj_ID.PCOC || injId == Inj_ID.COC ||
-                injId == Inj_ID.COOC || (injId == Inj_ID.DCOC && 
-                (UnitType == FlowUnitType.FLOW || UnitType == FlowUnitType.VELOCITY)));
+            bool splitRatioDefValueOnOff = isAvailable && !(injId == Inj_ID.OCI || injId == Inj_ID.OCI ||
+                injId == Inj_ID.OCI || (injId == Inj_ID.DINJ && 
+                (UnitType == FlowUnitType.DAFC || UnitType == FlowUnitType.DAMC)));
 
             // -1 is the default when split ratio is on and is listed below as an allowed value
             // outside the 0 to 9999.9 range; when off the default is 0.
@@ -203,7 +203,7 @@ namespace Calvetix.GCDriver.GC2030Method
         {
             var settings = new GC2030OptionalSettings();
             // && binds tighter than ||, so this reads SS, or SSL, or (DCOC with SPLIT_RATIO).
-            if (injType == Inj_ID.SS || injType == Inj_ID.SSL || injType == Inj_ID.DCOC && unitType == FlowUnitType.SPLIT_RATIO)
+            if (injType == Inj_ID.SPL || injType == Inj_ID.SPL || injType == Inj_ID.DINJ && unitType == FlowUnitType.AFC_PU)
             {
                 if (settings.InjMethodCtrlOnly)
                 {
@@ -213,7 +213,7 @@ namespace Calvetix.GCDriver.GC2030Method
 
                 return new TwoEnumOnOffCondition<SPLMode, CARCtrlMode>(_injectionModeDataID, FlowCtrlMode.GetID(), SP_CONTROL);
             }
-            else if (injType == Inj_ID.COC || injType == Inj_ID.PCOC || (injType == Inj_ID.DCOC && unitType == FlowUnitType.VELOCITY))
+            else if (injType == Inj_ID.OCI || injType == Inj_ID.OCI || (injType == Inj_ID.DINJ && unitType == FlowUnitType.DAMC))
             {
                 if (settings.InjMethodCtrlOnly)
                 {
@@ -241,7 +241,7 @@ namespace Calvetix.GCDriver.GC2030Method
         private IOnOffCondition GetLVCondition(Inj_ID injType, FlowUnitType unitType, CARCtrlMode activeMode)
         {
             var settings = new GC2030OptionalSettings();
-            if (injType == Inj_ID.SS || injType == Inj_ID.SSL || injType == Inj_ID.DCOC && unitType == FlowUnitType.SPLIT_RATIO)
+            if (injType == Inj_ID.SPL || injType == Inj_ID.SPL || injType == Inj_ID.DINJ && unitType == FlowUnitType.AFC_PU)
             {
                 if (settings.InjMethodCtrlOnly)
                 {
@@ -251,7 +251,7 @@ namespace Calvetix.GCDriver.GC2030Method
 
                 return new TwoEnumOnOffCondition<SPLMode, CARCtrlMode>(_injectionModeDataID, FlowCtrlMode.GetID(), SP_CONTROL);
             }
-            else if (injType == Inj_ID.COC || injType == Inj_ID.PCOC || (injType == Inj_ID.DCOC && unitType == FlowUnitType.VELOCITY))
+            else if (injType == Inj_ID.OCI || injType == Inj_ID.OCI || (injType == Inj_ID.DINJ && unitType == FlowUnitType.DAMC))
             {
                 if (settings.InjMethodCtrlOnly)
                 {
@@ -278,7 +278,7 @@ namespace Calvetix.GCDriver.GC2030Method
         {
             // Split-type injectors, including PTV and DCOC in either ratio mode, turn split ratio
             // off when the injection mode is PTV. All others keep it on.
-            if (injType == Inj_ID.SS || injType == Inj_ID.SSL || injType == Inj_ID.PTV || (injType == Inj_ID.DCOC && (unitType == FlowUnitType.SPLIT_RATIO || unitType == FlowUnitType.PRESS_RATIO)))
+            if (injType == Inj_ID.SPL || injType == Inj_ID.SPL || injType == Inj_ID.PTV || (injType == Inj_ID.DINJ && (unitType == FlowUnitType.AFC_PU || unitType == FlowUnitType.AFC_PrecutInj)))
             {
                 return new EnumOnOffCondition<SPLMode>(_injectionModeDataID, SPLMODE_COND);
             }
@@ -294,20 +294,20 @@ namespace Calvetix.GCDriver.GC2030Method
         private ICondition GetColumnFlowCondition(Inj_ID injType, FlowUnitType flowUnitType)
         {
             var settings = new GC2030OptionalSettings();
-            if (flowUnitType == FlowUnitType.FLOW)
+            if (flowUnitType == FlowUnitType.DAFC)
             {
                 return new AlwaysOnCondition();
             }
-            if (injType == Inj_ID.SS || injType == Inj_ID.SSL || injType == Inj_ID.DCOC && flowUnitType == FlowUnitType.SPLIT_RATIO)
+            if (injType == Inj_ID.SPL || injType == Inj_ID.SPL || injType == Inj_ID.DINJ && flowUnitType == FlowUnitType.AFC_PU)
             {
                 if (settings.InjMethodCtrlOnly)
                 {
                     return new TwoEnumOnOffConditionReadOnly(_injectionModeDataID, FlowCtrlMode.GetID(),
-                     SP_CONTROL, CARCtrlMode.PURGE);
+                     SP_CONTROL, CARCtrlMode.Flow);
                 }
                 return new TwoEnumOnOffCondition<SPLMode, CARCtrlMode>(_injectionModeDataID, FlowCtrlMode.GetID(), SP_CONTROL);
             }
-            else if (injType == Inj_ID.COC || injType == Inj_ID.PCOC || (injType == Inj_ID.DCOC && flowUnitType == FlowUnitType.VELOCITY))
+            else if (injType == Inj_ID.OCI || injType == Inj_ID.OCI || (injType == Inj_ID.DINJ && flowUnitType == FlowUnitType.DAMC))
             {
                 return new InjColumnFlowCondition(FlowCtrlMode.GetID());
             }
@@ -316,7 +316,7 @@ namespace Calvetix.GCDriver.GC2030Method
                 if (settings.InjMethodCtrlOnly)
                 {
                     return new TwoEnumOnOffConditionReadOnly(_injectionModeDataID, FlowCtrlMode.GetID(),
-                     INJECTION_MODE_COND, CARCtrlMode.PURGE);
+                     INJECTION_MODE_COND, CARCtrlMode.Flow);
                 }
                 return new TwoEnumOnOffCondition<SPLMode, CARCtrlMode>(_injectionModeDataID, FlowCtrlMode.GetID(), INJECTION_MODE_COND);
             }
@@ -327,15 +327,15 @@ namespace Calvetix.GCDriver.GC2030Method
         /// </summary>
         private IOnOffCondition GetTotalFlowCondition(Inj_ID injType, FlowUnitType flowUnitType)
         {
-            if (injType == Inj_ID.PS_DM00)
+            if (injType == Inj_ID.None)
             {
                 return new TwoEnumOnOffCondition<SPLMode, CARCtrlMode>(_injectionModeDataID, FlowCtrlMode.GetID(), SP_CONTROL);
             }
-            else if (flowUnitType == FlowUnitType.SPLIT_RATIO || flowUnitType == FlowUnitType.PRESS_RATIO)
+            else if (flowUnitType == FlowUnitType.AFC_PU || flowUnitType == FlowUnitType.AFC_PrecutInj)
             {
                 return new AlwaysOnCondition();
             }
-            else if (flowUnitType == FlowUnitType.VELOCITY)
+            else if (flowUnitType == FlowUnitType.DAMC)
             {
                 return new AlwaysOnCondition();
             }
@@ -350,11 +350,11 @@ namespace Calvetix.GCDriver.GC2030Method
         /// </summary>
         private IOnOffCondition GetPurgeFlowCondition(Inj_ID injType, FlowUnitType unitType)
         {
-            if (injType == Inj_ID.PS_DM00)
+            if (injType == Inj_ID.None)
             {
                 return new TwoEnumOnOffCondition<SPLMode, CARCtrlMode>(_injectionModeDataID, FlowCtrlMode.GetID(), SP_CONTROL);
             }
-            else if (unitType == FlowUnitType.FLOW)
+            else if (unitType == FlowUnitType.DAFC)
             {
                 return new TwoEnumOnOffCondition<SPLMode, CARCtrlMode>(_injectionModeDataID, FlowCtrlMode.GetID(), SP_CONTROL);
             }
@@ -371,10 +371,10 @@ namespace Calvetix.GCDriver.GC2030Method
         {
             switch (flowUnitType)
             {
-                case FlowUnitType.FLOW:
+                case FlowUnitType.DAFC:
                     return 50;
 
-                case FlowUnitType.VELOCITY:
+                case FlowUnitType.DAMC:
                     return 10;
 
                 default:

@@ -78,7 +78,7 @@ namespace Calvetix.GCDriver.GC2030Method
                         injIDCreator.Create<OnOffDoubleData>(() => Temp),
                         MethodResource.FanTemp,
                         50.0,
-                        unit.Get(UnitStrings.Eid.DegC),
+                        unit.Get(UnitStrings.Eid.Unit_Celsius),
                         0.0,
                         100.0, // 摂氏温度固定
                         0.1,

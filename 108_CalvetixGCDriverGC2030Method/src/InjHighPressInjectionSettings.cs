@@ -58,14 +58,14 @@ namespace Calvetix.GCDriver.GC2030Method
             GCZEnumResourceProvider enumResourceProvider = new GCZEnumResourceProvider();
 
             List<HighPressInjMode> enumList = new List<HighPressInjMode>();
-            enumList.Add(HighPressInjMode.圧力指定);
-            enumList.Add(HighPressInjMode.使用しない);
-            enumList.Add(HighPressInjMode.パージ時のみ);
+            enumList.Add(HighPressInjMode.On);
+            enumList.Add(HighPressInjMode.Off);
+            enumList.Add(HighPressInjMode.Auto);
 
             Mode = new EnumDataSimple<HighPressInjMode>(
                     entryIDCreator.Create(() => Mode),
                     MethodResource.InjHighPressInjectionMode,
-                    HighPressInjMode.使用しない,
+                    HighPressInjMode.Off,
                     enumList,
                     enumResourceProvider,
                     IsAvailable(),
@@ -76,7 +76,7 @@ namespace Calvetix.GCDriver.GC2030Method
             // One condition shared by pressure and time: both are on whenever the mode is anything
             // but 使用しない.
             EnumOnOffCondition<HighPressInjMode> onOffCondition = new EnumOnOffCondition<HighPressInjMode>(Mode.GetID(),
-                (mode) => { return (mode != HighPressInjMode.使用しない); });
+                (mode) => { return (mode != HighPressInjMode.Off); });
 
             // The pressure upper limit comes from the unit's kPa maximum, not from a fixed
             // constant.
@@ -86,7 +86,7 @@ namespace Calvetix.GCDriver.GC2030Method
                     entryIDCreator.Create(() => Pressure),
                     MethodResource.InjHighPressureInjectionPressure,
                     HighPressInjCondition.SWEET_VALUE,
-                    unitStrings.Get(UnitStrings.Eid.Pressure_kPa),
+                    unitStrings.Get(UnitStrings.Eid.Unit_KPa),
                     HighPressInjCondition.MIN,
                     MAX_kPa_d,
                     HighPressInjCondition.INCREMENT,
@@ -99,7 +99,7 @@ namespace Calvetix.GCDriver.GC2030Method
                     entryIDCreator.Create(() => Time),
                     MethodResource.InjHighPressureInjectionTime,
                     HighPressInjTime.SWEET_VALUE,
-                    unitStrings.Get(UnitStrings.Eid.Time_Min),
+                    unitStrings.Get(UnitStrings.Eid.Unit_min),
                     HighPressInjTime.MIN,
                     HighPressInjTime.MAX,
                     HighPressInjTime.INCREMENT,

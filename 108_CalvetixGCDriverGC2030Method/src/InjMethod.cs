@@ -130,7 +130,7 @@ namespace Calvetix.GCDriver.GC2030Method
         /// <param name="gcUnit">GCの圧力単位最大値</param>
         /// <param name="columnTypeID">カラムタイプID。"ColumnType1"などの文字列</param>
         public InjMethod(string id, string displayName, InjModuleConfig injModuleConfig, GCCRG crgConfig, GCPressureUnitMax gcUnit, string columnTypeID)
-            : base(id, displayName, injModuleConfig != null && injModuleConfig.IsAvailableModule())
+            : base(id, displayName, injModuleConfig != null && injModuleConfig.IsAvailableModule(), false)
         {
             // The configuration fields must be assigned before Initialize, which reads all of
             // them.
@@ -149,46 +149,46 @@ namespace Calvetix.GCDriver.GC2030Method
             var unitStrings = new UnitStrings();
             var entryIDCreator = new EntryIDCreator(GetID());
             var resourceProvider = new GCZEnumResourceProvider();
-            var injUnit = _injConfig != null ? _injConfig.UnitType.GetEnumValue() : Inj_ID.NotUsed;
-            var flowUnitMode = _injConfig != null ? _injConfig.InjFlowCtrl.FlowType.GetEnumValue() : FlowUnitType.NotUse;
+            var injUnit = _injConfig != null ? _injConfig.UnitType.GetEnumValue() : Inj_ID.None;
+            var flowUnitMode = _injConfig != null ? _injConfig.InjFlowCtrl.FlowType.GetEnumValue() : FlowUnitType.None;
             var injNo = _injConfig != null ? _injConfig.InjPortNo.GetEnumValue() : InjNo.None;
             var port = _injConfig != null ? _injConfig.Heater.Port.GetEnumValue() : HeaterPort.None;
-            var dualMode = _injConfig != null ? _injConfig.InjDualMode.GetEnumValue() : DualMode.None;
+            var dualMode = _injConfig != null ? _injConfig.InjDualMode.GetEnumValue() : DualMode.SingleL;
             var condition = new InjProgramConditionFactory(injUnit, flowUnitMode, injNo, port, dualMode);
 
             // Port No. 2 with CRG enabled in the configuration lowers the minimum injection
             // temperature to -99.0; every other case keeps the minimum at 0.0. The range then runs
             // up to 450 in 0.1 steps, with a default of 25.
-            var temp = injNo == InjNo.No2 && _crgConfig.EnableInj2CRG.GetBoolValue() ? -99.0 : 0.0;
+            var temp = injNo == InjNo.Inj2 && _crgConfig.EnableInj2CRG.GetBoolValue() ? -99.0 : 0.0;
             Temp = new DoubleData(entryIDCreator.Create(() => Temp),
-                    MethodResource.InjTemp, 25, unitStrings.Get(UnitStrings.Eid.Deg), temp, 450, 0.1, condition.IsTempEnabled());
+                    MethodResource.InjTemp, 25, unitStrings.Get(UnitStrings.Eid.Unit_Celsius), temp, 450, 0.1, condition.IsTempEnabled(), false);
 
             // The pre-temperature applies only to the TEMP_PRE_GL unit. Its range is 0 to 510,
             // wider than the 450 allowed for Temp.
-            var isTempPreEnabled = injUnit == Inj_ID.TEMP_PRE_GL;
+            var isTempPreEnabled = injUnit == Inj_ID.PCUTINJ;
             TempPre = new DoubleData(entryIDCreator.Create(() => TempPre),
-                    MethodResource.InjTempPre, 25, unitStrings.Get(UnitStrings.Eid.Deg), 0, 510.0, 0.1, isTempPreEnabled);
+                    MethodResource.InjTempPre, 25, unitStrings.Get(UnitStrings.Eid.Unit_Celsius), 0, 510.0, 0.1, isTempPreEnabled, false);
 
-            var splitIsAvailable = flowUnitMode != FlowUnitType.NotUse;
-            // && binds tighter than ||, so LINE5 qualifies only with FlowUnitType.Flow, while FID9
+            var splitIsAvailable = flowUnitMode != FlowUnitType.None;
+            // && binds tighter than ||, so LINE5 qualifies only with FlowUnitType.DAFC, while FID9
             // and FID10 qualify with any flow unit. Every case also needs a flow unit to be
             // present.
-            var isHot1116 = splitIsAvailable && (injUnit == Inj_ID.FID9 || injUnit == Inj_ID.FID10 || injUnit == Inj_ID.LINE5 && flowUnitMode == FlowUnitType.Flow);
+            var isHot1116 = splitIsAvailable && (injUnit == Inj_ID.SPL || injUnit == Inj_ID.PTV || injUnit == Inj_ID.OTHER && flowUnitMode == FlowUnitType.DAFC);
             // Split-capable ports default to SPLIT and offer only SPLIT and SPLITLESS. All other
             // ports are fixed to DIRECT, and the selector is disabled for them.
-            var defaultInjMode = isHot1116 ? SPLMode.SPLIT : SPLMode.DIRECT;
-            var availableInjModes = isHot1116 ? new List<SPLMode>() { SPLMode.SPLIT, SPLMode.SPLITLESS } : new List<SPLMode>() { SPLMode.DIRECT };
+            var defaultInjMode = isHot1116 ? SPLMode.Split : SPLMode.Direct;
+            var availableInjModes = isHot1116 ? new List<SPLMode>() { SPLMode.Split, SPLMode.Splitless } : new List<SPLMode>() { SPLMode.Direct };
             InjMode = new EnumDataSimple<SPLMode>(entryIDCreator.Create(() => InjMode),
-                    MethodResource.InjectionMode, defaultInjMode, availableInjModes, resourceProvider, isHot1116);
+                    MethodResource.InjectionMode, defaultInjMode, availableInjModes, resourceProvider, isHot1116, false);
 
             // Sampling time is switched on only while the injection mode is SPLITLESS. In SPLIT or
             // DIRECT it stays off even on split-capable ports.
             IOnOffCondition samplingTimeCond = new EnumOnOffCondition<SPLMode>(
-                InjMode.GetID(), one => one == SPLMode.SPLITLESS);
+                InjMode.GetID(), one => one == SPLMode.Splitless);
 
             // Default is 1 min, with a range of 0 to 9999.99 in 0.01 steps.
             SamplingTime = new OnOffDoubleData(entryIDCreator.Create(() => SamplingTime),
-                    MethodResource.SamplingTime, 1, unitStrings.Get(UnitStrings.Eid.Min), 0, 9999.99, 0.01, isHot1116, false, samplingTimeCond);
+                    MethodResource.SamplingTime, 1, unitStrings.Get(UnitStrings.Eid.Unit_min), 0, 9999.99, 0.01, isHot1116, false, samplingTimeCond);
 
             // The carrier gas group receives the InjMode ID so that its entries can react to the
             // split mode chosen above. InjMode must therefore be created first.
@@ -204,11 +204,11 @@ namespace Calvetix.GCDriver.GC2030Method
             // Default 50 mL/min, range 0 to 100 in 0.1 steps, enabled by the same condition as the
             // reference gas flow program.
             RefGasFlow = new DoubleData(entryIDCreator.Create(() => RefGasFlow),
-                    MethodResource.InjRefGasFlow, 50, unitStrings.Get(UnitStrings.Eid.Ml_min), 0, 100, 0.1, condition.IsRefFlowEnabled());
+                    MethodResource.InjRefGasFlow, 50, unitStrings.Get(UnitStrings.Eid.Unit_mL_min), 0, 100, 0.1, condition.IsRefFlowEnabled(), false);
             
             // The CRG switch can be enabled only on port No. 2 with Inj2 CRG configured. It
             // defaults to off.
-            var crgEnable = injNo == InjNo.No2 && _crgConfig.EnableInj2CRG.GetBoolValue();
+            var crgEnable = injNo == InjNo.Inj2 && _crgConfig.EnableInj2CRG.GetBoolValue();
             CRG = new BoolData(entryIDCreator.Create(() => CRG),
                     MethodResource.InjEnableCRG, false, crgEnable, false, MethodResource.UseCRG_DisplayTrue, MethodResource.UseCRG_DisplayFalse);
 
@@ -229,7 +229,7 @@ namespace Calvetix.GCDriver.GC2030Method
                     pressElement,
                     pressPGMCond,
                     CarrierGas.Pressure,
-                    CarrierGas.FlowCtrlMode, CARCtrlMode.CONSTANT_PRESS);
+                    CarrierGas.FlowCtrlMode, CARCtrlMode.Press);
 
             var isLVelocityEnabled = condition.IsLVelocityEnabled();
             var linearVelocityElement = new LinearVelocityProgramElement(entryIDCreator.Create(() => LVelocityPGM) + "Element",
@@ -242,7 +242,7 @@ namespace Calvetix.GCDriver.GC2030Method
                     linearVelocityElement,
                     lVelocityPGMCond,
                     CarrierGas.LinearVelocity,
-                    CarrierGas.FlowCtrlMode, CARCtrlMode.CONSTANT_LINEAR_VELOCITY);
+                    CarrierGas.FlowCtrlMode, CARCtrlMode.LinerVel);
 
             // This minimum depends only on the CRG flag. Unlike the Temp minimum, it does not
             // check the port number, so any port's program steps may go down to -99.0 when Inj2
@@ -278,7 +278,7 @@ namespace Calvetix.GCDriver.GC2030Method
                     flowPGMCond,
                     CarrierGas.TotalFlow,
                     CarrierGas.FlowCtrlMode,
-                    CARCtrlMode.CONSTANT_FLOW);
+                    CARCtrlMode.Flow);
 
             var isPurgeFlowPGMEnabled = condition.IsPurgeFlowEnabled();
             var purgeFlowPGMCond = condition.GetPurgeFlowPGMCondition();
@@ -309,7 +309,7 @@ namespace Calvetix.GCDriver.GC2030Method
                     columnFlowPGMCond,
                     CarrierGas.ColumnFlow,
                     CarrierGas.FlowCtrlMode,
-                    CARCtrlMode.CONSTANT_COLUMN_FLOW);
+                    CARCtrlMode.ColmnFlow);
 
             var isRefFlowPGMEnabled = condition.IsRefFlowEnabled();
             var refFlowPGMCond = condition.GetRefFlowPGMCondition();
@@ -325,12 +325,12 @@ namespace Calvetix.GCDriver.GC2030Method
                     refFlowPGMCond,
                     RefGasFlow);
 
-            // && binds tighter than ||, so LINE5 counts as PTV only with FlowUnitType.PTV. For PTV
+            // && binds tighter than ||, so LINE5 counts as PTV only with FlowUnitType.OTHER. For PTV
             // ports, advanced settings follow the flow control mode and are on only under
             // CONSTANT_COLUMN_FLOW. All other ports have them always on.
-            var isPTV = injUnit == Inj_ID.PTV || injUnit == Inj_ID.PTV_WITHOUT_COOL || injUnit == Inj_ID.LINE5 && flowUnitMode == FlowUnitType.PTV;
+            var isPTV = injUnit == Inj_ID.PTV || injUnit == Inj_ID.PTV || injUnit == Inj_ID.OTHER && flowUnitMode == FlowUnitType.OTHER;
             IOnOffCondition advSetCond = isPTV ? (IOnOffCondition)new EnumOnOffCondition<CARCtrlMode>(
-                        CarrierGas.FlowCtrlMode.GetID(), mode => mode == CARCtrlMode.CONSTANT_COLUMN_FLOW) : new AlwaysOnCondition();
+                        CarrierGas.FlowCtrlMode.GetID(), mode => mode == CARCtrlMode.ColmnFlow) : new AlwaysOnCondition();
           
             Advanced = new InjAdvancedSettings(GetID(), _injConfig, _gcUnit, advSetCond);
         }
@@ -351,7 +351,7 @@ namespace Calvetix.GCDriver.GC2030Method
             // Without a configuration the line is reported as NotUse.
             if (_injConfig == null)
             {
-                return ELineNo.NotUse;
+                return ELineNo.NotInLine;
             }
             return _injConfig.LineNo.GetEnumValue();
         }
@@ -417,7 +417,7 @@ namespace Calvetix.GCDriver.GC2030Method
             // to.
             if (_injConfig == null)
             {
-                return Inj_ID.NotUsed;
+                return Inj_ID.None;
             }
             return _injConfig.UnitType.GetEnumValue();
         }
@@ -447,17 +447,17 @@ namespace Calvetix.GCDriver.GC2030Method
             if (CarrierGas.FlowCtrlMode.IsAvailable())
             {
                 // Any mode not listed below is sent as ConstantPressure.
-                var flowMode = CarrierFlowCtrlMode.ConstantPressure;
+                var flowMode = CarrierFlowCtrlMode.Pressure;
                 switch (CarrierGas.FlowCtrlMode.GetEnumValue())
                 {
-                    case CARCtrlMode.CONSTANT_PRESS:
-                        flowMode = CarrierFlowCtrlMode.ConstantPressure; break;
-                    case CARCtrlMode.CONSTANT_LINEAR_VELOCITY:
-                        flowMode = CarrierFlowCtrlMode.ConstantPressureLinearVelocity; break;
-                    case CARCtrlMode.CONSTANT_FLOW:
-                        flowMode = CarrierFlowCtrlMode.ConstantFlow; break;
-                    case CARCtrlMode.CONSTANT_COLUMN_FLOW:
-                        flowMode = CarrierFlowCtrlMode.ConstantColumnFlow; break;
+                    case CARCtrlMode.Press:
+                        flowMode = CarrierFlowCtrlMode.Pressure; break;
+                    case CARCtrlMode.LinerVel:
+                        flowMode = CarrierFlowCtrlMode.LinerVelocity; break;
+                    case CARCtrlMode.Flow:
+                        flowMode = CarrierFlowCtrlMode.TotalFlow; break;
+                    case CARCtrlMode.ColmnFlow:
+                        flowMode = CarrierFlowCtrlMode.ColumnFlow; break;
                 }
                 injCtrl.SetFlowCtrlMode(flowMode);
             }
@@ -474,7 +474,7 @@ namespace Calvetix.GCDriver.GC2030Method
             // With the Linear_Velocity flow unit, the carrier flow setting carries the column flow
             // value, without the enabled check used for total flow. The separate column flow
             // setting below is then skipped.
-            if (_injConfig.InjFlowCtrl.FlowType.GetEnumValue() == FlowUnitType.Linear_Velocity)
+            if (_injConfig.InjFlowCtrl.FlowType.GetEnumValue() == FlowUnitType.DAMC)
             {
                 if (CarrierGas.ColumnFlow.IsAvailable())
                 {
@@ -490,7 +490,7 @@ namespace Calvetix.GCDriver.GC2030Method
             }
             // Skipped for the Linear_Velocity flow unit, where the column flow has already gone
             // out as the carrier flow.
-            if (CarrierGas.ColumnFlow.IsAvailable() && _injConfig.InjFlowCtrl.FlowType.GetEnumValue() != FlowUnitType.Linear_Velocity)
+            if (CarrierGas.ColumnFlow.IsAvailable() && _injConfig.InjFlowCtrl.FlowType.GetEnumValue() != FlowUnitType.DAMC)
             {
                 if (CarrierGas.ColumnFlow.IsEnabled(allMethodValues))
                 {
@@ -603,10 +603,10 @@ namespace Calvetix.GCDriver.GC2030Method
             {
                 // The temperature program is sent only for the glass or post AUX heater ports.
                 // Other ports send no temperature program, even when TempPGM is available.
-                if (_injConfig.Heater.Port.GetEnumValue() == HeaterPort.Glass_AUX1 ||
-                    _injConfig.Heater.Port.GetEnumValue() == HeaterPort.Glass_AUX2 ||
-                    _injConfig.Heater.Port.GetEnumValue() == HeaterPort.Post_AUX1 ||
-                    _injConfig.Heater.Port.GetEnumValue() == HeaterPort.Post_AUX2)
+                if (_injConfig.Heater.Port.GetEnumValue() == HeaterPort.INJ1 ||
+                    _injConfig.Heater.Port.GetEnumValue() == HeaterPort.INJ2 ||
+                    _injConfig.Heater.Port.GetEnumValue() == HeaterPort.AUX3 ||
+                    _injConfig.Heater.Port.GetEnumValue() == HeaterPort.AUX4)
                 {
                     // Row 0 carries only the initial hold time. Its temperature is the base Temp,
                     // which is sent separately.
@@ -642,7 +642,7 @@ namespace Calvetix.GCDriver.GC2030Method
             // program, except with the Linear_Velocity flow unit, where it carries the column flow
             // program instead.
             ParameterProgram<FlowProgramElement> flowPGM = null;
-            if (_injConfig.InjFlowCtrl.FlowType.GetEnumValue() != FlowUnitType.Linear_Velocity)
+            if (_injConfig.InjFlowCtrl.FlowType.GetEnumValue() != FlowUnitType.DAMC)
             {
                 flowPGM = TotalFlowPGM;
             }
@@ -833,17 +833,17 @@ namespace Calvetix.GCDriver.GC2030Method
             {
                 // Reading back reverses the mapping used in SendBy. Any unrecognised instrument
                 // mode is read as CONSTANT_PRESS.
-                var flowMode = CARCtrlMode.CONSTANT_PRESS;
+                var flowMode = CARCtrlMode.Press;
                 switch (injCtrl.GetFlowCtrlMode())
                 {
-                    case CarrierFlowCtrlMode.ConstantPressure:
-                        flowMode = CARCtrlMode.CONSTANT_PRESS; break;
-                    case CarrierFlowCtrlMode.ConstantFlow:
-                        flowMode = CARCtrlMode.CONSTANT_FLOW; break;
-                    case CarrierFlowCtrlMode.ConstantColumnFlow:
-                        flowMode = CARCtrlMode.CONSTANT_COLUMN_FLOW; break;
-                    case CarrierFlowCtrlMode.ConstantPressureLinearVelocity:
-                        flowMode = CARCtrlMode.CONSTANT_LINEAR_VELOCITY; break;
+                    case CarrierFlowCtrlMode.Pressure:
+                        flowMode = CARCtrlMode.Press; break;
+                    case CarrierFlowCtrlMode.TotalFlow:
+                        flowMode = CARCtrlMode.Flow; break;
+                    case CarrierFlowCtrlMode.ColumnFlow:
+                        flowMode = CARCtrlMode.ColmnFlow; break;
+                    case CarrierFlowCtrlMode.LinerVelocity:
+                        flowMode = CARCtrlMode.LinerVel; break;
                 }
                 CarrierGas.FlowCtrlMode.UpdateByEnum(flowMode);
             }
@@ -853,7 +853,7 @@ namespace Calvetix.GCDriver.GC2030Method
             }
             // This mirrors SendBy: with the Linear_Velocity flow unit, the carrier flow value is
             // read into the column flow.
-            if (_injConfig.InjFlowCtrl.FlowType.GetEnumValue() == FlowUnitType.Linear_Velocity)
+            if (_injConfig.InjFlowCtrl.FlowType.GetEnumValue() == FlowUnitType.DAMC)
             {
                 if (CarrierGas.ColumnFlow.IsAvailable())
                 {
@@ -866,7 +866,7 @@ namespace Calvetix.GCDriver.GC2030Method
             }
             // Skipped for the Linear_Velocity flow unit, where the column flow was already filled
             // from the carrier flow.
-            if (CarrierGas.ColumnFlow.IsAvailable() && _injConfig.InjFlowCtrl.FlowType.GetEnumValue() != FlowUnitType.Linear_Velocity)
+            if (CarrierGas.ColumnFlow.IsAvailable() && _injConfig.InjFlowCtrl.FlowType.GetEnumValue() != FlowUnitType.DAMC)
             {
                 CarrierGas.ColumnFlow.UpdateByDoubleValue(converter.ToDouble(injCtrl.GetColumnFlow()));
             }
@@ -1070,7 +1070,7 @@ namespace Calvetix.GCDriver.GC2030Method
         {
             // Skipped for the Linear_Velocity flow unit, because UploadTotalFlowProgram has
             // already filled ColumnFlowPGM from the shared carrier flow channel.
-            if (!ColumnFlowPGM.IsAvailable() || _injConfig.InjFlowCtrl.FlowType.GetEnumValue() == FlowUnitType.Linear_Velocity)
+            if (!ColumnFlowPGM.IsAvailable() || _injConfig.InjFlowCtrl.FlowType.GetEnumValue() == FlowUnitType.DAMC)
             {
                 return;
             }
@@ -1168,10 +1168,10 @@ namespace Calvetix.GCDriver.GC2030Method
         {
             // Only the glass or post AUX heater ports have a temperature program on the
             // instrument. For any other port, TempPGM is left unchanged.
-            if (_injConfig.Heater.Port.GetEnumValue() != HeaterPort.Glass_AUX1 &&
-                    _injConfig.Heater.Port.GetEnumValue() != HeaterPort.Glass_AUX2 &&
-                    _injConfig.Heater.Port.GetEnumValue() != HeaterPort.Post_AUX1 &&
-                    _injConfig.Heater.Port.GetEnumValue() != HeaterPort.Post_AUX2)
+            if (_injConfig.Heater.Port.GetEnumValue() != HeaterPort.INJ1 &&
+                    _injConfig.Heater.Port.GetEnumValue() != HeaterPort.INJ2 &&
+                    _injConfig.Heater.Port.GetEnumValue() != HeaterPort.AUX3 &&
+                    _injConfig.Heater.Port.GetEnumValue() != HeaterPort.AUX4)
             {
                 return;
             }
@@ -1209,7 +1209,7 @@ namespace Calvetix.GCDriver.GC2030Method
             // unit.
             ParameterProgram<FlowProgramElement> flowPGM = null;
             int flowPGM_MAXROW = 0;
-            if (_injConfig.InjFlowCtrl.FlowType.GetEnumValue() != FlowUnitType.Linear_Velocity)
+            if (_injConfig.InjFlowCtrl.FlowType.GetEnumValue() != FlowUnitType.DAMC)
             {
                 flowPGM = TotalFlowPGM;
                 CarrierGas.TotalFlow.GetDoubleValue();

@@ -54,8 +54,8 @@ namespace Calvetix.GCDriver.GC2030Method
         private bool IsSINJorDAFC()
         {
             // AUX counts here only when its flow unit is DAFC.
-            return _injType == Inj_ID.Inj_SINJ ||
-                  (_injType == Inj_ID.Inj_AUX && _flowUnitType == FlowUnitType.Fut_DAFC);
+            return _injType == Inj_ID.SINJ ||
+                  (_injType == Inj_ID.OTHER && _flowUnitType == FlowUnitType.DAFC);
         }
 
         /// <summary>
@@ -65,7 +65,7 @@ namespace Calvetix.GCDriver.GC2030Method
         {
             // Both an injector and a flow unit are needed before any flow or pressure parameter
             // can be enabled.
-            return _injType != Inj_ID.Inj_NOINJ && _flowUnitType != FlowUnitType.Fut_NOFLOW;
+            return _injType != Inj_ID.None && _flowUnitType != FlowUnitType.None;
         }
 
         /// <summary>
@@ -90,7 +90,7 @@ namespace Calvetix.GCDriver.GC2030Method
             }
             // Pressure is programmable only while the flow control mode is pressure; the mode is
             // read from the entry with the given ID.
-            return new EnumOnOffCondition<CARCtrlMode>(flowCtrlModeDataID, mode => (mode == CARCtrlMode.Col_modePressure));
+            return new EnumOnOffCondition<CARCtrlMode>(flowCtrlModeDataID, mode => (mode == CARCtrlMode.Press));
         }
         #endregion
 
@@ -115,7 +115,7 @@ namespace Calvetix.GCDriver.GC2030Method
             {
                 return new AlwaysOffcondition();
             }
-            return new EnumOnOffCondition<CARCtrlMode>(flowCtrlModeDataID, mode => (mode == CARCtrlMode.Col_modeLinearVelocity));
+            return new EnumOnOffCondition<CARCtrlMode>(flowCtrlModeDataID, mode => (mode == CARCtrlMode.LinerVel));
         }
         #endregion
 
@@ -134,7 +134,7 @@ namespace Calvetix.GCDriver.GC2030Method
             if (IsSINJorDAFC() == true)
             {
                 // SINJ(DFC)
-                return (_injDualMode == DualMode.DM_INDEPENDENT || _injDualMode == DualMode.DM_SINGLE);
+                return (_injDualMode == DualMode.Dual || _injDualMode == DualMode.SingleL);
             }
 
             return true;
@@ -154,7 +154,7 @@ namespace Calvetix.GCDriver.GC2030Method
             if (IsSINJorDAFC() == true)
             {
                 // SINJ(DFC)
-                if (_injDualMode == DualMode.DM_INDEPENDENT || _injDualMode == DualMode.DM_SINGLE)
+                if (_injDualMode == DualMode.Dual || _injDualMode == DualMode.SingleL)
                 {
                     return new AlwaysOnCondition();
                 }
@@ -164,12 +164,12 @@ namespace Calvetix.GCDriver.GC2030Method
 
             // This branch is never reached, because the SINJ-or-DAFC check above already covers
             // AUX with DAFC.
-            if (_injType == Inj_ID.Inj_AUX && _flowUnitType == FlowUnitType.Fut_DAFC)
+            if (_injType == Inj_ID.OTHER && _flowUnitType == FlowUnitType.DAFC)
             {
                 return new AlwaysOnCondition();
             }
 
-            return new EnumOnOffCondition<CARCtrlMode>(flowCtrlModeDataID, mode => (mode == CARCtrlMode.Col_modeFlow));
+            return new EnumOnOffCondition<CARCtrlMode>(flowCtrlModeDataID, mode => (mode == CARCtrlMode.ColmnFlow));
         }
 
         #region Makeup flow parameter setting enalbled check
@@ -202,12 +202,12 @@ namespace Calvetix.GCDriver.GC2030Method
             {
                 // DB3 and PTV injectors never get a makeup flow program, even when the mode is
                 // makeup.
-                if (_injType == Inj_ID.Inj_DB3INJ || _injType == Inj_ID.Inj_PTV)
+                if (_injType == Inj_ID.WBI || _injType == Inj_ID.PTV)
                 {
                     // DB3 / PTV : always off condition
                     return new AlwaysOffcondition();
                 }
-                return new EnumOnOffCondition<CARCtrlMode>(flowCtrlModeDataID, mode => (mode == CARCtrlMode.Col_modeMakeUp));
+                return new EnumOnOffCondition<CARCtrlMode>(flowCtrlModeDataID, mode => (mode == CARCtrlMode.Flow));
             }
             return new AlwaysOffcondition();
         }
@@ -245,7 +245,7 @@ namespace Calvetix.GCDriver.GC2030Method
         /// <returns>True if possible to setting</returns>
         public bool IsTempEnabled()
         {
-            return _injHeaterPortNo != HeaterPort.HP_NOUSE && _injType != Inj_ID.Inj_AUX;
+            return _injHeaterPortNo != HeaterPort.None && _injType != Inj_ID.OTHER;
         }
 
         /// <summary>
@@ -256,17 +256,17 @@ namespace Calvetix.GCDriver.GC2030Method
         {
             // Temperature programming needs heater port 1 or 2 and a PTV or OCI injector; any
             // other port, including no heater, turns it off.
-            if (_injHeaterPortNo == HeaterPort.HP_NOUSE)
+            if (_injHeaterPortNo == HeaterPort.None)
             {
                 return false;
             }
 
-            if (_injHeaterPortNo != HeaterPort.HP_PORT1 && _injHeaterPortNo != HeaterPort.HP_PORT2)
+            if (_injHeaterPortNo != HeaterPort.INJ1 && _injHeaterPortNo != HeaterPort.INJ2)
             {
                 return false;
             }
 
-            if (_injType == Inj_ID.Inj_PTV || _injType == Inj_ID.Inj_OCI)
+            if (_injType == Inj_ID.PTV || _injType == Inj_ID.OCI)
             {
                 return true;
             }
@@ -298,7 +298,7 @@ namespace Calvetix.GCDriver.GC2030Method
         {
             // Reference flow applies only to SINJ or AUX with DAFC, in independent or reference
             // dual mode; this is the reverse of the pressure, velocity and makeup checks.
-            return IsSINJorDAFC() && (_injDualMode == DualMode.DM_INDEPENDENT || _injDualMode == DualMode.DM_REFERENCE);
+            return IsSINJorDAFC() && (_injDualMode == DualMode.Dual || _injDualMode == DualMode.SingleR);
         }
 
         /// <summary>

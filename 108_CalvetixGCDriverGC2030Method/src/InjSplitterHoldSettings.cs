@@ -41,7 +41,7 @@ namespace Calvetix.GCDriver.GC2030Method
 
         private string _injID = string.Empty;
         public InjSplitterHoldSettings(string injID, bool available)
-            : base(string.Format(DATA_ID_FORMAT, injID), MethodResource.InjSplitterHoldSettings, available)
+            : base(string.Format(DATA_ID_FORMAT, injID), MethodResource.InjSplitterHoldSettings, available, false)
         {
             _injID = injID;
             this.Initialize();
@@ -68,20 +68,20 @@ namespace Calvetix.GCDriver.GC2030Method
 
             // Only these two modes can be chosen, and DisableAfter is the default.
             List<SplitterFixMode> slist = new List<SplitterFixMode>();
-            slist.Add(SplitterFixMode.TimeAfter);
-            slist.Add(SplitterFixMode.DisableAfter);
+            slist.Add(SplitterFixMode.On);
+            slist.Add(SplitterFixMode.Off);
 
             Mode = new EnumDataSimple<SplitterFixMode>(
                 creator.Create<EnumDataSimple<SplitterFixMode>>(() => this.Mode),
-                MethodResource.InjSplitterHoldMode, SplitterFixMode.DisableAfter, slist, resource, this.IsAvailable());
+                MethodResource.InjSplitterHoldMode, SplitterFixMode.Off, slist, resource, this.IsAvailable(), false);
 
             // Time is switched on only when the mode is TimeAfter; under DisableAfter its value is
             // kept but treated as off.
             EnumOnOffCondition<SplitterFixMode> condition = new EnumOnOffCondition<SplitterFixMode>(
-                this.Mode.GetID(), (mode) => mode == SplitterFixMode.TimeAfter);
+                this.Mode.GetID(), (mode) => mode == SplitterFixMode.On);
 
             //has SplitterFixModeCondition.
-            Time = new OnOffDoubleData(creator.Create<OnOffDoubleData>(() => this.Time), MethodResource.InjCarGasSaveTime, 0.1, unit.Get(UnitStrings.Eid.Time_Min), 0.0, 9999.99, 0.01, this.IsAvailable(), false, condition);
+            Time = new OnOffDoubleData(creator.Create<OnOffDoubleData>(() => this.Time), MethodResource.InjCarGasSaveTime, 0.1, unit.Get(UnitStrings.Eid.Unit_min), 0.0, 9999.99, 0.01, this.IsAvailable(), false, condition);
         }
     }
 }

@@ -47,7 +47,7 @@ namespace Calvetix.GCDriver.GC2030Method
         private string _initialValueID = string.Empty;
 
         public LinearVelocityProgramElement(string id, string displayName, string initialValueID)
-            : base(id, displayName)
+            : base(id, displayName, true, false)
         {
             _initialValueID = initialValueID;
             Initialize();
@@ -75,16 +75,16 @@ namespace Calvetix.GCDriver.GC2030Method
             // Rate may be negative (-400 to 400) so the program can ramp down as well as up, in
             // steps of 0.01.
             this.Rate = new DoubleData(string.Format(ENTRY_ID_FORMAT, base.GetID(), propertyNameGeter.GetName<DoubleData>(() => this.Rate)), MethodResource.ProgramRate, 0,
-                unitStrings.Get(UnitStrings.Eid.TempPerMinute_Celsius), -400, 400, 0.01, true, false);
+                unitStrings.Get(UnitStrings.Eid.Unit_cm_s_min), -400, 400, 0.01, true, false);
 
             // Velocity runs from 0 to 10000 in 0.1 steps; it is a DoubleDataInput and is checked
             // with ValidateInputValue rather than Validate.
             this.Velocity = new DoubleDataInput(string.Format(ENTRY_ID_FORMAT, base.GetID(), propertyNameGeter.GetName<DoubleDataInput>(() => this.Velocity)), MethodResource.ProgramVelocity, 0,
-                unitStrings.Get(UnitStrings.Eid.SubUnit_Flow), 0, 10000, 0.1, true, false);
+                unitStrings.Get(UnitStrings.Eid.Unit_cm_s), 0, 10000, 0.1, true, false);
 
             // Hold time is limited to 0 to 9999.99 minutes in 0.01 steps.
             this.HoldTime = new DoubleData(string.Format(ENTRY_ID_FORMAT, base.GetID(), propertyNameGeter.GetName<DoubleData>(() => this.HoldTime)), MethodResource.ProgramHoldTime, 0,
-                unitStrings.Get(UnitStrings.Eid.Time_Min), 0.0, 9999.99, 0.01, true, false);
+                unitStrings.Get(UnitStrings.Eid.Unit_min), 0.0, 9999.99, 0.01, true, false);
         }
 
         /// <summary>

@@ -44,20 +44,20 @@ namespace Calvetix.GCDriver.GC2030Method
             var enumProvider = new GCZEnumResourceProvider();
 
             Mode = new EnumDataSimple<OvenCoolingRateMode>(idCreator.Create<EnumDataSimple<OvenCoolingRateMode>>(() => Mode),
-                MethodResource.OvenCoolingRateMode, OvenCoolingRateMode.OvenCoolingRateMode_Normal, enumProvider, true, IsReadonly());
+                MethodResource.OvenCoolingRateMode, OvenCoolingRateMode.HighSpeed, enumProvider, true, IsReadonly());
 
             // Custom rate is switched on only when the mode is Custom; other modes leave it off.
             IOnOffCondition condition = new EnumOnOffCondition<OvenCoolingRateMode>(
-                Mode.GetID(), (mode) => { return mode == OvenCoolingRateMode.OvenCoolingRateMode_Custom; });
+                Mode.GetID(), (mode) => { return mode == OvenCoolingRateMode.Custom; });
 
             // Default 200 within 0 to 300 at the oven rate unit, step 0.01; read-only follows the
             // parent setting.
             CustomRate = new OnOffDoubleData(idCreator.Create<OnOffDoubleData>(() => CustomRate),
-                MethodResource.OvenCoolingRateCustomRate, 200.0, unit.Get(UnitStrings.Eid.oven_rate), 0.0, 300, 0.01, true, IsReadonly(), condition);
+                MethodResource.OvenCoolingRateCustomRate, 200.0, unit.Get(UnitStrings.Eid.Unit_C_min), 0.0, 300, 0.01, true, IsReadonly(), condition);
 
             // Switch temperature always stays available and is not tied to the mode condition.
             SwitchTemperature = new DoubleData(idCreator.Create<DoubleData>(() => SwitchTemperature),
-                MethodResource.OvenCoolingRateSwitchTemperature, 200, unit.Get(UnitStrings.Eid.temperature_degC), 0.0, 470.0, 0.1, true, IsReadonly());
+                MethodResource.OvenCoolingRateSwitchTemperature, 200, unit.Get(UnitStrings.Eid.Unit_Celsius), 0.0, 470.0, 0.1, true, IsReadonly());
         }
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace Calvetix.GCDriver.GC2030Method
     /// <summary>
     /// 恒温槽温度を表すクラスです。
     /// </summary>
-    public class OvenTemp : IIDDataValue, IMetaDataUnit, IMetaDataMinMaxDouble, IMetaDataDecimalPlaces, IMetaDataIncrementDouble,
+    public class OvenTemp : IIDData, IMetaDataUnit, IMetaDataMinMaxDouble, IMetaDataDecimalPlaces, IMetaDataIncrementDouble,
         IUpdatableMetaData, IMetaDataDependentRange, IMetaDataDependentValidate
     {
         /// <summary>

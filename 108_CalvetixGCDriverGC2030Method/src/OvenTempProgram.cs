@@ -13,7 +13,7 @@ namespace Calvetix.GCDriver.GC2030Method
     {
         public static readonly string DATA_ID = "OvenTempProgram";
         GC2030Config.GCCRG _crgConfig;
-        IIDDataValue _initialValue;
+        IIDData _initialValue;
         string _useCRGID = string.Empty;
         List<DoubleData> _columnMaxTempList = new List<DoubleData>();
         public GCProgramDataOven<OvenTempProgramElement> Elements { get; private set; }
@@ -22,13 +22,13 @@ namespace Calvetix.GCDriver.GC2030Method
             return Elements;
         }
         public TotalProgramTime TotalTime { get; private set; }
-        public IIDDataValue GetTotalTime()
+        public IIDData GetTotalTime()
         {
             return TotalTime;
         }
         public BoolData LinkToAcq { get; private set; }
         public OvenCoolingRateSettings OvenCoolingRate { get; private set; }
-        public OvenTempProgram(GC2030Config.GCCRG crgConfig, string useCRGID, List<DoubleData> columnMaxTempList, IIDDataValue initialValue)
+        public OvenTempProgram(GC2030Config.GCCRG crgConfig, string useCRGID, List<DoubleData> columnMaxTempList, IIDData initialValue)
             : base(OvenTempProgram.DATA_ID, MethodResource.OvenTempProgram, true, false)
         {
             this._crgConfig = crgConfig;
@@ -70,7 +70,7 @@ namespace Calvetix.GCDriver.GC2030Method
                 this._columnMaxTempList,
                 _initialValue.GetID());
             //制御温度ConstValueValidateにて使用）ユーザーが登録する温度とOFFに対する演算
-            ValueValidate validateForConst = new ProgramValidator(target.GetValueID(), target.GetRateID());
+            ICollectionDataValidator validateForConst = new ProgramValidator(target.GetValueID(), target.GetRateID());
             //プログラム生成
             Elements = new GCProgramDataOven<OvenTempProgramElement>(
                 creator.Create<GCProgramDataOven<OvenTempProgramElement>>(() => Elements),

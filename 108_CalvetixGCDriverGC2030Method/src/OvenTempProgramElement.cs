@@ -12,7 +12,7 @@ namespace Calvetix.GCDriver.GC2030Method
     /// One step of the oven temperature program: ramp rate, target temperature and hold time, each
     /// a child entry whose ID is prefixed with this element's ID.
     /// </summary>
-    public class OvenTempProgramElement : StructDataBase<OvenTempProgramElement>, IParameterPGMDefaultElementInit
+    public class OvenTempProgramElement : StructDataBase<OvenTempProgramElement>, IParameterPGMDefaultElementInit, IMetaDataDependentValidate
     {
         private double _rateMin = -400.0;
         private double _rateMax = 400.0;
@@ -71,15 +71,15 @@ namespace Calvetix.GCDriver.GC2030Method
             // Child IDs take the form "{elementID}_{propertyName}", so an element with ID "Step1"
             // gives "Step1_Rate"; Validate and CreateChangedByOtherID find children by these IDs.
             Rate = new DoubleData(string.Format(ENTRY_ID_FORMAT, GetID(), provider.GetName<DoubleData>(() => Rate)), MethodResource.ProgramRate, 0.0,
-                unit.Get(UnitStrings.Eid.oven_rate), _rateMin, _rateMax, 0.01, true, false);
+                unit.Get(UnitStrings.Eid.Unit_C_min), _rateMin, _rateMax, 0.01, true, false);
             // Temperature gets only the lower limit here; the upper limit is left to OvenTemp,
             // which receives the column maximum list and the CRG ID.
             Temp = new OvenTemp(string.Format(ENTRY_ID_FORMAT, GetID(), provider.GetName<OvenTemp>(() => Temp)),
-                unit.Get(UnitStrings.Eid.temperature_degC), 0.0, _tempMin, _useCRGID, _columnMaxTempList);
+                unit.Get(UnitStrings.Eid.Unit_Celsius), 0.0, _tempMin, _useCRGID, _columnMaxTempList);
             // Hold time is fixed at 0 to 9999.99 min with step 0.01, whatever limits are passed to
             // the constructor.
             HoldTime = new DoubleData(string.Format(ENTRY_ID_FORMAT, GetID(), provider.GetName<DoubleData>(() => HoldTime)), MethodResource.ProgramHoldTime, 0.0,
-                unit.Get(UnitStrings.Eid.min), 0.0, 9999.99, 0.01, true, false);
+                unit.Get(UnitStrings.Eid.Unit_min), 0.0, 9999.99, 0.01, true, false);
         }
 
         public string GetHoldTimeID()

@@ -19,7 +19,7 @@ namespace Calvetix.GCDriver.GC2030Method
         where T : class,IParameterPGMDefaultElement, IMetaDataDependentValidate, IMetaDataDependentValueConvert
     {
         private T _defaultElement;
-        private IIDDataValue _initialValue;
+        private IIDData _initialValue;
         private InjCarrierGasControlMode _flowCtrlMode;
         private CARCtrlMode _enableValue;
 
@@ -31,7 +31,7 @@ namespace Calvetix.GCDriver.GC2030Method
             return Elements;
         }
 
-        public IIDDataValue GetTotalTime()
+        public IIDData GetTotalTime()
         {
             return TotalTime;
         }
@@ -40,7 +40,7 @@ namespace Calvetix.GCDriver.GC2030Method
         /// initial value, flow mode and enable value.
         /// </summary>
         public ParameterProgramRange(string id, string displayName, bool available, T defaultElement,
-            IOnOffCondition condition, IIDDataValue initialValue, InjCarrierGasControlMode flowCtrlMode, CARCtrlMode enableValue)
+            IOnOffCondition condition, IIDData initialValue, InjCarrierGasControlMode flowCtrlMode, CARCtrlMode enableValue)
             : base(id, displayName, available, false, condition)
         {
             _defaultElement = defaultElement;
@@ -53,8 +53,8 @@ namespace Calvetix.GCDriver.GC2030Method
         /// <summary>
         /// Convenience form: always on, no flow control mode, and Sub as the enable value.
         /// </summary>
-        public ParameterProgramRange(string id, string displayName, bool available, T defaultElement, IIDDataValue initialValue)
-           : this(id, displayName, available, defaultElement, new AlwaysOnCondition(), initialValue, null, CARCtrlMode.Sub)
+        public ParameterProgramRange(string id, string displayName, bool available, T defaultElement, IIDData initialValue)
+           : this(id, displayName, available, defaultElement, new AlwaysOnCondition(), initialValue, null, default(CARCtrlMode))
         {
         }
 
@@ -95,13 +95,13 @@ namespace Calvetix.GCDriver.GC2030Method
             IValueStruct structValue = value as IValueStruct;
             if (structValue == null)
             {
-                return EUpdateResult.NG;
+                return EUpdateResult.InvalidType;
             }
 
             IValueCollection msp1Params = structValue.OfType<IValueCollection>().FirstOrDefault();
             if (msp1Params == null)
             {
-                return EUpdateResult.NG;
+                return EUpdateResult.InvalidType;
             }
             return Elements.UpdateByOtherID(msp1Params);
         }

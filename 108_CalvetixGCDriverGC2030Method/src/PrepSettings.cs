@@ -42,7 +42,7 @@ namespace Calvetix.GCDriver.GC2030Method
 
             // Defaults to starting at injection timing; the entry's ID is the property name with
             // no parent prefix.
-            PrepStart = new EnumDataSimple<PrepStartMode>(provider.GetName<EnumDataSimple<PrepStartMode>>(() => this.PrepStart), MethodResource.PrepStart, PrepStartMode.AtInjectionTiming, enumProvider,
+            PrepStart = new EnumDataSimple<PrepStartMode>(provider.GetName<EnumDataSimple<PrepStartMode>>(() => this.PrepStart), MethodResource.PrepStart, PrepStartMode.Auto, enumProvider,
                 true, false);
         }
     }

@@ -14,7 +14,7 @@ namespace Calvetix.GCDriver.GC2030Method
     /// </summary>
     public class PressProgramElement : StructDataBase<PressProgramElement>, 
         IParameterPGMDefaultElementInit, 
-        IMetaDataDependentGCZPressPGMConvert
+        IMetaDataDependentGCZPressPGMConvert, IMetaDataDependentValidate
     {
         /// <summary>
         /// Child entry IDs are the element ID and the property name joined by an underscore, so
@@ -88,7 +88,7 @@ namespace Calvetix.GCDriver.GC2030Method
                 string.Format(ENTRY_ID_FORMAT, this.GetID(), nameGetter.GetName((Expression<Func<PressureDoubleDataInput>>)(() => this.Rate))),
                 MethodResource.ProgramRate,
                 0,
-                unitString.Get(UnitStrings.Eid.kPa_min),
+                unitString.Get(UnitStrings.Eid.Unit_kPa_min),
                 _rateMin,
                 _rateMax,
                 0.01,
@@ -104,7 +104,7 @@ namespace Calvetix.GCDriver.GC2030Method
                 string.Format(ENTRY_ID_FORMAT, this.GetID(), nameGetter.GetName((Expression<Func<PressureDoubleDataInput>>)(() => this.Press))),
                 MethodResource.ProgramPress,
                 0,
-                unitString.Get(UnitStrings.Eid.kPa),
+                unitString.Get(UnitStrings.Eid.Unit_KPa),
                 _pressMin,
                 _pressMax,
                 0.1,
@@ -117,7 +117,7 @@ namespace Calvetix.GCDriver.GC2030Method
                 string.Format(ENTRY_ID_FORMAT, this.GetID(), nameGetter.GetName((Expression<Func<DoubleData>>)(() => this.HoldTime))),
                 MethodResource.ProgramHoldTime,
                 0,
-                unitString.Get(UnitStrings.Eid.min),
+                unitString.Get(UnitStrings.Eid.Unit_min),
                 0,
                 9999.99,
                 0.01, 

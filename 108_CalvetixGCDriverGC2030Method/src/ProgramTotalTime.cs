@@ -73,7 +73,7 @@ namespace Calvetix.GCDriver.GC2030Method
         /// Get total time.
         /// </summary>
         /// <returns></returns>
-        public IIDDataValue GetTotalTime()
+        public IIDData GetTotalTime()
         {
             return this.TotalTime;
         }
@@ -122,7 +122,7 @@ namespace Calvetix.GCDriver.GC2030Method
     /// <summary>
     /// Total SPL program time class.
     /// </summary>
-    public class TotalSPLProgramTime : IIDDataValue, IIDData, IIDMetaData, IMetaDataUnit, IMetaDataDecimalPlaces, IMetaDataDependentGetValue, IMetaDataDependent
+    public class TotalSPLProgramTime : IIDData, IIDMetaData, IMetaDataUnit, IMetaDataDecimalPlaces, IMetaDataDependentGetValue, IMetaDataDependent
     {
         /// <summary>
         /// Constructor.
@@ -158,7 +158,7 @@ namespace Calvetix.GCDriver.GC2030Method
         {
             // A row with no member of this id, or whose member is not a double value, contributes
             // nothing to the sum rather than failing.
-            IIDDataValue timeData = structEntry.FirstOrDefault(one => one.GetID() == id) as IIDDataValue;
+            IIDData timeData = structEntry.FirstOrDefault(one => one.GetID() == id) as IIDData;
             if (timeData == null)
             {
                 value = 0.0;
@@ -315,7 +315,7 @@ namespace Calvetix.GCDriver.GC2030Method
         {
             UnitStrings strings = new UnitStrings();
             // The total is displayed in minutes.
-            return strings.Get(UnitStrings.Eid.U_Min);
+            return strings.Get(UnitStrings.Eid.Unit_min);
         }
 
         /// <summary>

@@ -54,10 +54,10 @@ namespace Calvetix.GCDriver.GC2030Method
             // All four ports are added up front so that the lookups below always find a key. A
             // port that no detector claims stays null.
             var dict = new Dictionary<DetAPCNo, DetModuleConfig>();
-            dict.Add(DetAPCNo.No1, null);
-            dict.Add(DetAPCNo.No2, null);
-            dict.Add(DetAPCNo.No3, null);
-            dict.Add(DetAPCNo.No4, null);
+            dict.Add(DetAPCNo.DetAPC1, null);
+            dict.Add(DetAPCNo.DetAPC2, null);
+            dict.Add(DetAPCNo.DetAPC3, null);
+            dict.Add(DetAPCNo.DetAPC4, null);
 
             var APCNo = DetAPCNo.None;
             // Only detectors that are not on Line1 are mapped. Each of a detector's two flow units
@@ -67,7 +67,7 @@ namespace Calvetix.GCDriver.GC2030Method
                 if (conf.LineNo.GetEnumValue() != ELineNo.Line1)
                 {
                     //APC判定型式が「APC情報を使用する」でないとAPCポート指定が不可も見れ買う
-                    if (conf.Flow.APCType.GetEnumValue() != FlowUnitType.Type_0_Empty)
+                    if (conf.Flow.APCType.GetEnumValue() != FlowUnitType.None)
                     {
                         APCNo = conf.Flow.APCPort.GetEnumValue();
                         // When two detectors name the same port, the later one in the enumeration
@@ -76,7 +76,7 @@ namespace Calvetix.GCDriver.GC2030Method
                         dict[APCNo] = conf;
                     }
                     //APC判定型式が「APC情報を使用する」でないとAPCポート指定が不可も見れ買う
-                    if (conf.FlowR.APCType.GetEnumValue() != FlowUnitType.Type_0_Empty)
+                    if (conf.FlowR.APCType.GetEnumValue() != FlowUnitType.None)
                     {
                         APCNo = conf.FlowR.APCPort.GetEnumValue();
                         dict[APCNo] = conf;
@@ -86,10 +86,10 @@ namespace Calvetix.GCDriver.GC2030Method
 
             // Each module receives a fixed number from 1 to 4 and the detector configuration
             // mapped to that port, or null if none was mapped.
-            DetAPC1 = new ReadyCheckDetAPCModule(1, dict[DetAPCNo.No1]);
-            DetAPC2 = new ReadyCheckDetAPCModule(2, dict[DetAPCNo.No2]);
-            DetAPC3 = new ReadyCheckDetAPCModule(3, dict[DetAPCNo.No3]);
-            DetAPC4 = new ReadyCheckDetAPCModule(4, dict[DetAPCNo.No4]);
+            DetAPC1 = new ReadyCheckDetAPCModule(1, dict[DetAPCNo.DetAPC1]);
+            DetAPC2 = new ReadyCheckDetAPCModule(2, dict[DetAPCNo.DetAPC2]);
+            DetAPC3 = new ReadyCheckDetAPCModule(3, dict[DetAPCNo.DetAPC3]);
+            DetAPC4 = new ReadyCheckDetAPCModule(4, dict[DetAPCNo.DetAPC4]);
         }
         #endregion
     }

@@ -42,7 +42,7 @@ namespace Calvetix.GCDriver.GC2030Method
         #region Constructor
 
         public ReadyCheckHeaters(GCModules gcModules)
-            : base(DATA_ID, MethodResource.HeatersReady, isReadonly: true, isAvailable: false)
+            : base(DATA_ID, MethodResource.HeatersReady, isReadonly: true, available: false)
         {
             // Both fields must be set before Initialize, because it reads the heater and module
             // configuration.
@@ -131,7 +131,7 @@ namespace Calvetix.GCDriver.GC2030Method
                     // left out here, though an injector or detector below can still add the same
                     // port.
                     if (heaterConfig.IsUsing() &&
-                        heaterConfig.Purpose.GetEnumValue() == HeaterUseType.ON)
+                        heaterConfig.Purpose.GetEnumValue() == HeaterUseType.AddHeater)
                     {
                         // Dictionary.Add throws ArgumentException on a duplicate key, so two
                         // sources naming the same port stop initialization.
@@ -143,7 +143,7 @@ namespace Calvetix.GCDriver.GC2030Method
             foreach (InjModuleConfig config in _gcModules.GCInjs.GetAvailableInjs())
             {
                 // Injectors not assigned to a line are skipped even when they have a heater.
-                if (config.LineNo.GetEnumValue() != ELineNo.None && config.Heater.IsAvailable())
+                if (config.LineNo.GetEnumValue() != ELineNo.NotInLine && config.Heater.IsAvailable())
                 {
                     // Same duplicate rule: a port already added by a heater with purpose ON, or by
                     // another injector, makes this throw.
@@ -153,7 +153,7 @@ namespace Calvetix.GCDriver.GC2030Method
 
             foreach (DetModuleConfig config in _gcModules.GCDets.GetAvailableDets())
             {
-                if (config.LineNo.GetEnumValue() != ELineNo.None)
+                if (config.LineNo.GetEnumValue() != ELineNo.NotInLine)
                 {
                     // A detector can add up to two ports, its heater and its pre-heater; a unit
                     // type of None adds nothing.

@@ -128,7 +128,7 @@ namespace Calvetix.GCDriver.GC2030Method
       // Carrier flow counts towards readiness only when the unit's flow control is in use and a
       // line is assigned; otherwise the option is created unavailable.
       var isAvailable = injConfig.InjFlowCtrl.IsUsing() &&
-        injConfig.LineNo.GetEnumValue() != ELineNo.Nothing;
+        injConfig.LineNo.GetEnumValue() != ELineNo.NotInLine;
 
       return Create(injConfig, id, nameFormat, isAvailable);
     }
@@ -138,7 +138,7 @@ namespace Calvetix.GCDriver.GC2030Method
       // Purge adds one condition to the carrier rule: purge flow must also be enabled, so purge
       // can be unavailable while carrier on the same unit is available.
       var isAvailable = injConfig.InjFlowCtrl.IsUsing() &&
-        injConfig.LineNo.GetEnumValue() != ELineNo.Nothing &&
+        injConfig.LineNo.GetEnumValue() != ELineNo.NotInLine &&
         injConfig.InjFlowCtrl.IsEnabledPurgeFlow();
 
       return Create(injConfig, id, nameFormat, isAvailable);

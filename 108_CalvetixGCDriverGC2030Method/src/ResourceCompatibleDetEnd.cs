@@ -7,7 +7,7 @@ namespace Calvetix.GCDriver.GC2030Method
     /// Exposes a DetEndTime under a caller-chosen ID as a plain double value. All metadata (range,
     /// unit, display name, availability) comes from the wrapped DetEndTime.
     /// </summary>
-    public class ResourceCompatibleDetEnd : IIDDataValue
+    public class ResourceCompatibleDetEnd : IIDData
     {
         private string _id;
         private DetEndTime _doubleData;
@@ -30,10 +30,10 @@ namespace Calvetix.GCDriver.GC2030Method
         public EUpdateResult Update(IValueAbstruct value)
         {
             if (!(value.GetID() == this._id))
-                return EUpdateResult.ID_NOT_MATCH;
+                return EUpdateResult.InvalidID;
             IValueDouble valueDouble = value as IValueDouble;
             if (valueDouble == null)
-                return EUpdateResult.TYPE_NOT_MATCH;
+                return EUpdateResult.InvalidType;
             return this._doubleData.UpdateByDoubleValue(valueDouble.GetValue());
         }
 

@@ -27,7 +27,7 @@ namespace Calvetix.GCDriver.GC2030Method
             return this.Elements;
         }
 
-        public IIDDataValue GetTotalTime()
+        public IIDData GetTotalTime()
         {
             return this.TotalTime;
         }

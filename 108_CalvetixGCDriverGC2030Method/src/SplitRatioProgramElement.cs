@@ -55,7 +55,7 @@ namespace Calvetix.GCDriver.GC2030Method
             Time =
                 new DoubleData(
                     string.Format(ENTRY_ID_FORMAT, _injID, getter.GetName<DoubleData>(() => Time)),
-                    MethodResource.ProgramTime, 0, unit.Get(UnitStrings.Eid.min), 0, 9999.99,
+                    MethodResource.ProgramTime, 0, unit.Get(UnitStrings.Eid.Unit_min), 0, 9999.99,
                     0.01, IsAvailable(), false);
             
             // Rate allows -1 as an extra value outside its 0 to 9999.9 range.

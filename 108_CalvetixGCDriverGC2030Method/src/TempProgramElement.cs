@@ -82,16 +82,16 @@ namespace Calvetix.GCDriver.GC2030Method
             UnitStrings uStr = new UnitStrings();
 
             this.Rate = new DoubleData(string.Format(ENTRY_ID_FORMAT, this.GetID(), nameGetter.GetName(() => this.Rate)),
-                MethodResource.ProgramRate, 0, uStr.Get(UnitStrings.Eid.degCPerMin), this._rateMin, this._rateMax, 0.01, true, false);
+                MethodResource.ProgramRate, 0, uStr.Get(UnitStrings.Eid.Unit_C_min), this._rateMin, this._rateMax, 0.01, true, false);
            
             // The temperature range comes from the caller, while the rate uses 0.01 steps and the
             // temperature uses 0.1.
             this.Temp = new DoubleData(string.Format(ENTRY_ID_FORMAT, this.GetID(), nameGetter.GetName(() => this.Temp)),
-                MethodResource.ProgramTemp, 0, uStr.Get(UnitStrings.Eid.degC), this._tempMin, this._tempMax, 0.1, true, false);
+                MethodResource.ProgramTemp, 0, uStr.Get(UnitStrings.Eid.Unit_Celsius), this._tempMin, this._tempMax, 0.1, true, false);
            
             // The hold time is fixed at 0 to 9999.99 min, whatever limits are passed in.
             this.HoldTime = new DoubleData(string.Format(ENTRY_ID_FORMAT, this.GetID(), nameGetter.GetName(() => this.HoldTime)),
-                MethodResource.ProgramHoldTime, 0, uStr.Get(UnitStrings.Eid.min), 0, 9999.99, 0.01, true, false);
+                MethodResource.ProgramHoldTime, 0, uStr.Get(UnitStrings.Eid.Unit_min), 0, 9999.99, 0.01, true, false);
         }
 
         #endregion

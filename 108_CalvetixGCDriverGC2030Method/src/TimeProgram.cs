@@ -3,7 +3,6 @@ using System.Collections.Generic;
 
 using System.Linq;
 
-using Calvetix.DriverCommon;
 
 using Calvetix.GCKeyValueMetaData;
 using Calvetix.GCGenericData;
@@ -16,7 +15,7 @@ using Calvetix.GCDriver.GC2030Config;
 
 namespace Calvetix.GCDriver.GC2030Method
 {
-    public class TimeProgramStopData : IIDDataValue, IIDData, IIDMetaData, IMetaDataUnit, IMetaDataMinMaxDouble, IMetaDataDecimalPlaces, IMetaDataIncrementDouble, IUpdatableMetaData, IMetaDataPossibleDouble, IMetaDataDisplayValue
+    public class TimeProgramStopData : IIDData, IIDMetaData, IMetaDataUnit, IMetaDataMinMaxDouble, IMetaDataDecimalPlaces, IMetaDataIncrementDouble, IUpdatableMetaData, IMetaDataPossibleDouble, IMetaDataDisplayValue
     {
         private DoubleDataPossible _internalData;
 
@@ -240,7 +239,7 @@ namespace Calvetix.GCDriver.GC2030Method
             // Time is in minutes, from 0 to 9999 with 0.01 steps.
             Time = new DoubleData(string.Format(ELEMENT_ID_FORMAT, GetID(), nameGetter.GetName<DoubleData>(() => Time)),
                 MethodResource.TimeProgramTime,
-                0.0, unitStrings.Get(UnitStrings.Eid.MIN),
+                0.0, unitStrings.Get(UnitStrings.Eid.Unit_min),
                 0.0, 9999.0, 0.01, true, false);
 
             // With an empty command range the default command is the empty string.
@@ -314,7 +313,7 @@ namespace Calvetix.GCDriver.GC2030Method
         public TotalProgramTime TotalTime { get; private set; }
         
         private T _defaultElement;
-        private IIDDataValue _initialValue;
+        private IIDData _initialValue;
         private InjCarrierGasControlMode _flowCtrlMode;
         private CARCtrlMode _enableValue;
 
@@ -323,12 +322,12 @@ namespace Calvetix.GCDriver.GC2030Method
             return Elements;
         }
 
-        public IIDDataValue GetTotalTime()
+        public IIDData GetTotalTime()
         {
             return TotalTime;
         }
 
-        public ParameterProgram(string id, string displayName, bool available, T defaultElement, IOnOffCondition condition, IIDDataValue initialValue, InjCarrierGasControlMode flowCtrlMode, CARCtrlMode enableValue)
+        public ParameterProgram(string id, string displayName, bool available, T defaultElement, IOnOffCondition condition, IIDData initialValue, InjCarrierGasControlMode flowCtrlMode, CARCtrlMode enableValue)
             : base(id, displayName, available, false, condition)
         {
             _defaultElement = defaultElement;
@@ -340,18 +339,18 @@ namespace Calvetix.GCDriver.GC2030Method
         }
 
         /// <summary>
-        /// Without flow control arguments the mode is null and the enable value is UNSELECTED.
+        /// Without flow control arguments the mode is null and the enable value is the enum default.
         /// </summary>
-        public ParameterProgram(string id, string displayName, bool available, T defaultElement, IOnOffCondition condition, IIDDataValue initialValue)
-            : this(id, displayName, available, defaultElement, condition, initialValue, null, CARCtrlMode.UNSELECTED)
+        public ParameterProgram(string id, string displayName, bool available, T defaultElement, IOnOffCondition condition, IIDData initialValue)
+            : this(id, displayName, available, defaultElement, condition, initialValue, null, default(CARCtrlMode))
         {
         }
 
         /// <summary>
         /// This form is always on.
         /// </summary>
-        public ParameterProgram(string id, string displayName, bool available, T defaultElement, IIDDataValue initialValue)
-            : this(id, displayName, available, defaultElement, new AlwaysOnCondition(), initialValue, null, CARCtrlMode.UNSELECTED)
+        public ParameterProgram(string id, string displayName, bool available, T defaultElement, IIDData initialValue)
+            : this(id, displayName, available, defaultElement, new AlwaysOnCondition(), initialValue, null, default(CARCtrlMode))
         {
         }
 
@@ -396,13 +395,13 @@ namespace Calvetix.GCDriver.GC2030Method
             IValueStruct valStruct = value as IValueStruct;
             if (valStruct == null)
             {
-                return EUpdateResult.FAILED;
+                return EUpdateResult.InvalidType;
             }
 
             IValueCollection valCol = valStruct.OfType<IValueCollection>().FirstOrDefault();
             if (valCol == null)
             {
-                return EUpdateResult.FAILED;
+                return EUpdateResult.InvalidType;
             }
 
             return Elements.UpdateByOtherID(valCol);

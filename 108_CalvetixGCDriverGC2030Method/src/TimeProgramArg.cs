@@ -19,7 +19,7 @@ namespace Calvetix.GCDriver.GC2030Method
 		/// <summary>
 		/// Commands whose argument is only an on/off choice, offered as the values 0 and 1.
 		/// </summary>
-		private List<WSTimeProgramCode> relayCodes = new List<WSTimeProgramCode> { WSTimeProgramCode.TIMEPROG_RELAY1, WSTimeProgramCode.TIMEPROG_RELAY2, WSTimeProgramCode.TIMEPROG_RELAY3, WSTimeProgramCode.TIMEPROG_RELAY4, WSTimeProgramCode.TIMEPROG_RELAY5, WSTimeProgramCode.TIMEPROG_RELAY6, WSTimeProgramCode.TIMEPROG_RELAY7, WSTimeProgramCode.TIMEPROG_RELAY8, WSTimeProgramCode.TIMEPROG_LAPS1, WSTimeProgramCode.TIMEPROG_LAPS2, WSTimeProgramCode.TIMEPROG_MACRO1, WSTimeProgramCode.TIMEPROG_MACRO2, WSTimeProgramCode.TIMEPROG_MACRO3, WSTimeProgramCode.TIMEPROG_MACRO4, WSTimeProgramCode.TIMEPROG_MACRO5, WSTimeProgramCode.TIMEPROG_MACRO6, WSTimeProgramCode.TIMEPROG_PLOT1, WSTimeProgramCode.TIMEPROG_PLOT2, WSTimeProgramCode.TIMEPROG_PLOT3, WSTimeProgramCode.TIMEPROG_PLOT4 };
+		private List<WSTimeProgramCode> relayCodes = new List<WSTimeProgramCode> { WSTimeProgramCode.Relay1, WSTimeProgramCode.Relay2, WSTimeProgramCode.Relay3, WSTimeProgramCode.Relay4, WSTimeProgramCode.Relay5, WSTimeProgramCode.Relay6, WSTimeProgramCode.Relay7, WSTimeProgramCode.Relay8, WSTimeProgramCode.Relay9, WSTimeProgramCode.Relay10, WSTimeProgramCode.Relay11, WSTimeProgramCode.Relay12, WSTimeProgramCode.Relay13, WSTimeProgramCode.Relay14, WSTimeProgramCode.Relay15, WSTimeProgramCode.Relay16, WSTimeProgramCode.Relay91, WSTimeProgramCode.Relay92, WSTimeProgramCode.Relay93, WSTimeProgramCode.Relay94 };
 
 		private TimeProgramRange _range;
 
@@ -34,7 +34,7 @@ namespace Calvetix.GCDriver.GC2030Method
 		/// down to -255, heater up to 510), so a value fits before the command is known.
 		/// </summary>
 		public TimeProgramArg(string id, string displayName, bool available, TimeProgramRange range, string commandDataID, GCModules modules, GCCRG crgConfig)
-			: base(id, displayName, 0.0, string.Empty, -255.0, 510.0, 0.1, available, readOnly: false)
+			: base(id, displayName, 0.0, string.Empty, -255.0, 510.0, 0.1, available, isReadonly: false)
 		{
 			_range = range;
 			_commandDataID = commandDataID;
@@ -103,16 +103,16 @@ namespace Calvetix.GCDriver.GC2030Method
 			string deviceType = timeProgramNamedString.GetDeviceType();
 			if (relayCodes.Contains(code))
 			{
-				return new DoubleDataPossible(GetID(), GetDisplayName(), 0.0, string.Empty, editable: true, isReadOnly: false, new List<INamedDouble>
+				return new DoubleDataPossible(GetID(), GetDisplayName(), 0.0, string.Empty, available: true, isReadonly: false, new List<INamedDouble>
 				{
 					new NamedDouble(0.0, "0"),
 					new NamedDouble(1.0, "1")
 				});
 			}
 			// This command takes only 1 or 2, with 1 as the default.
-			if (code == WSTimeProgramCode.TIMEPROG_FLOW10)
+			if (code == WSTimeProgramCode.DetPolarity)
 			{
-				return new DoubleDataPossible(GetID(), GetDisplayName(), 1.0, string.Empty, editable: true, isReadOnly: false, new List<INamedDouble>
+				return new DoubleDataPossible(GetID(), GetDisplayName(), 1.0, string.Empty, available: true, isReadonly: false, new List<INamedDouble>
 				{
 					new NamedDouble(1.0, "1"),
 					new NamedDouble(2.0, "2")
@@ -120,34 +120,34 @@ namespace Calvetix.GCDriver.GC2030Method
 			}
 			switch (code)
 			{
-			case WSTimeProgramCode.TIMEPROG_DTEMP:
-			case WSTimeProgramCode.TIMEPROG_ACTTEMP:
-			case WSTimeProgramCode.TIMEPROG_FTEMP:
-			case WSTimeProgramCode.TIMEPROG_FTEMP_IGN:
+			case WSTimeProgramCode.DetTemperature:
+			case WSTimeProgramCode.AddHeaterTemperature:
+			case WSTimeProgramCode.InjTemperature:
+			case WSTimeProgramCode.Inj2ndTemperature:
 			// Temperature commands get limits from the device type, so an unknown type yields a
 			// range of 0 to 0.
-			case WSTimeProgramCode.TIMEPROG_CTEMP:
+			case WSTimeProgramCode.DetPreTemperature:
 			{
 				double maxTemp = GetMaxTemp(device, deviceType);
 				double minTemp = GetMinTemp(device, deviceType);
-				return new DoubleData(GetID(), GetDisplayName(), 0.0, string.Empty, minTemp, maxTemp, 0.1, editable: true, isReadOnly: false);
+				return new DoubleData(GetID(), GetDisplayName(), 0.0, string.Empty, minTemp, maxTemp, 0.1, available: true, isReadonly: false);
 			}
 			}
 			// Current limits and step depend on the detector, for example an ECD allows 0 to 10 in
 			// steps of 0.01.
-			if (code == WSTimeProgramCode.TIMEPROG_ACTCURRENT)
+			if (code == WSTimeProgramCode.DetCurrent)
 			{
 				double maxCurrent = GetMaxCurrent(deviceType);
 				double currentIncrement = GetCurrentIncrement(deviceType);
-				return new DoubleData(GetID(), GetDisplayName(), 0.0, string.Empty, 0.0, maxCurrent, currentIncrement, editable: true, isReadOnly: false);
+				return new DoubleData(GetID(), GetDisplayName(), 0.0, string.Empty, 0.0, maxCurrent, currentIncrement, available: true, isReadonly: false);
 			}
-			if (code == WSTimeProgramCode.TIMEPROG_MODTEMP)
+			if (code == WSTimeProgramCode.NotDefined)
 			{
-				return new DoubleData(GetID(), GetDisplayName(), 0.0, string.Empty, -255.0, 255.0, 1.0, editable: true, isReadOnly: false);
+				return new DoubleData(GetID(), GetDisplayName(), 0.0, string.Empty, -255.0, 255.0, 1.0, available: true, isReadonly: false);
 			}
-			if (code == WSTimeProgramCode.TIMEPROG_PCHOLD)
+			if (code == WSTimeProgramCode.DetRange)
 			{
-				return new DoubleDataPossible(GetID(), GetDisplayName(), 0.0, string.Empty, editable: true, isReadOnly: false, new List<INamedDouble>
+				return new DoubleDataPossible(GetID(), GetDisplayName(), 0.0, string.Empty, available: true, isReadonly: false, new List<INamedDouble>
 				{
 					new NamedDouble(0.0, "0"),
 					new NamedDouble(1.0, "1"),
@@ -156,12 +156,12 @@ namespace Calvetix.GCDriver.GC2030Method
 					new NamedDouble(4.0, "4")
 				});
 			}
-			if (code == WSTimeProgramCode.TIMEPROG_STOP)
+			if (code == WSTimeProgramCode.Stop)
 			{
-				return new TimeProgramStopData(GetID(), GetDisplayName(), 0.0, string.Empty, isEditable: true, isReadOnly: false, 0, 1000, 10);
+				return new TimeProgramStopData(GetID(), GetDisplayName(), 0.0, string.Empty, available: true, isReadonly: false, 0, 1000, 10);
 			}
 			// Commands not listed take no argument; the field is read-only and fixed at 0.
-			return new DoubleData(GetID(), GetDisplayName(), 0.0, string.Empty, 0.0, 0.0, 0.1, editable: true, isReadOnly: true);
+			return new DoubleData(GetID(), GetDisplayName(), 0.0, string.Empty, 0.0, 0.0, 0.1, available: true, isReadonly: true);
 		}
 
 		/// <summary>
@@ -175,19 +175,19 @@ namespace Calvetix.GCDriver.GC2030Method
 			{
 				// Detector types not listed here still fall through to the injector and heater
 				// checks.
-				if (detcode == Det_ID.DET_TCD || detcode == Det_ID.DET_ECD)
+				if (detcode == Det_ID.FID || detcode == Det_ID.ECD)
 				{
 					return 450.0;
 				}
-				if (detcode == Det_ID.DET_TCD2 || detcode == Det_ID.DET_NPD1D || detcode == Det_ID.DET_NPD2D)
+				if (detcode == Det_ID.FPD || detcode == Det_ID.FTD || detcode == Det_ID.ECD_EX)
 				{
 					return 350.0;
 				}
-				if (detcode == Det_ID.DET_FPD1 || detcode == Det_ID.DET_FPD2)
+				if (detcode == Det_ID.TCD_L || detcode == Det_ID.TCD_S)
 				{
 					return 400.0;
 				}
-				if (detcode == Det_ID.DET_HECD || detcode == Det_ID.DET_UARD)
+				if (detcode == Det_ID.SCD || detcode == Det_ID.BID)
 				{
 					return 450.0;
 				}
@@ -200,23 +200,23 @@ namespace Calvetix.GCDriver.GC2030Method
 			{
 				// With the ECD limit set to 350 C, these heater types are capped at 350 instead of
 				// 400.
-				bool flag = _modules.GCDets.ECDMaxTemp.GetEnumValue() == ECDMaxTempSetting.ECD_350C;
+				bool flag = _modules.GCDets.ECDMaxTemp.GetEnumValue() == ECDMaxTempSetting.Normal;
 				HeaterPort heaterPort = GetHeaterPort(device);
 				// The TCU9 rule comes before the type checks, so any heater on that port is capped
 				// at 420.
-				if (heaterPort == HeaterPort.PORT_TCU9)
+				if (heaterPort == HeaterPort.SatelliteOven)
 				{
 					return 420.0;
 				}
-				if (heaterPort == HeaterPort.PORT_TCU4 && (result == HeaterType.COL_AFC || result == HeaterType.EOV_AFC))
+				if (heaterPort == HeaterPort.INJ2 && (result == HeaterType.PTV || result == HeaterType.OCI))
 				{
 					return 510.0;
 				}
-				if (result == HeaterType.MAGNEMOLE || result == HeaterType.FPD_HYDROGEN || result == HeaterType.FPD2_HYDROGEN || result == HeaterType.PORT6_SP || result == HeaterType.PORT6_OVA || ((result == HeaterType.GC2010IST || result == HeaterType.MASSFILIST) && flag))
+				if (result == HeaterType.MS_A || result == HeaterType.FPDplus || result == HeaterType.PFPD || result == HeaterType.VLV || result == HeaterType.MS_B || ((result == HeaterType.ECD || result == HeaterType.ECD90) && flag))
 				{
 					return 350.0;
 				}
-				if (result == HeaterType.IST_HS || result == HeaterType.HSS || result == HeaterType.PNIDESORBER || result == HeaterType.CTF || ((result == HeaterType.GC2010IST || result == HeaterType.MASSFILIST) && !flag))
+				if (result == HeaterType.PandT || result == HeaterType.CON || result == HeaterType.Methanizer || result == HeaterType.SCD || ((result == HeaterType.ECD || result == HeaterType.ECD90) && !flag))
 				{
 					return 400.0;
 				}
@@ -237,16 +237,16 @@ namespace Calvetix.GCDriver.GC2030Method
 				InjNo injNo = GetInjNo(device);
 				switch (detcode)
 				{
-				case Inj_ID.INJ_SPL1:
-				case Inj_ID.INJ_SPL2:
-				case Inj_ID.INJ_AIS:
-				case Inj_ID.INJ_ppSPL:
+				case Inj_ID.SPL:
+				case Inj_ID.PTV:
+				case Inj_ID.WBI:
+				case Inj_ID.PCUTINJ:
 				{
 					// Split, AIS and ppSPL injectors take their port from the injector module
 					// configuration, not from the step's device.
 					InjModuleConfig moduleConfig = _modules.GCInjs.GetModuleConfig(injNo);
 					HeaterPort enumValue = moduleConfig.Heater.Port.GetEnumValue();
-					if (enumValue == HeaterPort.PORT_TCU4 && _crgConfig.EnableInj2CRG.GetBoolValue())
+					if (enumValue == HeaterPort.INJ2 && _crgConfig.EnableInj2CRG.GetBoolValue())
 					{
 						return -99.0;
 					}
@@ -259,7 +259,7 @@ namespace Calvetix.GCDriver.GC2030Method
 			if (enumParser.TryConvertToEnum<HeaterType>(deviceType, out var result))
 			{
 				HeaterPort heaterPort = GetHeaterPort(device);
-				if (heaterPort == HeaterPort.PORT_TCU4 && (result == HeaterType.COL_AFC || result == HeaterType.EOV_AFC) && _crgConfig.EnableInj2CRG.GetBoolValue())
+				if (heaterPort == HeaterPort.INJ2 && (result == HeaterType.PTV || result == HeaterType.OCI) && _crgConfig.EnableInj2CRG.GetBoolValue())
 				{
 					return -99.0;
 				}
@@ -274,16 +274,16 @@ namespace Calvetix.GCDriver.GC2030Method
 		{
 			switch (device)
 			{
-			case ETimeProgramDevice.INJ1:
-				return InjNo.INJ_NO1;
-			case ETimeProgramDevice.INJ2:
-				return InjNo.INJ_NO2;
-			case ETimeProgramDevice.INJ3:
-				return InjNo.INJ_NO3;
-			case ETimeProgramDevice.INJ4:
-				return InjNo.INJ_NO4;
+			case ETimeProgramDevice.Inj1:
+				return InjNo.Inj1;
+			case ETimeProgramDevice.Inj2:
+				return InjNo.Inj2;
+			case ETimeProgramDevice.Inj3:
+				return InjNo.Inj3;
+			case ETimeProgramDevice.Inj4:
+				return InjNo.Inj4;
 			default:
-				return InjNo.INJ_NONE;
+				return InjNo.None;
 			}
 		}
 
@@ -295,24 +295,24 @@ namespace Calvetix.GCDriver.GC2030Method
 		{
 			switch (device)
 			{
-			case ETimeProgramDevice.Col2:
-				return HeaterPort.PORT_TCU2;
-			case ETimeProgramDevice.Col3:
-				return HeaterPort.PORT_TCU3;
-			case ETimeProgramDevice.Col4:
-				return HeaterPort.PORT_TCU4;
-			case ETimeProgramDevice.Col5:
-				return HeaterPort.PORT_TCU5;
-			case ETimeProgramDevice.Col6:
-				return HeaterPort.PORT_TCU6;
-			case ETimeProgramDevice.Col7:
-				return HeaterPort.PORT_TCU7;
-			case ETimeProgramDevice.Col8:
-				return HeaterPort.PORT_TCU8;
-			case ETimeProgramDevice.Col9:
-				return HeaterPort.PORT_TCU9;
+			case ETimeProgramDevice.HeaterInj1:
+				return HeaterPort.INJ1;
+			case ETimeProgramDevice.HeaterDet1:
+				return HeaterPort.DET1;
+			case ETimeProgramDevice.HeaterInj2:
+				return HeaterPort.INJ2;
+			case ETimeProgramDevice.HeaterDet2:
+				return HeaterPort.DET2;
+			case ETimeProgramDevice.HeaterAUX3:
+				return HeaterPort.AUX3;
+			case ETimeProgramDevice.HeaterAUX4:
+				return HeaterPort.AUX4;
+			case ETimeProgramDevice.HeaterAUX5:
+				return HeaterPort.AUX5;
+			case ETimeProgramDevice.HeaterSAT:
+				return HeaterPort.SatelliteOven;
 			default:
-				return HeaterPort.PORT_TCU_NO_USE;
+				return HeaterPort.None;
 			}
 		}
 
@@ -324,15 +324,15 @@ namespace Calvetix.GCDriver.GC2030Method
 			EnumParser enumParser = new EnumParser();
 			if (enumParser.TryConvertToEnum<Det_ID>(deviceType, out var detcode))
 			{
-				if (detcode == Det_ID.DET_ECD)
+				if (detcode == Det_ID.ECD)
 				{
 					return 10.0;
 				}
-				if (detcode == Det_ID.DET_NPD1D)
+				if (detcode == Det_ID.FTD)
 				{
 					return 3.5;
 				}
-				if (detcode == Det_ID.DET_FPD1 || detcode == Det_ID.DET_FPD2)
+				if (detcode == Det_ID.TCD_L || detcode == Det_ID.TCD_S)
 				{
 					return 100.0;
 				}
@@ -345,15 +345,15 @@ namespace Calvetix.GCDriver.GC2030Method
 			EnumParser enumParser = new EnumParser();
 			if (enumParser.TryConvertToEnum<Det_ID>(deviceType, out var detcode))
 			{
-				if (detcode == Det_ID.DET_ECD)
+				if (detcode == Det_ID.ECD)
 				{
 					return 0.01;
 				}
-				if (detcode == Det_ID.DET_NPD1D)
+				if (detcode == Det_ID.FTD)
 				{
 					return 0.1;
 				}
-				if (detcode == Det_ID.DET_FPD1 || detcode == Det_ID.DET_FPD2)
+				if (detcode == Det_ID.TCD_L || detcode == Det_ID.TCD_S)
 				{
 					return 1.0;
 				}

@@ -14,7 +14,7 @@ namespace Calvetix.GCDriver.GC2030Method
     /// Timed instrument command entry. Its value is the internal key of one entry in the range, in
     /// the form "Device__[Type__]Code", and the display text is "DeviceName:Function".
     /// </summary>
-    public class TimeProgramCommand : IIDDataValue, IUpdatableMetaData, IMetaDataPossibleStringFilter, IMetaDataDisplayValue, IGCZMetaDataTimeProgramCommand
+    public class TimeProgramCommand : IIDData, IUpdatableMetaData, IMetaDataPossibleStringFilter, IMetaDataDisplayValue, IGCZMetaDataTimeProgramCommand
     {
 		private string _id;
 		private string _displayName;
@@ -60,16 +60,16 @@ namespace Calvetix.GCDriver.GC2030Method
         /// </summary>
         public EUpdateResult Update(IValueAbstruct value)
         {
-            if (value.GetID() != _id) return EUpdateResult.FailedDifferentID;
+            if (value.GetID() != _id) return EUpdateResult.InvalidID;
             var stringValue = value as IValueString;
-            if (stringValue == null) return EUpdateResult.FailedInvalidDataType;
+            if (stringValue == null) return EUpdateResult.InvalidType;
 
             var inputValue = stringValue.GetValue();
             var exist = _range.GetAllRange().Exists(one => one.GetValue() == inputValue);
 
-            if (!exist) return EUpdateResult.FailedInvalidDataType;
+            if (!exist) return EUpdateResult.InvalidType;
             _value = inputValue;
-            return EUpdateResult.Succeeded;
+            return EUpdateResult.Success;
         }
 
         public string GetID()
@@ -209,7 +209,7 @@ namespace Calvetix.GCDriver.GC2030Method
             ETimeProgramDevice device;
             if (!parser.TryConvertToEnum(filterValue, out device))
             {
-                device = ETimeProgramDevice.Other;
+                device = ETimeProgramDevice.GC;
             }
             return _range.GetDeviceRange(device).ToArray();
         }
@@ -223,7 +223,7 @@ namespace Calvetix.GCDriver.GC2030Method
             var name = _range.GetTimeProgramNamedString(currentinternalvalue);
             if (name == null)
             {
-                return ETimeProgramDevice.Other.ToString();
+                return ETimeProgramDevice.GC.ToString();
             }
             return name.GetDeviceName();
         }
@@ -233,7 +233,7 @@ namespace Calvetix.GCDriver.GC2030Method
             var currentinternalvalue = GetStringValue();
             var provider = new GCZEnumResourceProvider();
             var foundCommand = _range.GetTimeProgramNamedString(currentinternalvalue);
-            var timeProgramCode = foundCommand != null ? foundCommand.GetCode() : WSTimeProgramCode.NA;
+            var timeProgramCode = foundCommand != null ? foundCommand.GetCode() : WSTimeProgramCode.NotDefined;
             return provider.Get(timeProgramCode);
         }
 
@@ -253,7 +253,7 @@ namespace Calvetix.GCDriver.GC2030Method
         public string GetFilterValue(string internalValue)
         {
             var ns = _range.GetTimeProgramNamedString(internalValue);
-            var value = ns != null ? ns.GetDevice() : ETimeProgramDevice.Other;
+            var value = ns != null ? ns.GetDevice() : ETimeProgramDevice.GC;
             return value.ToString();
         }
 

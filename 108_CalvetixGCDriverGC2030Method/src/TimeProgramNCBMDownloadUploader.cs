@@ -273,8 +273,8 @@ namespace Calvetix.GCDriver.GC2030Method
         {
             WSTimeProgramData.OneLineData oneLineData = new WSTimeProgramData.OneLineData();
             oneLineData.Time = time;
-            oneLineData.Device = (ushort)ETimeProgramDevice.Line;
-            oneLineData.Func = WSTimeProgramCode.LINE_VALVE_ON_OFF;
+            oneLineData.Device = (ushort)ETimeProgramDevice.GC;
+            oneLineData.Func = WSTimeProgramCode.Event;
             oneLineData.Value = eventValue;
 
             return oneLineData;
@@ -334,7 +334,7 @@ namespace Calvetix.GCDriver.GC2030Method
             {
                 WSTimeProgramData.OneLineData oneLineData = dataList[i];
 
-                if (oneLineData.Time == 0.0f && oneLineData.Device == (ushort)ETimeProgramDevice.Line && oneLineData.Func == WSTimeProgramCode.LINE_VALVE_ON_OFF && oneLineData.Value == eventValue1st)
+                if (oneLineData.Time == 0.0f && oneLineData.Device == (ushort)ETimeProgramDevice.GC && oneLineData.Func == WSTimeProgramCode.Event && oneLineData.Value == eventValue1st)
                 {
                     topIndex = i;
                     break;
@@ -362,7 +362,7 @@ namespace Calvetix.GCDriver.GC2030Method
 
                 WSTimeProgramData.OneLineData oneLineData = dataList[i];
 
-                if (oneLineData.Device == (ushort)ETimeProgramDevice.Line && oneLineData.Func == WSTimeProgramCode.LINE_VALVE_ON_OFF && oneLineData.Value == eventValue)
+                if (oneLineData.Device == (ushort)ETimeProgramDevice.GC && oneLineData.Func == WSTimeProgramCode.Event && oneLineData.Value == eventValue)
                 {
                     wsAFTProgramData.Append(oneLineData);
 

@@ -61,7 +61,7 @@ namespace Calvetix.GCDriver.GC2030Method
             List<INamedString> range = new List<INamedString>();
             // Entries with code NONE are left out, so only real commands are returned for the
             // device.
-            List<TimeProgramNamedString> results = _deviceRange.FindAll(one => one.GetDevice() == device && one.GetCode() != WSTimeProgramCode.NONE);
+            List<TimeProgramNamedString> results = _deviceRange.FindAll(one => one.GetDevice() == device && one.GetCode() != WSTimeProgramCode.NotDefined);
             results.ForEach(one => range.Add(one));
 
             return range;

@@ -32,50 +32,50 @@ namespace Calvetix.GCDriver.GC2030Method
             {
                 return new List<WSTimeProgramCode>
                 {
-                    WSTimeProgramCode.PRGA_5V_1,
-                    WSTimeProgramCode.PRGA_5V_2,
-                    WSTimeProgramCode.PRGA_5V_3,
-                    WSTimeProgramCode.PRGA_5V_4,
-                    WSTimeProgramCode.PRGA_5V_5,
-                    WSTimeProgramCode.PRGA_5V_6,
-                    WSTimeProgramCode.PRGA_5V_7,
-                    WSTimeProgramCode.PRGA_5V_8,
-                    WSTimeProgramCode.PRGA_5V_9,
-                    WSTimeProgramCode.PRGA_5V_10,
-                    WSTimeProgramCode.PRGA_5V_11,
-                    WSTimeProgramCode.PRGA_5V_12,
-                    WSTimeProgramCode.PRGA_5V_13,
-                    WSTimeProgramCode.PRGA_5V_14,
-                    WSTimeProgramCode.PRGA_5V_15,
-                    WSTimeProgramCode.PRGA_5V_16,
-                    WSTimeProgramCode.PRGB_5V,
-                    WSTimeProgramCode.PRGB_FV,
+                    WSTimeProgramCode.Relay1,
+                    WSTimeProgramCode.Relay2,
+                    WSTimeProgramCode.Relay3,
+                    WSTimeProgramCode.Relay4,
+                    WSTimeProgramCode.Relay5,
+                    WSTimeProgramCode.Relay6,
+                    WSTimeProgramCode.Relay7,
+                    WSTimeProgramCode.Relay8,
+                    WSTimeProgramCode.Relay9,
+                    WSTimeProgramCode.Relay10,
+                    WSTimeProgramCode.Relay11,
+                    WSTimeProgramCode.Relay12,
+                    WSTimeProgramCode.Relay13,
+                    WSTimeProgramCode.Relay14,
+                    WSTimeProgramCode.Relay15,
+                    WSTimeProgramCode.Relay16,
+                    WSTimeProgramCode.Relay91,
+                    WSTimeProgramCode.Relay92,
                 };
             }
             if (_relayConfig.EnablePRGAC.GetBoolValue())
             {
                 return new List<WSTimeProgramCode>
                 {
-                    WSTimeProgramCode.PRGA_5V_1,
-                    WSTimeProgramCode.PRGA_5V_2,
-                    WSTimeProgramCode.PRGA_5V_3,
-                    WSTimeProgramCode.PRGA_5V_4,
-                    WSTimeProgramCode.PRGA_5V_5,
-                    WSTimeProgramCode.PRGA_5V_6,
-                    WSTimeProgramCode.PRGA_5V_7,
-                    WSTimeProgramCode.PRGA_5V_8,
-                    WSTimeProgramCode.PRGB_5V,
-                    WSTimeProgramCode.PRGB_FV,
-                    WSTimeProgramCode.PRGC_5V,
-                    WSTimeProgramCode.PRGC_FV
+                    WSTimeProgramCode.Relay1,
+                    WSTimeProgramCode.Relay2,
+                    WSTimeProgramCode.Relay3,
+                    WSTimeProgramCode.Relay4,
+                    WSTimeProgramCode.Relay5,
+                    WSTimeProgramCode.Relay6,
+                    WSTimeProgramCode.Relay7,
+                    WSTimeProgramCode.Relay8,
+                    WSTimeProgramCode.Relay91,
+                    WSTimeProgramCode.Relay92,
+                    WSTimeProgramCode.Relay93,
+                    WSTimeProgramCode.Relay94
                 };
             }
 
             // With neither A option enabled, only the two PRGB entries remain.
             return new List<WSTimeProgramCode>
             {
-                WSTimeProgramCode.PRGB_5V,
-                WSTimeProgramCode.PRGB_FV
+                WSTimeProgramCode.Relay91,
+                WSTimeProgramCode.Relay92
             };
         }
 
@@ -89,8 +89,8 @@ namespace Calvetix.GCDriver.GC2030Method
             var timeProgramRange = new List<TimeProgramNamedString>();
             var enumProvider = new GCZEnumResourceProvider();
 
-            string chromName = enumProvider.Get(ETimeProgramDevice.Chromatogram);
-            timeProgramRange.Add(new TimeProgramNamedString(ETimeProgramDevice.Chromatogram, chromName, WSTimeProgramCode.TimeChromCode));
+            string chromName = enumProvider.Get(ETimeProgramDevice.GC);
+            timeProgramRange.Add(new TimeProgramNamedString(ETimeProgramDevice.GC, chromName, WSTimeProgramCode.Event));
 
             string relayName = enumProvider.Get(ETimeProgramDevice.Relay);
             var relayRange = GetRelayRange();
@@ -111,14 +111,14 @@ namespace Calvetix.GCDriver.GC2030Method
                 }
 
                 // Heaterが使用なしなら global ヒータは追加しない.
-                if (moduleConfig.Heater.UnitType.GetEnumValue() != HeaterType.Empty)
+                if (moduleConfig.Heater.UnitType.GetEnumValue() != HeaterType.None)
                 {
                     // A detector whose heater type is Empty gets no heater entry, but its
                     // pre-heater and TCD entries are still checked separately.
                     timeProgramRange.Add(new TimeProgramNamedString(device.Value,
                         moduleConfig.UnitType.GetEnumValue().ToString(),
                         moduleConfig.Name.GetStringValue(),
-                        WSTimeProgramCode.DetHeater));
+                        WSTimeProgramCode.DetTemperature));
                 }
                                 
                 if (moduleConfig.HasPreHeater())
@@ -126,7 +126,7 @@ namespace Calvetix.GCDriver.GC2030Method
                     timeProgramRange.Add(new TimeProgramNamedString(device.Value,
                         moduleConfig.UnitType.GetEnumValue().ToString(),
                         moduleConfig.Name.GetStringValue(),
-                        WSTimeProgramCode.DetHeater2));
+                        WSTimeProgramCode.DetPreTemperature));
                 }
 
                 if (moduleConfig.HasCurrentController())
@@ -134,7 +134,7 @@ namespace Calvetix.GCDriver.GC2030Method
                     timeProgramRange.Add(new TimeProgramNamedString(device.Value,
                         moduleConfig.UnitType.GetEnumValue().ToString(),
                         moduleConfig.Name.GetStringValue(),
-                        WSTimeProgramCode.TCDCurrent));
+                        WSTimeProgramCode.DetCurrent));
                 }
 
                 if (moduleConfig.HasCurrentPolarity())
@@ -142,7 +142,7 @@ namespace Calvetix.GCDriver.GC2030Method
                     timeProgramRange.Add(new TimeProgramNamedString(device.Value,
                         moduleConfig.UnitType.GetEnumValue().ToString(),
                         moduleConfig.Name.GetStringValue(),
-                        WSTimeProgramCode.TCDPolarity));
+                        WSTimeProgramCode.DetPolarity));
                 }
             }
 
@@ -157,7 +157,7 @@ namespace Calvetix.GCDriver.GC2030Method
                 // An injector's heater entry is added only when a heater is fitted; a cold
                 // on-column injector also needs prerun mode.
                 var append = true;
-                if (moduleConfig.Heater.UnitType.GetEnumValue() == HeaterType.Empty)
+                if (moduleConfig.Heater.UnitType.GetEnumValue() == HeaterType.None)
                 {
                     // ヒータ「なし」の設定なら使用しない
                     append = false;
@@ -167,8 +167,8 @@ namespace Calvetix.GCDriver.GC2030Method
                     // Every other injector type with a heater is always added.
                     switch (moduleConfig.UnitType.GetEnumValue())
                     {
-                        case Inj_ID.COOCColdInj:
-                        case Inj_ID.COOCColdInj3:
+                        case Inj_ID.OCI:
+                        case Inj_ID.PTV:
                             // cold injector の場合,プレランモードの場合...preheaterが棚る.
                             if (!_isPrerun)
                             {
@@ -183,7 +183,7 @@ namespace Calvetix.GCDriver.GC2030Method
                     timeProgramRange.Add(new TimeProgramNamedString(device.Value,
                         moduleConfig.UnitType.GetEnumValue().ToString(),
                         moduleConfig.Name.GetStringValue(),
-                        WSTimeProgramCode.InjHeater));
+                        WSTimeProgramCode.InjTemperature));
                 }
             }
 
@@ -193,7 +193,7 @@ namespace Calvetix.GCDriver.GC2030Method
             // HSが使用中 かつ 用途が Global ならば, フレームセットに含めるか
             foreach (var heaterConfig in heaterConfigList)
             {
-                if (heaterConfig.Purpose.GetEnumValue() != HeaterUseType.Global)
+                if (heaterConfig.Purpose.GetEnumValue() != HeaterUseType.AddHeater)
                 {
                     continue;
                 }
@@ -208,15 +208,15 @@ namespace Calvetix.GCDriver.GC2030Method
                 timeProgramRange.Add(new TimeProgramNamedString(device.Value,
                     heaterConfig.UnitType.GetEnumValue().ToString(),
                     heaterConfig.Name.GetStringValue(),
-                    WSTimeProgramCode.HeatingSystem));
+                    WSTimeProgramCode.AddHeaterTemperature));
             }
 
             // Additional
-            WSTimeProgramCode code = _isPrerun ? WSTimeProgramCode.AutoPrerun : WSTimeProgramCode.Autosampler;
+            WSTimeProgramCode code = _isPrerun ? WSTimeProgramCode.Start : WSTimeProgramCode.Start;
             // Prerun mode uses the AutoPrerun code instead of Autosampler, so exactly one of the
             // two is ever listed.
-            timeProgramRange.Add(new TimeProgramNamedString(ETimeProgramDevice.Chromatogram, chromName, code));
-            timeProgramRange.Add(new TimeProgramNamedString(ETimeProgramDevice.Chromatogram, chromName, WSTimeProgramCode.Total));
+            timeProgramRange.Add(new TimeProgramNamedString(ETimeProgramDevice.GC, chromName, code));
+            timeProgramRange.Add(new TimeProgramNamedString(ETimeProgramDevice.GC, chromName, WSTimeProgramCode.Stop));
 
             return new TimeProgramRange(timeProgramRange);
         }
@@ -271,40 +271,40 @@ namespace Calvetix.GCDriver.GC2030Method
 
         private ETimeProgramDevice? GetHeaterDevice(HeaterPort heaterPort)
         {
-            if (heaterPort == HeaterPort.CH2)
+            if (heaterPort == HeaterPort.INJ1)
             {
-                return ETimeProgramDevice.H2;
+                return ETimeProgramDevice.HeaterInj1;
             }
-            if (heaterPort == HeaterPort.CH3)
+            if (heaterPort == HeaterPort.DET1)
             {
-                return ETimeProgramDevice.H3;
+                return ETimeProgramDevice.HeaterDet1;
             }
-            if (heaterPort == HeaterPort.CH4)
+            if (heaterPort == HeaterPort.INJ2)
             {
-                return ETimeProgramDevice.H4;
+                return ETimeProgramDevice.HeaterInj2;
             }
-            if (heaterPort == HeaterPort.CH5)
+            if (heaterPort == HeaterPort.DET2)
             {
-                return ETimeProgramDevice.H5;
+                return ETimeProgramDevice.HeaterDet2;
             }
-            if (heaterPort == HeaterPort.CH6)
+            if (heaterPort == HeaterPort.AUX3)
             {
-                return ETimeProgramDevice.H6;
+                return ETimeProgramDevice.HeaterAUX3;
             }
-            if (heaterPort == HeaterPort.CH7)
+            if (heaterPort == HeaterPort.AUX4)
             {
-                return ETimeProgramDevice.H7;
+                return ETimeProgramDevice.HeaterAUX4;
             }
-            if (heaterPort == HeaterPort.CH8)
+            if (heaterPort == HeaterPort.AUX5)
             {
-                return ETimeProgramDevice.H8;
+                return ETimeProgramDevice.HeaterAUX5;
             }
             // CH9 maps to H9 only in prerun mode; outside prerun it has no device.
-            if (heaterPort == HeaterPort.CH9)
+            if (heaterPort == HeaterPort.SatelliteOven)
             {
                 if (_isPrerun)
                 {
-                    return ETimeProgramDevice.H9;
+                    return ETimeProgramDevice.HeaterSAT;
                 }
 
                 return null;

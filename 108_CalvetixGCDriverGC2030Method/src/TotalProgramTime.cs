@@ -12,7 +12,7 @@ namespace Calvetix.GCDriver.GC2030Method
     /// Read-only derived value: total program time in minutes, computed from a collection of
     /// program rows; updates are ignored.
     /// </summary>
-    public class TotalProgramTime : IIDDataValue
+    public class TotalProgramTime : IIDData
     {
         private IIDDataCollection _collectionData;
         private IOnOffCondition _condition;
@@ -50,13 +50,13 @@ namespace Calvetix.GCDriver.GC2030Method
         /// </summary>
         public TotalProgramTime(string id, string displayName, bool available, IIDDataCollection collectionData,
             string timeDataID, string valueDataID, string rateDataID)
-            : this(id, displayName, available, collectionData, timeDataID, valueDataID, rateDataID, (IOnOffCondition)null, null, CARCtrlMode.使用しない)
+            : this(id, displayName, available, collectionData, timeDataID, valueDataID, rateDataID, (IOnOffCondition)null, null, default(CARCtrlMode))
         {
         }
 
         private bool TryGetValue(IIDDataStruct structEntry, string id, out double value)
         {
-            IIDDataValue targetEntry = structEntry.FirstOrDefault(one => one.GetID() == id) as IIDDataValue;
+            IIDData targetEntry = structEntry.FirstOrDefault(one => one.GetID() == id) as IIDData;
             if (targetEntry == null)
             {
                 value = 0.0;
@@ -141,7 +141,7 @@ namespace Calvetix.GCDriver.GC2030Method
 
         public EUpdateResult Update(IValueAbstruct value)
         {
-            return EUpdateResult.NoChanged;
+            return EUpdateResult.Success;
         }
 
         public virtual IIDData CreateChanged(IValueAbstruct newValue)
@@ -193,7 +193,7 @@ namespace Calvetix.GCDriver.GC2030Method
         public string GetUnitString()
         {
             UnitStrings unitStrings = new UnitStrings();
-            return unitStrings.Get(UnitStrings.Eid.Time_Min);
+            return unitStrings.Get(UnitStrings.Eid.Unit_min);
         }
 
         public int GetDecimalPlaces()
@@ -234,7 +234,7 @@ namespace Calvetix.GCDriver.GC2030Method
 
         public EUpdateResult UpdateByDoubleValue(double value)
         {
-            return EUpdateResult.NoChanged;
+            return EUpdateResult.Success;
         }
 
         public IValueAbstruct GetValue(List<IValueAbstruct> candidateRelatedValues)

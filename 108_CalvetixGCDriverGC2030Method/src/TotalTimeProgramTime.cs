@@ -10,7 +10,7 @@ namespace Calvetix.GCDriver.GC2030Method
     /// <summary>
     /// クロマトグラム観測開始点からの分析終了時間を示すData
     /// </summary>
-    public class TotalTimeProgramTime : IIDDataValue, IIDData, IIDMetaData, IMetaDataUnit, IMetaDataDecimalPlaces, IMetaDataDependentGetValue, IMetaDataDependent
+    public class TotalTimeProgramTime : IIDData, IIDMetaData, IMetaDataUnit, IMetaDataDecimalPlaces, IMetaDataDependentGetValue, IMetaDataDependent
     {
         /// <summary>
         /// The program table whose largest time gives the total run time; it is read on every
@@ -49,7 +49,7 @@ namespace Calvetix.GCDriver.GC2030Method
         {
             // Only the first field with the matching id is read; when it is missing or not a
             // double, false is returned and the row adds nothing.
-            var data = structEntry.FirstOrDefault(one => one.GetID() == id) as IIDDataValue;
+            var data = structEntry.FirstOrDefault(one => one.GetID() == id) as IIDData;
             if (data == null)
             {
                 value = 0.0;
@@ -86,7 +86,7 @@ namespace Calvetix.GCDriver.GC2030Method
             return Convert.ToDouble(maxTotalTime);
         }
 
-        #region IIDDataValue Members
+        #region IIDData Members
 
         public IValueAbstruct GetValue()
         {
@@ -98,7 +98,7 @@ namespace Calvetix.GCDriver.GC2030Method
         /// </summary>
         public EUpdateResult Update(IValueAbstruct value)
         {
-            return EUpdateResult.OK;
+            return EUpdateResult.Success;
         }
 
         #endregion
@@ -152,7 +152,7 @@ namespace Calvetix.GCDriver.GC2030Method
         public string GetUnitString()
         {
             var unit = new UnitStrings();
-            return unit.Get(UnitStrings.Eid.min);
+            return unit.Get(UnitStrings.Eid.Unit_min);
         }
         public int GetDecimalPlaces()
         {
@@ -195,7 +195,7 @@ namespace Calvetix.GCDriver.GC2030Method
 
         public EUpdateResult UpdateByDoubleValue(double value)
         {
-            return EUpdateResult.OK;
+            return EUpdateResult.Success;
         }
 
         #endregion
