@@ -4,8 +4,8 @@ using Dionex.Chromeleon.Symbols;
 namespace Calvetix.ChromeleonLCDriver.CMInfrastructure
 {
     /// <summary>
-    /// Maps driver severities onto DDK audit levels; Error and Fatal map to negative values, Warn
-    /// through Trace to 0 through 3.
+    /// Maps driver severities onto DDK audit levels (as the GC driver does): Abort to Critical, Message to
+    /// Information, Debug to Calibration, Expert to Security; Error and Warning keep their names.
     /// </summary>
     public class AuditLevelConverter
     {
@@ -14,20 +14,20 @@ namespace Calvetix.ChromeleonLCDriver.CMInfrastructure
             switch (auditlevel)
             {
                 case EAuditLevel.Error:
-                    return (AuditLevel)(-64);
-                case EAuditLevel.Warn:
-                    return (AuditLevel)0;
-                case EAuditLevel.Info:
-                    return (AuditLevel)1;
+                    return AuditLevel.Error;
+                case EAuditLevel.Warning:
+                    return AuditLevel.Warning;
+                case EAuditLevel.Message:
+                    return AuditLevel.Information;
                 case EAuditLevel.Debug:
-                    return (AuditLevel)2;
-                case EAuditLevel.Trace:
-                    return (AuditLevel)3;
-                case EAuditLevel.Fatal:
-                    return (AuditLevel)(-48);
+                    return AuditLevel.Calibration;
+                case EAuditLevel.Expert:
+                    return AuditLevel.Security;
+                case EAuditLevel.Abort:
+                    return AuditLevel.Critical;
             }
-            // Any severity without a case falls back to the same level as Trace.
-            return (AuditLevel)3;
+            // Any severity without a case falls back to the same level as Expert.
+            return AuditLevel.Security;
         }
     }
 }

@@ -1,5 +1,5 @@
 using Calvetix.ChromeleonLCDriver.AbstructInstrument;
-using Calvetix.ChromeleonLCDriver.Infrastructure;
+using Calvetix.ChromeleonGCDriver.Infrastructure;
 using Dionex.Chromeleon.Symbols;
 
 namespace Calvetix.ChromeleonLCDriver.CMInfrastructure
