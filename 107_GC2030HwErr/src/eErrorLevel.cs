@@ -23,6 +23,10 @@ namespace GC2030HwErr
         /// <summary>
         /// Sudden serious trouble with equipment.
         /// </summary>
-        Fatal       = 3
+        Fatal       = 3,
+        /// <summary>
+        /// A notice only; no trouble with the equipment.
+        /// </summary>
+        Message     = 4
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using Calvetix.GCDriver.Unit;
 using Calvetix.GCGenericData;
+using Calvetix.GCKeyValueMetaData;
 using Calvetix.GCDriver.GC2030Config;
 using Calvetix.TalleDex.GC2Def;
 using Calvetix.GCInfrastructureServices;
@@ -125,7 +126,7 @@ namespace Calvetix.GCDriver.GC2030Status
 
             // Misuseかどうか
             bool isMisuseMode = this._apcConfig.IsAvailableModule()
-                && this._apcConfig.ControlMode.GetEnumValue() == AuxAPCControlMode.FLOW;
+                && this._apcConfig.ControlMode.GetEnumValue() == AuxAPCControlMode.Flow;
 
             // The decimal limits, about ±7.9e28, serve only as very wide bounds so that instrument
             // readings are never clamped.
@@ -137,59 +138,59 @@ namespace Calvetix.GCDriver.GC2030Status
             this.IsAPCOn = new BoolData(this._apcID + nm.GetName(() => this.IsAPCOn)
                 , string.Format(StatusResource.APCIsOn, this._apcConfig.Name.GetStringValue())
                 , true
-                , IsAvailable() && (this._apcConfig != null) && this._apcConfig.Use.GetBoolValue() && this._apcConfig.ForUse.GetEnumValue() == AddFlowUseType.SYSTEM
+                , IsAvailable() && (this._apcConfig != null) && this._apcConfig.Use.GetBoolValue() && this._apcConfig.ForUse.GetEnumValue() == AddFlowUseType.AddFlow
                 , true);
             this.Pressure = new PressureDoubleData(
                 this._apcID + nm.GetName(() => this.Pressure),
                 pressureName,
                 0.0,
-                unitString.Get(UnitStrings.Eid.Kpa),
+                unitString.Get(UnitStrings.Eid.Unit_KPa),
                 hMinValue,
                 hMaxValue,
                 0.1,
-                !isMisuseMode && IsAvailable() && (this._apcConfig != null) && this._apcConfig.Use.GetBoolValue() && this._apcConfig.ForUse.GetEnumValue() == AddFlowUseType.SYSTEM,
+                !isMisuseMode && IsAvailable() && (this._apcConfig != null) && this._apcConfig.Use.GetBoolValue() && this._apcConfig.ForUse.GetEnumValue() == AddFlowUseType.AddFlow,
                 true,
                 pressureDef);
             this.PressureSet = new PressureDoubleData(
                 this._apcID + nm.GetName(() => this.PressureSet),
                 pressureSetName,
                 0.0,
-                unitString.Get(UnitStrings.Eid.Kpa),
+                unitString.Get(UnitStrings.Eid.Unit_KPa),
                 hMinValue,
                 hMaxValue,
                 0.1,
-                !isMisuseMode && IsAvailable() && (this._apcConfig != null) && this._apcConfig.Use.GetBoolValue() && this._apcConfig.ForUse.GetEnumValue() == AddFlowUseType.SYSTEM,
+                !isMisuseMode && IsAvailable() && (this._apcConfig != null) && this._apcConfig.Use.GetBoolValue() && this._apcConfig.ForUse.GetEnumValue() == AddFlowUseType.AddFlow,
                 true,
                 pressureSetDef);
             this.PressureReady = new BoolData(this._apcID + nm.GetName(() => this.PressureReady)
                 , pressureReadyName
                 , false
-                , !isMisuseMode && IsAvailable() && (this._apcConfig != null) && this._apcConfig.Use.GetBoolValue() && this._apcConfig.ForUse.GetEnumValue() == AddFlowUseType.SYSTEM
+                , !isMisuseMode && IsAvailable() && (this._apcConfig != null) && this._apcConfig.Use.GetBoolValue() && this._apcConfig.ForUse.GetEnumValue() == AddFlowUseType.AddFlow
                 , true);
 
             // Unlike the pressure fields, Flow and FlowSet pass false as their last flag.
             this.Flow = new DoubleData(this._apcID + nm.GetName(() => this.Flow),
                 flowName,
                 0.0,
-                unitString.Get(UnitStrings.Eid.ml_min),
+                unitString.Get(UnitStrings.Eid.Unit_mL_min),
                 hMinValue,
                 hMaxValue,
                 0.1,
-                isMisuseMode && IsAvailable() && (this._apcConfig != null) && this._apcConfig.Use.GetBoolValue() && this._apcConfig.ForUse.GetEnumValue() == AddFlowUseType.SYSTEM,
+                isMisuseMode && IsAvailable() && (this._apcConfig != null) && this._apcConfig.Use.GetBoolValue() && this._apcConfig.ForUse.GetEnumValue() == AddFlowUseType.AddFlow,
                 false);
             this.FlowSet = new DoubleData(this._apcID + nm.GetName(() => this.FlowSet),
                 flowSetName,
                 0.0,
-                unitString.Get(UnitStrings.Eid.ml_min),
+                unitString.Get(UnitStrings.Eid.Unit_mL_min),
                 hMinValue,
                 hMaxValue,
                 0.1,
-                isMisuseMode && IsAvailable() && (this._apcConfig != null) && this._apcConfig.Use.GetBoolValue() && this._apcConfig.ForUse.GetEnumValue() == AddFlowUseType.SYSTEM,
+                isMisuseMode && IsAvailable() && (this._apcConfig != null) && this._apcConfig.Use.GetBoolValue() && this._apcConfig.ForUse.GetEnumValue() == AddFlowUseType.AddFlow,
                 false);
             this.FlowReady = new BoolData(this._apcID + nm.GetName(() => this.FlowReady)
                 , flowReadyName
                 , false
-                , isMisuseMode && IsAvailable() && (this._apcConfig != null) && this._apcConfig.Use.GetBoolValue() && this._apcConfig.ForUse.GetEnumValue() == AddFlowUseType.SYSTEM
+                , isMisuseMode && IsAvailable() && (this._apcConfig != null) && this._apcConfig.Use.GetBoolValue() && this._apcConfig.ForUse.GetEnumValue() == AddFlowUseType.AddFlow
                 , true);
         }
 
@@ -212,7 +213,7 @@ namespace Calvetix.GCDriver.GC2030Status
 
             // Only one group is refreshed, chosen by the configured control mode, which matches
             // the group made visible in Initialize.
-            if (this._apcConfig.ControlMode.GetEnumValue() == AuxAPCControlMode.FLOW)
+            if (this._apcConfig.ControlMode.GetEnumValue() == AuxAPCControlMode.Flow)
             {
                 this.UpdateFlow(apcCtrl);
                 return;

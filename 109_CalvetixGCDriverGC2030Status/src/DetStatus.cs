@@ -118,13 +118,13 @@ namespace Calvetix.GCDriver.GC2030Status
             this.IsPowerControlOn = new BoolData(creater.Create(() => this.IsPowerControlOn),
                 this.GetDisplayNameFromFormat(StatusResource.DETIsPowerControlOn), true, useUnitIsPowerControlOn, true);
 
-            // Flame state is reported for the flame-based types FID and NPD.
-            bool useUnitIsFlameOn = this.IsAvailable() && this.IsUnitType(Det_ID.FID, Det_ID.NPD);
+            // Flame state is reported for the flame-based types FID and FTD.
+            bool useUnitIsFlameOn = this.IsAvailable() && this.IsUnitType(Det_ID.FID, Det_ID.FTD);
             this.IsFlameOn = new BoolData(creater.Create(() => this.IsFlameOn),
                 this.GetDisplayNameFromFormat(StatusResource.DETIsFlameOn), true, useUnitIsFlameOn, true);
 
-            // Plasma state belongs to EPD only; it is refreshed together with the discharge flow.
-            bool useUnitIsPlasmaOn = this.IsAvailable() && this.IsUnitType(Det_ID.EPD);
+            // Plasma state belongs to BID only; it is refreshed together with the discharge flow.
+            bool useUnitIsPlasmaOn = this.IsAvailable() && this.IsUnitType(Det_ID.BID);
             this.IsPlasmaOn = new BoolData(creater.Create(() => this.IsPlasmaOn),
                 this.GetDisplayNameFromFormat(StatusResource.DETIsPlasmaOn), true, useUnitIsPlasmaOn, true);
 
@@ -132,39 +132,39 @@ namespace Calvetix.GCDriver.GC2030Status
             bool useUnitIsMakeupOn = this.IsAvailable() &&
                 this.IsUnitType(Det_ID.FID, Det_ID.FPD, Det_ID.FTD) &&
                 !this.IsFlowCtrl(FlowUnitType.None);
-            // A TCD with TCDAPC flow control also has a makeup line; this term is OR-ed in so it
+            // A TCD with DAPC_TCD flow control also has a makeup line; this term is OR-ed in so it
             // holds even though TCD is not in the list above.
-            bool tmp = this.IsUnitType(Det_ID.TCD) && this.IsFlowCtrl(FlowUnitType.TCDAPC);
+            bool tmp = this.IsUnitType(Det_ID.TCD_L) && this.IsFlowCtrl(FlowUnitType.DAPC_TCD);
             useUnitIsMakeupOn = useUnitIsMakeupOn || tmp;
             this.IsMakeupOn = new BoolData(creater.Create(() => this.IsMakeupOn),
                 this.GetDisplayNameFromFormat(StatusResource.DETIsMakeupOn), true, useUnitIsMakeupOn, true);
 
-            // H2 and air both need FID, NPD or FPD and some flow control; with FlowUnitType.None
+            // H2 and air both need FID, FTD or FPD and some flow control; with FlowUnitType.None
             // there is nothing to report.
-            bool useUnitIsH2On = this.IsAvailable() && this.IsUnitType(Det_ID.FID, Det_ID.NPD, Det_ID.FPD)
+            bool useUnitIsH2On = this.IsAvailable() && this.IsUnitType(Det_ID.FID, Det_ID.FTD, Det_ID.FPD)
                     && !this.IsFlowCtrl(FlowUnitType.None);
             this.IsH2On = new BoolData(creater.Create(() => this.IsH2On),
                 this.GetDisplayNameFromFormat(StatusResource.DETIsH2On), true, useUnitIsH2On, true);
 
-            bool useUnitIsAirOn = this.IsAvailable() && this.IsUnitType(Det_ID.FID, Det_ID.NPD, Det_ID.FPD)
+            bool useUnitIsAirOn = this.IsAvailable() && this.IsUnitType(Det_ID.FID, Det_ID.FTD, Det_ID.FPD)
                   && !this.IsFlowCtrl(FlowUnitType.None);
             this.IsAirOn = new BoolData(creater.Create(() => this.IsAirOn),
                 this.GetDisplayNameFromFormat(StatusResource.DETIsAirOn), true, useUnitIsAirOn, true);
 
-            // Discharge gas is EPD only and needs flow control.
-            bool useUnitIsDischargeOn = this.IsAvailable() && this.IsUnitType(Det_ID.EPD)
+            // Discharge gas is BID only and needs flow control.
+            bool useUnitIsDischargeOn = this.IsAvailable() && this.IsUnitType(Det_ID.BID)
                                     && !this.IsFlowCtrl(FlowUnitType.None);
             this.IsDischargeOn = new BoolData(creater.Create(() => this.IsDischargeOn),
                 this.GetDisplayNameFromFormat(StatusResource.DETIsDischargeOn), true, useUnitIsDischargeOn, true);
 
-            // ECD and HID share the ECD gas entries.
-            bool useUnitIsECDGasOn = this.IsAvailable() && this.IsUnitType(Det_ID.ECD, Det_ID.HID)
+            // ECD and ECD_EX share the ECD gas entries.
+            bool useUnitIsECDGasOn = this.IsAvailable() && this.IsUnitType(Det_ID.ECD, Det_ID.ECD_EX)
                                     && !this.IsFlowCtrl(FlowUnitType.None);
             this.IsECDGasOn = new BoolData(creater.Create(() => this.IsECDGasOn),
                 this.GetDisplayNameFromFormat(StatusResource.DETIsECDGasOn), true, useUnitIsECDGasOn, true);
 
-            // Reference gas exists only for a TCD with TCDAPC flow control.
-            bool useRefGasOn = this.IsAvailable() && this.IsUnitType(Det_ID.TCD) && this.IsFlowCtrl(FlowUnitType.TCDAPC);
+            // Reference gas exists only for a TCD with DAPC_TCD flow control.
+            bool useRefGasOn = this.IsAvailable() && this.IsUnitType(Det_ID.TCD_L) && this.IsFlowCtrl(FlowUnitType.DAPC_TCD);
             this.IsReferenceOn = new BoolData(creater.Create(() => this.IsReferenceOn),
                 this.GetDisplayNameFromFormat(StatusResource.DETIsReferenceOn), true, useRefGasOn, true);
         // ↑NotTouchここまで触っちゃやーよ。
@@ -182,96 +182,96 @@ namespace Calvetix.GCDriver.GC2030Status
             // Intensity is in mV with a step of 1.0 and applies whenever the detector is
             // available.
             this.Intensity = new DoubleData(creater.Create(() => this.Intensity),
-                this.GetDisplayNameFromFormat(StatusResource.DETIntensity), 0.0, units.Get(UnitStrings.Eid.mVunit), min, max, 1.0, useUnitIntensity, true);
+                this.GetDisplayNameFromFormat(StatusResource.DETIntensity), 0.0, units.Get(UnitStrings.Eid.Unit_mV), min, max, 1.0, useUnitIntensity, true);
 
             // Heater readings need a fitted heater; the temperatures start at 25.0 with a step of
             // 0.1.
             bool useUnitTemp = this.IsAvailable() && (!this.IsHeater(HeaterType.None));
             this.Temp = new DoubleData(creater.Create(() => this.Temp),
-                this.GetDisplayNameFromFormat(StatusResource.DETTempFormat), 25.0, units.Get(UnitStrings.Eid.DegCenter), min, max, 0.1, useUnitTemp, true);
+                this.GetDisplayNameFromFormat(StatusResource.DETTempFormat), 25.0, units.Get(UnitStrings.Eid.Unit_Celsius), min, max, 0.1, useUnitTemp, true);
             this.TempSet = new DoubleData(creater.Create(() => this.TempSet),
-                this.GetDisplayNameFromFormat(StatusResource.DETTempSetFormat), 25.0, units.Get(UnitStrings.Eid.DegCenter), min, max, 0.1, useUnitTemp, true);
+                this.GetDisplayNameFromFormat(StatusResource.DETTempSetFormat), 25.0, units.Get(UnitStrings.Eid.Unit_Celsius), min, max, 0.1, useUnitTemp, true);
             this.TempReady = new BoolData(creater.Create(() => this.TempReady),
                 this.GetDisplayNameFromFormat(StatusResource.DETTempReadyFormat), false, useUnitTemp, true);
 
             // Preheater readings need a TCD or FTD with a fitted preheater.
-            bool useUnitTempPre = this.IsAvailable() && this.IsUnitType(Det_ID.TCD, Det_ID.FTD) &&
+            bool useUnitTempPre = this.IsAvailable() && this.IsUnitType(Det_ID.TCD_S, Det_ID.TCD_L, Det_ID.FTD) &&
                 (!this.IsPreHeater(HeaterType.None));
             bool checkSingleHeat = false;
             this.TempPre = new DoubleData(creater.Create(() => this.TempPre),
-                this.GetDisplayNameFromFormat(StatusResource.DETTempPreFormat), 25.0, units.Get(UnitStrings.Eid.DegCenter), min, max, 0.1, useUnitTempPre, true);
+                this.GetDisplayNameFromFormat(StatusResource.DETTempPreFormat), 25.0, units.Get(UnitStrings.Eid.Unit_Celsius), min, max, 0.1, useUnitTempPre, true);
             this.TempPreSet = new DoubleData(creater.Create(() => this.TempPreSet),
-                this.GetDisplayNameFromFormat(StatusResource.DETTempPreSetFormat), 25.0, units.Get(UnitStrings.Eid.DegCenter), min, max, 0.1, checkSingleHeat, true);
+                this.GetDisplayNameFromFormat(StatusResource.DETTempPreSetFormat), 25.0, units.Get(UnitStrings.Eid.Unit_Celsius), min, max, 0.1, checkSingleHeat, true);
             this.TempPreReady = new BoolData(creater.Create(() => this.TempPreReady),
                 this.GetDisplayNameFromFormat(StatusResource.DETTempPreReadyFormat), false, useUnitTempPre, true);
 
             // Same condition as IsMakeupOn: FID, FPD or FTD with any flow control, or TCD with
-            // TCDAPC.
+            // DAPC_TCD.
             bool useUnitMakeupGasType = (this.IsAvailable() &&
                 this.IsUnitType(Det_ID.FID, Det_ID.FPD, Det_ID.FTD) && !this.IsFlowCtrl(FlowUnitType.None)) ||
-                (this.IsUnitType(Det_ID.TCD) && this.IsFlowCtrl(FlowUnitType.TCDAPC));
+                (this.IsUnitType(Det_ID.TCD_L) && this.IsFlowCtrl(FlowUnitType.DAPC_TCD));
             this.MakeupGasType = new EnumDataSimple<CarGasType>(creater.Create(() => this.MakeupGasType),
                 this.GetDisplayNameFromFormat(StatusResource.DETMakeupGasTypeFormat), new GCZEnumResourceProvider(), useUnitMakeupGasType, true);
 
             bool useUnitMakeupFlow = (this.IsAvailable() &&
                 this.IsUnitType(Det_ID.FID, Det_ID.FPD, Det_ID.FTD) && !this.IsFlowCtrl(FlowUnitType.None)) ||
-                (this.IsUnitType(Det_ID.TCD) && this.IsFlowCtrl(FlowUnitType.TCDAPC));
+                (this.IsUnitType(Det_ID.TCD_L) && this.IsFlowCtrl(FlowUnitType.DAPC_TCD));
             this.MakeupFlow = new DoubleData(creater.Create(() => this.MakeupFlow),
-                this.GetDisplayNameFromFormat(StatusResource.DETMakeupFlowFormat), 0.0, units.Get(UnitStrings.Eid.mLmin), min, max, 0.1, useUnitMakeupFlow, true);
+                this.GetDisplayNameFromFormat(StatusResource.DETMakeupFlowFormat), 0.0, units.Get(UnitStrings.Eid.Unit_mL_min), min, max, 0.1, useUnitMakeupFlow, true);
             this.MakeupFlowSet = new DoubleData(creater.Create(() => this.MakeupFlowSet),
-                this.GetDisplayNameFromFormat(StatusResource.DETMakeupFlowSetFormat), 0.0, units.Get(UnitStrings.Eid.mLmin), min, max, 0.1, useUnitMakeupFlow, true);
+                this.GetDisplayNameFromFormat(StatusResource.DETMakeupFlowSetFormat), 0.0, units.Get(UnitStrings.Eid.Unit_mL_min), min, max, 0.1, useUnitMakeupFlow, true);
             this.MakeupFlowReady = new BoolData(creater.Create(() => this.MakeupFlowReady),
                 this.GetDisplayNameFromFormat(StatusResource.DETMakeupFlowReadyFormat), false, useUnitMakeupFlow, true);
 
             // H2 flow uses the same condition as IsH2On, so the flag and the flow values are
             // refreshed together.
             bool useUnitH2Flow = this.IsAvailable() &&
-                this.IsUnitType(Det_ID.FID, Det_ID.NPD, Det_ID.FPD) && !this.IsFlowCtrl(FlowUnitType.None);
+                this.IsUnitType(Det_ID.FID, Det_ID.FTD, Det_ID.FPD) && !this.IsFlowCtrl(FlowUnitType.None);
             this.H2Flow = new DoubleData(creater.Create(() => this.H2Flow),
-                this.GetDisplayNameFromFormat(StatusResource.DETH2FlowFormat), 0.0, units.Get(UnitStrings.Eid.mLmin), min, max, 0.1, useUnitH2Flow, true);
+                this.GetDisplayNameFromFormat(StatusResource.DETH2FlowFormat), 0.0, units.Get(UnitStrings.Eid.Unit_mL_min), min, max, 0.1, useUnitH2Flow, true);
             this.H2FlowSet = new DoubleData(creater.Create(() => this.H2FlowSet),
-                this.GetDisplayNameFromFormat(StatusResource.DETH2FlowSetFormat), 0.0, units.Get(UnitStrings.Eid.mLmin), min, max, 0.1, useUnitH2Flow, true);
+                this.GetDisplayNameFromFormat(StatusResource.DETH2FlowSetFormat), 0.0, units.Get(UnitStrings.Eid.Unit_mL_min), min, max, 0.1, useUnitH2Flow, true);
             this.H2FlowReady = new BoolData(creater.Create(() => this.H2FlowReady),
                 this.GetDisplayNameFromFormat(StatusResource.DETH2FlowReadyFormat), false, useUnitH2Flow, true);
 
             bool useUnitAirFlow = this.IsAvailable() &&
-                this.IsUnitType(Det_ID.FID, Det_ID.NPD, Det_ID.FPD) && !this.IsFlowCtrl(FlowUnitType.None);
+                this.IsUnitType(Det_ID.FID, Det_ID.FTD, Det_ID.FPD) && !this.IsFlowCtrl(FlowUnitType.None);
             this.AirFlow = new DoubleData(creater.Create(() => this.AirFlow),
-                this.GetDisplayNameFromFormat(StatusResource.DETAirFlowFormat), 0.0, units.Get(UnitStrings.Eid.mLmin), min, max, 0.1, useUnitAirFlow, true);
+                this.GetDisplayNameFromFormat(StatusResource.DETAirFlowFormat), 0.0, units.Get(UnitStrings.Eid.Unit_mL_min), min, max, 0.1, useUnitAirFlow, true);
             this.AirFlowSet = new DoubleData(creater.Create(() => this.AirFlowSet),
-                this.GetDisplayNameFromFormat(StatusResource.DETAirFlowSetFormat), 0.0, units.Get(UnitStrings.Eid.mLmin), min, max, 0.1, useUnitAirFlow, true);
+                this.GetDisplayNameFromFormat(StatusResource.DETAirFlowSetFormat), 0.0, units.Get(UnitStrings.Eid.Unit_mL_min), min, max, 0.1, useUnitAirFlow, true);
             this.AirFlowReady = new BoolData(creater.Create(() => this.AirFlowReady),
                 this.GetDisplayNameFromFormat(StatusResource.DETAirFlowReadyFormat), false, useUnitAirFlow, true);
 
             bool useUnitDischarge = this.IsAvailable() &&
-                this.IsUnitType(Det_ID.EPD) && !this.IsFlowCtrl(FlowUnitType.None);
+                this.IsUnitType(Det_ID.BID) && !this.IsFlowCtrl(FlowUnitType.None);
             this.DischargeFlow = new DoubleData(creater.Create(() => this.DischargeFlow),
-                this.GetDisplayNameFromFormat(StatusResource.DETDischargeFlowFormat), 0.0, units.Get(UnitStrings.Eid.mLmin), min, max, 0.1, useUnitDischarge, true);
+                this.GetDisplayNameFromFormat(StatusResource.DETDischargeFlowFormat), 0.0, units.Get(UnitStrings.Eid.Unit_mL_min), min, max, 0.1, useUnitDischarge, true);
             this.DischargeFlowSet = new DoubleData(creater.Create(() => this.DischargeFlowSet),
-                this.GetDisplayNameFromFormat(StatusResource.DETDischargeFlowSetFormat), 0.0, units.Get(UnitStrings.Eid.mLmin), min, max, 0.1, useUnitDischarge, true);
+                this.GetDisplayNameFromFormat(StatusResource.DETDischargeFlowSetFormat), 0.0, units.Get(UnitStrings.Eid.Unit_mL_min), min, max, 0.1, useUnitDischarge, true);
             this.DischargeFlowReady = new BoolData(creater.Create(() => this.DischargeFlowReady),
                 this.GetDisplayNameFromFormat(StatusResource.DETDischargeFlowReadyFormat), false, useUnitDischarge, true);
 
             // Matches useRefGasOn, so the reference flag is only refreshed when the reference flow
             // is.
             bool useUnitRefGasFlow = this.IsAvailable() &&
-                this.IsUnitType(Det_ID.TCD) && this.IsFlowCtrl(FlowUnitType.TCDAPC);
+                this.IsUnitType(Det_ID.TCD_L) && this.IsFlowCtrl(FlowUnitType.DAPC_TCD);
             this.RefGasFlow = new DoubleData(creater.Create(() => this.RefGasFlow),
-                this.GetDisplayNameFromFormat(StatusResource.DETRefGasFlowFormat), 0.0, units.Get(UnitStrings.Eid.mLmin), min, max, 0.1, useUnitRefGasFlow, true);
+                this.GetDisplayNameFromFormat(StatusResource.DETRefGasFlowFormat), 0.0, units.Get(UnitStrings.Eid.Unit_mL_min), min, max, 0.1, useUnitRefGasFlow, true);
             this.RefGasFlowSet = new DoubleData(creater.Create(() => this.RefGasFlowSet),
-                this.GetDisplayNameFromFormat(StatusResource.DETRefGasFlowSetFormat), 0.0, units.Get(UnitStrings.Eid.mLmin), min, max, 0.1, useUnitRefGasFlow, true);
+                this.GetDisplayNameFromFormat(StatusResource.DETRefGasFlowSetFormat), 0.0, units.Get(UnitStrings.Eid.Unit_mL_min), min, max, 0.1, useUnitRefGasFlow, true);
             this.RefGasFlowReady = new BoolData(creater.Create(() => this.RefGasFlowReady),
                 this.GetDisplayNameFromFormat(StatusResource.DETRefGasFlowReadyFormat), false, useUnitRefGasFlow, true);
 
             // ECD gas type, flow, set value and readiness share one availability flag.
             bool useUnitECDGasFlow = this.IsAvailable() &&
-                this.IsUnitType(Det_ID.ECD, Det_ID.HID) && !this.IsFlowCtrl(FlowUnitType.None);
+                this.IsUnitType(Det_ID.ECD, Det_ID.ECD_EX) && !this.IsFlowCtrl(FlowUnitType.None);
             this.ECDGasType = new EnumDataSimple<CarGasType>(creater.Create(() => this.ECDGasType),
                 this.GetDisplayNameFromFormat(StatusResource.DETECDGasTypeFormat), new GCZEnumResourceProvider(), useUnitECDGasFlow, true);
             this.ECDGasFlow = new DoubleData(creater.Create(() => this.ECDGasFlow),
-                this.GetDisplayNameFromFormat(StatusResource.DETECDGasFlowFormat), 0.0, units.Get(UnitStrings.Eid.mLmin), min, max, 0.1, useUnitECDGasFlow, true);
+                this.GetDisplayNameFromFormat(StatusResource.DETECDGasFlowFormat), 0.0, units.Get(UnitStrings.Eid.Unit_mL_min), min, max, 0.1, useUnitECDGasFlow, true);
             this.ECDGasFlowSet = new DoubleData(creater.Create(() => this.ECDGasFlowSet),
-                this.GetDisplayNameFromFormat(StatusResource.DETECDGasFlowSetFormat), 0.0, units.Get(UnitStrings.Eid.mLmin), min, max, 0.1, useUnitECDGasFlow, true);
+                this.GetDisplayNameFromFormat(StatusResource.DETECDGasFlowSetFormat), 0.0, units.Get(UnitStrings.Eid.Unit_mL_min), min, max, 0.1, useUnitECDGasFlow, true);
             this.ECDGasFlowReady = new BoolData(creater.Create(() => this.ECDGasFlowReady),
                 this.GetDisplayNameFromFormat(StatusResource.DETECDGasFlowReadyFormat), false, useUnitECDGasFlow, true);
         }
@@ -324,7 +324,7 @@ namespace Calvetix.GCDriver.GC2030Status
         }
         /// <summary>
         /// Same rule, applied to the configured detector type; e.g. IsUnitType(Det_ID.FID,
-        /// Det_ID.NPD) is true for either type.
+        /// Det_ID.FTD) is true for either type.
         /// </summary>
         public bool IsUnitType(params Det_ID[] unitTypes)
         {
@@ -434,7 +434,7 @@ namespace Calvetix.GCDriver.GC2030Status
 
             if (this.H2Flow.IsAvailable())
             {
-                // Runs only when H2 flow is available (FID, NPD or FPD with flow control), which
+                // Runs only when H2 flow is available (FID, FTD or FPD with flow control), which
                 // relies on flowH2 being non-null.
                 this.H2Flow.UpdateByDoubleValue(converter.ToDouble(flowH2.MonitH2Flow()));
                 this.H2FlowSet.UpdateByDoubleValue(converter.ToDouble(flowH2.GetH2Flow()));
@@ -473,7 +473,7 @@ namespace Calvetix.GCDriver.GC2030Status
 
             if (this.ECDGasFlow.IsAvailable())
             {
-                // ECD and HID carrier-style gas is read through the makeup-flow interface, so when
+                // ECD and ECD_EX carrier-style gas is read through the makeup-flow interface, so when
                 // this block runs the controller must implement IGCZInstrumentDetectorMakeupFlow
                 // or flowMake is null and the call throws.
                 this.ECDGasFlow.UpdateByDoubleValue(converter.ToDouble(flowMake.MonitMakeupFlow()));

@@ -53,7 +53,7 @@ namespace Calvetix.GCDriver.GC2030Status
         {
             // A missing AFT configuration on a line leaves the APC configuration null rather than
             // throwing.
-            AFTModuleConfig aftConfig1 = _gczConfigData.Modules.GCAFTs.GetAFTConfig(ELineNo.A);
+            AFTModuleConfig aftConfig1 = _gczConfigData.Modules.GCAFTs.GetAFTConfig(ELineNo.Line1);
             APCModuleConfig apcConfig1 = aftConfig1 == null ? null : _gczConfigData.Modules.GCAPCs.GetAPCConfig(aftConfig1.APCPort.GetEnumValue());
             // The unit type is read here but not stored or used.
             if (apcConfig1 != null)
@@ -61,7 +61,7 @@ namespace Calvetix.GCDriver.GC2030Status
                 FlowUnitType unitType = apcConfig1.UnitType.GetEnumValue();
             }
 
-            AFTModuleConfig aftConfig2 = _gczConfigData.Modules.GCAFTs.GetAFTConfig(ELineNo.B);
+            AFTModuleConfig aftConfig2 = _gczConfigData.Modules.GCAFTs.GetAFTConfig(ELineNo.Line2);
             APCModuleConfig apcConfig2 = aftConfig2 == null ? null : _gczConfigData.Modules.GCAPCs.GetAPCConfig(aftConfig2.APCPort.GetEnumValue());
             if (apcConfig2 != null)
             {
@@ -69,8 +69,8 @@ namespace Calvetix.GCDriver.GC2030Status
             }
 
             // AFT1 is always paired with line A and AFT2 with line B.
-            var injConfig = _gczConfigData.Modules.GCInjs.GetInjConfig(ELineNo.A);
-            var injConfigB = _gczConfigData.Modules.GCInjs.GetInjConfig(ELineNo.B);
+            var injConfig = _gczConfigData.Modules.GCInjs.GetInjConfig(ELineNo.Line1);
+            var injConfigB = _gczConfigData.Modules.GCInjs.GetInjConfig(ELineNo.Line2);
 
 
             PropertyNameGetter nameGetter = new PropertyNameGetter();
@@ -180,7 +180,7 @@ namespace Calvetix.GCDriver.GC2030Status
 
             // Without a configuration the unit is treated as an APC, so its labels are taken from
             // the APC formats.
-            AFTType aftType = this._aftConfig == null ? AFTType.APC : this._aftConfig.UnitType.GetEnumValue();
+            AFTType aftType = this._aftConfig == null ? AFTType.None : this._aftConfig.UnitType.GetEnumValue();
             string columnOutItemName = this.GetDisplayNameFromFormat(GetColumOutPressureDisplayNameFormat(aftType));
             string columnOutItemNameSet = this.GetDisplayNameFromFormat(GetColumOutPressureDisplayNameSetFormat(aftType));
             string columnOutItemNameReady = this.GetDisplayNameFromFormat(GetColumOutPressureDisplayNameReadyFormat(aftType));
@@ -191,7 +191,7 @@ namespace Calvetix.GCDriver.GC2030Status
             GCStatusPressureMetaData gcStatusPressureMetaDataModeSp = new GCStatusPressureMetaData(this._gcUnit, true);
             // IsAvailable() is checked first because it guarantees _aftConfig is non-null before
             // APCPort is read. A unit on port A shows none of its pressure fields.
-            bool isVisible = this.IsAvailable() && this._aftConfig.APCPort.GetEnumValue() != FlowPort_General.A; // AS0002472740 Aポートに接続している場合は非表示。
+            bool isVisible = this.IsAvailable() && this._aftConfig.APCPort.GetEnumValue() != FlowPort_General.AUX_APC1; // AS0002472740 Aポートに接続している場合は非表示。
             this.IsAPCOn = new BoolData(
                 idCreator.Create(() => IsAPCOn), 
                 string.Format(StatusResource.AFTIsAPCOnFormat, columnOutItemName), 
@@ -203,7 +203,7 @@ namespace Calvetix.GCDriver.GC2030Status
                 idCreator.Create(() => Pressure), 
                 columnOutItemName, 
                 0, 
-                units.Get(UnitStrings.Eid.kPa), 
+                units.Get(UnitStrings.Eid.Unit_KPa), 
                 minGivenValue, 
                 maxGivenValue, 
                 0.1, 
@@ -214,7 +214,7 @@ namespace Calvetix.GCDriver.GC2030Status
                 idCreator.Create(() => PressureSet), 
                 columnOutItemNameSet, 
                 0, 
-                units.Get(UnitStrings.Eid.kPa), 
+                units.Get(UnitStrings.Eid.Unit_KPa), 
                 minGivenValue, 
                 maxGivenValue, 
                 0.1, 
@@ -230,13 +230,13 @@ namespace Calvetix.GCDriver.GC2030Status
                 true);
             // The backflush time is shown only for the built-in backflush type, even when the
             // pressure fields are hidden.
-            bool isVisibleBackFlushTime = this.IsAvailable() && this._aftConfig.UnitType.GetEnumValue() == AFTType.BackflushBuiltin;// AS0002472740 これは Aポートに接続している、Bポートでそんなことがありうるかは不明だが、BFコネクタA/Bかどうか見ている。
+            bool isVisibleBackFlushTime = this.IsAvailable() && this._aftConfig.UnitType.GetEnumValue() == AFTType.BackFlash;// AS0002472740 これは Aポートに接続している、Bポートでそんなことがありうるかは不明だが、BFコネクタA/Bかどうか見ている。
             // Backflush time is in minutes with a step of 0.01.
             this.BackFlushTime = new DoubleData(
                 idCreator.Create(() => BackFlushTime), 
                 this.GetDisplayNameFromFormat(StatusResource.AFTBackflushTimeFormat), 
                 0, 
-                units.Get(UnitStrings.Eid.Minute), 
+                units.Get(UnitStrings.Eid.Unit_min), 
                 minGivenValue, 
                 maxGivenValue, 
                 0.01, 
@@ -258,12 +258,12 @@ namespace Calvetix.GCDriver.GC2030Status
         }
 
         /// <summary>
-        /// BackflushBuiltin and any unlisted type both fall back to the APC label formats. The Set
+        /// BackFlash and any unlisted type both fall back to the APC label formats. The Set
         /// and Ready variants below follow the same mapping and must be kept in step with this one.
         /// </summary>
         private String GetColumOutPressureDisplayNameFormat(AFTType aftType)
         {
-            if (aftType == AFTType.BackflushBuiltin)
+            if (aftType == AFTType.BackFlash)
             {
                 return StatusResource.AFTColumnOutAsAPCFormat;
             }
@@ -272,7 +272,7 @@ namespace Calvetix.GCDriver.GC2030Status
                 // AS0002372296 で対応。
                 return StatusResource.AFTColumnOutAsDividerFormat;
             }
-            if (aftType == AFTType.Switch || aftType == AFTType.Switch_for_MPGC)
+            if (aftType == AFTType.Switch || aftType == AFTType.HeartCut)
             {
                 // AS0002372296 で対応。
                 return StatusResource.AFTColumnOutAsSwitchFormat;
@@ -282,7 +282,7 @@ namespace Calvetix.GCDriver.GC2030Status
 
         private String GetColumOutPressureDisplayNameSetFormat(AFTType aftType)
         {
-            if (aftType == AFTType.BackflushBuiltin)
+            if (aftType == AFTType.BackFlash)
             {
                 return StatusResource.AFTColumnOutAsAPCSetFormat;
             }
@@ -290,7 +290,7 @@ namespace Calvetix.GCDriver.GC2030Status
             {
                 return StatusResource.AFTColumnOutAsDividerSetFormat;
             }
-            if (aftType == AFTType.Switch || aftType == AFTType.Switch_for_MPGC)
+            if (aftType == AFTType.Switch || aftType == AFTType.HeartCut)
             {
                 return StatusResource.AFTColumnOutAsSwitchSetFormat;
             }
@@ -299,7 +299,7 @@ namespace Calvetix.GCDriver.GC2030Status
 
         private String GetColumOutPressureDisplayNameReadyFormat(AFTType aftType)
         {
-            if (aftType == AFTType.BackflushBuiltin)
+            if (aftType == AFTType.BackFlash)
             {
                 return StatusResource.AFTColumnOutAsAPCReadyFormat;
             }
@@ -307,7 +307,7 @@ namespace Calvetix.GCDriver.GC2030Status
             {
                 return StatusResource.AFTColumnOutAsDividerReadyFormat;
             }
-            if (aftType == AFTType.Switch || aftType == AFTType.Switch_for_MPGC)
+            if (aftType == AFTType.Switch || aftType == AFTType.HeartCut)
             {
                 return StatusResource.AFTColumnOutAsSwitchReadyFormat;
             }
@@ -337,7 +337,7 @@ namespace Calvetix.GCDriver.GC2030Status
         {
             if (this._aftConfig == null)
             {
-                return ELineNo.None;
+                return ELineNo.NotInLine;
             }
             return this._aftConfig.LineNo.GetEnumValue();
         }

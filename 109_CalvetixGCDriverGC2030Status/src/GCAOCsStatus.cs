@@ -48,8 +48,8 @@ namespace Calvetix.GCDriver.GC2030Status
             // Only modules reported as available are considered; a line without one gets a status
             // built from a null config.
             List<AutoSamplerModuleConfig> availableAOCs = _aocConfigData.OfType<AutoSamplerModuleConfig>().ToList().FindAll(one => one.IsAvailableModule());
-            AutoSamplerModuleConfig aoc1Config = availableAOCs.FirstOrDefault(one => one.GetLineNo() == ELineNo.One);
-            AutoSamplerModuleConfig aoc2Config = availableAOCs.FirstOrDefault(one => one.GetLineNo() == ELineNo.Two);
+            AutoSamplerModuleConfig aoc1Config = availableAOCs.FirstOrDefault(one => one.GetLineNo() == ELineNo.Line1);
+            AutoSamplerModuleConfig aoc2Config = availableAOCs.FirstOrDefault(one => one.GetLineNo() == ELineNo.Line2);
             // The member name from the property expression becomes the status ID, so renaming the
             // property changes the ID seen by clients.
             AOC1Status = new AOCStatus(propertyNameGetter.GetName(() => AOC1Status), string.Format(StatusResource.AocStatus_Format, 1), aoc1Config);
@@ -138,7 +138,7 @@ namespace Calvetix.GCDriver.GC2030Status
         public ELineNo GetLineNo()
         {
             // A status with no config reports line None, so GetLineStatus never matches it.
-            if (_aocModuleConfig == null) return ELineNo.None;
+            if (_aocModuleConfig == null) return ELineNo.NotInLine;
             return _aocModuleConfig.LineNo.GetEnumValue();
         }
 
@@ -157,7 +157,7 @@ namespace Calvetix.GCDriver.GC2030Status
         /// </summary>
         public EAOCType GetAOCType()
         {
-            if (_aocModuleConfig == null) return EAOCType.Unknown;
+            if (_aocModuleConfig == null) return EAOCType.UNKNOWN;
             return _aocModuleConfig.AOCInfo.UnitType.GetEnumValue();
         }
 

@@ -123,8 +123,8 @@ namespace Calvetix.GCDriver.GC2030Status
         /// <returns></returns>
         private InjModuleConfig GetLineInjConfig(ELineNo lineNo)
         {
-            // ELineNo.None never matches an injector, so null is returned before the search.
-            if (lineNo == ELineNo.None)
+            // ELineNo.NotInLine never matches an injector, so null is returned before the search.
+            if (lineNo == ELineNo.NotInLine)
             {
                 return null;
             }

@@ -43,10 +43,10 @@ namespace Calvetix.GCDriver.GC2030Status
             var max = Convert.ToDouble( decimal.MaxValue );
 
             Temp = new DoubleData( keyCreator.Create( () => Temp ),
-                StatusResource.ColumnTemp, 25, units.Get( UnitStrings.Eid.celsius ), min, max, 0.1, true, true );
+                StatusResource.ColumnTemp, 25, units.Get( UnitStrings.Eid.Unit_Celsius ), min, max, 0.1, true, true );
 
             TempSet = new DoubleData( keyCreator.Create( () => TempSet ),
-                StatusResource.ColumnTempSet, 25, units.Get( UnitStrings.Eid.celsius ), min, max, 0.1, true, true );
+                StatusResource.ColumnTempSet, 25, units.Get( UnitStrings.Eid.Unit_Celsius ), min, max, 0.1, true, true );
 
             TempReady = new BoolData( keyCreator.Create( () => TempReady ),
                 StatusResource.ColumnTempReady, false, true, true );
@@ -54,7 +54,7 @@ namespace Calvetix.GCDriver.GC2030Status
             // With no CRG configuration the coolant time is created disabled.
             bool isCRGOvenEnabled = (_crgConfig != null) ? _crgConfig.EnableOvenCRG.GetBoolValue() : false;
             CRGOvenUsedTime = new DoubleData( keyCreator.Create( () => CRGOvenUsedTime ),
-                StatusResource.OvenCRGUsedTime, 0, units.Get( UnitStrings.Eid.second ), min, max, 0.01, isCRGOvenEnabled, true );
+                StatusResource.OvenCRGUsedTime, 0, units.Get( UnitStrings.Eid.Unit_s ), min, max, 0.01, isCRGOvenEnabled, true );
         }
 
         /// <summary>

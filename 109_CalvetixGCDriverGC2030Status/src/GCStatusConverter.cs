@@ -8,7 +8,7 @@ namespace Calvetix.GCDriver.GC2030Status
 	public class GCStatusConverter
 	{
 		/// <summary>
-		/// Decides whether PREIWRAN is reported as PreviewRun or Acquire.
+		/// Decides whether Acuire is reported as PreviewRun or Acquire.
 		/// </summary>
 		private bool _isPreviewRun;
 		
@@ -22,86 +22,86 @@ namespace Calvetix.GCDriver.GC2030Status
 		}
 
 		/// <summary>
-		/// readyToRun picks the Standby variant for READY, NOT_READY, PREP_NOT_READY and PREPARING.
+		/// readyToRun picks the Standby variant for Ready, NotReady, Prep_NotReady and Preparing.
 		/// It has no effect on other states.
 		/// </summary>
 		public EGCUCStatus ToUCStatus(GCStatus status, bool readyToRun)
 		{
 			switch (status)
 			{
-				case GCStatus.NOT_CONNECTED:
+				case GCStatus.NotConnected:
 					return EGCUCStatus.NotConnected;
 
-				case GCStatus.READY:
+				case GCStatus.Ready:
 					return readyToRun ? EGCUCStatus.ReadyStandby : EGCUCStatus.Ready;
 
-				case GCStatus.NOT_READY:
+				case GCStatus.NotReady:
 					return readyToRun ? EGCUCStatus.NotReadyStandby : EGCUCStatus.NotReady;
 
-				case GCStatus.PREIWRAN:
+				case GCStatus.Acuire:
 					return _isPreviewRun ? EGCUCStatus.PreviewRun : EGCUCStatus.Acquire;
 
-				case GCStatus.RUNNING:
+				case GCStatus.Run:
 					return EGCUCStatus.Run;
 
-				case GCStatus.PRERUN:
+				case GCStatus.Prerun:
 					return EGCUCStatus.Prerun;
 
-				case GCStatus.BAKING:
+				case GCStatus.Baking:
 					return EGCUCStatus.Baking;
 
-				case GCStatus.WAITSTRT:
+				case GCStatus.WaitSTRTtime:
 					return EGCUCStatus.WaitSTRTtime;
 
-				case GCStatus.WAITSTOP:
+				case GCStatus.WaitSTOPtime:
 					return EGCUCStatus.WaitSTOPtime;
 
-				case GCStatus.SLPOPETSTING:
+				case GCStatus.SlopeTest:
 					return EGCUCStatus.SlopeTest;
 
-				case GCStatus.SYSTEMCHECK:
+				case GCStatus.SystemCheck:
 					return EGCUCStatus.SystemCheck;
 
-				case GCStatus.GCERR:
+				case GCStatus.GCError:
 					return EGCUCStatus.GCError;
 
-				case GCStatus.AOCERR:
+				case GCStatus.AOCError:
 					return EGCUCStatus.AOCError;
 
-				case GCStatus.HSSERR:
+				case GCStatus.HSSError:
 					return EGCUCStatus.HSSError;
 
-				case GCStatus.OTHERERR:
+				case GCStatus.OtherError:
 					return EGCUCStatus.OtherError;
 
-				case GCStatus.PON_OFF:
+				case GCStatus.Power_Off:
 					return EGCUCStatus.Power_Off;
 
-				case GCStatus.PON_STARTING:
+				case GCStatus.Power_StartingUp:
 					return EGCUCStatus.Power_StartingUp;
 
-				case GCStatus.PON_V_STARTING:
+				case GCStatus.Power_ReadyStarting:
 					return EGCUCStatus.Power_ReadyStarting;
 
-				case GCStatus.PON_SHUTDOWN:
+				case GCStatus.Power_Shuttingdown:
 					return EGCUCStatus.Power_Shuttingdown;
 
-				case GCStatus.PREP_NOT_READY:
+				case GCStatus.Prep_NotReady:
 					return readyToRun ? EGCUCStatus.Prep_NotReadyStandby : EGCUCStatus.Prep_NotReady;
 
-				case GCStatus.PREPARING:
+				case GCStatus.Preparing:
 					return readyToRun ? EGCUCStatus.PreparingStandby : EGCUCStatus.Preparing;
 
-				case GCStatus.INJMAINTENANCE:
+				case GCStatus.INJMaintainance:
 					return EGCUCStatus.INJMaintainance;
 
-				case GCStatus.AFC_CHECK:
+				case GCStatus.AFCCheck:
 					return EGCUCStatus.AFCCheck;
 
-				case GCStatus.FLOWOFF_WAIT:
+				case GCStatus.WaitFlowOFFTime:
 					return EGCUCStatus.WaitFlowOffTime;
 
-				case GCStatus.SLEEP:
+				case GCStatus.SleepTime:
 					return EGCUCStatus.SleepTime;
 
 				// Any state without a mapping becomes NoStatus rather than throwing.
@@ -120,84 +120,84 @@ namespace Calvetix.GCDriver.GC2030Status
 			switch (status)
 			{
 				case EGCUCStatus.NotConnected:
-					return GCStatus.NOT_CONNECTED;
+					return GCStatus.NotConnected;
 
 				case EGCUCStatus.Ready:
 				case EGCUCStatus.ReadyStandby:
-					return GCStatus.READY;
+					return GCStatus.Ready;
 
 				case EGCUCStatus.NotReady:
 				case EGCUCStatus.NotReadyStandby:
-					return GCStatus.NOT_READY;
+					return GCStatus.NotReady;
 
 				case EGCUCStatus.Acquire:
 				case EGCUCStatus.PreviewRun:
-					return GCStatus.PREIWRAN;
+					return GCStatus.Acuire;
 
 				case EGCUCStatus.Run:
-					return GCStatus.RUNNING;
+					return GCStatus.Run;
 
 				case EGCUCStatus.Prerun:
-					return GCStatus.PRERUN;
+					return GCStatus.Prerun;
 
 				case EGCUCStatus.Baking:
-					return GCStatus.BAKING;
+					return GCStatus.Baking;
 
 				case EGCUCStatus.WaitSTRTtime:
-					return GCStatus.WAITSTRT;
+					return GCStatus.WaitSTRTtime;
 
 				case EGCUCStatus.WaitSTOPtime:
-					return GCStatus.WAITSTOP;
+					return GCStatus.WaitSTOPtime;
 
 				case EGCUCStatus.SlopeTest:
-					return GCStatus.SLPOPETSTING;
+					return GCStatus.SlopeTest;
 
 				case EGCUCStatus.SystemCheck:
-					return GCStatus.SYSTEMCHECK;
+					return GCStatus.SystemCheck;
 
 				case EGCUCStatus.GCError:
-					return GCStatus.GCERR;
+					return GCStatus.GCError;
 
 				case EGCUCStatus.AOCError:
-					return GCStatus.AOCERR;
+					return GCStatus.AOCError;
 
 				case EGCUCStatus.HSSError:
-					return GCStatus.HSSERR;
+					return GCStatus.HSSError;
 
 				case EGCUCStatus.OtherError:
-					return GCStatus.OTHERERR;
+					return GCStatus.OtherError;
 
 				case EGCUCStatus.Power_Off:
-					return GCStatus.PON_OFF;
+					return GCStatus.Power_Off;
 
 				case EGCUCStatus.Power_StartingUp:
-					return GCStatus.PON_STARTING;
+					return GCStatus.Power_StartingUp;
 
 				case EGCUCStatus.Power_ReadyStarting:
-					return GCStatus.PON_V_STARTING;
+					return GCStatus.Power_ReadyStarting;
 
 				case EGCUCStatus.Power_Shuttingdown:
-					return GCStatus.PON_SHUTDOWN;
+					return GCStatus.Power_Shuttingdown;
 
 				case EGCUCStatus.Prep_NotReady:
 				case EGCUCStatus.Prep_NotReadyStandby:
-					return GCStatus.PREP_NOT_READY;
+					return GCStatus.Prep_NotReady;
 
 				case EGCUCStatus.Preparing:
 				case EGCUCStatus.PreparingStandby:
-					return GCStatus.PREPARING;
+					return GCStatus.Preparing;
 
 				case EGCUCStatus.INJMaintainance:
-					return GCStatus.INJMAINTENANCE;
+					return GCStatus.INJMaintainance;
 
 				case EGCUCStatus.AFCCheck:
-					return GCStatus.AFC_CHECK;
+					return GCStatus.AFCCheck;
 
 				case EGCUCStatus.WaitFlowOffTime:
-					return GCStatus.FLOWOFF_WAIT;
+					return GCStatus.WaitFlowOFFTime;
 
 				case EGCUCStatus.SleepTime:
-					return GCStatus.SLEEP;
+					return GCStatus.SleepTime;
 
 				default:
 					// An unmapped value yields the enum's zero value, not an error.

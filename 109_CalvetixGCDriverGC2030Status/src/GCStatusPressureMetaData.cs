@@ -8,7 +8,7 @@ namespace Calvetix.GCDriver.GC2030Status
 {
     /// <summary>
     /// Decimal places per pressure unit. Actual values get an extra digit at 0.01 precision, while
-    /// setpoints keep the coarser kPa and atg precision.
+    /// setpoints keep the coarser kPa and bar precision.
     /// </summary>
     public class GCStatusPressureMetaData : IPressureMetaData
     {
@@ -17,15 +17,15 @@ namespace Calvetix.GCDriver.GC2030Status
 
         public GCStatusPressureMetaData( GCPressureUnitMax gcUnit, bool isSetPoint = false )
         {
-            // At 0.01 precision for an actual value, kPa gets 2, atg 3 and psi 3; otherwise kPa
-            // gets 1, atg 2 and psi 1. Psi ignores isSetPoint.
-            int kPaPrecision = (!isSetPoint && gcUnit.PressDigits.GetEnumValue() == EPressureUnitDidits.point_01) ? 2 : 1;
-            int atgPrecision = (!isSetPoint && gcUnit.PressDigits.GetEnumValue() == EPressureUnitDidits.point_01) ? 3 : 2;
-            int psiPrecision = (gcUnit.PressDigits.GetEnumValue() == EPressureUnitDidits.point_01) ? 3 : 1;
+            // At 0.01 precision for an actual value, kPa gets 2, bar 3 and psi 3; otherwise kPa
+            // gets 1, bar 2 and psi 1. Psi ignores isSetPoint.
+            int kPaPrecision = (!isSetPoint && gcUnit.PressDigits.GetEnumValue() == EPressureUnitDidits.Add) ? 2 : 1;
+            int atgPrecision = (!isSetPoint && gcUnit.PressDigits.GetEnumValue() == EPressureUnitDidits.Add) ? 3 : 2;
+            int psiPrecision = (gcUnit.PressDigits.GetEnumValue() == EPressureUnitDidits.Add) ? 3 : 1;
 
-            _decimalPlacesTable.Add( EPressureUnit.kPa, kPaPrecision );
-            _decimalPlacesTable.Add( EPressureUnit.atg, atgPrecision );
-            _decimalPlacesTable.Add( EPressureUnit.psi, psiPrecision);
+            _decimalPlacesTable.Add( EPressureUnit.Kpa, kPaPrecision );
+            _decimalPlacesTable.Add( EPressureUnit.Bar, atgPrecision );
+            _decimalPlacesTable.Add( EPressureUnit.Psi, psiPrecision);
             _pressureUnitDataID = gcUnit.PressUnit.GetID();
         }
 
@@ -57,18 +57,18 @@ namespace Calvetix.GCDriver.GC2030Status
         {
             UnitStrings units = new UnitStrings();
 
-            // Any unit other than atg or psi is shown as kPa.
-            if( pressureUnit == EPressureUnit.atg )
+            // Any unit other than bar or psi is shown as kPa.
+            if( pressureUnit == EPressureUnit.Bar )
             {
-                return units.Get( UnitStrings.Eid.atg );
+                return units.Get( UnitStrings.Eid.Unit_Bar );
             }
 
-            if( pressureUnit == EPressureUnit.psi )
+            if( pressureUnit == EPressureUnit.Psi )
             {
-                return  units.Get( UnitStrings.Eid.psi );
+                return  units.Get( UnitStrings.Eid.Unit_Psi );
             }
 
-            return units.Get( UnitStrings.Eid.kPa );
+            return units.Get( UnitStrings.Eid.Unit_KPa );
         }
     }
 }

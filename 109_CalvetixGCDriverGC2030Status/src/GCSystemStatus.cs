@@ -130,7 +130,7 @@ namespace Calvetix.GCDriver.GC2030Status
 			var enumResourceProvider = new GCZEnumResourceProvider();
 
 			// Starts as NotConnected until the first UpdateBy. GetStatusType reports that as
-			// Unknown, so plug-ins see Unknown before any poll.
+			// NoStatusOrNotConnected, so plug-ins see that before any poll.
 			this.SystemStatus = new EnumDataSimple<EGCUCStatus>(
 				entryIdCreater.Create( () => this.SystemStatus),
 				StatusResource.SystemStatusSummury,
@@ -147,7 +147,7 @@ namespace Calvetix.GCDriver.GC2030Status
 				entryIdCreater.Create(() => this.RunningTime),
 				StatusResource.SystemRunningTime, 
 				0, 
-				unitMap.Get(UnitStrings.Eid.h),
+				"h", // 133 UnitStrings has no hour unit yet
 				minDisp, 
 				maxDisp,
 				0.01, 
@@ -159,14 +159,14 @@ namespace Calvetix.GCDriver.GC2030Status
 			var enabledPRGAB = this._gcConfig?.GCConfig.Relays.EnablePRGAB.GetBoolValue() ?? false;
 			var enabledPRGAC = this._gcConfig?.GCConfig.Relays.EnablePRGAC.GetBoolValue() ?? false;
 
-			// Relays 91–94 use on/off status texts, while relays 1–16 use one-shot texts.
+			// Relays 91–94 use on/off status texts, while relays 1–16 use Pt. A/Pt. B texts.
 			var relay12ResourceProvider = new GCZRelayStatusResourceProvider(EGCRelayType.OnOff);
-			var relayResourceProvider = new GCZRelayStatusResourceProvider(EGCRelayType.OneShot);
+			var relayResourceProvider = new GCZRelayStatusResourceProvider(EGCRelayType.PtAPtB);
 
 			// A null config makes the lifted comparison false, so Relay91 is available only when
-			// Relay3's trigger is PRGAB. Relay92 is likewise tied to Relay4's trigger being PRGAC.
-			var is91Avaidable = this._gcConfig?.GCConfig.Relays.Relay3.Trigger.GetEnumValue<ERelay3OutTrigger>() == ERelay3OutTrigger.PRGAB;
-			var is92Avaidable = this._gcConfig?.GCConfig.Relays.Relay4.Trigger.GetEnumValue<ERelay4OutTrigger>() == ERelay4OutTrigger.PRGAC;
+			// Relay3's trigger is Event91. Relay92 is likewise tied to Relay4's trigger being Event92.
+			var is91Avaidable = this._gcConfig?.GCConfig.Relays.Relay3.Trigger.GetEnumValue<ERelay3OutTrigger>() == ERelay3OutTrigger.Event91;
+			var is92Avaidable = this._gcConfig?.GCConfig.Relays.Relay4.Trigger.GetEnumValue<ERelay4OutTrigger>() == ERelay4OutTrigger.Event92;
 
 			this.Relay91 = new EnumDataSimple<RelayStatus>(entryIdCreater.Create(() => this.Relay91), StatusResource.SystemRelay91, relay12ResourceProvider, is91Avaidable, true);
 			this.Relay92 = new EnumDataSimple<RelayStatus>(entryIdCreater.Create(() => this.Relay92), StatusResource.SystemRelay92, relay12ResourceProvider, is92Avaidable, true);
@@ -378,22 +378,22 @@ namespace Calvetix.GCDriver.GC2030Status
 		/// </summary>
 		public EExtStatusType GetStatusType()
 		{
-			// This mapping differs from GetDisplayStatusType. Run and Prerun count as Running here
-			// but fall to NG for display, while Power_Off and ReadyStandby fall to NG here but
-			// show as Unknown and Ready.
+			// This mapping differs from GetDisplayStatusType. Run and Prerun count as RunningCorrectly here
+			// but fall to NotReady for display, while Power_Off and ReadyStandby fall to NotReadyOrProcessing here but
+			// show as NoStatus and Ready.
 			EGCUCStatus statusEnum = this.SystemStatus.GetEnumValue();
 			if ( statusEnum == EGCUCStatus.NotConnected )
-				return EExtStatusType.Unknown;
+				return EExtStatusType.NoStatusOrNotConnected;
 			if ( statusEnum == EGCUCStatus.Ready )
 				return EExtStatusType.Ready;
 			if (statusEnum == EGCUCStatus.Run || statusEnum == EGCUCStatus.Acquire
 				|| statusEnum == EGCUCStatus.PreviewRun || statusEnum == EGCUCStatus.Prerun)
-				return EExtStatusType.Running;
+				return EExtStatusType.RunningCorrectly;
 			if (statusEnum == EGCUCStatus.GCError || statusEnum == EGCUCStatus.AOCError)
 				return EExtStatusType.Error;
 			// Every status not listed above, including Power_Off and ReadyStandby, is reported as
-			// NG.
-			return EExtStatusType.NG;
+			// NotReadyOrProcessing.
+			return EExtStatusType.NotReadyOrProcessing;
 		}
 		/// <summary>
 		/// ステータス表示種別判定
@@ -403,15 +403,15 @@ namespace Calvetix.GCDriver.GC2030Status
 			EGCUCStatus statusEnum = this.SystemStatus.GetEnumValue();
 			// A powered-off instrument is shown the same as a disconnected one.
 			if (statusEnum == EGCUCStatus.NotConnected || statusEnum == EGCUCStatus.Power_Off)
-				return EExtStatusTypeDisplay.Unknown;
+				return EExtStatusTypeDisplay.NoStatus;
 			if (statusEnum == EGCUCStatus.Ready || statusEnum == EGCUCStatus.ReadyStandby)
 				return EExtStatusTypeDisplay.Ready;
 			if (statusEnum == EGCUCStatus.Acquire || statusEnum == EGCUCStatus.PreviewRun)
 				return EExtStatusTypeDisplay.Running;
 			if (statusEnum == EGCUCStatus.GCError || statusEnum == EGCUCStatus.AOCError)
 				return EExtStatusTypeDisplay.Error;
-			// Every status not listed, including Run and Prerun, is shown as NG.
-			return EExtStatusTypeDisplay.NG;
+			// Every status not listed, including Run and Prerun, is shown as NotReady.
+			return EExtStatusTypeDisplay.NotReady;
 		}
 	}
 

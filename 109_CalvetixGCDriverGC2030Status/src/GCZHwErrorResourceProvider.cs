@@ -90,9 +90,9 @@ namespace Calvetix.GCDriver.GC2030Status
                 out deviceName,
                 out mesage);
 
-            // E_UNDEFINED is only a starting value, because every branch of the switch overwrites
+            // eUnknown is only a starting value, because every branch of the switch overwrites
             // it.
-            ELogErrorCodes rc = ELogErrorCodes.E_UNDEFINED;
+            ELogErrorCodes rc = ELogErrorCodes.eUnknown;
 
             // Level is read without a null check, so this relies on GetErrorInfo always returning
             // error information for the ID.
@@ -100,18 +100,18 @@ namespace Calvetix.GCDriver.GC2030Status
             {
                 // A Message level is logged as a warning, the same as Warning itself.
                 case GC2030HwErr.eErrorLevel.Message:
-                    rc = ELogErrorCodes.E_HARDWARE_WARNING;
+                    rc = ELogErrorCodes.eLogWarningMessage;
                     break;
 
                 // Any level not listed falls through to the Warning case, so only an explicit
-                // Error level becomes E_HARDWARE_ERROR.
+                // Error level becomes eLogAndAbortSequence.
                 default:
                 case GC2030HwErr.eErrorLevel.Warning:
-                    rc = ELogErrorCodes.E_HARDWARE_WARNING;
+                    rc = ELogErrorCodes.eLogWarningMessage;
                     break;
 
                 case GC2030HwErr.eErrorLevel.Error:
-                    rc = ELogErrorCodes.E_HARDWARE_ERROR;
+                    rc = ELogErrorCodes.eLogAndAbortSequence;
                     break;
             }
 

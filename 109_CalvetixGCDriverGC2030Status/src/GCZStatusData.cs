@@ -611,10 +611,10 @@ namespace Calvetix.GCDriver.GC2030Status
                 : string.Format(StatusResource.GCZError_Format, this._systemName);
 
             ExtErrorData.ExtErrorType type = hws.IsWarning(isHwError, decErr)
-                ? ExtErrorData.ExtErrorType.EXTERR_WARNING : ExtErrorData.ExtErrorType.EXTERR_ERROR;
+                ? ExtErrorData.ExtErrorType.Warning : ExtErrorData.ExtErrorType.Error;
 
             return new ExtErrorData(
-                SupportedDevices.EDllID.DALTENIX,
+                SupportedDevices.EDllID.GCZ,
                 this.ErrorGUID.GetStringValue(),
                 type,
                 title,

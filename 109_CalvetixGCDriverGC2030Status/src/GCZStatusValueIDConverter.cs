@@ -40,10 +40,10 @@ namespace Calvetix.GCDriver.GC2030Status
 
                     string commonID = externalID.Substring(4);
 
-                    // Any line other than Two, including None, maps to 1.
-                    int lineNoInt = injStatus.GetLineNo() == ELineNo.Two ? 2 : 1;
+                    // Any line other than Line2, including NotInLine, maps to 1.
+                    int lineNoInt = injStatus.GetLineNo() == ELineNo.Line2 ? 2 : 1;
 
-                    // For example, if the unit named by "Inj2" sits on line Two, "Inj2StatusX"
+                    // For example, if the unit named by "Inj2" sits on Line2, "Inj2StatusX"
                     // becomes "Inj2StatusX" with the digit taken from the line, so unit and line
                     // numbers need not match.
                     return $"Inj{lineNoInt}{commonID}";
@@ -66,7 +66,7 @@ namespace Calvetix.GCDriver.GC2030Status
                         return externalID;
 
                     string commonID = externalID.Substring(4);
-                    int lineNoInt = aftStatus.GetLineNo() == ELineNo.Two ? 2 : 1;
+                    int lineNoInt = aftStatus.GetLineNo() == ELineNo.Line2 ? 2 : 1;
                     return $"AFT{lineNoInt}{commonID}";
                 }
                 catch
@@ -75,8 +75,8 @@ namespace Calvetix.GCDriver.GC2030Status
                 }
             }
 
-            // AOC units are not resolved by enum parsing: AOC1 is the first non-PAL_SYS unit
-            // assigned to a line, and AOC2 is the PAL_SYS unit.
+            // AOC units are not resolved by enum parsing: AOC1 is the first non-AOC20dSlave unit
+            // assigned to a line, and AOC2 is the AOC20dSlave unit.
             if (10 < externalID.Length && externalID.StartsWith("AOC") && externalID.Substring(4).StartsWith("Status"))  //AOC1 or AOC2
             {
                 string aocNoStr = externalID.Substring(0, 4);
@@ -85,20 +85,20 @@ namespace Calvetix.GCDriver.GC2030Status
                 int lineNoInt = 0;
                 if (aocNoStr == "AOC1")
                 {
-                    AOCStatus aoc1Status = _current.AOCsStatus.OfType<AOCStatus>().FirstOrDefault(one => (one.GetAOCType() != EAOCType.PAL_SYS) && (one.GetLineNo() != ELineNo.None));
+                    AOCStatus aoc1Status = _current.AOCsStatus.OfType<AOCStatus>().FirstOrDefault(one => (one.GetAOCType() != EAOCType.AOC20dSlave) && (one.GetLineNo() != ELineNo.NotInLine));
                     if (aoc1Status == null)
                         return externalID;
 
-                    lineNoInt = (aoc1Status.GetLineNo() == ELineNo.Two ? 2 : 1);
+                    lineNoInt = (aoc1Status.GetLineNo() == ELineNo.Line2 ? 2 : 1);
                 }
 
                 if (aocNoStr == "AOC2")
                 {
-                    AOCStatus aoc2Status = _current.AOCsStatus.OfType<AOCStatus>().FirstOrDefault(one => (one.GetAOCType() == EAOCType.PAL_SYS));
+                    AOCStatus aoc2Status = _current.AOCsStatus.OfType<AOCStatus>().FirstOrDefault(one => (one.GetAOCType() == EAOCType.AOC20dSlave));
                     if (aoc2Status == null)
                         return externalID;
 
-                    lineNoInt = (aoc2Status.GetLineNo() == ELineNo.Two ? 2 : 1);
+                    lineNoInt = (aoc2Status.GetLineNo() == ELineNo.Line2 ? 2 : 1);
                 }
 
                 string commonID = externalID.Substring(4);
@@ -148,9 +148,9 @@ namespace Calvetix.GCDriver.GC2030Status
                 if (aocStatus != null)
                 {
                     string commonID = internalID.Substring(4);
-                    // The reverse of the AOC rule in ToInternal: PAL_SYS units are always exposed
+                    // The reverse of the AOC rule in ToInternal: AOC20dSlave units are always exposed
                     // as AOC2, all others as AOC1.
-                    string aocNoStr = (aocStatus.GetAOCType() == EAOCType.PAL_SYS) ? "AOC2" : "AOC1";
+                    string aocNoStr = (aocStatus.GetAOCType() == EAOCType.AOC20dSlave) ? "AOC2" : "AOC1";
 
                     return aocNoStr + commonID;
                 }

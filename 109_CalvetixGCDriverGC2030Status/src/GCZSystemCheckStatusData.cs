@@ -78,22 +78,22 @@ namespace Calvetix.GCDriver.GC2030Status
 
             State = new EnumDataSimple<SystemCheckStatus>( keyCreator.Create( () => State ),
                 StatusResource.Systemcheck_State,
-                SystemCheckStatus.ncbm_sys_off,
+                SystemCheckStatus.Idle,
                 provider, true, true );
 
             ProcessingState = new EnumDataSimple<SystemCheckProcessing>( keyCreator.Create( () => ProcessingState ),
                 StatusResource.Systemcheck_ProcessingState,
-                SystemCheckProcessing.ncbm_sys_start,
+                SystemCheckProcessing.Idle,
                 provider, true, true );
 
             TotalTimeInSec = new IntData( keyCreator.Create( () => TotalTimeInSec ),
-                StatusResource.Systemcheck_Totaltime, 30, units.Get( UnitStrings.Eid.second ), 0, int.MaxValue, 1, true, true );
+                StatusResource.Systemcheck_Totaltime, 30, units.Get( UnitStrings.Eid.Unit_s ), 0, int.MaxValue, 1, true, true );
 
             RemainTimeInSec = new IntData( keyCreator.Create( () => RemainTimeInSec ),
-                StatusResource.Systemcheck_RemainTimeInSec, 30, units.Get( UnitStrings.Eid.second ), 0, int.MaxValue, 1, true, true );
+                StatusResource.Systemcheck_RemainTimeInSec, 30, units.Get( UnitStrings.Eid.Unit_s ), 0, int.MaxValue, 1, true, true );
 
             ProgressPercent = new IntData( keyCreator.Create( () => ProgressPercent ),
-                StatusResource.Systemcheck_ProgressPercent, 0, units.Get( UnitStrings.Eid.percent ), 0, 100, 1, true, true );
+                StatusResource.Systemcheck_ProgressPercent, 0, units.Get( UnitStrings.Eid.Unit_Percent ), 0, 100, 1, true, true );
 
             Finished = new BoolData( keyCreator.Create( () => Finished ),
                 StatusResource.SystemCheck_Finished, false, true, true );
@@ -140,7 +140,7 @@ namespace Calvetix.GCDriver.GC2030Status
 
             var ivc = State.GetValue() as IValue;
             // An off state shows an empty label instead of its display name.
-            string currentState = ( ivc == null || State.GetEnumValue() == SystemCheckStatus.ncbm_sys_off ) ?
+            string currentState = ( ivc == null || State.GetEnumValue() == SystemCheckStatus.Idle ) ?
                 string.Empty : State.GetDisplayValue( ivc );
 
             var progressTable = GetProgresstable();
@@ -148,15 +148,14 @@ namespace Calvetix.GCDriver.GC2030Status
             int progress = ProgressPercent.GetIntValue();
             // Shows at least 1 percent once checking has started, so a running check is not shown
             // as not started.
-            if( progress <= 0 && State.GetEnumValue() == SystemCheckStatus.ncbm_sys_check )
+            if( progress <= 0 && State.GetEnumValue() == SystemCheckStatus.Executing )
             {
                 progress = 1;
             }
 
-            // Skip is offered only while warming up or checking, and cancel only after an OK
-            // result.
-            bool canSkip = ( State.GetEnumValue() == SystemCheckStatus.ncbm_sys_warming_up || State.GetEnumValue() == SystemCheckStatus.ncbm_sys_check );
-            bool canCancel = ( State.GetEnumValue() == SystemCheckStatus.ncbm_sys_ok );
+            // Skip is offered only while stopping or executing, and cancel only after a user stop.
+            bool canSkip = ( State.GetEnumValue() == SystemCheckStatus.Stopping || State.GetEnumValue() == SystemCheckStatus.Executing );
+            bool canCancel = ( State.GetEnumValue() == SystemCheckStatus.Stopped );
             bool defaultFinished = Finished.GetBoolValue();
 
             return new ExtSysCheckStatus( totalTime,
@@ -169,25 +168,25 @@ namespace Calvetix.GCDriver.GC2030Status
         }
 
         /// <summary>
-        /// Zero progress in the check state counts as running; otherwise progress must be strictly
-        /// between 0 and 100 in the check or warm-up state.
+        /// Zero progress in the executing state counts as running; otherwise progress must be strictly
+        /// between 0 and 100 in the executing or stopping state.
         /// </summary>
         public bool IsInRun()
         {
             SystemCheckStatus status = State.GetEnumValue();
             int progress = ProgressPercent.GetIntValue();
-            if( ( progress <= 0 ) && status == SystemCheckStatus.ncbm_sys_check )
+            if( ( progress <= 0 ) && status == SystemCheckStatus.Executing )
             {
                 return true;
             }
 
-            return ( 0 < progress && progress < 100 ) && ( status == SystemCheckStatus.ncbm_sys_check || status == SystemCheckStatus.ncbm_sys_warming_up );
+            return ( 0 < progress && progress < 100 ) && ( status == SystemCheckStatus.Executing || status == SystemCheckStatus.Stopping );
         }
 
         #endregion
 
         /// <summary>
-        /// Builds one row per stage, skipping start and abort. Stages below the current one by enum
+        /// Builds one row per stage, skipping Idle and NowGCSystemOff. Stages below the current one by enum
         /// number are finished, higher ones are waiting, and this relies on the enum order
         /// following the stage order.
         /// </summary>
@@ -201,8 +200,8 @@ namespace Calvetix.GCDriver.GC2030Status
 
             foreach( SystemCheckProcessing processingName in list )
             {
-                if( ( processingName == SystemCheckProcessing.ncbm_sys_start ) ||
-                    ( processingName == SystemCheckProcessing.ncbm_sys_abort ) )
+                if( ( processingName == SystemCheckProcessing.Idle ) ||
+                    ( processingName == SystemCheckProcessing.NowGCSystemOff ) )
                 {
                     continue;
                 }
@@ -210,10 +209,10 @@ namespace Calvetix.GCDriver.GC2030Status
                 var key = provider.Get( processingName );
                 if( ncbmProgress == processingName )
                 {
-                    // The current stage shows as processing only when it is the in-progress or
-                    // error stage; otherwise it shows no mark.
-                    var progress = ( ncbmProgress == SystemCheckProcessing.ncbm_sys_in_prog || ncbmProgress == SystemCheckProcessing.ncbm_sys_error ) ?
-                        ESystemCheckItemProgress.now_processing : ESystemCheckItemProgress.none;
+                    // The current stage shows as executing only while the check is executing or
+                    // has aborted; otherwise it shows as checking.
+                    var progress = ( State.GetEnumValue() == SystemCheckStatus.Executing || State.GetEnumValue() == SystemCheckStatus.Abort ) ?
+                        ESystemCheckItemProgress.Executing : ESystemCheckItemProgress.Checking;
 
                     var value = provider.Get( progress );
 
@@ -221,12 +220,12 @@ namespace Calvetix.GCDriver.GC2030Status
                 }
                 else if( Convert.ToInt32( ncbmProgress ) < Convert.ToInt32( processingName ) )
                 {
-                    var value = provider.Get( ESystemCheckItemProgress.waiting );
+                    var value = provider.Get( ESystemCheckItemProgress.Ready );
                     progressList.Add( new KeyValuePair<string, string>( key, value ) );
                 }
                 else
                 {
-                    var value = provider.Get( ESystemCheckItemProgress.finished );
+                    var value = provider.Get( ESystemCheckItemProgress.Done );
                     progressList.Add( new KeyValuePair<string, string>( key, value ) );
                 }
             }
@@ -250,8 +249,8 @@ namespace Calvetix.GCDriver.GC2030Status
 
             int progress = GetSystemCheckProgress( state, percentage, currentSystemCheckRunning );
 
-            bool isFinished = currentSystemCheckRunning && ( state == SystemCheckStatus.ncbm_sys_ok ||
-                                                             state == SystemCheckStatus.ncbm_sys_warning || state == SystemCheckStatus.ncbm_sys_error );
+            bool isFinished = currentSystemCheckRunning && ( state == SystemCheckStatus.Stopped ||
+                                                             state == SystemCheckStatus.Finished || state == SystemCheckStatus.Abort );
 
             Finished.UpdateByBoolValue( isFinished );
             State.UpdateByEnum( state );
@@ -271,8 +270,8 @@ namespace Calvetix.GCDriver.GC2030Status
 
             // Any result state forces 100 so a finished check does not stay at an intermediate
             // value.
-            if( ( status == SystemCheckStatus.ncbm_sys_ok ||
-                  status == SystemCheckStatus.ncbm_sys_warning || status == SystemCheckStatus.ncbm_sys_error ) )
+            if( ( status == SystemCheckStatus.Stopped ||
+                  status == SystemCheckStatus.Finished || status == SystemCheckStatus.Abort ) )
             {
                 // 결과가 나왔음에도 불구하고 progress가 50에 머물러 있는 현상 방지
                 return 100;

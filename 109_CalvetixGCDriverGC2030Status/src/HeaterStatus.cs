@@ -60,13 +60,13 @@ namespace Calvetix.GCDriver.GC2030Status
 			// Entry IDs derive from this block's ID, e.g. heater "X" gives block ID "XStatus".
 			var idCreator = new EntryIDCreator(GetID());
 			var unitStr = new UnitStrings();
-			string tempUnit = unitStr.Get(UnitStrings.Eid.DEGREE_C);
+			string tempUnit = unitStr.Get(UnitStrings.Eid.Unit_Celsius);
 			
 			// An entry is enabled only if the block is available, the module is available, Use is
-			// true and Purpose is Used. The same rule is repeated in CreateEntry and
+			// true and Purpose is AddHeater. The same rule is repeated in CreateEntry and
 			// CreateReadyEntry.
 			bool enableHeater = IsAvailable() && _heaterConfig.IsAvailableModule() 
-				&& _heaterConfig.Use.GetBoolValue() && _heaterConfig.Purpose.GetEnumValue() == HeaterUseType.Used;
+				&& _heaterConfig.Use.GetBoolValue() && _heaterConfig.Purpose.GetEnumValue() == HeaterUseType.AddHeater;
 			string name = string.Format(StatusResource.HeaterIsOn, _heaterConfig.Name.GetStringValue());
 			IsHeaterOn = new BoolData(idCreator.Create<BoolData>( () => IsHeaterOn ), name, true, enableHeater, true);
 			Temp = CreateEntry(idCreator.Create<DoubleData>( () => Temp ), _heaterConfig,
@@ -82,7 +82,7 @@ namespace Calvetix.GCDriver.GC2030Status
 			string portName = heaterConfig.Name.GetStringValue();
 			string name = string.Format(format, portName);
 			bool availableEntry = IsAvailable() && heaterConfig.IsAvailableModule() 
-				&& heaterConfig.Use.GetBoolValue() && heaterConfig.Purpose.GetEnumValue() == HeaterUseType.Used;
+				&& heaterConfig.Use.GetBoolValue() && heaterConfig.Purpose.GetEnumValue() == HeaterUseType.AddHeater;
 			// Defaults to 25.0 with no effective range limit; 0.1 is passed as the step.
 			var entry = new DoubleData(id, name, 25.0, unit, double.MinValue, double.MaxValue, 0.1, availableEntry, true);
 
@@ -94,7 +94,7 @@ namespace Calvetix.GCDriver.GC2030Status
 			string portName = heaterConfig.Name.GetStringValue();
 			string name = string.Format(format, portName);
 			bool availableEntry = IsAvailable() && heaterConfig.IsAvailableModule() 
-				&& heaterConfig.Use.GetBoolValue() && heaterConfig.Purpose.GetEnumValue() == HeaterUseType.Used;
+				&& heaterConfig.Use.GetBoolValue() && heaterConfig.Purpose.GetEnumValue() == HeaterUseType.AddHeater;
 			// Ready defaults to false until the first update.
 			var entry = new BoolData(id, name, false, availableEntry, true);
 			return entry;

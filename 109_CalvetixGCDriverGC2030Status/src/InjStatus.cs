@@ -59,7 +59,7 @@ namespace Calvetix.GCDriver.GC2030Status
         #endregion
 
         public InjStatus(string id, string displayName, InjModuleConfig injModuleConfig, GCCRG crgConfig, GCPressureUnitMax gcUnit)
-            : base(id, displayName, injModuleConfig != null && injModuleConfig.IsUsing())
+            : base(id, displayName, injModuleConfig != null && injModuleConfig.IsUsing(), true)
         {
             _injConfig = injModuleConfig;
             _crgConfig = crgConfig;
@@ -93,119 +93,119 @@ namespace Calvetix.GCDriver.GC2030Status
             // configuration is non-null and in use. Every mode below is therefore false when the
             // port is unused.
             var mode = IsAvailable();
-            IsCarGasOn = new BoolData(IDcreater.Create(() => IsCarGasOn), GetDisplayNameFromFormat(StatusResource.INJCarGasOn), true, mode);
-            // Temperature items are excluded for CYLINDER ports; the UpdateBy method relies on
+            IsCarGasOn = new BoolData(IDcreater.Create(() => IsCarGasOn), GetDisplayNameFromFormat(StatusResource.INJCarGasOn), true, mode, true);
+            // Temperature items are excluded for FLCN_ONLY ports; the UpdateBy method relies on
             // this through Temp.IsAvailable().
-            mode = IsAvailable() && !IsUnitType(Inj_ID.CYLINDER);
-            Temp = new DoubleData(IDcreater.Create(() => Temp), GetDisplayNameFromFormat(StatusResource.INJTempFormat), 25.0, unitStr.Get(UnitStrings.Eid.Temperature), dAbsoluteMin, dAbsoluteMax, 0.1, mode);
+            mode = IsAvailable() && !IsUnitType(Inj_ID.FLCN_ONLY);
+            Temp = new DoubleData(IDcreater.Create(() => Temp), GetDisplayNameFromFormat(StatusResource.INJTempFormat), 25.0, unitStr.Get(UnitStrings.Eid.Unit_Celsius), dAbsoluteMin, dAbsoluteMax, 0.1, mode, true);
 
-            TempSet = new DoubleData(IDcreater.Create(() => TempSet), GetDisplayNameFromFormat(StatusResource.INJTempSetFormat), 25.0, unitStr.Get(UnitStrings.Eid.Temperature), dAbsoluteMin, dAbsoluteMax, 0.1, mode);
+            TempSet = new DoubleData(IDcreater.Create(() => TempSet), GetDisplayNameFromFormat(StatusResource.INJTempSetFormat), 25.0, unitStr.Get(UnitStrings.Eid.Unit_Celsius), dAbsoluteMin, dAbsoluteMax, 0.1, mode, true);
 
-            TempReady = new BoolData(IDcreater.Create(() => TempReady), GetDisplayNameFromFormat(StatusResource.INJTempReadyFormat), false, mode);
+            TempReady = new BoolData(IDcreater.Create(() => TempReady), GetDisplayNameFromFormat(StatusResource.INJTempReadyFormat), false, mode, true);
 
             mode = IsAvailable();
-            CarrierGasType = new EnumDataSimple<CarGasType>(IDcreater.Create(() => CarrierGasType), GetDisplayNameFromFormat(StatusResource.INJCarrierGasTypeFormat), default(CarGasType), new GCZEnumResourceProvider(), mode); 
+            CarrierGasType = new EnumDataSimple<CarGasType>(IDcreater.Create(() => CarrierGasType), GetDisplayNameFromFormat(StatusResource.INJCarrierGasTypeFormat), default(CarGasType), new GCZEnumResourceProvider(), mode, true); 
 
             // This item gets no availability mode and no formatted port name, unlike its
             // neighbours, so its display name does not include the port name.
-            FlowControlMode = new EnumDataSimple<CarrierFlowCtrlMode>(IDcreater.Create(() => FlowControlMode), StatusResource.FlowConrolMode, new GCZEnumResourceProvider());
+            FlowControlMode = new EnumDataSimple<CarrierFlowCtrlMode>(IDcreater.Create(() => FlowControlMode), StatusResource.FlowConrolMode, new GCZEnumResourceProvider(), true, true);
 
-            // Without a configuration, or for a controller other than CAP, the pressure condition
-            // is always on. On a CAP controller it depends on the live FlowControlMode value, so
+            // Without a configuration, or for a controller other than AFC_WBI, the pressure condition
+            // is always on. On a AFC_WBI controller it depends on the live FlowControlMode value, so
             // FlowControlMode must be created before this point.
             IOnOffCondition pCondition;
-            if (_injConfig == null || !IsFlowCtrl(FlowUnitType.CAP))
+            if (_injConfig == null || !IsFlowCtrl(FlowUnitType.AFC_WBI))
             {
                 pCondition = new AlwaysOnCondition();
             }
             else
             {
                 pCondition = new EnumOnOffCondition<CarrierFlowCtrlMode>(FlowControlMode.GetID(),
-                    one => one != CarrierFlowCtrlMode.OFF);
+                    one => one != CarrierFlowCtrlMode.TotalFlow);
             }
 
-            // This is the complement of pCondition: on a CAP controller the total-flow setpoint
-            // shows only while the carrier flow mode is OFF, and the pressure-driven items show
+            // This is the complement of pCondition: on a AFC_WBI controller the total-flow setpoint
+            // shows only while the carrier flow mode is TotalFlow, and the pressure-driven items show
             // otherwise.
             IOnOffCondition tCondition;
 
-            if (_injConfig == null || !IsFlowCtrl(FlowUnitType.CAP))
+            if (_injConfig == null || !IsFlowCtrl(FlowUnitType.AFC_WBI))
             {
                 tCondition = new AlwaysOnCondition();
             }
             else
             {
                 tCondition = new EnumOnOffCondition<CarrierFlowCtrlMode>(FlowControlMode.GetID(),
-                    one => one == CarrierFlowCtrlMode.OFF);
+                    one => one == CarrierFlowCtrlMode.TotalFlow);
             }
 
-            // The pressure group is dropped for LIQUID ports and for PRESSURE or default
+            // The pressure group is dropped for DINJ ports and for DAFC or default
             // controllers. Only PressureSet carries the inlet metadata and the pressure condition;
             // Pressure uses the outlet metadata.
-            mode = IsAvailable() && !IsUnitType(Inj_ID.LIQUID)
-                        && !IsFlowCtrl(FlowUnitType.PRESSURE, default(FlowUnitType));
-            Pressure = new PressureDoubleData(IDcreater.Create(() => Pressure), GetDisplayNameFromFormat(StatusResource.INJPressureFormat), 0.0, unitStr.Get(UnitStrings.Eid.PressureKPA), dAbsoluteMin, dAbsoluteMax, 0.1, mode,
+            mode = IsAvailable() && !IsUnitType(Inj_ID.DINJ)
+                        && !IsFlowCtrl(FlowUnitType.DAFC, default(FlowUnitType));
+            Pressure = new PressureDoubleData(IDcreater.Create(() => Pressure), GetDisplayNameFromFormat(StatusResource.INJPressureFormat), 0.0, unitStr.Get(UnitStrings.Eid.Unit_KPa), dAbsoluteMin, dAbsoluteMax, 0.1, mode, true,
                 outletMetaData);
-            PressureSet = new PressureDoubleData(IDcreater.Create(() => PressureSet), GetDisplayNameFromFormat(StatusResource.INJPressureSetFormat), 0.0, unitStr.Get(UnitStrings.Eid.PressureKPA), dAbsoluteMin, dAbsoluteMax, 0.1, mode, inletMetaData,pCondition);
-            PressureReady = new BoolData(IDcreater.Create(() => PressureReady), GetDisplayNameFromFormat(StatusResource.INJPressureReadyFormat), false, mode);
+            PressureSet = new PressureDoubleData(IDcreater.Create(() => PressureSet), GetDisplayNameFromFormat(StatusResource.INJPressureSetFormat), 0.0, unitStr.Get(UnitStrings.Eid.Unit_KPa), dAbsoluteMin, dAbsoluteMax, 0.1, mode, true, inletMetaData,pCondition);
+            PressureReady = new BoolData(IDcreater.Create(() => PressureReady), GetDisplayNameFromFormat(StatusResource.INJPressureReadyFormat), false, mode, true);
 
             mode = IsAvailable()
                         && !IsFlowCtrl(default(FlowUnitType));
-            ColumnFlow = new DoubleData(IDcreater.Create(() => ColumnFlow), GetDisplayNameFromFormat(StatusResource.INJColumnFlowFormat), 0.00, unitStr.Get(UnitStrings.Eid.FlowML), dAbsoluteMin, dAbsoluteMax, 0.01, mode);
-            ColumnFlowSet = new DoubleData(IDcreater.Create(() => ColumnFlowSet), GetDisplayNameFromFormat(StatusResource.INJColumnFlowSetFormat), 0.00, unitStr.Get(UnitStrings.Eid.FlowML), dAbsoluteMin, dAbsoluteMax, 0.01, mode);
-            ColumnFlowReady = new BoolData(IDcreater.Create(() => ColumnFlowReady), GetDisplayNameFromFormat(StatusResource.INJColumnFlowReadyFormat), false, mode);
+            ColumnFlow = new DoubleData(IDcreater.Create(() => ColumnFlow), GetDisplayNameFromFormat(StatusResource.INJColumnFlowFormat), 0.00, unitStr.Get(UnitStrings.Eid.Unit_mL_min), dAbsoluteMin, dAbsoluteMax, 0.01, mode, true);
+            ColumnFlowSet = new DoubleData(IDcreater.Create(() => ColumnFlowSet), GetDisplayNameFromFormat(StatusResource.INJColumnFlowSetFormat), 0.00, unitStr.Get(UnitStrings.Eid.Unit_mL_min), dAbsoluteMin, dAbsoluteMax, 0.01, mode, true);
+            ColumnFlowReady = new BoolData(IDcreater.Create(() => ColumnFlowReady), GetDisplayNameFromFormat(StatusResource.INJColumnFlowReadyFormat), false, mode, true);
 
-            // The linear velocity items use the pressure condition, so on a CAP controller they
-            // show only while the carrier flow mode is not OFF.
-            mode = IsAvailable() && !IsUnitType(Inj_ID.LIQUID)
-                        && !IsFlowCtrl(FlowUnitType.PRESSURE, default(FlowUnitType));
-            LinearVelocity = new OnOffDoubleData(IDcreater.Create(() => LinearVelocity), GetDisplayNameFromFormat(StatusResource.INJLinearVelocityFormat), 0.0, unitStr.Get(UnitStrings.Eid.VelocityCMS), dAbsoluteMin, dAbsoluteMax, 0.1, mode, pCondition);
-            LinearVelocitySet = new OnOffDoubleData(IDcreater.Create(() => LinearVelocitySet), GetDisplayNameFromFormat(StatusResource.INJLinearVelocitySetFormat), 0.0, unitStr.Get(UnitStrings.Eid.VelocityCMS), dAbsoluteMin, dAbsoluteMax, 0.1, mode, pCondition);
-            LinearVelocityReady = new OnOffBoolData(IDcreater.Create(() => LinearVelocityReady), GetDisplayNameFromFormat(StatusResource.INJLinearVelocityReadyFormat), false, mode, pCondition);
+            // The linear velocity items use the pressure condition, so on a AFC_WBI controller they
+            // show only while the carrier flow mode is not TotalFlow.
+            mode = IsAvailable() && !IsUnitType(Inj_ID.DINJ)
+                        && !IsFlowCtrl(FlowUnitType.DAFC, default(FlowUnitType));
+            LinearVelocity = new OnOffDoubleData(IDcreater.Create(() => LinearVelocity), GetDisplayNameFromFormat(StatusResource.INJLinearVelocityFormat), 0.0, unitStr.Get(UnitStrings.Eid.Unit_cm_s), dAbsoluteMin, dAbsoluteMax, 0.1, mode, true, pCondition);
+            LinearVelocitySet = new OnOffDoubleData(IDcreater.Create(() => LinearVelocitySet), GetDisplayNameFromFormat(StatusResource.INJLinearVelocitySetFormat), 0.0, unitStr.Get(UnitStrings.Eid.Unit_cm_s), dAbsoluteMin, dAbsoluteMax, 0.1, mode, true, pCondition);
+            LinearVelocityReady = new OnOffBoolData(IDcreater.Create(() => LinearVelocityReady), GetDisplayNameFromFormat(StatusResource.INJLinearVelocityReadyFormat), false, mode, true, pCondition);
 
-            // The split ratio applies only to PTV, NV and CYLINDER ports whose controller is none
-            // of CAP, PRESSURE or the default type. The value -1 is passed as an allowed value
+            // The split ratio applies only to PTV, SPL and FLCN_ONLY ports whose controller is none
+            // of AFC_WBI, DAFC or the default type. The value -1 is passed as an allowed value
             // outside the normal reading.
-            mode = IsAvailable() && IsUnitType(Inj_ID.PTV, Inj_ID.NV, Inj_ID.CYLINDER)
-                        && !IsFlowCtrl(FlowUnitType.CAP, FlowUnitType.PRESSURE, default(FlowUnitType));
-            SplitRatio = new DoubleDataAllowed(IDcreater.Create(() => SplitRatio), GetDisplayNameFromFormat(StatusResource.INJSplitRatioFormat), 0.0, string.Empty, dAbsoluteMin, dAbsoluteMax, 0.1, mode, new List<double> { -1 });
-            SplitRatioSet = new DoubleDataAllowed(IDcreater.Create(() => SplitRatioSet), GetDisplayNameFromFormat(StatusResource.INJSplitRatioSetFormat), 0.0, string.Empty, dAbsoluteMin, dAbsoluteMax, 0.1, mode, new List<double> { -1 });
-            SplitRatioReady = new BoolData(IDcreater.Create(() => SplitRatioReady), GetDisplayNameFromFormat(StatusResource.INJSplitRatioReadyFormat), false, mode);
+            mode = IsAvailable() && IsUnitType(Inj_ID.PTV, Inj_ID.SPL, Inj_ID.FLCN_ONLY)
+                        && !IsFlowCtrl(FlowUnitType.AFC_WBI, FlowUnitType.DAFC, default(FlowUnitType));
+            SplitRatio = new DoubleDataAllowed(IDcreater.Create(() => SplitRatio), GetDisplayNameFromFormat(StatusResource.INJSplitRatioFormat), 0.0, string.Empty, dAbsoluteMin, dAbsoluteMax, 0.1, mode, true, new List<double> { -1 });
+            SplitRatioSet = new DoubleDataAllowed(IDcreater.Create(() => SplitRatioSet), GetDisplayNameFromFormat(StatusResource.INJSplitRatioSetFormat), 0.0, string.Empty, dAbsoluteMin, dAbsoluteMax, 0.1, mode, true, new List<double> { -1 });
+            SplitRatioReady = new BoolData(IDcreater.Create(() => SplitRatioReady), GetDisplayNameFromFormat(StatusResource.INJSplitRatioReadyFormat), false, mode, true);
 
-            mode = IsAvailable() && !IsUnitType(Inj_ID.LIQUID)
-                        && !IsFlowCtrl(FlowUnitType.PRESSURE, default(FlowUnitType));
-            TotalFlow = new DoubleData(IDcreater.Create(() => TotalFlow), GetDisplayNameFromFormat(StatusResource.INJTotalFlowFormat), 0.0, unitStr.Get(UnitStrings.Eid.FlowML), dAbsoluteMin, dAbsoluteMax, 0.1, mode);
-            TotalFlowSet = new OnOffDoubleData(IDcreater.Create(() => TotalFlowSet), GetDisplayNameFromFormat(StatusResource.INJTotalFlowSetFormat), 0.0, unitStr.Get(UnitStrings.Eid.FlowML), dAbsoluteMin, dAbsoluteMax, 0.1, mode, tCondition);
-            TotalFlowReady = new BoolData(IDcreater.Create(() => TotalFlowReady), GetDisplayNameFromFormat(StatusResource.INJTotalFlowReadyFormat), false, mode);
+            mode = IsAvailable() && !IsUnitType(Inj_ID.DINJ)
+                        && !IsFlowCtrl(FlowUnitType.DAFC, default(FlowUnitType));
+            TotalFlow = new DoubleData(IDcreater.Create(() => TotalFlow), GetDisplayNameFromFormat(StatusResource.INJTotalFlowFormat), 0.0, unitStr.Get(UnitStrings.Eid.Unit_mL_min), dAbsoluteMin, dAbsoluteMax, 0.1, mode, true);
+            TotalFlowSet = new OnOffDoubleData(IDcreater.Create(() => TotalFlowSet), GetDisplayNameFromFormat(StatusResource.INJTotalFlowSetFormat), 0.0, unitStr.Get(UnitStrings.Eid.Unit_mL_min), dAbsoluteMin, dAbsoluteMax, 0.1, mode, true, tCondition);
+            TotalFlowReady = new BoolData(IDcreater.Create(() => TotalFlowReady), GetDisplayNameFromFormat(StatusResource.INJTotalFlowReadyFormat), false, mode, true);
 
-            // Reference gas needs both a suitable port and controller and dual mode ON. A CYLINDER
-            // port only qualifies when its controller is PRESSURE.
-            mode = IsAvailable() && (IsUnitType(Inj_ID.LIQUID) || (IsUnitType(Inj_ID.CYLINDER) && IsFlowCtrl(FlowUnitType.PRESSURE))) && IsDualMode();
-            RefGasFlow = new DoubleData(IDcreater.Create(() => RefGasFlow), GetDisplayNameFromFormat(StatusResource.INJRefGasFlowFormat), 0.0, unitStr.Get(UnitStrings.Eid.FlowML), dAbsoluteMin, dAbsoluteMax, 0.1, mode);
-            RefGasFlowSet = new DoubleData(IDcreater.Create(() => RefGasFlowSet), GetDisplayNameFromFormat(StatusResource.INJRefGasFlowSetFormat), 0.0, unitStr.Get(UnitStrings.Eid.FlowML), dAbsoluteMin, dAbsoluteMax, 0.1, mode);
-            RefGasFlowReady = new BoolData(IDcreater.Create(() => RefGasFlowReady), GetDisplayNameFromFormat(StatusResource.INJRefGasFlowReadyFormat), false, mode);
+            // Reference gas needs both a suitable port and controller and dual mode Dual. A FLCN_ONLY
+            // port only qualifies when its controller is DAFC.
+            mode = IsAvailable() && (IsUnitType(Inj_ID.DINJ) || (IsUnitType(Inj_ID.FLCN_ONLY) && IsFlowCtrl(FlowUnitType.DAFC))) && IsDualMode();
+            RefGasFlow = new DoubleData(IDcreater.Create(() => RefGasFlow), GetDisplayNameFromFormat(StatusResource.INJRefGasFlowFormat), 0.0, unitStr.Get(UnitStrings.Eid.Unit_mL_min), dAbsoluteMin, dAbsoluteMax, 0.1, mode, true);
+            RefGasFlowSet = new DoubleData(IDcreater.Create(() => RefGasFlowSet), GetDisplayNameFromFormat(StatusResource.INJRefGasFlowSetFormat), 0.0, unitStr.Get(UnitStrings.Eid.Unit_mL_min), dAbsoluteMin, dAbsoluteMax, 0.1, mode, true);
+            RefGasFlowReady = new BoolData(IDcreater.Create(() => RefGasFlowReady), GetDisplayNameFromFormat(StatusResource.INJRefGasFlowReadyFormat), false, mode, true);
 
-            mode = IsAvailable() && !IsUnitType(Inj_ID.LIQUID)
-                        && !IsFlowCtrl(FlowUnitType.PRESSURE, default(FlowUnitType));
-            PurgeFlow = new DoubleData(IDcreater.Create(() => PurgeFlow), GetDisplayNameFromFormat(StatusResource.INJPurgeFlowFormat), 0.0, unitStr.Get(UnitStrings.Eid.FlowML), dAbsoluteMin, dAbsoluteMax, 0.1, mode);
-            PurgeFlowSet = new DoubleData(IDcreater.Create(() => PurgeFlowSet), GetDisplayNameFromFormat(StatusResource.INJPurgeFlowSetFormat), 0.0, unitStr.Get(UnitStrings.Eid.FlowML), dAbsoluteMin, dAbsoluteMax, 0.1, mode);
-            PurgeFlowReady = new BoolData(IDcreater.Create(() => PurgeFlowReady), GetDisplayNameFromFormat(StatusResource.INJPurgeFlowReadyFormat), false, mode);
+            mode = IsAvailable() && !IsUnitType(Inj_ID.DINJ)
+                        && !IsFlowCtrl(FlowUnitType.DAFC, default(FlowUnitType));
+            PurgeFlow = new DoubleData(IDcreater.Create(() => PurgeFlow), GetDisplayNameFromFormat(StatusResource.INJPurgeFlowFormat), 0.0, unitStr.Get(UnitStrings.Eid.Unit_mL_min), dAbsoluteMin, dAbsoluteMax, 0.1, mode, true);
+            PurgeFlowSet = new DoubleData(IDcreater.Create(() => PurgeFlowSet), GetDisplayNameFromFormat(StatusResource.INJPurgeFlowSetFormat), 0.0, unitStr.Get(UnitStrings.Eid.Unit_mL_min), dAbsoluteMin, dAbsoluteMax, 0.1, mode, true);
+            PurgeFlowReady = new BoolData(IDcreater.Create(() => PurgeFlowReady), GetDisplayNameFromFormat(StatusResource.INJPurgeFlowReadyFormat), false, mode, true);
 
             // Unlike the other flow groups, this does not exclude the default flow type, so
             // primary pressure stays available on a port whose controller type is the default
             // value.
-            mode = IsAvailable() && !IsUnitType(Inj_ID.LIQUID)
-                        && !IsFlowCtrl(FlowUnitType.PRESSURE);
-            PrimaryPressure = new PressureDoubleData(IDcreater.Create(() => PrimaryPressure), GetDisplayNameFromFormat(StatusResource.INJPrimaryPressureFormat), 0.0, unitStr.Get(UnitStrings.Eid.PressureKPA), dAbsoluteMin, dAbsoluteMax, 0.1, mode, outletMetaData);
+            mode = IsAvailable() && !IsUnitType(Inj_ID.DINJ)
+                        && !IsFlowCtrl(FlowUnitType.DAFC);
+            PrimaryPressure = new PressureDoubleData(IDcreater.Create(() => PrimaryPressure), GetDisplayNameFromFormat(StatusResource.INJPrimaryPressureFormat), 0.0, unitStr.Get(UnitStrings.Eid.Unit_KPa), dAbsoluteMin, dAbsoluteMax, 0.1, mode, true, outletMetaData);
 
             mode = IsAvailable();
-            SeptumCount = new IntData(IDcreater.Create(() => SeptumCount), GetDisplayNameFromFormat(StatusResource.INJSeptumCountFormat), 0, string.Empty, iAbsoluteMin, iAbsoluteMax, 1, mode);
-            InsertCount = new IntData(IDcreater.Create(() => InsertCount), GetDisplayNameFromFormat(StatusResource.INJInsertCountFormat), 0, string.Empty, iAbsoluteMin, iAbsoluteMax, 1, mode);
+            SeptumCount = new IntData(IDcreater.Create(() => SeptumCount), GetDisplayNameFromFormat(StatusResource.INJSeptumCountFormat), 0, string.Empty, iAbsoluteMin, iAbsoluteMax, 1, mode, true);
+            InsertCount = new IntData(IDcreater.Create(() => InsertCount), GetDisplayNameFromFormat(StatusResource.INJInsertCountFormat), 0, string.Empty, iAbsoluteMin, iAbsoluteMax, 1, mode, true);
             // The gas-line usage time applies only when the CRG configuration enables the
-            // inj-to-CRG line and the port's heater is wired to the CRG port. The null checks come
+            // inj-to-CRG line and the port's heater is wired to the INJ2 port. The null checks come
             // first so that neither config is dereferenced when it is missing.
-            mode = IsAvailable() && _crgConfig != null && _crgConfig.EnableInj2CRG.GetBoolValue() == true && _injConfig != null && _injConfig.Heater.Port.GetEnumValue() == HeaterPort.CRG;
-            CRGInjUsedTime = new DoubleData(IDcreater.Create(() => CRGInjUsedTime), GetDisplayNameFromFormat(StatusResource.CRGUsedTime), 0.00, unitStr.Get(UnitStrings.Eid.Minutes), dAbsoluteMin, dAbsoluteMax, 0.01, mode);
+            mode = IsAvailable() && _crgConfig != null && _crgConfig.EnableInj2CRG.GetBoolValue() == true && _injConfig != null && _injConfig.Heater.Port.GetEnumValue() == HeaterPort.INJ2;
+            CRGInjUsedTime = new DoubleData(IDcreater.Create(() => CRGInjUsedTime), GetDisplayNameFromFormat(StatusResource.CRGUsedTime), 0.00, unitStr.Get(UnitStrings.Eid.Unit_min), dAbsoluteMin, dAbsoluteMax, 0.01, mode, true);
 
             #endregion
 
@@ -220,7 +220,7 @@ namespace Calvetix.GCDriver.GC2030Status
                 return false;
             }
 
-            return _injConfig.InjDualMode.GetEnumValue() == DualMode.ON;
+            return _injConfig.InjDualMode.GetEnumValue() == DualMode.Dual;
         }
       
         /// <summary>
@@ -285,13 +285,13 @@ namespace Calvetix.GCDriver.GC2030Status
         #region ILinemoduleStatus メンバー
 
         /// <summary>
-        /// Without a configuration the port reports ELineNo.Space.
+        /// Without a configuration the port reports ELineNo.NotInLine.
         /// </summary>
         public ELineNo GetLineNo()
         {
             if (_injConfig == null)
             {
-                return ELineNo.Space;
+                return ELineNo.NotInLine;
             }
             return _injConfig.LineNo.GetEnumValue();
         }
@@ -321,7 +321,7 @@ namespace Calvetix.GCDriver.GC2030Status
             DoubleFloatConverter converter = new DoubleFloatConverter();
 
             IsCarGasOn.UpdateByBoolValue(injCtrl.IsCarrierFlowOnOff());
-            // Temperature is skipped for CYLINDER ports because the Temp mode excludes them;
+            // Temperature is skipped for FLCN_ONLY ports because the Temp mode excludes them;
             // TempSet and TempReady share that mode and are updated together with it.
             if (Temp.IsAvailable())
             {
@@ -336,10 +336,10 @@ namespace Calvetix.GCDriver.GC2030Status
 
             FlowControlMode.UpdateByEnum(injCtrl.GetFlowCtrlMode());
 
-            // With a PRESSURE flow controller the column-flow items are fed from the carrier-flow
+            // With a DAFC flow controller the column-flow items are fed from the carrier-flow
             // readings instead of the column-flow readings, so ColumnFlow shows carrier flow for
             // that controller type.
-            if (_injConfig.InjFlowCtrl.FlowType.GetEnumValue() != FlowUnitType.PRESSURE)
+            if (_injConfig.InjFlowCtrl.FlowType.GetEnumValue() != FlowUnitType.DAFC)
             {
                 ColumnFlow.UpdateByDoubleValue(converter.ToDouble(injCtrl.MonitColumnFlow()));
                 ColumnFlowSet.UpdateByDoubleValue(converter.ToDouble(injCtrl.GetColumnFlow()));
@@ -360,18 +360,18 @@ namespace Calvetix.GCDriver.GC2030Status
             SplitRatioSet.UpdateByDoubleValue(converter.ToDouble(injCtrl.GetSplitRatio()));
             SplitRatioReady.UpdateByBoolValue(injCtrl.IsReadyCarrierFlow());
 
-            if (_injConfig.InjFlowCtrl.FlowType.GetEnumValue() != FlowUnitType.PRESSURE)
+            if (_injConfig.InjFlowCtrl.FlowType.GetEnumValue() != FlowUnitType.DAFC)
             {
                 TotalFlow.UpdateByDoubleValue(converter.ToDouble(injCtrl.MonitCarrierFlow()));
-                // TotalFlow is refreshed only when the flow controller is not PRESSURE; for a
-                // PRESSURE controller its availability mode is already false, so it keeps its
+                // TotalFlow is refreshed only when the flow controller is not DAFC; for a
+                // DAFC controller its availability mode is already false, so it keeps its
                 // initial value of 0.0.
                 TotalFlowSet.UpdateByDoubleValue(converter.ToDouble(injCtrl.GetCarrierFlow()));
                 TotalFlowReady.UpdateByBoolValue(injCtrl.IsReadyCarrierFlow());
             }
 
             // The reference-gas readings are only requested when RefGasFlow is available, which
-            // needs a LIQUID port, or a CYLINDER port on a PRESSURE controller, and dual mode ON.
+            // needs a DINJ port, or a FLCN_ONLY port on a DAFC controller, and dual mode Dual.
             if (RefGasFlow.IsAvailable())
             {
                 RefGasFlow.UpdateByDoubleValue(converter.ToDouble(injCtrl.MonitCarrier_R_Flow()));
@@ -385,8 +385,8 @@ namespace Calvetix.GCDriver.GC2030Status
 
             PrimaryPressure.UpdateByDoubleValue(converter.ToDouble(injCtrl.MonitPrimaryPressure()));
 
-            SeptumCount.UpdateByIntValue(injCtrl.MonitUsedCount(InjCounterID.Septum));
-            InsertCount.UpdateByIntValue(injCtrl.MonitUsedCount(InjCounterID.Inlet));
+            SeptumCount.UpdateByIntValue(injCtrl.MonitUsedCount(InjCounterID.Septum_L));
+            InsertCount.UpdateByIntValue(injCtrl.MonitUsedCount(InjCounterID.Insert_L));
         }
     }
 }
