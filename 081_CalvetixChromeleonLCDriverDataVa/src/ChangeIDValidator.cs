@@ -39,7 +39,7 @@ namespace Calvetix.ChromeleonLCDriver.DataValidator
             {
                 changeIDConverter = new ChangeIDConverter(id, "", "", null, false);
             }
-            _isinitial = 0 < changeIDConverter.GetTargetPropertyIDs().Count() || !changeIDConverter.GetTargetPropertyIDs()[0].Contains("@Time");
+            _isinitial = 0 >= changeIDConverter.GetTargetPropertyIDs().Count() || !changeIDConverter.GetTargetPropertyIDs()[0].Contains("@Time");
             _changeIDConverter = changeIDConverter;
             _isFlowDevice = false;
             this.Initialize();
