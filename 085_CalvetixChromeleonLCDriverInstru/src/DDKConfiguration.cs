@@ -4,7 +4,6 @@ using System.Linq;
 using System.Xml.Linq;
 using Calvetix.ChromeleonLCDriver.AbstructInstrument;
 using Calvetix.ChromeleonLCDriver.Infrastructure;
-using Calvetix.DriverCommon;
 using Calvetix.UniversalControl.ConfigInterfaces;
 
 namespace Calvetix.ChromeleonLCDriver.InstrumentDomain
@@ -134,7 +133,7 @@ namespace Calvetix.ChromeleonLCDriver.InstrumentDomain
             catch (Exception e)
             {
                 _isValid = false;
-                _logger.LogMessage(EAuditLevel.Exception, "Failed to parse configuration xml by some error.", e);
+                _logger.LogMessage(EAuditLevel.Error, "Failed to parse configuration xml by some error.", e);
             }
         }
 
@@ -528,7 +527,7 @@ namespace Calvetix.ChromeleonLCDriver.InstrumentDomain
         private bool IsOverlapEnabled()
         {
             UCCreator creator = new UCCreator(this._packageKey);
-            return IsTargetTypeEnabled(creator, _deviceSettingsList, SequenceProcessModes.Overlap);
+            return IsTargetTypeEnabled(creator, _deviceSettingsList, SequenceProcessModes.NextSampleOverlap);
         }
 
         /// <summary>
@@ -565,8 +564,8 @@ namespace Calvetix.ChromeleonLCDriver.InstrumentDomain
         }
 
         /// <summary>
-        /// Maps the module's reported processing mode: Both becomes Overlap, FullSequenceDownload
-        /// stays, anything else is Normal. None only when the module has no sequence-mode
+        /// Maps the module's reported processing mode: NextSampleOverlap stays, FullSequenceDownload
+        /// stays, anything else is NormalSequence. None only when the module has no sequence-mode
         /// interface.
         /// </summary>
         private SequenceProcessModes GetSupportProcessMode(UCCreator creator, IDeviceSettings device)
@@ -579,15 +578,15 @@ namespace Calvetix.ChromeleonLCDriver.InstrumentDomain
             ESequenceProcessModes processMode, continuousBorderTime;
             bool continueSequencePermitted;
             config.GetSequenceProcessingMode(out processMode, out continuousBorderTime, out continueSequencePermitted);
-            if (processMode == ESequenceProcessModes.Both)
+            if (processMode == ESequenceProcessModes.eNextSampleOverlap)
             {
-                return SequenceProcessModes.Overlap;
+                return SequenceProcessModes.NextSampleOverlap;
             }
-            if (processMode == ESequenceProcessModes.FullSequenceDownload)
+            if (processMode == ESequenceProcessModes.eFullSequenceDownload)
             {
                 return SequenceProcessModes.FullSequenceDownload;
             }
-            return SequenceProcessModes.Normal;
+            return SequenceProcessModes.NormalSequence;
         }
 
         private bool IsFullSequenceDownloadEnabled()
@@ -598,7 +597,7 @@ namespace Calvetix.ChromeleonLCDriver.InstrumentDomain
 
         /// <summary>
         /// Maps each enabled device to its mode. A combined device gets FullSequenceDownload if any
-        /// sub-device has it, else Overlap if any has it, and is left out otherwise; Normal is
+        /// sub-device has it, else NextSampleOverlap if any has it, and is left out otherwise; NormalSequence is
         /// never recorded for combined devices but is for plain ones.
         /// </summary>
         private Dictionary<IDeviceSettings, SequenceProcessModes> GetSequenceProcessTypeMap()
@@ -619,9 +618,9 @@ namespace Calvetix.ChromeleonLCDriver.InstrumentDomain
                     }
                     else
                     {
-                        if(IsTargetTypeEnabled(creator, combined.GetSubDeviceSettings(), SequenceProcessModes.Overlap))
+                        if(IsTargetTypeEnabled(creator, combined.GetSubDeviceSettings(), SequenceProcessModes.NextSampleOverlap))
                         {
-                            map.Add(device, SequenceProcessModes.Overlap);
+                            map.Add(device, SequenceProcessModes.NextSampleOverlap);
                         }
                     }
                 }

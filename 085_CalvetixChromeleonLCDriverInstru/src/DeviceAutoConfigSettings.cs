@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Linq;
 using Calvetix.ChromeleonLCDriver.AbstructInstrument;
-using Calvetix.DriverCommon;
 using Calvetix.ChromeleonLCDriver.Infrastructure;
 using Calvetix.UniversalControl.ConfigInterfaces;
 using Calvetix.UniversalControl.DataInterfaces;

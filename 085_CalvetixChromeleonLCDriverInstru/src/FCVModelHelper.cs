@@ -1,5 +1,4 @@
 using System;
-using Calvetix.DriverCommon;
 
 using Calvetix.UniversalControl.ConfigInterfaces;
 using Calvetix.UniversalControl.DataInterfaces;

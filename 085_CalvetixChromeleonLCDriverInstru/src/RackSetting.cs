@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Xml.Linq;
-using Calvetix.ChromeleonLCDriver.Infrastructure.DataHelper.RackSettingReaderWriter;
 
 namespace Calvetix.ChromeleonLCDriver.InstrumentDomain
 {

@@ -56,7 +56,7 @@ namespace Calvetix.ChromeleonLCDriver.InstrumentDomain
 		private string _signalID = string.Empty;
 		private string _moduleID = string.Empty;
 		private int _traceNum;
-		private SignalType _type = SignalType.ChannelPair;
+		private SignalType _type = SignalType.Chromatogram;
 		#endregion
 		#region property
 		public string SignalID
