@@ -38,7 +38,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiCustomConverters
             }
             ,
             {
-                "Oven", new List<string>() 
+                "OVEN", new List<string>() 
                 { "OvenOff" }
             }
         };

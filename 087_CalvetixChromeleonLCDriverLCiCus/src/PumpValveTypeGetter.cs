@@ -34,7 +34,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiCustomConverters
             if (null == resources) { return string.Empty; }
             IUCKeyValue returnValue;
             EResourceResult result = resources.GetResourceProperty("Valve_Model", out returnValue).ResourceResult;
-            if (EResourceResult.Success != result) { return string.Empty; }
+            if (EResourceResult.OK != result) { return string.Empty; }
             IUCKeyValueString asString = returnValue as IUCKeyValueString;
             if (null != asString) { return asString.Value; }
 

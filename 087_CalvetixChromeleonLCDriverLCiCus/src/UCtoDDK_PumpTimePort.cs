@@ -1,7 +1,6 @@
 using Calvetix.ChromeleonLCDriver.AbstructInstrument;
 using Calvetix.ChromeleonLCDriver.DataConverter;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
-using Calvetix.UniversalControl.ModelInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using System.Collections.Generic;
 
