@@ -112,7 +112,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             // branch reports an invalid configuration.
             if (config == null)
             {
-                logger.LogMessage(EAuditLevel.E_ERROR, Resources.Message.ERROR_InvalidDDKConfig);
+                logger.LogMessage(EAuditLevel.Error, Resources.Message.ERROR_InvalidDDKConfig);
                 return null;
             }
 

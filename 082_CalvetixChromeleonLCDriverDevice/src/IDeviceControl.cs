@@ -1,5 +1,4 @@
 using Calvetix.ChromeleonLCDriver.AbstructInstrument;
-using Calvetix.ChromeleonLCDriver.DeviceControl.Common;
 using Calvetix.ChromeleonLCDriver.Infrastructure;
 using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;

@@ -1,11 +1,9 @@
 using Calvetix.ChromeleonLCDriver.AbstructInstrument;
 using Calvetix.ChromeleonLCDriver.DataHelper;
-using Calvetix.ChromeleonLCDriver.DeviceControl.Common;
 using Calvetix.ChromeleonLCDriver.Infrastructure;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.ProcessInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
-using Calvetix.UniversalControl.Xml;
 using System.Collections.Generic;
 
 namespace Calvetix.ChromeleonLCDriver.DeviceControl

@@ -13,7 +13,6 @@ using Calvetix.ChromeleonLCDriver.DataHelper.UCImplementation;
 using Calvetix.ChromeleonLCDriver.DeviceControl.Simulation;
 using Calvetix.ChromeleonLCDriver.Infrastructure;
 using Calvetix.ChromeleonLCDriver.DeviceControl.Resources;
-using Calvetix.DriverCommon;
 
 
 
@@ -44,7 +43,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
 
         /// device connection status
 
-        private EDeviceConnectionStates _deviceConnectionState = EDeviceConnectionStates.Disconnected;
+        private EDeviceConnectionStates _deviceConnectionState = EDeviceConnectionStates.eOffline;
 
         /// <summary>device run status</summary>
         private EDeviceRunStates _deviceRunState;
@@ -163,7 +162,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             string config = _deviceSettings.CBMConfiguration;
             if (string.IsNullOrEmpty(config))
             {
-                _logger.LogMessage(EAuditLevel.Fatal, Message.ERROR_InvalidDDKConfig);
+                _logger.LogMessage(EAuditLevel.Abort, Message.ERROR_InvalidDDKConfig);
                 return null;
             }
 
@@ -184,7 +183,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
         private IUCResources CreateProcessResource()
         {
             IUCResources res;
-            (_processIF as IUCResourcesProvider).GetResourceInterface(UCResourceIdentifier.Settings.ToStringExt(), out res);
+            (_processIF as IUCResourcesProvider).GetResourceInterface(UCResourceIdentifier.Method.ToStringExt(), out res);
             return res;
         }
 
@@ -193,23 +192,23 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             IUCResourcesProvider resourceProvider = _controlIF as IUCResourcesProvider;
 
             IUCResources descriptionsInstrument;
-            resourceProvider.GetResourceInterface(UCResourceIdentifier.Instrument.ToStringExt(), out descriptionsInstrument);
+            resourceProvider.GetResourceInterface(UCResourceIdentifier.Config.ToStringExt(), out descriptionsInstrument);
 
             IUCResources descriptionsSettings;
-            resourceProvider.GetResourceInterface(UCResourceIdentifier.Settings.ToStringExt(), out descriptionsSettings);
+            resourceProvider.GetResourceInterface(UCResourceIdentifier.Method.ToStringExt(), out descriptionsSettings);
 
             IUCResources descriptionsStatus;
             resourceProvider.GetResourceInterface(UCResourceIdentifier.Status.ToStringExt(), out descriptionsStatus);
 
             IUCResources descriptionsUIInfo;
-            resourceProvider.GetResourceInterface(UCResourceIdentifier.UIInfo.ToStringExt(), out descriptionsUIInfo);
+            resourceProvider.GetResourceInterface(UCResourceIdentifier.Pretreatment.ToStringExt(), out descriptionsUIInfo);
 
             return new Dictionary<UCResourceIdentifier, IUCResourceDescriptions>()
             {
-                {UCResourceIdentifier.Instrument, descriptionsInstrument as IUCResourceDescriptions},
-                {UCResourceIdentifier.Settings, descriptionsSettings as IUCResourceDescriptions},
+                {UCResourceIdentifier.Config, descriptionsInstrument as IUCResourceDescriptions},
+                {UCResourceIdentifier.Method, descriptionsSettings as IUCResourceDescriptions},
                 {UCResourceIdentifier.Status, descriptionsStatus as IUCResourceDescriptions},
-                {UCResourceIdentifier.UIInfo, descriptionsUIInfo as IUCResourceDescriptions},                
+                {UCResourceIdentifier.Pretreatment, descriptionsUIInfo as IUCResourceDescriptions},                
             };
         }
 
@@ -422,11 +421,11 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             // current demo run state, and it does so before the result code is checked. On failure
             // the replaced value is discarded and null is returned.
             keyValue = _ucDemoResponseFactory.ChangePropetyValue(_demoRunState, keyValueID, keyValue, 0);
-            if (result.ResourceResult != EResourceResult.Success)
+            if (result.ResourceResult != EResourceResult.OK)
             {
-                if (result.ResourceResult == EResourceResult.NotAccessible)
+                if (result.ResourceResult == EResourceResult.Unavailable)
                 {
-                    _logger.LogMessage(EAuditLevel.Warn, Message.ERROR_GetPropertyUnavailableNow);
+                    _logger.LogMessage(EAuditLevel.Warning, Message.ERROR_GetPropertyUnavailableNow);
                 }
                 _logger.LogMessage(EAuditLevel.Error, string.Format(Message.ERROR_FailedToGetProperty, keyValueID));
                 return null;
@@ -452,7 +451,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
         {
             //状態チェックにUC IF DriverでのIsReadyが不要だったため実装しない。
             if (_ddkConnectionState != DDKConnectionState.Online ||
-                _deviceConnectionState != EDeviceConnectionStates.Connected ||
+                _deviceConnectionState != EDeviceConnectionStates.eOnline ||
                 DDKRunState != DDKRunState.Idle)
             {
                 return false;
@@ -491,8 +490,8 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             _processIF.SetMethodSettings(methodXml);
         }
         /// <summary>
-        /// Rebuilds the run info maps from the signal list, with one entry per CH or AUX trace
-        /// number. A duplicate trace number throws on Add. With several WV3D signals, only the last
+        /// Rebuilds the run info maps from the signal list, with one entry per Chromatogram or Aux trace
+        /// number. A duplicate trace number throws on Add. With several Spectrum signals, only the last
         /// one's spectrum run info is kept.
         /// </summary>
         private void UpdateTraceRunInfo()
@@ -506,17 +505,17 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
 
             foreach (ISignalSettings signal in _deviceSettings.SignalSettingsList)
             {
-                if (signal.Type == SignalType.CH) //Channel
+                if (signal.Type == SignalType.Chromatogram) //Channel
                 {
                     IUCChromTraceRunInfo runCh;
                     chromIF.GetChromTraceRunInfo(signal.TraceNum, out runCh);
                     _chromTraceRunInfoMap.Add(signal.TraceNum, runCh);
                 }
-                else if (signal.Type == SignalType.WV3D) //WV3D
+                else if (signal.Type == SignalType.Spectrum) //WV3D
                 {
                     wv3DIF.GetUVSpectrumTraceRunInfo(signal.TraceNum, out _spectrumTraceRunInfo);
                 }
-                else if (signal.Type == SignalType.AUX) //AUX
+                else if (signal.Type == SignalType.Aux) //AUX
                 {
                     IUCAuxTraceRunInfo runAux;
                     auxIF.GetAuxTraceRunInfo(signal.TraceNum, out runAux);
@@ -645,7 +644,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
         public void RunHasBeenTriggered()
         {
             _demoRunState = DemoRunStatus.Running;
-            _deviceRunState = EDeviceRunStates.Acquiring;
+            _deviceRunState = EDeviceRunStates.eRRun;
 
             //case: manual run. data return from engine will be 0 data.  
             _dataEngine.Start(_isManualRun);
@@ -768,7 +767,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             _dataEngine.InitializeEngine();
 
             _demoRunState = DemoRunStatus.IDLE;
-            _deviceConnectionState = EDeviceConnectionStates.Connected;
+            _deviceConnectionState = EDeviceConnectionStates.eOnline;
           
             _ddkConnectionState = DDKConnectionState.Online;
 
@@ -785,7 +784,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             _dataEngine.TerminateEngine();
    
             _demoRunState = DemoRunStatus.NotConnected;
-            _deviceConnectionState = EDeviceConnectionStates.Disconnected;
+            _deviceConnectionState = EDeviceConnectionStates.eOffline;
 
             ConnectionState = DDKConnectionState.Offline;
             DDKRunState = DDKRunState.Idle;
@@ -825,7 +824,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             IUCControlDeviceControl deivceControl = _controlIF as IUCControlDeviceControl;
             if (deivceControl == null)
             {
-                _logger.LogMessage(EAuditLevel.Info, string.Format("UnifiedControl is not support {0} interface.", "IUCControlDeviceControl" ));
+                _logger.LogMessage(EAuditLevel.Message, string.Format("UnifiedControl is not support {0} interface.", "IUCControlDeviceControl" ));
             }
             return deivceControl;
         }
@@ -846,7 +845,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
         {
             if (string.IsNullOrEmpty(xmlDirectInfo))
             {
-                _logger.LogMessage(EAuditLevel.Info, "No direct information at DoDirectControl.");
+                _logger.LogMessage(EAuditLevel.Message, "No direct information at DoDirectControl.");
                 return;
             }
 
@@ -869,7 +868,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             if (string.IsNullOrEmpty(xmlRequest))
             {
                 xmlResponse = "";
-                _logger.LogMessage(EAuditLevel.Info, "No request information at DoRequestResponse.");
+                _logger.LogMessage(EAuditLevel.Message, "No request information at DoRequestResponse.");
                 return;
             }
 
@@ -914,14 +913,14 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
         {
             if (setValue == null)
             {
-                _logger.LogMessage(EAuditLevel.Warn, "SetProperty's argument is null.");
+                _logger.LogMessage(EAuditLevel.Warning, "SetProperty's argument is null.");
                 return false;
             }
 
             IUCResources ucResources = GetResources(identifer);
             if (ucResources == null)
             {
-                _logger.LogMessage(EAuditLevel.Warn, string.Format("Resource identier [{0}] is not supported.", identifer));
+                _logger.LogMessage(EAuditLevel.Warning, string.Format("Resource identier [{0}] is not supported.", identifer));
                 return false;
             }
 
@@ -929,16 +928,16 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             // The key must already exist in the resource before it is set. An unknown key ID is
             // rejected here, with its own warning.
             IUCResourceResult result = ucResources.GetResourceProperty(setValue.ID, out keyValue);
-            if (result.ResourceResult != EResourceResult.Success)
+            if (result.ResourceResult != EResourceResult.OK)
             {
-                _logger.LogMessage(EAuditLevel.Warn, string.Format("There is no keyValue named [{0}] in identifer [{1}]. (ResourceResult is {2})", setValue.ID, identifer, result.ResourceResult));
+                _logger.LogMessage(EAuditLevel.Warning, string.Format("There is no keyValue named [{0}] in identifer [{1}]. (ResourceResult is {2})", setValue.ID, identifer, result.ResourceResult));
                 return false;
             }
 
             result = ucResources.SetResourceProperty(setValue);
-            if (result.ResourceResult != EResourceResult.Success)
+            if (result.ResourceResult != EResourceResult.OK)
             {
-                _logger.LogMessage(EAuditLevel.Warn, string.Format("Fail to set resource property named [{0}] in identifer [{1}]. (ResourceResult is {2})", keyValue.ID, identifer, result.ResourceResult));
+                _logger.LogMessage(EAuditLevel.Warning, string.Format("Fail to set resource property named [{0}] in identifer [{1}]. (ResourceResult is {2})", keyValue.ID, identifer, result.ResourceResult));
                 return false;
             }
             return true;
@@ -955,14 +954,14 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             IUCResources ucResources = GetResources(identifer.ToString());
             if (ucResources == null)
             {
-                _logger.LogMessage(EAuditLevel.Warn, string.Format("Resource identier [{0}] is not supported.", identifer));
+                _logger.LogMessage(EAuditLevel.Warning, string.Format("Resource identier [{0}] is not supported.", identifer));
                 return null;
             }
             IUCKeyValue keyValue = null;
             IUCResourceResult result = ucResources.GetResourceProperty(resourceID, out keyValue);
-            if (result.ResourceResult != EResourceResult.Success)
+            if (result.ResourceResult != EResourceResult.OK)
             {
-                _logger.LogMessage(EAuditLevel.Warn, string.Format("There is no keyValue named [{0}] in identifer [{1}]. (ResourceResult is {2})", resourceID, identifer, result.ResourceResult));
+                _logger.LogMessage(EAuditLevel.Warning, string.Format("There is no keyValue named [{0}] in identifer [{1}]. (ResourceResult is {2})", resourceID, identifer, result.ResourceResult));
                 return null;
             }
 

@@ -39,7 +39,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
         private string _instrumentName;
         private IUCUnifiedControlIFBase _unifiedControlIF;
         private DriverLogger _logger;
-        private EDeviceConnectionStates _deviceConnectionState = EDeviceConnectionStates.Offline;
+        private EDeviceConnectionStates _deviceConnectionState = EDeviceConnectionStates.eOffline;
         protected DriverLogger Logger
         {
             get { return _logger; }
@@ -58,7 +58,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
         }
         private int _systemControllerDeviceNumber = 0;
         private int _monitorTraceCount = 0;
-        private EDeviceRunStates _deviceRunState = EDeviceRunStates.NotReady;
+        private EDeviceRunStates _deviceRunState = EDeviceRunStates.eUnknown;
         private IUCDemoResponseFactory _ucDemoResponseFactory;
         private DemoDataEngine _dataEngine;
         private IDeviceSettings _deviceSettings;
@@ -158,7 +158,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
         private IUCResources CreateProcessResource()
         {
             IUCResources resourceProgramSettings;
-            (_processIF as IUCResourcesProvider).GetResourceInterface(UCResourceIdentifier.Programsettings.ToStringExt(), out resourceProgramSettings);
+            (_processIF as IUCResourcesProvider).GetResourceInterface(UCResourceIdentifier.Method.ToStringExt(), out resourceProgramSettings);
             return resourceProgramSettings;
         }
 
@@ -172,23 +172,23 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
                                     as IUCUnifiedControlResourcesProvider;
 
             IUCResources resourceSystemSettings;
-            unifiedProvider.GetResourceInterface(_deviceNumber, UCResourceIdentifier.Systemsettings.ToStringExt(), out resourceSystemSettings);
+            unifiedProvider.GetResourceInterface(_deviceNumber, UCResourceIdentifier.Config.ToStringExt(), out resourceSystemSettings);
 
             IUCResources resourceProgramSettings;
-            unifiedProvider.GetResourceInterface(_deviceNumber, UCResourceIdentifier.Programsettings.ToStringExt(), out resourceProgramSettings);
+            unifiedProvider.GetResourceInterface(_deviceNumber, UCResourceIdentifier.Method.ToStringExt(), out resourceProgramSettings);
 
             IUCResources resourceStatus;
             unifiedProvider.GetResourceInterface(_deviceNumber, UCResourceIdentifier.Status.ToStringExt(), out resourceStatus);
 
             IUCResources resourceAuditTrailEvents;
-            unifiedProvider.GetResourceInterface(_deviceNumber, UCResourceIdentifier.AuditTrailEvents.ToStringExt(), out resourceAuditTrailEvents);
+            unifiedProvider.GetResourceInterface(_deviceNumber, UCResourceIdentifier.Pretreatment.ToStringExt(), out resourceAuditTrailEvents);
 
             return new Dictionary<UCResourceIdentifier, IUCResourceDescriptions>()
             {
-                { UCResourceIdentifier.Systemsettings, resourceSystemSettings as IUCResourceDescriptions},
-                { UCResourceIdentifier.Programsettings, resourceProgramSettings as IUCResourceDescriptions},
+                { UCResourceIdentifier.Config, resourceSystemSettings as IUCResourceDescriptions},
+                { UCResourceIdentifier.Method, resourceProgramSettings as IUCResourceDescriptions},
                 { UCResourceIdentifier.Status, resourceStatus as IUCResourceDescriptions},
-                { UCResourceIdentifier.AuditTrailEvents, resourceAuditTrailEvents as IUCResourceDescriptions},
+                { UCResourceIdentifier.Pretreatment, resourceAuditTrailEvents as IUCResourceDescriptions},
              };
         }
 
@@ -406,15 +406,15 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             // result is checked, but a failed lookup still returns null.
             value = _ucDemoResponseFactory.ChangePropetyValue(_demoRunState, keyValueID, value, _deviceNumber);
 
-            if (result.ResourceResult != EResourceResult.Success)
+            if (result.ResourceResult != EResourceResult.OK)
             {
-                // NotSupported also logs a trace message, then falls through to the fatal log like
+                // Unavailable also logs a debug message, then falls through to the fatal log like
                 // any other failure.
-                if (result.ResourceResult == EResourceResult.NotSupported)
+                if (result.ResourceResult == EResourceResult.Unavailable)
                 {
-                    _logger.LogMessage(EAuditLevel.Trace, DeviceControl.Resources.Message.ERROR_GetPropertyUnavailableNow);
+                    _logger.LogMessage(EAuditLevel.Debug, DeviceControl.Resources.Message.ERROR_GetPropertyUnavailableNow);
                 }
-                _logger.LogMessage(EAuditLevel.Fatal, String.Format(DeviceControl.Resources.Message.ERROR_FailedToGetProperty, keyValueID));
+                _logger.LogMessage(EAuditLevel.Abort, String.Format(DeviceControl.Resources.Message.ERROR_FailedToGetProperty, keyValueID));
                 return null;
             }
             return value;
@@ -444,10 +444,10 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
                 {
                     return;
                 }
-                _logger.LogMessage(nErrorCode.ConvertToEAuditLevel(), strErrorMessage);
+                _logger.LogMessage(LogErrorCodeConverter.ConvertToEAuditLevel(nErrorCode), strErrorMessage);
                 return;
             }
-            _logger.LogMessage(nErrorCode.ConvertToEAuditLevel(), strErrorMessage);
+            _logger.LogMessage(LogErrorCodeConverter.ConvertToEAuditLevel(nErrorCode), strErrorMessage);
         }
 
         /// <inheritdoc/>
@@ -456,7 +456,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             // All three must hold: connected at the driver level, online as a device, and idle in
             // the run state.
             if (_ddkConnectionState != DDKConnectionState.Online ||
-                _deviceConnectionState != EDeviceConnectionStates.Online ||
+                _deviceConnectionState != EDeviceConnectionStates.eOnline ||
                 this.DDKRunState != DDKRunState.Idle)
             {
                 return false;
@@ -504,17 +504,17 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             foreach (var settings in _deviceSettings.SignalSettingsList)
             {
                 // Signals of any other type are ignored.
-                if (settings.Type == SignalType.CHROMATOGRAPHIC)
+                if (settings.Type == SignalType.Chromatogram)
                 {
                     IUCChromTraceRunInfo chromTraceRunInfo;
                     processChrTrace.GetChromTraceRunInfo(settings.TraceNum, out chromTraceRunInfo);
                     _chromTraceRunInfoMap.Add(settings.TraceNum, chromTraceRunInfo);
                 }
-                else if (settings.Type == SignalType.SPECTRUM)
+                else if (settings.Type == SignalType.Spectrum)
                 {
                     processUvSpectrumTrace.GetUVSpectrumTraceRunInfo(settings.TraceNum, out _spectrumTraceRunInfo);
                 }
-                else if (settings.Type == SignalType.AnalogIn)
+                else if (settings.Type == SignalType.Aux)
                 {
                     IUCAuxTraceRunInfo auxTraceRunInfo;
                     processAuxTrace.GetAuxTraceRunInfo(settings.TraceNum, out auxTraceRunInfo);
@@ -621,7 +621,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
         public void RunHasBeenTriggered()
         {
             _demoRunState = DemoRunStatus.Running;
-            _deviceRunState = EDeviceRunStates.Active;
+            _deviceRunState = EDeviceRunStates.eRRun;
             // The engine uses the manual flag from StartRun, or false after a method download.
             _dataEngine.Start(_isManualRun);
         }
@@ -735,7 +735,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             // reach a ready engine.
             _dataEngine.InitializeEngine();
             _demoRunState = DemoRunStatus.IDLE;
-            _deviceConnectionState = EDeviceConnectionStates.Online;
+            _deviceConnectionState = EDeviceConnectionStates.eOnline;
             _ddkConnectionState = DDKConnectionState.Online;
             this.DDKRunState = DDKRunState.Idle;
             return true;
@@ -746,7 +746,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
         {
             _dataEngine.TerminateEngine();
             _demoRunState = DemoRunStatus.NotConnected;
-            _deviceConnectionState = EDeviceConnectionStates.Offline;
+            _deviceConnectionState = EDeviceConnectionStates.eOffline;
             // Going through the protected setter has the same effect as the direct field writes in
             // Connect.
             this.ConnectionState = DDKConnectionState.Offline;

@@ -1,6 +1,5 @@
 using Calvetix.ChromeleonLCDriver.AbstructInstrument;
 using Calvetix.ChromeleonLCDriver.Infrastructure;
-using Calvetix.UniversalControl.Constants;
 using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.UniversalControl.Types;
 using Calvetix.UniversalControl.UnifiedControlInterfaces;

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using Calvetix.ChromeleonLCDriver.AbstructInstrument;
-using Calvetix.ChromeleonLCDriver.AbstructInstrument.Status;
-using Calvetix.ChromeleonLCDriver.DataHelper.CommonResources;
 using Calvetix.ChromeleonLCDriver.DataHelper.UCImplementation;
 using Calvetix.ChromeleonLCDriver.Infrastructure;
 using Calvetix.ChromeleonLCDriver.DataHelper;
@@ -40,7 +38,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
         }
         readonly DriverLogger _logger;
 		DDKConnectionState _ddkConnectionState;
-        EDeviceConnectionStates _deviceConnectionState = EDeviceConnectionStates.eConnectionDisconnected;
+        EDeviceConnectionStates _deviceConnectionState = EDeviceConnectionStates.eOffline;
         private EDeviceErrorStates _deviceErrorState;
         private EDeviceReadyStates _deviceReadyState;
         private EDeviceRunStates _deviceRunState;
@@ -132,12 +130,12 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             {
                 // The failure is logged as fatal, and false is returned instead of rethrowing.
                 // Only UCControlException is caught here.
-                _logger.LogMessage(EAuditLevel.Fatal, ex.Message);
+                _logger.LogMessage(EAuditLevel.Abort, ex.Message);
                 return false;
             }
             // Connecting is set only after InitializeDevice returns without a UCControlException.
             // A failed connect therefore leaves the previous state in place. Online is reached
-            // later, only through the device's Connected callback.
+            // later, only through the device's eOnline callback.
             _ddkConnectionState = DDKConnectionState.Connecting;
             DDKRunState = DDKRunState.Idle;
             return true;
@@ -145,7 +143,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
 
         public void Disconnect()
         {
-			// Disconnecting is set before TerminateDevice. A Disconnected callback raised while
+			// Disconnecting is set before TerminateDevice. An eOffline callback raised while
 			// terminating then resolves to Offline rather than being treated as a lost connection
 			// from Online.
 			_ddkConnectionState = DDKConnectionState.Disconnecting;
@@ -263,15 +261,15 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             IUCKeyValue keyValue;
             IUCResourceResult resourceResult = resources.GetResourceProperty(keyValueID, out keyValue);
             // A null result is treated as success, and the out value is returned as is.
-            // NotAvailable logs an extra error before the generic failure message.
+            // Unavailable logs an extra error before the generic failure message.
             if (resourceResult != null &&
-                resourceResult.ResourceResult != EResourceResult.Success)
+                resourceResult.ResourceResult != EResourceResult.OK)
             {
-                if (resourceResult.ResourceResult == EResourceResult.NotAvailable)
+                if (resourceResult.ResourceResult == EResourceResult.Unavailable)
                 {
                     _logger.LogMessage(EAuditLevel.Error, Message.ERROR_GetPropertyUnavailableNow);
                 }
-                _logger.LogMessage(EAuditLevel.RareError, string.Format(Message.ERROR_FailedToGetProperty, keyValueID));
+                _logger.LogMessage(EAuditLevel.Error, string.Format(Message.ERROR_FailedToGetProperty, keyValueID));
                 return null;
             }
             return keyValue;
@@ -314,10 +312,10 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
         /// <returns>true:準備完了 false:準備ができていない</returns>
         public bool IsReadyForRun()
         {
-            // A run needs all three to hold: the driver is Online, the device reports Connected,
+            // A run needs all three to hold: the driver is Online, the device reports eOnline,
             // and the driver run state is Idle. Only then is the pluggable ready check consulted.
             if (_ddkConnectionState != DDKConnectionState.Online ||
-                _deviceConnectionState != EDeviceConnectionStates.eConnectionConnected ||
+                _deviceConnectionState != EDeviceConnectionStates.eOnline ||
                 DDKRunState != DDKRunState.Idle)
             {
                 return false;
@@ -379,12 +377,12 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             IUCControlRun controlContlor = _controlIF as IUCControlRun;
             if (controlContlor == null)
             {
-                // Only the eReady result counts as ready. Every other value, and a missing run
+                // Only the eDeviceReady result counts as ready. Every other value, and a missing run
                 // interface, yields false.
                 return false;
             }
 
-            return controlContlor.IsDeviceReadyForInjection() == EDeviceReadyForInjection.eReady;
+            return controlContlor.IsDeviceReadyForInjection() == EDeviceReadyForInjection.eDeviceReady;
         }
 
         /// <summary>
@@ -545,7 +543,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
 
             // Fatal application errors are logged only between PerformPreSequencePhase and
             // PerformPostSequencePhase. Outside that window they reach the trace log only.
-            if (nErrorCode == ELogErrorCodes.eApplicationFatalError)
+            if (nErrorCode == ELogErrorCodes.eLogDataAuditTrailEntry)
             {
                 if (_systemIsInRunningMode == false)
                 {
@@ -569,28 +567,28 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
 
         /// <summary>
         /// Maps device connection callbacks onto the driver state. Online drops to Offline, with a
-        /// fatal log and LostCommunication, when the device reports Unknown or Disconnected.
-        /// Connecting becomes Online only on Connected, and Disconnecting becomes Offline only on
-        /// Disconnected. Every other pairing leaves the driver state unchanged, so Offline never
+        /// fatal log and LostCommunication, when the device reports eNotInitialized or eOffline.
+        /// Connecting becomes Online only on eOnline, and Disconnecting becomes Offline only on
+        /// eOffline. Every other pairing leaves the driver state unchanged, so Offline never
         /// moves by callback alone.
         /// </summary>
         private void UpdateDDKConnectionState()
         {
             if (_ddkConnectionState == DDKConnectionState.Online)
             {
-                if (_deviceConnectionState == EDeviceConnectionStates.eConnectionUnknown ||
-                    _deviceConnectionState == EDeviceConnectionStates.eConnectionDisconnected )
+                if (_deviceConnectionState == EDeviceConnectionStates.eNotInitialized ||
+                    _deviceConnectionState == EDeviceConnectionStates.eOffline )
                 {
-                    _logger.LogMessage(EAuditLevel.Fatal, Message.ERROR_DeviceDisconnected);
+                    _logger.LogMessage(EAuditLevel.Abort, Message.ERROR_DeviceDisconnected);
                     NotifyDisconnect();
                     _ddkConnectionState = DDKConnectionState.Offline;
                 }
             }
-            else if (_ddkConnectionState == DDKConnectionState.Connecting && _deviceConnectionState == EDeviceConnectionStates.eConnectionConnected )
+            else if (_ddkConnectionState == DDKConnectionState.Connecting && _deviceConnectionState == EDeviceConnectionStates.eOnline )
             {
                 _ddkConnectionState = DDKConnectionState.Online;
             }
-            else if (_ddkConnectionState == DDKConnectionState.Disconnecting && _deviceConnectionState == EDeviceConnectionStates.eConnectionDisconnected )
+            else if (_ddkConnectionState == DDKConnectionState.Disconnecting && _deviceConnectionState == EDeviceConnectionStates.eOffline )
             {
                 _ddkConnectionState = DDKConnectionState.Offline;
             }
@@ -599,8 +597,8 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
         void OnSetDeviceErrorState(EDeviceErrorStates eState)
 		{
 			_deviceErrorState = eState;
-            // Every error-state change is logged at RareError level, not just traced.
-            _logger.LogMessage( EAuditLevel.RareError, string.Format( "DeviceErrorState changed -> {0}.", eState ) );
+            // Every error-state change is logged at Error level, not just traced.
+            _logger.LogMessage( EAuditLevel.Error, string.Format( "DeviceErrorState changed -> {0}.", eState ) );
 		}
 
 		void OnSetDeviceReadyState(EDeviceReadyStates eState)
@@ -802,12 +800,12 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             catch (UCControlException ex)
             {
                 xmlResponse = "";
-                _logger.LogMessage(EAuditLevel.RareError, ex.Message, ex);
+                _logger.LogMessage(EAuditLevel.Error, ex.Message, ex);
             }
             catch (Exception ex)
             {
                 xmlResponse = "";
-                _logger.LogMessage(EAuditLevel.RareError, ex.Message, ex);
+                _logger.LogMessage(EAuditLevel.Error, ex.Message, ex);
             }
         }
 
@@ -836,7 +834,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             // message instead of a failed write.
             IUCKeyValue keyValue = null;
             IUCResourceResult result = resources.GetResourceProperty(setValue.ID, out keyValue);
-            if (result.ResourceResult != EResourceResult.Success)
+            if (result.ResourceResult != EResourceResult.OK)
             {
                 _logger.LogMessage(EAuditLevel.Error, string.Format("There is no keyValue named [{0}] in identifer [{1}]. (ResourceResult is {2})",
                     setValue.ID, identifer, result.ResourceResult));
@@ -844,7 +842,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             }
 
             result = resources.SetResourceProperty(setValue);
-            if (result.ResourceResult != EResourceResult.Success)
+            if (result.ResourceResult != EResourceResult.OK)
             {
                 // Uses the ID returned by the lookup, which matched setValue.ID when the lookup
                 // succeeded.
@@ -874,7 +872,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
 
             IUCKeyValue keyValue = null;
             IUCResourceResult result = resources.GetResourceProperty(resourceID, out keyValue);
-            if (result.ResourceResult != EResourceResult.Success)
+            if (result.ResourceResult != EResourceResult.OK)
             {
                 _logger.LogMessage(EAuditLevel.Error, string.Format("There is no keyValue named [{0}] in identifer [{1}]. (ResourceResult is {2})",
                     resourceID, identifer, result.ResourceResult));

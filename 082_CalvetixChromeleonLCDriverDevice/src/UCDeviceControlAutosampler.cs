@@ -51,7 +51,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             base.OnLogError(nErrorCode, strErrorMessage, strENErrorMessage);
 
             // Missing Vialエラーの場合、ハンドラへ通知
-            if (nErrorCode == ELogErrorCodes.SamplingStop_MissingVials && _handler != null)
+            if (nErrorCode == ELogErrorCodes.eLogAndAbortCurrentRunOnly && _handler != null)
             {
                 // Only the SamplingStop_MissingVials code reaches the handler, and it gets the
                 // localized message, not the English one; with no handler set, the error is only

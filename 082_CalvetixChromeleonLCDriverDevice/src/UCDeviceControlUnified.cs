@@ -9,7 +9,6 @@ using Calvetix.ChromeleonLCDriver.Infrastructure;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.ChromeleonLCDriver.DeviceControl.Resources;
-using Calvetix.ChromeleonLCDriver.DeviceControl.Status;
 using Calvetix.ChromeleonLCDriver.DataHelper.UCImplementation;
 
 namespace Calvetix.ChromeleonLCDriver.DeviceControl
@@ -79,8 +78,8 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
                 runStateEvents.SetDeviceRunState        += OnSetDeviceRunState;
             }
 
-            // Both states start out idle. The device connection state starts at Allocated, so the
-            // device must report Connected after Connect before IsReadyForRun can return true.
+            // Both states start out idle. The device connection state starts at eOffline, so the
+            // device must report eOnline after Connect before IsReadyForRun can return true.
             this._ddkConnectionState = DDKConnectionState.Offline;
             DDKRunState = DDKRunState.Idle;
 
@@ -106,7 +105,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
         private EDeviceRunStates _deviceRunState;
         private IDeviceReadyCheck _deviceReadyCheck;
         private bool _systemIsInRunningMode;
-        private EDeviceConnectionStates _deviceConnectionState = EDeviceConnectionStates.Allocated;
+        private EDeviceConnectionStates _deviceConnectionState = EDeviceConnectionStates.eOffline;
         private string _statusXml = "";
 
         /// <summary>
@@ -302,17 +301,17 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
 
             var result = resources.GetResourceProperty(keyValueID, out retKeyValue);
 
-            // For NoValue, an informational note that the property is not available right now is
+            // For Unavailable, an informational note that the property is not available right now is
             // logged before the general failure entry. Any other failure gets only the failure
             // entry. Every failure returns null.
-            if (result.ResourceResult != EResourceResult.Success)
+            if (result.ResourceResult != EResourceResult.OK)
             {
-                if (result.ResourceResult == EResourceResult.NoValue)
+                if (result.ResourceResult == EResourceResult.Unavailable)
                 {
-                    this._logger.LogMessage(EAuditLevel.Informational, Message.ERROR_GetPropertyUnavailableNow);
+                    this._logger.LogMessage(EAuditLevel.Message, Message.ERROR_GetPropertyUnavailableNow);
                 }
 
-                this._logger.LogMessage(EAuditLevel.UserError, string.Format(Message.ERROR_FailedToGetProperty, keyValueID));
+                this._logger.LogMessage(EAuditLevel.Error, string.Format(Message.ERROR_FailedToGetProperty, keyValueID));
                 return (null);
             }
 
@@ -426,8 +425,8 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             // If the G2798 state is "disconnected" while the DDK side is connected, it is judged that the connection has been broken
             if (this._ddkConnectionState == DDKConnectionState.Online)
             {
-                if (this._deviceConnectionState == EDeviceConnectionStates.Disconnected
-                    || this._deviceConnectionState == EDeviceConnectionStates.Allocated)
+                if (this._deviceConnectionState == EDeviceConnectionStates.eNotInitialized
+                    || this._deviceConnectionState == EDeviceConnectionStates.eOffline)
                 {
                     if (this._isMasterDevice == true)
                     {
@@ -443,18 +442,18 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             }
 
             // These transitions finish what Connect and Disconnect started. Connect only moves to
-            // Connecting, and Online is reached only when the device later reports Connected.
-            // Likewise Disconnect reaches Offline only when the device reports Allocated. Any
+            // Connecting, and Online is reached only when the device later reports eOnline.
+            // Likewise Disconnect reaches Offline only when the device reports eOffline. Any
             // other combination leaves the DDK state unchanged.
             if (this._ddkConnectionState == DDKConnectionState.Connecting
-                && this._deviceConnectionState == EDeviceConnectionStates.Connected)
+                && this._deviceConnectionState == EDeviceConnectionStates.eOnline)
             {
                 this._ddkConnectionState = DDKConnectionState.Online;
                 return;
             }
 
             if (this._ddkConnectionState == DDKConnectionState.Disconnecting
-                && this._deviceConnectionState == EDeviceConnectionStates.Allocated)
+                && this._deviceConnectionState == EDeviceConnectionStates.eOffline)
             {
                 this._ddkConnectionState = DDKConnectionState.Offline;
                 return;
@@ -474,10 +473,10 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
                 return;
             }
 
-            // Unlike the other state handlers, an error-state change is logged at UserError level
+            // Unlike the other state handlers, an error-state change is logged at Error level
             // rather than only traced.
             this._deviceErrorState = eState;
-            this._logger.LogMessage(EAuditLevel.UserError, string.Format("DeviceErrorState changed -> {0}.", eState));
+            this._logger.LogMessage(EAuditLevel.Error, string.Format("DeviceErrorState changed -> {0}.", eState));
         }
 
         /// <summary>
@@ -533,7 +532,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             // must be Online in the DDK and Connected on the device side, and no DDK run may be in
             // progress.
             if (this._ddkConnectionState != DDKConnectionState.Online
-                || this._deviceConnectionState != EDeviceConnectionStates.Connected
+                || this._deviceConnectionState != EDeviceConnectionStates.eOnline
                 || this.DDKRunState != DDKRunState.Idle)
             {
                 return false;
@@ -616,7 +615,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             }
 
             EDeviceReadyForInjection readyForInjection = runControlIF.IsDeviceReadyForInjection();
-            return (readyForInjection == EDeviceReadyForInjection.Ready);
+            return (readyForInjection == EDeviceReadyForInjection.eDeviceReady);
         }
 
         public void SystemIsReadyForRun()
@@ -959,7 +958,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
         {
             // Choosing the target number comes first, but an empty or null request is rejected
             // before the interface is looked up. Then nothing is sent and the only trace is a
-            // SystemError log entry.
+            // Error log entry.
             int deviceNumber = this._deviceNumber;
             if (isSendControllerDevice == true)
             {
@@ -968,7 +967,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
 
             if (string.IsNullOrEmpty(xmlDirectInfo))
             {
-                this._logger.LogMessage(EAuditLevel.SystemError, "No direct information at DoDirectControl.");
+                this._logger.LogMessage(EAuditLevel.Error, "No direct information at DoDirectControl.");
                 return;
             }
 
@@ -994,7 +993,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             if (string.IsNullOrEmpty(xmlRequest))
             {
                 xmlResponse = "";
-                this._logger.LogMessage(EAuditLevel.SystemError, "No request information at DoRequestResponse.");
+                this._logger.LogMessage(EAuditLevel.Error, "No request information at DoRequestResponse.");
                 return;
             }
 
@@ -1012,7 +1011,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             catch (UCControlException uee)
             {
                 xmlResponse = "";
-                this._logger.LogMessage(EAuditLevel.Informational, uee.Message, uee);
+                this._logger.LogMessage(EAuditLevel.Message, uee.Message, uee);
             }
             catch (Exception exception)
             {
@@ -1026,14 +1025,14 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             // A null value is rejected before any lookup, because setValue.ID is read below.
             if (setValue == null)
             {
-                this._logger.LogMessage(EAuditLevel.Informational, "SetProperty's argument is null.");
+                this._logger.LogMessage(EAuditLevel.Message, "SetProperty's argument is null.");
                 return (false);
             }
 
             IUCResources resources = this.GetResources(identifer.ToString());
             if (resources == null)
             {
-                this._logger.LogMessage(EAuditLevel.Informational, string.Format("Resource identier [{0}] is not supported.", identifer));
+                this._logger.LogMessage(EAuditLevel.Message, string.Format("Resource identier [{0}] is not supported.", identifer));
                 return(false);
             }
 
@@ -1043,10 +1042,10 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             // Without that check, a write to an unknown key would reach SetResourceProperty.
             var resourceResult =  resources.GetResourceProperty(setValue.ID, out getKeyValue);
 
-            if (resourceResult.ResourceResult != EResourceResult.Success)
+            if (resourceResult.ResourceResult != EResourceResult.OK)
             {
                 this._logger.LogMessage(
-                    EAuditLevel.Informational,
+                    EAuditLevel.Message,
                     string.Format(
                         "There is no keyValue named [{0}] in identifer [{1}]. (ResourceResult is {2})", setValue.ID, identifer, resourceResult.ResourceResult));
                 return (false);
@@ -1054,10 +1053,10 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
 
             resourceResult = resources.SetResourceProperty(setValue);
 
-            if (resourceResult.ResourceResult != EResourceResult.Success)
+            if (resourceResult.ResourceResult != EResourceResult.OK)
             {
                 this._logger.LogMessage(
-                    EAuditLevel.Informational,
+                    EAuditLevel.Message,
                     string.Format(
                         "Fail to set resource property named [{0}] in identifer [{1}]. (ResourceResult is {2})", getKeyValue.ID, identifer, resourceResult.ResourceResult));
                 return (false);
@@ -1074,7 +1073,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             IUCResources resources = this.GetResources(identifer.ToString());
             if (resources == null)
             {
-                this._logger.LogMessage(EAuditLevel.Informational, string.Format("Resource identier [{0}] is not supported.", identifer));
+                this._logger.LogMessage(EAuditLevel.Message, string.Format("Resource identier [{0}] is not supported.", identifer));
                 return (null);
             }
 
@@ -1082,10 +1081,10 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
 
             var resourceResult =  resources.GetResourceProperty(resourceID, out getKeyValue);
 
-            if (resourceResult.ResourceResult != EResourceResult.Success)
+            if (resourceResult.ResourceResult != EResourceResult.OK)
             {
                 this._logger.LogMessage(
-                    EAuditLevel.Informational,
+                    EAuditLevel.Message,
                     string.Format(
                         "There is no keyValue named [{0}] in identifer [{1}]. (ResourceResult is {2})", resourceID, identifer, resourceResult.ResourceResult));
                 return (null);
@@ -1102,9 +1101,9 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             IUCUnifiedControlDeviceControl deviceControlIF = _unifiedControlIF as IUCUnifiedControlDeviceControl;
             if (deviceControlIF == null)
             {
-                // A missing device-control interface is logged as a SystemError each time, and
+                // A missing device-control interface is logged as an Error each time, and
                 // callers then give up without sending anything.
-                this._logger.LogMessage(EAuditLevel.SystemError, string.Format("UnifiedControl is not support IUCUnifiedControlDeviceControl interface."));
+                this._logger.LogMessage(EAuditLevel.Error, string.Format("UnifiedControl is not support IUCUnifiedControlDeviceControl interface."));
             }
 
             return (deviceControlIF);

@@ -35,7 +35,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
 
             // Without a registered handler the error is only logged through the base class; the
             // handler receives the localized message, not the English one.
-            if (nErrorCode == ELogErrorCodes.E_MISSING_VIAL && Handler != null)
+            if (nErrorCode == ELogErrorCodes.eLogAndAbortCurrentRunOnly && Handler != null)
             {
                 Handler.NotifyMissingVial(strErrorMessage);
             }

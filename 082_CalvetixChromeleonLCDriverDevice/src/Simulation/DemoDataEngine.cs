@@ -67,7 +67,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl.Simulation
         /// <description>
         /// Key value : Trace Number, Item value : Sequential Data map of chromatgram.
         /// </description>
-        private Dictionary<int, Queue<Point>> _chromatQueueMap;
+        private Dictionary<int, Queue<Point>> _chromatQueueMap = new Dictionary<int, Queue<Point>>();
 
         /// <summary>
         /// Data acquisition is forced to terminate.
@@ -100,7 +100,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl.Simulation
         /// <description>
         /// Key value : Trace Number, Item value : Sequential Data map of chromatgram.
         /// </description>
-        private Dictionary<int, Queue<Point>> _auxQueueMap;
+        private Dictionary<int, Queue<Point>> _auxQueueMap = new Dictionary<int, Queue<Point>>();
 
         /// <summary>
         /// 1D-Trace Info (For Chromatgram-Acqution)
@@ -221,7 +221,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl.Simulation
             _abortRun = true;
             // The terminate event wakes the thread only while it is idle. During a run, the abort
             // flag is what ends AcquireData first.
-            _terminateEvent.Set();
+            _terminateEvent?.Set();
 
             if (this._acquisitionThread == null)
             {
@@ -446,7 +446,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl.Simulation
                 }
                 catch (Exception ex)
                 {
-                    this._logger.LogMessage(EAuditLevel.Critical, "Exception occurred in threadbody", ex);
+                    this._logger.LogMessage(EAuditLevel.Abort, "Exception occurred in threadbody", ex);
                     // Any failure while waiting ends the thread for good. After that, Start has no
                     // effect.
                     break;

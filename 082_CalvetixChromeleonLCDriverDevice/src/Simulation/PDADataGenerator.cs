@@ -109,7 +109,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl.Simulation
 
 				if (tempLine == null)
 				{
-					_logger.LogMessage(EAuditLevel.Normal, "Demo data file is invalid format.");
+					_logger.LogMessage(EAuditLevel.Message, "Demo data file is invalid format.");
 					return false;
 				}
 
@@ -122,7 +122,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl.Simulation
 			//次の行が波長テーブル
 			if (!CreateWavelengthTable(reader.ReadLine()))
 			{
-				_logger.LogMessage(EAuditLevel.Normal, "Demo data file is invalid format.");
+				_logger.LogMessage(EAuditLevel.Message, "Demo data file is invalid format.");
 
 				return false;
 			}
@@ -133,7 +133,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl.Simulation
 			{
 				if (!AddSpectrum(tempLine))
 				{
-					_logger.LogMessage(EAuditLevel.Normal, "Demo data file is invalid format.");
+					_logger.LogMessage(EAuditLevel.Message, "Demo data file is invalid format.");
 					return false;
 				}
 			}
@@ -238,7 +238,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl.Simulation
 		{
 			// Outside the stored range the nearest edge value is used with factor 0, so no
 			// extrapolation occurs.
-			if (wavelength < _originalWavelengthTable.First())
+			if (wavelength <= _originalWavelengthTable.First())
 			{
 				return new InterpolateData(0, 0, 0);
 			}

@@ -55,7 +55,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl.Simulation
         /// <summary>
         /// Every spectrum starts with this status unless PeakStatus is set.
         /// </summary>
-        private EPeakStatus _peakStatus = EPeakStatus.SSONLYXXXXXX;
+        private EPeakStatus _peakStatus = EPeakStatus.Unknown;
 
         public UCUVSpectra(double time, double from, double to, double step, double[] data)
         {
