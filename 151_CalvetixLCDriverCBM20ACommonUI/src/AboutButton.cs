@@ -50,20 +50,20 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
             switch (panelSize)
             {
                 case EnumTileSize.Normal:
-                    this.Appearance.ImageBackground = Resources.Det_Info_N;
-                    this.Appearance.ImageBackgroundDisabled = Resources.Det_Info_D;
+                    this.Appearance.ImageBackground = Properties.Resources.Det_Info_N;
+                    this.Appearance.ImageBackgroundDisabled = Properties.Resources.Det_Info_D;
                     this.ImageSize = ImageSizeNormal;
                     break;
                 case EnumTileSize.Large:
-                    this.Appearance.ImageBackground = Resources.L_Det_Info_N;
-                    this.Appearance.ImageBackgroundDisabled = Resources.L_Det_Info_D;
+                    this.Appearance.ImageBackground = Properties.Resources.L_Det_Info_N;
+                    this.Appearance.ImageBackgroundDisabled = Properties.Resources.L_Det_Info_D;
                     this.ImageSize = ImageSizeLarge;
                     break;
                 // Any value other than Large falls back to the normal set, the same state
                 // InitializeComponent leaves.
                 default:
-                    this.Appearance.ImageBackground = Resources.Det_Info_N;
-                    this.Appearance.ImageBackgroundDisabled = Resources.Det_Info_D;
+                    this.Appearance.ImageBackground = Properties.Resources.Det_Info_N;
+                    this.Appearance.ImageBackgroundDisabled = Properties.Resources.Det_Info_D;
                     this.ImageSize = ImageSizeNormal;
                     break;
             }
@@ -104,8 +104,8 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
             // AboutButton
             // 
             appearance1.BackColor = Color.FromArgb(175, 178, 182);
-            appearance1.ImageBackground = Resources.Det_Info_N;
-            appearance1.ImageBackgroundDisabled = Resources.Det_Info_D;
+            appearance1.ImageBackground = Properties.Resources.Det_Info_N;
+            appearance1.ImageBackgroundDisabled = Properties.Resources.Det_Info_D;
             appearance1.ImageBackgroundStyle = Infragistics.Win.ImageBackgroundStyle.Stretched;
             this.Appearance = appearance1;
             this.BackColorInternal = Color.FromArgb(175, 178, 182);

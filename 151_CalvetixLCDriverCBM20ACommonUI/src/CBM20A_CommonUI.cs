@@ -54,7 +54,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
 
             switch (this.ValveType)
             {
-                case EnumSolenoidValveModel.FCV11:
+                case EnumSolenoidValveModel.FCV11AL:
                     _valveLeft = solenoidValveMode[0];
                     // The mode string is read as "L-C-R" with dashes at 1 and 3, so "A-B-A" gives
                     // left 'A', center 'B', right 'A'. A shorter string leaves the missing valves
@@ -69,8 +69,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
                     }
                     break;
 
-                case EnumSolenoidValveModel.FCV22:
-                case EnumSolenoidValveModel.TPV22:
+                case EnumSolenoidValveModel.FCV11ALS:
                     // Single-valve models use only the first character. The center and right
                     // panels are hidden and the control is narrowed to fit one panel.
                     _valveLeft = solenoidValveMode[0];
@@ -93,14 +92,13 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
             string value = string.Empty;
             switch (this.ValveType)
             {
-                case EnumSolenoidValveModel.FCV11:
+                case EnumSolenoidValveModel.FCV11AL:
                     // This is the same "L-C-R" layout that UpdateUI parses, so the result can be
                     // passed back to it.
                     value = string.Format("{0}-{1}-{2}", _valveLeft, _valveCenter, _valveRight);
                     break;
 
-                case EnumSolenoidValveModel.FCV22:
-                case EnumSolenoidValveModel.TPV22:
+                case EnumSolenoidValveModel.FCV11ALS:
                     value = string.Format("{0}", _valveLeft);
                     break;
 

@@ -199,12 +199,12 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
                     {
                         validated = false;
 
-                        _errorProvider.SetError(this, string.Format(Resources.InvalidRangeWithStep, min, max, step));
+                        _errorProvider.SetError(this, string.Format(Properties.Resources.InvalidRangeWithStep, min, max, step));
                     }
                 }
                 else
                 {
-                    _errorProvider.SetError(this, string.Format(Resources.InvalidRangeWithStep, min, max, step));
+                    _errorProvider.SetError(this, string.Format(Properties.Resources.InvalidRangeWithStep, min, max, step));
                     validated = false;
                 }
             }
@@ -228,7 +228,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
 
             Double step = 1;
 
-            string message = Resources.InvalidRangeWithStep;
+            string message = Properties.Resources.InvalidRangeWithStep;
 
             if (min.HasValue && max.HasValue)
             {
@@ -275,12 +275,12 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
 
             Double step = Math.Pow(TEN, -1 * _maskDigit);
 
-            string message = Resources.InvalidRangeWithStep;
+            string message = Properties.Resources.InvalidRangeWithStep;
 
             string format = "{0:f" + _maskDigit + "}";
             if (IsShowStepInError == false)
             {
-                message = Resources.InvalidRangeWithNoStep;
+                message = Properties.Resources.InvalidRangeWithNoStep;
                 format = "{0}";
             }
 

@@ -48,19 +48,19 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI {
         /// <returns>Update flag</returns>
         public bool UpdateUI(string solenoidValveMode) {
             switch (this.ValveType) {
-                case Calvetix.LCDriver.CommonData.EnumSolenoidValveModel.FCV10:
+                case Calvetix.LCDriver.CommonData.EnumSolenoidValveModel.FCV10AL:
                     SetValveMode(solenoidValveMode);
                     break;
 
-                case Calvetix.LCDriver.CommonData.EnumSolenoidValveModel.FCV10_K:
+                case Calvetix.LCDriver.CommonData.EnumSolenoidValveModel.FCV10ALvp:
                     SetValveMode(solenoidValveMode);
                     break;
 
-                case Calvetix.LCDriver.CommonData.EnumSolenoidValveModel.FCV10_K_DN:
+                case Calvetix.LCDriver.CommonData.EnumSolenoidValveModel.FCV200AL:
                     SetValveMode(solenoidValveMode);
                     break;
 
-                case Calvetix.LCDriver.CommonData.EnumSolenoidValveModel.Unknown:
+                case Calvetix.LCDriver.CommonData.EnumSolenoidValveModel.None:
                 default:
                     throw Calvetix.LCDriver.DataHelper.ExceptionHelper.CreateArgumentException("Invalid solenoid valve type", true);
             }
@@ -74,17 +74,17 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI {
         public string GetData() {
             string rtnSolenoidValveMode = string.Empty;
             switch (this.ValveType) {
-                case Calvetix.LCDriver.CommonData.EnumSolenoidValveModel.FCV10:
+                case Calvetix.LCDriver.CommonData.EnumSolenoidValveModel.FCV10AL:
                     rtnSolenoidValveMode = VALVE_MODES[(int)this._valveOnPicture.Tag];
                     break;
-                case Calvetix.LCDriver.CommonData.EnumSolenoidValveModel.FCV10_K:
+                case Calvetix.LCDriver.CommonData.EnumSolenoidValveModel.FCV10ALvp:
                     rtnSolenoidValveMode = VALVE_MODES[(int)this._valveOnPicture.Tag];
                     break;
 
-                case Calvetix.LCDriver.CommonData.EnumSolenoidValveModel.FCV10_K_DN:
+                case Calvetix.LCDriver.CommonData.EnumSolenoidValveModel.FCV200AL:
                     rtnSolenoidValveMode = VALVE_MODES[(int)this._valveOnPicture.Tag];
                     break;
-                case Calvetix.LCDriver.CommonData.EnumSolenoidValveModel.Unknown:
+                case Calvetix.LCDriver.CommonData.EnumSolenoidValveModel.None:
                 default:
                     throw Calvetix.LCDriver.DataHelper.ExceptionHelper.CreateArgumentException("Invalid solenoid valve type", true);
             }

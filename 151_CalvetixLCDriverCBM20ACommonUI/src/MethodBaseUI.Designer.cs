@@ -183,7 +183,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
             // 
             // _timeProgramUI
             // 
-            this._timeProgramUI.CommandModule = global::Calvetix.LCDriver.CommonData.TimeProgramConstant.EnumModule.Get;
+            this._timeProgramUI.CommandModule = global::Calvetix.LCDriver.CommonData.TimeProgramConstant.EnumModule.Unknown;
             resources.ApplyResources( this._timeProgramUI, "_timeProgramUI" );
             this._timeProgramUI.FlowProgramLine = 0;
             this._timeProgramUI.FormErrorBaseIndex = 0;

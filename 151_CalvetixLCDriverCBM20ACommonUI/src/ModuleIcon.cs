@@ -17,35 +17,35 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
             System.Drawing.Image icon = null;
             switch (componentID)
             {
-                case Calvetix.LCDriver.CommonData.EnumComponentID.CBM20A:
+                case Calvetix.LCDriver.CommonData.EnumComponentID.SYSCON:
                     icon = Properties.Resources.icon_CBM;
                     break;
-                // CPU falls through with the pumps and shows the pump picture, as do all pump
-                // channels.
-                case Calvetix.LCDriver.CommonData.EnumComponentID.CPU:
-                case Calvetix.LCDriver.CommonData.EnumComponentID.Pump:
-                case Calvetix.LCDriver.CommonData.EnumComponentID.Pump2:
-                case Calvetix.LCDriver.CommonData.EnumComponentID.Pump2_Channel3:
-                case Calvetix.LCDriver.CommonData.EnumComponentID.Pump2_Channel4:
+                // Every pump type shows the pump picture.
+                case Calvetix.LCDriver.CommonData.EnumComponentID.PUMP:
+                case Calvetix.LCDriver.CommonData.EnumComponentID.ISO:
+                case Calvetix.LCDriver.CommonData.EnumComponentID.BGE:
+                case Calvetix.LCDriver.CommonData.EnumComponentID.TGE:
+                case Calvetix.LCDriver.CommonData.EnumComponentID.LPGE:
+                case Calvetix.LCDriver.CommonData.EnumComponentID.BINPUMP:
                     icon = Properties.Resources.icon_pump;
                     break;
-                case Calvetix.LCDriver.CommonData.EnumComponentID.Autosampler:
+                case Calvetix.LCDriver.CommonData.EnumComponentID.SAMPLER:
                     icon = Properties.Resources.icon_autosampler;
                     break;
-                case EnumComponentID.Column_Oven:
+                case EnumComponentID.OVEN:
                     icon = Properties.Resources.icon_oven;
                     break;
-                case EnumComponentID.SPD_20A:
-                case EnumComponentID.SPD_30A:
-                case EnumComponentID.SPD_BELRARO:
+                case EnumComponentID.UV:
+                case EnumComponentID.UVD2:
+                case EnumComponentID.PDA:
                     icon = Properties.Resources.icon_detector;
                     break;
-                case EnumComponentID.ADChannel:
+                case EnumComponentID.AD:
                     icon = Properties.Resources.icon_Analog;
                     break;
-				// IO and Waters channels share the sub-controller picture.
-				case EnumComponentID.IOChannel:
-                case EnumComponentID.WatersChannel:
+				// Both sub-controllers share the sub-controller picture.
+				case EnumComponentID.SUBCON:
+                case EnumComponentID.SUBCONB:
                     icon = Properties.Resources.icon_subcon;
                     break;
             }
@@ -59,36 +59,37 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
             System.Drawing.Image icon = null;
             switch (componentID)
             {
-                case Calvetix.LCDriver.CommonData.EnumComponentID.CBM20A:
+                case Calvetix.LCDriver.CommonData.EnumComponentID.SYSCON:
                     icon = Properties.Resources.scl;
                     break;
-                case Calvetix.LCDriver.CommonData.EnumComponentID.CPU:
-                case Calvetix.LCDriver.CommonData.EnumComponentID.Pump:
-                case Calvetix.LCDriver.CommonData.EnumComponentID.Pump2:
-                case Calvetix.LCDriver.CommonData.EnumComponentID.Pump2_Channel3:
-                case Calvetix.LCDriver.CommonData.EnumComponentID.Pump2_Channel4:
+                case Calvetix.LCDriver.CommonData.EnumComponentID.PUMP:
+                case Calvetix.LCDriver.CommonData.EnumComponentID.ISO:
+                case Calvetix.LCDriver.CommonData.EnumComponentID.BGE:
+                case Calvetix.LCDriver.CommonData.EnumComponentID.TGE:
+                case Calvetix.LCDriver.CommonData.EnumComponentID.LPGE:
+                case Calvetix.LCDriver.CommonData.EnumComponentID.BINPUMP:
                     icon = Properties.Resources.pump;
                     break;
-                case Calvetix.LCDriver.CommonData.EnumComponentID.Autosampler:
+                case Calvetix.LCDriver.CommonData.EnumComponentID.SAMPLER:
                     icon = Properties.Resources.autosamp;
                     break;
-                case EnumComponentID.Column_Oven:
+                case EnumComponentID.OVEN:
                     icon = Properties.Resources.oven;
                     break;
-                case EnumComponentID.SPD_20A:
-                case EnumComponentID.SPD_30A:
-                case EnumComponentID.SPD_BELRARO:
+                case EnumComponentID.UV:
+                case EnumComponentID.UVD2:
+                case EnumComponentID.PDA:
                     icon = Properties.Resources.det;
                     break;
                 // The analog input reuses the detector configuration picture, unlike its status
                 // picture, which has its own.
-                case EnumComponentID.ADChannel:
+                case EnumComponentID.AD:
                     icon = Properties.Resources.det;
                     break;
                 // Keep this case list matching GetModuleIcon, or a module would show a status
                 // picture but no configuration picture.
-                case EnumComponentID.IOChannel:
-                case EnumComponentID.WatersChannel:
+                case EnumComponentID.SUBCON:
+                case EnumComponentID.SUBCONB:
                     icon = Properties.Resources.subcon;
                     break;
             }

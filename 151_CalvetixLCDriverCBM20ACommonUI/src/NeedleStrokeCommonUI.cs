@@ -351,31 +351,31 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI {
             // A type not listed below is shown as an empty string.
             string retVal = string.Empty;
             switch (rackType) {
-                case NeedleStrokeRackData.EnumRackType.Rack1p5mlVial70:
+                case NeedleStrokeRackData.EnumRackType.Rack1p5mL_Vial105:
                     retVal = Calvetix.LCDriver.CBM20A.CommonUI.Properties.Resources.RackType_Rack1p5mL_Vial105;
                     break;
-                case NeedleStrokeRackData.EnumRackType.Rack1p5mlVial112:
+                case NeedleStrokeRackData.EnumRackType.Rack1p5mL_Vial70:
                     retVal = Calvetix.LCDriver.CBM20A.CommonUI.Properties.Resources.RackType_Rack1p5mL_Vial70;
                     break;
-                case NeedleStrokeRackData.EnumRackType.Rack1p0mlCooling:
+                case NeedleStrokeRackData.EnumRackType.Rack1mL_Cool:
                     retVal = Calvetix.LCDriver.CBM20A.CommonUI.Properties.Resources.RackType_Rack1mL_Cool;
                     break;
-                case NeedleStrokeRackData.EnumRackType.Rack4mlCooling:
+                case NeedleStrokeRackData.EnumRackType.Rack4mL_Cool:
                     retVal = Calvetix.LCDriver.CBM20A.CommonUI.Properties.Resources.RackType_Rack4mL_Cool;
                     break;
-                case NeedleStrokeRackData.EnumRackType.RackMTP96Cooling:
+                case NeedleStrokeRackData.EnumRackType.RackMTP96_Cool:
                     retVal = Calvetix.LCDriver.CBM20A.CommonUI.Properties.Resources.RackType_RackMTP96_Cool;
                     break;
-                case NeedleStrokeRackData.EnumRackType.RackMTP384Cooling:
+                case NeedleStrokeRackData.EnumRackType.RackMTP384_Cool:
                     retVal = Calvetix.LCDriver.CBM20A.CommonUI.Properties.Resources.RackType_RackMTP384_Cool;
                     break;
-                case NeedleStrokeRackData.EnumRackType.RackDeepWell96Cooling:
+                case NeedleStrokeRackData.EnumRackType.RackDeepWell_96_Cool:
                     retVal = Calvetix.LCDriver.CBM20A.CommonUI.Properties.Resources.RackType_RackDeepWell_96_Cool;    
                     break;
-                case NeedleStrokeRackData.EnumRackType.RackDeepWell384Cooling:
+                case NeedleStrokeRackData.EnumRackType.RackDeepWell_384_Cool:
                     retVal = Calvetix.LCDriver.CBM20A.CommonUI.Properties.Resources.RackType_RackDeepWell_384_Cool;
                     break;
-                case NeedleStrokeRackData.EnumRackType.ContVial:
+                case NeedleStrokeRackData.EnumRackType.ControlVialRack:
                     retVal = Calvetix.LCDriver.CBM20A.CommonUI.Properties.Resources.RackType_ControlVialRack;
                     break;
             }
@@ -392,19 +392,19 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI {
 
             string retVal = string.Empty;
             switch (stackType) {
-                case NeedleStrokeStackData.EnumPlateType.MTP96:
+                case NeedleStrokeStackData.EnumPlateType.Rack_MTP_96:
                     retVal = Calvetix.LCDriver.CBM20A.CommonUI.Properties.Resources.StackType_MTP96;
                     break;
-                case NeedleStrokeStackData.EnumPlateType.DWP96:
+                case NeedleStrokeStackData.EnumPlateType.Rack_DWP_96:
                     retVal = Calvetix.LCDriver.CBM20A.CommonUI.Properties.Resources.StackType_DWP96;
                     break;
-                case NeedleStrokeStackData.EnumPlateType.VIAL15:
+                case NeedleStrokeStackData.EnumPlateType.Rack_1p5mL:
                     retVal = Calvetix.LCDriver.CBM20A.CommonUI.Properties.Resources.StackType_1p5mL;
                     break;
-                case NeedleStrokeStackData.EnumPlateType.MTP384:
+                case NeedleStrokeStackData.EnumPlateType.Rack_MTP_384:
                     retVal = Calvetix.LCDriver.CBM20A.CommonUI.Properties.Resources.StackType_MTP384;
                     break;
-                case NeedleStrokeStackData.EnumPlateType.DWP384:
+                case NeedleStrokeStackData.EnumPlateType.Rack_DWP_384:
                     retVal = Calvetix.LCDriver.CBM20A.CommonUI.Properties.Resources.StackType_DWP384;
                     break;
             }
@@ -620,13 +620,13 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI {
                 // Only the message is used here. The pass or fail result is discarded.
                 stackData.ValidateData((int)uc.Value, out errorMessage);
                 _table.Rows[uc.Row.Index].SetColumnError((int)EnumNeedleStrokeColumn.ClmStroke, errorMessage);
-                SetErrorProvider((int)EnumNeedleStrokeColumn.ClmStroke, errorMessage);
+                SetErrorProvider(uc.Row.Index, errorMessage);
             }
 
             if (rackData != null) {
                 rackData.ValidateData((int)uc.Value, out errorMessage);
                 _table.Rows[uc.Row.Index].SetColumnError((int)EnumNeedleStrokeColumn.ClmStroke, errorMessage);
-                SetErrorProvider((int)EnumNeedleStrokeColumn.ClmStroke, errorMessage);
+                SetErrorProvider(uc.Row.Index, errorMessage);
             }
 
             // Leaving edit mode with a convertible value ends any pending conversion error.

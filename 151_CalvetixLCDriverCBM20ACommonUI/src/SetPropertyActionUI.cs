@@ -1,7 +1,6 @@
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
-using Calvetix.LCDriver.CBM20A.CommonData.Document;
 using Calvetix.LCDriver.LCBaseUI;
 using Calvetix.UniversalControl;
 using System;

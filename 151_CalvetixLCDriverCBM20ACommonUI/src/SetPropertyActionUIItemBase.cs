@@ -32,7 +32,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
     public class SetPropertyActionUIItemBase<TMethodData, TStatusData>
         : UCGenericItem,
         ISetPropertyService,
-        IUCGenericIFCommonControlEvents
+        IUCGenericItemUI, IUCGenericItemStatus, IUCGenericIFCommonControl
         where TMethodData : class , ICloneable
         where TStatusData : UCStatusDataBase, ICloneable
     {
@@ -236,7 +236,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
         /// </remarks>
         public EUIMode Mode
         {
-            get { return EUIMode.Configure; }
+            get { return EUIMode.NonModal; }
         }
 
         /// <summary>
@@ -320,13 +320,13 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
             }
 
             // 装置のアクセス権限が全面的に無効ならば遠隔操作不可
-            if (_deviceAccessRights.ManualControlMode == ManualControlMode.None)
+            if (_deviceAccessRights.ManualControlMode == ManualControlMode.Never)
             {
                 return false;
             }
 
             // 黙認なしでかつ装置が分析中ならば遠隔操作不可
-            if (_deviceAccessRights.ManualControlMode == ManualControlMode.NonRemote &&
+            if (_deviceAccessRights.ManualControlMode == ManualControlMode.IdleOnly &&
                 IsRunning())
             {
                 return false;
@@ -345,13 +345,13 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
             }
 
             // 機器の接続が、接続状態でない場合は遠隔操作不可
-            if (_status.ConnectionState != EDeviceConnectionStates.Connected)
+            if (_status.ConnectionState != EDeviceConnectionStates.eOnline)
             {
                 return false;
             }
 
             // 機器にエラーが有る場合は遠隔操作不可 ( Stop Error を除く )
-            if (_status.ErrorState == EDeviceErrorStates.Error)
+            if (_status.ErrorState == EDeviceErrorStates.eError)
             {
                 return false;
             }
@@ -389,7 +389,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
             {
                 return false;
             }
-            if (isRunning.ReturnValue != EDriverRequestReturnValue.Success)
+            if (isRunning.ReturnValue != EDriverRequestReturnValue.eSuccess)
             {
                 return false;
             }
@@ -451,10 +451,10 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
             // 成功しているデータは表示しない
             string localizedMessage;
             string englishMessage;
-            // Results are matched on the text of EResourceResult.Success; each result that is not
+            // Results are matched on the text of EResourceResult.OK; each result that is not
             // a success writes one log entry.
             foreach (ResultData data in from data in responseElement.Result
-                                        where data.ResourceResult != EResourceResult.Success.ToString()
+                                        where data.ResourceResult != EResourceResult.OK.ToString()
                                         select data)
             {
                 CreateResponseMessageString(data.ResourceResult, out localizedMessage, out englishMessage);
@@ -491,7 +491,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
             IUCDriverRequest[] results = null;
             // If a subscriber leaves the out value unset, null is returned just as when no one is
             // subscribed.
-            DriverRequest(identifiers, out results);
+            DriverRequest(identifiers, ref results);
             return results;
         }
 

@@ -149,11 +149,11 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
                 switch (SystemStatus)
                 {
                     // This state shows an empty label on the disconnect colour.
-                    case EnumSystemStatus.NotConnectClrWorking:
+                    case EnumSystemStatus.NotInitialized:
                         statusString = string.Empty;
                         indicatorColor = ColorDisconnect;
                         break;
-                    case EnumSystemStatus.OffLine:
+                    case EnumSystemStatus.Offline:
                         statusString = S.Offline;
                         indicatorColor = ColorDisconnect;
                         break;
@@ -189,7 +189,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
                     case EnumSystemStatus.PdaNotAdjustExposureTime:
                         statusString = S.PdaNotAdjustExposureTime;
                         break;
-                    case EnumSystemStatus.PdaNotCalibrateWavelength:
+                    case EnumSystemStatus.PdaCalibrateWavelength:
                         statusString = S.PdaNotCalibrateWavelength;
                         break;
                     case EnumSystemStatus.PdaError:
@@ -327,17 +327,16 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
                     case EnumSystemStatus.IntegratedLC_DrainOpen:
                         statusString = S.IntegratedLC_DrainOpen;
                         break;
-                    // The ColumnOven cases use the WaitOven resource strings, not the enum names.
-                    case EnumSystemStatus.ColumnOvenA:
+                    case EnumSystemStatus.WaitOvenA:
                         statusString = S.WaitOvenA;
                         break;
-                    case EnumSystemStatus.ColumnOvenB:
+                    case EnumSystemStatus.WaitOvenB:
                         statusString = S.WaitOvenB;
                         break;
-                    case EnumSystemStatus.ColumnOvenC:
+                    case EnumSystemStatus.WaitOvenC:
                         statusString = S.WaitOvenC;
                         break;
-                    case EnumSystemStatus.ColumnOvenD:
+                    case EnumSystemStatus.WaitOvenD:
                         statusString = S.WaitOvenD;
                         break;
                     case EnumSystemStatus.WaitOven:
@@ -440,11 +439,11 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
 
                 switch (this.PdaStatus)
                 {
-                    case EnumPdaStatus.NotConnectSoftUpdate:
+                    case EnumPdaStatus.NotInitialized:
                         statusString = string.Empty;
                         indicatorColor = ColorDisconnect;
                         break;
-                    case EnumPdaStatus.OffLine:
+                    case EnumPdaStatus.Offline:
                         statusString = S.Offline;
                         indicatorColor = ColorDisconnect;
                         break;
@@ -533,11 +532,11 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
         /// <param name="panelSize">パネルのサイズ</param>
         public void ResizePanel(EnumTileSize panelSize)
         {
-            // A size other than XS or L changes no sizes or positions, but the Tag refresh, the
+            // A size other than Normal or Large changes no sizes or positions, but the Tag refresh, the
             // time-label placement and the font fit below still run.
             switch (panelSize)
             {
-                case EnumTileSize.XS:
+                case EnumTileSize.Normal:
                     this.Size = this.MinimumSize;
                     this._ultraPanelIndicator.Size = this._ultraPanelIndicator.MinimumSize;
                     this._ultraLabelSystemStatus.Size = this._ultraLabelSystemStatus.MinimumSize;
@@ -561,7 +560,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
                     this._ultraLabelUnit.Appearance.FontData.SizeInPoints = 9F; //form size_125dpi基準のUI
                     break;
 
-                case EnumTileSize.L:
+                case EnumTileSize.Large:
                     this.Size = this.MaximumSize;
                     this._ultraPanelIndicator.Size = this._ultraPanelIndicator.MaximumSize;
                     this._ultraLabelSystemStatus.Size = this._ultraLabelSystemStatus.MaximumSize;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Calvetix.LCDriver.LCBaseUI;
-using Calvetix.DriverCommon;
 
 namespace Calvetix.LCDriver.CBM20A.CommonUI
 {

@@ -467,7 +467,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
         public void SetStatusData(SystemCheckStatusDataBase statusData)
         {
             // 実行状態取得
-            if (statusData.SystemCheckRunState == EnumSystemCheckState.Run)
+            if (statusData.SystemCheckRunState == EnumSystemCheckState.Running)
             {
                 this.SystemCheckRunState = true;
             }

@@ -279,7 +279,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
                 if (IsStatusOn && (StatusOnImage != null))
                 {
                     // ステータスで、StatusOnImageが設定されている場合
-                    _ultraButton.Appearance.Image = _currentSize == EnumTileSize.Small ? StatusOnImage : StatusOnImageLargeSize;
+                    _ultraButton.Appearance.Image = _currentSize == EnumTileSize.Normal ? StatusOnImage : StatusOnImageLargeSize;
 
                     // The control is 2 pixels larger than the inner button (32 against 30, or 42
                     // against 40), with the button at (1,1), so this back color shows as a 1-pixel
@@ -290,7 +290,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
                 else
                 {
                     // 上記以外
-                    _ultraButton.Appearance.Image = _currentSize == EnumTileSize.Small ? NormalImage : NormalImageLargeSize;
+                    _ultraButton.Appearance.Image = _currentSize == EnumTileSize.Normal ? NormalImage : NormalImageLargeSize;
 
                     this.BackColor = Color.Transparent;
                 }
@@ -303,7 +303,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
                 // through ImageBackgroundDisabled instead.
                 _ultraButton.Appearance.Image = null;
                 _ultraButton.Appearance.ImageBackgroundDisabled = _currentSize ==
-                    EnumTileSize.Small ?
+                    EnumTileSize.Normal ?
                     DisableImage : DisableImageLargeSize;
 
                 // The status frame is shown whether the button is enabled or disabled.
@@ -346,7 +346,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
 
             switch (panelSize)
             {
-                case EnumTileSize.Small:
+                case EnumTileSize.Normal:
                     // The sizes come from the designer limits: 32 and 30 with 24-pixel images for
                     // Small, and 42 and 40 with 32-pixel images for Large.
                     this.Size = this.MinimumSize;

@@ -79,6 +79,7 @@ namespace Infragistics.Win.Misc
         public AppearanceBase HotTrackAppearance { get { return _hotTrackAppearance ?? (_hotTrackAppearance = new Appearance()); } set { _hotTrackAppearance = value; } }
         public AppearanceBase PressedAppearance { get { return _pressedAppearance ?? (_pressedAppearance = new Appearance()); } set { _pressedAppearance = value; } }
         public UIElementButtonStyle ButtonStyle { get; set; }
+        public Color BackColorInternal { get { return BackColor; } set { BackColor = value; } }
 
         /// <summary>False: a click does not move the focus to the button.</summary>
         public bool AcceptsFocus { get { return _acceptsFocus; } set { _acceptsFocus = value; SetStyle(ControlStyles.Selectable, value); } }

@@ -274,12 +274,12 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI.UIData
             else
             {
                 //該当Enum未定義エラー
-                errorType = ErrorDetailData.EnumErrorType.Unclassified;
+                errorType = ErrorDetailData.EnumErrorType.Unknown;
             }
 
             //エラータイプがOperational errorだった場合、クリアボタンを非活性に設定して
             //クリアボタンが無効であることをエラーウィンドウ内で表示する
-            if (errorType == ErrorDetailData.EnumErrorType.Operational)
+            if (errorType == ErrorDetailData.EnumErrorType.Fatal)
             {
                 this.IsEnabledClearButton = false;
             }

@@ -13,7 +13,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI.UIData
             return instance;
         }
 
-        EnumSystemStatus _systemStatus = EnumSystemStatus.STATUS_UNKNOWN;
+        EnumSystemStatus _systemStatus = EnumSystemStatus.NotInitialized;
         public EnumSystemStatus SystemStatus
         {
             get { return _systemStatus; }
@@ -32,7 +32,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI.UIData
             }
         }
 
-        EnumPdaStatus _pdaStatus = EnumPdaStatus.STATUS_UNKNOWN;
+        EnumPdaStatus _pdaStatus = EnumPdaStatus.NotInitialized;
         public EnumPdaStatus PdaStatus
         {
             get { return _pdaStatus; }
@@ -71,8 +71,8 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI.UIData
         public void Initialize()
         {
             _isCalvetixPDA = false;
-            _systemStatus = EnumSystemStatus.STATUS_UNKNOWN;
-            _pdaStatus = EnumPdaStatus.STATUS_UNKNOWN;
+            _systemStatus = EnumSystemStatus.NotInitialized;
+            _pdaStatus = EnumPdaStatus.NotInitialized;
             RetentionTime = 0;
             StopTime = 0;
         }

@@ -188,7 +188,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI.UIData
 
 			switch (systemStatus)
 			{
-				case (EnumSystemStatus.Unknown):
+				case (EnumSystemStatus.NotInitialized):
 					// An unknown state shows no text but still shows the disconnected colour.
 					StatusText = string.Empty;
 					status = EnumStatusIndicatorStatus.Disconnect;
@@ -199,7 +199,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI.UIData
 					status = EnumStatusIndicatorStatus.Disconnect;
 					break;
 
-				case (EnumSystemStatus.ModuleNotConnected):
+				case (EnumSystemStatus.NotConnected):
 					StatusText = SystemStatus.NotConnected;
 					status = EnumStatusIndicatorStatus.Disconnect;
 					break;
@@ -241,7 +241,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI.UIData
 					StatusText = SystemStatus.PdaNotAdjustExposureTime;
 					break;
 
-				case (EnumSystemStatus.PdaNotCalibrateWavelength):
+				case (EnumSystemStatus.PdaCalibrateWavelength):
 					StatusText = SystemStatus.PdaNotCalibrateWavelength;
 					break;
 
@@ -543,7 +543,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI.UIData
 
 			switch (pdaStatus)
 			{
-				case EnumPdaStatus.Unknown:
+				case EnumPdaStatus.NotInitialized:
 					StatusText = string.Empty;
 					status = EnumStatusIndicatorStatus.Disconnect;
 					break;
@@ -553,7 +553,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI.UIData
 					status = EnumStatusIndicatorStatus.Disconnect;
 					break;
 
-				case EnumPdaStatus.ModuleNotConnected:
+				case EnumPdaStatus.NotConnected:
 					StatusText = Resources.SystemStatus.NotConnected;
 					status = EnumStatusIndicatorStatus.Disconnect;
 					break;

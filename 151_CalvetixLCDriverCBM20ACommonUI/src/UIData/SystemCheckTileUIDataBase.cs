@@ -752,6 +752,10 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI.UIData
                 this.NotifyPropertyChanged(nameof(ReportOutAfterCheckInSettingUI));
             }
         }
+        /// <summary>
+        /// Showing Report After Check in SettingUI
+        /// </summary>
+        private bool _reportOutAfterCheckInSettingUI = false;
 
         /// <summary>
         /// Reset To Default CheckOption Command
