@@ -214,7 +214,7 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodEditor{
             if ( logicalID == null || moduleID == null || orderNumber == null ) { return null; }
             // The order number is a numeric property and is converted to int for the module ID.
             UCIFUniqueID injectorModuleID = new UCIFUniqueID( moduleID.Value, Convert.ToInt32( orderNumber.Value ) );
-            return new PropertyValueId( EPropertyValueType.Setting, injectorModuleID, "Inject", string.Empty, logicalID.Value );
+            return new PropertyValueId( EPropertyValueType.Time, injectorModuleID, "Inject", string.Empty, logicalID.Value );
         }
 
         /// <summary>

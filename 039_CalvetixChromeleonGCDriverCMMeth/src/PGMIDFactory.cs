@@ -74,7 +74,7 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodEditor
         {
             if (step.Symbol.IsRampSyntax)
             {
-                return EPropertyValueType.ProgramValue;
+                return EPropertyValueType.Ramp;
             }
 
             if (!this.RT_ZERO_AS_TIMESTEPS.Contains(step.Symbol.Name))
@@ -85,7 +85,7 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodEditor
                 }
             }
 
-            return EPropertyValueType.Event;
+            return EPropertyValueType.Time;
         }
 
         /// <summary>
