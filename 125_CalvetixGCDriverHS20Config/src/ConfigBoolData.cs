@@ -88,7 +88,7 @@ namespace Calvetix.GCDriver.HS20Config
 				return UpdateByBoolValue(1 == (ushort)outObj);
 			}
 
-			return EUpdateResult.CantSetValue;
+			return EUpdateResult.InvalidType;
 		}
 
 		/// <summary>

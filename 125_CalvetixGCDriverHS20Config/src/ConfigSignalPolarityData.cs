@@ -80,7 +80,7 @@ namespace Calvetix.GCDriver.HS20Config
             // as a failed read and leaves the value unchanged.
             if (!(value is ushort))
             {
-                return EUpdateResult.Failed;
+                return EUpdateResult.InvalidType;
             }
 
             // The unboxed ushort is cast to SignalPolarity, so its numbers must match that enum.

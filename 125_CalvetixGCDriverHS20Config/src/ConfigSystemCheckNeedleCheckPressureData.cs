@@ -81,7 +81,7 @@ namespace Calvetix.GCDriver.HS20Config
 
             // The vent setting is compared as the enum member's name string, so a renamed member
             // would silently enable the check.
-            bool isEnabled = (vent.GetValue() != HS20APCPort._NoVent.ToString());
+            bool isEnabled = (vent.GetValue() != HS20APCPort.None.ToString());
             return isEnabled;
         }
     }

@@ -124,7 +124,7 @@ namespace Calvetix.GCDriver.HS20Config
 		    }
 
 		    // The choices are filtered by the candidate Vent/APC value, so a value valid under APC
-		    // can fail once Vent is chosen.
+		    // can fail once no port (None) is chosen.
 		    List<INamedString> namedValues = this.GetNamedValues(candidateRelatedValues).ToList();
 		    bool isExist = namedValues.Exists(one => one.GetValue() == stringValue.GetValue());
 		    if (!isExist)
@@ -157,12 +157,12 @@ namespace Calvetix.GCDriver.HS20Config
 	    {
 		    // Vent/APC has changed?
 		    IValueString ventApcValue = candidateRelatedValues.FirstOrDefault(one => one.GetID() == HS20ConfigData.VENT_APC) as IValueString;
-            // Only an exact match to the Vent port name narrows the list; a missing or other value
+            // Only an exact match to the None port name (no vent APC) narrows the list; a missing or other value
             // keeps every choice.
-            if (ventApcValue != null && ventApcValue.GetValue() == HS20Definitions.HS20APCPort.Vent.ToString())
+            if (ventApcValue != null && ventApcValue.GetValue() == HS20Definitions.HS20APCPort.None.ToString())
 		    {
 			    INamedString[] current = this.GetNamedValues();
-			    // When venting, only the threshold type named Value is offered.
+			    // Without a vent APC, only the threshold type named Value is offered.
 			    INamedString result = current.FirstOrDefault(one => one.GetValue() == EThresholdType.Value.ToString());
 			    if (result == null)
 			    {

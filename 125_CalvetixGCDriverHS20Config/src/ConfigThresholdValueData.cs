@@ -59,11 +59,11 @@ namespace Calvetix.GCDriver.HS20Config
         public EUpdateResult UpdateByHSCtrl(IHSCtrlConfig hsCtrl)
         {
             // The driver hands back a boxed object; only an unboxed UInt32 is accepted, so an int
-            // or any other type returns NotMatch without touching the value.
+            // or any other type returns InvalidType without touching the value.
             object hsCtrlValue;
             hsCtrl.GetInstProperty(_propertyID, out hsCtrlValue);
 
-            if (!(hsCtrlValue is UInt32)) return EUpdateResult.NotMatch;
+            if (!(hsCtrlValue is UInt32)) return EUpdateResult.InvalidType;
 
             // A UInt32 above int.MaxValue makes Convert.ToInt32 throw an OverflowException rather
             // than wrap around.

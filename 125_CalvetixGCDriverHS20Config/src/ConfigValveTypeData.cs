@@ -91,12 +91,12 @@ namespace Calvetix.GCDriver.HS20Config
 				// is reported as CantSetValue.
 				if (!(outObj is ushort))
 				{
-					return EUpdateResult.CantSetValue;
+					return EUpdateResult.InvalidType;
 				}
 			}
 			catch (Exception)
 			{
-				return EUpdateResult.CantSetValue;
+				return EUpdateResult.InvalidType;
 			}
 
             // The ushort is cast without a range check, so a number that names no HS20ValveType

@@ -17,24 +17,24 @@ namespace Calvetix.GCDriver.HS20Config
         /// <returns>HS20公用APCポートコード</returns>
         public HS20APCPort GetInternal(EExtAPCPort extPortNo)
         {
-            // An unknown external port maps to Vent instead of throwing.
+            // An unknown external port maps to None instead of throwing.
             if (!this._apcPortTable.ContainsKey(extPortNo))
             {
-                return HS20APCPort.Vent;
+                return HS20APCPort.None;
             }
 
             return this._apcPortTable[extPortNo];
         }
 
         /// <summary>
-        /// Reverse lookup of a port; any internal port not in the table, including Vent, maps to
-        /// external Vent.
+        /// Reverse lookup of a port; any internal port not in the table, including None, maps to
+        /// external None.
         /// </summary>
         public EExtAPCPort GetExternal(HS20APCPort interPortNo)
         {
             if (!this._apcPortTable.ContainsValue(interPortNo))
             {
-                return EExtAPCPort.Vent;
+                return EExtAPCPort.None;
             }
 
             // The table maps one to one, so the first matching key is the only one.
@@ -48,75 +48,75 @@ namespace Calvetix.GCDriver.HS20Config
         {
             {
                 EExtAPCPort.APC1,
-                HS20APCPort.APC1
+                HS20APCPort.Apc1
             },
             {
                 EExtAPCPort.APC2,
-                HS20APCPort.APC2
+                HS20APCPort.Apc2
             },
             {
                 EExtAPCPort.APC3,
-                HS20APCPort.APC3
+                HS20APCPort.Apc3
             },
             {
                 EExtAPCPort.APC4,
-                HS20APCPort.APC4
+                HS20APCPort.Apc4
             },
             {
                 EExtAPCPort.APC5,
-                HS20APCPort.APC5
+                HS20APCPort.Apc5
             },
             {
                 EExtAPCPort.APC6,
-                HS20APCPort.APC6
+                HS20APCPort.Apc6
             },
             {
                 EExtAPCPort.APC7,
-                HS20APCPort.APC7
+                HS20APCPort.Apc7
             },
             {
                 EExtAPCPort.APC8,
-                HS20APCPort.APC8
+                HS20APCPort.Apc8
             },
             {
                 EExtAPCPort.APC9,
-                HS20APCPort.APC9
+                HS20APCPort.Apc9
             },
             {
                 EExtAPCPort.APC10,
-                HS20APCPort.APC10
+                HS20APCPort.Apc10
             },
             {
                 EExtAPCPort.APC11,
-                HS20APCPort.APC11
+                HS20APCPort.Apc11
             },
             {
                 EExtAPCPort.APC12,
-                HS20APCPort.APC12
+                HS20APCPort.Apc12
             },
             {
                 EExtAPCPort.APC13,
-                HS20APCPort.APC13
+                HS20APCPort.Apc13
             },
             {
                 EExtAPCPort.APC14,
-                HS20APCPort.APC14
+                HS20APCPort.Apc14
             },
             {
                 EExtAPCPort.APC15,
-                HS20APCPort.APC15
+                HS20APCPort.Apc15
             },
             {
                 EExtAPCPort.APC16,
-                HS20APCPort.APC16
+                HS20APCPort.Apc16
             },
             {
                 EExtAPCPort.APC17,
-                HS20APCPort.APC17
+                HS20APCPort.Apc17
             },
             {
                 EExtAPCPort.APC18,
-                HS20APCPort.APC18
+                HS20APCPort.Apc18
             }
         };
     }

@@ -4,7 +4,6 @@ using System.Linq;
 
 using Calvetix.GCGenericData;
 using Calvetix.GCKeyValueMetaData;
-using Calvetix.GCInformation;
 using Calvetix.GCUCDriverDomain;
 using Calvetix.GCDriver.Unit;
 using Calvetix.GCDriver.GCAutoInjectorDomain;
@@ -136,7 +135,7 @@ namespace Calvetix.GCDriver.HS20Config
             GCReadyExtendTime = new ReadyCheckIntData(
                 GetID() + "_" + "GCReadyExtendTime",
                 ConfigResource.GCReadyExtendTime,
-                10, unitStr.Get(UnitStrings.Eid.Min), 1, 60, 1,
+                10, unitStr.Get(UnitStrings.Eid.Unit_min), 1, 60, 1,
                 IsAvailable(), IsReadonly(),
                 GetID() + "_" + GC_READY_ID,
                 isConstraintWidget,
@@ -153,7 +152,7 @@ namespace Calvetix.GCDriver.HS20Config
 
             SystemReadyExtendTime = new ReadyCheckIntData(GetID() + "_" + "SystemReadyExtendTime",
                 ConfigResource.SystemReadyExtendTime,
-                45, unitStr.Get(UnitStrings.Eid.Min), 1, 60, 1,
+                45, unitStr.Get(UnitStrings.Eid.Unit_min), 1, 60, 1,
                 IsAvailable(), IsReadonly(),
                 GetID() + "_" + SYSTEM_READY_ID,
                 isConstraintWidget,
@@ -165,7 +164,7 @@ namespace Calvetix.GCDriver.HS20Config
             if (configData != null)
             {
                 var modelInfo = configData.ModelType.GetEnumValue<HS20InstType>();
-                if (modelInfo == HS20InstType.HS20T)
+                if (modelInfo == HS20InstType.Trap)
                 {
                     isTrapEnable = true;
                 }
@@ -186,7 +185,7 @@ namespace Calvetix.GCDriver.HS20Config
 
             TrapReadyExtendTime = new TrapReadyExtendData(GetID() + "_" + "TrapReadyExtendTime",
                 ConfigResource.TrapReadyExtendTime,
-                10, unitStr.Get(UnitStrings.Eid.Min), 1, 60, 1,
+                10, unitStr.Get(UnitStrings.Eid.Unit_min), 1, 60, 1,
                 isTrapEnable && IsAvailable(), IsReadonly(),
                 _loopOrTrapModeInMethod,
                 GetID() + "_" + TRAP_READY_ID,
@@ -203,7 +202,7 @@ namespace Calvetix.GCDriver.HS20Config
 
             PressureProfileErrorAction = new BatchEnumData(GetID() + "_" + "PressureProfileErrorAction",
                 ConfigResource.PressureProfileErrorAction,
-                HS20BatchTable.PressProfileFailedActions.ContinueBatch.ToString(),
+                HS20BatchTable.PressProfileFailedActions.Continue.ToString(),
                 CreatePressureProfileActionNamedStrings(opt),
                 IsAvailable(), IsReadonly(),
                 isConstraintWidget,
@@ -221,7 +220,7 @@ namespace Calvetix.GCDriver.HS20Config
 
             NoVialAction = new BatchEnumData(GetID() + "_" + "NoVialAction",
                 ConfigResource.NoVialAction,
-                HS20BatchTable.VialNotFoundActions.SkipVial.ToString(),
+                HS20BatchTable.VialNotFoundActions.Skip.ToString(),
                 typeof(HS20BatchTable.VialNotFoundActions),
                 enumPrv,
                 opt.EnableSkipInError && IsAvailable(), IsReadonly(),
@@ -254,7 +253,7 @@ namespace Calvetix.GCDriver.HS20Config
 
             BarcodeErrorAction = new BatchEnumData(GetID() + "_" + "BarcodeErrorAction",
                 ConfigResource.BarcodeErrorAction,
-                HS20BatchTable.BarcodeReadFailedActions.BatchAbort.ToString(),
+                HS20BatchTable.BarcodeReadFailedActions.Stop.ToString(),
                 typeof(HS20BatchTable.BarcodeReadFailedActions),
                 enumPrv,
                 isEnableBarcode && opt.EnableBarcodeReader && IsAvailable(), IsReadonly(),
@@ -263,7 +262,7 @@ namespace Calvetix.GCDriver.HS20Config
 
             VialCarryOutFailedAction = new BatchEnumData(GetID() + "_" + "VialCarryOutFailedAction",
                 ConfigResource.VialCarryOutFailedAction,
-                HS20BatchTable.VialCarryOutFailedActions.BatchAbort.ToString(),
+                HS20BatchTable.VialCarryOutFailedActions.Abort.ToString(),
                 typeof(HS20BatchTable.VialCarryOutFailedActions),
                 enumPrv,
                 opt.EnableSkipInError && IsAvailable(), IsReadonly(),
@@ -296,7 +295,7 @@ namespace Calvetix.GCDriver.HS20Config
             TrapReadyExtendTime = new TrapReadyExtendData(
                 GetID() + "_TrapReadyExtendTime",
                 ConfigResource.TrapReadyExtendTime,
-                10, unitStr.Get(UnitStrings.Eid.Min), 1, 60, 1,
+                10, unitStr.Get(UnitStrings.Eid.Unit_min), 1, 60, 1,
                 (isTrapAvailable && IsAvailable()), IsReadonly(),
                 tmp,
                 _loopOrTrapModeInMethod,
@@ -313,11 +312,11 @@ namespace Calvetix.GCDriver.HS20Config
         {
             List<INamedString> ret = new List<INamedString>();
             ret.Add(new NamedString(
-                    HS20BatchTable.PressProfileFailedActions.BatchAbortByPressError.ToString(),
+                    HS20BatchTable.PressProfileFailedActions.Abort.ToString(),
                     ConfigResource.PressProfileFailedActions_Abort));
 
             ret.Add(new NamedString(
-                    HS20BatchTable.PressProfileFailedActions.ContinueBatch.ToString(),
+                    HS20BatchTable.PressProfileFailedActions.Continue.ToString(),
                     ConfigResource.PressProfileFailedActions_Continue));
 
             // SkipVial is offered only when skipping on error is allowed, which matches
@@ -327,7 +326,7 @@ namespace Calvetix.GCDriver.HS20Config
             {
                 ret.Add(
                     new NamedString(
-                        HS20BatchTable.PressProfileFailedActions.SkipVial.ToString(),
+                        HS20BatchTable.PressProfileFailedActions.Skip.ToString(),
                         ConfigResource.PressProfileFailedActions_Skip));
             }
 
@@ -369,21 +368,21 @@ namespace Calvetix.GCDriver.HS20Config
             HS20BatchTable ret = new HS20BatchTable();
 
             // The table is cleared before fields are set, so any field not assigned here keeps its
-            // cleared value. VialCarryOutFailedAction is not written into the table.
+            // cleared value.
             ret.ClearPreProcess();
 
-            ret.ExecGCReadyCheck = GCReady.GetBoolValue() ? HS20BatchTable.CheckActions.Enable : HS20BatchTable.CheckActions.Disable;
+            ret.ExecGCReadyCheck = GCReady.GetBoolValue() ? HS20BatchTable.CheckActions.Check : HS20BatchTable.CheckActions.NotCheck;
             // Extend times are stored in minutes (1 to 60) and sent in seconds; for example, 45
             // minutes becomes 2700, and the maximum of 3600 fits in UInt16.
             ret.GCReadyCheckExtendTime = Convert.ToUInt16(GCReadyExtendTime.GetIntValue() * 60);
 
-            ret.ExecSystemReadyCheck = SystemReady.GetBoolValue() ? HS20BatchTable.CheckActions.Enable : HS20BatchTable.CheckActions.Disable;
+            ret.ExecSystemReadyCheck = SystemReady.GetBoolValue() ? HS20BatchTable.CheckActions.Check : HS20BatchTable.CheckActions.NotCheck;
             ret.HSSReadyCheckExtendTime = Convert.ToUInt16(SystemReadyExtendTime.GetIntValue() * 60);
 
-            ret.ExecTrapReadyCheck = TrapCoolingReady.GetBoolValue() ? HS20BatchTable.CheckActions.Enable : HS20BatchTable.CheckActions.Disable;
+            ret.ExecTrapReadyCheck = TrapCoolingReady.GetBoolValue() ? HS20BatchTable.CheckActions.Check : HS20BatchTable.CheckActions.NotCheck;
             ret.TrapReadyCheckExtendTime = Convert.ToUInt16(TrapReadyExtendTime.GetIntValue() * 60);
 
-            ret.ExecPressCheckAtNeedleFlush = NeedleCheck.GetBoolValue() ? HS20BatchTable.CheckActions.Enable : HS20BatchTable.CheckActions.Disable;
+            ret.ExecPressCheckAtNeedleFlush = NeedleCheck.GetBoolValue() ? HS20BatchTable.CheckActions.Check : HS20BatchTable.CheckActions.NotCheck;
 
             ret.ActPressProfileFailed = PressureProfileErrorAction.GetEnumValue<HS20BatchTable.PressProfileFailedActions>();
             // The skip limit range of 1 to 1000 fits in UInt16 without conversion failure.
@@ -394,6 +393,8 @@ namespace Calvetix.GCDriver.HS20Config
             ret.ModeBCRCtrl = UseBarcode.GetBoolValue();
 
             ret.ActBCRReadFailed = BarcodeErrorAction.GetEnumValue<HS20BatchTable.BarcodeReadFailedActions>();
+
+            ret.ActVialCarryOutFailed = VialCarryOutFailedAction.GetEnumValue<HS20BatchTable.VialCarryOutFailedActions>();
 
             return ret;
         }

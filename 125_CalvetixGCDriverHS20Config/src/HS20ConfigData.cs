@@ -136,12 +136,12 @@ namespace Calvetix.GCDriver.HS20Config
             // decides which of the two applies.
             PressThresholdPrecent = new ConfigThresholdPercentData("PressThresholdPercent",
                                                                    ConfigResource.PressThresholdPercent,
-                                                                   80, unitStr.Get(UnitStrings.Eid.Percent),
+                                                                   80, unitStr.Get(UnitStrings.Eid.Unit_Percent),
                                                                    isAvailable, isReadonly, PRESSURE_THRESHOLD_TYPE,
                                                                    InstPropertyID.kPRESSURE_THRESHOLD_PERCENT, 600);
             PressThresholdValue = new ConfigThresholdValueData("PressThresholdValue",
                                                                ConfigResource.PressThresholdValue,
-                                                               100, unitStr.Get(UnitStrings.Eid.kPa),
+                                                               100, unitStr.Get(UnitStrings.Eid.Unit_KPa),
                                                                0, 600, 1, isAvailable, isReadonly,
                                                                PRESSURE_THRESHOLD_TYPE,
                                                                InstPropertyID.kPRESSURE_THRESHOLD_PERCENT);
@@ -151,18 +151,18 @@ namespace Calvetix.GCDriver.HS20Config
                                                               rs, isAvailable, isReadonly);
             NeedleThresholdPrecent = new ConfigThresholdPercentData("NeedleThresholdPercent",
                                                                     ConfigResource.NeedleThresholdPercent, 80,
-                                                                    unitStr.Get(UnitStrings.Eid.Percent),
+                                                                    unitStr.Get(UnitStrings.Eid.Unit_Percent),
                                                                     isAvailable, isReadonly, NEEDLE_THRESHOLD_TYPE,
                                                                     InstPropertyID.kNEEDLE_THRESHOLD_PERCENT, 600);
             NeedleThresholdValue = new ConfigThresholdValueData("NeedleThresholdValue",
                                                                 ConfigResource.NeedleThresholdValue,
-                                                                100, unitStr.Get(UnitStrings.Eid.kPa),
+                                                                100, unitStr.Get(UnitStrings.Eid.Unit_KPa),
                                                                 0, 600, 1, isAvailable, isReadonly,
                                                                 NEEDLE_THRESHOLD_TYPE,
                                                                 InstPropertyID.kNEEDLE_THRESHOLD_PERCENT);
             // Loop volume defaults to 10 within 0 to 6000 in steps of 0.1.
             SampleLoop = new ConfigUShortDoubleData("SampleLoop", ConfigResource.SampleLoop,
-                                                    10, unitStr.Get(UnitStrings.Eid.ul),
+                                                    10, unitStr.Get(UnitStrings.Eid.Unit_uL),
                                                     0, 6000, 0.1, isAvailable, isReadonly, InstPropertyID.kSAMPLE_LOOP, 10);
             // APC ports, line number, possible APC range and associated GC are available only when
             // the sampler is associated with a GC.
@@ -207,13 +207,13 @@ namespace Calvetix.GCDriver.HS20Config
             PossibleAPCRange = new StringData(POSSIBLE_APC, ConfigResource.PossibleAPCRange, "None", isAvailable && _gcAssociation, true);
             AssociatedGC = new StringData("AssociatedGC", ConfigResource.AssociatedGC, "RS232C_COM1", isAvailable && _gcAssociation, true);
             IsDemoMode = new BoolData("IsDemo", ConfigResource.IsDemo_Demomode, false, isAvailable, true );
-            // Without a GC association, no GC assigns APC ports, so fixed ports and the full
-            // choice of APC range are set here.
+            // Without a GC association, no GC assigns APC ports, so no port (None) is set and the
+            // full choice of APC range is set here.
             if( !_gcAssociation )
             {
-                VentAPC.Update( HS20APCPort.Vent );
-                DryPurgeAPC.Update( HS20APCPort.DryPurge );
-                PurgeAPC.Update( HS20APCPort.Purge );
+                VentAPC.Update( HS20APCPort.None );
+                DryPurgeAPC.Update( HS20APCPort.None );
+                PurgeAPC.Update( HS20APCPort.None );
                 PossibleAPCRange.UpdateByStringValue( "None, Apc1, Apc2, Apc3" );
             }
         }
@@ -299,7 +299,7 @@ namespace Calvetix.GCDriver.HS20Config
         /// </summary>
         public void UpdateMetaData()
         {
-            bool isAutoSampler = ( ModelType.GetEnumValue<HS20InstType>() == HS20InstType.AutoSampler ) ? true : false ;
+            bool isAutoSampler = ( ModelType.GetEnumValue<HS20InstType>() == HS20InstType.Loop ) ? true : false ;
             HS20OptionalSettings hs20OptionalSettings = new HS20OptionalSettings();
 
             // Without GC association, DryPurgeAPC keeps the availability and fixed port given in
@@ -470,12 +470,12 @@ namespace Calvetix.GCDriver.HS20Config
         }
 
         /// <summary>
-        /// Air valves allow 0 to 220 with default 25; otherwise 150 to 300 with default 150; step
+        /// Middle-temperature valves allow 0 to 220 with default 25; otherwise 150 to 300 with default 150; step
         /// 0.1 in both cases.
         /// </summary>
         public HS20ConfigRangeInfo GetValveTempRange()
         {
-            bool isAir = ValveType.GetEnumValue<HS20ValveType>() == HS20ValveType.Air ? true : false;
+            bool isAir = ValveType.GetEnumValue<HS20ValveType>() == HS20ValveType.MiddleTemp ? true : false;
             double defaultVal = isAir ? 25 : 150;
             double min = isAir ? 0 : 150;
             double max = isAir ? 220 : 300;
@@ -489,9 +489,9 @@ namespace Calvetix.GCDriver.HS20Config
 
         public HS20ConfigRangeInfo GetTransferLineTempRange()
         {
-            // The upper limit is 350 for a heated transfer line and 200 otherwise; the default
+            // The upper limit is 350 for the normal transfer line and 200 otherwise; the default
             // stays 25.
-            bool isHeated = TransferLine.GetEnumValue<HS20TransferType>() == HS20TransferType.Heated;
+            bool isHeated = TransferLine.GetEnumValue<HS20TransferType>() == HS20TransferType.Normal;
             double defaultVal = isHeated ? 350 : 200; 
             return new HS20ConfigRangeInfo(0, defaultVal, 25, 0.1);
         }
@@ -572,11 +572,11 @@ namespace Calvetix.GCDriver.HS20Config
 
         public EExtHSSTransferLineType GetTransferLineType()
         {
-            if (TransferLine.GetEnumValue<HS20TransferType>() == HS20TransferType.Heated)
+            if (TransferLine.GetEnumValue<HS20TransferType>() == HS20TransferType.Normal)
             {
-                return EExtHSSTransferLineType.Heated;
+                return EExtHSSTransferLineType.Normal;
             }
-            return EExtHSSTransferLineType.Thermostatic;
+            return EExtHSSTransferLineType.Long;
         }
 
 

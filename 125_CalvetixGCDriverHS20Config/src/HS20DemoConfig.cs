@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using Calvetix.GCDriver.HS20CtrlNET;
 using Calvetix.GCDriver.HS20Definitions;
+using Calvetix.GCInfrastructureServices;
 using Calvetix.GCGenericData;
 using Calvetix.GCKeyValueMetaData;
 
@@ -298,7 +299,7 @@ namespace Calvetix.GCDriver.HS20Config
             // Anything other than a ushort is rejected before scaling.
             if (!(outObj is ushort))
             {
-                return EUpdateResult.CantSetValue;
+                return EUpdateResult.InvalidType;
             }
             // Dividing as a double keeps fractions, and a zero factor would give infinity or NaN
             // rather than an exception.

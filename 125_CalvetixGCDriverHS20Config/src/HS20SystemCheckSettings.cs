@@ -2,7 +2,6 @@ using System;
 
 using Calvetix.GCGenericData;
 using Calvetix.GCKeyValueMetaData;
-using Calvetix.GCInformation;
 using Calvetix.GCUCDriverDomain;
 using Calvetix.GCDriver.Unit;
 using Calvetix.GCDriver.GCAutoInjectorDomain;
@@ -92,7 +91,7 @@ namespace Calvetix.GCDriver.HS20Config
             UnitStrings unitStrings = new UnitStrings();
             // The needle check pressure defaults to 50 in psi and is limited to 0 to 970, unlike
             // the counter thresholds.
-            NeedleCheckPressure = new ConfigSystemCheckNeedleCheckPressureData(parentID + "_NeedleCheckPressure", ConfigResource.SystemCheck_NeedleCheckGasPressure, 50, unitStrings.Get(UnitStrings.Eid.psi), 0, 970, 1, isAvailable, isReadonly);
+            NeedleCheckPressure = new ConfigSystemCheckNeedleCheckPressureData(parentID + "_NeedleCheckPressure", ConfigResource.SystemCheck_NeedleCheckGasPressure, 50, unitStrings.Get(UnitStrings.Eid.Unit_Psi), 0, 970, 1, isAvailable, isReadonly);
             NeedleTimes = new IntData(parentID + "_NeedleTimes", ConfigResource.NeedleTimes, 0, string.Empty, 0, 999999, 1, isAvailable, isReadonly);
             LoopUnitTimes = new IntData(parentID + "_LoopUnitTimes", ConfigResource.LoopUnitTimes, 0, string.Empty, 0, 999999, 1, isAvailable, isReadonly);
             TrapUnitTimes = new IntData(parentID + "_TrapUnitTimes", ConfigResource.TrapUnitTimes, 0, string.Empty, 0, 999999, 1, isAvailable, isReadonly);
@@ -144,16 +143,16 @@ namespace Calvetix.GCDriver.HS20Config
         {
             // Values go out as UInt32, so a negative value would make Convert.ToUInt32 throw; the
             // 0 lower bound of each IntData keeps inputs within range.
-            hsCtrl.SetCounterThreshold(CounterID.WValve, Convert.ToUInt32(OperationTimes.GetIntValue()));
-            hsCtrl.SetCounterThreshold(CounterID.V1Valve, Convert.ToUInt32(LoadInject.GetIntValue()));
+            hsCtrl.SetCounterThreshold(CounterID.Inj, Convert.ToUInt32(OperationTimes.GetIntValue()));
+            hsCtrl.SetCounterThreshold(CounterID.V1, Convert.ToUInt32(LoadInject.GetIntValue()));
             // Only LoopTrap, TrapUnitTimes and SV3 are skipped when unavailable, because
             // UpdateMetadata ties their availability to whether the model has a trap.
             if (LoopTrap.IsAvailable())
             {
-                hsCtrl.SetCounterThreshold(CounterID.V2Valve, Convert.ToUInt32(LoopTrap.GetIntValue()));
+                hsCtrl.SetCounterThreshold(CounterID.V2, Convert.ToUInt32(LoopTrap.GetIntValue()));
             }
             hsCtrl.SetCounterThreshold(CounterID.Needle, Convert.ToUInt32(NeedleTimes.GetIntValue()));
-            hsCtrl.SetCounterThreshold(CounterID.Loop, Convert.ToUInt32(LoopUnitTimes.GetIntValue()));
+            hsCtrl.SetCounterThreshold(CounterID.LoopValve, Convert.ToUInt32(LoopUnitTimes.GetIntValue()));
             if (TrapUnitTimes.IsAvailable())
             {
                 hsCtrl.SetCounterThreshold(CounterID.Trap, Convert.ToUInt32(TrapUnitTimes.GetIntValue()));

@@ -124,7 +124,7 @@ namespace Calvetix.GCDriver.HS20Config
 			// callers may pass an empty list.
 			if (pressureUnitValue == null)
 			{
-				return EPressureUnit.InternalUnit;
+				return EPressureUnit.Kpa;
 			}
 
 			// Enum.Parse throws on a unit string that names no EPressureUnit member; nothing here
@@ -153,9 +153,9 @@ namespace Calvetix.GCDriver.HS20Config
 				return unitStrings.Get(UnitStrings.Eid.Unit_Psi);
 			}
 
-			// Any unit other than kPa and psi, including the internal unit, gets the internal unit
+			// Any unit other than kPa (the internal unit) and psi, that is bar, gets the bar
 			// label.
-			return unitStrings.Get(UnitStrings.Eid.Unit_InternalUnit);
+			return unitStrings.Get(UnitStrings.Eid.Unit_Bar);
 		}
 
 		/// <summary>
@@ -175,7 +175,7 @@ namespace Calvetix.GCDriver.HS20Config
 			string maxValString = convertedMax.ToString("f" + placesInIncrement.ToString());
 
 			GenericDataResourceProvider resourceProvider = new GenericDataResourceProvider();
-			return string.Format(resourceProvider.GetString(GenericDataResourceProvider.Eid.DoubleData_ValidateFailedInRange, false), minValString, maxValString, increment);
+			return string.Format(resourceProvider.GetString(GenericDataResourceProvider.Eid.Range_MinMaxIncrement, false), minValString, maxValString, increment);
 		}
 		
 		/// <summary>
@@ -190,7 +190,7 @@ namespace Calvetix.GCDriver.HS20Config
 
 			// The conversion runs from the internal unit to the display unit, so bounds come out
 			// in the unit the user is typing in.
-			PressureUnitConverter converter = new PressureUnitConverter(EPressureUnit.InternalUnit, pressureUnit);
+			PressureUnitConverter converter = new PressureUnitConverter(EPressureUnit.Kpa, pressureUnit);
 			double convertedMax = GetConvertedMax(pressureUnit, converter);
 			double convertedMin = converter.Convert(GetMin());
 			int decimalPlaces = converter.GetDecimalPlaces();
@@ -211,10 +211,10 @@ namespace Calvetix.GCDriver.HS20Config
 			EPressureUnit pressureUnit = GetUnitValue(candidateRelatedValues);
 			IValueDouble displayValue = internalValue;
 
-			PressureUnitConverter converter = new PressureUnitConverter(EPressureUnit.InternalUnit, pressureUnit);
+			PressureUnitConverter converter = new PressureUnitConverter(EPressureUnit.Kpa, pressureUnit);
 			// With the internal unit no conversion is needed, and a null input is passed back as
 			// null.
-			if ((pressureUnit == EPressureUnit.InternalUnit) || (internalValue == null))
+			if ((pressureUnit == EPressureUnit.Kpa) || (internalValue == null))
 			{
 				return internalValue;
 			}
@@ -241,7 +241,7 @@ namespace Calvetix.GCDriver.HS20Config
 			// 圧力単位
 			EPressureUnit pressureUnit = GetUnitValue(candidateRelatedValues);
 
-			PressureUnitConverter converter = new PressureUnitConverter(EPressureUnit.InternalUnit, pressureUnit);
+			PressureUnitConverter converter = new PressureUnitConverter(EPressureUnit.Kpa, pressureUnit);
 
 			// The result of GetDisplayValueNoRounded is used without a null check, so a null
 			// internalValue throws here.
@@ -267,11 +267,11 @@ namespace Calvetix.GCDriver.HS20Config
 			IValueDouble tmp = GetValue() as IValueDouble;
 
 			// The direction is reversed from the display methods: display unit to internal unit.
-			PressureUnitConverter converter = new PressureUnitConverter(pressureUnit, EPressureUnit.InternalUnit);
+			PressureUnitConverter converter = new PressureUnitConverter(pressureUnit, EPressureUnit.Kpa);
 
 			// In the fallback branch displayValue is dereferenced even when it is null, so a null
 			// input throws.
-			if ((pressureUnit == EPressureUnit.InternalUnit) || (value == null) || (tmp == null))
+			if ((pressureUnit == EPressureUnit.Kpa) || (value == null) || (tmp == null))
 			{
 				var retValue = System.Math.Round(displayValue.GetValue(), GetDecimalPlaces(), System.MidpointRounding.AwayFromZero);
 				return displayValue.CreateChanged(retValue);
@@ -314,14 +314,14 @@ namespace Calvetix.GCDriver.HS20Config
 			IValueDouble candidate = convertedValue as IValueDouble;
 
 			// 内部単位か候補値が Null だったときは普通のレンジチェックだけ行う
-			if ((pressureUnit == EPressureUnit.InternalUnit) || (candidate == null))
+			if ((pressureUnit == EPressureUnit.Kpa) || (candidate == null))
 			{
 				return Validate(convertedValue);
 			}
 
 			// The candidate is compared in the display unit, so the bounds are converted to it
 			// rather than the candidate being converted back.
-			PressureUnitConverter converter = new PressureUnitConverter(EPressureUnit.InternalUnit, pressureUnit);
+			PressureUnitConverter converter = new PressureUnitConverter(EPressureUnit.Kpa, pressureUnit);
 			// Under psi the upper bound is the fixed 140, not the converted internal maximum.
 			double convertedMax = GetConvertedMax(pressureUnit, converter);
 			var min = converter.Convert(GetMin());
@@ -372,7 +372,7 @@ namespace Calvetix.GCDriver.HS20Config
 		public int GetDecimalPlaces(List<IValueAbstruct> candidateRelatedValues)
 		{
 			EPressureUnit pressureUnit = GetUnitValue(candidateRelatedValues);
-			PressureUnitConverter converter = new PressureUnitConverter(EPressureUnit.InternalUnit, pressureUnit);
+			PressureUnitConverter converter = new PressureUnitConverter(EPressureUnit.Kpa, pressureUnit);
 			return converter.GetDecimalPlaces();
 		}
 
@@ -384,7 +384,7 @@ namespace Calvetix.GCDriver.HS20Config
 		public double GetMax(List<IValueAbstruct> candidateRelatedValues)
 		{
 			EPressureUnit pressureUnit = GetUnitValue(candidateRelatedValues);
-			PressureUnitConverter converter = new PressureUnitConverter(EPressureUnit.InternalUnit, pressureUnit);
+			PressureUnitConverter converter = new PressureUnitConverter(EPressureUnit.Kpa, pressureUnit);
 			return GetConvertedMax(pressureUnit, converter);
 		}
 
@@ -396,7 +396,7 @@ namespace Calvetix.GCDriver.HS20Config
 		public double GetMin(List<IValueAbstruct> candidateRelatedValues)
 		{
 			EPressureUnit pressureUnit = GetUnitValue(candidateRelatedValues);
-			PressureUnitConverter converter = new PressureUnitConverter(EPressureUnit.InternalUnit, pressureUnit);
+			PressureUnitConverter converter = new PressureUnitConverter(EPressureUnit.Kpa, pressureUnit);
 			return converter.Convert(GetMin());
 		}
 	}

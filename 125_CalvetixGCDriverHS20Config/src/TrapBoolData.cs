@@ -164,7 +164,7 @@ namespace Calvetix.GCDriver.HS20Config
 			
 			// Only the exact Trap mode name enables the item; Loop or any other string disables
 			// it.
-			return loopOrTrapValue.GetValue() == HS20Definitions.HS20BatchPreprocess.ProcessMode.Trap.ToString();
+			return loopOrTrapValue.GetValue() == HS20Definitions.HS20BatchPreprocess.ProcessMode.TrapMode.ToString();
 			#endregion
         }
     }

@@ -194,7 +194,7 @@ namespace Calvetix.GCDriver.HS20Config
             }
             // Only the Trap mode name enables the item, and then only when ready; Loop or any
             // other string disables it.
-            if (loopOrTrapValue.GetValue() == HS20Definitions.HS20BatchPreprocess.ProcessMode.Trap.ToString())
+            if (loopOrTrapValue.GetValue() == HS20Definitions.HS20BatchPreprocess.ProcessMode.TrapMode.ToString())
             {
                 return isReady;
             }  
@@ -279,7 +279,7 @@ namespace Calvetix.GCDriver.HS20Config
             this.VialMin = new IntData("VialMin", ConfigResource.VialMin, this.MIN_NO, string.Empty, this.MIN_NO, this.MIN_NO, 1, true, true);
 
             // Loop volume defaults to 10.0 in microlitres, within 0.0 to 6000 in steps of 0.1.
-            this.LoopVolume = new DoubleData("LoopVolume", ConfigResource.SampleLoop, 10.0, unitString.Get(UnitStrings.Eid.uL), 0.0, 6000, 0.1, true, true);
+            this.LoopVolume = new DoubleData("LoopVolume", ConfigResource.SampleLoop, 10.0, unitString.Get(UnitStrings.Eid.Unit_uL), 0.0, 6000, 0.1, true, true);
         
         }
 
