@@ -16,7 +16,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc {
         /// <summary>
         /// コンストラクタ
         /// </summary>
-        public ColumnTempProvider(IIDDataValue targetData) {
+        public ColumnTempProvider(IIDData targetData) {
             _dataID = targetData.GetID();
             IMetaDataIncrementDouble metaData = targetData as IMetaDataIncrementDouble;
             _increment = metaData != null ? metaData.GetIncrement() : 0.1;
@@ -29,7 +29,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc {
         /// </summary>
         /// <returns>LineNo</returns>
         public ELineNo GetLineNo() {
-            return ELineNo.ELineNo1;
+            return ELineNo.Line1;
         }
 
         public string GetID() {
@@ -47,7 +47,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc {
 			}
 			float fVal = _converter.ToFloat(val.GetValue());
             // Written to line 1 regardless of any line the value came from, matching GetLineNo.
-            gasFlowCalc.ChangeParameter(1, GasFlowParamID.ColumnTemperature, fVal, true);
+            gasFlowCalc.ChangeParameter(1, GasFlowParamID.ID_COLUMNTEMP, fVal, true);
 			// The cache is updated only after the calculator accepts the change call, so both
 			// GetNewValue overloads return the last value passed through Update.
 			_currentValue = _currentValue.CreateChanged(val.GetValue());

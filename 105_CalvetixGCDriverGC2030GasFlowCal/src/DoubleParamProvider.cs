@@ -15,7 +15,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc {
         private DoubleFloatConverter _converter = new DoubleFloatConverter();
         private IValueDouble _defaultValue;
 
-        public DoubleParamProvider(ELineNo lineNo, IIDDataValue targetData, GasFlowParamID paramID) {
+        public DoubleParamProvider(ELineNo lineNo, IIDData targetData, GasFlowParamID paramID) {
             _lineNo = lineNo;
             _dataID = targetData.GetID();
             _paramID = paramID;

@@ -83,14 +83,14 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
 
         /// <summary>ガス圧モード</summary>
         ///<remarks>ガス圧モードは_injFlow単位でもたせる</remarks>
-        private PxMode[] _pxMode = new PxMode[2] { PxMode.PxOff, PxMode.PxOff };
+        private PxMode[] _pxMode = new PxMode[2] { PxMode.PX_NONE, PxMode.PX_NONE };
 
         #endregion
 
         #region _aftConfigData
 
         /// <summary>前流路BIDとMSの出力タイプ</summary>
-        private AFTType[] _aftMode = new AFTType[2] { AFTType.NoAFT, AFTType.NoAFT };
+        private AFTType[] _aftMode = new AFTType[2] { AFTType.None, AFTType.None };
 
         /// <summary>前流路の抵抗管本数</summary>
         private short[] _aftRestrictNum = new short[2] { 0, 0 };
@@ -100,7 +100,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
 
         /// <summary>前流路のガス圧モード(AFT)</summary>
         ///<remarks>ガス圧モードは_injFlow単位でもたせる</remarks>
-        private PxMode[] _aftPxMode = new PxMode[2] { PxMode.PxOff, PxMode.PxOff };
+        private PxMode[] _aftPxMode = new PxMode[2] { PxMode.PX_NONE, PxMode.PX_NONE };
 
         /// <summary>前流路カラムの有無</summary>
         ///<remarks>前流路カラムの最大数は3本</remarks>
@@ -273,7 +273,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
             {
                 // AFT settings are loaded only for BID modes, matching the modes in which
                 // SetConfigInfo allocated AFT calculators.
-                if ((PxMode.PxBIDInj == this._pxMode[iLossLine]) || (PxMode.PxBIDAft == this._pxMode[iLossLine]))
+                if ((PxMode.PX_AFT == this._pxMode[iLossLine]) || (PxMode.PX_AFT_NOTAPC == this._pxMode[iLossLine]))
                 {
                     InitialSettingAFT(nLine, refMethod);
                 }//end if
@@ -329,7 +329,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
 
             switch (paramID)
             {
-                case GasFlowParamID.InjParam_PurgeFlow:
+                case GasFlowParamID.ID_PURGEFLOW:
                     {//パージ流量
                         fVal = this._injFlow[iLoss].PurgeFlow;
                         if (bDecAdj == true)
@@ -341,7 +341,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                     }
                     break;
 
-                case GasFlowParamID.InjParam_CarrierFlow:
+                case GasFlowParamID.ID_COLUMNFLOW:
                     {//カラム流量
                         fVal = this._injFlow[iLoss].CarrierFlow;
                         if (bDecAdj == true)
@@ -353,7 +353,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                     }
                     break;
 
-                case GasFlowParamID.InjParam_CarrierPress:
+                case GasFlowParamID.ID_CARRIERPRESS:
                     {//キャリア圧力
                         fVal = this._injFlow[iLoss].CarrierPress;
                         if (bDecAdj == true)
@@ -365,7 +365,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                     }
                     break;
 
-                case GasFlowParamID.InjParam_CarrierVelocity:
+                case GasFlowParamID.ID_VELOCITY:
                     {//線速度
                         fVal = this._injFlow[iLoss].CarrierVelocity;
                         if (bDecAdj == true)
@@ -377,7 +377,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                     }
                     break;
 
-                case GasFlowParamID.InjParam_SlitRatio:
+                case GasFlowParamID.ID_SPLITRATIO:
                     {//分割比
                         fVal = this._injFlow[iLoss].SplitRatio;
                         if (bDecAdj == true)
@@ -389,7 +389,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                     }
                     break;
 
-                case GasFlowParamID.InjParam_TotalFlow:
+                case GasFlowParamID.ID_TOTALFLOW:
                     {//トータル流量
                         fVal = this._injFlow[iLoss].TotalFlow;
                         if (bDecAdj == true)
@@ -401,7 +401,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                     }
                     break;
 
-                case GasFlowParamID.InjParam_SplitFlow:
+                case GasFlowParamID.ID_SPLITFLOW:
                     {//Split流量
                         fVal = this._injFlow[iLoss].SplitFlow;
                         if (bDecAdj == true)
@@ -415,7 +415,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
 
                 // Every AFT entry reads calculators that exist only in BID pressure modes. In
                 // other modes, these entries are unallocated.
-                case GasFlowParamID.AFTParam_PFTPress:
+                case GasFlowParamID.ID_AFT_APCPRESS:
                     {//PFT圧力
                         fVal = this._aftFlow[iLoss, 0].CarrierPress;
                         if (bDecAdj == true)
@@ -427,10 +427,10 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                     }
                     break;
 
-                case GasFlowParamID.AFTParam_CarrierFlow1:
+                case GasFlowParamID.ID_AFT_RESFLOW1:
                 // The auxiliary carrier-flow ID reads the same restrictor 1 flow as
-                // AFTParam_CarrierFlow1.
-                case GasFlowParamID.AFTIndex_Aux1CarrierFlow:
+                // ID_AFT_RESFLOW1.
+                case GasFlowParamID.ID_AFT_2ndColFlow:
                     {//流路1カラム流量
                         fVal = this._aftFlow[iLoss, 0].CarrierFlow;
                         if (bDecAdj == true)
@@ -442,7 +442,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                     }
                     break;
 
-                case GasFlowParamID.AFTParam_CarrierFlow2:
+                case GasFlowParamID.ID_AFT_RESFLOW2:
                     {//流路2カラム流量
                         fVal = this._aftFlow[iLoss, 1].CarrierFlow;
                         if (bDecAdj == true)
@@ -454,7 +454,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                     }
                     break;
 
-                case GasFlowParamID.AFTParam_CarrierFlow3:
+                case GasFlowParamID.ID_AFT_RESFLOW3:
                     {//流路3カラム流量
                         fVal = this._aftFlow[iLoss, 2].CarrierFlow;
                         if (bDecAdj == true)
@@ -466,7 +466,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                     }
                     break;
 
-                case GasFlowParamID.AFTParam_CarrierVelocity1:
+                case GasFlowParamID.ID_AFT_2ndColVELOCITY:
                     {//流路流量線速度
                         fVal = this._aftFlow[iLoss, 0].CarrierVelocity;
                         if (bDecAdj == true)
@@ -478,7 +478,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                     }
                     break;
 
-                case GasFlowParamID.AFTParam_Recovery:
+                case GasFlowParamID.ID_AFT_HTCTRECOVERY:
                     {//回収率
                         // Recovery and dead time are computed on demand, not cached. res comes
                         // from the calculation, so a failed calculation returns false with fVal 0.
@@ -491,7 +491,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                     }
                     break;
 
-                case GasFlowParamID.AFTParam_DeadTime:
+                case GasFlowParamID.ID_AFT_DEADTIME:
                     {//マトリクス相定時間
                         res = CalcDeadTime(nLine, out fVal);
                         if (bDecAdj == true)
@@ -502,7 +502,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                     }
                     break;
 
-                case GasFlowParamID.AFTParam_BSCarrierPress:
+                case GasFlowParamID.ID_AFT_BFCARPRESS:
                     {//Backflushキャリア圧力
                         fVal = this._aftBFFlow[iLoss].CarrierPress;
                         if (bDecAdj == true)
@@ -514,7 +514,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                     }
                     break;
 
-                case GasFlowParamID.AFTParam_BSAPCPress:
+                case GasFlowParamID.ID_AFT_BFAPCPRESS:
                     {//Backflush前流路インレット流体圧力
                         fVal = this._aftBFFlow[iLoss].Px;
                         if (bDecAdj == true)
@@ -526,7 +526,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                     }
                     break;
 
-                case GasFlowParamID.AFTParam_BSCarrierFlow:
+                case GasFlowParamID.ID_AFT_BFFLOW:
                     {//BackflushAFTカラム流量
                         fVal = this._aftBFFlow[iLoss].CarrierFlow;
                         if (bDecAdj == true)
@@ -538,7 +538,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                     }
                     break;
 
-                case GasFlowParamID.AFTParam_BSCarrierVelocity:
+                case GasFlowParamID.ID_AFT_BFVELOCITY:
                     {//Backflush線速度
                         fVal = this._aftBFFlow[iLoss].CarrierVelocity;
                         if (bDecAdj == true)
@@ -550,7 +550,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                     }
                     break;
 
-                case GasFlowParamID.AFTParam_ResCarrierFlow:
+                case GasFlowParamID.ID_AFT_BFRESFLOW:
                     {//抵抗管カラム流量
                         fVal = this._aftBFResFlow[iLoss].CarrierFlow;
                         if (bDecAdj == true)
@@ -562,7 +562,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                     }
                     break;
 
-                case GasFlowParamID.InjParam_ColumnCorrectLenght:
+                case GasFlowParamID.ID_COLCORRECTLENGTH:
                     {//カラム補正長さ
                         fVal = this._injFlow[iLoss].ColumnCorrectLength;
                         if (bDecAdj == true)
@@ -607,7 +607,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
             // pass a line outside 1..2.
             if ((1 > nLine) || (2 < nLine))
             {
-                if ((paramID != GasFlowParamID.InjParam_ColumnTemp) && (paramID != GasFlowParamID.InjParam_AtmPress))
+                if ((paramID != GasFlowParamID.ID_COLUMNTEMP) && (paramID != GasFlowParamID.ID_ATMPRESS))
                 {
                     throw new InvalidOperationException("Line is incorrect.");
                 }//end if
@@ -621,7 +621,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
 
             // Atmospheric pressure must be sent with line -1. Any other line is refused without a
             // change.
-            if ((paramID == GasFlowParamID.InjParam_AtmPress) && (-1 != nLine))
+            if ((paramID == GasFlowParamID.ID_ATMPRESS) && (-1 != nLine))
             {
                 //ラインの指定は-1でなければいけない
                 Trace.Assert(false, "大気圧の場合は、ライン番号は-1でなければならない");
@@ -637,61 +637,61 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
             switch (paramID)
             {
 
-                case GasFlowParamID.InjParam_ControMode:
+                case GasFlowParamID.ID_CONTROLMODE:
                     {//コントロールモード切り替え
                         this._injFlow[iLoss].ChangeControlMode((short)fVal, bRecalc);
                     }
                     break;
 
-                case GasFlowParamID.InjParam_PurgeFlow:
+                case GasFlowParamID.ID_PURGEFLOW:
                     {//パージ流量設定
                         this._injFlow[iLoss].ChangePurgeFlow(fVal, bRecalc);
-                        calcMode = CalculateMode.Setpoint_PurgeFlow;
+                        calcMode = CalculateMode.FlowPurge;
                     }
                     break;
 
-                case GasFlowParamID.InjParam_CarrierFlow:
+                case GasFlowParamID.ID_COLUMNFLOW:
                     {//カラム流量設定
                         this._injFlow[iLoss].ChangeCarrierFlow(fVal, bRecalc);
-                        calcMode = CalculateMode.Setpoint_CarrierFlow;
+                        calcMode = CalculateMode.FlowCarrier;
                     }
                     break;
 
-                case GasFlowParamID.InjParam_CarrierPress:
+                case GasFlowParamID.ID_CARRIERPRESS:
                     {//キャリア圧力設定
                         this._injFlow[iLoss].ChangeCarrierPress(fVal, bRecalc);
-                        calcMode = CalculateMode.Setpoint_CarrierPressure;
+                        calcMode = CalculateMode.PressCarrier;
                     }
                     break;
 
-                case GasFlowParamID.InjParam_CarrierVelocity:
+                case GasFlowParamID.ID_VELOCITY:
                     {//線速度設定
                         this._injFlow[iLoss].ChangeCarrierVelocity(fVal, bRecalc);
-                        calcMode = CalculateMode.Setpoint_CarrierVelocity;
+                        calcMode = CalculateMode.VelocityCarrier;
                     }
                     break;
 
-                case GasFlowParamID.InjParam_SplitMode:
+                case GasFlowParamID.ID_SPLITMODE:
                     {//スプリットモード切り替え
                         this._injFlow[iLoss].ChangeSplitMode((short)fVal, bRecalc);
                     }
                     break;
 
-                case GasFlowParamID.InjParam_SlitRatio:
+                case GasFlowParamID.ID_SPLITRATIO:
                     {//分割比設定
                         this._injFlow[iLoss].ChangeSplitRatio(fVal, bRecalc);
-                        calcMode = CalculateMode.Setpoint_SplitRatio;
+                        calcMode = CalculateMode.SplitRatio;
                     }
                     break;
 
-                case GasFlowParamID.InjParam_TotalFlow:
+                case GasFlowParamID.ID_TOTALFLOW:
                     {//トータル流量設定
                         this._injFlow[iLoss].ChangeTotalFlow(fVal, bRecalc);
-                        calcMode = CalculateMode.Setpoint_TotalFlow;
+                        calcMode = CalculateMode.FlowTotal;
                     }
                     break;
 
-                case GasFlowParamID.InjParam_ColumnTemp:
+                case GasFlowParamID.ID_COLUMNTEMP:
                     {//カラム恒温槽温度
                         // Oven temperature is pushed to every existing line and to each of its
                         // AFT, backflush and backflush-restrictor calculators, keeping all flow
@@ -708,12 +708,12 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                                         this._aftFlow[i, j].ChangeColumnTemp(fVal, bRecalc);
                                     }//end if
                                 }//end for
-                                if (this._pxMode[i] == PxMode.PxBIDInj)
+                                if (this._pxMode[i] == PxMode.PX_AFT)
                                 {
                                     this._aftBFFlow[i].ChangeColumnTemp(fVal, bRecalc);
                                 }//end if
 
-                                if (AFTType.Restrictor == this._aftMode[i])
+                                if (AFTType.BackFlash == this._aftMode[i])
                                 {
                                     this._aftBFResFlow[i].ChangeColumnTemp(fVal, bRecalc);
                                 }//end if
@@ -723,7 +723,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                     }
                     break;
 
-                case GasFlowParamID.InjParam_AtmPress:
+                case GasFlowParamID.ID_ATMPRESS:
                     {//大気圧変更
                         for (int i = 0; i < 2; i++)
                         {
@@ -741,7 +741,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                     }
                     break;
 
-                case GasFlowParamID.InjParam_ChangeGasID:
+                case GasFlowParamID.ID_GASTYPE:
                     {//ガス種ID設定
                         this._injFlow[iLoss].ChangeGasType((short)fVal, bRecalc);
                         // AFT gas types are updated only when restrictor 1 exists, because all AFT
@@ -755,11 +755,11 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                                     this._aftFlow[iLoss, i].ChangeGasType((short)fVal, bRecalc);
                                 }//end if
                             }//end for
-                            if (this._aftPxMode[iLoss] != PxMode.PxBIDAft)
+                            if (this._aftPxMode[iLoss] != PxMode.PX_AFT_NOTAPC)
                             {
                                 this._aftBFFlow[iLoss].ChangeGasType((short)fVal, bRecalc);
                             }//end if
-                            if (AFTType.Restrictor == this._aftMode[iLoss])
+                            if (AFTType.BackFlash == this._aftMode[iLoss])
                             {
                                 this._aftBFResFlow[iLoss].ChangeGasType((short)fVal, bRecalc);
                             }//end if
@@ -767,9 +767,9 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                     }
                     break;
 
-                case GasFlowParamID.InjParam_AtmPressAft:
+                case GasFlowParamID.ID_DISCHARGEDGASFLOW:
                     {//大気圧変更
-                        if (PxMode.PxBID == this._pxMode[iLoss])
+                        if (PxMode.PX_BID == this._pxMode[iLoss])
                         {
                             // The discharged-gas pressure computed from fVal replaces Px directly,
                             // without a recalculation. The injection path takes precedence over
@@ -777,7 +777,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                             float fPress = this._gcInstTool2.CalcDischargedGasPressure(fVal);
                             this._injFlow[iLoss].Px = fPress;
                         }//end if
-                        else if (PxMode.PxBID == this._aftPxMode[iLoss])
+                        else if (PxMode.PX_BID == this._aftPxMode[iLoss])
                         {
                             float fPress = this._gcInstTool2.CalcDischargedGasPressure(fVal);
                             for (int i = 0; i < 3; i++)
@@ -788,7 +788,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                                 }//end if
                             }//end for
 
-                            if (AFTType.Restrictor == this._aftMode[iLoss])
+                            if (AFTType.BackFlash == this._aftMode[iLoss])
                             {
                                 this._aftBFResFlow[iLoss].Px = fPress;
                             }//end if
@@ -796,9 +796,9 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                     }
                     break;
 
-                case GasFlowParamID.InjParam_APCPress:
+                case GasFlowParamID.ID_AFT_APCPRESS:
                     {//APC圧力
-                        if (PxMode.PxBIDInj == this._pxMode[iLoss])
+                        if (PxMode.PX_AFT == this._pxMode[iLoss])
                         {
                             this._injFlow[iLoss].ChangePx(fVal, bRecalc);
                             // The APC pressure becomes both the injection outlet Px and the
@@ -808,14 +808,14 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                             {
                                 this._aftFlow[iLoss, i].ChangeCarrierPress(fVal, bRecalc);
                             }//end for
-                            calcMode = CalculateMode.Setpoint_CarrierPressure;
+                            calcMode = CalculateMode.PressCarrier;
                         }//end if
                     }
                     break;
 
-                case GasFlowParamID.AFTIndex_Aux1CarrierFlow:
+                case GasFlowParamID.ID_AFT_2ndColFlow:
                     {//カラム1の流量設定　AFTカラム流量は独立制御　線速度は関係しないのでカラム圧力が必ずfixする
-                        calcMode = CalculateMode.Setpoint_CarrierPressure;
+                        calcMode = CalculateMode.PressCarrier;
 
                         // Setting restrictor 1's flow fixes its inlet pressure. That pressure is
                         // then pushed as the injection outlet Px, so the two paths meet at one
@@ -827,9 +827,9 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                     }
                     break;
 
-                case GasFlowParamID.AFTParam_CarrierVelocity1:
+                case GasFlowParamID.ID_AFT_2ndColVELOCITY:
                     {//カラム1の線速度設定
-                        calcMode = CalculateMode.Setpoint_CarrierPressure;
+                        calcMode = CalculateMode.PressCarrier;
 
                         this._aftFlow[iLoss, 0].ChangeCarrierVelocity(fVal, bRecalc);
                         float fCarPress = this._aftFlow[iLoss, 0].CarrierPress;
@@ -838,31 +838,31 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                     }
                     break;
 
-                case GasFlowParamID.AFTParam_BSCarrierPress:
+                case GasFlowParamID.ID_AFT_BFCARPRESS:
                     {//Backflushキャリア圧力
                         this._aftBFFlow[iLoss].ChangeCarrierPress(fVal, bRecalc);
                     }
                     break;
 
-                case GasFlowParamID.AFTParam_BSAPCPress:
+                case GasFlowParamID.ID_AFT_BFAPCPRESS:
                     {//Backflush　前流路インレット流体圧力設定
                         this._aftBFFlow[iLoss].ChangePx(fVal, bRecalc);
 
-                        if (this._aftMode[iLoss] == AFTType.Restrictor)
+                        if (this._aftMode[iLoss] == AFTType.BackFlash)
                         {
                             this._aftBFResFlow[iLoss].ChangeCarrierPress(fVal, bRecalc);
                         }//end if
                     }
                     break;
 
-                case GasFlowParamID.AFTParam_BSColTemp:
+                case GasFlowParamID.ID_AFT_BFTEMP:
                     {//Backflushカラム温度
                         for (int i = 0; i < 2; i++)
                         {
                             if ((1 == _existLine[i]) && (true == _existAFT[i, 0]))
                             {
                                 this._aftBFFlow[i].ChangeColumnTemp(fVal, bRecalc);
-                                if (this._aftMode[i] == AFTType.Restrictor)
+                                if (this._aftMode[i] == AFTType.BackFlash)
                                 {
                                     this._aftBFResFlow[i].ChangeColumnTemp(fVal, bRecalc);
                                 }//end if
@@ -871,10 +871,10 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                     }
                     break;
 
-                case GasFlowParamID.AFTParam_ColumnCheck:
-                case GasFlowParamID.AFTParam_ColumnLength:
-                case GasFlowParamID.AFTParam_ColumnDiameter:
-                case GasFlowParamID.AFTParam_ColumnThickness:
+                case GasFlowParamID.ID_COLUMN_TYPE:
+                case GasFlowParamID.ID_COLUMN_LENGTH:
+                case GasFlowParamID.ID_COLUMN_DIAMETER:
+                case GasFlowParamID.ID_COLUMN_FILMTHICK:
                     {
                         //GeneralInj用 ColまたはRestrict)
 
@@ -887,16 +887,16 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
 
                         switch (paramID)
                         {
-                            case (GasFlowParamID.AFTParam_ColumnCheck):
+                            case (GasFlowParamID.ID_COLUMN_TYPE):
                                 nNewUnitType = (short)fVal;
                                 break;
-                            case (GasFlowParamID.AFTParam_ColumnLength):
+                            case (GasFlowParamID.ID_COLUMN_LENGTH):
                                 dblColumnLength = fVal;
                                 break;
-                            case (GasFlowParamID.AFTParam_ColumnDiameter):
+                            case (GasFlowParamID.ID_COLUMN_DIAMETER):
                                 dblColumnDiameter = fVal;
                                 break;
-                            case (GasFlowParamID.AFTParam_ColumnThickness):
+                            case (GasFlowParamID.ID_COLUMN_FILMTHICK):
                                 dblColumnFilmThick = fVal;
                                 break;
                         }//end switch
@@ -905,9 +905,9 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                         // chosen field replaced, because SetColumnInfo takes the full set.
                         this._injFlow[iLoss].SetColumnInfo(dblTempOven, dblColumnLength, dblColumnDiameter, dblColumnFilmThick, nNewUnitType);
 
-                        if (PxMode.PxBIDInj == this._pxMode[iLoss])
+                        if (PxMode.PX_AFT == this._pxMode[iLoss])
                         {
-                            // In PxBIDInj mode, the backflush column mirrors the injection column
+                            // In PX_AFT mode, the backflush column mirrors the injection column
                             // geometry.
                             this._aftBFFlow[iLoss].SetColumnInfo(dblTempOven, dblColumnLength, dblColumnDiameter, dblColumnFilmThick, nNewUnitType);
                         }//end if
@@ -915,10 +915,10 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                     }
                     break;
 
-                case GasFlowParamID.AFTIndex_Aux1ColCheck:
-                case GasFlowParamID.AFTIndex_Aux1ColLength:
-                case GasFlowParamID.AFTIndex_Aux1ColId:
-                case GasFlowParamID.AFTIndex_Aux1ColThickness:
+                case GasFlowParamID.ID_AFT_2NDCOLTYPE:
+                case GasFlowParamID.ID_AFT_2NDCOLLENGTH:
+                case GasFlowParamID.ID_AFT_2NDCOLDIAMETER:
+                case GasFlowParamID.ID_AFT_2NDCOLFILMTHICK:
                     {//DualColumnAuxinfo用
                         //現在の状態を取得、指定パラメタを変更
 
@@ -932,20 +932,20 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
 
                         switch (paramID)
                         {
-                            case (GasFlowParamID.AFTIndex_Aux1ColLength):
+                            case (GasFlowParamID.ID_AFT_2NDCOLLENGTH):
                                 dblColumnLength = fVal;
                                 break;
-                            case (GasFlowParamID.AFTIndex_Aux1ColId):
+                            case (GasFlowParamID.ID_AFT_2NDCOLDIAMETER):
                                 dblColumnDiameter = fVal;
                                 break;
-                            case (GasFlowParamID.AFTIndex_Aux1ColThickness):
+                            case (GasFlowParamID.ID_AFT_2NDCOLFILMTHICK):
                                 dblColumnFilmThick = fVal;
                                 break;
                         }//end switch
 
                         this._aftFlow[iLoss, 0].SetColumnInfo(dblTempOven, dblColumnLength, dblColumnDiameter, dblColumnFilmThick, nAuxColumnType);
 
-                        calcMode = CalculateMode.Setpoint_CarrierPressure;
+                        calcMode = CalculateMode.PressCarrier;
                     }
                     break;
 
@@ -1108,7 +1108,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
             ModelTypeConverter modelConv = new ModelTypeConverter();
             short gcModel = (short)modelConv.ToNCBMUnitID(refConfig.GCInfo.UnitType.GetEnumValue());
             // Only this model value creates the instrument tool. For any other model, _gcInstTool2
-            // stays null, and every BID pressure lookup and the InjParam_AtmPressAft path then
+            // stays null, and every BID pressure lookup and the ID_DISCHARGEDGASFLOW path then
             // depend on a null tool.
             if (4102 == gcModel)
             {
@@ -1183,11 +1183,11 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
 
                 // Only the two BID pressure modes build AFT calculators. In any other mode the
                 // _aftFlow, _aftBFFlow and _aftBFResFlow entries for the line stay unallocated.
-                if ((PxMode.PxBIDAft == this._pxMode[nLoss]) || (PxMode.PxBIDInj == this._pxMode[nLoss]))
+                if ((PxMode.PX_AFT_NOTAPC == this._pxMode[nLoss]) || (PxMode.PX_AFT == this._pxMode[nLoss]))
                 {
                     this.SetAFTConfigInfo(nLine, fOvenTemp, fAtmPress, nCGType, refMethodData);
 
-                    if (PxMode.PxBIDAft == this._pxMode[nLoss])
+                    if (PxMode.PX_AFT_NOTAPC == this._pxMode[nLoss])
                     {
                         // The correction length needs the restrictor geometry that
                         // SetAFTConfigInfo has just stored, so this call must come after it.
@@ -1269,8 +1269,8 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                 {//AFT計算
                     // The AFT pass always runs with the carrier pressure fixed, whatever mode the
                     // caller passed for injection. RecalculateAFT switches to a fixed flow only in
-                    // PxBIDAft mode.
-                    RecalculateAFT(nLine, CalculateMode.Setpoint_CarrierPressure);
+                    // PX_AFT_NOTAPC mode.
+                    RecalculateAFT(nLine, CalculateMode.PressCarrier);
                 }//end if
             }
             catch (System.Exception e)
@@ -1312,7 +1312,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
             {
                 short nLine = (short)(i + 1);
 
-                this._pxMode[i] = PxMode.PxOff;
+                this._pxMode[i] = PxMode.PX_NONE;
                 this._needFlowInitialize[i] = false;
                 this._existLine[i] = 0;
 
@@ -1333,9 +1333,9 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
             //添え字調整
             short iLine = (short)(nLine - 1);
 
-            this._aftMode[iLine] = AFTType.NoAFT;
+            this._aftMode[iLine] = AFTType.None;
             this._aftRestrictNum[iLine] = 0;
-            this._aftPxMode[iLine] = PxMode.PxOff;
+            this._aftPxMode[iLine] = PxMode.PX_NONE;
 
             for (int i = 0; i < 3; i++)
             {
@@ -1397,7 +1397,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
             {  //流路切り替え弁がコンフィグ上なくてもMSがつながっていて直入している場合が有り得る。
                 // With no AFT module configured, line 2 with MS enabled starts from the MS inlet
                 // pressure of -101.325. A BID found on the line then overrides it.
-                if ((lineNo == ELineNo.LINE2) && (refMethod.ConfigData.GCConfig.UseMS.GetBoolValue()))
+                if ((lineNo == ELineNo.Line2) && (refMethod.ConfigData.GCConfig.UseMS.GetBoolValue()))
                 {
                     fPx = _ms_Pfx;
                 }//end if
@@ -1407,7 +1407,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                 if (0 < nChNo)
                 {
                     fPx = GetBIDPress(nLine, nChNo, refMethod);
-                    nPxMode = (short)PxMode.PxBID;
+                    nPxMode = (short)PxMode.PX_BID;
                 }//end if
 
                 return;
@@ -1415,9 +1415,9 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
 
             //MSの出力口になっている、もしくはMSが接続されてAPCポートに接続
             short nPortNo;
-            // An AFT on Port1 means the BID gas port feeds it (PxBIDAft). The APC port index is
+            // An AFT on no APC port means the BID gas port feeds it (PX_AFT_NOTAPC). The APC port index is
             // then 0, and Px stays 0 when no BID is present.
-            if (FlowPort_General.Port1 == lineConfig.AFT.APCPort.GetEnumValue())
+            if (FlowPort_General.None == lineConfig.AFT.APCPort.GetEnumValue())
             {//Gasポートに接続されている場合BIDを探す
                 fPx = 0;
                 nPortNo = 0;
@@ -1427,7 +1427,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                     fPx = GetBIDPress(nLine, nPortNo, refMethod);
                 }//end if
 
-                nPxMode = (short)PxMode.PxBIDAft;
+                nPxMode = (short)PxMode.PX_AFT_NOTAPC;
                 this._aftAPCPort[(nLine - 1)] = 0;
                 return;
             }//end if
@@ -1435,7 +1435,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
             //GCカラムポートに接続されている場合はAPC値
             GCLineModuleMethodData lineMethod = refMethod.GetLineMethodData(lineNo);
             fPx = System.Convert.ToSingle(lineMethod.AFT.APCPressure.GetDoubleValue());
-            nPxMode = (short)PxMode.PxBIDInj;
+            nPxMode = (short)PxMode.PX_AFT;
             // IsUsing() is always true at this point because of the early return above, so the
             // port index is always 1 here.
             this._aftAPCPort[(nLine - 1)] = lineConfig.AFT.IsUsing() == true ? (short)1 : (short)0;
@@ -1467,7 +1467,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                 (
                     delegate(DetModuleConfig one)
                     {
-                        return (one.UnitType.GetEnumValue() == Det_ID.DET_ID_CAP2030_BID);
+                        return (one.UnitType.GetEnumValue() == Det_ID.BID);
                     }//end delegate
                 );
 
@@ -1517,7 +1517,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                 short nColumnType = 1;
                 bool bHasElement = false;
                 //第2カラムの情報を使用
-                if (AFTType.MS_AFT == eAFTType)
+                if (AFTType.Switch == eAFTType)
                 {
                     GCLineModuleMethodData lineMethod = refMethod.GetLineMethodData(lineNo);
                     DoubleFloatConverter converter = new DoubleFloatConverter();
@@ -1554,16 +1554,16 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
             }//end for
 
             //Backflushカラム
-            if (this._pxMode[iLine] != PxMode.PxBIDAft)
+            if (this._pxMode[iLine] != PxMode.PX_AFT_NOTAPC)
             {
-                // In PxBIDInj mode, the backflush calculator is a deep copy of the injection
+                // In PX_AFT mode, the backflush calculator is a deep copy of the injection
                 // calculator with the backflush flag set. It therefore starts from the same column
                 // and gas state as the injection calculator.
                 this._aftBFFlow[iLine] = this._injFlow[iLine].CloneDeep();
                 this._aftBFFlow[iLine].IsBackFlush = true;
             }//end if
 
-            if (AFTType.Restrictor == eAFTType)
+            if (AFTType.BackFlash == eAFTType)
             {
                 // A restrictor AFT gets its own backflush copy of restrictor 1. This copy is
                 // rebuilt only here, so later SetColumnInfo changes do not reach it.
@@ -1638,10 +1638,10 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
 
             // In BID-only mode, restrictor flows are set from the column flow, and the AFT
             // calculators then solve with the flow fixed instead of the pressure.
-            if (PxMode.PxBIDAft == this._pxMode[iLoss])
+            if (PxMode.PX_AFT_NOTAPC == this._pxMode[iLoss])
             {//BIDのみ
                 SetNotAPCRestrictorFlow(nLine);
-                calcMode = CalculateMode.Setpoint_CarrierFlow;
+                calcMode = CalculateMode.FlowCarrier;
             }//end if
 
             for (int i = 0; i < 3; i++)
@@ -1665,14 +1665,14 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
             {
                 try
                 {//Backflushカラム流量計算
-                    if (PxMode.PxBIDAft != this._pxMode[iLoss])
+                    if (PxMode.PX_AFT_NOTAPC != this._pxMode[iLoss])
                     {
-                        this._aftBFFlow[iLoss].Recalculate(CalculateMode.Setpoint_CarrierPressure);
+                        this._aftBFFlow[iLoss].Recalculate(CalculateMode.PressCarrier);
                     }//end if
 
-                    if (this._aftMode[iLoss] == AFTType.Restrictor)
+                    if (this._aftMode[iLoss] == AFTType.BackFlash)
                     {
-                        this._aftBFResFlow[iLoss].Recalculate(CalculateMode.Setpoint_CarrierPressure);
+                        this._aftBFResFlow[iLoss].Recalculate(CalculateMode.PressCarrier);
                     }//end if
                 }//end try
                 catch (System.Exception e)
@@ -1745,9 +1745,9 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
 
 
             float fCarPress = 0;
-            // In PxBIDAft mode the restrictors start at a carrier pressure of 0, and backflush is
+            // In PX_AFT_NOTAPC mode the restrictors start at a carrier pressure of 0, and backflush is
             // not initialized, because no APC drives them.
-            if (PxMode.PxBIDAft != this._pxMode[iLine])
+            if (PxMode.PX_AFT_NOTAPC != this._pxMode[iLine])
             {
                 fCarPress = converter.ToFloat(aftMethod.APCPressure.GetDoubleValue());
             }//end if
@@ -1757,14 +1757,14 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                 this._aftFlow[iLine, i].SetCarPress(fCarPress);
             }//end for
 
-            if (PxMode.PxBIDAft != this._pxMode[iLine])
+            if (PxMode.PX_AFT_NOTAPC != this._pxMode[iLine])
             {
                 float fInjPress = converter.ToFloat(aftMethod.BackFlush.InjPressBF.GetDoubleValue());
                 float fPx = converter.ToFloat(aftMethod.BackFlush.APCPressBF.GetDoubleValue());
                 this._aftBFFlow[iLine].SetCarPress(fInjPress);
                 this._aftBFFlow[iLine].Px = fPx;
 
-                if (AFTType.Restrictor == this._aftMode[iLine])
+                if (AFTType.BackFlash == this._aftMode[iLine])
                 {
                     // The backflush restrictor's inlet pressure equals the backflush APC pressure,
                     // which is also the backflush column's outlet Px.
@@ -1824,7 +1824,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
             // modeled at the same pressure.
             hcCalc.Det2Press = this._aftFlow[iLine, 0].Px;
 
-            CalcResult calcRes = CalcResult.CalcErrExecute; //E_CALC_ERR_EXECUTE
+            CalcResult calcRes = CalcResult.Failed; //E_CALC_ERR_EXECUTE
             calcRes = (CalcResult)hcCalc.Recalculate();
             // Only a library result of 0 counts as success. Otherwise fRecovery stays 0 and false
             // is returned.
@@ -1856,9 +1856,9 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                 return res;
             }//end if
 
-            // Dead time exists only for PxBIDInj, because only that mode builds a backflush
+            // Dead time exists only for PX_AFT, because only that mode builds a backflush
             // column.
-            if (PxMode.PxBIDInj != _pxMode[iLine])
+            if (PxMode.PX_AFT != _pxMode[iLine])
             {
                 Trace.Assert(false, "バックフラッシュがない");
                 return res;
@@ -1895,9 +1895,9 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
             if (0 < nPortNo)
             {
                 fPx = GetBIDPress(nLine, nPortNo, refMethod);
-                // Finding a BID switches the whole line's AFT pressure mode to PxBID. This flag
-                // later selects the InjParam_AtmPressAft and gas-type branches.
-                _aftPxMode[iLine] = PxMode.PxBID;
+                // Finding a BID switches the whole line's AFT pressure mode to PX_BID. This flag
+                // later selects the ID_DISCHARGEDGASFLOW and gas-type branches.
+                _aftPxMode[iLine] = PxMode.PX_BID;
             }//end if
             
             // With no BID on the line, the restrictor outlet Px is 0.
@@ -1940,19 +1940,19 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
             short nRestrictNum = 0;
             AFTType type = lineConfig.AFT.UnitType.GetEnumValue();
 
-            if (AFTType.Restrictor == type)
+            if (AFTType.BackFlash == type)
             {
                 nRestrictNum = 1;
             }//end if
-            else if (AFTType.BID2Columns == type)
+            else if (AFTType.HeartCut == type)
             {
                 nRestrictNum = 2;
             }//end if
-            else if (AFTType.MS_AFT == type)
+            else if (AFTType.Switch == type)
             {
                 nRestrictNum = 1;
             }//end if
-            else if (AFTType.APCAFTCustom == type)
+            else if (AFTType.Divider == type)
             {
                 // Custom AFTs take their restrictor count from the config. Every other type has a
                 // fixed count, and an unknown type gives 0.

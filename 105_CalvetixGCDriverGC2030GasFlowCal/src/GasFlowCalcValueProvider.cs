@@ -73,7 +73,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
             // The oven temperature provider is registered first. It is not tied to either line
             // loop.
             _paramProviders.Add(new ColumnTempProvider(refMethodData.OvenMethod.Temp));
-            foreach (ELineNo lineNo in new List<ELineNo> { ELineNo.LINE1, ELineNo.LINE2 })
+            foreach (ELineNo lineNo in new List<ELineNo> { ELineNo.Line1, ELineNo.Line2 })
             {
                 GCLineModuleConfigData config = refMethodData.ConfigData.GetLineConfigData(lineNo);
                 GCLineModuleMethodData method = refMethodData.GetLineMethodData(lineNo);
@@ -81,14 +81,14 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                 // units are therefore neither listed nor updated.
                 if (method.Inj.IsAvailable())
                 {
-                    _paramProviders.Add( new EnumParamProvider<SPLMode>(lineNo, method.Inj.InjMode, GasFlowParamID.SPL_MODE) ) ;
-                    _paramProviders.Add( new EnumParamProvider<CARCtrlMode>(lineNo, method.Inj.CarrierGas.FlowCtrlMode, GasFlowParamID.CAR_MODE) ) ;
-                    _paramProviders.Add( new DoubleParamProvider(lineNo, method.Inj.CarrierGas.Pressure, GasFlowParamID.PRESS) ) ;
-                    _paramProviders.Add( new DoubleParamProvider(lineNo, method.Inj.CarrierGas.TotalFlow, GasFlowParamID.TOTAL_FLOW) ) ;
-                    _paramProviders.Add( new DoubleParamProvider(lineNo, method.Inj.CarrierGas.ColumnFlow, GasFlowParamID.COLUMN_FLOW) ) ;
-                    _paramProviders.Add( new DoubleParamProvider(lineNo, method.Inj.CarrierGas.LinearVelocity, GasFlowParamID.VELOCITY) ) ;
-                    _paramProviders.Add( new DoubleParamProvider(lineNo, method.Inj.CarrierGas.PurgeFlow, GasFlowParamID.PURGE_FLOW) ) ;
-                    _paramProviders.Add( new DoubleParamProvider(lineNo, method.Inj.CarrierGas.SplitRatio, GasFlowParamID.SPLIT_RATIO) ) ;
+                    _paramProviders.Add( new EnumParamProvider<SPLMode>(lineNo, method.Inj.InjMode, GasFlowParamID.ID_SPLITMODE) ) ;
+                    _paramProviders.Add( new EnumParamProvider<CARCtrlMode>(lineNo, method.Inj.CarrierGas.FlowCtrlMode, GasFlowParamID.ID_CONTROLMODE) ) ;
+                    _paramProviders.Add( new DoubleParamProvider(lineNo, method.Inj.CarrierGas.Pressure, GasFlowParamID.ID_CARRIERPRESS) ) ;
+                    _paramProviders.Add( new DoubleParamProvider(lineNo, method.Inj.CarrierGas.TotalFlow, GasFlowParamID.ID_TOTALFLOW) ) ;
+                    _paramProviders.Add( new DoubleParamProvider(lineNo, method.Inj.CarrierGas.ColumnFlow, GasFlowParamID.ID_COLUMNFLOW) ) ;
+                    _paramProviders.Add( new DoubleParamProvider(lineNo, method.Inj.CarrierGas.LinearVelocity, GasFlowParamID.ID_VELOCITY) ) ;
+                    _paramProviders.Add( new DoubleParamProvider(lineNo, method.Inj.CarrierGas.PurgeFlow, GasFlowParamID.ID_PURGEFLOW) ) ;
+                    _paramProviders.Add( new DoubleParamProvider(lineNo, method.Inj.CarrierGas.SplitRatio, GasFlowParamID.ID_SPLITRATIO) ) ;
                 }
 
                 foreach( DetMethod det in method.OrderdDets )
@@ -97,42 +97,41 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                     // calculation.
                     if ( det.IsAvailable() && det.DischGasFlow.IsAvailable() )
                     {
-                        _paramProviders.Add(new DoubleParamProvider(lineNo, det.DischGasFlow, GasFlowParamID.DISCHARGE_FLOW) ) ;
+                        _paramProviders.Add(new DoubleParamProvider(lineNo, det.DischGasFlow, GasFlowParamID.ID_DISCHARGEDGASFLOW) ) ;
                     }
                 }
 
                 if (method.AFT.IsAvailable())
                 {
-                    _paramProviders.Add( new DoubleParamProvider(lineNo, method.AFT.APCPressure, GasFlowParamID.PRESAPC) ) ;
-                    _paramProviders.Add( new DoubleParamProvider(lineNo, method.AFT.BackFlush.APCPressBF, GasFlowParamID.PRESAPC_BF) ) ;
-                    _paramProviders.Add( new DoubleParamProvider(lineNo, method.AFT.BackFlush.InjPressBF, GasFlowParamID.PRESINJ_BF) ) ;
+                    _paramProviders.Add( new DoubleParamProvider(lineNo, method.AFT.APCPressure, GasFlowParamID.ID_AFT_APCPRESS) ) ;
+                    _paramProviders.Add( new DoubleParamProvider(lineNo, method.AFT.BackFlush.APCPressBF, GasFlowParamID.ID_AFT_BFAPCPRESS) ) ;
+                    _paramProviders.Add( new DoubleParamProvider(lineNo, method.AFT.BackFlush.InjPressBF, GasFlowParamID.ID_AFT_BFCARPRESS) ) ;
                     // These back-flush and restrictor values are engine outputs. Their NoUpdate
                     // provider ignores edits and only reads the engine.
-                    _paramProviders.Add( new DoubleParamProviderNoUpdate(lineNo, method.AFT.BackFlush.DeadTimeBF, GasFlowParamID.IMFDEAD_BF) ) ;
-                    _paramProviders.Add( new DoubleParamProviderNoUpdate(lineNo, method.AFT.BackFlush.ColumnFlowBF, GasFlowParamID.COLUMNFLOW_BF) ) ;
-                    _paramProviders.Add( new DoubleParamProviderNoUpdate(lineNo, method.AFT.BackFlush.LVelocityBF, GasFlowParamID.VELOCITY_BF) ) ;
-                    _paramProviders.Add( new DoubleParamProviderNoUpdate(lineNo, method.AFT.BackFlush.RestrictorFlowBF, GasFlowParamID.RESFLOW_BF) ) ;
-                    _paramProviders.Add( new DoubleParamProviderNoUpdate(lineNo, method.AFT.R1Flow, GasFlowParamID.FLOW_R1) ) ;
+                    _paramProviders.Add( new DoubleParamProviderNoUpdate(lineNo, method.AFT.BackFlush.DeadTimeBF, GasFlowParamID.ID_AFT_DEADTIME) ) ;
+                    _paramProviders.Add( new DoubleParamProviderNoUpdate(lineNo, method.AFT.BackFlush.ColumnFlowBF, GasFlowParamID.ID_AFT_BFFLOW) ) ;
+                    _paramProviders.Add( new DoubleParamProviderNoUpdate(lineNo, method.AFT.BackFlush.LVelocityBF, GasFlowParamID.ID_AFT_BFVELOCITY) ) ;
+                    _paramProviders.Add( new DoubleParamProviderNoUpdate(lineNo, method.AFT.BackFlush.RestrictorFlowBF, GasFlowParamID.ID_AFT_BFRESFLOW) ) ;
+                    _paramProviders.Add( new DoubleParamProviderNoUpdate(lineNo, method.AFT.R1Flow, GasFlowParamID.ID_AFT_RESFLOW1) ) ;
                     // The branch flow set depends on the AFT unit type. A 4-arm unit adds R2/R3
                     // flows, and a switching unit adds switching flow and a second-column
                     // geometry. Other types add nothing more.
                     switch (config.AFT.UnitType.GetEnumValue())
                     {
-                        case AFTType.TYPE_4ARMS:
-                            _paramProviders.Add(new DoubleParamProviderNoUpdate(lineNo, method.AFT.R2Flow, GasFlowParamID.FLOW_R2));
-                            _paramProviders.Add(new DoubleParamProviderNoUpdate(lineNo, method.AFT.R3Flow, GasFlowParamID.FLOW_R3));
+                        case AFTType.Divider:
+                            _paramProviders.Add(new DoubleParamProviderNoUpdate(lineNo, method.AFT.R2Flow, GasFlowParamID.ID_AFT_RESFLOW2));
+                            _paramProviders.Add(new DoubleParamProviderNoUpdate(lineNo, method.AFT.R3Flow, GasFlowParamID.ID_AFT_RESFLOW3));
                             break;
-                        case AFTType.TYPE_SWITCH:
-                            _paramProviders.Add(new DoubleParamProvider(lineNo, method.AFT.Switching.LVelocity, GasFlowParamID.LINEAR_SW));
-                            _paramProviders.Add(new DoubleParamProvider(lineNo, method.AFT.Switching.Flow, GasFlowParamID.FLOW_SW));
-                            _paramProviders.Add(new DoubleParamProviderNoUpdate(lineNo, method.AFT.Switching.Rate, GasFlowParamID.FLOW_RATIO));
-                            _paramProviders.Add(new EnumParamProvider<ColumnType>(lineNo, method.AFT.Column2ndInfo.ColumnType, GasFlowParamID.COLUMN2_TYPE));
-                            _paramProviders.Add(new DoubleParamProvider(lineNo, method.AFT.Column2ndInfo.Length, GasFlowParamID.COLUMN2_LENGTH));
-                            _paramProviders.Add(new DoubleParamProvider(lineNo, method.AFT.Column2ndInfo.Diameter, GasFlowParamID.COLUMN2_DIAMETER));
-                            _paramProviders.Add(new DoubleParamProvider(lineNo, method.AFT.Column2ndInfo.Thickness, GasFlowParamID.COLUMN2_THICKNESS));
+                        case AFTType.Switch:
+                            _paramProviders.Add(new DoubleParamProvider(lineNo, method.AFT.Switching.LVelocity, GasFlowParamID.ID_AFT_2ndColVELOCITY));
+                            _paramProviders.Add(new DoubleParamProvider(lineNo, method.AFT.Switching.Flow, GasFlowParamID.ID_AFT_2ndColFlow));
+                            _paramProviders.Add(new DoubleParamProviderNoUpdate(lineNo, method.AFT.Switching.Rate, GasFlowParamID.ID_AFT_HTCTRECOVERY));
+                            _paramProviders.Add(new EnumParamProvider<ColumnType>(lineNo, method.AFT.Column2ndInfo.ColumnType, GasFlowParamID.ID_AFT_2NDCOLTYPE));
+                            _paramProviders.Add(new DoubleParamProvider(lineNo, method.AFT.Column2ndInfo.Length, GasFlowParamID.ID_AFT_2NDCOLLENGTH));
+                            _paramProviders.Add(new DoubleParamProvider(lineNo, method.AFT.Column2ndInfo.Diameter, GasFlowParamID.ID_AFT_2NDCOLDIAMETER));
+                            _paramProviders.Add(new DoubleParamProvider(lineNo, method.AFT.Column2ndInfo.Thickness, GasFlowParamID.ID_AFT_2NDCOLFILMTHICK));
                             break;
-                        case AFTType.TYPE_NONE:
-                        case AFTType.TYPE_UNDEFINED:
+                        case AFTType.None:
                         default:
                             break;
                     }
@@ -142,10 +141,10 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                 // that line.
                 if ( method.Column.IsAvailable() )
                 {
-                    _paramProviders.Add( new EnumParamProvider<ColumnType>(lineNo, method.Column.ColumnType, GasFlowParamID.COLUMN_TYPE) ) ;
-                    _paramProviders.Add( new DoubleParamProvider(lineNo, method.Column.Length, GasFlowParamID.COLUMN_LENGTH) ) ;
-                    _paramProviders.Add( new DoubleParamProvider(lineNo, method.Column.Diameter, GasFlowParamID.COLUMN_DIAMETER) ) ;
-                    _paramProviders.Add( new DoubleParamProvider(lineNo, method.Column.Thickness, GasFlowParamID.COLUMN_THICKNESS) ) ;
+                    _paramProviders.Add( new EnumParamProvider<ColumnType>(lineNo, method.Column.ColumnType, GasFlowParamID.ID_COLUMN_TYPE) ) ;
+                    _paramProviders.Add( new DoubleParamProvider(lineNo, method.Column.Length, GasFlowParamID.ID_COLUMN_LENGTH) ) ;
+                    _paramProviders.Add( new DoubleParamProvider(lineNo, method.Column.Diameter, GasFlowParamID.ID_COLUMN_DIAMETER) ) ;
+                    _paramProviders.Add( new DoubleParamProvider(lineNo, method.Column.Thickness, GasFlowParamID.ID_COLUMN_FILMTHICK) ) ;
                 }
             }
         }
@@ -202,19 +201,19 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
 
             ELineNo lineNo = provider.GetLineNo();
             List<IParameterProvider> sameProviders = null;
-            if (lineNo == ELineNo.BOTH)
+            if (lineNo == ELineNo.NotInLine)
             {
-                // A change to a shared (BOTH) parameter affects every line, so all line-specific
-                // providers are reported. Other BOTH providers are left out.
-                sameProviders = _paramProviders.FindAll(one => one.GetLineNo() != ELineNo.BOTH);
+                // A change to a shared (NotInLine) parameter affects every line, so all line-specific
+                // providers are reported. Other NotInLine providers are left out.
+                sameProviders = _paramProviders.FindAll(one => one.GetLineNo() != ELineNo.NotInLine);
             }
             else
             {
-                sameProviders = _paramProviders.FindAll(one => ((one.GetLineNo() == provider.GetLineNo()) || (one.GetLineNo() == ELineNo.BOTH)));
+                sameProviders = _paramProviders.FindAll(one => ((one.GetLineNo() == provider.GetLineNo()) || (one.GetLineNo() == ELineNo.NotInLine)));
             }
             sameProviders.ForEach(one => { ids.Add(one.GetID()); });
             // The edited value itself is dropped from the refresh list; every other provider on
-            // the same line, plus those for ELineNo.BOTH, stays in it.
+            // the same line, plus those for ELineNo.NotInLine, stays in it.
             ids.RemoveAll(one => one == provider.GetID());
 
             // ガス流量計算
@@ -235,7 +234,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                     // The recalculation follows the line's current carrier control mode as held by
                     // its provider, not the edited value. If that mode string cannot be parsed,
                     // GetCurrentValue returns default(CARCtrlMode), and UpdateGasFlowCalc only
-                    // acts on PRESSURE, FLOW or VELOCITY.
+                    // acts on Press, Flow or LinerVel.
                     UpdateGasFlowCalc(mode, line_no);
 
                     // The edited id is added back after being removed above, so callers refresh it
@@ -363,28 +362,28 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
             DoubleFloatConverter converter = new DoubleFloatConverter();
 
             float total_flow;
-            // The value read with SPLIT_RATIO is the split ratio, even though the variable is
+            // The value read with ID_SPLITRATIO is the split ratio, even though the variable is
             // named total_flow. It is rounded to one decimal, for example 24.95 becomes 25.0 with
             // AwayFromZero, and every mode branch writes it back.
-            _gasFlowCalc.GetParameter(lineNo, GasFlowParamID.SPLIT_RATIO, out total_flow, false, 0.1f);
+            _gasFlowCalc.GetParameter(lineNo, GasFlowParamID.ID_SPLITRATIO, out total_flow, false, 0.1f);
             double total_flow_rounded = Math.Round((double)total_flow, 1, MidpointRounding.AwayFromZero);
 
-            if (mode == CARCtrlMode.PRESSURE)
+            if (mode == CARCtrlMode.Press)
             {
                 float total_press;
-                _gasFlowCalc.GetParameter(lineNo, GasFlowParamID.PRESS, out total_press, false, 0.001f);
+                _gasFlowCalc.GetParameter(lineNo, GasFlowParamID.ID_CARRIERPRESS, out total_press, false, 0.001f);
 
                 GCPressureMetaData metaData = new GCPressureMetaData(_unitInfo);
-                // This converter goes to MPAG from the display unit. The engine's pressure is
-                // taken to be in the display unit, converted, rounded, then converted back so the
-                // stored value keeps only the digits the unit allows.
-                Calvetix.GCDriver.Unit.PressureUnitConverter toMpaConverter = metaData.CreateConverter(EPressureUnit.MPAG, _unitInfo.PressUnit.GetEnumValue());
+                // This converter goes from the engine's kPa to the display unit. The pressure is
+                // converted, rounded in the display unit, then converted back so the stored value
+                // keeps only the digits the unit allows.
+                Calvetix.GCDriver.Unit.PressureUnitConverter toMpaConverter = metaData.CreateConverter(EPressureUnit.Kpa, _unitInfo.PressUnit.GetEnumValue());
                 double newPressMpa = toMpaConverter.Convert(total_press);
                 int newPressDigits = GetPressDecimalPlaces();
 
                 //  新しい値は、設定桁数で足きり
                 double newPressRounded = Math.Round(newPressMpa, newPressDigits, MidpointRounding.AwayFromZero);
-                Calvetix.GCDriver.Unit.PressureUnitConverter fromMpaConverter = metaData.CreateConverter(_unitInfo.PressUnit.GetEnumValue(), EPressureUnit.MPAG);
+                Calvetix.GCDriver.Unit.PressureUnitConverter fromMpaConverter = metaData.CreateConverter(_unitInfo.PressUnit.GetEnumValue(), EPressureUnit.Kpa);
                 double newPressConverted = fromMpaConverter.Convert(newPressRounded);
 
                 // Split ratio is written back first, then the mode's own quantity. Each write goes
@@ -392,10 +391,10 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                 UpdateSplitRatio(lineNo, total_flow_rounded);
                 UpdatePress(lineNo, newPressConverted);
             }
-            else if (mode == CARCtrlMode.FLOW)
+            else if (mode == CARCtrlMode.Flow)
             {
                 float col_flow;
-                _gasFlowCalc.GetParameter(lineNo, GasFlowParamID.COLUMN_FLOW, out col_flow, false, 0.01f);
+                _gasFlowCalc.GetParameter(lineNo, GasFlowParamID.ID_COLUMNFLOW, out col_flow, false, 0.01f);
                 // Column flow is rounded to the decimal places of that line's own ColumnFlow item,
                 // read once in the constructor. Any line number other than 1 uses line 2's
                 // setting.
@@ -405,10 +404,10 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
                 UpdateSplitRatio(lineNo, total_flow_rounded);
                 UpdateColumnFlow(lineNo, col_flow_rounded);
             }
-            else if (mode == CARCtrlMode.VELOCITY)
+            else if (mode == CARCtrlMode.LinerVel)
             {
                 float velocity;
-                _gasFlowCalc.GetParameter(lineNo, GasFlowParamID.VELOCITY, out velocity, false, 0.1f);
+                _gasFlowCalc.GetParameter(lineNo, GasFlowParamID.ID_VELOCITY, out velocity, false, 0.1f);
                 double velocity_rounded = Math.Round((double)velocity, 1, MidpointRounding.AwayFromZero);
 
                 UpdateSplitRatio(lineNo, total_flow_rounded);
@@ -418,14 +417,14 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
 
         private int GetPressDecimalPlaces()
         {
-            if( _unitInfo.PressUnit.GetEnumValue() == EPressureUnit.KPA )
+            if( _unitInfo.PressUnit.GetEnumValue() == EPressureUnit.Kpa )
             {
                 return 2;
             }
-            else if( _unitInfo.PressUnit.GetEnumValue() == EPressureUnit.PSI )
+            else if( _unitInfo.PressUnit.GetEnumValue() == EPressureUnit.Psi )
             {
                 //  設定ファイル参照
-                if( _unitInfo.PressDigits.GetEnumValue() == EPressureUnitDidits.ONE_DEC ) 
+                if( _unitInfo.PressDigits.GetEnumValue() == EPressureUnitDidits.Default ) 
                     return 1;
                 else
                     return 3;
@@ -500,7 +499,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
         string _dataID = string.Empty;
         DoubleFloatConverter _converter = new DoubleFloatConverter();
 
-        public DoubleParamProviderNoUpdate(ELineNo lineNo, IIDDataValue targetData, GasFlowParamID paramID)
+        public DoubleParamProviderNoUpdate(ELineNo lineNo, IIDData targetData, GasFlowParamID paramID)
         {
             _lineNo = lineNo;
             _dataID = targetData.GetID();
@@ -575,7 +574,7 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
         IValueString _currentValue;
         string _dataID = string.Empty;
 
-        public EnumParamProvider(ELineNo lineNo, IIDDataValue targetData, GasFlowParamID gasFlowParamID)
+        public EnumParamProvider(ELineNo lineNo, IIDData targetData, GasFlowParamID gasFlowParamID)
         {
             _lineNo = lineNo;
             // The null check on targetData does not protect the next line, which calls it again.
