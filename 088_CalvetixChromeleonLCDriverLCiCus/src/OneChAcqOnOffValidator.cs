@@ -90,15 +90,15 @@ namespace Calvetix.ChromeleonLCDriver.LCiCustomValidators
 
             foreach (ISignalSettings signal in deviceSettings.SignalSettingsList)
             {
-                // Only Current-type signals get an AcqOn/AcqOff pair that is checked against the
+                // Only chromatogram signals get an AcqOn/AcqOff pair that is checked against the
                 // acquisition setting. Other signal types are never validated here.
-                if (signal.Type != SignalType.Current)
+                if (signal.Type != SignalType.Chromatogram)
                 {
                     continue;
                 }
 
                 string acqOnID = PropertyIDCreator.CreateDDKID(deviceSettings.UnitID, deviceSettings.DeviceOrder, signal.SignalID, ACQON_DDK_NAME, true);
-                // Dictionary.Add throws if two Current signals produce the same DDK ID, so signal
+                // Dictionary.Add throws if two chromatogram signals produce the same DDK ID, so signal
                 // IDs must be unique within the device.
                 _acqOnIDNameTable.Add(acqOnID, signal.Name + ".AcqOn");
 

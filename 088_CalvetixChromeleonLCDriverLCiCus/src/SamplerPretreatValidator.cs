@@ -335,7 +335,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiCustomValidators
             configIF.SetConfigSettings(this._deviceSettings.CBMConfiguration);
 
             var resourcesProvider = configIF as IUCResourcesProvider;
-            resourcesProvider.GetResourceInterface(UCResourceIdentifier.Instrument.ToStringExt(), out IUCResources resource);
+            resourcesProvider.GetResourceInterface(UCResourceIdentifier.Config.ToStringExt(), out IUCResources resource);
             resource.GetResourceProperty("RackOrder", out IUCKeyValue tray);
 
             if (tray is IUCKeyValueString rackOrder)

@@ -50,7 +50,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiCustomValidators
             _deviceSettings = deviceSettings;
             foreach (ISignalSettings oneSignalSettings in deviceSettings.SignalSettingsList)
             {
-                if (oneSignalSettings.Type == SignalType.DATA)
+                if (oneSignalSettings.Type == SignalType.Chromatogram)
                 {
                     string oneAcqOnDDKID = PropertyIDCreator.CreateDDKID(deviceSettings.UnitID, deviceSettings.DeviceOrder, oneSignalSettings.SignalID, ACQON_DDK_NAME, true);
                     // Dictionary.Add throws if two data signals give the same ID, so each data

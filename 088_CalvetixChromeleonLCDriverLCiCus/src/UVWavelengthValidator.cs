@@ -71,7 +71,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiCustomValidators
 
             foreach (ISignalSettings oneSignal in deviceSettings.SignalSettingsList)
             {
-                if (oneSignal.Type == SignalType.UVVIS)
+                if (oneSignal.Type == SignalType.Chromatogram)
                 {
                     // One wavelength ID is built per UV/Vis signal; signals of other types are
                     // never checked. A duplicate ID would throw from Dictionary.Add.

@@ -68,7 +68,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiCustomValidators
             _isForTimeStep = isForTimeStep;
             foreach (ISignalSettings oneSignal in deviceSettings.SignalSettingsList)
             {
-                if (oneSignal.Type == SignalType.UVVIS)
+                if (oneSignal.Type == SignalType.Chromatogram)
                 {
                     foreach (string oneWaveLengthName in _waveLengthNames)
                     {
