@@ -116,62 +116,62 @@ namespace Calvetix.GCDriver.HS20Method
 			var enumProvider = new MethodEnumResourceProvider(MethodResource.ResourceManager);
 			var unites = new UnitStrings();
 
-			// Trap-related fields and loop/trap mode are only available on the HS2020 model.
-			bool isHS20 = ConfigData.ModelType.GetEnumValue<HS20InstType>() == HS20InstType.HS2020;
+			// Trap-related fields and loop/trap mode are only available on the trap model.
+			bool isHS20 = ConfigData.ModelType.GetEnumValue<HS20InstType>() == HS20InstType.Trap;
 
 			this.LoopTrapMode = new EnumData(HS20MethodData.LOOP_TRAP_MODE_ID, MethodResource.LoopTrapMode, typeof(HS20BatchPreprocess.ProcessMode),
 				enumProvider, isHS20, false);
 
 			HS20ConfigRangeInfo temprange = ConfigData.GetOvenTempRange();
-			this.OvenTemp = new DoubleData("OvenTemp", MethodResource.OvenTemp, temprange.DefaultValue, unites.Get(UnitStrings.Eid.InjectorOvenTemp), temprange.Min, temprange.Max, temprange.Increment, true);
+			this.OvenTemp = new DoubleData("OvenTemp", MethodResource.OvenTemp, temprange.DefaultValue, unites.Get(UnitStrings.Eid.Unit_Celsius), temprange.Min, temprange.Max, temprange.Increment, true, false);
 
 			HS20ConfigRangeInfo valvetemprange = ConfigData.GetValveTempRange();
-			this.ValveTemp = new DoubleData(VALVE_TEMP_ID, MethodResource.ValveTemp, valvetemprange.DefaultValue, unites.Get(UnitStrings.Eid.InjectorOvenTemp), valvetemprange.Min, valvetemprange.Max, valvetemprange.Increment, true);
+			this.ValveTemp = new DoubleData(VALVE_TEMP_ID, MethodResource.ValveTemp, valvetemprange.DefaultValue, unites.Get(UnitStrings.Eid.Unit_Celsius), valvetemprange.Min, valvetemprange.Max, valvetemprange.Increment, true, false);
 
 			HS20ConfigRangeInfo transertemprange = ConfigData.GetTransferLineTempRange();
-			this.TransferLineTemp = new DoubleData("TransferLineTemp", MethodResource.TransferLineTemp, transertemprange.DefaultValue, unites.Get(UnitStrings.Eid.InjectorOvenTemp), transertemprange.Min, transertemprange.Max, transertemprange.Increment, true, false);
+			this.TransferLineTemp = new DoubleData("TransferLineTemp", MethodResource.TransferLineTemp, transertemprange.DefaultValue, unites.Get(UnitStrings.Eid.Unit_Celsius), transertemprange.Min, transertemprange.Max, transertemprange.Increment, true, false);
 
 			HS20ConfigRangeInfo traptemprange = ConfigData.GetTrapTempRange();
-			this.TrapCoolingTemperature = new TrapCoolingTemp(traptemprange.DefaultValue, unites.Get(UnitStrings.Eid.InjectorOvenTemp), traptemprange.Min, traptemprange.Max, traptemprange.Increment, isHS20);
-			this.TrapHeatingTemperature = new TrapDoubleData("TrapHeatingTemperature", MethodResource.TrapHeatingTemp, 25, unites.Get(UnitStrings.Eid.InjectorOvenTemp), 0.0, 350.0, 0.1, isHS20, false);
-			this.TrapEquilibriumTemperature = new TrapDoubleData("TrapEquilibriumTemperature", MethodResource.TrapEquilibriumTemperature, traptemprange.DefaultValue, unites.Get(UnitStrings.Eid.InjectorOvenTemp), traptemprange.Min, traptemprange.Max, traptemprange.Increment, isHS20, false);
+			this.TrapCoolingTemperature = new TrapCoolingTemp(traptemprange.DefaultValue, unites.Get(UnitStrings.Eid.Unit_Celsius), traptemprange.Min, traptemprange.Max, traptemprange.Increment, isHS20);
+			this.TrapHeatingTemperature = new TrapDoubleData("TrapHeatingTemperature", MethodResource.TrapHeatingTemp, 25, unites.Get(UnitStrings.Eid.Unit_Celsius), 0.0, 350.0, 0.1, isHS20, false);
+			this.TrapEquilibriumTemperature = new TrapDoubleData("TrapEquilibriumTemperature", MethodResource.TrapEquilibriumTemperature, traptemprange.DefaultValue, unites.Get(UnitStrings.Eid.Unit_Celsius), traptemprange.Min, traptemprange.Max, traptemprange.Increment, isHS20, false);
 
 
-			this.AgitationLevel = new EnumData("AgitationLevel", MethodResource.AgitationLevel, typeof(HS20BatchPreprocess.AgitateMode), enumProvider);
-			this.MHITimes = new IntData(MHI_TIMES_ID, MethodResource.MHITimes, 1, string.Empty, 1, 10, 1);
+			this.AgitationLevel = new EnumData("AgitationLevel", MethodResource.AgitationLevel, typeof(HS20BatchPreprocess.AgitateMode), enumProvider, true, false);
+			this.MHITimes = new IntData(MHI_TIMES_ID, MethodResource.MHITimes, 1, string.Empty, 1, 10, 1, true, false);
 
 			HS20APCPort ventpurt = ConfigData.VentAPC.GetEnumValue<HS20APCPort>();
 			// Pressure fields are available only when their gas has an APC port configured.
-			bool venapon = ventpurt != HS20APCPort.NoApc;
-			this.VentGasPressure = new PressureData("VentGasPressure", MethodResource.VentGasPressure, 0, unites.Get(UnitStrings.Eid.KiloPascal), 0, 970, 0.1, venapon);
+			bool venapon = ventpurt != HS20APCPort.None;
+			this.VentGasPressure = new PressureData("VentGasPressure", MethodResource.VentGasPressure, 0, unites.Get(UnitStrings.Eid.Unit_KPa), 0, 970, 0.1, venapon, false);
 			HS20APCPort purgeGaspurt = ConfigData.PurgeAPC.GetEnumValue<HS20APCPort>();
-			bool purgeapon = purgeGaspurt != HS20APCPort.NoApc;
-			this.PurgeGasPressure = new PressureData("PurgeGasPressure", MethodResource.PurgeGasPressure, 0, unites.Get(UnitStrings.Eid.KiloPascal), 0, 970, 0.1, purgeapon);
+			bool purgeapon = purgeGaspurt != HS20APCPort.None;
+			this.PurgeGasPressure = new PressureData("PurgeGasPressure", MethodResource.PurgeGasPressure, 0, unites.Get(UnitStrings.Eid.Unit_KPa), 0, 970, 0.1, purgeapon, false);
 
 			HS20APCPort drypurgepurt = ConfigData.DryPurgeAPC.GetEnumValue<HS20APCPort>();
 			// Dry purge pressure needs both the HS2020 model and an APC port assigned to dry
 			// purge.
-			bool drypurgeapon = isHS20 && drypurgepurt != HS20APCPort.NoApc;
-			this.DryPurgeGasPressure = new TrapPressureData("DryPurgeGasPressure", MethodResource.DryPurgeGasPressure, 0, unites.Get(UnitStrings.Eid.KiloPascal), 0, 970, 0.1, drypurgeapon, false);
+			bool drypurgeapon = isHS20 && drypurgepurt != HS20APCPort.None;
+			this.DryPurgeGasPressure = new TrapPressureData("DryPurgeGasPressure", MethodResource.DryPurgeGasPressure, 0, unites.Get(UnitStrings.Eid.Unit_KPa), 0, 970, 0.1, drypurgeapon, false);
 
-			this.ThermostaticTime = new DoubleData("ThermostaticTime", MethodResource.ThermostaticTime, 5.0, unites.Get(UnitStrings.Eid.Second), 0.0, 999.99, 0.01);
-			this.PressurizationTime = new DoubleData("PressurizationTime", MethodResource.PressurizationTime, 0.5, unites.Get(UnitStrings.Eid.Second), 0.0, 9.99, 0.01);
-			this.PressurizeEquilibriumTime = new DoubleData("PressurizeEquilibriumTime", MethodResource.PressurizeEquilibriumTime, 0.1, unites.Get(UnitStrings.Eid.Second), 0.0, 9.99, 0.01);
-			this.VentTime = new DoubleData("VentTime", MethodResource.VentTime, 0.5, unites.Get(UnitStrings.Eid.Second), 0.0, 9.99, 0.01);
-			this.VentEquilibriumTime = new DoubleData("VentEquilibriumTime", MethodResource.VentEquilibriumTime, 0.1, unites.Get(UnitStrings.Eid.Second), 0.0, 9.99, 0.01);
-			this.DryPurgeTime = new TrapDoubleData("DryPurgeTime", MethodResource.DryPurgeTime, 0.5, unites.Get(UnitStrings.Eid.Second), 0.0, 99.99, 0.01, isHS20, false);
+			this.ThermostaticTime = new DoubleData("ThermostaticTime", MethodResource.ThermostaticTime, 5.0, unites.Get(UnitStrings.Eid.Unit_min), 0.0, 999.99, 0.01, true, false);
+			this.PressurizationTime = new DoubleData("PressurizationTime", MethodResource.PressurizationTime, 0.5, unites.Get(UnitStrings.Eid.Unit_min), 0.0, 9.99, 0.01, true, false);
+			this.PressurizeEquilibriumTime = new DoubleData("PressurizeEquilibriumTime", MethodResource.PressurizeEquilibriumTime, 0.1, unites.Get(UnitStrings.Eid.Unit_min), 0.0, 9.99, 0.01, true, false);
+			this.VentTime = new DoubleData("VentTime", MethodResource.VentTime, 0.5, unites.Get(UnitStrings.Eid.Unit_min), 0.0, 9.99, 0.01, true, false);
+			this.VentEquilibriumTime = new DoubleData("VentEquilibriumTime", MethodResource.VentEquilibriumTime, 0.1, unites.Get(UnitStrings.Eid.Unit_min), 0.0, 9.99, 0.01, true, false);
+			this.DryPurgeTime = new TrapDoubleData("DryPurgeTime", MethodResource.DryPurgeTime, 0.5, unites.Get(UnitStrings.Eid.Unit_min), 0.0, 99.99, 0.01, isHS20, false);
 
 			// HS20OptionalSettings decides whether an inject time of 0 is accepted.
 			double mintime = settings.AllowInjectTimeZero ? 0 : 0.01;
-			this.InjectTime = new DoubleData(INJECT_TIME_ID, MethodResource.InjectTime, 0.5, unites.Get(UnitStrings.Eid.Second), mintime, 999.99, 0.01);
-			this.NeedleFlushTime = new NeedleFlushTimeData(unites.Get(UnitStrings.Eid.Second));
+			this.InjectTime = new DoubleData(INJECT_TIME_ID, MethodResource.InjectTime, 0.5, unites.Get(UnitStrings.Eid.Unit_min), mintime, 999.99, 0.01, true, false);
+			this.NeedleFlushTime = new NeedleFlushTimeData(unites.Get(UnitStrings.Eid.Unit_min));
 
-			this.GCCycleTime = new DoubleData("GCCycleTime", MethodResource.GCCycleTime, 5.0, unites.Get(UnitStrings.Eid.Second), 0.0, 999.99, 0.01);
+			this.GCCycleTime = new DoubleData("GCCycleTime", MethodResource.GCCycleTime, 5.0, unites.Get(UnitStrings.Eid.Unit_min), 0.0, 999.99, 0.01, true, false);
 
 			// Reserved injection is used exactly when overlap injection is disabled in the
 			// configuration.
 			bool isReserveInject = !ConfigData.EnableOverlapInjection.GetBoolValue();
-			this.BatchData = new HS20BatchConfig(BATCHDATA_ID, ConfigData, LOOP_TRAP_MODE_ID, isReserveInject);
+			this.BatchData = new HS20BatchConfig(BATCHDATA_ID, ConfigData, LOOP_TRAP_MODE_ID, isReserveInject, false);
 		}
 
 		public override IIDData CreateChanged(IValueAbstruct value)
@@ -349,7 +349,7 @@ namespace Calvetix.GCDriver.HS20Method
 			var thresholdDataList = new List<ConfigThresholdValueData>();
 
 			//針圧力監視異常
-			if (this.ConfigData.NeedleThresholdType.GetEnumValue<EThresholdType>() == EThresholdType.UseRelativeValue)
+			if (this.ConfigData.NeedleThresholdType.GetEnumValue<EThresholdType>() == EThresholdType.Percent)
 			{
 				// Only integer threshold values are recalculated. Other value types add nothing to
 				// the list.
@@ -371,7 +371,7 @@ namespace Calvetix.GCDriver.HS20Method
 			}
 
 			//注入シリンジ圧異常
-			if (this.ConfigData.PressThresholdType.GetEnumValue<EThresholdType>() == EThresholdType.UseRelativeValue)
+			if (this.ConfigData.PressThresholdType.GetEnumValue<EThresholdType>() == EThresholdType.Percent)
 			{
 				var thresholdValue = this.ConfigData.PressThresholdValue.GetValue() as IValueInt;
 				if (thresholdValue != null)

@@ -151,7 +151,7 @@ namespace Calvetix.GCDriver.HS20Method
             // is logged.
             if (!_idMethodTable.ContainsKey(methodId))
             {
-                _logger.LogMessage(ELogLevel.Warning,
+                _logger.LogMessage(ELogLevel.Warn,
                     "No Method:" + methodId);
                 return _defaultMethodData;
             }
@@ -160,7 +160,7 @@ namespace Calvetix.GCDriver.HS20Method
                 _defaultMethodData.CreateChangedByXML(_idMethodTable[methodId]) as HS20MethodData;
             if (methodObj == null)
             {
-                _logger.LogMessage(ELogLevel.Warning,
+                _logger.LogMessage(ELogLevel.Warn,
                         "Not a corresponding Method: " + _idMethodTable[methodId]);
                 return _defaultMethodData;
             }
@@ -192,7 +192,7 @@ namespace Calvetix.GCDriver.HS20Method
 					IVialInfo vialInfo = methodObj.CreateVialInfo(injector.InjectorTypeID);
 					if (vialInfo == null)
 					{
-						_logger.LogMessage(ELogLevel.Warning, "Could not create vialinfo: " + injector.InjectorTypeID);
+						_logger.LogMessage(ELogLevel.Warn, "Could not create vialinfo: " + injector.InjectorTypeID);
 						// When no vial info can be built, the injector is skipped without error,
 						// so its vial, module and volume checks never run.
 						continue;
@@ -244,7 +244,7 @@ namespace Calvetix.GCDriver.HS20Method
 						IVolumeInfo volumeInfo = methodObj.CreateVolumeInfo(injector.InjectorTypeID);
 						if (volumeInfo == null)
 						{
-							_logger.LogMessage(ELogLevel.Warning, "Could not create volumeinfo: " + injector.InjectorTypeID);
+							_logger.LogMessage(ELogLevel.Warn, "Could not create volumeinfo: " + injector.InjectorTypeID);
 							// Skipping here leaves the injector's volume unchecked, but it has
 							// already passed the vial and module checks above.
 							continue;

@@ -1,4 +1,4 @@
-using Calvetix.GCDriver.HS20Definitions.HS20BatchPreprocess;
+using static Calvetix.GCDriver.HS20Definitions.HS20BatchPreprocess;
 using Calvetix.GCGenericData;
 using System.Resources;
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Calvetix.GCDriver.HS20Config;
-using Calvetix.GCDriver.HS20Definitions.HS20BatchPreprocess;
+using static Calvetix.GCDriver.HS20Definitions.HS20BatchPreprocess;
 using Calvetix.GCGenericData;
 using Calvetix.GCInfrastructureServices;
 using Calvetix.GCKeyValueMetaData;

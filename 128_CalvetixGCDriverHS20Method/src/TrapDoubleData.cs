@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using Calvetix.GCDriver.HS20Definitions.HS20BatchPreprocess;
+using static Calvetix.GCDriver.HS20Definitions.HS20BatchPreprocess;
 using Calvetix.GCKeyValueMetaData;
 using Calvetix.GCGenericData;
 

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Calvetix.GCDriver.HS20Config;
-using Calvetix.GCDriver.HS20Definitions.HS20BatchPreprocess;
+using static Calvetix.GCDriver.HS20Definitions.HS20BatchPreprocess;
 using Calvetix.GCKeyValueMetaData;
 
 namespace Calvetix.GCDriver.HS20Method
