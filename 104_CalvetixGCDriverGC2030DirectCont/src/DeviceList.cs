@@ -49,7 +49,7 @@ namespace Calvetix.GCDriver.GC2030DirectControl
         {
             // Each step bails out silently if the metadata is not the expected shape, so
             // AddSerialNo may add nothing.
-            var iIDDataValue = this.GetEntryMetaData() as IIDDataValue;
+            var iIDDataValue = this.GetEntryMetaData() as IIDData;
             if (iIDDataValue == null) return;
 
             var iVSDef = iIDDataValue.GetDefault() as IValueString;

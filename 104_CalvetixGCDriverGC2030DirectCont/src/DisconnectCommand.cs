@@ -92,7 +92,7 @@ namespace Calvetix.GCDriver.GC2030DirectControl
 
             string messageInvariant = string.Format(messageInvariantBase, _deviceName);
 
-            _handler.LogMessage(ELogErrorCodes.InformationGen, message, messageInvariant);
+            _handler.LogMessage(ELogErrorCodes.eLogInformationMessage, message, messageInvariant);
             return new DefaultCommandResult(COMMAND_ID, null, true, string.Empty, string.Empty);
         }
 

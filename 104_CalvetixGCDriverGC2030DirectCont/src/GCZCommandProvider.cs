@@ -149,10 +149,10 @@ var optionSetting=new GC2030OptionalSettings();
 // Resolves resource strings in the invariant culture. Every command gets a localized name and an
 // invariant name.
 var cultureGetter=new InvariantCultureStringGetter(DirectControlResource.ResourceManager);
-string pressUnitname=unitStrings.Get(UnitStrings.Eid.MPa);
-string pressUnitnameInv=unitStrings.GetInvariant(UnitStrings.Eid.MPa);
-string tempUnitname=unitStrings.Get(UnitStrings.Eid.Centigrade);
-string tempUnitnameInv=unitStrings.GetInvariant(UnitStrings.Eid.Centigrade);
+string pressUnitname=unitStrings.Get(UnitStrings.Eid.Unit_mL_min);
+string pressUnitnameInv=unitStrings.GetInvariant(UnitStrings.Eid.Unit_mL_min);
+string tempUnitname=unitStrings.Get(UnitStrings.Eid.Unit_Celsius);
+string tempUnitnameInv=unitStrings.GetInvariant(UnitStrings.Eid.Unit_Celsius);
   //システム
 string systemId=_refGCZStatusData.SystemStatus.GetID();
 string unitType=_gczConfigData.GCInfo.UnitType.GetDisplayValue();
@@ -178,20 +178,20 @@ foreach(var relayno in relayNos)
 var relayPerformer=new RelayCommandPerformer(id
                                              ,relayno
                                              ,_gczCtrl);
-// The four oven relays use the RelayOut label set for their states. Every other relay uses the
-// plain Relay label set.
-var relayStatusType=(relayno==RelayEventNo.ID_OVEN_RELAY_HIGH || relayno==RelayEventNo.ID_OVEN_RELAY_LOW || relayno==RelayEventNo.ID_OVEN_RELAY_HEATER1 || relayno==RelayEventNo.ID_OVEN_RELAY_HEATER2)?EGCRelayType.RelayOut:EGCRelayType.Relay;
+// Relays 91 to 94 use the OnOff label set for their states. Every other relay uses the
+// PtAPtB label set.
+var relayStatusType=(relayno==RelayEventNo.Event91 || relayno==RelayEventNo.Event92 || relayno==RelayEventNo.Event93 || relayno==RelayEventNo.Event94)?EGCRelayType.OnOff:EGCRelayType.PtAPtB;
 var statTypeInfo=new GCZRelayStatusResourceProvider(relayStatusType);
 // Close maps to the "CloseOrPtA" label and Open to "OpenOrPtB". The same keys are used for the
 // localized and invariant dictionaries, so the two stay paired.
-var enumNameToStringDic=new Dictionary<RelayStatus,string>(){{RelayStatus.Close,statTypeInfo.Get("RelayStatus","CloseOrPtA")},{RelayStatus.Open,statTypeInfo.Get("RelayStatus","OpenOrPtB")}};
-var enumNameToStringDicInv=new Dictionary<RelayStatus,string>(){{RelayStatus.Close,statTypeInfo.GetInvariant("RelayStatus","CloseOrPtA")},{RelayStatus.Open,statTypeInfo.GetInvariant("RelayStatus","OpenOrPtB")}};
-// Each relay command starts with RelayStatus.Close as its value.
+var enumNameToStringDic=new Dictionary<RelayStatus,string>(){{RelayStatus.CloseOrPtA,statTypeInfo.Get("RelayStatus","CloseOrPtA")},{RelayStatus.OpenOrPtB,statTypeInfo.Get("RelayStatus","OpenOrPtB")}};
+var enumNameToStringDicInv=new Dictionary<RelayStatus,string>(){{RelayStatus.CloseOrPtA,statTypeInfo.GetInvariant("RelayStatus","CloseOrPtA")},{RelayStatus.OpenOrPtB,statTypeInfo.GetInvariant("RelayStatus","OpenOrPtB")}};
+// Each relay command starts with RelayStatus.CloseOrPtA as its value.
 var cmd=new GCZRelayCommand(id
                           ,systemId
                           ,name
                           ,nameInv
-                          ,RelayStatus.Close
+                          ,RelayStatus.CloseOrPtA
                           ,relayPerformer
                           ,titleFormat
                           ,enumNameToStringDic
@@ -215,11 +215,11 @@ commands.Add(new CommandNoArg(ID_SYSTEM_GETDEVICELIST,systemId,DirectControlReso
 foreach(var aoc in _gczConfigData.Modules.GCAutoSamplers.OfType<AutoSamplerModuleConfig>())
 {var aocLineNo=aoc.LineNo.GetEnumValue();
 // Autosamplers with no valid line are skipped, so no reset command exists for them.
-if(aocLineNo==ELineNo.GCLine_Invalid) continue;
-// The unit type is compared as an int against EAOCType. Invalid, Unknown and, on the next line,
-// Unspecified types get no syringe reset command.
-if((int)aoc.AOCInfo.UnitType.GetEnumValue()==(int)EAOCType.Invalid || (int)aoc.AOCInfo.UnitType.GetEnumValue()==(int)EAOCType.Unknown) continue;
-if((int)aoc.AOCInfo.UnitType.GetEnumValue()==(int)EAOCType.Unspecified) continue;
+if(aocLineNo==ELineNo.NotInLine) continue;
+// The unit type is compared as an int against EAOCType. UNKNOWN and, on the next line,
+// None types get no syringe reset command.
+if((int)aoc.AOCInfo.UnitType.GetEnumValue()==(int)EAOCType.UNKNOWN || (int)aoc.AOCInfo.UnitType.GetEnumValue()==(int)EAOCType.UNKNOWN) continue;
+if((int)aoc.AOCInfo.UnitType.GetEnumValue()==(int)EAOCType.None) continue;
 // The status is matched by line number. When no status matches, the owner ID falls back to an
 // empty string.
 var aocStatus=_refGCZStatusData.AOCsStatus.OfType<AOCStatus>().FirstOrDefault(one=>one.GetLineNo()==aocLineNo);
@@ -241,9 +241,9 @@ on=()=>{_gczCtrl.ResetAOCSyringeUsedCount(aocNo);};
   //注入口
 foreach(var inj in _gczConfigData.Modules.GCInjs.OfType<InjModuleConfig>())
 {var injNo=inj.InjPortNo.GetEnumValue();
-if(injNo==InjNo.Invalid) continue;
-if(inj.UnitType.GetEnumValue()==Inj_ID.Unknown) continue;
-if(inj.LineNo.GetEnumValue()==ELineNo.GCLine_Invalid) continue;
+if(injNo==InjNo.None) continue;
+if(inj.UnitType.GetEnumValue()==Inj_ID.None) continue;
+if(inj.LineNo.GetEnumValue()==ELineNo.NotInLine) continue;
 // The status is matched by line number. Without a match, every command for this injector has an
 // empty owner ID.
 var injStatus=_refGCZStatusData.InjsStatus.OfType<InjStatus>().FirstOrDefault(one=>one.GetLineNo()==inj.LineNo.GetEnumValue());
@@ -258,7 +258,7 @@ id=string.Format(ID_CONSUMABLES_INJ_INSERT,((int)injNo).ToString("D"));
     name=string.Format(DirectControlResource.ResetConsumables_InjInsert,inj.Name.GetStringValue());
     nameInv=string.Format(cultureGetter.Get(()=>DirectControlResource.ResetConsumables_InjInsert),inj.Name.GetStringValue());
 // The insert reset clears the Count_Insert counter. The septum reset below clears Count_Injection.
-on=()=>{_gczCtrl.GetIGCInjection(injNo).ResetUsedCount(InjCounterID.Count_Insert);};
+on=()=>{_gczCtrl.GetIGCInjection(injNo).ResetUsedCount(InjCounterID.Insert_L);};
   commands.Add(new CommandNoArg(id
                                ,injId
                                ,name
@@ -268,7 +268,7 @@ on=()=>{_gczCtrl.GetIGCInjection(injNo).ResetUsedCount(InjCounterID.Count_Insert
 id=string.Format(ID_CONSUMABLES_INJ_SEPTUM,((int)injNo).ToString("D"));
     name=string.Format(DirectControlResource.ResetConsumables_InjSeptum,inj.Name.GetStringValue());
     nameInv=string.Format(cultureGetter.Get(()=>DirectControlResource.ResetConsumables_InjSeptum),inj.Name.GetStringValue());
-on=()=>{_gczCtrl.GetIGCInjection(injNo).ResetUsedCount(InjCounterID.Count_Injection);};
+on=()=>{_gczCtrl.GetIGCInjection(injNo).ResetUsedCount(InjCounterID.Septum_L);};
   commands.Add(new CommandNoArg(id
                                ,injId
                                ,name
@@ -276,12 +276,12 @@ on=()=>{_gczCtrl.GetIGCInjection(injNo).ResetUsedCount(InjCounterID.Count_Inject
                                ,new NoArgCommandPerformer(id,on)
                                ,titleFormat));
 // The CRG coolant reset exists only when injector CRG is enabled and this injector's heater is on
-// the Crg port.
-if(_gczConfigData.GCConfig.GCCRG.EnableInj2CRG.GetBoolValue() && inj.Heater.Port.GetEnumValue()==HeaterPort.Crg)
+// the INJ2 port.
+if(_gczConfigData.GCConfig.GCCRG.EnableInj2CRG.GetBoolValue() && inj.Heater.Port.GetEnumValue()==HeaterPort.INJ2)
 {id=string.Format(ID_CONSUMABLES_INJ_CRG,((int)injNo).ToString("D"));
   name=string.Format(DirectControlResource.ResetConsumables_InjCRG,inj.Name.GetStringValue());
   nameInv=string.Format(cultureGetter.Get(()=>DirectControlResource.ResetConsumables_InjCRG),inj.Name.GetStringValue());
-  // The shared method resets the Crg port, independent of which injector the command is attached
+  // The shared method resets the INJ2 port, independent of which injector the command is attached
   // to.
   on=ResetInjCRGCoolantTime;
   commands.Add(new CommandNoArg(id
@@ -304,10 +304,10 @@ onOff=(isOn)=>{_gczCtrl.GetIGCInjection(injNo).CarrierFlowOnOff(isOn);};
                               ,new OnOffPerformer(id,onOff)
                               ,titleFormat));
 // A temperature setpoint is offered only when the injector has a valid heater type.
-if(inj.Heater.UnitType.GetEnumValue()!=HeaterType.Invalid)
-{min=(inj.UnitType.GetEnumValue()==Inj_ID.Msportz || inj.UnitType.GetEnumValue()==Inj_ID.Pts_Mult) && inj.Heater.Port.GetEnumValue()==HeaterPort.Crg && _gczConfigData.GCConfig.GCCRG.EnableInj2CRG.GetBoolValue()?-99.0:0.0;
-  // Msportz and Pts_Mult allow up to 510.0. Every other injector type stops at 450.0.
-  pmax=(inj.UnitType.GetEnumValue()==Inj_ID.Msportz || inj.UnitType.GetEnumValue()==Inj_ID.Pts_Mult)? 510.0 : 450.0;
+if(inj.Heater.UnitType.GetEnumValue()!=HeaterType.None)
+{min=(inj.UnitType.GetEnumValue()==Inj_ID.PTV || inj.UnitType.GetEnumValue()==Inj_ID.OCI) && inj.Heater.Port.GetEnumValue()==HeaterPort.INJ2 && _gczConfigData.GCConfig.GCCRG.EnableInj2CRG.GetBoolValue()?-99.0:0.0;
+  // PTV and OCI allow up to 510.0. Every other injector type stops at 450.0.
+  pmax=(inj.UnitType.GetEnumValue()==Inj_ID.PTV || inj.UnitType.GetEnumValue()==Inj_ID.OCI)? 510.0 : 450.0;
   id=string.Format(ID_TEMP_SET_INJ,((int)injNo).ToString("D"));
     name=string.Format(DirectControlResource.SetTemp_Inj,inj.Name.GetStringValue());
     nameInv=string.Format(cultureGetter.Get(()=>DirectControlResource.SetTemp_Inj),inj.Name.GetStringValue());
@@ -372,10 +372,10 @@ Action<bool> onReferenceGas=null;
 Action<bool> onDischargeGas=null;
 Action<bool> onECDGas=null;
 var detNo=det.Port.GetEnumValue();
-// Detectors are skipped when the port is Invalid, the unit type is Unknown or the line is invalid.
-if(detNo==DetNo.Invalid) continue;
-if(det.UnitType.GetEnumValue()==Det_ID.Unknown) continue;
-if(det.LineNo.GetEnumValue()==ELineNo.GCLine_Invalid) continue;
+// Detectors are skipped when the port is None, the unit type is None or the line is invalid.
+if(detNo==DetNo.None) continue;
+if(det.UnitType.GetEnumValue()==Det_ID.None) continue;
+if(det.LineNo.GetEnumValue()==ELineNo.NotInLine) continue;
 // Detector status is matched by port, unlike injectors and autosamplers, which are matched by
 // line.
 var detStatus=_refGCZStatusData.DetsStatus.OfType<DetStatus>().FirstOrDefault(one=>one.GetPortNo()==det.Port.GetEnumValue());
@@ -409,8 +409,8 @@ onOff=(isOn)=>{_gczCtrl.GetIGCDetector(detNo).DetectorOnOff(isOn);};
                               ,true
                               ,new OnOffPerformer(id,onOff)
                               ,titleFormat));
-// The flame command applies only to Fid and Fptd units.
-if(detStatus.IsUnitType(Det_ID.Fid,Det_ID.Fptd))
+// The flame command applies only to FID and FTD units.
+if(detStatus.IsUnitType(Det_ID.FID,Det_ID.FTD))
 {id=string.Format(ID_FLAME_ONOFF_DET,((int)detNo).ToString("D"));
     name=string.Format(DirectControlResource.FlameOnOff_Det,det.Name.GetStringValue());
     nameInv=string.Format(cultureGetter.Get(()=>DirectControlResource.FlameOnOff_Det),det.Name.GetStringValue());
@@ -424,9 +424,9 @@ if(detStatus.IsUnitType(Det_ID.Fid,Det_ID.Fptd))
                               ,titleFormat));
 }
 // This condition must match the makeup flow setpoint condition further down, so the on/off and
-// setpoint commands appear as a pair. It covers Fid, Ftd and Ecd without H2 flow control, or Ntd
-// with ITr flow control.
-if((detStatus.IsUnitType(Det_ID.Fid,Det_ID.Ftd,Det_ID.Ecd) && !detStatus.IsFlowCtrl(FlowUnitType.H2)) || (detStatus.IsUnitType(Det_ID.Ntd) && detStatus.IsFlowCtrl(FlowUnitType.ITr)))
+// setpoint commands appear as a pair. It covers FID, FPD and FTD with flow control, or TCD_L
+// with DAPC_TCD flow control.
+if((detStatus.IsUnitType(Det_ID.FID,Det_ID.FPD,Det_ID.FTD) && !detStatus.IsFlowCtrl(FlowUnitType.None)) || (detStatus.IsUnitType(Det_ID.TCD_L) && detStatus.IsFlowCtrl(FlowUnitType.DAPC_TCD)))
 {id=string.Format(ID_MAKEUP_ONOFF_DET,((int)detNo).ToString("D"));
     name=string.Format(DirectControlResource.MakeupGasOnOff_Det,det.Name.GetStringValue());
     nameInv=string.Format(cultureGetter.Get(()=>DirectControlResource.MakeupGasOnOff_Det),det.Name.GetStringValue());
@@ -440,9 +440,9 @@ if((detStatus.IsUnitType(Det_ID.Fid,Det_ID.Ftd,Det_ID.Ecd) && !detStatus.IsFlowC
                               ,new OnOffPerformer(id,onMakeupGas)
                               ,titleFormat));
 }
-// H2 and air on/off share one condition with the H2 and air setpoints below: Fid, Fptd or Ftd
-// without H2 flow control.
-if(detStatus.IsUnitType(Det_ID.Fid,Det_ID.Fptd,Det_ID.Ftd) && !detStatus.IsFlowCtrl(FlowUnitType.H2))
+// H2 and air on/off share one condition with the H2 and air setpoints below: FID, FTD or FPD
+// with flow control.
+if(detStatus.IsUnitType(Det_ID.FID,Det_ID.FTD,Det_ID.FPD) && !detStatus.IsFlowCtrl(FlowUnitType.None))
 {id=string.Format(ID_H2_ONOFF_DET,((int)detNo).ToString("D"));
     name=string.Format(DirectControlResource.H2OnOff_Det,det.Name.GetStringValue());
     nameInv=string.Format(cultureGetter.Get(()=>DirectControlResource.H2OnOff_Det),det.Name.GetStringValue());
@@ -455,7 +455,7 @@ if(detStatus.IsUnitType(Det_ID.Fid,Det_ID.Fptd,Det_ID.Ftd) && !detStatus.IsFlowC
                               ,new OnOffPerformer(id,onH2)
                               ,titleFormat));
 }
-if(detStatus.IsUnitType(Det_ID.Fid,Det_ID.Fptd,Det_ID.Ftd) && !detStatus.IsFlowCtrl(FlowUnitType.H2))
+if(detStatus.IsUnitType(Det_ID.FID,Det_ID.FTD,Det_ID.FPD) && !detStatus.IsFlowCtrl(FlowUnitType.None))
 {id=string.Format(ID_AIR_ONOFF_DET,((int)detNo).ToString("D"));
     name=string.Format(DirectControlResource.AirOnOff_Det,det.Name.GetStringValue());
     nameInv=string.Format(cultureGetter.Get(()=>DirectControlResource.AirOnOff_Det),det.Name.GetStringValue());
@@ -468,8 +468,8 @@ if(detStatus.IsUnitType(Det_ID.Fid,Det_ID.Fptd,Det_ID.Ftd) && !detStatus.IsFlowC
                               ,new OnOffPerformer(id,onAir)
                               ,titleFormat));
 }
-// Reference gas on/off and its setpoint both require an Ntd with ITr flow control.
-if(detStatus.IsUnitType(Det_ID.Ntd) && detStatus.IsFlowCtrl(FlowUnitType.ITr))
+// Reference gas on/off and its setpoint both require a TCD_L with DAPC_TCD flow control.
+if(detStatus.IsUnitType(Det_ID.TCD_L) && detStatus.IsFlowCtrl(FlowUnitType.DAPC_TCD))
 {id=string.Format(ID_REFGAS_ONOFF_DET,((int)detNo).ToString("D"));
     name=string.Format(DirectControlResource.ReferenceGasFlowOnOff_Det,det.Name.GetStringValue());
     nameInv=string.Format(cultureGetter.Get(()=>DirectControlResource.ReferenceGasFlowOnOff_Det),det.Name.GetStringValue());
@@ -482,8 +482,8 @@ if(detStatus.IsUnitType(Det_ID.Ntd) && detStatus.IsFlowCtrl(FlowUnitType.ITr))
                               ,new OnOffPerformer(id,onReferenceGas)
                               ,titleFormat));
 }
-// Discharge gas on/off and its setpoint both require Elcd without H2 flow control.
-if(detStatus.IsUnitType(Det_ID.Elcd) && !detStatus.IsFlowCtrl(FlowUnitType.H2))
+// Discharge gas on/off and its setpoint both require BID with flow control.
+if(detStatus.IsUnitType(Det_ID.BID) && !detStatus.IsFlowCtrl(FlowUnitType.None))
 {id=string.Format(ID_DISCHARGEGAS_ONOFF_DET,((int)detNo).ToString("D"));
     name=string.Format(DirectControlResource.DischargeGasFlowOnOff_Det,det.Name.GetStringValue());
     nameInv=string.Format(cultureGetter.Get(()=>DirectControlResource.DischargeGasFlowOnOff_Det),det.Name.GetStringValue());
@@ -496,9 +496,9 @@ if(detStatus.IsUnitType(Det_ID.Elcd) && !detStatus.IsFlowCtrl(FlowUnitType.H2))
                               ,new OnOffPerformer(id,onDischargeGas)
                               ,titleFormat));
 }
-// This condition matches the flow setpoint for the same gas further down: FidS or Flid without H2
+// This condition matches the flow setpoint for the same gas further down: ECD or ECD_EX with
 // flow control.
-if(detStatus.IsUnitType(Det_ID.FidS,Det_ID.Flid) && !detStatus.IsFlowCtrl(FlowUnitType.H2))
+if(detStatus.IsUnitType(Det_ID.ECD,Det_ID.ECD_EX) && !detStatus.IsFlowCtrl(FlowUnitType.None))
 {id=string.Format(ID_ECDGAS_ONOFF_DET,((int)detNo).ToString("D"));
     name=string.Format(DirectControlResource.ECDGasFlowOnOff_Det,det.Name.GetStringValue());
     nameInv=string.Format(cultureGetter.Get(()=>DirectControlResource.ECDGasFlowOnOff_Det),det.Name.GetStringValue());
@@ -534,8 +534,8 @@ id=string.Format(ID_ZEROPOINTADJUST_FREE_DET,((int)detNo).ToString("D"));
                                  ,nameInv
                                  ,new NoArgCommandPerformer(id,on)
                                  ,titleFormat));
-// Power control and adjustment on/off are both Ftd-only.
-if(detStatus.IsUnitType(Det_ID.Ftd))
+// Power control and adjustment on/off are both FPD-only.
+if(detStatus.IsUnitType(Det_ID.FPD))
 {id=string.Format(ID_POWERCONTROL_ONOFF_DET,((int)detNo).ToString("D"));
     name=string.Format(DirectControlResource.PowerControlOnOff_Det,det.Name.GetStringValue());
     nameInv=string.Format(cultureGetter.Get(()=>DirectControlResource.PowerControlOnOff_Det),det.Name.GetStringValue());
@@ -548,7 +548,7 @@ if(detStatus.IsUnitType(Det_ID.Ftd))
                               ,new OnOffPerformer(id,onOff)
                               ,titleFormat));
 }
-if(detStatus.IsUnitType(Det_ID.Ftd))
+if(detStatus.IsUnitType(Det_ID.FPD))
 {id=string.Format(ID_FTDADJUST_DET,((int)detNo).ToString("D"));
     name=string.Format(DirectControlResource.AdjustFTD_Det,det.Name.GetStringValue());
     nameInv=string.Format(cultureGetter.Get(()=>DirectControlResource.AdjustFTD_Det),det.Name.GetStringValue());
@@ -561,8 +561,8 @@ if(detStatus.IsUnitType(Det_ID.Ftd))
                               ,new OnOffPerformer(id,onOff)
                               ,titleFormat));
 }
-// Plasma on/off is Elcd-only.
-if(detStatus.IsUnitType(Det_ID.Elcd))
+// Plasma on/off is BID-only.
+if(detStatus.IsUnitType(Det_ID.BID))
 {id=string.Format(ID_PLASMA_ONOFF_DET,((int)detNo).ToString("D"));
     name=string.Format(DirectControlResource.PlasmaOnOff_Det,det.Name.GetStringValue());
     nameInv=string.Format(cultureGetter.Get(()=>DirectControlResource.PlasmaOnOff_Det),det.Name.GetStringValue());
@@ -575,8 +575,8 @@ if(detStatus.IsUnitType(Det_ID.Elcd))
                               ,new OnOffPerformer(id,onOff)
                               ,titleFormat));
 }
-// A temperature setpoint is offered only when the heater type is not Invalid.
-if(!detStatus.IsHeater(HeaterType.Invalid))
+// A temperature setpoint is offered only when the heater type is not None.
+if(!detStatus.IsHeater(HeaterType.None))
 {id=string.Format(ID_TEMP_SET_DET,((int)detNo).ToString("D"));
     name=string.Format(DirectControlResource.SetTemp_Det,det.Name.GetStringValue());
     nameInv=string.Format(cultureGetter.Get(()=>DirectControlResource.SetTemp_Det),det.Name.GetStringValue());
@@ -598,7 +598,7 @@ if(!detStatus.IsHeater(HeaterType.Invalid))
                                 ,titleFormat));
 }
 // This condition is kept identical to the makeup on/off condition above.
-if((detStatus.IsUnitType(Det_ID.Fid,Det_ID.Ftd,Det_ID.Ecd) && !detStatus.IsFlowCtrl(FlowUnitType.H2)) || (detStatus.IsUnitType(Det_ID.Ntd) && detStatus.IsFlowCtrl(FlowUnitType.ITr)))
+if((detStatus.IsUnitType(Det_ID.FID,Det_ID.FPD,Det_ID.FTD) && !detStatus.IsFlowCtrl(FlowUnitType.None)) || (detStatus.IsUnitType(Det_ID.TCD_L) && detStatus.IsFlowCtrl(FlowUnitType.DAPC_TCD)))
 {id=string.Format(ID_MAKEUPFLOW_SET_DET,((int)detNo).ToString("D"));
     name=string.Format(DirectControlResource.SetMakeupGasFlow_Det,det.Name.GetStringValue());
     nameInv=string.Format(cultureGetter.Get(()=>DirectControlResource.SetMakeupGasFlow_Det),det.Name.GetStringValue());
@@ -621,7 +621,7 @@ if((detStatus.IsUnitType(Det_ID.Fid,Det_ID.Ftd,Det_ID.Ecd) && !detStatus.IsFlowC
                                 ,new ValueSetPerformer(id,onValue2,onValueSet,onUndirect)
                                 ,titleFormat));
 }
-if(detStatus.IsUnitType(Det_ID.Fid,Det_ID.Fptd,Det_ID.Ftd) && !detStatus.IsFlowCtrl(FlowUnitType.H2))
+if(detStatus.IsUnitType(Det_ID.FID,Det_ID.FTD,Det_ID.FPD) && !detStatus.IsFlowCtrl(FlowUnitType.None))
 {id=string.Format(ID_H2FLOW_SET_DET,((int)detNo).ToString("D"));
     name=string.Format(DirectControlResource.SetH2Flow_Det,det.Name.GetStringValue());
     nameInv=string.Format(cultureGetter.Get(()=>DirectControlResource.SetH2Flow_Det),det.Name.GetStringValue());
@@ -640,7 +640,7 @@ if(detStatus.IsUnitType(Det_ID.Fid,Det_ID.Fptd,Det_ID.Ftd) && !detStatus.IsFlowC
                                 ,new ValueSetPerformer(id,onValue3,onValueSet,onUndirect)
                                 ,titleFormat));
 }
-if(detStatus.IsUnitType(Det_ID.Fid,Det_ID.Fptd,Det_ID.Ftd) && !detStatus.IsFlowCtrl(FlowUnitType.H2))
+if(detStatus.IsUnitType(Det_ID.FID,Det_ID.FTD,Det_ID.FPD) && !detStatus.IsFlowCtrl(FlowUnitType.None))
 {id=string.Format(ID_AIRFLOW_SET_DET,((int)detNo).ToString("D"));
     name=string.Format(DirectControlResource.SetAirFlow_Det,det.Name.GetStringValue());
     nameInv=string.Format(cultureGetter.Get(()=>DirectControlResource.SetAirFlow_Det),det.Name.GetStringValue());
@@ -659,7 +659,7 @@ if(detStatus.IsUnitType(Det_ID.Fid,Det_ID.Fptd,Det_ID.Ftd) && !detStatus.IsFlowC
                                 ,new ValueSetPerformer(id,onValue4,onValueSet,onUndirect)
                                 ,titleFormat));
 }
-if(detStatus.IsUnitType(Det_ID.Elcd) && !detStatus.IsFlowCtrl(FlowUnitType.H2))
+if(detStatus.IsUnitType(Det_ID.BID) && !detStatus.IsFlowCtrl(FlowUnitType.None))
 {id=string.Format(ID_DISCHARGEFLOW_SET_DET,((int)detNo).ToString("D"));
     name=string.Format(DirectControlResource.SetDischargeGasFlow_Det,det.Name.GetStringValue());
     nameInv=string.Format(cultureGetter.Get(()=>DirectControlResource.SetDischargeGasFlow_Det),det.Name.GetStringValue());
@@ -678,7 +678,7 @@ if(detStatus.IsUnitType(Det_ID.Elcd) && !detStatus.IsFlowCtrl(FlowUnitType.H2))
                                 ,new ValueSetPerformer(id,onValue5,onValueSet,onUndirect)
                                 ,titleFormat));
 }
-if(detStatus.IsUnitType(Det_ID.Ntd) && detStatus.IsFlowCtrl(FlowUnitType.ITr))
+if(detStatus.IsUnitType(Det_ID.TCD_L) && detStatus.IsFlowCtrl(FlowUnitType.DAPC_TCD))
 {id=string.Format(ID_REFFLOW_SET_DET,((int)detNo).ToString("D"));
     name=string.Format(DirectControlResource.SetReferenceGasFlow_Det,det.Name.GetStringValue());
     nameInv=string.Format(cultureGetter.Get(()=>DirectControlResource.SetReferenceGasFlow_Det),det.Name.GetStringValue());
@@ -697,7 +697,7 @@ if(detStatus.IsUnitType(Det_ID.Ntd) && detStatus.IsFlowCtrl(FlowUnitType.ITr))
                                 ,new ValueSetPerformer(id,onValue6,onValueSet,onUndirect)
                                 ,titleFormat));
 }
-if(detStatus.IsUnitType(Det_ID.FidS,Det_ID.Flid) && !detStatus.IsFlowCtrl(FlowUnitType.H2))
+if(detStatus.IsUnitType(Det_ID.ECD,Det_ID.ECD_EX) && !detStatus.IsFlowCtrl(FlowUnitType.None))
 {id=string.Format(ID_ECDFLOW_SET_DET,((int)detNo).ToString("D"));
     name=string.Format(DirectControlResource.SetECDGasFlow_Det,det.Name.GetStringValue());
     nameInv=string.Format(cultureGetter.Get(()=>DirectControlResource.SetECDGasFlow_Det),det.Name.GetStringValue());
@@ -723,16 +723,16 @@ Action aftValueOn=null;
 Action aftValueOut=null;
 Action<float> aftValue=null;
 var aftAPCPort=aft.APCPort.GetEnumValue();
-// AFTs are skipped when the APC port is Invalid, the line is invalid, the type is Invalid or the
-// AFT number is NoUse.
-if(aftAPCPort==FlowPort_General.Invalid)continue;
-if(aft.LineNo.GetEnumValue()==ELineNo.GCLine_Invalid) continue;
-if(aft.UnitType.GetEnumValue()==AFTType.Invalid) continue;
-if(aft.AFTNo.GetEnumValue()==AFTNo.NoUse) continue;
+// AFTs are skipped when the APC port is None, the line is NotInLine, the type is None or the
+// AFT number is None.
+if(aftAPCPort==FlowPort_General.None)continue;
+if(aft.LineNo.GetEnumValue()==ELineNo.NotInLine) continue;
+if(aft.UnitType.GetEnumValue()==AFTType.None) continue;
+if(aft.AFTNo.GetEnumValue()==AFTNo.None) continue;
 // The status is matched by line number.
 var aftStatus=_refGCZStatusData.AFTsStatus.OfType<AFTStatus>().FirstOrDefault(one=>one.GetLineNo()==aft.LineNo.GetEnumValue());
 var aftId=aftStatus.GetID();
-if(aftAPCPort!=FlowPort_General.Invalid)
+if(aftAPCPort!=FlowPort_General.None)
 {id=string.Format(ID_PRESS_ONOFF_AFT,((int)aft.AFTNo.GetEnumValue()).ToString("D"));
     // The display template depends on the AFT type, and the AFT name is filled into it.
     name=string.Format(GetAFTPressOnOffDisplayName(aft.UnitType.GetEnumValue(),false),aft.Name.GetStringValue());
@@ -746,7 +746,7 @@ aftOnff=(isOn)=>{_gczCtrl.GetIGCAPCFlow(aftAPCPort).ControlOnOff(isOn);};
                                 ,new OnOffPerformer(id,aftOnff)
                                 ,titleFormat));
 }
-if(aftAPCPort!=FlowPort_General.Invalid)
+if(aftAPCPort!=FlowPort_General.None)
 {aftValueOn=()=>{((IDirectMode)_gczCtrl.GetIGCAPCFlow(aftAPCPort)).SetDirect();};
 aftValueOut=()=>{((IDirectMode)_gczCtrl.GetIGCAPCFlow(aftAPCPort)).SetUndirect();};
           id=string.Format(ID_PRESS_SET_AFT,((int)aft.AFTNo.GetEnumValue()).ToString("D"));
@@ -763,7 +763,7 @@ aftValue=(value)=>{_gczCtrl.GetIGCAPCFlow(aftAPCPort).SetPressure(value);};
                                   ,min
                                   ,pmax
                                   ,addMax
-                                  ,EPressureUnit.MPa
+                                  ,EPressureUnit.Kpa
                                   ,pressUnit
                                   ,pressMeta
                                   ,new ValueSetPerformer(id,aftValue,aftValueOn,aftValueOut)
@@ -780,7 +780,7 @@ var heaterport=heater.Port.GetEnumValue();
 // commands.
 if(heater.Purpose.GetEnumValue()!=HeaterUseType.AddHeater) continue;
 if(!heater.Use.GetBoolValue()) continue;
-if(heaterport==HeaterPort.Invalid) continue;
+if(heaterport==HeaterPort.None) continue;
 // The status is matched by heater port. Without a match, the owner ID is an empty string.
 var heaterStatus=_refGCZStatusData.HeatersStatus.OfType<HeaterStatus>().FirstOrDefault(one=>one.GetPortNo()==heaterport);
 var heateratId=(heaterStatus!=null)?heaterStatus.GetID():string.Empty;
@@ -826,7 +826,7 @@ Action<float> apcflowValue=null;
 var port=addFlow.Port.GetEnumValue();
 if(addFlow.ForUse.GetEnumValue()!=AddFlowUseType.AddFlow) continue;
 if(!addFlow.Use.GetBoolValue()) continue;
-if(port==FlowPort_General.Invalid) continue;
+if(port==FlowPort_General.None) continue;
 // The status is matched by port.
 var apcStatus=_refGCZStatusData.APCsStatus.OfType<APCStatus>().FirstOrDefault(one=>one.GetPortNo()==port);
 var apcId=apcStatus.GetID();
@@ -835,7 +835,7 @@ onValueSet=()=>{((IDirectMode)_gczCtrl.GetIGCAPCFlow(port)).SetDirect();};
   onUndirect=()=>{((IDirectMode)_gczCtrl.GetIGCAPCFlow(port)).SetUndirect();};
 // The pressure and flow branches depend on ControlMode. Each module gets the commands of only the
 // branch that matches its mode.
-if(addFlow.ControlMode.GetEnumValue()==AuxAPCControlMode.Pressure)
+if(addFlow.ControlMode.GetEnumValue()==AuxAPCControlMode.Press)
 {id=string.Format(ID_PRESS_ONOFF_ADDFLOW,((int)port).ToString("D"));
     name=string.Format(DirectControlResource.PressureOfOff_AddFlow,addFlow.Name.GetStringValue());
     nameInv=string.Format(cultureGetter.Get(()=>DirectControlResource.PressureOfOff_AddFlow),addFlow.Name.GetStringValue());
@@ -860,7 +860,7 @@ if(addFlow.ControlMode.GetEnumValue()==AuxAPCControlMode.Pressure)
                                   ,min
                                   ,pmax
                                   ,addMax
-                                  ,EPressureUnit.MPa
+                                  ,EPressureUnit.Kpa
                                   ,pressUnit
                                   ,pressMeta
                                   ,new ValueSetPerformer(id,apcValue,onValueSet,onUndirect)
@@ -908,8 +908,8 @@ private void SystemPowerOn(){_gczCtrl.SoftSwitchOn();}
 /// <summary>
 /// Power on/off uses the soft switch, which is separate from SystemOn and SystemOff.
 /// </summary>
-private void SystemPowerOff() {_gczCtrl.SoftSwitchOff();}private void ResetInjCRGCoolantTime(){_gczCtrl.ResetCRGCoolantTime(HeaterPort.Crg);}
-private void ResetOvenCRGCoolantTime(){_gczCtrl.ResetCRGCoolantTime(HeaterPort.Column);}
+private void SystemPowerOff() {_gczCtrl.SoftSwitchOff();}private void ResetInjCRGCoolantTime(){_gczCtrl.ResetCRGCoolantTime(HeaterPort.INJ2);}
+private void ResetOvenCRGCoolantTime(){_gczCtrl.ResetCRGCoolantTime(HeaterPort.Oven);}
 private void OvenValueOn(){((IDirectMode)_gczCtrl.GetIGCColumnOven()).SetDirect();}
 private void OvenValueOut(){((IDirectMode)_gczCtrl.GetIGCColumnOven()).SetUndirect();}
 private void OvenValue(float value){_gczCtrl.GetIGCColumnOven().SetTemperature(value);}
@@ -930,10 +930,10 @@ return ret??id;
 /// </summary>
 private string GetAFTPressOnOffDisplayName(AFTType aftType, bool isInvariant)
 {var cultureGetter=new InvariantCultureStringGetter(DirectControlResource.ResourceManager);
-if(aftType==AFTType.BackFlush) return isInvariant ? cultureGetter.Get(()=>DirectControlResource.PressureOnOffBackflush_AFT) : DirectControlResource.PressureOnOffBackflush_AFT;
-if(aftType==AFTType.CoolinColInj) return isInvariant ? cultureGetter.Get(()=>DirectControlResource.PressureOnOffSplitting_AFT) : DirectControlResource.PressureOnOffSplitting_AFT;
-// CoolinPreCol and Sfapc share the switching template.
-if(aftType==AFTType.CoolinPreCol || aftType==AFTType.Sfapc) return isInvariant ? cultureGetter.Get(()=>DirectControlResource.PressureOnOffSwitching_AFT) : DirectControlResource.PressureOnOffSwitching_AFT;
+if(aftType==AFTType.BackFlash) return isInvariant ? cultureGetter.Get(()=>DirectControlResource.PressureOnOffBackflush_AFT) : DirectControlResource.PressureOnOffBackflush_AFT;
+if(aftType==AFTType.Divider) return isInvariant ? cultureGetter.Get(()=>DirectControlResource.PressureOnOffSplitting_AFT) : DirectControlResource.PressureOnOffSplitting_AFT;
+// Switch and HeartCut share the switching template.
+if(aftType==AFTType.Switch || aftType==AFTType.HeartCut) return isInvariant ? cultureGetter.Get(()=>DirectControlResource.PressureOnOffSwitching_AFT) : DirectControlResource.PressureOnOffSwitching_AFT;
 return isInvariant ? cultureGetter.Get(()=>DirectControlResource.PressureOnOffBackflush_AFT) : DirectControlResource.PressureOnOffBackflush_AFT;
 }
 /// <summary>
@@ -942,9 +942,9 @@ return isInvariant ? cultureGetter.Get(()=>DirectControlResource.PressureOnOffBa
 /// </summary>
 private string GetAFTPressDisplayName(AFTType aftType,bool isInvariant)
 {var cultureGetter=new InvariantCultureStringGetter(DirectControlResource.ResourceManager);
-if(aftType==AFTType.BackFlush) return isInvariant ? cultureGetter.Get(()=>DirectControlResource.SetPressureBackflush_AFT) : DirectControlResource.SetPressureBackflush_AFT;
-if(aftType==AFTType.CoolinColInj) return isInvariant ? cultureGetter.Get(()=>DirectControlResource.SetPressureSplitting_AFT) : DirectControlResource.SetPressureSplitting_AFT;
-if(aftType==AFTType.CoolinPreCol || aftType==AFTType.Sfapc) return isInvariant ? cultureGetter.Get(()=>DirectControlResource.SetPressureSwitching_AFT) : DirectControlResource.SetPressureSwitching_AFT;
+if(aftType==AFTType.BackFlash) return isInvariant ? cultureGetter.Get(()=>DirectControlResource.SetPressureBackflush_AFT) : DirectControlResource.SetPressureBackflush_AFT;
+if(aftType==AFTType.Divider) return isInvariant ? cultureGetter.Get(()=>DirectControlResource.SetPressureSplitting_AFT) : DirectControlResource.SetPressureSplitting_AFT;
+if(aftType==AFTType.Switch || aftType==AFTType.HeartCut) return isInvariant ? cultureGetter.Get(()=>DirectControlResource.SetPressureSwitching_AFT) : DirectControlResource.SetPressureSwitching_AFT;
 return isInvariant ? cultureGetter.Get(()=>DirectControlResource.SetPressureBackflush_AFT) : DirectControlResource.SetPressureBackflush_AFT;
 }
 #endregion

@@ -8,7 +8,7 @@ namespace Calvetix.GCDriver.GC2030DirectControl
     /// <summary>
     /// コマンドXML読み書きクラス GC-Z用
     /// </summary>
-    public class GCZCommandXMLFormat : ICommandXMLFormatArg
+    public class GCZCommandXMLFormat : ICommandXMLFormatArg, ICommandXMLFormatNoArg
     {
         /// <summary>
         /// カテゴリ格納XML

@@ -27,7 +27,7 @@ namespace Calvetix.GCDriver.GC2030DirectControl
             List<string> serialNoList;
             GCUSBDeviceListCreator creator = new GCUSBDeviceListCreator();
             // Both unit kinds are combined as flags so one call returns serials of either kind.
-            creator.GetSerialNoList(Unit_ID.GC2EndSide | Unit_ID.GC2InLet, _isDemoMode, out serialNoList);
+            creator.GetSerialNoList(Unit_ID.GCZ | Unit_ID.CAGC2030, _isDemoMode, out serialNoList);
             // Always reports success; an empty list is still a successful response.
             return new DefaultCommandResult(_id, commandInfo, true, string.Empty, string.Empty, new DeviceListRequestResponse(serialNoList));
         }

@@ -21,7 +21,7 @@ namespace Calvetix.GCDriver.GC2030DirectControl
         /// </summary>
         public InitializationResult()
         {
-            _code = ELogErrorCodes.UCNON_ERROR;
+            _code = ELogErrorCodes.eUnknown;
             _errorMsg = string.Empty;
             _errorMsgInvariant = string.Empty;
             _result = true;

@@ -64,8 +64,8 @@ namespace Calvetix.GCDriver.GC2030DirectControl
                 ESystemCheckTableType.NoThreshold,
                 new ESystemCheckResultItemID[]
                 {
-                        ESystemCheckResultItemID.FIC_INJ, ESystemCheckResultItemID.FIC_COL, ESystemCheckResultItemID.FIC_DET1, ESystemCheckResultItemID.FIC_DET2, 
-                        ESystemCheckResultItemID.OVEN, ESystemCheckResultItemID.SA1, ESystemCheckResultItemID.SA2, ESystemCheckResultItemID.SPB1, ESystemCheckResultItemID.SPB2
+                        ESystemCheckResultItemID.OvenTempSensor, ESystemCheckResultItemID.INJ1TempSensor, ESystemCheckResultItemID.DET1TempSensor, ESystemCheckResultItemID.INJ2TempSensor, 
+                        ESystemCheckResultItemID.DET2TempSensor, ESystemCheckResultItemID.AUX3TempSensor, ESystemCheckResultItemID.AUX4TempSensor, ESystemCheckResultItemID.AUX5TempSensor, ESystemCheckResultItemID.SateTempSensor
                 });
             // The creator can return null for a table. Such tables are left out, so the section
             // may hold fewer tables than are requested, or none.
@@ -78,8 +78,8 @@ namespace Calvetix.GCDriver.GC2030DirectControl
                 ESystemCheckTableType.OnlyResult,
                 new ESystemCheckResultItemID[]
                 {
-                        ESystemCheckResultItemID.FIC_INJ, ESystemCheckResultItemID.FIC_COL, ESystemCheckResultItemID.FIC_DET1, ESystemCheckResultItemID.FIC_DET2, 
-                        ESystemCheckResultItemID.OVEN, ESystemCheckResultItemID.SA1, ESystemCheckResultItemID.SA2, ESystemCheckResultItemID.SPB1, ESystemCheckResultItemID.SPB2
+                        ESystemCheckResultItemID.OvenTempSensor, ESystemCheckResultItemID.INJ1TempSensor, ESystemCheckResultItemID.DET1TempSensor, ESystemCheckResultItemID.INJ2TempSensor, 
+                        ESystemCheckResultItemID.DET2TempSensor, ESystemCheckResultItemID.AUX3TempSensor, ESystemCheckResultItemID.AUX4TempSensor, ESystemCheckResultItemID.AUX5TempSensor, ESystemCheckResultItemID.SateTempSensor
                 });
             if (table != null)
             {
@@ -90,7 +90,7 @@ namespace Calvetix.GCDriver.GC2030DirectControl
                 ESystemCheckTableType.OnlyResult,
                 new ESystemCheckResultItemID[]
                 {
-                        ESystemCheckResultItemID.FIC_DETAS1
+                        ESystemCheckResultItemID.OverHeat
                 });
             if (tableOverheat != null)
             {
@@ -104,7 +104,7 @@ namespace Calvetix.GCDriver.GC2030DirectControl
                 "F2",
                 new ESystemCheckResultItemID[]
                 {
-                        ESystemCheckResultItemID.ANALOG_5V, ESystemCheckResultItemID.ANALOG_12V,  ESystemCheckResultItemID.ANALOG_M_12V
+                        ESystemCheckResultItemID.DC5V, ESystemCheckResultItemID.DC24V,  ESystemCheckResultItemID.DC_15V
                 });
             if (table != null)
             {
@@ -116,7 +116,7 @@ namespace Calvetix.GCDriver.GC2030DirectControl
                 "F1",
                 new ESystemCheckResultItemID[]
                 {
-                        ESystemCheckResultItemID.ANALOG_TEMP, ESystemCheckResultItemID.ANALOG_HUMIDITY
+                        ESystemCheckResultItemID.RoomTemp, ESystemCheckResultItemID.AtmPress
                 });
             if (table != null)
             {
@@ -127,8 +127,8 @@ namespace Calvetix.GCDriver.GC2030DirectControl
                 ESystemCheckTableType.NoThreshold,
                 new ESystemCheckResultItemID[]
                 {
-                        ESystemCheckResultItemID.ANALOG_AIR, ESystemCheckResultItemID.ANALOG_NITROGEN,
-                        ESystemCheckResultItemID.ANALOG_HYDROGEN, ESystemCheckResultItemID.ANALOG_MAKEUP
+                        ESystemCheckResultItemID.CAR1PrimPress, ESystemCheckResultItemID.CAR2PrimPress,
+                        ESystemCheckResultItemID.CAR3PrimPress, ESystemCheckResultItemID.CAR4PrimPress
                 });
             if (table != null)
             {
@@ -139,7 +139,7 @@ namespace Calvetix.GCDriver.GC2030DirectControl
                 ESystemCheckTableType.OnlyResult,
                 new ESystemCheckResultItemID[]
                 {
-                        ESystemCheckResultItemID.GC, ESystemCheckResultItemID.AOC
+                        ESystemCheckResultItemID.CPURegister, ESystemCheckResultItemID.RTCRegister
                 });
             if (table != null)
             {
@@ -150,7 +150,7 @@ namespace Calvetix.GCDriver.GC2030DirectControl
                 ESystemCheckTableType.OnlyResult,
                 new ESystemCheckResultItemID[]
                 {
-                        ESystemCheckResultItemID.TI, ESystemCheckResultItemID.FID, ESystemCheckResultItemID.NPD, ESystemCheckResultItemID.TCD
+                        ESystemCheckResultItemID.DET1Rom, ESystemCheckResultItemID.DET2Rom, ESystemCheckResultItemID.DET3Rom, ESystemCheckResultItemID.DET4Rom
                 });
             if (table != null)
             {
@@ -161,7 +161,7 @@ namespace Calvetix.GCDriver.GC2030DirectControl
                 ESystemCheckTableType.OnlyResult,
                 new ESystemCheckResultItemID[]
                 {
-                        ESystemCheckResultItemID.TI_AD, ESystemCheckResultItemID.FID_AD, ESystemCheckResultItemID.NPD_AD, ESystemCheckResultItemID.TCD_AD
+                        ESystemCheckResultItemID.DET1ADCRegister, ESystemCheckResultItemID.DET2ADCRegister, ESystemCheckResultItemID.DET3ADCRegister, ESystemCheckResultItemID.DET4ADCRegister
                 });
             if (table != null)
             {
@@ -172,7 +172,7 @@ namespace Calvetix.GCDriver.GC2030DirectControl
                 ESystemCheckTableType.NoThreshold,
                 new ESystemCheckResultItemID[]
                 {
-                        ESystemCheckResultItemID.FID_VOLT, ESystemCheckResultItemID.HID_VOLT, ESystemCheckResultItemID.NPD_VOLT, ESystemCheckResultItemID.TCD_VOLT
+                        ESystemCheckResultItemID.DET1HighVoltage, ESystemCheckResultItemID.DET2HighVoltage, ESystemCheckResultItemID.DET3HighVoltage, ESystemCheckResultItemID.DET4HighVoltage
                 });
             if (table != null)
             {
@@ -183,7 +183,7 @@ namespace Calvetix.GCDriver.GC2030DirectControl
                 ESystemCheckTableType.OnlyResult,
                 new ESystemCheckResultItemID[]
                 {
-                        ESystemCheckResultItemID.FID_PULSE, ESystemCheckResultItemID.HID_PULSE, ESystemCheckResultItemID.NPD_PULSE, ESystemCheckResultItemID.TCD_PULSE
+                        ESystemCheckResultItemID.DET1IgnitePulse, ESystemCheckResultItemID.DET2IgnitePulse, ESystemCheckResultItemID.DET3IgnitePulse, ESystemCheckResultItemID.DET4IgnitePulse
                 });
             if (table != null)
             {
@@ -193,7 +193,7 @@ namespace Calvetix.GCDriver.GC2030DirectControl
                 ESystemCheckTableType.OnlyResult,
                 new ESystemCheckResultItemID[]
                 {
-                        ESystemCheckResultItemID.FID_ACTION, ESystemCheckResultItemID.HID_ACTION, ESystemCheckResultItemID.NPD_ACTION, ESystemCheckResultItemID.TCD_ACTION
+                        ESystemCheckResultItemID.DET1Ignite, ESystemCheckResultItemID.DET2Ignite, ESystemCheckResultItemID.DET3Ignite, ESystemCheckResultItemID.DET4Ignite
                 });
             if (table != null)
             {
@@ -204,7 +204,7 @@ namespace Calvetix.GCDriver.GC2030DirectControl
                 ESystemCheckTableType.OnlyResult,
                 new ESystemCheckResultItemID[]
                 {
-                        ESystemCheckResultItemID.ECD_CURRENT, ESystemCheckResultItemID.ECD_VACUUM, ESystemCheckResultItemID.ECD_INT_VALUE, ESystemCheckResultItemID.ECD_DIFF
+                        ESystemCheckResultItemID.DET1ECDFrequency, ESystemCheckResultItemID.DET2ECDFrequency, ESystemCheckResultItemID.DET3ECDFrequency, ESystemCheckResultItemID.DET4ECDFrequency
                 });
             if (table != null)
             {
@@ -215,13 +215,13 @@ namespace Calvetix.GCDriver.GC2030DirectControl
                 ESystemCheckTableType.OnlyResult,
                 new ESystemCheckResultItemID[]
                 {
-                        ESystemCheckResultItemID.FLOW_INJ_LINEA, ESystemCheckResultItemID.FLOW_INJ_LINEB,
-                        ESystemCheckResultItemID.FLOW_COL_LINEA, ESystemCheckResultItemID.FLOW_COL_LINEB,
-                        ESystemCheckResultItemID.FLOW_INC_SWK_LINEA, ESystemCheckResultItemID.FLOW_INC_SWK_LINEB,
-                        ESystemCheckResultItemID.FLOW_LCD_LINEA, ESystemCheckResultItemID.FLOW_LCD_LINEB,
-                        ESystemCheckResultItemID.FLOW_DET_N2_LINEA, ESystemCheckResultItemID.FLOW_DET_N2_LINEB,
-                        ESystemCheckResultItemID.FLOW_DET_H2_LINEA, ESystemCheckResultItemID.FLOW_DET_H2_LINEB,
-                        ESystemCheckResultItemID.FLOW_DET_AIR_LINEA, ESystemCheckResultItemID.FLOW_DET_AIR_LINEB
+                        ESystemCheckResultItemID.CAR1FlowControllerRom, ESystemCheckResultItemID.CAR2FlowControllerRom,
+                        ESystemCheckResultItemID.CAR3FlowControllerRom, ESystemCheckResultItemID.CAR4FlowControllerRom,
+                        ESystemCheckResultItemID.DET1FlowControllerRom, ESystemCheckResultItemID.DET2FlowControllerRom,
+                        ESystemCheckResultItemID.DET3FlowControllerRom, ESystemCheckResultItemID.DET4FlowControllerRom,
+                        ESystemCheckResultItemID.AuxAPC1_3FlowControllerRom, ESystemCheckResultItemID.AuxAPC4_6FlowControllerRom,
+                        ESystemCheckResultItemID.AuxAPC7_9FlowControllerRom, ESystemCheckResultItemID.AuxAPC10_12FlowControllerRom,
+                        ESystemCheckResultItemID.AuxAPC13_15FlowControllerRom, ESystemCheckResultItemID.AuxAPC16_18FlowControllerRom
                 });
             if (table != null)
             {
@@ -232,13 +232,13 @@ namespace Calvetix.GCDriver.GC2030DirectControl
                 ESystemCheckTableType.OnlyResult,
                 new ESystemCheckResultItemID[]
                 {
-                        ESystemCheckResultItemID.FLOW_AD_INJ_LINEA, ESystemCheckResultItemID.FLOW_AD_INJ_LINEB,
-                        ESystemCheckResultItemID.FLOW_AD_COL_LINEA, ESystemCheckResultItemID.FLOW_AD_COL_LINEB,
-                        ESystemCheckResultItemID.FLOW_AD_INC_SWK_LINEA, ESystemCheckResultItemID.FLOW_AD_INC_SWK_LINEB,
-                        ESystemCheckResultItemID.FLOW_AD_LCD_LINEA, ESystemCheckResultItemID.FLOW_AD_LCD_LINEB,
-                        ESystemCheckResultItemID.FLOW_AD_DET_N2_LINEA, ESystemCheckResultItemID.FLOW_AD_DET_N2_LINEB,
-                        ESystemCheckResultItemID.FLOW_AD_DET_H2_LINEA, ESystemCheckResultItemID.FLOW_AD_DET_H2_LINEB,
-                        ESystemCheckResultItemID.FLOW_AD_DET_AIR_LINEA, ESystemCheckResultItemID.FLOW_AD_DET_AIR_LINEB
+                        ESystemCheckResultItemID.CAR1FlowControllerADC, ESystemCheckResultItemID.CAR2FlowControllerADC,
+                        ESystemCheckResultItemID.CAR3FlowControllerADC, ESystemCheckResultItemID.CAR4FlowControllerADC,
+                        ESystemCheckResultItemID.DET1FlowControllerADC, ESystemCheckResultItemID.DET2FlowControllerADC,
+                        ESystemCheckResultItemID.DET3FlowControllerADC, ESystemCheckResultItemID.DET4FlowControllerADC,
+                        ESystemCheckResultItemID.AuxAPC1_3FlowControllerADC, ESystemCheckResultItemID.AuxAPC4_6FlowControllerADC,
+                        ESystemCheckResultItemID.AuxAPC7_9FlowControllerADC, ESystemCheckResultItemID.AuxAPC10_12FlowControllerADC,
+                        ESystemCheckResultItemID.AuxAPC13_15FlowControllerADC, ESystemCheckResultItemID.AuxAPC16_18FlowControllerADC
                 });
             if (table != null)
             {
@@ -249,25 +249,25 @@ namespace Calvetix.GCDriver.GC2030DirectControl
                 ESystemCheckTableType.OnlyResult,
                 new ESystemCheckResultItemID[]
                 {
-                        ESystemCheckResultItemID.FCONT_INJ_PRE_OUTA, ESystemCheckResultItemID.FCONT_INJ_PRE_OUTB,
-                        ESystemCheckResultItemID.FCONT_INJ_FLOW_OUTA, ESystemCheckResultItemID.FCONT_INJ_FLOW_OUTB,
-                        ESystemCheckResultItemID.FCONT_INJ_P_INA, ESystemCheckResultItemID.FCONT_INJ_P_INB,
-                        ESystemCheckResultItemID.FCONT_COL_PRE_OUTA, ESystemCheckResultItemID.FCONT_COL_PRE_OUTB,
-                        ESystemCheckResultItemID.FCONT_COL_FLOW_OUTA, ESystemCheckResultItemID.FCONT_COL_FLOW_OUTB,
-                        ESystemCheckResultItemID.FCONT_COL_P_INA, ESystemCheckResultItemID.FCONT_COL_P_INB,
-                        ESystemCheckResultItemID.FCONT_INCSWK_PRE_OUTA, ESystemCheckResultItemID.FCONT_INCSWK_PRE_OUTB,
-                        ESystemCheckResultItemID.FCONT_INCSWK_FLOW_OUTA, ESystemCheckResultItemID.FCONT_INCSWK_FLOW_OUTB,
-                        ESystemCheckResultItemID.FCONT_INCSWK_P_INA, ESystemCheckResultItemID.FCONT_INCSWK_P_INB,
-                        ESystemCheckResultItemID.FCONT_LCD_PRE_OUTA, ESystemCheckResultItemID.FCONT_LCD_PRE_OUTB,
-                        ESystemCheckResultItemID.FCONT_LCD_FLOW_OUTA, ESystemCheckResultItemID.FCONT_LCD_FLOW_OUTB,
-                        ESystemCheckResultItemID.FCONT_LCD_P_INA, ESystemCheckResultItemID.FCONT_LCD_P_INB,
-                        ESystemCheckResultItemID.FCONT_DET_PRE_OUTA, ESystemCheckResultItemID.FCONT_DET_PRE_OUTB,
-                        ESystemCheckResultItemID.FCONT_DET_FLOW_OUTA, ESystemCheckResultItemID.FCONT_DET_FLOW_OUTB,
-                        ESystemCheckResultItemID.FCONT_DET_P_INA, ESystemCheckResultItemID.FCONT_DET_P_INB,
-                        ESystemCheckResultItemID.FCONT_STP_SWK_PRE_OUTA, ESystemCheckResultItemID.FCONT_STP_SWK_PRE_OUTB,
-                        ESystemCheckResultItemID.FCONT_STP_SWK_FLOW_OUTA, ESystemCheckResultItemID.FCONT_STP_SWK_FLOW_OUTB,
-                        ESystemCheckResultItemID.FCONT_STP_SWK_P_INA, ESystemCheckResultItemID.FCONT_STP_SWK_P_INB,
-                        ESystemCheckResultItemID.FCONT_MAKE_UP_OUTA, ESystemCheckResultItemID.FCONT_MAKE_UP_OUTB
+                        ESystemCheckResultItemID.CAR1FlowControl, ESystemCheckResultItemID.CAR2FlowControl,
+                        ESystemCheckResultItemID.CAR3FlowControl, ESystemCheckResultItemID.CAR4FlowControl,
+                        ESystemCheckResultItemID.CAR1PurgeControl, ESystemCheckResultItemID.CAR2PurgeControl,
+                        ESystemCheckResultItemID.CAR3PurgeControl, ESystemCheckResultItemID.CAR4PurgeControl,
+                        ESystemCheckResultItemID.DET1MakeupControl, ESystemCheckResultItemID.DET2MakeupControl,
+                        ESystemCheckResultItemID.DET3MakeupControl, ESystemCheckResultItemID.DET4MakeupControl,
+                        ESystemCheckResultItemID.DET1H2Control, ESystemCheckResultItemID.DET2H2Control,
+                        ESystemCheckResultItemID.DET3H2Control, ESystemCheckResultItemID.DET4H2Control,
+                        ESystemCheckResultItemID.DET1AirControl, ESystemCheckResultItemID.DET2AirControl,
+                        ESystemCheckResultItemID.DET3AirControl, ESystemCheckResultItemID.DET4AirControl,
+                        ESystemCheckResultItemID.AuxAPC1Control, ESystemCheckResultItemID.AuxAPC2Control,
+                        ESystemCheckResultItemID.AuxAPC3Control, ESystemCheckResultItemID.AuxAPC4Control,
+                        ESystemCheckResultItemID.AuxAPC5Control, ESystemCheckResultItemID.AuxAPC6Control,
+                        ESystemCheckResultItemID.AuxAPC7Control, ESystemCheckResultItemID.AuxAPC8Control,
+                        ESystemCheckResultItemID.AuxAPC9Control, ESystemCheckResultItemID.AuxAPC10Control,
+                        ESystemCheckResultItemID.AuxAPC11Control, ESystemCheckResultItemID.AuxAPC12Control,
+                        ESystemCheckResultItemID.AuxAPC13Control, ESystemCheckResultItemID.AuxAPC14Control,
+                        ESystemCheckResultItemID.AuxAPC15Control, ESystemCheckResultItemID.AuxAPC16Control,
+                        ESystemCheckResultItemID.AuxAPC17Control, ESystemCheckResultItemID.AuxAPC18Control
                 });
             if (table != null)
             {
@@ -292,7 +292,7 @@ namespace Calvetix.GCDriver.GC2030DirectControl
             table = tableCreator.CreateExtTable(SystemCheckReportTableCreator.ID_TABLE_LCDFAN,
                 new ESystemCheckResultItemID[]
                 {
-                        ESystemCheckResultItemID.FAN_FLOW, ESystemCheckResultItemID.FAN_ROTATION
+                        ESystemCheckResultItemID.LCD, ESystemCheckResultItemID.Fan
                 });
             // Null tables are skipped here as in the system section.
             if (table != null)
@@ -303,8 +303,8 @@ namespace Calvetix.GCDriver.GC2030DirectControl
             table = tableCreator.CreateExtTable(SystemCheckReportTableCreator.ID_TABLE_SEPTUM,
                 new ESystemCheckResultItemID[]
                 {
-                        ESystemCheckResultItemID.SEPTUM_PURGE_FLOW, ESystemCheckResultItemID.SEPTUM_PRESSURE,
-                        ESystemCheckResultItemID.SEPT_GC_1, ESystemCheckResultItemID.SEPT_GC_2
+                        ESystemCheckResultItemID.CAR1Septum, ESystemCheckResultItemID.CAR2Septum,
+                        ESystemCheckResultItemID.CAR3Septum, ESystemCheckResultItemID.CAR4Septum
                 });
             if (table != null)
             {
@@ -314,8 +314,8 @@ namespace Calvetix.GCDriver.GC2030DirectControl
             table = tableCreator.CreateExtTable(SystemCheckReportTableCreator.ID_TABLE_INSERT,
                 new ESystemCheckResultItemID[]
                 {
-                        ESystemCheckResultItemID.COLUMN_SPLIT_RATIO, ESystemCheckResultItemID.COLUMN_2PRESSURE,
-                        ESystemCheckResultItemID.COLUMN_TOTAL_FLOW, ESystemCheckResultItemID.COLUMN_LINEAR_VELOCITY
+                        ESystemCheckResultItemID.CAR1Insert, ESystemCheckResultItemID.CAR2Insert,
+                        ESystemCheckResultItemID.CAR3Insert, ESystemCheckResultItemID.CAR4Insert
                 });
             if (table != null)
             {
@@ -325,7 +325,7 @@ namespace Calvetix.GCDriver.GC2030DirectControl
             table = tableCreator.CreateExtTable(SystemCheckReportTableCreator.ID_TABLE_CRG,
                 new ESystemCheckResultItemID[]
                 {
-                        ESystemCheckResultItemID.CARIER_FLOW, ESystemCheckResultItemID.CARIER_PRESSURE
+                        ESystemCheckResultItemID.OvenCRG, ESystemCheckResultItemID.INJ2CRG
                 });
             if (table != null)
             {
@@ -335,7 +335,7 @@ namespace Calvetix.GCDriver.GC2030DirectControl
             table = tableCreator.CreateExtTable(SystemCheckReportTableCreator.ID_TABLE_AOCSYRINGE,
                     new ESystemCheckResultItemID[]
                 {
-                        ESystemCheckResultItemID.AOC_SYRINGE, ESystemCheckResultItemID.AOC_TUBING
+                        ESystemCheckResultItemID.AOC1Syringe, ESystemCheckResultItemID.AOC2Syringe
                 });
             if (table != null)
             {
@@ -347,16 +347,16 @@ namespace Calvetix.GCDriver.GC2030DirectControl
         }
 
         /// <summary>
-        /// Only OK and NG map directly. Every other total result value, including any added later,
-        /// is reported as Cancel.
+        /// Only Pass and Fail map directly. Every other total result value, including any added later,
+        /// is reported as Impossible.
         /// </summary>
         private EExtSysCheckOverallResult GetOverallResult(ESystemCheckTotalResult result)
         {
-            if (result == ESystemCheckTotalResult.OK)
-                return EExtSysCheckOverallResult.OK;
-            if (result == ESystemCheckTotalResult.NG)
-                return EExtSysCheckOverallResult.NG;
-            return EExtSysCheckOverallResult.Cancel;
+            if (result == ESystemCheckTotalResult.Pass)
+                return EExtSysCheckOverallResult.Passed;
+            if (result == ESystemCheckTotalResult.Fail)
+                return EExtSysCheckOverallResult.Failed;
+            return EExtSysCheckOverallResult.Impossible;
         }
 
         /// <summary>

@@ -268,7 +268,7 @@ namespace Calvetix.GCDriver.GC2030DirectControl
         /// </summary>
         public ICommandResult Execute()
         {
-            ErrorResultFactory resultFactory = new ErrorResultFactory();
+            GCZErrorResultFactory resultFactory = new GCZErrorResultFactory();
 
             // Built before the null check so the not-configured and error results carry the same
             // message as success.
@@ -502,9 +502,9 @@ namespace Calvetix.GCDriver.GC2030DirectControl
             // The resource key is the child's own ID, so resource names must match the argument
             // item IDs.
             var result = resources.GetResourceProperty(defaultValue.GetID(), out data);
-            if (result.ResourceResult != UniversalControl.ResourceInterfaces.EResourceResult.ValueExist)
+            if (result.ResourceResult != UniversalControl.ResourceInterfaces.EResourceResult.OK)
             {
-                // Any result other than ValueExist, including errors, is treated the same as a
+                // Any result other than OK, including errors, is treated the same as a
                 // missing value.
                 return null;
             }

@@ -19,10 +19,10 @@ namespace Calvetix.GCDriver.GC2030DirectControl
         {
             // Only injectors 1 to 4 have a system-check value. Every other InjNo value maps to
             // None, so callers must check for None rather than expect an exception.
-            if( injNo == InjNo.INJ_1 ) return ESystemCheckValueID.Inj1; 
-            if( injNo == InjNo.INJ_2 ) return ESystemCheckValueID.Inj2;
-            if( injNo == InjNo.INJ_3 ) return ESystemCheckValueID.Inj3;
-            if( injNo == InjNo.INJ_4 ) return ESystemCheckValueID.Inj4;
+            if( injNo == InjNo.Inj1 ) return ESystemCheckValueID.Inj1; 
+            if( injNo == InjNo.Inj2 ) return ESystemCheckValueID.Inj2;
+            if( injNo == InjNo.Inj3 ) return ESystemCheckValueID.Inj3;
+            if( injNo == InjNo.Inj4 ) return ESystemCheckValueID.Inj4;
             
             return ESystemCheckValueID.None;
         }

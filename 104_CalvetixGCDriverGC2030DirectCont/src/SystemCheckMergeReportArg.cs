@@ -70,7 +70,7 @@ namespace Calvetix.GCDriver.GC2030DirectControl
             SystemCheckMergeReportArg newData = new SystemCheckMergeReportArg(_pressureUnit);
             //更新に成功しなかったら元の変数を返す
             EUpdateResult result = newData.Update(value);
-            if (result != EUpdateResult.Succeed)
+            if (result != EUpdateResult.Success)
             {
                 // On a failed update this same instance is returned, so callers cannot tell
                 // failure from no change by reference.

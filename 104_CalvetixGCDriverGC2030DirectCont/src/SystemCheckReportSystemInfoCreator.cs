@@ -28,7 +28,7 @@ namespace Calvetix.GCDriver.GC2030DirectControl
 
 
         /// <summary>
-        /// Adds one entry per available injector. An AFC_DETx2 injector also claims the next
+        /// Adds one entry per available injector. A DAFC injector also claims the next
         /// injector port, named with the sub format.
         /// </summary>
         private List<ExtSysCheckReportKeyValue> CreateInjsResources(GCInjModules injsConfig)
@@ -49,7 +49,7 @@ namespace Calvetix.GCDriver.GC2030DirectControl
                 var nextIdx = i + 1;
                 // The bounds check keeps a dual-flow injector in the last slot from reading past
                 // the list.
-                if (ele.InjFlowCtrl.FlowType.GetEnumValue() == FlowUnitType.AFC_DETx2 && nextIdx < injs.Count())
+                if (ele.InjFlowCtrl.FlowType.GetEnumValue() == FlowUnitType.DAFC && nextIdx < injs.Count())
                 {
                     var next = injs[nextIdx];
                     var nextId = idCnv.ToSystemCheckID(next.InjPortNo.GetEnumValue());
@@ -143,8 +143,8 @@ namespace Calvetix.GCDriver.GC2030DirectControl
                 var modelType = aoc.AOCInfo.UnitType.GetEnumValue();
                 // Dual-tower models use fixed resource names; other autosamplers use their own
                 // display name.
-                var value = ((modelType == EAOCType.AOC_20DS) ? DirectControlResource.SystemCheck_SystemInfo_AOC20dS :
-                    (modelType == EAOCType.AOC_20DM) ? DirectControlResource.SystemCheck_SystemInfo_AOC20dM : aoc.GetDisplayName());
+                var value = ((modelType == EAOCType.AOC20dSlave) ? DirectControlResource.SystemCheck_SystemInfo_AOC20dS :
+                    (modelType == EAOCType.AOC20dMaster) ? DirectControlResource.SystemCheck_SystemInfo_AOC20dM : aoc.GetDisplayName());
                 return new ExtSysCheckReportKeyValue(IDNAMEARRAY_ITEMID, id.ToString(), value);
             }
             return null;
@@ -208,7 +208,7 @@ namespace Calvetix.GCDriver.GC2030DirectControl
         {
             // Tests IsUsing, not IsAvailableModule as the name list does, so the two lists can
             // differ for the same detector.
-            if (det.IsUsing() && (det.Flow.APCType.GetEnumValue() != FlowUnitType.APC_NO))
+            if (det.IsUsing() && (det.Flow.APCType.GetEnumValue() != FlowUnitType.None))
             {
                 return new ExtSysCheckReportKeyValue(DETAPCARRAY_ITEMID, id.ToString(), det.Flow.APCPort.GetEnumValue().ToString());
             }

@@ -138,12 +138,12 @@ namespace Calvetix.GCDriver.GC2030DirectControl
         /// <param name="result">Result code</param>
         private string GetReportResultString(DrepResultCode result)
         {
-            // Only OK and NG map to report texts; any other code shows its enum name.
+            // Only Pass and Fail map to report texts; any other code shows its enum name.
             switch(result)
             {
-                case DrepResultCode.OK:
+                case DrepResultCode.Pass:
                     return RESULT_TEXT_PASSED;
-                case DrepResultCode.NG:
+                case DrepResultCode.Fail:
                     return RESULT_TEXT_FAILED;
                 default:
                     return result.ToString();
@@ -199,7 +199,7 @@ namespace Calvetix.GCDriver.GC2030DirectControl
                 if(resultItem != null)
                 {
                     //If success or fail display
-                    if(resultItem.Result == DrepResultCode.OK || resultItem.Result == DrepResultCode.NG)
+                    if(resultItem.Result == DrepResultCode.Pass || resultItem.Result == DrepResultCode.Fail)
                     {
                         List<ExtSysCheckReportKeyValue> items = new List<ExtSysCheckReportKeyValue>();
                         

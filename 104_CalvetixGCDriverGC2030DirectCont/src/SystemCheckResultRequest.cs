@@ -106,7 +106,7 @@ namespace Calvetix.GCDriver.GC2030DirectControl
         /// </summary>
         public ICommandResult Execute()
         {
-            var errFac = new ErrorResultFactory();
+            var errFac = new GCZErrorResultFactory();
             if (_systemCheckCtrl == null) return errFac.CreateNotConfiguredResult(GetID(), null);
             try
             {

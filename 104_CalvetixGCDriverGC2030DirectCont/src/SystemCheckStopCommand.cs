@@ -74,7 +74,7 @@ namespace Calvetix.GCDriver.GC2030DirectControl
 
         public ICommandResult Execute()
         {
-            var errorResultFactory = new ErrorResultFactory();
+            var errorResultFactory = new GCZErrorResultFactory();
             // The state message is built before the null check so every result, including
             // failures, carries the same localized and invariant text.
             var commandInfo = CommandInfo.CreateAsState(DirectControlResource.StopSystemCheckMessage,
