@@ -50,13 +50,13 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             if ( _control.CbmConnection == null )
             {
                 string msg = string.Format( MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.Zero.ToString() );
-                result = UCResourceResult.Create( EResourceResult.Other, msg );
+                result = UCResourceResult.Create( EResourceResult.Unavailable, msg );
             }
             // 异常
 			else if ( _control.CbmConnection.KeyLock == true || _control.DetZero() == false )
 			{
                 string msg = string.Format( MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.Zero.ToString() );
-                result = UCResourceResult.Create( EResourceResult.CommandFail, msg );
+                result = UCResourceResult.Create( EResourceResult.Unavailable, msg );
 			}
             return ResponseStringCreator.CreateResultData( result );
 		}
@@ -72,7 +72,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             if ( _control.CbmConnection == null )
             {
                 string msg = string.Format( MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.SetWavelength.ToString() );
-                ResultData errorResult = ResponseStringCreator.CreateResultData( UCResourceResult.Create( EResourceResult.Other, msg ) );
+                ResultData errorResult = ResponseStringCreator.CreateResultData( UCResourceResult.Create( EResourceResult.Unavailable, msg ) );
                 return ResponseStringCreator.CreateResultString( EnumActionCommand.SetWavelength.ToString(), errorResult );
             }
 

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Calvetix.LCDriver.Logger;
 using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.LCBaseUI.CommonEvent;
-using Const = Calvetix.LCDriver.CBM20A.Const;
 
 namespace Calvetix.LCDriver.CBM20A.FLD
 {

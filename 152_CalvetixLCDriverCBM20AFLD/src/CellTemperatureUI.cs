@@ -4,7 +4,6 @@ using Calvetix.LCDriver.Logger;
 using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.LCBaseUI.CommonEvent;
 using Calvetix.LCDriver.CBM20A.CommonUI;
-using Const = Calvetix.LCDriver.CBM20A.Const;
 
 namespace Calvetix.LCDriver.CBM20A.FLD
 {

@@ -172,9 +172,9 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             // this value when choosing how to read or write.
             Version = VERSION;
             ExternalDetectorMode = false;
-            Type = EnumComponentID.FluorescenceDetector;
-            Model = EnumFldType.RF_20AStylish;
-            ModulePort = EnumModulePort.PortB;
+            Type = EnumComponentID.RF;
+            Model = EnumFldType.RF20A;
+            ModulePort = EnumModulePort.B;
             // The inner objects are created here so that the Attribute_ and SystemCheck_ wrapper
             // properties work immediately after default construction.
             Attributes = new AttributesData();

@@ -22,9 +22,9 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 
         public ConfigPropertyManager()
         {
-            // The default model differs from ConfigData's default, RF_20AStylish. OnSetConfigData
+            // The default model differs from ConfigData's default, RF20A. OnSetConfigData
             // and OnSetAutoConfigData set the real model before loading descriptions.
-            _model = EnumFldType.RF_10AXt;
+            _model = EnumFldType.RF20AXS;
         }
 
 

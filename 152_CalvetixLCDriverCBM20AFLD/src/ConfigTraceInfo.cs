@@ -234,7 +234,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             {
                 _cellTemp = DataFactory.CreateAuxTraceInfo();
                 _cellTemp.DetectorName = detectorName;
-                _cellTemp.TraceName = string.Format(Resources.TraceName_CellTemperature_Format, _configData.GetTabLabel());
+                _cellTemp.TraceName = string.Format(Properties.Resources.TraceName_CellTemperature_Format, _configData.GetTabLabel());
                 _cellTemp.YAxisMult = 1.0;
                 _cellTemp.YAxisTitle = UnitString.Unit_Celsius;
 
@@ -381,7 +381,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
         {
             // The format receives the tab label and the channel number; for example, num 2 names
             // the second signal trace.
-            return string.Format(Resources.TraceName_Signal_Format, _configData.GetTabLabel(), num);
+            return string.Format(Properties.Resources.TraceName_Signal_Format, _configData.GetTabLabel(), num);
         }
 
         /// <summary>

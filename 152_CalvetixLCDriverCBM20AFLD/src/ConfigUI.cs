@@ -287,7 +287,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             {
                 return base.ShowHelp(this);
             }
-            return UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.HID_FLD_CONFIG, this._systemType);
+            return UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.UC_Config_Modules_Detector_RFDetector_RFDetector, this._systemType);
         }
         /// <summary>
         /// Notice of log message.
@@ -316,7 +316,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 
             // The dialog opens even in read-only mode. The read-only flag is passed in so the
             // dialog can handle it.
-            if (SystemCheckFrameUI.ShowSystemCheckUI(ui, Resources.ComponentName.RF, this._isReadOnly) == DialogResult.OK)
+            if (SystemCheckFrameUI.ShowSystemCheckUI(ui, Calvetix.LCDriver.CommonData.Resources.ComponentName.RF, this._isReadOnly) == DialogResult.OK)
             {
                 // The dirty flag is raised only when the dialog reports edits, but the dialog's
                 // data is stored on every OK.

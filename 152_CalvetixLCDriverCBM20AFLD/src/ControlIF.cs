@@ -473,11 +473,11 @@ namespace Calvetix.LCDriver.CBM20A.FLD
         {
             // The module is registered before any event handlers are swapped. If registration
             // fails, the exception leaves the previous connection and its handlers in place.
-            this._cnfNo = cbm.ConnectModule(EnumComponentID.FLD, this._configData.ModulePortNumber, new string[] { this._configData.UnitID });
+            this._cnfNo = cbm.ConnectModule(EnumComponentID.RF, this._configData.ModulePortNumber, new string[] { this._configData.UnitID });
             if (this._cnfNo < 0)
             {
                 throw ExceptionHelper.CreateUCControlException(
-                    UCControlException.UCActions.ConnectPortFailed,
+                    UCControlException.UCActions.LogAndAbortSequence,
                     MessageString.IllegalConfig, true);
             }
 
@@ -590,14 +590,14 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             }
 
             // CBM通信できているので、想定上接続済にする
-            DeviceConnectionState = EDeviceConnectionStates.Online;
-            DeviceReadyState = EDeviceReadyStates.Ready;
+            DeviceConnectionState = EDeviceConnectionStates.eOnline;
+            DeviceReadyState = EDeviceReadyStates.eReady;
 
             // Status word 1 holds the lamp-trouble and analyzing bits. Lamp trouble is the only
             // condition mapped to an error state here.
             uint status = this._cbm.Mon.GetUI4(IDX_MON_STATUS1);
-            DeviceErrorState = ((status & (uint)MDBufMon.FLD_MONITOR_BIT.MB_LAMP_TROUBLE) != 0) ? EDeviceErrorStates.Error : EDeviceErrorStates.Normal;
-            DeviceRunState = ((status & (uint)MDBufMon.FLD_MONITOR_BIT.MB_ANALYZING) != 0) ? EDeviceRunStates.Run : EDeviceRunStates.Stop;
+            DeviceErrorState = ((status & (uint)LMON.STATUS1_ERROR) != 0) ? EDeviceErrorStates.eError : EDeviceErrorStates.eNoError;
+            DeviceRunState = ((status & (uint)LMON.STATUS1_RUN) != 0) ? EDeviceRunStates.eRRun : EDeviceRunStates.eRIdle;
 
             this._statusParams.UpdateValues(this._statusData, this._cbm);
             this._statusData.IsBusy = this._cbm.IsBusy;
@@ -1061,7 +1061,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
                 string message = String.Format(
                     MessageString.DirectCommand_Failed_FailedToExecute,
                     EnumActionCommand.SetWavelength.ToString());
-                result = UCResourceResult.Create(EResourceResult.OtherError, message);
+                result = UCResourceResult.Create(EResourceResult.Unavailable, message);
             }
 
             return result;

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 using Calvetix.LCDriver.LCBaseUI;
+using CommonEvent = Calvetix.LCDriver.LCBaseUI.CommonEvent;
 using Calvetix.LCDriver.CBM20A.FLD.Properties;
 
 namespace Calvetix.LCDriver.CBM20A.FLD
@@ -304,34 +305,34 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             //アナログ出力コンボボックスのアイテムを作る
             comboOutputSignal.Items.Clear();
             comboOutputSignal.Items.Add(OUTPUT_SIGNAL_CH1_INTEGRATOR,
-                Resources.OutputSignal_Ch1Integrator);
+                Properties.Resources.OutputSignal_Ch1Integrator);
             comboOutputSignal.Items.Add(OUTPUT_SIGNAL_CH1_RECORDER,
-                Resources.OutputSignal_Ch1Recorder);
+                Properties.Resources.OutputSignal_Ch1Recorder);
 
             // The thresholds are cumulative. Mode 3 gives CH1 to CH3, six items, plus cell
             // temperature when fitted.
             if (WAVELENGTH_2_MODE <= wavelengthMode)
             {
                 comboOutputSignal.Items.Add(OUTPUT_SIGNAL_CH2_INTEGRATOR,
-                    Resources.OutputSignal_Ch2Integrator);
+                    Properties.Resources.OutputSignal_Ch2Integrator);
                 comboOutputSignal.Items.Add(OUTPUT_SIGNAL_CH2_RECORDER,
-                    Resources.OutputSignal_Ch2Recorder);
+                    Properties.Resources.OutputSignal_Ch2Recorder);
             }
 
             if (WAVELENGTH_3_MODE <= wavelengthMode)
             {
                 comboOutputSignal.Items.Add(OUTPUT_SIGNAL_CH3_INTEGRATOR,
-                    Resources.OutputSignal_Ch3Integrator);
+                    Properties.Resources.OutputSignal_Ch3Integrator);
                 comboOutputSignal.Items.Add(OUTPUT_SIGNAL_CH3_RECORDER,
-                    Resources.OutputSignal_Ch3Recorder);
+                    Properties.Resources.OutputSignal_Ch3Recorder);
             }
 
             if (WAVELENGTH_4_MODE <= wavelengthMode)
             {
                 comboOutputSignal.Items.Add(OUTPUT_SIGNAL_CH4_INTEGRATOR,
-                    Resources.OutputSignal_Ch4Integrator);
+                    Properties.Resources.OutputSignal_Ch4Integrator);
                 comboOutputSignal.Items.Add(OUTPUT_SIGNAL_CH4_RECORDER,
-                    Resources.OutputSignal_Ch4Recorder);
+                    Properties.Resources.OutputSignal_Ch4Recorder);
             }
 
             // Needs both the fitted unit and SetTemperature(true). Changing
@@ -339,7 +340,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             if (InstalledTemperetureControlUnit && controlTemperature)
             {
                 comboOutputSignal.Items.Add(OUTPUT_SIGNAL_CELL_TEMPERATURE,
-                    Resources.OutputSignal_Celltemperature);                
+                    Properties.Resources.OutputSignal_Celltemperature);                
             }
 
             //選択する項目を選ぶ

@@ -63,7 +63,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
         /// <summary>Responseコンボの表示文字列</summary>
         private static readonly Dictionary<EnumResponse, string> _responseItems = new Dictionary<EnumResponse, string>
         {
-            { EnumResponse.NoFilter, Resources.Response_NoFilter },
+            { EnumResponse.NoFilter, Properties.Resources.Response_NoFilter },
             { EnumResponse.Response_0p05_Rate, 0.05m.ToString() },
             { EnumResponse.Response_0p1_Rate, 0.1m.ToString() },
             { EnumResponse.Response_0p5_Rate, 0.5m.ToString() },
@@ -204,9 +204,9 @@ namespace Calvetix.LCDriver.CBM20A.FLD
         private void CreateGainCombo()
         {
             this._ultraComboGain.Items.Clear();
-            this._ultraComboGain.Items.Add(EnumGain.x1, Resources.Gain_x1);
-            this._ultraComboGain.Items.Add(EnumGain.x4, Resources.Gain_x4);
-            this._ultraComboGain.Items.Add(EnumGain.x16, Resources.Gain_x16);
+            this._ultraComboGain.Items.Add(EnumGain.x1, Properties.Resources.Gain_x1);
+            this._ultraComboGain.Items.Add(EnumGain.x4, Properties.Resources.Gain_x4);
+            this._ultraComboGain.Items.Add(EnumGain.x16, Properties.Resources.Gain_x16);
 
             this._ultraComboGain.Value = EnumGain.x1;
         }
@@ -217,9 +217,9 @@ namespace Calvetix.LCDriver.CBM20A.FLD
         private void CreateSensitivityCombo()
         {
             this._ultraComboSensitivity.Items.Clear();
-            this._ultraComboSensitivity.Items.Add(EnumSensitivity.High, Resources.Sensitivity_High);
-            this._ultraComboSensitivity.Items.Add(EnumSensitivity.Medium, Resources.Sensitivity_Medium);
-            this._ultraComboSensitivity.Items.Add(EnumSensitivity.Low, Resources.Sensitivity_Low);
+            this._ultraComboSensitivity.Items.Add(EnumSensitivity.High, Properties.Resources.Sensitivity_High);
+            this._ultraComboSensitivity.Items.Add(EnumSensitivity.Medium, Properties.Resources.Sensitivity_Medium);
+            this._ultraComboSensitivity.Items.Add(EnumSensitivity.Low, Properties.Resources.Sensitivity_Low);
 
             this._ultraComboSensitivity.Value = EnumSensitivity.High;
         }
@@ -431,7 +431,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             }
             else
             {
-                this._ultraNumericCellTemperature.Text = Resources.CellTemperature_Off;
+                this._ultraNumericCellTemperature.Text = Properties.Resources.CellTemperature_Off;
             }
         }
 

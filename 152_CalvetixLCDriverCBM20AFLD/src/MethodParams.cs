@@ -53,12 +53,12 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             // parameter codes follow it.
             switch (ModulePort)
             {
-                case EnumModulePort.AModule:
+                case EnumModulePort.A:
                     base.LoadParameterMap(FldA_MethodParamMap.ResourceManager);
                     _idxCELLT = IDX_ACELLT;
                     _idxEMWAV = IDX_AEMWAV;
                     break;
-                case EnumModulePort.BModule:
+                case EnumModulePort.B:
                     base.LoadParameterMap(FldB_MethodParamMap.ResourceManager);
                     _idxCELLT = IDX_BCELLT;
                     _idxEMWAV = IDX_BEMWAV;

@@ -19,10 +19,10 @@ namespace Calvetix.LCDriver.CBM20A.FLD
     public class MethodPropertyManager : UCPropertiyManager<MethodData>
     {
         /// <summary>分析機種</summary>
-        private EnumFldType _model = EnumFldType.FLD;
+        private EnumFldType _model = EnumFldType.RF20A;
 
         /// <summary>モジュールポート</summary>
-        private EnumModulePort _port = EnumModulePort.AModule;
+        private EnumModulePort _port = EnumModulePort.A;
 
         /// <summary>カラムオーブン温度設定機能</summary>
         private Boolean _cellTemperatureControlInstalled = false;

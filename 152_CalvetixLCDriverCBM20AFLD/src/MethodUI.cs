@@ -107,7 +107,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             this._resourceProcedure.SetMethodUIResource(_resources);
 
              this._timeProgramUI.Procedure = new TimeProgramUIProcedure();
-             this._timeProgramUI.CommandModule = TimeProgramConstant.EnumModule.Fluorometric_detector__Unit_1;
+             this._timeProgramUI.CommandModule = TimeProgramConstant.EnumModule.FLD_A;
              // This base offset is used for error indices raised by the time program.
              this._timeProgramUI.FormErrorBaseIndex = TIME_PROGRAM_ERROR_BASE_INDEX;
 
@@ -147,19 +147,19 @@ namespace Calvetix.LCDriver.CBM20A.FLD
                  _resourceProcedure.KeyValueModuleName.Value,
                  _resources);
 
-            // Ports other than UnitNo_1 and UnitNo_2 leave the time program's wavelength mode
+            // Ports other than A and B leave the time program's wavelength mode
             // unchanged.
             switch (_configData.ModulePort)
             {
-                case EnumModulePort.UnitNo_1:
+                case EnumModulePort.A:
                      this._timeProgramUI.UpdateWavelengthMode(
-                         TimeProgramConstant.EnumModule.Fluorometric_detector__Unit_1,
+                         TimeProgramConstant.EnumModule.FLD_A,
                          wavelengthMode);
                     break;
 
-                case EnumModulePort.UnitNo_2:
+                case EnumModulePort.B:
                     this._timeProgramUI.UpdateWavelengthMode(
-                        TimeProgramConstant.EnumModule.Fluorometric_detector__Unit_2,
+                        TimeProgramConstant.EnumModule.FLD_B,
                         wavelengthMode);
                     break;
                 default:
@@ -200,16 +200,16 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 
             _resourceProcedure.CreateCommandList(_configData);
 
-            // Unit 1 is the fallback for any port other than UnitNo_1 or UnitNo_2.
-            TimeProgramConstant.EnumModule module = TimeProgramConstant.EnumModule.Fluorometric_detector__Unit_1;
+            // Unit 1 is the fallback for any port other than A or B.
+            TimeProgramConstant.EnumModule module = TimeProgramConstant.EnumModule.FLD_A;
             switch (_configData.ModulePort)
             {
-                case EnumModulePort.UnitNo_1:
-                    module = TimeProgramConstant.EnumModule.Fluorometric_detector__Unit_1;
+                case EnumModulePort.A:
+                    module = TimeProgramConstant.EnumModule.FLD_A;
                     break;
 
-                case EnumModulePort.UnitNo_2:
-                    module = TimeProgramConstant.EnumModule.Fluorometric_detector__Unit_2;
+                case EnumModulePort.B:
+                    module = TimeProgramConstant.EnumModule.FLD_B;
                     break;
             }
             this._timeProgramUI.CommandModule = module;
@@ -646,7 +646,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             // the previous value stays, which is null until a lookup succeeds, and
             // UpdateWavelengthMode receives it as is.
             var result = systemRes.GetResourceProperty(ResourcePropertyConst.ID_MODULE_TYPE, out systemResKeyValue);
-            if (result.ResourceResult != EResourceResult.ResourceSucceeded)
+            if (result.ResourceResult != EResourceResult.OK)
             {
                 return;
             }

@@ -317,7 +317,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
                 kvInt = kv as IUCKeyValueInt;
                 // A failed lookup, or a property that is not an integer, leaves the controller
                 // unchanged. The command list rebuilt above still stands.
-                if (EResourceResult.NoError != result.ResourceResult || null == kvInt)
+                if (EResourceResult.OK != result.ResourceResult || null == kvInt)
                 {
                     return;
                 }

@@ -35,7 +35,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 			: base()
 		{
 			InitializeComponent();
-			_helpID = CommonUI.UIHelpProcedure.EnumHelpID.LabSolution_FLD_SimpleMethod;
+			_helpID = CommonUI.UIHelpProcedure.EnumHelpID.UC_Method_Wizard_RFDetector;
 
 			// Follow wavelength mode changes made in the child panel so the resource command list
 			// matches the number of channels in use.
@@ -232,7 +232,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 				}
 				catch (System.Exception e)
 				{
-					DriverLogger.LogMessage(DriverLogger.LogLevel.SYSTEM, e.Message);
+					DriverLogger.LogMessage(DriverLogger.LogLevel.Error, e.Message);
 				}
 			}
 		}
@@ -471,7 +471,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 		{
 			// The English text always goes to the driver log. Subscribers receive both the
 			// localized and the English text.
-			DriverLogger.LogMessage(DriverLogger.LogLevel.WARNING, enMessage);
+			DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, enMessage);
 
 			if (this.LogEntry != null)
 			{

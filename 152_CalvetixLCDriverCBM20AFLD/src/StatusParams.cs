@@ -37,13 +37,13 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 		protected override void LoadParameterMap()
 		{
 			switch (this.ModulePort) {
-				case EnumModulePort.Port1:
+				case EnumModulePort.A:
 					base.LoadParameterMap(ValDat.FldA_StatusParamMap.ResourceManager);
 					_idxCELLT = IDX_PAR_ACELLT;
 					_idxRFMODE = IDX_PAR_ARFMODE;
 					break;
 
-				case EnumModulePort.Port2:
+				case EnumModulePort.B:
 					base.LoadParameterMap(ValDat.FldB_StatusParamMap.ResourceManager);
 					_idxCELLT = IDX_PAR_BCELLT;
 					_idxRFMODE = IDX_PAR_BRFMODE;

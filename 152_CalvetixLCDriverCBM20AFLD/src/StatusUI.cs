@@ -47,7 +47,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 		private ChannelSettingControl _channelSettingUI;
 		private WavelengthSettingControl _wavelengthSettingUI;
 		private CellTempSettingControl _cellTempSettingUI;
-		private ParamSettingUI _paramSettingUI;
+		private LCBaseUI.ParamSettingUI _paramSettingUI;
 
 		// DriverRequest要求.
 		private IUCDriverRequest[] DoDriverRequest(string[] identifiers)
@@ -56,7 +56,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 			// array.
 			if (this.DriverRequest == null) return null;
 			IUCDriverRequest[] driverRequest = null;
-			this.DriverRequest(identifiers, out driverRequest);
+			this.DriverRequest(identifiers, ref driverRequest);
 			return driverRequest;
 		}
 
@@ -756,7 +756,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 		{
 			if (this.DriverRequest != null)
 			{
-				DriverRequest(identifiers, out driverRequestList);
+				DriverRequest(identifiers, ref driverRequestList);
 			}
 		}
 

@@ -30,7 +30,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
         public SystemCheckUI()
         {
             InitializeComponent();
-            _helpID = Calvetix.LCDriver.CBM20A.CommonUI.UIHelpProcedure.EnumHelpID.EDIT_INSTRUMENTS_DIALOG_SYSTemCHECK;
+            _helpID = Calvetix.LCDriver.CBM20A.CommonUI.UIHelpProcedure.EnumHelpID.UC_Config_Modules_Detector_RFDetector_SystemCheck;
         }
         #endregion
 

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.UniversalControl.Types;
-using Calvetix.LCDriver.DataHelper.ExtendInformation;
 using Calvetix.LCDriver.CBM20A.FLD.Properties;
 
 namespace Calvetix.LCDriver.CBM20A.FLD
@@ -471,7 +470,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
         public void SetStatusData(StatusData data)
         {
             // ピースの状態がオフライン状態(オフライン信号を受信した場合含む)
-            if ((data.ConnectionState != EDeviceConnectionStates.Online) || this._isPowerDown )
+            if ((data.ConnectionState != EDeviceConnectionStates.eOnline) || this._isPowerDown )
             {
                 // A power-down flag forces the offline path even when the device reports Online.
                 // Every display value is then cleared until the flag is lowered and a later update
@@ -806,7 +805,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             }
             else
             {
-                return Resources.CellTempCtrl_Off;
+                return Properties.Resources.CellTempCtrl_Off;
             }
         }
 

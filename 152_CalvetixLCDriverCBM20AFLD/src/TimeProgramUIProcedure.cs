@@ -1,8 +1,8 @@
 using System;
 using System.Windows.Forms;
 using Calvetix.LCDriver.CommonData;
-using Calvetix.LCDriver.CommonData.TimeProgramConstant;
-using Calvetix.LCDriver.CommonData.TimeProgramData;
+using static Calvetix.LCDriver.CommonData.TimeProgramConstant;
+using static Calvetix.LCDriver.CommonData.TimeProgramData;
 using Calvetix.LCDriver.LCBase;
 using Calvetix.LCDriver.LCBaseUI;
 using Calvetix.UniversalControl.ResourceInterfaces;
@@ -20,7 +20,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 		internal TimeProgramUIProcedure()
 		{
 			//初期処理(モジュールの設定)
-			Module = EnumModule.DetA;
+			Module = EnumModule.FLD_A;
 		}
 
 		#region オーバーライド
@@ -51,10 +51,10 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 			// returns null, which the caller treats as an undefined command.
 			switch (moduleType)
 			{
-				case EnumModule.DetA:
+				case EnumModule.FLD_A:
 					createCommand = CreateCommand_DetA(command, value);
 					break;
-				case EnumModule.DetB:
+				case EnumModule.FLD_B:
 					createCommand = CreateCommand_DetB(command, value);
 					break;
 			}
@@ -74,7 +74,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 			CommandBase createCommand = null;
 
 			// タイムプログラムコマンドコード取得
-			EnumFLDCommand cmd = EnumFLDCommand.None;
+			EnumFLDCommand cmd = EnumFLDCommand.Unknown;
 			// A command that is not an EnumFLDCommand becomes None. None has no case below, so the
 			// method returns null instead of throwing.
 			if (command is EnumFLDCommand)
@@ -85,7 +85,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 			// タイムプログラムコマンドコードによる分岐
 			switch (cmd)
 			{
-				case EnumFLDCommand.ExcitationWavelength1:
+				case EnumFLDCommand.ExWavelength:
 					{
 						// 処理用のローカル変数を生成
 						FLD_DetA_Command_ExcitationWavelength1 local_command;
@@ -118,7 +118,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 						createCommand = local_command;
 						break;
 					}
-				case EnumFLDCommand.EmissionWavelength1:
+				case EnumFLDCommand.EmWavelength:
 					{
 						// 処理用のローカル変数を生成
 						FLD_DetA_Command_EmissionWavelength1 local_command;
@@ -144,7 +144,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 						createCommand = local_command;
 						break;
 					}
-				case EnumFLDCommand.ExcitationWavelength2:
+				case EnumFLDCommand.ExWavelength2Ch:
 					{
 						// 処理用のローカル変数を生成
 						FLD_DetA_Command_ExcitationWavelength2 local_command;
@@ -170,7 +170,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 						createCommand = local_command;
 						break;
 					}
-				case EnumFLDCommand.EmissionWavelength2:
+				case EnumFLDCommand.EmWavelength2Ch:
 					{
 						// 処理用のローカル変数を生成
 						FLD_DetA_Command_EmissionWavelength2 local_command;
@@ -196,7 +196,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 						createCommand = local_command;
 						break;
 					}
-				case EnumFLDCommand.ExcitationWavelength3:
+				case EnumFLDCommand.ExWavelength3Ch:
 					{
 						// 処理用のローカル変数を生成
 						FLD_DetA_Command_ExcitationWavelength3 local_command;
@@ -222,7 +222,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 						createCommand = local_command;
 						break;
 					}
-				case EnumFLDCommand.EmissionWavelength3:
+				case EnumFLDCommand.EmWavelength3Ch:
 					{
 						// 処理用のローカル変数を生成
 						FLD_DetA_Command_EmissionWavelength3 local_command;
@@ -248,7 +248,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 						createCommand = local_command;
 						break;
 					}
-				case EnumFLDCommand.ExcitationWavelength4:
+				case EnumFLDCommand.ExWavelength4Ch:
 					{
 						// 処理用のローカル変数を生成
 						FLD_DetA_Command_ExcitationWavelength4 local_command;
@@ -274,7 +274,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 						createCommand = local_command;
 						break;
 					}
-				case EnumFLDCommand.EmissionWavelength4:
+				case EnumFLDCommand.EmWavelength4Ch:
 					{
 						// 処理用のローカル変数を生成
 						FLD_DetA_Command_EmissionWavelength4 local_command;
@@ -300,7 +300,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 						createCommand = local_command;
 						break;
 					}
-				case EnumFLDCommand.Lamp:
+				case EnumFLDCommand.XeLamp:
 					{
 						// 処理用のローカル変数を生成
 						FLD_DetA_Command_Lamp local_command;
@@ -347,7 +347,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 						createCommand = local_command;
 						break;
 					}
-				case EnumFLDCommand.UseTemperatureControl:
+				case EnumFLDCommand.CellTemp:
 					{
 						// 処理用のローカル変数を生成
 						FLD_DetA_Command_UseTemperatureControl local_command;
@@ -429,7 +429,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 						createCommand = local_command;
 						break;
 					}
-				case EnumFLDCommand.AnalogOutput1Range:
+				case EnumFLDCommand.RecorderRange:
 					{
 						// 処理用のローカル変数を生成
 						FLD_DetA_Command_AnalogOutput1Range local_command;
@@ -458,7 +458,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 						createCommand = local_command;
 						break;
 					}
-				case EnumFLDCommand.AnalogOutput2Range:
+				case EnumFLDCommand.RecorderRange2Ch:
 					{
 						// 処理用のローカル変数を生成
 						FLD_DetA_Command_AnalogOutput2Range local_command;
@@ -534,7 +534,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 			CommandBase createCommand = null;
 
 			// タイムプログラムコマンドコード取得
-			EnumFLDCommand cmd = EnumFLDCommand.None;
+			EnumFLDCommand cmd = EnumFLDCommand.Unknown;
 			// This mirrors the DetA method case for case. Only the created DetB_ types differ, so
 			// a change to one channel's value handling must be repeated here.
 			if (command is EnumFLDCommand)
@@ -545,7 +545,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 			// タイムプログラムコマンドコードによる分岐
 			switch (cmd)
 			{
-					case EnumFLDCommand.ExcitationWavelength1:
+					case EnumFLDCommand.ExWavelength:
 						{
 							// 処理用のローカル変数を生成
 							FLD_DetB_Command_ExcitationWavelength1 local_command;
@@ -573,7 +573,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 							createCommand = local_command;
 							break;
 						}
-				case EnumFLDCommand.EmissionWavelength1:
+				case EnumFLDCommand.EmWavelength:
 						{
 							// 処理用のローカル変数を生成
 							FLD_DetB_Command_EmissionWavelength1 local_command;
@@ -599,7 +599,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 							createCommand = local_command;
 							break;
 						}
-				case EnumFLDCommand.ExcitationWavelength2:
+				case EnumFLDCommand.ExWavelength2Ch:
 						{
 							// 処理用のローカル変数を生成
 							FLD_DetB_Command_ExcitationWavelength2 local_command;
@@ -625,7 +625,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 							createCommand = local_command;
 							break;
 						}
-				case EnumFLDCommand.EmissionWavelength2:
+				case EnumFLDCommand.EmWavelength2Ch:
 						{
 							// 処理用のローカル変数を生成
 							FLD_DetB_Command_EmissionWavelength2 local_command;
@@ -651,7 +651,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 							createCommand = local_command;
 							break;
 						}
-				case EnumFLDCommand.ExcitationWavelength3:
+				case EnumFLDCommand.ExWavelength3Ch:
 						{
 							// 処理用のローカル変数を生成
 							FLD_DetB_Command_ExcitationWavelength3 local_command;
@@ -677,7 +677,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 							createCommand = local_command;
 							break;
 						}
-				case EnumFLDCommand.EmissionWavelength3:
+				case EnumFLDCommand.EmWavelength3Ch:
 						{
 							// 処理用のローカル変数を生成
 							FLD_DetB_Command_EmissionWavelength3 local_command;
@@ -703,7 +703,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 							createCommand = local_command;
 							break;
 						}
-				case EnumFLDCommand.ExcitationWavelength4:
+				case EnumFLDCommand.ExWavelength4Ch:
 						{
 							// 処理用のローカル変数を生成
 							FLD_DetB_Command_ExcitationWavelength4 local_command;
@@ -729,7 +729,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 							createCommand = local_command;
 							break;
 						}
-				case EnumFLDCommand.EmissionWavelength4:
+				case EnumFLDCommand.EmWavelength4Ch:
 						{
 							// 処理用のローカル変数を生成
 							FLD_DetB_Command_EmissionWavelength4 local_command;
@@ -755,7 +755,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 							createCommand = local_command;
 							break;
 						}
-				case EnumFLDCommand.Lamp:
+				case EnumFLDCommand.XeLamp:
 						{
 							// 処理用のローカル変数を生成
 							FLD_DetB_Command_Lamp local_command;
@@ -798,7 +798,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 							createCommand = local_command;
 							break;
 						}
-				case EnumFLDCommand.UseTemperatureControl:
+				case EnumFLDCommand.CellTemp:
 						{
 							// 処理用のローカル変数を生成
 							FLD_DetB_Command_UseTemperatureControl local_command;
@@ -878,7 +878,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 							createCommand = local_command;
 							break;
 						}
-				case EnumFLDCommand.AnalogOutput1Range:
+				case EnumFLDCommand.RecorderRange:
 						{
 							// 処理用のローカル変数を生成
 							FLD_DetB_Command_AnalogOutput1Range local_command;
@@ -904,7 +904,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 							createCommand = local_command;
 							break;
 						}
-				case EnumFLDCommand.AnalogOutput2Range:
+				case EnumFLDCommand.RecorderRange2Ch:
 						{
 							// 処理用のローカル変数を生成
 							FLD_DetB_Command_AnalogOutput2Range local_command;
@@ -1012,20 +1012,20 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 				{
 					// Port A maps to detector channel A. The module name is used as the display
 					// text.
-					moduleType = EnumModule.DetA;
+					moduleType = EnumModule.FLD_A;
 					moduleText = moduleName;
 				}
 				else if (port == ResourcePropertyConst.MODULE_PORT_B)
 				{
 					// Port B maps to detector channel B.
-					moduleType = EnumModule.DetB;
+					moduleType = EnumModule.FLD_B;
 					moduleText = moduleName;
 				}
                 else
                 {
 					// Any port other than A or B falls back to channel A. The base result is never
 					// kept for an FLD module.
-					moduleType = EnumModule.DetA;
+					moduleType = EnumModule.FLD_A;
 					moduleText = moduleName;
 				}
 			}

@@ -26,10 +26,10 @@ namespace Calvetix.LCDriver.CBM20A.FLD
         /// </summary>
         internal static readonly ETType[] ExWavelengthType = new ETType[]
         {
-            ETType.FLD_ExetationWavelength1,
-            ETType.FLD_ExetationWavelength2,
-            ETType.FLD_ExetationWavelength3,
-            ETType.FLD_ExetationWavelength4
+            ETType.FLD_Ch1ExWavelength,
+            ETType.FLD_Ch2ExWavelength,
+            ETType.FLD_Ch3ExWavelength,
+            ETType.FLD_Ch4ExWavelength
         };
 
         /// <summary>
@@ -38,10 +38,10 @@ namespace Calvetix.LCDriver.CBM20A.FLD
         /// </summary>
         internal static readonly ETType[] EmWavelengthType = new ETType[]
         {
-            ETType.FLD_EmissionWavelength1,
-            ETType.FLD_EmissionWavelength2,
-            ETType.FLD_EmissionWavelength3,
-            ETType.FLD_EmissionWavelength4
+            ETType.FLD_Ch1EmWavelength,
+            ETType.FLD_Ch2EmWavelength,
+            ETType.FLD_Ch3EmWavelength,
+            ETType.FLD_Ch4EmWavelength
         };
 
         #endregion
@@ -260,22 +260,22 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             {
                 #region FLD_ExcitationWavelength
 
-                case ETType.FLD_ExetationWavelength1:
+                case ETType.FLD_Ch1ExWavelength:
                     lstCommand = CreateFLDCommandList<Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_ExcitationWavelength1>(expectedTraceParameter,
                         expectedTraceParameter.ExWavelength[Ch1]);
                     break;
 
-                case ETType.FLD_ExetationWavelength2:
+                case ETType.FLD_Ch2ExWavelength:
                     lstCommand = CreateFLDCommandList<Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_ExcitationWavelength2>(expectedTraceParameter,
                         expectedTraceParameter.ExWavelength[Ch2]);
                     break;
 
-                case ETType.FLD_ExetationWavelength3:
+                case ETType.FLD_Ch3ExWavelength:
                     lstCommand = CreateFLDCommandList<Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_ExcitationWavelength3>(expectedTraceParameter,
                         expectedTraceParameter.ExWavelength[Ch3]);
                     break;
 
-                case ETType.FLD_ExetationWavelength4:
+                case ETType.FLD_Ch4ExWavelength:
                     lstCommand = CreateFLDCommandList<Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_ExcitationWavelength4>(expectedTraceParameter,
                         expectedTraceParameter.ExWavelength[Ch4]);
                     break;
@@ -284,22 +284,22 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 
                 #region FLD_EmissionWavelength
 
-                case ETType.FLD_EmissionWavelength1:
+                case ETType.FLD_Ch1EmWavelength:
                     lstCommand = CreateFLDCommandList<Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_EmissionWavelength1>(expectedTraceParameter,
                         expectedTraceParameter.EmWavelength[Ch1]);
                     break;
 
-                case ETType.FLD_EmissionWavelength2:
+                case ETType.FLD_Ch2EmWavelength:
                     lstCommand = CreateFLDCommandList<Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_EmissionWavelength2>(expectedTraceParameter,
                         expectedTraceParameter.EmWavelength[Ch2]);
                     break;
 
-                case ETType.FLD_EmissionWavelength3:
+                case ETType.FLD_Ch3EmWavelength:
                     lstCommand = CreateFLDCommandList<Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_EmissionWavelength3>(expectedTraceParameter,
                         expectedTraceParameter.EmWavelength[Ch3]);
                     break;
 
-                case ETType.FLD_EmissionWavelength4:
+                case ETType.FLD_Ch4EmWavelength:
                     lstCommand = CreateFLDCommandList<Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_EmissionWavelength4>(expectedTraceParameter,
                         expectedTraceParameter.EmWavelength[Ch4]);
                     break;
@@ -328,22 +328,22 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             switch (traceType)
             {
                 // Channel 1 is always active whatever the mode.
-                case ETType.FLD_ExetationWavelength1:
-                case ETType.FLD_EmissionWavelength1:
+                case ETType.FLD_Ch1ExWavelength:
+                case ETType.FLD_Ch1EmWavelength:
                     isLinePointSupport = true;
                     break;
-                case ETType.FLD_ExetationWavelength2:
-                case ETType.FLD_EmissionWavelength2:
+                case ETType.FLD_Ch2ExWavelength:
+                case ETType.FLD_Ch2EmWavelength:
                     if (wavelengthMode > Ch2)
                         isLinePointSupport = true;
                     break;
-                case ETType.FLD_ExetationWavelength3:
-                case ETType.FLD_EmissionWavelength3:
+                case ETType.FLD_Ch3ExWavelength:
+                case ETType.FLD_Ch3EmWavelength:
                     if (wavelengthMode > Ch3)
                         isLinePointSupport = true;
                     break;
-                case ETType.FLD_ExetationWavelength4:
-                case ETType.FLD_EmissionWavelength4:
+                case ETType.FLD_Ch4ExWavelength:
+                case ETType.FLD_Ch4EmWavelength:
                     if (wavelengthMode > Ch4)
                         isLinePointSupport = true;
                     break;

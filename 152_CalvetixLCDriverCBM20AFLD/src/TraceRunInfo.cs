@@ -193,7 +193,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             {
                 return string.Format("{0} ({1})", traceInfo.TraceName, traceInfo.YAxisTitle);
             }
-            else if (status.ConnectionState != Calvetix.UniversalControl.Types.EDeviceConnectionStates.Connect || traceInfoEx.SignalID == "CellTemperature_Actual")
+            else if (status.ConnectionState != Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOnline || traceInfoEx.SignalID == "CellTemperature_Actual")
             {
                 return string.Format("{0} ({1})", traceInfo.TraceName, traceInfo.YAxisTitle);
             }

@@ -533,12 +533,14 @@ namespace Infragistics.Win.UltraWinEditors
                 {
                     base.Items.Clear();
                     foreach (ValueListItem item in Items) base.Items.Add(item);
-                    if (selected != null && Items.Contains((ValueListItem)selected)) base.SelectedItem = selected;
+                    // A rebuilt list keeps the selected value where an item still has it; changing
+                    // the items alone raises no ValueChanged.
+                    ValueListItem same = selected == null ? null : Items.Find(((ValueListItem)selected).DataValue);
+                    if (same != null) base.SelectedItem = same;
                     else if (_dropDownStyle != DropDownStyle.DropDownList) Text = text;
                 }
                 finally { EndUpdate(); }
             });
-            RaiseIfChanged();
         }
 
         private void RaiseIfChanged()

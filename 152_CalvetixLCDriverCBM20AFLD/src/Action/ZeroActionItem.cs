@@ -24,13 +24,13 @@ namespace Calvetix.LCDriver.CBM20A.FLD.Action
         /// </summary>
         private static readonly string ACTION_ID = EnumActionCommand.Zero.ToString();
         private static readonly string COMMAND_ID = EnumActionCommand.Zero.ToString();
-        private static readonly string NAME = Resources.Action_Name_Zero;
+        private static readonly string NAME = Properties.Resources.Action_Name_Zero;
         /// <summary>
         /// The invariant-culture name gives a language-independent label alongside the localized
         /// one.
         /// </summary>
-        private static readonly string EN_NAME = Resources.ResourceManager.GetString("Action_Name_Zero", CultureInfo.InvariantCulture);
-        private static readonly string DESCRIPTION = Resources.Action_Desc_Zero;
+        private static readonly string EN_NAME = Properties.Resources.ResourceManager.GetString("Action_Name_Zero", CultureInfo.InvariantCulture);
+        private static readonly string DESCRIPTION = Properties.Resources.Action_Desc_Zero;
         private static readonly bool IS_CHECKED_STYLE = false;
 
         private StatusData _status;
@@ -89,7 +89,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD.Action
                 return false;
             }
 
-            if (this._status.ConnectionState != Calvetix.UniversalControl.Types.EDeviceConnectionStates.Connected)
+            if (this._status.ConnectionState != Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOnline)
             {
                 return false;
             }

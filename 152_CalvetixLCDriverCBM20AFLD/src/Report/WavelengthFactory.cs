@@ -59,9 +59,9 @@ namespace Calvetix.LCDriver.CBM20A.FLD.Report
                 // The mode value is also used as the number of channels, so a value of 2 gives
                 // table columns and rows for channels 1 and 2.
                 wavelengthCount = wavelengthMode.Value;
-                // The mode itself is listed only in automatic report mode; the wavelength table is
+                // The mode itself is listed only in the show-hidden report mode; the wavelength table is
                 // built in every report mode.
-                if (os.ReportMode == EnumReportMode.Auto)
+                if (os.ReportMode == EnumReportMode.ShowHidden)
                 {
                     ParameterData wavelengthModeParameter = _parameterDataFactory.CreateByRCValue(wavelengthModeID, wavelengthMode);
                     result.Add(wavelengthModeParameter);
@@ -71,9 +71,9 @@ namespace Calvetix.LCDriver.CBM20A.FLD.Report
             //ゼロ次モードのパラメータ
             IUCKeyValueBool zeroOrderMode = rcValueCollection.FirstOrDefault(oneParameter => oneParameter.ID == "EmissionWavelength1_ZeroOrder") as IUCKeyValueBool;
             IUCKeyIdentification zeroOrderModeID = IdentificationCollection.FirstOrDefault(oneID => oneID.ID == "EmissionWavelength1_ZeroOrder");
-            // Like the wavelength mode, the zero-order setting is listed only in automatic report
+            // Like the wavelength mode, the zero-order setting is listed only in the show-hidden report
             // mode, but it still affects the emission values below.
-            if (zeroOrderMode != null && zeroOrderModeID != null && os.ReportMode == EnumReportMode.Auto)
+            if (zeroOrderMode != null && zeroOrderModeID != null && os.ReportMode == EnumReportMode.ShowHidden)
             {
                 ParameterData zeroOrderModeParameter = _parameterDataFactory.CreateByRCValue(zeroOrderModeID, zeroOrderMode);
                 result.Add(zeroOrderModeParameter);

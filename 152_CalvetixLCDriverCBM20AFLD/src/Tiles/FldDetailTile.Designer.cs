@@ -53,7 +53,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD.Tiles {
             this.lampControl.DataBindings.Add(new System.Windows.Forms.Binding("Mode", this.bindingSource, "LampMode", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.lampControl.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.bindingSource, "CanDirectControlAndParameterEditable", true));
             resources.ApplyResources(this.lampControl, "lampControl");
-            this.lampControl.Mode = Calvetix.LCDriver.CBM20A.FLD.Mode.Off;
+            this.lampControl.Mode = 0;
             this.lampControl.Name = "lampControl";
             this.lampControl.Click += new System.EventHandler(this.lampControl_Click);
             // 
@@ -87,7 +87,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD.Tiles {
             this.channelControl.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.bindingSource, "CanDirectControlAndParameterEditable", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.channelControl.DataBindings.Add(new System.Windows.Forms.Binding("Mode", this.bindingSource, "WavelengthMode", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             resources.ApplyResources(this.channelControl, "channelControl");
-            this.channelControl.Mode = Calvetix.LCDriver.CBM20A.FLD.ChannelMode.Channel1;
+            this.channelControl.Mode = 1;
             this.channelControl.Name = "channelControl";
             this.channelControl.Click += new System.EventHandler(this.channelControl_Click);
             // 
@@ -145,7 +145,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD.Tiles {
             this.signalControl.Wavelength2_Selected = false;
             this.signalControl.Wavelength3_Selected = false;
             this.signalControl.Wavelength4_Selected = false;
-            this.signalControl.WavelengthMode = Calvetix.LCDriver.CBM20A.FLD.Mode.On;
+            this.signalControl.WavelengthMode = 1;
             this.signalControl.Wavelength1_Click += new System.EventHandler(this.signalControl_Wavelength1_Click);
             this.signalControl.Wavelength2_Click += new System.EventHandler(this.signalControl_Wavelength2_Click);
             this.signalControl.Wavelength3_Click += new System.EventHandler(this.signalControl_Wavelength3_Click);

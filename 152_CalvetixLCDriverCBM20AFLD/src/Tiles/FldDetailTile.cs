@@ -1,5 +1,4 @@
 using System;
-using DriverCommon;
 
 namespace Calvetix.LCDriver.CBM20A.FLD.Tiles
 {

@@ -134,7 +134,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD.Tiles {
             this.lampControl.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.bindingSource, "CanDirectControlAndParameterEditable", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.lampControl.DataBindings.Add(new System.Windows.Forms.Binding("Mode", this.bindingSource, "LampMode", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             resources.ApplyResources(this.lampControl, "lampControl");
-            this.lampControl.Mode = Calvetix.LCDriver.CBM20A.FLD.Mode.Off;
+            this.lampControl.Mode = 0;
             this.lampControl.Name = "lampControl";
             this.lampControl.Click += new System.EventHandler(this.lampControl_Click);
             // 

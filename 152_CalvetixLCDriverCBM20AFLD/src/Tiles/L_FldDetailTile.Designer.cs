@@ -49,12 +49,12 @@ namespace Calvetix.LCDriver.CBM20A.FLD.Tiles
             this.ultraLabel6 = new Infragistics.Win.Misc.UltraLabel();
             this.monitCellTemp = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
             this.paramCellTemp = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
-            this.lampControl = new Calvetix.LCDriver.CBM20A.FLD.Tiles.L_LampControl();
+            this.lampControl = new Calvetix.LCDriver.CBM20A.FLD.L_LampControl();
             this.ultraButtonZero = new Infragistics.Win.Misc.UltraButton();
-            this.channelControl = new Calvetix.LCDriver.CBM20A.FLD.Tiles.L_ChannelControl();
+            this.channelControl = new Calvetix.LCDriver.CBM20A.FLD.L_ChannelControl();
             this.statusButtonTemp = new Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl();
             this.ultraPictureBox1 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
-            this.signalControl = new Calvetix.LCDriver.CBM20A.FLD.Tiles.L_SignalControl();
+            this.signalControl = new Calvetix.LCDriver.CBM20A.FLD.L_SignalControl();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
             this.SuspendLayout();
             // 
@@ -106,7 +106,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD.Tiles
             this.lampControl.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.bindingSource, "CanDirectControlAndParameterEditable", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.lampControl.DataBindings.Add(new System.Windows.Forms.Binding("Mode", this.bindingSource, "LampMode", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             resources.ApplyResources(this.lampControl, "lampControl");
-            this.lampControl.Mode = Calvetix.LCDriver.CBM20A.FLD.E_LampButtonMode.NONE;
+            this.lampControl.Mode = 0;
             this.lampControl.Name = "lampControl";
             this.lampControl.Click += new System.EventHandler(this.lampControl_Click);
             // 
@@ -140,7 +140,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD.Tiles
             this.channelControl.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.bindingSource, "CanDirectControlAndParameterEditable", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.channelControl.DataBindings.Add(new System.Windows.Forms.Binding("Mode", this.bindingSource, "WavelengthMode", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             resources.ApplyResources(this.channelControl, "channelControl");
-            this.channelControl.Mode = Calvetix.LCDriver.CBM20A.FLD.E_ChannelMode.SINGLE_4CH_4WL;
+            this.channelControl.Mode = 4;
             this.channelControl.Name = "channelControl";
             this.channelControl.Click += new System.EventHandler(this.channelControl_Click);
             // 
@@ -201,7 +201,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD.Tiles
             this.signalControl.Wavelength2_Selected = false;
             this.signalControl.Wavelength3_Selected = false;
             this.signalControl.Wavelength4_Selected = false;
-            this.signalControl.WavelengthMode = Calvetix.LCDriver.CBM20A.FLD.E_ChannelMode.SINGLE_4CH_4WL;
+            this.signalControl.WavelengthMode = 4;
             this.signalControl.Wavelength1_Click += new System.EventHandler(this.signalControl_Wavelength1_Click);
             this.signalControl.Wavelength2_Click += new System.EventHandler(this.signalControl_Wavelength2_Click);
             this.signalControl.Wavelength3_Click += new System.EventHandler(this.signalControl_Wavelength3_Click);

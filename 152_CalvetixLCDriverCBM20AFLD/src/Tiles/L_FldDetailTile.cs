@@ -1,7 +1,4 @@
 using System;
-using Calvetix.LCDriver.CBM20A.Common;
-using Calvetix.LCDriver.CBM20A.Status;
-using Calvetix.LCDriver.CBM20A.Status.FLD;
 
 namespace Calvetix.LCDriver.CBM20A.FLD.Tiles
 {

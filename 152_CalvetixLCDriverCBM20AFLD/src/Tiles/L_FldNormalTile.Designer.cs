@@ -43,10 +43,10 @@ namespace Calvetix.LCDriver.CBM20A.FLD.Tiles
             this.ultraLabel3 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel4 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel5 = new Infragistics.Win.Misc.UltraLabel();
-            this.lampControl = new Calvetix.LCDriver.CBM20A.FLD.Tiles.L_LampControl();
+            this.lampControl = new Calvetix.LCDriver.CBM20A.FLD.L_LampControl();
             this.ultraButtonZero = new Infragistics.Win.Misc.UltraButton();
             this.monitSignal1 = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
-            this.wavelengthControl1 = new Calvetix.LCDriver.CBM20A.FLD.Tiles.L_WavelengthControl();
+            this.wavelengthControl1 = new Calvetix.LCDriver.CBM20A.FLD.L_WavelengthControl();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
             this.SuspendLayout();
             // 

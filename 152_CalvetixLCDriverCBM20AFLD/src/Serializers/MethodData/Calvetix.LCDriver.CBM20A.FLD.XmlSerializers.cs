@@ -45,7 +45,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD.Serializers.MethodData {
             // Enum values go through the enum writer helpers, so the XML holds their names rather
             // than their numbers.
             WriteElementString(@"Type", @"", Write1_EnumComponentID(((global::Calvetix.LCDriver.CommonData.EnumComponentID)o.@Type)));
-            WriteElementString(@"Model", @"", Write2_EnumFldType(((global::Calvetix.LCDriver.CBM20A.FLD.EnumFldType)o.@Model)));
+            WriteElementString(@"Model", @"", Write2_EnumFldType(((global::Calvetix.LCDriver.CommonData.EnumFldType)o.@Model)));
             WriteElementString(@"ConfigurationXml", @"", ((global::System.String)o.@ConfigurationXml));
             // Booleans are written as "true" or "false" and doubles by XmlConvert, so the text
             // does not depend on the current culture. For example, a wavelength of 350.5 is always
@@ -53,7 +53,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD.Serializers.MethodData {
             WriteElementStringRaw(@"DataAcquisition", @"", System.Xml.XmlConvert.ToString((System.Boolean)((System.Boolean)o.@DataAcquisition)));
             WriteElementStringRaw(@"UseAcquisitionStopTime", @"", System.Xml.XmlConvert.ToString((System.Boolean)((System.Boolean)o.@UseAcquisitionStopTime)));
             WriteElementStringRaw(@"AcquisitionStopTime", @"", System.Xml.XmlConvert.ToString((System.Double)((System.Double)o.@AcquisitionStopTime)));
-            WriteElementStringRaw(@"Lamp", @"", System.Xml.XmlConvert.ToString((System.Boolean)((System.Boolean)o.@Lamp)));
+            WriteElementStringRaw(@"Lamp", @"", System.Xml.XmlConvert.ToString((System.Int32)((System.Int32)o.@Lamp)));
             WriteElementStringRaw(@"WavelengthMode", @"", System.Xml.XmlConvert.ToString((System.Int32)((System.Int32)o.@WavelengthMode)));
             WriteElementStringRaw(@"EmissionWavelength1_ZeroOrder", @"", System.Xml.XmlConvert.ToString((System.Boolean)((System.Boolean)o.@EmissionWavelength1_ZeroOrder)));
             // All four excitation and emission pairs are always written, whatever the wavelength
@@ -115,7 +115,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD.Serializers.MethodData {
             WriteElementStringRaw(@"Time", @"", System.Xml.XmlConvert.ToString((System.Double)((System.Double)o.@Time)));
             // Command is passed as not nullable, so a null command writes no Command element at
             // all, and subclasses of CommandBase are dispatched inside the command writer.
-            Write206_CommandBase(@"Command", @"", ((global::Calvetix.LCDriver.CommonData.CommandBase)o.@Command), false, false);
+            Write206_CommandBase(@"Command", @"", ((global::Calvetix.LCDriver.CommonData.TimeProgramData.CommandBase)o.@Command), false, false);
             // A null Comment writes no Comment element.
             WriteElementString(@"Comment", @"", ((global::System.String)o.@Comment));
             WriteEndElement(o);

@@ -52,8 +52,8 @@ namespace Calvetix.LCDriver.CBM20A.FLD.Serializers.StatusData{
             WriteElementStringRaw(@"IsError", @"", System.Xml.XmlConvert.ToString(((System.Boolean)o.@IsError)));
             WriteElementStringRaw(@"KeyLock", @"", System.Xml.XmlConvert.ToString(((System.Boolean)o.@KeyLock)));
             WriteElementStringRaw(@"DataAcquisition", @"", System.Xml.XmlConvert.ToString(((System.Boolean)o.@DataAcquisition)));
-            WriteElementStringRaw(@"Lamp", @"", System.Xml.XmlConvert.ToString(((System.Boolean)o.@Lamp)));
-            WriteElementStringRaw(@"WavelengthMode", @"", System.Xml.XmlConvert.ToString(((System.Boolean)o.@WavelengthMode)));
+            WriteElementStringRaw(@"Lamp", @"", System.Xml.XmlConvert.ToString(((System.Int32)o.@Lamp)));
+            WriteElementStringRaw(@"WavelengthMode", @"", System.Xml.XmlConvert.ToString(((System.Int32)o.@WavelengthMode)));
             WriteElementStringRaw(@"EmissionWavelength1_ZeroOrder", @"", System.Xml.XmlConvert.ToString(((System.Boolean)o.@EmissionWavelength1_ZeroOrder)));
             // Doubles are written culture-independently, so 254.5 stays "254.5" even where the UI
             // culture uses a decimal comma. NaN and the infinities become "NaN", "INF" and "-INF".

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using Calvetix.UniversalControl.KeyValueInterfaces;
-using Calvetix.UniversalControl.XmlHelper;
 using Infragistics.Win;
 using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.LCBase;
@@ -66,85 +65,85 @@ namespace Calvetix.LCDriver.CBM20A
             /// <returns></returns>
             private TimeProgramConstant.EnumFLDCommand GetCommand(IUCKeyValue entry)
             {
-                TimeProgramConstant.EnumFLDCommand commandType = TimeProgramConstant.EnumFLDCommand.UNKNOWN;
+                TimeProgramConstant.EnumFLDCommand commandType = TimeProgramConstant.EnumFLDCommand.Unknown;
                 if (entry != null)
                 {
                     // Only FLD01 and FLD02 map entries to commands. For any other module type
                     // every entry resolves to UNKNOWN, so CreateCommandList adds nothing and
                     // GetInitialValue finds no entry.
-                    if ((ModuleType == TimeProgramConstant.EnumModule.FLD01) || (ModuleType == TimeProgramConstant.EnumModule.FLD02))
+                    if ((ModuleType == TimeProgramConstant.EnumModule.FLD_A) || (ModuleType == TimeProgramConstant.EnumModule.FLD_B))
                     {
                         if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_FLD_EM_1CH)
                         {
-                            commandType = TimeProgramConstant.EnumFLDCommand.EM_1CH;
+                            commandType = TimeProgramConstant.EnumFLDCommand.EmWavelength;
                         }
                         else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_FLD_EM_2CH)
                         {
-                            commandType = TimeProgramConstant.EnumFLDCommand.EM_2CH;
+                            commandType = TimeProgramConstant.EnumFLDCommand.EmWavelength2Ch;
                         }
                         else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_FLD_EM_3CH)
                         {
-                            commandType = TimeProgramConstant.EnumFLDCommand.EM_3CH;
+                            commandType = TimeProgramConstant.EnumFLDCommand.EmWavelength3Ch;
                         }
                         else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_FLD_EM_4CH)
                         {
-                            commandType = TimeProgramConstant.EnumFLDCommand.EM_4CH;
+                            commandType = TimeProgramConstant.EnumFLDCommand.EmWavelength4Ch;
                         }
                         else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_FLD_EX_1CH)
                         {
-                            commandType = TimeProgramConstant.EnumFLDCommand.EX_1CH;
+                            commandType = TimeProgramConstant.EnumFLDCommand.ExWavelength;
                         }
                         else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_FLD_EX_2CH)
                         {
-                            commandType = TimeProgramConstant.EnumFLDCommand.EX_2CH;
+                            commandType = TimeProgramConstant.EnumFLDCommand.ExWavelength2Ch;
                         }
                         else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_FLD_EX_3CH)
                         {
-                            commandType = TimeProgramConstant.EnumFLDCommand.EX_3CH;
+                            commandType = TimeProgramConstant.EnumFLDCommand.ExWavelength3Ch;
                         }
                         else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_FLD_EX_4CH)
                         {
-                            commandType = TimeProgramConstant.EnumFLDCommand.EX_4CH;
+                            commandType = TimeProgramConstant.EnumFLDCommand.ExWavelength4Ch;
                         }
                         else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_FLD_XE_LAMP)
                         {
-                            commandType = TimeProgramConstant.EnumFLDCommand.XE_LAMP;
+                            commandType = TimeProgramConstant.EnumFLDCommand.XeLamp;
                         }
                         else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_FLD_RESPONSE)
                         {
-                            commandType = TimeProgramConstant.EnumFLDCommand.RESPONSE;
+                            commandType = TimeProgramConstant.EnumFLDCommand.Response;
                         }
                         else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_FLD_CELL_TEMP)
                         {
-                            commandType = TimeProgramConstant.EnumFLDCommand.CELL_TEMPERTURE;
+                            commandType = TimeProgramConstant.EnumFLDCommand.CellTemp;
                         }
                         else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_FLD_GAIN)
                         {
-                            commandType = TimeProgramConstant.EnumFLDCommand.GAIN;
+                            commandType = TimeProgramConstant.EnumFLDCommand.Gain;
                         }
                         else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_FLD_SENSITIVITY)
                         {
-                            commandType = TimeProgramConstant.EnumFLDCommand.SENESITIVITY;
+                            commandType = TimeProgramConstant.EnumFLDCommand.Sensitivity;
                         }
                         else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_FLD_RECORDER_RANGE)
                         {
-                            commandType = TimeProgramConstant.EnumFLDCommand.RECORDER_RANGE;
+                            commandType = TimeProgramConstant.EnumFLDCommand.RecorderRange;
                         }
                         else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_FLD_RECORDER_RANGE_2CH)
                         {
-                            commandType = TimeProgramConstant.EnumFLDCommand.RECORDER_RANGE_2CH;
+                            commandType = TimeProgramConstant.EnumFLDCommand.RecorderRange2Ch;
                         }
                         else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_FLD_RF_PLOT)
                         {
-                            commandType = TimeProgramConstant.EnumFLDCommand.RF_PLOT;
+                            commandType = TimeProgramConstant.EnumFLDCommand.RF_Plot;
                         }
                         else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_FLD_ZERO)
                         {
-                            commandType = TimeProgramConstant.EnumFLDCommand.ZERO;
+                            commandType = TimeProgramConstant.EnumFLDCommand.Zero;
                         }
                         else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_FLD_MARK)
                         {
-                            commandType = TimeProgramConstant.EnumFLDCommand.MARK;
+                            commandType = TimeProgramConstant.EnumFLDCommand.Mark;
                         }
                     }
                 }
@@ -165,7 +164,7 @@ namespace Calvetix.LCDriver.CBM20A
                 bool ret = false;
                 //1chのEM波長は波長モードが1の場合にゼロを許可する
                 if(
-                    ( commandType == TimeProgramConstant.EnumFLDCommand.EM_1CH ) &&
+                    ( commandType == TimeProgramConstant.EnumFLDCommand.EmWavelength ) &&
                     ( WavelengthMode == 1 ) )
                 {
                     ret = true;
@@ -217,7 +216,7 @@ namespace Calvetix.LCDriver.CBM20A
                 {
                     foreach (IUCKeyValue entry in CommandCollection.Entries)
                     {
-                        TimeProgramConstant.EnumFLDCommand commandType = TimeProgramConstant.EnumFLDCommand.UNKNOWN;
+                        TimeProgramConstant.EnumFLDCommand commandType = TimeProgramConstant.EnumFLDCommand.Unknown;
                         string commandText = string.Empty;
 
                         commandType = GetCommand(entry);
@@ -232,7 +231,7 @@ namespace Calvetix.LCDriver.CBM20A
 
                         // Entries that do not resolve to a known command are skipped. If none
                         // resolve, null is returned instead of an empty list.
-                        if (commandType != TimeProgramConstant.EnumFLDCommand.UNKNOWN)
+                        if (commandType != TimeProgramConstant.EnumFLDCommand.Unknown)
                         {
                             if (command == null)
                             {
@@ -262,42 +261,42 @@ namespace Calvetix.LCDriver.CBM20A
                 {
                     // These commands get no value list, so their Tag stays null in the command
                     // list.
-                    case TimeProgramConstant.EnumFLDCommand.EM_1CH:
-                    case TimeProgramConstant.EnumFLDCommand.EM_2CH:
-                    case TimeProgramConstant.EnumFLDCommand.EM_3CH:
-                    case TimeProgramConstant.EnumFLDCommand.EM_4CH:
-                    case TimeProgramConstant.EnumFLDCommand.EX_1CH:
-                    case TimeProgramConstant.EnumFLDCommand.EX_2CH:
-                    case TimeProgramConstant.EnumFLDCommand.EX_3CH:
-                    case TimeProgramConstant.EnumFLDCommand.EX_4CH:
-                    case TimeProgramConstant.EnumFLDCommand.RECORDER_RANGE:
-                    case TimeProgramConstant.EnumFLDCommand.RECORDER_RANGE_2CH:
-                    case TimeProgramConstant.EnumFLDCommand.RF_PLOT:
-                    case TimeProgramConstant.EnumFLDCommand.ZERO:
-                    case TimeProgramConstant.EnumFLDCommand.MARK:
+                    case TimeProgramConstant.EnumFLDCommand.EmWavelength:
+                    case TimeProgramConstant.EnumFLDCommand.EmWavelength2Ch:
+                    case TimeProgramConstant.EnumFLDCommand.EmWavelength3Ch:
+                    case TimeProgramConstant.EnumFLDCommand.EmWavelength4Ch:
+                    case TimeProgramConstant.EnumFLDCommand.ExWavelength:
+                    case TimeProgramConstant.EnumFLDCommand.ExWavelength2Ch:
+                    case TimeProgramConstant.EnumFLDCommand.ExWavelength3Ch:
+                    case TimeProgramConstant.EnumFLDCommand.ExWavelength4Ch:
+                    case TimeProgramConstant.EnumFLDCommand.RecorderRange:
+                    case TimeProgramConstant.EnumFLDCommand.RecorderRange2Ch:
+                    case TimeProgramConstant.EnumFLDCommand.RF_Plot:
+                    case TimeProgramConstant.EnumFLDCommand.Zero:
+                    case TimeProgramConstant.EnumFLDCommand.Mark:
                         break;
 
                     // The Xe lamp and cell temperature share the on/off texts, paired with their
                     // values by position.
-                    case TimeProgramConstant.EnumFLDCommand.XE_LAMP:
+                    case TimeProgramConstant.EnumFLDCommand.XeLamp:
                         CreatePossibleValueList_Int(entry, out pValueList, TimeProgramConstant.POWER_ON_OFF);
                         break;
 
-                    case TimeProgramConstant.EnumFLDCommand.RESPONSE:
+                    case TimeProgramConstant.EnumFLDCommand.Response:
                         // Response uses value-indexed texts, unlike the other lists, which pair
                         // texts with values by position.
                         CreatePossibleValueList_ResponseInt(entry, out pValueList, TimeProgramConstant.RESPONSE_TEXTS);
                         break;
 
-                    case TimeProgramConstant.EnumFLDCommand.CELL_TEMPERTURE:
+                    case TimeProgramConstant.EnumFLDCommand.CellTemp:
                         CreatePossibleValueList_Int(entry, out pValueList, TimeProgramConstant.POWER_ON_OFF);
                         break;
 
-                    case TimeProgramConstant.EnumFLDCommand.GAIN:
+                    case TimeProgramConstant.EnumFLDCommand.Gain:
                         CreatePossibleValueList_Int(entry, out pValueList, TimeProgramConstant.GAIN_TEXTS);
                         break;
 
-                    case TimeProgramConstant.EnumFLDCommand.SENESITIVITY:
+                    case TimeProgramConstant.EnumFLDCommand.Sensitivity:
                         CreatePossibleValueList_Int(entry, out pValueList, TimeProgramConstant.SENSITIVITY_TEXTS);
                         break;
 
