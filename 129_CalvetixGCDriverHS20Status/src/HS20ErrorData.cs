@@ -141,13 +141,13 @@ namespace Calvetix.GCDriver.HS20Status
                 Convert.ToUInt32(ErrorInfo1ID.GetIntValue()),
                 Convert.ToUInt32(ErrorInfo2ID.GetIntValue()) });
 
-            // A warning code gets the warning category text and Warn type; every other code is
+            // A warning code gets the warning category text and Warning type; every other code is
             // treated as an error.
             string cameraSystem = (resProvider.IsWarning(Convert.ToUInt16(messageId)))
                 ? StatusResource.HS20Warning
                 : StatusResource.HS20Error;
             ExtErrorData.ExtErrorType type = (resProvider.IsWarning(Convert.ToUInt16(messageId)))
-                ? ExtErrorData.ExtErrorType.Warn
+                ? ExtErrorData.ExtErrorType.Warning
                 : ExtErrorData.ExtErrorType.Error;
             return new ExtErrorData(EDllID.HS20, ErrorGUID.GetStringValue(), type, cameraSystem,
                 true, messageId, strErrorDetail, CreateErrorMessageID());

@@ -108,7 +108,7 @@ namespace Calvetix.GCDriver.HS20Status
             var dummyUnitStrings = new UnitStrings();
 
             // 状態
-            var defaultSummaryStatus = SystemStatusID.None;
+            var defaultSummaryStatus = SystemStatusID.NotConnected;
 
             this.HS20StatusSummary = new EnumData(
                                             SUMMARY_ID,
@@ -133,7 +133,7 @@ namespace Calvetix.GCDriver.HS20Status
                               "OvenTempMonitor",
                               StatusResource.OvenTempMonitor,
                               0.0,
-                              dummyUnitStrings.Get(UnitStrings.Eid.DEGC),
+                              dummyUnitStrings.Get(UnitStrings.Eid.Unit_Celsius),
                               double.MinValue,
                               double.MaxValue,
                               0.1, true, true);
@@ -142,7 +142,7 @@ namespace Calvetix.GCDriver.HS20Status
                               "OvenTempSettings",
                               StatusResource.OvenTempSettings,
                               25.0,
-                              dummyUnitStrings.Get(UnitStrings.Eid.DEGC),
+                              dummyUnitStrings.Get(UnitStrings.Eid.Unit_Celsius),
                               double.MinValue,
                               double.MaxValue,
                               0.1, true, true);
@@ -153,16 +153,16 @@ namespace Calvetix.GCDriver.HS20Status
                                true,
                                true, true);
 
-            // Valve temperatures default to 25.0 for Valve200 and 150.0 for every other valve
+            // Valve temperatures default to 25.0 for the MiddleTemp valve and 150.0 for every other valve
             // type; Initialize runs again after each config update, so a valve type change resets
             // these defaults.
-            var isValve200 = this.ConfigData.ValveType.GetEnumValue<HS20ValveType>() == HS20ValveType.Valve200;
+            var isValve200 = this.ConfigData.ValveType.GetEnumValue<HS20ValveType>() == HS20ValveType.MiddleTemp;
             var valueTempDefaultValue = isValve200 ? 25.0 : 150.0;
             this.ValveTempMonitor = new DoubleData(
                               "ValveTempMonitor",
                               StatusResource.ValveTempMonitor,
                               valueTempDefaultValue,
-                              dummyUnitStrings.Get(UnitStrings.Eid.DEGC),
+                              dummyUnitStrings.Get(UnitStrings.Eid.Unit_Celsius),
                               double.MinValue,
                               double.MaxValue,
                               0.1, true, true);
@@ -171,7 +171,7 @@ namespace Calvetix.GCDriver.HS20Status
                               "ValveTempSettings",
                               StatusResource.ValveTempSettings,
                               valueTempDefaultValue,
-                              dummyUnitStrings.Get(UnitStrings.Eid.DEGC),
+                              dummyUnitStrings.Get(UnitStrings.Eid.Unit_Celsius),
                               double.MinValue,
                               double.MaxValue,
                               0.1, true, true);
@@ -184,12 +184,12 @@ namespace Calvetix.GCDriver.HS20Status
 
             // isLowTransferLine is computed but the transfer line defaults stay at 25.0
             // regardless.
-            var isLowTransferLine = this.ConfigData.TransferLine.GetEnumValue<HS20TransferType>() == HS20TransferType.DualLowTransfer;
+            var isLowTransferLine = this.ConfigData.TransferLine.GetEnumValue<HS20TransferType>() == HS20TransferType.Long;
             this.TransferLineTempMonitor = new DoubleData(
                               "TransferLineTempMonitor",
                               StatusResource.TransferLineTempMonitor,
                               25.0,
-                              dummyUnitStrings.Get(UnitStrings.Eid.DEGC),
+                              dummyUnitStrings.Get(UnitStrings.Eid.Unit_Celsius),
                               double.MinValue,
                               double.MaxValue,
                               0.1, true, true);
@@ -198,7 +198,7 @@ namespace Calvetix.GCDriver.HS20Status
                               "TransferLineTempSettings",
                               StatusResource.TransferLineTempSettings,
                               25.0,
-                              dummyUnitStrings.Get(UnitStrings.Eid.DEGC),
+                              dummyUnitStrings.Get(UnitStrings.Eid.Unit_Celsius),
                               double.MinValue,
                               double.MaxValue,
                               0.1, true, true);
@@ -224,7 +224,7 @@ namespace Calvetix.GCDriver.HS20Status
                                         "TrapTempMonitor",
                                         StatusResource.TrapTempMonitor,
                                         25.0,
-                                        dummyUnitStrings.Get(UnitStrings.Eid.DEGC),
+                                        dummyUnitStrings.Get(UnitStrings.Eid.Unit_Celsius),
                                         double.MinValue,
                                         double.MaxValue,
                                         0.1,
@@ -234,7 +234,7 @@ namespace Calvetix.GCDriver.HS20Status
                                         "TrapTempSettings",
                                         StatusResource.TrapTempSettings,
                                         25.0,
-                                        dummyUnitStrings.Get(UnitStrings.Eid.DEGC),
+                                        dummyUnitStrings.Get(UnitStrings.Eid.Unit_Celsius),
                                         double.MinValue,
                                         double.MaxValue,
                                         0.1,
@@ -245,7 +245,7 @@ namespace Calvetix.GCDriver.HS20Status
                                     "TrapWaitTemp",
                                     StatusResource.TrapWaitTemp,
                                     25.0,
-                                    dummyUnitStrings.Get(UnitStrings.Eid.DEGC),
+                                    dummyUnitStrings.Get(UnitStrings.Eid.Unit_Celsius),
                                     double.MinValue,
                                     double.MaxValue,
                                     0.1,
@@ -256,7 +256,7 @@ namespace Calvetix.GCDriver.HS20Status
                                     "TrapCoolTemp",
                                     StatusResource.TrapCoolTemp,
                                     25.0,
-                                    dummyUnitStrings.Get(UnitStrings.Eid.DEGC),
+                                    dummyUnitStrings.Get(UnitStrings.Eid.Unit_Celsius),
                                     double.MinValue,
                                     double.MaxValue,
                                     0.1,
@@ -267,7 +267,7 @@ namespace Calvetix.GCDriver.HS20Status
                                     "TrapHeatTemp",
                                     StatusResource.TrapHeatTemp,
                                     25.0,
-                                    dummyUnitStrings.Get(UnitStrings.Eid.DEGC),
+                                    dummyUnitStrings.Get(UnitStrings.Eid.Unit_Celsius),
                                     double.MinValue,
                                     double.MaxValue,
                                     0.1,
@@ -280,13 +280,13 @@ namespace Calvetix.GCDriver.HS20Status
                                         true,
                                         isTrap, true);
 
-            // Pressure is bounded below at 0.0 and shown in kPa gauge, unlike the temperatures,
+            // Pressure is bounded below at 0.0 and shown in kPa, unlike the temperatures,
             // which accept any double.
             this.PressureProfie = new PressureData(
                                         "PressureProfileMonitor",
                                         StatusResource.PressureProfileMonitor,
                                         0.0,
-                                        dummyUnitStrings.Get(UnitStrings.Eid.KPAG),
+                                        dummyUnitStrings.Get(UnitStrings.Eid.Unit_KPa),
                                          0.0,
                                         double.MaxValue,
                                         0.1, true, true);
@@ -404,15 +404,15 @@ namespace Calvetix.GCDriver.HS20Status
         /// <param name="hs20Ctrl"></param>
         public void UpdateByHS20Ctrl(IHSCtrlStatus hs20Ctrl, bool isSystemCheckReady)
         {
-            // With no controller the summary falls back to None, which IsConnected reports as
+            // With no controller the summary falls back to NotConnected, which IsConnected reports as
             // disconnected; all other fields keep their last values.
             if (hs20Ctrl == null)
             {
-                this.HS20StatusSummary.Update(SystemStatusID.None);
+                this.HS20StatusSummary.Update(SystemStatusID.NotConnected);
                 return;
             }
 
-            HS20Status status;
+            HS20Definitions.HS20Status status;
             hs20Ctrl.GetStatus(out status);
 
             // HS20ドライバのステータス情報
@@ -500,8 +500,8 @@ namespace Calvetix.GCDriver.HS20Status
         }
 
         /// <summary>
-        /// Aborting counts as operable whatever the summary says; otherwise only Standby, Ready,
-        /// PreRun and GCReady do.
+        /// Aborting counts as operable whatever the summary says; otherwise only HeaterOff, Ready,
+        /// NotReady and ExtendEquilibWaitGCReady do.
         /// </summary>
         public bool IsOperatable()
         {
@@ -511,7 +511,7 @@ namespace Calvetix.GCDriver.HS20Status
             }
 
             var summaryID = this.HS20StatusSummary.GetEnumValue<SystemStatusID>();
-            return (summaryID == SystemStatusID.Standby) || (summaryID == SystemStatusID.Ready) || (summaryID == SystemStatusID.PreRun) || (summaryID == SystemStatusID.GCReady);
+            return (summaryID == SystemStatusID.HeaterOff) || (summaryID == SystemStatusID.Ready) || (summaryID == SystemStatusID.NotReady) || (summaryID == SystemStatusID.ExtendEquilibWaitGCReady);
         }
 
 
@@ -635,7 +635,7 @@ namespace Calvetix.GCDriver.HS20Status
 
         public bool IsConnected()
         {
-           return (this.HS20StatusSummary.GetEnumValue<SystemStatusID>() != SystemStatusID.None);
+           return (this.HS20StatusSummary.GetEnumValue<SystemStatusID>() != SystemStatusID.NotConnected);
         }
     }
 }

@@ -116,7 +116,7 @@ namespace Calvetix.GCDriver.HS20Status
             TotalTimeInSec = new IntData("SystemCheck_TotalTimeSec"
                                        , StatusResource.SystemCheck_TotalTime
                                        , 30
-                                       , unitStrings.Get(UnitStrings.Eid.Sec) //"sec"
+                                       , unitStrings.Get(UnitStrings.Eid.Unit_s) //"sec"
                                        , 0
                                        , Int32.MaxValue
                                        , 1
@@ -125,7 +125,7 @@ namespace Calvetix.GCDriver.HS20Status
             RemainTimeInSec = new IntData("SystemCheck_RemainTimeInSec"
                                         , StatusResource.SystemCheck_RemainTimeInSec
                                         , 30
-                                        , unitStrings.Get(UnitStrings.Eid.Sec) //"sec" 
+                                        , unitStrings.Get(UnitStrings.Eid.Unit_s) //"sec" 
                                         , 0
                                         , Int32.MaxValue
                                         , 1
@@ -134,7 +134,7 @@ namespace Calvetix.GCDriver.HS20Status
             ProgressPercent = new IntData("SystemCheck_ProgressPercent"
                                          , StatusResource.SystemCheck_ProgressPercent
                                          , 0
-                                         , unitStrings.Get(UnitStrings.Eid.Percent) //"%"
+                                         , unitStrings.Get(UnitStrings.Eid.Unit_Percent) //"%"
                                          , 0
                                          , 100
                                          , 1
@@ -203,9 +203,9 @@ namespace Calvetix.GCDriver.HS20Status
             // StatusStringCollection
             IValue value = this.State.GetValue() as IValue;
             string displayString = null;
-            // Standby, or a State value that is not an IValue, shows an empty status string rather
+            // NotExec, or a State value that is not an IValue, shows an empty status string rather
             // than the enum's display text.
-            if (value != null && (this.State.GetEnumValue<HS20SystemCheckStatus.ExecStates>() != HS20SystemCheckStatus.ExecStates.Standby))
+            if (value != null && (this.State.GetEnumValue<HS20SystemCheckStatus.ExecStates>() != HS20SystemCheckStatus.ExecStates.NotExec))
             {
                 displayString = State.GetDisplayValue(value);
             }
@@ -227,20 +227,20 @@ namespace Calvetix.GCDriver.HS20Status
 
             // ProgressPercent
             int progressPercent = this.ProgressPercent.GetIntValue();
-            // While Running, a progress of 0 or less is shown as 1, so the display shows that the
+            // While Executing, a progress of 0 or less is shown as 1, so the display shows that the
             // run has started before the device reports any progress.
             if ((progressPercent <= 0)
-                && (this.State.GetEnumValue<HS20SystemCheckStatus.ExecStates>() == HS20SystemCheckStatus.ExecStates.Running))
+                && (this.State.GetEnumValue<HS20SystemCheckStatus.ExecStates>() == HS20SystemCheckStatus.ExecStates.Executing))
             {
                 progressPercent = 1;
             }
 
             // RunButtonEnabled
-            bool runButtonEnabled = (this.State.GetEnumValue<HS20SystemCheckStatus.ExecStates>() == HS20SystemCheckStatus.ExecStates.Ready)
-                                 || (this.State.GetEnumValue<HS20SystemCheckStatus.ExecStates>() == HS20SystemCheckStatus.ExecStates.Running);
+            bool runButtonEnabled = (this.State.GetEnumValue<HS20SystemCheckStatus.ExecStates>() == HS20SystemCheckStatus.ExecStates.Executing)
+                                 || (this.State.GetEnumValue<HS20SystemCheckStatus.ExecStates>() == HS20SystemCheckStatus.ExecStates.Executing);
 
             // InterruptButtonEnabled
-            bool abortButtonEnabled = (this.State.GetEnumValue<HS20SystemCheckStatus.ExecStates>() == HS20SystemCheckStatus.ExecStates.Aborting);
+            bool abortButtonEnabled = (this.State.GetEnumValue<HS20SystemCheckStatus.ExecStates>() == HS20SystemCheckStatus.ExecStates.Stopping);
 
             // Finished
             bool finished = (bool)this.Finished.GetBoolValue();
@@ -280,9 +280,9 @@ namespace Calvetix.GCDriver.HS20Status
 
             // 既にメソッド実行した?
             bool finished = (isSystemCheckReady == false)
-                            && ((systemCheckStatus.State == HS20SystemCheckStatus.ExecStates.Completed)
+                            && ((systemCheckStatus.State == HS20SystemCheckStatus.ExecStates.Finished)
                              || (systemCheckStatus.State == HS20SystemCheckStatus.ExecStates.Aborted)
-                             || (systemCheckStatus.State == HS20SystemCheckStatus.ExecStates.Aborting));
+                             || (systemCheckStatus.State == HS20SystemCheckStatus.ExecStates.Stopping));
             this.Finished.UpdateByBoolValue(finished);
         }
 
@@ -296,17 +296,17 @@ namespace Calvetix.GCDriver.HS20Status
             int progress = this.ProgressPercent.GetIntValue();
 
             // ProgressPercentが0以下,Stateが"実行中"の場合は実行中
-            if (progress <= 0 && state == HS20SystemCheckStatus.ExecStates.Running)
+            if (progress <= 0 && state == HS20SystemCheckStatus.ExecStates.Executing)
             {
                 return true;
             }
 
-            // A run counts as in progress in two cases. One is Running with progress of 0 or less
-            // (see above). The other is progress from 1 to 99 in either Running or Ready. At 100,
+            // A run counts as in progress in two cases. One is Executing with progress of 0 or less
+            // (see above). The other is progress from 1 to 99 while Executing. At 100,
             // or in any other state, this returns false.
             return (0 < progress && progress < 100)
-                && ((state == HS20SystemCheckStatus.ExecStates.Running)
-                 || (state == HS20SystemCheckStatus.ExecStates.Ready));
+                && ((state == HS20SystemCheckStatus.ExecStates.Executing)
+                 || (state == HS20SystemCheckStatus.ExecStates.Executing));
        }
     }
 
@@ -500,7 +500,7 @@ namespace Calvetix.GCDriver.HS20Status
         /// <summary>
         /// ステータスID
         /// </summary>
-        private HS20CtrlNET.SystemStatusID _statusID = HS20CtrlNET.SystemStatusID.InRun /*メソッド実行中*/;
+        private HS20CtrlNET.SystemStatusID _statusID = HS20CtrlNET.SystemStatusID.InitBatch /*メソッド実行中*/;
 
         /// <summary>
         /// アボート通知フラグ
@@ -551,8 +551,8 @@ namespace Calvetix.GCDriver.HS20Status
         /// <returns>接続完了済 or true, 未接続 or false</returns>
         public bool IsConnected()
         {
-            // Every status except None counts as connected, including the error states.
-            return this._statusID != HS20CtrlNET.SystemStatusID.None;
+            // Every status except NotConnected counts as connected, including the error states.
+            return this._statusID != HS20CtrlNET.SystemStatusID.NotConnected;
         }
 
         /// <summary>
@@ -582,32 +582,32 @@ namespace Calvetix.GCDriver.HS20Status
         /// <returns>ステータスの表示タイプ</returns>
         public EExtStatusTypeDisplay GetStatusDisplayType()
         {
-            if (_statusID == HS20CtrlNET.SystemStatusID.None)
+            if (_statusID == HS20CtrlNET.SystemStatusID.NotConnected)
             {
-                return EExtStatusTypeDisplay.Disconnected;
+                return EExtStatusTypeDisplay.NoStatus;
             }
 
-            if (_statusID == HS20CtrlNET.SystemStatusID.InRun)
+            if (_statusID == HS20CtrlNET.SystemStatusID.InitBatch)
             {
-                return EExtStatusTypeDisplay.InRun;
+                return EExtStatusTypeDisplay.Running;
             }
 
-            if (_statusID == HS20CtrlNET.SystemStatusID.HS20Error)
+            if (_statusID == HS20CtrlNET.SystemStatusID.Error)
             {
-                return EExtStatusTypeDisplay.HS20Error;
+                return EExtStatusTypeDisplay.Error;
             }
 
-            // Trap warming, cooling and temperature stabilising, as well as oven warming, are all
-            // shown as warming. Every remaining status is shown as connected.
-            if (_statusID == HS20CtrlNET.SystemStatusID.TrapWarming
-                || _statusID == HS20CtrlNET.SystemStatusID.TrapCooling
-                || _statusID == HS20CtrlNET.SystemStatusID.TrapTempStability
-                || _statusID == HS20CtrlNET.SystemStatusID.OvenWarming)
+            // Waiting for the temperatures and cooling the trap are shown as not ready. Every
+            // remaining status is shown as ready.
+            if (_statusID == HS20CtrlNET.SystemStatusID.WaitTempReady
+                || _statusID == HS20CtrlNET.SystemStatusID.ExtendEquilibCooilngTrap
+                || _statusID == HS20CtrlNET.SystemStatusID.WaitTempReady
+                || _statusID == HS20CtrlNET.SystemStatusID.WaitTempReady)
             {
-                return EExtStatusTypeDisplay.Warming;
+                return EExtStatusTypeDisplay.NotReady;
             }
 
-            return EExtStatusTypeDisplay.Connected;
+            return EExtStatusTypeDisplay.Ready;
         }
 
         /// <summary>
@@ -616,34 +616,34 @@ namespace Calvetix.GCDriver.HS20Status
         /// <returns>ステータスの種類</returns>
         public EExtStatusType GetStatusType()
         {
-            if (_statusID == HS20CtrlNET.SystemStatusID.None)
+            if (_statusID == HS20CtrlNET.SystemStatusID.NotConnected)
             {
-                return EExtStatusType.Disconnected;
+                return EExtStatusType.NoStatusOrNotConnected;
             }
 
-            if (_statusID == HS20CtrlNET.SystemStatusID.InRun)
+            if (_statusID == HS20CtrlNET.SystemStatusID.InitBatch)
             {
-                return EExtStatusType.InRun;
+                return EExtStatusType.RunningCorrectly;
             }
 
-            if (_statusID == HS20CtrlNET.SystemStatusID.HS20Error)
+            if (_statusID == HS20CtrlNET.SystemStatusID.Error)
             {
-                return EExtStatusType.HS20Error;
+                return EExtStatusType.Error;
             }
 
-            // Aborting forces Standby only after None, InRun and HS20Error have been checked, so
+            // Aborting forces Ready only after NotConnected, InitBatch and Error have been checked, so
             // those three statuses take priority over the aborting flag.
-            if(_statusID == HS20CtrlNET.SystemStatusID.Get_Ready
-            || _statusID == HS20CtrlNET.SystemStatusID.TrapReady
-            || _statusID == HS20CtrlNET.SystemStatusID.Inject
-            || _statusID == HS20CtrlNET.SystemStatusID.InjectError
+            if(_statusID == HS20CtrlNET.SystemStatusID.Ready
+            || _statusID == HS20CtrlNET.SystemStatusID.Ready
+            || _statusID == HS20CtrlNET.SystemStatusID.Injecting
+            || _statusID == HS20CtrlNET.SystemStatusID.Aborting
             || _isAborting == true)
             {
-                return EExtStatusType.Standby;
+                return EExtStatusType.Ready;
             }
 
-            // Any status not listed above, such as the warming statuses, counts as executing.
-            return EExtStatusType.Executing;
+            // Any status not listed above, such as the warming statuses, counts as not ready or processing.
+            return EExtStatusType.NotReadyOrProcessing;
         }
     }
 

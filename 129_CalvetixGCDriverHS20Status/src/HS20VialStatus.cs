@@ -132,11 +132,11 @@ namespace Calvetix.GCDriver.HS20Status
                                               true,
                                               true);
 
-            // Steps are 0.1 and the unit is seconds. Negative values are allowed.
+            // Steps are 0.1 and the unit is minutes. Negative values are allowed.
             this.OvenEquilTime = new DoubleData(GetID() + "_OvenEquilTime",
                                                 StatusResource.VialStatus_OvenEquilTime,
                                                 0.0d,
-                                                unit.Get(UnitStrings.Eid.Second),
+                                                unit.Get(UnitStrings.Eid.Unit_min),
                                                 double.MinValue,
                                                 double.MaxValue,
                                                 0.1,

@@ -68,12 +68,12 @@ namespace Calvetix.GCDriver.HS20Status
             _statusSummary = CreateStatusSummary(actionPhase, injPhase, reason);
 
             // The injecting flag follows only the injection phase, not the action phase, so it can
-            // be true while the summary status is something else. PressEquilibrate, Pressurize and
-            // Starting do not count as injecting.
+            // be true while the summary status is something else. PressEquilib, Pressurize and
+            // Idle do not count as injecting.
             switch (injPhase)
             {
                 case BatchInjectionPhase.Loading:
-                case BatchInjectionPhase.LoadEquilibrate:
+                case BatchInjectionPhase.LoadEquilib:
                 case BatchInjectionPhase.DryPurge:
                 case BatchInjectionPhase.Injecting:
                     _isInjecting = true;
@@ -85,7 +85,7 @@ namespace Calvetix.GCDriver.HS20Status
 
             _equilibTimeInMin = equilibTimeInMin;
             // Only during equilibration is the time substituted into the summary text.
-            _isInEquilib = (actionPhase == BatchActionPhase.Equilibliate);
+            _isInEquilib = (actionPhase == BatchActionPhase.Equilib);
         }
         #endregion
 
@@ -116,27 +116,27 @@ namespace Calvetix.GCDriver.HS20Status
         {
             switch (actionPhase)
             {
-                case BatchActionPhase.VialOvenPickUp:
+                case BatchActionPhase.CarryIn:
                     return EStatus.CarryIn;
-                case BatchActionPhase.VialOvenPutBack:
+                case BatchActionPhase.CarryOut:
                     return EStatus.CarryOut;
-                case BatchActionPhase.BeginCooling:
+                case BatchActionPhase.Cool:
                     return EStatus.Cool;
                 case BatchActionPhase.Idle:
                     return EStatus.Idle;
-                case BatchActionPhase.WaitingDidInject:
+                case BatchActionPhase.Return:
                     return EStatus.Return;
-                case BatchActionPhase.WaitingNeedleCool:
+                case BatchActionPhase.Wait:
                     return EStatus.Wait;
-                case BatchActionPhase.Equilibliate:
+                case BatchActionPhase.Equilib:
                     // No extended reason means plain equilibration.
-                    if (reason == OvenEquilExtendedReasons.None)
+                    if (reason == OvenEquilExtendedReasons.NotExtended)
                     {
                         return EStatus.Equilib;
                     }
 
                     // GCがレディにならずEquilibrate待ち -> Equilib_GCNotReady
-                    if ((ushort)(reason & OvenEquilExtendedReasons.GCReady) == (ushort)OvenEquilExtendedReasons.GCReady)
+                    if ((ushort)(reason & OvenEquilExtendedReasons.GCNotReady) == (ushort)OvenEquilExtendedReasons.GCNotReady)
                     {
                         // The reason is a bit set, so several bits can be on at once; the checks
                         // run in a fixed order and the first match wins. GC not ready takes
@@ -145,40 +145,40 @@ namespace Calvetix.GCDriver.HS20Status
                     }
 
                     // Inject待ち  -> Equilib_Carry
-                    if ((ushort)(reason & OvenEquilExtendedReasons.CarrierControl) == (ushort)OvenEquilExtendedReasons.CarrierControl ||
-                        (ushort)(reason & OvenEquilExtendedReasons.CarrierReady) == (ushort)OvenEquilExtendedReasons.CarrierReady)
+                    if ((ushort)(reason & OvenEquilExtendedReasons.CarryInVial) == (ushort)OvenEquilExtendedReasons.CarryInVial ||
+                        (ushort)(reason & OvenEquilExtendedReasons.CarryOutVial) == (ushort)OvenEquilExtendedReasons.CarryOutVial)
                     {
-                        // Either the carrier control bit or the carrier ready bit is enough to
+                        // Either the carry-in bit or the carry-out bit is enough to
                         // report a carrier wait.
                         return EStatus.Equilib_Carry;
                     }
 
                     // Trap冷却待ち -> Equilib_TrapNotReady
-                    if ((ushort)(reason & OvenEquilExtendedReasons.TrapReady) == (ushort)OvenEquilExtendedReasons.TrapReady)
+                    if ((ushort)(reason & OvenEquilExtendedReasons.TrapNotReady) == (ushort)OvenEquilExtendedReasons.TrapNotReady)
                     {
                         return EStatus.Equilib_TrapNotReady;
                     }
 
                     // Reason bits other than these three still show as plain Equilib.
                     return EStatus.Equilib;
-                case BatchActionPhase.Injecting:
+                case BatchActionPhase.Inject:
                     // The injection sub-phase refines the status only while the action phase is
-                    // Injecting; an unknown sub-phase shows as Idle.
+                    // Inject; an unknown sub-phase shows as Idle.
                     switch (injPhase)
                     {
                         case BatchInjectionPhase.DryPurge:
                             return EStatus.DryPurge;
                         case BatchInjectionPhase.Injecting:
                             return EStatus.Injecting;
-                        case BatchInjectionPhase.LoadEquilibrate:
+                        case BatchInjectionPhase.LoadEquilib:
                             return EStatus.LoadEquilib;
                         case BatchInjectionPhase.Loading:
                             return EStatus.Loading;
-                        case BatchInjectionPhase.PressEquilibrate:
+                        case BatchInjectionPhase.PressEquilib:
                             return EStatus.PressEquilib;
                         case BatchInjectionPhase.Pressurize:
                             return EStatus.Pressurize;
-                        case BatchInjectionPhase.Starting:
+                        case BatchInjectionPhase.Idle:
                             return EStatus.MovingVial;
                         default:
                             return EStatus.Idle;
