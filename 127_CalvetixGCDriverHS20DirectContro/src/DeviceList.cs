@@ -74,7 +74,7 @@ namespace Calvetix.GCDriver.HS20DirectControl
         {
             // Each step below returns quietly instead of throwing if the template or the created
             // value cannot be obtained, so a failed add leaves the list as it was.
-            IIDDataValue    entryData   = this.GetEntryMetaData() as IIDDataValue;
+            IIDData    entryData   = this.GetEntryMetaData() as IIDData;
             if ( entryData == null )
             {
                 return;

@@ -188,8 +188,8 @@ namespace Calvetix.GCDriver.HS20DirectControl
             UnitStrings uniString = new UnitStrings();
             // Every temperature command shares the Celsius unit in both localized and invariant
             // form.
-            string unit = uniString.Get(UnitStrings.Eid.Celsius);
-            string unitInvariant = uniString.GetInvariant(UnitStrings.Eid.Celsius);
+            string unit = uniString.Get(UnitStrings.Eid.Unit_Celsius);
+            string unitInvariant = uniString.GetInvariant(UnitStrings.Eid.Unit_Celsius);
 
             CommandNameProvider commandNameProv = new CommandNameProvider();
 
@@ -239,7 +239,7 @@ namespace Calvetix.GCDriver.HS20DirectControl
             commandList.Add(setTrapWaitTemp);
 
             // バルブON/OFF
-            bool useSpecialDevice = _hs20ConfigData.ModelType.GetEnumValue<HS20InstType>() == HS20InstType.Fusion;
+            bool useSpecialDevice = _hs20ConfigData.ModelType.GetEnumValue<HS20InstType>() == HS20InstType.Trap;
 
             string id;
             CommandBool valveCommand;
@@ -253,15 +253,15 @@ namespace Calvetix.GCDriver.HS20DirectControl
             };
             foreach (var valveID in valveIDList)
             {
-                // Skips valves 2 and 5 unless the Fusion model is in use.
+                // Skips valves 2 and 5 unless the trap model is in use.
                 if ((valveID == ValveID.Valve2
                     || valveID == ValveID.Valve5)
                     && !useSpecialDevice)
                 {
                     continue;
                 }
-                // The ID is the parent, "_" and the enum name, for example "SetValveOnOff_Valve3".
-                id = ID_SET_VALVE_ONOFF_PARENT + ID_SET_VALVE_ONOFF_DELIMITOR + valveID.ToString();
+                // The ID is the parent, "_" and the valve's short name (V1, V2, SV1, SV2, SV3), for example "SetValveOnOff_SV1".
+                id = ID_SET_VALVE_ONOFF_PARENT + ID_SET_VALVE_ONOFF_DELIMITOR + new[] { "V1", "V2", "SV1", "SV2", "SV3" }[(int)valveID - 1];
                 // Display names are looked up by the built ID, once localized and once invariant.
                 valveCommand = new CommandBool(id, DEVICE_ID,
                     commandNameProv.GetName(id, false), commandNameProv.GetName(id, true),

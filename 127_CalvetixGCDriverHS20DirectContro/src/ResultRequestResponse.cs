@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Calvetix.GCUCDriverDomain;
 using Calvetix.GCDriver.GCDriverExtension;
 using System.Xml.Linq;
-using Calvetix.DriverCommon;
 using Calvetix.GCDriver.HS20Definitions;
 using Calvetix.GCUCKeyValue;
 using Calvetix.GCDriver.HS20Config;
@@ -43,11 +42,11 @@ namespace Calvetix.GCDriver.HS20DirectControl
         /// </summary>
         private string GetReportResultString(HS20SystemCheckResult.Results result)
         {
-            if (result == HS20SystemCheckResult.Results.pass)
+            if (result == HS20SystemCheckResult.Results.Pass)
             {
                 return PASSED_STRING;
             }
-            else if (result == HS20SystemCheckResult.Results.fail)
+            else if (result == HS20SystemCheckResult.Results.Fail)
             {
                 return FAILED_STRING;
             }
@@ -76,7 +75,7 @@ namespace Calvetix.GCDriver.HS20DirectControl
             // A row is added only when this check returned pass or fail. Any other result, such as
             // skip, leaves the check out of the table entirely. Every block below follows the same
             // rule, so the table lists only the checks that actually ran to a verdict.
-            if ((resultRawData.AnalysisCountResult == HS20SystemCheckResult.Results.pass) || (resultRawData.AnalysisCountResult == HS20SystemCheckResult.Results.fail))
+            if ((resultRawData.AnalysisCountResult == HS20SystemCheckResult.Results.Pass) || (resultRawData.AnalysisCountResult == HS20SystemCheckResult.Results.Fail))
             {
                 string analysisRate;
                 // A zero threshold leaves the rate cell empty rather than dividing by zero. The
@@ -108,7 +107,7 @@ namespace Calvetix.GCDriver.HS20DirectControl
                 rows.Add(row);
             }
 
-            if ((resultRawData.V1CountResult == HS20SystemCheckResult.Results.pass) || (resultRawData.V1CountResult == HS20SystemCheckResult.Results.fail))
+            if ((resultRawData.V1CountResult == HS20SystemCheckResult.Results.Pass) || (resultRawData.V1CountResult == HS20SystemCheckResult.Results.Fail))
             {
                 string V1Rate;
                 if (resultRawData.V1CountThreshold != 0)
@@ -133,7 +132,7 @@ namespace Calvetix.GCDriver.HS20DirectControl
                 rows.Add(row);
             }
 
-            if ((resultRawData.V2CountResult == HS20SystemCheckResult.Results.pass) || (resultRawData.V2CountResult == HS20SystemCheckResult.Results.fail))
+            if ((resultRawData.V2CountResult == HS20SystemCheckResult.Results.Pass) || (resultRawData.V2CountResult == HS20SystemCheckResult.Results.Fail))
             {
                 string V2Rate;
                 if (resultRawData.V2CountThreshold != 0)
@@ -158,7 +157,7 @@ namespace Calvetix.GCDriver.HS20DirectControl
                 rows.Add(row);
             }
 
-            if ((resultRawData.NeedleCheckResult == HS20SystemCheckResult.Results.pass) || (resultRawData.NeedleCheckResult == HS20SystemCheckResult.Results.fail))
+            if ((resultRawData.NeedleCheckResult == HS20SystemCheckResult.Results.Pass) || (resultRawData.NeedleCheckResult == HS20SystemCheckResult.Results.Fail))
             {
                 string needleCheckRate;
                 if (resultRawData.NeedleCheckThreshold != 0)
@@ -183,7 +182,7 @@ namespace Calvetix.GCDriver.HS20DirectControl
                 rows.Add(row);
             }
 
-            if ((resultRawData.NeedleCountResult == HS20SystemCheckResult.Results.pass) || (resultRawData.NeedleCountResult == HS20SystemCheckResult.Results.fail))
+            if ((resultRawData.NeedleCountResult == HS20SystemCheckResult.Results.Pass) || (resultRawData.NeedleCountResult == HS20SystemCheckResult.Results.Fail))
             {
                 string needleCountRate;
                 if (resultRawData.NeedleCountThreshold != 0)
@@ -208,7 +207,7 @@ namespace Calvetix.GCDriver.HS20DirectControl
                 rows.Add(row);
             }
 
-            if ((resultRawData.LoopCountResult == HS20SystemCheckResult.Results.pass) || (resultRawData.LoopCountResult == HS20SystemCheckResult.Results.fail))
+            if ((resultRawData.LoopCountResult == HS20SystemCheckResult.Results.Pass) || (resultRawData.LoopCountResult == HS20SystemCheckResult.Results.Fail))
             {
                 string loopCountRate;
                 if (resultRawData.LoopCountThreshold != 0)
@@ -233,7 +232,7 @@ namespace Calvetix.GCDriver.HS20DirectControl
                 rows.Add(row);
             }
 
-            if ((resultRawData.TrapCountResult == HS20SystemCheckResult.Results.pass) || (resultRawData.TrapCountResult == HS20SystemCheckResult.Results.fail))
+            if ((resultRawData.TrapCountResult == HS20SystemCheckResult.Results.Pass) || (resultRawData.TrapCountResult == HS20SystemCheckResult.Results.Fail))
             {
                 string trapCountRate;
                 if (resultRawData.TrapCountThreshold != 0)
@@ -258,7 +257,7 @@ namespace Calvetix.GCDriver.HS20DirectControl
                 rows.Add(row);
             }
 
-            if ((resultRawData.SV1CountResult == HS20SystemCheckResult.Results.pass) || (resultRawData.SV1CountResult == HS20SystemCheckResult.Results.fail))
+            if ((resultRawData.SV1CountResult == HS20SystemCheckResult.Results.Pass) || (resultRawData.SV1CountResult == HS20SystemCheckResult.Results.Fail))
             {
                 // Same rule as the other checks: an empty rate for a zero threshold, otherwise a
                 // truncated integer percentage.
@@ -277,7 +276,7 @@ namespace Calvetix.GCDriver.HS20DirectControl
                 rows.Add(row);
             }
 
-            if ((resultRawData.SV2CountResult == HS20SystemCheckResult.Results.pass) || (resultRawData.SV2CountResult == HS20SystemCheckResult.Results.fail))
+            if ((resultRawData.SV2CountResult == HS20SystemCheckResult.Results.Pass) || (resultRawData.SV2CountResult == HS20SystemCheckResult.Results.Fail))
             {
                 string SV2Rate;
                 if (resultRawData.SV2CountThreshold != 0)
@@ -302,7 +301,7 @@ namespace Calvetix.GCDriver.HS20DirectControl
                 rows.Add(row);
             }
 
-            if ((resultRawData.SV3CountResult == HS20SystemCheckResult.Results.pass) || (resultRawData.SV3CountResult == HS20SystemCheckResult.Results.fail))
+            if ((resultRawData.SV3CountResult == HS20SystemCheckResult.Results.Pass) || (resultRawData.SV3CountResult == HS20SystemCheckResult.Results.Fail))
             {
                 string rateSV3;
                 if (resultRawData.SV3CountThreshold != 0)
@@ -343,25 +342,25 @@ namespace Calvetix.GCDriver.HS20DirectControl
         /// <summary>
         /// Maps the device's total result to the report's overall result. Unlike the per-check
         /// rows, skip is carried through here. Any value other than pass, fail or skip becomes
-        /// Other.
+        /// Impossible.
         /// </summary>
         private EExtSysCheckOverallResult GetOverallResult(HS20SystemCheckResult.Results result)
         {
-            if (result == HS20SystemCheckResult.Results.pass)
+            if (result == HS20SystemCheckResult.Results.Pass)
             {
-                return EExtSysCheckOverallResult.Success;
+                return EExtSysCheckOverallResult.Passed;
             }
-            else if (result == HS20SystemCheckResult.Results.fail)
+            else if (result == HS20SystemCheckResult.Results.Fail)
             {
-                return EExtSysCheckOverallResult.Failure;
+                return EExtSysCheckOverallResult.Failed;
             }
-            else if (result == HS20SystemCheckResult.Results.skip)
+            else if (result == HS20SystemCheckResult.Results.NotSelected)
             {
-                return EExtSysCheckOverallResult.Skip;
+                return EExtSysCheckOverallResult.NoCheck;
             }
             else
             {
-                return EExtSysCheckOverallResult.Other;
+                return EExtSysCheckOverallResult.Impossible;
             }
         }
 

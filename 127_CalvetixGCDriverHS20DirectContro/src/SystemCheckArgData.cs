@@ -46,12 +46,14 @@ namespace Calvetix.GCDriver.HS20DirectControl
                                 ID_SYSTEMCHK_CONSUMABLES,
                                 DirectControlResource.SystemCheckPerformArg_CheckConsumables,
                                 true,
-                                true);
+                                true,
+                                false);
             this.CheckNeedle = new BoolData(
                                 ID_SYSTEMCHK_NEEDLE,
                                 DirectControlResource.SystemCheckPerformArg_CheckNeedle,
                                 true,
-                                true);
+                                true,
+                                false);
         }
 
         /// <summary>

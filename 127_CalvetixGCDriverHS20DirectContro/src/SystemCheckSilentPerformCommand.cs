@@ -129,7 +129,7 @@ namespace Calvetix.GCDriver.HS20DirectControl
             // keys.
             IUCResourceResult rResult  = resources.GetResourceProperty( defaultValue.GetID(), out ucKeyValue );
             //リソース取得に失敗した場合
-            if ( rResult.ResourceResult != EResourceResult.Succeeded )
+            if ( rResult.ResourceResult != EResourceResult.OK )
             {
                 // A failed lookup gives null here; the caller then keeps its current arguments.
                 return null;
