@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Calvetix.LCDriver.LCBaseUI;
 using Calvetix.LCDriver.CBM20A.CommonUI;
+using Calvetix.LCDriver.CommonData;
 
 namespace Calvetix.LCDriver.VirtualMode
 {
@@ -623,7 +624,7 @@ namespace Calvetix.LCDriver.VirtualMode
             //systemcontroller
             if (moduleInformation.ModuleID == 1)
             {
-                _systemControllerPort.ShowChangedMessage = true;
+                _systemControllerPort.ShowChangedMessage = false;
             }
             // The type is applied before details are copied. The detail matching below filters on
             // this same TypeID.
@@ -631,6 +632,7 @@ namespace Calvetix.LCDriver.VirtualMode
             if (initialModuleInfo.DetailList == null ||
                 initialModuleInfo.DetailList.Count == 0)
             {
+                moduleAutoConfigurationUI.ShowChangedMessage = (moduleInformation.ModuleID == 1);
                 return isAddModule;
             }
             foreach (var detail in moduleAutoConfigurationUI.DetailDataList)
@@ -1154,7 +1156,7 @@ namespace Calvetix.LCDriver.VirtualMode
 
         public void ShowHelp()
         {
-            UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.Connect1Page16);
+            UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.UC_Config_General_AutoConfiguration_Offline);
         }
 
 

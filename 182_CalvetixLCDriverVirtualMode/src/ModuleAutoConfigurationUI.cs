@@ -17,8 +17,8 @@ namespace Calvetix.LCDriver.VirtualMode {
         public List<DetailDataBase> _detailDataList;
         
         /// <summary>
-        /// Combo index last accepted while ShowChangedMessage is on; it starts at 0, and a refused
-        /// change is set back to it.
+        /// Combo index last accepted while ShowChangedMessage is on or set by InitializeModuleType;
+        /// it starts at 0, and a refused change is set back to it.
         /// </summary>
         private int _currentIndex;
         /// <summary>
@@ -220,8 +220,9 @@ namespace Calvetix.LCDriver.VirtualMode {
         /// </summary>
         /// <param name="typeID">モジュールのタイプID</param>
         internal void InitializeModuleType(int typeID) {
-                // Selects by type ID, not by index.
+                // Selects by type ID, not by index; the loaded type is the accepted index.
                 this._ultraComboType.Value = typeID;
+                _currentIndex = this._ultraComboType.SelectedIndex;
         }
         /// <summary>
         /// 現在選択されているモジュールのタイプIDを取得

@@ -69,7 +69,7 @@ namespace Calvetix.LCDriver.VirtualMode {
         /// <param name="hlpevent"></param>
         private void ModuleDetailSettingsUI_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.DMS_12452_27);
+            UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.UC_Config_General_AutoConfiguration_Offline);
         }
         private void ModuleDetailSettingsUI_Load(object sender, EventArgs e) {
             // Skips styling inside the designer.
