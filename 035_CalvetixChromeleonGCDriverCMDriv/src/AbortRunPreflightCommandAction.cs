@@ -27,7 +27,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
                 _logger.LogMessage(EAuditLevel.Warning, string.Format(Message.ERROR_ManualMethodPropertyExecution, args.Command.Name));
                 return;
             }
-            _logger.LogMessage(EAuditLevel.Trace, Message.WARNING_PreflightAbortRunCommand);
+            _logger.LogMessage(EAuditLevel.Debug, Message.WARNING_PreflightAbortRunCommand);
         }
     }
 }

@@ -1,6 +1,5 @@
 using Calvetix.ChromeleonGCDriver.Infrastructure;
 using Dionex.Chromeleon.Symbols;
-using Calvetix.ChromeleonGCDriver.InstrumentDomain.EnumType;
 using Calvetix.ChromeleonGCDriver.DeviceControl;
 
 namespace Calvetix.ChromeleonGCDriver.CMDriver

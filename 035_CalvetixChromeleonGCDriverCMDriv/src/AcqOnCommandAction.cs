@@ -2,7 +2,6 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
 {
     using Dionex.Chromeleon.Symbols;
     using Calvetix.ChromeleonGCDriver.Infrastructure;
-    using Calvetix.ChromeleonGCDriver.Infrastructure.Commands;
 
     /// <summary>
     /// SM4:AcqOn command.

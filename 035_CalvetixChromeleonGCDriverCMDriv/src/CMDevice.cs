@@ -50,7 +50,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
         {
             _configuration = configuration;
 
-            ConnectionInfo connectionInfo = configuration.ConnectionInfo;
+            string connectionInfo = configuration.ConnectionInfo;
 
             SequenceProcessInfo sequenceProcessInfo = configuration.GetSequenceProcessInfo();
 
@@ -364,11 +364,11 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
                         return;
                     }
 
-                    _logger.LogMessage(EAuditLevel.Err, Resources.Message.ERROR_HoldNotSupperted);
+                    _logger.LogMessage(EAuditLevel.Error, Resources.Message.ERROR_HoldNotSupperted);
 
                     break;
                 case Broadcast.StopFlow:
-                    _logger.LogMessage(EAuditLevel.Err, Resources.Message.ERROR_StopFlowNotSupported);
+                    _logger.LogMessage(EAuditLevel.Error, Resources.Message.ERROR_StopFlowNotSupported);
                     break;
                 case Broadcast.Inject:
                     {
@@ -376,7 +376,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
                         // a second is reported as invalid.
                         if (args.RunContext.ProgramTime.HundredthSeconds != 0)
                         {
-                            _logger.LogMessage(EAuditLevel.Err, Resources.Message.ERROR_InvalidInjectionTime);
+                            _logger.LogMessage(EAuditLevel.Error, Resources.Message.ERROR_InvalidInjectionTime);
                         }
                     }
                     break;
@@ -534,7 +534,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
             }
             catch (Exception e)
             {
-                _logger.LogMessage(EAuditLevel.Exception, "Exception on OnAbortErrorBroadcast" + e.Message, e);
+                _logger.LogMessage(EAuditLevel.Error, "Exception on OnAbortErrorBroadcast" + e.Message, e);
             }
         }
 
@@ -598,7 +598,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
 
                 if (runContextData == null)
                 {
-                    _logger.LogMessage(EAuditLevel.Exception, "Failed to execute. No custom data on OnTransferPreflightToRun.");
+                    _logger.LogMessage(EAuditLevel.Error, "Failed to execute. No custom data on OnTransferPreflightToRun.");
                     _logger.LogMessage(EAuditLevel.Message, Resources.Message.ERROR_FailedToExecuteNoCustomData);
                     return;
                 }
@@ -647,10 +647,10 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
         {
             _logger.Trace("OnTransferPreflightToRun is called for execute program.");
             ICMControlEngineSampleSequence controlEngine = _controlEngine as ICMControlEngineSampleSequence;
-            _logger.LogMessage(EAuditLevel.Warn, Properties.Resources.WARNING_StandAloneProgram);
+            _logger.LogMessage(EAuditLevel.Warning, Properties.Resources.WARNING_StandAloneProgram);
             // Stand-alone programs are only downloaded, never run as a sample. The cast result is
             // not null-checked.
-            controlEngine.Download(systemMethodInfo, DataHelper.UCImplementation.UCDownloadInformarion.ForDownloadOnly());
+            controlEngine.Download(systemMethodInfo, CMDataHelper.UCImplementation.UCDownloadInformarion.ForDownloadOnly());
         }
 
         private void ExecuteOnlineFlow(SystemMethodInfo systemMethodInfo)
@@ -680,11 +680,11 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
             // Requests batch updates so that sequence changes reach OnSequenceChange.
             args.BatchPreflight.UpdatesWanted = true;
 
-            // Only logs an error while a system check is not Ready. The batch itself is not
+            // Only logs an error while a system check is not Idle. The batch itself is not
             // cancelled here.
-            if (_systemCheck.CMSystemCheckRunState != CMSystemCheckRunState.Ready)
+            if (_systemCheck.CMSystemCheckRunState != CMSystemCheckRunState.Idle)
             {
-                _logger.LogMessage(EAuditLevel.Err, Resources.Message.ERROR_StartRun_RunningSystemCheck);
+                _logger.LogMessage(EAuditLevel.Error, Resources.Message.ERROR_StartRun_RunningSystemCheck);
             }
         }
 

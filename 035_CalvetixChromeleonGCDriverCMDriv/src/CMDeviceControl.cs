@@ -5,8 +5,8 @@ using Calvetix.ChromeleonGCDriver.CMDriver.Resources;
 using Calvetix.ChromeleonGCDriver.CMDriver.SystemCheck;
 using Calvetix.ChromeleonGCDriver.CMInfrastructure;
 using Calvetix.ChromeleonGCDriver.DataConverter;
-using Calvetix.ChromeleonGCDriver.DataHelper;
-using Calvetix.ChromeleonGCDriver.DataHelper.UCImplementation;
+using Calvetix.ChromeleonGCDriver.CMDataHelper;
+using Calvetix.ChromeleonGCDriver.CMDataHelper.UCImplementation;
 using Calvetix.ChromeleonGCDriver.DataValidator;
 using Calvetix.ChromeleonGCDriver.DeviceControl;
 using Calvetix.ChromeleonGCDriver.Infrastructure;
@@ -750,7 +750,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
         public void Start(SampleEntry sampleEntry)
         {
             var runDevice = _deviceControl as IDeviceControlRun;
-            if (sampleEntry.SampleType == SampleType.Sample)
+            if (sampleEntry.SampleType == InstrumentDomain.SampleType.Injection)
             {
                 if (_isThisInjection.NeedPerformInject())
                 {
@@ -899,7 +899,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
         public void UpdateStatus()
         {
             StatusEngineControls.ForEach(one => { one.UpdateStatus(); });
-            if (_deviceControl.ConnectionState != DDKConnectionState.Connected)
+            if (_deviceControl.ConnectionState != DDKConnectionState.Online)
             {
                 return;
             }
@@ -961,7 +961,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
                 return;
             }
 
-            if (channel.SignalType == SignalType.Chrom)
+            if (channel.SignalType == SignalType.Chromatogram)
             {
                 _logger.Trace("Acquire chrom data. sample.ID:" + sampleID + " channel name :" + channel.Name);
                 var device = one.Value as IDeviceControlRunChromTrace;
@@ -1086,7 +1086,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
                 return true;
             }
 
-            if (channel.SignalType == SignalType.Chrom)
+            if (channel.SignalType == SignalType.Chromatogram)
             {
                 _logger.Trace("Acquire chrom data for abort. sample.ID:" + sampleID + " channel name :" + channel.Name);
                 var device = one.Value as IDeviceControlRunChromTrace;
@@ -1361,7 +1361,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
         /// </summary>
         private void OnLostCommunication(string message)
         {
-            _logger.LogMessage(EAuditLevel.Exception, message);
+            _logger.LogMessage(EAuditLevel.Error, message);
             Disconnect();
             _handler.NotifyLostCommunication();
             if (_noLostCommunication == false)
@@ -1400,13 +1400,13 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
             var device = _deviceControl as IDeviceControlDirect;
             if (device == null)
             {
-                _logger.LogMessage(EAuditLevel.Exception, "Direct control is not supported.");
+                _logger.LogMessage(EAuditLevel.Error, "Direct control is not supported.");
                 return;
             }
 
             var request = controlData.CreateControlRequest("DoSystemCheck", _logger);
             var returnValue = "";
-            device.DoRequestResponse(request, ref returnValue);
+            device.DoRequestResponse(request, out returnValue, false);
             var isSuccess = controlData.ParseResponse(returnValue, _logger);
             if (isSuccess == false)
             {
@@ -1419,13 +1419,13 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
             var device = _deviceControl as IDeviceControlDirect;
             if (device == null)
             {
-                _logger.LogMessage(EAuditLevel.Exception, "Direct control is not supported.");
+                _logger.LogMessage(EAuditLevel.Error, "Direct control is not supported.");
                 return;
             }
 
             var request = controlData.CreateControlRequest("CancelSystemCheck", _logger);
             var returnValue = "";
-            device.DoRequestResponse(request, ref returnValue);
+            device.DoRequestResponse(request, out returnValue, false);
             var isSuccess = controlData.ParseResponse(returnValue, _logger);
             if (isSuccess == false)
             {
@@ -1455,8 +1455,8 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
             }
             else
             {
-                if (_deviceControl.ConnectionState != DDKConnectionState.Connected ||
-                    _deviceControl.DDKRunState != DDKRunState.Stopped)
+                if (_deviceControl.ConnectionState != DDKConnectionState.Online ||
+                    _deviceControl.DDKRunState != DDKRunState.Idle)
                 {
                     return false;
                 }
@@ -1487,7 +1487,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
             var resultXml = controlData.GetResult(_deviceControl, _logger);
             if (String.IsNullOrEmpty(resultXml))
             {
-                _logger.LogMessage(EAuditLevel.Exception, "Fail to GetSystemCheckResult.");
+                _logger.LogMessage(EAuditLevel.Error, "Fail to GetSystemCheckResult.");
             }
 
             return resultXml;

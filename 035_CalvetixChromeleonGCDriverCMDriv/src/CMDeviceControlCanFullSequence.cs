@@ -3,7 +3,7 @@ using Calvetix.ChromeleonGCDriver.Infrastructure;
 using System.Collections.Generic;
 using Dionex.Chromeleon.DDK;
 using Dionex.Chromeleon.Symbols;
-using Calvetix.ChromeleonGCDriver.DataHelper.UCImplementation;
+using Calvetix.ChromeleonGCDriver.CMDataHelper.UCImplementation;
 using Calvetix.ChromeleonGCDriver.DataConverter;
 using System;
 using Calvetix.UniversalControl.SequenceInterfaces;
@@ -74,7 +74,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
             // The message is only logged; execution carries on past this check.
             if (deviceControl == null)
             {
-                this.Logger.LogMessage(EAuditLevel.InformationMessage,"not supported Full Sequence Downloading.");
+                this.Logger.LogMessage(EAuditLevel.Message,"not supported Full Sequence Downloading.");
             }
 
           deviceControl.StartFullSequenceMode();
@@ -115,7 +115,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
             var deviceControl = this.DeviceControl as IDeviceControlAutosamplerFullSequence;
             if (deviceControl == null)
             {
-                this.Logger.LogMessage(EAuditLevel.InformationMessage, "not supported Full Sequence Downloading.");
+                this.Logger.LogMessage(EAuditLevel.Message, "not supported Full Sequence Downloading.");
             }
             var _reason = GetUCReason(reason);
 
@@ -128,15 +128,15 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
         {
             if (reason == ESequenceEndReson.SequenceAborted)
             {
-                return Calvetix.UniversalControl.SequenceInterfaces.ESequenceModeEndReason.Aborted;
+                return Calvetix.UniversalControl.SequenceInterfaces.ESequenceModeEndReason.SequenceAborted;
             }
 
             if (reason == ESequenceEndReson.SequenceStopped)
             {
-                return Calvetix.UniversalControl.SequenceInterfaces.ESequenceModeEndReason.Stopped;
+                return Calvetix.UniversalControl.SequenceInterfaces.ESequenceModeEndReason.SequenceStopped;
             }
 
-            return Calvetix.UniversalControl.SequenceInterfaces.ESequenceModeEndReason.Normal;
+            return Calvetix.UniversalControl.SequenceInterfaces.ESequenceModeEndReason.NormalCompletion;
 
         }
 

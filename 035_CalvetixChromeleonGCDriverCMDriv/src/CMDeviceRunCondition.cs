@@ -18,7 +18,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
             }
             var DeviceControlRun = deviceControl as IDeviceControlRun;
             // A device without run-state support is never seen as started.
-            return (DeviceControlRun != null) && (DeviceControlRun.DeviceRunState == EDeviceRunStates.Run);
+            return (DeviceControlRun != null) && (DeviceControlRun.DeviceRunState == EDeviceRunStates.eRRun);
         }
 
         public bool IsEnded(IDeviceControl deviceControl)

@@ -6,9 +6,8 @@ using Dionex.Chromeleon.Symbols;
 using Calvetix.ChromeleonGCDriver.AbstructInstrument;
 using Calvetix.ChromeleonGCDriver.CMDriver.Resources;
 using Calvetix.ChromeleonGCDriver.CMInfrastructure;
-using Calvetix.ChromeleonGCDriver.Common;
 using Calvetix.ChromeleonGCDriver.DataConverter;
-using Calvetix.ChromeleonGCDriver.DataHelper;
+using Calvetix.ChromeleonGCDriver.CMDataHelper;
 using Calvetix.ChromeleonGCDriver.DataValidator;
 using Calvetix.ChromeleonGCDriver.Infrastructure;
 using Calvetix.ChromeleonGCDriver.MethodOperator;
@@ -97,7 +96,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
 			string config = deviceSettings.CBMConfiguration;
 			if (string.IsNullOrEmpty(config))
 			{
-				_logger.LogMessage(EAuditLevel.ERROR, Message.ERROR_InvalidDDKConfig);
+				_logger.LogMessage(EAuditLevel.Error, Message.ERROR_InvalidDDKConfig);
 				return null;
 			}
 
@@ -120,7 +119,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
 			string config = deviceSettings.CBMConfiguration;
 			if (string.IsNullOrEmpty(config))
 			{
-				_logger.LogMessage(EAuditLevel.ERROR, Message.ERROR_InvalidDDKConfig);
+				_logger.LogMessage(EAuditLevel.Error, Message.ERROR_InvalidDDKConfig);
 				return null;
 			}
 
@@ -209,7 +208,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
 				                .SelectMany(item => item.GetErrorMessageList(item.DDKPropertyIDs.Select(id => CreateSymbolFullPath(id, item.IsInitial)).ToList()));
 			
 			foreach (var message in messages)
-				_logger.LogMessage(EAuditLevel.WARN, message);
+				_logger.LogMessage(EAuditLevel.Warning, message);
 		}
 
 		/// <summary>
@@ -316,21 +315,21 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
 				IUCTraceRunInfoBase runInfo;
 				switch (channel.SignalType)
 				{
-					case SignalType.CHROMATOGRAM:
+					case SignalType.Chromatogram:
 						{
 							IUCChromTraceRunInfo chromInfo;
 							chromIF.GetChromTraceRunInfo(channel.TraceNum, out chromInfo);
 							runInfo = chromInfo;
 						}
 						break;
-					case SignalType.UV:
+					case SignalType.Spectrum:
 						{
 							IUCUVSpectrumTraceRunInfo uvInfo;
 							uvIF.GetUVSpectrumTraceRunInfo(channel.TraceNum, out uvInfo);
 							runInfo = uvInfo;
 						}
 						break;
-					case SignalType.MS:
+					case SignalType.Scan:
 						runInfo = null;
 						break;
 					default:
@@ -443,7 +442,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
 					{
 						signalName = GetSignalName(step);
 						result = false;
-						_logger.LogMessage(EAuditLevel.ERROR, string.Format(Message.ERROR_StartManualRunWithNot0, signalName));
+						_logger.LogMessage(EAuditLevel.Error, string.Format(Message.ERROR_StartManualRunWithNot0, signalName));
 					}
 				}
 			}
@@ -731,21 +730,21 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
 				IUCTraceRunInfoBase runInfo;
 				switch (channel.SignalType)
 				{
-					case SignalType.CHROMATOGRAM:
+					case SignalType.Chromatogram:
 						{
 							IUCChromTraceRunInfo chromInfo;
 							chromIF.GetChromTraceRunInfo(channel.TraceNum, out chromInfo);
 							runInfo = chromInfo;
 						}
 						break;
-					case SignalType.UV:
+					case SignalType.Spectrum:
 						{
 							IUCUVSpectrumTraceRunInfo uvInfo;
 							uvIF.GetUVSpectrumTraceRunInfo(channel.TraceNum, out uvInfo);
 							runInfo = uvInfo;
 						}
 						break;
-					case SignalType.AUX:
+					case SignalType.Aux:
 						{
 							IUCAuxTraceRunInfo auxInfo;
 							auxIF.GetAuxTraceRunInfo(channel.TraceNum, out auxInfo);
@@ -776,7 +775,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
 			// A device without autosampler support passes vial and volume checks by default.
 			if (autoSamplerIFBase == null)
 			{
-				_logger.LogMessage(EAuditLevel.TRACE, "This device doesn't have a IRCProcessIFAutosampler interface.");
+				_logger.LogMessage(EAuditLevel.Debug, "This device doesn't have a IRCProcessIFAutosampler interface.");
 				return true;
 			}
 

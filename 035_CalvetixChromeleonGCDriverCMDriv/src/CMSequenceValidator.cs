@@ -27,7 +27,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
             _sequenceValidator = processIF as IUCProcessIFValidateSequence;
         }
 
-        public void Add(DataHelper.UCImplementation.UCInjectionInfo injectionInfo, string methodXML)
+        public void Add(CMDataHelper.UCImplementation.UCInjectionInfo injectionInfo, string methodXML)
         {
             if (_sequenceValidator == null)
             {
@@ -37,7 +37,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
             int count = _sequenceTable.Count();
             // The current count is used as both indexes of the entry, so entries are numbered 0,
             // 1, 2 in the order they are added.
-            DataHelper.UCImplementation.UCSequenceEntry sequenceEntry = new DataHelper.UCImplementation.UCSequenceEntry(injectionInfo, count, count);
+            CMDataHelper.UCImplementation.UCSequenceEntry sequenceEntry = new CMDataHelper.UCImplementation.UCSequenceEntry(injectionInfo, count, count);
 
             _sequenceTable.Add(sequenceEntry, methodXML);
         }
@@ -62,7 +62,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
 
             // Order is required: set the sequence, add method settings, start, then validate; a
             // new GUID names each validation sequence.
-            _sequenceValidator.SetSequence(new DataHelper.UCImplementation.UCSequence(Guid.NewGuid().ToString(), _sequenceTable.Keys.ToList()));
+            _sequenceValidator.SetSequence(new CMDataHelper.UCImplementation.UCSequence(Guid.NewGuid().ToString(), _sequenceTable.Keys.ToList()));
 
             foreach (var entry in _sequenceTable)
             {
@@ -74,12 +74,12 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
             var result = _sequenceValidator.ValidateSequence(out validateResult);
             var validateErrors = new System.Text.StringBuilder();
             // Assumes validateResult is non-null even on success; errors are only reported when
-            // the result is not Valid.
+            // the result is not Success.
             foreach (var rs in validateResult.Errors)
             {
                 validateErrors.AppendLine(rs.Reason);
             }
-            bool retVal = result == ESequenceValidationResult.Valid;
+            bool retVal = result == ESequenceValidationResult.Success;
             message = retVal ? String.Empty : validateErrors.ToString();
             return retVal;
         }

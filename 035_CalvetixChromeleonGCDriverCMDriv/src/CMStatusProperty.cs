@@ -5,8 +5,8 @@ using Calvetix.ChromeleonGCDriver.Infrastructure;
 using Dionex.Chromeleon.Symbols;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
-using Calvetix.ChromeleonGCDriver.DataHelper;
-using Calvetix.ChromeleonGCDriver.DataHelper.UCImplementation;
+using Calvetix.ChromeleonGCDriver.CMDataHelper;
+using Calvetix.ChromeleonGCDriver.CMDataHelper.UCImplementation;
 
 namespace Calvetix.ChromeleonGCDriver.CMDriver
 {

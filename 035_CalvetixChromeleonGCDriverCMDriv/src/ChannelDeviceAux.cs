@@ -65,17 +65,17 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
         {
             if (Channel == null || Signal == null)
             {
-                Logger.LogMessage(EAuditLevel.Fatal, $"There are invalid arguments in UpdateData.(trace number = {Signal?.TraceNum})");
+                Logger.LogMessage(EAuditLevel.Abort, $"There are invalid arguments in UpdateData.(trace number = {Signal?.TraceNum})");
                 return false;
             }
             if (traceDataInfo == null)
             {
-                Logger.LogMessage(EAuditLevel.Fatal, $"There are invalid arguments in UpdateData).(trace number = {Signal.TraceNum})");
+                Logger.LogMessage(EAuditLevel.Abort, $"There are invalid arguments in UpdateData).(trace number = {Signal.TraceNum})");
                 return false;
             }
             if (time == null || traceData == null)
             {
-                Logger.LogMessage(EAuditLevel.Fatal, $"There are invalid arguments in UpdateData).(trace number = {Signal.TraceNum})");
+                Logger.LogMessage(EAuditLevel.Abort, $"There are invalid arguments in UpdateData).(trace number = {Signal.TraceNum})");
                 return false;
             }
             return true;
@@ -89,11 +89,11 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
         public void UpdateDummyData()
         {
 
-            if (Channel.AcquisitionStateProperty.Value == (int)DDKAcquisitionState.Stopped)
+            if (Channel.AcquisitionStateProperty.Value == (int)AcquisitionState.Stopped)
             {
                 return;
             }
-            if (Channel.AcquisitionStateProperty.Value == (int)DDKAcquisitionState.Paused)
+            if (Channel.AcquisitionStateProperty.Value == (int)AcquisitionState.Paused)
             {
                 return;
             }

@@ -7,7 +7,6 @@ using Calvetix.ChromeleonGCDriver.DataConverter;
 using Calvetix.ChromeleonGCDriver.DeviceControl;
 using Calvetix.ChromeleonGCDriver.Infrastructure;
 using Calvetix.ChromeleonGCDriver.InstrumentDomain;
-using Calvetix.ChromeleonGCDriver.Util;
 using Calvetix.UniversalControl.DataInterfaces;
 
 namespace Calvetix.ChromeleonGCDriver.CMDriver
@@ -109,11 +108,11 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
         /// </summary>
         public void UpdateDummyData()
         {
-            if (Channel.AcquisitionStateProperty.Value == (int)DataAcquisitionState.Idle)
+            if (Channel.AcquisitionStateProperty.Value == (int)AcquisitionState.Idle)
             {
                 return;
             }
-            if (Channel.AcquisitionStateProperty.Value == (int)DataAcquisitionState.Stop)
+            if (Channel.AcquisitionStateProperty.Value == (int)AcquisitionState.Stopped)
             {
                 return;
             }

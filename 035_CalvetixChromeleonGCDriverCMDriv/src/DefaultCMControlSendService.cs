@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Dionex.Chromeleon.DDK;
 using Calvetix.ChromeleonGCDriver.AbstructInstrument;
-using Calvetix.ChromeleonGCDriver.DataHelper;
+using Calvetix.ChromeleonGCDriver.CMDataHelper;
 using Calvetix.ChromeleonGCDriver.Infrastructure;
 using Calvetix.UniversalControl.AutoConfigControlInterfaces;
 using Calvetix.UniversalControl.ConfigInterfaces;
@@ -57,7 +57,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
             SendReceiveCommand command = new SendReceiveCommand(inputString);
             // Only these three command types are handled; any other type falls through to an empty
             // response.
-            if (command.Command == SendReceiveCommandType.RequestResponse)
+            if (command.Command == SendReceiveCommandType.UCRequest)
             {
                 return this.RequestResponse(command.ModuleID, command.Argument);
             }
@@ -65,7 +65,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
             {
                 return this.PerformAutoConfig(command.Argument);
             }
-            else if (command.Command == SendReceiveCommandType.DirectControl)
+            else if (command.Command == SendReceiveCommandType.UCCommand)
             {
                 return this.DoDirectControl(command.ModuleID, command.Argument);
             }
@@ -113,7 +113,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
             }
             catch (Exception ex)
             {
-                this._logger.LogMessage(EAuditLevel.Warn, ex.Message, ex);
+                this._logger.LogMessage(EAuditLevel.Warning, ex.Message, ex);
             }
             return string.Empty;
         }
@@ -153,7 +153,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
             }
             catch (Exception ex)
             {
-                this._logger.LogMessage(EAuditLevel.Warn, ex.Message, ex);
+                this._logger.LogMessage(EAuditLevel.Warning, ex.Message, ex);
             }
             return string.Empty;
         }

@@ -2,18 +2,12 @@ using Dionex.Chromeleon.DDK;
 using Calvetix.ChromeleonGCDriver.AbstructInstrument;
 using Calvetix.ChromeleonGCDriver.CMInfrastructure;
 using Calvetix.ChromeleonGCDriver.DeviceControl;
-using Calvetix.ChromeleonGCDriver.DeviceControl.FidInjectioh;
 using Calvetix.ChromeleonGCDriver.Infrastructure;
 using Calvetix.ChromeleonGCDriver.MethodOperator;
 using System.Collections.Generic;
 using System.Linq;
 using Dionex.Chromeleon.Symbols;
-using Calvetix.ChromeleonGCDriver.DeviceControl.PdaChannel;
 using Calvetix.ChromeleonGCDriver.InstrumentDomain;
-using Calvetix.ChromeleonGCDriver.InstrumentDomain.Entities;
-using Calvetix.ChromeleonGCDriver.InstrumentDomain.EnumType;
-using Calvetix.ChromeleonGCDriver.InstrumentDomain.ValueObjects;
-using Calvetix.UniversalControl.ControlUnitModel;
 using Calvetix.ChromeleonGCDriver.CMDriver.SystemCheck;
 
 namespace Calvetix.ChromeleonGCDriver.CMDriver
@@ -271,7 +265,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
                 var description = _trayDescriptionFactory.GetTrayDescriptionProperty
                      (new PropertyType(PropertyCategory.Status, PropertyOption.NeedsMonitoring), StandardPropertyID.DefineTries.ToString(),
                      ddkProperty,
-                     PropertyKeyUC.TrayDescription.ToString(),
+                     "TrayDescription",
                      new DefaultPropertyUpdator(),settings,cmProperties);
 
                 cmProperties.Add(description);

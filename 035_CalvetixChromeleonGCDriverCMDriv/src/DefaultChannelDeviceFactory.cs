@@ -47,7 +47,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
                     channelList.Add(new ChannelDeviceAux(ddk, instrumentName, parentDevice, control, signal));
                     continue;
                 }
-                if (signal.Type == SignalType.Analog)
+                if (signal.Type == SignalType.Chromatogram)
                 {
                     channelList.Add(new ChannelDeviceChrom(ddk, instrumentName, parentDevice, control, signal));
                     continue;

@@ -160,7 +160,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
 
                         // 時間を持っていないかどうか.
                         double time = 0.0;
-                        if (one.TryGetTime(ref time))
+                        if (one.TryGetTime(out time))
                         {
                             return false;
                         }

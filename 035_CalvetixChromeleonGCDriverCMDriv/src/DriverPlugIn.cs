@@ -6,7 +6,7 @@ using System.Security.AccessControl;
 
 using Calvetix.ChromeleonGCDriver.Infrastructure;
 using Calvetix.ChromeleonGCDriver.AbstructInstrument;
-using Calvetix.ChromeleonGCDriver.DataHelper;
+using Calvetix.ChromeleonGCDriver.CMDataHelper;
 using Calvetix.ChromeleonGCDriver.DataConverter;
 using Calvetix.ChromeleonGCDriver.CMInfrastructure;
 using Calvetix.ChromeleonGCDriver.CMDriver.Resources;

@@ -4,7 +4,7 @@ using System.Timers;
 using Calvetix.ChromeleonGCDriver.DeviceControl;
 using Calvetix.UniversalControl.Types;
 using Calvetix.ChromeleonGCDriver.Infrastructure;
-using Calvetix.ChromeleonGCDriver.DataHelper.UCImplementation;
+using Calvetix.ChromeleonGCDriver.CMDataHelper.UCImplementation;
 using Calvetix.UniversalControl.DataInterfaces;
 
 namespace Calvetix.ChromeleonGCDriver.CMDriver

@@ -1,5 +1,5 @@
 using Dionex.Chromeleon.Symbols;
-using Calvetix.ChromeleonGCDriver.DataHelper.UCImplementation;
+using Calvetix.ChromeleonGCDriver.CMDataHelper.UCImplementation;
 
 namespace Calvetix.ChromeleonGCDriver.CMDriver
 {

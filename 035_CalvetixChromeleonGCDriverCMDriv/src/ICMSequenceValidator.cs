@@ -1,4 +1,4 @@
-using Calvetix.ChromeleonGCDriver.DataHelper.UCImplementation;
+using Calvetix.ChromeleonGCDriver.CMDataHelper.UCImplementation;
 
 namespace Calvetix.ChromeleonGCDriver.CMDriver
 {

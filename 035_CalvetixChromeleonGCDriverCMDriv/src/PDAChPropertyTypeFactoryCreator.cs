@@ -1,7 +1,7 @@
 using Dionex.Chromeleon.DDK;
 using Calvetix.ChromeleonGCDriver.AbstructInstrument;
 using Calvetix.ChromeleonGCDriver.DataConverter;
-using Calvetix.ChromeleonGCDriver.DataHelper.UCImplementation;
+using Calvetix.ChromeleonGCDriver.CMDataHelper.UCImplementation;
 using Calvetix.ChromeleonGCDriver.Infrastructure;
 using Calvetix.UniversalControl.ControlInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
@@ -40,7 +40,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
                         return null;
                     }
                     IUCResources resources;
-                    provider.GetResourceInterface(config.DeviceOrder, UCResourceIdentifier.MethodTableAppearance.ToStringExt(), out resources);
+                    provider.GetResourceInterface(config.DeviceOrder, UCResourceIdentifier.Method.ToStringExt(), out resources);
                     var descResources = resources as IUCResourceDescriptions;
                     if (descResources == null)
                     {
@@ -71,7 +71,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
                         return null;
                     }
                     IUCResources resources;
-                    provider.GetResourceInterface( UCResourceIdentifier.MethodTableAppearance.ToStringExt(), out resources);
+                    provider.GetResourceInterface( UCResourceIdentifier.Method.ToStringExt(), out resources);
                     var descResources = resources as IUCResourceDescriptions;
                     if (descResources == null)
                     {

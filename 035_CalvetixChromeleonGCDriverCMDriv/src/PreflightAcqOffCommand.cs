@@ -3,7 +3,6 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
     using Dionex.Chromeleon.Symbols;
     using Calvetix.ChromeleonGCDriver.DeviceControl;
     using Calvetix.ChromeleonGCDriver.Infrastructure;
-    using Calvetix.ChromeleonGCDriver.Infrastructure.Commands;
 
     /// <summary>
     /// SM4:AcqOff preflight command.

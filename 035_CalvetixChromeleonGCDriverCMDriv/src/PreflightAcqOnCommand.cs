@@ -33,15 +33,15 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
                 return;
             }
 
-            if(this._control.ConnectionState != DDKConnectionState.Connected)
+            if(this._control.ConnectionState != DDKConnectionState.Online)
             {
-                _logger.LogMessage(EAuditLevel.Critical, Resources.Message.Error_Offline);
+                _logger.LogMessage(EAuditLevel.Abort, Resources.Message.Error_Offline);
                 return;
             }
 
-            if (this._control.DDKRunState != DDKRunState.Stopped)
+            if (this._control.DDKRunState != DDKRunState.Idle)
             {
-                _logger.LogMessage(EAuditLevel.Critical, string.Format(Resources.Message.ERROR_DuplicateRun));
+                _logger.LogMessage(EAuditLevel.Abort, string.Format(Resources.Message.ERROR_DuplicateRun));
             }
 
             // The run context's custom data is used as a RunContextData. The queued action reports
@@ -49,7 +49,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
             var rundata = args.RunContext.CustomData as RunContextData;
             rundata.AddManualExecutionAuditMessage(() =>
             {
-                _logger.LogMessage(EAuditLevel.Critical, Resources.Message.ERROR_ManualAcqOnOffNotAllowed);
+                _logger.LogMessage(EAuditLevel.Abort, Resources.Message.ERROR_ManualAcqOnOffNotAllowed);
             });
         }
     }

@@ -25,7 +25,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
             // assumes CustomData is a RunContextData.
             runContextData.AddManualExecutionAuditMessage(() =>
             {
-                this._logger.LogMessage(EAuditLevel.Warn, string.Format(Message.ERROR_ManualMethodPropertyExecution, args.Command.Name));
+                this._logger.LogMessage(EAuditLevel.Warning, string.Format(Message.ERROR_ManualMethodPropertyExecution, args.Command.Name));
             });
         }
     }

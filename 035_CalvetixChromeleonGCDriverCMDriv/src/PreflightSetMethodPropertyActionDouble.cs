@@ -52,7 +52,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
            RunContextData runContextData = args.RunContext.CustomData as RunContextData;
            runContextData.AddManualExecutionAuditMessage(() =>
            {
-               this._logger.LogMessage(EAuditLevel.Failure,
+               this._logger.LogMessage(EAuditLevel.Error,
                   string.Format(Message.ERROR_ManualMethodPropertyExecution, args.Property.Name));
            });
         }
@@ -91,7 +91,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
             INamedDouble tyDoubleValue = namedValueDoubles.FirstOrDefault(m => m.Value == (double)doubleArgs.NewValue);
             if (tyDoubleValue == null)
             {
-                this._logger.LogMessage(EAuditLevel.Failure,
+                this._logger.LogMessage(EAuditLevel.Error,
                                   string.Format(Message.ERROR_UnkownSymbol, (double)doubleArgs.NewValue, doubleArgs.Property.Name));
                 return false;
             }

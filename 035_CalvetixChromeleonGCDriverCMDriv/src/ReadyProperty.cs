@@ -46,7 +46,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
         {
             lock (this)
             {
-                if (_control.ConnectionState != DDKConnectionState.Connected)
+                if (_control.ConnectionState != DDKConnectionState.Online)
                 {
                     this._ddkProperty.Update(0);
                     return;
@@ -54,7 +54,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
 
                 IDeviceControlRun runControl = _control as IDeviceControlRun;
                 // A control that does not implement IDeviceControlRun leaves the value unchanged.
-                if (runControl != null && runControl.DDKRunState == DDKRunState.Stopped)
+                if (runControl != null && runControl.DDKRunState == DDKRunState.Idle)
                 {
                     this._ddkProperty.Update(runControl.IsReadyForRun() ? 1 : 0);
                     return;

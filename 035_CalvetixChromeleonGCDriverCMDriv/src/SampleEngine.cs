@@ -6,7 +6,7 @@ using System.Runtime.InteropServices;
 using Calvetix.ChromeleonGCDriver.Infrastructure;
 using Calvetix.ChromeleonGCDriver.DeviceControl;
 using Calvetix.UniversalControl.Types;
-using Calvetix.ChromeleonGCDriver.DataHelper.UCImplementation;
+using Calvetix.ChromeleonGCDriver.CMDataHelper.UCImplementation;
 using Calvetix.ChromeleonGCDriver.InstrumentDomain;
 using Calvetix.ChromeleonGCDriver.CMDriver.Resources;
 
@@ -516,7 +516,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
                 _logger.Trace("lock sample engine at AcquireSignals.");
                 lock (this)
                 {
-                    _currentSample.State = SampleState.RunCompleted;
+                    _currentSample.State = SampleState.Finishing;
                 }
                 _logger.Trace("unlock sample engine at AcquireSignals.");
 
@@ -719,7 +719,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
             }
 
             _logger.Trace("Start Executing sample. _currentSample.ID:" + _currentSample.ID);
-            if (_currentSample.SampleType == SampleType.Sample)
+            if (_currentSample.SampleType == SampleType.Injection)
             {
                 _logger.Trace("Executing sample-> Vial: " + _currentSample.InjectionInfo.Injectors[0].Injection.InjectionVial + "Volume: " + _currentSample.InjectionInfo.Injectors[0].Injection.InjectionVolume.ToString()); 
             }
@@ -770,7 +770,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
                     _logger.Trace("Terminate thread in waiting IsDeviceRunComplete.");
                     return false;
                 }
-                if (_currentSample.State == SampleState.RunCompleted)
+                if (_currentSample.State == SampleState.Finishing)
                 {
                     // After the data is complete, the device run itself must also report complete
                     // before the sample counts as finished.

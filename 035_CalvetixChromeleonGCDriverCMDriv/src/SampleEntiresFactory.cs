@@ -1,7 +1,7 @@
 using Dionex.Chromeleon.Symbols;
 using Calvetix.ChromeleonGCDriver.AbstructInstrument;
 using Calvetix.ChromeleonGCDriver.InstrumentDomain;
-using Calvetix.ChromeleonGCDriver.DataHelper.UCImplementation;
+using Calvetix.ChromeleonGCDriver.CMDataHelper.UCImplementation;
 using Calvetix.UniversalControl.DataInterfaces;
 using System.Collections.Generic;
 using Calvetix.ChromeleonGCDriver.Infrastructure;
@@ -65,17 +65,17 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
                                                };
                 IUCInjectorType injectorInfo = new UCInjectorType(sequenceInjInfo,
                                                                               dbInjectorTypeId);
-                IUCInjectionInfo injectionInfo = new UCInjectionInfo();
+                UCInjectionInfo injectionInfo = new UCInjectionInfo();
                 injectionInfo.Injectors = new IUCInjectorType[] { injectorInfo };
                 SampleType type = GetSampleType(sample);
 
                 //Stores the information in UCInitializeDeviceFlags.
-                UCInitializedDeviceFlags unit_flag = new UCInitializedDeviceFlags();
+                UCInitializedDeviceFlags unit_flag = new UCInitializedDeviceFlags(false, false, false);
                 // Every entry starts uninitialized; the manual and shutdown flags come from the
                 // cloned method info.
-                unit_flag.IsInitialized = false;
-                unit_flag.HasManualRun = sysMethInfo.ManualRun;
-                unit_flag.HasShutdownRun = sysMethInfo.ShutdownRun;
+                unit_flag.BaselineCheck = false;
+                unit_flag.Preview = sysMethInfo.ManualRun;
+                unit_flag.Shutdown = sysMethInfo.ShutdownRun;
 
                 entries.Add(new SampleEntry(sample.ID, sample.Number, sysMethInfo, injectionInfo, type, unit_flag));
             }
@@ -84,22 +84,22 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
         }
 
         /// <summary>
-        /// Manual runs take precedence over the sample type; Calibration maps to Standard and every
-        /// other type to Unknown.
+        /// Manual runs take precedence over the sample type; calibration standards and every
+        /// other type are injected samples.
         /// </summary>
         private SampleType GetSampleType(ISamplePreflight sample)
         {
             if (sample.RunContext.IsManual)
             {
-                return SampleType.Manual;
+                return SampleType.ManualRun;
             }
             else if (sample.SampleType == Dionex.Chromeleon.Symbols.SampleType.Calibration)
             {
-                return SampleType.Standard;
+                return SampleType.Injection;
             }
             else
             {
-                return SampleType.Unknown;
+                return SampleType.Injection;
             }
         }
     }

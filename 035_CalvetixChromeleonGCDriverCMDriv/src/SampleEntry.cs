@@ -1,6 +1,6 @@
 using System.Linq;
 using Calvetix.ChromeleonGCDriver.AbstructInstrument;
-using Calvetix.ChromeleonGCDriver.DataHelper.UCImplementation;
+using Calvetix.ChromeleonGCDriver.CMDataHelper.UCImplementation;
 using Calvetix.ChromeleonGCDriver.Infrastructure;
 using Calvetix.ChromeleonGCDriver.InstrumentDomain;
 using Calvetix.UniversalControl.DataInterfaces;
@@ -96,9 +96,9 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
         {
             get
             {
-                // Derived from the sample type alone, so only entries built with SampleType.Manual
+                // Derived from the sample type alone, so only entries built with SampleType.ManualRun
                 // report a manual run.
-                return _sampleType == SampleType.Manual;
+                return _sampleType == SampleType.ManualRun;
             }
         }
         /// <summary>
@@ -136,7 +136,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
             UCInjectionInfo info = new UCInjectionInfo();
             // Manual runs use the preview-run device initialization, unlike online flow and check
             // entries, which use the normal-run flags.
-            return new SampleEntry(id, number, methodInfo, info, SampleType.Manual,
+            return new SampleEntry(id, number, methodInfo, info, SampleType.ManualRun,
                 UCInitializedDeviceFlags.PreviewRun());
         }
         /// <summary>
@@ -152,7 +152,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
             // two online entries apart.
             int number = 0;
             UCInjectionInfo info = new UCInjectionInfo();
-            return new SampleEntry(id, number, methodInfo, info, SampleType.OnlineFlow, UCInitializedDeviceFlags.NormalRun());
+            return new SampleEntry(id, number, methodInfo, info, SampleType.BlankRun, UCInitializedDeviceFlags.NormalRun());
         }
         /// <summary>
         /// Creates the entry for check.
@@ -167,7 +167,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
             // The caller supplies the number for check entries, but the ID stays empty like the
             // other factory-made entries.
             UCInjectionInfo info = new UCInjectionInfo();
-            return new SampleEntry(id, number, methodInfo, info, SampleType.Check, UCInitializedDeviceFlags.NormalRun());
+            return new SampleEntry(id, number, methodInfo, info, SampleType.BlankRun, UCInitializedDeviceFlags.NormalRun());
         }
         #endregion
         #region Constructor
@@ -193,7 +193,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
             // must set these as the run progresses.
             IsSystemIsReadyForRunTriggered = false;
             EnableOverlapInjection = false;
-            State = SampleState.UnKnown;
+            State = SampleState.None;
         }
         #endregion Constructor
 

@@ -51,15 +51,15 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
         {
             if (sequenceProcessInfo.FullSequenceDownloadEnabled == true)
             {
-                return SequenceProcessModes.FullSequence;
+                return SequenceProcessModes.FullSequenceDownload;
             }
 
             if (sequenceProcessInfo.OverlapEnabled == true)
             {
-                return SequenceProcessModes.Overlap;
+                return SequenceProcessModes.NextSampleOverlap;
             }
 
-            return SequenceProcessModes.Normal;
+            return SequenceProcessModes.NormalSequence;
         }
 
         public void Clear()
@@ -80,7 +80,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
             this.SetNextInjections(sampleList);
             _state = SequenceState.Scheduled;
 
-            if (this._sequenceProcessModes == SequenceProcessModes.FullSequence)
+            if (this._sequenceProcessModes == SequenceProcessModes.FullSequenceDownload)
             {
                 this.LockAllSamples();
             }
@@ -116,11 +116,11 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
         /// </summary>
         private bool CanOverlap(SequenceProcessModes sequenceProcessMode, SampleEntry previousEntry, SampleEntry currentEntry)
         {
-            if (sequenceProcessMode == SequenceProcessModes.Normal)
+            if (sequenceProcessMode == SequenceProcessModes.NormalSequence)
             {
                 return false;
             }
-            if(sequenceProcessMode == SequenceProcessModes.FullSequence)
+            if(sequenceProcessMode == SequenceProcessModes.FullSequenceDownload)
             {
                 return true;
             }
@@ -252,7 +252,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
                 {
                     string logMessage = string.Format("Error starting full sequence run (returned false for more than {0} sec)", deviceControlSequence.GetTimeoutTimeSec());
                     this._logger.LogMessage(EAuditLevel.Error, logMessage);
-                    this._logger.LogMessage(EAuditLevel.Failure, Message.ERROR_FailedToDeviceInitializedForRun);
+                    this._logger.LogMessage(EAuditLevel.Error, Message.ERROR_FailedToDeviceInitializedForRun);
                     return false;
                 }
                 System.Threading.Thread.Sleep(THREAD_SLEEP_TIME_DEVICE_INITIALIZED);
@@ -276,7 +276,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
                 this.TraceSequence("Before TriggerRun.");
                 _logger.Trace("Start run sample in ExecuteSequence. SampleList Index = " + this._currentSampleIndex.ToString());
 
-                if ((this._sequenceProcessModes == SequenceProcessModes.FullSequence) && (_currentSampleIndex == 0))
+                if ((this._sequenceProcessModes == SequenceProcessModes.FullSequenceDownload) && (_currentSampleIndex == 0))
                 {
                     var deviceControlSequence = this._deviceControlSequence as ICMControlEngineSampleFullSequence;
                     if (WaitReadyToFullSequence() == false)
@@ -326,12 +326,12 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
                 }
             }
 
-            if (this._sequenceProcessModes == SequenceProcessModes.FullSequence)
+            if (this._sequenceProcessModes == SequenceProcessModes.FullSequenceDownload)
             {
                 var deviceControlSequence = this._deviceControlSequence as ICMControlEngineSampleFullSequence;
                 if (deviceControlSequence != null)
                 {
-                    var endReason = isAborted ? ESequenceEndReson.ABORT : ESequenceEndReson.COMPLETE;
+                    var endReason = isAborted ? ESequenceEndReson.SequenceAborted : ESequenceEndReson.NormalCompletion;
                     deviceControlSequence.EndFullSequenceMode(endReason);
                 }
             }
@@ -361,7 +361,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
         /// </summary>
         public bool CanChangeSequence()
         {
-            return (this._state != SequenceState.Executing) || (this._sequenceProcessModes != SequenceProcessModes.FullSequence);
+            return (this._state != SequenceState.Executing) || (this._sequenceProcessModes != SequenceProcessModes.FullSequenceDownload);
         }
 
         private void PerformPostSequence()
@@ -443,7 +443,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
         public void Change(ISequencePreflight sequencePreflight, List<SampleEntry> newSampleList, int nextNumber)
         {
             _sequencePreflight = sequencePreflight;
-            if (this._sequenceProcessModes == SequenceProcessModes.FullSequence)
+            if (this._sequenceProcessModes == SequenceProcessModes.FullSequenceDownload)
             {
                 this.LockAllSamples();
             }
@@ -529,7 +529,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
         /// </summary>
         public bool IsInNextSampleOverlapAndCan()
         {
-            return (this._sequenceProcessModes == SequenceProcessModes.Overlap) &&
+            return (this._sequenceProcessModes == SequenceProcessModes.NextSampleOverlap) &&
                    (this._currentSampleIndex < (this._sampleList.Count() - 1)) &&
                    (this._sampleList[this._currentSampleIndex + 1].EnableOverlapInjection == true);
         }

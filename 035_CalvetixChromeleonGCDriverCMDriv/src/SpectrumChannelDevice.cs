@@ -377,7 +377,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
 
             if (spectrumTraceRunInfo == null)
             {
-                _logger.LogMessage(Infrastructure.EAuditLevel.Instrument, Resources.Message.ERROR_InvalidSpectrumRunInfo);
+                _logger.LogMessage(Infrastructure.EAuditLevel.Error, Resources.Message.ERROR_InvalidSpectrumRunInfo);
                 return;
             }
             UpdateTimeScaling(spectrumTraceRunInfo);

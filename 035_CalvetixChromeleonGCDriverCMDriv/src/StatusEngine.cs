@@ -116,8 +116,8 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
                 }
                 catch (Exception ex)
                 {
-                    _logger.LogMessage(EAuditLevel.Exception,"Exception in status thread", ex);
-                    _logger.LogMessage(EAuditLevel.Normal,Message.ERROR_ExceptionInStatusThread);
+                    _logger.LogMessage(EAuditLevel.Error,"Exception in status thread", ex);
+                    _logger.LogMessage(EAuditLevel.Message,Message.ERROR_ExceptionInStatusThread);
                     // Any exception ends polling for good; nothing restarts the thread afterwards.
                     break;
                 }

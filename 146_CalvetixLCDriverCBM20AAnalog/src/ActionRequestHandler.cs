@@ -40,22 +40,22 @@ namespace Calvetix.LCDriver.CBM20A.Analog
         private ResultData Zero()
         {
             Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult result = UCResourceResult.OK;
-            // A missing connection yields Aborted, while a key-locked or failed device call yields
-            // Rejected; callers can tell the two apart.
+            // A missing connection yields Unavailable, while a key-locked or failed device call yields
+            // AccessDenied; callers can tell the two apart.
             if (_control.CbmConnection == null)
             {
                 String msg = String.Format(
-                    CommonData.Resources.MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.Zero.ToString());
+                    Calvetix.LCDriver.CommonData.Resources.MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.Zero.ToString());
 
                 result = DataHelper.UCResourceResult.Create(
-                    Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.Aborted, msg);
+                    Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.Unavailable, msg);
             }
             else if (_control.CbmConnection.KeyLock || (_control.ADZero() == false))
             {
                 String msg = String.Format(
-                    CommonData.Resources.MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.Zero.ToString());
+                    Calvetix.LCDriver.CommonData.Resources.MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.Zero.ToString());
                 result = DataHelper.UCResourceResult.Create(
-                    Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.Rejected , msg);
+                    Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.AccessDenied , msg);
             }
 
             // With neither failure branch taken, result stays OK.
@@ -69,17 +69,17 @@ namespace Calvetix.LCDriver.CBM20A.Analog
             if (_control.CbmConnection == null)
             {
                 String msg = String.Format(
-                    CommonData.Resources.MessageString.DirectCommand_Failed_NotConnected,EnumActionCommand.Free.ToString());
+                    Calvetix.LCDriver.CommonData.Resources.MessageString.DirectCommand_Failed_NotConnected,EnumActionCommand.Free.ToString());
                 result = DataHelper.UCResourceResult.Create(
-                    Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.Aborted, msg);
+                    Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.Unavailable, msg);
 
             }
             else if (_control.CbmConnection.KeyLock || (_control.ADFree() == false))
             {
                 String msg = String.Format(
-                    CommonData.Resources.MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.Free.ToString());
+                    Calvetix.LCDriver.CommonData.Resources.MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.Free.ToString());
                 result = DataHelper.UCResourceResult.Create(
-                    Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.Rejected, msg);
+                    Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.AccessDenied, msg);
             }
 
             return Calvetix.LCDriver.LCBase.ResponseStringCreator.CreateResultData(result);

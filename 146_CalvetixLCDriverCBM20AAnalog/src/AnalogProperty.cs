@@ -75,7 +75,7 @@ namespace Calvetix.LCDriver.CBM20A.Analog
         public string GetModuleType()
         {
             // The module type is fixed and does not depend on the loaded config.
-            return CommonData.Resources.ComponentName.AD;
+            return Calvetix.LCDriver.CommonData.Resources.ComponentName.AD;
         }
 
         /// <summary>

@@ -136,7 +136,7 @@ namespace Calvetix.LCDriver.CBM20A.Analog
                     break;
             }
 
-            return String.Format(Properties.Resources.TabLabel_Format, CommonData.Resources.ComponentName.AD, label);
+            return String.Format(Properties.Resources.TabLabel_Format, Calvetix.LCDriver.CommonData.Resources.ComponentName.AD, label);
         }
     }
 }

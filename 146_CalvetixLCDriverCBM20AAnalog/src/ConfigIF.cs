@@ -21,7 +21,7 @@ namespace Calvetix.LCDriver.CBM20A.Analog
 
         public ConfigIF()
         {
-            _componentName = CommonData.Resources.ComponentName.AD;
+            _componentName = Calvetix.LCDriver.CommonData.Resources.ComponentName.AD;
             _configResources = new ConfigResources();
             _configResources.PropertyManager = _propManager;
             _traceInfo = new ConfigTraceInfo();

@@ -48,7 +48,7 @@ namespace Calvetix.LCDriver.CBM20A.Analog
                 _signal.TraceName = string.Format(Properties.Resources.TraceName_Signal_Format, _configData.GetTabLabel());
                 // A scale factor of 0.001 together with the mV axis title.
                 _signal.YAxisMult = 0.001;
-                _signal.YAxisTitle = CommonData.Resources.UnitString.Unit_mV;
+                _signal.YAxisTitle = Calvetix.LCDriver.CommonData.Resources.UnitString.Unit_mV;
                 _signal.IsEquidistant = true;
                 _signal.IsIntegrable = true;
                 _signal.WantMultiChannnel = false;
@@ -56,7 +56,7 @@ namespace Calvetix.LCDriver.CBM20A.Analog
                 {
                     ((IUCTraceInfoEx)_signal).SignalID = "Signal";
                     ((IUCTraceInfoEx)_signal).SignalIndex = 1;
-                    ((IUCTraceInfoEx)_signal).DeviceShortName = CommonData.Resources.ComponentName.AD;
+                    ((IUCTraceInfoEx)_signal).DeviceShortName = Calvetix.LCDriver.CommonData.Resources.ComponentName.AD;
                 }
             }
             _chromTraceInfo[0] = _signal;
@@ -69,12 +69,12 @@ namespace Calvetix.LCDriver.CBM20A.Analog
                 // built first.
                 _monitorSignal.TraceName = _signal.TraceName;
                 _monitorSignal.YAxisMult = 0.001;
-                _monitorSignal.YAxisTitle = CommonData.Resources.UnitString.Unit_mV;
+                _monitorSignal.YAxisTitle = Calvetix.LCDriver.CommonData.Resources.UnitString.Unit_mV;
                 if (_monitorSignal is IUCTraceInfoEx)
                 {
                     ((IUCTraceInfoEx)_monitorSignal).SignalID = "Signal";
                     ((IUCTraceInfoEx)_monitorSignal).SignalIndex = 1;
-                    ((IUCTraceInfoEx)_monitorSignal).DeviceShortName = CommonData.Resources.ComponentName.AD;
+                    ((IUCTraceInfoEx)_monitorSignal).DeviceShortName = Calvetix.LCDriver.CommonData.Resources.ComponentName.AD;
                 }
             }
             _monitorTraceInfo[0] = _monitorSignal;

@@ -169,7 +169,7 @@ namespace Calvetix.LCDriver.CBM20A.Analog
 
         private void NotifyLogEntry(string localizedMessage, string enMessage)
         {
-            DriverLogger.LogMessage(DriverLogger.LogLevel.DEBUG, enMessage);
+            DriverLogger.LogMessage(DriverLogger.LogLevel.Debug, enMessage);
             this.FireLogEntry(localizedMessage, enMessage);
         }
 
@@ -222,7 +222,7 @@ namespace Calvetix.LCDriver.CBM20A.Analog
             {
                 return base.ShowHelp(this);
             }
-            return UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.CBMSettingConfig, this._systemType);
+            return UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.UC_Config_Modules_AnalogInput, this._systemType);
         }
 
         public bool ValidateConfigSettings()

@@ -99,11 +99,11 @@ namespace Calvetix.LCDriver.CBM20A.Analog
             int index = 1;
             switch (this._configData.Model)
             {
-                case EnumAnalogType.ANALOG_CH1:
+                case EnumAnalogType.AD1:
                     index = 1;
                     break;
 
-                case EnumAnalogType.ANALOG_CH2:
+                case EnumAnalogType.AD2:
                     index = 2;
                     break;
             }
@@ -117,11 +117,11 @@ namespace Calvetix.LCDriver.CBM20A.Analog
             int monitorIndex = -1;
             switch (this._configData.Model)
             {
-                case EnumAnalogType.ANALOG_CH1:
+                case EnumAnalogType.AD1:
                     monitorIndex = MDBufMon.INDEX_MONITOR_AD1;
                     break;
 
-                case EnumAnalogType.ANALOG_CH2:
+                case EnumAnalogType.AD2:
                     monitorIndex = MDBufMon.INDEX_MONITOR_AD2;
                     break;
             }
@@ -136,11 +136,11 @@ namespace Calvetix.LCDriver.CBM20A.Analog
             int result = 0;
             switch (this._configData.Model)
             {
-                case EnumAnalogType.ANALOG_CH1:
+                case EnumAnalogType.AD1:
                     result = 0;
                     break;
 
-                case EnumAnalogType.ANALOG_CH2:
+                case EnumAnalogType.AD2:
                     result = 1;
                     break;
             }
@@ -304,10 +304,10 @@ namespace Calvetix.LCDriver.CBM20A.Analog
         /// </summary>
         public void SetCbm(ICbmConnection cbm)
         {
-            this._cnfNo = cbm.ConnectModule(EnumComponentID.ANA, this.GetModulePortNumber(), new string[] { this._configData.UnitID });
+            this._cnfNo = cbm.ConnectModule(EnumComponentID.AD, this.GetModulePortNumber(), new string[] { this._configData.UnitID });
             if (this._cnfNo < 0)
             {
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.BadConfiguration, MessageString.IllegalConfig, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, MessageString.IllegalConfig, true);
             }
             if (this._cbm != null)
             {
@@ -330,24 +330,24 @@ namespace Calvetix.LCDriver.CBM20A.Analog
             int mon;
             if (base.DeviceInitialized)
             {
-                base.DeviceConnectionState = EDeviceConnectionStates.Connected;
-                base.DeviceReadyState = EDeviceReadyStates.Ready;
+                base.DeviceConnectionState = EDeviceConnectionStates.eOnline;
+                base.DeviceReadyState = EDeviceReadyStates.eReady;
                 mon = (int) this._cbm.Mon.GetUI4(0x24b);
                 if ((mon & 0x40) == 0)
                 {
-                    base.DeviceErrorState = EDeviceErrorStates.No_Error;
+                    base.DeviceErrorState = EDeviceErrorStates.eNoError;
                 }
                 else
                 {
-                    base.DeviceErrorState = EDeviceErrorStates.Error;
+                    base.DeviceErrorState = EDeviceErrorStates.eError;
                 }
                 if ((mon & 4) != 0)
                 {
-                    base.DeviceRunState = EDeviceRunStates.Run;
+                    base.DeviceRunState = EDeviceRunStates.eRRun;
                 }
                 else
                 {
-                    base.DeviceRunState = EDeviceRunStates.Readyfor_Injection;
+                    base.DeviceRunState = EDeviceRunStates.eRIdle;
                 }
                 this._statusParams.UpdateValues(this._statusData, this._cbm);
                 this._statusData.IsReady = this._cbm.IsReady;
@@ -366,11 +366,11 @@ namespace Calvetix.LCDriver.CBM20A.Analog
             int bufferIndex = -1;
             switch (this._configData.Model)
             {
-                case EnumAnalogType.ANALOG_CH1:
+                case EnumAnalogType.AD1:
                     bufferIndex = 4;
                     break;
 
-                case EnumAnalogType.ANALOG_CH2:
+                case EnumAnalogType.AD2:
                     bufferIndex = 5;
                     break;
             }
@@ -401,11 +401,11 @@ namespace Calvetix.LCDriver.CBM20A.Analog
             int index = 1;
             switch (this._configData.Model)
             {
-                case EnumAnalogType.ANALOG_CH1:
+                case EnumAnalogType.AD1:
                     index = 1;
                     break;
 
-                case EnumAnalogType.ANALOG_CH2:
+                case EnumAnalogType.AD2:
                     index = 2;
                     break;
             }

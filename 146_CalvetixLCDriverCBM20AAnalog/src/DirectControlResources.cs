@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
-using Calvetix.UniversalControl.CommonData.Enumerators;
-using Calvetix.UniversalControl.UIInterfaces;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.CommonData;
 

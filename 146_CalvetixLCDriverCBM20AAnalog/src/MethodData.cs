@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using Calvetix.LCDriver.CBM20A.Analog.Serializers.MethodData;
-using Calvetix.LCDriver.DataHelper.Time;
 using Calvetix.LCDriver.CommonData;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;

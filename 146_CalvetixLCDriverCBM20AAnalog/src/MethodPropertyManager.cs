@@ -1,9 +1,7 @@
 using System.Resources;
 
 using Calvetix.LCDriver.DataHelper;
-using Calvetix.UniversalControl.CommonData.Enumerators;
 using Calvetix.UniversalControl.KeyValueInterfaces;
-using Calvetix.LCDriver.DriverCommon;
 using Calvetix.LCDriver.CommonData;
 using UCResourceResult = Calvetix.LCDriver.DataHelper.UCResourceResult;
 
@@ -28,9 +26,9 @@ namespace Calvetix.LCDriver.CBM20A.Analog
         public MethodPropertyManager()
             : base()
         {
-            // The model starts as CBM_20A and is applied to method data only through
+            // The model starts as AD1 and is applied to method data only through
             // SetDefaultPropertyValue.
-            _model = EnumAnalogType.CBM_20A;
+            _model = EnumAnalogType.AD1;
         }
         /// <summary>
         /// すべてのプロパティタイプを単一プロパティに変換する処理を、

@@ -1,7 +1,6 @@
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
-using Calvetix.LCDriver.DriverCommon;
 
 namespace Calvetix.LCDriver.CBM20A.Analog
 {

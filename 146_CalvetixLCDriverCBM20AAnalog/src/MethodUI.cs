@@ -8,16 +8,13 @@ using Infragistics.Win.UltraWinEditors;
 
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.CommonData;
-using Calvetix.LCDriver.UI;
 using Calvetix.LCDriver.LCBase;
 using Calvetix.LCDriver.Logger;
 using Calvetix.UniversalControl.Types;
 using Calvetix.LCDriver.CBM20A.CommonData;
 using Calvetix.LCDriver.CBM20A.CommonUI;
 using Calvetix.UniversalControl.ProcessInterfaces;
-using Calvetix.LCDriver.LCBaseUI.UCCommon;
 using Calvetix.LCDriver.LCBaseUI.CommonEvent;
-using Calvetix.UniversalControl.UI.ProcessUI;
 using Calvetix.UniversalControl.UI.MethodInterfaces;
 using Calvetix.UniversalControl.DataInterfaces;
 
@@ -90,7 +87,7 @@ namespace Calvetix.LCDriver.CBM20A.Analog
             // Must follow InitializeComponent, because the combos it fills are created there.
             CreateSamplingCombo();
 
-            _helpID = UIHelpProcedure.EnumHelpID.ID_METHODEDIT_AN;
+            _helpID = UIHelpProcedure.EnumHelpID.UC_Method_Detector_AnalogInput;
 
             // 本ドライバでは、タイムプログラムを使用しない。
             IsVisibleTimeProgram = false;
@@ -372,7 +369,7 @@ namespace Calvetix.LCDriver.CBM20A.Analog
                 }
                 catch (Exception ex)
                 {
-                    DriverLogger.LogMessage(DriverLogger.LogLevel.ERROR, ex.Message);
+                    DriverLogger.LogMessage(DriverLogger.LogLevel.Error, ex.Message);
                 }
             }
         }
@@ -430,7 +427,7 @@ namespace Calvetix.LCDriver.CBM20A.Analog
         /// <summary>
         /// メソッド要求イベント
         /// </summary>
-        public event DirtyEventHandler DirtyEvent;
+        public event Calvetix.UniversalControl.Types.DirtyEventHandler DirtyEvent;
 
         #region プライベートメソッド
 
@@ -616,7 +613,7 @@ namespace Calvetix.LCDriver.CBM20A.Analog
         private void NotifyLogEntry(string localizedMessage, string enMessage)
         {
             // The English text goes to the driver log; both texts go to LogEntry subscribers.
-            DriverLogger.LogMessage(DriverLogger.LogLevel.WARN, enMessage);
+            DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, enMessage);
             FireLogEntry(localizedMessage, enMessage);
         }
 

@@ -24,11 +24,11 @@ namespace Calvetix.LCDriver.CBM20A.Analog
                 // Any mode other than 0 is shown in ms, not just 1.
                 if (_method.SamplingRateSelectMode != SELECTMODE_HZ)
                 {
-                    return CommonData.Resources.UnitString.Unit_MilliSecond;
+                    return Calvetix.LCDriver.CommonData.Resources.UnitString.Unit_MilliSecond;
                 }
                 else
                 {
-                    return CommonData.Resources.UnitString.Unit_Hz;
+                    return Calvetix.LCDriver.CommonData.Resources.UnitString.Unit_Hz;
                 }
             }
 

@@ -79,7 +79,7 @@ namespace Calvetix.LCDriver.CBM20A.Analog
             : base()
         {
             InitializeComponent();
-            _helpID = Calvetix.LCDriver.CBM20A.CommonUI.UIHelpProcedure.EnumHelpID.ANALOG_DETECTOR_METHOD;
+            _helpID = Calvetix.LCDriver.CBM20A.CommonUI.UIHelpProcedure.EnumHelpID.UC_Method_Detector_AnalogInput;
         }
         #endregion
 
@@ -262,7 +262,7 @@ namespace Calvetix.LCDriver.CBM20A.Analog
                 }
                 catch (Exception e)
                 {
-                    DriverLogger.LogMessage(DriverLogger.LogLevel.ERROR, e.Message);
+                    DriverLogger.LogMessage(DriverLogger.LogLevel.Error, e.Message);
                 }
             }
         }
@@ -297,7 +297,7 @@ namespace Calvetix.LCDriver.CBM20A.Analog
         /// <summary>
         /// Execute <see cref="DirtyEvent"/>
         /// </summary>
-        public event DirtyEventHandler DirtyEvent;
+        public event Calvetix.UniversalControl.Types.DirtyEventHandler DirtyEvent;
 
         #endregion
 
@@ -434,7 +434,7 @@ namespace Calvetix.LCDriver.CBM20A.Analog
         private void NotifyLogEntry(string localizedMessage, string enMessage)
         {
             // The English text always goes to the driver log, even when nobody handles LogEntry.
-            DriverLogger.LogMessage(DriverLogger.LogLevel.WARNING, enMessage);
+            DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, enMessage);
             if (LogEntry != null)
             {
                 LogEntry(localizedMessage, enMessage);

@@ -241,7 +241,7 @@ namespace Calvetix.LCDriver.CBM20A.Analog
         {
             // Any state other than Online clears the displayed values; repeated offline reports do
             // nothing after the first.
-            if (data.ConnectionState != EDeviceConnectionStates.Online)
+            if (data.ConnectionState != EDeviceConnectionStates.eOnline)
             {
                 this.OfflineStatusData();
                 return;

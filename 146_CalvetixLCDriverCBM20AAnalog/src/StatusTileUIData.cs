@@ -16,7 +16,7 @@ namespace Calvetix.LCDriver.CBM20A.Analog
 
         private const string OverText = "OVER";
         private StatusTileData _data;
-        private EnumTileState _tileState = EnumTileState.Ready;
+        private EnumTileState _tileState = EnumTileState.Normal;
 
         #endregion
 

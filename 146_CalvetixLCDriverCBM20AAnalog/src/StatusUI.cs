@@ -264,9 +264,9 @@ namespace Calvetix.LCDriver.CBM20A.Analog
         {
             get
             {
-                // Small uses the L_ tiles; every other size uses the plain ones. An unknown state
+                // Large uses the L_ tiles; every other size uses the plain ones. An unknown state
                 // falls back to Normal.
-                if( _tileSize == EnumTileSize.Small )
+                if( _tileSize == EnumTileSize.Large )
                 {
                     switch( _tileState )
                     {
@@ -538,7 +538,7 @@ namespace Calvetix.LCDriver.CBM20A.Analog
 
         public void SetStatusData( StatusData data )
         {
-            if( data.ConnectionState != EDeviceConnectionStates.Online )
+            if( data.ConnectionState != EDeviceConnectionStates.eOnline )
             {
                 OfflineStatusData( );
                 return;

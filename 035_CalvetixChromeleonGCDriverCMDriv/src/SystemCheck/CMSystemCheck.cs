@@ -183,7 +183,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver.SystemCheck
 			// started elsewhere and is aborted. The state stays Idle.
 			if (this._systemCheckState == CMSystemCheckRunState.Idle)
 			{
-				if (state== SystemCheckState.inProgress)
+				if (state== SystemCheckState.Running)
 				{
 					_logger.LogMessage(EAuditLevel.Debug, "Systemcheck is started unexpectedly, abort current systemcheck.");
 					_control.AbortSystemCheck(_controlData);
@@ -206,7 +206,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver.SystemCheck
 			// The status is pushed on every poll, before any transition, so the display also shows
 			// the failed or notready state.
 			_status.Update(status as CMSystemCheckStatusData, state);
-			if (state == SystemCheckState.failed)
+			if (state == SystemCheckState.Error)
 			{
 				OnError();
 				return;
@@ -215,13 +215,13 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver.SystemCheck
 			{
 				// An abort is done only once the instrument reports inactive. If it still reports
 				// inProgress, OnError issues the abort again.
-				if (state == SystemCheckState.inactive)
+				if (state == SystemCheckState.Idle)
 				{
 					_systemCheckState = CMSystemCheckRunState.Idle;
 					_status.UpdateInitialize();
 					return;
 				}
-				if (state== SystemCheckState.inProgress)
+				if (state== SystemCheckState.Running)
 				{
 					OnError();
                 }
@@ -231,7 +231,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver.SystemCheck
 			{
 				// Any state not handled below falls through to OnError. For example, a Running
 				// check that reports notready ends up there.
-				if (state== SystemCheckState.notready)
+				if (state== SystemCheckState.Stopping)
 				{
 					OnError();
 					return;
@@ -240,11 +240,11 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver.SystemCheck
 				{
 					// Right after start the instrument may not have switched to inProgress yet, so
 					// inactive is waited out.
-					if (state== SystemCheckState.inactive)
+					if (state== SystemCheckState.Idle)
 					{
 						return;
 					}
-					if (state== SystemCheckState.inProgress)
+					if (state== SystemCheckState.Running)
 					{
 						_systemCheckState = CMSystemCheckRunState.Running;
 						return;
@@ -252,13 +252,13 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver.SystemCheck
 				}
 				else if (_systemCheckState == CMSystemCheckRunState.Running)
 				{
-					if (state== SystemCheckState.inProgress)
+					if (state== SystemCheckState.Running)
 					{
 						return;
 					}
 					// Running followed by inactive means the check finished normally, and only
 					// this path writes a report.
-					if (state == SystemCheckState.inactive)
+					if (state == SystemCheckState.Idle)
 					{
 						DoPostProcess();
 						return;
@@ -272,11 +272,11 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver.SystemCheck
 		{
 			var state = _control.GetSystemCheckState(_controlData);
 			_logger.LogMessage(EAuditLevel.Debug, string.Format(ErrorIllegalConditionFormat, _systemCheckState, state));
-			_logger.LogMessage(EAuditLevel.Information, Message.ERROR_SystemCheckStoppedByError);
+			_logger.LogMessage(EAuditLevel.Message, Message.ERROR_SystemCheckStoppedByError);
 			// A check that is still running has to be aborted, and the state becomes Aborting
 			// until a later poll sees inactive. In any other case the driver goes straight back to
 			// Idle.
-			if (state==SystemCheckState.inProgress)
+			if (state==SystemCheckState.Running)
             {
 				AbortSystemCheck();
 			}
@@ -517,7 +517,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver.SystemCheck
 			if (seri.CanDeserialize(xmlReader) == false)
 			{
 				_logger.LogMessage(EAuditLevel.Debug, "Failed to deserialize SystemCheckReport.");
-				_logger.LogMessage(EAuditLevel.Information, "SystemCheckReport is not correct.");
+				_logger.LogMessage(EAuditLevel.Message, "SystemCheckReport is not correct.");
 				return null;
 			}
 			SystemCheckReport obj = seri.Deserialize(xmlReader) as SystemCheckReport;

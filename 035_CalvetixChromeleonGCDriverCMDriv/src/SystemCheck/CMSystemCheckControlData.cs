@@ -1,4 +1,4 @@
-using Calvetix.ChromeleonGCDriver.DataHelper.UCImplementation;
+using Calvetix.ChromeleonGCDriver.CMDataHelper.UCImplementation;
 using Calvetix.ChromeleonGCDriver.DeviceControl;
 using Calvetix.ChromeleonGCDriver.InstrumentDomain;
 using Calvetix.ChromeleonGCDriver.Infrastructure;
@@ -36,7 +36,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver.SystemCheck
 
         /// <summary>
         /// Returns true only when the response parses and its nested ResourceResult equals the
-        /// Success name; null, empty, unparsable or missing elements all yield false.
+        /// OK name; null, empty, unparsable or missing elements all yield false.
         /// </summary>
         public bool ParseResponse(string responseXml, DriverLogger logger)
         {
@@ -58,7 +58,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver.SystemCheck
 
                 // Compared as text against the enum member name, so the device must send the exact
                 // name, including case.
-                if (resourceResult != EResourceResult.Success.ToString())
+                if (resourceResult != EResourceResult.OK.ToString())
                 {
                     string resultString = XElement.Parse(ControlResponse.Element("Data").Value).Element("ResultString").Value;
                     logger.LogMessage(EAuditLevel.Error, string.Format("Failed to SystemCheck: {0}", resultString));
@@ -81,18 +81,18 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver.SystemCheck
             if (deviceControl == null)
             {
                 logger.LogMessage(EAuditLevel.Error, "SystemCheckRunState is invalid");
-                return SystemCheckState.Unknown;
+                return SystemCheckState.Error;
             }
 
             // A status value that is missing, not a string, empty, or not an enum member name maps
-            // to Unknown instead of throwing.
+            // to Error instead of throwing.
             var runState = deviceControl.GetStatusKeyValue("SystemCheckRunState") as IUCKeyValueString;
             if (runState == null ||
                 string.IsNullOrEmpty(runState.Value) ||
                 Enum.IsDefined(typeof(SystemCheckState), runState.Value) == false)
             {
                 logger.LogMessage(EAuditLevel.Error, "SystemCheckRunState is invalid");
-                return SystemCheckState.Unknown;
+                return SystemCheckState.Error;
             }
 
             // Enum.IsDefined above is case-sensitive, so Parse here only sees exact member names.
@@ -135,7 +135,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver.SystemCheck
                 return false;
             }
 
-            var propertyID = UCResourceIdentifier.System__SystemCheck.ToString();
+            var propertyID = UCResourceIdentifier.SystemCheck.ToString();
 
             //CheckMode
             IUCKeyValueString check_mode = new UCKeyValueString("CheckMode", optionObject.GetUCCheckMode()).GetInterface();
@@ -180,7 +180,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver.SystemCheck
                 return false;
             }
 
-            var propertyID = UCResourceIdentifier.System__SystemCheck.ToString();
+            var propertyID = UCResourceIdentifier.SystemCheck.ToString();
 
             //SoftwareName
             IUCKeyValueString softwareName = new UCKeyValueString("SoftwareName", information.Name).GetInterface();
@@ -221,7 +221,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver.SystemCheck
             var name = "";
             var version = "";
 
-            var propertyID = UCResourceIdentifier.System__SystemCheck.ToString();
+            var propertyID = UCResourceIdentifier.SystemCheck.ToString();
 
             IUCKeyValueString swname = controlDirect.GetProperty(propertyID, "SoftwareName") as IUCKeyValueString;
             if (swname != null)
@@ -276,7 +276,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver.SystemCheck
                 return "";
             }
 
-            var propertyID = UCResourceIdentifier.System__SystemCheck.ToString();
+            var propertyID = UCResourceIdentifier.SystemCheck.ToString();
 
             var result = controlDirect.GetProperty(propertyID, "Result") as IUCKeyValueString;
             if (result == null)

@@ -222,7 +222,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver.SystemCheck
             // malformed body.
             if (!serializer.CanDeserialize(reader))
             {
-                _logger.LogMessage(EAuditLevel.Trace, "Failed to deserialize SystemCheckReport.");
+                _logger.LogMessage(EAuditLevel.Debug, "Failed to deserialize SystemCheckReport.");
                 _logger.LogMessage(EAuditLevel.Warning, "SystemCheckReport is not correct.");
                 return null;
             }

@@ -156,7 +156,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver.SystemCheck
         /// </summary>
         public void UpdateFinishState()
         {
-            this._message.Update((int)SystemCheckState.Succeeded);
+            this._message.Update((int)SystemCheckState.Idle);
             this._totalProgress.Update((int)(100));
             this._remainTime.Update(0);
 
@@ -175,9 +175,9 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver.SystemCheck
         /// </summary>
         public void UpdateInitialize()
         {
-            // Reset also reports Succeeded as the message; the times become null so the client
+            // Reset also reports Idle as the message; the times become null so the client
             // shows them as having no value.
-            this._message.Update((int)SystemCheckState.Succeeded);
+            this._message.Update((int)SystemCheckState.Idle);
             this._totalProgress.Update(0);
             this._totalTime.Update(null);
             this._remainTime.Update(null);

@@ -18,13 +18,13 @@ namespace Calvetix.LCDriver.CBM20A.Analog.Action
         private static readonly string COMMAND_ID = EnumActionCommand.Zero.ToString();
 
         /// <summary>Actionの名称です。</summary>
-        private static readonly string NAME = Resources.Action_Name_Zero;
+        private static readonly string NAME = Properties.Resources.Action_Name_Zero;
 
         /// <summary>Actionの名称です。（英語版Windows OS用）</summary>
-        private static readonly string EN_NAME = Resources.ResourceManager.GetString("Action_Name_Zero", System.Globalization.CultureInfo.InvariantCulture);
+        private static readonly string EN_NAME = Properties.Resources.ResourceManager.GetString("Action_Name_Zero", System.Globalization.CultureInfo.InvariantCulture);
 
         /// <summary>Actionの説明です。</summary>
-        private static readonly string DESCRIPTION = Resources.Action_Desc_Zero;
+        private static readonly string DESCRIPTION = Properties.Resources.Action_Desc_Zero;
 
         /// <summary>ActionのcheckedStyleです。</summary>
         private static readonly bool IS_CHECKED_STYLE = false;
@@ -67,7 +67,7 @@ namespace Calvetix.LCDriver.CBM20A.Analog.Action
                 return false;
             }
             //未接続中は実行不可能とする
-            if (_status.ConnectionState != Calvetix.UniversalControl.Types.EDeviceConnectionStates.Connect) { return false; }
+            if (_status.ConnectionState != Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOnline) { return false; }
             // A key-locked device refuses zero adjust even while connected, so both checks must
             // pass.
             if (_status.KeyLock) { return false; }

@@ -18,7 +18,7 @@ namespace Calvetix.LCDriver.CBM20A.Analog.StatusTileUI.DesignTimeData
             {
                 // These fixed values are used only by the designer; the hiding members do not
                 // affect the runtime view model.
-                return EnumTileState.WaitingForConductRun;
+                return EnumTileState.Normal;
             }
         }
 
