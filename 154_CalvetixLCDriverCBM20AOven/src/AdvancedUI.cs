@@ -41,9 +41,9 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             set
             {
                 this._model = value;
-                // The heat compensation group is shown only for COLUMNOVEN. Other models keep just
+                // The heat compensation group is shown only for CTO30A. Other models keep just
                 // the wait check box.
-                this._ultraGroupBoxColumnOven.Visible = (this._model == Calvetix.LCDriver.CommonData.EnumOvenType.COLUMNOVEN);
+                this._ultraGroupBoxColumnOven.Visible = (this._model == Calvetix.LCDriver.CommonData.EnumOvenType.CTO30A);
             }
             get
             {
@@ -149,13 +149,13 @@ namespace Calvetix.LCDriver.CBM20A.Oven
         /// <param name="data"></param>
         public void GetData(out AdvancedData data)
         {
-            // For any model other than COLUMNOVEN only WaitOven is filled. Mode and flow stay at
+            // For any model other than CTO30A only WaitOven is filled. Mode and flow stay at
             // their type defaults.
             data = new AdvancedData();
             // 各UI項目情報からMethodDataクラスの情報に格納する。
             data.WaitOven = this._ultraCheckWait.Checked;
             // itemの装置がカラムオーブンの場合のみ項目の有効、無効にかかわらず情報取得を行う
-            if (this.Model == Calvetix.LCDriver.CommonData.EnumOvenType.COLUMNOVEN)
+            if (this.Model == Calvetix.LCDriver.CommonData.EnumOvenType.CTO30A)
             {
                 data.HeatCompensationMode = (MethodData.EnumHeatCompensationMode)this._ultraCombo.Value;
 
@@ -269,7 +269,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
         {
             // The flow is only set for a column oven, so for other models any entry passes and a
             // shown error is cleared.
-            if (this.Model != Calvetix.LCDriver.CommonData.EnumOvenType.COLUMNOVEN)
+            if (this.Model != Calvetix.LCDriver.CommonData.EnumOvenType.CTO30A)
             {
                 // valueがあっても設定対象ではないためバリデートしない
                 this.SetErrorProvider(ultraNumericEditor, string.Empty);

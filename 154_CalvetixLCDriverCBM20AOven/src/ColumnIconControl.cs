@@ -19,7 +19,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 
         #region Instance Variables
 
-        private EnumOvenValveModel _valveType = EnumOvenValveModel.V07;
+        private EnumOvenValveModel _valveType = EnumOvenValveModel.FCV12AH;
 
         private bool _selected = false;
 
@@ -36,7 +36,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
         public ColumnIconControl()
         {
             InitializeComponent();
-            // Shows the label and image for the default V07 at position 0 before any property is
+            // Shows the label and image for the default FCV12AH at position 0 before any property is
             // set.
             this.OnValvePositionChanged();
         }
@@ -81,13 +81,13 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             get { return this._valvePosition; }
             set
             {
-                // Accepted values are 0–1 for V07, V09 and V10, 1–6 for V07_1 and V10_1, and -1
+                // Accepted values are 0–1 for FCV12AH, FCV32AH and FCV36AH, 1–6 for FCV14AH and FCV34AH, and -1
                 // for all of these. Anything else is ignored and the old position kept.
                 switch (this._valveType)
                 {
-                    case EnumOvenValveModel.V07:
-                    case EnumOvenValveModel.V09:
-                    case EnumOvenValveModel.V10:
+                    case EnumOvenValveModel.FCV12AH:
+                    case EnumOvenValveModel.FCV32AH:
+                    case EnumOvenValveModel.FCV36AH:
                         if (value != -1)
                         {
                             if ((value < 0) || (value > 1))
@@ -96,8 +96,8 @@ namespace Calvetix.LCDriver.CBM20A.Oven
                             }
                         }
                         break;
-                    case EnumOvenValveModel.V07_1:
-                    case EnumOvenValveModel.V10_1:
+                    case EnumOvenValveModel.FCV14AH:
+                    case EnumOvenValveModel.FCV34AH:
                         if (value != -1)
                         {
                             if ((value < 1) || (value > 6))
@@ -181,8 +181,8 @@ namespace Calvetix.LCDriver.CBM20A.Oven
         }
 
         /// <summary>
-        /// Maps the position to an index into both LABELTEXTLIST and imageListColumn. V07, V09 and
-        /// V10 map 0 to 0 and 1 to 1. V07_1 and V10_1 map 1–6 to 0–5, so position 4 gives "4." and
+        /// Maps the position to an index into both LABELTEXTLIST and imageListColumn. FCV12AH, FCV32AH and
+        /// FCV36AH map 0 to 0 and 1 to 1. FCV14AH and FCV34AH map 1–6 to 0–5, so position 4 gives "4." and
         /// O_Column_4.png. -1 gives 6, the empty label with O_Column_E.png.
         /// </summary>
         private int ListIndex
@@ -191,9 +191,9 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             {
                 switch (this._valveType)
                 {
-                    case EnumOvenValveModel.V07:
-                    case EnumOvenValveModel.V09:
-                    case EnumOvenValveModel.V10:
+                    case EnumOvenValveModel.FCV12AH:
+                    case EnumOvenValveModel.FCV32AH:
+                    case EnumOvenValveModel.FCV36AH:
                         if ((this._valvePosition >= 0) && (this._valvePosition <= 1))
                         {
                             return this._valvePosition;
@@ -203,8 +203,8 @@ namespace Calvetix.LCDriver.CBM20A.Oven
                             return 6;
                         }
                         break;
-                    case EnumOvenValveModel.V07_1:
-                    case EnumOvenValveModel.V10_1:
+                    case EnumOvenValveModel.FCV14AH:
+                    case EnumOvenValveModel.FCV34AH:
                         if ((this._valvePosition >= 1) && (this._valvePosition <= 6))
                         {
                             return this._valvePosition - 1;

@@ -156,7 +156,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             // _systemType is null until SetSystemType is called, so call that before help can be
             // requested.
             return UIHelpProcedure.ShowHelp(parent,
-     UIHelpProcedure.EnumHelpID.CBM_CommonCoulmnSettingHelp,
+     UIHelpProcedure.EnumHelpID.UC_Config_Modules_Oven_ColumnSettings,
     _systemType);
         }
 

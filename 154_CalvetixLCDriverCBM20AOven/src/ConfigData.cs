@@ -87,7 +87,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
         { 
             get
             {
-                // This gives the enum member name, for example "NASIC0", not the port number. The
+                // This gives the enum member name, for example "A", not the port number. The
                 // tab label shows this text.
                 return ModulePort.ToString();
             }  
@@ -272,12 +272,12 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             Version = VERSION;
 
             // 各パラメータを初期化
-            Type = EnumComponentID.Oven;
+            Type = EnumComponentID.OVEN;
             // The default model is CTO-20AC until the real model is set.
             Model = EnumOvenType.CTO20AC;                                           // 系統No.0のモデルをCTO-20ACに設定しておく
-            // A new configuration always starts on port NASIC0. Any other port must be set
+            // A new configuration always starts on port A. Any other port must be set
             // explicitly after construction.
-            ModulePort = EnumModulePort.NASIC0;                                     // 系統No.0に定義されるので、0に固定
+            ModulePort = EnumModulePort.A;                                     // 系統No.0に定義されるので、0に固定
 
             // This is created here so the SystemCheck_* properties work on a freshly built
             // instance.
@@ -372,9 +372,9 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             string label = string.Empty;
 
             // 系統No.0に接続
-            if (this.ModulePort == EnumModulePort.NASIC0)
+            if (this.ModulePort == EnumModulePort.A)
             {
-                // Port NASIC0 shows the plain component name with no port suffix, so a single oven
+                // Port A shows the plain component name with no port suffix, so a single oven
                 // on the default port gets a short tab caption.
                 label = ComponentName.OVEN;
             }

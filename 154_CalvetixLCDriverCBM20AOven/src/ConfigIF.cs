@@ -115,11 +115,11 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             EnumOvenValveModel ovenModelL = this.GetOvenValveType(lid);
             // A valve counts as installed unless its type resolves to NA, so an Unknown valve
             // still counts as installed.
-            bool isInstalledL = ovenModelL != EnumOvenValveModel.NA;
+            bool isInstalledL = ovenModelL != EnumOvenValveModel.None;
 
             int rid = this.GetOvenValveDeviceID(option, cfgData.Port, 1);
             EnumOvenValveModel ovenModelR = this.GetOvenValveType(rid);
-            bool isInstalledR = ovenModelR != EnumOvenValveModel.NA;
+            bool isInstalledR = ovenModelR != EnumOvenValveModel.None;
 
             // Descriptions are reloaded only when something changed or they were never loaded, so
             // repeated detection of the same hardware keeps them as they are.
@@ -243,9 +243,9 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 
             //V1.2.2.0(JASPER)None製品での使用の為追加
             //ロータリー切り替え弁LSは存在しないため設定を上書き
-            if (type == EnumOvenValveModel.RtVal40_60 && this._systemType == "JASPER")
+            if (type == EnumOvenValveModel.FCV12AH && this._systemType == "JASPER")
             {
-                type = EnumOvenValveModel.Unknown;
+                type = EnumOvenValveModel.FCV32AH;
             }
             return type;
         }

@@ -44,11 +44,11 @@ namespace Calvetix.LCDriver.CBM20A.Oven
         // region Constructor
         public ConfigPropertyManager() : base()
         {
-            this._model = EnumOvenType.CTO30;
+            this._model = EnumOvenType.CTO30A;
             this._valveL_Installed = false;
             this._valveR_Installed = false;
-            this._valveL_Model = EnumOvenValveModel.NA;
-            this._valveR_Model = EnumOvenValveModel.NA;
+            this._valveL_Model = EnumOvenValveModel.None;
+            this._valveR_Model = EnumOvenValveModel.None;
             this._descDictEx = new Dictionary<string, IUCKeyIdentification>();
         }
 
@@ -63,12 +63,12 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             // known or not, loads them.
             switch (_model)
             {
-                case EnumOvenType.NotInstalled:
+                case EnumOvenType.Unknown:
                     cto20acRM = null;
                     break;
 
-                case EnumOvenType.CTO30:
-                case EnumOvenType.RoundRobin:
+                case EnumOvenType.CTO30A:
+                case EnumOvenType.CTO30AS:
                 default:
                     cto20acRM = CTO20AC.ResourceManager;
                     break;
@@ -85,24 +85,24 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 
         protected sealed override void LoadPropertyDescriptionComplexType()
         {
-            // Cleared on every reload, so entries for a valve that was removed, or for a non-CTO30
+            // Cleared on every reload, so entries for a valve that was removed, or for a non-CTO30A
             // model, do not linger.
             _descDictEx.Clear();
-            if (_model == EnumOvenType.CTO30)
+            if (_model == EnumOvenType.CTO30A)
             {
                 base.LoadComplexTypeDescriptions(CTO30AComplex.ResourceManager);
                 string key;
                 switch (_valveL_Model)
                 {
-                    // For the left valve, Unknown, RtVal30_4_Reactive and Rheodyne6 use variant
+                    // For the left valve, FCV32AH, FCV34AH and FCV36AH use variant
                     // _2, and every other model uses _1. The right valve follows the same rule.
-                    case EnumOvenValveModel.RtVal40_60:
-                    case EnumOvenValveModel.Rtval12_N:
+                    case EnumOvenValveModel.FCV12AH:
+                    case EnumOvenValveModel.FCV14AH:
                         key = "SystemCheck_RotaryValveL_Rotations_1";
                         break;
-                    case EnumOvenValveModel.Unknown:
-                    case EnumOvenValveModel.RtVal30_4_Reactive:
-                    case EnumOvenValveModel.Rheodyne6:
+                    case EnumOvenValveModel.FCV32AH:
+                    case EnumOvenValveModel.FCV34AH:
+                    case EnumOvenValveModel.FCV36AH:
                         key = "SystemCheck_RotaryValveL_Rotations_2";
                         break;
                     default:
@@ -120,13 +120,13 @@ namespace Calvetix.LCDriver.CBM20A.Oven
                     string key2 = "SystemCheck_RotaryValveR_Rotations_1";
                     switch (_valveR_Model)
                     {
-                        case EnumOvenValveModel.RtVal40_60:
-                        case EnumOvenValveModel.Rtval12_N:
+                        case EnumOvenValveModel.FCV12AH:
+                        case EnumOvenValveModel.FCV14AH:
                             key2 = "SystemCheck_RotaryValveR_Rotations_1";
                             break;
-                        case EnumOvenValveModel.Unknown:
-                        case EnumOvenValveModel.RtVal30_4_Reactive:
-                        case EnumOvenValveModel.Rheodyne6:
+                        case EnumOvenValveModel.FCV32AH:
+                        case EnumOvenValveModel.FCV34AH:
+                        case EnumOvenValveModel.FCV36AH:
                             key2 = "SystemCheck_RotaryValveR_Rotations_2";
                             break;
                         default:

@@ -29,7 +29,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             reportData.Add(general);
 
             // With no oven installed, the report holds only the General section.
-            if (config.Model == EnumOvenType.NotInstalled)
+            if (config.Model == EnumOvenType.Unknown)
             {
                 return reportData;
             }
@@ -50,9 +50,9 @@ namespace Calvetix.LCDriver.CBM20A.Oven
                 reportData.Add(columnSettings);
             }
 
-            // System check settings exist only for the CTO30 model, in line with the complex
-            // descriptions loaded only for CTO30.
-            if (config.Model == EnumOvenType.CTO30)
+            // System check settings exist only for the CTO30A model, in line with the complex
+            // descriptions loaded only for CTO30A.
+            if (config.Model == EnumOvenType.CTO30A)
             {
                 SectionData systemChecksettings = sectionFactory.Create("SystemCheckSettings", (UCPropertiyManager<ConfigData>)this._propertyManager, config);
                 reportData.Add(systemChecksettings);

@@ -99,9 +99,9 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             Array.Clear(_auxTraceInfo, 0, _auxTraceInfo.Length);
             Array.Clear(_monitorTraceInfo, 0, _monitorTraceInfo.Length);
 
-            // Port0 exposes both oven and room temperature traces; other ports expose only the
+            // Port A exposes both oven and room temperature traces; other ports expose only the
             // first.
-            if (_configData.ModulePort == EnumModulePort.Port0)
+            if (_configData.ModulePort == EnumModulePort.A)
             {
                 _numAuxTraces = OVEN_AUX_TRACES_OVENA;
                 _numMonitorTraces = OVEN_MONITOR_TRACES_OVENA;
@@ -214,9 +214,9 @@ namespace Calvetix.LCDriver.CBM20A.Oven
         {
             var tabLabel = string.Empty;
 
-            if (_configData.ModulePort == EnumModulePort.Port0)
+            if (_configData.ModulePort == EnumModulePort.A)
             {
-                // On Port0 the label is used without a port name; other ports append
+                // On port A the label is used without a port name; other ports append
                 // ModulePortName through TabLabel_Format.
                 tabLabel = Properties.Resources.TraceName_Label;
             }

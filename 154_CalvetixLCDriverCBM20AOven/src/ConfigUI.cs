@@ -343,8 +343,8 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 			UpdateSettingButtonState(valve);
 
 			// JASPERの場合は不要
-			if (_data.Model == EnumOvenType.JASPER
-				|| _data.Model == EnumOvenType.JasperSX || _data.Model == EnumOvenType.INFUSION)
+			if (_data.Model == EnumOvenType.CTO20A
+				|| _data.Model == EnumOvenType.CTO20AC || _data.Model == EnumOvenType.CTO30AS)
 			{
 				this._ultraButtonSystemCheckSettings.Visible = false;
 			}
@@ -353,10 +353,10 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 				this._ultraButtonSystemCheckSettings.Visible = true;
 			}
 
-			// INFUSIONの場合に不要なコントロールを非表示にする
-			if (_data.Model == EnumOvenType.INFUSION)
+			// CTO30ASの場合に不要なコントロールを非表示にする
+			if (_data.Model == EnumOvenType.CTO30AS)
 			{
-				// INFUSIONの場合は不要
+				// CTO30ASの場合は不要
 				this._ultraGroupBoxSolenoid.Visible = false;
 			}
 			else
@@ -450,19 +450,19 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 					{
 						case "CalvetixLC":
 						case "OEM_AB":
-							ultraCombo.Items.Add(EnumOvenValveModel.Is2Pos_6Port, GetValveTypeName(EnumOvenValveModel.Is2Pos_6Port));
-							ultraCombo.Items.Add(EnumOvenValveModel.Is2Pos_10Port, GetValveTypeName(EnumOvenValveModel.Is2Pos_10Port));
-							ultraCombo.Items.Add(EnumOvenValveModel.Gradient_Auxiliary, GetValveTypeName(EnumOvenValveModel.Gradient_Auxiliary));
+							ultraCombo.Items.Add(EnumOvenValveModel.FCV12AH, GetValveTypeName(EnumOvenValveModel.FCV12AH));
+							ultraCombo.Items.Add(EnumOvenValveModel.FCV32AH, GetValveTypeName(EnumOvenValveModel.FCV32AH));
+							ultraCombo.Items.Add(EnumOvenValveModel.FCV36AH, GetValveTypeName(EnumOvenValveModel.FCV36AH));
 							ultraCombo.Value = valveType;
 							break;
 						case "JASPER":
-							ultraCombo.Items.Add(EnumOvenValveModel.Is2Pos_10Port, GetValveTypeName(EnumOvenValveModel.Is2Pos_10Port));
-							ultraCombo.Items.Add(EnumOvenValveModel.Gradient_Auxiliary, GetValveTypeName(EnumOvenValveModel.Gradient_Auxiliary));
+							ultraCombo.Items.Add(EnumOvenValveModel.FCV32AH, GetValveTypeName(EnumOvenValveModel.FCV32AH));
+							ultraCombo.Items.Add(EnumOvenValveModel.FCV36AH, GetValveTypeName(EnumOvenValveModel.FCV36AH));
 							ultraCombo.Value = valveType;
 							break;
 						default:
-							ultraCombo.Items.Add(EnumOvenValveModel.Is2Pos_6Port, GetValveTypeName(EnumOvenValveModel.Is2Pos_6Port));
-							ultraCombo.Value = EnumOvenValveModel.Is2Pos_6Port;
+							ultraCombo.Items.Add(EnumOvenValveModel.FCV12AH, GetValveTypeName(EnumOvenValveModel.FCV12AH));
+							ultraCombo.Value = EnumOvenValveModel.FCV12AH;
 							ultraCombo.ReadOnly = true;
 							break;
 					}
@@ -472,8 +472,8 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 				{
 					// Every valve that is not two-position is offered the two six-position types,
 					// with the stored model selected.
-					ultraCombo.Items.Add(EnumOvenValveModel.Is6Pos_6Port, GetValveTypeName(EnumOvenValveModel.Is6Pos_6Port));
-					ultraCombo.Items.Add(EnumOvenValveModel.Is6Pos_6Port_B, GetValveTypeName(EnumOvenValveModel.Is6Pos_6Port_B));
+					ultraCombo.Items.Add(EnumOvenValveModel.FCV14AH, GetValveTypeName(EnumOvenValveModel.FCV14AH));
+					ultraCombo.Items.Add(EnumOvenValveModel.FCV34AH, GetValveTypeName(EnumOvenValveModel.FCV34AH));
 
 					ultraCombo.Value = valveType;
 				}
@@ -514,7 +514,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 		private void UpdateSystemCheckButtonState()
 		{
 			// JASPERの場合は不要
-			if (_data.Model == EnumOvenType.CBM_20A_OV)
+			if (_data.Model == EnumOvenType.CTO30A)
 			{
 				// The left valve type is read from the combo when it has a selection, otherwise
 				// from the data; an uninstalled valve counts as None. Example: no selection and
@@ -610,7 +610,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 				return base.ShowHelp(this);
 			}
 
-			return UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.CBM20A_OVEN_CONFIG, _systemType);
+			return UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.UC_Config_Modules_Oven_Oven, _systemType);
 		}
 
 		private void NotifyLogEntry(string localizedMessage, string enMessage)
@@ -739,10 +739,10 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 		{
 			EnumOvenValveModel valveTypeL = (EnumOvenValveModel)_ultraComboValveL.SelectedItem.DataValue;
 
-			if (_data.Model == EnumOvenType.CBM_20A_OV)
+			if (_data.Model == EnumOvenType.CTO30A)
 			{
 				// The confirmation and the rotation reset run only on user changes, never during
-				// UpdateUI, and only for CBM_20A_OV.
+				// UpdateUI, and only for CTO30A.
 				if (!_isInitialUpdating)
 				{
 					// 確認メッセージ
@@ -780,7 +780,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 		{
 			EnumOvenValveModel valveTypeR = (EnumOvenValveModel)_ultraComboValveR.SelectedItem.DataValue;
 
-			if (_data.Model == EnumOvenType.CBM_20A_OV)
+			if (_data.Model == EnumOvenType.CTO30A)
 			{
 				if (!_isInitialUpdating)
 				{

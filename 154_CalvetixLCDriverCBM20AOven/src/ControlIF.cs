@@ -302,11 +302,11 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             }
             ControlRequest request = xs.Deserialize(new StringReader(xmlRequest)) as ControlRequest;
 
-            if (request.Command == EnumCommonActionCommand.Get.ToString())
+            if (request.Command == EnumCommonActionCommand.GetProperty.ToString())
             {
                 return _resourceRequestHandler.GetPropertyAction(request.Data);
             }
-            else if (request.Command == EnumCommonActionCommand.Set.ToString())
+            else if (request.Command == EnumCommonActionCommand.SetProperty.ToString())
             {
                 return _resourceRequestHandler.SetPropertyAction(request.Data);
             }
@@ -478,7 +478,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             this._cnfNo = cbm.ConnectModule(EnumComponentID.OVEN, _configData.ModulePortNumber, new string[] { _configData.UnitID });
             if (_cnfNo < 0)
             {
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.InitializeProperty, MessageString.IllegalConfig, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, MessageString.IllegalConfig, true);
             }
 
             // Handlers on a previous connection are removed first, so a second SetCbm does not
@@ -555,13 +555,13 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             if (!DeviceInitialized) return;
 
             // Normal1
-            DeviceConnectionState = EDeviceConnectionStates.Online;
-            DeviceReadyState = EDeviceReadyStates.Ready;
+            DeviceConnectionState = EDeviceConnectionStates.eOnline;
+            DeviceReadyState = EDeviceReadyStates.eReady;
             uint stat101 = _cbm.Mon.GetUI4(IDX_MON_STATUS1);
             // Bit 0x40 of the status word is read as the error flag and bit 0x04 as the run-ready
             // flag; all other bits are ignored here.
-            DeviceErrorState = (stat101 & 0x00000040) != 0 ? EDeviceErrorStates.Error : EDeviceErrorStates.NoError;
-            DeviceRunState = (stat101 & 0x00000004) != 0 ? EDeviceRunStates.Ready : EDeviceRunStates.NotReady;
+            DeviceErrorState = (stat101 & 0x00000040) != 0 ? EDeviceErrorStates.eError : EDeviceErrorStates.eNoError;
+            DeviceRunState = (stat101 & 0x00000004) != 0 ? EDeviceRunStates.eRRun : EDeviceRunStates.eRIdle;
 
             // Normal2
             _statusParams.UpdateValues(_statusData, _cbm);

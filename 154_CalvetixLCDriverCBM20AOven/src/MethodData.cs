@@ -56,7 +56,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             Int32 dummy = 0;
             
             //オーブン目標温度の値、オーブン温度上限設定値有効時の初期値を格納するための変数
-            var propertyManager = new MethodPropertyManager { Model = EnumOvenType.GL };
+            var propertyManager = new MethodPropertyManager { Model = EnumOvenType.CTO20AC };
             // Target temperature and limit ranges, and the initial limit value, come from the GL
             // model's property descriptions; they are read once, when the type is first touched.
             propertyManager.LoadPropertyDescription();

@@ -8,10 +8,7 @@ using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.LCDriver.LCBase;
 using Calvetix.LCDriver.CBM20A.Oven.Resources;
 using Resources = Calvetix.LCDriver.CBM20A.Oven.Resources;
-using Calvetix.LCDriver.LCBase.LCKeyValueIdentificationImpl;
 using Calvetix.LCDriver.CBM20A.Oven.ValDat;
-using Calvetix.LCDriver.CommonData.SimpleKeyValue;
-using Calvetix.UniversalControl.KeyValueImpl;
 
 namespace Calvetix.LCDriver.CBM20A.Oven
 {
@@ -33,7 +30,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
     /// </summary>
     public MethodPropertyManager()
     {
-      _model = EnumOvenType.CTO_30A;
+      _model = EnumOvenType.CTO30A;
       _port = 0;
       _valveL_Installed = false;
       _valveL_Model = EnumOvenValveModel.None;
@@ -61,13 +58,13 @@ namespace Calvetix.LCDriver.CBM20A.Oven
       // descriptions are loaded.
       switch (Model)
       {
-        case EnumOvenType.CTO_30A:
+        case EnumOvenType.CTO30A:
           modelResource = CTO30A_Method.ResourceManager;
           break;
 
-        case EnumOvenType.CTO_20A:
-        case EnumOvenType.LC_Oven_CTO10AS:
-        case EnumOvenType.LC_Oven_CTO10ASvp:
+        case EnumOvenType.CTO20A:
+        case EnumOvenType.CTO20AC:
+        case EnumOvenType.CTO30AS:
 
           modelResource = CTO20AC_Method.ResourceManager;
           break;
@@ -80,14 +77,14 @@ namespace Calvetix.LCDriver.CBM20A.Oven
       {
         switch (ValveL_Model)
         {
-          case EnumOvenValveModel.RVL2:
-          case EnumOvenValveModel.RVL2_3U: 
-          case EnumOvenValveModel.RVL2_3U_APCI_TYPE1:
+          case EnumOvenValveModel.FCV12AH:
+          case EnumOvenValveModel.FCV32AH: 
+          case EnumOvenValveModel.FCV36AH:
             valveLResource = RVL2_Method.ResourceManager;
             break;
 
-          case EnumOvenValveModel.RVL6:
-          case EnumOvenValveModel.RVL6_APCI_TYPE1:
+          case EnumOvenValveModel.FCV14AH:
+          case EnumOvenValveModel.FCV34AH:
             valveLResource = RVL6_Method.ResourceManager;
             break;
         }
@@ -98,16 +95,16 @@ namespace Calvetix.LCDriver.CBM20A.Oven
       {
         switch (ValveR_Model)
         {
-          case EnumOvenValveModel.RVL2:
-          case EnumOvenValveModel.RVL2_3U:
-          case EnumOvenValveModel.RVL2_3U_APCI_TYPE1:
+          case EnumOvenValveModel.FCV12AH:
+          case EnumOvenValveModel.FCV32AH:
+          case EnumOvenValveModel.FCV36AH:
             // The right valve takes the RVR resource sets for the same models that give the left
             // valve RVL ones.
             valveRResource = RVR2_Method.ResourceManager;
             break;
 
-          case EnumOvenValveModel.RVL6:
-          case EnumOvenValveModel.RVL6_APCI_TYPE1:
+          case EnumOvenValveModel.FCV14AH:
+          case EnumOvenValveModel.FCV34AH:
             valveRResource = RVR6_Method.ResourceManager;
             break;
         }

@@ -79,7 +79,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
                 reportData.Add(valveSection);
             }
             // TimePGM
-            string timePGMDescription = _propertyManager.GetDescription("TimeProgram");
+            Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification timePGMDescription = _propertyManager.GetDescription("TimeProgram");
             IUCKeyValue timePGMKeyValue;
             // The time program is read through the property manager rather than from MethodData
             // directly, and is always added as the last section.

@@ -1,6 +1,5 @@
 namespace Calvetix.LCDriver.CBM20A.Oven
 {
-    using Calvetix.DriverCommon;
     using System;
     using System.ComponentModel;
     using System.Windows.Forms;
@@ -8,7 +7,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
     using Calvetix.LCDriver.CBM20A.CommonUI;
     using Calvetix.LCDriver.CommonData;
     using Calvetix.LCDriver.DataHelper;
-    using Calvetix.LCDriver.DataHelper.DataFactory;
+    using static Calvetix.LCDriver.DataHelper.DataFactory;
     using Calvetix.LCDriver.LCBaseUI;
     using Calvetix.LCDriver.Logger;
     using Calvetix.UniversalControl;
@@ -89,7 +88,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 
             InitializeComponent();
 
-            this._helpID = UIHelpProcedure.EnumHelpID.Oven;
+            this._helpID = UIHelpProcedure.EnumHelpID.UC_Method_Oven;
             this._ultraExpandableAdvanced.CreationFilter = new CreatingTextUIElement();
 
             this._resources.SetResourcePropertyEvent += this._resources_SetResourcePropertyEvent;
@@ -100,7 +99,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 
             // TimeProgramUI に、『Oven』という情報を与える必要があるので、
             // 派生クラス側でプロパティを介して情報を与える
-            this._timeProgramUI.CommandModule = TimeProgramConstant.EnumModule.Oven;
+            this._timeProgramUI.CommandModule = TimeProgramConstant.EnumModule.OvenA;
 
             // エラーコードのベース値は決まっているので、派生クラスで設定する
             this._timeProgramUI.FormErrorBaseIndex = TIME_PROGRAM_ERROR_BASE_INDEX;
@@ -143,31 +142,31 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             {
                 this._ultraLabelWait.Visible = false;
                 this._ultraEditWait.Visible = false;
-                if (EnumOvenType.Compact == this._configData.Model
-                    || EnumOvenType.Lite == this._configData.Model)
+                if (EnumOvenType.CTO30AS == this._configData.Model
+                    || EnumOvenType.CTO20A == this._configData.Model)
                 {
                     this._ultraExpandableAdvanced.Visible = false;
                 }
             }
 
             // TimeProgramの情報を設定する
-            TimeProgramConstant.EnumModule module = TimeProgramConstant.EnumModule.Oven;
+            TimeProgramConstant.EnumModule module = TimeProgramConstant.EnumModule.OvenA;
             // Maps the module port to the time program module. Any port not listed keeps the Oven
             // default.
             EnumModulePort port = this._configData.ModulePort;
             switch (port)
             {
-                case EnumModulePort.Module_1:
-                    module = TimeProgramConstant.EnumModule.Oven;
+                case EnumModulePort.A:
+                    module = TimeProgramConstant.EnumModule.OvenA;
                     break;
-                case EnumModulePort.Module_2:
-                    module = TimeProgramConstant.EnumModule.Nano1;
+                case EnumModulePort.B:
+                    module = TimeProgramConstant.EnumModule.OvenB;
                     break;
-                case EnumModulePort.Module_3:
-                    module = TimeProgramConstant.EnumModule.Nano2;
+                case EnumModulePort.C:
+                    module = TimeProgramConstant.EnumModule.OvenC;
                     break;
-                case EnumModulePort.Module_4:
-                    module = TimeProgramConstant.EnumModule.Nano3;
+                case EnumModulePort.D:
+                    module = TimeProgramConstant.EnumModule.OvenD;
                     break;
                 default:
                     break;
@@ -596,7 +595,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             IUCKeyValue moduleType;
             // The provider is kept only when it can supply the module type. The other resources
             // are not checked here but once the commands exist.
-            if (EResourceResult.Succeeded != resources.GetResourceProperty(ResourcePropertyConst.ID_MODULE_TYPE, out moduleType).ResourceResult)
+            if (EResourceResult.OK != resources.GetResourceProperty(ResourcePropertyConst.ID_MODULE_TYPE, out moduleType).ResourceResult)
             {
                 return;
             }
@@ -678,8 +677,8 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             }
             else
             {
-                this._ultraTextValveL.Text = ValveType.GetValveTypeText(EnumOvenValveModel.NONE);
-                this._ultraTextValvePositonL.Text = ValveType.GetValveTypeText(EnumOvenValveModel.NONE);
+                this._ultraTextValveL.Text = ValveType.GetValveTypeText(EnumOvenValveModel.None);
+                this._ultraTextValvePositonL.Text = ValveType.GetValveTypeText(EnumOvenValveModel.None);
                 this._ultraTextValvePositonL.ButtonsRight[0].Enabled = false;
             }
 
@@ -692,13 +691,13 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             }
             else
             {
-                this._ultraTextValveR.Text = ValveType.GetValveTypeText(EnumOvenValveModel.NONE);
-                this._ultraTextValvePositonR.Text = ValveType.GetValveTypeText(EnumOvenValveModel.NONE);
+                this._ultraTextValveR.Text = ValveType.GetValveTypeText(EnumOvenValveModel.None);
+                this._ultraTextValvePositonR.Text = ValveType.GetValveTypeText(EnumOvenValveModel.None);
                 this._ultraTextValvePositonR.ButtonsRight[0].Enabled = false;
             }
 
             // 画面の調整
-            if (EnumOvenType.Std == this._configData.Model)
+            if (EnumOvenType.CTO30AS == this._configData.Model)
             {
                 this._ultraGroupBoxValve.Visible = false;
                 this._ultraLabelWait.Top = this._ultraGroupBoxColumnOven.Top + this._ultraGroupBoxColumnOven.Height + 4;
@@ -954,13 +953,13 @@ namespace Calvetix.LCDriver.CBM20A.Oven
         {
             // CalvetixNumericEditor shows its own error text; other controls use the shared
             // ErrorProvider. In both cases the error is also registered by tab index.
-            if (!(sender is CalvetixNumericEditor))
+            if (!(sender is Calvetix.LCDriver.CBM20A.CommonUI.CalvetixNumericEditor))
             {
                 this._errorProvider.SetError(sender, message);
             }
             else
             {
-                ((CalvetixNumericEditor)sender).ErrorText = message;
+                ((Calvetix.LCDriver.CBM20A.CommonUI.CalvetixNumericEditor)sender).ErrorText = message;
             }
 
             // エラーの登録
@@ -1145,7 +1144,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             try
             {
                 ExpectedTraceInfoHelper helper = this._traceInfoList[n - 1] as ExpectedTraceInfoHelper;
-                if (null == helper || helper.TraceType != EnumExpectedTraceType.OvenTempControl)
+                if (null == helper || helper.TraceType != EnumExpectedTraceType.OvenTemperature)
                 {
                     return;
                 }
@@ -1181,7 +1180,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             IValvePopupControlContainer valveUI = null;
             bool isValveL = false;
             int valvePosition = -1;
-            EnumOvenValveModel valveModel = EnumOvenValveModel.NONE;
+            EnumOvenValveModel valveModel = EnumOvenValveModel.None;
 
             if (sender == this._ultraTextValvePositonL)
             {
@@ -1210,7 +1209,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             }
 
             // Ends here when the valve for this box is not installed.
-            if (valveModel == EnumOvenValveModel.NONE)
+            if (valveModel == EnumOvenValveModel.None)
             {
                 return;
             }
@@ -1218,13 +1217,13 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             // バルブモデルによってポップアップ画面を振り分ける
             switch (valveModel)
             {
-                case EnumOvenValveModel.FCV12_12PORTS_9WAY:
-                case EnumOvenValveModel.FCV12_12PORTS_10WAY:
-                case EnumOvenValveModel.FCV12_12PORTS_Columnswitch:
+                case EnumOvenValveModel.FCV12AH:
+                case EnumOvenValveModel.FCV32AH:
+                case EnumOvenValveModel.FCV36AH:
                     valveUI = new FCV12_ValveSettingPopUpUI();
                     break;
-                case EnumOvenValveModel.FCV14_14PORTS_FastRotate:
-                case EnumOvenValveModel.FCV14_14PORTS_Columnswitch:
+                case EnumOvenValveModel.FCV14AH:
+                case EnumOvenValveModel.FCV34AH:
                     valveUI = new FCV14_ValveSettingPopUpUI();
                     break;
                 default:
@@ -1371,7 +1370,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
         private IUCResourceResult _resources_SetResourcePropertyEvent(object sender, MethodUIResources.MethodUIResourcesEventArgs e)
         {
             this.UpdateThisResource(e.Value);
-            return new ResourceResult(EResourceResult.Succeeded, string.Empty);
+            return new ResourceResult(EResourceResult.OK, string.Empty);
         }
 
         /// <summary>

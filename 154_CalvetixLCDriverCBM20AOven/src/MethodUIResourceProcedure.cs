@@ -11,7 +11,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
     internal class MethodUIResourceProcedure : MethodUIResourceProcedureBase
     {
         /// <summary>
-        /// Field defaults use the CTO_30A limits, 4 to 150 with 40 as the initial value;
+        /// Field defaults use the CTO30A limits, 4 to 150 with 40 as the initial value;
         /// CreateCommandList replaces these per model or sets them to null.
         /// </summary>
         private KeyValueInt_Identification_Default_Limit _ovenTemp = new KeyValueInt_Identification_Default_Limit(
@@ -43,7 +43,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 
         private static readonly int INIT_CTO_RV_FCV12AH  =   1;
         /// <summary>
-        /// A FCV_12AH-type valve accepts only positions 0 and 1, and a new command starts at 1.
+        /// A FCV12AH-type valve accepts only positions 0 and 1, and a new command starts at 1.
         /// </summary>
         private static readonly int[] POSSIBLES_RV_FCV12AH = new int[] { 0, 1 };
 
@@ -56,7 +56,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
         internal KeyValueDouble KeyValueFlow { get; set; }
 
         /// <summary>
-        /// The lower limit is shared by CTO_30AS, CTO_30AH and CTO_30AC; for these models the
+        /// The lower limit is shared by CTO30AS, CTO20A and CTO20AC; for these models the
         /// temperature range becomes 4 to 85.
         /// </summary>
         private static readonly int MAX_OVEN_TEMP_CTO30AS = 85;
@@ -94,7 +94,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             //
             switch (configData.Model)
             {
-                case EnumOvenType.CTO_30A:
+                case EnumOvenType.CTO30A:
                     // The limits are rebuilt on every call, so switching the configured model
                     // never leaves a previous model's maximum in place.
                     _ovenTemp = new KeyValueInt_Identification_Default_Limit(
@@ -102,9 +102,9 @@ namespace Calvetix.LCDriver.CBM20A.Oven
                     _linearTemp = new KeyValueInt_Identification_Default_Limit(
                         ResourcePropertyConst.ID_TIME_PROGRAM_OVEN_LINEAR_TEMP, INIT_OVEN_TEMP, Properties.Resources.TimeProgram_LinearTemp, INIT_OVEN_TEMP, MIN_OVEN_TEMP, MAX_OVEN_TEMP_CTO30A);
                     break;
-                case EnumOvenType.CTO_30AS:
-                case EnumOvenType.CTO_30AH:
-                case EnumOvenType.CTO_30AC:
+                case EnumOvenType.CTO30AS:
+                case EnumOvenType.CTO20A:
+                case EnumOvenType.CTO20AC:
                     _ovenTemp = new KeyValueInt_Identification_Default_Limit(
                         ResourcePropertyConst.ID_TIME_PROGRAM_OVEN_TEMP, INIT_OVEN_TEMP, Properties.Resources.TimeProgram_OvenTemp, INIT_OVEN_TEMP, MIN_OVEN_TEMP, MAX_OVEN_TEMP_CTO30AS);
                     _linearTemp = new KeyValueInt_Identification_Default_Limit(
@@ -130,14 +130,14 @@ namespace Calvetix.LCDriver.CBM20A.Oven
                     case EnumOvenValveModel.None:
                         _cto_RVL = null;
                         break;
-                    case EnumOvenValveModel.FCV_12AH:
-                    case EnumOvenValveModel.EHV_12AH:
-                    case EnumOvenValveModel.IDEX_TCV4I:
+                    case EnumOvenValveModel.FCV12AH:
+                    case EnumOvenValveModel.FCV32AH:
+                    case EnumOvenValveModel.FCV36AH:
                         _cto_RVL = new KeyValueInt_Identification_Default_PossibleValue(
                             ResourcePropertyConst.ID_TIME_PROGRAM_OVEN_CTO_RVL, INIT_CTO_RV_FCV12AH, Properties.Resources.TimeProgram_CTO_RVL, INIT_CTO_RV_FCV12AH, POSSIBLES_RV_FCV12AH);
                         break;
-                    case EnumOvenValveModel.FCV_14AH:
-                    case EnumOvenValveModel.EHV_14AH:
+                    case EnumOvenValveModel.FCV14AH:
+                    case EnumOvenValveModel.FCV34AH:
                         _cto_RVL = new KeyValueInt_Identification_Default_PossibleValue(
                             ResourcePropertyConst.ID_TIME_PROGRAM_OVEN_CTO_RVL, INIT_CTO_RV_FCV14AH, Properties.Resources.TimeProgram_CTO_RVL, INIT_CTO_RV_FCV14AH, POSSIBLES_RV_FCV14AH);
                         break;
@@ -155,14 +155,14 @@ namespace Calvetix.LCDriver.CBM20A.Oven
                     case EnumOvenValveModel.None:
                         _cto_RVR = null;
                         break;
-                    case EnumOvenValveModel.FCV_12AH:
-                    case EnumOvenValveModel.EHV_12AH:
-                    case EnumOvenValveModel.IDEX_TCV4I:
+                    case EnumOvenValveModel.FCV12AH:
+                    case EnumOvenValveModel.FCV32AH:
+                    case EnumOvenValveModel.FCV36AH:
                         _cto_RVR = new KeyValueInt_Identification_Default_PossibleValue(
                             ResourcePropertyConst.ID_TIME_PROGRAM_OVEN_CTO_RVR, INIT_CTO_RV_FCV12AH, Properties.Resources.TimeProgram_CTO_RVR, INIT_CTO_RV_FCV12AH, POSSIBLES_RV_FCV12AH);
                         break;
-                    case EnumOvenValveModel.FCV_14AH:
-                    case EnumOvenValveModel.EHV_14AH:
+                    case EnumOvenValveModel.FCV14AH:
+                    case EnumOvenValveModel.FCV34AH:
                         _cto_RVR = new KeyValueInt_Identification_Default_PossibleValue(
                             ResourcePropertyConst.ID_TIME_PROGRAM_OVEN_CTO_RVR, INIT_CTO_RV_FCV14AH, Properties.Resources.TimeProgram_CTO_RVR, INIT_CTO_RV_FCV14AH, POSSIBLES_RV_FCV14AH);
                         break;

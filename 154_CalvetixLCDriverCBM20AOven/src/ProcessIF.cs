@@ -2,8 +2,6 @@ using System;
 using System.Linq;
 using System.Xml.Serialization;
 using Calvetix.LCDriver.CommonData;
-using Calvetix.LCDriver.CommonData.BootstrapperIF;
-using Calvetix.LCDriver.CommonData.CommunicationIF;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.LCBase;
 using Calvetix.UniversalControl.DataInterfaces;
@@ -181,7 +179,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             ReportData newData = this.ConvertSettitngToReprotForAuditTrail(newSettings);
 
             var application = new DataHelper.AuditTrail.AuditTrailApplication(
-                new AuditTrail.MethodAuditCreatorFactory());
+                new DataHelper.AuditTrail.DefaultAuditTextCreatorFactory("Method"));
             return application.GetAuditTrailString(oldData, newData);
 
         }
@@ -195,7 +193,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             ReportData newData = this.ConvertSettitngToReprotForAuditTrail(xmlNewSettings);
 
             var application = new DataHelper.AuditTrail.AuditTrailApplication(
-                new AuditTrail.MethodAuditCreatorFactory());
+                new DataHelper.AuditTrail.DefaultAuditTextCreatorFactory("Method"));
             return application.GetAuditTrailXML(oldData, newData);
         }
 

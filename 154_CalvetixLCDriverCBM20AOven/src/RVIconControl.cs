@@ -44,7 +44,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             }
         }
 
-        private EnumOvenValveModel _valveType = EnumOvenValveModel.A_SIMPLE2W_FROME;
+        private EnumOvenValveModel _valveType = EnumOvenValveModel.FCV12AH;
         public EnumOvenValveModel ValveType
         {
             get { return _valveType; }
@@ -84,9 +84,9 @@ namespace Calvetix.LCDriver.CBM20A.Oven
                 // accepted for every known type and stands for the error state.
                 switch (_valveType)
                 {
-                    case EnumOvenValveModel.A_SIMPLE2W_FROME:
-                    case EnumOvenValveModel.R_SIMPLE2W_FROME:
-                    case EnumOvenValveModel.F_SIMPLE2W_FROME:
+                    case EnumOvenValveModel.FCV12AH:
+                    case EnumOvenValveModel.FCV32AH:
+                    case EnumOvenValveModel.FCV36AH:
                         {
                             if (value != -1)
                             {
@@ -97,8 +97,8 @@ namespace Calvetix.LCDriver.CBM20A.Oven
                             }
                             break;
                         }
-                    case EnumOvenValveModel.A_SIMPLE6W_FRONT:
-                    case EnumOvenValveModel.F_SIMPLE6W_FRONT:
+                    case EnumOvenValveModel.FCV14AH:
+                    case EnumOvenValveModel.FCV34AH:
                         if (value != -1)
                         {
                             if (value < 1 || value > 6)
@@ -155,13 +155,13 @@ namespace Calvetix.LCDriver.CBM20A.Oven
         {
             switch (_valveType)
             {
-                case EnumOvenValveModel.A_SIMPLE6W_FRONT:
-                case EnumOvenValveModel.F_SIMPLE6W_FRONT:
+                case EnumOvenValveModel.FCV14AH:
+                case EnumOvenValveModel.FCV34AH:
                     _imageListIcon = imageList6pos;
                     break;
-                case EnumOvenValveModel.A_SIMPLE2W_FROME:
-                case EnumOvenValveModel.R_SIMPLE2W_FROME:
-                case EnumOvenValveModel.F_SIMPLE2W_FROME:
+                case EnumOvenValveModel.FCV12AH:
+                case EnumOvenValveModel.FCV32AH:
+                case EnumOvenValveModel.FCV36AH:
                 default:
                     _imageListIcon = imageList2pos;
                     break;
@@ -199,9 +199,9 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             {
                 switch (_valveType)
                 {
-                    case EnumOvenValveModel.A_SIMPLE2W_FROME:
-                    case EnumOvenValveModel.R_SIMPLE2W_FROME:
-                    case EnumOvenValveModel.F_SIMPLE2W_FROME:
+                    case EnumOvenValveModel.FCV12AH:
+                    case EnumOvenValveModel.FCV32AH:
+                    case EnumOvenValveModel.FCV36AH:
                         if (_valvePosition >= 0 && _valvePosition <= 1)
                         {
                             return _valvePosition;
@@ -212,8 +212,8 @@ namespace Calvetix.LCDriver.CBM20A.Oven
                             return 2;
                         }
                         break;
-                    case EnumOvenValveModel.A_SIMPLE6W_FRONT:
-                    case EnumOvenValveModel.F_SIMPLE6W_FRONT:
+                    case EnumOvenValveModel.FCV14AH:
+                    case EnumOvenValveModel.FCV34AH:
                         if (_valvePosition >= 1 && _valvePosition <= 6)
                         {
                             // Six-port positions are 1-based, but the images start at index 0.

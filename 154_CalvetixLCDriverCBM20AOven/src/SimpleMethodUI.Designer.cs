@@ -64,7 +64,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 		public SimpleMethodUI()
 		{
 			InitializeComponent();
-			this._helpID = UIHelpProcedure.EnumHelpID.CBM20A_MethFam2DeviceFAMOven;
+			this._helpID = UIHelpProcedure.EnumHelpID.UC_Method_Wizard_Oven;
 			_resources.SetResourcePropertyEvent += _resources_SetResourcePropertyEvent;
 			_resourceProcedure.SetMethodUIResource(_resources);
 		}
@@ -281,7 +281,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 		/// <summary>
 		/// An implementation for <see cref="IUCUIMethodModifyState.DirtyEvent"/> event.
 		/// </summary>
-		public event DirtyEventHandler DirtyEvent;
+		public event Calvetix.UniversalControl.Types.DirtyEventHandler DirtyEvent;
 
 		#endregion
 
@@ -312,7 +312,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 
 			IUCKeyValue keyValue;
 			IUCResourceResult result = resourceProperties.GetResourceProperty(ResourcePropertyConst.ID_MODULE_TYPE, out keyValue);
-			if (result.ResourceResult != EResourceResult.Success)
+			if (result.ResourceResult != EResourceResult.OK)
 			{
 				return;
 			}
@@ -581,7 +581,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 		private IUCResourceResult _resources_SetResourcePropertyEvent(object sender, MethodUIResources.MethodUIResourcesEventArgs e)
 		{
 			UpdateThisResource(e.Value);
-			return new ResourceResult(EResourceResult.Success, string.Empty);
+			return new ResourceResult(EResourceResult.OK, string.Empty);
 		}
 
 		/// <summary>
@@ -609,7 +609,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 		/// <param name="enMessage"></param>
 		private void NotifyLogEntry(string localizedMessage, string enMessage)
 		{
-			DriverLogger.LogMessage(DriverLogger.LogLevel.Warning, enMessage);
+			DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, enMessage);
 			if (this.LogEntry == null)
 			{
 				return;

@@ -10,7 +10,6 @@ using Calvetix.LCDriver.CBM20A.Oven.Tiles;
 using Calvetix.LCDriver.CBM20A.Oven.ParamUI;
 using Calvetix.LCDriver.CBM20A.Oven.Resources;
 using Calvetix.LCDriver.LCBase;
-using Calvetix.DriverCommon;
 using Calvetix.UniversalControl.UI.StatusInterfaces;
 using Calvetix.UniversalControl.GenericInterfaces;
 using Calvetix.UniversalControl.DataInterfaces;
@@ -43,7 +42,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 
 		#region Fields - TilePanel
 		private ITilePanel _tilePanel = null;
-		private EnumTileSize _tileSize = EnumTileSize.Standard;
+		private EnumTileSize _tileSize = EnumTileSize.Normal;
 
 		// Standard
 		private TileBase _normalTile = null;

@@ -29,12 +29,12 @@ namespace Calvetix.LCDriver.CBM20A.Oven
         private static readonly int MAX_ROTARY_VALVE_ROTAIONS = 999999; // 下限、上限
 
         // 流路切替バルブ・流路切替バルブ回転数の初期値
-        private static readonly int DEFAULT_ROTARY_VALVE_ROTATIONS_FCV10 = 20000;    // FCV10_12モデル既定値
+        private static readonly int DEFAULT_ROTARY_VALVE_ROTATIONS_FCV10 = 20000;    // FCV12AH/FCV14AHモデル既定値
         /// <summary>
-        /// GetInitialValveRotation returns this default for the FCV30_01, FCV30_02 and FCV30_03
+        /// GetInitialValveRotation returns this default for the FCV32AH, FCV34AH and FCV36AH
         /// models.
         /// </summary>
-        private static readonly int DEFAULT_ROTARY_VALVE_ROTATIONS_FCV30 = 10000;    // FCV30モデル既定値
+        private static readonly int DEFAULT_ROTARY_VALVE_ROTATIONS_FCV30 = 10000;    // FCV32AH/FCV34AH/FCV36AHモデル既定値
         #endregion
         #endregion 定数
 
@@ -55,7 +55,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             InitializeComponent();
 
             // ヘルプIDを取得
-            _helpID = OvenHelpID.IDH_SYSCHEK;
+            _helpID = EnumHelpID.UC_Config_Modules_Oven_SystemCheck;
         }
 
         /// <summary>システムチェックデータをセットする。</summary>
@@ -287,18 +287,18 @@ namespace Calvetix.LCDriver.CBM20A.Oven
         {
             switch (valveType)
             {
-                case EnumOvenValveModel.FCV10_11:
-                case EnumOvenValveModel.FCV10_12:
+                case EnumOvenValveModel.FCV12AH:
+                case EnumOvenValveModel.FCV14AH:
                     return DEFAULT_ROTARY_VALVE_ROTATIONS_FCV10;
 
-                case EnumOvenValveModel.FCV30_01:
-                case EnumOvenValveModel.FCV30_02:
-                case EnumOvenValveModel.FCV30_03:
+                case EnumOvenValveModel.FCV32AH:
+                case EnumOvenValveModel.FCV34AH:
+                case EnumOvenValveModel.FCV36AH:
                     return DEFAULT_ROTARY_VALVE_ROTATIONS_FCV30;
 
                 case EnumOvenValveModel.None:
                 default:
-                    // None and any unlisted model fall back to the FCV10 default of 20000. This
+                    // None and any unlisted model fall back to the FCV12AH/FCV14AH default of 20000. This
                     // lies inside 1..999999, so a disabled field for a missing valve still holds
                     // an in-range value.
                     return DEFAULT_ROTARY_VALVE_ROTATIONS_FCV10;

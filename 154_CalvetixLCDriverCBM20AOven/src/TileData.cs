@@ -17,9 +17,9 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 		private string _modelName					= string.Empty;		// A special string representing the oven model.
         private Calvetix.LCDriver.CommonData.EnumOvenType _model = Calvetix.LCDriver.CommonData.EnumOvenType.Unknown;
 		private bool _valveL_Installed				= false;			// true if the Left side valve is installed.
-		private Calvetix.LCDriver.CommonData.EnumOvenValveModel _valveL_Type = Calvetix.LCDriver.CommonData.EnumOvenValveModel.Unknown;
+		private Calvetix.LCDriver.CommonData.EnumOvenValveModel _valveL_Type = Calvetix.LCDriver.CommonData.EnumOvenValveModel.None;
 		private bool _valveR_Installed				= false;			// true if the Right side valve is installed.
-		private Calvetix.LCDriver.CommonData.EnumOvenValveModel _valveR_Type = Calvetix.LCDriver.CommonData.EnumOvenValveModel.Unknown;
+		private Calvetix.LCDriver.CommonData.EnumOvenValveModel _valveR_Type = Calvetix.LCDriver.CommonData.EnumOvenValveModel.None;
 
         private bool _hasControl = false; // true for when has the control of this device.
         private bool _useColumnSettings = false;// true for when column nicknames are available
@@ -414,7 +414,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
         public void SetStatusData( StatusData data )
         {
 			// Any state other than Online is handled as offline.
-			if (data.ConnectionState != Calvetix.UniversalControl.Types.EDeviceConnectionStates.Online)
+			if (data.ConnectionState != Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOnline)
             {
                 this.OfflineStatusData();
                 return;
@@ -671,10 +671,10 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             {
                 format = "{0}";
             }
-			if (tileState == Calvetix.LCDriver.CommonData.EnumTileState.Minimum)
+			if (tileState == Calvetix.LCDriver.CommonData.EnumTileState.Minimize)
 			{
 				// Needs SetConfigData to have run, because _configData is dereferenced here.
-				if (_configData.ModulePort == Calvetix.LCDriver.CommonData.EnumModulePort.LCD1)
+				if (_configData.ModulePort == Calvetix.LCDriver.CommonData.EnumModulePort.A)
 				{
 					result = string.Format(format, Oven.Properties.Resources.StatusUI_Title_Minimize, _configData.ModulePortName);
 				}
@@ -685,7 +685,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 			}
 			else
 			{
-				if (_configData.ModulePort == Calvetix.LCDriver.CommonData.EnumModulePort.LCD1)
+				if (_configData.ModulePort == Calvetix.LCDriver.CommonData.EnumModulePort.A)
 				{
 					result = string.Format(format, Oven.Properties.Resources.StatusUI_Title, _configData.ModulePortName);
 				}

@@ -31,22 +31,22 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             {
                 case TimeProgramConstant.EnumModule.OvenA:
                 {
-                    this.ModuleName = Resources.TimeProgram_Module_OvenA;
+                    this.ModuleName = Properties.Resources.TimeProgram_Module_OvenA;
                     break;
                 }
                 case TimeProgramConstant.EnumModule.OvenB:
                 {
-                    this.ModuleName = Resources.TimeProgram_Module_OvenB;
+                    this.ModuleName = Properties.Resources.TimeProgram_Module_OvenB;
                     break;
                 }
                 case TimeProgramConstant.EnumModule.OvenC:
                 {
-                    this.ModuleName = Resources.TimeProgram_Module_OvenC;
+                    this.ModuleName = Properties.Resources.TimeProgram_Module_OvenC;
                     break;
                 }
                 case TimeProgramConstant.EnumModule.OvenD:
                 {
-                    this.ModuleName = Resources.TimeProgram_Module_OvenD;
+                    this.ModuleName = Properties.Resources.TimeProgram_Module_OvenD;
                     break;
                 }
                 default:
@@ -92,7 +92,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
         {
             // Undefined is returned for a null entry, for a non-oven module, and for any ID not
             // listed below. Callers treat Undefined as "not an oven command".
-            TimeProgramConstant.EnumOvenCommand result = TimeProgramConstant.EnumOvenCommand.Undefined;
+            TimeProgramConstant.EnumOvenCommand result = TimeProgramConstant.EnumOvenCommand.Unknown;
 
             if (entry == null)
             {
@@ -108,7 +108,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             {
                 if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_OVEN_TEMP)
                 {
-                    result = TimeProgramConstant.EnumOvenCommand.Temperature;
+                    result = TimeProgramConstant.EnumOvenCommand.OvenTemp;
                 }
                 else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_OVEN_LINEAR_TEMP)
                 {
@@ -116,15 +116,15 @@ namespace Calvetix.LCDriver.CBM20A.Oven
                 }
                 else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_OVEN_OFF)
                 {
-                    result = TimeProgramConstant.EnumOvenCommand.Off;
+                    result = TimeProgramConstant.EnumOvenCommand.OvenOff;
                 }
                 else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_OVEN_CTO_RVL)
                 {
-                    result = TimeProgramConstant.EnumOvenCommand.ValveLPosition;
+                    result = TimeProgramConstant.EnumOvenCommand.CTO_Rvl;
                 }
                 else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_OVEN_CTO_RVR)
                 {
-                    result = TimeProgramConstant.EnumOvenCommand.ValveRPosition;
+                    result = TimeProgramConstant.EnumOvenCommand.CTO_Rvr;
                 }
             }
             return result;
@@ -175,7 +175,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             {
                 foreach (IUCKeyValue entry in this.CommandCollection.Entries)
                 {
-                    TimeProgramConstant.EnumOvenCommand command = TimeProgramConstant.EnumOvenCommand.Undefined;
+                    TimeProgramConstant.EnumOvenCommand command = TimeProgramConstant.EnumOvenCommand.Unknown;
                     String commandText = String.Empty;
 
                     command = GetCommand(entry);
@@ -189,7 +189,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 
                     // Entries with unknown IDs are skipped. Two entries mapping to the same
                     // command would both be added as separate items.
-                    if (command != TimeProgramConstant.EnumOvenCommand.Undefined)
+                    if (command != TimeProgramConstant.EnumOvenCommand.Unknown)
                     {
                         if (valueList == null)
                         {
@@ -223,11 +223,11 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             // and off leave valueList null, so their parameter has no selectable values.
             switch (command)
             {
-                case TimeProgramConstant.EnumOvenCommand.Undefined:
+                case TimeProgramConstant.EnumOvenCommand.Unknown:
                 {
                     break;
                 }
-                case TimeProgramConstant.EnumOvenCommand.Temperature:
+                case TimeProgramConstant.EnumOvenCommand.OvenTemp:
                 {
                     break;
                 }
@@ -235,16 +235,16 @@ namespace Calvetix.LCDriver.CBM20A.Oven
                 {
                     break;
                 }
-                case TimeProgramConstant.EnumOvenCommand.Off:
+                case TimeProgramConstant.EnumOvenCommand.OvenOff:
                 {
                     break;
                 }
-                case TimeProgramConstant.EnumOvenCommand.ValveLPosition:
+                case TimeProgramConstant.EnumOvenCommand.CTO_Rvl:
                 {
                         CreatePossibleValueList_Int(entry, out valueList);
                     break;
                 }
-                case TimeProgramConstant.EnumOvenCommand.ValveRPosition:
+                case TimeProgramConstant.EnumOvenCommand.CTO_Rvr:
                 {
                     CreatePossibleValueList_Int(entry, out valueList);
                     break;

@@ -2,7 +2,7 @@ using System.Diagnostics.CodeAnalysis;
 using Calvetix.LCDriver.CBM20A.Oven.Properties;
 using Calvetix.LCDriver.CBM20A.Oven;
 using Calvetix.LCDriver.CommonData;
-using Calvetix.LCDriver.CommonData.TimeProgramData;
+using static Calvetix.LCDriver.CommonData.TimeProgramData;
 using Calvetix.LCDriver.LCBase;
 using Calvetix.LCDriver.LCBaseUI;
 using Calvetix.UniversalControl.ResourceInterfaces;
@@ -86,7 +86,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             // command record is produced then.
             CommandBase result = null;
 
-            TimeProgramConstant.EnumOvenCommand commandType = TimeProgramConstant.EnumOvenCommand.Undefined;
+            TimeProgramConstant.EnumOvenCommand commandType = TimeProgramConstant.EnumOvenCommand.Unknown;
 
             // Anything other than an oven command falls through as Undefined.
             if (command is TimeProgramConstant.EnumOvenCommand)
@@ -96,11 +96,11 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 
             switch (commandType)
             {
-                case TimeProgramConstant.EnumOvenCommand.Undefined:
+                case TimeProgramConstant.EnumOvenCommand.Unknown:
                 {
                     break;
                 }
-                case TimeProgramConstant.EnumOvenCommand.Temperature:
+                case TimeProgramConstant.EnumOvenCommand.OvenTemp:
                 {
                     var commnadTemperature = new OvenA_Command_Temperature();
                     int int32 = 0;
@@ -146,13 +146,13 @@ namespace Calvetix.LCDriver.CBM20A.Oven
                     result = commandLinearTemp;
                     break;
                 }
-                case TimeProgramConstant.EnumOvenCommand.Off:
+                case TimeProgramConstant.EnumOvenCommand.OvenOff:
                 {
                     // Off carries no parameter, so the cell value is ignored.
                     result = new OvenA_Command_Off();
                     break;
                 }
-                case TimeProgramConstant.EnumOvenCommand.ValveLPosition:
+                case TimeProgramConstant.EnumOvenCommand.CTO_Rvl:
                 {
 
                     var commandValveL_Position = new OvenA_Command_ValveL_Position();
@@ -165,7 +165,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
                     result = commandValveL_Position;
                     break;
                 }
-                case TimeProgramConstant.EnumOvenCommand.ValveRPosition:
+                case TimeProgramConstant.EnumOvenCommand.CTO_Rvr:
                 {
                     
                     var commandValveR_Position = new OvenA_Command_ValveR_Position();
@@ -189,7 +189,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
         {
             CommandBase result = null;
 
-            TimeProgramConstant.EnumOvenCommand commandType = TimeProgramConstant.EnumOvenCommand.Undefined;
+            TimeProgramConstant.EnumOvenCommand commandType = TimeProgramConstant.EnumOvenCommand.Unknown;
 
             if (command is TimeProgramConstant.EnumOvenCommand)
             {
@@ -198,11 +198,11 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 
             switch (commandType)
             {
-                case TimeProgramConstant.EnumOvenCommand.Undefined:
+                case TimeProgramConstant.EnumOvenCommand.Unknown:
                 {
                     break;
                 }
-                case TimeProgramConstant.EnumOvenCommand.Temperature:
+                case TimeProgramConstant.EnumOvenCommand.OvenTemp:
                 {
                     var commnadTemperature = new OvenB_Command_Temperature();
                     int int32 = 0;
@@ -242,12 +242,12 @@ namespace Calvetix.LCDriver.CBM20A.Oven
                     result = commandLinearTemp;
                     break;
                 }
-                case TimeProgramConstant.EnumOvenCommand.Off:
+                case TimeProgramConstant.EnumOvenCommand.OvenOff:
                 {
                     result = new OvenB_Command_Off();
                     break;
                 }
-                case TimeProgramConstant.EnumOvenCommand.ValveLPosition:
+                case TimeProgramConstant.EnumOvenCommand.CTO_Rvl:
                 {
 
                     var commandValveL_Position = new OvenB_Command_ValveL_Position();
@@ -259,7 +259,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
                     result = commandValveL_Position;
                     break;
                 }
-                case TimeProgramConstant.EnumOvenCommand.ValveRPosition:
+                case TimeProgramConstant.EnumOvenCommand.CTO_Rvr:
                 {
                     
                     var commandValveR_Position = new OvenB_Command_ValveR_Position();
@@ -281,7 +281,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
         {
             CommandBase result = null;
 
-            TimeProgramConstant.EnumOvenCommand commandType = TimeProgramConstant.EnumOvenCommand.Undefined;
+            TimeProgramConstant.EnumOvenCommand commandType = TimeProgramConstant.EnumOvenCommand.Unknown;
 
             if (command is TimeProgramConstant.EnumOvenCommand)
             {
@@ -290,11 +290,11 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 
             switch (commandType)
             {
-                case TimeProgramConstant.EnumOvenCommand.Undefined:
+                case TimeProgramConstant.EnumOvenCommand.Unknown:
                 {
                     break;
                 }
-                case TimeProgramConstant.EnumOvenCommand.Temperature:
+                case TimeProgramConstant.EnumOvenCommand.OvenTemp:
                 {
                     var commnadTemperature = new OvenC_Command_Temperature();
                     int int32 = 0;
@@ -334,12 +334,12 @@ namespace Calvetix.LCDriver.CBM20A.Oven
                     result = commandLinearTemp;
                     break;
                 }
-                case TimeProgramConstant.EnumOvenCommand.Off:
+                case TimeProgramConstant.EnumOvenCommand.OvenOff:
                 {
                     result = new OvenC_Command_Off();
                     break;
                 }
-                case TimeProgramConstant.EnumOvenCommand.ValveLPosition:
+                case TimeProgramConstant.EnumOvenCommand.CTO_Rvl:
                 {
 
                     var commandValveL_Position = new OvenC_Command_ValveL_Position();
@@ -351,7 +351,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
                     result = commandValveL_Position;
                     break;
                 }
-                case TimeProgramConstant.EnumOvenCommand.ValveRPosition:
+                case TimeProgramConstant.EnumOvenCommand.CTO_Rvr:
                 {
                     
                     var commandValveR_Position = new OvenC_Command_ValveR_Position();
@@ -373,7 +373,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
         {
             CommandBase result = null;
 
-            TimeProgramConstant.EnumOvenCommand commandType = TimeProgramConstant.EnumOvenCommand.Undefined;
+            TimeProgramConstant.EnumOvenCommand commandType = TimeProgramConstant.EnumOvenCommand.Unknown;
 
             if (command is TimeProgramConstant.EnumOvenCommand)
             {
@@ -382,11 +382,11 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 
             switch (commandType)
             {
-                case TimeProgramConstant.EnumOvenCommand.Undefined:
+                case TimeProgramConstant.EnumOvenCommand.Unknown:
                 {
                     break;
                 }
-                case TimeProgramConstant.EnumOvenCommand.Temperature:
+                case TimeProgramConstant.EnumOvenCommand.OvenTemp:
                 {
                     var commnadTemperature = new OvenD_Command_Temperature();
                     int int32 = 0;
@@ -426,12 +426,12 @@ namespace Calvetix.LCDriver.CBM20A.Oven
                     result = commandLinearTemp;
                     break;
                 }
-                case TimeProgramConstant.EnumOvenCommand.Off:
+                case TimeProgramConstant.EnumOvenCommand.OvenOff:
                 {
                     result = new OvenD_Command_Off();
                     break;
                 }
-                case TimeProgramConstant.EnumOvenCommand.ValveLPosition:
+                case TimeProgramConstant.EnumOvenCommand.CTO_Rvl:
                 {
 
                     var commandValveL_Position = new OvenD_Command_ValveL_Position();
@@ -443,7 +443,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
                     result = commandValveL_Position;
                     break;
                 }
-                case TimeProgramConstant.EnumOvenCommand.ValveRPosition:
+                case TimeProgramConstant.EnumOvenCommand.CTO_Rvr:
                 {
                     
                     var commandValveR_Position = new OvenD_Command_ValveR_Position();
@@ -496,29 +496,29 @@ namespace Calvetix.LCDriver.CBM20A.Oven
                 if (port == ResourcePropertyConst.MODULE_PORT_A)
                 {
                     moduleType = TimeProgramConstant.EnumModule.OvenA;
-                    moduleText = Resources.TimeProgram_Module_OvenA;
+                    moduleText = Properties.Resources.TimeProgram_Module_OvenA;
                 }
                 else if (port == ResourcePropertyConst.MODULE_PORT_B)
                 {
                     moduleType = TimeProgramConstant.EnumModule.OvenB;
-                    moduleText = Resources.TimeProgram_Module_OvenB;
+                    moduleText = Properties.Resources.TimeProgram_Module_OvenB;
                 }
                 else if (port == ResourcePropertyConst.MODULE_PORT_C)
                 {
                     moduleType = TimeProgramConstant.EnumModule.OvenC;
-                    moduleText = Resources.TimeProgram_Module_OvenC;
+                    moduleText = Properties.Resources.TimeProgram_Module_OvenC;
                 }
                 else if (port == ResourcePropertyConst.MODULE_PORT_D)
                 {
                     moduleType = TimeProgramConstant.EnumModule.OvenD;
-                    moduleText = Resources.TimeProgram_Module_OvenD;
+                    moduleText = Properties.Resources.TimeProgram_Module_OvenD;
                 }
                 else
                 {
                     // A port other than A to D is treated as oven A. That oven's type and name are
                     // reused, so two modules can map to the same oven.
                     moduleType = TimeProgramConstant.EnumModule.OvenA;
-                    moduleText = Resources.TimeProgram_Module_OvenA;
+                    moduleText = Properties.Resources.TimeProgram_Module_OvenA;
                 }
             }
         }

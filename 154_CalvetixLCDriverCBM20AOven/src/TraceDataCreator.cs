@@ -33,7 +33,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             }
             // A fixed 1 is passed as the value for the temperature trace.
             double value = 1;
-            string unit = CommonData.Resources.UnitString.Unit_Celsius;
+            string unit = Calvetix.LCDriver.CommonData.Resources.UnitString.Unit_Celsius;
 
             var info = DataFactory.CreateExpectedTraceInfo(header, traceName, value, unit,
                     DataFactory.EnumExpectedTraceType.OvenTemperature);
@@ -204,7 +204,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
                         // 区間の終了位置（中間位置）にステップ制御として開始時の値（前の値）をセットする
                         ExpectedTraceDataHelper.CommandData stepCommand =
                                 new ExpectedTraceDataHelper.CommandData(startTime, currentTemperature,
-                                ExpectedTraceDataHelper.EnumInterpolationType.Step);
+                                ExpectedTraceDataHelper.EnumInterpolationType.Flat);
                         // A Step point holds the previous temperature until the next point, so the
                         // change to the new temperature appears as a jump at item.Time.
                         commandList.Add(stepCommand);

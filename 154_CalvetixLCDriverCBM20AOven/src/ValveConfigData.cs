@@ -16,7 +16,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
         {
             // A new instance reports Unknown until a model is assigned. SerialNumber and UnitID
             // start as null.
-            this.Model = EnumOvenValveModel.Unknown;
+            this.Model = EnumOvenValveModel.None;
         }
         #endregion // Constructors
 

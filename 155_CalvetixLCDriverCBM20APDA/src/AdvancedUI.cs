@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.CBM20A.CommonUI;
-using Calvetix.UniversalControl.UIParameters;
 using Infragistics.Win;
 
 namespace Calvetix.LCDriver.CBM20A.PDA
@@ -126,7 +125,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
             // The low-resolution texts are the default until a procedure has been stored. When
             // SetConfiguration runs before UpdateUI, the slit texts are built for that default
             // model.
-            EnumPDAType pdaType = EnumPDAType.PDA_LOWRESOLUTION;
+            EnumPDAType pdaType = EnumPDAType.SPDM20A;
 
             if (this._procedureRef != null)
             {
@@ -216,13 +215,13 @@ namespace Calvetix.LCDriver.CBM20A.PDA
                 // panel dirty and does not raise LampTypeChanged.
                 if( this._procedureRef != null)
                 {
-                    foreach (MethodData.DataIndependent.MethodWavelengthSetting2D itemSetting2D in this._procedureRef.WavelengthSetting2DList)
+                    foreach (MethodWavelengthSetting2D itemSetting2D in this._procedureRef.WavelengthSetting2DList)
                     {
                         // Limits are recomputed from the model for every 2D and analog wavelength
                         // setting, so subscribers to LampTypeChanged see the updated ranges.
                         itemSetting2D.UpdateWavelengthMinMax(this._procedureRef.Model);
                     }
-                    foreach (MethodData.DataIndependent.MethodWavelengthSettingAnalog itemAnalog in this._procedureRef.AnalogOutputSettingList)
+                    foreach (MethodWavelengthSettingAnalog itemAnalog in this._procedureRef.AnalogOutputSettingList)
                     {
                         itemAnalog.UpdateWavelengthMinMax(this._procedureRef.Model);
                     }

@@ -52,7 +52,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 			if(procedure != null)
 			{
 				// MCX-Eの場合のみ、Falseとなる
-				isVisible = !(procedure.Model == EnumPDAType.MCX_E);
+				isVisible = !(procedure.Model == EnumPDAType.LC2050);
 			}
 
 			this._ultraPanelImport.Visible = isVisible;

@@ -26,7 +26,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA {
 		private ICalvetixPdaConnection _calvetixPda = null;
 
 		// 子デバイスオブジェクト
-		private PdaConnection _belraRo;
+		private PdaConnection_M20A _belraRo;
 		private PdaConnection_M20A _m20A;
 		
 		private LCBase.SystemCheckResources _systemCheckResources;
@@ -35,7 +35,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA {
 		// コンストラクタ
 		public CalvetixPDAControlIF() : base() {
 			
-			_belraRo = new PdaConnection();
+			_belraRo = new PdaConnection_M20A();
             _m20A = new PdaConnection_M20A();
 			_systemCheckResources = new LCBase.SystemCheckResources(this);
 			_systemCheckRequestHandler = new ActionRequestHandlerSystemCheck(this);
@@ -78,25 +78,25 @@ namespace Calvetix.LCDriver.CBM20A.PDA {
 					break;
 					// システムチェック開始ライン
 				case -1 :
-					eec = ELogErrorCodes.SYSTEM;
+					eec = ELogErrorCodes.eLogInformationMessage;
 					eMsg = MessageString.SYSTEMCHECK_Started;
 					eENMsg = MessageString.ResourceManager.GetString("SYSTEMCHECK_Started", CultureInfo.InvariantCulture);
 					break;
 					// システムチェック異常終了ライン
 				case -2 :
-					eec = ELogErrorCodes.SYSTEM;
+					eec = ELogErrorCodes.eLogInformationMessage;
 					eMsg = MessageString.SYSTEMCHECK_AbortError;
 					eENMsg = MessageString.ResourceManager.GetString("SYSTEMCHECK_AbortError", CultureInfo.InvariantCulture);
 					break;
 					// システムチェック正常終了ライン
 				case -3 :
-					eec = ELogErrorCodes.SYSTEM;
+					eec = ELogErrorCodes.eLogInformationMessage;
 					eMsg = MessageString.SYSTEMCHECK_Finished;
 					eENMsg = MessageString.ResourceManager.GetString("SYSTEMCHECK_Finished", CultureInfo.InvariantCulture);
 					break;
 					// システムチェック強制終了ライン
 				case -4 :
-					eec = ELogErrorCodes.SYSTEM;
+					eec = ELogErrorCodes.eLogInformationMessage;
 					eMsg = MessageString.SYSTEMCHECK_Stopped;
 					eENMsg = MessageString.ResourceManager.GetString("SYSTEMCHECK_Stopped", CultureInfo.InvariantCulture);
 					break;
@@ -108,12 +108,12 @@ namespace Calvetix.LCDriver.CBM20A.PDA {
 			// SYSTEM. Any other entry is sent again as BUSY, but only while the system is ready
 			// for run.
 			switch (eec) {
-				case ELogErrorCodes.BUSY :
-					NotifyControlError(ELogErrorCodes.SYSTEM, eMsg, eENMsg);
+				case ELogErrorCodes.eLogWarningMessage :
+					NotifyControlError(ELogErrorCodes.eLogInformationMessage, eMsg, eENMsg);
 					break;
 				default :
 					if (true == _statusData.SystemIsReadyForRun) {
-						NotifyControlError(ELogErrorCodes.BUSY, eMsg, eENMsg);
+						NotifyControlError(ELogErrorCodes.eLogWarningMessage, eMsg, eENMsg);
 					}
 					break;
 			}
@@ -135,11 +135,11 @@ namespace Calvetix.LCDriver.CBM20A.PDA {
 				// Error type 0 maps to UNKNOWN and types 1 and 2 map to HARDWARE. Any other type
 				// keeps the code at 0.
 				case 0 :
-					errorCode = ELogErrorCodes.UNKNOWN;
+					errorCode = ELogErrorCodes.eUnknown;
 					break;
 				case 1 :
 				case 2 :
-					errorCode = ELogErrorCodes.HARDWARE;
+					errorCode = ELogErrorCodes.eLogAndAbortSequence;
 					break;
 				default :
 					break;
@@ -183,7 +183,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA {
 				// that the connection objects and method data exist before any config is supplied.
 				ConfigData config = new ConfigData();
 				// 一時的なデモモードのコンフィグレーション情報を生成する
-				config.Model = EnumPDAType.PDA_MODEL_3D;			// calvetixPDAのみをサポート
+				config.Model = EnumPDAType.SPDM30A;			// calvetixPDAのみをサポート
 				config.ConnectionInfo.Address = _address;
 				config.HasDeviceConfig = true;
                 config.DemoMode = false;
@@ -238,7 +238,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA {
 			if (false == _calvetixPda.Connect()) {
 				// A failed connect stops initialization with an exception, and
 				// base.OnInitializeDevice is not reached.
-				throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.Initialize, MessageString.PDA_FailToConnect, true);
+				throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, MessageString.PDA_FailToConnect, true);
 			}
 			base.OnInitializeDevice();
 		}
@@ -264,11 +264,11 @@ namespace Calvetix.LCDriver.CBM20A.PDA {
 			// SetPda is then skipped.
 			if (data.IsStandAlone) {
 				switch (data.Model) {
-					case EnumPDAType.PDA_MODEL_3D:	//  3Dモデル名
+					case EnumPDAType.SPDM30A:	//  3Dモデル名
 						_belraRo.Address = data.ConnectionInfo.Address;
 						_calvetixPda = _belraRo;
 						break;
-					case EnumPDAType.PDA_MODEL_UV:	//  UVモデル名
+					case EnumPDAType.SPDM20A:	//  UVモデル名
 						_m20A.Address = data.ConnectionInfo.Address;
 						_calvetixPda = _m20A;
 						break;
@@ -387,12 +387,12 @@ namespace Calvetix.LCDriver.CBM20A.PDA {
 			UniversalControl.KeyValueInterfaces.IUCKeyValue kvResult;
 			
 			// A missing CheckMode or ReportType gives null instead of a partly filled request.
-			if (_systemCheckResources.GetResourceProperty("CheckMode", out kvResult).ResourceResult != UniversalControl.ResourceInterfaces.EResourceResult.Success) {
+			if (_systemCheckResources.GetResourceProperty("CheckMode", out kvResult).ResourceResult != UniversalControl.ResourceInterfaces.EResourceResult.OK) {
 				return null;
 			}
 			request.CheckMode = ((UniversalControl.KeyValueInterfaces.IUCKeyValueString)kvResult).Value;
 
-			if (_systemCheckResources.GetResourceProperty("ReportType", out kvResult).ResourceResult != UniversalControl.ResourceInterfaces.EResourceResult.Success) {
+			if (_systemCheckResources.GetResourceProperty("ReportType", out kvResult).ResourceResult != UniversalControl.ResourceInterfaces.EResourceResult.OK) {
 				return null;
 			}
 			request.ReportType = ((UniversalControl.KeyValueInterfaces.IUCKeyValueInt)kvResult).Value;
@@ -471,8 +471,8 @@ namespace Calvetix.LCDriver.CBM20A.PDA {
 			string strConfig =
 					CreateConfigurationInfo(
 									ipAddress,
-									EnumComponentID.PhotoDiodeArrayDetector,
-									EnumPDAType.PDA_MODEL_3D,
+									EnumComponentID.PDA,
+									EnumPDAType.SPDM30A,
                                     modelName,
 									romVersion,
 									serialNo,
@@ -503,8 +503,8 @@ namespace Calvetix.LCDriver.CBM20A.PDA {
 			string strConfig =
 					CreateConfigurationInfo(
 									ipAddress,
-									EnumComponentID.PhotoDiodeArrayDetector,
-									EnumPDAType.PDA_MODEL_UV,
+									EnumComponentID.PDA,
+									EnumPDAType.SPDM20A,
                                     modelName,
 									romVersion,
 									serialNo,
@@ -515,11 +515,11 @@ namespace Calvetix.LCDriver.CBM20A.PDA {
 		// ◆ resultData作成
 		private string CreateReturnedRequestResuponseResult(string xmlData, string errorMessage= "") {
 			// Driverの情報をResultDataにセットする
-			UniversalControl.ResourceInterfaces.EResourceResult result = UniversalControl.ResourceInterfaces.EResourceResult.Success;
-			// Empty data marks the result as ResourceFailure and sends the error message as the
-			// payload. For example, ("", msg) gives ResourceFailure carrying msg.
+			UniversalControl.ResourceInterfaces.EResourceResult result = UniversalControl.ResourceInterfaces.EResourceResult.OK;
+			// Empty data marks the result as Unavailable and sends the error message as the
+			// payload. For example, ("", msg) gives Unavailable carrying msg.
 			if (string.IsNullOrEmpty(xmlData)) {
-				result = UniversalControl.ResourceInterfaces.EResourceResult.ResourceFailure;
+				result = UniversalControl.ResourceInterfaces.EResourceResult.Unavailable;
 				xmlData = errorMessage;
 			}
 
@@ -567,7 +567,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA {
 			cd.SerialNumber = serialNo;
 			// This is true only for the UV model. It is kept apart from
 			// Attributes.CellTemperatureControlInstalled, which stays false.
-			cd.Attribute_CellTemperatureControlInstalled = (model == EnumPDAType.PDA_MODEL_UV);
+			cd.Attribute_CellTemperatureControlInstalled = (model == EnumPDAType.SPDM20A);
 			// CellTemperatureControlInstalled については UV機種 の場合は true を Set
 
 			return XmlUtil.GetSerializedString(ConfigData.Serializer, cd);

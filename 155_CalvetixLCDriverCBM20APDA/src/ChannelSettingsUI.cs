@@ -116,7 +116,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 			}
 
 			// GPZのアナログ設定では、吸光度以外の項目は選択不可にする
-			if((procedureRef != null) && (procedureRef.Model == CommonData.EnumPDAType.MCX_E) && (this.ChannelType == EnumChannelType.Analog) && (data.ChromatogramType != MethodData.EnumChromatogramType.Absorbance))
+			if((procedureRef != null) && (procedureRef.Model == CommonData.EnumPDAType.LC2050) && (this.ChannelType == EnumChannelType.Analog) && (data.ChromatogramType != MethodData.EnumChromatogramType.Absorbance))
 			{
 				data.ChromatogramType = MethodData.EnumChromatogramType.Absorbance;
 			}

@@ -269,9 +269,9 @@ namespace Calvetix.LCDriver.CBM20A.PDA
                 _configData.ROMVersion = dat.RomVersion;
             }
 
-			// Cell temperature control is derived from the model alone: true only for BELRARO, and
+			// Cell temperature control is derived from the model alone: true only for M20A, and
 			// overwritten on every auto-config.
-			_configData.Attribute_CellTemperatureControlInstalled = _configData.Model == Calvetix.LCDriver.CommonData.EnumPDAType.BELRARO;
+			_configData.Attribute_CellTemperatureControlInstalled = _configData.Model == Calvetix.LCDriver.CommonData.EnumPDAType.SPDM20A;
 
             // Marks that real device information has been received at least once.
             _configData.HasDeviceConfig = true;

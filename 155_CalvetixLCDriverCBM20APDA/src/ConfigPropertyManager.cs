@@ -18,7 +18,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 		/// </summary>
 		public ConfigPropertyManager()
 		{
-            _model = EnumPDAType.M20A;
+            _model = EnumPDAType.SPDM20A;
 		}
 
 		#region プロパティ説明文読み込み
@@ -36,11 +36,11 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 			// default branch.
 			switch (_model)
 			{
-                case EnumPDAType.M20A:
-                        resMan = BELRARO_Config.ResourceManager;
-                        break;
-                case EnumPDAType.BELRARO:
+                case EnumPDAType.SPDM20A:
                         resMan = M20A_Config.ResourceManager;
+                        break;
+                case EnumPDAType.SPDM30A:
+                        resMan = BELRARO_Config.ResourceManager;
                         break;
                 default:
                         resMan = BELRARO_Config.ResourceManager;

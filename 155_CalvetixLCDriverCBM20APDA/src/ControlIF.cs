@@ -17,7 +17,6 @@ using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
-using Calvetix.UniversalControl.StatusInterfaces;
 using Calvetix.UniversalControl.Types;
 using Calvetix.LCDriver.CBM20A.PDA.Properties;
 using Calvetix.LCDriver.CBM20A.PDA.Resources;
@@ -37,7 +36,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
         /// <summary>
         /// リソースマネージャ
         /// </summary>
-        private ResourceManager _resourceManger = NamedStrings.ResourceManager;
+        private ResourceManager _resourceManger = Resources.NamedStrings.ResourceManager;
 
         /// <summary>
         /// 構成リソース
@@ -366,7 +365,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
             {
                 if (this._configData == null)
                 {
-                    return EnumPDAType.BELRARO;
+                    return EnumPDAType.SPDM30A;
                 }
                 else
                 {
@@ -389,7 +388,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
             {
                 string strMessage = CommonData.Resources.MessageString.IllegalConfig;
 
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.InitializeDevice, strMessage, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, strMessage, true);
             }
 
             this._cbm = cbm;
@@ -587,7 +586,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
             // The M20A and BELRARO connections take different method types, so M20A gets its own copy
             // of this sequence. Any change to the steps below has to be made in
             // OnDownloadMethod_M20A as well.
-            if (this._configData.Model == EnumPDAType.M20A)
+            if (this._configData.Model == EnumPDAType.SPDM20A)
             {
                 return this.OnDownloadMethod_M20A(data, newMethod);
             }
@@ -1295,18 +1294,18 @@ namespace Calvetix.LCDriver.CBM20A.PDA
             {
                 return;
             }
-            this.DeviceConnectionState = EDeviceConnectionStates.Online;
+            this.DeviceConnectionState = EDeviceConnectionStates.eOnline;
             // Ready, error and run states are recomputed from the connection on every update, not
             // only when they change.
-            this.DeviceReadyState = this._pda.IsReady ? EDeviceReadyStates.Ready : EDeviceReadyStates.NotReady;
-            this.DeviceErrorState = this._pda.IsError ? EDeviceErrorStates.Error : EDeviceErrorStates.NoError;
+            this.DeviceReadyState = this._pda.IsReady ? EDeviceReadyStates.eReady : EDeviceReadyStates.eNotReady;
+            this.DeviceErrorState = this._pda.IsError ? EDeviceErrorStates.eError : EDeviceErrorStates.eNoError;
 
             EDeviceRunStates oldRunState = this.DeviceRunState;
-            this.DeviceRunState = this._pda.IsRunning ? EDeviceRunStates.Run : EDeviceRunStates.Stop;
+            this.DeviceRunState = this._pda.IsRunning ? EDeviceRunStates.eRRun : EDeviceRunStates.eRIdle;
 
             // OnEnterRunState fires only on the change from any other state into Run. Repeated
             // monitor updates while already running do not write the audit trail again.
-            if ((this.DeviceRunState != oldRunState) && (this.DeviceRunState == EDeviceRunStates.Run))
+            if ((this.DeviceRunState != oldRunState) && (this.DeviceRunState == EDeviceRunStates.eRRun))
             {
                 this.OnEnterRunState();
             }
@@ -1352,17 +1351,17 @@ namespace Calvetix.LCDriver.CBM20A.PDA
             }
 
             // 取得したエラーコードから、エラータイプを取得する.
-            ErrorDetailData.EnumErrorType errorType = ErrorDetailData.EnumErrorType.InternalError;
-            // When there is no active error, the stored type is reset to InternalError. A leftover
+            ErrorDetailData.EnumErrorType errorType = ErrorDetailData.EnumErrorType.Unknown;
+            // When there is no active error, the stored type is reset to Unknown. A leftover
             // code therefore never keeps an earlier type.
-            if (this._statusData.ErrorState != EDeviceErrorStates.Error)
+            if (this._statusData.ErrorState != EDeviceErrorStates.eError)
             {
                 this._statusData.ErrorDetail.ErrorType = errorType;
                 return;
             }
 
             int type = CbmError.GetErrorType(this._statusData.ErrorDetail.ErrorCode);
-            // A code whose type is not a defined enum value falls back to InternalError. Casting
+            // A code whose type is not a defined enum value falls back to Unknown. Casting
             // it directly would store an out-of-range enum.
             if (Enum.IsDefined(typeof(ErrorDetailData.EnumErrorType), type))
             {
@@ -1552,7 +1551,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
             // resource goes alongside it as the English text.
             string msg = CommonData.Resources.MessageString.PDA_NoConnect;
             string cnvMsg = CommonData.Resources.MessageString.ResourceManager.GetString("PDA_NoConnect", CultureInfo.InvariantCulture);
-            this.NotifyControlError(ELogErrorCodes.PDA_StandAlone_CommError, msg, cnvMsg);
+            this.NotifyControlError(ELogErrorCodes.eLogAndAbortSequence, msg, cnvMsg);
 
             // After a communication error, the device is taken offline once the error has been
             // reported.
@@ -1577,7 +1576,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
         {
             // M20A logs only lamp operating times. Other models also log cell type, serial,
             // function, optical length and volume.
-            if(this._configData.Model == EnumPDAType.M20A)
+            if(this._configData.Model == EnumPDAType.SPDM20A)
             {
                 this.OutputDataAuditTrail_M20A();
                 return;
@@ -1623,12 +1622,12 @@ namespace Calvetix.LCDriver.CBM20A.PDA
             string strACD2Time = strACLabel + string.Format(Properties.Resources.DataAuditTrailFormat_D2OperatingTime, operatingTime);
             string strACD2Time_Eng = strACLabel_Eng + string.Format(GetEnString("DataAuditTrailFormat_D2OperatingTime"), operatingTime);
 
-            this.NotifyControlError(ELogErrorCodes.DataAuditTrail, strACCellType, strACCellType_Eng);
-            this.NotifyControlError(ELogErrorCodes.DataAuditTrail, strACCellSerial, strACCellSerial_Eng);
-            this.NotifyControlError(ELogErrorCodes.DataAuditTrail, strACCellFunction, strACCellFunction_Eng);
-            this.NotifyControlError(ELogErrorCodes.DataAuditTrail, strACOptLength, strACOptLength_Eng);
-            this.NotifyControlError(ELogErrorCodes.DataAuditTrail, strACCellVol, strACCellVol_Eng);
-            this.NotifyControlError(ELogErrorCodes.DataAuditTrail, strACD2Time, strACD2Time_Eng);
+            this.NotifyControlError(ELogErrorCodes.eLogDataAuditTrailEntry, strACCellType, strACCellType_Eng);
+            this.NotifyControlError(ELogErrorCodes.eLogDataAuditTrailEntry, strACCellSerial, strACCellSerial_Eng);
+            this.NotifyControlError(ELogErrorCodes.eLogDataAuditTrailEntry, strACCellFunction, strACCellFunction_Eng);
+            this.NotifyControlError(ELogErrorCodes.eLogDataAuditTrailEntry, strACOptLength, strACOptLength_Eng);
+            this.NotifyControlError(ELogErrorCodes.eLogDataAuditTrailEntry, strACCellVol, strACCellVol_Eng);
+            this.NotifyControlError(ELogErrorCodes.eLogDataAuditTrailEntry, strACD2Time, strACD2Time_Eng);
         }
 
         private void OutputDataAuditTrail_M20A()
@@ -1646,8 +1645,8 @@ namespace Calvetix.LCDriver.CBM20A.PDA
             string strACWTime = strACLabel + string.Format(Properties.Resources.DataAuditTrailFormat_WOperatingTime, operatingTime_W);
             string strACWTime_Eng = strACLabel_Eng + string.Format(GetEnString("DataAuditTrailFormat_WOperatingTime"), operatingTime_W);
 
-            this.NotifyControlError(ELogErrorCodes.DataAuditTrail, strACD2Time, strACD2Time_Eng);
-            this.NotifyControlError(ELogErrorCodes.DataAuditTrail, strACWTime, strACWTime_Eng);
+            this.NotifyControlError(ELogErrorCodes.eLogDataAuditTrailEntry, strACD2Time, strACD2Time_Eng);
+            this.NotifyControlError(ELogErrorCodes.eLogDataAuditTrailEntry, strACWTime, strACWTime_Eng);
         }
 
         /// <summary>
@@ -1724,11 +1723,10 @@ namespace Calvetix.LCDriver.CBM20A.PDA
                         target = this.GetEnString("CellFunctionString_TemperatureControl");
                         break;
                     case 1:
-                        // Position 1 reads the resource with an empty name.
-                        target = this.GetEnString("");
+                        target = this.GetEnString("CellFunctionString_VariableOpticalPathLength");
                         break;
                     default:
-                        target = string.Format(this.GetEnString(""), bit.ToString());
+                        target = string.Format(this.GetEnString("CellFunctionFormat_Extra"), bit.ToString());
                         break;
                 }
             }

@@ -340,7 +340,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
             // The first pass reads the PDA_1 description without temperature control, giving the
             // BELRARO wavelength range and initial sampling rate.
             var propertyManager = new MethodPropertyManager();
-            propertyManager.Model = EnumPDAType.PDA_1;
+            propertyManager.Model = EnumPDAType.SPDM30A;
             propertyManager.CellTemperatureControlInstalled = false; 
             propertyManager.IsStandAlone = false;
             propertyManager.UVCutFilterInstalled = false;
@@ -353,7 +353,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 
             // The same manager is reused for the PDA_2 description. All flags are set again before
             // reloading, so nothing carries over from the first pass.
-            propertyManager.Model = EnumPDAType.PDA_2;
+            propertyManager.Model = EnumPDAType.SPDM20A;
             propertyManager.CellTemperatureControlInstalled = true; 
             propertyManager.IsStandAlone = false;
             propertyManager.UVCutFilterInstalled = false;

@@ -13,7 +13,6 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Calvetix.LCDriver.CBM20A.PDA.Properties;
 using Infragistics.Win;
-using Infragistics.Win.CheckEditor;
 using Infragistics.Win.Misc;
 using Calvetix.LCDriver.LCBaseUI.CommonEvent;
 
@@ -35,7 +34,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
             _systemType = systemType;
 
             InitializeComponent();
-            _helpID = UIHelpProcedure.EnumHelpID.HELPID_BELRARO_PDA_TIF_METHOD;
+            _helpID = UIHelpProcedure.EnumHelpID.UC_Method_PDADetector;
 
             // These filters take over how the expandable box captions are drawn.
             _ultraExpandableAdvanced.CreationFilter = new CreatingTextUIElement();
@@ -90,13 +89,13 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 
         public void GetMethodSettings(out string xmlMethodSettings)
         {
-            DriverLogger.LogMessage(DriverLogger.LogLevel.INFO, "Step in GetData");
+            DriverLogger.LogMessage(DriverLogger.LogLevel.Info, "Step in GetData");
             _procedure.PreGetMethodSettings();
             GetData();
             // Cleared after GetData copies the controls into _procedure, since the returned XML
             // now matches the screen.
             _isDirtyFlag = false;
-            DriverLogger.LogMessage(DriverLogger.LogLevel.INFO, "_procedure.GetMethodSettings");
+            DriverLogger.LogMessage(DriverLogger.LogLevel.Info, "_procedure.GetMethodSettings");
             _procedure.GetMethodSettings(out xmlMethodSettings);
         }
 
@@ -204,7 +203,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
                 try {
                     UpdateExpectedTrace(nTraceNumber, dTime, dData);
                 } catch (Exception ex) {
-                    DriverLogger.LogMessage(DriverLogger.LogLevel.INFO, ex.Message);
+                    DriverLogger.LogMessage(DriverLogger.LogLevel.Info, ex.Message);
                 }
             } else {
                 // do nothing
@@ -359,14 +358,14 @@ namespace Calvetix.LCDriver.CBM20A.PDA
             _ultraComboSamplingHz.Items.Clear();
             _ultraComboSamplingTime.Items.Clear();
             Array items = Enum.GetValues(typeof(MethodData.EnumSamplingRateType));
-            EnumPDAType model = EnumPDAType.M30;
+            EnumPDAType model = EnumPDAType.SPDM30A;
             if (_procedure != null) {
                 model = _procedure.Model;
             }
 
             foreach (MethodData.EnumSamplingRateType type in items) {
-                // Rate5 is not offered for the CBM20A model.
-                if (model == EnumPDAType.CBM20A && type == MethodData.EnumSamplingRateType.Rate5) {
+                // Rate5 is not offered for the M20A model.
+                if (model == EnumPDAType.SPDM20A && type == MethodData.EnumSamplingRateType.Rate5) {
                     continue;
                 }
                 _ultraComboSamplingHz.Items.Add(type, MethodUIProcedure.GetSamplingRateHzText(type));

@@ -25,7 +25,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 			{
 				if (this._configData == null)
 				{
-					return EnumPDAType.BELRARO;
+					return EnumPDAType.SPDM30A;
 				}
 				return this._configData.Model;
 			}
@@ -63,7 +63,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 		{
 			get
 			{
-				return this._configData != null && this._configData.Model == EnumPDAType.M20A;
+				return this._configData != null && this._configData.Model == EnumPDAType.SPDM20A;
 			}
 		}
 
@@ -71,7 +71,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 		{
 			get
 			{
-				return this._configData != null && this._configData.Model == EnumPDAType.M20A;
+				return this._configData != null && this._configData.Model == EnumPDAType.SPDM20A;
 			}
 		}
 
@@ -134,7 +134,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 		{
 			get
 			{
-				if (this.Model == EnumPDAType.M20A && this._data.SamplingRateType == MethodData.EnumSamplingRateType.Rate5)
+				if (this.Model == EnumPDAType.SPDM20A && this._data.SamplingRateType == MethodData.EnumSamplingRateType.Rate5)
 				{
 					this.SamplingRateTime = (MethodData.EnumSamplingRateType)MethodData.InitSamplingRate_M20A;
 				}
@@ -284,7 +284,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 		{
 			get
 			{
-				if (this.Model == EnumPDAType.M20A && this._data.StepType == MethodData.EnumStepType.Step0p5)
+				if (this.Model == EnumPDAType.SPDM20A && this._data.StepType == MethodData.EnumStepType.Step0p5)
 				{
 					this.Step = MethodData.EnumStepType.Step1;
 				}
@@ -335,7 +335,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 				{
 					return;
 				}
-				this._data.ReferenceBandwidth = (decimal)value;
+				this._data.ReferenceBandwidth = (double)value;
 			}
 		}
 
@@ -474,14 +474,14 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 			this._configData = (obj as ConfigData);
 			if (!flag || this._configData == null)
 			{
-				DriverLogger.LogMessage(DriverLogger.LogLevel.Warning, "SetConfigSettings is Fail.\n" + configXml);
+				DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, "SetConfigSettings is Fail.\n" + configXml);
 				return false;
 			}
 			if (this._data == null)
 			{
 				try
 				{
-					DriverLogger.LogMessage(DriverLogger.LogLevel.Warning, "Set default method settings in SetConfigSettings.\n" + configXml);
+					DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, "Set default method settings in SetConfigSettings.\n" + configXml);
 					string methodXml;
 					MethodUIProcedureBase.SetDefaultMethodSetting(new ProcessIF(), configXml, out methodXml);
 					this.SetMethodSettings(methodXml);
@@ -518,7 +518,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 					{
 						this._data = data;
 					}
-					DriverLogger.LogMessage(DriverLogger.LogLevel.Warning, "SetMethodSettings is Fail.\n" + methodXml);
+					DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, "SetMethodSettings is Fail.\n" + methodXml);
 					return false;
 				}
 			}
@@ -526,26 +526,26 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 			{
 				if (this._data == null || string.IsNullOrEmpty(this._data.ConfigurationXml))
 				{
-					DriverLogger.LogMessage(DriverLogger.LogLevel.Warning, "Configuration is not setting in method settings xml.");
+					DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, "Configuration is not setting in method settings xml.");
 					return false;
 				}
 				try
 				{
 					bool flag2;
-					DriverLogger.LogMessage(DriverLogger.LogLevel.Warning, "Use Configuration XML in Method settings.\n" + methodXml);
+					DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, "Use Configuration XML in Method settings.\n" + methodXml);
 					// SetConfigSettings does not rebuild defaults here, because _data is already
 					// non-null at this point.
 					this.SetConfigSettings(this._data.ConfigurationXml, out flag2);
 				}
 				catch (UCFatalException)
 				{
-					DriverLogger.LogMessage(DriverLogger.LogLevel.Warning, "Use Configuration XML in Method settings.\n" + methodXml);
+					DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, "Use Configuration XML in Method settings.\n" + methodXml);
 					this._configData = null;
 				}
 			}
 			if (this._configData == null)
 			{
-				DriverLogger.LogMessage(DriverLogger.LogLevel.Warning, "Configuration is not setting in SetMethodSettings.\n" + methodXml);
+				DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, "Configuration is not setting in SetMethodSettings.\n" + methodXml);
 				return false;
 			}
 			return true;
@@ -558,7 +558,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 		/// </summary>
 		public void PreGetMethodSettings()
 		{
-			DriverLogger.LogMessage(DriverLogger.LogLevel.Warning, "PreGetMethodSettings:::" + (this._data == null).ToString());
+			DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, "PreGetMethodSettings:::" + (this._data == null).ToString());
 			if (this._data == null)
 			{
 				bool flag = false;
@@ -956,7 +956,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 			{
 			// The 1 nm slit is labelled 1.2 on M20A.
 			case MethodData.EnumSlitWidthType.Width1nm:
-				if (model == EnumPDAType.M20A)
+				if (model == EnumPDAType.SPDM20A)
 				{
 					result = 1.2m.ToString();
 				}
@@ -1123,7 +1123,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 		}
 
 		/// <summary>
-		/// M10A shares BELRARO's wavelength limits, and the reference bandwidth limit is fixed at 100.
+		/// M30A uses the BELRARO wavelength limits, and the reference bandwidth limit is fixed at 100.
 		/// The same message goes to both outputs because a single check covers wavelength and
 		/// bandwidth together.
 		/// </summary>
@@ -1135,12 +1135,11 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 			decimal max = 0m;
 			switch (type)
 			{
-			case EnumPDAType.BELRARO:
-			case EnumPDAType.M10A:
+			case EnumPDAType.SPDM30A:
 				min = (decimal)MethodData.MinWavelength_BELRARO;
 				max = (decimal)MethodData.MaxWavelength_BELRARO;
 				break;
-			case EnumPDAType.M20A:
+			case EnumPDAType.SPDM20A:
 				min = (decimal)MethodData.MinWavelength_M20A;
 				max = (decimal)MethodData.MaxWavelength_M20A;
 				break;
@@ -1199,7 +1198,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 		{
 			min = int.MinValue;
 			max = int.MaxValue;
-			if (this._configData.Model == EnumPDAType.M20A)
+			if (this._configData.Model == EnumPDAType.SPDM20A)
 			{
 				min = MethodData.MinCellTemperature_M20A;
 				max = MethodData.MaxCellTemperature_M20A;
@@ -1207,11 +1206,11 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 		}
 
 		/// <summary>
-		/// With no procedure the full M10A step set is offered.
+		/// With no procedure the full M30A step set is offered.
 		/// </summary>
 		internal static List<MethodData.EnumStepType> GetSupportedStep(MethodUIProcedure procedureRef)
 		{
-			EnumPDAType eModelType = EnumPDAType.M10A;
+			EnumPDAType eModelType = EnumPDAType.SPDM30A;
 			if (procedureRef != null)
 			{
 				eModelType = procedureRef.Model;
@@ -1231,7 +1230,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 
 		private static bool SupportedStepType(EnumPDAType model, MethodData.EnumStepType stepType)
 		{
-			return model != EnumPDAType.M20A || stepType != MethodData.EnumStepType.Step0p5;
+			return model != EnumPDAType.SPDM20A || stepType != MethodData.EnumStepType.Step0p5;
 		}
 
 		/// <summary>
@@ -1240,7 +1239,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 		internal List<MethodData.EnumTimeConstantType> GetTimeConstantItems()
 		{
 			List<MethodData.EnumTimeConstantType> list = new List<MethodData.EnumTimeConstantType>(Enum.GetValues(typeof(MethodData.EnumTimeConstantType)).Cast<MethodData.EnumTimeConstantType>());
-			if (this.Model == EnumPDAType.M20A)
+			if (this.Model == EnumPDAType.SPDM20A)
 			{
 				list.Remove(MethodData.EnumTimeConstantType.Fast);
 				list.Remove(MethodData.EnumTimeConstantType.Standard);
@@ -1255,7 +1254,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 		internal List<int> GetTimeConstantValueItems()
 		{
 			List<int> list = new List<int>(MethodUIProcedure.TimeConstantPossibleValues);
-			if (this.Model == EnumPDAType.M20A)
+			if (this.Model == EnumPDAType.SPDM20A)
 			{
 				list.RemoveAll((int m) => MethodUIProcedure.TimeConstantImPossibleValues_M20A.Contains(m));
 			}
@@ -1264,17 +1263,17 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 
 		internal bool AdjustTimeConstantValueEnabled()
 		{
-			return this.Model == EnumPDAType.M10A;
+			return this.Model == EnumPDAType.SPDM30A;
 		}
 
 		internal bool CustomTimeConstantValueEnabled()
 		{
-			return this.Model == EnumPDAType.M10A;
+			return this.Model == EnumPDAType.SPDM30A;
 		}
 
 		internal bool TimeConstantModeEnabled()
 		{
-			return this.Model == EnumPDAType.M10A;
+			return this.Model == EnumPDAType.SPDM30A;
 		}
 
 		private ConfigData _configData;

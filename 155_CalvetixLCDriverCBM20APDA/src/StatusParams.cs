@@ -82,7 +82,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 				detail.ErrorCode = pda.Status.ErrorCode;
 				detail.ModuleType = ErrorDetailData.ErrorModuleType.PDA;
 				detail.SenderComponentID = EnumComponentID.PDA;
-				detail.Port = EnumModulePort.None;
+				detail.Port = default(EnumModulePort);
 
 				dst.ErrorDetail = detail;
 			}

@@ -73,7 +73,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
         {
             // BELRARO and non-standalone are the defaults; both are read only when the descriptions
             // are loaded, so set them before loading.
-            this.Model = EnumPDAType.BELRARO;
+            this.Model = EnumPDAType.SPDM30A;
             this.IsStandAlone = false;
             this._descWavelengthSettings2D = new Dictionary<string, IUCKeyIdentification>();
             this._descWavelengthSettingItems = new Dictionary<string, IUCKeyIdentification>();
@@ -89,8 +89,8 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 
             switch (this.Model)
             {
-                case EnumPDAType.M20A:
-                case EnumPDAType.BELRARO:
+                case EnumPDAType.SPDM20A:
+                case EnumPDAType.SPDM30A:
                     descriptions2 = ValDat.BELRARO_Status.ResourceManager;
                     break;
             }
@@ -118,7 +118,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
         {
             // M20A has no per-channel wavelength settings, so the 2D dictionary stays empty and
             // those IDs fall through to the base class.
-            if (this.Model == EnumPDAType.M20A) return;
+            if (this.Model == EnumPDAType.SPDM20A) return;
 
             this.LoadWavelengthSettingItems();
             this.CreateWavelengthSettings2D();
@@ -130,7 +130,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
             // entries from the previous model.
             this._descWavelengthSettingItems.Clear();
 
-            if (this.Model != EnumPDAType.BELRARO) return;
+            if (this.Model != EnumPDAType.SPDM30A) return;
 
             var descriptions = ValDat.BELRARO_Status_WavelengthSettingItems.ResourceManager;
             this.LoadDescriptions(descriptions, this._descWavelengthSettingItems);

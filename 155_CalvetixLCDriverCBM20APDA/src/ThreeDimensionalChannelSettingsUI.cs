@@ -201,12 +201,11 @@ namespace Calvetix.LCDriver.CBM20A.PDA
             // the BELRARO limits.
             switch (pdaType)
             {
-                case EnumPDAType.CBM30A_SPD_BELRARO:
-                case EnumPDAType.CBM30A_DAD_BELRARO:
+                case EnumPDAType.SPDM30A:
                     min = MethodData.MinWavelength_BELRARO;
                     max = MethodData.MaxWavelength_BELRARO;
                     break;
-                case EnumPDAType.CBM20A_SPD_M20A:
+                case EnumPDAType.SPDM20A:
                     min = MethodData.MinWavelength_M20A;
                     max = MethodData.MaxWavelength_M20A;
                     break;

@@ -9,7 +9,6 @@ using Calvetix.LCDriver.LCBaseUI;
 using Calvetix.LCDriver.CBM20A.CommonUI;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.LCBase;
-using Calvetix.LCDriver.CommonData.Const;
 
 namespace Calvetix.LCDriver.CBM20A.PDA
 {

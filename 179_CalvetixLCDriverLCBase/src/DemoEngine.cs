@@ -11,7 +11,7 @@ namespace Calvetix.LCDriver.LCBase
     /// <summary>
     /// Demo engine Class
     /// </summary>
-    public class DemoEngine : ICbmConnection, IDisposable
+    public class DemoEngine : ICbmConnection_CBM20A, IDisposable
     {
         /// <summary>
         /// callback comm error event
@@ -429,6 +429,31 @@ namespace Calvetix.LCDriver.LCBase
         /// minimum acquisition end time
         /// </summary>
         private const int MINACQUISITIONTIME = 3;
+        /// <summary>
+        /// programs set by SetFlowProgram are kept under this number plus the port, as the
+        /// controller link numbers them
+        /// </summary>
+        private const int FLOWPROGRAM_START_INDEX = 100;
+        /// <summary>
+        /// number of parameter codes the parameter table holds
+        /// </summary>
+        private const int NUMPARAMETERS = 393;
+
+        /// <summary>
+        /// Start values (code, value) of a fluorescence detector on port A and B, as the FLD's
+        /// default method sets them: excitation 350 nm, emission 450 nm, gain, sensitivity and
+        /// recorder range 1, response 4, lamp on, one wavelength channel.
+        /// </summary>
+        private static readonly int[][] RFSTARTVALUES = {
+            new int[] { 17, 350, 18, 450, 20, 1, 21, 1, 23, 1, 25, 4, 31, 1, 254, 1 },
+            new int[] { 34, 350, 35, 450, 37, 1, 38, 1, 40, 1, 42, 4, 48, 1, 257, 1 } };
+        /// <summary>
+        /// Start values (code, value) of ovens A to D, as the oven's default method sets them:
+        /// 40 degC with an upper limit of 85 degC.
+        /// </summary>
+        private static readonly int[][] OVENSTARTVALUES = {
+            new int[] { 49, 40, 63, 85 }, new int[] { 176, 40, 258, 85 },
+            new int[] { 177, 40, 259, 85 }, new int[] { 178, 40, 260, 85 } };
 
         private bool _connected;
         private int _errorStatus;
@@ -465,6 +490,9 @@ namespace Calvetix.LCDriver.LCBase
         private LTBL _ovlPar;
         private SilTbl _silTbl;
         private SilTbl _ovlTbl;
+        private LPRP[] _preProg;
+        private Dictionary<int, LPRG> _programs;
+        private IPdaConnection _pda;
 
         private bool _syncInj;
         private bool _useSIL;
@@ -769,7 +797,7 @@ namespace Calvetix.LCDriver.LCBase
         /// </summary>
         public LENV Env
         {
-            get { return _lenv; }
+            get { return _envPar ?? _lenv; }
         }
 
         /// <summary>
@@ -876,6 +904,7 @@ namespace Calvetix.LCDriver.LCBase
         /// <param name="parameters">list of parameters</param>
         public void SetParameters(List<LCPAR> parameters)
         {
+            SetParameters(parameters, _pressureUnit);
         }
 
         /// <summary>
@@ -885,6 +914,13 @@ namespace Calvetix.LCDriver.LCBase
         /// <param name="pressureUnit">pressure unit</param>
         public void SetParameters(List<LCPAR> parameters, EnumPressureUnit pressureUnit)
         {
+            // The table keeps pressures in MPa, as the controller does. The values are written
+            // over the table as a parameter file, so codes not in the list keep their values.
+            List<LCPAR> pars = parameters.Select(par => par.IsPressure ? new LCPAR() { Code = par.Code,
+                Value = (float)UnitConverter.ConvertPressureUnitCbm(par.Value, pressureUnit, EnumPressureUnit.Unit_MPa) } : par).ToList();
+            byte[] data = LPAR.CreateFile((int)_pumpMode, pars);
+            Array.Copy(data, _lpar.Buffer, Math.Min(data.Length, _lpar.Buffer.Length));
+            _lpar.Update(true);
         }
 
         /// <summary>
@@ -894,6 +930,7 @@ namespace Calvetix.LCDriver.LCBase
         /// <param name="waitReady">Whether send check condition and wait for ready</param>
         public void SetCtoSel(int port, bool waitReady = true)
         {
+            _ctoSel[port] = waitReady;
         }
 
         /// <summary>
@@ -905,6 +942,8 @@ namespace Calvetix.LCDriver.LCBase
         /// </param>
         public void SetProgram(int cnfNo, LPRG program)
         {
+            // One program is kept per number; a later one replaces it.
+            _programs[cnfNo] = program;
         }
 
         /// <summary>
@@ -916,6 +955,7 @@ namespace Calvetix.LCDriver.LCBase
         /// <param name="program">analog parameter val</param>
         public void SetFlowProgram(int portNum, LPRG program)
         {
+            _programs[FLOWPROGRAM_START_INDEX + portNum] = program;
         }
 
         /// <summary>
@@ -924,8 +964,7 @@ namespace Calvetix.LCDriver.LCBase
         /// <param name="envPar">Environment setting parameter</param>
         public void SetEnvPar(LENV envPar)
         {
-            // The value is stored in _envPar, which Env does not return. Env keeps returning the
-            // LENV created in the constructor.
+            // Env returns the value set from now on.
             _envPar = envPar;
         }
 
@@ -935,6 +974,8 @@ namespace Calvetix.LCDriver.LCBase
         /// <param name="paramList">cnf list for Silupile.</param>
         public void SetSilPar(List<SilPar> paramList)
         {
+            foreach (SilPar param in paramList)
+                _silPar.SetSilPar(param);
         }
 
         /// <summary>
@@ -943,6 +984,7 @@ namespace Calvetix.LCDriver.LCBase
         /// <param name="silTbl">Silupile table</param>
         public void SetSilTbl(SilTbl silTbl)
         {
+            _silTbl = silTbl;
         }
 
         /// <summary>
@@ -951,6 +993,8 @@ namespace Calvetix.LCDriver.LCBase
         /// <param name="paramList">cnf list for Silupile.</param>
         public void SetOvlPar(List<SilPar> paramList)
         {
+            // As in the controller, the overlap parameters go into the same sampler table.
+            SetSilPar(paramList);
         }
 
         /// <summary>
@@ -959,6 +1003,7 @@ namespace Calvetix.LCDriver.LCBase
         /// <param name="ovlTbl">Silupile table</param>
         public void SetOvlTbl(SilTbl ovlTbl)
         {
+            _ovlTbl = ovlTbl;
         }
 
         /// <summary>
@@ -967,6 +1012,7 @@ namespace Calvetix.LCDriver.LCBase
         /// <param name="program">program steps</param>
         public void SetPreProg(LPRP[] program)
         {
+            _preProg = program;
         }
 
         /// <summary>
@@ -1199,6 +1245,7 @@ namespace Calvetix.LCDriver.LCBase
                 {
                     _componentConfig.Oven(port).UseFlag = true;
                     _componentConfig.Oven(port).UnitID = unitID[0];
+                    SetStartValues(OVENSTARTVALUES[port]);
                     ret = CNFNO.CTO(port);
                 }
                 break;
@@ -1210,6 +1257,8 @@ namespace Calvetix.LCDriver.LCBase
                 {
                     _componentConfig.Detector(port).UseFlag = true;
                     _componentConfig.Detector(port).UnitID = unitID[0];
+                    if (type == EnumComponentID.RF)
+                        SetStartValues(RFSTARTVALUES[port]);
                     ret = CNFNO.DET(port);
                 }
                 break;
@@ -1251,6 +1300,10 @@ namespace Calvetix.LCDriver.LCBase
         /// <param name="pda">PDA control class</param>
         public void SetPda(IPdaConnection pda)
         {
+            // The PDA gets the current key lock state at once.
+            _pda = pda;
+            if (_pda != null)
+                _pda.SystemKeyLock = _keyLock;
         }
 
         /// <summary>
@@ -1290,6 +1343,7 @@ namespace Calvetix.LCDriver.LCBase
             set
             {
                 _activate = value;
+                UpdateMonitor();
             }
         }
 
@@ -1305,6 +1359,7 @@ namespace Calvetix.LCDriver.LCBase
             set
             {
                 _pumpOn = value;
+                UpdateMonitor();
             }
         }
 
@@ -1320,6 +1375,7 @@ namespace Calvetix.LCDriver.LCBase
             set
             {
                 _ovenOn = value;
+                UpdateMonitor();
             }
         }
 
@@ -1461,6 +1517,9 @@ namespace Calvetix.LCDriver.LCBase
         /// </summary>
         public bool LCStop()
         {
+            // The stop command stops solvent delivery, so the pumps go off.
+            _pumpOn = false;
+            UpdateMonitor();
             return true;
         }
 
@@ -1469,6 +1528,8 @@ namespace Calvetix.LCDriver.LCBase
         /// </summary>
         public bool ConnectInstrument()
         {
+            _connected = true;
+            UpdateMonitor();
             return true;
         }
 
@@ -1477,6 +1538,7 @@ namespace Calvetix.LCDriver.LCBase
         /// </summary>
         public bool DisconnectInstrument()
         {
+            _connected = false;
             return true;
         }
 
@@ -1486,6 +1548,8 @@ namespace Calvetix.LCDriver.LCBase
         /// <param name="rackdefList">Rack information</param>
         public bool SetRckInf(List<RckDef> rackdefList)
         {
+            // Rck returns the racks as the controller keeps them in its rack file.
+            _lrck = LRCK.FromByteArray(LRCK.CreateFile(rackdefList));
             return true;
         }
 
@@ -1495,6 +1559,7 @@ namespace Calvetix.LCDriver.LCBase
         /// <param name="eluCnf">Elu class instance to use</param>
         public bool SetEluCnf(LELU eluCnf)
         {
+            _lelu = eluCnf;
             return true;
         }
 
@@ -1504,12 +1569,17 @@ namespace Calvetix.LCDriver.LCBase
         public bool HasSetDeviceRunTime { get; set; }
 
         /// <summary>
+        /// get and set whether the wait for the column ovens is overridden
+        /// </summary>
+        public bool OverrideWaitCto { get; set; }
+
+        /// <summary>
         /// Get SilElu information
         /// </summary>
         /// <returns>SilElu information</returns>
         public SilElu GetSilElu()
         {
-            // _lelu starts null and nothing in this class assigns it, so this returns null.
+            // _lelu starts null, so this returns null until SetEluCnf or SetSilElu stores a table.
             if (_lelu != null)
             {
                 return _lelu.GetSilElu();
@@ -1524,7 +1594,10 @@ namespace Calvetix.LCDriver.LCBase
         /// <param name="silElu">SilElu information</param>
         public bool SetSilElu(SilElu silElu)
         {
-            return true;
+            // The syringe units are set on a copy of the solvent table, and the pump units stay.
+            LELU lelu = (_lelu == null) ? new LELU() : _lelu.Clone();
+            lelu.SetSilElu(silElu);
+            return SetEluCnf(lelu);
         }
 
         /// <summary>
@@ -1585,8 +1658,10 @@ namespace Calvetix.LCDriver.LCBase
             _lmon = new LMON();
             _lpar = new LPAR();
             _lchk = new LCHK();
-            // Rck, Elu and GetSilElu therefore see null. SetRckInf and SetEluCnf return true
-            // without storing their argument.
+            _silPar = new LTBL();
+            _programs = new Dictionary<int, LPRG>();
+            // Rck, Elu and GetSilElu see null until SetRckInf, SetEluCnf or SetSilElu stores a
+            // table.
             _lrck = null;
             _lelu = null;
 
@@ -1618,6 +1693,10 @@ namespace Calvetix.LCDriver.LCBase
 
             _autoPurge = new CbmAutoPurge(this);
             _systemCheck = new CbmSystemCheck(this);
+
+            // Every parameter code starts at 0 (off) rather than unset; ConnectModule sets the
+            // start values of the modules whose defaults differ.
+            SetStartValues(Enumerable.Range(0, NUMPARAMETERS).SelectMany(code => new int[] { code, 0 }).ToArray());
 
             _activate = false;
             _pumpOn = false;
@@ -1651,6 +1730,30 @@ namespace Calvetix.LCDriver.LCBase
         {
             // Returns the live status object held by the auto purge helper, not a copy made here.
             return _autoPurge.Status;
+        }
+
+        /// <summary>
+        /// Writes start values to the parameter table; codeValues holds code, value pairs.
+        /// </summary>
+        private void SetStartValues(int[] codeValues)
+        {
+            var parameters = new List<LCPAR>();
+            for (int i = 0; i < codeValues.Length; i += 2)
+                parameters.Add(new LCPAR() { Code = (short)codeValues[i], Value = codeValues[i + 1] });
+            SetParameters(parameters, EnumPressureUnit.Unit_MPa);
+        }
+
+        /// <summary>
+        /// The monitor's first status word follows the pump and oven switches: every pump's and
+        /// every oven's power bit is set while PumpOn or OvenOn is. While connected,
+        /// MonitorDataReceived then tells the modules, as a monitor cycle of the controller does.
+        /// </summary>
+        private void UpdateMonitor()
+        {
+            _lmon.STATUS1 = (_pumpOn ? (LMON.STATUS1_PUMPAON | LMON.STATUS1_PUMPBON | LMON.STATUS1_PUMPCON | LMON.STATUS1_PUMPDON) : 0)
+                | (_ovenOn ? (LMON.STATUS1_CTOAON | LMON.STATUS1_CTOBON | LMON.STATUS1_CTOCON | LMON.STATUS1_CTODON) : 0);
+            if (_connected)
+                FireMonitorDataReceived();
         }
 
         private int GetStopTime()

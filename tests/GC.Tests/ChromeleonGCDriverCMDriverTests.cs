@@ -307,6 +307,13 @@ public class ChromeleonGCDriverCMDriverTests : IDisposable
         {
             Directory.Delete(ReportFolder, true);
         }
+        // The folders above it go too while empty: a "calvetix" beside "Calvetix" would split MONO_IOMAP's lookups.
+        string folder = Path.GetDirectoryName(ReportFolder);
+        for (int level = 0; level < 3 && Directory.Exists(folder) && !Directory.EnumerateFileSystemEntries(folder).Any(); level++)
+        {
+            Directory.Delete(folder);
+            folder = Path.GetDirectoryName(folder);
+        }
     }
 
     /// <summary>The driver as a GC family joins it (like the HS-20 driver plug-in), initialized on a host.</summary>

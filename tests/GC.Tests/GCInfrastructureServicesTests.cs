@@ -289,14 +289,16 @@ public class GCInfrastructureServicesTests
 
     // ---- default logger: <common application data>\Calvetix\DefaultLog.txt ----
 
-    private static readonly string LOG_FILE = Path.Combine(
-        Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Calvetix", "DefaultLog.txt");
+    // Spelled as the logger spells it, so that MONO_IOMAP resolves it to the same file when folders differ in case only.
+    private static readonly string LOG_FOLDER =
+        Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData) + "\\Calvetix";
+    private static readonly string LOG_FILE = LOG_FOLDER + "\\DefaultLog.txt";
 
     // The logger's source is static and opens its file once; the installer provides the folder. Each test starts as a
     // new process would: the folder exists and the first DefaultLogger sets the source up again.
     private static DefaultLogger FreshLogger()
     {
-        Directory.CreateDirectory(Path.GetDirectoryName(LOG_FILE));
+        Directory.CreateDirectory(LOG_FOLDER);
         FieldInfo field = typeof(DefaultLogger).GetField("_trace", BindingFlags.NonPublic | BindingFlags.Static);
         TraceSource old = (TraceSource)field.GetValue(null);
         if (old != null) old.Close();

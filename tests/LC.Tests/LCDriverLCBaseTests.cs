@@ -520,4 +520,127 @@ public class LCDriverLCBaseTests
             Assert.Equal(EnumSolventDeliveryMode.LPGE, cbm.SlvMod);
         }
     }
+
+    // ---- the demo controller link: connection, parameter table, tables and switches ----
+
+    /// <summary>A method property request to a module's control interface; the answer's data.</summary>
+    static string PropertyRequest(Calvetix.UniversalControl.ControlInterfaces.IUCControlDeviceControl control, string command, string id, double value)
+    {
+        var request = new ResourceRequestHelper { ResourceID = "method" };
+        request.AddProperty(id, value);
+        string response;
+        control.DoRequestResponse(ControlRequestHelper.CreateXmlRequest(command, request.Serialize()), out response);
+        return XElement.Parse(response).Element("Data").Value;
+    }
+
+    [Fact]
+    public void DemoController_ConnectsAndAModuleSetsItsParametersThroughIt()
+    {
+        using (var cbm = new DemoEngine())
+        {
+            // The fluorescence detector as the host-side driver creates it, on detector port A in demo mode.
+            string xml;
+            ((Calvetix.UniversalControl.ConfigInterfaces.IUCConfigIFBase)new Calvetix.LCDriver.CBM20A.FLD.ConfigIF()).GetDefaultConfigSettings(out xml);
+            XElement root = XElement.Parse(xml);
+            string[] settings = { "HasDeviceConfig", "true", "ModulePort", "A", "ModelName", "RF-20AXS", "DemoMode", "true" };
+            for (int i = 0; i < settings.Length; i += 2) root.SetElementValue(settings[i], settings[i + 1]);
+            var control = new Calvetix.LCDriver.CBM20A.FLD.ControlIF();
+            control.SetConfigSettings(root.ToString());
+            ((ICbmModule)control).SetCbm(cbm);
+            var device = (Calvetix.UniversalControl.ControlInterfaces.IUCControlDeviceControl)control;
+
+            // The module reads its method from the link's parameter table: the FLD's start values.
+            control.InitializeDevice();
+            Assert.Contains(">350<", PropertyRequest(device, "GetProperty", "ExcitationWavelength1", 0));
+            Assert.Contains(">450<", PropertyRequest(device, "GetProperty", "EmissionWavelength1", 0));
+
+            Assert.Contains(">Unavailable<", PropertyRequest(device, "SetProperty", "ExcitationWavelength1", 380));
+            Assert.False(cbm.Connected);
+
+            Assert.True(cbm.ConnectInstrument());
+            Assert.True(cbm.Connected);
+            Assert.Contains(">OK<", PropertyRequest(device, "SetProperty", "ExcitationWavelength1", 380));
+            Assert.Equal(380f, cbm.Par.GetValue(17));                               // excitation A
+            Assert.Equal(450f, cbm.Par.GetValue(18));                               // emission A as it started
+
+            Assert.True(cbm.DisconnectInstrument());
+            Assert.False(cbm.Connected);
+            Assert.Contains(">Unavailable<", PropertyRequest(device, "SetProperty", "ExcitationWavelength1", 380));
+        }
+    }
+
+    [Fact]
+    public void DemoController_ParameterTableStartsAtTheModuleDefaultsAndKeepsPressuresInMPa()
+    {
+        using (var cbm = new DemoEngine())
+        {
+            Assert.Equal(0f, cbm.Par.GetValue(17));                                 // nothing connected: every code 0, none unset
+            Assert.Equal(CNFNO.CTO(1), cbm.ConnectModule(EnumComponentID.OVEN, 1, new[] { "O1" }));
+            Assert.Equal(40f, cbm.Par.GetValue(LCPAR.BOVENT));
+            Assert.Equal(CNFNO.DETB, cbm.ConnectModule(EnumComponentID.UV, 1, new[] { "U1" }));
+            Assert.Equal(0f, cbm.Par.GetValue(257));                                // a UV detector gets no fluorescence values
+
+            // Values in the link's pressure unit are kept in MPa; each set leaves the other codes as they were.
+            cbm.PressureUnit = EnumPressureUnit.Unit_psi;
+            cbm.SetParameters(new List<LCPAR> { new LCPAR { Code = LCPAR.PMAX, Value = 2900 }, new LCPAR { Code = LCPAR.AFLOW, Value = 1.5f } });
+            cbm.SetParameters(new List<LCPAR> { new LCPAR { Code = LCPAR.PMIN, Value = 10 } }, EnumPressureUnit.Unit_MPa);
+            Assert.Equal(UnitConverter.ConvertPressureUnitCbm(2900, EnumPressureUnit.Unit_psi, EnumPressureUnit.Unit_MPa), cbm.Par.GetValue(LCPAR.PMAX), 3);
+            Assert.Equal(1.5f, cbm.Par.GetValue(LCPAR.AFLOW));
+            Assert.Equal(10f, cbm.Par.GetValue(LCPAR.PMIN));
+            Assert.Equal(40f, cbm.Par.GetValue(LCPAR.BOVENT));
+        }
+    }
+
+    [Fact]
+    public void DemoController_KeepsTheSamplerRackSolventAndEnvironmentTablesItIsGiven()
+    {
+        using (var demo = new DemoEngine())
+        {
+            ICbmConnection_CBM20A cbm = demo;                                       // as the system controller and pump modules take it
+            cbm.SetSilPar(new List<SilPar> { new SilPar(5, (ushort)25) });
+            cbm.SetOvlPar(new List<SilPar> { new SilPar(8, (ushort)15) });
+            Assert.Equal(25, cbm.SilPar.Par1.SMPSPD);
+            Assert.Equal(15, cbm.SilPar.Par1.CLTEMP);
+
+            Assert.Null(cbm.Rck);
+            Assert.True(cbm.SetRckInf(new List<RckDef> { new RckDef { ID = RckDef.RACKID_RACKA, CODE = 3, NDLSTK = 42 } }));
+            Assert.Equal(42, cbm.Rck.Rack.Single().NDLSTK);
+
+            var elu = new LELU { Set1A = 2 };
+            Assert.True(cbm.SetEluCnf(elu));
+            Assert.True(cbm.SetSilElu(new SilElu { SetR0 = 3, NameR0 = "Water" }));
+            Assert.Equal(2, cbm.Elu.Set1A);                                         // the pump units stay
+            Assert.Equal("Water", cbm.GetSilElu().NameR0);
+
+            var env = cbm.Env.Clone();
+            cbm.SetEnvPar(env);
+            Assert.Same(env, cbm.Env);
+        }
+    }
+
+    [Fact]
+    public void DemoController_PumpAndOvenSwitchesAndTheStopShowInTheMonitorStatus()
+    {
+        using (var cbm = new DemoEngine())
+        {
+            int notices = 0;
+            cbm.MonitorDataReceived += () => notices++;
+            const uint pumps = LMON.STATUS1_PUMPAON | LMON.STATUS1_PUMPBON | LMON.STATUS1_PUMPCON | LMON.STATUS1_PUMPDON;
+
+            cbm.PumpOn = true;                                                      // offline: status kept, no monitor notice
+            Assert.Equal(pumps, cbm.Mon.STATUS1 & pumps);
+            Assert.Equal(0, notices);
+
+            cbm.ConnectInstrument();
+            cbm.OvenOn = true;
+            Assert.Equal(LMON.STATUS1_CTOBON, cbm.Mon.STATUS1 & LMON.STATUS1_CTOBON);
+            Assert.Equal(2, notices);
+
+            Assert.True(cbm.LCStop());
+            Assert.False(cbm.PumpOn);
+            Assert.Equal(0u, cbm.Mon.STATUS1 & pumps);
+            Assert.True(cbm.OvenOn);
+            Assert.Equal(3, notices);
+        }
+    }
 }

@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Calvetix.LCDriver.CommonData;
+using Calvetix.LCDriver.LCBaseUI;
 
 namespace Calvetix.LCDriver.CBM20A.Oven.ParamUI
 {
@@ -13,7 +14,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven.ParamUI
     {
         #region 変数
 
-        private EnumOvenValveModel _valveType = EnumOvenValveModel.ThreeWaysValve_12Pos;
+        private EnumOvenValveModel _valveType = EnumOvenValveModel.FCV12AH;
         private bool _useColumnSettings = false;
         private int _valvePosition = 0;
 
@@ -61,9 +62,9 @@ namespace Calvetix.LCDriver.CBM20A.Oven.ParamUI
 
             switch (_valveType)
             {
-                case EnumOvenValveModel.ThreeWaysValve_12Pos:
-                case EnumOvenValveModel.RVModel_12_2Pos:
-                case EnumOvenValveModel.RVModel_ZCG_2Way_2Pos:
+                case EnumOvenValveModel.FCV12AH:
+                case EnumOvenValveModel.FCV32AH:
+                case EnumOvenValveModel.FCV36AH:
                     if (_useColumnSettings)
                     {
                         rvSettingControl_Column2.Visible = true;
@@ -73,8 +74,8 @@ namespace Calvetix.LCDriver.CBM20A.Oven.ParamUI
                         rvSettingControl_2pos.Visible = true;
                     }
                     break;
-                case EnumOvenValveModel.RVModel_12_6Pos:
-                case EnumOvenValveModel.RVModel_ZCG_2Way_SixPort_6Pos:
+                case EnumOvenValveModel.FCV14AH:
+                case EnumOvenValveModel.FCV34AH:
                     if (_useColumnSettings)
                     {
                         rvSettingControl_Column6.Visible = true;
@@ -103,9 +104,9 @@ namespace Calvetix.LCDriver.CBM20A.Oven.ParamUI
         {
             switch (_valveType)
             {
-                case EnumOvenValveModel.ThreeWaysValve_12Pos:
-                case EnumOvenValveModel.RVModel_12_2Pos:
-                case EnumOvenValveModel.RVModel_ZCG_2Way_2Pos:
+                case EnumOvenValveModel.FCV12AH:
+                case EnumOvenValveModel.FCV32AH:
+                case EnumOvenValveModel.FCV36AH:
                     if (_useColumnSettings)
                     {
                         _valvePosition = rvSettingControl_Column2.ValvePosition;
@@ -115,8 +116,8 @@ namespace Calvetix.LCDriver.CBM20A.Oven.ParamUI
                         _valvePosition = rvSettingControl_2pos.ValvePosition;
                     }
                     break;
-                case EnumOvenValveModel.RVModel_12_6Pos:
-                case EnumOvenValveModel.RVModel_ZCG_2Way_SixPort_6Pos:
+                case EnumOvenValveModel.FCV14AH:
+                case EnumOvenValveModel.FCV34AH:
                     if (_useColumnSettings)
                     {
                         _valvePosition = rvSettingControl_Column6.ValvePosition;
@@ -139,9 +140,9 @@ namespace Calvetix.LCDriver.CBM20A.Oven.ParamUI
         {
             switch (_valveType)
             {
-                case EnumOvenValveModel.ThreeWaysValve_12Pos:
-                case EnumOvenValveModel.RVModel_12_2Pos:
-                case EnumOvenValveModel.RVModel_ZCG_2Way_2Pos:
+                case EnumOvenValveModel.FCV12AH:
+                case EnumOvenValveModel.FCV32AH:
+                case EnumOvenValveModel.FCV36AH:
                     if (_useColumnSettings)
                     {
                         rvSettingControl_Column2.ValvePosition = _valvePosition;
@@ -151,8 +152,8 @@ namespace Calvetix.LCDriver.CBM20A.Oven.ParamUI
                         rvSettingControl_2pos.ValvePosition = _valvePosition;
                     }
                     break;
-                case EnumOvenValveModel.RVModel_12_6Pos:
-                case EnumOvenValveModel.RVModel_ZCG_2Way_SixPort_6Pos:
+                case EnumOvenValveModel.FCV14AH:
+                case EnumOvenValveModel.FCV34AH:
                     if (_useColumnSettings)
                     {
                         rvSettingControl_Column6.ValvePosition = _valvePosition;

@@ -48,13 +48,13 @@ namespace Calvetix.LCDriver.CBM20A.Oven.Report
           }
         case "HeatCompensationMode":
           {
-            return ((_method.Model == EnumOvenType.ColumnOven20A) && (_method.UseTemperatureControl));
+            return ((_method.Model == EnumOvenType.CTO30A) && (_method.UseTemperatureControl));
           }
         case "HeatCompensationFlow":
           {
-            // Flow appears only on a ColumnOven20A with temperature control and a mode other than
+            // Flow appears only on a CTO30A with temperature control and a mode other than
             // AUTO, so a manual mode shows both mode and flow.
-            return ((_method.Model == EnumOvenType.ColumnOven20A) && (_method.UseTemperatureControl) && (_method.HeatCompensationMode != (int)EnumHeatCompensationMode.AUTO));
+            return ((_method.Model == EnumOvenType.CTO30A) && (_method.UseTemperatureControl) && (_method.HeatCompensationMode != (int)MethodData.EnumHeatCompensationMode.Auto));
           }
       }
       // Any key not listed is always shown.

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Calvetix.DriverCommon;
 using Calvetix.LCDriver.CBM20A.Oven.Resources;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.LCBase;

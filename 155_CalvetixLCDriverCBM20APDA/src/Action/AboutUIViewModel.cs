@@ -57,7 +57,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA.Action
 			// explicit "none" text.
 			if (cellFunction == 0)
 			{
-				return Resources.CellFunctionString_None;
+				return Properties.Resources.CellFunctionString_None;
 			}
 
 			// Convert.ToString(value, 2) writes the most significant set bit first, so index i
@@ -82,17 +82,17 @@ namespace Calvetix.LCDriver.CBM20A.PDA.Action
 		{
 			if (index == 0)
 			{
-				return Resources.CellFunctionString_TemperatureControl;
+				return Properties.Resources.CellFunctionString_TemperatureControl;
 			}
 			else if (index == 1)
 			{
-				return Resources.CellFunctionString_VariableOpticalPathLength;
+				return Properties.Resources.CellFunctionString_VariableOpticalPathLength;
 			}
 			else
 			{
 				// Indexes from 2 up have no dedicated resource and show their index through the
 				// format string.
-				return string.Format(Resources.CellFunctionFormat_Extra, index);
+				return string.Format(Properties.Resources.CellFunctionFormat_Extra, index);
 			}
 		}
 
@@ -346,7 +346,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA.Action
 			get
 			{
 				// This reads the model, so it must only be used before Dispose clears it.
-				return (this._model.ConfigData.Model == EnumPDAType.CBM20APDA);
+				return (this._model.ConfigData.Model == EnumPDAType.SPDM30A);
 			}
 		}
 
@@ -354,7 +354,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA.Action
 		{
 			get
 			{
-				return (this._model.ConfigData.Model == EnumPDAType.CBM20API);
+				return (this._model.ConfigData.Model == EnumPDAType.SPDM20A);
 			}
 		}
 	}

@@ -10,7 +10,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA.Action
 	/// <para>詳細は UIData/SystemCheck/SystemCheckUI.xaml や SystemCheckUI.xaml.cs を参照してください。</para>
     /// <para>このクラスのプロパティは装置のシステムチェックへ必要なものを構成してください。</para>
 	/// </summary>
-    public class SystemCheckUIData : SystemCheckUIDataBase
+    public partial class SystemCheckUIData : SystemCheckUIDataBase
     {
         // コンストラクタ
         public SystemCheckUIData()

@@ -239,8 +239,8 @@ namespace Calvetix.LCDriver.CBM20A.PDA.Action
             PropertyString propertyValue = new PropertyString();
             propertyValue.ID = "Result";
             resourceRequest.PropertyValue[0] = propertyValue;
-            // Get asks the device for the current value of the Result property.
-            resourceRequest.PropertyTypes[0] = EnumPropertyType.Get;
+            // The Result property is asked for as a string value.
+            resourceRequest.PropertyTypes[0] = EnumPropertyType.PropertyString;
             XmlSerializer resourceRequestSerializer = ResourceRequest.Serializer;
             StringWriter resWriter = new StringWriter();
             resourceRequestSerializer.Serialize(resWriter, resourceRequest);
@@ -248,7 +248,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA.Action
             // The resource request is sent wrapped as the Data of a control request, so it is
             // serialized twice.
             ControlRequest request = new ControlRequest();
-            request.Command = EnumCommonActionCommand.ResourceRequest.ToString();
+            request.Command = EnumCommonActionCommand.GetProperty.ToString();
             request.Data = resWriter.ToString();
 
             XmlSerializer controlRequestSerializer = ControlRequest.Serializer;
@@ -377,14 +377,14 @@ namespace Calvetix.LCDriver.CBM20A.PDA.Action
             }
 
             //アクセス権チェック
-            if (_deviceAccessRights.ManualControlMode == ManualControlMode.NotPossible)
+            if (_deviceAccessRights.ManualControlMode == ManualControlMode.Never)
             {
                 // アクセス権がない場合は押下不可
                 return false;
             }
-            // With PossibleWhenIdle, the action is enabled only while the instrument is not
+            // With IdleOnly, the action is enabled only while the instrument is not
             // running.
-            if (_deviceAccessRights.ManualControlMode == ManualControlMode.PossibleWhenIdle)
+            if (_deviceAccessRights.ManualControlMode == ManualControlMode.IdleOnly)
             {
                 if (this.IsRunning())
                 {
@@ -406,7 +406,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA.Action
             }
 
             // 接続変更中は不可にする
-            if (_statusData.ConnectionState != EDeviceConnectionStates.Connected)
+            if (_statusData.ConnectionState != EDeviceConnectionStates.eOnline)
             {
                 return false;
             }
@@ -436,7 +436,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA.Action
             {
                 return false;
             }
-            if (requestRunning.ReturnValue != EDriverRequestReturnValue.Success)
+            if (requestRunning.ReturnValue != EDriverRequestReturnValue.eSuccess)
             {
                 // 1つでもエラーがあったら、有効状態にしない
                 return false;
@@ -456,7 +456,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA.Action
 			get
 			{
 				// ランタイム用
-				return EUIMode.Runtime;
+				return EUIMode.NonModal;
 			}
 		}
 
@@ -532,8 +532,8 @@ namespace Calvetix.LCDriver.CBM20A.PDA.Action
             }
             // While the connection is being tuned, the system name is requested as well as when
             // connected.
-            if (_statusData.ConnectionState == EDeviceConnectionStates.Connected
-                || _statusData.ConnectionState == EDeviceConnectionStates.Tuning)
+            if (_statusData.ConnectionState == EDeviceConnectionStates.eOnline
+                || _statusData.ConnectionState == EDeviceConnectionStates.eMonitor)
             {
                 if (!_hasSystemName)
                 {
@@ -608,18 +608,16 @@ namespace Calvetix.LCDriver.CBM20A.PDA.Action
             switch(state)
             {
                 case EnumSystemCheckState.Idle:
-                    return EnumSystemCheckRunState.Idle;
-                case EnumSystemCheckState.WaitingStart:
-                    // WaitingStart counts as Starting only if this class sent the start; otherwise
-                    // it is treated as idle.
+                    // Idle counts as Starting only if this class sent the start and the device has
+                    // not begun yet; otherwise it is idle.
                     if (_currentState == EnumSystemCheckRunState.Starting)
                     {
                         return EnumSystemCheckRunState.Starting;
                     }
                     return EnumSystemCheckRunState.Idle;    // Treat timeout after start request
-                case EnumSystemCheckState.Active:
-                case EnumSystemCheckState.WaitingAbort:
-                    // Active or WaitingAbort stays Aborting after a cancel request; otherwise it
+                case EnumSystemCheckState.Running:
+                case EnumSystemCheckState.Stopping:
+                    // Running or Stopping stays Aborting after a cancel request; otherwise it
                     // means Running.
                     if (_currentState == EnumSystemCheckRunState.Aborting)
                     {
@@ -706,7 +704,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA.Action
                 this.DoSystemCheckResponse(xmlResponse);                
                 return;
             }
-            else if(requestResponse.Element("Command").Value == EnumCommonActionCommand.ResourceRequest.ToString())
+            else if(requestResponse.Element("Command").Value == EnumCommonActionCommand.GetProperty.ToString())
             {
                 // A result reply that arrives when no fetch is pending is ignored.
                 if(_getResultTriggered)
@@ -764,7 +762,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA.Action
             XElement requestResponse = XElement.Parse(xmlResponse);
             GetPDANameResponse response = GetPDANameResponse.Serializer.Deserialize(new StringReader(requestResponse.Element("Data").Value)) as GetPDANameResponse;
             // The result is compared as a string with the enum name.
-            if (response.Result.ResourceResult != UniversalControl.ResourceInterfaces.EResourceResult.Success.ToString())
+            if (response.Result.ResourceResult != UniversalControl.ResourceInterfaces.EResourceResult.OK.ToString())
             {
                 return;
             }
@@ -789,7 +787,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA.Action
             ResourceResponse response = ResourceResponse.Serializer.Deserialize(new StringReader(requestResponse.Element("Data").Value)) as ResourceResponse;
             // Only the first result entry and the first property value are read, matching the
             // single-property request built in RequestResult.
-            if (response.Result[0].ResourceResult != UniversalControl.ResourceInterfaces.EResourceResult.Success.ToString())
+            if (response.Result[0].ResourceResult != UniversalControl.ResourceInterfaces.EResourceResult.OK.ToString())
             {
                 return false;
             }
@@ -922,7 +920,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA.Action
             {
                 return false;
             }
-            if (_statusData.ConnectionState != EDeviceConnectionStates.Connected)
+            if (_statusData.ConnectionState != EDeviceConnectionStates.eOnline)
             {
                 return false;
             }

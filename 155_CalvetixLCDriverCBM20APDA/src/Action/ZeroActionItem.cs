@@ -23,11 +23,11 @@ namespace Calvetix.LCDriver.CBM20A.PDA.Action
         private static readonly string ACTION_ID = EnumActionCommand.Zero.ToString();
         private static readonly string COMMAND_ID = EnumActionCommand.Zero.ToString();
         /// <summary> アクション名 </summary>
-        private static readonly string NAME = Resources.Action_Name_Zero;
+        private static readonly string NAME = Properties.Resources.Action_Name_Zero;
         /// <summary> アクション名（英語） </summary>
-        private static readonly string EN_NAME = Resources.ResourceManager.GetString("Action_Name_Zero", System.Globalization.CultureInfo.InvariantCulture);
+        private static readonly string EN_NAME = Properties.Resources.ResourceManager.GetString("Action_Name_Zero", System.Globalization.CultureInfo.InvariantCulture);
         /// <summary> アクション説明 </summary>
-        private static readonly string DESCRIPTION = Resources.Action_Desc_Zero;
+        private static readonly string DESCRIPTION = Properties.Resources.Action_Desc_Zero;
         /// <summary> チェック状態スタイル </summary>
         private static readonly bool IS_CHECKED_STYLE = false;
 
@@ -64,7 +64,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA.Action
             }
 
             // 接続変更中は不可にする
-            if (_status.ConnectionState != EDeviceConnectionStates.Connected)
+            if (_status.ConnectionState != EDeviceConnectionStates.eOnline)
             {
                 return false;
             }

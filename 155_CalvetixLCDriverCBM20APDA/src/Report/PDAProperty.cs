@@ -70,14 +70,14 @@ namespace Calvetix.LCDriver.CBM20A.PDA.Report
         }
 
         /// <summary>
-        /// Display value for slit setting 1. It is 1.2 on SPD_BELRARO and 1 on every other model or
+        /// Display value for slit setting 1. It is 1.2 on M20A and 1 on every other model or
         /// with no configuration. The value is formatted with the current culture's decimal
         /// separator.
         /// </summary>
         public string GetNarrowSlitString()
         {
             if (this._configData != null &&
-               (this._configData.Model == EnumPDAType.SPD_BELRARO))
+               (this._configData.Model == EnumPDAType.SPDM20A))
             {
                 return 1.2M.ToString();
             }

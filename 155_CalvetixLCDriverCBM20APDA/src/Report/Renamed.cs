@@ -6,6 +6,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA.Report
     using Calvetix.LCDriver.CommonData;
     using Calvetix.LCDriver.DataHelper;
     using Calvetix.LCDriver.LCBase;
+    using Calvetix.LCDriver.LCBase.Resources;
     using Calvetix.LCDriver.LCBaseUI;
     using Calvetix.LCDriver;
     using KeyValueInterfaces = Calvetix.UniversalControl.KeyValueInterfaces;
@@ -118,7 +119,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA.Report
 
             // Non-stop-time IDs reaching here are the UseAcquisitionStopTime flag itself, which is
             // listed only in verbose mode.
-            if (OptionalSettings.Settings.ReportMode != EnumReportMode.Verbose)
+            if (OptionalSettings.Settings.ReportMode != EnumReportMode.ShowHidden)
             {
                 return null;
             }
@@ -149,7 +150,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA.Report
                 return parameterData;
             }
             // Only the TimeConstant_NoFilter flag reaches here; it is listed only in verbose mode.
-            if (OptionalSettings.Settings.ReportMode != EnumReportMode.Verbose)
+            if (OptionalSettings.Settings.ReportMode != EnumReportMode.ShowHidden)
             {
                 return null;
             }

@@ -5,8 +5,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven.Serializers.MethodData {
     using System.Globalization;
     using System.Xml.Schema;
     using Calvetix.LCDriver.CommonData;
-    using Calvetix.LCDriver.CommonData.MethodData;
-    using Calvetix.LCDriver.CommonData.TimeProgramData;
+    using static Calvetix.LCDriver.CommonData.TimeProgramData;
     
     
     /// <remarks/>

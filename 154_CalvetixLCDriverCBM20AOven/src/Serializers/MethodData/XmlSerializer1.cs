@@ -269,6 +269,9 @@ namespace Calvetix.LCDriver.CBM20A.Oven.Serializers.MethodData {
             this.id119_FLD_Command_RF_Plot = base.Reader.NameTable.Add("FLD_Command_RF_Plot");
             this.id174_Autosampler_Command_Rinse = base.Reader.NameTable.Add("Autosampler_Command_Rinse");
         }
+
+        protected override void InitCallbacks() {
+        }
     }
     
     /// <summary>
