@@ -1,6 +1,5 @@
 using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.LCBase;
-using Calvetix.LCDriver.CBM20A.CommonData.Resources;
 using Calvetix.LCDriver.CBM20A.UVD.Properties;
 
 
@@ -64,7 +63,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
                     EnumActionCommand.Zero.ToString());
                 ret
                     = Calvetix.LCDriver.DataHelper.UCResourceResult.Create(
-                        Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.NG,
+                        Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.Unavailable,
                         message);
             }
             else if (_control.CbmConnection.KeyLock || (_control.DetZero() == false))
@@ -74,7 +73,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
                     EnumActionCommand.Zero.ToString());
                 ret
                     = Calvetix.LCDriver.DataHelper.UCResourceResult.Create(
-                        Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.DirectCommandError,
+                        Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.AccessDenied,
                         message);
             }
 

@@ -57,9 +57,9 @@ namespace Calvetix.LCDriver.CBM20A.UVD
             get { return (int)ModulePort; }
             set
             {
-                // Values outside 0 to PortB are ignored without error and the previous port stays,
-                // e.g. setting 5 leaves PortA in place.
-                if (0 <= value && value <= (int)EnumModulePort.PortB)
+                // Values outside 0 to B are ignored without error and the previous port stays,
+                // e.g. setting 5 leaves A in place.
+                if (0 <= value && value <= (int)EnumModulePort.B)
                 {
                     ModulePort = (EnumModulePort)value;
                 }
@@ -124,14 +124,14 @@ namespace Calvetix.LCDriver.CBM20A.UVD
         {
             this.Version = VERSION;
             this.ExternalDetectorMode = false;
-            this.Type = EnumComponentID.UVD;
+            this.Type = EnumComponentID.UV;
             // Defaults used before auto-detection fills the real values; HasDeviceConfig stays
             // false until then.
-            this.Model = EnumUvdType.SPD20AVP;
-            this.ModulePort = EnumModulePort.PortA;
+            this.Model = EnumUvdType.SPD20AV;
+            this.ModulePort = EnumModulePort.A;
             this.SystemCheckConfig = new SystemCheckData();
             this.HasDeviceConfig = false;
-            this.IntensityUnit = EnumUnitType.V;
+            this.IntensityUnit = EnumUnitType.Unit_Volt;
         }
 
         protected ConfigData(ConfigData obj)
@@ -184,14 +184,14 @@ namespace Calvetix.LCDriver.CBM20A.UVD
         internal string GetTabLabel()
         {
             // An external detector gets a fixed label; otherwise the label is built from the
-            // detector name and the port name, e.g. "PortB".
+            // detector name and the port name, e.g. "B".
             if (this.ExternalDetectorMode)
             {
-                return Resources.TabLabel;
+                return Properties.Resources.TabLabel;
             }
             else
             {
-                return string.Format(Resources.TabLabel_Format, ComponentName.DET, this.ModulePortName);
+                return string.Format(Properties.Resources.TabLabel_Format, ComponentName.DET, this.ModulePortName);
             }
         }
     }

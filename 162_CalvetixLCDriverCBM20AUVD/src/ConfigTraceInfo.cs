@@ -138,7 +138,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
             {
                 _cellTemp = DataFactory.CreateAuxTraceInfo();
                 _cellTemp.DetectorName = DetectorName;
-                _cellTemp.TraceName = String.Format(Resources.TraceName_CellTemperature_Format,
+                _cellTemp.TraceName = String.Format(Properties.Resources.TraceName_CellTemperature_Format,
                                                 _configData.GetTabLabel());
                 _cellTemp.YAxisMult = 1.0;
                 _cellTemp.YAxisTitle = UnitString.Unit_Celsius;
@@ -247,7 +247,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
         private string GetTraceName(int num)
         {
             // The format receives the tab label and the one-based channel number, 1 or 2.
-            string tmpStr = String.Format(Resources.TraceName_Signal_Format, _configData.GetTabLabel(), num);
+            string tmpStr = String.Format(Properties.Resources.TraceName_Signal_Format, _configData.GetTabLabel(), num);
 
             return tmpStr;
         }

@@ -223,12 +223,12 @@ namespace Calvetix.LCDriver.CBM20A.UVD
 			if(!_data.HasDeviceConfig)
 				return base.ShowHelp(this);
 
-			return UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.HelpUVConfig, _systemType);
+			return UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.UC_Config_Modules_Detector_UVDetector_UVDetector, _systemType);
 		}
 		
 		private void NotifyLogEntry(string localizedMessage, string enMessage)
 		{
-			DriverLogger.LogMessage(DriverLogger.LogLevel.ERROR, enMessage);
+			DriverLogger.LogMessage(DriverLogger.LogLevel.Error, enMessage);
 			
 			if(LogEntry == null)
 				return;

@@ -284,11 +284,11 @@ namespace Calvetix.LCDriver.CBM20A.UVD
 			}
 
 			var request = serialzer.Deserialize(new StringReader(xmlRequest)) as ControlRequest;
-			if (request.Command == EnumCommonActionCommand.GetResourceProperty.ToString())
+			if (request.Command == EnumCommonActionCommand.GetProperty.ToString())
 			{
 				return this._resourceRequestHandler.GetPropertyAction(request.Data);
 			}
-			else if (request.Command == EnumCommonActionCommand.SetResourceProperty.ToString())
+			else if (request.Command == EnumCommonActionCommand.SetProperty.ToString())
 			{
 				return this._resourceRequestHandler.SetPropertyAction(request.Data);
 			}
@@ -447,12 +447,12 @@ namespace Calvetix.LCDriver.CBM20A.UVD
 		/// </summary>
 		public void SetCbm(ICbmConnection cbm)
 		{
-			this._cnfNo =  cbm.ConnectModule(EnumComponentID.DET,
+			this._cnfNo =  cbm.ConnectModule(EnumComponentID.UV,
 				this._configData.ModulePortNumber, new[] { this._configData.UnitID });
 			if (this._cnfNo < 0)
 			{
 				throw ExceptionHelper.CreateUCControlException(
-					UCControlException.UCActions.Invalid,
+					UCControlException.UCActions.LogAndAbortSequence,
 					Calvetix.LCDriver.CommonData.Resources.MessageString.IllegalConfig, true);
 			}
 
@@ -546,11 +546,11 @@ namespace Calvetix.LCDriver.CBM20A.UVD
 				return;
 			}
 
-			this.DeviceConnectionState = EDeviceConnectionStates.Online;
-			this.DeviceReadyState = EDeviceReadyStates.Ready;
+			this.DeviceConnectionState = EDeviceConnectionStates.eOnline;
+			this.DeviceReadyState = EDeviceReadyStates.eReady;
 			uint status1 = this._cbm.Mon.GetUI4(IDX_MON_STATUS1);
-			this.DeviceErrorState = ((status1 & (uint)MDDefine.DD_UVE) == (uint)MDDefine.DD_UVE) ? EDeviceErrorStates.Error : EDeviceErrorStates.NonError;
-			this.DeviceRunState = ((status1 & (uint)MDDefine.DD_DEVBSY) == (uint)MDDefine.DD_DEVBSY) ? EDeviceRunStates.Run : EDeviceRunStates.NonRun;
+			this.DeviceErrorState = ((status1 & (uint)LMON.STATUS1_ERROR) == (uint)LMON.STATUS1_ERROR) ? EDeviceErrorStates.eError : EDeviceErrorStates.eNoError;
+			this.DeviceRunState = ((status1 & (uint)LMON.STATUS1_RUN) == (uint)LMON.STATUS1_RUN) ? EDeviceRunStates.eRRun : EDeviceRunStates.eRIdle;
 
 			this._statusParams.UpdateValues(this._statusData, this._cbm);
 
@@ -801,7 +801,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
 		}
 
 		/// <summary>
-		/// Returns true when Wavelength1 must move after a lamp change. A UV model and lamps 0 or 3
+		/// Returns true when Wavelength1 must move after a lamp change. An SPD20A and lamps 0 or 3
 		/// never need it. Going from lamp 0 or 3 to lamp 1 keeps 190-370, and to lamp 2 keeps
 		/// 371-900. Any other real change, such as 1 to 2, always resets it.
 		/// </summary>
@@ -809,7 +809,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
 			int oldLamp, int newLamp, int mode, double wavelength)
 		{
 			// UVは常に254nmで動作するため波長は調整不要
-			if(this._configData.Model == EnumUvdType.UV)
+			if(this._configData.Model == EnumUvdType.SPD20A)
 			{
 				return false;
 			}
@@ -851,7 +851,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
 
 		/// <summary>
 		/// Wavelength2 must share a band with Wavelength1 for the given lamp. Lamp 1 allows only
-		/// 190-370, except on the UV model, where 371-700 is also allowed. Lamp 2 allows 371-700 or
+		/// 190-370, except on the SPD20A, where 371-700 is also allowed. Lamp 2 allows 371-700 or
 		/// 701-900, and lamp 3 allows all three bands. Example: lamp 2, Wavelength1 800,
 		/// Wavelength2 600 gives true.
 		/// </summary>
@@ -864,7 +864,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
 
 			if (lamp == 1)
 			{
-				if (this._configData.Model == EnumUvdType.UV)
+				if (this._configData.Model == EnumUvdType.SPD20A)
 				{
 					if (IsInRange(D2_MIN_WAVELENGTH, D2_MAX_WAVELENGTH, wavelength1))
 					{
@@ -1014,7 +1014,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
 
 			if (lamp == 1)
 			{
-				if (this._configData.Model == EnumUvdType.UV)
+				if (this._configData.Model == EnumUvdType.SPD20A)
 				{
 					if (IsInRange(D2_MIN_WAVELENGTH, D2_MAX_WAVELENGTH, wavelength1))
 					{
@@ -1206,14 +1206,14 @@ namespace Calvetix.LCDriver.CBM20A.UVD
 
 		/// <summary>
 		/// Picks the default of the band that the other wavelength is in: 254 for D2, 500 for
-		/// 371-700, 800 for 701-900. Lamp 1 returns 500 only on the UV model with a visible
+		/// 371-700, 800 for 701-900. Lamp 1 returns 500 only on the SPD20A with a visible
 		/// Wavelength1. Example: lamp 3, wavelength 750, gives 800.
 		/// </summary>
 		private double GetAdjustedWavelengthDual(int mode, int lamp, double wavelength)
 		{
 			if(lamp == 1)
 			{
-				if(this._configData.Model == EnumUvdType.UV && IsInRange(VIS_SHORT_MIN_WAVELENGTH, VIS_SHORT_MAX_WAVELENGTH, wavelength))
+				if(this._configData.Model == EnumUvdType.SPD20A && IsInRange(VIS_SHORT_MIN_WAVELENGTH, VIS_SHORT_MAX_WAVELENGTH, wavelength))
 				{
 					return VIS_SHORT_DEFAULT;
 				}

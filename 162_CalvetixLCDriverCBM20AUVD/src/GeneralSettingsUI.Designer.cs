@@ -227,7 +227,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
             // 
             this._wavelengthSettingsUI.IsDirty = false;
             resources.ApplyResources(this._wavelengthSettingsUI, "_wavelengthSettingsUI");
-            this._wavelengthSettingsUI.Model = Calvetix.LCDriver.CommonData.EnumUvdType.MU;
+            this._wavelengthSettingsUI.Model = Calvetix.LCDriver.CommonData.EnumUvdType.SPD20A;
             this._wavelengthSettingsUI.Name = "_wavelengthSettingsUI";
             this._wavelengthSettingsUI.DirtyEvent += new LCBaseUI.CommonEvent.DirtyEventHandler(this.WavelengthUI_DirtyEvent);
             this._wavelengthSettingsUI.AddErrorEvent += new LCBaseUI.CommonEvent.AddErrorInformationEventHandler(this.UserControlUI_AddErrorEvent);

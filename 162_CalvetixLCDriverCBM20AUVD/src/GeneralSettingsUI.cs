@@ -148,7 +148,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
         private static readonly Dictionary<EnumResponse, string> _responseItems
             = new Dictionary<EnumResponse, string>
             {
-                { EnumResponse.NoFilter             , Resources.Response_NoFilter },
+                { EnumResponse.NoFilter             , Properties.Resources.Response_NoFilter },
                 { EnumResponse.Response_0p05_Rate   , 0.05M.ToString() },
                 { EnumResponse.Response_0p1_Rate    , 0.1M.ToString()},
                 { EnumResponse.Response_0p5_Rate    , 0.5M.ToString()},
@@ -168,7 +168,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
         /// <summary>
         /// 機種を指定
         /// </summary>
-        private Calvetix.LCDriver.CommonData.EnumUvdType _model = Calvetix.LCDriver.CommonData.EnumUvdType.MU;
+        private Calvetix.LCDriver.CommonData.EnumUvdType _model = Calvetix.LCDriver.CommonData.EnumUvdType.SPD20A;
         public Calvetix.LCDriver.CommonData.EnumUvdType Model
         {
             get { return _model; }

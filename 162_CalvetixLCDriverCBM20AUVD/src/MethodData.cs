@@ -748,7 +748,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
             // Other values are left at their CLR defaults (0, false, null). The static INIT_
             // values are not applied here.
             Version = VERSION;
-            Type = EnumComponentID.DUV;
+            Type = EnumComponentID.UV;
             Polarity = EnumPolarity.Positive;
 
             // Starts empty rather than null, so callers can add steps right away.

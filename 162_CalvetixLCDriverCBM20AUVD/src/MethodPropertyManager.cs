@@ -79,7 +79,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
 			// are set. The time program handler built below with them is replaced in
 			// LoadPropertyDescriptionComplexType.
 			_model = EnumUvdType.SPD20A;
-			_port = EnumModulePort.Undefined;
+			_port = EnumModulePort.A;
 
 			_useRecycleValve = false;
 			_lamp = 1;

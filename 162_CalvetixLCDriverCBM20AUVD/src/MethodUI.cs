@@ -21,11 +21,11 @@ using Calvetix.LCDriver.CBM20A.CommonData;
 using Calvetix.LCDriver.CBM20A.CommonUI.Resources;
 using Calvetix.LCDriver.CBM20A.UVD.Properties;
 using Calvetix.LCDriver.CBM20A.UVD.Resources;
-using Calvetix.LCDriver.CommonData.Constant;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.LCBase;
-using Calvetix.LCDriver.LCBaseUI.TimeProgramUI;
+using static Calvetix.LCDriver.LCBaseUI.TimeProgramUI;
 using Calvetix.LCDriver.Logger;
+using CalvetixNumericEditor = Calvetix.LCDriver.CBM20A.CommonUI.CalvetixNumericEditor;
 
 namespace Calvetix.LCDriver.CBM20A.UVD
 {
@@ -91,7 +91,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
 
             InitializeComponent();
 
-            _helpID = UIHelpProcedure.EnumHelpID.No4_05_UVDMethod;
+            _helpID = UIHelpProcedure.EnumHelpID.UC_Method_Detector_UVDetector;
 
             // Changed IUIElementCreationFilter
             _ultraExpandableAdvanced.CreationFilter = new MethodBaseUI.CreatingTextUIElement();
@@ -109,7 +109,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
             // set up; those resources are also returned by GetResourceInterface.
             _resourceProcedure.SetMethodUIResource(_resources);
             _timeProgramUI.Procedure = new TimeProgramUIProcedure();
-            _timeProgramUI.CommandModule = TimeProgramConstant.EnumModule.UVD;
+            _timeProgramUI.CommandModule = TimeProgramConstant.EnumModule.UVD_A;
             // Time program error numbers start at this base so they do not collide with the
             // panel's own errors.
             _timeProgramUI.FormErrorBaseIndex = TIME_PROGRAM_ERROR_BASE_INDEX;
@@ -164,16 +164,16 @@ namespace Calvetix.LCDriver.CBM20A.UVD
 
             // TimeProgramUI更新
             var timeProgramCommandModule = default(TimeProgramConstant.EnumModule);
-            // There is no default case. A port outside Port0 and Port1 leaves the module at the
+            // There is no default case. A port outside A and B leaves the module at the
             // enum's default value.
             switch (_configData.ModulePort)
             {
-                case EnumModulePort.Port0:
-                    timeProgramCommandModule = TimeProgramConstant.EnumModule.UVD0;
+                case EnumModulePort.A:
+                    timeProgramCommandModule = TimeProgramConstant.EnumModule.UVD_A;
                     break;
 
-                case EnumModulePort.Port1:
-                    timeProgramCommandModule = TimeProgramConstant.EnumModule.UVD1;
+                case EnumModulePort.B:
+                    timeProgramCommandModule = TimeProgramConstant.EnumModule.UVD_B;
                     break;
             }
 
@@ -218,16 +218,16 @@ namespace Calvetix.LCDriver.CBM20A.UVD
             // The command list must be built before it is checked below and before commands are
             // added to the time program.
             _resourceProcedure.CreateCommandList(_configData);
-            // Starts as UVD0, so a port value outside the two cases still selects module UVD0.
-            var timeProgramCommandModule = TimeProgramConstant.EnumModule.UVD0;
+            // Starts as UVD_A, so a port value outside the two cases still selects module UVD_A.
+            var timeProgramCommandModule = TimeProgramConstant.EnumModule.UVD_A;
             switch (_configData.ModulePort)
             {
-                case EnumModulePort.Port0:
-                    timeProgramCommandModule = TimeProgramConstant.EnumModule.UVD0;
+                case EnumModulePort.A:
+                    timeProgramCommandModule = TimeProgramConstant.EnumModule.UVD_A;
                     break;
 
-                case EnumModulePort.Port1:
-                    timeProgramCommandModule = TimeProgramConstant.EnumModule.UVD1;
+                case EnumModulePort.B:
+                    timeProgramCommandModule = TimeProgramConstant.EnumModule.UVD_B;
                     break;
             }
 
@@ -573,7 +573,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
                 }
                 catch (Exception ex)
                 {
-                    DriverLogger.LogMessage(DriverLogger.LogLevel.ERROR, ex.Message);
+                    DriverLogger.LogMessage(DriverLogger.LogLevel.Error, ex.Message);
                 }
             }
         }
@@ -685,7 +685,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
             // The resources are accepted only if they can supply the module type property; the
             // value itself is not used here.
             var ret = iresources.GetResourceProperty(ResourcePropertyConst.ID_MODULE_TYPE, out ivalue);
-            if (ret.ResourceResult != EResourceResult.Success)
+            if (ret.ResourceResult != EResourceResult.OK)
             {
                 return;
             }
@@ -1385,7 +1385,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
         {
             // The English text goes to the driver log at warning level. Both texts go to the
             // host's log event.
-            DriverLogger.LogMessage(DriverLogger.LogLevel.WARN, enMessage);
+            DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, enMessage);
 
             this.FireLogEntry(localizedMessage, enMessage);
         }

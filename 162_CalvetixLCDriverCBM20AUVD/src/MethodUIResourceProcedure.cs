@@ -198,7 +198,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
 
                 // If the resource is missing or is not an integer, the method returns without
                 // writing back, but the command list above has already been changed.
-                if (result.ResourceResult != EResourceResult.Success || resourceProp == null)
+                if (result.ResourceResult != EResourceResult.OK || resourceProp == null)
                 {
                     return;
                 }

@@ -34,13 +34,13 @@ namespace Calvetix.LCDriver.CBM20A.UVD
         {
             switch (ModulePort)
             {
-                case EnumModulePort.ModuleA:
+                case EnumModulePort.A:
                     LoadParameterMap(ValDat.UvdA_StatusParamMap.ResourceManager);
                     _idxCELLT = IDX_PAR_ACELLT;
                     _idxDUAL = IDX_PAR_ADUAL;
                     break;
 
-                case EnumModulePort.ModuleB:
+                case EnumModulePort.B:
                     LoadParameterMap(ValDat.UvdB_StatusParamMap.ResourceManager);
                     _idxCELLT = IDX_PAR_BCELLT;
                     _idxDUAL = IDX_PAR_BDUAL;

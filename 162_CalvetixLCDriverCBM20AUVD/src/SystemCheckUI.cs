@@ -7,7 +7,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
     using System.Windows.Forms;
     using Calvetix.LCDriver.CBM20A.CommonData;
     using Calvetix.LCDriver.DataHelper;
-    using Calvetix.LCDriver.CBM20A.CommonUI.UIHelpProcedure;
+    using static Calvetix.LCDriver.CBM20A.CommonUI.UIHelpProcedure;
     using Calvetix.LCDriver.CommonData;
     #endregion
 
@@ -61,11 +61,11 @@ namespace Calvetix.LCDriver.CBM20A.UVD
                 _model = value;
                 switch (_model)
                 {
-                    case EnumUvdType.IsD2:
+                    case EnumUvdType.SPD20A:
                         _ultraPanelWLampEnergy.Visible = false;
                         _ultraPanelWLampInterval.Visible = false;
                         break;
-                    case EnumUvdType.IsD2W:
+                    case EnumUvdType.SPD20AV:
                         _ultraPanelWLampEnergy.Visible = true;
                         _ultraPanelWLampInterval.Visible = true;
                         break;
@@ -82,7 +82,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
         {
             InitializeComponent();
 
-            this._helpID = EnumHelpID.UVD_SYSTEM_CHECK;
+            this._helpID = EnumHelpID.UC_Config_Modules_Detector_UVDetector_SystemCheck;
         }
         #endregion
 
@@ -101,7 +101,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
             ValidateNumeric(_ultraNumericD2LampInterval, SystemCheckData.MIN_D2_INTERVAL, SystemCheckData.MAX_D2_INTERVAL, DECIMAL_POINT_D2_INTERVAL);
             ValidateNumeric(_ultraNumericD2LampEnergy, SystemCheckData.MIN_D2_ENERGY, SystemCheckData.MAX_D2_ENERGY, DECIMAL_POINT_D2_ENERGY);
 
-            if (_model == EnumUvdType.IsD2W)
+            if (_model == EnumUvdType.SPD20AV)
             {
                 _ultraNumericWLampInterval.Value = _data.WLampChangeInterval;
                 _ultraNumericWLampEnergy.Value = _data.MinimumWLampEnergy;
@@ -143,7 +143,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
             ValidateNumeric(_ultraNumericD2LampInterval, SystemCheckData.MIN_D2_INTERVAL, SystemCheckData.MAX_D2_INTERVAL, DECIMAL_POINT_D2_INTERVAL);
             ValidateNumeric(_ultraNumericD2LampEnergy, SystemCheckData.MIN_D2_ENERGY, SystemCheckData.MAX_D2_ENERGY, DECIMAL_POINT_D2_ENERGY);
 
-            if (_model == EnumUvdType.IsD2W)
+            if (_model == EnumUvdType.SPD20AV)
             {
                 ValidateNumeric(_ultraNumericWLampInterval, SystemCheckData.MIN_W_INTERVAL, SystemCheckData.MAX_W_INTERVAL, DECIMAL_POINT_W_INTERVAL);
                 ValidateNumeric(_ultraNumericWLampEnergy, SystemCheckData.MIN_W_ENERGY, SystemCheckData.MAX_W_ENERGY, DECIMAL_POINT_W_ENERGY);
@@ -160,7 +160,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
             _data.D2LampChangeInterval = (int)_ultraNumericD2LampInterval.Value;
             _data.MinimumD2LampEnergy = (int)_ultraNumericD2LampEnergy.Value;
 
-            if (_model == EnumUvdType.IsD2W)
+            if (_model == EnumUvdType.SPD20AV)
             {
                 _data.WLampChangeInterval = (int)_ultraNumericWLampInterval.Value;
                 _data.MinimumWLampEnergy = (int)_ultraNumericWLampEnergy.Value;
@@ -180,7 +180,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
             result = result && _data.ValidateD2LampChangeInterval((int)_ultraNumericD2LampInterval.Value);
             result = result && _data.ValidateMinimumD2LampEnergy((int)_ultraNumericD2LampEnergy.Value);
 
-            if (_model == EnumUvdType.IsD2W)
+            if (_model == EnumUvdType.SPD20AV)
             {
                 result = result && _data.ValidateWLampChangeInterval((int)_ultraNumericWLampInterval.Value);
                 result = result && _data.ValidateMinimumWLampEnergy((int)_ultraNumericWLampEnergy.Value);

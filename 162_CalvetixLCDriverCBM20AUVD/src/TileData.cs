@@ -351,7 +351,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
         public void SetStatusData(StatusData data)
         {
             // Data must not be null. Anything other than Online is handled as offline.
-            if (data.ConnectionState != Calvetix.UniversalControl.Types.EDeviceConnectionStates.Online)
+            if (data.ConnectionState != Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOnline)
                 OfflineStatusData();
             else
             {

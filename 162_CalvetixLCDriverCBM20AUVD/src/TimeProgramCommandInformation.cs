@@ -30,12 +30,12 @@ namespace Calvetix.LCDriver.CBM20A.UVD
             // display name; any other type leaves ModuleName empty.
             switch (ModuleType)
             {
-                case (TimeProgramConstant.EnumModule)(ModuleType_Uvd.A):
+                case TimeProgramConstant.EnumModule.UVD_A:
                     // The detector label combines the model name with the channel label for A.
-                    ModuleName = string.Format(Resources.TimeProgram_Module_Detector, ModelName, Resources.TimeProgram_Module_DetA);
+                    ModuleName = string.Format(Properties.Resources.TimeProgram_Module_Detector, ModelName, Properties.Resources.TimeProgram_Module_DetA);
                     return;
-                case (TimeProgramConstant.EnumModule)(ModuleType_Uvd.B):
-                    ModuleName = string.Format(Resources.TimeProgram_Module_Detector, ModelName, Resources.TimeProgram_Module_DetB);
+                case TimeProgramConstant.EnumModule.UVD_B:
+                    ModuleName = string.Format(Properties.Resources.TimeProgram_Module_Detector, ModelName, Properties.Resources.TimeProgram_Module_DetB);
                     return;
             }
             ModuleName = string.Empty;
@@ -65,19 +65,19 @@ namespace Calvetix.LCDriver.CBM20A.UVD
             {
                 // Channels A and B share one set of command IDs, so the same entry maps to the
                 // same command on either channel.
-                if ((ModuleType == (TimeProgramConstant.EnumModule)(ModuleType_Uvd.A)) || (ModuleType == (TimeProgramConstant.EnumModule)(ModuleType_Uvd.B)))
+                if ((ModuleType == TimeProgramConstant.EnumModule.UVD_A) || (ModuleType == TimeProgramConstant.EnumModule.UVD_B))
                 {
                     if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_UVD_WAVELENGTH_1CH)
                     {
-                        ret = TimeProgramConstant.EnumUVDCommand.Wavelength1;
+                        ret = TimeProgramConstant.EnumUVDCommand.Wavelength1Ch;
                     }
                     else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_UVD_WAVELENGTH_2CH)
                     {
-                        ret = TimeProgramConstant.EnumUVDCommand.Wavelength2;
+                        ret = TimeProgramConstant.EnumUVDCommand.Wavelength2Ch;
                     }
                     else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_UVD_LAMP)
                     {
-                        ret = TimeProgramConstant.EnumUVDCommand.LampMode;
+                        ret = TimeProgramConstant.EnumUVDCommand.Lamp;
                     }
                     else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_UVD_RESPONSE)
                     {
@@ -85,11 +85,11 @@ namespace Calvetix.LCDriver.CBM20A.UVD
                     }
                     else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_UVD_POLARITY)
                     {
-                        ret = TimeProgramConstant.EnumUVDCommand.Slope;
+                        ret = TimeProgramConstant.EnumUVDCommand.Polarity;
                     }
                     else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_UVD_CELL_TEMP)
                     {
-                        ret = TimeProgramConstant.EnumUVDCommand.Temperature;
+                        ret = TimeProgramConstant.EnumUVDCommand.CellTemp;
                     }
                     else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_UVD_WASTE)
                     {
@@ -101,15 +101,15 @@ namespace Calvetix.LCDriver.CBM20A.UVD
                     }
                     else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_UVD_SPD_PLOT)
                     {
-                        ret = TimeProgramConstant.EnumUVDCommand.SpectrumScan;
+                        ret = TimeProgramConstant.EnumUVDCommand.SPD_Plot;
                     }
                     else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_UVD_ZERO)
                     {
-                        ret = TimeProgramConstant.EnumUVDCommand.Baseline;
+                        ret = TimeProgramConstant.EnumUVDCommand.Zero;
                     }
                     else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_UVD_MARK)
                     {
-                        ret = TimeProgramConstant.EnumUVDCommand.GlpMarker;
+                        ret = TimeProgramConstant.EnumUVDCommand.Mark;
                     }
                 }
             }
@@ -196,10 +196,10 @@ namespace Calvetix.LCDriver.CBM20A.UVD
             {
                 // These commands have no fixed value set and are entered directly, so valueList
                 // stays null.
-                case TimeProgramConstant.EnumUVDCommand.Wavelength1:
-                case TimeProgramConstant.EnumUVDCommand.Wavelength2:
+                case TimeProgramConstant.EnumUVDCommand.Wavelength1Ch:
+                case TimeProgramConstant.EnumUVDCommand.Wavelength2Ch:
                     break;
-                case TimeProgramConstant.EnumUVDCommand.LampMode:
+                case TimeProgramConstant.EnumUVDCommand.Lamp:
                     // Lamp, polarity and waste labels follow the order of the allowed values.
                     // Response labels instead follow the numeric value, which is why it uses its
                     // own builder.
@@ -208,21 +208,21 @@ namespace Calvetix.LCDriver.CBM20A.UVD
                 case TimeProgramConstant.EnumUVDCommand.Response:
                     this.CreatePossibleValueList_ResponseInt(entry, out valueList, TimeProgramConstant.RESPONSE_TEXTS);
                     break;
-                case TimeProgramConstant.EnumUVDCommand.Slope:
+                case TimeProgramConstant.EnumUVDCommand.Polarity:
                     this.CreatePossibleValueList_Int(entry, out valueList, TimeProgramConstant.POLARITY_TEXTS);
                     break;
-                case TimeProgramConstant.EnumUVDCommand.Temperature:
+                case TimeProgramConstant.EnumUVDCommand.CellTemp:
                     break;
                 case TimeProgramConstant.EnumUVDCommand.Waste:
                     this.CreatePossibleValueList_Int(entry, out valueList, TimeProgramConstant.WASTE_TEXTS);
                     break;
                 case TimeProgramConstant.EnumUVDCommand.RecorderRange:
                     break;
-                case TimeProgramConstant.EnumUVDCommand.SpectrumScan:
+                case TimeProgramConstant.EnumUVDCommand.SPD_Plot:
                     break;
-                case TimeProgramConstant.EnumUVDCommand.Baseline:
+                case TimeProgramConstant.EnumUVDCommand.Zero:
                     break;
-                case TimeProgramConstant.EnumUVDCommand.GlpMarker:
+                case TimeProgramConstant.EnumUVDCommand.Mark:
                     break;
                 default:
                     break;

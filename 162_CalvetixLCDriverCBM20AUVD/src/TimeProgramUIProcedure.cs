@@ -20,7 +20,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
         {
             // The constructor selects channel A as the default module; channel B is chosen per
             // command through the module argument.
-            this.Module = TimeProgramConstant.EnumModule.DetA;
+            this.Module = TimeProgramConstant.EnumModule.UVD_A;
         }
 
         #endregion
@@ -39,13 +39,13 @@ namespace Calvetix.LCDriver.CBM20A.UVD
             object command,
             object value)
         {
-            // Stays null when the module is not DetA or DetB, so callers must handle a null
+            // Stays null when the module is not UVD_A or UVD_B, so callers must handle a null
             // command.
             TimeProgramData.CommandBase ret = null;
 
             // モジュールタイプ取得
-            TimeProgramConstant.EnumModule type = TimeProgramConstant.EnumModule.None;
-            // A module that is not an EnumModule leaves the type at None, which matches no case
+            TimeProgramConstant.EnumModule type = TimeProgramConstant.EnumModule.Unknown;
+            // A module that is not an EnumModule leaves the type at Unknown, which matches no case
             // and yields null.
             if (module is TimeProgramConstant.EnumModule)
                 type = (TimeProgramConstant.EnumModule)module;
@@ -54,11 +54,11 @@ namespace Calvetix.LCDriver.CBM20A.UVD
             // one branch usually needs the same change in the other.
             switch (type)
             {
-                case TimeProgramConstant.EnumModule.DetA:
+                case TimeProgramConstant.EnumModule.UVD_A:
                     ret = this.CreateCommand_DetA(command, value);
                     break;
 
-                case TimeProgramConstant.EnumModule.DetB:
+                case TimeProgramConstant.EnumModule.UVD_B:
                     ret = this.CreateCommand_DetB(command, value);
                     break;
             }
@@ -77,7 +77,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
             TimeProgramData.CommandBase ret = null;
 
             // コマンドタイプ取得
-            TimeProgramConstant.EnumUVDCommand cmd = TimeProgramConstant.EnumUVDCommand.Invalid;
+            TimeProgramConstant.EnumUVDCommand cmd = TimeProgramConstant.EnumUVDCommand.Unknown;
             // A command that is not an EnumUVDCommand falls back to Invalid and produces null
             // rather than throwing.
             if (command is TimeProgramConstant.EnumUVDCommand)
@@ -85,7 +85,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
 
             switch (cmd)
             {
-                case TimeProgramConstant.EnumUVDCommand.Wavelength1:
+                case TimeProgramConstant.EnumUVDCommand.Wavelength1Ch:
                     {
                         // The command object is returned even when the value cannot be used, so
                         // the wavelength keeps its default.
@@ -114,7 +114,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
                     }
                     break;
 
-                case TimeProgramConstant.EnumUVDCommand.Wavelength2:
+                case TimeProgramConstant.EnumUVDCommand.Wavelength2Ch:
                     {
                         TimeProgramData.UVD_DetA_Command_Wavelength2 tmp =
                             new TimeProgramData.UVD_DetA_Command_Wavelength2();
@@ -186,7 +186,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
 
                 // Polarity, unlike the others, does not parse strings; only a boxed int is
                 // applied.
-                case TimeProgramConstant.EnumUVDCommand.PolarityType:
+                case TimeProgramConstant.EnumUVDCommand.Polarity:
                     {
                         TimeProgramData.UVD_DetA_Command_PolarityType tmp =
                             new TimeProgramData.UVD_DetA_Command_PolarityType();
@@ -201,7 +201,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
 
                 // Temperature is parsed as an int and widened, so a fractional string such as
                 // "40.5" is not applied.
-                case TimeProgramConstant.EnumUVDCommand.CellTemperature:
+                case TimeProgramConstant.EnumUVDCommand.CellTemp:
                     {
                         TimeProgramData.UVD_DetA_Command_CellTemperature tmp =
                             new TimeProgramData.UVD_DetA_Command_CellTemperature();
@@ -238,7 +238,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
                     break;
 
                 // Recorder range is the only setting parsed as a double; "0.5" becomes 0.5.
-                case TimeProgramConstant.EnumUVDCommand.RecorderOutputRange:
+                case TimeProgramConstant.EnumUVDCommand.RecorderRange:
                     {
                         TimeProgramData.UVD_DetA_Command_RecorderOutputRange tmp =
                             new TimeProgramData.UVD_DetA_Command_RecorderOutputRange();
@@ -290,7 +290,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
             TimeProgramData.CommandBase ret = null;
 
             // コマンドタイプ取得
-            TimeProgramConstant.EnumUVDCommand cmd = TimeProgramConstant.EnumUVDCommand.Invalid;
+            TimeProgramConstant.EnumUVDCommand cmd = TimeProgramConstant.EnumUVDCommand.Unknown;
             if (command is TimeProgramConstant.EnumUVDCommand)
                 cmd = (TimeProgramConstant.EnumUVDCommand)command;
 
@@ -298,7 +298,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
             // parse rules.
             switch (cmd)
             {
-                case TimeProgramConstant.EnumUVDCommand.Wavelength1:
+                case TimeProgramConstant.EnumUVDCommand.Wavelength1Ch:
                     {
                         TimeProgramData.UVD_DetB_Command_Wavelength1 tmp =
                             new TimeProgramData.UVD_DetB_Command_Wavelength1();
@@ -320,7 +320,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
                     }
                     break;
 
-                case TimeProgramConstant.EnumUVDCommand.Wavelength2:
+                case TimeProgramConstant.EnumUVDCommand.Wavelength2Ch:
                     {
                         TimeProgramData.UVD_DetB_Command_Wavelength2 tmp =
                             new TimeProgramData.UVD_DetB_Command_Wavelength2();
@@ -387,7 +387,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
                     break;
 
                 // As for DetA, polarity accepts only a boxed int.
-                case TimeProgramConstant.EnumUVDCommand.PolarityType:
+                case TimeProgramConstant.EnumUVDCommand.Polarity:
                     {
                         TimeProgramData.UVD_DetB_Command_PolarityType tmp =
                             new TimeProgramData.UVD_DetB_Command_PolarityType();
@@ -400,7 +400,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
                     }
                     break;
 
-                case TimeProgramConstant.EnumUVDCommand.CellTemperature:
+                case TimeProgramConstant.EnumUVDCommand.CellTemp:
                     {
                         TimeProgramData.UVD_DetB_Command_CellTemperature tmp =
                             new TimeProgramData.UVD_DetB_Command_CellTemperature();
@@ -436,7 +436,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
                     break;
 
                 // As for DetA, only a double or a string that parses as a double sets the range.
-                case TimeProgramConstant.EnumUVDCommand.RecorderOutputRange:
+                case TimeProgramConstant.EnumUVDCommand.RecorderRange:
                     {
                         TimeProgramData.UVD_DetB_Command_RecorderOutputRange tmp =
                             new TimeProgramData.UVD_DetB_Command_RecorderOutputRange();
@@ -517,18 +517,18 @@ namespace Calvetix.LCDriver.CBM20A.UVD
             {
                 if (port == ResourcePropertyConst.MODULE_PORT_A)
                 {
-                    moduleType = TimeProgramConstant.EnumModule.DetA;
+                    moduleType = TimeProgramConstant.EnumModule.UVD_A;
                     moduleText = moduleName;
                 }
                 else if (port == ResourcePropertyConst.MODULE_PORT_B)
                 {
-                    moduleType = TimeProgramConstant.EnumModule.DetB;
+                    moduleType = TimeProgramConstant.EnumModule.UVD_B;
                     moduleText = moduleName;
                 }
                 else
                 {
                     // Don't come.
-                    moduleType = TimeProgramConstant.EnumModule.DetA;
+                    moduleType = TimeProgramConstant.EnumModule.UVD_A;
                     // Any other port is treated as channel A so the outputs are always set.
                     moduleText = moduleName;
                 }

@@ -27,8 +27,8 @@ namespace Calvetix.LCDriver.CBM20A.UVD
 
         internal static readonly DataFactory.EnumExpectedTraceType[] WavelengthType
             = new DataFactory.EnumExpectedTraceType[] {
-                DataFactory.EnumExpectedTraceType.WL1, 
-                DataFactory.EnumExpectedTraceType.WL2
+                DataFactory.EnumExpectedTraceType.UVD_Ch1Wavelength, 
+                DataFactory.EnumExpectedTraceType.UVD_Ch2Wavelength
             };
 
         /// <summary>
@@ -215,7 +215,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
 
             // A WL2 trace needs at least two-wavelength mode; in one-wavelength mode it is empty
             // but still succeeds.
-            if (traceType == DataFactory.EnumExpectedTraceType.WL2 &&
+            if (traceType == DataFactory.EnumExpectedTraceType.UVD_Ch2Wavelength &&
                 expectedTraceParameter.WavelengthMode < InitialSettings.TwoWL)
             {
                 // WL2のパラメータ情報がないので作成不可
@@ -254,13 +254,13 @@ namespace Calvetix.LCDriver.CBM20A.UVD
 
             switch (traceType)
             {
-                case DataFactory.EnumExpectedTraceType.WL1:
+                case DataFactory.EnumExpectedTraceType.UVD_Ch1Wavelength:
                     // The base wavelength must come from the same channel as the command type: Ch1
                     // with Wavelength1, Ch2 with Wavelength2.
                     commandList = CreateUVDCommandList<TimeProgramData.UVD_Command_Wavelength1>(
                                         expectedTraceParameter, expectedTraceParameter.Wavelength[Ch1]);
                     break;
-                case DataFactory.EnumExpectedTraceType.WL2:
+                case DataFactory.EnumExpectedTraceType.UVD_Ch2Wavelength:
                     commandList = CreateUVDCommandList<TimeProgramData.UVD_Command_Wavelength2>(
                                         expectedTraceParameter, expectedTraceParameter.Wavelength[Ch2]);
                     break;

@@ -243,7 +243,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
             }
 
             // ステータスが接続終了中の場合はトレース名と単位だけの名称を返す
-            if (status.ConnectionState != UniversalControl.Types.EDeviceConnectionStates.Connected ||
+            if (status.ConnectionState != UniversalControl.Types.EDeviceConnectionStates.eOnline ||
                 traceInfoEx.SignalID == "CellTemperature_Actual")
             {
                 // 接続中でない場合、またはActual温度の場合

@@ -432,19 +432,19 @@ namespace Calvetix.LCDriver.CBM20A.UVD
             switch (lamp)
             {
                 case MethodData.EnumLampType.Off:
-                    text = Resources.LampType_Off;
+                    text = Properties.Resources.LampType_Off;
                     break;
 
                 case MethodData.EnumLampType.D2:
-                    text = Resources.LampType_D2;
+                    text = Properties.Resources.LampType_D2;
                     break;
 
                 case MethodData.EnumLampType.W:
-                    text = Resources.LampType_W;
+                    text = Properties.Resources.LampType_W;
                     break;
 
                 case MethodData.EnumLampType.D2_W:
-                    text = Resources.LampType_D2_W;
+                    text = Properties.Resources.LampType_D2_W;
                     break;
             }
 

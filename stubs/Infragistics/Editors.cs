@@ -400,7 +400,7 @@ namespace Infragistics.Win.UltraWinEditors
         private IBindingList _boundList;
         private object _lastValue;
         private int _lastIndex = -1;
-        private bool _initializing, _filling, _programmatic;
+        private bool _initializing, _filling, _programmatic, _rebuilding;
 
         public UltraComboEditor()
         {
@@ -518,7 +518,9 @@ namespace Infragistics.Win.UltraWinEditors
             try { Items.Clear(); Items.AddRange(items.ToArray()); }
             finally { _filling = false; }
             FillBaseItems();
-            if (value != null) Value = value;
+            _rebuilding = true;
+            try { if (value != null) Value = value; }
+            finally { _rebuilding = false; }
         }
 
         private void FillBaseItems()
@@ -526,29 +528,37 @@ namespace Infragistics.Win.UltraWinEditors
             if (_filling) return;
             object selected = base.SelectedItem;
             string text = Text;
-            RunProgrammatic(() =>
+            bool rebuilding = _rebuilding;
+            _rebuilding = true;
+            try
             {
-                BeginUpdate();
-                try
+                RunProgrammatic(() =>
                 {
-                    base.Items.Clear();
-                    foreach (ValueListItem item in Items) base.Items.Add(item);
-                    // A rebuilt list keeps the selected value where an item still has it; changing
-                    // the items alone raises no ValueChanged.
-                    ValueListItem same = selected == null ? null : Items.Find(((ValueListItem)selected).DataValue);
-                    if (same != null) base.SelectedItem = same;
-                    else if (_dropDownStyle != DropDownStyle.DropDownList) Text = text;
-                }
-                finally { EndUpdate(); }
-            });
+                    BeginUpdate();
+                    try
+                    {
+                        base.Items.Clear();
+                        foreach (ValueListItem item in Items) base.Items.Add(item);
+                        // A rebuilt list keeps the selected value where an item still has it; changing
+                        // the items alone raises no ValueChanged.
+                        ValueListItem same = selected == null ? null : Items.Find(((ValueListItem)selected).DataValue);
+                        if (same != null) base.SelectedItem = same;
+                        else if (_dropDownStyle != DropDownStyle.DropDownList) Text = text;
+                    }
+                    finally { EndUpdate(); }
+                });
+            }
+            finally { _rebuilding = rebuilding; }
         }
 
         private void RaiseIfChanged()
         {
+            // A value that goes with its items on a rebuild is not a change of the user's: it raises
+            // nothing, but setting it again afterwards does.
             object value = Value;
             if (Equals(value, _lastValue)) return;
             _lastValue = value;
-            if (!_initializing && ValueChanged != null) ValueChanged(this, EventArgs.Empty);
+            if (!_rebuilding && !_initializing && ValueChanged != null) ValueChanged(this, EventArgs.Empty);
         }
 
         protected override void OnSelectedIndexChanged(EventArgs e)

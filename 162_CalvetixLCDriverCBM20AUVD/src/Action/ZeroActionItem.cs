@@ -55,7 +55,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD.Action
                 return false;
 
             // デバイスの接続状態が良好
-            if (EDeviceConnectionStates.Connected != _status.ConnectionState)
+            if (EDeviceConnectionStates.eOnline != _status.ConnectionState)
                 return false;
             // FRONTのキー入力がない
             if (_status.KeyLock)

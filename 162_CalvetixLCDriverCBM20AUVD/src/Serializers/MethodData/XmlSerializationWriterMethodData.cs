@@ -50,7 +50,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD.Serializers.MethodData
                 WriteElementString(@"Type", @"", Write1_EnumComponentID(enumElement));
             }
             {
-                global::Calvetix.LCDriver.CBM20A.UVD.EnumUvdType enumElement = o.@Model;
+                global::Calvetix.LCDriver.CommonData.EnumUvdType enumElement = o.@Model;
                 WriteElementString(@"Model", @"", Write2_EnumUvdType(enumElement));
             }
             // WriteElementString escapes the text, so ConfigurationXml is stored as escaped
@@ -63,7 +63,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD.Serializers.MethodData
             // XmlConvert formats doubles culture-invariantly, so a value such as 12.5 is written
             // as "12.5" on any locale rather than "12,5".
             WriteElementStringRaw(@"AcquisitionStopTime", @"", System.Xml.XmlConvert.ToString((System.Double)((global::System.Double)(((global::System.Double)o.@AcquisitionStopTime)))));
-            WriteElementStringRaw(@"Lamp", @"", System.Xml.XmlConvert.ToString((System.Boolean)((global::System.Boolean)(o.@Lamp))));
+            WriteElementStringRaw(@"Lamp", @"", System.Xml.XmlConvert.ToString((System.Int32)((global::System.Int32)(o.@Lamp))));
             // WavelengthMode and the other integer modes are written as plain numbers, unlike
             // Type, Model, Polarity and RecycleMode, which go through named enum writers.
             WriteElementStringRaw(@"WavelengthMode", @"", System.Xml.XmlConvert.ToString((System.Int32)((global::System.Int32)(o.@WavelengthMode))));
@@ -73,7 +73,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD.Serializers.MethodData
             WriteElementStringRaw(@"SamplingRate", @"", System.Xml.XmlConvert.ToString((System.Double)((global::System.Double)(o.@SamplingRate))));
             WriteElementStringRaw(@"Response", @"", System.Xml.XmlConvert.ToString((System.Int32)((global::System.Int32)(o.@Response))));
             {
-                global::Calvetix.LCDriver.CBM20A.UVD.EnumPolarity enumElement = o.@Polarity;
+                global::Calvetix.LCDriver.CBM20A.UVD.MethodData.EnumPolarity enumElement = o.@Polarity;
                 WriteElementString(@"Polarity", @"", Write3_EnumPolarity(enumElement));
             }
             WriteElementStringRaw(@"UseTemperatureControl", @"", System.Xml.XmlConvert.ToString((System.Boolean)((global::System.Boolean)(o.@UseTemperatureControl))));
@@ -82,7 +82,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD.Serializers.MethodData
             WriteElementStringRaw(@"IntensityUnit", @"", System.Xml.XmlConvert.ToString((System.Int32)((global::System.Int32)(o.@IntensityUnit))));
             WriteElementStringRaw(@"AuxRange", @"", System.Xml.XmlConvert.ToString((System.Double)((global::System.Double)(o.@AuxRange))));
             {
-                global::Calvetix.LCDriver.CBM20A.UVD.EnumRecycleMode enumElement = o.@RecycleMode;
+                global::Calvetix.LCDriver.CBM20A.UVD.MethodData.EnumRecycleMode enumElement = o.@RecycleMode;
                 WriteElementString(@"RecycleMode", @"", Write4_EnumRecycleMode(enumElement));
             }
             WriteElementStringRaw(@"RecycleThresholdLevel", @"", System.Xml.XmlConvert.ToString((System.Double)((global::System.Double)(((global::System.Double)o.@RecycleThresholdLevel)))));
@@ -90,7 +90,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD.Serializers.MethodData
             WriteElementStringRaw(@"RecorderMode", @"", System.Xml.XmlConvert.ToString((System.Int32)((global::System.Int32)(o.@RecorderMode))));
             WriteElementStringRaw(@"RecorderRatioRange", @"", System.Xml.XmlConvert.ToString((System.Int32)((global::System.Int32)(o.@RecorderRatioRange))));
             WriteElementStringRaw(@"RecorderRatioThreshold", @"", System.Xml.XmlConvert.ToString((System.Double)((global::System.Double)(((global::System.Double)o.@RecorderRatioThreshold)))));
-            WriteElementStringRaw(@"RecorderSyncWithIntegratorRange", @"", System.Xml.XmlConvert.ToString((System.Int32)((global::System.Int32)(o.@RecorderSyncWithIntegratorRange))));
+            WriteElementStringRaw(@"RecorderSyncWithIntegratorRange", @"", System.Xml.XmlConvert.ToString((System.Boolean)((global::System.Boolean)(o.@RecorderSyncWithIntegratorRange))));
             WriteElementStringRaw(@"RecorderOutputRange", @"", System.Xml.XmlConvert.ToString((System.Double)((global::System.Double)(((global::System.Double)o.@RecorderOutputRange)))));
             {
                 System.Collections.Generic.List<global::Calvetix.LCDriver.CommonData.TimeProgramData> timeProgram = (System.Collections.Generic.List<global::Calvetix.LCDriver.CommonData.TimeProgramData>)((global::System.Collections.Generic.List<global::Calvetix.LCDriver.CommonData.TimeProgramData>)o.@TimeProgram);
@@ -130,7 +130,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD.Serializers.MethodData
             WriteElementStringRaw(@"Time", @"", System.Xml.XmlConvert.ToString((System.Double)((global::System.Double)(o.@Time))));
             // Command is passed with isNullable false, so a null command writes no Command element
             // at all instead of a nil tag.
-            Write208_CommandBase(@"Command", @"", ((global::Calvetix.LCDriver.CommonData.CommandBase)o.@Command), false, false);
+            Write208_CommandBase(@"Command", @"", ((global::Calvetix.LCDriver.CommonData.TimeProgramData.CommandBase)o.@Command), false, false);
             WriteElementString(@"Comment", @"", ((global::System.String)o.@Comment));
             WriteEndElement(o);
         }
