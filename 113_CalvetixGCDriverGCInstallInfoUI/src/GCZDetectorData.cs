@@ -90,7 +90,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
 		{
 			// A preheater fits only with the FIDFPD and TCDTHMD detector kinds; every other kind,
 			// including an unset one, is false.
-			return (this._detectorType == Det_ID.FIDFPD) || (this._detectorType == Det_ID.TCDTHMD);
+			return (this._detectorType == Det_ID.TCD_L) || (this._detectorType == Det_ID.TCD_S);
 		}
 
 	}

@@ -51,9 +51,9 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
 		{
 			// True for the three AUX-APC unit kinds; GetVirtualPort returns ports only when this
 			// holds.
-			if (this._flowUnitType == FlowUnitType.TripleAuxApc ||
-				this._flowUnitType == FlowUnitType.AuxApcForMs ||
-				this._flowUnitType == FlowUnitType.DualInjectorAuxApc)
+			if (this._flowUnitType == FlowUnitType.AUX_APC3 ||
+				this._flowUnitType == FlowUnitType.AUX_APC1 ||
+				this._flowUnitType == FlowUnitType.AUX_APC2)
 			{
 				return true;
 			}
@@ -66,11 +66,11 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
 			// ones, is false.
 			switch (this._flowUnitType)
 			{
-				case FlowUnitType.TripleCar:
-				case FlowUnitType.DualCarRecv:
-				case FlowUnitType.CarPreLPCD1LPCD2:
-				case FlowUnitType.SingleCarPreLPCD:
-				case FlowUnitType.SingleCarRecv:
+				case FlowUnitType.AFC_WBI:
+				case FlowUnitType.DAMC:
+				case FlowUnitType.DAFC:
+				case FlowUnitType.AFC_PrecutInj:
+				case FlowUnitType.AFC_PU:
 					{
 						return true;
 					}
@@ -83,7 +83,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
 			bool ret = false;
 
 			//ﾕﾆｯﾄﾀｲﾌﾟがCARである
-			if(this._flowUnitType == FlowUnitType.CarPreLPCD1LPCD2)
+			if(this._flowUnitType == FlowUnitType.DAFC)
             {
 				ret = true;
             }
@@ -96,15 +96,14 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
 			// Unit kinds that carry detector APC channels.
 			switch (this._flowUnitType)
 			{
-				case FlowUnitType.SingleInjector1Detector1Apc:
-				case FlowUnitType.SingleInjector1Detector2Apc:
-				case FlowUnitType.DualInjectorWithTcd:
-				case FlowUnitType.DualInjectorWithTempProCounter:
-				case FlowUnitType.DualInjectorWithFidTcd:
-				case FlowUnitType.DualInjector2Detector1ApcTcdTcd:
-				case FlowUnitType.DualInjector2Detector1ApcTcdFid:
-				case FlowUnitType.DualInjector2Detector1ApcFidTcd:
-				case FlowUnitType.DualInjector2Detector1ApcFidFid:
+				case FlowUnitType.DAPC_FID:
+				case FlowUnitType.DAPC_FPD:
+				case FlowUnitType.DAPC_TCD:
+				case FlowUnitType.DAPC_BID:
+				case FlowUnitType.DAPC_ECD:
+				case FlowUnitType.DAPC_ECD90:
+				case FlowUnitType.DAPC_FTD:
+				case FlowUnitType.DAPC_SCD:
 					{
 						return true;
 					}
@@ -120,8 +119,8 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
                 // Only the two manual slots count; every instrument-controlled slot is false.
                 switch (this._externalSlotNo)
                 {
-                    case FlowIFSlotNoExternal.Manual1:
-                    case FlowIFSlotNoExternal.Manual2:
+                    case FlowIFSlotNoExternal.SLOT7Manual:
+                    case FlowIFSlotNoExternal.SLOT8Manual:
                         return true;
                 }
                 return false;
@@ -147,17 +146,17 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
             switch (this._flowUnitType)
             {
                 //3ch AUXAPC
-                case FlowUnitType.TripleAuxApc:
+                case FlowUnitType.AUX_APC3:
                     chNum = 3;
                     break;
-                case FlowUnitType.DualInjectorWithFidTcd:
+                case FlowUnitType.DAPC_BID:
                     chNum = 2;
                     break;
                 //1ch AUXAPC
-                case FlowUnitType.AuxApcForMs:
+                case FlowUnitType.AUX_APC1:
                     chNum = 1;
                     break;
-                case FlowUnitType.DualInjectorAuxApc:
+                case FlowUnitType.AUX_APC2:
                     chNum = 2;
                     break;
                 default:
@@ -183,35 +182,35 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
             // value from the one caller.
             switch (this._externalSlotNo)
             {
-                case FlowIFSlotNoExternal.TripleAuxApcUpper:
-                    tmp = new FlowIFVirtualPort[] { FlowIFVirtualPort.Virtual1,
-                                                    FlowIFVirtualPort.Virtual2,
-                                                    FlowIFVirtualPort.Virtual3 };
+                case FlowIFSlotNoExternal.SLOT1:
+                    tmp = new FlowIFVirtualPort[] { FlowIFVirtualPort.Port1A,
+                                                    FlowIFVirtualPort.Port1B,
+                                                    FlowIFVirtualPort.Port1C };
                     break;
-                case FlowIFSlotNoExternal.TripleAuxApcMiddle:
-                    tmp = new FlowIFVirtualPort[] { FlowIFVirtualPort.Virtual4,
-                                                    FlowIFVirtualPort.Virtual5,
-                                                    FlowIFVirtualPort.Virtual6 };
+                case FlowIFSlotNoExternal.SLOT2:
+                    tmp = new FlowIFVirtualPort[] { FlowIFVirtualPort.Port2A,
+                                                    FlowIFVirtualPort.Port2B,
+                                                    FlowIFVirtualPort.Port2C };
                     break;
-                case FlowIFSlotNoExternal.TripleAuxApcLower:
-                    tmp = new FlowIFVirtualPort[] { FlowIFVirtualPort.Virtual7,
-                                                    FlowIFVirtualPort.Virtual8,
-                                                    FlowIFVirtualPort.Virtual9 };
+                case FlowIFSlotNoExternal.SLOT3:
+                    tmp = new FlowIFVirtualPort[] { FlowIFVirtualPort.Port3A,
+                                                    FlowIFVirtualPort.Port3B,
+                                                    FlowIFVirtualPort.Port3C };
                     break;
-                case FlowIFSlotNoExternal.AuxApcForMs:
-                    tmp = new FlowIFVirtualPort[] { FlowIFVirtualPort.Virtual10,
-                                                    FlowIFVirtualPort.Virtual11,
-                                                    FlowIFVirtualPort.Virtual12 };
+                case FlowIFSlotNoExternal.SLOT4:
+                    tmp = new FlowIFVirtualPort[] { FlowIFVirtualPort.Port4A,
+                                                    FlowIFVirtualPort.Port4B,
+                                                    FlowIFVirtualPort.Port4C };
                     break;
-                case FlowIFSlotNoExternal.DualInjectorAuxApcUpper:
-                    tmp = new FlowIFVirtualPort[] { FlowIFVirtualPort.Virtual13,
-                                                    FlowIFVirtualPort.Virtual14,
-                                                    FlowIFVirtualPort.Virtual15 };
+                case FlowIFSlotNoExternal.SLOT5:
+                    tmp = new FlowIFVirtualPort[] { FlowIFVirtualPort.Port5A,
+                                                    FlowIFVirtualPort.Port5B,
+                                                    FlowIFVirtualPort.Port5C };
                     break;
-                case FlowIFSlotNoExternal.DualInjectorAuxApcLower:
-                    tmp = new FlowIFVirtualPort[] { FlowIFVirtualPort.Virtual16,
-                                                    FlowIFVirtualPort.Virtual17,
-                                                    FlowIFVirtualPort.Virtual18 };
+                case FlowIFSlotNoExternal.SLOT6:
+                    tmp = new FlowIFVirtualPort[] { FlowIFVirtualPort.Port6A,
+                                                    FlowIFVirtualPort.Port6B,
+                                                    FlowIFVirtualPort.Port6C };
                     break;
                 default:
                     break;

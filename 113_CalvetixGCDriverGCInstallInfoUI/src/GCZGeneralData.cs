@@ -25,9 +25,9 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
         private HPC _he2;
         private PRGInst _relays;
         /// <summary>
-        /// Defaults to the 450 setting until another ECD limit is assigned.
+        /// Defaults to the Normal (350) setting until another ECD limit is assigned.
         /// </summary>
-        private ECDMaxTempSetting _ecdMaxTemp = ECDMaxTempSetting.ECDMaxTemp450;
+        private ECDMaxTempSetting _ecdMaxTemp = ECDMaxTempSetting.Normal;
         /// <summary>
         /// Defaults to 970.0 until set. The setter accepts any float and does not check its range.
         /// </summary>

@@ -96,13 +96,13 @@ namespace Calvetix.GCDriver.GCInstallInfoUI {
     public bool IsInjHeaterUnit() {
       bool res = false;
       switch(_type) {
-        case HeaterType.InjectorA: //Inj
-        case HeaterType.InjectorAB: //Inj
-        case HeaterType.InjectorB: //Inj
-        case HeaterType.InjectorFlash: //Inj
-        case HeaterType.Inj6890: //Inj
-        case HeaterType.VI: //VI
-        case HeaterType.VI6890: //VI?
+        case HeaterType.SPL: //Inj
+        case HeaterType.DINJ: //Inj
+        case HeaterType.SINJ: //Inj
+        case HeaterType.WBI: //Inj
+        case HeaterType.OCI: //Inj
+        case HeaterType.PREINJ_TOP: //VI
+        case HeaterType.PTRINJ_BOTTOM: //VI?
         case HeaterType.PTV: //VI
           res = true;
           break;
@@ -122,12 +122,12 @@ namespace Calvetix.GCDriver.GCInstallInfoUI {
         case HeaterType.None: //なし
           res = false;
           break;
-        case HeaterType.InjectorA: //Inj
-        case HeaterType.InjectorB: //Inj
-        case HeaterType.InjectorFlash: //Inj
-        case HeaterType.Inj6890: //Inj
-        case HeaterType.VI: //VI
-        case HeaterType.VI6890: //VI?
+        case HeaterType.SPL: //Inj
+        case HeaterType.SINJ: //Inj
+        case HeaterType.WBI: //Inj
+        case HeaterType.OCI: //Inj
+        case HeaterType.PREINJ_TOP: //VI
+        case HeaterType.PTRINJ_BOTTOM: //VI?
         case HeaterType.PTV: //VI?
           res = false;
           break;

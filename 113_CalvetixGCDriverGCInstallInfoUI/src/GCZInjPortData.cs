@@ -118,7 +118,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
         {
             // True only when the second heater type is OPTION; the first heater type is not
             // checked.
-            if (this._heater2Type == HeaterType.OPTION)
+            if (this._heater2Type == HeaterType.PTRINJ_BOTTOM)
             {
                 return true;
             }
@@ -134,7 +134,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
         {
             // True only for the PTV_1 heater type; every other type, including NONE, returns
             // false.
-            if (this._heaterType == HeaterType.PTV_1)
+            if (this._heaterType == HeaterType.PTV)
             {
                 return true;
             }
@@ -149,57 +149,49 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
         public Inj_ID GetInjType()
         {
             // Any heater type that does not assign a value below returns NONE.
-            Inj_ID id = Inj_ID.NONE;
+            Inj_ID id = Inj_ID.None;
 
             switch (_heaterType)
             {
-                case HeaterType.F_SPLIT_1005:
-                    id = Inj_ID.F_SPLIT_1005;
+                case HeaterType.SPL:
+                    id = Inj_ID.SPL;
                     break;
-                case HeaterType.FSL_1:
-                    id = Inj_ID.FSL_1;
+                case HeaterType.SINJ:
+                    id = Inj_ID.SINJ;
                     break;
-                case HeaterType.LSS_7890:
-                    id = Inj_ID.LSS_7890;
+                case HeaterType.WBI:
+                    id = Inj_ID.WBI;
                     break;
-                case HeaterType.LSS_1:
-                    id = Inj_ID.LSS_1;
+                case HeaterType.OCI:
+                    id = Inj_ID.OCI;
                     break;
-                case HeaterType.V_SPLIT_1:
-                    id = Inj_ID.V_SPLIT_1;
+                case HeaterType.DINJ:
+                    id = Inj_ID.DINJ;
                     break;
-                case HeaterType.OPT_1:
-                    id = Inj_ID.OPT_1;
+                case HeaterType.PREINJ_TOP:
+                    id = Inj_ID.PCUTINJ;
                     break;
-                case HeaterType.PTV_1:
-                    id = Inj_ID.PTV_1;
+                case HeaterType.PTV:
+                    id = Inj_ID.PTV;
                     break;
-                case HeaterType.NONE:
+                case HeaterType.None:
                     // With no heater, the carrier port and the sub flag decide the result. No
                     // carrier port gives NONE, a sub port gives NONE, and anything else gives
                     // OTHER.
-                    if (_carPort == CARPort.NONE)
+                    if (_carPort == CARPort.None)
                     {
                         // Need to select other injection port. (This is gas port)
-                        id = Inj_ID.NONE;
+                        id = Inj_ID.None;
                     }
                     else if (_isSub)
                     {
-                        id = Inj_ID.NONE;
+                        id = Inj_ID.None;
                     }
                     else
                     {
                         // Decide Sub/Injection port from other setting
                         id = Inj_ID.OTHER;
                     }
-                    break;
-                // SPLIT_1, SPLIT_1005 and SURGE_1 are listed but fall through to NONE, the same as
-                // unlisted types.
-                case HeaterType.SPLIT_1:
-                    break;
-                case HeaterType.SPLIT_1005:
-                    break;
-                case HeaterType.SURGE_1:
                     break;
                 default:
                     break;

@@ -254,29 +254,29 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
                 // Heaters and flows are preset before the dependent sections. A change reported
                 // under their list names makes ControlData_PropertyChanged rebuild the injection
                 // port, detector and AFT data written below.
-                HeaterType type = HeaterType.Unspecified;
+                HeaterType type = HeaterType.None;
                 switch (i)
                 {
                     case 0: // Column Oven
-                        type = HeaterType.CSHTRunitCommonUsed;
+                        type = HeaterType.StltOVN;
                         break;
                     case 1: // INJ1
                     case 3: // DET1
-                        type = HeaterType.Injector;
+                        type = HeaterType.SPL;
                         break;
                     case 4: // Cool Box
                     case 5: // Cool Can1
                     case 6: // Cool Can2
-                        type = HeaterType.CryogenicCoolCanHeater;
+                        type = HeaterType.OTHER;
                         break;
                     case 7: // Aux1
-                        type = HeaterType.AFT;
+                        type = HeaterType.VLV;
                         break;
                     default:
-                        type = HeaterType.Unspecified;
+                        type = HeaterType.None;
                         break;
                 }
-                bool isUse = type != HeaterType.Unspecified;
+                bool isUse = type != HeaterType.None;
                 _heaterUnitControlData.HeaterPropertyControlDataList[i].Use = isUse;
                 _heaterUnitControlData.HeaterPropertyControlDataList[i].HeaterType = type;
                 // Position is reset to "0" on every slot, including the unused ones.
@@ -286,23 +286,23 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
             //フローユニット
             for (int i = 0; i < _flowUnitControlData.FlowUnitControlDataList.Count; i++)
             {
-                FlowUnitType type = FlowUnitType.Unspecified;
+                FlowUnitType type = FlowUnitType.None;
                 // Flow slots follow the same index rule: 0 front injector, 1 and 2 detectors, 3
                 // AFT, any later slot Unspecified. Flow units have no Use flag to set.
                 switch (i)
                 {
                     case 0: // Front INJ
-                        type = FlowUnitType.SplitLessCapillaryFlowFrontInj;
+                        type = FlowUnitType.AFC_PU;
                         break;
                     case 1: // Front DET
                     case 2: // Rear DET
-                        type = FlowUnitType.CapillaryFlowDET;
+                        type = FlowUnitType.DAPC_FID;
                         break;
                     case 3: // Aux1
-                        type = FlowUnitType.AFTXRDAPC;
+                        type = FlowUnitType.AUX_APC1;
                         break;
                     default:
-                        type = FlowUnitType.Unspecified;
+                        type = FlowUnitType.None;
                         break;
                 }
                 _flowUnitControlData.FlowUnitControlDataList[i].FlowUnitType = type;
@@ -316,15 +316,15 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
             for (int i = 1; i < _injPortControlData.InjectionPortControlDataList.Count; i++)
             {
                 _injPortControlData.InjectionPortControlDataList[i].Use = false;
-                _injPortControlData.InjectionPortControlDataList[i].HeaterPort = HeaterPort.Unspecified;
+                _injPortControlData.InjectionPortControlDataList[i].HeaterPort = HeaterPort.None;
             }
 
             //検出器
             List<object[]> dataList = new List<object[]>();
             // Each row holds APC, detector number and heater port. Row i is written to detector
             // slot i, so the detector list must hold at least as many entries as there are rows.
-            dataList.Add(new object[] { DetAPCNo.APC1, DetNo.DET1, HeaterPort.DET1 }); // Front DET(優先Aux2, Aux3)
-            dataList.Add(new object[] { DetAPCNo.APC2, DetNo.DET2, HeaterPort.DET2 }); // Rear DET(優先Aux4, Aux5)
+            dataList.Add(new object[] { DetAPCNo.DetAPC1, DetNo.Det1, HeaterPort.DET1 }); // Front DET(優先Aux2, Aux3)
+            dataList.Add(new object[] { DetAPCNo.DetAPC2, DetNo.Det2, HeaterPort.DET2 }); // Rear DET(優先Aux4, Aux5)
 
             for (int i = 0; i < dataList.Count; i++)
             {
@@ -333,17 +333,17 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
                 // Both preset detectors get type FPD, with no preheater.
                 _detectorControlData.DetectorPropertyControlDataList[i].DetectorType = Det_ID.FPD;
                 _detectorControlData.DetectorPropertyControlDataList[i].HeaterPort = (HeaterPort)dataList[i][2];
-                _detectorControlData.DetectorPropertyControlDataList[i].PreheaterPort = HeaterPort.Unspecified;
+                _detectorControlData.DetectorPropertyControlDataList[i].PreheaterPort = HeaterPort.None;
 
             }
             // Detector slots past the preset rows are disabled and fully cleared.
             for (int i = dataList.Count; i < _detectorControlData.DetectorPropertyControlDataList.Count; i++)
             {
                 _detectorControlData.DetectorPropertyControlDataList[i].Use = false;
-                _detectorControlData.DetectorPropertyControlDataList[i].DetAPCNo = DetAPCNo.Unspecified;
-                _detectorControlData.DetectorPropertyControlDataList[i].DetectorType = Det_ID.Unspecified;
-                _detectorControlData.DetectorPropertyControlDataList[i].HeaterPort = HeaterPort.Unspecified;
-                _detectorControlData.DetectorPropertyControlDataList[i].PreheaterPort = HeaterPort.Unspecified;
+                _detectorControlData.DetectorPropertyControlDataList[i].DetAPCNo = DetAPCNo.None;
+                _detectorControlData.DetectorPropertyControlDataList[i].DetectorType = Det_ID.None;
+                _detectorControlData.DetectorPropertyControlDataList[i].HeaterPort = HeaterPort.None;
+                _detectorControlData.DetectorPropertyControlDataList[i].PreheaterPort = HeaterPort.None;
 
             }
 
@@ -351,7 +351,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
             GCZAFTPropertyControlData aftData = _aftControlData.AFTPropertyControlDataList[0];
             // Only the first AFT entry is enabled, as XRD on AUX APC 1. The list must hold at
             // least one entry. Every later entry is set to Unspecified with APC 0.
-            aftData.AFTType = AFTType.XRD; // XRD
+            aftData.AFTType = AFTType.Switch; // XRD
 
             aftData.AUXAPCNo = 1;
 
@@ -359,7 +359,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
             {
                 aftData = _aftControlData.AFTPropertyControlDataList[i];
 
-                aftData.AFTType = AFTType.Unspecified;
+                aftData.AFTType = AFTType.None;
 
                 aftData.AUXAPCNo = 0;
             }

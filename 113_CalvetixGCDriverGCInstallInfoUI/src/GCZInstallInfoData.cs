@@ -20,7 +20,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
         private List<GCZDetectorData> _listDetector = new List<GCZDetectorData>();
         private List<GCZAFTData> _listAFT = new List<GCZAFTData>();
 
-        private Calvetix.TalleDex.GC2Def.Unit_ID _gcType = Unit_ID.GC2030;
+        private Calvetix.TalleDex.GC2Def.Unit_ID _gcType = Unit_ID.GCZ;
         public Calvetix.TalleDex.GC2Def.Unit_ID GCType
         {
             get { return _gcType; }
@@ -29,13 +29,12 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
 
         public GCZInstallInfoData()
         {
-            // One heater unit for every HeaterPort value except NONE and ALL, so heater lookups by
-            // port find exactly one entry.
+            // One heater unit for every HeaterPort value except None, so heater lookups by port
+            // find exactly one entry.
             Array arry = Enum.GetValues(typeof(HeaterPort));
             foreach (HeaterPort hp in arry)
             {
-                if (hp == HeaterPort.NONE) continue;
-                if (hp == HeaterPort.ALL) continue;        
+                if (hp == HeaterPort.None) continue;
                 _listHeaterUnit.Add(new GCZHeaterUnitData(hp));
             }
             // Eight flow slots, four injection ports, four detectors and four AFT units always
@@ -46,16 +45,16 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
             _listFlowUnit.Add(new GCZFlowUnitData(FlowIFSlotNoExternal.SLOT4));
             _listFlowUnit.Add(new GCZFlowUnitData(FlowIFSlotNoExternal.SLOT5));
             _listFlowUnit.Add(new GCZFlowUnitData(FlowIFSlotNoExternal.SLOT6));
-            _listFlowUnit.Add(new GCZFlowUnitData(FlowIFSlotNoExternal.SLOT7));
-            _listFlowUnit.Add(new GCZFlowUnitData(FlowIFSlotNoExternal.SLOT8));
-            _listInjPort.Add(new GCZInjPortData(InjNo.INJ1));
-            _listInjPort.Add(new GCZInjPortData(InjNo.INJ2));
-            _listInjPort.Add(new GCZInjPortData(InjNo.INJ3));
-            _listInjPort.Add(new GCZInjPortData(InjNo.INJ4));
-            _listDetector.Add(new GCZDetectorData(DetNo.DET1));
-            _listDetector.Add(new GCZDetectorData(DetNo.DET2));
-            _listDetector.Add(new GCZDetectorData(DetNo.DET3));
-            _listDetector.Add(new GCZDetectorData(DetNo.DET4));
+            _listFlowUnit.Add(new GCZFlowUnitData(FlowIFSlotNoExternal.SLOT7Manual));
+            _listFlowUnit.Add(new GCZFlowUnitData(FlowIFSlotNoExternal.SLOT8Manual));
+            _listInjPort.Add(new GCZInjPortData(InjNo.Inj1));
+            _listInjPort.Add(new GCZInjPortData(InjNo.Inj2));
+            _listInjPort.Add(new GCZInjPortData(InjNo.Inj3));
+            _listInjPort.Add(new GCZInjPortData(InjNo.Inj4));
+            _listDetector.Add(new GCZDetectorData(DetNo.Det1));
+            _listDetector.Add(new GCZDetectorData(DetNo.Det2));
+            _listDetector.Add(new GCZDetectorData(DetNo.Det3));
+            _listDetector.Add(new GCZDetectorData(DetNo.Det4));
 
             _listAFT.Add(new GCZAFTData(AFTNo.AFT1));
             _listAFT.Add(new GCZAFTData(AFTNo.AFT2));
@@ -133,10 +132,10 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
                 // Slots are taken in _listFlowUnit order, which is SLOT1..SLOT8 as built by the
                 // default constructor.
                 listKey.Add(flowData.SlotNo);
-                // A TCD carrier unit is added twice, so it occupies two consecutive carrier ports.
-                // For example, SLOT1 as TCD and SLOT3 as a normal carrier unit give keys [SLOT1,
+                // A DAFC (dual) carrier unit is added twice, so it occupies two consecutive carrier ports.
+                // For example, SLOT1 as DAFC and SLOT3 as a normal carrier unit give keys [SLOT1,
                 // SLOT1, SLOT3].
-                if (flowData.FlowUnitType == FlowUnitType.TCD)
+                if (flowData.FlowUnitType == FlowUnitType.DAFC)
                 {
                     listKey.Add(flowData.SlotNo);
                 }
@@ -145,7 +144,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
             List<CARPort> listPort = new List<CARPort>();
             foreach (CARPort carPort in Enum.GetValues(typeof(CARPort)))
             {
-                if (carPort == CARPort.NONE) continue;
+                if (carPort == CARPort.None) continue;
 
                 listPort.Add(carPort);
             }
@@ -153,7 +152,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
             for (int i = 0; i < listPort.Count; i++)
             {
                 CARPort carPort = listPort[i];
-                FlowIFSlotNoExternal flowSlotNo = FlowIFSlotNoExternal.NONE;
+                FlowIFSlotNoExternal flowSlotNo = FlowIFSlotNoExternal.None;
                 // There are more ports than carrier keys, so the remaining ports map to NONE
                 // instead of going out of range.
                 if (i < listKey.Count)
@@ -185,7 +184,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
             List<DetAPCNo> listPort = new List<DetAPCNo>();
             foreach (DetAPCNo detAPCNo in Enum.GetValues(typeof(DetAPCNo)))
             {
-                if( detAPCNo == DetAPCNo.NONE) continue;
+                if( detAPCNo == DetAPCNo.None) continue;
 
                 listPort.Add(detAPCNo);
             }
@@ -193,7 +192,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
             for (int i = 0; i < listPort.Count; i++)
             {
                 DetAPCNo detAPCNo = listPort[i];
-                FlowIFSlotNoExternal flowSlotNo = FlowIFSlotNoExternal.NONE;
+                FlowIFSlotNoExternal flowSlotNo = FlowIFSlotNoExternal.None;
                 if (i < listKey.Count)
                 {
                     flowSlotNo = listKey[i];
@@ -232,7 +231,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
             for (int i = 0; i < listPort.Count; i++)
             {
                 AddAPCFlowPortDef port = listPort[i];
-                FlowIFSlotNoExternal flowSlotNo = FlowIFSlotNoExternal.NONE;
+                FlowIFSlotNoExternal flowSlotNo = FlowIFSlotNoExternal.None;
                 if (i < listKey.Count)
                 {
                     flowSlotNo = listKey[i];
@@ -253,7 +252,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
             List<KeyValuePair<CARPort, FlowIFSlotNoExternal>> listCarSlot = GetCarrierFlowSlotNoList();
             foreach (KeyValuePair<CARPort, FlowIFSlotNoExternal> dic in listCarSlot)
             {
-                if (dic.Value != FlowIFSlotNoExternal.NONE)
+                if (dic.Value != FlowIFSlotNoExternal.None)
                 {
                     listCarPort.Add(dic.Key);
                 }
@@ -273,8 +272,8 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
                 }
                 else
                 {
-                    data.CarPort = CARPort.NONE;
-                    data.FlowSlot = FlowIFSlotNoExternal.NONE;
+                    data.CarPort = CARPort.None;
+                    data.FlowSlot = FlowIFSlotNoExternal.None;
                 }
 
                 // Marks the second port of a pair that shares one flow slot. With keys [SLOT1,
@@ -295,16 +294,16 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
                             // A sub port has no heaters of its own, so both heater assignments are
                             // cleared.
                             data.IsSub = true;
-                            data.HeaterPort = HeaterPort.NONE;
-                            data.HeaterType = Calvetix.TalleDex.GC2Def.HeaterType.NONE;
-                            data.Heater2Port = HeaterPort.NONE;
-                            data.Heater2Type = Calvetix.TalleDex.GC2Def.HeaterType.NONE;
+                            data.HeaterPort = HeaterPort.None;
+                            data.HeaterType = Calvetix.TalleDex.GC2Def.HeaterType.None;
+                            data.Heater2Port = HeaterPort.None;
+                            data.Heater2Type = Calvetix.TalleDex.GC2Def.HeaterType.None;
                         }
                     }
                 }
                 // Keeps a heater only when the unit at that port is fitted (type not NONE) and is
                 // an injection heater. The type is then refreshed from the heater unit.
-                if (data.HeaterPort != HeaterPort.NONE)
+                if (data.HeaterPort != HeaterPort.None)
                 {
                     if (ExistHeaterUnit(data.HeaterPort))
                     {
@@ -313,8 +312,8 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
                         {
                             if (!heaterUnitData.IsInjHeaterUnit())
                             {
-                                data.HeaterPort = HeaterPort.NONE;
-                                data.HeaterType = HeaterType.NONE;
+                                data.HeaterPort = HeaterPort.None;
+                                data.HeaterType = HeaterType.None;
                             }
                             else
                             {
@@ -324,14 +323,14 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
                         }
                         else
                         {
-                            data.HeaterPort = HeaterPort.NONE;
-                            data.HeaterType = HeaterType.NONE;
+                            data.HeaterPort = HeaterPort.None;
+                            data.HeaterType = HeaterType.None;
                         }
                     }
                     else
                     {
-                        data.HeaterPort = HeaterPort.NONE;
-                        data.HeaterType = HeaterType.NONE;
+                        data.HeaterPort = HeaterPort.None;
+                        data.HeaterType = HeaterType.None;
                     }
                     
                     if (ExistHeaterUnit(data.Heater2Port))
@@ -341,8 +340,8 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
                         {
                             if (!heaterUnitData.IsInjHeaterUnit())
                             {
-                                data.Heater2Port = HeaterPort.NONE;
-                                data.Heater2Type = HeaterType.NONE;
+                                data.Heater2Port = HeaterPort.None;
+                                data.Heater2Type = HeaterType.None;
                             }
                             else
                             {
@@ -352,14 +351,14 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
                         }
                         else
                         {
-                            data.Heater2Port = HeaterPort.NONE;
-                            data.Heater2Type = heaterUnitData.HeaterType;
+                            data.Heater2Port = HeaterPort.None;
+                            data.Heater2Type = HeaterType.None;
                         }
                     }
                     else
                     {
-                        data.Heater2Port = HeaterPort.NONE;
-                        data.Heater2Type = HeaterType.NONE;
+                        data.Heater2Port = HeaterPort.None;
+                        data.Heater2Type = HeaterType.None;
                     }
                 }
             }
@@ -374,7 +373,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
             for (int detNoInt = 0; detNoInt < _listDetector.Count; detNoInt++ )
             {
                 GCZDetectorData data = _listDetector[detNoInt];
-                if (data.HeaterPort != HeaterPort.NONE)
+                if (data.HeaterPort != HeaterPort.None)
                 {
                     if (ExistHeaterUnit(data.HeaterPort))
                     {
@@ -384,21 +383,21 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
                             // The heater and preheater must both be detector heater units.
                             if (!heaterUnitData.IsDetHeaterUnit())
                             {
-                                data.HeaterPort = HeaterPort.NONE;
+                                data.HeaterPort = HeaterPort.None;
                             }
                         }
                         else
                         {
-                            data.HeaterPort = HeaterPort.NONE;
+                            data.HeaterPort = HeaterPort.None;
                         }
                     }
                     else
                     {
-                        data.HeaterPort = HeaterPort.NONE;
+                        data.HeaterPort = HeaterPort.None;
                     }
                 }
 
-                if (data.PreheaterPort != HeaterPort.NONE)
+                if (data.PreheaterPort != HeaterPort.None)
                 {
                     if (ExistHeaterUnit(data.PreheaterPort))
                     {
@@ -407,29 +406,29 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
                         {
                             if (!heaterUnitData.IsDetHeaterUnit())
                             {
-                                data.PreheaterPort = HeaterPort.NONE;
+                                data.PreheaterPort = HeaterPort.None;
                             }
                         }
                         else
                         {
-                            data.PreheaterPort = HeaterPort.NONE;
+                            data.PreheaterPort = HeaterPort.None;
                         }
                     }
                     else
                     {
-                        data.PreheaterPort = HeaterPort.NONE;
+                        data.PreheaterPort = HeaterPort.None;
                     }
                 }
 
                 // DetAPCNo and DetAPCRNo each stay only while a detector APC slot is mapped to
                 // them.
-                if (data.DetAPCNo != DetAPCNo.NONE && !ExistDetAPC(data.DetAPCNo))
+                if (data.DetAPCNo != DetAPCNo.None && !ExistDetAPC(data.DetAPCNo))
                 {
-                    data.DetAPCNo = DetAPCNo.NONE;
+                    data.DetAPCNo = DetAPCNo.None;
                 }
-                if (data.DetAPCRNo != DetAPCNo.NONE && !ExistDetAPC(data.DetAPCRNo))
+                if (data.DetAPCRNo != DetAPCNo.None && !ExistDetAPC(data.DetAPCRNo))
                 {
-                    data.DetAPCRNo = DetAPCNo.NONE;
+                    data.DetAPCRNo = DetAPCNo.None;
                 }
             }
         }
@@ -443,7 +442,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
             List<KeyValuePair<DetAPCNo, FlowIFSlotNoExternal>> list = GetDetAPCFlowSlotNoList();
             foreach (KeyValuePair<DetAPCNo, FlowIFSlotNoExternal> dic in list)
             {
-                if (dic.Value != FlowIFSlotNoExternal.NONE && dic.Key == detAPCNo)
+                if (dic.Value != FlowIFSlotNoExternal.None && dic.Key == detAPCNo)
                 {
                     return true;
                 }
@@ -461,7 +460,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
             {
                 if (data.HeaterPort == heaterPort)
                 {
-                    return data.HeaterType != HeaterType.NONE;
+                    return data.HeaterType != HeaterType.None;
                 }
             }
             return false;

@@ -4,8 +4,6 @@ using System.Windows.Forms;
 
 using Calvetix.TalleDex.GC2Def;
 
-using NameProvider = Calvetix.GCDriver.GC2030Config.PropertyInfo.DisplayName.DisplayNameProvider;
-
 namespace Calvetix.GCDriver.GCInstallInfoUI.FlowUnitControl
 {
 	class GCZAuxAPCFlowPropertyControlData : ISlotNoDisplayControlData

@@ -56,7 +56,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.FlowUnitControl
                 }
                 // Rows start with slot Unknown; UpdateCarFlowDetAPCAuxAPC fills in the actual
                 // slots.
-                GCZCarFlowPropertyControlData carFlowViewModel = new GCZCarFlowPropertyControlData(currValue, FlowIFSlotNoExternal.Unknown);
+                GCZCarFlowPropertyControlData carFlowViewModel = new GCZCarFlowPropertyControlData(currValue, FlowIFSlotNoExternal.None);
                 _listCarFlowPropertyControlData.Add(carFlowViewModel);
             }
             //Det-APC
@@ -66,7 +66,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.FlowUnitControl
                 {
                     continue;
                 }
-                GCZDetAPCFlowPropertyControlData detApcFlowViewModel = new GCZDetAPCFlowPropertyControlData(currValue, FlowIFSlotNoExternal.Unknown);
+                GCZDetAPCFlowPropertyControlData detApcFlowViewModel = new GCZDetAPCFlowPropertyControlData(currValue, FlowIFSlotNoExternal.None);
                 _listDetAPCFlowPropertyControlData.Add(detApcFlowViewModel);
             }
             //Aux-APC
@@ -76,7 +76,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.FlowUnitControl
                 {
                     continue;
                 }
-                GCZAuxAPCFlowPropertyControlData auxApcFlowViewModel = new GCZAuxAPCFlowPropertyControlData(currValue, FlowIFSlotNoExternal.Unknown);
+                GCZAuxAPCFlowPropertyControlData auxApcFlowViewModel = new GCZAuxAPCFlowPropertyControlData(currValue, FlowIFSlotNoExternal.None);
                 _listAuxAPCFlowPropertyControlData.Add(auxApcFlowViewModel);
             }
 

@@ -81,7 +81,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.FlowUnitControl
                 bool change = (this._data.FlowUnitType != value);
                 this._data.FlowUnitType = value;
                 //モジュール表示=INVALIDの場合
-                if (this._data.FlowUnitType == FlowUnitType.FLOWINVALID)
+                if (this._data.FlowUnitType == FlowUnitType.None)
                 {
                     // This writes straight to the data, so ROMVersion validation and notification
                     // do not run. It also runs when the type was already INVALID.
@@ -174,7 +174,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.FlowUnitControl
                 {
                     return true;
                 }
-                return (this._data.FlowUnitType == FlowUnitType.FLOWINVALID);
+                return (this._data.FlowUnitType == FlowUnitType.None);
             }
         }
 
@@ -227,15 +227,15 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.FlowUnitControl
             //自動認識用リスト
             GCZFlowUnitPropertyControlData._choiceListAuto.Add(
                 new ChoiceItemData<FlowUnitType>(
-                    FlowUnitType.FLOWINVALID
-                    , NameProvider.GetDisplayString(FlowUnitType.FLOWINVALID)));
+                    FlowUnitType.None
+                    , NameProvider.GetDisplayString(FlowUnitType.None)));
             // INVALID was added first so it heads the list. The other types follow in enum value
             // order.
             foreach (FlowUnitType item
                 in Enum.GetValues(typeof(FlowUnitType)))
             {
                 //空データ(--- →INVALID)以外
-                if (item != FlowUnitType.FLOWINVALID)
+                if (item != FlowUnitType.None)
                 {
                     GCZFlowUnitPropertyControlData._choiceListAuto.Add(
                         new ChoiceItemData<FlowUnitType>(
@@ -247,8 +247,8 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.FlowUnitControl
             //手動指定用リスト
             GCZFlowUnitPropertyControlData._choiceListManual.Add(
                  new ChoiceItemData<FlowUnitType>(
-                    FlowUnitType.FLOWINVALID
-                    , NameProvider.GetDisplayString(FlowUnitType.FLOWINVALID)));
+                    FlowUnitType.None
+                    , NameProvider.GetDisplayString(FlowUnitType.None)));
         }
 
         #endregion
@@ -294,7 +294,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.FlowUnitControl
         public List<ChoiceItemData<FlowUnitType>> GetChoiceList()
         {
             List<ChoiceItemData<FlowUnitType>> choiceItemList = null;
-            FlowIFSlotNoExternal slotNo = FlowIFSlotNoExternal.NONE;
+            FlowIFSlotNoExternal slotNo = FlowIFSlotNoExternal.None;
             if (this._data != null)
             {
                 slotNo = this._data.SlotNo;
@@ -302,8 +302,8 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.FlowUnitControl
 
             // Slots FLOW7 and FLOW8 offer only INVALID. Every other slot, including NONE when
             // there is no data, gets the full list.
-            if (slotNo == FlowIFSlotNoExternal.FLOW7
-                || slotNo == FlowIFSlotNoExternal.FLOW8)
+            if (slotNo == FlowIFSlotNoExternal.SLOT7Manual
+                || slotNo == FlowIFSlotNoExternal.SLOT8Manual)
             {
                 // A copy is returned, so callers can change the list without touching the shared
                 // static lists.

@@ -3,12 +3,10 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Calvetix.GCDriver.GC2030Config;
-using Calvetix.GCDriver.GCDefinitions;
 using Calvetix.TalleDex.GC2Def;
 
 using GC2ModuleDef = Calvetix.TalleDex.GC2Def;
 using Calvetix.TalleDex.DALTENIX.DataClass;
-using Calvetix.TalleDex.DALTENIX.Implements;
 using Calvetix.GCGenericData;
 
 namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
@@ -89,7 +87,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
 
                         // The 470 default applies only when the heater is installed and its max
                         // temperature is still 0, meaning unset. A nonzero value is kept as it is.
-                        if (updModule.UnitType.GetEnumValue() != GC2ModuleDef.HeaterType.Nothing && updModule.MaxTemp.GetDoubleValue() == 0.0) 
+                        if (updModule.UnitType.GetEnumValue() != GC2ModuleDef.HeaterType.None && updModule.MaxTemp.GetDoubleValue() == 0.0) 
                         {
                             updModule.MaxTemp.UpdateByDoubleValue(470);
                         }
@@ -121,13 +119,13 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
                         updModule.InjFlowCtrl.FlowPort.UpdateByEnum(srcInjData.CarPort);
 
                         //INJ
-                        if (srcInjData.HeaterType != GC2ModuleDef.HeaterType.Nothing)
+                        if (srcInjData.HeaterType != GC2ModuleDef.HeaterType.None)
                         {
                             updModule.Position.UpdateByIntValue(srcHeaterData.Position);
                             updModule.Name.UpdateByStringValue(srcHeaterData.HeaterName);
 
                             // PCHとAUX以外は最大温度を470に制限する
-                            if (srcInjData.HeaterType != GC2ModuleDef.HeaterType.Pch && srcInjData.HeaterType != GC2ModuleDef.HeaterType.Aux)
+                            if (srcInjData.HeaterType != GC2ModuleDef.HeaterType.PTV && srcInjData.HeaterType != GC2ModuleDef.HeaterType.OTHER)
                             {
                                 if (updModule.Heater.MaxTemp.GetDoubleValue() > 470.0)
                                 {
@@ -145,7 +143,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
                             {
                                 if (updModule2.Port.GetEnumValue() == updModule.Heater.Port.GetEnumValue())
                                 {
-                                    updModule2.Purpose.UpdateByEnum(GC2ModuleDef.HeaterUseType.INJ);
+                                    updModule2.Purpose.UpdateByEnum(GC2ModuleDef.HeaterUseType.Inj);
                                 }
                             }
                         }
@@ -172,7 +170,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
                         // GetHeaterUnitData returns a Nothing-type unit for an unknown or Nothing
                         // port. Name, position and purpose are therefore only copied for a real
                         // heater.
-                        if (srcHeaterData.HeaterType != GC2ModuleDef.HeaterType.Nothing)
+                        if (srcHeaterData.HeaterType != GC2ModuleDef.HeaterType.None)
                         {
                             updModule.Name.UpdateByStringValue(srcHeaterData.HeaterName);
                             updModule.Position.UpdateByIntValue(srcHeaterData.Position);
@@ -186,7 +184,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
                             {
                                 if (updModule2.Port.GetEnumValue() == srcHeaterData.HeaterPort)
                                 {
-                                    updModule2.Purpose.UpdateByEnum(GC2ModuleDef.HeaterUseType.DET);
+                                    updModule2.Purpose.UpdateByEnum(GC2ModuleDef.HeaterUseType.Det);
                                 }
                             }
                         }
@@ -195,7 +193,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
                         // also marked DET.
                         updModule.PreHeater.Port.UpdateByEnum(srcDetData.PreheaterPort);
                         updModule.PreHeater.UnitType.UpdateByEnum(srcPreData.HeaterType);
-                        if (srcPreData.HeaterType != GC2ModuleDef.HeaterType.Nothing)
+                        if (srcPreData.HeaterType != GC2ModuleDef.HeaterType.None)
                         {
                             updModule.PreHeater.Name.UpdateByStringValue(srcPreData.HeaterName);
                             if (updModule.PreHeater.MaxTemp.GetDoubleValue() == 0.0)
@@ -207,7 +205,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
                             {
                                 if (updModule2.Port.GetEnumValue() == srcPreData.HeaterPort)
                                 {
-                                    updModule2.Purpose.UpdateByEnum(GC2ModuleDef.HeaterUseType.DET);
+                                    updModule2.Purpose.UpdateByEnum(GC2ModuleDef.HeaterUseType.Det);
                                 }
                             }
                         }
@@ -283,8 +281,8 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
                     {
                         if (apc.Port.GetEnumValue() == apcValue)
                         {
-                            apc.Slot.UpdateByEnum(FlowIFVirtualPort.UNKNOWN);
-                            apc.UnitType.UpdateByEnum(FlowUnitType.NoUnit);
+                            apc.Slot.UpdateByEnum(FlowIFVirtualPort.None);
+                            apc.UnitType.UpdateByEnum(FlowUnitType.None);
                         }
                     }
                 }
@@ -298,33 +296,33 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
             newConfig.GCInfo.RomVersion.UpdateByStringValue(srcInstallInfo.GeneralData.GCROMVersion);
             newConfig.GCInfo.SerialNumber.UpdateByStringValue(srcInstallInfo.GeneralData.GCSerialNo);
 
-            // Only slots CSL1 to CSL6 are stored. Any other slot value, including Nothing, is
+            // Only slots SLOT1 to SLOT6 are stored. Any other slot value, including Nothing, is
             // ignored. If two units share a slot, the later one in the list wins.
             foreach (var flowController in srcInstallInfo.FlowUnitList)
             {
                 switch (flowController.SlotNo)
                 {
-                    case FlowIFSlotNoExternal.CSL1:
+                    case FlowIFSlotNoExternal.SLOT1:
                         newConfig.GCConfig.FlowControllers.FlowController1.ROMVersion.UpdateByStringValue(flowController.ROMVersion);
                         newConfig.GCConfig.FlowControllers.FlowController1.UnitType.UpdateByEnum(flowController.FlowUnitType);
                         break;
-                    case FlowIFSlotNoExternal.CSL2:
+                    case FlowIFSlotNoExternal.SLOT2:
                         newConfig.GCConfig.FlowControllers.FlowController2.ROMVersion.UpdateByStringValue(flowController.ROMVersion);
                         newConfig.GCConfig.FlowControllers.FlowController2.UnitType.UpdateByEnum(flowController.FlowUnitType);
                         break;
-                    case FlowIFSlotNoExternal.CSL3:
+                    case FlowIFSlotNoExternal.SLOT3:
                         newConfig.GCConfig.FlowControllers.FlowController3.ROMVersion.UpdateByStringValue(flowController.ROMVersion);
                         newConfig.GCConfig.FlowControllers.FlowController3.UnitType.UpdateByEnum(flowController.FlowUnitType);
                         break;
-                    case FlowIFSlotNoExternal.CSL4:
+                    case FlowIFSlotNoExternal.SLOT4:
                         newConfig.GCConfig.FlowControllers.FlowController4.ROMVersion.UpdateByStringValue(flowController.ROMVersion);
                         newConfig.GCConfig.FlowControllers.FlowController4.UnitType.UpdateByEnum(flowController.FlowUnitType);
                         break;
-                    case FlowIFSlotNoExternal.CSL5:
+                    case FlowIFSlotNoExternal.SLOT5:
                         newConfig.GCConfig.FlowControllers.FlowController5.ROMVersion.UpdateByStringValue(flowController.ROMVersion);
                         newConfig.GCConfig.FlowControllers.FlowController5.UnitType.UpdateByEnum(flowController.FlowUnitType);
                         break;
-                    case FlowIFSlotNoExternal.CSL6:
+                    case FlowIFSlotNoExternal.SLOT6:
                         newConfig.GCConfig.FlowControllers.FlowController6.ROMVersion.UpdateByStringValue(flowController.ROMVersion);
                         newConfig.GCConfig.FlowControllers.FlowController6.UnitType.UpdateByEnum(flowController.FlowUnitType);
                         break;
@@ -340,8 +338,8 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
             //--------------------------
             //これはマスターデータなので、新しいGCの場合は入力してはいけないけど古い機器の場合は入力する必要がある
             //--------------------------
-            newConfig.GCConfig.Relays.EnablePRGAB.UpdateByBoolValue(srcInstallInfo.GeneralData.Relays == PRGInst.PRGAB);
-            newConfig.GCConfig.Relays.EnablePRGAC.UpdateByBoolValue(srcInstallInfo.GeneralData.Relays == PRGInst.PRGAC);
+            newConfig.GCConfig.Relays.EnablePRGAB.UpdateByBoolValue(srcInstallInfo.GeneralData.Relays == PRGInst.PRG_AandB);
+            newConfig.GCConfig.Relays.EnablePRGAC.UpdateByBoolValue(srcInstallInfo.GeneralData.Relays == PRGInst.PRG_AandC);
             
             newConfig.GCConfig.HePurifiers.He1FlowControl.UpdateByEnum(srcInstallInfo.GeneralData.He1);
             newConfig.GCConfig.HePurifiers.He2FlowControl.UpdateByEnum(srcInstallInfo.GeneralData.He2);
@@ -375,7 +373,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
             {
                 // Every APC is reset to MAIN before the AFT loop. This step must stay ahead of
                 // that loop, or AUX marks from a previous configuration would survive.
-                updModule.ForUse.UpdateByEnum(AddFlowUseType.MAIN);
+                updModule.ForUse.UpdateByEnum(AddFlowUseType.AddFlow);
             }
 
             //--------------------------
@@ -398,7 +396,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
                         // case only the AFT itself is updated.
                         if (targetModule != null)
                         {
-                            targetModule.ForUse.UpdateByEnum(AddFlowUseType.AUX);
+                            targetModule.ForUse.UpdateByEnum(AddFlowUseType.AFT);
                         }
 
                         if (string.IsNullOrEmpty(updModule.Name.GetStringValue()))
@@ -432,7 +430,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
                 // The Nothing port is skipped. FindIndex returns -1 for a port missing from
                 // HeaterUnitList, and indexing with -1 throws. So every configured port must
                 // already have an entry there.
-                if (srcHeaterConfig.Port.GetEnumValue() != HeaterPort.Nothing)
+                if (srcHeaterConfig.Port.GetEnumValue() != HeaterPort.None)
                 {
                     GCZHeaterUnitData heaterUnitData = new GCZHeaterUnitData(srcHeaterConfig.Port.GetEnumValue());
                     heaterUnitData.HeaterName = srcHeaterConfig.Name.GetStringValue();
@@ -448,7 +446,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
             foreach (var srcInjConfig in _srcGCZConfig.Modules.GCInjs.OfType<InjModuleConfig>().OrderBy
                                         (one => one.InjFlowCtrl.FlowPort.GetEnumValue()))
             {
-                if (srcInjConfig.InjPortNo.GetEnumValue() != InjNo.Nothing)
+                if (srcInjConfig.InjPortNo.GetEnumValue() != InjNo.None)
                 {
                     GCZInjPortData injPortData = new GCZInjPortData(srcInjConfig.InjPortNo.GetEnumValue());
 
@@ -459,8 +457,8 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
 
                     //流路スロットが設定されている場合はFlowUnit情報を上書きします。
                     injPortData.FlowSlot = srcInjConfig.InjFlowCtrl.FlowSlot.GetEnumValue();
-                    if (injPortData.FlowSlot != FlowIFSlotNoExternal.Nothing 
-                        && srcInjConfig.InjFlowCtrl.FlowType.GetEnumValue() != FlowUnitType.NoUnit)
+                    if (injPortData.FlowSlot != FlowIFSlotNoExternal.None 
+                        && srcInjConfig.InjFlowCtrl.FlowType.GetEnumValue() != FlowUnitType.None)
                     {
                         // The slot's numeric value is used as a 1-based position in FlowUnitList,
                         // so slot n is written to index n-1.
@@ -480,7 +478,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
                     int injNoIndex = retData.InjPortList.FindIndex(one => one.InjPort == injPortData.InjPort);
 
                     //直前のインジェクタと同じ流路スロットを使う場合はサブとする
-                    if (injPortData.FlowSlot != FlowIFSlotNoExternal.Nothing
+                    if (injPortData.FlowSlot != FlowIFSlotNoExternal.None
                         && 0 <= injNoIndex - 1
                         && retData.InjPortList[injNoIndex - 1].FlowSlot == injPortData.FlowSlot)
                     {
@@ -496,7 +494,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
             foreach (var srcDetConfig in _srcGCZConfig.Modules.GCDets.OfType<DetModuleConfig>().OrderBy
                                         (one => one.Port.GetEnumValue()))
             {
-                if (srcDetConfig.Port.GetEnumValue() != DetNo.Nothing)
+                if (srcDetConfig.Port.GetEnumValue() != DetNo.None)
                 {
                     GCZDetectorData detData = new GCZDetectorData(srcDetConfig.Port.GetEnumValue());
 
@@ -511,7 +509,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
 
                     // A detector contributes flow unit data only when both the slot and the unit
                     // type are set.
-                    if (slotFlowNo != FlowIFSlotNoExternal.Nothing && slotFlowType != FlowUnitType.NoUnit)
+                    if (slotFlowNo != FlowIFSlotNoExternal.None && slotFlowType != FlowUnitType.None)
                     {
                         int slotIndex = (int)slotFlowNo;
                         retData.FlowUnitList[slotIndex - 1].FlowUnitType = slotFlowType;
@@ -529,7 +527,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
             foreach (var srcApcConfig in _srcGCZConfig.Modules.GCAPCs.OfType<APCModuleConfig>().OrderBy
                                          (one => one.Port.GetEnumValue()))
             {
-                if (srcApcConfig.Port.GetEnumValue() != FlowPort_General.Nothing)
+                if (srcApcConfig.Port.GetEnumValue() != FlowPort_General.None)
                 {
                     // Slot holds the virtual port number. Every three consecutive virtual ports
                     // belong to one flow slot, which reverses the grouping used in ToConfigData.
@@ -545,7 +543,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
                     // APCs without a unit leave the flow unit entry as it is, so detector or
                     // injector data written above is not erased. An installed APC overwrites the
                     // type and ROM version for its slot.
-                    if (unitType != FlowUnitType.NoUnit)
+                    if (unitType != FlowUnitType.None)
                     {
                         //---------
                         //AUXAPCのROMVersion関係
@@ -578,15 +576,15 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
 
             //---------
             //接点
-            GC2ModuleDef.PRGInst relays = PRGInst.NIL;
+            GC2ModuleDef.PRGInst relays = PRGInst.None;
             // If both relay flags are set, PRGAB wins. If neither is set, the value stays NIL.
             if (_srcGCZConfig.GCConfig.Relays.EnablePRGAB.GetBoolValue())
             {
-                relays = GC2ModuleDef.PRGInst.PRGAB;
+                relays = GC2ModuleDef.PRGInst.PRG_AandB;
             }
             else if (_srcGCZConfig.GCConfig.Relays.EnablePRGAC.GetBoolValue())
             {
-                relays = GC2ModuleDef.PRGInst.PRGAC;
+                relays = GC2ModuleDef.PRGInst.PRG_AandC;
             }
             generalData.Relays = relays;
 
@@ -610,7 +608,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
             {
                 // The Nothing AFT is skipped. Every other AFT number must already exist in
                 // AFTList.
-                if (srcAFTConfig.AFTNo.GetEnumValue() != AFTNo.Nothing)
+                if (srcAFTConfig.AFTNo.GetEnumValue() != AFTNo.None)
                 {
                     GCZAFTData aftData = new GCZAFTData(srcAFTConfig.AFTNo.GetEnumValue());
                     aftData.AFTType = srcAFTConfig.UnitType.GetEnumValue();
@@ -631,7 +629,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
         /// </summary>
         private GCZHeaterUnitData GetHeaterFromInjPort(InjNo injPort , GCZInstallInfoData srcInstallInfo)
         {
-            GCZHeaterUnitData retUnit = new GCZHeaterUnitData(HeaterPort.Nothing);
+            GCZHeaterUnitData retUnit = new GCZHeaterUnitData(HeaterPort.None);
 
             foreach (var injData in srcInstallInfo.InjPortList)
             {
@@ -656,9 +654,9 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
         private GCZHeaterUnitData GetHeaterUnitData
                 (GCZInstallInfoData installInfo, HeaterPort heaterPort)
         {
-            if (heaterPort == HeaterPort.Nothing)
+            if (heaterPort == HeaterPort.None)
             {
-                return new GCZHeaterUnitData(HeaterPort.Nothing);
+                return new GCZHeaterUnitData(HeaterPort.None);
             }
 
             foreach (var retUnit in installInfo.HeaterUnitList)
@@ -668,7 +666,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
                     return retUnit;
                 }
             }
-            return new GCZHeaterUnitData(HeaterPort.Nothing);
+            return new GCZHeaterUnitData(HeaterPort.None);
         }
 
         /// <summary>
@@ -677,7 +675,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
         /// </summary>
         private GCZFlowUnitData GetFlowUnitFromInjPort(InjNo injPort , GCZInstallInfoData srcInstallInfo)
         {
-            GCZFlowUnitData retUnit = new GCZFlowUnitData(FlowIFSlotNoExternal.Nothing);
+            GCZFlowUnitData retUnit = new GCZFlowUnitData(FlowIFSlotNoExternal.None);
 
             foreach (var injData in srcInstallInfo.InjPortList)
             {
@@ -698,7 +696,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
         private GCZFlowUnitData GetFlowUnitFromDetPort(DetNo detPort , GCZInstallInfoData srcInstallInfo)
         {
             var det = srcInstallInfo.DetectorList.FirstOrDefault
-                        (one => one.DetectorPort == detPort) ?? new GCZDetectorData(DetNo.Nothing);
+                        (one => one.DetectorPort == detPort) ?? new GCZDetectorData(DetNo.None);
 
             // When no key matches, FirstOrDefault returns a default pair, so the slot becomes the
             // enum's zero value. Only a flow unit with that slot number would then match below.
@@ -706,40 +704,40 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
                                 (one => one.Key == det.DetAPCNo).Value;
 
             return srcInstallInfo.FlowUnitList.FirstOrDefault
-                    (one => one.SlotNo == flowSlotNo) ?? new GCZFlowUnitData(FlowIFSlotNoExternal.Nothing);
+                    (one => one.SlotNo == flowSlotNo) ?? new GCZFlowUnitData(FlowIFSlotNoExternal.None);
         }
 
         private GCZFlowUnitData GetFlowRUnitFromDetPort(DetNo detPort , GCZInstallInfoData srcInstallInfo)
         {
             var det = srcInstallInfo.DetectorList.FirstOrDefault
-                        (one => one.DetectorPort == detPort) ?? new GCZDetectorData(DetNo.Nothing);
+                        (one => one.DetectorPort == detPort) ?? new GCZDetectorData(DetNo.None);
 
             // This lookup uses the reference APC number, DetAPCRNo, instead of DetAPCNo.
             var flowSlotNo = srcInstallInfo.GetDetAPCFlowSlotNoList().FirstOrDefault
                              (one => one.Key == det.DetAPCRNo).Value;
 
             return srcInstallInfo.FlowUnitList.FirstOrDefault
-                    (one => one.SlotNo == flowSlotNo) ?? new GCZFlowUnitData(FlowIFSlotNoExternal.Nothing);
+                    (one => one.SlotNo == flowSlotNo) ?? new GCZFlowUnitData(FlowIFSlotNoExternal.None);
         }
 
         /// <summary>
-        /// Slots other than CSL1 to CSL6 return an empty string instead of throwing.
+        /// Slots other than SLOT1 to SLOT6 return an empty string instead of throwing.
         /// </summary>
         private string GetFlowControllerROMVersionFromPort(FlowIFSlotNoExternal flowSlot, GCZConfigData srcGCZConfig)
         {
             switch (flowSlot)
             {
-                case FlowIFSlotNoExternal.CSL1:
+                case FlowIFSlotNoExternal.SLOT1:
                     return srcGCZConfig.GCConfig.FlowControllers.FlowController1.ROMVersion.GetStringValue();
-                case FlowIFSlotNoExternal.CSL2:
+                case FlowIFSlotNoExternal.SLOT2:
                     return srcGCZConfig.GCConfig.FlowControllers.FlowController2.ROMVersion.GetStringValue();
-                case FlowIFSlotNoExternal.CSL3:
+                case FlowIFSlotNoExternal.SLOT3:
                     return srcGCZConfig.GCConfig.FlowControllers.FlowController3.ROMVersion.GetStringValue();
-                case FlowIFSlotNoExternal.CSL4:
+                case FlowIFSlotNoExternal.SLOT4:
                     return srcGCZConfig.GCConfig.FlowControllers.FlowController4.ROMVersion.GetStringValue();
-                case FlowIFSlotNoExternal.CSL5:
+                case FlowIFSlotNoExternal.SLOT5:
                     return srcGCZConfig.GCConfig.FlowControllers.FlowController5.ROMVersion.GetStringValue();
-                case FlowIFSlotNoExternal.CSL6:
+                case FlowIFSlotNoExternal.SLOT6:
                     return srcGCZConfig.GCConfig.FlowControllers.FlowController6.ROMVersion.GetStringValue();
             }
 

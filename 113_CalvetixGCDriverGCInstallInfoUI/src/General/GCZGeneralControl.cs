@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using Calvetix.TalleDex.GC2Def;
-using Calvetix.TalleDex.GCZ2030Def;
 using System.ComponentModel;
 
 namespace Calvetix.GCDriver.GCInstallInfoUI.General
@@ -145,11 +144,11 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.General
             }
 
             // ECD最大温度
-            this._ultraOptionSetECDMaxTemp.Items[0].DataValue = ECDMaxTempSetting._350C;
+            this._ultraOptionSetECDMaxTemp.Items[0].DataValue = ECDMaxTempSetting.Normal;
             // The designer's integer values are replaced with enum values before binding, so the
             // bound ECDMaxTemp value can match an item. This assumes the designer created exactly
             // these two items.
-            this._ultraOptionSetECDMaxTemp.Items[1].DataValue = ECDMaxTempSetting._400C;
+            this._ultraOptionSetECDMaxTemp.Items[1].DataValue = ECDMaxTempSetting.High;
             this._ultraOptionSetECDMaxTemp.DataBindings.DefaultDataSourceUpdateMode = DataSourceUpdateMode.OnPropertyChanged;
             this._ultraOptionSetECDMaxTemp.DataBindings.Add("Value", _controlData, "ECDMaxTemp");
             this._ultraOptionSetECDMaxTemp.DataBindings.Add("Enabled", _controlData, "Editable");

@@ -52,8 +52,8 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.General
                 _maxPressureChoiceList.Add(new ChoiceItemData<float>(pres, pres.ToString("F0")));
             }
 
-            _gcTypeChoiceList.Add(new ChoiceItemData<Unit_ID>(ModuleTypes.GC2030, "GC-2030"));
-            _gcTypeChoiceList.Add(new ChoiceItemData<Unit_ID>(ModuleTypes.CAGC2030, "CAGC-2030"));
+            _gcTypeChoiceList.Add(new ChoiceItemData<Unit_ID>(Unit_ID.GCZ, "GC-2030"));
+            _gcTypeChoiceList.Add(new ChoiceItemData<Unit_ID>(Unit_ID.CAGC2030, "CAGC-2030"));
         }
 
         public GCZGeneralControlData(GCZInstallInfoData installInfo)
@@ -306,7 +306,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.General
         {
             get
             {
-                return (_installInfo.GCType == ModuleTypes.CAGC2030);
+                return (_installInfo.GCType == Unit_ID.CAGC2030);
             }
         }
 

@@ -41,7 +41,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.HeatUnitControl
             // Unknown is added first so it is always the first entry in the list; the loop below
             // skips Unknown so it is not added twice.
             _choiceList = new List<ChoiceItemData<HeaterType>>();
-            _choiceList.Add(new ChoiceItemData<HeaterType>(HeaterType.Unknown, NameProvider.GetDisplayString(HeaterType.Unknown)));
+            _choiceList.Add(new ChoiceItemData<HeaterType>(HeaterType.None, NameProvider.GetDisplayString(HeaterType.None)));
 
             // Types matched by the switch below are never offered in the heater type combo box.
             // All other types are added after Unknown, in the order Enum.GetValues returns them.
@@ -50,17 +50,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.HeatUnitControl
             {
                 switch (currValue)
                 {
-                    case HeaterType.Unknown:
-                        break;
-                    case HeaterType.SYSTEMINIT_ERROR:
-                        break;
-                    case HeaterType.OVEN:
-                    case HeaterType.EXI_DET:
-                    case HeaterType.EXI_DET2:
-                    case HeaterType.AUX2:
-                    case HeaterType.AOC_CHRG_LP:
-                    case HeaterType.AOC_VAPOR:
-                        // コンボボックス表示で、見せないやつはここ
+                    case HeaterType.None:
                         break;
                     default:
                         _choiceList.Add(new ChoiceItemData<HeaterType>(currValue, NameProvider.GetDisplayString(currValue)));
@@ -81,7 +71,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.HeatUnitControl
                 // if the new data has type Unknown. No validation or change notification runs
                 // here, and null data throws at the next line.
                 _data = value;
-                if (_data.HeaterType != HeaterType.Unknown)
+                if (_data.HeaterType != HeaterType.None)
                 {
                     _use = true;
                 }
@@ -118,7 +108,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.HeatUnitControl
                 _use = value;
                 if (!_use)
                 {
-                    this.HeaterType = HeaterType.Unknown;
+                    this.HeaterType = HeaterType.None;
                 }
 
                 // Runs even when the value is unchanged. When the unit is off, both validators
@@ -148,7 +138,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.HeatUnitControl
                 // and the name is empty. The enum identifier is used, not the display string.
                 if (_use)
                 {
-                    if (_data.HeaterType != HeaterType.Unknown)
+                    if (_data.HeaterType != HeaterType.None)
                     {
                         if (string.IsNullOrEmpty(this.Name))
                         {

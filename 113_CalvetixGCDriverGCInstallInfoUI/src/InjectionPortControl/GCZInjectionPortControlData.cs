@@ -1,9 +1,7 @@
 using System.Collections.Generic;
 using Calvetix.GCDriver.GCInstallInfoUI;
-using Calvetix.GCDriver.GCConfigManager;
 using Calvetix.TalleDex.GC2Def;
 using System.ComponentModel;
-using Calvetix.TalleDex.GC2030Def;
 
 namespace Calvetix.GCDriver.GCInstallInfoUI.InjectionPortControl
 {

@@ -28,7 +28,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.InjectionPortControl
             this._installInfo = installInfo;
             // Entry 0 is the blank "no heater" choice. UpdateChoiceList keeps it and rebuilds only
             // the entries after it.
-            this._choiceList.Add(new ChoiceItemData<HeaterPort>(HeaterPort.Unknown, ""));
+            this._choiceList.Add(new ChoiceItemData<HeaterPort>(HeaterPort.None, ""));
             this.UpdateChoiceList(this._installInfo);
         }
 
@@ -41,7 +41,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.InjectionPortControl
                 // This sets _use directly, so no Use or Enabled change is raised. It can only
                 // switch Use on: a port with no carrier keeps its previous Use value.
                 this._data = value;
-                if (this._data.CarPort != CARPort.Unknown)
+                if (this._data.CarPort != CARPort.None)
                 {
                     this._use = true;
                 }
@@ -92,7 +92,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.InjectionPortControl
                 this._data.HeaterPort = value;
                 // Copies the heater type from the first heater unit on the chosen port. If no unit
                 // matches, HeaterType keeps its previous value.
-                if (this._data.HeaterPort != HeaterPort.Unknown)
+                if (this._data.HeaterPort != HeaterPort.None)
                 {
                     foreach (GCZHeaterUnitData unitData in this._installInfo.HeaterUnitList)
                     {
@@ -107,7 +107,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.InjectionPortControl
                 {
                     // An unset port cannot clash with another port, so its duplicate flag is
                     // cleared as well.
-                    this._data.HeaterType = HeaterType.Unknown;
+                    this._data.HeaterType = HeaterType.None;
                     this.HasDuplicatedHeaterPortError = false;
                 }
 
@@ -129,7 +129,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.InjectionPortControl
             {
                 bool changed = this._data.Heater2Port != value;
                 this._data.Heater2Port = value;
-                if (this._data.Heater2Port != HeaterPort.Unknown)
+                if (this._data.Heater2Port != HeaterPort.None)
                 {
                     foreach (GCZHeaterUnitData unitData in this._installInfo.HeaterUnitList)
                     {
@@ -142,7 +142,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.InjectionPortControl
                 }
                 else
                 {
-                    this._data.Heater2Type = HeaterType.Unknown;
+                    this._data.Heater2Type = HeaterType.None;
                     this.HasDuplicatedHeater2PortError = false;
                 }
 
@@ -316,14 +316,14 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.InjectionPortControl
 
             if (this._use)
             {
-                if (this._data.CarPort == CARPort.Unknown)
+                if (this._data.CarPort == CARPort.None)
                 {
                     this.Use = false;
                 }
             }
             else
             {
-                if (this._data.CarPort != CARPort.Unknown)
+                if (this._data.CarPort != CARPort.None)
                 {
                     this.Use = true;
                 }
@@ -340,7 +340,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.InjectionPortControl
         /// </summary>
         private void CheckNeedHeater()
         {
-            if (this._data.NeedHeater() && this._data.HeaterPort == HeaterPort.Unknown)
+            if (this._data.NeedHeater() && this._data.HeaterPort == HeaterPort.None)
             {
                 this._needHeaterError = true;
                 this._dictErrorMessage["NeedHeaterPort"] = "Select heater port.";
@@ -351,7 +351,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.InjectionPortControl
                 this._dictErrorMessage["NeedHeaterPort"] = string.Empty;
             }
 
-            if (this._data.NeedHeater2() && this._data.Heater2Port == HeaterPort.Unknown)
+            if (this._data.NeedHeater2() && this._data.Heater2Port == HeaterPort.None)
             {
                 this._needHeater2Error = true;
                 this._dictErrorMessage["NeedHeater2Port"] = "Select heater2 port.";
