@@ -53,8 +53,8 @@ namespace Calvetix.LCDriver.CBM20A.RID
         }
 
         /// <summary>
-        /// The checks run in a fixed order: a missing connection reports TransportUnavailable, and
-        /// a key lock reports HardwareReadyRequired without sending anything to the detector.
+        /// The checks run in a fixed order: a missing connection reports Unavailable, and
+        /// a key lock reports AccessDenied without sending anything to the detector.
         /// </summary>
         private LCDriver.CommonData.ResultData Zero()
         {
@@ -64,7 +64,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
                 string message =
                     string.Format(LCDriver.CommonData.Resources.MessageString.DirectCommand_Failed_NotConnected,
                                  EnumActionCommand.Zero.ToString());
-                result = UCResourceResult.Create(UniversalControl.ResourceInterfaces.EResourceResult.TransportUnavailable,
+                result = UCResourceResult.Create(UniversalControl.ResourceInterfaces.EResourceResult.Unavailable,
                                                 message);
             }
             else if (_control.CbmConnection.KeyLock)
@@ -72,7 +72,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
                 string message =
                     string.Format(LCDriver.CommonData.Resources.MessageString.DirectCommand_Failed_FailedToExecute,
                                  EnumActionCommand.Zero.ToString());
-                result = UCResourceResult.Create(UniversalControl.ResourceInterfaces.EResourceResult.HardwareReadyRequired,
+                result = UCResourceResult.Create(UniversalControl.ResourceInterfaces.EResourceResult.AccessDenied,
                                                 message);
             }
             else if (_control.DetZero() == false)
@@ -80,7 +80,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
                 string message =
                     string.Format(LCDriver.CommonData.Resources.MessageString.DirectCommand_Failed_FailedToExecute,
                                  EnumActionCommand.Zero.ToString());
-                result = UCResourceResult.Create(UniversalControl.ResourceInterfaces.EResourceResult.HardwareReadyRequired,
+                result = UCResourceResult.Create(UniversalControl.ResourceInterfaces.EResourceResult.AccessDenied,
                                                 message);
             }
 
@@ -99,7 +99,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
                 string message =
                     string.Format(LCDriver.CommonData.Resources.MessageString.DirectCommand_Failed_NotConnected,
                                  EnumActionCommand.Balance.ToString());
-                result = UCResourceResult.Create(UniversalControl.ResourceInterfaces.EResourceResult.TransportUnavailable,
+                result = UCResourceResult.Create(UniversalControl.ResourceInterfaces.EResourceResult.Unavailable,
                                                 message);
             }
             else if (_control.CbmConnection.KeyLock)
@@ -107,7 +107,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
                 string message =
                     string.Format(LCDriver.CommonData.Resources.MessageString.DirectCommand_Failed_FailedToExecute,
                                  EnumActionCommand.Balance.ToString());
-                result = UCResourceResult.Create(UniversalControl.ResourceInterfaces.EResourceResult.HardwareReadyRequired,
+                result = UCResourceResult.Create(UniversalControl.ResourceInterfaces.EResourceResult.AccessDenied,
                                                 message);
             }
             else if (_control.Balance() == false)
@@ -115,7 +115,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
                 string message =
                     string.Format(LCDriver.CommonData.Resources.MessageString.DirectCommand_Failed_FailedToExecute,
                                  EnumActionCommand.Balance.ToString());
-                result = UCResourceResult.Create(UniversalControl.ResourceInterfaces.EResourceResult.HardwareReadyRequired,
+                result = UCResourceResult.Create(UniversalControl.ResourceInterfaces.EResourceResult.AccessDenied,
                                                 message);
             }
 
@@ -134,7 +134,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
                 string message =
                     string.Format(LCDriver.CommonData.Resources.MessageString.DirectCommand_Failed_NotConnected,
                                  EnumActionCommand.RIDPurge.ToString());
-                result = UCResourceResult.Create(UniversalControl.ResourceInterfaces.EResourceResult.TransportUnavailable,
+                result = UCResourceResult.Create(UniversalControl.ResourceInterfaces.EResourceResult.Unavailable,
                                                 message);
             }
             else if (_control.CbmConnection.KeyLock)
@@ -142,7 +142,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
                 string message =
                     string.Format(LCDriver.CommonData.Resources.MessageString.DirectCommand_Failed_FailedToExecute,
                                  EnumActionCommand.RIDPurge.ToString());
-                result = UCResourceResult.Create(UniversalControl.ResourceInterfaces.EResourceResult.HardwareReadyRequired,
+                result = UCResourceResult.Create(UniversalControl.ResourceInterfaces.EResourceResult.AccessDenied,
                                                 message);
             }
             else if (_control.RIDPurge() == false)
@@ -150,7 +150,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
                 string message =
                     string.Format(LCDriver.CommonData.Resources.MessageString.DirectCommand_Failed_FailedToExecute,
                                  EnumActionCommand.RIDPurge.ToString());
-                result = UCResourceResult.Create(UniversalControl.ResourceInterfaces.EResourceResult.HardwareReadyRequired,
+                result = UCResourceResult.Create(UniversalControl.ResourceInterfaces.EResourceResult.AccessDenied,
                                                 message);
             }
 
@@ -168,7 +168,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
                 string message =
                     string.Format(LCDriver.CommonData.Resources.MessageString.DirectCommand_Failed_NotConnected,
                                  EnumActionCommand.RIDAutoPurge.ToString());
-                result = UCResourceResult.Create(UniversalControl.ResourceInterfaces.EResourceResult.TransportUnavailable,
+                result = UCResourceResult.Create(UniversalControl.ResourceInterfaces.EResourceResult.Unavailable,
                                                 message);
             }
             else if (_control.CbmConnection.KeyLock || _control.CbmConnection.IsBusy)
@@ -176,7 +176,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
                 string message =
                     string.Format(LCDriver.CommonData.Resources.MessageString.DirectCommand_Failed_FailedToExecute,
                                  EnumActionCommand.RIDAutoPurge.ToString());
-                result = UCResourceResult.Create(UniversalControl.ResourceInterfaces.EResourceResult.HardwareReadyRequired,
+                result = UCResourceResult.Create(UniversalControl.ResourceInterfaces.EResourceResult.AccessDenied,
                                                 message);
             }
             else if (_control.RIDAutoPurge() == false)
@@ -184,7 +184,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
                 string message =
                    string.Format(LCDriver.CommonData.Resources.MessageString.DirectCommand_Failed_FailedToExecute,
                                 EnumActionCommand.RIDAutoPurge.ToString());
-                result = UCResourceResult.Create(UniversalControl.ResourceInterfaces.EResourceResult.HardwareReadyRequired,
+                result = UCResourceResult.Create(UniversalControl.ResourceInterfaces.EResourceResult.AccessDenied,
                                                 message);
             }
 

@@ -5,11 +5,8 @@ using System.Drawing;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
-using Calvetix.LCDriver.CBM20A.CommonData.Resources;
 using Calvetix.LCDriver.CBM20A.CommonUI;
 using Calvetix.LCDriver.CommonData;
-using Calvetix.LCDriver.CommonData.Parser;
-using Calvetix.LCDriver.CommonData.Create;
 using System.Windows.Forms;
 
 namespace Calvetix.LCDriver.CBM20A.RID
@@ -75,11 +72,11 @@ namespace Calvetix.LCDriver.CBM20A.RID
 
         /// <summary>
         /// The option panel is shown only for a specific model and only when aux range settings are
-        /// enabled; NonSpecific always hides it.
+        /// enabled; Unknown always hides it.
         /// </summary>
         private void UpdatePanelOption()
         {
-            if (this._model == EnumRidType.NonSpecific)
+            if (this._model == EnumRidType.Unknown)
             {
                 this._ultraPanelOption.Visible = false;
             } 
@@ -126,7 +123,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
             // settings used for the data below.
             this.UpdatePanelOption();
 
-            if (this._model != EnumRidType.NonSpecific && OptionalSettings.Settings.AuxRangeSettingsEnabled)
+            if (this._model != EnumRidType.Unknown && OptionalSettings.Settings.AuxRangeSettingsEnabled)
             {
                 // The intensity unit is forced to RIU before the check below, so the combo always
                 // ends up disabled on this path.

@@ -187,13 +187,13 @@ namespace Calvetix.LCDriver.CBM20A.RID
             Type        = EnumComponentID.RID;
             // Defaults apply only until the instrument's reported configuration overwrites them;
             // HasDeviceConfig stays false until then.
-            Model       = EnumRidType.RID10A;
-            ModulePort  = EnumModulePort.Port1;
+            Model       = EnumRidType.RID20A;
+            ModulePort  = EnumModulePort.A;
             //規定値をセットし、システムチェック値を確定する
             SystemCheckConfig = new SystemCheckData();
             //APIでコンポーネントから取得された値が有効かどうか
             HasDeviceConfig = false;
-            IntensityUnit = EnumUnitType.RIU;
+            IntensityUnit = EnumUnitType.Unit_RIU;
         }
         /// <summary>
         /// コピーコンストラクタです。

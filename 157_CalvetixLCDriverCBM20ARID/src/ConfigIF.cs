@@ -162,7 +162,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
                 // overrides it with the PAC mode name.
                 _configData.ModelName = config.Name;
             }
-            if (_configData.Model == EnumRidType.RID10A_410)
+            if (_configData.Model == EnumRidType.RID20A_410)
             {
                 _configData.ModelName = Properties.Resources.ModelName_PACMode;
             }
@@ -330,13 +330,13 @@ namespace Calvetix.LCDriver.CBM20A.RID
         /// <returns></returns>
         private EnumRidType GetModelType(CbmConfigData data)
         {
-            // Only the plain RID10A type is split further: its 410 mode attribute, defaulting to
-            // false when absent, selects RID10A_410.
+            // Only the plain RID20A type is split further: its 410 mode attribute, defaulting to
+            // false when absent, selects RID20A_410.
             EnumRidType model =  LCID.GetRidType((int)data.ID);
 
-            if((model == EnumRidType.RID10A) && (data.CheckAttr(CbmAttr.ATTR_RID_410MODE, false)))
+            if((model == EnumRidType.RID20A) && (data.CheckAttr(CbmAttr.ATTR_RID_410MODE, false)))
             {
-                return EnumRidType.RID10A_410;
+                return EnumRidType.RID20A_410;
             }
             else
             {

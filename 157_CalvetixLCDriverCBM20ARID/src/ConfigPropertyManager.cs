@@ -21,7 +21,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
         /// </summary>
         public ConfigPropertyManager()
         {
-            _model = EnumRidType.RID10A;
+            _model = EnumRidType.RID20A;
         }
 
         #region Description Stuff

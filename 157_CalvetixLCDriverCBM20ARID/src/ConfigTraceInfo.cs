@@ -101,11 +101,11 @@ namespace Calvetix.LCDriver.CBM20A.RID
             _numAuxTraces = RID_AUX_TRACES;
             _numMonitorTraces = RID_MONITOR_TRACES;
 
-            // Only RID10A_410 gets the 410 trace set; every other model, including unknown ones,
+            // Only RID20A_410 gets the 410 trace set; every other model, including unknown ones,
             // uses the standard set.
             switch(_configData.Model)
             {
-                case EnumRidType.RID10A_410:
+                case EnumRidType.RID20A_410:
                     CreateTraceInfo_RID20A_410();
                     break;
                 default:

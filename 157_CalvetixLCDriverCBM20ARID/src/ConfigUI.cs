@@ -252,7 +252,7 @@ namespace Calvetix.LCDriver.CBM20A.RID {
 			else {
 				// The RID-specific help topic is used only when device configuration is present.
 				// Otherwise the base help is shown.
-				return UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.ConfigRID, this._systemType);
+				return UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.UC_Config_Modules_Detector_RIDetector_RIDetector, this._systemType);
 			}
 		}
 

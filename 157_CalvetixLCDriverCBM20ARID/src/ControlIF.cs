@@ -12,7 +12,6 @@ using Infragistics.Win.UltraWinEditors;
 using Calvetix.LCDriver.CbmNet;
 using Calvetix.LCDriver.CBM20A.CommonData;
 using Calvetix.LCDriver.CBM20A.RID.Resources;
-using Calvetix.LCDriver.CBM20A.UI.Common;
 using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.CommonData.Resources;
 using Calvetix.LCDriver.DataHelper;
@@ -114,7 +113,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
         /// <summary>
         /// 履歴出力用リソース
         /// </summary>
-        private System.Resources.ResourceManager _resourceManger = NamedStrings.ResourceManager;
+        private System.Resources.ResourceManager _resourceManger = Resources.NamedStrings.ResourceManager;
 
         public ControlIF()
         {
@@ -222,7 +221,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
         protected override bool CanDownloadMethod()
         {
             // デモモードの場合は、CBM判定を抜いて、常にダウンロード可能とする。
-            if ( base.DemoMode )
+            if ( this.DemoMode )
                 return true;
             return base.CanDownloadMethod();
         }
@@ -288,13 +287,13 @@ namespace Calvetix.LCDriver.CBM20A.RID
             int time = data.DetectorPurgeTime;
             switch ( _configData.ModulePort )
             {
-                case EnumModulePort.PORT_A:
+                case EnumModulePort.A:
                     this._cbm.AutoPurge.Method.RIDetectorA_ExecutePurge = data.ExecuteDetectorPurge;
                     autoPurge.RIDetectorA_PurgeTime = time;
                     autoPurge.RIDAModeLargeScale = ( data.Mode == MethodData.EnumMode.LargeScale );
                     this._cbm.SetRIDAutoPurgeTime( 0, time );
                     break;
-                case EnumModulePort.PORT_B:
+                case EnumModulePort.B:
                     this._cbm.AutoPurge.Method.RIDetectorB_ExecutePurge = data.ExecuteDetectorPurge;
                     autoPurge.RIDetectorB_PurgeTime = time;
                     autoPurge.RIDBModeLargeScale = ( data.Mode == MethodData.EnumMode.LargeScale );
@@ -373,9 +372,9 @@ namespace Calvetix.LCDriver.CBM20A.RID
         {
             if ( _traceInfo.GetChromTraceAcquire( traceNumber ) )
             {
-                if ( _configData.Model == EnumRidType.CTO20A410 )
+                if ( _configData.Model == EnumRidType.RID20A_410 )
                 {
-                    // Only the CTO20A410 model passes Gain to the buffer read, so its chromatogram
+                    // Only the RID20A_410 model passes Gain to the buffer read, so its chromatogram
                     // values are scaled by the sensitivity gain. Every other model is read without
                     // a gain argument.
                     this._cbm.GetDataBuffer( this.GetDataBufferIndex( traceNumber ) ).GetTraceData( out time, out chromData, out endOfData, this.Gain );
@@ -461,10 +460,10 @@ namespace Calvetix.LCDriver.CBM20A.RID
             int index = -1;
             switch(_configData.ModulePort)
             {
-                case EnumModulePort.PORT_A:
+                case EnumModulePort.A:
                     index = MONITORTABLE_A[traceNumber - 1];
                     break;
-                case EnumModulePort.PORT_B:
+                case EnumModulePort.B:
                     index = MONITORTABLE_B[traceNumber - 1];
                     break;
             }
@@ -566,9 +565,9 @@ namespace Calvetix.LCDriver.CBM20A.RID
         public void SetCbm( ICbmConnection cbm )
         {
             // CBMに自信を登録する。
-            this._cnfNo = cbm.ConnectModule( EnumComponentID.IDC_RID_PARALLEL, _configData.ModulePortNumber, new string[] { this._configData.UnitID } );
+            this._cnfNo = cbm.ConnectModule( EnumComponentID.RID, _configData.ModulePortNumber, new string[] { this._configData.UnitID } );
             if ( this._cnfNo < 0 )
-                throw ExceptionHelper.CreateUCControlException( UCControlException.UCActions.InstanceInit, MessageString.IllegalConfig, true );
+                throw ExceptionHelper.CreateUCControlException( UCControlException.UCActions.LogAndAbortSequence, MessageString.IllegalConfig, true );
             // Handlers are removed from the earlier connection so that events are not received
             // twice, and are not kept alive by a connection that is being replaced.
             if ( this._cbm != null )
@@ -689,17 +688,17 @@ namespace Calvetix.LCDriver.CBM20A.RID
             if ( !DeviceInitialized )
                 return;
             // WSの状態監視を取得
-            this.DeviceConnectionState = EDeviceConnectionStates.Online;
-            this.DeviceReadyState = EDeviceReadyStates.Ready;
+            this.DeviceConnectionState = EDeviceConnectionStates.eOnline;
+            this.DeviceReadyState = EDeviceReadyStates.eReady;
             // STATUS1 is read as an unsigned 32-bit value at its fixed offset in the monitor
             // buffer. The error and run states each come from one bit of it.
             uint val = this._cbm.Mon.GetUI4( IDX_MON_STATUS1 );
-            DeviceErrorState = ( ( val & MonStatus.MON_MACERR ) != 0 )
-                                   ? EDeviceErrorStates.Error
-                                   : EDeviceErrorStates.Normal;
-            DeviceRunState = ( ( val & MonStatus.MON_LCDRUN ) != 0 )
-                                 ? EDeviceRunStates.Running
-                                 : EDeviceRunStates.Ready;
+            DeviceErrorState = ( ( val & LMON.STATUS1_ERROR ) != 0 )
+                                   ? EDeviceErrorStates.eError
+                                   : EDeviceErrorStates.eNoError;
+            DeviceRunState = ( ( val & LMON.STATUS1_RUN ) != 0 )
+                                 ? EDeviceRunStates.eRRun
+                                 : EDeviceRunStates.eRIdle;
             _statusParams.UpdateValues( _statusData, _cbm );
 
             _statusData.IsBusy = _cbm.IsBusy;
@@ -730,10 +729,10 @@ namespace Calvetix.LCDriver.CBM20A.RID
             int index = -1;
             switch ( this._configData.ModulePort )
             {
-                case EnumModulePort.PORT_A:
+                case EnumModulePort.A:
                     index = BUFFERTABLE_A[traceNumber - 1];
                     break;
-                case EnumModulePort.PORT_B:
+                case EnumModulePort.B:
                     index = BUFFERTABLE_B[traceNumber - 1];
                     break;
             }
@@ -750,12 +749,12 @@ namespace Calvetix.LCDriver.CBM20A.RID
             int index = -1;
             switch ( this._configData.ModulePort )
             {
-                case EnumModulePort.PORT_A:
+                case EnumModulePort.A:
                     // The status log slot depends only on the port, so every aux trace of a port
                     // shares one slot. Port A uses slot 6, port B slot 7, and any other port -1.
                     index = 6;
                     break;
-                case EnumModulePort.PORT_B:
+                case EnumModulePort.B:
                     index = 7;
                     break;
             }
@@ -765,11 +764,11 @@ namespace Calvetix.LCDriver.CBM20A.RID
         {
             switch ( this._configData.ModulePort )
             {
-                case EnumModulePort.PORT_A:
+                case EnumModulePort.A:
                     this._cbm.ChkPar.ARIDWLE = (uint)this._configData.SystemCheck_MinimumWLampEnergy;
                     this._cbm.ChkPar.ARIDWOT = (uint)this._configData.SystemCheck_WLampChangeInterval;
                     break;
-                case EnumModulePort.PORT_B:
+                case EnumModulePort.B:
                     this._cbm.ChkPar.BRIDWLE = (uint)this._configData.SystemCheck_MinimumWLampEnergy;
                     this._cbm.ChkPar.BRIDWOT = (uint)this._configData.SystemCheck_WLampChangeInterval;
                     break;
@@ -1091,20 +1090,20 @@ namespace Calvetix.LCDriver.CBM20A.RID
             {
                 string model = string.Format( "{0} -> <None>", _configData.ModelName );
                 string message = string.Format( "{0} ({1})", MessageString.ConfigNotCorrect, model );
-                throw ExceptionHelper.CreateUCControlException( UCControlException.UCActions.InstanceInit, message, true );
+                throw ExceptionHelper.CreateUCControlException( UCControlException.UCActions.LogAndAbortSequence, message, true );
             }
             //付属情報よりRidTypeのチェック
-            if ( LCID.GetRidType( (int)info.StID ) == EnumRidType.CTO20A )
+            if ( LCID.GetRidType( (int)info.StID ) == EnumRidType.RID20A )
             {
-                // A CTO20A unit reports 410 mode as an attribute. The configured model and that
+                // A RID20A unit reports 410 mode as an attribute. The configured model and that
                 // mode must match in both directions, otherwise initialization fails.
                 bool is410mode = info.CheckAttr( CbmAttr.ATTR_RID_410MODE, false );
-                if ( ( _configData.Model == EnumRidType.CTO20A410 && !is410mode )
-                     || ( _configData.Model != EnumRidType.CTO20A410 && is410mode ) )
+                if ( ( _configData.Model == EnumRidType.RID20A_410 && !is410mode )
+                     || ( _configData.Model != EnumRidType.RID20A_410 && is410mode ) )
                 {
                     string reason = Properties.Resources.Message_DifferentOperationMode;
                     string message = string.Format( "{0} ({1})", MessageString.ConfigNotCorrect, reason );
-                    throw ExceptionHelper.CreateUCControlException( UCControlException.UCActions.InstanceInit, message, true );
+                    throw ExceptionHelper.CreateUCControlException( UCControlException.UCActions.LogAndAbortSequence, message, true );
                 }
             }
         }

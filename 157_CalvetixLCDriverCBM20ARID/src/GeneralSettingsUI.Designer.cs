@@ -370,7 +370,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
 		private UltraOptionSet _ultraOptionSetSampling;
 
 		private UltraCheckEditor _ultraCheckCellTemperature;
-        private CalvetixNumericEditor _ultraNumericCellTemperature;
+        private Calvetix.LCDriver.CBM20A.CommonUI.CalvetixNumericEditor _ultraNumericCellTemperature;
 
 		private System.Windows.Forms.ErrorProvider _errorProvider;
 

@@ -57,7 +57,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
 
         private static readonly int FORM_ERROR_BASE_INDEX = 0;
 
-        private EnumRidType _model = EnumRidType.Standard;
+        private EnumRidType _model = EnumRidType.RID20A;
         /// <summary>
         /// 機種
         /// </summary>
@@ -86,7 +86,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
         {
             // FlowLayoutPanel skips invisible controls, so the panels below move up when
             // sensitivity is hidden.
-            this._ultraPanelSensitivity.Visible = (this._model == EnumRidType.Multi);
+            this._ultraPanelSensitivity.Visible = (this._model == EnumRidType.RID20A_410);
         }
 
         public bool IsDirty
@@ -241,7 +241,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
             this._ultraNumericCellTemperature.Value = (double)data.CellTemperature;
 
             //感度
-            if( this._model == EnumRidType.Multi )
+            if( this._model == EnumRidType.RID20A_410 )
             {
 				this._ultraComboEditorSensitivity.Value = data.Sensitivity;
             }

@@ -274,7 +274,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
         public MethodData()
         {
             this.Version = VERSION;
-            this.Type = EnumComponentID.Rid;
+            this.Type = EnumComponentID.RID;
             this.Polarity = EnumPolarity.Positive;
             this.Mode = EnumMode.Analytical;
             this.TimeProgram = new List<TimeProgramData>();
@@ -323,7 +323,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
         }
 
         /// <summary>
-        /// The static limits are read once, from a manager fixed to model A with the recycle valve
+        /// The static limits are read once, from a manager fixed to RID20A with the recycle valve
         /// enabled, so the recycle descriptions are loaded as well. The limits therefore do not
         /// follow the Model of any particular method.
         /// </summary>
@@ -333,7 +333,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
 
             MethodPropertyManager manager = new MethodPropertyManager()
             {
-                Model = EnumRidType.BIO_RID_20A_MODEL_A,
+                Model = EnumRidType.RID20A,
                 UseRecycleValve = true
             };
             // The descriptions must be loaded before the GetLimit calls, or no description is

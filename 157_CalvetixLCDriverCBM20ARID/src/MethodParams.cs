@@ -37,7 +37,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
         /// <summary>
         /// 対象ポートを取得または設定します。
         /// </summary>
-        private EnumModulePort _modulePort = EnumModulePort.Port_A;
+        private EnumModulePort _modulePort = EnumModulePort.A;
         /// <summary>
         /// The fields start with the port A indices, so port A is used until LoadParameterMap runs.
         /// </summary>
@@ -55,14 +55,14 @@ namespace Calvetix.LCDriver.CBM20A.RID
             // leaves the indices unchanged.
             switch (this.ModulePort)
             {
-                case EnumModulePort.Port_A:
+                case EnumModulePort.A:
                     base.LoadParameterMap(RidA_MethodParamMap.ResourceManager);
                     _idxPOL = IDX_APOL;
                     _idxCELLT = IDX_ACELLT;
                     _idxSVLVL = IDX_ASVLVL;
                     _idxMODE = IDX_AMODE;
                     break;
-                case EnumModulePort.Port_B:
+                case EnumModulePort.B:
                     base.LoadParameterMap(RidB_MethodParamMap.ResourceManager);
                     _idxPOL = IDX_BPOL;
                     _idxCELLT = IDX_BCELLT;

@@ -48,10 +48,10 @@ namespace Calvetix.LCDriver.CBM20A.RID
         public MethodPropertyManager()
             : base()
         {
-            // The defaults are model A, port A and no recycle valve. The time program handler is
+            // The defaults are RID20A, port A and no recycle valve. The time program handler is
             // built for these values and rebuilt when the descriptions are loaded.
-            this._model = EnumRidType.BIO_RID_20A_MODEL_A;
-            this._port = EnumModulePort.Port_A;
+            this._model = EnumRidType.RID20A;
+            this._port = EnumModulePort.A;
             this._useRecycleValve = false;
             this._descDictEx = new Dictionary<string, IUCKeyIdentification>();
             ITimeProgramHandlerBuilder builder = TimeProgramHandler.GetBuilder();
@@ -67,9 +67,9 @@ namespace Calvetix.LCDriver.CBM20A.RID
             var md = ValDat.RidMethod.ResourceManager;
             System.Resources.ResourceManager rs = null;
             System.Resources.ResourceManager tp = null;
-            // The model-specific descriptions are loaded only for model A, after the common
+            // The model-specific descriptions are loaded only for RID20A, after the common
             // descriptions.
-            if (this.Model == EnumRidType.BIO_RID_20A_MODEL_A)
+            if (this.Model == EnumRidType.RID20A)
             {
                 rs = ValDat.RidMethod.ResourceManager;
             }

@@ -35,7 +35,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
             // so both get the same named-value strings and units.
             IParameterSectionFactory factory = new WithEndTimeParameterFactory(parameterFactory);
             ReportItemFilter reportItemFilter = new ReportItemFilter(selData);
-            ISectionReportDataFactory sectionFactory = 
+            SectionReportDataFactory sectionFactory = 
                 new SectionReportDataFactory(
                     factory, 
                     Calvetix.LCDriver.CBM20A.RID.Report.ReportSection.ResourceManager,

@@ -13,6 +13,7 @@ using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.LCBaseUI;
 using Calvetix.LCDriver.Logger;
 using Calvetix.LCDriver.CBM20A.CommonUI;
+using CalvetixNumericEditor = Calvetix.LCDriver.CBM20A.CommonUI.CalvetixNumericEditor;
 
 
 namespace Calvetix.LCDriver.CBM20A.RID
@@ -95,7 +96,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
             InitializeComponent();
 
             // ヘルプファイル用IDを設定
-            _helpID = UIHelpProcedure.EnumHelpID.ContextID_DetectorEditView;
+            _helpID = UIHelpProcedure.EnumHelpID.UC_Method_Detector_RIDetector;
 
             // The same creation filter type is applied to each expandable group header.
             _ultraExpandableAdvanced.CreationFilter = new CreatingTextUIElement();
@@ -109,9 +110,9 @@ namespace Calvetix.LCDriver.CBM20A.RID
 
             // タイムプログラムのプロシージャ追加
             _timeProgramUI.Procedure = new TimeProgramUIProcedure();
-            // This is an initial value only; SetConfigSettings replaces it with RID or RID2 from
+            // This is an initial value only; SetConfigSettings replaces it with RID_A or RID_B from
             // the configuration.
-            _timeProgramUI.CommandModule = TimeProgramConstant.EnumModule.Detector;
+            _timeProgramUI.CommandModule = TimeProgramConstant.EnumModule.RID_A;
 
             // Time program error codes are shifted into a separate range of the message table. For
             // example, enum value 3 maps to index 1003.
@@ -188,19 +189,19 @@ namespace Calvetix.LCDriver.CBM20A.RID
 
             _resourceProcedure.CreateCommandList(_configData);
             // TPモジュール選択
-            TimeProgramConstant.EnumModule module = TimeProgramConstant.EnumModule.RID;
-            // The time program module follows the configured port. Any port other than RID2 falls
-            // back to RID.
+            TimeProgramConstant.EnumModule module = TimeProgramConstant.EnumModule.RID_A;
+            // The time program module follows the configured port. Any port other than B falls
+            // back to RID_A.
             switch (_configData.ModulePort)
             {
-                case EnumModulePort.RID:
-                    module = TimeProgramConstant.EnumModule.RID;
+                case EnumModulePort.A:
+                    module = TimeProgramConstant.EnumModule.RID_A;
                     break;
-                case EnumModulePort.RID2:
-                    module = TimeProgramConstant.EnumModule.RID2;
+                case EnumModulePort.B:
+                    module = TimeProgramConstant.EnumModule.RID_B;
                     break;
                 default:  // RID アダプターは機器構成で削除したので、ここは通らないはず
-                    module = TimeProgramConstant.EnumModule.RID;
+                    module = TimeProgramConstant.EnumModule.RID_A;
                     break;
             }
             _timeProgramUI.CommandModule = module;
@@ -542,7 +543,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
                 }
                 catch (Exception ex)
                 {
-                    DriverLogger.LogMessage(Calvetix.LCDriver.Logger.DriverLogger.LogLevel.DEBUG, ex.Message);
+                    DriverLogger.LogMessage(Calvetix.LCDriver.Logger.DriverLogger.LogLevel.Debug, ex.Message);
                 }
             }
         }
@@ -661,10 +662,10 @@ namespace Calvetix.LCDriver.CBM20A.RID
 
             // モジュールタイプの取得
             Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue value;
-            Calvetix.UniversalControl.ResourceInterfaces.IUCResourceGetResult getResult
+            Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult getResult
                 = resources.GetResourceProperty(ResourcePropertyConst.ID_MODULE_TYPE, out value);
 
-            if (getResult.ResourceResult != Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.Success)
+            if (getResult.ResourceResult != Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.OK)
             {
                 return;
             }
@@ -1248,7 +1249,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
         private void NotifyLogEntry(string localizedMessage, string enMessage)
         {
             // The driver log always receives the English text, while the event carries both texts.
-            DriverLogger.LogMessage(Calvetix.LCDriver.Logger.DriverLogger.LogLevel.WARNING, enMessage);
+            DriverLogger.LogMessage(Calvetix.LCDriver.Logger.DriverLogger.LogLevel.Warn, enMessage);
             FireLogEntry(localizedMessage, enMessage);
         }
         #endregion
@@ -1582,7 +1583,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
             this._generalSettingsUI.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
             this._generalSettingsUI.IsDirty = false;
             resources.ApplyResources(this._generalSettingsUI, "_generalSettingsUI");
-            this._generalSettingsUI.Model = Calvetix.LCDriver.CommonData.EnumRidType.RID6A;
+            this._generalSettingsUI.Model = Calvetix.LCDriver.CommonData.EnumRidType.RID20A;
             this._generalSettingsUI.Name = "_generalSettingsUI";
             this._generalSettingsUI.samplingHz = 0;
             this._generalSettingsUI.UseFlowSelectionBlock = false;

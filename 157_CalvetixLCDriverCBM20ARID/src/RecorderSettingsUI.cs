@@ -116,8 +116,8 @@ namespace Calvetix.LCDriver.CBM20A.RID {
         /// UIの表示を更新します。
         /// </summary>
         private void UpdateUI() {
-            // ISA-101の時は非表示にする
-            if ((_model == EnumRidType.ISA_101) || !_showSyncAuxRange) {
+            // RID-20A(410)の時は非表示にする
+            if ((_model == EnumRidType.RID20A_410) || !_showSyncAuxRange) {
                 _ultraCheckSynchronizeWithAuxiliaryRange.Visible = false;
 
                 // 位置補正
@@ -134,8 +134,8 @@ namespace Calvetix.LCDriver.CBM20A.RID {
             _ultraCheckSynchronizeWithAuxiliaryRange.Checked = data.RecorderSyncWithIntegratorRange;
             _ultraNumericRecorderRange.Value = data.RecorderOutputRange;
 
-            // ISA-101 && AuxRangeの設定不可能の場合は同期OFFで上書き
-            if (!_showSyncAuxRange || _model == EnumRidType.ISA_101) {
+            // RID-20A(410) && AuxRangeの設定不可能の場合は同期OFFで上書き
+            if (!_showSyncAuxRange || _model == EnumRidType.RID20A_410) {
                 _ultraCheckSynchronizeWithAuxiliaryRange.Checked = false;
             }
 

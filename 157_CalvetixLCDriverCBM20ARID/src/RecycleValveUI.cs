@@ -57,9 +57,9 @@ namespace Calvetix.LCDriver.CBM20A.RID
         private void CreateRecycleModeCombo()
         {
             _ultraComboRecycleMode.Items.Clear();
-            _ultraComboRecycleMode.Items.Add(MethodData.EnumRecycleMode.Recycle, Resources.RecycleMode_Recycle);
-            _ultraComboRecycleMode.Items.Add(MethodData.EnumRecycleMode.Drain, Resources.RecycleMode_Drain);
-            _ultraComboRecycleMode.Items.Add(MethodData.EnumRecycleMode.RecycleDrain, Resources.RecycleMode_RecycleDrain);
+            _ultraComboRecycleMode.Items.Add(MethodData.EnumRecycleMode.Recycle, Properties.Resources.RecycleMode_Recycle);
+            _ultraComboRecycleMode.Items.Add(MethodData.EnumRecycleMode.Drain, Properties.Resources.RecycleMode_Drain);
+            _ultraComboRecycleMode.Items.Add(MethodData.EnumRecycleMode.RecycleDrain, Properties.Resources.RecycleMode_RecycleDrain);
 
             _ultraComboRecycleMode.Value = MethodData.EnumRecycleMode.Recycle;
         }

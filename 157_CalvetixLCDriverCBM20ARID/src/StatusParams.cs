@@ -44,12 +44,12 @@ namespace Calvetix.LCDriver.CBM20A.RID
             // value.
             switch (this.ModulePort)
             {
-                case EnumModulePort.PortA:
+                case EnumModulePort.A:
                     LoadParameterMap(Calvetix.LCDriver.CBM20A.RID.ValDat.RidA_StatusParamMap.ResourceManager);
                     this._idxCELLT = IDX_PAR_ACELLT;
                     break;
 
-                case EnumModulePort.PortB:
+                case EnumModulePort.B:
                     LoadParameterMap(Calvetix.LCDriver.CBM20A.RID.ValDat.RidB_StatusParamMap.ResourceManager);
                     this._idxCELLT = IDX_PAR_BCELLT;
                     break;
@@ -81,14 +81,14 @@ namespace Calvetix.LCDriver.CBM20A.RID
                 // Bit 7 of each port's own status word is the autopurge flag. Purge is read from
                 // the shared RIDSTATUS word: bit 0 for port A and bit 1 for port B. The
                 // comparisons are against 1 and 2 because those are the values of those bits.
-                case EnumModulePort.PortA:
+                case EnumModulePort.A:
                     // Check Detector Autopurge state
                     dst.DetectorAutopurgeIsRunning = ((cbm.Mon.RIDASTATUS & (1 << 7)) == (1 << 7));
                     // Check Purge state
                     dst.DetectorPurgeOn = ((cbm.Mon.RIDSTATUS & (1 << 0)) == 1);
                     break;
 
-                case EnumModulePort.PortB:
+                case EnumModulePort.B:
                     // Check Detector Autopurge state
                     dst.DetectorAutopurgeIsRunning = ((cbm.Mon.RIDBSTATUS & (1 << 7)) == (1 << 7));
                     // Check Purge state

@@ -262,7 +262,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
         private void SetStatusData(StatusData data)
         {
             // Any state other than CONNECTED is treated as offline.
-            if ( ( EDeviceConnectionStates ) data.ConnectionState != EDeviceConnectionStates.CONNECTED )
+            if ( ( EDeviceConnectionStates ) data.ConnectionState != EDeviceConnectionStates.eOnline )
             {
                 ////    offlineに遷移したデータ
                 OfflineStatusData();

@@ -4,6 +4,7 @@ using Calvetix.UniversalControl;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.CBM20A.RID.ParamUI;
+using DoSetParamDelegate = Calvetix.LCDriver.LCBaseUI.DoSetParamDelegate;
 using Calvetix.LCDriver.CBM20A.RID.Properties;
 using Calvetix.LCDriver.CBM20A.RID.Tiles;
 using Calvetix.LCDriver.LCBase;
@@ -373,7 +374,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
                         {
                             _confirmPurgeUI = new ConfirmAutopurge();
                         }
-                        _confirmPurgeUI.Tag = Resources.MessageBoxTitle_confirmation;
+                        _confirmPurgeUI.Tag = Properties.Resources.MessageBoxTitle_confirmation;
                         _confirmPurgeUI.DoSetParamHandle = new DoSetParamDelegate(this.paramSetting_Autopurge_DoSetParam);
                         this.ShowParamUI(_confirmPurgeUI);
                     }
@@ -402,7 +403,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
                         {
                             _confirmPurgeUI = new ConfirmAutopurge();
                         }
-                        _confirmPurgeUI.Tag = Resources.MessageBoxTitle_confirmation;
+                        _confirmPurgeUI.Tag = Properties.Resources.MessageBoxTitle_confirmation;
                         _confirmPurgeUI.DoSetParamHandle = new DoSetParamDelegate(this.paramSetting_DetectorPurge_DoSetParam);
                         this.ShowParamUI(_confirmPurgeUI);
                     }

@@ -243,7 +243,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
 		{
 			// Offline or powered-down status clears the tile instead of being shown; the
 			// power-down flag takes effect only here, on the next status.
-			if ((data.ConnectionState != Calvetix.UniversalControl.Types.EDeviceConnectionStates.onLine) || this._isPowerDown)
+			if ((data.ConnectionState != Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOnline) || this._isPowerDown)
             {
 				this.OfflineStatusData();
 				return;

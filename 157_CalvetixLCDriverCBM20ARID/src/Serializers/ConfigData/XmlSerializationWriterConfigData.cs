@@ -156,10 +156,10 @@ namespace Calvetix.LCDriver.CBM20A.RID.Serializers.ConfigData {
                 // the text written is PDA, IntegratedLC, PUMP and FRC rather than the enum
                 // identifiers; a reader must map these same strings back or the values will not
                 // round-trip.
-                case global::Calvetix.LCDriver.CommonData.EnumComponentID.PDA1: s = @"PDA"; break;
-                case global::Calvetix.LCDriver.CommonData.EnumComponentID.LC: s = @"IntegratedLC"; break;
-                case global::Calvetix.LCDriver.CommonData.EnumComponentID.Pump_No2: s = @"PUMP"; break;
-                case global::Calvetix.LCDriver.CommonData.EnumComponentID.FRC_No2: s = @"FRC"; break;
+                case global::Calvetix.LCDriver.CommonData.EnumComponentID.PDA: s = @"PDA"; break;
+                case global::Calvetix.LCDriver.CommonData.EnumComponentID.IntegratedLC: s = @"IntegratedLC"; break;
+                case global::Calvetix.LCDriver.CommonData.EnumComponentID.PUMP: s = @"PUMP"; break;
+                case global::Calvetix.LCDriver.CommonData.EnumComponentID.FRC: s = @"FRC"; break;
                 default: throw this.CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), "Calvetix.LCDriver.CommonData.EnumComponentID");
             }
             return s;

@@ -6,44 +6,6 @@ namespace Calvetix.LCDriver.CBM20A.RID.Serializers.MethodData {
     
     public partial class XmlSerializationReaderMethodData : System.Xml.Serialization.XmlSerializationReader {
         
-        private string id44_Item;
-        
-        private string id49_Subcon_Command_ValveA_Position;
-        
-        private string id41_Item;
-        
-        private string id39_Item;
-        
-        private string id42_Item;
-        
-        private string id50_Item;
-        
-        private string id46_Subcon_Command_ValveB_Position;
-        
-        private string id36_Item;
-        
-        private string id35_Subcon_Command;
-        
-        private string id47_Item;
-        
-        private string id2_Item;
-        
-        private string id256_DegassingUnitState;
-        
-        private string id38_Item;
-        
-        private string id51_Item;
-        
-        private string id48_Item;
-        
-        private string id37_Item;
-        
-        private string id40_Subcon_Command_ValveD_Position;
-        
-        private string id43_Subcon_Command_ValveC_Position;
-        
-        private string id45_Item;
-        
         /// <summary>
         /// Builds the concrete degassing-unit-mode command. Attributes other than xmlns
         /// declarations go to UnknownNode, and the single known child sets DegassingUnitState.

@@ -1,9 +1,7 @@
 using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
-using Calvetix.LCDriver.CommonData.TimeProgramData;
-using Calvetix.LCDriver.CBM20A.CommonData.TimeProgramData;
-using Calvetix.LCDriver.CBM20A.CommonData.CommonTypeData;
+using static Calvetix.LCDriver.CommonData.TimeProgramData;
 
 namespace Calvetix.LCDriver.CBM20A.RID.Serializers.MethodData
 {

@@ -3,7 +3,7 @@ namespace Calvetix.LCDriver.CBM20A.RID.Serializers.MethodData
     using System.Xml;
     using System.Xml.Schema;
     using System.Xml.Serialization;
-    using Calvetix.LCDriver.CommonData.TimeProgramData;
+    using static Calvetix.LCDriver.CommonData.TimeProgramData;
 
     /// <summary>
     /// XmlSerializationReaderMethodData

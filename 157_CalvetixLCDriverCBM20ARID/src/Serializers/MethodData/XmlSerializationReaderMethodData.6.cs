@@ -1,6 +1,6 @@
 namespace Calvetix.LCDriver.CBM20A.RID.Serializers.MethodData {
     using System.Xml.Serialization;
-    using Calvetix.LCDriver.CommonData.TimeProgramData;
+    using static Calvetix.LCDriver.CommonData.TimeProgramData;
 
     public partial class XmlSerializationReaderMethodData : System.Xml.Serialization.XmlSerializationReader {
 

@@ -2,7 +2,7 @@ namespace Calvetix.LCDriver.CBM20A.RID.Serializers.MethodData {
     using System.Xml.Serialization;
     using System.Xml;
     using System.Xml.Schema;
-    using Calvetix.LCDriver.CommonData.TimeProgramData;
+    using static Calvetix.LCDriver.CommonData.TimeProgramData;
     
     /// <remarks/>
     public partial class XmlSerializationReaderMethodData : System.Xml.Serialization.XmlSerializationReader {

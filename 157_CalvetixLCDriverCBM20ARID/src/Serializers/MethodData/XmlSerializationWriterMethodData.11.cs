@@ -5,7 +5,7 @@ using System.Security.Permissions;
 using System.Xml;
 using System.Xml.Schema;
 using System.Xml.Serialization;
-using Calvetix.LCDriver.CommonData.TimeProgramData;
+using static Calvetix.LCDriver.CommonData.TimeProgramData;
 
 
 #region 自動生成された XmlSerializer の実装

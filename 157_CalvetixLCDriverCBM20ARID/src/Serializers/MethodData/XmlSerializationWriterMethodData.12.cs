@@ -1,6 +1,6 @@
-using Calvetix.LCDriver.CBM20A.RID.MethodData;
+using static Calvetix.LCDriver.CBM20A.RID.MethodData;
 using Calvetix.LCDriver.CommonData;
-using Calvetix.LCDriver.CommonData.TimeProgramData;
+using static Calvetix.LCDriver.CommonData.TimeProgramData;
 using System;
 using System.Xml.Serialization;
 using System.Globalization;

@@ -1,6 +1,6 @@
 using System;
 using System.Xml.Serialization;
-using Calvetix.LCDriver.CommonData.TimeProgramData;
+using static Calvetix.LCDriver.CommonData.TimeProgramData;
 
 namespace Calvetix.LCDriver.CBM20A.RID.Serializers.MethodData
 {

@@ -3,7 +3,7 @@ namespace Calvetix.LCDriver.CBM20A.RID.Serializers.MethodData
     using System;
     using System.Xml;
     using System.Xml.Serialization;
-    using Calvetix.LCDriver.CommonData.TimeProgramData;
+    using static Calvetix.LCDriver.CommonData.TimeProgramData;
     using Calvetix.LCDriver.CBM20A.CommonData;
     using System.Xml.Schema;
     
@@ -12,7 +12,7 @@ namespace Calvetix.LCDriver.CBM20A.RID.Serializers.MethodData
     /// A, one for channel B and one for the shared base that dispatches between them. The A and B
     /// writers emit the same child elements, so the channel is carried only by the xsi:type name.
     /// </summary>
-    public class XmlSerializationWriterMethodData : System.Xml.Serialization.XmlSerializationWriter
+    public partial class XmlSerializationWriterMethodData : System.Xml.Serialization.XmlSerializationWriter
     {
         private void Write122_UVD_DetA_Command_Wavelength2(string n, string ns, Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_Wavelength2 o, bool isNullable, bool needType) {
             // A null command emits an xsi:nil element only when the slot is nullable. Otherwise

@@ -1,5 +1,5 @@
 using System.Xml.Serialization;
-using Calvetix.LCDriver.CommonData.TimeProgramData;
+using static Calvetix.LCDriver.CommonData.TimeProgramData;
 using System.Xml.Schema;
 using System;
 

@@ -1,0 +1,18 @@
+namespace Calvetix.LCDriver.CBM20A.RID.ValDat {
+    /// <summary>
+    ///   Controller parameters and monitor values of the status on detector port A.
+    /// </summary>
+    internal class RidA_StatusParamMap {
+
+        private static global::System.Resources.ResourceManager resourceMan;
+
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("Calvetix.LCDriver.CBM20A.RID.ValDat.RidA_StatusParamMap", typeof(RidA_StatusParamMap).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+    }
+}
