@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Xml.Linq;
 using Calvetix.GCDriver.GC2030Config;
@@ -498,7 +499,9 @@ public class GC2030DirectControlSystemCheckTests : IClassFixture<GC2030DemoSyste
         Assert.True(request.TryParseResponse(response.ToXML(), out parsed));
         Assert.True(((ResultRequestResponse)parsed).Isvalid());
         Assert.Equal(EExtSysCheckOverallResult.Passed, ((ResultRequestResponse)parsed).GetReport().GetOverallResult());
-        Assert.Equal(reportXml, ((ResultRequestResponse)parsed).GetReportXML());
+        // The report is stamped with the time it is written: compare it without the stamp.
+        string stamp = @"\d+/\d+/\d+ \d+:\d+:\d+";
+        Assert.Equal(Regex.Replace(reportXml, stamp, ""), Regex.Replace(((ResultRequestResponse)parsed).GetReportXML(), stamp, ""));
     }
 
     // ---- rules the job rests on ----
