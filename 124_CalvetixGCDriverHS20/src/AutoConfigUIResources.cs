@@ -23,18 +23,18 @@ namespace Calvetix.GCDriver.HS20
         /// </summary>
         public AutoConfigUIResources(IHSAutoConfigUIResourceUpdatable updatableUI)
         {
-            // The device list is created as not shared, so serial numbers set here belong to this
+            // The device list is created writable, so serial numbers set here belong to this
             // screen's resources alone.
-            this._deviceList = new DeviceList(isSharedList: false);
+            this._deviceList = new DeviceList(isReadOnly: false);
 
             // The device list is the only child of the root struct, so every resource ID handled
             // by this class resolves inside this list.
             IIDDataStruct dataStruct = new StructData(
                 id: "AutoConfigUI",
-                name: "AutoConfigUI data",
-                isRequiredChild: true,
-                isRequiredChildSequence: false,
-                children: new IIDData[] { this._deviceList }
+                displayName: "AutoConfigUI data",
+                available: true,
+                isReadonly: false,
+                members: new IIDData[] { this._deviceList }
                 );
 
             // The resources wrap the struct holding the same device list instance, so values

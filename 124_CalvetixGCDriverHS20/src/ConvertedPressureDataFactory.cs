@@ -42,11 +42,11 @@ namespace Calvetix.GCDriver.HS20
         /// </summary>
         /// <param name="valueData">変換する圧力データ</param>
         /// <returns>変換したデータ。変換しなかった場合は、引数をそのまま返却する</returns>
-        public IIDMetaData CreateMetaData(IIDDataValue valueData)
+        public IIDMetaData CreateMetaData(IIDData valueData)
         {
             // kPa values are returned unchanged, so the stored data is treated as kPa. The same
             // instance is returned, not a copy.
-            if (_targetPressureUnit == EPressureUnit.kPa)
+            if (_targetPressureUnit == EPressureUnit.Kpa)
             {
                 return valueData;
             }

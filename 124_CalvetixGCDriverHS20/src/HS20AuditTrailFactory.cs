@@ -18,14 +18,14 @@ namespace Calvetix.GCDriver.HS20
         where T : class, IIDDataStruct
     {
         /// <summary>
-        /// Format strings are looked up by OperationEnum name (Add, Delete, Change, Replace); a
+        /// Format strings are looked up by OperationEnum name (Added, Deleted, Changed, Moved); a
         /// missing key yields an empty format, which makes the entry text empty.
         /// </summary>
         protected ResourceManager _formatResources;
         /// <summary>
         /// Maps several flat parameter IDs onto one shared ID, so that switching a threshold
-        /// between percent and value mode is reported as one Change rather than a Delete plus an
-        /// Add.
+        /// between percent and value mode is reported as one Changed rather than a Deleted plus an
+        /// Added.
         /// </summary>
         protected Dictionary<string, string> _dictRenameID = new Dictionary<string, string>();
         protected IReportDataFactory<T> _reportDataFactory;
@@ -268,8 +268,8 @@ namespace Calvetix.GCDriver.HS20
             //  Valid newParameter
             if ((oldParameter == null) && (newParameter != null))
             {
-                // The Add and Delete formats get two arguments, {0} for the name and {1} for the
-                // value; Change and Replace get three, with {2} as the new value.
+                // The Added and Deleted formats get two arguments, {0} for the name and {1} for the
+                // value; Changed and Moved get three, with {2} as the new value.
                 return string.Format(AuditTrialFormat,
                  newParameter.GetDisplayName(), newParameter.GetDisplayValue());
             }
@@ -331,16 +331,16 @@ namespace Calvetix.GCDriver.HS20
         private OperationEnum CreateOperation(ComparableData oldParameter, ComparableData newParameter)
         {
             // Addtional parameter found
-            if (oldParameter == null) { return OperationEnum.Add; }
+            if (oldParameter == null) { return OperationEnum.Added; }
 
             // Deleted parameter found
-            if (newParameter == null) { return OperationEnum.Delete; }
+            if (newParameter == null) { return OperationEnum.Deleted; }
 
             // ID is different
-            if (oldParameter.GetID() != newParameter.GetID()){ return OperationEnum.Replace; }
+            if (oldParameter.GetID() != newParameter.GetID()){ return OperationEnum.Moved; }
 
             // Other
-            return OperationEnum.Change;
+            return OperationEnum.Changed;
         }
         #endregion
     }

@@ -52,7 +52,7 @@ namespace Calvetix.GCDriver.HS20
             // gets a cancel instead.
             if (!_hasValidData)
             {
-                throw new UCControlException(UCControlException.UCActions.AutoConfigCancelled, ErrorMessage.FailedToConnect);
+                throw new UCControlException(UCControlException.UCActions.LogAndAbortSequence, ErrorMessage.FailedToConnect);
             }
             deviceID = new string[] { "02" };
             autoConfigSettings = new string[] { _createdConfigData.GetXmlValue() };
@@ -118,12 +118,12 @@ namespace Calvetix.GCDriver.HS20
         #region IExtensionAutoConfigHSS
         public EExtHSSTransferLineType GetTransferLine()
         {
-            // Any transfer type other than Dual is reported as Single.
-            if (_createdConfigData.TransferLine.GetEnumValue<HS20TransferType>() == HS20TransferType.Dual)
+            // Any transfer type other than Long is reported as Normal.
+            if (_createdConfigData.TransferLine.GetEnumValue<HS20TransferType>() == HS20TransferType.Long)
             {
-                return EExtHSSTransferLineType.Dual;
+                return EExtHSSTransferLineType.Long;
             }
-            return EExtHSSTransferLineType.Single;
+            return EExtHSSTransferLineType.Normal;
         }
         public bool EnableNeedleCheck()
         {

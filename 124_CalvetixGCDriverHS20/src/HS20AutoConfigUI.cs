@@ -9,7 +9,6 @@ using Calvetix.GCDriver.HS20Config;
 using Calvetix.GCDriver.HS20Definitions;
 using Calvetix.GCDriver.HS20Definitions.EnumDefinitions;
 using Calvetix.GCGenericData;
-using Calvetix.GCGenericData.Toolbox;
 using Calvetix.GCInfrastructureServices;
 using Calvetix.GCKeyValueMetaData;
 using Calvetix.GCUCInformation;
@@ -281,7 +280,7 @@ namespace Calvetix.GCDriver.HS20
             // Any failure is swallowed and serials stays null, so the combo is left unfilled.
             try
             {
-                hsCtrl.GetDeviceList(ref serials);
+                hsCtrl.GetDeviceList(out serials);
             }
             catch (Exception)
             {

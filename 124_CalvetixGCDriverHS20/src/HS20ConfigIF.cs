@@ -2,15 +2,11 @@ using System.Collections.Generic;
 using Calvetix.GCGenericData;
 using Calvetix.GCDriver.PluginSupportIF;
 using Calvetix.GCDriver.GCLogging;
-using Calvetix.Storage.Data;
-using Calvetix.Enum;
 using Calvetix.GCKeyValueMetaData;
 using Calvetix.GCGenericReport;
 using Calvetix.GCDriver.HS20Config;
 using Calvetix.GCInfrastructureServices;
 using Calvetix.GCGenericAuditTrail;
-using Calvetix.GCGenericAuditTrail.Distilling;
-using Calvetix.KeyValueProvider;
 using Calvetix.GCDriver.Unit;
 using Calvetix.GCUCDriver;
 
@@ -34,7 +30,7 @@ namespace Calvetix.GCDriver.HS20 {
 
 		public void GetInjectorInfo( out IUCInjectorInfo injectorInfo ) {
 			try {
-				this.Logger.LogFunctionEnter( ELogLevel.Verbose );
+				this.Logger.LogFunctionEnter( ELogLevel.Trace );
 				// Without config data the caller gets a null injector info rather than an
 				// exception.
 				if ( this.ConfigData == null ) {
@@ -44,35 +40,35 @@ namespace Calvetix.GCDriver.HS20 {
 
 				injectorInfo = this.ConfigData.CreateInjInfo( );
 			} finally {
-				this.Logger.LogFunctionExit( ELogLevel.Verbose );
+				this.Logger.LogFunctionExit( ELogLevel.Trace );
 			}
 		}
 
 		public void GetSequenceProcessingMode( out ESequenceProcessModes eSupportedModes , out ESequenceProcessModes eDefaultMode , out bool bSupportNormalMode ) {
 			try {
-				this.Logger.LogFunctionEnter( ELogLevel.Verbose );
+				this.Logger.LogFunctionEnter( ELogLevel.Trace );
 
 				// The out parameters get their defaults first so the early return below leaves
 				// every one of them assigned.
-				eDefaultMode = ESequenceProcessModes.Normal;
+				eDefaultMode = ESequenceProcessModes.eNormalSequence;
 				bSupportNormalMode = true;
 
 				// With no config data, or with the headspace sampler not in use, only normal mode
 				// is offered, whatever the overlap setting says.
 				if ( ( this.ConfigData == null ) || ( this.ConfigData.UsingHS.GetBoolValue( ) == false ) ) {
-					eSupportedModes = ESequenceProcessModes.Normal;
+					eSupportedModes = ESequenceProcessModes.eNormalSequence;
 					return;
 				}
 
-				eSupportedModes = this.ConfigData.EnableOverlapInjection.GetBoolValue( ) ? ESequenceProcessModes.Overlap : ESequenceProcessModes.Normal;
+				eSupportedModes = this.ConfigData.EnableOverlapInjection.GetBoolValue( ) ? ESequenceProcessModes.eNextSampleOverlap : ESequenceProcessModes.eNormalSequence;
 				eDefaultMode = eSupportedModes;
 				// Normal mode stays allowed only when overlap is off; with overlap enabled, the
 				// supported and default modes are both Overlap and normal mode is reported
 				// unsupported.
-				bSupportNormalMode = eSupportedModes == ESequenceProcessModes.Normal ? true : false;
+				bSupportNormalMode = eSupportedModes == ESequenceProcessModes.eNormalSequence ? true : false;
 
 			} finally {
-				this.Logger.LogFunctionExit( ELogLevel.Verbose );
+				this.Logger.LogFunctionExit( ELogLevel.Trace );
 			}
 		}
 
@@ -86,7 +82,7 @@ namespace Calvetix.GCDriver.HS20 {
 
 		public int GetPressureUnitDigits( ) {
 			// PSI shows two decimal places and every other pressure unit shows one.
-			return ( this.ConfigData.PressureUnit.GetEnumValue< EPressureUnit >( ) == EPressureUnit.PSI ) ? 2 : 1;
+			return ( this.ConfigData.PressureUnit.GetEnumValue< EPressureUnit >( ) == EPressureUnit.Psi ) ? 2 : 1;
 		}
 	}
 }

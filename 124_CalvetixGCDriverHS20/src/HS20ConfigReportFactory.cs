@@ -1,7 +1,5 @@
-using Calvetix.GCDriver.HS20.Resource;
 using Calvetix.GCDriver.HS20Config;
 using Calvetix.GCDriver.HS20Status;
-using Calvetix.GCDriver.HS20Status.LC;
 using Calvetix.GCGenericData;
 using Calvetix.GCGenericReport;
 using Calvetix.GCKeyValueMetaData;

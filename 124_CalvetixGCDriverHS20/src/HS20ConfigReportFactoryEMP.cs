@@ -27,8 +27,8 @@ namespace Calvetix.GCDriver.HS20
             // The instrument name row uses the root data's own ID and display name, so the report
             // title comes from the resource text and not from the data.
             ParameterData instrumentName = new ParameterData(id: rootData.GetID(),
-                title: EMPReportResource.Title_InstrumentName,
-                outputValue: rootData.GetDisplayName(),
+                name: EMPReportResource.Title_InstrumentName,
+                value: rootData.GetDisplayName(),
                 unit: string.Empty);
             data.Add(instrumentName);
 
@@ -42,8 +42,8 @@ namespace Calvetix.GCDriver.HS20
                 strVal = _emptyStringValue;
             }
             ParameterData serialNoData = new ParameterData(id: rootData.SerialNo.GetID(),
-                title: rootData.SerialNo.GetDisplayName(),
-                outputValue: strVal,
+                name: rootData.SerialNo.GetDisplayName(),
+                value: strVal,
                 unit: string.Empty);
             data.Add(serialNoData);
 
@@ -55,8 +55,8 @@ namespace Calvetix.GCDriver.HS20
                 strVal = _emptyStringValue;
             }
             ParameterData ROMVerData = new ParameterData(id: rootData.ROMVer.GetID(),
-                title: rootData.ROMVer.GetDisplayName(),
-                outputValue: strVal,
+                name: rootData.ROMVer.GetDisplayName(),
+                value: strVal,
                 unit: string.Empty);
             data.Add(ROMVerData);
 

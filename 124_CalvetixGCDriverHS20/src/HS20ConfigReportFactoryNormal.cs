@@ -84,7 +84,7 @@ namespace Calvetix.GCDriver.HS20
 
             // Only one form of each threshold is shown, either the percentage or the absolute
             // pressure, as chosen by its threshold type.
-            if(configData.PressThresholdType.GetEnumValue<EThresholdType>() == EThresholdType.Precent)
+            if(configData.PressThresholdType.GetEnumValue<EThresholdType>() == EThresholdType.Percent)
             {
                 results.Add(configData.PressThresholdPrecent);
             }
@@ -94,7 +94,7 @@ namespace Calvetix.GCDriver.HS20
                 // here would fail later when IsAvailable is called during report building.
                 results.Add(pressureFactory.CreateMetaData(configData.PressThresholdValue));
             }
-            if (configData.NeedleThresholdType.GetEnumValue<EThresholdType>() == EThresholdType.Precent)
+            if (configData.NeedleThresholdType.GetEnumValue<EThresholdType>() == EThresholdType.Percent)
             {
                 results.Add(configData.NeedleThresholdPrecent);
             }

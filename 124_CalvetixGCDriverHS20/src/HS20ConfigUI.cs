@@ -42,7 +42,7 @@ namespace Calvetix.GCDriver.HS20
 		/// </summary>
 		public override void ShowHelp()
 		{
-			HS20HelpLauncher.ShowHelp(this, HS20HelpID.CONFIG_HS20);
+			HS20HelpLauncher.ShowHelp(this, HS20HelpID.Config_Main);
 		}
 
 		/// <summary>
@@ -51,7 +51,7 @@ namespace Calvetix.GCDriver.HS20
 		/// <param name="hevent"></param>
 		protected override void OnHelpRequested(HelpEventArgs hevent)
 		{
-			HS20HelpLauncher.ShowHelp(this, HS20HelpID.CONFIG_HS20);
+			HS20HelpLauncher.ShowHelp(this, HS20HelpID.Config_Main);
 			// Marking the event handled keeps the base class from running its own help handling
 			// after ours.
 			hevent.Handled = true;
@@ -96,12 +96,12 @@ namespace Calvetix.GCDriver.HS20
 
 		private string GetUnit(EExtPressureUnit presureUnit)
 		{
-			// Any unit other than KPA or PSI, including values added later, falls back to MPA.
-			if (presureUnit == EExtPressureUnit.KPA)
-				return EPressureUnit.KPA.ToString();
-			if (presureUnit == EExtPressureUnit.PSI)
-				return EPressureUnit.PSI.ToString();
-			return EPressureUnit.MPA.ToString();
+			// Any unit other than Kpa or Psi, including values added later, falls back to Bar.
+			if (presureUnit == EExtPressureUnit.Kpa)
+				return EPressureUnit.Kpa.ToString();
+			if (presureUnit == EExtPressureUnit.Psi)
+				return EPressureUnit.Psi.ToString();
+			return EPressureUnit.Bar.ToString();
 		}
 
 		/// <summary>
@@ -157,20 +157,20 @@ namespace Calvetix.GCDriver.HS20
 			if (config == null) return;
 
 			HS20APCNoConverter conv = new HS20APCNoConverter();
-			// Only STANDARD_STEEL maps to itself; every other transfer type is reported to the
-			// parent as SUS.
+			// Only Normal maps to itself; every other transfer type is reported to the
+			// parent as Long.
 			EExtHSSTransferLineType hssTransferLine = 
-				(config.TransferLine.GetEnumValue<HS20TransferType>() == HS20TransferType.STANDARD_STEEL) ? 
-				EExtHSSTransferLineType.STANDARD_STEEL : EExtHSSTransferLineType.SUS;
+				(config.TransferLine.GetEnumValue<HS20TransferType>() == HS20TransferType.Normal) ? 
+				EExtHSSTransferLineType.Normal : EExtHSSTransferLineType.Long;
 			parent.NotifyTransferLineType(hssTransferLine);
 
 			HS20APCPort ventAPCPortType = config.VentAPC.GetEnumValue<HS20APCPort>();
 			// The vent port is reported for air control and the dry purge port for dry purge
 			// pressure, each converted back to the parent's port numbering.
-			parent.NotifyAPCPurpose( conv.GetExternal(ventAPCPortType), EExtAPCPurpose.AIR_CONTROL);
+			parent.NotifyAPCPurpose( conv.GetExternal(ventAPCPortType), EExtAPCPurpose.HSS_Vial);
 
 			HS20APCPort dryPurgeAPCPortType = config.DryPurgeAPC.GetEnumValue<HS20APCPort>();
-			parent.NotifyAPCPurpose( conv.GetExternal(dryPurgeAPCPortType), EExtAPCPurpose.DRY_PURGE_PRESSURE);
+			parent.NotifyAPCPurpose( conv.GetExternal(dryPurgeAPCPortType), EExtAPCPurpose.HSS_DryPurge);
 
 			// The needle check pressure is always reported as enabled; only the pressure value
 			// comes from the screen data.

@@ -236,7 +236,7 @@ namespace Calvetix.GCDriver.HS20
 		public bool ShowHelp()
         //--------------------------------------------------------------------------------------------------
         {
-            return HS20HelpLauncher.ShowHelp(this, HS20Definitions.EnumDefinitions.HS20HelpID.HS20_HELP_ID_FORMAT);
+            return HS20HelpLauncher.ShowHelp(this, HS20Definitions.EnumDefinitions.HS20HelpID.Config_ActionSettings);
         }
 
         #endregion

@@ -119,7 +119,7 @@ namespace Calvetix.GCDriver.HS20
         public bool ShowHelp()
         {
             return HS20HelpLauncher.ShowHelp(
-                this, HS20Definitions.EnumDefinitions.HS20HelpID.HS20_CONFIG_SYSTEM_CHECK);
+                this, HS20Definitions.EnumDefinitions.HS20HelpID.Config_SystemCheck);
         }
 
         #endregion

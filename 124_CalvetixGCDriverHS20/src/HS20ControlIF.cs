@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Xml.Linq;
-using Calvetix.DriverCommon;
 using Calvetix.GCDriver.ApplicationIF;
 using Calvetix.GCDriver.GCAutoInjectorDomain;
 using Calvetix.GCDriver.GCDriverExtension;
@@ -48,7 +47,7 @@ namespace Calvetix.GCDriver.HS20
         private HS20StatusData _statusData;
         private HS20MethodData _methodData;
         private HS20CommandProvider _commandProvider;
-        private IExtControlSender _extControlSender;
+        private HS10CtrlNET.IExtControlSender _extControlSender;
 
         //SEQUENCE 
         private bool _runHasBeenStarted;
@@ -148,7 +147,7 @@ namespace Calvetix.GCDriver.HS20
         /// </summary>
         ~HS20ControlIF()
         {
-            _logger.LogFunctionEnter(ELogLevel.log_debug);
+            _logger.LogFunctionEnter(ELogLevel.Debug);
 
             if (_statusThread != null)
             {
@@ -199,7 +198,7 @@ namespace Calvetix.GCDriver.HS20
             if (resource == null) return;
             IUCResourceResult resultResource = resource.GetResourceProperty("Result", out IUCKeyValue resultValue);
             var kvString = resultValue as IUCKeyValueString;
-            if (resultResource.ResourceResult != EResourceResult.ok_success || kvString == null) return;
+            if (resultResource.ResourceResult != EResourceResult.OK || kvString == null) return;
 
             kvString.Value = xmlValue;
             resource.SetResourceProperty(kvString);
@@ -242,29 +241,29 @@ namespace Calvetix.GCDriver.HS20
                         // is active.
                         if (_statusData.SystemCheck.IsInRun() && _isSystemCheckReady)
                         {
-                            _logger.LogMessage(ELogLevel.log_debug, "System check state was changed from \"Ready to start\" to \"Start\"");
+                            _logger.LogMessage(ELogLevel.Debug, "System check state was changed from \"Ready to start\" to \"Start\"");
                             _isSystemCheckReady = false;
                         }
                         // While the check is "ready to start", any progress, remaining time or
                         // state the unit reports is logged and then overwritten with 0, 0 and
-                        // Ready. This keeps leftover values from a finished check out of the
+                        // NotExec. This keeps leftover values from a finished check out of the
                         // status view.
                         if (_isSystemCheckReady)
                         {
-                            _logger.LogMessage(ELogLevel.log_debug, "System check state was \"Ready to start\", Actual Values were : ProgressPercent " +
+                            _logger.LogMessage(ELogLevel.Debug, "System check state was \"Ready to start\", Actual Values were : ProgressPercent " +
                              _statusData.SystemCheck.ProgressPercent.GetIntValue() + ", RemainTimeInSec " + _statusData.SystemCheck.RemainTimeInSec.GetIntValue() + ", State " +
                               _statusData.SystemCheck.State.GetEnumValue<HS20SystemCheckStatus.ExecStates>());
 
                             _statusData.SystemCheck.ProgressPercent.UpdateByIntValue(0);
                             _statusData.SystemCheck.RemainTimeInSec.UpdateByIntValue(0);
-                            _statusData.SystemCheck.State.Update(HS20SystemCheckStatus.ExecStates.Ready);
+                            _statusData.SystemCheck.State.Update(HS20SystemCheckStatus.ExecStates.NotExec);
                         }
                         // The done message fires only on the poll where progress crosses from
                         // below 100 to 100 or more. With two polls at 80 and then 100 it logs
                         // once, and further polls at 100 log nothing.
                         if (beforeSysChkPercent < 100 && 100 <= _statusData.SystemCheck.ProgressPercent.GetIntValue())
                         {
-                            LogMessage(ELogErrorCodes.log_info, ErrorMessage.SystemCheck_Done,
+                            LogMessage(ELogErrorCodes.eLogInformationMessage, ErrorMessage.SystemCheck_Done,
                               ErrorMessage.ResourceManager.GetString("SystemCheck_Done", CultureInfo.InvariantCulture) );
                         }
 
@@ -272,10 +271,10 @@ namespace Calvetix.GCDriver.HS20
                         if (_aborting)
                         {
                             SystemStatusID currentStatus = _statusData.HS20StatusSummary.GetEnumValue<SystemStatusID>();
-                            bool isStillAborting = currentStatus != SystemStatusID.READY_TO_START &&
-                               currentStatus != SystemStatusID.READY_TO_INJECT && currentStatus != SystemStatusID.WAITING_PRESSURE_SETTLING;
-                            // Abort counts as finished once the summary reaches READY_TO_START,
-                            // READY_TO_INJECT or WAITING_PRESSURE_SETTLING; in any other state the
+                            bool isStillAborting = currentStatus != SystemStatusID.Ready &&
+                               currentStatus != SystemStatusID.NotReady && currentStatus != SystemStatusID.WaitTempReady;
+                            // Abort counts as finished once the summary reaches Ready,
+                            // NotReady or WaitTempReady; in any other state the
                             // flag stays set and is pushed to the status data on the next poll.
                             if (!isStillAborting) _aborting = false;
                         }
@@ -283,7 +282,7 @@ namespace Calvetix.GCDriver.HS20
                     }
                     catch (Exception ex)
                     {
-                        _logger.LogException(ELogLevel.log_error, "Exception in status thread", ex);
+                        _logger.LogException(ELogLevel.Error, "Exception in status thread", ex);
                         // Leaving the loop stops status updates until the thread is started again.
                         break;
                     }
@@ -300,7 +299,7 @@ namespace Calvetix.GCDriver.HS20
         {
             if (_hs20Ctrl == null || !_hs20Ctrl.IsConnect())
             {
-                _logger.LogMessage(ELogLevel.log_error, "Not configured. HS20Ctrl.NET did not work.");
+                _logger.LogMessage(ELogLevel.Error, "Not configured. HS20Ctrl.NET did not work.");
                 return;
             }
 
@@ -316,11 +315,11 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 if (_hs20Ctrl == null)
                 {
-                    _logger.LogMessage(ELogLevel.log_debug, "Already treminated (HS20Ctrl was null).");
+                    _logger.LogMessage(ELogLevel.Debug, "Already treminated (HS20Ctrl was null).");
                     return;
                 }
 
@@ -351,7 +350,7 @@ namespace Calvetix.GCDriver.HS20
                 if (_hs20Ctrl is IDisposable) ((IDisposable)_hs20Ctrl).Dispose();
                 _hs20Ctrl = null;
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         /// <summary>
@@ -362,20 +361,20 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
                 _runHasBeenStarted = false;
                 _isInjecting = false;
 
                 if (!Config.UsingHS.GetBoolValue())
                 {
-                    _logger.LogMessage(ELogLevel.log_debug, "HS-20 is not using.");
+                    _logger.LogMessage(ELogLevel.Debug, "HS-20 is not using.");
                     return;
                 }
 
                 if (_hs20Ctrl == null || !_hs20Ctrl.IsConnect())
                 {
                     string reason = (_hs20Ctrl == null) ? "HS20Ctrl.NET is not working." : "HS20 is not connected.";
-                    _logger.LogMessage(ELogLevel.log_debug, reason);
+                    _logger.LogMessage(ELogLevel.Debug, reason);
                     return;
                 }
 
@@ -390,7 +389,7 @@ namespace Calvetix.GCDriver.HS20
                     _fullSequenceAborting = true;
                 }
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         /// <summary>
@@ -401,13 +400,13 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
-                var msg = new UCXMLArgMsg(UCXMLArgMsg.XMLType.Dll_Config, xmlConfigSettings, HS20Logger.SETTINGS_FILE);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
+                var msg = new UCXMLArgMsg(UCXMLArgMsg.XMLType.Config, xmlConfigSettings, HS20Logger.SETTINGS_FILE);
                 msg.WriteLog();
 
                 if (_hs20Ctrl == null || !_hs20Ctrl.IsConnect())
                 {
-                    _logger.LogMessage(ELogLevel.log_error, "Not configured. HS20Ctrl.NET did not work.");
+                    _logger.LogMessage(ELogLevel.Error, "Not configured. HS20Ctrl.NET did not work.");
                     return;
                 }
 
@@ -416,7 +415,7 @@ namespace Calvetix.GCDriver.HS20
                 _commandProvider.UpdateConfig(xmlConfigSettings);
                 SendConfigToHS20();
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         /// <summary>
@@ -427,15 +426,15 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
                 bool isConnected = PerformInitializeDevice();
                 if (!isConnected)
                 {
-                    throw new UCControlException(UCControlException.UCActions.UCACTION_DONOTHING_REQUIRED,
+                    throw new UCControlException(UCControlException.UCActions.LogAndAbortSequence,
                       CreateFormattedMsg(ErrorMessage.FailedToConnect));
                 }
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
         /// <summary>
         /// Creates the controller and subscribes its events only once. A polling thread is started
@@ -445,7 +444,7 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 if (_hs20Ctrl == null)
                 {
@@ -470,7 +469,7 @@ namespace Calvetix.GCDriver.HS20
                 // sent again.
                 if (Config.UsingHS.GetBoolValue() && _hs20Ctrl.IsConnect())
                 {
-                    FireSetDeviceConnectionState(EDeviceConnectionStates.eConnected);
+                    FireSetDeviceConnectionState(EDeviceConnectionStates.eOnline);
                     FireSetDeviceErrorState(EDeviceErrorStates.eNoError);
                     UpdateDeviceInfo();
                     return true;
@@ -490,7 +489,7 @@ namespace Calvetix.GCDriver.HS20
 
                 // Disabled HS is reported as connected, so the run can go on without the sampler.
                 bool connected = isConnected || !Config.UsingHS.GetBoolValue();
-                EDeviceConnectionStates eDeviceConnection = connected ? EDeviceConnectionStates.eConnected : EDeviceConnectionStates.eNotConnected;
+                EDeviceConnectionStates eDeviceConnection = connected ? EDeviceConnectionStates.eOnline : EDeviceConnectionStates.eOffline;
                 FireSetDeviceConnectionState(eDeviceConnection);
                 FireSetDeviceErrorState(EDeviceErrorStates.eNoError);
 
@@ -499,14 +498,14 @@ namespace Calvetix.GCDriver.HS20
             catch
             (Exception ex)
             {
-                _logger.LogException(ELogLevel.log_error, ErrorMessage.NotConnected, ex);
+                _logger.LogException(ELogLevel.Error, ErrorMessage.NotConnected, ex);
                 // Any failure tears everything down. Errors during that teardown are swallowed so
                 // the method still returns false instead of throwing.
                 try { TerminateDevice(); }
                 catch (Exception) { }
                 return false;
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         /// <summary>
@@ -521,10 +520,10 @@ namespace Calvetix.GCDriver.HS20
                 return;
             }
 
-            _hs20Ctrl.GetInstProperty(InstPropertyID.INST_PROP_ID_SYSTEMSERIALNO, out object serialNo);
-            _hs20Ctrl.GetInstProperty(InstPropertyID.INST_PROP_ID_NAME_OF_INSTRUMENT, out object instName);
-            _commandProvider.UpdateSystemCheckSystemInfo(serialNo.ToString(), instName.ToString());
-            _runInstInfo = new HSSCurrentRunInstInfo(SupportedDevices.EDllID.HS20.ToString(), serialNo.ToString(), instName.ToString());
+            _hs20Ctrl.GetInstProperty(InstPropertyID.kSERIAL_NO, out object serialNo);
+            _hs20Ctrl.GetInstProperty(InstPropertyID.kROM_VER, out object instName);
+            _commandProvider.UpdateSystemCheckSystemInfo(instName.ToString(), serialNo.ToString());
+            _runInstInfo = new HSSCurrentRunInstInfo(SupportedDevices.EDllID.HS20.ToString(), instName.ToString(), serialNo.ToString());
         }
 
         /// <summary>
@@ -536,7 +535,7 @@ namespace Calvetix.GCDriver.HS20
             if (!Config.UsingHS.GetBoolValue())
             {
                 FireSetDeviceReadyState(EDeviceReadyStates.eReady);
-                FireSetDeviceRunState(EDeviceRunStates.eReady);
+                FireSetDeviceRunState(EDeviceRunStates.eRIdle);
                 return false;
             }
 
@@ -557,7 +556,7 @@ namespace Calvetix.GCDriver.HS20
             {
                 return;
             }
-            _logger.LogMessage(ELogLevel.log_info, "Inject Result:" + log.RunResult);
+            _logger.LogMessage(ELogLevel.Info, "Inject Result:" + log.RunResult);
             List<StatusLogMessage> messages = _samplingLogMSGFactory.CreateInjectedMessages(log);
             foreach (StatusLogMessage msg in messages)
             {
@@ -584,7 +583,7 @@ namespace Calvetix.GCDriver.HS20
         {
             string warningMessage = ErrorMessage.PowerPlugWarning;
             string invariantWarningMessage = ErrorMessage.ResourceManager.GetString("PowerPlugWarning", CultureInfo.InvariantCulture);
-            LogMessage(ELogErrorCodes.log_info, warningMessage, invariantWarningMessage);
+            LogMessage(ELogErrorCodes.eLogInformationMessage, warningMessage, invariantWarningMessage);
         }
 
         /// <summary>
@@ -595,15 +594,15 @@ namespace Calvetix.GCDriver.HS20
         {
             if (errorInfo.ErrorID == 832)
             {
-                return ELogErrorCodes.log_alarm;
+                return ELogErrorCodes.eLogAndAbortCurrentRunOnly;
             }
 
             if (!errorInfo.IsWarning)
             {
-                return ELogErrorCodes.log_error;
+                return ELogErrorCodes.eLogAndAbortSequence;
             }
 
-            return ELogErrorCodes.log_warning;
+            return ELogErrorCodes.eLogWarningMessage;
         }
 
         private void HS20Ctrl_ErrorOccurred(object sender, RaiseErrorEventArgs e)
@@ -651,9 +650,9 @@ namespace Calvetix.GCDriver.HS20
             bool isBatchRunning = e.IsBatchRunning;
             switch (status)
             {
-                case SystemStatusID.INJECT_LOCATED_OK:
-                    _logger.LogMessage(ELogLevel.log_info, string.Format("Hardware started at {0} {1}:{2}", DateTime.Now.ToShortDateString(), DateTime.Now.ToLongTimeString(), DateTime.Now.Millisecond));
-                    FireSetDeviceRunState(EDeviceRunStates.eInjecting);
+                case SystemStatusID.Injecting:
+                    _logger.LogMessage(ELogLevel.Info, string.Format("Hardware started at {0} {1}:{2}", DateTime.Now.ToShortDateString(), DateTime.Now.ToLongTimeString(), DateTime.Now.Millisecond));
+                    FireSetDeviceRunState(EDeviceRunStates.eRInjecting);
                     // The injecting flag is never set in demo mode, so run states there still
                     // follow the batch running flag.
                     if (!_hs20Ctrl.IsDemoMode())
@@ -670,19 +669,19 @@ namespace Calvetix.GCDriver.HS20
                         // sampling log or by batch end.
                         if (!_isInjecting)
                         {
-                            FireSetDeviceRunState(EDeviceRunStates.eRunning);
+                            FireSetDeviceRunState(EDeviceRunStates.eRRun);
                         }
                     }
                     else
                     {
                         _isInjecting = false;
-                        if (status == SystemStatusID.READY_TO_START)
+                        if (status == SystemStatusID.Ready)
                         {
-                            FireSetDeviceRunState(EDeviceRunStates.eReady);
+                            FireSetDeviceRunState(EDeviceRunStates.eRIdle);
                         }
                         else
                         {
-                            FireSetDeviceRunState(EDeviceRunStates.eIdle);
+                            FireSetDeviceRunState(EDeviceRunStates.eRStandby);
                         }
                     }
                     break;
@@ -692,14 +691,14 @@ namespace Calvetix.GCDriver.HS20
             {
                 // Ready to start is the only status that reports ready. Other statuses report busy
                 // only while no batch runs, so an active batch keeps its last ready state.
-                case SystemStatusID.READY_TO_START:
+                case SystemStatusID.Ready:
                     FireSetDeviceReadyState(EDeviceReadyStates.eReady);
                     return;
 
                 default:
                     if (!isBatchRunning)
                     {
-                        FireSetDeviceReadyState(EDeviceReadyStates.eBusy);
+                        FireSetDeviceReadyState(EDeviceReadyStates.eNotReady);
                     }
                     break;
             }
@@ -713,45 +712,45 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
                 _isInRun = false;
                 _runHasBeenStarted = false;
                 _isInjecting = false;
-                FireSetDeviceConnectionState(EDeviceConnectionStates.eNotConnected);
+                FireSetDeviceConnectionState(EDeviceConnectionStates.eOffline);
                 FireSetDeviceReadyState(EDeviceReadyStates.eNotReady);
-                FireSetDeviceRunState(EDeviceRunStates.eNotReady);
-                FireSetDeviceErrorState(EDeviceErrorStates.eNotReady);
+                FireSetDeviceRunState(EDeviceRunStates.eUnknown);
+                FireSetDeviceErrorState(EDeviceErrorStates.eUnknown);
 
                 if (_hs20Ctrl != null)
                 {
                     TerminateHSCtrl();
                 }
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         private void _hs20Ctrl_BatchStarted(object sender, EventArgs e)
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
                 _isInRun = true;
-                FireSetDeviceRunState(EDeviceRunStates.eRunning);
+                FireSetDeviceRunState(EDeviceRunStates.eRRun);
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         private void _hs20Ctrl_BatchFinished(object sender, EventArgs e)
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
                 _isInRun = false;
                 _runHasBeenStarted = false;
                 _isInjecting = false;
-                FireSetDeviceRunState(EDeviceRunStates.eReady);
+                FireSetDeviceRunState(EDeviceRunStates.eRIdle);
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         /// <summary>
@@ -763,8 +762,8 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
-                var msg = new UCXMLArgMsg(UCXMLArgMsg.XMLType.Dll_Config, xmlConfigSettings, HS20Logger.SETTINGS_FILE);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
+                var msg = new UCXMLArgMsg(UCXMLArgMsg.XMLType.Config, xmlConfigSettings, HS20Logger.SETTINGS_FILE);
                 msg.WriteLog();
                 _statusData.UpdateConfig(xmlConfigSettings);
                 _methodData.UpdateConfig(xmlConfigSettings);
@@ -778,64 +777,64 @@ namespace Calvetix.GCDriver.HS20
 
                 var settings = new HS20OptionalSettings();
                 string externalSenderMutexName = "HSSAPC_" + _methodData.GetSystemID();
-                _extControlSender = new NCBMExtSender(externalSenderMutexName);
+                _extControlSender = new HS10CtrlNET.NCBMExtSender(externalSenderMutexName);
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         public new void SetConnectionInfo(IUCConnectionInfo connectionInfo)
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
                 _connectionInfo = connectionInfo;
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         public new void SetInstrumentInfo(string tempPath, string instID)
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
                 var msg = new UCInstrumentInfoArgMsg(tempPath, instID, HS20Logger.SETTINGS_FILE);
                 msg.WriteLog();
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         public new void StartRun()
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         public new void TerminateDevice()
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
                 TerminateHSCtrl();
-                FireSetDeviceConnectionState(EDeviceConnectionStates.eNotConnected);
+                FireSetDeviceConnectionState(EDeviceConnectionStates.eOffline);
                 FireSetDeviceReadyState(EDeviceReadyStates.eNotReady);
-                FireSetDeviceRunState(EDeviceRunStates.eNotReady);
-                FireSetDeviceErrorState(EDeviceErrorStates.eNotReady);
+                FireSetDeviceRunState(EDeviceRunStates.eUnknown);
+                FireSetDeviceErrorState(EDeviceErrorStates.eUnknown);
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         public new void AcquisitionIsComplete()
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
                 _runHasBeenStarted = false;
                 _isInjecting = false;
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         /// <summary>
@@ -847,7 +846,7 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
                 var downloadInfoLog = new UCDownloadInfoMsg(downloadInfo, HS20Logger.SETTINGS_FILE);
                 downloadInfoLog.WriteLog();
                 var argMsg = new UCXMLArgMsg(UCXMLArgMsg.XMLType.Method, method, HS20Logger.SETTINGS_FILE);
@@ -855,7 +854,7 @@ namespace Calvetix.GCDriver.HS20
 
                 if (!Config.UsingHS.GetBoolValue())
                 {
-                    _logger.LogMessage(ELogLevel.log_debug, "HS-20 is not using. Method downloading is not performed.");
+                    _logger.LogMessage(ELogLevel.Debug, "HS-20 is not using. Method downloading is not performed.");
                     return;
                 }
 
@@ -869,19 +868,19 @@ namespace Calvetix.GCDriver.HS20
                 _extControlSender.Reset();
                 if (_statusData.SystemCheck.IsInRun())
                 {
-                  throw _ctrlExFactory.Create(UCControlException.UCActions.UCACTION_DONOTHING_REQUIRED,
+                  throw _ctrlExFactory.Create(UCControlException.UCActions.LogAndAbortSequence,
                     CreateFormattedMsg(ErrorMessage.FailedToDownload));
                 }
 
                 if (_isInRun)
                 {
-                    _logger.LogMessage(ELogLevel.log_warning, "Called DownloadSetting during Running Batch");
+                    _logger.LogMessage(ELogLevel.Warn, "Called DownloadSetting during Running Batch");
                     return;
                 }
 
                 if (!_hs20Ctrl.IsConnect())
                 {
-                  throw _ctrlExFactory.Create(UCControlException.UCActions.UCACTION_DONOTHING_REQUIRED,
+                  throw _ctrlExFactory.Create(UCControlException.UCActions.LogAndAbortSequence,
                     CreateFormattedMsg(ErrorMessage.NotConnected));
                 }
 
@@ -890,14 +889,14 @@ namespace Calvetix.GCDriver.HS20
                 // The pressure settings go out as a UTF-8 XML document through the external sender
                 // before thresholds and the batch preprocess reach the sampler.
                 var doc = new XDocument(new XDeclaration("1.0", "utf-8", "true"), new XElement(settings.GetXElement()));
-                _logger.LogValue(ELogLevel.log_info, "Sended XML was", doc.ToString());
+                _logger.LogValue(ELogLevel.Info, "Sended XML was", doc.ToString());
                 _extControlSender.Send(doc.ToString());
                 List<ConfigThresholdValueData> thresholdDatas = _methodData.CreateThresholdDataIfNeed();
                 thresholdDatas.ForEach((ConfigThresholdValueData one) => { one.SendByHSCtrl(_hs20Ctrl); });
                 var batchRreProcess = _methodData.CreateBatchPreProcess();
                 _hs20Ctrl.DownloadMethod(batchRreProcess);
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
     /// <summary>
@@ -908,7 +907,7 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 var msg = new UCInitializeDeviceForRunArgMsg(flags, HS20Logger.SETTINGS_FILE);
                 msg.WriteLog();
@@ -921,7 +920,7 @@ namespace Calvetix.GCDriver.HS20
                 {
                     string reson = ErrorMessage.AbortRunAsAbortSequenceMsg;
                     string reasonInv = ErrorMessage.ResourceManager.GetString("AbortRunAsAbortSequenceMsg", CultureInfo.InvariantCulture);
-                    LogMessage(ELogErrorCodes.log_error, reson, reasonInv);
+                    LogMessage(ELogErrorCodes.eLogAndAbortSequence, reson, reasonInv);
                     _fullSequenceAborting = false;
                     return;
                 }
@@ -938,11 +937,11 @@ namespace Calvetix.GCDriver.HS20
                         var settings = _methods[currentMethodID].CreateAPCPressureSettings();
                         var doc = new XDocument(new XDeclaration("1.0", "utf-8", "true"), new XElement(settings.GetXElement()));
                         _extControlSender.Send(doc.ToString());
-                        _logger.LogMessage(ELogLevel.log_info, doc.ToString());
+                        _logger.LogMessage(ELogLevel.Info, doc.ToString());
                     }
                 }
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         /// <summary>
@@ -953,11 +952,11 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 if (!Config.UsingHS.GetBoolValue())
                 {
-                    _logger.LogMessage(ELogLevel.log_debug, "Returned initialized for run but HS-20 is not using.");
+                    _logger.LogMessage(ELogLevel.Debug, "Returned initialized for run but HS-20 is not using.");
                     return true;
                 }
 
@@ -966,20 +965,20 @@ namespace Calvetix.GCDriver.HS20
                 SystemStatusID currentStatus = _statusData.HS20StatusSummary.GetEnumValue<SystemStatusID>();
                 // A summary of int.MinValue is treated as no status received yet, so the run waits
                 // for a first poll.
-                return currentStatus != SystemStatusID.ERROR && (int)currentStatus != int.MinValue;
+                return currentStatus != SystemStatusID.Error && (int)currentStatus != int.MinValue;
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         public new EDeviceReadyForInjection IsDeviceReadyForInjection()
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 if (!Config.UsingHS.GetBoolValue())
                 {
-                    _logger.LogMessage(ELogLevel.log_debug, "Returned ready for injection but HS-20 is not using.");
+                    _logger.LogMessage(ELogLevel.Debug, "Returned ready for injection but HS-20 is not using.");
                     return EDeviceReadyForInjection.eDeviceReady;
                 }
 
@@ -987,13 +986,13 @@ namespace Calvetix.GCDriver.HS20
                 // lines, so a running batch is not allowed to block later injections.
                 if (_isInFullSequence && _isInRun)
                 {
-                    _logger.LogMessage(ELogLevel.log_debug, "_isInRun is true but return eDeviceReady (becauseof FullSequeceMode)");
+                    _logger.LogMessage(ELogLevel.Debug, "_isInRun is true but return eDeviceReady (becauseof FullSequeceMode)");
                     return EDeviceReadyForInjection.eDeviceReady;
                 }
 
                 return _hs20Ctrl.CanStartBatch() ? EDeviceReadyForInjection.eDeviceReady : EDeviceReadyForInjection.eDeviceNotReady;
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         /// <summary>
@@ -1005,7 +1004,7 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 if (!_isInRun) return true;
 
@@ -1031,20 +1030,20 @@ namespace Calvetix.GCDriver.HS20
                 }
                 catch (Exception e)
                 {
-                    _logger.LogException(ELogLevel.log_error, "Failed _hs20Ctrl.GetSamplingLog()", e);
+                    _logger.LogException(ELogLevel.Error, "Failed _hs20Ctrl.GetSamplingLog()", e);
                 }
                 return flag;
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         public new void RunHasBeenTriggered()
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         /// <summary>
@@ -1055,25 +1054,25 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
                 if (!_isInFullSequence)
                 {
                     _extControlSender.Reset();
                 }
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         public new void GetDeviceStatus(out string xmlStatus)
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
                 xmlStatus = _statusData.GetXmlValue();
                 GCStatusXMLMsg msg = new GCStatusXMLMsg(xmlStatus, HS20Logger.SETTINGS_FILE);
                 msg.WriteLog();
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         /// <summary>
@@ -1084,8 +1083,8 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
-                _logger.LogValue(ELogLevel.log_info, "Requested resources ID", identifier);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
+                _logger.LogValue(ELogLevel.Info, "Requested resources ID", identifier);
                 if (_statusData.GetIdentifiers().Contains(identifier))
                 {
                     resources = _statusData.GetResources(identifier);
@@ -1107,26 +1106,26 @@ namespace Calvetix.GCDriver.HS20
                     resources = null;
                 }
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         public new void Dispose()
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
                 TerminateHSCtrl();
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         public new void DownloadPretreatSettings(string xmlPretreat)
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         /// <summary>
@@ -1170,25 +1169,25 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
                 var msg = new UCInjectionInfoMsg(injectInfo, HS20Logger.SETTINGS_FILE);
                 msg.WriteLog();
                 if (!Config.UsingHS.GetBoolValue())
                 {
-                    _logger.LogMessage(ELogLevel.log_debug, "Performed injection but HS-20 is not using.");
+                    _logger.LogMessage(ELogLevel.Debug, "Performed injection but HS-20 is not using.");
                     return;
                 }
 
                 if (_hs20Ctrl == null || !_hs20Ctrl.IsConnect())
                 {
-                    throw _ctrlExFactory.Create(UCControlException.UCActions.UCACTION_DONOTHING_REQUIRED,
+                    throw _ctrlExFactory.Create(UCControlException.UCActions.LogAndAbortSequence,
                       CreateFormattedMsg(ErrorMessage.NotConnected));
                 }
 
                 if (!ValidateInjectionInfo(injectInfo))
                 {
-                    var t = new SoftTrigger(_methodData.GetSystemID());
-                    t.SetOn(EExtInjectOperation.TrayInjectVialUpNotSupported);
+                    var t = new HS10CtrlNET.SoftTrigger(_methodData.GetSystemID());
+                    t.SetOn(EExtInjectOperation.NoOperation);
                     return;
 
                 }
@@ -1212,21 +1211,21 @@ namespace Calvetix.GCDriver.HS20
 
                 if (injectInfo.Injectors.Count() <= 0)
                 {
-                    throw _ctrlExFactory.Create(UCControlException.UCActions.UCACTION_DONOTHING_REQUIRED,
+                    throw _ctrlExFactory.Create(UCControlException.UCActions.LogAndAbortSequence,
                       CreateFormattedMsg(ErrorMessage.NoInjectorFound));
                 }
 
                 IUCInjectorType inj = GetHS20injectorType(injectInfo);
                 if (inj == null)
                 {
-                    throw _ctrlExFactory.Create(UCControlException.UCActions.UCACTION_DONOTHING_REQUIRED,
+                    throw _ctrlExFactory.Create(UCControlException.UCActions.LogAndAbortSequence,
                       CreateFormattedMsg(ErrorMessage.NoInjectorFound));
                 }
 
                 // A specified volume below the epsilon counts as a blank run. No batch is started,
                 // and the trigger reports that no injection was done.
                 bool blankRun = inj.Injection.VolumeSpecified && inj.Injection.InjectionVolume < HS20SequenceData.VOLUME_EPSILON;
-                _logger.LogMessage(ELogLevel.log_debug, "BlankRun: " + blankRun);
+                _logger.LogMessage(ELogLevel.Debug, "BlankRun: " + blankRun);
 
                 HS20MethodData method = _methodData;
                 if (!blankRun)
@@ -1237,12 +1236,12 @@ namespace Calvetix.GCDriver.HS20
                         {
                             _hs20Ctrl.StartBatch(1);
                             _isInRun = true;
-                            _logger.LogMessage(ELogLevel.log_debug, "Called StartBatch (Full Sequence)");
+                            _logger.LogMessage(ELogLevel.Debug, "Called StartBatch (Full Sequence)");
 
                         }
                         else
                         {
-                            _logger.LogMessage(ELogLevel.log_debug, "Skipped to call StartBatch (Full Sequence)");
+                            _logger.LogMessage(ELogLevel.Debug, "Skipped to call StartBatch (Full Sequence)");
                         }
                         //for FullSequenceMode
 
@@ -1265,7 +1264,7 @@ namespace Calvetix.GCDriver.HS20
                         _hs20Ctrl.DownloadBatch(batchTable);
                         _hs20Ctrl.StartBatch(1);
                         _isInRun = true;
-                        _logger.LogMessage(ELogLevel.log_debug, "Called DownloadBatch and StartBatch (Not Full Sequence)");
+                        _logger.LogMessage(ELogLevel.Debug, "Called DownloadBatch and StartBatch (Not Full Sequence)");
                     }
                 }
 
@@ -1274,32 +1273,32 @@ namespace Calvetix.GCDriver.HS20
                 _statusLogFactory.Update(method);
                 _samplingLogMSGFactory.Update(method);
 
-                var trigger = new SoftTrigger(_methodData.GetSystemID());
+                var trigger = new HS10CtrlNET.SoftTrigger(_methodData.GetSystemID());
                 var id = new HSSInjectorID(HS20ConfigData.MODULE_ID, Config.GetDeviceName(), inj.InjectorTypeID);
                 int lineNo = id.GetLineNo();
                 EExtInjectOperation op = GetInjectOperation(lineNo, blankRun);
                 trigger.SetOn(op);
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         /// <summary>
-        /// Line 1 maps to InjectVialUp and line 2 to AddInjectVialUp. Blank runs and any line
-        /// outside 1 to 2 map to TrayInjectNotDone.
+        /// Line 1 maps to InjectLine1 and line 2 to InjectLine2. Blank runs and any line
+        /// outside 1 to 2 map to NoOperation.
         /// </summary>
         private EExtInjectOperation GetInjectOperation(int lineNo, bool isBlankRun)
         {
-            if (isBlankRun || lineNo <= 0 || 2 < lineNo) return EExtInjectOperation.TrayInjectNotDone;
-            if (lineNo == 2) return EExtInjectOperation.AddInjectVialUp;
-            return EExtInjectOperation.InjectVialUp;
+            if (isBlankRun || lineNo <= 0 || 2 < lineNo) return EExtInjectOperation.NoOperation;
+            if (lineNo == 2) return EExtInjectOperation.InjectLine2;
+            return EExtInjectOperation.InjectLine1;
         }
         public new void PerformPretreatInjection(IUCInjectionInfo injectInfo)
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
         private void ResetSequence()
         {
@@ -1315,7 +1314,7 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
                 var msgA = new UCAddMethodSettingsArgMsg(idMethod, methodName, HS20Logger.SETTINGS_FILE);
                 msgA.WriteLog();
                 var msgX = new UCXMLArgMsg(UCXMLArgMsg.XMLType.Method, xmlSettings, HS20Logger.SETTINGS_FILE);
@@ -1330,7 +1329,7 @@ namespace Calvetix.GCDriver.HS20
                 // so a later config change does not alter methods already added.
                 _methods.Add(idMethod, _methodData.CreateMethodChangedConfigReserved(xmlSettings));
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         public new void AddPretreatSettings(int idPretreat, string xmlSettings,
@@ -1338,19 +1337,19 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         public new eBeginSequenceUpdateResult BeginSequenceUpdate(int nStartLineNumber)
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
-                return eBeginSequenceUpdateResult.eBeginSequenceUpdateResultOK;
+                _logger.LogFunctionEnter(ELogLevel.Debug);
+                return eBeginSequenceUpdateResult.eSuccess;
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         /// <summary>
@@ -1362,19 +1361,19 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
                 var msg = new UCDownloadSequenceArg(sequence, HS20Logger.SETTINGS_FILE);
                 msg.WriteLog();
 
                 if (_hs20Ctrl == null || !_hs20Ctrl.IsConnect())
                 {
-                    throw _ctrlExFactory.Create(UCControlException.UCActions.UCACTION_DONOTHING_REQUIRED,
+                    throw _ctrlExFactory.Create(UCControlException.UCActions.LogAndAbortSequence,
                       CreateFormattedMsg(ErrorMessage.NotConnected));
                 }
 
                 if (sequence.SequenceEntries.Count() <= 0)
                 {
-                    _logger.LogMessage(ELogLevel.log_debug, "No sequence entry.");
+                    _logger.LogMessage(ELogLevel.Debug, "No sequence entry.");
                     return;
                 }
 
@@ -1385,8 +1384,8 @@ namespace Calvetix.GCDriver.HS20
                 }
                 if (!seq.IsAllInjectLocationAcceptable())
                 {
-                    _logger.LogMessage(ELogLevel.log_debug, "Not acceptable sequence.");
-                    throw _ctrlExFactory.Create(UCControlException.UCActions.UCACTION_DONOTHING_REQUIRED,
+                    _logger.LogMessage(ELogLevel.Debug, "Not acceptable sequence.");
+                    throw _ctrlExFactory.Create(UCControlException.UCActions.LogAndAbortSequence,
                       CreateFormattedMsg(ErrorMessage.NotSupportedSequence));
                 }
 
@@ -1395,11 +1394,11 @@ namespace Calvetix.GCDriver.HS20
                 if (seq.IsAllInjectLocationForThis())
                 {
                     SequenceValidationResult result = seq.Validate();
-                    if (result.GetResult() != ESequenceValidationResult.eValidationSuccessful)
+                    if (result.GetResult() != ESequenceValidationResult.Success)
                     {
                         IUCSequenceErrors errorMessages = result.GetErrorMessages();
                         string reason = errorMessages != null && 0 < errorMessages.Errors.Count() ? errorMessages.Errors[0].Reason : ErrorMessage.CannotStartOverlapInjection;
-                        throw _ctrlExFactory.Create(UCControlException.UCActions.UCACTION_DONOTHING_REQUIRED,
+                        throw _ctrlExFactory.Create(UCControlException.UCActions.LogAndAbortSequence,
                           CreateFormattedMsg(reason));
                     }
                 }
@@ -1410,7 +1409,7 @@ namespace Calvetix.GCDriver.HS20
                 {
                     if (!_methods.ContainsKey(entry.MethodId))
                     {
-                        _logger.LogMessage(ELogLevel.log_error, "No corresponding method found : [MethodId]" + entry.MethodId);
+                        _logger.LogMessage(ELogLevel.Error, "No corresponding method found : [MethodId]" + entry.MethodId);
                         continue;
                     }
                     _sequence.Add(entry.MethodId);
@@ -1428,7 +1427,7 @@ namespace Calvetix.GCDriver.HS20
                         ResetSequence();
                         string inValid = (entry.InjectionInfo.Injectors[0] == null || entry.InjectionInfo.Injectors[0].Injection == null || entry.InjectionInfo.Injectors[0].Injection.InjectionVial == null) ? string.Empty : entry.InjectionInfo.Injectors[0].Injection.InjectionVial;
                         string reason = string.Format(ErrorMessage.UnsupportedPosition_FMT, inValid);
-                        throw _ctrlExFactory.Create(UCControlException.UCActions.UCACTION_DONOTHING_REQUIRED,
+                        throw _ctrlExFactory.Create(UCControlException.UCActions.LogAndAbortSequence,
                           CreateFormattedMsg(reason), e);
                     }
                     // Each repetition adds the same preprocess again. A repetition count of 3
@@ -1448,7 +1447,7 @@ namespace Calvetix.GCDriver.HS20
                 // The locked line number is the number of sequence entries.
                 _lockedLineNumber = sequence.SequenceEntries.Count();
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         /// <summary>
@@ -1458,33 +1457,33 @@ namespace Calvetix.GCDriver.HS20
         /// </summary>
         private void StopBatchIfNeed(ESequenceModeEndReason reason)
         {
-            if (_fullSequenceCalledPerformInjectionCount < _lockedLineNumber && reason == ESequenceModeEndReason.eSequenceModeEndReasonNormalCompletion)
+            if (_fullSequenceCalledPerformInjectionCount < _lockedLineNumber && reason == ESequenceModeEndReason.NormalCompletion)
             {
                 _hs20Ctrl.StopBatch(BatchStopOptions.Immediately);
-                _logger.LogMessage(ELogLevel.log_debug, "Reason was [NormalCompletion] but the sequence was aborted.");
+                _logger.LogMessage(ELogLevel.Debug, "Reason was [NormalCompletion] but the sequence was aborted.");
             }
 
-            if (reason == ESequenceModeEndReason.eSequenceModeEndReasonAbortAfterMethodCompletion)
+            if (reason == ESequenceModeEndReason.SequenceAborted)
             {
                 if (_lockedLineNumber <= _fullSequenceCalledPerformInjectionCount)
                 {
-                    _logger.LogMessage(ELogLevel.log_debug, "Sequence abort was requested but no need to stop.");
+                    _logger.LogMessage(ELogLevel.Debug, "Sequence abort was requested but no need to stop.");
 
                     return;
                 }
                 _hs20Ctrl.StopBatch(BatchStopOptions.Immediately);
-                _logger.LogMessage(ELogLevel.log_debug, "Sequence was aborted.");
+                _logger.LogMessage(ELogLevel.Debug, "Sequence was aborted.");
             }
-            else if (reason == ESequenceModeEndReason.eSequenceModeEndReasonStopAfterMethodCompletion)
+            else if (reason == ESequenceModeEndReason.SequenceStopped)
             {
                 if (_lockedLineNumber <= _fullSequenceCalledPerformInjectionCount)
                 {
-                    _logger.LogMessage(ELogLevel.log_debug, "Sequence stop was requested but no need to stop.");
+                    _logger.LogMessage(ELogLevel.Debug, "Sequence stop was requested but no need to stop.");
 
                     return;
                 }
                 _hs20Ctrl.StopBatch(BatchStopOptions.AfterCurrentRun);
-                _logger.LogMessage(ELogLevel.log_debug, "Sequence was stopped.");
+                _logger.LogMessage(ELogLevel.Debug, "Sequence was stopped.");
             }
         }
 
@@ -1496,7 +1495,7 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
                 var msg = new UCEndFullSequenceModeArgMsg(reason, HS20Logger.SETTINGS_FILE);
                 msg.WriteLog();
 
@@ -1506,35 +1505,35 @@ namespace Calvetix.GCDriver.HS20
                 _extControlSender.Reset();
                 ResetSequence();
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
         public new void EndSequenceUpdate()
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
         public new int RequestLockedLineNumber()
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
                 return _lockedLineNumber;
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
         public new void StartFullSequenceMode()
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
                 _extControlSender.Reset();
                 _isInFullSequence = true;
                 _fullSequenceAborting = false;
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         //SequenceLockEventHandler
@@ -1549,17 +1548,17 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
                 if (_sequenceLockHandler != null)
                 {
                     _sequenceLockHandler(lockLineNumber);
                     return;
                 }
-                _logger.LogMessage(ELogLevel.log_warning, "SequenceLockEventHandler was not set.");
+                _logger.LogMessage(ELogLevel.Warn, "SequenceLockEventHandler was not set.");
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.log_debug);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -1579,24 +1578,24 @@ namespace Calvetix.GCDriver.HS20
                 //Run has been triggered
                 if (_runHasBeenStarted)
                 {
-                    _logger.LogMessage(ELogLevel.log_debug, ErrorMessage.RunHasBeenTriggered);
+                    _logger.LogMessage(ELogLevel.Debug, ErrorMessage.RunHasBeenTriggered);
                     var provider = new InvariantCultureStringGetter(ErrorMessage.ResourceManager);
                     specific.GetRejectMessage(ErrorMessage.CMDRejectReason_InRun,
                       provider.Get(() => ErrorMessage.CMDRejectReason_InRun),
                       out string invMsg, out string invMsgForLogging);
-                    LogMessage(ELogErrorCodes.log_info, invMsg, invMsgForLogging);
+                    LogMessage(ELogErrorCodes.eLogInformationMessage, invMsg, invMsgForLogging);
                     return new DefaultCommandResult(specific.GetID(), null, true);
                 }
 
                 specific.GetMessage(out string msg, out string msgForLogging);
-                LogMessage(ELogErrorCodes.log_info, msg, msgForLogging);
+                LogMessage(ELogErrorCodes.eLogInformationMessage, msg, msgForLogging);
                 if (specific is ICommandUseResourceArg useResrcs)
                 {
                     GetResourceInterface(useResrcs.GetResourceIdentifer(), out IUCResources returnResrcs);
                     if (returnResrcs != null)
                     {
                         specific = useResrcs.CreateChangedByResources(returnResrcs);
-                        _logger.LogValue(ELogLevel.log_info, specific.GetID(), specific.CreateXML());
+                        _logger.LogValue(ELogLevel.Info, specific.GetID(), specific.CreateXML());
                     }
                 }
                 // System check flags are set before the command executes, so the polling thread
@@ -1622,7 +1621,7 @@ namespace Calvetix.GCDriver.HS20
                 ICommandResult result = specific.Execute();
                 if (!result.IsOK())
                 {
-                    LogMessage(ELogErrorCodes.log_warning, result.GetErrorMessage(false), result.GetErrorMessage(true));
+                    LogMessage(ELogErrorCodes.eLogWarningMessage, result.GetErrorMessage(false), result.GetErrorMessage(true));
                 }
                 return result;
             }
@@ -1659,18 +1658,18 @@ namespace Calvetix.GCDriver.HS20
                     string errMsgInv = (isConnected) ? string.Empty : ErrorMessage.ResourceManager.GetString("DirectControl_CallInitilazieDevice_Error", CultureInfo.InvariantCulture);
                     if (isConnected)
                     {
-                        LogMessage(ELogErrorCodes.log_info, ErrorMessage.Information_Connect, ErrorMessage.ResourceManager.GetString("Information_Connect", CultureInfo.InvariantCulture));
+                        LogMessage(ELogErrorCodes.eLogInformationMessage, ErrorMessage.Information_Connect, ErrorMessage.ResourceManager.GetString("Information_Connect", CultureInfo.InvariantCulture));
                     }
                     else
                     {
-                        LogMessage(ELogErrorCodes.log_error, errMsg, errMsgInv);
+                        LogMessage(ELogErrorCodes.eLogAndAbortSequence, errMsg, errMsgInv);
                     }
                     return callCommand.CreateResult(isConnected, errMsg, errMsgInv);
                 case EControlIFFunction.TerminateDevice:
                     TerminateDevice();
-                    LogMessage(ELogErrorCodes.log_info, ErrorMessage.Information_Disconnect, ErrorMessage.ResourceManager.GetString("Information_Disconnect", CultureInfo.InvariantCulture));
+                    LogMessage(ELogErrorCodes.eLogInformationMessage, ErrorMessage.Information_Disconnect, ErrorMessage.ResourceManager.GetString("Information_Disconnect", CultureInfo.InvariantCulture));
                     return callCommand.CreateResult(true, string.Empty, string.Empty);
-                case EControlIFFunction.RequestSilentSystemCheck:
+                case EControlIFFunction.ResetSystemCheckCounter:
                     if (_statusData.SystemCheck.IsInRun())
                     {
                         return callCommand.CreateResult(false, string.Empty, string.Empty);
@@ -1688,26 +1687,26 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
-                var msg = new UCXMLArgMsg(UCXMLArgMsg.XMLType.Direct, xmlDirectInfo, HS20Logger.SETTINGS_FILE);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
+                var msg = new UCXMLArgMsg(UCXMLArgMsg.XMLType.DirectControl, xmlDirectInfo, HS20Logger.SETTINGS_FILE);
                 msg.WriteLog();
                 PerformControl(xmlDirectInfo);
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         public new void DoRequestResponse(string xmlRequest, out string xmlResponse)
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
-                var msg = new UCXMLArgMsg(UCXMLArgMsg.XMLType.RequestResponse, xmlRequest, HS20Logger.SETTINGS_FILE);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
+                var msg = new UCXMLArgMsg(UCXMLArgMsg.XMLType.Request, xmlRequest, HS20Logger.SETTINGS_FILE);
                 msg.WriteLog();
                 ICommandResult result = PerformControl(xmlRequest);
                 ICommandResponse response = result?.GetResponse();
                 xmlResponse = (response != null) ? response.ToXML() : string.Empty;
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
         /// <summary>
@@ -1760,15 +1759,15 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.log_debug);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 if (!_aborting)
                 {
-                    _logger.LogMessage(ELogLevel.log_info, "Not aborting.");
+                    _logger.LogMessage(ELogLevel.Info, "Not aborting.");
                 }
                 return _aborting;
             }
-            finally { _logger.LogFunctionExit(ELogLevel.log_debug); }
+            finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
 
 
@@ -1785,10 +1784,10 @@ namespace Calvetix.GCDriver.HS20
         {
             var current = _statusData.HS20StatusSummary.GetEnumValue<SystemStatusID>();
             return
-              current == SystemStatusID.ALL_INITIALIZED ||
-              current == SystemStatusID.READY_TO_START ||
-              current == SystemStatusID.READY_TO_INJECT ||
-              current == SystemStatusID.WAITING_PRESSURE_SETTLING ||
+              current == SystemStatusID.HeaterOff ||
+              current == SystemStatusID.Ready ||
+              current == SystemStatusID.NotReady ||
+              current == SystemStatusID.WaitTempReady ||
               (int)current == int.MinValue;
         }
         /// <summary>

@@ -14,20 +14,18 @@ namespace Calvetix.GCDriver.HS20
     public class HS20LogEnumStrings
     {
         /// <summary>
-        /// Splits a flag value into the individual set flags in enum declaration order. Unkwown is
-        /// left out, so it never appears in the text even when all its bits are set.
+        /// Splits a flag value into the individual set flags in enum declaration order. The zero
+        /// member NotExtended is left out, so it never appears in the text.
         /// </summary>
         private List<OvenEquilExtendedReasons> Extract(OvenEquilExtendedReasons value)
         {
             List<OvenEquilExtendedReasons> results = new List<OvenEquilExtendedReasons>();
             List<OvenEquilExtendedReasons> allValues = Enum.GetValues(typeof(OvenEquilExtendedReasons)).OfType<OvenEquilExtendedReasons>().ToList();
-            allValues.Remove(OvenEquilExtendedReasons.Unkwown);
+            allValues.Remove(OvenEquilExtendedReasons.NotExtended);
 
             foreach (OvenEquilExtendedReasons one in allValues)
             {
-                // A member whose value is zero always passes this test and is listed for every
-                // input. For example, value 0b0110 yields the members 0b0010 and 0b0100 plus any
-                // zero member.
+                // For example, value 0b0110 yields the members 0b0010 and 0b0100.
                 if ((value & one) == one)
                 {
                     results.Add(one);
@@ -39,13 +37,13 @@ namespace Calvetix.GCDriver.HS20
 
         /// <summary>
         /// This follows the same splitting rule as the OvenEquilExtendedReasons overload, with
-        /// Unkwown left out.
+        /// the zero member NoResults left out.
         /// </summary>
         private List<HS20SamplingLog.RunResults> Extract(HS20SamplingLog.RunResults value)
         {
             List<HS20SamplingLog.RunResults> results = new List<HS20SamplingLog.RunResults>();
             List<HS20SamplingLog.RunResults> allValues = Enum.GetValues(typeof(HS20SamplingLog.RunResults)).OfType<HS20SamplingLog.RunResults>().ToList();
-            allValues.Remove(HS20SamplingLog.RunResults.Unkwown);
+            allValues.Remove(HS20SamplingLog.RunResults.NoResults);
 
             foreach (HS20SamplingLog.RunResults one in allValues)
             {

@@ -21,7 +21,7 @@ namespace Calvetix.GCDriver.HS20
 
         public IViewModel Create(IIDData data, params IIDData[] relatedData)
         {
-            if (data is IIDDataValue arg)
+            if (data is IIDData arg)
             {
                 return new ViewModelPossibleInt(arg);
             }

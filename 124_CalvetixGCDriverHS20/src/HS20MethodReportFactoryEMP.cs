@@ -130,7 +130,7 @@ namespace Calvetix.GCDriver.HS20
             list = new List<ReportItemData>();
             // The 15s model decides whether the trap-ready items of the shared batch configuration
             // are printed even when not available.
-            bool is15sModel = methodData.ConfigData.ModelType.GetEnumValue<Definitions.HS20InstType>() == Definitions.HS20InstType.HS20_15s;
+            bool is15sModel = methodData.ConfigData.ModelType.GetEnumValue<Definitions.HS20InstType>() == Definitions.HS20InstType.Trap;
             Definitions.HS20BatchPreprocess.ProcessMode trapMode = methodData.LoopTrapMode.GetEnumValue<Definitions.HS20BatchPreprocess.ProcessMode>();
 
             #region 標準機能部分
@@ -159,15 +159,15 @@ namespace Calvetix.GCDriver.HS20
             ReportItemData temp = new ReportItemData(methodData.TrapCoolingTemperature);
             // In bypass mode the trap is not used, so trap-related items are forced to not
             // available and omitted in brief mode.
-            temp.ForceNotAvailable = (trapMode == Definitions.HS20BatchPreprocess.ProcessMode.ProcessBypass);
+            temp.ForceNotAvailable = (trapMode == Definitions.HS20BatchPreprocess.ProcessMode.LoopMode);
             list.Add(temp);
             // Trap Heating Temperature
             temp = new ReportItemData(methodData.TrapHeatingTemperature);
-            temp.ForceNotAvailable = (trapMode == Definitions.HS20BatchPreprocess.ProcessMode.ProcessBypass);
+            temp.ForceNotAvailable = (trapMode == Definitions.HS20BatchPreprocess.ProcessMode.LoopMode);
             list.Add(temp);
             // Trap Equilibrium Temperature
             temp = new ReportItemData(methodData.TrapEquilibriumTemperature);
-            temp.ForceNotAvailable = (trapMode == Definitions.HS20BatchPreprocess.ProcessMode.ProcessBypass);
+            temp.ForceNotAvailable = (trapMode == Definitions.HS20BatchPreprocess.ProcessMode.LoopMode);
             list.Add(temp);
             // Agitation
             list.Add(new ReportItemData(methodData.AgitationLevel));
@@ -183,7 +183,7 @@ namespace Calvetix.GCDriver.HS20
             // Dry Purge Gas Pressure
             convPressData = new ReportItemData(methodData.DryPurgeGasPressure);
             convPressData.NeedConvertPressure = true;
-            convPressData.ForceNotAvailable = (trapMode == Definitions.HS20BatchPreprocess.ProcessMode.ProcessBypass);
+            convPressData.ForceNotAvailable = (trapMode == Definitions.HS20BatchPreprocess.ProcessMode.LoopMode);
             list.Add(convPressData);
 
             // Thermostatic Time
@@ -198,7 +198,7 @@ namespace Calvetix.GCDriver.HS20
             list.Add(new ReportItemData(methodData.VentEquilibriumTime));
             // Dry Purge Time
             ReportItemData report = new ReportItemData(methodData.DryPurgeTime);
-            report.ForceNotAvailable = (trapMode == Definitions.HS20BatchPreprocess.ProcessMode.ProcessBypass);
+            report.ForceNotAvailable = (trapMode == Definitions.HS20BatchPreprocess.ProcessMode.LoopMode);
             list.Add(report);
             // Inject Time
             list.Add(new ReportItemData(methodData.InjectTime));
@@ -243,11 +243,11 @@ namespace Calvetix.GCDriver.HS20
                 list.Add(new ReportItemData(methodData.BatchData.GCReadyExtendTime));
                 // Trap Cooling Ready Trigger
                 ReportItemData batchRep = new ReportItemData(methodData.BatchData.TrapCoolingReady);
-                batchRep.ForceNotAvailable = (trapMode == Definitions.HS20BatchPreprocess.ProcessMode.ProcessBypass);
+                batchRep.ForceNotAvailable = (trapMode == Definitions.HS20BatchPreprocess.ProcessMode.LoopMode);
                 list.Add(batchRep);
                 // Trap Ready Extend Time
                 batchRep = new ReportItemData(methodData.BatchData.TrapReadyExtendTime);
-                batchRep.ForceNotAvailable = (trapMode == Definitions.HS20BatchPreprocess.ProcessMode.ProcessBypass);
+                batchRep.ForceNotAvailable = (trapMode == Definitions.HS20BatchPreprocess.ProcessMode.LoopMode);
                 list.Add(batchRep);
                 // Needle Check
                 list.Add(new ReportItemData(methodData.BatchData.NeedleCheck));
@@ -274,7 +274,7 @@ namespace Calvetix.GCDriver.HS20
                 // If the converter returns null, the original, unconverted metadata is used.
                 if (reportItem.NeedConvertPressure == true)
                 {
-                    IIDDataValue data = metaData as IIDDataValue;
+                    IIDData data = metaData as IIDData;
                     IIDMetaData metaDataConvert = _convertedPressureDataFactory.CreateMetaData(data);
                     if (metaDataConvert != null)
                         metaData = metaDataConvert;

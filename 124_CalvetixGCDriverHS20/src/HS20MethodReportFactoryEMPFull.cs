@@ -41,7 +41,7 @@ namespace Calvetix.GCDriver.HS20
 
             // Dry purge, trap cooling and loop trap items are marked as shown only for the
             // headspace option model, which is what the flag passed with each item controls.
-            bool isOptionalSet = root.ConfigData.ModelType.GetEnumValue<HS20InstType>() == HS20InstType.HS20_Headspace_Option;
+            bool isOptionalSet = root.ConfigData.ModelType.GetEnumValue<HS20InstType>() == HS20InstType.Trap;
 
             //  General
             list.Add(new ReportItemData(root.ConfigData.ModelType, true));
@@ -67,7 +67,7 @@ namespace Calvetix.GCDriver.HS20
             list.Add(new ReportItemData(root.ConfigData.BatchConfig.PressureProfileErrorAction, true));
 
             //  : Thredshold
-            if (root.ConfigData.PressThresholdType.GetEnumValue<EThresholdType>() == EThresholdType.EThresholdType_Percent)
+            if (root.ConfigData.PressThresholdType.GetEnumValue<EThresholdType>() == EThresholdType.Percent)
             {
                 list.Add(new ReportItemData(root.ConfigData.PressThresholdPrecent, true));
             }
@@ -80,7 +80,7 @@ namespace Calvetix.GCDriver.HS20
                 list.Add(pressThreasholdValueItem);
             }
 
-            if (root.ConfigData.NeedleThresholdType.GetEnumValue<EThresholdType>() == EThresholdType.EThresholdType_Percent)
+            if (root.ConfigData.NeedleThresholdType.GetEnumValue<EThresholdType>() == EThresholdType.Percent)
             {
                 list.Add(new ReportItemData(root.ConfigData.NeedleThresholdPrecent, true));
             }

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Calvetix.GCDriver.HS20Definitions;
-using Calvetix.GCDriver.HS20Definitions.HS20BatchPreprocess;
-using Calvetix.GCDriver.HS20Definitions.HS20BatchTable;
+using static Calvetix.GCDriver.HS20Definitions.HS20BatchPreprocess;
+using static Calvetix.GCDriver.HS20Definitions.HS20BatchTable;
 using Calvetix.GCDriver.HS20Method;
 using Calvetix.GCGenericData;
 using Calvetix.GCGenericReport;
@@ -32,7 +32,7 @@ namespace Calvetix.GCDriver.HS20
             list.Add(methodData.ValveTemp);
             list.Add(methodData.TransferLineTemp);
 
-            if (loopTrapMode == ProcessMode.Trap) {
+            if (loopTrapMode == ProcessMode.TrapMode) {
                 list.Add(methodData.TrapCoolingTemperature);
                 list.Add(methodData.TrapHeatingTemperature);
                 list.Add(methodData.TrapEquilibriumTemperature);
@@ -43,7 +43,7 @@ namespace Calvetix.GCDriver.HS20
             // Pressures go through the converter so they are reported in the configured pressure
             // unit rather than the stored one.
             list.Add(converter.CreateMetaData(methodData.VentGasPressure));
-            if (loopTrapMode == ProcessMode.Trap) {
+            if (loopTrapMode == ProcessMode.TrapMode) {
                 list.Add(converter.CreateMetaData(methodData.DryPurgeGasPressure));
             }
 
@@ -53,7 +53,7 @@ namespace Calvetix.GCDriver.HS20
             list.Add(methodData.VentTime);
             list.Add(methodData.VentEquilibriumTime);
 
-            if (loopTrapMode == ProcessMode.Trap) {
+            if (loopTrapMode == ProcessMode.TrapMode) {
                 list.Add(methodData.DryPurgeTime);
             }
 
@@ -75,7 +75,7 @@ namespace Calvetix.GCDriver.HS20
                 if (methodData.BatchData.GCReady.GetBoolValue() == true) {
                     list.Add(methodData.BatchData.GCReadyExtendTime);
                 }
-                if (loopTrapMode == ProcessMode.Trap) {
+                if (loopTrapMode == ProcessMode.TrapMode) {
                     list.Add(methodData.BatchData.TrapCoolingReady);
                     if (methodData.BatchData.TrapCoolingReady.GetBoolValue() == true) {
                         list.Add(methodData.BatchData.TrapReadyExtendTime);

@@ -39,7 +39,7 @@ namespace Calvetix.GCDriver.HS20 {
         /// <see cref="Calvetix.GCDriver.HS20.HS20HelpLauncher.ShowHelp(Control, HS20HelpID )"/>メソッドを呼び出して、ヘルプを表示する。
         /// </summary>
         public override void ShowHelp() {
-            HS20HelpLauncher.ShowHelp(this, EnumDefinitions.HS20HelpID.Mehtod_MethodSetup);
+            HS20HelpLauncher.ShowHelp(this, HS20Definitions.EnumDefinitions.HS20HelpID.Method_Main);
         }
         /// <summary>
         /// ハンドルされていないヘルプ要求に発生すイベント。
@@ -58,7 +58,7 @@ namespace Calvetix.GCDriver.HS20 {
             // base.OnHelpRequested is not called, so handlers attached to HelpRequested on this
             // control are not raised. When ShowHelp returns false, the request stays unhandled and
             // may pass on to the parent.
-            hevent.Handled = HS20HelpLauncher.ShowHelp(this, EnumDefinitions.HS20HelpID.Mehtod_MethodSetup);
+            hevent.Handled = HS20HelpLauncher.ShowHelp(this, HS20Definitions.EnumDefinitions.HS20HelpID.Method_Main);
         }
     }
     /// <summary>

@@ -38,13 +38,13 @@ namespace Calvetix.GCDriver.HS20
         /// <summary>
         /// Create from the description that match with the ID and Value of IIDData
         /// </summary>
-        /// <param name="data">IIDDataValue</param>
+        /// <param name="data">IIDData</param>
         /// <param name="relatedData">Related data holding the pressure unit</param>
         /// <returns>ViewModelDouble depending on the pressure unit. Otherwise the view model of ViewModelCreatorValue</returns>
         public IViewModel Create(IIDData data, params IIDData[] relatedData)
         {
             //  Parse the argment
-            var pressureValue = data as IIDDataValue;
+            var pressureValue = data as IIDData;
             // The unit is looked up by ID, so the order of the related data does not matter.
             var pressureUnit = relatedData.FirstOrDefault(one => one.GetID() == HS20ConfigData.PRESSURE_UNIT);
 

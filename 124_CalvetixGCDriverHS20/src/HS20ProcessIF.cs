@@ -55,7 +55,7 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                Logger.LogFunctionEnter();
+                Logger.LogFunctionEnter(ELogLevel.Debug);
 
                 // A null injector info tells the caller that no method is loaded.
                 if (MethodData == null)
@@ -68,7 +68,7 @@ namespace Calvetix.GCDriver.HS20
             }
             finally
             {
-                Logger.LogFunctionExit();
+                Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -76,7 +76,7 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                Logger.LogFunctionEnter();
+                Logger.LogFunctionEnter(ELogLevel.Debug);
 
                 if (MethodData == null)
                 {
@@ -91,7 +91,7 @@ namespace Calvetix.GCDriver.HS20
             }
             finally
             {
-                Logger.LogFunctionExit();
+                Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -99,7 +99,7 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                Logger.LogFunctionEnter();
+                Logger.LogFunctionEnter(ELogLevel.Debug);
 
                 if (MethodData == null)
                 {
@@ -117,7 +117,7 @@ namespace Calvetix.GCDriver.HS20
             }
             finally
             {
-                Logger.LogFunctionExit();
+                Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -125,7 +125,7 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                Logger.LogFunctionEnter();
+                Logger.LogFunctionEnter(ELogLevel.Debug);
 
                 if (MethodData == null)
                 {
@@ -142,7 +142,7 @@ namespace Calvetix.GCDriver.HS20
             }
             finally
             {
-                Logger.LogFunctionExit();
+                Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -150,7 +150,7 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                Logger.LogFunctionEnter();
+                Logger.LogFunctionEnter(ELogLevel.Debug);
 
                 if (MethodData == null)
                 {
@@ -166,7 +166,7 @@ namespace Calvetix.GCDriver.HS20
             }
             finally
             {
-                Logger.LogFunctionExit();
+                Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -174,7 +174,7 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                Logger.LogFunctionEnter();
+                Logger.LogFunctionEnter(ELogLevel.Debug);
 
                 if (MethodData == null)
                 {
@@ -191,7 +191,7 @@ namespace Calvetix.GCDriver.HS20
             }
             finally
             {
-                Logger.LogFunctionExit();
+                Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -199,7 +199,7 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                Logger.LogFunctionEnter();
+                Logger.LogFunctionEnter(ELogLevel.Debug);
                 Logger.LogValue(ELogLevel.Trace, "Vial [" + injectorID + "]", vial);
                 Logger.LogValue(ELogLevel.Trace, "Volume [" + injectorID + "]", vialVolume.ToString());
 
@@ -228,7 +228,7 @@ namespace Calvetix.GCDriver.HS20
             }
             finally
             {
-                Logger.LogFunctionExit();
+                Logger.LogFunctionExit(ELogLevel.Debug);
             }
 
         }
@@ -237,7 +237,7 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                Logger.LogFunctionEnter();
+                Logger.LogFunctionEnter(ELogLevel.Debug);
                 Logger.LogValue(ELogLevel.Trace, "Vial [" + injectorID + "]", vial);
 
                 if (MethodData == null)
@@ -253,7 +253,7 @@ namespace Calvetix.GCDriver.HS20
             }
             finally
             {
-                Logger.LogFunctionExit();
+                Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -265,7 +265,7 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                Logger.LogFunctionEnter();
+                Logger.LogFunctionEnter(ELogLevel.Debug);
 
                 if (MethodData == null)
                 {
@@ -280,7 +280,7 @@ namespace Calvetix.GCDriver.HS20
             }
             finally
             {
-                Logger.LogFunctionExit();
+                Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -292,7 +292,7 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                Logger.LogFunctionEnter();
+                Logger.LogFunctionEnter(ELogLevel.Debug);
 
                 // The result is evaluated once, and the same object supplies both the logged value
                 // and the returned value.
@@ -306,7 +306,7 @@ namespace Calvetix.GCDriver.HS20
             }
             finally
             {
-                Logger.LogFunctionExit();
+                Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -314,14 +314,14 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                Logger.LogFunctionEnter();
+                Logger.LogFunctionEnter(ELogLevel.Debug);
                 Logger.LogValue(ELogLevel.Trace, "Method XML [" + idMethod + "]", xmlMethodSettings);
 
                 _sequenceData.AddMethod(idMethod, xmlMethodSettings);
             }
             finally
             {
-                Logger.LogFunctionExit();
+                Logger.LogFunctionExit(ELogLevel.Debug);
             }
 
         }
@@ -334,11 +334,11 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                Logger.LogFunctionEnter();
+                Logger.LogFunctionEnter(ELogLevel.Debug);
             }
             finally
             {
-                Logger.LogFunctionExit();
+                Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -346,14 +346,14 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                Logger.LogFunctionEnter();
+                Logger.LogFunctionEnter(ELogLevel.Debug);
 
                 // This undoes the read-only state set by StartSequenceValidation.
                 _sequenceData.SetReadOnly(false);
             }
             finally
             {
-                Logger.LogFunctionExit();
+                Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -361,7 +361,7 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                Logger.LogFunctionEnter();
+                Logger.LogFunctionEnter(ELogLevel.Debug);
 
                 // A null sequence or null InjectionInfo throws here, before the method data check.
                 foreach (var one in sequence.SequenceEntries)
@@ -386,7 +386,7 @@ namespace Calvetix.GCDriver.HS20
             }
             finally
             {
-                Logger.LogFunctionExit();
+                Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -394,7 +394,7 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                Logger.LogFunctionEnter();
+                Logger.LogFunctionEnter(ELogLevel.Debug);
 
                 // The sequence data is made read-only while validation runs, and
                 // EndSequenceValidation makes it writable again. These calls should come in
@@ -403,7 +403,7 @@ namespace Calvetix.GCDriver.HS20
             }
             finally
             {
-                Logger.LogFunctionExit();
+                Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -413,7 +413,7 @@ namespace Calvetix.GCDriver.HS20
         {
             try
             {
-                Logger.LogFunctionEnter();
+                Logger.LogFunctionEnter(ELogLevel.Debug);
 
                 // Overlap is reported as supported for any settings. It does not depend on the
                 // method data.
@@ -421,7 +421,7 @@ namespace Calvetix.GCDriver.HS20
             }
             finally
             {
-                Logger.LogFunctionExit();
+                Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 

@@ -8,12 +8,12 @@ namespace Calvetix.GCDriver.HS20
         public bool IsThis(string device)
 		{
             // Matches only the HS20 device ID, compared as the enum name.
-            return device == EDllID.GCHS20.ToString();
+            return device == EDllID.HS20.ToString();
         }
 
         public string GetDisplayResource(string resourcceID)
         {
-            if (resourcceID == EDllID.GCHS20.ToString())
+            if (resourcceID == EDllID.HS20.ToString())
             {
                 // Any other resource ID is returned unchanged, so callers can display it as it is.
                 return ReportResource.ModuleDisplayName;

@@ -98,7 +98,7 @@ namespace Calvetix.GCDriver.HS20
             {
                 logMessages.Add(needleFlushPressMsg);
             }
-            if (samplingLog.RunResult != HS20SamplingLog.RunResults.None)
+            if (samplingLog.RunResult != HS20SamplingLog.RunResults.NoResults)
             {
                 logMessages.Add(this.CreateResultMessage(samplingLog.VialNumber,
                     samplingLog.RunResult));
@@ -119,7 +119,7 @@ namespace Calvetix.GCDriver.HS20
             // equilibration was extended even with a zero time, so the extension reason is still
             // logged.
             if ((0.0 < _currentMethod.ThermostaticTime.GetDoubleValue())
-                || (samplingLog.OvenEquilExtendReason != OvenEquilExtendedReasons.None))
+                || (samplingLog.OvenEquilExtendReason != OvenEquilExtendedReasons.NotExtended))
             {
                 logMessages.Add(this.CreateOvenEquilMessage(samplingLog.VialNumber,
                     samplingLog.OvenEquilTime, samplingLog.OvenEquilExtendReason,
@@ -206,7 +206,7 @@ namespace Calvetix.GCDriver.HS20
             var info = string.Format(infoFmt, samplingLog.VialNumber, maxValueStr, minValueStr, pressUnitStr);
 
             var result = new StatusLogMessage(
-                Types.ELogErrorCodes.HS20_NOTI_MSG,
+                Types.ELogErrorCodes.eLogInformationMessage,
                 trace,
                 info);
             return result;
@@ -251,7 +251,7 @@ namespace Calvetix.GCDriver.HS20
             var info = string.Format(infoFmt, samplingLog.VialNumber, maxValueStr, minValueStr, pressUnitStr);
 
             var result = new StatusLogMessage(
-                Types.ELogErrorCodes.HS20_NOTI_MSG,
+                Types.ELogErrorCodes.eLogInformationMessage,
                 trace,
                 info);
             return result;
@@ -276,7 +276,7 @@ namespace Calvetix.GCDriver.HS20
             string trace = string.Format(traceFmt, args);
             string info = string.Format(infoFmt, args);
             return new StatusLogMessage(
-                Types.ELogErrorCodes.HS20_NOTI_MSG,
+                Types.ELogErrorCodes.eLogInformationMessage,
                 trace,
                 info);
         }
@@ -302,7 +302,7 @@ namespace Calvetix.GCDriver.HS20
             var info = string.Format(ErrorMessage.ResourceManager.GetString("Information_Result_FMT",
                 CultureInfo.InvariantCulture), vialNo, runResultEn);
             return new StatusLogMessage(
-                Types.ELogErrorCodes.HS20_NOTI_MSG,
+                Types.ELogErrorCodes.eLogInformationMessage,
                 trace,
                 info);
         }
@@ -329,7 +329,7 @@ namespace Calvetix.GCDriver.HS20
             var enumStringsData = new HS20LogEnumStrings();
             enumStringsData.Get(reason, out equilReasonJp, out equilReasonEn);
             
-            if (reason != OvenEquilExtendedReasons.None)
+            if (reason != OvenEquilExtendedReasons.NotExtended)
             {
                 // A timeout with a recorded equilibration time of zero logs only the abort message
                 // with the reason; the time line is skipped.
@@ -340,7 +340,7 @@ namespace Calvetix.GCDriver.HS20
                     var abortInfo = string.Format(ErrorMessage.ResourceManager.GetString(
                         "Information_OvenEquilTimeExtended_Abort", CultureInfo.InvariantCulture),
                         vialNo, equilReasonEn);
-                    return new StatusLogMessage(Types.ELogErrorCodes.HS20_NOTI_MSG,
+                    return new StatusLogMessage(Types.ELogErrorCodes.eLogInformationMessage,
                         abortTrace,
                         abortInfo);
                 }
@@ -352,9 +352,9 @@ namespace Calvetix.GCDriver.HS20
             var oveEquilInfo = string.Format(ErrorMessage.ResourceManager.GetString(
                 "Information_OvenEquilTime_FMT", CultureInfo.InvariantCulture), vialNo, calcTime);
             
-            if (reason == OvenEquilExtendedReasons.None)
+            if (reason == OvenEquilExtendedReasons.NotExtended)
             {
-                return new StatusLogMessage(Types.ELogErrorCodes.HS20_NOTI_MSG,
+                return new StatusLogMessage(Types.ELogErrorCodes.eLogInformationMessage,
                     oveEquilTrace,
                     oveEquilInfo);
             }
@@ -369,7 +369,7 @@ namespace Calvetix.GCDriver.HS20
             var oveEquilReasonTrace = oveEquilTrace + " " + reasonTrace;
             var oveEquilReasonInfo = oveEquilInfo + " " + reasonInfo;
 
-            return new StatusLogMessage(Types.ELogErrorCodes.HS20_NOTI_MSG,
+            return new StatusLogMessage(Types.ELogErrorCodes.eLogInformationMessage,
                 oveEquilReasonTrace,
                 oveEquilReasonInfo);
         }

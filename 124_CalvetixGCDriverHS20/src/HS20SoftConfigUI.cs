@@ -50,7 +50,7 @@ namespace Calvetix.GCDriver.HS20
         /// </summary>
         public override void ShowHelp()
         {
-            HS20HelpLauncher.ShowHelp(this, HS20HelpID.ENUM_SOFTWARE_CONFIG_HS20);
+            HS20HelpLauncher.ShowHelp(this, HS20HelpID.Config_SoftConfig);
         }
 
         /// <summary>
@@ -61,7 +61,7 @@ namespace Calvetix.GCDriver.HS20
         {
             // Marks the help event handled only when the launcher reports success, so an unhandled
             // request still reaches the default help handling.
-            hevent.Handled = HS20HelpLauncher.ShowHelp(this, HS20HelpID.ENUM_SOFTWARE_CONFIG_HS20);
+            hevent.Handled = HS20HelpLauncher.ShowHelp(this, HS20HelpID.Config_SoftConfig);
         }
         #endregion for customizing help
 

@@ -59,8 +59,8 @@ namespace Calvetix.GCDriver.HS20
             if (0 < vialNoNumber) { arrayJP.Add(vialNoNumber); arrayEN.Add(vialNoNumber); }
             string logMessageJP = string.Format(formatJP, arrayJP.ToArray());
             string logMessageEN = string.Format(formatEN, arrayEN.ToArray());
-            _logger.LogMessage(ELogLevel.FINAL, "Created message:" + currentMessageJP + "(" + currentMessageEN + ")");
-            return new StatusLogMessage(ELogErrorCodes.USER_SIMPLE, logMessageJP, logMessageEN);
+            _logger.LogMessage(ELogLevel.Info, "Created message:" + currentMessageJP + "(" + currentMessageEN + ")");
+            return new StatusLogMessage(ELogErrorCodes.eLogInformationMessage, logMessageJP, logMessageEN);
         }
 
         /// <summary>
@@ -83,8 +83,8 @@ namespace Calvetix.GCDriver.HS20
             string messageEN = resource.GetString(formatID, CultureInfo.InvariantCulture);
             string logMessageJP = string.Format(messageJP, valueJP);
             string logMessageEN = string.Format(messageEN, valueEN);
-            _logger.LogMessage(ELogLevel.FINAL, "Created message:" + valueJP + "(" + valueEN + ")");
-            return new StatusLogMessage(ELogErrorCodes.USER_SIMPLE, logMessageJP, logMessageEN);
+            _logger.LogMessage(ELogLevel.Info, "Created message:" + valueJP + "(" + valueEN + ")");
+            return new StatusLogMessage(ELogErrorCodes.eLogInformationMessage, logMessageJP, logMessageEN);
         }
 
         /// <summary>
@@ -102,24 +102,24 @@ namespace Calvetix.GCDriver.HS20
 
             // Abort and idle are tested separately, but one status value can match only one of
             // them.
-            if (statusDiff.SystemStatus == SystemStatusID.SYSTEMSTATUS_ABORT)
+            if (statusDiff.SystemStatus == SystemStatusID.Aborting)
             {
                 string messageJP = string.Format(HS20StatusLogMessage.MessageFormat_NoVialNo, 
                     HS20StatusLogMessage.StartAborting);
                 string messageEN = string.Format(HS20StatusLogMessage.MessageFormat_NoVialNo, 
                     resource.GetString("StartAborting", CultureInfo.InvariantCulture));
-                var log = new StatusLogMessage(ELogErrorCodes.USER_SIMPLE, messageJP, messageEN);
+                var log = new StatusLogMessage(ELogErrorCodes.eLogInformationMessage, messageJP, messageEN);
                 logs.Add(log);
             }
             // Ready, not ready and standby all give the same idle line, with no vial format around
             // it.
-            if (statusDiff.SystemStatus == SystemStatusID.SYSTEMSTATUS_READY ||
-                statusDiff.SystemStatus == SystemStatusID.SYSTEMSTATUS_NOT_READY ||
-                statusDiff.SystemStatus == SystemStatusID.SYSTEMSTATUS_STANDBY)
+            if (statusDiff.SystemStatus == SystemStatusID.Ready ||
+                statusDiff.SystemStatus == SystemStatusID.NotReady ||
+                statusDiff.SystemStatus == SystemStatusID.WaitTempReady)
             {
                 string messageJP = HS20StatusLogMessage.InIdle;
                 string messageEN = resource.GetString("InIdle", CultureInfo.InvariantCulture);
-                var log = new StatusLogMessage(ELogErrorCodes.USER_SIMPLE, messageJP, messageEN);
+                var log = new StatusLogMessage(ELogErrorCodes.eLogInformationMessage, messageJP, messageEN);
                 logs.Add(log);
             }
 
@@ -132,14 +132,14 @@ namespace Calvetix.GCDriver.HS20
             // is logged whatever the times are.
             foreach (HS20BatchActionStatus holderStatus in statusDiff.OvenHolderStatus)
             {
-                if (holderStatus.ActionPhase == BatchActionPhase.STAGE_IN)
+                if (holderStatus.ActionPhase == BatchActionPhase.CarryIn)
                 {
                     var log = CreateFrom(holderStatus, 
                         getter.GetName(() => HS20StatusLogMessage.StartCarryIn), 
                         formatName, formatNameNoVialNo);
                     logs.Add(log);
                 }
-                else if (holderStatus.ActionPhase == BatchActionPhase.VIAL_EQUILIBRATION && 
+                else if (holderStatus.ActionPhase == BatchActionPhase.Equilib && 
                     0.0 < _method.ThermostaticTime.GetDoubleValue())
                 {
                     var log = CreateFrom(holderStatus,
@@ -147,14 +147,14 @@ namespace Calvetix.GCDriver.HS20
                         formatName, formatNameNoVialNo);
                     logs.Add(log);
                 }
-                else if (holderStatus.ActionPhase == BatchActionPhase.VIAL_MOVE && holderStatus.InjectionPhase == BatchInjectionPhase.START_HEAD_POSITIONAL_MOVE)
+                else if (holderStatus.ActionPhase == BatchActionPhase.Inject && holderStatus.InjectionPhase == BatchInjectionPhase.Idle)
                 {
                     var log = CreateFrom(holderStatus,
                         getter.GetName(() => HS20StatusLogMessage.StartVialTransferring),
                         formatName, formatNameNoVialNo);
                     logs.Add(log);
                 }
-                else if (holderStatus.ActionPhase == BatchActionPhase.VIAL_MOVE && holderStatus.InjectionPhase == BatchInjectionPhase.EXEC_INJECT && 
+                else if (holderStatus.ActionPhase == BatchActionPhase.Inject && holderStatus.InjectionPhase == BatchInjectionPhase.Injecting && 
                     0.0 < _method.InjectTime.GetDoubleValue())
                 {
                     var log = CreateFrom(holderStatus,
@@ -162,7 +162,7 @@ namespace Calvetix.GCDriver.HS20
                         formatName, formatNameNoVialNo);
                     logs.Add(log);
                 }
-                else if (holderStatus.ActionPhase == BatchActionPhase.VIAL_MOVE && holderStatus.InjectionPhase == BatchInjectionPhase.EXEC_VENT && 
+                else if (holderStatus.ActionPhase == BatchActionPhase.Inject && holderStatus.InjectionPhase == BatchInjectionPhase.Loading && 
                     0.0 < _method.VentTime.GetDoubleValue())
                 {
                     var log = CreateFrom(holderStatus,
@@ -170,7 +170,7 @@ namespace Calvetix.GCDriver.HS20
                         formatName, formatNameNoVialNo);
                     logs.Add(log);
                 }
-                else if (holderStatus.ActionPhase == BatchActionPhase.VIAL_MOVE && holderStatus.InjectionPhase == BatchInjectionPhase.EXEC_VENT_EQ && 
+                else if (holderStatus.ActionPhase == BatchActionPhase.Inject && holderStatus.InjectionPhase == BatchInjectionPhase.LoadEquilib && 
                     0.0 < _method.VentEquilibriumTime.GetDoubleValue())
                 {
                     var log = CreateFrom(holderStatus,
@@ -178,7 +178,7 @@ namespace Calvetix.GCDriver.HS20
                         formatName, formatNameNoVialNo);
                     logs.Add(log);
                 }
-                else if (holderStatus.ActionPhase == BatchActionPhase.VIAL_MOVE && holderStatus.InjectionPhase == BatchInjectionPhase.EXEC_PRESSURIZE && 
+                else if (holderStatus.ActionPhase == BatchActionPhase.Inject && holderStatus.InjectionPhase == BatchInjectionPhase.Pressurize && 
                     0.0 < _method.PressurizationTime.GetDoubleValue())
                 {
                     var log = CreateFrom(holderStatus,
@@ -186,7 +186,7 @@ namespace Calvetix.GCDriver.HS20
                         formatName, formatNameNoVialNo);
                     logs.Add(log);
                 }
-                else if (holderStatus.ActionPhase == BatchActionPhase.VIAL_MOVE && holderStatus.InjectionPhase == BatchInjectionPhase.EXEC_PRESSURIZE_EQ && 
+                else if (holderStatus.ActionPhase == BatchActionPhase.Inject && holderStatus.InjectionPhase == BatchInjectionPhase.PressEquilib && 
                     0.0 < _method.PressurizeEquilibriumTime.GetDoubleValue())
                 {
                     var log = CreateFrom(holderStatus,
@@ -199,7 +199,7 @@ namespace Calvetix.GCDriver.HS20
                     // Dry purge is checked last. Its time is read only after the metadata service
                     // reports DryPurgeTime as available for this method.
                     var metaService = new DependentMetadataService();
-                    if (holderStatus.ActionPhase == BatchActionPhase.VIAL_MOVE && holderStatus.InjectionPhase == BatchInjectionPhase.EXEC_DRY_PURGE &&
+                    if (holderStatus.ActionPhase == BatchActionPhase.Inject && holderStatus.InjectionPhase == BatchInjectionPhase.DryPurge &&
                         metaService.IsAvailable(_method.DryPurgeTime, _method) &&
                         0.0 < _method.DryPurgeTime.GetDoubleValue())
                     {
@@ -215,21 +215,21 @@ namespace Calvetix.GCDriver.HS20
             // holds one value, so at most one of the three fires.
             if (statusDiff.TransportStatus != null)
             {
-                if (statusDiff.TransportStatus.ActionPhase == BatchActionPhase.VIAL_COOLING)
+                if (statusDiff.TransportStatus.ActionPhase == BatchActionPhase.Cool)
                 {
                     var log = CreateFrom(statusDiff.TransportStatus, 
                         getter.GetName(() => HS20StatusLogMessage.StartVialCooling),
                         formatName, formatNameNoVialNo);
                     logs.Add(log);
                 }
-                if (statusDiff.TransportStatus.ActionPhase == BatchActionPhase.STAGE_OUT)
+                if (statusDiff.TransportStatus.ActionPhase == BatchActionPhase.CarryOut)
                 {
                     var log = CreateFrom(statusDiff.TransportStatus, 
                         getter.GetName(() => HS20StatusLogMessage.StartCarryOut),
                         formatName, formatNameNoVialNo);
                     logs.Add(log);
                 }
-                if (statusDiff.TransportStatus.ActionPhase == BatchActionPhase.EMPTY_VIAL_RETURN)
+                if (statusDiff.TransportStatus.ActionPhase == BatchActionPhase.Return)
                 {
                     // Uses the no-number outer format because any vial number is already inside
                     // the returning text.

@@ -32,7 +32,7 @@ namespace Calvetix.GCDriver.HS20
         public HS20StatusUIContents()
         {
             InitializeComponent();
-            // The layout is captured once, before any mode change, so that LARGE mode always
+            // The layout is captured once, before any mode change, so that Large mode always
             // scales from the designer positions and switching modes never compounds the
             // enlargement.
             _originalLocation_OvenOn = _ovenOn.Location;
@@ -258,7 +258,6 @@ namespace Calvetix.GCDriver.HS20
             this._ovenOn.Name = "_ovenOn";
             this._ovenOn.OffStateString = "Off";
             this._ovenOn.OnOffState = "Off";
-            this._ovenOn.OnStateString = "On";
             this._ovenOn.Size = new System.Drawing.Size(32, 32);
             this._ovenOn.Style_BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(71)))), ((int)(((byte)(71)))), ((int)(((byte)(72)))));
             this._ovenOn.Style_DisableBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(216)))), ((int)(((byte)(236)))));
@@ -315,20 +314,20 @@ namespace Calvetix.GCDriver.HS20
             _pressureUI.Top = _trapIndicator.Bottom;
             _pressureUI.Left = _trapIndicator.Left;
 
-            _pnlLine.Visible = (contentsMode == EUIContentsMode.COLUMN_AND_CONTROL);
+            _pnlLine.Visible = (contentsMode == EUIContentsMode.Detail);
             // The trap is shown only when its control reports valid data and the mode is
-            // COLUMN_AND_CONTROL.
-            _trapIndicator.Visible = (_trapIndicator.IsValid() && contentsMode == EUIContentsMode.COLUMN_AND_CONTROL);
-            _pressureUI.Visible = (_pressureUI.IsValid() && contentsMode == EUIContentsMode.COLUMN_AND_CONTROL);
-            // The heater switch is hidden only in CONTROL_ONLY mode.
-            _ovenOn.Visible = (contentsMode != EUIContentsMode.CONTROL_ONLY);
-            _consumablesButton.Visible = (contentsMode == EUIContentsMode.COLUMN_AND_CONTROL);
-            _valveSettingsButton.Visible = (contentsMode == EUIContentsMode.COLUMN_AND_CONTROL);
+            // Detail.
+            _trapIndicator.Visible = (_trapIndicator.IsValid() && contentsMode == EUIContentsMode.Detail);
+            _pressureUI.Visible = (_pressureUI.IsValid() && contentsMode == EUIContentsMode.Detail);
+            // The heater switch is hidden only in Abstruct mode.
+            _ovenOn.Visible = (contentsMode != EUIContentsMode.Abstruct);
+            _consumablesButton.Visible = (contentsMode == EUIContentsMode.Detail);
+            _valveSettingsButton.Visible = (contentsMode == EUIContentsMode.Detail);
 
-            // In any mode other than LARGE, the designer position is restored.
-            _ovenOn.Location = (sizeMode == EUISizeMode.LARGE) ? _converter.GetEnlargedLocation(_originalLocation_OvenOn) : _originalLocation_OvenOn;
-            _consumablesButton.Location = (sizeMode == EUISizeMode.LARGE) ? _converter.GetEnlargedLocation(_originalLocation_Consumabls) : _originalLocation_Consumabls;
-            _valveSettingsButton.Location = (sizeMode == EUISizeMode.LARGE) ? _converter.GetEnlargedLocation(_originalLocation_Valve) : _originalLocation_Valve;
+            // In any mode other than Large, the designer position is restored.
+            _ovenOn.Location = (sizeMode == EUISizeMode.Large) ? _converter.GetEnlargedLocation(_originalLocation_OvenOn) : _originalLocation_OvenOn;
+            _consumablesButton.Location = (sizeMode == EUISizeMode.Large) ? _converter.GetEnlargedLocation(_originalLocation_Consumabls) : _originalLocation_Consumabls;
+            _valveSettingsButton.Location = (sizeMode == EUISizeMode.Large) ? _converter.GetEnlargedLocation(_originalLocation_Valve) : _originalLocation_Valve;
 
             // This right-aligns the line number inside its margin. For example, 440 - 48 - 1 =
             // 391.

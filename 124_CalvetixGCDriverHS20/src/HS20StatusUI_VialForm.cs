@@ -213,7 +213,7 @@ namespace Calvetix.GCDriver.HS20
 			this._statusSummaryViewModel = statusSummaryViewModel;
 			// The binding can call the StatusSummary setter, which uses both view models, so they
 			// must be assigned first.
-			this.DataBindings.Add(nameof(this.StatusSummary), this._statusSummaryViewModel, nameof(IViewModel.Value));
+			this.DataBindings.Add(nameof(this.StatusSummary), this._statusSummaryViewModel, nameof(IViewModelString.Value));
 
 			ConstructUI();
 		}

@@ -189,7 +189,7 @@ namespace Calvetix.GCDriver.HS20
             statusData.RemainTimeInSec.UpdateByIntValue(30);
             statusData.ProgressPercent.UpdateByIntValue(0);
             statusData.TotalTimeInSec.UpdateByIntValue(30);
-            statusData.State.Update(HS20Definitions.HS20SystemCheckStatus.ExecStates.WaitRequest);
+            statusData.State.Update(HS20Definitions.HS20SystemCheckStatus.ExecStates.NotExec);
             return statusData.CreateViewModel();
         }
 

@@ -1,4 +1,3 @@
-using Calvetix.GCDriver.HS20.Resource;
 using Calvetix.GCGenericData;
 using Calvetix.GCGenericUI;
 using Calvetix.GCInfrastructureServices;
@@ -34,23 +33,23 @@ namespace Calvetix.GCDriver.HS20
                 // Each field's ID is taken from its property name, so renaming a property changes
                 // the stored ID.
                 string id = getter.GetName<StringData>(() => this.SystemName);
-                this.SystemName = new StringData(id, id, string.Empty, isBrowsable: true);
+                this.SystemName = new StringData(id, id, string.Empty, true, false);
             }
             {
                 string id = getter.GetName<BoolData>(() => this.LogSystemName);
-                this.LogSystemName = new BoolData(id, id, false, isBrowsable: true);
+                this.LogSystemName = new BoolData(id, id, false, true, false);
             }
             {
                 string id = getter.GetName<StringData>(() => this.DefaultSystemName);
-                this.DefaultSystemName = new StringData(id, id, string.Empty, isBrowsable: true);
+                this.DefaultSystemName = new StringData(id, id, string.Empty, true, false);
             }
             {
                 string id = getter.GetName<StringData>(() => this.InstName);
-                this.InstName = new StringData(id, id, string.Empty, isBrowsable: true);
+                this.InstName = new StringData(id, id, string.Empty, true, false);
             }
             {
                 string id = getter.GetName<StringData>(() => this.InstNameInvariant);
-                this.InstNameInvariant = new StringData(id, id, string.Empty, isBrowsable: true);
+                this.InstNameInvariant = new StringData(id, id, string.Empty, true, false);
             }
         }
 

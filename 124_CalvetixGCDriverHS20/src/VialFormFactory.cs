@@ -1,7 +1,5 @@
 using Calvetix.GCDriver.GCUIControl;
 using Calvetix.GCDriver.HS20Status;
-using Calvetix.GCDriver.HS20Status.HS20Setting;
-using Calvetix.GCDriver.HS20Status.LC;
 using Calvetix.GCGenericUI;
 using Calvetix.GCUCDriverUI;
 using System.Collections.Generic;

@@ -6,7 +6,6 @@ using Calvetix.GCGenericUI;
 using System.ComponentModel;
 using Calvetix.GCKeyValueMetaData;
 using Calvetix.GCDriver.HS20Status;
-using Calvetix.DriverCommon;
 
 namespace Calvetix.GCDriver.HS20
 {
@@ -182,7 +181,7 @@ namespace Calvetix.GCDriver.HS20
             foreach (IIDData item in idDataCollection) 
             {
                 string id = HS20StatusData.VIAL_STATUS_ID + HS20VialStatus.VIAL_NO_APPEND_ID;
-                IIDDataValue data = serchService.Find(item, id) as IIDDataValue;
+                IIDData data = serchService.Find(item, id) as IIDData;
                 if (data != null)
                 {
                     IValueInt vialNoVal = data.GetValue() as IValueInt;

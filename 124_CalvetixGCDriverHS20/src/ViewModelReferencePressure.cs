@@ -148,16 +148,16 @@ namespace Calvetix.GCDriver.HS20
         }
 
         /// <summary>
-        /// Nothing is written back from this model, so both write paths always report Failure.
+        /// Nothing is written back from this model, so both write paths always report InvalidType.
         /// </summary>
         public EUpdateResult SetDataTo(IIDData targetData)
         {
-            return EUpdateResult.Failure;
+            return EUpdateResult.InvalidType;
         }
 
         public EUpdateResult RestoreTo(IIDData targetData)
         {
-            return EUpdateResult.Failure;
+            return EUpdateResult.InvalidType;
         }
 
         public void Update(IIDData srcData)

@@ -490,7 +490,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             this.DegassingUnitConfig = new DegassingUnitData();
             this.DemoMode = obj.DemoMode;
             this.HasDeviceConfig = obj.HasDeviceConfig;
-            this.FlowChannelValve = EnumFcvType.FCV10AL;
+            this.FlowChannelValve = EnumFcvType.FcvType0;
             this.SolenoidValve_Installed = false;
             this.SolenoidValveConfig = new SolenoidValveUnitData();
 

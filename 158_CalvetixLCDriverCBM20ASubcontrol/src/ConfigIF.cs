@@ -221,7 +221,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 
         private EnumSubControllerType GetModelType(int id)
         {
-            return EnumSubControllerType.Subcon_A;
+            return EnumSubControllerType.OptionBoxVp;
         }
 
         private int GetFlowChannelValveType(LcnfOp cnfOp, int port)

@@ -26,7 +26,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
         /// </summary>
         public ConfigPropertyManager()
         {
-            _model = EnumSubControllerType.Subcon_A;
+            _model = EnumSubControllerType.OptionBoxVp;
         }
 
         #region オーバーライド
@@ -56,7 +56,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             IUCResourceResult result = base.GetValue(src, ID, out value);
 
             ValueConverterFactory convFactory = new ValueConverterFactory();
-            IValueConvertable converter = convFactory.Create(value);
+            DataHelper.IValueConverter converter = convFactory.Create(value);
             converter.Convert(value);
 
             return result;
@@ -99,7 +99,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
         public ConfigPropertyManagerB()
         {
             // Defaults to the B model, matching the descriptions it loads.
-            _model = EnumSubControllerType.Subcon_B;
+            _model = EnumSubControllerType.OptionBoxVpB;
         }
 
         #region オーバーライド
@@ -123,7 +123,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             IUCResourceResult result = base.GetValue(src, ID, out value);
 
             ValueConverterFactory convFactory = new ValueConverterFactory();
-            IValueConvertable converter = convFactory.Create(value);
+            DataHelper.IValueConverter converter = convFactory.Create(value);
             converter.Convert(value);
 
             return result;

@@ -1,6 +1,4 @@
-using Calvetix.LCDriver.CommonData.Interface;
 using Calvetix.LCDriver.CommonData;
-using Calvetix.LCDriver.CommonData.Strings;
 using Calvetix.LCDriver.DataHelper;
 
 namespace Calvetix.LCDriver.CBM20A.Subcontroller

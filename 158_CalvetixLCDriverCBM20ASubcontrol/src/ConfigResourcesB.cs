@@ -1,8 +1,5 @@
-using Calvetix.LCDriver.CommonData.Interface;
 using Calvetix.LCDriver.CommonData;
-using Calvetix.LCDriver.CommonData.Strings;
 using Calvetix.LCDriver.DataHelper;
-using Calvetix.LCDriver.CBM20A.LCBase.Strings;
 
 namespace Calvetix.LCDriver.CBM20A.Subcontroller
 {

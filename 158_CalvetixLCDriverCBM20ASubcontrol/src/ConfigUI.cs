@@ -72,7 +72,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             // The model is found before deserializing, because SubconB settings use a different
             // serializer and type than every other model.
             EnumSubControllerType modelType = CheckModelType(xmlConfigSettings);
-            if (modelType == EnumSubControllerType.SubconB)
+            if (modelType == EnumSubControllerType.OptionBoxVpB)
             {
                 object data;
                 if (!XmlUtil.TryParse(xmlConfigSettings, ConfigDataB.Serializer, out data)
@@ -88,7 +88,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
                 // replacing the object, as the other branches do.
                 this._data.SetConfigDataB((ConfigDataB)data);
             }
-            else if (modelType == EnumSubControllerType.SubconA)
+            else if (modelType == EnumSubControllerType.OptionBoxVp)
             {
                 object data;
                 if (!XmlUtil.TryParse(xmlConfigSettings, ConfigData.Serializer, out data)
@@ -144,7 +144,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             GetConfigData();
 
             // SubconB is written through ConfigDataB, so the same type is used on save as on load.
-            if (this._data.Model == EnumSubControllerType.SubconB)
+            if (this._data.Model == EnumSubControllerType.OptionBoxVpB)
             {
                 ConfigDataB data;
                 this._data.GetConfigDataB(out data);
@@ -400,7 +400,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             }
 
             // Subcon A
-            if (this._data.Model == EnumSubControllerType.SubconA)
+            if (this._data.Model == EnumSubControllerType.OptionBoxVp)
             {
                 // Degassing and solenoid values are only cleared for SubconA, because SubconB
                 // hides those groups.
@@ -419,7 +419,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 
             // SubconB has no degassing or solenoid units. Their groups are hidden and their combos
             // are never filled.
-            if (this._data.Model == EnumSubControllerType.SubconB)
+            if (this._data.Model == EnumSubControllerType.OptionBoxVpB)
             {
                 this._ultraGroupBoxDegassingUnit.Visible = false;
                 this._ultraGroupBoxSolenoidValveUnit.Visible = false;
@@ -483,7 +483,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             }
             else
             {
-                this.SetErrorProvider(this._ultraTextSerialNumber, Resources.ErrorMessage_SerialNumber);
+                this.SetErrorProvider(this._ultraTextSerialNumber, Properties.Resources.ErrorMessage_SerialNumber);
             }
 
             return isValid;
@@ -512,7 +512,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 
             // Degassing and solenoid values are only read back for SubconA. For other models the
             // values already in _data are kept.
-            if (this._data.Model == EnumSubControllerType.SubconA)
+            if (this._data.Model == EnumSubControllerType.OptionBoxVp)
             {
                 // 脱気ユニット
                 DegassingUnitData.EnumDegassingUnitType degassingUnit =
@@ -680,18 +680,18 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             // OptionalWide offers only None.
             switch (this._data.FlowChannelValve)
             {
-                case EnumFcvType.Narrow:
-                    this._ultraComboSolenoidValve.Items.Add(EnumSubconSolenoidValveModel.FCV10ALV, GetSolenoidValveName(EnumSubconSolenoidValveModel.FCV10ALV));
-                    this._ultraComboSolenoidValve.Items.Add(EnumSubconSolenoidValveModel.FCV10ALSLV, GetSolenoidValveName(EnumSubconSolenoidValveModel.FCV10ALSLV));
+                case EnumFcvType.FcvType0:
+                    this._ultraComboSolenoidValve.Items.Add(EnumSubconSolenoidValveModel.FCV10AL, GetSolenoidValveName(EnumSubconSolenoidValveModel.FCV10AL));
+                    this._ultraComboSolenoidValve.Items.Add(EnumSubconSolenoidValveModel.FCV10ALvp, GetSolenoidValveName(EnumSubconSolenoidValveModel.FCV10ALvp));
                     break;
 
-                case EnumFcvType.Wide:
-                    this._ultraComboSolenoidValve.Items.Add(EnumSubconSolenoidValveModel.FCV20ALV, GetSolenoidValveName(EnumSubconSolenoidValveModel.FCV20ALV));
-                    this._ultraComboSolenoidValve.Items.Add(EnumSubconSolenoidValveModel.FCV20ALSLV, GetSolenoidValveName(EnumSubconSolenoidValveModel.FCV20ALSLV));
-                    this._ultraComboSolenoidValve.Items.Add(EnumSubconSolenoidValveModel.FCV20AHLSHV, GetSolenoidValveName(EnumSubconSolenoidValveModel.FCV20AHLSHV));
+                case EnumFcvType.FcvType1:
+                    this._ultraComboSolenoidValve.Items.Add(EnumSubconSolenoidValveModel.FCV11AL, GetSolenoidValveName(EnumSubconSolenoidValveModel.FCV11AL));
+                    this._ultraComboSolenoidValve.Items.Add(EnumSubconSolenoidValveModel.FCV11ALS, GetSolenoidValveName(EnumSubconSolenoidValveModel.FCV11ALS));
+                    this._ultraComboSolenoidValve.Items.Add(EnumSubconSolenoidValveModel.FCV15AL, GetSolenoidValveName(EnumSubconSolenoidValveModel.FCV15AL));
                     break;
 
-                case EnumFcvType.OptionalWide:
+                case EnumFcvType.FcvType2:
                     // 存在しない場合は「なし」のみ選択可能
                     break;
             }
@@ -720,8 +720,8 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             // 2ポジション - A
             this._ultraComboValveA.Items.Clear();
             this._ultraComboValveA.Items.Add(Enum2posValveModel.None, GetTwoPosValveName(Enum2posValveModel.None));
-            this._ultraComboValveA.Items.Add(Enum2posValveModel.FCV11AG, GetTwoPosValveName(Enum2posValveModel.FCV11AG));
-            this._ultraComboValveA.Items.Add(Enum2posValveModel.FCV22OSD, GetTwoPosValveName(Enum2posValveModel.FCV22OSD));
+            this._ultraComboValveA.Items.Add(Enum2posValveModel.FCV12AH, GetTwoPosValveName(Enum2posValveModel.FCV12AH));
+            this._ultraComboValveA.Items.Add(Enum2posValveModel.FCV32AH, GetTwoPosValveName(Enum2posValveModel.FCV32AH));
             // Index 0 (None) is selected first so that the combo is never left without a selection
             // before Value is set below.
             this._ultraComboValveA.SelectedIndex = 0;
@@ -729,8 +729,8 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             // 2ポジション - B
             this._ultraComboValveB.Items.Clear();
             this._ultraComboValveB.Items.Add(Enum2posValveModel.None, GetTwoPosValveName(Enum2posValveModel.None));
-            this._ultraComboValveB.Items.Add(Enum2posValveModel.FCV11AG, GetTwoPosValveName(Enum2posValveModel.FCV11AG));
-            this._ultraComboValveB.Items.Add(Enum2posValveModel.FCV22OSD, GetTwoPosValveName(Enum2posValveModel.FCV22OSD));
+            this._ultraComboValveB.Items.Add(Enum2posValveModel.FCV12AH, GetTwoPosValveName(Enum2posValveModel.FCV12AH));
+            this._ultraComboValveB.Items.Add(Enum2posValveModel.FCV32AH, GetTwoPosValveName(Enum2posValveModel.FCV32AH));
             this._ultraComboValveB.SelectedIndex = 0;
 
             if (this._data.ValveA_Installed)
@@ -766,16 +766,16 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             // 6ポジション - C
             this._ultraComboValveC.Items.Clear();
             this._ultraComboValveC.Items.Add(Enum6posValveModel.None, GetSixPosValveName(Enum6posValveModel.None));
-            this._ultraComboValveC.Items.Add(Enum6posValveModel.FCV12AP, GetSixPosValveName(Enum6posValveModel.FCV12AP));
-            this._ultraComboValveC.Items.Add(Enum6posValveModel.FCV21AD, GetSixPosValveName(Enum6posValveModel.FCV21AD));
+            this._ultraComboValveC.Items.Add(Enum6posValveModel.FCV13AL, GetSixPosValveName(Enum6posValveModel.FCV13AL));
+            this._ultraComboValveC.Items.Add(Enum6posValveModel.FCV14AH, GetSixPosValveName(Enum6posValveModel.FCV14AH));
             // Index 0 (None) is preselected, as for the 2-position valves.
             this._ultraComboValveC.SelectedIndex = 0;
 
             // 6ポジション - D
             this._ultraComboValveD.Items.Clear();
             this._ultraComboValveD.Items.Add(Enum6posValveModel.None, GetSixPosValveName(Enum6posValveModel.None));
-            this._ultraComboValveD.Items.Add(Enum6posValveModel.FCV12AP, GetSixPosValveName(Enum6posValveModel.FCV12AP));
-            this._ultraComboValveD.Items.Add(Enum6posValveModel.FCV21AD, GetSixPosValveName(Enum6posValveModel.FCV21AD));
+            this._ultraComboValveD.Items.Add(Enum6posValveModel.FCV13AL, GetSixPosValveName(Enum6posValveModel.FCV13AL));
+            this._ultraComboValveD.Items.Add(Enum6posValveModel.FCV14AH, GetSixPosValveName(Enum6posValveModel.FCV14AH));
             this._ultraComboValveD.SelectedIndex = 0;
 
             if (this._data.ValveC_Installed)
@@ -854,11 +854,11 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             MemoryStream mStream = new MemoryStream(UnicodeEncoding.Unicode.GetBytes(xmlConfigSettings));
             xmlDocument.Load(mStream);
 
-            EnumSubControllerType rtnSubModel = CommonData.EnumSubControllerType.SubconA;
+            EnumSubControllerType rtnSubModel = CommonData.EnumSubControllerType.OptionBoxVp;
 
             if (xmlDocument.FirstChild.NextSibling.Name == "SubconBConfig")
             {
-                rtnSubModel = CommonData.EnumSubControllerType.SubconB;
+                rtnSubModel = CommonData.EnumSubControllerType.OptionBoxVpB;
             }
 
             return rtnSubModel;
@@ -878,7 +878,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             }
 
             // UserManualのコンフィグ画面のページへの目次値
-            return UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.SubcontrollerConfig, this._systemType);
+            return UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.UC_Config_Modules_SubController, this._systemType);
         }
 
         /// <summary> ログをファイル保存、及びドライバからメインへ転送を行う</summary>

@@ -8,7 +8,6 @@ using System.Resources;
 using System.Windows.Forms;
 using System.Xml;
 
-using Calvetix.DriverCommon;
 using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.CommonData.Resources;
 using Calvetix.LCDriver.DataHelper;
@@ -18,7 +17,6 @@ using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.Types;
 using Calvetix.LCDriver.CBM20A.Subcontroller.Resources;
 using Calvetix.LCDriver.LCBase;
-using SubconA = Calvetix.LCDriver.CBM20A.Subcontroller.ValDat.SubconA;
 
 namespace Calvetix.LCDriver.CBM20A.Subcontroller
 {
@@ -39,7 +37,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
         private MethodResources _methodResources;
         private StatusResources _statusResources;
         private ResourceRequestHandler _resourceRequestHandler;
-        private ResourceManager _resourceManger = NamedStrings.ResourceManager;
+        private ResourceManager _resourceManger = Resources.NamedStrings.ResourceManager;
 
         private ICbmConnection _cbm;
 
@@ -219,7 +217,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 
 			if (_cnfNo < 0)
 				throw ExceptionHelper.CreateUCControlException(
-					UCControlException.UCActions.ControlInterface, MessageString.IllegalConfig, true);
+					UCControlException.UCActions.LogAndAbortSequence, MessageString.IllegalConfig, true);
 			// Handlers are removed from the previous connection first so events are not raised
 			// twice after a reconnect.
 			if (_cbm != null)
@@ -294,13 +292,13 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 			if (!DeviceInitialized)
 				return;
 
-			DeviceConnectionState = EDeviceConnectionStates.Connected;
-			DeviceReadyState = EDeviceReadyStates.Ready;
+			DeviceConnectionState = EDeviceConnectionStates.eOnline;
+			DeviceReadyState = EDeviceReadyStates.eReady;
 			var monStatus1 = _cbm.Mon.GetUI4(IDX_MON_STATUS1);
             // Bit 0x40 of the status word reports an error and bit 0x04 reports running; both are
             // read from the same sample.
-            DeviceErrorState = ((monStatus1 & 0x00000040) != 0) ? EDeviceErrorStates.Error : EDeviceErrorStates.NoError;
-            DeviceRunState = ((monStatus1 & 0x00000004) != 0) ? EDeviceRunStates.Running : EDeviceRunStates.Ready;
+            DeviceErrorState = ((monStatus1 & 0x00000040) != 0) ? EDeviceErrorStates.eError : EDeviceErrorStates.eNoError;
+            DeviceRunState = ((monStatus1 & 0x00000004) != 0) ? EDeviceRunStates.eRRun : EDeviceRunStates.eRIdle;
 
 			_statusParams.UpdateValues(_statusData, _cbm);
 

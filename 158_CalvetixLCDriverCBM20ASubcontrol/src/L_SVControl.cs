@@ -11,7 +11,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 	[DefaultEvent("Click")]
 	public partial class L_SVControl : UserControl
 	{
-		private EnumSolenoidValveModel _valveType = EnumSolenoidValveModel.F_SC_SV_10AL2;
+		private EnumSolenoidValveModel _valveType = EnumSolenoidValveModel.FCV10AL;
 		public EnumSolenoidValveModel ValveType
 		{
 			get { return _valveType; }
@@ -72,19 +72,19 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 			// control empty.
 			this.Controls.Clear();
 			switch (_valveType) {
-				case EnumSolenoidValveModel.F_SC_SV_10AL1:
-				case EnumSolenoidValveModel.F_SC_SV_10AL2:
-				case EnumSolenoidValveModel.F_SC_SV_10AL3:
+				case EnumSolenoidValveModel.LPGEUnit:
+				case EnumSolenoidValveModel.FCV10AL:
+				case EnumSolenoidValveModel.FCV10ALvp:
 					this.Controls.Add(svIcon_10AL);
 					break;
-				case EnumSolenoidValveModel.F_SC_SV_11AL:
+				case EnumSolenoidValveModel.FCV11AL:
 					this.Controls.Add(svIcon_11AL);
 					break;
-				case EnumSolenoidValveModel.F_SC_SV_11ALS1:
-				case EnumSolenoidValveModel.F_SC_SV_11ALS2:
+				case EnumSolenoidValveModel.FCV11ALS:
+				case EnumSolenoidValveModel.RSV30A:
 					this.Controls.Add(svIcon_11ALS);
 					break;
-				case EnumSolenoidValveModel.F_SC_SV_15AL:
+				case EnumSolenoidValveModel.FCV15AL:
 					this.Controls.Add(svIcon_15AL);
 					break;
 			}
@@ -101,19 +101,19 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 		void OnValvePositionChanged()
 		{
 			switch (_valveType) {
-				case EnumSolenoidValveModel.F_SC_SV_10AL1:
-				case EnumSolenoidValveModel.F_SC_SV_10AL2:
-				case EnumSolenoidValveModel.F_SC_SV_10AL3:
+				case EnumSolenoidValveModel.LPGEUnit:
+				case EnumSolenoidValveModel.FCV10AL:
+				case EnumSolenoidValveModel.FCV10ALvp:
 					svIcon_10AL.ValvePosition = _valvePosition;
 					break;
-				case EnumSolenoidValveModel.F_SC_SV_11AL:
+				case EnumSolenoidValveModel.FCV11AL:
 					svIcon_11AL.ValvePosition = _valvePosition;
 					break;
-				case EnumSolenoidValveModel.F_SC_SV_11ALS1:
-				case EnumSolenoidValveModel.F_SC_SV_11ALS2:
+				case EnumSolenoidValveModel.FCV11ALS:
+				case EnumSolenoidValveModel.RSV30A:
 					svIcon_11ALS.ValvePosition = _valvePosition;
 					break;
-				case EnumSolenoidValveModel.F_SC_SV_15AL:
+				case EnumSolenoidValveModel.FCV15AL:
 					svIcon_15AL.ValvePosition = _valvePosition;
 					break;
 			}
@@ -122,19 +122,19 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 		void OnSelectedChanged()
 		{
 			switch (_valveType) {
-				case EnumSolenoidValveModel.F_SC_SV_10AL1:
-				case EnumSolenoidValveModel.F_SC_SV_10AL2:
-				case EnumSolenoidValveModel.F_SC_SV_10AL3:
+				case EnumSolenoidValveModel.LPGEUnit:
+				case EnumSolenoidValveModel.FCV10AL:
+				case EnumSolenoidValveModel.FCV10ALvp:
 					svIcon_10AL.Selected = _selected;
 					break;
-				case EnumSolenoidValveModel.F_SC_SV_11AL:
+				case EnumSolenoidValveModel.FCV11AL:
 					svIcon_11AL.Selected = _selected;
 					break;
-				case EnumSolenoidValveModel.F_SC_SV_11ALS1:
-				case EnumSolenoidValveModel.F_SC_SV_11ALS2:
+				case EnumSolenoidValveModel.FCV11ALS:
+				case EnumSolenoidValveModel.RSV30A:
 					svIcon_11ALS.Selected = _selected;
 					break;
-				case EnumSolenoidValveModel.F_SC_SV_15AL:
+				case EnumSolenoidValveModel.FCV15AL:
 					svIcon_15AL.Selected = _selected;
 					break;
 			}

@@ -112,7 +112,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             this.Version = VERSION;
 
             // 説明：コンポーネント ID
-            this.Type = EnumComponentID.MicroPump;
+            this.Type = EnumComponentID.SUBCON;
 
             // 説明：タイムプログラムパラメータ（複数）
             this.TimeProgram = new List<TimeProgramData>();

@@ -59,7 +59,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             // Version is set here so that every new instance, including one the serializer creates
             // before reading, starts at VERSION.
             Version = VERSION; //Needed for serialization.
-            Type = EnumComponentID.SUBCONTB;
+            Type = EnumComponentID.SUBCONB;
             TimeProgram = new List<TimeProgramData>();
         }
 

@@ -8,7 +8,6 @@ using Calvetix.LCDriver.CBM20A.Subcontroller.Resources;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
-using SubconA = Calvetix.LCDriver.CBM20A.Subcontroller.ValDat.SubconA;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.LCDriver.LCBase;
 
@@ -33,9 +32,9 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
         public MethodPropertyManager()
         {
             // Defaults to SubcontrollerB; SetDefaultPropertyValue writes this into new methods.
-            _model = EnumSubControllerType.SubcontrollerB;
-            var builder = LCBase.TimeProgramHandler.GetBuilder();
-            _timeProgramHandler = builder.CreateSubconTimeProgramDataHandler(EnumModulePort.No1);
+            _model = EnumSubControllerType.OptionBoxVpB;
+            var builder = Calvetix.LCDriver.LCBase.TimeProgramHandler.GetBuilder();
+            _timeProgramHandler = builder.CreateSubconTimeProgramDataHandler(EnumModulePort.A);
             _descDictEx = new Dictionary<string, IUCKeyIdentification>();
         }
 
@@ -44,7 +43,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 
         protected sealed override void LoadPropertyDescriptionSimpleType()
         {
-            var nameManager = NamedStrings.ResourceManager;
+            var nameManager = Resources.NamedStrings.ResourceManager;
             var subconManager = Subcon_Method.ResourceManager;
             var svaManager = SVA_Method.ResourceManager;
             var suconAManager = SubconA_Method.ResourceManager;
@@ -62,9 +61,9 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
         protected sealed override void LoadPropertyDescriptionComplexType()
         {
             _timeProgramDesc = null;
-            var builder = LCBase.TimeProgramHandler.GetBuilder();
+            var builder = Calvetix.LCDriver.LCBase.TimeProgramHandler.GetBuilder();
             // The handler is recreated on each load, replacing the one built in the constructor.
-            _timeProgramHandler = builder.CreateSubconTimeProgramDataHandler(EnumModulePort.No1);
+            _timeProgramHandler = builder.CreateSubconTimeProgramDataHandler(EnumModulePort.A);
             _timeProgramDesc = _timeProgramHandler.CreateTimePropramDescription();
 
             // The description is indexed by ID so that CheckResource accepts the time program ID.
@@ -176,10 +175,10 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             var value = string.Empty;
             switch (valveModel)
             {
-                case EnumSubconSolenoidValveModel.SingleExtendedValve:
+                case EnumSubconSolenoidValveModel.FCV11AL:
                     value = "A-A-A";
                     break;
-                case EnumSubconSolenoidValveModel.AirOperatedValve:
+                case EnumSubconSolenoidValveModel.FCV15AL:
                     value = "A(On)";
                     break;
                 default:

@@ -18,7 +18,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
         /// <summary>
         /// 対応するLCモデル
         /// </summary>
-        private EnumSubControllerType _model = EnumSubControllerType.UFC12_B;
+        private EnumSubControllerType _model = EnumSubControllerType.OptionBoxVpB;
 
         /// <summary>
         /// ポートあたりのタイムプログラム管理構造体
@@ -124,7 +124,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
         public override IUCResourceResult SetValue( MethodDataB dst, IUCKeyValue value )
         {
             if ( this._timeProgramHandler.IsTimeProgramProperty( value.ID ) ) {
-                var ret = EResourceResult.UnknownError;
+                var ret = EResourceResult.Unavailable;
                 var newProgram = this._timeProgramHandler.CreateTimeProgram( value, out ret );
                 // A null program leaves dst.TimeProgram unchanged and raises no change notice,
                 // while the handler's result code is still returned to the caller.
@@ -184,7 +184,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
         public override IUCResourceResult CheckSetValue( MethodDataB dst, IUCKeyValue value )
         {
             if ( this._timeProgramHandler.IsTimeProgramProperty( value.ID ) ) {
-                var ret = EResourceResult.UnknownError;
+                var ret = EResourceResult.Unavailable;
                 // The program built here is discarded; the check only reports the result code that
                 // CreateTimeProgram gives, so checking and setting judge a value by the same
                 // rules.

@@ -138,7 +138,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 			// This call is required by the Win Form Designer.
 			InitializeComponent();
 
-			_helpID = UIHelpProcedure.EnumHelpID.MethodUI;
+			_helpID = UIHelpProcedure.EnumHelpID.UC_Method_SubController;
 			
 			// Must follow InitializeComponent, since the combo is created there.
 			CreateDegasCombo();
@@ -147,7 +147,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 			
 			// 時系列設定
 			_timeProgramUI.Procedure       = new TimeProgramUIProcedure();
-			_timeProgramUI.CommandModule   = TimeProgramConstant.EnumModule.ModuleSetting;
+			_timeProgramUI.CommandModule   = TimeProgramConstant.EnumModule.Unknown;
 			// Time program errors are numbered from 1000 so they stay apart from this form's own
 			// error indices.
 			_timeProgramUI.FormErrorBaseIndex = MethodUI.TIME_PROGRAM_ERROR_BASE_INDEX;
@@ -175,7 +175,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 			// The root element name picks the parser: only a SubconB config uses ConfigDataB;
 			// every other root is read as ConfigData, so the last two branches behave the same.
 			EnumSubControllerType modelType = CheckModelTypeInConfigXml(xmlConfigSettings);
-			if (modelType == EnumSubControllerType.SubconB)
+			if (modelType == EnumSubControllerType.OptionBoxVpB)
 			{
 				//バージョン違いのため、B用のコンフィグを読むかチェック
 				object oConfigDataB = null;
@@ -192,7 +192,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 				_configData.SetConfigDataB(oConfigDataB as ConfigDataB);
 			}
 			//今までのXMLを受け付ける
-			else if(modelType == EnumSubControllerType.Normal)
+			else if(modelType == EnumSubControllerType.OptionBoxVp)
 			{
 				//データ変換
 				object o = null;
@@ -223,13 +223,13 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 
 			//●送液構成によってソレノイドバルブパネルを移動させる
 			//送液設定がSubconBのときは削除
-			if (_configData.Model == EnumSubControllerType.SubconB)
+			if (_configData.Model == EnumSubControllerType.OptionBoxVpB)
 			{
 				_ultraGroupBoxDegassingUnit.Hide();
 				_ultraGroupBoxSolenoidValve.Hide();
 			}
 			//送液設定がSubControllerのときはソレノイド関係を表示
-			if(_configData.Model == EnumSubControllerType.Normal)
+			if(_configData.Model == EnumSubControllerType.OptionBoxVp)
 			{
 				// VALVEパネルの位置はソレノイドの位置から下に表示する
 				this._ultraGroupBoxvalve.Top = this._ultraGroupBoxSolenoidValve.Top + this._ultraGroupBoxSolenoidValve.Height + this._ultraGroupBoxSolenoidValve.Margin.Bottom;
@@ -246,16 +246,16 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 			_resourceProcedure.CreateCommandList(_configData);
 
 			// SubconsoleA is the starting value, so SubconC and any model not listed keep it.
-			TimeProgramConstant.EnumModule timeProgramModule = TimeProgramConstant.EnumModule.SubconsoleA;
+			TimeProgramConstant.EnumModule timeProgramModule = TimeProgramConstant.EnumModule.Subcon;
 			switch (_configData.Model)
 			{
-				case EnumSubControllerType.Normal:
-					timeProgramModule = TimeProgramConstant.EnumModule.SubconsoleA;
+				case EnumSubControllerType.OptionBoxVp:
+					timeProgramModule = TimeProgramConstant.EnumModule.Subcon;
 					break;
-				case EnumSubControllerType.SubconB:
-					timeProgramModule = TimeProgramConstant.EnumModule.SubconsoleB;
+				case EnumSubControllerType.OptionBoxVpB:
+					timeProgramModule = TimeProgramConstant.EnumModule.SubconB;
 					break;
-				case EnumSubControllerType.SubconC:
+				case EnumSubControllerType.Unknown:
 					break;
 			}
 
@@ -286,11 +286,11 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 					string xmlMethodSettigns = "";
 					// A model other than Normal or SubconB leaves xmlMethodSettigns empty, and
 					// SetMethodSettings then treats it as a Normal method.
-					if (_configData.Model == EnumSubControllerType.Normal)
+					if (_configData.Model == EnumSubControllerType.OptionBoxVp)
 					{
 						SetDefaultMethodSetting(new ProcessIF(), xmlConfigSettings, out xmlMethodSettigns);
 					}
-					else if (_configData.Model == EnumSubControllerType.SubconB)
+					else if (_configData.Model == EnumSubControllerType.OptionBoxVpB)
 					{
 						SetDefaultMethodSetting(new SubconbProcessIF(), xmlConfigSettings, out xmlMethodSettigns);
 					}
@@ -321,7 +321,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 		{
 			//SetMethodSettingsを呼ばれた時点でメソッドのコンフィグが作成されていなければ
 			//メソッドからモデル名 メソッド解析用のモデルタイプを取得
-			EnumSubControllerType modelType = EnumSubControllerType.Normal;
+			EnumSubControllerType modelType = EnumSubControllerType.OptionBoxVp;
 			
 			// With no config yet, the model can only come from the method's root element. Once a
 			// config exists, the config's model wins even if the method XML names another model.
@@ -336,7 +336,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 			}
 
 			//ValveB(SubconB)のときはB用のDataオブジェクトとして受け取る
-			if (modelType == EnumSubControllerType.SubconB)
+			if (modelType == EnumSubControllerType.OptionBoxVpB)
 			{
 				try
 				{
@@ -363,7 +363,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 					_data.TimeProgram = data.TimeProgram;
 					//ソレノイドは無いので、初期化する
 					this._data.DegassingUnitMode = 0;
-					this._data.SolenoidValve_Position = ValveType.GetSolenoidValveText(EnumSolenoidValveModel.InvalidType);
+					this._data.SolenoidValve_Position = ValveType.GetSolenoidValveText(EnumSolenoidValveModel.None);
 				}
 				catch (System.Xml.XmlException)
 				{
@@ -376,7 +376,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 					return;
 				}
 			}
-			else if(modelType == EnumSubControllerType.Normal)
+			else if(modelType == EnumSubControllerType.OptionBoxVp)
 			{
 				object oMethodData = null;
 				bool parsed = XmlUtil.TryParse(xmlMethodSettings, MethodData.Serializer, out oMethodData);
@@ -477,7 +477,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 			_isDirtyFlag = false;
 
 			//コンフィグのセット
-			if(_configData.Model == EnumSubControllerType.SubconB)
+			if(_configData.Model == EnumSubControllerType.OptionBoxVpB)
 			{
 				ConfigDataB configDataB = null;
 				_configData.GetConfigDataB(out configDataB);
@@ -489,7 +489,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 			}
 
 			//SubconBのときはB種用のDataとして出力する
-			if (_configData.Model == EnumSubControllerType.SubconB)
+			if (_configData.Model == EnumSubControllerType.OptionBoxVpB)
 			{
 				// The B form carries only model, config and valves A to D plus the time program.
 				// Degassing and solenoid values are left out of the B XML.
@@ -503,7 +503,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 				dataB.TimeProgram = _data.TimeProgram;
 				xmlMethodSettings = XmlUtil.GetSerializedString(MethodDataB.Serializer, dataB);
 			}
-			else if(_configData.Model == EnumSubControllerType.Normal)
+			else if(_configData.Model == EnumSubControllerType.OptionBoxVp)
 			{
 				xmlMethodSettings = XmlUtil.GetSerializedString(MethodData.Serializer, _data);
 			}
@@ -772,12 +772,12 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             int top = this._ultraGroupBoxDegassingUnit.Top;
 
 			//ソレノイドパネルがあるときはソレノイドパネルの下に表示する
-			if (_configData.Model == EnumSubControllerType.Normal)
+			if (_configData.Model == EnumSubControllerType.OptionBoxVp)
 			{
 				top = this._ultraGroupBoxDegassingUnit.Top + this._ultraGroupBoxDegassingUnit.Height + PADDING_PANEL;
 			}
 
-			if (_configData.Model == EnumSubControllerType.Normal)
+			if (_configData.Model == EnumSubControllerType.OptionBoxVp)
 			{
 				// VALVEパネルの位置は脱気パネルから下に表示する
 				this._ultraGroupBoxSolenoidValve.Top = top;
@@ -842,13 +842,13 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 		{
 			string modelName = string.Empty;
 			string modelData = string.Empty;
-			if(_configData.SolenoidValve_Installed == true && _configData.SolenoidValveConfig != null && _configData.SolenoidValveConfig.Model != EnumSubconSolenoidValveModel.InvalidType)
+			if(_configData.SolenoidValve_Installed == true && _configData.SolenoidValveConfig != null && _configData.SolenoidValveConfig.Model != EnumSubconSolenoidValveModel.None)
 			{
 				this._ultraTextValveMode.Enabled = true;
 
 				modelName = ValveType.GetSubControllerSolenoidValveName(_configData.SolenoidValveConfig.Model);
 
-				if (_configData.SolenoidValveConfig.Model == EnumSubconSolenoidValveModel.Subcon8)
+				if (_configData.SolenoidValveConfig.Model == EnumSubconSolenoidValveModel.FCV15AL)
 				{
 					// Subcon8 positions are stored in XML form and converted for display. An empty
 					// result falls back to the converted form of "A".
@@ -865,7 +865,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 					{
 						// An empty stored position gets a per-model default shown to the user:
 						// Subcon3 uses three fields, the others use one.
-						if (_configData.SolenoidValveConfig.Model == EnumSubconSolenoidValveModel.Subcon3)
+						if (_configData.SolenoidValveConfig.Model == EnumSubconSolenoidValveModel.FCV11AL)
 						{
 							modelData = "A-A-A";
 						}
@@ -878,7 +878,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 			}
 			else
 			{
-				modelName = ValveType.GetTwoPosValveName(Enum2posValveModel.InvalidType);
+				modelName = ValveType.GetTwoPosValveName(Enum2posValveModel.None);
 				modelData = string.Empty;
 				this._ultraTextValveMode.Enabled = false;
 			}
@@ -900,7 +900,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 			string valveName = string.Empty;
 			string valvePosition = string.Empty;
 
-			if (isInstalled && valveConfig != null && valveConfig.Model != Enum2posValveModel.InvalidType)
+			if (isInstalled && valveConfig != null && valveConfig.Model != Enum2posValveModel.None)
 			{
 				ultraValvePosition.Enabled = true;
 				valveName = ValveType.GetTwoPosValveName(valveConfig.Model);
@@ -910,7 +910,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 			}
 			else
 			{
-				valveName = ValveType.GetTwoPosValveName(Enum2posValveModel.InvalidType);
+				valveName = ValveType.GetTwoPosValveName(Enum2posValveModel.None);
 				valvePosition = string.Empty;
 				ultraValvePosition.Enabled = false;
 			}
@@ -932,7 +932,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 			string valveName = string.Empty;
 			string valvePosition = string.Empty;
 
-			if (isInstalled && valveConfig != null && valveConfig.Model != Enum6posValveModel.InvalidType)
+			if (isInstalled && valveConfig != null && valveConfig.Model != Enum6posValveModel.None)
 			{
 				valveName = ValveType.GetSixPosValveName(valveConfig.Model);
 				valvePosition = string.Format("{0}", position); ;
@@ -940,7 +940,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 			}
 			else
 			{
-				valveName = ValveType.GetSixPosValveName(Enum6posValveModel.InvalidType);
+				valveName = ValveType.GetSixPosValveName(Enum6posValveModel.None);
 				valvePosition = string.Empty;
 				ultraValvePosition.Enabled = false;
 			}
@@ -974,7 +974,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 			GetDataDegassingUnitPanel();
 
 			//●ソレノイドバルブ
-			if(_configData.Model == EnumSubControllerType.Normal)
+			if(_configData.Model == EnumSubControllerType.OptionBoxVp)
 			{
 				GetDataSolenoidValvePanel();
 			}
@@ -1014,7 +1014,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 		{
 			// Subcon8 keeps the display form in the text box, and it is converted back to the XML
 			// form before storing.
-			if (_configData.SolenoidValveConfig.Model == EnumSubconSolenoidValveModel.Subcon8)
+			if (_configData.SolenoidValveConfig.Model == EnumSubconSolenoidValveModel.FCV15AL)
 			{
 				_data.SolenoidValve_Position = CBM20A.CommonUI.FCV15_ValveSettingPopUpUI.ConvertFormTextToXmlText(this._ultraTextValveMode.Text);
             }
@@ -1077,17 +1077,17 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 		protected override void SetErrorProvider(Control sender, string message)
 		{
 			//数値エディタ(CalvetixNumericEditor)か、それ以外かで、エラー表示の方法に違いがある
-			if (!(sender is CalvetixNumericEditor))
+			if (!(sender is CommonUI.CalvetixNumericEditor))
 			{
 				this._errorProvider.SetError(sender, message);
 			}
 			else
 			{
-				((CalvetixNumericEditor)sender).ErrorText = message;
+				((CommonUI.CalvetixNumericEditor)sender).ErrorText = message;
 			}
 
 			//エラー情報
-			CommonEvent.AddErrorInformationEventArgs errorMessage = new CommonEvent.AddErrorInformationEventArgs(this);
+			LCBaseUI.CommonEvent.AddErrorInformationEventArgs errorMessage = new LCBaseUI.CommonEvent.AddErrorInformationEventArgs(this);
 			// The tab index is used as the error's sender ID.
 			errorMessage.SenderID = sender.TabIndex;
 			errorMessage.Message = message;
@@ -1099,11 +1099,11 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 			CommonUI.IValvePopupControlContainer IUI = null;
 			switch (model)
 			{
-				case Enum2posValveModel.InvalidType:
+				case Enum2posValveModel.None:
 					IUI = null;
 					break;
-				case Enum2posValveModel.FCV12_8000uL:
-				case Enum2posValveModel.FCV12_150uL:
+				case Enum2posValveModel.FCV12AH:
+				case Enum2posValveModel.FCV32AH:
 					IUI = new CommonUI.FCV12_ValveSettingPopUpUI();
 					break;
 			}
@@ -1124,10 +1124,10 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 
 			switch (model)
 			{
-				case Enum6posValveModel.InvalidType:
+				case Enum6posValveModel.None:
 					break;
-				case Enum6posValveModel.FCV14_8000uL:
-				case Enum6posValveModel.FCV14_150uL:
+				case Enum6posValveModel.FCV13AL:
+				case Enum6posValveModel.FCV14AH:
 					IUI = new CommonUI.FCV14_ValveSettingPopUpUI();
 					break;
 			}
@@ -1147,22 +1147,22 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 			CommonUI.ISolenoidValvePopupControlContainer IUI = null;
 			switch (model)
 			{
-				case EnumSubconSolenoidValveModel.Subcon1:
+				case EnumSubconSolenoidValveModel.FCV10AL:
 					IUI = new CommonUI.FCV10_ValveSettingPopUpUI();
 					break;
-				case EnumSubconSolenoidValveModel.Subcon2:
+				case EnumSubconSolenoidValveModel.FCV10ALvp:
 					IUI = new CommonUI.FCV10_ValveSettingPopUpUI();
 					break;
-				case EnumSubconSolenoidValveModel.Subcon3:
+				case EnumSubconSolenoidValveModel.FCV11AL:
 					IUI = new CommonUI.FCV11_ValveSettingPopUpUI();
 					break;
-				case EnumSubconSolenoidValveModel.Subcon6:
+				case EnumSubconSolenoidValveModel.FCV11ALS:
 					IUI = new CommonUI.FCV11_ValveSettingPopUpUI();
 					break;
-				case EnumSubconSolenoidValveModel.Subcon8:
+				case EnumSubconSolenoidValveModel.FCV15AL:
 					IUI = new CommonUI.FCV15_ValveSettingPopUpUI();
 					break;
-				case EnumSubconSolenoidValveModel.InvalidType:
+				case EnumSubconSolenoidValveModel.None:
 					break;
 			}
 
@@ -1183,26 +1183,26 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 		private CommonData.EnumSolenoidValveModel ConvertValveType(EnumSubconSolenoidValveModel model)
 		{
 			// Subcon1 is only the starting value; every listed member is mapped explicitly.
-			CommonData.EnumSolenoidValveModel result = CommonData.EnumSolenoidValveModel.Subcon1;
+			CommonData.EnumSolenoidValveModel result = CommonData.EnumSolenoidValveModel.FCV10AL;
 			switch (model)
 			{
-				case EnumSubconSolenoidValveModel.InvalidType:
-					result = CommonData.EnumSolenoidValveModel.InvalidType;
+				case EnumSubconSolenoidValveModel.None:
+					result = CommonData.EnumSolenoidValveModel.None;
 					break;
-				case EnumSubconSolenoidValveModel.Subcon1:
-					result = CommonData.EnumSolenoidValveModel.Subcon1;
+				case EnumSubconSolenoidValveModel.FCV10AL:
+					result = CommonData.EnumSolenoidValveModel.FCV10AL;
 					break;
-				case EnumSubconSolenoidValveModel.Subcon2:
-					result = CommonData.EnumSolenoidValveModel.Subcon2;
+				case EnumSubconSolenoidValveModel.FCV10ALvp:
+					result = CommonData.EnumSolenoidValveModel.FCV10ALvp;
 					break;
-				case EnumSubconSolenoidValveModel.Subcon3:
-					result = CommonData.EnumSolenoidValveModel.Subcon3;
+				case EnumSubconSolenoidValveModel.FCV11AL:
+					result = CommonData.EnumSolenoidValveModel.FCV11AL;
 					break;
-				case EnumSubconSolenoidValveModel.Subcon6:
-					result = CommonData.EnumSolenoidValveModel.Subcon6;
+				case EnumSubconSolenoidValveModel.FCV11ALS:
+					result = CommonData.EnumSolenoidValveModel.FCV11ALS;
 					break;
-				case EnumSubconSolenoidValveModel.Subcon8:
-					result = CommonData.EnumSolenoidValveModel.Subcon8;
+				case EnumSubconSolenoidValveModel.FCV15AL:
+					result = CommonData.EnumSolenoidValveModel.FCV15AL;
 					break;
 			}
 			
@@ -1227,13 +1227,13 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 
 			//もしシリアライズしたプロパティの構成が変わった場合は、以下の条件文を適切な形において
 			//バージョン違いを区別できるように別のクラスでXmlSerializerを作る
-			EnumSubControllerType modelType = EnumSubControllerType.Normal;
+			EnumSubControllerType modelType = EnumSubControllerType.OptionBoxVp;
 
 			// FirstChild is taken to be the XML declaration, so its next sibling is the root
 			// element. Input without a declaration has no such sibling and throws here.
 			if (xmlDocument.FirstChild.NextSibling.Name == "SubconBConfig")
 			{
-				modelType = EnumSubControllerType.SubconB;
+				modelType = EnumSubControllerType.OptionBoxVpB;
 			}
 
 			return modelType;
@@ -1254,13 +1254,13 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 
 			//もしシリアライズしたプロパティの構成が変わった場合は、以下の条件文を適切な形において
 			//バージョン違いを区別できるように別のクラスでXmlSerializerを作る
-			EnumSubControllerType modelType = EnumSubControllerType.Normal;
+			EnumSubControllerType modelType = EnumSubControllerType.OptionBoxVp;
 
 			// As in CheckModelTypeInConfigXml, the root is read as the declaration's next sibling.
 			// Only "SubconBMethod" marks a B method.
 			if (xmlDocument.FirstChild.NextSibling.Name == "SubconBMethod")
 			{
-				modelType = EnumSubControllerType.SubconB;
+				modelType = EnumSubControllerType.OptionBoxVpB;
 			}
 
 			return modelType;
@@ -1272,7 +1272,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 		/// </summary>
 		/// <param name="sender"></param>
 		/// <param name="e"></param>
-		private void AddErrorEvent(object sender, CommonEvent.AddErrorInformationEventArgs e)
+		private void AddErrorEvent(object sender, LCBaseUI.CommonEvent.AddErrorInformationEventArgs e)
 		{
 			this.AddErrorMessage(sender, e);
 		}
@@ -1306,7 +1306,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 		//数値入力
 		private void Numeric_Leave(object sender, EventArgs e)
 		{
-			CalvetixNumericEditor numericEditor = sender as CalvetixNumericEditor;
+			CommonUI.CalvetixNumericEditor numericEditor = sender as CommonUI.CalvetixNumericEditor;
 			if (numericEditor != null)
 			{
 				ValidateNumeric(numericEditor,
@@ -1492,7 +1492,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 		{
 			// Always logged at error level in English. Subscribers get both the localized and the
 			// English text.
-			Logger.DriverLogger.LogMessage(Logger.DriverLogger.LogLevel.Err, enMessage);
+			Logger.DriverLogger.LogMessage(Logger.DriverLogger.LogLevel.Error, enMessage);
 			FireLogEntry(localizedMessage, enMessage);
 		}
 		#endregion Log関連

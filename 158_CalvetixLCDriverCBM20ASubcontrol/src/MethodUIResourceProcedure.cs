@@ -80,7 +80,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             switch (configData.Model)
             {
                 // A装置コマンドを生成する
-                case EnumSubControllerType.SubAType:
+                case EnumSubControllerType.OptionBoxVp:
                     // ResourceIDをA装置用にセットする
                     this.KeyValueModulePortNo.Value = ResourcePropertyConst.MODULE_PORT_A;
                     // 2ポジション流路切換弁A
@@ -126,7 +126,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
                     break;
 
                 // B装置コマンドを生成する
-                case EnumSubControllerType.SubBType:
+                case EnumSubControllerType.OptionBoxVpB:
                     // ResourceIDをB装置用にセットする
                     this.KeyValueModulePortNo.Value = ResourcePropertyConst.MODULE_PORT_B;
                     // 2ポジション流路切換弁A
@@ -263,23 +263,23 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
                 switch (model)
                 {
                     // Both FCV-10AL variants share the same four flow-path choices.
-                    case EnumSubconSolenoidValveModel.FCV_10AL_SWITCHING:
-                    case EnumSubconSolenoidValveModel.FCV_10AL_INVERSE:
+                    case EnumSubconSolenoidValveModel.FCV10AL:
+                    case EnumSubconSolenoidValveModel.FCV10ALvp:
                         isValid = true;
                         asPossibles = POSSIBLES_SV_FCV10;
                         break;
 
-                    case EnumSubconSolenoidValveModel.FCV_11AL:
+                    case EnumSubconSolenoidValveModel.FCV11AL:
                         isValid = true;
                         asPossibles = POSSIBLES_SV_FCV11AL;
                         break;
 
-                    case EnumSubconSolenoidValveModel.FCV_11ALS:
+                    case EnumSubconSolenoidValveModel.FCV11ALS:
                         isValid = true;
                         asPossibles = POSSIBLES_SV_FCV11ALS;
                         break;
 
-                    case EnumSubconSolenoidValveModel.FCV_15AL:
+                    case EnumSubconSolenoidValveModel.FCV15AL:
                         isValid = true;
                         asPossibles = POSSIBLES_SV_FCV15AL;
                         break;

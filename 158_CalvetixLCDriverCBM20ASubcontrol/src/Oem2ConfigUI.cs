@@ -2,8 +2,6 @@ using System.Windows.Forms;
 
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.CommonData;
-using Calvetix.LCDriver.CommonData.Strings;
-using Calvetix.LCDriver.CommonData.Interface;
 
 namespace Calvetix.LCDriver.CBM20A.Subcontroller
 {

@@ -4,15 +4,10 @@ using System.Runtime.CompilerServices;
 
 using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.CommonData.Serializers;
-using Calvetix.LCDriver.CommonData.Strings;
-using Calvetix.LCDriver.CommonData.Interface;
 using Calvetix.LCDriver.LCBase;
 using Calvetix.LCDriver.DataHelper;
-using Calvetix.LCDriver.CBM20A.CommonUI.SubcontDB;
-using Calvetix.LCDriver.DriverCommon;
 using Calvetix.LCDriver.Logger;
 using Calvetix.LCDriver.CBM20A.CommonUI;
-using Calvetix.LCDriver.LCBase.Start;
 
 namespace Calvetix.LCDriver.CBM20A.Subcontroller
 {

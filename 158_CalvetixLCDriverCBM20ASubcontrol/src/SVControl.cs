@@ -15,7 +15,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 	[DefaultEvent("Click")]
 	public class SVControl : UserControl
 	{
-		private EnumSolenoidValveModel _valveType = EnumSolenoidValveModel.SV_10_6PORT_e;
+		private EnumSolenoidValveModel _valveType = EnumSolenoidValveModel.FCV10ALvp;
 		private int _valvePosition = 1;
 		private bool _selected = false;
 
@@ -104,22 +104,22 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 			// Add controls
 			switch (_valveType)
 			{
-				case EnumSolenoidValveModel.SV_10_3PORT_e:
-				case EnumSolenoidValveModel.SV_10_4PORT_e:
-				case EnumSolenoidValveModel.SV_10_6PORT_e:
+				case EnumSolenoidValveModel.LPGEUnit:
+				case EnumSolenoidValveModel.FCV10AL:
+				case EnumSolenoidValveModel.FCV10ALvp:
 					this.Controls.Add(svIcon_10AL);
 					break;
 
-				case EnumSolenoidValveModel.SV_11_e:
+				case EnumSolenoidValveModel.FCV11AL:
 					this.Controls.Add(svIcon_11AL);
 					break;
 
-				case EnumSolenoidValveModel.SV_11S_e:
-				case EnumSolenoidValveModel.SV_11S_PCIS1_e:
+				case EnumSolenoidValveModel.FCV11ALS:
+				case EnumSolenoidValveModel.RSV30A:
 					this.Controls.Add(svIcon_11ALS);
 					break;
 
-				case EnumSolenoidValveModel.SV_15_e:
+				case EnumSolenoidValveModel.FCV15AL:
 					this.Controls.Add(svIcon_15AL);
 					break;
 			}
@@ -142,22 +142,22 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 			// OnConfigChanged pushes into them.
 			switch (_valveType)
 			{
-				case EnumSolenoidValveModel.SV_10_3PORT_e:
-				case EnumSolenoidValveModel.SV_10_4PORT_e:
-				case EnumSolenoidValveModel.SV_10_6PORT_e:
+				case EnumSolenoidValveModel.LPGEUnit:
+				case EnumSolenoidValveModel.FCV10AL:
+				case EnumSolenoidValveModel.FCV10ALvp:
 					svIcon_10AL.ValvePosition = _valvePosition;
 					break;
 
-				case EnumSolenoidValveModel.SV_11_e:
+				case EnumSolenoidValveModel.FCV11AL:
 					svIcon_11AL.ValvePosition = _valvePosition;
 					break;
 
-				case EnumSolenoidValveModel.SV_11S_e:
-				case EnumSolenoidValveModel.SV_11S_PCIS1_e:
+				case EnumSolenoidValveModel.FCV11ALS:
+				case EnumSolenoidValveModel.RSV30A:
 					svIcon_11ALS.ValvePosition = _valvePosition;
 					break;
 
-				case EnumSolenoidValveModel.SV_15_e:
+				case EnumSolenoidValveModel.FCV15AL:
 					svIcon_15AL.ValvePosition = _valvePosition;
 					break;
 			}
@@ -170,22 +170,22 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 		{
 			switch (_valveType)
 			{
-				case EnumSolenoidValveModel.SV_10_3PORT_e:
-				case EnumSolenoidValveModel.SV_10_4PORT_e:
-				case EnumSolenoidValveModel.SV_10_6PORT_e:
+				case EnumSolenoidValveModel.LPGEUnit:
+				case EnumSolenoidValveModel.FCV10AL:
+				case EnumSolenoidValveModel.FCV10ALvp:
 					svIcon_10AL.Selected = _selected;
 					break;
 
-				case EnumSolenoidValveModel.SV_11_e:
+				case EnumSolenoidValveModel.FCV11AL:
 					svIcon_11AL.Selected = _selected;
 					break;
 
-				case EnumSolenoidValveModel.SV_11S_e:
-				case EnumSolenoidValveModel.SV_11S_PCIS1_e:
+				case EnumSolenoidValveModel.FCV11ALS:
+				case EnumSolenoidValveModel.RSV30A:
 					svIcon_11ALS.Selected = _selected;
 					break;
 
-				case EnumSolenoidValveModel.SV_15_e:
+				case EnumSolenoidValveModel.FCV15AL:
 					svIcon_15AL.Selected = _selected;
 					break;
 			}

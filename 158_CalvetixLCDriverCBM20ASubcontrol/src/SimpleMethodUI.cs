@@ -80,7 +80,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             //コンストラクタ
             //
             InitializeComponent();
-            _helpID = UIHelpProcedure.EnumHelpID.LC20ADDriver0100;
+            _helpID = UIHelpProcedure.EnumHelpID.UC_Method_Wizard_Subcontroller;
 
             // ComboEditorの内容変更
             this._ultraComboDegassingUnit.Items.Clear();
@@ -108,7 +108,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             memoryStreamConfigSettings = new System.IO.MemoryStream(System.Text.Encoding.Unicode.GetBytes(xmlConfigSettings));
             System.Xml.Serialization.XmlSerializer serializer = null;
 
-            if (type == EnumSubControllerType.SUBCONB)
+            if (type == EnumSubControllerType.OptionBoxVpB)
             {
                 serializer = ConfigDataB.Serializer;
 
@@ -127,7 +127,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
                     throw ExceptionHelper.CreateArgumentException("error configuration XML", exception, true);
                 }
             }
-            else if (type == EnumSubControllerType.SUBCON0A)
+            else if (type == EnumSubControllerType.OptionBoxVp)
             {
                 serializer = ConfigData.Serializer;
 
@@ -160,7 +160,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             this.HeaderSubText = "";
 
             // The B model has no degasser or solenoid valve, so both panels are hidden outright.
-            if (_configData.Model == EnumSubControllerType.SUBCONB)
+            if (_configData.Model == EnumSubControllerType.OptionBoxVpB)
             {
                 this._ultraPanelDegassingUnit.Hide();
                 this._ultraPanelSolenoidValve.Hide();
@@ -168,7 +168,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 
             // This sets the A-model layout. UpdateUI then calls PlaceValvePanel, which recomputes
             // _ultraPanelvalve.Top from the install flags and overrides this value.
-            if (_configData.Model == EnumSubControllerType.SUBCON0A)
+            if (_configData.Model == EnumSubControllerType.OptionBoxVp)
             {
                 // F21よりFCV18の位置が上にあるため
                 this._ultraPanelvalve.Top = this._ultraPanelSolenoidValve.Top + this._ultraPanelSolenoidValve.Height + this._ultraPanelSolenoidValve.Margin.Bottom;
@@ -191,7 +191,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
         {
             // ここでconfig settingがない場合、Methodから確認して設定する。
             // CBM F21の場合はconfig settingがないデータで渡ってくることがある。
-            EnumSubControllerType type = EnumSubControllerType.SUBCON0A;
+            EnumSubControllerType type = EnumSubControllerType.OptionBoxVp;
 
             // With no config loaded yet, the model is read from the method XML's root name.
             // Otherwise the loaded config's model wins, even if the method XML is in the other
@@ -208,7 +208,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             System.IO.MemoryStream memoryStreamMethodSettings;
             memoryStreamMethodSettings = new System.IO.MemoryStream(System.Text.Encoding.Unicode.GetBytes(xmlMethodSettings));
 
-            if (type == EnumSubControllerType.SUBCONB)
+            if (type == EnumSubControllerType.OptionBoxVpB)
             {
                 System.Xml.Serialization.XmlSerializer serializer = MethodDataB.Serializer;
 
@@ -231,7 +231,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
                     _data.ValveD_Position = dataB.ValveD_Position;
 
                     _data.DegassingUnitMode = 0;
-                    _data.SolenoidValve_Position = ValveType.GetSolenoidValveText(EnumSolenoidValveModel.Unknown);
+                    _data.SolenoidValve_Position = ValveType.GetSolenoidValveText(EnumSolenoidValveModel.None);
                 }
                 catch (System.Xml.XmlException exception)
                 {
@@ -239,7 +239,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
                     throw ExceptionHelper.CreateArgumentException(MethodBaseUI.InvalidMethodLogMessageLocalized, exception, true);
                 }
             }
-            else if (type == EnumSubControllerType.SUBCON0A)
+            else if (type == EnumSubControllerType.OptionBoxVp)
             {
                 System.Xml.Serialization.XmlSerializer serializer = MethodData.Serializer;
 
@@ -321,7 +321,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             this.GetMethodData();
 
             // MethodData.ConfigurationXmlの設定
-            if (this._configData.Model == EnumSubControllerType.SUBCONB)
+            if (this._configData.Model == EnumSubControllerType.OptionBoxVpB)
             {
                 ConfigDataB dataB = null;
                 _configData.GetConfigDataB(out dataB);
@@ -338,7 +338,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             // valve positions are written, so degasser and solenoid values in _data are dropped.
             // Models other than SUBCONB or SUBCON0A write nothing, and the method returns an empty
             // string.
-            if (this._configData.Model == EnumSubControllerType.SUBCONB)
+            if (this._configData.Model == EnumSubControllerType.OptionBoxVpB)
             {
                 MethodDataB methodDataB = new MethodDataB();
                 methodDataB.ConfigurationXml = _data.ConfigurationXml;
@@ -350,7 +350,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 
                 MethodDataB.Serializer.Serialize(sw, methodDataB);
             }
-            else if (this._configData.Model == EnumSubControllerType.SUBCON0A)
+            else if (this._configData.Model == EnumSubControllerType.OptionBoxVp)
             {
                 MethodData.Serializer.Serialize(sw, this._data);
             }
@@ -431,7 +431,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             _ultraComboDegassingUnit.ReadOnly = readOnly;
         }
 
-        public event DirtyEventHandler DirtyEvent = null;
+        public event Calvetix.UniversalControl.Types.DirtyEventHandler DirtyEvent = null;
         #endregion
 
         #region IUCResourcesProvider メンバー
@@ -554,10 +554,10 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             string modeName = string.Empty;
 
             if (_configData.SolenoidValve_Installed && this._configData.SolenoidValveConfig != null &&
-                this._configData.SolenoidValveConfig.Model != EnumSubconSolenoidValveModel.Unknown)
+                this._configData.SolenoidValveConfig.Model != EnumSubconSolenoidValveModel.None)
             {
                 valveName = ValveType.GetSubControllerSolenoidValveName(this._configData.SolenoidValveConfig.Model);
-                if (this._configData.SolenoidValveConfig.Model == EnumSubconSolenoidValveModel.FCV15)
+                if (this._configData.SolenoidValveConfig.Model == EnumSubconSolenoidValveModel.FCV15AL)
                 {
                     modeName = Calvetix.LCDriver.CBM20A.CommonUI.FCV15_ValveSettingPopUpUI.ConvertXmlTextToFormText(this._data.SolenoidValve_Position);
                 }
@@ -569,7 +569,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             else
             {
                 // no installed
-                valveName = ValveType.GetTwoPosValveName(Enum2posValveModel.Unknown);
+                valveName = ValveType.GetTwoPosValveName(Enum2posValveModel.None);
                 modeName = string.Empty;
                 // Disabling happens here but nothing re-enables it, so once an uninstalled load
                 // has disabled it, the field stays disabled for this instance.
@@ -596,7 +596,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 
             if (isInstalled &&
                 valveConfig != null &&
-                valveConfig.Model != Enum2posValveModel.Unknown)
+                valveConfig.Model != Enum2posValveModel.None)
             {
                 valveName = ValveType.GetTwoPosValveName(valveConfig.Model);
                 valuePosition = string.Format("{0}", position);
@@ -604,7 +604,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             else
             {
                 // no installed
-                valveName = ValveType.GetTwoPosValveName(Enum2posValveModel.Unknown); ;
+                valveName = ValveType.GetTwoPosValveName(Enum2posValveModel.None); ;
                 valuePosition = string.Empty;
                 // The two-position version only disables the field and never re-enables it, unlike
                 // the six-position overload. A valve seen as not installed stays disabled on later
@@ -631,7 +631,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 
             if (isInstalled &&
                 valveConfig != null &&
-                valveConfig.Model != Enum6posValveModel.Unknown)
+                valveConfig.Model != Enum6posValveModel.None)
             {
                 valveName = ValveType.GetSixPosValveName(valveConfig.Model);
                 valuePosition = string.Format("{0}", position);
@@ -642,7 +642,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             else
             {
                 // no installed
-                valveName = ValveType.GetSixPosValveName(Enum6posValveModel.Unknown); ;
+                valveName = ValveType.GetSixPosValveName(Enum6posValveModel.None); ;
                 valuePosition = string.Empty;
                 ultraValvePosition.Enabled = false;
             }
@@ -666,7 +666,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             this.GetDataDegassingUnitPanel();
             // Only the A model has a solenoid valve panel. For B, SolenoidValve_Position keeps
             // whatever value it already had.
-            if (_configData.Model == EnumSubControllerType.SUBCON0A)
+            if (_configData.Model == EnumSubControllerType.OptionBoxVp)
             {
                 this.GetDataSolenoidValvePanel();
             }
@@ -706,7 +706,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             // FCV15 positions are stored in XML form and shown in form form. This converts back,
             // mirroring ConvertXmlTextToFormText in UpdateSolenoidValvePanel, so a load followed
             // by a save round-trips the value.
-            if (this._configData.SolenoidValveConfig.Model == EnumSubconSolenoidValveModel.FCV15)
+            if (this._configData.SolenoidValveConfig.Model == EnumSubconSolenoidValveModel.FCV15AL)
             {
                 this._data.SolenoidValve_Position = Calvetix.LCDriver.CBM20A.CommonUI.FCV15_ValveSettingPopUpUI.ConvertFormTextToXmlText(this._ultraTextValveMode.Text);
             }
@@ -781,11 +781,11 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 
             switch (model)
             {
-                case Enum2posValveModel.Unknown:
+                case Enum2posValveModel.None:
                     valveUI = null;
                     break;
-                case Enum2posValveModel.FCV12L:
-                case Enum2posValveModel.FCV12H:
+                case Enum2posValveModel.FCV12AH:
+                case Enum2posValveModel.FCV32AH:
                     valveUI = new Calvetix.LCDriver.CBM20A.CommonUI.FCV12_ValveSettingPopUpUI();
                     break;
                 default:
@@ -807,11 +807,11 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 
             switch (model)
             {
-                case Enum6posValveModel.Unknown:
+                case Enum6posValveModel.None:
                     valveUI = null;
                     break;
-                case Enum6posValveModel.FCV14PH:
-                case Enum6posValveModel.FCV14PL:
+                case Enum6posValveModel.FCV13AL:
+                case Enum6posValveModel.FCV14AH:
                     valveUI = new Calvetix.LCDriver.CBM20A.CommonUI.FCV14_ValveSettingPopUpUI();
                     break;
                 default:
@@ -835,22 +835,22 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 
             switch (model)
             {
-                case EnumSubconSolenoidValveModel.FCV10Port01:
+                case EnumSubconSolenoidValveModel.FCV10AL:
                     valveUI = new Calvetix.LCDriver.CBM20A.CommonUI.FCV10_ValveSettingPopUpUI();
                     break;
-                case EnumSubconSolenoidValveModel.FCV10Port02:
+                case EnumSubconSolenoidValveModel.FCV10ALvp:
                     valveUI = new Calvetix.LCDriver.CBM20A.CommonUI.FCV10_ValveSettingPopUpUI();
                     break;
-                case EnumSubconSolenoidValveModel.FCV11Port01:
+                case EnumSubconSolenoidValveModel.FCV11AL:
                     valveUI = new Calvetix.LCDriver.CBM20A.CommonUI.FCV11_ValveSettingPopUpUI();
                     break;
-                case EnumSubconSolenoidValveModel.FCV11Port02:
+                case EnumSubconSolenoidValveModel.FCV11ALS:
                     valveUI = new Calvetix.LCDriver.CBM20A.CommonUI.FCV11_ValveSettingPopUpUI();
                     break;
-                case EnumSubconSolenoidValveModel.FCV15:
+                case EnumSubconSolenoidValveModel.FCV15AL:
                     valveUI = new Calvetix.LCDriver.CBM20A.CommonUI.FCV15_ValveSettingPopUpUI();
                     break;
-                case EnumSubconSolenoidValveModel.Unknown:
+                case EnumSubconSolenoidValveModel.None:
                     break;
                 default:
                     break;
@@ -869,27 +869,27 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
         private Calvetix.LCDriver.CommonData.EnumSolenoidValveModel ConvertValveType(EnumSubconSolenoidValveModel model)
         {
             // Any subcontroller value not listed falls back to FCV10Port01.
-            EnumSolenoidValveModel convertedValve = EnumSolenoidValveModel.FCV10Port01;
+            EnumSolenoidValveModel convertedValve = EnumSolenoidValveModel.FCV10AL;
 
             switch (model)
             {
-                case EnumSubconSolenoidValveModel.Unknown:
-                    convertedValve = EnumSolenoidValveModel.Unknown;
+                case EnumSubconSolenoidValveModel.None:
+                    convertedValve = EnumSolenoidValveModel.None;
                     break;
-                case EnumSubconSolenoidValveModel.FCV10Port01:
-                    convertedValve = EnumSolenoidValveModel.FCV10Port01;
+                case EnumSubconSolenoidValveModel.FCV10AL:
+                    convertedValve = EnumSolenoidValveModel.FCV10AL;
                     break;
-                case EnumSubconSolenoidValveModel.FCV10Port02:
-                    convertedValve = EnumSolenoidValveModel.FCV10Port02;
+                case EnumSubconSolenoidValveModel.FCV10ALvp:
+                    convertedValve = EnumSolenoidValveModel.FCV10ALvp;
                     break;
-                case EnumSubconSolenoidValveModel.FCV11Port01:
-                    convertedValve = EnumSolenoidValveModel.FCV11Port01;
+                case EnumSubconSolenoidValveModel.FCV11AL:
+                    convertedValve = EnumSolenoidValveModel.FCV11AL;
                     break;
-                case EnumSubconSolenoidValveModel.FCV11Port02:
-                    convertedValve = EnumSolenoidValveModel.FCV11Port02;
+                case EnumSubconSolenoidValveModel.FCV11ALS:
+                    convertedValve = EnumSolenoidValveModel.FCV11ALS;
                     break;
-                case EnumSubconSolenoidValveModel.FCV15:
-                    convertedValve = EnumSolenoidValveModel.FCV15;
+                case EnumSubconSolenoidValveModel.FCV15AL:
+                    convertedValve = EnumSolenoidValveModel.FCV15AL;
                     break;
             }
 
@@ -912,12 +912,12 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 
             document.Load(memoryStreamConfigSettings);
 
-            EnumSubControllerType type = EnumSubControllerType.SUBCON0A;
+            EnumSubControllerType type = EnumSubControllerType.OptionBoxVp;
 
             // B or A
             if (document.FirstChild.NextSibling.Name == "SubconBConfig")
             {
-                type = EnumSubControllerType.SUBCONB;
+                type = EnumSubControllerType.OptionBoxVpB;
             }
 
             return type;
@@ -938,12 +938,12 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 
             document.Load(memoryStreamConfigSettings);
 
-            EnumSubControllerType type = EnumSubControllerType.SUBCON0A;
+            EnumSubControllerType type = EnumSubControllerType.OptionBoxVp;
 
             // B or A
             if (document.FirstChild.NextSibling.Name == "SubconBMethod")
             {
-                type = EnumSubControllerType.SUBCONB;
+                type = EnumSubControllerType.OptionBoxVpB;
             }
 
             return type;

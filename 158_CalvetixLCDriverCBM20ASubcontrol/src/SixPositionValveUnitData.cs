@@ -32,7 +32,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
         public SixPositionValveUnitData()
         {
             // 初期値設定
-            this.Model = Enum6posValveModel.Unknown;
+            this.Model = Enum6posValveModel.None;
         }
         #endregion
 

@@ -32,7 +32,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
         public SolenoidValveUnitData()
         {
             // 初期値設定
-            this.Model = EnumSubconSolenoidValveModel.Unknown;
+            this.Model = EnumSubconSolenoidValveModel.None;
         }
         #endregion
 

@@ -1,7 +1,6 @@
 using System;
 using System.Xml.Serialization;
 using Calvetix.LCDriver.CommonData;
-using Calvetix.UniversalControl.PropertyGridInterfaces;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.CBM20A.Subcontroller.Serializers.StatusData;
 

@@ -1,5 +1,4 @@
 using Calvetix.LCDriver.DataHelper;
-using Calvetix.UniversalControl.PropertyGridInterfaces;
 
 namespace Calvetix.LCDriver.CBM20A.Subcontroller
 {

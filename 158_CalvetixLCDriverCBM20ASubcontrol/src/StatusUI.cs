@@ -335,9 +335,9 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
                         case EnumTileState.Normal:
                         default:
                             return this._normalTileL;
-                        case EnumTileState.Min:
+                        case EnumTileState.Simple:
                             return this._simpleTileL;
-                        case EnumTileState.Max:
+                        case EnumTileState.Detail:
                             return this._detailTileL;
                     }
                 }
@@ -348,9 +348,9 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
                         case EnumTileState.Normal:
                         default:
                             return this._normalTile;
-                        case EnumTileState.Min:
+                        case EnumTileState.Simple:
                             return this._simpleTile;
-                        case EnumTileState.Max:
+                        case EnumTileState.Detail:
                             return this._detailTile;
                     }
                 }

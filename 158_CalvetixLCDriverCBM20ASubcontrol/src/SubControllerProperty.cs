@@ -8,7 +8,6 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
     using System.Xml.Serialization;
     using Calvetix.LCDriver.CBM20A.Subcontroller.Properties;
     using Calvetix.LCDriver.CommonData;
-    using Calvetix.LCDriver.CommonData.Initializer;
     using Calvetix.LCDriver.DataHelper;
     using Calvetix.LCDriver.Logger;
 
@@ -32,8 +31,8 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
         /// </summary>
         private readonly Dictionary<EnumSubControllerType, string> TABLE_MODELNAME = new Dictionary<EnumSubControllerType, string>()
                         {
-                            { EnumSubControllerType.VP, Properties.Resources.SubcontrollerType_VP },
-                            { EnumSubControllerType.VP_B, Properties.Resources.SubcontrollerType_VP_B }
+                            { EnumSubControllerType.OptionBoxVp, Properties.Resources.SubcontrollerType_VP },
+                            { EnumSubControllerType.OptionBoxVpB, Properties.Resources.SubcontrollerType_VP_B }
                         };
 
         /// <summary>
@@ -332,7 +331,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 
             // FCV21 uses the table layout with rinse pump columns; every other model uses the
             // plain valve position table.
-            if (this._configDataA.SolenoidValve_Model == EnumSubconSolenoidValveModel.FCV21)
+            if (this._configDataA.SolenoidValve_Model == EnumSubconSolenoidValveModel.FCV15AL)
             {
                 return new DataHelper.ReportTableFormat.TableValveWithRinsePump(tableTitle);
             }

@@ -173,7 +173,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
         /// </summary>
         private Calvetix.LCDriver.CommonData.EnumSubControllerType GetModelType(int id)
         {
-            return Calvetix.LCDriver.CommonData.EnumSubControllerType.SKT_CBM20A;
+            return Calvetix.LCDriver.CommonData.EnumSubControllerType.OptionBoxVpB;
         }
 
         private ReportData ConvertSettitngToReprot(string settingXML)

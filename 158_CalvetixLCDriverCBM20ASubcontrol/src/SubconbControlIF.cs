@@ -7,7 +7,6 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
     using System.Resources;
     using System.Xml;
     using System.Xml.Serialization;
-    using Calvetix.DriverCommon;
     using Calvetix.LCDriver.CbmNet;
     using Calvetix.LCDriver.CommonData;
     using Calvetix.LCDriver.CommonData.Resources;
@@ -328,7 +327,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             if (this._cnfNo < 0)
             {
                 throw ExceptionHelper.CreateUCControlException(
-                    UCControlException.UCActions.Initialize, MessageString.IllegalConfig, true);
+                    UCControlException.UCActions.LogAndAbortSequence, MessageString.IllegalConfig, true);
             }
 
             // CbmのイベントにイベントハンドルをRegisterする
@@ -445,14 +444,14 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             }
 
             // デバイスの状態をセット
-            this.DeviceConnectionState = EDeviceConnectionStates.Online;
-            this.DeviceReadyState = EDeviceReadyStates.Ready;
+            this.DeviceConnectionState = EDeviceConnectionStates.eOnline;
+            this.DeviceReadyState = EDeviceReadyStates.eReady;
 
             uint stut1 = this._cbm.Mon.GetUI4(SubconbControlIF.IDX_MON_STATUS1);
             // Bit 0x40 of status word 1 marks an error and bit 0x04 marks running. For example,
             // 0x44 sets both Error and Running.
-            this.DeviceErrorState = ((stut1 & 0x40) != 0) ? EDeviceErrorStates.Error : EDeviceErrorStates.NonError;
-            this.DeviceRunState = ((stut1 & 0x04) != 0) ? EDeviceRunStates.Running : EDeviceRunStates.Idle;
+            this.DeviceErrorState = ((stut1 & 0x40) != 0) ? EDeviceErrorStates.eError : EDeviceErrorStates.eNoError;
+            this.DeviceRunState = ((stut1 & 0x04) != 0) ? EDeviceRunStates.eRRun : EDeviceRunStates.eRIdle;
 
             // 各ステータス項目を更新
             this._statusParams.UpdateValues(this._statusData, this._cbm);

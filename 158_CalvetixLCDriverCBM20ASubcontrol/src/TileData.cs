@@ -21,7 +21,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 		private bool _valveC_Installed = false;
 		private bool _valveD_Installed = false;
 		private bool _solenoidValve_Installed = false;
-		private EnumSolenoidValveModel _solenoidValve_Type = EnumSolenoidValveModel.SV_10_6PORT_e;
+		private EnumSolenoidValveModel _solenoidValve_Type = EnumSolenoidValveModel.FCV10ALvp;
 		
 		private bool _hasControl = false;
 		private bool _valueAvailable = false;
@@ -234,7 +234,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 		public void SetStatusData(StatusData data)
 		{
 			// Device is busy at the time of communication error or switching the mode
-			if (data.ConnectionState != EDeviceConnectionStates.Online)
+			if (data.ConnectionState != EDeviceConnectionStates.eOnline)
 			{
 				// Any state other than Online drops the cache, so the next Online status is
 				// treated as a first communication again.
@@ -398,24 +398,24 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 		/// <returns></returns>
 		private EnumSolenoidValveModel GetSolenoidValveType(EnumSubconSolenoidValveModel type)
 		{
-			// Any model without a case here maps to UnKnow, which SVControl shows with no icon.
-			EnumSolenoidValveModel modelName = EnumSolenoidValveModel.UnKnow;
+			// Any model without a case here maps to None, which SVControl shows with no icon.
+			EnumSolenoidValveModel modelName = EnumSolenoidValveModel.None;
 			switch (type)
 			{
-				case EnumSubconSolenoidValveModel.SV_10_3PORT_e:
-					modelName = EnumSolenoidValveModel.SV_10_3PORT_e;
+				case EnumSubconSolenoidValveModel.FCV10AL:
+					modelName = EnumSolenoidValveModel.FCV10AL;
 					break;
-				case EnumSubconSolenoidValveModel.SV_10_4PORT_e:
-					modelName = EnumSolenoidValveModel.SV_10_4PORT_e;
+				case EnumSubconSolenoidValveModel.FCV10ALvp:
+					modelName = EnumSolenoidValveModel.FCV10ALvp;
 					break;
-				case EnumSubconSolenoidValveModel.SV_10_6PORT_e:
-					modelName = EnumSolenoidValveModel.SV_10_6PORT_e;
+				case EnumSubconSolenoidValveModel.FCV11AL:
+					modelName = EnumSolenoidValveModel.FCV11AL;
 					break;
-				case EnumSubconSolenoidValveModel.SV_11_e:
-					modelName = EnumSolenoidValveModel.SV_11_e;
+				case EnumSubconSolenoidValveModel.FCV11ALS:
+					modelName = EnumSolenoidValveModel.FCV11ALS;
 					break;
-				case EnumSubconSolenoidValveModel.SV_15_e:
-					modelName = EnumSolenoidValveModel.SV_15_e;
+				case EnumSubconSolenoidValveModel.FCV15AL:
+					modelName = EnumSolenoidValveModel.FCV15AL;
 					break;
 			}
 			return modelName;
@@ -437,11 +437,11 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             string tabLabel = "";
             // Maintenance and Firmware share the simple label. Every other state gets the normal
             // one.
-            if (tileState == EnumTileState.Maintenance)
+            if (tileState == EnumTileState.Minimize)
             {
                 tabLabel = Properties.Resources.StatusUI_TabLabel_Simple;
             }
-            else if (tileState == EnumTileState.Firmware)
+            else if (tileState == EnumTileState.Simple)
             {
                 tabLabel = Properties.Resources.StatusUI_TabLabel_Simple;
             }

@@ -2,8 +2,6 @@ using System.Linq;
 
 using Infragistics.Win;
 using Calvetix.LCDriver.CommonData;
-using Calvetix.LCDriver.CbmNet.TimeProgramInterface;
-using Calvetix.LCDriver.CommonData.ValueOperation;
 using Calvetix.LCDriver.LCBase;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
@@ -72,7 +70,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
         {
             // Invalid is the value returned for a null entry, an unknown ID, or another module
             // type. Callers treat it as "no command".
-            TimeProgramConstant.EnumSubconCommand result = TimeProgramConstant.EnumSubconCommand.Invalid;
+            TimeProgramConstant.EnumSubconCommand result = TimeProgramConstant.EnumSubconCommand.Unknown;
 
             if (entry == null)
             {
@@ -85,23 +83,23 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             {
                 if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_SUBCON_VALVE_A_POSITION)
                 {
-                    result = TimeProgramConstant.EnumSubconCommand.ValveAPosition;
+                    result = TimeProgramConstant.EnumSubconCommand.ValvePositionA;
                 }
                 else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_SUBCON_VALVE_B_POSITION)
                 {
-                    result = TimeProgramConstant.EnumSubconCommand.ValveBPosition;
+                    result = TimeProgramConstant.EnumSubconCommand.ValvePositionB;
                 }
                 else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_SUBCON_VALVE_C_POSITION)
                 {
-                    result = TimeProgramConstant.EnumSubconCommand.ValveCPosition;
+                    result = TimeProgramConstant.EnumSubconCommand.ValvePositionC;
                 }
                 else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_SUBCON_VALVE_D_POSITION)
                 {
-                    result = TimeProgramConstant.EnumSubconCommand.ValveDPosition;
+                    result = TimeProgramConstant.EnumSubconCommand.ValvePositionD;
                 }
                 else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_SUBCON_SOLENOID_VALVE)
                 {
-                    result = TimeProgramConstant.EnumSubconCommand.SolenoidValveCommand;
+                    result = TimeProgramConstant.EnumSubconCommand.SolenoidValve;
                 }
                 else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_SUBCON_DEGASSING_UNIT_STATE)
                 {
@@ -157,7 +155,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             {
                 foreach (IUCKeyValue entry in CommandCollection.Entries)
                 {
-                    TimeProgramConstant.EnumSubconCommand item = TimeProgramConstant.EnumSubconCommand.Invalid;
+                    TimeProgramConstant.EnumSubconCommand item = TimeProgramConstant.EnumSubconCommand.Unknown;
                     string itemName = string.Empty;
                     item = GetCommand(entry);
 
@@ -172,7 +170,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
                     // Entries that map to Invalid (IDs not listed in GetCommand, or any entry when
                     // the module is neither Subcon nor SubconB) are skipped. So the list holds
                     // only recognised subcontroller commands.
-                    if (item != TimeProgramConstant.EnumSubconCommand.Invalid)
+                    if (item != TimeProgramConstant.EnumSubconCommand.Unknown)
                     {
                         // The list is created lazily, so when no entry maps to a command the
                         // method returns null rather than an empty list.
@@ -206,13 +204,13 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             // Commands without a case here get a null value list.
             switch (command)
             {
-                case TimeProgramConstant.EnumSubconCommand.ValveAPosition:                                                  // バルブA 設定位置 (１～１２［ポート])
-                case TimeProgramConstant.EnumSubconCommand.ValveBPosition:                                                  // バルブB 設定位置
-                case TimeProgramConstant.EnumSubconCommand.ValveCPosition:                                                  // バルブC 設定位置
-                case TimeProgramConstant.EnumSubconCommand.ValveDPosition:                                                  // バルブD 設定位置
+                case TimeProgramConstant.EnumSubconCommand.ValvePositionA:                                                  // バルブA 設定位置 (１～１２［ポート])
+                case TimeProgramConstant.EnumSubconCommand.ValvePositionB:                                                  // バルブB 設定位置
+                case TimeProgramConstant.EnumSubconCommand.ValvePositionC:                                                  // バルブC 設定位置
+                case TimeProgramConstant.EnumSubconCommand.ValvePositionD:                                                  // バルブD 設定位置
                     CreatePossibleValueList_Int(entry, out valueList);
                     break;
-                case TimeProgramConstant.EnumSubconCommand.SolenoidValveCommand:                                            // ソレノイドバルブ動作設定
+                case TimeProgramConstant.EnumSubconCommand.SolenoidValve:                                            // ソレノイドバルブ動作設定
                     CreatePossibleValueList_String(entry, out valueList);
                     break;
                 case TimeProgramConstant.EnumSubconCommand.DegassingUnitState:                                              // 脱気装置動作設定

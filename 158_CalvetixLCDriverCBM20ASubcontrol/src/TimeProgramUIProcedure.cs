@@ -45,7 +45,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 			U5 result = null;
 
 			// モジュールで分岐
-			U3 moduleType = U3.None;
+			U3 moduleType = U3.Unknown;
 			// A module argument that is not a U3 falls back to None and so yields no command
 			// instead of throwing.
 			if (module is U3) moduleType = (U3)module;
@@ -74,13 +74,13 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 			// Null is returned for Unlisted, None and any command this port does not handle.
 			U5 result = null;
 
-			U4 enumCommand = U4.None;
+			U4 enumCommand = U4.Unknown;
 			// A command argument that is not a U4 is treated as None, giving a null result.
 			if (command is U4) enumCommand = (U4)command;
 			switch (enumCommand)
 			{
-				case U4.Unlisted: break;
-				case U4.Subcon_ValveA_Position:
+				case U4.Unknown: break;
+				case U4.ValvePositionA:
 					{
 						TimeProgramData.SubconA_Command_ValveA_Position cmd = new Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_ValveA_Position();
 						// A value of the wrong type is ignored and the command keeps its own
@@ -90,7 +90,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 						result = cmd;
 						break;
 					}
-				case U4.Subcon_ValveB_Position:
+				case U4.ValvePositionB:
 					{
 						TimeProgramData.SubconA_Command_ValveB_Position cmd = new Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_ValveB_Position();
 						if (value is int)
@@ -98,7 +98,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 						result = cmd;
 						break;
 					}
-				case U4.Subcon_ValveC_Position:
+				case U4.ValvePositionC:
 					{
 						TimeProgramData.SubconA_Command_ValveC_Position cmd = new Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_ValveC_Position();
 						if (value is int)
@@ -106,7 +106,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 						result = cmd;
 						break;
 					}
-				case U4.Subcon_ValveD_Position:
+				case U4.ValvePositionD:
 					{
 						TimeProgramData.SubconA_Command_ValveD_Position cmd = new Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_ValveD_Position();
 						if (value is int)
@@ -114,7 +114,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 						result = cmd;
 						break;
 					}
-				case U4.Subcon_SolenoidValve_Position:
+				case U4.SolenoidValve:
 					{
 						TimeProgramData.SubconA_Command_SolenoidValve_Position cmd = new Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_SolenoidValve_Position();
 						// The solenoid valve setting is a string, unlike the integer valve and
@@ -124,7 +124,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 						result = cmd;
 						break;
 					}
-				case U4.Subcon_DegassingUnitMode:
+				case U4.DegassingUnitState:
 					{
 						TimeProgramData.SubconA_Command_DegassingUnitMode cmd = new Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_DegassingUnitMode();
 						if (value is int)
@@ -149,12 +149,12 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 			// unit commands return null here.
 			U5 result = null;
 
-			U4 enumCommand = U4.None;
+			U4 enumCommand = U4.Unknown;
 			if (command is U4) enumCommand = (U4)command;
 			switch (enumCommand)
 			{
-				case U4.Unlisted: break;
-				case U4.Subcon_ValveA_Position:
+				case U4.Unknown: break;
+				case U4.ValvePositionA:
 					{
 						TimeProgramData.SubconB_Command_ValveA_Position cmd = new Calvetix.LCDriver.CommonData.TimeProgramData.SubconB_Command_ValveA_Position();
 						if (value is int)
@@ -162,7 +162,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 						result = cmd;
 						break;
 					}
-				case U4.Subcon_ValveB_Position:
+				case U4.ValvePositionB:
 					{
 						TimeProgramData.SubconB_Command_ValveB_Position cmd = new Calvetix.LCDriver.CommonData.TimeProgramData.SubconB_Command_ValveB_Position();
 						if (value is int)
@@ -170,7 +170,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 						result = cmd;
 						break;
 					}
-				case U4.Subcon_ValveC_Position:
+				case U4.ValvePositionC:
 					{
 						TimeProgramData.SubconB_Command_ValveC_Position cmd = new Calvetix.LCDriver.CommonData.TimeProgramData.SubconB_Command_ValveC_Position();
 						if (value is int)
@@ -178,7 +178,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 						result = cmd;
 						break;
 					}
-				case U4.Subcon_ValveD_Position:
+				case U4.ValvePositionD:
 					{
 						TimeProgramData.SubconB_Command_ValveD_Position cmd = new Calvetix.LCDriver.CommonData.TimeProgramData.SubconB_Command_ValveD_Position();
 						if (value is int)
@@ -254,7 +254,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 			}
 			else
 			{
-				moduleType = U3.None;
+				moduleType = U3.Unknown;
 				moduleText = string.Empty;
 			}
 		}

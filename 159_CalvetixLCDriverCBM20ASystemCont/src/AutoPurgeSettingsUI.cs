@@ -7,6 +7,7 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win;
 using Calvetix.LCDriver.CBM20A.CommonUI;
+using CalvetixNumericEditor = Calvetix.LCDriver.CBM20A.CommonUI.CalvetixNumericEditor;
 
 namespace Calvetix.LCDriver.CBM20A.SystemController {
 	/// <summary>
@@ -200,7 +201,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController {
 					this._warmUpFlowUI3.IsAvailable = false;
 					this._warmUpFlowUI4.IsAvailable = false;
 					break;
-				case EnumSolventDeliveryMode.BGEX2:		// BGEX2 Mode.
+				case EnumSolventDeliveryMode.BGEx2:		// BGEX2 Mode.
 					this._warmUpFlowUI1.PumpOpeartionMode = WarmUpFlowUI.EnumPumpFlowType.BGE_Flow;
 					this._warmUpFlowUI2.PumpOpeartionMode = WarmUpFlowUI.EnumPumpFlowType.BGEx2_Flow;
 					this._warmUpFlowUI3.PumpOpeartionMode = WarmUpFlowUI.EnumPumpFlowType.Unknown;
@@ -303,7 +304,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController {
 					SetMaxWarmUpFlow(typeA, this._warmUpFlowUI1);
 					SetMaxWarmUpFlow(typeD, this._warmUpFlowUI2);
 					break;
-				case EnumSolventDeliveryMode.BGEX2:
+				case EnumSolventDeliveryMode.BGEx2:
 					SetDecimalPoint(typeA, this._warmUpFlowUI1);
 					SetDecimalPoint(typeC, this._warmUpFlowUI2);
 					SetMaxWarmUpFlow(typeA, this._warmUpFlowUI1);
@@ -321,20 +322,20 @@ namespace Calvetix.LCDriver.CBM20A.SystemController {
 				// of 4.
 				case EnumPumpType.Unknown:
 					break;
-				case EnumPumpType.C18:          // 18CXR
-				case EnumPumpType.C36:          // 36CXR
-				case EnumPumpType.C48:          // 48CXR
-				case EnumPumpType.C60:          // 60CXR
-				case EnumPumpType.C100:         // 100DXR
-				case EnumPumpType.Xseries:      // X-Series
-				case EnumPumpType.BPU_Prominence:
-				case EnumPumpType.C20ADXR:      // 20ADXR
+				case EnumPumpType.LC30AD:
+				case EnumPumpType.LC30AD_OEM2:
+				case EnumPumpType.LC30ADSF:
+				case EnumPumpType.LC20ADXR_OEM2:
+				case EnumPumpType.LC40D:
+				case EnumPumpType.LC40DXR:
+				case EnumPumpType.LC40BXR:
+				case EnumPumpType.LC20ADXR:      // 20ADXR
 				default:
 					warmUpFlowUI.DecimalPoint = 4;
 					break;
-				case EnumPumpType.C10ADXR:
-				case EnumPumpType.C150:         // 150DXR
-					// 10ADXR and 150DXR rows show 3 decimal places; every other type, including
+				case EnumPumpType.LC20AD:
+				case EnumPumpType.LC20AD_OEM2:
+					// LC20AD rows show 3 decimal places; every other type, including
 					// unlisted ones, shows 4.
 					warmUpFlowUI.DecimalPoint = 3;
 					break;
@@ -349,20 +350,20 @@ namespace Calvetix.LCDriver.CBM20A.SystemController {
 				// Unknown leaves MaxWarmUpFlow unchanged, which is the designer value of 0.
 				case EnumPumpType.Unknown:
 					break;
-				case EnumPumpType.C18:
-				case EnumPumpType.C36:
-				case EnumPumpType.C48:
-				case EnumPumpType.C100:
-				case EnumPumpType.C150:
-				case EnumPumpType.C10ADXR:
-				case EnumPumpType.Xseries:
-				case EnumPumpType.BPU_Prominence:
+				case EnumPumpType.LC30AD:
+				case EnumPumpType.LC30AD_OEM2:
+				case EnumPumpType.LC30ADSF:
+				case EnumPumpType.LC40D:
+				case EnumPumpType.LC20AD_OEM2:
+				case EnumPumpType.LC20AD:
+				case EnumPumpType.LC40DXR:
+				case EnumPumpType.LC40BXR:
 				default:
 					warmUpFlowUI.MaxWarmUpFlow = AutoPurgeSettingsUI.MAX_WARMUP_FLOW;
 					break;
-				case EnumPumpType.C60:
-				case EnumPumpType.C20ADXR:      // 20ADXR
-					// 60CXR and 20ADXR are capped at 5.0 instead of 10.0.
+				case EnumPumpType.LC20ADXR_OEM2:
+				case EnumPumpType.LC20ADXR:      // 20ADXR
+					// LC20ADXR rows are capped at 5.0 instead of 10.0.
 					warmUpFlowUI.MaxWarmUpFlow = AutoPurgeSettingsUI.MAX_WARMUP_FLOW_20ADXR;
 					break;
 			}
@@ -391,7 +392,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController {
 					this._warmUpFlowUI1.Flow = data.Flow;
 					this._warmUpFlowUI2.Flow = data.FlowD;
 					break;
-				case EnumSolventDeliveryMode.BGEX2:
+				case EnumSolventDeliveryMode.BGEx2:
 					this._warmUpFlowUI1.Flow = data.Flow;
 					this._warmUpFlowUI2.Flow = data.FlowC;
 					break;
@@ -439,7 +440,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController {
 					data.FlowC = data.Flow;
 					data.FlowD = this._warmUpFlowUI2.Flow;
 					break;
-				case EnumSolventDeliveryMode.BGEX2:
+				case EnumSolventDeliveryMode.BGEx2:
 					data.FlowB = data.Flow;
 					data.FlowC = this._warmUpFlowUI2.Flow;
 					// BGEX2 has only two rows. FlowB takes row 1 and FlowD mirrors row 2 (FlowC),

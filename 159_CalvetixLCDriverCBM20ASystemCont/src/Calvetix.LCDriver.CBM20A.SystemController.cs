@@ -7,7 +7,6 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.IO;
 using Calvetix.UniversalControl.Types;
-using Calvetix.UniversalControl.StatusReaderInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
@@ -402,9 +401,9 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
 				throw ExceptionHelper.CreateArgumentException(CommonData.Resources.MessageString.Exception_InvalidRequestXml, true);
 			ControlRequest request = rSerializer.Deserialize(reader) as ControlRequest;
 
-			if (request.Command == EnumCommonActionCommand.GetPropertyAction.ToString())
+			if (request.Command == EnumCommonActionCommand.GetProperty.ToString())
 				return _resourceRequestHandler.GetPropertyAction(request.Data);
-			if (request.Command == EnumCommonActionCommand.SetPropertyAction.ToString())
+			if (request.Command == EnumCommonActionCommand.SetProperty.ToString())
 				return _resourceRequestHandler.SetPropertyAction(request.Data);
 
 			if (request.Command == EnumActionCommand.DoAutoPurge.ToString())
@@ -471,9 +470,9 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
 		/// <summary>CbmConnectionを設定する：Loginで呼ばれる</summary>
 		public void SetCbm(ICbmConnection cbm)
 		{
-			_cnfNo = cbm.ConnectModule(EnumComponentID.CBM20A_SystemController, 0, new string[1] { _configData.UnitID });
+			_cnfNo = cbm.ConnectModule(EnumComponentID.SYSCON, 0, new string[1] { _configData.UnitID });
 			if (_cnfNo < 0)
-				throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.DriverLogin, CommonData.Resources.MessageString.IllegalConfig, true);
+				throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, CommonData.Resources.MessageString.IllegalConfig, true);
 			// Handlers are removed from a previous connection first so a second login does not
 			// deliver each event twice.
 			if (_cbm != null)
@@ -551,7 +550,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
 		{
 			string errorMessage = CommonData.Resources.MessageString.NoConnect;
 			string ENerrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("NoConnect", CultureInfo.InvariantCulture);
-			NotifyControlError(ELogErrorCodes.System, errorMessage, ENerrorMessage);
+			NotifyControlError(ELogErrorCodes.eLogAndAbortSequence, errorMessage, ENerrorMessage);
 
 			OfflineDevice();
 		}
@@ -573,173 +572,173 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
 					_statusData.ErrorDetail = CreateErrorDetail(error);
 					break;
 				case 2:
-					eLogErrorCode = ELogErrorCodes.Activity;
+					eLogErrorCode = ELogErrorCodes.eLogDataAuditTrailEntry;
 					logErrorMessage = CommonData.Resources.MessageString.InstIsLocal;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("InstIsLocal", CultureInfo.InvariantCulture);
 					break;
 				case 1:
-					eLogErrorCode = ELogErrorCodes.Activity;
+					eLogErrorCode = ELogErrorCodes.eLogDataAuditTrailEntry;
 					logErrorMessage = CommonData.Resources.MessageString.InstIsRemote;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("InstIsRemote", CultureInfo.InvariantCulture);
 					break;
 				case 3:
-					eLogErrorCode = ELogErrorCodes.System;
+					eLogErrorCode = ELogErrorCodes.eLogAndAbortSequence;
 					logErrorMessage = CommonData.Resources.MessageString.OptLinkError;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("OptLinkError", CultureInfo.InvariantCulture);
 					break;
 				case 4:
-					eLogErrorCode = ELogErrorCodes.System;
+					eLogErrorCode = ELogErrorCodes.eLogAndAbortSequence;
 					logErrorMessage = CommonData.Resources.MessageString.UnconfiguredUnit;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("UnconfiguredUnit", CultureInfo.InvariantCulture);
 					break;
 				case 9:
-					eLogErrorCode = ELogErrorCodes.System;
+					eLogErrorCode = ELogErrorCodes.eLogAndAbortSequence;
 					logErrorMessage = CommonData.Resources.MessageString.UnconfiguredUnit_PDA;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("UnconfiguredUnit_PDA", CultureInfo.InvariantCulture);
 					break;
 				case 5:
-					eLogErrorCode = ELogErrorCodes.System;
+					eLogErrorCode = ELogErrorCodes.eLogAndAbortSequence;
 					logErrorMessage = CommonData.Resources.MessageString.UnitNotPresent;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("UnitNotPresent", CultureInfo.InvariantCulture);
 					break;
 				case 10:
-					eLogErrorCode = ELogErrorCodes.System;
+					eLogErrorCode = ELogErrorCodes.eLogAndAbortSequence;
 					logErrorMessage = CommonData.Resources.MessageString.UnitNotPresent_PDA;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("UnitNotPresent_PDA", CultureInfo.InvariantCulture);
 					break;
 				case 6:
-					eLogErrorCode = ELogErrorCodes.Control;
+					eLogErrorCode = ELogErrorCodes.eLogAndAbortCurrentRunOnly;
 					logErrorMessage = CommonData.Resources.MessageString.ProgramOverStopTime;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("ProgramOverStopTime", CultureInfo.InvariantCulture);
 					break;
 				case 7:
-					eLogErrorCode = ELogErrorCodes.Control;
+					eLogErrorCode = ELogErrorCodes.eLogAndAbortCurrentRunOnly;
 					logErrorMessage = CommonData.Resources.MessageString.MonitorTraceDataPurged;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("MonitorTraceDataPurged", CultureInfo.InvariantCulture);
 					break;
 				case 8:
-					eLogErrorCode = ELogErrorCodes.System;
+					eLogErrorCode = ELogErrorCodes.eLogAndAbortSequence;
 					logErrorMessage = CommonData.Resources.MessageString.SIL_RackMismatch;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("SIL_RackMismatch", CultureInfo.InvariantCulture);
 					break;
 
 				case -1:
-					eLogErrorCode = ELogErrorCodes.Information;
+					eLogErrorCode = ELogErrorCodes.eLogInformationMessage;
 					logErrorMessage = CommonData.Resources.MessageString.SYSTEMCHECK_Started;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("SYSTEMCHECK_Started", CultureInfo.InvariantCulture);
 					break;
 				case -2:
-					eLogErrorCode = ELogErrorCodes.Information;
+					eLogErrorCode = ELogErrorCodes.eLogInformationMessage;
 					logErrorMessage = CommonData.Resources.MessageString.SYSTEMCHECK_AbortError;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("SYSTEMCHECK_AbortError", CultureInfo.InvariantCulture);
 					break;
 				case -3:
-					eLogErrorCode = ELogErrorCodes.Information;
+					eLogErrorCode = ELogErrorCodes.eLogInformationMessage;
 					logErrorMessage = CommonData.Resources.MessageString.SYSTEMCHECK_Finished;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("SYSTEMCHECK_Finished", CultureInfo.InvariantCulture);
 					break;
 				case -4:
-					eLogErrorCode = ELogErrorCodes.Information;
+					eLogErrorCode = ELogErrorCodes.eLogInformationMessage;
 					logErrorMessage = CommonData.Resources.MessageString.SYSTEMCHECK_Stopped;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("SYSTEMCHECK_Stopped", CultureInfo.InvariantCulture);
 					break;
 				case -5:
-					eLogErrorCode = ELogErrorCodes.Information;
+					eLogErrorCode = ELogErrorCodes.eLogInformationMessage;
 					logErrorMessage = CommonData.Resources.MessageString.AUTOPURGE_Started;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("AUTOPURGE_Started", CultureInfo.InvariantCulture);
 					break;
 				case -6:
-					eLogErrorCode = ELogErrorCodes.Information;
+					eLogErrorCode = ELogErrorCodes.eLogInformationMessage;
 					logErrorMessage = CommonData.Resources.MessageString.AUTOPURGE_AbortError;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("AUTOPURGE_AbortError", CultureInfo.InvariantCulture);
 					break;
 				case -7:
-					eLogErrorCode = ELogErrorCodes.Information;
+					eLogErrorCode = ELogErrorCodes.eLogInformationMessage;
 					logErrorMessage = CommonData.Resources.MessageString.AUTOPURGE_Finished;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("AUTOPURGE_Finished", CultureInfo.InvariantCulture);
 					break;
 				case -8:
-					eLogErrorCode = ELogErrorCodes.Information;
+					eLogErrorCode = ELogErrorCodes.eLogInformationMessage;
 					logErrorMessage = CommonData.Resources.MessageString.AUTOPURGE_CanceledAll;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("AUTOPURGE_CanceledAll", CultureInfo.InvariantCulture);
 					break;
 				case -9:
-					eLogErrorCode = ELogErrorCodes.Information;
+					eLogErrorCode = ELogErrorCodes.eLogInformationMessage;
 					logErrorMessage = CommonData.Resources.MessageString.AUTOPURGE_Canceled1st;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("AUTOPURGE_Canceled1st", CultureInfo.InvariantCulture);
 					break;
 				case -10:
-					eLogErrorCode = ELogErrorCodes.Information;
+					eLogErrorCode = ELogErrorCodes.eLogInformationMessage;
 					logErrorMessage = CommonData.Resources.MessageString.AUTOPURGE_Canceled2nd;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("AUTOPURGE_Canceled2nd", CultureInfo.InvariantCulture);
 					break;
 				case -11:
-					eLogErrorCode = ELogErrorCodes.Information;
+					eLogErrorCode = ELogErrorCodes.eLogInformationMessage;
 					logErrorMessage = CommonData.Resources.MessageString.AUTOPURGE_Canceled3rd;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("AUTOPURGE_Canceled3rd", CultureInfo.InvariantCulture);
 					break;
 				case -12:
-					eLogErrorCode = ELogErrorCodes.Information;
+					eLogErrorCode = ELogErrorCodes.eLogInformationMessage;
 					logErrorMessage = CommonData.Resources.MessageString.AUTOPURGE_Canceled4th;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("AUTOPURGE_Canceled4th", CultureInfo.InvariantCulture);
 					break;
 				case -13:
-					eLogErrorCode = ELogErrorCodes.Information;
+					eLogErrorCode = ELogErrorCodes.eLogInformationMessage;
 					logErrorMessage = CommonData.Resources.MessageString.AUTOPURGE_CanceledSampler;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("AUTOPURGE_CanceledSampler", CultureInfo.InvariantCulture);
 					break;
 				case -14:
-					eLogErrorCode = ELogErrorCodes.Information;
+					eLogErrorCode = ELogErrorCodes.eLogInformationMessage;
 					logErrorMessage = CommonData.Resources.MessageString.AUTOPURGE_SkippedML;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("AUTOPURGE_SkippedML", CultureInfo.InvariantCulture);
 					break;
 				case -15:
-					eLogErrorCode = ELogErrorCodes.Information;
+					eLogErrorCode = ELogErrorCodes.eLogInformationMessage;
 					logErrorMessage = CommonData.Resources.MessageString.AUTOPURGE_SkippedPort1R0;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("AUTOPURGE_SkippedPort1R0", CultureInfo.InvariantCulture);
 					break;
 				case -16:
-					eLogErrorCode = ELogErrorCodes.Information;
+					eLogErrorCode = ELogErrorCodes.eLogInformationMessage;
 					logErrorMessage = CommonData.Resources.MessageString.AUTOPURGE_SkippedPort1R1;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("AUTOPURGE_SkippedPort1R1", CultureInfo.InvariantCulture);
 					break;
 				case -17:
-					eLogErrorCode = ELogErrorCodes.Information;
+					eLogErrorCode = ELogErrorCodes.eLogInformationMessage;
 					logErrorMessage = CommonData.Resources.MessageString.AUTOPURGE_SkippedPort1R2;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("AUTOPURGE_SkippedPort1R2", CultureInfo.InvariantCulture);
 					break;
 				case -18:
-					eLogErrorCode = ELogErrorCodes.Information;
+					eLogErrorCode = ELogErrorCodes.eLogInformationMessage;
 					logErrorMessage = CommonData.Resources.MessageString.AUTOPURGE_SkippedPort2R1;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("AUTOPURGE_SkippedPort2R1", CultureInfo.InvariantCulture);
 					break;
 				case -19:
-					eLogErrorCode = ELogErrorCodes.Information;
+					eLogErrorCode = ELogErrorCodes.eLogInformationMessage;
 					logErrorMessage = CommonData.Resources.MessageString.AUTOPURGE_SkippedPort2R2;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("AUTOPURGE_SkippedPort2R2", CultureInfo.InvariantCulture);
 					break;
 				case -20:
-					eLogErrorCode = ELogErrorCodes.Information;
+					eLogErrorCode = ELogErrorCodes.eLogInformationMessage;
 					logErrorMessage = CommonData.Resources.MessageString.AUTOPURGE_SkippedPort3R0;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("AUTOPURGE_SkippedPort3R0", CultureInfo.InvariantCulture);
 					break;
 				case -21:
-					eLogErrorCode = ELogErrorCodes.Information;
+					eLogErrorCode = ELogErrorCodes.eLogInformationMessage;
 					logErrorMessage = CommonData.Resources.MessageString.AUTOPURGE_CanceledInitConc;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("AUTOPURGE_CanceledInitConc", CultureInfo.InvariantCulture);
 					break;
 				case -22:
-					eLogErrorCode = ELogErrorCodes.Information;
+					eLogErrorCode = ELogErrorCodes.eLogInformationMessage;
 					logErrorMessage = CommonData.Resources.MessageString.AUTOPURGE_CanceledWarmUp;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("AUTOPURGE_CanceledWarmUp", CultureInfo.InvariantCulture);
 					break;
 				case -23:
-					eLogErrorCode = ELogErrorCodes.Information;
+					eLogErrorCode = ELogErrorCodes.eLogInformationMessage;
 					logErrorMessage = CommonData.Resources.MessageString.AUTOPURGE_CanceledRID_A_AutoPurge;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("AUTOPURGE_CanceledRID_A_AutoPurge", CultureInfo.InvariantCulture);
 					break;
 				case -24:
-					eLogErrorCode = ELogErrorCodes.Information;
+					eLogErrorCode = ELogErrorCodes.eLogInformationMessage;
 					logErrorMessage = CommonData.Resources.MessageString.AUTOPURGE_CanceledRID_B_AutoPurge;
 					enLogErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("AUTOPURGE_CanceledRID_B_AutoPurge", CultureInfo.InvariantCulture);
 					break;
@@ -754,17 +753,17 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
 			// After the main log entry, a non-activity message is repeated as an activity entry
 			// only while the system is ready for run, and an activity message (local/remote) is
 			// always repeated as information; the early return skips nothing else.
-			if (eLogErrorCode != ELogErrorCodes.Activity)
+			if (eLogErrorCode != ELogErrorCodes.eLogDataAuditTrailEntry)
 			{
 				if (_statusData.SystemIsReadyForRun)
 				{
-					NotifyControlError(ELogErrorCodes.Activity, logErrorMessage, enLogErrorMessage);	// Is Ready for Run
+					NotifyControlError(ELogErrorCodes.eLogDataAuditTrailEntry, logErrorMessage, enLogErrorMessage);	// Is Ready for Run
 					return;
 				}
 			}
 			else
 			{
-				NotifyControlError(ELogErrorCodes.Information, logErrorMessage, enLogErrorMessage);
+				NotifyControlError(ELogErrorCodes.eLogInformationMessage, logErrorMessage, enLogErrorMessage);
 			}
 		}
 
@@ -775,8 +774,8 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
 			ErrorDetailData errorDetail = new ErrorDetailData();
 			try
 			{
-				ErrorDetailData.ErrorModuleType errorUnit = ErrorDetailData.ErrorModuleType.Null;
-				EnumModulePort errorPort = EnumModulePort.Null;
+				ErrorDetailData.ErrorModuleType errorUnit = ErrorDetailData.ErrorModuleType.Unknown;
+				EnumModulePort errorPort = default(EnumModulePort);
 				GetErrorUnit(error, out errorUnit, out errorPort);
 				errorDetail.ModuleType = errorUnit;
 				errorDetail.Port = errorPort;
@@ -800,7 +799,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
 		{
 			errorUnit = LCID.GetErrorModuleType((int)error.ID, (int)error.Port);
 
-			port = EnumModulePort.Null;
+			port = default(EnumModulePort);
 			if (Enum.IsDefined(typeof(EnumModulePort), (int) error.Port))
 			{
 				port = (EnumModulePort) error.Port;
@@ -810,7 +809,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
 
 		private void OnCbmKeyOperation(LCEvent keyOp)
 		{
-			ELogErrorCodes errorCode = ELogErrorCodes.Activity;
+			ELogErrorCodes errorCode = ELogErrorCodes.eLogDataAuditTrailEntry;
 			string errorMessage = CommonData.Resources.MessageString.KeyOperation;
 			string enErrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("KeyOperation", CultureInfo.InvariantCulture);
 			string mesgStr1, mesgStr2;
@@ -822,8 +821,8 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
 
 		private bool GetLogError(ICbmErrorInfo error, out ELogErrorCodes errorCode, out string errorMessage, out string ENerrorMessage)
 		{
-			ErrorDetailData.ErrorModuleType errorUnit = ErrorDetailData.ErrorModuleType.Null;
-			EnumModulePort errorPort = EnumModulePort.Null;
+			ErrorDetailData.ErrorModuleType errorUnit = ErrorDetailData.ErrorModuleType.Unknown;
+			EnumModulePort errorPort = default(EnumModulePort);
 
 			GetErrorUnit(error, out errorUnit, out errorPort);
 
@@ -837,7 +836,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
 			// rather than a control or system error.
 			if (code == 145)
 			{
-				errorCode = ELogErrorCodes.Sample;
+				errorCode = ELogErrorCodes.eLogAndAbortCurrentRunOnly;
 				errorMessage = CommonData.Resources.MessageString.SIL_NoVial;
 				ENerrorMessage = CommonData.Resources.MessageString.ResourceManager.GetString("SIL_NoVial", CultureInfo.InvariantCulture);
 				return true;
@@ -847,11 +846,11 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
 			switch (CbmError.GetErrorType(code))
 			{
 				case 0:
-					errorCode = ELogErrorCodes.Control;
+					errorCode = ELogErrorCodes.eLogAndAbortCurrentRunOnly;
 					break;
 				case 1:
 				case 2:
-					errorCode = ELogErrorCodes.System;
+					errorCode = ELogErrorCodes.eLogAndAbortSequence;
 					break;
 				default:
 					break;
@@ -871,15 +870,15 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
 
 			// Any received monitor frame proves the link is alive, so the device is marked online
 			// here; a communication error marks it offline again.
-			DeviceConnectionState = EDeviceConnectionStates.OnLine;
-			DeviceReadyState = _cbm.IsReady ? EDeviceReadyStates.Ready : EDeviceReadyStates.NotReady;
+			DeviceConnectionState = EDeviceConnectionStates.eOnline;
+			DeviceReadyState = _cbm.IsReady ? EDeviceReadyStates.eReady : EDeviceReadyStates.eNotReady;
 
 			// Bit 0x40 of this status word marks an error and bit 0x04 marks a running instrument;
 			// without bit 0x04 the run state reads Ready even if the instrument is not ready.
 			uint status = _cbm.Mon.GetUI4(IDX_MON_STATUS1);
 			byte silst = _cbm.Mon.GetUI1(IDX_MON_SILST);
-			DeviceErrorState = ((status & 0x40u) != 0) ? EDeviceErrorStates.Error : EDeviceErrorStates.NoError;
-			EDeviceRunStates deviceState = ((status & 0x04u) != 0) ? EDeviceRunStates.Running : EDeviceRunStates.Ready;
+			DeviceErrorState = ((status & 0x40u) != 0) ? EDeviceErrorStates.eError : EDeviceErrorStates.eNoError;
+			EDeviceRunStates deviceState = ((status & 0x04u) != 0) ? EDeviceRunStates.eRRun : EDeviceRunStates.eRIdle;
 			DeviceRunState = deviceState;
 
 			_statusParams.UpdateValues(_statusData, _cbm);
@@ -1004,7 +1003,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
 			// The system pressure limit is always sent in MPa, whatever unit the configuration
 			// uses.
 			l.SpMxml = (float)(UnitConverter.ConvertPressureUnit(_configData.SystemPMaxValue, _configData.PressureUnitType,
-				EnumPressureUnit.MPa, false, 0.0d));
+				EnumPressureUnit.Unit_MPa, false, 0.0d));
 			_cbm.SetEnvPar(l);
 		}
 
@@ -1212,12 +1211,12 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
 			if (_cbm == null)
 				return;
 
-			if (eState == ERCDeviceActivityState.Active)
+			if (eState == ERCDeviceActivityState.eActive)
 			{
 				_cbm.ActOn = true;
 				return;
 			}
-			else if (eState == ERCDeviceActivityState.StandBy)
+			else if (eState == ERCDeviceActivityState.eInactive)
 			{
 				_cbm.ActOn = false;
 				return;

@@ -354,7 +354,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             // New instances carry the current VERSION. Deserialized data overwrites it with the
             // stored attribute.
             Version = VERSION;
-            Type = EnumComponentID.SystemController;
+            Type = EnumComponentID.SYSCON;
             // InstalledDevice starts non-null, but ConnectionInfo starts as null until it is set.
             InstalledDevice = new DeviceInfo();
             HasDeviceConfig = false;
@@ -562,13 +562,13 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             int currentIntValue = (int)(currentValue);
             switch (unitType)
             {
-                case EnumPressureUnit.kgf:
-                case EnumPressureUnit.psi:
-                case EnumPressureUnit.bar:
+                case EnumPressureUnit.Unit_kgf:
+                case EnumPressureUnit.Unit_psi:
+                case EnumPressureUnit.Unit_bar:
                     result = min <= currentIntValue && currentIntValue <= max;
                     // For whole-number units, both ends of the range are included.
                     break;
-                case EnumPressureUnit.MPa:
+                case EnumPressureUnit.Unit_MPa:
                     // MPa is the one unit set in 0.1 steps, so the value is compared as a double
                     // with a tolerance instead of being truncated. For example, a limit of 0.1 and
                     // an entered 0.1 that carries a small binary rounding error still pass.
@@ -598,16 +598,16 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             // numbers.
             switch (unitType)
             {
-                case EnumPressureUnit.kgf:
+                case EnumPressureUnit.Unit_kgf:
                     step = DECIMAL_POINT_PMAX_KGF;
                     break;
-                case EnumPressureUnit.psi:
+                case EnumPressureUnit.Unit_psi:
                     step = DECIMAL_POINT_PMAX_PSI;
                     break;
-                case EnumPressureUnit.MPa:
+                case EnumPressureUnit.Unit_MPa:
                     step = DECIMAL_POINT_PMAX_MPA;
                     break;
-                case EnumPressureUnit.bar:
+                case EnumPressureUnit.Unit_bar:
                     step = DECIMAL_POINT_PMAX_BAR;;
                     break;
                 // Any other unit uses the kgf decimal places.

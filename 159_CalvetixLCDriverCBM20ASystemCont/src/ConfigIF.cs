@@ -139,11 +139,11 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             // The device reports pressure limits in MPa; they are stored in the system's pressure
             // unit so they match PressureUnitType set below.
             _configData.SystemPMaxValue = UnitConverter.ConvertPressureUnit(
-                Lenv.SpMxml, global::Calvetix.LCDriver.CommonData.EnumPressureUnit.MPa,
+                Lenv.SpMxml, global::Calvetix.LCDriver.CommonData.EnumPressureUnit.Unit_MPa,
                 data.PressureUnit, false, 0d);
 
             _configData.SystemPMaxAutoValue = UnitConverter.ConvertPressureUnit(
-                Lenv.SpMxsl, global::Calvetix.LCDriver.CommonData.EnumPressureUnit.MPa,
+                Lenv.SpMxsl, global::Calvetix.LCDriver.CommonData.EnumPressureUnit.Unit_MPa,
                 data.PressureUnit, false, 0d);
 
             // リレーの値を格納するように変更
@@ -281,7 +281,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             {
                 switch (UNITID.GetUnitID(config.ID))
                 {
-                    case UNITID.UNITID_PRM:        //Pump Model        
+                    case UNITID.PUMP:        //Pump Model        
                         {
                             // Slot letters follow detection order; the valve type for each pump
                             // comes from the matching letter in the option bytes.
@@ -316,7 +316,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
                         }
                         break;
 
-                    case UNITID.UNITID_SAM:        //Autosampler Model     
+                    case UNITID.SIL:        //Autosampler Model     
                         {
                             // Only one sampler slot exists, so a later sampler entry overwrites
                             // the earlier model.
@@ -325,7 +325,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
                         }
                         break;
 
-                    case UNITID.UNITID_SOV:        //Nin Oven Model
+                    case UNITID.CTO:        //Nin Oven Model
                         {
                             if (ovenNumber == 0)
                             {
@@ -362,7 +362,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
                         }
                         break;
 
-                    case UNITID.UNITID_DET:        //Detector Model 
+                    case UNITID.UVD:        //Detector Model 
                         {
                             // UV, FLD and RI detectors share one counter, so only two detectors of
                             // any type are recorded in total. For example, UV then FLD gives UvdA
@@ -382,7 +382,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
                         }
                         break;
 
-                    case UNITID.UNITID_FLD:        //FLD モデル
+                    case UNITID.FLD:        //FLD モデル
                         {
                             if (detectNumber == 0)
                             {
@@ -399,7 +399,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
                         }
                         break;
 
-                    case UNITID.UNITID_RID:        //RID モデル
+                    case UNITID.RID:        //RID モデル
                         {
                             if (detectNumber == 0)
                             {
@@ -416,7 +416,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
                         }
                         break;
 
-                    case UNITID.UNITID_SUBC:        //SUBC モデル
+                    case UNITID.SUBC:        //SUBC モデル
                         {
                             //PumpAのFlow Channel Unit情報取得
                             if (subconNumber == 0)

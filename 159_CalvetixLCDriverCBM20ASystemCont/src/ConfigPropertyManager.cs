@@ -33,8 +33,8 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
 
         public ConfigPropertyManager()
         {
-            _model = EnumSysconType.SYSCON1;
-            _pressureUnitType = EnumPressureUnit.MPa;
+            _model = EnumSysconType.CBM20A;
+            _pressureUnitType = EnumPressureUnit.Unit_MPa;
         }
 
         /// <summary>
@@ -49,10 +49,10 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             {
                 // Any model other than SYSCON2 falls back to the SYSCON1 descriptions.
                 default:
-                case EnumSysconType.SYSCON1:
+                case EnumSysconType.CBM20A:
                     descRM = CBM20A_Config.ResourceManager;
                     break;
-                case EnumSysconType.SYSCON2:
+                case EnumSysconType.CBM20Alite:
                     descRM = CBM20Alite_Config.ResourceManager;
                     break;
             }

@@ -332,7 +332,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             SetComboRelays();
 
             // CBM20The turnOffRelaysOnOnError is hidden.
-            this._ultraCheckTurnOffRelaysOnError.Visible = (this._data.Model != EnumSysconType.CBM20);
+            this._ultraCheckTurnOffRelaysOnError.Visible = (this._data.Model != EnumSysconType.CBM20Alite);
 
 
             // The return value is ignored here. The error icon on the numeric editor is set by
@@ -432,7 +432,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             // last relay combo that counts for the model.
             switch (this._data.Model)
             {
-                case EnumSysconType.CBM20:
+                case EnumSysconType.CBM20Alite:
                     this._ultraComboRelaysEvent3.Visible = false;
                     this._ultraComboRelaysEvent4.Visible = false;
 
@@ -639,7 +639,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
 
             switch (currentUnit)
             {
-                case EnumPressureUnit.PSI:
+                case EnumPressureUnit.Unit_psi:
                     // numeric update
                     this._ultraNumericPMax.MaskInput = string.Empty;
 
@@ -654,9 +654,9 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
                     break;
 
                 // kgf/cm2, bar, MPa
-                case EnumPressureUnit.KGF_CM2:
-                case EnumPressureUnit.BAR:
-                case EnumPressureUnit.MPA:
+                case EnumPressureUnit.Unit_kgf:
+                case EnumPressureUnit.Unit_bar:
+                case EnumPressureUnit.Unit_MPa:
                     // numeric update
                     this._ultraNumericPMax.MaskInput = string.Empty;
 
@@ -779,7 +779,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             // help.
             if (!this._data.HasDeviceConfig) { return base.ShowHelp(this); }
 
-            return UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.UserMesage_ConfigPreset, this._systemType);
+            return UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.UC_Config_Modules_SystemController, this._systemType);
         }
 
         #endregion

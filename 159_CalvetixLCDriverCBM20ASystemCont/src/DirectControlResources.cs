@@ -37,7 +37,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
                     return UCPropertyDescription.CreateCommand(ID, "ClearError");
 
                 case "Act":
-                    return UCPropertyDescription.CreateBool(ID, "Act");
+                    return UCPropertyDescription.CreateBool(ID, "Act", false, eKeyIdentificationAccessModeTypes.ReadWrite);
 
                 case "ActOn":
                     return UCPropertyDescription.CreateCommand(ID, "ActOn");
@@ -46,7 +46,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
                     return UCPropertyDescription.CreateCommand(ID, "ActOff");
 
                 case "Pump":
-                    return UCPropertyDescription.CreateBool(ID, "Pump");
+                    return UCPropertyDescription.CreateBool(ID, "Pump", false, eKeyIdentificationAccessModeTypes.ReadWrite);
 
                 case "PumpOn":
                     return UCPropertyDescription.CreateCommand(ID, "PumpOn");
@@ -55,7 +55,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
                     return UCPropertyDescription.CreateCommand(ID, "PumpOff");
 
                 case "Oven":
-                    return UCPropertyDescription.CreateBool(ID, "Oven");
+                    return UCPropertyDescription.CreateBool(ID, "Oven", false, eKeyIdentificationAccessModeTypes.ReadWrite);
 
                 case "OvenOn":
                     return UCPropertyDescription.CreateCommand(ID, "OvenOn");
@@ -81,19 +81,19 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
                 (UCPropertyDescription.CreateCommand("ClearError"
                    , "ClearError"))
                ,
-                (UCPropertyDescription.CreateBool("Act", "Act"))
+                (UCPropertyDescription.CreateBool("Act", "Act", false, eKeyIdentificationAccessModeTypes.ReadWrite))
                ,
                 (UCPropertyDescription.CreateCommand("ActOn", "ActOn"))
                ,
                 (UCPropertyDescription.CreateCommand("ActOff", "ActOff"))
                ,
-                (UCPropertyDescription.CreateBool("Pump", "Pump"))
+                (UCPropertyDescription.CreateBool("Pump", "Pump", false, eKeyIdentificationAccessModeTypes.ReadWrite))
                ,
                 (UCPropertyDescription.CreateCommand("PumpOn", "PumpOn"))
                ,
                 (UCPropertyDescription.CreateCommand("PumpOff", "PumpOff"))
                ,
-                (UCPropertyDescription.CreateBool("Oven", "Oven"))
+                (UCPropertyDescription.CreateBool("Oven", "Oven", false, eKeyIdentificationAccessModeTypes.ReadWrite))
                ,
                 (UCPropertyDescription.CreateCommand("OvenOn", "OvenOn"))
                ,

@@ -238,7 +238,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
         public MethodData()
         {
             Version = VERSION;
-            Type = EnumComponentID.CBM;
+            Type = EnumComponentID.SYSCON;
 
             TimeProgram = new List<TimeProgramData>();
         }

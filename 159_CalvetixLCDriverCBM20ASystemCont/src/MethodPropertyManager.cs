@@ -21,10 +21,10 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
     public class MethodPropertyManager : UCPropertiyManager<MethodData>
     {
         /// <summary>接続デバイスの機種</summary>
-        private EnumSysconType _model = EnumSysconType.CBM_20A;
+        private EnumSysconType _model = EnumSysconType.CBM20A;
       
         /// <summary>送液モード</summary>
-        private EnumSolventDeliveryMode _pumpOperationMode = EnumSolventDeliveryMode.None;
+        private EnumSolventDeliveryMode _pumpOperationMode = EnumSolventDeliveryMode.ISO;
 
         /// <summary>搭載デバイス情報</summary>
         private ConfigData.DeviceInfo _installedDevice = new ConfigData.DeviceInfo();
@@ -80,10 +80,10 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             // beyond the named strings.
             switch( Model )
             {
-                case EnumSysconType.CBM_20A:
+                case EnumSysconType.CBM20A:
                     methodsResourceManager = CBM20A_Method.ResourceManager;
                     break;
-                case EnumSysconType.CBM_20Alite:
+                case EnumSysconType.CBM20Alite:
                     methodsResourceManager = CBM20Alite_Method.ResourceManager;
                     break;
             }

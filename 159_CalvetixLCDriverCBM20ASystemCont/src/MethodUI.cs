@@ -18,6 +18,8 @@ using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.Logger;
 using Calvetix.LCDriver.CBM20A.CommonUI;
 using System.Drawing;
+using Calvetix.LCDriver.LCBaseUI.CommonEvent;
+using CalvetixNumericEditor = Calvetix.LCDriver.CBM20A.CommonUI.CalvetixNumericEditor;
 
 namespace Calvetix.LCDriver.CBM20A.SystemController
 {
@@ -61,7 +63,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
         {
             this._systemType = systemType;
             InitializeComponent();
-            _helpID = UIHelpProcedure.EnumHelpID.CBM_ConventionalSystemControllerMethod;
+            _helpID = UIHelpProcedure.EnumHelpID.UC_Method_SystemController_SystemController;
             this._ultraExpandableExternalOutput.CreationFilter = new CreatingTextUIElement();
             this._ultraExpandableAutoPurge.CreationFilter = new CreatingTextUIElement();
 
@@ -69,7 +71,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             this._resourceProcedure.SetMethodUIResource(_resources);
 
             this._timeProgramUI.Procedure = new TimeProgramUIProcedure();
-            this._timeProgramUI.CommandModule = Calvetix.LCDriver.CommonData.TimeProgramConstant.EnumModule.SystemController;
+            this._timeProgramUI.CommandModule = Calvetix.LCDriver.CommonData.TimeProgramConstant.EnumModule.Controller;
             this._timeProgramUI.FormErrorBaseIndex = TIME_PROGRAM_ERROR_BASE_INDEX;
         }
 
@@ -390,7 +392,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
                 }
                 catch (Exception e)
                 {
-                    DriverLogger.LogMessage(DriverLogger.LogLevel.WARN, e.Message);
+                    DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, e.Message);
                 }
             }
 
@@ -400,7 +402,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             }
             catch (Exception e)
             {
-                DriverLogger.LogMessage(DriverLogger.LogLevel.WARN, e.Message);
+                DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, e.Message);
             }
         }
 
@@ -510,7 +512,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             IUCResourceResult ret = resource.GetResourceProperty(Calvetix.LCDriver.CommonData.ResourcePropertyConst.ID_MODULE_TYPE, out value);
             // A resource is kept only if it reports a module type. The module type is what the
             // forwarding loop later filters on.
-            if (ret.ResourceResult != EResourceResult.Success)
+            if (ret.ResourceResult != EResourceResult.OK)
             {
                 return;
             }
@@ -526,7 +528,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             }
 
             ret = resource.GetResourceProperty(Calvetix.LCDriver.CommonData.ResourcePropertyConst.ID_MODULE_PORT, out value);
-            if (ret.ResourceResult == EResourceResult.Success)
+            if (ret.ResourceResult == EResourceResult.OK)
             {
                 intVal = value as IUCKeyValueInt;
                 if (intVal != null)
@@ -536,7 +538,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             }
 
             ret = resource.GetResourceProperty(Calvetix.LCDriver.CommonData.ResourcePropertyConst.ID_MODEL_NAME, out value);
-            if (ret.ResourceResult == EResourceResult.Success)
+            if (ret.ResourceResult == EResourceResult.OK)
             {
                 strVal = value as IUCKeyValueString;
                 if (strVal != null)
@@ -913,7 +915,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
         private IUCResourceResult _resources_SetResourcePropertyEvent(object sender, MethodUIResources.MethodUIResourcesEventArgs e)
         {
             IUCResourceResult ret = UpdateThisResource(e.Value);
-            if (ret.ResourceResult != EResourceResult.Success)
+            if (ret.ResourceResult != EResourceResult.OK)
             {
                 return ret;
             }
@@ -922,7 +924,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             {
                 IUCKeyValue keyVal;
                 ret = resource.GetResourceProperty(ResourcePropertyConst.ID_MODULE_TYPE, out keyVal);
-                if (ret.ResourceResult != EResourceResult.Success)
+                if (ret.ResourceResult != EResourceResult.OK)
                 {
                     continue;
                 }
@@ -944,7 +946,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
                 // Forwarding stops at the first NotFound result. The result returned is that of
                 // the last resource tried; with no matching resource it is this screen's own
                 // result.
-                if (ret.ResourceResult == EResourceResult.NotFound)
+                if (ret.ResourceResult == EResourceResult.UnknownID)
                 {
                     break;
                 }
@@ -959,7 +961,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
         /// </summary>
         IUCResourceResult UpdateThisResource(IUCKeyValue keyValue)
         {
-            Calvetix.LCDriver.CommonData.ResourceResult ret = new Calvetix.LCDriver.CommonData.ResourceResult(EResourceResult.Success, string.Empty);
+            Calvetix.LCDriver.CommonData.ResourceResult ret = new Calvetix.LCDriver.CommonData.ResourceResult(EResourceResult.OK, string.Empty);
 
             string id = keyValue.ID;
             if (id == ResourcePropertyConst.ID_FLOW)
@@ -1006,7 +1008,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
         {
             // The driver log always receives the English text at FATAL level. The localized text
             // goes only to LogEntry subscribers.
-            Calvetix.LCDriver.Logger.DriverLogger.LogMessage(Calvetix.LCDriver.Logger.DriverLogger.LogLevel.FATAL, enMessage);
+            Calvetix.LCDriver.Logger.DriverLogger.LogMessage(Calvetix.LCDriver.Logger.DriverLogger.LogLevel.Fatal, enMessage);
             this.FireLogEntry(localizedMessage, enMessage);
         }
 
@@ -1149,7 +1151,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             this._autoPurgeUI.IsInstalledPumpD = false;
             this._autoPurgeUI.IsInstalledRID = true;
             this._autoPurgeUI.Name = "_autoPurgeUI";
-            this._autoPurgeUI.SystemPumpMode = Calvetix.LCDriver.CommonData.EnumSolventDeliveryMode.ConventionalQuaternary;
+            this._autoPurgeUI.SystemPumpMode = Calvetix.LCDriver.CommonData.EnumSolventDeliveryMode.LPGE;
             this._autoPurgeUI.DirtyEvent += new Calvetix.LCDriver.LCBaseUI.CommonEvent.DirtyEventHandler(this.UserControlUI_DirtyEvent);
             this._autoPurgeUI.AddErrorEvent += new Calvetix.LCDriver.LCBaseUI.CommonEvent.AddErrorInformationEventHandler(this.AddErrorEvent);
             // 

@@ -1,5 +1,5 @@
 using Calvetix.LCDriver.CommonData;
-using Calvetix.LCDriver.CommonData.TimeProgramConstant;
+using static Calvetix.LCDriver.CommonData.TimeProgramConstant;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.LCBase;
 using Calvetix.UniversalControl.KeyValueInterfaces;
@@ -109,7 +109,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             switch (configData.Model)
             {
                 // The lite model gets the reduced event list and has no power command.
-                case EnumSysconType.CBM10ALITE:
+                case EnumSysconType.CBM20Alite:
                     _event = new KeyValueInt_Identification_Default_PossibleValue(ResourcePropertyConst.ID_TIME_PROGRAM_CONTROLLER_EVENT,
                                 INIT_EVENT, Properties.Resources.TimeProgram_Command_SystemController_Event,
                                 INIT_EVENT, POSSIBLES_EVENT_CBM20ALITE);
@@ -120,7 +120,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
 
                 case EnumSysconType.CBM20A:
                 // Unexpected models are given the full command set.
-                case EnumSysconType.Others:         //基本ありえないが、通非対応という前提で。
+                case EnumSysconType.Unknown:         //基本ありえないが、通非対応という前提で。
                 default:
                     _event = new KeyValueInt_Identification_Default_PossibleValue(ResourcePropertyConst.ID_TIME_PROGRAM_CONTROLLER_EVENT,
                                 INIT_EVENT, Properties.Resources.TimeProgram_Command_SystemController_Event,
@@ -150,12 +150,8 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
                 {
                     switch (configData.InstalledDevice.Sampler_Model)
                     {
-                        case EnumSamplerType.SIL10AD:
-                        case EnumSamplerType.SIL10A_10ADvp:
-                        case EnumSamplerType.SIL10AD_CorrectionMultiple:
                         case EnumSamplerType.SIL20A:
-                        case EnumSamplerType.SIL20A_HT:
-                        case EnumSamplerType.SIL20AD_H:
+                        case EnumSamplerType.SIL20AXR:
                             _purge = new KeyValueInt_Identification_Default_PossibleValue(ResourcePropertyConst.ID_TIME_PROGRAM_PUMP_PURGE,
                                 INIT_PURGE, Properties.Resources.TimeProgram_Command_Pump_Purge,
                                 INIT_PURGE, POSSIBLES_PURGE);
@@ -192,27 +188,27 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
         /// </summary>
         internal EnumModule UpdateWavelengthMode(string id, IUCKeyValueInt keyValueInt)
         {
-            var module = EnumModule.NoModule;
+            var module = EnumModule.Unknown;
 
             if (id == FldA_WavelengthMode.ID)
             {
                 FldA_WavelengthMode.Value = keyValueInt.Value;
-                module = EnumModule.FldA;
+                module = EnumModule.FLD_A;
             }
             else if (id == FldB_WavelengthMode.ID)
             {
                 FldB_WavelengthMode.Value = keyValueInt.Value;
-                module = EnumModule.FldB;
+                module = EnumModule.FLD_B;
             }
             else if (id == UvdA_WavelengthMode.ID)
             {
                 UvdA_WavelengthMode.Value = keyValueInt.Value;
-                module = EnumModule.UVDetectorA;
+                module = EnumModule.UVD_A;
             }
             else if (id == UvdB_WavelengthMode.ID)
             {
                 UvdB_WavelengthMode.Value = keyValueInt.Value;
-                module = EnumModule.UVDetectorB;
+                module = EnumModule.UVD_B;
             }
 
             return module;

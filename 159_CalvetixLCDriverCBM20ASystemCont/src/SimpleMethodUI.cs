@@ -21,6 +21,7 @@ using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.Types;
 using Calvetix.UniversalControl.UI.MethodInterfaces;
+using CalvetixNumericEditor = Calvetix.LCDriver.CBM20A.CommonUI.CalvetixNumericEditor;
 
 namespace Calvetix.LCDriver.CBM20A.SystemController
 {
@@ -60,7 +61,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
         {
             InitializeComponent();
 
-            _helpID = UIHelpProcedure.EnumHelpID.HelpDefault;
+            _helpID = UIHelpProcedure.EnumHelpID.UC_Method_Wizard_SystemController;
 
             // Property sets on _resources are routed to _resources_SetResourcePropertyEvent, which
             // updates the local flow and forwards the value to connected modules.
@@ -298,7 +299,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
         }
 
         /// <summary> 変更イベント </summary>
-        public event DirtyEventHandler DirtyEvent;
+        public event Calvetix.UniversalControl.Types.DirtyEventHandler DirtyEvent;
         #endregion
 
         #region Implementation of IUCInterfaceAccessConsumer 
@@ -527,7 +528,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
                         if (keyInt.Value == ResourcePropertyConst.MODULE_TYPE_PUMP || keyInt.Value == ResourcePropertyConst.MODULE_TYPE_OVEN)
                         {
                             result = resource.SetResourceProperty(e.Value);
-                            if (result.ResourceResult == EResourceResult.Error)
+                            if (result.ResourceResult == EResourceResult.InvalidValue)
                             {
                                 resourceResult = new ResourceResult(result.ResourceResult, result.ResultString);
                                 break;

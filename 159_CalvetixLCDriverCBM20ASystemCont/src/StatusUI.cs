@@ -26,7 +26,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
         ITilePanel _tilePanel;
 
         EnumTileState _tileState = EnumTileState.Normal;
-        EnumTileSize _tileSize = EnumTileSize.Small;
+        EnumTileSize _tileSize = EnumTileSize.Normal;
 
         //Tile
         TileBase _normalTile = null;
@@ -158,8 +158,8 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
                 _systemData.isActivateOn = status.Activate;
                 // Both Connect and StandbyOn count as connected. Any other connection state shows
                 // as disconnected.
-                _systemData.IsConnected = status.ConnectionState == EDeviceConnectionStates.Connect
-                    || status.ConnectionState == EDeviceConnectionStates.StandbyOn;
+                _systemData.IsConnected = status.ConnectionState == EDeviceConnectionStates.eOnline
+                    || status.ConnectionState == EDeviceConnectionStates.eMonitor;
 
                 if (_systemData.IsConnected == true)
                 {
@@ -171,7 +171,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
                     // While disconnected, run time is forced to 0 and status to Void.
                     // UpdateErrorCode then clears any shown error.
                     _systemData.RunTime = 0;
-                    _systemData.SystemStatus = EnumSystemStatus.Void;
+                    _systemData.SystemStatus = EnumSystemStatus.NotInitialized;
                 }
                 _tilePanel.UpdateSystemStatus(_systemData);
                 // Must follow the SystemStatus assignment above, because UpdateErrorCode reads
@@ -388,10 +388,10 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
                 return;
             }
             CreateAction(genericIF, EnumActionType.ClearError);
-            CreateAction(genericIF, EnumActionType.ActOff);
-            CreateAction(genericIF, EnumActionType.ActOn);
+            CreateAction(genericIF, EnumActionType.ActivateOff);
+            CreateAction(genericIF, EnumActionType.ActivateOn);
             CreateAction(genericIF, EnumActionType.SystemCheck);
-            CreateAction(genericIF, EnumActionType.AutoPurge);
+            CreateAction(genericIF, EnumActionType.Autopurge);
             CreateAction(genericIF, EnumActionType.LCStop);
 
             // Connect and Disconnect are offered only when the optional setting enables them.
@@ -475,17 +475,17 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
                 case EnumActionType.ClearError:
                     createID = EnumActionCommand.ClearError.ToString();
                     break;
-                case EnumActionType.ActOff:
+                case EnumActionType.ActivateOff:
                     createID = EnumActionCommand.ActOff.ToString();
                     break;
-                case EnumActionType.ActOn:
+                case EnumActionType.ActivateOn:
                     createID = EnumActionCommand.ActOn.ToString();
                     break;
                 case EnumActionType.SystemCheck:
                     // These two use UI item IDs instead of EnumActionCommand names.
                     createID = "SystemCheckUI";
                     break;
-                case EnumActionType.AutoPurge:
+                case EnumActionType.Autopurge:
                     createID = "AutoPurgeUI";
                     break;
                 case EnumActionType.LCStop:
@@ -517,7 +517,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
         {
             if (statusData == null)
             {
-                return EnumSystemStatus.Void;
+                return EnumSystemStatus.NotInitialized;
             }
 
             return StatusIndicateData.ConvertSystemControllerStatus(
@@ -539,16 +539,16 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
         {
             // Void, Offline and NonConnection never show an error code. Requires _tilePanel to be
             // non-null.
-            if (_systemData.SystemStatus == EnumSystemStatus.Void
+            if (_systemData.SystemStatus == EnumSystemStatus.NotInitialized
                 || _systemData.SystemStatus == EnumSystemStatus.Offline
-                || _systemData.SystemStatus == EnumSystemStatus.NonConnection)
+                || _systemData.SystemStatus == EnumSystemStatus.NotConnected)
             {
                 _tilePanel.UpdateErrorCode(null);
                 return;
             }
 
             // Only ErrorStop passes the error detail on. Every other state clears it.
-            if (_systemData.SystemStatus == EnumSystemStatus.ErrorStop)
+            if (_systemData.SystemStatus == EnumSystemStatus.Error)
             {
                 if (statusData.ErrorDetail != null)
                 {

@@ -7,6 +7,7 @@ using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.CommonData.Resources;
 using Calvetix.LCDriver.CBM20A.SystemController.Resources;
 using Calvetix.LCDriver.CBM20A.SystemController.Properties;
+using NamedStrings = Calvetix.LCDriver.CBM20A.SystemController.Resources.NamedStrings;
 
 namespace Calvetix.LCDriver.CBM20A.SystemController
 {
@@ -44,7 +45,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             }
             using (StringReader sr = new StringReader(configXML))
             {
-                XmlSerializer serializer = Calvetix.LCDriver.CommonData.ConfigData.Serializer;
+                XmlSerializer serializer = ConfigData.Serializer;
                 try
                 {
                     // A parsed root that is not a ConfigData also yields null through the "as"
@@ -67,7 +68,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
         /// <summary>
         /// ステータス表示を行うのに必要な情報をDeviceInfoから取得します。
         /// </summary>
-        private string GetWarmupFormatByDeviceInfo(string phisicalPumpID, Calvetix.LCDriver.CommonData.ConfigData.DeviceInfo deviceInfo)
+        private string GetWarmupFormatByDeviceInfo(string phisicalPumpID, ConfigData.DeviceInfo deviceInfo)
         {
             // 引数で渡されたポンプの種類を取得
             Calvetix.LCDriver.CommonData.EnumPumpType pumpType = 0;
@@ -89,7 +90,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
                 pumpType = deviceInfo.PumpD_Model;
             }
             // 特定のポンプタイプの時は、流量を小数点3桁までで表示する。
-            if (pumpType == Calvetix.LCDriver.CommonData.EnumPumpType.CTC_PumpM || pumpType == Calvetix.LCDriver.CommonData.EnumPumpType.M10AD)
+            if (pumpType == Calvetix.LCDriver.CommonData.EnumPumpType.LC20AD_OEM2 || pumpType == Calvetix.LCDriver.CommonData.EnumPumpType.LC20AD)
             {
                 return "f3";
             }
@@ -148,7 +149,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             }
             // The Basic model has 2 events and every other model has 4. Without a configuration
             // the count is 0.
-            if (this._configData.Model == EnumSysconType.UFLC_Basic)
+            if (this._configData.Model == EnumSysconType.CBM20Alite)
             {
                 return 2;
             }
@@ -174,7 +175,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             // Keys are "WarmUpFlow" plus a pump letter, and the plain "WarmUpFlow" key stands for
             // pump A. Each mode adds only the keys listed below, so other IDs have no label or
             // format.
-            if (this._configData.PumpOperationMode == EnumSolventDeliveryMode.IsocraticMode)
+            if (this._configData.PumpOperationMode == EnumSolventDeliveryMode.ISO)
             {
                 int counter = 1;
                 List<string> nameList = new List<string>();
@@ -195,7 +196,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
                 return;
             }
             //グラジエントモード
-            if (_configData.PumpOperationMode == EnumSolventDeliveryMode.LowerBinaryGradient)
+            if (_configData.PumpOperationMode == EnumSolventDeliveryMode.BGE)
             {
                 // In this mode pumps A and B share one gradient label under "WarmUpFlow", and its
                 // format comes from pump A.
@@ -219,7 +220,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
                 }
                 return;
             }
-            if (this._configData.PumpOperationMode == EnumSolventDeliveryMode.HighBinaryGradient)
+            if (this._configData.PumpOperationMode == EnumSolventDeliveryMode.BGEx2)
             {
                 _warmupResourceDictionary.Add("WarmUpFlow", string.Format(NamedStrings.WarmUpFlow_FlowLabel, ComponentName.BGE));
                 _warmupFlowFormatDicionary.Add("WarmUpFlow", GetWarmupFormatByDeviceInfo("", this._configData.InstalledDevice));
@@ -230,7 +231,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
                 _warmupFlowFormatDicionary.Add("WarmUpFlowC", GetWarmupFormatByDeviceInfo("C", this._configData.InstalledDevice));
                 return;
             }
-            if (this._configData.PumpOperationMode == EnumSolventDeliveryMode.TernaryMode)
+            if (this._configData.PumpOperationMode == EnumSolventDeliveryMode.TGE)
             {
                 _warmupResourceDictionary.Add("WarmUpFlow", string.Format(NamedStrings.WarmUpFlow_FlowLabel, ComponentName.TGE));
                 _warmupFlowFormatDicionary.Add("WarmUpFlow", GetWarmupFormatByDeviceInfo("", this._configData.InstalledDevice));
@@ -242,7 +243,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
                 _warmupFlowFormatDicionary.Add("WarmUpFlowD", GetWarmupFormatByDeviceInfo("D", this._configData.InstalledDevice));
                 return;
             }
-            if (this._configData.PumpOperationMode == EnumSolventDeliveryMode.QuaternaryMode)
+            if (this._configData.PumpOperationMode == EnumSolventDeliveryMode.LPGE)
             {
                 _warmupResourceDictionary.Add("WarmUpFlow", string.Format(NamedStrings.WarmUpFlow_FlowLabel, Properties.Resources.WarmUpFlow_Quaternary_LPGE));
                 _warmupFlowFormatDicionary.Add("WarmUpFlow", GetWarmupFormatByDeviceInfo("", this._configData.InstalledDevice));

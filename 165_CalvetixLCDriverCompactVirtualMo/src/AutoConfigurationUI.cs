@@ -93,7 +93,7 @@ namespace Calvetix.LCDriver.CompactVirtualMode
         private bool ValidateAutoConfigInfo(string ipAddress, out string errorMessage)
         {
             string error;
-            bool result = TCPIPConnectionData.CheckData(ipAddress, out error);
+            bool result = Calvetix.LCDriver.CommonData.TCPIPConnectionData.CheckData(ipAddress, out error);
             errorMessage = error;
             return result;
         }

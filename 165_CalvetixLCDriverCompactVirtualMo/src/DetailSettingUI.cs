@@ -42,9 +42,9 @@ namespace Calvetix.LCDriver.CompactVirtualMode
         {
             DetailSettingUI ret = null;
 
-            // Only Check settings get a checkbox, and their label has no colon. Every other type
+            // Only Boolean settings get a checkbox, and their label has no colon. Every other type
             // becomes a drop-down or a text box, depending on its list of possible values.
-            if (detailData.ValueType == DetailDataBase.EnumDeitalType.Check)
+            if (detailData.ValueType == DetailDataBase.EnumDeitalType.Boolean)
             {
                 ret = new DetailSettingCheckUI(detailData);
                 ret.ultraLabel.Text = detailData.Name;
@@ -170,8 +170,8 @@ namespace Calvetix.LCDriver.CompactVirtualMode
             _detailData = detailData;
             bool checkState = false;
 
-            // The state is read only for Check data. Any other type starts unchecked.
-            if (_detailData.ValueType == DetailDataBase.EnumDeitalType.Check)
+            // The state is read only for Boolean data. Any other type starts unchecked.
+            if (_detailData.ValueType == DetailDataBase.EnumDeitalType.Boolean)
             {
                 checkState = _detailData.GetCheckState();
             }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 
@@ -6,7 +7,7 @@ namespace Calvetix.LCDriver.VirtualMode
     /// <summary>
     /// モジュールの情報
     /// </summary>
-    public class ModuleInformation
+    public class ModuleInformation : ICloneable
     {
         /// <summary>
         /// モジュールID（実装）
@@ -31,5 +32,15 @@ namespace Calvetix.LCDriver.VirtualMode
         [XmlElement("DetailDataString", typeof(DetailDataType<string>))]
         [XmlElement("DetailDataBool", typeof(DetailDataType<bool>))]
         public List<DetailDataBase> DetailList { get; set; }
+
+        /// <summary>
+        /// 編集用のディープコピーを作成する（設定データは各要素の Copy で複製）
+        /// </summary>
+        public object Clone()
+        {
+            ModuleInformation clone = (ModuleInformation)MemberwiseClone();
+            clone.DetailList = (DetailList == null) ? null : DetailList.ConvertAll(item => item.Copy(item));
+            return clone;
+        }
     }
 }

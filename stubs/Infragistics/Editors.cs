@@ -684,7 +684,8 @@ namespace Infragistics.Win.UltraWinEditors
             get { return _checkedIndex; }
             set
             {
-                if (value < -1 || value >= _items.Count) value = -1;
+                // While initializing, the designer may check an item before it adds the items.
+                if (value < -1 || (value >= _items.Count && !_initializing)) value = -1;
                 if (_checkedIndex == value) return;
                 _checkedIndex = value;
                 for (int i = 0; i < _buttons.Count; i++) _buttons[i].Checked = i == value;
@@ -694,13 +695,13 @@ namespace Infragistics.Win.UltraWinEditors
 
         public ValueListItem CheckedItem
         {
-            get { return _checkedIndex < 0 ? null : _items[_checkedIndex]; }
+            get { return _checkedIndex < 0 || _checkedIndex >= _items.Count ? null : _items[_checkedIndex]; }
             set { CheckedIndex = value == null ? -1 : _items.IndexOf(value); }
         }
 
         public object Value
         {
-            get { return _checkedIndex < 0 ? null : _items[_checkedIndex].DataValue; }
+            get { return _checkedIndex < 0 || _checkedIndex >= _items.Count ? null : _items[_checkedIndex].DataValue; }
             set { ValueListItem item = value == null ? null : _items.Find(value); CheckedIndex = item == null ? -1 : _items.IndexOf(item); }
         }
 
@@ -709,7 +710,7 @@ namespace Infragistics.Win.UltraWinEditors
         public string ValueMember { get { return _valueMember; } set { _valueMember = value ?? string.Empty; Rebind(); } }
 
         public void BeginInit() { _initializing = true; }
-        public void EndInit() { _initializing = false; }
+        public void EndInit() { _initializing = false; if (_checkedIndex >= _items.Count) _checkedIndex = -1; }
 
         private void Rebind()
         {
@@ -746,7 +747,7 @@ namespace Infragistics.Win.UltraWinEditors
                 _buttons.Add(button);
                 Controls.Add(button);
             }
-            if (_checkedIndex >= _items.Count) CheckedIndex = -1;
+            if (_checkedIndex >= _items.Count && !_initializing) CheckedIndex = -1;
             ResumeLayout(true);
         }
 

@@ -16,7 +16,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller.ParamUI
     public class SVSettingControl : UserControl, IUCGenericItemObjectClosedEvent, ITilePanelActionBase
     {
         private int _valvePosition = 1;
-        private EnumSolenoidValveModel _valveType = EnumSolenoidValveModel.RotaryValve10_1;
+        private EnumSolenoidValveModel _valveType = EnumSolenoidValveModel.LPGEUnit;
         private IContainer components;
         private SVSettingControl_10AL svSettingControl_10AL;
         private SVSettingControl_11AL svSettingControl_11AL;
@@ -140,22 +140,22 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller.ParamUI
             // hidden.
             switch (this._valveType)
             {
-                case EnumSolenoidValveModel.RotaryValve10_1:
-                case EnumSolenoidValveModel.RotaryValve10_2:
-                case EnumSolenoidValveModel.RotaryValve10_3:
+                case EnumSolenoidValveModel.LPGEUnit:
+                case EnumSolenoidValveModel.FCV10AL:
+                case EnumSolenoidValveModel.FCV10ALvp:
                     this.svSettingControl_10AL.Visible = true;
                     break;
 
-                case EnumSolenoidValveModel.RotaryValve11S:
+                case EnumSolenoidValveModel.FCV11AL:
                     this.svSettingControl_11AL.Visible = true;
                     break;
 
-                case EnumSolenoidValveModel.RotaryValve11AL:
-                case EnumSolenoidValveModel.RotaryValve6:
+                case EnumSolenoidValveModel.FCV11ALS:
+                case EnumSolenoidValveModel.RSV30A:
                     this.svSettingControl_11ALS.Visible = true;
                     break;
 
-                case EnumSolenoidValveModel.RotaryValve15AL:
+                case EnumSolenoidValveModel.FCV15AL:
                     this.svSettingControl_15AL.Visible = true;
                     break;
             }
@@ -172,22 +172,22 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller.ParamUI
             // whatever they had.
             switch (this._valveType)
             {
-                case EnumSolenoidValveModel.RotaryValve10_1:
-                case EnumSolenoidValveModel.RotaryValve10_2:
-                case EnumSolenoidValveModel.RotaryValve10_3:
+                case EnumSolenoidValveModel.LPGEUnit:
+                case EnumSolenoidValveModel.FCV10AL:
+                case EnumSolenoidValveModel.FCV10ALvp:
                     this.svSettingControl_10AL.ValvePosition = this._valvePosition;
                     break;
 
-                case EnumSolenoidValveModel.RotaryValve11S:
+                case EnumSolenoidValveModel.FCV11AL:
                     this.svSettingControl_11AL.ValvePosition = this._valvePosition;
                     break;
 
-                case EnumSolenoidValveModel.RotaryValve11AL:
-                case EnumSolenoidValveModel.RotaryValve6:
+                case EnumSolenoidValveModel.FCV11ALS:
+                case EnumSolenoidValveModel.RSV30A:
                     this.svSettingControl_11ALS.ValvePosition = this._valvePosition;
                     break;
 
-                case EnumSolenoidValveModel.RotaryValve15AL:
+                case EnumSolenoidValveModel.FCV15AL:
                     this.svSettingControl_15AL.ValvePosition = this._valvePosition;
                     break;
             }
@@ -220,22 +220,22 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller.ParamUI
             // For a model not listed, the last stored position is returned unchanged.
             switch (this._valveType)
             {
-                case EnumSolenoidValveModel.RotaryValve10_1:
-                case EnumSolenoidValveModel.RotaryValve10_2:
-                case EnumSolenoidValveModel.RotaryValve10_3:
+                case EnumSolenoidValveModel.LPGEUnit:
+                case EnumSolenoidValveModel.FCV10AL:
+                case EnumSolenoidValveModel.FCV10ALvp:
                     this._valvePosition = this.svSettingControl_10AL.ValvePosition;
                     break;
 
-                case EnumSolenoidValveModel.RotaryValve11S:
+                case EnumSolenoidValveModel.FCV11AL:
                     this._valvePosition = this.svSettingControl_11AL.ValvePosition;
                     break;
 
-                case EnumSolenoidValveModel.RotaryValve11AL:
-                case EnumSolenoidValveModel.RotaryValve6:
+                case EnumSolenoidValveModel.FCV11ALS:
+                case EnumSolenoidValveModel.RSV30A:
                     this._valvePosition = this.svSettingControl_11ALS.ValvePosition;
                     break;
 
-                case EnumSolenoidValveModel.RotaryValve15AL:
+                case EnumSolenoidValveModel.FCV15AL:
                     this._valvePosition = this.svSettingControl_15AL.ValvePosition;
                     break;
             }

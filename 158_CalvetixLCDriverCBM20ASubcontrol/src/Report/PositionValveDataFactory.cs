@@ -6,7 +6,6 @@ using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.LCBase;
 using Calvetix.LCDriver.CBM20A.Subcontroller.Resources;
 
-using Calvetix.UniversalControl.AbstractInterfaces.RCIdManager;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 
@@ -60,7 +59,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller.Report
                 // Each valve gets its own table, and its ID is the section ID with the valve
                 // letter appended, so the table IDs stay distinct within the section.
                 TableData table = new TableData { ID = section.ID + valveName, Name = reportRc.GetString("Valve" + valveName + "_Name") };
-                IReportTableFormat format = new ReportTableFormat.TableValvePosition(methodRc.GetString(valvePositionId));
+                IReportTableFormat format = new DataHelper.ReportTableFormat.TableValvePosition(methodRc.GetString(valvePositionId));
                 table.SetTabelFormat(format);
                 section.Add(table);
 

@@ -7,7 +7,6 @@ using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.LCBase;
 using Calvetix.LCDriver.CBM20A.Subcontroller.Resources;
 
-using Calvetix.UniversalControl.AbstractInterfaces.RCIdManager;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 
@@ -91,11 +90,11 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller.Report
             // solenoid valve gets its format from the controller property, so only the valve can
             // reach the rinse-pump branch.
             IReportTableFormat format =
-                isDGU ? (IReportTableFormat)new ReportTableFormat.TableValvePosition(unitName, methodRc.GetString("DegassingUnit_StateTitle"))
+                isDGU ? (IReportTableFormat)new DataHelper.ReportTableFormat.TableValvePosition(unitName, methodRc.GetString("DegassingUnit_StateTitle"))
                 : this._property.GetSVTableFormat(unitName);
             table.SetTabelFormat(format);
 
-            if (format is ReportTableFormat.TableValveWithRinsePump)
+            if (format is DataHelper.ReportTableFormat.TableValveWithRinsePump)
             {
                 // 情報の設定
                 var rcValueString = rcValue as IUCKeyValueString;

@@ -3,9 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.ComponentModel;
-using Calvetix.LCDriver.LogMessage;
 using Calvetix.LCDriver.DataHelper.AuditTrail;
-using Calvetix.LCDriver.DataHelper.Validator;
 using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.LCBase;
 
@@ -98,22 +96,22 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller.Tiles
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(L_SubcNormalTile));
-            this.rvIconA = new Calvetix.LCDriver.CBM20A.L_RVIconControl();
+            this.rvIconA = new Calvetix.LCDriver.CBM20A.Subcontroller.L_RVIconControl();
             this.ultraLabelModelName = new Infragistics.Win.Misc.UltraLabel();
-            this.rvIconB = new Calvetix.LCDriver.CBM20A.L_RVIconControl();
-            this.rvIconC = new Calvetix.LCDriver.CBM20A.L_RVIconControl();
-            this.rvIconD = new Calvetix.LCDriver.CBM20A.L_RVIconControl();
+            this.rvIconB = new Calvetix.LCDriver.CBM20A.Subcontroller.L_RVIconControl();
+            this.rvIconC = new Calvetix.LCDriver.CBM20A.Subcontroller.L_RVIconControl();
+            this.rvIconD = new Calvetix.LCDriver.CBM20A.Subcontroller.L_RVIconControl();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
             this.SuspendLayout();
             // 
             // rvIconA
             // 
-            this.rvIconA.AB = Calvetix.LCDriver.CBM20A.L_RVIconControl.EnumABType.A;
+            this.rvIconA.AB = Calvetix.LCDriver.CBM20A.Subcontroller.L_RVIconControl.EnumABType.A;
             this.rvIconA.DataBindings.Add(new System.Windows.Forms.Binding("ValvePosition", this.bindingSource, "ValveA_Position", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.rvIconA.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.bindingSource, "ValveA_Installed", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             resources.ApplyResources(this.rvIconA, "rvIconA");
             this.rvIconA.Name = "rvIconA";
-            this.rvIconA.RVType = Calvetix.LCDriver.CBM20A.L_RVIconControl.EnumRVType.RV2;
+            this.rvIconA.RVType = Calvetix.LCDriver.CBM20A.Subcontroller.L_RVIconControl.EnumRVType.RV2;
             this.rvIconA.Selected = false;
             this.rvIconA.ValvePosition = 0;
             this.rvIconA.Click += new System.EventHandler(this.rvIconA_Click);
@@ -126,36 +124,36 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller.Tiles
             // 
             // rvIconB
             // 
-            this.rvIconB.AB = Calvetix.LCDriver.CBM20A.L_RVIconControl.EnumABType.B;
+            this.rvIconB.AB = Calvetix.LCDriver.CBM20A.Subcontroller.L_RVIconControl.EnumABType.B;
             this.rvIconB.DataBindings.Add(new System.Windows.Forms.Binding("ValvePosition", this.bindingSource, "ValveB_Position", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.rvIconB.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.bindingSource, "ValveB_Installed", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             resources.ApplyResources(this.rvIconB, "rvIconB");
             this.rvIconB.Name = "rvIconB";
-            this.rvIconB.RVType = Calvetix.LCDriver.CBM20A.L_RVIconControl.EnumRVType.RV2;
+            this.rvIconB.RVType = Calvetix.LCDriver.CBM20A.Subcontroller.L_RVIconControl.EnumRVType.RV2;
             this.rvIconB.Selected = false;
             this.rvIconB.ValvePosition = 0;
             this.rvIconB.Click += new System.EventHandler(this.rvIconB_Click);
             // 
             // rvIconC
             // 
-            this.rvIconC.AB = Calvetix.LCDriver.CBM20A.L_RVIconControl.EnumABType.C;
+            this.rvIconC.AB = Calvetix.LCDriver.CBM20A.Subcontroller.L_RVIconControl.EnumABType.C;
             this.rvIconC.DataBindings.Add(new System.Windows.Forms.Binding("ValvePosition", this.bindingSource, "ValveC_Position", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.rvIconC.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.bindingSource, "ValveC_Installed", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             resources.ApplyResources(this.rvIconC, "rvIconC");
             this.rvIconC.Name = "rvIconC";
-            this.rvIconC.RVType = Calvetix.LCDriver.CBM20A.L_RVIconControl.EnumRVType.RV6;
+            this.rvIconC.RVType = Calvetix.LCDriver.CBM20A.Subcontroller.L_RVIconControl.EnumRVType.RV6;
             this.rvIconC.Selected = false;
             this.rvIconC.ValvePosition = 1;
             this.rvIconC.Click += new System.EventHandler(this.rvIconC_Click);
             // 
             // rvIconD
             // 
-            this.rvIconD.AB = Calvetix.LCDriver.CBM20A.L_RVIconControl.EnumABType.D;
+            this.rvIconD.AB = Calvetix.LCDriver.CBM20A.Subcontroller.L_RVIconControl.EnumABType.D;
             this.rvIconD.DataBindings.Add(new System.Windows.Forms.Binding("ValvePosition", this.bindingSource, "ValveD_Position", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.rvIconD.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.bindingSource, "ValveD_Installed", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             resources.ApplyResources(this.rvIconD, "rvIconD");
             this.rvIconD.Name = "rvIconD";
-            this.rvIconD.RVType = Calvetix.LCDriver.CBM20A.L_RVIconControl.EnumRVType.RV6;
+            this.rvIconD.RVType = Calvetix.LCDriver.CBM20A.Subcontroller.L_RVIconControl.EnumRVType.RV6;
             this.rvIconD.Selected = false;
             this.rvIconD.ValvePosition = 1;
             this.rvIconD.Click += new System.EventHandler(this.rvIconD_Click);

@@ -3,9 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.ComponentModel;
-using Calvetix.LCDriver.LogMessage;
 using Calvetix.LCDriver.DataHelper.AuditTrail;
-using Calvetix.LCDriver.DataHelper.Validator;
 using Calvetix.LCDriver.CommonData;
 
 
@@ -107,12 +105,12 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller.Tiles
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SubcDetailTile));
             this.ultraLabelModelName = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
-            this.rvIconA = new Calvetix.LCDriver.CBM20A.RVIconControl();
-            this.rvIconB = new Calvetix.LCDriver.CBM20A.RVIconControl();
-            this.rvIconC = new Calvetix.LCDriver.CBM20A.RVIconControl();
-            this.rvIconD = new Calvetix.LCDriver.CBM20A.RVIconControl();
+            this.rvIconA = new Calvetix.LCDriver.CBM20A.Subcontroller.RVIconControl();
+            this.rvIconB = new Calvetix.LCDriver.CBM20A.Subcontroller.RVIconControl();
+            this.rvIconC = new Calvetix.LCDriver.CBM20A.Subcontroller.RVIconControl();
+            this.rvIconD = new Calvetix.LCDriver.CBM20A.Subcontroller.RVIconControl();
             this.ultraLabelSV = new Infragistics.Win.Misc.UltraLabel();
-            this.svControl = new Calvetix.LCDriver.CBM20A.SVControl();
+            this.svControl = new Calvetix.LCDriver.CBM20A.Subcontroller.SVControl();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
             this.SuspendLayout();
             // 
@@ -129,48 +127,48 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller.Tiles
             // 
             // rvIconA
             // 
-            this.rvIconA.AB = Calvetix.LCDriver.CBM20A.RVIconControl.EnumABType.A;
+            this.rvIconA.AB = Calvetix.LCDriver.CBM20A.Subcontroller.RVIconControl.EnumABType.A;
             this.rvIconA.DataBindings.Add(new System.Windows.Forms.Binding("ValvePosition", this.bindingSource, "ValveA_Position", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.rvIconA.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.bindingSource, "ValveA_Installed", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             resources.ApplyResources(this.rvIconA, "rvIconA");
             this.rvIconA.Name = "rvIconA";
-            this.rvIconA.RVType = Calvetix.LCDriver.CBM20A.RVIconControl.EnumRVType.RV2;
+            this.rvIconA.RVType = Calvetix.LCDriver.CBM20A.Subcontroller.RVIconControl.EnumRVType.RV2;
             this.rvIconA.Selected = false;
             this.rvIconA.ValvePosition = 0;
             this.rvIconA.Click += new System.EventHandler(this.rvIconA_Click);
             // 
             // rvIconB
             // 
-            this.rvIconB.AB = Calvetix.LCDriver.CBM20A.RVIconControl.EnumABType.B;
+            this.rvIconB.AB = Calvetix.LCDriver.CBM20A.Subcontroller.RVIconControl.EnumABType.B;
             this.rvIconB.DataBindings.Add(new System.Windows.Forms.Binding("ValvePosition", this.bindingSource, "ValveB_Position", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.rvIconB.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.bindingSource, "ValveB_Installed", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             resources.ApplyResources(this.rvIconB, "rvIconB");
             this.rvIconB.Name = "rvIconB";
-            this.rvIconB.RVType = Calvetix.LCDriver.CBM20A.RVIconControl.EnumRVType.RV2;
+            this.rvIconB.RVType = Calvetix.LCDriver.CBM20A.Subcontroller.RVIconControl.EnumRVType.RV2;
             this.rvIconB.Selected = false;
             this.rvIconB.ValvePosition = 0;
             this.rvIconB.Click += new System.EventHandler(this.rvIconB_Click);
             // 
             // rvIconC
             // 
-            this.rvIconC.AB = Calvetix.LCDriver.CBM20A.RVIconControl.EnumABType.C;
+            this.rvIconC.AB = Calvetix.LCDriver.CBM20A.Subcontroller.RVIconControl.EnumABType.C;
             this.rvIconC.DataBindings.Add(new System.Windows.Forms.Binding("ValvePosition", this.bindingSource, "ValveC_Position", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.rvIconC.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.bindingSource, "ValveC_Installed", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             resources.ApplyResources(this.rvIconC, "rvIconC");
             this.rvIconC.Name = "rvIconC";
-            this.rvIconC.RVType = Calvetix.LCDriver.CBM20A.RVIconControl.EnumRVType.RV6;
+            this.rvIconC.RVType = Calvetix.LCDriver.CBM20A.Subcontroller.RVIconControl.EnumRVType.RV6;
             this.rvIconC.Selected = false;
             this.rvIconC.ValvePosition = 1;
             this.rvIconC.Click += new System.EventHandler(this.rvIconC_Click);
             // 
             // rvIconD
             // 
-            this.rvIconD.AB = Calvetix.LCDriver.CBM20A.RVIconControl.EnumABType.D;
+            this.rvIconD.AB = Calvetix.LCDriver.CBM20A.Subcontroller.RVIconControl.EnumABType.D;
             this.rvIconD.DataBindings.Add(new System.Windows.Forms.Binding("ValvePosition", this.bindingSource, "ValveD_Position", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.rvIconD.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.bindingSource, "ValveD_Installed", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             resources.ApplyResources(this.rvIconD, "rvIconD");
             this.rvIconD.Name = "rvIconD";
-            this.rvIconD.RVType = Calvetix.LCDriver.CBM20A.RVIconControl.EnumRVType.RV6;
+            this.rvIconD.RVType = Calvetix.LCDriver.CBM20A.Subcontroller.RVIconControl.EnumRVType.RV6;
             this.rvIconD.Selected = false;
             this.rvIconD.ValvePosition = 1;
             this.rvIconD.Click += new System.EventHandler(this.rvIconD_Click);
@@ -191,7 +189,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller.Tiles
             this.svControl.Name = "svControl";
             this.svControl.Selected = false;
             this.svControl.ValvePosition = 1;
-            this.svControl.ValveType = Calvetix.LCDriver.CommonData.EnumSolenoidValveModel.Fixed;
+            this.svControl.ValveType = Calvetix.LCDriver.CommonData.EnumSolenoidValveModel.None;
             this.svControl.Click += new System.EventHandler(this.svControl_Click);
             // 
             // SubcDetailTile

@@ -3,9 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.ComponentModel;
-using Calvetix.LCDriver.LogMessage;
 using Calvetix.LCDriver.DataHelper.AuditTrail;
-using Calvetix.LCDriver.DataHelper.Validator;
 using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.LCBase;
 
@@ -77,8 +75,8 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller.Tiles
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SubcSimpleTile));
             this.ultraLabelModelName = new Infragistics.Win.Misc.UltraLabel();
-            this.rvIconA = new Calvetix.LCDriver.CBM20A.RVIconControl();
-            this.rvIconB = new Calvetix.LCDriver.CBM20A.RVIconControl();
+            this.rvIconA = new Calvetix.LCDriver.CBM20A.Subcontroller.RVIconControl();
+            this.rvIconB = new Calvetix.LCDriver.CBM20A.Subcontroller.RVIconControl();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
             this.SuspendLayout();
             // 
@@ -90,24 +88,24 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller.Tiles
             // 
             // rvIconA
             // 
-            this.rvIconA.AB = Calvetix.LCDriver.CBM20A.RVIconControl.EnumABType.A;
+            this.rvIconA.AB = Calvetix.LCDriver.CBM20A.Subcontroller.RVIconControl.EnumABType.A;
             this.rvIconA.DataBindings.Add(new System.Windows.Forms.Binding("ValvePosition", this.bindingSource, "ValveA_Position", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.rvIconA.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.bindingSource, "ValveA_Installed", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             resources.ApplyResources(this.rvIconA, "rvIconA");
             this.rvIconA.Name = "rvIconA";
-            this.rvIconA.RVType = Calvetix.LCDriver.CBM20A.RVIconControl.EnumRVType.RV2;
+            this.rvIconA.RVType = Calvetix.LCDriver.CBM20A.Subcontroller.RVIconControl.EnumRVType.RV2;
             this.rvIconA.Selected = false;
             this.rvIconA.ValvePosition = 0;
             this.rvIconA.Click += new System.EventHandler(this.rvIconA_Click);
             // 
             // rvIconB
             // 
-            this.rvIconB.AB = Calvetix.LCDriver.CBM20A.RVIconControl.EnumABType.B;
+            this.rvIconB.AB = Calvetix.LCDriver.CBM20A.Subcontroller.RVIconControl.EnumABType.B;
             this.rvIconB.DataBindings.Add(new System.Windows.Forms.Binding("ValvePosition", this.bindingSource, "ValveB_Position", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.rvIconB.DataBindings.Add(new System.Windows.Forms.Binding("Visible", this.bindingSource, "ValveB_Installed", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             resources.ApplyResources(this.rvIconB, "rvIconB");
             this.rvIconB.Name = "rvIconB";
-            this.rvIconB.RVType = Calvetix.LCDriver.CBM20A.RVIconControl.EnumRVType.RV2;
+            this.rvIconB.RVType = Calvetix.LCDriver.CBM20A.Subcontroller.RVIconControl.EnumRVType.RV2;
             this.rvIconB.Selected = false;
             this.rvIconB.ValvePosition = 0;
             this.rvIconB.Click += new System.EventHandler(this.rvIconB_Click);

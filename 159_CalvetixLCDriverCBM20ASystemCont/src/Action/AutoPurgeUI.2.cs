@@ -1,14 +1,8 @@
 using System;
 using System.Windows.Forms;
 
-using Calvetix.LC;
-using Calvetix.LCDriver.CBM20A.CommonUIBase;
-using Calvetix.Logger;
 
 using SM = Calvetix.LCDriver.CBM20A.SystemController;
-using Calvetix.LCDriver.CBM20A.SystemController.ControllerDefault;
-using Calvetix.LCDriver.CBM20A.SystemController.ControllerDefault.Action;
-using Calvetix.ModuleIF;
 
 namespace Calvetix.LCDriver.CBM20A.SystemController.Action
 {

@@ -95,10 +95,10 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
             // This test set writes values straight into StatusData without registering them with
             // the status service, so only this panel's copy changes.
             status.StatusData.RemainTime = 62.8;
-            status.StatusData.LineStatus[0] = EnumAutoPurgeStatus.Finished;
-            status.StatusData.LineStatus[1] = EnumAutoPurgeStatus.NotYet;
+            status.StatusData.LineStatus[0] = EnumAutoPurgeStatus.Done;
+            status.StatusData.LineStatus[1] = EnumAutoPurgeStatus.None;
             status.StatusData.LineStatus[2] = EnumAutoPurgeStatus.Purging;
-            status.StatusData.LineStatus[3] = EnumAutoPurgeStatus.NotYet;
+            status.StatusData.LineStatus[3] = EnumAutoPurgeStatus.None;
             status.StatusData.LineProgress[0] = 11;
             status.StatusData.LineProgress[1] = 22;
             status.StatusData.LineProgress[2] = 33;
@@ -106,19 +106,19 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
             // LineStatus and LineProgress are written up to index 6 here, so both arrays must hold
             // at least seven entries, unlike PurgeLine and PurgeTime, which the method test sets
             // fill only for indices 0 to 3.
-            status.StatusData.LineStatus[4] = EnumAutoPurgeStatus.NotYet;
+            status.StatusData.LineStatus[4] = EnumAutoPurgeStatus.None;
             status.StatusData.LineProgress[4] = 50;
-            status.StatusData.SamplerStatus[0] = EnumAutoPurgeStatus.Finished;
-            status.StatusData.SamplerStatus[1] = EnumAutoPurgeStatus.NotYet;
+            status.StatusData.SamplerStatus[0] = EnumAutoPurgeStatus.Done;
+            status.StatusData.SamplerStatus[1] = EnumAutoPurgeStatus.None;
             status.StatusData.SamplerStatus[2] = EnumAutoPurgeStatus.Purging;
             status.StatusData.SamplerStatus[3] = EnumAutoPurgeStatus.Purging;
             status.StatusData.SamplerProgress[0] = 01;
             status.StatusData.SamplerProgress[1] = 50;
             status.StatusData.SamplerProgress[2] = 20;
             status.StatusData.SamplerProgress[3] = 11;
-            status.StatusData.LineStatus[5] = EnumAutoPurgeStatus.Finished;
+            status.StatusData.LineStatus[5] = EnumAutoPurgeStatus.Done;
             status.StatusData.LineProgress[5] = 60;
-            status.StatusData.LineStatus[6] = EnumAutoPurgeStatus.NotYet;
+            status.StatusData.LineStatus[6] = EnumAutoPurgeStatus.None;
             status.StatusData.LineProgress[6] = 70;
         }
 
@@ -133,27 +133,27 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
             // Same rule as the first status test set: the values stay local and are not registered
             // with the status service.
             status.StatusData.RemainTime = 13.8;
-            status.StatusData.LineStatus[0] = EnumAutoPurgeStatus.Waiting;
-            status.StatusData.LineStatus[1] = EnumAutoPurgeStatus.Waiting;
+            status.StatusData.LineStatus[0] = EnumAutoPurgeStatus.Wait;
+            status.StatusData.LineStatus[1] = EnumAutoPurgeStatus.Wait;
             status.StatusData.LineStatus[2] = EnumAutoPurgeStatus.Purging;
-            status.StatusData.LineStatus[3] = EnumAutoPurgeStatus.Finished;
+            status.StatusData.LineStatus[3] = EnumAutoPurgeStatus.Done;
             status.StatusData.LineProgress[0] = 77;
             status.StatusData.LineProgress[1] = 76;
             status.StatusData.LineProgress[2] = 75;
             status.StatusData.LineProgress[3] = 74;
-            status.StatusData.LineStatus[4] = EnumAutoPurgeStatus.Finished;
+            status.StatusData.LineStatus[4] = EnumAutoPurgeStatus.Done;
             status.StatusData.LineProgress[4] = 10;
             status.StatusData.SamplerStatus[0] = EnumAutoPurgeStatus.Purging;
             status.StatusData.SamplerStatus[1] = EnumAutoPurgeStatus.Purging;
             status.StatusData.SamplerStatus[2] = EnumAutoPurgeStatus.Purging;
-            status.StatusData.SamplerStatus[3] = EnumAutoPurgeStatus.Finished;
+            status.StatusData.SamplerStatus[3] = EnumAutoPurgeStatus.Done;
             status.StatusData.SamplerProgress[0] = 11;
             status.StatusData.SamplerProgress[1] = 15;
             status.StatusData.SamplerProgress[2] = 12;
             status.StatusData.SamplerProgress[3] = 13;
-            status.StatusData.LineStatus[5] = EnumAutoPurgeStatus.Waiting;
+            status.StatusData.LineStatus[5] = EnumAutoPurgeStatus.Wait;
             status.StatusData.LineProgress[5] = 03;
-            status.StatusData.LineStatus[6] = EnumAutoPurgeStatus.Finished;
+            status.StatusData.LineStatus[6] = EnumAutoPurgeStatus.Done;
             status.StatusData.LineProgress[6] = 99;
         }
 

@@ -929,7 +929,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
         public void SkipButtonTriggered(AutoPurgeStatus status)
         {
             //If it is not in progress, do not make any changes.
-            bool isProgress = status.StatusData.SamplerStatus.Any(state => state == EnumAutoPurgeStatus.During);
+            bool isProgress = status.StatusData.SamplerStatus.Any(state => state == EnumAutoPurgeStatus.Purging);
             // Skip only counts while a sampler line is running. Without this check, a press
             // between lines would record an index of -1 and set the flag, and no later status
             // could clear it by moving to a new line.
@@ -941,7 +941,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
             }
 
             //Memorize the line number.
-            _skippedLine = status.StatusData.SamplerStatus.ToList().FindIndex(state => state == EnumAutoPurgeStatus.During);
+            _skippedLine = status.StatusData.SamplerStatus.ToList().FindIndex(state => state == EnumAutoPurgeStatus.Purging);
 
             //Since it cannot be determined if the Skip button has been pressed at the same time as the completion of purge, set a flag.
             _autoSamplerSkipTriggered = true;
@@ -2019,11 +2019,11 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
             AutoPurgeRunState = false;
 
             PumpOperationMode = EnumSolventDeliveryMode.ISO;
-            PumpA_Model = EnumPumpType.None;
-            PumpB_Model = EnumPumpType.None;
-            PumpC_Model = EnumPumpType.None;
-            PumpD_Model = EnumPumpType.None;
-            SamplerType = EnumSamplerType.None;
+            PumpA_Model = EnumPumpType.Unknown;
+            PumpB_Model = EnumPumpType.Unknown;
+            PumpC_Model = EnumPumpType.Unknown;
+            PumpD_Model = EnumPumpType.Unknown;
+            SamplerType = EnumSamplerType.Unknown;
 
             // "0.0" matches the one-decimal format used in SetStatusData.
             RemainTime = "0.0";
@@ -2082,7 +2082,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
             AutoSamplerOnRinse1Visible = true;
             // Rinse row 1 gets a numbered label by default. SetAutoSamplerMethodData replaces it
             // with the plain label for rinse types other than 2.
-            AutoSamplerOnRinse1LabelName = string.Format(Resources.AutoPurgeUI_RinsePortNo, 1);
+            AutoSamplerOnRinse1LabelName = string.Format(Properties.Resources.AutoPurgeUI_RinsePortNo, 1);
             AutoSamplerOnRinse1Name = "";
             AutoSamplerOnRinse1PurgeTime = "0.0";
             AutoSamplerOnRinse1Progress = "";
@@ -2144,11 +2144,11 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
             AfterPurgeGroupVisible = true;
 
             OvenOnAfterPurgeVisible = true;
-            OvenOnAfterPurge = Resources.Message_DontExecute;
+            OvenOnAfterPurge = Properties.Resources.Message_DontExecute;
 
             // PumpOnAfterPurgeVisible is not set here, so it stays false until
             // SetAfterPurgeConfigData runs.
-            PumpOnAfterPurge = Resources.Message_DontExecute;
+            PumpOnAfterPurge = Properties.Resources.Message_DontExecute;
         }
 
         #region SetConfigData
@@ -2197,13 +2197,13 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
 
             // In ISO mode the second line is shown only for a MicroPump as pump A.
             PumpSecondLineVisible = (PumpOperationMode != EnumSolventDeliveryMode.ISO) ||
-                                    (PumpA_Model == EnumPumpType.MicroPump);
+                                    (PumpA_Model == EnumPumpType.LC20AB);
             
             PumpThirdLineVisible = (PumpOperationMode == EnumSolventDeliveryMode.TGE) ||
-                                   (PumpOperationMode == EnumSolventDeliveryMode.LPG);
+                                   (PumpOperationMode == EnumSolventDeliveryMode.LPGE);
 
             // Only LPG uses all four purge lines.
-            PumpFourthLineVisible = (PumpOperationMode == EnumSolventDeliveryMode.LPG);
+            PumpFourthLineVisible = (PumpOperationMode == EnumSolventDeliveryMode.LPGE);
         }
 
         /// <summary>
@@ -2217,34 +2217,34 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
             //Off line
             AutoSamplerOffVisible =   //SIL30x Series
                                     (SamplerType == EnumSamplerType.SIL30AC)
-                                    || (SamplerType == EnumSamplerType.SIL30AC_MT)
+                                    || (SamplerType == EnumSamplerType.SIL30ACMP)
                                     || (SamplerType == EnumSamplerType.SIL40C)
-                                    || (SamplerType == EnumSamplerType.SIL40C_MT);
+                                    || (SamplerType == EnumSamplerType.SIL40CXR);
 
             // The Off line and the On rows apply to different sampler types, so a sampler of
             // neither kind shows only the group frame.
             AutoSamplerOnMeasuringVisible =   //SIL-20ACHT
-                                            (SamplerType == EnumSamplerType.SIL20ACHT)
+                                            (SamplerType == EnumSamplerType.SIL20AC)
                                             //SIL-20ACXR
                                             || (SamplerType == EnumSamplerType.SIL20ACXR);
 
             AutoSamplerOnRinse1Visible =   //SIL-20ACHT
-                                        (SamplerType == EnumSamplerType.SIL20ACHT)
+                                        (SamplerType == EnumSamplerType.SIL20AC)
                                         //SIL-20ACXR
                                         || (SamplerType == EnumSamplerType.SIL20ACXR);
 
             AutoSamplerOnRinse2Visible =   //SIL-20ACHT
-                                           (SamplerType == EnumSamplerType.SIL20ACHT)
+                                           (SamplerType == EnumSamplerType.SIL20AC)
                                            //SIL-20ACXR
                                            || (SamplerType == EnumSamplerType.SIL20ACXR);
 
             AutoSamplerOnRinse3Visible =   //SIL-20ACHT
-                                           (SamplerType == EnumSamplerType.SIL20ACHT)
+                                           (SamplerType == EnumSamplerType.SIL20AC)
                                            //SIL-20ACXR
                                            || (SamplerType == EnumSamplerType.SIL20ACXR);
 
             AutoSamplerButtonsGroupVisible =  //SIL-20ACHT
-                                              (SamplerType == EnumSamplerType.SIL20ACHT)
+                                              (SamplerType == EnumSamplerType.SIL20AC)
                                               //SIL-20ACXR
                                               || (SamplerType == EnumSamplerType.SIL20ACXR);
 
@@ -2285,10 +2285,10 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
             {
                 // In ISO mode each installed pump gets its own row, numbered 1 to 4.
                 case EnumSolventDeliveryMode.ISO:
-                    WarmUpPump1Name = string.Format(Resources.AutoPurgeUI_PumpFlow_ISO, 1);
-                    WarmUpPump2Name = string.Format(Resources.AutoPurgeUI_PumpFlow_ISO, 2);
-                    WarmUpPump3Name = string.Format(Resources.AutoPurgeUI_PumpFlow_ISO, 3);
-                    WarmUpPump4Name = string.Format(Resources.AutoPurgeUI_PumpFlow_ISO, 4);
+                    WarmUpPump1Name = string.Format(Properties.Resources.AutoPurgeUI_PumpFlow_ISO, 1);
+                    WarmUpPump2Name = string.Format(Properties.Resources.AutoPurgeUI_PumpFlow_ISO, 2);
+                    WarmUpPump3Name = string.Format(Properties.Resources.AutoPurgeUI_PumpFlow_ISO, 3);
+                    WarmUpPump4Name = string.Format(Properties.Resources.AutoPurgeUI_PumpFlow_ISO, 4);
                     WarmUpPump1Visible = pump1inst;
                     WarmUpPump2Visible = pump2inst;
                     WarmUpPump3Visible = pump3inst;
@@ -2296,11 +2296,11 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
                     break;
                 // LPG keeps one row per pump, but row 1 uses the LPG label and rows 2 to 4 are
                 // numbered 1 to 3.
-                case EnumSolventDeliveryMode.LPG:
-                    WarmUpPump1Name = Resources.AutoPurgeUI_PumpFlow_LPG;
-                    WarmUpPump2Name = string.Format(Resources.AutoPurgeUI_PumpFlow_ISO, 1);
-                    WarmUpPump3Name = string.Format(Resources.AutoPurgeUI_PumpFlow_ISO, 2);
-                    WarmUpPump4Name = string.Format(Resources.AutoPurgeUI_PumpFlow_ISO, 3);
+                case EnumSolventDeliveryMode.LPGE:
+                    WarmUpPump1Name = Properties.Resources.AutoPurgeUI_PumpFlow_LPG;
+                    WarmUpPump2Name = string.Format(Properties.Resources.AutoPurgeUI_PumpFlow_ISO, 1);
+                    WarmUpPump3Name = string.Format(Properties.Resources.AutoPurgeUI_PumpFlow_ISO, 2);
+                    WarmUpPump4Name = string.Format(Properties.Resources.AutoPurgeUI_PumpFlow_ISO, 3);
                     WarmUpPump1Visible = pump1inst;
                     WarmUpPump2Visible = pump2inst;
                     WarmUpPump3Visible = pump3inst;
@@ -2309,9 +2309,9 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
                 // In BGE mode row 1 stands for pumps A and B, and is shown only when both are
                 // installed. Rows 2 and 3 are pumps C and D.
                 case EnumSolventDeliveryMode.BGE:
-                    WarmUpPump1Name = Resources.AutoPurgeUI_PumpFlow_BGE;
-                    WarmUpPump2Name = string.Format(Resources.AutoPurgeUI_PumpFlow_ISO, 1);
-                    WarmUpPump3Name = string.Format(Resources.AutoPurgeUI_PumpFlow_ISO, 2);
+                    WarmUpPump1Name = Properties.Resources.AutoPurgeUI_PumpFlow_BGE;
+                    WarmUpPump2Name = string.Format(Properties.Resources.AutoPurgeUI_PumpFlow_ISO, 1);
+                    WarmUpPump3Name = string.Format(Properties.Resources.AutoPurgeUI_PumpFlow_ISO, 2);
                     WarmUpPump1Visible = pump1inst & pump2inst;
                     WarmUpPump2Visible = pump3inst;
                     WarmUpPump3Visible = pump4inst;
@@ -2321,8 +2321,8 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
                 // In TGE mode row 1 stands for pumps A, B and C together. Row 2 is pump D. Rows 3
                 // and 4 are hidden.
                 case EnumSolventDeliveryMode.TGE:
-                    WarmUpPump1Name = Resources.AutoPurgeUI_PumpFlow_TGE;
-                    WarmUpPump2Name = string.Format(Resources.AutoPurgeUI_PumpFlow_ISO, 1);
+                    WarmUpPump1Name = Properties.Resources.AutoPurgeUI_PumpFlow_TGE;
+                    WarmUpPump2Name = string.Format(Properties.Resources.AutoPurgeUI_PumpFlow_ISO, 1);
                     WarmUpPump1Visible = pump1inst & pump2inst & pump3inst;
                     WarmUpPump2Visible = pump4inst;
                     WarmUpPump3Visible = false;
@@ -2330,9 +2330,9 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
                     break;
                 // In LNG mode there are two paired rows, A with B and C with D. Each is shown only
                 // when both pumps of its pair are installed.
-                case EnumSolventDeliveryMode.LNG:
-                    WarmUpPump1Name = string.Format(Resources.AutoPurgeUI_PumpFlow_BGE2, 1);
-                    WarmUpPump2Name = string.Format(Resources.AutoPurgeUI_PumpFlow_BGE2, 2);
+                case EnumSolventDeliveryMode.BGEx2:
+                    WarmUpPump1Name = string.Format(Properties.Resources.AutoPurgeUI_PumpFlow_BGE2, 1);
+                    WarmUpPump2Name = string.Format(Properties.Resources.AutoPurgeUI_PumpFlow_BGE2, 2);
                     WarmUpPump1Visible = pump1inst & pump2inst;
                     WarmUpPump2Visible = pump3inst & pump4inst;
                     WarmUpPump3Visible = false;
@@ -2376,7 +2376,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
         {
             // Only the Started state counts as running. Every other run state enables Run again,
             // when READY allows it.
-            if (status.RunState == EnumAutoPurgeRunState.Started)
+            if (status.RunState == EnumAutoPurgeRunState.Run)
             {
                 AutoPurgeRunState = true;
             }
@@ -2428,12 +2428,12 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
                                                        statusData.LineStatus[ConstPumpFourthPurgeProgress]);
 
             //Cancel Button
-            PumpFirstCancelButtonEnable = (statusData.LineStatus[ConstPumpFirstPurgeProgress] == EnumAutoPurgeStatus.During);
+            PumpFirstCancelButtonEnable = (statusData.LineStatus[ConstPumpFirstPurgeProgress] == EnumAutoPurgeStatus.Purging);
             // A status other than During disables Cancel, so each update turns it back off once
             // the line ends.
-            PumpSecondCancelButtonEnable = (statusData.LineStatus[ConstPumpSecondPurgeProgress] == EnumAutoPurgeStatus.During);
-            PumpThirdCancelButtonEnable = (statusData.LineStatus[ConstPumpThirdPurgeProgress] == EnumAutoPurgeStatus.During);
-            PumpFourthCancelButtonEnable = (statusData.LineStatus[ConstPumpFourthPurgeProgress] == EnumAutoPurgeStatus.During);
+            PumpSecondCancelButtonEnable = (statusData.LineStatus[ConstPumpSecondPurgeProgress] == EnumAutoPurgeStatus.Purging);
+            PumpThirdCancelButtonEnable = (statusData.LineStatus[ConstPumpThirdPurgeProgress] == EnumAutoPurgeStatus.Purging);
+            PumpFourthCancelButtonEnable = (statusData.LineStatus[ConstPumpFourthPurgeProgress] == EnumAutoPurgeStatus.Purging);
         }
 
         /// <summary>
@@ -2446,7 +2446,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
             AutoSamplerOffProgress = GetProgressDisplay(statusData.LineProgress[ConstAutoSamplerOffProgress],
                                                        statusData.LineStatus[ConstAutoSamplerOffProgress]);
             //Cancel Button
-            AutoSamplerOffCancelButtonEnable = (statusData.LineStatus[ConstAutoSamplerOffProgress] == EnumAutoPurgeStatus.During);
+            AutoSamplerOffCancelButtonEnable = (statusData.LineStatus[ConstAutoSamplerOffProgress] == EnumAutoPurgeStatus.Purging);
 
             // Collection data is determined depending on the type of rinse.
             AutoSamplerOnMeasuringProgress = GetProgressDisplay(statusData.SamplerProgress[ConstAutoSamplerOnMeasuringProgress],
@@ -2514,12 +2514,12 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
         private void UpdateSkippeButton(AutoPurgeStatusData statusData)
         {
             //Cancel Button
-            bool enableCancel = statusData.SamplerStatus[ConstAutoSamplerOnMeasuringProgress] == EnumAutoPurgeStatus.During;
+            bool enableCancel = statusData.SamplerStatus[ConstAutoSamplerOnMeasuringProgress] == EnumAutoPurgeStatus.Purging;
             // The rinse checks read fixed sampler indices 1 to 3, whatever the rinse type or port
             // mapping used for the progress rows.
-            bool enableRinse1 = statusData.SamplerStatus[ConstAutoSamplerOnRinse1Progress] == EnumAutoPurgeStatus.During;
-            bool enableRinse2 = statusData.SamplerStatus[ConstAutoSamplerOnRinse2Progress] == EnumAutoPurgeStatus.During;
-            bool enableRinse3 = statusData.SamplerStatus[ConstAutoSamplerOnRinse3Progress] == EnumAutoPurgeStatus.During;
+            bool enableRinse1 = statusData.SamplerStatus[ConstAutoSamplerOnRinse1Progress] == EnumAutoPurgeStatus.Purging;
+            bool enableRinse2 = statusData.SamplerStatus[ConstAutoSamplerOnRinse2Progress] == EnumAutoPurgeStatus.Purging;
+            bool enableRinse3 = statusData.SamplerStatus[ConstAutoSamplerOnRinse3Progress] == EnumAutoPurgeStatus.Purging;
             // Any one of the four indices being During enables Cancel. SamplerStatus must hold at
             // least four entries or this throws.
             AutoSamplerOnCancelButtonEnable = enableCancel | enableRinse1 | enableRinse2 | enableRinse3;
@@ -2529,7 +2529,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
             if (_autoSamplerSkipTriggered)
             {
                 //When the rinse with measurement is completely completed
-                bool isProgress = statusData.SamplerStatus.Any(state => state == EnumAutoPurgeStatus.During);
+                bool isProgress = statusData.SamplerStatus.Any(state => state == EnumAutoPurgeStatus.Purging);
                 // When no sampler line is During, the method returns before the flag is cleared.
                 // Skip keeps the disabled state from SkipButtonTriggered, and the flag survives
                 // into later updates.
@@ -2544,7 +2544,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
                 //Presumption:
                 //If the same row is rinsing when the skip button is pressed, it will not change.
                 //
-                int currentIndex = statusData.SamplerStatus.ToList().FindIndex(state => state == EnumAutoPurgeStatus.During);
+                int currentIndex = statusData.SamplerStatus.ToList().FindIndex(state => state == EnumAutoPurgeStatus.Purging);
                 // This is compared with the first During index, the same lookup
                 // SkipButtonTriggered uses, so both sides must keep using FindIndex on the first
                 // match. Comparing some other way would re-enable Skip while the skipped line is
@@ -2570,7 +2570,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
             InitConcProgress = GetProgressDisplay(statusData.LineProgress[ConstInitConcProgress],
                                                        statusData.LineStatus[ConstInitConcProgress]);
             //Cancel Button
-            InitConcCancelButtonEnable = (statusData.LineStatus[ConstInitConcProgress] == EnumAutoPurgeStatus.During);
+            InitConcCancelButtonEnable = (statusData.LineStatus[ConstInitConcProgress] == EnumAutoPurgeStatus.Purging);
         }
 
         /// <summary>
@@ -2582,7 +2582,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
             WarmUpProgress = GetProgressDisplay(statusData.LineProgress[ConstWarmUpProgress],
                                                        statusData.LineStatus[ConstWarmUpProgress]);
             //Cancel Button
-            WarmUpCancelButtonEnable = (statusData.LineStatus[ConstWarmUpProgress] == EnumAutoPurgeStatus.During);
+            WarmUpCancelButtonEnable = (statusData.LineStatus[ConstWarmUpProgress] == EnumAutoPurgeStatus.Purging);
         }
 
         /// <summary>
@@ -2594,13 +2594,13 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
             //Progress
             RIDetectorA_PurgeProgress = GetProgressDisplay(statusData.LineProgress[ConstRIDetectorAPurgeProgress], statusData.LineStatus[ConstRIDetectorAPurgeProgress]);
             //Cancel Button
-            RIDetectorA_PurgeCancelButtonEnabled = (statusData.LineStatus[ConstRIDetectorAPurgeProgress] == EnumAutoPurgeStatus.During);
+            RIDetectorA_PurgeCancelButtonEnabled = (statusData.LineStatus[ConstRIDetectorAPurgeProgress] == EnumAutoPurgeStatus.Purging);
 
             //Progress
             RIDetectorB_PurgeProgress = GetProgressDisplay(statusData.LineProgress[ConstRIDetectorBPurgeProgress],
                                                        statusData.LineStatus[ConstRIDetectorBPurgeProgress]);
             //Cancel Button
-            RIDetectorB_PurgeCancelButtonEnabled = (statusData.LineStatus[ConstRIDetectorBPurgeProgress] == EnumAutoPurgeStatus.During);
+            RIDetectorB_PurgeCancelButtonEnabled = (statusData.LineStatus[ConstRIDetectorBPurgeProgress] == EnumAutoPurgeStatus.Purging);
         }
 
         /// <summary>
@@ -2618,10 +2618,10 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
 
             // Only Canceled is handled specially, so a finished or waiting line still shows its
             // last percentage.
-            if (status == EnumAutoPurgeStatus.Canceled)
+            if (status == EnumAutoPurgeStatus.Cancel)
             {
                 // cancel
-                progressDisplay = Resources.AutoPurgeUI_Cancel;
+                progressDisplay = Properties.Resources.AutoPurgeUI_Cancel;
             }
             else
             {
@@ -2650,8 +2650,8 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
             SetRIDetectorMethodData(method.MethodData);
 
             // These show the do text or the don't text, and that text is all the screen receives.
-            OvenOnAfterPurge = method.MethodData.OvenOnAfterPurge ? Resources.Message_DoExecute : Resources.Message_DontExecute;
-            PumpOnAfterPurge = method.MethodData.PumpOnAfterPurge ? Resources.Message_DoExecute : Resources.Message_DontExecute;
+            OvenOnAfterPurge = method.MethodData.OvenOnAfterPurge ? Properties.Resources.Message_DoExecute : Properties.Resources.Message_DontExecute;
+            PumpOnAfterPurge = method.MethodData.PumpOnAfterPurge ? Properties.Resources.Message_DoExecute : Properties.Resources.Message_DontExecute;
         }
 
         /// <summary>
@@ -2676,7 +2676,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
                 {
                     //When no is specified, purge time becomes 0 regardless of the setting value of other methods.
                     PumpPurgeTime[i] = 0;
-                    PumpPurgeName[i] = Resources.AutoPurgeUI_MobilePhase_None;
+                    PumpPurgeName[i] = Properties.Resources.AutoPurgeUI_MobilePhase_None;
                 }
                 else
                 {
@@ -2686,16 +2686,16 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
                     switch (methodData.PurgeLine[i])
                     {
                         case ConstPurgeLineA:
-                            PumpPurgeName[i] = Resources.AutoPurgeUI_MobilePhase_A;
+                            PumpPurgeName[i] = Properties.Resources.AutoPurgeUI_MobilePhase_A;
                             break;
                         case ConstPurgeLineB:
-                            PumpPurgeName[i] = Resources.AutoPurgeUI_MobilePhase_B;
+                            PumpPurgeName[i] = Properties.Resources.AutoPurgeUI_MobilePhase_B;
                             break;
                         case ConstPurgeLineC:
-                            PumpPurgeName[i] = Resources.AutoPurgeUI_MobilePhase_C;
+                            PumpPurgeName[i] = Properties.Resources.AutoPurgeUI_MobilePhase_C;
                             break;
                         case ConstPurgeLineD:
-                            PumpPurgeName[i] = Resources.AutoPurgeUI_MobilePhase_D;
+                            PumpPurgeName[i] = Properties.Resources.AutoPurgeUI_MobilePhase_D;
                             break;
                     }
                 }
@@ -2742,53 +2742,53 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
             {
                 // The numbered label is set again here because the else branch replaces it with
                 // the plain rinse-port label.
-                AutoSamplerOnRinse1LabelName = string.Format(Resources.AutoPurgeUI_RinsePortNo, 1);
+                AutoSamplerOnRinse1LabelName = string.Format(Properties.Resources.AutoPurgeUI_RinsePortNo, 1);
                 // A port value outside the three cases changes no visibility, names or times. The
                 // rows keep what the previous method or the config set.
                 switch (_samplerRinsingPortSolution)
                 {
                     case ConstRinsingPortSolutionPortAIsRinseValve:
-                        AutoSamplerOnMeasuringVisible = (SamplerType == EnumSamplerType.SIL20ACHT)
+                        AutoSamplerOnMeasuringVisible = (SamplerType == EnumSamplerType.SIL20AC)
                                                         || (SamplerType == EnumSamplerType.SIL20ACXR);
 
-                        AutoSamplerOnRinse1Visible = (SamplerType == EnumSamplerType.SIL20ACHT)
+                        AutoSamplerOnRinse1Visible = (SamplerType == EnumSamplerType.SIL20AC)
                                                      || (SamplerType == EnumSamplerType.SIL20ACXR);
 
-                        AutoSamplerOnRinse2Visible = (SamplerType == EnumSamplerType.SIL20ACHT)
+                        AutoSamplerOnRinse2Visible = (SamplerType == EnumSamplerType.SIL20AC)
                                                      || (SamplerType == EnumSamplerType.SIL20ACXR);
 
-                        AutoSamplerOnRinse3Visible = (SamplerType == EnumSamplerType.SIL20ACHT)
+                        AutoSamplerOnRinse3Visible = (SamplerType == EnumSamplerType.SIL20AC)
                                                      || (SamplerType == EnumSamplerType.SIL20ACXR);
 
-                        AutoSamplerOnMeasuringLineName = string.Format(Resources.AutoPurgeUI_RinseSolution, 0);
-                        AutoSamplerOnRinse1Name = string.Format(Resources.AutoPurgeUI_RinseSolution, 1);
-                        AutoSamplerOnRinse2Name = string.Format(Resources.AutoPurgeUI_RinseSolution, 2);
-                        AutoSamplerOnRinse3Name = string.Format(Resources.AutoPurgeUI_RinseSolution, 0);
+                        AutoSamplerOnMeasuringLineName = string.Format(Properties.Resources.AutoPurgeUI_RinseSolution, 0);
+                        AutoSamplerOnRinse1Name = string.Format(Properties.Resources.AutoPurgeUI_RinseSolution, 1);
+                        AutoSamplerOnRinse2Name = string.Format(Properties.Resources.AutoPurgeUI_RinseSolution, 2);
+                        AutoSamplerOnRinse3Name = string.Format(Properties.Resources.AutoPurgeUI_RinseSolution, 0);
 
                         AutoSamplerOnRinse1PurgeTime = methodData.SamplerPurgeTime[ConstAutoSamplerOnRinse1Progress].ToString("F1");
                         AutoSamplerOnRinse2PurgeTime = methodData.SamplerPurgeTime[ConstAutoSamplerOnRinse2Progress].ToString("F1");
                         AutoSamplerOnRinse3PurgeTime = methodData.SamplerPurgeTime[ConstAutoSamplerOnRinse3Progress].ToString("F1");
                         break;
                     case ConstRinsingPortSolutionPortBIsRinseSolution:
-                        AutoSamplerOnMeasuringVisible = (SamplerType == EnumSamplerType.SIL20ACHT)
+                        AutoSamplerOnMeasuringVisible = (SamplerType == EnumSamplerType.SIL20AC)
                                                         || (SamplerType == EnumSamplerType.SIL20ACXR);
 
-                        AutoSamplerOnRinse1Visible = (SamplerType == EnumSamplerType.SIL20ACHT)
+                        AutoSamplerOnRinse1Visible = (SamplerType == EnumSamplerType.SIL20AC)
                                                      || (SamplerType == EnumSamplerType.SIL20ACXR);
 
-                        AutoSamplerOnRinse2Visible = (SamplerType == EnumSamplerType.SIL20ACHT)
+                        AutoSamplerOnRinse2Visible = (SamplerType == EnumSamplerType.SIL20AC)
                                                      || (SamplerType == EnumSamplerType.SIL20ACXR);
 
                         // Only two rinse rows are used for port B, so row 3 is hidden. Its name
                         // and time keep their previous values.
                         AutoSamplerOnRinse3Visible = false;
 
-                        AutoSamplerOnMeasuringLineName = string.Format(Resources.AutoPurgeUI_RinseSolution, 0);
+                        AutoSamplerOnMeasuringLineName = string.Format(Properties.Resources.AutoPurgeUI_RinseSolution, 0);
                         // The names and times of rows 1 and 2 are swapped relative to port C. Row
                         // 1 shows solution 2 with the time from index 2, and row 2 shows solution
                         // 1 with the time from index 1.
-                        AutoSamplerOnRinse1Name = string.Format(Resources.AutoPurgeUI_RinseSolution, 2);
-                        AutoSamplerOnRinse2Name = string.Format(Resources.AutoPurgeUI_RinseSolution, 1);
+                        AutoSamplerOnRinse1Name = string.Format(Properties.Resources.AutoPurgeUI_RinseSolution, 2);
+                        AutoSamplerOnRinse2Name = string.Format(Properties.Resources.AutoPurgeUI_RinseSolution, 1);
 
                         // Progress for these rows is swapped the same way in
                         // SetAutoSamplerStatusData.
@@ -2796,20 +2796,20 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
                         AutoSamplerOnRinse2PurgeTime = methodData.SamplerPurgeTime[ConstAutoSamplerOnRinse1Progress].ToString("F1");
                         break;
                     case ConstRinsingPortSolutionPortCIsRinseSolution:
-                        AutoSamplerOnMeasuringVisible = (SamplerType == EnumSamplerType.SIL20ACHT)
+                        AutoSamplerOnMeasuringVisible = (SamplerType == EnumSamplerType.SIL20AC)
                                                         || (SamplerType == EnumSamplerType.SIL20ACXR);
 
-                        AutoSamplerOnRinse1Visible = (SamplerType == EnumSamplerType.SIL20ACHT)
+                        AutoSamplerOnRinse1Visible = (SamplerType == EnumSamplerType.SIL20AC)
                                                      || (SamplerType == EnumSamplerType.SIL20ACXR);
 
-                        AutoSamplerOnRinse2Visible = (SamplerType == EnumSamplerType.SIL20ACHT)
+                        AutoSamplerOnRinse2Visible = (SamplerType == EnumSamplerType.SIL20AC)
                                                      || (SamplerType == EnumSamplerType.SIL20ACXR);
 
                         AutoSamplerOnRinse3Visible = false;
 
-                        AutoSamplerOnMeasuringLineName = string.Format(Resources.AutoPurgeUI_RinseSolution, 0);
-                        AutoSamplerOnRinse1Name = string.Format(Resources.AutoPurgeUI_RinseSolution, 1);
-                        AutoSamplerOnRinse2Name = string.Format(Resources.AutoPurgeUI_RinseSolution, 2);
+                        AutoSamplerOnMeasuringLineName = string.Format(Properties.Resources.AutoPurgeUI_RinseSolution, 0);
+                        AutoSamplerOnRinse1Name = string.Format(Properties.Resources.AutoPurgeUI_RinseSolution, 1);
+                        AutoSamplerOnRinse2Name = string.Format(Properties.Resources.AutoPurgeUI_RinseSolution, 2);
 
                         AutoSamplerOnRinse1PurgeTime = methodData.SamplerPurgeTime[ConstAutoSamplerOnRinse1Progress].ToString("F1");
                         AutoSamplerOnRinse2PurgeTime = methodData.SamplerPurgeTime[ConstAutoSamplerOnRinse2Progress].ToString("F1");
@@ -2820,19 +2820,19 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
             {
                 // With any rinse type other than 2, only the Measuring row and one rinse row can
                 // be shown.
-                AutoSamplerOnMeasuringVisible = (SamplerType == EnumSamplerType.SIL20ACHT)
+                AutoSamplerOnMeasuringVisible = (SamplerType == EnumSamplerType.SIL20AC)
                                                 || (SamplerType == EnumSamplerType.SIL20ACXR);
 
-                AutoSamplerOnRinse1Visible = (SamplerType == EnumSamplerType.SIL20ACHT)
+                AutoSamplerOnRinse1Visible = (SamplerType == EnumSamplerType.SIL20AC)
                                              || (SamplerType == EnumSamplerType.SIL20ACXR);
 
                 AutoSamplerOnRinse2Visible = false;
                 AutoSamplerOnRinse3Visible = false;
 
                 // This label has no port number. Only rinse type 2 sets the numbered label again.
-                AutoSamplerOnRinse1LabelName = Resources.AutoPurgeUI_RinsePort;
-                AutoSamplerOnMeasuringLineName = string.Format(Resources.AutoPurgeUI_RinseSolution, 0);
-                AutoSamplerOnRinse1Name = string.Format(Resources.AutoPurgeUI_RinseSolution, 0);
+                AutoSamplerOnRinse1LabelName = Properties.Resources.AutoPurgeUI_RinsePort;
+                AutoSamplerOnMeasuringLineName = string.Format(Properties.Resources.AutoPurgeUI_RinseSolution, 0);
+                AutoSamplerOnRinse1Name = string.Format(Properties.Resources.AutoPurgeUI_RinseSolution, 0);
 
                 // The single rinse row takes its time from sampler index 3.
                 AutoSamplerOnRinse1PurgeTime = methodData.SamplerPurgeTime[ConstAutoSamplerOnRinse4Progress].ToString("F1");
@@ -2858,7 +2858,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
             {
                 // ISO and LPG both have one row per pump, so each row shows its own pump's flow.
                 case EnumSolventDeliveryMode.ISO:
-                case EnumSolventDeliveryMode.LPG:
+                case EnumSolventDeliveryMode.LPGE:
                     WarmUpPump1Flow = string.Format(GetFlowFormat(PumpA_Model), methodData.Flow);
                     WarmUpPump2Flow = string.Format(GetFlowFormat(PumpB_Model), methodData.FlowB);
                     WarmUpPump3Flow = string.Format(GetFlowFormat(PumpC_Model), methodData.FlowC);
@@ -2877,7 +2877,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
                     WarmUpPump2Flow = string.Format(GetFlowFormat(PumpD_Model), methodData.FlowD);
                     break;
                 // In LNG mode, the two pair rows use Flow and FlowC.
-                case EnumSolventDeliveryMode.LNG:
+                case EnumSolventDeliveryMode.BGEx2:
                     WarmUpPump1Flow = string.Format(GetFlowFormat(PumpA_Model), methodData.Flow);
                     WarmUpPump2Flow = string.Format(GetFlowFormat(PumpC_Model), methodData.FlowC);
                     break;
@@ -2929,7 +2929,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
             String format = "";
 
             //flow range：0～5mL/min
-            if ((pumpType == EnumPumpType.LC20AT) || (pumpType == EnumPumpType.Nexera))
+            if ((pumpType == EnumPumpType.LC20AT) || (pumpType == EnumPumpType.LC20ADXR))
             {
                 // For the two pump types tested, 1.5 is shown as "1.500".
                 format = "{0:f3}";

@@ -23,7 +23,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Report
                 case "TurnOffRelaysOnError":
                 case "Relay3":
                 case "Relay4":
-                    return (_config.Model == EnumSysconType.CBM20AST);
+                    return (_config.Model == EnumSysconType.CBM20A);
                 // Mode 3 shows the manual value and mode 2 the auto value; mode 1 shows neither.
                 case "SystemPMaxValue":
                     return (_config.SystemPMaxMode == 3);

@@ -30,7 +30,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Report
         // 指定されたセクションを作成する
         public SectionData Create(string sectionID, UCPropertiyManager<MethodData> propertyManager, MethodData methodData)
         {
-            SectionReportDataCollector collector = new SectionReportDataCollector(sectionID, _resourceReportSection);
+            SectionReportDataCollector collector = new SectionReportDataCollector(sectionID, _resourceReportSection, null);
 
             List<IUCKeyValue> rcValueCollection = collector.GetRCValueCollection(propertyManager, methodData);
             List<IUCKeyIdentification> idCollection = collector.GetIdentificationCollection<MethodData>(propertyManager, methodData);

@@ -36,830 +36,830 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller.Serializers.MethodDataB {
                     // the solenoid valve, and valves A to D. Most of these have a plain variant
                     // and lettered variants, and each variant is a separate class with its own
                     // writer.
-                    this.Write205_Subcon_Command(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Subcon_Command)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Subcon_Command)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Subcon_Command_DegassingUnitMode)) {
-                    this.Write199_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Subcon_Command_DegassingUnitMode)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Subcon_Command_DegassingUnitMode)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_DegassingUnitMode)) {
-                    this.Write200_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_DegassingUnitMode)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_DegassingUnitMode)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Subcon_Command_SolenoidValve_Position)) {
-                    this.Write197_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Subcon_Command_SolenoidValve_Position)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Subcon_Command_SolenoidValve_Position)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_SolenoidValve_Position)) {
-                    this.Write198_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_SolenoidValve_Position)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_SolenoidValve_Position)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Subcon_Command_ValveD_Position)) {
-                    this.Write195_Subcon_Command_ValveD_Position(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Subcon_Command_ValveD_Position)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Subcon_Command_ValveD_Position)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.SubconB_Command_ValveD_Position)) {
-                    this.Write204_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.SubconB_Command_ValveD_Position)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.SubconB_Command_ValveD_Position)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_ValveD_Position)) {
-                    this.Write196_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_ValveD_Position)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_ValveD_Position)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Subcon_Command_ValveC_Position)) {
-                    this.Write193_Subcon_Command_ValveC_Position(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Subcon_Command_ValveC_Position)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Subcon_Command_ValveC_Position)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.SubconB_Command_ValveC_Position)) {
-                    this.Write203_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.SubconB_Command_ValveC_Position)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.SubconB_Command_ValveC_Position)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_ValveC_Position)) {
-                    this.Write194_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_ValveC_Position)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_ValveC_Position)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Subcon_Command_ValveB_Position)) {
-                    this.Write191_Subcon_Command_ValveB_Position(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Subcon_Command_ValveB_Position)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Subcon_Command_ValveB_Position)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.SubconB_Command_ValveB_Position)) {
-                    this.Write202_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.SubconB_Command_ValveB_Position)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.SubconB_Command_ValveB_Position)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_ValveB_Position)) {
-                    this.Write192_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_ValveB_Position)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_ValveB_Position)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Subcon_Command_ValveA_Position)) {
-                    this.Write189_Subcon_Command_ValveA_Position(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Subcon_Command_ValveA_Position)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Subcon_Command_ValveA_Position)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.SubconB_Command_ValveA_Position)) {
-                    this.Write201_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.SubconB_Command_ValveA_Position)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.SubconB_Command_ValveA_Position)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_ValveA_Position)) {
-                    this.Write190_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_ValveA_Position)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_ValveA_Position)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command)) {
                     // The RID detector commands come in three forms: the plain one, DetA and DetB.
                     // All three forms must be listed, because a DetA or DetB object does not match
                     // the plain branch.
-                    this.Write188_RID_Command(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command_Mark)) {
-                    this.Write176_RID_Command_Mark(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command_Mark)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command_Mark)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetB_Command_Mark)) {
-                    this.Write187_RID_DetB_Command_Mark(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetB_Command_Mark)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetB_Command_Mark)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetA_Command_Mark)) {
-                    this.Write177_RID_DetA_Command_Mark(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetA_Command_Mark)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetA_Command_Mark)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command_Zero)) {
-                    this.Write174_RID_Command_Zero(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command_Zero)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command_Zero)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetB_Command_Zero)) {
-                    this.Write186_RID_DetB_Command_Zero(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetB_Command_Zero)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetB_Command_Zero)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetA_Command_Zero)) {
-                    this.Write175_RID_DetA_Command_Zero(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetA_Command_Zero)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetA_Command_Zero)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command_PurgeEnd)) {
-                    this.Write172_RID_Command_PurgeEnd(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command_PurgeEnd)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command_PurgeEnd)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetB_Command_PurgeEnd)) {
-                    this.Write185_RID_DetB_Command_PurgeEnd(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetB_Command_PurgeEnd)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetB_Command_PurgeEnd)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetA_Command_PurgeEnd)) {
-                    this.Write173_RID_DetA_Command_PurgeEnd(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetA_Command_PurgeEnd)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetA_Command_PurgeEnd)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command_PurgeStart)) {
-                    this.Write170_RID_Command_PurgeStart(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command_PurgeStart)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command_PurgeStart)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetB_Command_PurgeStart)) {
-                    this.Write184_RID_DetB_Command_PurgeStart(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetB_Command_PurgeStart)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetB_Command_PurgeStart)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetA_Command_PurgeStart)) {
-                    this.Write171_RID_DetA_Command_PurgeStart(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetA_Command_PurgeStart)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetA_Command_PurgeStart)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command_Balance)) {
-                    this.Write168_RID_Command_Balance(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command_Balance)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command_Balance)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetB_Command_Balance)) {
-                    this.Write183_RID_DetB_Command_Balance(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetB_Command_Balance)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetB_Command_Balance)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetA_Command_Balance)) {
-                    this.Write169_RID_DetA_Command_Balance(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetA_Command_Balance)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetA_Command_Balance)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command_RecorderOutputRange)) {
-                    this.Write166_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command_RecorderOutputRange)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command_RecorderOutputRange)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetB_Command_RecorderOutputRange)) {
-                    this.Write182_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetB_Command_RecorderOutputRange)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetB_Command_RecorderOutputRange)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetA_Command_RecorderOutputRange)) {
-                    this.Write167_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetA_Command_RecorderOutputRange)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetA_Command_RecorderOutputRange)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command_CellTemperature)) {
-                    this.Write164_RID_Command_CellTemperature(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command_CellTemperature)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command_CellTemperature)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetB_Command_CellTemperature)) {
-                    this.Write181_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetB_Command_CellTemperature)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetB_Command_CellTemperature)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetA_Command_CellTemperature)) {
-                    this.Write165_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetA_Command_CellTemperature)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetA_Command_CellTemperature)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command_ThresholdLevel)) {
-                    this.Write162_RID_Command_ThresholdLevel(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command_ThresholdLevel)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command_ThresholdLevel)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetB_Command_ThresholdLevel)) {
-                    this.Write180_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetB_Command_ThresholdLevel)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetB_Command_ThresholdLevel)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetA_Command_ThresholdLevel)) {
-                    this.Write163_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetA_Command_ThresholdLevel)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetA_Command_ThresholdLevel)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command_PolarityType)) {
-                    this.Write160_RID_Command_PolarityType(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command_PolarityType)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command_PolarityType)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetB_Command_PolarityType)) {
-                    this.Write179_RID_DetB_Command_PolarityType(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetB_Command_PolarityType)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetB_Command_PolarityType)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetA_Command_PolarityType)) {
-                    this.Write161_RID_DetA_Command_PolarityType(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetA_Command_PolarityType)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetA_Command_PolarityType)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command_Response)) {
-                    this.Write158_RID_Command_Response(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command_Response)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_Command_Response)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetB_Command_Response)) {
-                    this.Write178_RID_DetB_Command_Response(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetB_Command_Response)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetB_Command_Response)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetA_Command_Response)) {
-                    this.Write159_RID_DetA_Command_Response(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetA_Command_Response)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.RID_DetA_Command_Response)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_UVD_Command)) {
                     // The integrated UV detector commands have no DetA or DetB variants, so each
                     // command kind has a single branch.
-                    this.Write157_Integrated_UVD_Command(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_UVD_Command)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_UVD_Command)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_UVD_Command_Zero)) {
-                    this.Write156_Integrated_UVD_Command_Zero(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_UVD_Command_Zero)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_UVD_Command_Zero)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_UVD_Command_Waste)) {
-                    this.Write155_Integrated_UVD_Command_Waste(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_UVD_Command_Waste)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_UVD_Command_Waste)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_UVD_Command_PolarityType)) {
-                    this.Write154_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_UVD_Command_PolarityType)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_UVD_Command_PolarityType)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_UVD_Command_Response)) {
-                    this.Write153_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_UVD_Command_Response)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_UVD_Command_Response)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_UVD_Command_Lamp)) {
-                    this.Write152_Integrated_UVD_Command_Lamp(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_UVD_Command_Lamp)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_UVD_Command_Lamp)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_UVD_Command_Wavelength2)) {
-                    this.Write151_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_UVD_Command_Wavelength2)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_UVD_Command_Wavelength2)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_UVD_Command_Wavelength1)) {
-                    this.Write150_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_UVD_Command_Wavelength1)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_UVD_Command_Wavelength1)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command)) {
                     // The UVD commands repeat the RID pattern of a plain, a DetA and a DetB class
                     // for each setting.
-                    this.Write149_UVD_Command(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_Mark)) {
-                    this.Write136_UVD_Command_Mark(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_Mark)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_Mark)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_Mark)) {
-                    this.Write148_UVD_DetB_Command_Mark(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_Mark)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_Mark)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_Mark)) {
-                    this.Write137_UVD_DetA_Command_Mark(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_Mark)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_Mark)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_Zero)) {
-                    this.Write134_UVD_Command_Zero(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_Zero)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_Zero)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_Zero)) {
-                    this.Write147_UVD_DetB_Command_Zero(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_Zero)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_Zero)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_Zero)) {
-                    this.Write135_UVD_DetA_Command_Zero(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_Zero)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_Zero)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_SPD_Plot)) {
-                    this.Write132_UVD_Command_SPD_Plot(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_SPD_Plot)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_SPD_Plot)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_SPD_Plot)) {
-                    this.Write146_UVD_DetB_Command_SPD_Plot(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_SPD_Plot)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_SPD_Plot)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_SPD_Plot)) {
-                    this.Write133_UVD_DetA_Command_SPD_Plot(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_SPD_Plot)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_SPD_Plot)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_RecorderOutputRange)) {
-                    this.Write130_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_RecorderOutputRange)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_RecorderOutputRange)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_RecorderOutputRange)) {
-                    this.Write145_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_RecorderOutputRange)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_RecorderOutputRange)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_RecorderOutputRange)) {
-                    this.Write131_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_RecorderOutputRange)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_RecorderOutputRange)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_Waste)) {
-                    this.Write128_UVD_Command_Waste(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_Waste)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_Waste)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_Waste)) {
-                    this.Write144_UVD_DetB_Command_Waste(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_Waste)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_Waste)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_Waste)) {
-                    this.Write129_UVD_DetA_Command_Waste(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_Waste)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_Waste)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_CellTemperature)) {
-                    this.Write126_UVD_Command_CellTemperature(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_CellTemperature)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_CellTemperature)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_CellTemperature)) {
-                    this.Write143_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_CellTemperature)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_CellTemperature)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_CellTemperature)) {
-                    this.Write127_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_CellTemperature)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_CellTemperature)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_PolarityType)) {
-                    this.Write124_UVD_Command_PolarityType(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_PolarityType)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_PolarityType)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_PolarityType)) {
-                    this.Write142_UVD_DetB_Command_PolarityType(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_PolarityType)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_PolarityType)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_PolarityType)) {
-                    this.Write125_UVD_DetA_Command_PolarityType(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_PolarityType)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_PolarityType)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_Response)) {
-                    this.Write122_UVD_Command_Response(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_Response)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_Response)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_Response)) {
-                    this.Write141_UVD_DetB_Command_Response(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_Response)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_Response)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_Response)) {
-                    this.Write123_UVD_DetA_Command_Response(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_Response)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_Response)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_Lamp)) {
-                    this.Write120_UVD_Command_Lamp(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_Lamp)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_Lamp)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_Lamp)) {
-                    this.Write140_UVD_DetB_Command_Lamp(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_Lamp)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_Lamp)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_Lamp)) {
-                    this.Write121_UVD_DetA_Command_Lamp(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_Lamp)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_Lamp)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_Wavelength2)) {
-                    this.Write118_UVD_Command_Wavelength2(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_Wavelength2)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_Wavelength2)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_Wavelength2)) {
-                    this.Write139_UVD_DetB_Command_Wavelength2(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_Wavelength2)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_Wavelength2)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_Wavelength2)) {
-                    this.Write119_UVD_DetA_Command_Wavelength2(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_Wavelength2)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_Wavelength2)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_Wavelength1)) {
-                    this.Write116_UVD_Command_Wavelength1(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_Wavelength1)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_Command_Wavelength1)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_Wavelength1)) {
-                    this.Write138_UVD_DetB_Command_Wavelength1(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_Wavelength1)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetB_Command_Wavelength1)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_Wavelength1)) {
-                    this.Write117_UVD_DetA_Command_Wavelength1(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_Wavelength1)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.UVD_DetA_Command_Wavelength1)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command)) {
                     // The FLD commands follow the same three-way pattern. The excitation and
                     // emission wavelengths are numbered 1 to 4, and each number is its own class.
-                    this.Write115_FLD_Command(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_Mark)) {
-                    this.Write95_FLD_Command_Mark(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_Mark)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_Mark)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_Mark)) {
-                    this.Write114_FLD_DetB_Command_Mark(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_Mark)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_Mark)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_Mark)) {
-                    this.Write96_FLD_DetA_Command_Mark(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_Mark)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_Mark)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_Zero)) {
-                    this.Write93_FLD_Command_Zero(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_Zero)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_Zero)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_Zero)) {
-                    this.Write113_FLD_DetB_Command_Zero(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_Zero)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_Zero)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_Zero)) {
-                    this.Write94_FLD_DetA_Command_Zero(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_Zero)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_Zero)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_RF_Plot)) {
-                    this.Write91_FLD_Command_RF_Plot(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_RF_Plot)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_RF_Plot)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_RF_Plot)) {
-                    this.Write112_FLD_DetB_Command_RF_Plot(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_RF_Plot)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_RF_Plot)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_RF_Plot)) {
-                    this.Write92_FLD_DetA_Command_RF_Plot(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_RF_Plot)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_RF_Plot)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_AnalogOutput2Range)) {
-                    this.Write89_FLD_Command_AnalogOutput2Range(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_AnalogOutput2Range)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_AnalogOutput2Range)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_AnalogOutput2Range)) {
-                    this.Write111_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_AnalogOutput2Range)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_AnalogOutput2Range)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_AnalogOutput2Range)) {
-                    this.Write90_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_AnalogOutput2Range)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_AnalogOutput2Range)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_AnalogOutput1Range)) {
-                    this.Write87_FLD_Command_AnalogOutput1Range(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_AnalogOutput1Range)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_AnalogOutput1Range)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_AnalogOutput1Range)) {
-                    this.Write110_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_AnalogOutput1Range)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_AnalogOutput1Range)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_AnalogOutput1Range)) {
-                    this.Write88_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_AnalogOutput1Range)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_AnalogOutput1Range)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_Sensitivity)) {
-                    this.Write85_FLD_Command_Sensitivity(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_Sensitivity)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_Sensitivity)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_Sensitivity)) {
-                    this.Write109_FLD_DetB_Command_Sensitivity(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_Sensitivity)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_Sensitivity)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_Sensitivity)) {
-                    this.Write86_FLD_DetA_Command_Sensitivity(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_Sensitivity)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_Sensitivity)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_Gain)) {
-                    this.Write83_FLD_Command_Gain(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_Gain)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_Gain)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_Gain)) {
-                    this.Write108_FLD_DetB_Command_Gain(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_Gain)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_Gain)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_Gain)) {
-                    this.Write84_FLD_DetA_Command_Gain(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_Gain)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_Gain)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_UseTemperatureControl)) {
-                    this.Write81_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_UseTemperatureControl)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_UseTemperatureControl)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_UseTemperatureControl)) {
-                    this.Write107_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_UseTemperatureControl)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_UseTemperatureControl)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_UseTemperatureControl)) {
-                    this.Write82_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_UseTemperatureControl)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_UseTemperatureControl)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_Response)) {
-                    this.Write79_FLD_Command_Response(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_Response)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_Response)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_Response)) {
-                    this.Write106_FLD_DetB_Command_Response(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_Response)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_Response)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_Response)) {
-                    this.Write80_FLD_DetA_Command_Response(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_Response)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_Response)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_Lamp)) {
-                    this.Write77_FLD_Command_Lamp(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_Lamp)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_Lamp)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_Lamp)) {
-                    this.Write105_FLD_DetB_Command_Lamp(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_Lamp)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_Lamp)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_Lamp)) {
-                    this.Write78_FLD_DetA_Command_Lamp(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_Lamp)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_Lamp)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_EmissionWavelength4)) {
-                    this.Write75_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_EmissionWavelength4)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_EmissionWavelength4)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_EmissionWavelength4)) {
-                    this.Write104_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_EmissionWavelength4)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_EmissionWavelength4)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_EmissionWavelength4)) {
-                    this.Write76_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_EmissionWavelength4)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_EmissionWavelength4)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_ExcitationWavelength4)) {
-                    this.Write73_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_ExcitationWavelength4)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_ExcitationWavelength4)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_ExcitationWavelength4)) {
-                    this.Write103_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_ExcitationWavelength4)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_ExcitationWavelength4)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_ExcitationWavelength4)) {
-                    this.Write74_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_ExcitationWavelength4)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_ExcitationWavelength4)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_EmissionWavelength3)) {
-                    this.Write71_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_EmissionWavelength3)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_EmissionWavelength3)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_EmissionWavelength3)) {
-                    this.Write102_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_EmissionWavelength3)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_EmissionWavelength3)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_EmissionWavelength3)) {
-                    this.Write72_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_EmissionWavelength3)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_EmissionWavelength3)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_ExcitationWavelength3)) {
-                    this.Write69_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_ExcitationWavelength3)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_ExcitationWavelength3)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_ExcitationWavelength3)) {
-                    this.Write101_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_ExcitationWavelength3)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_ExcitationWavelength3)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_ExcitationWavelength3)) {
-                    this.Write70_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_ExcitationWavelength3)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_ExcitationWavelength3)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_EmissionWavelength2)) {
-                    this.Write67_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_EmissionWavelength2)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_EmissionWavelength2)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_EmissionWavelength2)) {
-                    this.Write100_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_EmissionWavelength2)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_EmissionWavelength2)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_EmissionWavelength2)) {
-                    this.Write68_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_EmissionWavelength2)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_EmissionWavelength2)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_ExcitationWavelength2)) {
-                    this.Write65_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_ExcitationWavelength2)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_ExcitationWavelength2)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_ExcitationWavelength2)) {
-                    this.Write99_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_ExcitationWavelength2)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_ExcitationWavelength2)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_ExcitationWavelength2)) {
-                    this.Write66_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_ExcitationWavelength2)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_ExcitationWavelength2)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_EmissionWavelength1)) {
-                    this.Write63_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_EmissionWavelength1)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_EmissionWavelength1)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_EmissionWavelength1)) {
-                    this.Write98_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_EmissionWavelength1)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_EmissionWavelength1)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_EmissionWavelength1)) {
-                    this.Write64_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_EmissionWavelength1)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_EmissionWavelength1)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_ExcitationWavelength1)) {
-                    this.Write61_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_ExcitationWavelength1)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_Command_ExcitationWavelength1)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_ExcitationWavelength1)) {
-                    this.Write97_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_ExcitationWavelength1)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetB_Command_ExcitationWavelength1)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_ExcitationWavelength1)) {
-                    this.Write62_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_ExcitationWavelength1)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.FLD_DetA_Command_ExcitationWavelength1)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Autosampler_Command)) {
                     // The integrated and separate autosampler command families are distinct
                     // classes, even where their command names match.
-                    this.Write60_Integrated_Autosampler_Command(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Autosampler_Command)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Autosampler_Command)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Autosampler_Command_Spurge)) {
-                    this.Write59_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Autosampler_Command_Spurge)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Autosampler_Command_Spurge)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Autosampler_Command_Inject)) {
-                    this.Write58_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Autosampler_Command_Inject)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Autosampler_Command_Inject)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Autosampler_Command_Rinse)) {
-                    this.Write57_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Autosampler_Command_Rinse)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Autosampler_Command_Rinse)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Autosampler_Command)) {
-                    this.Write56_Autosampler_Command(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Autosampler_Command)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Autosampler_Command)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Autosampler_Command_Spurge)) {
-                    this.Write55_Autosampler_Command_Spurge(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Autosampler_Command_Spurge)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Autosampler_Command_Spurge)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Autosampler_Command_Inject)) {
-                    this.Write54_Autosampler_Command_Inject(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Autosampler_Command_Inject)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Autosampler_Command_Inject)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Autosampler_Command_Rinse)) {
-                    this.Write53_Autosampler_Command_Rinse(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Autosampler_Command_Rinse)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Autosampler_Command_Rinse)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Oven_Command)) {
                     // The integrated oven writes only temperature, off and valve position
                     // commands. It has no lettered variants.
-                    this.Write52_Integrated_Oven_Command(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Oven_Command)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Oven_Command)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Oven_Command_Valve_Position)) {
-                    this.Write51_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Oven_Command_Valve_Position)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Oven_Command_Valve_Position)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Oven_Command_Off)) {
-                    this.Write50_Integrated_Oven_Command_Off(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Oven_Command_Off)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Oven_Command_Off)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Oven_Command_Temperature)) {
-                    this.Write49_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Oven_Command_Temperature)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Oven_Command_Temperature)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Oven_Command)) {
                     // The oven commands have a plain form and lettered forms A to D for
                     // temperature, linear temperature, off, and valves L and R.
-                    this.Write48_Oven_Command(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Oven_Command)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Oven_Command)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Oven_Command_ValveR_Position)) {
-                    this.Write31_Oven_Command_ValveR_Position(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Oven_Command_ValveR_Position)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Oven_Command_ValveR_Position)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.OvenD_Command_ValveR_Position)) {
-                    this.Write47_OvenD_Command_ValveR_Position(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenD_Command_ValveR_Position)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenD_Command_ValveR_Position)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.OvenC_Command_ValveR_Position)) {
-                    this.Write42_OvenC_Command_ValveR_Position(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenC_Command_ValveR_Position)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenC_Command_ValveR_Position)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.OvenB_Command_ValveR_Position)) {
-                    this.Write37_OvenB_Command_ValveR_Position(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenB_Command_ValveR_Position)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenB_Command_ValveR_Position)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.OvenA_Command_ValveR_Position)) {
-                    this.Write32_OvenA_Command_ValveR_Position(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenA_Command_ValveR_Position)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenA_Command_ValveR_Position)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Oven_Command_ValveL_Position)) {
-                    this.Write29_Oven_Command_ValveL_Position(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Oven_Command_ValveL_Position)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Oven_Command_ValveL_Position)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.OvenD_Command_ValveL_Position)) {
-                    this.Write46_OvenD_Command_ValveL_Position(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenD_Command_ValveL_Position)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenD_Command_ValveL_Position)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.OvenC_Command_ValveL_Position)) {
-                    this.Write41_OvenC_Command_ValveL_Position(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenC_Command_ValveL_Position)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenC_Command_ValveL_Position)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.OvenB_Command_ValveL_Position)) {
-                    this.Write36_OvenB_Command_ValveL_Position(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenB_Command_ValveL_Position)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenB_Command_ValveL_Position)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.OvenA_Command_ValveL_Position)) {
-                    this.Write30_OvenA_Command_ValveL_Position(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenA_Command_ValveL_Position)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenA_Command_ValveL_Position)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Oven_Command_Off)) {
-                    this.Write27_Oven_Command_Off(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Oven_Command_Off)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Oven_Command_Off)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.OvenD_Command_Off)) {
-                    this.Write45_OvenD_Command_Off(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenD_Command_Off)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenD_Command_Off)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.OvenC_Command_Off)) {
-                    this.Write40_OvenC_Command_Off(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenC_Command_Off)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenC_Command_Off)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.OvenB_Command_Off)) {
-                    this.Write35_OvenB_Command_Off(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenB_Command_Off)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenB_Command_Off)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.OvenA_Command_Off)) {
-                    this.Write28_OvenA_Command_Off(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenA_Command_Off)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenA_Command_Off)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Oven_Command_LinearTemp)) {
-                    this.Write25_Oven_Command_LinearTemp(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Oven_Command_LinearTemp)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Oven_Command_LinearTemp)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.OvenD_Command_LinearTemp)) {
-                    this.Write44_OvenD_Command_LinearTemp(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenD_Command_LinearTemp)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenD_Command_LinearTemp)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.OvenC_Command_LinearTemp)) {
-                    this.Write39_OvenC_Command_LinearTemp(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenC_Command_LinearTemp)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenC_Command_LinearTemp)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.OvenB_Command_LinearTemp)) {
-                    this.Write34_OvenB_Command_LinearTemp(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenB_Command_LinearTemp)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenB_Command_LinearTemp)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.OvenA_Command_LinearTemp)) {
-                    this.Write26_OvenA_Command_LinearTemp(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenA_Command_LinearTemp)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenA_Command_LinearTemp)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Oven_Command_Temperature)) {
-                    this.Write23_Oven_Command_Temperature(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Oven_Command_Temperature)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Oven_Command_Temperature)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.OvenD_Command_Temperature)) {
-                    this.Write43_OvenD_Command_Temperature(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenD_Command_Temperature)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenD_Command_Temperature)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.OvenC_Command_Temperature)) {
-                    this.Write38_OvenC_Command_Temperature(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenC_Command_Temperature)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenC_Command_Temperature)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.OvenB_Command_Temperature)) {
-                    this.Write33_OvenB_Command_Temperature(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenB_Command_Temperature)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenB_Command_Temperature)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.OvenA_Command_Temperature)) {
-                    this.Write24_OvenA_Command_Temperature(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenA_Command_Temperature)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.OvenA_Command_Temperature)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Pump_Command)) {
                     // The integrated pump and the separate pump families are dispatched
                     // independently. Solenoid valves A to D are separate pump classes.
-                    this.Write22_Integrated_Pump_Command(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Pump_Command)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Pump_Command)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Pump_Command_DegassingUnit)) {
-                    this.Write21_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Pump_Command_DegassingUnit)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Pump_Command_DegassingUnit)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Pump_Command_Port)) {
-                    this.Write20_Integrated_Pump_Command_Port(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Pump_Command_Port)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Pump_Command_Port)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Pump_Command_SolenoidValve)) {
-                    this.Write19_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Pump_Command_SolenoidValve)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Pump_Command_SolenoidValve)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Pump_Command)) {
-                    this.Write18_Pump_Command(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Pump_Command)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Pump_Command)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Pump_Command_SolenoidValve)) {
-                    this.Write13_Pump_Command_SolenoidValve(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Pump_Command_SolenoidValve)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Pump_Command_SolenoidValve)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Pump_Command_SolenoidValveD)) {
-                    this.Write17_Pump_Command_SolenoidValveD(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Pump_Command_SolenoidValveD)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Pump_Command_SolenoidValveD)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Pump_Command_SolenoidValveC)) {
-                    this.Write16_Pump_Command_SolenoidValveC(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Pump_Command_SolenoidValveC)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Pump_Command_SolenoidValveC)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Pump_Command_SolenoidValveB)) {
-                    this.Write15_Pump_Command_SolenoidValveB(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Pump_Command_SolenoidValveB)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Pump_Command_SolenoidValveB)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Pump_Command_SolenoidValveA)) {
-                    this.Write14_Pump_Command_SolenoidValveA(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Pump_Command_SolenoidValveA)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Pump_Command_SolenoidValveA)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Syscon_Command)) {
                     // The system controller families come last. Only the separate family has a
                     // Power command.
-                    this.Write12_Integrated_Syscon_Command(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Syscon_Command)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Syscon_Command)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Syscon_Command_Purge)) {
-                    this.Write11_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Syscon_Command_Purge)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Syscon_Command_Purge)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Syscon_Command_Start)) {
-                    this.Write10_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Syscon_Command_Start)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Syscon_Command_Start)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Syscon_Command_Event)) {
-                    this.Write9_Item(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Syscon_Command_Event)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Integrated_Syscon_Command_Event)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Syscon_Command)) {
-                    this.Write8_Syscon_Command(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Syscon_Command)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Syscon_Command)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Syscon_Command_Purge)) {
-                    this.Write7_Syscon_Command_Purge(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Syscon_Command_Purge)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Syscon_Command_Purge)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Syscon_Command_Start)) {
-                    this.Write6_Syscon_Command_Start(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Syscon_Command_Start)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Syscon_Command_Start)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Syscon_Command_Event)) {
-                    this.Write5_Syscon_Command_Event(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Syscon_Command_Event)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Syscon_Command_Event)(o)), isNullable, true);
                     return;
                 }
                 else if (t == typeof(Calvetix.LCDriver.CommonData.TimeProgramData.Syscon_Command_Power)) {
-                    this.Write4_Syscon_Command_Power(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Syscon_Command_Power)(o)), isNullable, true);
+                    this.WriteCommand(n, ns, ((Calvetix.LCDriver.CommonData.TimeProgramData.Syscon_Command_Power)(o)), isNullable, true);
                     return;
                 }
                 else {

@@ -81,9 +81,9 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller.Serializers.StatusData {
         string Write4_EDeviceErrorStates(global::Calvetix.UniversalControl.Types.EDeviceErrorStates v) {
             string s = null;
             switch (v) {
-                case global::Calvetix.UniversalControl.Types.EDeviceErrorStates.@ERR_UNKNOWN: s = @"eUnknown"; break;
-                case global::Calvetix.UniversalControl.Types.EDeviceErrorStates.@ERR_ERROR: s = @"eError"; break;
-                case global::Calvetix.UniversalControl.Types.EDeviceErrorStates.@ERR_NOERROR: s = @"eNoError"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceErrorStates.@eUnknown: s = @"eUnknown"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceErrorStates.@eError: s = @"eError"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceErrorStates.@eNoError: s = @"eNoError"; break;
                 // The value goes into the message as an Int64 in invariant culture, so an
                 // out-of-range value such as 7 shows as "7".
                 default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.UniversalControl.Types.EDeviceErrorStates");
@@ -94,15 +94,15 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller.Serializers.StatusData {
         string Write3_EDeviceRunStates(global::Calvetix.UniversalControl.Types.EDeviceRunStates v) {
             string s = null;
             switch (v) {
-                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.@RUNSTATUS_UNKNOWN: s = @"eUnknown"; break;
-                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.@RUNSTATUS_STANDBY: s = @"eRStandby"; break;
-                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.@RUNSTATUS_IDLE: s = @"eRIdle"; break;
-                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.@RUNSTATUS_PRERUN: s = @"eRPrerun"; break;
-                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.@RUNSTATUS_INJECTING: s = @"eRInjecting"; break;
-                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.@RUNSTATUS_ANALYSING: s = @"eRRun"; break;
-                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.@RUNSTATUS_POSTRUN: s = @"eRPostrun"; break;
-                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.@RUNSTATUS_MAINTENANCE: s = @"eTune"; break;
-                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.@RUNSTATUS_TUNEWITHDATA: s = @"eTuneWithData"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.@eUnknown: s = @"eUnknown"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.@eRStandby: s = @"eRStandby"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.@eRIdle: s = @"eRIdle"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.@eRPrerun: s = @"eRPrerun"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.@eRInjecting: s = @"eRInjecting"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.@eRRun: s = @"eRRun"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.@eRPostrun: s = @"eRPostrun"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.@eTune: s = @"eTune"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceRunStates.@eTuneWithData: s = @"eTuneWithData"; break;
                 default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.UniversalControl.Types.EDeviceRunStates");
             }
             return s;
@@ -111,9 +111,9 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller.Serializers.StatusData {
         string Write2_EDeviceReadyStates(global::Calvetix.UniversalControl.Types.EDeviceReadyStates v) {
             string s = null;
             switch (v) {
-                case global::Calvetix.UniversalControl.Types.EDeviceReadyStates.@RDYSTATUS_UNKNOWN: s = @"eUnknown"; break;
-                case global::Calvetix.UniversalControl.Types.EDeviceReadyStates.@RDYSTATUS_READY: s = @"eReady"; break;
-                case global::Calvetix.UniversalControl.Types.EDeviceReadyStates.@RDYSTATUS_NOTREADY: s = @"eNotReady"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceReadyStates.@eUnknown: s = @"eUnknown"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceReadyStates.@eReady: s = @"eReady"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceReadyStates.@eNotReady: s = @"eNotReady"; break;
                 default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.UniversalControl.Types.EDeviceReadyStates");
             }
             return s;
@@ -122,10 +122,10 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller.Serializers.StatusData {
         string Write1_EDeviceConnectionStates(global::Calvetix.UniversalControl.Types.EDeviceConnectionStates v) {
             string s = null;
             switch (v) {
-                case global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.@CONSTAT_NOTINITIALIZED: s = @"eNotInitialized"; break;
-                case global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.@CONSTAT_ONLINE: s = @"eOnline"; break;
-                case global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.@CONSTAT_OFFLINE: s = @"eOffline"; break;
-                case global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.@CONSTAT_MONITOR: s = @"eMonitor"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.@eNotInitialized: s = @"eNotInitialized"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.@eOnline: s = @"eOnline"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.@eOffline: s = @"eOffline"; break;
+                case global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.@eMonitor: s = @"eMonitor"; break;
                 default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.UniversalControl.Types.EDeviceConnectionStates");
             }
             return s;
@@ -295,49 +295,49 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller.Serializers.StatusData {
         /// </summary>
         global::Calvetix.UniversalControl.Types.EDeviceErrorStates Read4_EDeviceErrorStates(string s) {
             switch (s) {
-                case @"eUnknown": return global::Calvetix.UniversalControl.Types.EDeviceErrorStates.@ERR_UNKNOWN;
-                case @"eError": return global::Calvetix.UniversalControl.Types.EDeviceErrorStates.@ERR_ERROR;
-                case @"eNoError": return global::Calvetix.UniversalControl.Types.EDeviceErrorStates.@ERR_NOERROR;
+                case @"eUnknown": return global::Calvetix.UniversalControl.Types.EDeviceErrorStates.@eUnknown;
+                case @"eError": return global::Calvetix.UniversalControl.Types.EDeviceErrorStates.@eError;
+                case @"eNoError": return global::Calvetix.UniversalControl.Types.EDeviceErrorStates.@eNoError;
                 default: throw CreateUnknownConstantException(s, typeof(global::Calvetix.UniversalControl.Types.EDeviceErrorStates));
             }
         }
 
         /// <summary>
-        /// "eRRun" maps to RUNSTATUS_ANALYSING and "eTune" to RUNSTATUS_MAINTENANCE; the XML names
-        /// differ from the enum member names, so both sides must change together.
+        /// The XML names are the enum member names ("eRRun", "eTune", ...), so both sides must
+        /// change together.
         /// </summary>
         global::Calvetix.UniversalControl.Types.EDeviceRunStates Read3_EDeviceRunStates(string s) {
             switch (s) {
                 // "eUnknown" is also used by the error and ready enums; each reader method decodes
                 // it for its own enum only.
-                case @"eUnknown": return global::Calvetix.UniversalControl.Types.EDeviceRunStates.@RUNSTATUS_UNKNOWN;
-                case @"eRStandby": return global::Calvetix.UniversalControl.Types.EDeviceRunStates.@RUNSTATUS_STANDBY;
-                case @"eRIdle": return global::Calvetix.UniversalControl.Types.EDeviceRunStates.@RUNSTATUS_IDLE;
-                case @"eRPrerun": return global::Calvetix.UniversalControl.Types.EDeviceRunStates.@RUNSTATUS_PRERUN;
-                case @"eRInjecting": return global::Calvetix.UniversalControl.Types.EDeviceRunStates.@RUNSTATUS_INJECTING;
-                case @"eRRun": return global::Calvetix.UniversalControl.Types.EDeviceRunStates.@RUNSTATUS_ANALYSING;
-                case @"eRPostrun": return global::Calvetix.UniversalControl.Types.EDeviceRunStates.@RUNSTATUS_POSTRUN;
-                case @"eTune": return global::Calvetix.UniversalControl.Types.EDeviceRunStates.@RUNSTATUS_MAINTENANCE;
-                case @"eTuneWithData": return global::Calvetix.UniversalControl.Types.EDeviceRunStates.@RUNSTATUS_TUNEWITHDATA;
+                case @"eUnknown": return global::Calvetix.UniversalControl.Types.EDeviceRunStates.@eUnknown;
+                case @"eRStandby": return global::Calvetix.UniversalControl.Types.EDeviceRunStates.@eRStandby;
+                case @"eRIdle": return global::Calvetix.UniversalControl.Types.EDeviceRunStates.@eRIdle;
+                case @"eRPrerun": return global::Calvetix.UniversalControl.Types.EDeviceRunStates.@eRPrerun;
+                case @"eRInjecting": return global::Calvetix.UniversalControl.Types.EDeviceRunStates.@eRInjecting;
+                case @"eRRun": return global::Calvetix.UniversalControl.Types.EDeviceRunStates.@eRRun;
+                case @"eRPostrun": return global::Calvetix.UniversalControl.Types.EDeviceRunStates.@eRPostrun;
+                case @"eTune": return global::Calvetix.UniversalControl.Types.EDeviceRunStates.@eTune;
+                case @"eTuneWithData": return global::Calvetix.UniversalControl.Types.EDeviceRunStates.@eTuneWithData;
                 default: throw CreateUnknownConstantException(s, typeof(global::Calvetix.UniversalControl.Types.EDeviceRunStates));
             }
         }
 
         global::Calvetix.UniversalControl.Types.EDeviceReadyStates Read2_EDeviceReadyStates(string s) {
             switch (s) {
-                case @"eUnknown": return global::Calvetix.UniversalControl.Types.EDeviceReadyStates.@RDYSTATUS_UNKNOWN;
-                case @"eReady": return global::Calvetix.UniversalControl.Types.EDeviceReadyStates.@RDYSTATUS_READY;
-                case @"eNotReady": return global::Calvetix.UniversalControl.Types.EDeviceReadyStates.@RDYSTATUS_NOTREADY;
+                case @"eUnknown": return global::Calvetix.UniversalControl.Types.EDeviceReadyStates.@eUnknown;
+                case @"eReady": return global::Calvetix.UniversalControl.Types.EDeviceReadyStates.@eReady;
+                case @"eNotReady": return global::Calvetix.UniversalControl.Types.EDeviceReadyStates.@eNotReady;
                 default: throw CreateUnknownConstantException(s, typeof(global::Calvetix.UniversalControl.Types.EDeviceReadyStates));
             }
         }
 
         global::Calvetix.UniversalControl.Types.EDeviceConnectionStates Read1_EDeviceConnectionStates(string s) {
             switch (s) {
-                case @"eNotInitialized": return global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.@CONSTAT_NOTINITIALIZED;
-                case @"eOnline": return global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.@CONSTAT_ONLINE;
-                case @"eOffline": return global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.@CONSTAT_OFFLINE;
-                case @"eMonitor": return global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.@CONSTAT_MONITOR;
+                case @"eNotInitialized": return global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.@eNotInitialized;
+                case @"eOnline": return global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.@eOnline;
+                case @"eOffline": return global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.@eOffline;
+                case @"eMonitor": return global::Calvetix.UniversalControl.Types.EDeviceConnectionStates.@eMonitor;
                 default: throw CreateUnknownConstantException(s, typeof(global::Calvetix.UniversalControl.Types.EDeviceConnectionStates));
             }
         }

@@ -80,21 +80,21 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Serializers.ConfigData {
             WriteElementString(@"PumpOperationMode", @"", Write14_EnumSolventDeliveryMode(((Calvetix.LCDriver.CommonData.EnumSolventDeliveryMode)o.PumpOperationMode)));
             WriteElementStringRaw(@"SystemProtectionEnabled", @"", System.Xml.XmlConvert.ToString((System.Boolean)((System.Boolean)o.SystemProtectionEnabled)));
             WriteElementStringRaw(@"TurnOffRelaysOnError", @"", System.Xml.XmlConvert.ToString((System.Boolean)((System.Boolean)o.TurnOffRelaysOnError)));
-            WriteElementStringRaw(@"FireStartRelayOn", @"", System.Xml.XmlConvert.ToString((System.Boolean)((System.Boolean)o.FireStartRelayOn)));
+            WriteElementStringRaw(@"FireStartRelayOn", @"", System.Xml.XmlConvert.ToString((System.Int32)((System.Int32)o.FireStartRelayOn)));
             // PressureUnit is written as its integer value, not a name. So, for example, a value
             // of 2 appears as "2", and no error is raised for values that have no name.
             WriteElementStringRaw(@"PressureUnit", @"", System.Xml.XmlConvert.ToString((System.Int32)((System.Int32)o.PressureUnit)));
             WriteElementStringRaw(@"FastLC", @"", System.Xml.XmlConvert.ToString((System.Boolean)((System.Boolean)o.FastLC)));
-            WriteElementStringRaw(@"SystemPMaxMode", @"", System.Xml.XmlConvert.ToString((System.Boolean)((System.Boolean)o.SystemPMaxMode)));
+            WriteElementStringRaw(@"SystemPMaxMode", @"", System.Xml.XmlConvert.ToString((System.Int32)((System.Int32)o.SystemPMaxMode)));
             // Doubles go through XmlConvert, which uses invariant formatting and writes the
             // special values as "INF", "-INF" and "NaN". For example, 40.5 appears as "40.5" on
             // every locale.
             WriteElementStringRaw(@"SystemPMaxValue", @"", System.Xml.XmlConvert.ToString((System.Double)((System.Double)o.SystemPMaxValue)));
             WriteElementStringRaw(@"SystemPMaxAutoValue", @"", System.Xml.XmlConvert.ToString((System.Double)((System.Double)o.SystemPMaxAutoValue)));
-            WriteElementStringRaw(@"Relay1", @"", System.Xml.XmlConvert.ToString((System.Boolean)((System.Boolean)o.Relay1)));
-            WriteElementStringRaw(@"Relay2", @"", System.Xml.XmlConvert.ToString((System.Boolean)((System.Boolean)o.Relay2)));
-            WriteElementStringRaw(@"Relay3", @"", System.Xml.XmlConvert.ToString((System.Boolean)((System.Boolean)o.Relay3)));
-            WriteElementStringRaw(@"Relay4", @"", System.Xml.XmlConvert.ToString((System.Boolean)((System.Boolean)o.Relay4)));
+            WriteElementStringRaw(@"Relay1", @"", System.Xml.XmlConvert.ToString((System.Int32)((System.Int32)o.Relay1)));
+            WriteElementStringRaw(@"Relay2", @"", System.Xml.XmlConvert.ToString((System.Int32)((System.Int32)o.Relay2)));
+            WriteElementStringRaw(@"Relay3", @"", System.Xml.XmlConvert.ToString((System.Int32)((System.Int32)o.Relay3)));
+            WriteElementStringRaw(@"Relay4", @"", System.Xml.XmlConvert.ToString((System.Int32)((System.Int32)o.Relay4)));
             WriteElementStringRaw(@"Attribute_ContainAutosampler", @"", System.Xml.XmlConvert.ToString((System.Boolean)((System.Boolean)o.Attribute_ContainAutosampler)));
             WriteElementStringRaw(@"Attribute_AutosamplerIsDirectInjection", @"", System.Xml.XmlConvert.ToString((System.Boolean)((System.Boolean)o.Attribute_AutosamplerIsDirectInjection)));
             WriteElementStringRaw(@"Attribute_ContainOven", @"", System.Xml.XmlConvert.ToString((System.Boolean)((System.Boolean)o.Attribute_ContainOven)));
