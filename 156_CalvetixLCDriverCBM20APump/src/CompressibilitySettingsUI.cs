@@ -173,7 +173,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         /// The setter does not run for this default. Panel visibility stays as the designer left it
         /// until PumpOperationMode is assigned.
         /// </summary>
-        private EnumPumpMode _pumpOperationMode = EnumPumpMode.HighPressure;
+        private EnumPumpMode _pumpOperationMode = EnumPumpMode.ISO;
         private bool _initCheckState;
         private bool _isReadOnly;
         private System.ComponentModel.IContainer components;
@@ -202,19 +202,19 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 // compressibility.
                 switch (this.PumpOperationMode)
                 {
-                    case EnumPumpMode.HighPressure:
+                    case EnumPumpMode.ISO:
                         this._ultraPanelPumpA.Visible = true;
                         this._ultraPanelPumpB.Visible = false;
                         this._ultraPanelPumpC.Visible = false;
                         break;
 
-                    case EnumPumpMode.HighPressureGradient:
+                    case EnumPumpMode.BGE:
                         this._ultraPanelPumpA.Visible = true;
                         this._ultraPanelPumpB.Visible = true;
                         this._ultraPanelPumpC.Visible = false;
                         break;
 
-                    case EnumPumpMode.HighPressureGradient3Line:
+                    case EnumPumpMode.TGE:
                         this._ultraPanelPumpA.Visible = true;
                         this._ultraPanelPumpB.Visible = true;
                         this._ultraPanelPumpC.Visible = true;
@@ -342,8 +342,8 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 {
                     // Reads the stored mode, so PumpOperationMode must be set before this
                     // property. Otherwise visibility follows the old mode.
-                    if (this._pumpOperationMode == EnumPumpMode.HighPressureGradient
-                        || this._pumpOperationMode == EnumPumpMode.HighPressureGradient3Line)
+                    if (this._pumpOperationMode == EnumPumpMode.BGE
+                        || this._pumpOperationMode == EnumPumpMode.TGE)
                     {
                         this._ultraPanelPumpB.Visible = true;
 
@@ -371,8 +371,8 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 {
                     // Depends on the stored mode in the same way as PumpType_PumpB, so set the
                     // mode first.
-                    if (this._pumpOperationMode == EnumPumpMode.HighPressureGradient
-                        || this._pumpOperationMode == EnumPumpMode.HighPressureGradient3Line)
+                    if (this._pumpOperationMode == EnumPumpMode.BGE
+                        || this._pumpOperationMode == EnumPumpMode.TGE)
                     {
                         this._ultraPanelPumpC.Visible = true;
 
@@ -658,7 +658,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // returned.
             switch (this._pumpOperationMode)
             {
-                case EnumPumpMode.HighPressure:
+                case EnumPumpMode.ISO:
                     // pumpType is indexed by PUMP_A/B/C. It needs at least one element here, two
                     // in HighPressureGradient and three in HighPressureGradient3Line.
                     existPumpA = MethodData.CompressibilitySettingsEnabled(pumpType[PUMP_A]);
@@ -666,13 +666,13 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     existPumpC = false;
                     break;
 
-                case EnumPumpMode.HighPressureGradient:
+                case EnumPumpMode.BGE:
                     existPumpA = MethodData.CompressibilitySettingsEnabled(pumpType[PUMP_A]);
                     existPumpB = MethodData.CompressibilitySettingsEnabled(pumpType[PUMP_B]);
                     existPumpC = false;
                     break;
 
-                case EnumPumpMode.HighPressureGradient3Line:
+                case EnumPumpMode.TGE:
                     existPumpA = MethodData.CompressibilitySettingsEnabled(pumpType[PUMP_A]);
                     existPumpB = MethodData.CompressibilitySettingsEnabled(pumpType[PUMP_B]);
                     existPumpC = MethodData.CompressibilitySettingsEnabled(pumpType[PUMP_C]);

@@ -136,7 +136,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         public ConfigData()
         {
             this.Version = ConfigData.VERSION;
-            this.Type = EnumComponentID.P_20ADB_XR;
+            this.Type = EnumComponentID.ISO;
             // Starts with an empty list so serialization and callers never meet a null list on a
             // fresh instance.
             this.ModuleConfigDataList = new List<ModuleConfigData>();
@@ -233,7 +233,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
             switch (this.SystemPumpMode)
             {
-                case EnumSolventDeliveryMode.SOLVENT_SELECT_MIX:
+                case EnumSolventDeliveryMode.ISO:
 
                     // ModulePortNumber is treated as zero-based here, so port number 0 shows as 1;
                     // e.g. ModulePortNumber 2 gives label port 3.
@@ -242,7 +242,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     // caption.
                     if (modulePort == 1)
                     {
-                        if (this.Type == EnumComponentID.P_20ADb_XR)
+                        if (this.Type == EnumComponentID.BINPUMP)
                         {
                             label = ComponentName.BGE;
                         }
@@ -253,28 +253,28 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     }
                     else
                     {
-                        if (this.Type == EnumComponentID.P_20ADb_XR)
+                        if (this.Type == EnumComponentID.BINPUMP)
                         {
-                            label = string.Format(Resources.TabLabelFormat, ComponentName.BGE, modulePort);
+                            label = string.Format(Properties.Resources.TabLabelFormat, ComponentName.BGE, modulePort);
                         }
                         else
                         {
-                            label = string.Format(Resources.TabLabelFormat, ComponentName.ISO, modulePort);
+                            label = string.Format(Properties.Resources.TabLabelFormat, ComponentName.ISO, modulePort);
                         }
                     }
                     break;
 
-                case EnumSolventDeliveryMode.SOLVENT_SELECT_MIX_X2:
-                case EnumSolventDeliveryMode.SOLVENT_SELECT_MIX_MULTIPORT:
+                case EnumSolventDeliveryMode.BGE:
+                case EnumSolventDeliveryMode.BGEx2:
                     // This model derives its label port from the port enum rather than from the
                     // port number; any other port leaves modulePort at its initial 1.
-                    if (this.Type == EnumComponentID.P_20ADsc_XR)
+                    if (this.Type == EnumComponentID.BGE)
                     {
-                        if (this.ModuleConfigDataList[0].ModulePort == EnumModulePort.ADsc_Port) 
+                        if (this.ModuleConfigDataList[0].ModulePort == EnumModulePort.A) 
                         {
                             modulePort = 1;
                         }
-                        else if (this.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port3)
+                        else if (this.ModuleConfigDataList[0].ModulePort == EnumModulePort.C)
                         {
                             modulePort = 2;
                         }
@@ -285,7 +285,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                         }
                         else
                         {
-                            label = string.Format(Resources.TabLabelFormat, ComponentName.BGE, modulePort);
+                            label = string.Format(Properties.Resources.TabLabelFormat, ComponentName.BGE, modulePort);
                         }
                     }                    
                     else
@@ -293,19 +293,19 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                         // In the two-pump modes the port number is shifted down by one before it
                         // is shown; e.g. ModulePortNumber 3 gives 2.
                         modulePort = this.ModuleConfigDataList[0].ModulePortNumber - 1;
-                        if (this.Type == EnumComponentID.P_20ADb_XR)
+                        if (this.Type == EnumComponentID.BINPUMP)
                         {
-                            label = string.Format(Resources.TabLabelFormat, ComponentName.BGE, modulePort);
+                            label = string.Format(Properties.Resources.TabLabelFormat, ComponentName.BGE, modulePort);
                         }
                         else
                         {
-                            label = string.Format(Resources.TabLabelFormat, ComponentName.ISO, modulePort);
+                            label = string.Format(Properties.Resources.TabLabelFormat, ComponentName.ISO, modulePort);
                         }
                     }
                     break;
 
-                case EnumSolventDeliveryMode.SOLVENT_SELECT_MIX_X3:
-                    if (this.Type == EnumComponentID.P_20ADt_XR)
+                case EnumSolventDeliveryMode.TGE:
+                    if (this.Type == EnumComponentID.TGE)
                     {
                         label = ComponentName.TGE;
                     }
@@ -314,25 +314,25 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                         // In the three-pump mode the shift is two; e.g. ModulePortNumber 4 gives
                         // 2.
                         modulePort = this.ModuleConfigDataList[0].ModulePortNumber - 2;
-                        if (this.Type == EnumComponentID.P_20ADb_XR)
+                        if (this.Type == EnumComponentID.BINPUMP)
                         {
-                            label = string.Format(Resources.TabLabelFormat, ComponentName.BGE, modulePort);
+                            label = string.Format(Properties.Resources.TabLabelFormat, ComponentName.BGE, modulePort);
                         }
                         else
                         {
-                            label = string.Format(Resources.TabLabelFormat, ComponentName.ISO, modulePort);
+                            label = string.Format(Properties.Resources.TabLabelFormat, ComponentName.ISO, modulePort);
                         }
                     }
                     break;
 
-                case EnumSolventDeliveryMode.SOLVENT_SELECT_MIX_QUATERNARY:
+                case EnumSolventDeliveryMode.LPGE:
 
-                    if (this.Type == EnumComponentID.P_20ADq_XR)
+                    if (this.Type == EnumComponentID.LPGE)
                     {
                         // The quaternary caption depends on the first module's model and valve
                         // model, so the label can change without a change to this class's own
                         // fields.
-                        if (ConfigUI.QuaternaryEnabled(EnumComponentID.P_20ADq_XR, 
+                        if (ConfigUI.QuaternaryEnabled(EnumComponentID.LPGE, 
                             this.ModuleConfigDataList[0].Model, this.ModuleConfigDataList[0].Valve_Model))
                         {
                             label = ComponentName.QGE;
@@ -346,13 +346,13 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     {
                         // In the quaternary mode the port number is shown unshifted.
                         modulePort = this.ModuleConfigDataList[0].ModulePortNumber;
-                        if (this.Type == EnumComponentID.P_20ADb_XR)
+                        if (this.Type == EnumComponentID.BINPUMP)
                         {
-                            label = string.Format(Resources.TabLabelFormat, ComponentName.BGE, modulePort);
+                            label = string.Format(Properties.Resources.TabLabelFormat, ComponentName.BGE, modulePort);
                         }
                         else
                         {
-                            label = string.Format(Resources.TabLabelFormat, ComponentName.ISO, modulePort);
+                            label = string.Format(Properties.Resources.TabLabelFormat, ComponentName.ISO, modulePort);
                         }
                     }
                     break;

@@ -173,18 +173,18 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 data.ModuleConfigDataList.Add(moduleConfigData);
                 // For OEM3 every module gets a valve installed, and the valve model follows the
                 // flow channel valve; two_way and unlisted values keep the default valve model.
-                if (data.Type == EnumComponentID.OEM3) //OEMの場合
+                if (data.Type == EnumComponentID.LPGE) //OEMの場合
                 {
                     moduleConfigData.ValveInstalled = true;
                     switch (moduleConfigData.FlowChannelValve)
                     {
-                        case EnumFcvType.two_way:
+                        case EnumFcvType.FcvType0:
                             break;
-                        case EnumFcvType.three_way_ate:
-                            moduleConfigData.Valve_Model = EnumSolenoidValveModel.FCV_3W_HPG;
+                        case EnumFcvType.FcvType1:
+                            moduleConfigData.Valve_Model = EnumSolenoidValveModel.FCV10AL;
                             break;
-                        case EnumFcvType.three_way:
-                            moduleConfigData.Valve_Model = EnumSolenoidValveModel.FCV_Tee;
+                        case EnumFcvType.FcvType2:
+                            moduleConfigData.Valve_Model = EnumSolenoidValveModel.FCV10ALvp;
                             break;
                     }
                 }
@@ -280,18 +280,18 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
             // Unlike the default path, only module A gets the OEM3 valve settings here.
             ModuleConfigData td = _configData.ModuleConfigDataList[0];
-            if (_configData.Type == EnumComponentID.OEM3)
+            if (_configData.Type == EnumComponentID.LPGE)
             {
                 td.ValveInstalled = true;
                 switch (td.FlowChannelValve)
                 {
-                    case EnumFcvType.two_way:
+                    case EnumFcvType.FcvType0:
                         break;
-                    case EnumFcvType.three_way_ate:
-                        td.Valve_Model = EnumSolenoidValveModel.FCV_3W_HPG;
+                    case EnumFcvType.FcvType1:
+                        td.Valve_Model = EnumSolenoidValveModel.FCV10AL;
                         break;
-                    case EnumFcvType.three_way:
-                        td.Valve_Model = EnumSolenoidValveModel.FCV_Tee;
+                    case EnumFcvType.FcvType2:
+                        td.Valve_Model = EnumSolenoidValveModel.FCV10ALvp;
                         break;
                 }
             }
@@ -517,10 +517,10 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 case EnumComponentID.TGE:
                     name = CommonResources.ComponentName.TGE;
                     break;
-                case EnumComponentID.OEM3:
+                case EnumComponentID.LPGE:
                     name = CommonResources.ComponentName.LPGE;
                     break;
-                case EnumComponentID.BGE_OEM3:
+                case EnumComponentID.BINPUMP:
                     name = CommonResources.ComponentName.BGE;
                     break;
             }
@@ -552,9 +552,9 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     return 2;
                 case EnumComponentID.TGE:
                     return 3;
-                case EnumComponentID.OEM3:
+                case EnumComponentID.LPGE:
                     return 1;
-                case EnumComponentID.BGE_OEM3:
+                case EnumComponentID.BINPUMP:
                     return 1;
                 default:
                     return 1;
@@ -569,16 +569,16 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     mode = EnumPumpMode.ISO;
                     break;
                 case EnumComponentID.BGE:
-                    mode = EnumPumpMode.GE;
+                    mode = EnumPumpMode.BGE;
                     break;
                 case EnumComponentID.TGE:
                     mode = EnumPumpMode.TGE;
                     break;
-                case EnumComponentID.OEM3:
+                case EnumComponentID.LPGE:
                     mode = EnumPumpMode.LPGE;
                     break;
-                case EnumComponentID.BGE_OEM3:
-                    mode = EnumPumpMode.GE;
+                case EnumComponentID.BINPUMP:
+                    mode = EnumPumpMode.BGE;
                     break;
             }
             return mode;
@@ -595,15 +595,15 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     mode = EnumSolventDeliveryMode.ISO;
                     break;
                 case EnumComponentID.BGE:
-                    mode = EnumSolventDeliveryMode.GE;
+                    mode = EnumSolventDeliveryMode.BGE;
                     break;
                 case EnumComponentID.TGE:
                     mode = EnumSolventDeliveryMode.TGE;
                     break;
-                case EnumComponentID.OEM3:
+                case EnumComponentID.LPGE:
                     mode = EnumSolventDeliveryMode.LPGE;
                     break;
-                case EnumComponentID.BGE_OEM3:
+                case EnumComponentID.BINPUMP:
                     mode = EnumSolventDeliveryMode.ISO;
                     break;
             }

@@ -4,7 +4,6 @@ using System.Resources;
 
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
-using Calvetix.UniversalControl.ParameterInterfaces;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.CommonData;
 using Calvetix.UniversalControl.ResourceInterfaces;
@@ -29,7 +28,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         {
             _componentType = EnumComponentID.ISO;
             _descDictEx = new Dictionary<string, IUCKeyIdentification>();
-            _model = EnumPumpType.SINGLE;
+            _model = EnumPumpType.Unknown;
         }
 
         #region パブリック プロパティ
@@ -73,9 +72,9 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
             switch (_model)
             {
-                case EnumPumpType.OEM1:
-                case EnumPumpType.OEM2:
-                case EnumPumpType.OEM3:
+                case EnumPumpType.LC30AD_OEM2:
+                case EnumPumpType.LC20AD_OEM2:
+                case EnumPumpType.LC20ADXR_OEM2:
                     rmName = Resources.NamedStrings_OEM2.ResourceManager;
                     break;
                 default:

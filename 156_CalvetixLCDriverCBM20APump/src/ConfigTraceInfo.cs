@@ -71,11 +71,11 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // The order is always A, then B, then C, two slots per pump: 2 traces for one pump, 4
             // with selective flow, 6 for three pumps. Six is the size of both arrays, so a fourth
             // pump would overflow them.
-            if (_configData.Type == EnumComponentID.One_PumpPlusSelectiveFlow)
+            if (_configData.Type == EnumComponentID.BGE)
             {
                 CreateTraceInfo_PumpB(ref index);
             }
-            else if (_configData.Type == EnumComponentID.Three_Pumps)
+            else if (_configData.Type == EnumComponentID.TGE)
             {
                 CreateTraceInfo_PumpB(ref index);
                 CreateTraceInfo_PumpC(ref index);
@@ -101,7 +101,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 _pressureA = DataFactory.CreateAuxTraceInfo();
 
                 //To supplement, for binary pump
-                if (_configData.Type == EnumComponentID.One_PumpPlusSelectiveFlow)
+                if (_configData.Type == EnumComponentID.BGE)
                 {
                     // Only the first module's port picks between the two binary name resources.
                     if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.A)
@@ -110,16 +110,16 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                         _pressureA.TraceName = string.Format(Properties.Resources.TraceName_PumpA_Pressure_Format, Properties.Resources.TraceName_Binary2);
                 }
                 //For ternary pump
-                else if (_configData.Type == EnumComponentID.Three_Pumps)
+                else if (_configData.Type == EnumComponentID.TGE)
                 {
                     _pressureA.TraceName = string.Format(Properties.Resources.TraceName_PumpA_Pressure_Format, Properties.Resources.TraceName_Ternary);
                 }
                 //For a quaternary pump
-                else if (_configData.Type == EnumComponentID.LPGE_Mixer)
+                else if (_configData.Type == EnumComponentID.LPGE)
                 {
                     // LPGE_Mixer names the trace quaternary or LPGE, depending on whether the
                     // first module's model and valve model enable quaternary mode.
-                    if (ConfigUI.QuaternaryEnabled(EnumComponentID.LPGE_Mixer, _configData.ModuleConfigDataList[0].Model, _configData.ModuleConfigDataList[0].Valve_Model))
+                    if (ConfigUI.QuaternaryEnabled(EnumComponentID.LPGE, _configData.ModuleConfigDataList[0].Model, _configData.ModuleConfigDataList[0].Valve_Model))
                     {
                         _pressureA.TraceName = string.Format(Properties.Resources.TraceName_ISO_LPGE_Pressure_Format, Properties.Resources.TraceName_Quaternary);
                     }
@@ -128,7 +128,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                         _pressureA.TraceName = string.Format(Properties.Resources.TraceName_ISO_LPGE_Pressure_Format, Properties.Resources.TraceName_LPGE);
                     }
                 }
-                else if (_configData.Type == EnumComponentID.Binary_Pump)
+                else if (_configData.Type == EnumComponentID.BINPUMP)
                 {
                     _pressureA.TraceName = string.Format(Properties.Resources.TraceName_ISO_LPGE_Pressure_Format, GetTraceName_Binpump());
                 }
@@ -145,7 +145,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     // SignalIndex is index + 1 because the slots are 0-based and the signal index
                     // is 1-based, so pump A pressure is 1 and its degassing pressure is 2.
                     traceEx_pressure.SignalIndex = index + 1;   //Index is 1-based
-                    traceEx_pressure.DeviceShortName = Resources.ComponentName.PUMP;           //For LabSolution PCCS
+                    traceEx_pressure.DeviceShortName = CommonData.Resources.ComponentName.PUMP;           //For LabSolution PCCS
                 }
             }
             if (_monitorPressureA == null)
@@ -161,7 +161,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 {
                     traceEx_pressure.SignalID = "PumpA_Pressure";
                     traceEx_pressure.SignalIndex = index + 1;   //Index is 1-based
-                    traceEx_pressure.DeviceShortName = Resources.ComponentName.PUMP;           //For LabSolution PCCS
+                    traceEx_pressure.DeviceShortName = CommonData.Resources.ComponentName.PUMP;           //For LabSolution PCCS
                 }
             }
 
@@ -177,7 +177,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 //Create an auxiliary trace info object
                 _degasPressureA = DataFactory.CreateAuxTraceInfo();
                 //For binary pump
-                if (_configData.Type == EnumComponentID.One_PumpPlusSelectiveFlow)
+                if (_configData.Type == EnumComponentID.BGE)
                 {
                     if(_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.A)
                         _degasPressureA.TraceName = string.Format(Properties.Resources.TraceName_PumpA_DegasPressure_Format, Properties.Resources.TraceName_Binary);
@@ -185,14 +185,14 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                         _degasPressureA.TraceName = string.Format(Properties.Resources.TraceName_PumpA_DegasPressure_Format, Properties.Resources.TraceName_Binary2);
                 }
                 //For ternary pump
-                else if (_configData.Type == EnumComponentID.Three_Pumps)
+                else if (_configData.Type == EnumComponentID.TGE)
                 {
                     _degasPressureA.TraceName = string.Format(Properties.Resources.TraceName_PumpA_DegasPressure_Format, Properties.Resources.TraceName_Ternary);
                 }
                 //For a quaternary pump
-                else if (_configData.Type == EnumComponentID.LPGE_Mixer)
+                else if (_configData.Type == EnumComponentID.LPGE)
                 {
-                    if (ConfigUI.QuaternaryEnabled(EnumComponentID.LPGE_Mixer, _configData.ModuleConfigDataList[0].Model, _configData.ModuleConfigDataList[0].Valve_Model))
+                    if (ConfigUI.QuaternaryEnabled(EnumComponentID.LPGE, _configData.ModuleConfigDataList[0].Model, _configData.ModuleConfigDataList[0].Valve_Model))
                     {
                         _degasPressureA.TraceName = string.Format(Properties.Resources.TraceName_ISO_LPGE_DegasPressure_Format, Properties.Resources.TraceName_Quaternary);
                     }
@@ -201,7 +201,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                         _degasPressureA.TraceName = string.Format(Properties.Resources.TraceName_ISO_LPGE_DegasPressure_Format, Properties.Resources.TraceName_LPGE);
                     }
                 }
-                else if (_configData.Type == EnumComponentID.Binary_Pump)
+                else if (_configData.Type == EnumComponentID.BINPUMP)
                 {
                     _degasPressureA.TraceName = string.Format(Properties.Resources.TraceName_ISO_LPGE_DegasPressure_Format, GetTraceName_Binpump());
                 }
@@ -216,7 +216,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 {
                     traceEx_degasPressure.SignalID = "PumpA_DegasPressure";
                     traceEx_degasPressure.SignalIndex = index + 1;   //Index is 1-based
-                    traceEx_degasPressure.DeviceShortName = Resources.ComponentName.PUMP;           //For LabSolution PCCS
+                    traceEx_degasPressure.DeviceShortName = CommonData.Resources.ComponentName.PUMP;           //For LabSolution PCCS
                 }
             }
             if (_monitorDegasPressureA == null)
@@ -230,7 +230,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 {
                     traceEx_degasPressure.SignalID = "PumpA_DegasPressure";
                     traceEx_degasPressure.SignalIndex = index + 1;   //Index is 1-based
-                    traceEx_degasPressure.DeviceShortName = Resources.ComponentName.PUMP;           //For LabSolution PCCS
+                    traceEx_degasPressure.DeviceShortName = CommonData.Resources.ComponentName.PUMP;           //For LabSolution PCCS
                 }
             }
 
@@ -253,7 +253,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 _pressureB = DataFactory.CreateAuxTraceInfo();
                     
                 //To supplement,for binary pump
-                if (_configData.Type == EnumComponentID.One_PumpPlusSelectiveFlow)
+                if (_configData.Type == EnumComponentID.BGE)
                 {
                     if(_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.A)
                         _pressureB.TraceName = string.Format(Properties.Resources.TraceName_PumpB_Pressure_Format, Properties.Resources.TraceName_Binary);
@@ -261,7 +261,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                         _pressureB.TraceName = string.Format(Properties.Resources.TraceName_PumpB_Pressure_Format, Properties.Resources.TraceName_Binary2);
                 }
                 //For a ternary pump
-                else if (_configData.Type == EnumComponentID.Three_Pumps)
+                else if (_configData.Type == EnumComponentID.TGE)
                 {
                     // Only the two B-pump types get a name here, and only NotifyConfigChange calls
                     // this method, for those two types.
@@ -274,7 +274,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 {
                     traceEx_pressure.SignalID = "PumpB_Pressure";
                     traceEx_pressure.SignalIndex = index + 1;   //Index is 1-based
-                    traceEx_pressure.DeviceShortName = Resources.ComponentName.PUMP;           //For LabSolution PCCS
+                    traceEx_pressure.DeviceShortName = CommonData.Resources.ComponentName.PUMP;           //For LabSolution PCCS
                 }
             }
 
@@ -289,7 +289,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 {
                     traceEx_pressure.SignalID = "PumpB_Pressure";
                     traceEx_pressure.SignalIndex = index + 1;   //Index is 1-based
-                    traceEx_pressure.DeviceShortName = Resources.ComponentName.PUMP;           //For LabSolution PCCS
+                    traceEx_pressure.DeviceShortName = CommonData.Resources.ComponentName.PUMP;           //For LabSolution PCCS
                 }
             }
 
@@ -304,7 +304,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 _degasPressureB = DataFactory.CreateAuxTraceInfo();
 
                 //For binary pump
-                if (_configData.Type == EnumComponentID.One_PumpPlusSelectiveFlow)
+                if (_configData.Type == EnumComponentID.BGE)
                 {
                     if(_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.A)
                         _degasPressureB.TraceName = string.Format(Properties.Resources.TraceName_PumpB_DegasPressure_Format, Properties.Resources.TraceName_Binary);
@@ -323,7 +323,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 {
                     traceEx_degasPressure.SignalID = "PumpB_DegasPressure";
                     traceEx_degasPressure.SignalIndex = index + 1;   //Index is 1-based
-                    traceEx_degasPressure.DeviceShortName = Resources.ComponentName.PUMP;           //For LabSolution PCCS
+                    traceEx_degasPressure.DeviceShortName = CommonData.Resources.ComponentName.PUMP;           //For LabSolution PCCS
                 }
             }
             if (_monitorDegasPressureB == null)
@@ -337,7 +337,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 {
                     traceEx_degasPressure.SignalID = "PumpB_DegasPressure";
                     traceEx_degasPressure.SignalIndex = index + 1;   //Index is 1-based
-                    traceEx_degasPressure.DeviceShortName = Resources.ComponentName.PUMP;           //For LabSolution PCCS
+                    traceEx_degasPressure.DeviceShortName = CommonData.Resources.ComponentName.PUMP;           //For LabSolution PCCS
                 }
             }
 
@@ -357,7 +357,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 _pressureC = DataFactory.CreateAuxTraceInfo();
 
                 //To supplement,for a ternary pump
-                if (_configData.Type == EnumComponentID.Three_Pumps)
+                if (_configData.Type == EnumComponentID.TGE)
                 {
                     _pressureC.TraceName = string.Format(Properties.Resources.TraceName_PumpC_Pressure_Format, Properties.Resources.TraceName_Ternary);
                 }
@@ -368,7 +368,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 {
                     traceEx_pressure.SignalID = "PumpC_Pressure";
                     traceEx_pressure.SignalIndex = index + 1;   //Index is 1-based
-                    traceEx_pressure.DeviceShortName = Resources.ComponentName.PUMP;           //For LabSolution PCCS
+                    traceEx_pressure.DeviceShortName = CommonData.Resources.ComponentName.PUMP;           //For LabSolution PCCS
                 }
             }
 
@@ -383,7 +383,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 {
                     traceEx_pressure.SignalID = "PumpC_Pressure";
                     traceEx_pressure.SignalIndex = index + 1;   //Index is 1-based
-                    traceEx_pressure.DeviceShortName = Resources.ComponentName.PUMP;           //For LabSolution PCCS
+                    traceEx_pressure.DeviceShortName = CommonData.Resources.ComponentName.PUMP;           //For LabSolution PCCS
                 }
             }
 
@@ -398,7 +398,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 _degasPressureC = DataFactory.CreateAuxTraceInfo();
 
                 //For a ternary pump
-                if (_configData.Type == EnumComponentID.Three_Pumps)
+                if (_configData.Type == EnumComponentID.TGE)
                 {
                     _degasPressureC.TraceName = string.Format(Properties.Resources.TraceName_PumpC_DegasPressure_Format, Properties.Resources.TraceName_Ternary);
                 }
@@ -409,7 +409,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 {
                     traceEx_degasPressure.SignalID = "PumpC_DegasPressure";
                     traceEx_degasPressure.SignalIndex = index + 1;   //Index is 1-based
-                    traceEx_degasPressure.DeviceShortName = Resources.ComponentName.PUMP;           //For LabSolution PCCS
+                    traceEx_degasPressure.DeviceShortName = CommonData.Resources.ComponentName.PUMP;           //For LabSolution PCCS
                 }
             }
             if (_monitorDegasPressureC == null)
@@ -423,7 +423,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 {
                     traceEx_degasPressure.SignalID = "PumpC_DegasPressure";
                     traceEx_degasPressure.SignalIndex = index + 1;   //Index is 1-based
-                    traceEx_degasPressure.DeviceShortName = Resources.ComponentName.PUMP;           //For LabSolution PCCS
+                    traceEx_degasPressure.DeviceShortName = CommonData.Resources.ComponentName.PUMP;           //For LabSolution PCCS
                 }
             }
 
@@ -446,7 +446,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
             //DegasPressure
             degasPressure.YAxisMult = 1.0;
-            degasPressure.YAxisTitle = Resources.UnitString.Unit_kPa;
+            degasPressure.YAxisTitle = CommonData.Resources.UnitString.Unit_kPa;
         }
 
         private void CreateMonitorTraceInfo_LC30AD(
@@ -458,7 +458,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
             //DegasPressure
             degasPressure.YAxisMult = 1.0;
-            degasPressure.YAxisTitle = Resources.UnitString.Unit_kPa;
+            degasPressure.YAxisTitle = CommonData.Resources.UnitString.Unit_kPa;
         }
 
         private string GetPressureUnitString(EnumPressureUnit unitType)
@@ -466,21 +466,21 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             switch (unitType)
             {
                 case EnumPressureUnit.Unit_bar:
-                    return Resources.UnitString.Unit_bar;
+                    return CommonData.Resources.UnitString.Unit_bar;
 
-                case EnumPressureUnit.Unit_kgf_cm2:
-                    return Resources.UnitString.Unit_kgf;
+                case EnumPressureUnit.Unit_kgf:
+                    return CommonData.Resources.UnitString.Unit_kgf;
 
                 case EnumPressureUnit.Unit_MPa:
-                    return Resources.UnitString.Unit_MPa;
+                    return CommonData.Resources.UnitString.Unit_MPa;
 
                 // Types with no case of their own, including any added later, fall to the default
                 // and show the kgf/cm2 label, so a new unit needs its own case here.
                 case EnumPressureUnit.Unit_psi:
-                    return Resources.UnitString.Unit_psi;
+                    return CommonData.Resources.UnitString.Unit_psi;
 
                 default:
-                    return Resources.UnitString.Unit_kgf;
+                    return CommonData.Resources.UnitString.Unit_kgf;
             }
         }
 
@@ -494,13 +494,13 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             //Correct the number to take into account the presence of a built-in system pump
             switch (_configData.SystemPumpMode)
             {
-                case EnumSolventDeliveryMode.Analysis_Mixer:
+                case EnumSolventDeliveryMode.BGE:
                     portNumber -= 2;
                     break;
-                case EnumSolventDeliveryMode.Prep_Lowpressure:
+                case EnumSolventDeliveryMode.TGE:
                     portNumber -= 3;
                     break;
-                case EnumSolventDeliveryMode.Prep_Highpressure:
+                case EnumSolventDeliveryMode.LPGE:
                     portNumber--;
                     break;
             }
@@ -517,13 +517,13 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             //Correct the number to take into account the presence of a built-in system pump
             switch (_configData.SystemPumpMode)
             {
-                case EnumSolventDeliveryMode.Analysis_Mixer:
+                case EnumSolventDeliveryMode.BGE:
                     portNumber -= 2;
                     break;
-                case EnumSolventDeliveryMode.Prep_Lowpressure:
+                case EnumSolventDeliveryMode.TGE:
                     portNumber -= 3;
                     break;
-                case EnumSolventDeliveryMode.Prep_Highpressure:
+                case EnumSolventDeliveryMode.LPGE:
                     portNumber--;
                     break;
             }

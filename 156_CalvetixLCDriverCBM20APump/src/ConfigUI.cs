@@ -270,8 +270,8 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
             // These are the defaults when the module list is null or empty. For example, a QGE
             // type with an empty list gives Undefined with NoValve, and the label shows LPGE.
-            EnumPumpType pumpType = EnumPumpType.Undefined;
-            EnumSolenoidValveModel solenoidValveModel = EnumSolenoidValveModel.NoValve;
+            EnumPumpType pumpType = EnumPumpType.LC30AD;
+            EnumSolenoidValveModel solenoidValveModel = EnumSolenoidValveModel.None;
             if (_data.ModuleConfigDataList != null && 0 < _data.ModuleConfigDataList.Count)
             {
                 // Only the first module entry sets the displayed mode.
@@ -350,35 +350,35 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         {
             string strOperationModeName = "";
 
-            if (operationMode == EnumComponentID.ISO_COMPONENT_ID)
+            if (operationMode == EnumComponentID.ISO)
             {
-                strOperationModeName = Resources.ComponentName.ISO;
+                strOperationModeName = CommonData.Resources.ComponentName.ISO;
             }
-            else if (operationMode == EnumComponentID.BGE_COMPONENT_ID)
+            else if (operationMode == EnumComponentID.BGE)
             {
-                strOperationModeName = Resources.ComponentName.BGE;
+                strOperationModeName = CommonData.Resources.ComponentName.BGE;
             }
-            else if (operationMode == EnumComponentID.TGE_COMPONENT_ID)
+            else if (operationMode == EnumComponentID.TGE)
             {
-                strOperationModeName = Resources.ComponentName.TGE;
+                strOperationModeName = CommonData.Resources.ComponentName.TGE;
             }
-            else if (operationMode == EnumComponentID.QGE_COMPONENT_ID)
+            else if (operationMode == EnumComponentID.LPGE)
             {
                 // The QGE component ID shows the QGE name only when QuaternaryEnabled allows it,
                 // and shows the LPGE name otherwise.
                 if (QuaternaryEnabled(operationMode, pumpType, valveType))
                 {
-                    strOperationModeName = Resources.ComponentName.QGE;
+                    strOperationModeName = CommonData.Resources.ComponentName.QGE;
                 }
                 else
                 {
-                    strOperationModeName = Resources.ComponentName.LPGE;
+                    strOperationModeName = CommonData.Resources.ComponentName.LPGE;
                 }
             }
-            else if (operationMode == EnumComponentID.PGE_COMPONENT_ID)
+            else if (operationMode == EnumComponentID.BINPUMP)
             {
                 // PGE uses the same display name as the binary mode.
-                strOperationModeName = Resources.ComponentName.BGE;
+                strOperationModeName = CommonData.Resources.ComponentName.BGE;
             }
             else
             {
@@ -406,18 +406,18 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             bool result = false;
 
             // ドライバ動作モードがLPGEの場合
-            if (operationMode == EnumComponentID.QGE_COMPONENT_ID)
+            if (operationMode == EnumComponentID.LPGE)
             {
                 // Only these pump types can return true, and only with the 2W2P solenoid valve.
                 // Any other pump type returns false whatever the valve is.
                 switch (pumpType)
                 {
-                    case EnumPumpType.Undefined:	 // 1
-                    case EnumPumpType.LC_40D_XR:	 // 4
-                    case EnumPumpType.LC_40D_LTGA:	 // 5
-                    case EnumPumpType.LC_40D_X3:	 // 7
+                    case EnumPumpType.LC30AD:	 // 1
+                    case EnumPumpType.LC20ADXR:	 // 4
+                    case EnumPumpType.LC30AD_OEM2:	 // 5
+                    case EnumPumpType.LC20ADXR_OEM2:	 // 7
                         // 動作モードがLPGEで、バルブタイプが2Pとき、QGEの項目を有効
-                        if (valveType == EnumSolenoidValveModel.SolenoidValve_2W2P)
+                        if (valveType == EnumSolenoidValveModel.FCV230AL_2)
                         {
                             result = true;
                         }
@@ -448,7 +448,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 return base.ShowHelp(this);
             }
 
-            return UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.IDH_235, _systemType);
+            return UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.UC_Config_Modules_Pump_Pump, _systemType);
         }
 
         /// <summary>
@@ -488,7 +488,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         {
             // A valve change alters the label only in QGE mode. The new valve from the event is
             // paired with the first module's model.
-            if (_data.Type == EnumComponentID.QGE_COMPONENT_ID)
+            if (_data.Type == EnumComponentID.LPGE)
             {
                 _ultraTextPumpMode.Text = GetOperationModeShowText(_data.Type, _data.ModuleConfigDataList[0].Model, e.SolenoidValve);
             }

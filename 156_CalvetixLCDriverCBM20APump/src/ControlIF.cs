@@ -46,7 +46,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
 
         /// <summary>圧力単位設定(Config,Autoイベントで保持する)</summary>
-        private EnumPressureUnit _pressureUnit = EnumPressureUnit.MPa;
+        private EnumPressureUnit _pressureUnit = EnumPressureUnit.Unit_MPa;
 
         /// <summary>コンフィグレーション項目の定義</summary>
         private ConfigResources _configResources;
@@ -84,7 +84,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         private int _cnfNo = -1;
 
         /// <summary>監査ログ出力用リソース</summary>
-        private ResourceManager _resourceManger = NamedStrings.ResourceManager;
+        private ResourceManager _resourceManger = Resources.NamedStrings.ResourceManager;
 
         #region 静的変数
 
@@ -183,7 +183,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 {
                     return false;
                 }
-                if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port0)
+                if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.A)
                 {
                     return true;
                 }
@@ -315,13 +315,13 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 this._methodData.Type = this._configData.Type;
             }
 
-            if (this._configData.Type == EnumComponentID.LPGE)
+            if (this._configData.Type == EnumComponentID.ISO)
             {
                 this._methodManager.ValveA_Installed = this._configData.ModuleConfigDataList[0].ValveInstalled;
                 this._methodManager.ValveA_MixingEnabled = this._configData.ModuleConfigDataList[0].Valve_MobilePhaseMixingEnabled;
                 this._methodManager.ValveA_Model = this._configData.ModuleConfigDataList[0].Valve_Model;
             }
-            else if (this._configData.Type == EnumComponentID.QGE)
+            else if (this._configData.Type == EnumComponentID.BGE)
             {
                 this._methodManager.ValveA_Installed = this._configData.ModuleConfigDataList[0].ValveInstalled;
                 this._methodManager.ValveA_MixingEnabled = this._configData.ModuleConfigDataList[0].Valve_MobilePhaseMixingEnabled;
@@ -344,13 +344,13 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 this._methodManager.ValveC_MixingEnabled = this._configData.ModuleConfigDataList[2].Valve_MobilePhaseMixingEnabled;
                 this._methodManager.ValveC_Model = this._configData.ModuleConfigDataList[2].Valve_Model;
             }
-            else if (this._configData.Type == EnumComponentID.ISO)
+            else if (this._configData.Type == EnumComponentID.LPGE)
             {
                 this._methodManager.ValveA_Installed = this._configData.ModuleConfigDataList[0].ValveInstalled;
                 this._methodManager.ValveA_MixingEnabled = this._configData.ModuleConfigDataList[0].Valve_MobilePhaseMixingEnabled;
                 this._methodManager.ValveA_Model = this._configData.ModuleConfigDataList[0].Valve_Model;
             }
-            else if (this._configData.Type == EnumComponentID.BGE)
+            else if (this._configData.Type == EnumComponentID.BINPUMP)
             {
                 this._methodManager.ValveA_Installed = this._configData.ModuleConfigDataList[0].ValveInstalled;
                 this._methodManager.ValveA_MixingEnabled = this._configData.ModuleConfigDataList[0].Valve_MobilePhaseMixingEnabled;
@@ -524,7 +524,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         private void SetAutoPurgeParam(MethodData data)
         {
             // Master以外はAutoPurgeなし
-            if (_configData.ModuleConfigDataList[0].ModulePort != EnumModulePort.Port0)
+            if (_configData.ModuleConfigDataList[0].ModulePort != EnumModulePort.A)
             {
                 return;
             }
@@ -577,51 +577,51 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
                 switch (_configData.Type)
                 {
-                    case EnumComponentID.LPGE: // LP Gradient
+                    case EnumComponentID.ISO: // LP Gradient
                         switch (_moduleConfigData[i].ModulePort)
                         {
-                            case EnumModulePort.Port0:
+                            case EnumModulePort.A:
                                 autoPurgeData.Flow_RIDPurge = autoPurgeFlow;
                                 break;
-                            case EnumModulePort.Port1:
+                            case EnumModulePort.B:
                                 autoPurgeData.FlowB_RIDPurge = autoPurgeFlow;
                                 break;
-                            case EnumModulePort.Port2:
+                            case EnumModulePort.C:
                                 autoPurgeData.FlowC_RIDPurge = autoPurgeFlow;
                                 break;
-                            case EnumModulePort.Port3:
+                            case EnumModulePort.D:
                                 autoPurgeData.FlowD_RIDPurge = autoPurgeFlow;
                                 break;
                         }
                         break;
-                    case EnumComponentID.QGE:// Quaternary Gradient
+                    case EnumComponentID.BGE:// Quaternary Gradient
                         switch (_moduleConfigData[i].ModulePort)
                         {
-                            case EnumModulePort.Port0:
+                            case EnumModulePort.A:
                                 autoPurgeData.Flow_RIDPurge = autoPurgeFlow;
                                 break;
-                            case EnumModulePort.Port2:
+                            case EnumModulePort.C:
                                 autoPurgeData.FlowC_RIDPurge = autoPurgeFlow;
                                 break;
                         }
                         break;
                     case EnumComponentID.TGE: // Ternary Gradient
-                    case EnumComponentID.ISO: // Isocratic
+                    case EnumComponentID.LPGE: // Isocratic
                         autoPurgeData.Flow_RIDPurge = autoPurgeFlow;
                         break;
-                    case EnumComponentID.BGE: // Binary Gradient
+                    case EnumComponentID.BINPUMP: // Binary Gradient
                         switch (_moduleConfigData[i].ModulePort)
                         {
-                            case EnumModulePort.Port0:
+                            case EnumModulePort.A:
                                 autoPurgeData.Flow_RIDPurge = autoPurgeFlow;
                                 break;
-                            case EnumModulePort.Port1:
+                            case EnumModulePort.B:
                                 autoPurgeData.FlowB_RIDPurge = autoPurgeFlow;
                                 break;
-                            case EnumModulePort.Port2:
+                            case EnumModulePort.C:
                                 autoPurgeData.FlowC_RIDPurge = autoPurgeFlow;
                                 break;
-                            case EnumModulePort.Port3:
+                            case EnumModulePort.D:
                                 autoPurgeData.FlowD_RIDPurge = autoPurgeFlow;
                                 break;
                         }
@@ -637,38 +637,38 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         /// <returns>LPRG</returns>
         private LPRG CreateProgram(List<TimeProgramData> data)
         {
-            EnumFcvType typeA = EnumFcvType.Unatteched;
-            EnumFcvType typeB = EnumFcvType.Unatteched;
-            EnumFcvType typeC = EnumFcvType.Unatteched;
-            EnumFcvType typeD = EnumFcvType.Unatteched;
+            EnumFcvType typeA = EnumFcvType.FcvType0;
+            EnumFcvType typeB = EnumFcvType.FcvType0;
+            EnumFcvType typeC = EnumFcvType.FcvType0;
+            EnumFcvType typeD = EnumFcvType.FcvType0;
 
             switch (_configData.Type)
             {
-                case EnumComponentID.LPGE: // LP Gradient
+                case EnumComponentID.ISO: // LP Gradient
                     // Only module 0's port decides which channel gets the valve type in LPGE and
                     // BGE; the other channels stay Unatteched.
                     switch (_moduleConfigData[0].ModulePort)
                     {
-                        case EnumModulePort.Port0:
+                        case EnumModulePort.A:
                             typeA = _moduleConfigData[0].FlowChannelValve;
                             break;
-                        case EnumModulePort.Port1:
+                        case EnumModulePort.B:
                             typeB = _moduleConfigData[0].FlowChannelValve;
                             break;
-                        case EnumModulePort.Port2:
+                        case EnumModulePort.C:
                             typeC = _moduleConfigData[0].FlowChannelValve;
                             break;
-                        case EnumModulePort.Port3:
+                        case EnumModulePort.D:
                             typeD = _moduleConfigData[0].FlowChannelValve;
                             break;
                     }
                     break;
-                case EnumComponentID.QGE:// Quaternary Gradient
+                case EnumComponentID.BGE:// Quaternary Gradient
                     // QGE on port 0 fills channels A and B; every other port fills C and D, using
                     // modules 0 and 1 in that order.
                     switch (_moduleConfigData[0].ModulePort)
                     {
-                        case EnumModulePort.Port0:
+                        case EnumModulePort.A:
                             typeA = _moduleConfigData[0].FlowChannelValve;
                             typeB = _moduleConfigData[1].FlowChannelValve;
                             break;
@@ -683,22 +683,22 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     typeB = _moduleConfigData[1].FlowChannelValve;
                     typeC = _moduleConfigData[2].FlowChannelValve;
                     break;
-                case EnumComponentID.ISO: // Isocratic
+                case EnumComponentID.LPGE: // Isocratic
                     typeA = _moduleConfigData[0].FlowChannelValve;
                     break;
-                case EnumComponentID.BGE: // Binary Gradient
+                case EnumComponentID.BINPUMP: // Binary Gradient
                     switch (_moduleConfigData[0].ModulePort)
                     {
-                        case EnumModulePort.Port0:
+                        case EnumModulePort.A:
                             typeA = _moduleConfigData[0].FlowChannelValve;
                             break;
-                        case EnumModulePort.Port1:
+                        case EnumModulePort.B:
                             typeB = _moduleConfigData[0].FlowChannelValve;
                             break;
-                        case EnumModulePort.Port2:
+                        case EnumModulePort.C:
                             typeC = _moduleConfigData[0].FlowChannelValve;
                             break;
-                        case EnumModulePort.Port3:
+                        case EnumModulePort.D:
                             typeD = _moduleConfigData[0].FlowChannelValve;
                             break;
                     }
@@ -762,11 +762,11 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             ControlRequest request = ser.Deserialize(new StringReader(xmlRequest)) as ControlRequest;
 
             // 要求文字列に対応する処理を行なう
-            if (request.Command == EnumCommonActionCommand.Get.ToString())
+            if (request.Command == EnumCommonActionCommand.GetProperty.ToString())
             {
                 return this._resourceRequestHandler.GetPropertyAction(request.Data);
             }
-            else if (request.Command == EnumCommonActionCommand.Set.ToString())
+            else if (request.Command == EnumCommonActionCommand.SetProperty.ToString())
             {
                 return this._resourceRequestHandler.SetPropertyAction(request.Data);
             }
@@ -823,16 +823,16 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             {
                 // Port0 uses all six pressure/degasser monitors. Other ports start at their own
                 // channel, so the same trace number maps to a different buffer.
-                case EnumModulePort.Port0:
+                case EnumModulePort.A:
                     idx = MONITORTABLE_A[traceNumber - 1];
                     break;
-                case EnumModulePort.Port1:
+                case EnumModulePort.B:
                     idx = MONITORTABLE_B[traceNumber - 1];
                     break;
-                case EnumModulePort.Port2:
+                case EnumModulePort.C:
                     idx = MONITORTABLE_C[traceNumber - 1];
                     break;
-                case EnumModulePort.Port3:
+                case EnumModulePort.D:
                     idx = MONITORTABLE_D[traceNumber - 1];
                     break;
             }
@@ -1029,7 +1029,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // 接続に失敗したら
             if (this._cnfNo < 0)
             {
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.ExternalDeviceAccess, MessageString.IllegalConfig, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, MessageString.IllegalConfig, true);
             }
 
             // 保持済みのI/Fが変わった場合
@@ -1153,13 +1153,13 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             {
                 return;
             }
-            this.DeviceConnectionState = EDeviceConnectionStates.ONLINE;
-            this.DeviceReadyState = EDeviceReadyStates.READY;
+            this.DeviceConnectionState = EDeviceConnectionStates.eOnline;
+            this.DeviceReadyState = EDeviceReadyStates.eReady;
             uint value = this._cbm.Mon.GetUI4(IDX_MON_STATUS1);
             // Bit 0x40 of the monitor status word marks an error and bit 0x04 marks ready-for-run;
             // both are read from entry IDX_MON_STATUS1 of the monitor buffer.
-            this.DeviceErrorState = ((value & 0x00000040) != 0) ? EDeviceErrorStates.ERROR : EDeviceErrorStates.NORMAL;
-            this.DeviceRunState = ((value & 0x00000004) != 0) ? EDeviceRunStates.READYFORRUN : EDeviceRunStates.NOREADYFORRUN;
+            this.DeviceErrorState = ((value & 0x00000040) != 0) ? EDeviceErrorStates.eError : EDeviceErrorStates.eNoError;
+            this.DeviceRunState = ((value & 0x00000004) != 0) ? EDeviceRunStates.eRRun : EDeviceRunStates.eRIdle;
 
             // 状態値の更新
             this._statusParams.UpdateValues(this._statusData, this._cbm);
@@ -1204,16 +1204,16 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             int idx = -1;
             switch (this._configData.ModuleConfigDataList[0].ModulePort)
             {
-                case EnumModulePort.Port0:
+                case EnumModulePort.A:
                     idx = STLOGTABLE_A[traceNumber - 1];
                     break;
-                case EnumModulePort.Port1:
+                case EnumModulePort.B:
                     idx = STLOGTABLE_B[traceNumber - 1];
                     break;
-                case EnumModulePort.Port2:
+                case EnumModulePort.C:
                     idx = STLOGTABLE_C[traceNumber - 1];
                     break;
-                case EnumModulePort.Port3:
+                case EnumModulePort.D:
                     idx = STLOGTABLE_D[traceNumber - 1];
                     break;
             }
@@ -1377,15 +1377,15 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // Unknown component types count as a single module.
             switch (id)
             {
-                case EnumComponentID.LPGE:
-                    return 1;
-                case EnumComponentID.QGE:
-                    return 2;
-                case EnumComponentID.TGE:
-                    return 3;
                 case EnumComponentID.ISO:
                     return 1;
                 case EnumComponentID.BGE:
+                    return 2;
+                case EnumComponentID.TGE:
+                    return 3;
+                case EnumComponentID.LPGE:
+                    return 1;
+                case EnumComponentID.BINPUMP:
                     return 1;
                 default:
                     return 1;
@@ -1539,32 +1539,32 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
             switch (this._configData.Type)
             {
-                case EnumComponentID.LPGE:
-                    if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port0)
+                case EnumComponentID.ISO:
+                    if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.A)
                     {
                         func.Flow = 0x00;
                     }
-                    else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port1)
+                    else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.B)
                     {
                         func.Flow = 0x01;
                     }
-                    else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port2)
+                    else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.C)
                     {
                         func.Flow = 0x02;
                     }
-                    else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port3)
+                    else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.D)
                     {
                         func.Flow = 0x03;
                     }
                     break;
-                case EnumComponentID.QGE:
-                    if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port0)
+                case EnumComponentID.BGE:
+                    if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.A)
                     {
                         func.Flow = 0x04;
                         func.BConc = 0x05;
                         func.BCurv = 0x08;
                     }
-                    else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port2)
+                    else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.C)
                     {
                         func.Flow = 0x0f;
                         func.BConc = 0x6a;
@@ -1578,7 +1578,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     func.BCurv = 0x08;
                     func.CCurv = 0x09;
                     break;
-                case EnumComponentID.ISO:
+                case EnumComponentID.LPGE:
                     func.Flow = 0x04;
                     func.BConc = 0x05;
                     func.CConc = 0x06;
@@ -1587,26 +1587,26 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     func.CCurv = 0x09;
                     func.DCurv = 0x0A;
                     break;
-                case EnumComponentID.BGE:
-                    if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port0)
+                case EnumComponentID.BINPUMP:
+                    if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.A)
                     {
                         func.Flow = 0x04;
                         func.BConc = 0x05;
                         func.BCurv = 0x08;
                     }
-                    else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port1)
+                    else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.B)
                     {
                         func.Flow = 0xbe;
                         func.BConc = 0xc9;
                         func.BCurv = 0xce;
                     }
-                    else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port2)
+                    else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.C)
                     {
                         func.Flow = 0x0f;
                         func.BConc = 0x6a;
                         func.BCurv = 0x6d;
                     }
-                    else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port3)
+                    else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.D)
                     {
                         func.Flow = 0x10;
                         func.BConc = 0x70;
@@ -1681,33 +1681,33 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // 内部値設定(累積流量 + システムチェック仕様情報)
             switch (_configData.Type)
             {
-                case EnumComponentID.LPGE:
-                    if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port0)
+                case EnumComponentID.ISO:
+                    if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.A)
                     {
                         // The total delivered volume is cast to uint; a negative or too-large
                         // double gives an undefined result rather than an error.
                         _cbm.ChkPar.ATDLVL = (uint)_configData.ModuleConfigDataList[0].SystemCheck_TotalDeliveredVolume;
                     }
-                    else if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port1)
+                    else if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.B)
                     {
                         _cbm.ChkPar.BTDLVL = (uint)_configData.ModuleConfigDataList[0].SystemCheck_TotalDeliveredVolume;
                     }
-                    else if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port2)
+                    else if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.C)
                     {
                         _cbm.ChkPar.CTDLVL = (uint)_configData.ModuleConfigDataList[0].SystemCheck_TotalDeliveredVolume;
                     }
-                    else if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port3)
+                    else if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.D)
                     {
                         _cbm.ChkPar.DTDLVL = (uint)_configData.ModuleConfigDataList[0].SystemCheck_TotalDeliveredVolume;
                     }
                     break;
-                case EnumComponentID.QGE:
-                    if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port0)
+                case EnumComponentID.BGE:
+                    if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.A)
                     {
                         _cbm.ChkPar.ATDLVL = (uint)_configData.ModuleConfigDataList[0].SystemCheck_TotalDeliveredVolume;
                         _cbm.ChkPar.BTDLVL = (uint)_configData.ModuleConfigDataList[1].SystemCheck_TotalDeliveredVolume;
                     }
-                    else if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port2)
+                    else if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.C)
                     {
                         _cbm.ChkPar.CTDLVL = (uint)_configData.ModuleConfigDataList[0].SystemCheck_TotalDeliveredVolume;
                         _cbm.ChkPar.DTDLVL = (uint)_configData.ModuleConfigDataList[1].SystemCheck_TotalDeliveredVolume;
@@ -1718,23 +1718,23 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     _cbm.ChkPar.BTDLVL = (uint)_configData.ModuleConfigDataList[1].SystemCheck_TotalDeliveredVolume;
                     _cbm.ChkPar.CTDLVL = (uint)_configData.ModuleConfigDataList[2].SystemCheck_TotalDeliveredVolume;
                     break;
-                case EnumComponentID.ISO:
+                case EnumComponentID.LPGE:
                     _cbm.ChkPar.ATDLVL = (uint)_configData.ModuleConfigDataList[0].SystemCheck_TotalDeliveredVolume;
                     break;
-                case EnumComponentID.BGE:
-                    if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port0)
+                case EnumComponentID.BINPUMP:
+                    if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.A)
                     {
                         _cbm.ChkPar.ATDLVL = (uint)_configData.ModuleConfigDataList[0].SystemCheck_TotalDeliveredVolume;
                     }
-                    else if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port1)
+                    else if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.B)
                     {
                         _cbm.ChkPar.BTDLVL = (uint)_configData.ModuleConfigDataList[0].SystemCheck_TotalDeliveredVolume;
                     }
-                    else if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port2)
+                    else if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.C)
                     {
                         _cbm.ChkPar.CTDLVL = (uint)_configData.ModuleConfigDataList[0].SystemCheck_TotalDeliveredVolume;
                     }
-                    else if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port3)
+                    else if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.D)
                     {
                         _cbm.ChkPar.DTDLVL = (uint)_configData.ModuleConfigDataList[0].SystemCheck_TotalDeliveredVolume;
                     }
@@ -1803,7 +1803,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
             switch (_configData.SystemPumpMode)
             {
-                case EnumSolventDeliveryMode.Isocratic:
+                case EnumSolventDeliveryMode.ISO:
                     // 送液ユニット番号が決まる場合は計算
                     unitNo = _configData.ModuleConfigDataList[0].ModulePortNumber + 1; // ポート番号は0から始まる
                     if (unitNo == 1)
@@ -1812,7 +1812,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     }
                     else
                     {
-                        if (_configData.Type == EnumComponentID.BGE)
+                        if (_configData.Type == EnumComponentID.BINPUMP)
                         {
                             resourceKey = string.Format(Properties.Resources.TabLabelFormat, ComponentName.BGE, unitNo); 
                         }
@@ -1823,16 +1823,16 @@ namespace Calvetix.LCDriver.CBM20A.Pump
          
                     }
                     break;
-                case EnumSolventDeliveryMode.GradientS1:
-                case EnumSolventDeliveryMode.BinaryK:
+                case EnumSolventDeliveryMode.BGE:
+                case EnumSolventDeliveryMode.BGEx2:
                     // 送液ユニット番号が決まる場合は計算
-                    if (_configData.Type == EnumComponentID.QGE)
+                    if (_configData.Type == EnumComponentID.BGE)
                     {
-                        if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port0)
+                        if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.A)
                         {
                             unitNo = 1;
                         }
-                        else if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port2)
+                        else if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.C)
                         {
                             unitNo = 2;
                         }
@@ -1846,12 +1846,12 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                             resourceKey = string.Format(Properties.Resources.TabLabelFormat, ComponentName.BGE, unitNo);
                         }
                     }
-                    else if (_configData.Type == EnumComponentID.LPGE)
+                    else if (_configData.Type == EnumComponentID.ISO)
                     {
                         // 送液ユニット番号が決まる場合は計算
                         unitNo = _configData.ModuleConfigDataList[0].ModulePortNumber - 1; // ポート番号は2から始まる
 
-                        if (_configData.Type == EnumComponentID.BGE)
+                        if (_configData.Type == EnumComponentID.BINPUMP)
                         {
                             resourceKey = string.Format(Properties.Resources.TabLabelFormat, ComponentName.BGE, unitNo);
                         }
@@ -1861,17 +1861,17 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                         }
                     }
                     break;
-                case EnumSolventDeliveryMode.GradientS2:
+                case EnumSolventDeliveryMode.TGE:
                     if (_configData.Type == EnumComponentID.TGE)
                     {
                         resourceKey = ComponentName.TGE;
                     }
-                    else if (_configData.Type == EnumComponentID.LPGE)
+                    else if (_configData.Type == EnumComponentID.ISO)
                     {
                         // 送液ユニット番号が決まる場合は計算
                         unitNo = _configData.ModuleConfigDataList[0].ModulePortNumber - 2; // ポート番号は3から始まる
 
-                        if (_configData.Type == EnumComponentID.BGE)
+                        if (_configData.Type == EnumComponentID.BINPUMP)
                         {
                             resourceKey = string.Format(Properties.Resources.TabLabelFormat, ComponentName.BGE, unitNo);
                         }
@@ -1882,8 +1882,8 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
                     }
                     break;
-                case EnumSolventDeliveryMode.QuaternaryQ:
-                    if (_configData.Type == EnumComponentID.ISO)
+                case EnumSolventDeliveryMode.LPGE:
+                    if (_configData.Type == EnumComponentID.LPGE)
                     {
                         if (ConfigUI.QuaternaryEnabled(_configData.Type, _configData.ModuleConfigDataList[0].Model,
                                 _configData.ModuleConfigDataList[0].Valve_Model))
@@ -1895,12 +1895,12 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                             resourceKey = ComponentName.LPGE;
                         }
                     }
-                    else if (_configData.Type == EnumComponentID.LPGE)
+                    else if (_configData.Type == EnumComponentID.ISO)
                     {
                         // 送液ユニット番号が決まる場合() 
                         unitNo = _configData.ModuleConfigDataList[0].ModulePortNumber;    // ポート番号は4から始まる
 
-                        if (_configData.Type == EnumComponentID.BGE)
+                        if (_configData.Type == EnumComponentID.BINPUMP)
                         {
                             resourceKey = string.Format(Properties.Resources.TabLabelFormat, ComponentName.BGE, unitNo);
                         }
@@ -1932,7 +1932,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
             switch (_configData.SystemPumpMode)
             {
-                case EnumSolventDeliveryMode.Isocratic:
+                case EnumSolventDeliveryMode.ISO:
                     // 送液ユニット番号が決まる場合は計算
                     unitNo = _configData.ModuleConfigDataList[0].ModulePortNumber + 1; // ポート番号は0から始まる
                     if (unitNo == 1)
@@ -1941,7 +1941,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     }
                     else
                     {
-                        if (_configData.Type == EnumComponentID.BGE)
+                        if (_configData.Type == EnumComponentID.BINPUMP)
                         {
                             resourceKey = string.Format(formatStr, BGE, unitNo);
                         }
@@ -1951,16 +1951,16 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                         }
                     }
                     break;
-                case EnumSolventDeliveryMode.GradientS1:
-                case EnumSolventDeliveryMode.BinaryK:
+                case EnumSolventDeliveryMode.BGE:
+                case EnumSolventDeliveryMode.BGEx2:
                     // 送液ユニット番号が決まる場合は計算
-                    if (_configData.Type == EnumComponentID.QGE)
+                    if (_configData.Type == EnumComponentID.BGE)
                     {
-                        if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port0)
+                        if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.A)
                         {
                             unitNo = 1;
                         }
-                        else if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port2)
+                        else if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.C)
                         {
                             unitNo = 2;
                         }
@@ -1974,12 +1974,12 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                             resourceKey = string.Format(formatStr, BGE, unitNo);
                         }
                     }
-                    else if (_configData.Type == EnumComponentID.LPGE)
+                    else if (_configData.Type == EnumComponentID.ISO)
                     {
                         // 送液ユニット番号が決まる場合は計算
                         unitNo = _configData.ModuleConfigDataList[0].ModulePortNumber - 1; // ポート番号は2から始まる
 
-                        if (_configData.Type == EnumComponentID.BGE)
+                        if (_configData.Type == EnumComponentID.BINPUMP)
                         {
                             resourceKey = string.Format(formatStr, BGE, unitNo);
                         }
@@ -1989,16 +1989,16 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                         }
                     }
                     break;
-                case EnumSolventDeliveryMode.GradientS2:
+                case EnumSolventDeliveryMode.TGE:
                     if (_configData.Type == EnumComponentID.TGE)
                     {
                         resourceKey = ComponentName.ResourceManager.GetString("TGE", System.Globalization.CultureInfo.InvariantCulture);
                     }
-                    else if (_configData.Type == EnumComponentID.LPGE)
+                    else if (_configData.Type == EnumComponentID.ISO)
                     {
                         // 送液ユニット番号が決まる場合は計算
                         unitNo = _configData.ModuleConfigDataList[0].ModulePortNumber - 2; // ポート番号は3から始まる
-                        if (_configData.Type == EnumComponentID.BGE)
+                        if (_configData.Type == EnumComponentID.BINPUMP)
                         {
                             resourceKey = string.Format(formatStr, BGE, unitNo);
                         }
@@ -2008,8 +2008,8 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                         }
                     }
                     break;
-                case EnumSolventDeliveryMode.QuaternaryQ:
-                    if (_configData.Type == EnumComponentID.ISO)
+                case EnumSolventDeliveryMode.LPGE:
+                    if (_configData.Type == EnumComponentID.LPGE)
                     {
                         if (ConfigUI.QuaternaryEnabled(_configData.Type, _configData.ModuleConfigDataList[0].Model,
                                 _configData.ModuleConfigDataList[0].Valve_Model))
@@ -2021,11 +2021,11 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                             resourceKey = ComponentName.ResourceManager.GetString("LPGE", System.Globalization.CultureInfo.InvariantCulture);
                         }
                     }
-                    else if (_configData.Type == EnumComponentID.LPGE)
+                    else if (_configData.Type == EnumComponentID.ISO)
                     {
                         // 送液ユニット番号が決まる場合
                         unitNo = _configData.ModuleConfigDataList[0].ModulePortNumber; // ポート番号は4から始まる
-                        if (_configData.Type == EnumComponentID.BGE)
+                        if (_configData.Type == EnumComponentID.BINPUMP)
                         {
                             resourceKey = string.Format(formatStr, BGE, unitNo);
                         }

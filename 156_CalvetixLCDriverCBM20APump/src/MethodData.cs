@@ -41,11 +41,11 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // added later, falls through to false.
             switch (pumpType)
             {
-                case EnumPumpType.NS:
-                case EnumPumpType.DGU20A5R:
-                case EnumPumpType.DGU20A5:
-                case EnumPumpType.DGU20A3R:
-                case EnumPumpType.DGU20A3:
+                case EnumPumpType.LC30AD:
+                case EnumPumpType.LC20AD:
+                case EnumPumpType.LC20AT:
+                case EnumPumpType.LC20ADXR:
+                case EnumPumpType.LC30AD_OEM2:
                     return true;
                default:
                     return false;
@@ -182,7 +182,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // read below depend on them.
             manager.ContainAutosampler = true;
             manager.AutosamplerIsDirectInjection = true;
-            manager.ComponentType = EnumComponentID.Pump20ADvp;
+            manager.ComponentType = EnumComponentID.BGE;
             manager.ValveA_Installed = true;
             // Loads the descriptions for the default pump model configured above. The limits read
             // next come from this parameter set.
@@ -203,13 +203,13 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             ModuleConfigData config = new ModuleConfigData();
             // All three entries refer to the same config object, so every pump position reports
             // this model.
-            config.Model = Calvetix.LCDriver.CommonData.EnumPumpType.DGU20A5R;
+            config.Model = Calvetix.LCDriver.CommonData.EnumPumpType.LC20AD;
             // The manager is reused, so the model and flags are set again and the descriptions
             // reloaded. The earlier reads must therefore happen before this call.
             manager.PumpModel(new List<ModuleConfigData>(new ModuleConfigData[] { config, config, config }));
             manager.ContainAutosampler = true;
             manager.AutosamplerIsDirectInjection = true;
-            manager.ComponentType = EnumComponentID.Pump20ADvp;
+            manager.ComponentType = EnumComponentID.BGE;
             manager.ValveA_Installed = true;
             // After reloading, "Flow" describes this model rather than the one read at 187.
             manager.LoadPropertyDescription();
@@ -1012,8 +1012,8 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // A new method starts at the current VERSION, as a 20AD pump, in MPa, with four purge
             // lines at 0 and four purge times of INIT_PURGE_TIME.
             Version = MethodData.VERSION;
-            Type = EnumComponentID.Pump20AD;
-            PressureUnit = EnumPressureUnit.MPa;
+            Type = EnumComponentID.ISO;
+            PressureUnit = EnumPressureUnit.Unit_MPa;
 
             // 容器側ライン
             PurgeLine = new int[4];

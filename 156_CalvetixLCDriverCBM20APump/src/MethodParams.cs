@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Calvetix.DriverCommon;
 using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.LCBase;
 using Calvetix.LCDriver.CbmNet;
@@ -18,7 +17,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         /// The default is ISO_PUMP, so the isocratic map is loaded unless a caller sets another
         /// type first.
         /// </summary>
-        private EnumComponentID _componentType = EnumComponentID.ISO_PUMP;
+        private EnumComponentID _componentType = EnumComponentID.ISO;
         private EnumModulePort _modulePort;
         private EnumSolenoidValveModel _svaModel;
         private EnumSolenoidValveModel _svbModel;
@@ -190,19 +189,19 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // A component type not listed here loads no map and leaves the indexes as they were.
             switch (ComponentType)
             {
-                case EnumComponentID.ISO_PUMP:
+                case EnumComponentID.ISO:
                     LoadParameterMap_ISO();
                     break;
-                case EnumComponentID.BINARY_PUMP:
+                case EnumComponentID.BGE:
                     LoadParameterMap_BGE();
                     break;
-                case EnumComponentID.TERNARY_PUMP:
+                case EnumComponentID.TGE:
                     LoadParameterMap_TGE();
                     break;
-                case EnumComponentID.LOW_PRESSURE_PUMP:
+                case EnumComponentID.LPGE:
                     LoadParameterMap_LPGE();
                     break;
-                case EnumComponentID.BINARY_INLINE_PUMP:
+                case EnumComponentID.BINPUMP:
                     LoadParameterMap_BINPUMP();
                     break;
             }
@@ -469,25 +468,25 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // 270 and mixing A to 314.
             switch (ModulePort)
             {
-                case EnumModulePort.PORT1:
+                case EnumModulePort.A:
                     LoadParameterMap(ISO1_MethodParamMap.ResourceManager);
                     _idxSVA = IDX_PASV;
                     _idxCOMPSWA = IDX_ACOMPSW;
                     _idxMIXSWA = IDX_AMIXSW;
                     break;
-                case EnumModulePort.PORT2:
+                case EnumModulePort.B:
                     LoadParameterMap(ISO2_MethodParamMap.ResourceManager);
                     _idxSVA = IDX_PBSV;
                     _idxCOMPSWA = IDX_BCOMPSW;
                     _idxMIXSWA = IDX_BMIXSW;
                     break;
-                case EnumModulePort.PORT3:
+                case EnumModulePort.C:
                     LoadParameterMap(ISO3_MethodParamMap.ResourceManager);
                     _idxSVA = IDX_PCSV;
                     _idxCOMPSWA = IDX_CCOMPSW;
                     _idxMIXSWA = IDX_CMIXSW;
                     break;
-                case EnumModulePort.PORT4:
+                case EnumModulePort.D:
                     LoadParameterMap(ISO4_MethodParamMap.ResourceManager);
                     _idxSVA = IDX_PDSV;
                     _idxCOMPSWA = IDX_DCOMPSW;
@@ -512,7 +511,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         {
             switch (ModulePort)
             {
-                case EnumModulePort.PORT1:
+                case EnumModulePort.A:
                     LoadParameterMap(BGE1_MethodParamMap.ResourceManager);
                     _idxSVA = IDX_PASV;
                     _idxSVB = IDX_PBSV;
@@ -521,7 +520,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     _idxMIXSWA = IDX_AMIXSW;
                     _idxMIXSWB = IDX_BMIXSW;
                     break;
-                case EnumModulePort.PORT3:
+                case EnumModulePort.C:
                     LoadParameterMap(BGE2_MethodParamMap.ResourceManager);
                     _idxSVA = IDX_PCSV;
                     _idxSVB = IDX_PDSV;
@@ -544,7 +543,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // The ternary pump defines codes only for PORT1, using lines A, B and C in order.
             switch (ModulePort)
             {
-                case EnumModulePort.PORT1:
+                case EnumModulePort.A:
                     LoadParameterMap(TGE_MethodParamMap.ResourceManager);
                     _idxSVA = IDX_PASV;
                     _idxSVB = IDX_PBSV;
@@ -566,7 +565,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         {
             switch (ModulePort)
             {
-                case EnumModulePort.PORT1:
+                case EnumModulePort.A:
                     LoadParameterMap(LPGE_MethodParamMap.ResourceManager);
                     break;
             }
@@ -591,22 +590,22 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // As with the isocratic pump, port N selects the Nth line's codes.
             switch (ModulePort)
             {
-                case EnumModulePort.PORT1:
+                case EnumModulePort.A:
                     LoadParameterMap(BINPUMP1_MethodParamMap.ResourceManager);
                     _idxSVA = IDX_PASV;
                     _idxCOMPSWA = IDX_ACOMPSW;
                     break;
-                case EnumModulePort.PORT2:
+                case EnumModulePort.B:
                     LoadParameterMap(BINPUMP2_MethodParamMap.ResourceManager);
                     _idxSVA = IDX_PBSV;
                     _idxCOMPSWA = IDX_BCOMPSW;
                     break;
-                case EnumModulePort.PORT3:
+                case EnumModulePort.C:
                     LoadParameterMap(BINPUMP3_MethodParamMap.ResourceManager);
                     _idxSVA = IDX_PCSV;
                     _idxCOMPSWA = IDX_CCOMPSW;
                     break;
-                case EnumModulePort.PORT4:
+                case EnumModulePort.D:
                     LoadParameterMap(BINPUMP4_MethodParamMap.ResourceManager);
                     _idxSVA = IDX_PDSV;
                     _idxCOMPSWA = IDX_DCOMPSW;

@@ -48,37 +48,37 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         /// <summary>
         /// The type of pump.
         /// </summary>
-        private EnumComponentID _componentType = EnumComponentID.PUMP_ISOCRATIC;
+        private EnumComponentID _componentType = EnumComponentID.ISO;
 
         /// <summary>
         /// The port number of the module.
         /// </summary>
-        private EnumModulePort _port = EnumModulePort.UnKnown;
+        private EnumModulePort _port = EnumModulePort.A;
 
         /// <summary>
         /// The type of pump model(device A).
         /// </summary>
-        private EnumPumpType _model_PumpA = EnumPumpType.LC_30AD;
+        private EnumPumpType _model_PumpA = EnumPumpType.LC30AD;
 
         /// <summary>
         /// The type of pump model(device B).
         /// </summary>
-        private EnumPumpType _model_PumpB = EnumPumpType.LC_30AD;
+        private EnumPumpType _model_PumpB = EnumPumpType.LC30AD;
 
         /// <summary>
         /// The type of pump model(device C).
         /// </summary>
-        private EnumPumpType _model_PumpC = EnumPumpType.LC_30AD;
+        private EnumPumpType _model_PumpC = EnumPumpType.LC30AD;
 
         /// <summary>
         /// The type of pump model(device D).
         /// </summary>
-        private EnumPumpType _model_PumpD = EnumPumpType.LC_30AD;
+        private EnumPumpType _model_PumpD = EnumPumpType.LC30AD;
 
         /// <summary>
         /// The unit of the pressure property.
         /// </summary>
-        private EnumPressureUnit _pressureUnitType = EnumPressureUnit.MPa;
+        private EnumPressureUnit _pressureUnitType = EnumPressureUnit.Unit_MPa;
 
         /// <summary>
         /// If the autosampler is connected, true.
@@ -177,9 +177,9 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // The time-program handler is first created for an isocratic pump on an unknown port,
             // and LoadPropertyDescriptionComplexType replaces it once the real type and port are
             // set.
-            _componentType = EnumComponentID.PUMP_ISOCRATIC;
-            _port = EnumModulePort.UnKnown;
-            _pressureUnitType = EnumPressureUnit.MPa;
+            _componentType = EnumComponentID.ISO;
+            _port = EnumModulePort.A;
+            _pressureUnitType = EnumPressureUnit.Unit_MPa;
 
             ITimeProgramHandlerBuilder builder = TimeProgramHandler.GetBuilder();
             _timeProgramHandler = builder.CreatePumpTimeProgramDataHandler(_componentType, _port);
@@ -193,10 +193,10 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         {
             // Each pump resets to LC_30AD first, so a null list, a short list or a null entry
             // leaves that pump at the default instead of at a stale model.
-            _model_PumpA = EnumPumpType.LC_30AD;
-            _model_PumpB = EnumPumpType.LC_30AD;
-            _model_PumpC = EnumPumpType.LC_30AD;
-            _model_PumpD = EnumPumpType.LC_30AD;
+            _model_PumpA = EnumPumpType.LC30AD;
+            _model_PumpB = EnumPumpType.LC30AD;
+            _model_PumpC = EnumPumpType.LC30AD;
+            _model_PumpD = EnumPumpType.LC30AD;
 
             if (moduleConfig == null)
             {
@@ -255,7 +255,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // are added even when no valve is installed.
             switch (_componentType)
             {
-                case EnumComponentID.PUMP_ISOCRATIC:
+                case EnumComponentID.ISO:
             
                     // If the autosampler is direct-injection, the "Auto Purge Settings" is available.
                     if (this.SupportedAutoPurgeSettings())
@@ -294,7 +294,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     }
                     break;
 
-                case EnumComponentID.PUMP_BINARY:
+                case EnumComponentID.BGE:
 
                     pumpMethod               = ValDat.BGE_Method.ResourceManager;
 
@@ -364,7 +364,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     }
                     break;
 
-                case EnumComponentID.PUMP_QUATERNARY:
+                case EnumComponentID.TGE:
 
                     pumpMethod               = ValDat.TGE_Method.ResourceManager;
 
@@ -465,7 +465,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
                 // The low-pressure gradient pump only ever uses the SV set for valve A. Its
                 // compressibility settings depend on pump A alone and also add the pump-level set.
-                case EnumComponentID.PUMP_LOWPRESSGRADIENT:
+                case EnumComponentID.LPGE:
 
                     pumpMethod                = ValDat.LPGE_Method.ResourceManager;
 
@@ -491,7 +491,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
             // BINARY_HIGHPRESS_PUMP has no case in the switch and is handled here instead, with
             // the same single-valve layout as the low-pressure gradient pump.
-            if (_componentType == EnumComponentID.BINARY_HIGHPRESS_PUMP)
+            if (_componentType == EnumComponentID.BINPUMP)
             {
                 pumpMethod = ValDat.BGE_Method.ResourceManager;
 
@@ -517,30 +517,30 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // Pump model(device A)
             switch (_model_PumpA)
             {
-                case EnumPumpType.LC_30AD:
-                case EnumPumpType.LC_30AD_4MR:
+                case EnumPumpType.LC30AD:
+                case EnumPumpType.LC30AD_OEM2:
                     modelMethod = ValDat.LC30AD_Method.ResourceManager;
                     break;
 
-                case EnumPumpType.LC_20AD:
-                case EnumPumpType.LC_20AD_4MR:
+                case EnumPumpType.LC20AD:
+                case EnumPumpType.LC20AD_OEM2:
                     modelMethod = ValDat.LC20AD_Method.ResourceManager;
                     break;
 
-                case EnumPumpType.LC_20AT:
+                case EnumPumpType.LC20AT:
                     modelMethod = ValDat.LC20AT_Method.ResourceManager;
                     break;
 
-                case EnumPumpType.LC_20ADXR:
-                case EnumPumpType.LC_20ADXR_4MR:
+                case EnumPumpType.LC20ADXR:
+                case EnumPumpType.LC20ADXR_OEM2:
                     modelMethod = ValDat.LC20ADXR_Method.ResourceManager;
                     break;
 
-                case EnumPumpType.LC_20Ai:
+                case EnumPumpType.LC20Ai:
                     modelMethod = ValDat.LC20Ai_Method.ResourceManager;
                     break;
 
-                case EnumPumpType.LC_20AB:
+                case EnumPumpType.LC20AB:
                     modelMethod = ValDat.LC20AB_Method.ResourceManager;
                     break;
 
@@ -588,30 +588,30 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // Pump model(device A)
             switch (_model_PumpA)
             {
-                case EnumPumpType.LC_30AD:
-                case EnumPumpType.LC_30AD_4MR:
+                case EnumPumpType.LC30AD:
+                case EnumPumpType.LC30AD_OEM2:
                     resource = ValDat.LC30AD_Method_Complex.ResourceManager;
                     break;
 
-                case EnumPumpType.LC_20AD:
-                case EnumPumpType.LC_20AD_4MR:
+                case EnumPumpType.LC20AD:
+                case EnumPumpType.LC20AD_OEM2:
                     resource = ValDat.LC20AD_Method_Complex.ResourceManager;
                     break;
 
-                case EnumPumpType.LC_20AT:
+                case EnumPumpType.LC20AT:
                     resource = ValDat.LC20AT_Method_Complex.ResourceManager;
                     break;
 
-                case EnumPumpType.LC_20ADXR:
-                case EnumPumpType.LC_20ADXR_4MR:
+                case EnumPumpType.LC20ADXR:
+                case EnumPumpType.LC20ADXR_OEM2:
                     resource = ValDat.LC20ADXR_Method_Complex.ResourceManager;
                     break;
 
-                case EnumPumpType.LC_20Ai:
+                case EnumPumpType.LC20Ai:
                     resource = ValDat.LC20Ai_Method_Complex.ResourceManager;
                     break;
 
-                case EnumPumpType.LC_20AB:
+                case EnumPumpType.LC20AB:
                     resource = ValDat.LC20AB_Method_Complex.ResourceManager;
                     break;
             }
@@ -1139,13 +1139,13 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             IUCKeyValue[] dataEntries = null;
 
             // Create the device specific structures.
-            if (_componentType == EnumComponentID.PUMP_ISOCRATIC)
+            if (_componentType == EnumComponentID.ISO)
             {
                 entries = new IUCKeyIdentification[2];
                 entries[0] = _complexTypeDict["Time"];
                 entries[1] = _descDict["Flow"];
             }
-            else if (_componentType == EnumComponentID.PUMP_BINARY)
+            else if (_componentType == EnumComponentID.BGE)
             {
                 entries = new IUCKeyIdentification[4];
                 entries[0] = _complexTypeDict["Time"];
@@ -1153,7 +1153,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 entries[2] = _descDict[PROPERTYID_PERCENTB];
                 entries[3] = _descDict["CurveB"];
             }
-            else if (_componentType == EnumComponentID.PUMP_QUATERNARY)
+            else if (_componentType == EnumComponentID.TGE)
             {
                 entries = new IUCKeyIdentification[6];
                 entries[0] = _complexTypeDict["Time"];
@@ -1163,7 +1163,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 entries[4] = _descDict["CurveB"];
                 entries[5] = _descDict["CurveC"];
             }
-            else if (_componentType == EnumComponentID.PUMP_LOWPRESSGRADIENT)
+            else if (_componentType == EnumComponentID.LPGE)
             {
                 entries = new IUCKeyIdentification[8];
                 entries[0] = _complexTypeDict["Time"];
@@ -1175,7 +1175,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 entries[6] = _descDict["CurveC"];
                 entries[7] = _descDict["CurveD"];
             }
-            else if (_componentType == EnumComponentID.BINARY_HIGHPRESS_PUMP)
+            else if (_componentType == EnumComponentID.BINPUMP)
             {
                 entries = new IUCKeyIdentification[4];
                 entries[0] = _complexTypeDict["Time"];
@@ -1420,7 +1420,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 {
                     // %B and CurveB belong only to gradient pumps, so an isocratic row carrying
                     // them is invalid rather than ignored.
-                    if (_componentType == EnumComponentID.PUMP_ISOCRATIC)
+                    if (_componentType == EnumComponentID.ISO)
                     {
                         UCresult = UCResourceResult.InvalidValue;
                         break;
@@ -1441,7 +1441,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 else if (keys[i].ID == PROPERTYID_PERCENTC)
                 {
                     // %C/CurveC are allowed only for quaternary and low-pressure gradient pumps.
-                    if (_componentType == EnumComponentID.PUMP_ISOCRATIC || _componentType == EnumComponentID.PUMP_BINARY || _componentType == EnumComponentID.BINARY_HIGHPRESS_PUMP)
+                    if (_componentType == EnumComponentID.ISO || _componentType == EnumComponentID.BGE || _componentType == EnumComponentID.BINPUMP)
                     {
                         UCresult = UCResourceResult.InvalidValue;
                         break;
@@ -1462,7 +1462,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 else if (keys[i].ID == PROPERTYID_PERCENTD)
                 {
                     // %D/CurveD are allowed only for the low-pressure gradient pump.
-                    if (_componentType != EnumComponentID.PUMP_LOWPRESSGRADIENT)
+                    if (_componentType != EnumComponentID.LPGE)
                     {
                         UCresult = UCResourceResult.InvalidValue;
                         break;
@@ -1482,7 +1482,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 }
                 else if (keys[i].ID == "CurveB")
                 {
-                    if (_componentType == EnumComponentID.PUMP_ISOCRATIC)
+                    if (_componentType == EnumComponentID.ISO)
                     {
                         UCresult = UCResourceResult.InvalidValue;
                         break;
@@ -1502,7 +1502,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 }
                 else if (keys[i].ID == "CurveC")
                 {
-                    if ((_componentType == EnumComponentID.PUMP_ISOCRATIC) || (_componentType == EnumComponentID.PUMP_BINARY) || (_componentType == EnumComponentID.BINARY_HIGHPRESS_PUMP))
+                    if ((_componentType == EnumComponentID.ISO) || (_componentType == EnumComponentID.BGE) || (_componentType == EnumComponentID.BINPUMP))
                     {
                         UCresult = UCResourceResult.InvalidValue;
                         break;
@@ -1522,7 +1522,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 }
                 else if (keys[i].ID == "CurveD")
                 {
-                    if (_componentType != EnumComponentID.PUMP_LOWPRESSGRADIENT)
+                    if (_componentType != EnumComponentID.LPGE)
                     {
                         UCresult = UCResourceResult.InvalidValue;
                         break;
@@ -1558,7 +1558,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 // type is rejected.
                 switch (_componentType)
                 {
-                    case EnumComponentID.PUMP_LOWPRESSGRADIENT:
+                    case EnumComponentID.LPGE:
                         if (isSetPercentD == true && isSetCurveD == true)
                         {
                             if (isSetPercentC == true && isSetCurveC == true)
@@ -1578,7 +1578,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
                     // Quaternary rows need %B, %C, CurveB and CurveC. %D is never accepted for
                     // this type.
-                    case EnumComponentID.PUMP_QUATERNARY:
+                    case EnumComponentID.TGE:
                         if (!isSetPercentC || !isSetCurveC)
                         {
                             UCresult = UCResourceResult.InvalidValue;
@@ -1592,8 +1592,8 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
                     // Both binary types need %B and CurveB. An isocratic pump needs nothing beyond
                     // Time and Flow, so it has no case.
-                    case EnumComponentID.PUMP_BINARY:
-                    case EnumComponentID.BINARY_HIGHPRESS_PUMP:
+                    case EnumComponentID.BGE:
+                    case EnumComponentID.BINPUMP:
                         if (!isSetPercentB || !isSetCurveB)
                         {
                             UCresult = UCResourceResult.InvalidValue;
@@ -1626,12 +1626,12 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
             switch(valveModel)
             {
-                case EnumSolenoidValveModel.LCEA_JSV_B2N:
+                case EnumSolenoidValveModel.FCV11AL:
                     // The default duty setting depends on the valve model, and any model not
                     // listed here uses "A".
                     defaultValue = "A-A-A";
                     break;
-                case EnumSolenoidValveModel.VIP_JSV:
+                case EnumSolenoidValveModel.FCV15AL:
                     defaultValue = "A(On)";
                     break;
                 default:

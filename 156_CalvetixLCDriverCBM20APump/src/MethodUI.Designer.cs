@@ -412,7 +412,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             this._pumpDInitFlowSettingUI.IsReadOnly = false;
             resources.ApplyResources(this._pumpDInitFlowSettingUI, "_pumpDInitFlowSettingUI");
             this._pumpDInitFlowSettingUI.Name = "_pumpDInitFlowSettingUI";
-            this._pumpDInitFlowSettingUI.PumpPort = Calvetix.LCDriver.CommonData.EnumModulePort.PUMPD;
+            this._pumpDInitFlowSettingUI.PumpPort = Calvetix.LCDriver.CommonData.EnumModulePort.D;
             this._pumpDInitFlowSettingUI.VisibleCurve = true;
             this._pumpDInitFlowSettingUI.DirtyEvent += new Calvetix.LCDriver.LCBaseUI.CommonEvent.DirtyEventHandler(this.InitFlowControl_FireDirtyEvent);
             this._pumpDInitFlowSettingUI.AddErrorEvent += new Calvetix.LCDriver.LCBaseUI.CommonEvent.AddErrorInformationEventHandler(this.AddErrorEvent);
@@ -426,7 +426,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             this._pumpCInitFlowSettingUI.IsReadOnly = false;
             resources.ApplyResources(this._pumpCInitFlowSettingUI, "_pumpCInitFlowSettingUI");
             this._pumpCInitFlowSettingUI.Name = "_pumpCInitFlowSettingUI";
-            this._pumpCInitFlowSettingUI.PumpPort = Calvetix.LCDriver.CommonData.EnumModulePort.PUMPC;
+            this._pumpCInitFlowSettingUI.PumpPort = Calvetix.LCDriver.CommonData.EnumModulePort.C;
             this._pumpCInitFlowSettingUI.VisibleCurve = true;
             this._pumpCInitFlowSettingUI.DirtyEvent += new Calvetix.LCDriver.LCBaseUI.CommonEvent.DirtyEventHandler(this.InitFlowControl_FireDirtyEvent);
             this._pumpCInitFlowSettingUI.AddErrorEvent += new Calvetix.LCDriver.LCBaseUI.CommonEvent.AddErrorInformationEventHandler(this.AddErrorEvent);
@@ -440,7 +440,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             this._pumpBInitFlowSettingUI.IsReadOnly = false;
             resources.ApplyResources(this._pumpBInitFlowSettingUI, "_pumpBInitFlowSettingUI");
             this._pumpBInitFlowSettingUI.Name = "_pumpBInitFlowSettingUI";
-            this._pumpBInitFlowSettingUI.PumpPort = Calvetix.LCDriver.CommonData.EnumModulePort.PUMPB;
+            this._pumpBInitFlowSettingUI.PumpPort = Calvetix.LCDriver.CommonData.EnumModulePort.B;
             this._pumpBInitFlowSettingUI.VisibleCurve = true;
             this._pumpBInitFlowSettingUI.DirtyEvent += new Calvetix.LCDriver.LCBaseUI.CommonEvent.DirtyEventHandler(this.InitFlowControl_FireDirtyEvent);
             this._pumpBInitFlowSettingUI.AddErrorEvent += new Calvetix.LCDriver.LCBaseUI.CommonEvent.AddErrorInformationEventHandler(this.AddErrorEvent);
@@ -454,7 +454,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             this._pumpAInitFlowSettingUI.IsReadOnly = false;
             resources.ApplyResources(this._pumpAInitFlowSettingUI, "_pumpAInitFlowSettingUI");
             this._pumpAInitFlowSettingUI.Name = "_pumpAInitFlowSettingUI";
-            this._pumpAInitFlowSettingUI.PumpPort = Calvetix.LCDriver.CommonData.EnumModulePort.PUMPA;
+            this._pumpAInitFlowSettingUI.PumpPort = Calvetix.LCDriver.CommonData.EnumModulePort.A;
             this._pumpAInitFlowSettingUI.VisibleCurve = false;
             this._pumpAInitFlowSettingUI.AddErrorEvent += new Calvetix.LCDriver.LCBaseUI.CommonEvent.AddErrorInformationEventHandler(this.AddErrorEvent);
             // 
@@ -666,7 +666,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // 
             resources.ApplyResources(this._compressibilitySettingsUI, "_compressibilitySettingsUI");
             this._compressibilitySettingsUI.Name = "_compressibilitySettingsUI";
-            this._compressibilitySettingsUI.PumpOperationMode = Calvetix.LCDriver.CommonData.EnumPumpMode.TERNARY;
+            this._compressibilitySettingsUI.PumpOperationMode = Calvetix.LCDriver.CommonData.EnumPumpMode.TGE;
             this._compressibilitySettingsUI.UseMobilePhaseMixing_PumpA = false;
             this._compressibilitySettingsUI.UseMobilePhaseMixing_PumpB = false;
             this._compressibilitySettingsUI.UseMobilePhaseMixing_PumpC = false;
@@ -705,7 +705,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             this._autoPurgeUI.FormErrorBaseIndex = 4000;
             this._autoPurgeUI.IsDirty = true;
             this._autoPurgeUI.Name = "_autoPurgeUI";
-            this._autoPurgeUI.OperationMode = Calvetix.LCDriver.CommonData.EnumPumpMode.SINGLE;
+            this._autoPurgeUI.OperationMode = Calvetix.LCDriver.CommonData.EnumPumpMode.ISO;
             this._autoPurgeUI.DirtyEvent += new Calvetix.LCDriver.LCBaseUI.CommonEvent.DirtyEventHandler(this.UserControlUI_DirtyEvent);
             this._autoPurgeUI.AddErrorEvent += new Calvetix.LCDriver.LCBaseUI.CommonEvent.AddErrorInformationEventHandler(this.AddErrorEvent);
             // 

@@ -20,6 +20,7 @@ using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.Types;
 using Calvetix.UniversalControl.UI.MethodInterfaces;
+using CalvetixNumericEditor = Calvetix.LCDriver.CBM20A.CommonUI.CalvetixNumericEditor;
 
 namespace Calvetix.LCDriver.CBM20A.Pump
 {
@@ -204,7 +205,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             this._pumpAInitFlowSettingUI.IsReadOnly = true;
 
             // HelpIDの設定
-            _helpID = UIHelpProcedure.EnumHelpID.PUMP_METHOD;
+            _helpID = UIHelpProcedure.EnumHelpID.UC_Method_Pump;
 
             // Set enable for tab control
             this._ultraExpandableFlowProgarm.CreationFilter = new CreatingTextUIElement();
@@ -264,7 +265,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
             // UI化時に追加
             _timeProgramUI.Procedure = new TimeProgramUIProcedure();
-            _timeProgramUI.CommandModule = TimeProgramConstant.EnumModule.Pump;
+            _timeProgramUI.CommandModule = TimeProgramConstant.EnumModule.Pumps;
             // Time program errors are numbered from 1000. This keeps them apart from the
             // initial-flow controls (20 to 50) and auto-purge (4000) set in the designer.
             _timeProgramUI.FormErrorBaseIndex = TIME_PROGRAM_ERROR_BASE_INDEX;
@@ -327,7 +328,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             this._gradientGraphUI.SetPumpMode(this._configData.OperationMode);
             // A single pump has no solvent mixing. Advanced mode is forced and the mode switch is
             // disabled, so simple mode can never be picked.
-            if (this._configData.OperationMode == EnumPumpMode.SINGLE)
+            if (this._configData.OperationMode == EnumPumpMode.ISO)
             {
                 this._ultraOptionSetGradientMode.CheckedIndex = GRADIENT_MODE_ADVANCED;
                 this._ultraOptionSetGradientMode.Enabled = false;
@@ -360,7 +361,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
             // Auto-purge applies only when the first module sits on port A. A pump on any other
             // port always has the section hidden and disabled.
-            if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.PUMPA)
+            if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.A)
             {
                 // Auto-purge also needs an autosampler that uses direct injection. If either
                 // condition is missing, the section stays off.
@@ -450,23 +451,23 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // types both map to BINARY.
             switch (type)
             {
-                case EnumComponentID.LC_10_AVP:
-                    return EnumPumpMode.SINGLE;
+                case EnumComponentID.ISO:
+                    return EnumPumpMode.ISO;
 
-                case EnumComponentID.LC_10_ADVP:
-                    return EnumPumpMode.BINARY;
+                case EnumComponentID.BGE:
+                    return EnumPumpMode.BGE;
 
-                case EnumComponentID.LC_20_AD:
-                    return EnumPumpMode.TERNARY;
+                case EnumComponentID.TGE:
+                    return EnumPumpMode.TGE;
 
-                case EnumComponentID.LC_30_AD:
-                    return EnumPumpMode.QUARTENARY;
+                case EnumComponentID.LPGE:
+                    return EnumPumpMode.LPGE;
 
-                case EnumComponentID.LC_10_ADVP_DUO:
-                    return EnumPumpMode.BINARY;
+                case EnumComponentID.BINPUMP:
+                    return EnumPumpMode.BGE;
 
                 default:
-                    return EnumPumpMode.SINGLE;
+                    return EnumPumpMode.ISO;
             }
         }
         #endregion
@@ -681,7 +682,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         /// <param name="enMessage">LOG出力メッセージ(en)</param>
         private void NotifyLogEntry(string localizedMessage, string enMessage)
         {
-            DriverLogger.LogMessage(DriverLogger.LogLevel.INFO, enMessage);
+            DriverLogger.LogMessage(DriverLogger.LogLevel.Info, enMessage);
             this.FireLogEntry(localizedMessage, enMessage);
         }
         #endregion
@@ -774,7 +775,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 }
                 catch (Exception ex)
                 {
-                    DriverLogger.LogMessage(DriverLogger.LogLevel.ERROR, ex.Message);
+                    DriverLogger.LogMessage(DriverLogger.LogLevel.Error, ex.Message);
                 }
             }
         }
@@ -799,7 +800,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             this._ultraNumericMaxPressure.ReadOnly = readOnly;
             // The gradient mode switch stays disabled for a single pump even when editing is
             // allowed. This matches the lockdown in SetConfigSettings.
-            this._ultraOptionSetGradientMode.Enabled = (readOnly == false) && (this._configData.OperationMode != EnumPumpMode.SINGLE);
+            this._ultraOptionSetGradientMode.Enabled = (readOnly == false) && (this._configData.OperationMode != EnumPumpMode.ISO);
             // In simple mode the stop time comes from the simple editor's total time, so its box
             // stays read-only whatever readOnly says.
             if (_ultraOptionSetGradientMode.CheckedIndex == GRADIENT_MODE_ADVANCED)
@@ -966,8 +967,8 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 //Fatal error
                 this.HeaderSubText = this.GetOperationModeShowText(
                     this._configData.Type,
-                    EnumPumpType.UNKNOWN,
-                    EnumSolenoidValveModel.NON_INSTALLED);
+                    EnumPumpType.Unknown,
+                    EnumSolenoidValveModel.None);
             }
             else
             {
@@ -987,7 +988,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 return;
 
             if (this._configData.ModuleConfigDataList[0] == null ||
-                this._configData.ModuleConfigDataList[0].ModulePort != EnumModulePort.PUMPA)
+                this._configData.ModuleConfigDataList[0].ModulePort != EnumModulePort.A)
                 //PumpA Not found
                 return;
 
@@ -1118,7 +1119,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             ConfigData config = configObject as ConfigData;
             // For a single pump there are no initial-flow rows above the general panel, so it is
             // pinned to the top.
-            if (config.OperationMode == EnumPumpMode.SINGLE)
+            if (config.OperationMode == EnumPumpMode.ISO)
             {
                 _ultraPanelGeneralparameter.Top = 0;
             }
@@ -1161,7 +1162,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             }
             _advancedGradientSettingsUI.UpdateUI(this._data.Flow, _advancedTimeProgram);
             // A single pump always uses advanced mode.
-            if (this._configData.OperationMode == EnumPumpMode.SINGLE)
+            if (this._configData.OperationMode == EnumPumpMode.ISO)
             {
                 this._ultraOptionSetGradientMode.CheckedIndex = GRADIENT_MODE_ADVANCED;
             }
@@ -1207,23 +1208,23 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             {
                 // A single pump has no B, C or D lines. The concentrations and A's share are left
                 // untouched.
-                case EnumPumpMode.SINGLE:
+                case EnumPumpMode.ISO:
                     return;
 
                 // Lines the mode does not have are forced to 0 so they cannot reduce A's share.
-                case EnumPumpMode.BINARY:
+                case EnumPumpMode.BGE:
                     this._pumpBInitFlowSettingUI.Conc = concB;
                     this._pumpCInitFlowSettingUI.Conc = 0;
                     this._pumpDInitFlowSettingUI.Conc = 0;
                     break;
 
-                case EnumPumpMode.TERNARY:
+                case EnumPumpMode.TGE:
                     this._pumpBInitFlowSettingUI.Conc = concB;
                     this._pumpCInitFlowSettingUI.Conc = concC;
                     this._pumpDInitFlowSettingUI.Conc = 0;
                     break;
 
-                case EnumPumpMode.QUARTENARY:
+                case EnumPumpMode.LPGE:
                     this._pumpBInitFlowSettingUI.Conc = concB;
                     this._pumpCInitFlowSettingUI.Conc = concC;
                     this._pumpDInitFlowSettingUI.Conc = concD;
@@ -1263,7 +1264,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 // A valve counts only when it is marked installed and its model is not
                 // NON_INSTALLED.
                 if ((_configData.ModuleConfigDataList[PUMP_A].ValveInstalled == true) &&
-                    (_configData.ModuleConfigDataList[PUMP_A].ValveConfig.Model != EnumSolenoidValveModel.NON_INSTALLED))
+                    (_configData.ModuleConfigDataList[PUMP_A].ValveConfig.Model != EnumSolenoidValveModel.None))
                 {
                     ValveAFlag = 1;
                 }
@@ -1281,7 +1282,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 solenoidValveData[PUMP_B].MixingD = this._data.PumpB_MixingPercentD;
 
                 if ((_configData.ModuleConfigDataList[PUMP_B].ValveInstalled == true) &&
-                    (_configData.ModuleConfigDataList[PUMP_B].ValveConfig.Model != EnumSolenoidValveModel.NON_INSTALLED))
+                    (_configData.ModuleConfigDataList[PUMP_B].ValveConfig.Model != EnumSolenoidValveModel.None))
                 {
                     ValveBFlag = 1;
                 }
@@ -1299,7 +1300,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 solenoidValveData[PUMP_C].MixingD = this._data.PumpC_MixingPercentD;
 
                 if ((_configData.ModuleConfigDataList[PUMP_C].ValveInstalled == true) &&
-                    (_configData.ModuleConfigDataList[PUMP_C].ValveConfig.Model != EnumSolenoidValveModel.NON_INSTALLED))
+                    (_configData.ModuleConfigDataList[PUMP_C].ValveConfig.Model != EnumSolenoidValveModel.None))
                 {
                     ValveCFlag = 1;
                 }
@@ -1459,28 +1460,28 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         {
             switch (this._configData.OperationMode)
             {
-                case EnumPumpMode.SINGLE:
+                case EnumPumpMode.ISO:
                     this._pumpAInitFlowSettingUI.Visible = false;
                     this._pumpBInitFlowSettingUI.Visible = false;
                     this._pumpCInitFlowSettingUI.Visible = false;
                     this._pumpDInitFlowSettingUI.Visible = false;
                     break;
 
-                case EnumPumpMode.BINARY:
+                case EnumPumpMode.BGE:
                     this._pumpAInitFlowSettingUI.Visible = true;
                     this._pumpBInitFlowSettingUI.Visible = true;
                     this._pumpCInitFlowSettingUI.Visible = false;
                     this._pumpDInitFlowSettingUI.Visible = false;
                     break;
 
-                case EnumPumpMode.TERNARY:
+                case EnumPumpMode.TGE:
                     this._pumpAInitFlowSettingUI.Visible = true;
                     this._pumpBInitFlowSettingUI.Visible = true;
                     this._pumpCInitFlowSettingUI.Visible = true;
                     this._pumpDInitFlowSettingUI.Visible = false;
                     break;
 
-                case EnumPumpMode.QUARTENARY:
+                case EnumPumpMode.LPGE:
                     this._pumpAInitFlowSettingUI.Visible = true;
                     this._pumpBInitFlowSettingUI.Visible = true;
                     this._pumpCInitFlowSettingUI.Visible = true;
@@ -1601,7 +1602,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         private void GetRetentionTimePanel()
         {
 
-            if (this._configData.OperationMode == EnumPumpMode.SINGLE)
+            if (this._configData.OperationMode == EnumPumpMode.ISO)
             {
                 // A single pump always saves as advanced.
                 this._data.UseAdvancedGradientSetting = true;
@@ -1854,10 +1855,10 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // Each known mode shows pump A's model name. An unknown mode gives an empty header.
             switch (this._configData.OperationMode)
             {
-                case EnumPumpMode.SINGLE:
-                case EnumPumpMode.BINARY:
-                case EnumPumpMode.TERNARY:
-                case EnumPumpMode.QUARTENARY:
+                case EnumPumpMode.ISO:
+                case EnumPumpMode.BGE:
+                case EnumPumpMode.TGE:
+                case EnumPumpMode.LPGE:
                     ret = string.Format(
                         "{0}",
                         this._configData.ModuleConfigDataList[PUMP_A].ModelName
@@ -1952,7 +1953,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // the editor unchanged.
             switch (pressureUnit)
             {
-                case EnumPressureUnit.BAR:
+                case EnumPressureUnit.Unit_kgf:
                     editor.NumericType = NumericType.Integer;
                     editor.MaskInput = "nnnn";
                     // For example, 399.6 bar is shown as 400.
@@ -1960,21 +1961,21 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     editor.Value = temp;
                     break;
 
-                case EnumPressureUnit.MPa:
+                case EnumPressureUnit.Unit_psi:
                     editor.NumericType = NumericType.Integer;
                     editor.MaskInput = "nnnnn";
                     CalvetixNumericEditor.MathRound(value, out temp);
                     editor.Value = temp;
                     break;
 
-                case EnumPressureUnit.psi:
+                case EnumPressureUnit.Unit_MPa:
                     editor.NumericType = NumericType.Double;
                     editor.MaskInput = "nnn.n";
                     CalvetixNumericEditor.MathRound(ref value, 2);
                     editor.Value = value;
                     break;
 
-                case EnumPressureUnit.kgf_cm2:
+                case EnumPressureUnit.Unit_bar:
                     editor.NumericType = NumericType.Integer;
                     editor.MaskInput = "nnnnn";
                     CalvetixNumericEditor.MathRound(value, out temp);
@@ -2603,7 +2604,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     bool UpdateUIAdvanced = true;
                     // Except for a single pump, the grid takes the new flow only while advanced
                     // mode is showing. Simple mode reads the flow when it builds its program.
-                    if (this._configData.OperationMode != EnumPumpMode.SINGLE)
+                    if (this._configData.OperationMode != EnumPumpMode.ISO)
                     {
                         UpdateUIAdvanced = (this._ultraOptionSetGradientMode.CheckedIndex == GRADIENT_MODE_ADVANCED);
                     }
@@ -2962,7 +2963,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             if (MethodData.MAX_LC_STOP_TIME < maxTime)
             {
                 // プログラムライン最大時間が最大分析時間を超えていた場合
-                this.SetErrorProvider(this._ultraNumericLCStopTime, string.Format(Resources.ErrorMessage_InvalidRange_Time_Over_FlowTime, MethodData.MAX_LC_STOP_TIME));
+                this.SetErrorProvider(this._ultraNumericLCStopTime, string.Format(Properties.Resources.ErrorMessage_InvalidRange_Time_Over_FlowTime, MethodData.MAX_LC_STOP_TIME));
                 return false;
             }
             // A short program still requires at least MIN_LC_STOP_TIME. For example, a program

@@ -76,7 +76,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
             // Preparative systems clear all four valve commands, so the time program ends up with
             // none of them.
-            if (configData.Type == EnumComponentID.Preparative)
+            if (configData.Type == EnumComponentID.Unknown)
             {
                 _svA = null;
                 _svB = null;
@@ -94,19 +94,19 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     {
                         case EnumModulePort.A:
                             _svA = CreateSolenoidValveCommand(pConfig.ValveInstalled, pConfig.ValveConfig,
-                                                                ResourcePropertyConst.ID_TIME_PROGRAM_PUMP_SV_A, Resources.TimeProgram_SV_A);
+                                                                ResourcePropertyConst.ID_TIME_PROGRAM_PUMP_SV_A, Properties.Resources.TimeProgram_SV_A);
                             break;
                         case EnumModulePort.B:
                             _svB = CreateSolenoidValveCommand(pConfig.ValveInstalled, pConfig.ValveConfig,
-                                                                ResourcePropertyConst.ID_TIME_PROGRAM_PUMP_SV_B, Resources.TimeProgram_SV_B);
+                                                                ResourcePropertyConst.ID_TIME_PROGRAM_PUMP_SV_B, Properties.Resources.TimeProgram_SV_B);
                             break;
                         case EnumModulePort.C:
                             _svC = CreateSolenoidValveCommand(pConfig.ValveInstalled, pConfig.ValveConfig,
-                                                                ResourcePropertyConst.ID_TIME_PROGRAM_PUMP_SV_C, Resources.TimeProgram_SV_C);
+                                                                ResourcePropertyConst.ID_TIME_PROGRAM_PUMP_SV_C, Properties.Resources.TimeProgram_SV_C);
                             break;
                         case EnumModulePort.D:
                             _svD = CreateSolenoidValveCommand(pConfig.ValveInstalled, pConfig.ValveConfig,
-                                                                ResourcePropertyConst.ID_TIME_PROGRAM_PUMP_SV_D, Resources.TimeProgram_SV_D);
+                                                                ResourcePropertyConst.ID_TIME_PROGRAM_PUMP_SV_D, Properties.Resources.TimeProgram_SV_D);
                             break;
                         // Ports other than A to D are ignored and leave every valve command as it
                         // was.
@@ -163,28 +163,28 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 // eight three-letter combinations and SCV_15AL gives four.
                 switch (model.Model)
                 {
-                    case EnumSolenoidValveModel.FCV_10AL_A:
-                    case EnumSolenoidValveModel.FCV_10AL_B:
-                    case EnumSolenoidValveModel.FCV_10AL_C:
+                    case EnumSolenoidValveModel.LPGEUnit:
+                    case EnumSolenoidValveModel.FCV10AL:
+                    case EnumSolenoidValveModel.FCV10ALvp:
                         // 4Way弁
                         valueExistsFlg = true;
                         possibleValueStrings = POSSIBLES_SV_FCV10;
                         break;
 
-                    case EnumSolenoidValveModel.FCV_11_A:
+                    case EnumSolenoidValveModel.FCV11AL:
                         // 8Way弁
                         valueExistsFlg = true;
                         possibleValueStrings = POSSIBLES_SV_FCV11AL;
                         break;
 
-                    case EnumSolenoidValveModel.SCV_11ALS_A:
-                    case EnumSolenoidValveModel.SCV_11ALS_B:
+                    case EnumSolenoidValveModel.FCV11ALS:
+                    case EnumSolenoidValveModel.RSV30A:
                         // 2位置切換弁
                         valueExistsFlg = true;
                         possibleValueStrings = POSSIBLES_SV_FCV11ALS;
                         break;
 
-                    case EnumSolenoidValveModel.SCV_15AL:
+                    case EnumSolenoidValveModel.FCV15AL:
                         // 4位置切換弁
                         valueExistsFlg = true;
                         possibleValueStrings = POSSIBLES_SV_FCV15AL;

@@ -49,7 +49,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 _pumpOperationMode = value;
 
                 // 保液時はMixing設定を対象外にする
-                if (_pumpOperationMode == EnumPumpMode.Storage
+                if (_pumpOperationMode == EnumPumpMode.LPGE
                     && this.IsMobilePhaseMixing)
                 {
                     this._ultraLabelMixingMode.Visible = false;
@@ -105,7 +105,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         /// <summary>
         /// 使用しているMixingユニット名称
         /// </summary>
-        private EnumSolenoidValveModel _solenoidValveType = CommonData.EnumSolenoidValveModel.Unknown;
+        private EnumSolenoidValveModel _solenoidValveType = CommonData.EnumSolenoidValveModel.None;
         public EnumSolenoidValveModel SolenoidValveType
         {
             get
@@ -116,9 +116,9 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             {
                 this._solenoidValveType = value;
                 // GL#114913 対策(NTルート)
-                if (this._solenoidValveType == CommonData.EnumSolenoidValveModel.FCV_10AL && (this._pumpType == EnumPumpType.LBPPump
-                                                                                                    || this._pumpType == EnumPumpType.LBPMidPump
-                                                                                                    || this._pumpType == EnumPumpType.LBPBPump)
+                if (this._solenoidValveType == CommonData.EnumSolenoidValveModel.FCV11AL && (this._pumpType == EnumPumpType.LC30AD_OEM2
+                                                                                                    || this._pumpType == EnumPumpType.LC20AD_OEM2
+                                                                                                    || this._pumpType == EnumPumpType.LC20ADXR_OEM2)
                     )
                 { // MixerがFCV-10ALの場合、LBPシリーズの画面上の名称はFCV-11ALとする
                     // ※PumpCommonMethod.GetSolenoidValveTextを利用せず、直接名称を設定する
@@ -139,7 +139,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             get
             {
                 string ret = this._ultraTextValveMode.Text;
-                if ((this._solenoidValveType == CommonData.EnumSolenoidValveModel.FCV_15))
+                if ((this._solenoidValveType == CommonData.EnumSolenoidValveModel.FCV15AL))
                 {
                     ret = FCV15_ValveSettingPopUpUI.ConvertFormTextToXmlText(ret);
                 }
@@ -156,7 +156,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 // The FCV-15 conversion depends on the valve type at the time of the call.
                 // SolenoidValveType must be set before this property, and the getter converts back
                 // to the XML form.
-                if ((this._solenoidValveType == CommonData.EnumSolenoidValveModel.FCV_15))
+                if ((this._solenoidValveType == CommonData.EnumSolenoidValveModel.FCV15AL))
                 {
                     tmp = FCV15_ValveSettingPopUpUI.ConvertXmlTextToFormText(tmp);
                 }
@@ -184,7 +184,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
                 _isMobilePhaseMixing = value;
                 // 保液時はMixing設定を対象外にする
-                if (_pumpOperationMode == EnumPumpMode.Storage
+                if (_pumpOperationMode == EnumPumpMode.LPGE
                     && _isMobilePhaseMixing)
                 {
                     // Re-enters the PumpOperationMode setter, which hides all mixing controls.
@@ -327,7 +327,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // Without mixing, or with an unknown valve type, there are no ratios to check, so the
             // data counts as valid.
             if ((!IsMobilePhaseMixing)
-                || (this._solenoidValveType == CommonData.EnumSolenoidValveModel.Unknown))
+                || (this._solenoidValveType == CommonData.EnumSolenoidValveModel.None))
             {
                 return true;
             }
@@ -479,7 +479,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         {
             // Read Only時および保液時はボタン操作をブロックする
             if (this._isReadOnly
-                || (_pumpOperationMode == EnumPumpMode.Storage))
+                || (_pumpOperationMode == EnumPumpMode.LPGE))
             {
                 return;
             }
@@ -494,23 +494,23 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // Valve types with no case here get no popup, and the button does nothing.
             switch (this.SolenoidValveType)
             {
-                case CommonData.EnumSolenoidValveModel.FCV_11:
+                case CommonData.EnumSolenoidValveModel.LPGEUnit:
                     popup = new FCV10_ValveSettingPopUpUI(); // FCV_10の設定画面で良い
                     break;
-                case CommonData.EnumSolenoidValveModel.FCV_11E:
+                case CommonData.EnumSolenoidValveModel.FCV10AL:
                     popup = new FCV10_ValveSettingPopUpUI(); // FCV-11Eの設定画面はFCV-10の設定UIを共用
                     break;
-                case CommonData.EnumSolenoidValveModel.FCV_11M:
+                case CommonData.EnumSolenoidValveModel.FCV10ALvp:
                     popup = new FCV10_ValveSettingPopUpUI(); // FCV-10の設定画面で良い
                     break;
-                case CommonData.EnumSolenoidValveModel.FCV_10AL: // GL#114913 対策(NTルート)
-                case CommonData.EnumSolenoidValveModel.FCV_20AD:
+                case CommonData.EnumSolenoidValveModel.FCV11AL: // GL#114913 対策(NTルート)
+                case CommonData.EnumSolenoidValveModel.FCV11ALS:
                     popup = new FCV11_ValveSettingPopUpUI();
                     break;
-                case CommonData.EnumSolenoidValveModel.FCV_10ALCE: // GL#114913 対策(NTルート)
+                case CommonData.EnumSolenoidValveModel.RSV30A: // GL#114913 対策(NTルート)
                     popup = new FCV11_ValveSettingPopUpUI();
                     break;
-                case CommonData.EnumSolenoidValveModel.FCV_15:
+                case CommonData.EnumSolenoidValveModel.FCV15AL:
                     popup = new FCV15_ValveSettingPopUpUI();
                     break;
                 default:

@@ -33,18 +33,18 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             switch (_model)
             {
                 case EnumPumpType.LC30AD:
-                case EnumPumpType.LC30AD_KeepFlow:
+                case EnumPumpType.LC30AD_OEM2:
                     descRes = Calvetix.LCDriver.CBM20A.Pump.ValDat.LC30AD_Config.ResourceManager;
                     break;
                 case EnumPumpType.LC20AD:
-                case EnumPumpType.LC20AD_KeepFlow:
+                case EnumPumpType.LC20AD_OEM2:
                     descRes = Calvetix.LCDriver.CBM20A.Pump.ValDat.LC20AD_Config.ResourceManager;
                     break;
                 case EnumPumpType.LC20AT:
                     descRes = Calvetix.LCDriver.CBM20A.Pump.ValDat.LC20AT_Config.ResourceManager;
                     break;
                 case EnumPumpType.LC20ADXR:
-                case EnumPumpType.LC20ADXR_KeepFlow:
+                case EnumPumpType.LC20ADXR_OEM2:
                     descRes = Calvetix.LCDriver.CBM20A.Pump.ValDat.LC20ADXR_Config.ResourceManager;
                     break;
                 case EnumPumpType.LC20Ai:

@@ -77,22 +77,22 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // not listed loads no map and keeps the last index and mask, which start as port A's.
             switch (this.ModulePort)
             {
-                case EnumModulePort.MODULE_A:
+                case EnumModulePort.A:
                     base.LoadParameterMap( PumpA_StatusParamMap.ResourceManager);
                     _idxSV = IDX_PASV;
                     _maskPUMPON = MASK_PUMPAON;
                     break;
-                case EnumModulePort.MODULE_B:
+                case EnumModulePort.B:
                     base.LoadParameterMap( PumpB_StatusParamMap.ResourceManager);
                     _idxSV = IDX_PBSV;
                     _maskPUMPON = MASK_PUMPBON;
                     break;
-                case EnumModulePort.MODULE_C:
+                case EnumModulePort.C:
                     base.LoadParameterMap( PumpC_StatusParamMap.ResourceManager);
                     _idxSV = IDX_PCSV;
                     _maskPUMPON = MASK_PUMPCON;
                     break;
-                case EnumModulePort.MODULE_D:
+                case EnumModulePort.D:
                     base.LoadParameterMap( PumpD_StatusParamMap.ResourceManager);
                     _idxSV = IDX_PDSV;
                     _maskPUMPON = MASK_PUMPDON;

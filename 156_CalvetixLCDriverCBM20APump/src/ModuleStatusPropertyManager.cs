@@ -31,7 +31,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         public ModuleStatusPropertyManager()
             : base()
         {
-            this._pressureUnitType = EnumPressureUnit.MPa;
+            this._pressureUnitType = EnumPressureUnit.Unit_MPa;
             _descDictEx = new Dictionary<string, IUCKeyIdentification>();
         }
         #endregion

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
 using Calvetix.LCDriver.DataHelper;
-using Calvetix.LCDriver.DataHelper.DataFactory;
+using static Calvetix.LCDriver.DataHelper.DataFactory;
 using Calvetix.LCDriver.DataHelper.AuditTrail;
 using Calvetix.LCDriver.CBM20A.Pump.AuditTrail;
 using Calvetix.LCDriver.CommonData;
@@ -125,13 +125,13 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 this._methodData.Type = _configData.Type;
             }
 
-            if (_configData.Type == EnumComponentID.PUMP_TERNARY1)
+            if (_configData.Type == EnumComponentID.ISO)
             {
                 _propManager.ValveA_Installed = _configData.ModuleConfigDataList[0].ValveInstalled;
                 _propManager.ValveA_MixingEnabled = _configData.ModuleConfigDataList[0].Valve_MobilePhaseMixingEnabled;
                 _propManager.ValveA_Model = _configData.ModuleConfigDataList[0].Valve_Model;
             }
-            else if (_configData.Type == EnumComponentID.PUMP_TERNARY2)
+            else if (_configData.Type == EnumComponentID.BGE)
             {
                 _propManager.ValveA_Installed = _configData.ModuleConfigDataList[0].ValveInstalled;
                 _propManager.ValveA_MixingEnabled = _configData.ModuleConfigDataList[0].Valve_MobilePhaseMixingEnabled;
@@ -143,7 +143,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 _propManager.ValveB_MixingEnabled = _configData.ModuleConfigDataList[1].Valve_MobilePhaseMixingEnabled;
                 _propManager.ValveB_Model = _configData.ModuleConfigDataList[1].Valve_Model;
             }
-            else if (_configData.Type == EnumComponentID.PUMP_QUATERNARY)
+            else if (_configData.Type == EnumComponentID.TGE)
             {
                 _propManager.ValveA_Installed = _configData.ModuleConfigDataList[0].ValveInstalled;
                 _propManager.ValveA_MixingEnabled = _configData.ModuleConfigDataList[0].Valve_MobilePhaseMixingEnabled;
@@ -159,13 +159,13 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 _propManager.ValveC_MixingEnabled = _configData.ModuleConfigDataList[2].Valve_MobilePhaseMixingEnabled;
                 _propManager.ValveC_Model = _configData.ModuleConfigDataList[2].Valve_Model;
             }
-            else if (_configData.Type == EnumComponentID.PUMP_GRADIENTFEEDERBINARY)
+            else if (_configData.Type == EnumComponentID.LPGE)
             {
                 _propManager.ValveA_Installed = _configData.ModuleConfigDataList[0].ValveInstalled;
                 _propManager.ValveA_MixingEnabled = _configData.ModuleConfigDataList[0].Valve_MobilePhaseMixingEnabled;
                 _propManager.ValveA_Model = _configData.ModuleConfigDataList[0].Valve_Model;
             }
-            else if (_configData.Type == EnumComponentID.PUMP_GRADIENTFEEDERTERNARY)
+            else if (_configData.Type == EnumComponentID.BINPUMP)
             {
                 _propManager.ValveA_Installed = _configData.ModuleConfigDataList[0].ValveInstalled;
                 _propManager.ValveA_MixingEnabled = _configData.ModuleConfigDataList[0].Valve_MobilePhaseMixingEnabled;
@@ -187,23 +187,23 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             int ret = 1;
             switch (id)
             {
-                case EnumComponentID.PUMP_TERNARY1:
+                case EnumComponentID.ISO:
                     ret = 1;
                     break;
 
-                case EnumComponentID.PUMP_TERNARY2:
+                case EnumComponentID.BGE:
                     ret = 2;
                     break;
 
-                case EnumComponentID.PUMP_QUATERNARY:
+                case EnumComponentID.TGE:
                     ret = 3;
                     break;
 
-                case EnumComponentID.PUMP_GRADIENTFEEDERBINARY:
+                case EnumComponentID.LPGE:
                     ret = 1;
                     break;
 
-                case EnumComponentID.PUMP_GRADIENTFEEDERTERNARY:
+                case EnumComponentID.BINPUMP:
                     ret = 1;
                     break;
 
@@ -265,7 +265,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // Reads index 0, so this relies on the list holding at least one module, which
             // OnConfigDataChanged ensures. Any port other than Single replaces the base default
             // stop time with MIN_LC_STOP_TIME.
-            if (this._configData.ModuleConfigDataList[0].ModulePort != EnumModulePort.Single)
+            if (this._configData.ModuleConfigDataList[0].ModulePort != EnumModulePort.A)
             {
                 data.StopTime = MethodData.MIN_LC_STOP_TIME;
             }
@@ -460,28 +460,28 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 throw ExceptionHelper.CreateArgumentException("Flow program data is null.", "flowProgramData", true);
             }
 
-            ExpectedTraceDataHelper.EnumInterpolationType interpolationType = ExpectedTraceDataHelper.EnumInterpolationType.Constant;
+            ExpectedTraceDataHelper.EnumInterpolationType interpolationType = ExpectedTraceDataHelper.EnumInterpolationType.Flat;
             switch (expectedTraceType)
             {
-                case EnumExpectedTraceType.PUMP_PERCENTA:
+                case EnumExpectedTraceType.PumpConcA:
                     CalcPercentA(flowProgramData); 
                     break;
-                case EnumExpectedTraceType.PUMP_PERCENTB:
+                case EnumExpectedTraceType.PumpConcB:
                     // %Bがゼロかつ、カーブB＝0以外の不正の設定は飛んでこない前提とする。
                     // なぜならd-cpでの流速プログラムの設定で回避される。
                     interpolationType = this.GetExpectedTraceDataHelper(flowProgramData.CurveB);
                     break;
-                case EnumExpectedTraceType.PUMP_PERCENTC:
+                case EnumExpectedTraceType.PumpConcC:
                     // %Cがゼロかつ、カーブB＝0以外の不正の設定は飛んでこない前提とする。
                     // なぜならd-cpでの流速プログラムの設定で回避される。
                     interpolationType = this.GetExpectedTraceDataHelper(flowProgramData.CurveC);
                     break;
-                case EnumExpectedTraceType.PUMP_PERCENTD:
+                case EnumExpectedTraceType.PumpConcD:
                     // %Dがゼロかつ、カーブB＝0以外の不正の設定は飛んでこない前提とする。
                     // なぜならd-cpでの流速プログラムの設定で回避される。
                     interpolationType = this.GetExpectedTraceDataHelper(flowProgramData.CurveD);
                     break;
-                case EnumExpectedTraceType.PUMP_FLOW:
+                case EnumExpectedTraceType.PumpFlow:
                     break;
                 default:
                     // Any trace type outside the four percent traces and flow is rejected here.
@@ -504,7 +504,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         /// <returns>予想トレースデータヘルパー補間方法</returns>
         private ExpectedTraceDataHelper.EnumInterpolationType GetExpectedTraceDataHelper(int curve)
         {
-            ExpectedTraceDataHelper.EnumInterpolationType ret = ExpectedTraceDataHelper.EnumInterpolationType.Min;
+            ExpectedTraceDataHelper.EnumInterpolationType ret = ExpectedTraceDataHelper.EnumInterpolationType.Flat;
             // Curve 0 is shown as a straight line. Any other value, including negative ones, maps
             // to Curve.
             if (curve == 0)
@@ -515,7 +515,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             else
             {
                 // Curve 非0の時は、[-5, 5]の値が返却されてくるため、すべてCurve
-                ret = ExpectedTraceDataHelper.EnumInterpolationType.Curve;
+                ret = ExpectedTraceDataHelper.EnumInterpolationType.PumpCurve;
             }
 
             return ret;
@@ -529,24 +529,24 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             double ret = 0d;
             switch (_configData.Type)
             {
-                case EnumComponentID.PUMP_TERNARY1:
+                case EnumComponentID.ISO:
                     // This type has no %B, so A is always the full 100.
                     ret = FULL_PERCENT;
                     break;
-                case EnumComponentID.PUMP_TERNARY2:
+                case EnumComponentID.BGE:
                     // With B at 40, A is 60.
                     ret = FULL_PERCENT - flowProgramData.PercentB;
                     break;
-                case EnumComponentID.PUMP_QUATERNARY:
+                case EnumComponentID.TGE:
                     // %A is whatever is left after the other solvents. With B at 30 and C at 20, A
                     // is 50. No clamping is done, so B + C above 100 gives a negative value.
                     ret = FULL_PERCENT - (flowProgramData.PercentB + flowProgramData.PercentC);
                     break;
-                case EnumComponentID.PUMP_GRADIENTFEEDERBINARY:
+                case EnumComponentID.LPGE:
                     ret = FULL_PERCENT - (flowProgramData.PercentB
                            + flowProgramData.PercentC + flowProgramData.PercentD);
                     break;
-                case EnumComponentID.PUMP_GRADIENTFEEDERTERNARY:
+                case EnumComponentID.BINPUMP:
                     ret = FULL_PERCENT - flowProgramData.PercentB;
                     break;
             }
@@ -563,15 +563,15 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
             switch (traceType)
             {
-                case EnumExpectedTraceType.PUMP_PERCENTA:
-                case EnumExpectedTraceType.PUMP_PERCENTB:
-                case EnumExpectedTraceType.PUMP_PERCENTC:
-                case EnumExpectedTraceType.PUMP_PERCENTD:
-                case EnumExpectedTraceType.PUMP_FLOW:
+                case EnumExpectedTraceType.PumpConcA:
+                case EnumExpectedTraceType.PumpConcB:
+                case EnumExpectedTraceType.PumpConcC:
+                case EnumExpectedTraceType.PumpConcD:
+                case EnumExpectedTraceType.PumpFlow:
                     ret = true;
                     break;
                 case EnumExpectedTraceType.Unknown:
-                case EnumExpectedTraceType.MIXER:
+                case EnumExpectedTraceType.OvenTemperature:
                 default:
                     ret = false;
                     break;

@@ -1,5 +1,4 @@
 using Calvetix.LCDriver.CommonData;
-using Calvetix.UniversalControl.PropertyInterfaces;
 using Calvetix.LCDriver.DataHelper.Properties;
 
 namespace Calvetix.LCDriver.CBM20A.Pump {

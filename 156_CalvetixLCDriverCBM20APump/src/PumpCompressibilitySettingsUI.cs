@@ -24,12 +24,12 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         private static readonly int FORM_ERROR_BASE_INDEX = 0;
 
         /// <summary>親ビューとの更新情報</summary>
-        public event CommonEvent.DirtyEventHandler DirtyEvent;
+        public event DirtyEventHandler DirtyEvent;
         /// <summary>
         /// Raised on every validation, including passes, with an empty message when an error is
         /// cleared.
         /// </summary>
-        public event CommonEvent.AddErrorInformationEventHandler AddErrorEvent;
+        public event AddErrorInformationEventHandler AddErrorEvent;
 
         /// <summary>ポンプラベル。A, B, C, D（デフォルト値はA)</summary>
         string _pumpLabel = "A";
@@ -47,7 +47,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 // This also overwrites the heading that IsLPGE sets, so whichever of the two
                 // setters runs last decides the mobile phase label.
                 _ultraLabelMobilePhase.Text =
-                        string.Format(Resources.MobilePhaseSettings_MobilePhaseLabel, _pumpLabel);
+                        string.Format(Properties.Resources.MobilePhaseSettings_MobilePhaseLabel, _pumpLabel);
             }
         }
 
@@ -120,24 +120,24 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
                 if (_isLPGE)
                 {
-                    _ultraLabelMobilePhase.Text = Resources.MobliePhaseSettings_LPGE_Name;
+                    _ultraLabelMobilePhase.Text = Properties.Resources.MobliePhaseSettings_LPGE_Name;
                     _ultraLabelSolventA.Text =
-                        string.Format(Resources.MobilePhaseSettings_MobilePhaseLabel, "A");
+                        string.Format(Properties.Resources.MobilePhaseSettings_MobilePhaseLabel, "A");
                     _ultraLabelSolventB.Text =
-                            string.Format(Resources.MobilePhaseSettings_MobilePhaseLabel, "B");
+                            string.Format(Properties.Resources.MobilePhaseSettings_MobilePhaseLabel, "B");
                     _ultraLabelSolventC.Text =
-                            string.Format(Resources.MobilePhaseSettings_MobilePhaseLabel, "C");
+                            string.Format(Properties.Resources.MobilePhaseSettings_MobilePhaseLabel, "C");
                     _ultraLabelSolventD.Text =
-                        string.Format(Resources.MobilePhaseSettings_MobilePhaseLabel, "D");
+                        string.Format(Properties.Resources.MobilePhaseSettings_MobilePhaseLabel, "D");
                 }
                 else
                 {
                     _ultraLabelMobilePhase.Text =
-                        string.Format(Resources.MobilePhaseSettings_MobilePhaseLabel, _pumpLabel); ;
-                    _ultraLabelSolventA.Text = Resources.MobilePhaseSettings_SolventLabelA;
-                    _ultraLabelSolventB.Text = Resources.MobilePhaseSettings_SolventLabelB;
-                    _ultraLabelSolventC.Text = Resources.MobilePhaseSettings_SolventLabelC;
-                    _ultraLabelSolventD.Text = Resources.MobilePhaseSettings_SolventLabelD;
+                        string.Format(Properties.Resources.MobilePhaseSettings_MobilePhaseLabel, _pumpLabel); ;
+                    _ultraLabelSolventA.Text = Properties.Resources.MobilePhaseSettings_SolventLabelA;
+                    _ultraLabelSolventB.Text = Properties.Resources.MobilePhaseSettings_SolventLabelB;
+                    _ultraLabelSolventC.Text = Properties.Resources.MobilePhaseSettings_SolventLabelC;
+                    _ultraLabelSolventD.Text = Properties.Resources.MobilePhaseSettings_SolventLabelD;
                 }
             }
         }
@@ -430,23 +430,23 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             switch (composition)
             {
                 case EnumCompressibilityComposition.Water:
-                    text = Resources.Composition_Water;
+                    text = Properties.Resources.Composition_Water;
                     break;
 
                 case EnumCompressibilityComposition.Acetonitrile:
-                    text = Resources.Composition_Acetonitrile;
+                    text = Properties.Resources.Composition_Acetonitrile;
                     break;
 
                 case EnumCompressibilityComposition.Methanol:
-                    text = Resources.Composition_Methanol;
+                    text = Properties.Resources.Composition_Methanol;
                     break;
 
                 case EnumCompressibilityComposition.Hexane:
-                    text = Resources.Composition_Hexane;
+                    text = Properties.Resources.Composition_Hexane;
                     break;
 
                 case EnumCompressibilityComposition.Userdefined:
-                    text = Resources.Composition_UserDefined;
+                    text = Properties.Resources.Composition_UserDefined;
                     break;
             }
 

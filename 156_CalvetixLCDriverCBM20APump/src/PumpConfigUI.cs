@@ -99,7 +99,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             _ultraTextSerialNumber.ReadOnly = !string.IsNullOrEmpty(data.SerialNumber);
             this._ultraTextRomVersion.Text = data.ROMVersion;
             this._ultraTextUnitID.Text = data.UnitID;
-            if (data.Valve_Model != EnumSolenoidValveModel.noUse)
+            if (data.Valve_Model != EnumSolenoidValveModel.None)
             {
                 this._ultraTextValveSerialNumber.Text = data.ValveConfig.SerialNumber;
                 this._ultraTextValveUnitID.Text = data.ValveConfig.UnitID;
@@ -133,8 +133,8 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         {
             switch (model)
             {
-                case EnumPumpType.Pump1ch:
-                case EnumPumpType.Pump4ch:
+                case EnumPumpType.LC30AD:
+                case EnumPumpType.LC30AD_OEM2:
                     return true;
                 default:
                     return false;
@@ -166,7 +166,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
             // Whether a valve is installed follows only from the combo choice: any model other
             // than noUse counts as installed.
-            if (solenoidValveModel == EnumSolenoidValveModel.noUse)
+            if (solenoidValveModel == EnumSolenoidValveModel.None)
             {
                 data.ValveInstalled = false;
             }
@@ -225,7 +225,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // Like GetPumpConfig, this needs a selected combo item.
             EnumSolenoidValveModel solenoidValveModel = (EnumSolenoidValveModel)_ultraComboValveType.SelectedItem.DataValue;
 
-            if (solenoidValveModel == EnumSolenoidValveModel.noUse)
+            if (solenoidValveModel == EnumSolenoidValveModel.None)
             {
                 //Valve の設定→未設定
                 if (data.ValveInstalled)
@@ -249,9 +249,9 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
                 // The mixing check box is compared only for the valve models that enable it in
                 // UpdateMobilePhaseEnabled. These two lists have to stay the same.
-                if (solenoidValveModel == EnumSolenoidValveModel.FCV13
-                    || solenoidValveModel == EnumSolenoidValveModel.FCV14A
-                    || solenoidValveModel == EnumSolenoidValveModel.FCV14B)
+                if (solenoidValveModel == EnumSolenoidValveModel.LPGEUnit
+                    || solenoidValveModel == EnumSolenoidValveModel.FCV10AL
+                    || solenoidValveModel == EnumSolenoidValveModel.FCV10ALvp)
                 {
                     ////混合/フュージョン有効設定
                     if (this._ultraCheckMobilePhaseMixing.Checked != data.ValveConfig.MobilePhaseMixingEnabled)
@@ -309,10 +309,10 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             else
             {
                 //「未接続」項目が有る場合は
-                if (EnumComponentType != EnumComponentID.CBM20APump2)    
+                if (EnumComponentType != EnumComponentID.LPGE)    
                 {
                     //「未接続」を選択しておく
-                    this._ultraComboValveType.Value = EnumSolenoidValveModel.noUse;
+                    this._ultraComboValveType.Value = EnumSolenoidValveModel.None;
                 }
                 else
                 {
@@ -335,32 +335,32 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
             // CBM20APump2 gets no noUse item, so for that component a valve is always selected.
             // SetValveType selects index 0 instead of noUse for it.
-            if (EnumComponentType != EnumComponentID.CBM20APump2)     
+            if (EnumComponentType != EnumComponentID.LPGE)     
             {
-                this._ultraComboValveType.Items.Add(EnumSolenoidValveModel.noUse, GetValveText(EnumSolenoidValveModel.noUse));
+                this._ultraComboValveType.Items.Add(EnumSolenoidValveModel.None, GetValveText(EnumSolenoidValveModel.None));
             }
 
             switch (flowChannelValveType)
             {
                 //流路切り替え弁なし
-                case EnumFcvType.none:
+                case EnumFcvType.FcvType0:
                     // _systemType has to be set through SetSystemType before SetPumpConfig.
                     // Otherwise neither branch adds any valve models, and the only item left is
                     // noUse, or none at all for CBM20APump2.
                     if (this._systemType == "CalvetixLC" || this._systemType == "OEM_AB")
                     {
-                        this._ultraComboValveType.Items.Add(EnumSolenoidValveModel.FCV13, GetValveText(EnumSolenoidValveModel.FCV13));
-                        this._ultraComboValveType.Items.Add(EnumSolenoidValveModel.FCV14A, GetValveText(EnumSolenoidValveModel.FCV14A));
-                        this._ultraComboValveType.Items.Add(EnumSolenoidValveModel.FCV14B, GetValveText(EnumSolenoidValveModel.FCV14B));
+                        this._ultraComboValveType.Items.Add(EnumSolenoidValveModel.LPGEUnit, GetValveText(EnumSolenoidValveModel.LPGEUnit));
+                        this._ultraComboValveType.Items.Add(EnumSolenoidValveModel.FCV10AL, GetValveText(EnumSolenoidValveModel.FCV10AL));
+                        this._ultraComboValveType.Items.Add(EnumSolenoidValveModel.FCV10ALvp, GetValveText(EnumSolenoidValveModel.FCV10ALvp));
                     }
                     break;
                 //混合/フュージョン内蔵
-                case EnumFcvType.mixingValve:
+                case EnumFcvType.FcvType1:
                     if (this._systemType == "CalvetixLC" || this._systemType == "OEM_AB")
                     {
                         //流路切替弁名称修正
-                        if (_pumpType == EnumPumpType.Pump4ch || _pumpType == EnumPumpType.Pump1m ||
-                            _pumpType == EnumPumpType.Pump2m)
+                        if (_pumpType == EnumPumpType.LC30AD_OEM2 || _pumpType == EnumPumpType.LC20AD_OEM2 ||
+                            _pumpType == EnumPumpType.LC20ADXR_OEM2)
                         {
                             // These three pump types show FCV11AL under a resource label instead
                             // of the common valve text.
@@ -370,14 +370,14 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                         {
                             this._ultraComboValveType.Items.Add(EnumSolenoidValveModel.FCV11AL, GetValveText(EnumSolenoidValveModel.FCV11AL));
                         }
-                        this._ultraComboValveType.Items.Add(EnumSolenoidValveModel.FCV12AH, GetValveText(EnumSolenoidValveModel.FCV12AH));
-                        this._ultraComboValveType.Items.Add(EnumSolenoidValveModel.FCV13AL, GetValveText(EnumSolenoidValveModel.FCV13AL));
+                        this._ultraComboValveType.Items.Add(EnumSolenoidValveModel.FCV11ALS, GetValveText(EnumSolenoidValveModel.FCV11ALS));
+                        this._ultraComboValveType.Items.Add(EnumSolenoidValveModel.FCV15AL, GetValveText(EnumSolenoidValveModel.FCV15AL));
 
                         // FCV14AH is offered only for the 1ch, 4ch and 2ch pump types.
-                        if (_pumpType == EnumPumpType.Pump1ch || _pumpType == EnumPumpType.Pump4ch || _pumpType == EnumPumpType.Pump2ch)
+                        if (_pumpType == EnumPumpType.LC30AD || _pumpType == EnumPumpType.LC30AD_OEM2 || _pumpType == EnumPumpType.LC20AD)
                         {
                             ////混合/フュージョン、中圧バルブが用意されているのはLC-2Dのみ
-                            this._ultraComboValveType.Items.Add(EnumSolenoidValveModel.FCV14AH, GetValveText(EnumSolenoidValveModel.FCV14AH));
+                            this._ultraComboValveType.Items.Add(EnumSolenoidValveModel.RSV30A, GetValveText(EnumSolenoidValveModel.RSV30A));
                         }
                     }
                     break;
@@ -405,7 +405,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         {
             // For CBM20APump2 the mixing check box is hidden and its Enabled state is left as it
             // was.
-            if (EnumComponentType == EnumComponentID.CBM20APump2) 
+            if (EnumComponentType == EnumComponentID.LPGE) 
             {
                 this._ultraCheckMobilePhaseMixing.Visible = false;
                 return;
@@ -415,9 +415,9 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             EnumSolenoidValveModel solenoidValveModel = (EnumSolenoidValveModel)_ultraComboValveType.SelectedItem.DataValue;
 
             /////電磁弁種類により項目のEnable制御
-            if (solenoidValveModel == EnumSolenoidValveModel.FCV13
-                || solenoidValveModel == EnumSolenoidValveModel.FCV14A
-                || solenoidValveModel == EnumSolenoidValveModel.FCV14B)
+            if (solenoidValveModel == EnumSolenoidValveModel.LPGEUnit
+                || solenoidValveModel == EnumSolenoidValveModel.FCV10AL
+                || solenoidValveModel == EnumSolenoidValveModel.FCV10ALvp)
             {
                 this._ultraCheckMobilePhaseMixing.Enabled = true;
             }
@@ -458,8 +458,8 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             EnumSolenoidValveModel val = (EnumSolenoidValveModel)_ultraComboValveType.SelectedItem.DataValue;
             // The valve serial and unit ID editors are disabled while noUse is selected. Their
             // text is kept and still written out by GetPumpConfig.
-            _ultraTextValveSerialNumber.Enabled = val != EnumSolenoidValveModel.noUse;
-            _ultraTextValveUnitID.Enabled = val != EnumSolenoidValveModel.noUse;
+            _ultraTextValveSerialNumber.Enabled = val != EnumSolenoidValveModel.None;
+            _ultraTextValveUnitID.Enabled = val != EnumSolenoidValveModel.None;
 
             if (_parentUI != null)
             {

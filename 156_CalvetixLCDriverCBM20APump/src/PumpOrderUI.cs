@@ -383,19 +383,19 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             possibles.Add(EnumMobilePhase.A);
             switch (this._operationMode)
             {
-                case EnumPumpMode.B:
+                case EnumPumpMode.BGE:
                     possibles.Add(EnumMobilePhase.B);
                     break;
-                case EnumPumpMode.C:
+                case EnumPumpMode.TGE:
                     possibles.Add(EnumMobilePhase.B);
                     possibles.Add(EnumMobilePhase.C);
                     break;
-                case EnumPumpMode.D:
+                case EnumPumpMode.LPGE:
                     possibles.Add(EnumMobilePhase.B);
                     possibles.Add(EnumMobilePhase.C);
                     possibles.Add(EnumMobilePhase.D);
                     break;
-                case EnumPumpMode.None:
+                case EnumPumpMode.ISO:
                     //何もしない
                     break;
             }

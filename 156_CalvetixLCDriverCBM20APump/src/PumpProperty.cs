@@ -7,13 +7,9 @@ using System.Linq;
 
 using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.DataHelper;
-using Calvetix.LCDriver.LCBase.Report;
 using Calvetix.LCDriver.LCBaseUI;
 using Calvetix.LCDriver.DataHelper.ReportTableFormat;
 using Calvetix.LCDriver.CBM20A.Pump.Resources;
-using Calvetix.LCDriver.CBM20A.Lcss;
-using Calvetix.LCDriver.CBM20A.Unit;
-using Calvetix.LCDriver.CBM20A.Common;
 
 
 namespace Calvetix.LCDriver.CBM20A.Pump
@@ -29,10 +25,10 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         private string _flowStringFormat = "f4";
         readonly Dictionary<EnumPumpMode, int> OFFSET_TABLE = new Dictionary<EnumPumpMode, int>
                                                           {
-                                                                {EnumPumpMode.Acetonitrile, 1},
-                                                                {EnumPumpMode.CarryOver, -1},
-                                                                {EnumPumpMode.NeutralSolution, 0},
-                                                                {EnumPumpMode.Water,-2},
+                                                                {EnumPumpMode.ISO, 1},
+                                                                {EnumPumpMode.BGE, -1},
+                                                                {EnumPumpMode.TGE, 0},
+                                                                {EnumPumpMode.LPGE,-2},
                                                           
                                                            };
 
@@ -70,7 +66,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             if ((_configData != null) && (_configData.ModuleConfigDataList != null) && (0 < _configData.ModuleConfigDataList.Count))
             {
                 EnumPumpType model = _configData.ModuleConfigDataList.First().Model;
-                if ((model == EnumPumpType.FCV20AT) || (model == EnumPumpType.OEM_20AT_Singal))
+                if ((model == EnumPumpType.LC20AT) || (model == EnumPumpType.LC20Ai))
                 {
                     // These models display flow with three decimals, for example 1.250 rather than
                     // 1.2500.
@@ -88,7 +84,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             if (_configData == null)
                 return false;
 
-            return _configData.Type != EnumComponentID.Isocratic;
+            return _configData.Type != EnumComponentID.ISO;
         }
 
         public bool IsIsocratic()
@@ -96,7 +92,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             if (_configData == null)
                 return false;
 
-            return (_configData.Type == EnumComponentID.Isocratic);
+            return (_configData.Type == EnumComponentID.ISO);
         }
 
         /// <summary>
@@ -107,7 +103,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             if (_configData == null)
                 return false;
 
-            return ((_configData.Type == EnumComponentID.Binary) || (_configData.Type == EnumComponentID.DualQuaternary));
+            return ((_configData.Type == EnumComponentID.BGE) || (_configData.Type == EnumComponentID.BINPUMP));
         }
 
         public bool IsTernary()
@@ -115,7 +111,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             if (_configData == null)
                 return false;
 
-            return _configData.Type == EnumComponentID.Quaternary;
+            return _configData.Type == EnumComponentID.TGE;
         }
 
         public bool IsQuaternaryLPGE()
@@ -123,7 +119,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             if (_configData == null)
                 return false;
 
-            return _configData.Type == EnumComponentID.Quaternary;
+            return _configData.Type == EnumComponentID.LPGE;
         }
 
         public string GetFlowStringFormat()
@@ -136,7 +132,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             if (_configData.ModuleConfigDataList.Count == 0)
                 return false;
             ModuleConfigData data = _configData.ModuleConfigDataList.First();
-            return ConfigUI.QuaternaryEnabled(EnumComponentID.Quaternary, data.Model, data.Valve_Model);
+            return ConfigUI.QuaternaryEnabled(EnumComponentID.LPGE, data.Model, data.Valve_Model);
         }
 
 
@@ -239,9 +235,9 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 return false;
 
             EnumSolenoidValveModel model = data.Valve_Model;
-            return ((model == EnumSolenoidValveModel.LC_ASP_B) ||
-                    (model == EnumSolenoidValveModel.LC_ASP_B2) ||
-                    (model == EnumSolenoidValveModel.LC_20AC_Type_B));
+            return ((model == EnumSolenoidValveModel.LPGEUnit) ||
+                    (model == EnumSolenoidValveModel.FCV10AL) ||
+                    (model == EnumSolenoidValveModel.FCV10ALvp));
         }
 
         public string GetValveModelName(string pumpID)
@@ -253,9 +249,9 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // from NamedValues. The key is "Valve_Model_" followed by the enum name.
             switch (data.Model)
             {
-                case EnumPumpType.LC_10ADVP_Series_for_OEM:
-                case EnumPumpType.LC_10ADVP_Isocratic:
-                case EnumPumpType.LC_10ADVP_Gradient:
+                case EnumPumpType.LC30AD_OEM2:
+                case EnumPumpType.LC20AD_OEM2:
+                case EnumPumpType.LC20ADXR_OEM2:
                     return NamedValues_OEM2.ResourceManager.GetString("Valve_Model_" + data.Valve_Model.ToString());
                 default:
                     return NamedValues.ResourceManager.GetString("Valve_Model_" + data.Valve_Model.ToString());
@@ -288,7 +284,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             if (data == null)
                 return false;
             // A rinse pump is indicated only by the Original_B valve model.
-            return (data.Valve_Model == EnumSolenoidValveModel.Original_B);
+            return (data.Valve_Model == EnumSolenoidValveModel.FCV15AL);
         }
 
         /// <summary>
@@ -309,7 +305,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
             if (data.Valve_MobilePhaseMixingEnabled)
                 return new TableValveMixing(MethodReportStrings.SolenoidValveTableTitle + " " + pumpID);
-            if (data.Valve_Model == EnumSolenoidValveModel.Original_B)
+            if (data.Valve_Model == EnumSolenoidValveModel.FCV15AL)
                 return new TableValveWithRinsePump(MethodReportStrings.SolenoidValveTableTitle + " " + pumpID);
             return new TableValvePosition(MethodReportStrings.SolenoidValveTableTitle + " " + pumpID);
         }

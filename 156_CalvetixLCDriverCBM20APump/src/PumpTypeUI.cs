@@ -118,12 +118,12 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             _ultraPanelIsoPump.Visible = false;
             switch (componentType)
             {
-                case EnumComponentID.SL:
+                case EnumComponentID.ISO:
                     CreateSinglePumpUI();
                     break;
 
                 // Binary HighPressure
-                case EnumComponentID.HPB:
+                case EnumComponentID.BGE:
                     _ultraTab.Tabs[TAB_PUMP_A].Visible = true;
                     _ultraTab.Tabs[TAB_PUMP_B].Visible = true;
                     _ultraTab.Tabs[TAB_PUMP_C].Visible = false;
@@ -133,7 +133,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     break;
 
                 // Quaternary HighPressure
-                case EnumComponentID.HPQ:
+                case EnumComponentID.TGE:
                     _ultraTab.Tabs[TAB_PUMP_A].Visible = true;
                     _ultraTab.Tabs[TAB_PUMP_B].Visible = true;
                     _ultraTab.Tabs[TAB_PUMP_C].Visible = true;
@@ -143,7 +143,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     break;
 
                 // MICRO
-                case EnumComponentID.MICRO:
+                case EnumComponentID.LPGE:
                     CreateSinglePumpUI();
 
                     _isEnablePumpB = false;
@@ -151,7 +151,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     break;
 
                 // Isocratic Pump
-                case EnumComponentID.ISO:
+                case EnumComponentID.BINPUMP:
                     CreateSinglePumpUI();
                     break;
 

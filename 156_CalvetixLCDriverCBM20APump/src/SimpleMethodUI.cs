@@ -73,7 +73,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         public SimpleMethodUI()
         {
             this.InitializeComponent();
-            this._helpID = UIHelpProcedure.EnumHelpID.Method_CBM20A_Pump;
+            this._helpID = UIHelpProcedure.EnumHelpID.UC_Method_Wizard_Pump;
 
             // The gradient panel is hidden while it is attached and wired up, then shown once its
             // events are connected.
@@ -139,7 +139,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             _gradientGraphUI.SetPumpMode(_configData.OperationMode);
 
             // Isocratic pumps have no gradient, so the whole gradient panel is hidden.
-            if (_configData.OperationMode == EnumPumpMode.ISOCRATIC)
+            if (_configData.OperationMode == EnumPumpMode.ISO)
             {
                 this._ultraPanelGradient.Visible = false;
             }
@@ -266,7 +266,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             }
 
             // The gradient panel only exists in gradient modes. Isocratic methods skip its checks.
-            if (_configData.OperationMode != EnumPumpMode.ISOCRATIC)
+            if (_configData.OperationMode != EnumPumpMode.ISO)
             {
                 if (!this._simpleGradientSettingsUI.ValidateData())
                 {
@@ -342,7 +342,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 }
                 catch (Exception e)
                 {
-                    DriverLogger.LogMessage(DriverLogger.LogLevel.WARN, e.Message);
+                    DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, e.Message);
                 }
             }
         }
@@ -484,7 +484,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             this._advancedTimeProgram = this._data.FlowProgram;
 
             this.UpdateGeneralPanel();
-            if (_configData.OperationMode != EnumPumpMode.ISOCRATIC)
+            if (_configData.OperationMode != EnumPumpMode.ISO)
             {
                 this.UpdateRetentionTimePanel();
             }
@@ -509,8 +509,8 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 // for the header text.
                 this.HeaderSubText = this.GetOperationModeShowText(
                     this._configData.OperationMode
-                      , EnumPumpType.CBM20A_QUAD
-                      , EnumSolenoidValveModel.Model6Way);
+                      , EnumPumpType.LC30AD
+                      , EnumSolenoidValveModel.FCV230AL_4);
             }
             else
             {
@@ -714,24 +714,24 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         {
             string showText = "";
 
-            if (operationMode == EnumPumpMode.ISOCRATIC)
+            if (operationMode == EnumPumpMode.ISO)
             {
                 showText = ComponentName.ISO;
             }
-            else if (operationMode == EnumPumpMode.BINARY_GRADIENT)
+            else if (operationMode == EnumPumpMode.BGE)
             {
                 showText = ComponentName.BGE;
             }
-            else if (operationMode == EnumPumpMode.TERNARY_GRADIENT)
+            else if (operationMode == EnumPumpMode.TGE)
             {
                 showText = ComponentName.TGE;
             }
-            else if (operationMode == EnumPumpMode.LOW_PRESSURE_GRADIENT)
+            else if (operationMode == EnumPumpMode.LPGE)
             {
                 // Only a quaternary pump with a 3-way valve is labelled QGE. Every other
                 // low-pressure setup is labelled LPGE.
-                if (pumpType == EnumPumpType.CBM20A_QUAD &&
-                    valveType == EnumSolenoidValveModel.Model3Way)
+                if (pumpType == EnumPumpType.LC30AD &&
+                    valveType == EnumSolenoidValveModel.FCV230AL_2)
                 {
                     showText = ComponentName.QGE;
                 }
@@ -757,20 +757,20 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // ModuleConfigDataList must hold at least as many entries as the mode has pumps: one
             // for ISO and LPGE, two for BGE, three for TGE. Any other mode gives an empty name.
             string modelName = string.Empty;
-            if (_configData.OperationMode == EnumPumpMode.ISOCRATIC)
+            if (_configData.OperationMode == EnumPumpMode.ISO)
             {
                 //ISO
                 modelName = string.Format("{0}"
                                         , this._configData.ModuleConfigDataList[PUMP_A].ModelName);
             }
-            else if (_configData.OperationMode == EnumPumpMode.BINARY_GRADIENT)
+            else if (_configData.OperationMode == EnumPumpMode.BGE)
             {
                 //BGE
                 modelName = string.Format("{0}, {1}"
                                         , this._configData.ModuleConfigDataList[PUMP_A].ModelName
                                         , this._configData.ModuleConfigDataList[PUMP_B].ModelName);
             }
-            else if (_configData.OperationMode == EnumPumpMode.TERNARY_GRADIENT)
+            else if (_configData.OperationMode == EnumPumpMode.TGE)
             {
                 //TGE
                 modelName = string.Format("{0}, {1}, {2}"
@@ -778,7 +778,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                                         , this._configData.ModuleConfigDataList[PUMP_B].ModelName
                                         , this._configData.ModuleConfigDataList[PUMP_C].ModelName);
             }
-            else if (_configData.OperationMode == EnumPumpMode.LOW_PRESSURE_GRADIENT)
+            else if (_configData.OperationMode == EnumPumpMode.LPGE)
             {
                 //LPGE
                 modelName = string.Format("{0}"
@@ -872,7 +872,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
             switch (pressureUnit)
             {
-                case EnumPressureUnit.MPa:
+                case EnumPressureUnit.Unit_kgf:
                     editor.NumericType = NumericType.Integer;
                     editor.MaskInput = "nnnn";
                     // The value is rounded to an integer before display, for example 12.6 becomes
@@ -880,13 +880,13 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     CalvetixNumericEditor.MathRound(value, out roundInt);
                     editor.Value = roundInt;
                     break;
-                case EnumPressureUnit.bar:
+                case EnumPressureUnit.Unit_psi:
                     editor.NumericType = NumericType.Integer;
                     editor.MaskInput = "nnnnn";
                     CalvetixNumericEditor.MathRound(value, out roundInt);
                     editor.Value = roundInt;
                     break;
-                case EnumPressureUnit.MPa10:
+                case EnumPressureUnit.Unit_MPa:
                     editor.NumericType = NumericType.Double;
                     editor.MaskInput = "nnn.n";
                     // The value is rounded to 2 decimal places before it is placed in the
@@ -894,7 +894,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     CalvetixNumericEditor.MathRound(ref value, 2);
                     editor.Value = value;
                     break;
-                case EnumPressureUnit.psi:
+                case EnumPressureUnit.Unit_bar:
                     editor.NumericType = NumericType.Integer;
                     editor.MaskInput = "nnnnn";
                     CalvetixNumericEditor.MathRound(value, out roundInt);
@@ -1270,7 +1270,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             if ((MethodData.MAX_LC_STOP_TIME) < maxValue)
             {
                 this.SetErrorProvider(this._ultraNumericLCStopTime,
-                    String.Format(Resources.ErrorMessage_InvalidRange_Time_Over_FlowTime,
+                    String.Format(Properties.Resources.ErrorMessage_InvalidRange_Time_Over_FlowTime,
                                   MethodData.MAX_LC_STOP_TIME));
                 return false;
             }
@@ -1425,7 +1425,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         {
             // The error is always written to the driver log, even when nobody subscribes to
             // LogEntry.
-            DriverLogger.LogMessage(DriverLogger.LogLevel.ERROR, enMessage);
+            DriverLogger.LogMessage(DriverLogger.LogLevel.Error, enMessage);
 
             if (this.LogEntry == null)
             {

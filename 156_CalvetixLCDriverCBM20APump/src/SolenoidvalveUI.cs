@@ -72,9 +72,9 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         {
             InitializeComponent();
 
-            _pumpA.PumpName = Resources.Solenoidvalve_PumpName_A;
-            _pumpB.PumpName = Resources.Solenoidvalve_PumpName_B;
-            _pumpC.PumpName = Resources.Solenoidvalve_PumpName_C;
+            _pumpA.PumpName = Properties.Resources.Solenoidvalve_PumpName_A;
+            _pumpB.PumpName = Properties.Resources.Solenoidvalve_PumpName_B;
+            _pumpC.PumpName = Properties.Resources.Solenoidvalve_PumpName_C;
         }
 
         #endregion
@@ -146,7 +146,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
             pumpUI.SolenoidValveType = configData.ValveConfig.Model;
             pumpUI.PumpType = configData.Model;
-            if (EnumComponentID.LC40B != mode)
+            if (EnumComponentID.LPGE != mode)
             {
                 pumpUI.IsMobilePhaseMixing = configData.ValveConfig.MobilePhaseMixingEnabled;
                 // An empty mode is written back as "A" into the caller's object, not only shown.

@@ -34,7 +34,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             switch (ID)
             {
                 case "MobilePhaseSettings":
-                    return UCPropertyDescription.CreateString(ID, "MobilePhaseSettings", Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.rw);
+                    return UCPropertyDescription.CreateString(ID, "MobilePhaseSettings", Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadWrite);
             }
 
             // MobilePhaseSettings is the only described resource. It is a read-write string
@@ -51,7 +51,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         {
             return new List<IUCKeyIdentification>()
             {
-                UCPropertyDescription.CreateString("MobilePhaseSettings", "MobilePhaseSettings", Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.rw)
+                UCPropertyDescription.CreateString("MobilePhaseSettings", "MobilePhaseSettings", Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadWrite)
             }.ToArray();
         }
 
@@ -323,7 +323,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
             switch (_control.Config.Type)
             {
-                case EnumComponentID.CompID_DGU:
+                case EnumComponentID.ISO:
                     {
                         MobilePhaseData mpd = new MobilePhaseData();
                         // For DGU, the module's port number selects which single port's settings
@@ -406,7 +406,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     }
                     break;
 
-                case EnumComponentID.CompID_UFLC_TC:
+                case EnumComponentID.BGE:
                     {
                         MobilePhaseData a_mpd = new MobilePhaseData();
                         MobilePhaseData b_mpd = new MobilePhaseData();
@@ -486,7 +486,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
                 // UFLC_DGC always reads ports 1, 2 and 3 in that order. It ignores the port number
                 // and uses module configs 0 to 2 for the mixing flags.
-                case EnumComponentID.CompID_UFLC_DGC:
+                case EnumComponentID.TGE:
                     {
                         MobilePhaseData a_mpd = new MobilePhaseData();
                         MobilePhaseData b_mpd = new MobilePhaseData();
@@ -544,7 +544,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
                 // LPGU always reports all four channels of port 1 with no mixing check, matching
                 // how the write side sets them.
-                case EnumComponentID.CompID_LPGU:
+                case EnumComponentID.LPGE:
                     // Port#1-4
                     MobilePhaseData lpgu = new MobilePhaseData();
                     lpgu.SetVolumeA = elu.Set1A;
@@ -559,7 +559,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     ret.MobilePhaseDataList.Add(lpgu);
                     break;
 
-                case EnumComponentID.CompID_ISO:
+                case EnumComponentID.BINPUMP:
                     {
                         MobilePhaseData iso = new MobilePhaseData();
 
@@ -669,7 +669,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // every other type. A type not listed here sends the table with every volume at -1.
             switch (_control.Config.Type)
             {
-                case EnumComponentID.CompID_DGU:
+                case EnumComponentID.ISO:
                     switch (_control.Config.ModuleConfigDataList[0].ModulePortNumber)
                     {
                         //Port#1
@@ -746,7 +746,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     }
                     break;
 
-                case EnumComponentID.CompID_UFLC_TC:
+                case EnumComponentID.BGE:
                     // Only port numbers 0 and 2 are handled for UFLC_TC. Each one fills a pair of
                     // ports, 1-2 or 3-4. For any other port number nothing is written, so every
                     // volume goes out as -1.
@@ -819,7 +819,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     }
                     break;
 
-                case EnumComponentID.CompID_UFLC_DGC:
+                case EnumComponentID.TGE:
                     //Port#1
                     elu.Set1A = settings.MobilePhaseDataList[0].SetVolumeA;
                     elu.Alarm1 = settings.MobilePhaseDataList[0].AlarmLevel;
@@ -868,7 +868,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     }
                     break;
                 // LPGU always writes all four channels of port 1, whatever the mixing flag says.
-                case EnumComponentID.CompID_LPGU:
+                case EnumComponentID.LPGE:
                     // Port#1-4
                     elu.Set1A = settings.MobilePhaseDataList[0].SetVolumeA;
                     elu.Set1B = settings.MobilePhaseDataList[0].SetVolumeB;
@@ -881,7 +881,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     elu.Name1D = settings.MobilePhaseDataList[0].SolventNameD;
                     break;
 
-                case EnumComponentID.CompID_ISO:
+                case EnumComponentID.BINPUMP:
                     // ISO writes only channels A and B of the selected port. Channels C and D stay
                     // at -1.
                     switch (_control.Config.ModuleConfigDataList[0].ModulePortNumber)
@@ -950,10 +950,10 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // exactly 3 entries.
             switch (_control.Config.Type)
             {
-                case EnumComponentID.CompID_UFLC_TC:
+                case EnumComponentID.BGE:
                     itemCount = 2;
                     break;
-                case EnumComponentID.CompID_UFLC_DGC:
+                case EnumComponentID.TGE:
                     itemCount = 3;
                     break;
                 default:

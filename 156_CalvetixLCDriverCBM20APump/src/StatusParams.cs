@@ -10,7 +10,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
     /// </summary>
     internal class StatusParams : CbmParamManager<StatusData>
     {
-        private EnumComponentID _componentType = EnumComponentID.ID_ISO;
+        private EnumComponentID _componentType = EnumComponentID.ISO;
         /// <summary>
         /// Defaults to port A's limit parameters (61/62) so the indices are valid even when a load
         /// branch does not match the port.
@@ -48,21 +48,21 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // UpdateComplexValues would then throw.
             switch (ComponentType)
             {
-                case EnumComponentID.ID_ISO: // Isocratic
+                case EnumComponentID.ISO: // Isocratic
                     LoadParameterMap_ISO();
                     break;
-                case EnumComponentID.ID_BGE: // Binary Gradient Pump
+                case EnumComponentID.BGE: // Binary Gradient Pump
                     LoadParameterMap_BGE();
                     break;
-                case EnumComponentID.ID_TGE: // Ternary Gradient Pump
+                case EnumComponentID.TGE: // Ternary Gradient Pump
 
                     LoadParameterMap_TGE();
                     break;
-                case EnumComponentID.ID_LPGE: // Low Pressure Gradient Pump
+                case EnumComponentID.LPGE: // Low Pressure Gradient Pump
 
                     LoadParameterMap_LPGE();
                     break;
-                case EnumComponentID.ID_BINPUMP: // Bin Pump
+                case EnumComponentID.BINPUMP: // Bin Pump
 
                     LoadParameterMap_BINPUMP();
                     break;
@@ -86,8 +86,8 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // example, 40 MPa becomes about 400 bar when the unit is bar.
             var fPMAX = cbm.Par.GetValue(_idxPMAX);
             var fPMIN = cbm.Par.GetValue(_idxPMIN);
-            dst.MaximumPressureLimit = (UnitConverter.ConvertPressureUnitCbm((double)fPMAX, EnumPressureUnit.PRESS_UNIT_MPAG, _pressureUnit));
-            dst.MinimumPressureLimit = (UnitConverter.ConvertPressureUnitCbm((double)fPMIN, EnumPressureUnit.PRESS_UNIT_MPAG, _pressureUnit));
+            dst.MaximumPressureLimit = (UnitConverter.ConvertPressureUnitCbm((double)fPMAX, EnumPressureUnit.Unit_MPa, _pressureUnit));
+            dst.MinimumPressureLimit = (UnitConverter.ConvertPressureUnitCbm((double)fPMIN, EnumPressureUnit.Unit_MPa, _pressureUnit));
             // Stores the unit used for the conversion so readers can interpret the two limit
             // values.
             dst.PressureUnit = (int)this._pressureUnit;
@@ -107,22 +107,22 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // port loads no map and keeps the previous indices.
             switch (ModulePort)
             {
-                case EnumModulePort.PORT_A:             //A液
+                case EnumModulePort.A:             //A液
                     base.LoadParameterMap(ValDat.ISO1_StatusParamMap.ResourceManager);
                     _idxPMAX = IDX_PAR_APMAX;
                     _idxPMIN = IDX_PAR_APMIN;
                     break;
-                case EnumModulePort.PORT_B:             //B液
+                case EnumModulePort.B:             //B液
                     base.LoadParameterMap(ValDat.ISO2_StatusParamMap.ResourceManager);
                     _idxPMAX = IDX_PAR_BPMAX;
                     _idxPMIN = IDX_PAR_BPMIN;
                     break;
-                case EnumModulePort.PORT_C:             //C液
+                case EnumModulePort.C:             //C液
                     base.LoadParameterMap(ValDat.ISO3_StatusParamMap.ResourceManager);
                     _idxPMAX = IDX_PAR_CPMAX;
                     _idxPMIN = IDX_PAR_CPMIN;
                     break;
-                case EnumModulePort.PORT_D:             //D液
+                case EnumModulePort.D:             //D液
                     base.LoadParameterMap(ValDat.ISO4_StatusParamMap.ResourceManager);
                     _idxPMAX = IDX_PAR_DPMAX;
                     _idxPMIN = IDX_PAR_DPMIN;
@@ -150,17 +150,17 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // the first port of its pair. Any other port leaves the module ports unset.
             switch (ModulePort)
             {
-                case EnumModulePort.PORT_A:
+                case EnumModulePort.A:
                     base.LoadParameterMap(ValDat.BGE1_StatusParamMap.ResourceManager);
-                    _moduleParams[0].ModulePort = EnumModulePort.PORT_A;
-                    _moduleParams[1].ModulePort = EnumModulePort.PORT_B;
+                    _moduleParams[0].ModulePort = EnumModulePort.A;
+                    _moduleParams[1].ModulePort = EnumModulePort.B;
                     _idxPMAX = IDX_PAR_APMAX;
                     _idxPMIN = IDX_PAR_APMIN;
                     break;
-                case EnumModulePort.PORT_C:
+                case EnumModulePort.C:
                     base.LoadParameterMap(ValDat.BGE2_StatusParamMap.ResourceManager);
-                    _moduleParams[0].ModulePort = EnumModulePort.PORT_C;
-                    _moduleParams[1].ModulePort = EnumModulePort.PORT_D;
+                    _moduleParams[0].ModulePort = EnumModulePort.C;
+                    _moduleParams[1].ModulePort = EnumModulePort.D;
                     _idxPMAX = IDX_PAR_CPMAX;
                     _idxPMIN = IDX_PAR_CPMIN;
                     break;
@@ -185,11 +185,11 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // Only port A is handled, so the three modules are always A, B and C.
             switch (ModulePort)
             {
-                case EnumModulePort.PORT_A:
+                case EnumModulePort.A:
                     base.LoadParameterMap(ValDat.TGE_StatusParamMap.ResourceManager);
-                    _moduleParams[0].ModulePort = EnumModulePort.PORT_A;
-                    _moduleParams[1].ModulePort = EnumModulePort.PORT_B;
-                    _moduleParams[2].ModulePort = EnumModulePort.PORT_C;
+                    _moduleParams[0].ModulePort = EnumModulePort.A;
+                    _moduleParams[1].ModulePort = EnumModulePort.B;
+                    _moduleParams[2].ModulePort = EnumModulePort.C;
                     _idxPMAX = IDX_PAR_APMAX;
                     _idxPMIN = IDX_PAR_APMIN;
                     break;
@@ -213,9 +213,9 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
             switch (ModulePort)
             {
-                case EnumModulePort.PORT_A:
+                case EnumModulePort.A:
                     base.LoadParameterMap(ValDat.LPGE_StatusParamMap.ResourceManager);
-                    _moduleParams[0].ModulePort = EnumModulePort.PORT_A;
+                    _moduleParams[0].ModulePort = EnumModulePort.A;
                     _idxPMAX = IDX_PAR_APMAX;
                     _idxPMIN = IDX_PAR_APMIN;
                     break;
@@ -238,22 +238,22 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // Mirrors the isocratic port selection but uses the BINPUMP resource maps.
             switch (ModulePort)
             {
-                case EnumModulePort.PORT_A:             //A液
+                case EnumModulePort.A:             //A液
                     base.LoadParameterMap(ValDat.BINPUMP1_StatusParamMap.ResourceManager);
                     _idxPMAX = IDX_PAR_APMAX;
                     _idxPMIN = IDX_PAR_APMIN;
                     break;
-                case EnumModulePort.PORT_B:             //B液
+                case EnumModulePort.B:             //B液
                     base.LoadParameterMap(ValDat.BINPUMP2_StatusParamMap.ResourceManager);
                     _idxPMAX = IDX_PAR_BPMAX;
                     _idxPMIN = IDX_PAR_BPMIN;
                     break;
-                case EnumModulePort.PORT_C:             //C液
+                case EnumModulePort.C:             //C液
                     base.LoadParameterMap(ValDat.BINPUMP3_StatusParamMap.ResourceManager);
                     _idxPMAX = IDX_PAR_CPMAX;
                     _idxPMIN = IDX_PAR_CPMIN;
                     break;
-                case EnumModulePort.PORT_D:             //D液
+                case EnumModulePort.D:             //D液
                     base.LoadParameterMap(ValDat.BINPUMP4_StatusParamMap.ResourceManager);
                     _idxPMAX = IDX_PAR_DPMAX;
                     _idxPMIN = IDX_PAR_DPMIN;

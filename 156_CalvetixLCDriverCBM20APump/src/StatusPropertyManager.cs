@@ -30,7 +30,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
         public StatusPropertyManager()
         {
-            _componentType = EnumComponentID.ID_ISO;
+            _componentType = EnumComponentID.ISO;
             _descDictEx = new Dictionary<string, IUCKeyIdentification>();
         }
 

@@ -1,5 +1,6 @@
 using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.LCBaseUI.UIData;
+using Calvetix.LCDriver.CBM20A.Pump.ParamTileUI;
 
 namespace Calvetix.LCDriver.CBM20A.Pump
 {
@@ -16,28 +17,28 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 			// component type. Any other model returns null, so callers must check for null.
 			switch (valveModel)
 			{
-				case EnumSolenoidValveModel.model_10AL1:
-				case EnumSolenoidValveModel.model_10AL1S:
-				case EnumSolenoidValveModel.model_10AL2:
+				case EnumSolenoidValveModel.LPGEUnit:
+				case EnumSolenoidValveModel.FCV10AL:
+				case EnumSolenoidValveModel.FCV10ALvp:
 					return new ValveControlData_10AL()
 					{
 						SolenoidValveModel = valveModel,
 						ComponentID = this.ComponentID
 					};
-				case EnumSolenoidValveModel.model_11AL:
+				case EnumSolenoidValveModel.FCV11AL:
 					return new ValveControlData_11AL()
 					{
 						SolenoidValveModel = valveModel,
 						ComponentID = this.ComponentID
 					};
-				case EnumSolenoidValveModel.model_11ALS:
-				case EnumSolenoidValveModel.model_11ALS_Varivalve:
+				case EnumSolenoidValveModel.FCV11ALS:
+				case EnumSolenoidValveModel.RSV30A:
 					return new ValveControlData_11ALS()
 					{
 						SolenoidValveModel = valveModel,
 						ComponentID = this.ComponentID
 					};
-				case EnumSolenoidValveModel.model_15AL:
+				case EnumSolenoidValveModel.FCV15AL:
 					return new ValveControlData_15AL()
 					{
 						SolenoidValveModel = valveModel,

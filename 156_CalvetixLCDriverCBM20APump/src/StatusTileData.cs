@@ -1,14 +1,10 @@
 using System;
 using System.Xml.Serialization;
 using Calvetix.LCDriver.DataHelper;
-using Calvetix.LCDriver.DataHelper.Attribute;
-using Calvetix.LCDriver.DataHelper.Serializer;
-using Calvetix.LCDriver.DataHelper.Converter;
 using Calvetix.LCDriver.LCBaseUI.UIData;
-using Calvetix.LCDriver.LCBaseUI.UIData.Xml;
+using Calvetix.LCDriver.CBM20A.Pump.ParamTileUI;
 using Calvetix.LCDriver.CBM20A.Pump.StatusTileUI.Properties;
 using Calvetix.LCDriver.CommonData;
-using Calvetix.LCDriver.CBM20A.Util;
 
 namespace Calvetix.LCDriver.CBM20A.Pump
 {
@@ -528,33 +524,33 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 		public override string GetTabLabel(bool useShortLabel)
 		{
 			string label = "";
-			string format = Resources.TabLabel_ModuleFormat;
+			string format = StatusTileUI.Properties.Resources.TabLabel_ModuleFormat;
 
 
 			switch (this.ComponentID)
 			{
 				case EnumComponentID.ISO:
-					label = Resources.TabLabel_ISO;
+					label = StatusTileUI.Properties.Resources.TabLabel_ISO;
 					break;
-				case EnumComponentID.QuadBGE:
-				case EnumComponentID.BGEx2:
-					label = useShortLabel ? Resources.TabLabel_BGE_short : Resources.TabLabel_BGE;
+				case EnumComponentID.BGE:
+				case EnumComponentID.BINPUMP:
+					label = useShortLabel ? StatusTileUI.Properties.Resources.TabLabel_BGE_short : StatusTileUI.Properties.Resources.TabLabel_BGE;
 					break;
 				case EnumComponentID.TGE:
-					label = useShortLabel ? Resources.TabLabel_TGE_short : Resources.TabLabel_TGE;
+					label = useShortLabel ? StatusTileUI.Properties.Resources.TabLabel_TGE_short : StatusTileUI.Properties.Resources.TabLabel_TGE;
 					break;
-				case EnumComponentID.QGE:
+				case EnumComponentID.LPGE:
 					// QGE shows the quaternary label only when ConfigUI reports quaternary mode is
 					// enabled for pump A's model and valve. Otherwise it shows the low-pressure
 					// gradient label.
 					if (ConfigUI.QuaternaryEnabled(this.ComponentID, this._configData.ModuleConfigDataList[0].Model,
 												  this._configData.ModuleConfigDataList[0].Valve_Model))
 					{
-						label = useShortLabel ? Resources.TabLabel_QGE_short : Resources.TabLabel_QGE;
+						label = useShortLabel ? StatusTileUI.Properties.Resources.TabLabel_QGE_short : StatusTileUI.Properties.Resources.TabLabel_QGE;
 					}
 					else
 					{
-						label = useShortLabel ? Resources.TabLabel_LPGE_short : Resources.TabLabel_LPGE;
+						label = useShortLabel ? StatusTileUI.Properties.Resources.TabLabel_LPGE_short : StatusTileUI.Properties.Resources.TabLabel_LPGE;
 					}
 					// QGE labels are used without the module format, so no pump number appears for
 					// that component type.
@@ -587,10 +583,10 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 			// pump A only, QuadBGE sets up A and B, and TGE sets up A, B and C.
 			// ModuleConfigDataList needs at least that many entries.
 			if (this._componentID == EnumComponentID.ISO ||
-				this._componentID == EnumComponentID.QuadBGE ||
+				this._componentID == EnumComponentID.BGE ||
 				this._componentID == EnumComponentID.TGE ||
-				this._componentID == EnumComponentID.QGE ||
-				this._componentID == EnumComponentID.BGEx2)
+				this._componentID == EnumComponentID.LPGE ||
+				this._componentID == EnumComponentID.BINPUMP)
 			{
 				this.PumpA_ValveInstalled = this._configData.ModuleConfigDataList[0].ValveInstalled;
 
@@ -599,7 +595,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 				this.PumpA_UseBlending = this._configData.ModuleConfigDataList[0].Valve_MobilePhaseMixingEnabled;
 			}
 
-			if (this._componentID == EnumComponentID.QuadBGE ||
+			if (this._componentID == EnumComponentID.BGE ||
 				this._componentID == EnumComponentID.TGE)
 			{
 				this.PumpB_ValveInstalled = this._configData.ModuleConfigDataList[1].ValveInstalled;
@@ -634,7 +630,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 		private void SetStatusData(StatusData data)
 		{
 			//受け取ったデータが接続中でなければ、オフラインデータ設定
-			if (data.ConnectionState != Calvetix.UniversalControl.Types.EDeviceConnectionStates.EUCN_CONNECT_STATUS_CONNECTED)
+			if (data.ConnectionState != Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOnline)
 			{
 				this.OfflineStatusData();
 				return;
@@ -664,10 +660,10 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 				this.MinimumPressureLimit = data.MinimumPressureLimit;
 				this.NotifyPropertyChanged("MinimumPressureLimit");
 				this.PumpOn = data.ModuleStatusDataList[0].PumpOn;
-				if (this._componentID == EnumComponentID.QuadBGE ||
+				if (this._componentID == EnumComponentID.BGE ||
 					this._componentID == EnumComponentID.TGE ||
-					this._componentID == EnumComponentID.QGE ||
-					this._componentID == EnumComponentID.BGEx2)
+					this._componentID == EnumComponentID.LPGE ||
+					this._componentID == EnumComponentID.BINPUMP)
 				{
 					// Percent B exists for every gradient type, percent C only for TGE and QGE,
 					// and percent D only for QGE. ISO sets none of them.
@@ -675,12 +671,12 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 				}
 
 				if (this._componentID == EnumComponentID.TGE ||
-					this._componentID == EnumComponentID.QGE)
+					this._componentID == EnumComponentID.LPGE)
 				{
 					this.ConcControlData.PercentC = data.PercentC;
 				}
 
-				if (this._componentID == EnumComponentID.QGE)
+				if (this._componentID == EnumComponentID.LPGE)
 				{
 					this.ConcControlData.PercentD = data.PercentD;
 				}
@@ -689,7 +685,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 				// set.
 				this.ConcControlData.FirePropertyChangedManually();
 
-				if (this._componentID == EnumComponentID.QGE)
+				if (this._componentID == EnumComponentID.LPGE)
 				{
 					var data0 = data.ModuleStatusDataList[0];
 					// Integer division truncates the percentage: 450 remaining of 1000 capacity
@@ -702,9 +698,9 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 				}
 
 				if (this._componentID == EnumComponentID.ISO ||
-					this._componentID == EnumComponentID.QuadBGE ||
+					this._componentID == EnumComponentID.BGE ||
 					this._componentID == EnumComponentID.TGE ||
-					this._componentID == EnumComponentID.BGEx2)
+					this._componentID == EnumComponentID.BINPUMP)
 				{
 					var data0 = data.ModuleStatusDataList[0];
 					this.MobilePhaseControlData[0].SolventA_RemainingPercent =  (data0.SolventA_Capacity != 0) ? data0.SolventA_Remaining * 100 / data0.SolventA_Capacity : 0;
@@ -738,9 +734,9 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
 				// Pump B is read for BGEx2 here even though SetConfigData leaves its valve and
 				// blending flags unset for BGEx2. In that case only solvent A is shown.
-				if (this._componentID == EnumComponentID.QuadBGE ||
+				if (this._componentID == EnumComponentID.BGE ||
 					this._componentID == EnumComponentID.TGE ||
-					this._componentID == EnumComponentID.BGEx2)
+					this._componentID == EnumComponentID.BINPUMP)
 				{
 					var data1 = data.ModuleStatusDataList[1];
 					this.MobilePhaseControlData[1].SolventA_RemainingPercent = (data1.SolventA_Capacity != 0) ? data1.SolventA_Remaining * 100 / data1.SolventA_Capacity : 0;
@@ -915,10 +911,10 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 				this.PumpOn = data.ModuleStatusDataList[0].PumpOn;
 			}
 
-			if (this._componentID == EnumComponentID.QuadBGE ||
+			if (this._componentID == EnumComponentID.BGE ||
 				this._componentID == EnumComponentID.TGE ||
-				this._componentID == EnumComponentID.QGE ||
-				this._componentID == EnumComponentID.BGEx2)
+				this._componentID == EnumComponentID.LPGE ||
+				this._componentID == EnumComponentID.BINPUMP)
 			{
 				if (Math.Abs(this._statusData.PercentB - data.PercentB) > LC_Constant.DoubleEpsilon)
 				{
@@ -927,7 +923,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 			}
 
 			if (this._componentID == EnumComponentID.TGE ||
-				this._componentID == EnumComponentID.QGE)
+				this._componentID == EnumComponentID.LPGE)
 			{
 				if (Math.Abs(this._statusData.PercentC - data.PercentC) > LC_Constant.DoubleEpsilon)
 				{
@@ -935,7 +931,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 				}
 			}
 
-			if (this._componentID == EnumComponentID.QGE)
+			if (this._componentID == EnumComponentID.LPGE)
 			{
 				if (Math.Abs(this._statusData.PercentD - data.PercentD) > LC_Constant.DoubleEpsilon)
 				{
@@ -960,7 +956,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 		/// <param name="data">ステータス情報データ</param>
 		private void UpdateStatusData_Module(StatusData data)
 		{
-			if (this._componentID == EnumComponentID.QGE)
+			if (this._componentID == EnumComponentID.LPGE)
 			{
 				var data0 = data.ModuleStatusDataList[0];
 
@@ -993,9 +989,9 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 			}
 
 			if (this._componentID == EnumComponentID.ISO ||
-				this._componentID == EnumComponentID.QuadBGE ||
+				this._componentID == EnumComponentID.BGE ||
 				this._componentID == EnumComponentID.TGE ||
-				this._componentID == EnumComponentID.BGEx2)
+				this._componentID == EnumComponentID.BINPUMP)
 			{
 				var old = this._statusData.ModuleStatusDataList[0];
 				var now = data.ModuleStatusDataList[0];
@@ -1054,9 +1050,9 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 				}
 			}
 
-			if (this._componentID == EnumComponentID.QuadBGE ||
+			if (this._componentID == EnumComponentID.BGE ||
 				this._componentID == EnumComponentID.TGE ||
-				this._componentID == EnumComponentID.BGEx2)
+				this._componentID == EnumComponentID.BINPUMP)
 			{
 				var old = this._statusData.ModuleStatusDataList[1];
 				var now = data.ModuleStatusDataList[1];
@@ -1206,10 +1202,10 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 		{
 			switch (port)
 			{
-				case EnumModulePort.portA: return 1;
-				case EnumModulePort.portB: return 2;
-				case EnumModulePort.portC: return 3;
-				case EnumModulePort.portD: return 4;
+				case EnumModulePort.A: return 1;
+				case EnumModulePort.B: return 2;
+				case EnumModulePort.C: return 3;
+				case EnumModulePort.D: return 4;
 				default:
 					return 0;
 			}
@@ -1220,10 +1216,10 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 			// In BGE, ports A and B both belong to pump 1, so port C maps to 3 rather than 2.
 			switch (port)
 			{
-				case EnumModulePort.portA:
-				case EnumModulePort.portB: return 1;
-				case EnumModulePort.portC: return 3;
-				case EnumModulePort.portD: return 4;
+				case EnumModulePort.A:
+				case EnumModulePort.B: return 1;
+				case EnumModulePort.C: return 3;
+				case EnumModulePort.D: return 4;
 				default:
 					return 0;
 			}
@@ -1233,10 +1229,10 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 			// In BGEx2, pairs A and B map to 1, and pairs C and D map to 3.
 			switch (port)
 			{
-				case EnumModulePort.portA:
-				case EnumModulePort.portB: return 1;
-				case EnumModulePort.portC:
-				case EnumModulePort.portD: return 3;
+				case EnumModulePort.A:
+				case EnumModulePort.B: return 1;
+				case EnumModulePort.C:
+				case EnumModulePort.D: return 3;
 				default:
 					return 0;
 			}
@@ -1247,10 +1243,10 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 			// In TGE, ports A to C all map to pump 1, and port D maps to 4.
 			switch (port)
 			{
-				case EnumModulePort.portA:
-				case EnumModulePort.portB:
-				case EnumModulePort.portC: return 1;
-				case EnumModulePort.portD: return 4;
+				case EnumModulePort.A:
+				case EnumModulePort.B:
+				case EnumModulePort.C: return 1;
+				case EnumModulePort.D: return 4;
 				default:
 					return 0;
 			}
@@ -1260,10 +1256,10 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 		{
 			switch (port)
 			{
-				case EnumModulePort.portA: return 1;
-				case EnumModulePort.portB: return 2;
-				case EnumModulePort.portC: return 3;
-				case EnumModulePort.portD: return 4;
+				case EnumModulePort.A: return 1;
+				case EnumModulePort.B: return 2;
+				case EnumModulePort.C: return 3;
+				case EnumModulePort.D: return 4;
 				default:
 					return 0;
 			}
@@ -1354,16 +1350,16 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 			// with a step of 0.1.
 			switch (this._configData.PressureUnitType)
 			{
-				case EnumPressureUnit.bar:
-				case EnumPressureUnit.MPa:
-				case EnumPressureUnit.kg_f_per_cm2: //kg/cm2
+				case EnumPressureUnit.Unit_bar:
+				case EnumPressureUnit.Unit_psi:
+				case EnumPressureUnit.Unit_kgf: //kg/cm2
 					min = (int)_min;
 					max = (int)_max;
 					minLower = (int)_min2;
 					maxLower = (int)_max2;
 					step = 1;
 					break;
-				case EnumPressureUnit.psi:
+				case EnumPressureUnit.Unit_MPa:
 					min = _min;
 					max = _max;
 					minLower = _min2;

@@ -7,6 +7,7 @@ using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.CommonData.Resources;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.LCBase;
+using Calvetix.LCDriver.LCBaseUI;
 using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.UniversalControl.GenericInterfaces;
 using Calvetix.UniversalControl.Types;
@@ -196,7 +197,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         #region ITilePanelTile メンバ
         #region Members
         private ITilePanel _tilePanel;
-        private EnumTileState _tileState = EnumTileState.TilePanel;
+        private EnumTileState _tileState = EnumTileState.Normal;
         private EnumTileSize _tileSize;
         private Tiles.TileBase _normalTile;
         private Tiles.TileBase _simpleTile;
@@ -217,7 +218,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         /// This starts as Pump, so the first tile build creates isocratic tiles until a config with
         /// another type arrives.
         /// </summary>
-        private EnumComponentID _componentType = EnumComponentID.Pump;
+        private EnumComponentID _componentType = EnumComponentID.Unknown;
         /// <summary>
         /// Tile state
         /// </summary>
@@ -287,13 +288,13 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             {
                 // The one-column size uses the L_ tile variants. Every other size uses the
                 // standard ones. TilePanel and any other state map to the normal tile.
-                if (this._tileSize == EnumTileSize.OneColumn)
+                if (this._tileSize == EnumTileSize.Large)
                 {
                     switch (this._tileState)
                     {
-                        case EnumTileState.ShortForm:
+                        case EnumTileState.Simple:
                             { return this._simpleTileL; }
-                        case EnumTileState.LongForm:
+                        case EnumTileState.Detail:
                             { return this._detailTileL; }
                         default:
                             { return this._normalTileL; }
@@ -303,9 +304,9 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 {
                     switch (this._tileState)
                     {
-                        case EnumTileState.ShortForm:
+                        case EnumTileState.Simple:
                             { return this._simpleTile; }
-                        case EnumTileState.LongForm:
+                        case EnumTileState.Detail:
                             { return this._detailTile; }
                         default:
                             { return this._normalTile; }
@@ -356,7 +357,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             switch (this._componentType)
             {
                 default:
-                case EnumComponentID.Pump:
+                case EnumComponentID.Unknown:
                 {
                     this._normalTile = new Pump.Tiles.IsoNormalTile();
                     this._simpleTile = new Pump.Tiles.IsoSimpleTile();
@@ -366,8 +367,8 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     this._detailTileL = new Pump.Tiles.L_IsoDetailTile();
                     break;
                 }
-                case EnumComponentID.Pump_G4204A_BinaryGradient:
-                case EnumComponentID.Pump_BinaryGradient:
+                case EnumComponentID.BGE:
+                case EnumComponentID.BINPUMP:
                 {
                     this._normalTile = new Pump.Tiles.BgeNormalTile();
                     this._simpleTile = new Pump.Tiles.BgeSimpleTile();
@@ -377,7 +378,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     this._detailTileL = new Pump.Tiles.L_BgeDetailTile();
                     break;
                 }
-                case EnumComponentID.Pump_G4204A_TernaryGradient:
+                case EnumComponentID.TGE:
                 {
                     this._normalTile = new Pump.Tiles.TgeNormalTile();
                     this._simpleTile = new Pump.Tiles.TgeSimpleTile();
@@ -387,7 +388,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     this._detailTileL = new Pump.Tiles.L_TgeDetailTile();
                     break;
                 }
-                case EnumComponentID.Pump_G4204A_QuaternaryGradient:
+                case EnumComponentID.LPGE:
                 {
                     this._normalTile = new Pump.Tiles.QgeNormalTile();
                     this._simpleTile = new Pump.Tiles.QgeSimpleTile();
@@ -497,19 +498,19 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
         private void SetParameter_Conc(double percentB, double percentC, double percentD)
         {
-            LCBase.ResourceRequestHelper helper = new LCBase.ResourceRequestHelper();
+            ResourceRequestHelper helper = new ResourceRequestHelper();
             helper.ResourceID = "method";
             helper.AddProperty("PercentB", percentB);
 
             // PercentC is sent only for ternary and quaternary gradient pumps. PercentD is sent
             // only for quaternary ones. Isocratic and binary pumps receive PercentB alone.
-            if (_componentType == EnumComponentID.Pump_G4204A_TernaryGradient ||
-                _componentType == EnumComponentID.Pump_G4204A_QuaternaryGradient)
+            if (_componentType == EnumComponentID.TGE ||
+                _componentType == EnumComponentID.LPGE)
             {
                 helper.AddProperty("PercentC", percentC);
             }
 
-            if (_componentType == EnumComponentID.Pump_G4204A_QuaternaryGradient)
+            if (_componentType == EnumComponentID.LPGE)
             {
                 helper.AddProperty("PercentD", percentD);
             }
@@ -528,7 +529,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         }
         private void SetParameter_ValveA(string value)
         {
-            LCBase.ResourceRequestHelper helper = new LCBase.ResourceRequestHelper();
+            ResourceRequestHelper helper = new ResourceRequestHelper();
             helper.ResourceID = "method";
             helper.AddProperty("SolenoidValveA", value);
 
@@ -543,7 +544,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         }
         private void SetParameter_ValveB(string value)
         {
-            LCBase.ResourceRequestHelper helper = new LCBase.ResourceRequestHelper();
+            ResourceRequestHelper helper = new ResourceRequestHelper();
             helper.ResourceID = "method";
             helper.AddProperty("SolenoidValveB", value);
 
@@ -558,7 +559,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         }
         private void SetParameter_ValveC(string value)
         {
-            LCBase.ResourceRequestHelper helper = new LCBase.ResourceRequestHelper();
+            ResourceRequestHelper helper = new ResourceRequestHelper();
             helper.ResourceID = "method";
             helper.AddProperty("SolenoidValveC", value);
 
@@ -573,7 +574,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         }
         private void SetParameter_BlendingA(double percentB, double percentC, double percentD)
         {
-            LCBase.ResourceRequestHelper helper = new LCBase.ResourceRequestHelper();
+            ResourceRequestHelper helper = new ResourceRequestHelper();
             helper.ResourceID = "method";
             helper.AddProperty("PumpA_MixingPercentB", percentB);
             helper.AddProperty("PumpA_MixingPercentC", percentC);
@@ -590,7 +591,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         }
         private void SetParameter_BlendingB(double percentB, double percentC, double percentD)
         {
-            LCBase.ResourceRequestHelper helper = new LCBase.ResourceRequestHelper();
+            ResourceRequestHelper helper = new ResourceRequestHelper();
             helper.ResourceID = "method";
             helper.AddProperty("PumpB_MixingPercentB", percentB);
             helper.AddProperty("PumpB_MixingPercentC", percentC);
@@ -607,7 +608,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         }
         private void SetParameter_BlendingC(double percentB, double percentC, double percentD)
         {
-            LCBase.ResourceRequestHelper helper = new LCBase.ResourceRequestHelper();
+            ResourceRequestHelper helper = new ResourceRequestHelper();
             helper.ResourceID = "method";
             helper.AddProperty("PumpC_MixingPercentB", percentB);
             helper.AddProperty("PumpC_MixingPercentC", percentC);
@@ -796,7 +797,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         }
         private void SetParameter(string id, double value)
         {
-            LCBase.ResourceRequestHelper helper = new LCBase.ResourceRequestHelper();
+            ResourceRequestHelper helper = new ResourceRequestHelper();
             helper.ResourceID = "method";
             helper.AddProperty(id, value);
 
@@ -1013,7 +1014,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // UpdateParameter, so the parameter sent on apply is always the one for the dialog
             // opened last.
             this._paramSettingUI.UpdateParameter = new ParamSettingUI.UpdateParameterDelegate(this.paramSetting_Flow_DoSetParam);
-            _paramSettingUI.Initialize(NamedStrings.DESC_Flow, UnitString.Unit_mL_per_min);
+            _paramSettingUI.Initialize(Resources.NamedStrings.DESC_Flow, UnitString.Unit_mL_per_min);
             SetFlowParameterValue();
 
             ShowParamUI(_paramSettingUI);
@@ -1031,7 +1032,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 _paramSettingUI = new ParamSettingUI();
             }
 
-            _paramSettingUI.Initialize(NamedStrings.DESC_MinimumPressureLimit, this._tileData.PressureUnit);
+            _paramSettingUI.Initialize(Resources.NamedStrings.DESC_MinimumPressureLimit, this._tileData.PressureUnit);
             // SetParameterValue also binds UpdateParameter, choosing the int or double handler to
             // match the pressure range type. That is why this click does not bind it directly.
             SetParameterValue(false);
@@ -1050,7 +1051,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 _paramSettingUI = new ParamSettingUI();
             }
 
-            _paramSettingUI.Initialize(NamedStrings.DESC_MaximumPressureLimit, this._tileData.PressureUnit);
+            _paramSettingUI.Initialize(Resources.NamedStrings.DESC_MaximumPressureLimit, this._tileData.PressureUnit);
             SetParameterValue(true);
 
             ShowParamUI(_paramSettingUI);

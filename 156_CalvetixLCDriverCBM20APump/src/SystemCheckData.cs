@@ -41,7 +41,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         public SystemCheckData()
         {
             // システムチェックの初期化時には、標準パラメータの範囲で判断
-            SetPumpType(EnumPumpType.None);
+            SetPumpType(EnumPumpType.Unknown);
         }
 
         #endregion
@@ -155,11 +155,11 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         internal void SetPumpType(EnumPumpType type)
         {
             // NONEは許可しない
-            if (type == EnumPumpType.None)
+            if (type == EnumPumpType.Unknown)
             {
                 // None has no parameter set of its own, so it is checked against the Normal
                 // model's range.
-                type = EnumPumpType.Normal;
+                type = EnumPumpType.LC30AD;
             }
 
             ModuleConfigPropertyManager propertyManager = new ModuleConfigPropertyManager();

@@ -25,7 +25,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         public SystemCheckUI()
         {
             InitializeComponent();
-            this._helpID = CommonUI.UIHelpProcedure.EnumHelpID.HELP_SYSTEM_CHECK;
+            this._helpID = CommonUI.UIHelpProcedure.EnumHelpID.UC_Config_Modules_Pump_SystemCheck;
         }
 
         #endregion

@@ -79,7 +79,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
         private string _modelName = string.Empty;
 
-        private EnumPumpType _model = EnumPumpType.LPGE_ISO_VALVE_t;
+        private EnumPumpType _model = EnumPumpType.LC20AD;
 
         private string _flow = string.Empty;
         private string _pressure = string.Empty;
@@ -425,7 +425,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // Any connection state other than Online clears the tile. OfflineStatusData does its
             // work only while a snapshot is held, so repeated offline updates raise no events, and
             // the next Online status takes the first-time path again.
-            if (data.ConnectionState != EDeviceConnectionStates.Online)
+            if (data.ConnectionState != EDeviceConnectionStates.eOnline)
             {
                 OfflineStatusData();
                 return;
@@ -448,7 +448,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
                 // MPa shows one decimal and every other unit shows none. For example, 12.34
                 // becomes "12.3" in MPa and 1234.4 becomes "1234" in psi.
-                if (this._pressureUnit == (int)EnumPressureUnit.MPa)
+                if (this._pressureUnit == (int)EnumPressureUnit.Unit_MPa)
                 {
                     //MPaの場合は小数点第一位まで表示する
                     this._pressureFormat = "F1";
@@ -465,7 +465,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 if (this._componentType == EnumComponentID.BGE
                     || this._componentType == EnumComponentID.TGE
                     || this._componentType == EnumComponentID.LPGE
-                    || this._componentType == EnumComponentID.DualPGE
+                    || this._componentType == EnumComponentID.BINPUMP
                     )
                 {
                     this._percentB = data.PercentB;
@@ -502,7 +502,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 if (this._componentType == EnumComponentID.ISO
                     || this._componentType == EnumComponentID.BGE
                     || this._componentType == EnumComponentID.TGE
-                    || this._componentType == EnumComponentID.DualPGE
+                    || this._componentType == EnumComponentID.BINPUMP
                     )
                 {
                     this._pumpA_SolventA_RemainingPercent = (data.ModuleStatusDataList[0].SolventA_Capacity == 0) ? 0
@@ -541,7 +541,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
                 if (this._componentType == EnumComponentID.BGE
                     || this._componentType == EnumComponentID.TGE
-                    || this._componentType == EnumComponentID.DualPGE
+                    || this._componentType == EnumComponentID.BINPUMP
                     )
                 {
                     this._pumpB_SolventA_RemainingPercent = (data.ModuleStatusDataList[1].SolventA_Capacity == 0) ? 0
@@ -686,7 +686,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             //タイル表示制御：単位
             if (this._statusData.PressureUnit != data.PressureUnit)
             {
-                this._pressureFormat = (this._pressureUnit == (int)EnumPressureUnit.MPa) ? "F1" : "F0";
+                this._pressureFormat = (this._pressureUnit == (int)EnumPressureUnit.Unit_MPa) ? "F1" : "F0";
 
                 this._pressure = data.ModuleStatusDataList[0].Pressure.ToString(_pressureFormat);
                 this._maximumPressureLimit = data.MaximumPressureLimit.ToString(_pressureFormat);
@@ -735,7 +735,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             if (this._componentType == EnumComponentID.BGE
                 || this._componentType == EnumComponentID.TGE
                 || this._componentType == EnumComponentID.LPGE
-                || this._componentType == EnumComponentID.DualPGE
+                || this._componentType == EnumComponentID.BINPUMP
                 )
             {
                 if (this._statusData.PercentB != data.PercentB)
@@ -832,7 +832,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             if (this._componentType == EnumComponentID.ISO
                 || this._componentType == EnumComponentID.BGE
                 || this._componentType == EnumComponentID.TGE
-                || this._componentType == EnumComponentID.DualPGE
+                || this._componentType == EnumComponentID.BINPUMP
                 )
             {
                 _old = this._statusData.ModuleStatusDataList[0];
@@ -914,7 +914,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
             if (this._componentType == EnumComponentID.BGE
                 || this._componentType == EnumComponentID.TGE
-                || this._componentType == EnumComponentID.DualPGE
+                || this._componentType == EnumComponentID.BINPUMP
                 )
             {
                 _old = this._statusData.ModuleStatusDataList[1];
@@ -1093,15 +1093,15 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // which gives four decimals.
             switch (_model)
             {
-                case EnumPumpType.IS:
-                case EnumPumpType.LPGE_ISO_VALVE_t:
+                case EnumPumpType.LC30AD:
+                case EnumPumpType.LC20AD:
                     format = "F4";
 
                     break;
-                case EnumPumpType.LPGE_HIGH_VALVE_d:
-                case EnumPumpType.LPGE_LOW_VALVE_d:
-                case EnumPumpType.LPGE_HIGH_VALVE_t:
-                case EnumPumpType.LPGE_LOW_VALVE_t:
+                case EnumPumpType.LC20ADXR:
+                case EnumPumpType.LC30AD_OEM2:
+                case EnumPumpType.LC20AD_OEM2:
+                case EnumPumpType.LC20ADXR_OEM2:
                     format = "F4";
 
                     break;
@@ -1109,8 +1109,8 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 // Only LP and LPGE_LOW show three decimals. Every other model, including unlisted
                 // ones, shows four. For example, 1.23456 gives "1.235" here and "1.2346"
                 // elsewhere.
-                case EnumPumpType.LP:
-                case EnumPumpType.LPGE_LOW:
+                case EnumPumpType.LC20AT:
+                case EnumPumpType.LC20Ai:
                     format = "F3";
 
                     break;
@@ -1143,7 +1143,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         {
             // BGE_x2 mode always gets the numbered multi-pump label. A plain BGE component is
             // always unnumbered. Every other case keeps the caller's isMulti.
-            if (this._configData.SystemPumpMode == EnumSolventDeliveryMode.BGE_x2)
+            if (this._configData.SystemPumpMode == EnumSolventDeliveryMode.BGEx2)
             {
                 isMulti = true;
             }
@@ -1159,14 +1159,14 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             string rtn = GetSimpleTabLabel(isMulti);
             switch (tileState)
             {
-                case EnumTileState.PumpStatusDetail:
-                case EnumTileState.PumpStatusEdit_Stop:
-                case EnumTileState.PumpStatusEdit_Run:
+                case EnumTileState.Detail:
+                case EnumTileState.NonVisible:
+                case EnumTileState.Minimize:
                     rtn = GetDetailTabLabel(isMulti);
 
                     break;
 
-                case EnumTileState.PumpStatus:
+                case EnumTileState.Normal:
                     rtn = GetNormalTabLabel(isMulti);
 
                     break;
@@ -1234,7 +1234,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
                     break;
 
-                case EnumComponentID.DualPGE:
+                case EnumComponentID.BINPUMP:
                     // DualPGE uses the BGE resource strings, while still honoring isMulti for the
                     // number.
                     instrument = Properties.Resources.StatusUI_BGE_Detail;
@@ -1260,27 +1260,27 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
             switch (this._configData.SystemPumpMode)
             {
-                case EnumSolventDeliveryMode.ISO_:
+                case EnumSolventDeliveryMode.ISO:
                     pumpNumber = GetIsoPumpNumber(this._configData.ModuleConfigDataList[0].ModulePort);
 
                     break;
 
-                case EnumSolventDeliveryMode.BGE_:
+                case EnumSolventDeliveryMode.BGE:
                     pumpNumber = GetBgePumpNumber(this._configData.ModuleConfigDataList[0].ModulePort);
 
                     break;
 
-                case EnumSolventDeliveryMode.TGE_:
+                case EnumSolventDeliveryMode.TGE:
                     pumpNumber = GetTgePumpNumber(this._configData.ModuleConfigDataList[0].ModulePort);
 
                     break;
 
-                case EnumSolventDeliveryMode.LPGE_:
+                case EnumSolventDeliveryMode.LPGE:
                     pumpNumber = GetLpgePumpNumber(this._configData.ModuleConfigDataList[0].ModulePort);
 
                     break;
 
-                case EnumSolventDeliveryMode.BGE_x2:
+                case EnumSolventDeliveryMode.BGEx2:
                     pumpNumber = GetBgex2PumpNumber(this._configData.ModuleConfigDataList[0].ModulePort);
 
                     break;
@@ -1339,7 +1339,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
                     break;
 
-                case EnumComponentID.DualPGE:
+                case EnumComponentID.BINPUMP:
                     instrument = Properties.Resources.StatusUI_BGE_Normal;
 
                     break;
@@ -1402,7 +1402,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
                     break;
 
-                case EnumComponentID.DualPGE:
+                case EnumComponentID.BINPUMP:
                     instrument = Properties.Resources.StatusUI_BGE_Simple;
 
                     break;
@@ -1532,9 +1532,9 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
             switch (_configData.PressureUnitType)
             {
-                case EnumPressureUnit.psi:
-                case EnumPressureUnit.kgfpercm2:
-                case EnumPressureUnit.bar:
+                case EnumPressureUnit.Unit_psi:
+                case EnumPressureUnit.Unit_kgf:
+                case EnumPressureUnit.Unit_bar:
                     // The int cast truncates toward zero, so a limit of 4999.9 becomes 4999.
                     min = (int)tempMin;
                     max = (int)tempMax;
@@ -1545,7 +1545,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
                     break;
 
-                case EnumPressureUnit.MPa:
+                case EnumPressureUnit.Unit_MPa:
                     min = (double)tempMin;
                     max = (double)tempMax;
                     minLower = (double)tempMinLower;

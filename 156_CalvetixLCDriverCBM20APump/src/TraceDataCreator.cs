@@ -65,11 +65,11 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
 			string unit_string = CommonData.Resources.UnitString.Unit_Percent;
 			// 波形種類
-			DataFactory.EnumExpectedTraceType TraceType = DataFactory.EnumExpectedTraceType.ConcA;
+			DataFactory.EnumExpectedTraceType TraceType = DataFactory.EnumExpectedTraceType.PumpConcA;
 
 			// 送液モジュール＝バイナリグラジエントの場合
 			if (configData.Type == EnumComponentID.BGE && configData.ModuleConfigDataList != null && 0 < configData.ModuleConfigDataList.Count
-				&& configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.TGE_3rdPump)
+				&& configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.C)
 			{ 
 				TraceName = string.Format(Calvetix.LCDriver.CBM20A.Pump.Properties.Resources.ExpectedTraceInfo_BinaryGradientConc, 2, TraceName);
 			}
@@ -107,11 +107,11 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
 			string unit_string = CommonData.Resources.UnitString.Unit_Percent;
 			// 波形種類
-			DataFactory.EnumExpectedTraceType TraceType = DataFactory.EnumExpectedTraceType.ConcB;
+			DataFactory.EnumExpectedTraceType TraceType = DataFactory.EnumExpectedTraceType.PumpConcB;
 
 			// 送液モジュール＝バイナリグラジエントの場合
 			if (configData.Type == EnumComponentID.BGE && configData.ModuleConfigDataList != null && 0 < configData.ModuleConfigDataList.Count
-				&& configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.TGE_3rdPump)
+				&& configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.C)
 			{
 				TraceName = string.Format(Calvetix.LCDriver.CBM20A.Pump.Properties.Resources.ExpectedTraceInfo_BinaryGradientConc, 2, TraceName);
 			}
@@ -135,7 +135,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
 			// C is only traced for types with at least three programmable channels. BGE and BLPGE
 			// stop at A and B.
-			if (configData.Type == EnumComponentID.ISO || configData.Type == EnumComponentID.BGE || configData.Type == EnumComponentID.BLPGE)
+			if (configData.Type == EnumComponentID.ISO || configData.Type == EnumComponentID.BGE || configData.Type == EnumComponentID.BINPUMP)
 			{
 				// ISO・BGE・BLPGEの場合 必要なし
 				return;
@@ -151,7 +151,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
 			string unit_string = CommonData.Resources.UnitString.Unit_Percent;
 			// 波形種類
-			DataFactory.EnumExpectedTraceType TraceType = DataFactory.EnumExpectedTraceType.ConcC;
+			DataFactory.EnumExpectedTraceType TraceType = DataFactory.EnumExpectedTraceType.PumpConcC;
 
 			//波形定義リストにトレース(濃度C)のパラメータ値を登録する。
 			expectedTraceInfoList.Add(DataFactory.CreateExpectedTraceInfo(InstClass, TraceName, Scale, unit_string, TraceType));
@@ -172,7 +172,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
 			// D is only traced when four channels exist. Of the types handled here, that leaves
 			// LPGE.
-			if (configData.Type == EnumComponentID.ISO || configData.Type == EnumComponentID.BGE || configData.Type == EnumComponentID.BLPGE || configData.Type == EnumComponentID.TGE)
+			if (configData.Type == EnumComponentID.ISO || configData.Type == EnumComponentID.BGE || configData.Type == EnumComponentID.BINPUMP || configData.Type == EnumComponentID.TGE)
 			{
 				// ISO・BGE・BLPGE・TGEの場合 必要なし
 				return;
@@ -188,7 +188,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
 			string unit_string = CommonData.Resources.UnitString.Unit_Percent;
 			// 波形種類
-			DataFactory.EnumExpectedTraceType TraceType = DataFactory.EnumExpectedTraceType.ConcD;
+			DataFactory.EnumExpectedTraceType TraceType = DataFactory.EnumExpectedTraceType.PumpConcD;
 
 			//波形定義リストにトレース(濃度D)のパラメータ値を登録する。
 			expectedTraceInfoList.Add(DataFactory.CreateExpectedTraceInfo(InstClass, TraceName, Scale, unit_string, TraceType));
@@ -216,7 +216,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
 			string unit_string = CommonData.Resources.UnitString.Unit_mL_per_min;
 			// 波形種類
-			DataFactory.EnumExpectedTraceType TraceType = DataFactory.EnumExpectedTraceType.Flow;
+			DataFactory.EnumExpectedTraceType TraceType = DataFactory.EnumExpectedTraceType.PumpFlow;
 			
 			//波形定義リストにトレース(流量)のパラメータ値を登録する。
 			expectedTraceInfoList.Add(DataFactory.CreateExpectedTraceInfo(InstClass, TraceName, Scale, unit_string, TraceType));
@@ -237,7 +237,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 			// A mode not listed here leaves the name as the empty string.
 			switch (configData.SystemPumpMode)
 			{
-				case EnumSolventDeliveryMode.Isocratic:
+				case EnumSolventDeliveryMode.ISO:
 					traceName = CreateFlowTraceName_ISO(configData);
 					break;
 				case EnumSolventDeliveryMode.BGE:
@@ -249,7 +249,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 				case EnumSolventDeliveryMode.LPGE:
 					traceName = CreateFlowTraceName_LPGE(configData);
 					break;
-				case EnumSolventDeliveryMode.BLPGE:
+				case EnumSolventDeliveryMode.BGEx2:
 					traceName = CreateFlowTraceName_BGE(configData);
 					break;
 			}
@@ -271,15 +271,15 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 			// third and fourth pump ports. ISO uses its own label without an index.
 			switch (port)
 			{
-				case EnumModulePort.ISO:
+				case EnumModulePort.A:
 					return string.Format(CBM20A.Pump.Properties.Resources.ExpectedTraceInfo_IsocraticFlow_ISO);
-				case EnumModulePort.BGE_2ndPump:
+				case EnumModulePort.B:
 					pumpIndex = 2;
 					break;
-				case EnumModulePort.TGE_3rdPump:
+				case EnumModulePort.C:
 					pumpIndex = 3;
 					break;
-				case EnumModulePort.QGE_4thPump:
+				case EnumModulePort.D:
 					pumpIndex = 4;
 					break;
 			}
@@ -300,7 +300,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 			if (configData.Type == EnumComponentID.BGE)
 			{
 				// BGE
-				if (port == EnumModulePort.TGE_3rdPump)
+				if (port == EnumModulePort.C)
 				{
 					traceName = string.Format(CBM20A.Pump.Properties.Resources.ExpectedTraceInfo_BinaryGradientFlow2, 2);
 				}
@@ -316,10 +316,10 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 				// empty name.
 				switch (port)
 				{
-					case EnumModulePort.TGE_3rdPump:
+					case EnumModulePort.C:
 						traceName = string.Format(CBM20A.Pump.Properties.Resources.ExpectedTraceInfo_IsocraticFlow, 1);
 						break;
-					case EnumModulePort.QGE_4thPump:
+					case EnumModulePort.D:
 						traceName = string.Format(CBM20A.Pump.Properties.Resources.ExpectedTraceInfo_IsocraticFlow, 2);
 						break;
 				}
@@ -346,7 +346,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 			else if (configData.Type == EnumComponentID.ISO)
 			{
 				// In TGE mode only an ISO on the fourth-pump port gets a name, numbered 1.
-				if (port == EnumModulePort.QGE_4thPump)
+				if (port == EnumModulePort.D)
 				{
 					traceName = string.Format(CBM20A.Pump.Properties.Resources.ExpectedTraceInfo_IsocraticFlow, 1);
 				}
@@ -384,13 +384,13 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 				// gives 2, 4th gives 3.
 				switch (port)
 				{
-					case EnumModulePort.BGE_2ndPump:
+					case EnumModulePort.B:
 						traceName = string.Format(CBM20A.Pump.Properties.Resources.ExpectedTraceInfo_IsocraticFlow, 1);
 						break;
-					case EnumModulePort.TGE_3rdPump:
+					case EnumModulePort.C:
 						traceName = string.Format(CBM20A.Pump.Properties.Resources.ExpectedTraceInfo_IsocraticFlow, 2);
 						break;
-					case EnumModulePort.QGE_4thPump:
+					case EnumModulePort.D:
 						traceName = string.Format(CBM20A.Pump.Properties.Resources.ExpectedTraceInfo_IsocraticFlow, 3);
 						break;
 				}
@@ -408,7 +408,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 		{
 			// With no modules configured, the port falls back to ISO. The name builders then treat
 			// the setup as the primary pump.
-			EnumModulePort port = EnumModulePort.ISO;
+			EnumModulePort port = EnumModulePort.A;
 			if (configData.ModuleConfigDataList != null && 0 < configData.ModuleConfigDataList.Count)
 			{
 				port = configData.ModuleConfigDataList[0].ModulePort;
@@ -533,13 +533,13 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
 			switch (type)
 			{
-				case DataFactory.EnumExpectedTraceType.ConcA:
-				case DataFactory.EnumExpectedTraceType.ConcB:
-				case DataFactory.EnumExpectedTraceType.ConcC:
-				case DataFactory.EnumExpectedTraceType.ConcD:
+				case DataFactory.EnumExpectedTraceType.PumpConcA:
+				case DataFactory.EnumExpectedTraceType.PumpConcB:
+				case DataFactory.EnumExpectedTraceType.PumpConcC:
+				case DataFactory.EnumExpectedTraceType.PumpConcD:
 					retVal = CreateConcExpedctedTraceData(configData, expectedTraceParameter, traceInfo, out timeList, out dataList);
 					break;
-				case DataFactory.EnumExpectedTraceType.Flow:
+				case DataFactory.EnumExpectedTraceType.PumpFlow:
 					List<ExpectedTraceDataHelper.CommandData> commandList = CreateCommandList(expectedTraceParameter, type);
 					retVal = ExpectedTraceDataHelper.CreateExpectedTraceData(type, commandList, out timeList, out dataList);
 					break;
@@ -591,19 +591,19 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 					retVal = true;
 					break;
 				case EnumComponentID.BGE:
-				case EnumComponentID.BLPGE:
-					DataFactory.EnumExpectedTraceType source = DataFactory.EnumExpectedTraceType.ConcB;
+				case EnumComponentID.BINPUMP:
+					DataFactory.EnumExpectedTraceType source = DataFactory.EnumExpectedTraceType.PumpConcB;
 					List<ExpectedTraceDataHelper.CommandData> commandList = CreateCommandList(expectedTraceParameter, source);
 					retVal = ExpectedTraceDataHelper.CreateExpectedTraceData(source, commandList, out timeList, out dataConA);
 					break;
 				case EnumComponentID.TGE:
-					source = DataFactory.EnumExpectedTraceType.ConcB;
+					source = DataFactory.EnumExpectedTraceType.PumpConcB;
 					List<ExpectedTraceDataHelper.CommandData> commandList_1 = CreateCommandList(expectedTraceParameter, source);
 					// If this call fails, the result is overwritten by the next call. Only the
 					// last program's success decides retVal.
 					retVal = ExpectedTraceDataHelper.CreateExpectedTraceData(source, commandList_1, out timeList, out dataConA);
 
-					source = DataFactory.EnumExpectedTraceType.ConcC;
+					source = DataFactory.EnumExpectedTraceType.PumpConcC;
 					List<ExpectedTraceDataHelper.CommandData> commandList_2 = CreateCommandList(expectedTraceParameter, source);
 					// timeList is overwritten by each later call, so all programs are assumed to
 					// yield the same time points. A shorter data list is padded with 0 in the loop
@@ -611,15 +611,15 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 					retVal = ExpectedTraceDataHelper.CreateExpectedTraceData(source, commandList_2, out timeList, out dataConB);
 					break;
 				case EnumComponentID.LPGE:
-					source = DataFactory.EnumExpectedTraceType.ConcB;
+					source = DataFactory.EnumExpectedTraceType.PumpConcB;
 					List<ExpectedTraceDataHelper.CommandData> commandList_4 = CreateCommandList(expectedTraceParameter, source);
 					retVal = ExpectedTraceDataHelper.CreateExpectedTraceData(source, commandList_4, out timeList, out dataConA);
 
-					source = DataFactory.EnumExpectedTraceType.ConcC;
+					source = DataFactory.EnumExpectedTraceType.PumpConcC;
 					List<ExpectedTraceDataHelper.CommandData> commandList_5 = CreateCommandList(expectedTraceParameter, source);
 					retVal = ExpectedTraceDataHelper.CreateExpectedTraceData(source, commandList_5, out timeList, out dataConB);
 
-					source = DataFactory.EnumExpectedTraceType.ConcD;
+					source = DataFactory.EnumExpectedTraceType.PumpConcD;
 					List<ExpectedTraceDataHelper.CommandData> commandList_6 = CreateCommandList(expectedTraceParameter, source);
 					retVal = ExpectedTraceDataHelper.CreateExpectedTraceData(source, commandList_6, out timeList, out dataConC);
 					break;
@@ -685,16 +685,16 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 					// gets dataConC (the D program).
 					switch (traceInfo.TraceType)
 					{
-						case DataFactory.EnumExpectedTraceType.ConcA:
+						case DataFactory.EnumExpectedTraceType.PumpConcA:
 							dataList.Add(trace);
 							break;
-						case DataFactory.EnumExpectedTraceType.ConcB:
+						case DataFactory.EnumExpectedTraceType.PumpConcB:
 							dataList.Add(conc_A);
 							break;
-						case DataFactory.EnumExpectedTraceType.ConcC:
+						case DataFactory.EnumExpectedTraceType.PumpConcC:
 							dataList.Add(conc_B);
 							break;
-						case DataFactory.EnumExpectedTraceType.ConcD:
+						case DataFactory.EnumExpectedTraceType.PumpConcD:
 							dataList.Add(conc_C);
 							break;
 					}
@@ -710,12 +710,12 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
 			switch (traceType)
 			{
-				case DataFactory.EnumExpectedTraceType.ConcB:
-				case DataFactory.EnumExpectedTraceType.ConcC:
-				case DataFactory.EnumExpectedTraceType.ConcD:
+				case DataFactory.EnumExpectedTraceType.PumpConcB:
+				case DataFactory.EnumExpectedTraceType.PumpConcC:
+				case DataFactory.EnumExpectedTraceType.PumpConcD:
 					commandList = CreateFlowCommandList(expectedTraceParameter, traceType);
 					break;
-				case DataFactory.EnumExpectedTraceType.Flow:
+				case DataFactory.EnumExpectedTraceType.PumpFlow:
 					commandList = CreateFlowCommandList(expectedTraceParameter);
 					break;
 				default:
@@ -783,15 +783,15 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
 			switch (traceType)
 			{
-				case DataFactory.EnumExpectedTraceType.ConcB:
+				case DataFactory.EnumExpectedTraceType.PumpConcB:
 					value = expectedTraceParameter.PercentB;
 					curveValue = expectedTraceParameter.CurveB;
 					break;
-				case DataFactory.EnumExpectedTraceType.ConcC:
+				case DataFactory.EnumExpectedTraceType.PumpConcC:
 					value = expectedTraceParameter.PercentC;
 					curveValue = expectedTraceParameter.CurveC;
 					break;
-				case DataFactory.EnumExpectedTraceType.ConcD:
+				case DataFactory.EnumExpectedTraceType.PumpConcD:
 					value = expectedTraceParameter.PercentD;
 					curveValue = expectedTraceParameter.CurveD;
 					break;
@@ -807,14 +807,14 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 				foreach (var progData in expectedTraceParameter.FlowProgram)
 				{
 					// 開始
-					ExpectedTraceDataHelper.CommandData commandData = new ExpectedTraceDataHelper.CommandData(time, value, ExpectedTraceDataHelper.EnumInterpolationType.CurveLinear);
+					ExpectedTraceDataHelper.CommandData commandData = new ExpectedTraceDataHelper.CommandData(time, value, ExpectedTraceDataHelper.EnumInterpolationType.Linear);
 					// The curve stored on a point is the one read with that point's value, so it
 					// shapes the segment leaving that point. The initial point uses the method's
 					// own curve, and each row's point uses that row's curve.
 					if (curveValue != 0)
 					{
 						commandData.Curve = curveValue;
-						commandData.TraceType = ExpectedTraceDataHelper.EnumInterpolationType.CurveLinear;
+						commandData.TraceType = ExpectedTraceDataHelper.EnumInterpolationType.PumpCurve;
 					}
 
 					// The next row's value and curve are read only after commandData has been
@@ -823,15 +823,15 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 					time = progData.Time;
 					switch (traceType)
 					{
-						case DataFactory.EnumExpectedTraceType.ConcB:
+						case DataFactory.EnumExpectedTraceType.PumpConcB:
 							value = progData.PercentB;
 							curveValue = progData.CurveB;
 							break;
-						case DataFactory.EnumExpectedTraceType.ConcC:
+						case DataFactory.EnumExpectedTraceType.PumpConcC:
 							value = progData.PercentC;
 							curveValue = progData.CurveC;
 							break;
-						case DataFactory.EnumExpectedTraceType.ConcD:
+						case DataFactory.EnumExpectedTraceType.PumpConcD:
 							value = progData.PercentD;
 							curveValue = progData.CurveD;
 							break;

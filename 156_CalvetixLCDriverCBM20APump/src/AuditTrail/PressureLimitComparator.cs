@@ -25,18 +25,18 @@ namespace Calvetix.LCDriver.CBM20A.Pump.AuditTrail
             // or kgf is treated as MPa.
             if (parameterData.Unit == Calvetix.LCDriver.CommonData.Resources.UnitString.Unit_bar)
             {
-                return EnumPressureUnit.bar;
+                return EnumPressureUnit.Unit_bar;
             }
             else if (parameterData.Unit == Calvetix.LCDriver.CommonData.Resources.UnitString.Unit_psi)
             {
-                return EnumPressureUnit.psi;
+                return EnumPressureUnit.Unit_psi;
             }
             else if (parameterData.Unit == Calvetix.LCDriver.CommonData.Resources.UnitString.Unit_kgf)
             {
-                return EnumPressureUnit.kgf;
+                return EnumPressureUnit.Unit_kgf;
             }
 
-            return EnumPressureUnit.Mpa;
+            return EnumPressureUnit.Unit_MPa;
         }
 
         /// <summary>

@@ -156,7 +156,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump.Report
 
             // テーブルに列名を入れる
             List<string> columnNameList = new List<string>() { string.Empty, MethodReportStrings.TableCompressibilityColComposition, MethodReportStrings.TableCompressibilityColCompressibility };
-            tableCompressibility.SetTabelFormat(new ReportTableFormat.TableChart_ColumnRowName(columnNameList, string.Empty, null, true));
+            tableCompressibility.SetTabelFormat(new DataHelper.ReportTableFormat.TableChart_ColumnRowName(columnNameList, string.Empty, null, true));
 
             return sectionData;
         }

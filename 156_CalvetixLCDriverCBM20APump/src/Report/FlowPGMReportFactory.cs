@@ -80,7 +80,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump.Report
             tableData.ID = sd.ID;
             tableData.Name = sd.Name;
 
-            ReportTableFormat.TableChart_ColumnRowName rcFlowProgramTableFormat = new ReportTableFormat.TableChart_ColumnRowName();
+            DataHelper.ReportTableFormat.TableChart_ColumnRowName rcFlowProgramTableFormat = new DataHelper.ReportTableFormat.TableChart_ColumnRowName();
             rcFlowProgramTableFormat.ChangeMaxLineLength(MAX_LINE_LENGTH);
 
             tableData.SetTabelFormat(rcFlowProgramTableFormat);

@@ -56,7 +56,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump.Report
 
                 // For example 12.34 prints as "12.3" in MPa and as "12" in other units; "f0"
                 // rounds, not truncates.
-                string pFromatChange = (_pressureUnitType == EnumPressureUnit.MPa ? @"f1" : @"f0");
+                string pFromatChange = (_pressureUnitType == EnumPressureUnit.Unit_MPa ? @"f1" : @"f0");
                 return doubleValue.Value.ToString(pFromatChange);
             }
             // Every other item is delegated to the default provider, so only these IDs get

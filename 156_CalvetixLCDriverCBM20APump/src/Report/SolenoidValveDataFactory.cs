@@ -61,7 +61,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump.Report
         public SectionData Create(string sectionID, Calvetix.LCDriver.DataHelper.UCPropertiyManager<MethodData> propertyManager, MethodData methodData)
         {
             // UCのプロパティ情報を取得
-            SectionReportDataCollector collector = new SectionReportDataCollector(sectionID, _resourceReportSection);
+            SectionReportDataCollector collector = new SectionReportDataCollector(sectionID, _resourceReportSection, null);
             List<IUCKeyValue> listUCKeyValue = collector.GetRCValueCollection(propertyManager, methodData);
             List<IUCKeyIdentification> listUCKeyValueIdintification = collector.GetIdentificationCollection(propertyManager, methodData);
             

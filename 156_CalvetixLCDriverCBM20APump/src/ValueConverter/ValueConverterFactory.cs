@@ -12,7 +12,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump.ValueConverter
         public ValueConverterFactory()
         {
             // Until Model is assigned, Create picks the standard label set.
-            _model = EnumPumpType.CBM40A_OnlyPump;
+            _model = EnumPumpType.Unknown;
         }
 
         /// <summary>
@@ -35,9 +35,9 @@ namespace Calvetix.LCDriver.CBM20A.Pump.ValueConverter
                 // including the CBM40A_OnlyPump default, uses the standard labels.
                 switch (_model)
                 {
-                    case EnumPumpType.CBM20A_RPOption:
-                    case EnumPumpType.CBM20A_HPOption:
-                    case EnumPumpType.CBM20A_RPHPOption:
+                    case EnumPumpType.LC30AD_OEM2:
+                    case EnumPumpType.LC20AD_OEM2:
+                    case EnumPumpType.LC20ADXR_OEM2:
                         return new EnumConverter(Resources.NamedStrings_OEM2.ResourceManager);
                     default:
                         return new EnumConverter(Resources.NamedStrings.ResourceManager);

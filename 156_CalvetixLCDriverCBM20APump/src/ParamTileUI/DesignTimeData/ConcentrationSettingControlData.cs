@@ -14,7 +14,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump.ParamTileUI.DesignTimeData
         {
             get
             {
-                return EnumComponentID.Pump_A;
+                return EnumComponentID.ISO;
             }
         }
     }

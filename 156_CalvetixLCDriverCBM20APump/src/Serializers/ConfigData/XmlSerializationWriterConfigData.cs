@@ -336,7 +336,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump.Serializers.ConfigData
 				case Calvetix.LCDriver.CommonData.EnumComponentID.SUBCON:
 					s = "SUBCON";
 					break;
-				case Calvetix.LCDriver.CommonData.EnumComponentID.Subcon:
+				case Calvetix.LCDriver.CommonData.EnumComponentID.SUBCONB:
 					// The enum member Subcon is written as "SUBCONB", so it stays distinct from
 					// SUBCON in the XML; renaming either string breaks reading of saved files.
 					s = "SUBCONB";

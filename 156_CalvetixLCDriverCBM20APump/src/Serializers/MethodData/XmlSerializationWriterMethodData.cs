@@ -43,8 +43,8 @@ namespace Calvetix.LCDriver.CBM20A.Pump.Serializers.MethodData {
             // Version goes out as an attribute, not a child element, so a reader can check it
             // before parsing the body.
             WriteAttribute(@"Version", @"", System.Xml.XmlConvert.ToString(o.Version));
-            WriteElementString(@"Type", @"", Write1_EnumComponentID(((Calvetix.LCDriver.CommonData.Model.EnumComponentID)o.Type)));
-            WriteElementString(@"PressureUnit", @"", Write2_EnumPressureUnit(((Calvetix.LCDriver.CBM20A.Pump.EnumPressureUnit)o.PressureUnit)));
+            WriteElementString(@"Type", @"", Write1_EnumComponentID(((Calvetix.LCDriver.CommonData.EnumComponentID)o.Type)));
+            WriteElementString(@"PressureUnit", @"", Write2_EnumPressureUnit(((Calvetix.LCDriver.CommonData.EnumPressureUnit)o.PressureUnit)));
             // A null ConfigurationXml is skipped by WriteElementString, so the element is absent
             // rather than empty; an empty string still writes an empty element.
             WriteElementString(@"ConfigurationXml", @"", ((string)o.ConfigurationXml));
@@ -168,7 +168,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump.Serializers.MethodData {
             WriteElementStringRaw(@"Time", @"", System.Xml.XmlConvert.ToString(((double)(o.Time))));
             // Command is written with isNullable false, so a null Command leaves out the element
             // entirely instead of writing xsi:nil; the step then shows only Time and Comment.
-            Write207_CommandBase(@"Command", @"", ((Calvetix.LCDriver.CommonData.CommandBase)o.Command), false, false);
+            Write207_CommandBase(@"Command", @"", ((Calvetix.LCDriver.CommonData.TimeProgramData.CommandBase)o.Command), false, false);
             WriteElementString(@"Comment", @"", ((string)o.Comment));
             WriteEndElement(o);
         }

@@ -11,7 +11,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump.StatusTileUI.DesignTimeData
         /// Starts at Default; the status tile data overwrites it with its own component ID when it
         /// builds this object.
         /// </summary>
-        public EnumComponentID ComponentID { get; set; } = EnumComponentID.Default;
+        public EnumComponentID ComponentID { get; set; } = EnumComponentID.ISO;
 
         /// <summary>
         /// Fixed sample strings, already formatted, so the preview needs no live concentration

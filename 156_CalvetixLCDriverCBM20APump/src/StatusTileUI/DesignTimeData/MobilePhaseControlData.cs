@@ -10,7 +10,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump.StatusTileUI.DesignTimeData
         /// <summary>
         /// Default until the status tile data assigns its own component ID.
         /// </summary>
-        public EnumComponentID ComponentID { get; set; } = EnumComponentID.Default;
+        public EnumComponentID ComponentID { get; set; } = EnumComponentID.ISO;
 
         public MobilePhaseBottleData[] GetMobilePhaseBottleData
         {

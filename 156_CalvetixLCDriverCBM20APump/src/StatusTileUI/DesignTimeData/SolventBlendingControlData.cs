@@ -11,7 +11,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump.StatusTileUI.DesignTimeData
         /// Defaults to DefaultBG rather than Default; the status tile data overwrites it with its
         /// own ID.
         /// </summary>
-        public EnumComponentID ComponentID { get; set; } = EnumComponentID.DefaultBG;
+        public EnumComponentID ComponentID { get; set; } = EnumComponentID.BGE;
 
         /// <summary>
         /// Fixed formatted mixing ratios for the preview; A and B add up to 100.0, while C and D

@@ -1,4 +1,5 @@
 using Calvetix.LCDriver.CommonData;
+using Calvetix.LCDriver.CBM20A.Pump.ParamTileUI;
 
 namespace Calvetix.LCDriver.CBM20A.Pump.StatusTileUI.DesignTimeData
 {

@@ -5,13 +5,13 @@ namespace Calvetix.LCDriver.CBM20A.Pump.StatusTileUI.DesignTimeData
     /// <summary>
     /// LC-20AD のソレノイドバルブのDesignTimeData。
     /// </summary>
-    internal class ValveControlData_10AL : CBM20A.Pump.ValveControlData_10AL
+    internal class ValveControlData_10AL : CBM20A.Pump.ParamTileUI.ValveControlData_10AL
     {
         public EnumSolenoidValveModel SolenoidValveModel
         {
             get
             {
-                return EnumSolenoidValveModel.CBM20_VPSOL10;
+                return EnumSolenoidValveModel.FCV10AL;
             }
         }
 

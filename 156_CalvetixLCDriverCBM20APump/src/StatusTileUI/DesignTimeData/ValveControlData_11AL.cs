@@ -4,7 +4,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump.StatusTileUI.DesignTimeData
     /// Cycloneの弁制御（11対応）デザイン時用クラス。
     /// </summary>
     internal class ValveControlData_11AL
-        : Calvetix.LCDriver.CBM20A.Pump.ValveControlData_11AL
+        : Calvetix.LCDriver.CBM20A.Pump.ParamTileUI.ValveControlData_11AL
     {
         //CBM20A_PumpValveControlData_11ALf.Designerで参照しているためpublicにする。
         //ライブラリ参照している箇所はデザイン時呼出のため影響はなし
@@ -13,7 +13,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump.StatusTileUI.DesignTimeData
             // Fixed for design time so the designer always shows the 3-way solenoid valve model.
             get
             {
-                return Calvetix.LCDriver.CommonData.EnumSolenoidValveModel.EV_11AL_3way;
+                return Calvetix.LCDriver.CommonData.EnumSolenoidValveModel.FCV11AL;
             }
         }
 
@@ -36,7 +36,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump.StatusTileUI.DesignTimeData
             {
                 // Each label comes from the base class's static lookup, so the design-time tile
                 // shows the same text the runtime mapping would produce for this position.
-                return Calvetix.LCDriver.CBM20A.Pump.ValveControlData_11AL.GetValvePositonLabel_Valve1(this.ValvePosition);
+                return Calvetix.LCDriver.CBM20A.Pump.ParamTileUI.ValveControlData_11AL.GetValvePositonLabel_Valve1(this.ValvePosition);
             }
         }
 
@@ -44,7 +44,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump.StatusTileUI.DesignTimeData
         {
             get
             {
-                return Calvetix.LCDriver.CBM20A.Pump.ValveControlData_11AL.GetValvePositonLabel_Valve2(this.ValvePosition);
+                return Calvetix.LCDriver.CBM20A.Pump.ParamTileUI.ValveControlData_11AL.GetValvePositonLabel_Valve2(this.ValvePosition);
             }
         }
 
@@ -52,7 +52,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump.StatusTileUI.DesignTimeData
         {
             get
             {
-                return Calvetix.LCDriver.CBM20A.Pump.ValveControlData_11AL.GetValvePositonLabel_Valve3(this.ValvePosition);
+                return Calvetix.LCDriver.CBM20A.Pump.ParamTileUI.ValveControlData_11AL.GetValvePositonLabel_Valve3(this.ValvePosition);
             }
         }
     }

@@ -4,7 +4,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump.StatusTileUI.DesignTimeData
     /// Cycloneの弁制御デザイン時用クラス。
     /// </summary>
     internal class ValveControlData_11ALS
-        : Calvetix.LCDriver.CBM20A.Pump.ValveControlData_11ALS
+        : Calvetix.LCDriver.CBM20A.Pump.ParamTileUI.ValveControlData_11ALS
     {
         //CBM20A_PumpValveControlData_11ALSf.Designerで参照しているためpublicにする。
         //ライブラリ参照している箇所はデザイン時呼出のため影響はなし
@@ -13,7 +13,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump.StatusTileUI.DesignTimeData
             get
             {
                 // Fixed so the designer always shows this valve model.
-                return Calvetix.LCDriver.CommonData.EnumSolenoidValveModel.EV_11ALS;
+                return Calvetix.LCDriver.CommonData.EnumSolenoidValveModel.FCV11ALS;
             }
         }
 
@@ -36,7 +36,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump.StatusTileUI.DesignTimeData
             {
                 // Uses the base class's static lookup so design-time text matches runtime text for
                 // the same position.
-                return Calvetix.LCDriver.CBM20A.Pump.ValveControlData_11ALS.GetValvePositonLabel(this.ValvePosition);
+                return Calvetix.LCDriver.CBM20A.Pump.ParamTileUI.ValveControlData_11ALS.GetValvePositonLabel(this.ValvePosition);
             }
         }
     }

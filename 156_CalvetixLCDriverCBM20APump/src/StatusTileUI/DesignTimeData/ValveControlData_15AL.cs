@@ -4,7 +4,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump.StatusTileUI.DesignTimeData
     /// Cycloneの弁制御（15対応）デザイン時用クラス。
     /// </summary>
     internal class ValveControlData_15AL
-        : Calvetix.LCDriver.CBM20A.Pump.ValveControlData_15AL
+        : Calvetix.LCDriver.CBM20A.Pump.ParamTileUI.ValveControlData_15AL
     {
         //CBM20A_PumpValveControlData_15ALf.Designerで参照しているためpublicにする。
         //ライブラリ参照している箇所はデザイン時呼出のため影響はなし
@@ -13,7 +13,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump.StatusTileUI.DesignTimeData
             get
             {
                 // Fixed so the designer always shows this valve model.
-                return Calvetix.LCDriver.CommonData.EnumSolenoidValveModel.EV_15AL;
+                return Calvetix.LCDriver.CommonData.EnumSolenoidValveModel.FCV15AL;
             }
         }
 
@@ -36,7 +36,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump.StatusTileUI.DesignTimeData
             {
                 // The label comes from the base class's static lookup, keeping design-time text
                 // consistent with runtime.
-                return Calvetix.LCDriver.CBM20A.Pump.ValveControlData_15AL.GetValvePositonLabel(this.ValvePosition);
+                return Calvetix.LCDriver.CBM20A.Pump.ParamTileUI.ValveControlData_15AL.GetValvePositonLabel(this.ValvePosition);
             }
         }
 
@@ -46,7 +46,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump.StatusTileUI.DesignTimeData
             {
                 // The rinse label is derived from the same position through a separate lookup, so
                 // the two labels can differ for one position.
-                return Calvetix.LCDriver.CBM20A.Pump.ValveControlData_15AL.GetValvePositonLabel_Rinse(this.ValvePosition);
+                return Calvetix.LCDriver.CBM20A.Pump.ParamTileUI.ValveControlData_15AL.GetValvePositonLabel_Rinse(this.ValvePosition);
             }
         }
     }

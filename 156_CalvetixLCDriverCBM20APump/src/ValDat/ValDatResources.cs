@@ -1,0 +1,77 @@
+using System.Resources;
+
+namespace Calvetix.LCDriver.CBM20A.Pump.ValDat
+{
+    // Parameter descriptions and device parameter maps: each class reads the .resx of its own name in this folder.
+    internal class AutoPurge_Method { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(AutoPurge_Method))); } } }
+    internal class AutoPurge_ISO_Method { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(AutoPurge_ISO_Method))); } } }
+    internal class AutoPurge_BGE_Method { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(AutoPurge_BGE_Method))); } } }
+    internal class AutoPurge_TGE_Method { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(AutoPurge_TGE_Method))); } } }
+    internal class AutoPurge_LPGE_Method { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(AutoPurge_LPGE_Method))); } } }
+    internal class PumpConfig { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(PumpConfig))); } } }
+    internal class PumpMethod { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(PumpMethod))); } } }
+    internal class PumpStatus { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(PumpStatus))); } } }
+    internal class PumpModuleStatus { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(PumpModuleStatus))); } } }
+    internal class PumpModuleStatus_Complex { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(PumpModuleStatus_Complex))); } } }
+    internal class BGE_Method { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(BGE_Method))); } } }
+    internal class TGE_Method { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(TGE_Method))); } } }
+    internal class LPGE_Method { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(LPGE_Method))); } } }
+    internal class MXA_Method { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(MXA_Method))); } } }
+    internal class MXB_Method { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(MXB_Method))); } } }
+    internal class MXC_Method { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(MXC_Method))); } } }
+    internal class SVA_Method { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(SVA_Method))); } } }
+    internal class SVB_Method { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(SVB_Method))); } } }
+    internal class SVC_Method { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(SVC_Method))); } } }
+    internal class CompressibilityMXA_Method { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(CompressibilityMXA_Method))); } } }
+    internal class CompressibilityMXB_Method { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(CompressibilityMXB_Method))); } } }
+    internal class CompressibilityMXC_Method { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(CompressibilityMXC_Method))); } } }
+    internal class CompressibilitySVA_Method { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(CompressibilitySVA_Method))); } } }
+    internal class CompressibilitySVB_Method { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(CompressibilitySVB_Method))); } } }
+    internal class CompressibilitySVC_Method { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(CompressibilitySVC_Method))); } } }
+    internal class CompressibilityLPGE_Method { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(CompressibilityLPGE_Method))); } } }
+    internal class CompressibilityBINPUMP_Method { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(CompressibilityBINPUMP_Method))); } } }
+    internal class LC30AD_Config { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(LC30AD_Config))); } } }
+    internal class LC20AD_Config { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(LC20AD_Config))); } } }
+    internal class LC20AT_Config { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(LC20AT_Config))); } } }
+    internal class LC20ADXR_Config { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(LC20ADXR_Config))); } } }
+    internal class LC20Ai_Config { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(LC20Ai_Config))); } } }
+    internal class LC20AB_Config { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(LC20AB_Config))); } } }
+    internal class LC30AD_Method { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(LC30AD_Method))); } } }
+    internal class LC20AD_Method { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(LC20AD_Method))); } } }
+    internal class LC20AT_Method { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(LC20AT_Method))); } } }
+    internal class LC20ADXR_Method { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(LC20ADXR_Method))); } } }
+    internal class LC20Ai_Method { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(LC20Ai_Method))); } } }
+    internal class LC20AB_Method { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(LC20AB_Method))); } } }
+    internal class LC30AD_Method_Complex { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(LC30AD_Method_Complex))); } } }
+    internal class LC20AD_Method_Complex { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(LC20AD_Method_Complex))); } } }
+    internal class LC20AT_Method_Complex { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(LC20AT_Method_Complex))); } } }
+    internal class LC20ADXR_Method_Complex { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(LC20ADXR_Method_Complex))); } } }
+    internal class LC20Ai_Method_Complex { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(LC20Ai_Method_Complex))); } } }
+    internal class LC20AB_Method_Complex { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(LC20AB_Method_Complex))); } } }
+    internal class ISO1_MethodParamMap { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(ISO1_MethodParamMap))); } } }
+    internal class ISO2_MethodParamMap { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(ISO2_MethodParamMap))); } } }
+    internal class ISO3_MethodParamMap { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(ISO3_MethodParamMap))); } } }
+    internal class ISO4_MethodParamMap { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(ISO4_MethodParamMap))); } } }
+    internal class TGE_MethodParamMap { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(TGE_MethodParamMap))); } } }
+    internal class LPGE_MethodParamMap { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(LPGE_MethodParamMap))); } } }
+    internal class BINPUMP1_MethodParamMap { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(BINPUMP1_MethodParamMap))); } } }
+    internal class BINPUMP2_MethodParamMap { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(BINPUMP2_MethodParamMap))); } } }
+    internal class BINPUMP3_MethodParamMap { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(BINPUMP3_MethodParamMap))); } } }
+    internal class BINPUMP4_MethodParamMap { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(BINPUMP4_MethodParamMap))); } } }
+    internal class ISO1_StatusParamMap { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(ISO1_StatusParamMap))); } } }
+    internal class ISO2_StatusParamMap { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(ISO2_StatusParamMap))); } } }
+    internal class ISO3_StatusParamMap { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(ISO3_StatusParamMap))); } } }
+    internal class ISO4_StatusParamMap { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(ISO4_StatusParamMap))); } } }
+    internal class BGE1_StatusParamMap { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(BGE1_StatusParamMap))); } } }
+    internal class BGE2_StatusParamMap { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(BGE2_StatusParamMap))); } } }
+    internal class TGE_StatusParamMap { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(TGE_StatusParamMap))); } } }
+    internal class LPGE_StatusParamMap { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(LPGE_StatusParamMap))); } } }
+    internal class BINPUMP1_StatusParamMap { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(BINPUMP1_StatusParamMap))); } } }
+    internal class BINPUMP2_StatusParamMap { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(BINPUMP2_StatusParamMap))); } } }
+    internal class BINPUMP3_StatusParamMap { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(BINPUMP3_StatusParamMap))); } } }
+    internal class BINPUMP4_StatusParamMap { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(BINPUMP4_StatusParamMap))); } } }
+    internal class PumpA_StatusParamMap { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(PumpA_StatusParamMap))); } } }
+    internal class PumpB_StatusParamMap { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(PumpB_StatusParamMap))); } } }
+    internal class PumpC_StatusParamMap { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(PumpC_StatusParamMap))); } } }
+    internal class PumpD_StatusParamMap { private static ResourceManager _rm; internal static ResourceManager ResourceManager { get { return _rm ?? (_rm = new ResourceManager(typeof(PumpD_StatusParamMap))); } } }
+}
