@@ -42,7 +42,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Validator
                 return element;
             }
 
-            var fidLinkId = new PropertyValueId(EPropertyValueType.BOOLEAN,
+            var fidLinkId = new PropertyValueId(EPropertyValueType.Initial,
                                                 this._ifID,
                                                 "LinkOvenProgramAndAcqOffTime",
                                                 string.Empty,
@@ -54,7 +54,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Validator
             // the method returns early.
             if (IsLinkOvenProgram(fidLink))
             {
-                var lastOvenTempID = new PropertyValueId(EPropertyValueType.DOUBLE,
+                var lastOvenTempID = new PropertyValueId(EPropertyValueType.Ramp,
                                              this._ifID,
                                              "Nominal",
                                              "Temperature",
@@ -80,7 +80,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Validator
             }
 
             // The stop time is looked up under its key on this detector's own logical ID.
-            var stopTimeID = new PropertyValueId(EPropertyValueType.BOOLEAN,
+            var stopTimeID = new PropertyValueId(EPropertyValueType.Initial,
                              this._ifID,
                              "StopTime",
                              string.Empty,

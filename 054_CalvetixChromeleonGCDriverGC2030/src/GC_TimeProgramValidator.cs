@@ -107,7 +107,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Validator
             }
 
             // The begin marker is matched by key and logical device only, with an empty sub-key.
-            var beginPropertyID = new PropertyValueId(EPropertyValueType.TimeStep, this._ifID, "PrerunProgramBegin", string.Empty, this._logicalID);
+            var beginPropertyID = new PropertyValueId(EPropertyValueType.Time, this._ifID, "PrerunProgramBegin", string.Empty, this._logicalID);
 
             var beginProperty = prerunProgramProperties.FirstOrDefault(one => one.ID.AreSame(beginPropertyID));
 
@@ -171,7 +171,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Validator
 
         private bool IsInvalidStopEvent(IPropertyValueInternal one)
         {
-            var id = new PropertyValueId(EPropertyValueType.TimeStep, this._ifID, "TimeProgramStop", string.Empty, this._logicalID);
+            var id = new PropertyValueId(EPropertyValueType.Time, this._ifID, "TimeProgramStop", string.Empty, this._logicalID);
 
             if (!one.ID.AreSame(id))
             {

@@ -29,7 +29,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Validator
             ValidationResultElement validationResult = new ValidationResultElement(string.Format("{0}:SwitchingProgramValidator",_logicalDeviceID));
 
             // Generate PropertyValueId
-            PropertyValueId switchingID = new PropertyValueId(EPropertyValueType.LIST,
+            PropertyValueId switchingID = new PropertyValueId(EPropertyValueType.Time,
                                                                                       _ifID,
                                                                                       "Switching",
                                                                                       String.Empty,

@@ -30,8 +30,8 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Validator
 
             var values = new PropertyValueList(propertyValueList);
 
-            var sampleLineTempID = new PropertyValueId(EPropertyValueType.Property, this._ifID, "Nominal", "SampleLineTemp", this._logicalID);
-            var trapCoolingTempID = new PropertyValueId(EPropertyValueType.Property, this._ifID, "Nominal", "TrapCoolingTemp", this._logicalID);
+            var sampleLineTempID = new PropertyValueId(EPropertyValueType.Initial, this._ifID, "Nominal", "SampleLineTemp", this._logicalID);
+            var trapCoolingTempID = new PropertyValueId(EPropertyValueType.Initial, this._ifID, "Nominal", "TrapCoolingTemp", this._logicalID);
 
             double sampleLineTemp;
             string errorMessage;
