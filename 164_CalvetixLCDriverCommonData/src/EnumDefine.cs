@@ -570,6 +570,7 @@ namespace Calvetix.LCDriver.CommonData
         LC2040CLTPlus = 17,
         LC2040CMTPlus = 18,
         LC2040C3DMTPlus = 19,
+        OEM_AB100 = 20,
     }
 
     /// <summary>

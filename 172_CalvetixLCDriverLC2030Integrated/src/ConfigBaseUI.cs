@@ -154,7 +154,7 @@ namespace Calvetix.LCDriver.LC2030.IntegratedBaseUI
 
             // OEM models open the OEM help file. Every other model opens the normal help file with
             // the same identifier.
-            if (lcModel == EnumIntegratedLCModel.OEM)
+            if (lcModel == EnumIntegratedLCModel.OEM_AB100)
             {
                 //ヘルプ表示（OEMファイル参照）
                 HelpProcedure.ShowHelp(this, siryoIdentifier, "OEM_AB100");

@@ -6,9 +6,8 @@ using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.LCDriver.LC2030.IntegratedBaseData;
 using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.DataHelper;
-using Calvetix.LCDriver.LCBaseUI.TimeProgramUI;
+using static Calvetix.LCDriver.LCBaseUI.TimeProgramUI;
 using Calvetix.LCDriver.LCBaseUI.CommonEvent;
-using Calvetix.UniversalControl.Types.API;
 using Calvetix.LCDriver.CBM20A.CommonUI;
 
 namespace Calvetix.LCDriver.LC2030.IntegratedBaseUI
@@ -133,7 +132,7 @@ namespace Calvetix.LCDriver.LC2030.IntegratedBaseUI
 
             // ExionLC100に対応したヘルプを読み込む。
             EnumIntegratedLCModel model = _bindingData.GetModel();
-            if(model == EnumIntegratedLCModel.ExionLC100)
+            if(model == EnumIntegratedLCModel.OEM_AB100)
             {
                 HelpProcedure.ShowHelp(this,helpID,"OEM_AB100");
             }

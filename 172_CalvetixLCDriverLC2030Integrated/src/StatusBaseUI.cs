@@ -7,6 +7,7 @@ using Calvetix.LCDriver.LCBase;
 using Calvetix.LCDriver.CBM20A.CommonData;
 using Calvetix.LCDriver.CBM20A.CommonUI;
 using Calvetix.LCDriver.LC2030.IntegratedBaseData;
+using Calvetix.LCDriver.LCBaseUI;
 
 namespace Calvetix.LCDriver.LC2030.IntegratedBaseUI
 {

@@ -1,5 +1,4 @@
 using Infragistics.Win.UltraWinEditors;
-using Calvetix.LCDriver.CBM20A.CommonUI.BaseUI;
 using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.LC2030.IntegratedBaseData;
 using Calvetix.LCDriver.LC2030.IntegratedBaseData.Resources;
