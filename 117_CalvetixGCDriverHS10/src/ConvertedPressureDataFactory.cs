@@ -36,11 +36,11 @@ namespace Calvetix.GCDriver.HS10
         /// 単位変換後のメタデータの，圧力単位を対象圧力と再設定します．
         /// 圧力単位でない場合もあるので．
         /// </summary>
-        public IIDMetaData CreateMetaData(IIDDataValue valueData)
+        public IIDMetaData CreateMetaData(IIDData valueData)
         {
             // kPa is treated as the source unit, so when it is also the target the input is
             // returned unchanged rather than rebuilt as a DoubleData.
-            if (this._targetPressureUnit == EPressureUnit.kPa)
+            if (this._targetPressureUnit == EPressureUnit.Kpa)
             {
                 return valueData;
             }

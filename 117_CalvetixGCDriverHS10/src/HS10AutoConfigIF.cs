@@ -61,7 +61,7 @@ namespace Calvetix.GCDriver.HS10
             if (!_hasValidData)
             {
                 throw new UCControlException(
-                    UCControlException.UCActions.ConnectToDevice,
+                    UCControlException.UCActions.LogAndAbortSequence,
                     ErrorMessage.FailedToConnect);
             }
 
@@ -154,7 +154,7 @@ namespace Calvetix.GCDriver.HS10
         {
             // This and the two members below return fixed values, whatever the connected unit's
             // configuration is.
-            return EExtHSSTransferLineType.NotUseTransferLine;
+            return EExtHSSTransferLineType.Normal;
         }
 
         public bool EnableNeedleCheck()
@@ -193,7 +193,7 @@ namespace Calvetix.GCDriver.HS10
             // it HS10, whether or not the connection succeeded.
             if (!this._isSetAutoConfig)
             {
-                return EDllID.HSS;
+                return EDllID.Other;
             }
             return EDllID.HS10;
         }
@@ -205,7 +205,7 @@ namespace Calvetix.GCDriver.HS10
         {
             if (!this._isSetAutoConfig)
             {
-                return EDllID.HSS.ToString();
+                return EDllID.Other.ToString();
             }
             return EDllID.HS10.ToString();
         }

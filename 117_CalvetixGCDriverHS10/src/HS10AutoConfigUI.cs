@@ -27,7 +27,7 @@ namespace Calvetix.GCDriver.HS10
 		IUCUIAutoConfig,
 		UCIFBase,
 		IUCResourcesProvider,
-		IHSAutoConfigUIResourceUpdatable,
+		HS20.IHSAutoConfigUIResourceUpdatable,
 		IAutoConfigUIDemoMode
 	{
 		private System.ComponentModel.IContainer components = null;
@@ -36,7 +36,7 @@ namespace Calvetix.GCDriver.HS10
 		private Infragistics.Win.Misc.UltraLabel _ultraLabelInfo;
 
 		private readonly string DISPLAYNAME = "DisplayName";
-		private AutoConfigUIResources _resources;
+		private HS20.AutoConfigUIResources _resources;
 		private bool _isSoftDemo;
 		/// <summary>
 		/// Holds the serial number text while demo mode clears the box, and is restored when demo
@@ -106,7 +106,7 @@ namespace Calvetix.GCDriver.HS10
 		{
 			InitializeComponent();
 
-			_resources = new AutoConfigUIResources(this);
+			_resources = new HS20.AutoConfigUIResources(this);
 
 			var settings = new HS10OptionalSettings();
 			// When the device-list command is enabled, the list arrives through the resources
@@ -128,7 +128,7 @@ namespace Calvetix.GCDriver.HS10
 			{
 				// A failure is ignored and leaves the list null, so the box stays empty. The
 				// device is still disconnected and disposed.
-				ctrl.GetDeviceList(ref serialNos);
+				ctrl.GetDeviceList(out serialNos);
 			}
 			catch (System.Exception)
 			{
@@ -215,7 +215,7 @@ namespace Calvetix.GCDriver.HS10
 
 		public void ShowHelp()
 		{
-			HS10HelpLauncher.ShowHelp(this, EnumDefinitions.HS10HelpID.AutoConfigUI);
+			HS10HelpLauncher.ShowHelp(this, HS10Definitions.EnumDefinitions.HS10HelpID.AutoConfig);
 		}
 
 		/// <summary>

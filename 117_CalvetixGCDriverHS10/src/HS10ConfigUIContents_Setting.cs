@@ -89,7 +89,7 @@ namespace Calvetix.GCDriver.HS10
         /// <returns></returns>
         public bool ShowHelp()
         {
-            return HS10HelpLauncher.ShowHelp(this, EnumDefinitions.HS10HelpID.BatchAction);
+            return HS10HelpLauncher.ShowHelp(this, HS10Definitions.EnumDefinitions.HS10HelpID.Config_ActionSettings);
         }
     }
 }

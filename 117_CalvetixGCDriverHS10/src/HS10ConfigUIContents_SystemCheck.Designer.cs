@@ -2,9 +2,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Calvetix.GCDriver.GCUIControl;
-using Calvetix.GCGenericData.Metadata;
 using Calvetix.GCGenericUI;
-using Calvetix.GCGenericUI.Metadata;
 
 
 namespace Calvetix.GCDriver.HS10

@@ -1,7 +1,6 @@
 using Calvetix.GCDriver.GCUIControl;
 using Calvetix.GCGenericData;
 using Calvetix.GCGenericUI;
-using Calvetix.GCGenericUI.Metadata;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
@@ -70,7 +69,7 @@ namespace Calvetix.GCDriver.HS10
 
         public bool ShowHelp()
         {
-            return HS10HelpLauncher.ShowHelp(this, HS10Definitions.EnumDefinitions.HS10HelpID.SystemCheck);
+            return HS10HelpLauncher.ShowHelp(this, HS10Definitions.EnumDefinitions.HS10HelpID.Config_SystemCheck);
         }
 
         #endregion

@@ -121,7 +121,7 @@ namespace Calvetix.GCDriver.HS10
         private HS10SamplingLogMsgFactory _samplingLogMSGFactory;
 
         private HSSCurrentRunInstInfo _runInstInfo = new HSSCurrentRunInstInfo();
-        private LoggingInfo _loggingInfo = new LoggingInfo();
+        private GC2030Config.LoggingInfo _loggingInfo = new GC2030Config.LoggingInfo();
 
         private HS10StatusLogFactory _statusLogFactory;
         private bool _fullSequenceAborting;
@@ -157,7 +157,7 @@ namespace Calvetix.GCDriver.HS10
         /// </summary>
         ~HS10ControlIF()
         {
-            _logger.LogFunctionEnter(ELogLevel.DEBUG);
+            _logger.LogFunctionEnter(ELogLevel.Debug);
 
             if (_statusThread != null)
             {
@@ -174,7 +174,7 @@ namespace Calvetix.GCDriver.HS10
                 // not already null _hs10Ctrl.
                 _hs10Ctrl.Disconnect();
 
-                _statusData.UpdateByHS10Ctrl(_hs10Ctrl, _isSystemCheckReady);
+                _statusData.UpdateByHS10Ctrl(null, _isSystemCheckReady);
                 _isInRun = false;
                 _runHasBeenStarted = false;
                 _isInjecting = false;
@@ -279,7 +279,7 @@ namespace Calvetix.GCDriver.HS10
                     // SystemCheckStart直後のステータスが帰ってくる直前にRun直前のStatusが帰ってくることがあるので直す                    
                     if (_statusData.SystemCheck.IsInRun() && _isSystemCheckReady)
                     {
-                        _logger.LogMessage(ELogLevel.DEBUG, "System check state was changed from \"Ready to start\" to \"Start\"");
+                        _logger.LogMessage(ELogLevel.Debug, "System check state was changed from \"Ready to start\" to \"Start\"");
                         _isSystemCheckReady = false;
                     }
 
@@ -287,12 +287,12 @@ namespace Calvetix.GCDriver.HS10
                     // values are forced to 0 and NotStart so the progress bar starts empty.
                     if (_isSystemCheckReady)
                     {
-                        _logger.LogMessage(ELogLevel.DEBUG, "System check state was \"Ready to start\", Actual Values were : ProgressPercent " + _statusData.SystemCheck.ProgressPercent.GetIntValue() + ", RemainTimeInSec " + _statusData.SystemCheck.RemainTimeInSec.GetIntValue() + ", State " + _statusData.SystemCheck.State.GetEnumValue<HS10SystemCheckStatus.ExecStates>());
+                        _logger.LogMessage(ELogLevel.Debug, "System check state was \"Ready to start\", Actual Values were : ProgressPercent " + _statusData.SystemCheck.ProgressPercent.GetIntValue() + ", RemainTimeInSec " + _statusData.SystemCheck.RemainTimeInSec.GetIntValue() + ", State " + _statusData.SystemCheck.State.GetEnumValue<HS10SystemCheckStatus.ExecStates>());
 
                         // SystemCheck実行前は、0（終了後に100%になるので初回用の応急処置）
                         _statusData.SystemCheck.ProgressPercent.UpdateByIntValue(0);
                         _statusData.SystemCheck.RemainTimeInSec.UpdateByIntValue(0);
-                        _statusData.SystemCheck.State.Update(HS10SystemCheckStatus.ExecStates.NotStart);
+                        _statusData.SystemCheck.State.Update(HS10SystemCheckStatus.ExecStates.NotExec);
                     }
 
                     var systemCheckProgress=  _statusData.SystemCheck.ProgressPercent.GetIntValue();
@@ -301,7 +301,7 @@ namespace Calvetix.GCDriver.HS10
                     if(prevSystemCheckProgress < 100 && 100 <= systemCheckProgress)
                     {
                         LogMessage(
-                            ELogErrorCodes.CAT_APC_LOGIC_N_5,
+                            ELogErrorCodes.eLogInformationMessage,
                             ErrorMessage.SystemCheck_Done,
                             ErrorMessage.ResourceManager.GetString("SystemCheck_Done", CultureInfo.InvariantCulture));
                     }
@@ -319,7 +319,7 @@ namespace Calvetix.GCDriver.HS10
                         // Stop, Ready or Error ends the abort. Until one arrives, IsAborting stays
                         // true and IsReadyToStartFullSequence is false.
                         bool isAbortingFinished =
-                            id == SystemStatusID.Stop ||
+                            id == SystemStatusID.NotReady ||
                             id == SystemStatusID.Ready ||
                             id == SystemStatusID.Error;
 
@@ -336,7 +336,7 @@ namespace Calvetix.GCDriver.HS10
                 }
                 catch (Exception ex)
                 {
-                    _logger.LogException(ELogLevel.ERROR, "Exception in status thread", ex);
+                    _logger.LogException(ELogLevel.Error, "Exception in status thread", ex);
                     break;
                 }
             }
@@ -350,7 +350,7 @@ namespace Calvetix.GCDriver.HS10
             if (_hs10Ctrl == null ||
                 _hs10Ctrl.IsConnect() == false)
             {
-                _logger.LogMessage(ELogLevel.ERROR, "Not configured. HS10Ctrl.NET did not work.");
+                _logger.LogMessage(ELogLevel.Error, "Not configured. HS10Ctrl.NET did not work.");
                 return;
             }
 
@@ -364,16 +364,16 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 if (_hs10Ctrl == null)
                 {
-                    _logger.LogMessage(ELogLevel.DEBUG, "Already treminated (HS10Ctrl was null).");
+                    _logger.LogMessage(ELogLevel.Debug, "Already treminated (HS10Ctrl was null).");
                     return;
                 }
 
-                // Disconnect comes before the stop request so the final status read below sees the
-                // disconnected state.
+                // Disconnect comes before the stop request; the disconnected controller gives no status, so
+                // the status below is set to the disconnected state without reading it.
                 _hs10Ctrl.Disconnect(); 
                 _isInRun = false;
                 _runHasBeenStarted = false;
@@ -390,7 +390,7 @@ namespace Calvetix.GCDriver.HS10
                 }
 
                 // ステータスを切断状態にする
-                _statusData.UpdateByHS10Ctrl(_hs10Ctrl, _isSystemCheckReady);
+                _statusData.UpdateByHS10Ctrl(null, _isSystemCheckReady);
 
                 // プログレスバーのデータをクリア
                 _statusData.SystemCheck.ProgressPercent.UpdateByIntValue(0);
@@ -416,7 +416,7 @@ namespace Calvetix.GCDriver.HS10
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -427,7 +427,7 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 // フラグクリア
                 _runHasBeenStarted = false;
@@ -435,7 +435,7 @@ namespace Calvetix.GCDriver.HS10
 
                 if (Config.UsingHS.GetBoolValue() == false)
                 {
-                    _logger.LogMessage(ELogLevel.DEBUG, "HS-10 is not using.");
+                    _logger.LogMessage(ELogLevel.Debug, "HS-10 is not using.");
                     return;
                 }
 
@@ -443,7 +443,7 @@ namespace Calvetix.GCDriver.HS10
                     _hs10Ctrl.IsConnect() == false)
                 {
                     string msg = (_hs10Ctrl == null) ? "HS20Ctrl.NET is not working." : "HS20 is not connected.";
-                    _logger.LogMessage(ELogLevel.DEBUG, msg);
+                    _logger.LogMessage(ELogLevel.Debug, msg);
                     return;
                 }
 
@@ -451,7 +451,7 @@ namespace Calvetix.GCDriver.HS10
                 // reaches Stop, Ready or Error.
                 _aborting = true;
 
-                _hs10Ctrl.StopBatch(BatchStopOptions.Force);
+                _hs10Ctrl.StopBatch(BatchStopOptions.Abort);
 
                 HS10OptionalSettings opt = new HS10OptionalSettings();
                 // With this option, an abort during a full sequence is remembered and logged by
@@ -467,7 +467,7 @@ namespace Calvetix.GCDriver.HS10
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -479,15 +479,15 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
-                UCXMLArgMsg argMsg = new UCXMLArgMsg(UCXMLArgMsg.XMLType.CONFIG_DATA, xmlConfigSettings, HS10Logger.SETTINGS_FILE);
+                UCXMLArgMsg argMsg = new UCXMLArgMsg(UCXMLArgMsg.XMLType.Config, xmlConfigSettings, HS10Logger.SETTINGS_FILE);
                 argMsg.WriteLog();
 
                 if (_hs10Ctrl == null ||
                     _hs10Ctrl.IsConnect() == false)
                 {
-                    _logger.LogMessage(ELogLevel.ERROR, "Not configured. HS10Ctrl.NET did not work.");
+                    _logger.LogMessage(ELogLevel.Error, "Not configured. HS10Ctrl.NET did not work.");
                     //プロトコルの初期化で利用するため、前回動作時のconfig情報とメソッド情報を更新しない
                     return;
                 }
@@ -500,7 +500,7 @@ namespace Calvetix.GCDriver.HS10
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -508,12 +508,12 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 bool success = PerformInitializeDevice();
                 if (!success) {
                     throw new UCControlException(
-                        UCControlException.UCActions.SetReady,
+                        UCControlException.UCActions.LogAndAbortSequence,
                         CreateFormattedMsg(ErrorMessage.FailedToConnect)
                         );
                 }
@@ -521,7 +521,7 @@ namespace Calvetix.GCDriver.HS10
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -529,7 +529,7 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 // HS10Ctrl.NET の初期化
                 if (_hs10Ctrl == null)
@@ -555,8 +555,8 @@ namespace Calvetix.GCDriver.HS10
                 // refreshed. The configuration is not re-sent.
                 if (Config.UsingHS.GetBoolValue() && _hs10Ctrl.IsConnect())
                 {
-                    FireSetDeviceConnectionState(EDeviceConnectionStates.Connected);
-                    FireSetDeviceErrorState(EDeviceErrorStates.NoError);
+                    FireSetDeviceConnectionState(EDeviceConnectionStates.eOnline);
+                    FireSetDeviceErrorState(EDeviceErrorStates.eNoError);
                     UpdateDeviceInfo();
 
                     return true;
@@ -581,18 +581,18 @@ namespace Calvetix.GCDriver.HS10
                 // With HS unused, the device reports Connected even though no hardware connection
                 // exists.
                 bool isReturnedAsConnected = isConnected || !Config.UsingHS.GetBoolValue();
-                const EDeviceConnectionStates unconnectedState = EDeviceConnectionStates.Disconnected;
+                const EDeviceConnectionStates unconnectedState = EDeviceConnectionStates.eOffline;
                 EDeviceConnectionStates deviceConnectionState = isReturnedAsConnected ? 
-                    EDeviceConnectionStates.Connected : unconnectedState;
+                    EDeviceConnectionStates.eOnline : unconnectedState;
 
                 FireSetDeviceConnectionState(deviceConnectionState);
-                FireSetDeviceErrorState(EDeviceErrorStates.NoError);
+                FireSetDeviceErrorState(EDeviceErrorStates.eNoError);
 
                 return isReturnedAsConnected;
             }
             catch (Exception ex)
             {
-                _logger.LogException(ELogLevel.ERROR, ErrorMessage.NotConnected, ex);
+                _logger.LogException(ELogLevel.Error, ErrorMessage.NotConnected, ex);
                 // Any initialization failure tears the device down. Teardown errors are swallowed
                 // so that the method still returns false.
                 try
@@ -606,7 +606,7 @@ namespace Calvetix.GCDriver.HS10
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -621,22 +621,22 @@ namespace Calvetix.GCDriver.HS10
             }
 
             object instId;
-            _hs10Ctrl.GetInstProperty(InstPropertyID.InstSerialNo, out instId);
+            _hs10Ctrl.GetInstProperty(InstPropertyID.SerialNo, out instId);
 
             object firmwareVersion;
-            _hs10Ctrl.GetInstProperty(InstPropertyID.HS10FirmVersion, out firmwareVersion);
+            _hs10Ctrl.GetInstProperty(InstPropertyID.RomVersion, out firmwareVersion);
 
             _commandProvider.UpdateSystemCheckSystemInfo(instId.ToString(), firmwareVersion.ToString());
 
-            _runInstInfo = new HSSCurrentRunInstInfo(SupportedDevices.EDllID.HS10.ToString(), instId.ToString(), firmwareVersion.ToString());
+            _runInstInfo = new HSSCurrentRunInstInfo(SupportedDevices.EDllID.HS10.ToString(), firmwareVersion.ToString(), instId.ToString());
         }
 
         private bool PerformConnect()
         {
             if (!Config.UsingHS.GetBoolValue())
             {
-                FireSetDeviceReadyState(EDeviceReadyStates.Ready);
-                FireSetDeviceRunState(EDeviceRunStates.Complete);
+                FireSetDeviceReadyState(EDeviceReadyStates.eReady);
+                FireSetDeviceRunState(EDeviceRunStates.eRIdle);
                 // Returning false lets the caller decide connectedness from UsingHS instead.
                 return false;
             }
@@ -671,18 +671,18 @@ namespace Calvetix.GCDriver.HS10
         {
             string msg = ErrorMessage.PowerPlugWarning;
             string msgInv = ErrorMessage.ResourceManager.GetString("PowerPlugWarning", System.Globalization.CultureInfo.InvariantCulture);
-            LogMessage(ELogErrorCodes.CAT_APC_LOGIC_N_5, msg, msgInv);
+            LogMessage(ELogErrorCodes.eLogInformationMessage, msg, msgInv);
         }
 
         private ELogErrorCodes GetLogErrorCodes(HS10ErrorInfo errorInfo)
         {
             // SamplingLog jam = 832 Warnig
             if (errorInfo.ErrorID == 832) {
-                return ELogErrorCodes.CAT_APC_LOGIC_N_2;
+                return ELogErrorCodes.eLogAndAbortCurrentRunOnly;
             }
 
             return errorInfo.IsWarning ?
-                ELogErrorCodes.CAT_APC_LOGIC_N_4 : ELogErrorCodes.CAT_APC_LOGIC_N_1;
+                ELogErrorCodes.eLogWarningMessage : ELogErrorCodes.eLogAndAbortSequence;
         }
 
         //HSNCTRLイベント
@@ -726,11 +726,11 @@ namespace Calvetix.GCDriver.HS10
             bool isBatchRunning = e.IsBatchRunning;
 
             switch (statusId) {
-            case SystemStatusID.RunBatch:
+            case SystemStatusID.Injecting:
                 //Plugin側ではオーバーラップ時に必ずPerformInjectionが呼ばれるので、そこからDeviceRunStatusを変更しないと
                 //アプリ起動待ちになってしまう。
-                _logger.LogMessage(ELogLevel.INFO, string.Format("Hardware started at {0} {1}:{2}", DateTime.Now.ToShortDateString(), DateTime.Now.ToLongTimeString(), DateTime.Now.Millisecond));
-                FireSetDeviceRunState(EDeviceRunStates.Active);
+                _logger.LogMessage(ELogLevel.Info, string.Format("Hardware started at {0} {1}:{2}", DateTime.Now.ToShortDateString(), DateTime.Now.ToLongTimeString(), DateTime.Now.Millisecond));
+                FireSetDeviceRunState(EDeviceRunStates.eRRun);
 
                 // HardTriggerを送信しない、もしくはHardTriggerの信号が飛んでない場合のときに、_isInjectingFlagはTrueのままになってしまうため、
                 // 有効なHardTriggerを送信した時のみ_isInjectingFlagをTrueにする。
@@ -745,14 +745,14 @@ namespace Calvetix.GCDriver.HS10
                 // injection, so Active is not overwritten.
                 if (isBatchRunning) {
                     if (!_isInjecting) {
-                        FireSetDeviceRunState(EDeviceRunStates.Waiting);
+                        FireSetDeviceRunState(EDeviceRunStates.eRPrerun);
                     }
                 } else {
                     _isInjecting = false;
                     if (statusId == SystemStatusID.Ready) {
-                        FireSetDeviceRunState(EDeviceRunStates.Complete);
+                        FireSetDeviceRunState(EDeviceRunStates.eRIdle);
                     } else {
-                        FireSetDeviceRunState(EDeviceRunStates.NotInRunMode);
+                        FireSetDeviceRunState(EDeviceRunStates.eRStandby);
                     }
                 }
 
@@ -761,13 +761,13 @@ namespace Calvetix.GCDriver.HS10
 
             switch (statusId) {
                 case SystemStatusID.Ready:
-                    FireSetDeviceReadyState(EDeviceReadyStates.Ready);
+                    FireSetDeviceReadyState(EDeviceReadyStates.eReady);
                     return;                
             }
             
             // During a running batch, a non-Ready status leaves the ready state unchanged.
             if (!isBatchRunning) {
-                FireSetDeviceReadyState(EDeviceReadyStates.NotReady);
+                FireSetDeviceReadyState(EDeviceReadyStates.eNotReady);
             }
         }
 
@@ -776,7 +776,7 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 // 状態を戻す
                 _isInRun = false;
@@ -786,10 +786,10 @@ namespace Calvetix.GCDriver.HS10
                 // ここは通信不能で何が帰ってくるかは判らないので、ハンドルしてエラーのステータス取得の頃に    
                 // 一応未接続状態として扱っておく
 
-                FireSetDeviceConnectionState(EDeviceConnectionStates.Disconnected);
-                FireSetDeviceReadyState(EDeviceReadyStates.NotInitialized);
-                FireSetDeviceRunState(EDeviceRunStates.NotInitialized);
-                FireSetDeviceErrorState(EDeviceErrorStates.NotInitialized);
+                FireSetDeviceConnectionState(EDeviceConnectionStates.eOffline);
+                FireSetDeviceReadyState(EDeviceReadyStates.eUnknown);
+                FireSetDeviceRunState(EDeviceRunStates.eUnknown);
+                FireSetDeviceErrorState(EDeviceErrorStates.eUnknown);
 
                 // The check avoids a second teardown when the disconnect came from TerminateHSCtrl
                 // itself.
@@ -800,7 +800,7 @@ namespace Calvetix.GCDriver.HS10
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -809,13 +809,13 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
                 _isInRun = true;
-                FireSetDeviceRunState(EDeviceRunStates.Waiting);
+                FireSetDeviceRunState(EDeviceRunStates.eRPrerun);
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -824,15 +824,15 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
                 _isInRun = false;
                 _runHasBeenStarted = false;
                 _isInjecting = false;
-                FireSetDeviceRunState(EDeviceRunStates.Complete);
+                FireSetDeviceRunState(EDeviceRunStates.eRIdle);
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -844,9 +844,9 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
-                UCXMLArgMsg argMsg = new UCXMLArgMsg(UCXMLArgMsg.XMLType.CONFIG_DATA, xmlConfigSettings, HS10Logger.SETTINGS_FILE);
+                UCXMLArgMsg argMsg = new UCXMLArgMsg(UCXMLArgMsg.XMLType.Config, xmlConfigSettings, HS10Logger.SETTINGS_FILE);
                 argMsg.WriteLog();
 
                 _statusData.UpdateConfig(xmlConfigSettings);
@@ -867,7 +867,7 @@ namespace Calvetix.GCDriver.HS10
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -879,13 +879,13 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 _connectionInfo = connectionInfo;
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -898,14 +898,14 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 UCInstrumentInfoArgMsg argMsg = new UCInstrumentInfoArgMsg(tempPath, instID, HS10Logger.SETTINGS_FILE);
                 argMsg.WriteLog();
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -916,11 +916,11 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -931,19 +931,19 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 // HSCtrlを終了
                 TerminateHSCtrl();
 
-                FireSetDeviceConnectionState(EDeviceConnectionStates.Disconnected);
-                FireSetDeviceReadyState(EDeviceReadyStates.NotInitialized);
-                FireSetDeviceRunState(EDeviceRunStates.NotInitialized);
-                FireSetDeviceErrorState(EDeviceErrorStates.NotInitialized);
+                FireSetDeviceConnectionState(EDeviceConnectionStates.eOffline);
+                FireSetDeviceReadyState(EDeviceReadyStates.eUnknown);
+                FireSetDeviceRunState(EDeviceRunStates.eUnknown);
+                FireSetDeviceErrorState(EDeviceErrorStates.eUnknown);
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -955,14 +955,14 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 _runHasBeenStarted = false;   // Run実施のフラグを更新
                 _isInjecting = false;
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -976,17 +976,17 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 UCDownloadInfoMsg msg = new UCDownloadInfoMsg(downloadInfo, HS10Logger.SETTINGS_FILE);
                 msg.WriteLog();
 
-                UCXMLArgMsg argMsg = new UCXMLArgMsg(UCXMLArgMsg.XMLType.METHOD_DATA, method, HS10Logger.SETTINGS_FILE);
+                UCXMLArgMsg argMsg = new UCXMLArgMsg(UCXMLArgMsg.XMLType.Method, method, HS10Logger.SETTINGS_FILE);
                 argMsg.WriteLog();
 
                 if (Config.UsingHS.GetBoolValue() == false)
                 {
-                    _logger.LogMessage(ELogLevel.DEBUG, "HS-10 is not using. Method downloading is not performed.");
+                    _logger.LogMessage(ELogLevel.Debug, "HS-10 is not using. Method downloading is not performed.");
                     return;
                 }
 
@@ -1006,21 +1006,21 @@ namespace Calvetix.GCDriver.HS10
                 if (_statusData.SystemCheck.IsInRun())
                 {
                     throw _ctrlExFactory.Create(
-                        UCControlException.UCActions.SetReady,
+                        UCControlException.UCActions.LogAndAbortSequence,
                         CreateFormattedMsg( ErrorMessage.FailedToDownload ));
                 }
 
                 // Runが始まっている場合、DownLoadは行えない 
                 if (_isInRun)
                 {
-                    _logger.LogMessage(ELogLevel.WARN, "Called DownloadSetting during Running Batch");
+                    _logger.LogMessage(ELogLevel.Warn, "Called DownloadSetting during Running Batch");
                     return;
                 }
 
                 // 未接続
                 if (_hs10Ctrl.IsConnect() == false)
                 {
-                    throw _ctrlExFactory.Create(UCControlException.UCActions.SetReady, CreateFormattedMsg(ErrorMessage.NotConnected));
+                    throw _ctrlExFactory.Create(UCControlException.UCActions.LogAndAbortSequence, CreateFormattedMsg(ErrorMessage.NotConnected));
                 }
 
                 _methodData.UpdateMethod(method);
@@ -1033,7 +1033,7 @@ namespace Calvetix.GCDriver.HS10
                     new XDeclaration("1.0", "utf-8", "true"),
                     apcSettings.GetXElement());
 
-                _logger.LogValue(ELogLevel.INFO, "Sended XML was", argXML.ToString());
+                _logger.LogValue(ELogLevel.Info, "Sended XML was", argXML.ToString());
                 // The APC settings are sent before the method reaches the device, so the external
                 // side has pressure values before any injection.
                 _extControlSender.Send(argXML.ToString());
@@ -1045,7 +1045,7 @@ namespace Calvetix.GCDriver.HS10
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -1060,7 +1060,7 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 UCInitializeDeviceForRunArgMsg argMsg =
                     new UCInitializeDeviceForRunArgMsg(
@@ -1080,7 +1080,7 @@ namespace Calvetix.GCDriver.HS10
                 {
                     string infoMessage = ErrorMessage.AbortRunAsAbortSequenceMsg;
                     string infoMessageInv = ErrorMessage.ResourceManager.GetString("AbortRunAsAbortSequenceMsg", CultureInfo.InvariantCulture);
-                    LogMessage(ELogErrorCodes.CAT_APC_LOGIC_N_1, infoMessage, infoMessageInv);
+                    LogMessage(ELogErrorCodes.eLogAndAbortSequence, infoMessage, infoMessageInv);
 
                     _fullSequenceAborting = false;
                 }
@@ -1100,14 +1100,14 @@ namespace Calvetix.GCDriver.HS10
                                 apcSettings.GetXElement());
                             _extControlSender.Send(argXML.ToString());
 
-                            _logger.LogMessage(ELogLevel.INFO, argXML.ToString());
+                            _logger.LogMessage(ELogLevel.Info, argXML.ToString());
                         }
                     }
                 }
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -1119,12 +1119,12 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 // デバイスが使用されていないかどうかによって返答を変える
                 if (Config.UsingHS.GetBoolValue() == false)
                 {
-                    _logger.LogMessage(ELogLevel.DEBUG, "Returned initialized for run but HS-10 is not using.");
+                    _logger.LogMessage(ELogLevel.Debug, "Returned initialized for run but HS-10 is not using.");
                     return true;
                 }
 
@@ -1138,8 +1138,8 @@ namespace Calvetix.GCDriver.HS10
                 var systemStatusID = _statusData.HS10StatusSummary.GetEnumValue<SystemStatusID>();
                 // Ready unless the summary shows a system check in progress or an unmet
                 // precondition. Any other state, errors included, counts as initialized.
-                if (systemStatusID != SystemStatusID.ChkBusy &&
-                    systemStatusID != SystemStatusID.NotPreCondition)
+                if (systemStatusID != SystemStatusID.SystemCheck &&
+                    systemStatusID != SystemStatusID.Initializing)
                 {
                     return true;
                 }
@@ -1148,7 +1148,7 @@ namespace Calvetix.GCDriver.HS10
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -1160,27 +1160,27 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 // デバイスが使用されていないかどうかによって返答を変える
                 if (Config.UsingHS.GetBoolValue() == false)
                 {
-                    _logger.LogMessage(ELogLevel.DEBUG, "Returned ready for injection but HS-10 is not using.");
-                    return EDeviceReadyForInjection.Ready;
+                    _logger.LogMessage(ELogLevel.Debug, "Returned ready for injection but HS-10 is not using.");
+                    return EDeviceReadyForInjection.eDeviceReady;
                 }
 
                 // フルシークエンス中に Run している場合はすでに準備ができている
                 if (_isInFullSequence && _isInRun)
                 {
-                    _logger.LogMessage(ELogLevel.DEBUG, "_isInRun is true but return eDeviceReady (becauseof FullSequeceMode)");
-                    return EDeviceReadyForInjection.Ready;
+                    _logger.LogMessage(ELogLevel.Debug, "_isInRun is true but return eDeviceReady (becauseof FullSequeceMode)");
+                    return EDeviceReadyForInjection.eDeviceReady;
                 }
 
-                return _hs10Ctrl.CanStartBatch() ? EDeviceReadyForInjection.Ready : EDeviceReadyForInjection.NotReady;
+                return _hs10Ctrl.CanStartBatch() ? EDeviceReadyForInjection.eDeviceReady : EDeviceReadyForInjection.eDeviceNotReady;
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -1192,7 +1192,7 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 // When no batch is running, the run always counts as complete.
                 if (!_isInRun) {
@@ -1219,14 +1219,14 @@ namespace Calvetix.GCDriver.HS10
                     // complete.
                     result = samplingLog.GCTriggered;
                 } catch (Exception e) {
-                    _logger.LogException(ELogLevel.ERROR, "Failed _hs10Ctrl.GetSamplingLog()", e);
+                    _logger.LogException(ELogLevel.Error, "Failed _hs10Ctrl.GetSamplingLog()", e);
                 }
 
                 return result;
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -1237,11 +1237,11 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -1252,7 +1252,7 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 if (!_isInFullSequence) {
                     _extControlSender.Reset();
@@ -1260,7 +1260,7 @@ namespace Calvetix.GCDriver.HS10
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -1272,7 +1272,7 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 xmlStatus = _statusData.GetXmlValue();
 
@@ -1281,7 +1281,7 @@ namespace Calvetix.GCDriver.HS10
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -1292,8 +1292,8 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.INFO);
-                _logger.LogValue(ELogLevel.INFO, "Requested resources ID", identifier);
+                _logger.LogFunctionEnter(ELogLevel.Info);
+                _logger.LogValue(ELogLevel.Info, "Requested resources ID", identifier);
 
                 var ids = _statusData.GetIdentifiers();
                 if (ids.Contains(identifier))
@@ -1327,7 +1327,7 @@ namespace Calvetix.GCDriver.HS10
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.INFO);
+                _logger.LogFunctionExit(ELogLevel.Info);
             }
         }
 
@@ -1335,13 +1335,13 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 TerminateHSCtrl();
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -1349,11 +1349,11 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -1391,14 +1391,14 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 UCInjectionInfoMsg msg = new UCInjectionInfoMsg(injectInfo, HS10Logger.SETTINGS_FILE);
                 msg.WriteLog();
 
                 if (Config.UsingHS.GetBoolValue() == false)
                 {
-                    _logger.LogMessage(ELogLevel.DEBUG, "Performed injection but HS-10 is not using.");
+                    _logger.LogMessage(ELogLevel.Debug, "Performed injection but HS-10 is not using.");
                     return;
                 }
 
@@ -1406,7 +1406,7 @@ namespace Calvetix.GCDriver.HS10
                     _hs10Ctrl.IsConnect() == false)
                 {
                     throw _ctrlExFactory.Create(
-                        UCControlException.UCActions.SetReady,
+                        UCControlException.UCActions.LogAndAbortSequence,
                         CreateFormattedMsg(ErrorMessage.NotConnected));
                 }
 
@@ -1416,7 +1416,7 @@ namespace Calvetix.GCDriver.HS10
                 if (!ValidateInjectionInfo(injectInfo)) {
                     var softTrig = new SoftTrigger(_methodData.GetSystemID());
                     // 無効な注入、OverlapID指定無し
-                    softTrig.SetOn(EExtInjectOperation.InvalidInjectionOfOverlapID);
+                    softTrig.SetOn(EExtInjectOperation.NoOperation);
                     return;
                 }
 
@@ -1438,7 +1438,7 @@ namespace Calvetix.GCDriver.HS10
                 if (injectInfo.Injectors.Count() <= 0)
                 {
                     throw _ctrlExFactory.Create(
-                        UCControlException.UCActions.SetReady,
+                        UCControlException.UCActions.LogAndAbortSequence,
                         CreateFormattedMsg(ErrorMessage.NoInjectorFound));
                 }
 
@@ -1447,14 +1447,14 @@ namespace Calvetix.GCDriver.HS10
                 if (hs10injectorType == null)
                 {
                     throw _ctrlExFactory.Create(
-                        UCControlException.UCActions.SetReady,
+                        UCControlException.UCActions.LogAndAbortSequence,
                         CreateFormattedMsg(ErrorMessage.NoInjectorFound));
                 }
 
                 // A volume below VOLUME_EPSILON counts as a blank run. The batch is not started,
                 // but the soft trigger is still sent as an invalid injection.
                 bool isBlankRun = hs10injectorType.Injection.VolumeSpecified && (hs10injectorType.Injection.InjectionVolume < HS10SequenceData.VOLUME_EPSILON);
-                _logger.LogMessage(ELogLevel.DEBUG, "BlankRun: " + isBlankRun.ToString());
+                _logger.LogMessage(ELogLevel.Debug, "BlankRun: " + isBlankRun.ToString());
 
                 //Blankrunの場合、下記処理はスキップする。
                 if (!isBlankRun)
@@ -1475,11 +1475,11 @@ namespace Calvetix.GCDriver.HS10
                         {
                             _hs10Ctrl.StartBatch(batchMode);
                             _isInRun = true;
-                            _logger.LogMessage(ELogLevel.DEBUG, "Called StartBatch (Full Sequence)");
+                            _logger.LogMessage(ELogLevel.Debug, "Called StartBatch (Full Sequence)");
                         }
                         else
                         {
-                            _logger.LogMessage(ELogLevel.DEBUG, "Skipped to call StartBatch (Full Sequence)");
+                            _logger.LogMessage(ELogLevel.Debug, "Skipped to call StartBatch (Full Sequence)");
                         }
                         // Incremented only for non-blank injections, so blank runs do not consume
                         // a _sequence slot.
@@ -1509,7 +1509,7 @@ namespace Calvetix.GCDriver.HS10
                         // バッチスタート
                         _hs10Ctrl.StartBatch(batchMode);
                         _isInRun = true;
-                        _logger.LogMessage(ELogLevel.DEBUG, "Called DownloadBatch and StartBatch (Not Full Sequence)");
+                        _logger.LogMessage(ELogLevel.Debug, "Called DownloadBatch and StartBatch (Not Full Sequence)");
                     }
                 }
                 // The log factories take the method after the switch above, so status and sampling
@@ -1527,27 +1527,27 @@ namespace Calvetix.GCDriver.HS10
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
         private EExtInjectOperation GetInjectOperation(int lineNo, bool isBlankRun)
         {
             if (isBlankRun) {
-                return EExtInjectOperation.InvalidInjection;
+                return EExtInjectOperation.Blank;
             }
 
             // Only lines 1 and 2 are accepted. Zero, negative or higher line numbers yield
             // InvalidInjection.
             if (lineNo <= 0 || 2 < lineNo) {
-                return EExtInjectOperation.InvalidInjection;
+                return EExtInjectOperation.NoOperation;
             }
 
             if (lineNo == 2) {
-                return EExtInjectOperation.IDOccuredForSecondLine;
+                return EExtInjectOperation.InjectLine2;
             }
 
-            return EExtInjectOperation.IDOccuredForFirstLine;
+            return EExtInjectOperation.InjectLine1;
         }
 
         /// <summary>
@@ -1559,11 +1559,11 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -1585,7 +1585,7 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 UCAddMethodSettingsArgMsg argMsg =
                     new UCAddMethodSettingsArgMsg(
@@ -1594,7 +1594,7 @@ namespace Calvetix.GCDriver.HS10
                         HS10Logger.SETTINGS_FILE);
                 argMsg.WriteLog();
 
-                UCXMLArgMsg xmlMsg = new UCXMLArgMsg(UCXMLArgMsg.XMLType.METHOD_DATA, xmlSettings, HS10Logger.SETTINGS_FILE);
+                UCXMLArgMsg xmlMsg = new UCXMLArgMsg(UCXMLArgMsg.XMLType.Method, xmlSettings, HS10Logger.SETTINGS_FILE);
                 xmlMsg.WriteLog();
 
                 // A duplicate ID replaces the earlier method, so the last registration wins.
@@ -1610,7 +1610,7 @@ namespace Calvetix.GCDriver.HS10
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -1624,11 +1624,11 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -1648,13 +1648,13 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
-                return eBeginSequenceUpdateResult.Complete;
+                return eBeginSequenceUpdateResult.eSuccess;
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -1664,7 +1664,7 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 if (sequenceLock != null)
                 {
@@ -1673,11 +1673,11 @@ namespace Calvetix.GCDriver.HS10
                 }
 
                 const string message = "SequenceLockEventHandler was not set.";
-                _logger.LogMessage(ELogLevel.WARN, message);
+                _logger.LogMessage(ELogLevel.Warn, message);
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -1689,7 +1689,7 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 UCDownloadSequenceArg argMsg = new UCDownloadSequenceArg(sequence, HS10Logger.SETTINGS_FILE);
                 argMsg.WriteLog();
@@ -1699,14 +1699,14 @@ namespace Calvetix.GCDriver.HS10
                     _hs10Ctrl.IsConnect() == false)
                 {
                     throw _ctrlExFactory.Create(
-                        UCControlException.UCActions.SetReady,
+                        UCControlException.UCActions.LogAndAbortSequence,
                         CreateFormattedMsg(ErrorMessage.NotConnected));
                 }
 
                 // ダウンロード指令なしでシーケンスのみについて来た場合への対処
                 if (sequence.SequenceEntries.Count() <= 0)
                 {
-                    _logger.LogMessage(ELogLevel.DEBUG, string.Format("No sequence entry."));
+                    _logger.LogMessage(ELogLevel.Debug, string.Format("No sequence entry."));
                     return;
                 }
 
@@ -1720,9 +1720,9 @@ namespace Calvetix.GCDriver.HS10
                 // 端子1，2の組み合わせ以外はエラー
                 if (!hs10Sequence.IsAllInjectLocationAcceptable())
                 {
-                    _logger.LogMessage(ELogLevel.DEBUG, "Not acceptable sequence.");
+                    _logger.LogMessage(ELogLevel.Debug, "Not acceptable sequence.");
                     throw _ctrlExFactory.Create(
-                        UCControlException.UCActions.SetReady,
+                        UCControlException.UCActions.LogAndAbortSequence,
                         CreateFormattedMsg( ErrorMessage.NotSupportedSequence));
                 }
 
@@ -1738,7 +1738,7 @@ namespace Calvetix.GCDriver.HS10
                         string errorMessage = errors != null && 0 < errors.Errors.Count() ? errors.Errors[0].Reason : ErrorMessage.CannotStartOverlapInjection;
 
                         throw _ctrlExFactory.Create(
-                            UCControlException.UCActions.SetReady,
+                            UCControlException.UCActions.LogAndAbortSequence,
                             CreateFormattedMsg(errorMessage));
                     }
                 }
@@ -1772,14 +1772,14 @@ namespace Calvetix.GCDriver.HS10
 
                         if (_methods.ContainsKey(sequenceEntry.MethodId) == false)
                         {
-                            _logger.LogMessage(ELogLevel.ERROR, "No corresponding method found : [MethodId]" + sequenceEntry.MethodId);
+                            _logger.LogMessage(ELogLevel.Error, "No corresponding method found : [MethodId]" + sequenceEntry.MethodId);
                             continue;
                         }
 
                         IUCInjectorType injectorType = GetHS10injectorType(sequenceEntry.InjectionInfo);
                         if (injectorType == null)
                         {
-                            _logger.LogMessage(ELogLevel.ERROR, "Invalid InjectorType was found : [SequenceNo]" + sequenceNo);
+                            _logger.LogMessage(ELogLevel.Error, "Invalid InjectorType was found : [SequenceNo]" + sequenceNo);
                             continue;
                         }
 
@@ -1848,7 +1848,7 @@ namespace Calvetix.GCDriver.HS10
                         {
                             if (sequence.SequenceEntries.Count() <= sequenceNo)
                             {
-                                _logger.LogMessage(ELogLevel.ERROR, "Invalid sequnence No : [SequenceNo]" + sequenceNo);
+                                _logger.LogMessage(ELogLevel.Error, "Invalid sequnence No : [SequenceNo]" + sequenceNo);
                                 continue;
                             }
 
@@ -1856,7 +1856,7 @@ namespace Calvetix.GCDriver.HS10
                             IUCInjectorType injectorType = GetHS10injectorType(sequenceEntry.InjectionInfo);
                             if (injectorType == null)
                             {
-                                _logger.LogMessage(ELogLevel.ERROR, "Invalid InjectorType was found : [SequenceNo]" + sequenceNo);
+                                _logger.LogMessage(ELogLevel.Error, "Invalid InjectorType was found : [SequenceNo]" + sequenceNo);
                                 continue;
                             }
 
@@ -1872,7 +1872,7 @@ namespace Calvetix.GCDriver.HS10
                             }
                         }
                     } else {
-                        _logger.LogMessage(ELogLevel.ERROR, "No corresponding method found : [MethodId]" + sequence.SequenceEntries[0].MethodId);
+                        _logger.LogMessage(ELogLevel.Error, "No corresponding method found : [MethodId]" + sequence.SequenceEntries[0].MethodId);
 
                     }
                 }
@@ -1890,7 +1890,7 @@ namespace Calvetix.GCDriver.HS10
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -1903,35 +1903,35 @@ namespace Calvetix.GCDriver.HS10
             // the batch to stop, so the device does not go on with leftover rows.
             if (_fullSequenceCalledPerformInjectionCount < _lockedLineNumber && reason == ESequenceModeEndReason.NormalCompletion)
             {
-                _hs10Ctrl.StopBatch(BatchStopOptions.Force);
-                _logger.LogMessage(ELogLevel.DEBUG, "Reason was [NormalCompletion] but the sequence was aborted.");
+                _hs10Ctrl.StopBatch(BatchStopOptions.Abort);
+                _logger.LogMessage(ELogLevel.Debug, "Reason was [NormalCompletion] but the sequence was aborted.");
             }
 
-            if (reason == ESequenceModeEndReason.UserAbort)
+            if (reason == ESequenceModeEndReason.SequenceAborted)
             {
                 // Once every locked line has been injected, the batch has nothing left, so a stop
                 // is skipped.
                 if (_lockedLineNumber <= _fullSequenceCalledPerformInjectionCount)
                 {
-                    _logger.LogMessage(ELogLevel.DEBUG, "Sequence abort was requested but no need to stop.");
+                    _logger.LogMessage(ELogLevel.Debug, "Sequence abort was requested but no need to stop.");
                     return;
                 }
 
-                _hs10Ctrl.StopBatch(BatchStopOptions.Force);
-                _logger.LogMessage(ELogLevel.DEBUG, abortMessage);
+                _hs10Ctrl.StopBatch(BatchStopOptions.Abort);
+                _logger.LogMessage(ELogLevel.Debug, abortMessage);
             }
-            else if (reason == ESequenceModeEndReason.Error)
+            else if (reason == ESequenceModeEndReason.SequenceStopped)
             {
                 if (_lockedLineNumber <= _fullSequenceCalledPerformInjectionCount)
                 {
-                    _logger.LogMessage(ELogLevel.DEBUG, "Sequence stop was requested but no need to stop.");
+                    _logger.LogMessage(ELogLevel.Debug, "Sequence stop was requested but no need to stop.");
                     return;
                 }
 
                 // On error, the stop waits for the batch rather than forcing it, unlike a user
                 // abort.
-                _hs10Ctrl.StopBatch(BatchStopOptions.WithWait);
-                _logger.LogMessage(ELogLevel.DEBUG, stopMessage);
+                _hs10Ctrl.StopBatch(BatchStopOptions.Stop);
+                _logger.LogMessage(ELogLevel.Debug, stopMessage);
             }
         }
 
@@ -1944,7 +1944,7 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 UCEndFullSequenceModeArgMsg argMsg = new UCEndFullSequenceModeArgMsg(reason, HS10Logger.SETTINGS_FILE);
                 argMsg.WriteLog();
@@ -1961,7 +1961,7 @@ namespace Calvetix.GCDriver.HS10
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -1972,11 +1972,11 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -1988,13 +1988,13 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 return _lockedLineNumber;
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -2005,7 +2005,7 @@ namespace Calvetix.GCDriver.HS10
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 _extControlSender.Reset();
                 _isInFullSequence = true;
@@ -2013,7 +2013,7 @@ namespace Calvetix.GCDriver.HS10
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -2034,7 +2034,7 @@ namespace Calvetix.GCDriver.HS10
                     // Run中はエラークリア以外の制御を受け付けない
                     if (_runHasBeenStarted && commandDirectControl.GetID() != HS10CommandProvider.ID_CLEAR_ERROR)
                     {
-                        _logger.LogMessage(ELogLevel.DEBUG, ErrorMessage.RunHasBeenTriggered);
+                        _logger.LogMessage(ELogLevel.Debug, ErrorMessage.RunHasBeenTriggered);
 
                         var stringGetter = new InvariantCultureStringGetter(ErrorMessage.ResourceManager);
                         string rejectMessage, rejectMessageInvariant;
@@ -2042,14 +2042,14 @@ namespace Calvetix.GCDriver.HS10
                             ErrorMessage.CMDRejectReason_InRun,
                             stringGetter.Get(() => ErrorMessage.CMDRejectReason_InRun),
                             out rejectMessage, out rejectMessageInvariant);
-                        LogMessage(ELogErrorCodes.CAT_APC_LOGIC_N_5, rejectMessage, rejectMessageInvariant);
+                        LogMessage(ELogErrorCodes.eLogInformationMessage, rejectMessage, rejectMessageInvariant);
 
                         return new DefaultCommandResult(commandDirectControl.GetID(), null, true);
                     }
 
                     string commandMessage, commandMessageInvariant;
                     commandDirectControl.GetMessage(out commandMessage, out commandMessageInvariant);
-                    LogMessage(ELogErrorCodes.CAT_APC_LOGIC_N_5, commandMessage, commandMessageInvariant);
+                    LogMessage(ELogErrorCodes.eLogInformationMessage, commandMessage, commandMessageInvariant);
 
                     ICommandUseResourceArg commandArg = commandDirectControl as ICommandUseResourceArg;
                     if (commandArg != null)
@@ -2059,7 +2059,7 @@ namespace Calvetix.GCDriver.HS10
                         if (resource != null)
                         {
                             commandDirectControl = commandArg.CreateChangedByResources(resource);
-                            _logger.LogValue(ELogLevel.INFO, commandDirectControl.GetID(), commandDirectControl.CreateXML());
+                            _logger.LogValue(ELogLevel.Info, commandDirectControl.GetID(), commandDirectControl.CreateXML());
                         }
                     }
 
@@ -2092,7 +2092,7 @@ namespace Calvetix.GCDriver.HS10
                     ICommandResult result = commandDirectControl.Execute();
                     if (!result.IsOK())
                     {
-                        LogMessage(ELogErrorCodes.CAT_APC_LOGIC_N_4, result.GetErrorMessage(false), result.GetErrorMessage(true));
+                        LogMessage(ELogErrorCodes.eLogWarningMessage, result.GetErrorMessage(false), result.GetErrorMessage(true));
                     }
 
                     return result;
@@ -2123,7 +2123,7 @@ namespace Calvetix.GCDriver.HS10
         private ICommandResult PerformCallCommand(ICommandCallControlIF callCommand)
         {
             EControlIFFunction controlFunc = callCommand.GetFunctionName();
-            if (controlFunc == EControlIFFunction.InitilizeDevice)
+            if (controlFunc == EControlIFFunction.InitializeDevice)
             {
                 bool success = PerformInitializeDevice();
                 string errorMessage = success ? string.Empty : ErrorMessage.DirectControl_CallInitilazieDevice_Error;
@@ -2131,13 +2131,13 @@ namespace Calvetix.GCDriver.HS10
                 if (success)
                 {
                     LogMessage(
-                        ELogErrorCodes.CAT_APC_LOGIC_N_5,
+                        ELogErrorCodes.eLogInformationMessage,
                         ErrorMessage.Information_Connect,
                         ErrorMessage.ResourceManager.GetString("Information_Connect", CultureInfo.InvariantCulture));
                 }
                 else
                 {
-                    LogMessage(ELogErrorCodes.CAT_APC_LOGIC_N_1, errorMessage, errorMessageInv);
+                    LogMessage(ELogErrorCodes.eLogAndAbortSequence, errorMessage, errorMessageInv);
                 }
                 return callCommand.CreateResult(success, errorMessage, errorMessageInv);
             }
@@ -2146,14 +2146,14 @@ namespace Calvetix.GCDriver.HS10
             {
                 TerminateDevice();
                 LogMessage(
-                    ELogErrorCodes.CAT_APC_LOGIC_N_5,
+                    ELogErrorCodes.eLogInformationMessage,
                     ErrorMessage.Information_Disconnect,
                     ErrorMessage.ResourceManager.GetString("Information_Disconnect", CultureInfo.InvariantCulture));
 
                 return callCommand.CreateResult(true, string.Empty, string.Empty);
             }
 
-            if (controlFunc == EControlIFFunction.AllowToStartSystemCheck)
+            if (controlFunc == EControlIFFunction.ResetSystemCheckCounter)
             {
                 // システムチェック実行中は開始を許可しない
                 if (_statusData.SystemCheck.IsInRun())
@@ -2292,11 +2292,11 @@ namespace Calvetix.GCDriver.HS10
 
             // Disconnecting is allowed only in idle, error or undefined states, not while a batch
             // or check runs.
-            return id == SystemStatusID.Stop
+            return id == SystemStatusID.NotReady
                 || id == SystemStatusID.Ready
                 || id == SystemStatusID.Error
-                || id == SystemStatusID.NotPreCondition
-                || id == SystemStatusID.Undefine;
+                || id == SystemStatusID.Initializing
+                || id == SystemStatusID.NotConnected;
         }
 
         public int WaitStartTimeoutSec {

@@ -158,7 +158,7 @@ namespace Calvetix.GCDriver.HS10
 				// If conversion yields null, the unconverted metadata is kept.
 				if (item.NeedConvertPressure)
 				{
-					IIDDataValue data = aMetaData as IIDDataValue;
+					IIDData data = aMetaData as IIDData;
 					IIDMetaData converted = this._convertedPressureDataFactory.CreateMetaData(data);
 					if (converted != null)
 					{

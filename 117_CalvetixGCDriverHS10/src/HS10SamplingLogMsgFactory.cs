@@ -9,7 +9,7 @@ using Calvetix.UniversalControl.Types;
 using Calvetix.GCInfrastructureServices;
 using Calvetix.GCDriver.GCLogging;
 using Resources = Calvetix.GCDriver.HS10.Properties.Resources;
-using ErrorMessage = Calvetix.GCDriver.HS10.Properties.ErrorMessage;
+using ErrorMessage = Calvetix.GCDriver.HS10.ErrorMessage;
 
 namespace Calvetix.GCDriver.HS10
 {
@@ -111,7 +111,7 @@ namespace Calvetix.GCDriver.HS10
             // will disagree.
             string manager = ErrorMessage.ResourceManager.GetString("Information_PressProfile_FMT", System.Globalization.CultureInfo.InvariantCulture);
             string formattedEng = string.Format(manager, samplingLog.VialNumber, maxPressureStr, minPressureStr, unit);
-            return new StatusLogMessage(ELogErrorCodes.GMN25_Common_CanDoAutoSampling, formattedJpn, formattedEng);
+            return new StatusLogMessage(ELogErrorCodes.eLogInformationMessage, formattedJpn, formattedEng);
         }
 
         // バイアルの発生状態からログメッセージを作成する
@@ -119,7 +119,7 @@ namespace Calvetix.GCDriver.HS10
         {
             // An aborted vial gets no injection-pressure entry, although its pressure profile is
             // still logged above.
-            if(samplingLog.InjectionResult == HS10SamplingLog.InjectionResultCode.Aborted)
+            if(samplingLog.InjectionResult == HS10SamplingLog.InjectionResultCode.NotInject)
             {
                 return null;
             }
@@ -139,7 +139,7 @@ namespace Calvetix.GCDriver.HS10
             string formattedJpn = string.Format(ErrorMessage.Information_InjectionPress_FMT, samplingLog.VialNumber, maxPressureStr, minPressureStr, unit);
             string manager = ErrorMessage.ResourceManager.GetString("Information_InjectionPress_FMT", System.Globalization.CultureInfo.InvariantCulture);
             string formattedEng = string.Format(manager, samplingLog.VialNumber, maxPressureStr, minPressureStr, unit);
-            return new StatusLogMessage(ELogErrorCodes.GMN25_Common_CanDoAutoSampling, formattedJpn, formattedEng);
+            return new StatusLogMessage(ELogErrorCodes.eLogInformationMessage, formattedJpn, formattedEng);
         }
 
 
@@ -154,7 +154,7 @@ namespace Calvetix.GCDriver.HS10
             string formatEng = manager.GetString(formatID, System.Globalization.CultureInfo.InvariantCulture);
             string formattedJpn = string.Format(formatJpn, args);
             string formattedEng = string.Format(formatEng, args);
-            return new StatusLogMessage(ELogErrorCodes.GMN25_Common_CanDoAutoSampling, formattedJpn, formattedEng);
+            return new StatusLogMessage(ELogErrorCodes.eLogInformationMessage, formattedJpn, formattedEng);
         }
 
         private StatusLogMessage CreateResultMessage(ushort vialNo, HS10SamplingLog.InjectionResultCode runResult)
@@ -168,7 +168,7 @@ namespace Calvetix.GCDriver.HS10
             string formattedJpn = string.Format(ErrorMessage.Information_Result_FMT, vialNo, jpn);
             string manager = ErrorMessage.ResourceManager.GetString("Information_Result_FMT", System.Globalization.CultureInfo.InvariantCulture);
             string formattedEng = string.Format(manager, vialNo, eng);
-            return new StatusLogMessage(ELogErrorCodes.GMN25_Common_CanDoAutoSampling, formattedJpn, formattedEng);
+            return new StatusLogMessage(ELogErrorCodes.eLogInformationMessage, formattedJpn, formattedEng);
         }
 
         /// <summary>
@@ -180,18 +180,18 @@ namespace Calvetix.GCDriver.HS10
         {
             // 平衡化が伸ばされてもActuallyInjection実行してしまうので、
             // 分析成功かどうかの判定があってからのメッセージとする。
-            if (equilibResult == HS10SamplingLog.EquilibResultCode.TimeExceeded && injectionResult == HS10SamplingLog.InjectionResultCode.Aborted)
+            if (equilibResult == HS10SamplingLog.EquilibResultCode.Extended && injectionResult == HS10SamplingLog.InjectionResultCode.NotInject)
             {
                 string formattedJpn = string.Format(ErrorMessage.Information_OvenEquilTimeExtended_Abort, vialNo);
                 string manager = ErrorMessage.ResourceManager.GetString("Information_OvenEquilTimeExtended_Abort", System.Globalization.CultureInfo.InvariantCulture);
                 string formattedEng = string.Format(manager, vialNo);
-                return new StatusLogMessage(ELogErrorCodes.GMN25_Common_CanDoAutoSampling, formattedJpn, formattedEng);
+                return new StatusLogMessage(ELogErrorCodes.eLogInformationMessage, formattedJpn, formattedEng);
             }
             string equilitimeStr = equilitime.ToString("F2");
             string formattedJpn1 = string.Format(ErrorMessage.Information_OvenEquilTime_FMT, vialNo, equilitimeStr);
             string manager1 = ErrorMessage.ResourceManager.GetString("Information_OvenEquilTime_FMT", System.Globalization.CultureInfo.InvariantCulture);
             string formattedEng1 = string.Format(manager1, vialNo, equilitimeStr);
-            return new StatusLogMessage(ELogErrorCodes.GMN25_Common_CanDoAutoSampling, formattedJpn1, formattedEng1);
+            return new StatusLogMessage(ELogErrorCodes.eLogInformationMessage, formattedJpn1, formattedEng1);
         }
     }
 }

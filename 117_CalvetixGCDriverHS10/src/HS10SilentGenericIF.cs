@@ -6,8 +6,6 @@ using Calvetix.GCUCDriver;
 using Calvetix.GCGenericData;
 using Calvetix.GCGenericUI;
 using Calvetix.GCUCKeyValue;
-using Calvetix.UniversalControl.Items;
-using Calvetix.UniversalControl.EventArguments;
 using Calvetix.UniversalControl.Types;
 using Calvetix.GCDriver.Unit;
 using Calvetix.GCDriver.GCLogging;

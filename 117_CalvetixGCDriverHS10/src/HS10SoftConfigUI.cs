@@ -62,7 +62,7 @@ namespace Calvetix.GCDriver.HS10
 
         public override void ShowHelp()
         {
-            HS10HelpLauncher.ShowHelp(this, EnumDefinitions.HS10HelpID.COMMUNICATION_SETTING);
+            HS10HelpLauncher.ShowHelp(this, HS10Definitions.EnumDefinitions.HS10HelpID.Config_SoftConfig);
         }
         /// <summary>
         /// F1 requests are handled by the same help page as ShowHelp; Handled reflects whether the
@@ -70,7 +70,7 @@ namespace Calvetix.GCDriver.HS10
         /// </summary>
         protected override void OnHelpRequested(HelpEventArgs hevent)
         {
-            hevent.Handled = HS10HelpLauncher.ShowHelp(this, EnumDefinitions.HS10HelpID.COMMUNICATION_SETTING);
+            hevent.Handled = HS10HelpLauncher.ShowHelp(this, HS10Definitions.EnumDefinitions.HS10HelpID.Config_SoftConfig);
         }
     }
 }

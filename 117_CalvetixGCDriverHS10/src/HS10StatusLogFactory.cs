@@ -80,7 +80,7 @@ namespace Calvetix.GCDriver.HS10
 
             _logger.LogMessage(ELogLevel.Debug, "Created message:" + message + "(" + messageEn + ")");
 
-            return new StatusLogMessage(ELogErrorCodes.StatusChanged, msg, msgEng);
+            return new StatusLogMessage(ELogErrorCodes.eLogInformationMessage, msg, msgEng);
         }
 
         /// <summary>
@@ -107,7 +107,7 @@ namespace Calvetix.GCDriver.HS10
 
             _logger.LogMessage(ELogLevel.Debug, "Created message:" + message + "(" + messageEng + ")");
 
-            return new StatusLogMessage(ELogErrorCodes.StatusChanged, msg, msgEng);
+            return new StatusLogMessage(ELogErrorCodes.eLogInformationMessage, msg, msgEng);
         }
 
         /// <summary>
@@ -130,7 +130,7 @@ namespace Calvetix.GCDriver.HS10
             List<StatusLogMessage> msgs = new List<StatusLogMessage>();
 
             // システムのステータスのチェック
-            if (statusDiff.SystemStatus != null && statusDiff.SystemStatus.Value == SystemStatusID.Abort)
+            if (statusDiff.SystemStatus != null && statusDiff.SystemStatus.Value == SystemStatusID.Aborting)
             {
                 // An abort message is added in addition to any messages from oven holder statuses
                 // in the same diff.
@@ -140,20 +140,20 @@ namespace Calvetix.GCDriver.HS10
                 string msgEng = string.Format(
                     HS10StatusLogMessage.MessageFormat_NoVialNo,
                     manager.GetString("StartAborting", System.Globalization.CultureInfo.InvariantCulture));
-                StatusLogMessage statusMsg = new StatusLogMessage(ELogErrorCodes.StatusChanged, msg, msgEng);
+                StatusLogMessage statusMsg = new StatusLogMessage(ELogErrorCodes.eLogInformationMessage, msg, msgEng);
                 msgs.Add(statusMsg);
             }
             // A null SystemStatus means no system message is produced. These four states all map
             // to the same idle message.
             if (statusDiff.SystemStatus != null && (
-                statusDiff.SystemStatus.Value == SystemStatusID.Startup ||
-                statusDiff.SystemStatus.Value == SystemStatusID.Standby ||
-                statusDiff.SystemStatus.Value == SystemStatusID.NotConfigured ||
-                statusDiff.SystemStatus.Value == SystemStatusID.Shutdown))
+                statusDiff.SystemStatus.Value == SystemStatusID.Initializing ||
+                statusDiff.SystemStatus.Value == SystemStatusID.NotReady ||
+                statusDiff.SystemStatus.Value == SystemStatusID.NotConnected ||
+                statusDiff.SystemStatus.Value == SystemStatusID.HeaterOff))
             {
                 string msg = HS10StatusLogMessage.InIdle;
                 string msgEng = manager.GetString("InIdle", System.Globalization.CultureInfo.InvariantCulture);
-                StatusLogMessage statusMsg = new StatusLogMessage(ELogErrorCodes.StatusChanged, msg, msgEng);
+                StatusLogMessage statusMsg = new StatusLogMessage(ELogErrorCodes.eLogInformationMessage, msg, msgEng);
                 msgs.Add(statusMsg);
             }
 
@@ -168,7 +168,7 @@ namespace Calvetix.GCDriver.HS10
             // System messages always come before holder messages.
             foreach (var status in statusDiff.OvenHolderStatus)
             {
-                if (status.ActionPhase == ModeID.CarryIn)
+                if (status.ActionPhase == ModeID.CarryInVial)
                 {
                     StatusLogMessage msg = this.CreateFrom(
                         status,
@@ -177,7 +177,7 @@ namespace Calvetix.GCDriver.HS10
                         strFormatNoVialID);
                     msgs.Add(msg);
                 }
-                else if (status.ActionPhase == ModeID.CarryOut)
+                else if (status.ActionPhase == ModeID.CarryOutVial)
                 {
                     StatusLogMessage msg = this.CreateFrom(
                         status,
@@ -186,8 +186,8 @@ namespace Calvetix.GCDriver.HS10
                         strFormatNoVialID);
                     msgs.Add(msg);
                 }
-                else if (status.ActionPhase == ModeID.Agitation &&
-                    _method.AgitationLevel.GetEnumValue<AgitateModes>() != AgitateModes.None)
+                else if (status.ActionPhase == ModeID.Mixing &&
+                    _method.AgitationLevel.GetEnumValue<AgitateModes>() != AgitateModes.Off)
                 {
                     // This phase and the agitation-equilibration phase read _method, so Update
                     // must have supplied a method before a diff containing them arrives. Both are
@@ -199,8 +199,8 @@ namespace Calvetix.GCDriver.HS10
                         strFormatNoVialID);
                     msgs.Add(msg);
                 }
-                else if (status.ActionPhase == ModeID.AgitationEquilibration &&
-                    _method.AgitationLevel.GetEnumValue<AgitateModes>() != AgitateModes.None)
+                else if (status.ActionPhase == ModeID.MixingEquilib &&
+                    _method.AgitationLevel.GetEnumValue<AgitateModes>() != AgitateModes.Off)
                 {
                     StatusLogMessage msg = this.CreateFrom(
                         status,
@@ -209,7 +209,7 @@ namespace Calvetix.GCDriver.HS10
                         strFormatNoVialID);
                     msgs.Add(msg);
                 }
-                else if (status.ActionPhase == ModeID.Thermostatic &&
+                else if (status.ActionPhase == ModeID.Equilib &&
                          0.0 < _method.ThermostaticTime.GetDoubleValue())
                 {
                     // This is logged only when the method has a thermostatic time above zero.
@@ -220,7 +220,7 @@ namespace Calvetix.GCDriver.HS10
                         strFormatNoVialID);
                     msgs.Add(msg);
                 }
-                else if (status.ActionPhase == ModeID.VialCarryOut)
+                else if (status.ActionPhase == ModeID.CarryOutVialFromOven)
                 {
                     // Vial carry-out and purging are logged without any method condition.
                     StatusLogMessage msg = this.CreateFrom(
@@ -242,7 +242,7 @@ namespace Calvetix.GCDriver.HS10
                         strFormatNoVialID);
                     msgs.Add(msg);
                 }
-                else if (status.ActionPhase == ModeID.InjectEquilibration &&
+                else if (status.ActionPhase == ModeID.InjectEquilib &&
                          0.0 < _method.InjectTime.GetDoubleValue())
                 {
                     StatusLogMessage msg = this.CreateFrom(
@@ -252,7 +252,7 @@ namespace Calvetix.GCDriver.HS10
                         strFormatNoVialID);
                     msgs.Add(msg);
                 }
-                else if (status.ActionPhase == ModeID.NeedleCheck &&
+                else if (status.ActionPhase == ModeID.CheckNeedle &&
                          0.0 < _method.InjectTime.GetDoubleValue())
                 {
                     StatusLogMessage msg = this.CreateFrom(
@@ -262,7 +262,7 @@ namespace Calvetix.GCDriver.HS10
                         strFormatNoVialID);
                     msgs.Add(msg);
                 }
-                else if (status.ActionPhase == ModeID.Loading &&
+                else if (status.ActionPhase == ModeID.Sampling &&
                          0.0 < _method.LoadTime.GetDoubleValue())
                 {
                     StatusLogMessage msg = this.CreateFrom(
@@ -272,7 +272,7 @@ namespace Calvetix.GCDriver.HS10
                         strFormatNoVialID);
                     msgs.Add(msg);
                 }
-                else if (status.ActionPhase == ModeID.LoadEquilibration &&
+                else if (status.ActionPhase == ModeID.SamplingEquilib &&
                          0.0 < _method.LoadEquilibriumTime.GetDoubleValue())
                 {
                     StatusLogMessage msg = this.CreateFrom(
@@ -282,7 +282,7 @@ namespace Calvetix.GCDriver.HS10
                         strFormatNoVialID);
                     msgs.Add(msg);
                 }
-                else if (status.ActionPhase == ModeID.Pressurization &&
+                else if (status.ActionPhase == ModeID.Pressurize &&
                          0.0 < _method.PressurizationTime.GetDoubleValue())
                 {
                     StatusLogMessage msg = this.CreateFrom(
@@ -292,7 +292,7 @@ namespace Calvetix.GCDriver.HS10
                         strFormatNoVialID);
                     msgs.Add(msg);
                 }
-                else if (status.ActionPhase == ModeID.PressurizeEquilibration &&
+                else if (status.ActionPhase == ModeID.PressurizeEquilib &&
                          0.0 < _method.PressurizeEquilibriumTime.GetDoubleValue())
                 {
                     StatusLogMessage msg = this.CreateFrom(
@@ -302,7 +302,7 @@ namespace Calvetix.GCDriver.HS10
                         strFormatNoVialID);
                     msgs.Add(msg);
                 }
-                else if (status.ActionPhase == ModeID.Pargasing)
+                else if (status.ActionPhase == ModeID.Purge)
                 {
                     StatusLogMessage msg = this.CreateFrom(
                         status,

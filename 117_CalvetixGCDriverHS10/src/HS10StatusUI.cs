@@ -19,10 +19,10 @@ namespace Calvetix.GCDriver.HS10
     public partial class HS10StatusUI : StatusUI<HS10StatusData>, IExtensionUIStatusControlConnection
     {
         /// <summary>
-        /// Starts as NONE, which is not WRITE, so the panel stays read-only until a WRITE state is
-        /// set.
+        /// Starts as NoRights, which is not CanPerform, so the panel stays read-only until a
+        /// CanPerform state is set.
         /// </summary>
-        private EDirectControlRW _readOnlyState = EDirectControlRW.NONE;
+        private EDirectControlRW _readOnlyState = EDirectControlRW.NoRights;
 
         public HS10StatusUI()
             : base(
@@ -43,7 +43,7 @@ namespace Calvetix.GCDriver.HS10
 
         public EDllID GetID()
         {
-            return EDllID.HS10DLL;
+            return EDllID.HS10;
         }
 
         public string GetName()
@@ -54,10 +54,10 @@ namespace Calvetix.GCDriver.HS10
         private void UpdateReadonly()
         {
             // The panel is read-only if any of four conditions holds: forced by disconnection, a
-            // system check is running, the access state is anything but WRITE (NONE included), or
+            // system check is running, the access state is anything but CanPerform (NoRights included), or
             // the device reports it cannot be operated.
             bool isReadonly = _forceReadOnly || _unifiedSystemChecking
-                              || _readOnlyState != EDirectControlRW.WRITE
+                              || _readOnlyState != EDirectControlRW.CanPerform
                               || (StatusData != null && !StatusData.IsOperatable());
             SetReadonlyMode(isReadonly);
 
@@ -65,14 +65,14 @@ namespace Calvetix.GCDriver.HS10
             if (commands != null && StatusData != null)
             {
                 // ResetValve is enabled only while the device is connected and its summary status
-                // is READY. This runs after SetReadonlyMode, so the Enabled value set here is the
+                // is Ready. This runs after SetReadonlyMode, so the Enabled value set here is the
                 // last one applied in this method.
                 var resetValve = commands.Find(one => one.ID == "ResetValve");
                 if (resetValve != null)
                 {
                     bool isConnected = StatusData.IsConnected();
                     var sysStatus = StatusData.HS10StatusSummary.GetEnumValue<SystemStatusID>();
-                    bool readonlyState = isConnected && sysStatus == SystemStatusID.READY;
+                    bool readonlyState = isConnected && sysStatus == SystemStatusID.Ready;
                     resetValve.Enabled =  readonlyState;
                 }
             }
@@ -86,8 +86,8 @@ namespace Calvetix.GCDriver.HS10
 
         public void SetReadonly(bool isReadonly)
         {
-            // True maps to READ and false to WRITE. NONE is never produced by this overload.
-            _readOnlyState = isReadonly ? EDirectControlRW.READ : EDirectControlRW.WRITE;
+            // True maps to ReadOnly and false to CanPerform. NoRights is never produced by this overload.
+            _readOnlyState = isReadonly ? EDirectControlRW.ReadOnly : EDirectControlRW.CanPerform;
             UpdateReadonly();
         }
 
@@ -122,22 +122,22 @@ namespace Calvetix.GCDriver.HS10
 
         public void SetSender(IExtDirectControlSender sender)
         {
-            base.SetExternalDirectControlSender(new HSExternalDirectControlSender(EDllID.HS10DLL, sender));
+            base.SetExternalDirectControlSender(new HSExternalDirectControlSender(EDllID.HS10, sender));
         }
 
         private EUIContentsMode GetInternalContentsMode(EExtUIContentsMode contentsMode)
         {
-            // SETTINGS maps to CONFIG. Any value other than STATUS or SETTINGS shows both.
-            return contentsMode == EExtUIContentsMode.STATUS ? EUIContentsMode.STATUS :
-                contentsMode == EExtUIContentsMode.SETTINGS ? EUIContentsMode.CONFIG :
-                EUIContentsMode.BOTH;
+            // Detail and Normal keep their mode. Any other value shows the abstract view.
+            return contentsMode == EExtUIContentsMode.Detail ? EUIContentsMode.Detail :
+                contentsMode == EExtUIContentsMode.Normal ? EUIContentsMode.Normal :
+                EUIContentsMode.Abstruct;
         }
 
         private EUISizeMode GetInternalSizeMode(EExtUISizeMode sizeMode)
         {
-            // Only LARGE stays large; every other size falls back to SMALL.
-            return sizeMode == EExtUISizeMode.LARGE ? EUISizeMode.LARGE :
-                EUISizeMode.SMALL;
+            // Only Large stays large; every other size falls back to Small.
+            return sizeMode == EExtUISizeMode.Large ? EUISizeMode.Large :
+                EUISizeMode.Small;
         }
 
         public void SetUIMode(EExtUIContentsMode contentsMode, EExtUISizeMode sizeMode)
@@ -172,8 +172,8 @@ namespace Calvetix.GCDriver.HS10
         public bool GetConnetion()
         {
             var status = StatusData.HS10StatusSummary.GetEnumValue<SystemStatusID>();
-            // Any status other than DEVICE_NOT_FOUND counts as connected, error states included.
-            return status != SystemStatusID.DEVICE_NOT_FOUND;
+            // Any status other than NotConnected counts as connected, error states included.
+            return status != SystemStatusID.NotConnected;
         }
 
         public ExtSysCheckStatus GetSystemCheckStatus()

@@ -193,7 +193,6 @@ namespace Calvetix.GCDriver.HS10
             this._ovenOn.Name = "_ovenOn";
             this._ovenOn.OffStateString = "Off";
             this._ovenOn.OnOffState = "Off";
-            this._ovenOn.OnStateString = "On";
             this._ovenOn.Size = new System.Drawing.Size(32, 32);
             this._ovenOn.Style_BorderColor = System.Drawing.Color.FromArgb(((int)(((byte)(71)))), ((int)(((byte)(71)))), ((int)(((byte)(72)))));
             this._ovenOn.Style_DisableBackColor = System.Drawing.Color.FromArgb(((int)(((byte)(200)))), ((int)(((byte)(216)))), ((int)(((byte)(236)))));

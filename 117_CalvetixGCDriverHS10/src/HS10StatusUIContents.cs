@@ -62,19 +62,19 @@ namespace Calvetix.GCDriver.HS10
             _pressure.Top = _valveSettingsButton.Bottom;
             _pressure.Left = _pnlLine.Right;
 
-            _pnlLine.Visible = (contentsMode == EUIContentsMode.Monitor);
-            _pressure.Visible = _pressure.IsValid() && (contentsMode == EUIContentsMode.Monitor);
-            _ovenOn.Visible = (contentsMode != EUIContentsMode.Setting);
-            _turnTray.Visible = (contentsMode != EUIContentsMode.Setting);
-            _consumablesButton.Visible = (contentsMode == EUIContentsMode.Monitor);
-            _valveSettingsButton.Visible = (contentsMode == EUIContentsMode.Monitor);
+            _pnlLine.Visible = (contentsMode == EUIContentsMode.Detail);
+            _pressure.Visible = _pressure.IsValid() && (contentsMode == EUIContentsMode.Detail);
+            _ovenOn.Visible = (contentsMode != EUIContentsMode.Abstruct);
+            _turnTray.Visible = (contentsMode != EUIContentsMode.Abstruct);
+            _consumablesButton.Visible = (contentsMode == EUIContentsMode.Detail);
+            _valveSettingsButton.Visible = (contentsMode == EUIContentsMode.Detail);
 
             _ovenOn.Location = (sizeMode == EUISizeMode.Large) ? _converter.GetEnlargedLocation(_originalLocation_OvenOn) : _originalLocation_OvenOn;
             _consumablesButton.Location = (sizeMode == EUISizeMode.Large) ? _converter.GetEnlargedLocation(_originalLocation_Consumabls) : _originalLocation_Consumabls;
             _valveSettingsButton.Location = (sizeMode == EUISizeMode.Large) ? _converter.GetEnlargedLocation(_originalLocation_Valve) : _originalLocation_Valve;
-            // Only StatusSummary keeps the designer tray position. Other modes align the tray with
+            // Only Normal keeps the designer tray position. Other modes align the tray with
             // the oven button row.
-            var buffer = (contentsMode == EUIContentsMode.StatusSummary) ? _originalLocation_Tray : _originalDetailLocation_Tray;
+            var buffer = (contentsMode == EUIContentsMode.Normal) ? _originalLocation_Tray : _originalDetailLocation_Tray;
             _turnTray.Location = (sizeMode == EUISizeMode.Large) ? _converter.GetEnlargedLocation(buffer) : buffer;
 
             // Right-aligns the line indicator. For example, 440 - 48 - 1 = 391, the designer X.

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Calvetix.GCDriver.GCUIControl;
 using Calvetix.GCGenericUI;
-using Calvetix.GCInfrastructureServices.Localization;
 using Calvetix.GCUCDriverUI;
 
 namespace Calvetix.GCDriver.HS10

@@ -13,7 +13,7 @@ namespace Calvetix.GCDriver.HS10 {
     public partial class HS10StatusUI_VialForm : Form {
 
         /// <summary>バイアル視覚情報。</summary>
-        private IVialViewModel _vialViewModel;
+        private HS20.IVialViewModel _vialViewModel;
         /// <summary>全体接続状態。</summary>
         private IViewModel _statusSummaryViewModel;
         /// <summary>マウス座標（タイトル部分）。</summary>
@@ -31,7 +31,7 @@ namespace Calvetix.GCDriver.HS10 {
         /// </summary>
         /// <param name="vialViewModel">バイアル視覚情報。</param>
         /// <param name="statusSummaryViewModel">全体接続状態。</param>
-        public HS10StatusUI_VialForm(IVialViewModel vialViewModel, IViewModel statusSummaryViewModel)
+        public HS10StatusUI_VialForm(HS20.IVialViewModel vialViewModel, IViewModel statusSummaryViewModel)
             : this() {
             this._vialViewModel = vialViewModel;
             this._statusSummaryViewModel = statusSummaryViewModel;
@@ -77,10 +77,10 @@ namespace Calvetix.GCDriver.HS10 {
         private void ConstructUI() {
             this._pnlVialCollection.Controls.Clear();
 
-            List<IViewModelVialRow> memberRow = this._vialViewModel.GetMembers();
+            List<HS20.IViewModelVialRow> memberRow = this._vialViewModel.GetMembers();
             int top = 0;
-            foreach (IViewModelVialRow row in memberRow) {
-                VialStatusUIControl renewControl = new VialStatusUIControl(row);
+            foreach (HS20.IViewModelVialRow row in memberRow) {
+                HS20.VialStatusUIControl renewControl = new HS20.VialStatusUIControl(row);
                 renewControl.Top = top;
                 this._pnlVialCollection.Controls.Add(renewControl);
 

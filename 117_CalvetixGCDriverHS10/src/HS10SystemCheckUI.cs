@@ -152,7 +152,7 @@ namespace Calvetix.GCDriver.HS10
 
 			_isStopRequested = true;
 			var cmdXML = _stopCommand.CreateXML();
-			_sender.SendAsRequestResponse(EDllID.DLL_ID_HS10, cmdXML);
+			_sender.SendAsRequestResponse(EDllID.HS10, cmdXML);
 		}
 
 		public bool GetStopResult(string responseXML)
@@ -181,7 +181,7 @@ namespace Calvetix.GCDriver.HS10
 
 			_isResultRequested = true;
 			var cmdXML = _requestResultCommand.CreateXML();
-			_sender.SendAsRequestResponse(EDllID.DLL_ID_HS10, cmdXML);
+			_sender.SendAsRequestResponse(EDllID.HS10, cmdXML);
 		}
 
 		public GCDriverExtension.ExtSysCheckReport GetReport(string responseXML)
@@ -210,7 +210,7 @@ namespace Calvetix.GCDriver.HS10
 			defaultStatus.RemainTimeInSec.UpdateByIntValue(30);
 			defaultStatus.ProgressPercent.UpdateByIntValue(0);
 			defaultStatus.TotalTimeInSec.UpdateByIntValue(30);
-			defaultStatus.State.Update(HS10Definitions.HS10SystemCheckStatus.ExecStates.UNKNOWN);
+			defaultStatus.State.Update(HS10Definitions.HS10SystemCheckStatus.ExecStates.NotExec);
 
 			return defaultStatus.CreateViewModel();
 		}
@@ -226,7 +226,7 @@ namespace Calvetix.GCDriver.HS10
 			// The command is built from the check box state at the moment of sending.
 			var command = _performCommand.CreateChanged(_ultraCheckEditorConsumables.Checked);
 			var cmdXML = command.CreateXML();
-			_sender.SendAsRequestResponse(EDllID.DLL_ID_HS10, cmdXML);
+			_sender.SendAsRequestResponse(EDllID.HS10, cmdXML);
 		}
 
 		public bool GetPerformResult(string responseXML)
@@ -248,7 +248,7 @@ namespace Calvetix.GCDriver.HS10
 		public void SetSystemCheckReady()
 		{
 			var resetCmd = new ResetSystemCheckCounter();
-			_sender.SendAsRequestResponse(EDllID.DLL_ID_HS10, resetCmd.CreateXML());
+			_sender.SendAsRequestResponse(EDllID.HS10, resetCmd.CreateXML());
 		}
 
 		#endregion // IExtensionUISystemCheck members
@@ -257,7 +257,7 @@ namespace Calvetix.GCDriver.HS10
 
 		public EDllID GetID()
 		{
-			return EDllID.DLL_ID_HS10;
+			return EDllID.HS10;
 		}
 
 		public string GetName()

@@ -1,9 +1,7 @@
 using System.Drawing;
 using System.Windows.Forms;
-using Calvetix.GCDriver.GCUIControl.Properties;
 using Calvetix.GCGenericData;
 using Calvetix.GCGenericUI;
-using Calvetix.GCGenericUI.Metadata;
 
 namespace Calvetix.GCDriver.HS10
 {
@@ -18,7 +16,7 @@ namespace Calvetix.GCDriver.HS10
         private Infragistics.Win.Misc.UltraLabel _lbName;
         private GCUIControl.LaunchFormButton _btDetail;
 
-        private IVialViewModel _monitorViewModel;
+        private HS20.IVialViewModel _monitorViewModel;
         private GCUIControl.ScaleConverer _converter;
 
         readonly Size _originalSize; 

@@ -1,9 +1,7 @@
-using Calvetix.DriverCommon;
 using Calvetix.GCDriver.GCUIControl;
 using Calvetix.GCDriver.HS10.Properties;
 using Calvetix.GCGenericData;
 using Calvetix.GCGenericUI;
-using Calvetix.GCGenericUI.Metadata;
 using Calvetix.GCKeyValueMetaData;
 using Calvetix.GCUCDriverUI;
 using System.Collections.Generic;
@@ -38,10 +36,10 @@ namespace Calvetix.GCDriver.HS10
 
         public void UpdateUI(IViewModelStruct viewModel, List<IDirectControlViewModel> commandViewModel)
         {
-            _btDetail.UpdateUI(viewModel);
+            _btDetail.UpdateUI(viewModel, commandViewModel);
 
             var finder = new ViewModelFindService();
-            _monitorViewModel = finder.Find(ID_Monitor, viewModel) as IVialViewModel;
+            _monitorViewModel = finder.Find(ID_Monitor, viewModel) as HS20.IVialViewModel;
             if (_monitorViewModel == null)
             {
                 return;
@@ -70,28 +68,28 @@ namespace Calvetix.GCDriver.HS10
 
         private Point GetButtonLocation(EUIContentsMode contentsMode, EUISizeMode sizeMode)
         {
-            if (contentsMode == EUIContentsMode.Medium)
+            if (contentsMode == EUIContentsMode.Normal)
             {
                 // With the designer AbstructSize of 30x15 the button moves down 15, from (78, 6)
                 // to (78, 21); enlargement then scales that shifted point.
                 var shift = 30 - _btDetail.AbstructSize.Height;
                 var mediumLocation = new Point(_originalButtonLocation.X,
                     _originalButtonLocation.Y + shift);
-                return sizeMode == EUISizeMode.EnlargedText ? _converter.GetEnlargedLocation(mediumLocation) : mediumLocation;
+                return sizeMode == EUISizeMode.Large ? _converter.GetEnlargedLocation(mediumLocation) : mediumLocation;
             }
 
-            return sizeMode == EUISizeMode.EnlargedText ? _converter.GetEnlargedLocation(_originalButtonLocation) : _originalButtonLocation;
+            return sizeMode == EUISizeMode.Large ? _converter.GetEnlargedLocation(_originalButtonLocation) : _originalButtonLocation;
         }
 
         private Size GetSize(Size originalSize, EUISizeMode sizeMode)
         {
-            return sizeMode == EUISizeMode.EnlargedText ? _converter.GetEnlargedSize(originalSize) : originalSize;
+            return sizeMode == EUISizeMode.Large ? _converter.GetEnlargedSize(originalSize) : originalSize;
         }
 
         private float GetFontSize(float originalSize, EUISizeMode sizeMode)
         {
             // Normal mode still converts the font size rather than keeping the designer value.
-            return sizeMode == EUISizeMode.EnlargedText ? _converter.ToFontMonitorEnlargedSize(originalSize) : _converter.ToFontMonitorSize(originalSize);
+            return sizeMode == EUISizeMode.Large ? _converter.ToFontMonitorEnlargedSize(originalSize) : _converter.ToFontMonitorSize(originalSize);
         }
 
         public void UpdateDisplay()

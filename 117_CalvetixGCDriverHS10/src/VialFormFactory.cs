@@ -24,7 +24,7 @@ namespace Calvetix.GCDriver.HS10
 		public Form Create(IViewModelStruct rootViewModel, System.Collections.Generic.List<IDirectControlViewModel> commandViewModel)
 		{
             ViewModelFindService service = new ViewModelFindService();
-            IVialViewModel vialViewModel = service.Find(HS10StatusData.VIAL_STATUS_COLLECTION_ID, rootViewModel) as IVialViewModel;
+            HS20.IVialViewModel vialViewModel = service.Find(HS10StatusData.VIAL_STATUS_COLLECTION_ID, rootViewModel) as HS20.IVialViewModel;
             // Null means no window is opened when the root has no vial status view model.
             if (vialViewModel == null)
             {

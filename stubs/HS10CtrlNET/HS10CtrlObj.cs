@@ -132,6 +132,12 @@ namespace Calvetix.GCDriver.HS10CtrlNET
 
         public void GetStatus(out object instStatus)
         {
+            // Before a link is open the controller gives a blank status record (as the HS-20's does).
+            if (_device == null)
+            {
+                instStatus = new byte[Marshal.SizeOf(typeof(Calvetix.GCDriver.HS10Definitions.HS10StatusStruct))];
+                return;
+            }
             instStatus = ReadBlob(Call(HS10Command.GetStatus, null));
         }
 
@@ -288,7 +294,9 @@ namespace Calvetix.GCDriver.HS10CtrlNET
 
         public void GetSystemCheckStatus(out object systemCheckStatus)
         {
-            systemCheckStatus = ReadBlob(Call(HS10Command.GetSystemCheckStatus, null));
+            // Before a link is open: a blank record (version, state, total, remaining, progress).
+            systemCheckStatus = (_device == null) ? new byte[10]
+                : ReadBlob(Call(HS10Command.GetSystemCheckStatus, null));
         }
 
         public void GetSystemCheckResult(out object systemCheckResult)
