@@ -264,7 +264,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.MethodEditor
             // The command targets this module by ModuleID and DeviceOrder and carries the
             // injector's logical ID as its value.
             UCIFUniqueID id = new UCIFUniqueID(this._deviceSettings.ModuleID, this._deviceSettings.DeviceOrder);
-            var pVal = new PropertyValueId(EPropertyValueType.CommandValue,
+            var pVal = new PropertyValueId(EPropertyValueType.Time,
                                             id, "Inject", string.Empty, selLogicalProp.Value);
 
             return pVal;
@@ -351,7 +351,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.MethodEditor
                 return false;
             }
 
-            return signalSetting.Type == SignalType.Monitor || signalSetting.Type == SignalType.TempMonitor;
+            return signalSetting.Type == SignalType.Monitor || signalSetting.Type == SignalType.Aux;
         }
 
         public void NotifyInjectReadyDevice(IEditorComponent component)
@@ -477,7 +477,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.MethodEditor
             }
 
             var others = self.ChildrenOfType(SymbolType.OpticalRecorder).ToList();
-            // Only channels whose settings mark them as Monitor or TempMonitor are kept as
+            // Only channels whose settings mark them as Aux or Monitor are kept as
             // diagnostic channels.
             others.RemoveAll(m => (!oneConfigEntry.Value.IsAUXorMonitor(m.Name)));
             returnList.AddRange(others);
