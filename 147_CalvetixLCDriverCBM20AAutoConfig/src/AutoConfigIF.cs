@@ -5,6 +5,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.IO;
 using Calvetix.LCDriver.CbmNet;
+using Calvetix.LCDriver.CBM20A.CbmNet;
 using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.Logger;
@@ -13,8 +14,6 @@ using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.UniversalControl.Types;
 using Calvetix.LCDriver.CBM20A.AutoConfiguration.Properties;
 
-using CbmOvenID = Calvetix.LCDriver.CBM20A.CommonData.OvenAttr;
-using CbmSamplerID = Calvetix.LCDriver.CBM20A.CommonData.SamplerAttr;
 using CBM = Calvetix.LCDriver.CBM20A.CommonData;
 
 namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
@@ -190,7 +189,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
                 return;
             }
 
-            if (_optionType == AutoConfigUIData.EnumOption.NORMAL)
+            if (_optionType == AutoConfigUIData.EnumOption.Online)
             {
                 // Both LCNF and LENV must come from a successful device scan before the data can
                 // be built.
@@ -207,7 +206,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
                 }
                 catch (Exception ex)
                 {
-                    throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_ReadAutoConfigData, ex, true);
+                    throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, ex, true);
                 }
             }
             else
@@ -237,7 +236,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
                     }
                     catch (XmlException ex)
                     {
-                        throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_ReadAutoConfigData, ex, true);
+                        throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, ex, true);
                     }
                 }
             }
@@ -268,14 +267,14 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             }
             catch (XmlException ex)
             {
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_ReadAutoConfigData, ex, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, ex, true);
             }
 
             _address = uiData.IPAddress;
             _optionType = uiData.OptionType;
             switch (_optionType)
             {
-                case AutoConfigUIData.EnumOption.NORMAL:                        // 装置と接続:ノーマルモード
+                case AutoConfigUIData.EnumOption.Online:                        // 装置と接続:ノーマルモード
                     // Dropping the simulator makes later calls use the device data read just
                     // below.
                     _virtualAutoConfigIF = null;
@@ -283,8 +282,8 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
                     GetInfoFromDevice();
                     break;
 
-                case AutoConfigUIData.EnumOption.VIRTUAL:                       // 仮想オートコンフィグ:シミュレーション
-                case AutoConfigUIData.EnumOption.CUSTOM:                        // 仮想オートコンフィグ:カスタム
+                case AutoConfigUIData.EnumOption.Virtual:                       // 仮想オートコンフィグ:シミュレーション
+                case AutoConfigUIData.EnumOption.Offline:                        // 仮想オートコンフィグ:カスタム
                     // The simulator is created once per instance and reused. Which one is used
                     // depends on _systemType, and any unknown type gets the default simulator.
                     if (_virtualAutoConfigIF == null)
@@ -327,7 +326,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             }
             catch (Exception ex)
             {
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_ReadAutoConfigData, ex, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, ex, true);
             }
 
             // AutoConfigDataをXML形式に変換
@@ -355,7 +354,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             }
             catch (XmlException ex)
             {
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_ReadAutoConfigData, ex, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, ex, true);
             }
 
             _address = uiData.IPAddress;
@@ -401,7 +400,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             ret = cbm.Open(_address, device);
             if (ret != 0)
             {
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_CheckInstParameters, Resources.Message_InstNotConnected, true); ;
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_InstNotConnected, true); ;
             }
 
             CBMFile cnf = new CBMFile(cbm);
@@ -413,7 +412,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             if (ret != 0)
             {
                 cbm.Close();
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_CheckInstParameters, Resources.Message_InstNotConnected, true); ;
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_InstNotConnected, true); ;
             }
 
             // Gives the controller time to settle after FIX.CH before the handle ID is read.
@@ -442,7 +441,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             else
             {
                 cbm.Close();
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_CheckInstParameters, Resources.Message_InstNotConnected, true); ;
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_InstNotConnected, true); ;
             }
 
             // By this point ret is always 0, because a nonzero ret has already thrown. Only the
@@ -450,7 +449,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             if (ret != 0 || !handleID.Contains("CBM20A"))
             {
                 cbm.Close();
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_CheckInstParameters, Resources.Message_InstNotConnected, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_InstNotConnected, true);
             }
 
             // SETCBM runs after the controller is identified and before any file is read.
@@ -458,7 +457,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             if (ret != 0)
             {
                 cbm.Close();
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_CheckInstParameters, Resources.Message_InstNotConnected, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_InstNotConnected, true);
             }
 
             // After this block, a failed Open or Read both leave ret nonzero, which is caught by
@@ -477,14 +476,14 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             if (ret != 0)
             {
                 cbm.Close();
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_CheckInstParameters, Resources.Message_InstNotConnected, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_InstNotConnected, true);
             }
 
             //接続キーを取得、接続キーを確かめる
             if (!CheckConnectionKey(command))
             {
                 cbm.Close();
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_CheckInstParameters, Calvetix.LCDriver.CommonData.Resources.MessageString.Message_ConnectKeyIsWrong, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Calvetix.LCDriver.CommonData.Resources.MessageString.Message_ConnectKeyIsWrong, true);
             }
 
             //NOTE:必要なモジュールがサポートされているかどうか調べる
@@ -494,7 +493,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             if (!CheckSupportedDevice(out error))
             {
                 cbm.Close();
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_CheckInstParameters, error, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, error, true);
             }
 
             _mon = new LMON();
@@ -521,7 +520,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             else
             {
                 cbm.Close();
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_CheckInstParameters, Resources.Message_OldRomVersion, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_OldRomVersion, true);
             }
 
             ret = env.Open("lenv.", 'R');
@@ -542,7 +541,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             if (ret != 0)
             {
                 cbm.Close();
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_CheckInstParameters, Resources.Message_InstNotConnected, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_InstNotConnected, true);
             }
 
             _paramList = new List<CbmParamData>();
@@ -615,7 +614,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
                 if (!CheckSupportedDevice(_pdaDeviceID))
                 {
                     //PDAのIP情報が取得できない
-                    throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_CheckInstParameters, Resources.Message_UnsupportedPDA, true);
+                    throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_UnsupportedPDA, true);
                 }
 
                 // Only these IDs are queried. A supported ID that is not listed here leaves
@@ -650,7 +649,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             ret = pda.Open(_pdaAddress, device);
             if (ret != 0)
             {
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_CheckInstParameters, Resources.Message_InstNotConnected, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_InstNotConnected, true);
             }
 
             PDACommand command = new PDACommand(pda);
@@ -661,7 +660,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             if (ret != 0)
             {
                 pda.Close();
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_CheckInstParameters, Resources.Message_InstNotConnected, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_InstNotConnected, true);
             }
 
             _pdaName = instInfo.ProductIdLC;
@@ -672,7 +671,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             if (ret != 0)
             {
                 pda.Close();
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_CheckInstParameters, Resources.Message_InstNotConnected, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_InstNotConnected, true);
             }
 
             _pdaRomVersion = romVersion;
@@ -683,13 +682,13 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             if (ret != 0)
             {
                 pda.Close();
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_CheckInstParameters, Resources.Message_InstNotConnected, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_InstNotConnected, true);
             }
 
             _pdaSerialNo = serialNo;
 
             string shortName;
-            ret = command.GetShortName(out shortName);
+            ret = new PDACommand_M20A(pda).GetShortName(out shortName);
             if (ret != 0)
             {
                 // A missing short name is tolerated and stored as null. Name, ROM version and
@@ -720,7 +719,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             ret = pda.Open(_pdaAddress, device);
             if (ret != 0)
             {
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_CheckInstParameters, Resources.Message_InstNotConnected, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_InstNotConnected, true);
             }
 
             //PDA M20A系のコマンドを実行
@@ -732,7 +731,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             if (ret != 0)
             {
                 pda.Close();
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_CheckInstParameters, Resources.Message_InstNotConnected, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_InstNotConnected, true);
             }
 
             _pdaName = instInfo.ProductIdLC;
@@ -743,7 +742,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             if (ret != 0)
             {
                 pda.Close();
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_CheckInstParameters, Resources.Message_InstNotConnected, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_InstNotConnected, true);
             }
 
             _pdaRomVersion = romVersion;
@@ -754,7 +753,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             if (ret != 0)
             {
                 pda.Close();
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_CheckInstParameters, Resources.Message_InstNotConnected, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_InstNotConnected, true);
             }
 
             _pdaSerialNo = serialNo;
@@ -815,7 +814,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
         {
             string id = "70";
             AutoConfigData data = new AutoConfigData();
-            data.ComponentID = EnumComponentID.SYSTEM;
+            data.ComponentID = EnumComponentID.SYSCON;
 
             List<CbmConfigData> stInfList = new List<CbmConfigData>();
             CbmConfigData configData = new CbmConfigData();
@@ -895,10 +894,10 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
              if (count > 1 && !LCID.IsBinaryPump((int)sortedPortList[0].ID) && !LCID.IsBinaryPump((int)sortedPortList[1].ID))
             {
                 // ポンプコンポーネント（LCGradientPumpControl(2ポンプ構成)を生成する
-                _mode = EnumSolventDeliveryMode.HighPressureGradient;
+                _mode = EnumSolventDeliveryMode.BGE;
                 string id = "11";
                 AutoConfigData data = new AutoConfigData();
-                data.ComponentID = EnumComponentID.GRD2;
+                data.ComponentID = EnumComponentID.BGE;
                 data.Configurations = new CbmConfigData[2];
 
                 data.Configurations[0] = sortedPortList[0];
@@ -919,7 +918,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
                 if (LCID.IsBinaryPump((int)sortedPortList[index].ID))
                 {
                     id = "14";
-                    component = EnumComponentID.BIN;
+                    component = EnumComponentID.BINPUMP;
                 }
 
                 AutoConfigData data = new AutoConfigData();
@@ -967,7 +966,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             {
                 string id = "90";
                 AutoConfigData data = new AutoConfigData();
-                data.ComponentID = EnumComponentID.SMP;
+                data.ComponentID = EnumComponentID.SAMPLER;
 
                 // A rack changer adds a second configuration with the pseudo-channel 0xFF. The
                 // sampler itself is always at index 0.
@@ -1056,7 +1055,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
                 string id = "B0";
 
                 AutoConfigData data = new AutoConfigData();
-                data.ComponentID = EnumComponentID.COC;
+                data.ComponentID = EnumComponentID.OVEN;
                 data.Configurations = new CbmConfigData[1];
 
                 data.Configurations[0] = sortedPortList[index];
@@ -1107,13 +1106,13 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             {
                 string id = "20";
                 AutoConfigData data = new AutoConfigData();
-                data.ComponentID = EnumComponentID.GLD;
+                data.ComponentID = EnumComponentID.UV;
                 // CH is one-based, so the original slot is found at CH - 1. FLD is checked before
                 // RID, and anything else stays GLD.
                 if (_cnf.StInf[configDataList[index].CH - 1].IsFld)
                 {
                     id = "21";
-                    data.ComponentID = EnumComponentID.FLD;
+                    data.ComponentID = EnumComponentID.RF;
                 }
                 else if (_cnf.StInf[configDataList[index].CH - 1].IsRid)
                 {
@@ -1220,7 +1219,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
                 string id = "C0";
 
                 AutoConfigData data = new AutoConfigData();
-                data.ComponentID = EnumComponentID.SCA;
+                data.ComponentID = EnumComponentID.SUBCON;
                 data.Configurations = new CbmConfigData[1];
 
                 data.Configurations[0] = configDataList[0];
@@ -1237,7 +1236,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
                 string id = "C1";
 
                 AutoConfigData data = new AutoConfigData();
-                data.ComponentID = EnumComponentID.SCB;
+                data.ComponentID = EnumComponentID.SUBCONB;
                 data.Configurations = new CbmConfigData[1];
 
                 data.Configurations[0] = configDataList[1];
@@ -1315,7 +1314,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             if (data != null)
             {
                 string id = "A0";
-                EnumComponentID ev = EnumComponentID.EV;
+                EnumComponentID ev = EnumComponentID.FRC;
 
                 List<CbmConfigData> datalist = new List<CbmConfigData>() { data };
                 AutoConfigData autoConfig = new AutoConfigData()
@@ -1640,7 +1639,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             ret = cbm.Open(_address, device);
             if (ret != 0)
             {
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_CheckInstParameters, Resources.Message_InstNotConnected, true); ;
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_InstNotConnected, true); ;
             }
 
             CBMFile cnf = new CBMFile(cbm);
@@ -1652,7 +1651,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             if (ret != 0)
             {
                 cbm.Close();
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_CheckInstParameters, Resources.Message_InstNotConnected, true); ;
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_InstNotConnected, true); ;
             }
 
             Thread.Sleep(800);
@@ -1661,7 +1660,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             if (ret != 0)
             {
                 cbm.Close();
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_CheckInstParameters, Resources.Message_InstNotConnected, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_InstNotConnected, true);
             }
 
             ret = cnf.Open("lcnf.", 'R');
@@ -1678,7 +1677,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             if (ret != 0)
             {
                 cbm.Close();
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_CheckInstParameters, Resources.Message_InstNotConnected, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_InstNotConnected, true);
             }
 
             //NOTE:必要なモジュールがサポートされているかどうか調べる
@@ -1686,7 +1685,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             if (!CheckSupportedDevice2030(out error))
             {
                 cbm.Close();
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_CheckInstParameters, error, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, error, true);
             }
 
             _mon = new LMON();
@@ -1721,7 +1720,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             if (ret != 0)
             {
                 cbm.Close();
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_CheckInstParameters, Resources.Message_InstNotConnected, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_InstNotConnected, true);
             }
 
             _paramList = new List<CbmParamData>();
@@ -1761,8 +1760,8 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             // A zero SLVMOD means low-pressure mixing. Any other value is treated as high-pressure
             // mixing.
             _mode = _mon.SLVMOD == 0 ?                                                            // SLVMOD参照
-                EnumSolventDeliveryMode.LowPressureMixing :                                // 低圧ポンプ
-                EnumSolventDeliveryMode.HighPressureMixing;                                // 高圧ポンプ
+                EnumSolventDeliveryMode.LPGE :                                // 低圧ポンプ
+                EnumSolventDeliveryMode.BGE;                                // 高圧ポンプ
 
             cbm.Close();
 
@@ -1913,7 +1912,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             ret = pda.Open(_address, device);
             if (ret != 0)
             {
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_CheckInstParameters, Resources.Message_InstNotConnected, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_InstNotConnected, true);
             }
 
             PDACommand command = new PDACommand(pda);
@@ -1924,7 +1923,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             if (ret != 0)
             {
                 pda.Close();
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.AutoConfig_CheckInstParameters, Resources.Message_InstNotConnected, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_InstNotConnected, true);
             }
             CbmParamData param = new CbmParamData();
             param.Command = "PDALAMP";
@@ -1980,7 +1979,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
         private void GetCombinedSetting(List<string> idList, List<AutoConfigData> configList)
         {
             AutoConfigData data = new AutoConfigData();
-            data.ComponentID = EnumComponentID.COMBINED;
+            data.ComponentID = EnumComponentID.IntegratedLC;
             data.ID = _lcid;
 
             List<CbmConfigData> stInfList = new List<CbmConfigData>();
@@ -2160,7 +2159,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
                 string id = string.Empty;
                 if (LCID.IsFld(configData.ID))
                 {
-                    data.ComponentID = EnumComponentID.FLD;
+                    data.ComponentID = EnumComponentID.RF;
                     id = "21";
                 }
                 else if (LCID.IsRid(configData.ID))

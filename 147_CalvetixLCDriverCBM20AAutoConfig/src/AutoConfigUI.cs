@@ -294,7 +294,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
 
         private bool ShowHelp(Control parent)
         {
-            return UIHelpProcedure.ShowHelp(parent, UIHelpProcedure.EnumHelpID.AutoConfigAndAddDevice);
+            return UIHelpProcedure.ShowHelp(parent, UIHelpProcedure.EnumHelpID.UC_Config_General_AutoConfiguration);
         }
         #endregion
 

@@ -88,7 +88,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             
             // The IF wraps the UI, so the UI is created first and the model is set through the IF.
             // The UI's dirty changes are forwarded through OnDirty.
-            _autoConfigUI = new AutoConfigurationUI();
+            _autoConfigUI = new Calvetix.LCDriver.CompactVirtualMode.AutoConfigurationUI();
             _autoConfigIF = new AutoConfigurationIF(_autoConfigUI);
             _autoConfigIF.SetModel(virtualAutoConfigurationModel);
             _autoConfigUI.DirtyEvent += new System.EventHandler(this.OnDirty);
@@ -147,7 +147,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
         /// </summary>
         public void ShowHelp()
         {
-            UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.AutoConfigAndAddDevice);
+            UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.UC_Config_General_AutoConfiguration_Offline);
         }
 
         /// <summary>

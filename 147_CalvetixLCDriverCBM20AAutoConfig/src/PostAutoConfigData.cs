@@ -170,7 +170,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
                 _pumps = pumpSettings.ToArray();
             }
             List<EnumSolventDeliveryMode> modeList = new List<EnumSolventDeliveryMode>();
-            modeList.Add(EnumSolventDeliveryMode.Single); // Single flow mode
+            modeList.Add(EnumSolventDeliveryMode.ISO); // Single flow mode
             // Pumps are regrouped in their scan order, so the modes depend on the order of the
             // units and not only on their number. With pumps A, B, C and D, Dual uses A and B, and
             // Quaternary uses A and B, then C and D.
@@ -178,12 +178,12 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
                 && !LCID.IsBinaryPump(_pumps[0].ID) && !LCID.IsBinaryPump(_pumps[1].ID))
             {
                 // Dual flow mode is available when the first two pumps are not binary pumps
-                modeList.Add(EnumSolventDeliveryMode.Dual);
+                modeList.Add(EnumSolventDeliveryMode.BGE);
             }
             if (pumpSettingNumber > 2
                 && !LCID.IsBinaryPump(_pumps[0].ID) && !LCID.IsBinaryPump(_pumps[1].ID) && !LCID.IsBinaryPump(_pumps[2].ID))
             {
-                modeList.Add(EnumSolventDeliveryMode.Ternary);
+                modeList.Add(EnumSolventDeliveryMode.TGE);
             }
             // The LPGradient check reads the option bytes of the first unit overall, which need
             // not be a pump.
@@ -192,7 +192,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
                 LcnfOp option = LcnfOp.FromByteArray(_deviceSettings[0].Option,0);
                 if (LCID.IsLPGE(_pumps[0].ID) && option.PumpA_sv == 208)
                 {
-                    modeList.Add(EnumSolventDeliveryMode.LPGradient);
+                    modeList.Add(EnumSolventDeliveryMode.LPGE);
                 }
             }
             // Quaternary needs exactly four pump settings, which matches the != 4 check in
@@ -201,7 +201,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
                 && !LCID.IsBinaryPump(_pumps[0].ID) && !LCID.IsBinaryPump(_pumps[1].ID)
                 && !LCID.IsBinaryPump(_pumps[2].ID) && !LCID.IsBinaryPump(_pumps[3].ID))
             {
-                modeList.Add(EnumSolventDeliveryMode.Quaternary);
+                modeList.Add(EnumSolventDeliveryMode.BGEx2);
             }
             // Single is always offered, even when no pumps are connected.
             pumpMode = modeList.ToArray();
@@ -236,7 +236,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             // Each mode branch takes pumps from the front of _pumps and moves pumpNumber forward,
             // so the loop below handles only the rest. With 4 pumps in Ternary mode, 0 to 2 form
             // one entry and pump 3 stays single.
-            if (mode == EnumSolventDeliveryMode.Ternary)
+            if (mode == EnumSolventDeliveryMode.TGE)
             {
                 // Configuration data for Ternary pumps
                 if (pumpSettingNumber < 3)
@@ -246,7 +246,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
                 const string DEVICE_ID = "12";
                 AutoConfigData autoConfigData = new AutoConfigData();
                 autoConfigData.ConnectionInfo = _pumpConnectionInfo;
-                autoConfigData.ComponentID = EnumComponentID.PumpTernary;
+                autoConfigData.ComponentID = EnumComponentID.TGE;
                 autoConfigData.Configurations = new CbmConfigData[3];
                 autoConfigData.Configurations[0] = _pumps[0];
                 autoConfigData.Configurations[1] = _pumps[1];
@@ -264,7 +264,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
                 configList.Add(autoConfigData);
                 pumpNumber += 3;
             }
-            else if (mode == EnumSolventDeliveryMode.Dual || mode == EnumSolventDeliveryMode.Quaternary)
+            else if (mode == EnumSolventDeliveryMode.BGE || mode == EnumSolventDeliveryMode.BGEx2)
             {
                 // Configuration data for Binary pumps
                 if (pumpSettingNumber < 2)
@@ -274,7 +274,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
                 const string DEVICE_ID = "11";
                 AutoConfigData autoConfigData = new AutoConfigData();
                 autoConfigData.ConnectionInfo = _pumpConnectionInfo;
-                autoConfigData.ComponentID = EnumComponentID.PumpBinary;
+                autoConfigData.ComponentID = EnumComponentID.BGE;
                 autoConfigData.Configurations = new CbmConfigData[2];
                 autoConfigData.Configurations[0] = _pumps[0];
                 autoConfigData.Configurations[1] = _pumps[1];
@@ -289,13 +289,13 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
                 configList.Add(autoConfigData);
                 pumpNumber += 2;
             }
-            else if (mode == EnumSolventDeliveryMode.LPGradient)
+            else if (mode == EnumSolventDeliveryMode.LPGE)
             {
                 // Configuration data for LPGE PU
                 const string DEVICE_ID = "13";
                 AutoConfigData autoConfigData = new AutoConfigData();
                 autoConfigData.ConnectionInfo = _pumpConnectionInfo;
-                autoConfigData.ComponentID = EnumComponentID.PumpQuaternary;
+                autoConfigData.ComponentID = EnumComponentID.LPGE;
                 autoConfigData.Configurations = new CbmConfigData[1];
                 autoConfigData.Configurations[0] = _pumps[0];
                 autoConfigData.Option = _deviceSettings[0].Option;
@@ -311,7 +311,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             }
             // This check comes after the first pair has already been added to the lists, so a
             // throw here leaves idList and configList partly filled.
-            if (mode == EnumSolventDeliveryMode.Quaternary)
+            if (mode == EnumSolventDeliveryMode.BGEx2)
             {
                 // Configuration data for Binary pumps
                 // For quaternary mode
@@ -322,7 +322,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
                 const string DEVICE_ID = "11";
                 AutoConfigData autoConfigData = new AutoConfigData();
                 autoConfigData.ConnectionInfo = _pumpConnectionInfo;
-                autoConfigData.ComponentID = EnumComponentID.PumpBinary;
+                autoConfigData.ComponentID = EnumComponentID.BGE;
                 autoConfigData.Configurations = new CbmConfigData[2];
                 autoConfigData.Configurations[0] = _pumps[2];
                 autoConfigData.Configurations[1] = _pumps[3];
@@ -342,12 +342,12 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             while (pumpNumber < pumpSettingNumber)
             {
                 string deviceID = "10"; // High-pressure push-in stirring type
-                EnumComponentID componentId = EnumComponentID.Pump;
+                EnumComponentID componentId = EnumComponentID.ISO;
                 if (LCID.IsBinaryPump(_pumps[pumpNumber].ID))
                 {
                     // Binary push-in stirring type
                     deviceID = "14";
-                    componentId = EnumComponentID.PumpBinaryPushIn;
+                    componentId = EnumComponentID.BINPUMP;
                 }
 
                 AutoConfigData autoConfigData = new AutoConfigData();

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Xml.Serialization;
 
 using Calvetix.LCDriver.CommonData;
-using Calvetix.LCDriver.CBM20A.AutoConfiguration.ResolvingUI;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.UniversalControl;
 using Calvetix.UniversalControl.AutoConfigControlInterfaces;
@@ -57,8 +56,8 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
                     {
                         // Bad XML is wrapped in the config data shape error, logged and rethrown,
                         // so callers get that exception type and not the serializer's.
-                        UCControlException e1 = new UCControlException(UCControlException.UCActions.ShapeOfConfigDataIsIllegal, e);
-                        DriverLogger.LogUCControlException(UCControlException.UCActions.ShapeOfConfigDataIsIllegal, e1.Message, e1);
+                        UCControlException e1 = new UCControlException(UCControlException.UCActions.LogAndAbortSequence, e);
+                        DriverLogger.LogUCControlException(UCControlException.UCActions.LogAndAbortSequence, e1.Message, e1);
                         throw e1;
                     }
                 }

@@ -12,7 +12,6 @@ using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.UniversalControl.Types;
 using Calvetix.UniversalControl.UI;
 using Calvetix.UniversalControl.UI.AutoConfigInterfaces;
-using Calvetix.UniversalControl.Utilities;
 using Calvetix.LCDriver.CBM20A.CommonUI;
 
 namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
@@ -397,19 +396,19 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             string text = string.Empty;
             switch (pumpMode)
             {
-                case Calvetix.LCDriver.CommonData.EnumSolventDeliveryMode.Isocratic:
+                case Calvetix.LCDriver.CommonData.EnumSolventDeliveryMode.ISO:
                     text = Properties.Resources.PumpMode_Isocratic;
                     break;
-                case Calvetix.LCDriver.CommonData.EnumSolventDeliveryMode.BinaryGradient:
+                case Calvetix.LCDriver.CommonData.EnumSolventDeliveryMode.BGE:
                     text = Properties.Resources.PumpMode_BinaryGradient;
                     break;
-                case Calvetix.LCDriver.CommonData.EnumSolventDeliveryMode.TernaryGradient:
+                case Calvetix.LCDriver.CommonData.EnumSolventDeliveryMode.TGE:
                     text = Properties.Resources.PumpMode_TernaryGradient;
                     break;
-                case Calvetix.LCDriver.CommonData.EnumSolventDeliveryMode.LowPressureGradient:
+                case Calvetix.LCDriver.CommonData.EnumSolventDeliveryMode.LPGE:
                     text = Properties.Resources.PumpMode_LowPressureGradient;
                     break;
-                case Calvetix.LCDriver.CommonData.EnumSolventDeliveryMode.BinaryGradientx2:
+                case Calvetix.LCDriver.CommonData.EnumSolventDeliveryMode.BGEx2:
                     text = Properties.Resources.PumpMode_BinaryGradientx2;
                     break;
                 // A mode with no case here is listed with empty text.
@@ -427,7 +426,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
         /// <returns>正常に表示された結果</returns>
         private bool ShowHelp(Control parent)
         {
-            return UIHelpProcedure.ShowHelp(parent, UIHelpProcedure.EnumHelpID.PostAutoConfigHelp, this._systemType);
+            return UIHelpProcedure.ShowHelp(parent, UIHelpProcedure.EnumHelpID.UC_Config_Modules_SystemSetting, this._systemType);
         }
 
         /// <summary>
@@ -457,7 +456,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             EnumSolventDeliveryMode pumpMode = (EnumSolventDeliveryMode)this._ultraComboPumpMode.Value;
             // Fast LC is only offered for the binary gradient modes. For any other mode it is also
             // unchecked, which raises its own change event.
-            if (pumpMode == EnumSolventDeliveryMode.BinaryGradient || pumpMode == EnumSolventDeliveryMode.BinaryGradientx2)
+            if (pumpMode == EnumSolventDeliveryMode.BGE || pumpMode == EnumSolventDeliveryMode.BGEx2)
             {
                 this._ultraCheckFastLC.Enabled = true;
             }
@@ -489,25 +488,25 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             this._ultraComboPressureUnit.Items.Clear();
             EnumPressureUnit[] unit = OptionalSettings.Settings.SupportedPressureUnitTypes;
 
-            if (unit.Contains(EnumPressureUnit.MegaPascal))
+            if (unit.Contains(EnumPressureUnit.Unit_MPa))
             {
                 this._ultraComboPressureUnit.Items.Add(
-                    EnumPressureUnit.MegaPascal, UnitConverter.GetPressureUnitType(EnumPressureUnit.MegaPascal));
+                    EnumPressureUnit.Unit_MPa, UnitConverter.GetPressureUnitType(EnumPressureUnit.Unit_MPa));
             }
-            if (unit.Contains(EnumPressureUnit.BuildUpPress))
+            if (unit.Contains(EnumPressureUnit.Unit_kgf))
             {
                 this._ultraComboPressureUnit.Items.Add(
-                    EnumPressureUnit.BuildUpPress, UnitConverter.GetPressureUnitType(EnumPressureUnit.BuildUpPress));
+                    EnumPressureUnit.Unit_kgf, UnitConverter.GetPressureUnitType(EnumPressureUnit.Unit_kgf));
             }
-            if (unit.Contains(EnumPressureUnit.KiloPoundSquareInch))
+            if (unit.Contains(EnumPressureUnit.Unit_psi))
             {
                 this._ultraComboPressureUnit.Items.Add(
-                    EnumPressureUnit.KiloPoundSquareInch, UnitConverter.GetPressureUnitType(EnumPressureUnit.KiloPoundSquareInch));
+                    EnumPressureUnit.Unit_psi, UnitConverter.GetPressureUnitType(EnumPressureUnit.Unit_psi));
             }
-            if (unit.Contains(EnumPressureUnit.Bar))
+            if (unit.Contains(EnumPressureUnit.Unit_bar))
             {
                 this._ultraComboPressureUnit.Items.Add(
-                    EnumPressureUnit.Bar, UnitConverter.GetPressureUnitType(EnumPressureUnit.Bar));
+                    EnumPressureUnit.Unit_bar, UnitConverter.GetPressureUnitType(EnumPressureUnit.Unit_bar));
             }
 
             // If the device's unit is not supported, the first supported unit in the order MPa,
@@ -518,25 +517,25 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
 
             if (!unit.Contains(current))
             {
-                if (unit.Contains(EnumPressureUnit.MegaPascal))
+                if (unit.Contains(EnumPressureUnit.Unit_MPa))
                 {
-                    this._ultraComboPressureUnit.Value = EnumPressureUnit.MegaPascal;
-                    this._initialUnit = EnumPressureUnit.MegaPascal;
+                    this._ultraComboPressureUnit.Value = EnumPressureUnit.Unit_MPa;
+                    this._initialUnit = EnumPressureUnit.Unit_MPa;
                 }
-                else if (unit.Contains(EnumPressureUnit.KiloPoundSquareInch))
+                else if (unit.Contains(EnumPressureUnit.Unit_psi))
                 {
-                    this._ultraComboPressureUnit.Value = EnumPressureUnit.KiloPoundSquareInch;
-                    this._initialUnit = EnumPressureUnit.KiloPoundSquareInch;
+                    this._ultraComboPressureUnit.Value = EnumPressureUnit.Unit_psi;
+                    this._initialUnit = EnumPressureUnit.Unit_psi;
                 }
-                else if (unit.Contains(EnumPressureUnit.BuildUpPress))
+                else if (unit.Contains(EnumPressureUnit.Unit_kgf))
                 {
-                    this._ultraComboPressureUnit.Value = EnumPressureUnit.BuildUpPress;
-                    this._initialUnit = EnumPressureUnit.BuildUpPress;
+                    this._ultraComboPressureUnit.Value = EnumPressureUnit.Unit_kgf;
+                    this._initialUnit = EnumPressureUnit.Unit_kgf;
                 }
-                else if (unit.Contains(EnumPressureUnit.Bar))
+                else if (unit.Contains(EnumPressureUnit.Unit_bar))
                 {
-                    this._ultraComboPressureUnit.Value = EnumPressureUnit.Bar;
-                    this._initialUnit = EnumPressureUnit.Bar;
+                    this._ultraComboPressureUnit.Value = EnumPressureUnit.Unit_bar;
+                    this._initialUnit = EnumPressureUnit.Unit_bar;
                 }
             }
         }

@@ -237,6 +237,19 @@ namespace Calvetix.LCDriver.CbmNet
         }
 
         /// <summary>
+        /// ランプ種別 (PDALAMP) を取得します。bit1:D2ランプ、bit0:Wランプ (3:W有り, 2:W無し)。
+        /// 使用時間でD2 (コード1) とW (コード2) を問い合わせ、Wが応答したらWランプ有りとします。
+        /// </summary>
+        public int GetLampAttribute(out int lampAttribute)
+        {
+            uint time;
+            lampAttribute = 0;
+            int rt = GetOperatingTime(1, out time);
+            if (0 == rt) lampAttribute = (GetOperatingTime(2, out time) == 0) ? 3 : 2;
+            return rt;
+        }
+
+        /// <summary>
         /// 制御しきい値（コード2バイト＋値4バイト）を設定します。
         /// </summary>
         public int SetSystemCheckThreshold(int code, uint value)

@@ -322,6 +322,12 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.Properties {
             }
         }
         
+        internal static string VirtualConfigDetail_PDA_IPaddress {
+            get {
+                return ResourceManager.GetString("VirtualConfigDetail_PDA_IPaddress", resourceCulture);
+            }
+        }
+        
         internal static string VirtualConfigDetail_PDAUVCutFilterInstalled {
             get {
                 return ResourceManager.GetString("VirtualConfigDetail_PDAUVCutFilterInstalled", resourceCulture);

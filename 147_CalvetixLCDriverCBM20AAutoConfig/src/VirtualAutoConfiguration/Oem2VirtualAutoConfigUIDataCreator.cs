@@ -5,7 +5,6 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration {
     using Calvetix.LCDriver.CBM20A.AutoConfiguration.Properties;
     using Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration.Data;
     using Calvetix.LCDriver.CbmNet;
-    using Calvetix.LCDriver.CommonData.AutoConfiguration;
     using Calvetix.LCDriver.VirtualMode;
 
     /// <summary>

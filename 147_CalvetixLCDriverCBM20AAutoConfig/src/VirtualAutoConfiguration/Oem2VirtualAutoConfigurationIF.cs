@@ -157,7 +157,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
             autoConfigData.Configurations = this._cbmConfigDataList.ToArray();
             // The integrated LC is always set to analytical injection with an oven and a pump
             // installed, and the solvent delivery mode is fixed to LPGE.
-            autoConfigData.InjectionType = (int)EnumInjectionMode.Analytical;
+            autoConfigData.InjectionType = (int)EnumInjectionType.Direct;
             autoConfigData.IsInstalledOven = true;
             autoConfigData.IsInstalledPump = true;
             autoConfigData.Mode = EnumSolventDeliveryMode.LPGE;

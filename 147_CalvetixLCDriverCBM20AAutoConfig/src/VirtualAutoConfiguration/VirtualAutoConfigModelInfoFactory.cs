@@ -71,7 +71,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
 					uiData = _uiData.FirstOrDefault(item => item is DetectorUIData);
 					break;
 
-				case EnumModuleID.Subcon:
+				case EnumModuleID.SubController:
 					uiData = _uiData.FirstOrDefault(item => item is SubControllerUIData); 
 					break;
 
@@ -144,7 +144,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
 					break;
 
 				//Subcon
-				case (int)EnumModuleID.Subcon:
+				case (int)EnumModuleID.SubController:
 					supportedModules = this.CreatePossibleSubconTypeList();
 					break;
 
@@ -180,7 +180,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
 			{
 				// Only the first data entry with this component type and TypeID is used; a
 				// duplicate entry is ignored.
-				IVirtualAutoConfigData virtualData = _data.FirstOrDefault(virtualModelInfo => virtualModelInfo.Type == VirtualAutoConfiguration.Data.EnumVirtualComponent.SystemController
+				IVirtualAutoConfigData virtualData = _data.FirstOrDefault(virtualModelInfo => virtualModelInfo.Type == VirtualAutoConfiguration.Data.EnumVirtualComponent.Syscon
 														&& virtualModelInfo.TypeID == (int)module);
 
 				if (virtualData != null)
@@ -421,7 +421,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
 			}
 			if (subconUIData != null)
 			{
-				systemConfiguration.Add(new Component((int)EnumModuleID.Subcon,
+				systemConfiguration.Add(new Component((int)EnumModuleID.SubController,
 					subconUIData.ModuleName, subconUIData.ModuleMaxCount));
 			}
 			if (analogUIData != null)

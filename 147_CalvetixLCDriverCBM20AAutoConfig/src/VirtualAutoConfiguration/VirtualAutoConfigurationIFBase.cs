@@ -43,7 +43,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
         private int _subconPort;
         private IVirtualAutoConfigDataCreator _virtualAutoConfigDataCreator;
         private List<IVirtualAutoConfigData> _data;
-        private EnumPressureUnit _pressureUnit = EnumPressureUnit.Mpa;
+        private EnumPressureUnit _pressureUnit = EnumPressureUnit.Unit_MPa;
 
         public VirtualAutoConfigurationIFBase(IVirtualAutoConfigDataCreator creator)
         {
@@ -65,7 +65,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
             {
                 return "";
             }
-            var info = virtualData.ModuleList.Find(m => m.ModuleID == (int)EnumModuleID.Pda);
+            var info = virtualData.ModuleList.Find(m => m.ModuleID == (int)EnumModuleID.PDA);
             if (info == null)
             {
                 return "";
@@ -159,7 +159,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
             for (var i = 0; i < moduleAutoConfigList.Count; i++)
             {
                 var moduleAutoConfig = moduleAutoConfigList[i];
-                if (moduleAutoConfig.ComponentID == EnumComponentID.System)
+                if (moduleAutoConfig.ComponentID == EnumComponentID.SYSCON)
                 {
                     var id = idList[i];
                     moduleAutoConfigList.RemoveAt(i);
@@ -211,7 +211,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
                 case EnumModuleID.Analog:
                     CreateAnalog(moduleInformation, out id, out autoConfigData);
                     break;
-                case EnumModuleID.Pda:
+                case EnumModuleID.PDA:
                     CreatePDA(moduleInformation, out id, out autoConfigData);
                     break;
             }
@@ -279,14 +279,14 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
         /// </summary>
         private EnumModuleID ConvertModuleID(int moduleID)
         {
-            var type = EnumModuleID.Error;
+            var type = EnumModuleID.Unknown;
             try
             {
                 type = (EnumModuleID)moduleID;
             }
             catch (InvalidCastException)
             {
-                type = EnumModuleID.Error;
+                type = EnumModuleID.Unknown;
             }
             return type;
         }
@@ -298,63 +298,63 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
         private void CreatePump(ModuleInformation moduleInformation, out string id, out AutoConfigData autoConfigData)
         {
             var deviceID = "10";
-            var componentID = EnumComponentID.Pump;
+            var componentID = EnumComponentID.ISO;
             var pumpMode = _systemOperationPumpMode;
             switch (pumpMode)
             {
-                case EnumSolventDeliveryMode.IsocraticSingle:
+                case EnumSolventDeliveryMode.ISO:
                     deviceID = "10";
-                    componentID = EnumComponentID.Pump;
+                    componentID = EnumComponentID.ISO;
                     break;
-                case EnumSolventDeliveryMode.IsocraticDouble:
+                case EnumSolventDeliveryMode.BGE:
                     if (!_isCreateMainPump)
                     {
                         deviceID = "11";
-                        componentID = EnumComponentID.PumpIsora;
+                        componentID = EnumComponentID.BGE;
                     }
                     else
                     {
                         deviceID = "10";
-                        componentID = EnumComponentID.Pump;
+                        componentID = EnumComponentID.ISO;
                     }
                     break;
-                case EnumSolventDeliveryMode.IsocraticMixing:
+                case EnumSolventDeliveryMode.TGE:
                     if (!_isCreateMainPump)
                     {
                         deviceID = "12";
-                        componentID = EnumComponentID.PumpMix;
+                        componentID = EnumComponentID.TGE;
                     }
                     else
                     {
                         deviceID = "10";
-                        componentID = EnumComponentID.Pump;
+                        componentID = EnumComponentID.ISO;
                     }
                     break;
-                case EnumSolventDeliveryMode.IsocraticAutoPrep:
+                case EnumSolventDeliveryMode.LPGE:
                     if (!_isCreateMainPump)
                     {
                         deviceID = "13";
-                        componentID = EnumComponentID.PumpPrep;
+                        componentID = EnumComponentID.LPGE;
                     }
                     else
                     {
                         deviceID = "10";
-                        componentID = EnumComponentID.Pump;
+                        componentID = EnumComponentID.ISO;
                     }
                     break;
-                case EnumSolventDeliveryMode.GradientSingle:
+                case EnumSolventDeliveryMode.BGEx2:
                     deviceID = "11";
-                    componentID = EnumComponentID.PumpIsora;
+                    componentID = EnumComponentID.BGE;
                     break;
                 default:
                     deviceID = "10";
-                    componentID = EnumComponentID.Pump;
+                    componentID = EnumComponentID.ISO;
                     break;
             }
             if (IsBinaryPump(moduleInformation.TypeID))
             {
                 deviceID = "14";
-                componentID = EnumComponentID.PumpBPG;
+                componentID = EnumComponentID.BINPUMP;
             }
             id = deviceID;
             autoConfigData = this.CreateAutoConfigBaseData(componentID);
@@ -380,13 +380,13 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
             // in that list, not the next port numbers.
             switch (componentID)
             {
-                case EnumComponentID.Pump:
-                case EnumComponentID.PumpPrep:
+                case EnumComponentID.ISO:
+                case EnumComponentID.LPGE:
                     autoConfigData.Configurations = new CbmConfigData[] {
                         _cbmConfigDataList.Find(m => IsPump(m.ID) && m.CH == pumpInformationPort[index])
                     };
                     break;
-                case EnumComponentID.PumpIsora:
+                case EnumComponentID.BGE:
                     // Two pump entries make one record here; if fewer than two pumps follow in the
                     // list, index + 1 runs past the end and throws.
                     autoConfigData.Configurations = new CbmConfigData[] {
@@ -397,7 +397,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
                     // loop in GetDeviceInformation does not build a second record for it.
                     RemoveNextPump(moduleInformation, 1);
                     break;
-                case EnumComponentID.PumpMix:
+                case EnumComponentID.TGE:
                     // Three pump entries make one record; index + 2 must exist in
                     // pumpInformationPort or this throws.
                     autoConfigData.Configurations = new CbmConfigData[] {
@@ -451,7 +451,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
         private void CreateAutosampler(ModuleInformation moduleConfiguraton, out string id, out AutoConfigData autoConfigData)
         {
             id = "90";
-            autoConfigData = this.CreateAutoConfigBaseData(EnumComponentID.Sampler);
+            autoConfigData = this.CreateAutoConfigBaseData(EnumComponentID.SAMPLER);
             var cbmConfigDatas = new List<CbmConfigData>();
             var cbmData = _cbmConfigDataList.Find(m => IsAutosampler(m.ID) && m.CH == moduleConfiguraton.PortNo);
             var commonCBM = _cbmConfigDataList.Find(m => m.ID == 158);
@@ -560,7 +560,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
         private void CreateOven(ModuleInformation moduleConfiguraton, out string id, out AutoConfigData autoConfigData)
         {
             id = "B0";
-            autoConfigData = this.CreateAutoConfigBaseData(EnumComponentID.OvenControl);
+            autoConfigData = this.CreateAutoConfigBaseData(EnumComponentID.OVEN);
             autoConfigData.Configurations = new CbmConfigData[] {
                 _cbmConfigDataList.Find(m => IsOven(m.ID) && m.CH == moduleConfiguraton.PortNo)
             };
@@ -579,7 +579,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
                 return;
             }
             id = "21";
-            autoConfigData = this.CreateAutoConfigBaseData(EnumComponentID.FLDetect);
+            autoConfigData = this.CreateAutoConfigBaseData(EnumComponentID.RF);
             autoConfigData.Configurations = new CbmConfigData[] { cbmData };
         }
         private void CreateUVDetector(ModuleInformation moduleConfiguraton, ref string id, ref AutoConfigData autoConfigData)
@@ -590,7 +590,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
                 return;
             }
             id = "20";
-            autoConfigData = this.CreateAutoConfigBaseData(EnumComponentID.Detect);
+            autoConfigData = this.CreateAutoConfigBaseData(EnumComponentID.UV);
             autoConfigData.Configurations = new CbmConfigData[] { cbmData };
         }
         private void CreateRIDetector(ModuleInformation moduleConfiguraton, ref string id, ref AutoConfigData autoConfigData)
@@ -601,7 +601,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
                 return;
             }
             id = "22";
-            autoConfigData = this.CreateAutoConfigBaseData(EnumComponentID.RIDetect);
+            autoConfigData = this.CreateAutoConfigBaseData(EnumComponentID.RID);
             autoConfigData.Configurations = new CbmConfigData[] { cbmData };
         }
         /// <summary>
@@ -622,7 +622,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
         private void CreateSubControllerB(ModuleInformation moduleConfiguraton, out string id, out AutoConfigData autoConfigData)
         {
             id = "C1";
-            autoConfigData = this.CreateAutoConfigBaseData(EnumComponentID.SubcB);
+            autoConfigData = this.CreateAutoConfigBaseData(EnumComponentID.SUBCONB);
             autoConfigData.Configurations = new CbmConfigData[] {
                 _cbmConfigDataList.Find(m => m.ID == 193 && m.CH == moduleConfiguraton.PortNo)
             };
@@ -630,7 +630,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
         private void CreateSubControllerA(ModuleInformation moduleConfiguraton, out string id, out AutoConfigData autoConfigData)
         {
             id = "C0";
-            autoConfigData = this.CreateAutoConfigBaseData(EnumComponentID.SubcA);
+            autoConfigData = this.CreateAutoConfigBaseData(EnumComponentID.SUBCON);
             autoConfigData.Configurations = new CbmConfigData[] {
                 _cbmConfigDataList.Find(m => m.ID == 192 && m.CH == moduleConfiguraton.PortNo)
             };
@@ -638,7 +638,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
         private void CreatePDA(ModuleInformation moduleConfiguraton, out string id, out AutoConfigData autoConfigData)
         {
             id = "120";
-            autoConfigData = this.CreateAutoConfigBaseData(EnumComponentID.PDADetector);
+            autoConfigData = this.CreateAutoConfigBaseData(EnumComponentID.PDA);
             autoConfigData.Configurations = new CbmConfigData[] {
                 _cbmConfigDataList.Find(m => IsPDADetector(m.ID) && m.CH == moduleConfiguraton.PortNo)
             };
@@ -650,7 +650,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
         private void CreateAnalog(ModuleInformation moduleConfiguraton, out string id, out AutoConfigData autoConfigData)
         {
             id = "01";
-            autoConfigData = this.CreateAutoConfigBaseData(EnumComponentID.Analog);
+            autoConfigData = this.CreateAutoConfigBaseData(EnumComponentID.AD);
             autoConfigData.Configurations = new CbmConfigData[] {
                 _cbmConfigDataList.Find(m => (m.ID == 243 || m.ID == 244) && m.CH == moduleConfiguraton.PortNo)
             };
@@ -662,9 +662,9 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
         private void CreateSystemController(ModuleInformation moduleConfiguraton, out string id, out AutoConfigData autoConfigData)
         {
             id = "70";
-            autoConfigData = this.CreateAutoConfigBaseData(EnumComponentID.System);
+            autoConfigData = this.CreateAutoConfigBaseData(EnumComponentID.SYSCON);
             autoConfigData.Configurations = _cbmConfigDataList.ToArray();
-            autoConfigData.PressureUnit = EnumPressureUnit.Mpa;
+            autoConfigData.PressureUnit = EnumPressureUnit.Unit_MPa;
         }
 
         /// <summary>
@@ -852,16 +852,16 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
             {
                 if (!IsBinaryPump(pumps[0].TypeID) && !IsBinaryPump(pumps[1].TypeID))
                 {
-                    _systemOperationPumpMode = EnumSolventDeliveryMode.IsocraticDouble;
+                    _systemOperationPumpMode = EnumSolventDeliveryMode.BGE;
                 }
                 else
                 {
-                    _systemOperationPumpMode = EnumSolventDeliveryMode.IsocraticSingle;
+                    _systemOperationPumpMode = EnumSolventDeliveryMode.ISO;
                 }
             }
             else
             {
-                _systemOperationPumpMode = EnumSolventDeliveryMode.IsocraticSingle;
+                _systemOperationPumpMode = EnumSolventDeliveryMode.ISO;
             }
         }
         private void UpdatePressureUnit()
@@ -869,11 +869,11 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
             var pressureUnitTypes = OptionalSettings.Settings.SupportedPressureUnitTypes;
             if ((pressureUnitTypes == null) || (pressureUnitTypes.Length == 0))
             {
-                _pressureUnit = EnumPressureUnit.Mpa;
+                _pressureUnit = EnumPressureUnit.Unit_MPa;
             }
             else
             {
-                _pressureUnit = EnumPressureUnit.Mpa;
+                _pressureUnit = EnumPressureUnit.Unit_MPa;
             }
         }
         private void UpdatePdaInfomation()
@@ -1119,10 +1119,10 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
                     cbmData.Port = (ushort)(byte)_analogPort;
                     _analogPort++;
                     break;
-                case EnumModuleID.Pda:
+                case EnumModuleID.PDA:
                     SetModuleCommonData(moduleInfo, ref cbmData);
                     break;
-                case EnumModuleID.Error:
+                case EnumModuleID.Unknown:
                     break;
             }
             // Offline mode lets the matching _data entry take this entry's ROM version and serial
@@ -1308,12 +1308,12 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
         }
 
         /// <summary>
-        /// Maps the flow channel valve detail to a device ID: none 208, six-position or solenoid
-        /// 209. Missing or undefined values count as none and give 208.
+        /// Maps the flow channel valve detail to a device ID: FcvType0 208 (FCV-10AL), FcvType1 or FcvType2
+        /// 209. Missing or undefined values count as FcvType0 and give 208.
         /// </summary>
         private byte GetFlowChannelValve(EnumModuleID moduleID, EnumModulePort port)
         {
-            var value = EnumFcvType.None;
+            var value = EnumFcvType.FcvType0;
             var detail = FindDetailData(moduleID, port, Properties.Resources.VirtualConfigDetailID_FlowChannelValveType) as DetailDataType<int>;
             if (detail != null)
             {
@@ -1325,13 +1325,13 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
             var deviceId = 0;
             switch (value)
             {
-                case EnumFcvType.None:
+                case EnumFcvType.FcvType0:
                     deviceId = 208;
                     break;
-                case EnumFcvType.SixPosition:
+                case EnumFcvType.FcvType1:
                     deviceId = 209;
                     break;
-                case EnumFcvType.Solenoid:
+                case EnumFcvType.FcvType2:
                     deviceId = 209;
                     break;
                 default:

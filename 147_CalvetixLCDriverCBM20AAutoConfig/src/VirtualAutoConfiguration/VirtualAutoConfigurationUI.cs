@@ -191,7 +191,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
             information.ModuleList.Add(CreateModuleInformation(EnumModuleID.PDA, _optionType, false));
 
             information.ModuleList.Add(CreateModuleInformation(EnumModuleID.Pump, _optionType));
-            information.ModuleList.Add(CreateModuleInformation(EnumModuleID.Sampler, _optionType));
+            information.ModuleList.Add(CreateModuleInformation(EnumModuleID.Autosampler, _optionType));
             information.ModuleList.Add(CreateModuleInformation(EnumModuleID.Oven, _optionType));
             information.ModuleList.Add(CreateModuleInformation(EnumModuleID.Detector, _optionType));
             information.ModuleList.Add(CreateModuleInformation(EnumModuleID.Analog, _optionType, false));
@@ -240,7 +240,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
             {
                 info.ConnectableModuleID = new List<int>();
                 info.ConnectableModuleID.Add((int) EnumModuleID.Pump);
-                info.ConnectableModuleID.Add((int) EnumModuleID.Sampler);
+                info.ConnectableModuleID.Add((int) EnumModuleID.Autosampler);
                 info.ConnectableModuleID.Add((int) EnumModuleID.Oven);
                 info.ConnectableModuleID.Add((int) EnumModuleID.Detector);
                 info.ConnectableModuleID.Add((int) EnumModuleID.SubController);
@@ -301,7 +301,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
             internalPortModuleInfoList.InternalModuleList.Add( CreateInternalModule(EnumVirtualPump.VP) );
             internalPortModuleInfoList.InternalModuleList.Add( CreateInternalModule(EnumVirtualPump.LC20AD) );
             internalPortModuleInfoList.InternalModuleList.Add( CreateInternalModule(EnumVirtualPump.LC20ADsp) );
-            internalPortModuleInfoList.InternalModuleList.Add( CreateInternalModule(EnumVirtualPump.LC20ADxr) );
+            internalPortModuleInfoList.InternalModuleList.Add( CreateInternalModule(EnumVirtualPump.LC20ADXR) );
             internalPortModuleInfoList.InternalModuleList.Add( CreateInternalModule(EnumVirtualPump.LC2010) );
             internalPortModuleInfoList.InternalModuleList.Add( CreateInternalModule(EnumVirtualPump.LC2030) );
 
@@ -365,7 +365,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
         {
             InternalPortInformation.InternalPortModuleInformation internalModuleInfo = new InternalPortInformation.InternalPortModuleInformation();
 
-            internalModuleInfo.ModuleData = _modelInfoFactory.CreateModuleInformation((int)EnumModuleID.Sampler );
+            internalModuleInfo.ModuleData = _modelInfoFactory.CreateModuleInformation((int)EnumModuleID.Autosampler );
             internalModuleInfo.ModuleData.TypeID = (int)type;
             internalModuleInfo.ModuleData.PortNo = 5;
 
@@ -423,7 +423,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
                 case EnumModuleID.Pump:
                     moduleName = ComponentName.PUMP;
                     break;
-                case EnumModuleID.Sampler:
+                case EnumModuleID.Autosampler:
                     moduleName = ComponentName.SAMPLER;
                     break;
                 case EnumModuleID.Oven:
@@ -465,7 +465,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
                 case EnumModuleID.Pump:
                     maxCount = VirtualConfigMaxModuleCount.MaxPump;
                     break;
-                case EnumModuleID.Sampler:
+                case EnumModuleID.Autosampler:
                     maxCount = VirtualConfigMaxModuleCount.MaxAutosampler;
                     break;
                 case EnumModuleID.Oven:
@@ -495,35 +495,35 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
         /// <returns>モジュールイメージ</returns>
         private Image GetModuleImage(EnumModuleID moduleID)
         {
-            EnumComponentID id = EnumComponentID.SystemController;
+            EnumComponentID id = EnumComponentID.SYSCON;
 
             switch (moduleID)
             {
                 case EnumModuleID.SystemController:
-                    id = EnumComponentID.SystemController;
+                    id = EnumComponentID.SYSCON;
                     break;
                 case EnumModuleID.Pump:
-                    id = EnumComponentID.LCPump;
+                    id = EnumComponentID.PUMP;
                     break;
-                case EnumModuleID.Sampler:
-                    id = EnumComponentID.Sampler;
+                case EnumModuleID.Autosampler:
+                    id = EnumComponentID.SAMPLER;
                     break;
                 case EnumModuleID.Oven:
-                    id = EnumComponentID.ColumnOven;
+                    id = EnumComponentID.OVEN;
                     break;
                 case EnumModuleID.Detector:
-                    id = EnumComponentID.UVD;
+                    id = EnumComponentID.UV;
                     break;
                 case EnumModuleID.SubController:
-                    id = EnumComponentID.SubController;
+                    id = EnumComponentID.SUBCON;
                     break;
                 case EnumModuleID.Analog:
-                    id = EnumComponentID.ADU;
+                    id = EnumComponentID.AD;
                     break;
                 // PDA reuses the UVD icon, as does every detector type, so icons do not tell
                 // detector kinds apart.
                 case EnumModuleID.PDA:
-                    id = EnumComponentID.UVD;
+                    id = EnumComponentID.UV;
                     break;
                 // Unmapped IDs give no image instead of the default SystemController icon.
                 default:
@@ -540,33 +540,33 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
         /// <returns>設定画面表示用イメージ</returns>
         private Image GetModuleConfigImage(EnumModuleID moduleID)
         {
-            EnumComponentID id = EnumComponentID.SystemController;
+            EnumComponentID id = EnumComponentID.SYSCON;
 
             switch (moduleID)
             {
                 case EnumModuleID.SystemController:
-                    id = EnumComponentID.SystemController;
+                    id = EnumComponentID.SYSCON;
                     break;
                 case EnumModuleID.Pump:
-                    id = EnumComponentID.LCPump;
+                    id = EnumComponentID.PUMP;
                     break;
-                case EnumModuleID.Sampler:
-                    id = EnumComponentID.Sampler;
+                case EnumModuleID.Autosampler:
+                    id = EnumComponentID.SAMPLER;
                     break;
                 case EnumModuleID.Oven:
-                    id = EnumComponentID.ColumnOven;
+                    id = EnumComponentID.OVEN;
                     break;
                 case EnumModuleID.Detector:
-                    id = EnumComponentID.UVD;
+                    id = EnumComponentID.UV;
                     break;
                 case EnumModuleID.SubController:
-                    id = EnumComponentID.SubController;
+                    id = EnumComponentID.SUBCON;
                     break;
                 case EnumModuleID.Analog:
-                    id = EnumComponentID.ADU;
+                    id = EnumComponentID.AD;
                     break;
                 case EnumModuleID.PDA:
-                    id = EnumComponentID.UVD;
+                    id = EnumComponentID.UV;
                     break;
                 default:
                     return null;
@@ -594,7 +594,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
                 case EnumModuleID.Pump:
                     typeList = CreatePossiblePumpTypeList();
                     break;
-                case EnumModuleID.Sampler:
+                case EnumModuleID.Autosampler:
                     typeList = CreatePossibleSamplerTypeList();
                     break;
                 case EnumModuleID.Oven:
@@ -632,13 +632,13 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
 
             switch (moduleID)
             {
-                case EnumModuleID.None:
+                case EnumModuleID.Unknown:
                     break;
                 case EnumModuleID.SystemController:
                     break;
                 case EnumModuleID.Pump:
                     break;
-                case EnumModuleID.Sampler:
+                case EnumModuleID.Autosampler:
                     break;
                 case EnumModuleID.Oven:
                     break;
@@ -782,7 +782,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
         private bool ShowHelp(Control parent)
         {
             // The result reports whether help was shown. Both callers ignore it.
-            return UIHelpProcedure.ShowHelp(parent, UIHelpProcedure.EnumHelpID.AutomaticSettingVirtual);
+            return UIHelpProcedure.ShowHelp(parent, UIHelpProcedure.EnumHelpID.UC_Config_General_AutoConfiguration_Offline);
         }
 
         #endregion
@@ -834,7 +834,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
                 {
                     type = (EnumVirtualSystemController)Enum.Parse(typeof(EnumVirtualSystemController), model);
 
-                    IVirtualAutoConfigData data = _data.FirstOrDefault(module => module.Type == EnumVirtualComponent.SysCon && module.TypeID == (int)type);
+                    IVirtualAutoConfigData data = _data.FirstOrDefault(module => module.Type == EnumVirtualComponent.Syscon && module.TypeID == (int)type);
 
                     string moduleName = string.Empty;
 
@@ -999,11 +999,11 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
             List<ModelType> typeList = new List<ModelType>();
             string[] models = OptionalSettings_CBM20A.Settings.SupportedVirtualAnalogTypes.Split(SuportedModelSeparator);
 
-            // Only the exact name of EnumVirtualAnalog.ADunit counts. Its display name comes from
+            // Only the exact name of EnumVirtualAnalog.AD counts. Its display name comes from
             // ComponentName.AD, not from _data, and it is added at most once even if listed twice.
-            if (models.Contains(EnumVirtualAnalog.ADunit.ToString()))
+            if (models.Contains(EnumVirtualAnalog.AD.ToString()))
             {
-                EnumVirtualAnalog type = EnumVirtualAnalog.ADunit;
+                EnumVirtualAnalog type = EnumVirtualAnalog.AD;
 
                 typeList.Add(new ModelType((int)type, ComponentName.AD));
             }
