@@ -75,7 +75,8 @@ namespace Dionex.Chromeleon.DDK.V2.Symbols.Client
     {
         string Value { get; }
     }
-    public interface ICommand : ISymbol { }
+    /// <summary>A command; the method editors read it as a property that a method may set.</summary>
+    public interface ICommand : IProperty { }
 
     /// <summary>The root of an instrument's symbols.</summary>
     public interface ISymbolTable : ISymbol { }

@@ -19,6 +19,8 @@ namespace Dionex.Chromeleon.DDK.Command
         public override SymbolType Type { get { return SymbolType.Command; } }
         internal override Client.SymbolType ClientType { get { return Client.SymbolType.Command; } }
         public IDevice Device { get { return Owner as IDevice; } }
+        bool Client.IProperty.Writeable { get { return true; } }
+        Client.IType Client.IProperty.ValueType { get { return null; } }
         internal IList<Parameter> Parameters { get { return _parameters; } }
         /// <summary>What the data system itself does before the driver's handlers run.</summary>
         internal Action BeforeHandlers { get; set; }

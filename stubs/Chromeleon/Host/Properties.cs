@@ -23,7 +23,7 @@ namespace Dionex.Chromeleon.DDK.Property
         public bool RampSyntax { get; set; }
         public override bool IsRampSyntax { get { return RampSyntax; } }
         internal bool IsBoolean { get; set; }
-        internal override Client.SymbolType ClientType { get { return IsBoolean ? Client.SymbolType.BooleanProperty : Client.SymbolType.Property; } }
+        internal override Client.SymbolType ClientType { get { return IsBoolean ? Client.SymbolType.BooleanProperty : Writeable ? Client.SymbolType.Parameter : Client.SymbolType.Property; } }
 
         /// <summary>The device the property belongs to (its nearest owning device).</summary>
         public IDevice Device

@@ -84,6 +84,7 @@ namespace Dionex.DiOS.Interop.CmSymbols
                 case Client.SymbolType.OpticalRecorder:
                     return Client.SymbolType.Channel;
                 case Client.SymbolType.BooleanProperty:
+                case Client.SymbolType.Parameter:
                     return Client.SymbolType.Property;
                 default:
                     return type;
