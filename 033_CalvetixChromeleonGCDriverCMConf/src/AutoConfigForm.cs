@@ -4,7 +4,7 @@ using Calvetix.ChromeleonGCDriver.AbstructInstrument;
 using Calvetix.UniversalControl.UI.AutoConfigInterfaces;
 using Calvetix.ChromeleonGCDriver.Infrastructure;
 using Calvetix.ChromeleonGCDriver.InstrumentDomain;
-using Calvetix.ChromeleonGCDriver.DataHelper;
+using Calvetix.ChromeleonGCDriver.CMDataHelper;
 
 namespace Calvetix.ChromeleonGCDriver.CMConfigurationUI
 {

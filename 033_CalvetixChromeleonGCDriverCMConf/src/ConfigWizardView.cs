@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabControl;
 using System.Collections.Generic;
 using Calvetix.ChromeleonGCDriver.AbstructInstrument;
-using Calvetix.ChromeleonGCDriver.DataHelper;
+using Calvetix.ChromeleonGCDriver.CMDataHelper;
 using Calvetix.ChromeleonGCDriver.CMConfigurationUI.Properties;
 using System.Linq;
 

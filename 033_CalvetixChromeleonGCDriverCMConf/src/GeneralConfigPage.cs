@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Calvetix.ChromeleonGCDriver.AbstructInstrument;
-using Calvetix.ChromeleonGCDriver.DataHelper;
+using Calvetix.ChromeleonGCDriver.CMDataHelper;
 using Calvetix.ChromeleonGCDriver.Infrastructure;
 using Calvetix.ChromeleonGCDriver.InstrumentDomain;
 using Calvetix.ChromeleonGCDriver.CMConfigurationUI.Properties;

@@ -26,7 +26,7 @@ namespace Calvetix.ChromeleonGCDriver.CMConfigurationUI
         /// </summary>
         public UCConfigPageDevice()
         {
-            this._logger = new DriverLogger(this);
+            this._logger = new DriverLogger(this, string.Empty);
             InitializeComponent();
         }
 

@@ -63,7 +63,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverDevice
 
     public bool IsAcquisitionIdle()
     {
-      return _chDevice.AcquisitionStateProperty.Value.Value == (int)TraceAcquisitionState.Idle;
+      return _chDevice.AcquisitionStateProperty.Value.Value == (int)AcquisitionState.Idle;
     }
 
     IChannel _chDevice;
@@ -216,8 +216,8 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverDevice
     public void NotifyDummyData()
     {
       // Dummy points are sent only while acquisition is running, never in Idle or Ready.
-      if (_chDevice.AcquisitionStateProperty.Value == (int)TraceAcquisitionState.Idle) return;
-      if (_chDevice.AcquisitionStateProperty.Value == (int)TraceAcquisitionState.Ready) return;
+      if (_chDevice.AcquisitionStateProperty.Value == (int)AcquisitionState.Idle) return;
+      if (_chDevice.AcquisitionStateProperty.Value == (int)AcquisitionState.Ready) return;
       if (_lastDataPoint == null) return;
       // Repeats the last value 1000 retention units later to keep the trace moving when no real
       // data arrives; the stored point advances by the same step each call.
@@ -259,6 +259,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverDevice
     }
 
     double _factor = 1.0d;
+    DriverLogger _logger = null;
 
     /// <summary>
     /// Manual Mode 鍵取得側

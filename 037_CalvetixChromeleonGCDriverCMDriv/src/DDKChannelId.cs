@@ -12,8 +12,8 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverDevice
         private UCIFUniqueID _ifID = null;
         private string _logicalDeviceID = string.Empty;
         private string _ucSignalID = string.Empty;
-        private SignalType _signalType = SignalType.NONE;
-        private ELogicalDeviceSet _logicalDeviceSetID = ELogicalDeviceSet.NONE;
+        private SignalType _signalType = default(SignalType);
+        private ELogicalDeviceSet _logicalDeviceSetID = ELogicalDeviceSet.NoUse;
         private int _ucTraceNo = -1;
         private int _ddkIndex = -1;
 

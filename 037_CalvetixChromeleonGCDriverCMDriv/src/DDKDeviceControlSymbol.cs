@@ -118,7 +118,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverDevice
 		public PropertyValueId CreateDurationTimeID()
 		{
 			return new PropertyValueId(
-				EPropertyValueType.Method,
+				EPropertyValueType.Initial,
 				_rootDevice.ID.UCIFId,
 				INTERNAL_RUN_STAGE_DURATION_ID,
 				string.Empty,

@@ -57,7 +57,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverDevice
                 case EAuditLevel.Debug :
                     return AuditLevel.Calibration;
 
-                case EAuditLevel.Information:
+                case EAuditLevel.Message:
                     return AuditLevel.Information;
 
                 case EAuditLevel.Warning :
@@ -66,10 +66,10 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverDevice
                 case EAuditLevel.Error:
                     return AuditLevel.Error;
 
-                case EAuditLevel.Critical:
+                case EAuditLevel.Abort:
                     return AuditLevel.Critical;
 
-                case EAuditLevel.Security:
+                case EAuditLevel.Expert:
                     return AuditLevel.Security;
 
                 // Any level not listed is recorded as Error, so new levels are never dropped.

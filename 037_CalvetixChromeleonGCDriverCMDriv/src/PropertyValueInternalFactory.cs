@@ -24,7 +24,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverDevice
             String otherIdentity;
             cmProperyId.GetDDKKey(out ddkParentKey, out ddkChildKey, out otherIdentity);
 
-            EPropertyValueType propertyValueType = (cmProperyId.IsDDKRampStep()) ? EPropertyValueType.STEP : EPropertyValueType.NORMAL;
+            EPropertyValueType propertyValueType = (cmProperyId.IsDDKRampStep()) ? EPropertyValueType.Ramp : EPropertyValueType.Initial;
 
             PropertyValueId id = new PropertyValueId(propertyValueType, cmProperyId.UCIfID, ddkParentKey, ddkChildKey, otherIdentity);
 

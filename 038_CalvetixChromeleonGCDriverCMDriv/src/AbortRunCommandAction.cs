@@ -34,14 +34,14 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverProperty
             // A null system control means the module has no abort; the command is logged as
             // unsupported and ignored instead of failing.
             if( this._systemControl == null ){
-                _logger.Execute( Calvetix.ChromeleonGCDriver.AssemblyInfrastructure.EAuditLevel.Info, "Module not supported Abort command." );
+                _logger.Execute( Calvetix.ChromeleonGCDriver.AssemblyInfrastructure.EAuditLevel.Message, "Module not supported Abort command." );
                 return;
             }
 
             // Abort is requested before logging, so the log entry is written only after AbortRun
             // returns without throwing.
             this._systemControl.AbortRun();
-            _logger.Execute( Calvetix.ChromeleonGCDriver.AssemblyInfrastructure.EAuditLevel.Info, Messages.COMMAND_OnAbortRun );
+            _logger.Execute( Calvetix.ChromeleonGCDriver.AssemblyInfrastructure.EAuditLevel.Message, Messages.COMMAND_OnAbortRun );
         }
 
         /// <summary>RunStart時に一度だけ行う初期化処理。必要でない場合は実装する必要はない。

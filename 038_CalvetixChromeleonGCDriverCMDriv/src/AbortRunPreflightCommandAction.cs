@@ -22,14 +22,14 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverProperty
 		{
 			if (args.RunContext.IsManual == false)
 			{
-				_logger.Execute(EAuditLevel.ERROR, string.Format(
+				_logger.Execute(EAuditLevel.Error, string.Format(
 					Messages.ERROR_ManualMethodPropertyExecution, 
 					args.Command.Name));
 				return;
 			}
 
 
-			_logger.Execute(EAuditLevel.WARNING, Messages.WARNING_PreflightAbortRunCommand);
+			_logger.Execute(EAuditLevel.Warning, Messages.WARNING_PreflightAbortRunCommand);
 		}
 
 		public void Initialize(ControlIFCollection controlIFList,

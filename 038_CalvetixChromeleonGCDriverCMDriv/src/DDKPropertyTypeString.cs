@@ -43,7 +43,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverProperty
 			if (string.IsNullOrEmpty(grandKey) == false)
 			{
 				var logger = DriverLogger.CreateErrorLogger();
-				logger.LogMessage(EAuditLevel.ERROR, string.Format("This is a element of a struct property. {0}.{1}.{2}",
+				logger.LogMessage(EAuditLevel.Error, string.Format("This is a element of a struct property. {0}.{1}.{2}",
 					parentKey, grandKey, ddkKey));
 				return null;
 			}
@@ -101,7 +101,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverProperty
 			if (grandKey != targetStruct.Name)
 			{
 				var logger = DriverLogger.CreateErrorLogger();
-				logger.LogMessage(EAuditLevel.ERROR, string.Format("This is a element of a struct [{0}] property. {1}.{2}.{3}",
+				logger.LogMessage(EAuditLevel.Error, string.Format("This is a element of a struct [{0}] property. {1}.{2}.{3}",
 					targetStruct.Name, parentKey, grandKey, ddkKey));
 				return null;
 			}

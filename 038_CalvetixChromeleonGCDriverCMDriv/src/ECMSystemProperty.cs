@@ -2,8 +2,6 @@ using Dionex.Chromeleon.DDK;
 using Dionex.Chromeleon.Symbols;
 
 using DriverLogger = Calvetix.ChromeleonGCDriver.AssemblyInfrastructure.DriverLogger;
-using CMActPlant = Calvetix.ChromeleonGCDriver.DriverEngine.CMActPlant;
-using UnifiedSamplerActPlant = Calvetix.ChromeleonGCDriver.DriverEngine.UnifiedSamplerActPlant;
 
 namespace Calvetix.ChromeleonGCDriver.CMDriverProperty
 {

@@ -1,6 +1,5 @@
 using Dionex.Chromeleon.DDK;
 
-using CMActPlant = Calvetix.ChromeleonGCDriver.DriverEngine.CMActPlant;
 using ControlIFCollection = Calvetix.ChromeleonGCDriver.DriverEngine.ControlIFCollection;
 using UnifiedControlState = Calvetix.ChromeleonGCDriver.DriverEngine.UnifiedControlState;
 

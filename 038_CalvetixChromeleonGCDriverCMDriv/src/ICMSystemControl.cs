@@ -2,8 +2,6 @@ using Dionex.Chromeleon.DDK;
 using Dionex.Chromeleon.Symbols;
 using DriverLogger = Calvetix.ChromeleonGCDriver.AssemblyInfrastructure.DriverLogger;
 using EAuditLevel = Calvetix.ChromeleonGCDriver.AssemblyInfrastructure.EAuditLevel;
-using UnifiedStatus = Calvetix.ChromeleonGCDriver.DriverEngine.UnifiedStatus;
-using CMActPlant = Calvetix.ChromeleonGCDriver.DriverEngine.CMActPlant;
 
 
 namespace Calvetix.ChromeleonGCDriver.CMDriverProperty

@@ -2,8 +2,6 @@ using Dionex.Chromeleon.Symbols;
 
 using ControlIFCollection = Calvetix.ChromeleonGCDriver.DriverEngine.ControlIFCollection;
 using UnifiedControlState = Calvetix.ChromeleonGCDriver.DriverEngine.UnifiedControlState;
-using UnifiedSystemStatus = Calvetix.ChromeleonGCDriver.DriverEngine.UnifiedSystemStatus;
-using UnifiedSamplerStatus = Calvetix.ChromeleonGCDriver.DriverEngine.UnifiedSamplerStatus;
 
 
 namespace Calvetix.ChromeleonGCDriver.CMDriverProperty

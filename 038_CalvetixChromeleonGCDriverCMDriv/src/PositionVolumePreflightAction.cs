@@ -12,9 +12,6 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverProperty
 	{
 		#region フィールド
 		readonly private ILoggingAndSystemAudit _logger;
-		/// <summary>
-		/// Stored but unused here; the logged text is always ERROR_InjectPositonNotAllowed.
-		/// </summary>
 		private string _errorMessage = string.Empty;
 		#endregion
 
@@ -37,7 +34,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverProperty
 			 && (args.RunContext.IsManual == true)
 			   )
 			{
-				_logger.Execute(EAuditLevel.ERROR, Messages.ERROR_InjectPositonNotAllowed);
+				_logger.Execute(EAuditLevel.Error, _errorMessage);
 			}
 		}
 		#endregion

@@ -40,7 +40,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverProperty
             }
 
             // This is logged as information even though the message text is an error message.
-            _ddkLogger.Execute(AssemblyInfrastructure.EAuditLevel.Information, Messages.ERROR_ManualAcqOnOffNotAllowed);
+            _ddkLogger.Execute(AssemblyInfrastructure.EAuditLevel.Message, Messages.ERROR_ManualAcqOnOffNotAllowed);
         }
     }
 }

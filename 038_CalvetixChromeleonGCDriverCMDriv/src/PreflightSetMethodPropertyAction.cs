@@ -45,7 +45,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverProperty
 			contextData.AddManualExecutionAuditMessage(delegate()
 			{
 				_logger.Execute(
-					EAuditLevel.NONE, string.Format(ERROR_MESSAGE, args.Property.Name));
+					EAuditLevel.Message, string.Format(ERROR_MESSAGE, args.Property.Name));
 			});
 		}
 
@@ -64,7 +64,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverProperty
 			var symbol = symbols.FirstOrDefault(m => m.Value == intArgs.NewValue.Value);
 			if(symbol == null)
 			{
-				_logger.Execute(EAuditLevel.NONE, 
+				_logger.Execute(EAuditLevel.Message, 
 					string.Format(Messages.ERROR_UnkownSymbol, 
 					intArgs.NewValue.Value, intArgs.Property.Name));
 				return false;

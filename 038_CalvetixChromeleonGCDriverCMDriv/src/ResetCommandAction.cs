@@ -27,14 +27,14 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverProperty
 		{
 			if(_systemControl == null)
 			{
-				_logger.Execute(AssemblyInfrastructure.EAuditLevel.NORMAL, "Module not supported Reset command.");
+				_logger.Execute(AssemblyInfrastructure.EAuditLevel.Message, "Module not supported Reset command.");
 				return;
 			}
 
 			// The confirmation is logged only after Reset returns, so a Reset that throws leaves
 			// no entry.
 			_systemControl.Reset();
-			_logger.Execute(AssemblyInfrastructure.EAuditLevel.NORMAL, Messages.COMMAND_OnReset);
+			_logger.Execute(AssemblyInfrastructure.EAuditLevel.Message, Messages.COMMAND_OnReset);
 		}
 
         public void Initialize(DriverEngine.ControlIFCollection controlIFList, 

@@ -70,21 +70,21 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverProperty
 			// the command is not checked against the run state.
 			if (args.RunContext.IsManual == false)
 			{
-				_logger.Execute(EAuditLevel.ERROR, string.Format(Messages.ERROR_ManualMethodPropertyExecution, args.Command.Name));
+				_logger.Execute(EAuditLevel.Error, string.Format(Messages.ERROR_ManualMethodPropertyExecution, args.Command.Name));
 				return;
 			}
 			else
 			{
 				// Start is rejected unless the check is stopped, and abort is rejected while it is
 				// stopped.
-				if (_isStart == true && _systemCheck.RunState != ESystemCheckRunState.STOP)
+				if (_isStart == true && _systemCheck.RunState != ESystemCheckRunState.Idle)
 				{
-					_logger.Execute(EAuditLevel.ERROR, string.Format(Messages.ERROR_SystemCheckAlreadyRunning));
+					_logger.Execute(EAuditLevel.Error, string.Format(Messages.ERROR_SystemCheckAlreadyRunning));
 					return;
 				}
-				else if (_isStart == false && _systemCheck.RunState == ESystemCheckRunState.STOP)
+				else if (_isStart == false && _systemCheck.RunState == ESystemCheckRunState.Idle)
 				{
-					_logger.Execute(EAuditLevel.ERROR, string.Format(Messages.ERROR_SystemCheckIsNotStart));
+					_logger.Execute(EAuditLevel.Error, string.Format(Messages.ERROR_SystemCheckIsNotStart));
 					return;
 				}
 			}

@@ -54,7 +54,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverProperty
 			// set itself.
 			if (args.RunContext.IsManual == false)
 			{
-				_logger.Execute(EAuditLevel.ERROR, string.Format(Messages.ERROR_ManualDuringRunExecution, args.Property.Name));
+				_logger.Execute(EAuditLevel.Error, string.Format(Messages.ERROR_ManualDuringRunExecution, args.Property.Name));
 			}
 		}
 

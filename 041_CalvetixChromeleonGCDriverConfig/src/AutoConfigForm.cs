@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Calvetix.ChromeleonGCDriver.Configuration.UCInterface;
 using Calvetix.ChromeleonGCDriver.Configuration;
 using Calvetix.ChromeleonGCDriver.CMDataHelper;
 using Calvetix.UniversalControl.UI.AutoConfigInterfaces;

@@ -123,7 +123,7 @@ namespace Calvetix.ChromeleonGCDriver.ConfigUI
             }
             catch (Exception e)
             {
-                _logger.LogMessage(EAuditLevel.ERROR, "Failed to load ConfigUI", e);
+                _logger.LogMessage(EAuditLevel.Error, "Failed to load ConfigUI", e);
             }
         }
     }

@@ -147,7 +147,7 @@ namespace Calvetix.ChromeleonGCDriver.ConfigUI
 			}
 
 			// Same walk forward: enter actions run for every page passed, until a page not marked
-			// Skip.
+			// Skip or the last page.
 			do
 			{
 				index++;
@@ -164,7 +164,7 @@ namespace Calvetix.ChromeleonGCDriver.ConfigUI
 					}
 				}
 				
-			} while (index < _pageList.Count);
+			} while (index < _pageList.Count - 1);
 			OnSelectedPageChanged();
 		}
 

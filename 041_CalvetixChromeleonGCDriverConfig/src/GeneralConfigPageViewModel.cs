@@ -149,7 +149,7 @@ namespace Calvetix.ChromeleonGCDriver.ConfigUI
 
             // A valid name clears any earlier message.
             DeviceNameError = valid ? string.Empty : message;
-            HasError = valid;
+            HasError = !valid;
         }
 
         /// <summary>

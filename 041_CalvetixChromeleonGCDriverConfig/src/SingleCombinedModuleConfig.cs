@@ -3,7 +3,6 @@ using System;
 using System.Linq;
 using Abstruct = Calvetix.ChromeleonGCDriver.AbstructConfig;
 using AssemblyInfra = Calvetix.ChromeleonGCDriver.AssemblyInfrastructure;
-using Calvetix.UniversalControl.Driver.ModuleSetting;
 using Calvetix.UniversalControl.UI.ConfigInterfaces;
 
 namespace Calvetix.ChromeleonGCDriver.ConfigUI

@@ -221,7 +221,7 @@ namespace Calvetix.ChromeleonGCDriver.ConfigUI
 
 
         /// <summary>
-        /// On success, newValue holds the rounded text, for example "12.345" becomes "12.35". On
+        /// On success, newValue holds the rounded text, for example "1.2345" becomes "1.23". On
         /// failure it stays as the raw input.
         /// </summary>
         public static bool ValidateSignalsFactor(string s, out string errorMessage, out object newValue)

@@ -60,7 +60,7 @@ namespace Calvetix.GCDriver.GC2030
                 GCZConfig gcInfo;
                 // The port is closed only on success. If AutoConfig throws, ClosePort is skipped
                 // and control goes to the catch block.
-                gcMain.AutoConfig(Unit_ID.GC2030, out gcInfo);
+                gcMain.AutoConfig(Unit_ID.GCZ, out gcInfo);
 
                 // デバイスクローズ
                 gcMain.ClosePort();

@@ -23,7 +23,7 @@ namespace Calvetix.GCDriver.GC2030
 
         private Calvetix.GCDriver.GCUIControl.GroupLabelUI groupLabelUI1;
 
-        private Calvetix.GCDriver.GCUIControl.EnumRadio_NonLabelRo_UI enumRadio_GroupLabelUI1;
+        private Calvetix.GCDriver.GCUIControl.EnumRadio_NonLabelUI enumRadio_GroupLabelUI1;
 
         private Calvetix.GCDriver.GCUIControl.IPAddressUI ipAddressUI1;
 
@@ -94,7 +94,7 @@ namespace Calvetix.GCDriver.GC2030
             this._ultraLabelInfo = new Infragistics.Win.Misc.UltraLabel();
             this.enumDropDownUI1 = new Calvetix.GCDriver.GCUIControl.EnumDropDownUI();
             this.ipAddressUI1 = new Calvetix.GCDriver.GCUIControl.IPAddressUI();
-            this.enumRadio_GroupLabelUI1 = new Calvetix.GCDriver.GCUIControl.EnumRadio_NonLabelRo_UI();
+            this.enumRadio_GroupLabelUI1 = new Calvetix.GCDriver.GCUIControl.EnumRadio_NonLabelUI();
             this.groupLabelUI1 = new Calvetix.GCDriver.GCUIControl.GroupLabelUI();
             this.flowLayoutPanel1.SuspendLayout();
             this.SuspendLayout();

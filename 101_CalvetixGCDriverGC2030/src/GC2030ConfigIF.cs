@@ -48,7 +48,7 @@ namespace Calvetix.GCDriver.GC2030 {
 
         public void GetInjectorInfo(out IUCInjectorInfo injectorInfo) {
             try {
-                Logger.LogFunctionEnter(ELogLevel.DEBUG);
+                Logger.LogFunctionEnter(ELogLevel.Debug);
                 // With no configuration loaded, the out value is set to null instead of throwing.
                 if (ConfigData == null) {
                     injectorInfo = null;
@@ -58,7 +58,7 @@ namespace Calvetix.GCDriver.GC2030 {
                 injectorInfo = ConfigData.CreateInjInfo();
 
             } finally {
-                Logger.LogFunctionExit(ELogLevel.DEBUG);
+                Logger.LogFunctionExit(ELogLevel.Debug);
             }
 
         }
@@ -74,15 +74,15 @@ namespace Calvetix.GCDriver.GC2030 {
         /// </summary>
         public void GetSequenceProcessingMode(out Calvetix.UniversalControl.ConfigInterfaces.ESequenceProcessModes eSupportedModes, out Calvetix.UniversalControl.ConfigInterfaces.ESequenceProcessModes eDefaultMode, out bool bSupportNormalMode) {
             try {
-                Logger.LogFunctionEnter(ELogLevel.DEBUG);
-                eDefaultMode = ESequenceProcessModes.Sample;
+                Logger.LogFunctionEnter(ELogLevel.Debug);
+                eDefaultMode = ESequenceProcessModes.eNormalSequence;
 
                 //両方ともサポートしている
-                eSupportedModes = ESequenceProcessModes.Both;
+                eSupportedModes = ESequenceProcessModes.eNextSampleOverlap;
 
                 bSupportNormalMode = true;
             } finally {
-                Logger.LogFunctionExit(ELogLevel.DEBUG);
+                Logger.LogFunctionExit(ELogLevel.Debug);
             }
 
         }
@@ -100,21 +100,21 @@ namespace Calvetix.GCDriver.GC2030 {
         public void GetChromTraceInfo(int traceNumber, out IUCChromTraceInfo traceConfig) {
 
             try {
-                Logger.LogFunctionEnter(ELogLevel.DEBUG);
+                Logger.LogFunctionEnter(ELogLevel.Debug);
                 var chromInfo = ConfigData.GetChromTraceInfoList();
                 traceConfig = (traceNumber <= chromInfo.Count()) ? chromInfo[traceNumber - 1].ToUCChromInfo() : null;
             } finally {
-                Logger.LogFunctionExit(ELogLevel.DEBUG);
+                Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
         public int GetTotalNumberOfChromTraces() {
             try {
-                Logger.LogFunctionEnter(ELogLevel.DEBUG);
+                Logger.LogFunctionEnter(ELogLevel.Debug);
                 var chromInfo = ConfigData.GetChromTraceInfoList();
                 return chromInfo.Count();
             } finally {
-                Logger.LogFunctionExit(ELogLevel.DEBUG);
+                Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -129,21 +129,21 @@ namespace Calvetix.GCDriver.GC2030 {
         /// </summary>
         public void GetAuxTraceInfo(int traceNumber, out IUCAuxTraceInfo traceConfig) {
             try {
-                Logger.LogFunctionEnter(ELogLevel.DEBUG);
+                Logger.LogFunctionEnter(ELogLevel.Debug);
                 var auxInfo = ConfigData.GetStatusTraceInfoList(1);
                 traceConfig = (traceNumber <= auxInfo.Count()) ? auxInfo[traceNumber - 1].ToUCAUXInfo() : null;
             } finally {
-                Logger.LogFunctionExit(ELogLevel.DEBUG);
+                Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
         public int GetTotalNumberOfAuxTraces() {
             try {
-                Logger.LogFunctionEnter(ELogLevel.DEBUG);
+                Logger.LogFunctionEnter(ELogLevel.Debug);
                 var auxInfo = ConfigData.GetStatusTraceInfoList(1);
                 return auxInfo.Count();
             } finally {
-                Logger.LogFunctionExit(ELogLevel.DEBUG);
+                Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
         #endregion
@@ -159,7 +159,7 @@ namespace Calvetix.GCDriver.GC2030 {
         public void GetMonitorTraceInfo(int traceNumber, out IUCMonitorTraceInfo traceConfig) {
 
             try {
-                Logger.LogFunctionEnter(ELogLevel.DEBUG);
+                Logger.LogFunctionEnter(ELogLevel.Debug);
                 var chromInfo = ConfigData.GetChromTraceInfoList();
                 if (traceNumber <= chromInfo.Count()) {
                     traceConfig = chromInfo[traceNumber - 1].ToUCMonitorInfo();
@@ -171,7 +171,7 @@ namespace Calvetix.GCDriver.GC2030 {
                           monInfo[traceNumber - chromInfo.Count() - 1].ToUCMonitorInfo() : null;
                 }
             } finally {
-                Logger.LogFunctionExit(ELogLevel.DEBUG);
+                Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -181,12 +181,12 @@ namespace Calvetix.GCDriver.GC2030 {
         /// </summary>
         public int GetTotalNumberOfMonitorTraces() {
             try {
-                Logger.LogFunctionEnter(ELogLevel.DEBUG);
+                Logger.LogFunctionEnter(ELogLevel.Debug);
                 var chromInfo = ConfigData.GetChromTraceInfoList();
                 var monInfo = ConfigData.GetStatusTraceInfoList(chromInfo.Count() + 1);
                 return chromInfo.Count() + monInfo.Count();
             } finally {
-                Logger.LogFunctionExit(ELogLevel.DEBUG);
+                Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
         #endregion
@@ -197,22 +197,22 @@ namespace Calvetix.GCDriver.GC2030 {
         public void GetExpectedTraceInfo(int traceNumber, out IUCExpectedTraceInfo traceConfig) {
 
             try {
-                Logger.LogFunctionEnter(ELogLevel.DEBUG);
+                Logger.LogFunctionEnter(ELogLevel.Debug);
                 var expInfo = ConfigData.GetExpectedTraceInfoList();
                 traceConfig = (traceNumber <= expInfo.Count()) ? expInfo[traceNumber - 1].ToUCExpectedTraceInfo() : null;
             } finally {
-                Logger.LogFunctionExit(ELogLevel.DEBUG);
+                Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
         public int GetTotalNumberOfExpectedTraces() {
             try {
-                Logger.LogFunctionEnter(ELogLevel.DEBUG);
+                Logger.LogFunctionEnter(ELogLevel.Debug);
                 var expInfo = ConfigData.GetExpectedTraceInfoList();
                 return expInfo.Count();
 
             } finally {
-                Logger.LogFunctionExit(ELogLevel.DEBUG);
+                Logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
         #endregion
@@ -248,14 +248,14 @@ namespace Calvetix.GCDriver.GC2030 {
         #region Method
 
         /// <summary>
-        /// Returns 3 decimal places only for MPa with four-digit precision, and 2 for every other
+        /// Returns 3 decimal places only for bar with the added digit, and 2 for every other
         /// unit and precision.
         /// </summary>
         public int GetPressureUnitDigits() {
             GCPressureUnitMax max = ConfigData.GCGeneral.PressUnitMax;
 
-            if ((max.PressUnit.GetEnumValue() == EPressureUnit.MPa) &&
-                (max.PressDigits.GetEnumValue() == EPressureUnitDidits.Four)) {
+            if ((max.PressUnit.GetEnumValue() == EPressureUnit.Bar) &&
+                (max.PressDigits.GetEnumValue() == EPressureUnitDidits.Add)) {
                 return 3;
             } else {
                 return 2;

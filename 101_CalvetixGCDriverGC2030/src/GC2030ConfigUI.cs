@@ -130,7 +130,7 @@ namespace Calvetix.GCDriver.GC2030
         ///</remarks>
         public override void ShowHelp()
         {
-            GC2030HelpLauncher.ShowHelp(this, GC2030HelpID.HelpID_UIType_Config);
+            GC2030HelpLauncher.ShowHelp(this, GC2030HelpID.Config_Main);
         }
         #endregion
 
@@ -209,9 +209,9 @@ namespace Calvetix.GCDriver.GC2030
         ///</summary>
         public void NotifyTransferLineType(EExtHSSTransferLineType transferLineType)
         {
-            // Every transfer line type other than Jet is mapped to UQ, so a new external value
-            // falls back to UQ.
-            EHSSTransferLineType converted = transferLineType == EExtHSSTransferLineType.Jet ? EHSSTransferLineType.Jet : EHSSTransferLineType.UQ;
+            // Every transfer line type other than Long is mapped to Normal, so a new external value
+            // falls back to Normal.
+            EHSSTransferLineType converted = transferLineType == EExtHSSTransferLineType.Long ? EHSSTransferLineType.Long : EHSSTransferLineType.Normal;
 
             // The current UI state is read into data, one field is changed, and the data is
             // written back, so edits already made on screen survive the update.

@@ -15,6 +15,7 @@ using Calvetix.GCDriver.GC2030Method;
 using Calvetix.GCDriver.GC2030Status;
 using Calvetix.GCDriver.GCLogging;
 using Calvetix.GCInfrastructureServices;
+using ELogLevel = Calvetix.GCInfrastructureServices.ELogLevel;
 using Calvetix.GCKeyValueMetaData;
 using Calvetix.GCUCDriver;
 using Calvetix.GCUCDriverDomain;
@@ -56,7 +57,11 @@ namespace Calvetix.GCDriver.GC2030
         IUCResourcesProvider,
         IControlIFLogMessage,
         ICDSStateSender,
-        IAppControlIF
+        IAppControlIF,
+        IAppControlIFCompatibleConfig,
+        IAppControlIFCompatibleMethod,
+        IAppControlIFNextOverlap,
+        IAppControlIFRunInstInfo
     {
         private readonly ushort CODE_DISALBE_START_TIME = 1;
         private readonly ushort CODE_NEED_SAFETY_DIADNOSIS = 2;
@@ -126,14 +131,14 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter();
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
                 xmlStatus = this._statusData.GetXmlValue();
                 new GCStatusXMLMsg(xmlStatus, GC2030Logger.SETTINGS_FILE).WriteLog();
             }
             finally
             {
-                this._logger.LogFunctionExit();
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -154,7 +159,7 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter();
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
                 // This flag is cleared before the connection check, so CleanUpNextOverlap does
                 // nothing after an abort even if the device was not connected.
@@ -167,7 +172,7 @@ namespace Calvetix.GCDriver.GC2030
                 if (this._gczCtrl == null || !this._gczCtrl.IsConnect())
                 {
                     // デバイスが正しく初期化されていないので、何もしない.
-                    this._logger.LogMessage(ELogLevel.ERROR, "NCBMZ did not work.");
+                    this._logger.LogMessage(ELogLevel.Error, "NCBMZ did not work.");
                     return;
                 }
 
@@ -176,13 +181,13 @@ namespace Calvetix.GCDriver.GC2030
                     this._extSampleSender.Terminate();
                 }
 
-                this._gczCtrl.Stop(AnalysisStopMode.Immediately);
+                this._gczCtrl.Stop(AnalysisStopMode.Abort);
                 this._statusUpdater.ResetReadyToRun();
                 this._controlStatus.ResetReadyToRun();
             }
             finally
             {
-                this._logger.LogFunctionExit();
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -192,21 +197,21 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter();
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
-                new UCXMLArgMsg(UCXMLArgMsg.XMLType.CONFIG, xmlConfigSettings, GC2030Logger.SETTINGS_FILE).WriteLog();
+                new UCXMLArgMsg(UCXMLArgMsg.XMLType.Config, xmlConfigSettings, GC2030Logger.SETTINGS_FILE).WriteLog();
 
                 if (this._gczCtrl == null || !this._gczCtrl.IsConnect())
                 {
                     // デバイスが正しく初期化されていないので、何もしない.
-                    this._logger.LogMessage(ELogLevel.ERROR, "Not configured. NCBMZ did not work.");
+                    this._logger.LogMessage(ELogLevel.Error, "Not configured. NCBMZ did not work.");
                     return;
                 }
 
                 IValueXelementCreator creator = this._statusData.ConfigData.GetValue() as IValueXelementCreator;
                 if (creator == null)
                 {
-                    this._logger.LogMessage(ELogLevel.ERROR, "Invalid Config Data.");
+                    this._logger.LogMessage(ELogLevel.Error, "Invalid Config Data.");
                     return;
                 }
 
@@ -243,7 +248,7 @@ namespace Calvetix.GCDriver.GC2030
                 if (!ret)
                 {
                     this.LogMessage(
-                        ELogErrorCodes.O_UC_During_Communication_Err,
+                        ELogErrorCodes.eLogAndAbortSequence,
                         ErrorMessage.Inst_ConfigNotCorrect,
                         ErrorMessage.ResourceManager.GetString("Inst_ConfigNotCorrect", System.Globalization.CultureInfo.InvariantCulture));
                     this.PerformTermination();
@@ -255,7 +260,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                this._logger.LogFunctionExit();
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -264,7 +269,7 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter();
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
                 var result = this.PerformInitialization();
                 if (!result.IsOK)
@@ -274,12 +279,12 @@ namespace Calvetix.GCDriver.GC2030
                     this.CreateFormattedMessage(result.ErrorMsg, result.ErrorMsgInvariant, out formatted, out formattedInvariant);
                     // The failure message is formatted with the system or model name before it is
                     // thrown. The exception carries only the localized text.
-                    throw new UCControlException((UCControlException.UCActions)ELogErrorCodes.O_UC_During_Communication_Err, formatted);
+                    throw new UCControlException((UCControlException.UCActions)ELogErrorCodes.eLogAndAbortSequence, formatted);
                 }
             }
             finally
             {
-                this._logger.LogFunctionExit();
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -289,9 +294,9 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter();
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
-                new UCXMLArgMsg(UCXMLArgMsg.XMLType.CONFIG, xmlConfigSettings, GC2030Logger.SETTINGS_FILE).WriteLog();
+                new UCXMLArgMsg(UCXMLArgMsg.XMLType.Config, xmlConfigSettings, GC2030Logger.SETTINGS_FILE).WriteLog();
 
                 this._statusData.UpdateConfig(xmlConfigSettings);
                 this._methodData.UpdateConfig(xmlConfigSettings);
@@ -332,7 +337,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                this._logger.LogFunctionExit();
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -342,12 +347,12 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter();
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
                 this._connectionInfo = connectionInfo;
             }
             finally
             {
-                this._logger.LogFunctionExit();
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -360,13 +365,13 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter();
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
                 new UCInstrumentInfoArgMsg(tempPath, instID, GC2030Logger.SETTINGS_FILE).WriteLog();
             }
             finally
             {
-                this._logger.LogFunctionExit();
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -375,7 +380,7 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter();
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
                 // A disconnected device is skipped silently, without an error message.
                 if (!this._controlStatus.IsConnected())
@@ -400,11 +405,11 @@ namespace Calvetix.GCDriver.GC2030
             {
                 // Exceptions thrown during start are logged and not rethrown, so the caller cannot
                 // see that the start failed.
-                this._logger.LogException(ELogLevel.ERROR, string.Format(ErrorMessage.FailedToTerminate_Format, this.ConfigData.GetDeviceName()), e);
+                this._logger.LogException(ELogLevel.Error, string.Format(ErrorMessage.FailedToTerminate_Format, this.ConfigData.GetDeviceName()), e);
             }
             finally
             {
-                this._logger.LogFunctionExit();
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -431,25 +436,25 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter();
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
                 this.PerformTermination();
             }
             finally
             {
-                this._logger.LogFunctionExit();
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
         /// <summary>データ収集が終了したことを通知します.</summary> 
         public void AcquisitionIsComplete()
         {
-            this._logger.LogFunctionEnter();
+            this._logger.LogFunctionEnter(ELogLevel.Trace);
             // The ext sample sender stops when acquisition completes. AbortRun also stops it.
             if (this._extSampleSender != null)
             {
                 this._extSampleSender.Terminate();
             }
-            this._logger.LogFunctionExit();
+            this._logger.LogFunctionExit(ELogLevel.Trace);
         }
 
         #endregion
@@ -463,10 +468,10 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter();
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
                 new UCDownloadInfoMsg(downloadInfo, GC2030Logger.SETTINGS_FILE).WriteLog();
-                new UCXMLArgMsg(UCXMLArgMsg.XMLType.METHOD, method, GC2030Logger.SETTINGS_FILE).WriteLog();
+                new UCXMLArgMsg(UCXMLArgMsg.XMLType.Method, method, GC2030Logger.SETTINGS_FILE).WriteLog();
 
                 string downloadMsg;
                 string downloadNgMsgInv;
@@ -484,19 +489,19 @@ namespace Calvetix.GCDriver.GC2030
                 Dictionary<ELineNo, float> velocities = new Dictionary<ELineNo, float>();
                 Dictionary<ELineNo, short> lines = new Dictionary<ELineNo, short>
                 {
-                    { ELineNo.LINE1, (short)1 },
+                    { ELineNo.Line1, (short)1 },
                 };
                 // Line 2 is added only when the config has more than one line, so a one-line GC
                 // computes only line 1.
                 if (1 < this._methodData.ConfigData.Modules.NumberOfLines.GetIntValue())
                 {
-                    lines.Add(ELineNo.LINE2, (short)2);
+                    lines.Add(ELineNo.Line2, (short)2);
                 }
 
                 foreach (var line in lines)
                 {
                     float velocity;
-                    flowCalc.GetParameter(line.Value, GasFlowParamID.Velocity, out velocity, false, 0.0001f);
+                    flowCalc.GetParameter(line.Value, GasFlowParamID.ID_VELOCITY, out velocity, false, 0.0001f);
                     // Velocities are keyed by line number and passed with the method, so that the
                     // column settings sent to the device use them.
                     velocities.Add(line.Key, velocity);
@@ -509,13 +514,13 @@ namespace Calvetix.GCDriver.GC2030
                 if (this.ConfigData.Modules.GCAutoSamplers.ExtHSS.IsAvailableModule()
                     && this._extAPCDataSender != null)
                 {
-                    this._logger.LogMessage(ELogLevel.TRACE, "Started ExtServer.");
+                    this._logger.LogMessage(ELogLevel.Trace, "Started ExtServer.");
                     this._extAPCDataSender.Start();
                 }
             }
             finally
             {
-                this._logger.LogFunctionExit();
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -528,7 +533,7 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter();
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
                 new UCInitializeDeviceForRunArgMsg(flags, GC2030Logger.SETTINGS_FILE).WriteLog();
 
@@ -543,7 +548,7 @@ namespace Calvetix.GCDriver.GC2030
                 {
                     string logMsg = ErrorMessage.Inst_NotConnectedTargetGC;
                     string logMsgInvariant = ErrorMessage.ResourceManager.GetString("Inst_NotConnectedTargetGC", System.Globalization.CultureInfo.InvariantCulture);
-                    this.LogMessage(ELogErrorCodes.O_UC_During_Communication_Err_NotConnected, logMsg, logMsgInvariant);
+                    this.LogMessage(ELogErrorCodes.eLogAndAbortSequence, logMsg, logMsgInvariant);
                     return;
                 }
 
@@ -570,7 +575,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                this._logger.LogFunctionExit();
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -580,12 +585,12 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter();
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
                 return this._controlStatus.IsDeviceInitializedforRun();
             }
             finally
             {
-                this._logger.LogFunctionExit();
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
         /// <summary>インジェクションの準備ができているか返します.</summary> 
@@ -594,14 +599,14 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter();
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
                 var result = this._controlStatus.IsDeviceReadyForInjection() ?
-                    EDeviceReadyForInjection.DeviceIsReadyForInjection :
-                    EDeviceReadyForInjection.ErrorOccurredInDevice;
+                    EDeviceReadyForInjection.eDeviceReady :
+                    EDeviceReadyForInjection.eDeviceNotReady;
 
                 // The ready-to-run flag is set only on a positive answer. It affects the
                 // end-of-data checks and the status updates.
-                if (result == EDeviceReadyForInjection.DeviceIsReadyForInjection)
+                if (result == EDeviceReadyForInjection.eDeviceReady)
                 {
                     this._statusUpdater.SetReadyToRun();
                 }
@@ -610,7 +615,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                this._logger.LogFunctionExit();
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -620,7 +625,7 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter();
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
                 bool result = this._controlStatus.IsDeviceRunComplete();
                 // Nothing is reset until the device reports that the run is complete, so this
@@ -649,7 +654,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                this._logger.LogFunctionExit();
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -660,8 +665,8 @@ namespace Calvetix.GCDriver.GC2030
         /// <summary>ランがトリガされたことを通知します.</summary> 
         public void RunHasBeenTriggered()
         {
-            this._logger.LogFunctionEnter();
-            this._logger.LogFunctionExit();
+            this._logger.LogFunctionEnter(ELogLevel.Trace);
+            this._logger.LogFunctionExit(ELogLevel.Trace);
         }
 
         /// <summary>システムがランされる準備ができたことを通知します.</summary> 
@@ -669,7 +674,7 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter();
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
                 if (this._extAPCDataSender != null)
                 {
@@ -689,7 +694,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                this._logger.LogFunctionExit();
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
         #endregion
@@ -724,14 +729,14 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter(ELogLevel.TRACE);
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
                 // An unknown trace number, or one with nothing queued, gives empty arrays and null
                 // trace info instead of throwing.
                 GCZSignalData data = this._signalDataQueue.DequeueChromTrace(traceNumber);
                 if (data == null)
                 {
-                    this._logger.LogMessage(ELogLevel.ERROR, "Invalid trace No:" + traceNumber);
+                    this._logger.LogMessage(ELogLevel.Error, "Invalid trace No:" + traceNumber);
 
                     traceDataInfo = null;
                     time = new double[0];
@@ -740,15 +745,15 @@ namespace Calvetix.GCDriver.GC2030
                 }
 
                 bool tracedEnd = false;
-                data.GetAsAcq(out tracedEnd, out Action<int, int, double, double> tracePicker, out time, out chromData);
+                data.GetAsAcq(out bool tracedStart, out tracedEnd, out time, out chromData);
 
                 bool endData = this.IsEndOfData(tracedEnd);
                 traceDataInfo = new UCChromTraceDataInfo { EndOfData = endData };
-                this._logger.LogMessage(ELogLevel.TRACE, "End of data is " + endData);
+                this._logger.LogMessage(ELogLevel.Trace, "End of data is " + endData);
             }
             finally
             {
-                this._logger.LogFunctionExit(ELogLevel.TRACE);
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -759,13 +764,13 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter(ELogLevel.TRACE);
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
                 offsetTime = this._signalDataQueue.GetChromeOffsetSec(traceNumber);
             }
             finally
             {
-                this._logger.LogFunctionExit(ELogLevel.TRACE);
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
         #endregion
@@ -781,12 +786,12 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter(ELogLevel.TRACE);
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
                 GCZSignalData signalData = this._signalDataQueue.DequeueAUXTrace(traceNumber);
                 if (signalData == null)
                 {
-                    this._logger.LogMessage(ELogLevel.ERROR, "Invalid trace No:" + traceNumber);
+                    this._logger.LogMessage(ELogLevel.Error, "Invalid trace No:" + traceNumber);
 
                     traceDataInfo = null;
                     time = new double[0];
@@ -795,14 +800,14 @@ namespace Calvetix.GCDriver.GC2030
                 }
 
                 bool tracedEnd;
-                Action<int, int, double, double> tracedPicker;
-                signalData.GetAsAcq(out tracedEnd, out tracedPicker, out time, out data);
+                bool tracedStart;
+                signalData.GetAsAcq(out tracedStart, out tracedEnd, out time, out data);
                 bool endData = this.IsEndOfData(tracedEnd);
                 traceDataInfo = new UCAuxTraceDataInfo { EndOfData = endData };
             }
             finally
             {
-                this._logger.LogFunctionExit(ELogLevel.TRACE);
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -811,8 +816,8 @@ namespace Calvetix.GCDriver.GC2030
         /// <param name="auxRunTime">The time at which the AUX trace was received.</param>
         public void SetCollectAuxTraceInfo(int traceNum, double auxRunTime)
         {
-            this._logger.LogFunctionEnter();
-            this._logger.LogFunctionExit();
+            this._logger.LogFunctionEnter(ELogLevel.Trace);
+            this._logger.LogFunctionExit(ELogLevel.Trace);
         }
         #endregion
         #region IUCControlMonitorTrace メンバ
@@ -827,12 +832,12 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter(ELogLevel.TRACE);
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
                 GCZSignalData signalData = this._signalDataQueue.DequeueMonitorTrace(traceNumber);
                 if (signalData == null)
                 {
-                    this._logger.LogMessage(ELogLevel.ERROR, "Invalid trace No:" + traceNumber);
+                    this._logger.LogMessage(ELogLevel.Error, "Invalid trace No:" + traceNumber);
 
                     signalInfo = null;
                     time = new double[0];
@@ -844,7 +849,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                this._logger.LogFunctionExit(ELogLevel.TRACE);
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -856,11 +861,11 @@ namespace Calvetix.GCDriver.GC2030
         /// <param name="deviceRuntime">デバイスランタイム</param>
         public void SetDeviceRuntime(double deviceRuntime)
         {
-            this._logger.LogFunctionEnter();
+            this._logger.LogFunctionEnter(ELogLevel.Trace);
 
             new UCDeviceRunTimeArgMsg(deviceRuntime, GC2030Logger.SETTINGS_FILE).WriteLog();
 
-            this._logger.LogFunctionExit();
+            this._logger.LogFunctionExit(ELogLevel.Trace);
         }
 
         #endregion
@@ -873,21 +878,21 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter();
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
-                new UCXMLArgMsg(UCXMLArgMsg.XMLType.DIRECTCONTROL, xmlDirectInfo, GC2030Logger.SETTINGS_FILE).WriteLog();
+                new UCXMLArgMsg(UCXMLArgMsg.XMLType.DirectControl, xmlDirectInfo, GC2030Logger.SETTINGS_FILE).WriteLog();
 
                 // This is null until SetConfigSettings has run, and then the request is ignored.
                 if (this._commandExecuter == null)
                 {
-                    this._logger.LogMessage(ELogLevel.ERROR, "Command executer was null.");
+                    this._logger.LogMessage(ELogLevel.Error, "Command executer was null.");
                     return;
                 }
                 this._commandExecuter.PerformControl(xmlDirectInfo, this._controlStatus, this);
             }
             finally
             {
-                this._logger.LogFunctionExit();
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -898,13 +903,13 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter();
-                new UCXMLArgMsg(UCXMLArgMsg.XMLType.REQUESTRESPONE, xmlRequest, GC2030Logger.SETTINGS_FILE).WriteLog();
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
+                new UCXMLArgMsg(UCXMLArgMsg.XMLType.Request, xmlRequest, GC2030Logger.SETTINGS_FILE).WriteLog();
 
                 if (this._commandExecuter == null)
                 {
                     // An empty string is returned as the response when no executer exists yet.
-                    this._logger.LogMessage(ELogLevel.ERROR, "Command executer was null.");
+                    this._logger.LogMessage(ELogLevel.Error, "Command executer was null.");
                     xmlResponse = string.Empty;
                     return;
                 }
@@ -915,7 +920,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                this._logger.LogFunctionExit();
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -965,7 +970,7 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter();
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
                 // The method is read back from the device only when the status allows it.
                 // Otherwise the stored method is returned as it is.
@@ -979,7 +984,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                this._logger.LogFunctionExit();
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -990,8 +995,8 @@ namespace Calvetix.GCDriver.GC2030
         /// <summary>Event invoked to initialize the device for pre sequence phase.</summary>
         public void InitializeDeviceForPreSequencePhase()
         {
-            this._logger.LogFunctionEnter();
-            this._logger.LogFunctionExit();
+            this._logger.LogFunctionEnter(ELogLevel.Trace);
+            this._logger.LogFunctionExit(ELogLevel.Trace);
         }
 
         /// <summary>
@@ -1002,14 +1007,14 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter();
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
                 // Pre-sequence initialization needs no work, so readiness is always reported at
                 // once.
                 return true;
             }
             finally
             {
-                this._logger.LogFunctionExit();
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -1021,12 +1026,12 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter();
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
                 return this._controlStatus.IsPreSequencePhaseComplete();
             }
             finally
             {
-                this._logger.LogFunctionExit();
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -1037,7 +1042,7 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter();
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
                 if (!this._controlStatus.IsConnected())
                 {
                     return;
@@ -1055,7 +1060,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                this._logger.LogFunctionExit();
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -1069,8 +1074,8 @@ namespace Calvetix.GCDriver.GC2030
         /// </summary>
         public void InitializeDeviceForPostSequencePhase()
         {
-            this._logger.LogFunctionEnter();
-            this._logger.LogFunctionExit();
+            this._logger.LogFunctionEnter(ELogLevel.Trace);
+            this._logger.LogFunctionExit(ELogLevel.Trace);
         }
 
         /// <summary>
@@ -1084,12 +1089,12 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter();
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
                 return true;
             }
             finally
             {
-                this._logger.LogFunctionExit();
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -1104,13 +1109,13 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter();
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
                 // Post-sequence completion uses the same check as run completion.
                 return this._controlStatus.IsDeviceRunComplete();
             }
             finally
             {
-                this._logger.LogFunctionExit();
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -1119,8 +1124,8 @@ namespace Calvetix.GCDriver.GC2030
         /// </summary>
         public void PerformPostSequencePhase()
         {
-            this._logger.LogFunctionEnter();
-            this._logger.LogFunctionExit();
+            this._logger.LogFunctionEnter(ELogLevel.Trace);
+            this._logger.LogFunctionExit(ELogLevel.Trace);
         }
 
         #endregion
@@ -1133,8 +1138,8 @@ namespace Calvetix.GCDriver.GC2030
         /// <param name="xmlPretreat">注入前の処理情報(XML)</param>
         public void DownloadPretreatSettings(string xmlPretreat)
         {
-            this._logger.LogFunctionEnter();
-            this._logger.LogFunctionExit();
+            this._logger.LogFunctionEnter(ELogLevel.Trace);
+            this._logger.LogFunctionExit(ELogLevel.Trace);
         }
 
         #endregion
@@ -1174,7 +1179,7 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter();
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
                 new UCInjectionInfoMsg(injectInfo, GC2030Logger.SETTINGS_FILE).WriteLog();
 
                 ExtHSSModuleConfig config = this.ConfigData.Modules.GCAutoSamplers.ExtHSS;
@@ -1185,7 +1190,7 @@ namespace Calvetix.GCDriver.GC2030
                     && !this.IsThisInjection(injectInfo))
                 {
                     // HSS により注入している場合は問い合わせない
-                    this._logger.LogMessage(ELogLevel.INFO, "HSS injection.");
+                    this._logger.LogMessage(ELogLevel.Info, "HSS injection.");
                     bool isBlank = this.IsBlank(injectInfo);
                     this._extSampleSender.NotifyGCIsNotInjected(isBlank);
                     return;
@@ -1198,13 +1203,13 @@ namespace Calvetix.GCDriver.GC2030
 
                 if (!this._controlStatus.IsConnected())
                 {
-                    this._logger.LogMessage(ELogLevel.INFO, "Not connected.");
+                    this._logger.LogMessage(ELogLevel.Info, "Not connected.");
                     return;
                 }
 
                 if (this._statusUpdater.IsInPreview())
                 {
-                    this._logger.LogMessage(ELogLevel.INFO, "Started as preview.");
+                    this._logger.LogMessage(ELogLevel.Info, "Started as preview.");
                     this.StartAsPreview();
                     return;
                 }
@@ -1214,7 +1219,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                this._logger.LogFunctionExit();
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -1224,12 +1229,12 @@ namespace Calvetix.GCDriver.GC2030
             // In preview, a blank injection is downloaded instead of the real injection info.
             if (this._statusUpdater.IsInPreview())
             {
-                this._logger.LogMessage(ELogLevel.INFO, "Downloaded as Preview (Blank)");
+                this._logger.LogMessage(ELogLevel.Info, "Downloaded as Preview (Blank)");
                 downloader.DownloadAsBlank(this._methodData);//調整注入
                 return;
             }
 
-            this._logger.LogMessage(ELogLevel.INFO, "Downloaded");
+            this._logger.LogMessage(ELogLevel.Info, "Downloaded");
             downloader.Download(injectInfo, this._methodData);//正式注入
         }
 
@@ -1239,8 +1244,8 @@ namespace Calvetix.GCDriver.GC2030
         /// <param name="injectInfo">処理情報</param>
         public void PerformPretreatInjection(IUCInjectionInfo injectInfo)
         {
-            this._logger.LogFunctionEnter();
-            this._logger.LogFunctionExit();
+            this._logger.LogFunctionEnter(ELogLevel.Trace);
+            this._logger.LogFunctionExit(ELogLevel.Trace);
         }
 
         #endregion
@@ -1256,9 +1261,9 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter(ELogLevel.TRACE);
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
-                this._logger.LogValue(ELogLevel.TRACE, "Requested resources ID", identifier);
+                this._logger.LogValue(ELogLevel.Trace, "Requested resources ID", identifier);
 
                 // Providers are searched in a fixed order, and the first one that lists the
                 // identifier wins. An unknown identifier gives null.
@@ -1292,7 +1297,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                this._logger.LogFunctionExit(ELogLevel.TRACE);
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -1302,10 +1307,10 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter();
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
                 // Any state other than active switches the system off.
-                if (eState == ERCDeviceActivityState.GDDeviceActive)
+                if (eState == ERCDeviceActivityState.eActive)
                 {
                     this._gczCtrl.StartUp();
                     return;
@@ -1316,12 +1321,12 @@ namespace Calvetix.GCDriver.GC2030
             {
                 // The word in the message depends on the requested state, not on the step that
                 // failed.
-                string text = (eState == ERCDeviceActivityState.GDDeviceActive) ? "On" : "Off";
-                this._logger.LogException(ELogLevel.ERROR, "Failde to System " + text, e);
+                string text = (eState == ERCDeviceActivityState.eActive) ? "On" : "Off";
+                this._logger.LogException(ELogLevel.Error, "Failde to System " + text, e);
             }
             finally
             {
-                this._logger.LogFunctionExit();
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -1331,7 +1336,7 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter();
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
                 new UCExtendRunArgMsg(extendTime, GC2030Logger.SETTINGS_FILE).WriteLog();
 
@@ -1383,7 +1388,7 @@ namespace Calvetix.GCDriver.GC2030
                         string invMessage = ErrorMessage.ExtendTimeExceeded;
                         string formatted = string.Format(message, detectorName);
                         string invFormatted = string.Format(invMessage, detectorName);
-                        this.LogMessage(ELogErrorCodes.ExtendRun_NG, invFormatted, formatted);
+                        this.LogMessage(ELogErrorCodes.eLogWarningMessage, invFormatted, formatted);
                     }
                     else if (!(dCurrentRunTime - this.EXTENDRUN_COMMUNICATION_DELAY < dMonitRT))
                     {
@@ -1394,7 +1399,7 @@ namespace Calvetix.GCDriver.GC2030
                         string invMessage = ErrorMessage.ExtendRunExecuted;
                         string formatted = string.Format(message, detectorName, dAcqTime);
                         string invFormatted = string.Format(invMessage, detectorName, dAcqTime);
-                        this.LogMessage(ELogErrorCodes.ExtendRun_NG, invFormatted, formatted);
+                        this.LogMessage(ELogErrorCodes.eLogWarningMessage, invFormatted, formatted);
                     }
                 }
 
@@ -1403,7 +1408,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                this._logger.LogFunctionExit();
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -1413,12 +1418,12 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter();
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
                 xmlConfig = this.ConfigData.GetXmlValue();
             }
             finally
             {
-                this._logger.LogFunctionExit();
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
         #endregion
@@ -1432,7 +1437,7 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter();
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
                 // The controller and its event subscriptions are created only once per connection.
                 // PerformTermination sets the field to null, so the next initialization builds and
@@ -1466,8 +1471,8 @@ namespace Calvetix.GCDriver.GC2030
                 // sent, and the detector power is not changed.
                 if (this._gczCtrl.IsConnect())
                 {
-                    this._controlStatus.UpdateConnectionState(EDeviceConnectionStates.DeviceIsConnected);
-                    this._controlStatus.UpdateErrorState(EDeviceErrorStates.NoErrorOccurred);
+                    this._controlStatus.UpdateConnectionState(EDeviceConnectionStates.eOnline);
+                    this._controlStatus.UpdateErrorState(EDeviceErrorStates.eNoError);
                     this._controlStatus.UpdateByConnected(true);
 
                     this.InitializeUCState();
@@ -1482,10 +1487,10 @@ namespace Calvetix.GCDriver.GC2030
 
                 bool portOpened = this.OpenPort();
 
-                EDeviceConnectionStates state = portOpened ? EDeviceConnectionStates.DeviceIsConnected : EDeviceConnectionStates.DeviceIsDisconnected;
+                EDeviceConnectionStates state = portOpened ? EDeviceConnectionStates.eOnline : EDeviceConnectionStates.eOffline;
                 this._controlStatus.UpdateConnectionState(state);
 
-                EDeviceErrorStates errorState = portOpened ? EDeviceErrorStates.NoErrorOccurred : EDeviceErrorStates.ErrorOccurredInDevice;
+                EDeviceErrorStates errorState = portOpened ? EDeviceErrorStates.eNoError : EDeviceErrorStates.eError;
                 this._controlStatus.UpdateErrorState(errorState);
 
                 if (!portOpened)
@@ -1493,7 +1498,7 @@ namespace Calvetix.GCDriver.GC2030
                     string message = string.Format(ErrorMessage.FailedToConnect_Format, this.ConfigData.GetDeviceName());
                     string invMessage = string.Format(ErrorMessage.ResourceManager.GetString("FailedToConnect_Format", System.Globalization.CultureInfo.InvariantCulture), this.ConfigData.GetDeviceName());
                     this.PerformTermination();
-                    return new InitializationResult(ELogErrorCodes.O_UC_During_Communication_Err, message, invMessage);
+                    return new InitializationResult(ELogErrorCodes.eLogAndAbortSequence, message, invMessage);
                 }
 
                 this.InitializeUCState();
@@ -1511,7 +1516,7 @@ namespace Calvetix.GCDriver.GC2030
                 {
                     this.PerformTermination();
                     return new InitializationResult(
-                        ELogErrorCodes.O_UC_During_Communication_Err,
+                        ELogErrorCodes.eLogAndAbortSequence,
                         ErrorMessage.Inst_ConfigNotCorrect,
                         ErrorMessage.ResourceManager.GetString("Inst_ConfigNotCorrect", System.Globalization.CultureInfo.InvariantCulture));
                 }
@@ -1531,7 +1536,7 @@ namespace Calvetix.GCDriver.GC2030
                 }
                 catch (Exception e)
                 {
-                    this._logger.LogException(ELogLevel.WARN, "Failed to GetMACAddress", e);
+                    this._logger.LogException(ELogLevel.Warn, "Failed to GetMACAddress", e);
                     this._networkInfo.MACAddress.UpdateByStringValue(string.Empty);
                 }
 
@@ -1542,15 +1547,15 @@ namespace Calvetix.GCDriver.GC2030
             }
             catch (Exception e)
             {
-                this._logger.LogException(ELogLevel.ERROR, string.Format(ErrorMessage.NotConnected_Format, this.ConfigData.GetDeviceName()), e);
+                this._logger.LogException(ELogLevel.Error, string.Format(ErrorMessage.NotConnected_Format, this.ConfigData.GetDeviceName()), e);
                 this.PerformTermination();
                 string message = string.Format(ErrorMessage.FailedToConnect_Format, this.ConfigData.GetDeviceName());
                 string invMessage = string.Format(ErrorMessage.ResourceManager.GetString("FailedToConnect_Format", System.Globalization.CultureInfo.InvariantCulture), this.ConfigData.GetDeviceName());
-                return new InitializationResult(ELogErrorCodes.O_UC_During_Communication_Err, message, invMessage);
+                return new InitializationResult(ELogErrorCodes.eLogAndAbortSequence, message, invMessage);
             }
             finally
             {
-                this._logger.LogFunctionExit();
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -1599,7 +1604,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             catch (Exception e)
             {
-                this._logger.LogException(ELogLevel.INFO, "Error in Port-Opening", e);
+                this._logger.LogException(ELogLevel.Info, "Error in Port-Opening", e);
                 return false;
             }
         }
@@ -1608,18 +1613,18 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter(ELogLevel.TRACE);
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
                 // The not-standby message is logged only when the stopped run was not a valid
                 // preview.
                 if (!this._statusUpdater.IsValidPreview())
                 {
-                    this.LogMessage(ELogErrorCodes.O_UC_During_Communication_Err_StandbyFailed, ErrorMessage.Inst_Start_NotStandby, ErrorMessage.ResourceManager.GetString("Inst_Start_NotStandby", System.Globalization.CultureInfo.InvariantCulture));
+                    this.LogMessage(ELogErrorCodes.eLogWarningMessage, ErrorMessage.Inst_Start_NotStandby, ErrorMessage.ResourceManager.GetString("Inst_Start_NotStandby", System.Globalization.CultureInfo.InvariantCulture));
                 }
             }
             finally
             {
-                this._logger.LogFunctionExit(ELogLevel.TRACE);
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -1627,15 +1632,15 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter(ELogLevel.TRACE);
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
                 // This is true for every status except the four listed, and then the stored
                 // ready-to-run flag is cleared. The value passed to Update is therefore true only
                 // while one of those four statuses is reported after SetReadyToRun.
                 bool notReady = status != GCStatus.NotReady
-                    && status != GCStatus.Initializing
-                    && status != GCStatus.RunError
-                    && status != GCStatus.ColumnTempErrorOccurring;
+                    && status != GCStatus.Preparing
+                    && status != GCStatus.Prep_NotReady
+                    && status != GCStatus.Ready;
                 if (notReady)
                 {
                     this._statusUpdater.ResetReadyToRun();
@@ -1645,7 +1650,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                this._logger.LogFunctionExit(ELogLevel.TRACE);
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -1653,7 +1658,7 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter(ELogLevel.TRACE);
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
                 GCZHwErrorResourceProvider resource = new GCZHwErrorResourceProvider();
 
@@ -1669,7 +1674,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                this._logger.LogFunctionExit(ELogLevel.TRACE);
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -1677,7 +1682,7 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter(ELogLevel.TRACE);
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
                 GCZHwErrorResourceProvider resource = new GCZHwErrorResourceProvider();
 
@@ -1688,13 +1693,13 @@ namespace Calvetix.GCDriver.GC2030
                 // is used.
                 long dateTime = DateTime.Now.ToFileTimeUtc();
 
-                this.LogMessage(ELogErrorCodes.O_UC_During_Communication_Err_StandbyFailed, message, invariantMessage);
+                this.LogMessage(ELogErrorCodes.eLogWarningMessage, message, invariantMessage);
 
                 this._statusData.SystemStatus.ErrorMessages.AddError(false, this.CODE_DISALBE_START_TIME, 0.0f, dateTime);
             }
             finally
             {
-                this._logger.LogFunctionExit(ELogLevel.TRACE);
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -1702,11 +1707,11 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter(ELogLevel.TRACE);
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
                 string message = ErrorMessage.Inst_CommunicationError;
                 string invariantMessage = ErrorMessage.ResourceManager.GetString("Inst_CommunicationError", System.Globalization.CultureInfo.InvariantCulture);
-                ELogErrorCodes eLogErrorCode = ELogErrorCodes.O_UC_During_Communication_Err;
+                ELogErrorCodes eLogErrorCode = ELogErrorCodes.eLogAndAbortSequence;
                 this.LogMessage(eLogErrorCode, message, invariantMessage);
 
                 long dateTime = DateTime.Now.ToFileTimeUtc();
@@ -1716,17 +1721,17 @@ namespace Calvetix.GCDriver.GC2030
 
                 // These four notifications are asynchronous, so this handler returns without
                 // waiting for them.
-                this.NotifyDeviceConnectionState(EDeviceConnectionStates.DeviceIsDisconnected);
+                this.NotifyDeviceConnectionState(EDeviceConnectionStates.eOffline);
 
-                this.NotifyDeviceReadyState(EDeviceReadyStates.DeviceIsNotReady);
+                this.NotifyDeviceReadyState(EDeviceReadyStates.eNotReady);
 
-                this.NotifyDeviceRunState(EDeviceRunStates.DeviceIsNotRunning);
+                this.NotifyDeviceRunState(EDeviceRunStates.eUnknown);
 
-                this.NotifyDeviceErrorState(EDeviceErrorStates.DeviceErrorStateUnknown);
+                this.NotifyDeviceErrorState(EDeviceErrorStates.eUnknown);
             }
             finally
             {
-                this._logger.LogFunctionExit(ELogLevel.TRACE);
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -1734,7 +1739,7 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter(ELogLevel.TRACE);
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
                 this._signalDataQueue.Enqueue(acqData);
 
@@ -1750,32 +1755,32 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                this._logger.LogFunctionExit(ELogLevel.TRACE);
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
         private void gczEvent_SafetyCheckRequired(SafetyCheckRequiredEventArgs e)
         {
-            this._logger.LogFunctionEnter(ELogLevel.TRACE);
+            this._logger.LogFunctionEnter(ELogLevel.Trace);
 
             GCZHwErrorResourceProvider resource = new GCZHwErrorResourceProvider();
 
             string message = resource.Get(false, this.CODE_NEED_SAFETY_DIADNOSIS, 0.0f);
             string invariantMessage = resource.Get(false, this.CODE_NEED_SAFETY_DIADNOSIS, 0.0f, System.Globalization.CultureInfo.InvariantCulture);
             long dateTime = DateTime.Now.ToFileTimeUtc();
-            this.LogMessage(ELogErrorCodes.O_UC_During_Communication_Err_StandbyFailed, message, invariantMessage);
+            this.LogMessage(ELogErrorCodes.eLogWarningMessage, message, invariantMessage);
 
             this._statusData.SystemStatus.ErrorMessages.AddError(false, this.CODE_NEED_SAFETY_DIADNOSIS, 0.0f, dateTime);
 
             // The safety check request is marked as handled after it has been logged and stored.
             e.Processed = true;
-            this._logger.LogFunctionExit(ELogLevel.TRACE);
+            this._logger.LogFunctionExit(ELogLevel.Trace);
         }
 
         private void gczEvent_ReadBarcode(ReadBarcodeEventArgs e)
         {
-            this._logger.LogFunctionEnter(ELogLevel.TRACE);
-            this._logger.LogFunctionExit(ELogLevel.TRACE);
+            this._logger.LogFunctionEnter(ELogLevel.Trace);
+            this._logger.LogFunctionExit(ELogLevel.Trace);
         }
 
         /// <summary>
@@ -1785,7 +1790,7 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter();
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
 
                 // The external APC sender is terminated even when no controller exists, so this
                 // step runs on every termination call.
@@ -1796,14 +1801,14 @@ namespace Calvetix.GCDriver.GC2030
 
                 if (this._gczCtrl == null)
                 {
-                    this._logger.LogMessage(ELogLevel.INFO, "Already treminated (NCBMZ was null).");
+                    this._logger.LogMessage(ELogLevel.Info, "Already treminated (NCBMZ was null).");
                     return;
                 }
 
-                this._controlStatus.UpdateConnectionState(EDeviceConnectionStates.DeviceIsDisconnected);
-                this._controlStatus.UpdateReadyState(EDeviceReadyStates.DeviceIsNotReady);
-                this._controlStatus.UpdateRunState(EDeviceRunStates.DeviceIsNotRunning);
-                this._controlStatus.UpdateErrorState(EDeviceErrorStates.DeviceErrorStateUnknown);
+                this._controlStatus.UpdateConnectionState(EDeviceConnectionStates.eOffline);
+                this._controlStatus.UpdateReadyState(EDeviceReadyStates.eNotReady);
+                this._controlStatus.UpdateRunState(EDeviceRunStates.eUnknown);
+                this._controlStatus.UpdateErrorState(EDeviceErrorStates.eUnknown);
                 this._controlStatus.UpdateByConnected(false);
                 this._statusUpdater.Terminate();
 
@@ -1823,12 +1828,12 @@ namespace Calvetix.GCDriver.GC2030
                 // the run or the detector power throws.
                 try
                 {
-                    this._gczCtrl.Stop(AnalysisStopMode.Immediately);
+                    this._gczCtrl.Stop(AnalysisStopMode.Abort);
                     this._gczCtrl.StopAD();
                 }
                 catch (Exception e)
                 {
-                    this._logger.LogException(ELogLevel.ERROR, string.Format(ErrorMessage.FailedToTerminate_Format, this.ConfigData.GetDeviceName()), e);
+                    this._logger.LogException(ELogLevel.Error, string.Format(ErrorMessage.FailedToTerminate_Format, this.ConfigData.GetDeviceName()), e);
                 }
                 finally
                 {
@@ -1848,11 +1853,11 @@ namespace Calvetix.GCDriver.GC2030
             }
             catch (Exception e)
             {
-                this._logger.LogException(ELogLevel.ERROR, string.Format(ErrorMessage.FailedToTerminate_Format, this.ConfigData.GetDeviceName()), e);
+                this._logger.LogException(ELogLevel.Error, string.Format(ErrorMessage.FailedToTerminate_Format, this.ConfigData.GetDeviceName()), e);
             }
             finally
             {
-                this._logger.LogFunctionExit();
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 
@@ -1865,7 +1870,7 @@ namespace Calvetix.GCDriver.GC2030
             if (this._gczCtrl == null || !this._gczCtrl.IsConnect())
             {
                 // デバイスが正しく初期化されていないので、何もしない.
-                this._logger.LogMessage(ELogLevel.ERROR, "Not configured. NCBMZ did not work.");
+                this._logger.LogMessage(ELogLevel.Error, "Not configured. NCBMZ did not work.");
                 return false;
             }
 
@@ -1882,11 +1887,11 @@ namespace Calvetix.GCDriver.GC2030
             // This is set as soon as SetConfig returns, even when the flags report differences.
             // DownloadConfigSettings relies on it to skip a repeat of an unchanged config.
             this._hasDownloaded = true;
-            if (differentFlags != DifferentConfigFlags.NoDifferent)
+            if (differentFlags != DifferentConfigFlags.None)
             {
                 // Note : ランの実行時に行われるケースなど
                 // 呼び出し側がRUN中かどうかにより正確にはログに差が出ない
-                this._logger.LogMessage(ELogLevel.WARN, differentFlags.ToString());
+                this._logger.LogMessage(ELogLevel.Warn, differentFlags.ToString());
             }
 
             // A true result here makes both callers call PerformTermination, which drops the
@@ -1903,16 +1908,16 @@ namespace Calvetix.GCDriver.GC2030
         private bool NeedTermination(DifferentConfigFlags flags)
         {
             // An exact match never leads to termination.
-            if (flags == DifferentConfigFlags.NoDifferent)
+            if (flags == DifferentConfigFlags.None)
             {
                 return false;
             }
 
             // If any of these three bits is present, the config is kept and the connection stays
             // open, even when other difference bits are set too.
-            if ((flags & DifferentConfigFlags.InvalidPasswordError) == DifferentConfigFlags.InvalidPasswordError ||
-                (flags & DifferentConfigFlags.LowerLockingLevelProtection) == DifferentConfigFlags.LowerLockingLevelProtection ||
-                (flags & DifferentConfigFlags.PasswordConflictError) == DifferentConfigFlags.PasswordConflictError)
+            if ((flags & DifferentConfigFlags.GCRomVersion) == DifferentConfigFlags.GCRomVersion ||
+                (flags & DifferentConfigFlags.GCSerialNo) == DifferentConfigFlags.GCSerialNo ||
+                (flags & DifferentConfigFlags.AOCRomVersion) == DifferentConfigFlags.AOCRomVersion)
             {
                 return false;
             }
@@ -1974,27 +1979,27 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                this._logger.LogFunctionEnter();
+                this._logger.LogFunctionEnter(ELogLevel.Trace);
                 // Cleanup aborts the run only when overlap is enabled and the last injection
                 // reported a next injection. Without both, a Stop here would cancel the next run.
-                if (this._methodData.AOCsMethod.Overlap.Activate.GetEnumValue() == AOC_ActivateOverlap.OFF
+                if (this._methodData.AOCsMethod.Overlap.Activate.GetEnumValue() == AOC_ActivateOverlap.Off
                     || !this._hasNextInjection)
                 {
                     // Overlap が有効に設定されていない場合と
                     // 現在のランで設定された時刻を過ぎていない場合はオーバーラップ開始時刻に達していないので
                     // このタイミングで Stop を行うと次の Run がキャンセルされる。この場合は処理をしない。
-                    this._logger.LogMessage(ELogLevel.TRACE, "NextInjection Overlap is not executed. No need to cleanup.");
+                    this._logger.LogMessage(ELogLevel.Trace, "NextInjection Overlap is not executed. No need to cleanup.");
                     return;
                 }
 
                 // AbortRun clears _hasNextInjection, so a second cleanup call returns early.
                 this.AbortRun();
 
-                this._logger.LogMessage(ELogLevel.TRACE, "Cleanuped NextInjection Overlap.");
+                this._logger.LogMessage(ELogLevel.Trace, "Cleanuped NextInjection Overlap.");
             }
             finally
             {
-                this._logger.LogFunctionExit();
+                this._logger.LogFunctionExit(ELogLevel.Trace);
             }
         }
 

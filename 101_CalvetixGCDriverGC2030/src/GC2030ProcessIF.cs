@@ -89,7 +89,7 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.InformationData);
+                Logger.LogFunctionEnter(ELogLevel.Info);
 
                 // [BPS10-T10335] Create new method xml adjusted by each injector.
                 
@@ -122,7 +122,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.InformationData);
+                Logger.LogFunctionExit(ELogLevel.Info);
             }
 
         }
@@ -137,7 +137,7 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.APIFunctionCall);
+                Logger.LogFunctionEnter(ELogLevel.Trace);
 
                 // This settings object is created but not read in this method.
                 var setting = new GC2030OptionalSettings();
@@ -166,7 +166,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.APIFunctionCall);
+                Logger.LogFunctionExit(ELogLevel.Trace);
             }
 
         }
@@ -180,7 +180,7 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.InformationData);
+                Logger.LogFunctionEnter(ELogLevel.Info);
                 // When no method is set, a null injector info is returned and no exception is
                 // thrown.
                 if (this.MethodData == null)
@@ -195,7 +195,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.InformationData);
+                Logger.LogFunctionExit(ELogLevel.Info);
             }
         }
 
@@ -209,14 +209,14 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.InformationData);
+                Logger.LogFunctionEnter(ELogLevel.Info);
 
                 var gcZInjId = new GC2030InjectorID(injectorID);
                 // An unrecognized injector ID still yields vial "1", so callers always receive a
                 // usable default.
                 if (!gcZInjId.IsValid())
                 {
-                    this.Logger.LogMessage(ELogLevel.InformationData, "Non-adapted injector ID:" + injectorID);
+                    this.Logger.LogMessage(ELogLevel.Info, "Non-adapted injector ID:" + injectorID);
 
                     vial = "1";
                     return;
@@ -230,7 +230,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.InformationData);
+                Logger.LogFunctionExit(ELogLevel.Info);
             }
         }
 
@@ -242,19 +242,19 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.InformationData);
+                Logger.LogFunctionEnter(ELogLevel.Info);
 
                 var gcZInjId = new GC2030InjectorID(injectorID);
                 if (!gcZInjId.IsValid())
                 {
-                    this.Logger.LogMessage(ELogLevel.InformationData, "Non-adapted injector ID:" + injectorID);
+                    this.Logger.LogMessage(ELogLevel.Info, "Non-adapted injector ID:" + injectorID);
 
                     return null;
                 }
 
                 if ((this.MethodData == null) || (this.MethodData.ConfigData == null))
                 {
-                    this.Logger.LogMessage(ELogLevel.InformationData, "No method was set.");
+                    this.Logger.LogMessage(ELogLevel.Info, "No method was set.");
 
                     return null;
                 }
@@ -266,7 +266,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.InformationData);
+                Logger.LogFunctionExit(ELogLevel.Info);
             }
         }
 
@@ -279,18 +279,18 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.InformationData);
+                Logger.LogFunctionEnter(ELogLevel.Info);
 
                 var gcZInjId = new GC2030InjectorID(injectorID);
                 if (!gcZInjId.IsValid())
                 {
-                    this.Logger.LogMessage(ELogLevel.InformationData, "Non-adapted injector ID:" + injectorID);
+                    this.Logger.LogMessage(ELogLevel.Info, "Non-adapted injector ID:" + injectorID);
                     return null;
                 }
 
                 if ((this.MethodData == null) || (this.MethodData.ConfigData == null))
                 {
-                    this.Logger.LogMessage(ELogLevel.InformationData, "No method was set.");
+                    this.Logger.LogMessage(ELogLevel.Info, "No method was set.");
                     return null;
                 }
 
@@ -301,7 +301,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.InformationData);
+                Logger.LogFunctionExit(ELogLevel.Info);
             }
         }
         
@@ -316,7 +316,7 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.InformationData);
+                Logger.LogFunctionEnter(ELogLevel.Info);
 
                 var volumeInfo = this.GetVolumeInfo(injectorID);
                 // With no volume info the result is 0 and an empty unit string instead of an
@@ -327,7 +327,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.InformationData);
+                Logger.LogFunctionExit(ELogLevel.Info);
             }
         }
 
@@ -342,7 +342,7 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.InformationData);
+                Logger.LogFunctionEnter(ELogLevel.Info);
                 
                 var vialInfo = this.GetVialInfo(injectorID);
                
@@ -352,7 +352,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.InformationData);
+                Logger.LogFunctionExit(ELogLevel.Info);
             }
         }
 
@@ -368,7 +368,7 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.InformationData);
+                Logger.LogFunctionEnter(ELogLevel.Info);
 
                 var volumeInfo = this.GetVolumeInfo(injectorID);
 
@@ -378,7 +378,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.InformationData);
+                Logger.LogFunctionExit(ELogLevel.Info);
             }
         }
 
@@ -396,7 +396,7 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.InformationData);
+                Logger.LogFunctionEnter(ELogLevel.Info);
 
                 var vialInfo = this.GetVialInfo(injectorID);
                 // Returns false with an empty vial only when no vial info is found; a bounds check
@@ -415,7 +415,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.InformationData);
+                Logger.LogFunctionExit(ELogLevel.Info);
             }
         }
 
@@ -432,7 +432,7 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.InformationData);
+                Logger.LogFunctionEnter(ELogLevel.Info);
 
                 var volumeInfo = this.GetVolumeInfo(injectorID);
                 // An unknown injector or a missing configuration counts as invalid but gives an
@@ -447,7 +447,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.InformationData);
+                Logger.LogFunctionExit(ELogLevel.Info);
             }
         }
 
@@ -463,7 +463,7 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.InformationData);
+                Logger.LogFunctionEnter(ELogLevel.Info);
 
                 var vialInfo = this.GetVialInfo(injectorID);
                 if (vialInfo == null)
@@ -476,7 +476,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.InformationData);
+                Logger.LogFunctionExit(ELogLevel.Info);
             }
         }
 
@@ -493,19 +493,19 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.InformationData);
+                Logger.LogFunctionEnter(ELogLevel.Info);
 
                 GC2030InjectorID gcInjId = new GC2030InjectorID(injectorID);
                 if (!gcInjId.IsValid())
                 {
                     volume = 0;
-                    this.Logger.LogMessage(ELogLevel.InformationData, "Non-adapted injector ID:" + injectorID);
+                    this.Logger.LogMessage(ELogLevel.Info, "Non-adapted injector ID:" + injectorID);
                     return;
                 }
                 if (this.MethodData == null)
                 {
                     volume = 0;
-                    this.Logger.LogMessage(ELogLevel.InformationData, "No method was set.");
+                    this.Logger.LogMessage(ELogLevel.Info, "No method was set.");
                     return;
                 }
 
@@ -517,7 +517,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.InformationData);
+                Logger.LogFunctionExit(ELogLevel.Info);
             }
         }
         #endregion
@@ -533,15 +533,15 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.InformationData);
+                Logger.LogFunctionEnter(ELogLevel.Info);
 
                 // Overlap is reported as supported only when activation is ON_RUN; every other
                 // value gives false.
-                return this.MethodData.AOCsMethod.Overlap.Activate.GetEnumValue() == AOC_ActivateOverlap.ON_RUN;
+                return this.MethodData.AOCsMethod.Overlap.Activate.GetEnumValue() == AOC_ActivateOverlap.On;
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.InformationData);
+                Logger.LogFunctionExit(ELogLevel.Info);
             }
         }
 
@@ -558,7 +558,7 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.InformationData);
+                Logger.LogFunctionEnter(ELogLevel.Info);
               
                 //The minutes to seconds convert Configuration Chrom Trace information is an array of
                 List<GCZChromTraceInfo> chromTraceInfoList = MethodData.ConfigData.GetChromTraceInfoList();
@@ -594,7 +594,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.InformationData);
+                Logger.LogFunctionExit(ELogLevel.Info);
             }
         }
 
@@ -612,7 +612,7 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.InformationData);
+                Logger.LogFunctionEnter(ELogLevel.Info);
                
                 //Convert minutes to seconds Configuration Analog trace information is an array of
                 List<GCZStatusTraceInfo> statusTraceInfoList = base.MethodData.ConfigData.GetStatusTraceInfoList(1);
@@ -627,7 +627,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.InformationData);
+                Logger.LogFunctionExit(ELogLevel.Info);
             }
         }
         #endregion
@@ -647,7 +647,7 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.InformationData);
+                Logger.LogFunctionEnter(ELogLevel.Info);
 
                 var factory = new GCZExpectedTraceFactory(MethodData);
                 var infoList = MethodData.ConfigData.GetExpectedTraceInfoList();
@@ -671,7 +671,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.InformationData);
+                Logger.LogFunctionExit(ELogLevel.Info);
             }
 
         }
@@ -688,7 +688,7 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.InformationData);
+                Logger.LogFunctionEnter(ELogLevel.Info);
 
                 // Fixed values are returned for every trace number; the min and max of 0 are not
                 // derived from any data.
@@ -701,7 +701,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.InformationData);
+                Logger.LogFunctionExit(ELogLevel.Info);
             }
         }
         #endregion
@@ -718,7 +718,7 @@ namespace Calvetix.GCDriver.GC2030
         {
             try
             {
-                Logger.LogFunctionEnter(ELogLevel.InformationData);
+                Logger.LogFunctionEnter(ELogLevel.Info);
 
                 manufacturerDeviceGroupID = MANUFACTURER_DEVICE_GROUP_ID;
                 // Run time is reported in seconds, e.g. 30 min gives 1800 s, so other devices in
@@ -727,7 +727,7 @@ namespace Calvetix.GCDriver.GC2030
             }
             finally
             {
-                Logger.LogFunctionExit(ELogLevel.InformationData);
+                Logger.LogFunctionExit(ELogLevel.Info);
             }
         }
 
@@ -739,8 +739,8 @@ namespace Calvetix.GCDriver.GC2030
         public void SetDeviceRuntime(double deviceRuntime)
         {
             // The value from the instrument is ignored; only entry and exit are logged.
-            Logger.LogFunctionEnter(ELogLevel.InformationData);
-            Logger.LogFunctionExit(ELogLevel.InformationData);
+            Logger.LogFunctionEnter(ELogLevel.Info);
+            Logger.LogFunctionExit(ELogLevel.Info);
         }
 
         #endregion

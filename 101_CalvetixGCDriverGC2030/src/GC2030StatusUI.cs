@@ -110,10 +110,10 @@ namespace Calvetix.GCDriver.GC2030
         /// </summary>
         private void GC2030StatusUI_SizeChanged(object sender, EventArgs e)
         {
-            var changableSize = _calculator.Calculate(EUISizeMode.ChangableSize, _originalSize);
+            var changableSize = _calculator.Calculate(EUISizeMode.Large, _originalSize);
 
             EUISizeMode sizeMode = (changableSize.Width <= this.Width && changableSize.Height <= this.Height) ?
-                EUISizeMode.ChangableSize : EUISizeMode.OriginalSize;
+                EUISizeMode.Large : EUISizeMode.Small;
 
             _unifiedTileView.UpdateSize(sizeMode);
         }
@@ -220,9 +220,9 @@ namespace Calvetix.GCDriver.GC2030
         {
             base.SetReadonly(_readOnlyState);
 
-            var readPropertyValue = _readOnlyState != EDirectControlRW.ReadWrite;
+            var readPropertyValue = _readOnlyState != EDirectControlRW.CanPerform;
             // Extension tiles are read-only when the GC cannot be operated or a unified system
-            // check is running, regardless of the requested mode. Only ReadWrite unlocks them
+            // check is running, regardless of the requested mode. Only CanPerform unlocks them
             // otherwise.
             var readOnly =  ! StatusData.IsOperatable()  ||  _unifiedSystemChecking ? true : readPropertyValue;
 

@@ -1,5 +1,3 @@
-using Calvetix.GCDriver.GC2030GenericItem;
-using Calvetix.GCDriver.GC2030UI.GenericItem;
 using Calvetix.GCGenericUI;
 using Calvetix.GCInfrastructureServices;
 using Calvetix.GCUCDriver;

@@ -39,10 +39,10 @@ namespace Calvetix.GCDriver.GC2030
             
             // Candidate injector units are checked in this order, which sets their order in the
             // record.
-            AddAOCIfCan(GC2Def.Unit_ID.L_OVEN2, ncbmConfigCache, gcDeviceID, eles);
-            AddAOCIfCan(GC2Def.Unit_ID.LINE_LOC, ncbmConfigCache, gcDeviceID, eles);
-            AddAOCIfCan(GC2Def.Unit_ID.LINE_HIC, ncbmConfigCache, gcDeviceID, eles);
-            AddAOCIfCan(GC2Def.Unit_ID.HS, ncbmConfigCache, gcDeviceID, eles);
+            AddAOCIfCan(GC2Def.Unit_ID.AOC20i, ncbmConfigCache, gcDeviceID, eles);
+            AddAOCIfCan(GC2Def.Unit_ID.AOC20is, ncbmConfigCache, gcDeviceID, eles);
+            AddAOCIfCan(GC2Def.Unit_ID.AOC20dMaster, ncbmConfigCache, gcDeviceID, eles);
+            AddAOCIfCan(GC2Def.Unit_ID.AOC20dSlave, ncbmConfigCache, gcDeviceID, eles);
 
             return new RunInstInfo(eles);
         }
@@ -50,9 +50,9 @@ namespace Calvetix.GCDriver.GC2030
         private void AddFlowCtrlInfoIfCan(int controllerNo, GC2Def.FlowUnitType type,
             string gcDeviceID, string romVer, List<RunInstInfoElement> target)
         {  
-            // Slots whose type is None or BLANK are skipped, so the list holds only fitted
+            // Slots whose type is None are skipped, so the list holds only fitted
             // controllers.
-            if ((type == GC2Def.FlowUnitType.None) || (type == GC2Def.FlowUnitType.BLANK))
+            if (type == GC2Def.FlowUnitType.None)
                 return;
 
             // The ID carries both slot number and type, so two controllers of one type stay
@@ -101,10 +101,10 @@ namespace Calvetix.GCDriver.GC2030
 
             // The sampler gets its own element under the SI_6B name only when sampling is enabled
             // and the injector unit is not L_AOC.
-            if(ncbmConfig.UseSampler && ((int)ncbmConfig.AOCType.UnitID != (int)Def.EAOCType.L_AOC))
+            if(ncbmConfig.UseSampler && ((int)ncbmConfig.AOCType.UnitID != (int)Def.EAOCType.AOC20dSlave))
             {
                 NcbmDataType.DeviceConfig samplerConfig = ncbmConfig.SamplerType;
-                RunInstInfoElement aocEle = new RunInstInfoElement(Def.EAOCType.SI_6B.ToString(), gcDeviceID, samplerConfig.ROMVersion);
+                RunInstInfoElement aocEle = new RunInstInfoElement(Def.EAOCType.AOC20s.ToString(), gcDeviceID, samplerConfig.ROMVersion);
                 target.Add(aocEle);
             }
         }

@@ -1,4 +1,3 @@
-using Calvetix.GCDriver.GC2030.Status;
 using Calvetix.GCDriver.GC2030UI.Status;
 using Calvetix.GCDriver.SupportedDevices;
 using Calvetix.GCInfrastructureServices;

@@ -44,7 +44,7 @@ namespace Calvetix.GCDriver.GC2030UI
             // reaches the caller.
             try
             {
-                Logger.LogMessage(ELogLevel.INFO, string.Format("ShowHelp ID:{1}({0}), parent:{2}", helpID.ToString(), ((int)helpID).ToString(), parent.Name));
+                Logger.LogMessage(ELogLevel.Info, string.Format("ShowHelp ID:{1}({0}), parent:{2}", helpID.ToString(), ((int)helpID).ToString(), parent.Name));
                 // The topic is looked up by the enum's numeric value written as a string, so
                 // renumbering a GC2030HelpID entry changes which topic opens.
                 Help.ShowHelp(parent, GC2030HelpLauncher.GetHelpPath(), HelpNavigator.TopicId, ((int)helpID).ToString());
@@ -52,7 +52,7 @@ namespace Calvetix.GCDriver.GC2030UI
             }
             catch (Exception ex)
             {
-                Logger.LogException(ELogLevel.ERROR, string.Format("ShowHelp ID:{1}({0}), parent:{2}", helpID.ToString(), ((int)helpID).ToString(), parent.Name), ex);
+                Logger.LogException(ELogLevel.Error, string.Format("ShowHelp ID:{1}({0}), parent:{2}", helpID.ToString(), ((int)helpID).ToString(), parent.Name), ex);
             }
 
             return false;

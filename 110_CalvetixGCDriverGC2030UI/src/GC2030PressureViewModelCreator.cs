@@ -29,7 +29,7 @@ namespace Calvetix.GCDriver.GC2030UI{
 			return new List<string> { _pressureUnitDataID };
 		}
 		public IViewModel Create(IIDData data, params IIDData[] relatedData) {
-			IIDDataValue objectData = data as IIDDataValue;
+			IIDData objectData = data as IIDData;
 			IIDData unitData = relatedData.FirstOrDefault((one)=>{return one.GetID()==_pressureUnitDataID;})as IIDData;
 			// Without a value or a matching unit entry, the plain value creator is used and no
 			// unit conversion is applied.

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using GC2Def;
 using Calvetix.GCUCDriverDomain;
 using Calvetix.GCDriver.GCDriverExtension;
 using Calvetix.GCDriver.GC2030DirectControl;
@@ -85,7 +84,7 @@ namespace Calvetix.GCDriver.GC2030UI
             var refArgData = _performCommand.GetArgClone();
             var argumentViewModel = argViewModelFactory.Create(refArgData);
 
-            var showDetailesBoolData = new BoolData("ShowDetailes", "ShowDetailes", false, true);
+            var showDetailesBoolData = new BoolData("ShowDetailes", "ShowDetailes", false, true, false);
             _showDetailesViewModel = new ViewModelBool(showDetailesBoolData);
 
             _viewModel = new GCZSystemCheckViewModel(argumentViewModel, _showDetailesViewModel);

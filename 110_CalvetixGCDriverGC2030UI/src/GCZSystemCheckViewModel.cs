@@ -5,7 +5,6 @@ using System.Windows.Forms.VisualStyles;
 using Calvetix.GCKeyValueMetaData;
 using Calvetix.GCGenericUI;
 using Calvetix.GCDriver.GCDriverExtension;
-using Calvetix.GCDriver.GCDriverExtension.UI;
 
 namespace Calvetix.GCDriver.GC2030UI
 {

@@ -86,7 +86,7 @@ namespace Calvetix.GCDriver.GC2030UI
         /// Builds the selectable serial list once, from the USB devices found now. The value held
         /// by idDataValue must be an IValueString, because _value is dereferenced right away.
         /// </summary>
-        public SerialNoViewModel(Unit_ID unitID, IIDDataValue idDataValue, IDependentAction dependentAction)
+        public SerialNoViewModel(Unit_ID unitID, IIDData idDataValue, IDependentAction dependentAction)
         {
             _idMetaData = idDataValue;
             _value = idDataValue.GetValue() as IValueString;
@@ -202,11 +202,11 @@ namespace Calvetix.GCDriver.GC2030UI
             // blocks saving.
             if (!_enabled)
             {
-                return EUpdateResult.NoError;
+                return EUpdateResult.Success;
             }
 
             var updateResult = targetData.Update(_value);
-            if (updateResult == EUpdateResult.NoError)
+            if (updateResult == EUpdateResult.Success)
             {
                 // The baseline moves only when the write succeeded, so a failed write leaves
                 // IsDirty true.

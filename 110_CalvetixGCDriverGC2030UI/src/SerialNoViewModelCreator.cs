@@ -62,7 +62,7 @@ namespace Calvetix.GCDriver.GC2030UI
         public IViewModel Create(IIDData data, params IIDData[] relatedData)
         {
             // Data with no value part cannot carry a serial number.
-            IIDDataValue iidValue = data as IIDDataValue;
+            IIDData iidValue = data as IIDData;
 
             if (iidValue == null)
             {

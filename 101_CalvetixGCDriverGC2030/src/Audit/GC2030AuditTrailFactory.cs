@@ -470,7 +470,7 @@ namespace Calvetix.GCDriver.GC2030.Audit
             {
                 // Config additions and removals are logged only for IDs in _addedIdList; all
                 // others are left out.
-                if (operation == OperationEnum.NULL_TO_VALUE || operation == OperationEnum.VALUE_TO_NULL)
+                if (operation == OperationEnum.Added || operation == OperationEnum.Deleted)
                 {
                     if ((oldParameter != null) && !this._addedIdList.Contains(oldParameter.GetID()))
                     {
@@ -540,19 +540,19 @@ namespace Calvetix.GCDriver.GC2030.Audit
         {
             if (oldParameter == null)
             {
-                return OperationEnum.NULL_TO_VALUE;
+                return OperationEnum.Added;
             }
             if (newParameter == null)
             {
-                return OperationEnum.VALUE_TO_NULL;
+                return OperationEnum.Deleted;
             }
-            // Pairs are always built for one ID, so ERROR comes up only when a caller passes
+            // Pairs are always built for one ID, so Moved comes up only when a caller passes
             // mismatched IDs.
             if (oldParameter.GetID() != newParameter.GetID())
             {
-                return OperationEnum.ERROR;
+                return OperationEnum.Moved;
             }
-            return OperationEnum.CHANGED;
+            return OperationEnum.Changed;
         }
         #endregion
     }

@@ -2,18 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Calvetix.GCDriver.GC2030Manager;
 using Calvetix.GCDriver.GC2030Method;
 using Calvetix.GCDriver.GC2030Definitions;
 using Calvetix.GCGenericAuditTrail;
 using Calvetix.GCDriver.GC2030UI;
-using Calvetix.GCGenericUI.Utility;
 using Calvetix.GCGenericData;
 using Calvetix.GCKeyValueMetaData;
 using Calvetix.GCUCDriverUI;
-using Calvetix.GCUCDriver.MethodManager;
-using Calvetix.GCDriver.GC2030UI.Methods;
-using Calvetix.GCGenericUI.Utilities;
 using System.Reflection;
 
 namespace Calvetix.GCDriver.GC2030.Audit
@@ -356,7 +351,7 @@ namespace Calvetix.GCDriver.GC2030.Audit
                     continue;
                 }
 
-                IIDDataValue valueData = data as IIDDataValue;
+                IIDData valueData = data as IIDData;
                 if (valueData != null)
                 {
                     ComparableData comparable = CreateValueData(ID, name, valueData, allValues);
@@ -375,7 +370,7 @@ namespace Calvetix.GCDriver.GC2030.Audit
             return comparables;
         }
 
-        private ComparableData CreateValueData(string parentID, string parentName, IIDDataValue valueData, List<IValueAbstruct> allValues)
+        private ComparableData CreateValueData(string parentID, string parentName, IIDData valueData, List<IValueAbstruct> allValues)
         {
 
 
@@ -402,7 +397,7 @@ namespace Calvetix.GCDriver.GC2030.Audit
                 string ID = parentID + "_" + count.ToString();
                 string name = parentName + ":#" + count.ToString();
 
-                IIDDataValue  valueData = childData as IIDDataValue;
+                IIDData  valueData = childData as IIDData;
                 if (valueData != null)
                 {
                     string displayValue = GetDisplayValue(valueData, allValues);
@@ -421,7 +416,7 @@ namespace Calvetix.GCDriver.GC2030.Audit
                 {
                     StringBuilder displayValue = new StringBuilder();
                     bool first = true;
-                    foreach (var parameterData in structData.OfType<IIDDataValue>())
+                    foreach (var parameterData in structData.OfType<IIDData>())
                     {
                         if (!first)
                         {
@@ -477,7 +472,7 @@ namespace Calvetix.GCDriver.GC2030.Audit
         /// Dependent units are checked first. A plain unit is dropped when the parameter formats
         /// its own display value, so that the unit is not shown twice.
         /// </summary>
-        private string GetUnit(IIDDataValue valueData, List<IValueAbstruct> allValues)
+        private string GetUnit(IIDData valueData, List<IValueAbstruct> allValues)
         {
             IMetaDataDependentUnitDouble dependentUnit = valueData as IMetaDataDependentUnitDouble;
             if (dependentUnit != null)
@@ -500,7 +495,7 @@ namespace Calvetix.GCDriver.GC2030.Audit
         /// Rounding keeps differences below the shown precision from raising an entry. A value that
         /// is not an IValue gives an empty string.
         /// </summary>
-        private string GetDisplayValue(IIDDataValue valueData,List<IValueAbstruct> allValues)
+        private string GetDisplayValue(IIDData valueData,List<IValueAbstruct> allValues)
         {
             IValue value = valueData.GetValue() as IValue;
             if (value == null)
@@ -558,7 +553,7 @@ namespace Calvetix.GCDriver.GC2030.Audit
         }
 
         /// <summary>
-        /// For Add and Delete the format gets the name and the single value; for Edited it also
+        /// For Added and Deleted the format gets the name and the single value; for Changed it also
         /// gets the new value as the third argument. The resource formats must use exactly those
         /// placeholders, or string.Format throws.
         /// </summary>
@@ -587,7 +582,7 @@ namespace Calvetix.GCDriver.GC2030.Audit
 
         private string GetAuditTrailFormat(OperationEnum operation)
         {
-            // The resource key is the enum member name, such as "Add" or "Edited". A missing key
+            // The resource key is the enum member name, such as "Added" or "Changed". A missing key
             // gives an empty format and therefore an empty message, not an exception.
             string result = GC2030AuditTrailFormat.ResourceManager.GetString(operation.ToString());
             return result ?? string.Empty;
@@ -597,19 +592,19 @@ namespace Calvetix.GCDriver.GC2030.Audit
         {
             if (oldParameter == null)
             {
-                return OperationEnum.Add;
+                return OperationEnum.Added;
             }
             if(newParameter == null)
             {
-                return OperationEnum.Delete;
+                return OperationEnum.Deleted;
             }
-            // The caller pairs items by ID, so the IDs always match here and Change is not
-            // returned from this path. Differences in name or value are reported as Edited.
+            // The caller pairs items by ID, so the IDs always match here and Moved is not
+            // returned from this path. Differences in name or value are reported as Changed.
             if(oldParameter.GetID() != newParameter.GetID())
             {
-                return OperationEnum.Change;
+                return OperationEnum.Moved;
             }
-            return OperationEnum.Edited;
+            return OperationEnum.Changed;
         }
     }
 }

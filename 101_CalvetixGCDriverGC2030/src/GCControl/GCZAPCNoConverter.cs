@@ -19,24 +19,24 @@ namespace Calvetix.GCDriver.GC2030.GCControl
         private readonly Dictionary<EExtAPCPort, FlowPort_General> _apcPortTable =
             new Dictionary<EExtAPCPort, FlowPort_General>()
         {
-            {EExtAPCPort.PCInletA,FlowPort_General.PCInletA},
-            {EExtAPCPort.PCInletB,FlowPort_General.PCInletB},
-            {EExtAPCPort.PCInletC,FlowPort_General.PCInletC},
-            {EExtAPCPort.PCInletD,FlowPort_General.PCInletD},
-            {EExtAPCPort.PPCInletA,FlowPort_General.PPCInletA},
-            {EExtAPCPort.PMPInletA,FlowPort_General.PMPInletA},
-            {EExtAPCPort.PCDetectorA,FlowPort_General.PCDetectorA},
-            {EExtAPCPort.PCDetectorB,FlowPort_General.PCDetectorB},
-            {EExtAPCPort.PCDetectorC,FlowPort_General.PCDetectorC},
-            {EExtAPCPort.PCDetectorD,FlowPort_General.PCDetectorD},
-            {EExtAPCPort.PPCDetectorA,FlowPort_General.PPCDetectorA},
-            {EExtAPCPort.PPCDetectorB,FlowPort_General.PPCDetectorB},
-            {EExtAPCPort.PPCDetectorC,FlowPort_General.PPCDetectorC},
-            {EExtAPCPort.EPCDetectorA,FlowPort_General.EPCDetectorA},
-            {EExtAPCPort.EPCDetectorB,FlowPort_General.EPCDetectorB},
-            {EExtAPCPort.EPCDetectorC,FlowPort_General.EPCDetectorC},
-            {EExtAPCPort.EPCInletA,FlowPort_General.EPCInletA},
-            {EExtAPCPort.GasSaver,FlowPort_General.GasSaver}
+            {EExtAPCPort.APC1,FlowPort_General.AUX_APC1},
+            {EExtAPCPort.APC2,FlowPort_General.AUX_APC2},
+            {EExtAPCPort.APC3,FlowPort_General.AUX_APC3},
+            {EExtAPCPort.APC4,FlowPort_General.AUX_APC4},
+            {EExtAPCPort.APC5,FlowPort_General.AUX_APC5},
+            {EExtAPCPort.APC6,FlowPort_General.AUX_APC6},
+            {EExtAPCPort.APC7,FlowPort_General.AUX_APC7},
+            {EExtAPCPort.APC8,FlowPort_General.AUX_APC8},
+            {EExtAPCPort.APC9,FlowPort_General.AUX_APC9},
+            {EExtAPCPort.APC10,FlowPort_General.AUX_APC10},
+            {EExtAPCPort.APC11,FlowPort_General.AUX_APC11},
+            {EExtAPCPort.APC12,FlowPort_General.AUX_APC12},
+            {EExtAPCPort.APC13,FlowPort_General.AUX_APC13},
+            {EExtAPCPort.APC14,FlowPort_General.AUX_APC14},
+            {EExtAPCPort.APC15,FlowPort_General.AUX_APC15},
+            {EExtAPCPort.APC16,FlowPort_General.AUX_APC16},
+            {EExtAPCPort.APC17,FlowPort_General.AUX_APC17},
+            {EExtAPCPort.APC18,FlowPort_General.AUX_APC18}
         };
 
         public EExtAPCPort GetExternalAPCPort(FlowPort_General portNo)

@@ -110,12 +110,12 @@ namespace Calvetix.GCDriver.GC2030.GCControl
                 switch (one)
                 {
                     case EAcqLogState.Started:
-                        destination.LogMessage(TalleDex.DALTENIX.ErrorCodes.GCDataAcqStarted, ControlError.AcqStarted, ControlError.ResourceManager.GetString("AcqStarted"));
+                        destination.LogMessage(UniversalControl.Types.ELogErrorCodes.eLogInformationMessage, ControlError.AcqStarted, ControlError.ResourceManager.GetString("AcqStarted"));
                         break;
                     case EAcqLogState.Ended:
                         // Both messages use the same error code; the text is what sets start and
                         // end apart.
-                        destination.LogMessage(TalleDex.DALTENIX.ErrorCodes.GCDataAcqStarted, ControlError.AcqEnded, ControlError.ResourceManager.GetString("AcqEnded"));
+                        destination.LogMessage(UniversalControl.Types.ELogErrorCodes.eLogInformationMessage, ControlError.AcqEnded, ControlError.ResourceManager.GetString("AcqEnded"));
                         break;
                 }
             }

@@ -3,6 +3,7 @@ using Calvetix.GCUCDriverDomain;
 using Calvetix.GCInfrastructureServices;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.GCDriver.GC2030Definitions;
+using Calvetix.UniversalControl.Types;
 namespace Calvetix.GCDriver.GC2030.GCControl
 {
     public class GCZCommandExecuter
@@ -140,7 +141,7 @@ namespace Calvetix.GCDriver.GC2030.GCControl
                     string reason;
                     string message;
                     command.GetRejectMessage(ControlError.CMDRejectReason_InRun, errorMsgAccessor.Get(() => ControlError.CMDRejectReason_InRun), out reason, out message);
-                    writer.LogMessage(unchecked(ELogErrorCodes.IF_CMD_GENERAL_SOFTWARE_ERROR), reason, message);
+                    writer.LogMessage(ELogErrorCodes.eLogInformationMessage, reason, message);
                     // The rejected command is not executed, so no status update happens.
                     return new DefaultCommandResult(command.GetID(), null, true);                    
                 }
@@ -151,7 +152,7 @@ namespace Calvetix.GCDriver.GC2030.GCControl
                 string message;
                 // Every executed command is written to the control log before it runs.
                 command.GetMessage(out reason, out message);
-                writer.LogMessage(unchecked(ELogErrorCodes.IF_CMD_GENERAL_SOFTWARE_ERROR), reason, message);
+                writer.LogMessage(ELogErrorCodes.eLogInformationMessage, reason, message);
             }
             _logger.LogMessage(ELogLevel.Trace, string.Format("CommandID:{0}", command.GetID()));
             var updatedCommand = CreateUpdatedIfNeed(command);
@@ -161,7 +162,7 @@ namespace Calvetix.GCDriver.GC2030.GCControl
             {
                 // Failures are reported through the handler but the result is still returned and
                 // the post-execution status updated.
-                _handler.LogMessage(unchecked(ELogErrorCodes.IF_CMD_GENERAL_LIB_ERROR), result.GetErrorMessage(false), result.GetErrorMessage(true));
+                _handler.LogMessage(ELogErrorCodes.eLogWarningMessage, result.GetErrorMessage(false), result.GetErrorMessage(true));
             }
             UpdateStatusAfterExecuted(updatedCommand, controlStatus, result.IsOK());
             return result;

@@ -85,7 +85,7 @@ namespace Calvetix.GCDriver.GC2030.GCControl
                 {
                     msg = string.Format(ErrorMessage.NotConnected_Format, this._deviceName);
                     invariantMsg = string.Format(ErrorMessage.ResourceManager.GetString("NotConnected_Format"), this._deviceName);
-                    code = ELogErrorCodes.InternalApplicationError;
+                    code = ELogErrorCodes.eLogAndAbortSequence;
                     _logger.LogMessage(ELogLevel.Error, "Called DownloadSetting (not connected)");
                     return false;
                 }
@@ -93,7 +93,7 @@ namespace Calvetix.GCDriver.GC2030.GCControl
                 {
                     msg = string.Format(ErrorMessage.FailedToDownload_Format, this._deviceName);
                     invariantMsg = string.Format(ErrorMessage.ResourceManager.GetString("FailedToDownload_Format"), this._deviceName);
-                    code = ELogErrorCodes.InternalApplicationError;
+                    code = ELogErrorCodes.eLogAndAbortSequence;
                     _logger.LogMessage(ELogLevel.Error, "Called DownloadSetting during System check running");
                     return false;
                 }
@@ -101,14 +101,14 @@ namespace Calvetix.GCDriver.GC2030.GCControl
                 {
                     msg = string.Format(ErrorMessage.FailedToDownload_Format, this._deviceName);
                     invariantMsg = string.Format(ErrorMessage.ResourceManager.GetString("FailedToDownload_Format"), this._deviceName);
-                    code = ELogErrorCodes.PersistentSequenceCheckBusy;
+                    code = ELogErrorCodes.eLogAndAbortCurrentRunOnly;
                     _logger.LogMessage(ELogLevel.Error, "Called DownloadSetting during Running Batch");
                     return false;
                 }
 
                 msg = String.Empty;
                 invariantMsg = string.Empty;
-                code = ELogErrorCodes.None;
+                code = ELogErrorCodes.eUnknown;
                 return true;
             }
         }
@@ -155,18 +155,18 @@ namespace Calvetix.GCDriver.GC2030.GCControl
             _sender.NotifyDeviceReadyState(_ucState.Ready);
             _sender.NotifyDeviceRunState(_ucState.Run);
             var status = _ucState.GetCurrentGCStatus();
-            if (status == Calvetix.TalleDex.GC2Def.GCStatus.OFFLINE)
+            if (status == Calvetix.TalleDex.GC2Def.GCStatus.NotConnected)
             {
                 _systemState = EGCZState.Disconnected;
                 _isSystemCheckRunning = false;
                 return;
             }
-            if (_ucState.Run == EDeviceRunStates.DeviceRunning)
+            if (_ucState.Run == EDeviceRunStates.eRRun)
             {
                 _systemState = EGCZState.Running;
                 return;
             }
-            if (status == Calvetix.TalleDex.GC2Def.GCStatus.BUSY)
+            if (status == Calvetix.TalleDex.GC2Def.GCStatus.SystemCheck)
             {
                 _systemState = EGCZState.SystemCheckRuninng;
                 _isSystemCheckRunning = true;
@@ -175,13 +175,13 @@ namespace Calvetix.GCDriver.GC2030.GCControl
             // Leaving Disconnected needs a status that is neither OFFLINE nor INIT, so a device
             // still initializing stays disconnected.
             if (_systemState == EGCZState.Disconnected &&
-                (status != Calvetix.TalleDex.GC2Def.GCStatus.OFFLINE && status != Calvetix.TalleDex.GC2Def.GCStatus.INIT))
+                (status != Calvetix.TalleDex.GC2Def.GCStatus.NotConnected && status != Calvetix.TalleDex.GC2Def.GCStatus.NoStatus))
             {
                 _systemState = EGCZState.Idle;
                 _isSystemCheckRunning = false;
                 return;
             }
-            if (_ucState.Run == EDeviceRunStates.DeviceReady || _ucState.Run == EDeviceRunStates.DevicePreRunCycle)
+            if (_ucState.Run == EDeviceRunStates.eRIdle || _ucState.Run == EDeviceRunStates.eRPrerun)
             {
                 // If none of the earlier cases apply and the run state is neither ready nor
                 // pre-run, the previous state is kept.
@@ -326,7 +326,7 @@ namespace Calvetix.GCDriver.GC2030.GCControl
                 }
                 // A triggered run whose device has not yet moved on still counts as incomplete.
                 return (_systemState != EGCZState.RunTriggered &&
-                    (_ucState.Run == EDeviceRunStates.DeviceReady || _ucState.Run == EDeviceRunStates.NotDeviceReady || _ucState.Run == EDeviceRunStates.DevicePreRunCycle));
+                    (_ucState.Run == EDeviceRunStates.eRIdle || _ucState.Run == EDeviceRunStates.eUnknown || _ucState.Run == EDeviceRunStates.eRPrerun));
             }
         }
 
@@ -336,10 +336,10 @@ namespace Calvetix.GCDriver.GC2030.GCControl
             {
                 // Both Ready and NotReady pass here; only the connection, error and run states
                 // decide.
-                return (_systemState != EGCZState.Disconnected && _ucState.Connection == EDeviceConnectionStates.DeviceOnline &&
-                    _ucState.Error == EDeviceErrorStates.NoError &&
-                    ((_ucState.Ready == EDeviceReadyStates.Ready || _ucState.Ready == EDeviceReadyStates.NotReady) &&
-                    (_ucState.Run == EDeviceRunStates.DeviceReady || _ucState.Run == EDeviceRunStates.DevicePreRunCycle)));
+                return (_systemState != EGCZState.Disconnected && _ucState.Connection == EDeviceConnectionStates.eOnline &&
+                    _ucState.Error == EDeviceErrorStates.eNoError &&
+                    ((_ucState.Ready == EDeviceReadyStates.eReady || _ucState.Ready == EDeviceReadyStates.eNotReady) &&
+                    (_ucState.Run == EDeviceRunStates.eRIdle || _ucState.Run == EDeviceRunStates.eRPrerun)));
             }
         }
 
@@ -347,9 +347,9 @@ namespace Calvetix.GCDriver.GC2030.GCControl
         {
             lock (this)
             {
-                return (_systemState != EGCZState.Disconnected && _ucState.Connection == EDeviceConnectionStates.DeviceOnline &&
-                     _ucState.Error == EDeviceErrorStates.NoError &&
-                    (_ucState.Run == EDeviceRunStates.DevicePreRunCycle || _ucState.Run == EDeviceRunStates.DeviceReady));
+                return (_systemState != EGCZState.Disconnected && _ucState.Connection == EDeviceConnectionStates.eOnline &&
+                     _ucState.Error == EDeviceErrorStates.eNoError &&
+                    (_ucState.Run == EDeviceRunStates.eRPrerun || _ucState.Run == EDeviceRunStates.eRIdle));
             }
         }
 
@@ -367,9 +367,9 @@ namespace Calvetix.GCDriver.GC2030.GCControl
             {
                 // Pre-run cycle counts as not finished, so the phase is complete only once the
                 // device has left it.
-                return (_ucState.Connection == EDeviceConnectionStates.DeviceOnline &&
-                     _ucState.Ready != EDeviceReadyStates.NotDeviceReady &&
-                    (_ucState.Run != EDeviceRunStates.NotDeviceReady && _ucState.Run != EDeviceRunStates.DevicePreRunCycle));
+                return (_ucState.Connection == EDeviceConnectionStates.eOnline &&
+                     _ucState.Ready != EDeviceReadyStates.eNotReady &&
+                    (_ucState.Run != EDeviceRunStates.eUnknown && _ucState.Run != EDeviceRunStates.eRPrerun));
             }
         }
 

@@ -110,7 +110,7 @@ namespace Calvetix.GCDriver.GC2030.GCControl
             _targetStatusData.UpdateByGCZCtrl(_gczCtrl, _isPreview, _readyToRun, _controlStatus.IsSystemCheckRunning());
 
             //通信結果困るや切断の場合は以下の情報で更新
-            _targetStatusData.SystemStatus.SystemStatus.UpdateByEnum(EGCUCStatus.Unknown);
+            _targetStatusData.SystemStatus.SystemStatus.UpdateByEnum(EGCUCStatus.NoStatus);
             _targetStatusData.SystemStatus.Connected.UpdateByBoolValue(false);
             _targetStatusData.SystemStatus.SystemCheck.ProgressPercent.UpdateByIntValue(0);
 
@@ -149,7 +149,7 @@ namespace Calvetix.GCDriver.GC2030.GCControl
                     _targetStatusData.UpdateByGCZCtrl(_gczCtrl, _isPreview, _readyToRun, _controlStatus.IsSystemCheckRunning());
                     //MethodEditor3のプレビュー終了完・キャンセル完了・NG設定完了であればプレビューを終了する
                     if (_requestReleasePreview == true
-                        && _targetStatusData.SystemStatus.SystemStatus.GetEnumValue() != EGCUCStatus.DownloadCompleted)
+                        && _targetStatusData.SystemStatus.SystemStatus.GetEnumValue() != EGCUCStatus.PreviewRun)
                     {
                         _requestReleasePreview = false;
                         _isPreview = false;
@@ -163,7 +163,7 @@ namespace Calvetix.GCDriver.GC2030.GCControl
                     //システムチェック中に通信エラーなどで終了する場合はこのケースに入らない
                     if (previousProgressPercent < 100 && 100 <= currentProgressPercent)
                     {
-                        _logWriter.LogMessage(ELogErrorCodes.GCUC_SUCCESSFUL_Outgoing,
+                        _logWriter.LogMessage(ELogErrorCodes.eLogInformationMessage,
                             ErrorMessage.SystemCheck_Done,
                             ErrorMessage.ResourceManager.GetString("SystemCheck_Done", CultureInfo.InvariantCulture));
                     }
@@ -180,7 +180,7 @@ namespace Calvetix.GCDriver.GC2030.GCControl
                 catch (Exception e)
                 {
                     _logger.LogException(
-                        ELogLevel.emError,
+                        ELogLevel.Error,
                         "Exception in status thread",
                         e);
                     break;

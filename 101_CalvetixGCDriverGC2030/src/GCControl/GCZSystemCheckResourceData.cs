@@ -72,7 +72,7 @@ namespace Calvetix.GCDriver.GC2030.GCControl {
                 = commands.FirstOrDefault(one => one.GetID() == SystemCheckResultRequest.ID_SYSTEMCHECK_REQ_RESULT);
 
             if (resultCommand == null) {
-                _logger.LogMessage(ELogLevel.ERROR, "No Command to get result.");
+                _logger.LogMessage(ELogLevel.Error, "No Command to get result.");
                 return;
             }
 
@@ -80,13 +80,13 @@ namespace Calvetix.GCDriver.GC2030.GCControl {
             ICommandResult result = resultCommand.Execute();
 
             if (result.IsOK() == false) {
-                _logger.LogMessage(ELogLevel.ERROR, "Failed to get asystem check result.");
+                _logger.LogMessage(ELogLevel.Error, "Failed to get asystem check result.");
                 return;
             }
 
             ICommandResponseSystemCheck response = result.GetResponse() as ICommandResponseSystemCheck;
             if (response == null) {
-                _logger.LogMessage(ELogLevel.ERROR, "Result type was not correct.");
+                _logger.LogMessage(ELogLevel.Error, "Result type was not correct.");
                 return;
             }
 

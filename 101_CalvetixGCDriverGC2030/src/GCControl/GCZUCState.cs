@@ -52,11 +52,11 @@ namespace Calvetix.GCDriver.GC2030.GCControl
             // calls leave it untouched.
             if (isInPseudoRun)
             {
-                _runState = EDeviceRunStates.PseudoRun;
+                _runState = EDeviceRunStates.eRRun;
             }
             else if (_isInPseudoRunning && !isInPseudoRun)
             {
-                _runState = EDeviceRunStates.Ready;
+                _runState = EDeviceRunStates.eRIdle;
             }
         }
         public bool IsInPseudoRunning()
@@ -66,17 +66,17 @@ namespace Calvetix.GCDriver.GC2030.GCControl
 
         private void UpdateReadyState()
         {
-            if (_gcStatus == GCStatus.Standby)
+            if (_gcStatus == GCStatus.SleepTime)
             {
-                _readyState = EDeviceReadyStates.Standby;
+                _readyState = EDeviceReadyStates.eNotReady;
             }
             else if (_gcStatus == GCStatus.Ready)
             {
-                _readyState = EDeviceReadyStates.Ready;
+                _readyState = EDeviceReadyStates.eReady;
             }
             else
             {
-                _readyState = EDeviceReadyStates.NotReady;
+                _readyState = EDeviceReadyStates.eNotReady;
             }
         }
         /// <summary>
@@ -85,27 +85,27 @@ namespace Calvetix.GCDriver.GC2030.GCControl
         /// </summary>
         private void UpdateRunState()
         {
-            if (_gcStatus == GCStatus.Standby || _gcStatus == GCStatus.SystemCheckEnd || _gcStatus == GCStatus.PreparationDone
+            if (_gcStatus == GCStatus.SleepTime || _gcStatus == GCStatus.Power_Off || _gcStatus == GCStatus.Power_ReadyStarting
                  )
             {
-                _runState = EDeviceRunStates.Standby;
+                _runState = EDeviceRunStates.eRStandby;
             }
-            else if (_gcStatus == GCStatus.ExtendingRun)
+            else if (_gcStatus == GCStatus.Prerun)
             {
-                _runState = EDeviceRunStates.PreparingRun;
+                _runState = EDeviceRunStates.eRPrerun;
             }
-            else if ((_gcStatus == GCStatus.ExecutingFirstStep) || (_gcStatus == GCStatus.PreparingRun))
+            else if ((_gcStatus == GCStatus.Run) || (_gcStatus == GCStatus.Preparing))
             {
-                _runState = EDeviceRunStates.PseudoRun;
+                _runState = EDeviceRunStates.eRRun;
             }
             else if ((_gcStatus == GCStatus.Ready) || (_isSystemOn &&
-                (_gcStatus == GCStatus.Executing || _gcStatus == GCStatus.SystemCheck)))
+                (_gcStatus == GCStatus.NotReady || _gcStatus == GCStatus.SystemCheck)))
             {
-                _runState = EDeviceRunStates.Ready;
+                _runState = EDeviceRunStates.eRIdle;
             }
             else
             {
-                _runState = EDeviceRunStates.NonReady;
+                _runState = EDeviceRunStates.eUnknown;
             }
         }
 
@@ -147,9 +147,9 @@ namespace Calvetix.GCDriver.GC2030.GCControl
         /// </summary>
         public bool CanInitializeDeviceForRun()
         {
-            return (_connectionStatus == EDeviceConnectionStates.Online
-                && _errorStatus == EDeviceErrorStates.NoError
-                && (_runState == EDeviceRunStates.Ready || _runState == EDeviceRunStates.NonReady));
+            return (_connectionStatus == EDeviceConnectionStates.eOnline
+                && _errorStatus == EDeviceErrorStates.eNoError
+                && (_runState == EDeviceRunStates.eRIdle || _runState == EDeviceRunStates.eUnknown));
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using Calvetix.GCDriver.GC2030Config;
 using Calvetix.GCDriver.GC2030Definitions;
 using Calvetix.GCDriver.GC2030Method;
 using Calvetix.GCInfrastructureServices;
+using ELogLevel = Calvetix.GCInfrastructureServices.ELogLevel;
 using Calvetix.GCUCDriverDomain;
 using Calvetix.TalleDex.GC2Def;
 using Calvetix.TalleDex.DALTENIX;
@@ -122,7 +123,7 @@ namespace Calvetix.GCDriver.GC2030.GCControl
             if (IsEmptyVialExisted(injectInfo))
             {
                 _logger.LogMessage(ELogLevel.Error, "InjectionVial is empty.");
-                throw _ctrlExFactory.Create(UCControlException.UCActions.InjectorControl, ControlError.InvalidInjectorTypeID);
+                throw _ctrlExFactory.Create(UCControlException.UCActions.LogAndAbortCurrentRunOnly, ControlError.InvalidInjectorTypeID);
             }
 
             // Real injection
@@ -253,15 +254,15 @@ namespace Calvetix.GCDriver.GC2030.GCControl
 
             foreach (var keyValue in table)
             {
-                if ( keyValue.Key.GetLineNo() == ELineNo.NotLine )
+                if ( keyValue.Key.GetLineNo() == ELineNo.NotInLine )
                 {
                     continue;
                 }
-                else if (keyValue.Key.GetLineNo() == ELineNo.LINE1)
+                else if (keyValue.Key.GetLineNo() == ELineNo.Line1)
                 {
                     gc1IsUsed = true;
                 }
-                else if (keyValue.Key.GetLineNo() == ELineNo.LINE2)
+                else if (keyValue.Key.GetLineNo() == ELineNo.Line2)
                 {
                     gc2IsUsed = true;
                 }
@@ -284,7 +285,7 @@ namespace Calvetix.GCDriver.GC2030.GCControl
 
             // Both lines always get an entry, in line 1, line 2 order, so the arrays match the two
             // use flags. An unused line gets vial 0 and volume 0.
-            foreach (var line in new List<ELineNo>() { ELineNo.LINE1, ELineNo.LINE2 })
+            foreach (var line in new List<ELineNo>() { ELineNo.Line1, ELineNo.Line2 })
             {
                 // If several injectors map to the same line, the first match wins. When nothing
                 // matches, the default pair has a null Value.
@@ -300,7 +301,7 @@ namespace Calvetix.GCDriver.GC2030.GCControl
                 sampleList.Add(one);
 
                 // Setting to adv, when need.
-                if( methodData.AOCsMethod.Overlap.Activate.GetEnumValue() == AOC_ActivateOverlap.Activate )
+                if( methodData.AOCsMethod.Overlap.Activate.GetEnumValue() == AOC_ActivateOverlap.On )
                 {
                     if( injectInfo.Value == null || injectInfo.Value.NextInjection == null)
                     {
@@ -329,7 +330,7 @@ namespace Calvetix.GCDriver.GC2030.GCControl
 
             List<SampleInfo> sampleList = new List<SampleInfo>();
 
-            foreach (var line in new List<ELineNo>() { ELineNo.LINE1, ELineNo.LINE2 })
+            foreach (var line in new List<ELineNo>() { ELineNo.Line1, ELineNo.Line2 })
             {
                 Int16 vialNo = 1;
                 Int16 times = 1;

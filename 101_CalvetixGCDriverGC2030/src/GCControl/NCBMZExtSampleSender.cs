@@ -64,7 +64,7 @@ namespace Calvetix.GCDriver.GC2030.GCControl
 
                     // Only one trigger is handled per Start: the loop stops after the first entry
                     // it reads.
-                    _started = (injectOperation != EExtInjectOperation.SkipSampling);
+                    _started = (injectOperation != EExtInjectOperation.NoOperation);
                     _requestStop = true;
                     if (_started || _gcNoPerformed)
                     {
@@ -72,27 +72,27 @@ namespace Calvetix.GCDriver.GC2030.GCControl
                         {
                             // A start request from another device that was kept earlier is carried
                             // out even when this trigger skips sampling.
-                            bool othDevStart = _gcNoPerformed && injectOperation == EExtInjectOperation.SkipSampling;
+                            bool othDevStart = _gcNoPerformed && injectOperation == EExtInjectOperation.NoOperation;
                             var injectionInfoDownloader = new InjectionInfoDownloader(_gczCtrl, _logger, _ctrlExFactory);
-                            // The first flag marks an injection to be made; the second is true for
-                            // a multi-injection, or for a blank or another-device start when more
+                            // The first flag marks an injection on line 1; the second is true for
+                            // an injection on line 2, or for a blank or another-device start when more
                             // than one line is in use. For example, with a blank and 2 lines both
                             // flags are true.
                             injectionInfoDownloader.Download(
                                 new[]
                                 {
-                                    injectOperation == EExtInjectOperation.BlankInjection 
+                                    injectOperation == EExtInjectOperation.Blank 
                                     || othDevStart
-                                    || injectOperation == EExtInjectOperation.StandardInjection,
-                                    (injectOperation == EExtInjectOperation.BlankInjection
+                                    || injectOperation == EExtInjectOperation.InjectLine1,
+                                    (injectOperation == EExtInjectOperation.Blank
                                     || othDevStart)
                                     && 1 < _numberOfLines ||
-                                    injectOperation == EExtInjectOperation.MultiInjection
+                                    injectOperation == EExtInjectOperation.InjectLine2
                                 },
-                                _gcNoPerformed ? _gcNoPerformedBlank : injectOperation == EExtInjectOperation.BlankInjection);
+                                _gcNoPerformed ? _gcNoPerformedBlank : injectOperation == EExtInjectOperation.Blank);
                             this._gczCtrl.Start();
                             string strLogMsg = othDevStart ? "Triggered by another device" : "Triggered by HSS";                            
-                            this._logger.LogMessage(ELogLevel.Notice, strLogMsg);
+                            this._logger.LogMessage(ELogLevel.Info, strLogMsg);
 
                             // The kept request from another device has been used and is cleared
                             // once the run has started.
@@ -126,7 +126,7 @@ namespace Calvetix.GCDriver.GC2030.GCControl
                     new[] { true, 1 < _numberOfLines },
                     isBlank);
                 this._gczCtrl.Start();
-                _logger.LogMessage(ELogLevel.Notice, "Started by external device.");
+                _logger.LogMessage(ELogLevel.Info, "Started by external device.");
                 RestFlags();
             }
             else

@@ -1,4 +1,3 @@
-using Calvetix.GCDriver.GC2030UI.GenericItem;
 using Calvetix.GCDriver.GC2030UI.Status;
 using Calvetix.GCDriver.GC2030UI.Status.DirectControl;
 using Calvetix.GCDriver.GC2030UI.Status.DirectControl.Relay;
@@ -19,7 +18,7 @@ namespace Calvetix.GCDriver.GC2030.GenericItem
     /// Relay generic item: holds the status data and command view models, builds the relay window
     /// on demand and forwards its messages to the host through events.
     /// </summary>
-    public class GCZRelayItem : IUCGenericIFCommonControl, IDirectControlXMLSender, IDirectControlUIParent
+    public class GCZRelayItem : IUCGenericItemUI, IUCGenericItemStatus, IUCGenericIFCommonControl, IDirectControlXMLSender, IDirectControlUIParent
     {
         /// <summary>
         /// ステータス情報取得クラス
@@ -111,7 +110,7 @@ namespace Calvetix.GCDriver.GC2030.GenericItem
             // handler throws.
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.LOG_DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 if (this.DriverRequest == null)
                 {
@@ -123,7 +122,7 @@ namespace Calvetix.GCDriver.GC2030.GenericItem
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.LOG_DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 
@@ -135,7 +134,7 @@ namespace Calvetix.GCDriver.GC2030.GenericItem
 
         public void ReturnedRequestResponse(string xmlResponse)
         {
-            _logger.LogMessage(ELogLevel.LOG_DEBUG, xmlResponse);
+            _logger.LogMessage(ELogLevel.Debug, xmlResponse);
         }
 
         public string Caption
@@ -145,7 +144,7 @@ namespace Calvetix.GCDriver.GC2030.GenericItem
 
         public EUIMode Mode
         {
-            get { return EUIMode.eUIModeNormal; }
+            get { return EUIMode.Modal; }
         }
 
         public bool CanClose()
@@ -181,7 +180,7 @@ namespace Calvetix.GCDriver.GC2030.GenericItem
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.LOG_DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 // Messages are dropped silently when no host subscribes.
                 if (null == this.DirectControl)
@@ -192,14 +191,14 @@ namespace Calvetix.GCDriver.GC2030.GenericItem
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.LOG_DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
         public void SendAsRequestResponse(string requestResponseXML)
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.LOG_DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 if (null == this.RequestResponse)
                 {
@@ -209,7 +208,7 @@ namespace Calvetix.GCDriver.GC2030.GenericItem
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.LOG_DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
 
         }
@@ -218,13 +217,13 @@ namespace Calvetix.GCDriver.GC2030.GenericItem
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.LOG_DEBUG);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 // Unlike the other forwarders, a missing subscriber is recorded as a warning in
                 // the local log.
                 if (null == this.LogEntry)
                 {
-                    _logger.LogMessage(ELogLevel.LOG_WARNING, "LogEntry event was null.");
+                    _logger.LogMessage(ELogLevel.Warn, "LogEntry event was null.");
                     return;
                 }
 
@@ -232,7 +231,7 @@ namespace Calvetix.GCDriver.GC2030.GenericItem
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.LOG_DEBUG);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
 

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Calvetix.GCDriver.GC2030.Status;
 using Calvetix.GCDriver.GC2030Config;
 using Calvetix.GCDriver.GC2030Definitions;
 using Calvetix.GCDriver.GC2030DirectControl;
@@ -10,7 +9,6 @@ using Calvetix.GCDriver.GCDriverExtension;
 using Calvetix.GCDriver.GCUIControl;
 using Calvetix.GCDriver.SupportedDevices;
 using Calvetix.GCInfrastructureServices;
-using Calvetix.GCUCDriver.GenericItem;
 using Calvetix.GCUCDriverDomain;
 using Calvetix.GCUCDriverUI;
 using Calvetix.UniversalControl;
@@ -23,7 +21,7 @@ namespace Calvetix.GCDriver.GC2030.GenericItem
     /// <summary>
     /// System checkメニューの定義
     /// </summary>
-    public class GCZSystemCheckItem : IUCGenericIFCommonControl, IExtDirectControlSender, ISystemCheckPlugInUIParent
+    public class GCZSystemCheckItem : IUCGenericItemUI, IUCGenericItemStatus, IUCGenericIFCommonControl, IExtDirectControlSender, ISystemCheckPlugInUIParent
     {
         #region フィールド
         private const string ITEM_ID = "SystemCheck";
@@ -185,7 +183,7 @@ namespace Calvetix.GCDriver.GC2030.GenericItem
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.ItemsCommunication);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 // With no subscriber the request is dropped, so driverRequests comes back
                 // unchanged to the caller.
@@ -195,7 +193,7 @@ namespace Calvetix.GCDriver.GC2030.GenericItem
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.ItemsCommunication);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
         #endregion
@@ -215,7 +213,7 @@ namespace Calvetix.GCDriver.GC2030.GenericItem
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.ItemsCommunication);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 // A missing LogEntry subscriber is logged as a warning instead of being treated as
                 // an error.
@@ -229,7 +227,7 @@ namespace Calvetix.GCDriver.GC2030.GenericItem
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.ItemsCommunication);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
         #endregion
@@ -249,7 +247,7 @@ namespace Calvetix.GCDriver.GC2030.GenericItem
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.ItemsCommunication);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 // The dllID argument is not forwarded; only the XML reaches subscribers.
                 if (this.DirectControl == null)
@@ -259,7 +257,7 @@ namespace Calvetix.GCDriver.GC2030.GenericItem
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.ItemsCommunication);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
         #endregion
@@ -281,7 +279,7 @@ namespace Calvetix.GCDriver.GC2030.GenericItem
         {
             try
             {
-                _logger.LogFunctionEnter(ELogLevel.ItemsCommunication);
+                _logger.LogFunctionEnter(ELogLevel.Debug);
 
                 // As in SendAsDirectControl, the dllID argument is not forwarded to subscribers.
                 if (this.RequestResponse == null)
@@ -291,7 +289,7 @@ namespace Calvetix.GCDriver.GC2030.GenericItem
             }
             finally
             {
-                _logger.LogFunctionExit(ELogLevel.ItemsCommunication);
+                _logger.LogFunctionExit(ELogLevel.Debug);
             }
         }
         #endregion
@@ -328,13 +326,13 @@ namespace Calvetix.GCDriver.GC2030.GenericItem
 
         /// <summary>
         /// 動作モードを取得します。
-        /// オンラインコントロールはこの UI に存在しないため、EUIMode.Offline のみを返します。
+        /// オンラインコントロールはこの UI に存在しないため、EUIMode.Modal のみを返します。
         /// </summary>
         public EUIMode Mode
         {
             get
             {
-                return EUIMode.Offline;
+                return EUIMode.Modal;
             }
         }
         #endregion
@@ -379,7 +377,7 @@ namespace Calvetix.GCDriver.GC2030.GenericItem
             this._viewModel = new SystemCheckUIPlugInViewModel(
                 new List<EDllID>() 
                 { 
-                    EDllID.GC2030
+                    EDllID.GCZ
                 },
                 systemCheckPath,
                 new ExtSysCheckReportInfo(),
@@ -432,7 +430,7 @@ namespace Calvetix.GCDriver.GC2030.GenericItem
         /// </summary>
         public void ShowHelp()
         {
-            GC2030HelpLauncher.ShowHelp(null, GC2030HelpID.SystemCheckMenu);
+            GC2030HelpLauncher.ShowHelp(null, GC2030HelpID.Status_SystemCheck);
         }
     }
 }

@@ -56,7 +56,7 @@ namespace Calvetix.GCDriver.GC2030.Report
         /// Builds one entry for a value that is switched by a bool setting. The entry always
         /// carries the value setting's ID and name, whichever side supplies the text.
         /// </summary>
-        public ParameterData CreateEnableValuePair(IIDDataValue enableBoolData, IIDDataValue valueData, IIDDataStruct rootData)
+        public ParameterData CreateEnableValuePair(IIDData enableBoolData, IIDData valueData, IIDDataStruct rootData)
         {
             string id = valueData.GetID();
             string name = GetDisplayName(valueData, rootData);
@@ -118,7 +118,7 @@ namespace Calvetix.GCDriver.GC2030.Report
             return new ReportMetatData(pd.ID, pd.Name, pd.Value, pd.Unit);
         }
 
-        public ReportMetatData CreateEnableValuePairMetaDataForReport(IIDDataValue enableBoolData, IIDDataValue valueData, IIDDataStruct rootData)
+        public ReportMetatData CreateEnableValuePairMetaDataForReport(IIDData enableBoolData, IIDData valueData, IIDDataStruct rootData)
         {
             ParameterData pd = CreateEnableValuePair(enableBoolData, valueData, rootData);
             if (pd == null)

@@ -165,7 +165,7 @@ namespace Calvetix.GCDriver.GC2030.Report
 
         public EUpdateResult Update(IValueAbstruct value)
         {
-            return EUpdateResult.NotChanged;
+            return EUpdateResult.InvalidType;
         }
 
         public IIDData CreateChanged(IValueAbstruct value)

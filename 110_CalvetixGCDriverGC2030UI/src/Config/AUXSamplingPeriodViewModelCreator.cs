@@ -35,7 +35,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config
         public IViewModel Create(IIDData data, params IIDData[] relatedData)
         {
             // Returns null for data that does not carry a value.
-            var dataValue = data as IIDDataValue;
+            var dataValue = data as IIDData;
             if (dataValue != null)
             {
                 return new ViewModelPossibleInt(dataValue);

@@ -47,7 +47,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config
             this.Initialize();          // 画面部品の初期化
 
             // コンテキストヘルプID初期化
-            this._helpID = Calvetix.GCDriver.GC2030Definitions.GC2030HelpID.FLOWPORTS_ADD01;
+            this._helpID = Calvetix.GCDriver.GC2030Definitions.GC2030HelpID.Config_AddFlow;
         }
 
         /// <summary>

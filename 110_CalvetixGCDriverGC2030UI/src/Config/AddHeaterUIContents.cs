@@ -24,7 +24,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config {
 
             this._port = port;
             this.Initialize();
-            _helpID = GC2030Definitions.GC2030HelpID.DriverConfig_InstallAdditionalHeater;
+            _helpID = GC2030Definitions.GC2030HelpID.Config_AddHeater;
         }
 
         private void Initialize()

@@ -32,7 +32,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config
             Initialize();
 
             // HelpID setting
-            _helpID = GC2030HelpID.ConfigHelpID_3;
+            _helpID = GC2030HelpID.Config_AFT;
         }
 
         /// <summary>
@@ -181,10 +181,10 @@ namespace Calvetix.GCDriver.GC2030UI.Config
 
                     switch (type)
                     {
-                        case AFTType.AAC:
+                        case AFTType.Divider:
                             // Only the AUXDET port has room for a third restrictor. On any other
                             // port, restrictor 3 is hidden and its height is taken off the group.
-                            bool visible = (port == FlowPort_General.AUXDET);
+                            bool visible = (port == FlowPort_General.AUX_APC1);
                             _grpRestrictor3.Visible = visible;
                             if (!visible)
                             {
@@ -193,7 +193,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config
                             _grpRestrictor.Height += resizeHeight;
                             _pnlRestrictor.Height += resizeHeight;
                             break;
-                        case AFTType.PortA:
+                        case AFTType.BackFlash:
                             _pnlRestrictorNum.Visible = false;
                             resizeHeight -= _pnlRestrictorNum.Height;
 
@@ -203,7 +203,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config
                             _grpRestrictor.Height += resizeHeight;
                             _pnlRestrictor.Height += resizeHeight;
                             break;
-                        case AFTType.PortB:
+                        case AFTType.HeartCut:
                             _pnlRestrictorNum.Visible = false;
                             resizeHeight -= _pnlRestrictorNum.Height;
 
@@ -219,7 +219,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config
                             _grpRestrictor.Height += resizeHeight;
                             _pnlRestrictor.Height += resizeHeight;
                             break;
-                        case AFTType.PortC:
+                        case AFTType.Switch:
                             // PortC has no restrictors, so the whole restrictor panel goes. Its
                             // full height is removed from the outer panel below.
                             _pnlRestrictor.Visible = false;

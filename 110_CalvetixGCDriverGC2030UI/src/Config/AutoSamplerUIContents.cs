@@ -7,7 +7,7 @@ using Calvetix.GCDriver.GC2030Definitions;
 namespace Calvetix.GCDriver.GC2030UI.Config
 {
     /// <summary> AutoSamplerUIContents の概要の説明です。 </summary>
-    public class AutoSamplerUIContents : ConfigUIBase, Calvetix.GCGenericUI.IRootDataUI
+    public partial class AutoSamplerUIContents : ConfigUIBase, Calvetix.GCGenericUI.IRootDataUI
     {
         #region Member Variables
 
@@ -621,20 +621,20 @@ namespace Calvetix.GCDriver.GC2030UI.Config
 
             // The help ID defaults to _10007 so that a type outside both case groups still gets a
             // help page.
-            _helpID = GC2030HelpID._10007;
+            _helpID = GC2030HelpID.Config_AOC_20i;
             switch (this._aocType)
             {
                 case EAOCType.AOC20i:
                 case EAOCType.AOC20dSlave:
                 {
-                    _helpID = GC2030HelpID._10007;
+                    _helpID = GC2030HelpID.Config_AOC_20i;
                     break;
                 }
 
                 case EAOCType.AOC20is:
                 case EAOCType.AOC20dMaster:
                 {
-                    _helpID = GC2030HelpID._10008;
+                    _helpID = GC2030HelpID.Config_AOC_20i_s;
                     break;
                 }
             }

@@ -14,7 +14,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config
     /// <summary>
     /// GC2030による AOC のシステムチェックコンテンツクラスです。
     /// </summary>
-    public class AutoSamplerUISystemCheckContents : ConfigUIBase, IRootDataUI
+    public partial class AutoSamplerUISystemCheckContents : ConfigUIBase, IRootDataUI
     {
         #region インスタンス変数
         private System.ComponentModel.IContainer components;
@@ -106,7 +106,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config
             this.Initialize();
 
             this.UpdateUI(_viewModel);
-            base._helpID = GC2030HelpID.System_Device_Check;
+            base._helpID = GC2030HelpID.Config_AOC_SystemCheck;
         }
         #endregion
 
@@ -129,7 +129,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config
             }
 
             // クィック注入用　注入した回数
-            _intSyringeUsedCounts.ID = _aocType == EAOCType.Slave
+            _intSyringeUsedCounts.ID = _aocType == EAOCType.AOC20dSlave
                                        ? config.Modules.GCAutoSamplers.SyringeUsedSlave.GetID()
                                        : config.Modules.GCAutoSamplers.SyringeUsed.GetID();
         }

@@ -601,7 +601,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config
                 viewModel = this._service.Find(this._idReferenceConfig.Modules.GCAutoSamplers.ExtHSS.LineNo.GetID(), this._configViewModel) as ViewModelEnum;
                 if (viewModel != null)
                 {
-                    viewModel.Value = ELineNo.None.ToString();
+                    viewModel.Value = ELineNo.NotInLine.ToString();
                 }
             }
 
@@ -855,7 +855,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config
 
         private void ConfigUIBase_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            hlpevent.Handled = GC2030HelpLauncher.ShowHelp(this, GC2030HelpID.F2Config1Top);
+            hlpevent.Handled = GC2030HelpLauncher.ShowHelp(this, GC2030HelpID.Config_Main);
         }
 
         /// <summary>
@@ -1015,7 +1015,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config
                 {
                     var viewModelString = viewModel as IViewModelString;
                     var injLineNo = (ELineNo)Enum.Parse(typeof(ELineNo), viewModelString.Value);
-                    if (injLineNo != ELineNo.None)
+                    if (injLineNo != ELineNo.NotInLine)
                     {
                         injLineNos.Add(injLineNo);
                     }
@@ -1029,7 +1029,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config
                 {
                     var viewModelString = viewModel as IViewModelString;
                     var aftLineNo = (ELineNo)Enum.Parse(typeof(ELineNo), viewModelString.Value);
-                    if (aftLineNo != ELineNo.None)
+                    if (aftLineNo != ELineNo.NotInLine)
                     {
                         aftLineNos.Add(aftLineNo);
                     }
@@ -1090,7 +1090,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config
                     viewModelString = viewModel as IViewModelString;
                     eLineNo = (ELineNo)Enum.Parse(typeof(ELineNo), viewModelString.Value);
 
-                    if (eLineNo != ELineNo.None)
+                    if (eLineNo != ELineNo.NotInLine)
                     {
                         if (!(eLineNo == ELineNo.Line2 && analyticalLineNo == 1))
                         {
@@ -1101,7 +1101,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config
                                 viewModelAFTType = viewModel as IViewModelString;
                                 aftType = (Calvetix.TalleDex.GC2Def.AFTType)Enum.Parse(typeof(Calvetix.TalleDex.GC2Def.AFTType), viewModelAFTType.Value);
 
-                                if (aftType != Calvetix.TalleDex.GC2Def.AFTType.NoUnit)
+                                if (aftType != Calvetix.TalleDex.GC2Def.AFTType.None)
                                 {
                                     viewModel = this._service.Find(aftModuleConfig.APCPort.GetID(), this._configViewModel);
 
@@ -1114,7 +1114,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config
                                     viewModelAPCPort = viewModel as IViewModelString;
                                     aftAPCPort = (Calvetix.TalleDex.GC2Def.FlowPort_General)Enum.Parse(typeof(Calvetix.TalleDex.GC2Def.FlowPort_General), viewModelAPCPort.Value);
 
-                                    if (aftAPCPort == Calvetix.TalleDex.GC2Def.FlowPort_General.UNDEF)
+                                    if (aftAPCPort == Calvetix.TalleDex.GC2Def.FlowPort_General.None)
                                     {
                                         result = false;
                                         break;

@@ -16,7 +16,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config
         /// <summary>
         /// Help topic opened by ShowHelp. Derived panels can replace it.
         /// </summary>
-        protected GC2030HelpID _helpID = GC2030HelpID.RE_GC2030;
+        protected GC2030HelpID _helpID = GC2030HelpID.Config_Main;
         #endregion
         // ------------------------------------------------------------------------
         #region プロパティ

@@ -24,7 +24,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config
             get
             {
                 // With no unit setting, NONE makes CreateMetaData return the input unchanged.
-                if (_pressureUnitInfo == null) return EPressureUnit.NONE;
+                if (_pressureUnitInfo == null) return EPressureUnit.Kpa;
                 return _pressureUnitInfo.PressUnit.GetEnumValue();
             }
         }
@@ -37,7 +37,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config
             get
             {
                 // NONE here means the PSI three-decimal increment override never applies.
-                if (_pressureUnitInfo == null) return EPressureUnitDidits.NONE;
+                if (_pressureUnitInfo == null) return EPressureUnitDidits.Default;
                 return _pressureUnitInfo.PressDigits.GetEnumValue();
             }
         }
@@ -113,10 +113,10 @@ namespace Calvetix.GCDriver.GC2030UI.Config
         /// </summary>
         /// <param name="valueData">PC操作単位の圧力情報</param>
         /// <returns>メタデータ</returns>
-        public IIDMetaData CreateMetaData(IIDDataValue valueData)
+        public IIDMetaData CreateMetaData(IIDData valueData)
         {
             // Without a target unit the original data is returned as is, not a converted copy.
-            if (_targetPressureUnit == EPressureUnit.NONE) return valueData;
+            if (_targetPressureUnit == EPressureUnit.Kpa) return valueData;
 
             IIDMetaData retData = null;
 
@@ -176,8 +176,8 @@ namespace Calvetix.GCDriver.GC2030UI.Config
                 double increment = p.GetIncrement();
                 // PSI with three decimals overrides the converter's step to 0.001, so the spin
                 // step matches the extra digit shown.
-                if (_targetPressureUnit == EPressureUnit.PSI &&
-                    _added == EPressureUnitDidits.DEC3)
+                if (_targetPressureUnit == EPressureUnit.Psi &&
+                    _added == EPressureUnitDidits.Add)
                 {
                     increment = 0.001;
                 }

@@ -15,7 +15,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config
     /// Settings panel for one detector port. On the first update it binds each control by ID, hides
     /// the controls that have no data, and collapses the freed space.
     /// </summary>
-    public class DetUIContents : ConfigUIBase, IRootDataUI
+    public partial class DetUIContents : ConfigUIBase, IRootDataUI
     {
         private System.ComponentModel.IContainer components;
         private Infragistics.Win.Misc.UltraPanel _pnlDet;
@@ -886,7 +886,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config
                 }
                 // Only the FltEmt detector type keeps the system check button. Any other type, or
                 // no type model (None), removes it and its height.
-                if (unitType != Calvetix.TalleDex.GC2Def.Det_ID.FltEmt)
+                if (unitType != Calvetix.TalleDex.GC2Def.Det_ID.FTD)
                 {
                     _pnlSystemCheck.Visible = false;
                     // This is counted into the dialog's total shrink together with the upper area

@@ -10,7 +10,7 @@ using Calvetix.TalleDex.GC2Def;
 
 namespace Calvetix.GCDriver.GC2030UI.Config
 {
-    public class DetUISystemCheckContents : ConfigUIBase, IRootDataUI
+    public partial class DetUISystemCheckContents : ConfigUIBase, IRootDataUI
     {
         /// <summary>
         /// Value that the reset button writes to the cell-check frequency.
@@ -38,7 +38,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config
 
             this.UpdateUI(_viewModel);
 
-            _helpID = GC2030HelpID.DetSystemCheckContents;
+            _helpID = GC2030HelpID.Config_Det_SystemCheck;
         }
 
         /// <summary>

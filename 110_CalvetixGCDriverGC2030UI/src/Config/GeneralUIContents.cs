@@ -42,7 +42,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config
     /// GC2030UI.Config.UIControl.StringLabelUI
     /// 
     /// </summary>
-    public class GeneralUIContents : ConfigUIBase, IRootDataUI
+    public partial class GeneralUIContents : ConfigUIBase, IRootDataUI
     {
 
         #region フィールド
@@ -232,12 +232,12 @@ namespace Calvetix.GCDriver.GC2030UI.Config
 
             //TabPage毎のヘルプID対応付け
             #region　TabPage名 とヘルプIDの対応付け
-            this._dictTabPageNameToHelpID.Add(this._tabPageGeneral.Name, (GC2030HelpID)GC2030HelpID.GC2030_GlobalSettings_Gen);
-            this._dictTabPageNameToHelpID.Add(this._tabPageCRGRelay.Name, (GC2030HelpID)GC2030HelpID.GC2030_GlobalSettings_CRG_Relay);
-            this._dictTabPageNameToHelpID.Add(this._tabPageDeviceInfo.Name, (GC2030HelpID)GC2030HelpID.GC2030_GlobalSettings_DeviceInfo);
-            this._dictTabPageNameToHelpID.Add(this._tabPageUnitPosition.Name, (GC2030HelpID)GC2030HelpID.GC2030_GlobalSettings_UnitPosition);
-            this._dictTabPageNameToHelpID.Add(this._tabPageHeliumPurifiers.Name, (GC2030HelpID)GC2030HelpID.GC2030_GlobalSettings_HePurifier);
-            this._dictTabPageNameToHelpID.Add(this._tabPageConnectionInfo.Name, (GC2030HelpID)GC2030HelpID.GC2030_GlobalSettings_ConnectionInfo);
+            this._dictTabPageNameToHelpID.Add(this._tabPageGeneral.Name, (GC2030HelpID)GC2030HelpID.Config_GCGeneral_General);
+            this._dictTabPageNameToHelpID.Add(this._tabPageCRGRelay.Name, (GC2030HelpID)GC2030HelpID.Config_GCGeneral_CRGRelays);
+            this._dictTabPageNameToHelpID.Add(this._tabPageDeviceInfo.Name, (GC2030HelpID)GC2030HelpID.Config_GCGeneral_DeviceInfo);
+            this._dictTabPageNameToHelpID.Add(this._tabPageUnitPosition.Name, (GC2030HelpID)GC2030HelpID.Config_GCGeneral_UnitPosition);
+            this._dictTabPageNameToHelpID.Add(this._tabPageHeliumPurifiers.Name, (GC2030HelpID)GC2030HelpID.Config_GCGeneral_HePurifier);
+            this._dictTabPageNameToHelpID.Add(this._tabPageConnectionInfo.Name, (GC2030HelpID)GC2030HelpID.Config_GCGeneral_Communication);
             #endregion
 
             //チェックボックスのラベルをResourceファイルから取得するように変更
@@ -257,7 +257,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config
         {
             // This default applies when no tab is active or the active page has no entry in the
             // help map.
-            GC2030HelpID helpID = GC2030HelpID.GC2030_GlobalSettings;
+            GC2030HelpID helpID = GC2030HelpID.Config_GCGeneral_General;
 
             string activeTabPageControlName = string.Empty;
 

@@ -48,7 +48,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config
             // model through the ID that Initialize assigns.
             this.Initialize();
             this.UpdateUI(_viewModel);
-            _helpID = GC2030Definitions.GC2030HelpID.DriverConfig_GeneralSystemCheck;
+            _helpID = GC2030Definitions.GC2030HelpID.Config_GCGeneral_SystemCheck_CRG;
         }
         
         private void Initialize()

@@ -38,7 +38,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config
             _port = port;
             Initialize();
 
-            _helpID = GC2030HelpID.MENUID_CONFIG_INLET;
+            _helpID = GC2030HelpID.Config_Inj;
         }
 
         /// <summary>
@@ -156,7 +156,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config
                     // Enum.Parse throws if the value string is not a HeaterType member name, and a
                     // null from the cast fails before that.
                     HeaterType heaterType = (HeaterType)Enum.Parse(typeof(HeaterType), viewModelString.Value);
-                    if (heaterType == HeaterType.Non)
+                    if (heaterType == HeaterType.None)
                     {
                         _pnlSystemCheck.Visible = false;
                         relocationHeight -= _pnlSystemCheck.Height;
@@ -177,7 +177,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config
                 {
                     IViewModelString viewModelString = target as IViewModelString;
                     FlowUnitType flowUnitType = (FlowUnitType)Enum.Parse(typeof(FlowUnitType), viewModelString.Value);
-                    if (flowUnitType == FlowUnitType.NotInstalled)
+                    if (flowUnitType == FlowUnitType.None)
                     {
                         _pnlCarFlow.Visible = false;
                         relocationHeight -= _pnlCarFlow.Height;

@@ -3,21 +3,13 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Calvetix.GCDriver.GC2030Definitions;
 using Calvetix.GCDriver.GC2030UI.Config;
-using Calvetix.GCDriver.GC2030UI.Config.Instruments;
-using Calvetix.GCDriver.GC2030UI.Config.InletSelector;
 using Calvetix.GCDriver.GCUIControl;
 using Calvetix.GCGenericUI;
 using Calvetix.GCInfrastructureServices;
 using Calvetix.TalleDex.DALTENIX;
 using Calvetix.TalleDex.GC2Def;
 using Calvetix.GCDriver.GC2030Config;
-using Calvetix.GCDriver.GC2030UI.Config.GasFlowCalc;
-using Calvetix.GCDriver.GC2030Config.Utce;
-using Calvetix.GCDriver.GC2030UI.Config.Renesas;
 using Calvetix.GCDriver.GC2030UI.Config.MainTree;
-using Calvetix.GCDriver.GC2030Config.Utcpplp;
-using Calvetix.GCDriver.GC2030UI.Config.InletUtce;
-using Calvetix.GCDriver.GC2030UI.Config.InletUtcpplp;
 
 namespace Calvetix.GCDriver.GC2030UI.Config
 {
@@ -32,7 +24,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config
 		{
 			// この呼び出しは、Windows フォーム デザイナで必要です。
 			InitializeComponent();
-			DlgTitle = Resources.ConfigUIResources.DlgTitle_InjSystemCheck;
+			DlgTitle = ConfigUIResources.DlgTitle_InjSystemCheck;
 			_viewModel = viewModel;
 			_port = port;
 			// Initialize must run before UpdateUI, because it assigns the IDs that UpdateUI looks
@@ -40,7 +32,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config
 			Initialize();
 			UpdateUI(_viewModel);
 
-            _helpID = GC2030HelpID.ID_511_13_4_2;
+            _helpID = GC2030HelpID.Config_Inj_SystemCheck;
         }
 
 		private void Initialize()

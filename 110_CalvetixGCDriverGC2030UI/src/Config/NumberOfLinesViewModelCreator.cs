@@ -32,9 +32,9 @@ namespace Calvetix.GCDriver.GC2030UI.Config
 
         public IViewModel Create(IIDData data, params IIDData[] relatedData)
         {
-            // Only data that also carries a value (IIDDataValue) gets a view model; any other
+            // Only data that also carries a value (IIDData) gets a view model; any other
             // matching data yields null, so callers must handle a null result.
-            var dataValue = data as IIDDataValue;
+            var dataValue = data as IIDData;
             if (dataValue != null)
             {
                 // Create a new data view model.

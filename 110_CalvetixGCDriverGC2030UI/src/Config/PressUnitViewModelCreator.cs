@@ -57,9 +57,9 @@ namespace Calvetix.GCDriver.GC2030UI.Config
         /// <returns>作成したビューモデル。</returns>
         public IViewModel Create(IIDData data, params IIDData[] relatedData)
         {
-            // Data that passed the ID check but is not an IIDDataValue yields null rather than an
+            // Data that passed the ID check but is not an IIDData yields null rather than an
             // exception, so callers must handle a null view model.
-            var target = data as IIDDataValue;
+            var target = data as IIDData;
             if (target == null) { return null; }
 
             return new ViewModelEnumOnSetAction(target);

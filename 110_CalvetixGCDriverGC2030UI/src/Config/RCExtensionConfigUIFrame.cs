@@ -1,14 +1,12 @@
 using System;
 using System.Windows.Forms;
-using Calvetix.GCGenericData.ConfigData;
-using Calvetix.GCGenericData.StatusData;
 using Calvetix.UniversalControl.UI.ConfigInterfaces;
 using Calvetix.GCDriver.GCDriverExtension;
 
 namespace Calvetix.GCDriver.GC2030UI.Config
 {
 
-    public class RCExtensionConfigUIFrame : Form
+    public partial class RCExtensionConfigUIFrame : Form
     {
 
         #region //////////// Windows Form Designer generated code // ////////////

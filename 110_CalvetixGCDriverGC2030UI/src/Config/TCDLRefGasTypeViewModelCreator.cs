@@ -43,9 +43,9 @@ namespace Calvetix.GCDriver.GC2030UI.Config
         public IViewModel Create(IIDData data, params IIDData[] relatedData)
         {
             // Data that is not a value yields null, and any related data is ignored.
-            if (data is IIDDataValue)
+            if (data is IIDData)
             {
-                return new ViewModelEnumIndicator((IIDDataValue)data);
+                return new ViewModelEnumIndicator((IIDData)data);
             }
             return null;
         }

@@ -3,15 +3,9 @@ using System.Linq;
 using System.Windows.Forms;
 
 using Calvetix.GCGenericData;
-using Calvetix.GCGenericDriverData;
 using Calvetix.GCGenericUI;
 using Calvetix.GCUCDriver;
 using Calvetix.GCUCDriverUI;
-using Calvetix.GCUtility;
-using Calvetix.GCUtilityData;
-using Calvetix.GCUtilityUI;
-using Calvetix.GCKeyValueMetaData.UI;
-using Calvetix.KeyValuePairControl;
 using Calvetix.GCDriver.GC2030GasFlowCalc;
 
 using Infragistics.Win.Misc;
@@ -228,52 +222,52 @@ namespace Calvetix.GCDriver.GC2030UI.Method
 
 
             // Add 'UltraExpandableGroupBox' to Dictionary.
-            this._dictExpand.Add(FlowPort_General.APC1, new List<UltraExpandableGroupBox> { this._expandAPC1TempPrg, this._expandAPC1FlowPrg });
+            this._dictExpand.Add(FlowPort_General.AUX_APC1, new List<UltraExpandableGroupBox> { this._expandAPC1TempPrg, this._expandAPC1FlowPrg });
             // The pattern is one entry per port with a two-element list: the pressure-program
             // group box first, then the flow-program group box. The list order must match the
             // order used in _dictPanel so that index 0 refers to pressure and index 1 refers to
             // flow in both maps.
-            this._dictExpand.Add(FlowPort_General.APC2, new List<UltraExpandableGroupBox> { this._expandAPC2TempPrg, this._expandAPC2FlowPrg });
-            this._dictExpand.Add(FlowPort_General.APC3, new List<UltraExpandableGroupBox> { this._expandAPC3TempPrg, this._expandAPC3FlowPrg });
-            this._dictExpand.Add(FlowPort_General.APC4, new List<UltraExpandableGroupBox> { this._expandAPC4TempPrg, this._expandAPC4FlowPrg });
-            this._dictExpand.Add(FlowPort_General.APC5, new List<UltraExpandableGroupBox> { this._expandAPC5TempPrg, this._expandAPC5FlowPrg });
-            this._dictExpand.Add(FlowPort_General.APC6, new List<UltraExpandableGroupBox> { this._expandAPC6TempPrg, this._expandAPC6FlowPrg });
-            this._dictExpand.Add(FlowPort_General.APC7, new List<UltraExpandableGroupBox> { this._expandAPC7TempPrg, this._expandAPC7FlowPrg });
-            this._dictExpand.Add(FlowPort_General.APC8, new List<UltraExpandableGroupBox> { this._expandAPC8TempPrg, this._expandAPC8FlowPrg });
-            this._dictExpand.Add(FlowPort_General.APC9, new List<UltraExpandableGroupBox> { this._expandAPC9TempPrg, this._expandAPC9FlowPrg });
-            this._dictExpand.Add(FlowPort_General.APC10, new List<UltraExpandableGroupBox> { this._expandAPC10TempPrg, this._expandAPC10FlowPrg });
-            this._dictExpand.Add(FlowPort_General.APC11, new List<UltraExpandableGroupBox> { this._expandAPC11TempPrg, this._expandAPC11FlowPrg });
-            this._dictExpand.Add(FlowPort_General.APC12, new List<UltraExpandableGroupBox> { this._expandAPC12TempPrg, this._expandAPC12FlowPrg });
-            this._dictExpand.Add(FlowPort_General.APC13, new List<UltraExpandableGroupBox> { this._expandAPC13TempPrg, this._expandAPC13FlowPrg });
-            this._dictExpand.Add(FlowPort_General.APC14, new List<UltraExpandableGroupBox> { this._expandAPC14TempPrg, this._expandAPC14FlowPrg });
-            this._dictExpand.Add(FlowPort_General.APC15, new List<UltraExpandableGroupBox> { this._expandAPC15TempPrg, this._expandAPC15FlowPrg });
-            this._dictExpand.Add(FlowPort_General.APC16, new List<UltraExpandableGroupBox> { this._expandAPC16TempPrg, this._expandAPC16FlowPrg });
-            this._dictExpand.Add(FlowPort_General.APC17, new List<UltraExpandableGroupBox> { this._expandAPC17TempPrg, this._expandAPC17FlowPrg });
-            this._dictExpand.Add(FlowPort_General.APC18, new List<UltraExpandableGroupBox> { this._expandAPC18TempPrg, this._expandAPC18FlowPrg });
+            this._dictExpand.Add(FlowPort_General.AUX_APC2, new List<UltraExpandableGroupBox> { this._expandAPC2TempPrg, this._expandAPC2FlowPrg });
+            this._dictExpand.Add(FlowPort_General.AUX_APC3, new List<UltraExpandableGroupBox> { this._expandAPC3TempPrg, this._expandAPC3FlowPrg });
+            this._dictExpand.Add(FlowPort_General.AUX_APC4, new List<UltraExpandableGroupBox> { this._expandAPC4TempPrg, this._expandAPC4FlowPrg });
+            this._dictExpand.Add(FlowPort_General.AUX_APC5, new List<UltraExpandableGroupBox> { this._expandAPC5TempPrg, this._expandAPC5FlowPrg });
+            this._dictExpand.Add(FlowPort_General.AUX_APC6, new List<UltraExpandableGroupBox> { this._expandAPC6TempPrg, this._expandAPC6FlowPrg });
+            this._dictExpand.Add(FlowPort_General.AUX_APC7, new List<UltraExpandableGroupBox> { this._expandAPC7TempPrg, this._expandAPC7FlowPrg });
+            this._dictExpand.Add(FlowPort_General.AUX_APC8, new List<UltraExpandableGroupBox> { this._expandAPC8TempPrg, this._expandAPC8FlowPrg });
+            this._dictExpand.Add(FlowPort_General.AUX_APC9, new List<UltraExpandableGroupBox> { this._expandAPC9TempPrg, this._expandAPC9FlowPrg });
+            this._dictExpand.Add(FlowPort_General.AUX_APC10, new List<UltraExpandableGroupBox> { this._expandAPC10TempPrg, this._expandAPC10FlowPrg });
+            this._dictExpand.Add(FlowPort_General.AUX_APC11, new List<UltraExpandableGroupBox> { this._expandAPC11TempPrg, this._expandAPC11FlowPrg });
+            this._dictExpand.Add(FlowPort_General.AUX_APC12, new List<UltraExpandableGroupBox> { this._expandAPC12TempPrg, this._expandAPC12FlowPrg });
+            this._dictExpand.Add(FlowPort_General.AUX_APC13, new List<UltraExpandableGroupBox> { this._expandAPC13TempPrg, this._expandAPC13FlowPrg });
+            this._dictExpand.Add(FlowPort_General.AUX_APC14, new List<UltraExpandableGroupBox> { this._expandAPC14TempPrg, this._expandAPC14FlowPrg });
+            this._dictExpand.Add(FlowPort_General.AUX_APC15, new List<UltraExpandableGroupBox> { this._expandAPC15TempPrg, this._expandAPC15FlowPrg });
+            this._dictExpand.Add(FlowPort_General.AUX_APC16, new List<UltraExpandableGroupBox> { this._expandAPC16TempPrg, this._expandAPC16FlowPrg });
+            this._dictExpand.Add(FlowPort_General.AUX_APC17, new List<UltraExpandableGroupBox> { this._expandAPC17TempPrg, this._expandAPC17FlowPrg });
+            this._dictExpand.Add(FlowPort_General.AUX_APC18, new List<UltraExpandableGroupBox> { this._expandAPC18TempPrg, this._expandAPC18FlowPrg });
 
             // Add 'UltraPanel' to Dictionary.
-            this._dictPanel.Add(FlowPort_General.APC1, new List<UltraPanel> { this._apc01PressPanel, this._apc01FlowPanel });
+            this._dictPanel.Add(FlowPort_General.AUX_APC1, new List<UltraPanel> { this._apc01PressPanel, this._apc01FlowPanel });
             // Panel field names use two-digit port numbers (apc01 to apc18), while the group boxes
             // and grids use apc1 to apc18. The key here must still be the matching
             // FlowPort_General value, and the pressure panel comes first, followed by the flow
             // panel.
-            this._dictPanel.Add(FlowPort_General.APC2, new List<UltraPanel> { this._apc02PressPanel, this._apc02FlowPanel });
-            this._dictPanel.Add(FlowPort_General.APC3, new List<UltraPanel> { this._apc03PressPanel, this._apc03FlowPanel });
-            this._dictPanel.Add(FlowPort_General.APC4, new List<UltraPanel> { this._apc04PressPanel, this._apc04FlowPanel });
-            this._dictPanel.Add(FlowPort_General.APC5, new List<UltraPanel> { this._apc05PressPanel, this._apc05FlowPanel });
-            this._dictPanel.Add(FlowPort_General.APC6, new List<UltraPanel> { this._apc06PressPanel, this._apc06FlowPanel });
-            this._dictPanel.Add(FlowPort_General.APC7, new List<UltraPanel> { this._apc07PressPanel, this._apc07FlowPanel });
-            this._dictPanel.Add(FlowPort_General.APC8, new List<UltraPanel> { this._apc08PressPanel, this._apc08FlowPanel });
-            this._dictPanel.Add(FlowPort_General.APC9, new List<UltraPanel> { this._apc09PressPanel, this._apc09FlowPanel });
-            this._dictPanel.Add(FlowPort_General.APC10, new List<UltraPanel> { this._apc10PressPanel, this._apc10FlowPanel });
-            this._dictPanel.Add(FlowPort_General.APC11, new List<UltraPanel> { this._apc11PressPanel, this._apc11FlowPanel });
-            this._dictPanel.Add(FlowPort_General.APC12, new List<UltraPanel> { this._apc12PressPanel, this._apc12FlowPanel });
-            this._dictPanel.Add(FlowPort_General.APC13, new List<UltraPanel> { this._apc13PressPanel, this._apc13FlowPanel });
-            this._dictPanel.Add(FlowPort_General.APC14, new List<UltraPanel> { this._apc14PressPanel, this._apc14FlowPanel });
-            this._dictPanel.Add(FlowPort_General.APC15, new List<UltraPanel> { this._apc15PressPanel, this._apc15FlowPanel });
-            this._dictPanel.Add(FlowPort_General.APC16, new List<UltraPanel> { this._apc16PressPanel, this._apc16FlowPanel });
-            this._dictPanel.Add(FlowPort_General.APC17, new List<UltraPanel> { this._apc17PressPanel, this._apc17FlowPanel });
-            this._dictPanel.Add(FlowPort_General.APC18, new List<UltraPanel> { this._apc18PressPanel, this._apc18FlowPanel });
+            this._dictPanel.Add(FlowPort_General.AUX_APC2, new List<UltraPanel> { this._apc02PressPanel, this._apc02FlowPanel });
+            this._dictPanel.Add(FlowPort_General.AUX_APC3, new List<UltraPanel> { this._apc03PressPanel, this._apc03FlowPanel });
+            this._dictPanel.Add(FlowPort_General.AUX_APC4, new List<UltraPanel> { this._apc04PressPanel, this._apc04FlowPanel });
+            this._dictPanel.Add(FlowPort_General.AUX_APC5, new List<UltraPanel> { this._apc05PressPanel, this._apc05FlowPanel });
+            this._dictPanel.Add(FlowPort_General.AUX_APC6, new List<UltraPanel> { this._apc06PressPanel, this._apc06FlowPanel });
+            this._dictPanel.Add(FlowPort_General.AUX_APC7, new List<UltraPanel> { this._apc07PressPanel, this._apc07FlowPanel });
+            this._dictPanel.Add(FlowPort_General.AUX_APC8, new List<UltraPanel> { this._apc08PressPanel, this._apc08FlowPanel });
+            this._dictPanel.Add(FlowPort_General.AUX_APC9, new List<UltraPanel> { this._apc09PressPanel, this._apc09FlowPanel });
+            this._dictPanel.Add(FlowPort_General.AUX_APC10, new List<UltraPanel> { this._apc10PressPanel, this._apc10FlowPanel });
+            this._dictPanel.Add(FlowPort_General.AUX_APC11, new List<UltraPanel> { this._apc11PressPanel, this._apc11FlowPanel });
+            this._dictPanel.Add(FlowPort_General.AUX_APC12, new List<UltraPanel> { this._apc12PressPanel, this._apc12FlowPanel });
+            this._dictPanel.Add(FlowPort_General.AUX_APC13, new List<UltraPanel> { this._apc13PressPanel, this._apc13FlowPanel });
+            this._dictPanel.Add(FlowPort_General.AUX_APC14, new List<UltraPanel> { this._apc14PressPanel, this._apc14FlowPanel });
+            this._dictPanel.Add(FlowPort_General.AUX_APC15, new List<UltraPanel> { this._apc15PressPanel, this._apc15FlowPanel });
+            this._dictPanel.Add(FlowPort_General.AUX_APC16, new List<UltraPanel> { this._apc16PressPanel, this._apc16FlowPanel });
+            this._dictPanel.Add(FlowPort_General.AUX_APC17, new List<UltraPanel> { this._apc17PressPanel, this._apc17FlowPanel });
+            this._dictPanel.Add(FlowPort_General.AUX_APC18, new List<UltraPanel> { this._apc18PressPanel, this._apc18FlowPanel });
 
             // The title comes from the resource table, so its text can change with the UI language
             // without code changes.
@@ -287,7 +281,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
 
             // The help topic is fixed to the additional-flow method page for every instance of
             // this panel, regardless of which ports are shown.
-            this._helpID = GC2030HelpID.HID_METHOD_ADDFLOW;
+            this._helpID = GC2030HelpID.Method_AddFlow;
         }
 
 

@@ -34,7 +34,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
                 // hides anything; ports missing from either dictionary skip the check, which also
                 // keeps the indexing below from throwing.
                 if (_dictExpand.ContainsKey(port) && _dictPanel.ContainsKey(port) && 
-                    port != FlowPort_General.NotUse)
+                    port != FlowPort_General.None)
                 {
                     // A port taken by the EHSS vial or dry purge APC hides both program panels
                     // whatever its own APC config says, and continue stops the APC settings below
@@ -65,7 +65,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
                     string portname = aPCModuleConfigport.Name.GetStringValue();
                     // Pressure and flow are exclusive through ControlMode, so at most one of the
                     // two panels is shown; an unused APC shows neither.
-                    bool portpress = aPCModuleConfigport.Use.GetBoolValue() && aPCModuleConfigport.ControlMode.GetEnumValue() == AuxAPCControlMode.Pressure;
+                    bool portpress = aPCModuleConfigport.Use.GetBoolValue() && aPCModuleConfigport.ControlMode.GetEnumValue() == AuxAPCControlMode.Press;
                     bool portflow = aPCModuleConfigport.Use.GetBoolValue() && aPCModuleConfigport.ControlMode.GetEnumValue() == AuxAPCControlMode.Flow;
 
                     // This indexes the dictionaries without a ContainsKey check, so a configured
@@ -95,24 +95,24 @@ namespace Calvetix.GCDriver.GC2030UI.Method
         {
             Dictionary<FlowPort_General, ProgramGridCommonUI> result = new Dictionary<FlowPort_General, ProgramGridCommonUI>
             {
-                {FlowPort_General.AUX1, _gridAPC1PressPrg},
-                {FlowPort_General.AUX2, _gridAPC2PressPrg},
-                {FlowPort_General.AUX3, _gridAPC3PressPrg},
-                {FlowPort_General.AUX4, _gridAPC4PressPrg},
-                {FlowPort_General.AUX5, _gridAPC5PressPrg},
-                {FlowPort_General.AUX6, _gridAPC6PressPrg},
-                {FlowPort_General.AUX7, _gridAPC7PressPrg},
-                {FlowPort_General.AUX8, _gridAPC8PressPrg},
-                {FlowPort_General.AUX9, _gridAPC9PressPrg},
-                {FlowPort_General.AUX10, _gridAPC10PressPrg},
-                {FlowPort_General.AUX11, _gridAPC11PressPrg},
-                {FlowPort_General.AUX12, _gridAPC12PressPrg},
-                {FlowPort_General.AUX13, _gridAPC13PressPrg},
-                {FlowPort_General.AUX14, _gridAPC14PressPrg},
-                {FlowPort_General.AUX15, _gridAPC15PressPrg},
-                {FlowPort_General.AUX16, _gridAPC16PressPrg},
-                {FlowPort_General.AUX17, _gridAPC17PressPrg},
-                {FlowPort_General.AUX18, _gridAPC18PressPrg},
+                {FlowPort_General.AUX_APC1, _gridAPC1PressPrg},
+                {FlowPort_General.AUX_APC2, _gridAPC2PressPrg},
+                {FlowPort_General.AUX_APC3, _gridAPC3PressPrg},
+                {FlowPort_General.AUX_APC4, _gridAPC4PressPrg},
+                {FlowPort_General.AUX_APC5, _gridAPC5PressPrg},
+                {FlowPort_General.AUX_APC6, _gridAPC6PressPrg},
+                {FlowPort_General.AUX_APC7, _gridAPC7PressPrg},
+                {FlowPort_General.AUX_APC8, _gridAPC8PressPrg},
+                {FlowPort_General.AUX_APC9, _gridAPC9PressPrg},
+                {FlowPort_General.AUX_APC10, _gridAPC10PressPrg},
+                {FlowPort_General.AUX_APC11, _gridAPC11PressPrg},
+                {FlowPort_General.AUX_APC12, _gridAPC12PressPrg},
+                {FlowPort_General.AUX_APC13, _gridAPC13PressPrg},
+                {FlowPort_General.AUX_APC14, _gridAPC14PressPrg},
+                {FlowPort_General.AUX_APC15, _gridAPC15PressPrg},
+                {FlowPort_General.AUX_APC16, _gridAPC16PressPrg},
+                {FlowPort_General.AUX_APC17, _gridAPC17PressPrg},
+                {FlowPort_General.AUX_APC18, _gridAPC18PressPrg},
             };
             return result;
         }
@@ -124,24 +124,24 @@ namespace Calvetix.GCDriver.GC2030UI.Method
         {
             Dictionary<FlowPort_General, ProgramGridCommonUI> result = new Dictionary<FlowPort_General, ProgramGridCommonUI>
             {
-                {FlowPort_General.AUX1, _gridAPC1FlowPrg},
-                {FlowPort_General.AUX2, _gridAPC2FlowPrg},
-                {FlowPort_General.AUX3, _gridAPC3FlowPrg},
-                {FlowPort_General.AUX4, _gridAPC4FlowPrg},
-                {FlowPort_General.AUX5, _gridAPC5FlowPrg},
-                {FlowPort_General.AUX6, _gridAPC6FlowPrg},
-                {FlowPort_General.AUX7, _gridAPC7FlowPrg},
-                {FlowPort_General.AUX8, _gridAPC8FlowPrg},
-                {FlowPort_General.AUX9, _gridAPC9FlowPrg},
-                {FlowPort_General.AUX10, _gridAPC10FlowPrg},
-                {FlowPort_General.AUX11, _gridAPC11FlowPrg},
-                {FlowPort_General.AUX12, _gridAPC12FlowPrg},
-                {FlowPort_General.AUX13, _gridAPC13FlowPrg},
-                {FlowPort_General.AUX14, _gridAPC14FlowPrg},
-                {FlowPort_General.AUX15, _gridAPC15FlowPrg},
-                {FlowPort_General.AUX16, _gridAPC16FlowPrg},
-                {FlowPort_General.AUX17, _gridAPC17FlowPrg},
-                {FlowPort_General.AUX18, _gridAPC18FlowPrg},
+                {FlowPort_General.AUX_APC1, _gridAPC1FlowPrg},
+                {FlowPort_General.AUX_APC2, _gridAPC2FlowPrg},
+                {FlowPort_General.AUX_APC3, _gridAPC3FlowPrg},
+                {FlowPort_General.AUX_APC4, _gridAPC4FlowPrg},
+                {FlowPort_General.AUX_APC5, _gridAPC5FlowPrg},
+                {FlowPort_General.AUX_APC6, _gridAPC6FlowPrg},
+                {FlowPort_General.AUX_APC7, _gridAPC7FlowPrg},
+                {FlowPort_General.AUX_APC8, _gridAPC8FlowPrg},
+                {FlowPort_General.AUX_APC9, _gridAPC9FlowPrg},
+                {FlowPort_General.AUX_APC10, _gridAPC10FlowPrg},
+                {FlowPort_General.AUX_APC11, _gridAPC11FlowPrg},
+                {FlowPort_General.AUX_APC12, _gridAPC12FlowPrg},
+                {FlowPort_General.AUX_APC13, _gridAPC13FlowPrg},
+                {FlowPort_General.AUX_APC14, _gridAPC14FlowPrg},
+                {FlowPort_General.AUX_APC15, _gridAPC15FlowPrg},
+                {FlowPort_General.AUX_APC16, _gridAPC16FlowPrg},
+                {FlowPort_General.AUX_APC17, _gridAPC17FlowPrg},
+                {FlowPort_General.AUX_APC18, _gridAPC18FlowPrg},
             };
             return result;
         }

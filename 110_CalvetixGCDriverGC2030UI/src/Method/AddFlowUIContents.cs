@@ -1,5 +1,4 @@
 using Calvetix.GCDriver.GC2030Method;
-using Calvetix.DriverCommon;
 using Calvetix.GCDriver.SupportedDevices;
 using System.ComponentModel;
 using Calvetix.GCDriver.GCUIControl;
@@ -1042,7 +1041,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC1PressPrg.ID = null;
             resources.ApplyResources(this._gridAPC1PressPrg, "_gridAPC1PressPrg");
             this._gridAPC1PressPrg.Name = "_gridAPC1PressPrg";
-            this._gridAPC1PressPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC1PressPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC1PressPrg.ReadOnly = false;
             this._gridAPC1PressPrg.ValueName = null;
             // _expandAPC1FlowPrg
@@ -1070,7 +1069,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC1FlowPrg.ID = null;
             resources.ApplyResources(this._gridAPC1FlowPrg, "_gridAPC1FlowPrg");
             this._gridAPC1FlowPrg.Name = "_gridAPC1FlowPrg";
-            this._gridAPC1FlowPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC1FlowPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC1FlowPrg.ReadOnly = false;
             this._gridAPC1FlowPrg.ValueName = null;
             // _expandAPC2FlowPrg
@@ -1098,7 +1097,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC2FlowPrg.ID = null;
             resources.ApplyResources(this._gridAPC2FlowPrg, "_gridAPC2FlowPrg");
             this._gridAPC2FlowPrg.Name = "_gridAPC2FlowPrg";
-            this._gridAPC2FlowPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC2FlowPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC2FlowPrg.ReadOnly = false;
             this._gridAPC2FlowPrg.ValueName = null;
             // _expandAPC2TempPrg
@@ -1126,7 +1125,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC2PressPrg.ID = null;
             resources.ApplyResources(this._gridAPC2PressPrg, "_gridAPC2PressPrg");
             this._gridAPC2PressPrg.Name = "_gridAPC2PressPrg";
-            this._gridAPC2PressPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC2PressPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC2PressPrg.ReadOnly = false;
             this._gridAPC2PressPrg.ValueName = null;
             // _expandAPC3FlowPrg
@@ -1154,7 +1153,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC3FlowPrg.ID = null;
             resources.ApplyResources(this._gridAPC3FlowPrg, "_gridAPC3FlowPrg");
             this._gridAPC3FlowPrg.Name = "_gridAPC3FlowPrg";
-            this._gridAPC3FlowPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC3FlowPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC3FlowPrg.ReadOnly = false;
             this._gridAPC3FlowPrg.ValueName = null;
             // _expandAPC3TempPrg
@@ -1182,7 +1181,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC3PressPrg.ID = null;
             resources.ApplyResources(this._gridAPC3PressPrg, "_gridAPC3PressPrg");
             this._gridAPC3PressPrg.Name = "_gridAPC3PressPrg";
-            this._gridAPC3PressPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC3PressPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC3PressPrg.ReadOnly = false;
             this._gridAPC3PressPrg.ValueName = null;
             // _expandAPC4FlowPrg
@@ -1210,7 +1209,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC4FlowPrg.ID = null;
             resources.ApplyResources(this._gridAPC4FlowPrg, "_gridAPC4FlowPrg");
             this._gridAPC4FlowPrg.Name = "_gridAPC4FlowPrg";
-            this._gridAPC4FlowPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC4FlowPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC4FlowPrg.ReadOnly = false;
             this._gridAPC4FlowPrg.ValueName = null;
             // _expandAPC4TempPrg
@@ -1238,7 +1237,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC4PressPrg.ID = null;
             resources.ApplyResources(this._gridAPC4PressPrg, "_gridAPC4PressPrg");
             this._gridAPC4PressPrg.Name = "_gridAPC4PressPrg";
-            this._gridAPC4PressPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC4PressPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC4PressPrg.ReadOnly = false;
             this._gridAPC4PressPrg.ValueName = null;
             // _expandAPC5FlowPrg
@@ -1266,7 +1265,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC5FlowPrg.ID = null;
             resources.ApplyResources(this._gridAPC5FlowPrg, "_gridAPC5FlowPrg");
             this._gridAPC5FlowPrg.Name = "_gridAPC5FlowPrg";
-            this._gridAPC5FlowPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC5FlowPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC5FlowPrg.ReadOnly = false;
             this._gridAPC5FlowPrg.ValueName = null;
             // _expandAPC5TempPrg
@@ -1294,7 +1293,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC5PressPrg.ID = null;
             resources.ApplyResources(this._gridAPC5PressPrg, "_gridAPC5PressPrg");
             this._gridAPC5PressPrg.Name = "_gridAPC5PressPrg";
-            this._gridAPC5PressPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC5PressPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC5PressPrg.ReadOnly = false;
             this._gridAPC5PressPrg.ValueName = null;
             // _expandAPC6FlowPrg
@@ -1322,7 +1321,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC6FlowPrg.ID = null;
             resources.ApplyResources(this._gridAPC6FlowPrg, "_gridAPC6FlowPrg");
             this._gridAPC6FlowPrg.Name = "_gridAPC6FlowPrg";
-            this._gridAPC6FlowPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC6FlowPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC6FlowPrg.ReadOnly = false;
             this._gridAPC6FlowPrg.ValueName = null;
             // _expandAPC6TempPrg
@@ -1350,7 +1349,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC6PressPrg.ID = null;
             resources.ApplyResources(this._gridAPC6PressPrg, "_gridAPC6PressPrg");
             this._gridAPC6PressPrg.Name = "_gridAPC6PressPrg";
-            this._gridAPC6PressPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC6PressPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC6PressPrg.ReadOnly = false;
             this._gridAPC6PressPrg.ValueName = null;
             // _expandAPC7FlowPrg
@@ -1378,7 +1377,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC7FlowPrg.ID = null;
             resources.ApplyResources(this._gridAPC7FlowPrg, "_gridAPC7FlowPrg");
             this._gridAPC7FlowPrg.Name = "_gridAPC7FlowPrg";
-            this._gridAPC7FlowPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC7FlowPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC7FlowPrg.ReadOnly = false;
             this._gridAPC7FlowPrg.ValueName = null;
             // _expandAPC7TempPrg
@@ -1406,7 +1405,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC7PressPrg.ID = null;
             resources.ApplyResources(this._gridAPC7PressPrg, "_gridAPC7PressPrg");
             this._gridAPC7PressPrg.Name = "_gridAPC7PressPrg";
-            this._gridAPC7PressPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC7PressPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC7PressPrg.ReadOnly = false;
             this._gridAPC7PressPrg.ValueName = null;
             // _expandAPC8FlowPrg
@@ -1434,7 +1433,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC8FlowPrg.ID = null;
             resources.ApplyResources(this._gridAPC8FlowPrg, "_gridAPC8FlowPrg");
             this._gridAPC8FlowPrg.Name = "_gridAPC8FlowPrg";
-            this._gridAPC8FlowPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC8FlowPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC8FlowPrg.ReadOnly = false;
             this._gridAPC8FlowPrg.ValueName = null;
             // _expandAPC8TempPrg
@@ -1462,7 +1461,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC8PressPrg.ID = null;
             resources.ApplyResources(this._gridAPC8PressPrg, "_gridAPC8PressPrg");
             this._gridAPC8PressPrg.Name = "_gridAPC8PressPrg";
-            this._gridAPC8PressPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC8PressPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC8PressPrg.ReadOnly = false;
             this._gridAPC8PressPrg.ValueName = null;
             // _expandAPC9FlowPrg
@@ -1490,7 +1489,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC9FlowPrg.ID = null;
             resources.ApplyResources(this._gridAPC9FlowPrg, "_gridAPC9FlowPrg");
             this._gridAPC9FlowPrg.Name = "_gridAPC9FlowPrg";
-            this._gridAPC9FlowPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC9FlowPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC9FlowPrg.ReadOnly = false;
             this._gridAPC9FlowPrg.ValueName = null;
             // _expandAPC9TempPrg
@@ -1518,7 +1517,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC9PressPrg.ID = null;
             resources.ApplyResources(this._gridAPC9PressPrg, "_gridAPC9PressPrg");
             this._gridAPC9PressPrg.Name = "_gridAPC9PressPrg";
-            this._gridAPC9PressPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC9PressPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC9PressPrg.ReadOnly = false;
             this._gridAPC9PressPrg.ValueName = null;
             // _expandAPC10FlowPrg
@@ -1546,7 +1545,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC10FlowPrg.ID = null;
             resources.ApplyResources(this._gridAPC10FlowPrg, "_gridAPC10FlowPrg");
             this._gridAPC10FlowPrg.Name = "_gridAPC10FlowPrg";
-            this._gridAPC10FlowPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC10FlowPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC10FlowPrg.ReadOnly = false;
             this._gridAPC10FlowPrg.ValueName = null;
             // _expandAPC10TempPrg
@@ -1574,7 +1573,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC10PressPrg.ID = null;
             resources.ApplyResources(this._gridAPC10PressPrg, "_gridAPC10PressPrg");
             this._gridAPC10PressPrg.Name = "_gridAPC10PressPrg";
-            this._gridAPC10PressPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC10PressPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC10PressPrg.ReadOnly = false;
             this._gridAPC10PressPrg.ValueName = null;
             // _expandAPC11FlowPrg
@@ -1602,7 +1601,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC11FlowPrg.ID = null;
             resources.ApplyResources(this._gridAPC11FlowPrg, "_gridAPC11FlowPrg");
             this._gridAPC11FlowPrg.Name = "_gridAPC11FlowPrg";
-            this._gridAPC11FlowPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC11FlowPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC11FlowPrg.ReadOnly = false;
             this._gridAPC11FlowPrg.ValueName = null;
             // _expandAPC11TempPrg
@@ -1630,7 +1629,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC11PressPrg.ID = null;
             resources.ApplyResources(this._gridAPC11PressPrg, "_gridAPC11PressPrg");
             this._gridAPC11PressPrg.Name = "_gridAPC11PressPrg";
-            this._gridAPC11PressPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC11PressPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC11PressPrg.ReadOnly = false;
             this._gridAPC11PressPrg.ValueName = null;
             // _expandAPC18FlowPrg
@@ -1657,7 +1656,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC18FlowPrg.ID = null;
             resources.ApplyResources(this._gridAPC18FlowPrg, "_gridAPC18FlowPrg");
             this._gridAPC18FlowPrg.Name = "_gridAPC18FlowPrg";
-            this._gridAPC18FlowPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC18FlowPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC18FlowPrg.ReadOnly = false;
             this._gridAPC18FlowPrg.ValueName = null;
             // _expandAPC18TempPrg
@@ -1684,7 +1683,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC18PressPrg.ID = null;
             resources.ApplyResources(this._gridAPC18PressPrg, "_gridAPC18PressPrg");
             this._gridAPC18PressPrg.Name = "_gridAPC18PressPrg";
-            this._gridAPC18PressPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC18PressPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC18PressPrg.ReadOnly = false;
             this._gridAPC18PressPrg.ValueName = null;
             // _expandAPC17FlowPrg
@@ -1711,7 +1710,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC17FlowPrg.ID = null;
             resources.ApplyResources(this._gridAPC17FlowPrg, "_gridAPC17FlowPrg");
             this._gridAPC17FlowPrg.Name = "_gridAPC17FlowPrg";
-            this._gridAPC17FlowPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC17FlowPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC17FlowPrg.ReadOnly = false;
             this._gridAPC17FlowPrg.ValueName = null;
             // _expandAPC17TempPrg
@@ -1738,7 +1737,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC17PressPrg.ID = null;
             resources.ApplyResources(this._gridAPC17PressPrg, "_gridAPC17PressPrg");
             this._gridAPC17PressPrg.Name = "_gridAPC17PressPrg";
-            this._gridAPC17PressPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC17PressPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC17PressPrg.ReadOnly = false;
             this._gridAPC17PressPrg.ValueName = null;
             // _expandAPC16FlowPrg
@@ -1765,7 +1764,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC16FlowPrg.ID = null;
             resources.ApplyResources(this._gridAPC16FlowPrg, "_gridAPC16FlowPrg");
             this._gridAPC16FlowPrg.Name = "_gridAPC16FlowPrg";
-            this._gridAPC16FlowPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC16FlowPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC16FlowPrg.ReadOnly = false;
             this._gridAPC16FlowPrg.ValueName = null;
             // _expandAPC16TempPrg
@@ -1792,7 +1791,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC16PressPrg.ID = null;
             resources.ApplyResources(this._gridAPC16PressPrg, "_gridAPC16PressPrg");
             this._gridAPC16PressPrg.Name = "_gridAPC16PressPrg";
-            this._gridAPC16PressPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC16PressPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC16PressPrg.ReadOnly = false;
             this._gridAPC16PressPrg.ValueName = null;
             // _expandAPC15FlowPrg
@@ -1819,7 +1818,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC15FlowPrg.ID = null;
             resources.ApplyResources(this._gridAPC15FlowPrg, "_gridAPC15FlowPrg");
             this._gridAPC15FlowPrg.Name = "_gridAPC15FlowPrg";
-            this._gridAPC15FlowPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC15FlowPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC15FlowPrg.ReadOnly = false;
             this._gridAPC15FlowPrg.ValueName = null;
             // _expandAPC15TempPrg
@@ -1846,7 +1845,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC15PressPrg.ID = null;
             resources.ApplyResources(this._gridAPC15PressPrg, "_gridAPC15PressPrg");
             this._gridAPC15PressPrg.Name = "_gridAPC15PressPrg";
-            this._gridAPC15PressPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC15PressPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC15PressPrg.ReadOnly = false;
             this._gridAPC15PressPrg.ValueName = null;
             // _expandAPC14FlowPrg
@@ -1873,7 +1872,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC14FlowPrg.ID = null;
             resources.ApplyResources(this._gridAPC14FlowPrg, "_gridAPC14FlowPrg");
             this._gridAPC14FlowPrg.Name = "_gridAPC14FlowPrg";
-            this._gridAPC14FlowPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC14FlowPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC14FlowPrg.ReadOnly = false;
             this._gridAPC14FlowPrg.ValueName = null;
             // _expandAPC14TempPrg
@@ -1900,7 +1899,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC14PressPrg.ID = null;
             resources.ApplyResources(this._gridAPC14PressPrg, "_gridAPC14PressPrg");
             this._gridAPC14PressPrg.Name = "_gridAPC14PressPrg";
-            this._gridAPC14PressPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC14PressPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC14PressPrg.ReadOnly = false;
             this._gridAPC14PressPrg.ValueName = null;
             // _expandAPC13FlowPrg
@@ -1927,7 +1926,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC13FlowPrg.ID = null;
             resources.ApplyResources(this._gridAPC13FlowPrg, "_gridAPC13FlowPrg");
             this._gridAPC13FlowPrg.Name = "_gridAPC13FlowPrg";
-            this._gridAPC13FlowPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC13FlowPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC13FlowPrg.ReadOnly = false;
             this._gridAPC13FlowPrg.ValueName = null;
             // _expandAPC13TempPrg
@@ -1954,7 +1953,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC13PressPrg.ID = null;
             resources.ApplyResources(this._gridAPC13PressPrg, "_gridAPC13PressPrg");
             this._gridAPC13PressPrg.Name = "_gridAPC13PressPrg";
-            this._gridAPC13PressPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC13PressPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC13PressPrg.ReadOnly = false;
             this._gridAPC13PressPrg.ValueName = null;
             // _expandAPC12FlowPrg
@@ -1982,7 +1981,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC12FlowPrg.ID = null;
             resources.ApplyResources(this._gridAPC12FlowPrg, "_gridAPC12FlowPrg");
             this._gridAPC12FlowPrg.Name = "_gridAPC12FlowPrg";
-            this._gridAPC12FlowPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC12FlowPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC12FlowPrg.ReadOnly = false;
             this._gridAPC12FlowPrg.ValueName = null;
             // _expandAPC12TempPrg
@@ -2010,7 +2009,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridAPC12PressPrg.ID = null;
             resources.ApplyResources(this._gridAPC12PressPrg, "_gridAPC12PressPrg");
             this._gridAPC12PressPrg.Name = "_gridAPC12PressPrg";
-            this._gridAPC12PressPrg.OverallErrorMessage = GC2030Method.MethodUIResources.ECategory_Common;
+            this._gridAPC12PressPrg.OverallErrorMessage = MethodUIResources.ECategory_Common;
             this._gridAPC12PressPrg.ReadOnly = false;
             this._gridAPC12PressPrg.ValueName = null;
             // AddFlowUIContents

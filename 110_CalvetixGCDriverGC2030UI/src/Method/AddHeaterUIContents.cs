@@ -19,7 +19,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
     /// Method panel for additional heater temperatures and their temperature program; which heaters
     /// are shown depends on the configuration given to SetViewModel.
     /// </summary>
-    public class AddHeaterUIContents : DeviceMethodUIBase
+    public partial class AddHeaterUIContents : DeviceMethodUIBase
     {
         #region --- Control ---
         private System.ComponentModel.IContainer components;
@@ -414,7 +414,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             SetExpandImage(_expandTempPrg);
 
             //ヘルプID
-            _helpID = GC2030HelpID.ID_GCMETH_TAB_HEATER + (int)GC2030HelpID.ID_TAB;
+            _helpID = GC2030HelpID.Method_AddHeater + (int)GC2030HelpID.None;
         }
 
 
@@ -433,7 +433,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
 
             //動作に必要なConfig情報を取得
             if ((ConfigData.Modules.GCHeaters.HeaterINJ1.Use.GetBoolValue() == false) ||
-                (ConfigData.Modules.GCHeaters.HeaterINJ1.Purpose.GetEnumValue() != HeaterUseType.Unknown))
+                (ConfigData.Modules.GCHeaters.HeaterINJ1.Purpose.GetEnumValue() != HeaterUseType.AddHeater))
             {
                 // A heater panel stays visible only when the heater is in use and its purpose is
                 // still Unknown; a heater given any other purpose is not offered here for general
@@ -441,38 +441,38 @@ namespace Calvetix.GCDriver.GC2030UI.Method
                 this._pnlTempInj1.Visible = false;
             }
             if ((ConfigData.Modules.GCHeaters.HeaterDet1.Use.GetBoolValue() == false) ||
-                (ConfigData.Modules.GCHeaters.HeaterDet1.Purpose.GetEnumValue() != HeaterUseType.Unknown))
+                (ConfigData.Modules.GCHeaters.HeaterDet1.Purpose.GetEnumValue() != HeaterUseType.AddHeater))
             {
                 this._pnlTempDet1.Visible = false;
             }
             if ((ConfigData.Modules.GCHeaters.HeaterINJ2.Use.GetBoolValue() == false) ||
-                (ConfigData.Modules.GCHeaters.HeaterINJ2.Purpose.GetEnumValue() != HeaterUseType.Unknown))
+                (ConfigData.Modules.GCHeaters.HeaterINJ2.Purpose.GetEnumValue() != HeaterUseType.AddHeater))
             {
                 this._pnlTempInj2.Visible = false;
             }
             if ((ConfigData.Modules.GCHeaters.HeaterDet2.Use.GetBoolValue() == false) ||
-                (ConfigData.Modules.GCHeaters.HeaterDet2.Purpose.GetEnumValue() != HeaterUseType.Unknown))
+                (ConfigData.Modules.GCHeaters.HeaterDet2.Purpose.GetEnumValue() != HeaterUseType.AddHeater))
             {
                 this._pnlTempDet2.Visible = false;
             }
             if ((ConfigData.Modules.GCHeaters.HeaterAUX3.Use.GetBoolValue() == false) ||
-                (ConfigData.Modules.GCHeaters.HeaterAUX3.Purpose.GetEnumValue() != HeaterUseType.Unknown))
+                (ConfigData.Modules.GCHeaters.HeaterAUX3.Purpose.GetEnumValue() != HeaterUseType.AddHeater))
             {
                 this._pnlTempAux3.Visible = false;
             }
             if ((ConfigData.Modules.GCHeaters.HeaterAUX4.Use.GetBoolValue() == false) ||
-                (ConfigData.Modules.GCHeaters.HeaterAUX4.Purpose.GetEnumValue() != HeaterUseType.Unknown))
+                (ConfigData.Modules.GCHeaters.HeaterAUX4.Purpose.GetEnumValue() != HeaterUseType.AddHeater))
             {
                 this._pnlTempAux4.Visible = false;
             }
             if ((ConfigData.Modules.GCHeaters.HeaterAUX5.Use.GetBoolValue() == false) ||
-                (ConfigData.Modules.GCHeaters.HeaterAUX5.Purpose.GetEnumValue() != HeaterUseType.Unknown))
+                (ConfigData.Modules.GCHeaters.HeaterAUX5.Purpose.GetEnumValue() != HeaterUseType.AddHeater))
             {
                 this._pnlTempAux5.Visible = false;
             }
 
             if ((ConfigData.Modules.GCHeaters.HeaterSAT.Use.GetBoolValue() == false) ||
-                (ConfigData.Modules.GCHeaters.HeaterSAT.Purpose.GetEnumValue() != HeaterUseType.Unknown))
+                (ConfigData.Modules.GCHeaters.HeaterSAT.Purpose.GetEnumValue() != HeaterUseType.AddHeater))
             {
                 this._pnlTempSatellite.Visible = false;
                 // The temperature program grid is hidden together with the satellite heater, so a

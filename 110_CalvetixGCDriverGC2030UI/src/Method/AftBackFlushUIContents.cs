@@ -215,7 +215,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
                 // カラム流量設定値チェック
                 string warningText = this.CheckColumnFlowLarger(
                     this._dblColumnFlow.ID,
-                    this._dblRestrictorFlow.ID);
+                    this._dblRestrictorFlow.ID, string.Empty, string.Empty);
 
                 // The column-flow check involves both column flow and restrictor flow. That is why
                 // a change to either one re-runs it.

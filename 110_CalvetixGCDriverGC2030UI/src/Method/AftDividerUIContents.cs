@@ -20,7 +20,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
     /// <summary>
     /// Divider と Aft-Specに共通のUIContents
     /// </summary>
-    public class AftDividerUIContents : AftUIBase
+    public partial class AftDividerUIContents : AftUIBase
     {
         #region ** Member Field **
         /// <summary>
@@ -520,7 +520,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             // Stored so that UpdateFlowRatio picks the two-term or three-term ratio format to
             // match the hardware.
             this._restrictorNum = config.Restrictors.NumberOfRestrictors.GetEnumValue();
-            if (this._restrictorNum == ENumOfRestrictor._2)
+            if (this._restrictorNum == ENumOfRestrictor.Two)
             {
                 // The third flow row is hidden and the group shrinks by that row's height. This
                 // adjusts the current height, so it assumes SetViewModel runs only once per
@@ -530,7 +530,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             }
             // Without an APC port there is no splitting pressure to set, so the back-flush options
             // are hidden along with it.
-            if (config.APCPort.GetEnumValue() == FlowPort_General._0_NA)
+            if (config.APCPort.GetEnumValue() == FlowPort_General.None)
             {
                 this._splittingPressPanel.Visible = false;
                 this._expandBackFlush.Visible = false;
@@ -714,7 +714,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
              *       レストリクタ３重 : Flow 1 : Flow 2 : Flow 3 
              * = 1  :             比１ ：    比２：    比３  　  
              */
-            if (this._restrictorNum == ENumOfRestrictor._2)
+            if (this._restrictorNum == ENumOfRestrictor.Two)
             {
                 // With two restrictors only the first ratio is shown; Flow 1 is the reference
                 // term, so Flow 2 = 3.0 and Flow 1 = 1.5 display as "1 : 2.00".

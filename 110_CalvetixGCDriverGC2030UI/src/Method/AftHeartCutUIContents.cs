@@ -16,7 +16,7 @@ using Calvetix.GCDriver.GC2030UI.Method.UIControl;
 namespace Calvetix.GCDriver.GC2030UI.Method
 {
   /// <summary>ハートカット用メソッドエディタクラス</summary>
-  public class AftHeartCutUIContents : AftUIBase
+  public partial class AftHeartCutUIContents : AftUIBase
   {
     #region フィールド
     /// <summary>初期化済みフラグ</summary>
@@ -567,21 +567,21 @@ namespace Calvetix.GCDriver.GC2030UI.Method
       // モード毎の流量リストア値を取得
       switch (this._injCARCtrlMode)
       {
-        case CARCtrlMode.CAR_PRESS:
+        case CARCtrlMode.Press:
           {
             // 圧力リストアモード
             this._restoreFlowID = this._dblPressure.ID;
             model = this._service.Find(this.InjMethodInfo.PressPGM.Elements.GetID(), MethodViewModelStruct);
           }
           break;
-        case CARCtrlMode.CAR_COLUMNFLOW:
+        case CARCtrlMode.ColmnFlow:
           {
             // カラム流量リストアモード
             this._restoreFlowID = this._dblColumnFlow.ID;
             model = this._service.Find(this.InjMethodInfo.ColumnFlowPGM.Elements.GetID(), MethodViewModelStruct);
           }
           break;
-        case CARCtrlMode.CAR_LINEVELOCITY:
+        case CARCtrlMode.LinerVel:
           {
             // リニアベロシティリストアモード
             this._restoreFlowID = this._dblLinearVerocity.ID;

@@ -151,7 +151,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
 
 		private bool ShowHelp()
 		{
-			return GC2030HelpLauncher.ShowHelp(this, GC2030HelpID.AftMethodAFTSwitchingProgramSettingDialog);
+			return GC2030HelpLauncher.ShowHelp(this, GC2030HelpID.Method_AFT_SwitchingProgramSettings);
 		}
 
 		//-----------------------------------------------------------------------

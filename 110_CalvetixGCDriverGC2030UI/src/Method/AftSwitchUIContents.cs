@@ -4,8 +4,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Calvetix.GCGenericUI;
-using Calvetix.GCGenericUI.ControlGrids;
-using Calvetix.GCGenericUI.Domain;
 using Calvetix.GCDriver.GC2030Method;
 using Calvetix.GCDriver.GC2030Definitions;
 using Calvetix.GCDriver.GC2030UI.Method.UIControl;

@@ -2,24 +2,17 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using Calvetix.GCGenericUI;
-using Calvetix.GCGenericUI.ViewModelEditor;
-using Calvetix.GCInfrastructureServices.Log;
-using Calvetix.DriverCommon;
 using Calvetix.GCGenericData;
 using Calvetix.GCDriver.GC2030Config;
 using Calvetix.GCDriver.GC2030Method;
 using Calvetix.GCDriver.GC2030Status;
 using Calvetix.GCDriver.GC2030Definitions;
-using Calvetix.GCDriver.GC2030Defs;
-using Calvetix.GCDriverExtension;
 using Calvetix.GCKeyValueMetaData;
-using Calvetix.GCLib2;
-using Calvetix.GCDriver.GC2030PluginCommon;
 using WinTimer = System.Windows.Forms.Timer;
 using Calvetix.TalleDex.GC2Def;
 
 namespace Calvetix.GCDriver.GC2030UI.Method {
-    public class AftUIBase : DeviceMethodUIBase {
+    public partial class AftUIBase : DeviceMethodUIBase {
         private System.ComponentModel.IContainer components;
         private Calvetix.GCDriver.GC2030Definitions.ELineNo _lineNo;
         private Calvetix.TalleDex.GC2Def.AFTNo _aftNo;
@@ -129,13 +122,13 @@ namespace Calvetix.GCDriver.GC2030UI.Method {
         /// Unknown types fall back to the APC label, the same as APC itself.
         /// </summary>
         protected string GetColumOutPressureDisplayName(Calvetix.TalleDex.GC2Def.AFTType aftType) {
-            if (aftType == Calvetix.TalleDex.GC2Def.AFTType.APC) {
+            if (aftType == Calvetix.TalleDex.GC2Def.AFTType.BackFlash) {
                 return MethodUIResources.APCPressureBF;
-            } else if (aftType == Calvetix.TalleDex.GC2Def.AFTType.Splitting) {
+            } else if (aftType == Calvetix.TalleDex.GC2Def.AFTType.Divider) {
                 return MethodUIResources.SplittingPressureBF;
             } else if (
-                aftType == Calvetix.TalleDex.GC2Def.AFTType.Switching ||
-                aftType == Calvetix.TalleDex.GC2Def.AFTType.SwitchingPureHe) {
+                aftType == Calvetix.TalleDex.GC2Def.AFTType.Switch ||
+                aftType == Calvetix.TalleDex.GC2Def.AFTType.HeartCut) {
                 return MethodUIResources.SwitchingPressureBF;
             } else {
                 return MethodUIResources.APCPressureBF;
@@ -150,21 +143,21 @@ namespace Calvetix.GCDriver.GC2030UI.Method {
             // ConfigData is filled by the base call, so this lookup must come after it.
             var moduleConfig = ConfigData.Modules.GCAFTs.GetModuleConfig(this._aftNo);
             // Carousel topic is the fallback for any unit type not listed below.
-            _helpID = GC2030HelpID.MSM_HELP_MTD_INSTRUMENTPARAMETER_GCMODULE_CAROUSEL;
+            _helpID = GC2030HelpID.Method_AFT;
 
             var aftModel = moduleConfig.UnitType.GetEnumValue();
             switch (aftModel) {
-                case AFTType.APC:
-                    _helpID = GC2030HelpID.MSM_HELP_MTD_INSTRUMENTPARAMETER_GCMODULE_CAROUSEL_APC;
+                case AFTType.BackFlash:
+                    _helpID = GC2030HelpID.Method_AFT_BackFlush;
                     break;
-                case AFTType.Splitting:
-                    _helpID = GC2030HelpID.MSM_HELP_MTD_INSTRUMENTPARAMETER_GCMODULE_CAROUSEL_SPLIT;
+                case AFTType.Divider:
+                    _helpID = GC2030HelpID.Method_AFT_Splitting;
                     break;
-                case AFTType.SwitchingPureHe:
-                    _helpID = GC2030HelpID.MSM_HELP_MTD_INSTRUMENTPARAMETER_GCMODULE_CAROUSEL_SW2ND;
+                case AFTType.HeartCut:
+                    _helpID = GC2030HelpID.Method_AFT_Switching;
                     break;
-                case AFTType.Switching:
-                    _helpID = GC2030HelpID.MSM_HELP_MTD_INSTRUMENTPARAMETER_GCMODULE_CAROUSEL_SW1ST;
+                case AFTType.Switch:
+                    _helpID = GC2030HelpID.Method_AFT_HeartCut;
                     break;
                 default:
                     break;

@@ -2,7 +2,6 @@ using System.ComponentModel;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Calvetix.GCDriver.GCUIControl;
-using Calvetix.TalleDex.DALTENIX.method_mgt;
 
 namespace Calvetix.GCDriver.GC2030UI.Method
 {
@@ -60,7 +59,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._ultraLabelSyringe = new Infragistics.Win.Misc.UltraLabel();
             this._dblInjVolume = new Calvetix.GCDriver.GCUIControl.DoubleUI();
             this._advanceOverLapPanel = new Infragistics.Win.Misc.UltraPanel();
-            this._eRadioOverLap = new Calvetix.GCDriver.GCUIControl.EnumRadio_NonLabelRo_UI();
+            this._eRadioOverLap = new Calvetix.GCDriver.GCUIControl.EnumRadio_NonLabelUI();
             this._dblOverlapTime = new Calvetix.GCDriver.GCUIControl.DoubleUI();
             this._eDropType = new Calvetix.GCDriver.GCUIControl.EnumDropDownUI();
             this._grpOverLap = new Calvetix.GCDriver.GCUIControl.GroupLabelUI();
@@ -543,7 +542,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
         private Infragistics.Win.Misc.UltraPanel _advancedSolventVialPanel;
         private Calvetix.GCDriver.GCUIControl.EnumRadioUI _eUseSolventVial;
         private Infragistics.Win.Misc.UltraPanel _advanceOverLapPanel;
-        private Calvetix.GCDriver.GCUIControl.EnumRadio_NonLabelRo_UI _eRadioOverLap;
+        private Calvetix.GCDriver.GCUIControl.EnumRadio_NonLabelUI _eRadioOverLap;
         private Calvetix.GCDriver.GCUIControl.DoubleUI _dblOverlapTime;
         private Calvetix.GCDriver.GCUIControl.EnumDropDownUI _eDropType;
         private Calvetix.GCDriver.GCUIControl.GroupLabelUI _grpOverLap;

@@ -99,7 +99,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             _lineNo = lineNo;
             LineNo = (int)_lineNo;
 
-            _helpID = GC2030HelpID.AutoSampler;
+            _helpID = GC2030HelpID.Method_AOC;
         }
 
         /// <summary>
@@ -131,7 +131,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             }
             else if (ConfigData.Modules.GCAutoSamplers.AOC20dM.LineNo.GetEnumValue() == _lineNo)
             {
-                DavtDualModuleConfig aoc20dm = ConfigData.Modules.GCAutoSamplers.AOC20dM;
+                AutoSamplerModuleConfig aoc20dm = ConfigData.Modules.GCAutoSamplers.AOC20dM;
                 if (aoc20dm.UseAOC20s.GetBoolValue())
                 {
                     useAOC20i = false;
@@ -145,7 +145,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             {
                 // The slave unit of the dual sampler follows the master's UseAOC20s setting, so
                 // both lines show the same panel type.
-                DavtDualModuleConfig aoc20dm = ConfigData.Modules.GCAutoSamplers.AOC20dM;
+                AutoSamplerModuleConfig aoc20dm = ConfigData.Modules.GCAutoSamplers.AOC20dM;
                 if (aoc20dm.UseAOC20s.GetBoolValue())
                 {
                     useAOC20i = false;

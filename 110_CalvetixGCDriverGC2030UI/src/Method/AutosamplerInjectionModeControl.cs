@@ -63,7 +63,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
                 // Enum.Parse throws if Value is not a member name or number of AOCInjectionMode.
                 // Mode 0 shows only the mode name; any other mode adds the wash count on a second
                 // line.
-                var mode = (GC2Def.AOCInjectionMode)Enum.Parse(typeof(GC2Def.AOCInjectionMode), viewModel.Value);
+                var mode = (Calvetix.TalleDex.GC2Def.AOCInjectionMode)Enum.Parse(typeof(Calvetix.TalleDex.GC2Def.AOCInjectionMode), viewModel.Value);
                 if (mode != 0)
                 {
                     var wash = _service.Find(_solventWashId, _viewModel) as ViewModelEnum;

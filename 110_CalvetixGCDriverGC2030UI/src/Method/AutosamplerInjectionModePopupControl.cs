@@ -73,14 +73,14 @@ namespace Calvetix.GCDriver.GC2030UI.Method
         public void ConstructUI(AutoSamplerModuleConfig module, IViewModelStruct viewModel, ELineNo lineNo)
         {
             _viewModel = viewModel;
-            bool existSampler = (module.SamplerInfo.UnitType.GetEnumValue() == ESamplerType.NEEDLE);
+            bool existSampler = (module.SamplerInfo.UnitType.GetEnumValue() == EAOCSamplerType.AOC20s);
             EAOCType type = module.AOCInfo.UnitType.GetEnumValue();
 
             // A LIQUIDATOR, or an AOC20/AOC20S without a needle sampler, cannot run the two
             // standard sequences.
-            if ((type == EAOCType.LIQUIDATOR) || 
-                ((type == EAOCType.AOC20) && (existSampler == false)) || 
-                ((type == EAOCType.AOC20S) && (existSampler == false)))
+            if ((type == EAOCType.AOC20i) || 
+                ((type == EAOCType.AOC20dMaster) && (existSampler == false)) || 
+                ((type == EAOCType.AOC20dSlave) && (existSampler == false)))
             {
                 // Only the last two items, the sequences using a standard, are dropped, always
                 // removing index Count - 1. They must stay last in the designer item list, or

@@ -4,11 +4,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Calvetix.GCDriver.GC2030Definitions;
-using BasicInterface;
 using Calvetix.GCDriver.GC2030Config;
 using Calvetix.GCDriver.GC2030Method;
-using Calvetix.GCUCDriver.UIHelper;
-using Calvetix.GCGenericDevice;
 using Calvetix.GCGenericUI;
 
 
@@ -17,7 +14,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
     /// <summary>
     /// カラムコントロールUIクラス
     /// </summary>
-    public class ColumnDualUIContents : DeviceMethodUIBase
+    public partial class ColumnDualUIContents : DeviceMethodUIBase
     {
         #region フィールド
 
@@ -55,7 +52,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._lineNo = lineNo;
             this.LineNo = (int)this._lineNo;
             
-            this._helpID = GC2030HelpID.GC2030_W_METHODCOLUMN;
+            this._helpID = GC2030HelpID.Method_Column;
         }
 
         #endregion
@@ -94,12 +91,12 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             // Stays null unless dual mode is off, and that null decides below whether the sub tile
             // is shown.
             ColumnMethod columnMethSub = null;
-            if (this._lineNo == ELineNo.LINE1)
+            if (this._lineNo == ELineNo.Line1)
             {
                 columnMethod = _gczMethodData.ColumnsMethod.Column1;
 
                 // デュアルモードOFFならサブカラム情報をセット
-                if (ConfigData.Modules.GCInjs.GetInjConfig(this._lineNo).InjDualMode.GetEnumValue() == Calvetix.TalleDex.GC2Def.DualMode.OFF)
+                if (ConfigData.Modules.GCInjs.GetInjConfig(this._lineNo).InjDualMode.GetEnumValue() == Calvetix.TalleDex.GC2Def.DualMode.SingleL)
                 {
                     columnMethSub = _gczMethodData.ColumnsMethod.Column1R;
                 }
@@ -109,7 +106,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
                 columnMethod = _gczMethodData.ColumnsMethod.Column2;
 
                 // デュアルモードOFFならサブカラム情報をセット
-                if (ConfigData.Modules.GCInjs.GetInjConfig(this._lineNo).InjDualMode.GetEnumValue() == Calvetix.TalleDex.GC2Def.DualMode.OFF)
+                if (ConfigData.Modules.GCInjs.GetInjConfig(this._lineNo).InjDualMode.GetEnumValue() == Calvetix.TalleDex.GC2Def.DualMode.SingleL)
                 {
                     columnMethSub = _gczMethodData.ColumnsMethod.Column2R;
                 }

@@ -33,7 +33,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
 
             ColumnMethod cm;
             // Only line One uses Column1; any other line value uses Column2.
-            if (_lineNo == ELineNo.One)
+            if (_lineNo == ELineNo.Line1)
             {
                 cm = _gczMethodData.ColumnsMethod.Column1;
             }

@@ -54,7 +54,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
         private EnumRadioUI _eRadioPolarity;
         private UltraPanel _pnlFTDCurrent;
         private DoubleUI _dblFTDCurrent;
-        private EnumRadio_NonLabelRo_UI _eRadioFTDCurrent;
+        private EnumRadio_NonLabelUI _eRadioFTDCurrent;
         private IntUI _intVoltage;
         private DoubleUI _dblTemp;
 
@@ -168,7 +168,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._pnlFTDCurrent = new Infragistics.Win.Misc.UltraPanel();
             this._intVoltage = new Calvetix.GCDriver.GCUIControl.IntUI();
             this._dblFTDCurrent = new Calvetix.GCDriver.GCUIControl.DoubleUI();
-            this._eRadioFTDCurrent = new Calvetix.GCDriver.GCUIControl.EnumRadio_NonLabelRo_UI();
+            this._eRadioFTDCurrent = new Calvetix.GCDriver.GCUIControl.EnumRadio_NonLabelUI();
             this._pnlPolarity = new Infragistics.Win.Misc.UltraPanel();
             this._eRadioPolarity = new Calvetix.GCDriver.GCUIControl.EnumRadioUI();
             this._pnlCurrent = new Infragistics.Win.Misc.UltraPanel();

@@ -26,19 +26,19 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             DetModuleConfig detConfig;
             switch ( port )
             {
-                case DetNo.DetA :
+                case DetNo.Det1 :
                     detMethod = gczMethodData.DetsMethod.Det1Method;
                     detConfig = gczMethodData.ConfigData.Modules.GCDets.Det1;
                     break;
-                case DetNo.DetB :
+                case DetNo.Det2 :
                     detMethod = gczMethodData.DetsMethod.Det2Method;
                     detConfig = gczMethodData.ConfigData.Modules.GCDets.Det2;
                     break;
-                case DetNo.DetC :
+                case DetNo.Det3 :
                     detMethod = gczMethodData.DetsMethod.Det3Method;
                     detConfig = gczMethodData.ConfigData.Modules.GCDets.Det3;
                     break;
-                case DetNo.DetD :
+                case DetNo.Det4 :
                     detMethod = gczMethodData.DetsMethod.Det4Method;
                     detConfig = gczMethodData.ConfigData.Modules.GCDets.Det4;
                     break;
@@ -196,31 +196,31 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             Det_ID detKind = config.UnitType.GetEnumValue();
             switch ( detKind )
             {
-                case Det_ID.Det_ECD :
-                    _helpID = GC2030HelpID.HP_GC2030_DET_ECD;
+                case Det_ID.ECD :
+                    _helpID = GC2030HelpID.Method_Det_ECD;
                     break;
-                case Det_ID.Det_FID :
-                    _helpID = GC2030HelpID.HP_GC2030_DET_FID;
+                case Det_ID.FID :
+                    _helpID = GC2030HelpID.Method_Det_FID;
                     break;
-                case Det_ID.Det_NPD :
-                    _helpID = GC2030HelpID.HP_GC2030_DET_NPD;
+                case Det_ID.FTD :
+                    _helpID = GC2030HelpID.Method_Det_FTD;
                     break;
-                case Det_ID.Det_TCD_V2 :
-                case Det_ID.Det_TCD :
-                    _helpID = GC2030HelpID.HP_GC2030_DET_TCD;
+                case Det_ID.TCD_L :
+                case Det_ID.TCD_S :
+                    _helpID = GC2030HelpID.Method_Det_TCD;
                     break;
-                case Det_ID.Det_PDD :
-                    _helpID = GC2030HelpID.HP_GC2030_DET_PDD;
+                case Det_ID.FPD :
+                    _helpID = GC2030HelpID.Method_Det_FPD;
                     break;
-                case Det_ID.Det_PDD_HV :
-                    _helpID = GC2030HelpID.HP_GC2030_DET_PDD_HV;
+                case Det_ID.SCD :
+                    _helpID = GC2030HelpID.Method_Det_OTHER;
                     break;
-                case Det_ID.Det_PDHID :
-                case Det_ID.Det_PDD_Excited_HID :
-                    _helpID = GC2030HelpID.HP_GC2030_DET_PDHID;
+                case Det_ID.BID :
+                case Det_ID.DFID :
+                    _helpID = GC2030HelpID.Method_Det_BID;
                     break;
                 default :
-                    _helpID = GC2030HelpID.HP_GC2030_DET_ECD;
+                    _helpID = GC2030HelpID.Method_Det_ECD;
                     break;
             }
         }

@@ -157,7 +157,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             // The heaters section appears only if at least one heater is in use for normal
             // purpose, but its name is built from every available heater port.
             if (cfg.Modules.GCHeaters.GetAvailableHeaters().Exists(
-                one => one.Use.GetBoolValue() && one.Purpose.GetEnumValue() == GC2Def.HeaterUseType.Normal))
+                one => one.Use.GetBoolValue() && one.Purpose.GetEnumValue() == Calvetix.TalleDex.GC2Def.HeaterUseType.AddHeater))
             {
                 List<string> heaterLogicalIDs = new List<string>();
                 cfg.Modules.GCHeaters.GetAvailableHeaters().ForEach(
@@ -205,8 +205,8 @@ namespace Calvetix.GCDriver.GC2030UI.Method
         /// </summary>
         private DeviceMethodSelectorDataElement.ECategory GetCategory(ELineNo lineNo)
         {
-            if (lineNo == ELineNo.PrimaryLine) return DeviceMethodSelectorDataElement.ECategory.Line1;
-            if (lineNo == ELineNo.SecondaryLine) return DeviceMethodSelectorDataElement.ECategory.Line2;
+            if (lineNo == ELineNo.Line1) return DeviceMethodSelectorDataElement.ECategory.Line1;
+            if (lineNo == ELineNo.Line2) return DeviceMethodSelectorDataElement.ECategory.Line2;
             return DeviceMethodSelectorDataElement.ECategory.Common;
         }
 
@@ -215,7 +215,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             GCZConfigData cfg = GetConfig();
             GCModuleInfoIDs iDs = new GCModuleInfoIDs();
 
-            foreach (ELineNo lineNo in new List<ELineNo>() { ELineNo.PrimaryLine, ELineNo.SecondaryLine })
+            foreach (ELineNo lineNo in new List<ELineNo>() { ELineNo.Line1, ELineNo.Line2 })
             {
                 // The cast enum value is compared with the configured line count, and break ends
                 // the loop, which relies on PrimaryLine coming before SecondaryLine. With one line
@@ -285,7 +285,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
                 }
                 // A line always gets exactly one column entry, even when no column is available;
                 // the logical ID list used for its name may then be empty.
-                var columnString = lineNo == ELineNo.SecondaryLine ? _methodData.ColumnsMethod.Column2.GetID() :
+                var columnString = lineNo == ELineNo.Line2 ? _methodData.ColumnsMethod.Column2.GetID() :
                         _methodData.ColumnsMethod.Column1.GetID();
                 var columnIDs = GetColumnLogicalIDs(lineNo);
                 string columnName = _nameSettings.CreateDisplayString(
@@ -350,7 +350,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
         /// </summary>
         public List<string> GetColumnLogicalIDs(ELineNo lineNo)
         {
-            if (lineNo == ELineNo.PrimaryLine)
+            if (lineNo == ELineNo.Line1)
             {
                 List<string> primaryColumnIds = new List<string>();
                 if (_methodData.ColumnsMethod.Column1.IsAvailable())
@@ -363,7 +363,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
                 }
                 return primaryColumnIds;
             }
-            else if (lineNo == ELineNo.SecondaryLine)
+            else if (lineNo == ELineNo.Line2)
             {
                 List<string> secondaryColumnIds = new List<string>();
                 if (_methodData.ColumnsMethod.Column1.IsAvailable())

@@ -7,7 +7,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-using Calvetix.GCInfrastructureServices.Log;
 using Calvetix.GCGenericData;
 using Calvetix.GCGenericUI;
 using Calvetix.TalleDex.DALTENIX;
@@ -557,7 +556,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
 
                 // On the detector side there is no line to show, so the sub-header is hidden
                 // rather than left blank.
-                if ( eLineNo == ELineNo.APP_DETECTOR_SIDE )
+                if ( eLineNo == ELineNo.NotInLine )
                 {
                     this._lblSubHeader.Text = string.Empty;
                     this._lblSubHeader.Visible = false;
@@ -597,7 +596,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
         /// <summary>
         /// ヘルプのID
         /// </summary>
-        protected GC2030HelpID _helpID = GC2030HelpID.ADVANCED_BASIC;
+        protected GC2030HelpID _helpID = GC2030HelpID.Method_Main;
 
         private int _lineNo;
 

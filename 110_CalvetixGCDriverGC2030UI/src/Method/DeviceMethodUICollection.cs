@@ -114,7 +114,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             // With no panel selected, the general help topic is shown.
             if(string.IsNullOrEmpty(_selectedUIID))
             {
-                return GC2030HelpLauncher.ShowHelp(null, GC2030HelpID.GC2030_GCMETHODGEN_OPTION_PURGE_VENT);
+                return GC2030HelpLauncher.ShowHelp(null, GC2030HelpID.Method_General);
             }
 
             if (!_deviceMethodUITable.ContainsKey(_selectedUIID)) { return false; }
@@ -124,7 +124,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             if(ui != null)  { ret = ui.ShowHelp(); }
 
             // Falls back to the general help topic when the panel shows no help of its own.
-            return ret || GC2030HelpLauncher.ShowHelp(null, GC2030HelpID.GC2030_GCMETHODGEN_OPTION_PURGE_VENT);
+            return ret || GC2030HelpLauncher.ShowHelp(null, GC2030HelpID.Method_General);
         }
 
         internal void NotifyMethodXMLSet()

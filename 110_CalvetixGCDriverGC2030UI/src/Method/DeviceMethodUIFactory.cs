@@ -7,15 +7,11 @@ using Calvetix.GCDriver.GC2030Method;
 using ELineNo = Calvetix.GCDriver.GC2030Definitions.ELineNo;
 using AFTType = Calvetix.TalleDex.GC2Def.AFTType;
 using HeaterType = Calvetix.TalleDex.GC2Def.HeaterType;
-using LPISType = Calvetix.TalleDex.GC2Def.LPISType;
 using FlowUnitType = Calvetix.TalleDex.GC2Def.FlowUnitType;
 using AOCType = Calvetix.TalleDex.GC2Def.AOCType;
-using DetType = Calvetix.TalleDex.GC2Def.DetType;
-using InjType = Calvetix.TalleDex.GC2Def.InjType;
 using HeaterUseType = Calvetix.TalleDex.GC2Def.HeaterUseType;
 using Calvetix.GCUCDriver;
 using AFTNo = Calvetix.TalleDex.GC2Def.AFTNo;
-using EAFTT = Calvetix.TalleDex.DALTENIX.EAFTT;
 using Calvetix.GCGenericUI;
 
 namespace Calvetix.GCDriver.GC2030UI.Method
@@ -46,7 +42,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             var lines = Enum.GetValues(typeof(ELineNo)).OfType<ELineNo>();
             // The built-in packed detector line is left out of the per-line loop, so no AOC,
             // injector, column, AFT or detector panel is built for it here.
-            var linesExceptBuiltinDet = lines.Where(n => n != ELineNo.BuiltInPack).ToList();
+            var linesExceptBuiltinDet = lines.Where(n => n != ELineNo.NotInLine).ToList();
             foreach (var lineNo in linesExceptBuiltinDet)
             {
                 // Enum.GetValues returns members sorted by numeric value, so once a line number
@@ -94,7 +90,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
                 // flow control; a line without an injector config falls back to the normal column
                 // panel.
                 IDeviceMethodUI colContent = (
-                    (injCfg == null || injCfg.InjFlowCtrl.FlowType.GetEnumValue() != FlowUnitType.DUAL) ?
+                    (injCfg == null || injCfg.InjFlowCtrl.FlowType.GetEnumValue() != FlowUnitType.DAMC) ?
                         new ColumnNormalUIContents(methodData, lineNo) :
                         (IDeviceMethodUI)new ColumnDualUIContents(methodData, lineNo));
 
@@ -154,7 +150,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             uiContentsList.AddUI(config.GCGeneral.GetID(), generalContent);
 
             // 加熱器
-            if (config.Modules.GCHeaters.GetAvailableHeaters().Exists(one => one.Use.GetBoolValue() && one.Purpose.GetEnumValue() == HeaterUseType.SAT))
+            if (config.Modules.GCHeaters.GetAvailableHeaters().Exists(one => one.Use.GetBoolValue() && one.Purpose.GetEnumValue() == HeaterUseType.AddHeater))
             {
                 var addHeaterContent = new AddHeaterUIContents(methodData);
                 string addHeaterDisplayName = selectorData.GetDisplayName(config.Modules.GCHeaters.GetID());
@@ -192,19 +188,19 @@ namespace Calvetix.GCDriver.GC2030UI.Method
 
             var unitType = moduleConfig.UnitType.GetEnumValue();
 
-            if (unitType == AFTType.BACK_FLUSH)
+            if (unitType == AFTType.BackFlash)
             {
                 return new AftBackFlushUIContents(idRefMethodData, lineNo, aftNo);
             }
-            else if (unitType == AFTType.DIVIDER)
+            else if (unitType == AFTType.Divider)
             {
                 return new AftDividerUIContents(idRefMethodData, lineNo, aftNo);
             }
-            else if (unitType == AFTType.HEART_CUT)
+            else if (unitType == AFTType.HeartCut)
             {
                 return new AftHeartCutUIContents(idRefMethodData, lineNo, aftNo);
             }
-            else if (unitType == AFTType.SWITCH)
+            else if (unitType == AFTType.Switch)
             {
                 return new AftSwitchUIContents(idRefMethodData, lineNo, aftNo);
             }

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using Calvetix.GCDriver.GC2030Method;
-using Calvetix.GCDriver.GC2030UI.Resources;
 using Calvetix.GCGenericUI;
 
 namespace Calvetix.GCDriver.GC2030UI.Method
@@ -14,7 +13,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
     /// GC装置メソッド設定ユーザーコントロールクラスです。
     /// </summary>
     public partial class DeviceMethodUISelector :
-        UserControl, IRootDataUIMethod, Method.IGCRootDataUINotifyUpdate, IRootDataUI
+        UserControl, IRootDataUIMethod, IGCRootDataUINotifyUpdate, IRootDataUI
     {
         /// <summary>GC装置選択データ</summary>
         private DeviceMethodSelectorData _deviceMethodUIData;

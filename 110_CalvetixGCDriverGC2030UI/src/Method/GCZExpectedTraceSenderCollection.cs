@@ -39,7 +39,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             // means no oven trace is configured.
             GCZExpectedTraceDeviceID id = new GCZExpectedTraceDeviceID();
 
-            return _senderList.FirstOrDefault(one => one.IsThis(GCZExpectedTraceInfo.ETraceType.OvenTempTrace, id));
+            return _senderList.FirstOrDefault(one => one.IsThis(GCZExpectedTraceInfo.ETraceType.OvenTemp, id));
         }
 
         public GCZInjExpectedTraceSenderCollection GetInjSender(ELineNo lineNo, Calvetix.TalleDex.GC2Def.InjNo injNo)
@@ -49,21 +49,21 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             // Each lookup takes the first sender that matches both type and device. A missing
             // trace gives null, and the collection below is built with that null in its place.
             GCZExpectedTraceSender tempInj = _senderList.FirstOrDefault(one =>
-                one.IsThis(GCZExpectedTraceInfo.ETraceType.TempInjTrace, id));
+                one.IsThis(GCZExpectedTraceInfo.ETraceType.InjTemp, id));
             GCZExpectedTraceSender pressInj =
-                _senderList.FirstOrDefault(one => one.IsThis(GCZExpectedTraceInfo.ETraceType.PressInjTrace, id));
+                _senderList.FirstOrDefault(one => one.IsThis(GCZExpectedTraceInfo.ETraceType.CarrierGasFlow, id));
             GCZExpectedTraceSender flowInj =
-                _senderList.FirstOrDefault(one => one.IsThis(GCZExpectedTraceInfo.ETraceType.FlowInjTrace, id));
+                _senderList.FirstOrDefault(one => one.IsThis(GCZExpectedTraceInfo.ETraceType.CarrierGasPressure, id));
             GCZExpectedTraceSender linerFlowInj =
-                _senderList.FirstOrDefault(one => one.IsThis(GCZExpectedTraceInfo.ETraceType.LinerFlowInjTrace, id));
+                _senderList.FirstOrDefault(one => one.IsThis(GCZExpectedTraceInfo.ETraceType.InjLinearVerocity, id));
             GCZExpectedTraceSender sParaPressInj =
-                _senderList.FirstOrDefault(one => one.IsThis(GCZExpectedTraceInfo.ETraceType.SParaPressInjTrace, id));
+                _senderList.FirstOrDefault(one => one.IsThis(GCZExpectedTraceInfo.ETraceType.InjColumnFlow, id));
             GCZExpectedTraceSender splitRatioInj =
-                _senderList.FirstOrDefault(one => one.IsThis(GCZExpectedTraceInfo.ETraceType.SplitRatioInjTrace, id));
+                _senderList.FirstOrDefault(one => one.IsThis(GCZExpectedTraceInfo.ETraceType.InjPurgeFlow, id));
             GCZExpectedTraceSender prsSplTotalFlowInj =
-                _senderList.FirstOrDefault(one => one.IsThis(GCZExpectedTraceInfo.ETraceType.PrsSplTotalFlowTrace, id));
+                _senderList.FirstOrDefault(one => one.IsThis(GCZExpectedTraceInfo.ETraceType.InjReferenceFlow, id));
             GCZExpectedTraceSender classicPurgeTotalFlowInj =
-                _senderList.FirstOrDefault(one => one.IsThis(GCZExpectedTraceInfo.ETraceType.ClassicPurgeTotalFlowTrace, id));
+                _senderList.FirstOrDefault(one => one.IsThis(GCZExpectedTraceInfo.ETraceType.InjSplitRatio, id));
 
 
             // The argument order must match the constructor's parameters, because every argument
@@ -78,20 +78,20 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             GCZExpectedTraceDeviceID id = new GCZExpectedTraceDeviceID(lineNo, detNo);
 
             GCZExpectedTraceSender tempDet =
-                _senderList.FirstOrDefault(one => one.IsThis(GCZExpectedTraceInfo.ETraceType.TempDetTrace, id));
+                _senderList.FirstOrDefault(one => one.IsThis(GCZExpectedTraceInfo.ETraceType.DetMakeupFlow, id));
             GCZExpectedTraceSender makeupAirFlowDet =
-                _senderList.FirstOrDefault(one => one.IsThis(GCZExpectedTraceInfo.ETraceType.MakeupAirFlowTrace, id));
+                _senderList.FirstOrDefault(one => one.IsThis(GCZExpectedTraceInfo.ETraceType.DetReferenceFlow, id));
             GCZExpectedTraceSender makeupN2Flow =
-                _senderList.FirstOrDefault(one => one.IsThis(GCZExpectedTraceInfo.ETraceType.MakeupN2FlowTrace, id));
+                _senderList.FirstOrDefault(one => one.IsThis(GCZExpectedTraceInfo.ETraceType.DetH2Flow, id));
             GCZExpectedTraceSender h2FlowDet =
-                _senderList.FirstOrDefault(one => one.IsThis(GCZExpectedTraceInfo.ETraceType.H2FlowTrace, id));
+                _senderList.FirstOrDefault(one => one.IsThis(GCZExpectedTraceInfo.ETraceType.DetAirFlow, id));
             GCZExpectedTraceSender totalFlowDet =
-                _senderList.FirstOrDefault(one => one.IsThis(GCZExpectedTraceInfo.ETraceType.TotalFlowTrace, id));
-            // This one looks up TotalFlowWithOutMakeupTrace, which is a different trace type from
-            // the total flow above.
+                _senderList.FirstOrDefault(one => one.IsThis(GCZExpectedTraceInfo.ETraceType.DetDischargeGasFlow, id));
+            // Looked up by position: the six detector traces are taken in the order the
+            // collection's constructor takes them.
             GCZExpectedTraceSender totalFlowDetHFID =
                 _senderList.FirstOrDefault(
-                    one => one.IsThis(GCZExpectedTraceInfo.ETraceType.TotalFlowWithOutMakeupTrace, id));
+                    one => one.IsThis(GCZExpectedTraceInfo.ETraceType.DetEcdGasFlow, id));
 
             return new GCZDetExpectedTraceSenderCollection(tempDet, makeupAirFlowDet, makeupN2Flow, h2FlowDet,
                                                            totalFlowDet, totalFlowDetHFID);
@@ -102,10 +102,10 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             // Only AdditionalHeater1 is looked up, so any other heater port never gets a sender
             // here.
             GCZExpectedTraceDeviceID id =
-                new GCZExpectedTraceDeviceID(Calvetix.TalleDex.GC2Def.HeaterPort.AdditionalHeater1);
+                new GCZExpectedTraceDeviceID(Calvetix.TalleDex.GC2Def.HeaterPort.SatelliteOven);
 
             return
-                _senderList.FirstOrDefault(one => one.IsThis(GCZExpectedTraceInfo.ETraceType.AdditionalSATTempTrace, id));
+                _senderList.FirstOrDefault(one => one.IsThis(GCZExpectedTraceInfo.ETraceType.AddHeaterTemp, id));
         }
 
         public GCZExpectedTraceSender GetAdditionalAPCPreessure(Calvetix.TalleDex.GC2Def.FlowPort_General flowPort)
@@ -116,7 +116,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
 
             return
                 _senderList.FirstOrDefault(
-                    one => one.IsThis(GCZExpectedTraceInfo.ETraceType.AdditionalAPCPressureTrace, id));
+                    one => one.IsThis(GCZExpectedTraceInfo.ETraceType.AddFlowPressure, id));
         }
 
         public GCZExpectedTraceSender GetAdditionalAPCFlow(Calvetix.TalleDex.GC2Def.FlowPort_General flowPort)
@@ -125,7 +125,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
 
             return
                 _senderList.FirstOrDefault(
-                    one => one.IsThis(GCZExpectedTraceInfo.ETraceType.AdditionalAPCFlowTrace, id));
+                    one => one.IsThis(GCZExpectedTraceInfo.ETraceType.AddFlow, id));
         }
     }
 }

@@ -18,7 +18,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
     /// <summary>
     /// GeneralUIContents
     /// </summary>
-    public class GeneralUIContents : DeviceMethodUIBase
+    public partial class GeneralUIContents : DeviceMethodUIBase
     {
         private System.ComponentModel.IContainer components;
         private Infragistics.Win.Misc.UltraGroupBox _grpReadyCheck;
@@ -337,108 +337,108 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             // _bchkHeaterUnitSAT
             // 
             this._bchkHeaterUnitSAT.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkHeaterUnitSAT.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkHeaterUnitSAT.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkHeaterUnitSAT.DisplayString = "Satellite";
             resources.ApplyResources(this._bchkHeaterUnitSAT, "_bchkHeaterUnitSAT");
             this._bchkHeaterUnitSAT.ID = null;
             this._bchkHeaterUnitSAT.Name = "_bchkHeaterUnitSAT";
-            this._bchkHeaterUnitSAT.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkHeaterUnitSAT.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkHeaterUnitSAT.ReadOnly = false;
             this._bchkHeaterUnitSAT.UseOverrideDisplayString = false;
             // 
             // _bchkHeaterUnitAux5
             // 
             this._bchkHeaterUnitAux5.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkHeaterUnitAux5.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkHeaterUnitAux5.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkHeaterUnitAux5.DisplayString = "AUX5";
             resources.ApplyResources(this._bchkHeaterUnitAux5, "_bchkHeaterUnitAux5");
             this._bchkHeaterUnitAux5.ID = null;
             this._bchkHeaterUnitAux5.Name = "_bchkHeaterUnitAux5";
-            this._bchkHeaterUnitAux5.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkHeaterUnitAux5.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkHeaterUnitAux5.ReadOnly = false;
             this._bchkHeaterUnitAux5.UseOverrideDisplayString = false;
             // 
             // _bchkHeaterUnitAux4
             // 
             this._bchkHeaterUnitAux4.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkHeaterUnitAux4.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkHeaterUnitAux4.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkHeaterUnitAux4.DisplayString = "AUX4";
             resources.ApplyResources(this._bchkHeaterUnitAux4, "_bchkHeaterUnitAux4");
             this._bchkHeaterUnitAux4.ID = null;
             this._bchkHeaterUnitAux4.Name = "_bchkHeaterUnitAux4";
-            this._bchkHeaterUnitAux4.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkHeaterUnitAux4.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkHeaterUnitAux4.ReadOnly = false;
             this._bchkHeaterUnitAux4.UseOverrideDisplayString = false;
             // 
             // _bchkHeaterUnitAux3
             // 
             this._bchkHeaterUnitAux3.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkHeaterUnitAux3.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkHeaterUnitAux3.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkHeaterUnitAux3.DisplayString = "AUX3";
             resources.ApplyResources(this._bchkHeaterUnitAux3, "_bchkHeaterUnitAux3");
             this._bchkHeaterUnitAux3.ID = null;
             this._bchkHeaterUnitAux3.Name = "_bchkHeaterUnitAux3";
-            this._bchkHeaterUnitAux3.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkHeaterUnitAux3.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkHeaterUnitAux3.ReadOnly = false;
             this._bchkHeaterUnitAux3.UseOverrideDisplayString = false;
             // 
             // _bchkHeaterUnitDet2
             // 
             this._bchkHeaterUnitDet2.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkHeaterUnitDet2.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkHeaterUnitDet2.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkHeaterUnitDet2.DisplayString = "DET2";
             resources.ApplyResources(this._bchkHeaterUnitDet2, "_bchkHeaterUnitDet2");
             this._bchkHeaterUnitDet2.ID = null;
             this._bchkHeaterUnitDet2.Name = "_bchkHeaterUnitDet2";
-            this._bchkHeaterUnitDet2.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkHeaterUnitDet2.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkHeaterUnitDet2.ReadOnly = false;
             this._bchkHeaterUnitDet2.UseOverrideDisplayString = false;
             // 
             // _bchkHeaterUnitInj2
             // 
             this._bchkHeaterUnitInj2.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkHeaterUnitInj2.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkHeaterUnitInj2.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkHeaterUnitInj2.DisplayString = "INJ2";
             resources.ApplyResources(this._bchkHeaterUnitInj2, "_bchkHeaterUnitInj2");
             this._bchkHeaterUnitInj2.ID = null;
             this._bchkHeaterUnitInj2.Name = "_bchkHeaterUnitInj2";
-            this._bchkHeaterUnitInj2.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkHeaterUnitInj2.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkHeaterUnitInj2.ReadOnly = false;
             this._bchkHeaterUnitInj2.UseOverrideDisplayString = false;
             // 
             // _bchkHeaterUnitDet1
             // 
             this._bchkHeaterUnitDet1.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkHeaterUnitDet1.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkHeaterUnitDet1.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkHeaterUnitDet1.DisplayString = "DET1";
             resources.ApplyResources(this._bchkHeaterUnitDet1, "_bchkHeaterUnitDet1");
             this._bchkHeaterUnitDet1.ID = null;
             this._bchkHeaterUnitDet1.Name = "_bchkHeaterUnitDet1";
-            this._bchkHeaterUnitDet1.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkHeaterUnitDet1.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkHeaterUnitDet1.ReadOnly = false;
             this._bchkHeaterUnitDet1.UseOverrideDisplayString = false;
             // 
             // _bchkHeaterUnitInj1
             // 
             this._bchkHeaterUnitInj1.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkHeaterUnitInj1.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkHeaterUnitInj1.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkHeaterUnitInj1.DisplayString = "INJ1";
             resources.ApplyResources(this._bchkHeaterUnitInj1, "_bchkHeaterUnitInj1");
             this._bchkHeaterUnitInj1.ID = null;
             this._bchkHeaterUnitInj1.Name = "_bchkHeaterUnitInj1";
-            this._bchkHeaterUnitInj1.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkHeaterUnitInj1.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkHeaterUnitInj1.ReadOnly = false;
             this._bchkHeaterUnitInj1.UseOverrideDisplayString = false;
             // 
             // _bchkHeaterUnitOven
             // 
             this._bchkHeaterUnitOven.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkHeaterUnitOven.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkHeaterUnitOven.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkHeaterUnitOven.DisplayString = "Column";
             resources.ApplyResources(this._bchkHeaterUnitOven, "_bchkHeaterUnitOven");
             this._bchkHeaterUnitOven.ID = null;
             this._bchkHeaterUnitOven.Name = "_bchkHeaterUnitOven";
-            this._bchkHeaterUnitOven.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkHeaterUnitOven.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkHeaterUnitOven.ReadOnly = false;
             this._bchkHeaterUnitOven.UseOverrideDisplayString = false;
             // 
@@ -462,96 +462,96 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             // _bchkInjFlowInj4Purge
             // 
             this._bchkInjFlowInj4Purge.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkInjFlowInj4Purge.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkInjFlowInj4Purge.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkInjFlowInj4Purge.DisplayString = "INJ4 purge";
             resources.ApplyResources(this._bchkInjFlowInj4Purge, "_bchkInjFlowInj4Purge");
             this._bchkInjFlowInj4Purge.ID = null;
             this._bchkInjFlowInj4Purge.Name = "_bchkInjFlowInj4Purge";
-            this._bchkInjFlowInj4Purge.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkInjFlowInj4Purge.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkInjFlowInj4Purge.ReadOnly = false;
             this._bchkInjFlowInj4Purge.UseOverrideDisplayString = false;
             // 
             // _bchkInjFlowInj4Carrier
             // 
             this._bchkInjFlowInj4Carrier.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkInjFlowInj4Carrier.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkInjFlowInj4Carrier.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkInjFlowInj4Carrier.DisplayString = "INJ4 carrier";
             resources.ApplyResources(this._bchkInjFlowInj4Carrier, "_bchkInjFlowInj4Carrier");
             this._bchkInjFlowInj4Carrier.ID = null;
             this._bchkInjFlowInj4Carrier.Name = "_bchkInjFlowInj4Carrier";
-            this._bchkInjFlowInj4Carrier.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkInjFlowInj4Carrier.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkInjFlowInj4Carrier.ReadOnly = false;
             this._bchkInjFlowInj4Carrier.UseOverrideDisplayString = false;
             // 
             // _bchkInjFlowInj3Purge
             // 
             this._bchkInjFlowInj3Purge.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkInjFlowInj3Purge.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkInjFlowInj3Purge.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkInjFlowInj3Purge.DisplayString = "INJ3 purge";
             resources.ApplyResources(this._bchkInjFlowInj3Purge, "_bchkInjFlowInj3Purge");
             this._bchkInjFlowInj3Purge.ID = null;
             this._bchkInjFlowInj3Purge.Name = "_bchkInjFlowInj3Purge";
-            this._bchkInjFlowInj3Purge.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkInjFlowInj3Purge.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkInjFlowInj3Purge.ReadOnly = false;
             this._bchkInjFlowInj3Purge.UseOverrideDisplayString = false;
             // 
             // _bchkInjFlowInj3Carrier
             // 
             this._bchkInjFlowInj3Carrier.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkInjFlowInj3Carrier.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkInjFlowInj3Carrier.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkInjFlowInj3Carrier.DisplayString = "INJ3 carrier";
             resources.ApplyResources(this._bchkInjFlowInj3Carrier, "_bchkInjFlowInj3Carrier");
             this._bchkInjFlowInj3Carrier.ID = null;
             this._bchkInjFlowInj3Carrier.Name = "_bchkInjFlowInj3Carrier";
-            this._bchkInjFlowInj3Carrier.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkInjFlowInj3Carrier.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkInjFlowInj3Carrier.ReadOnly = false;
             this._bchkInjFlowInj3Carrier.UseOverrideDisplayString = false;
             // 
             // _bchkInjFlowInj2Purge
             // 
             this._bchkInjFlowInj2Purge.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkInjFlowInj2Purge.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkInjFlowInj2Purge.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkInjFlowInj2Purge.DisplayString = "INJ2 purge";
             resources.ApplyResources(this._bchkInjFlowInj2Purge, "_bchkInjFlowInj2Purge");
             this._bchkInjFlowInj2Purge.ID = null;
             this._bchkInjFlowInj2Purge.Name = "_bchkInjFlowInj2Purge";
-            this._bchkInjFlowInj2Purge.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkInjFlowInj2Purge.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkInjFlowInj2Purge.ReadOnly = false;
             this._bchkInjFlowInj2Purge.UseOverrideDisplayString = false;
             // 
             // _bchkInjFlowInj2Carrier
             // 
             this._bchkInjFlowInj2Carrier.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkInjFlowInj2Carrier.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkInjFlowInj2Carrier.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkInjFlowInj2Carrier.DisplayString = "INJ2 carrier";
             resources.ApplyResources(this._bchkInjFlowInj2Carrier, "_bchkInjFlowInj2Carrier");
             this._bchkInjFlowInj2Carrier.ID = null;
             this._bchkInjFlowInj2Carrier.Name = "_bchkInjFlowInj2Carrier";
-            this._bchkInjFlowInj2Carrier.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkInjFlowInj2Carrier.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkInjFlowInj2Carrier.ReadOnly = false;
             this._bchkInjFlowInj2Carrier.UseOverrideDisplayString = false;
             // 
             // _bchkInjFlowInj1Purge
             // 
             this._bchkInjFlowInj1Purge.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkInjFlowInj1Purge.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkInjFlowInj1Purge.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkInjFlowInj1Purge.DisplayString = "INJ1 purge";
             resources.ApplyResources(this._bchkInjFlowInj1Purge, "_bchkInjFlowInj1Purge");
             this._bchkInjFlowInj1Purge.ID = null;
             this._bchkInjFlowInj1Purge.Name = "_bchkInjFlowInj1Purge";
-            this._bchkInjFlowInj1Purge.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkInjFlowInj1Purge.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkInjFlowInj1Purge.ReadOnly = false;
             this._bchkInjFlowInj1Purge.UseOverrideDisplayString = false;
             // 
             // _bchkInjFlowInj1Carrier
             // 
             this._bchkInjFlowInj1Carrier.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkInjFlowInj1Carrier.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkInjFlowInj1Carrier.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkInjFlowInj1Carrier.DisplayString = "INJ1 carrier";
             resources.ApplyResources(this._bchkInjFlowInj1Carrier, "_bchkInjFlowInj1Carrier");
             this._bchkInjFlowInj1Carrier.ID = null;
             this._bchkInjFlowInj1Carrier.Name = "_bchkInjFlowInj1Carrier";
-            this._bchkInjFlowInj1Carrier.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkInjFlowInj1Carrier.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkInjFlowInj1Carrier.ReadOnly = false;
             this._bchkInjFlowInj1Carrier.UseOverrideDisplayString = false;
             // 
@@ -571,48 +571,48 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             // _bchkDetFTDBIDDet4
             // 
             this._bchkDetFTDBIDDet4.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkDetFTDBIDDet4.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetFTDBIDDet4.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetFTDBIDDet4.DisplayString = "DET4";
             resources.ApplyResources(this._bchkDetFTDBIDDet4, "_bchkDetFTDBIDDet4");
             this._bchkDetFTDBIDDet4.ID = null;
             this._bchkDetFTDBIDDet4.Name = "_bchkDetFTDBIDDet4";
-            this._bchkDetFTDBIDDet4.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetFTDBIDDet4.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetFTDBIDDet4.ReadOnly = false;
             this._bchkDetFTDBIDDet4.UseOverrideDisplayString = false;
             // 
             // _bchkDetFTDBIDDet3
             // 
             this._bchkDetFTDBIDDet3.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkDetFTDBIDDet3.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetFTDBIDDet3.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetFTDBIDDet3.DisplayString = "DET3";
             resources.ApplyResources(this._bchkDetFTDBIDDet3, "_bchkDetFTDBIDDet3");
             this._bchkDetFTDBIDDet3.ID = null;
             this._bchkDetFTDBIDDet3.Name = "_bchkDetFTDBIDDet3";
-            this._bchkDetFTDBIDDet3.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetFTDBIDDet3.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetFTDBIDDet3.ReadOnly = false;
             this._bchkDetFTDBIDDet3.UseOverrideDisplayString = false;
             // 
             // _bchkDetFTDBIDDet2
             // 
             this._bchkDetFTDBIDDet2.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkDetFTDBIDDet2.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetFTDBIDDet2.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetFTDBIDDet2.DisplayString = "DET2";
             resources.ApplyResources(this._bchkDetFTDBIDDet2, "_bchkDetFTDBIDDet2");
             this._bchkDetFTDBIDDet2.ID = null;
             this._bchkDetFTDBIDDet2.Name = "_bchkDetFTDBIDDet2";
-            this._bchkDetFTDBIDDet2.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetFTDBIDDet2.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetFTDBIDDet2.ReadOnly = false;
             this._bchkDetFTDBIDDet2.UseOverrideDisplayString = false;
             // 
             // _bchkDetFTDBIDDet1
             // 
             this._bchkDetFTDBIDDet1.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkDetFTDBIDDet1.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetFTDBIDDet1.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetFTDBIDDet1.DisplayString = "DET1";
             resources.ApplyResources(this._bchkDetFTDBIDDet1, "_bchkDetFTDBIDDet1");
             this._bchkDetFTDBIDDet1.ID = null;
             this._bchkDetFTDBIDDet1.Name = "_bchkDetFTDBIDDet1";
-            this._bchkDetFTDBIDDet1.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetFTDBIDDet1.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetFTDBIDDet1.ReadOnly = false;
             this._bchkDetFTDBIDDet1.UseOverrideDisplayString = false;
             // 
@@ -652,288 +652,288 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             // _bchkDetApcFlow4RefGas
             // 
             this._bchkDetApcFlow4RefGas.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkDetApcFlow4RefGas.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlow4RefGas.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlow4RefGas.DisplayString = "DetAPC4 Ref gas";
             resources.ApplyResources(this._bchkDetApcFlow4RefGas, "_bchkDetApcFlow4RefGas");
             this._bchkDetApcFlow4RefGas.ID = null;
             this._bchkDetApcFlow4RefGas.Name = "_bchkDetApcFlow4RefGas";
-            this._bchkDetApcFlow4RefGas.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlow4RefGas.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlow4RefGas.ReadOnly = false;
             this._bchkDetApcFlow4RefGas.UseOverrideDisplayString = false;
             // 
             // _bchkDetApcFlow4DischargeGas
             // 
             this._bchkDetApcFlow4DischargeGas.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkDetApcFlow4DischargeGas.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlow4DischargeGas.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlow4DischargeGas.DisplayString = "DetAPC4 Discharge gas";
             resources.ApplyResources(this._bchkDetApcFlow4DischargeGas, "_bchkDetApcFlow4DischargeGas");
             this._bchkDetApcFlow4DischargeGas.ID = null;
             this._bchkDetApcFlow4DischargeGas.Name = "_bchkDetApcFlow4DischargeGas";
-            this._bchkDetApcFlow4DischargeGas.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlow4DischargeGas.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlow4DischargeGas.ReadOnly = false;
             this._bchkDetApcFlow4DischargeGas.UseOverrideDisplayString = false;
             // 
             // _bchkDetApcFlow4ECDGas
             // 
             this._bchkDetApcFlow4ECDGas.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkDetApcFlow4ECDGas.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlow4ECDGas.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlow4ECDGas.DisplayString = "DetAPC4 ECD gas";
             resources.ApplyResources(this._bchkDetApcFlow4ECDGas, "_bchkDetApcFlow4ECDGas");
             this._bchkDetApcFlow4ECDGas.ID = null;
             this._bchkDetApcFlow4ECDGas.Name = "_bchkDetApcFlow4ECDGas";
-            this._bchkDetApcFlow4ECDGas.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlow4ECDGas.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlow4ECDGas.ReadOnly = false;
             this._bchkDetApcFlow4ECDGas.UseOverrideDisplayString = false;
             // 
             // _bchkDetApcFlowDet4Air
             // 
             this._bchkDetApcFlowDet4Air.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkDetApcFlowDet4Air.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlowDet4Air.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlowDet4Air.DisplayString = "DET4 Air";
             resources.ApplyResources(this._bchkDetApcFlowDet4Air, "_bchkDetApcFlowDet4Air");
             this._bchkDetApcFlowDet4Air.ID = null;
             this._bchkDetApcFlowDet4Air.Name = "_bchkDetApcFlowDet4Air";
-            this._bchkDetApcFlowDet4Air.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlowDet4Air.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlowDet4Air.ReadOnly = false;
             this._bchkDetApcFlowDet4Air.UseOverrideDisplayString = false;
             // 
             // _bchkDetApcFlowDet4H2
             // 
             this._bchkDetApcFlowDet4H2.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkDetApcFlowDet4H2.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlowDet4H2.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlowDet4H2.DisplayString = "DET4 H2";
             resources.ApplyResources(this._bchkDetApcFlowDet4H2, "_bchkDetApcFlowDet4H2");
             this._bchkDetApcFlowDet4H2.ID = null;
             this._bchkDetApcFlowDet4H2.Name = "_bchkDetApcFlowDet4H2";
-            this._bchkDetApcFlowDet4H2.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlowDet4H2.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlowDet4H2.ReadOnly = false;
             this._bchkDetApcFlowDet4H2.UseOverrideDisplayString = false;
             // 
             // _bchkDetApcFlowDet4Makeup
             // 
             this._bchkDetApcFlowDet4Makeup.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkDetApcFlowDet4Makeup.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlowDet4Makeup.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlowDet4Makeup.DisplayString = "DET4 Makeup";
             resources.ApplyResources(this._bchkDetApcFlowDet4Makeup, "_bchkDetApcFlowDet4Makeup");
             this._bchkDetApcFlowDet4Makeup.ID = null;
             this._bchkDetApcFlowDet4Makeup.Name = "_bchkDetApcFlowDet4Makeup";
-            this._bchkDetApcFlowDet4Makeup.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlowDet4Makeup.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlowDet4Makeup.ReadOnly = false;
             this._bchkDetApcFlowDet4Makeup.UseOverrideDisplayString = false;
             // 
             // _bchkDetApcFlow3RefGas
             // 
             this._bchkDetApcFlow3RefGas.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkDetApcFlow3RefGas.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlow3RefGas.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlow3RefGas.DisplayString = "DetAPC3 Ref gas";
             resources.ApplyResources(this._bchkDetApcFlow3RefGas, "_bchkDetApcFlow3RefGas");
             this._bchkDetApcFlow3RefGas.ID = null;
             this._bchkDetApcFlow3RefGas.Name = "_bchkDetApcFlow3RefGas";
-            this._bchkDetApcFlow3RefGas.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlow3RefGas.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlow3RefGas.ReadOnly = false;
             this._bchkDetApcFlow3RefGas.UseOverrideDisplayString = false;
             // 
             // _bchkDetApcFlow3DischargeGas
             // 
             this._bchkDetApcFlow3DischargeGas.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkDetApcFlow3DischargeGas.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlow3DischargeGas.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlow3DischargeGas.DisplayString = "DetAPC3 Discharge gas";
             resources.ApplyResources(this._bchkDetApcFlow3DischargeGas, "_bchkDetApcFlow3DischargeGas");
             this._bchkDetApcFlow3DischargeGas.ID = null;
             this._bchkDetApcFlow3DischargeGas.Name = "_bchkDetApcFlow3DischargeGas";
-            this._bchkDetApcFlow3DischargeGas.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlow3DischargeGas.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlow3DischargeGas.ReadOnly = false;
             this._bchkDetApcFlow3DischargeGas.UseOverrideDisplayString = false;
             // 
             // _bchkDetApcFlow3ECDGas
             // 
             this._bchkDetApcFlow3ECDGas.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkDetApcFlow3ECDGas.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlow3ECDGas.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlow3ECDGas.DisplayString = "DetAPC3 ECD gas";
             resources.ApplyResources(this._bchkDetApcFlow3ECDGas, "_bchkDetApcFlow3ECDGas");
             this._bchkDetApcFlow3ECDGas.ID = null;
             this._bchkDetApcFlow3ECDGas.Name = "_bchkDetApcFlow3ECDGas";
-            this._bchkDetApcFlow3ECDGas.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlow3ECDGas.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlow3ECDGas.ReadOnly = false;
             this._bchkDetApcFlow3ECDGas.UseOverrideDisplayString = false;
             // 
             // _bchkDetApcFlowDet3Air
             // 
             this._bchkDetApcFlowDet3Air.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkDetApcFlowDet3Air.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlowDet3Air.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlowDet3Air.DisplayString = "DET3 Air";
             resources.ApplyResources(this._bchkDetApcFlowDet3Air, "_bchkDetApcFlowDet3Air");
             this._bchkDetApcFlowDet3Air.ID = null;
             this._bchkDetApcFlowDet3Air.Name = "_bchkDetApcFlowDet3Air";
-            this._bchkDetApcFlowDet3Air.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlowDet3Air.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlowDet3Air.ReadOnly = false;
             this._bchkDetApcFlowDet3Air.UseOverrideDisplayString = false;
             // 
             // _bchkDetApcFlowDet3H2
             // 
             this._bchkDetApcFlowDet3H2.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkDetApcFlowDet3H2.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlowDet3H2.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlowDet3H2.DisplayString = "DET3 H2";
             resources.ApplyResources(this._bchkDetApcFlowDet3H2, "_bchkDetApcFlowDet3H2");
             this._bchkDetApcFlowDet3H2.ID = null;
             this._bchkDetApcFlowDet3H2.Name = "_bchkDetApcFlowDet3H2";
-            this._bchkDetApcFlowDet3H2.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlowDet3H2.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlowDet3H2.ReadOnly = false;
             this._bchkDetApcFlowDet3H2.UseOverrideDisplayString = false;
             // 
             // _bchkDetApcFlowDet3Makeup
             // 
             this._bchkDetApcFlowDet3Makeup.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkDetApcFlowDet3Makeup.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlowDet3Makeup.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlowDet3Makeup.DisplayString = "DET3 Makeup";
             resources.ApplyResources(this._bchkDetApcFlowDet3Makeup, "_bchkDetApcFlowDet3Makeup");
             this._bchkDetApcFlowDet3Makeup.ID = null;
             this._bchkDetApcFlowDet3Makeup.Name = "_bchkDetApcFlowDet3Makeup";
-            this._bchkDetApcFlowDet3Makeup.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlowDet3Makeup.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlowDet3Makeup.ReadOnly = false;
             this._bchkDetApcFlowDet3Makeup.UseOverrideDisplayString = false;
             // 
             // _bchkDetApcFlow2RefGas
             // 
             this._bchkDetApcFlow2RefGas.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkDetApcFlow2RefGas.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlow2RefGas.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlow2RefGas.DisplayString = "DetAPC2 Ref gas";
             resources.ApplyResources(this._bchkDetApcFlow2RefGas, "_bchkDetApcFlow2RefGas");
             this._bchkDetApcFlow2RefGas.ID = null;
             this._bchkDetApcFlow2RefGas.Name = "_bchkDetApcFlow2RefGas";
-            this._bchkDetApcFlow2RefGas.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlow2RefGas.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlow2RefGas.ReadOnly = false;
             this._bchkDetApcFlow2RefGas.UseOverrideDisplayString = false;
             // 
             // _bchkDetApcFlow2DischargeGas
             // 
             this._bchkDetApcFlow2DischargeGas.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkDetApcFlow2DischargeGas.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlow2DischargeGas.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlow2DischargeGas.DisplayString = "DetAPC2 Discharge gas";
             resources.ApplyResources(this._bchkDetApcFlow2DischargeGas, "_bchkDetApcFlow2DischargeGas");
             this._bchkDetApcFlow2DischargeGas.ID = null;
             this._bchkDetApcFlow2DischargeGas.Name = "_bchkDetApcFlow2DischargeGas";
-            this._bchkDetApcFlow2DischargeGas.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlow2DischargeGas.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlow2DischargeGas.ReadOnly = false;
             this._bchkDetApcFlow2DischargeGas.UseOverrideDisplayString = false;
             // 
             // _bchkDetApcFlow2ECDGas
             // 
             this._bchkDetApcFlow2ECDGas.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkDetApcFlow2ECDGas.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlow2ECDGas.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlow2ECDGas.DisplayString = "DetAPC2 ECD gas";
             resources.ApplyResources(this._bchkDetApcFlow2ECDGas, "_bchkDetApcFlow2ECDGas");
             this._bchkDetApcFlow2ECDGas.ID = null;
             this._bchkDetApcFlow2ECDGas.Name = "_bchkDetApcFlow2ECDGas";
-            this._bchkDetApcFlow2ECDGas.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlow2ECDGas.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlow2ECDGas.ReadOnly = false;
             this._bchkDetApcFlow2ECDGas.UseOverrideDisplayString = false;
             // 
             // _bchkDetApcFlowDet2Air
             // 
             this._bchkDetApcFlowDet2Air.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkDetApcFlowDet2Air.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlowDet2Air.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlowDet2Air.DisplayString = "DET2 Air";
             resources.ApplyResources(this._bchkDetApcFlowDet2Air, "_bchkDetApcFlowDet2Air");
             this._bchkDetApcFlowDet2Air.ID = null;
             this._bchkDetApcFlowDet2Air.Name = "_bchkDetApcFlowDet2Air";
-            this._bchkDetApcFlowDet2Air.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlowDet2Air.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlowDet2Air.ReadOnly = false;
             this._bchkDetApcFlowDet2Air.UseOverrideDisplayString = false;
             // 
             // _bchkDetApcFlowDet2H2
             // 
             this._bchkDetApcFlowDet2H2.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkDetApcFlowDet2H2.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlowDet2H2.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlowDet2H2.DisplayString = "DET2 H2";
             resources.ApplyResources(this._bchkDetApcFlowDet2H2, "_bchkDetApcFlowDet2H2");
             this._bchkDetApcFlowDet2H2.ID = null;
             this._bchkDetApcFlowDet2H2.Name = "_bchkDetApcFlowDet2H2";
-            this._bchkDetApcFlowDet2H2.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlowDet2H2.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlowDet2H2.ReadOnly = false;
             this._bchkDetApcFlowDet2H2.UseOverrideDisplayString = false;
             // 
             // _bchkDetApcFlowDet2Makeup
             // 
             this._bchkDetApcFlowDet2Makeup.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkDetApcFlowDet2Makeup.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlowDet2Makeup.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlowDet2Makeup.DisplayString = "DET2 Makeup";
             resources.ApplyResources(this._bchkDetApcFlowDet2Makeup, "_bchkDetApcFlowDet2Makeup");
             this._bchkDetApcFlowDet2Makeup.ID = null;
             this._bchkDetApcFlowDet2Makeup.Name = "_bchkDetApcFlowDet2Makeup";
-            this._bchkDetApcFlowDet2Makeup.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlowDet2Makeup.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlowDet2Makeup.ReadOnly = false;
             this._bchkDetApcFlowDet2Makeup.UseOverrideDisplayString = false;
             // 
             // _bchkDetApcFlow1RefGas
             // 
             this._bchkDetApcFlow1RefGas.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkDetApcFlow1RefGas.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlow1RefGas.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlow1RefGas.DisplayString = "DetAPC1 Ref gas";
             resources.ApplyResources(this._bchkDetApcFlow1RefGas, "_bchkDetApcFlow1RefGas");
             this._bchkDetApcFlow1RefGas.ID = null;
             this._bchkDetApcFlow1RefGas.Name = "_bchkDetApcFlow1RefGas";
-            this._bchkDetApcFlow1RefGas.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlow1RefGas.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlow1RefGas.ReadOnly = false;
             this._bchkDetApcFlow1RefGas.UseOverrideDisplayString = false;
             // 
             // _bchkDetApcFlow1DischargeGas
             // 
             this._bchkDetApcFlow1DischargeGas.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkDetApcFlow1DischargeGas.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlow1DischargeGas.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlow1DischargeGas.DisplayString = "DetAPC1 Discharge gas";
             resources.ApplyResources(this._bchkDetApcFlow1DischargeGas, "_bchkDetApcFlow1DischargeGas");
             this._bchkDetApcFlow1DischargeGas.ID = null;
             this._bchkDetApcFlow1DischargeGas.Name = "_bchkDetApcFlow1DischargeGas";
-            this._bchkDetApcFlow1DischargeGas.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlow1DischargeGas.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlow1DischargeGas.ReadOnly = false;
             this._bchkDetApcFlow1DischargeGas.UseOverrideDisplayString = false;
             // 
             // _bchkDetApcFlow1ECDGas
             // 
             this._bchkDetApcFlow1ECDGas.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkDetApcFlow1ECDGas.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlow1ECDGas.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlow1ECDGas.DisplayString = "DetAPC1 ECD gas";
             resources.ApplyResources(this._bchkDetApcFlow1ECDGas, "_bchkDetApcFlow1ECDGas");
             this._bchkDetApcFlow1ECDGas.ID = null;
             this._bchkDetApcFlow1ECDGas.Name = "_bchkDetApcFlow1ECDGas";
-            this._bchkDetApcFlow1ECDGas.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlow1ECDGas.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlow1ECDGas.ReadOnly = false;
             this._bchkDetApcFlow1ECDGas.UseOverrideDisplayString = false;
             // 
             // _bchkDetApcFlow1Air
             // 
             this._bchkDetApcFlow1Air.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkDetApcFlow1Air.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlow1Air.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlow1Air.DisplayString = "DetAPC1 Air";
             resources.ApplyResources(this._bchkDetApcFlow1Air, "_bchkDetApcFlow1Air");
             this._bchkDetApcFlow1Air.ID = null;
             this._bchkDetApcFlow1Air.Name = "_bchkDetApcFlow1Air";
-            this._bchkDetApcFlow1Air.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlow1Air.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlow1Air.ReadOnly = false;
             this._bchkDetApcFlow1Air.UseOverrideDisplayString = false;
             // 
             // _bchkDetApcFlow1H2
             // 
             this._bchkDetApcFlow1H2.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkDetApcFlow1H2.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlow1H2.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlow1H2.DisplayString = "DetAPC1 H2";
             resources.ApplyResources(this._bchkDetApcFlow1H2, "_bchkDetApcFlow1H2");
             this._bchkDetApcFlow1H2.ID = null;
             this._bchkDetApcFlow1H2.Name = "_bchkDetApcFlow1H2";
-            this._bchkDetApcFlow1H2.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlow1H2.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlow1H2.ReadOnly = false;
             this._bchkDetApcFlow1H2.UseOverrideDisplayString = false;
             // 
             // _bchkDetApcFlow1Makeup
             // 
             this._bchkDetApcFlow1Makeup.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkDetApcFlow1Makeup.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlow1Makeup.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlow1Makeup.DisplayString = "DetAPC1 Makeup";
             resources.ApplyResources(this._bchkDetApcFlow1Makeup, "_bchkDetApcFlow1Makeup");
             this._bchkDetApcFlow1Makeup.ID = null;
             this._bchkDetApcFlow1Makeup.Name = "_bchkDetApcFlow1Makeup";
-            this._bchkDetApcFlow1Makeup.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkDetApcFlow1Makeup.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkDetApcFlow1Makeup.ReadOnly = false;
             this._bchkDetApcFlow1Makeup.UseOverrideDisplayString = false;
             // 
@@ -953,48 +953,48 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             // _bchkBaselineDriftDet4
             // 
             this._bchkBaselineDriftDet4.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkBaselineDriftDet4.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkBaselineDriftDet4.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkBaselineDriftDet4.DisplayString = "DET4";
             resources.ApplyResources(this._bchkBaselineDriftDet4, "_bchkBaselineDriftDet4");
             this._bchkBaselineDriftDet4.ID = null;
             this._bchkBaselineDriftDet4.Name = "_bchkBaselineDriftDet4";
-            this._bchkBaselineDriftDet4.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkBaselineDriftDet4.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkBaselineDriftDet4.ReadOnly = false;
             this._bchkBaselineDriftDet4.UseOverrideDisplayString = false;
             // 
             // _bchkBaselineDriftDet3
             // 
             this._bchkBaselineDriftDet3.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkBaselineDriftDet3.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkBaselineDriftDet3.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkBaselineDriftDet3.DisplayString = "DET3";
             resources.ApplyResources(this._bchkBaselineDriftDet3, "_bchkBaselineDriftDet3");
             this._bchkBaselineDriftDet3.ID = null;
             this._bchkBaselineDriftDet3.Name = "_bchkBaselineDriftDet3";
-            this._bchkBaselineDriftDet3.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkBaselineDriftDet3.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkBaselineDriftDet3.ReadOnly = false;
             this._bchkBaselineDriftDet3.UseOverrideDisplayString = false;
             // 
             // _bchkBaselineDriftDet2
             // 
             this._bchkBaselineDriftDet2.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkBaselineDriftDet2.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkBaselineDriftDet2.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkBaselineDriftDet2.DisplayString = "DET2";
             resources.ApplyResources(this._bchkBaselineDriftDet2, "_bchkBaselineDriftDet2");
             this._bchkBaselineDriftDet2.ID = null;
             this._bchkBaselineDriftDet2.Name = "_bchkBaselineDriftDet2";
-            this._bchkBaselineDriftDet2.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkBaselineDriftDet2.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkBaselineDriftDet2.ReadOnly = false;
             this._bchkBaselineDriftDet2.UseOverrideDisplayString = false;
             // 
             // _bchkBaselineDriftDet1
             // 
             this._bchkBaselineDriftDet1.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkBaselineDriftDet1.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkBaselineDriftDet1.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkBaselineDriftDet1.DisplayString = "DET1";
             resources.ApplyResources(this._bchkBaselineDriftDet1, "_bchkBaselineDriftDet1");
             this._bchkBaselineDriftDet1.ID = null;
             this._bchkBaselineDriftDet1.Name = "_bchkBaselineDriftDet1";
-            this._bchkBaselineDriftDet1.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkBaselineDriftDet1.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkBaselineDriftDet1.ReadOnly = false;
             this._bchkBaselineDriftDet1.UseOverrideDisplayString = false;
             // 
@@ -1032,264 +1032,264 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             // _bchkAddFlowAft4
             // 
             this._bchkAddFlowAft4.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkAddFlowAft4.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowAft4.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowAft4.DisplayString = "AFT4";
             resources.ApplyResources(this._bchkAddFlowAft4, "_bchkAddFlowAft4");
             this._bchkAddFlowAft4.ID = null;
             this._bchkAddFlowAft4.Name = "_bchkAddFlowAft4";
-            this._bchkAddFlowAft4.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowAft4.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowAft4.ReadOnly = false;
             this._bchkAddFlowAft4.UseOverrideDisplayString = false;
             // 
             // _bchkAddFlowAft3
             // 
             this._bchkAddFlowAft3.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkAddFlowAft3.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowAft3.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowAft3.DisplayString = "AFT3";
             resources.ApplyResources(this._bchkAddFlowAft3, "_bchkAddFlowAft3");
             this._bchkAddFlowAft3.ID = null;
             this._bchkAddFlowAft3.Name = "_bchkAddFlowAft3";
-            this._bchkAddFlowAft3.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowAft3.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowAft3.ReadOnly = false;
             this._bchkAddFlowAft3.UseOverrideDisplayString = false;
             // 
             // _bchkAddFlowAft2
             // 
             this._bchkAddFlowAft2.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkAddFlowAft2.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowAft2.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowAft2.DisplayString = "AFT2";
             resources.ApplyResources(this._bchkAddFlowAft2, "_bchkAddFlowAft2");
             this._bchkAddFlowAft2.ID = null;
             this._bchkAddFlowAft2.Name = "_bchkAddFlowAft2";
-            this._bchkAddFlowAft2.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowAft2.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowAft2.ReadOnly = false;
             this._bchkAddFlowAft2.UseOverrideDisplayString = false;
             // 
             // _bchkAddFlowAft1
             // 
             this._bchkAddFlowAft1.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkAddFlowAft1.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowAft1.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowAft1.DisplayString = "AFT1";
             resources.ApplyResources(this._bchkAddFlowAft1, "_bchkAddFlowAft1");
             this._bchkAddFlowAft1.ID = null;
             this._bchkAddFlowAft1.Name = "_bchkAddFlowAft1";
-            this._bchkAddFlowAft1.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowAft1.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowAft1.ReadOnly = false;
             this._bchkAddFlowAft1.UseOverrideDisplayString = false;
             // 
             // _bchkAddFlowApc18
             // 
             this._bchkAddFlowApc18.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkAddFlowApc18.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc18.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc18.DisplayString = "APC18";
             resources.ApplyResources(this._bchkAddFlowApc18, "_bchkAddFlowApc18");
             this._bchkAddFlowApc18.ID = null;
             this._bchkAddFlowApc18.Name = "_bchkAddFlowApc18";
-            this._bchkAddFlowApc18.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc18.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc18.ReadOnly = false;
             this._bchkAddFlowApc18.UseOverrideDisplayString = false;
             // 
             // _bchkAddFlowApc17
             // 
             this._bchkAddFlowApc17.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkAddFlowApc17.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc17.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc17.DisplayString = "APC17";
             resources.ApplyResources(this._bchkAddFlowApc17, "_bchkAddFlowApc17");
             this._bchkAddFlowApc17.ID = null;
             this._bchkAddFlowApc17.Name = "_bchkAddFlowApc17";
-            this._bchkAddFlowApc17.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc17.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc17.ReadOnly = false;
             this._bchkAddFlowApc17.UseOverrideDisplayString = false;
             // 
             // _bchkAddFlowApc16
             // 
             this._bchkAddFlowApc16.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkAddFlowApc16.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc16.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc16.DisplayString = "APC16";
             resources.ApplyResources(this._bchkAddFlowApc16, "_bchkAddFlowApc16");
             this._bchkAddFlowApc16.ID = null;
             this._bchkAddFlowApc16.Name = "_bchkAddFlowApc16";
-            this._bchkAddFlowApc16.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc16.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc16.ReadOnly = false;
             this._bchkAddFlowApc16.UseOverrideDisplayString = false;
             // 
             // _bchkAddFlowApc15
             // 
             this._bchkAddFlowApc15.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkAddFlowApc15.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc15.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc15.DisplayString = "APC15";
             resources.ApplyResources(this._bchkAddFlowApc15, "_bchkAddFlowApc15");
             this._bchkAddFlowApc15.ID = null;
             this._bchkAddFlowApc15.Name = "_bchkAddFlowApc15";
-            this._bchkAddFlowApc15.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc15.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc15.ReadOnly = false;
             this._bchkAddFlowApc15.UseOverrideDisplayString = false;
             // 
             // _bchkAddFlowApc14
             // 
             this._bchkAddFlowApc14.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkAddFlowApc14.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc14.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc14.DisplayString = "APC14";
             resources.ApplyResources(this._bchkAddFlowApc14, "_bchkAddFlowApc14");
             this._bchkAddFlowApc14.ID = null;
             this._bchkAddFlowApc14.Name = "_bchkAddFlowApc14";
-            this._bchkAddFlowApc14.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc14.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc14.ReadOnly = false;
             this._bchkAddFlowApc14.UseOverrideDisplayString = false;
             // 
             // _bchkAddFlowApc13
             // 
             this._bchkAddFlowApc13.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkAddFlowApc13.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc13.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc13.DisplayString = "APC13";
             resources.ApplyResources(this._bchkAddFlowApc13, "_bchkAddFlowApc13");
             this._bchkAddFlowApc13.ID = null;
             this._bchkAddFlowApc13.Name = "_bchkAddFlowApc13";
-            this._bchkAddFlowApc13.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc13.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc13.ReadOnly = false;
             this._bchkAddFlowApc13.UseOverrideDisplayString = false;
             // 
             // _bchkAddFlowApc12
             // 
             this._bchkAddFlowApc12.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkAddFlowApc12.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc12.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc12.DisplayString = "APC12";
             resources.ApplyResources(this._bchkAddFlowApc12, "_bchkAddFlowApc12");
             this._bchkAddFlowApc12.ID = null;
             this._bchkAddFlowApc12.Name = "_bchkAddFlowApc12";
-            this._bchkAddFlowApc12.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc12.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc12.ReadOnly = false;
             this._bchkAddFlowApc12.UseOverrideDisplayString = false;
             // 
             // _bchkAddFlowApc11
             // 
             this._bchkAddFlowApc11.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkAddFlowApc11.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc11.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc11.DisplayString = "APC11";
             resources.ApplyResources(this._bchkAddFlowApc11, "_bchkAddFlowApc11");
             this._bchkAddFlowApc11.ID = null;
             this._bchkAddFlowApc11.Name = "_bchkAddFlowApc11";
-            this._bchkAddFlowApc11.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc11.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc11.ReadOnly = false;
             this._bchkAddFlowApc11.UseOverrideDisplayString = false;
             // 
             // _bchkAddFlowApc10
             // 
             this._bchkAddFlowApc10.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkAddFlowApc10.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc10.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc10.DisplayString = "APC10";
             resources.ApplyResources(this._bchkAddFlowApc10, "_bchkAddFlowApc10");
             this._bchkAddFlowApc10.ID = null;
             this._bchkAddFlowApc10.Name = "_bchkAddFlowApc10";
-            this._bchkAddFlowApc10.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc10.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc10.ReadOnly = false;
             this._bchkAddFlowApc10.UseOverrideDisplayString = false;
             // 
             // _bchkAddFlowApc9
             // 
             this._bchkAddFlowApc9.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkAddFlowApc9.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc9.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc9.DisplayString = "APC9";
             resources.ApplyResources(this._bchkAddFlowApc9, "_bchkAddFlowApc9");
             this._bchkAddFlowApc9.ID = null;
             this._bchkAddFlowApc9.Name = "_bchkAddFlowApc9";
-            this._bchkAddFlowApc9.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc9.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc9.ReadOnly = false;
             this._bchkAddFlowApc9.UseOverrideDisplayString = false;
             // 
             // _bchkAddFlowApc8
             // 
             this._bchkAddFlowApc8.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkAddFlowApc8.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc8.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc8.DisplayString = "APC8";
             resources.ApplyResources(this._bchkAddFlowApc8, "_bchkAddFlowApc8");
             this._bchkAddFlowApc8.ID = null;
             this._bchkAddFlowApc8.Name = "_bchkAddFlowApc8";
-            this._bchkAddFlowApc8.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc8.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc8.ReadOnly = false;
             this._bchkAddFlowApc8.UseOverrideDisplayString = false;
             // 
             // _bchkAddFlowApc7
             // 
             this._bchkAddFlowApc7.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkAddFlowApc7.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc7.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc7.DisplayString = "APC7";
             resources.ApplyResources(this._bchkAddFlowApc7, "_bchkAddFlowApc7");
             this._bchkAddFlowApc7.ID = null;
             this._bchkAddFlowApc7.Name = "_bchkAddFlowApc7";
-            this._bchkAddFlowApc7.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc7.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc7.ReadOnly = false;
             this._bchkAddFlowApc7.UseOverrideDisplayString = false;
             // 
             // _bchkAddFlowApc6
             // 
             this._bchkAddFlowApc6.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkAddFlowApc6.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc6.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc6.DisplayString = "APC6";
             resources.ApplyResources(this._bchkAddFlowApc6, "_bchkAddFlowApc6");
             this._bchkAddFlowApc6.ID = null;
             this._bchkAddFlowApc6.Name = "_bchkAddFlowApc6";
-            this._bchkAddFlowApc6.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc6.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc6.ReadOnly = false;
             this._bchkAddFlowApc6.UseOverrideDisplayString = false;
             // 
             // _bchkAddFlowApc5
             // 
             this._bchkAddFlowApc5.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkAddFlowApc5.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc5.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc5.DisplayString = "APC5";
             resources.ApplyResources(this._bchkAddFlowApc5, "_bchkAddFlowApc5");
             this._bchkAddFlowApc5.ID = null;
             this._bchkAddFlowApc5.Name = "_bchkAddFlowApc5";
-            this._bchkAddFlowApc5.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc5.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc5.ReadOnly = false;
             this._bchkAddFlowApc5.UseOverrideDisplayString = false;
             // 
             // _bchkAddFlowApc4
             // 
             this._bchkAddFlowApc4.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkAddFlowApc4.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc4.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc4.DisplayString = "APC4";
             resources.ApplyResources(this._bchkAddFlowApc4, "_bchkAddFlowApc4");
             this._bchkAddFlowApc4.ID = null;
             this._bchkAddFlowApc4.Name = "_bchkAddFlowApc4";
-            this._bchkAddFlowApc4.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc4.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc4.ReadOnly = false;
             this._bchkAddFlowApc4.UseOverrideDisplayString = false;
             // 
             // _bchkAddFlowApc3
             // 
             this._bchkAddFlowApc3.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkAddFlowApc3.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc3.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc3.DisplayString = "APC3";
             resources.ApplyResources(this._bchkAddFlowApc3, "_bchkAddFlowApc3");
             this._bchkAddFlowApc3.ID = null;
             this._bchkAddFlowApc3.Name = "_bchkAddFlowApc3";
-            this._bchkAddFlowApc3.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc3.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc3.ReadOnly = false;
             this._bchkAddFlowApc3.UseOverrideDisplayString = false;
             // 
             // _bchkAddFlowApc2
             // 
             this._bchkAddFlowApc2.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkAddFlowApc2.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc2.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc2.DisplayString = "APC2";
             resources.ApplyResources(this._bchkAddFlowApc2, "_bchkAddFlowApc2");
             this._bchkAddFlowApc2.ID = null;
             this._bchkAddFlowApc2.Name = "_bchkAddFlowApc2";
-            this._bchkAddFlowApc2.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc2.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc2.ReadOnly = false;
             this._bchkAddFlowApc2.UseOverrideDisplayString = false;
             // 
             // _bchkAddFlowApc1
             // 
             this._bchkAddFlowApc1.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkAddFlowApc1.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc1.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc1.DisplayString = "APC1";
             resources.ApplyResources(this._bchkAddFlowApc1, "_bchkAddFlowApc1");
             this._bchkAddFlowApc1.ID = null;
             this._bchkAddFlowApc1.Name = "_bchkAddFlowApc1";
-            this._bchkAddFlowApc1.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAddFlowApc1.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAddFlowApc1.ReadOnly = false;
             this._bchkAddFlowApc1.UseOverrideDisplayString = false;
             // 
@@ -1303,12 +1303,12 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             // _bchkExtWait
             // 
             this._bchkExtWait.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkExtWait.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkExtWait.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkExtWait.DisplayString = "External wait";
             this._bchkExtWait.ID = null;
             resources.ApplyResources(this._bchkExtWait, "_bchkExtWait");
             this._bchkExtWait.Name = "_bchkExtWait";
-            this._bchkExtWait.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkExtWait.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkExtWait.ReadOnly = false;
             this._bchkExtWait.UseOverrideDisplayString = false;
             // 
@@ -1435,7 +1435,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridPrerunPrg.ID = null;
             resources.ApplyResources(this._gridPrerunPrg, "_gridPrerunPrg");
             this._gridPrerunPrg.Name = "_gridPrerunPrg";
-            this._gridPrerunPrg.OverallErrorMessage = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._gridPrerunPrg.OverallErrorMessage = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._gridPrerunPrg.ReadOnly = false;
             // 
             // _expandTimePrg
@@ -1468,7 +1468,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._gridTimePrg.ID = null;
             resources.ApplyResources(this._gridTimePrg, "_gridTimePrg");
             this._gridTimePrg.Name = "_gridTimePrg";
-            this._gridTimePrg.OverallErrorMessage = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._gridTimePrg.OverallErrorMessage = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._gridTimePrg.ReadOnly = false;
             // 
             // _expandAuto
@@ -1499,36 +1499,36 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             // _bchkReignite
             // 
             this._bchkReignite.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkReignite.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkReignite.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkReignite.DisplayString = "Reignite";
             this._bchkReignite.ID = null;
             resources.ApplyResources(this._bchkReignite, "_bchkReignite");
             this._bchkReignite.Name = "_bchkReignite";
-            this._bchkReignite.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkReignite.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkReignite.ReadOnly = false;
             this._bchkReignite.UseOverrideDisplayString = false;
             // 
             // _bchkAutoFlameOff
             // 
             this._bchkAutoFlameOff.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkAutoFlameOff.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAutoFlameOff.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAutoFlameOff.DisplayString = "Auto-flame Off";
             this._bchkAutoFlameOff.ID = null;
             resources.ApplyResources(this._bchkAutoFlameOff, "_bchkAutoFlameOff");
             this._bchkAutoFlameOff.Name = "_bchkAutoFlameOff";
-            this._bchkAutoFlameOff.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAutoFlameOff.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAutoFlameOff.ReadOnly = true;
             this._bchkAutoFlameOff.UseOverrideDisplayString = false;
             // 
             // _bchkAutoFlameOn
             // 
             this._bchkAutoFlameOn.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkAutoFlameOn.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAutoFlameOn.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAutoFlameOn.DisplayString = "Auto-flame On";
             this._bchkAutoFlameOn.ID = null;
             resources.ApplyResources(this._bchkAutoFlameOn, "_bchkAutoFlameOn");
             this._bchkAutoFlameOn.Name = "_bchkAutoFlameOn";
-            this._bchkAutoFlameOn.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAutoFlameOn.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAutoFlameOn.ReadOnly = false;
             this._bchkAutoFlameOn.UseOverrideDisplayString = false;
             // 
@@ -1558,12 +1558,12 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             // _bchkAutoZeroAfterReady
             // 
             this._bchkAutoZeroAfterReady.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
-            this._bchkAutoZeroAfterReady.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAutoZeroAfterReady.DisplayNameFormat = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAutoZeroAfterReady.DisplayString = "Auto-zero after ready";
             this._bchkAutoZeroAfterReady.ID = null;
             resources.ApplyResources(this._bchkAutoZeroAfterReady, "_bchkAutoZeroAfterReady");
             this._bchkAutoZeroAfterReady.Name = "_bchkAutoZeroAfterReady";
-            this._bchkAutoZeroAfterReady.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this._bchkAutoZeroAfterReady.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this._bchkAutoZeroAfterReady.ReadOnly = false;
             this._bchkAutoZeroAfterReady.UseOverrideDisplayString = false;
             // 
@@ -1603,7 +1603,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             // 
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.DeviceIcon = ((System.Drawing.Image)(resources.GetObject("$this.DeviceIcon")));
-            this.MethodUITitle = Calvetix.GCDriver.GC2030UI.MethodUIResources.ECategory_Common;
+            this.MethodUITitle = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
             this.Name = "GeneralUIContents";
             this._pnlMain.ClientArea.ResumeLayout(false);
             this._pnlMain.ResumeLayout(false);
@@ -1789,7 +1789,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this._expandAuto.Visible = gczMethodData.GeneralMethod.DetFlame.IsAvailable();
 
             // Selects the help topic opened from this page.
-            this._helpID = GC2030HelpID.GC2030_HELP_METHOD_READY_CHECK_UNIT_GENERAL_CONDITION;
+            this._helpID = GC2030HelpID.Method_General;
         }
 
         /// <summary>タイルの表示可否</summary>

@@ -225,43 +225,43 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             var instTool = new GCInstTool2030();
             var useRefGas = instTool.IsExistRefGasOnInj((short) _injConfigModule.UnitType.GetEnumValue(), (short) _injConfigModule.InjFlowCtrl.FlowType.GetEnumValue());
             // NCBM3Zでは、デュアルモードの場合は基準ガスを無効にする
-            useRefGas &= _injConfigModule.InjDualMode.GetEnumValue() != DualMode.DALTENIX;
+            useRefGas &= _injConfigModule.InjDualMode.GetEnumValue() != DualMode.Dual;
             _refGroupPanel.Visible = useRefGas;
 
             // The help page is chosen by unit type first. Only unit types not listed here fall
             // through to a choice by flow type.
             switch (_injConfigModule.UnitType.GetEnumValue())
             {
-                case Inj_ID.SPLSLCIS:
-                case Inj_ID.SPLSLLPGC:
-                    _helpID = GC2030HelpID.HELPID_GGC239;
+                case Inj_ID.SPL:
+                case Inj_ID.PTV:
+                    _helpID = GC2030HelpID.Method_Inj_SPLPTV;
                     break;
 
-                case Inj_ID.SPLSLCAF:
-                case Inj_ID.SPLSLHS:
-                    _helpID = GC2030HelpID.HELPID_GGC2310;
+                case Inj_ID.WBI:
+                case Inj_ID.SINJ:
+                    _helpID = GC2030HelpID.Method_Inj_WBIOCI;
                     break;
 
-                case Inj_ID.SPLSLLPSS:
-                    _helpID = GC2030HelpID.HELPID_GGC2311;
+                case Inj_ID.OCI:
+                    _helpID = GC2030HelpID.Method_Inj_SINJ;
                     break;
 
                 default:
                     switch (_injConfigModule.InjFlowCtrl.FlowType.GetEnumValue())
                     {
-                        case FlowUnitType.TOTALFLOW:
-                        case FlowUnitType.EPCNOCOL:
+                        case FlowUnitType.DAFC:
+                        case FlowUnitType.AFC_WBI:
                         // Unknown flow types share the TOTALFLOW and EPCNOCOL help page.
                         default:
-                            _helpID = GC2030HelpID.HELPID_GGC239;
+                            _helpID = GC2030HelpID.Method_Inj_SPLPTV;
                             break;
 
-                        case FlowUnitType.COLUMNFLOW:
-                            _helpID = GC2030HelpID.HELPID_GGC2310;
+                        case FlowUnitType.AFC_PU:
+                            _helpID = GC2030HelpID.Method_Inj_WBIOCI;
                             break;
 
-                        case FlowUnitType.LINEARVEL:
-                            _helpID = GC2030HelpID.HELPID_GGC2311;
+                        case FlowUnitType.AFC_PrecutInj:
+                            _helpID = GC2030HelpID.Method_Inj_SINJ;
                             break;
                     }
                     break;
@@ -301,7 +301,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
         {
             // Splitter hold only applies when the injection mode is splitless. Every other mode
             // hides it.
-            _expandSpliterHold.Visible = (_splModeInvisibleView.Value == SPLMode.SPLITLESS); 
+            _expandSpliterHold.Visible = (_splModeInvisibleView.Value == SPLMode.Splitless); 
         }
 
         /// <summary>
@@ -324,7 +324,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             {
                 // Exactly one of the four carrier programs matches the current flow control mode.
                 // SetUsing keeps each grid's in-use state in step with its visibility.
-                bool visible = (flowCtrlMode == CARCtrlMode.PRESSURE);
+                bool visible = (flowCtrlMode == CARCtrlMode.Press);
                 _expandPressPrg.Visible = visible;
                 _gridPressurePrg.SetUsing(visible);
             }
@@ -333,7 +333,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
 
             if (viewModel != null)
             {
-                bool visible = (flowCtrlMode == CARCtrlMode.TOTLAFLOW);
+                bool visible = (flowCtrlMode == CARCtrlMode.Flow);
                 _expandTotalFlowPrg.Visible = visible;
                 _gridTotalFlowPrg.SetUsing(visible);
             }
@@ -342,7 +342,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
 
             if (viewModel != null)
             {
-                bool visible = (flowCtrlMode == CARCtrlMode.LINEARVELOCITY);
+                bool visible = (flowCtrlMode == CARCtrlMode.LinerVel);
                 _expandLinearVelocityProgram.Visible = visible;
                 _gridLinearVelocityPrg.SetUsing(visible);
             }
@@ -351,7 +351,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
 
             if (viewModel != null)
             {
-                bool visible = (flowCtrlMode == CARCtrlMode.COLUMNFLOW);
+                bool visible = (flowCtrlMode == CARCtrlMode.ColmnFlow);
                 _expandColumnFlowProgram.Visible = visible;
                 _gridColumnFlowPrg.SetUsing(visible);
             }

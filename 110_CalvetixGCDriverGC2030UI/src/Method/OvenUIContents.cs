@@ -51,7 +51,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             this.SetExpandImage(this._expandTempPrg);
             this.SetExpandImage(this._expandOvenCoolingRate);
 
-            this._helpID = GC2030HelpID.GC2030_METHOD_OVENUI;
+            this._helpID = GC2030HelpID.Method_Oven;
         }
 
         /// <summary>

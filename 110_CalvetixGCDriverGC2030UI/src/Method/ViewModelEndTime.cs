@@ -133,7 +133,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             get
             {
                 UnitStrings unitStrings = new UnitStrings();
-                return unitStrings.Get(UnitStrings.Eid.Min);
+                return unitStrings.Get(UnitStrings.Eid.Unit_min);
             }
         }
 

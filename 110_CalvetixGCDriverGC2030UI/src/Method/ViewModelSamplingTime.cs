@@ -22,7 +22,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
         private string _unitDataId = string.Empty;
         private IViewModelPossibleString _unitViewModel;
 
-        public ViewModelSamplingTime(IIDDataValue idDataValue, string unitDataId)
+        public ViewModelSamplingTime(IIDData idDataValue, string unitDataId)
         {
             _internalViewModel = new ViewModelPossibleInt(idDataValue);
             // Every change of the inner model is raised again under the same property name, with
@@ -101,7 +101,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
 
                 // The unit value must equal the enum member name exactly, as returned by ToString.
                 // The comparison is ordinal and case-sensitive.
-                return (_unitViewModel.Value == ESamplingUnit.HZ.ToString());
+                return (_unitViewModel.Value == ESamplingUnit.Frequency.ToString());
             }
             // Writes are ignored, because the value comes only from the unit.
             set

@@ -26,7 +26,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
 
         public bool IsCorresponding(IIDData data)
         {
-            return data is IMetaDataPossibleInt && data is IIDDataValue && _id_unitTable.ContainsKey(data.GetID());
+            return data is IMetaDataPossibleInt && data is IIDData && _id_unitTable.ContainsKey(data.GetID());
         }
 
         public List<string> GetRelatedIDs()
@@ -36,7 +36,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
 
         public IViewModel Create(IIDData data, params IIDData[] relatedData)
         {
-            IIDDataValue idValue = data as IIDDataValue;
+            IIDData idValue = data as IIDData;
             // Returns null, rather than throwing, for data this creator does not handle.
             if(idValue == null || !IsCorresponding(data))   { return null; }
 

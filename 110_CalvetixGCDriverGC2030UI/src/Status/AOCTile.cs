@@ -73,19 +73,19 @@ namespace Calvetix.GCDriver.GC2030UI.Status
             // Only the advanced views receive the device type.
             _AOCStatusUI_FoldAdvanced.Add(EUISizeMode.Large, new L_AOCAdvanceStatusUI(refStatusData, currntAocStatus, aocIndicateLineNo, deviceType));
             _AOCStatusUI_FoldAdvanced.Add(EUISizeMode.Small, new S_AOCAdvanceStatusUI(refStatusData, currntAocStatus, aocIndicateLineNo, deviceType));
-            _dicStatusUI.Add(EUIContentsMode.FOLD_AND_ADVANCE, _AOCStatusUI_FoldAdvanced);
+            _dicStatusUI.Add(EUIContentsMode.Detail, _AOCStatusUI_FoldAdvanced);
 
             //Normal表示
             var _oLeftAOCStatusUI_Normal = new Dictionary<EUISizeMode, AOCStatusUIBase>();
             _oLeftAOCStatusUI_Normal.Add(EUISizeMode.Large, new L_AOCNormalStatusUI(refStatusData, currntAocStatus, aocIndicateLineNo));
             _oLeftAOCStatusUI_Normal.Add(EUISizeMode.Small, new S_AOCNormalStatusUI(refStatusData, currntAocStatus, aocIndicateLineNo));
-            _dicStatusUI.Add(EUIContentsMode.NORMAL, _oLeftAOCStatusUI_Normal);
+            _dicStatusUI.Add(EUIContentsMode.Normal, _oLeftAOCStatusUI_Normal);
 
             //Simple表示
             var _AOCStatusUI_Simple = new Dictionary<EUISizeMode, AOCStatusUIBase>();
             _AOCStatusUI_Simple.Add(EUISizeMode.Large, new L_AOCSimpleStatusUI(refStatusData, currntAocStatus, aocIndicateLineNo));
             _AOCStatusUI_Simple.Add(EUISizeMode.Small, new S_AOCSimpleStatusUI(refStatusData, currntAocStatus, aocIndicateLineNo));
-            _dicStatusUI.Add(EUIContentsMode.SIMPLE, _AOCStatusUI_Simple);
+            _dicStatusUI.Add(EUIContentsMode.Abstruct, _AOCStatusUI_Simple);
 
             // All six views are added once, docked to fill the same area on top of each other.
             // Visibility alone decides which one is seen.
@@ -126,7 +126,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status
                 one.Visible = false;
             });
 
-            _dicStatusUI[EUIContentsMode.NORMAL][EUISizeMode.Small].Visible = true;
+            _dicStatusUI[EUIContentsMode.Normal][EUISizeMode.Small].Visible = true;
         }
 
         public string GetID()

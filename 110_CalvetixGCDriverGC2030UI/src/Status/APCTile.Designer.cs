@@ -154,21 +154,21 @@ namespace Calvetix.GCDriver.GC2030UI.Status
 
             //OUT
             var dictModeStatusUI_Out = new Dictionary<EUISizeMode, APCStatusUIBase>();
-            dictModeStatusUI_Out.Add(EUISizeMode.L, new L_APCAdvanceStatusUI(refStatusData, modules));
-            dictModeStatusUI_Out.Add(EUISizeMode.S, new S_APCAdvanceStatusUI(refStatusData, modules));
-            _dicStatusUI.Add(EUIContentsMode.OUT, dictModeStatusUI_Out);
+            dictModeStatusUI_Out.Add(EUISizeMode.Large, new L_APCAdvanceStatusUI(refStatusData, modules));
+            dictModeStatusUI_Out.Add(EUISizeMode.Small, new S_APCAdvanceStatusUI(refStatusData, modules));
+            _dicStatusUI.Add(EUIContentsMode.Detail, dictModeStatusUI_Out);
 
             //IN
             var dictModeStatusUI_In = new Dictionary<EUISizeMode, APCStatusUIBase>();
-            dictModeStatusUI_In.Add(EUISizeMode.L, new L_APCNormalStatusUI(refStatusData, modules));
-            dictModeStatusUI_In.Add(EUISizeMode.S, new S_APCNormalStatusUI(refStatusData, modules));
-            _dicStatusUI.Add(EUIContentsMode.IN, dictModeStatusUI_In);
+            dictModeStatusUI_In.Add(EUISizeMode.Large, new L_APCNormalStatusUI(refStatusData, modules));
+            dictModeStatusUI_In.Add(EUISizeMode.Small, new S_APCNormalStatusUI(refStatusData, modules));
+            _dicStatusUI.Add(EUIContentsMode.Normal, dictModeStatusUI_In);
 
             //OUT(Form3)
             var dictModeStatusUI_Form3 = new Dictionary<EUISizeMode, APCStatusUIBase>();
-            dictModeStatusUI_Form3.Add(EUISizeMode.L, new L_APCNormalStatusUI(refStatusData, modules));
-            dictModeStatusUI_Form3.Add(EUISizeMode.S, new S_APCSimpleStatusUI(refStatusData, modules));
-            _dicStatusUI.Add(EUIContentsMode.OUT_Form3, dictModeStatusUI_Form3);
+            dictModeStatusUI_Form3.Add(EUISizeMode.Large, new L_APCNormalStatusUI(refStatusData, modules));
+            dictModeStatusUI_Form3.Add(EUISizeMode.Small, new S_APCSimpleStatusUI(refStatusData, modules));
+            _dicStatusUI.Add(EUIContentsMode.Abstruct, dictModeStatusUI_Form3);
 
             // アイテムを追加。
             List<APCStatusUIBase> uiList = new List<APCStatusUIBase>();
@@ -204,7 +204,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status
             uiList.ForEach(one => one.UpdateUI(viewModel, commandViewModel));
 
             uiList.ForEach(one => one.Visible = false);
-            _dicStatusUI[EUIContentsMode.IN][EUISizeMode.S].Visible = true;
+            _dicStatusUI[EUIContentsMode.Normal][EUISizeMode.Small].Visible = true;
         }
 
         // ==============================================================

@@ -81,19 +81,19 @@ namespace Calvetix.GCDriver.GC2030UI.Status
             // L_Advance
             Dictionary<EUISizeMode, AddHeaterStatusUIBase> l_advance = new Dictionary<EUISizeMode, AddHeaterStatusUIBase>();
             // All six views share this one heaterList instance.
-            l_advance.Add(EUISizeMode.L, new L_HeaterAdvanceStatusUI(refStatusData, heaterList));
-            l_advance.Add(EUISizeMode.S, new S_HeaterAdvanceStatusUI(refStatusData, heaterList));
-            this._dicStatusUI.Add(EUIContentsMode.Advance, l_advance);
+            l_advance.Add(EUISizeMode.Large, new L_HeaterAdvanceStatusUI(refStatusData, heaterList));
+            l_advance.Add(EUISizeMode.Small, new S_HeaterAdvanceStatusUI(refStatusData, heaterList));
+            this._dicStatusUI.Add(EUIContentsMode.Detail, l_advance);
 
             Dictionary<EUISizeMode, AddHeaterStatusUIBase> l_normal = new Dictionary<EUISizeMode, AddHeaterStatusUIBase>();
-            l_normal.Add(EUISizeMode.L, new L_HeaterNormalStatusUI(refStatusData, heaterList));
-            l_normal.Add(EUISizeMode.S, new S_HeaterNormalStatusUI(refStatusData, heaterList));
+            l_normal.Add(EUISizeMode.Large, new L_HeaterNormalStatusUI(refStatusData, heaterList));
+            l_normal.Add(EUISizeMode.Small, new S_HeaterNormalStatusUI(refStatusData, heaterList));
             this._dicStatusUI.Add(EUIContentsMode.Normal, l_normal);
 
             Dictionary<EUISizeMode, AddHeaterStatusUIBase> l_simple = new Dictionary<EUISizeMode, AddHeaterStatusUIBase>();
-            l_simple.Add(EUISizeMode.L, new L_HeaterSimpleStatusUI(refStatusData, heaterList));
-            l_simple.Add(EUISizeMode.S, new S_HeaterSimpleStatusUI(refStatusData, heaterList));
-            this._dicStatusUI.Add(EUIContentsMode.Simple, l_simple);
+            l_simple.Add(EUISizeMode.Large, new L_HeaterSimpleStatusUI(refStatusData, heaterList));
+            l_simple.Add(EUISizeMode.Small, new S_HeaterSimpleStatusUI(refStatusData, heaterList));
+            this._dicStatusUI.Add(EUIContentsMode.Abstruct, l_simple);
 
             List<AddHeaterStatusUIBase> uiList = new List<AddHeaterStatusUIBase>();
             // Every view goes on the panel at once, and all stay visible until UpdateUI or
@@ -124,7 +124,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status
             //全て非表示化する
             uiList.ForEach(one => { one.Visible = false; });
             //第一表示
-            this._dicStatusUI[EUIContentsMode.Normal][EUISizeMode.S].Visible = true;
+            this._dicStatusUI[EUIContentsMode.Normal][EUISizeMode.Small].Visible = true;
         }
 
         public string GetID() { return this._id; }

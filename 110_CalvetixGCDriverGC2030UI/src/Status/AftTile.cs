@@ -64,7 +64,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status
 				var sizeModeDic = new Dictionary<EUISizeMode, Aft.AftStatusUIBase>();
 				sizeModeDic.Add(EUISizeMode.Large, new Aft.L_AftAdvanceStatusUI(refStatusData, target, detectorType, name));
 				sizeModeDic.Add(EUISizeMode.Small, new Aft.S_AftAdvanceStatusUI(refStatusData, target, detectorType, name));
-				_dicStatusUI.Add(EUIContentsMode.Advance, sizeModeDic);
+				_dicStatusUI.Add(EUIContentsMode.Detail, sizeModeDic);
 			}
 
 			//ノーマルモード
@@ -80,7 +80,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status
 				var sizeModeDic = new Dictionary<EUISizeMode, Aft.AftStatusUIBase>();
 				sizeModeDic.Add(EUISizeMode.Large, new Aft.L_AftSimpleStatusUI(refStatusData, target, detectorType, name));
 				sizeModeDic.Add(EUISizeMode.Small, new Aft.S_AftSimpleStatusUI(refStatusData, target, detectorType, name));
-				_dicStatusUI.Add(EUIContentsMode.Easy, sizeModeDic);
+				_dicStatusUI.Add(EUIContentsMode.Abstruct, sizeModeDic);
 			}
 
 			var uiList = new List<Aft.AftStatusUIBase>();

@@ -86,11 +86,11 @@ namespace Calvetix.GCDriver.GC2030UI.Status
         /// </summary>
         public EUpdateResult SetDataTo(IIDData targetData)
         {
-            return EUpdateResult.NotUpdated;
+            return EUpdateResult.Success;
         }
         public EUpdateResult RestoreTo(IIDData targetData)
         {
-            return EUpdateResult.NotUpdated;
+            return EUpdateResult.Success;
         }
         public bool InErrorState
         {

@@ -96,7 +96,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status
                 {
                     var contentsDict = new Dictionary<EUISizeMode, DetStatusUIBase>();
                     contentsDict.Add(
-                        EUISizeMode.Big,
+                        EUISizeMode.Large,
                         new L_DetAdvanceStatusUI(refStatusData, myStatus, myModuleConfig, configViewModel, name));
 
 
@@ -104,14 +104,14 @@ namespace Calvetix.GCDriver.GC2030UI.Status
                         EUISizeMode.Small,
                         new S_DetAdvanceStatusUI(refStatusData, myStatus, myModuleConfig, configViewModel, name));
 
-                    _dicStatusUI.Add(EUIContentsMode.Advance, contentsDict);
+                    _dicStatusUI.Add(EUIContentsMode.Detail, contentsDict);
                 }
 
                 //NormalUI
                 {
                     var contentsDict = new Dictionary<EUISizeMode, DetStatusUIBase>();
                     contentsDict.Add(
-                        EUISizeMode.Big,
+                        EUISizeMode.Large,
                         new L_DetNormalStatusUI(refStatusData, myStatus, myModuleConfig, configViewModel, name));
 
 
@@ -119,14 +119,14 @@ namespace Calvetix.GCDriver.GC2030UI.Status
                         EUISizeMode.Small,
                         new S_DetNormalStatusUI(refStatusData, myStatus, myModuleConfig, configViewModel, name));
 
-                    _dicStatusUI.Add(EUIContentsMode.Standard, contentsDict);
+                    _dicStatusUI.Add(EUIContentsMode.Normal, contentsDict);
                 }
 
                 //簡易UI
                 {
                     var contentsDict = new Dictionary<EUISizeMode, DetStatusUIBase>();
                     contentsDict.Add(
-                        EUISizeMode.Big,
+                        EUISizeMode.Large,
                         new L_DetSimpleStatusUI(refStatusData, myStatus, myModuleConfig, configViewModel, name));
 
 
@@ -135,7 +135,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status
                         new S_DetSimpleStatusUI(refStatusData, myStatus, myModuleConfig, configViewModel, name));
 
 
-                    _dicStatusUI.Add(EUIContentsMode.Simple, contentsDict);
+                    _dicStatusUI.Add(EUIContentsMode.Abstruct, contentsDict);
                 }
 
                 // All six controls fill the same panel and overlap. Only their Visible flags
@@ -171,7 +171,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status
 
             // After every update only Standard/Small is visible, whatever SelectUI chose before.
             uiList.ForEach(n => n.Visible = false);
-            _dicStatusUI[EUIContentsMode.Standard][EUISizeMode.Small].Visible = true;
+            _dicStatusUI[EUIContentsMode.Normal][EUISizeMode.Small].Visible = true;
 
         }
 

@@ -82,16 +82,16 @@ namespace Calvetix.GCDriver.GC2030UI.Status
                 // true, while any one running status gives false.
                 Value = (_unifiedConnection != EGCZUnifiedConnection.NoConnected) &&
                     (!_isUnifiedRun) &&
-                    (status != EGCUCStatus.START_RUNNING) &&
-                    (status != EGCUCStatus.STOP_RUNNING) &&
-                    (status != EGCUCStatus.FLOW_CONTROL_RUNNING) &&
-                    (status != EGCUCStatus.TEMP_CONTROL_RUNNING) &&
-                    (status != EGCUCStatus.INJECT_RUNNING) &&
-                    (status != EGCUCStatus.HOLD_UP_RUNNING) &&
-                    (status != EGCUCStatus.CLEANING_RUNNING) &&
-                    (status != EGCUCStatus.BAKEOUT_RUNNING) &&
-                    (status != EGCUCStatus.COLUMN_GAS_CLEAN_RUNNING) &&
-                    (status != EGCUCStatus.HOLD_DOWN_RUNNING);
+                    (status != EGCUCStatus.Run) &&
+                    (status != EGCUCStatus.Acquire) &&
+                    (status != EGCUCStatus.WaitFlowOffTime) &&
+                    (status != EGCUCStatus.Prerun) &&
+                    (status != EGCUCStatus.PreviewRun) &&
+                    (status != EGCUCStatus.WaitSTRTtime) &&
+                    (status != EGCUCStatus.SlopeTest) &&
+                    (status != EGCUCStatus.Baking) &&
+                    (status != EGCUCStatus.SystemCheck) &&
+                    (status != EGCUCStatus.WaitSTOPtime);
             }
         }
 
@@ -182,7 +182,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status
         public EUpdateResult SetDataTo(IIDData targetData)
         {
             // This flag is never written back to the model, so there is never anything to report.
-            return EUpdateResult.NONE;
+            return EUpdateResult.Success;
         }
 
         /// <summary>
@@ -193,7 +193,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status
         /// <returns>値を見つけた通知フラグ</returns>
         public EUpdateResult RestoreTo(IIDData targetData)
         {
-            return EUpdateResult.NONE;
+            return EUpdateResult.Success;
         }
 
         /// <summary>

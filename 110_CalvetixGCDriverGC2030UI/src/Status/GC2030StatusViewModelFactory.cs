@@ -90,10 +90,10 @@ namespace Calvetix.GCDriver.GC2030UI.Status
             GC2030Config.ExtHSSModuleConfig extHSSConfig = data.ConfigData.Modules.GCAutoSamplers.ExtHSS;
             // A sampler counts as installed only when its module is available and it is assigned a
             // line other than LINE0.
-            bool isExtHSSInstalled = (extHSSConfig.IsAvailableModule() && !(((EnumDataSimple<ELineNo>)extHSSConfig.LineNo).GetEnumValue() == ELineNo.LINE0));
+            bool isExtHSSInstalled = (extHSSConfig.IsAvailableModule() && !(((EnumDataSimple<ELineNo>)extHSSConfig.LineNo).GetEnumValue() == ELineNo.NotInLine));
             // With no sampler installed the GC's own ID stands in, so IsHSSExisted reports false
             // for it.
-            EDllID hssDllID = isExtHSSInstalled ? data.ConfigData.Modules.GCAutoSamplers.ExtHSS.ExtensionID.GetEnumValue() : EDllID.GCZand;
+            EDllID hssDllID = isExtHSSInstalled ? data.ConfigData.Modules.GCAutoSamplers.ExtHSS.ExtensionID.GetEnumValue() : EDllID.NoUse;
             if (isExtHSSInstalled)
             {
                 devices.Add(hssDllID);

@@ -49,8 +49,8 @@ namespace Calvetix.GCDriver.GC2030UI.Status
         /// </summary>
         public bool IsHSSExisted()
         {
-            return _hssDllID == EDllID.GCZExtHSSPlugIn
-                || _hssDllID == EDllID.GCZBridgeAct2Plugin;
+            return _hssDllID == EDllID.HS20
+                || _hssDllID == EDllID.HS10;
         }
 
     }

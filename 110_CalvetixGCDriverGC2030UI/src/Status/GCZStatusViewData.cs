@@ -111,12 +111,12 @@ namespace Calvetix.GCDriver.GC2030UI.Status
             _hssTable = new CategoryModuleTable();
             // An unavailable sampler or one assigned to no line leaves an empty table and adds
             // nothing to the line table.
-            if (!extHssConfig.IsAvailableModule() || extHssConfig.LineNo.GetEnumValue() == ELineNo.NONE)
+            if (!extHssConfig.IsAvailableModule() || extHssConfig.LineNo.GetEnumValue() == ELineNo.NotInLine)
                 return;
 
             // Any line value other than LINE_2 maps to LINE_1; NONE was already rejected above, so
             // only LINE_1 and LINE_2 reach here.
-            Line line = (extHssConfig.LineNo.GetEnumValue() == ELineNo.LINE_2) ? Line.LINE_2 : Line.LINE_1;
+            Line line = (extHssConfig.LineNo.GetEnumValue() == ELineNo.Line2) ? Line.No2 : Line.No1;
             // The key combines line and extension ID, so two samplers on different lines or
             // extensions get distinct keys.
             ExtStatusModuleID moduleID = new ExtStatusModuleID(extHssConfig.LineNo.GetEnumValue(), extHssConfig.ExtensionID.GetEnumValue());
@@ -141,7 +141,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status
             Dictionary<string, string> idAndDsipName = new Dictionary<string, string>();
             // Names are collected first because AddCategory takes the whole ID-to-name map at
             // once; module IDs are registered afterwards in the same LINE_1, LINE_2 order.
-            foreach (ELineNo lineNo in new List<ELineNo>() { ELineNo.LINE_1, ELineNo.LINE_2 })
+            foreach (ELineNo lineNo in new List<ELineNo>() { ELineNo.Line1, ELineNo.Line2 })
             {
                 AOCStatus aocStatus = allAOCStatus.GetLineStatus(lineNo);
                 if (aocStatus == null) continue;
@@ -151,12 +151,12 @@ namespace Calvetix.GCDriver.GC2030UI.Status
             }
             _aocsTable.AddCategory(mainCategoryID, idAndDsipName);
 
-            foreach (ELineNo lineNo in new List<ELineNo>() { ELineNo.LINE_1, ELineNo.LINE_2 })
+            foreach (ELineNo lineNo in new List<ELineNo>() { ELineNo.Line1, ELineNo.Line2 })
             {
                 AOCStatus aocStatus = allAOCStatus.GetLineStatus(lineNo);
                 if (aocStatus == null) continue;
 
-                LineModuleTable.Line line = (lineNo == ELineNo.LINE_2) ? Line.LINE_2 : Line.LINE_1;
+                LineModuleTable.Line line = (lineNo == ELineNo.Line2) ? Line.No2 : Line.No1;
                 _lineModuleTable.Add(line, aocStatus.GetID());
                 _aocsTable.AddModuleID(mainCategoryID, aocStatus.GetID());
             }
@@ -172,7 +172,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status
 
             string mainCategoryID = allInjStatus.GetID();
             Dictionary<string, string> idAndDsipName = new Dictionary<string, string>();
-            foreach (ELineNo lineNo in new List<ELineNo>() { ELineNo.LINE_1, ELineNo.LINE_2 })
+            foreach (ELineNo lineNo in new List<ELineNo>() { ELineNo.Line1, ELineNo.Line2 })
             {
                 InjStatus injStatus = allInjStatus.GetLineStatus(lineNo);
                 if (injStatus == null) continue;
@@ -180,12 +180,12 @@ namespace Calvetix.GCDriver.GC2030UI.Status
             }
             _injsTable.AddCategory(mainCategoryID, idAndDsipName);
 
-            foreach (ELineNo lineNo in new List<ELineNo>() { ELineNo.LINE_1, ELineNo.LINE_2 })
+            foreach (ELineNo lineNo in new List<ELineNo>() { ELineNo.Line1, ELineNo.Line2 })
             {
                 InjStatus injStatus = allInjStatus.GetLineStatus(lineNo);
                 if (injStatus == null) continue;
 
-                LineModuleTable.Line line = (lineNo == ELineNo.LINE_2) ? Line.LINE_2 : Line.LINE_1;
+                LineModuleTable.Line line = (lineNo == ELineNo.Line2) ? Line.No2 : Line.No1;
                 _lineModuleTable.Add(line, injStatus.GetID());
                 _injsTable.AddModuleID(mainCategoryID, injStatus.GetID());
             }
@@ -202,8 +202,8 @@ namespace Calvetix.GCDriver.GC2030UI.Status
             string mainCategoryID = ovenStatus.GetID();
             // The oven serves both lines, so its single ID is registered under LINE_1 and LINE_2
             // and appears once in its category.
-            _lineModuleTable.Add(Line.LINE_1, ovenStatus.GetID());
-            _lineModuleTable.Add(Line.LINE_2, ovenStatus.GetID());
+            _lineModuleTable.Add(Line.No1, ovenStatus.GetID());
+            _lineModuleTable.Add(Line.No2, ovenStatus.GetID());
             Dictionary<string, string> idAndDsipName = new Dictionary<string, string>() { { ovenStatus.GetID(), ovenStatus.GetDisplayName() } };
             _ovenTable.AddCategory(mainCategoryID, idAndDsipName);
             _ovenTable.AddModuleID(mainCategoryID, ovenStatus.GetID());
@@ -219,7 +219,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status
 
             string mainCategoryID = detStatus.GetID();
             Dictionary<string, string> idAndDsipName = new Dictionary<string, string>();
-            foreach (ELineNo lineNo in new List<ELineNo>() { ELineNo.LINE_1, ELineNo.LINE_2 })
+            foreach (ELineNo lineNo in new List<ELineNo>() { ELineNo.Line1, ELineNo.Line2 })
             {
                 List<DetStatus> dets = detStatus.GetLineStatus(lineNo);
                 // GetLineStatus returns a list here, so a line can carry zero, one or several
@@ -230,12 +230,12 @@ namespace Calvetix.GCDriver.GC2030UI.Status
             }
             _detTable.AddCategory(mainCategoryID, idAndDsipName);
 
-            foreach (ELineNo lineNo in new List<ELineNo>() { ELineNo.LINE_1, ELineNo.LINE_2 })
+            foreach (ELineNo lineNo in new List<ELineNo>() { ELineNo.Line1, ELineNo.Line2 })
             {
                 List<DetStatus> dets = detStatus.GetLineStatus(lineNo);
                 foreach (DetStatus det in dets)
                 {
-                    LineModuleTable.Line line = (lineNo == ELineNo.LINE_2) ? Line.LINE_2 : Line.LINE_1;
+                    LineModuleTable.Line line = (lineNo == ELineNo.Line2) ? Line.No2 : Line.No1;
                     _lineModuleTable.Add(line, det.GetID());
                     _detTable.AddModuleID(mainCategoryID, det.GetID());
                 }
@@ -252,7 +252,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status
 
             string mainCategoryID = aftStatus.GetID();
             Dictionary<string, string> idAndDsipName = new Dictionary<string, string>();
-            foreach (ELineNo lineNo in new List<ELineNo>() { ELineNo.LINE_1, ELineNo.LINE_2 })
+            foreach (ELineNo lineNo in new List<ELineNo>() { ELineNo.Line1, ELineNo.Line2 })
             {
                 AFTStatus afts = aftStatus.GetLineStatus(lineNo);
                 // A null status means the line has no auxiliary temperature unit and is skipped in
@@ -262,12 +262,12 @@ namespace Calvetix.GCDriver.GC2030UI.Status
             }
             _aftTable.AddCategory(mainCategoryID, idAndDsipName);
 
-            foreach (ELineNo lineNo in new List<ELineNo>() { ELineNo.LINE_1, ELineNo.LINE_2 })
+            foreach (ELineNo lineNo in new List<ELineNo>() { ELineNo.Line1, ELineNo.Line2 })
             {
                 AFTStatus afts = aftStatus.GetLineStatus(lineNo);
                 if (afts != null)
                 {
-                    LineModuleTable.Line line = (lineNo == ELineNo.LINE_2) ? Line.LINE_2 : Line.LINE_1;
+                    LineModuleTable.Line line = (lineNo == ELineNo.Line2) ? Line.No2 : Line.No1;
                     _lineModuleTable.Add(line, afts.GetID());
                     _aftTable.AddModuleID(mainCategoryID, afts.GetID());
                 }
@@ -284,8 +284,8 @@ namespace Calvetix.GCDriver.GC2030UI.Status
 
             string mainCategoryID = heaterStatus.GetID();
             // Heaters are treated as one shared module for both lines, like the oven.
-            _lineModuleTable.Add(Line.LINE_1, heaterStatus.GetID());
-            _lineModuleTable.Add(Line.LINE_2, heaterStatus.GetID());
+            _lineModuleTable.Add(Line.No1, heaterStatus.GetID());
+            _lineModuleTable.Add(Line.No2, heaterStatus.GetID());
             Dictionary<string, string> idAndDsipName = new Dictionary<string, string>() { { heaterStatus.GetID(), heaterStatus.GetDisplayName() } };
             _heaterTable.AddCategory(mainCategoryID, idAndDsipName);
             _heaterTable.AddModuleID(mainCategoryID, heaterStatus.GetID());
@@ -302,8 +302,8 @@ namespace Calvetix.GCDriver.GC2030UI.Status
             string mainCategoryID = apcStatus.GetID();
             // Pressure controllers are likewise registered once under both lines with a single ID
             // and name.
-            _lineModuleTable.Add(Line.LINE_1, apcStatus.GetID());
-            _lineModuleTable.Add(Line.LINE_2, apcStatus.GetID());
+            _lineModuleTable.Add(Line.No1, apcStatus.GetID());
+            _lineModuleTable.Add(Line.No2, apcStatus.GetID());
             Dictionary<string, string> idAndDsipName = new Dictionary<string, string>() { { apcStatus.GetID(), apcStatus.GetDisplayName() } };
             _apcTable.AddCategory(mainCategoryID, idAndDsipName);
             _apcTable.AddModuleID(mainCategoryID, apcStatus.GetID());

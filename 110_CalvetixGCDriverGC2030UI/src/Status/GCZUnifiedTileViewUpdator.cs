@@ -356,11 +356,11 @@ namespace Calvetix.GCDriver.GC2030UI.Status {
         /// ELineNo.None.
         /// </summary>
         private GC2030Definitions.ELineNo GetLineNo(LineModuleTable lineTable, string moduleId) {
-            var lineNo = ELineNo.None;
-            if (lineTable.IsContained(LineModuleTable.Line.Line1, moduleId)) {
+            var lineNo = ELineNo.NotInLine;
+            if (lineTable.IsContained(LineModuleTable.Line.No1, moduleId)) {
                 lineNo = ELineNo.Line1;
             }
-            else if (lineTable.IsContained(LineModuleTable.Line.Line2, moduleId)) {
+            else if (lineTable.IsContained(LineModuleTable.Line.No2, moduleId)) {
                 lineNo = ELineNo.Line2;
             }
 

@@ -49,19 +49,19 @@ namespace Calvetix.GCDriver.GC2030UI.Status
 			string lineNoString = config.LineNo.GetID();
 
 			Dictionary<EUISizeMode, InjStatusUIBase> injAdvanceUIDic = new Dictionary<EUISizeMode, InjStatusUIBase>();
-			injAdvanceUIDic.Add(EUISizeMode.SIZESMALL, new L_InjAdvanceStatusUI(refStatusData, status, config, configViewModel, injName));
-			injAdvanceUIDic.Add(EUISizeMode.SIZEBIG, new S_InjAdvanceStatusUI(refStatusData, status, config, configViewModel, injName));
-			_dicStatusUI.Add(EUIContentsMode.ADVANCEDMODE, injAdvanceUIDic);
+			injAdvanceUIDic.Add(EUISizeMode.Small, new L_InjAdvanceStatusUI(refStatusData, status, config, configViewModel, injName));
+			injAdvanceUIDic.Add(EUISizeMode.Large, new S_InjAdvanceStatusUI(refStatusData, status, config, configViewModel, injName));
+			_dicStatusUI.Add(EUIContentsMode.Detail, injAdvanceUIDic);
 
 			Dictionary<EUISizeMode, InjStatusUIBase> injNormalUIDic = new Dictionary<EUISizeMode, InjStatusUIBase>();
-			injNormalUIDic.Add(EUISizeMode.SIZESMALL, new L_InjNormalStatusUI(refStatusData, status, config, configViewModel, injName));
-			injNormalUIDic.Add(EUISizeMode.SIZEBIG, new S_InjNormalStatusUI(refStatusData, status, config, configViewModel, injName));
-			_dicStatusUI.Add(EUIContentsMode.NORMALMODE, injNormalUIDic);
+			injNormalUIDic.Add(EUISizeMode.Small, new L_InjNormalStatusUI(refStatusData, status, config, configViewModel, injName));
+			injNormalUIDic.Add(EUISizeMode.Large, new S_InjNormalStatusUI(refStatusData, status, config, configViewModel, injName));
+			_dicStatusUI.Add(EUIContentsMode.Normal, injNormalUIDic);
 
 			Dictionary<EUISizeMode, InjStatusUIBase> injSimpleUIDic = new Dictionary<EUISizeMode, InjStatusUIBase>();
-			injSimpleUIDic.Add(EUISizeMode.SIZESMALL, new L_InjSimpleStatusUI(refStatusData, status, config, configViewModel, injName));
-			injSimpleUIDic.Add(EUISizeMode.SIZEBIG, new S_InjSimpleStatusUI(refStatusData, status, config, configViewModel, injName));
-			_dicStatusUI.Add(EUIContentsMode.SIMPLEMODE, injSimpleUIDic);
+			injSimpleUIDic.Add(EUISizeMode.Small, new L_InjSimpleStatusUI(refStatusData, status, config, configViewModel, injName));
+			injSimpleUIDic.Add(EUISizeMode.Large, new S_InjSimpleStatusUI(refStatusData, status, config, configViewModel, injName));
+			_dicStatusUI.Add(EUIContentsMode.Abstruct, injSimpleUIDic);
 
 			// Flattens the mode/size table so each view gets the same setup.
 			List<InjStatusUIBase> uiList = new List<InjStatusUIBase>();
@@ -106,7 +106,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status
 			{
 				one.Visible = false;
 			});
-			_dicStatusUI[EUIContentsMode.NORMALMODE][EUISizeMode.SIZEBIG].Visible = true;
+			_dicStatusUI[EUIContentsMode.Normal][EUISizeMode.Large].Visible = true;
 		}
 
 		public string GetID()
@@ -158,9 +158,9 @@ namespace Calvetix.GCDriver.GC2030UI.Status
 			string name = string.Empty;
 			ViewModelFindService find = new ViewModelFindService();
 			moduleConfig = null;
-			foreach (GC2Def.InjNo one in Enum.GetValues(typeof(GC2Def.InjNo)))
+			foreach (Calvetix.TalleDex.GC2Def.InjNo one in Enum.GetValues(typeof(Calvetix.TalleDex.GC2Def.InjNo)))
 			{
-				if (GC2Def.InjNo.NO_INJ == one)
+				if (Calvetix.TalleDex.GC2Def.InjNo.None == one)
 				{
 					continue;
 				}

@@ -69,21 +69,21 @@ namespace Calvetix.GCDriver.GC2030UI.Status
 				switch (status)
 				{
 					//--- Wait ---
-					case GC2030Status.EGCUCStatus.SYSTEM_WAIT:
+					case GC2030Status.EGCUCStatus.ReadyStandby:
 						//--- Ready ---
-					case GC2030Status.EGCUCStatus.SYSTEM_READY:
+					case GC2030Status.EGCUCStatus.Ready:
 						//--- Not Ready And On ---
-					case GC2030Status.EGCUCStatus.SYSTEM_NOTREADY_AND_ON:
+					case GC2030Status.EGCUCStatus.NotReadyStandby:
 						//--- Detector Isnt Ready ---
-					case GC2030Status.EGCUCStatus.DETECTORS_ISNTREADY:
+					case GC2030Status.EGCUCStatus.Prep_NotReady:
 						//--- Temp Isnt Ready ---
-					case GC2030Status.EGCUCStatus.TEMPS_ISNTREADY:
+					case GC2030Status.EGCUCStatus.Prep_NotReadyStandby:
 						this.Value = true;
 						break;
 					//--- Not Ready ---
-					case GC2030Status.EGCUCStatus.SYSTEM_NOTREADY:
+					case GC2030Status.EGCUCStatus.NotReady:
 						//--- To WaitState ---
-					case GC2030Status.EGCUCStatus.TO_WAITING:
+					case GC2030Status.EGCUCStatus.PreparingStandby:
 						// For these two states, system off is allowed only while the system-on
 						// view model reports true.
 						if (true == _systemOnViewModel.Value)

@@ -90,18 +90,18 @@ namespace Calvetix.GCDriver.GC2030UI.Status
 
                 bool enabled;
                 // 以下のステータスはSystemOnがfalseのときtrueを返す
-                if ((status == EGCUCStatus.GC2030_SYS_INI_WAITING && !_systemOnViewModel.Value)
-                    || (status == EGCUCStatus.GOING_INI_COOL && !_systemOnViewModel.Value))
+                if ((status == EGCUCStatus.Power_Off && !_systemOnViewModel.Value)
+                    || (status == EGCUCStatus.Power_Shuttingdown && !_systemOnViewModel.Value))
                 {
                     enabled = true;
                 }
                 // 以下のステータスは常にtrueを返す
-                else if (status == EGCUCStatus.CAN_NOT_DRIVING
-                    || status == EGCUCStatus.GC2030_SYS_STOP
-                    || status == EGCUCStatus.GC2030_SYS_ERR
-                    || status == EGCUCStatus.GC2030_CLAMP_ERR
-                    || status == EGCUCStatus.GCUC_NG
-                    || status == EGCUCStatus.GCUC_INI)
+                else if (status == EGCUCStatus.OtherError
+                    || status == EGCUCStatus.SleepTime
+                    || status == EGCUCStatus.GCError
+                    || status == EGCUCStatus.AOCError
+                    || status == EGCUCStatus.HSSError
+                    || status == EGCUCStatus.Power_StartingUp)
                 {
                     enabled = true;
                 }
@@ -204,7 +204,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status
         public EUpdateResult SetDataTo(IIDData targetData)
         {
             // 値更新しない。
-            return EUpdateResult.NO_UPDATE;
+            return EUpdateResult.Success;
         }
 
         /// <summary>
@@ -215,7 +215,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status
         public EUpdateResult RestoreTo(IIDData targetData)
         {
             // 値更新しない。
-            return EUpdateResult.NO_UPDATE;
+            return EUpdateResult.Success;
         }
 
         /// <summary>

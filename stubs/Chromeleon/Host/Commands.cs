@@ -46,9 +46,10 @@ namespace Dionex.Chromeleon.DDK.Command
                 if (parameter == null) { throw new ArgumentException(Path + " has no parameter for '" + arguments[i] + "'."); }
                 values[parameter] = parameter.Parse(parts[parts.Length - 1]);
             }
-            Host.Preflight(Path, () => OnPreflightCommand?.Invoke(new CommandEventArgs(this, new RunContext(Host), new RetentionTime(0, true), values)));
+            var context = new RunContext(Host);
+            Host.Preflight(Path, context, () => OnPreflightCommand?.Invoke(new CommandEventArgs(this, context, new RetentionTime(0, true), values)));
             BeforeHandlers?.Invoke();
-            OnCommand?.Invoke(new CommandEventArgs(this, new RunContext(Host), new RetentionTime(0, true), values));
+            OnCommand?.Invoke(new CommandEventArgs(this, context, new RetentionTime(0, true), values));
         }
     }
 

@@ -156,14 +156,29 @@ namespace Dionex.Chromeleon.Hosting
             lock (_auditTrail) { _auditTrail.Add("[" + level + "] " + text); }
         }
 
-        /// <summary>Runs preflight handlers; an error audited meanwhile refuses the request.</summary>
-        internal void Preflight(string what, Action preflight)
+        /// <summary>
+        /// Runs preflight handlers between every device's preflight begin and end, all with the one
+        /// context the request then runs with; an error audited meanwhile refuses the request.
+        /// </summary>
+        internal void Preflight(string what, IRunContext context, Action preflight)
         {
             int before = AuditTrail.Count;
+            var devices = AllDevices(Root).ToList();
+            foreach (var device in devices) { device.RaisePreflightBegin(context); }
             preflight();
+            foreach (var device in devices) { device.RaisePreflightEnd(context); }
             var errors = AuditTrail.Skip(before).Where(m => m.StartsWith("[" + AuditLevel.Error, StringComparison.Ordinal)
                 || m.StartsWith("[" + AuditLevel.Critical, StringComparison.Ordinal)).ToList();
             if (errors.Count > 0) { throw new InvalidOperationException(what + " refused: " + string.Join(" ", errors)); }
+        }
+
+        private static IEnumerable<Device> AllDevices(Symbol parent)
+        {
+            foreach (var child in parent.ChildList)
+            {
+                if (child is Device) { yield return (Device)child; }
+                foreach (var device in AllDevices(child)) { yield return device; }
+            }
         }
 
         private T AddTop<T>(T symbol) where T : Symbol

@@ -56,8 +56,9 @@ namespace Dionex.Chromeleon.DDK.Property
         internal void Set(string text)
         {
             if (!Writeable) { throw new InvalidOperationException(Path + " is read-only."); }
-            Host.Preflight(Path, () => OnPreflightSetProperty?.Invoke(CreateArgs(text, new RunContext(Host))));
-            var args = CreateArgs(text, new RunContext(Host));
+            var context = new RunContext(Host);
+            Host.Preflight(Path, context, () => OnPreflightSetProperty?.Invoke(CreateArgs(text, context)));
+            var args = CreateArgs(text, context);
             if (OnSetProperty != null) { OnSetProperty(args); }
             else { Store(args); }
         }

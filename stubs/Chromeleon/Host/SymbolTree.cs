@@ -155,6 +155,9 @@ namespace Dionex.DiOS.Interop.CmSymbols
         public event BatchPreflightEventHandler OnBatchPreflightEnd;
         public event SamplePreflightEventHandler OnBatchPreflightSample;
 
+        internal void RaisePreflightBegin(IRunContext context) { OnPreflightBegin?.Invoke(new PreflightEventArgs(context)); }
+        internal void RaisePreflightEnd(IRunContext context) { OnPreflightEnd?.Invoke(new PreflightEventArgs(context)); }
+
         public ICommand CreateCommand(string name, string helpText) { return Add(new Command(Host, name, helpText)); }
         public ICommand CreateStandardCommand(StandardCommandID id) { return CreateCommand(id.ToString(), id.ToString()); }
         public IStruct CreateStruct(string name, string helpText) { return Add(new Struct(Host, name, helpText)); }

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Calvetix.GCDriver.GC2030Config;
 using Calvetix.GCGenericReport;
-using Calvetix.GCGenericReport.Section;
 using Calvetix.GCKeyValueMetaData;
 using Calvetix.GCUCDriverDomain;
 using Calvetix.GCUCKeyValue;

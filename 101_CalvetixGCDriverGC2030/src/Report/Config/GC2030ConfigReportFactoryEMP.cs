@@ -84,7 +84,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Config {
                         var AOCType = new Calvetix.GCGenericReport.ParameterData(
                                autoSampler.AOCInfo.UnitType.GetID(),
                                ReportResources.Title_AutoSamplerType,
-                               autoSamplerProvider.Get(GC2030Definitions.EAOCType.AOC5000),
+                               autoSamplerProvider.Get(GC2030Definitions.EAOCType.AOC20i),
                                string.Empty);
                         reportData.Add(AOCType);
 
@@ -98,7 +98,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Config {
 
                         // Sampler type and firmware rows are added only when the AOC unit type is
                         // AOCSP.
-                        if (autoSampler.AOCInfo.UnitType.GetEnumValue() == GC2030Definitions.EAOCType.AOCSP) {
+                        if (autoSampler.AOCInfo.UnitType.GetEnumValue() == GC2030Definitions.EAOCType.AOC20is) {
                             //<Sampler Unit Type >
                             Calvetix.GCGenericReport.ParameterData SamplerUintType = new Calvetix.GCGenericReport.ParameterData(
                                 autoSampler.SamplerInfo.UnitType.GetID(),

@@ -4,7 +4,6 @@ using Calvetix.GCGenericData;
 using Calvetix.GCGenericReport;
 using Calvetix.GCKeyValueMetaData;
 using Calvetix.GCDriver.GC2030UI.Config;
-using Calvetix.GCInfrastructureServices.Resources;
 using Calvetix.TalleDex.GC2Def;
 using System;
 using System.Collections.Generic;
@@ -168,7 +167,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Config
             // order, with every real line above None. It returns them sorted by underlying value.
             foreach (ELineNo lineNo in Enum.GetValues(typeof(ELineNo)))
             {
-                if (lineNo == ELineNo.None)
+                if (lineNo == ELineNo.NotInLine)
                 {
                     continue;
                 }
@@ -301,10 +300,10 @@ namespace Calvetix.GCDriver.GC2030.Report.Config
                 dictSubSectionDataList.Add(aftModule.Restrictors.Restrictor1.GetID(), restrictorChildList1);
                 dictRenameData.Add(aftModule.Restrictors.Restrictor1.GetID(), ReportResources.Restrictor1);
 
-                // Restrictor 2 is listed only for MultiUnit and Po units, and restrictor 3 only
+                // Restrictor 2 is listed only for Divider and Switch units, and restrictor 3 only
                 // inside that case when three restrictors are selected. Whatever
                 // NumberOfRestrictors says, other unit types show restrictor 1 alone.
-                if (aftModule.UnitType.GetEnumValue() == AFTType.MultiUnit || aftModule.UnitType.GetEnumValue() == AFTType.Po)
+                if (aftModule.UnitType.GetEnumValue() == AFTType.Divider || aftModule.UnitType.GetEnumValue() == AFTType.Switch)
                 {
                     aftList.Add(aftModule.Restrictors.Restrictor2);
                     List<IIDMetaData> restrictorChildList2 = new List<IIDMetaData>();
@@ -313,7 +312,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Config
                     restrictorChildList2.Add(aftModule.Restrictors.Restrictor2.InnerDiameter);
                     dictSubSectionDataList.Add(aftModule.Restrictors.Restrictor2.GetID(), restrictorChildList2);
 
-                    if (aftModule.Restrictors.NumberOfRestrictors.GetEnumValue() == ENumOfRestrictor.Use3Restirctors)
+                    if (aftModule.Restrictors.NumberOfRestrictors.GetEnumValue() == ENumOfRestrictor.Three)
                     {
                         aftList.Add(aftModule.Restrictors.Restrictor3);
                         List<IIDMetaData> restrictorChildList3 = new List<IIDMetaData>();
@@ -372,7 +371,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Config
             dictSubSectionDataList.Add(aftModule.Restrictors.Restrictor1.GetID(), restrictorChildList1);
             dictRenameData.Add(aftModule.Restrictors.Restrictor1.GetID(), ReportResources.Restrictor1);
 
-            if (aftModule.UnitType.GetEnumValue() == AFTType.MultiUnit || aftModule.UnitType.GetEnumValue() == AFTType.Po)
+            if (aftModule.UnitType.GetEnumValue() == AFTType.Divider || aftModule.UnitType.GetEnumValue() == AFTType.Switch)
             {
                 aftList.Add(aftModule.Restrictors.Restrictor2);
                 List<IIDMetaData> restrictorChildList2 = new List<IIDMetaData>();
@@ -381,7 +380,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Config
                 restrictorChildList2.Add(aftModule.Restrictors.Restrictor2.InnerDiameter);
                 dictSubSectionDataList.Add(aftModule.Restrictors.Restrictor2.GetID(), restrictorChildList2);
 
-                if (aftModule.Restrictors.NumberOfRestrictors.GetEnumValue() == ENumOfRestrictor.Use3Restirctors)
+                if (aftModule.Restrictors.NumberOfRestrictors.GetEnumValue() == ENumOfRestrictor.Three)
                 {
                     aftList.Add(aftModule.Restrictors.Restrictor3);
                     List<IIDMetaData> restrictorChildList3 = new List<IIDMetaData>();
@@ -473,7 +472,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Config
                 List<IIDMetaData> systemCheckMetaDataList = new List<IIDMetaData>();
                 // The AOC20s unit reports the slave syringe count and every other type reports the
                 // shared one. Both values come from the container, not from the unit.
-                if (autoSampler.AOCInfo.UnitType.GetEnumValue() == AOCType.AOC20s)
+                if (autoSampler.AOCInfo.UnitType.GetEnumValue() == EAOCType.AOC20s)
                 {
                     systemCheckMetaDataList.Add(configData.Modules.GCAutoSamplers.SyringeUsedSlave);
                 }
@@ -483,18 +482,18 @@ namespace Calvetix.GCDriver.GC2030.Report.Config
                 }
                 dictSubSectionDataList.Add(systemCheckSection.GetID(), systemCheckMetaDataList);
 
-                if (autoSampler.AOCInfo.UnitType.GetEnumValue() == AOCType.AOC20dM || autoSampler.AOCInfo.UnitType.GetEnumValue() == AOCType.AOC20dS)
+                if (autoSampler.AOCInfo.UnitType.GetEnumValue() == EAOCType.AOC20dMaster || autoSampler.AOCInfo.UnitType.GetEnumValue() == EAOCType.AOC20dSlave)
                 {
                     autoSamplerConfigList.Add(autoSampler.UseBarcode);
                 }
 
-                if (autoSampler.AOCInfo.UnitType.GetEnumValue() == AOCType.AOC20dS)
+                if (autoSampler.AOCInfo.UnitType.GetEnumValue() == EAOCType.AOC20dSlave)
                 {
                     autoSamplerConfigList.Add(autoSampler.UseAOC20s);
                 }
 
                 string infoCaption = string.Empty;
-                if (autoSampler.AOCInfo.UnitType.GetEnumValue() == AOCType.AOC20i)
+                if (autoSampler.AOCInfo.UnitType.GetEnumValue() == EAOCType.AOC20i)
                 {
                     infoCaption = ConfigReportResources.AOC_GroupCaption_Aoc20iDeviceInfo;
                 }
@@ -513,7 +512,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Config
 
                 // The sampler info subsection appears only for AOC20dM and AOC20dS with UseAOC20s
                 // on. Here it lists WUnitID, while the per-line version lists EditableName.
-                if (autoSampler.AOCInfo.UnitType.GetEnumValue() == AOCType.AOC20dM || autoSampler.AOCInfo.UnitType.GetEnumValue() == AOCType.AOC20dS)
+                if (autoSampler.AOCInfo.UnitType.GetEnumValue() == EAOCType.AOC20dMaster || autoSampler.AOCInfo.UnitType.GetEnumValue() == EAOCType.AOC20dSlave)
                 {
                     if (autoSampler.UseAOC20s.GetBoolValue())
                     {
@@ -571,7 +570,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Config
             SectionMetaData systemCheckSection = new SectionMetaData(autoSampler.GetID() + "_SystemCheck", ConfigReportResources.SystemCheck);
             autoSamplerConfigList.Add(systemCheckSection);
             List<IIDMetaData> systemCheckMetaDataList = new List<IIDMetaData>();
-            if (autoSampler.AOCInfo.UnitType.GetEnumValue() == AOCType.AOC20s)
+            if (autoSampler.AOCInfo.UnitType.GetEnumValue() == EAOCType.AOC20s)
             {
                 systemCheckMetaDataList.Add(configData.Modules.GCAutoSamplers.SyringeUsedSlave);
             }
@@ -581,18 +580,18 @@ namespace Calvetix.GCDriver.GC2030.Report.Config
             }
             dictSubSectionDataList.Add(systemCheckSection.GetID(), systemCheckMetaDataList);
 
-            if (autoSampler.AOCInfo.UnitType.GetEnumValue() == AOCType.AOC20dM || autoSampler.AOCInfo.UnitType.GetEnumValue() == AOCType.AOC20dS)
+            if (autoSampler.AOCInfo.UnitType.GetEnumValue() == EAOCType.AOC20dMaster || autoSampler.AOCInfo.UnitType.GetEnumValue() == EAOCType.AOC20dSlave)
             {
                 autoSamplerConfigList.Add(autoSampler.UseBarcode);
             }
 
-            if (autoSampler.AOCInfo.UnitType.GetEnumValue() == AOCType.AOC20dS)
+            if (autoSampler.AOCInfo.UnitType.GetEnumValue() == EAOCType.AOC20dSlave)
             {
                 autoSamplerConfigList.Add(autoSampler.UseAOC20s);
             }
 
             string infoCaption = string.Empty;
-            if (autoSampler.AOCInfo.UnitType.GetEnumValue() == AOCType.AOC20i)
+            if (autoSampler.AOCInfo.UnitType.GetEnumValue() == EAOCType.AOC20i)
             {
                 infoCaption = ConfigReportResources.AOC_GroupCaption_Aoc20iDeviceInfo;
             }
@@ -609,7 +608,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Config
             deviceInfoMetaDataList.Add(autoSampler.AOCInfo.EditableName);
             dictSubSectionDataList.Add(deviceInfoSection.GetID(), deviceInfoMetaDataList);
 
-            if (autoSampler.AOCInfo.UnitType.GetEnumValue() == AOCType.AOC20dM || autoSampler.AOCInfo.UnitType.GetEnumValue() == AOCType.AOC20dS)
+            if (autoSampler.AOCInfo.UnitType.GetEnumValue() == EAOCType.AOC20dMaster || autoSampler.AOCInfo.UnitType.GetEnumValue() == EAOCType.AOC20dSlave)
             {
                 if (autoSampler.UseAOC20s.GetBoolValue())
                 {
@@ -867,9 +866,9 @@ namespace Calvetix.GCDriver.GC2030.Report.Config
                 detList.Add(detModule.UnitType);
                 detList.Add(detModule.Port);
 
-                // The FPD filter row is gated on the NitrogenPhosphorus detector type and the
+                // The FPD filter row is gated on the FPD detector type and the
                 // preamplifier row on FID. Other types show neither.
-                if (detModule.UnitType.GetEnumValue() == Det_ID.NitrogenPhosphorus)
+                if (detModule.UnitType.GetEnumValue() == Det_ID.FPD)
                 {
                     detList.Add(detModule.FPDFilter);
                 }
@@ -949,7 +948,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Config
                 detList.Add(detModule.UnitType);
                 detList.Add(detModule.Port);
 
-                if (detModule.UnitType.GetEnumValue() == Det_ID.NitrogenPhosphorus)
+                if (detModule.UnitType.GetEnumValue() == Det_ID.FPD)
                 {
                     detList.Add(detModule.FPDFilter);
                 }
@@ -1191,7 +1190,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Config
             else
             {
                 IIDMetaData identifyData;
-                if (configData.CommunicationSettings.CommunicationType.GetEnumValue() != EGCCommunicationType.LAN)
+                if (configData.CommunicationSettings.CommunicationType.GetEnumValue() != EGCCommunicationType.TCPIP)
                 {
                     identifyData = configData.CommunicationSettings.IdentifySerialNo;
                 }

@@ -8,7 +8,6 @@ using Calvetix.GCDriver.GC2030DirectControl;
 using Calvetix.GCKeyValueMetaData;
 using Calvetix.GCUCKeyValue;
 using Calvetix.GCDriver.GC2030UI.Config;
-using Calvetix.GCDriver.GC2030UI.Factory;
 using Calvetix.TalleDex.GC2Def;
 
 namespace Calvetix.GCDriver.GC2030.Report.Method
@@ -244,9 +243,9 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
             // printed.
             if (injConfig != null)
             {
-                // Dual display needs both conditions: the inlet in dual mode and a constant flow
+                // Dual display needs both conditions: the inlet in dual mode and a dual AFC flow
                 // control type. Dual mode with any other flow type prints only the single column.
-                if (injConfig.InjDualMode.GetEnumValue() == DualMode.Dual && injConfig.InjFlowCtrl.FlowType.GetEnumValue() == FlowUnitType.Const)
+                if (injConfig.InjDualMode.GetEnumValue() == DualMode.Dual && injConfig.InjFlowCtrl.FlowType.GetEnumValue() == FlowUnitType.DAFC)
                 {
                     isDual = true;
                 }

@@ -300,7 +300,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method {
 				detMethodData.MakeupPGM.IsAvailable()) {
 				// プログラム機能が Off の場合、StartのみだとInitialと同じ　→ そもそも上位のフローコントロール プログラム機能が無効であればスキップ
 				if (detMethodData.MakeupPGM.IsEnabled( new List<IValueAbstruct>() { detMethodData.FlowConst.GetValue() } )) {
-					table = makeup.CreateTableData( indent );
+					table = makeup.CreateTableData( indent , 0);
 				}
 			}
 			// The entry metadata is read even when table is still null, so the title and columns
@@ -318,7 +318,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method {
 			name = ReportResources.PGM_ReferenceGasFlow;
 			MethodProgramReportData refGas = new MethodProgramReportData( id, name );
 			if (refGas.SetProgramData( detMethodData.RefGasPGM.Elements )) {
-				table = refGas.CreateTableData( indent );
+				table = refGas.CreateTableData( indent , 0);
 			}
 			elem = detMethodData.RefGasPGM.Elements.EntryMetaData;
 			// Detのパラメータは ch付きのパラメータ名称を設定する
@@ -331,7 +331,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method {
 			name = ReportResources.PGM_H2Flow;
 			MethodProgramReportData h2 = new MethodProgramReportData( id, name );
 			if (h2.SetProgramData( detMethodData.H2PGM.Elements )) {
-				table = h2.CreateTableData( indent );
+				table = h2.CreateTableData( indent , 0);
 			}
 			elem = detMethodData.H2PGM.Elements.EntryMetaData;
 			// Detのパラメータは ch付きのパラメータ名称を設定する
@@ -344,7 +344,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method {
 			name = ReportResources.PGM_H2Flow;
 			MethodProgramReportData air = new MethodProgramReportData( id, name );
 			if (air.SetProgramData( detMethodData.AirPGM.Elements )) {
-				table = air.CreateTableData( indent );
+				table = air.CreateTableData( indent , 0);
 			}
 			elem = detMethodData.AirPGM.Elements.EntryMetaData;
 			// Detのパラメータは ch付きのパラメータ名称を設定する
@@ -357,7 +357,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method {
 			name = detMethodData.DischGasPGM.GetDisplayName();
 			MethodProgramReportData disch = new MethodProgramReportData( id, name );
 			if (disch.SetProgramData( detMethodData.DischGasPGM.Elements )) {
-				table = disch.CreateTableData( indent );
+				table = disch.CreateTableData( indent , 0);
 			}
 			elem = detMethodData.DischGasPGM.Elements.EntryMetaData;
 			// Detのパラメータは ch付きのパラメータ名称を設定する
@@ -375,7 +375,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method {
 				detMethodData.ECDGasPGM.IsAvailable()) {
 				// プログラム機能が Off の場合、StartのみだとInitialと同じ　→ そもそも上位のフローコントロール プログラム機能が無効であればスキップ
 				if (detMethodData.ECDGasPGM.IsEnabled( new List<IValueAbstruct>() { detMethodData.FlowConst.GetValue() } )) {
-					table = ecd.CreateTableData( indent );
+					table = ecd.CreateTableData( indent , 0);
 				}
 			}
 			elem = detMethodData.ECDGasPGM.Elements.EntryMetaData;

@@ -22,11 +22,11 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
             // The AFT method is picked by matching its own line number, so either AFT1 or AFT2 may
             // serve a given line; if neither matches, aftMethodData stays null.
             AFTMethod aftMethodData = null;
-            if (this._methodData.AFTsMethod.AFT1Method.GetLineNo() == lineNo)
+            if (this._methodData.AFTsMethod.AFT1Method.IsAvailable() && this._methodData.AFTsMethod.AFT1Method.GetLineNo() == lineNo)
             {
                 aftMethodData = this._methodData.AFTsMethod.AFT1Method;
             }
-            else if (this._methodData.AFTsMethod.AFT2Method.GetLineNo() == lineNo)
+            else if (this._methodData.AFTsMethod.AFT2Method.IsAvailable() && this._methodData.AFTsMethod.AFT2Method.GetLineNo() == lineNo)
             {
                 aftMethodData = this._methodData.AFTsMethod.AFT2Method;
             }
@@ -50,10 +50,10 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
                 List<IValueAbstruct> configParam = metaDataServ.GetAllValues(aftMethodData.BackFlush);
                 bool isAvailable = true;
                 ///名称
-                data = new ParameterData(config.Name.GetID(), config.Name.GetDisplayName(), config.Name.GetStringValue());
+                data = new ParameterData(config.Name.GetID(), config.Name.GetDisplayName(), config.Name.GetStringValue(), string.Empty);
                 this.SetSectionData(config.Name, data, section);
                 //単位
-                data = new ParameterData(config.UnitType.GetID(), config.UnitType.GetDisplayName(), config.UnitType.GetDisplayValue());
+                data = new ParameterData(config.UnitType.GetID(), config.UnitType.GetDisplayName(), config.UnitType.GetDisplayValue(), string.Empty);
                 this.SetSectionData(config.UnitType, data, section);
 
                 //APCバックフラッシュパラメータ
@@ -69,7 +69,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
                 data = this.CreateParamForMetaData(paramData);
                 this.SetSectionData(aftMethodData.APCPressure, data, section);
                 //BF ON
-                data = new ParameterData(aftMethodData.BackFlush.EnableBF.GetID(), aftMethodData.BackFlush.EnableBF.GetDisplayName(), aftMethodData.BackFlush.EnableBF.GetDisplayValue(aftMethodData.BackFlush.EnableBF.GetValue() as IValue));
+                data = new ParameterData(aftMethodData.BackFlush.EnableBF.GetID(), aftMethodData.BackFlush.EnableBF.GetDisplayName(), aftMethodData.BackFlush.EnableBF.GetDisplayValue(aftMethodData.BackFlush.EnableBF.GetValue() as IValue), string.Empty);
                 this.SetSectionData(aftMethodData.BackFlush.EnableBF, data, section);
                 //BF注入口圧力
                 paramData = this._convertPressureDataFactory.CreateMetaData(aftMethodData.BackFlush.InjPressBF);
@@ -87,10 +87,10 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
 
                 //カラム情報
                 //2カラム名
-                data = new ParameterData(aftMethodData.Column2ndInfo.Name.GetID(), ReportResources.SecondColumn + aftMethodData.Column2ndInfo.Name.GetDisplayName(), aftMethodData.Column2ndInfo.Name.GetStringValue());
+                data = new ParameterData(aftMethodData.Column2ndInfo.Name.GetID(), ReportResources.SecondColumn + aftMethodData.Column2ndInfo.Name.GetDisplayName(), aftMethodData.Column2ndInfo.Name.GetStringValue(), string.Empty);
                 this.SetSectionData(aftMethodData.Column2ndInfo.Name, data, section);
                 //ID
-                data = new ParameterData(aftMethodData.Column2ndInfo.ID.GetID(), ReportResources.SecondColumn + aftMethodData.Column2ndInfo.ID.GetDisplayName(), aftMethodData.Column2ndInfo.ID.GetStringValue());
+                data = new ParameterData(aftMethodData.Column2ndInfo.ID.GetID(), ReportResources.SecondColumn + aftMethodData.Column2ndInfo.ID.GetDisplayName(), aftMethodData.Column2ndInfo.ID.GetStringValue(), string.Empty);
                 this.SetSectionData(aftMethodData.Column2ndInfo.ID, data, section);
                 //内部エレメント膜厚
                 data = new ParameterData(aftMethodData.Column2ndInfo.Thickness.GetID(), ReportResources.SecondColumn + aftMethodData.Column2ndInfo.Thickness.GetDisplayName(), aftMethodData.Column2ndInfo.Thickness.GetDoubleValue().ToString("F" + aftMethodData.Column2ndInfo.Thickness.GetInputDecimalPlaces()), aftMethodData.Column2ndInfo.Thickness.GetUnitString());
@@ -105,7 +105,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
                 data = new ParameterData(aftMethodData.Column2ndInfo.MaxTemp.GetID(), ReportResources.SecondColumn + aftMethodData.Column2ndInfo.MaxTemp.GetDisplayName(), aftMethodData.Column2ndInfo.MaxTemp.GetDoubleValue().ToString("F" + aftMethodData.Column2ndInfo.MaxTemp.GetDecimalPlaces()), aftMethodData.Column2ndInfo.MaxTemp.GetUnitString());
                 this.SetSectionData(aftMethodData.Column2ndInfo.MaxTemp, data, section);
                 //Comment
-                data = new ParameterData(aftMethodData.Column2ndInfo.Comment.GetID(), ReportResources.SecondColumn + aftMethodData.Column2ndInfo.Comment.GetDisplayName(), aftMethodData.Column2ndInfo.Comment.GetStringValue());
+                data = new ParameterData(aftMethodData.Column2ndInfo.Comment.GetID(), ReportResources.SecondColumn + aftMethodData.Column2ndInfo.Comment.GetDisplayName(), aftMethodData.Column2ndInfo.Comment.GetStringValue(), string.Empty);
                 this.SetSectionData(aftMethodData.Column2ndInfo.Comment, data, section);
             }
 
@@ -136,7 +136,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
                 // empty table rule below.
                 if (isValid && aftMethodData.SwitchingPGM.IsAvailable() == true)
                 {
-                    programData = programParam.CreateTableData(baseIndent);
+                    programData = programParam.CreateTableData(baseIndent, 0);
                 }
             }
             // A full report always shows the switching program table, with only its headers (start
@@ -144,7 +144,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
             // it out.
             if (programData == null && this._briefReport == false)
             {
-                programData = this.CreateEmptyTable(id, string.Empty, new string[] { id + "_start", id + "_end", id + "_det" }, new string[] { MethodReportResources.AFTSwPrg_ColName_Start, MethodReportResources.AFTSwPrg_ColName_End, MethodReportResources.AFTSwPrg_ColName_Det }, new string[] { new UnitStrings().Get(UnitStrings.Eid.MIN), new UnitStrings().Get(UnitStrings.Eid.MIN), string.Empty });
+                programData = this.CreateEmptyTable(id, string.Empty, new string[] { id + "_start", id + "_end", id + "_det" }, new string[] { MethodReportResources.AFTSwPrg_ColName_Start, MethodReportResources.AFTSwPrg_ColName_End, MethodReportResources.AFTSwPrg_ColName_Det }, new string[] { new UnitStrings().Get(UnitStrings.Eid.Unit_min), new UnitStrings().Get(UnitStrings.Eid.Unit_min), string.Empty });
             }
 
             if (programData != null)
@@ -174,7 +174,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
             _methodData.GeneralMethod.ReadyCheck.HeaterUnit.OfType<BoolData>().Where(n => n.GetBoolValue() && n.IsAvailable()).ToList().ForEach(m => { heaterReady.Add(m.GetDisplayName()); });
             var s = string.Join(",", heaterReady.ToArray());
             s = (s == string.Empty) ? ReportResources.No_Format : s;
-            data = new ParameterData(this._methodData.GeneralMethod.ReadyCheck.HeaterUnit.GetID(), this._methodData.GeneralMethod.ReadyCheck.HeaterUnit.GetDisplayName(), s);
+            data = new ParameterData(this._methodData.GeneralMethod.ReadyCheck.HeaterUnit.GetID(), this._methodData.GeneralMethod.ReadyCheck.HeaterUnit.GetDisplayName(), s, string.Empty);
             this.SetSectionData(this._methodData.GeneralMethod.ReadyCheck.HeaterUnit, data, section);
 
             //Detヒータ
@@ -182,7 +182,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
             this._methodData.GeneralMethod.ReadyCheck.DetUnit.OfType<BoolData>().Where(n => n.GetBoolValue() && n.IsAvailable()).ToList().ForEach(m => { detReady.Add(m.GetDisplayName()); });
             s = string.Join(",", detReady.ToArray());
             s = (s == string.Empty) ? ReportResources.No_Format : s;
-            data = new ParameterData(this._methodData.GeneralMethod.ReadyCheck.DetUnit.GetID(), this._methodData.GeneralMethod.ReadyCheck.DetUnit.GetDisplayName(), s);
+            data = new ParameterData(this._methodData.GeneralMethod.ReadyCheck.DetUnit.GetID(), this._methodData.GeneralMethod.ReadyCheck.DetUnit.GetDisplayName(), s, string.Empty);
             this.SetSectionData(this._methodData.GeneralMethod.ReadyCheck.DetUnit, data, section);
 
             //Baseline
@@ -190,7 +190,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
             this._methodData.GeneralMethod.ReadyCheck.DetBaseline.OfType<BoolData>().Where(n => n.GetBoolValue() && n.IsAvailable()).ToList().ForEach(m => { baseLineReady.Add(m.GetDisplayName()); });
             s = string.Join(",", baseLineReady.ToArray());
             s = (s == string.Empty) ? ReportResources.No_Format : s;
-            data = new ParameterData(this._methodData.GeneralMethod.ReadyCheck.DetBaseline.GetID(), this._methodData.GeneralMethod.ReadyCheck.DetBaseline.GetDisplayName(), s);
+            data = new ParameterData(this._methodData.GeneralMethod.ReadyCheck.DetBaseline.GetID(), this._methodData.GeneralMethod.ReadyCheck.DetBaseline.GetDisplayName(), s, string.Empty);
             this.SetSectionData(this._methodData.GeneralMethod.ReadyCheck.DetBaseline, data, section);
 
             //注入口流量
@@ -198,7 +198,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
             this._methodData.GeneralMethod.ReadyCheck.InjFlows.OfType<BoolData>().Where(n => n.GetBoolValue() && n.IsAvailable()).ToList().ForEach(m => { injFlowReadyList.Add(m.GetDisplayName()); });
             s = string.Join(",", injFlowReadyList.ToArray());
             s = (s == string.Empty) ? ReportResources.No_Format : s;
-            data = new ParameterData(this._methodData.GeneralMethod.ReadyCheck.InjFlows.GetID(), this._methodData.GeneralMethod.ReadyCheck.InjFlows.GetDisplayName(), s);
+            data = new ParameterData(this._methodData.GeneralMethod.ReadyCheck.InjFlows.GetID(), this._methodData.GeneralMethod.ReadyCheck.InjFlows.GetDisplayName(), s, string.Empty);
             this.SetSectionData(this._methodData.GeneralMethod.ReadyCheck.InjFlows, data, section);
 
             //AFT圧力
@@ -206,7 +206,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
             this._methodData.GeneralMethod.ReadyCheck.APCAFTs.OfType<BoolData>().Where(n => n.GetBoolValue() && n.IsAvailable()).ToList().ForEach(m => { apcAftList.Add(m.GetDisplayName()); });
             s = string.Join(",", apcAftList.ToArray());
             s = (s == string.Empty) ? ReportResources.No_Format : s;
-            data = new ParameterData(this._methodData.GeneralMethod.ReadyCheck.APCAFTs.GetID(), this._methodData.GeneralMethod.ReadyCheck.APCAFTs.GetDisplayName(), s);
+            data = new ParameterData(this._methodData.GeneralMethod.ReadyCheck.APCAFTs.GetID(), this._methodData.GeneralMethod.ReadyCheck.APCAFTs.GetDisplayName(), s, string.Empty);
             this.SetSectionData(this._methodData.GeneralMethod.ReadyCheck.APCAFTs, data, section);
 
             //DetAPC圧力
@@ -219,31 +219,31 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
             });
             s = string.Join(",", detApcList.ToArray());
             s = (s == string.Empty) ? ReportResources.No_Format : s;
-            data = new ParameterData(this._methodData.GeneralMethod.ReadyCheck.DetApcs.GetID(), this._methodData.GeneralMethod.ReadyCheck.DetApcs.GetDisplayName(), s);
+            data = new ParameterData(this._methodData.GeneralMethod.ReadyCheck.DetApcs.GetID(), this._methodData.GeneralMethod.ReadyCheck.DetApcs.GetDisplayName(), s, string.Empty);
             this.SetSectionData(this._methodData.GeneralMethod.ReadyCheck.DetApcs, data, section);
 
             //準備完了外部Wait
-            data = new ParameterData(this._methodData.GeneralMethod.ReadyCheck.ExternalWait.GetID(), this._methodData.GeneralMethod.ReadyCheck.ExternalWait.GetDisplayName(), this._methodData.GeneralMethod.ReadyCheck.ExternalWait.GetDisplayValue(this._methodData.GeneralMethod.ReadyCheck.ExternalWait.GetValue() as IValue));
+            data = new ParameterData(this._methodData.GeneralMethod.ReadyCheck.ExternalWait.GetID(), this._methodData.GeneralMethod.ReadyCheck.ExternalWait.GetDisplayName(), this._methodData.GeneralMethod.ReadyCheck.ExternalWait.GetDisplayValue(this._methodData.GeneralMethod.ReadyCheck.ExternalWait.GetValue() as IValue), string.Empty);
             this.SetSectionData(this._methodData.GeneralMethod.ReadyCheck.ExternalWait, data, section);
 
             //検出器炎自動ON/OFF設定
             //"炎喪失時の再点火"
-            data = new ParameterData(this._methodData.GeneralMethod.DetFlame.AutoFlameOn.GetID(), this._methodData.GeneralMethod.DetFlame.AutoFlameOn.GetDisplayName(), this._methodData.GeneralMethod.DetFlame.AutoFlameOn.GetDisplayValue(this._methodData.GeneralMethod.DetFlame.AutoFlameOn.GetValue() as IValue));
+            data = new ParameterData(this._methodData.GeneralMethod.DetFlame.AutoFlameOn.GetID(), this._methodData.GeneralMethod.DetFlame.AutoFlameOn.GetDisplayName(), this._methodData.GeneralMethod.DetFlame.AutoFlameOn.GetDisplayValue(this._methodData.GeneralMethod.DetFlame.AutoFlameOn.GetValue() as IValue), string.Empty);
             this.SetSectionData(this._methodData.GeneralMethod.DetFlame.AutoFlameOn, data, section);
             //"メソッド終了後の消火"
-            data = new ParameterData(this._methodData.GeneralMethod.DetFlame.AutoFlameOff.GetID(), this._methodData.GeneralMethod.DetFlame.AutoFlameOff.GetDisplayName(), this._methodData.GeneralMethod.DetFlame.AutoFlameOff.GetDisplayValue(this._methodData.GeneralMethod.DetFlame.AutoFlameOff.GetValue() as IValue));
+            data = new ParameterData(this._methodData.GeneralMethod.DetFlame.AutoFlameOff.GetID(), this._methodData.GeneralMethod.DetFlame.AutoFlameOff.GetDisplayName(), this._methodData.GeneralMethod.DetFlame.AutoFlameOff.GetDisplayValue(this._methodData.GeneralMethod.DetFlame.AutoFlameOff.GetValue() as IValue), string.Empty);
             this.SetSectionData(this._methodData.GeneralMethod.DetFlame.AutoFlameOff, data, section);
             //"解析終了時の再点火"
-            data = new ParameterData(this._methodData.GeneralMethod.DetFlame.Reignite.GetID(), this._methodData.GeneralMethod.DetFlame.Reignite.GetDisplayName(), this._methodData.GeneralMethod.DetFlame.Reignite.GetDisplayValue(this._methodData.GeneralMethod.DetFlame.Reignite.GetValue() as IValue));
+            data = new ParameterData(this._methodData.GeneralMethod.DetFlame.Reignite.GetID(), this._methodData.GeneralMethod.DetFlame.Reignite.GetDisplayName(), this._methodData.GeneralMethod.DetFlame.Reignite.GetDisplayValue(this._methodData.GeneralMethod.DetFlame.Reignite.GetValue() as IValue), string.Empty);
             this.SetSectionData(this._methodData.GeneralMethod.DetFlame.Reignite, data, section);
 
             //解析開始時のZero設定
-            data = new ParameterData(this._methodData.GeneralMethod.AutoZero.ZeroAfterReady.GetID(), this._methodData.GeneralMethod.AutoZero.ZeroAfterReady.GetDisplayName(), this._methodData.GeneralMethod.AutoZero.ZeroAfterReady.GetDisplayValue(this._methodData.GeneralMethod.AutoZero.ZeroAfterReady.GetValue() as IValue));
+            data = new ParameterData(this._methodData.GeneralMethod.AutoZero.ZeroAfterReady.GetID(), this._methodData.GeneralMethod.AutoZero.ZeroAfterReady.GetDisplayName(), this._methodData.GeneralMethod.AutoZero.ZeroAfterReady.GetDisplayValue(this._methodData.GeneralMethod.AutoZero.ZeroAfterReady.GetValue() as IValue), string.Empty);
             this.SetSectionData(this._methodData.GeneralMethod.AutoZero.ZeroAfterReady, data, section);
 
             //Prep開始方式
             var prepStartMode = this._methodData.GeneralMethod.Prep.PrepStart;
-            data = new ParameterData(prepStartMode.GetID(), prepStartMode.GetDisplayName(), prepStartMode.GetDisplayValue());
+            data = new ParameterData(prepStartMode.GetID(), prepStartMode.GetDisplayName(), prepStartMode.GetDisplayValue(), string.Empty);
             this.SetSectionData(prepStartMode, data, section);
 
             TextReportIndent baseIndent = new TextReportIndent(0);
@@ -255,7 +255,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
             // entry metadata to build the table from.
             if (prerunProgramParam.SetTimeProgramData<TimeProgramElement>(this._methodData.GeneralMethod.PrerunProgram.Elements))
             {
-                programData = prerunProgramParam.CreateTableData(baseIndent);
+                programData = prerunProgramParam.CreateTableData(baseIndent, 0);
             }
             TimeProgramElement entry = this._methodData.GeneralMethod.PrerunProgram.Elements.EntryMetaData;
             section.Add(this.CreateTimeProgramTableData(programData, this._methodData.GeneralMethod.PrerunProgram.GetID(), this._methodData.GeneralMethod.PrerunProgram.GetDisplayName(), entry));
@@ -265,7 +265,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
             MethodProgramReportData programParam = new MethodProgramReportData(this._methodData.GeneralMethod.TimeProgram.GetID(), this._methodData.GeneralMethod.TimeProgram.GetDisplayName());
             if (programParam.SetTimeProgramData<TimeProgramElement>(this._methodData.GeneralMethod.TimeProgram.Elements))
             {
-                programData = programParam.CreateTableData(baseIndent);
+                programData = programParam.CreateTableData(baseIndent, 0);
             }
             entry = this._methodData.GeneralMethod.TimeProgram.Elements.EntryMetaData;
             section.Add(this.CreateTimeProgramTableData(programData, this._methodData.GeneralMethod.TimeProgram.GetID(), this._methodData.GeneralMethod.TimeProgram.GetDisplayName(), entry));

@@ -71,7 +71,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
             // full report then adds every other heater after them.
             List<HeaterModuleConfig> heaters = _configData.Modules.GCHeaters.GetAvailableHeaters().Where
                                                                                         (
-                                                                                            n => n.Purpose.GetEnumValue() == HeaterUseType.ADDITIONAL_UNIT &&
+                                                                                            n => n.Purpose.GetEnumValue() == HeaterUseType.AddHeater &&
                                                                                             n.IsAvailable()
                                                                                         ).ToList();
             if (_briefReport)
@@ -138,7 +138,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
 
             // A brief report shows pressure only in pressure control mode. A full report always
             // shows it.
-            if (!_briefReport || (_briefReport && apcModule.ControlMode.GetEnumValue() == AuxAPCControlMode.PRESS))
+            if (!_briefReport || (_briefReport && apcModule.ControlMode.GetEnumValue() == AuxAPCControlMode.Press))
             {
                 IIDMetaData pressureMetaData = _convertPressureDataFactory.CreateMetaData(apc.Pressure);
                 tem = CreateParamForMetaData(pressureMetaData, new string[] { });
@@ -158,7 +158,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
             }
             APCMethod apc = _dicAddFlowMethod[apcModule.GetID()];
 
-            TextReportIndent indent    = new TextReportIndent();
+            TextReportIndent indent    = new TextReportIndent(0);
             TableData        addFlowPT = null;
             MethodProgramReportData methodData = new MethodProgramReportData(apc.PressureProgram.GetID(), apc.PressureProgram.GetDisplayName());
             {
@@ -167,7 +167,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
                 // still receives the title and the column metadata.
                 if (methodData.SetProgramData<PressProgramElement>(apc.PressureProgram.Elements))
                 {
-                    addFlowPT = methodData.CreateTableData(indent);
+                    addFlowPT = methodData.CreateTableData(indent, 0);
                 }
             }
 
@@ -183,7 +183,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
 
             // Heaters that are not auxiliary units, or whose temperature parameter is unavailable,
             // keep only their numbered title.
-            if (heaterParam.IsAvailable() == false || oneHeater.Purpose.GetEnumValue() != HeaterUseType.ADDITIONAL_UNIT)
+            if (heaterParam.IsAvailable() == false || oneHeater.Purpose.GetEnumValue() != HeaterUseType.AddHeater)
             {
                 return heaterSection;
             }
@@ -201,19 +201,19 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
 
         private void SetAddHeaterProgram(HeaterModuleConfig oneHeater, SectionData section, int index)
         {
-            // Only a heater on the HEATEREX port gets a program table, and that table always comes
+            // Only a heater on the satellite oven port gets a program table, and that table always comes
             // from the one shared heater temperature program, not from anything per heater.
-            if (oneHeater.Port.GetEnumValue() != HeaterPort.HEATEREX)
+            if (oneHeater.Port.GetEnumValue() != HeaterPort.SatelliteOven)
             {
                 return;
             }
 
             TableData data = null;
-            TextReportIndent indent = new Calvetix.GCGenericReport.TextReportIndent();
+            TextReportIndent indent = new Calvetix.GCGenericReport.TextReportIndent(0);
             MethodProgramReportData methodData = new MethodProgramReportData(_methodData.HeatersMethod.HeaterTempProgram.GetID(), _methodData.HeatersMethod.HeaterTempProgram.GetDisplayName());
             if (methodData.SetProgramData<TempProgramElement>(_methodData.HeatersMethod.HeaterTempProgram.Elements))
             {
-                data = methodData.CreateTableData(indent);
+                data = methodData.CreateTableData(indent, 0);
             }
 
             TempProgramElement inner = _methodData.HeatersMethod.HeaterTempProgram.Elements.EntryMetaData;

@@ -354,7 +354,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
             p = new ParameterData(autoInjectorConfig.VialCapacity.GetID(),
                                           autoInjectorConfig.VialCapacity.GetDisplayName(),
                                           autoInjectorConfig.VialCapacity.GetDisplayValue(),
-                                          unit.Get(UnitStrings.Eid.strVialUnit));
+                                          unit.Get(UnitStrings.Eid.Unit_mL));
             // Vial capacity uses the item's display value, with the unit string from UnitStrings.
             SetSectionData(autoInjectorConfig.VialCapacity, p, sectionData);
 
@@ -367,13 +367,13 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
             p = new ParameterData(autoInjectorConfig.SyringeCapacity.GetID(),
                                           autoInjectorConfig.SyringeCapacity.GetDisplayName(),
                                           autoInjectorConfig.SyringeCapacity.GetDisplayValue(),
-                                          unit.Get(UnitStrings.Eid.strSyringeUnit));
+                                          unit.Get(UnitStrings.Eid.Unit_uL));
             // Syringe capacity uses the same pattern as vial capacity, with its unit string from
             // UnitStrings.
             SetSectionData(autoInjectorConfig.SyringeCapacity, p, sectionData);
 
             // MACのマルチシリンジ対応　20071105 start -------
-            IntData syringeUsedData = (autoInjectorConfig.GetAOCNo() == AOCNo.AOCno2) ? _configData.Modules.GCAutoSamplers.SyringeUsedSlave : _configData.Modules.GCAutoSamplers.SyringeUsed;
+            IntData syringeUsedData = (autoInjectorConfig.GetAOCNo() == AOCNo.AOC2) ? _configData.Modules.GCAutoSamplers.SyringeUsedSlave : _configData.Modules.GCAutoSamplers.SyringeUsed;
             p = new ParameterData(syringeUsedData.GetID(),
                                           syringeUsedData.GetDisplayName(),
                                           syringeUsedData.GetIntValue().ToString(),

@@ -301,10 +301,10 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
 			String titleHeater = CreateSectionTitle(string.Format(ReportResources.Title_Config_AddHeater_Format, index), 1);
 			sectData = new SectionData(heaterModule.GetID(), titleHeater);
 
-			// Heaters that are unavailable, or whose purpose is anything other than General, get a
+			// Heaters that are unavailable, or whose purpose is anything other than AddHeater, get a
 			// titled but empty section. This keeps heaters assigned to a specific use out of this
 			// list.
-			if (!heaterModule.IsAvailable() || heaterModule.Purpose.GetEnumValue() != HeaterUseType.General)
+			if (!heaterModule.IsAvailable() || heaterModule.Purpose.GetEnumValue() != HeaterUseType.AddHeater)
 			{
 				return sectData;
 			}

@@ -8,8 +8,8 @@ using Calvetix.GCDriver.GC2030Definitions;
 using Calvetix.GCDriver.GC2030Method;
 using Calvetix.GCDriver.GC2030Config;
 using Calvetix.TalleDex.GC2Def;
-using Calvetix.GCGenericReport.Util;
 using Calvetix.GCGenericAuditTrail;
+using Calvetix.GCDriver.GC2030UI.Config;
 
 
 
@@ -25,6 +25,17 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
         /// no new tables are created.
         /// </summary>
         protected bool _briefReport = true;
+
+        protected GCZMethodData _methodData;
+        protected GCZConfigData _configData;
+
+        private List<AutoSamplerModuleConfig> _autosampleModuleList;
+        private List<DetMethod> _detMethodList;
+        private List<DetModuleConfig> _detModuleList;
+        private Dictionary<string, APCMethod> _dicAddFlowMethod;
+        private Dictionary<string, DoubleData> _dicAddHeaterMethod;
+
+        private ConvertedPressureDataFactory _convertPressureDataFactory;
 
         private GCZEnumResourceProvider _enumProvider = new GCZEnumResourceProvider();
 
@@ -51,7 +62,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
             // back, even when it has no rows.
             data = new SectionData(apcData.GetID(), secTitle);
 
-            if (!apcData.IsAvailable() || apcData.ForUse.GetEnumValue() != AddFlowUseType.noUse)
+            if (!apcData.IsAvailable() || apcData.ForUse.GetEnumValue() != AddFlowUseType.AddFlow)
             {
                 //利用不可
                 return data;
@@ -206,7 +217,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
         /// <param name="holdTime"></param>
         /// <param name="arg"></param>
         /// <returns></returns>
-        protected TableData CreateTableData(TableData tableData, string id, string title, IIDDataValue rate, IIDDataValue value, IIDDataValue holdTime, params string[] arg)
+        protected TableData CreateTableData(TableData tableData, string id, string title, IIDData rate, IIDData value, IIDData holdTime, params string[] arg)
         {
             TableData data = tableData;
 

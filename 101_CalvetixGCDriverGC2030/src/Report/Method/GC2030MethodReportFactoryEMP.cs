@@ -192,7 +192,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
                 this.SetSectionData(injMethod.Advanced.CarGasSaver.Time, injMethod.Advanced.CarGasSaver.Time.IsEnabled(allValues), data, sectionData);
 
                 // SplitterHold
-                bool isTarget = (injMethod.InjMode.GetEnumValue() == SPLMode.SPL);
+                bool isTarget = (injMethod.InjMode.GetEnumValue() == SPLMode.Split);
 
                 data = new ParameterData(
                     injMethod.Advanced.SplitterHold.Mode.GetID(), injMethod.Advanced.SplitterHold.GetDisplayName(), injMethod.Advanced.SplitterHold.Mode.GetDisplayValue(), string.Empty);
@@ -239,6 +239,92 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
             this.SetInjProgramParam(injMethod, sectionData);
 
             return sectionData;
+        }
+
+        #endregion
+
+        #region IReportDataFactory<GCZMethodData> メンバー
+
+        /// <summary>
+        /// メソッドレポートを作成する（装置構成のセクションの後にメソッドのセクション）
+        /// </summary>
+        /// <param name="rootData">メソッドデータ</param>
+        /// <returns>レポートデータ</returns>
+        public ReportData Create(GCZMethodData rootData)
+        {
+            this._methodData = rootData;
+            this._configData = rootData.ConfigData;
+            this._convertPressureDataFactory = new ConvertedPressureDataFactory(this._configData.GCGeneral.PressUnitMax);
+            this.InitializeMemberList();
+
+            List<ELineNo> lines = new List<ELineNo>();
+            foreach (ELineNo lineNo in new ELineNo[] { ELineNo.Line1, ELineNo.Line2 })
+            {
+                if ((int)lineNo <= this._configData.Modules.NumberOfLines.GetIntValue())
+                {
+                    lines.Add(lineNo);
+                }
+            }
+
+            List<SectionData> sections = new List<SectionData>();
+
+            // 装置構成
+            sections.Add(this.CreateGCGeneralConfigSection());
+            foreach (ELineNo lineNo in lines)
+            {
+                sections.Add(this.CreateAutoInjectorConfigSection(lineNo));
+            }
+            foreach (InjModuleConfig injModule in this._configData.Modules.GCInjs.GetInjs())
+            {
+                sections.Add(this.CreateInjectionPortConfigSection(injModule));
+            }
+            foreach (DetModuleConfig detModule in this._configData.Modules.GCDets.GetDets())
+            {
+                sections.Add(this.CreateDetectorConfigSection(detModule));
+            }
+            foreach (AFTModuleConfig aftModule in this._configData.Modules.GCAFTs.GetAfts())
+            {
+                sections.Add(this.CreateAftConfigSection(aftModule));
+            }
+            int index = 0;
+            foreach (HeaterModuleConfig heaterModule in this._configData.Modules.GCHeaters.GetHeaters())
+            {
+                sections.Add(this.CreateAddHeaterConfigSection(heaterModule, ++index));
+            }
+            index = 0;
+            foreach (APCModuleConfig apcModule in this._configData.Modules.GCAPCs.GetAPCConfigList())
+            {
+                sections.Add(this.CreateAddFlowConfigSection(apcModule, ++index));
+            }
+
+            // メソッド（ラインごと：注入口、カラム、検出器、AFT）
+            foreach (ELineNo lineNo in lines)
+            {
+                sections.Add(this.CreateInjectionPortSection(lineNo));
+                sections.Add(this.CreateColumnSection(lineNo));
+                sections.AddRange(this.CreateDetectorSections(lineNo));
+                sections.Add(this.CreateAftSection(lineNo));
+            }
+            sections.Add(this.CreateColumnOvenSection());
+            sections.Add(this.CreateGeneralSection());
+            sections.AddRange(this.CreateAdditionalUnitSections());
+
+            ReportData report = new ReportData();
+            report.ID = "GC2030MethodReport";
+            foreach (SectionData section in sections)
+            {
+                if (section != null)
+                {
+                    report.Add(section);
+                }
+            }
+
+            // 簡易レポートでは中身のないセクションを出力しない
+            if (this._briefReport)
+            {
+                report.RemoveEmptySection();
+            }
+            return report;
         }
 
         #endregion

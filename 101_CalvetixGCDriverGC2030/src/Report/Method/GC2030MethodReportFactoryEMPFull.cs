@@ -1,6 +1,5 @@
 using Calvetix.GCDriver.GC2030Method;
 using Calvetix.GCGenericReport;
-using Calvetix.GCGenericReport.Section;
 
 namespace Calvetix.GCDriver.GC2030.Report.Method
 {

@@ -10,19 +10,11 @@ using Calvetix.GCGenericData;
 using Calvetix.GCGenericReport;
 using Calvetix.GCKeyValueMetaData;
 
-using GC2030SectionFormat = Calvetix.GCDriver.GC2030.Report.GC2030.GC2030SectionFormat;
+using GC2030SectionFormat = Calvetix.GCDriver.GC2030.Report.GC2030SectionFormat;
 using SPLMode = Calvetix.TalleDex.GC2Def.SPLMode;
-using AOCUnitType = Calvetix.TalleDex.GC2Def.AOCUnitType;
 using AFTType = Calvetix.TalleDex.GC2Def.AFTType;
 using AuxAPCControlMode = Calvetix.TalleDex.GC2Def.AuxAPCControlMode;
-using FlowCtrlMode = Calvetix.TalleDex.GC2Def.FlowCtrlMode;
-using HPressInjMode = Calvetix.TalleDex.GC2Def.HPressInjMode;
-using CarGasSaverMode = Calvetix.TalleDex.GC2Def.CarGasSaverMode;
 using Det_ID = Calvetix.TalleDex.GC2Def.Det_ID;
-using Report = Calvetix.GCGenericReport.Report;
-using A_OffProhibition = Calvetix.TalleDex.GC2Def.A_OffProhibition;
-using OvenCoolingRateID = Calvetix.TalleDex.GC2Def.OvenCoolingRateID;
-using ParameterID = Calvetix.TalleDex.GC2Def.ParameterID;
 namespace Calvetix.GCDriver.GC2030.Report.Method
 {
     /// <summary>
@@ -162,7 +154,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
             // 2 are emitted and the loop breaks at 3.
             foreach( ELineNo lineNo in 
                      ( from n in Enum.GetValues(typeof(ELineNo)).Cast<ELineNo>().ToList()
-                       where n != ELineNo.NONE
+                       where n != ELineNo.NotInLine
                        select n 
                        ).ToList())
             {
@@ -316,7 +308,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
 
             // 以下の設定を他のUIに反映させるために、変数を取得する
             InjModuleConfig configData = _configData.Modules.GCInjs.GetModuleConfig(lineNo);
-            PressDigitEnum digitType = _configData.GCGeneral.PressUnitMax.PressDigits.GetEnumValue();
+            EPressureUnitDidits digitType = _configData.GCGeneral.PressUnitMax.PressDigits.GetEnumValue();
 
             // INJ データカテゴリ内
             List<IIDMetaData> injMethodInfoList = new List<IIDMetaData>();
@@ -483,7 +475,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
             _dictSubSectionDataList.Add(injectionMethod.Advanced.CarGasSaver.GetID(), carGasSaver);
 
             //スプリットモードの場合のみ「スプリッターホールド」設定を印字
-            bool splitterHoldExist = (injectionMethod.InjMode.GetEnumValue() == SPLMode.SPL);
+            bool splitterHoldExist = (injectionMethod.InjMode.GetEnumValue() == SPLMode.Split);
             // The splitter-hold subsection is registered only for split mode. In any other mode,
             // neither the struct nor its child list appears.
             if (splitterHoldExist)
@@ -829,11 +821,11 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
         private void SetAftLineInfo(ELineNo lineNo, List<IIDMetaData> lineSettingList)
         {
             AFTMethod methodData = null;
-            if ( _methodData.AFTsMethod.AFT1Method.GetLineNo() == lineNo)
+            if ( _methodData.AFTsMethod.AFT1Method.IsAvailable() && _methodData.AFTsMethod.AFT1Method.GetLineNo() == lineNo)
             {
                 methodData = _methodData.AFTsMethod.AFT1Method;
             }
-            else if (_methodData.AFTsMethod.AFT2Method.GetLineNo() == lineNo)
+            else if (_methodData.AFTsMethod.AFT2Method.IsAvailable() && _methodData.AFTsMethod.AFT2Method.GetLineNo() == lineNo)
             {
                 methodData = _methodData.AFTsMethod.AFT2Method;
             }
@@ -877,7 +869,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
             // For the column-backflush type, the injector's carrier pressure, column flow and
             // linear velocity are repeated here. The AFT section itself is emitted even when no
             // injector is on the line.
-            if (injectionMethod != null && aftConfigData.UnitType.GetEnumValue() == AFTType.Column_Backflush)
+            if (injectionMethod != null && aftConfigData.UnitType.GetEnumValue() == AFTType.BackFlash)
             {
                 aftInfo.Add(this._convertPressureDataFactory.CreateMetaData(injectionMethod.CarrierGas.Pressure) );
                 aftInfo.Add(injectionMethod.CarrierGas.ColumnFlow);
@@ -969,7 +961,7 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
                 APCModuleConfig configData = _dicAddFlowModuleConfig[method.GetID()];
 
                 // 圧力／流量
-                if (configData.ControlMode.GetEnumValue() == AuxAPCControlMode.Pressure)
+                if (configData.ControlMode.GetEnumValue() == AuxAPCControlMode.Press)
                 {
                     IIDData pressData = this._convertPressureDataFactory.CreateMetaData(method.Pressure) as IIDData;
                     // If the converted pressure item is not an IIDData, nothing is printed for

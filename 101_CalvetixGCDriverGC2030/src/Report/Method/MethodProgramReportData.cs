@@ -4,7 +4,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using Calvetix.GCGenericData;
 using Calvetix.GCGenericReport;
-using Calvetix.GCUCKeyValue.DataFactory;
 using Calvetix.GCKeyValueMetaData;
 using Calvetix.GCDriver.GC2030GasFlowCalc;
 using Calvetix.GCDriver.GC2030Method;

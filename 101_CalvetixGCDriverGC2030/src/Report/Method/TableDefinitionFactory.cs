@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Calvetix.GCGenericReport;
-using Calvetix.TalleDex.DALTENIX.GCDevice.Z.Interface.Report;
 
 namespace Calvetix.GCDriver.GC2030.Report.Method
 {

@@ -95,7 +95,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
 
             // モジュール用途を取得
             ViewModelEnum useType = Service.Find(moduleConfig.Purpose.GetID(), argInfo.ConfigViewModel) as ViewModelEnum;
-            if (useType == null || useType.Value != HeaterUseType.Additional.ToString())
+            if (useType == null || useType.Value != HeaterUseType.AddHeater.ToString())
             {
                 // 用途が追加指定ではない、または、モジュールが見つからないため作成を中断
                 return null;
@@ -145,7 +145,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
                 case HeaterPort.INJ2:
                     heaterModuleConfig = _argInfo.ConfigData.Modules.GCHeaters.HeaterINJ2;
                     break;
-                case HeaterPort.SAT:
+                case HeaterPort.SatelliteOven:
                     heaterModuleConfig = _argInfo.ConfigData.Modules.GCHeaters.HeaterSAT;
                     break;
                 default:

@@ -236,7 +236,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
                 // IsAvailable true is taken; a second heater on the same port is ignored.
                 HeaterModuleConfig target = ArgInfo.ConfigData.Modules.GCHeaters.GetAvailableHeaters().FirstOrDefault(n =>
                     n.Port.GetEnumValue() == data.Port &&
-                    n.Purpose.GetEnumValue() == HeaterUseType.Normal &&
+                    n.Purpose.GetEnumValue() == Calvetix.TalleDex.GC2Def.HeaterUseType.AddHeater &&
                     n.IsAvailable());
 
                 // A node with no matching heater adds nothing, so the result can be shorter than

@@ -1,7 +1,5 @@
 using Infragistics.Win.UltraWinTree;
 using Calvetix.GCDriver.GC2030Definitions;
-using Calvetix.GCDriver.GC2030UI.Config.Aft;
-using Calvetix.GCDriver.GC2030UI.Config.GasFlowCalc;
 using Calvetix.GCGenericUI;
 using Calvetix.TalleDex.GC2Def;
 

@@ -225,9 +225,9 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
                                           _argInfo.ConfigViewModel) as ViewModelEnum;
             if (viewModelLineNo != null)
             {
-                // Removing a device resets its line to No1; the unit type set by AddLineData is
+                // Removing a device takes it out of every line; the unit type set by AddLineData is
                 // left unchanged.
-                viewModelLineNo.Value = ELineNo.No1.ToString();
+                viewModelLineNo.Value = ELineNo.NotInLine.ToString();
             }
         }
 
@@ -262,10 +262,10 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
                 case EAOCType.AOC20is:
                     targetModule = _argInfo.ConfigData.Modules.GCAutoSamplers.AOC20is;
                     break;
-                case EAOCType.AOC20dM:
+                case EAOCType.AOC20dMaster:
                     targetModule = _argInfo.ConfigData.Modules.GCAutoSamplers.AOC20dM;
                     break;
-                case EAOCType.AOC20dS:
+                case EAOCType.AOC20dSlave:
                     targetModule = _argInfo.ConfigData.Modules.GCAutoSamplers.AOC20dS;
                     break;
             }

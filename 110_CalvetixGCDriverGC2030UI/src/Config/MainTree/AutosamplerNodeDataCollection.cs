@@ -161,10 +161,10 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
         /// ノードの種類の取得
         /// </summary>
         /// <returns>ノードの種類</returns>
-        public Calvetix.GCKeyValueMetaData.ConfigTreeNodeType GetNodeType()
+        public ConfigTreeNodeType GetNodeType()
         {
             // Fixed type, independent of which children are attached.
-            return Calvetix.GCKeyValueMetaData.ConfigTreeNodeType.Autosampler;
+            return ConfigTreeNodeType.Autosampler;
         }
 
         /// <summary>

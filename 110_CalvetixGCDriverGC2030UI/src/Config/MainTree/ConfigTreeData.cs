@@ -80,7 +80,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
             _availableInjectionPortCollection = new InjectionPortNodeDataCollection(_configTreeArgInfo);
             foreach (InjNo id in Enum.GetValues(typeof(InjNo)))
             {
-                if (InjNo.Undefined == id)
+                if (InjNo.None == id)
                     continue;
 
                 _availableInjectionPortCollection.AddChild(InjectionPortNodeData.Create(_configTreeArgInfo, id), false);
@@ -90,7 +90,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
             _availableAftCollection = new AftNodeDataCollection(_configTreeArgInfo);
             foreach (AFTNo id in Enum.GetValues(typeof(AFTNo)))
             {
-                if (AFTNo.Undefined == id)
+                if (AFTNo.None == id)
                     continue;
 
                 _availableAftCollection.AddChild(AftNodeData.Create(_configTreeArgInfo, id), false);
@@ -100,7 +100,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
             _availableDetectorCollection = new DetectorNodeDataCollection(_configTreeArgInfo);
             foreach (DetNo id in Enum.GetValues(typeof(DetNo)))
             {
-                if (DetNo.Undefined == id)
+                if (DetNo.None == id)
                     continue;
 
                 _availableDetectorCollection.AddChild(DetectorNodeData.Create(_configTreeArgInfo, id), false);
@@ -117,7 +117,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
             _availableAddFlowCollection = new AdditionalFlowNodeDataCollection(_configTreeArgInfo);
             foreach (FlowPort_General id in Enum.GetValues(typeof(FlowPort_General)))
             {
-                if (FlowPort_General.none == id)
+                if (FlowPort_General.None == id)
                     continue;
 
                 _availableAddFlowCollection.AddChild(AdditionalFlowNodeData.Create(_configTreeArgInfo, id), false);
@@ -132,13 +132,13 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
         {
             ExtHSSModuleConfig hssCfg = _idReferenceConfig.Modules.GCAutoSamplers.ExtHSS;
             InvisibleEnumView<ELineNo> hssConnectLineView = 
-                new InvisibleEnumView<ELineNo>(_configViewModel, hssCfg.LineNo.GetID(), ELineNo.Undefined);
+                new InvisibleEnumView<ELineNo>(_configViewModel, hssCfg.LineNo.GetID(), ELineNo.NotInLine);
             InvisibleEnumView<EDllID> hssIDView = 
-                new InvisibleEnumView<EDllID>(_configViewModel, hssCfg.ExtensionID.GetID(), EDllID.Undefined);
+                new InvisibleEnumView<EDllID>(_configViewModel, hssCfg.ExtensionID.GetID(), EDllID.Other);
 
             if(hssConnectLineView.Value != lineNo)
             {
-                return EDllID.Undefined;
+                return EDllID.Other;
             }
             else
             {
@@ -163,7 +163,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
                 InvisibleEnumView<FlowPort_General> port =
                     new InvisibleEnumView<FlowPort_General>(_configViewModel,
                                                             one.Port.GetID(),
-                                                            FlowPort_General.none);
+                                                            FlowPort_General.None);
                 list.Add(port.Value);
             }
             return list;
@@ -204,10 +204,10 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
             {
                 InvisibleEnumView<ELineNo> det_lineNo = new InvisibleEnumView<ELineNo>(_configViewModel,
                                                                                        one.LineNo.GetID(),
-                                                                                       ELineNo.Undefined);
+                                                                                       ELineNo.NotInLine);
                 InvisibleEnumView<DetNo> det_no = new InvisibleEnumView<DetNo>(_configViewModel,
                                                                                one.Port.GetID(),
-                                                                               DetNo.Undefined);
+                                                                               DetNo.None);
                 if (det_lineNo.Value == lineNo)
                 {
                     list.Add(det_no.Value);
@@ -223,14 +223,14 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
         {
             foreach (AFTModuleConfig one in _idReferenceConfig.Modules.GCAFTs.GetAfts())
             {
-                InvisibleEnumView<ELineNo> lineNoView = new InvisibleEnumView<ELineNo>(_configViewModel, one.LineNo.GetID(), ELineNo.Undefined);
+                InvisibleEnumView<ELineNo> lineNoView = new InvisibleEnumView<ELineNo>(_configViewModel, one.LineNo.GetID(), ELineNo.NotInLine);
                 if (lineNoView.Value == lineNo)
                 {
-                    InvisibleEnumView<AFTNo> aftNoView = new InvisibleEnumView<AFTNo>(_configViewModel, one.AFTNo.GetID(), AFTNo.Undefined);
+                    InvisibleEnumView<AFTNo> aftNoView = new InvisibleEnumView<AFTNo>(_configViewModel, one.AFTNo.GetID(), AFTNo.None);
                     return aftNoView.Value;
                 }
             }
-            return AFTNo.Undefined;
+            return AFTNo.None;
         }
 
         /// <summary>
@@ -240,14 +240,14 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
         {
             foreach (InjModuleConfig one in _idReferenceConfig.Modules.GCInjs.GetInjs())
             {
-                InvisibleEnumView<ELineNo> lineNoView = new InvisibleEnumView<ELineNo>(_configViewModel, one.LineNo.GetID(), ELineNo.Undefined);
+                InvisibleEnumView<ELineNo> lineNoView = new InvisibleEnumView<ELineNo>(_configViewModel, one.LineNo.GetID(), ELineNo.NotInLine);
                 if (lineNoView.Value == lineNo)
                 {
-                    InvisibleEnumView<InjNo> injectionNoView = new InvisibleEnumView<InjNo>(_configViewModel, one.InjPortNo.GetID(), InjNo.Undefined);
+                    InvisibleEnumView<InjNo> injectionNoView = new InvisibleEnumView<InjNo>(_configViewModel, one.InjPortNo.GetID(), InjNo.None);
                     return injectionNoView.Value;
                 }
             }
-            return InjNo.Undefined;
+            return InjNo.None;
         }
 
         /// <summary>
@@ -259,14 +259,14 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
             foreach (AutoSamplerModuleConfig one in _idReferenceConfig.Modules.GCAutoSamplers.GetAOCs())
             {
                 InvisibleEnumView<ELineNo> lineNoView =
-                    new InvisibleEnumView<ELineNo>(_configViewModel, one.LineNo.GetID(), ELineNo.Undefined);
+                    new InvisibleEnumView<ELineNo>(_configViewModel, one.LineNo.GetID(), ELineNo.NotInLine);
                 if(lineNoView.Value == lineNo)
                 {
-                    InvisibleEnumView<EAOCType> aocTypeView = new InvisibleEnumView<EAOCType>(_configViewModel, one.AOCInfo.UnitType.GetID(), EAOCType.Undefined);
+                    InvisibleEnumView<EAOCType> aocTypeView = new InvisibleEnumView<EAOCType>(_configViewModel, one.AOCInfo.UnitType.GetID(), EAOCType.UNKNOWN);
                     return aocTypeView.Value;
                 }
             }
-            return EAOCType.Undefined;
+            return EAOCType.UNKNOWN;
         }
 
         public void CreateAvailableAutoInjectorModuleData()
@@ -289,11 +289,11 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
             // listed.
             if (optional.NotConfigAutoInjectorLine2)
             {
-                types = new[] { EAOCType.SammyI, EAOCType.SammyII };
+                types = new[] { EAOCType.AOC20i, EAOCType.AOC20is };
             }
             else
             {
-                types = new[] { EAOCType.SammyI, EAOCType.SammyII, EAOCType.SammyIII, EAOCType.SammyIV };
+                types = new[] { EAOCType.AOC20i, EAOCType.AOC20is, EAOCType.AOC20dMaster, EAOCType.AOC20dSlave };
             }
 
             foreach (EAOCType type in types)
@@ -315,7 +315,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
             // ascending order. Example: NumberOfLines = 2 builds lines 1 and 2 and breaks on 3.
             foreach (ELineNo lineNo in Enum.GetValues(typeof(ELineNo)))
             {
-                if (ELineNo.Undefined == lineNo)
+                if (ELineNo.NotInLine == lineNo)
                     continue;
 
                 // Looked up on each pass; when the item is missing the method returns at once,
@@ -333,14 +333,14 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
                 EAOCType aocType = GetUsedAutoSampleType(lineNo);
                 // A built-in autosampler takes precedence; the external HSS is shown only when the
                 // line has no autosampler type.
-                if (EAOCType.Undefined != aocType)
+                if (EAOCType.UNKNOWN != aocType)
                 {
                     lcol.AddChild(AutosamplerNodeData.Create(_configTreeArgInfo, aocType), false);
                 }
                 else
                 {
                     EDllID hssId = GetUsedExtensionHSS(lineNo);
-                    if (EDllID.Undefined != hssId)
+                    if (EDllID.Other != hssId)
                     {
                         // The HSS node is added only if its extension has been registered through
                         // AddExtension or CopyExtension.
@@ -354,14 +354,14 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
 
                 // インジェクションポート
                 InjNo injNo = GetUsedInjection(lineNo);
-                if (InjNo.Undefined != injNo)
+                if (InjNo.None != injNo)
                 {
                     lcol.AddChild(InjectionPortNodeData.Create(_configTreeArgInfo, injNo), false);
                 }
 
                 // AFT
                 AFTNo aftNo = GetUsedAft(lineNo);
-                if (AFTNo.Undefined != aftNo)
+                if (AFTNo.None != aftNo)
                 {
                     lcol.AddChild(AftNodeData.Create(_configTreeArgInfo, aftNo), false);
                 }
@@ -526,13 +526,13 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
         {
             EHSSTransferLineType internalType;
             // Any value other than TransLineTail maps to TransLineHead.
-            if(transferLineType == EExtHSSTransferLineType.TransLineTail)
+            if(transferLineType == EExtHSSTransferLineType.Long)
             {
-                internalType = EHSSTransferLineType.TransLineTail;
+                internalType = EHSSTransferLineType.Long;
             }
             else
             {
-                internalType = EHSSTransferLineType.TransLineHead;
+                internalType = EHSSTransferLineType.Normal;
             }
 
             ViewModelFindService conFindService = new ViewModelFindService();
@@ -580,7 +580,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
 			var converter = new APCPortNoConverter();
 			var apcLocalPort = converter.ToInternal(apcPort);
 
-			if(apcPurpose == EExtAPCPurpose.VialPressure)
+			if(apcPurpose == EExtAPCPurpose.HSS_Vial)
 			{
 				// Vial圧用変更前のポートを利用可能に戻す
 				if(_apcCtrlModeTable.ContainsKey(_extVialAPCInvisibleView.Value))
@@ -593,11 +593,11 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
 				// 拡張HSS用に変更したポートに対応するAPCの制御モードを圧力へ変更する
 				if(_apcCtrlModeTable.ContainsKey(apcLocalPort))
 				{
-					_apcCtrlModeTable[apcLocalPort].Value = AuxAPCControlMode.Pressure;
+					_apcCtrlModeTable[apcLocalPort].Value = AuxAPCControlMode.Press;
 					_apcCtrlModeTable[apcLocalPort].ReadOnly = true;
 				}
 			}
-			else if(apcPurpose == EExtAPCPurpose.DryPurgePressure)
+			else if(apcPurpose == EExtAPCPurpose.HSS_DryPurge)
 			{
 				// DryPurge圧用変更前のポートを利用可能に戻す
 				if(_apcCtrlModeTable.ContainsKey(_extDryPurgeAPCInvisibleView.Value))
@@ -610,7 +610,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
 				// 拡張HSS用に変更したポートに対応するAPCの制御モードを圧力へ変更する
 				if(_apcCtrlModeTable.ContainsKey(apcLocalPort))
 				{
-					_apcCtrlModeTable[apcLocalPort].Value = AuxAPCControlMode.Pressure;
+					_apcCtrlModeTable[apcLocalPort].Value = AuxAPCControlMode.Press;
 					_apcCtrlModeTable[apcLocalPort].ReadOnly = true;
 				}
 			}

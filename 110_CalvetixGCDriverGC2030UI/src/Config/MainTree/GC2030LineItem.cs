@@ -86,7 +86,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
             // A new line starts absent with its oven disabled and no injector or auxiliary module;
             // callers must check for null before using InjPortModule or AftModule.
             this.LineExsit = false;
-            this.AOCType = EAOCType.Disabled;
+            this.AOCType = EAOCType.None;
             this.InjPortModule = null;
             // The detector list is always created empty, so it can be enumerated and appended to
             // without a null check.

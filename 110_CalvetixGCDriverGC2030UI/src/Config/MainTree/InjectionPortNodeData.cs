@@ -1,10 +1,5 @@
 using Infragistics.Win.UltraWinTree;
 using Calvetix.GCDriver.GC2030Definitions;
-using Calvetix.GCDriver.GC2030UI.Config.GasFlowCalc;
-using Calvetix.GCDriver.GC2030UI.Config.InletSelector;
-using Calvetix.GCDriver.GC2030UI.Config.InletUtce;
-using Calvetix.GCDriver.GC2030UI.Config.InletUtcpplp;
-using Calvetix.GCDriver.GC2030UI.Config.Renesas;
 using Calvetix.GCGenericUI;
 using Calvetix.TalleDex.GC2Def;
 using System;

@@ -4,7 +4,6 @@ using Calvetix.GCDriver.GC2030Status;
 using Calvetix.GCDriver.GC2030Config;
 using Infragistics.Shared;
 using Calvetix.GCDriver.Unit;
-using Calvetix.GCDriver.GCUIControl.Instrument;
 using Calvetix.TalleDex.DALTENIX;
 
 namespace Calvetix.GCDriver.GC2030UI.Config.MainTree

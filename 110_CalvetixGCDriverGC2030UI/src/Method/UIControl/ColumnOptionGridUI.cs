@@ -10,7 +10,7 @@ using System.Windows.Forms;
 
 namespace Calvetix.GCDriver.GC2030UI.Method.UIControl
 {
-    public partial class ColumnOptionGridUI : UserControl, IIDDataUIDesigner
+    public partial class ColumnOptionGridUI : UserControl, IIDDataUIDesigner, IUpdatableUI
     {
         #region 内部変数
         /// <summary>

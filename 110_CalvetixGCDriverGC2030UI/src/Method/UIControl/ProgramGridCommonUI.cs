@@ -12,7 +12,6 @@ namespace Calvetix.GCDriver.GC2030UI.Method.UIControl
 	using Calvetix.GCKeyValueMetaData;
 	
 	using Calvetix.GCDriver.GC2030Method;
-	using Calvetix.GCDriver.GC2030Def;
 
 	using Infragistics.Win.Misc;
 	using System.Text;

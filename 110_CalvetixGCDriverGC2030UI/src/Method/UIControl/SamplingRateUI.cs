@@ -10,7 +10,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method.UIControl
     /// <summary>
     /// サンプリングレートを表示して設定できるユーザコントロールです。
     /// </summary>
-    public class SamplingRateUI : System.Windows.Forms.UserControl, IIDDataUIDesigner, IIDDataUI
+    public partial class SamplingRateUI : System.Windows.Forms.UserControl, IIDDataUIDesigner, IIDDataUI
     {
         /// <summary>
         /// 識別子を表します。

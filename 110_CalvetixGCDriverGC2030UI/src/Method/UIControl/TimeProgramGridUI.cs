@@ -5,13 +5,11 @@ using System.Linq;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinGrid;
-using Calvetix.GC2;
 using Calvetix.GCDriver.GC2030GasFlowCalc;
 using Calvetix.GCDriver.GC2030Method;
 using Calvetix.GCGenericUI;
 using Calvetix.GCKeyValueMetaData;
 using Calvetix.GCDriver.GCUIControl;
-using Calvetix.GCDriver.GCUIControl.Component;
 using Calvetix.GCGenericData;
 using System.Windows.Forms;
 using System.ComponentModel;
@@ -23,7 +21,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method.UIControl
 	/// <summary>
 	/// 制御ユニットの時間プログラム用テーブルUIです。
 	/// </summary>
-	public class TimeProgramGridUI : UserControl, IIDDataUIDesigner, IUpdatableUI, IIDDataUIValueChanged, IIDDataUI
+	public partial class TimeProgramGridUI : UserControl, IIDDataUIDesigner, IUpdatableUI, IIDDataUIValueChanged, IIDDataUI
 	{
 
 		/// <summary>

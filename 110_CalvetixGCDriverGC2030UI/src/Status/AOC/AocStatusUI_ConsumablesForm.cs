@@ -14,7 +14,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AOC
     /// <summary>
     /// GC2030 AOCStatus Consumables フォーム
     /// </summary>
-    public class AocStatusUI_ConsumablesForm : Form
+    public partial class AocStatusUI_ConsumablesForm : Form
     {
         /// <summary>
         /// 移動前マウス座標

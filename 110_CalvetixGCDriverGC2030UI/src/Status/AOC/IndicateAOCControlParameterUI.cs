@@ -309,7 +309,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AOC {
         /// <param name="sizeMode">通常サイズ／2倍サイズ</param>
         public void SetUIMode(EUIContentsMode contentsMode, EUISizeMode sizeMode) {
             // モニタ表示属性
-            _lbSettings.Visible = contentsMode != EUIContentsMode.Display;
+            _lbSettings.Visible = contentsMode != EUIContentsMode.Abstruct;
 
             // サイズ
             this.Size = this.GetSize(_originalSize, sizeMode);
@@ -339,11 +339,11 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AOC {
 
         private Size GetSize(Size originalSize, EUISizeMode sizeMode) {
             // Any mode other than Normal is treated as enlarged.
-            return sizeMode == EUISizeMode.Normal ? originalSize : _converter.GetEnlargedSize(originalSize);
+            return sizeMode == EUISizeMode.Small ? originalSize : _converter.GetEnlargedSize(originalSize);
         }
 
         private float GetFontSize(float originalSize, EUISizeMode sizeMode) {
-            return sizeMode == EUISizeMode.Normal ? _converter.ToFontMonitorSize(originalSize) : _converter.ToFontMonitorEnlargedSize(originalSize);
+            return sizeMode == EUISizeMode.Small ? _converter.ToFontMonitorSize(originalSize) : _converter.ToFontMonitorEnlargedSize(originalSize);
         }
 
         #endregion

@@ -89,7 +89,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AOC
             // 
             this._deviceInfoControl.DeviceIcon = global::Calvetix.GCDriver.GC2030UI.Properties.Resources.AOCIcon_L;
             this._deviceInfoControl.Size = new System.Drawing.Size(163, 45);
-            this._deviceInfoControl.StatusUISize = Calvetix.GCUCDriverUI.EUISizeMode.Largemode;
+            this._deviceInfoControl.StatusUISize = Calvetix.GCUCDriverUI.EUISizeMode.Large;
             // 
             // _contentsPanel
             // 

@@ -1,16 +1,10 @@
-using Calvetix.GCDriver.GCUIControl.Status;
 using Calvetix.GCDriver.SupportedDevices;
 using Calvetix.GCGenericData;
-using Calvetix.GCGenericData.Control;
-using Calvetix.GCUCDriver.Data;
 using Calvetix.GCUCDriverDomain;
 using Calvetix.GCUCDriverUI;
 using System.Windows.Forms;
-using Calvetix.DriverCommon.Pipe;
-using Calvetix.GCUCDriverUI.EventArgsClass;
 using Calvetix.GCUCDriver;
 using Calvetix.GCGenericUI;
-using Calvetix.GCGenericUI.Graphic;
 using Calvetix.GCDriver.GC2030Status;
 
 namespace Calvetix.GCDriver.GC2030UI.Status.AOC
@@ -87,7 +81,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AOC
             // 
             this._deviceInfoControl.DeviceIcon = global::Calvetix.GCDriver.GC2030UI.Properties.Resources.AOCIcon_L;;
             this._deviceInfoControl.Size = new System.Drawing.Size(163, 45);
-            this._deviceInfoControl.StatusUISize = Calvetix.GCUCDriverUI.EUISizeMode.LargeSize;
+            this._deviceInfoControl.StatusUISize = Calvetix.GCUCDriverUI.EUISizeMode.Large;
             // 
             // _contentsPanel
             // 

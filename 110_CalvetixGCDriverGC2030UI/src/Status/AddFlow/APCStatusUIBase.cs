@@ -81,7 +81,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AddFlow
         {
             string cmdId = string.Empty;
             // Only Pressure selects the pressure key; every other control mode gets the flow key.
-            if (ctrlMode == AuxAPCControlMode.Pressure)
+            if (ctrlMode == AuxAPCControlMode.Press)
             {
                 cmdId = string.Format(ID_PRESS_SET_ADDFLOW, moduleConfig.Port.GetEnumValue().ToString("D"));
             }
@@ -99,7 +99,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AddFlow
         protected string GetButtonCmdId(APCModuleConfig moduleConfig, AuxAPCControlMode ctrlMode)
         {
             string cmdId = string.Empty;
-            if (ctrlMode == AuxAPCControlMode.Pressure)
+            if (ctrlMode == AuxAPCControlMode.Press)
             {
                 cmdId = string.Format(ID_PRESS_ONOFF_ADDFLOW, moduleConfig.Port.GetEnumValue().ToString("D"));
             }

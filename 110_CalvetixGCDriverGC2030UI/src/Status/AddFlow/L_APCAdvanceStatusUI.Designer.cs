@@ -51,7 +51,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AddFlow
             // 
             this._deviceInfoControl.DeviceIcon = global::Calvetix.GCDriver.GC2030UI.Properties.Resources.AddFlowIcon_L;
             this._deviceInfoControl.Size = new System.Drawing.Size(127, 45);
-            this._deviceInfoControl.StatusUISize = Calvetix.GCUCDriverUI.EUISizeMode.Largemode;
+            this._deviceInfoControl.StatusUISize = Calvetix.GCUCDriverUI.EUISizeMode.Large;
             // 
             // _contentsPanel
             // 

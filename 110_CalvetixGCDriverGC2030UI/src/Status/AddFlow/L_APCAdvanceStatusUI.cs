@@ -43,7 +43,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AddFlow
 
                 // Any mode other than constant pressure is shown with the flow set, monitor and
                 // ready IDs.
-                if (apc.ControlMode == AuxAPCControlMode.Const_Pressure_Control)
+                if (apc.ControlMode == AuxAPCControlMode.Press)
                 {
                     // アドフローが「定圧制御」の場合
                     settingsHeadId = apc.APCStatus.PressureSet.GetID();
@@ -69,7 +69,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AddFlow
                 // Row height is forced to 45 so three rows take 135 of the 160-pixel status panel;
                 // the width is kept as the control sets it.
                 apcParam.Size = new Size(apcParam.Size.Width, 45);
-                apcParam.SetUIMode(EUIContentsMode.Default, EUISizeMode.Largemode);
+                apcParam.SetUIMode(EUIContentsMode.Normal, EUISizeMode.Large);
 
                 this.SetupParamUI(refStatusData, apcParam);
                 // Items 4 and onward go to the right column; the right panel scrolls, so more than

@@ -43,7 +43,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AddFlow
                 string cmdID = GetCmdId(apcStatusData.ConfigData, apcStatusData.ControlMode); 
                 string btnCmdID = GetButtonCmdId(apcStatusData.ConfigData, apcStatusData.ControlMode); 
                 // Pressure mode binds the pressure values; every other mode binds the flow values.
-                if (apcStatusData.ControlMode == AuxAPCControlMode.Pressure)
+                if (apcStatusData.ControlMode == AuxAPCControlMode.Press)
                 {
                     setID = apcStatusData.APCStatus.PressureSet.GetID();
                     monitorID = apcStatusData.APCStatus.Pressure.GetID();
@@ -65,7 +65,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AddFlow
 				// Height is fixed at 45 while the default width is kept; the Y step below relies
 				// on this height.
 				_indicateParamUI.Size = new System.Drawing.Size(_indicateParamUI.Size.Width, 45);
-				_indicateParamUI.SetUIMode(EUIContentsMode.LineControl, EUISizeMode.Large);
+				_indicateParamUI.SetUIMode(EUIContentsMode.Normal, EUISizeMode.Large);
 				SetupParamUI(refStatusData, _indicateParamUI);
 
 				// Rows are added after setup, so each one is fully bound before it joins the

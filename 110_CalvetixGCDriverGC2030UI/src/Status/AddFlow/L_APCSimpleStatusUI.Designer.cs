@@ -35,7 +35,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AddFlow {
                 string cmdId = GetCmdId(apcData.ConfigData, apcData.ControlMode);
                 string buttonCmdId = GetButtonCmdId(apcData.ConfigData, apcData.ControlMode);
 
-                if (apcData.ControlMode == AuxAPCControlMode.Pressure) {
+                if (apcData.ControlMode == AuxAPCControlMode.Press) {
                     settingsId = apcData.APCStatus.PressureSet.GetID();
                     monitorId = apcData.APCStatus.Pressure.GetID();
                     readyId = apcData.APCStatus.PressureReady.GetID();
@@ -56,8 +56,8 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AddFlow {
                 paramUI.Location = new Point(0, logMaxY);
                 paramUI.Size = new Size(paramUI.Size.Width, 45);
 
-                paramUI.SetUIMode(Calvetix.GCUCDriverUI.EUIContentsMode.BackgroundMode,
-                                  Calvetix.GCUCDriverUI.EUISizeMode.TwoLineMode);
+                paramUI.SetUIMode(Calvetix.GCUCDriverUI.EUIContentsMode.Abstruct,
+                                  Calvetix.GCUCDriverUI.EUISizeMode.Large);
 
                 this.SetupParamUI(refStatusData, paramUI);
                 this._statusPanel.ClientArea.Controls.Add(paramUI);
@@ -99,7 +99,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AddFlow {
             // 
             this._deviceInfoControl.DeviceIcon = Calvetix.GCDriver.GC2030UI.Properties.Resources.AddFlowIcon_L;
             this._deviceInfoControl.Size = new System.Drawing.Size(127, 45);
-            this._deviceInfoControl.StatusUISize = Calvetix.GCUCDriverUI.EUISizeMode.TwoLineMode;
+            this._deviceInfoControl.StatusUISize = Calvetix.GCUCDriverUI.EUISizeMode.Large;
             // 
             // _contentsPanel
             // 

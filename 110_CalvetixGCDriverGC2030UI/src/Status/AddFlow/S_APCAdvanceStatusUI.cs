@@ -45,7 +45,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AddFlow
 
                 // Any mode other than constant pressure is shown with the flow set, monitor and
                 // ready IDs.
-                if (apc.ControlMode == AuxAPCControlMode.Const_Pressure_Control)
+                if (apc.ControlMode == AuxAPCControlMode.Press)
                 {
                     // アドフローが「定圧制御」の場合
                     settingsHeadId = apc.APCStatus.PressureSet.GetID();
@@ -70,7 +70,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AddFlow
 
                 // 表示位置
                 apcParam.Location = new Point(0, currentY);
-                apcParam.SetUIMode(EUIContentsMode.Default, EUISizeMode.Smallmode);
+                apcParam.SetUIMode(EUIContentsMode.Normal, EUISizeMode.Small);
 
                 this.SetupParamUI(refStatusData, apcParam);
                 // Items 4 and onward go to the right column; the right panel scrolls, so more than

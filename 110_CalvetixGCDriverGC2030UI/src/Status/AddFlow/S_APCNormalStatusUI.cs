@@ -119,7 +119,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AddFlow
                 id_BtnCmdSet = GetButtonCmdId( apc.ConfigData, apc.ControlMode );
                 // In pressure mode the indicator shows pressure setpoint, actual value and ready
                 // state; every other mode shows flow.
-                if( apc.ControlMode == Calvetix.TalleDex.GC2Def.AuxAPCControlMode.AUX_APC_MODE_PRESS )
+                if( apc.ControlMode == Calvetix.TalleDex.GC2Def.AuxAPCControlMode.Press )
                 {
                     // PressureSet and Pressure are cast to DoubleData before reading their IDs; an
                     // item of any other type throws InvalidCastException here.
@@ -149,7 +149,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AddFlow
                 // to top.
                 statusUI.Location = new Point( 0, top );
                 statusUI.SetUIMode(
-                    GCUCDriverUI.EUIContentsMode.Component,
+                    GCUCDriverUI.EUIContentsMode.Normal,
                     GCUCDriverUI.EUISizeMode.Small );
 
                 //設定画面設定

@@ -38,7 +38,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AddFlow {
 
                 // Any mode other than Pressure falls through to the flow items. The setting,
                 // monitor and ready IDs always come from the same quantity.
-                if (cStatus.ControlMode == AuxAPCControlMode.Pressure) {
+                if (cStatus.ControlMode == AuxAPCControlMode.Press) {
                     id_setting = ((DoubleData)cStatus.APCStatus.PressureSet).GetID();
                     id_monitor = ((DoubleData)cStatus.APCStatus.Pressure).GetID();
                     id_ready = cStatus.APCStatus.PressureReady.GetID();
@@ -59,7 +59,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AddFlow {
                 paramUI.Location = new Point(0, yposition);
                 // Rows are set to small size before being measured below, so the height used for
                 // stacking is the small-mode height.
-                paramUI.SetUIMode(GCUCDriverUI.EUIContentsMode.Monitor, GCUCDriverUI.EUISizeMode.S);
+                paramUI.SetUIMode(GCUCDriverUI.EUIContentsMode.Abstruct, GCUCDriverUI.EUISizeMode.Small);
                 SetupParamUI(refStatusData, paramUI);
 
                 this._statusPanel.ClientArea.Controls.Add(paramUI);

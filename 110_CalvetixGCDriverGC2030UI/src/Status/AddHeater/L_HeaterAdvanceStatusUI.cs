@@ -72,7 +72,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AddHeater
             // 
             this._deviceInfoControl.DeviceIcon = global::Calvetix.GCDriver.GC2030UI.Properties.Resources.AddHeaterIcon_L;
             this._deviceInfoControl.Size = new System.Drawing.Size(127, 45);
-            this._deviceInfoControl.StatusUISize = Calvetix.GCUCDriverUI.EUISizeMode.L;
+            this._deviceInfoControl.StatusUISize = Calvetix.GCUCDriverUI.EUISizeMode.Large;
             // 
             // _contentsPanel
             // 
@@ -150,7 +150,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AddHeater
                 // Each row is fixed at 45 px high, so three rows fill 135 px of the 160 px column.
                 heaterParam.Size = new System.Drawing.Size(heaterParam.Size.Width, 45);
 
-                heaterParam.SetUIMode(EUIContentsMode.M_Large, EUISizeMode.L);
+                heaterParam.SetUIMode(EUIContentsMode.Detail, EUISizeMode.Large);
 
                 // UIの設定
                 SetupParamUI(refStatusData, heaterParam);
@@ -191,7 +191,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AddHeater
                     heaterParam.Location = new System.Drawing.Point(0, totalHeight);
                     heaterParam.Size = new System.Drawing.Size(heaterParam.Size.Width, 45);
 
-                    heaterParam.SetUIMode(EUIContentsMode.M_Large, EUISizeMode.L);
+                    heaterParam.SetUIMode(EUIContentsMode.Detail, EUISizeMode.Large);
 
                     // UIの設定
                     SetupParamUI(refStatusData, heaterParam);

@@ -58,7 +58,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AddHeater
 				// status panel.
 				statusUI.Size = new System.Drawing.Size( statusUI.Size.Width, 45 );
 				statusUI.SetUIMode(
-					GCUCDriverUI.EUIContentsMode.Component,
+					GCUCDriverUI.EUIContentsMode.Normal,
 					GCUCDriverUI.EUISizeMode.Large);
 
 				//設定画面設定

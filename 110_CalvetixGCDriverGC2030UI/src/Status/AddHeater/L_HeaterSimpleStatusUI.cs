@@ -29,7 +29,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AddHeater
                 // mode.
                 ui.Size = new Size(ui.Size.Width, 45);
 
-                ui.SetUIMode(GCUCDriverUI.EUIContentsMode.NameSet,
+                ui.SetUIMode(GCUCDriverUI.EUIContentsMode.Abstruct,
                              GCUCDriverUI.EUISizeMode.Small);
 
                 SetupParamUI(refStatusData, ui);

@@ -146,8 +146,8 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AddHeater
                 widget.Location = new System.Drawing.Point(0, y);
                 // The mode is set before SetupParamUI and before the height is read, so the
                 // stacking uses the widget's detail, big-size height.
-                widget.SetUIMode(GCUCDriverUI.EUIContentsMode.EUIContentsModeDetail,
-                    GCUCDriverUI.EUISizeMode.EUISizeModeBig);
+                widget.SetUIMode(GCUCDriverUI.EUIContentsMode.Detail,
+                    GCUCDriverUI.EUISizeMode.Large);
 
                 this.SetupParamUI(refStatusData, widget);
                 this._leftContentsPanel.ClientArea.Controls.Add(widget);
@@ -176,8 +176,8 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AddHeater
                     widget.ID_Ready = heaterList[i].HeaterStatus.TempReady.GetID();
                     widget.ID_CMD_Set = this.GetCmdId(heaterList[i].ConfigData);
                     widget.Location = new System.Drawing.Point(0, y);
-                    widget.SetUIMode(GCUCDriverUI.EUIContentsMode.EUIContentsModeDetail,
-                        GCUCDriverUI.EUISizeMode.EUISizeModeBig);
+                    widget.SetUIMode(GCUCDriverUI.EUIContentsMode.Detail,
+                        GCUCDriverUI.EUISizeMode.Large);
 
                     this.SetupParamUI(refStatusData, widget);
                     this._rightContentsPanel.ClientArea.Controls.Add(widget);

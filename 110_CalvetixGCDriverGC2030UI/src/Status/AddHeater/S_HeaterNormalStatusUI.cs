@@ -57,7 +57,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AddHeater
 				// to top below.
 				statusUI.Location = new Point( 0, top );
 				statusUI.SetUIMode(
-					GCUCDriverUI.EUIContentsMode.Component,
+					GCUCDriverUI.EUIContentsMode.Normal,
 					GCUCDriverUI.EUISizeMode.Small );
 
 				//設定画面設定

@@ -77,7 +77,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AddHeater {
                 parameterUI.Location = new Point(0, posY);
                 // Only the setting is shown, in the compact layout, so the row height is known
                 // when read below.
-                parameterUI.SetUIMode(EUIContentsMode.OnlySetting, EUISizeMode.SimpleUI);
+                parameterUI.SetUIMode(EUIContentsMode.Abstruct, EUISizeMode.Small);
                 SetupParamUI(refStatusData, parameterUI);
                 this._statusPanel.ClientArea.Controls.Add(parameterUI);
                 // Uses the size after SetupParamUI, so the next row starts directly below this

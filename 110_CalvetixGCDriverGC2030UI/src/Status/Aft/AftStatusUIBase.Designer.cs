@@ -5,8 +5,6 @@ using Calvetix.GCGenericUI;
 using Calvetix.GCUCDriver;
 using Calvetix.GCDriver.GC2030Config;
 using Calvetix.GCDriver.GC2030Status;
-using Calvetix.GCDriver.GCUIControl.SharedTile.Device;
-using Calvetix.GCDriver.GCUIControl.SharedTile.Gauge;
 using Calvetix.GCDriver.GC2030Definitions;
 using Calvetix.GCDriver.GC2030UI.Status.Common;
 

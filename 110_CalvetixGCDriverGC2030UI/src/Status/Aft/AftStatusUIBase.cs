@@ -1,6 +1,4 @@
 using Calvetix.GCDriver.GC2030Status;
-using Calvetix.GCDriver.GCUIControl.SharedTile.Device;
-using Calvetix.GCDriver.GCUIControl.SharedTile.Gauge;
 using Calvetix.GCDriver.GC2030UI.Status.Common;
 
 namespace Calvetix.GCDriver.GC2030UI.Status.Aft

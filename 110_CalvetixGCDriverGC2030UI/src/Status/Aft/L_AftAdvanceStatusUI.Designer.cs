@@ -55,7 +55,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Aft
             // 
             this._deviceInfoControl.DeviceIcon = global::Calvetix.GCDriver.GC2030UI.Properties.Resources.AftIcon_L;
             this._deviceInfoControl.Size = new System.Drawing.Size(127, 45);
-            this._deviceInfoControl.StatusUISize = Calvetix.GCUCDriverUI.EUISizeMode.CurrentSize;
+            this._deviceInfoControl.StatusUISize = Calvetix.GCUCDriverUI.EUISizeMode.Small;
             // 
             // _contentsPanel
             // 

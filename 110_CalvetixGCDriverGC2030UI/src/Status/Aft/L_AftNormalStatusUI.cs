@@ -94,7 +94,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Aft {
             // 
             this._deviceInfoControl.DeviceIcon = Calvetix.GCDriver.GC2030UI.Properties.Resources.AftIcon_L;
             this._deviceInfoControl.Size = new System.Drawing.Size(127, 45);
-            this._deviceInfoControl.StatusUISize = GCUCDriverUI.EUISizeMode.L;
+            this._deviceInfoControl.StatusUISize = GCUCDriverUI.EUISizeMode.Large;
             // 
             // _contentsPanel
             // 

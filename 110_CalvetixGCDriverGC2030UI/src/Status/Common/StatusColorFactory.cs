@@ -24,29 +24,29 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Common
         {
             switch (statusType)
             {
-                case GCStatus.STOPPED:
+                case GCStatus.NoStatus:
                 // EXECERR shares the disconnected colour rather than the error colour.
-                case GCStatus.EXECERR:
+                case GCStatus.NotConnected:
                     return ColorDisconnect;
                 // EXECUTING is shown as processing, not with the running colour, which only the
                 // extension overload returns.
-                case GCStatus.EXECUTING:
-                case GCStatus.HEATING:
-                case GCStatus.NRDY_HEATER:
-                case GCStatus.NRDY_INJPRESS:
-                case GCStatus.NRDY_PARAMS:
-                case GCStatus.NRDY_OVOBJECT:
-                case GCStatus.NRDY_OVFLOW:
-                case GCStatus.PREPARING:
-                case GCStatus.NRDY_GASSUPPLY:
-                case GCStatus.NRDY_INJGSUPPLY:
-                case GCStatus.NRDY_ASMPARAM:
-                case GCStatus.UNSAFETY_INJECT:
+                case GCStatus.NotReady:
+                case GCStatus.Prerun:
+                case GCStatus.Baking:
+                case GCStatus.WaitSTRTtime:
+                case GCStatus.WaitSTOPtime:
+                case GCStatus.SlopeTest:
+                case GCStatus.SystemCheck:
+                case GCStatus.Preparing:
+                case GCStatus.Prep_NotReady:
+                case GCStatus.INJMaintainance:
+                case GCStatus.AFCCheck:
+                case GCStatus.Power_StartingUp:
                     return ColorProcessing;
-                case GCStatus.READY:
+                case GCStatus.Ready:
                     return ColorReady;
-                case GCStatus.ERROR:
-                case GCStatus.HARDERR:
+                case GCStatus.GCError:
+                case GCStatus.OtherError:
                     return ColorError;
                 default:
                     return ColorDisconnect;
@@ -57,10 +57,10 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Common
         {
             switch (statusType)
             {
-                case EExtStatusType.Offline:    return ColorDisconnect;
-                case EExtStatusType.Preparing:  return ColorProcessing;
+                case EExtStatusType.NoStatusOrNotConnected:    return ColorDisconnect;
+                case EExtStatusType.NotReadyOrProcessing:  return ColorProcessing;
                 case EExtStatusType.Ready:      return ColorReady;
-                case EExtStatusType.Running:    return ColorRunning;
+                case EExtStatusType.RunningCorrectly:    return ColorRunning;
                 case EExtStatusType.Error:      return ColorError;
                 // Unlisted extension states show as disconnected.
                 default:                        return ColorDisconnect;

@@ -222,7 +222,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Common
             // Needs refStatusData and its SystemStatus to be non-null. All three overloads set the
             // same two values.
             parameterUI.ID_StatusSummary = refStatusData.SystemStatus.SystemStatus.GetID();
-            parameterUI.DisconnectStatusSumamry = EGCUCStatus.Disconnect.ToString();
+            parameterUI.DisconnectStatusSumamry = EGCUCStatus.NotConnected.ToString();
         }
 
         /// <summary>
@@ -233,7 +233,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Common
         internal void SetupParamUI(GCZStatusData refStatusData, IndicateControlParameterWithBtn parameterUI)
         {
             parameterUI.ID_StatusSummary = refStatusData.SystemStatus.SystemStatus.GetID();
-            parameterUI.DisconnectStatusSumamry = EGCUCStatus.Disconnect.ToString();
+            parameterUI.DisconnectStatusSumamry = EGCUCStatus.NotConnected.ToString();
         }
 
         ///<summary>
@@ -244,7 +244,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Common
         internal void SetupParamUI(GCZStatusData refStatusData, IndicateAOCControlParameterUI parameterUI)
         {
             parameterUI.ID_StatusSummary = refStatusData.SystemStatus.SystemStatus.GetID();
-            parameterUI.DisconnectStatusSumamry = EGCUCStatus.Disconnect.ToString();
+            parameterUI.DisconnectStatusSumamry = EGCUCStatus.NotConnected.ToString();
         }
 
         #region Componenet デザイナ のメンバー

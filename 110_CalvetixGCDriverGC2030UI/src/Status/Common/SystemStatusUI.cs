@@ -11,14 +11,13 @@ using Calvetix.GCDriver.GC2030Status;
 using Calvetix.GCDriver.SupportedDevices;
 using Calvetix.GCGenericUI;
 using Calvetix.GCUCDriverUI;
-using Calvetix.GCGenericUI.MessageExporter;
 
 namespace Calvetix.GCDriver.GC2030UI.Status.Common
 {
     /// <summary>
     /// システムステータス表示用
     /// </summary>
-    public class SystemStatusUI : UserControl
+    public partial class SystemStatusUI : UserControl
     {
         private IContainer components;
         private Status.UIControl.StatusControlledCMDButton _systemOnBtn;
@@ -245,7 +244,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Common
 
         private List<Control> _btnControlList = new List<Control>();
 
-        private EUISizeMode _sizeMode = EUISizeMode.Minimum;
+        private EUISizeMode _sizeMode = EUISizeMode.Small;
 
         public SystemStatusUI()
         {
@@ -285,7 +284,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Common
 
         private void HelpButtonClicked(object sender, System.EventArgs e)
         {
-            GC2030HelpLauncher.ShowHelp(this, GC2030Definitions.GC2030HelpID.HELP_ID_JP_IDD_VIEW_TILEVIEW);
+            GC2030HelpLauncher.ShowHelp(this, GC2030Definitions.GC2030HelpID.Status_Main);
         }
 
         /// <summary>
@@ -312,7 +311,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Common
             _sizeMode = sizeMode;
             // Size is set before SetLayout because SetLayout centres the buttons on this.Height.
             // Maximum gives 1036x54 and any other mode gives 772x40.
-            this.Size = (sizeMode == EUISizeMode.Maximum) ? this.MaximumSize : this.MinimumSize;
+            this.Size = (sizeMode == EUISizeMode.Large) ? this.MaximumSize : this.MinimumSize;
             _statusIndicatorUI.SetSize(sizeMode);
             SetLayout(sizeMode);
         }
@@ -424,8 +423,8 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Common
                 if (systemOn != null && systemStatus != null)
                 {
                     _enableController.SetSystemOnViewModel(
-                        systemOn: systemOn,
-                        systemStatus: systemStatus);
+                        gcSystemOnViewModel: systemOn,
+                        systemStatusViewModel: systemStatus);
                 }
             }
 
@@ -436,7 +435,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Common
         private void SetLayout(EUISizeMode sizeMode)
         {
             //ボタン間マージンもモードで変更となった。
-            int Margin = sizeMode == EUISizeMode.Minimum ? 3 : 6;
+            int Margin = sizeMode == EUISizeMode.Small ? 3 : 6;
 
             int hPos = _statusIndicatorUI.Left + _statusIndicatorUI.Width + Margin;
             // All buttons are centred on the height of _systemOnBtn, so they are expected to share
@@ -456,7 +455,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Common
                 {
                     // The size mode is applied before Width is read, so any width change it makes
                     // is counted in hPos.
-                    aRootDataUIStatus.SetUIMode(EUIContentsMode.SystemStatus, sizeMode);
+                    aRootDataUIStatus.SetUIMode(EUIContentsMode.Normal, sizeMode);
                 }
                 
                 c.Top = vPos;
@@ -471,11 +470,11 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Common
         private void SwitchLine(object sender, System.EventArgs e)
         {
             // The line toggles between Line1 and Line2. Any other value moves to Line1.
-            _lineNo = _lineNo == LineModuleTable.Line.Line1 ? LineModuleTable.Line.Line2 : LineModuleTable.Line.Line1;
+            _lineNo = _lineNo == LineModuleTable.Line.No1 ? LineModuleTable.Line.No2 : LineModuleTable.Line.No1;
             _tileState.SetLineModules(_lineNo);
         }
         #endregion
-        private EDllID _gcID = EDllID.GC2030;
+        private EDllID _gcID = EDllID.GCZ;
         private UnifiedEnableController _enableController = new UnifiedEnableController();
 
         public void SetExtReadonly(bool isReadonly)

@@ -79,12 +79,12 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Common
                 return false;
             }
 
-            bool isPrepareState = (statusEnum == EGCUCStatus.COM_READY ||
-                                   statusEnum == EGCUCStatus.READY ||
-                                   statusEnum == EGCUCStatus.BOOT_SERIES_COM_READY ||
-                                   statusEnum == EGCUCStatus.MAINTENANCE ||
-                                   statusEnum == EGCUCStatus.MAINTENANCE_BY_HANDY ||
-                                   statusEnum == EGCUCStatus.COMMON_ALARM);
+            bool isPrepareState = (statusEnum == EGCUCStatus.Ready ||
+                                   statusEnum == EGCUCStatus.ReadyStandby ||
+                                   statusEnum == EGCUCStatus.Power_ReadyStarting ||
+                                   statusEnum == EGCUCStatus.INJMaintainance ||
+                                   statusEnum == EGCUCStatus.AFCCheck ||
+                                   statusEnum == EGCUCStatus.NotReady);
 
             cannotReason = String.Empty;
 
@@ -100,14 +100,14 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Common
             if (this._runningTable.ContainsKey(dllID))
             {
                 this._runningTable[dllID] = 
-                    extSummary.GetStatusType() == EExtStatusType.Running;
+                    extSummary.GetStatusType() == EExtStatusType.RunningCorrectly;
             }
 
             if (this._connectedTable.ContainsKey(dllID))
             {
                 // Any status other than NotConnected counts as connected, including Running.
                 this._connectedTable[dllID] =
-                    extSummary.GetStatusType() != EExtStatusType.NotConnected;
+                    extSummary.GetStatusType() != EExtStatusType.NoStatusOrNotConnected;
             }
         }
 

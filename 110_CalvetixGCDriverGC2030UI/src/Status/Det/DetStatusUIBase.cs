@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Calvetix.GCDriver.GC2030Config;
 using Calvetix.GCDriver.GC2030DirectControl;
 using Calvetix.GCDriver.GC2030Status;
-using Calvetix.GCDriver.GC2030UI.Config.Det;
 using Calvetix.GCDriver.GC2030UI.Status.Common;
 using Calvetix.GCDriver.GC2030UI.Status.Det;
 using Calvetix.GCDriver.GC2030UI.Status.UIControl;

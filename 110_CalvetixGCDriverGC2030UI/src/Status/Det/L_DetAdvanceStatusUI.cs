@@ -8,23 +8,16 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinChart;
 using Infragistics.Win.UltraWinTabControl;
 using Calvetix.GCDriver.GC2030UI.Properties;
-using Calvetix.GCDriver.GC2030UI.Status.Det.GasFlowCalc;
 using Calvetix.GCDriver.GC2030UI.Status.UIControl;
 using Calvetix.GCDriver.GCUIControl;
 using Calvetix.GCKeyValueMetaData;
 using Calvetix.GCGenericUI;
-using Calvetix.TalleDex.DALTENIX.NCBC8.Service;
-using GCZDefine = Calvetix.GCDriver.GC2030Definitions.GCZDefine;
 using Calvetix.GCDriver.GC2030Config;
-using Calvetix.GCDriver.Unit.Def;
 using Calvetix.TalleDex.GC2Def;
 using Calvetix.GCDriver.GC2030DirectControl;
 using Calvetix.GCDriver.GC2030Status;
 using Calvetix.GCDriver.GC2030Method;
-using Calvetix.GCDriver.GC2030Config.GC2030IndividualConfig;
-using Calvetix.GCDriver.INI.GC2030File.Enum;
 using Calvetix.GCGenericData;
-using Calvetix.GCKeyValueMetaData.Interface;
 
 namespace Calvetix.GCDriver.GC2030UI.Status.Det
 {
@@ -131,7 +124,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Det
 		  // 
 		  this._deviceInfoControl.DeviceIcon = global::Calvetix.GCDriver.GC2030UI.Properties.Resources.DetIcon_L;
 		  this._deviceInfoControl.Size = new System.Drawing.Size(127, 45);
-		  this._deviceInfoControl.StatusUISize = Calvetix.GCUCDriverUI.EUISizeMode.Normal;
+		  this._deviceInfoControl.StatusUISize = Calvetix.GCUCDriverUI.EUISizeMode.Small;
 		  // 
 		  // _contentsPanel
 		  // 
@@ -661,7 +654,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Det
 	    // If the unit type is not found in the view model, the type stays NONE and no switch is
 	    // shown.
 	    IViewModelString detUnitTypeStr = _viewModelFindService.Find(detConfigData.UnitType.GetID(), configViewModel) as IViewModelString;
-	    Det_ID detUnitType = Det_ID.NONE;
+	    Det_ID detUnitType = Det_ID.None;
 
       if (detUnitTypeStr != null)
       {
@@ -672,8 +665,8 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Det
 
 	    switch (detUnitType)
 	    {
-          case Det_ID.FID_GC:
-          case Det_ID.FID_IM:
+          case Det_ID.FID:
+          case Det_ID.DFID:
 	            _detOnOffBtnPanel.Visible = true;
 	            _flameBtnPanel.Visible = true;
               break;
@@ -686,17 +679,17 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Det
 	            _detOnOffBtnPanel.Visible = true;
 	            _plazmaBtnPanel.Visible = true;
               break;
-          case Det_ID.HeliumIonized:
-          case Det_ID.PulsedDischarge:
-          case Det_ID.HeDID:
-          case Det_ID.PDHID:
+          case Det_ID.BID:
+          case Det_ID.TCD_S:
+          case Det_ID.TCD_L:
+          case Det_ID.FTD:
 	            _detOnOffBtnPanel.Visible = true;
               break;
           // NPD, DID and any unlisted type get no on/off switches; only the zero buttons and the
           // parameter rows remain.
-          case Det_ID.NPD:
+          case Det_ID.SCD:
               break;
-	        case Det_ID.DID:
+	        case Det_ID.AD_V:
           default:
               break;
 	    }

@@ -74,7 +74,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Det
             // 
             this._deviceInfoControl.DeviceIcon = Properties.Resources.DetIcon_L;
             this._deviceInfoControl.Size = new System.Drawing.Size(127, 45);
-            this._deviceInfoControl.StatusUISize = Calvetix.GCUCDriverUI.EUISizeMode.Normal;
+            this._deviceInfoControl.StatusUISize = Calvetix.GCUCDriverUI.EUISizeMode.Small;
             // 
             // _contentsPanel
             // 

@@ -67,26 +67,26 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Det
             {
                 // These two types share the detector and flame buttons.
                 case Calvetix.TalleDex.GC2Def.Det_ID.FID:
-                case Calvetix.TalleDex.GC2Def.Det_ID.TID:
+                case Calvetix.TalleDex.GC2Def.Det_ID.DFID:
                     _detOnOffBtnPanel.Visible = true;
                     _flameBtnPanel.Visible = true;
                     break;
                 // This type gets detector, power control and adjust buttons; its adjust button
                 // sends the command named for FTD adjust.
-                case Calvetix.TalleDex.GC2Def.Det_ID.NTD:
+                case Calvetix.TalleDex.GC2Def.Det_ID.ECD:
                     _detOnOffBtnPanel.Visible = true;
                     _powCtrlBtnPanel.Visible = true;
                     _adjustBtnPanel.Visible = true;
                     break;
-                case Calvetix.TalleDex.GC2Def.Det_ID.FID_Plasma:
+                case Calvetix.TalleDex.GC2Def.Det_ID.FPD:
                     _detOnOffBtnPanel.Visible = true;
                     _plazmaBtnPanel.Visible = true;
                     break;
                 // These types only get the detector on/off button.
                 case Calvetix.TalleDex.GC2Def.Det_ID.FTD:
-                case Calvetix.TalleDex.GC2Def.Det_ID.TCD:
-                case Calvetix.TalleDex.GC2Def.Det_ID.PDD:
-                case Calvetix.TalleDex.GC2Def.Det_ID.TCD_Ag:
+                case Calvetix.TalleDex.GC2Def.Det_ID.TCD_S:
+                case Calvetix.TalleDex.GC2Def.Det_ID.BID:
+                case Calvetix.TalleDex.GC2Def.Det_ID.TCD_L:
                     _detOnOffBtnPanel.Visible = true;
                     break;
                 default:

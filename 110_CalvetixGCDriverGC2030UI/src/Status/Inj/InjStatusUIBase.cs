@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Calvetix.GCDriver.GC2030DirectControl;
 using Calvetix.GCDriver.GC2030Status;
 using Calvetix.GCDriver.GC2030UI.Status.Common;
-using Calvetix.GCDriver.GC2030UI.Status.Inj.Control;
 using Calvetix.GCDriver.GC2030UI.Status.UIControl;
 using Calvetix.GCDriver.GCUIControl;
 using Calvetix.GCDriver.GC2030Config;

@@ -81,7 +81,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Inj
       this._displayControlList.AddRange(rightControls);
 
       var inj_mode = new InvisibleEnumView<Inj_ID>(configViewModel, injRefConfig.UnitType.GetID());
-      if (inj_mode.Value == Inj_ID.PBINJ)
+      if (inj_mode.Value == Inj_ID.WBI)
       {
         // For PBINJ only these three controls can ever be shown, whatever their validity, in the
         // order added here.

@@ -60,7 +60,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Inj
             // 
             _deviceInfoControl.DeviceIcon = Properties.Resources.InjIcon_L;
             _deviceInfoControl.Size = new System.Drawing.Size(266, 45);
-            _deviceInfoControl.StatusUISize = GCUCDriverUI.EUISizeMode.Standard;
+            _deviceInfoControl.StatusUISize = GCUCDriverUI.EUISizeMode.Small;
             // 
             // _contentsPanel
             // 

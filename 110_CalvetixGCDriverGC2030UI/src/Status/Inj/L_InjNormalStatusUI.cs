@@ -49,7 +49,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Inj
                 = new InvisibleEnumView<FlowUnitType>(connectDevicesView, injRefConfig.InjFlowCtrl.FlowType.GetID());
 
             //FLOW_XXXの時だけViewが表示される
-            if (unit.Value == Inj_ID.FLOW_XXX && unitType.Value == FlowUnitType.FLOW_EPCNONE)
+            if (unit.Value == Inj_ID.FLCN_ONLY && unitType.Value == FlowUnitType.None)
             {
                 // Only when the unit is FLOW_XXX and the flow type is FLOW_EPCNONE; otherwise
                 // ID_Monitor stays null as the designer set it.

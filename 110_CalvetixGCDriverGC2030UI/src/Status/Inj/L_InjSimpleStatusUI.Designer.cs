@@ -38,8 +38,8 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Inj
                 configViewModel, injRefConfig.UnitType.GetID());
             var flowType = new Calvetix.GCGenericUI.InvisibleEnumView<Calvetix.TalleDex.GC2Def.FlowUnitType>(
                 configViewModel, injRefConfig.InjFlowCtrl.FlowType.GetID());
-            if (injUnitType.Value == Calvetix.TalleDex.GC2Def.Inj_ID.Inj_Other
-                && flowType.Value == Calvetix.TalleDex.GC2Def.FlowUnitType.Direct)
+            if (injUnitType.Value == Calvetix.TalleDex.GC2Def.Inj_ID.OTHER
+                && flowType.Value == Calvetix.TalleDex.GC2Def.FlowUnitType.OTHER)
             {
                 _indicateColumnFlowParamCtrl.ID_Monitor = injRefData.ColumnFlow.GetID();
             }
@@ -94,7 +94,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Inj
             // 
             this._deviceInfoControl.DeviceIcon = global::Calvetix.GCDriver.GC2030UI.Properties.Resources.InjIcon_L;
             this._deviceInfoControl.Size = new System.Drawing.Size(181, 45);
-            this._deviceInfoControl.StatusUISize = Calvetix.GCUCDriverUI.EUISizeMode.Normal;
+            this._deviceInfoControl.StatusUISize = Calvetix.GCUCDriverUI.EUISizeMode.Small;
             // 
             // _contentsPanel
             // 

@@ -504,7 +504,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Inj
             var injtype = new InvisibleEnumView<Inj_ID>(configViewModel, injRefConfig.UnitType.GetID());
             // For FID_COLLET the full list is discarded and only reference gas, column flow and
             // temperature are kept, so the other six indicators are left out of the display list.
-            if (injtype.Value == Inj_ID.FID_COLLET)
+            if (injtype.Value == Inj_ID.DINJ)
             {
                 this._displayControlList.Clear();
                 this._displayControlList.Add(this._indicateRefGasParamCtrl);
@@ -530,7 +530,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Inj
             // to the left panel. Because of Dock Top, the left panel reads from the top as Temp,
             // Press, ColumnFlow, TotalFlow, RefGas, and the right panel as LinerVerocity,
             // SplitRatio, PrimaPress, Purge. The layout is rebuilt on every call to UpdateUI.
-            if (this._injType == Inj_ID.FID_COLLET || this._injType == Inj_ID.INJ_NONE)
+            if (this._injType == Inj_ID.DINJ || this._injType == Inj_ID.None)
             {
                 this._leftContentsPanel.ClientArea.Controls.Clear();
                 this._rightContentsPanel.ClientArea.Controls.Clear();

@@ -80,7 +80,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Inj
             InvisibleEnumView<Inj_ID> unitType = new InvisibleEnumView<Inj_ID>(configViewModel, injRefConfig.UnitType.GetID());
             InvisibleEnumView<FlowUnitType> flowType = new InvisibleEnumView<FlowUnitType>(configViewModel, injRefConfig.InjFlowCtrl.FlowType.GetID());
             //カラム流量が使用される場合
-            if (unitType.Value == Inj_ID.B && flowType.Value == FlowUnitType.FourFlow)
+            if (unitType.Value == Inj_ID.PCUTINJ && flowType.Value == FlowUnitType.DAFC)
             {
                 // Column flow is bound to a monitor ID only for unit type B with four-flow
                 // control; otherwise the row keeps the null ID set by the designer code.

@@ -72,7 +72,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Inj
             // Column flow gets a monitor ID only for the SP_SP injector with COL flow type;
             // otherwise its ID_Monitor stays null as set in InitializeComponent, so it shows no
             // live value.
-            if (injID == Inj_ID.SP_SP && flowUnitType == FlowUnitType.COL)
+            if (injID == Inj_ID.SPL && flowUnitType == FlowUnitType.AFC_PU)
             {
                 _indicateColumnFlowParamCtrl.ID_Monitor = injRefData.ColumnFlow.GetID();
             }

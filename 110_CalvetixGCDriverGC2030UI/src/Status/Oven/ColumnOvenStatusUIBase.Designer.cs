@@ -33,7 +33,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Oven
         protected void SetColumnStatusID(Calvetix.GCDriver.GCUIControl.IndicateControlParameterUI control)
         {
             control.ID_StatusSummary = _statusSummaryID;
-            control.DisconnectStatusSumamry = Calvetix.GCDriver.GC2030Status.EGCUCStatus.DISCONNECTED.ToString();
+            control.DisconnectStatusSumamry = Calvetix.GCDriver.GC2030Status.EGCUCStatus.NotConnected.ToString();
             control.ID_Monitor = this.RefStatusData.OvenStatus.Temp.GetID();
             control.ID_Ready = this.RefStatusData.OvenStatus.TempReady.GetID();
             control.ID_Settings = this.RefStatusData.OvenStatus.TempSet.GetID();

@@ -14,7 +14,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Oven
     /// This form has no border, so the dark header label takes the place of the title bar for
     /// moving it.
     /// </summary>
-    public class ColumnOven_ConsumablesForm : Form
+    public partial class ColumnOven_ConsumablesForm : Form
     {
         /// <summary> マウスの移動距離計算用の開始位置 </summary>
         private Point _startMouseLocation;

@@ -161,7 +161,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.UIControl
             _onOffBtn.Location = new Point(_parameterUI.Size.Width + 5, _onOffBtn.Location.Y);
 
             // 状況に合わせてボタンの表示を変更する
-            if (contentsMode == EUIContentsMode.Simple)
+            if (contentsMode == EUIContentsMode.Abstruct)
             {
                 // Simple mode overrides only the width set above: 100 in Small, otherwise 100
                 // passed through the converter. The height stays from GetSize, and the button is

@@ -1,6 +1,4 @@
-using Calvetix.GCDriver.GC2030UI.Unit;
 using Calvetix.GCDriver.GCUIControl;
-using Calvetix.GCDriver.SupportedDevices.GC2030;
 using Calvetix.GCGenericData;
 using Calvetix.GCGenericUI;
 using Calvetix.GCUCDriverUI;
@@ -138,12 +136,12 @@ namespace Calvetix.GCDriver.GC2030UI.Status.UIControl
 
         private Size GetSize(Size originalSize, EUISizeMode sizeMode)
         {
-            return (sizeMode == EUISizeMode.Default) ?
+            return (sizeMode == EUISizeMode.Small) ?
                 _converter.GetEnlargedSize(originalSize) : originalSize;
         }
         private float GetFontSize(float originalSize, EUISizeMode sizeMode)
         {
-            return (sizeMode == EUISizeMode.Default) ?
+            return (sizeMode == EUISizeMode.Small) ?
                 _converter.ToFontMonitorEnlargedSize(originalSize) : _converter.ToFontMonitorSize(originalSize);
         }
 

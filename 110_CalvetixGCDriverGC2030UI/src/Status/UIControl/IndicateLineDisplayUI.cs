@@ -1,7 +1,5 @@
 using Infragistics.Win;
-using Calvetix.GCDriver.GC2030UI.Unit;
 using Calvetix.GCDriver.GCUIControl;
-using Calvetix.GCDriver.SupportedDevices.GC2030;
 using Calvetix.GCGenericData;
 using Calvetix.GCGenericUI;
 using Calvetix.GCKeyValueMetaData;
@@ -45,12 +43,12 @@ namespace Calvetix.GCDriver.GC2030UI.Status.UIControl
         {
             // Only Default enlarges through the converter. Every other mode restores the designer
             // size.
-            return (sizeMode == EUISizeMode.Default) ? 
+            return (sizeMode == EUISizeMode.Small) ? 
                 _converter.GetEnlargedSize(originalSize) : originalSize;
         }
         private float GetFontSize(float originalSize, EUISizeMode sizeMode)
         {
-            return (sizeMode == EUISizeMode.Default) ?
+            return (sizeMode == EUISizeMode.Small) ?
                 _converter.ToFontMonitorEnlargedSize(originalSize) : _converter.ToFontMonitorSize(originalSize);
         }
 

@@ -77,9 +77,9 @@ namespace Calvetix.GCDriver.GC2030UI.Status.DirectControl.Relay
                 }
 
                 // この項目のステータス
-                string monitorText = GC2Def.RelayStatus.On.ToString().Equals(value) ? this.InternalValue_True : this.InternalValue_False;
+                string monitorText = Calvetix.TalleDex.GC2Def.RelayStatus.CloseOrPtA.ToString().Equals(value) ? this.InternalValue_True : this.InternalValue_False;
                 // ボタンから実行できるステータス(=monitorTextと逆のステータスなはず)
-                string buttonText = GC2Def.RelayStatus.On.ToString().Equals(value) ? this.InternalValue_False : this.InternalValue_True;
+                string buttonText = Calvetix.TalleDex.GC2Def.RelayStatus.CloseOrPtA.ToString().Equals(value) ? this.InternalValue_False : this.InternalValue_True;
 
                 IViewModelPossibleString stringViewModel = this._statusViewModel as IViewModelPossibleString;
 
@@ -204,8 +204,8 @@ namespace Calvetix.GCDriver.GC2030UI.Status.DirectControl.Relay
                 {
                     // Expects RangeTable to contain both the On and the Off key; the strings found
                     // become the display texts.
-                    this.InternalValue_True = stringViewModel.RangeTable.Find(one => one.Key == GC2Def.RelayStatus.On.ToString()).Value;
-                    this.InternalValue_False = stringViewModel.RangeTable.Find(one => one.Key == GC2Def.RelayStatus.Off.ToString()).Value;
+                    this.InternalValue_True = stringViewModel.RangeTable.Find(one => one.Key == Calvetix.TalleDex.GC2Def.RelayStatus.CloseOrPtA.ToString()).Value;
+                    this.InternalValue_False = stringViewModel.RangeTable.Find(one => one.Key == Calvetix.TalleDex.GC2Def.RelayStatus.OpenOrPtB.ToString()).Value;
                 }
 
                 // DataBindings.Add throws if the same property is already bound, so any earlier
@@ -246,7 +246,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.DirectControl.Relay
         private Size GetSize(Size originalSize, EUISizeMode sizeMode)
         {
             // Shrink keeps the designer size; every other mode goes through the converter.
-            if (sizeMode == EUISizeMode.Shrink)
+            if (sizeMode == EUISizeMode.Small)
             {
                 return originalSize;
             }
@@ -258,7 +258,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.DirectControl.Relay
 
         private float GetFontSize(float originalSize, EUISizeMode sizeMode)
         {
-            if (sizeMode == EUISizeMode.Shrink)
+            if (sizeMode == EUISizeMode.Small)
             {
                 return _converter.ToFontMonitorSize(originalSize);
             }
@@ -281,9 +281,9 @@ namespace Calvetix.GCDriver.GC2030UI.Status.DirectControl.Relay
             // sends On.
             if (this._commandViewModel != null)
             {
-                this._commandViewModel.Value = (GC2Def.RelayStatus.On.ToString().Equals(this._internalValue)) ?
-                    GC2Def.RelayStatus.Off.ToString() :
-                    GC2Def.RelayStatus.On.ToString();
+                this._commandViewModel.Value = (Calvetix.TalleDex.GC2Def.RelayStatus.CloseOrPtA.ToString().Equals(this._internalValue)) ?
+                    Calvetix.TalleDex.GC2Def.RelayStatus.OpenOrPtB.ToString() :
+                    Calvetix.TalleDex.GC2Def.RelayStatus.CloseOrPtA.ToString();
                
                 this._commandViewModel.SendXML();
             }
