@@ -53,8 +53,8 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodUI
             foreach (ISymbol onech in chList)
             {
                 SignalType type = repository.GetChannnelDeviceSignalType(onech);
-                // Only AUX and AuxAnalog channels get a flag, and each starts as acquired.
-                if (type == SignalType.AUX || type == SignalType.AuxAnalog)
+                // Only Aux channels get a flag, and each starts as acquired.
+                if (type == SignalType.Aux)
                 {
                     _channelFlagList.Add(onech.Name, DefaultCannelCheck);
                     _symbolList.Add(onech.Name, onech);
@@ -97,7 +97,7 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodUI
                 if (acqOn.Count() <= 0)
                 {
                     // Create returns null if the channel has no AcqOn child.
-                    PGMStep step = factory.Create(_symbolList[name].Child("AcqOn"), 0);
+                    PGMStep step = factory.Create(_symbolList[name].Child("AcqOn"), Dionex.Chromeleon.DDK.V2.Symbols.MethodTime.FromMinutes(0));
                     stepColleciton.AddStep(step);
                 }
                 if (!isManualRun)
@@ -106,7 +106,7 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodUI
                     // per channel remains.
                     acqOff.ForEach(one => one.SetDeleted());
                     double endTime = stepColleciton.GetAcqEndTime();
-                    PGMStep endStep = factory.Create(_symbolList[name].Child("AcqOff"), endTime);
+                    PGMStep endStep = factory.Create(_symbolList[name].Child("AcqOff"), Dionex.Chromeleon.DDK.V2.Symbols.MethodTime.FromMinutes(endTime));
                     stepColleciton.AddStep(endStep);
                 }
             }

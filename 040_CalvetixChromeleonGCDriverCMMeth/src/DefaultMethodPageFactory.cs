@@ -183,7 +183,7 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodUI
             {
                 DeviceInformation info = CreateInformation(rootDeviceSymbol);
                 MethodUIValueGetter getter = CreateMethodUIValueGetter(info);
-                methodUIValueGetterList.Add(getter);
+                if (getter != null) methodUIValueGetterList.Add(getter);
                 symbolDictionary.Add(info, rootDeviceSymbol);
             }
             IEnumerable<ISymbol> detectors = rootDeviceSymbol.ChildrenOfType(SymbolType.Device);
@@ -193,7 +193,7 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodUI
                 {
                     DeviceInformation info = CreateInformation(child);
                     MethodUIValueGetter getter = CreateMethodUIValueGetter(info);
-                    methodUIValueGetterList.Add(getter);
+                    if (getter != null) methodUIValueGetterList.Add(getter);
                     // Each DeviceInformation is a new object, so the dictionary never rejects a
                     // key here, even if two symbols give the same UID.
                     symbolDictionary.Add(info, child);
@@ -217,8 +217,8 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodUI
 
             foreach (KeyValuePair<DeviceInformation, ISymbol> oneEntry in symbolDictionary)
             {
-                // Getter and factory are found again by UID string, not by position; a null getter
-                // from CreateMethodUIValueGetter would throw here when its UID is read.
+                // Getter and factory are found again by UID string, not by position; a device with
+                // no getter (no package) finds none here.
                 MethodUIValueGetter getter = methodUIValueGetterList.FirstOrDefault(delegate(MethodUIValueGetter one)
                 {
                     return one.GetModuleUniqueID().GetUniqueIDString() == oneEntry.Key.GetDeviceUID().GetUniqueIDString();

@@ -168,10 +168,10 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodUI
         {
             List<ISymbol> all = new List<ISymbol>();
 
-            List<ISymbol> signals = GetChannels(SignalType.Standard);
+            List<ISymbol> signals = GetChannels(SignalType.Chromatogram);
             all.AddRange(signals);
 
-            List<ISymbol> analogs = GetChannels(SignalType.Analog);
+            List<ISymbol> analogs = GetChannels(SignalType.Aux);
             all.AddRange(analogs);
 
             return all;
@@ -179,7 +179,7 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodUI
 
         public List<ISymbol> GetAllAuxCh()
         {
-            return GetChannels(SignalType.AUX);
+            return GetChannels(SignalType.Aux);
         }
 
         public Dionex.Chromeleon.DDK.V2.InstrumentMethodEditor.EditorViewOrder GetEditorViewOrder()
@@ -205,7 +205,7 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodUI
         /// </summary>
         private ISymbol GetRootDeviceSymbol(ISymbol deviceSymbol)
         {
-            if (deviceSymbol.Parent.Type == SymbolType.Map)
+            if (deviceSymbol.Parent is ISymbolTable)
             {
                 return deviceSymbol;
             }

@@ -48,7 +48,7 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodUI
         {
             for (ISymbol map = _deviceSymbol.Parent; map != null; map = map.Parent)
             {
-                if (map.Type == SymbolType.Map)
+                if (map is ISymbolTable)
                 {
                     return map;
                 }

@@ -16,7 +16,6 @@ using Calvetix.UniversalControl.ProcessInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.UI.MethodInterfaces;
 using Calvetix.UniversalControl.Types;
-using Calvetix.DriverCommon;
 using Calvetix.ChromeleonGCDriver.DataConverter;
 using Calvetix.ChromeleonGCDriver.MethodOperator;
 using Calvetix.ChromeleonGCDriver.DataValidator;
@@ -218,7 +217,7 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodUI
             bool isSystemChange = (_editMethod.Mode != EditMode.SystemMethod);
             List<IPropertyValueInternal> settingValues = _methodOperatorFactory.PropertyValueFactory.CreateByStages(_deviceInformation, stageCollection, isSystemChange);
 
-            string deviceUID = _deviceInformation.GetDeviceUID();
+            string deviceUID = _deviceInformation.GetDeviceUID().GetUniqueIDString();
             string deviceName = _deviceInformation.GetDeviceName();
             SymbolToIDConverter symbolToXmlConverter = _deviceInformation.CreateConverter();
 
@@ -241,7 +240,7 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodUI
             if (string.IsNullOrEmpty(methodXml))
             {
                 _methodUI.GetMethodSettings(out methodXml);
-                _logger.LogMessage(EAuditLevel.Critical, "Fail to convert method. DeviceName:" + deviceName);
+                _logger.LogMessage(EAuditLevel.Abort, "Fail to convert method. DeviceName:" + deviceName);
             }
             _logger.Trace(string.Format("<MethodInfoXML><MethodInfo>[Script to MethodXML on PGM Editor, Convert Result XML][{0}]</MethodInfo><MethodXMLValue>{1}</MethodXMLValue></MethodInfoXML>", _deviceInformation.GetDeviceName(), methodXml));
             _methodUI.SetMethodSettings(methodXml);
@@ -279,7 +278,7 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodUI
             {
                 IUCKeyValue value;
                 IUCResourceResult result = resources.GetResourceProperty(one, out value);
-                if (result.ResourceResult == EResourceResult.IDExist)
+                if (result.ResourceResult == EResourceResult.OK)
                 {
                     values.Add(value);
                 }
@@ -380,7 +379,7 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodUI
             // mode.
             List<IPropertyValueInternal> settingValues = _methodOperatorFactory.PropertyValueFactory.CreateByStages(_deviceInformation, stageCollection, true);
 
-            string deviceUID = _deviceInformation.GetDeviceUID();
+            string deviceUID = _deviceInformation.GetDeviceUID().GetUniqueIDString();
             string deviceName = _deviceInformation.GetDeviceName();
             SymbolToIDConverter symbolToXmlConverter = _deviceInformation.CreateConverter();
 
@@ -489,7 +488,7 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodUI
             catch (Exception e)
             {
                 getMethodXml = string.Empty;
-                _logger.LogMessage(EAuditLevel.Info, "Fail to Page cancel.", e);
+                _logger.LogMessage(EAuditLevel.Message, "Fail to Page cancel.", e);
             }
         }
 
@@ -507,7 +506,7 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodUI
             }
             catch (Exception e)
             {
-                _logger.LogMessage(EAuditLevel.Info, "Fail to Page cancel.", e);
+                _logger.LogMessage(EAuditLevel.Message, "Fail to Page cancel.", e);
             }
         }
 

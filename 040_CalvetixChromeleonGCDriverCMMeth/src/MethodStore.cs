@@ -71,9 +71,9 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodUI
 
             // 信号のSignalIDを保持する。
             IDeviceSettings deviceSetting = _deviceInformation.GetDeviecSettings();
-            // Only FID, TCD and Aux signals count as monitor signals, so their AcqOn and AcqOff
+            // Only chromatogram (FID, TCD) and Aux signals count as monitor signals, so their AcqOn and AcqOff
             // steps are kept.
-            List<ISignalSettings> signalSettings = deviceSetting.SignalSettingsList.FindAll(one => one.Type == SignalType.FID || one.Type == SignalType.TCD || one.Type == SignalType.Aux);
+            List<ISignalSettings> signalSettings = deviceSetting.SignalSettingsList.FindAll(one => one.Type == SignalType.Chromatogram || one.Type == SignalType.Aux);
             signalSettings.ForEach(one => { _monitorSignalNames.Add(one.Name); });
         }
 
@@ -136,7 +136,7 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodUI
                     {
                         // A step is only created when none matches, and it is added to the
                         // collection so later values with the same ID find it.
-                        pgmStep = factory.Create(symbol, methodTime.Minutes);
+                        pgmStep = factory.Create(symbol, methodTime);
                         pgmSteps.AddStep(pgmStep);
                         newSteps.Add(pgmStep);
                     }

@@ -49,14 +49,13 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodUI
         /// Returns null for a null symbol, so callers passing a missing child symbol get no step
         /// rather than an exception here.
         /// </summary>
-        public PGMStep Create(ISymbol symbol, double methodTimeInMin)
+        public PGMStep Create(ISymbol symbol, MethodTime time)
         {
             if (symbol == null)
             {
                 return null;
             }
             ISymbolStep symbolStep = _method.CreateStep(symbol, _editorComponent);
-            MethodTime time = MethodTime.FromMinutes(methodTimeInMin);
             // The Wait adjustment runs before the step is wrapped, so the PGMStep sees the updated
             // parameter.
             UpdateIfStepIsWait(symbolStep);

@@ -1,4 +1,3 @@
-using ICMSymbolCreator = Calvetix.ChromeleonGCDriver.CMDriverProperty.ICMSymbolCreator;
 using ICMSymbol        = Calvetix.ChromeleonGCDriver.CMDriverProperty.ICMSymbol;
 
 using UCIFUniqueID     = Calvetix.ChromeleonGCDriver.AbstructConfig.UCIFUniqueID;

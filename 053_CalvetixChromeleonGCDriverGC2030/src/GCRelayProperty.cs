@@ -13,7 +13,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Property {
     /// <summary>
     /// リレープロパティ
     /// </summary>
-    public class GCRelayProperty : ICMProperty {
+    public class GCRelayProperty : ICMProperty, ICMSymbolUseControl {
 
 
         #region property
@@ -99,7 +99,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Property {
 
             /* updater */
             var ucValId = new UCValueId(ifID, string.Format("GCSystemStatus_Relay{0}", relayNo), new List<string>(), logicalID);
-            var cmValId = new PropertyValueId(EPropertyValueType.Status, ifID, name, string.Empty, logicalID);
+            var cmValId = new PropertyValueId(EPropertyValueType.Initial, ifID, name, string.Empty, logicalID);
             _updater = new ChangeIDStatusUpdater<IIntProperty>(ucValId, cmValId);
 
         }

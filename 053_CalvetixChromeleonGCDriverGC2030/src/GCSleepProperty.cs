@@ -96,7 +96,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Property
             UCValueId ucID = new UCValueId(ifID, "GCSystemStatus_PowerOn", new List<string>(), logicalID);
             // The name and logical ID must match the property created above, or the updater
             // targets a different value.
-            PropertyValueId valueID = new PropertyValueId(EPropertyValueType.Property, ifID, "GC_Sleep", string.Empty,logicalID);
+            PropertyValueId valueID = new PropertyValueId(EPropertyValueType.Initial, ifID, "GC_Sleep", string.Empty,logicalID);
             _updater = new ChangeIDStatusUpdater<IIntProperty>(ucID,valueID);
         }
         #region ICMSymbolInitialze Member<C++に比べてちょっと変？>

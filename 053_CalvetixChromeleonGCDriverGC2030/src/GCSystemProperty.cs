@@ -13,7 +13,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Property {
     /// <summary>
     /// GCシステム プロパティ
     /// </summary>
-    public class GCSystemProperty : ICMProperty {
+    public class GCSystemProperty : ICMProperty, ICMSymbolUseControl {
 
         #region property
         private CMPropertyId _id;
@@ -93,7 +93,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Property {
                                         new List<string>(), logicalID);
             // Status value that the updater copies from the instrument item
             // "GCSystemStatus_SystemOn" into this property.
-            var cmValId = new PropertyValueId(EPropertyValueType.Status, ifID, name, string.Empty, logicalID);
+            var cmValId = new PropertyValueId(EPropertyValueType.Initial, ifID, name, string.Empty, logicalID);
             _updater = new ChangeIDStatusUpdater<IIntProperty>(ucValId, cmValId);
 
         }

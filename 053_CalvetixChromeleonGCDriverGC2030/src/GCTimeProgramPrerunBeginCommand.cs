@@ -148,7 +148,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Property
 			RunContextData runContextData = args.RunContext.CustomData as RunContextData;
 			// The message is wrapped in a lambda, so it is logged when RunContextData invokes it,
 			// not during preflight.
-			runContextData.AddManualExecutionAuditMessage(() => _logger.Execute(EAuditLevel.AuditError,
+			runContextData.AddManualExecutionAuditMessage(() => _logger.Execute(EAuditLevel.Error,
 					string.Format(PreflightSetMethodPropertyAction.ERROR_MESSAGE, args.Command.Name)));
 		}
 

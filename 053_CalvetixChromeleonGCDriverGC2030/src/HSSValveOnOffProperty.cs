@@ -19,7 +19,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Property
     /// with the valve position the instrument reports. Implements the symbol interfaces used by the
     /// driver's monitoring loop.
     /// </summary>
-    public class HSSValveOnOffProperty : ICMSymbolUseControl
+    public class HSSValveOnOffProperty : ICMSymbolUseControl, ICMProperty
     {
         private const StandardPropertyID StatusPropertyID = (StandardPropertyID)32;
         private const StandardPropertyID StandalonePropertyID = (StandardPropertyID)46;
@@ -114,7 +114,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Property
 
             _keyValueID = GetStatusCommand();
             UCValueId valueID = new UCValueId(ifID, _keyValueID, new List<string>(), logicalID);
-            PropertyValueId propertyValueID = new PropertyValueId(EPropertyValueType.Status, ifID, statusType.ToString(), valveType.ToString(), logicalID);
+            PropertyValueId propertyValueID = new PropertyValueId(EPropertyValueType.Initial, ifID, statusType.ToString(), valveType.ToString(), logicalID);
 
             _updater = new ChangeIDStatusUpdater<IIntProperty>(valueID, propertyValueID);
         }
@@ -162,7 +162,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Property
 
             _keyValueID = GetStatusCommand();
             UCValueId valueID = new UCValueId(ifID, _keyValueID, new List<string>(), logicalID);
-            PropertyValueId propertyValueID = new PropertyValueId(EPropertyValueType.Status, ifID, key, string.Empty, logicalID);
+            PropertyValueId propertyValueID = new PropertyValueId(EPropertyValueType.Initial, ifID, key, string.Empty, logicalID);
 
             _updater = new ChangeIDStatusUpdater<IIntProperty>(valueID, propertyValueID);
         }

@@ -3,16 +3,14 @@ using Dionex.Chromeleon.Symbols;
 using Calvetix.ChromeleonGCDriver.AbstructConfig;
 using Calvetix.ChromeleonGCDriver.CMDriverProperty;
 using Calvetix.ChromeleonGCDriver.DriverEngine;
-using Calvetix.DriverCommon;
 using Calvetix.UniversalControl.ResourceInterfaces;
-using Calvetix.ChromeleonGCDriver.GC2030.Resource;
 
 namespace Calvetix.ChromeleonGCDriver.GC2030.Property
 {
 	/// <summary>
 	/// Vialプロパティ共通処理
 	/// </summary>
-	public class HSSVialNoProperty : ICMSymbolUseControl
+	public class HSSVialNoProperty : ICMSymbolUseControl, ICMProperty
 	{
 		/// <summary>
         /// プロパティID

@@ -79,13 +79,13 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Property
 
       _hsModelNo = hsModelNo;
 
-      // Only negative numbers get an element ID; otherwise it stays empty and the vial collection
-      // lookup will match no element unless one has an empty ID.
-      if (number < 0)
+      // Only positive numbers get an element ID, as for the other vial properties; otherwise it
+      // stays empty.
+      if (0 < number)
       {
 
-        // Counts back from the last position: with HS20, max 12 and number -2 give "Vial_14"; with
-        // any other module, max 6 and number -1 give "Vial_7".
+        // Counts back from the last position: with HS20, max 12 and number 2 give "Vial_10"; with
+        // any other module, max 6 and number 1 give "Vial_5".
         int max =  ifID.GetModuleID() == "HS20"
               ? 12
               : 6;

@@ -666,7 +666,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Property
         _resources.GetResourceProperty(elementID, out elementValue) :
         _resources.GetResourceProperty(ParentID, out elementValue);
       // A failed lookup or null value makes the read fail rather than throw.
-      if (result.ResourceResult != Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.Ok || elementValue == null)
+      if (result.ResourceResult != Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.OK || elementValue == null)
       {
         value = default(T);
         return false;

@@ -22,7 +22,8 @@ namespace Calvetix.GCUCDriver
                                IUCProcessIFFormatMethodSettings,
                                IUCProcessIFMethodSettingsAuditTrail,
                                IUCProcessIFMethodSettingsAuditTrailXML,
-                               IUCProcessIFMethodResolution
+                               IUCProcessIFMethodResolution,
+                               IUCResourcesProvider
         where T: class, IMethodData  
     {
         /// <summary>
