@@ -95,13 +95,13 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverData
         {
             switch (converterOverlap)
             {
-                case EMethodOverlap.OverlapModeAcqTimer:
-                    return MethodOverlapModes.OverlapModeAcqTimer;
-                case EMethodOverlap.OverlapModeReady:
-                    return MethodOverlapModes.OverlapModeReady;
-                // Any overlap value not listed here maps to Normal.
+                case EMethodOverlap.Enabled:
+                    return MethodOverlapModes.Enabled;
+                case EMethodOverlap.Disabled:
+                    return MethodOverlapModes.Disabled;
+                // Any overlap value not listed here maps to None.
                 default:
-                    return MethodOverlapModes.Normal;
+                    return MethodOverlapModes.None;
             }
         }
 
@@ -142,8 +142,8 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverData
                 {
                     sequenceInfo = new SequenceProcessInfo(
                         oneKey,
-                        processUnwork: false,
-                        addAcqOnProcess: false);
+                        false,
+                        false);
                 }
 
                 // get available sub injector from target.
@@ -188,9 +188,9 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverData
 
             return properties.Any(property =>
             {
-                // Only an integer SystemShutdown assignment on this driver's own device counts. A
+                // Only an integer IsShutdown assignment on this driver's own device counts. A
                 // value of 1 marks a shutdown run, and any other value does not.
-                if (property.Property.Name == CMSystemProperty.GetSystemPropertyName(ECMSystemProperty.SystemShutdown) &&
+                if (property.Property.Name == CMSystemProperty.GetSystemPropertyName(ECMSystemProperty.IsShutdown) &&
                     property.Property.Device.Name == _ddkDeviceSymbols.Name
                     &&
                     property.Value is IIntPropertyValue

@@ -44,8 +44,8 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverData
             cmProperty.ID.GetDDKKey(out key1, out key2, out key3);
             
             EPropertyValueType propertyValueType;
-            if (cmProperty.ID.IsDDKRampStep()) propertyValueType = EPropertyValueType.SavedRampStep;
-            else propertyValueType = EPropertyValueType.PropertyAssignmentStep;
+            if (cmProperty.ID.IsDDKRampStep()) propertyValueType = EPropertyValueType.Ramp;
+            else propertyValueType = EPropertyValueType.Initial;
 
             return new PropertyValueId(propertyValueType, cmProperty.ID.UCIfID, key1, key2, key3);
 

@@ -224,11 +224,11 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverData
                     return null;
                 }
 
-                // AcqOn, AcqOff, Inject and time symbols become Int values with a retention time;
-                // everything else is Double and is sent as an initial value without a time.
+                // AcqOn, AcqOff, Inject and time symbols become Time values with a retention time;
+                // everything else is Initial and is sent as an initial value without a time.
                 EPropertyValueType valueType = RT_ZERO_AS_TIMESTEPS.Contains(propertyStep.Property.Name)
                     ||
-                    symbol.ID.IsTime() ? EPropertyValueType.Int : EPropertyValueType.Double;
+                    symbol.ID.IsTime() ? EPropertyValueType.Time : EPropertyValueType.Initial;
 
                 ICMProperty property = _ddkDeviceSymbols.GetProperty<ICMProperty>(propertyStep.Property);
                 if (property == null)
@@ -242,9 +242,9 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverData
 
                 var id = this.CreateID(valueType, property.ID);
 
-                // Passing true for Double drops the retention time, so a Double assignment at 5
+                // Passing true for Initial drops the retention time, so an Initial assignment at 5
                 // minutes is sent the same as one at 0.
-                return this.CreatePropertyValue(id, propertyStep, valueType == EPropertyValueType.Double);
+                return this.CreatePropertyValue(id, propertyStep, valueType == EPropertyValueType.Initial);
             }
             else
             {
@@ -259,7 +259,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverData
 
                     EPropertyValueType valueType = RT_ZERO_AS_TIMESTEPS.Contains(commandStep.Command.Name)
                         ||
-                        symbol.ID.IsTime() ? EPropertyValueType.Int : EPropertyValueType.Double;
+                        symbol.ID.IsTime() ? EPropertyValueType.Time : EPropertyValueType.Initial;
 
                     ICMCommand command = _ddkDeviceSymbols.GetProperty<ICMCommand>(commandStep.Command);
                     if (command == null)
@@ -273,7 +273,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverData
                     var id = this.CreateID(valueType, command.ID);
 
                     // Command steps always produce the value 1, whichever type is chosen here.
-                    return this.CreateCommandValue(id, commandStep, valueType == EPropertyValueType.Double);
+                    return this.CreateCommandValue(id, commandStep, valueType == EPropertyValueType.Initial);
                 }
                 else
                 {
@@ -281,7 +281,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverData
                     if (rampStep != null)
                     {
                         ICMProperty property = _ddkDeviceSymbols.GetProperty<ICMProperty>(rampStep.StartValue.Property);
-                        // A ramp has no Int or Double split; it is always typed Ramp and always
+                        // A ramp has no Time or Initial split; it is always typed Ramp and always
                         // keeps its retention time.
                         if (property == null || !property.ID.IsMethodStep())
                         {

@@ -1,7 +1,6 @@
 using Dionex.Chromeleon.Symbols;
 using Calvetix.ChromeleonGCDriver.CMDriverProperty;
 using Calvetix.ChromeleonGCDriver.CMDriverDevice;
-using Calvetix.ChromeleonGCDriver.InjectorIF;
 namespace Calvetix.ChromeleonGCDriver.CMDriverData
 {
     /// <summary>
@@ -34,12 +33,12 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverData
         {
             if (!string.IsNullOrEmpty(_positionMessage))
             {
-                cdsLogger.Execute(Calvetix.ChromeleonGCDriver.AssemblyInfrastructure.EAuditLevel.ERROR, _positionMessage);
+                cdsLogger.Execute(Calvetix.ChromeleonGCDriver.AssemblyInfrastructure.EAuditLevel.Error, _positionMessage);
             }
 
             if (!string.IsNullOrEmpty(_volumeMessage))
             {
-                cdsLogger.Execute(Calvetix.ChromeleonGCDriver.AssemblyInfrastructure.EAuditLevel.ERROR, _volumeMessage);
+                cdsLogger.Execute(Calvetix.ChromeleonGCDriver.AssemblyInfrastructure.EAuditLevel.Error, _volumeMessage);
             }
         }
     }

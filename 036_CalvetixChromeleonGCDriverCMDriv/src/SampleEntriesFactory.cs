@@ -51,7 +51,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverData
                 var injectors = new Calvetix.UniversalControl.DataInterfaces.IUCInjectorType[] {new UCInjectorType(ucSampleInject, injectorTypeID)};
                 UCInjectionInfo ucInjection = new UCInjectionInfo() { Injectors = injectors };
 
-                SampleType sharedSampleType = GetSampleType(sample);
+                Calvetix.ChromeleonGCDriver.DriverEngine.SampleType sharedSampleType = GetSampleType(sample);
                 // The first flag is always false here; the others take preview start and shutdown
                 // run from the method.
                 UCInitializedDeviceFlags ucRunChoice = new UCInitializedDeviceFlags(false, systemMethodInfo.PreviewStart, systemMethodInfo.ShutdownRun);
@@ -65,20 +65,20 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverData
         }
 
         /// <summary>
-        /// Order matters: a manual run is always NoSample, even if it is a blank or broadcasts a
-        /// standard, and a blank wins over a standard broadcast.
+        /// Order matters: a manual run is always ManualRun, even if it is a blank or broadcasts a
+        /// standard, and a blank (BlankRun) wins over a standard broadcast; samples and standards inject.
         /// </summary>
         private Calvetix.ChromeleonGCDriver.DriverEngine.SampleType GetSampleType(ISamplePreflight sample)
         {
-            if (sample.RunContext.IsManual) return Calvetix.ChromeleonGCDriver.DriverEngine.SampleType.NoSample;
-            if (sample.SampleType == Dionex.Chromeleon.Symbols.SampleType.Blank) return Calvetix.ChromeleonGCDriver.DriverEngine.SampleType.Blank;
+            if (sample.RunContext.IsManual) return Calvetix.ChromeleonGCDriver.DriverEngine.SampleType.ManualRun;
+            if (sample.SampleType == Dionex.Chromeleon.Symbols.SampleType.Blank) return Calvetix.ChromeleonGCDriver.DriverEngine.SampleType.BlankRun;
 
             var broadcasts = sample.RunContext.ProgramSteps.OfType<IBroadcastStep>();
             // A Standard broadcast anywhere in the program makes the sample a standard.
             bool isStdStep = broadcasts.Any(one => one.Broadcast == Broadcast.Standard);
-            if (!isStdStep) return Calvetix.ChromeleonGCDriver.DriverEngine.SampleType.Sample;
+            if (!isStdStep) return Calvetix.ChromeleonGCDriver.DriverEngine.SampleType.Injection;
             
-            return Calvetix.ChromeleonGCDriver.DriverEngine.SampleType.StdSample;
+            return Calvetix.ChromeleonGCDriver.DriverEngine.SampleType.Injection;
         }
 
     }

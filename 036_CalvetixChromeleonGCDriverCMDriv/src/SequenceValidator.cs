@@ -2,7 +2,6 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverData
 {
     using Dionex.Chromeleon.Symbols;
     using Calvetix.ChromeleonGCDriver.AbstructConfig;
-    using Calvetix.ChromeleonGCDriver.ActualDriver;
     using Calvetix.ChromeleonGCDriver.AssemblyInfrastructure;
     using Calvetix.ChromeleonGCDriver.CMDataHelper.UCImplementation;
     using Calvetix.ChromeleonGCDriver.DriverEngine;
@@ -37,14 +36,14 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverData
                 var runContext = args.BatchEntryPreflight.RunContext.CustomData as RunContextData;
                 if (null == runContext)
                 {
-                    logger.LogMessage(EAuditLevel.INFORMATION, "Failed to find RunContextData.");
+                    logger.LogMessage(EAuditLevel.Message, "Failed to find RunContextData.");
                     return;
                 }
 
                 if (false == runContext.SystemMethodInfo.IsFullSequence())
                 {
                     // noop.
-                    logger.LogMessage(EAuditLevel.INFORMATION, "Not in full sequence mode.");
+                    logger.LogMessage(EAuditLevel.Message, "Not in full sequence mode.");
                     return;
                 }
 
@@ -53,7 +52,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverData
                     var methodInfo = runContext.SystemMethodInfo.GetDeviceMethodInfo(oneValidator.UCID);
                     if (null == methodInfo)
                     {
-                        logger.LogMessage(EAuditLevel.INFORMATION, "Failed to get DeviceMethodInfo. ID:" + oneValidator.UCID.GetUniqueIDString());
+                        logger.LogMessage(EAuditLevel.Message, "Failed to get DeviceMethodInfo. ID:" + oneValidator.UCID.GetUniqueIDString());
                         continue;
                     }
 
@@ -92,7 +91,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverData
             {
                 if (_sequenceTable.Count() <= 0)
                 {
-                    logger.LogMessage(EAuditLevel.INFORMATION, "No need to execute validation end process.");
+                    logger.LogMessage(EAuditLevel.Message, "No need to execute validation end process.");
                     return;
                 }
 
@@ -115,13 +114,13 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverData
             {
                 if (true == _noNeedToCheck)
                 {
-                    logger.LogMessage(EAuditLevel.INFORMATION, "No need to check (Other errors had already been ocurred.)");
+                    logger.LogMessage(EAuditLevel.Message, "No need to check (Other errors had already been ocurred.)");
                     return (new SequenceValidationResult());
                 }
 
                 if (_sequenceTable.Count() <= 0)
                 {
-                    logger.LogMessage(EAuditLevel.INFORMATION, "No need to sequence validation");
+                    logger.LogMessage(EAuditLevel.Message, "No need to sequence validation");
                     return (new SequenceValidationResult());
                 }
 

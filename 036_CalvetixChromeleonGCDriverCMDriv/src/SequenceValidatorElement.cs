@@ -2,14 +2,11 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverData
 {
     using Dionex.Chromeleon.Symbols;
     using Calvetix.ChromeleonGCDriver.AbstructConfig;
-    using Calvetix.ChromeleonGCDriver.ActualDriver;
     using Calvetix.ChromeleonGCDriver.AssemblyInfrastructure;
     using Calvetix.ChromeleonGCDriver.CMDataHelper.UCImplementation;
     using Calvetix.ChromeleonGCDriver.CMDriverDevice;
     using Calvetix.ChromeleonGCDriver.DriverEngine;
-    using Calvetix.ChromeleonGCDriver.InjectorIF;
     using Calvetix.ChromeleonGCDriver.PropertyConverter;
-    using Calvetix.ChromeleonGCDriver.SymbolCreator;
     using Calvetix.UniversalControl.DataInterfaces;
     using Calvetix.UniversalControl.SequenceInterfaces;
     using System.Collections.Generic;
@@ -100,7 +97,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverData
                     message.AppendLine(oneError.Reason);
                 }
             
-                bool isValid = (ESequenceValidationResult.VALID == valid);
+                bool isValid = (ESequenceValidationResult.Success == valid);
                 return (new SequenceValidationResult(isValid, message.ToString()));
             }
         }

@@ -53,7 +53,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverData
             {
                 if(samplerDevice.IsNoInject())
                 {
-                    return (new List<ERemotePortLineNo> { ERemotePortLineNo.ERemotePortLineNo_1st, ERemotePortLineNo.ERemotePortLineNo_2nd });
+                    return (new List<ERemotePortLineNo> { ERemotePortLineNo.Line1, ERemotePortLineNo.Line2 });
                 }
             }
 
@@ -62,13 +62,13 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverData
 
             switch (actualSetID)
             {
-                case ELogicalDeviceSet.Front:
-                    return (new List<ERemotePortLineNo> { ERemotePortLineNo.ERemotePortLineNo_1st });
-                case ELogicalDeviceSet.Rear:
-                    return (new List<ERemotePortLineNo> { ERemotePortLineNo.ERemotePortLineNo_2nd });
-                // Front_Other and unknown sets drive no remote start line, so an empty list is
+                case ELogicalDeviceSet.Instrument1:
+                    return (new List<ERemotePortLineNo> { ERemotePortLineNo.Line1 });
+                case ELogicalDeviceSet.Instrument2:
+                    return (new List<ERemotePortLineNo> { ERemotePortLineNo.Line2 });
+                // Shared and unknown sets drive no remote start line, so an empty list is
                 // returned.
-                case ELogicalDeviceSet.Front_Other:
+                case ELogicalDeviceSet.Shared:
                     return new List<ERemotePortLineNo>();
                 default:
                     return new List<ERemotePortLineNo>();
