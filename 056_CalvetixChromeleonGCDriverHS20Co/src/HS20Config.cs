@@ -1,6 +1,6 @@
 using Calvetix.ChromeleonGCDriver.InstrumentDomain;
 using Calvetix.ChromeleonGCDriver.AbstructInstrument;
-using Calvetix.ChromeleonGCDriver.DataHelper;
+using Calvetix.ChromeleonGCDriver.CMDataHelper;
 
 namespace Calvetix.ChromeleonGCDriver.HS20.Configuration
 {

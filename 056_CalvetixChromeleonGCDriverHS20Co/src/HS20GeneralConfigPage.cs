@@ -91,7 +91,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Configuration
 			bool checkResult = true;
 			string errorMessage = string.Empty;
 
-			checkResult = ValidationTools.ValidateDeviceName( this._txDevcieName.Text, ref errorMessage );
+			checkResult = ValidationTools.ValidateDeviceName( this._txDevcieName.Text, out errorMessage );
 
 			if ( !checkResult )
 			{

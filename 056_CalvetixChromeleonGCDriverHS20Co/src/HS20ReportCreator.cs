@@ -7,8 +7,8 @@ using System.Xml.Serialization;
 
 using Calvetix.ChromeleonGCDriver.AbstructInstrument;
 using Calvetix.ChromeleonGCDriver.CMConfigurationUI;
-using Calvetix.ChromeleonGCDriver.DataHelper;
-using Calvetix.ChromeleonGCDriver.DataHelper.UCImplementation;
+using Calvetix.ChromeleonGCDriver.CMDataHelper;
+using Calvetix.ChromeleonGCDriver.CMDataHelper.UCImplementation;
 using Calvetix.ChromeleonGCDriver.Infrastructure;
 using Calvetix.UniversalControl.ConfigInterfaces;
 using Calvetix.UniversalControl.DataInterfaces;

@@ -24,7 +24,10 @@ namespace Calvetix.GCUCDriver
           IUCConfigIFFormatConfigSettingsXML, 
           IUCConfigIFConfigAuditTrail, 
           IUCConfigIFConfigAuditTrailXML,
-          IUCConfigIFModuleDescription
+          IUCConfigIFModuleDescription,
+          IUCConfigIFBase,
+          IUCConfigIFBaseEvents,
+          IUCConfigIFAutoCFGBase
         where T: class, IConfigData
     {       
         /// <summary>
@@ -225,6 +228,24 @@ namespace Calvetix.GCUCDriver
             return;
         }
 
+
+        /// <summary>
+        /// 現在のConfigを返す
+        /// </summary>
+        /// <param name="xmlConfigSettings"></param>
+        public void GetConfigSettings(out string xmlConfigSettings)
+        {
+            xmlConfigSettings = _configData.GetXmlValue();
+        }
+
+        /// <summary>
+        /// 自動構成で得たConfigを受け取る．GUI上で変更されたConfigと同じに扱う．
+        /// </summary>
+        /// <param name="xmlAutoConfigSettings"></param>
+        public void SetAutoConfigSettings(string xmlAutoConfigSettings)
+        {
+            SetConfigSettings(xmlAutoConfigSettings);
+        }
 
         private DriverRequestEventHandler eventDriverRequestEventHandler;
         /// <summary>
