@@ -14,7 +14,7 @@ namespace Calvetix.GCDriver.GC2030HSS
         #region fields
         private IConfigData _hssConfig;
         private GCDriver.GC2030Config.GCZConfigData _gcConfig;
-        private EDllID _gcDeviceID = EDllID.GC2030;
+        private EDllID _gcDeviceID = EDllID.GCZ;
         private readonly string ID_USING = "Using";
         private readonly string ID_XML = "XML";
         /// <summary>
@@ -342,11 +342,11 @@ namespace Calvetix.GCDriver.GC2030HSS
             var newGCConfig = new GCDriver.GC2030Config.GCZConfigData();
             newGCConfig.UpdateByXML(gcHSCombinedAutoConfigData.GetGCAutoConfigXML());
 
-            bool existAOCinL1 = newGCConfig.Modules.GCAutoSamplers.AOCExists(Calvetix.GCDriver.GC2030Definitions.ELineNo.L1);
+            bool existAOCinL1 = newGCConfig.Modules.GCAutoSamplers.AOCExists(Calvetix.GCDriver.GC2030Definitions.ELineNo.Line1);
             // The sampler is placed on line L1 only when one was detected there and no AOC
             // autosampler also occupies L1. Otherwise the GC's sampler line is set to None.
             bool usingHS = existHSSinL1 && !existAOCinL1;
-            Calvetix.GCDriver.GC2030Definitions.ELineNo lineNo = (usingHS == true) ? GCDriver.GC2030Definitions.ELineNo.L1 : GCDriver.GC2030Definitions.ELineNo.None;
+            Calvetix.GCDriver.GC2030Definitions.ELineNo lineNo = (usingHS == true) ? GCDriver.GC2030Definitions.ELineNo.Line1 : GCDriver.GC2030Definitions.ELineNo.NotInLine;
 
             newGCConfig.Modules.GCAutoSamplers.ExtHSS.LineNo.UpdateByEnum(lineNo);
 

@@ -21,7 +21,7 @@ namespace Calvetix.GCDriver.GC2030HSS
     public class CombinedConfigUIControl : System.Windows.Forms.UserControl, ICombinedConfigUIControlResources, ICombinedConfigUIControl
     {
         GC2030ConfigUI _gcConfigUI;
-        EDllID _deviceID = EDllID.GC2030HSS;
+        EDllID _deviceID = EDllID.GCZ;
 
         IExtensionConfig _hssConfigUI;
 
@@ -181,7 +181,7 @@ namespace Calvetix.GCDriver.GC2030HSS
             this._isUsingHSS = changedConfigData.IsUsingUSS();
             // The old ID must be read before OnDispose clears the field; with no headspace UI,
             // CALVETIX is passed to RemoveExtension.
-            EDllID oldHSSID = _hssConfigUI != null ? _hssConfigUI.GetID() : EDllID.CALVETIX;
+            EDllID oldHSSID = _hssConfigUI != null ? _hssConfigUI.GetID() : EDllID.NoUse;
             _gcConfigUI.RemoveExtension(oldHSSID);
             
             EDllID newHSSID = gcConfigData.Modules.GCAutoSamplers.ExtHSS.ExtensionID.GetEnumValue();

@@ -126,15 +126,15 @@ namespace Calvetix.GCDriver.GC2030HSS
             _cmbRelays.ValueChanged += _cmbRelays_ValueChanged;
 
             // These lists hold the per-slot controllers for as long as the form exists.
-            _injUI.Add(new DemoUICtrlEvent<InjNo, InjModel>(InjNo.INJ1, _cmbInlet1, _errorProvider, _viewModel));
-            _injUI.Add(new DemoUICtrlEvent<InjNo, InjModel>(InjNo.INJ2, _cmbInlet2, _errorProvider,_viewModel));
-            _injUI.Add(new DemoUICtrlEvent<InjNo, InjModel>(InjNo.INJ3, _cmbInlet3, _errorProvider, _viewModel));
-            _injUI.Add(new DemoUICtrlEvent<InjNo, InjModel>(InjNo.INJ4, _cmbInlet4, _errorProvider, _viewModel));
+            _injUI.Add(new DemoUICtrlEvent<InjNo, InjModel>(InjNo.Inj1, _cmbInlet1, _errorProvider, _viewModel));
+            _injUI.Add(new DemoUICtrlEvent<InjNo, InjModel>(InjNo.Inj2, _cmbInlet2, _errorProvider,_viewModel));
+            _injUI.Add(new DemoUICtrlEvent<InjNo, InjModel>(InjNo.Inj3, _cmbInlet3, _errorProvider, _viewModel));
+            _injUI.Add(new DemoUICtrlEvent<InjNo, InjModel>(InjNo.Inj4, _cmbInlet4, _errorProvider, _viewModel));
 
-            _detUI.Add(new DemoUICtrlEvent<DetNo, DetModel>(DetNo.DET1, _cmbDet1, _errorProvider, _viewModel));
-            _detUI.Add(new DemoUICtrlEvent<DetNo, DetModel>(DetNo.DET2, _cmbDet2, _errorProvider, _viewModel));
-            _detUI.Add(new DemoUICtrlEvent<DetNo, DetModel>(DetNo.DET3, _cmbDet3, _errorProvider, _viewModel));
-            _detUI.Add(new DemoUICtrlEvent<DetNo, DetModel>(DetNo.DET4, _cmbDet4, _errorProvider, _viewModel));
+            _detUI.Add(new DemoUICtrlEvent<DetNo, DetModel>(DetNo.Det1, _cmbDet1, _errorProvider, _viewModel));
+            _detUI.Add(new DemoUICtrlEvent<DetNo, DetModel>(DetNo.Det2, _cmbDet2, _errorProvider, _viewModel));
+            _detUI.Add(new DemoUICtrlEvent<DetNo, DetModel>(DetNo.Det3, _cmbDet3, _errorProvider, _viewModel));
+            _detUI.Add(new DemoUICtrlEvent<DetNo, DetModel>(DetNo.Det4, _cmbDet4, _errorProvider, _viewModel));
 
             var fpc = _viewModel.GetAFTModel();
             SetUpDataSource(_cmbAFT, fpc);
@@ -207,7 +207,7 @@ namespace Calvetix.GCDriver.GC2030HSS
 
         private void CustomDemoForm_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            GC2030HelpLauncher.ShowHelp(this, GC2030HelpID.INITIALIZE_AUTO_CONFIG_DIALOG);
+            GC2030HelpLauncher.ShowHelp(this, GC2030HelpID.Config_AutoConfig);
         }
 
         /// <summary>

@@ -4,7 +4,6 @@ using System.Linq;
 using Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig;
 using Calvetix.GCGenericData;
 using Calvetix.TalleDex.GC2Def;
-using Infragistics.Win.ValueList;
 using Infragistics.Win.UltraWinEditors;
 using System.Windows.Forms;
 namespace Calvetix.GCDriver.GC2030HSS

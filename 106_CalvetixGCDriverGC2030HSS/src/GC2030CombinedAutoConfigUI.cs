@@ -57,7 +57,7 @@ namespace Calvetix.GCDriver.GC2030HSS
                 //HS20
                 new GCAutoConfigDeviceData(IDDefinitions.HS20_XML_ID,
                                            new HS20AutoConfigUI(),
-                                           new HS20ConfigIF(),
+                                           new HS20ConfigIF(true),
                                            new GC2030OptionalSettings().ShowDemoMode),
                 //HS10
                 new GCAutoConfigDeviceData(IDDefinitions.HS10_XML_ID,

@@ -12,7 +12,7 @@ namespace Calvetix.GCDriver.GC2030HSS
     public class GC2030CombinedConfigIF : CombinedConfigIF
     {
         public GC2030CombinedConfigIF()
-            : base(new CombinedConfigData(EDllID.GC2030HSS, new GCZConfigData()), new GC2030HSSLogger())
+            : base(new CombinedConfigData(EDllID.GCZ, new GCZConfigData()), new GC2030HSSLogger())
         { }
     }
 }

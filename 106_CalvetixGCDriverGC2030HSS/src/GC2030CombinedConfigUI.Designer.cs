@@ -24,7 +24,7 @@ namespace Calvetix.GCDriver.GC2030HSS
         /// インスタンスを初期化します
         /// </summary>
         public GC2030CombinedConfigUI()
-            : base(new CombinedConfigUIControl(EDllID.GCHSUnit_GC2030HS, new GC2030ConfigUI()), new GC2030Logger())
+            : base(new CombinedConfigUIControl(EDllID.GCZ, new GC2030ConfigUI()), new GC2030Logger())
         {
             int height = this.Height;
             int width = this.Width;
@@ -40,7 +40,7 @@ namespace Calvetix.GCDriver.GC2030HSS
         /// </summary>
         public override void ShowHelp()
         {
-            GC2030HelpLauncher.ShowHelp(this, GC2030HelpID.GC);
+            GC2030HelpLauncher.ShowHelp(this, GC2030HelpID.Config_Main);
         }
 
         private void GC2030CombinedConfigUI_HelpRequested(object sender, HelpEventArgs hlpevent)

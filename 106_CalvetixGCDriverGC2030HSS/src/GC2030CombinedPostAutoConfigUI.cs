@@ -189,7 +189,7 @@ namespace Calvetix.GCDriver.GC2030HSS
         /// </summary>
         public void ShowHelp()
         {
-            GC2030HelpLauncher.ShowHelp( this, GC2030Definitions.GC2030HelpID.GC2030HelpID_0405001A_PostAutoConfig );
+            GC2030HelpLauncher.ShowHelp( this, GC2030Definitions.GC2030HelpID.Config_PostAutoConfig );
         }
 
         #endregion

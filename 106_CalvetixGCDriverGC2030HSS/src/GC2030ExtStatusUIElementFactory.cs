@@ -25,11 +25,11 @@ namespace Calvetix.GCDriver.GC2030HSS
             }
 
             // Only HS20 and HS10 samplers get a status panel.
-            if (moduleID.GetDllID() == EDllID.HS20_HSS)
+            if (moduleID.GetDllID() == EDllID.HS20)
             {
                 return new HS20StatusUI();
             }
-            else if (moduleID.GetDllID() == EDllID.GCHSUnit_HS10)
+            else if (moduleID.GetDllID() == EDllID.HS10)
             {
                 return new HS10StatusUI();
             }

@@ -1,4 +1,3 @@
-using Calvetix.GCDriver.GC2030.PackageManager;
 using Calvetix.GCDriver.GC2030UI.Status;
 
 namespace Calvetix.GCDriver.GC2030HSS
@@ -250,7 +249,7 @@ namespace Calvetix.GCDriver.GC2030HSS
         /// </summary>
         public override void ShowHelp()
         {
-            GC2030HelpLauncher.ShowHelp(this, GC2030Definitions.GC2030HelpID.StatusUIDefault);
+            GC2030HelpLauncher.ShowHelp(this, GC2030Definitions.GC2030HelpID.Status_Main);
         }
 
         /// <summary>

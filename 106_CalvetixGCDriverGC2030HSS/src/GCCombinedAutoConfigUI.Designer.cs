@@ -40,6 +40,7 @@ namespace Calvetix.GCDriver.GC2030HSS
             // _tableLayoutPanel
             // 
             resources.ApplyResources(this._tableLayoutPanel, "_tableLayoutPanel");
+            this._tableLayoutPanel.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this._tableLayoutPanel.Controls.Add(this._chkSimulation, 0, 0);
             this._tableLayoutPanel.Name = "_tableLayoutPanel";
             // 

@@ -7,23 +7,14 @@ using Calvetix.GCDriver.GCLogging;
 using Calvetix.GCDriver.GC2030UI;
 using Calvetix.GCDriver.GCDriverExtension;
 using Calvetix.GCGenericData;
-using Calvetix.GCGenericData.EventDataHelp;
-using Calvetix.GCGenericData.EventDataHelp.EventArgs;
-using Calvetix.GCGenericData.EventDataHelp.EventSpecification;
-using Calvetix.GCInfrastructureServices.EventBus;
-using Calvetix.GCInfrastructureServices.Memory;
 using Calvetix.GCGenericUI;
 using Calvetix.GCUCDriver;
 using Calvetix.GCUCDriverUI;
 using Calvetix.GCUCDriverDomain;
 using Calvetix.GCUCInformation;
 using Calvetix.UniversalControl;
-using Calvetix.UniversalControl.CommandRouter;
 using Calvetix.UniversalControl.DataInterfaces;
-using Calvetix.UniversalControl.ExecutionInterfaces;
-using Calvetix.UniversalControl.IOInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
-using Calvetix.UniversalControl.ResultInterfaces;
 using Calvetix.UniversalControl.UI.AutoConfigInterfaces;
 using Calvetix.UniversalControl.UI.MethodInterfaces;
 
@@ -164,7 +155,7 @@ namespace Calvetix.GCDriver.GC2030HSS
 
         public void ShowHelp()
         {
-            GC2030HelpLauncher.ShowHelp(this, GC2030HelpID.IDH_SQ038);
+            GC2030HelpLauncher.ShowHelp(this, GC2030HelpID.Config_AutoConfig);
         }
 
         /// <returns></returns>
@@ -219,7 +210,7 @@ namespace Calvetix.GCDriver.GC2030HSS
 
         private void GCCombinedAutoConfigUI_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
-            hlpevent.Handled = GC2030HelpLauncher.ShowHelp(this, GC2030HelpID.IDH_SQ038);
+            hlpevent.Handled = GC2030HelpLauncher.ShowHelp(this, GC2030HelpID.Config_AutoConfig);
         }
 
         private void _chkSimulation_CheckedChanged(object sender, EventArgs e)

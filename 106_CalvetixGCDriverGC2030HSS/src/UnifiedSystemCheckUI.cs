@@ -89,11 +89,11 @@ namespace Calvetix.GCDriver.GC2030HSS
 
             EDllID hssDllID = uiInfo.GetHSSDllID();
 
-            if (hssDllID == EDllID.GC2030HS20)
+            if (hssDllID == EDllID.HS20)
             {
                 return new HS20.HS20SystemCheckUI(_sender, new HS20DirectControl.SystemCheckPerformCommand(), new HS20DirectControl.SystemCheckStopCommand(), new HS20DirectControl.SystemCheckReqResultCommand());
             }
-            else if (hssDllID == EDllID.GC2030HS10)
+            else if (hssDllID == EDllID.HS10)
             {
                 return new HS10.HS10SystemCheckUI(_sender, new HS10DirectControl.SystemCheckPerformCommand(), new HS10DirectControl.SystemCheckStopCommand(), new HS10DirectControl.SystemCheckReqResultCommand());
             }
@@ -168,7 +168,7 @@ namespace Calvetix.GCDriver.GC2030HSS
 
         public void ShowHelp()
         {
-            GC2030HelpLauncher.ShowHelp(this, GC2030Definitions.GC2030HelpID.CooperateSystemCheckSTD);
+            GC2030HelpLauncher.ShowHelp(this, GC2030Definitions.GC2030HelpID.Status_SystemCheck);
         }
 
         #endregion ISystemCheckPlugInUIParent members

@@ -37,9 +37,9 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
         {
             // Only the 1-, 3- and 4-channel unit types are assigned; any other type returns an
             // empty list and changes nothing.
-            if (flowUnitType != FlowUnitType.APC_용적형_SP_ADFLOW1CHANNEL
-                && flowUnitType != FlowUnitType.APC_용적형_SP_ADFLOW4CHANNEL
-                && flowUnitType != FlowUnitType.APC_용적형_SP_ADFLOW3CHANNEL)
+            if (flowUnitType != FlowUnitType.AUX_APC1
+                && flowUnitType != FlowUnitType.AUX_APC2
+                && flowUnitType != FlowUnitType.AUX_APC3)
                 return new List<FlowPort_General>();
             var fcList = new List<FlowControllerInfo>
             {
@@ -110,7 +110,7 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
             // GetVirtualPort, so fcList must keep the order controller 1 to 6.
             foreach (var one in fcList)
             {
-                if (one.UnitType.GetEnumValue() == FlowUnitType.APC_None)
+                if (one.UnitType.GetEnumValue() == FlowUnitType.None)
                 {
                     fcInfo = one;
                     break;
@@ -120,7 +120,7 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
             // FirstOrDefault on a dictionary returns a default KeyValuePair with a null key when
             // no group is free, which the null check below relies on.
             var apcSetups = apcMaps.FirstOrDefault(
-                one => one.Key.UnitType.GetEnumValue() == FlowUnitType.APC_None);
+                one => one.Key.UnitType.GetEnumValue() == FlowUnitType.None);
             // If no controller or no APC group is free, nothing is updated and the list comes back
             // empty.
             if (fcInfo != null
@@ -137,8 +137,8 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
                 SetupAPC(port1, flowUnitType, vPort1,  useType);
                 setupList.Add(port1);
                 //如果是双通道，那么就额外设定一个
-                if (flowUnitType == FlowUnitType.APC_용적형_SP_ADFLOW4CHANNEL
-                    || flowUnitType == FlowUnitType.APC_용적형_SP_ADFLOW3CHANNEL)
+                if (flowUnitType == FlowUnitType.AUX_APC2
+                    || flowUnitType == FlowUnitType.AUX_APC3)
                 {
                     // The second and third APCs are marked only by this code, not checked first,
                     // so whatever they held before is overwritten.
@@ -149,7 +149,7 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
                     setupList.Add(port2);
                 }
                 // 如果是三通道，那么就额外设定两个
-                if (flowUnitType == FlowUnitType.APC_용적형_SP_ADFLOW3CHANNEL)
+                if (flowUnitType == FlowUnitType.AUX_APC3)
                 {
                     apcSetups.Value[1].UnitType.UpdateByEnum(flowUnitType);
                     var port3 = apcSetups.Value[1].Port.GetEnumValue();

@@ -23,14 +23,14 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
 
             // Only the divider without APC needs no AFT unit; every other model asks for one.
             int rc = (_model == AFTModel.Divider2_NoAPC) ? 0 : 1;
-            var ret = new InstRequirements(aux_ovens: 0,
-                                           inject_ovens: 0,
-                                           aft_units: rc,
-                                           dacs: 0,
-                                           fids: 0,
-                                           tcds: 0,
-                                           fpds: 0,
-                                           micro_fc: 0);
+            var ret = new InstRequirements(tempPort: 0,
+                                           ptvTempPort: 0,
+                                           eleFlowSlot: rc,
+                                           carFlow: 0,
+                                           carVar: 0,
+                                           detAmp: 0,
+                                           hpm: 0,
+                                           ftd: 0);
 
             return ret;
         }   
@@ -38,15 +38,15 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
         private AFTType GetAFTType()
         {
             if (_model == AFTModel.Divider2_APC || _model == AFTModel.Divider2_NoAPC || _model == AFTModel.Divider3)
-                return AFTType.Divide;
+                return AFTType.Divider;
             else if (_model == AFTModel.BackFlush || _model == AFTModel.BackFlush_x2)
-                return AFTType.BackFlush;
+                return AFTType.BackFlash;
             else if (_model == AFTModel.HeartCut)
                 return AFTType.HeartCut;
             else if (_model == AFTModel.Switch)
                 return AFTType.Switch;
             else
-                return AFTType.NotUsed;
+                return AFTType.None;
         }
 
         private string GetAFTName(bool isBF2)
@@ -85,7 +85,7 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
                 var apcProvider = new AUXAPCProvider(gcConfig);
                 // The double backflush asks for two APC ports, one per AFT unit; all other models
                 // ask for one.
-                var fType = _model == AFTModel.BackFlush_x2 ? FlowUnitType.APCxAFT2 : FlowUnitType.APCxAFT1;
+                var fType = _model == AFTModel.BackFlush_x2 ? FlowUnitType.AUX_APC2 : FlowUnitType.AUX_APC1;
                 var assign = apcProvider.Assign(fType,
                                                 GC2Def.AddFlowUseType.AFT);
                 // With no free controller the AFT keeps its type and name but gets no APC port.

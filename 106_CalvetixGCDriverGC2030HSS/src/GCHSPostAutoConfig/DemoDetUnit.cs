@@ -20,7 +20,7 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
         {
             // With no unit nothing is required, and Update likewise leaves the configuration
             // untouched.
-            if (_model == DetModel.NoUnit) return new InstRequirements();
+            if (_model == DetModel.None) return new InstRequirements();
 
             //Ｔ-ＣＤについて１カラムあたり２個と判断する
             int det = (_model == DetModel.TCD_S) ? 2 : 1;
@@ -35,26 +35,26 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
 
         private Det_ID GetDetType()
         {
-            if (_model == DetModel.FID) { return Det_ID.FID_IV_Valve; }
-            if (_model == DetModel.TCD_S) { return Det_ID.TCD; }
+            if (_model == DetModel.FID) { return Det_ID.FID; }
+            if (_model == DetModel.TCD_S) { return Det_ID.TCD_S; }
             if (_model == DetModel.FTD) { return Det_ID.FTD; }
             if (_model == DetModel.FPD) { return Det_ID.FPD; }
             if (_model == DetModel.BID) { return Det_ID.BID; }
             if (_model == DetModel.ECD) { return Det_ID.ECD; }
-            if (_model == DetModel.AD) { return Det_ID.AD; }
-            if (_model == DetModel.ADWide) { return Det_ID.AD_Wide; }
+            if (_model == DetModel.AD) { return Det_ID.AD_V; }
+            if (_model == DetModel.ADWide) { return Det_ID.AD_I; }
 
-            return Det_ID.NoUnit;
+            return Det_ID.None;
         }
 
         private HeaterType GetHeaterType()
         {
-            if (_model == DetModel.FID) { return HeaterType.FID_Heater; }
-            if (_model == DetModel.TCD_S) { return HeaterType.TCD_Heater; }
-            if (_model == DetModel.FTD) { return HeaterType.FTD_Heater; }
-            if (_model == DetModel.FPD) { return HeaterType.FPD_Heater; }
-            if (_model == DetModel.BID) { return HeaterType.BID_Heater; }
-            if (_model == DetModel.ECD) { return HeaterType.ECD_Heater; }
+            if (_model == DetModel.FID) { return HeaterType.FID; }
+            if (_model == DetModel.TCD_S) { return HeaterType.TCD; }
+            if (_model == DetModel.FTD) { return HeaterType.FTD; }
+            if (_model == DetModel.FPD) { return HeaterType.FPDplus; }
+            if (_model == DetModel.BID) { return HeaterType.BID; }
+            if (_model == DetModel.ECD) { return HeaterType.ECD; }
 
             // AD and ADWide fall through to None, so their heater settings are left as they were.
             return Calvetix.TalleDex.GC2Def.HeaterType.None;
@@ -62,27 +62,27 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
 
         private HeaterType GetPreHeaterType()
         {
-            if (_model == DetModel.TCD_S) { return HeaterType.TCD_PreHeater; }
+            if (_model == DetModel.TCD_S) { return HeaterType.PRE_TCD; }
 
             return Calvetix.TalleDex.GC2Def.HeaterType.None;
         }
 
         private FlowUnitType GetFlowUnitType()
         {
-            if (_model == DetModel.FID) { return FlowUnitType.FIDAux; }
-            if (_model == DetModel.TCD_S) { return FlowUnitType.TCDAux; }
-            if (_model == DetModel.FTD) { return FlowUnitType.AFC_BID_FTD; }
-            if (_model == DetModel.FPD) { return FlowUnitType.FPDAux; }
-            if (_model == DetModel.BID) { return FlowUnitType.BIDB; }
-            if (_model == DetModel.ECD) { return FlowUnitType.ECDAux; }
+            if (_model == DetModel.FID) { return FlowUnitType.DAPC_FID; }
+            if (_model == DetModel.TCD_S) { return FlowUnitType.DAPC_TCD; }
+            if (_model == DetModel.FTD) { return FlowUnitType.DAPC_FTD; }
+            if (_model == DetModel.FPD) { return FlowUnitType.DAPC_FPD; }
+            if (_model == DetModel.BID) { return FlowUnitType.DAPC_BID; }
+            if (_model == DetModel.ECD) { return FlowUnitType.DAPC_ECD; }
 
             // AD and ADWide get NoUnit here and are passed to the provider's Assign as is.
-            return Calvetix.TalleDex.GC2Def.FlowUnitType.NoUnit;
+            return Calvetix.TalleDex.GC2Def.FlowUnitType.None;
         }
 
         public void Update(GCZConfigData gcConfig)
         {
-            if (_model == DetModel.NoUnit) return;
+            if (_model == DetModel.None) return;
 
             // The target is found by port; if no detector entry has this port, nothing at all is
             // changed.
@@ -125,7 +125,7 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
             }
 
             // 流量
-            var portNo = DetAPCNo.NoUnit;
+            var portNo = DetAPCNo.None;
             {
                 var type = GetFlowUnitType();
                 var dp = new DetAPCProvider(gcConfig);
@@ -134,7 +134,7 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
                 var slot = assigned.Value;
                 // Flow settings are written only when both a port and a non-zero slot were
                 // assigned. The port is still passed on below either way.
-                if (port != DetAPCNo.NoUnit && slot != 0)
+                if (port != DetAPCNo.None && slot != 0)
                 {
                     //流量
                     cfg.Flow.APCType.UpdateByEnum(type);
@@ -157,12 +157,12 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
             //APCの制御ポートとHPＣの制御ポートが1対1の対応になっているので、DefSysのDet APC No.をそのまま
             //HPM Slot#とする。
 
-            if (portNo == DetAPCNo.Det1) { return HPC.HPM1; }
-            if (portNo == DetAPCNo.Det2) { return HPC.HPM2; }
-            if (portNo == DetAPCNo.Det3) { return HPC.HPM3; }
-            if (portNo == DetAPCNo.Det4) { return HPC.HPM4; }
+            if (portNo == DetAPCNo.DetAPC1) { return HPC.DETAPC1; }
+            if (portNo == DetAPCNo.DetAPC2) { return HPC.DETAPC2; }
+            if (portNo == DetAPCNo.DetAPC3) { return HPC.DETAPC3; }
+            if (portNo == DetAPCNo.DetAPC4) { return HPC.DETAPC4; }
 
-            return HPC.None;
+            return HPC.NoUse;
         }
 
         private void UpdateHPM(GCZConfigData gcConfig, DetAPCNo portNo)
@@ -172,14 +172,14 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
 
             // The first free channel is filled, He1 before He2. If both are already set, nothing
             // changes. A port that maps to None leaves the channel free for a later detector.
-            if (gcConfig.GCConfig.HePurifiers.He1FlowControl.GetEnumValue() == HPC.None)
+            if (gcConfig.GCConfig.HePurifiers.He1FlowControl.GetEnumValue() == HPC.NoUse)
             {
                 var hpm = GetHpcPortNo(portNo);
                 gcConfig.GCConfig.HePurifiers.He1FlowControl.UpdateByEnum(hpm);
                 return;
             }
 
-            if (gcConfig.GCConfig.HePurifiers.He2FlowControl.GetEnumValue() == HPC.None)
+            if (gcConfig.GCConfig.HePurifiers.He2FlowControl.GetEnumValue() == HPC.NoUse)
             {
                 // He1FlowControlが設定済みなときだけHe2FlowControlの設定を行う
 

@@ -82,7 +82,7 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
             }
             if (this._model == InjModel.Flow)
             {
-                return Inj_ID.FlowCtr;
+                return Inj_ID.FLCN_ONLY;
             }
 
             return Inj_ID.None;
@@ -97,23 +97,23 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
             // Flow has no heater mapping, so Update skips heater assignment for it.
             if (this._model == InjModel.SPL)
             {
-                return HeaterType.LIH;
+                return HeaterType.SPL;
             }
             if (this._model == InjModel.WBI)
             {
-                return HeaterType.WBH;
+                return HeaterType.WBI;
             }
             if (this._model == InjModel.OCI)
             {
-                return HeaterType.OCIH;
+                return HeaterType.OCI;
             }
             if (this._model == InjModel.PTV)
             {
-                return HeaterType.PTVH;
+                return HeaterType.PTV;
             }
             if (this._model == InjModel.SINJ)
             {
-                return HeaterType.SINJH;
+                return HeaterType.SINJ;
             }
 
             return HeaterType.None;
@@ -128,19 +128,19 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
             // Flow shares PMFC with SPL and PTV; only SINJ uses PCFC.
             if (this._model == InjModel.SPL || this._model == InjModel.PTV)
             {
-                return FlowUnitType.PMFC;
+                return FlowUnitType.AFC_PU;
             }
             if (this._model == InjModel.WBI || this._model == InjModel.OCI)
             {
-                return FlowUnitType.WBOF;
+                return FlowUnitType.AFC_WBI;
             }
             if (this._model == InjModel.Flow)
             {
-                return FlowUnitType.PMFC;
+                return FlowUnitType.AFC_PU;
             }
             if (this._model == InjModel.SINJ)
             {
-                return FlowUnitType.PCFC;
+                return FlowUnitType.DAFC;
             }
 
             return FlowUnitType.None;
@@ -184,7 +184,7 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
 
             // FlowCtr gets a fixed name; every other type takes its display value as the module
             // name.
-            string nameValue = (module.UnitType.GetEnumValue() == Inj_ID.FlowCtr) ? "FlowCtr" : module.UnitType.GetDisplayValue();
+            string nameValue = (module.UnitType.GetEnumValue() == Inj_ID.FLCN_ONLY) ? "FlowCtr" : module.UnitType.GetDisplayValue();
             module.Name.UpdateByStringValue(nameValue);
 
             HeaterProvider heaterProvider = new HeaterProvider(gcConfig);

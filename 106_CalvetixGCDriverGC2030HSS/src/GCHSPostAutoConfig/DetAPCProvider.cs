@@ -31,12 +31,12 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
         /// <returns>変換後のFlowIFSlotNoExternal</returns>
         private FlowIFSlotNoExternal Convert(int index)
         {
-            if (index == 0) { return FlowIFSlotNoExternal.IF1; }
-            if (index == 1) { return FlowIFSlotNoExternal.IF2; }
-            if (index == 2) { return FlowIFSlotNoExternal.IF3; }
-            if (index == 3) { return FlowIFSlotNoExternal.IF4; }
-            if (index == 4) { return FlowIFSlotNoExternal.IF5; }
-            if (index == 5) { return FlowIFSlotNoExternal.IF6; }
+            if (index == 0) { return FlowIFSlotNoExternal.SLOT1; }
+            if (index == 1) { return FlowIFSlotNoExternal.SLOT2; }
+            if (index == 2) { return FlowIFSlotNoExternal.SLOT3; }
+            if (index == 3) { return FlowIFSlotNoExternal.SLOT4; }
+            if (index == 4) { return FlowIFSlotNoExternal.SLOT5; }
+            if (index == 5) { return FlowIFSlotNoExternal.SLOT6; }
             return FlowIFSlotNoExternal.None;
         }
 
@@ -59,7 +59,7 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
 
             // Start with all four detector APC numbers and drop those already used by any
             // detector's Flow or FlowR side; the first one left is returned.
-            List<DetAPCNo> usedPorts = new List<DetAPCNo>() { DetAPCNo.Det1, DetAPCNo.Det2, DetAPCNo.Det3, DetAPCNo.Det4 };
+            List<DetAPCNo> usedPorts = new List<DetAPCNo>() { DetAPCNo.DetAPC1, DetAPCNo.DetAPC2, DetAPCNo.DetAPC3, DetAPCNo.DetAPC4 };
             foreach (DetModuleConfig aDet in this._gcConfig.Modules.GCDets.GetDets())
             {
                 usedPorts.Remove(aDet.Flow.APCPort.GetEnumValue());

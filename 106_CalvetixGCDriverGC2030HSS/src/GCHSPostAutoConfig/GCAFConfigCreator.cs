@@ -29,15 +29,15 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig {
             config.Update(ca);
 
             var ia1 = config.Modules.GCInjs.GetInjs().FirstOrDefault(
-                          one => one.InjPortNo.GetEnumValue() == InjNo.INJ1);
+                          one => one.InjPortNo.GetEnumValue() == InjNo.Inj1);
             if (ia1 != null) {
-                var injType = Inj_ID.ID720_PTV;
+                var injType = Inj_ID.PTV;
                 ia1.UnitType.UpdateByEnum(injType);
                 ia1.Name.UpdateByStringValue(ia1.UnitType.GetDisplayValue());
-                ia1.LineNo.UpdateByEnum(GCDriver.GC2030Definitions.ELineNo.LINE1);
+                ia1.LineNo.UpdateByEnum(GCDriver.GC2030Definitions.ELineNo.Line1);
 
-                var htype = HeaterType.ID02;
-                var hport = HeaterPort.HET2;
+                var htype = HeaterType.PTV;
+                var hport = HeaterPort.INJ1;
                 ia1.Heater.UnitType.UpdateByEnum(htype);
                 ia1.Heater.Port.UpdateByEnum(hport);
                 var chtra = config.Modules.GCHeaters.GetHeaters().FirstOrDefault(
@@ -47,7 +47,7 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig {
                 if (chtra != null) {
                     chtra.UnitType.UpdateByEnum(htype);
                     chtra.Use.UpdateByBoolValue(false);
-                    chtra.Purpose.UpdateByEnum(HeaterUseType.INJECTION);
+                    chtra.Purpose.UpdateByEnum(HeaterUseType.Inj);
                     chtra.Name.UpdateByStringValue(htype.ToString());
                     // The injector's max temperature is copied from the heater row, so the unit
                     // type must be set first if the row derives it from the type.
@@ -55,24 +55,24 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig {
                     chtra.Position.UpdateByIntValue(3);
                 }
 
-                var fType = FlowUnitType.AFC;
-                ia1.InjFlowCtrl.FlowPort.UpdateByEnum(CARPort.InjIF1CAR1);
+                var fType = FlowUnitType.AFC_PU;
+                ia1.InjFlowCtrl.FlowPort.UpdateByEnum(CARPort.Car1);
                 ia1.InjFlowCtrl.FlowType.UpdateByEnum(fType);
                 // Slot FLOW2 is paired with FlowController2 below; changing one without the other
                 // leaves the slot and controller types out of step.
-                ia1.InjFlowCtrl.FlowSlot.UpdateByEnum(FlowIFSlotNoExternal.FLOW2);
+                ia1.InjFlowCtrl.FlowSlot.UpdateByEnum(FlowIFSlotNoExternal.SLOT2);
                 config.GCConfig.FlowControllers.FlowController2.UnitType.UpdateByEnum(fType);
             }
             var d1 = config.Modules.GCDets.GetDets().FirstOrDefault(
-                         one => one.Port.GetEnumValue() == DetNo.DET2);
+                         one => one.Port.GetEnumValue() == DetNo.Det2);
             if (d1 != null) {
-                var detType = Det_ID.ID810_FID;
+                var detType = Det_ID.FID;
                 d1.UnitType.UpdateByEnum(detType);
                 d1.Name.UpdateByStringValue(d1.UnitType.GetDisplayValue());
-                d1.LineNo.UpdateByEnum(GCDriver.GC2030Definitions.ELineNo.LINE1);
+                d1.LineNo.UpdateByEnum(GCDriver.GC2030Definitions.ELineNo.Line1);
 
-                var htype = HeaterType.ID01;
-                var hport = HeaterPort.HEB1;
+                var htype = HeaterType.FID;
+                var hport = HeaterPort.DET2;
                 d1.Heater.UnitType.UpdateByEnum(htype);
                 d1.Heater.Port.UpdateByEnum(hport);
                 var chtra = config.Modules.GCHeaters.GetHeaters().FirstOrDefault(
@@ -80,16 +80,16 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig {
                 if (chtra != null) {
                     chtra.UnitType.UpdateByEnum(htype);
                     chtra.Use.UpdateByBoolValue(false);
-                    chtra.Purpose.UpdateByEnum(HeaterUseType.DETECTOR);
+                    chtra.Purpose.UpdateByEnum(HeaterUseType.Det);
                     chtra.Name.UpdateByStringValue(htype.ToString());
                     chtra.Position.UpdateByIntValue(2);
                 }
 
-                var fType = FlowUnitType.APCx2;
-                d1.Flow.APCPort.UpdateByEnum(DetAPCNo.APC1);
+                var fType = FlowUnitType.DAPC_FID;
+                d1.Flow.APCPort.UpdateByEnum(DetAPCNo.DetAPC1);
                 d1.Flow.APCType.UpdateByEnum(fType);
                 // Slot FLOW4 is paired with FlowController4 below; keep them in step.
-                d1.Flow.APCSlot.UpdateByEnum(FlowIFSlotNoExternal.FLOW4);
+                d1.Flow.APCSlot.UpdateByEnum(FlowIFSlotNoExternal.SLOT4);
                 config.GCConfig.FlowControllers.FlowController4.UnitType.UpdateByEnum(fType);
             }
             return config;
@@ -103,24 +103,24 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig {
             var config = CreateNoAOC();
             // AOC
             config.Modules.GCAutoSamplers.AOC20is.LineNo.UpdateByEnum(
-                GCDriver.GC2030Definitions.ELineNo.LINE1);
+                GCDriver.GC2030Definitions.ELineNo.Line1);
             config.Modules.GCAutoSamplers.AOC20is.AOCInfo.UnitType.UpdateByEnum(
                 GCDriver.GC2030Definitions.EAOCType.AOC20i);
             config.Modules.GCAutoSamplers.AOC20is.UseAOC20s.UpdateByBoolValue(true);
             config.Modules.GCAutoSamplers.AOC20is.SamplerInfo.UnitType.UpdateByEnum(
                 GCDriver.GC2030Definitions.EAOCSamplerType.NONE);
             if (hasHSS) {
-                var flowSet = FlowUnitType.AFC_APCx2;
+                var flowSet = FlowUnitType.AUX_APC3;
                 // Slot 3 is left free by CreateNoAOC, which uses slots 2 and 4 only.
                 config.GCConfig.FlowControllers.FlowController3.UnitType.UpdateByEnum(flowSet);
                 var configapc1 = new AUXAPC3Configurator(config.Modules.GCAPCs.APCFlow1);
-                configapc1.Setup(FlowIFVirtualPort.APC1, "APC1");
+                configapc1.Setup(FlowIFVirtualPort.Port3A, "APC1");
 
                 var configapc2 = new AUXAPC3Configurator(config.Modules.GCAPCs.APCFlow2);
-                configapc2.Setup(FlowIFVirtualPort.APC2, "APC2");
+                configapc2.Setup(FlowIFVirtualPort.Port3B, "APC2");
 
                 var configapc3 = new AUXAPC3Configurator(config.Modules.GCAPCs.APCFlow3);
-                configapc3.Setup(FlowIFVirtualPort.APC3, "APC3");
+                configapc3.Setup(FlowIFVirtualPort.Port3C, "APC3");
             }
 
             return config;

@@ -28,10 +28,10 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
 
             //InjectionPort2
             var injPort2 = targetConfig.Modules.GCInjs.GetInjs().FirstOrDefault(
-                one => one.InjPortNo.GetEnumValue() == InjNo.InjectionPort2);
+                one => one.InjPortNo.GetEnumValue() == InjNo.Inj2);
             if (injPort2 != null)
             {
-                var injId = Inj_ID.AOC_C_Monolith_S;
+                var injId = Inj_ID.SPL;
                 injPort2.UnitType.UpdateByEnum(injId);
                 // The "2" suffix keeps this port's name distinct from port 1, which has the same
                 // unit type.
@@ -39,8 +39,8 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
                 injPort2.LineNo.UpdateByEnum(ELineNo.Line2);
 
                 // for PostAT
-                var heaterType = HeaterType.AOC_H_Mono_S;
-                var injectionPortHeaterPort = HeaterPort.InjectionPort2Heater;
+                var heaterType = HeaterType.SPL;
+                var injectionPortHeaterPort = HeaterPort.INJ2;
                 injPort2.Heater.UnitType.UpdateByEnum(heaterType);
                 injPort2.Heater.Port.UpdateByEnum(injectionPortHeaterPort);
                 // Heater
@@ -49,35 +49,35 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
                 {
                     heater.UnitType.UpdateByEnum(heaterType);
                     heater.Use.UpdateByBoolValue(false);
-                    heater.Purpose.UpdateByEnum(HeaterUseType.InjectionPortHeater);
+                    heater.Purpose.UpdateByEnum(HeaterUseType.Inj);
                     heater.Name.UpdateByStringValue(heaterType.ToString());
                     injPort2.Heater.MaxTemp.UpdateByDoubleValue(heater.MaxTemp.GetDoubleValue());
                     // Position 7 is this heater's slot; the detector heater uses 6.
                     heater.Position.UpdateByIntValue(7);
                 }
 
-                var unit = FlowUnitType.CARBias_MC;
-                injPort2.InjFlowCtrl.FlowPort.UpdateByEnum(CARPort.CAR2IFPort);
+                var unit = FlowUnitType.AFC_PU;
+                injPort2.InjFlowCtrl.FlowPort.UpdateByEnum(CARPort.Car2);
                 injPort2.InjFlowCtrl.FlowType.UpdateByEnum(unit);
                 // Uses Extension1 and FlowController1. The single-line base uses Extension2 and
                 // FlowController2 for port 1, so each port keeps its own slot.
-                injPort2.InjFlowCtrl.FlowSlot.UpdateByEnum(FlowIFSlotNoExternal.Extension1);
+                injPort2.InjFlowCtrl.FlowSlot.UpdateByEnum(FlowIFSlotNoExternal.SLOT1);
                 targetConfig.GCConfig.FlowControllers.FlowController1.UnitType.UpdateByEnum(unit);
             }
 
 
             //Det4
-            var detector = targetConfig.Modules.GCDets.GetDets().FirstOrDefault(one => one.Port.GetEnumValue() == DetNo.Detector4);
+            var detector = targetConfig.Modules.GCDets.GetDets().FirstOrDefault(one => one.Port.GetEnumValue() == DetNo.Det4);
             if (detector != null)
             {
-                var detId = Det_ID.AOC_D_Mono_S;
+                var detId = Det_ID.FID;
                 detector.UnitType.UpdateByEnum(detId);
                 detector.Name.UpdateByStringValue(detector.UnitType.GetDisplayValue());
                 detector.LineNo.UpdateByEnum(ELineNo.Line2);
 
                 // for PostAT
-                var heaterType = HeaterType.AOC_H_None;
-                var detectorHeaterPort = HeaterPort.Detector2Heater;
+                var heaterType = HeaterType.None;
+                var detectorHeaterPort = HeaterPort.DET2;
                 detector.Heater.UnitType.UpdateByEnum(heaterType);
                 detector.Heater.Port.UpdateByEnum(detectorHeaterPort);
                 // Heater
@@ -86,14 +86,14 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
                 {
                     heater.UnitType.UpdateByEnum(heaterType);
                     heater.Use.UpdateByBoolValue(false);
-                    heater.Purpose.UpdateByEnum(HeaterUseType.DetectorPreHeater);
+                    heater.Purpose.UpdateByEnum(HeaterUseType.Det);
                     heater.Name.UpdateByStringValue(heaterType.ToString());
                     heater.Position.UpdateByIntValue(6);
                 }
-                var unit = FlowUnitType.APC_MC;
-                detector.Flow.APCPort.UpdateByEnum(DetAPCNo.DetAPC1IFPort);
+                var unit = FlowUnitType.DAPC_FID;
+                detector.Flow.APCPort.UpdateByEnum(DetAPCNo.DetAPC1);
                 detector.Flow.APCType.UpdateByEnum(unit);
-                detector.Flow.APCSlot.UpdateByEnum(FlowIFSlotNoExternal.Extension3);
+                detector.Flow.APCSlot.UpdateByEnum(FlowIFSlotNoExternal.SLOT3);
                 // Uses Extension3 and FlowController3, so FlowController5 is left free for the AUX
                 // APC3 below.
                 targetConfig.GCConfig.FlowControllers.FlowController3.UnitType.UpdateByEnum(unit);
@@ -101,15 +101,15 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
 
             // Autosampler Line1
             targetConfig.Modules.GCAutoSamplers.AOC20dM.LineNo.UpdateByEnum(ELineNo.Line1);
-            targetConfig.Modules.GCAutoSamplers.AOC20dM.AOCInfo.UnitType.UpdateByEnum(EAOCType.AOC_20d);
+            targetConfig.Modules.GCAutoSamplers.AOC20dM.AOCInfo.UnitType.UpdateByEnum(EAOCType.AOC20dMaster);
             targetConfig.Modules.GCAutoSamplers.AOC20dM.UseAOC20s.UpdateByBoolValue(true);
-            targetConfig.Modules.GCAutoSamplers.AOC20dM.SamplerInfo.UnitType.UpdateByEnum(EAOCSamplerType.AOC_20s);
+            targetConfig.Modules.GCAutoSamplers.AOC20dM.SamplerInfo.UnitType.UpdateByEnum(EAOCSamplerType.AOC20s);
 
             // Autosampler Line2
             targetConfig.Modules.GCAutoSamplers.AOC20dS.LineNo.UpdateByEnum(ELineNo.Line2);
-            targetConfig.Modules.GCAutoSamplers.AOC20dS.AOCInfo.UnitType.UpdateByEnum(EAOCType.AOC_20ds);
+            targetConfig.Modules.GCAutoSamplers.AOC20dS.AOCInfo.UnitType.UpdateByEnum(EAOCType.AOC20dSlave);
             targetConfig.Modules.GCAutoSamplers.AOC20dS.UseAOC20s.UpdateByBoolValue(true);
-            targetConfig.Modules.GCAutoSamplers.AOC20dS.SamplerInfo.UnitType.UpdateByEnum(EAOCSamplerType.AOC_20s);
+            targetConfig.Modules.GCAutoSamplers.AOC20dS.SamplerInfo.UnitType.UpdateByEnum(EAOCSamplerType.AOC20s);
 
             if (hasHSS)
             {
@@ -118,13 +118,13 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
                 targetConfig.GCConfig.FlowControllers.FlowController5.UnitType.UpdateByEnum(FlowUnitType.AUX_APC3);
 
                 var aux = new AUXAPC3Configurator(targetConfig.Modules.GCAPCs.APCFlow1);
-                aux.Setup(FlowIFVirtualPort.Virtual1Port, "APC1");
+                aux.Setup(FlowIFVirtualPort.Port5A, "APC1");
 
                 aux = new AUXAPC3Configurator(targetConfig.Modules.GCAPCs.APCFlow2);
-                aux.Setup(FlowIFVirtualPort.Virtual2Port, "APC2");
+                aux.Setup(FlowIFVirtualPort.Port5B, "APC2");
 
                 aux = new AUXAPC3Configurator(targetConfig.Modules.GCAPCs.APCFlow3);
-                aux.Setup(FlowIFVirtualPort.Virtual3Port, "APC3");
+                aux.Setup(FlowIFVirtualPort.Port5C, "APC3");
             }
 
             return targetConfig;

@@ -33,19 +33,19 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
 
             //InjectionPort
             var injPort = targetConfig.Modules.GCInjs.GetInjs().FirstOrDefault(
-                one => one.InjPortNo.GetEnumValue() == InjNo.InjectionPort1);
+                one => one.InjPortNo.GetEnumValue() == InjNo.Inj1);
             // Injection port 1 settings are skipped if the default config has no such port;
             // nothing is added in its place.
             if (injPort != null)
             {
-                var injId = Inj_ID.AOC_C_Monolith_S;
+                var injId = Inj_ID.SPL;
                 injPort.UnitType.UpdateByEnum(injId);
                 injPort.Name.UpdateByStringValue(injId.ToString());
                 injPort.LineNo.UpdateByEnum(ELineNo.Line1);
 
                 // for PostAT
-                var heaterType = HeaterType.AOC_H_Mono_S;
-                var injectionPortHeaterPort = HeaterPort.InjectionPort1Heater;
+                var heaterType = HeaterType.SPL;
+                var injectionPortHeaterPort = HeaterPort.INJ1;
                 injPort.Heater.UnitType.UpdateByEnum(heaterType);
                 injPort.Heater.Port.UpdateByEnum(injectionPortHeaterPort);
                 // Heater
@@ -56,17 +56,17 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
                     // The heater is registered but left switched off; Position 3 gives its slot in
                     // the heater list.
                     heater.Use.UpdateByBoolValue(false);
-                    heater.Purpose.UpdateByEnum(HeaterUseType.InjectionPortHeater);
+                    heater.Purpose.UpdateByEnum(HeaterUseType.Inj);
                     heater.Name.UpdateByStringValue(heaterType.ToString());
                     heater.Position.UpdateByIntValue(3);
                     // The port's max temperature is copied from the heater only when that heater
                     // exists; otherwise the port keeps its previous value.
                     injPort.Heater.MaxTemp.UpdateByDoubleValue(heater.MaxTemp.GetDoubleValue());
                 }
-                var unit = FlowUnitType.CARBias_MC;  // All
-                injPort.InjFlowCtrl.FlowPort.UpdateByEnum(CARPort.CAR1IFPort);
+                var unit = FlowUnitType.AFC_PU;  // All
+                injPort.InjFlowCtrl.FlowPort.UpdateByEnum(CARPort.Car1);
                 injPort.InjFlowCtrl.FlowType.UpdateByEnum(unit);
-                injPort.InjFlowCtrl.FlowSlot.UpdateByEnum(FlowIFSlotNoExternal.Extension2);
+                injPort.InjFlowCtrl.FlowSlot.UpdateByEnum(FlowIFSlotNoExternal.SLOT2);
                 // FlowController2 must carry the same unit type as the port's flow control so that
                 // the controller and the port agree.
                 targetConfig.GCConfig.FlowControllers.FlowController2.UnitType.UpdateByEnum(unit);
@@ -74,21 +74,21 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
 
 
             //Det.4
-            var detector = targetConfig.Modules.GCDets.GetDets().FirstOrDefault(one => one.Port.GetEnumValue() == DetNo.Detector4);
+            var detector = targetConfig.Modules.GCDets.GetDets().FirstOrDefault(one => one.Port.GetEnumValue() == DetNo.Det4);
             // Detector 4 is set up as the MS detector on line 1, with a pre-heater and a main
             // heater.
             if (detector != null)
             {
-                var detId = Det_ID.AOC_D_MS_T;
+                var detId = Det_ID.TCD_S;
                 detector.UnitType.UpdateByEnum(detId);
                 detector.Name.UpdateByStringValue(detector.UnitType.GetDisplayValue());
                 detector.LineNo.UpdateByEnum(ELineNo.Line1);
 
                 // for PostAT
-                var preHeaterType = HeaterType.AOC_H_MS_T;
+                var preHeaterType = HeaterType.PRE_TCD;
                 // The detector pre-heater takes the InjectionPort2Heater slot, so injection port 2
                 // cannot use that heater in this layout.
-                var preDetPort = HeaterPort.InjectionPort2Heater;
+                var preDetPort = HeaterPort.INJ2;
                 detector.PreHeater.UnitType.UpdateByEnum(preHeaterType);
                 detector.PreHeater.Port.UpdateByEnum(preDetPort);
                 // PreHeater
@@ -97,13 +97,13 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
                 {
                     preHeater.UnitType.UpdateByEnum(preHeaterType);
                     preHeater.Use.UpdateByBoolValue(false);
-                    preHeater.Purpose.UpdateByEnum(HeaterUseType.DetectorPreHeater);
+                    preHeater.Purpose.UpdateByEnum(HeaterUseType.Det);
                     preHeater.Name.UpdateByStringValue(preHeater.UnitType.GetDisplayValue());
                     detector.PreHeater.Name.UpdateByStringValue(preHeaterType.ToString());
                     preHeater.Position.UpdateByIntValue(0);
                 }
-                var heaterType = HeaterType.AOC_H_MS_S;
-                var heaterPort = HeaterPort.Detector1Heater;
+                var heaterType = HeaterType.TCD;
+                var heaterPort = HeaterPort.DET1;
                 detector.Heater.UnitType.UpdateByEnum(heaterType);
                 detector.Heater.Port.UpdateByEnum(heaterPort);
                 // Heater
@@ -114,14 +114,14 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
                     heater.Use.UpdateByBoolValue(false);
                     // The main heater is also tagged as DetectorPreHeater here, the same purpose
                     // as the pre-heater.
-                    heater.Purpose.UpdateByEnum(HeaterUseType.DetectorPreHeater);
+                    heater.Purpose.UpdateByEnum(HeaterUseType.Det);
                     heater.Name.UpdateByStringValue(heaterType.ToString());
                     heater.Position.UpdateByIntValue(4);
                 }
-                var unit = FlowUnitType.APC_MS;
-                detector.Flow.APCPort.UpdateByEnum(DetAPCNo.DetAPC1IFPort);
+                var unit = FlowUnitType.DAPC_TCD;
+                detector.Flow.APCPort.UpdateByEnum(DetAPCNo.DetAPC1);
                 detector.Flow.APCType.UpdateByEnum(unit);
-                detector.Flow.APCSlot.UpdateByEnum(FlowIFSlotNoExternal.Extension4);
+                detector.Flow.APCSlot.UpdateByEnum(FlowIFSlotNoExternal.SLOT4);
                 // FlowController4 is set here for the MS APC and may be overwritten below when
                 // hasHSS is true.
                 targetConfig.GCConfig.FlowControllers.FlowController4.UnitType.UpdateByEnum(unit);
@@ -129,9 +129,9 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
 
             // Autosampler Line1
             targetConfig.Modules.GCAutoSamplers.AOC20is.LineNo.UpdateByEnum(ELineNo.Line1);
-            targetConfig.Modules.GCAutoSamplers.AOC20is.AOCInfo.UnitType.UpdateByEnum(EAOCType.AOC_20i);
+            targetConfig.Modules.GCAutoSamplers.AOC20is.AOCInfo.UnitType.UpdateByEnum(EAOCType.AOC20i);
             targetConfig.Modules.GCAutoSamplers.AOC20is.UseAOC20s.UpdateByBoolValue(true);
-            targetConfig.Modules.GCAutoSamplers.AOC20is.SamplerInfo.UnitType.UpdateByEnum(EAOCSamplerType.AOC_20s);
+            targetConfig.Modules.GCAutoSamplers.AOC20is.SamplerInfo.UnitType.UpdateByEnum(EAOCSamplerType.AOC20s);
 
             // This must come after the detector block because it replaces FlowController4's unit
             // type.
@@ -140,13 +140,13 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
                 targetConfig.GCConfig.FlowControllers.FlowController4.UnitType.UpdateByEnum(FlowUnitType.AUX_APC3);
 
                 var aux = new AUXAPC3Configurator(targetConfig.Modules.GCAPCs.APCFlow1);
-                aux.Setup(FlowIFVirtualPort.Virtual1Port, "APC1");
+                aux.Setup(FlowIFVirtualPort.Port4A, "APC1");
 
                 aux = new AUXAPC3Configurator(targetConfig.Modules.GCAPCs.APCFlow2);
-                aux.Setup(FlowIFVirtualPort.Virtual2Port, "APC2");
+                aux.Setup(FlowIFVirtualPort.Port4B, "APC2");
 
                 aux = new AUXAPC3Configurator(targetConfig.Modules.GCAPCs.APCFlow3);
-                aux.Setup(FlowIFVirtualPort.Virtual3Port, "APC3");
+                aux.Setup(FlowIFVirtualPort.Port4C, "APC3");
             }
 
             return targetConfig;

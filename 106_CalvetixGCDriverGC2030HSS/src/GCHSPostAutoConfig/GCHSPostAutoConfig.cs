@@ -23,7 +23,7 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
             GCDriver.GC2030Config.GCZConfigData gcConfigData = afConfigCreator.CreateNoAOC();
 
             //Det
-            var newBIDEtcConfig = gcConfigData.Modules.GCDets.GetDets().FirstOrDefault(one => one.Port.GetEnumValue() == DetNo.L1_Det2);
+            var newBIDEtcConfig = gcConfigData.Modules.GCDets.GetDets().FirstOrDefault(one => one.Port.GetEnumValue() == DetNo.Det2);
             // The detector, heater and flow changes apply only when an L1_Det2 port exists in the
             // base config. The autosampler setup below runs in either case.
             if(newBIDEtcConfig != null)
@@ -32,11 +32,11 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
                 newBIDEtcConfig.UnitType.UpdateByEnum(newDetType);
                 // The detector name is set to the display text of its new type.
                 newBIDEtcConfig.Name.UpdateByStringValue(newBIDEtcConfig.UnitType.GetDisplayValue());
-                newBIDEtcConfig.LineNo.UpdateByEnum(GCDriver.GC2030Definitions.ELineNo.L1);
+                newBIDEtcConfig.LineNo.UpdateByEnum(GCDriver.GC2030Definitions.ELineNo.Line1);
 
                 //Heater
                 HeaterType newHeaterType = HeaterType.BID;
-                HeaterPort newHeaterPort = HeaterPort.L1_Heater5;
+                HeaterPort newHeaterPort = HeaterPort.AUX5;
 
                 newBIDEtcConfig.Heater.UnitType.UpdateByEnum(newHeaterType);
                 newBIDEtcConfig.Heater.Port.UpdateByEnum(newHeaterPort);
@@ -49,48 +49,48 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
                 {
                     heater.UnitType.UpdateByEnum(newHeaterType);
                     heater.Use.UpdateByBoolValue(false);
-                    heater.Purpose.UpdateByEnum(HeaterUseType.NotUsed);
+                    heater.Purpose.UpdateByEnum(HeaterUseType.AddHeater);
                     heater.Name.UpdateByStringValue(newHeaterType.ToString());
                     heater.Position.UpdateByIntValue(4);
                 }
 
                 //AddFlow
-                FlowUnitType newAddFlowType = FlowUnitType.APC_FPD;
+                FlowUnitType newAddFlowType = FlowUnitType.DAPC_FPD;
 
                 // The extra flow for the BID is taken from the Det3 APC port on the AUX slot. This
                 // matches flow controller 5, which is given the same unit type.
-                newBIDEtcConfig.Flow.APCPort.UpdateByEnum(DetAPCNo.L1_Det3); //APC2
+                newBIDEtcConfig.Flow.APCPort.UpdateByEnum(DetAPCNo.DetAPC3); //APC2
                 newBIDEtcConfig.Flow.APCType.UpdateByEnum(newAddFlowType);
-                newBIDEtcConfig.Flow.APCSlot.UpdateByEnum(FlowIFSlotNoExternal.AUX);
+                newBIDEtcConfig.Flow.APCSlot.UpdateByEnum(FlowIFSlotNoExternal.SLOT5);
 
 
                 gcConfigData.GCConfig.FlowControllers.FlowController5.UnitType.UpdateByEnum(newAddFlowType);
-                gcConfigData.GCConfig.HePurifiers.He1FlowControl.UpdateByEnum(HPC.Y);
+                gcConfigData.GCConfig.HePurifiers.He1FlowControl.UpdateByEnum(HPC.CAR1);
             }
 
             // The AOC-20i is always added on line L1. Because auto-config places the sampler on L1
             // only when no AOC is there, a sampler on the same line would be reported as not in
             // use.
-            gcConfigData.Modules.GCAutoSamplers.AOC20is.LineNo.UpdateByEnum(GCDriver.GC2030Definitions.ELineNo.L1);
+            gcConfigData.Modules.GCAutoSamplers.AOC20is.LineNo.UpdateByEnum(GCDriver.GC2030Definitions.ELineNo.Line1);
             gcConfigData.Modules.GCAutoSamplers.AOC20is.AOCInfo.UnitType.UpdateByEnum(GCDriver.GC2030Definitions.EAOCType.AOC20is);
             gcConfigData.Modules.GCAutoSamplers.AOC20is.UseAOC20s.UpdateByBoolValue(true);
-            gcConfigData.Modules.GCAutoSamplers.AOC20is.SamplerInfo.UnitType.UpdateByEnum(GCDriver.GC2030Definitions.EAOCSamplerType.AOC20i_9opts);
+            gcConfigData.Modules.GCAutoSamplers.AOC20is.SamplerInfo.UnitType.UpdateByEnum(GCDriver.GC2030Definitions.EAOCSamplerType.AOC20s);
 
 
             // With a headspace sampler, flow controller 4 and the three APC modules are all set up
             // as APC_ECD units used for inlets.
             if (hasHSS == true)
             {
-                gcConfigData.GCConfig.FlowControllers.FlowController4.UnitType.UpdateByEnum(FlowUnitType.APC_ECD);
+                gcConfigData.GCConfig.FlowControllers.FlowController4.UnitType.UpdateByEnum(FlowUnitType.AUX_APC3);
 
                 AUXAPC3Configurator apc1 = new AUXAPC3Configurator(gcConfigData.Modules.GCAPCs.APCFlow1);
-                apc1.Setup(FlowIFVirtualPort.APC1, "APC1");
+                apc1.Setup(FlowIFVirtualPort.Port4A, "APC1");
 
                 AUXAPC3Configurator apc2 = new AUXAPC3Configurator(gcConfigData.Modules.GCAPCs.APCFlow2);
-                apc2.Setup(FlowIFVirtualPort.APC2, "APC2");
+                apc2.Setup(FlowIFVirtualPort.Port4B, "APC2");
 
                 AUXAPC3Configurator apc3 = new AUXAPC3Configurator(gcConfigData.Modules.GCAPCs.APCFlow3);
-                apc3.Setup(FlowIFVirtualPort.APC3, "APC3");
+                apc3.Setup(FlowIFVirtualPort.Port4C, "APC3");
             }
 
             return gcConfigData;
@@ -113,8 +113,8 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
 
         public void Setup(FlowIFVirtualPort port, string name)
         {
-            _apcConfig.UnitType.UpdateByEnum(FlowUnitType.APC_ECD);
-            _apcConfig.ForUse.UpdateByEnum(AddFlowUseType.Inlet);
+            _apcConfig.UnitType.UpdateByEnum(FlowUnitType.AUX_APC3);
+            _apcConfig.ForUse.UpdateByEnum(AddFlowUseType.AddFlow);
             _apcConfig.Slot.UpdateByEnum(port);
             _apcConfig.Name.UpdateByStringValue(name);
         }      

@@ -18,20 +18,20 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig {
         /// </summary>
         private FlowIFSlotNoExternal Convert(int index) {
             if (index == 0) {
-                return FlowIFSlotNoExternal.FLOW1;
+                return FlowIFSlotNoExternal.SLOT1;
             } else if (index == 1) {
-                return FlowIFSlotNoExternal.FLOW2;
+                return FlowIFSlotNoExternal.SLOT2;
             } else if (index == 2) {
-                return FlowIFSlotNoExternal.FLOW3;
+                return FlowIFSlotNoExternal.SLOT3;
             } else if (index == 3) {
-                return FlowIFSlotNoExternal.FLOW4;
+                return FlowIFSlotNoExternal.SLOT4;
             } else if (index == 4) {
-                return FlowIFSlotNoExternal.FLOW5;
+                return FlowIFSlotNoExternal.SLOT5;
             } else if (index == 5) {
-                return FlowIFSlotNoExternal.FLOW6;
+                return FlowIFSlotNoExternal.SLOT6;
             }
 
-            return FlowIFSlotNoExternal.NONE;
+            return FlowIFSlotNoExternal.None;
         }
 
         /// <summary>
@@ -41,12 +41,12 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig {
         private List<CARPort> GetPortNo(List<CARPort> afcList,
                                         FlowUnitType flowUnitType) {
             if (afcList.Count() <= 0)
-                return new List<CARPort> { CARPort.NONE };
+                return new List<CARPort> { CARPort.None };
 
-            if (flowUnitType == FlowUnitType.AFC_AFC)
+            if (flowUnitType == FlowUnitType.AFC_PU)
             {
                 if (afcList.Count() < 2)
-                    return new List<CARPort> { CARPort.NONE };
+                    return new List<CARPort> { CARPort.None };
                 else
                     return new List<CARPort> { afcList[0], afcList[1] };
             }
@@ -66,8 +66,8 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig {
             };
 
             var assignedPorts = new List<CARPort> {
-               CARPort.InjIF1CAR1, CARPort.InjIF1CAR2,
-               CARPort.InjIF2CAR1, CARPort.InjIF2CAR2
+               CARPort.Car1, CARPort.Car2,
+               CARPort.Car3, CARPort.Car4
             };
             var injs = _gcConfig.Modules.GCInjs.GetInjs();
             foreach (var inj in injs) {
@@ -82,7 +82,7 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig {
             // config, so repeated calls take successive slots. Example: slots 2 and 4 in use gives
             // FLOW1, then FLOW3.
             for (int i = 0; i < afcList.Count(); i++) {
-                if (afcList[i].UnitType.GetEnumValue() == FlowUnitType.NONE) {
+                if (afcList[i].UnitType.GetEnumValue() == FlowUnitType.None) {
                     var newSltNo = Convert(i);
                     // The slot is claimed even when the port list holds only NONE.
                     afcList[i].UnitType.UpdateByEnum(flowUnitType);
@@ -93,7 +93,7 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig {
 
             // All six slots in use: returns NONE for both slot and port.
             return new KeyValuePair<FlowIFSlotNoExternal, List<CARPort>>(
-                FlowIFSlotNoExternal.NONE, new List<CARPort> { CARPort.NONE });
+                FlowIFSlotNoExternal.None, new List<CARPort> { CARPort.None });
         }
     }
 }

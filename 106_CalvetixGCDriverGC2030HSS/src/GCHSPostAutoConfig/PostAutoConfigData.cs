@@ -1,3 +1,4 @@
+using Calvetix.GCKeyValueMetaData;
 using Calvetix.GCDriver.GC2030Config;
 using Calvetix.GCDriver.HS10Config;
 using Calvetix.GCDriver.HS20Config;
@@ -223,7 +224,7 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
                 // The HSS flow unit is assigned only after the injector, detector and AFT units
                 // have updated the config.
                 var provider = new AUXAPCProvider(this._gczConfig);
-                provider.Assign(FlowUnitType.HSS, AddFlowUseType.Normal);
+                provider.Assign(FlowUnitType.AUX_APC1, AddFlowUseType.AddFlow);
 
             }
         }
@@ -261,13 +262,13 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
         public void SetupSAT(bool useSAT)
         {
             //SATを使うかどうか
-            HeaterType ht = useSAT ? HeaterType.SAT : HeaterType.None;
+            HeaterType ht = useSAT ? HeaterType.StltOVN : HeaterType.None;
             string name = useSAT ? "SAT" : string.Empty;
 
             // Turning SAT off also clears its name, and the purpose is reset to Undefined in both
             // cases.
             this._gczConfig.Modules.GCHeaters.HeaterSAT.UnitType.UpdateByEnum(ht);
-            this._gczConfig.Modules.GCHeaters.HeaterSAT.Purpose.UpdateByEnum(HeaterUseType.Undefined);
+            this._gczConfig.Modules.GCHeaters.HeaterSAT.Purpose.UpdateByEnum(HeaterUseType.AddHeater);
             this._gczConfig.Modules.GCHeaters.HeaterSAT.Name.UpdateByStringValue(name);
         }
         #endregion
