@@ -13,13 +13,13 @@ using Resources = Calvetix.LCDriver.CBM20A.Autosampler.Properties.Resources;
 
 namespace Calvetix.LCDriver.CBM20A.Autosampler {
     public partial class AdvancedRinseSettingsUI : UserControl {
-        private Calvetix.LCDriver.CommonData.EnumSamplerType _model = EnumSamplerType.SIL_20 ;
+        private Calvetix.LCDriver.CommonData.EnumSamplerType _model = EnumSamplerType.SIL20A ;
         private ConfigData.EnumInjectionType _injectionType;
         private bool _isReadOnly;
         private bool _checkR_Zero;
         private bool _checkR_One;
         private bool _checkR_Two;
-        private CBM20A.CommonData.EnumRinseType _currentRinseType;
+        private Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseType _currentRinseType;
         private EnumRinsePortLiquid _currentRinseLiquid = EnumRinsePortLiquid.R1;
         private double _currentDipTime;
         private MethodData.EnumRinsePumpMethod _currentPumpMethod;
@@ -177,7 +177,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler {
                 this._ultraGroupInternalRinseSettings.Height = this._ultraPanelInternalRinseSettings.Top + this._ultraPanelInternalRinseSettings.Height + PADDING;
             }
         }
-        public CBM20A.CommonData.EnumRinseType RinseType
+        public Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseType RinseType
         {
             get
             {
@@ -206,17 +206,17 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler {
 
         private void CreateStartTimeCombo() {
             this._ultraComboStartTime.Items.Clear();
-            this._ultraComboStartTime.Items.Add( false, Resources.RinsingStartTime_AfterAnalysis );
-            this._ultraComboStartTime.Items.Add( true, Resources.RinsingStartTime_SpecifyStartTime );
+            this._ultraComboStartTime.Items.Add( false, Properties.Resources.RinsingStartTime_AfterAnalysis );
+            this._ultraComboStartTime.Items.Add( true, Properties.Resources.RinsingStartTime_SpecifyStartTime );
             this._ultraComboStartTime.Value = true;
         }
 
         private void CreateRinseSequenceCombo( UltraComboEditor ultraComboRinseSequene ) {
             ultraComboRinseSequene.Items.Clear();
-            ultraComboRinseSequene.Items.Add( EnumRinseSequence.None, Resources.RinsePortLiquid_None );
-            ultraComboRinseSequene.Items.Add( EnumRinseSequence.R0, Resources.RinsePortLiquid_R0 );
-            ultraComboRinseSequene.Items.Add( EnumRinseSequence.R1, Resources.RinsePortLiquid_R1 );
-            ultraComboRinseSequene.Items.Add( EnumRinseSequence.R2, Resources.RinsePortLiquid_R2 );
+            ultraComboRinseSequene.Items.Add( EnumRinseSequence.None, Properties.Resources.RinsePortLiquid_None );
+            ultraComboRinseSequene.Items.Add( EnumRinseSequence.R0, Properties.Resources.RinsePortLiquid_R0 );
+            ultraComboRinseSequene.Items.Add( EnumRinseSequence.R1, Properties.Resources.RinsePortLiquid_R1 );
+            ultraComboRinseSequene.Items.Add( EnumRinseSequence.R2, Properties.Resources.RinsePortLiquid_R2 );
             ultraComboRinseSequene.Value = EnumRinseSequence.None;
         }
 
@@ -350,7 +350,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler {
         /// error.
         /// </summary>
         public bool ValidateData() {
-            if ( this._model != EnumSamplerType.SIL_20 && this._model != EnumSamplerType.SIL_20_Xtnd ) {
+            if ( this._model != EnumSamplerType.SIL20A && this._model != EnumSamplerType.SIL20AXR ) {
                 this.SetErrorProvider( this._ultraNumericRinsingSpeed, "" );
                 this.SetErrorProvider( this._ultraNumericRinseVolume, "" );
                 this.SetErrorProvider( this._ultraNumericPurgeVolume, "" );
@@ -411,26 +411,26 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler {
         /// to different initial values. The RinseType property passes false, so setting it never
         /// shows the warning.
         /// </summary>
-        internal void SetRinseType( CBM20A.CommonData.EnumRinseType rinseType, bool isShowMessage ) {
-            if ( this._currentRinseType == CBM20A.CommonData.EnumRinseType.Internal && rinseType != CBM20A.CommonData.EnumRinseType.Internal ) {
+        internal void SetRinseType( Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseType rinseType, bool isShowMessage ) {
+            if ( this._currentRinseType == Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseType.InternalExternal && rinseType != Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseType.InternalExternal ) {
                 if (isShowMessage) {
-                    MessageBox.Show( Resources.RinseSettings_ChangeRinseType, this.ModelName,
+                    MessageBox.Show( Properties.Resources.RinseSettings_ChangeRinseType, this.ModelName,
                                  MessageBoxButtons.OK, MessageBoxIcon.Warning );
                 }
 
                 this._ultraNumericPurgeVolume.Value = MethodData.INIT_MEASURING_LINE_PURGE_VOLUME;
             }
-            else if ( this._currentRinseType != CBM20A.CommonData.EnumRinseType.Internal && rinseType == CBM20A.CommonData.EnumRinseType.Internal ) {
+            else if ( this._currentRinseType != Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseType.InternalExternal && rinseType == Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseType.InternalExternal ) {
                 if (isShowMessage)
                 {
-                    MessageBox.Show( Resources.RinseSettings_ChangeRinseType, this.ModelName,
+                    MessageBox.Show( Properties.Resources.RinseSettings_ChangeRinseType, this.ModelName,
                                  MessageBoxButtons.OK, MessageBoxIcon.Warning );
                 }
 
                 this._ultraNumericPurgeVolume.Value = MethodData.INIT_MEASURING_LINE_PURGE_VOLUME_INTERNAL_EXTERNAL;
             }
 
-            if ( rinseType == CBM20A.CommonData.EnumRinseType.Internal ) {
+            if ( rinseType == Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseType.InternalExternal ) {
                 this._ultraLabelRinsingSpeed.Visible = true;
                 this._ultraNumericRinsingSpeed.Visible = true;
                 this._ultraLabelRinsingSpeedUnit.Visible = true;
@@ -455,7 +455,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler {
                 // For every type except Internal, the internal rinse fields are hidden and reset
                 // to their defaults. As a result, GetData returns defaults rather than the last
                 // edited values for them.
-                if ( rinseType == CBM20A.CommonData.EnumRinseType.None ) {
+                if ( rinseType == Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseType.Off ) {
                     this._ultraLabelRinsingSpeed.Visible = false;
                     this._ultraNumericRinsingSpeed.Visible = false;
                     this._ultraLabelRinsingSpeedUnit.Visible = false;
@@ -466,11 +466,11 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler {
                     this._ultraLabelRinsingSpeedUnit.Visible = true;
                 }
 
-                if ( rinseType == CBM20A.CommonData.EnumRinseType.None ) {
+                if ( rinseType == Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseType.Off ) {
                     this._ultraNumericRinsingSpeed.Value = MethodData.INIT_RINSING_SPEED;
                 }
 
-                if ( rinseType == CBM20A.CommonData.EnumRinseType.User ) {
+                if ( rinseType == Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseType.ExternalOnly ) {
                     this._ultraLabelRinseVolume.Visible = true;
                     this._ultraNumericRinseVolume.Visible = true;
                     this._ultraLabelRinseVolumeUnit.Visible = true;
@@ -483,7 +483,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler {
                     this._ultraNumericRinseVolume.Value = MethodData.INIT_RINSE_VOLUME;
                 }
 
-                if ( rinseType == CBM20A.CommonData.EnumRinseType.None ) {
+                if ( rinseType == Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseType.Off ) {
                     this._ultraLabelPurgeVolume.Visible = false;
                     this._ultraNumericPurgeVolume.Visible = false;
                     this._ultraLabelPurgeVolumeUnit.Visible = false;
@@ -494,7 +494,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler {
                     this._ultraLabelPurgeVolumeUnit.Visible = true;
                 }
 
-                if ( rinseType == CBM20A.CommonData.EnumRinseType.None ) {
+                if ( rinseType == Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseType.Off ) {
                     this._ultraNumericPurgeVolume.Value = MethodData.INIT_RINSE_VOLUME;
                 }
 
@@ -533,13 +533,13 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler {
         /// up into that place.
         /// </summary>
         private void UpdatePosition() {
-            if ( this._currentRinseType == CBM20A.CommonData.EnumRinseType.None ) {
+            if ( this._currentRinseType == Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseType.Off ) {
                 this.Height = 0;
                 return;
             }
 
             var spaceY = this._ultraNumericRinsingSpeed.Height + MARGIN;
-            if ( this._currentRinseType == CBM20A.CommonData.EnumRinseType.User || this._currentRinseType == CBM20A.CommonData.EnumRinseType.Internal ) {
+            if ( this._currentRinseType == Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseType.ExternalOnly || this._currentRinseType == Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseType.InternalExternal ) {
                 this._ultraNumericRinseVolume.Top = this._ultraNumericRinsingSpeed.Top + spaceY;
                 this._ultraLabelRinseVolume.Top = this._ultraLabelRinsingSpeed.Top + spaceY;
                 this._ultraLabelRinseVolumeUnit.Top = this._ultraLabelRinseVolume.Top;
@@ -560,7 +560,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler {
 
             this._ultraGroupInternalRinseSettings.Top = this._ultraGroupRinseSettings.Top + this._ultraGroupRinseSettings.Height + MARGIN;
 
-            if ( this._currentRinseType == CBM20A.CommonData.EnumRinseType.Internal ) {
+            if ( this._currentRinseType == Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseType.InternalExternal ) {
                 if ( this.InjectionType == ConfigData.EnumInjectionType.Loop ) {
                     this._ultraPanelRinseSequence.Top = this._ultraLabelRinseStartTime.Top;
                     this._ultraPanelInternalRinseSettings.Height = this._ultraPanelRinseSequence.Top + this._ultraPanelRinseSequence.Height + BOTTOM;
@@ -689,7 +689,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler {
             var rinseSequence3 = (int) this._ultraComboRinseSequene3.Value;
             var rinseSequence4 = (int) this._ultraComboRinseSequene4.Value;
 
-            return string.Format( Resources.RinseSettings_RinseSequence, rinseSequence1, rinseSequence2, rinseSequence3, rinseSequence4 ).Replace( 3.ToString(), " " );
+            return string.Format( Properties.Resources.RinseSettings_RinseSequence, rinseSequence1, rinseSequence2, rinseSequence3, rinseSequence4 ).Replace( 3.ToString(), " " );
         }
 
         #endregion
@@ -741,7 +741,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler {
         /// time. With the None type nothing is checked.
         /// </summary>
         private bool NeedValidateControl( CalvetixNumericEditor editor ) {
-            if ( this._currentRinseType == CBM20A.CommonData.EnumRinseType.None ) {
+            if ( this._currentRinseType == Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseType.Off ) {
                 return false;
             }
 
@@ -750,7 +750,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler {
                 result = true;
             }
             else if ( editor == this._ultraNumericRinseVolume ) {
-                if ( this._currentRinseType != CBM20A.CommonData.EnumRinseType.Standard ) {
+                if ( this._currentRinseType != Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseType.InternalExternal ) {
                     result = true;
                 }
             }
@@ -758,22 +758,22 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler {
                 result = true;
             }
             else if ( editor == this._ultraNumericStartTime ) {
-                if ( this._injectionType == ConfigData.EnumInjectionType.Direct && this._currentRinseType == CBM20A.CommonData.EnumRinseType.Internal && (bool) this._ultraComboStartTime.Value ) {
+                if ( this._injectionType == ConfigData.EnumInjectionType.Direct && this._currentRinseType == Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseType.InternalExternal && (bool) this._ultraComboStartTime.Value ) {
                     result = true;
                 }
             }
             else if ( editor == this._ultraNumericInternalRinseVolume ) {
-                if ( this._currentRinseType == CBM20A.CommonData.EnumRinseType.Internal ) {
+                if ( this._currentRinseType == Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseType.InternalExternal ) {
                     result = true;
                 }
             }
             else if ( editor == this._ultraNumericEquilibrationStartTime ) {
-                if ( this._injectionType == ConfigData.EnumInjectionType.Direct && this._currentRinseType == CBM20A.CommonData.EnumRinseType.Internal && (bool) this._ultraComboStartTime.Value && this._ultraCheckSampleLoopEquilibration.Checked ) {
+                if ( this._injectionType == ConfigData.EnumInjectionType.Direct && this._currentRinseType == Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseType.InternalExternal && (bool) this._ultraComboStartTime.Value && this._ultraCheckSampleLoopEquilibration.Checked ) {
                     result = true;
                 }
             }
             else if ( editor == this._ultraNumericEquilibrationHoldTime ) {
-                if ( this._injectionType == ConfigData.EnumInjectionType.Direct && this._currentRinseType == CBM20A.CommonData.EnumRinseType.Internal && this._ultraCheckSampleLoopEquilibration.Checked ) {
+                if ( this._injectionType == ConfigData.EnumInjectionType.Direct && this._currentRinseType == Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseType.InternalExternal && this._ultraCheckSampleLoopEquilibration.Checked ) {
                     result = true;
                 }
             }
@@ -1027,11 +1027,11 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler {
                         case MethodData.EnumRinsePumpMethod.Pump:
                             timeRevolveSyringe += this._currentRinseTime;
                             break;
-                        case MethodData.EnumRinsePumpMethod.PumpAndDip:
-                        case MethodData.EnumRinsePumpMethod.PumpAndNeedleWash:
+                        case MethodData.EnumRinsePumpMethod.Pump_Port:
+                        case MethodData.EnumRinsePumpMethod.Port_Pump:
                             timeRevolveSyringe += this._currentRinseTime + this._currentDipTime;
                             break;
-                        case MethodData.EnumRinsePumpMethod.Dip:
+                        case MethodData.EnumRinsePumpMethod.Port:
                         default:
                             timeRevolveSyringe += this._currentDipTime;
                             break;
@@ -1180,7 +1180,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler {
         }
 
         private void UpdateEquilibrationHoldTimeCaption() {
-            this._ultraLabelEquilibrationHoldTime.Text = (bool) this._ultraComboStartTime.Value ? Resources.RinseSettings_EquilibrationHoldTimeCaption_SpecifyStartAnalysis : Resources.RinseSettings_EquilibrationHoldTimeCaption_AfterAnalysis;
+            this._ultraLabelEquilibrationHoldTime.Text = (bool) this._ultraComboStartTime.Value ? Properties.Resources.RinseSettings_EquilibrationHoldTimeCaption_SpecifyStartAnalysis : Properties.Resources.RinseSettings_EquilibrationHoldTimeCaption_AfterAnalysis;
         }
 
         /// <summary>

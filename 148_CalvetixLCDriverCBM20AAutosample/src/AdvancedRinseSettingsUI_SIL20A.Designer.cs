@@ -11,7 +11,7 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 
 using Calvetix.LCDriver.CBM20A.CommonData;
-using Calvetix.LCDriver.CBM20A.CommonData.Resources;
+using Calvetix.LCDriver.CommonData.Resources;
 using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.CommonData.Resources;
 using Calvetix.LCDriver.DataHelper;
@@ -101,7 +101,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 		public bool ValidateData()
 		{
 			if (this._model != EnumSamplerType.SIL20A && this._model != EnumSamplerType.SIL20AC &&
-				this._model != EnumSamplerType.SIL20AC_XR && this._model != EnumSamplerType.SIL20AHT)
+				this._model != EnumSamplerType.SIL20ACXR && this._model != EnumSamplerType.SIL20AXR)
 			{
 				this.SetErrorProvider(this._ultraNumericRinsingSpeed, "");
 				this.SetErrorProvider(this._ultraNumericRinseVolume, "");

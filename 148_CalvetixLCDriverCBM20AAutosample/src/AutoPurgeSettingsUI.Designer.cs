@@ -9,7 +9,7 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 
 using Calvetix.LCDriver.CBM20A.CommonData;
-using Calvetix.LCDriver.CBM20A.CommonData.Resources;
+using Calvetix.LCDriver.CommonData.Resources;
 using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.CommonData.Resources;
 using Calvetix.LCDriver.DataHelper;

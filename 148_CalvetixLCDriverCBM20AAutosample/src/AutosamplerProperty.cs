@@ -3,7 +3,7 @@ using Infragistics.Win.UltraWinGrid;
 using System.IO;
 using System.Xml.Serialization;
 
-using Calvetix.LCDriver.CBM20A.CommonData.Resources;
+using Calvetix.LCDriver.CommonData.Resources;
 using Calvetix.LCDriver.CommonData;
 
 namespace Calvetix.LCDriver.CBM20A.Autosampler
@@ -123,8 +123,8 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 		{
 			// The same model pair as ConfigData.Is30A; keep both lists in step when a model is
 			// added. This also throws when the record is null.
-			return (this._configData.Model == EnumSamplerType.SIL30A ||
-				this._configData.Model == EnumSamplerType.SIL30AF);
+			return (this._configData.Model == EnumSamplerType.SIL30AC ||
+				this._configData.Model == EnumSamplerType.SIL30AC);
 		}
 		#endregion
 

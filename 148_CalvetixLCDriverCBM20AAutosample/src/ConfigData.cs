@@ -318,7 +318,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 			get { return ConfigData._xmlSerializer; }
 		}
 		/// <summary>XMLシリアライザ</summary>
-		private static XmlSerializer _xmlSerializer = new ConfigDataSerializer();
+		private static XmlSerializer _xmlSerializer = new XmlSerializer(typeof(ConfigData));
 		#endregion
 		#region 内部クラス
 
@@ -410,8 +410,8 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         {
             // Only these two models count as the SIL30A series. Any other value, including an
             // unknown one, gives false.
-            return model == EnumSamplerType.SIL30A ||
-                model == EnumSamplerType.SIL30AF;
+            return model == EnumSamplerType.SIL30AC ||
+                model == EnumSamplerType.SIL30AC;
         }
         /// <summary>
         /// SIL20Aシリーズ判定
@@ -424,8 +424,8 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             // panel has its own copy of the list, so the two must change together.
             return model == EnumSamplerType.SIL20A ||
                 model == EnumSamplerType.SIL20AC ||
-                model == EnumSamplerType.SIL20AC_XR ||
-                model == EnumSamplerType.SIL20AHT;
+                model == EnumSamplerType.SIL20ACXR ||
+                model == EnumSamplerType.SIL20AXR;
         }
         #endregion
 	}

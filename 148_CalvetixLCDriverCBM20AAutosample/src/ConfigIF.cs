@@ -6,7 +6,6 @@ using Calvetix.UniversalControl;
 using Calvetix.UniversalControl.ConfigInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.DataInterfaces;
-using Calvetix.LCDriver.CommonData.Configuration;
 using AutoConfigData = Calvetix.LCDriver.CommonData.AutoConfigData;
 using Calvetix.LCDriver.DataHelper.AuditTrail;
 
@@ -46,7 +45,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             info.InjectLocation[0].LocationID = string.Empty;
             info.InjectLocation[0].InjectorDescriptions = new IUCInjectorDescription[1];
             info.InjectLocation[0].InjectorDescriptions[0] = new InjectorDescriptionHelper();
-            info.InjectLocation[0].InjectorDescriptions[0].ID = (short)1;
+            info.InjectLocation[0].InjectorDescriptions[0].ID = "1";
             info.InjectLocation[0].InjectorDescriptions[0].Name = Properties.Resources.InjectorID;
 
             return info;
@@ -466,9 +465,9 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                 // Injection-unit processing is offered only when the pretreatment optimization
                 // option is on; otherwise no special mode is offered.
                 if (OptionalSettings.Settings.PretreatmentOptimizationEnabled)
-                    return ESequenceProcessModes.Inject;
+                    return ESequenceProcessModes.eNextSampleOverlap;
 
-                return ESequenceProcessModes.None;
+                return ESequenceProcessModes.eNormalSequence;
             }
         }
 
@@ -480,9 +479,9 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             get
             {
                 if (OptionalSettings.Settings.PretreatmentOptimizationEnabled)
-                    return ESequenceProcessModes.Inject;
+                    return ESequenceProcessModes.eNextSampleOverlap;
 
-                return ESequenceProcessModes.None;
+                return ESequenceProcessModes.eNormalSequence;
             }
         }
 

@@ -256,7 +256,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 				Properties.Resources.PropertyID_NeedleStrokeData,
 				Properties.Resources.PropertyID_NeedleStrokeData,
 				new IUCKeyIdentification[] { rackCodeDesc, needleStrokeDesc },
-				null);
+				null, eKeyIdentificationAccessModeTypes.ReadWrite);
 
 			// ニードルストロークテーブル
 			IUCKeyIdentification[] rows = new IUCKeyIdentification[] { nsDesc };
@@ -281,7 +281,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 				Properties.Resources.PropertyID_NeedleStrokeTable,
 				Properties.Resources.PropertyName_NeedleStrokeTable,
 				rows,
-				defTable);
+				defTable, eKeyIdentificationAccessModeTypes.ReadWrite);
 
 			_needleStrokeTableDesc = ntDesc;
 
@@ -325,7 +325,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 					Properties.Resources.PropertyID_NeedleStrokeData,
 					Properties.Resources.PropertyName_NeedleStrokeData,
 					new IUCKeyIdentification[] { rackCodeDesc, needleStrokeDesc },
-					null);
+					null, eKeyIdentificationAccessModeTypes.ReadWrite);
 				IUCKeyIdentification[] rows2 = new IUCKeyIdentification[] { nsDesc2 };
 
 				// ニードルストロークテーブル
@@ -348,7 +348,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 					id4Stack[i],
 					name4Stack[i],
 					rows2,
-					defTable2);
+					defTable2, eKeyIdentificationAccessModeTypes.ReadWrite);
 
 				_stackNeedleStrokeTableDesc[i] = ntDesc2;
 
@@ -363,7 +363,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 			entry.ID = Properties.Resources.PropertyID_NeedleStrokeData;
 			// The rack code is cloned so each row owns its value and later edits to one row do not
 			// reach the loop variable or other rows.
-			IUCKeyValue deepCopyRackCode = rackCode.Clone() as IUCKeyValue;
+			IUCKeyValue deepCopyRackCode = ((System.ICloneable)rackCode).Clone() as IUCKeyValue;
 			// ラックコード（文字列）とペアになるニードルストローク項目を取得
 			string refKey = key + "_" + rackCode.Value.ToString("X");
 			IUCKeyValue needleStroke = (_complexTypeDict[refKey] as IUCKeyIdentificationDefault).CreateDefaultValue();

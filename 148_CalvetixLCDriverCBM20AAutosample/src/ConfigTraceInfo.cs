@@ -66,9 +66,9 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             // changer trace when a rack changer is used gives 2; SIL30ACMP gives 3.
             switch (_configData.Model)
             {
-                case EnumSamplerType.AC:
-                case EnumSamplerType.LC_6AC_Plus:
-                case EnumSamplerType.CTO:
+                case EnumSamplerType.SIL30AC:
+                case EnumSamplerType.SIL20A:
+                case EnumSamplerType.SIL20AC:
                     _numAuxTraces = SAMPLER_AUX_TRACES_AC;
                     _numMonitorTraces = SAMPLER_MONITOR_TRACES_AC;
 
@@ -105,7 +105,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             if (_coolerTemp == null)
             {
                 _coolerTemp = DataFactory.CreateAuxTraceInfo();
-                _coolerTemp.TraceName = Resources.TraceName_CoolerTemp;
+                _coolerTemp.TraceName = Properties.Resources.TraceName_CoolerTemp;
                 _coolerTemp.YAxisMult = 1;
                 _coolerTemp.YAxisTitle = Calvetix.LCDriver.CommonData.Resources.UnitString.Unit_Celsius;
 
@@ -126,7 +126,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             if (_changerTemp == null)
             {
                 _changerTemp = DataFactory.CreateAuxTraceInfo();
-                _changerTemp.TraceName = Resources.TraceName_ChangerTemp;
+                _changerTemp.TraceName = Properties.Resources.TraceName_ChangerTemp;
                 _changerTemp.YAxisMult = 1;
                 _changerTemp.YAxisTitle = Calvetix.LCDriver.CommonData.Resources.UnitString.Unit_Celsius;
 
@@ -153,7 +153,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             if (_monitorCoolerTemp == null)
             {
                 _monitorCoolerTemp = DataFactory.CreateMonitorTraceInfo();
-                _monitorCoolerTemp.TraceName = Resources.TraceName_CoolerTemp;
+                _monitorCoolerTemp.TraceName = Properties.Resources.TraceName_CoolerTemp;
                 _monitorCoolerTemp.YAxisMult = 1;
                 _monitorCoolerTemp.YAxisTitle = Calvetix.LCDriver.CommonData.Resources.UnitString.Unit_Celsius;
 
@@ -169,7 +169,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             if (_monitorChangerTemp == null)
             {
                 _monitorChangerTemp = DataFactory.CreateMonitorTraceInfo();
-                _monitorChangerTemp.TraceName = Resources.TraceName_ChangerTemp;
+                _monitorChangerTemp.TraceName = Properties.Resources.TraceName_ChangerTemp;
                 _monitorChangerTemp.YAxisMult = 1;
                 _monitorChangerTemp.YAxisTitle = Calvetix.LCDriver.CommonData.Resources.UnitString.Unit_Celsius;
 
@@ -199,7 +199,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             if (_coolerTempL == null)
             {
                 _coolerTempL = DataFactory.CreateAuxTraceInfo();
-                _coolerTempL.TraceName = Resources.TraceName_CoolerTempL;
+                _coolerTempL.TraceName = Properties.Resources.TraceName_CoolerTempL;
                 _coolerTempL.YAxisMult = 1;
                 _coolerTempL.YAxisTitle = Calvetix.LCDriver.CommonData.Resources.UnitString.Unit_Celsius;
 
@@ -214,7 +214,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             if (_coolerTempM == null)
             {
                 _coolerTempM = DataFactory.CreateAuxTraceInfo();
-                _coolerTempM.TraceName = Resources.TraceName_CoolerTempM;
+                _coolerTempM.TraceName = Properties.Resources.TraceName_CoolerTempM;
                 _coolerTempM.YAxisMult = 1;
                 _coolerTempM.YAxisTitle = Calvetix.LCDriver.CommonData.Resources.UnitString.Unit_Celsius;
 
@@ -230,7 +230,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             if (_coolerTempR == null)
             {
                 _coolerTempR = DataFactory.CreateAuxTraceInfo();
-                _coolerTempR.TraceName = Resources.TraceName_CoolerTempR;
+                _coolerTempR.TraceName = Properties.Resources.TraceName_CoolerTempR;
                 _coolerTempR.YAxisMult = 1;
                 _coolerTempR.YAxisTitle = Calvetix.LCDriver.CommonData.Resources.UnitString.Unit_Celsius;
 
@@ -251,7 +251,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             if (_monitorCoolerTempL == null)
             {
                 _monitorCoolerTempL = DataFactory.CreateMonitorTraceInfo();
-                _monitorCoolerTempL.TraceName = Resources.TraceName_CoolerTempL;
+                _monitorCoolerTempL.TraceName = Properties.Resources.TraceName_CoolerTempL;
                 _monitorCoolerTempL.YAxisMult = 1;
                 _monitorCoolerTempL.YAxisTitle = Calvetix.LCDriver.CommonData.Resources.UnitString.Unit_Celsius;
 
@@ -267,7 +267,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             if (_monitorCoolerTempM == null)
             {
                 _monitorCoolerTempM = DataFactory.CreateMonitorTraceInfo();
-                _monitorCoolerTempM.TraceName = Resources.TraceName_CoolerTempM;
+                _monitorCoolerTempM.TraceName = Properties.Resources.TraceName_CoolerTempM;
                 _monitorCoolerTempM.YAxisMult = 1;
                 _monitorCoolerTempM.YAxisTitle = Calvetix.LCDriver.CommonData.Resources.UnitString.Unit_Celsius;
 
@@ -283,7 +283,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             if (_monitorCoolerTempR == null)
             {
                 _monitorCoolerTempR = DataFactory.CreateMonitorTraceInfo();
-                _monitorCoolerTempR.TraceName = Resources.TraceName_CoolerTempR;
+                _monitorCoolerTempR.TraceName = Properties.Resources.TraceName_CoolerTempR;
                 _monitorCoolerTempR.YAxisMult = 1;
                 _monitorCoolerTempR.YAxisTitle = Calvetix.LCDriver.CommonData.Resources.UnitString.Unit_Celsius;
 

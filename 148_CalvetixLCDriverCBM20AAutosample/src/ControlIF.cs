@@ -1,4 +1,5 @@
 using System;
+using EnumRinseType = Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseType;
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
@@ -143,7 +144,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             // state None makes the first ReadyForRun seen count as a transition.
             _cbm = null;
             _cnfNo = -1;
-            _systemRunState = EDeviceRunStates.None;
+            _systemRunState = EDeviceRunStates.eUnknown;
         }
 
         #region オーバーライド
@@ -404,11 +405,11 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             switch (_configData.Model)
             {
                 case EnumSamplerType.SIL20A:
-                case EnumSamplerType.SIL20ACMP:
+                case EnumSamplerType.SIL30ACMP:
                     {
                         // With External2, slot 3 receives the R0 time as well. This matches
                         // CreateSilPar, which sends PurgeTimeR0 for both RPump1 and NdClean.
-                        if (data.EnumRinse == EnumRinseType.External2)
+                        if (data.EnumRinse == EnumRinseType.ExternalOnly)
                         {
                             // R0
                             autoPurgeParam.SamplerPurgeTime[0] = data.PurgeTimeR0;
@@ -430,9 +431,9 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                         }
                     }
                     break;
-                case EnumSamplerType.SIL10AF:
-                case EnumSamplerType.SIL20AF30AFC:
-                case EnumSamplerType.SIL30ACMP:
+                case EnumSamplerType.SIL20AXR:
+                case EnumSamplerType.SIL20ACXR:
+                case EnumSamplerType.SIL20AC:
                 case EnumSamplerType.SIL30AC:
                     {
                         // These models use one purge time, placed in slot 0, and the other slots
@@ -572,11 +573,11 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             switch (_configData.Model)
             {
                 case EnumSamplerType.SIL20A:
-                case EnumSamplerType.SIL20AF30AFC:
+                case EnumSamplerType.SIL20ACXR:
                 case EnumSamplerType.SIL30AC:
                     index = MONITORTABLE_AC[traceNumber - 1];
                     break;
-                case EnumSamplerType.SIL20ACMP:
+                case EnumSamplerType.SIL30ACMP:
                     index = MONITORTABLE_30ACMP[traceNumber - 1];
                     break;
             }
@@ -600,7 +601,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             {
                 // Needle stroke settings exist only for SIL20ACMP. Other models get null, as for
                 // an unknown identifier.
-                if (_configData.Model == EnumSamplerType.SIL20ACMP)
+                if (_configData.Model == EnumSamplerType.SIL30ACMP)
                 {
                     return _needleStrokeSettingsResources;
                 }
@@ -702,7 +703,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             if (!ParseTrayVial(vial, out trayNo, out vialNo))
             {
                 throw ExceptionHelper.CreateUCControlException(
-                    UCControlException.UCActions.ConnectDevice,
+                    UCControlException.UCActions.LogAndAbortSequence,
                     Properties.Resources.Message_InvalidVailNo,
                     true
                 );
@@ -712,7 +713,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             if (!CheckRack(trayNo))
             {
                 throw ExceptionHelper.CreateUCControlException(
-                    UCControlException.UCActions.ConnectDevice,
+                    UCControlException.UCActions.LogAndAbortSequence,
                     Properties.Resources.Message_RackMismatch,
                     true
                 );
@@ -722,7 +723,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             if (!ValidateVial(trayNo, vialNo))
             {
                 throw ExceptionHelper.CreateUCControlException(
-                    UCControlException.UCActions.ConnectDevice,
+                    UCControlException.UCActions.LogAndAbortSequence,
                     Properties.Resources.Message_InvalidVailNo,
                     true
                 );
@@ -732,7 +733,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             if (!ValidateVolume(volume))
             {
                 throw ExceptionHelper.CreateUCControlException(
-                    UCControlException.UCActions.ConnectDevice,
+                    UCControlException.UCActions.LogAndAbortSequence,
                     Properties.Resources.Message_InvalidInjVol,
                     true
                 );
@@ -849,13 +850,13 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         public void SetCbm(ICbmConnection cbm)
         {
             // CBMにそのようなデバイスを追加する
-            _cnfNo = cbm.ConnectModule(EnumComponentID.SAMPLER, 0, _configData.UnitID);
+            _cnfNo = cbm.ConnectModule(EnumComponentID.SAMPLER, 0, new string[] { _configData.UnitID });
             // A negative number means the module was refused. _cnfNo is already overwritten at
             // this point, while _cbm and its handlers still refer to the previous connection.
             if (_cnfNo < 0)
             {
                 throw ExceptionHelper.CreateUCControlException(
-                    UCControlException.UCActions.ConnectDevice,
+                    UCControlException.UCActions.LogAndAbortSequence,
                     MessageString.IllegalConfig,
                     true
                 );
@@ -966,7 +967,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                 string msg = string.Format("{0} -> <None>", _configData.ModelName);
                 string reason = string.Format("{0} ({1})", MessageString.ConfigNotCorrect, msg);
                 throw ExceptionHelper.CreateUCControlException(
-                    UCControlException.UCActions.ConnectDevice,
+                    UCControlException.UCActions.LogAndAbortSequence,
                     reason,
                     true
                 );
@@ -979,7 +980,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                 string msg = string.Format("{0} -> {1}", _configData.ModelName, stInf.StName);
                 string reason = string.Format("{0} ({1})", MessageString.ConfigNotCorrect, msg);
                 throw ExceptionHelper.CreateUCControlException(
-                    UCControlException.UCActions.ConnectDevice,
+                    UCControlException.UCActions.LogAndAbortSequence,
                     reason,
                     true
                 );
@@ -994,7 +995,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                         string msg = MessageString.SIL_DifferentInjectionType;
                         string reason = string.Format("{0} ({1})", MessageString.ConfigNotCorrect, msg);
                         throw ExceptionHelper.CreateUCControlException(
-                            UCControlException.UCActions.ConnectDevice,
+                            UCControlException.UCActions.LogAndAbortSequence,
                             reason,
                             true
                         );
@@ -1007,19 +1008,19 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                         string msg = MessageString.SIL_DifferentMaxInjVol;
                         string reason = string.Format("{0} ({1})", MessageString.ConfigNotCorrect, msg);
                         throw ExceptionHelper.CreateUCControlException(
-                            UCControlException.UCActions.ConnectDevice,
+                            UCControlException.UCActions.LogAndAbortSequence,
                             reason,
                             true
                         );
                     }
                     break;
-                case EnumSamplerType.SIL20ACMP:
+                case EnumSamplerType.SIL30ACMP:
                     if ((int)_cbm.AuxConfig.NeedleLoopVolume != (int)_configData.NeedleLoopVolume)
                     {
                         string msg = MessageString.SIL_DifferentNeedleLoopVol;
                         string reason = string.Format("{0} ({1})", MessageString.ConfigNotCorrect, msg);
                         throw ExceptionHelper.CreateUCControlException(
-                            UCControlException.UCActions.ConnectDevice,
+                            UCControlException.UCActions.LogAndAbortSequence,
                             reason,
                             true
                         );
@@ -1030,7 +1031,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                         string msg = MessageString.SIL_DifferentValveLoopVol;
                         string reason = string.Format("{0} ({1})", MessageString.ConfigNotCorrect, msg);
                         throw ExceptionHelper.CreateUCControlException(
-                            UCControlException.UCActions.ConnectDevice,
+                            UCControlException.UCActions.LogAndAbortSequence,
                             reason,
                             true
                         );
@@ -1041,23 +1042,23 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                         string msg = MessageString.SIL_DifferentRackOrder;
                         string reason = string.Format("{0} ({1})", MessageString.ConfigNotCorrect, msg);
                         throw ExceptionHelper.CreateUCControlException(
-                            UCControlException.UCActions.ConnectDevice,
+                            UCControlException.UCActions.LogAndAbortSequence,
                             reason,
                             true
                         );
                     }
                     break;
 
-                case EnumSamplerType.SIL10AF:
-                case EnumSamplerType.SIL20AF30AFC:
+                case EnumSamplerType.SIL20AXR:
+                case EnumSamplerType.SIL20ACXR:
                 case EnumSamplerType.SIL30AC:
-                case EnumSamplerType.SIL30ACMP:
+                case EnumSamplerType.SIL20AC:
                     if ((int)_cbm.AuxConfig.MaximumInjectionVolume != (int)_configData.MaximumInjectionVolume)
                     {
                         string msg = MessageString.SIL_DifferentMaxInjVol;
                         string reason = string.Format("{0} ({1})", MessageString.ConfigNotCorrect, msg);
                         throw ExceptionHelper.CreateUCControlException(
-                            UCControlException.UCActions.ConnectDevice,
+                            UCControlException.UCActions.LogAndAbortSequence,
                             reason,
                             true
                         );
@@ -1071,7 +1072,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                         string msg = MessageString.UnsupportedUnit;
                         string reason = string.Format("{0} ({1})", MessageString.ConfigNotCorrect, msg);
                         throw ExceptionHelper.CreateUCControlException(
-                            UCControlException.UCActions.ConnectDevice,
+                            UCControlException.UCActions.LogAndAbortSequence,
                             reason,
                             true
                         );
@@ -1130,8 +1131,8 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             }
 
             // Every monitor packet marks the device connected and ready.
-            DeviceConnectionState = EDeviceConnectionStates.Connected;
-            DeviceReadyState = EDeviceReadyStates.Ready;
+            DeviceConnectionState = EDeviceConnectionStates.eOnline;
+            DeviceReadyState = EDeviceReadyStates.eReady;
 
             byte silSt = _cbm.Mon.GetUI1(IDX_MON_SILST);
             uint status1 = _cbm.Mon.STATUS1;
@@ -1144,11 +1145,11 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             {
                 // Only the FPGA error bit sets the error state, and it clears as soon as the bit
                 // clears.
-                DeviceErrorState = EDeviceErrorStates.Error;
+                DeviceErrorState = EDeviceErrorStates.eError;
             }
             else
             {
-                DeviceErrorState = EDeviceErrorStates.NoError;
+                DeviceErrorState = EDeviceErrorStates.eNoError;
             }
 
             // 実行中の状態 (前の状態を保持しておく)
@@ -1158,11 +1159,11 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             // 分析実行中だったらReadyForRun, それ以外はStandby
             if ((status1 & STATUS1.MeasPrg) != 0)
             {
-                _systemRunState = EDeviceRunStates.ReadyForRun;
+                _systemRunState = EDeviceRunStates.eRRun;
             }
             else
             {
-                _systemRunState = EDeviceRunStates.Standby;
+                _systemRunState = EDeviceRunStates.eRIdle;
             }
 
             // Priority order is: injection or pretreatment, then waiting for the injection switch,
@@ -1170,31 +1171,31 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             // _systemRunState follows only MeasPrg, independently of what is shown here.
             if ((silSt & (SILST.INJECTION | SILST.PRETREATMENT)) != 0 && (status2 & STATUS2.MemLock) == 0)
             {
-                DeviceRunState = EDeviceRunStates.Analysis;
+                DeviceRunState = EDeviceRunStates.eRInjecting;
             }
             else if ((status3 & STATUS3.WAIT_SWITCH_V_INJ) != 0 && (status2 & STATUS2.MemLock) == 0)
             {
-                DeviceRunState = EDeviceRunStates.InjectionStandby;
+                DeviceRunState = EDeviceRunStates.eRPrerun;
             }
             else if ((status3 & STATUS3.WASHING) != 0)
             {
-                DeviceRunState = EDeviceRunStates.Washing;
+                DeviceRunState = EDeviceRunStates.eRPostrun;
             }
             else
             {
                 // 分析実行中だったらReadyForRun, それ以外はStandby
                 if ((status1 & STATUS1.MeasPrg) != 0)
                 {
-                    DeviceRunState = EDeviceRunStates.ReadyForRun;
+                    DeviceRunState = EDeviceRunStates.eRRun;
                 }
                 else
                 {
-                    DeviceRunState = EDeviceRunStates.Standby;
+                    DeviceRunState = EDeviceRunStates.eRIdle;
                 }
             }
 
             // ReadyForRun 状態に遷移したとき
-            if (_systemRunState != oldRunState && _systemRunState == EDeviceRunStates.ReadyForRun)
+            if (_systemRunState != oldRunState && _systemRunState == EDeviceRunStates.eRRun)
             {
                 // The audit trail fires only on the MeasPrg rising edge. OnOfflineDevice resets to
                 // None, so after a reconnect the first ready state counts again.
@@ -1232,11 +1233,11 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             switch (_configData.Model)
             {
                 case EnumSamplerType.SIL20A:
-                case EnumSamplerType.SIL20AF30AFC:
+                case EnumSamplerType.SIL20ACXR:
                 case EnumSamplerType.SIL30AC:
                     index = STLOGTABLE_AC[traceNumber - 1];
                     break;
-                case EnumSamplerType.SIL20ACMP:
+                case EnumSamplerType.SIL30ACMP:
                     index = STLOGTABLE_30ACMP[traceNumber - 1];
                     break;
             }
@@ -1254,7 +1255,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             {
 
                 // These models get all six counters.
-                case EnumSamplerType.SIL20ACMP:
+                case EnumSamplerType.SIL30ACMP:
                 case EnumSamplerType.SIL20A:
                     _cbm.ChkPar.SILNINJ = (uint)_configData.SystemCheck_Injections;
                     _cbm.ChkPar.SILNVLR = (uint)_configData.SystemCheck_HighPressureValveRotations;
@@ -1265,8 +1266,8 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 
                     break;
                 // These models get no stator counters.
-                case EnumSamplerType.SIL10AF:
-                case EnumSamplerType.SIL20AF30AFC:
+                case EnumSamplerType.SIL20AXR:
+                case EnumSamplerType.SIL20ACXR:
                     _cbm.ChkPar.SILNINJ = (uint)_configData.SystemCheck_Injections;
                     _cbm.ChkPar.SILNVLR = (uint)_configData.SystemCheck_HighPressureValveRotations;
                     _cbm.ChkPar.SILNLPV = (uint)_configData.SystemCheck_LowPressureValveRotations;
@@ -1275,7 +1276,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 
                 // These models get no low-pressure stator counter. Models not listed send no
                 // counters at all.
-                case EnumSamplerType.SIL30ACMP:
+                case EnumSamplerType.SIL20AC:
                 case EnumSamplerType.SIL30AC:
                     _cbm.ChkPar.SILNINJ = (uint)_configData.SystemCheck_Injections;
                     _cbm.ChkPar.SILNVLR = (uint)_configData.SystemCheck_HighPressureValveRotations;
@@ -1299,7 +1300,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             switch (_configData.Model)
             {
                 case EnumSamplerType.SIL20A:
-                case EnumSamplerType.SIL20ACMP:
+                case EnumSamplerType.SIL30ACMP:
                     //送液のアイコン画像が編集するたびに1秒後まで表示が反映されなかった為、どの方式にしてもCBMにパラメータを送信するようにした
                     parList.Add(new SilPar((short)CFP.RSTYPE_Sel, (ushort)data.RinseType));
                     // RinseType 3 sends only the RSTYPE_Sel code above.
@@ -1319,9 +1320,9 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                     }
                     break;
 
-                case EnumSamplerType.SIL10AF:
-                case EnumSamplerType.SIL20AF30AFC:
-                case EnumSamplerType.SIL30ACMP:
+                case EnumSamplerType.SIL20AXR:
+                case EnumSamplerType.SIL20ACXR:
+                case EnumSamplerType.SIL20AC:
                 case EnumSamplerType.SIL30AC:
                     // These models always send the Rinse1 set, whatever RinseType holds.
                     CreateSilPar_Rinse1(data, ref parList);
@@ -1339,14 +1340,14 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             switch (_configData.Model)
             {
                 // 30ACのパラメータコードを作る
-                case EnumSamplerType.SIL10AF:
+                case EnumSamplerType.SIL20AXR:
                 case EnumSamplerType.SIL30AC:
                 case EnumSamplerType.SIL20A:
-                case EnumSamplerType.SIL20AF30AFC:
+                case EnumSamplerType.SIL20ACXR:
                 case EnumSamplerType.SIL30ACMP:
                     CreateSilPar_30AC(data, ref parList);
                     break;
-                case EnumSamplerType.SIL20ACMP:
+                case EnumSamplerType.SIL20AC:
                     CreateSilPar_30ACMP(data, ref parList);
                     break;
                 default:
@@ -1373,7 +1374,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             switch (_configData.Model)
             {
                 case EnumSamplerType.SIL20A:
-                case EnumSamplerType.SIL20ACMP:
+                case EnumSamplerType.SIL30ACMP:
                     // Purge times are sent in tenths, and the cast truncates. For example, 1.5 is
                     // sent as 15.
                     if (data.RinseType == 2)
@@ -1397,9 +1398,9 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                     }
                     break;
 
-                case EnumSamplerType.SIL10AF:
-                case EnumSamplerType.SIL20AF30AFC:
-                case EnumSamplerType.SIL30ACMP:
+                case EnumSamplerType.SIL20AXR:
+                case EnumSamplerType.SIL20ACXR:
+                case EnumSamplerType.SIL20AC:
                 case EnumSamplerType.SIL30AC:
                     // These models have a single purge time.
                     parList.Add(new SilPar((short)CFP.PRG_T_CLEAN, (ushort)(data.PurgeTime * 10.0f)));
@@ -1904,7 +1905,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             switch (_configData.Model)
             {
                 case EnumSamplerType.SIL20A:
-                case EnumSamplerType.SIL20ACMP:
+                case EnumSamplerType.SIL30ACMP:
                     return CreatePreProg2(data);
                 default:
                     return CreatePreProg1(data);
@@ -1980,7 +1981,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                         // コンパイルエラー処理
                         if (status != 0)
                         {
-                            throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.ConnectDevice, Properties.Resources.Message_InvalidPretreatmentProgram, true);
+                            throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Properties.Resources.Message_InvalidPretreatmentProgram, true);
                         }
                     }
                     // Empty or missing pieces leave compiledLength at 0, so their slot stays null.
@@ -2522,8 +2523,8 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                 if (
                     _configData.Model == EnumSamplerType.SIL30AC ||
                     _configData.Model == EnumSamplerType.SIL20A ||
-                    _configData.Model == EnumSamplerType.SIL10AF ||
-                    _configData.Model == EnumSamplerType.SIL20AF30AFC ||
+                    _configData.Model == EnumSamplerType.SIL20AXR ||
+                    _configData.Model == EnumSamplerType.SIL20ACXR ||
                     _configData.Model == EnumSamplerType.SIL30ACMP
                     )
                 {
@@ -2624,7 +2625,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             }
 
             // ラックタイプ
-            if (_configData.Model == EnumSamplerType.SIL20ACMP)
+            if (_configData.Model == EnumSamplerType.SIL30ACMP)
             {
                 // 30AC+MP
                 return CheckRack_30ACMP(trayNo);
@@ -2765,7 +2766,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                     }
                     break;
 
-                case EnumSamplerType.SIL20ACMP:
+                case EnumSamplerType.SIL30ACMP:
                     {
                         // 30AC+MPの場合はL-M-Rで指定されている（複数本接続できる）
                         if (_configData.RackOrder == 0)
@@ -2821,39 +2822,39 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         private NeedleStrokeRackData.EnumRackType GetRackType(int trayNo)
         {
             // Unknown codes are treated as rackA, the same as 0x31.
-            NeedleStrokeRackData.EnumRackType type = NeedleStrokeRackData.EnumRackType.rackA;
+            NeedleStrokeRackData.EnumRackType type = NeedleStrokeRackData.EnumRackType.Rack1p5mL_Vial105;
 
             switch (_statusData.RackCode)
             {
                 case 0x31: // 1.5mL
-                    type = NeedleStrokeRackData.EnumRackType.rackA;
+                    type = NeedleStrokeRackData.EnumRackType.Rack1p5mL_Vial105;
                     break;
                 case 0x41: // 1.5mL Cool
-                    type = NeedleStrokeRackData.EnumRackType.rackB;
+                    type = NeedleStrokeRackData.EnumRackType.Rack1p5mL_Vial70;
                     break;
                 case 0x42: // 1mL Cool
-                    type = NeedleStrokeRackData.EnumRackType.rackC;
+                    type = NeedleStrokeRackData.EnumRackType.Rack1mL_Cool;
                     break;
                 case 0x43: // 4mL Cool
-                    type = NeedleStrokeRackData.EnumRackType.rackD;
+                    type = NeedleStrokeRackData.EnumRackType.Rack4mL_Cool;
                     break;
                 case 0x44: // MTP96Cooling(96WP Cooling)
-                    type = NeedleStrokeRackData.EnumRackType.rackE;
+                    type = NeedleStrokeRackData.EnumRackType.RackMTP96_Cool;
                     break;
                 case 0x45: // MTP384Cooling(384WP Cooling)
-                    type = NeedleStrokeRackData.EnumRackType.rackF;
+                    type = NeedleStrokeRackData.EnumRackType.RackMTP384_Cool;
                     break;
                 case 0x46: // DWP96 Cooling
-                    type = NeedleStrokeRackData.EnumRackType.rackG;
+                    type = NeedleStrokeRackData.EnumRackType.RackDeepWell_96_Cool;
                     break;
                 case 0x47: // DWP384 Cooling
-                    type = NeedleStrokeRackData.EnumRackType.rackH;
+                    type = NeedleStrokeRackData.EnumRackType.RackDeepWell_384_Cool;
                     break;
                 case 0x48: // ラックチェンジャー付
-                    type = NeedleStrokeRackData.EnumRackType.Changer;
+                    type = NeedleStrokeRackData.EnumRackType.ChangerRack;
                     break;
                 default:
-                    type = NeedleStrokeRackData.EnumRackType.rackA;
+                    type = NeedleStrokeRackData.EnumRackType.Rack1p5mL_Vial105;
                     break;
             }
 
@@ -2870,7 +2871,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             NeedleStrokeStackData.EnumPlateType plateType = default(NeedleStrokeStackData.EnumPlateType);
 
             //30AC+MP
-            if (_configData.Model == EnumSamplerType.SIL20ACMP)
+            if (_configData.Model == EnumSamplerType.SIL30ACMP)
             {
                 // 0xFC is used for trays outside 1-6, the same code CheckRack_30ACMP treats as not
                 // connected.
@@ -2980,7 +2981,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                 return true;
             }
 
-            if (_configData.Model == EnumSamplerType.SIL20ACMP)
+            if (_configData.Model == EnumSamplerType.SIL30ACMP)
             {
                 return ValidateVial_30ACMP(trayNo, vialNo);
             }
@@ -3264,8 +3265,8 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             switch (model)
             {
                 case EnumSamplerType.SIL20A:
-                case EnumSamplerType.SIL10AF:
-                case EnumSamplerType.SIL20AF30AFC:
+                case EnumSamplerType.SIL20AXR:
+                case EnumSamplerType.SIL20ACXR:
                 case EnumSamplerType.SIL30ACMP:
                 case EnumSamplerType.SIL30AC:
                     if (useRackChanger && (rackCode == 0x48))
@@ -3280,7 +3281,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                     }
                     break;
 
-                case EnumSamplerType.SIL20ACMP:
+                case EnumSamplerType.SIL20AC:
                     // 30AC_MPの場合は、最大6トレイ
                     traymax = 6;
                     break;
@@ -3296,7 +3297,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         private void SetWaitRack(int trayNo)
         {
             // Wait racks exist only on SIL20ACMP. Tray 0 and trays outside 1-6 send nothing.
-            if (_configData.Model == EnumSamplerType.SIL20ACMP)
+            if (_configData.Model == EnumSamplerType.SIL30ACMP)
             {
                 int waitUnit = -1;
                 int reqRackCode = -1;
@@ -3443,7 +3444,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             switch (_configData.Model)
             {
                 case EnumSamplerType.SIL20A:
-                case EnumSamplerType.SIL20AF30AFC:
+                case EnumSamplerType.SIL20ACXR:
                 case EnumSamplerType.SIL30AC:
                     switch (id)
                     {
@@ -3464,7 +3465,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                     }
                     return UCResourceResult.OK;
 
-                case EnumSamplerType.SIL20ACMP:
+                case EnumSamplerType.SIL30ACMP:
                     {
                         if (id == "CoolerTemperature" ||
                             id == "RackL_UseTemperatureControl" ||
@@ -3789,7 +3790,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                 return;
             }
 
-            if (_configData.Model != EnumSamplerType.SIL20ACMP && _methodData.CheckRackInAnalysis)
+            if (_configData.Model != EnumSamplerType.SIL30ACMP && _methodData.CheckRackInAnalysis)
             {
                 return;
             }
@@ -3810,7 +3811,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             }
             else if (traynum == 20)
             {
-                if (_configData.Model != EnumSamplerType.SIL20ACMP)
+                if (_configData.Model != EnumSamplerType.SIL30ACMP)
                 {
                     return;
                 }
@@ -3822,7 +3823,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             string rackName = string.Empty;
             string enRackName = string.Empty;
 
-            if (_configData.Model == EnumSamplerType.SIL20ACMP)
+            if (_configData.Model == EnumSamplerType.SIL30ACMP)
             {
                 string rackName_mp;
                 string enRackName_mp;
@@ -3848,7 +3849,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             string enOutput = string.Format("{0}{1}", enInfo, enRackName);
             // The audit trail goes out as a control error with the audit trail code, in both
             // languages.
-            NotifyControlError(ELogErrorCodes.CLERR_DATAAUDITTRAIL, output, enOutput);
+            NotifyControlError(ELogErrorCodes.eLogDataAuditTrailEntry, output, enOutput);
         }
 
         /// <summary>
@@ -4067,23 +4068,23 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 
             switch (rackId)
             {
-                case (int)SILRack.ID.MTP96:  // MTP96
+                case SILRack.RACKID_30ACMP_MTP96:  // MTP96
                     rackName = Calvetix.LCDriver.CBM20A.Autosampler.Properties.Resources.RackName_MP_MTP96;
                     enRackName = GetEnString("RackName_MP_MTP96");
                     break;
-                case (int)SILRack.ID.MTP384: // MTP384 
+                case SILRack.RACKID_30ACMP_MTP384: // MTP384 
                     rackName = Calvetix.LCDriver.CBM20A.Autosampler.Properties.Resources.RackName_MP_MTP384;
                     enRackName = GetEnString("RackName_MP_MTP384");
                     break;
-                case (int)SILRack.ID.DWP96:  // DWP96
+                case SILRack.RACKID_30ACMP_DWP96:  // DWP96
                     rackName = Calvetix.LCDriver.CBM20A.Autosampler.Properties.Resources.RackName_MP_DWP96;
                     enRackName = GetEnString("RackName_MP_DWP96");
                     break;
-                case (int)SILRack.ID.DWP384: // DWP384
+                case SILRack.RACKID_30ACMP_DWP384: // DWP384
                     rackName = Calvetix.LCDriver.CBM20A.Autosampler.Properties.Resources.RackName_MP_DWP384;
                     enRackName = GetEnString("RackName_MP_DWP384");
                     break;
-                case (int)SILRack.ID.R1P5ML: // 1.5mL
+                case SILRack.RACKID_30ACMP_1P5ML: // 1.5mL
                     rackName = Calvetix.LCDriver.CBM20A.Autosampler.Properties.Resources.RackName_MP_1P5ML;
                     enRackName = GetEnString("RackName_MP_1P5ML");
                     break;
@@ -4165,7 +4166,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         protected override void OnOfflineDevice()
         {
             // This reset lets the next ReadyForRun after reconnecting trigger the audit trail.
-            _systemRunState = EDeviceRunStates.None;
+            _systemRunState = EDeviceRunStates.eUnknown;
         }
 
         /// <summary>

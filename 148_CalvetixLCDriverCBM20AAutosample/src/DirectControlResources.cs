@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
-using Calvetix.UniversalControl.CommonEnums;
 using Calvetix.LCDriver.DataHelper;
 
 namespace Calvetix.LCDriver.CBM20A.Autosampler
@@ -79,7 +78,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 			// input order; an empty array returns true with an empty result array.
 			foreach(string item in IDs){
 				current = this.CheckResource(item);
-				if(current.ResourceResult != EResourceResult.AllOK){
+				if(current.ResourceResult != EResourceResult.OK){
 					isOK = false;
 				}
 
@@ -144,7 +143,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 			foreach (string item in IDs)
 			{
 				currentResult = this.GetResourceProperty(item, out currentValue);
-				if (currentResult.ResourceResult != EResourceResult.AllOK)
+				if (currentResult.ResourceResult != EResourceResult.OK)
 				{
 					isOK = false;
 				}
@@ -179,7 +178,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 			foreach (IUCKeyValue item in values)
 			{
 				currentResult = this.SetResourceProperty(item);
-				if (currentResult.ResourceResult != EResourceResult.AllOK)
+				if (currentResult.ResourceResult != EResourceResult.OK)
 				{
 					isOK = false;
 				}

@@ -229,7 +229,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             // 
             resources.ApplyResources(this._temperatureSettingsUI, "_temperatureSettingsUI");
             this._temperatureSettingsUI.IsDirty = false;
-            this._temperatureSettingsUI.Model = Calvetix.LCDriver.CommonData.EnumSamplerType.None;
+            this._temperatureSettingsUI.Model = Calvetix.LCDriver.CommonData.EnumSamplerType.Unknown;
             this._temperatureSettingsUI.Name = "_temperatureSettingsUI";
             this._temperatureSettingsUI.DirtyEvent += new Calvetix.LCDriver.LCBaseUI.CommonEvent.DirtyEventHandler(this.UserControlUI_DirtyEvent);
             this._temperatureSettingsUI.AddErrorEvent += new Calvetix.LCDriver.LCBaseUI.CommonEvent.AddErrorInformationEventHandler(this.UserControlUI_AddErrorEvent);

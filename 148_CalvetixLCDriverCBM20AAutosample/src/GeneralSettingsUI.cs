@@ -1,4 +1,5 @@
 using System;
+using EnumRinseType = Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseType;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
@@ -74,7 +75,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         /// <summary>
         /// サンプラのタイプ
         /// </summary>
-        private EnumSamplerType _model = EnumSamplerType.SIL20;
+        private EnumSamplerType _model = EnumSamplerType.SIL20A;
         /// <summary>
         /// サンプラのタイプ
         /// サンプラ毎にサンプリング速度設定値の最大値が異なるため、
@@ -94,9 +95,9 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                 _temperatureSettingsUI.Model = _model;
                 //オートサンプラがSIL-20ACタイプの時
                 if (EnumSamplerType.SIL20AC == _model ||
-                    EnumSamplerType.SIL20ACHA == _model ||
+                    EnumSamplerType.SIL20AC == _model ||
                     EnumSamplerType.SIL30AC == _model ||
-                    EnumSamplerType.SIL30ACHA == _model)
+                    EnumSamplerType.SIL30AC == _model)
                 {
                     //サンプリング速度数値入力ボックスの入力値丸め機能を有効にする
                     _ultraNumericSamplingSpeed.IsRoundDigit = true;
@@ -354,13 +355,13 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             // change nothing.
             switch (rinseType)
             {
-                case EnumRinseType.Flush:
+                case EnumRinseType.Off:
                     //フラッシュリンスを使用
                     _ultraLabelSamplingSpeed.Enabled = true;
                     _ultraLabelSamplingSpeedUnit.Enabled = true;
                     _ultraNumericSamplingSpeed.Enabled = true;
                     ValidateNumeric(_ultraNumericSamplingSpeed, MethodData.MIN_SAMPLING_SPEED, MethodData.MAX_SAMPLING_SPEED);
-                    if (Model == EnumSamplerType.SIL20
+                    if (Model == EnumSamplerType.SIL20A
                         && _injectionType == ConfigData.EnumInjectionType.Loop)
                     {
                         _ultraLabelDischarge.Enabled = true;
@@ -369,14 +370,14 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                         ValidateNumeric(_ultraNumericDischarge, MethodData.MIN_DISCHARGE_SPEED, MethodData.MAX_DISCHARGE_SPEED);
                     }
                     break;
-                case EnumRinseType.WeakSeal_Wash1:
-                case EnumRinseType.WeakSeal_Wash2:
+                case EnumRinseType.ExternalOnly:
+                case EnumRinseType.InternalExternal:
                     //ウィークとリボルビングを使用
                     _ultraLabelSamplingSpeed.Enabled = true;
                     _ultraLabelSamplingSpeedUnit.Enabled = true;
                     _ultraNumericSamplingSpeed.Enabled = true;
                     ValidateNumeric(_ultraNumericSamplingSpeed, MethodData.MIN_SAMPLING_SPEED, MethodData.MAX_SAMPLING_SPEED);
-                    if (Model == EnumSamplerType.SIL20
+                    if (Model == EnumSamplerType.SIL20A
                         && _injectionType == ConfigData.EnumInjectionType.Loop)
                     {
                         _ultraLabelDischarge.Enabled = true;
@@ -385,7 +386,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                         ValidateNumeric(_ultraNumericDischarge, MethodData.MIN_DISCHARGE_SPEED, MethodData.MAX_DISCHARGE_SPEED);
                     }
                     break;
-                case EnumRinseType.StrongSeal:
+                case EnumRinseType.Off_FastLC:
                     //ストロングを使用
                     _ultraLabelSamplingSpeed.Enabled = false;
                     _ultraLabelSamplingSpeedUnit.Enabled = false;
@@ -394,7 +395,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                     // and marks the panel dirty, and any old error is cleared.
                     _ultraNumericSamplingSpeed.Value = MethodData.INIT_SAMPLING_SPEED;
                     SetErrorProvider(_ultraNumericSamplingSpeed, string.Empty);
-                    if (Model == EnumSamplerType.SIL20
+                    if (Model == EnumSamplerType.SIL20A
                         && _injectionType == ConfigData.EnumInjectionType.Loop)
                     {
                         _ultraLabelDischarge.Enabled = false;
@@ -428,9 +429,9 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             //SIL-20ACタイプのサンプリング速度の時は例外的にバリデーションチェックを行う
             if ((_ultraNumericSamplingSpeed == ultraNumericEditor)
                 && (EnumSamplerType.SIL20AC == Model ||
-                EnumSamplerType.SIL20ACHA == Model ||
+                EnumSamplerType.SIL20AC == Model ||
                 EnumSamplerType.SIL30AC == Model ||
-                EnumSamplerType.SIL30ACHA == Model))
+                EnumSamplerType.SIL30AC == Model))
             {
                 return ValidateSamplingSpeed_SIL20AC(ultraNumericEditor, min, max);
             }
@@ -672,9 +673,9 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         {
             //オートサンプラがSIL-20ACタイプの時
             if(EnumSamplerType.SIL20AC == _model ||
-                EnumSamplerType.SIL20ACHA == _model ||
+                EnumSamplerType.SIL20AC == _model ||
                 EnumSamplerType.SIL30AC == _model ||
-                EnumSamplerType.SIL30ACHA == _model)
+                EnumSamplerType.SIL30AC == _model)
             {
                 //CalvetixNumericEditorが有効
                 if (_ultraNumericSamplingSpeed.Enabled)

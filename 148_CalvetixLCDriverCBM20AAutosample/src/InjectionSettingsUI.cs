@@ -54,7 +54,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         private bool _rackChanger = false;
         private ConfigData.EnumInjectionType _injectionType = ConfigData.EnumInjectionType.Direct;
         private bool _isReadOnly = false;
-        private CommonData.EnumSamplerType _model = CommonData.EnumSamplerType.Analytical;
+        private CommonData.EnumSamplerType _model = CommonData.EnumSamplerType.SIL20A;
 
         //==========================================================
         // Eevnt , Delegate declaration
@@ -91,13 +91,13 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                 _model = value;
                 // Only Analytical and HighPressure change the layout. Any other model keeps the
                 // current visibility and positions.
-                if (_model == CommonData.EnumSamplerType.Analytical)
+                if (_model == CommonData.EnumSamplerType.SIL20A)
                 {
                     _ultraLabelControlVial.Visible = true;
                     _ultraNumericControlVial.Visible = true;
                     _ultraLabelControlVialUnit.Visible = true;
                 }
-                else if (_model == CommonData.EnumSamplerType.HighPressure)
+                else if (_model == CommonData.EnumSamplerType.SIL20AXR)
                 {
                     _ultraLabelControlVial.Visible = false;
                     _ultraNumericControlVial.Visible = false;
@@ -152,8 +152,8 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                 // Analytical or HighPressure の場合、InjectionTypeによって、
                 // _ultraPanelLoopInjection と _ultraNumericAirGapVolumeの表示状態が異なるため設定。
                 // Analytical or High Pressure
-                if (_model == CommonData.EnumSamplerType.Analytical ||
-                    _model == CommonData.EnumSamplerType.HighPressure)
+                if (_model == CommonData.EnumSamplerType.SIL20A ||
+                    _model == CommonData.EnumSamplerType.SIL20AXR)
                 {
                     // Direct Injection
                     if (_injectionType == ConfigData.EnumInjectionType.Direct)
@@ -180,10 +180,10 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                     }
                 }
                 // TrebleAnalytical or TrebleHighPressure の場合
-                else if (_model == CommonData.EnumSamplerType.TrebleAnalytical ||
-                         _model == CommonData.EnumSamplerType.TrebleAnalyticalTypeB ||
-                         _model == CommonData.EnumSamplerType.TrebleHighPressure ||
-                         _model == CommonData.EnumSamplerType.TrebleHighPressureTypeB)
+                else if (_model == CommonData.EnumSamplerType.SIL40 ||
+                         _model == CommonData.EnumSamplerType.SIL40C ||
+                         _model == CommonData.EnumSamplerType.SIL40XR ||
+                         _model == CommonData.EnumSamplerType.SIL40CXR)
                 {
                     // All panel disable
                     _ultraCheckAirGapVolume.Visible = false;
@@ -358,7 +358,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             bool ret = true;
 
             // Control vial needle stroke
-            if (CommonData.EnumSamplerType.Analytical == this._model)
+            if (CommonData.EnumSamplerType.SIL20A == this._model)
             {
                 if (!this.ValidateNumeric(
                     _ultraNumericControlVial,

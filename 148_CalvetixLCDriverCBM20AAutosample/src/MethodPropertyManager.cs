@@ -552,12 +552,12 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             _needleStrokeDataValues = needleStrokeDataValuesLocal.ToArray();
 
             IUCKeyIdentification[] descriptions1 = new IUCKeyIdentification[2] { rackCodeOrigin, needleStrokeOrigin };
-            IUCKeyIdentification description1CollectioAllowEmpty = UCPropertyDescription.CreateCollection(Properties.Resources.PropertyID_NeedleStrokeData, Properties.Resources.PropertyName_NeedleStrokeData, descriptions1);
+            IUCKeyIdentification description1CollectioAllowEmpty = UCPropertyDescription.CreateCollection(Properties.Resources.PropertyID_NeedleStrokeData, Properties.Resources.PropertyName_NeedleStrokeData, descriptions1, null, eKeyIdentificationAccessModeTypes.ReadWrite);
 
             IUCKeyIdentification[] descriptions2 = new IUCKeyIdentification[1] { description1CollectioAllowEmpty };
             // FixedSize means the table keeps its row count, one row per rack code.
             IUCKeyIdentification description2Collection = UCPropertyDescription.CreateCollection(Properties.Resources.PropertyID_NeedleStrokeTable, Properties.Resources.PropertyName_NeedleStrokeTable, descriptions2, needleStrokeDefaultValue,
-                                                                                                 eKeyIdentificationAccessModeTypes.FixedSize);
+                                                                                                 eKeyIdentificationAccessModeTypes.ReadWrite);
 
             _needleStrokeTableDesc = description2Collection;
             _descDictEx[_needleStrokeTableDesc.ID] = _needleStrokeTableDesc;
@@ -628,12 +628,12 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             {
                 IUCKeyIdentification[] descriptions1 = new IUCKeyIdentification[2] { rackCodeOrigin, needleStrokeOrigin };
                 // Unlike the main table, this collection's display name is also the data ID.
-                IUCKeyIdentification description1Collectio = UCPropertyDescription.CreateCollection(Properties.Resources.PropertyID_NeedleStrokeData, Properties.Resources.PropertyID_NeedleStrokeData, descriptions1);
+                IUCKeyIdentification description1Collectio = UCPropertyDescription.CreateCollection(Properties.Resources.PropertyID_NeedleStrokeData, Properties.Resources.PropertyID_NeedleStrokeData, descriptions1, null, eKeyIdentificationAccessModeTypes.ReadWrite);
 
                 IUCKeyIdentification[] descriptions2 = new IUCKeyIdentification[1] { description1Collectio };
                 IUCKeyIdentification description2Collection = UCPropertyDescription.CreateCollection(needleStrokeTablePropertyIDs[i], needleStrokeTablePropertyNames[i],
                                                                                                      descriptions2, needleStrokeDefaultValue,
-                                                                                                     eKeyIdentificationAccessModeTypes.FixedSize);
+                                                                                                     eKeyIdentificationAccessModeTypes.ReadWrite);
                 _stackNeedleStrokeTableDesc[i] = description2Collection;
                 _descDictEx[_stackNeedleStrokeTableDesc[i].ID] = _stackNeedleStrokeTableDesc[i];
             }
@@ -743,14 +743,14 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             IUCKeyValueCollection collection = value as IUCKeyValueCollection;
             if (collection == null)
             {
-                result = EResourceResult.SystemError;
+                result = EResourceResult.Unavailable;
                 return null;
             }
 
             bool isSuccess = true;
             // Holds the result of the first failing row. A row with the wrong ID is reported as a
             // user error.
-            EResourceResult subResult = EResourceResult.UserError;
+            EResourceResult subResult = EResourceResult.InvalidValue;
 
             List<NeedleStrokeRackData.RackNeedleStroke> needleStrokeData = new List<NeedleStrokeRackData.RackNeedleStroke>();
             IUCKeyValue[] entries = collection.Entries;
@@ -763,7 +763,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                     if (child == null || child.ID != Properties.Resources.PropertyID_NeedleStrokeData)
                     {
                         isSuccess = false;
-                        subResult = EResourceResult.UserError;
+                        subResult = EResourceResult.InvalidValue;
                         break;
                     }
 
@@ -790,7 +790,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             int idCount = _needleStrokeDataIDs.Length;
             if (needleStrokeData.Count != idCount)
             {
-                result = EResourceResult.UserError;
+                result = EResourceResult.InvalidValue;
                 return null;
             }
             int duplicatedCount = 0;
@@ -822,11 +822,11 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             // repeated codes.
             if (duplicatedCount != idCount)
             {
-                result = EResourceResult.UserError;
+                result = EResourceResult.InvalidValue;
                 return null;
             }
 
-            result = EResourceResult.NoError;
+            result = EResourceResult.OK;
             return needleStrokeData;
         }
 
@@ -836,12 +836,12 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             IUCKeyValueCollection collection = value as IUCKeyValueCollection;
             if (collection == null)
             {
-                result = EResourceResult.SystemError;
+                result = EResourceResult.Unavailable;
                 return null;
             }
 
             bool isSuccess = true;
-            EResourceResult subResult = EResourceResult.UserError;
+            EResourceResult subResult = EResourceResult.InvalidValue;
 
             List<NeedleStrokeStackData.StackNeedleStroke> needleStrokeData = new List<NeedleStrokeStackData.StackNeedleStroke>();
             // Null entries give an empty list, which fails the count check unless the stack code
@@ -854,7 +854,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                     if (child == null || child.ID != Properties.Resources.PropertyID_NeedleStrokeData)
                     {
                         isSuccess = false;
-                        subResult = EResourceResult.UserError;
+                        subResult = EResourceResult.InvalidValue;
                         break;
                     }
 
@@ -880,7 +880,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             int idCount = _stackNeedleStrokeDataIDs.Length;
             if (needleStrokeData.Count != idCount)
             {
-                result = EResourceResult.UserError;
+                result = EResourceResult.InvalidValue;
                 return null;
             }
             int duplicatedCount = 0;
@@ -905,23 +905,23 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 
             if (duplicatedCount != idCount)
             {
-                result = EResourceResult.UserError;
+                result = EResourceResult.InvalidValue;
                 return null;
             }
 
-            result = EResourceResult.NoError;
+            result = EResourceResult.OK;
             return needleStrokeData;
         }
 
         private NeedleStrokeRackData.RackNeedleStroke CreateRackNeedleStrokeData(IUCKeyValue value, out EResourceResult result)
         {
             // Defaults to a user error so every early return reports one unless it sets another.
-            result = EResourceResult.UserError;
+            result = EResourceResult.InvalidValue;
 
             IUCKeyValueCollection collection = value as IUCKeyValueCollection;
             if (collection == null)
             {
-                result = EResourceResult.SystemError;
+                result = EResourceResult.Unavailable;
                 return null;
             }
 
@@ -932,7 +932,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             if (childs == null || childs.Length != 2 ||
                 childs[0] == null || childs[1] == null)
             {
-                result = EResourceResult.UserError;
+                result = EResourceResult.InvalidValue;
                 return null;
             }
 
@@ -941,7 +941,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 
             if (rackCode == null || needleStroke == null)
             {
-                result = EResourceResult.UserError;
+                result = EResourceResult.InvalidValue;
                 return null;
             }
 
@@ -959,7 +959,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 
             if (subResultIndex < 0)
             {
-                result = EResourceResult.UserError;
+                result = EResourceResult.InvalidValue;
                 return null;
             }
 
@@ -974,19 +974,19 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             data.RackCode = rackCode.Value;
             data.NeedleStroke = needleStroke.Value;
 
-            result = EResourceResult.NoError;
+            result = EResourceResult.OK;
 
             return data;
         }
 
         private NeedleStrokeStackData.StackNeedleStroke CreateStackNeedleStrokeData(IUCKeyValue value, out EResourceResult result)
         {
-            result = EResourceResult.UserError;
+            result = EResourceResult.InvalidValue;
 
             IUCKeyValueCollection collection = value as IUCKeyValueCollection;
             if (collection == null)
             {
-                result = EResourceResult.SystemError;
+                result = EResourceResult.Unavailable;
                 return null;
             }
 
@@ -995,7 +995,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             if (childs == null || childs.Length != 2 ||
                 childs[0] == null || childs[1] == null)
             {
-                result = EResourceResult.UserError;
+                result = EResourceResult.InvalidValue;
                 return null;
             }
 
@@ -1004,7 +1004,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 
             if (rackCode == null || needleStroke == null)
             {
-                result = EResourceResult.UserError;
+                result = EResourceResult.InvalidValue;
                 return null;
             }
 
@@ -1022,7 +1022,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 
             if (subResultIndex < 0)
             {
-                result = EResourceResult.UserError;
+                result = EResourceResult.InvalidValue;
                 return null;
             }
 
@@ -1037,7 +1037,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             data.RackCode = rackCode.Value;
             data.NeedleStroke = needleStroke.Value;
 
-            result = EResourceResult.NoError;
+            result = EResourceResult.OK;
 
             return data;
         }

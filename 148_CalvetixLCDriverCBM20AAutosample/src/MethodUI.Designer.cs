@@ -269,7 +269,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             this._advancedRinseSettingsUI.Model = Calvetix.LCDriver.CommonData.EnumSamplerType.SIL30AC;
             this._advancedRinseSettingsUI.Name = "_advancedRinseSettingsUI";
             this._advancedRinseSettingsUI.RefPretratUI = null;
-            this._advancedRinseSettingsUI.RinseType = Calvetix.LCDriver.CBM20A.CommonData.EnumRinseType.TipRinse;
+            this._advancedRinseSettingsUI.RinseType = Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseType.ExternalOnly;
             this._advancedRinseSettingsUI.DirtyEvent += new Calvetix.LCDriver.LCBaseUI.CommonEvent.DirtyEventHandler(this.UserControlUI_DirtyEvent);
             this._advancedRinseSettingsUI.AddErrorEvent += new Calvetix.LCDriver.LCBaseUI.CommonEvent.AddErrorInformationEventHandler(this.AddErrorEvent);
             this._advancedRinseSettingsUI.SizeChanged += new System.EventHandler(this.AdvancedUserInterface_SizeChanged);

@@ -1,4 +1,5 @@
 using System;
+using EnumRinseType = Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseType;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
@@ -39,7 +40,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             InitializeComponent();
             _ultraPanelMain.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             _ultraPanelAdvanced.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            _helpID = UIHelpProcedure.EnumHelpID.MethodAutosamplerSIL30;
+            _helpID = UIHelpProcedure.EnumHelpID.UC_Method_Autosampler_Autosampler;
             _ultraExpandableSampleRackSettings.CreationFilter = new CreatingTextUIElement();
             _ultraExpandableInjectionSettings.CreationFilter = new CreatingTextUIElement();
             _ultraExpandableAcquisitionCycleOptimization.CreationFilter = new CreatingTextUIElement();
@@ -96,15 +97,15 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             {
                 case EnumSamplerType.SIL30AC:
                 case EnumSamplerType.SIL30ACMP:
-                    _helpID = UIHelpProcedure.EnumHelpID.MethodAutosamplerSIL30;
+                    _helpID = UIHelpProcedure.EnumHelpID.UC_Method_Autosampler_Autosampler;
                     break;
                 case EnumSamplerType.SIL20AC:
-                case EnumSamplerType.SIL20ACHT:
+                case EnumSamplerType.SIL20ACXR:
                 case EnumSamplerType.SIL20A:
-                case EnumSamplerType.SIL20AHT:
-                    _helpID = UIHelpProcedure.EnumHelpID.MethodAutosamplerSIL20;
+                case EnumSamplerType.SIL20AXR:
+                    _helpID = UIHelpProcedure.EnumHelpID.UC_Method_Autosampler_Autosampler;
                     break;
-                case EnumSamplerType.None:
+                case EnumSamplerType.Unknown:
                     break;
             }
 
@@ -624,7 +625,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                 }
                 catch (Exception ex)
                 {
-                    DriverLogger.LogMessage(DriverLogger.LogLevel.Warning, ex.Message);
+                    DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, ex.Message);
                 }
             }
         }
@@ -892,7 +893,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             _data.EnumRinse = rinseData.RinseType;
             // The rinsing port solution is stored only for SIL-30 multi-rinse. Other rinse types
             // keep the value last saved.
-            if (IsSIL30A() && rinseData.RinseType == EnumRinseType.MultiRinse)
+            if (IsSIL30A() && rinseData.RinseType == EnumRinseType.InternalExternal)
             {
                 _data.RinsingPortSolutionType = rinseData.RinsingPortSolution;
             }
@@ -966,7 +967,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             {
                 MethodData.PurgeSettigsData purgeData = null;
                 _purgeSettingsUI.GetData(out purgeData);
-                if (_data.EnumRinse != EnumRinseType.MultiRinse)
+                if (_data.EnumRinse != EnumRinseType.InternalExternal)
                 {
                     _data.PurgeSettigs.PurgeTimeML = purgeData.PurgeTimeML;
                     _data.PurgeSettigs.PurgeTimeRP = purgeData.PurgeTimeRP;
@@ -1121,16 +1122,16 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                 UserControl rinseControl = null;
                 switch (_configData.Model)
                 {
-                    case EnumSamplerType.None:
+                    case EnumSamplerType.Unknown:
                         return;
                     case EnumSamplerType.SIL30AC:
                     case EnumSamplerType.SIL30ACMP:
                         rinseControl = _advancedRinseSettingsUI;
                         break;
                     case EnumSamplerType.SIL20AC:
-                    case EnumSamplerType.SIL20ACHT:
+                    case EnumSamplerType.SIL20ACXR:
                     case EnumSamplerType.SIL20A:
-                    case EnumSamplerType.SIL20AHT:
+                    case EnumSamplerType.SIL20AXR:
                         rinseControl = _advancedRinseSettingsUI_SIL20A;
                         break;
                 }
@@ -1142,16 +1143,16 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                 UserControl purgeControl = null;
                 switch (_configData.Model)
                 {
-                    case EnumSamplerType.None:
+                    case EnumSamplerType.Unknown:
                         return;
                     case EnumSamplerType.SIL30AC:
                     case EnumSamplerType.SIL30ACMP:
                         purgeControl = _purgeSettingsUI;
                         break;
                     case EnumSamplerType.SIL20AC:
-                    case EnumSamplerType.SIL20ACHT:
+                    case EnumSamplerType.SIL20ACXR:
                     case EnumSamplerType.SIL20A:
-                    case EnumSamplerType.SIL20AHT:
+                    case EnumSamplerType.SIL20AXR:
                         purgeControl = _purgeSettingsUI_SIL20A;
                         break;
                 }
@@ -1169,7 +1170,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         /// Panels not listed here, such as the general and rinse panels, add errors with no section
         /// name.
         /// </summary>
-        private void AddErrorEvent(object sender, CommonEvent.AddErrorInformationEventArgs e)
+        private void AddErrorEvent(object sender, LCBaseUI.CommonEvent.AddErrorInformationEventArgs e)
         {
             if (e.Parent == _sampleRackSettingsUI)
             {
@@ -1290,7 +1291,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 
         private bool IsSIL20A()
         {
-            return _configData.Model == EnumSamplerType.SIL20AC || _configData.Model == EnumSamplerType.SIL20ACHT || _configData.Model == EnumSamplerType.SIL20A || _configData.Model == EnumSamplerType.SIL20AHT;
+            return _configData.Model == EnumSamplerType.SIL20AC || _configData.Model == EnumSamplerType.SIL20ACXR || _configData.Model == EnumSamplerType.SIL20A || _configData.Model == EnumSamplerType.SIL20AXR;
         }
 
         private void MethodUI_Load(object sender, EventArgs e)

@@ -17,9 +17,9 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         private KeyValueBool _supportPumpPurge = new KeyValueBool();
 
         // TimeProgram
-        private KeyValueInt_Identification _rinse = new KeyValueInt_Identification(ResourcePropertyConst.ID_TIME_PROGRAM_AUTOSAMPLER_RINSE, 0, Resources.TimeProgram_Rinse);
-        private KeyValueInt_Identification _inject = new KeyValueInt_Identification(ResourcePropertyConst.ID_TIME_PROGRAM_AUTOSAMPLER_INJECT, 0, Resources.TimeProgram_Inject);
-        private KeyValueInt_Identification _spurge = new KeyValueInt_Identification(ResourcePropertyConst.ID_TIME_PROGRAM_AUTOSAMPLER_SPURGE, 0, Resources.TimeProgram_Spurge);
+        private KeyValueInt_Identification _rinse = new KeyValueInt_Identification(ResourcePropertyConst.ID_TIME_PROGRAM_AUTOSAMPLER_RINSE, 0, Properties.Resources.TimeProgram_Rinse);
+        private KeyValueInt_Identification _inject = new KeyValueInt_Identification(ResourcePropertyConst.ID_TIME_PROGRAM_AUTOSAMPLER_INJECT, 0, Properties.Resources.TimeProgram_Inject);
+        private KeyValueInt_Identification _spurge = new KeyValueInt_Identification(ResourcePropertyConst.ID_TIME_PROGRAM_AUTOSAMPLER_SPURGE, 0, Properties.Resources.TimeProgram_Spurge);
 
         #endregion variable declaration
 
@@ -56,7 +56,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         internal void CreateCommandList(ConfigData configData)
         {
             // support of pump purge
-            if (configData.Model == EnumSamplerType.SIL20AC || configData.Model == EnumSamplerType.SIL20AC_HT)
+            if (configData.Model == EnumSamplerType.SIL20AC || configData.Model == EnumSamplerType.SIL20AC)
             {
                 // Only the SIL20AC and SIL20AC_HT models offer pump purge; every other model
                 // resets the flag to false.

@@ -1,5 +1,4 @@
 using System.Xml.Serialization;
-using Calvetix.LCDriver.CBM20A.Autosampler.Serializers.MobilePhaseSettings;
 using System.Collections.Generic;
 
 namespace Calvetix.LCDriver.CBM20A.Autosampler
@@ -25,7 +24,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         {
             // Built once per type in the static constructor, so every caller of Serializer shares
             // one instance instead of paying the setup cost per use.
-            _xmlSerializer = new MobilePhaseSettingsSerializer();
+            _xmlSerializer = new XmlSerializer(typeof(MobilePhaseSettings));
         }
 
         /// <summary>

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using Calvetix.LCDriver.CbmNet;
-using Calvetix.LCDriver.CBM20A.AutoSampler;
+using Calvetix.LCDriver.CBM20A.Autosampler;
 using Calvetix.LCDriver.CBM20A.CommonData;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;

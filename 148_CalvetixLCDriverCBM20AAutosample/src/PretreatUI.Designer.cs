@@ -49,7 +49,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             this._reagentUI = new Calvetix.LCDriver.CBM20A.Autosampler.PretreatReagentUI();
             this._dilutionUI = new Calvetix.LCDriver.CBM20A.Autosampler.PretreatDilutionUI();
             this._programUI = new Calvetix.LCDriver.CBM20A.Autosampler.PretreatProgramUI();
-            this._standardUI = new Calvetix.LCDriver.CBM20A.Autosampler.PretreatStandardUI();
+            this._standardUI = new Calvetix.LCDriver.LCBaseUI.PretreatUI.PretreatStandardUI();
             this._ultraLabelStackDName = new Infragistics.Win.Misc.UltraLabel();
             this._ultraLabelStackBName = new Infragistics.Win.Misc.UltraLabel();
             this._ultraLabelStackAName = new Infragistics.Win.Misc.UltraLabel();
@@ -290,10 +290,10 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         private Infragistics.Win.Misc.UltraLabel _ultraLabelMode;
         private Infragistics.Win.UltraWinEditors.UltraComboEditor _ultraComboPretreat;
         private Infragistics.Win.Misc.UltraPanel _ultraPanelPretreat;
-        private PretreatProgramUI _programUI;
-        private PretreatStandardUI _standardUI;
-        private PretreatDilutionUI _dilutionUI;
-        private PretreatReagentUI _reagentUI;
+        private Calvetix.LCDriver.CBM20A.Autosampler.PretreatProgramUI _programUI;
+        private Calvetix.LCDriver.LCBaseUI.PretreatUI.PretreatStandardUI _standardUI;
+        private Calvetix.LCDriver.CBM20A.Autosampler.PretreatDilutionUI _dilutionUI;
+        private Calvetix.LCDriver.CBM20A.Autosampler.PretreatReagentUI _reagentUI;
         private Infragistics.Win.Misc.UltraLabel _ultraLabelStackDName;
         private Infragistics.Win.Misc.UltraLabel _ultraLabelStackBName;
         private Infragistics.Win.Misc.UltraLabel _ultraLabelStackAName;

@@ -1,6 +1,7 @@
 #region Using Directives
 
 using System;
+using Calvetix.LCDriver.CommonData;
 using System.Windows.Forms;
 
 using Calvetix.LCDriver.CBM20A.CommonData;
@@ -29,7 +30,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         /// <summary>
         /// リンスタイプ
         /// </summary>
-        private CommonData.EnumRinseType _rinseType;
+        private Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseType _rinseType;
         /// <summary>
         /// プレトリートメント設定モード
         /// </summary>
@@ -63,12 +64,12 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         /// <summary>
         /// 更新イベント
         /// </summary>
-        public event CommonEvent.DirtyEventHandler DirtyEvent;
+        public event LCBaseUI.CommonEvent.DirtyEventHandler DirtyEvent;
 
         /// <summary>
         /// エラーメッセージを追加する必要が発生した時に発生するイベント
         /// </summary>
-        public event CommonEvent.AddErrorInformationEventHandler AddErrorEvent;
+        public event LCBaseUI.CommonEvent.AddErrorInformationEventHandler AddErrorEvent;
 
         #endregion Events
 
@@ -118,7 +119,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 
             PretreatmentProgramData programData = null;
             PretreatmentDilutionData dilutionData = null;
-            PretreatmentReagentData reagentData = null;
+            Calvetix.LCDriver.CommonData.PretreatmentReagentData reagentData = null;
 
             // This requires a selected item and fails on an empty combo. All three child data sets
             // are collected whatever the mode.
@@ -184,7 +185,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         /// リンスタイプを設定する
         /// </summary>
         /// <param name="rinseType">リンスタイプ</param>
-        internal void SetRinseType(CommonData.EnumRinseType rinseType)
+        internal void SetRinseType(Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseType rinseType)
         {
             _rinseType = rinseType;
 
@@ -254,16 +255,16 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             // are shown, and otherwise only row A is shown.
             if (specifyRack == true)
             {
-                _ultraLabelStackBName.Visible = (NeedleStrokeRackData.EnumRackType.None == sampleRackType);
-                _ultraLabelStackB.Visible = (NeedleStrokeRackData.EnumRackType.None == sampleRackType);
-                _ultraLabelStackCName.Visible = (NeedleStrokeRackData.EnumRackType.None == sampleRackType);
-                _ultraLabelStackC.Visible = (NeedleStrokeRackData.EnumRackType.None == sampleRackType);
-                _ultraLabelStackDName.Visible = (NeedleStrokeRackData.EnumRackType.None == sampleRackType);
-                _ultraLabelStackD.Visible = (NeedleStrokeRackData.EnumRackType.None == sampleRackType);
+                _ultraLabelStackBName.Visible = (NeedleStrokeRackData.EnumRackType.ChangerRack == sampleRackType);
+                _ultraLabelStackB.Visible = (NeedleStrokeRackData.EnumRackType.ChangerRack == sampleRackType);
+                _ultraLabelStackCName.Visible = (NeedleStrokeRackData.EnumRackType.ChangerRack == sampleRackType);
+                _ultraLabelStackC.Visible = (NeedleStrokeRackData.EnumRackType.ChangerRack == sampleRackType);
+                _ultraLabelStackDName.Visible = (NeedleStrokeRackData.EnumRackType.ChangerRack == sampleRackType);
+                _ultraLabelStackD.Visible = (NeedleStrokeRackData.EnumRackType.ChangerRack == sampleRackType);
 
                 // The row A caption and name depend on the rack type. With stacks, row A names the
                 // changer rack and each row shows its plate type.
-                if (NeedleStrokeRackData.EnumRackType.None == sampleRackType)
+                if (NeedleStrokeRackData.EnumRackType.ChangerRack == sampleRackType)
                 {
                     _ultraLabelStackA.Text = Properties.Resources.Pretreat_RackNumber_ChangerRack;
                     _ultraLabelStackAName.Text = GetShowTextForStack(plateA);
@@ -440,19 +441,19 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 
             switch (stackType)
             {
-                case NeedleStrokeStackData.EnumPlateType.MTP96:
+                case NeedleStrokeStackData.EnumPlateType.Rack_MTP_96:
                     showText = Properties.Resources.StackType_MTP96;
                     break;
-                case NeedleStrokeStackData.EnumPlateType.DWP96:
+                case NeedleStrokeStackData.EnumPlateType.Rack_DWP_96:
                     showText = Properties.Resources.StackType_DWP96;
                     break;
-                case NeedleStrokeStackData.EnumPlateType.Vial1p5mL:
+                case NeedleStrokeStackData.EnumPlateType.Rack_1p5mL:
                     showText = Properties.Resources.StackType_1p5mL;
                     break;
-                case NeedleStrokeStackData.EnumPlateType.MTP384:
+                case NeedleStrokeStackData.EnumPlateType.Rack_MTP_384:
                     showText = Properties.Resources.StackType_MTP384;
                     break;
-                case NeedleStrokeStackData.EnumPlateType.DWP384:
+                case NeedleStrokeStackData.EnumPlateType.Rack_DWP_384:
                     showText = Properties.Resources.StackType_DWP384;
                     break;
             }
@@ -465,7 +466,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         /// </summary>
         /// <param name="sender">イベント送信元オブジェクト</param>
         /// <param name="e">イベントデータ</param>
-        private void ChildUI_AddErrorEvent(object sender, CommonEvent.AddErrorInformationEventArgs e)
+        private void ChildUI_AddErrorEvent(object sender, LCBaseUI.CommonEvent.AddErrorInformationEventArgs e)
         {
             // Errors are forwarded only when they come from the panel of the mode held in
             // _currentMode. Errors from hidden panels are dropped.
@@ -604,7 +605,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         {
             Control control = sender as Control;
             // _systemType stays null until SetSystemType is called.
-            hlpevent.Handled = UIHelpProcedure.ShowHelp(control, UIHelpProcedure.EnumHelpID.Pretreatment, _systemType);
+            hlpevent.Handled = UIHelpProcedure.ShowHelp(control, UIHelpProcedure.EnumHelpID.UC_Method_Autosampler_Pretreatment, _systemType);
         }
         /// <summary>
         /// ユーザーコントロールの使用状態が変わったときのイベント

@@ -6,28 +6,18 @@ using System.Windows.Forms;
 using System.Xml.Schema;
 using System.Xml.Serialization;
 using Calvetix.UniversalControl;
-using Calvetix.UniversalControl.ConnectionInterfaces;
 using Calvetix.UniversalControl.DataInterfaces;
-using Calvetix.UniversalControl.DeviceInformationInterfaces;
 using Calvetix.UniversalControl.ProcessInterfaces;
-using Calvetix.UniversalControl.ProcessInterfaces.UI.UIViewModel;
-using Calvetix.UniversalControl.ProcessInterfaces.UI.UIViewModel.AuditTrail;
-using Calvetix.UniversalControl.ProcessInterfaces.UI.UIViewModel.LayoutData;
-using Calvetix.UniversalControl.ProcessInterfaces.UI.UIViewModel.LayoutData.Data;
-using Calvetix.UniversalControl.ProcessInterfaces.UI.UIViewModel.LayoutData.Data.DescriptionData;
-using Calvetix.UniversalControl.ProcessInterfaces.UI.UIViewModel.LogData;
-using Calvetix.UniversalControl.ProcessInterfaces.UI.UIViewModel.PlotData;
-using Calvetix.UniversalControl.ProcessInterfaces.UI.UIViewModel.ReportData;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.DataHelper.AuditTrail;
 using Calvetix.LCDriver.CommonData;
-using Calvetix.LCDriver.CommonData.OptionalSettings;
+using static Calvetix.LCDriver.CommonData.OptionalSettings;
 using Calvetix.LCDriver.CommonData.Resources;
 using Calvetix.LCDriver.CBM20A.CommonData;
-using Calvetix.LCDriver.CBM20A.CommonData.NeedleStrokeRackData;
-using Calvetix.LCDriver.CBM20A.CommonData.NeedleStrokeStackData;
-using Calvetix.LCDriver.CBM20A.CommonData.Resources;
+using static Calvetix.LCDriver.CBM20A.CommonData.NeedleStrokeRackData;
+using static Calvetix.LCDriver.CBM20A.CommonData.NeedleStrokeStackData;
+using Calvetix.LCDriver.CommonData.Resources;
 using Calvetix.LCDriver.CBM20A.Autosampler.Properties;
 using Calvetix.LCDriver.CBM20A.Autosampler.AuditTrail;
 using static Calvetix.LCDriver.CommonData.Resources.UnitString;
@@ -103,8 +93,8 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             // to the listed sampler models; other models keep the defaults as they are.
             var classType = _configData.Model;
             if (classType == EnumSamplerType.SIL30AC ||
-                classType == EnumSamplerType.SIL40CMT ||
-                classType == EnumSamplerType.SIL40CMW ||
+                classType == EnumSamplerType.SIL40 ||
+                classType == EnumSamplerType.SIL40XR ||
                 classType == EnumSamplerType.SIL40C)
             {
                 //ニードルストロークテーブルの作成
@@ -262,12 +252,12 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 
             helper.InjectLocation[0] = new InjectLocationTypeHelper();
             helper.InjectLocation[0].MultiInjectSupport = false;
-            helper.InjectLocation[0].Name = Resources.InjectorID;
+            helper.InjectLocation[0].Name = Properties.Resources.InjectorID;
             helper.InjectLocation[0].LocationID = string.Empty;
             helper.InjectLocation[0].InjectorDescriptions = new IUCInjectorDescription[1];
             helper.InjectLocation[0].InjectorDescriptions[0] = new InjectorDescriptionHelper();
-            helper.InjectLocation[0].InjectorDescriptions[0].ID = Resources.InjectorID;
-            helper.InjectLocation[0].InjectorDescriptions[0].Name = Resources.InjectorID;
+            helper.InjectLocation[0].InjectorDescriptions[0].ID = Properties.Resources.InjectorID;
+            helper.InjectLocation[0].InjectorDescriptions[0].Name = Properties.Resources.InjectorID;
             return helper;
         }
 
@@ -350,7 +340,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             // be accepted.
             if (result == false)
             {
-                error = String.Format(Resources.ErrorMessage_ValidateVial, _injectionHelper.ValidVialRange);
+                error = String.Format(Properties.Resources.ErrorMessage_ValidateVial, _injectionHelper.ValidVialRange);
             }
 
             return result;
@@ -372,8 +362,8 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             if (OptionalSettings.Settings.PretreatmentOptimizationEnabled && _methodData != null)
             {
                 var overlap_mode = _methodData.PretreatmentOverlapMode;
-                if (overlap_mode == MethodData.EnumPretreatmentOverlapMode.Optimize ||
-                    overlap_mode == MethodData.EnumPretreatmentOverlapMode.Normal)
+                if (overlap_mode == MethodData.EnumPretreatmentOverlapMode.Automatic ||
+                    overlap_mode == MethodData.EnumPretreatmentOverlapMode.Manual)
                 {
                     result = true;
                 }

@@ -1,4 +1,5 @@
 using System;
+using EnumRinseType = Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseType;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -12,7 +13,6 @@ using System.Resources;
 using Calvetix.LCDriver.LCBase;
 using Calvetix.LCDriver.LCBaseUI;
 using Calvetix.LCDriver.LCBaseUI.CommonEvent;
-using Calvetix.LCDriver.CBM20A.CommonUI.MessageBox;
 using Calvetix.LCDriver.CBM20A.Autosampler.Properties;
 using Calvetix.LCDriver.CBM20A.CommonData;
 using Calvetix.LCDriver.CommonData;
@@ -67,7 +67,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         /// <summary>
         /// In this control it is used only to choose the help topic.
         /// </summary>
-        private ConfigData.EnumInjectionType _injectionType = ConfigData.EnumInjectionType.Syringe; // 分析種類
+        private ConfigData.EnumInjectionType _injectionType = ConfigData.EnumInjectionType.Direct; // 分析種類
         /// <summary>
         /// 分析種類プロパティ
         /// </summary>
@@ -81,7 +81,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 
         }//
 
-        private EnumSamplerType _model = EnumSamplerType.UFLC; // 機種設定
+        private EnumSamplerType _model = EnumSamplerType.SIL30AC; // 機種設定
         /// <summary>
         /// 機種の設定を取得する
         /// </summary>
@@ -103,8 +103,8 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                     // 機種別表示コントロールの制御
                     // UFLC
                     // HSMS
-                    case EnumSamplerType.UFLC:
-                    case EnumSamplerType.HSMS_A20:
+                    case EnumSamplerType.SIL30AC:
+                    case EnumSamplerType.SIL30ACMP:
                         //Rinse Pump Method
                         _ultraComboRinseType.Visible
                             = _ultraButtonReferFlowChannel.Visible
@@ -124,12 +124,12 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                     // SIL-20AD
                     // SIL-20ACXR
                     // SIL-20ADXR
-                    case EnumSamplerType.SIL_20A:
-                    case EnumSamplerType.SIL_20AXR:
-                    case EnumSamplerType.SIL_30AC:
-                    case EnumSamplerType.SIL_30AC_XR:
+                    case EnumSamplerType.SIL20A:
+                    case EnumSamplerType.SIL20AXR:
+                    case EnumSamplerType.SIL20AC:
+                    case EnumSamplerType.SIL20ACXR:
                         //Rinse Pump Method
-                        _ultraComboRinseType.Value = EnumRinseType.External;
+                        _ultraComboRinseType.Value = EnumRinseType.ExternalOnly;
                         _ultraComboRinseType.Visible
                             = _ultraButtonReferFlowChannel.Visible
                             = _ultraLabelRinseType.Visible
@@ -216,7 +216,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                     }
                     else
                     {
-                        _ultraLabelExternal.Visible = (rinseType == EnumRinseType.External) ? isVisibleFromSamplerType : false;
+                        _ultraLabelExternal.Visible = (rinseType == EnumRinseType.ExternalOnly) ? isVisibleFromSamplerType : false;
                         _ultraLabelRinsePortLiquid.Visible = false;
                         _ultraComboRinseLiquid.Visible = false;
                     }
@@ -287,8 +287,8 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             // Value selects it and handlers can cast SelectedItem.Tag.
             this._ultraComboRinseType.Items.Add(EnumRinseType.Off, GetRinseTypeText(EnumRinseType.Off)).Tag =
                 EnumRinseType.Off;
-            this._ultraComboRinseType.Items.Add(EnumRinseType.External, GetRinseTypeText(EnumRinseType.External)).Tag =
-                EnumRinseType.External;
+            this._ultraComboRinseType.Items.Add(EnumRinseType.ExternalOnly, GetRinseTypeText(EnumRinseType.ExternalOnly)).Tag =
+                EnumRinseType.ExternalOnly;
             this._ultraComboRinseType.Items.Add(EnumRinseType.InternalExternal, GetRinseTypeText(EnumRinseType.InternalExternal)).Tag =
                 EnumRinseType.InternalExternal;
             this._ultraComboRinseType.Items.Add(EnumRinseType.Off_FastLC, GetRinseTypeText(EnumRinseType.Off_FastLC)).Tag =
@@ -361,12 +361,12 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 
             data = new RinseMethodData();
 
-            var type = EnumRinseType.External;
+            var type = EnumRinseType.ExternalOnly;
             // SIL models hide the rinse type combo, so External decides which fields are copied
             // and the combo is not read.
             if (IsSIL20A()) //SILモデルではコンボボックスが非表示のため
             {
-                type = EnumRinseType.External;
+                type = EnumRinseType.ExternalOnly;
             }
             else
             {
@@ -381,13 +381,13 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             // DipTime and RinsePumpMethod are copied only for External and InternalExternal. For
             // Off and Off_FastLC they keep what a new ExternalRinseData holds. RinseMode and
             // RinseTime are always copied.
-            if (type == EnumRinseType.External || type == EnumRinseType.InternalExternal)
+            if (type == EnumRinseType.ExternalOnly || type == EnumRinseType.InternalExternal)
             {
                 data.ExternalRinse.DipTime = this._data.ExternalRinse.DipTime;
             }
 
             //Rinse Pump Method
-            if (type == EnumRinseType.External || type == EnumRinseType.InternalExternal)
+            if (type == EnumRinseType.ExternalOnly || type == EnumRinseType.InternalExternal)
             {
                 data.ExternalRinse.RinsePumpMethod = this._data.ExternalRinse.RinsePumpMethod;
             }
@@ -400,10 +400,10 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         /// </summary>
         private bool IsSIL20A()
         {
-            return Model == EnumSamplerType.SIL_20A
-                || Model == EnumSamplerType.SIL_20AXR
-                || Model == EnumSamplerType.SIL_30AC
-                || Model == EnumSamplerType.SIL_30AC_XR;
+            return Model == EnumSamplerType.SIL20A
+                || Model == EnumSamplerType.SIL20AXR
+                || Model == EnumSamplerType.SIL30AC
+                || Model == EnumSamplerType.SIL20ACXR;
         }
 
         /// <summary>
@@ -503,7 +503,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             {
                 // The third argument is the input step, Math.Pow(10, -DECIMAL_POINT_DIPTIME). A
                 // value of 1 shows 0.1, and 2 shows 0.01.
-                SetErrorProvider(_ultraTextRinseMode, string.Format(Resources.ErrorMessage_InvalidRange, MethodData.MIN_RINSE_DIP_TIME, MethodData.MAX_RINSE_DIP_TIME, Math.Pow(10, -1 * MethodData.DECIMAL_POINT_DIPTIME)));
+                SetErrorProvider(_ultraTextRinseMode, string.Format(Properties.Resources.ErrorMessage_InvalidRange, MethodData.MIN_RINSE_DIP_TIME, MethodData.MAX_RINSE_DIP_TIME, Math.Pow(10, -1 * MethodData.DECIMAL_POINT_DIPTIME)));
                 result = false;
             }
 
@@ -533,7 +533,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             {
                 // Same message layout as the dip time check, with the step taken from
                 // DECIMAL_POINT_RINSETIME.
-                SetErrorProvider(_ultraTextRinsePumpMethod, string.Format(Resources.ErrorMessage_InvalidRange, MethodData.MIN_RINSE_TIME, MethodData.MAX_RINSE_TIME, Math.Pow(10, -1 * MethodData.DECIMAL_POINT_RINSETIME)));
+                SetErrorProvider(_ultraTextRinsePumpMethod, string.Format(Properties.Resources.ErrorMessage_InvalidRange, MethodData.MIN_RINSE_TIME, MethodData.MAX_RINSE_TIME, Math.Pow(10, -1 * MethodData.DECIMAL_POINT_RINSETIME)));
                 result = false;
             }
 
@@ -559,7 +559,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                 case EnumRinseType.Off:
                     result = Properties.Resources.RinseType_Off;
                     break;
-                case EnumRinseType.External:
+                case EnumRinseType.ExternalOnly:
                     result = Properties.Resources.RinseType_ExternalOnly;
                     break;
                 case EnumRinseType.InternalExternal:
@@ -607,7 +607,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         {
             Control control = sender as Control;
 
-            UIHelpProcedure.EnumHelpID helpID = UIHelpProcedure.EnumHelpID.None;
+            UIHelpProcedure.EnumHelpID helpID = UIHelpProcedure.EnumHelpID.UC_Method_Autosampler_Autosampler;
 
             EnumRinseType rinseTypeTmp = (EnumRinseType)_ultraComboRinseType.Value;
 
@@ -615,20 +615,20 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             // injection type passes None.
             switch (this._injectionType)
             {
-                case ConfigData.EnumInjectionType.Syringe:
+                case ConfigData.EnumInjectionType.Direct:
                     switch (rinseTypeTmp)
                     {
                         case EnumRinseType.Off:
-                            helpID = UIHelpProcedure.EnumHelpID.S1053_RinseSetting_RinseType_Off;
+                            helpID = UIHelpProcedure.EnumHelpID.UC_Method_Autosampler_Flow_Direct_Off;
                             break;
-                        case EnumRinseType.External:
-                            helpID = UIHelpProcedure.EnumHelpID.S1054_RinseSetting_RinseType_External;
+                        case EnumRinseType.ExternalOnly:
+                            helpID = UIHelpProcedure.EnumHelpID.UC_Method_Autosampler_Flow_Direct_External;
                             break;
                         case EnumRinseType.InternalExternal:
-                            helpID = UIHelpProcedure.EnumHelpID.S1055_RinseSetting_RinseType_InternalExternal;
+                            helpID = UIHelpProcedure.EnumHelpID.UC_Method_Autosampler_Flow_Direct_Internal_External;
                             break;
                         case EnumRinseType.Off_FastLC:
-                            helpID = UIHelpProcedure.EnumHelpID.S1056_RinseSetting_RinseType_Off_FastLC;
+                            helpID = UIHelpProcedure.EnumHelpID.UC_Method_Autosampler_Flow_Direct_Off_Fast;
                             break;
                     }
                     break;
@@ -636,16 +636,16 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                     switch (rinseTypeTmp)
                     {
                         case EnumRinseType.Off:
-                            helpID = UIHelpProcedure.EnumHelpID.S1057_RinseSetting_Loop_RinseType_Off;
+                            helpID = UIHelpProcedure.EnumHelpID.UC_Method_Autosampler_Flow_Loop_Off;
                             break;
-                        case EnumRinseType.External:
-                            helpID = UIHelpProcedure.EnumHelpID.S1058_RinseSetting_Loop_RinseType_External;
+                        case EnumRinseType.ExternalOnly:
+                            helpID = UIHelpProcedure.EnumHelpID.UC_Method_Autosampler_Flow_Loop_External;
                             break;
                         case EnumRinseType.InternalExternal:
-                            helpID = UIHelpProcedure.EnumHelpID.S1059_RinseSetting_Loop_RinseType_InternalExternal;
+                            helpID = UIHelpProcedure.EnumHelpID.UC_Method_Autosampler_Flow_Loop_Internal_External;
                             break;
                         case EnumRinseType.Off_FastLC:
-                            helpID = UIHelpProcedure.EnumHelpID.S1060_RinseSetting_Loop_RinseType_Off_FastLC;
+                            helpID = UIHelpProcedure.EnumHelpID.UC_Method_Autosampler_Flow_Loop_Off_Fast;
                             break;
                     }
                     break;
@@ -664,10 +664,10 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             // setter.
             switch (_model)
             {
-                case EnumSamplerType.SIL_20A:
-                case EnumSamplerType.SIL_20AXR:
-                case EnumSamplerType.SIL_30AC:
-                case EnumSamplerType.SIL_30AC_XR:
+                case EnumSamplerType.SIL20A:
+                case EnumSamplerType.SIL20AXR:
+                case EnumSamplerType.SIL30AC:
+                case EnumSamplerType.SIL20ACXR:
                     return;
             }
 
@@ -721,7 +721,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                     SetErrorProvider(this._ultraTextRinseMode, string.Empty);
                     SetErrorProvider(this._ultraTextRinsePumpMethod, string.Empty);
                     break;
-                case EnumRinseType.External:
+                case EnumRinseType.ExternalOnly:
                     //コントロール設定
                     //ラベル設定
                     this._ultraLabelRinseMode.Visible = true;

@@ -1,4 +1,4 @@
-using Calvetix.LCDriver.CBM20A.CommonData.NeedleStrokeStackData;
+using static Calvetix.LCDriver.CBM20A.CommonData.NeedleStrokeStackData;
 
 namespace Calvetix.LCDriver.CBM20A.Autosampler
 {
@@ -22,19 +22,19 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             // returns the same plate type.
             switch (plateType)
             {
-                case EnumPlateType._1_2ml_Vial:
+                case EnumPlateType.Rack_1p5mL:
                     ret = 83;
                     break;
-                case EnumPlateType._4ml_Vial:
+                case EnumPlateType.Rack_MTP_96:
                     ret = 84;
                     break;
-                case EnumPlateType._20ml_Vial:
+                case EnumPlateType.Rack_MTP_384:
                     ret = 85;
                     break;
-                case EnumPlateType._Plate50:
+                case EnumPlateType.Rack_DWP_96:
                     ret = 86;
                     break;
-                case EnumPlateType._Plate100:
+                case EnumPlateType.Rack_DWP_384:
                     ret = 87;
                     break;
             }
@@ -54,22 +54,22 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             switch (rackCode)
             {
                 case 83:
-                    type = EnumPlateType._1_2ml_Vial;
+                    type = EnumPlateType.Rack_1p5mL;
                     break;
                 case 84:
-                    type = EnumPlateType._4ml_Vial;
+                    type = EnumPlateType.Rack_MTP_96;
                     break;
                 case 85:
-                    type = EnumPlateType._20ml_Vial;
+                    type = EnumPlateType.Rack_MTP_384;
                     break;
                 case 86:
-                    type = EnumPlateType._Plate50;
+                    type = EnumPlateType.Rack_DWP_96;
                     break;
                 case 87:
-                    type = EnumPlateType._Plate100;
+                    type = EnumPlateType.Rack_DWP_384;
                     break;
                 default:
-                    type = EnumPlateType._None;
+                    type = EnumPlateType.None;
                     break;
             }
             return type;
@@ -88,19 +88,19 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             // so keep them matched case by case with GetPlateType.
             switch (plateType)
             {
-                case EnumPlateType._1_2ml_Vial:
+                case EnumPlateType.Rack_1p5mL:
                     stackCode = 7;
                     break;
-                case EnumPlateType._4ml_Vial:
+                case EnumPlateType.Rack_MTP_96:
                     stackCode = 1;
                     break;
-                case EnumPlateType._20ml_Vial:
+                case EnumPlateType.Rack_MTP_384:
                     stackCode = 2;
                     break;
-                case EnumPlateType._Plate50:
+                case EnumPlateType.Rack_DWP_96:
                     stackCode = 4;
                     break;
-                case EnumPlateType._Plate100:
+                case EnumPlateType.Rack_DWP_384:
                     stackCode = 3;
                     break;
             }
@@ -120,23 +120,23 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             switch (stackCode)
             {
                 case 1:
-                    type = EnumPlateType._4ml_Vial;
+                    type = EnumPlateType.Rack_MTP_96;
                     break;
                 case 2:
-                    type = EnumPlateType._20ml_Vial;
+                    type = EnumPlateType.Rack_MTP_384;
                     break;
                 case 3:
-                    type = EnumPlateType._Plate100;
+                    type = EnumPlateType.Rack_DWP_384;
                     break;
                 case 4:
-                    type = EnumPlateType._Plate50;
+                    type = EnumPlateType.Rack_DWP_96;
                     break;
                 case 7:
-                    type = EnumPlateType._1_2ml_Vial;
+                    type = EnumPlateType.Rack_1p5mL;
                     break;
                 case 0:
                 default:
-                    type = EnumPlateType._None;
+                    type = EnumPlateType.None;
                     break;
             }
             return type;

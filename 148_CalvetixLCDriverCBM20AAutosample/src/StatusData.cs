@@ -90,7 +90,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         {
             // The serializer is built once per type and shared by every instance through
             // Serializer.
-            _xmlSerializer = new StatusDataSerializer();
+            _xmlSerializer = new XmlSerializer(typeof(StatusData));
         }
 
         #endregion

@@ -11,7 +11,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         private const int IDX_VIAL = 417;
         private const int IDX_STATUS4 = 1199;
 
-        private EnumSamplerType _model = EnumSamplerType.SIL_30AC;
+        private EnumSamplerType _model = EnumSamplerType.SIL30AC;
 
         public EnumSamplerType Model
         {
@@ -36,15 +36,15 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                 default:
                     return;
 
-                case EnumSamplerType.SIL_30AC:
-                case EnumSamplerType.SIL_20A:
-                case EnumSamplerType.SIL_20AC:
-                case EnumSamplerType.SIL_20AC_Argon:
-                case EnumSamplerType.SIL_20AC_NonCooler:
+                case EnumSamplerType.SIL30AC:
+                case EnumSamplerType.SIL20A:
+                case EnumSamplerType.SIL20AC:
+                case EnumSamplerType.SIL20AXR:
+                case EnumSamplerType.SIL20ACXR:
                     LoadParameterMap(Calvetix.LCDriver.CBM20A.Autosampler.ValDat.SIL30AC_StatusParamMap.ResourceManager);
                     break;
 
-                case EnumSamplerType.SIL_30ACMP:
+                case EnumSamplerType.SIL30ACMP:
                     LoadParameterMap(Calvetix.LCDriver.CBM20A.Autosampler.ValDat.SIL30ACMP_StatusParamMap.ResourceManager);
                     break;
             }
@@ -62,7 +62,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 
             // Bits 15 to 17 of status word 4 are read as rack temperature control flags on
             // SIL_30ACMP and only bit 15, as the cooler flag, on other models.
-            if (Model == EnumSamplerType.SIL_30ACMP)
+            if (Model == EnumSamplerType.SIL30ACMP)
             {
                 uint status = cbm.Mon.GetUI4(StatusParams.IDX_STATUS4);
                 

@@ -28,28 +28,28 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         {
             ResourceManager lfCommon = LCDriver.CommonData.Resources.NamedStrings.ResourceManager;
             ResourceManager lfData = Resources.NamedStrings.ResourceManager;
-            ResourceManager sample = SamplerStatus.ResourceManager;
+            ResourceManager sample = ValDat.SamplerStatus.ResourceManager;
             ResourceManager model = null;
 
             // Models not listed here load only the common descriptions.
             switch (Model)
             {
-                case EnumSamplerType.SIL_30AC:
-                    model = SIL30AC_Status.ResourceManager;
+                case EnumSamplerType.SIL30AC:
+                    model = ValDat.SIL30AC_Status.ResourceManager;
                     break;
                 
-                case EnumSamplerType.SIL_30ACMP:
-                    model = SIL30ACMP_Status.ResourceManager;
+                case EnumSamplerType.SIL30ACMP:
+                    model = ValDat.SIL30ACMP_Status.ResourceManager;
                     break;
 
-                case EnumSamplerType.SIL_20AC:
-                case EnumSamplerType.SIL_20AC_NonCooler:
-                    model = SIL20AC_Status.ResourceManager;
+                case EnumSamplerType.SIL20AC:
+                case EnumSamplerType.SIL20AXR:
+                    model = ValDat.SIL20AC_Status.ResourceManager;
                     break;
 
-                case EnumSamplerType.SIL_20A:
-                case EnumSamplerType.SIL_20AC_Argon:
-                    model = SIL20A_Status.ResourceManager;
+                case EnumSamplerType.SIL20A:
+                case EnumSamplerType.SIL20ACXR:
+                    model = ValDat.SIL20A_Status.ResourceManager;
                     break;
             }
 

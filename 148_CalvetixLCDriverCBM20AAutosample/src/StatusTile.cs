@@ -4,7 +4,6 @@ using Calvetix.LCDriver.CBM20A.Autosampler.StatusTileUI;
 using Calvetix.LCDriver.CommonData;
 using Calvetix.UniversalControl;
 using Calvetix.UniversalControl.Types;
-using Calvetix.UniversalControl.UI.Core;
 using UCIFStatus = Calvetix.UniversalControl.UI.StatusInterfaces;
 
 namespace Calvetix.LCDriver.CBM20A.Autosampler

@@ -750,7 +750,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         private void SetStatusData(StatusData statusData)
         {
             // 運転状態でなければ
-            if (statusData.ConnectionState != Calvetix.UniversalControl.Types.EDeviceConnectionStates.Operation)
+            if (statusData.ConnectionState != Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOnline)
             {
                 // Statusの設定はすべてオフラインデータ扱い
                 this.OfflineStatusData();
@@ -1082,8 +1082,8 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         {
             switch (type)
             {
-            case ConfigData.EnumInjectionType.Direct: return Resources.InjectionType_Direct;
-            case ConfigData.EnumInjectionType.Loop: return Resources.InjectionType_Loop;
+            case ConfigData.EnumInjectionType.Direct: return Properties.Resources.InjectionType_Direct;
+            case ConfigData.EnumInjectionType.Loop: return Properties.Resources.InjectionType_Loop;
             // Unknown injection types are shown as empty text.
             default: return string.Empty;
             }
@@ -1175,7 +1175,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         private static bool CheckSamplerModel_IsMP(EnumSamplerType samplerType)
         {
             // Only SIL30AD_MP counts as an MP model.
-            if (samplerType == EnumSamplerType.SIL30AD_MP)
+            if (samplerType == EnumSamplerType.SIL30ACMP)
             {
                 return true;
             }

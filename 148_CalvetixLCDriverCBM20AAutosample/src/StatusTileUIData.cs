@@ -1,6 +1,5 @@
 using System.Windows.Input;
 
-using Calvetix.LCDriver.CBM20A.Autosampler.ParamTileUI;
 using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.LCBase;
 using Calvetix.LCDriver.LCBaseUI;
@@ -38,7 +37,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         /// <summary>
         /// The tile starts out in the Finished state until someone sets TileState.
         /// </summary>
-        private EnumTileState _tileState = EnumTileState.Finished;
+        private EnumTileState _tileState = EnumTileState.Normal;
 
         private bool _coolerOnInParamUI = false;
 
@@ -642,7 +641,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         {
             // ThermoFixed samplers always show the numeric setpoint, even when CoolerOn is false.
             // Other samplers show "Off" when cooling is disabled.
-            if (samplerType == EnumSamplerType.ThermoFixed)
+            if (samplerType == EnumSamplerType.SIL30ACMP)
             {
                 return temperature.ToString("F0");
             }

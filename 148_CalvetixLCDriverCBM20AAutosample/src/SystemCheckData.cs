@@ -288,7 +288,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             {
                 // Unknown is treated as CTC so that a description set is still loaded and the
                 // limits are not left at zero.
-                type = EnumSamplerType.CTC;
+                type = EnumSamplerType.SIL30AC;
             }
 
             // CBM20AのDLロジック内で、プロパティマネージャへのモデルセットが存在するため、CTCでの実装で問題なし

@@ -1,4 +1,5 @@
 using System;
+using CalvetixNumericEditor = Calvetix.LCDriver.CBM20A.CommonUI.CalvetixNumericEditor;
 using System.ComponentModel;
 using System.Drawing;
 using System.Text;
@@ -12,7 +13,6 @@ using Infragistics.Win.UltraWinMaskedEdit;
 
 using Calvetix.LCDriver.LCBaseUI;
 using Calvetix.LCDriver.CommonData;
-using Calvetix.LCDriver.CommonData.Utility;
 using Calvetix.LCDriver.CBM20A.CommonUI;
 
 namespace Calvetix.LCDriver.CBM20A.Autosampler
@@ -32,7 +32,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         /// <summary>
         /// モデル
         /// </summary>
-        private EnumSamplerType _model = EnumSamplerType.Shared;
+        private EnumSamplerType _model = EnumSamplerType.SIL30ACMP;
 
         private IContainer components;
         private UltraLabel _ultraLabelCooler;
@@ -62,9 +62,9 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                 // Models not listed here leave visibility as it was.
                 switch (_model)
                 {
-                    case EnumSamplerType.Shared:
-                    case EnumSamplerType.Narrow:
-                    case EnumSamplerType.Shared2:
+                    case EnumSamplerType.SIL30ACMP:
+                    case EnumSamplerType.SIL20A:
+                    case EnumSamplerType.SIL20AC:
                     {
                         // These models switch the cooler with a checkbox and have no rack
                         // temperature control.
@@ -79,7 +79,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                         break;
                     }
 
-                    case EnumSamplerType.WPS3X000:
+                    case EnumSamplerType.SIL20AXR:
                     {
                         // This model shows rack temperature control. The cooler is a fixed label
                         // instead of a checkbox.
@@ -128,12 +128,12 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         /// <summary>
         /// DirtyEventを定義します
         /// </summary>
-        public event CommonEvent.DirtyEventHandler DirtyEvent;
+        public event LCBaseUI.CommonEvent.DirtyEventHandler DirtyEvent;
 
         /// <summary>
         /// エラー情報リストにエラーを追加するイベント
         /// </summary>
-        public event CommonEvent.AddErrorInformationEventHandler AddErrorEvent;
+        public event LCBaseUI.CommonEvent.AddErrorInformationEventHandler AddErrorEvent;
         #endregion
 
         #region コンストラクタ
@@ -155,7 +155,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         /// <param name="data"></param>
         internal void UpdateUI(TemperatureSettingsData data)
         {          
-            if (Model == EnumSamplerType.Shared || Model == EnumSamplerType.Narrow || Model == EnumSamplerType.Shared2)
+            if (Model == EnumSamplerType.SIL30ACMP || Model == EnumSamplerType.SIL20A || Model == EnumSamplerType.SIL20AC)
             {
                 _ultraCheckCooler.Checked = data.CoolerTemperature_IsUsed;
             }
@@ -207,13 +207,13 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             // IsUsed ends false. Models not listed keep the checkbox value.
             switch (_model)
             {
-                case EnumSamplerType.Shared:
-                case EnumSamplerType.Narrow:
-                case EnumSamplerType.Shared2:
+                case EnumSamplerType.SIL30ACMP:
+                case EnumSamplerType.SIL20A:
+                case EnumSamplerType.SIL20AC:
                     data.CoolerTemperature_IsUsed = _ultraCheckCooler.Checked;
                     break;
 
-                case EnumSamplerType.WPS3X000:
+                case EnumSamplerType.SIL20AXR:
                 case EnumSamplerType.SIL30AC:
                 case EnumSamplerType.SIL40:
                     data.CoolerTemperature_IsUsed = false;
@@ -322,7 +322,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 
             if (this.AddErrorEvent != null)
             {
-                CommonEvent.AddErrorInformationEventArgs addError = new CommonEvent.AddErrorInformationEventArgs((Control)this);
+                LCBaseUI.CommonEvent.AddErrorInformationEventArgs addError = new LCBaseUI.CommonEvent.AddErrorInformationEventArgs((Control)this);
                 // The ID is the tab index plus 30, e.g. TabIndex 2 gives 32. An empty message is
                 // sent too, so the listener can drop a cleared error.
                 addError.SenderID = sender.TabIndex + FORM_ERROR_BASE_INDEX;

@@ -19,7 +19,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler {
         /// </summary>
         private string _modelName = string.Empty;
 
-        private Calvetix.LCDriver.CommonData.EnumSamplerType _model = Calvetix.LCDriver.CommonData.EnumSamplerType.CBM20A;
+        private Calvetix.LCDriver.CommonData.EnumSamplerType _model = Calvetix.LCDriver.CommonData.EnumSamplerType.SIL30AC;
 
         private string _injectionType = string.Empty;
 
@@ -170,7 +170,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler {
         public void SetStatusData(StatusData data) {
             // Any state other than Connected clears all status values. Nothing model-specific is
             // read from a disconnected status.
-            if (data.ConnectionState != EDeviceConnectionStates.Connected) {
+            if (data.ConnectionState != EDeviceConnectionStates.eOnline) {
                 OfflineStatusData();
                 return;
             }
@@ -198,11 +198,11 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler {
                 // listed models fill only the single cooler, rack and stack fields. Any other
                 // model leaves those fields at their empty or -1 defaults.
                 switch (_configData.Model) {
-                    case Calvetix.LCDriver.CommonData.EnumSamplerType.CBM20A:
-                    case Calvetix.LCDriver.CommonData.EnumSamplerType.CBM20A_B:
-                    case Calvetix.LCDriver.CommonData.EnumSamplerType.CBM30A:
-                    case Calvetix.LCDriver.CommonData.EnumSamplerType.CBM30A_B:
-                    case Calvetix.LCDriver.CommonData.EnumSamplerType.CBM40L_A:
+                    case Calvetix.LCDriver.CommonData.EnumSamplerType.SIL30AC:
+                    case Calvetix.LCDriver.CommonData.EnumSamplerType.SIL20ACXR:
+                    case Calvetix.LCDriver.CommonData.EnumSamplerType.SIL20A:
+                    case Calvetix.LCDriver.CommonData.EnumSamplerType.SIL20AC:
+                    case Calvetix.LCDriver.CommonData.EnumSamplerType.SIL20AXR:
                         _coolerOn = data.CoolerTemperature_IsUsed;
                         _coolerTemp = data.CoolerTemperature_Actual.ToString("F1");
                         _rackCode = GetRackCode(data.RackCode, data.RackInf);
@@ -219,7 +219,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler {
                         }
                     break;
 
-                    case Calvetix.LCDriver.CommonData.EnumSamplerType.CBM40R_A:
+                    case Calvetix.LCDriver.CommonData.EnumSamplerType.SIL30ACMP:
                     _rackL_CoolerOn = data.RackL_UseTemperatureControl;
                     _rackM_CoolerOn = data.RackM_UseTemperatureControl;
                     _rackR_CoolerOn = data.RackR_UseTemperatureControl;
@@ -335,11 +335,11 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler {
             }
 
             switch (_configData.Model) {
-                case Calvetix.LCDriver.CommonData.EnumSamplerType.CBM20A:
-                case Calvetix.LCDriver.CommonData.EnumSamplerType.CBM20A_B:
-                case Calvetix.LCDriver.CommonData.EnumSamplerType.CBM30A:
-                case Calvetix.LCDriver.CommonData.EnumSamplerType.CBM30A_B:
-                case Calvetix.LCDriver.CommonData.EnumSamplerType.CBM40L_A:
+                case Calvetix.LCDriver.CommonData.EnumSamplerType.SIL30AC:
+                case Calvetix.LCDriver.CommonData.EnumSamplerType.SIL20ACXR:
+                case Calvetix.LCDriver.CommonData.EnumSamplerType.SIL20A:
+                case Calvetix.LCDriver.CommonData.EnumSamplerType.SIL20AC:
+                case Calvetix.LCDriver.CommonData.EnumSamplerType.SIL20AXR:
 
                     // With the cooler not in use the text is the fixed Off resource, so set-point
                     // changes matter only while it is in use. A flip of the flag always reformats,
@@ -403,7 +403,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler {
                     }
                     break;
 
-                case Calvetix.LCDriver.CommonData.EnumSamplerType.CBM40R_A:
+                case Calvetix.LCDriver.CommonData.EnumSamplerType.SIL30ACMP:
 
                     // For CBM40R_A the set point is shown as a number whether or not control is
                     // on, so only the set point is compared.
@@ -534,7 +534,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler {
             // This reads _model from the config, not the status. CBM40R_A always shows the number,
             // while other models show Off when control is unused. Example: 4.6 with control on
             // gives "5".
-            if (_model == Calvetix.LCDriver.CommonData.EnumSamplerType.CBM40R_A) {
+            if (_model == Calvetix.LCDriver.CommonData.EnumSamplerType.SIL30ACMP) {
                 return temperature.ToString("F0");
             }
             else if (useTemperatureControl) {
@@ -878,8 +878,8 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler {
             get {
                 // Visibility depends only on the configured model, not on live status.
                 switch (_model) {
-                    case Calvetix.LCDriver.CommonData.EnumSamplerType.CBM20A:
-                    case Calvetix.LCDriver.CommonData.EnumSamplerType.CBM40R_A:
+                    case Calvetix.LCDriver.CommonData.EnumSamplerType.SIL30AC:
+                    case Calvetix.LCDriver.CommonData.EnumSamplerType.SIL30ACMP:
                         return true;
 
                     default:
@@ -894,10 +894,10 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler {
         public bool CoolerTemp_Visible {
             get {
                 switch (_model) {
-                    case Calvetix.LCDriver.CommonData.EnumSamplerType.CBM20A:
-                    case Calvetix.LCDriver.CommonData.EnumSamplerType.CBM40R_A:
-                    case Calvetix.LCDriver.CommonData.EnumSamplerType.CBM30A:
-                    case Calvetix.LCDriver.CommonData.EnumSamplerType.CBM40L_A:
+                    case Calvetix.LCDriver.CommonData.EnumSamplerType.SIL30AC:
+                    case Calvetix.LCDriver.CommonData.EnumSamplerType.SIL30ACMP:
+                    case Calvetix.LCDriver.CommonData.EnumSamplerType.SIL20A:
+                    case Calvetix.LCDriver.CommonData.EnumSamplerType.SIL20AC:
                         return true;
 
                     default:
@@ -912,9 +912,9 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler {
         public bool ChangerTemp_Visible {
             get {
                 switch (_model) {
-                    case Calvetix.LCDriver.CommonData.EnumSamplerType.CBM20A:
-                    case Calvetix.LCDriver.CommonData.EnumSamplerType.CBM30A:
-                    case Calvetix.LCDriver.CommonData.EnumSamplerType.CBM40L_A:
+                    case Calvetix.LCDriver.CommonData.EnumSamplerType.SIL30AC:
+                    case Calvetix.LCDriver.CommonData.EnumSamplerType.SIL30ACMP:
+                    case Calvetix.LCDriver.CommonData.EnumSamplerType.SIL20A:
                         // The changer temperature is visible only for these three models with a
                         // changer installed. The _B variants and CBM40R_A never show it.
                         if (_rackChangerInstalled) {

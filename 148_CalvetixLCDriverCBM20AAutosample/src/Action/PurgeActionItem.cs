@@ -44,12 +44,12 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler.Action
                 return false;
             }
 
-            if (_status.ConnectionState != EDeviceConnectionStates.Idle)
+            if (_status.ConnectionState != EDeviceConnectionStates.eOnline)
             {
                 return false;
             }
 
-            if (_status.ErrorState == EDeviceErrorStates.Error)
+            if (_status.ErrorState == EDeviceErrorStates.eError)
             {
                 return false;
             }

@@ -32,10 +32,10 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler.Report
                 // リンスポンプ
                 case "RinsePumpOption":
                      // The rinse pump option appears only for these four sampler models.
-                     return (_config.Model == EnumSamplerType.ManualSampler)	||
-							(_config.Model == EnumSamplerType.SampleGuard)		||
-                            (_config.Model == EnumSamplerType.ManConfig2)		||
-                            (_config.Model == EnumSamplerType.MiniSampler);
+                     return (_config.Model == EnumSamplerType.SIL20A)	||
+							(_config.Model == EnumSamplerType.SIL20AC)		||
+                            (_config.Model == EnumSamplerType.SIL20AXR)		||
+                            (_config.Model == EnumSamplerType.SIL20ACXR);
 
                 //  ラックチェンジャを使うか
                 case "UseRackChanger":
@@ -67,7 +67,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler.Report
                 //  ラック順
                 case "RackOrder":
                     // Rack order appears only for the Autosampler model.
-                    return _config.Model == EnumSamplerType.Autosampler;
+                    return _config.Model == EnumSamplerType.SIL30ACMP;
 
 
                 default:

@@ -174,7 +174,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler.Report
             TableData dataTable = new TableData();
             dataTable.ID = tableID;
             dataTable.Name = tableName;
-            dataTable.SetTabelFormat(new ReportTableFormat.TableChart_ColumnRowName());
+            dataTable.SetTabelFormat(new DataHelper.ReportTableFormat.TableChart_ColumnRowName());
 
             int rowIndex = 0;
             System.Resources.ResourceManager reportItemResource = Calvetix.LCDriver.CBM20A.Autosampler.Resources.MethodReportStrings.ResourceManager;

@@ -33,7 +33,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler.Report
 
         public SectionData Create(String sectionID, UCPropertiyManager<MethodData> propertyManager, MethodData methodData)
         {
-            SectionReportDataCollector sectionCollector = new SectionReportDataCollector(sectionID, _resourceReportSection);
+            SectionReportDataCollector sectionCollector = new SectionReportDataCollector(sectionID, _resourceReportSection, null);
             List<IUCKeyValue> rcValueCollection = sectionCollector.GetRCValueCollection<MethodData>(propertyManager, methodData);
             List<IUCKeyIdentification> identificationCollection = sectionCollector.GetIdentificationCollection<MethodData>(propertyManager, methodData);
 
@@ -139,7 +139,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler.Report
                         }
                     }
 
-                    pretreatProgramTable.SetTabelFormat(new ReportTableFormat.TableChart_ColumnRowName());
+                    pretreatProgramTable.SetTabelFormat(new DataHelper.ReportTableFormat.TableChart_ColumnRowName());
                     rootSection.Add(pretreatProgramTable);
 
 

@@ -48,7 +48,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler.Report
       List<string> reagentNames = new List<string>();
       for (int reagentID = 1; reagentID <= 3; ++reagentID)
         reagentNames.Add(string.Format(MethodReportStrings.Pretreat_Reagent_Reagent + "{0}", (object) reagentID.ToString()));
-      tableData1.SetTabelFormat((IReportTableFormat) new ReportTableFormat.TableChart_ColumnRowName(stringList, MethodReportStrings.Pretreat_Reagent_Reagent, reagentNames, true));
+      tableData1.SetTabelFormat((IReportTableFormat) new DataHelper.ReportTableFormat.TableChart_ColumnRowName(stringList, MethodReportStrings.Pretreat_Reagent_Reagent, reagentNames, true));
       emptySection.Add(tableData1);
       for (int reagentID = 1; reagentID <= 3; ++reagentID)
       {

@@ -44,18 +44,18 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler.Report
           // sample discharge speed.
           return this._method.UseAutosampler && this._method.RinseType != 3;
         case "ControlVialNeedleStroke":
-          return this._method.UseAutosampler && this._method.Model != EnumSamplerType.SIL_32ACP;
+          return this._method.UseAutosampler && this._method.Model != EnumSamplerType.SIL30ACMP;
         case "PretreatmentProgram":
         case "PretreatmentProgramComment":
         case "CoolerTemperature_IsUsed":
         case "Pretreat_Mode":
           // These settings and needle stroke control are only shown for models other than
           // SIL_32ACP, which instead shows the per-rack temperature control flags below.
-          return this._method.UseAutosampler && this._method.Model != EnumSamplerType.SIL_32ACP;
+          return this._method.UseAutosampler && this._method.Model != EnumSamplerType.SIL30ACMP;
         case "RackL_UseTemperatureControl":
         case "RackM_UseTemperatureControl":
         case "RackR_UseTemperatureControl":
-          return this._method.UseAutosampler && this._method.Model == EnumSamplerType.SIL_32ACP;
+          return this._method.UseAutosampler && this._method.Model == EnumSamplerType.SIL30ACMP;
         case "NeedleStrokeOffsetValue":
         case "StackA_NeedleStrokeOffsetValue":
         case "StackB_NeedleStrokeOffsetValue":
@@ -74,7 +74,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler.Report
         case "ExternalRinse_RinseTime":
           // On SIL_10AD and SIL_32ACP the external rinse settings need rinse type 1 or 2; on every
           // other model they follow UseAutosampler alone.
-          return this._method.Model != EnumSamplerType.SIL_10AD && this._method.Model != EnumSamplerType.SIL_32ACP ? this._method.UseAutosampler : this._method.UseAutosampler && (1 == this._method.RinseType || 2 == this._method.RinseType);
+          return this._method.Model != EnumSamplerType.SIL30AC && this._method.Model != EnumSamplerType.SIL30ACMP ? this._method.UseAutosampler : this._method.UseAutosampler && (1 == this._method.RinseType || 2 == this._method.RinseType);
         case "InternalRinse_RinsingSequence":
         case "InternalRinse_RinseVolume":
         case "InternalRinse_DoSampleEquilibration":
@@ -86,7 +86,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler.Report
           // PurgeTimeRP and PurgeTimeML show for any other rinse type instead.
           return this._method.UseAutosampler && 2 == this._method.RinseType;
         case "PurgeTime":
-          return this._method.UseAutosampler && (EnumSamplerType.SCL_20A == this._method.Model || EnumSamplerType.SIL_20A == this._method.Model || (EnumSamplerType.SIL_30AC == this._method.Model || EnumSamplerType.SIL_30AD == this._method.Model));
+          return this._method.UseAutosampler && (EnumSamplerType.SIL20A == this._method.Model || EnumSamplerType.SIL20A == this._method.Model || (EnumSamplerType.SIL30AC == this._method.Model || EnumSamplerType.SIL30AC == this._method.Model));
         case "InternalRinse_SpecifyRinsingStartTime":
           return this._method.UseAutosampler && 2 == this._method.RinseType && !this._property.IsLoopInjection();
         case "InternalRinse_RinsingStartTime":
@@ -116,17 +116,17 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler.Report
         case "CheckRackInAnalysis":
           return this._method.UseAutosampler;
         case "SamplerRack":
-          return this._method.UseAutosampler && this._method.CheckRackInAnalysis && this._method.Model != EnumSamplerType.SIL_32ACP;
+          return this._method.UseAutosampler && this._method.CheckRackInAnalysis && this._method.Model != EnumSamplerType.SIL30ACMP;
         case "ChangerStackA":
         case "ChangerStackB":
         case "ChangerStackC":
         case "ChangerStackD":
           // Changer stacks only show when the selected rack is the changer rack code.
-          return this._method.UseAutosampler && this._method.CheckRackInAnalysis && (this._method.Model != EnumSamplerType.SIL_32ACP && this._method.SamplerRack == this.SAMPLER_RACK_IS_CHANGER);
+          return this._method.UseAutosampler && this._method.CheckRackInAnalysis && (this._method.Model != EnumSamplerType.SIL30ACMP && this._method.SamplerRack == this.SAMPLER_RACK_IS_CHANGER);
         case "RackPlateL":
         case "RackPlateM":
         case "RackPlateR":
-          return this._method.UseAutosampler && this._method.CheckRackInAnalysis && this._method.Model != EnumSamplerType.SIL_10AD;
+          return this._method.UseAutosampler && this._method.CheckRackInAnalysis && this._method.Model != EnumSamplerType.SIL30AC;
         case "ExecuteSamplerPurge":
           return this._method.UseAutosampler;
         case "Pretreat_Dilution_SourceVialTrayNumber":

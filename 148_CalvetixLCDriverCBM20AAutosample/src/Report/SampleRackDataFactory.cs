@@ -49,7 +49,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler.Report
         return (SectionData) null;
       ParameterData parameterData = this._parameterDataFactory.CreateByRCValue(checkRackIdentification, (IUCKeyValue) checkRackValue);
       emptySection.Add(parameterData);
-      if (methodData.Model == EnumSamplerType.SIL_32ACP)
+      if (methodData.Model == EnumSamplerType.SIL30ACMP)
       {
         RackTableFactory rackTableFactory = new RackTableFactory(propertyManager, methodData, this._parameterDataFactory);
         TableData tableData = (TableData) null;
@@ -59,7 +59,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler.Report
           tableData = rackTableFactory.Create("SampleRackTableMP", MethodReportStrings.SampleRackTable);
         emptySection.Add(tableData);
       }
-      else if (methodData.Model != EnumSamplerType.SIL_32ACP)
+      else if (methodData.Model != EnumSamplerType.SIL30ACMP)
       {
         NeedleStrokeTableFactory needleStrokeTableFactory = new NeedleStrokeTableFactory(propertyManager, methodData, this._parameterDataFactory);
         // With rack check off the full needle stroke table is printed; with it on, audit trail

@@ -62,7 +62,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler.Serializers.ConfigData
             WriteElementStringRaw(@"NeedleLoopVolume", @"", System.Xml.XmlConvert.ToString((System.Double)((System.Double)o.NeedleLoopVolume)));
             WriteElementStringRaw(@"MTPWellType", @"", System.Xml.XmlConvert.ToString((System.Int32)((System.Int32)o.MTPWellType)));
             WriteElementStringRaw(@"RackOrder", @"", System.Xml.XmlConvert.ToString((System.Int32)((System.Int32)o.RackOrder)));
-            WriteElementStringRaw(@"RinsePumpOption", @"", System.Xml.XmlConvert.ToString((System.Int32)((System.Int32)o.RinsePumpOption)));
+            WriteElementStringRaw(@"RinsePumpOption", @"", System.Xml.XmlConvert.ToString((System.Boolean)((System.Boolean)o.RinsePumpOption)));
             // Element order here fixes the sequence in the saved file. Reordering these calls
             // changes the layout that existing files and readers expect.
             Write8_NeedleStrokeRackData(@"NeedleStrokeTable", @"", ((Calvetix.LCDriver.CBM20A.CommonData.NeedleStrokeRackData)o.NeedleStrokeTable), false, false);
@@ -76,9 +76,9 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler.Serializers.ConfigData
             // The largest value written is 4294967295.
             WriteElementStringRaw(@"SystemCheck_Injections", @"", System.Xml.XmlConvert.ToString((System.UInt32)((System.UInt32)o.SystemCheck_Injections)));
             WriteElementStringRaw(@"SystemCheck_HighPressureValveRotations", @"", System.Xml.XmlConvert.ToString((System.UInt32)((System.UInt32)o.SystemCheck_HighPressureValveRotations)));
-            WriteElementStringRaw(@"SystemCheck_HighPressureValveStatorUsed", @"", System.Xml.XmlConvert.ToString((System.Boolean)((System.Boolean)o.SystemCheck_HighPressureValveStatorUsed)));
+            WriteElementStringRaw(@"SystemCheck_HighPressureValveStatorUsed", @"", System.Xml.XmlConvert.ToString((System.Int32)((System.Int32)o.SystemCheck_HighPressureValveStatorUsed)));
             WriteElementStringRaw(@"SystemCheck_LowPressureValveRotations", @"", System.Xml.XmlConvert.ToString((System.UInt32)((System.UInt32)o.SystemCheck_LowPressureValveRotations)));
-            WriteElementStringRaw(@"SystemCheck_LowPressureValveStatorUsed", @"", System.Xml.XmlConvert.ToString((System.Boolean)((System.Boolean)o.SystemCheck_LowPressureValveStatorUsed)));
+            WriteElementStringRaw(@"SystemCheck_LowPressureValveStatorUsed", @"", System.Xml.XmlConvert.ToString((System.Int32)((System.Int32)o.SystemCheck_LowPressureValveStatorUsed)));
             WriteElementStringRaw(@"SystemCheck_RinsePumpOperatingTime", @"", System.Xml.XmlConvert.ToString((System.UInt32)((System.UInt32)o.SystemCheck_RinsePumpOperatingTime)));
             WriteElementStringRaw(@"Attribute_RackChangerInstalled", @"", System.Xml.XmlConvert.ToString((System.Boolean)((System.Boolean)o.Attribute_RackChangerInstalled)));
             WriteEndElement(o);

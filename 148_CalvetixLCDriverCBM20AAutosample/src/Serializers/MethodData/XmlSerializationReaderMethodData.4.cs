@@ -4,6 +4,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler.Serializers.MethodData {
     using System.Xml.Serialization;
     using System.Xml.Schema;
     using System.Xml;
+    using Calvetix.LCDriver.CommonData;
     
     
     public partial class XmlSerializationReaderMethodData : System.Xml.Serialization.XmlSerializationReader {

@@ -2,7 +2,7 @@ using System;
 using System.Xml;
 using System.Xml.Serialization;
 
-using Calvetix.LCDriver.CommonData.TimeProgramData;
+using static Calvetix.LCDriver.CommonData.TimeProgramData;
 
 namespace Calvetix.LCDriver.CBM20A.Autosampler.Serializers.MethodData {
     public partial class XmlSerializationWriterMethodData : System.Xml.Serialization.XmlSerializationWriter {

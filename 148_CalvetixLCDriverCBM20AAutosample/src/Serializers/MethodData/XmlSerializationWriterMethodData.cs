@@ -7,6 +7,9 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler.Serializers.MethodData
   using Calvetix.LCDriver.CBM20A.Autosampler;
 
   public partial class XmlSerializationWriterMethodData : System.Xml.Serialization.XmlSerializationWriter {
+    protected override void InitCallbacks() {
+    }
+
     /// <summary>
     /// Entry point for a whole method document. A null method still produces a document: an empty
     /// SamplerMethod element marked xsi:nil, so readers see nil rather than no root at all.

@@ -12,7 +12,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler.StatusTileUI.DesignTimeData
 
         #region Public properties
 
-        public EnumTileState TileState { get { return EnumTileState.Online; } }
+        public EnumTileState TileState { get { return EnumTileState.Normal; } }
 
         public bool CanDirectControl { get { return true; } }
         public bool CanPurge { get { return true; } }

@@ -1,6 +1,5 @@
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.DataHelper.AuditTrail;
-using LC2030Auto = Calvetix.LCDriver.LC2030.Autosampler;
 
 namespace Calvetix.LCDriver.CBM20A.Autosampler.AuditTrail
 {
@@ -9,7 +8,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler.AuditTrail
         public IAuditTextCreator Get(string id, string title)
         {
             // This local is not used below.
-            var resourceManager = LC2030Auto.Report.ConfigReportSection.ResourceManager;
+            var resourceManager = Report.ConfigReportSection.ResourceManager;
             // These seven maintenance-counter IDs are filed under the system-check category; any
             // other ID falls through to the plain "Config" creator, so a new counter must be added
             // here.
@@ -21,7 +20,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler.AuditTrail
                 id == "SystemCheck_LowPressureValveStatorUsed" ||
                 id == "SystemCheck_LowPressureValveRotations")
             {
-                return new DefaultWithCategoryCreator(title, LC2030Auto.Report.ConfigReportSection.SystemCheckSettings_Name);
+                return new DefaultWithCategoryCreator(title, Report.ConfigReportSection.SystemCheckSettings_Name);
             }
             return new DefaultAuditTextCreator("Config", title);
         }
