@@ -131,6 +131,6 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.ConfigUI
         private System.Windows.Forms.Panel _pnlDeviceName;
         private System.Windows.Forms.TextBox _txDevcieName;
         private System.Windows.Forms.Label _lbDeviceName;
-        private EmbeddedAutoConfigUI _embeddedAutoConfigUI;
+        private Calvetix.ChromeleonGCDriver.ConfigUI.EmbeddedAutoConfigUI _embeddedAutoConfigUI;
     }
 }

@@ -108,7 +108,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.ConfigUI
                         // A failure in one module is logged with its XML so the remaining modules
                         // still appear in the report.
                         DriverLogger logger = new DriverLogger("Calvetix.CMGC2030.GCReportCreator", string.Empty);
-                        logger.LogMessage(EAuditLevel.Failure, "failed to create report section. [ConfiggReportXML]" + xml, ex);
+                        logger.LogMessage(EAuditLevel.Error, "failed to create report section. [ConfiggReportXML]" + xml, ex);
                     }
                 }
             }
@@ -204,7 +204,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.ConfigUI
             catch (Exception ex)
             {
                 DriverLogger logger = new DriverLogger("Calvetix.CMGC2030.GCReportCreator", string.Empty);
-                logger.LogMessage(EAuditLevel.Failure, "failed to create report", ex);
+                logger.LogMessage(EAuditLevel.Error, "failed to create report", ex);
                 resultTable.Add("GC2030ConfigReport", string.Empty);
                 return resultTable;
             }
