@@ -39,7 +39,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.ConfigPlugIn
 				return string.Empty;
 				
 			string output = string.Empty;
-			_sendReceive.SendReceiveEx(input, ref output);
+			_sendReceive.SendReceiveEx(input, out output);
 			return output;
 		}
 		#endregion	
