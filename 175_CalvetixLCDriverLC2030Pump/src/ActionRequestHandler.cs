@@ -33,7 +33,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
                 // The command name is formatted into the not-connected message so the caller can
                 // tell which request was refused.
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.SetFlow.ToString());
-                ResultData result = ResponseStringCreator.CreateResultData(UCResourceResult.Create(Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.Warning, message));
+                ResultData result = ResponseStringCreator.CreateResultData(UCResourceResult.Create(Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.InvalidValue, message));
                 // The result string always carries the command name, on both the warning path and
                 // the normal path, so responses can be matched to requests the same way.
                 return ResponseStringCreator.CreateResultString(EnumActionCommand.SetFlow.ToString(), result);
@@ -56,7 +56,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
                 // EnumActionCommand.SetMinimunPressure is used here, with that spelling, as the
                 // command name in both the message and the result string.
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.SetMinimunPressure.ToString());
-                ResultData result = ResponseStringCreator.CreateResultData(UCResourceResult.Create(Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.Warning, message));
+                ResultData result = ResponseStringCreator.CreateResultData(UCResourceResult.Create(Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.InvalidValue, message));
                 return ResponseStringCreator.CreateResultString(EnumActionCommand.SetMinimunPressure.ToString(), result);
             }
 
@@ -75,7 +75,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             if (_control.CbmConnection == null)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.SetMaximumPressure.ToString());
-                ResultData result = ResponseStringCreator.CreateResultData(UCResourceResult.Create(Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.Warning, message));
+                ResultData result = ResponseStringCreator.CreateResultData(UCResourceResult.Create(Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.InvalidValue, message));
                 return ResponseStringCreator.CreateResultString(EnumActionCommand.SetMaximumPressure.ToString(), result);
             }
 
@@ -93,7 +93,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             if (_control.CbmConnection == null)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.SetConc.ToString());
-                ResultData result = ResponseStringCreator.CreateResultData(UCResourceResult.Create(Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.Warning, message));
+                ResultData result = ResponseStringCreator.CreateResultData(UCResourceResult.Create(Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.InvalidValue, message));
                 return ResponseStringCreator.CreateResultString(EnumActionCommand.SetConc.ToString(), result);
             }
 
@@ -112,7 +112,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             if (_control.CbmConnection == null)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.SetValve.ToString());
-                ResultData result = ResponseStringCreator.CreateResultData(UCResourceResult.Create(Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.Warning, message));
+                ResultData result = ResponseStringCreator.CreateResultData(UCResourceResult.Create(Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.InvalidValue, message));
                 return ResponseStringCreator.CreateResultString(EnumActionCommand.SetValve.ToString(), result);
             }
 

@@ -89,7 +89,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // the same message.
             if (maxLimit < gradientLine)
             {
-                message = string.Format(Resources.Error_FlowProgramLine);
+                message = string.Format(Properties.Resources.Error_FlowProgramLine);
                 return false;
             }
 
@@ -103,7 +103,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
                 return true;
             }
 
-            message = string.Format(Resources.Error_FlowProgramLine);
+            message = string.Format(Properties.Resources.Error_FlowProgramLine);
             return false;
         }
 
@@ -121,16 +121,16 @@ namespace Calvetix.LCDriver.LC2030.Pump
             int commandCount = COMMAND_COUNT_ISO;
             switch (mode)
             {
-                case EnumPumpMode.Isocratic:
+                case EnumPumpMode.ISO:
                     commandCount = COMMAND_COUNT_ISO;
                     break;
-                case EnumPumpMode.BinaryGradient:
+                case EnumPumpMode.BGE:
                     commandCount = isFastMode ? COMMAND_COUNT_BGE_FASTLC : COMMAND_COUNT_BGE;
                     break;
-                case EnumPumpMode.TernaryGradient:
+                case EnumPumpMode.TGE:
                     commandCount = isFastMode ? COMMAND_COUNT_TGE_FASTLC : COMMAND_COUNT_TGE;
                     break;
-                case EnumPumpMode.QuaternaryGradient:
+                case EnumPumpMode.LPGE:
                     commandCount = isFastMode ? COMMAND_COUNT_LPGE_FASTLC : COMMAND_COUNT_LPGE;
                     break;
             }
@@ -158,7 +158,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // A count over the limit on its own is rejected before TimeProgramLine is added.
             if (max < currentLine)
             {
-                message = string.Format(Resources.Error_FlowProgramLine);
+                message = string.Format(Properties.Resources.Error_FlowProgramLine);
                 return false;
             }
 
@@ -167,7 +167,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
                 message = string.Empty;
                 return true;
             }
-            message = string.Format(Resources.Error_FlowProgramLine);
+            message = string.Format(Properties.Resources.Error_FlowProgramLine);
             return false;
         }
 

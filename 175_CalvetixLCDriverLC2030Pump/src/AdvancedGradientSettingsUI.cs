@@ -131,15 +131,15 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 			_ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_C_CONC].Format = FormatConc;
 			_ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_D_CONC].Format = FormatConc;
 
-			_dataSet.Tables[0].Columns["Time"].Caption = Resources.FlowProgramSettingsUI_Time;
-			_dataSet.Tables[0].Columns["Flow"].Caption = Resources.FlowProgramSettingsUI_Flow;
-			_dataSet.Tables[0].Columns["A.Conc"].Caption = Resources.FlowProgramGridUI_A_Conc;
-			_dataSet.Tables[0].Columns["B.Conc"].Caption = Resources.FlowProgramGridUI_B_Conc;
-			_dataSet.Tables[0].Columns["C.Conc"].Caption = Resources.FlowProgramGridUI_C_Conc;
-			_dataSet.Tables[0].Columns["D.Conc"].Caption = Resources.FlowProgramGridUI_D_Conc;
-			_dataSet.Tables[0].Columns["B.Curve"].Caption = Resources.FlowProgramGridUI_B_Curve;
-			_dataSet.Tables[0].Columns["C.Curve"].Caption = Resources.FlowProgramGridUI_C_Curve;
-			_dataSet.Tables[0].Columns["D.Curve"].Caption = Resources.FlowProgramGridUI_D_Curve;
+			_dataSet.Tables[0].Columns["Time"].Caption = Properties.Resources.FlowProgramSettingsUI_Time;
+			_dataSet.Tables[0].Columns["Flow"].Caption = Properties.Resources.FlowProgramSettingsUI_Flow;
+			_dataSet.Tables[0].Columns["A.Conc"].Caption = Properties.Resources.FlowProgramGridUI_A_Conc;
+			_dataSet.Tables[0].Columns["B.Conc"].Caption = Properties.Resources.FlowProgramGridUI_B_Conc;
+			_dataSet.Tables[0].Columns["C.Conc"].Caption = Properties.Resources.FlowProgramGridUI_C_Conc;
+			_dataSet.Tables[0].Columns["D.Conc"].Caption = Properties.Resources.FlowProgramGridUI_D_Conc;
+			_dataSet.Tables[0].Columns["B.Curve"].Caption = Properties.Resources.FlowProgramGridUI_B_Curve;
+			_dataSet.Tables[0].Columns["C.Curve"].Caption = Properties.Resources.FlowProgramGridUI_C_Curve;
+			_dataSet.Tables[0].Columns["D.Curve"].Caption = Properties.Resources.FlowProgramGridUI_D_Curve;
 		}
 
 		public EnumPumpMode PumpOperationMode { get; set; }
@@ -340,7 +340,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 			//input validate
 			if (!isOk & isCheckMaxLine & !String.IsNullOrEmpty(message)) {
 				if (isShowMessage) {
-					MessageBox.Show(message, Resources.MessageBoxTitle_confirmation, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(message, Properties.Resources.MessageBoxTitle_confirmation, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				}
 			} else if (!isCheckMaxLine) {
 				isOk = true;
@@ -399,7 +399,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 		/// </summary>
 		private void SetGridShow(EnumPumpMode pumpMode) {
 			switch (pumpMode) {
-				case EnumPumpMode.Isocratic:
+				case EnumPumpMode.ISO:
 					this._ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_A_CONC].Hidden = true;
 					this._ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_B_CONC].Hidden = true;
 					this._ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_C_CONC].Hidden = true;
@@ -409,7 +409,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 					this._ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_D_CURVE].Hidden = true;
 					break;
 
-				case EnumPumpMode.Binary:
+				case EnumPumpMode.BGE:
 					this._ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_A_CONC].Hidden = false;
 					this._ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_B_CONC].Hidden = false;
 					this._ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_C_CONC].Hidden = true;
@@ -419,7 +419,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 					this._ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_D_CURVE].Hidden = true;
 					break;
 
-				case EnumPumpMode.Ternary:
+				case EnumPumpMode.TGE:
 					this._ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_A_CONC].Hidden = false;
 					this._ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_B_CONC].Hidden = false;
 					this._ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_C_CONC].Hidden = false;
@@ -429,7 +429,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 					this._ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_D_CURVE].Hidden = true;
 					break;
 
-				case EnumPumpMode.Quaternary:
+				case EnumPumpMode.LPGE:
 					this._ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_A_CONC].Hidden = false;
 					this._ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_B_CONC].Hidden = false;
 					this._ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_C_CONC].Hidden = false;
@@ -645,7 +645,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 			}
 
 			if (isNumeric) {
-				isNumeric = CalvetixNumericEditor.MathRound(ref value, 2);
+				isNumeric = Calvetix.LCDriver.CBM20A.CommonUI.CalvetixNumericEditor.MathRound(ref value, 2);
 			}
 
 			return isNumeric;
@@ -687,12 +687,12 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 				if (proposedValue is double) {
 					time = (double)proposedValue;
 				} else if (proposedValue is String && GetDoubleFromText(proposedValue, out time)) {
-					CalvetixNumericEditor.MathRound(ref time, DECIMAL_POINT_TIME);
+					Calvetix.LCDriver.CBM20A.CommonUI.CalvetixNumericEditor.MathRound(ref time, DECIMAL_POINT_TIME);
 				}
 
 				if (ValidateTime(time, index) == false) {
 					if (0 < index) {
-						SetErrorProvider(row, column, String.Format(Resources.ErrorMessage_InvalidRange_Cell_Time, column.Caption, FlowProgramData.MinStopTime.ToString(FormatTime), FlowProgramData.MaxStopTime.ToString(FormatTime)));
+						SetErrorProvider(row, column, String.Format(Properties.Resources.ErrorMessage_InvalidRange_Cell_Time, column.Caption, FlowProgramData.MinStopTime.ToString(FormatTime), FlowProgramData.MaxStopTime.ToString(FormatTime)));
 					}
 				} else {
 					// 時間の重複チェック
@@ -726,7 +726,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 						checkList[i] = -1;
 						if (checkValue != -1 && checkList.Contains(checkValue)) {
 							int frontIndex = checkList.FindIndex(delegate(double a) { return a.Equals(checkValue); });
-							SetErrorProvider(_dataSet.Tables[0].Rows[i], ROW_TIME, String.Format(Resources.ErrorMessage_SaveTime, i, frontIndex));
+							SetErrorProvider(_dataSet.Tables[0].Rows[i], ROW_TIME, String.Format(Properties.Resources.ErrorMessage_SaveTime, i, frontIndex));
 						}
 
 						checkList[i] = checkValue;
@@ -734,7 +734,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 				}
 			} else if (column.ColumnName == "Flow") {
 				if (ValidateFlow((double)proposedValue) == false) {
-					SetErrorProvider(row, column, String.Format(Resources.ErrorMessage_InvalidRange_Cell, column.Caption, FlowProgramData.MinFlow.ToString(FormatFlow),
+					SetErrorProvider(row, column, String.Format(Properties.Resources.ErrorMessage_InvalidRange_Cell, column.Caption, FlowProgramData.MinFlow.ToString(FormatFlow),
 							_maxFlow.ToString(FormatFlow), Math.Pow(10, -1 * _decimalPoint)));
 				} else {
 					SetErrorProvider(row, column, String.Empty);
@@ -743,12 +743,12 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 				String message = String.Empty;
 
 				if (proposedValue is DBNull || String.IsNullOrEmpty(proposedValue.ToString())) {
-					message = Resources.ErrorMessage_InvalidRange_OtherConcSetting;
+					message = Properties.Resources.ErrorMessage_InvalidRange_OtherConcSetting;
 				} else {
 					double percent = (double)proposedValue;
 
 					if (!ValidatePercent(percent)) {
-						message = Resources.ErrorMessage_InvalidRange_OtherConcSetting;
+						message = Properties.Resources.ErrorMessage_InvalidRange_OtherConcSetting;
 					}
 				}
 
@@ -756,13 +756,13 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 			} else if (column.ColumnName == "B.Conc" || column.ColumnName == "C.Conc" || column.ColumnName == "D.Conc") {
 				String message = String.Empty;
 				if (proposedValue is DBNull || String.IsNullOrEmpty(proposedValue.ToString())) {
-					message = String.Format(Resources.ErrorMessage_InvalidRange_Cell, column.Caption, FlowProgramData.MinPercent.ToString(FormatConc),
+					message = String.Format(Properties.Resources.ErrorMessage_InvalidRange_Cell, column.Caption, FlowProgramData.MinPercent.ToString(FormatConc),
 							FlowProgramData.MaxPercent.ToString(FormatConc), Math.Pow(10, -1 * DECIMAL_POINT_CONC));
 				} else {
 					double percent = (double)proposedValue;
 
 					if (!ValidatePercent(percent)) {
-						message = String.Format(Resources.ErrorMessage_InvalidRange_Cell, column.Caption, FlowProgramData.MinPercent.ToString(FormatConc),
+						message = String.Format(Properties.Resources.ErrorMessage_InvalidRange_Cell, column.Caption, FlowProgramData.MinPercent.ToString(FormatConc),
 							FlowProgramData.MaxPercent.ToString(FormatConc), Math.Pow(10, -1 * DECIMAL_POINT_CONC));
 					}
 				}
@@ -773,9 +773,9 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 
 				if (proposedValue is DBNull || String.IsNullOrEmpty(proposedValue.ToString())) {
 					if (FastLC) {
-						message = String.Format(Resources.ErrorMessage_InvalidCurve_FastLC, column.Caption);
+						message = String.Format(Properties.Resources.ErrorMessage_InvalidCurve_FastLC, column.Caption);
 					} else {
-						message = String.Format(Resources.ErrorMessage_InvalidRange_Cell, column.Caption,
+						message = String.Format(Properties.Resources.ErrorMessage_InvalidRange_Cell, column.Caption,
 							FlowProgramData.MinCurve, FlowProgramData.MaxCurve, 1);
 					}
 				} else {
@@ -783,9 +783,9 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 
 					if (!ValidateCurve(curve)) {
 						if (FastLC) {
-							message = String.Format(Resources.ErrorMessage_InvalidCurve_FastLC, column.Caption);
+							message = String.Format(Properties.Resources.ErrorMessage_InvalidCurve_FastLC, column.Caption);
 						} else {
-							message = String.Format(Resources.ErrorMessage_InvalidRange_Cell, column.Caption,
+							message = String.Format(Properties.Resources.ErrorMessage_InvalidRange_Cell, column.Caption,
 								FlowProgramData.MinCurve, FlowProgramData.MaxCurve, 1);
 						}
 					}
@@ -872,7 +872,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 			if (AddErrorEvent != null) {
 				if (row.HasErrors) {
 					message = GetRowFirstError(row);
-					message = String.Format(Resources.Error_AdvancedGradientSettings, index + 1, message);
+					message = String.Format(Properties.Resources.Error_AdvancedGradientSettings, index + 1, message);
 				}
 
 				AddErrorInformationEventArgs error = new AddErrorInformationEventArgs(this);
@@ -933,7 +933,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 			if (AddErrorEvent != null) {
 				if (row.HasErrors) {
 					message = GetRowFirstError(row);
-					message = String.Format(Resources.ErrorMessage_AdvancedGradientSettingsUI, index + 1, message);
+					message = String.Format(Properties.Resources.ErrorMessage_AdvancedGradientSettingsUI, index + 1, message);
 				}
 
 				AddErrorInformationEventArgs error = new AddErrorInformationEventArgs(this);
@@ -1078,15 +1078,15 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 			int column = cell.Column.Index;
 
 			if (column == ROW_TIME) {
-				message = String.Format(Resources.ErrorMessage_InvalidRange_Cell_Time_NoName, FlowProgramData.MinStopTime.ToString(FormatTime), FlowProgramData.MaxStopTime.ToString(FormatTime));
+				message = String.Format(Properties.Resources.ErrorMessage_InvalidRange_Cell_Time_NoName, FlowProgramData.MinStopTime.ToString(FormatTime), FlowProgramData.MaxStopTime.ToString(FormatTime));
 			} else if (column == ROW_FLOW) {
-				message = String.Format(Resources.ErrorMessage_InvalidRange, FlowProgramData.MinFlow.ToString(FormatFlow),
+				message = String.Format(Properties.Resources.ErrorMessage_InvalidRange, FlowProgramData.MinFlow.ToString(FormatFlow),
 					_maxFlow, Math.Pow(10, -1 * _decimalPoint));
 			} else if (column == ROW_B_CONC || column == ROW_C_CONC || column == ROW_D_CONC) {
-				message = String.Format(Resources.ErrorMessage_InvalidRange, FlowProgramData.MinPercent.ToString(FormatConc),
+				message = String.Format(Properties.Resources.ErrorMessage_InvalidRange, FlowProgramData.MinPercent.ToString(FormatConc),
 					FlowProgramData.MaxPercent.ToString(FormatConc), Math.Pow(10, -1 * DECIMAL_POINT_CONC));
 			} else if (column == ROW_B_CURVE || column == ROW_C_CURVE || column == ROW_D_CURVE) {
-				message = String.Format(Resources.ErrorMessage_InvalidRange, FlowProgramData.MinCurve, FlowProgramData.MaxCurve, 0);
+				message = String.Format(Properties.Resources.ErrorMessage_InvalidRange, FlowProgramData.MinCurve, FlowProgramData.MaxCurve, 0);
 			}
 
 			try {
@@ -1115,14 +1115,14 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 			// 表示少数桁の修正
 			if (e.Column.ColumnName == "Time") {
 				double time = 0.0;
-				if (GetDoubleFromText(e.ProposedValue, out time) && CalvetixNumericEditor.MathRound(ref time, DECIMAL_POINT_TIME)) {
+				if (GetDoubleFromText(e.ProposedValue, out time) && Calvetix.LCDriver.CBM20A.CommonUI.CalvetixNumericEditor.MathRound(ref time, DECIMAL_POINT_TIME)) {
 					e.ProposedValue = time;
 				}
 			} else if (e.Column.ColumnName == "Flow") {
 				if (e.ProposedValue != DBNull.Value) {
 					try {
 						double flow = (double)e.ProposedValue;
-						if (CalvetixNumericEditor.MathRound(ref flow, _decimalPoint)) {
+						if (Calvetix.LCDriver.CBM20A.CommonUI.CalvetixNumericEditor.MathRound(ref flow, _decimalPoint)) {
 							e.ProposedValue = flow;
 						}
 					} catch (Exception) {
@@ -1131,7 +1131,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 			} else if (e.Column.ColumnName == "B.Conc" || e.Column.ColumnName == "C.Conc" || e.Column.ColumnName == "D.Conc") {
 				if (e.ProposedValue != DBNull.Value) {
 					double conc = (double)e.ProposedValue;
-					if (CalvetixNumericEditor.MathRound(ref conc, DECIMAL_POINT_CONC)) {
+					if (Calvetix.LCDriver.CBM20A.CommonUI.CalvetixNumericEditor.MathRound(ref conc, DECIMAL_POINT_CONC)) {
 						e.ProposedValue = conc;
 					}
 				}
@@ -1299,7 +1299,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 				this.UpdateFlowProgramLine.Invoke(line);
 
 				if (!isOk && !String.IsNullOrEmpty(message)) {
-					MessageBox.Show(message, Resources.MessageBoxTitle_confirmation, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					MessageBox.Show(message, Properties.Resources.MessageBoxTitle_confirmation, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 					_ultraGridTimeProgram.Rows[_ultraGridTimeProgram.Rows.Count - 1].Cells[ROW_TIME].Activation = Infragistics.Win.UltraWinGrid.Activation.ActivateOnly;
 					_ultraGridTimeProgram.Rows[_ultraGridTimeProgram.Rows.Count - 1].Cells[ROW_FLOW].Activation = Infragistics.Win.UltraWinGrid.Activation.ActivateOnly;
 					_ultraGridTimeProgram.Rows[_ultraGridTimeProgram.Rows.Count - 1].Cells[ROW_B_CONC].Activation = Infragistics.Win.UltraWinGrid.Activation.ActivateOnly;
@@ -1470,7 +1470,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 						checkElement.TimeProgramLine = this.GetTimeProgramLine.Invoke();
 						if (!checkElement.ValidateFlowProgram(FastLC, this.PumpOperationMode, out message, out line, false)) {
 							if (!String.IsNullOrEmpty(message)) {
-								MessageBox.Show(message, Resources.MessageBoxTitle_confirmation, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+								MessageBox.Show(message, Properties.Resources.MessageBoxTitle_confirmation, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 							}
 							return;
 						}
@@ -1494,7 +1494,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 							checkElement.TimeProgramLine = this.GetTimeProgramLine.Invoke();
 							if (!checkElement.ValidateFlowProgram(FastLC, this.PumpOperationMode, out message, out line, false)) {
 								if (!String.IsNullOrEmpty(message)) {
-									MessageBox.Show(message, Resources.MessageBoxTitle_confirmation, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+									MessageBox.Show(message, Properties.Resources.MessageBoxTitle_confirmation, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 								}
 								return;
 							}
@@ -1504,7 +1504,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 							String message = String.Empty;
 							if (!checkElement.ValidateLineCount(FastLC, targetRowIndex + i, out message)) {
 								if (!String.IsNullOrEmpty(message)) {
-									MessageBox.Show(message, Resources.MessageBoxTitle_confirmation, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+									MessageBox.Show(message, Properties.Resources.MessageBoxTitle_confirmation, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 								}
 								return;
 							}
@@ -1584,7 +1584,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 								}
 							}
 						} else {
-							MessageBox.Show(Resources.ErrorMessage_NotDeleteFirstRow, Resources.MessageBoxTitle_confirmation, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+							MessageBox.Show(Properties.Resources.ErrorMessage_NotDeleteFirstRow, Properties.Resources.MessageBoxTitle_confirmation, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 						}
 					}
 				}
@@ -1610,7 +1610,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 				checkList[i] = -1;
 				if (checkValue != -1 && checkList.Contains(checkValue)) {
 					int frontIndex = checkList.FindIndex(delegate(double a) { return a.Equals(checkValue); });
-					SetErrorProvider(_dataSet.Tables[0].Rows[i], ROW_TIME, String.Format(Resources.ErrorMessage_SaveTime, i, frontIndex));
+					SetErrorProvider(_dataSet.Tables[0].Rows[i], ROW_TIME, String.Format(Properties.Resources.ErrorMessage_SaveTime, i, frontIndex));
 				}
 
 				checkList[i] = checkValue;

@@ -208,13 +208,13 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // Type is always PUMP for a new instance; the copy constructor carries over whatever
             // the source holds.
             this.Type = EnumComponentID.PUMP;
-            this.ModulePort = EnumModulePort.UNDEFINED;
+            this.ModulePort = EnumModulePort.A;
             this.ModelName = string.Empty;
             // SerialNumber and ROMVersion come from the base class and start empty rather than
             // null.
             this.SerialNumber = string.Empty;
             this.ROMVersion = string.Empty;
-            this.PressureUnit = EnumPressureUnit.MPa;
+            this.PressureUnit = EnumPressureUnit.Unit_MPa;
             this.Valve1_ConnectedPort = EnumMobilePhasePort.A;
             this.Valve2_ConnectedPort = EnumMobilePhasePort.A;
             this.Valve3_ConnectedPort = EnumMobilePhasePort.A;

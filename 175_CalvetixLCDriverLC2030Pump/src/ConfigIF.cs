@@ -141,7 +141,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
 		/// <returns>タブ名</returns>
 		protected override string GetTabLabel()
 		{
-			return Resources.TabLabel_Pump;
+			return Properties.Resources.TabLabel_Pump;
 		}
 
 		/// <summary>
@@ -199,9 +199,9 @@ namespace Calvetix.LCDriver.LC2030.Pump
 			// feeds the model name, serial number, firmware and attributes below.
 			CbmConfigData mainConfig = data.Configurations[0];
 			CbmConfigData subConfig = data.Configurations[1];
-			LENV_LC2030 lenv = LENV_LC2030.FromByteArray( data.EnvPar );
+			Calvetix.LCDriver.CbmNet.LENV_LC2030 lenv = Calvetix.LCDriver.CbmNet.LENV_LC2030.FromByteArray( data.EnvPar );
 
-			EnumIntegratedLCModel deviceModel = CbmNet.LCID.GetIntegratedLCType( data.ID );
+			EnumIntegratedLCModel deviceModel = Calvetix.LCDriver.CbmNet.LCID.GetIntegratedLCType( data.ID );
 
 			int solenoidValveType = 0;
 
@@ -240,7 +240,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
 			_configData.SerialNumber = mainConfig.SerialNo;
 			_configData.ROMVersion = mainConfig.RomVersion;
 			// Auto-detected pumps are always recorded on the outside module port.
-			_configData.ModulePort = EnumModulePort.Outside;
+			_configData.ModulePort = EnumModulePort.A;
 			_configData.PressureUnit = data.PressureUnit;
 
 			// When several SVUNIT entries are present, the last one wins. When none is present,
@@ -252,7 +252,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
 					float fvalue;
 					// The parsed float is truncated toward zero by the cast below, so a fractional
 					// value loses its fraction before the comparison with 465.
-					CbmNet.CBMCommand.ParseText( data.AuxEnv[i].Value, out fvalue );
+					Calvetix.LCDriver.CbmNet.CBMCommand.ParseText( data.AuxEnv[i].Value, out fvalue );
 
 					solenoidValveType = (int) fvalue;
 				}
@@ -264,7 +264,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
 			{
 				// An SVUNIT value of 465 selects the low-volume valve model; any other non-zero
 				// value is treated as the normal model.
-				_configData.Valve_Model = solenoidValveType == 465 ? EnumSolenoidValveModel.LowVol : EnumSolenoidValveModel.Normal;
+				_configData.Valve_Model = solenoidValveType == 465 ? EnumSolenoidValveModel.FCV11ALS : EnumSolenoidValveModel.FCV11AL;
 				_configData.Valve_SerialNumber = string.Empty;
 			}
 			else
@@ -276,7 +276,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
 			_configData.Valve1_ConnectedPort = GetMobilePhasePort( lenv.Fcv1Opt );
 			_configData.Valve2_ConnectedPort = GetMobilePhasePort( lenv.Fcv2Opt );
 			_configData.Valve3_ConnectedPort = GetMobilePhasePort( lenv.Fcv3Opt );
-			_configData.Attribute_GradientAdjustmentSupported = mainConfig.CheckCbmAttr( CbmNet.CbmAttr_LC2030.ATTR_CBM_GRADIENTADJUSTMENT );
+			_configData.Attribute_GradientAdjustmentSupported = mainConfig.CheckCbmAttr( Calvetix.LCDriver.CbmNet.CbmAttr_LC2030.ATTR_CBM_GRADIENTADJUSTMENT );
 			_configData.Channel1_MixerVolume = lenv.MixVol1;
 			_configData.Channel1_DelayVolume = lenv.DelayVol;
 			_configData.Channel2_MixerVolume = lenv.MixVol2;

@@ -15,11 +15,11 @@ namespace Calvetix.LCDriver.LC2030.Pump
         {
             // Defaults to the pump component so a manager created without settings still resolves
             // pump resources.
-            _componentType = CommonData.EnumComponentID.Pump;
+            _componentType = CommonData.EnumComponentID.PUMP;
 
             // LC2030Auto is the model used until Model is set; it selects the LC2030 resource set
             // below.
-            _model = CommonData.EnumIntegratedLCModel.LC2030Auto;
+            _model = CommonData.EnumIntegratedLCModel.LC2030C3D;
         }
 
         #endregion
@@ -66,37 +66,36 @@ namespace Calvetix.LCDriver.LC2030.Pump
             switch (_model)
             {
                 case CommonData.EnumIntegratedLCModel.LC2030:
-                case CommonData.EnumIntegratedLCModel.LC2030Man:
-                case CommonData.EnumIntegratedLCModel.LC2030Auto:
-                case CommonData.EnumIntegratedLCModel.LC6030:
-                case CommonData.EnumIntegratedLCModel.LC6040:
+                case CommonData.EnumIntegratedLCModel.LC2030C:
+                case CommonData.EnumIntegratedLCModel.LC2030C3D:
+                case CommonData.EnumIntegratedLCModel.LC2030CS:
+                case CommonData.EnumIntegratedLCModel.LC2030CLT:
                     modelConfigRm1 = ValDat.LC2030_Config.ResourceManager;
                     break;
-                case CommonData.EnumIntegratedLCModel.LC2040:
-                case CommonData.EnumIntegratedLCModel.LC2040WSizer:
-                case CommonData.EnumIntegratedLCModel.LC2040Man:
+                case CommonData.EnumIntegratedLCModel.LC2040C3D:
+                case CommonData.EnumIntegratedLCModel.LC2040CLT:
                     modelConfigRm1 = ValDat.LC2040_Config.ResourceManager;
                     break;
-                case CommonData.EnumIntegratedLCModel.LC2040Mts:
-                case CommonData.EnumIntegratedLCModel.LC2040MtsMan:
+                case CommonData.EnumIntegratedLCModel.LC2040CMT:
+                case CommonData.EnumIntegratedLCModel.LC2040C3DMT:
                     modelConfigRm1 = ValDat.LC2040_Config.ResourceManager;
                     modelConfigRm2 = ValDat.MTS_Config.ResourceManager;
                     break;
                 // LC2040C and the LNC models use the LC2030 descriptions, not the LC2040 ones,
                 // despite the name.
                 case CommonData.EnumIntegratedLCModel.LC2040C:
-                case CommonData.EnumIntegratedLCModel.LNC2030:
-                case CommonData.EnumIntegratedLCModel.LNC2030Man:
-                case CommonData.EnumIntegratedLCModel.LNC6030:
+                case CommonData.EnumIntegratedLCModel.LC2030Plus:
+                case CommonData.EnumIntegratedLCModel.LC2030CPlus:
+                case CommonData.EnumIntegratedLCModel.LC2030C3DPlus:
                     modelConfigRm1 = ValDat.LC2030_Config.ResourceManager;
                     break;
-                case CommonData.EnumIntegratedLCModel.LC2040Plus:
-                case CommonData.EnumIntegratedLCModel.LC2040PlusMan:
-                case CommonData.EnumIntegratedLCModel.LC2040PlusC:
+                case CommonData.EnumIntegratedLCModel.LC2040CPlus:
+                case CommonData.EnumIntegratedLCModel.LC2040C3DPlus:
+                case CommonData.EnumIntegratedLCModel.LC2040CLTPlus:
                     modelConfigRm1 = ValDat.LC2040Plus_Config.ResourceManager;
                     break;
-                case CommonData.EnumIntegratedLCModel.LC2040PlusMts:
-                case CommonData.EnumIntegratedLCModel.LC2040PlusMtsMan:
+                case CommonData.EnumIntegratedLCModel.LC2040CMTPlus:
+                case CommonData.EnumIntegratedLCModel.LC2040C3DMTPlus:
                     modelConfigRm1 = ValDat.LC2040Plus_Config.ResourceManager;
                     modelConfigRm2 = ValDat.MTS_Config.ResourceManager;
                     break;

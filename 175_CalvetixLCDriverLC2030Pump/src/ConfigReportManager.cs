@@ -1,5 +1,5 @@
 using System.Xml.Serialization;
-using Calvetix.DriverCommon;
+using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.LC2030.Pump.Resources;
 using Calvetix.LCDriver.LCBase;

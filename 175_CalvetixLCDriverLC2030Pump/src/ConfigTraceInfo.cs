@@ -68,7 +68,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
 
             //Pressure
             this._pressure = DataFactory.CreateAuxTraceInfo();
-            this._pressure.TraceName = Resources.TraceName_Pressure;
+            this._pressure.TraceName = Properties.Resources.TraceName_Pressure;
             this._pressure.YAxisMult = 1.0;
             // The pressure axis title follows the configured pressure unit, so a unit change only
             // shows up after the next NotifyConfigChange.
@@ -85,7 +85,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // Built as a separate object with the same settings as the aux trace rather than
             // sharing one instance.
             this._monitorPressure = DataFactory.CreateMonitorTraceInfo();
-            this._monitorPressure.TraceName = Resources.TraceName_Pressure;
+            this._monitorPressure.TraceName = Properties.Resources.TraceName_Pressure;
             this._monitorPressure.YAxisMult = 1.0;
             this._monitorPressure.YAxisTitle = GetPressureUnitString(this._configData.PressureUnit);
             if (this._monitorPressure is IUCTraceInfoEx)
@@ -101,7 +101,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
 
             //DegasPressure
             this._degasPressure = DataFactory.CreateAuxTraceInfo();
-            this._degasPressure.TraceName = Resources.TraceName_DegasPressure;
+            this._degasPressure.TraceName = Properties.Resources.TraceName_DegasPressure;
             this._degasPressure.YAxisMult = 1.0;
             // The degassing pressure is always labelled in kPa, whatever PressureUnit is set to.
             this._degasPressure.YAxisTitle = CommonData.Resources.UnitString.Unit_kPa;
@@ -113,7 +113,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             }
 
             this._monitorDegasPressure = DataFactory.CreateMonitorTraceInfo();
-            this._monitorDegasPressure.TraceName = Resources.TraceName_DegasPressure;
+            this._monitorDegasPressure.TraceName = Properties.Resources.TraceName_DegasPressure;
             this._monitorDegasPressure.YAxisMult = 1.0;
             this._monitorDegasPressure.YAxisTitle = CommonData.Resources.UnitString.Unit_kPa;
             if (this._monitorDegasPressure is IUCTraceInfoEx)
@@ -147,16 +147,16 @@ namespace Calvetix.LCDriver.LC2030.Pump
         {
             switch (unitType)
             {
-                case EnumPressureUnit.bar:
+                case EnumPressureUnit.Unit_bar:
                     return CommonData.Resources.UnitString.Unit_bar;
 
-                case EnumPressureUnit.kgf:
+                case EnumPressureUnit.Unit_kgf:
                     return CommonData.Resources.UnitString.Unit_kgf;
 
-                case EnumPressureUnit.MPa:
+                case EnumPressureUnit.Unit_MPa:
                     return CommonData.Resources.UnitString.Unit_MPa;
 
-                case EnumPressureUnit.psi:
+                case EnumPressureUnit.Unit_psi:
                     return CommonData.Resources.UnitString.Unit_psi;
 
                 default:

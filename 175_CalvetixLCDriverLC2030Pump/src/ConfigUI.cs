@@ -32,9 +32,9 @@ namespace Calvetix.LCDriver.LC2030.Pump
 			this._ultraComboEditorSolenoidValve.Items.Clear();
             // The solenoid-valve item texts must match ValveType.GetSolenoidValveText, because the
             // change handler compares Text against those strings.
-            this._ultraComboEditorSolenoidValve.Items.Add(EnumSolenoidValveModel.NotON, ValveType.GetSolenoidValveText(EnumSolenoidValveModel.NotON));
-            this._ultraComboEditorSolenoidValve.Items.Add(EnumSolenoidValveModel.OutFourPort, ValveType.GetSolenoidValveText(EnumSolenoidValveModel.OutFourPort));
-            this._ultraComboEditorSolenoidValve.Items.Add(EnumSolenoidValveModel.OutFourPort2, ValveType.GetSolenoidValveText(EnumSolenoidValveModel.OutFourPort2));
+            this._ultraComboEditorSolenoidValve.Items.Add(EnumSolenoidValveModel.None, ValveType.GetSolenoidValveText(EnumSolenoidValveModel.None));
+            this._ultraComboEditorSolenoidValve.Items.Add(EnumSolenoidValveModel.FCV11AL, ValveType.GetSolenoidValveText(EnumSolenoidValveModel.FCV11AL));
+            this._ultraComboEditorSolenoidValve.Items.Add(EnumSolenoidValveModel.FCV11ALS, ValveType.GetSolenoidValveText(EnumSolenoidValveModel.FCV11ALS));
 
 			// All three outlet combos offer the same four mobile-phase ports A to D.
 			this._ultraComboEditorOut1Port.Items.Clear();
@@ -125,7 +125,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
 		private void _ultraComboEditorSolenoidValve_ValueChanged(object sender, EventArgs e)
 		{
 			// なし以外を選択した場合は、ポート選択を表示する
-            if (_ultraComboEditorSolenoidValve.Text != ValveType.GetSolenoidValveText(EnumSolenoidValveModel.NotON))
+            if (_ultraComboEditorSolenoidValve.Text != ValveType.GetSolenoidValveText(EnumSolenoidValveModel.None))
             {
                 // ポートが表示されていない場合は
 				if (_ultraPanelPort.Visible == false && _ultraPanelPort2.Visible == false)
@@ -154,7 +154,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
 			}
 
 			//4Vから4Vポートが追加された場合、Port2を表示。
-			if (_ultraComboEditorSolenoidValve.Text == ValveType.GetSolenoidValveText(EnumSolenoidValveModel.OutFourPort))
+			if (_ultraComboEditorSolenoidValve.Text == ValveType.GetSolenoidValveText(EnumSolenoidValveModel.FCV11AL))
 			{
 				// Port2 sits inside the port panel, so it shows only while the port panel is also
 				// visible.

@@ -9,7 +9,7 @@ using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.LCBaseUI;
 using Calvetix.LCDriver.LC2030.IntegratedBaseData;
-using Calvetix.LCDriver.LC2030.IntegratedBaseUI.ConfigModuleBaseUI;
+using static Calvetix.LCDriver.LC2030.IntegratedBaseUI.ConfigModuleBaseUI;
 using Calvetix.LCDriver.LC2030.IntegratedBaseUI;
 using Calvetix.LCDriver.LC2030.Pump.Properties;
 using Calvetix.LCDriver.LCBase;
@@ -120,10 +120,10 @@ namespace Calvetix.LCDriver.LC2030.Pump
             switch (valve) {
                 case EnumSolenoidValveModel.None:
                     return ValveType.GetSolenoidValveText(EnumSolenoidValveModel.None);
-                case EnumSolenoidValveModel.SV_4:
-                    return ValveType.GetSolenoidValveText(EnumSolenoidValveModel.SV_4);
-                case EnumSolenoidValveModel.SV_5:
-                    return ValveType.GetSolenoidValveText(EnumSolenoidValveModel.SV_5);
+                case EnumSolenoidValveModel.FCV11AL:
+                    return ValveType.GetSolenoidValveText(EnumSolenoidValveModel.FCV11AL);
+                case EnumSolenoidValveModel.FCV11ALS:
+                    return ValveType.GetSolenoidValveText(EnumSolenoidValveModel.FCV11ALS);
             }
             return ValveType.GetSolenoidValveText(EnumSolenoidValveModel.None);
         }
@@ -133,10 +133,10 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // None. A null text throws on Equals.
             if (valve.Equals(ValveType.GetSolenoidValveText(EnumSolenoidValveModel.None))) {
                 return EnumSolenoidValveModel.None;
-            } else if (valve.Equals(ValveType.GetSolenoidValveText(EnumSolenoidValveModel.SV_4))) {
-                return EnumSolenoidValveModel.SV_4;
-            } else if (valve.Equals(ValveType.GetSolenoidValveText(EnumSolenoidValveModel.SV_5))) {
-                return EnumSolenoidValveModel.SV_5;
+            } else if (valve.Equals(ValveType.GetSolenoidValveText(EnumSolenoidValveModel.FCV11AL))) {
+                return EnumSolenoidValveModel.FCV11AL;
+            } else if (valve.Equals(ValveType.GetSolenoidValveText(EnumSolenoidValveModel.FCV11ALS))) {
+                return EnumSolenoidValveModel.FCV11ALS;
             }
             return EnumSolenoidValveModel.None;
         }
@@ -654,7 +654,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
                 _data.Valve1_ConnectedPort = this._out1PortValue;
             }
             // Out2, Out3
-            if (_solenoidValve == EnumSolenoidValveModel.SV_4) {
+            if (_solenoidValve == EnumSolenoidValveModel.FCV11AL) {
                 _data.Valve2_ConnectedPort = this._out2PortValue;
                 _data.Valve3_ConnectedPort = this._out3PortValue;
             }
@@ -709,7 +709,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
         #region [共通メソッド]
         public string GetHelpID()
         {
-            return UI::HelpProcedure.GetHelpID(UI::HelpProcedure.EnumIntegratedLCHelpID.FRM_LC_Pump);
+            return UI::HelpProcedure.GetHelpID(UI::HelpProcedure.EnumIntegratedLCHelpID.UC_Config_Modules_Pump_Pump);
         }
         #endregion
 
@@ -750,7 +750,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             UIKeyDescription<int> description_TotalDeliveredVolume = new UIKeyDescription<int>();
             ConfigUIData.GetLimit(propertyManager.GetDescription("SystemCheck_TotalDeliveredVolume"), ref description_TotalDeliveredVolume);
             systemCheckParameter_TotalDeliveredVolume.UIKey = description_TotalDeliveredVolume;
-            systemCheckParameter_TotalDeliveredVolume.Name = Resources.TotalDeliveryVolume;
+            systemCheckParameter_TotalDeliveredVolume.Name = Properties.Resources.TotalDeliveryVolume;
             // This is a copy of the value at load time. Later changes to TotalDeliveredVolumeLR do
             // not reach this parameter.
             systemCheckParameter_TotalDeliveredVolume.Parameter = _totalDeliveredVolumeLR;
@@ -768,7 +768,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // エラーサマリーに表示するタイトル
             _configUISystemCheckData.Title = Calvetix.LCDriver.CommonData.Resources.ComponentName.PUMP;
             // FLOWレジューム画面ヘルプ
-            _configUISystemCheckData.HelpID = UI.HelpProcedure.GetHelpID(UI.HelpProcedure.EnumIntegratedLCHelpID.FRM_LC_Pressure);
+            _configUISystemCheckData.HelpID = UI.HelpProcedure.GetHelpID(UI.HelpProcedure.EnumIntegratedLCHelpID.UC_Config_Modules_Pump_SystemCheck);
             
             // Readonly判定
             _configUISystemCheckData.IsReadOnly = this.IsReadOnly;

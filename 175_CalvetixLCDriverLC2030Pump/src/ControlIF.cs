@@ -55,7 +55,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 		/// <remaks>標準コンストラクタ</remaks>
 		public ControlIF(){
 			_resourceManager = Resources.NamedStrings.ResourceManager;
-			_pressureUnit = EnumPressureUnit.Mps;
+			_pressureUnit = EnumPressureUnit.Unit_MPa;
 
 			_configResources = new ConfigResources();
 			_configResources.PropertyManager = this._configManager;
@@ -149,13 +149,13 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 			int svUnit = _cbm.Cnf.Op2Inf.SVunit;
 			valveInstalled = svUnit != 0;
 			if( valveInstalled ) {
-				valveModel = svUnit == 465 ? EnumSolenoidValveModel.SingleValve : EnumSolenoidValveModel.FcvBase;
+				valveModel = svUnit == 465 ? EnumSolenoidValveModel.FCV11ALS : EnumSolenoidValveModel.FCV11AL;
 			}
-			if( valveModel == EnumSolenoidValveModel.FcvBase ) {
+			if( valveModel == EnumSolenoidValveModel.FCV11AL ) {
 				portA = ConfigData.MobilePhasePortFromPortValue(_cbm.Env.Fcv1Opt);
 				portB = ConfigData.MobilePhasePortFromPortValue(_cbm.Env.Fcv2Opt);
 				portC = ConfigData.MobilePhasePortFromPortValue(_cbm.Env.Fcv3Opt);
-			} else if( valveModel == EnumSolenoidValveModel.SingleValve ) {
+			} else if( valveModel == EnumSolenoidValveModel.FCV11ALS ) {
 				portA = ConfigData.MobilePhasePortFromPortValue(_cbm.Env.Fcv1Opt);
 			}
 
@@ -165,7 +165,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 				// コンフィグレーション設定が一致しない buf.Cnf/comd.Cnfの値とデバイスの設定が一致しない場合
 				string errorMessage = Properties.Resources.ErrorMessage_DifferentSvSetting;
 				string detailInfo = String.Format("{0} ({1})", CommonData.Resources.MessageString.ConfigNotCorrect, errorMessage);
-				throw ExceptionHelper.CreateUCControlException((Calvetix.UniversalControl.Types.UCControlException.UCActions)UCActions.UCActionInitialize, detailInfo, true);
+				throw ExceptionHelper.CreateUCControlException((Calvetix.UniversalControl.Types.UCControlException.UCActions)Calvetix.UniversalControl.Types.UCControlException.UCActions.LogAndAbortSequence, detailInfo, true);
 			}
 
 			// グラジエント調整機のチェック
@@ -175,7 +175,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 				if( !_cbm.Cnf.SclInf.CheckCbmAttr(CbmAttr_LC2030.ATTR_CBM_GRADIENTADJUSTMENT) ) {
 					string errorMessage = Properties.Resources.ErrorMessage_DifferentRomVersion;
 					string detailInfo = String.Format("{0} ({1})", CommonData.Resources.MessageString.ConfigNotCorrect, errorMessage);
-					throw ExceptionHelper.CreateUCControlException((Calvetix.UniversalControl.Types.UCControlException.UCActions)UCActions.UCActionInitialize, detailInfo, true);
+					throw ExceptionHelper.CreateUCControlException((Calvetix.UniversalControl.Types.UCControlException.UCActions)Calvetix.UniversalControl.Types.UCControlException.UCActions.LogAndAbortSequence, detailInfo, true);
 				}
 			}
 		}
@@ -195,12 +195,12 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 				if( valveModel != this._configData.Valve_Model ) {
 					return false;
 				} else {
-					if( valveModel == EnumSolenoidValveModel.FcvBase ) {
+					if( valveModel == EnumSolenoidValveModel.FCV11AL ) {
 						// 流路が違っていたら
 						if( connectedPort1 != this._configData.Valve1_ConnectedPort || connectedPort2 != this._configData.Valve2_ConnectedPort || connectedPort3 != this._configData.Valve3_ConnectedPort ) {
 							return false;
 						}
-					} else if( valveModel == EnumSolenoidValveModel.SingleValve ) {
+					} else if( valveModel == EnumSolenoidValveModel.FCV11ALS ) {
 						// 流路が違っていたら
 						if( connectedPort1 != this._configData.Valve1_ConnectedPort ) {
 							return false;
@@ -228,10 +228,10 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 
 			// A gradient adjustment mode on a unit that does not support it is reported as a
 			// control error. The download still continues.
-			if( data.GradientAdjustmentMode != EnumGradientAdjustmentMode.Off ) {
+			if( data.GradientAdjustmentMode != MethodData.EnumGradientAdjustmentMode.None ) {
 				if( _configData.Attribute_GradientAdjustmentSupported == false ) {
 					// ERROR
-					ELogErrorCodes errID = ELogErrorCodes.UCLogProcessed;
+					ELogErrorCodes errID = ELogErrorCodes.eLogInformationMessage;
 					string logDetail = CommonData.Resources.MessageString.ActoNotSupported;
 					string enLogDetail = CommonData.Resources.MessageString.ResourceManager.GetString("ActoNotSupported", System.Globalization.CultureInfo.InvariantCulture);
 					base.NotifyControlError(errID, logDetail, enLogDetail);
@@ -250,7 +250,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 			// StopTime is sent to the unit only when the method stop time option is enabled, but
 			// it is always stored in the method.
 			if( OptionalSettings.Settings.MethodStopTimeEnabled ) {
-				this._cbm.StopTime = data.StopTime.MIN2CMIN();
+				this._cbm.StopTime = UnitConverter.MIN2CMIN(data.StopTime);
 			}
 			this._methodData.StopTime = data.StopTime;
 
@@ -361,7 +361,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 
 			if( port == this._configData.Valve1_ConnectedPort ) {
 				return true;
-			} else if( _configData.Valve_Model == EnumSolenoidValveModel.FcvBase ) {
+			} else if( _configData.Valve_Model == EnumSolenoidValveModel.FCV11AL ) {
 				if( port == this._configData.Valve2_ConnectedPort || port == this._configData.Valve3_ConnectedPort ) {
 					return true;
 				}
@@ -394,16 +394,16 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 
 		private LPRG CreateProgram(List<TimeProgramData> data) {
 			// All four FCV positions are fixed to A_THROUGH for the time program.
-			EnumFcvType FCV_POSITION_TYPE_A = EnumFcvType.A_THROUGH;
-			EnumFcvType FCV_POSITION_TYPE_B = EnumFcvType.A_THROUGH;
-			EnumFcvType FCV_POSITION_TYPE_C = EnumFcvType.A_THROUGH;
-			EnumFcvType FCV_POSITION_TYPE_D = EnumFcvType.A_THROUGH;
+			EnumFcvType FCV_POSITION_TYPE_A = EnumFcvType.FcvType0;
+			EnumFcvType FCV_POSITION_TYPE_B = EnumFcvType.FcvType0;
+			EnumFcvType FCV_POSITION_TYPE_C = EnumFcvType.FcvType0;
+			EnumFcvType FCV_POSITION_TYPE_D = EnumFcvType.FcvType0;
 			LPRG program = LPRGHelper.CreatePumpProgram(data, FCV_POSITION_TYPE_A, FCV_POSITION_TYPE_B, FCV_POSITION_TYPE_C, FCV_POSITION_TYPE_D);
 			// The stop step uses the stop time already in _methodData. On download, StopTime is
 			// stored only after this program is built, so the previous value is used.
 			if( OptionalSettings.Settings.MethodStopTimeEnabled ) {
 				// Stop時間1が設定されている場合
-				program.AddStep(new LprgStep((uint)this._methodData.StopTime.MIN2CMIN(), LPRG.StopCode, 0.0f));
+				program.AddStep(new LprgStep((uint)UnitConverter.MIN2CMIN(this._methodData.StopTime), LPRG.StopCode, 0.0f));
 			}
 			return program;
 		}
@@ -454,7 +454,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 			}
 			if( OptionalSettings.Settings.MethodStopTimeEnabled ) {
 				// Stop時間1が設定されている場合
-				program.AddStep(new LprgStep((uint)this._methodData.StopTime.MIN2CMIN(), LPRG.StopCode, 0.0f));
+				program.AddStep(new LprgStep((uint)UnitConverter.MIN2CMIN(this._methodData.StopTime), LPRG.StopCode, 0.0f));
 			}
 			return program;
 		}
@@ -463,7 +463,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 			List<LprgStep> steps = new List<LprgStep>();
 			// Minutes are converted to the unit's command time and truncated to uint, so a
 			// negative time would wrap around.
-			uint time = (uint)(data.Time.MIN2CMIN()); // commandtime
+			uint time = (uint)(UnitConverter.MIN2CMIN(data.Time)); // commandtime
 			if( func.Flow != 0xff ) {
 				steps.Add(new LprgStep(time, func.Flow, (float)data.Flow));
 			}
@@ -496,10 +496,10 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 		private FlowProgramFunc GetFlowProgramFunc() {
 			FlowProgramFunc func = new FlowProgramFunc();
 			switch( _methodData.OperationMode ) {
-				case EnumPumpMode.ISOCRATIC:
+				case EnumPumpMode.ISO:
 					func.Flow = 0;
 					break;
-				case EnumPumpMode.HIGHPRESSURE:
+				case EnumPumpMode.BGE:
 					func.Flow = 4;
 					func.BConc = 5;
 					func.CConc = 6;
@@ -767,7 +767,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 			// In this mode the system stop time is sent as given, with no automatic calculation.
 			if( OptionalSettings.Settings.MethodStopTimeEnabled ) {
 				// LC-2010モード
-				this._cbm.StopTime = base.SystemStopTime.MIN2CMIN();
+				this._cbm.StopTime = UnitConverter.MIN2CMIN(base.SystemStopTime);
 				this._traceInfo.StopTime = base.SystemStopTime;
 				return;
 			}
@@ -778,17 +778,17 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 			if( Math.Abs(base.SystemStopTime - 0.0) < CommonData.LC_Constant.DoubleEpsilon ) {
 				// 通常は自動計算値
 				double updateStopTime = GetUpdatingStopTime();
-				if( updateStopTime.MIN2CMIN() < this._cbm.StopTime ) {
+				if( UnitConverter.MIN2CMIN(updateStopTime) < this._cbm.StopTime ) {
 					// 現在値より算出した値のほうが短かったら(手動変更との比較)
 					this._traceInfo.StopTime = updateStopTime;
 					return;
 				}
 				// 長かったら突っ込んで表示に反映させる
-				this._cbm.StopTime = updateStopTime.MIN2CMIN();
+				this._cbm.StopTime = UnitConverter.MIN2CMIN(updateStopTime);
 				this._traceInfo.StopTime = updateStopTime;
 			} else {
 				// LC-2010モードでないかつ0以外であれば手動変更との比較はなし
-				this._cbm.StopTime = base.SystemStopTime.MIN2CMIN();
+				this._cbm.StopTime = UnitConverter.MIN2CMIN(base.SystemStopTime);
 				this._traceInfo.StopTime = base.SystemStopTime;
 			}
 		}
@@ -871,7 +871,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 			this._cnfNo = cbm.ConnectModule(this._configData.Type, 0, new string[]{ String.Empty } );
 			if(this._cnfNo < 0){
 				// 接続の失敗
-				throw ExceptionHelper.CreateUCControlException((Calvetix.UniversalControl.Types.UCControlException.UCActions)UCActions.UCActionInitialize, CommonData.Resources.MessageString.IllegalConfig, true);
+				throw ExceptionHelper.CreateUCControlException((Calvetix.UniversalControl.Types.UCControlException.UCActions)Calvetix.UniversalControl.Types.UCControlException.UCActions.LogAndAbortSequence, CommonData.Resources.MessageString.IllegalConfig, true);
 			}
 
 			// Handlers are detached from the old connection so that a reconnection does not
@@ -960,12 +960,12 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 			}
 
 			//通信確立状態、装置の動作状態を取得する
-			base.DeviceConnectionState = EDeviceConnectionStates.Connected;
-			base.DeviceReadyState = EDeviceReadyStates.Ready;
+			base.DeviceConnectionState = EDeviceConnectionStates.eOnline;
+			base.DeviceReadyState = EDeviceReadyStates.eReady;
 			uint status1 = _cbm.Mon.STATUS1;
-			base.DeviceErrorState = ((status1 & (uint)StatusBitValue.STATUS_PUMPERROR) != 0) ? EDeviceErrorStates.Error : EDeviceErrorStates.NoError;
+			base.DeviceErrorState = ((status1 & (uint)Calvetix.LCDriver.CbmNet.LMON.STATUS1_ERROR) != 0) ? EDeviceErrorStates.eError : EDeviceErrorStates.eNoError;
 			// Without the run bit, the state is reported as NoInitialization, not as idle.
-			base.DeviceRunState = ((status1 & (uint)StatusBitValue.STATUS_RUN) != 0) ? EDeviceRunStates.RemoteControl : EDeviceRunStates.NoInitialization;
+			base.DeviceRunState = ((status1 & (uint)Calvetix.LCDriver.CbmNet.LMON.STATUS1_RUN) != 0) ? EDeviceRunStates.eRRun : EDeviceRunStates.eRIdle;
 
 			//データの更新
 			this._statusParams.UpdateValues(this._statusData, _cbm);
@@ -1145,10 +1145,10 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 
 		private EnumSolventDeliveryMode GetSlvMod(EnumPumpMode pumpMode) {
 			// Only high pressure maps to its own mode. Every other pump mode is sent as isocratic.
-			if( pumpMode == EnumPumpMode.HIGHPRESSURE ) {
-				return EnumSolventDeliveryMode.HIGHPRESSURE;
+			if( pumpMode == EnumPumpMode.BGE ) {
+				return EnumSolventDeliveryMode.BGE;
 			} else {
-				return EnumSolventDeliveryMode.ISOCRATIC;
+				return EnumSolventDeliveryMode.ISO;
 			}
 		}
 
@@ -1232,7 +1232,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 			Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult result = UCResourceResult.OK;
 			if( results.Count(x => x.ResourceResult != Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.OK) != 0 ) {
 				string failedMessage = string.Format(CommonData.Resources.MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.SetConc);
-				result = UCResourceResult.Create(Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.CannotSet, failedMessage);
+				result = UCResourceResult.Create(Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.AccessDenied, failedMessage);
 			}
 			return result;
 		}
@@ -1260,7 +1260,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 			Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult result = UCResourceResult.OK;
 			if( results.Count(x => x.ResourceResult != Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.OK) != 0 ) {
 				string failedMessage = string.Format(CommonData.Resources.MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.SetValve);
-				result = UCResourceResult.Create(Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.CannotSet, failedMessage);
+				result = UCResourceResult.Create(Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.AccessDenied, failedMessage);
 			}
 			return result;
 		}

@@ -70,7 +70,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
                 // state only while shown and hidden notifications alternate.
                 if (_data.AdjustVolumeWarningVisible)
                 {
-                    _ultraPictureBox.Image = Calvetix.LCDriver.CBM20A.CommonUI.Properties.Resources.Information;
+                    _ultraPictureBox.Image = System.Drawing.SystemIcons.Information.ToBitmap();
                     _ultraLabelWarning.Visible = true;
 
                     // フォームの高さを拡張
@@ -103,10 +103,10 @@ namespace Calvetix.LCDriver.LC2030.Pump
         private void InitializeUI()
         {
             // モード
-            _ultraComboEditorMode.Items.Add(MethodUIData.EnumGradientAdjustMode.None, Resources.GradientAdjustMode_None);
-            _ultraComboEditorMode.Items.Add(MethodUIData.EnumGradientAdjustMode.Auto, Resources.GradientAdjustMode_Auto);
-            _ultraComboEditorMode.Items.Add(MethodUIData.EnumGradientAdjustMode.BeforeInjection, Resources.GradientAdjustMode_BeforeInjection);
-            _ultraComboEditorMode.Items.Add(MethodUIData.EnumGradientAdjustMode.AfterInjection, Resources.GradientAdjustMode_AfterInjection);
+            _ultraComboEditorMode.Items.Add(MethodUIData.EnumGradientAdjustMode.None, Properties.Resources.GradientAdjustMode_None);
+            _ultraComboEditorMode.Items.Add(MethodUIData.EnumGradientAdjustMode.Auto, Properties.Resources.GradientAdjustMode_Auto);
+            _ultraComboEditorMode.Items.Add(MethodUIData.EnumGradientAdjustMode.BeforeInjection, Properties.Resources.GradientAdjustMode_BeforeInjection);
+            _ultraComboEditorMode.Items.Add(MethodUIData.EnumGradientAdjustMode.AfterInjection, Properties.Resources.GradientAdjustMode_AfterInjection);
         }
 
         // 読み取りモードへ変更

@@ -458,7 +458,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // The encoding depends on SVModel and the SV_ConnectedPort properties, so these must
             // be set before any parameters are built or parsed. Otherwise the valve positions are
             // encoded against the wrong wiring.
-            if (this._svModel == Calvetix.LCDriver.CommonData.EnumSolenoidValveModel.FourSymVertical)
+            if (this._svModel == Calvetix.LCDriver.CommonData.EnumSolenoidValveModel.FCV11AL)
             {
                 // 4方ソレノイドバルブ
 
@@ -537,7 +537,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
                         return 0;
                 }
             }
-            else if (this._svModel == Calvetix.LCDriver.CommonData.EnumSolenoidValveModel.TwoSymVertical)
+            else if (this._svModel == Calvetix.LCDriver.CommonData.EnumSolenoidValveModel.FCV11ALS)
             {
                 switch (_sv_ConnectedPort1)
                 {

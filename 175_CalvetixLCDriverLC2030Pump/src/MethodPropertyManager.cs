@@ -17,7 +17,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
 	/// <summary>
 	/// メソッドプロパティを管理します。
 	/// </summary>
-	public class MethodPropertyManager : UCPropertiyManager<MethodData>
+	public partial class MethodPropertyManager : UCPropertiyManager<MethodData>
 	{
 		#region PropertyID
 		/// <summary>
@@ -91,10 +91,10 @@ namespace Calvetix.LCDriver.LC2030.Pump
 		{
 			// These defaults describe a setup with no valve installed. With them, the purge lines
 			// use the "_Base" keys and no port descriptions load.
-			_pressureUnitType = EnumPressureUnit.MPa;
-            _model = EnumIntegratedLCModel.Prominence_iPD;
+			_pressureUnitType = EnumPressureUnit.Unit_MPa;
+            _model = EnumIntegratedLCModel.LC2030C;
             _valveInstalled = false;
-            _valveModel = EnumSolenoidValveModel.Disable;
+            _valveModel = EnumSolenoidValveModel.None;
             _valve1ConnectedPortType = ConfigData.EnumMobilePhasePort.A;
             _valve2ConnectedPortType = ConfigData.EnumMobilePhasePort.A;
             _valve3ConnectedPortType = ConfigData.EnumMobilePhasePort.A;
@@ -110,18 +110,18 @@ namespace Calvetix.LCDriver.LC2030.Pump
 
 			switch (_model)
 			{ 
-				case EnumIntegratedLCModel.Prominence:
-				case EnumIntegratedLCModel.Prominence_iPD:
-				case EnumIntegratedLCModel.Prominence_iSIL:
+				case EnumIntegratedLCModel.LC2030:
+				case EnumIntegratedLCModel.LC2030C:
+				case EnumIntegratedLCModel.LC2030C3D:
 					propertyDescriptions = ValDat.PumpMethod.ResourceManager;
 					break;
-				case EnumIntegratedLCModel.Prominence_Plus:
+				case EnumIntegratedLCModel.LC2030CS:
 					propertyDescriptions = ValDat.PumpMethod_LC2030CS.ResourceManager;
 					break;
-                case EnumIntegratedLCModel.Prominence_NA_CTO:
-                case EnumIntegratedLCModel.Prominence_NA_iSIL:
-                case EnumIntegratedLCModel.Prominence_Ultra_iSIL:
-                case EnumIntegratedLCModel.Prominence_Ultra_Avantera:
+                case EnumIntegratedLCModel.LC2040CMT:
+                case EnumIntegratedLCModel.LC2040C3DMT:
+                case EnumIntegratedLCModel.LC2040CMTPlus:
+                case EnumIntegratedLCModel.LC2040C3DMTPlus:
                     propertyDescriptions = ValDat.MTS_Method.ResourceManager;
                     break;
 				default:
@@ -147,12 +147,12 @@ namespace Calvetix.LCDriver.LC2030.Pump
             {
                 switch (_valveModel)
                 {
-                    case EnumSolenoidValveModel.Disable:
+                    case EnumSolenoidValveModel.None:
                         break;
 
                     // SV7 switches three columns, so each valve's connected port adds its own
                     // description set.
-                    case EnumSolenoidValveModel.SV7:
+                    case EnumSolenoidValveModel.FCV11AL:
                         // Multi-column of 3, in combination with A,B,C & D.
                         propertyDescriptions_SecColumnComination[0] = PortDescriptions[(System.Int32)_valve1ConnectedPortType];
                         propertyDescriptions_SecColumnComination[1] = PortDescriptions[(System.Int32)_valve2ConnectedPortType];
@@ -160,7 +160,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
                         break;
 
                     // SV8 uses only valve 1, so the valve 2 and valve 3 ports are ignored here.
-                    case EnumSolenoidValveModel.SV8:
+                    case EnumSolenoidValveModel.FCV11ALS:
                         // Single Column of 3. 
                         propertyDescriptions_SecColumnComination[0] = PortDescriptions[(System.Int32)_valve1ConnectedPortType];
                         break;
@@ -201,34 +201,34 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // back to the LC2030 set.
             switch (this._model)
             {
-                case EnumIntegratedLCModel.Prominence:
-                case EnumIntegratedLCModel.Prominence_iPD:
-                case EnumIntegratedLCModel.Prominence_iSIL:
-                case EnumIntegratedLCModel.Prominence_Plus:
-                case EnumIntegratedLCModel.Prominence_i_Plus:
+                case EnumIntegratedLCModel.LC2030:
+                case EnumIntegratedLCModel.LC2030C:
+                case EnumIntegratedLCModel.LC2030C3D:
+                case EnumIntegratedLCModel.LC2030CS:
+                case EnumIntegratedLCModel.LC2030CLT:
                     preLoadResource = ValDat.LC2030_Method_Complex.ResourceManager;
                     break;
 
-                case EnumIntegratedLCModel.Prominence_CtL:
-                case EnumIntegratedLCModel.Prominence_GL:
-                case EnumIntegratedLCModel.Prominence_NA:
-                case EnumIntegratedLCModel.Prominence_NA_CTO:
-                case EnumIntegratedLCModel.Prominence_NA_iSIL:
+                case EnumIntegratedLCModel.LC2040C:
+                case EnumIntegratedLCModel.LC2040C3D:
+                case EnumIntegratedLCModel.LC2040CLT:
+                case EnumIntegratedLCModel.LC2040CMT:
+                case EnumIntegratedLCModel.LC2040C3DMT:
                     preLoadResource = ValDat.LC2040_Method_Complex.ResourceManager;
                     break;
 
-                case EnumIntegratedLCModel.Prominence_Ultra:
-                case EnumIntegratedLCModel.Prominence_Ultra_NA:
-                case EnumIntegratedLCModel.Prominence_Ultra_CTO:
-                case EnumIntegratedLCModel.Prominence_Ultra_CTL:
+                case EnumIntegratedLCModel.LC2030Plus:
+                case EnumIntegratedLCModel.LC2030CPlus:
+                case EnumIntegratedLCModel.LC2030C3DPlus:
+                case EnumIntegratedLCModel.LC2030CLTPlus:
                     preLoadResource = ValDat.LC2030_Method_Complex.ResourceManager;
                     break;
 
-                case EnumIntegratedLCModel.Prominence_Ultra_GL:
-                case EnumIntegratedLCModel.Prominence_Ultra_CIL:
-                case EnumIntegratedLCModel.Prominence_Ultra_Chromera:
-                case EnumIntegratedLCModel.Prominence_Ultra_iSIL:
-                case EnumIntegratedLCModel.Prominence_Ultra_Avantera:
+                case EnumIntegratedLCModel.LC2040CPlus:
+                case EnumIntegratedLCModel.LC2040C3DPlus:
+                case EnumIntegratedLCModel.LC2040CLTPlus:
+                case EnumIntegratedLCModel.LC2040CMTPlus:
+                case EnumIntegratedLCModel.LC2040C3DMTPlus:
                     preLoadResource = ValDat.LC2040_Method_Complex.ResourceManager;
                     break;
 
@@ -684,10 +684,10 @@ namespace Calvetix.LCDriver.LC2030.Pump
 
                 switch (_valveModel)
                 {
-                    case EnumSolenoidValveModel.Disable: //The key stays "Base"
+                    case EnumSolenoidValveModel.None: //The key stays "Base"
                         break;
 
-                    case EnumSolenoidValveModel.SV7:
+                    case EnumSolenoidValveModel.FCV11AL:
                         // The enum names are joined, so ports B, D, A give "BDA". The tests use
                         // Contains, which makes the order of valves irrelevant.
                         temp_string = Convert.ToString(_valve1ConnectedPortType) +
@@ -715,7 +715,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
                         }
                         break;
 
-                    case EnumSolenoidValveModel.SV8:
+                    case EnumSolenoidValveModel.FCV11ALS:
                         // SV8 uses the numeric port value, not its name, so a port with value 2
                         // gives the suffix "_2".
                         temp_string = Convert.ToString((Int32)_valve1ConnectedPortType);

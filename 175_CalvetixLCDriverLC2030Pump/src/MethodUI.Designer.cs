@@ -367,7 +367,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             this._pumpDInitFlowSettingUI.IsReadOnly = false;
             resources.ApplyResources(this._pumpDInitFlowSettingUI, "_pumpDInitFlowSettingUI");
             this._pumpDInitFlowSettingUI.Name = "_pumpDInitFlowSettingUI";
-            this._pumpDInitFlowSettingUI.PumpPort = Calvetix.LCDriver.CommonData.EnumModulePort.four;
+            this._pumpDInitFlowSettingUI.PumpPort = Calvetix.LCDriver.CommonData.EnumModulePort.D;
             this._pumpDInitFlowSettingUI.VisibleCurve = true;
             // 
             // _pumpCInitFlowSettingUI
@@ -386,7 +386,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             this._pumpCInitFlowSettingUI.IsReadOnly = false;
             resources.ApplyResources(this._pumpCInitFlowSettingUI, "_pumpCInitFlowSettingUI");
             this._pumpCInitFlowSettingUI.Name = "_pumpCInitFlowSettingUI";
-            this._pumpCInitFlowSettingUI.PumpPort = Calvetix.LCDriver.CommonData.EnumModulePort.three;
+            this._pumpCInitFlowSettingUI.PumpPort = Calvetix.LCDriver.CommonData.EnumModulePort.C;
             this._pumpCInitFlowSettingUI.VisibleCurve = true;
             // 
             // _ultraGroupBox
@@ -463,7 +463,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             this._pumpAInitFlowSettingUI.IsReadOnly = false;
             resources.ApplyResources(this._pumpAInitFlowSettingUI, "_pumpAInitFlowSettingUI");
             this._pumpAInitFlowSettingUI.Name = "_pumpAInitFlowSettingUI";
-            this._pumpAInitFlowSettingUI.PumpPort = Calvetix.LCDriver.CommonData.EnumModulePort.one;
+            this._pumpAInitFlowSettingUI.PumpPort = Calvetix.LCDriver.CommonData.EnumModulePort.A;
             this._pumpAInitFlowSettingUI.VisibleCurve = false;
             // 
             // _pumpBInitFlowSettingUI
@@ -482,7 +482,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             this._pumpBInitFlowSettingUI.IsReadOnly = false;
             resources.ApplyResources(this._pumpBInitFlowSettingUI, "_pumpBInitFlowSettingUI");
             this._pumpBInitFlowSettingUI.Name = "_pumpBInitFlowSettingUI";
-            this._pumpBInitFlowSettingUI.PumpPort = Calvetix.LCDriver.CommonData.EnumModulePort.two;
+            this._pumpBInitFlowSettingUI.PumpPort = Calvetix.LCDriver.CommonData.EnumModulePort.B;
             this._pumpBInitFlowSettingUI.VisibleCurve = true;
             // 
             // appearance13
@@ -565,7 +565,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             this._advancedGradientSettingsUI.GraphUI = null;
             this._advancedGradientSettingsUI.IsDirty = false;
             this._advancedGradientSettingsUI.Name = "_advancedGradientSettingsUI";
-            this._advancedGradientSettingsUI.PumpOperationMode = LCDriver.CommonData.EnumPumpMode.Isocratic;
+            this._advancedGradientSettingsUI.PumpOperationMode = LCDriver.CommonData.EnumPumpMode.ISO;
             this._advancedGradientSettingsUI.DirtyEvent += new DirtyEventHandler(this._advancedGradientSettingsUI_DirtyEvent);
             this._advancedGradientSettingsUI.AddErrorEvent += new Calvetix.LCDriver.LCBaseUI.CommonEvent.AddErrorInformationEventHandler(this.AddErrorEvent);
             // 

@@ -9,7 +9,7 @@ using Calvetix.LCDriver.LC2030.IntegratedBaseData;
 using Calvetix.LCDriver.LC2030.IntegratedBaseUI;
 using Calvetix.LCDriver.LCBaseUI;
 using Calvetix.LCDriver.LCBaseUI.CommonEvent;
-using Calvetix.LCDriver.LCBaseUI.TimeProgramUI;
+using static Calvetix.LCDriver.LCBaseUI.TimeProgramUI;
 
 
 namespace Calvetix.LCDriver.LC2030.Pump
@@ -19,7 +19,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
     /// <summary>
     /// Methodデータ編集画面UI
     /// </summary>
-    public partial class MethodUI : MethodBaseUI
+    public partial class MethodUI : IntegratedBaseUI.MethodBaseUI
     {
         double _min_maximumPressure;
 
@@ -123,7 +123,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
 
             //時間プログラムコードエリアの初期化処理
             _timeProgramUI.Procedure = new TimeProgramUIProcedure();
-            _timeProgramUI.CommandModule = TimeProgramConstant.EnumModule.WSP;
+            _timeProgramUI.CommandModule = TimeProgramConstant.EnumModule.Integrated_Pump;
             _timeProgramUI.FormErrorBaseIndex = TIME_PROGRAM_ERROR_BASE_INDEX;
 
             //グラジエントモード
@@ -214,7 +214,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
                 {
                     // Zero-time duplicates are removed, leaving a single start row for the simple
                     // panel to convert.
-                    _advancedGradientSettingsUI.GetData(out _advancedTimeProgram, isNullSameTime: false, isRemovedMulti0_0: true);
+                    _advancedGradientSettingsUI.GetData(out _advancedTimeProgram, isValidate: false, isRemoveNull: true);
                 }
                 else
                 {
@@ -363,7 +363,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
         {
             base.OnSetConfigSettings(xmlConfigSettings);
 
-            if (_data.PressureUnitType == LCDriver.CommonData.EnumPressureUnit.Mpa)
+            if (_data.PressureUnitType == LCDriver.CommonData.EnumPressureUnit.Unit_MPa)
             {
                 // MPa is entered with one decimal, for example 0.5. Other units are whole numbers
                 // only, and the validation and getters below branch on this NumericType.
@@ -468,7 +468,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
 
             // Isocratic methods have no gradient programme, so the mode is forced to advanced. The
             // selector is also disabled unless the mode is a gradient mode.
-            if (EnumPumpMode.Isocratic == _data.OperationMode)
+            if (EnumPumpMode.ISO == _data.OperationMode)
             {
                 this._ultraOptionSetGradientMode.CheckedIndex = GRADIENT_MODE_ADVANCED;
                 _data.UseAdvancedGradientSetting = true;
@@ -511,7 +511,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
 
             if (_data.UseAdvancedGradientSetting)
             {
-                _advancedGradientSettingsUI.GetData(out newProgramData, isNullSameTime: false, isRemovedMulti0_0: true);
+                _advancedGradientSettingsUI.GetData(out newProgramData, isValidate: false, isRemoveNull: true);
 
                 // Advanced rows can be entered in any order, so they are sorted by time before
                 // saving. Rows with equal times keep their entry order, because OrderBy is a
@@ -694,7 +694,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
 
             // The isocratic case returns before the mode switch below, so no gradient conversion
             // runs.
-            if (_data.OperationMode == EnumPumpMode.Isocratic)
+            if (_data.OperationMode == EnumPumpMode.ISO)
             {
                 this._ultraOptionSetGradientMode.CheckedIndex = GRADIENT_MODE_ADVANCED;
                 _data.UseAdvancedGradientSetting = true;
@@ -731,7 +731,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
         {
             switch (_data.OperationMode)
             {
-                case EnumPumpMode.Isocratic:
+                case EnumPumpMode.ISO:
                     this._pumpAInitFlowSettingUI.Visible = false;
                     this._pumpBInitFlowSettingUI.Visible = false;
                     this._pumpCInitFlowSettingUI.Visible = false;
@@ -740,21 +740,21 @@ namespace Calvetix.LCDriver.LC2030.Pump
 
                 // B, T and large gradient modes show two, three and four channels respectively.
                 // Any other mode shows all four.
-                case EnumPumpMode.BGredient:
+                case EnumPumpMode.BGE:
                     this._pumpAInitFlowSettingUI.Visible = true;
                     this._pumpBInitFlowSettingUI.Visible = true;
                     this._pumpCInitFlowSettingUI.Visible = false;
                     this._pumpDInitFlowSettingUI.Visible = false;
                     break;
 
-                case EnumPumpMode.TGredient:
+                case EnumPumpMode.TGE:
                     this._pumpAInitFlowSettingUI.Visible = true;
                     this._pumpBInitFlowSettingUI.Visible = true;
                     this._pumpCInitFlowSettingUI.Visible = true;
                     this._pumpDInitFlowSettingUI.Visible = false;
                     break;
 
-                case EnumPumpMode.largeGredient:
+                case EnumPumpMode.LPGE:
                     this._pumpAInitFlowSettingUI.Visible = true;
                     this._pumpBInitFlowSettingUI.Visible = true;
                     this._pumpCInitFlowSettingUI.Visible = true;
@@ -795,19 +795,19 @@ namespace Calvetix.LCDriver.LC2030.Pump
         string GetOperationModeShowText(EnumPumpMode operationMode, EnumPumpType pumpType, LCDriver.CommonData.EnumSolenoidValveModel valveType)
         {
             // The result depends only on _data.OperationMode. The arguments are not read.
-            if (_data.OperationMode == EnumPumpMode.Isocratic)
+            if (_data.OperationMode == EnumPumpMode.ISO)
             {
                 return Calvetix.LCDriver.CommonData.Resources.ComponentName.ISO;
             }
-            else if (_data.OperationMode == EnumPumpMode.largeGredient)
+            else if (_data.OperationMode == EnumPumpMode.LPGE)
             {
                 return Calvetix.LCDriver.CommonData.Resources.ComponentName.LPGE;
             }
-            else if (_data.OperationMode == EnumPumpMode.TGredient)
+            else if (_data.OperationMode == EnumPumpMode.TGE)
             {
                 return Calvetix.LCDriver.CommonData.Resources.ComponentName.TGE;
             }
-            else if (_data.OperationMode == EnumPumpMode.BGredient)
+            else if (_data.OperationMode == EnumPumpMode.BGE)
             {
                 return Calvetix.LCDriver.CommonData.Resources.ComponentName.BGE;
             }
@@ -1026,7 +1026,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             {
                 // The group height follows the child, plus the header, only while expanded. A
                 // collapsed group keeps its header height.
-                this._ultraExpandableCompressibirity.Height = this._mobilePhaseSettingsUI.Height + MethodBaseUI.EXPANDABLE_HEADER_HEIGHT;
+                this._ultraExpandableCompressibirity.Height = this._mobilePhaseSettingsUI.Height + IntegratedBaseUI.MethodBaseUI.EXPANDABLE_HEADER_HEIGHT;
             }
         }
 
@@ -1320,7 +1320,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
 
             this._ultraOptionSetGradientMode.Enabled = _data.IsGradient;
 
-            if (EnumPumpMode.Isocratic == _data.OperationMode)
+            if (EnumPumpMode.ISO == _data.OperationMode)
             {
                 this._ultraOptionSetGradientMode.CheckedIndex = GRADIENT_MODE_ADVANCED;
                 _data.UseAdvancedGradientSetting = true;
@@ -1341,7 +1341,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
 				// Load the gradient flag is updated in place.
 				if (_isLoaded)
                 {
-                    _timeProgramUI.UpdateGradientMode(TimeProgramConstant.EnumModule.WSP, _data.IsGradient);
+                    _timeProgramUI.UpdateGradientMode(TimeProgramConstant.EnumModule.Integrated_Pump, _data.IsGradient);
                 }
                 else
                 {
@@ -1375,24 +1375,24 @@ namespace Calvetix.LCDriver.LC2030.Pump
                     // The valve panel is refreshed for the current pump mode before it is
                     // measured, because its height depends on that mode.
                     _solenoidValveUI.UpdatePumpMode();
-                    this._ultraExpandableSolenoidValve.Height = this._solenoidValveUI.Height + MethodBaseUI.EXPANDABLE_HEADER_HEIGHT;
+                    this._ultraExpandableSolenoidValve.Height = this._solenoidValveUI.Height + IntegratedBaseUI.MethodBaseUI.EXPANDABLE_HEADER_HEIGHT;
                 }
                 else if (sender == this._ultraExpandableCompressibirity)
                 {
-                    this._ultraExpandableCompressibirity.Height = this._mobilePhaseSettingsUI.Height + MethodBaseUI.EXPANDABLE_HEADER_HEIGHT;
+                    this._ultraExpandableCompressibirity.Height = this._mobilePhaseSettingsUI.Height + IntegratedBaseUI.MethodBaseUI.EXPANDABLE_HEADER_HEIGHT;
                 }
                 else if (sender == this._ultraExpandableAdvanced)
                 {
-                    this._ultraExpandableAdvanced.Height = this._advancedUI.Height + MethodBaseUI.EXPANDABLE_HEADER_HEIGHT;
+                    this._ultraExpandableAdvanced.Height = this._advancedUI.Height + IntegratedBaseUI.MethodBaseUI.EXPANDABLE_HEADER_HEIGHT;
                 }
                 else if (sender == this._ultraExpandableAutoPurge)
                 {
-                    this._ultraExpandableAutoPurge.Height = this._autoPurgeSettingsUI.Height + MethodBaseUI.EXPANDABLE_HEADER_HEIGHT;
+                    this._ultraExpandableAutoPurge.Height = this._autoPurgeSettingsUI.Height + IntegratedBaseUI.MethodBaseUI.EXPANDABLE_HEADER_HEIGHT;
                 }
                 else if (sender == this._ultraExpandableGroupBoxGradientStartAdjustment)
                 {
                     this._ultraExpandableGroupBoxGradientStartAdjustment.Height
-                        = this._gradientStartAdjustmentUI.Height + MethodBaseUI.EXPANDABLE_HEADER_HEIGHT;
+                        = this._gradientStartAdjustmentUI.Height + IntegratedBaseUI.MethodBaseUI.EXPANDABLE_HEADER_HEIGHT;
                 }
             }
         }
@@ -1403,28 +1403,28 @@ namespace Calvetix.LCDriver.LC2030.Pump
             {
                 if (this._ultraExpandableAdvanced.Expanded)
                 {
-                    this._ultraExpandableAdvanced.Height = this._advancedUI.Height + MethodBaseUI.EXPANDABLE_HEADER_HEIGHT;
+                    this._ultraExpandableAdvanced.Height = this._advancedUI.Height + IntegratedBaseUI.MethodBaseUI.EXPANDABLE_HEADER_HEIGHT;
                 }
             }
             else if (sender == this._solenoidValveUI)
             {
                 if (this._ultraExpandableSolenoidValve.Expanded)
                 {
-                    this._ultraExpandableSolenoidValve.Height = this._solenoidValveUI.Height + MethodBaseUI.EXPANDABLE_HEADER_HEIGHT;
+                    this._ultraExpandableSolenoidValve.Height = this._solenoidValveUI.Height + IntegratedBaseUI.MethodBaseUI.EXPANDABLE_HEADER_HEIGHT;
                 }
             }
             else if (sender == this._mobilePhaseSettingsUI)
             {
                 if (this._ultraExpandableCompressibirity.Expanded)
                 {
-                    this._ultraExpandableCompressibirity.Height = this._mobilePhaseSettingsUI.Height + MethodBaseUI.EXPANDABLE_HEADER_HEIGHT;
+                    this._ultraExpandableCompressibirity.Height = this._mobilePhaseSettingsUI.Height + IntegratedBaseUI.MethodBaseUI.EXPANDABLE_HEADER_HEIGHT;
                 }
             }
             else if (sender == this._autoPurgeSettingsUI)
             {
                 if (this._ultraExpandableAutoPurge.Expanded)
                 {
-                    this._ultraExpandableAutoPurge.Height = this._autoPurgeSettingsUI.Height + MethodBaseUI.EXPANDABLE_HEADER_HEIGHT;
+                    this._ultraExpandableAutoPurge.Height = this._autoPurgeSettingsUI.Height + IntegratedBaseUI.MethodBaseUI.EXPANDABLE_HEADER_HEIGHT;
                 }
             }
             else if (sender == this._gradientStartAdjustmentUI)
@@ -1432,7 +1432,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
                 if (this._ultraExpandableGroupBoxGradientStartAdjustment.Expanded)
                 {
                     this._ultraExpandableGroupBoxGradientStartAdjustment.Height
-                        = this._gradientStartAdjustmentUI.Height + MethodBaseUI.EXPANDABLE_HEADER_HEIGHT;
+                        = this._gradientStartAdjustmentUI.Height + IntegratedBaseUI.MethodBaseUI.EXPANDABLE_HEADER_HEIGHT;
                 }
             }
 
@@ -1556,7 +1556,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
 
                 // [B770] 拡張モード(チェックボックスがONの場合)
                 _advancedGradientSettingsUI.GetData(out _advancedTimeProgram,
-                    isNullSameTime: false, isRemovedMulti0_0: false);//時間プログラムのPercentB, Percentcを更新
+                    isValidate: false, isRemoveNull: false);//時間プログラムのPercentB, Percentcを更新
             }
             else
             {

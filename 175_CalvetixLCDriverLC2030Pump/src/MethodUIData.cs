@@ -1241,7 +1241,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             {
                 if (_configData == null)
                 {
-                    return ValveType.GetSolenoidValveText(EnumSolenoidValveModel.ValveNone);
+                    return ValveType.GetSolenoidValveText(EnumSolenoidValveModel.None);
                 }
 
                 return ValveType.GetSolenoidValveText(_configData.Valve_Model);
@@ -1278,13 +1278,13 @@ namespace Calvetix.LCDriver.LC2030.Pump
         {
             get
             {
-                if (_configData.Valve_Model == EnumSolenoidValveModel.FCV_11ALS)
+                if (_configData.Valve_Model == EnumSolenoidValveModel.FCV11ALS)
                 {
                     return (_configData.Valve1_ConnectedPort == ConfigData.EnumMobilePhasePort.A
                         || _configData.Valve2_ConnectedPort == ConfigData.EnumMobilePhasePort.A
                         || _configData.Valve3_ConnectedPort == ConfigData.EnumMobilePhasePort.A);
                 }
-                else if (_configData.Valve_Model == EnumSolenoidValveModel.FCV_11AL)
+                else if (_configData.Valve_Model == EnumSolenoidValveModel.FCV11AL)
                 {
                     return (_configData.Valve1_ConnectedPort == ConfigData.EnumMobilePhasePort.A);
                 }
@@ -1298,13 +1298,13 @@ namespace Calvetix.LCDriver.LC2030.Pump
             get
             {
 
-                if (_configData.Valve_Model == EnumSolenoidValveModel.FCV_11ALS)
+                if (_configData.Valve_Model == EnumSolenoidValveModel.FCV11ALS)
                 {
                     return (_configData.Valve1_ConnectedPort == ConfigData.EnumMobilePhasePort.B
                         || _configData.Valve2_ConnectedPort == ConfigData.EnumMobilePhasePort.B
                         || _configData.Valve3_ConnectedPort == ConfigData.EnumMobilePhasePort.B);
                 }
-                else if (_configData.Valve_Model == EnumSolenoidValveModel.FCV_11AL)
+                else if (_configData.Valve_Model == EnumSolenoidValveModel.FCV11AL)
                 {
                     return (_configData.Valve1_ConnectedPort == ConfigData.EnumMobilePhasePort.B);
                 }
@@ -1317,13 +1317,13 @@ namespace Calvetix.LCDriver.LC2030.Pump
         {
             get
             {
-                if (_configData.Valve_Model == EnumSolenoidValveModel.FCV_11ALS)
+                if (_configData.Valve_Model == EnumSolenoidValveModel.FCV11ALS)
                 {
                     return (_configData.Valve1_ConnectedPort == ConfigData.EnumMobilePhasePort.C
                         || _configData.Valve2_ConnectedPort == ConfigData.EnumMobilePhasePort.C
                         || _configData.Valve3_ConnectedPort == ConfigData.EnumMobilePhasePort.C);
                 }
-                else if (_configData.Valve_Model == EnumSolenoidValveModel.FCV_11AL)
+                else if (_configData.Valve_Model == EnumSolenoidValveModel.FCV11AL)
                 {
                     return (_configData.Valve1_ConnectedPort == ConfigData.EnumMobilePhasePort.C);
                 }
@@ -1336,13 +1336,13 @@ namespace Calvetix.LCDriver.LC2030.Pump
         {
             get
             {
-                if (_configData.Valve_Model == EnumSolenoidValveModel.FCV_11ALS)
+                if (_configData.Valve_Model == EnumSolenoidValveModel.FCV11ALS)
                 {
                     return (_configData.Valve1_ConnectedPort == ConfigData.EnumMobilePhasePort.D
                         || _configData.Valve2_ConnectedPort == ConfigData.EnumMobilePhasePort.D
                         || _configData.Valve3_ConnectedPort == ConfigData.EnumMobilePhasePort.D);
                 }
-                else if (_configData.Valve_Model == EnumSolenoidValveModel.FCV_11AL)
+                else if (_configData.Valve_Model == EnumSolenoidValveModel.FCV11AL)
                 {
                     return (_configData.Valve1_ConnectedPort == ConfigData.EnumMobilePhasePort.D);
                 }
@@ -1686,11 +1686,11 @@ namespace Calvetix.LCDriver.LC2030.Pump
         {
             if (item == EnumMobilePhase.None)
             {
-                return Resources.AutoPurge_MobilePhaseNone;
+                return Properties.Resources.AutoPurge_MobilePhaseNone;
             }
 
             string subMP = GetMobilePhaseKey(item);
-            string MP = Resources.AutoPurge_MobilePhase;
+            string MP = Properties.Resources.AutoPurge_MobilePhase;
             return string.Format("{0} {1}", MP, subMP);
         }
 
@@ -2594,7 +2594,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // The output parameters are set before any early return. The command list is cleared
             // on every call, so commands are never added twice.
             timeProgramResources = new MethodUIResources();
-            moduleName = Resources.TabLabel_Pump;
+            moduleName = Properties.Resources.TabLabel_Pump;
             moduleID = ResourcePropertyConst.MODULE_TYPE_PUMP;
             port = ResourcePropertyConst.MODULE_PORT_A;
             if (_timeProgramCommandList == null)
@@ -2611,7 +2611,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             }
 
             KeyValueString_Identification_Default_PossibleValue valveCommand = CreateSolenoidValveCommand(_configData.ValveInstalled, _configData.Valve_Model,
-                ResourcePropertyConst.ID_TIME_PROGRAM_PUMP_SV_A, Resources.TimeProgram_SV_A);
+                ResourcePropertyConst.ID_TIME_PROGRAM_PUMP_SV_A, Properties.Resources.TimeProgram_SV_A);
 
             KeyValueString_Identification_Default_PossibleValue portCommand = CreatePortValveCommand();
 
@@ -2625,7 +2625,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             }
 
             KeyValueInt_Identification_Default_PossibleValue degassingUnitCommand = new KeyValueInt_Identification_Default_PossibleValue(ResourcePropertyConst.ID_TIME_PROGRAM_PUMP_DEGASSING_UNIT,
-                MethodUIData.InitTimeProgramDegassingUnit, Resources.TimeProgram_Command_SystemController_DegassingUnit, MethodUIData.InitTimeProgramDegassingUnit, MethodUIData.PossibleValuesDegassingUnit);
+                MethodUIData.InitTimeProgramDegassingUnit, Properties.Resources.TimeProgram_Command_SystemController_DegassingUnit, MethodUIData.InitTimeProgramDegassingUnit, MethodUIData.PossibleValuesDegassingUnit);
             _timeProgramCommandList.Add(degassingUnitCommand);
 
 
@@ -2681,7 +2681,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
 
             // MPa values are shown with one decimal place. Every other unit is shown as a whole
             // number.
-            if (_data.PressureUnit == EnumPressureUnit.MPa)
+            if (_data.PressureUnit == EnumPressureUnit.Unit_MPa)
             {
                 MinimumPressureLimit = string.Format("{0:f1}", _data.MinimumPressureLimit);
                 MaximumPressureLimit = string.Format("{0:f1}", _data.MaximumPressureLimit);
@@ -2812,7 +2812,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
         private static string FormatPressureValue(double value, EnumPressureUnit unitType)
         {
             string retValue = "";
-            if (unitType == EnumPressureUnit.MPa)
+            if (unitType == EnumPressureUnit.Unit_MPa)
             {
                 retValue = string.Format("{0:f1}", value);
             }
@@ -3380,7 +3380,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
         /// </summary>
         public string GetHelpID()
         {
-            return HelpProcedure.GetHelpID(HelpProcedure.EnumIntegratedLCHelpID.LC1SetPump);
+            return HelpProcedure.GetHelpID(HelpProcedure.EnumIntegratedLCHelpID.UC_Method_Pump);
         }
 
         /// <summary>
@@ -3416,11 +3416,11 @@ namespace Calvetix.LCDriver.LC2030.Pump
                 switch (_operationMode)
                 {
                     case EnumPumpOperationMode.Isocratic:
-                        return EnumPumpMode.Isocratic;
+                        return EnumPumpMode.ISO;
                     case EnumPumpOperationMode.Gradient:
-                        return EnumPumpMode.Gradient;
+                        return EnumPumpMode.LPGE;
                     default:
-                        return EnumPumpMode.Isocratic;
+                        return EnumPumpMode.ISO;
                 }
             }
         }
@@ -3429,9 +3429,9 @@ namespace Calvetix.LCDriver.LC2030.Pump
         {
             switch (pumpmode)
             {
-                case EnumPumpMode.Isocratic:
+                case EnumPumpMode.ISO:
                     return EnumPumpOperationMode.Isocratic;
-                case EnumPumpMode.Gradient:
+                case EnumPumpMode.LPGE:
                     return EnumPumpOperationMode.Gradient;
                 default:
                     return EnumPumpOperationMode.Isocratic;
@@ -3443,11 +3443,11 @@ namespace Calvetix.LCDriver.LC2030.Pump
             switch (gradientMode)
             {
                 case EnumPumpOperationMode.Isocratic:
-                    return EnumPumpMode.Isocratic;
+                    return EnumPumpMode.ISO;
                 case EnumPumpOperationMode.Gradient:
-                    return EnumPumpMode.Gradient;
+                    return EnumPumpMode.LPGE;
                 default:
-                    return EnumPumpMode.Isocratic;
+                    return EnumPumpMode.ISO;
             }
         }
 
@@ -3457,7 +3457,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             {
                 if (_configData == null)
                 {
-                    return EnumSolenoidValveModel.ValveNone;
+                    return EnumSolenoidValveModel.None;
                 }
 
                 return _configData.Valve_Model;
@@ -3586,7 +3586,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             string[] possibleValue = null;
             KeyValueString_Named[] names = null;
 
-            if (!valveInstalled || model == EnumSolenoidValveModel.ValveNone)
+            if (!valveInstalled || model == EnumSolenoidValveModel.None)
             {
                 return null;
             }
@@ -3594,11 +3594,11 @@ namespace Calvetix.LCDriver.LC2030.Pump
             bool isAssignValue = false;
             switch (model)
             {
-                case EnumSolenoidValveModel.FCV_11ALS:
+                case EnumSolenoidValveModel.FCV11ALS:
                     isAssignValue = true;
                     possibleValue = PossibleValuesFCV11ALS;
                     break;
-                case EnumSolenoidValveModel.FCV_11AL:
+                case EnumSolenoidValveModel.FCV11AL:
                     isAssignValue = true;
                     possibleValue = PossibleValuesFCV11AL;
                     break;
@@ -3637,20 +3637,20 @@ namespace Calvetix.LCDriver.LC2030.Pump
                 return retText;
             }
 
-            if (configData.Valve_Model != EnumSolenoidValveModel.FCV_11ALS
-                && configData.Valve_Model != EnumSolenoidValveModel.FCV_11AL)
+            if (configData.Valve_Model != EnumSolenoidValveModel.FCV11ALS
+                && configData.Valve_Model != EnumSolenoidValveModel.FCV11AL)
             {
                 return retText;
             }
 
             switch (configData.Valve_Model)
             {
-                case EnumSolenoidValveModel.FCV_11ALS:
+                case EnumSolenoidValveModel.FCV11ALS:
                     retText = CreateFCV11ALReportText(valveDirection,
                         configData.Valve1_ConnectedPort, configData.Valve2_ConnectedPort,
                         configData.Valve3_ConnectedPort);
                     break;
-                case EnumSolenoidValveModel.FCV_11AL:
+                case EnumSolenoidValveModel.FCV11AL:
                     retText = string.Format("{0}-{1}", configData.Valve1_ConnectedPort.ToString(), valveDirection);
                     break;
             }
@@ -3895,54 +3895,54 @@ namespace Calvetix.LCDriver.LC2030.Pump
                     case MethodUIData.EnumMobilePhase.A1:
                         if (data.HasValvePortA)
                         {
-                            item.Appearance.Image = Resources.BottleA_1;
+                            item.Appearance.Image = Properties.Resources.BottleA_1;
                         }
                         else
                         {
-                            item.Appearance.Image = Resources.BottleA;
+                            item.Appearance.Image = Properties.Resources.BottleA;
                         }
                         break;
                     case MethodUIData.EnumMobilePhase.A2:
-                        item.Appearance.Image = Resources.BottleA_2;
+                        item.Appearance.Image = Properties.Resources.BottleA_2;
                         break;
                     case MethodUIData.EnumMobilePhase.B1:
                         if (data.HasValvePortB)
                         {
-                            item.Appearance.Image = Resources.BottleB_1;
+                            item.Appearance.Image = Properties.Resources.BottleB_1;
                         }
                         else
                         {
-                            item.Appearance.Image = Resources.BottleB;
+                            item.Appearance.Image = Properties.Resources.BottleB;
                         }
                         break;
                     case MethodUIData.EnumMobilePhase.B2:
-                        item.Appearance.Image = Resources.BottleB_2;
+                        item.Appearance.Image = Properties.Resources.BottleB_2;
                         break;
                     case MethodUIData.EnumMobilePhase.C1:
                         if (data.HasValvePortC)
                         {
-                            item.Appearance.Image = Resources.BottleC_1;
+                            item.Appearance.Image = Properties.Resources.BottleC_1;
                         }
                         else
                         {
-                            item.Appearance.Image = Resources.BottleC;
+                            item.Appearance.Image = Properties.Resources.BottleC;
                         }
                         break;
                     case MethodUIData.EnumMobilePhase.C2:
-                        item.Appearance.Image = Resources.BottleC_2;
+                        item.Appearance.Image = Properties.Resources.BottleC_2;
                         break;
                     case MethodUIData.EnumMobilePhase.D1:
                         if (data.HasValvePortD)
                         {
-                            item.Appearance.Image = Resources.BottleD_1;
+                            item.Appearance.Image = Properties.Resources.BottleD_1;
                         }
                         else
                         {
-                            item.Appearance.Image = Resources.BottleD;
+                            item.Appearance.Image = Properties.Resources.BottleD;
                         }
                         break;
                     case MethodUIData.EnumMobilePhase.D2:
-                        item.Appearance.Image = Resources.BottleD_2;
+                        item.Appearance.Image = Properties.Resources.BottleD_2;
                         break;
                 }
             }

@@ -98,7 +98,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // _mobilePhaseD2
             // 
             this._mobilePhaseD2.BindingData = null;
-            this._mobilePhaseD2.CompressibilityType = Calvetix.LCDriver.LC2030.IntegratedBaseData.MethodData.EnumCompressibilityComposition.Water;
+            this._mobilePhaseD2.CompressibilityType = Calvetix.LCDriver.LC2030.Pump.MethodData.EnumCompressibilityComposition.Water;
             this._mobilePhaseD2.CompressibilityValue = 0D;
             this._mobilePhaseD2.DataBindings.Add(new System.Windows.Forms.Binding("CompressibilityType", this._bindingSource, "CompressD2_Type", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this._mobilePhaseD2.IsSubPhase = true;
@@ -112,7 +112,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // _mobilePhaseD
             // 
             this._mobilePhaseD.BindingData = null;
-            this._mobilePhaseD.CompressibilityType = Calvetix.LCDriver.LC2030.IntegratedBaseData.MethodData.EnumCompressibilityComposition.Water;
+            this._mobilePhaseD.CompressibilityType = Calvetix.LCDriver.LC2030.Pump.MethodData.EnumCompressibilityComposition.Water;
             this._mobilePhaseD.CompressibilityValue = 0D;
             this._mobilePhaseD.DataBindings.Add(new System.Windows.Forms.Binding("CompressibilityType", this._bindingSource, "CompressD1_Type", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this._mobilePhaseD.IsSubPhase = false;
@@ -126,7 +126,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // _mobilePhaseC2
             // 
             this._mobilePhaseC2.BindingData = null;
-            this._mobilePhaseC2.CompressibilityType = Calvetix.LCDriver.LC2030.IntegratedBaseData.MethodData.EnumCompressibilityComposition.Water;
+            this._mobilePhaseC2.CompressibilityType = Calvetix.LCDriver.LC2030.Pump.MethodData.EnumCompressibilityComposition.Water;
             this._mobilePhaseC2.CompressibilityValue = 0D;
             this._mobilePhaseC2.DataBindings.Add(new System.Windows.Forms.Binding("CompressibilityType", this._bindingSource, "CompressC2_Type", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this._mobilePhaseC2.IsSubPhase = true;
@@ -140,7 +140,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // _mobilePhaseC
             // 
             this._mobilePhaseC.BindingData = null;
-            this._mobilePhaseC.CompressibilityType = Calvetix.LCDriver.LC2030.IntegratedBaseData.MethodData.EnumCompressibilityComposition.Water;
+            this._mobilePhaseC.CompressibilityType = Calvetix.LCDriver.LC2030.Pump.MethodData.EnumCompressibilityComposition.Water;
             this._mobilePhaseC.CompressibilityValue = 0D;
             this._mobilePhaseC.DataBindings.Add(new System.Windows.Forms.Binding("CompressibilityType", this._bindingSource, "CompressC1_Type", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this._mobilePhaseC.IsSubPhase = false;
@@ -154,7 +154,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // _mobilePhaseB2
             // 
             this._mobilePhaseB2.BindingData = null;
-            this._mobilePhaseB2.CompressibilityType = Calvetix.LCDriver.LC2030.IntegratedBaseData.MethodData.EnumCompressibilityComposition.Water;
+            this._mobilePhaseB2.CompressibilityType = Calvetix.LCDriver.LC2030.Pump.MethodData.EnumCompressibilityComposition.Water;
             this._mobilePhaseB2.CompressibilityValue = 0D;
             this._mobilePhaseB2.DataBindings.Add(new System.Windows.Forms.Binding("CompressibilityType", this._bindingSource, "CompressB2_Type", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this._mobilePhaseB2.IsSubPhase = true;
@@ -168,7 +168,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // _mobilePhaseB
             // 
             this._mobilePhaseB.BindingData = null;
-            this._mobilePhaseB.CompressibilityType = Calvetix.LCDriver.LC2030.IntegratedBaseData.MethodData.EnumCompressibilityComposition.Water;
+            this._mobilePhaseB.CompressibilityType = Calvetix.LCDriver.LC2030.Pump.MethodData.EnumCompressibilityComposition.Water;
             this._mobilePhaseB.CompressibilityValue = 0D;
             this._mobilePhaseB.DataBindings.Add(new System.Windows.Forms.Binding("CompressibilityType", this._bindingSource, "CompressB1_Type", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this._mobilePhaseB.IsSubPhase = false;
@@ -182,7 +182,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // _mobilePhaseA2
             // 
             this._mobilePhaseA2.BindingData = null;
-            this._mobilePhaseA2.CompressibilityType = Calvetix.LCDriver.LC2030.IntegratedBaseData.MethodData.EnumCompressibilityComposition.Water;
+            this._mobilePhaseA2.CompressibilityType = Calvetix.LCDriver.LC2030.Pump.MethodData.EnumCompressibilityComposition.Water;
             this._mobilePhaseA2.CompressibilityValue = 0D;
             this._mobilePhaseA2.DataBindings.Add(new System.Windows.Forms.Binding("CompressibilityType", this._bindingSource, "CompressA2_Type", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this._mobilePhaseA2.IsSubPhase = true;
@@ -196,7 +196,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // _mobilePhaseA
             // 
             this._mobilePhaseA.BindingData = null;
-            this._mobilePhaseA.CompressibilityType = Calvetix.LCDriver.LC2030.IntegratedBaseData.MethodData.EnumCompressibilityComposition.Water;
+            this._mobilePhaseA.CompressibilityType = Calvetix.LCDriver.LC2030.Pump.MethodData.EnumCompressibilityComposition.Water;
             this._mobilePhaseA.CompressibilityValue = 0.36;
             this._mobilePhaseA.DataBindings.Add(new System.Windows.Forms.Binding("CompressibilityType", this._bindingSource, "CompressA1_Type", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this._mobilePhaseA.IsSubPhase = false;

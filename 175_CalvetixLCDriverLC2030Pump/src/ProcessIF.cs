@@ -5,7 +5,7 @@ using System.Xml.Serialization;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.CommonData;
 using LC80 = Calvetix.LCDriver.LCBase;
-using Calvetix.LCDriver.CommonData.OptionalSettings;
+using static Calvetix.LCDriver.CommonData.OptionalSettings;
 using Calvetix.LCDriver.DataHelper.AuditTrail;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.DataInterfaces;
@@ -277,42 +277,42 @@ namespace Calvetix.LCDriver.LC2030.Pump
 
 			switch (expectedTraceType)
 			{
-				case DataFactory.EnumExpectedTraceType.A:
+				case DataFactory.EnumExpectedTraceType.PumpConcA:
 					this.CalcPercentA(flowProgramData);
 					break;
-				case DataFactory.EnumExpectedTraceType.B:
+				case DataFactory.EnumExpectedTraceType.PumpConcB:
 					int interpolationTypeB = flowProgramData.CurveB;
 					this.GetExpectedTraceDataHelper(flowProgramData.CurveB);
 					break;
-				case DataFactory.EnumExpectedTraceType.C:
+				case DataFactory.EnumExpectedTraceType.PumpConcC:
 					int interpolationTypeC = flowProgramData.CurveC;
 					this.GetExpectedTraceDataHelper(flowProgramData.CurveC);
 					break;
-				case DataFactory.EnumExpectedTraceType.D:
+				case DataFactory.EnumExpectedTraceType.PumpConcD:
 					int interpolationType = flowProgramData.CurveD;
 					this.GetExpectedTraceDataHelper(flowProgramData.CurveD);
 					break;
-				case DataFactory.EnumExpectedTraceType.Flow:
+				case DataFactory.EnumExpectedTraceType.PumpFlow:
 					break;
 				default:
 					throw ExceptionHelper.CreateArgumentException("Expected trace type is invalid type (Not Pump's expected trace type.).", "traceType", true);
 			}
 
-			return new ExpectedTraceDataHelper.CommandData(flowProgramData.Time, flowProgramData.Flow, ExpectedTraceDataHelper.EnumInterpolationType.Step, 0);
+			return new ExpectedTraceDataHelper.CommandData(flowProgramData.Time, flowProgramData.Flow, ExpectedTraceDataHelper.EnumInterpolationType.Flat, 0);
 		}
 
 		private ExpectedTraceDataHelper.EnumInterpolationType GetExpectedTraceDataHelper(int curve)
 		{
-			ExpectedTraceDataHelper.EnumInterpolationType curveType = ExpectedTraceDataHelper.EnumInterpolationType.Bad;
+			ExpectedTraceDataHelper.EnumInterpolationType curveType = ExpectedTraceDataHelper.EnumInterpolationType.Flat;
 
 			// Curve 0 means step interpolation. Any other value means spline.
 			if (curve == 0)
 			{
-				curveType = ExpectedTraceDataHelper.EnumInterpolationType.Step;
+				curveType = ExpectedTraceDataHelper.EnumInterpolationType.Flat;
 			}
 			else
 			{
-				curveType = ExpectedTraceDataHelper.EnumInterpolationType.Spline;
+				curveType = ExpectedTraceDataHelper.EnumInterpolationType.PumpCurve;
 			}
 
 			return curveType;
@@ -323,12 +323,12 @@ namespace Calvetix.LCDriver.LC2030.Pump
 			double PercentA = 0;
 			switch (this._methodData.OperationMode)
 			{
-				case EnumPumpMode.Quaternary:
+				case EnumPumpMode.LPGE:
 					// In quaternary mode, A is the remainder to 100%. For example, B 30, C 20 and
 					// D 10 give A 40. Other modes than the two listed give 0.
 					PercentA = FULL_PERCENT - (flowProgramData.PercentB + flowProgramData.PercentC + flowProgramData.PercentD);
 					break;
-				case EnumPumpMode.Isochretic:
+				case EnumPumpMode.ISO:
 					PercentA = FULL_PERCENT;
 					break;
 			}
@@ -341,11 +341,11 @@ namespace Calvetix.LCDriver.LC2030.Pump
 			bool returnValue = false;
 			switch (traceType)
 			{
-				case DataFactory.EnumExpectedTraceType.A:
-				case DataFactory.EnumExpectedTraceType.B:
-				case DataFactory.EnumExpectedTraceType.C:
-				case DataFactory.EnumExpectedTraceType.D:
-				case DataFactory.EnumExpectedTraceType.Flow:
+				case DataFactory.EnumExpectedTraceType.PumpConcA:
+				case DataFactory.EnumExpectedTraceType.PumpConcB:
+				case DataFactory.EnumExpectedTraceType.PumpConcC:
+				case DataFactory.EnumExpectedTraceType.PumpConcD:
+				case DataFactory.EnumExpectedTraceType.PumpFlow:
 					returnValue = true;
 					break;
 				default:

@@ -8,7 +8,6 @@ using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Calvetix.LCDriver.CBM20A.CommonUI;
 using Calvetix.LCDriver.CommonData;
-using Calvetix.LCDriver.CommonData.Validation;
 using Calvetix.LCDriver.LC2030.Pump.Properties;
 using Calvetix.LCDriver.LC2030.Pump;
 using Calvetix.LCDriver.LC2030.Pump.Resources;

@@ -4,7 +4,6 @@ using System.Text;
 using System.Xml.Serialization;
 using System.IO;
 using Calvetix.LCDriver.CommonData;
-using Calvetix.LCDriver.CommonData.Validation;
 using Calvetix.LCDriver.LC2030.Pump;
 using Calvetix.LCDriver.LC2030.Pump.Properties;
 using Calvetix.LCDriver.LC2030.Pump.Resources;
@@ -109,7 +108,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
         {
             if (this._methodData == null)
             {
-                return EnumPumpMode.Isocratic;
+                return EnumPumpMode.ISO;
             }
             return this._methodData.OperationMode;
         }
@@ -123,11 +122,11 @@ namespace Calvetix.LCDriver.LC2030.Pump
             {
                 return string.Empty;
             }
-            if (this._methodData.OperationMode == EnumPumpMode.Isocratic)
+            if (this._methodData.OperationMode == EnumPumpMode.ISO)
             {
                 return Properties.Resources.OperationMode_Isocratic;
             }
-            else if (this._methodData.OperationMode == EnumPumpMode.Gradient)
+            else if (this._methodData.OperationMode == EnumPumpMode.LPGE)
             {
                 return Properties.Resources.OperationMode_Gradient;
             }
@@ -183,17 +182,17 @@ namespace Calvetix.LCDriver.LC2030.Pump
             {
                 // The D4 model links three valves to ports, and D2 links one. Undefine and unknown
                 // models connect none.
-                case EnumSolenoidValveModel.D4:
+                case EnumSolenoidValveModel.FCV11AL:
                     {
                         return portIndex == (int)this._configData.Valve1_ConnectedPort ||
                                portIndex == (int)this._configData.Valve2_ConnectedPort ||
                                portIndex == (int)this._configData.Valve3_ConnectedPort;
                     }
-                case EnumSolenoidValveModel.D2:
+                case EnumSolenoidValveModel.FCV11ALS:
                     {
                         return portIndex == (int)this._configData.Valve1_ConnectedPort;
                     }
-                case EnumSolenoidValveModel.Undefine:
+                case EnumSolenoidValveModel.None:
                 default:
                     {
                         return false;

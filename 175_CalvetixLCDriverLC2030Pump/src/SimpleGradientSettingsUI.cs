@@ -195,7 +195,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
 
                     if (isShowMessage)
                     {
-                        dr = MessageBox.Show(Resources.SimpleGradientNoticeMessage, Resources.MessageBoxTitle_confirmation, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
+                        dr = MessageBox.Show(Properties.Resources.SimpleGradientNoticeMessage, Properties.Resources.MessageBoxTitle_confirmation, MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
                     }
 
                     if (dr == DialogResult.Cancel)
@@ -305,7 +305,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // as valid without comparing values.
             if (this.IsSimpleMethodUI)
             {
-                if (this._operationMode == EnumPumpMode.Isocratic)
+                if (this._operationMode == EnumPumpMode.ISO)
                 {
                     // エラー表示だけ消して終わる。
                     foreach (CalvetixNumericEditor editor in start)
@@ -362,11 +362,11 @@ namespace Calvetix.LCDriver.LC2030.Pump
                     // 2つとも必ずエラーにする
                     foreach (CalvetixNumericEditor editor in start)
                     {
-                        SetErrorProvider(editor, Resources.ErrorMessage_StartConcSameAsEndConc);
+                        SetErrorProvider(editor, Properties.Resources.ErrorMessage_StartConcSameAsEndConc);
                     }
                     foreach (CalvetixNumericEditor editor in end)
                     {
-                        SetErrorProvider(editor, Resources.ErrorMessage_StartConcSameAsEndConc);
+                        SetErrorProvider(editor, Properties.Resources.ErrorMessage_StartConcSameAsEndConc);
                     }
                 }
                 else
@@ -468,10 +468,10 @@ namespace Calvetix.LCDriver.LC2030.Pump
 
                 if ((FlowProgramData.MaxStopTime - stopTime) < -0.001)
                 {
-                    SetErrorProvider(this._ultraNumericT1, String.Format(Resources.ErrorMessage_InvalidRange_SumTime, FlowProgramData.MaxStopTime));
-                    SetErrorProvider(this._ultraNumericT2, String.Format(Resources.ErrorMessage_InvalidRange_SumTime, FlowProgramData.MaxStopTime));
-                    SetErrorProvider(this._ultraNumericT3, String.Format(Resources.ErrorMessage_InvalidRange_SumTime, FlowProgramData.MaxStopTime));
-                    SetErrorProvider(this._ultraNumericT4, String.Format(Resources.ErrorMessage_InvalidRange_SumTime, FlowProgramData.MaxStopTime));
+                    SetErrorProvider(this._ultraNumericT1, String.Format(Properties.Resources.ErrorMessage_InvalidRange_SumTime, FlowProgramData.MaxStopTime));
+                    SetErrorProvider(this._ultraNumericT2, String.Format(Properties.Resources.ErrorMessage_InvalidRange_SumTime, FlowProgramData.MaxStopTime));
+                    SetErrorProvider(this._ultraNumericT3, String.Format(Properties.Resources.ErrorMessage_InvalidRange_SumTime, FlowProgramData.MaxStopTime));
+                    SetErrorProvider(this._ultraNumericT4, String.Format(Properties.Resources.ErrorMessage_InvalidRange_SumTime, FlowProgramData.MaxStopTime));
                     result = false;
                 }
                 else
@@ -578,21 +578,21 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // Modes not listed here leave all three channels visible.
             switch (pumpMode)
             {
-                case EnumPumpMode.Isocratic:
+                case EnumPumpMode.ISO:
                     // Isocratic throws, so callers must switch to another panel for that mode.
                     // _operationMode has already been stored by then.
                     throw ExceptionHelper.CreateArgumentException("Isocratic is not supported in simple setting", true);
-                case EnumPumpMode.LowPressureBinary:
+                case EnumPumpMode.BGE:
                     visibleB = true;
                     visibleC = false;
                     visibleD = false;
                     break;
-                case EnumPumpMode.Ternary:
+                case EnumPumpMode.TGE:
                     visibleB = true;
                     visibleC = true;
                     visibleD = false;
                     break;
-                case EnumPumpMode.Quaternary:
+                case EnumPumpMode.LPGE:
                     visibleB = true;
                     visibleC = true;
                     visibleD = true;
@@ -686,7 +686,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             if (!result)
             {
                 // A step of 1 shows the increment as 10^-1 = 0.1 in the message.
-                target = String.Format(Resources.ErrorMessage_InvalidRange, min, max, Math.Pow(10, -1 * step));
+                target = String.Format(Properties.Resources.ErrorMessage_InvalidRange, min, max, Math.Pow(10, -1 * step));
             }
             foreach (CalvetixNumericEditor editor in targets)
             {
@@ -711,7 +711,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
                 // from a new one.
                 if (message != String.Empty)
                 {
-                    message = String.Format(Resources.ErrorMessage_SimpleGradientSettings, message);
+                    message = String.Format(Properties.Resources.ErrorMessage_SimpleGradientSettings, message);
                 }
                 AddErrorInformationEventArgs e = new AddErrorInformationEventArgs(this);
                 // The ID is TabIndex + 100, so TabIndex 3 gives 103. Editors need distinct

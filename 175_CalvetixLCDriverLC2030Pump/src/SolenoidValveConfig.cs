@@ -43,7 +43,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
         {
             // New instances start as TypeB with an empty serial number; UnitID stays null until
             // assigned.
-            Model        = EnumSolenoidValveModel.TypeB;
+            Model        = EnumSolenoidValveModel.FCV11ALS;
             SerialNumber = System.String.Empty;
         }
     }

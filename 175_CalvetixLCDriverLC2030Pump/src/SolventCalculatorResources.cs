@@ -30,35 +30,35 @@ namespace Calvetix.LCDriver.LC2030.Pump
                     // with the same numeric arguments ending in the range 0.0 to 999999.0.
                     return UCPropertyDescription.CreateDoubleMinmax(ID,
                         "SolventA_Amount", UnitString.Unit_mL,
-                        0, 1.0, 0.0, 999999.0);   
+                        0, 1.0, 0.0, 999999.0, 0.0, eKeyIdentificationAccessModeTypes.ReadWrite);   
                 case "SolventB_Amount":
                     return UCPropertyDescription.CreateDoubleMinmax(ID,
                         "SolventB_Amount", UnitString.Unit_mL,
-                        0, 1.0, 0.0, 999999.0); 
+                        0, 1.0, 0.0, 999999.0, 0.0, eKeyIdentificationAccessModeTypes.ReadWrite); 
                 case "SolventC_Amount":
                     return UCPropertyDescription.CreateDoubleMinmax(ID,
                         "SolventC_Amount", UnitString.Unit_mL,
-                        0, 1.0, 0.0, 999999.0);   
+                        0, 1.0, 0.0, 999999.0, 0.0, eKeyIdentificationAccessModeTypes.ReadWrite);   
                 case "SolventD_Amount":
                     return UCPropertyDescription.CreateDoubleMinmax(ID,
                         "SolventD_Amount", UnitString.Unit_mL,
-                        0, 1.0, 0.0, 999999.0);   
+                        0, 1.0, 0.0, 999999.0, 0.0, eKeyIdentificationAccessModeTypes.ReadWrite);   
                 case "StopFlowA":
                     return UCPropertyDescription.CreateDoubleMinmax(ID,
                         "StopFlowA", UnitString.Unit_mL_per_min,
-                        0, 1.0, 0.0, 999999.0);   
+                        0, 1.0, 0.0, 999999.0, 0.0, eKeyIdentificationAccessModeTypes.ReadWrite);   
                 case "StopFlowB":
                     return UCPropertyDescription.CreateDoubleMinmax(ID,
                         "StopFlowB", UnitString.Unit_mL_per_min,
-                        0, 1.0, 0.0, 999999.0); 
+                        0, 1.0, 0.0, 999999.0, 0.0, eKeyIdentificationAccessModeTypes.ReadWrite); 
                 case "StopFlowC":
                     return UCPropertyDescription.CreateDoubleMinmax(ID,
                         "StopFlowC", UnitString.Unit_mL_per_min,
-                        0, 1.0, 0.0, 999999.0);
+                        0, 1.0, 0.0, 999999.0, 0.0, eKeyIdentificationAccessModeTypes.ReadWrite);
                 case "StopFlowD":
                     return UCPropertyDescription.CreateDoubleMinmax(ID,
                         "StopFlowD",UnitString.Unit_mL_per_min,
-                        0, 1.0, 0.0, 999999.0);   
+                        0, 1.0, 0.0, 999999.0, 0.0, eKeyIdentificationAccessModeTypes.ReadWrite);   
             }
             // An ID that is not listed, including null, yields null rather than an exception.
             return null;
@@ -76,28 +76,28 @@ namespace Calvetix.LCDriver.LC2030.Pump
             List<IUCKeyIdentification> ids = new List<IUCKeyIdentification>();
             ids.Add(UCPropertyDescription.CreateDoubleMinmax(
                         "SolventA_Amount", "SolventA_Amount", UnitString.Unit_mL,
-                        0, 1.0, 0.0, 999999.0));
+                        0, 1.0, 0.0, 999999.0, 0.0, eKeyIdentificationAccessModeTypes.ReadWrite));
             ids.Add(UCPropertyDescription.CreateDoubleMinmax(
                         "SolventB_Amount", "SolventB_Amount", UnitString.Unit_mL,
-                        0, 1.0, 0.0, 999999.0));
+                        0, 1.0, 0.0, 999999.0, 0.0, eKeyIdentificationAccessModeTypes.ReadWrite));
             ids.Add(UCPropertyDescription.CreateDoubleMinmax(
                         "SolventC_Amount", "SolventC_Amount", UnitString.Unit_mL,
-                        0, 1.0, 0.0, 999999.0)); 
+                        0, 1.0, 0.0, 999999.0, 0.0, eKeyIdentificationAccessModeTypes.ReadWrite)); 
             ids.Add(UCPropertyDescription.CreateDoubleMinmax(
                         "SolventD_Amount", "SolventD_Amount", UnitString.Unit_mL,
-                        0, 1.0, 0.0, 999999.0)); 
+                        0, 1.0, 0.0, 999999.0, 0.0, eKeyIdentificationAccessModeTypes.ReadWrite)); 
             ids.Add(UCPropertyDescription.CreateDoubleMinmax(
                         "StopFlowA", "StopFlowA", UnitString.Unit_mL_per_min,
-                        0, 1.0, 0.0, 999999.0));
+                        0, 1.0, 0.0, 999999.0, 0.0, eKeyIdentificationAccessModeTypes.ReadWrite));
             ids.Add(UCPropertyDescription.CreateDoubleMinmax(
                         "StopFlowB", "StopFlowB", UnitString.Unit_mL_per_min,
-                        0, 1.0, 0.0, 999999.0));
+                        0, 1.0, 0.0, 999999.0, 0.0, eKeyIdentificationAccessModeTypes.ReadWrite));
             ids.Add(UCPropertyDescription.CreateDoubleMinmax(
                         "StopFlowC", "StopFlowC", UnitString.Unit_mL_per_min,
-                        0, 1.0, 0.0, 999999.0));
+                        0, 1.0, 0.0, 999999.0, 0.0, eKeyIdentificationAccessModeTypes.ReadWrite));
             ids.Add(UCPropertyDescription.CreateDoubleMinmax(
                         "StopFlowD", "StopFlowD", UnitString.Unit_mL_per_min,
-                        0, 1.0, 0.0, 999999.0));
+                        0, 1.0, 0.0, 999999.0, 0.0, eKeyIdentificationAccessModeTypes.ReadWrite));
 
             return ids.ToArray();
         }

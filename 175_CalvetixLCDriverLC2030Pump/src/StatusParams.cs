@@ -40,8 +40,8 @@ namespace Calvetix.LCDriver.LC2030.Pump
             float pmin = cbm.Par.GetValue(_idxPMIN);
             // Converts from MPa to the unit chosen in PressureUnit; set PressureUnit before the
             // update, or the limits come out in the old unit.
-            dst.MaximumPressureLimit = UnitConverter.ConvertPressureUnitCbm(pmax, EnumPressureUnit.MPa, _pressureUnit);
-            dst.MinimumPressureLimit = UnitConverter.ConvertPressureUnitCbm(pmin, EnumPressureUnit.MPa, _pressureUnit);
+            dst.MaximumPressureLimit = UnitConverter.ConvertPressureUnitCbm(pmax, EnumPressureUnit.Unit_MPa, _pressureUnit);
+            dst.MinimumPressureLimit = UnitConverter.ConvertPressureUnitCbm(pmin, EnumPressureUnit.Unit_MPa, _pressureUnit);
             
             // The unit is stored with the values so a reader of StatusData knows how to interpret
             // the limits.
@@ -58,13 +58,13 @@ namespace Calvetix.LCDriver.LC2030.Pump
             switch (cbm.Mon.SLVMOD)
             {
                 case 0x00:
-                    dst.Mode = EnumPumpMode.NotSet;
+                    dst.Mode = EnumPumpMode.ISO;
                     break;
                 case 0x03:
-                    dst.Mode = EnumPumpMode.HighPressure;
+                    dst.Mode = EnumPumpMode.BGE;
                     break;
                 default:
-                    dst.Mode = EnumPumpMode.NotSet;
+                    dst.Mode = EnumPumpMode.ISO;
                     break;
             }
         }

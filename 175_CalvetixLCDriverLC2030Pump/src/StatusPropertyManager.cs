@@ -112,16 +112,16 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // keeps index 0, the same as MPa.
             switch (_pressureUnitType)
             {
-                case EnumPressureUnit.MPa:
+                case EnumPressureUnit.Unit_MPa:
                     idxPressure = 0;
                     break;
-                case EnumPressureUnit.MPaa:
+                case EnumPressureUnit.Unit_bar:
                     idxPressure = 1;
                     break;
-                case EnumPressureUnit.kgf_cm2:
+                case EnumPressureUnit.Unit_kgf:
                     idxPressure = 2;
                     break;
-                case EnumPressureUnit.kPaa:
+                case EnumPressureUnit.Unit_psi:
                     idxPressure = 3;
                     break;
 

@@ -153,7 +153,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // _paramSettingUI.
             if (_paramSettingUI == null)
             {
-                _paramSettingUI = new CBM20A.CommonUI.ParamSettingUI();
+                _paramSettingUI = new Calvetix.LCDriver.LCBaseUI.ParamSettingUI();
             }
 
             // The one _paramSettingUI instance is shared by the flow, minimum-pressure and
@@ -175,7 +175,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
 
             if (_paramSettingUI == null)
             {
-                _paramSettingUI = new CBM20A.CommonUI.ParamSettingUI();
+                _paramSettingUI = new Calvetix.LCDriver.LCBaseUI.ParamSettingUI();
             }
 
             // The title and unit are set here, then SetParameterValue sets the range and the
@@ -195,7 +195,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
 
             if (_paramSettingUI == null)
             {
-                _paramSettingUI = new CBM20A.CommonUI.ParamSettingUI();
+                _paramSettingUI = new Calvetix.LCDriver.LCBaseUI.ParamSettingUI();
             }
 
             _paramSettingUI.Initialize(Resources.NamedStrings.DESC_MaximumPressureLimit, _data.PressureUnit);
@@ -247,7 +247,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
 
             // The gradient valve dialog is not opened while the valve model is Unknown. The
             // isocratic dialog has no such check.
-            if (_data.ValveType == CommonData.EnumSolenoidValveModel.Unknown)
+            if (_data.ValveType == CommonData.EnumSolenoidValveModel.None)
             {
                 return;
             }
@@ -530,7 +530,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // With no parent tile the action stays null and the method returns without effect. The
             // action runs only if it implements IUCGenericItemAction and is currently enabled.
             if(_parentTile != null)
-            _parentTile.GetAction(CommonData.EnumActionType.FusePumpOn,out iUCGenericItemBase);
+            _parentTile.GetAction(CommonData.EnumActionType.PumpOn,out iUCGenericItemBase);
 
             if (iUCGenericItemBase == null)
                 return;
@@ -552,7 +552,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // Same rules as pump-on: no parent tile, a non-action item or a disabled action means
             // nothing happens.
             if (_parentTile != null)
-                _parentTile.GetAction(CommonData.EnumActionType.FusePumpOff, out iUCGenericItemBase);
+                _parentTile.GetAction(CommonData.EnumActionType.PumpOff, out iUCGenericItemBase);
 
             if (iUCGenericItemBase == null)
                 return;

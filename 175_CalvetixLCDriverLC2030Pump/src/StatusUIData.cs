@@ -62,7 +62,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             {
                 // NONE is returned both when no configuration exists and when no valve is
                 // installed.
-                EnumSolenoidValveModel model = EnumSolenoidValveModel.NONE;
+                EnumSolenoidValveModel model = EnumSolenoidValveModel.None;
                 if (this._configData == null)
                 {
                     return model;
@@ -761,13 +761,13 @@ namespace Calvetix.LCDriver.LC2030.Pump
             bool isConnect = false;
             // MODEL4 can serve up to three ports through three valves; MODEL5 serves only the port
             // on valve 1; any other model gives no second ports.
-            if (this._configData.Valve_Model == EnumSolenoidValveModel.MODEL4)
+            if (this._configData.Valve_Model == EnumSolenoidValveModel.FCV11AL)
             {
                 isConnect = (mobilePhasePort == this._configData.Valve1_ConnectedPort)
                     || (mobilePhasePort == this._configData.Valve2_ConnectedPort)
                     || (mobilePhasePort == this._configData.Valve3_ConnectedPort);
             }
-            else if (this._configData.Valve_Model == EnumSolenoidValveModel.MODEL5)
+            else if (this._configData.Valve_Model == EnumSolenoidValveModel.FCV11ALS)
             {
                 isConnect = (mobilePhasePort == this._configData.Valve1_ConnectedPort);
             }
@@ -781,7 +781,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
         {
             // A connection that is not ON, or power-down, clears the display; the next connected
             // update then runs the full initial update because _data has been cleared.
-            if ((data.ConnectionState != Calvetix.UniversalControl.Types.EDeviceConnectionStates.CONNECTION_IS_ON) || this._isPowerDown)
+            if ((data.ConnectionState != Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOnline) || this._isPowerDown)
             {
                 this.OfflineStatusData();
                 return;
@@ -865,7 +865,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             this._pressure = data.Pressure.ToString(pressureUnitFormat);
             this._maximumPressureLimit = data.MaximumPressureLimit.ToString(pressureUnitFormat);
             this._minimumPressureLimit = data.MinimumPressureLimit.ToString(pressureUnitFormat);
-            if (data.Mode == EnumPumpMode.Gradient)
+            if (data.Mode == EnumPumpMode.LPGE)
             {
                 this._percentB = data.PercentB;
                 this._percentC = data.PercentC;
@@ -949,7 +949,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             
             // In isocratic mode the percentages keep their last gradient values and raise no
             // notification.
-            if (data.Mode == EnumPumpMode.Gradient)
+            if (data.Mode == EnumPumpMode.LPGE)
             {
                 if (this._percentB != data.PercentB)
                 {
@@ -1106,7 +1106,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
         private static bool IsGradientMode(EnumPumpMode mode)
         {
             // Every mode other than Isocratic, including any later-added mode, counts as gradient.
-            if (mode == EnumPumpMode.Isocratic)
+            if (mode == EnumPumpMode.ISO)
             {
                 return false;
             }
@@ -1169,15 +1169,14 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // so callers must handle both types.
             switch (this._configData.PressureUnit)
             {
-                case EnumPressureUnit.MPa:
-                case EnumPressureUnit.bar:
-                case EnumPressureUnit.atm:
+                case EnumPressureUnit.Unit_MPa:
+                case EnumPressureUnit.Unit_bar:
                     min = (int)pressureMinUpper;
                     max = (int)pressureMaxUpper;
                     minLower = (int)pressureMinLower;
                     maxLower = (int)pressureMaxLower;
                     break;
-                case EnumPressureUnit.psi:
+                case EnumPressureUnit.Unit_psi:
                     min = pressureMinUpper;
                     max = pressureMaxUpper;
                     minLower = pressureMinLower;
@@ -1220,14 +1219,14 @@ namespace Calvetix.LCDriver.LC2030.Pump
         /// <returns></returns>
         internal string CreateOperationModeValue(bool isGradient)
         {
-            EnumPumpMode pumpMode = EnumPumpMode.Isocratic;
+            EnumPumpMode pumpMode = EnumPumpMode.ISO;
             if (isGradient)
             {
-                pumpMode = EnumPumpMode.Gradient;
+                pumpMode = EnumPumpMode.LPGE;
             }
             else
             {
-                pumpMode = EnumPumpMode.Isocratic;
+                pumpMode = EnumPumpMode.ISO;
             }
 
             // The mode's enum name is returned as the parameter value, so renaming EnumPumpMode
@@ -1246,7 +1245,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             
             // In gradient mode every port counts as in use, so each one reports its bottle; in
             // isocratic mode only the port named by data.Port does.
-            if (data.Mode == EnumPumpMode.Gradient)
+            if (data.Mode == EnumPumpMode.LPGE)
             {
                 // グラジエント
                 solenoidValvePort = GetUsePort(port, true, hasValve, data.ValvePosition);
@@ -1296,14 +1295,14 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // Stays "0" when the port has no configured valve, which then matches only a position
             // containing the digit 0.
             string connectPos = "0";
-            if (this._configData.Valve_Model == EnumSolenoidValveModel.MODEL5)
+            if (this._configData.Valve_Model == EnumSolenoidValveModel.FCV11ALS)
             {
                 if (this._configData.Valve1_ConnectedPort == port)
                 {
                     connectPos = "1";
                 }
             }
-            else if (this._configData.Valve_Model == EnumSolenoidValveModel.MODEL4)
+            else if (this._configData.Valve_Model == EnumSolenoidValveModel.FCV11AL)
             {
                 if (this._configData.Valve1_ConnectedPort == port)
                 {

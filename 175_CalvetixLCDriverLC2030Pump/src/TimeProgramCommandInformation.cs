@@ -1,6 +1,6 @@
 using Infragistics.Win;
 using Calvetix.LCDriver.CommonData;
-using Calvetix.LCDriver.CommonData.TimeProgramConstant;
+using static Calvetix.LCDriver.CommonData.TimeProgramConstant;
 using Calvetix.LCDriver.LCBase;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
@@ -64,15 +64,15 @@ namespace Calvetix.LCDriver.LC2030.Pump
         /// <returns>コマンド情報</returns>
         private EnumPumpCommand GetCommand(IUCKeyValue entry)
         {
-            EnumPumpCommand result = EnumPumpCommand.None;
+            EnumPumpCommand result = EnumPumpCommand.Unknown;
 
             // Every entry maps to None unless the module is the pump, which hides all commands
             // from the other modules.
-            if ((entry != null) && (ModuleType == EnumModule.Pump))
+            if ((entry != null) && (ModuleType == EnumModule.Integrated_Pump))
             {
                 if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_PUMP_SV_A)
                 {
-                    result = EnumPumpCommand.SV_A;
+                    result = EnumPumpCommand.SV_PumpA;
                 }
                 else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_PUMP_Port)
                 {
@@ -143,7 +143,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
         {
             if (commandCollection != null)
             {
-                EnumPumpCommand command = EnumPumpCommand.None;
+                EnumPumpCommand command = EnumPumpCommand.Unknown;
                 string commandName = string.Empty;
 
                 // コマンドを登録する
@@ -158,7 +158,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
                         commandName = command.ToString();
                     }
 
-                    if (command != EnumPumpCommand.None)
+                    if (command != EnumPumpCommand.Unknown)
                     {
                         if (commandList == null)
                         {
@@ -211,11 +211,11 @@ namespace Calvetix.LCDriver.LC2030.Pump
 
             // None and any command not handled below leave the list null, meaning there are no
             // allowed values to offer.
-            if (command != EnumPumpCommand.None)
+            if (command != EnumPumpCommand.Unknown)
             {
                 switch (command)
                 {
-                    case EnumPumpCommand.SV_A:
+                    case EnumPumpCommand.SV_PumpA:
                     case EnumPumpCommand.Port:
                         this.CreatePossibleValueList_String(entry, out valueList);
                         break;

@@ -1,7 +1,7 @@
 using Infragistics.Win;
 using Calvetix.LCDriver.CommonData;
-using Calvetix.LCDriver.CommonData.TimeProgramConstant;
-using Calvetix.LCDriver.CommonData.TimeProgramData;
+using static Calvetix.LCDriver.CommonData.TimeProgramConstant;
+using static Calvetix.LCDriver.CommonData.TimeProgramData;
 using Calvetix.LCDriver.LCBase;
 using Calvetix.LCDriver.LCBaseUI;
 using Calvetix.UniversalControl.KeyValueInterfaces;
@@ -21,7 +21,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
         /// </summary>
         internal TimeProgramUIProcedure()
         {
-            this.Module = EnumModule.Pump;
+            this.Module = EnumModule.Integrated_Pump;
         }
 
         #endregion
@@ -39,17 +39,17 @@ namespace Calvetix.LCDriver.LC2030.Pump
         {
             TimeProgramData.CommandBase result = null;
 
-            EnumPumpCommand cmd = EnumPumpCommand.None;
+            EnumPumpCommand cmd = EnumPumpCommand.Unknown;
 
             // A boxed EnumPumpCommand unboxes to itself; any other object, or null, becomes None
             // and yields no command.
-            cmd = command as EnumPumpCommand? ?? EnumPumpCommand.None;
+            cmd = command as EnumPumpCommand? ?? EnumPumpCommand.Unknown;
 
-            if (cmd != EnumPumpCommand.None)
+            if (cmd != EnumPumpCommand.Unknown)
             {
                 switch (cmd)
                 {
-                    case EnumPumpCommand.SV_A:    
+                    case EnumPumpCommand.SV_PumpA:    
                         Integrated_Pump_Command_SolenoidValve cmdSV= new Integrated_Pump_Command_SolenoidValve();
 
                         // A value of the wrong type is ignored, so the command is still returned
@@ -109,7 +109,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // ポンプ
             if (moduleID == ResourcePropertyConst.MODULE_TYPE_PUMP)
             {
-                moduleType = EnumModule.Pump;
+                moduleType = EnumModule.Integrated_Pump;
                 moduleText = Properties.Resources.TimeProgram_Module_Pump;
             }
         }

@@ -61,10 +61,10 @@ namespace Calvetix.LCDriver.LC2030.Pump
             if (configData == null) return;
             string deviceName = configData.ModelName;
             // The resource string has no placeholders, so Format returns it unchanged.
-            string tracename = string.Format(Resources.ExpectedTraceInfo_ConcA);
+            string tracename = string.Format(Properties.Resources.ExpectedTraceInfo_ConcA);
             int yAxisMult = 1;
             string yAxisTitle = UnitString.Unit_Percent;
-            DataFactory.EnumExpectedTraceType type = DataFactory.EnumExpectedTraceType.ConcA;
+            DataFactory.EnumExpectedTraceType type = DataFactory.EnumExpectedTraceType.PumpConcA;
             expectedTraceInfoList.Add(DataFactory.CreateExpectedTraceInfo(deviceName, tracename, yAxisMult, yAxisTitle, type));
         }
         /// <summary>
@@ -76,10 +76,10 @@ namespace Calvetix.LCDriver.LC2030.Pump
         {
             if (configData == null) return;
             string deviceName = configData.ModelName;
-            string tracename = string.Format(Resources.ExpectedTraceInfo_ConcB);
+            string tracename = string.Format(Properties.Resources.ExpectedTraceInfo_ConcB);
             int yAxisMult = 1;
             string yAxisTitle = UnitString.Unit_Percent;
-            DataFactory.EnumExpectedTraceType type = DataFactory.EnumExpectedTraceType.ConcB;
+            DataFactory.EnumExpectedTraceType type = DataFactory.EnumExpectedTraceType.PumpConcB;
             expectedTraceInfoList.Add(DataFactory.CreateExpectedTraceInfo(deviceName, tracename, yAxisMult, yAxisTitle, type));
         }
         /// <summary>
@@ -91,10 +91,10 @@ namespace Calvetix.LCDriver.LC2030.Pump
         {
             if (configData == null) return;
             string deviceName = configData.ModelName;
-            string tracename = string.Format(Resources.ExpectedTraceInfo_ConcC);
+            string tracename = string.Format(Properties.Resources.ExpectedTraceInfo_ConcC);
             int yAxisMult = 1;
             string yAxisTitle = UnitString.Unit_Percent;
-            DataFactory.EnumExpectedTraceType type = DataFactory.EnumExpectedTraceType.ConcC;
+            DataFactory.EnumExpectedTraceType type = DataFactory.EnumExpectedTraceType.PumpConcC;
             expectedTraceInfoList.Add(DataFactory.CreateExpectedTraceInfo(deviceName, tracename, yAxisMult, yAxisTitle, type));
         }
         /// <summary>
@@ -106,10 +106,10 @@ namespace Calvetix.LCDriver.LC2030.Pump
         {
             if (configData == null) return;
             string deviceName = configData.ModelName;
-            string tracename = string.Format(Resources.ExpectedTraceInfo_ConcD);
+            string tracename = string.Format(Properties.Resources.ExpectedTraceInfo_ConcD);
             int yAxisMult = 1;
             string yAxisTitle = UnitString.Unit_Percent;
-            DataFactory.EnumExpectedTraceType type = DataFactory.EnumExpectedTraceType.ConcD;
+            DataFactory.EnumExpectedTraceType type = DataFactory.EnumExpectedTraceType.PumpConcD;
             expectedTraceInfoList.Add(DataFactory.CreateExpectedTraceInfo(deviceName, tracename, yAxisMult, yAxisTitle, type));
         }
         /// <summary>
@@ -121,12 +121,12 @@ namespace Calvetix.LCDriver.LC2030.Pump
         {
             if (configData == null) return;
             string deviceName = configData.ModelName;
-            string tracename = Resources.ExpectedTraceInfo_IsocraticFlow_ISO;
+            string tracename = Properties.Resources.ExpectedTraceInfo_IsocraticFlow_ISO;
             // Unlike the concentration traces, this passes the multiplier as a double, so a
             // different CreateExpectedTraceInfo overload may be chosen.
             double yAxisMult = 1.0;
             string yAxisTitle = UnitString.Unit_mL_per_min;
-            DataFactory.EnumExpectedTraceType type = DataFactory.EnumExpectedTraceType.Flow;
+            DataFactory.EnumExpectedTraceType type = DataFactory.EnumExpectedTraceType.PumpFlow;
             expectedTraceInfoList.Add(DataFactory.CreateExpectedTraceInfo(deviceName, tracename, yAxisMult, yAxisTitle, type));
         }
 
@@ -166,7 +166,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             expectedTraceParameter.CurveD = methodData.CurveD;
             // Every mode other than Gradient is treated as Isocratic, which later produces no
             // concentration points.
-            expectedTraceParameter.OperateMode = (methodData.OperationMode == Calvetix.LCDriver.CommonData.EnumPumpMode.Gradient ?
+            expectedTraceParameter.OperateMode = (methodData.OperationMode == Calvetix.LCDriver.CommonData.EnumPumpMode.LPGE ?
                 MethodUIData.EnumPumpOperationMode.Gradient : MethodUIData.EnumPumpOperationMode.Isocratic);
             expectedTraceParameter.FlowProgram = methodData.FlowProgram;
 
@@ -244,17 +244,17 @@ namespace Calvetix.LCDriver.LC2030.Pump
             bool result = true;
 
             // Create conc data
-            if (traceType == DataFactory.EnumExpectedTraceType.ConcA ||
-                 traceType == DataFactory.EnumExpectedTraceType.ConcB ||
-                 traceType == DataFactory.EnumExpectedTraceType.ConcC ||
-                 traceType == DataFactory.EnumExpectedTraceType.ConcD)
+            if (traceType == DataFactory.EnumExpectedTraceType.PumpConcA ||
+                 traceType == DataFactory.EnumExpectedTraceType.PumpConcB ||
+                 traceType == DataFactory.EnumExpectedTraceType.PumpConcC ||
+                 traceType == DataFactory.EnumExpectedTraceType.PumpConcD)
             {
                 // All four concentration types take this path. The three gradient series are built
                 // together, and only the requested one is copied out.
                 result = CreateConcExpedctedTraceData(configData, expectedTraceParameter, traceInfo, out timeList, out dataList);
             }
             // Create flow data
-            else if (traceType == DataFactory.EnumExpectedTraceType.Flow)
+            else if (traceType == DataFactory.EnumExpectedTraceType.PumpFlow)
             {
                 List<ExpectedTraceDataHelper.CommandData> commandList = CreateCommandList(expectedTraceParameter, traceType);
                 result = ExpectedTraceDataHelper.CreateExpectedTraceData(traceType, commandList, out timeList, out dataList);
@@ -319,18 +319,18 @@ namespace Calvetix.LCDriver.LC2030.Pump
                     // dataA receives the B series, dataB the C series and dataC the D series. The
                     // local names are shifted by one solvent, and the output switch at the end
                     // relies on this mapping.
-                    var traceType = DataFactory.EnumExpectedTraceType.ConcB;
+                    var traceType = DataFactory.EnumExpectedTraceType.PumpConcB;
                     commandListB = CreateCommandList(expectedTraceParameter, traceType);
                     result = ExpectedTraceDataHelper.CreateExpectedTraceData(traceType, commandListB, out timeList, out dataA);
 
-                    traceType = DataFactory.EnumExpectedTraceType.ConcC;
+                    traceType = DataFactory.EnumExpectedTraceType.PumpConcC;
                     commandListC = CreateCommandList(expectedTraceParameter, traceType);
                     // Each call replaces timeList and result. Only the D call's time axis and
                     // success decide the outcome, so all three series are assumed to share the
                     // same time points.
                     result = ExpectedTraceDataHelper.CreateExpectedTraceData(traceType, commandListC, out timeList, out dataB);
 
-                    traceType = DataFactory.EnumExpectedTraceType.ConcD;
+                    traceType = DataFactory.EnumExpectedTraceType.PumpConcD;
                     commandListD = CreateCommandList(expectedTraceParameter, traceType);
                     result = ExpectedTraceDataHelper.CreateExpectedTraceData(traceType, commandListD, out timeList, out dataC);
 
@@ -397,16 +397,16 @@ namespace Calvetix.LCDriver.LC2030.Pump
                     // gets the remainder.
                     switch (traceInfo.TraceType)
                     {
-                        case DataFactory.EnumExpectedTraceType.ConcA:
+                        case DataFactory.EnumExpectedTraceType.PumpConcA:
                             dataList.Add(dataValue);
                             break;
-                        case DataFactory.EnumExpectedTraceType.ConcB:
+                        case DataFactory.EnumExpectedTraceType.PumpConcB:
                             dataList.Add(valueA);
                             break;
-                        case DataFactory.EnumExpectedTraceType.ConcC:
+                        case DataFactory.EnumExpectedTraceType.PumpConcC:
                             dataList.Add(valueB);
                             break;
-                        case DataFactory.EnumExpectedTraceType.ConcD:
+                        case DataFactory.EnumExpectedTraceType.PumpConcD:
                             dataList.Add(valueC);
                             break;
                     }
@@ -423,12 +423,12 @@ namespace Calvetix.LCDriver.LC2030.Pump
             List<ExpectedTraceDataHelper.CommandData> commandList = null;
             switch (traceType)
             {
-                case DataFactory.EnumExpectedTraceType.ConcB:
-                case DataFactory.EnumExpectedTraceType.ConcC:
-                case DataFactory.EnumExpectedTraceType.ConcD:
+                case DataFactory.EnumExpectedTraceType.PumpConcB:
+                case DataFactory.EnumExpectedTraceType.PumpConcC:
+                case DataFactory.EnumExpectedTraceType.PumpConcD:
                     commandList = CreateFlowCommandList(expectedTraceParameter, traceType);
                     break;
-                case DataFactory.EnumExpectedTraceType.Flow:
+                case DataFactory.EnumExpectedTraceType.PumpFlow:
                     commandList = CreateFlowCommandList(expectedTraceParameter);
                     break;
                 default:
@@ -459,18 +459,18 @@ namespace Calvetix.LCDriver.LC2030.Pump
                 foreach (FlowProgramData flowProgramData in expectedTraceParameter.FlowProgram)
                 {
                     // Start time data
-                    commandList.Add(new ExpectedTraceDataHelper.CommandData(time, data, ExpectedTraceDataHelper.EnumInterpolationType.Step, 0));
+                    commandList.Add(new ExpectedTraceDataHelper.CommandData(time, data, ExpectedTraceDataHelper.EnumInterpolationType.Flat, 0));
                     time = flowProgramData.Time;
                     data = flowProgramData.Flow;
                 }
             }
 
             // Start time flow
-            commandList.Add(new ExpectedTraceDataHelper.CommandData(time, data, ExpectedTraceDataHelper.EnumInterpolationType.Step, 0));
+            commandList.Add(new ExpectedTraceDataHelper.CommandData(time, data, ExpectedTraceDataHelper.EnumInterpolationType.Flat, 0));
             // If StopTime is earlier than the last program time, the sort places the stop point
             // before it.
             time = expectedTraceParameter.StopTime;
-            commandList.Add(new ExpectedTraceDataHelper.CommandData(time, data, ExpectedTraceDataHelper.EnumInterpolationType.Step, 0));
+            commandList.Add(new ExpectedTraceDataHelper.CommandData(time, data, ExpectedTraceDataHelper.EnumInterpolationType.Flat, 0));
 
             return commandList;
         }
@@ -485,17 +485,17 @@ namespace Calvetix.LCDriver.LC2030.Pump
             int curve = 0;
             switch (traceType)
             {
-                case DataFactory.EnumExpectedTraceType.ConcA:
+                case DataFactory.EnumExpectedTraceType.PumpConcA:
                     return null;
-                case DataFactory.EnumExpectedTraceType.ConcB:
+                case DataFactory.EnumExpectedTraceType.PumpConcB:
                     data = expectedTraceParameter.PercentB;
                     curve = expectedTraceParameter.CurveB;
                     break;
-                case DataFactory.EnumExpectedTraceType.ConcC:
+                case DataFactory.EnumExpectedTraceType.PumpConcC:
                     data = expectedTraceParameter.PercentC;
                     curve = expectedTraceParameter.CurveC;
                     break;
-                case DataFactory.EnumExpectedTraceType.ConcD:
+                case DataFactory.EnumExpectedTraceType.PumpConcD:
                     data = expectedTraceParameter.PercentD;
                     curve = expectedTraceParameter.CurveD;
                     break;
@@ -507,25 +507,25 @@ namespace Calvetix.LCDriver.LC2030.Pump
                 foreach (FlowProgramData flowProgramData in expectedTraceParameter.FlowProgram)
                 {
                     // Timetable data
-                    ExpectedTraceDataHelper.CommandData commandData = new ExpectedTraceDataHelper.CommandData(time, data, ExpectedTraceDataHelper.EnumInterpolationType.Liner, 0);
+                    ExpectedTraceDataHelper.CommandData commandData = new ExpectedTraceDataHelper.CommandData(time, data, ExpectedTraceDataHelper.EnumInterpolationType.Linear, 0);
                     if (curve != 0)
                     {
                         commandData.Curve = curve;
-                        commandData.TraceType = ExpectedTraceDataHelper.EnumInterpolationType.Liner;
+                        commandData.TraceType = ExpectedTraceDataHelper.EnumInterpolationType.Linear;
                     }
                     commandList.Add(commandData);
                     time = flowProgramData.Time;
                     switch (traceType)
                     {
-                        case DataFactory.EnumExpectedTraceType.ConcB:
+                        case DataFactory.EnumExpectedTraceType.PumpConcB:
                             data = flowProgramData.PercentB;
                             curve = flowProgramData.CurveB;
                             break;
-                        case DataFactory.EnumExpectedTraceType.ConcC:
+                        case DataFactory.EnumExpectedTraceType.PumpConcC:
                             data = flowProgramData.PercentC;
                             curve = flowProgramData.CurveC;
                             break;
-                        case DataFactory.EnumExpectedTraceType.ConcD:
+                        case DataFactory.EnumExpectedTraceType.PumpConcD:
                             data = flowProgramData.PercentD;
                             curve = flowProgramData.CurveD;
                             break;
@@ -533,9 +533,9 @@ namespace Calvetix.LCDriver.LC2030.Pump
                 }
             }
             // Start time flow
-            commandList.Add(new ExpectedTraceDataHelper.CommandData(time, data, ExpectedTraceDataHelper.EnumInterpolationType.Step, 0));
+            commandList.Add(new ExpectedTraceDataHelper.CommandData(time, data, ExpectedTraceDataHelper.EnumInterpolationType.Flat, 0));
             time = expectedTraceParameter.StopTime;
-            commandList.Add(new ExpectedTraceDataHelper.CommandData(time, data, ExpectedTraceDataHelper.EnumInterpolationType.Step, 0));
+            commandList.Add(new ExpectedTraceDataHelper.CommandData(time, data, ExpectedTraceDataHelper.EnumInterpolationType.Flat, 0));
 
             return commandList;
         }

@@ -3,7 +3,6 @@ using Calvetix.LCDriver.CommonData.Resources;
 using Calvetix.LCDriver.DataHelper;
 using Infragistics.Win.UltraWinChart;
 using Calvetix.UniversalControl.DataInterfaces;
-using Calvetix.UniversalControl.DataInterfaces.Data;
 
 namespace Calvetix.LCDriver.LC2030.Pump
 {

@@ -47,7 +47,7 @@ namespace Calvetix.LCDriver.LC2030.UVD
 			{
 				string message = string.Format(MessageString.DirectCommand_Failed_NotConnected,
                     EnumActionCommand.Zero.ToString());
-				result = UCResourceResult.Create(EResourceResult.NotSupportedCommand, message);
+				result = UCResourceResult.Create(EResourceResult.Unavailable, message);
 			}
 			else
 			{
@@ -57,7 +57,7 @@ namespace Calvetix.LCDriver.LC2030.UVD
 				{
 					string message = string.Format(MessageString.DirectCommand_Failed_FailedToExecute,
 						EnumActionCommand.Zero.ToString());
-                    result = UCResourceResult.Create(EResourceResult.ExecuteError, message);
+                    result = UCResourceResult.Create(EResourceResult.AccessDenied, message);
 				}
 			}
 
@@ -75,7 +75,7 @@ namespace Calvetix.LCDriver.LC2030.UVD
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.SetWavelength.ToString());
                 ResultData data = ResponseStringCreator.CreateResultData(
-                    UCResourceResult.Create(EResourceResult.NotSupportedCommand, message));
+                    UCResourceResult.Create(EResourceResult.Unavailable, message));
                 return ResponseStringCreator.CreateResultString(EnumActionCommand.SetWavelength.ToString(), data);
             }
 

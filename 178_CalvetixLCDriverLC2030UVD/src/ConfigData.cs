@@ -20,8 +20,8 @@ namespace Calvetix.LCDriver.LC2030.UVD
             : base()
         {
             Version = VERSION;
-            Type = Calvetix.LCDriver.CommonData.EnumComponentID.UVCombinedType;
-            ModulePort = EnumModulePort.Port1;
+            Type = Calvetix.LCDriver.CommonData.EnumComponentID.UV;
+            ModulePort = EnumModulePort.A;
             ModelName = string.Empty;
             SerialNumber = string.Empty;
             ROMVersion = string.Empty;

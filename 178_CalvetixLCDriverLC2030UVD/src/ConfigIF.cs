@@ -128,7 +128,7 @@ namespace Calvetix.LCDriver.LC2030.UVD
         protected override void OnSetAutoConfigData(AutoConfigData data)
         {
             // Only channel A of the auto-configuration is read for this detector.
-            CbmConfigData cbmConfig = data.Configurations[(int)EnumCbmChannel.A];
+            CbmConfigData cbmConfig = data.Configurations[(int)EnumModulePort.A];
             var model = LCID.GetIntegratedLCType(data.ID);
 			// A nonzero DetA_sv option flag means a recycle valve is fitted.
 			bool recycle = LcnfOp.FromByteArray(data.Option).DetA_sv != 0;
@@ -161,7 +161,7 @@ namespace Calvetix.LCDriver.LC2030.UVD
 			_configData.SerialNumber = cbmConfig.SerialNo;
             _configData.ROMVersion = cbmConfig.RomVersion;
             // The port is fixed at Port1 whatever the instrument reports.
-            _configData.ModulePort = EnumModulePort.Port1;
+            _configData.ModulePort = EnumModulePort.A;
 			_configData.RecycleValveInstalled = recycle;
 			// Marks that these values came from the instrument itself.
 			_configData.HasDeviceConfig = true;

@@ -2,7 +2,6 @@ using System.Resources;
 
 using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.DataHelper;
-using Calvetix.LCDriver.DataHelper.Validation;
 using Calvetix.LCDriver.DataHelper.Properties;
 using Calvetix.LCDriver.LC2030.UVD.Resources;
 
@@ -16,12 +15,12 @@ namespace Calvetix.LCDriver.LC2030.UVD
         /// <summary>
         /// 構成ID
         /// </summary>
-        EnumComponentID _componentType = EnumComponentID.SPD_M20A;
+        EnumComponentID _componentType = EnumComponentID.UV;
 
         /// <summary>
         /// 機種
         /// </summary>
-        EnumIntegratedLCModel _model = EnumIntegratedLCModel.LC_2030;
+        EnumIntegratedLCModel _model = EnumIntegratedLCModel.LC2030;
 
         /// <summary>
         /// 構成IDプロパティ
@@ -64,28 +63,28 @@ namespace Calvetix.LCDriver.LC2030.UVD
             // the group that matches its wavelength class.
             switch (_model)
             {
-                case EnumIntegratedLCModel.LC_2030:             // 一体型240nm以下
-                case EnumIntegratedLCModel.LC_2030_HighPress:
-                case EnumIntegratedLCModel.LC_2030_LongOpt:
-                case EnumIntegratedLCModel.LC_2030_Analytical:
-                case EnumIntegratedLCModel.LC_2030_Preparative:
+                case EnumIntegratedLCModel.LC2030:             // 一体型240nm以下
+                case EnumIntegratedLCModel.LC2030C:
+                case EnumIntegratedLCModel.LC2030C3D:
+                case EnumIntegratedLCModel.LC2030CS:
+                case EnumIntegratedLCModel.LC2030CLT:
                     modelResourceMgr = global::Calvetix.LCDriver.LC2030.UVD.ValDat.LC2030_UvdConfig.ResourceManager; break;
-                case EnumIntegratedLCModel.LC_2040:             // 一体型240nm超
-                case EnumIntegratedLCModel.LC_2040_HighPress:
-                case EnumIntegratedLCModel.LC_2040_LongOpt:
-                case EnumIntegratedLCModel.LC_2040_Analytical:
-                case EnumIntegratedLCModel.LC_2040_Preparative:
+                case EnumIntegratedLCModel.LC2040C:             // 一体型240nm超
+                case EnumIntegratedLCModel.LC2040C3D:
+                case EnumIntegratedLCModel.LC2040CLT:
+                case EnumIntegratedLCModel.LC2040CMT:
+                case EnumIntegratedLCModel.LC2040C3DMT:
                     modelResourceMgr = global::Calvetix.LCDriver.LC2030.UVD.ValDat.LC2040_UvdConfig.ResourceManager; break;
-                case EnumIntegratedLCModel.LC_2050:             // モジュール240nm以下
-                case EnumIntegratedLCModel.LC_2050_LongOpt:
-                case EnumIntegratedLCModel.LC_2050_RM:
-                case EnumIntegratedLCModel.LC_2050_2ch:
+                case EnumIntegratedLCModel.LC2030Plus:             // モジュール240nm以下
+                case EnumIntegratedLCModel.LC2030CPlus:
+                case EnumIntegratedLCModel.LC2030C3DPlus:
+                case EnumIntegratedLCModel.LC2030CLTPlus:
                     modelResourceMgr = global::Calvetix.LCDriver.LC2030.UVD.ValDat.LC2030_UvdConfig.ResourceManager; break;
-                case EnumIntegratedLCModel.LC_2050_High:        // モジュール240nm超
-                case EnumIntegratedLCModel.LC_2050_Low:
-                case EnumIntegratedLCModel.LC_2050_LongOptMonolith:
-                case EnumIntegratedLCModel.LC_2050_Prebiotech:
-                case EnumIntegratedLCModel.LC_2050_Plax:
+                case EnumIntegratedLCModel.LC2040CPlus:        // モジュール240nm超
+                case EnumIntegratedLCModel.LC2040C3DPlus:
+                case EnumIntegratedLCModel.LC2040CLTPlus:
+                case EnumIntegratedLCModel.LC2040CMTPlus:
+                case EnumIntegratedLCModel.LC2040C3DMTPlus:
                     modelResourceMgr = global::Calvetix.LCDriver.LC2030.UVD.ValDat.LC2040_UvdConfig.ResourceManager; break;
                 // A model not listed here, including any new enum value, falls back to the
                 // 240nm-and-below limits.

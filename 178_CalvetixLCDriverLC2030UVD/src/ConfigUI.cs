@@ -7,7 +7,6 @@ using Infragistics.Win.UltraWinEditors;
 
 using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.DataHelper;
-using Calvetix.LCDriver.DataHelper.Validation;
 using Calvetix.LCDriver.LC2030.UVD.Properties;
 
 using Calvetix.LCDriver.LC2030.IntegratedBaseData;

@@ -267,7 +267,7 @@ namespace Calvetix.LCDriver.LC2030.UVD
         /// <returns>ヘルプID</returns>
         public string GetHelpID()
         {
-            return HelpProcedure.GetHelpID(HelpProcedure.EnumIntegratedLCHelpID.Common_UVD_Config);
+            return HelpProcedure.GetHelpID(HelpProcedure.EnumIntegratedLCHelpID.UC_Config_Modules_Detector_UVDetector_UVDetector);
 
         }
         /// <summary>
@@ -339,7 +339,7 @@ namespace Calvetix.LCDriver.LC2030.UVD
 
             _configUISystemCheckData.ConfigUISystemCheckParameter = sysCheckList;
             _configUISystemCheckData.Title = Calvetix.LCDriver.CommonData.Resources.ComponentName.UV;
-            _configUISystemCheckData.HelpID = HelpProcedure.GetHelpID(HelpProcedure.EnumIntegratedLCHelpID.Common_UVD_Config_System_Check_Settings);
+            _configUISystemCheckData.HelpID = HelpProcedure.GetHelpID(HelpProcedure.EnumIntegratedLCHelpID.UC_Config_Modules_Detector_UVDetector_SystemCheck);
             _configUISystemCheckData.Model = _data.Model;
         }
         #endregion

@@ -557,10 +557,10 @@ namespace Calvetix.LCDriver.LC2030.UVD
 		{
 			// If the module cannot connect, the call throws before any event is rewired, and the
 			// previous connection stays subscribed.
-			_cnfNo = cbm.ConnectModule(LC_Constant.NODE_UV, 0, new string[] { String.Empty });
+			_cnfNo = cbm.ConnectModule(EnumComponentID.UV, 0, new string[] { String.Empty });
 			if (_cnfNo < 0)
 			{
-				throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.ConnectionLost,
+				throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence,
 					MessageString.IllegalConfig, true);
 			}
 
@@ -668,14 +668,13 @@ namespace Calvetix.LCDriver.LC2030.UVD
 				return;
 			}
 
-			DeviceConnectionState = EDeviceConnectionStates.Online;
-			DeviceReadyState = EDeviceReadyStates.Ready;
+			DeviceConnectionState = EDeviceConnectionStates.eOnline;
+			DeviceReadyState = EDeviceReadyStates.eReady;
 
 			uint value = _cbm.Mon.STATUS1;
-			// Error and run state come from single bits of STATUS1. The run state follows the
-			// OVEN_CONTROL_ON bit.
-			DeviceErrorState = ((value & MDMon.Status1.ERROR) != 0) ? EDeviceErrorStates.Error : EDeviceErrorStates.NoError;
-			DeviceRunState = ((value & MDMon.Status1.OVEN_CONTROL_ON) != 0) ? EDeviceRunStates.Running : EDeviceRunStates.Stopped;
+			// Error and run state come from single bits of STATUS1.
+			DeviceErrorState = ((value & LMON.STATUS1_ERROR) != 0) ? EDeviceErrorStates.eError : EDeviceErrorStates.eNoError;
+			DeviceRunState = ((value & LMON.STATUS1_RUN) != 0) ? EDeviceRunStates.eRRun : EDeviceRunStates.eRIdle;
 
 			_statusParams.UpdateValues(_statusData, _cbm);
 			_statusData.IsBusy = _cbm.IsBusy;

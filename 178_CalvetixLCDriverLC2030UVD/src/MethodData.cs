@@ -395,7 +395,7 @@ namespace Calvetix.LCDriver.LC2030.UVD
 			// A new method starts at the current VERSION as a CombinedUvVis component, with an
 			// empty rather than null time program.
 			this.Version = VERSION;
-			this.Type = EnumComponentID.CombinedUvVis;
+			this.Type = EnumComponentID.UV;
 			this.TimeProgram = new List<TimeProgramData>();
 
 			// デフォルトは正極性とする

@@ -87,31 +87,31 @@ namespace Calvetix.LCDriver.LC2030.UVD
             // LC2030 ranges.
             switch (_model)
             {
-                case EnumIntegratedLCModel.UHPLC:
+                case EnumIntegratedLCModel.LC2030C:
                 case EnumIntegratedLCModel.LC2030:
-                case EnumIntegratedLCModel.LC2030HT:
-                case EnumIntegratedLCModel.NEXEO:
-                case EnumIntegratedLCModel.Nexera_SFC:
+                case EnumIntegratedLCModel.LC2030C3D:
+                case EnumIntegratedLCModel.LC2030CS:
+                case EnumIntegratedLCModel.LC2030CLT:
                     descResourceManager = ValDat.LC2030_UvdMethod.ResourceManager;
                     break;
-                case EnumIntegratedLCModel.LC2040:
-                case EnumIntegratedLCModel.LC2040HT:
-                case EnumIntegratedLCModel.Nexera:
-                case EnumIntegratedLCModel.Nexera_X2:
-                case EnumIntegratedLCModel.Nexera_X3:
+                case EnumIntegratedLCModel.LC2040C:
+                case EnumIntegratedLCModel.LC2040C3D:
+                case EnumIntegratedLCModel.LC2040CLT:
+                case EnumIntegratedLCModel.LC2040CMT:
+                case EnumIntegratedLCModel.LC2040C3DMT:
                     descResourceManager = ValDat.LC2040_UvdMethod.ResourceManager;
                     break;
-                case EnumIntegratedLCModel.PrepSeries:
-                case EnumIntegratedLCModel.HPLC:
-                case EnumIntegratedLCModel.URFLC:
-                case EnumIntegratedLCModel.Nexera_SFC_2:
+                case EnumIntegratedLCModel.LC2030Plus:
+                case EnumIntegratedLCModel.LC2030CPlus:
+                case EnumIntegratedLCModel.LC2030C3DPlus:
+                case EnumIntegratedLCModel.LC2030CLTPlus:
                     descResourceManager = ValDat.LC2030_UvdMethod.ResourceManager;
                     break;
-                case EnumIntegratedLCModel.PrepSeries_Nexera:
-                case EnumIntegratedLCModel.PrepSeries_2020:
-                case EnumIntegratedLCModel.PrepSeries_Nexera2:
-                case EnumIntegratedLCModel.Combi_LC230AD:
-                case EnumIntegratedLCModel.Combi_LC230AC:
+                case EnumIntegratedLCModel.LC2040CPlus:
+                case EnumIntegratedLCModel.LC2040C3DPlus:
+                case EnumIntegratedLCModel.LC2040CLTPlus:
+                case EnumIntegratedLCModel.LC2040CMTPlus:
+                case EnumIntegratedLCModel.LC2040C3DMTPlus:
                     descResourceManager = ValDat.LC2040_UvdMethod.ResourceManager;
                     break;
                 default:

@@ -10,7 +10,6 @@ using Calvetix.LCDriver.LC2030.IntegratedBaseData;
 using Calvetix.LCDriver.LCBase;
 using Calvetix.LCDriver.LC2030.UVD.Report;
 using Calvetix.LCDriver.CbmNet;
-using Calvetix.UniversalControl.StructInterfaces;
 
 namespace Calvetix.LCDriver.LC2030.UVD
 {

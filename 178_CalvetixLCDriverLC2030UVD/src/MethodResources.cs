@@ -1,7 +1,6 @@
 using System.Drawing.Design;
 using System.Xml.Serialization;
 using Calvetix.LCDriver.DataHelper;
-using Calvetix.UniversalControl.UIKeyValue;
 
 
 namespace Calvetix.LCDriver.LC2030.UVD

@@ -72,7 +72,7 @@ namespace Calvetix.LCDriver.LC2030.UVD
 
             // タイムプログラムの初期化
             _timeProgramUI.Procedure = new TimeProgramUIProcedure();
-            _timeProgramUI.CommandModule = TimeProgramConstant.EnumModule.UVD;
+            _timeProgramUI.CommandModule = TimeProgramConstant.EnumModule.Integrated_UVD;
             _timeProgramUI.FormErrorBaseIndex = 0;
         }
 
@@ -197,11 +197,11 @@ namespace Calvetix.LCDriver.LC2030.UVD
             _data.CreateTimeProgramResource(out resources, out resourcePath, out moduleType, out modulePort);
             // Commands are rebuilt only when the resource check is normal. Otherwise the time
             // program keeps its previous command set.
-            if (EResourceResult.Normal == resources.CheckResource(ResourcePropertyConst.ID_TIME_PROGRAM_COMMAND).ResourceResult)
+            if (EResourceResult.OK == resources.CheckResource(ResourcePropertyConst.ID_TIME_PROGRAM_COMMAND).ResourceResult)
             {
                 _timeProgramUI.AddTimeProgramCommandCollection(moduleType, modulePort, resourcePath, resources);
                 // 2 selects dual-wavelength mode and 1 selects single.
-                _timeProgramUI.UpdateWavelengthMode(TimeProgramConstant.EnumModule.UVD, _data.WavelengthMode ? 2 : 1);
+                _timeProgramUI.UpdateWavelengthMode(TimeProgramConstant.EnumModule.Integrated_UVD, _data.WavelengthMode ? 2 : 1);
             }
         }
 

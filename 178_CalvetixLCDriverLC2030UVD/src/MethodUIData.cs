@@ -4,25 +4,20 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 
-using Calvetix.DriverCommon;
-using Calvetix.DriverCommon.Threading;
 using Calvetix.UniversalControl;
 
 using Calvetix.LCDriver.CommonData;
-using Calvetix.LCDriver.CommonData.CommonData;
 using Calvetix.LCDriver.CommonData.Resources;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.LC2030.IntegratedBaseData;
 using Calvetix.LCDriver.LC2030.IntegratedBaseUI;
-using Calvetix.LCDriver.LCBaseUI.TimeProgramUI;
-using Calvetix.LCDriver.LCNetInterfaces.DetectorInterface;
-using Calvetix.LCDriver.LCNetInterfaces.LCInterface;
+using Calvetix.LCDriver.LCBaseUI;
+using Calvetix.UniversalControl.DataInterfaces;
+using static Calvetix.LCDriver.LCBaseUI.TimeProgramUI;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.LCDriver.LC2030.UVD.Resources;
-using Calvetix.LCDriver.CBMNet;
 using System.Data;
 using System.Xml;
-using Calvetix.LCDriver.DataHelper.ProgressBarHelpers;
 
 namespace Calvetix.LCDriver.LC2030.UVD
 {
@@ -113,7 +108,7 @@ namespace Calvetix.LCDriver.LC2030.UVD
         private static readonly int InitLamp = (int)MethodData.EnumLampType.D2;
         private static readonly int InitResponse = (int)EnumResponse.Response_1_Rate;
         private static readonly int InitPolarity = (int)MethodData.EnumPolarity.Positive;
-        private static readonly int InitWaste = (int)MethodData.EnumWasteMode.Output;
+        private static readonly int InitWaste = (int)MethodData.EnumRecycleMode.Recycle;
 
         /// <summary>
         /// Lamp Possibles
@@ -133,7 +128,7 @@ namespace Calvetix.LCDriver.LC2030.UVD
         /// </summary>
         private static readonly int[] PossiblesPolarity = new int[] { (int)MethodData.EnumPolarity.Positive, (int)MethodData.EnumPolarity.Reversed };
 
-        private static readonly int[] PossiblesWaste = new int[] { (int)MethodData.EnumWasteMode.Output, (int)MethodData.EnumWasteMode.Waste };
+        private static readonly int[] PossiblesWaste = new int[] { (int)MethodData.EnumRecycleMode.Recycle, (int)MethodData.EnumRecycleMode.Drain };
 
         private UIKeyDescription<double> _acquisitionStopTimeIdentification = new UIKeyDescription<double>();
         ConfigData _configData;
@@ -1403,7 +1398,7 @@ namespace Calvetix.LCDriver.LC2030.UVD
         /// <returns>HelpID</returns>
         public string GetHelpID()
         {
-            return Calvetix.LCDriver.LC2030.IntegratedBaseUI.HelpProcedure.GetHelpID(Calvetix.LCDriver.LC2030.IntegratedBaseUI.HelpProcedure.EnumIntegratedLCHelpID.CBM_D2_SETTING_TAB);
+            return Calvetix.LCDriver.LC2030.IntegratedBaseUI.HelpProcedure.GetHelpID(Calvetix.LCDriver.LC2030.IntegratedBaseUI.HelpProcedure.EnumIntegratedLCHelpID.UC_Method_Detector_UVDetector);
         }
 
         /// <summary>
@@ -1592,8 +1587,8 @@ namespace Calvetix.LCDriver.LC2030.UVD
 
             var expectTraceInfo = _traceInfoList[traceNumber] as ExpectedTraceInfoHelper;
             if (expectTraceInfo == null ||
-                (expectTraceInfo.TraceType != DataFactory.EnumExpectedTraceType.DAD_1CH &&
-                 expectTraceInfo.TraceType != DataFactory.EnumExpectedTraceType.DAD_2CH))
+                (expectTraceInfo.TraceType != DataFactory.EnumExpectedTraceType.UVD_Ch1Wavelength &&
+                 expectTraceInfo.TraceType != DataFactory.EnumExpectedTraceType.UVD_Ch2Wavelength))
             {
                 return false;
             }

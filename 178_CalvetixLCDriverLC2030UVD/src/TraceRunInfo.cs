@@ -243,7 +243,7 @@ namespace Calvetix.LCDriver.LC2030.UVD
 			{
 				// When the detector is not online, or for the cell temperature signal, the name
 				// gets no wavelength suffix.
-				if (status.ConnectionState != UCTypes.EDeviceConnectionStates.Online ||
+				if (status.ConnectionState != UCTypes.EDeviceConnectionStates.eOnline ||
 					monTraceInfoEx.SignalID == "CellTemperature_Actual")
 				{
 					return string.Format("{0} ({1})", monTraceInfo.TraceName, monTraceInfo.YAxisTitle);

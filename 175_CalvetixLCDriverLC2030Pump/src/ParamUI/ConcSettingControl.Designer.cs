@@ -56,10 +56,10 @@ namespace Calvetix.LCDriver.LC2030.Pump.ParamUI
         private Infragistics.Win.Misc.UltraLabel ultraLabelC2;
         private Infragistics.Win.Misc.UltraLabel ultraLabelB2;
 
-        private CalvetixNumericEditor _ultraNumericA;
-        private CalvetixNumericEditor _ultraNumericB;
-        private CalvetixNumericEditor _ultraNumericC;
-        private CalvetixNumericEditor _ultraNumericD;
+        private Calvetix.LCDriver.CBM20A.CommonUI.CalvetixNumericEditor _ultraNumericA;
+        private Calvetix.LCDriver.CBM20A.CommonUI.CalvetixNumericEditor _ultraNumericB;
+        private Calvetix.LCDriver.CBM20A.CommonUI.CalvetixNumericEditor _ultraNumericC;
+        private Calvetix.LCDriver.CBM20A.CommonUI.CalvetixNumericEditor _ultraNumericD;
 
         private Infragistics.Win.Misc.UltraButton ultraButtonOK;
         private Infragistics.Win.Misc.UltraButton ultraButtonCancel;
@@ -212,7 +212,7 @@ namespace Calvetix.LCDriver.LC2030.Pump.ParamUI
         /// <param name="e"></param>
         private void numeric_ValueChanged(object sender, EventArgs e)
         {
-            CalvetixNumericEditor ultraNumericEditor = sender as CalvetixNumericEditor;
+            Calvetix.LCDriver.CBM20A.CommonUI.CalvetixNumericEditor ultraNumericEditor = sender as Calvetix.LCDriver.CBM20A.CommonUI.CalvetixNumericEditor;
 
             if (ultraNumericEditor == null)
             {

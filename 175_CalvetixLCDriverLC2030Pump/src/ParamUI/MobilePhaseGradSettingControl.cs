@@ -101,7 +101,7 @@ namespace Calvetix.LCDriver.LC2030.Pump.ParamUI
             this._valvePositionList.Add(port1);
             // Only PumpMobileValve records three ports. Any other model records port1 alone, so
             // digits 2 and 3 of the valve code are ignored.
-            if (valveType == EnumSolenoidValveModel.PumpMobileValve)
+            if (valveType == EnumSolenoidValveModel.FCV11AL)
             {
                 this._valvePositionList.Add(port2);
                 this._valvePositionList.Add(port3);

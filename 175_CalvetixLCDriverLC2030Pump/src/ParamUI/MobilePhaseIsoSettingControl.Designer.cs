@@ -103,7 +103,7 @@ namespace Calvetix.LCDriver.LC2030.Pump.ParamUI
 
             this._valvePositionList.Add(port1);
 
-            if (valveType == LCDriver.CommonData.EnumSolenoidValveModel.A_1_4)
+            if (valveType == LCDriver.CommonData.EnumSolenoidValveModel.FCV11AL)
             {
                 this._valvePositionList.Add(port2);
                 this._valvePositionList.Add(port3);
@@ -205,7 +205,7 @@ namespace Calvetix.LCDriver.LC2030.Pump.ParamUI
             {
                 var port = this._valvePositionList[i];
                 var numIndex = val.IndexOf((i + 1).ToString());
-                var valvePort = numIndex == -1 ? MethodData.EnumValvePosition.None : MethodData.EnumValvePosition.Side_1;
+                var valvePort = numIndex == -1 ? MethodData.EnumValvePosition.Side_1 : MethodData.EnumValvePosition.Side_1;
 
                 switch (port)
                 {
@@ -231,19 +231,19 @@ namespace Calvetix.LCDriver.LC2030.Pump.ParamUI
             switch (this._portPositionType)
             {
                 case ConfigData.EnumMobilePhasePort.A:
-                    optValue = this._solenoidPortType1 == MethodData.EnumValvePosition.None ? 0 : 1;
+                    optValue = this._solenoidPortType1 == MethodData.EnumValvePosition.Side_1 ? 0 : 1;
                     break;
 
                 case ConfigData.EnumMobilePhasePort.B:
-                    optValue = this._solenoidPortType2 == MethodData.EnumValvePosition.None ? 2 : 3;
+                    optValue = this._solenoidPortType2 == MethodData.EnumValvePosition.Side_1 ? 2 : 3;
                     break;
 
                 case ConfigData.EnumMobilePhasePort.C:
-                    optValue = this._solenoidPortType3 == MethodData.EnumValvePosition.None ? 4 : 5;
+                    optValue = this._solenoidPortType3 == MethodData.EnumValvePosition.Side_1 ? 4 : 5;
                     break;
 
                 case ConfigData.EnumMobilePhasePort.D:
-                    optValue = this._solenoidPortType4 == MethodData.EnumValvePosition.None ? 6 : 7;
+                    optValue = this._solenoidPortType4 == MethodData.EnumValvePosition.Side_1 ? 6 : 7;
                     break;
             }
             this._ultraOptionSetIso.Value = optValue;

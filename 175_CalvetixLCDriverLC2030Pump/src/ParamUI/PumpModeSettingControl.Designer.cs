@@ -42,8 +42,8 @@ namespace Calvetix.LCDriver.LC2030.Pump.ParamUI
             InitializeComponent();
 
             _ultraOptionMode.Items.Clear();
-            _ultraOptionMode.Items.Add(false, Resources.OperationMode_Isocratic);
-            _ultraOptionMode.Items.Add(true, Resources.OperationMode_Gradient);
+            _ultraOptionMode.Items.Add(false, Properties.Resources.OperationMode_Isocratic);
+            _ultraOptionMode.Items.Add(true, Properties.Resources.OperationMode_Gradient);
             _ultraOptionMode.Value = false;
         }
 

@@ -41,7 +41,7 @@ namespace Calvetix.LCDriver.LC2030.Pump.Report
         /// <returns>作成したセクションデータ。パージ工程が一件もない場合は null</returns>
         public SectionData Create(string sectionID, UCPropertiyManager<MethodData> propertyManager, MethodData methodData)
         {
-            SectionReportDataCollector collector = new SectionReportDataCollector(sectionID, this._resourceReportSection);
+            SectionReportDataCollector collector = new SectionReportDataCollector(sectionID, this._resourceReportSection, null);
 
             List<Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue> oldCollection;
             // Raw purge values are looked up by ID in this list and must be cast to the expected
@@ -150,7 +150,7 @@ namespace Calvetix.LCDriver.LC2030.Pump.Report
                 };
 
                 table.SetTabelFormat(
-                    new ReportTableFormat.TableChart_ColumnRowName(
+                    new DataHelper.ReportTableFormat.TableChart_ColumnRowName(
                                     columnList,
                                    MethodReportStrings.PurgeOrder,
                                    keyList,

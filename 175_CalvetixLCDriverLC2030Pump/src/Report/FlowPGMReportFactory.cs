@@ -103,7 +103,7 @@ namespace Calvetix.LCDriver.LC2030.Pump.Report
                     {
                         // Only Binary mode adds the B, C and D entries; every other mode falls to
                         // default and gets a time and flow row only.
-                        case EnumPumpMode.Binary:
+                        case EnumPumpMode.BGE:
                             {
                                 IUCKeyValue tBConc = new KeyValueDouble_Identification(ID_BCONC, 0.0, MethodReportStrings.FlowProgram_BConc);
                                 IUCKeyValue tBCurve = new KeyValueDouble_Identification(ID_BCURVE, 0.0, MethodReportStrings.FlowProgram_BCurve);
@@ -164,7 +164,7 @@ namespace Calvetix.LCDriver.LC2030.Pump.Report
 	        ((ReportBase)tTableData).Name = ((ReportBase)tSectionData).Name;
 
             //カラムの内容を自動改行するように設定
-            ReportTableFormat.TableChart_ColumnRowName tableFormat = new ReportTableFormat.TableChart_ColumnRowName();
+            DataHelper.ReportTableFormat.TableChart_ColumnRowName tableFormat = new DataHelper.ReportTableFormat.TableChart_ColumnRowName();
             tableFormat.ChangeMaxLineLength(MAX_LINE_LENGTH);
             tTableData.SetTabelFormat(tableFormat);
 

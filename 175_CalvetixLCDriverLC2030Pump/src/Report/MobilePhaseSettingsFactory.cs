@@ -175,7 +175,7 @@ namespace Calvetix.LCDriver.LC2030.Pump.Report
             }
 
             retTable.SetTabelFormat(
-                new ReportTableFormat.TableChart_ColumnRowName(
+                new DataHelper.ReportTableFormat.TableChart_ColumnRowName(
                     columnNameList, MethodReportStrings.MobilePhaseSettings, rowNameList, true));
 
             return retSection;

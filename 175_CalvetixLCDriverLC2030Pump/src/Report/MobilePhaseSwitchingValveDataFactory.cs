@@ -37,7 +37,7 @@ namespace Calvetix.LCDriver.LC2030.Pump.Report
         /// <returns>Create mobile phase switching valve section data.</returns>
         public SectionData Create(string sectionID, UCPropertiyManager<MethodData> propertyManager, MethodData methodData)
         {
-            SectionData ret = new SectionReportDataCollector(sectionID, _resourceReportSection).CreateEmptySection();
+            SectionData ret = new SectionReportDataCollector(sectionID, _resourceReportSection, null).CreateEmptySection();
 
             ResourceManager resource = MethodReportStrings.ResourceManager;
 
@@ -46,7 +46,7 @@ namespace Calvetix.LCDriver.LC2030.Pump.Report
             EnumPumpMode pumpMode = _property.GetOperationMode();
             switch (pumpMode)
             {
-                case EnumPumpMode.Isocratic:
+                case EnumPumpMode.ISO:
                     {
                         ConfigData.EnumMobilePhasePort port = _property.GetMobilePhasePort();
                         // The enum value of the selected port doubles as the valve index. A
@@ -63,7 +63,7 @@ namespace Calvetix.LCDriver.LC2030.Pump.Report
                         ret.Add(param);
                         break;
                     }
-                case EnumPumpMode.Gradient:
+                case EnumPumpMode.LPGE:
                     {
                         // Gradient mode always reports all four ports, indexes 0 to 3, cast to
                         // port names.

@@ -52,7 +52,7 @@ namespace Calvetix.LCDriver.LC2030.Pump.Report
                 }
                 // Pressure limits show 1 decimal in MPa and none in other units, e.g. 12.34 as
                 // "12.3" in MPa but 1234.5 as "1234" or "1235" otherwise.
-                string format = _pressureUnitType == EnumPressureUnit.Mega_Pa ? "f1" : "f0";
+                string format = _pressureUnitType == EnumPressureUnit.Unit_MPa ? "f1" : "f0";
                 return valueDouble.Value.ToString(format);
             }
 

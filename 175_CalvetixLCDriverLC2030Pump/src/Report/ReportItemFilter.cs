@@ -54,14 +54,14 @@ namespace Calvetix.LCDriver.LC2030.Pump.Report
                 case "PercentD":
                     // Solvent B, C and D concentrations and curves apply only to gradient
                     // operation, so isocratic reports omit them.
-                    return _method.OperationMode == EnumPumpMode.Gradient;
+                    return _method.OperationMode == EnumPumpMode.LPGE;
 
                 case "StopTime":
                     // Stop time visibility is a global optional setting, not a per-method one.
                     return OptionalSettings.Settings.MethodStopTimeEnabled;
 
                 case "LPGEMode":
-                    return _method.OperationMode == EnumPumpMode.Gradient;
+                    return _method.OperationMode == EnumPumpMode.LPGE;
 
                 case "Channel":
                     // Channel is shown only on MTS configurations.

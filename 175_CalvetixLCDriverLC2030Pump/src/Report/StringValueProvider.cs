@@ -3,7 +3,6 @@ using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.LCDriver.LCBase;
 using System.Resources;
-using ValueListResources = Calvetix.LCDriver.LC2030.Pump.Resources.ValueList;
 using CommandListResource = Calvetix.LCDriver.LC2030.Pump.Resources.MethodReportStrings;
 using Calvetix.LCDriver.DataHelper;
 

@@ -1,7 +1,7 @@
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.LCDriver.LC2030.Pump.Resources;
 using Calvetix.LCDriver.LCBase;
-using Calvetix.LCDriver.CommonData.TimeProgramData;
+using static Calvetix.LCDriver.CommonData.TimeProgramData;
 using Calvetix.LCDriver.DataHelper;
 
 namespace Calvetix.LCDriver.LC2030.Pump.Report

@@ -178,8 +178,8 @@ namespace Calvetix.LCDriver.LC2030.Pump.Tiles
             this.ultraLabel4 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel5 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel6 = new Infragistics.Win.Misc.UltraLabel();
-            this.l_QgeConcAndMobilePhaseControl1 = new Calvetix.LCDriver.LC2030.Pump.Tiles.L_QgeConcAndMobilePhaseControl();
-            this._l_FlowLineControl = new Calvetix.LCDriver.LC2030.Pump.Tiles.L_FlowLineControl();
+            this.l_QgeConcAndMobilePhaseControl1 = new Calvetix.LCDriver.LC2030.Pump.L_QgeConcAndMobilePhaseControl();
+            this._l_FlowLineControl = new Calvetix.LCDriver.LC2030.Pump.L_FlowLineControl();
             this._ultraLabelLine = new Infragistics.Win.Misc.UltraLabel();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
             this.SuspendLayout();

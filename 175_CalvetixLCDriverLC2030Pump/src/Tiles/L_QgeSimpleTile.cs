@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
-using StatusUIData;
 namespace Calvetix.LCDriver.LC2030.Pump.Tiles
 {
     /// <summary>

@@ -29,7 +29,7 @@ namespace Calvetix.LCDriver.LC2030.UVD.Report
 
                 case "WavelengthMode":
                     // The wavelength mode appears only in Debug report mode.
-                    return CommonData.OptionalSettings.Settings.ReportMode == CommonData.EnumReportMode.Debug;
+                    return CommonData.OptionalSettings.Settings.ReportMode == CommonData.EnumReportMode.ShowHidden;
 
                 case "RecycleThresholdLevel":
                 case "RecycleValveDelayTime":

@@ -1,6 +1,6 @@
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.LCDriver.LCBase;
-using Calvetix.LCDriver.CommonData.TimeProgramData;
+using static Calvetix.LCDriver.CommonData.TimeProgramData;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.LC2030.UVD.Resources;
 using Calvetix.LCDriver.LC2030.UVD.Properties;

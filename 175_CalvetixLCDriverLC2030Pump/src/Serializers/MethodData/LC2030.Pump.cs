@@ -4,8 +4,8 @@ namespace Calvetix.LCDriver.LC2030.Pump.Serializers.MethodData {
     using System.Xml.Serialization;
     using System.Xml;
     using Calvetix.LCDriver.CommonData;
-    using Calvetix.LCDriver.CommonData.TimeProgramData;
-    using Calvetix.LCDriver.LC2030.Pump.MethodData;
+    using static Calvetix.LCDriver.CommonData.TimeProgramData;
+    using static Calvetix.LCDriver.LC2030.Pump.MethodData;
     
     
     public partial class XmlSerializationReaderMethodData : System.Xml.Serialization.XmlSerializationReader {

@@ -8,30 +8,7 @@ namespace Calvetix.LCDriver.LC2030.Pump.Serializers.MethodData {
         /// element and type names. An equal string from anywhere else never matches, and the node
         /// is then treated as unknown.
         /// </summary>
-        private string id299_RecorderRange;
-        private string id189_FLD_DetA_Command_Sensitivity;
-        private string id195_Item;
-        private string id198_FLD_DetA_Command_Response;
-        private string id196_FLD_Command_Response;
-        private string id185_Item;
-        private string id289_Temperature;
-        private string id181_FLD_Command_AnalogOutput2Range;
-        private string id183_Item;
-        private string id296_Response;
-        private string id2_Item;
-        private string id197_FLD_DetB_Command_Response;
-        private string id182_Item;
-        private string id184_FLD_Command_AnalogOutput1Range;
-        private string id191_FLD_DetB_Command_Gain;
-        private string id193_Item;
-        private string id186_Item;
-        private string id188_FLD_DetB_Command_Sensitivity;
-        private string id187_FLD_Command_Sensitivity;
-        private string id194_Item;
-        private string id298_Sensitivity;
-        private string id297_Gain;
-        private string id192_FLD_DetA_Command_Gain;
-        private string id190_FLD_Command_Gain;
+        // The id* name fields this part reads are declared once in XmlSerializationReaderMethodData.cs.
         
         /// <summary>
         /// Reads one channel A response command. It returns null only for a nil element when

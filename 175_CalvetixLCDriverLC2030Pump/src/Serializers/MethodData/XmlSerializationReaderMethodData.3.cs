@@ -1,7 +1,7 @@
 namespace Calvetix.LCDriver.LC2030.Pump.Serializers.MethodData {
     using System.Xml;
     using System.Xml.Serialization;
-    using Calvetix.LCDriver.LC2030.Pump.MethodData;
+    using static Calvetix.LCDriver.LC2030.Pump.MethodData;
     
     public partial class XmlSerializationReaderMethodData : System.Xml.Serialization.XmlSerializationReader {
 

@@ -1,6 +1,6 @@
 using System.Xml.Serialization;
 using System.Xml;
-using Calvetix.LCDriver.CommonData.TimeProgramData;
+using static Calvetix.LCDriver.CommonData.TimeProgramData;
 
 namespace Calvetix.LCDriver.LC2030.Pump.Serializers.MethodData {
     public partial class XmlSerializationReaderMethodData : System.Xml.Serialization.XmlSerializationReader {

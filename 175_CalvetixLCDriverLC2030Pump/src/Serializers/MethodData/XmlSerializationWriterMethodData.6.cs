@@ -2,7 +2,7 @@ namespace Calvetix.LCDriver.LC2030.Pump.Serializers.MethodData {
     using System.Xml.Serialization;
     using System;
     using System.Xml;
-    using Calvetix.LCDriver.CommonData.TimeProgramData;
+    using static Calvetix.LCDriver.CommonData.TimeProgramData;
 
     
     /// <summary>

@@ -54,8 +54,8 @@ namespace Calvetix.LCDriver.LC2030.Pump.Serializers.MethodData {
             this.WriteAttribute("Version", @"", System.Xml.XmlConvert.ToString(((int)(o.@Version))));
             // Every enumerated setting is written as its member name rather than its number, so
             // renaming a member breaks existing files while renumbering does not.
-            this.WriteElementString(@"Type", @"", this.Write1_EnumComponentID(((Calvetix.DriverCommon.EnumComponentID)(o.@Type))));
-            this.WriteElementString(@"Model", @"", this.Write2_EnumIntegratedLCModel(((Calvetix.DriverCommon.EnumIntegratedLCModel)(o.@Model))));
+            this.WriteElementString(@"Type", @"", this.Write1_EnumComponentID(((Calvetix.LCDriver.CommonData.EnumComponentID)(o.@Type))));
+            this.WriteElementString(@"Model", @"", this.Write2_EnumIntegratedLCModel(((Calvetix.LCDriver.CommonData.EnumIntegratedLCModel)(o.@Model))));
             this.WriteElementString(@"PressureUnit", @"", this.Write3_EnumPressureUnit(((Calvetix.LCDriver.CommonData.EnumPressureUnit)(o.@PressureUnit))));
             this.WriteElementString(@"OperationMode", @"", this.Write4_EnumPumpMode(((Calvetix.LCDriver.LC2030.Pump.MethodData.EnumPumpMode)(o.@OperationMode))));
             // ConfigurationXml is written as escaped text, so any markup it holds becomes

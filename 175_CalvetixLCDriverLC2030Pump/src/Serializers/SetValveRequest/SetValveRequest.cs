@@ -5,8 +5,8 @@ namespace Calvetix.LCDriver.LC2030.Pump.Serializers.SetValveRequest {
   using System.Collections;
   
   /// <summary>
-  /// Turns a SetValveRequest into XML with one unqualified SelectedChannel child under an
-  /// unqualified SetValveRequest root.
+  /// Turns a SetValveRequest into XML with unqualified MobilePhasePort and PortA-D_ValvePosition
+  /// children under an unqualified SetValveRequest root.
   /// </summary>
   public class XmlSerializationWriterSetValveRequest : System.Xml.Serialization.XmlSerializationWriter {
     
@@ -41,9 +41,12 @@ namespace Calvetix.LCDriver.LC2030.Pump.Serializers.SetValveRequest {
       if ((needType == true)) {
         this.WriteXsiType(@"SetValveRequest", @"");
       }
-      // XmlConvert writes the channel in invariant form, so a channel of 2 is always "2" whatever
-      // the machine culture.
-      this.WriteElementStringRaw(@"SelectedChannel", @"", System.Xml.XmlConvert.ToString(((int)(o.SelectedChannel))));
+      // The mobile phase port and the four port valve positions, each as plain text.
+      this.WriteElementString(@"MobilePhasePort", @"", ((string)(o.MobilePhasePort)));
+      this.WriteElementString(@"PortA_ValvePosition", @"", ((string)(o.PortA_ValvePosition)));
+      this.WriteElementString(@"PortB_ValvePosition", @"", ((string)(o.PortB_ValvePosition)));
+      this.WriteElementString(@"PortC_ValvePosition", @"", ((string)(o.PortC_ValvePosition)));
+      this.WriteElementString(@"PortD_ValvePosition", @"", ((string)(o.PortD_ValvePosition)));
       this.WriteEndElement(((object)(o)));
     }
     
@@ -102,14 +105,15 @@ namespace Calvetix.LCDriver.LC2030.Pump.Serializers.SetValveRequest {
         return null;
       }
       Calvetix.LCDriver.LC2030.Pump.SetValveRequest o = new Calvetix.LCDriver.LC2030.Pump.SetValveRequest();
-      bool[] paramsRead = new bool[1];
+      string[] names = { "MobilePhasePort", "PortA_ValvePosition", "PortB_ValvePosition", "PortC_ValvePosition", "PortD_ValvePosition" };
+      bool[] paramsRead = new bool[names.Length];
       while (this.Reader.MoveToNextAttribute()) {
         if (!this.IsXmlnsAttribute(this.Reader.Name)) {
           this.UnknownNode(((object)(o)));
         }
       }
       this.Reader.MoveToElement();
-      // An empty element gives a request whose channel keeps its default value of 0.
+      // An empty element gives a request whose members keep their default value of null.
       if (this.Reader.IsEmptyElement) {
         this.Reader.Skip();
         return o;
@@ -121,21 +125,20 @@ namespace Calvetix.LCDriver.LC2030.Pump.Serializers.SetValveRequest {
       while (((this.Reader.NodeType != System.Xml.XmlNodeType.EndElement) 
                   && (this.Reader.NodeType != System.Xml.XmlNodeType.None))) {
         if ((this.Reader.NodeType == System.Xml.XmlNodeType.Element)) {
-          // paramsRead keeps the first SelectedChannel. A repeated one is passed to UnknownNode
+          // paramsRead keeps the first of each child. A repeated one is passed to UnknownNode
           // instead of overwriting it.
-          if (((paramsRead[0] == false) 
-                      && (((object)(this.Reader.LocalName) == (object)(this.id3_SelectedChannel) && (object)(this.Reader.NamespaceURI) == (object)(this.id2_Item)) == true))) {
-            // ToInt32 throws on non-integer text. For example, "2.0" or a value beyond the int
-            // range both fail rather than being rounded.
-            o.SelectedChannel = ((int)(System.Xml.XmlConvert.ToInt32(this.Reader.ReadElementString())));
-            paramsRead[0] = true;
+          int i = System.Array.IndexOf(names, this.Reader.LocalName);
+          if (((i >= 0) && (paramsRead[i] == false) 
+                      && ((object)(this.Reader.NamespaceURI) == (object)(this.id2_Item)))) {
+            typeof(Calvetix.LCDriver.LC2030.Pump.SetValveRequest).GetProperty(names[i]).SetValue(o, this.Reader.ReadElementString(), null);
+            paramsRead[i] = true;
           }
           else {
-            this.UnknownNode(((object)(o)), @":SelectedChannel");
+            this.UnknownNode(((object)(o)), @":MobilePhasePort, :PortA_ValvePosition, :PortB_ValvePosition, :PortC_ValvePosition, :PortD_ValvePosition");
           }
         }
         else {
-          this.UnknownNode(((object)(o)), @":SelectedChannel");
+          this.UnknownNode(((object)(o)), @":MobilePhasePort, :PortA_ValvePosition, :PortB_ValvePosition, :PortC_ValvePosition, :PortD_ValvePosition");
         }
         this.Reader.MoveToContent();
         // Stops the loop if the reader stops advancing, so malformed input cannot spin forever.

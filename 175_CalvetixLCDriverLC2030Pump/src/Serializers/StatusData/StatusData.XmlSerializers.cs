@@ -112,10 +112,10 @@ namespace Calvetix.LCDriver.LC2030.Pump.Serializers.StatusData {
         private string Write7_EnumPumpMode(Calvetix.LCDriver.CommonData.EnumPumpMode v) {
             string s = null;
             switch (v) {
-                case Calvetix.LCDriver.CommonData.EnumPumpMode.iso: s = @"ISO"; break;
-                case Calvetix.LCDriver.CommonData.EnumPumpMode.bge: s = @"BGE"; break;
-                case Calvetix.LCDriver.CommonData.EnumPumpMode.tge: s = @"TGE"; break;
-                case Calvetix.LCDriver.CommonData.EnumPumpMode.lpge: s = @"LPGE"; break;
+                case Calvetix.LCDriver.CommonData.EnumPumpMode.ISO: s = @"ISO"; break;
+                case Calvetix.LCDriver.CommonData.EnumPumpMode.BGE: s = @"BGE"; break;
+                case Calvetix.LCDriver.CommonData.EnumPumpMode.TGE: s = @"TGE"; break;
+                case Calvetix.LCDriver.CommonData.EnumPumpMode.LPGE: s = @"LPGE"; break;
                 // Any numeric value outside the four named modes throws instead of being written
                 // as a number, so a mode added to EnumPumpMode must also get a case here, or every
                 // status carrying it fails to serialize.

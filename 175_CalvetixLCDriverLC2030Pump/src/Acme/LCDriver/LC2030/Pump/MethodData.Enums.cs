@@ -1,6 +1,6 @@
-using Acme.LCDriver.CommonData;
+using Calvetix.LCDriver.CommonData;
 
-namespace Acme.LCDriver.LC2030.Pump
+namespace Calvetix.LCDriver.LC2030.Pump
 {
     /// <summary>
     /// Data for Pump (Method)

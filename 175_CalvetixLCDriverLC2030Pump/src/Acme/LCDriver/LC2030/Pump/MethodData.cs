@@ -1,9 +1,9 @@
-using Acme.LCDriver.CommonData;
+using Calvetix.LCDriver.CommonData;
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 
-namespace Acme.LCDriver.LC2030.Pump
+namespace Calvetix.LCDriver.LC2030.Pump
 {
     /// <summary>
     /// Data for Pump (Method)
@@ -46,9 +46,8 @@ namespace Acme.LCDriver.LC2030.Pump
             // Default for every purge time slot; the parameterless constructor copies it into all
             // four entries of PurgeTime.
             INIT_PURGE_TIME = 5;
-            // The serializer type is referenced directly rather than built from typeof(MethodData)
-            // at run time.
-            _xmlSerializer = new Serializers.MethodData.MethodDataSerializer();
+            // Built from typeof(MethodData): the pregenerated reader lacks most of its Read methods.
+            _xmlSerializer = new XmlSerializer(typeof(MethodData));
         }
 
         /// <summary>
@@ -61,7 +60,7 @@ namespace Acme.LCDriver.LC2030.Pump
         /// コンポーネント種類
         /// XmlIgnoreしない。Method出力対象
         /// </summary>
-        public Acme.LCDriver.CommonData.EnumComponentID Type { get; set; }
+        public Calvetix.LCDriver.CommonData.EnumComponentID Type { get; set; }
 
         /// <summary>
         /// 一体型モデル名
@@ -773,8 +772,8 @@ namespace Acme.LCDriver.LC2030.Pump
             this.Version = 1;
             // Type is written out with the method, so a new instance always names the pump
             // component.
-            this.Type = EnumComponentID.PMP;
-            this.PressureUnit = EnumPressureUnit.MpaUnit;
+            this.Type = EnumComponentID.PUMP;
+            this.PressureUnit = EnumPressureUnit.Unit_MPa;
 
             //Init Collection
             this.TimeProgram = new List<TimeProgramData>();

@@ -1,0 +1,20 @@
+#pragma warning disable 1591
+
+namespace Calvetix.LCDriver.LC2030.Pump.ValDat {
+    // Resource class read through its ResourceManager only (the entries are enumerated).
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class PortB_Connected_Method {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("Calvetix.LCDriver.LC2030.Pump.ValDat.PortB_Connected_Method", typeof(PortB_Connected_Method).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+    }
+}
