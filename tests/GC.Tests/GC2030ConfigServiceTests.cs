@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Calvetix.ChromeleonGCDriver.AbstructConfig;
@@ -33,8 +34,8 @@ public class GC2030ConfigServiceTests : IDisposable
     private const string DemoAddress = "127.0.0.48";
     private const string ShippedKey = "GC2030";
 
-    // The operator's entries on the auto-configuration page for the demo GC. (106's
-    // GC2030AutoConfigUI, which the package would name, is not built yet.)
+    // The operator's entries on the auto-configuration page for the demo GC, in place of the
+    // package's GC2030AutoConfigUI, whose fields an operator fills by hand.
     public class DemoGCAutoConfigUI : UserControl, IUCUIAutoConfig
     {
         public void GetAutoConfigInfo(out string xml)
@@ -89,10 +90,10 @@ public class GC2030ConfigServiceTests : IDisposable
         string shipped = File.ReadAllText(Path.Combine(built, ShippedKey + "_PackageDefinition.xml"));
         Assert.Equal("GC2030_PackageDefinition.xml", (string)XElement.Load(Path.Combine(built, ShippedKey + "_PackageInfo.xml")).Element("PackageDefinition"));
 
-        // The shipped GC2030 package plus the operator's auto-configuration page.
-        Write(Path.Combine(moduleDir, _testKey + "_Definition.xml"), shipped.Replace("<AutoConfigIF>",
+        // The shipped GC2030 package with the operator's auto-configuration page.
+        Write(Path.Combine(moduleDir, _testKey + "_Definition.xml"), Regex.Replace(shipped, "<AutoConfigUI>.*?</AutoConfigUI>",
             "<AutoConfigUI><RelativeAssemblyPath>" + typeof(DemoGCAutoConfigUI).Assembly.Location + "</RelativeAssemblyPath><ClassName>" +
-            typeof(DemoGCAutoConfigUI).FullName + "</ClassName></AutoConfigUI><AutoConfigIF>"));
+            typeof(DemoGCAutoConfigUI).FullName + "</ClassName></AutoConfigUI>"));
         Write(Path.Combine(infoDir, _testKey + "_PackageInfo.xml"),
             "<PackageInfo><PackageDefinition>" + _testKey + "_Definition.xml</PackageDefinition><Path>" + moduleDir + "</Path></PackageInfo>");
     }

@@ -43,6 +43,17 @@ public class GC2030HSSTests
         }
     }
 
+    private static IEnumerable<Infragistics.Win.UltraWinTree.UltraTreeNode> Nodes(Infragistics.Win.UltraWinTree.UltraTree tree)
+    {
+        var stack = new Stack<Infragistics.Win.UltraWinTree.UltraTreeNode>(tree.Nodes.Cast<Infragistics.Win.UltraWinTree.UltraTreeNode>());
+        while (stack.Count > 0)
+        {
+            var n = stack.Pop();
+            yield return n;
+            foreach (Infragistics.Win.UltraWinTree.UltraTreeNode c in n.Nodes) stack.Push(c);
+        }
+    }
+
     // ---- jobs ----
 
     [Fact]
@@ -159,6 +170,66 @@ public class GC2030HSSTests
             Assert.True(hs10.Using);
             Assert.True(panels[1].Enabled);
             Assert.False(panels[0].Enabled);
+        }
+    }
+
+    [Fact]
+    public void CombinedConfigAndAutoConfigScreensOpenWithTheGCAndAnHS10AndTakeTheSamplersValues()
+    {
+        var gc = new GCZConfigData();
+        gc.Modules.GCAutoSamplers.ExtHSS.ExtensionID.UpdateByEnum(EDllID.HS10);
+        gc.Modules.GCAutoSamplers.ExtHSS.LineNo.UpdateByEnum(ELineNo.Line1);
+        var data = new CombinedConfigData(EDllID.GCZ, gc, new HS10ConfigData(), true);
+        using (var form = new Form())
+        {
+            var ui = new GC2030CombinedConfigUI();
+            form.Controls.Add(ui);
+            form.Show();
+            ui.SetConfigSettings(data.GetXml());
+            Application.DoEvents();
+
+            // the sampler's node on the GC's line opens the HS-10 page in its dialog; edit there, OK
+            var used = All(ui).OfType<Infragistics.Win.UltraWinTree.UltraTree>().Single(t => t.Name == "_ultraTreeUseModules");
+            var node = Nodes(used).Single(n => n.Tag is Calvetix.GCDriver.GC2030UI.Config.MainTree.RCExtensionNodeData);
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                var frame = Application.OpenForms.OfType<Calvetix.GCDriver.GC2030UI.Config.RCExtensionConfigUIFrame>().FirstOrDefault();
+                if (frame == null) return;
+                timer.Stop();
+                var unitID = All(frame).OfType<Calvetix.GCDriver.GCUIControl.StringUI>().Single(c => c.ID == "UnitID");
+                All(unitID).OfType<TextBox>().Single().Text = "HS10-A";
+                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(All(frame).Single(c => c.Name == "_ultraButtonOK"), new object[] { System.EventArgs.Empty });
+            };
+            timer.Start();
+            Assert.True(((Calvetix.GCDriver.GC2030UI.Config.MainTree.RCExtensionNodeData)node.Tag).ShowProperty(false));
+
+            Assert.True(ui.ValidateConfigSettings());
+            string xml;
+            ui.GetConfigSettings(out xml);
+            var back = (CombinedConfigData)data.CreateChanged(xml);
+            var hs10 = new HS10ConfigData();
+            hs10.UpdateByXML(back.GetHSSConfigXML());
+            Assert.Equal("HS10-A", hs10.UnitID.GetStringValue());
+            Assert.Equal(EDllID.HS10, GCConfig(back).Modules.GCAutoSamplers.ExtHSS.ExtensionID.GetEnumValue());
+        }
+        using (var form = new Form())
+        {
+            var ui = new GC2030CombinedAutoConfigUI();
+            form.Controls.Add(ui);
+            form.Show();
+            Application.DoEvents();
+            var hs10Panel = All(ui).OfType<OtherDeviceAutoConfigUIControl>().Single(p => All(p).OfType<Calvetix.GCDriver.HS10.HS10AutoConfigUI>().Any());
+            All(hs10Panel).OfType<CheckBox>().Single().Checked = true;
+            All(hs10Panel).OfType<ComboBox>().First().Text = "S100";
+
+            string xml;
+            ui.GetAutoConfigInfo(out xml);
+            var root = XElement.Parse(xml);
+            Assert.Equal("true", root.Element(IDDefinitions.HS10_XML_ID).Element("Using").Value);
+            Assert.Equal("S100", XElement.Parse(root.Element(IDDefinitions.HS10_XML_ID).Element("InfoXML").Value).Element("SerialNo").Value);
+            Assert.Equal("GC2030AutoConfigInfo", XElement.Parse(root.Element(IDDefinitions.GC_XML_ID).Element("InfoXML").Value).Name.LocalName);
         }
     }
 

@@ -1,0 +1,17 @@
+using Calvetix.GCDriver.HS10Config;
+using Calvetix.GCUCDriver;
+
+namespace Calvetix.GCDriver.HS10 {
+	/// <summary>
+	/// HS10構成設定IF: 構成データ HS10ConfigData のレポートと、その差分からの監査証跡を作る
+	/// </summary>
+	public class HS10ConfigIF
+		: ConfigIF<HS10ConfigData> {
+		public HS10ConfigIF( ) :
+			base(
+				new HS10ConfigData( ), new HS10ConfigReportFactoryNormal( ) ,
+				new HS20.HS20AuditTrailFactory<HS10ConfigData>( new HS10ConfigReportFactoryNormal( ) ) ,
+				new HS10Logger( ) ) {
+		}
+	}
+}
