@@ -40,7 +40,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.SetOvenTemperature.ToString());
 
                 // データ作成
-                ResultData resultData = ResponseStringCreator.CreateResultData(UCResourceResult.Create(Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.BadParameter, message));
+                ResultData resultData = ResponseStringCreator.CreateResultData(UCResourceResult.Create(Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.InvalidArgument, message));
 
                 // 返却用の文字列
                 return ResponseStringCreator.CreateResultString(EnumActionCommand.SetOvenTemperature.ToString(), resultData);
@@ -70,7 +70,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.SetMaximumTemperature.ToString());
 
                 // データ作成
-                ResultData resultData = ResponseStringCreator.CreateResultData(UCResourceResult.Create(Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.BadParameter, message));
+                ResultData resultData = ResponseStringCreator.CreateResultData(UCResourceResult.Create(Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.InvalidArgument, message));
 
                 // 返却用の文字列
                 return ResponseStringCreator.CreateResultString(EnumActionCommand.SetMaximumTemperature.ToString(), resultData);
@@ -97,7 +97,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.SetValvePosition.ToString());
 
                 // データ作成
-                ResultData resultData = ResponseStringCreator.CreateResultData(UCResourceResult.Create(Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.BadParameter, message));
+                ResultData resultData = ResponseStringCreator.CreateResultData(UCResourceResult.Create(Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.InvalidArgument, message));
 
                 // 返却用の文字列
                 return ResponseStringCreator.CreateResultString(EnumActionCommand.SetValvePosition.ToString(), resultData);

@@ -83,11 +83,11 @@ namespace Calvetix.LCDriver.LC2030.Oven
         /// <param name="isReadOnly">読み取り専用状態</param>
         public void SetData(
             string[] nickname,
-            EnumOvenValveModel valveType,
+            ConfigData.EnumOvenValvePositionType valveType,
             bool isReadOnly)
         {
-            if (valveType == EnumOvenValveModel.NeedleValveStd ||
-                valveType == EnumOvenValveModel.ThreeWayValveStd)
+            if (valveType == ConfigData.EnumOvenValvePositionType.TwoPositionValve ||
+                valveType == ConfigData.EnumOvenValvePositionType.TwoPositionValve)
             {
                 // Only the two-position valve types remove the lower panel. Call this before
                 // filling the fields so the form is already at its shorter height when shown.
@@ -102,7 +102,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
                 _ultraTexPosition5.Text = nickname[POSITION_5];
                 _ultraTexPosition6.Text = nickname[POSITION_6];
             }
-            else if (valveType == EnumOvenValveModel.SixPositionValveLuxe)
+            else if (valveType == ConfigData.EnumOvenValvePositionType.SixPositionValve)
             {
                 // The six-position valve keeps the full layout, so nickname needs at least six
                 // entries or an IndexOutOfRangeException is thrown.
@@ -233,7 +233,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
         private bool ShowHelp(Control parent)
         {
             return UIHelpProcedure.ShowHelp(parent,
-                UIHelpProcedure.EnumHelpID.HELP_PUMP_OVEN_OTHER_NAME);
+                UIHelpProcedure.EnumHelpID.UC_Config_Modules_Oven_ColumnSettings);
         }
 
         /// <summary>

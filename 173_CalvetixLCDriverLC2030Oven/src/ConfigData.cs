@@ -190,12 +190,12 @@ namespace Calvetix.LCDriver.LC2030.Oven
             // Version attribute therefore reads back as VERSION, and missing nickname elements
             // stay empty rather than null.
             Version = VERSION;
-            Type = EnumComponentID.Oven;
+            Type = EnumComponentID.OVEN;
             ModelName = string.Empty;
             SerialNumber = string.Empty;
             ROMVersion = string.Empty;
 
-            ModulePort = EnumModulePort.None;
+            ModulePort = default(EnumModulePort);
 
             // The valve and system-check objects are created here so the wrapper properties work
             // on a new instance and during deserialization.

@@ -172,7 +172,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
             _configData.SerialNumber = config.SerialNo;
             _configData.ROMVersion = config.RomVersion;
 
-            _configData.ModulePort = EnumModulePort.Module1;
+            _configData.ModulePort = EnumModulePort.A;
 
             _configData.Valve_Installed = valve_Installed;
             _configData.Valve_Type = valveType;

@@ -17,7 +17,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
         private EnumComponentID _componentType = EnumComponentID.OVEN;
 
         // 機種種別
-        private EnumIntegratedLCModel _model = EnumIntegratedLCModel.LC20A;
+        private EnumIntegratedLCModel _model = EnumIntegratedLCModel.LC2030;
 
         private bool _valve_Installed = false;
 

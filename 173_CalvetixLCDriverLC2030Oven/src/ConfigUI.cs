@@ -53,7 +53,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
         {
             _ultraComboValve.Items.Clear();
             _ultraComboValve.Items.Add(BindingCommonData.EnumOvenValvesType.None, Resources.NamedValues.Valve_Type_None);
-            _ultraComboValve.Items.Add(BindingCommonData.EnumOvenValvesType.SixPosition, Resources.NamedValues.Valve_Type_SixPositionValve);
+            _ultraComboValve.Items.Add(BindingCommonData.EnumOvenValvesType.position_6, Resources.NamedValues.Valve_Type_SixPositionValve);
         }
 
         /// <summary>
@@ -89,7 +89,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
             };
             // ValvesType is stored as an int and is passed by numeric value into the dialog's
             // valve model enum.
-            settingForm.SetData(nickname, (LCDriver.CommonData.EnumOvenValveModel)_data.ValvesType, _data.IsReadOnly);
+            settingForm.SetData(nickname, (ConfigData.EnumOvenValvePositionType)_data.ValvesType, _data.IsReadOnly);
             // Nicknames are written back only on OK. Any other result leaves all six unchanged.
             // Each setter raises a change notification only when its value actually differs.
             if (settingForm.ShowDialog() == DialogResult.OK)

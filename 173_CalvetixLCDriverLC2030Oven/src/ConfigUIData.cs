@@ -10,7 +10,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
     /// <summary>
     /// バインディング用クラス
     /// </summary>
-    public class ConfigUIData : BindingUIDataBase, IBindingConfigUIData
+    public class ConfigUIData : BindingUIDataBase, IBindingConfigUIData, IChangedCombinedConfig
     {
         /// <summary>
         /// シリアルナンバーの最大文字数
@@ -631,7 +631,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
         /// <returns>ヘルプID</returns>
         public string GetHelpID()
         {
-            return HelpProcedure.GetHelpID(HelpProcedure.EnumIntegratedLCHelpID._306193);
+            return HelpProcedure.GetHelpID(HelpProcedure.EnumIntegratedLCHelpID.UC_Config_Modules_Oven_Oven);
         }
 
         /// <summary>
@@ -697,7 +697,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
             _configUISystemCheckData.ConfigUISystemCheckParameter = systemCheckSetting;
 
             _configUISystemCheckData.Title = LCDriver.CommonData.Resources.ComponentName.OVEN;
-            _configUISystemCheckData.HelpID = HelpProcedure.GetHelpID(HelpProcedure.EnumIntegratedLCHelpID._306195);
+            _configUISystemCheckData.HelpID = HelpProcedure.GetHelpID(HelpProcedure.EnumIntegratedLCHelpID.UC_Config_Modules_Oven_SystemCheck);
             // Captured at load time. GetSystemCheckSettingsParameter refreshes it before the
             // dialog opens.
             _configUISystemCheckData.IsReadOnly = IsReadOnly;

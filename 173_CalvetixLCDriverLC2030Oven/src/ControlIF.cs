@@ -219,7 +219,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
             // valve value from the device counts as installed, and any mismatch stops
             // initialization with a configuration error rather than running with a wrong valve
             // setup.
-            ModuleInformation moduleInfo = _cbm.Cnf.OpInf;
+            LcnfOp moduleInfo = _cbm.Cnf.OpInf;
             bool devValveInstalled = (moduleInfo.OvenA_valveL != 0);
             if (devValveInstalled != _configData.Valve_Installed)
             {
@@ -312,7 +312,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
 
             #region [Response]
             // [ResourceRequest RM_GET ] (optional)
-            if (request.Command == EnumCommonActionCommand.GET_PROPERTY.ToString())
+            if (request.Command == EnumCommonActionCommand.GetProperty.ToString())
             {
                 // The control if overrides autometically if present a property set in user control resources.
                 // The control if fowards the request to the that of it's parent module form if
@@ -320,7 +320,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
                 return this._resourceRequestHandler.GetPropertyAction(request.Data);
             }
             // [ResourceRequest RM_SET ] (optional)
-            if (request.Command == EnumCommonActionCommand.SET_PROPERTY.ToString())
+            if (request.Command == EnumCommonActionCommand.SetProperty.ToString())
             {
                 // The control if overrides autometically if execute those tasks
                 // and the settled method pass validation of the Check method in the UCResourceSet class.
@@ -659,7 +659,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
                 // Error
                 string msg = string.Format(Calvetix.LCDriver.CommonData.Resources.MessageString.DirectCommand_Failed_FailedToExecute,
                     EnumActionCommand.SetOvenTemperature.ToString());
-                result = UCResourceResult.Create(EResourceResult.Failed, msg);
+                result = UCResourceResult.Create(EResourceResult.Unavailable, msg);
             }
             else
             {
@@ -783,7 +783,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
         public void SetCbm(ICbmConnection cbm)
         {
             // LCParameter setting.
-            _cnfNo = cbm.ConnectModule(EnumComponentID.OVEN_A, 0, new string[] {string.Empty});
+            _cnfNo = cbm.ConnectModule(EnumComponentID.OVEN, 0, new string[] {string.Empty});
             // A negative table number means the module could not be connected; the old connection
             // and its handlers are left unchanged in that case.
             if (_cnfNo < 0)
@@ -904,17 +904,17 @@ namespace Calvetix.LCDriver.LC2030.Oven
             }
             // Each monitor update marks the device online and ready, undoing an earlier offline
             // from a communication error.
-            DeviceConnectionState = EDeviceConnectionStates.ONLINE;
-            DeviceReadyState = EDeviceReadyStates.READY;
+            DeviceConnectionState = EDeviceConnectionStates.eOnline;
+            DeviceReadyState = EDeviceReadyStates.eReady;
 
             // DeviceErrorState;
             uint sys1 = _cbm.Mon.STATUS1;
-            DeviceErrorState = ((sys1 & MdSystemStatus1.INDEX_UNIT_ERR_CON) != 0) ?
-                                 EDeviceErrorStates.ERROR : EDeviceErrorStates.NO_ERROR;
+            DeviceErrorState = ((sys1 & LMON.STATUS1_ERROR) != 0) ?
+                                 EDeviceErrorStates.eError : EDeviceErrorStates.eNoError;
 
             // DeviceRunState
-            DeviceRunState = ((sys1 & MdSystemStatus1.INDEX_BUSY) != 0) ?
-                                EDeviceRunStates.RUN : EDeviceRunStates.STOP;
+            DeviceRunState = ((sys1 & LMON.STATUS1_RUN) != 0) ?
+                                EDeviceRunStates.eRRun : EDeviceRunStates.eRIdle;
 
             // (Update)
             this._statusParams.UpdateValues(this._statusData, _cbm);

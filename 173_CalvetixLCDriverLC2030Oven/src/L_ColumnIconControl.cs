@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using ConfigData;
+using static Calvetix.LCDriver.LC2030.Oven.ConfigData;
 
 namespace Calvetix.LCDriver.LC2030.Oven
 {

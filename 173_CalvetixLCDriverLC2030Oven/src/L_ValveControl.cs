@@ -1,7 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
-using ConfigData = Calvetix.LCDriver.LC2030.IntegratedBaseData;
+using ConfigData = Calvetix.LCDriver.LC2030.Oven.ConfigData;
 using Calvetix.LCDriver.CommonData;
 
 namespace Calvetix.LCDriver.LC2030.Oven

@@ -49,7 +49,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
             this.rvIconL.Size = new System.Drawing.Size(68, 68);
             this.rvIconL.TabIndex = 0;
             this.rvIconL.ValvePosition = 0;
-            this.rvIconL.ValveType = Calvetix.LCDriver.LC2030.IntegratedBaseData.EnumOvenValvePositionType.SixPositionValve;
+            this.rvIconL.ValveType = Calvetix.LCDriver.LC2030.Oven.ConfigData.EnumOvenValvePositionType.SixPositionValve;
             this.rvIconL.Click += new System.EventHandler(this.rvIconL_Click);
             // 
             // rvIconR
@@ -62,7 +62,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
             this.rvIconR.Size = new System.Drawing.Size(68, 68);
             this.rvIconR.TabIndex = 1;
             this.rvIconR.ValvePosition = 0;
-            this.rvIconR.ValveType = Calvetix.LCDriver.LC2030.IntegratedBaseData.EnumOvenValvePositionType.SixPositionValve;
+            this.rvIconR.ValveType = Calvetix.LCDriver.LC2030.Oven.ConfigData.EnumOvenValvePositionType.SixPositionValve;
             this.rvIconR.Click += new System.EventHandler(this.rvIconR_Click);
             // 
             // columnIcon
@@ -74,7 +74,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
             this.columnIcon.Size = new System.Drawing.Size(205, 48);
             this.columnIcon.TabIndex = 2;
             this.columnIcon.ValvePosition = 0;
-            this.columnIcon.ValveType = Calvetix.LCDriver.LC2030.IntegratedBaseData.EnumOvenValvePositionType.SixPositionValve;
+            this.columnIcon.ValveType = Calvetix.LCDriver.LC2030.Oven.ConfigData.EnumOvenValvePositionType.SixPositionValve;
             this.columnIcon.Click += new System.EventHandler(this.columnIcon_Click);
             // 
             // L_ValveControl

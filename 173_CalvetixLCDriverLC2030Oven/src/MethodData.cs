@@ -29,7 +29,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
 			// their source.
 			this.Version = VERSION;
 			// ↓必須項目で削除不可
-			this.Type = EnumComponentID.IntegratedModule;
+			this.Type = EnumComponentID.IntegratedLC;
 
 			// Starts empty rather than null, so a new method can take time program rows at once.
 			this.TimeProgram = new List<TimeProgramData>();

@@ -11,7 +11,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
 		public MethodPropertyManager()
 		{
             _model = EnumIntegratedLCModel.LC2030C;
-            _port = EnumModulePort.Undefined;
+            _port = default(EnumModulePort);
 			_valveInstalled = false;
 			_valveModel = ConfigData.EnumOvenValvePositionType.None;
 		}
@@ -55,14 +55,14 @@ namespace Calvetix.LCDriver.LC2030.Oven
 			{
 				case EnumIntegratedLCModel.LC2030:
 				case EnumIntegratedLCModel.LC2030C:
-				case EnumIntegratedLCModel.LC2030CHT:
-				case EnumIntegratedLCModel.LC2030CNHT:
-				case EnumIntegratedLCModel.LC2030CNST:
-				case EnumIntegratedLCModel.LC2030CST:
-				case EnumIntegratedLCModel.LC20A:
-				case EnumIntegratedLCModel.LC20AC:
-				case EnumIntegratedLCModel.LC20AT2:
-				case EnumIntegratedLCModel.LC20AT3:
+				case EnumIntegratedLCModel.LC2030C3D:
+				case EnumIntegratedLCModel.LC2040C:
+				case EnumIntegratedLCModel.LC2040C3D:
+				case EnumIntegratedLCModel.LC2030CLT:
+				case EnumIntegratedLCModel.LC2040CLT:
+				case EnumIntegratedLCModel.LC2040CMT:
+				case EnumIntegratedLCModel.LC2040C3DMT:
+				case EnumIntegratedLCModel.Unknown:
 				default:
 					{
 						descriptions = OvenMethod.ResourceManager;
@@ -75,15 +75,15 @@ namespace Calvetix.LCDriver.LC2030.Oven
 					}
 					break;
 
-				case EnumIntegratedLCModel.LC2030C_Plus:
-				case EnumIntegratedLCModel.LC2030C_Plus_Semi:
-				case EnumIntegratedLCModel.LC2040:
-				case EnumIntegratedLCModel.LC2040_Semi:
-				case EnumIntegratedLCModel.LC2040_Semi_Mass:
-				case EnumIntegratedLCModel.LC2030Sp:
-				case EnumIntegratedLCModel.LC2030_Sp_220:
-				case EnumIntegratedLCModel.LC2040_Sp_vp:
-				case EnumIntegratedLCModel.LC2040_Sp_220:
+				case EnumIntegratedLCModel.LC2030Plus:
+				case EnumIntegratedLCModel.LC2030CPlus:
+				case EnumIntegratedLCModel.LC2030C3DPlus:
+				case EnumIntegratedLCModel.LC2040CPlus:
+				case EnumIntegratedLCModel.LC2040C3DPlus:
+				case EnumIntegratedLCModel.LC2030CLTPlus:
+				case EnumIntegratedLCModel.LC2040CLTPlus:
+				case EnumIntegratedLCModel.LC2040CMTPlus:
+				case EnumIntegratedLCModel.LC2040C3DMTPlus:
 					{
 						descriptions = OvenMethod_Plus.ResourceManager;
 					}

@@ -17,7 +17,7 @@ namespace Calvetix.LCDriver.LC2030.Oven {
 	/// <summary>
 	///     メソッド編集 UI です。</summary>
 	/// --------------------------------------------------------------------------------
-	public partial class MethodUI : MethodBaseUI {
+	public partial class MethodUI : IntegratedBaseUI.MethodBaseUI {
 		/// --------------------------------------------------------------------------------
 		/// <summary>
 		///     パラメータの最初のエラーインデックスと、タイムプログラムの
@@ -49,7 +49,7 @@ namespace Calvetix.LCDriver.LC2030.Oven {
 			_data.UpdateExpctedTraceData += _dlgUpdateExpctedTrace;
 
 			_timeProgramUI.Procedure = new TimeProgramUIProcedure();	// 使用するプロシージャの設定
-			_timeProgramUI.CommandModule = TimeProgramConstant.EnumModule.OVEN;
+			_timeProgramUI.CommandModule = TimeProgramConstant.EnumModule.OvenA;
 			// Errors from the time program are numbered from 1000 upward so they never collide
 			// with the error indexes of this panel's own parameters.
 			_timeProgramUI.FormErrorBaseIndex = TIME_PROGRAM_ERROR_BASE_INDEX;		// エラーインデックスの設定

@@ -705,7 +705,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
         public void Set( string settingsXml)
         {
             // Errors from the previous method are cleared first so none survive the reload.
-            this.ClearErrorDict();
+            this.ClearErrorDict(null);
             object setData;
             var bRet = XmlUtil.TryParse( settingsXml, MethodData.Serializer, out setData );
             this._data = setData as MethodData;
@@ -737,7 +737,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
             this.TimeProgramUIData = new Calvetix.LCDriver.LCBaseUI.TimeProgramUI.TimeProramUIData();
             this.TimeProgramUIData.TimeProgram = this._data.TimeProgram ;
 
-            this.NotifyPropertyChanged();
+            this.NotifyPropertyChanged(string.Empty);
 
             // Loading raises change notifications, so the dirty flag is cleared only after
             // everything is assigned.
@@ -858,7 +858,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
         /// <returns>HelpIDの文字列</returns>
         public string GetHelpID()
         {
-            return IntegratedBaseUI.HelpProcedure.GetHelpID( IntegratedBaseUI.HelpProcedure.EnumIntegratedLCHelpID.Setting_Oven_Method_UI );
+            return IntegratedBaseUI.HelpProcedure.GetHelpID( IntegratedBaseUI.HelpProcedure.EnumIntegratedLCHelpID.UC_Method_Oven );
         }
 
         /// <summary>
@@ -885,7 +885,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
                     ret = IntegratedBaseData.BindingCommonData.EnumOvenValvesType.None;
                     break;
                 case ConfigData.EnumOvenValvePositionType.SixPositionValve:
-                    ret = IntegratedBaseData.BindingCommonData.EnumOvenValvesType.SixPositionValve;
+                    ret = IntegratedBaseData.BindingCommonData.EnumOvenValvesType.position_6;
                     break;
             }
 
@@ -1016,7 +1016,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
 
             // Only the column oven temperature trace can be drawn from this data; any other trace
             // returns false.
-            if (traceInfo.TraceType != DataFactory.EnumExpectedTraceType.COLUMN_OVEN_TEMP)
+            if (traceInfo.TraceType != DataFactory.EnumExpectedTraceType.OvenTemperature)
             {
                 return false;
             }

@@ -61,7 +61,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
             this._propManager.Model = this._configData.Model;
             // The method properties are always loaded for Port_A here, unlike MethodUIData, which
             // uses the configured port.
-            this._propManager.ModulePort = EnumModulePort.Port_A;
+            this._propManager.ModulePort = EnumModulePort.A;
             this._propManager.Valve_Installed = this._configData.Valve_Installed;
             this._propManager.Valve_Model = this._configData.Valve_Type;
             this._propManager.LoadPropertyDescription();

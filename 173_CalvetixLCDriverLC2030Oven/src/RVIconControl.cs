@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using System.ComponentModel;
 using System.Drawing;
 using Calvetix.LCDriver.LC2030.IntegratedBaseData;
 

@@ -10,7 +10,6 @@ using Calvetix.LCDriver.LC2030.IntegratedBaseUI;
 using Calvetix.LCDriver.CBM20A.IntegratedBaseUI.ParamUI;
 using Calvetix.LCDriver.LC2030.Oven.ParamUI;
 using Calvetix.LCDriver.CBM20A.CommonUI;
-using TileInterfaceForUI = Calvetix.UniversalControl.GenericInterfaces.IUCGenericTileUI;
 using Calvetix.LCDriver.LCBase;
 
 using Calvetix.LCDriver.LC2030.Oven.Tiles;

@@ -357,9 +357,9 @@ namespace Calvetix.LCDriver.LC2030.Oven
         /// </summary>
         public EnumIntegratedLCModel ModelType
         {
-            // Throws if no configuration has been applied yet, since _configData is read without a
-            // null check.
-            get { return this._configData.Model; }
+            // Before a configuration is applied the model is Unknown: Mono's data binding reads
+            // this while the tiles are built (.NET's formatting binding swallows the exception).
+            get { return this._configData != null ? this._configData.Model : EnumIntegratedLCModel.Unknown; }
         }
         #endregion
 
@@ -484,7 +484,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
         {
             // Being powered down is treated like being offline even while the connection reports
             // online.
-            if (data.ConnectionState != EDeviceConnectionStates.edcsOnline
+            if (data.ConnectionState != EDeviceConnectionStates.eOnline
                 || this._isPowerDown == true)
             {
                 this.OfflineStatusData();
@@ -555,8 +555,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
             this._roomTemp = this.FormatRoomTemperature(data.RoomTemp);
             this._maxTemp = this.FormatControlledTemperature(data.MaximumTemperatureLimit, data.UseTemperatureControl);
             this._ovenOn = data.OvenOn;
-            // _useTemperatureControl is not set here, so after the first status it keeps its
-            // previous value until ChangeStatusData sees a difference.
+            this._useTemperatureControl = data.UseTemperatureControl;
             this._valve_Position = data.Valve_Position;
 
             base.NotifyPropertyChanged(null);

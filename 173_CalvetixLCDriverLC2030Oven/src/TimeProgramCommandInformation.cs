@@ -4,7 +4,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
     using System.Linq;
     using Infragistics.Win;
     using Calvetix.LCDriver.CommonData;
-    using Calvetix.LCDriver.CommonData.TimeProgramConstant;
+    using static Calvetix.LCDriver.CommonData.TimeProgramConstant;
     using Calvetix.LCDriver.LCBase;
     using Calvetix.UniversalControl.KeyValueInterfaces;
     using Calvetix.UniversalControl.ResourceInterfaces;
@@ -28,25 +28,25 @@ namespace Calvetix.LCDriver.LC2030.Oven
             // module type keeps the name it was given.
             switch (this.ModuleType)
             {
-                case EnumModule.ModuleA:
+                case EnumModule.OvenA:
                      {
                         this.ModuleName = global::Calvetix.LCDriver.LC2030.Oven.Properties.Resources.TimeProgram_Module_OvenA;
                         break;
                     }
 
-                case EnumModule.ModuleB:
+                case EnumModule.OvenB:
                      {
                         this.ModuleName = global::Calvetix.LCDriver.LC2030.Oven.Properties.Resources.TimeProgram_Module_OvenB;
                         break;
                     }
 
-                case EnumModule.ModuleC:
+                case EnumModule.OvenC:
                      {
                         this.ModuleName = global::Calvetix.LCDriver.LC2030.Oven.Properties.Resources.TimeProgram_Module_OvenC;
                         break;
                     }
 
-                case EnumModule.ModuleD:
+                case EnumModule.OvenD:
                      {
                         this.ModuleName = global::Calvetix.LCDriver.LC2030.Oven.Properties.Resources.TimeProgram_Module_OvenD;
                         break;
@@ -96,22 +96,22 @@ namespace Calvetix.LCDriver.LC2030.Oven
             {
                 // Only oven modules A to D map entries to commands; for any other module every
                 // entry gives -1.
-                if ((this.ModuleType == EnumModule.ModuleA) ||
-                    (this.ModuleType == EnumModule.ModuleB) ||
-                    (this.ModuleType == EnumModule.ModuleC) ||
-                    (this.ModuleType == EnumModule.ModuleD))
+                if ((this.ModuleType == EnumModule.OvenA) ||
+                    (this.ModuleType == EnumModule.OvenB) ||
+                    (this.ModuleType == EnumModule.OvenC) ||
+                    (this.ModuleType == EnumModule.OvenD))
                 {
                     if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_OVEN_TEMP)
                     {
-                        commandType = EnumOvenCommand.Temperature;
+                        commandType = EnumOvenCommand.OvenTemp;
                     }
                     else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_OVEN_OFF)
                     {
-                        commandType = EnumOvenCommand.Off;
+                        commandType = EnumOvenCommand.OvenOff;
                     }
                     else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_OVEN_CTO_RVL)
                     {
-                        commandType = EnumOvenCommand.Rvl;
+                        commandType = EnumOvenCommand.CTO_Rvl;
                     }
                 }
             }
@@ -207,7 +207,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
             ValueList possibleValueList = null;
             switch (command)
             {
-                case EnumOvenCommand.Temperature:
+                case EnumOvenCommand.OvenTemp:
                     {
                         break;
                     }
@@ -215,27 +215,27 @@ namespace Calvetix.LCDriver.LC2030.Oven
                 //
                 // Void
                 //
-                case EnumOvenCommand.DataValid:
+                case EnumOvenCommand.Unknown:
                     {
                         break;
                     }
 
-                case EnumOvenCommand.PowerOn:
+                case EnumOvenCommand.CTO_Rv:
                     {
                         break;
                     }
 
-                case EnumOvenCommand.On:
+                case EnumOvenCommand.LinearTemp:
                     {
                         break;
                     }
 
-                case EnumOvenCommand.Off:
+                case EnumOvenCommand.OvenOff:
                     {
                         break;
                     }
 
-                case EnumOvenCommand.ReadyOff:
+                case EnumOvenCommand.CTO_Rvr:
                     {
                         break;
                     }
@@ -243,7 +243,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
                 //
                 // int
                 //
-                case EnumOvenCommand.Rvl:
+                case EnumOvenCommand.CTO_Rvl:
                     {
                         // Only the valve command offers a fixed choice of integer positions.
                         this.CreatePossibleValueList_Int(entry, out possibleValueList);

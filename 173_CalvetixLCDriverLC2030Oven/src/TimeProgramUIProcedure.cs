@@ -2,8 +2,8 @@ namespace Calvetix.LCDriver.LC2030.Oven
 {
     using Infragistics.Win.UltraWinEditors;
     using Calvetix.LCDriver.CommonData;
-    using Calvetix.LCDriver.CommonData.TimeProgramConstant;
-    using Calvetix.LCDriver.CommonData.TimeProgramData;
+    using static Calvetix.LCDriver.CommonData.TimeProgramConstant;
+    using static Calvetix.LCDriver.CommonData.TimeProgramData;
     using Calvetix.LCDriver.LCBase;
     using Calvetix.LCDriver.LCBaseUI;
     using Calvetix.UniversalControl.ResourceInterfaces;
@@ -19,7 +19,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
         internal TimeProgramUIProcedure()
         {
             // Module A is the default until a module is chosen.
-            this.Module = EnumModule.ModuleA;
+            this.Module = EnumModule.OvenA;
         }
 
         #region メソッド（Time Program制御系）
@@ -38,25 +38,25 @@ namespace Calvetix.LCDriver.LC2030.Oven
             // The command is built from this.Module; the module argument is not read here.
             switch (this.Module)
             {
-                case EnumModule.ModuleA:
+                case EnumModule.OvenA:
                      {
                         timeProgramCommand = this.CreateCommand_OvenA(command, value);
                         break;
                     }
 
-                case EnumModule.ModuleB:
+                case EnumModule.OvenB:
                      {
                         timeProgramCommand = this.CreateCommand_OvenB(command, value);
                         break;
                     }
 
-                case EnumModule.ModuleC:
+                case EnumModule.OvenC:
                      {
                         timeProgramCommand = this.CreateCommand_OvenC(command, value);
                         break;
                     }
 
-                case EnumModule.ModuleD:
+                case EnumModule.OvenD:
                      {
                         timeProgramCommand = this.CreateCommand_OvenD(command, value);
                         break;
@@ -91,12 +91,12 @@ namespace Calvetix.LCDriver.LC2030.Oven
 
             switch (commandType)
             {
-                case EnumOvenCommand.DataValid:
+                case EnumOvenCommand.Unknown:
                      {
                         break;
                     }
 
-                case EnumOvenCommand.Temperature:
+                case EnumOvenCommand.OvenTemp:
                      {
                             Integrated_Oven_Command_Temperature model = new Integrated_Oven_Command_Temperature();
                             // The temperature may come in as text; it is turned into an int when
@@ -123,28 +123,28 @@ namespace Calvetix.LCDriver.LC2030.Oven
                             break;
                     }
 
-                case EnumOvenCommand.On:
+                case EnumOvenCommand.LinearTemp:
                      {
                         break;
                     }
 
-                case EnumOvenCommand.Off:
+                case EnumOvenCommand.OvenOff:
                      {
                         timeProgramCommand = new Integrated_Oven_Command_Off();
                         break;
                     }
 
-                case EnumOvenCommand.ReadyOff:
+                case EnumOvenCommand.CTO_Rvr:
                      {
                         break;
                     }
 
-                case EnumOvenCommand.PowerOn:
+                case EnumOvenCommand.CTO_Rv:
                      {
                         break;
                     }
 
-                case EnumOvenCommand.Rvl:
+                case EnumOvenCommand.CTO_Rvl:
                      {
                             Integrated_Oven_Command_Valve_Position model = new Integrated_Oven_Command_Valve_Position();
                             // A value that is not an int leaves the valve position at its default.
@@ -184,12 +184,12 @@ namespace Calvetix.LCDriver.LC2030.Oven
 
             switch (commandType)
             {
-                case EnumOvenCommand.DataValid:
+                case EnumOvenCommand.Unknown:
                     {
                         break;
                     }
 
-                case EnumOvenCommand.Temperature:
+                case EnumOvenCommand.OvenTemp:
                     {
                         // Same handling as oven A, with oven B command types.
                         OvenB_Command_Temperature model = new OvenB_Command_Temperature();
@@ -216,28 +216,28 @@ namespace Calvetix.LCDriver.LC2030.Oven
                         break;
                     }
 
-                case EnumOvenCommand.On:
+                case EnumOvenCommand.LinearTemp:
                     {
                         break;
                     }
 
-                case EnumOvenCommand.Off:
+                case EnumOvenCommand.OvenOff:
                     {
                         timeProgramCommand = new OvenB_Command_Off();
                         break;
                     }
 
-                case EnumOvenCommand.ReadyOff:
+                case EnumOvenCommand.CTO_Rvr:
                     {
                         break;
                     }
 
-                case EnumOvenCommand.PowerOn:
+                case EnumOvenCommand.CTO_Rv:
                     {
                         break;
                     }
 
-                case EnumOvenCommand.Rvl:
+                case EnumOvenCommand.CTO_Rvl:
                     {
                         OvenB_Command_ValveL_Position model = new OvenB_Command_ValveL_Position();
                         if (value is int)
@@ -276,12 +276,12 @@ namespace Calvetix.LCDriver.LC2030.Oven
 
             switch (commandType)
             {
-                case EnumOvenCommand.DataValid:
+                case EnumOvenCommand.Unknown:
                     {
                         break;
                     }
 
-                case EnumOvenCommand.Temperature:
+                case EnumOvenCommand.OvenTemp:
                     {
                         OvenC_Command_Temperature model = new OvenC_Command_Temperature();
 
@@ -305,28 +305,28 @@ namespace Calvetix.LCDriver.LC2030.Oven
                         break;
                     }
 
-                case EnumOvenCommand.On:
+                case EnumOvenCommand.LinearTemp:
                     {
                         break;
                     }
 
-                case EnumOvenCommand.Off:
+                case EnumOvenCommand.OvenOff:
                     {
                         timeProgramCommand = new OvenC_Command_Off();
                         break;
                     }
 
-                case EnumOvenCommand.ReadyOff:
+                case EnumOvenCommand.CTO_Rvr:
                     {
                         break;
                     }
 
-                case EnumOvenCommand.PowerOn:
+                case EnumOvenCommand.CTO_Rv:
                     {
                         break;
                     }
 
-                case EnumOvenCommand.Rvl:
+                case EnumOvenCommand.CTO_Rvl:
                     {
                         OvenC_Command_ValveL_Position model = new OvenC_Command_ValveL_Position();
 
@@ -366,12 +366,12 @@ namespace Calvetix.LCDriver.LC2030.Oven
 
             switch (commandType)
             {
-                case EnumOvenCommand.DataValid:
+                case EnumOvenCommand.Unknown:
                     {
                         break;
                     }
 
-                case EnumOvenCommand.Temperature:
+                case EnumOvenCommand.OvenTemp:
                     {
                         OvenD_Command_Temperature model = new OvenD_Command_Temperature();
 
@@ -395,28 +395,28 @@ namespace Calvetix.LCDriver.LC2030.Oven
                         break;
                     }
 
-                case EnumOvenCommand.On:
+                case EnumOvenCommand.LinearTemp:
                     {
                         break;
                     }
 
-                case EnumOvenCommand.Off:
+                case EnumOvenCommand.OvenOff:
                     {
                         timeProgramCommand = new OvenD_Command_Off();
                         break;
                     }
 
-                case EnumOvenCommand.ReadyOff:
+                case EnumOvenCommand.CTO_Rvr:
                     {
                         break;
                     }
 
-                case EnumOvenCommand.PowerOn:
+                case EnumOvenCommand.CTO_Rv:
                     {
                         break;
                     }
 
-                case EnumOvenCommand.Rvl:
+                case EnumOvenCommand.CTO_Rvl:
                     {
                         OvenD_Command_ValveL_Position model = new OvenD_Command_ValveL_Position();
                         if (value is int)
@@ -478,35 +478,35 @@ namespace Calvetix.LCDriver.LC2030.Oven
             {
                 if (port == ResourcePropertyConst.MODULE_PORT_A)
                 {
-                    moduleType = EnumModule.ModuleA;
+                    moduleType = EnumModule.OvenA;
                     moduleText = global::Calvetix.LCDriver.LC2030.Oven.Properties.Resources.TimeProgram_Module_OvenA;
 
                     return;
                 }
                 else if (port == ResourcePropertyConst.MODULE_PORT_B)
                 {
-                    moduleType = EnumModule.ModuleB;
+                    moduleType = EnumModule.OvenB;
                     moduleText = global::Calvetix.LCDriver.LC2030.Oven.Properties.Resources.TimeProgram_Module_OvenB;
 
                     return;
                 }
                 else if (port == ResourcePropertyConst.MODULE_PORT_C)
                 {
-                    moduleType = EnumModule.ModuleC;
+                    moduleType = EnumModule.OvenC;
                     moduleText = global::Calvetix.LCDriver.LC2030.Oven.Properties.Resources.TimeProgram_Module_OvenC;
 
                     return;
                 }
                 else if (port == ResourcePropertyConst.MODULE_PORT_D)
                 {
-                    moduleType = EnumModule.ModuleD;
+                    moduleType = EnumModule.OvenD;
                     moduleText = global::Calvetix.LCDriver.LC2030.Oven.Properties.Resources.TimeProgram_Module_OvenD;
 
                     return;
                 }
 
                 // An oven on any other port is treated as oven A.
-                moduleType = EnumModule.ModuleA;
+                moduleType = EnumModule.OvenA;
                 moduleText = global::Calvetix.LCDriver.LC2030.Oven.Properties.Resources.TimeProgram_Module_OvenA;
             }
         }

@@ -32,7 +32,7 @@ namespace Calvetix.LCDriver.LC2030.Oven.Report
             UCPropertiyManager<MethodData> propertyManager, 
             MethodData methodData )
         {
-            SectionReportDataCollector collector = new SectionReportDataCollector(sectionID, this._resourceReportSection);
+            SectionReportDataCollector collector = new SectionReportDataCollector(sectionID, this._resourceReportSection, (IReportItemFilter)null);
 
 
             List<Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue> values = collector.GetRCValueCollection(

@@ -1,5 +1,4 @@
 using System;
-using ConfigData;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Calvetix.LCDriver.CBM20A.CommonUI;
@@ -65,7 +64,7 @@ namespace Calvetix.LCDriver.LC2030.Oven.Tiles
 		{
 			if (_statusUI != null)
 			{
-				this._statusUI.valveControl_ValveL_Click();
+				this._statusUI.valveControl_Column_Click();
 			}
 		}
 
@@ -132,7 +131,7 @@ namespace Calvetix.LCDriver.LC2030.Oven.Tiles
 			this._ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
 			this._monitOvenTemp = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
 			this._paramOvenTemp = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
-			this._valveControl = new Calvetix.LCDriver.LC2030.Oven.Tiles.L_ValveControl();
+			this._valveControl = new Calvetix.LCDriver.LC2030.Oven.L_ValveControl();
 			this._statusButtonOvenOn = new Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl();
 			((System.ComponentModel.ISupportInitialize)(this._bindingSource)).BeginInit();
 			this.SuspendLayout();

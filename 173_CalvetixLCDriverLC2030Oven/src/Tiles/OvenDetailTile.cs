@@ -1,5 +1,4 @@
 using System;
-using ConfigData;
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Calvetix.LCDriver.CBM20A.CommonUI;
@@ -31,7 +30,7 @@ namespace Calvetix.LCDriver.LC2030.Oven.Tiles
 		/// Unlike the normal tile this uses ValveControl rather than L_ValveControl, though it
 		/// binds the same source properties.
 		/// </summary>
-		private ValveControl _valveControl;
+		private L_ValveControl _valveControl;
 		private UltraPictureBox _ultraPictureBox1;
 		private UltraLabel _ultraLabelModelName;
 		#endregion
@@ -71,7 +70,7 @@ namespace Calvetix.LCDriver.LC2030.Oven.Tiles
 		{
 			if (_statusUI != null)
 			{
-				this._statusUI.valveControl_ValveL_Click();
+				this._statusUI.valveControl_Column_Click();
 			}
 		}
 
@@ -148,7 +147,7 @@ namespace Calvetix.LCDriver.LC2030.Oven.Tiles
 			this._statusButtonOvenOn = new Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl();
 			this._monitOvenTemp = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
 			this._monitRoomTemp = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
-			this._valveControl = new Calvetix.LCDriver.LC2030.Oven.Tiles.ValveControl();
+			this._valveControl = new Calvetix.LCDriver.LC2030.Oven.L_ValveControl();
 			this._ultraPictureBox1 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
 			this._ultraLabelModelName = new Infragistics.Win.Misc.UltraLabel();
 			((System.ComponentModel.ISupportInitialize)(this._bindingSource)).BeginInit();

@@ -9,7 +9,7 @@ namespace Calvetix.LCDriver.LC2030.Oven.Tiles
 		private global::Infragistics.Win.Misc.UltraLabel _ultraLabel2;
         private global::Calvetix.LCDriver.CBM20A.CommonUI.ParamControl _paramOvenTemp;
         private global::Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl _statusButtonOvenOn;
-		private ValveControl _valveControl;
+		private L_ValveControl _valveControl;
         private global::Calvetix.LCDriver.CBM20A.CommonUI.MonitControl _monitOvenTemp;
 
 		#region vs constructor method
@@ -31,7 +31,7 @@ namespace Calvetix.LCDriver.LC2030.Oven.Tiles
 		{
 			if (_statusUI != null)
 			{
-				_statusUI.valveControl_ValveL_Click();
+				_statusUI.valveControl_Column_Click();
 			}
 		}
 
@@ -78,7 +78,7 @@ namespace Calvetix.LCDriver.LC2030.Oven.Tiles
 			this._ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
             this._paramOvenTemp = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
             this._statusButtonOvenOn = new Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl();
-			this._valveControl = new ValveControl();
+			this._valveControl = new L_ValveControl();
             this._monitOvenTemp = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
             ((System.ComponentModel.ISupportInitialize)(this._bindingSource)).BeginInit();
 			this.SuspendLayout();

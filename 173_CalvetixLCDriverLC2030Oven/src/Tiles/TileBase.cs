@@ -5,7 +5,7 @@ namespace Calvetix.LCDriver.LC2030.Oven.Tiles
     /// <summary>
     /// 統合規格筐体部品のタイル親クラス
     /// </summary>
-	public partial class TileBase : System.Windows.Forms.UserControl, Calvetix.LCDriver.LC2030.IntegratedBaseUI.ITileBase
+	public partial class TileBase : System.Windows.Forms.UserControl, Calvetix.LCDriver.LCBaseUI.ITileBase
     {
         /// <summary>
         /// Null until SetStatusUI is called; every click handler checks it first, so clicks before
