@@ -2,7 +2,6 @@ using Calvetix.ChromeleonGCDriver.CMDataHelper.UCImplementation;
 using Calvetix.ChromeleonGCDriver.CMDriverData;
 using Calvetix.ChromeleonGCDriver.CMDriverDevice;
 using Calvetix.ChromeleonGCDriver.CMDriverProperty;
-using Calvetix.ChromeleonGCDriver.CMDriverProperty.Converter;
 using Calvetix.ChromeleonGCDriver.DriverEngine;
 using System;
 using System.Collections.Generic;
@@ -129,8 +128,8 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
             // Initialize
             _sampleEngine = new SampleEngine(
                 engine, _devices,
-                timeoutSec: _configuration.GetInitializeDeviceForRunTimeoutSec(),
-                isCachedDeviceState: true,
+                initializeDeviceForRunTimeout: _configuration.GetInitializeDeviceForRunTimeoutSec(),
+                needDelayTermination: true,
                 logger: logger);
 
             // Set
@@ -278,7 +277,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
                         {
                             _abort = true;
                             var audit = _devices.CreateDDKLogger(_logger);
-                            audit.Execute(AssemblyInfrastructure.EAuditLevel.ERROR, Messages.Info_BothLineWasStopped);
+                            audit.Execute(AssemblyInfrastructure.EAuditLevel.Error, Messages.Info_BothLineWasStopped);
                         }
                         EventAction.OnAbortError();
                         break;
@@ -309,7 +308,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
             }
             catch (Exception e)
             {
-                _logger.LogMessage(AssemblyInfrastructure.EAuditLevel.WARNING, e.Message, e);
+                _logger.LogMessage(AssemblyInfrastructure.EAuditLevel.Warning, e.Message, e);
                 // Rethrown after logging, unlike the preflight handlers, so broadcast failures
                 // still reach the caller.
                 throw;
@@ -359,7 +358,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
                 {
                     _logger.LogDriverFunctionState(instrumentName, "Failed to run. No custom data.");
                     LoggingAndSystemAudit audit = _devices.CreateDDKLogger(_logger);
-                    audit.Execute(AssemblyInfrastructure.EAuditLevel.ERROR, Messages.ERROR_FailedToExecuteNoCustomData);
+                    audit.Execute(AssemblyInfrastructure.EAuditLevel.Error, Messages.ERROR_FailedToExecuteNoCustomData);
                     return;
                 }
 
@@ -395,7 +394,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
             }
             catch (Exception e)
             {
-                _logger.LogDriverMessage(AssemblyInfrastructure.EAuditLevel.ERROR, instrumentName, e.Message, e);
+                _logger.LogDriverMessage(AssemblyInfrastructure.EAuditLevel.Error, instrumentName, e.Message, e);
             }
             finally
             {
@@ -420,11 +419,11 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
 
                 // A running system check does not block the batch, it only adds a warning to the
                 // audit trail.
-                if (!(_systemCheck is null) && _systemCheck.RunState != ESystemCheckRunState.NoSystemCheck)
+                if (!(_systemCheck is null) && _systemCheck.RunState != ESystemCheckRunState.Idle)
                 {
                     LoggingAndSystemAudit audit = _devices.CreateDDKLogger(_logger);
 
-                    audit.Execute(AssemblyInfrastructure.EAuditLevel.WARNING, Messages.ERROR_StartRun_RunningSystemCheck);
+                    audit.Execute(AssemblyInfrastructure.EAuditLevel.Warning, Messages.ERROR_StartRun_RunningSystemCheck);
                 }
             }
             finally
@@ -452,14 +451,14 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
                 if (!sequenceValidationResult.IsOK())
                 {
                     LoggingAndSystemAudit audit = _devices.CreateDDKLogger(_logger);
-                    audit.Execute(AssemblyInfrastructure.EAuditLevel.ERROR, sequenceValidationResult.GetMessage());
+                    audit.Execute(AssemblyInfrastructure.EAuditLevel.Error, sequenceValidationResult.GetMessage());
                 }
 
                 _sequenceValidator.EndSequenceValidation();
             }
             catch (Exception e)
             {
-                _logger.LogDriverMessage(AssemblyInfrastructure.EAuditLevel.ERROR, instrumentName, e.Message, e);
+                _logger.LogDriverMessage(AssemblyInfrastructure.EAuditLevel.Error, instrumentName, e.Message, e);
             }
             finally
             {
@@ -511,7 +510,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
                     if (!((CMDriverDevice.DDKDeviceControlSymbol)_devices).Validate(injectDevice.Name, args.SamplePreflight, out string message))
                     {
                         CMDriverDevice.LoggingAndSystemAudit systemAnnouncer = new CMDriverDevice.LoggingAndSystemAudit(_logger, _devices.RootDevice);
-                        systemAnnouncer.Execute(AssemblyInfrastructure.EAuditLevel.ERROR, message);
+                        systemAnnouncer.Execute(AssemblyInfrastructure.EAuditLevel.Error, message);
                         _sequenceValidator.SetNoNeedToValidate();
                         return;
                     }
@@ -526,7 +525,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
             }
             catch (Exception e)
             {
-                _logger.LogDriverMessage(AssemblyInfrastructure.EAuditLevel.ERROR, instrumentName, e.Message, e);
+                _logger.LogDriverMessage(AssemblyInfrastructure.EAuditLevel.Error, instrumentName, e.Message, e);
             }
             finally
             {
@@ -570,7 +569,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
                 if (!_sequence.CanChangeSequence())
                 {
                     // Sequence running
-                    audit.Execute(AssemblyInfrastructure.EAuditLevel.ERROR, Messages.ERROR_ChangeDuringFullSequenceRun);
+                    audit.Execute(AssemblyInfrastructure.EAuditLevel.Error, Messages.ERROR_ChangeDuringFullSequenceRun);
                 }
 
                 _logger.LogDriverArgument(instrumentName, "Old sample count ", oldSequenceArgs.SequencePreflight.Samples.Count.ToString());
@@ -590,7 +589,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
             }
             catch (Exception e)
             {
-                _logger.LogDriverMessage(AssemblyInfrastructure.EAuditLevel.ERROR, instrumentName, e.Message, e);
+                _logger.LogDriverMessage(AssemblyInfrastructure.EAuditLevel.Error, instrumentName, e.Message, e);
             }
             finally
             {
@@ -631,7 +630,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
             }
             catch (Exception e)
             {
-                _logger.LogMessage(AssemblyInfrastructure.EAuditLevel.ERROR, e.Message, e);
+                _logger.LogMessage(AssemblyInfrastructure.EAuditLevel.Error, e.Message, e);
             }
             finally
             {
@@ -685,13 +684,13 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
 
                     if (_unifiedState.IsPreview())
                     {
-                        audit.Execute(AssemblyInfrastructure.EAuditLevel.WARNING, Messages.ERROR_CannotStartBaselineMonitor);
+                        audit.Execute(AssemblyInfrastructure.EAuditLevel.Warning, Messages.ERROR_CannotStartBaselineMonitor);
                         return;
                     }
 
                     if (!_unifiedState.IsDDKConnected())
                     {
-                        audit.Execute(AssemblyInfrastructure.EAuditLevel.WARNING, Messages.ERROR_CannotStartNotConnected);
+                        audit.Execute(AssemblyInfrastructure.EAuditLevel.Warning, Messages.ERROR_CannotStartNotConnected);
                         return;
                     }
                 }
@@ -720,7 +719,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
             }
             catch (Exception e)
             {
-                _logger.LogMessage(AssemblyInfrastructure.EAuditLevel.ERROR, e.Message, e);
+                _logger.LogMessage(AssemblyInfrastructure.EAuditLevel.Error, e.Message, e);
             }
             finally
             {
@@ -773,7 +772,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
             }
             catch (Exception e)
             {
-                _logger.LogDriverMessage(AssemblyInfrastructure.EAuditLevel.ERROR, instrumentName, e.Message, e);
+                _logger.LogDriverMessage(AssemblyInfrastructure.EAuditLevel.Error, instrumentName, e.Message, e);
             }
             finally
             {
@@ -816,7 +815,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
             }
             catch (Exception e)
             {
-                _logger.LogDriverMessage(AssemblyInfrastructure.EAuditLevel.ERROR, instrumentName, e.Message, e);
+                _logger.LogDriverMessage(AssemblyInfrastructure.EAuditLevel.Error, instrumentName, e.Message, e);
             }
             finally
             {
@@ -849,12 +848,12 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
                     }
                     else
                     {
-                        audit.Execute(AssemblyInfrastructure.EAuditLevel.WARNING, Messages.ERROR_HoldNotSupperted);
+                        audit.Execute(AssemblyInfrastructure.EAuditLevel.Warning, Messages.ERROR_HoldNotSupperted);
                     }
                 }
                 else if(broadcat == Dionex.Chromeleon.Symbols.Broadcast.StopFlow)
                 {
-                    audit.Execute(AssemblyInfrastructure.EAuditLevel.WARNING, Messages.ERROR_StopFlowNotSupported);
+                    audit.Execute(AssemblyInfrastructure.EAuditLevel.Warning, Messages.ERROR_StopFlowNotSupported);
                 }
                 else if (broadcat == Dionex.Chromeleon.Symbols.Broadcast.Inject)
                 {
@@ -863,13 +862,13 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
                     // To inject with retention time is not supported
                     if (args.RunContext.ProgramTime.HundredthSeconds != 0)
                     {
-                        audit.Execute(AssemblyInfrastructure.EAuditLevel.WARNING, Messages.ERROR_InvalidInjectionTime);
+                        audit.Execute(AssemblyInfrastructure.EAuditLevel.Warning, Messages.ERROR_InvalidInjectionTime);
                     }
                 }
             }
             catch (Exception e)
             {
-                _logger.LogDriverMessage(AssemblyInfrastructure.EAuditLevel.ERROR, instrumentName, e.Message, e);
+                _logger.LogDriverMessage(AssemblyInfrastructure.EAuditLevel.Error, instrumentName, e.Message, e);
             }
             finally
             {
@@ -974,7 +973,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
             if (_sampleEngine.HasSample)
             {
                 LoggingAndSystemAudit systemAnnouncer = _devices.CreateDDKLogger(_logger);
-                systemAnnouncer.Execute(AssemblyInfrastructure.EAuditLevel.ERROR, Messages.COMMAND_DoAbortRun);
+                systemAnnouncer.Execute(AssemblyInfrastructure.EAuditLevel.Error, Messages.COMMAND_DoAbortRun);
             }
 
             CleanUp();
@@ -1024,7 +1023,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
         public void NotifyLostCommunication()
         {
             LoggingAndSystemAudit systemAnnouncer = _devices.CreateDDKLogger(_logger);
-            systemAnnouncer.Execute(AssemblyInfrastructure.EAuditLevel.POWERFAIL, Messages.ERROR_LostCommunication);
+            systemAnnouncer.Execute(AssemblyInfrastructure.EAuditLevel.Abort, Messages.ERROR_LostCommunication);
 
             CleanUp();
             _controlEngine.Disconnect();
@@ -1034,7 +1033,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
             // stopped but not disposed, so HasSample is still read from it.
             if (_sampleEngine.HasSample)
             {
-                systemAnnouncer.Execute(AssemblyInfrastructure.EAuditLevel.ERROR, Messages.COMMAND_DoAbortRun);
+                systemAnnouncer.Execute(AssemblyInfrastructure.EAuditLevel.Error, Messages.COMMAND_DoAbortRun);
             }
 
             // Only skipped while DisconnectWithNoLostCommunication is running; every other
@@ -1091,7 +1090,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
             // Both abort paths stop a running system check first, then the sample and sequence.
             AbortSample();
 
-            _logger.LogMessage(AssemblyInfrastructure.EAuditLevel.ERROR, Messages.COMMAND_DoAbortRun);
+            _logger.LogMessage(AssemblyInfrastructure.EAuditLevel.Error, Messages.COMMAND_DoAbortRun);
             
             // Upper bound for the wait below: 864000 polls of 100 ms each, i.e. about 24 hours,
             // before cleanup proceeds whether or not the engine reports it can disconnect.
@@ -1122,7 +1121,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
 
             AbortSample();
 
-            _logger.LogMessage(AssemblyInfrastructure.EAuditLevel.ERROR, Messages.COMMAND_DoAbortRun);
+            _logger.LogMessage(AssemblyInfrastructure.EAuditLevel.Error, Messages.COMMAND_DoAbortRun);
         }
 
         internal void SetInputPorts(GCInputPortList inputPortList)

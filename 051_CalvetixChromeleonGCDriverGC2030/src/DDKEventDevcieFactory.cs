@@ -98,7 +98,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
             string gcDeviceName = _config.DeviceName;
             UCIFUniqueID ifID = new UCIFUniqueID(mainInfo.ModuleID, mainInfo.DeviceOrder);
             DDKDeviceId id = new DDKDeviceId(ifID,
-                            ELogicalDeviceSet.Common, mainInfo.ModuleInfo.LogicalDeviceID,
+                            ELogicalDeviceSet.Shared, mainInfo.ModuleInfo.LogicalDeviceID,
                             false, false);
             DDKPropertyFactory ddkPropFactory = new DDKPropertyFactory(_config);
             string logicalID = mainInfo.ModuleInfo.LogicalDeviceID;
@@ -165,13 +165,13 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
             EGCModuleLine wk = (EGCModuleLine)line;
             if (wk == EGCModuleLine.Line1)
             {
-                return ELogicalDeviceSet.Line1;
+                return ELogicalDeviceSet.Instrument1;
             }
             else if (wk == EGCModuleLine.Line2)
             {
-                return ELogicalDeviceSet.Line2;
+                return ELogicalDeviceSet.Instrument2;
             }
-            return ELogicalDeviceSet.Common;
+            return ELogicalDeviceSet.Shared;
         }
 
         /// <summary>
@@ -227,7 +227,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
                 {
                     // Non-sampler sub-devices on a shared GC are placed on the vector for no line,
                     // while the inject device below uses the module's own line.
-                    long DDKVector = lineInfo.ToVector(EGCModuleLine.None);
+                    long DDKVector = lineInfo.ToVector(EGCModuleLine.Shared);
                     string ddkName = _config.GetDDKDeviceName(oneModule.ModuleInfo.LogicalDeviceID);
                     IDevice subDevice = lineInfo.IsGCShared() ?
                         ddk.CreateDeviceOnInstrument(ddkName, ddkName, DDKVector) :

@@ -66,19 +66,19 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
             {
                 // Maps each known AOC logical device to the prefix used in the resource key names;
                 // any other device yields an empty prefix, giving keys that start with "_".
-                if (_logicalDeviceID == LogicalDeviceIDAOC.AOC1.ToString())
+                if (_logicalDeviceID == LogicalDeviceIDAOC.AOC20dMaster.ToString())
                 {
                     return "AOC20dM";
                 }
-                else if (_logicalDeviceID == LogicalDeviceIDAOC.AOC2.ToString())
+                else if (_logicalDeviceID == LogicalDeviceIDAOC.AOC20dSlave.ToString())
                 {
                     return "AOC20dS";
                 }
-                else if (_logicalDeviceID == LogicalDeviceIDAOC.AOC2_IS.ToString())
+                else if (_logicalDeviceID == LogicalDeviceIDAOC.AOC20is.ToString())
                 {
                     return "AOC20is";
                 }
-                else if (_logicalDeviceID == LogicalDeviceIDAOC.AOC1_IS.ToString())
+                else if (_logicalDeviceID == LogicalDeviceIDAOC.AOC20i.ToString())
                 {
                     return "AOC20i";
                 }
@@ -152,9 +152,9 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
 
                 // The unit type replaces "None" only when the mode flag exists and is true and the
                 // unit type string exists; any failed lookup or wrong value type leaves "None".
-                if (modeResult.ResourceResult == EResourceResult.NomalEnd 
+                if (modeResult.ResourceResult == EResourceResult.OK 
                     && modeValue != null && modeValue.Value == true
-                    && rangeResult.ResourceResult == EResourceResult.NomalEnd
+                    && rangeResult.ResourceResult == EResourceResult.OK
                     && rangeValue != null)
                 {
                     typeProperty.Update(rangeValue.Value);

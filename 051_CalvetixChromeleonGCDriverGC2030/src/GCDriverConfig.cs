@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Configuration;
 using System.Linq;
 using System.Text;
+using System.Xml.Linq;
 using Calvetix.ChromeleonGCDriver.AbstructConfig;
 using Calvetix.ChromeleonGCDriver.AssemblyInfrastructure;
 using Calvetix.ChromeleonGCDriver.CMDriverData;
@@ -106,6 +107,28 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
             }
         }
 
+        /// <summary>
+        /// Whether a sample is skipped (audited, not failed) when a consumable is out of range.
+        /// Read from the element of the same name in the configuration XML; absent means false.
+        /// </summary>
+        public bool? SkipOnConsumableOutOfRange
+        {
+            get
+            {
+                bool skip;
+                XElement setting = XDocument.Parse(GetConfigXML()).Descendants().FirstOrDefault(one => one.Name.LocalName == "SkipOnConsumableOutOfRange");
+                return setting != null && bool.TryParse(setting.Value.Trim(), out skip) && skip;
+            }
+        }
+
+        /// <summary>
+        /// Audit trail text for a sample skipped because the instrument cannot work.
+        /// </summary>
+        public string FormatSkippedMessage(string injectorName, string reason)
+        {
+            return string.Format("The sample on {0} was skipped: {1}", injectorName, reason);
+        }
+
         public DDKLineInfo GetDDKLineInfo()
         {
             return new DDKLineInfo
@@ -190,18 +213,18 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
         /// </summary>
         private bool TryGetLineNo(ELogicalDeviceSet logicalDeviceSetID, out EGCModuleLine line)
         {
-            if (logicalDeviceSetID == ELogicalDeviceSet.Line1)
+            if (logicalDeviceSetID == ELogicalDeviceSet.Instrument1)
             {
                 line = EGCModuleLine.Line1;
                 return true;
             }
-            if (logicalDeviceSetID == ELogicalDeviceSet.Line2)
+            if (logicalDeviceSetID == ELogicalDeviceSet.Instrument2)
             {
                 line = EGCModuleLine.Line2;
                 return true;
             }
 
-            line = EGCModuleLine.Unknown;
+            line = EGCModuleLine.Shared;
             return false;
         }
 
@@ -213,14 +236,14 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
         {
             if (instrumentID == _configuration.Line1)
             {
-                return ELogicalDeviceSet.Line1;
+                return ELogicalDeviceSet.Instrument1;
             }
             if (instrumentID == _configuration.Line2)
             {
-                return ELogicalDeviceSet.Line2;
+                return ELogicalDeviceSet.Instrument2;
             }
 
-            return ELogicalDeviceSet.Unknown;
+            return ELogicalDeviceSet.NoUse;
         }
 
         public string GetInjectorTypeID(ELogicalDeviceSet logicalDeviceSetID)
@@ -310,7 +333,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
         /// are not used.
         /// </summary>
         public PosVolConvertResult ConvertToUCInject(string injectorTypeID,
-            string ddkPosition, double ddkVolume, SampleType ddkSampleType)
+            string ddkPosition, double ddkVolume, Dionex.Chromeleon.Symbols.SampleType ddkSampleType)
         {
             var pos = ddkPosition;
             return new PosVolConvertResult(pos, ddkVolume, string.Empty, string.Empty);
@@ -621,7 +644,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
             {
                 if (this._configuration == null)
                 {
-                    logger.LogMessage(EAuditLevel.Fatal, "_configuration was null.");
+                    logger.LogMessage(EAuditLevel.Abort, "_configuration was null.");
                     // A null configuration yields a validator with no elements instead of an
                     // exception.
                     return new SequenceValidator(new List<SequenceValidatorElement>());

@@ -13,7 +13,6 @@ using Calvetix.ChromeleonGCDriver.AssemblyInfrastructure;
 using Calvetix.ChromeleonGCDriver.DriverEngine;
 using Calvetix.ChromeleonGCDriver.GC2030.Driver.Properties;
 using Calvetix.UniversalControl.Types;
-using Calvetix.DriverCommon;
 
 namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
 {
@@ -218,7 +217,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
             }
             catch (Exception ex)
             {
-                Logger.LogMessage(EAuditLevel.ErrorMessage, Messages.ERROR_Fatal, ex);
+                Logger.LogMessage(EAuditLevel.Error, Messages.ERROR_Fatal, ex);
                 if (_ddk != null)
                 {
                     _ddk.AuditMessage(Dionex.Chromeleon.Symbols.AuditLevel.Error, Messages.ERROR_Fatal);
@@ -246,14 +245,14 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
 
                 // With the mutex variant, the name is claimed when it is free; the plain variant
                 // only queries.
-                if (command.Command == SendReceiveCommandType.CheckIsCreatableWithMutex)
+                if (command.Command == SendReceiveCommandType.CanCreate)
                 {
                     Logger.LogFunctionState("Check the existence of the instance.");
                     outputString = this.CanCreate(command.Argument, true).ToString();
                     return;
                 }
 
-                if (command.Command == SendReceiveCommandType.CheckIsCreatable)
+                if (command.Command == SendReceiveCommandType.CheckCanCreate)
                 {
                     Logger.LogFunctionState("Check the existence of the instance.");
                     outputString = this.CanCreate(command.Argument, false).ToString();
@@ -343,7 +342,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
         {
             string newName = args.NewName;
             string message = String.Format("Instrument name changed to {0}", newName);
-            Logger.LogMessage(EAuditLevel.Information, message);
+            Logger.LogMessage(EAuditLevel.Message, message);
             _ddk.AuditMessage(Dionex.Chromeleon.Symbols.AuditLevel.Information, message);
         }
 

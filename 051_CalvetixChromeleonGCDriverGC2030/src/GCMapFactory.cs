@@ -71,7 +71,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver {
 			// Nothing else happens here. With no maps for this logical device the loop does
 			// nothing and the result is empty.
 			if(targetIDs.Count() <= 0) {
-				logger.LogMessage(EAuditLevel.WARN,
+				logger.LogMessage(EAuditLevel.Warning,
 					string.Format("[LogicalID:{0}]No maps, {1}",this._logicalDeviceID,mapFileName));
 			}
 
@@ -82,14 +82,14 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver {
 				// A map entry whose key is not found in its resource set is skipped, so map files
 				// may list keys the connected instrument does not describe.
 				if((keyIdentification == null) || (keyValue == null)) {
-					logger.LogMessage(EAuditLevel.WARN,
+					logger.LogMessage(EAuditLevel.Warning,
 						string.Format("[LogicalID:{0} UCID;{1}]No KeyValue",this._logicalDeviceID,one.CreateIDForLogging()));
 					continue;
 				}
 				PropertyValueId ddkID = one.DDKID;
 				// Only method-sourced entries are marked as control properties. Config and status
 				// entries are not, even if they carry a command.
-				bool isControl = one.UCSourceType == UCSrcType.MethodSrc;
+				bool isControl = one.UCSourceType == UCSrcType.Method;
 				CMPropertyId propertyId = new CMPropertyId(ddkID.UCIFId,
 					ddkID.GetLogicalDeviceID(),ddkID.IsTimeOrRamp(),ddkID.IsRamp(),isControl,
 					ddkID.Key,ddkID.Parent);
@@ -97,7 +97,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver {
 				// status, method, config order the earliest file's property wins and later ones
 				// are skipped with a warning.
 				if(created.Exists(symbol => symbol.ID.AreSame(propertyId))) {
-					logger.LogMessage(EAuditLevel.WARN,
+					logger.LogMessage(EAuditLevel.Warning,
 						string.Format("[LogicalID:{0} UCID;{1}]Already created. DDKID:{2}", 
 						this._logicalDeviceID,one.CreateIDForLogging(),propertyId.CreateLogIDString()));
 					continue;
@@ -158,11 +158,11 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver {
 		private void GetKeyValue(FullIDMap validID,ResourceCache cache,out IUCKeyIdentification identification,out IUCKeyValue keyValue) {
 			// Any source type other than config or method is read from the status resources, which
 			// use their own key lookup.
-			if(validID.UCSourceType == UCSrcType.ConfigSrc) {
+			if(validID.UCSourceType == UCSrcType.Config) {
 				identification = validID.GetKeyIdentification(cache.Config);
 				keyValue = validID.GetKeyValue(cache.Config);
 				return;
-			} else if (validID.UCSourceType == UCSrcType.MethodSrc) {
+			} else if (validID.UCSourceType == UCSrcType.Method) {
 				identification = validID.GetKeyIdentification(cache.Method);
 				keyValue = validID.GetKeyValue(cache.Method);
 				return;
@@ -280,23 +280,23 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver {
 			// Current and next are not tied to one vial, so they pass -1 as the vial number and
 			// get no vial-number property.
 			HSSVialStatusTypeProperty currentStatusType = new HSSVialStatusTypeProperty(this._uid,this._logicalDeviceID,ddkIF,ddkDevice,
-				EHSVialStatusType.Current,-1,EHSModelNo.HS20);
+				EHSVialStatusType.Transport,-1,EHSModelNo.HS20);
 			ret.Add(currentStatusType);
 			HSSVialStatusMessageProperty currentStatusMessage = new HSSVialStatusMessageProperty(this._uid,this._logicalDeviceID,ddkIF,ddkDevice,
-				EHSVialStatusType.Current,-1,EHSModelNo.HS20);
+				EHSVialStatusType.Transport,-1,EHSModelNo.HS20);
 			ret.Add(currentStatusMessage);
 			HSSVialWaitTimeProperty currentWaitTime = new HSSVialWaitTimeProperty(this._uid,this._logicalDeviceID,ddkIF,ddkDevice,
-				EHSVialStatusType.Current,-1,EHSModelNo.HS20);
+				EHSVialStatusType.Transport,-1,EHSModelNo.HS20);
 			ret.Add(currentWaitTime);
 
 			HSSVialStatusTypeProperty nextStatusType = new HSSVialStatusTypeProperty(this._uid,this._logicalDeviceID,ddkIF,ddkDevice,
-				EHSVialStatusType.Next,-1,EHSModelNo.HS20);
+				EHSVialStatusType.Injector,-1,EHSModelNo.HS20);
 			ret.Add(nextStatusType);
 			HSSVialStatusMessageProperty nextStatusMessage = new HSSVialStatusMessageProperty(this._uid,this._logicalDeviceID,ddkIF,ddkDevice,
-				EHSVialStatusType.Next,-1,EHSModelNo.HS20);
+				EHSVialStatusType.Injector,-1,EHSModelNo.HS20);
 			ret.Add(nextStatusMessage);
 			HSSVialWaitTimeProperty nextWaitTime = new HSSVialWaitTimeProperty(this._uid,this._logicalDeviceID,ddkIF,ddkDevice,
-				EHSVialStatusType.Next,-1,EHSModelNo.HS20);
+				EHSVialStatusType.Injector,-1,EHSModelNo.HS20);
 			ret.Add(nextWaitTime);
 
 			IUCGenericIF genericIF = this._config.CreateGenericIF(this._uid);
@@ -308,17 +308,17 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver {
 			// ValveOnPropertyID and ValveOffPropertyID tell the On and Off properties of one valve
 			// apart inside the shared struct.
 			HSSValveOnOffProperty firstValveOn = new HSSValveOnOffProperty(this._uid,this._logicalDeviceID,ddkIF,ddkDevice,
-				HSSValveOnOffProperty.EHSValveType.Valve1,ValveOnPropertyID,ref firstValveStruct,genericIF,logger,EHSModelNo.HS20);
+				HSSValveOnOffProperty.EHSValveType.SwitchingValveV1,ValveOnPropertyID,ref firstValveStruct,genericIF,logger,EHSModelNo.HS20);
 			HSSValveOnOffProperty firstValveOff = new HSSValveOnOffProperty(this._uid,this._logicalDeviceID,ddkIF,ddkDevice,
-				HSSValveOnOffProperty.EHSValveType.Valve1,ValveOffPropertyID,ref firstValveStruct,genericIF,logger,EHSModelNo.HS20);
+				HSSValveOnOffProperty.EHSValveType.SwitchingValveV1,ValveOffPropertyID,ref firstValveStruct,genericIF,logger,EHSModelNo.HS20);
 			ret.Add(firstValveOn);
 			ret.Add(firstValveOff);
 
 			IStruct secondValveStruct = null;
 			HSSValveOnOffProperty secondValveOn = new HSSValveOnOffProperty(this._uid,this._logicalDeviceID,ddkIF,ddkDevice,
-				HSSValveOnOffProperty.EHSValveType.Valve2,ValveOnPropertyID,ref secondValveStruct,genericIF,logger,EHSModelNo.HS20);
+				HSSValveOnOffProperty.EHSValveType.SwitchingValveV2,ValveOnPropertyID,ref secondValveStruct,genericIF,logger,EHSModelNo.HS20);
 			HSSValveOnOffProperty secondValveOff = new HSSValveOnOffProperty(this._uid,this._logicalDeviceID,ddkIF,ddkDevice,
-				HSSValveOnOffProperty.EHSValveType.Valve2,ValveOffPropertyID,ref secondValveStruct,genericIF,logger,EHSModelNo.HS20);
+				HSSValveOnOffProperty.EHSValveType.SwitchingValveV2,ValveOffPropertyID,ref secondValveStruct,genericIF,logger,EHSModelNo.HS20);
 			ret.Add(secondValveOn);
 			ret.Add(secondValveOff);
 

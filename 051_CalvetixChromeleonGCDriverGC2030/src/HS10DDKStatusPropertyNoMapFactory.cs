@@ -49,28 +49,28 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver {
 
             // Vial numbers run from 1 to 6 inclusive, one-based.
             for (int i = 1; i <= 6; i++) {
-                var vialCode = new HSSVialNoProperty(_uid, _logicalDeviceID, ddkIF, ddkDevice, EHSVialStatusType.Sample, i, EHSModelNo.HS10);
+                var vialCode = new HSSVialNoProperty(_uid, _logicalDeviceID, ddkIF, ddkDevice, EHSVialStatusType.Vial, i, EHSModelNo.HS10);
                 res.Add(vialCode);
 
-                var vialStatus = new HSSVialStatusTypeProperty(_uid, _logicalDeviceID, ddkIF, ddkDevice, EHSVialStatusType.Sample, i, EHSModelNo.HS10);
+                var vialStatus = new HSSVialStatusTypeProperty(_uid, _logicalDeviceID, ddkIF, ddkDevice, EHSVialStatusType.Vial, i, EHSModelNo.HS10);
                 res.Add(vialStatus);
 
-                var vialMessage = new HSSVialStatusMessageProperty(_uid, _logicalDeviceID, ddkIF, ddkDevice, EHSVialStatusType.Sample, i, EHSModelNo.HS10);
+                var vialMessage = new HSSVialStatusMessageProperty(_uid, _logicalDeviceID, ddkIF, ddkDevice, EHSVialStatusType.Vial, i, EHSModelNo.HS10);
                 res.Add(vialMessage);
 
-                var waitTime = new HSSVialWaitTimeProperty(_uid, _logicalDeviceID, ddkIF, ddkDevice, EHSVialStatusType.Sample, i, EHSModelNo.HS10);
+                var waitTime = new HSSVialWaitTimeProperty(_uid, _logicalDeviceID, ddkIF, ddkDevice, EHSVialStatusType.Vial, i, EHSModelNo.HS10);
                 res.Add(waitTime);
             }
 
             // The standard vial takes -1 in place of a vial number and has no vial-number property
             // of its own.
-            var hssVialCodeStandard = new HSSVialStatusTypeProperty(_uid, _logicalDeviceID, ddkIF, ddkDevice, EHSVialStatusType.Standard, -1, EHSModelNo.HS10);
+            var hssVialCodeStandard = new HSSVialStatusTypeProperty(_uid, _logicalDeviceID, ddkIF, ddkDevice, EHSVialStatusType.Transport, -1, EHSModelNo.HS10);
             res.Add(hssVialCodeStandard);
 
-            var hssVialMessageStandard = new HSSVialStatusMessageProperty(_uid, _logicalDeviceID, ddkIF, ddkDevice, EHSVialStatusType.Standard, -1, EHSModelNo.HS10);
+            var hssVialMessageStandard = new HSSVialStatusMessageProperty(_uid, _logicalDeviceID, ddkIF, ddkDevice, EHSVialStatusType.Transport, -1, EHSModelNo.HS10);
             res.Add(hssVialMessageStandard);
 
-            var hssVialWaitTimeStandard = new HSSVialWaitTimeProperty(_uid, _logicalDeviceID, ddkIF, ddkDevice, EHSVialStatusType.Standard, -1, EHSModelNo.HS10);
+            var hssVialWaitTimeStandard = new HSSVialWaitTimeProperty(_uid, _logicalDeviceID, ddkIF, ddkDevice, EHSVialStatusType.Transport, -1, EHSModelNo.HS10);
             res.Add(hssVialWaitTimeStandard);
 
             // The valve properties share one generic interface and one logger taken from the
@@ -83,9 +83,9 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver {
             IStruct str = null;
             // The press and extraction valves are bound to the Event2 and Event3 standard IDs; the
             // PressCH valve uses the overload without an ID.
-            var propPress = new HSSValveOnOffProperty(_uid, _logicalDeviceID, ddkIF, ddkDevice, HSSValveOnOffProperty.EHSValveType.Press, StandardPropertyID.Event2, out str, generic, logger, EHSModelNo.HS10);
-            var propExtr = new HSSValveOnOffProperty(_uid, _logicalDeviceID, ddkIF, ddkDevice, HSSValveOnOffProperty.EHSValveType.Valve, StandardPropertyID.Event3, out str, generic, logger, EHSModelNo.HS10);
-            var propPressCH = new HSSValveOnOffProperty(_uid, _logicalDeviceID, ddkIF, ddkDevice, HSSValveOnOffProperty.EHSValveType.PressCH, generic, logger, EHSModelNo.HS10);
+            var propPress = new HSSValveOnOffProperty(_uid, _logicalDeviceID, ddkIF, ddkDevice, HSSValveOnOffProperty.EHSValveType.PressureValveSV2, StandardPropertyID.Event2, ref str, generic, logger, EHSModelNo.HS10);
+            var propExtr = new HSSValveOnOffProperty(_uid, _logicalDeviceID, ddkIF, ddkDevice, HSSValveOnOffProperty.EHSValveType.SwitchingValveV1, StandardPropertyID.Event3, ref str, generic, logger, EHSModelNo.HS10);
+            var propPressCH = new HSSValveOnOffProperty(_uid, _logicalDeviceID, ddkIF, ddkDevice, HSSValveOnOffProperty.EHSValveType.VentValveSV1, generic, logger, EHSModelNo.HS10);
             res.Add(propPress);
             res.Add(propExtr);
             res.Add(propPressCH);

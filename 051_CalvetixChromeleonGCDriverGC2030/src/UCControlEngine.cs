@@ -124,7 +124,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver {
         public void Start(SampleEntry sampleEntry) {
             // Blank samples take the injection-only path and never call StartRunAll; every other
             // sample type starts a full run on all devices.
-            if (sampleEntry.SampleType == SampleType.Blank) {
+            if (sampleEntry.SampleType == SampleType.BlankRun) {
                 _logger.Trace("Execute PerformInjection.");
                 _configuredControlIFList.PerformInjection(sampleEntry);
 
@@ -341,7 +341,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver {
         public void EndSequence(bool isAborted) {
 
             // Sequenceの終わるタイミング
-            ESequenceModeEndReason reason = isAborted ? ESequenceModeEndReason.Aborted : ESequenceModeEndReason.Completed;
+            ESequenceModeEndReason reason = isAborted ? ESequenceModeEndReason.SequenceAborted : ESequenceModeEndReason.NormalCompletion;
 
             // Post-process Subsequence start
             _configuredControlIFList.EndFullSequenceMode(reason);

@@ -1,7 +1,6 @@
 using System;
 
 using Dionex.Chromeleon.Symbols;
-using Calvetix.DriverCommon;
 
 namespace Calvetix.ChromeleonGCDriver.HS20.Driver
 {

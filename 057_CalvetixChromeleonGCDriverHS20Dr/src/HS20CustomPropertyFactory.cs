@@ -9,8 +9,6 @@ using Calvetix.ChromeleonGCDriver.DeviceControl;
 using Calvetix.ChromeleonGCDriver.HS20.Driver.DDKCommands;
 using Calvetix.ChromeleonGCDriver.HS20.Driver.DDKProperty;
 using Calvetix.ChromeleonGCDriver.HS20MethodOperator;
-using Calvetix.ChromeleonGCDriver.HS20MethodOperator.Methods.ChangeMethod;
-using Calvetix.ChromeleonGCDriver.HS20MethodOperator.Methods.PrepareForAnalysis;
 using Calvetix.ChromeleonGCDriver.CMInfrastructure;
 using Calvetix.ChromeleonGCDriver.Infrastructure;
 using Calvetix.UniversalControl.ConfigInterfaces;
@@ -782,7 +780,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
             // _deviceSettings is itself set only by Initialize.
             if (_moduleID == null)
             {
-                _logger.LogMessage(EAuditLevel.NG, "HS20CustomPropertyFactory is NOT Initialized.");
+                _logger.LogMessage(EAuditLevel.Error, "HS20CustomPropertyFactory is NOT Initialized.");
                 return new ModuleUniqueID(_deviceSettings.UnitID, _deviceSettings.DeviceOrder);
             }
             return _moduleID;
@@ -842,7 +840,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
             // properties are created only when it equals "Trap", and later panes depend on this
             // having run first.
             IUCResourceResult result = resources.GetResourceProperty(RCNameModelType, out kv);
-            if (result.ResourceResult == EResourceResult.NoError)
+            if (result.ResourceResult == EResourceResult.OK)
             {
                 _modelType = (kv as IUCKeyValueString).Value;
             }
@@ -1196,7 +1194,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
             int init = 0;
             Dictionary<string, int> displayValues = null;
             Dictionary<string, int> internalValues = null;
-            PropertyType type = new PropertyType(PropertyCategory.Status, PropertyOption.AutoPolling);
+            PropertyType type = new PropertyType(PropertyCategory.Status, PropertyOption.NeedsMonitoring);
             GetResourceProperty(resources as IUCResourceDescriptions, RCNameStatusSummary, out init, out displayValues, out internalValues);
 
             #region Create StatusType
@@ -1240,7 +1238,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
             ICMProperty statusProperty = null;
 
             Dictionary<string, int> possiblesInt = DDKProperty.VialStatusCalculator.GetPossibleValues();
-            PropertyType type = new PropertyType(PropertyCategory.Status, PropertyOption.AutoPolling);
+            PropertyType type = new PropertyType(PropertyCategory.Status, PropertyOption.NeedsMonitoring);
             // Twelve vial slots are exposed. Each slot gets four properties: number (0 to 90),
             // status, status text and wait time, all named "Vial<i>" plus a suffix.
             for (int i = 1; i <= 12; i++)
@@ -1304,7 +1302,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
 
             ICMProperty statusProperty = null;
             Dictionary<string, int> possiblesInt = DDKProperty.VialStatusCalculator.GetPossibleValues();
-            PropertyType type = new PropertyType(PropertyCategory.Status, PropertyOption.AutoPolling);
+            PropertyType type = new PropertyType(PropertyCategory.Status, PropertyOption.NeedsMonitoring);
 
             #region Create Transport Status
             string ddkNameVialStatus = DDKNameTransportPrefix + DDKNameStatusSuffix;
@@ -1353,7 +1351,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
 
             ICMProperty statusProperty = null;
             Dictionary<string, int> possiblesInt = DDKProperty.VialStatusCalculator.GetPossibleValues();
-            PropertyType type = new PropertyType(PropertyCategory.Status, PropertyOption.AutoPolling);
+            PropertyType type = new PropertyType(PropertyCategory.Status, PropertyOption.NeedsMonitoring);
 
             #region Create Injector Status
             string ddkNameVialStatus = DDKNameInjectorPrefix + DDKNameStatusSuffix;
@@ -1407,7 +1405,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
             Dictionary<string, int> displayValues = null;
             Dictionary<string, int> internalValues = null;
 
-            PropertyType type = new PropertyType(PropertyCategory.Status, PropertyOption.AutoPolling);
+            PropertyType type = new PropertyType(PropertyCategory.Status, PropertyOption.NeedsMonitoring);
             GetResourceProperty(resources as IUCResourceDescriptions, RCNameHeaterState, out init, out displayValues, out internalValues);
             IIntProperty tempCtrlState = CreateIntProperty(DDKNameOvenTempCtrl, init, 0, displayValues.Count - 1, null, displayValues, true);
             // The heater state is a status property that can also be set. Writes go through the
@@ -1417,7 +1415,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
             ISetPropertyAction setAction = new HS20DoDirectControlAction(DDKNameOvenTempCtrl, _deviceControl, _updator, _logger, EnumCategoryParam.Standard, RCCommandHeaterOn, BoolTypePossibles);
             ISetPropertyAction setPreflightAction = new HS20PreflightNotSetDuringRunAction(_logger, _deviceControl, DDKNameOvenTempCtrl);
             properties.Add(new HS20CMProperty(type, DDKNameOvenTempCtrl, tempCtrlState,
-                                                        RCNameHeaterState, _deviceControl, _updator, _logger, setAction, setPreflightAction));
+                                                        RCNameHeaterState, _deviceControl, _updator, _logger, setAction, setPreflightAction, null));
 
             return properties;
         }
@@ -1440,7 +1438,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
             List<double> possibles = null;
             // The temperature setpoints are registered with the Method category but are polled
             // automatically.
-            PropertyType type = new PropertyType(PropertyCategory.Method, PropertyOption.AutoPolling);
+            PropertyType type = new PropertyType(PropertyCategory.Method, PropertyOption.NeedsMonitoring);
             string ddkToken = StandardPropertyID.Nominal.ToString();
             //Create Oven
             GetResourceDescription(resources as IUCResourceDescriptions, RCNameOvenTemperature, out min, out max, out init, out unit, out decimalPlace, out possibles);
@@ -1508,9 +1506,9 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
             // written into a configured property.
             property.Update(init);
 
-            ISetPropertyAction setAction = new HS20DoDirectControlAction(ddkID, _deviceControl, _updator, _logger, EnumCategoryParam.Standard, commandID);
+            ISetPropertyAction setAction = new HS20DoDirectControlAction(ddkID, _deviceControl, _updator, _logger, EnumCategoryParam.Standard, commandID, null);
             ISetPropertyAction setPreflightAction = new HS20PreflightNotSetDuringRunAction(_logger, _deviceControl, ddkID);
-            HS20CMProperty cmProperty = new HS20CMProperty(propertyType, ddkID, property, rcID, _deviceControl, _updator, _logger, setAction, setPreflightAction);
+            HS20CMProperty cmProperty = new HS20CMProperty(propertyType, ddkID, property, rcID, _deviceControl, _updator, _logger, setAction, setPreflightAction, null);
 
             return cmProperty;
         }
@@ -1541,9 +1539,9 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
             property.Writeable = true;
             property.Update(init);
 
-            ISetPropertyAction setAction = new HS20DoDirectControlAction(ddkID, _deviceControl, _updator, _logger, EnumCategoryParam.Standard, commandID);
+            ISetPropertyAction setAction = new HS20DoDirectControlAction(ddkID, _deviceControl, _updator, _logger, EnumCategoryParam.Standard, commandID, null);
             ISetPropertyAction setPreflightAction = new HS20PreflightNotSetDuringRunAction(_logger, _deviceControl, ddkID);
-            HS20CMProperty cmProperty = new HS20CMProperty(propertyType, ddkID, property, rcID, _deviceControl, _updator, _logger, setAction, setPreflightAction);
+            HS20CMProperty cmProperty = new HS20CMProperty(propertyType, ddkID, property, rcID, _deviceControl, _updator, _logger, setAction, setPreflightAction, null);
 
             return cmProperty;
         }
@@ -1568,7 +1566,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
             Dictionary<string, int> displayValues = null;
             Dictionary<string, int> internalValues = null;
 
-            PropertyType type = new PropertyType(PropertyCategory.Status, PropertyOption.AutoPolling);
+            PropertyType type = new PropertyType(PropertyCategory.Status, PropertyOption.NeedsMonitoring);
 
             // Create SixValve V1
             ICMProperty valveV1Property = CreateSixValveProperty(descriptions, RCNameSixValveV1Position, RCCommandSetValveV1,
@@ -1673,19 +1671,19 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
 
             if (standardPropertyID == StandardPropertyID.Nominal)
             {
-                PropertyType type2 = new PropertyType(PropertyCategory.Status, PropertyOption.AutoPolling);
+                PropertyType type2 = new PropertyType(PropertyCategory.Status, PropertyOption.NeedsMonitoring);
                 ISetPropertyAction setAction = new HS20DoDirectControlAction(ddkToken, _deviceControl, null, _logger, EnumCategoryParam.Standard, rcCammandName, BoolTypePossibles);
                 ISetPropertyAction setPreflightAction = new HS20PreflightNotSetDuringRunAction(_logger, _deviceControl, ddkToken);
                 // The nominal valve property gets its own updator built from the range and initial
                 // index instead of the shared _updator. Its direct control action receives a null
                 // updator.
-                HS20CMProperty cmProperty = new HS20CMProperty(type2, ddkToken, property, uckeyValueID, _deviceControl, new HS20ValvePropertyUpdator(StartNo, EndNo, init), _logger, setAction, setPreflightAction);
+                HS20CMProperty cmProperty = new HS20CMProperty(type2, ddkToken, property, uckeyValueID, _deviceControl, new HS20ValvePropertyUpdator(StartNo, EndNo, init), _logger, setAction, setPreflightAction, null);
                 return cmProperty;
             }
             else
             {
-                PropertyType type2 = new PropertyType(PropertyCategory.Status, PropertyOption.AutoPolling);
-                return new CMStatusProperty(type2, ddkToken, property, uckeyValueID, _deviceControl, _updator, _logger);
+                PropertyType type2 = new PropertyType(PropertyCategory.Status, PropertyOption.NeedsMonitoring);
+                return new CMStatusProperty(type2, ddkToken, property, uckeyValueID, _deviceControl, _updator, _logger, null);
             }
 
         }
@@ -1707,7 +1705,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
         {
             List<ICMProperty> properties = new List<ICMProperty>();
 
-            PropertyType type = new PropertyType(PropertyCategory.Status, PropertyOption.AutoPolling);
+            PropertyType type = new PropertyType(PropertyCategory.Status, PropertyOption.NeedsMonitoring);
 
             IIntProperty property = CreateIntProperty(ddkID, init, min, max, null, displayValues, true);
 
@@ -1715,7 +1713,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
 
             ISetPropertyAction setAction = new HS20DoDirectControlAction(ddkID, _deviceControl, _updator, _logger, EnumCategoryParam.Standard, commandID, possibles);
             ISetPropertyAction setPreflightAction = new HS20PreflightNotSetDuringRunAction(_logger, _deviceControl, ddkID);
-            HS20CMProperty cmProperty = new HS20CMProperty(type, ddkID, property, rcID, _deviceControl, _updator, _logger, setAction, setPreflightAction);
+            HS20CMProperty cmProperty = new HS20CMProperty(type, ddkID, property, rcID, _deviceControl, _updator, _logger, setAction, setPreflightAction, null);
 
             return cmProperty;
         }
@@ -1801,7 +1799,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
         /// <param name="writeable">Property can be written or not</param>
         /// <param name="option">Update option</param>
         /// <returns>Newly create property</returns>
-        internal ICMProperty CreateBoolCmProperty(string ddkID, string falseText, string trueText, bool currentValue, PropertyCategory category, bool writeable = false, PropertyOption option = PropertyOption.PreflightOnly, string ucKey = "")
+        internal ICMProperty CreateBoolCmProperty(string ddkID, string falseText, string trueText, bool currentValue, PropertyCategory category, bool writeable = false, PropertyOption option = PropertyOption.None, string ucKey = "")
         {
             IIntProperty prop = CreateBoolProperty(ddkID, falseText, trueText, currentValue);
             if (prop == null)
@@ -1823,7 +1821,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
         /// <param name="writeable">Property can be written or not</param>
         /// <param name="option">Update option</param>
         /// <returns>Newly create property</returns>
-        internal ICMProperty CreateBoolCmProperty(string ddkID, bool currentValue, PropertyCategory category, bool writeable = false, PropertyOption option = PropertyOption.PreflightOnly, string ucKey = "")
+        internal ICMProperty CreateBoolCmProperty(string ddkID, bool currentValue, PropertyCategory category, bool writeable = false, PropertyOption option = PropertyOption.None, string ucKey = "")
         {
             return CreateBoolCmProperty(ddkID, false.ToString(), true.ToString(), currentValue, category, writeable, option, ucKey);
         }
@@ -1842,7 +1840,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
         /// <param name="isNamedValuesOnly">May have value out of named value</param>
         /// <param name="option">Update option</param>
         /// <returns>Newly create property</returns>
-        internal ICMProperty CreateIntCmProperty(string ddkID, int currentValue, int min, int max, string unit, Dictionary<string, int> possibleValues, PropertyCategory category, bool writeable = false, bool isNamedValuesOnly = false, PropertyOption option = PropertyOption.PreflightOnly, string ucKey = "")
+        internal ICMProperty CreateIntCmProperty(string ddkID, int currentValue, int min, int max, string unit, Dictionary<string, int> possibleValues, PropertyCategory category, bool writeable = false, bool isNamedValuesOnly = false, PropertyOption option = PropertyOption.None, string ucKey = "")
         {
             IIntProperty prop = CreateIntProperty(ddkID, currentValue, min, max, unit, possibleValues, isNamedValuesOnly);
             if (prop == null)
@@ -1870,7 +1868,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
         /// <param name="writeable">Property can be written or not</param>
         /// <param name="option">Update option</param>
         /// <returns>Newly create property</returns>
-        internal ICMProperty CreateDoubleCmProperty(string ddkID, double currentValue, double min, double max, int decimalPlaces, string unit, Dictionary<string, double> possibleValues, bool isNamedValueOnly, PropertyCategory category, bool writeable = false, PropertyOption option = PropertyOption.PreflightOnly, string ucKey = "")
+        internal ICMProperty CreateDoubleCmProperty(string ddkID, double currentValue, double min, double max, int decimalPlaces, string unit, Dictionary<string, double> possibleValues, bool isNamedValueOnly, PropertyCategory category, bool writeable = false, PropertyOption option = PropertyOption.None, string ucKey = "")
         {
             IDoubleProperty prop = CreateDoubleProperty(ddkID, currentValue, decimalPlaces, min, max, unit, possibleValues, isNamedValueOnly);
             if (prop == null)
@@ -1893,7 +1891,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
         /// <param name="writeable">Property can be written or not</param>
         /// <param name="option">Update option</param>
         /// <returns>Newly create property</returns>
-        internal ICMProperty CreateStringCmProperty(string ddkID, int maxLength, string currentValue, PropertyCategory category, bool writeable = false, PropertyOption option = PropertyOption.PreflightOnly, string ucKey = "")
+        internal ICMProperty CreateStringCmProperty(string ddkID, int maxLength, string currentValue, PropertyCategory category, bool writeable = false, PropertyOption option = PropertyOption.None, string ucKey = "")
         {
             IStringProperty prop = CreateStringProperty(ddkID, maxLength, currentValue);
             if (prop == null)
@@ -1920,7 +1918,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
         /// <returns>CMProperty variant</returns>
         public static ICMProperty CreateCmProperty(IDeviceControl deviceControl, IPropertyUpdator updator, PropertyCategory category,
                                                    string ddkFullKey, string ucKey, IProperty property, DriverLogger logger,
-                                                   PropertyOption option = PropertyOption.PreflightOnly)
+                                                   PropertyOption option = PropertyOption.None)
         {
             ICMProperty cmProperty = null;
 
@@ -1934,22 +1932,22 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
 
                 // Set or Get the Method parameter of the Device
                 case PropertyCategory.Method:
-                    PropertyType methodType = new PropertyType(category, PropertyOption.PreflightOnly);
+                    PropertyType methodType = new PropertyType(category, PropertyOption.None);
                     // Method properties are only set at preflight. They apply through the method
                     // action, have no updator, and the preflight action rejects direct setting.
-                    cmProperty = new HS20CMProperty(methodType, ddkFullKey, property, ucKey, deviceControl, null, logger, new SetMethodPropertyAction(), new HS20PreflightNotSetPropertyAction(logger, ddkFullKey));
+                    cmProperty = new HS20CMProperty(methodType, ddkFullKey, property, ucKey, deviceControl, null, logger, new SetMethodPropertyAction(), new HS20PreflightNotSetPropertyAction(logger, ddkFullKey), null);
                     break;
 
                 // Get the status of the Device
                 case PropertyCategory.Status:
-                    PropertyType statusType = new PropertyType(category, PropertyOption.AutoPolling);
+                    PropertyType statusType = new PropertyType(category, PropertyOption.NeedsMonitoring);
                     // Status properties are always auto-polled, whatever option is passed in.
-                    cmProperty = new CMStatusProperty(statusType, ddkFullKey, property, ucKey, deviceControl, updator, logger);
+                    cmProperty = new CMStatusProperty(statusType, ddkFullKey, property, ucKey, deviceControl, updator, logger, null);
                     break;
 
                 // Others for Demo purpose.
                 default:
-                    PropertyType demoType = new PropertyType(category, PropertyOption.PreflightOnly);
+                    PropertyType demoType = new PropertyType(category, PropertyOption.None);
                     cmProperty = new CMDemoProperty(demoType, ddkFullKey, property, ucKey);
                     break;
             }
@@ -2327,7 +2325,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
 
         #region for New Driver(NonBus)
 
-        public ICMProperty CreateCmCustomProperty(IPropertyUpdator updator, PropertyCategory category, string ddkFullKey, string ucKey, IProperty property, DriverLogger logger, PropertyOption option = PropertyOption.PreflightOnly)
+        public ICMProperty CreateCmCustomProperty(IPropertyUpdator updator, PropertyCategory category, string ddkFullKey, string ucKey, IProperty property, DriverLogger logger, PropertyOption option = PropertyOption.None)
         {
             return CreateCmProperty(_deviceControl, updator, category, ddkFullKey, ucKey, property, logger, option);
         }
@@ -2354,7 +2352,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
             IUCKeyValueBool boolKey = key as IUCKeyValueBool;
             // The default is returned when the key is missing, the read fails, or the value is not
             // bool.
-            if (result.ResourceResult != EResourceResult.NoError
+            if (result.ResourceResult != EResourceResult.OK
                 || boolKey == null)
             {
                 return defaultValue;
@@ -2384,7 +2382,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
             IUCKeyValueString strKey = key as IUCKeyValueString;
             // The default is returned when the key is missing, the read fails, or the value is not
             // a string.
-            if (result.ResourceResult != EResourceResult.NoError
+            if (result.ResourceResult != EResourceResult.OK
                 || strKey == null)
             {
                 return defaultValue;

@@ -90,7 +90,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
 
             IUCKeyValue value;
             IUCResourceResult result = resource.GetResourceProperty("LoopVolume", out value);
-            if (result.ResourceResult != EResourceResult.SUCCESS)
+            if (result.ResourceResult != EResourceResult.OK)
                 return defaultMaxValue;
 
             if (!(value is IUCKeyValueDouble))
@@ -114,7 +114,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
 
             IUCKeyValue minKey;
             var getMiniResult = resource.GetResourceProperty("VialMin", out minKey);
-            if (getMiniResult.ResourceResult != EResourceResult.SUCCESS)
+            if (getMiniResult.ResourceResult != EResourceResult.OK)
                 return new List<string>() { ("1") };
 
             //1 also for failure
@@ -124,7 +124,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
 
             IUCKeyValue maxKey;
             var getMaxResult = resource.GetResourceProperty("VialMax", out maxKey);
-            if (getMaxResult.ResourceResult != EResourceResult.SUCCESS)
+            if (getMaxResult.ResourceResult != EResourceResult.OK)
                 return new List<string>() { minValue.Value.ToString() };
 
             //Shows only mini if max is less than mini.(Don't set -1)

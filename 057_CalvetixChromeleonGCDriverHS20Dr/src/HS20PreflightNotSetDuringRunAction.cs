@@ -27,7 +27,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
             // Manual sets are refused only while a run is active; when the run state is Idle they
             // pass without a message.
             if (_control.DDKRunState != DDKRunState.Idle)
-                _logger.LogMessage(EAuditLevel.EAuditLevelNotifiable, string.Format(Message.ERROR_ManualDuringRunExecution, _ddkName));
+                _logger.LogMessage(EAuditLevel.Message, string.Format(Message.ERROR_ManualDuringRunExecution, _ddkName));
         }
     }
 }

@@ -25,7 +25,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
             if (!args.RunContext.IsManual)
                 return;
 
-            _logger.LogMessage(EAuditLevel.EAuditLevelNotifiable, string.Format(Message.ERROR_ManualMethodPropertyExecution, _ddkName));
+            _logger.LogMessage(EAuditLevel.Message, string.Format(Message.ERROR_ManualMethodPropertyExecution, _ddkName));
         }
     }
 }

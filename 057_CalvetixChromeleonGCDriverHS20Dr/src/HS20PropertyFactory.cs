@@ -874,7 +874,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
                         // Read-only access from the unit always wins. Otherwise the category
                         // default applies: config and method are writable, status is not. The
                         // custom read-only list can still override this afterwards.
-                        prop.Writeable = keyAccess.AccessMode == eKeyIdentificationAccessModeTypes.READ_ONLY ? false : writable;
+                        prop.Writeable = keyAccess.AccessMode == eKeyIdentificationAccessModeTypes.ReadOnly ? false : writable;
 
                         if (this._customFactory.IsReadOnly(prop.Name))
 
@@ -1115,9 +1115,9 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
                 // writers of this property work with 0 and 1, not true and false.
                 var cti = ddk.CreateInt(0, 1);
 
-                cti.AddNamedValue(Resources.FalseLabelNo, 0);
+                cti.AddNamedValue(CMDriver.Properties.Resources.FalseLabelNo, 0);
 
-                cti.AddNamedValue(Resources.TrueLabelYes, 1);
+                cti.AddNamedValue(CMDriver.Properties.Resources.TrueLabelYes, 1);
 
                 cti.NamedValuesOnly = true;
 

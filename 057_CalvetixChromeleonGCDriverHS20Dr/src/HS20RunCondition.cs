@@ -24,7 +24,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
         /// </summary>
         private readonly string SUMMARY_VALUE_NOTCONNECTED = " NotConnected";
         private int _currentbatchLineNo = -1;
-        private EDeviceRunStates _lastStateForStartFlag = EDeviceRunStates.READY;
+        private EDeviceRunStates _lastStateForStartFlag = EDeviceRunStates.eRIdle;
 
         public void Reset()
         {
@@ -48,7 +48,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
             // A start is the falling edge out of RUNNING on a batch line not yet reported, so each
             // line is reported only once. A missing line number does not block detection.
             bool startCondBatch = (batchLineNo == null || batchLineNo.Value != _currentbatchLineNo);
-            bool isStarted = startCondBatch & _lastStateForStartFlag == EDeviceRunStates.RUNNING & deviceControl.DeviceRunState != EDeviceRunStates.RUNNING;
+            bool isStarted = startCondBatch & _lastStateForStartFlag == EDeviceRunStates.eRRun & deviceControl.DeviceRunState != EDeviceRunStates.eRRun;
             // Stored on every call so the edge is measured against the previous poll.
             _lastStateForStartFlag = deviceControl.DeviceRunState;
             if (isStarted == true && batchLineNo != null)
@@ -61,7 +61,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
         public bool IsEnded(IDeviceControl deviceControl)
         {
             EDeviceRunStates state = deviceControl.DeviceRunState;
-            return state == EDeviceRunStates.READY || state == EDeviceRunStates.END_STANDBY || state == EDeviceRunStates.ERROR;
+            return state == EDeviceRunStates.eRIdle || state == EDeviceRunStates.eRStandby || state == EDeviceRunStates.eUnknown;
         }
 
         public bool IsReadyToDisconnect(IDeviceControl deviceControl)

@@ -2,7 +2,7 @@ using System.Collections.Generic;
 using Dionex.Chromeleon.Symbols;
 using Calvetix.ChromeleonGCDriver.AbstructInstrument;
 using Calvetix.ChromeleonGCDriver.CMDriver;
-using Calvetix.ChromeleonGCDriver.DataHelper.UCImplementation;
+using Calvetix.ChromeleonGCDriver.CMDataHelper.UCImplementation;
 using Calvetix.ChromeleonGCDriver.Infrastructure;
 
 namespace Calvetix.ChromeleonGCDriver.HS20.Driver
@@ -41,7 +41,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
 			// An empty description is logged and the property keeps its previous value.
 			if (string.IsNullOrEmpty(trayDescription))
 			{
-				_logger.LogMessage(EAuditLevel.CheckAlarm, "Can not get the TrayDescription.");
+				_logger.LogMessage(EAuditLevel.Warning, "Can not get the TrayDescription.");
 				return;
 			}
 

@@ -37,7 +37,8 @@ namespace Calvetix.GCDriver.HS20
     public class HS20ControlIF : ControlIFRunEvents, IUCControlRun, IUCControlFullSequence,
         IUCControlAutosampler, IControlIFLogMessage, IDisposable,
         IAppControlIFCompatibleConfig, IAppControlIFCompatibleMethod, IAppControlIFAbortingCheck,
-        IAppControlIFRunInstInfo, IAppControlIF, IGCControlFullSequence, IGCControlWait
+        IAppControlIFRunInstInfo, IAppControlIF, IGCControlFullSequence, IGCControlWait,
+        IUCResourcesProvider, IUCControlDeviceStatus, IUCControlDeviceControl
     {
         ///----------------------------------------------------------
         /// FIELDS

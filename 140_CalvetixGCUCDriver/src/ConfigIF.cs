@@ -27,7 +27,8 @@ namespace Calvetix.GCUCDriver
           IUCConfigIFModuleDescription,
           IUCConfigIFBase,
           IUCConfigIFBaseEvents,
-          IUCConfigIFAutoCFGBase
+          IUCConfigIFAutoCFGBase,
+          IUCResourcesProvider
         where T: class, IConfigData
     {       
         /// <summary>

@@ -353,7 +353,7 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
 						// false.
 						_injectionStopEvent.Set();	
 					}
-					else if(purge.State == EnumAutoPurgeRunState.Running)
+					else if(purge.State == EnumAutoPurgeRunState.Run)
 					{
 						return false;
 					}

@@ -6,7 +6,6 @@ using Calvetix.LCDriver.CBM20A.CbmNet;
 using Calvetix.LCDriver.CBM20A.UnifiedControl.Properties;
 using Calvetix.LCDriver.CbmNet;
 using Calvetix.LCDriver.CommonData;
-using Calvetix.LCDriver.CommonData.OptionalSettings;
 using Calvetix.LCDriver.CommonData.Resources;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.LCBase;
@@ -116,7 +115,7 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
         /// <summary>
         ///     BELRARO/D通信クラス
         /// </summary>
-        private PdaConnection _belraRo;
+        private PdaConnection_M20A _belraRo;
 
         /// <summary>
         ///     M20A/D通信クラス
@@ -141,7 +140,7 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
         public UnifiedControlIF()
         {
             _cbm = new CbmConnection();
-            _belraRo = new PdaConnection();
+            _belraRo = new PdaConnection_M20A();
             _m20A = new PdaConnection_M20A();
             // SortedList keeps devices in ascending device number order, which StartRun and
             // TerminateDevice rely on when they walk it backward.
@@ -259,7 +258,7 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
             UCControl control = GetControl(deviceNum);
             if (control == null)
             {
-                throw ExceptionHelper.CreateUCControlException(UCActions.UCInitFunc,
+                throw ExceptionHelper.CreateUCControlException(UCActions.LogAndAbortSequence,
                     string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             control.DownloadConfigSettings(xmlConfigSettings);
@@ -275,28 +274,29 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
             // this check but then fails CheckConnectionInfo, because no system controller exists.
             if (_rcControls.Any(x => !x.Value.HasConfiguration))
             {
-                throw ExceptionHelper.CreateUCControlException(UCActions.UCInitFunc, MessageString.IllegalConfig, true);
+                throw ExceptionHelper.CreateUCControlException(UCActions.LogAndAbortSequence, MessageString.IllegalConfig, true);
             }
-            if (!_cbm.CheckConfig())
+            // The real link checks its unit table only when no module runs on the DemoEngine.
+            if (_cbmDemo == null && !_cbm.CheckConfig())
             {
-                throw ExceptionHelper.CreateUCControlException(UCActions.UCInitFunc, MessageString.IllegalConfig, true);
+                throw ExceptionHelper.CreateUCControlException(UCActions.LogAndAbortSequence, MessageString.IllegalConfig, true);
             }
             if (!CheckConnectionInfo())
             {
-                throw ExceptionHelper.CreateUCControlException(UCActions.UCInitFunc, MessageString.IllegalConfig, true);
+                throw ExceptionHelper.CreateUCControlException(UCActions.LogAndAbortSequence, MessageString.IllegalConfig, true);
             }
             // 初期化
             _injEngine = new InjectionEngine(this, _cbm);
             // The CBM is connected first. On failure, its key message is logged if there is one,
             // before the exception is raised.
-            if (!_cbm.Connect())
+            if (_cbmDemo == null && !_cbm.Connect())
             {
                 var message = _cbm.GetConnectKeyMessage();
                 if (!string.IsNullOrEmpty(message))
                 {
                     DriverLogger.LogMessage(DriverLogger.LogLevel.Error, message);
                 }
-                throw ExceptionHelper.CreateUCControlException(UCActions.UCInitFunc, MessageString.FailToConnect, true);
+                throw ExceptionHelper.CreateUCControlException(UCActions.LogAndAbortSequence, MessageString.FailToConnect, true);
             }
             // BELRARO is checked first, and SetConfigSettings keeps both flags from being true at
             // once.
@@ -304,14 +304,14 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
             {
                 if (!_belraRo.Connect())
                 {
-                    throw ExceptionHelper.CreateUCControlException(UCActions.UCInitFunc, MessageString.FailToConnect, true);
+                    throw ExceptionHelper.CreateUCControlException(UCActions.LogAndAbortSequence, MessageString.FailToConnect, true);
                 }
             }
             else if (_useM20A)
             {
                 if (!_m20A.Connect())
                 {
-                    throw ExceptionHelper.CreateUCControlException(UCActions.UCInitFunc, MessageString.FailToConnect, true);
+                    throw ExceptionHelper.CreateUCControlException(UCActions.LogAndAbortSequence, MessageString.FailToConnect, true);
                 }
             }
             // Device drivers are initialized only after the CBM and PDA links are up.
@@ -330,6 +330,12 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
                 // Only a UCControlException triggers the disconnect, and it is rethrown unchanged.
                 throw;
             }
+            // The demo instrument connects once the modules are initialized, so its first monitor
+            // frame brings them online.
+            if (_cbmDemo != null)
+            {
+                _cbmDemo.ConnectInstrument();
+            }
             // The injection engine is initialized last, and only when every device initialized
             // without throwing.
             _injEngine.InitializeEngine();
@@ -346,13 +352,13 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
             // emptied only in Dispose.
             if (_rcControls.ContainsKey(deviceNum))
             {
-                throw ExceptionHelper.CreateUCControlException(UCActions.UCInitFunc,
+                throw ExceptionHelper.CreateUCControlException(UCActions.LogAndAbortSequence,
                    Resources.Message_DuplicateDeviceNumber, true);
             }
             UCControl control = CreateComponentControl(deviceNum, xmlConfigSettings);
             if (control == null)
             {
-                throw ExceptionHelper.CreateUCControlException(UCActions.UCInitFunc, Resources.Message_LoadFail, true);
+                throw ExceptionHelper.CreateUCControlException(UCActions.LogAndAbortSequence, Resources.Message_LoadFail, true);
             }
             // The control is registered before its configuration is applied. A failing
             // configuration therefore leaves it in the list with HasConfiguration false, which
@@ -391,7 +397,7 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
                     // control is already registered when it does.
                     if (_syscon != null)
                     {
-                        throw ExceptionHelper.CreateUCControlException(UCActions.UCInitFunc,
+                        throw ExceptionHelper.CreateUCControlException(UCActions.LogAndAbortSequence,
                                                                        MessageString.IllegalConfig, true);
                     }
                     _syscon = control;
@@ -406,17 +412,17 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
             // second PDA throw here, after its control was registered.
             if (_useBELRARO || _useM20A)
             {
-                throw ExceptionHelper.CreateUCControlException(UCActions.UCInitFunc,
+                throw ExceptionHelper.CreateUCControlException(UCActions.LogAndAbortSequence,
                                                                MessageString.IllegalConfig, true);
             }
             // A model other than BELRARO or M20A sets neither flag and gets no PDA connection.
             switch (pdaModule.Model)
             {
-                case EnumPDAType.BELRARO:
+                case EnumPDAType.SPDM30A:
                     _useBELRARO = true;
                     pdaModule.SetPda(_belraRo);
                     break;
-                case EnumPDAType.M20A:
+                case EnumPDAType.SPDM20A:
                     _useM20A = true;
                     pdaModule.SetPda(_m20A);
                     break;
@@ -433,7 +439,7 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
             UCControl control;
             if (!_rcControls.TryGetValue(deviceNum, out control))
             {
-                throw ExceptionHelper.CreateUCControlException(UCActions.UCInitFunc,
+                throw ExceptionHelper.CreateUCControlException(UCActions.LogAndAbortSequence,
                                                                string.Format(Resources.Message_DeviceNotPresent,
                                                                              deviceNum), true);
             }
@@ -511,6 +517,10 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
             {
                 _cbm.Disconnect();
             }
+            if (_cbmDemo != null)
+            {
+                _cbmDemo.DisconnectInstrument();
+            }
             if (_belraRo != null)
             {
                 _belraRo.Disconnect();
@@ -570,7 +580,7 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
             var control = GetControl(deviceNum);
             if (control == null)
             {
-                throw ExceptionHelper.CreateUCControlException(UCActions.UCInitFunc,
+                throw ExceptionHelper.CreateUCControlException(UCActions.LogAndAbortSequence,
                      string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             control.GetDeviceStatus(out xmlStatus);
@@ -607,7 +617,7 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
             UCControl control;
             if (!_rcControls.TryGetValue(deviceNum, out control))
             {
-                throw ExceptionHelper.CreateUCControlException(UCActions.UCInitFunc,
+                throw ExceptionHelper.CreateUCControlException(UCActions.LogAndAbortSequence,
                    string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             var run = control.ControlIF as IUCControlRun;
@@ -744,7 +754,7 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
         {
             if (!_cbm.Connected)
             {
-                return EDeviceReadyForInjection.EDRFINotReady;
+                return EDeviceReadyForInjection.eDeviceNotReady;
             }
             if (!_cbm.ActOn)
             {
@@ -772,7 +782,7 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
                         _waitActivate = Environment.TickCount & int.MaxValue;
                     }
                 }
-                return EDeviceReadyForInjection.EDRFINotReady;
+                return EDeviceReadyForInjection.eDeviceNotReady;
             }
             // Even after ActOn is seen, readiness stays NotReady until 2000 ms have passed since
             // the last Activate or activating download. The timer is then cleared, so later polls
@@ -785,11 +795,11 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
                               : int.MaxValue - _waitActivate + tick;
                 if (lap < 2000)
                 {
-                    return EDeviceReadyForInjection.EDRFINotReady;
+                    return EDeviceReadyForInjection.eDeviceNotReady;
                 }
                 _waitActivate = -1;
             }
-            var result = EDeviceReadyForInjection.EDRFINotReady;
+            var result = EDeviceReadyForInjection.eDeviceNotReady;
             var readyCount = 0;
             var notReadyCount = 0;
             var airPushersCount = 0;
@@ -801,10 +811,10 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
                     var state = dev.IsDeviceReadyForInjection();
                     switch (state)
                     {
-                        case EDeviceReadyForInjection.EDRFISendAirPushersAndInject:
+                        case EDeviceReadyForInjection.eDeviceReady:
                             ++readyCount;
                             break;
-                        case EDeviceReadyForInjection.EDRFISendAirPushersOnly:
+                        case EDeviceReadyForInjection.eDeviceNotReadyButInjectable:
                             ++airPushersCount;
                             break;
                         default:
@@ -816,7 +826,7 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
                 {
                     // A device without IUCControlRun makes the system NotReady at once, whatever
                     // the others report.
-                    return EDeviceReadyForInjection.EDRFINotReady;
+                    return EDeviceReadyForInjection.eDeviceNotReady;
                 }
             }
             // One NotReady device makes the whole system NotReady, and after that any
@@ -825,15 +835,15 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
             // the result is NotReady.
             if (notReadyCount > 0)
             {
-                result = EDeviceReadyForInjection.EDRFINotReady;
+                result = EDeviceReadyForInjection.eDeviceNotReady;
             }
             else if (airPushersCount > 0)
             {
-                result = EDeviceReadyForInjection.EDRFISendAirPushersOnly;
+                result = EDeviceReadyForInjection.eDeviceNotReadyButInjectable;
             }
             else if (readyCount > 0)
             {
-                result = EDeviceReadyForInjection.EDRFISendAirPushersAndInject;
+                result = EDeviceReadyForInjection.eDeviceReady;
             }
             return result;
         }
@@ -941,7 +951,7 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
             UCControl control;
             if (!_rcControls.TryGetValue(deviceNum, out control))
             {
-                throw ExceptionHelper.CreateUCControlException(UCActions.UCInitFunc,
+                throw ExceptionHelper.CreateUCControlException(UCActions.LogAndAbortSequence,
                    string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             var upload = control.ControlIF as IUCControlMethodUpload;
@@ -973,7 +983,7 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
             UCControl control;
             if (!_rcControls.TryGetValue(deviceNum, out control))
             {
-                throw ExceptionHelper.CreateUCControlException(UCActions.UCGetChromTraceData,
+                throw ExceptionHelper.CreateUCControlException(UCActions.LogAndAbortCurrentRunOnly,
                    string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             var dev = control.ControlIF as IUCControlChromTraces;
@@ -996,7 +1006,7 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
             UCControl control;
             if (!_rcControls.TryGetValue(deviceNum, out control))
             {
-                throw ExceptionHelper.CreateUCControlException(UCActions.UCGetChromTraceData,
+                throw ExceptionHelper.CreateUCControlException(UCActions.LogAndAbortCurrentRunOnly,
                    string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             var dev = control.ControlIF as IUCControlChromTraces;
@@ -1025,7 +1035,7 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
             UCControl control;
             if (!_rcControls.TryGetValue(deviceNum, out control))
             {
-                throw ExceptionHelper.CreateUCControlException(UCActions.UCGetChromTraceData,
+                throw ExceptionHelper.CreateUCControlException(UCActions.LogAndAbortCurrentRunOnly,
                    string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             var dev = control.ControlIF as IUCControlAuxTraces;
@@ -1046,7 +1056,7 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
             UCControl control;
             if (!_rcControls.TryGetValue(deviceNum, out control))
             {
-                throw ExceptionHelper.CreateUCControlException(UCActions.UCGetChromTraceData,
+                throw ExceptionHelper.CreateUCControlException(UCActions.LogAndAbortCurrentRunOnly,
                    string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             var dev = control.ControlIF as IUCControlAuxTraces;
@@ -1074,7 +1084,7 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
             UCControl control;
             if (!_rcControls.TryGetValue(deviceNum, out control))
             {
-                throw ExceptionHelper.CreateUCControlException(UCActions.UCGetChromTraceData,
+                throw ExceptionHelper.CreateUCControlException(UCActions.LogAndAbortCurrentRunOnly,
                    string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             var dev = control.ControlIF as IUCControlUVSpectrumTraces;
@@ -1098,7 +1108,7 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
             UCControl control;
             if (!_rcControls.TryGetValue(deviceNum, out control))
             {
-                throw ExceptionHelper.CreateUCControlException(UCActions.UCGetChromTraceData,
+                throw ExceptionHelper.CreateUCControlException(UCActions.LogAndAbortCurrentRunOnly,
                    string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             var dev = control.ControlIF as IUCControlUVSpectrumTraces;
@@ -1126,7 +1136,7 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
             UCControl control;
             if (!_rcControls.TryGetValue(deviceNum, out control))
             {
-                throw ExceptionHelper.CreateUCControlException(UCActions.UCGetChromTraceData,
+                throw ExceptionHelper.CreateUCControlException(UCActions.LogAndAbortCurrentRunOnly,
                    string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             var dev = control.ControlIF as IUCControlSpectraMonitorTrace;
@@ -1155,7 +1165,7 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
             UCControl control;
             if (!_rcControls.TryGetValue(deviceNum, out control))
             {
-                throw ExceptionHelper.CreateUCControlException(UCActions.UCGetChromTraceData,
+                throw ExceptionHelper.CreateUCControlException(UCActions.LogAndAbortCurrentRunOnly,
                    string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             var dev = control.ControlIF as IUCControlMonitorTrace;
@@ -1177,7 +1187,7 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
             UCControl control;
             if (!_rcControls.TryGetValue(deviceNum, out control))
             {
-                throw ExceptionHelper.CreateUCControlException(UCActions.UCGetChromTraceData,
+                throw ExceptionHelper.CreateUCControlException(UCActions.LogAndAbortCurrentRunOnly,
                    string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             var dev = control.ControlIF as IUCControlAutosampler;
@@ -1421,7 +1431,7 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
             UCControl control;
             if (!_rcControls.TryGetValue(nDeviceNum, out control))
             {
-                throw ExceptionHelper.CreateUCControlException(UCActions.UCGetChromTraceData,
+                throw ExceptionHelper.CreateUCControlException(UCActions.LogAndAbortCurrentRunOnly,
                    string.Format(Resources.Message_DeviceNotPresent, nDeviceNum), true);
             }
             var signal = control.ControlIF as IUCControlDeviceGroupRuntime;
@@ -1479,7 +1489,7 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
             UCControl control;
             if (!_rcControls.TryGetValue(deviceNum, out control))
             {
-                throw ExceptionHelper.CreateUCControlException(UCActions.UCInitFunc,
+                throw ExceptionHelper.CreateUCControlException(UCActions.LogAndAbortSequence,
                    string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             var dev = control.ControlIF as IUCControlDeviceControl;
@@ -1487,7 +1497,7 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
             // message as an unknown number.
             if (dev == null)
             {
-                throw ExceptionHelper.CreateUCControlException(UCActions.UCInitFunc,
+                throw ExceptionHelper.CreateUCControlException(UCActions.LogAndAbortSequence,
                    string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             dev.DoDirectControl(xmlDirectInfo);
@@ -1504,7 +1514,7 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
             UCControl control;
             if (!_rcControls.TryGetValue(deviceNum, out control))
             {
-                throw ExceptionHelper.CreateUCControlException(UCActions.UCInitFunc,
+                throw ExceptionHelper.CreateUCControlException(UCActions.LogAndAbortSequence,
                    string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             var dev = control.ControlIF as IUCControlDeviceControl;
@@ -1512,7 +1522,7 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
             // unknown number.
             if (dev == null)
             {
-                throw ExceptionHelper.CreateUCControlException(UCActions.UCInitFunc,
+                throw ExceptionHelper.CreateUCControlException(UCActions.LogAndAbortSequence,
                    string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             dev.DoRequestResponse(xmlRequest, out xmlResponse);
@@ -1548,52 +1558,52 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
             // The keys are the Type text from the configuration, compared case-sensitively.
             // Several pump types share one assembly and class, and SUBCON and SUBCONB share an
             // assembly but use different classes.
-            _compControlInfo["SYSCON"] = new ComponentControlInfo(EnumComponentID.Syscon,
+            _compControlInfo["SYSCON"] = new ComponentControlInfo(EnumComponentID.SYSCON,
                                                                   "Calvetix.LCDriver.CBM20A.SystemController.dll",
                                                                   "Calvetix.LCDriver.CBM20A.SystemController.ControlIF");
-            _compControlInfo["ISO"] = new ComponentControlInfo(EnumComponentID.Isocratic,
+            _compControlInfo["ISO"] = new ComponentControlInfo(EnumComponentID.ISO,
                                                                "Calvetix.LCDriver.CBM20A.Pump.dll",
                                                                "Calvetix.LCDriver.CBM20A.Pump.ControlIF");
-            _compControlInfo["BGE"] = new ComponentControlInfo(EnumComponentID.BinaryGradient,
+            _compControlInfo["BGE"] = new ComponentControlInfo(EnumComponentID.BGE,
                                                                "Calvetix.LCDriver.CBM20A.Pump.dll",
                                                                "Calvetix.LCDriver.CBM20A.Pump.ControlIF");
-            _compControlInfo["TGE"] = new ComponentControlInfo(EnumComponentID.TernaryGradient,
+            _compControlInfo["TGE"] = new ComponentControlInfo(EnumComponentID.TGE,
                                                                "Calvetix.LCDriver.CBM20A.Pump.dll",
                                                                "Calvetix.LCDriver.CBM20A.Pump.ControlIF");
-            _compControlInfo["LPGE"] = new ComponentControlInfo(EnumComponentID.LPGradient,
+            _compControlInfo["LPGE"] = new ComponentControlInfo(EnumComponentID.LPGE,
                                                                 "Calvetix.LCDriver.CBM20A.Pump.dll",
                                                                 "Calvetix.LCDriver.CBM20A.Pump.ControlIF");
-            _compControlInfo["BINPUMP"] = new ComponentControlInfo(EnumComponentID.BinaryPump,
+            _compControlInfo["BINPUMP"] = new ComponentControlInfo(EnumComponentID.BINPUMP,
                                                                    "Calvetix.LCDriver.CBM20A.Pump.dll",
                                                                    "Calvetix.LCDriver.CBM20A.Pump.ControlIF");
-            _compControlInfo["SAMPLER"] = new ComponentControlInfo(EnumComponentID.Sampler,
+            _compControlInfo["SAMPLER"] = new ComponentControlInfo(EnumComponentID.SAMPLER,
                                                                    "Calvetix.LCDriver.CBM20A.Autosampler.dll",
                                                                    "Calvetix.LCDriver.CBM20A.Autosampler.ControlIF");
-            _compControlInfo["OVEN"] = new ComponentControlInfo(EnumComponentID.ColumnOven,
+            _compControlInfo["OVEN"] = new ComponentControlInfo(EnumComponentID.OVEN,
                                                                 "Calvetix.LCDriver.CBM20A.Oven.dll",
                                                                 "Calvetix.LCDriver.CBM20A.Oven.ControlIF");
-            _compControlInfo["UV"] = new ComponentControlInfo(EnumComponentID.UVDetector,
+            _compControlInfo["UV"] = new ComponentControlInfo(EnumComponentID.UV,
                                                               "Calvetix.LCDriver.CBM20A.UVD.dll",
                                                               "Calvetix.LCDriver.CBM20A.UVD.ControlIF");
-            _compControlInfo["RF"] = new ComponentControlInfo(EnumComponentID.RFDetector,
+            _compControlInfo["RF"] = new ComponentControlInfo(EnumComponentID.RF,
                                                               "Calvetix.LCDriver.CBM20A.FLD.dll",
                                                               "Calvetix.LCDriver.CBM20A.FLD.ControlIF");
-            _compControlInfo["AD"] = new ComponentControlInfo(EnumComponentID.ChromatoAD,
+            _compControlInfo["AD"] = new ComponentControlInfo(EnumComponentID.AD,
                                                               "Calvetix.LCDriver.CBM20A.Analog.dll",
                                                               "Calvetix.LCDriver.CBM20A.Analog.ControlIF");
-            _compControlInfo["SUBCON"] = new ComponentControlInfo(EnumComponentID.Subcon,
+            _compControlInfo["SUBCON"] = new ComponentControlInfo(EnumComponentID.SUBCON,
                                                                   "Calvetix.LCDriver.CBM20A.Subcontroller.dll",
                                                                   "Calvetix.LCDriver.CBM20A.Subcontroller.ControlIF");
-            _compControlInfo["SUBCONB"] = new ComponentControlInfo(EnumComponentID.SubconB,
+            _compControlInfo["SUBCONB"] = new ComponentControlInfo(EnumComponentID.SUBCONB,
                                                                    "Calvetix.LCDriver.CBM20A.Subcontroller.dll",
                                                                    "Calvetix.LCDriver.CBM20A.Subcontroller.SubconbControlIF");
             _compControlInfo["PDA"] = new ComponentControlInfo(EnumComponentID.PDA,
                                                                "Calvetix.LCDriver.CBM20A.PDA.dll",
                                                                "Calvetix.LCDriver.CBM20A.PDA.ControlIF");
-            _compControlInfo["RID"] = new ComponentControlInfo(EnumComponentID.RIDetector,
+            _compControlInfo["RID"] = new ComponentControlInfo(EnumComponentID.RID,
                                                                "Calvetix.LCDriver.CBM20A.RID.dll",
                                                                "Calvetix.LCDriver.CBM20A.RID.ControlIF");
-            _compControlInfo["FRC"] = new ComponentControlInfo(EnumComponentID.FracCollector,
+            _compControlInfo["FRC"] = new ComponentControlInfo(EnumComponentID.FRC,
                                                                "Calvetix.LCDriver.CBM20A.FractionCollector.dll",
                                                                "Calvetix.LCDriver.CBM20A.FractionCollector.ControlIF");
         }

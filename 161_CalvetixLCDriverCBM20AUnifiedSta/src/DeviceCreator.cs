@@ -52,9 +52,9 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedStatus
         public static bool GetComponentID(string xmlConfigSettings, out EnumComponentID componentID, out EnumModulePort port)
         {
             // These defaults are what the caller gets when the Type text is not a defined enum
-            // name, so an unknown Type is handled as FCVASI and ends with port UVD.
-            componentID = EnumComponentID.FCVASI;
-            port = EnumModulePort.None;
+            // name, so an unknown Type is handled as SUBCONB and ends with port B.
+            componentID = EnumComponentID.SUBCONB;
+            port = EnumModulePort.A;
 
             System.Xml.XmlDocument xmlDoc = new System.Xml.XmlDocument();
             // No resolver is set, so external entities and DTDs in the settings text are not
@@ -73,14 +73,14 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedStatus
                     componentID = (EnumComponentID)Enum.Parse(typeof(EnumComponentID), compTypeString);                    
                 }
 
-                // モジュールポート情報（XMLがなければNone）
+                // モジュールポート情報（XMLがなければA）
                 switch (componentID)
                 {
-                    case EnumComponentID.Pump_A:
-                    case EnumComponentID.Pump_B:
-                    case EnumComponentID.Pump_C:
-                    case EnumComponentID.Pump_D:
-                    case EnumComponentID.PumpMax6:
+                    case EnumComponentID.ISO:
+                    case EnumComponentID.BGE:
+                    case EnumComponentID.TGE:
+                    case EnumComponentID.LPGE:
+                    case EnumComponentID.BINPUMP:
                         // ポンプの場合、モジュールポート情報を返す
                         string pumpPortString = xmlDoc.DocumentElement.SelectSingleNode("//ModuleConfig//ModulePort").InnerText;
                         if (Enum.IsDefined(typeof(EnumModulePort), pumpPortString))
@@ -88,9 +88,9 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedStatus
                             port = (EnumModulePort)Enum.Parse(typeof(EnumModulePort), pumpPortString);
                         }
                         break;
-                    case EnumComponentID.Oven:
-                    case EnumComponentID.UVD:
-                    case EnumComponentID.FLD:
+                    case EnumComponentID.OVEN:
+                    case EnumComponentID.UV:
+                    case EnumComponentID.RF:
                     case EnumComponentID.RID:
                         // オーブン等は共通のポート情報を返す
                         string componentPortString = xmlDoc.DocumentElement.SelectSingleNode("//ModulePort").InnerText;
@@ -99,44 +99,44 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedStatus
                             port = (EnumModulePort)Enum.Parse(typeof(EnumModulePort), componentPortString);
                         }
                         break;
-                    case EnumComponentID.AnalogInput:
+                    case EnumComponentID.AD:
                         // アナログはファン基板、UVDなどのコントローラ依存
                         string analogModel = xmlDoc.DocumentElement.SelectSingleNode("//Model").InnerText;
                         if (Enum.IsDefined(typeof(EnumAnalogType), analogModel))
                         {
                             switch ((EnumAnalogType)Enum.Parse(typeof(EnumAnalogType), analogModel))
                             {
-                                // PDA leaves port at its initial None.
-                                case EnumAnalogType.PDA:
-                                    // PDAなし：Noneを返す
+                                // Unknown leaves port at its initial A.
+                                case EnumAnalogType.Unknown:
+                                    // PDAなし：Aを返す
                                     break;
 
-                                case EnumAnalogType.FCV:
-                                    port = EnumModulePort.None;
+                                case EnumAnalogType.AD1:
+                                    port = EnumModulePort.A;
                                     break;
 
-                                case EnumAnalogType.UVD:
-                                    port = EnumModulePort.UVD;
+                                case EnumAnalogType.AD2:
+                                    port = EnumModulePort.B;
                                     break;
                             }
                         }
                         break;
 
-                    case EnumComponentID.FCV:
-                        port = EnumModulePort.None;
+                    case EnumComponentID.SUBCON:
+                        port = EnumModulePort.A;
                         break;
-                    case EnumComponentID.FCVASI:
-                        port = EnumModulePort.UVD;
+                    case EnumComponentID.SUBCONB:
+                        port = EnumModulePort.B;
                         break;
 
-                    // The system controller and autosampler keep None from the start of the
+                    // The system controller and autosampler keep A from the start of the
                     // method.
-                    case EnumComponentID.SystemController:
-                    case EnumComponentID.Autosampler:
+                    case EnumComponentID.SYSCON:
+                    case EnumComponentID.SAMPLER:
                         break;
 
                     default:
-                        port = EnumModulePort.None;
+                        port = EnumModulePort.A;
                         break;
 
                 }
@@ -203,7 +203,7 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedStatus
             string className = String.Empty;
             switch (componentID)
             {
-                case EnumComponentID.SystemController:
+                case EnumComponentID.SYSCON:
                     assemblyName = AssemblyName_SystemController;
                     switch (systemtype)
                     {
@@ -221,31 +221,31 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedStatus
                     }
                     break;
 
-                case EnumComponentID.Pump_A:
-                case EnumComponentID.Pump_B:
-                case EnumComponentID.Pump_C:
-                case EnumComponentID.Pump_D:
-                case EnumComponentID.PumpMax6:
+                case EnumComponentID.ISO:
+                case EnumComponentID.BGE:
+                case EnumComponentID.TGE:
+                case EnumComponentID.LPGE:
+                case EnumComponentID.BINPUMP:
                     assemblyName = AssemblyName_Pump;
                     className = string.Format("{0}.{1}", NameSpace_Pump, ClassName_StatusUI);
                     break;
 
-                case EnumComponentID.Autosampler:
+                case EnumComponentID.SAMPLER:
                     assemblyName = AssemblyName_Autosampler;
                     className = string.Format("{0}.{1}", NameSpace_Autosampler, ClassName_StatusUI);
                     break;
 
-                case EnumComponentID.Oven:
+                case EnumComponentID.OVEN:
                     assemblyName = AssemblyName_Oven;
                     className = string.Format("{0}.{1}", NameSpace_Oven, ClassName_StatusUI);
                     break;
 
-                case EnumComponentID.UVD:
+                case EnumComponentID.UV:
                     assemblyName = AssemblyName_UVD;
                     className = string.Format("{0}.{1}", NameSpace_UVD, ClassName_StatusUI);
                     break;
 
-                case EnumComponentID.FLD:
+                case EnumComponentID.RF:
                     assemblyName = AssemblyName_FLD;
                     className = string.Format("{0}.{1}", NameSpace_FLD, ClassName_StatusUI);
                     break;
@@ -255,20 +255,20 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedStatus
                     className = string.Format("{0}.{1}", NameSpace_RID, ClassName_StatusUI);
                     break;
 
-                case EnumComponentID.AnalogInput:
+                case EnumComponentID.AD:
                     assemblyName = AssemblyName_Analog;
                     className = string.Format("{0}.{1}", NameSpace_Analog, ClassName_StatusUI);
                     break;
 
                 // Both FCV kinds share the subcontroller panel; the two differ only in the port
                 // worked out in GetComponentID.
-                case EnumComponentID.FCV:
-                case EnumComponentID.FCVASI:
+                case EnumComponentID.SUBCON:
+                case EnumComponentID.SUBCONB:
                     assemblyName = AssemblyName_Subcontroller;
                     className = string.Format("{0}.{1}", NameSpace_Subcontroller, ClassName_StatusUI);
                     break;
 
-                case EnumComponentID.FractionCollector:
+                case EnumComponentID.FRC:
                     assemblyName = AssemblyName_FractionCollector;
                     className = string.Format("{0}.{1}", NameSpace_FractionCollector, ClassName_StatusUI);
                     break;

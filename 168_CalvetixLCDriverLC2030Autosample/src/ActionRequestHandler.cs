@@ -34,7 +34,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
         {
             // Stays OK only when a connection exists, no key lock is set and Purge returns true.
             IUCResourceResult result = UCResourceResult.OK;
-            // A null connection is reported as Error rather than InvalidOperation, so callers can
+            // A null connection is reported as Unavailable rather than AccessDenied, so callers can
             // tell a missing link from a refused or failed command.
             if (_control.CbmConnection == null)
             {
@@ -42,14 +42,14 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
                     MessageString.DirectCommand_Failed_NotConnected,
                     EnumActionCommand.Purge.ToString());
 
-                result = UCResourceResult.Create(EResourceResult.Error, errorMessage);
+                result = UCResourceResult.Create(EResourceResult.Unavailable, errorMessage);
             }
             else if (_control.CbmConnection.KeyLock || !_control.Purge())
             {
                 string errorMessage = string.Format(
                     MessageString.DirectCommand_Failed_FailedToExecute,
                     EnumActionCommand.Purge.ToString());
-                result = UCResourceResult.Create(EResourceResult.InvalidOperation, errorMessage);
+                result = UCResourceResult.Create(EResourceResult.AccessDenied, errorMessage);
             }
 
             return ResponseStringCreator.CreateResultData(result);
@@ -64,14 +64,14 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
                     MessageString.DirectCommand_Failed_NotConnected,
                     EnumActionCommand.Rinse.ToString());
 
-                result = UCResourceResult.Create(EResourceResult.Error, errorMessage);
+                result = UCResourceResult.Create(EResourceResult.Unavailable, errorMessage);
             }
             else if (_control.CbmConnection.KeyLock || !_control.Rinse())
             {
                 string errorMessage = string.Format(
                     MessageString.DirectCommand_Failed_FailedToExecute,
                     EnumActionCommand.Rinse.ToString());
-                result = UCResourceResult.Create(EResourceResult.InvalidOperation, errorMessage);
+                result = UCResourceResult.Create(EResourceResult.AccessDenied, errorMessage);
             }
 
             return ResponseStringCreator.CreateResultData(result);

@@ -20,7 +20,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 		/// type.
 		/// </summary>
 		static ConfigData() {
-			_xmlSerializer = new ConfigDataSerializer();
+			_xmlSerializer = new XmlSerializer(typeof(ConfigData));
 		}
 
 		internal static XmlSerializer Serializer
@@ -292,7 +292,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 		public ConfigData()
 		{
 			Version = VERSION;
-			Type = EnumComponentID.LC_Autosampler;
+			Type = EnumComponentID.SAMPLER;
 			ModelName = string.Empty;
 			SerialNumber = string.Empty;
 			ROMVersion = string.Empty;

@@ -9,7 +9,6 @@ using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.LCDriver.CbmNet;
 using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.CommonData.Resources;
-using Calvetix.LCDriver.CommonData.ResourceBundles;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.DataHelper.AuditTrail;
 using Calvetix.LCDriver.LC2030.IntegratedBaseData;
@@ -76,8 +75,8 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 				// With pretreatment optimization turned on, both modes are offered and
 				// pretreatment optimization is the default. Otherwise only Normal is offered.
 				return OptionalSettings.Settings.PretreatmentOptimizationEnabled ?
-						ESequenceProcessModes.PretretmentOptimization | ESequenceProcessModes.Normal
-						: ESequenceProcessModes.Normal;
+						ESequenceProcessModes.eNextSampleOverlap | ESequenceProcessModes.eNormalSequence
+						: ESequenceProcessModes.eNormalSequence;
 			}
 		}
 
@@ -85,8 +84,8 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 			get
 			{
 				return OptionalSettings.Settings.PretreatmentOptimizationEnabled ?
-						ESequenceProcessModes.PretretmentOptimization
-						: ESequenceProcessModes.Normal;
+						ESequenceProcessModes.eNextSampleOverlap
+						: ESequenceProcessModes.eNormalSequence;
 			}
 		}
 

@@ -37,7 +37,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 		public ConfigPropertyManager() :
 			base()
 		{
-			_componentType = EnumComponentID.LC_Autosampler;
+			_componentType = EnumComponentID.SAMPLER;
 			_model = EnumIntegratedLCModel.LC2030;
 		}
 
@@ -55,33 +55,36 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 			switch(_model) {
 				case EnumIntegratedLCModel.LC2030:
 				case EnumIntegratedLCModel.LC2030Plus:
-				case EnumIntegratedLCModel.NexeraX2:
+				case EnumIntegratedLCModel.LC2030C:
+				case EnumIntegratedLCModel.LC2030CPlus:
+				case EnumIntegratedLCModel.LC2030CS:
+				case EnumIntegratedLCModel.LC2030CLT:
+				case EnumIntegratedLCModel.LC2030CLTPlus:
+				case EnumIntegratedLCModel.OEM_AB100:
 					{
 						valDat2 = ValDat.LC2030_SamplerConfig.ResourceManager;
 						break;
 					}
-				case EnumIntegratedLCModel.LC2040:
-				case EnumIntegratedLCModel.LC2040Plus:
-				case EnumIntegratedLCModel.LC2040Lite:
-				case EnumIntegratedLCModel.LC2040LitePlus:
-				case EnumIntegratedLCModel.NexeraX2Lite:
+				case EnumIntegratedLCModel.LC2040C:
+				case EnumIntegratedLCModel.LC2040CPlus:
+				case EnumIntegratedLCModel.LC2040CLT:
+				case EnumIntegratedLCModel.LC2040CLTPlus:
+				case EnumIntegratedLCModel.LC2040CMT:
+				case EnumIntegratedLCModel.LC2040CMTPlus:
 					{
 						valDat2 = ValDat.LC2040_SamplerConfig.ResourceManager;
 						break;
 					}
-				case EnumIntegratedLCModel.LC2050:
-				case EnumIntegratedLCModel.LC2050Lite:
-				case EnumIntegratedLCModel.UltimateDIO:
-				case EnumIntegratedLCModel.UltimateDIOPlus:
+				case EnumIntegratedLCModel.LC2030C3D:
+				case EnumIntegratedLCModel.LC2030C3DPlus:
 					{
 						valDat2 = ValDat.LC2030_SamplerConfig.ResourceManager;
 						break;
 					}
-				case EnumIntegratedLCModel.LC2045:
-				case EnumIntegratedLCModel.LC2045Lite:
-				case EnumIntegratedLCModel.Nexera:
-				case EnumIntegratedLCModel.NexeraLite:
-				case EnumIntegratedLCModel.NexeraSFC:
+				case EnumIntegratedLCModel.LC2040C3D:
+				case EnumIntegratedLCModel.LC2040C3DPlus:
+				case EnumIntegratedLCModel.LC2040C3DMT:
+				case EnumIntegratedLCModel.LC2040C3DMTPlus:
 					{
 						valDat2 = ValDat.LC2040_SamplerConfig.ResourceManager;
 						break;

@@ -46,9 +46,9 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 
             switch (_configData.Model)
             {
-                case EnumIntegratedLCModel.FN_30AT1:
-                case EnumIntegratedLCModel.FN_20AB1:
-                case EnumIntegratedLCModel.FN_10AD1:
+                case EnumIntegratedLCModel.LC2030:
+                case EnumIntegratedLCModel.LC2030Plus:
+                case EnumIntegratedLCModel.OEM_AB100:
                     {
                         // Models in this group have no sample cooler, so no aux or monitor trace
                         // is offered.
@@ -56,22 +56,23 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
                         _numMonitorTraces = 0;
                         break;
                     }
-                case EnumIntegratedLCModel.FN_30AC1:
-                case EnumIntegratedLCModel.FN_30AC2:
-                case EnumIntegratedLCModel.FN_30AC3:
-                case EnumIntegratedLCModel.FN_30AC1PC:
-                case EnumIntegratedLCModel.FN_20AC1:
-                case EnumIntegratedLCModel.FN_20AC2:
-                case EnumIntegratedLCModel.FN_20AC3:
-                case EnumIntegratedLCModel.FN_30AC4:
-                case EnumIntegratedLCModel.FN_30AC4PC:
-                case EnumIntegratedLCModel.FN_20AC1PC:
-                case EnumIntegratedLCModel.FN_30AC5:
-                case EnumIntegratedLCModel.FN_20AC4:
-                case EnumIntegratedLCModel.FN_30AC5PC:
-                case EnumIntegratedLCModel.FN_10AD3:
-                case EnumIntegratedLCModel.FN_10AD3PC:
-                case EnumIntegratedLCModel.FN_30AC6:
+                case EnumIntegratedLCModel.LC2030C:
+                case EnumIntegratedLCModel.LC2030C3D:
+                case EnumIntegratedLCModel.LC2040C:
+                case EnumIntegratedLCModel.LC2040C3D:
+                case EnumIntegratedLCModel.LC2030CS:
+                case EnumIntegratedLCModel.LC2030CLT:
+                case EnumIntegratedLCModel.LC2040CLT:
+                case EnumIntegratedLCModel.LC2040CMT:
+                case EnumIntegratedLCModel.LC2040C3DMT:
+                case EnumIntegratedLCModel.LC2030CPlus:
+                case EnumIntegratedLCModel.LC2030C3DPlus:
+                case EnumIntegratedLCModel.LC2040CPlus:
+                case EnumIntegratedLCModel.LC2040C3DPlus:
+                case EnumIntegratedLCModel.LC2030CLTPlus:
+                case EnumIntegratedLCModel.LC2040CLTPlus:
+                case EnumIntegratedLCModel.LC2040CMTPlus:
+                case EnumIntegratedLCModel.LC2040C3DMTPlus:
                     {
                         // Cooler models report both temperatures. The counts equal the array
                         // lengths, so CreateTraceInfo_AC must fill every slot from 0 to 1.

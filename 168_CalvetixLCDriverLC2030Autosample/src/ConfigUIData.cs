@@ -574,7 +574,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 
         public string GetHelpID()
         {
-            return HelpProcedure.GetHelpID(HelpProcedure.EnumIntegratedLCHelpID.SAMPLER_Config_General);
+            return HelpProcedure.GetHelpID(HelpProcedure.EnumIntegratedLCHelpID.UC_Config_Modules_AutoSampler_AutoSampler);
         }
 
         public CommonData.EnumIntegratedLCModel GetModel()
@@ -683,7 +683,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
             this._configUISystemCheckData.ConfigUISystemCheckParameter = listSysCheck;
 
             _configUISystemCheckData.Title = CommonData.Resources.ComponentName.SAMPLER;
-            _configUISystemCheckData.HelpID = HelpProcedure.GetHelpID(HelpProcedure.EnumIntegratedLCHelpID.SAMPLER_Config_SystemCheck);
+            _configUISystemCheckData.HelpID = HelpProcedure.GetHelpID(HelpProcedure.EnumIntegratedLCHelpID.UC_Config_Modules_Autosampler_SystemCheck);
             // The read-only state is copied once, at load. A later SetReadonlyMode call does not
             // reach the system check data.
             _configUISystemCheckData.IsReadOnly = this.IsReadOnly;

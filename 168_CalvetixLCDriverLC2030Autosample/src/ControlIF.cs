@@ -10,7 +10,6 @@ using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.CommonData.Resources;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.LCBase;
-using Calvetix.LCDriver.LC2030.IntegratedBase;
 using Calvetix.UniversalControl;
 using Calvetix.UniversalControl.ControlInterfaces;
 using Calvetix.UniversalControl.DataInterfaces;
@@ -281,22 +280,23 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 
             switch (_configData.Model)
             {
-                case EnumIntegratedLCModel.LC_2030_3D:
-                case EnumIntegratedLCModel.LC_2030_3D_H:
-                case EnumIntegratedLCModel.LC_2050_3D:
-                case EnumIntegratedLCModel.LC_2050_3D_H:
-                case EnumIntegratedLCModel.LC_2030_3Dplus:
-                case EnumIntegratedLCModel.LC_2050_3Dplus:
-                case EnumIntegratedLCModel.LC_2030_3Dplus_H:
-                case EnumIntegratedLCModel.LC_2050_3Dplus_H:
-                case EnumIntegratedLCModel.LC_2040_3D:
-                case EnumIntegratedLCModel.LC_2040_3D_H:
-                case EnumIntegratedLCModel.LC_2060_3D:
-                case EnumIntegratedLCModel.LC_2060_3D_H:
-                case EnumIntegratedLCModel.LC_2040_3Dplus:
-                case EnumIntegratedLCModel.LC_2040_3Dplus_H:
-                case EnumIntegratedLCModel.LC_2060_3Dplus:
-                case EnumIntegratedLCModel.LC_2060_3Dplus_H:
+                case EnumIntegratedLCModel.LC2030C:
+                case EnumIntegratedLCModel.LC2030C3D:
+                case EnumIntegratedLCModel.LC2040C:
+                case EnumIntegratedLCModel.LC2040C3D:
+                case EnumIntegratedLCModel.LC2030CS:
+                case EnumIntegratedLCModel.LC2030CLT:
+                case EnumIntegratedLCModel.LC2040CLT:
+                case EnumIntegratedLCModel.LC2040CMT:
+                case EnumIntegratedLCModel.LC2040C3DMT:
+                case EnumIntegratedLCModel.LC2030CPlus:
+                case EnumIntegratedLCModel.LC2030C3DPlus:
+                case EnumIntegratedLCModel.LC2040CPlus:
+                case EnumIntegratedLCModel.LC2040C3DPlus:
+                case EnumIntegratedLCModel.LC2030CLTPlus:
+                case EnumIntegratedLCModel.LC2040CLTPlus:
+                case EnumIntegratedLCModel.LC2040CMTPlus:
+                case EnumIntegratedLCModel.LC2040C3DMTPlus:
                     index = STLOGTABLE[traceNumber - 1];
                     break;
             }
@@ -344,22 +344,23 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 
             switch (_configData.Model)
             {
-                case EnumIntegratedLCModel.LC_2030_3D:
-                case EnumIntegratedLCModel.LC_2030_3D_H:
-                case EnumIntegratedLCModel.LC_2050_3D:
-                case EnumIntegratedLCModel.LC_2050_3D_H:
-                case EnumIntegratedLCModel.LC_2030_3Dplus:
-                case EnumIntegratedLCModel.LC_2050_3Dplus:
-                case EnumIntegratedLCModel.LC_2030_3Dplus_H:
-                case EnumIntegratedLCModel.LC_2050_3Dplus_H:
-                case EnumIntegratedLCModel.LC_2040_3D:
-                case EnumIntegratedLCModel.LC_2040_3D_H:
-                case EnumIntegratedLCModel.LC_2060_3D:
-                case EnumIntegratedLCModel.LC_2060_3D_H:
-                case EnumIntegratedLCModel.LC_2040_3Dplus:
-                case EnumIntegratedLCModel.LC_2040_3Dplus_H:
-                case EnumIntegratedLCModel.LC_2060_3Dplus:
-                case EnumIntegratedLCModel.LC_2060_3Dplus_H:
+                case EnumIntegratedLCModel.LC2030C:
+                case EnumIntegratedLCModel.LC2030C3D:
+                case EnumIntegratedLCModel.LC2040C:
+                case EnumIntegratedLCModel.LC2040C3D:
+                case EnumIntegratedLCModel.LC2030CS:
+                case EnumIntegratedLCModel.LC2030CLT:
+                case EnumIntegratedLCModel.LC2040CLT:
+                case EnumIntegratedLCModel.LC2040CMT:
+                case EnumIntegratedLCModel.LC2040C3DMT:
+                case EnumIntegratedLCModel.LC2030CPlus:
+                case EnumIntegratedLCModel.LC2030C3DPlus:
+                case EnumIntegratedLCModel.LC2040CPlus:
+                case EnumIntegratedLCModel.LC2040C3DPlus:
+                case EnumIntegratedLCModel.LC2030CLTPlus:
+                case EnumIntegratedLCModel.LC2040CLTPlus:
+                case EnumIntegratedLCModel.LC2040CMTPlus:
+                case EnumIntegratedLCModel.LC2040C3DMTPlus:
                     index = MONITORTABLE[traceNumber - 1];
                     break;
             }
@@ -515,7 +516,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
             if (!ParseTrayVial(vial, out trayNo, out vialNo))
             {
                 throw ExceptionHelper.CreateUCControlException(
-                    EnumUCControlErrorCode.UCCONTROL_COMMAND_FAILED,
+                    UCControlException.UCActions.LogAndAbortSequence,
                     Properties.Resources.Message_InvalidVailNo, true);
             }
 
@@ -523,7 +524,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
             if (!CheckRack(trayNo))
             {
                 throw ExceptionHelper.CreateUCControlException(
-                    EnumUCControlErrorCode.UCCONTROL_COMMAND_FAILED,
+                    UCControlException.UCActions.LogAndAbortSequence,
                     Properties.Resources.Message_RackMismatch, true);
             }
 
@@ -531,7 +532,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
             if (!ValidateVial(trayNo, vialNo))
             {
                 throw ExceptionHelper.CreateUCControlException(
-                    EnumUCControlErrorCode.UCCONTROL_COMMAND_FAILED,
+                    UCControlException.UCActions.LogAndAbortSequence,
                     Properties.Resources.Message_InvalidVailNo, true);
             }
 
@@ -539,7 +540,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
             if (!ValidateVolume(volume))
             {
                 throw ExceptionHelper.CreateUCControlException(
-                    EnumUCControlErrorCode.UCCONTROL_COMMAND_FAILED,
+                    UCControlException.UCActions.LogAndAbortSequence,
                     Properties.Resources.Message_InvalidInjVol, true);
             }
 
@@ -586,10 +587,10 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
         {
             // The module must connect before old handlers are detached. If the connection fails,
             // the exception leaves the previous connection and its handlers in place.
-            _cnfNo = cbm.ConnectModule(EnumComponentID.Autosampler, 0, new string[] { string.Empty });
+            _cnfNo = cbm.ConnectModule(EnumComponentID.SAMPLER, 0, new string[] { string.Empty });
             if (_cnfNo < 0)
             {
-                throw ExceptionHelper.CreateUCControlException(EnumUCControlErrorCode.UCCONTROL_COMMAND_FAILED,
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence,
                     MessageString.IllegalConfig, true);
             }
 
@@ -703,8 +704,8 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
             // Monitor updates are ignored until device initialization finishes.
             if (!DeviceInitialized) return;
 
-            DeviceConnectionState = EDeviceConnectionStates.On;
-            DeviceReadyState = EDeviceReadyStates.Ready;
+            DeviceConnectionState = EDeviceConnectionStates.eOnline;
+            DeviceReadyState = EDeviceReadyStates.eReady;
 
             byte silst = _cbm.Mon.SILST;
             uint status1 = _cbm.Mon.STATUS1;
@@ -712,40 +713,40 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
             uint status3 = _cbm.Mon.STATUS3;
 
             // Error state
-            DeviceErrorState = ((status1 & (uint)SIL_STATUS1.ERROR) != 0) ? EDeviceErrorStates.Error : EDeviceErrorStates.Off;
+            DeviceErrorState = ((status1 & (uint)SIL_STATUS1.ERROR) != 0) ? EDeviceErrorStates.eError : EDeviceErrorStates.eNoError;
 
             // Run state
             EDeviceRunStates prevRunState = _systemRunState;
             // _systemRunState follows only the RUN bit. The displayed DeviceRunState is derived
             // separately, with injecting taking priority over prerun, then forced rinse, then the
             // RUN bit.
-            _systemRunState = ((status1 & (uint)SIL_STATUS1.RUN) != 0) ? EDeviceRunStates.PostRun : EDeviceRunStates.Ready;
+            _systemRunState = ((status1 & (uint)SIL_STATUS1.RUN) != 0) ? EDeviceRunStates.eRRun : EDeviceRunStates.eRIdle;
            
             // Injection or overlap activity counts as Running only while no purge is executing.
             if ((silst & 
                 ((int)SIL_SILST.INJECTION | (int)SIL_SILST.OVL)
                 ) != 0 && (status2 & (int)SIL_STATUS2.PUREXEC) == 0) // Injecting
             {
-                DeviceRunState = EDeviceRunStates.Running;
+                DeviceRunState = EDeviceRunStates.eRInjecting;
             }
             else if (((status3 & (uint)SIL_STATUS3.WAITPURGE) != 0 && (status2 & (uint)SIL_STATUS2.PUREXEC) == 0)) // Prerun
             {
-                DeviceRunState = EDeviceRunStates.EnterRun;
+                DeviceRunState = EDeviceRunStates.eRPrerun;
             }
             else if ((status3 & (uint)SIL_STATUS3.ABORT) != 0) // Forced Rinse
             {
-                DeviceRunState = EDeviceRunStates.Aborting;
+                DeviceRunState = EDeviceRunStates.eRPostrun;
             }
             else // PostRun, Ready
             {
-                DeviceRunState = ((status1 & (uint)SIL_STATUS1.RUN) != 0) ? EDeviceRunStates.PostRun : EDeviceRunStates.Ready;
+                DeviceRunState = ((status1 & (uint)SIL_STATUS1.RUN) != 0) ? EDeviceRunStates.eRRun : EDeviceRunStates.eRIdle;
             }
 
             // RunState is changed.
             if (_systemRunState != prevRunState)
             {
                 // RunState is changed from the other to "run".
-                if (_systemRunState == EDeviceRunStates.PostRun)
+                if (_systemRunState == EDeviceRunStates.eRRun)
                 {
                     OnEnterRunState();
                 }
@@ -784,7 +785,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
             if (_cbm.StInf(_cnfNo) == null)
             {
                 string message = MessageString.ConfigNotCorrect;
-                throw ExceptionHelper.CreateUCControlException(EnumUCControlErrorCode.UCCONTROL_COMMAND_FAILED, message, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, message, true);
             }
 
             // The maximum injection volume is compared after truncation to int, so 50.4 and 50.9
@@ -793,7 +794,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
             {
                 string message = MessageString.SIL_DifferentMaxInjVol;
                 string errMessage = string.Format("{0} ({1})", MessageString.ConfigNotCorrect, message);
-                throw ExceptionHelper.CreateUCControlException(EnumUCControlErrorCode.UCCONTROL_COMMAND_FAILED, errMessage, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, errMessage, true);
             }
         }
 
@@ -1018,7 +1019,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
             }
 
             // Par2
-            dst.UseOnTimeInjection = (silPar.Par1.ONTMINJ == 1);
+            dst.UseOnTimeInjection = (BitConverter.ToUInt16(silPar.Par1.ToByteArray(), (int)SIL_PAR.ONTMINJ * 2) == 1);
         }
 
         private LPRP[] CreatePreProg(MethodData data)
@@ -1588,7 +1589,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
             {
                 switch (_methodData.PretreatMode)
                 {
-                    case MethodData.EnumPretreatMode.NotUsed:
+                    case MethodData.EnumPretreatMode.Standard:
                         tbl.PFILE = (byte)0;
                         break;
                     case MethodData.EnumPretreatMode.Dilution:
@@ -1703,18 +1704,18 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
             int rackCode = GetRackCode(trayNo);
             // If no rack is detected, the check passes. A mismatch is reported only when a
             // detected rack differs from the method's plate for that side.
-            if (rackCode == (int)RACK_ID.RACK_NONE)
+            if (rackCode == (int)SILRack.RACKID_LC2030_NONE)
             {
                 return true;
             }
 
             EnumPlateType prmRackType = GetPlateTypeFromRackID(rackCode);
-            EnumPlateType methodRackType = EnumPlateType.Nothing;
+            EnumPlateType methodRackType = EnumPlateType.None;
             // With LR order, trays 1–2 are on the left rack and 3–4 on the right. With RL order,
             // trays 1 and 3 are left and 2 and 4 are right. The same mapping is repeated in
             // GetRackCode, ValidateVial, SetWaitRack, GetRackName and GetNeedelStroke, so all of
             // them must change together.
-            if (_configData.RackOrder == ConfigData.EnumRackOrder.LR)
+            if (_configData.RackOrder == ConfigData.EnumRackOrder.ColumnMajor)
             {
                 switch (trayNo)
                 {
@@ -1730,7 +1731,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
                         break;
                 }
             }
-            else // EnumRackOrder.RL
+            else // EnumRackOrder.RowMajor
             {
                 switch (trayNo)
                 {
@@ -1756,29 +1757,29 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 
         private EnumPlateType GetPlateTypeFromRackID(int rackID)
         {
-            EnumPlateType trayPlateType = EnumPlateType.Nothing;
+            EnumPlateType trayPlateType = EnumPlateType.None;
             switch (rackID)
             {
-                case (int)RACK_ID.RACK_1ML:
-                    trayPlateType = EnumPlateType.MicrocentrifugeTube1ml;
+                case (int)SILRack.RACKID_LC2030_1ML:
+                    trayPlateType = EnumPlateType.Vial_1mL;
                     break;
-                case (int)RACK_ID.RACK_4ML:
-                    trayPlateType = EnumPlateType.ScrewVial4ml;
+                case (int)SILRack.RACKID_LC2030_4ML:
+                    trayPlateType = EnumPlateType.Vial_4mL;
                     break;
-                case (int)RACK_ID.RACK_1P5ML:
-                    trayPlateType = EnumPlateType.Vial1p5ml;
+                case (int)SILRack.RACKID_LC2030_1P5ML:
+                    trayPlateType = EnumPlateType.Vial_1p5mL;
                     break;
-                case (int)RACK_ID.RACK_MTP96:
-                    trayPlateType = EnumPlateType.Microtiterplate96;
+                case (int)SILRack.RACKID_LC2030_MTP96:
+                    trayPlateType = EnumPlateType.MTP_96;
                     break;
-                case (int)RACK_ID.RACK_MTP384:
-                    trayPlateType = EnumPlateType.Microtiterplate384;
+                case (int)SILRack.RACKID_LC2030_MTP384:
+                    trayPlateType = EnumPlateType.MTP_384;
                     break;
-                case (int)RACK_ID.RACK_DWP96:
-                    trayPlateType = EnumPlateType.Deepwellplate96;
+                case (int)SILRack.RACKID_LC2030_DWP96:
+                    trayPlateType = EnumPlateType.DWP_96;
                     break;
-                case (int)RACK_ID.RACK_DWP384:
-                    trayPlateType = EnumPlateType.Deepwellplate384;
+                case (int)SILRack.RACKID_LC2030_DWP384:
+                    trayPlateType = EnumPlateType.DWP_384;
                     break;
                 default:
                     break;
@@ -1789,29 +1790,29 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 
         private int GetRackIDFromPlateType(EnumPlateType plateType)
         {
-            int rackID = (int)RACK_ID.RACK_NONE;
+            int rackID = (int)SILRack.RACKID_LC2030_NONE;
             switch (plateType)
             {
-                case EnumPlateType.MicrocentrifugeTube1ml:
-                    rackID = (int)RACK_ID.RACK_1ML;
+                case EnumPlateType.Vial_1mL:
+                    rackID = (int)SILRack.RACKID_LC2030_1ML;
                     break;
-                case EnumPlateType.ScrewVial4ml:
-                    rackID = (int)RACK_ID.RACK_4ML;
+                case EnumPlateType.Vial_4mL:
+                    rackID = (int)SILRack.RACKID_LC2030_4ML;
                     break;
-                case EnumPlateType.Vial1p5ml:
-                    rackID = (int)RACK_ID.RACK_1P5ML;
+                case EnumPlateType.Vial_1p5mL:
+                    rackID = (int)SILRack.RACKID_LC2030_1P5ML;
                     break;
-                case EnumPlateType.Microtiterplate96:
-                    rackID = (int)RACK_ID.RACK_MTP96;
+                case EnumPlateType.MTP_96:
+                    rackID = (int)SILRack.RACKID_LC2030_MTP96;
                     break;
-                case EnumPlateType.Microtiterplate384:
-                    rackID = (int)RACK_ID.RACK_MTP384;
+                case EnumPlateType.MTP_384:
+                    rackID = (int)SILRack.RACKID_LC2030_MTP384;
                     break;
-                case EnumPlateType.Deepwellplate96:
-                    rackID = (int)RACK_ID.RACK_DWP96;
+                case EnumPlateType.DWP_96:
+                    rackID = (int)SILRack.RACKID_LC2030_DWP96;
                     break;
-                case EnumPlateType.Deepwellplate384:
-                    rackID = (int)RACK_ID.RACK_DWP384;
+                case EnumPlateType.DWP_384:
+                    rackID = (int)SILRack.RACKID_LC2030_DWP384;
                     break;
                 default:
                     break;
@@ -1823,7 +1824,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
         private int GetRackCode(int trayNo)
         {
             int rackCode = 0;
-            if (_configData.RackOrder == ConfigData.EnumRackOrder.LR)
+            if (_configData.RackOrder == ConfigData.EnumRackOrder.ColumnMajor)
             {
                 switch (trayNo)
                 {
@@ -1839,7 +1840,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
                         break;
                 }
             }
-            else // EnumRackOrder.RL
+            else // EnumRackOrder.RowMajor
             {
                 switch (trayNo)
                 {
@@ -1880,8 +1881,8 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
             }
 
             int rackCode = 0;
-            EnumPlateType plateType = EnumPlateType.Nothing;
-            if (_configData.RackOrder == ConfigData.EnumRackOrder.LR)
+            EnumPlateType plateType = EnumPlateType.None;
+            if (_configData.RackOrder == ConfigData.EnumRackOrder.ColumnMajor)
             {
                 switch (trayNo)
                 {
@@ -1899,7 +1900,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
                         break;
                 }
             }
-            else // EnumRackOrder.RL
+            else // EnumRackOrder.RowMajor
             {
                 switch (trayNo)
                 {
@@ -1919,7 +1920,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
             }
 
             // No rack (Check Rack in Anlysis is Off.)
-            if (rackCode == (int)RACK_ID.RACK_NONE)
+            if (rackCode == (int)SILRack.RACKID_LC2030_NONE)
             {
                 if (_methodData.CheckRackInAnalysis)
                 {
@@ -1927,7 +1928,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
                 }
                 else
                 {
-                    rackCode = (int)RACK_ID.RACK_MTP384; // Set by default
+                    rackCode = (int)SILRack.RACKID_LC2030_MTP384; // Set by default
                 }
             }
             if (vialNo > SILRack.GetMaxVial_LC2030(rackCode))
@@ -1945,29 +1946,29 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
         /// <returns>Rack Code</returns>
         private int GetRackCode_LC2030(EnumPlateType plateType)
         {
-            int rackCode = (int)RACK_ID.RACK_NONE;
+            int rackCode = (int)SILRack.RACKID_LC2030_NONE;
             switch (plateType)
             {
-                case EnumPlateType.Vial1p5ml:
-                    rackCode = (int)RACK_ID.RACK_1P5ML;
+                case EnumPlateType.Vial_1p5mL:
+                    rackCode = (int)SILRack.RACKID_LC2030_1P5ML;
                     break;
-                case EnumPlateType.Microtiterplate96:
-                    rackCode = (int)RACK_ID.RACK_MTP96;
+                case EnumPlateType.MTP_96:
+                    rackCode = (int)SILRack.RACKID_LC2030_MTP96;
                     break;
-                case EnumPlateType.Microtiterplate384:
-                    rackCode = (int)RACK_ID.RACK_MTP384;
+                case EnumPlateType.MTP_384:
+                    rackCode = (int)SILRack.RACKID_LC2030_MTP384;
                     break;
-                case EnumPlateType.Deepwellplate96:
-                    rackCode = (int)RACK_ID.RACK_DWP96;
+                case EnumPlateType.DWP_96:
+                    rackCode = (int)SILRack.RACKID_LC2030_DWP96;
                     break;
-                case EnumPlateType.Deepwellplate384:
-                    rackCode = (int)RACK_ID.RACK_DWP384;
+                case EnumPlateType.DWP_384:
+                    rackCode = (int)SILRack.RACKID_LC2030_DWP384;
                     break;
-                case EnumPlateType.MicrocentrifugeTube1ml:
-                    rackCode = (int)RACK_ID.RACK_1ML;
+                case EnumPlateType.Vial_1mL:
+                    rackCode = (int)SILRack.RACKID_LC2030_1ML;
                     break;
-                case EnumPlateType.ScrewVial4ml:
-                    rackCode = (int)RACK_ID.RACK_4ML;
+                case EnumPlateType.Vial_4mL:
+                    rackCode = (int)SILRack.RACKID_LC2030_4ML;
                     break;
             }
 
@@ -1988,8 +1989,8 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
         {
             int trayPos = -1;
             int rackID = -1;
-            EnumPlateType plateType = EnumPlateType.Nothing;
-            if (_configData.RackOrder == ConfigData.EnumRackOrder.LR)
+            EnumPlateType plateType = EnumPlateType.None;
+            if (_configData.RackOrder == ConfigData.EnumRackOrder.ColumnMajor)
             {
                 switch (trayNo)
                 {
@@ -2007,7 +2008,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
                         break;
                 }
             }
-            else // EnumRackOrder.RL
+            else // EnumRackOrder.RowMajor
             {
                 switch (trayNo)
                 {
@@ -2064,7 +2065,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 
             // The audit-trail record is reported through the control-error channel with a
             // nonconformity code, in both localized and invariant-English text.
-            NotifyControlError(EnumUCControlErrorCode.NONCONFORMITY_DAT_REC, tvMessage, tvEnMessage);
+            NotifyControlError(ELogErrorCodes.eLogDataAuditTrailEntry, tvMessage, tvEnMessage);
         }
 
         private void GetRackName_LC2030(int trayNo, out string rackName, out string enRackName)
@@ -2077,8 +2078,8 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
                 return;
             }
 
-            int rackID = (int)RACK_ID.RACK_NONE;
-            if (_configData.RackOrder == ConfigData.EnumRackOrder.LR)
+            int rackID = (int)SILRack.RACKID_LC2030_NONE;
+            if (_configData.RackOrder == ConfigData.EnumRackOrder.ColumnMajor)
             {
                 switch (trayNo)
                 {
@@ -2094,7 +2095,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
                         break;
                 }
             }
-            else // EnumRackOrder.RL
+            else // EnumRackOrder.RowMajor
             {
                 switch (trayNo)
                 {
@@ -2113,31 +2114,31 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 
             switch (rackID)
             {
-                case (int)RACK_ID.RACK_1ML:
+                case (int)SILRack.RACKID_LC2030_1ML:
                     rackName = Properties.Resources.RackName_1ML;
                     enRackName = GetEnString("RackName_1ML");
                     break;
-                case (int)RACK_ID.RACK_4ML:
+                case (int)SILRack.RACKID_LC2030_4ML:
                     rackName = Properties.Resources.RackName_4ML;
                     enRackName = GetEnString("RackName_4ML");
                     break;
-                case (int)RACK_ID.RACK_1P5ML:
+                case (int)SILRack.RACKID_LC2030_1P5ML:
                     rackName = Properties.Resources.RackName_1P5ML;
                     enRackName = GetEnString("RackName_1P5ML");
                     break;
-                case (int)RACK_ID.RACK_MTP96:
+                case (int)SILRack.RACKID_LC2030_MTP96:
                     rackName = Properties.Resources.RackName_MTP96;
                     enRackName = GetEnString("RackName_MTP96");
                     break;
-                case (int)RACK_ID.RACK_MTP384:
+                case (int)SILRack.RACKID_LC2030_MTP384:
                     rackName = Properties.Resources.RackName_MTP384;
                     enRackName = GetEnString("RackName_MTP384");
                     break;
-                case (int)RACK_ID.RACK_DWP96:
+                case (int)SILRack.RACKID_LC2030_DWP96:
                     rackName = Properties.Resources.RackName_DWP96;
                     enRackName = GetEnString("RackName_DWP96");
                     break;
-                case (int)RACK_ID.RACK_DWP384:
+                case (int)SILRack.RACKID_LC2030_DWP384:
                     rackName = Properties.Resources.RackName_DWP384;
                     enRackName = GetEnString("RackName_DWP384");
                     break;
@@ -2154,7 +2155,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
             }
 
             byte rackDef = 0;
-            if (_configData.RackOrder == ConfigData.EnumRackOrder.LR)
+            if (_configData.RackOrder == ConfigData.EnumRackOrder.ColumnMajor)
             {
                 switch (trayNo)
                 {
@@ -2170,7 +2171,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
                         break;
                 }
             }
-            else // EnumRackOrder.RL
+            else // EnumRackOrder.RowMajor
             {
                 switch (trayNo)
                 {
@@ -2215,8 +2216,8 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
         private void SetSystemCheckParameters()
         {
             _cbm.ChkPar.SILNINJ = (uint)_configData.SystemCheck_MaxNumberOfNeedleSeal;
-            _cbm.ChkPar.SILNEEDLEINJ = (uint)_configData.SystemCheck_MaxNumberOfUsingNeedle;
-            _cbm.ChkPar.SILSAMPLELOOP = (uint)_configData.SystemCheck_MaxNumberOfSampleLoop;
+            _cbm.ChkPar.SILNINJ = (uint)_configData.SystemCheck_MaxNumberOfUsingNeedle;
+            _cbm.ChkPar.SILNLPV = (uint)_configData.SystemCheck_MaxNumberOfSampleLoop;
             _cbm.ChkPar.SILNVLR = (uint)_configData.SystemCheck_HighPressureValveRotations;
             _cbm.ChkPar.SILNVLRST = (uint)_configData.SystemCheck_HighPressureValveStatorUsed;
             _cbm.ChkPar.SILNLPV = (uint)_configData.SystemCheck_LowPressureValveRotations;

@@ -1,13 +1,10 @@
 using System.Xml.Serialization;
 
 using Calvetix.LCDriver.CommonData;
-using Calvetix.OperationLog;
 using Calvetix.LCDriver.DataHelper;
-using Calvetix.LCDriver.DataHelper.VersionInfo;
 using Calvetix.LCDriver.LC2030.IntegratedBaseData;                    // CBMDataクラスの分離
 using Calvetix.LCDriver.CBM20A.CommonData;                   // CBMDataクラスの分離
 
-using DriverCommon;
 
 namespace Calvetix.LCDriver.LC2030.Autosampler {
 	/// <summary>

@@ -323,10 +323,10 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
             {
                 EnumPlateType plateType = 0;
 
-                // b14Order maps odd trays to the left rack and even trays to the right rack; the
+                // RowMajor maps odd trays to the left rack and even trays to the right rack; the
                 // other order maps trays 1-2 to the left and 3-4 to the right. Any tray outside
                 // 1-4 keeps the zero plate type.
-                if (this._configData.RackOrder == ConfigData.EnumRackOrder.b14Order)
+                if (this._configData.RackOrder == ConfigData.EnumRackOrder.RowMajor)
                 {
                     switch (trayNo)
                     {
@@ -363,7 +363,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
                 {
                     int rackCode = 0;
 
-                    if (this._configData.RackOrder == ConfigData.EnumRackOrder.b14Order)
+                    if (this._configData.RackOrder == ConfigData.EnumRackOrder.RowMajor)
                     {
                         switch (trayNo)
                         {
@@ -393,7 +393,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
                     }
 
                     // Code 252 means no rack ID, so the count falls back to rack code 85, the same
-                    // code GetRackCode gives for PlateType12x4.
+                    // code GetRackCode gives for MTP_384.
                     if (rackCode == 252)
                     {
                         rackCode = 85;
@@ -433,14 +433,14 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
             decimal minVolume = (decimal)(1.0 / 10.0);
             if (volume < minVolume)
             {
-                error = string.Format(Resources.ErrorMessage_ValidateInjectionVolume, this.ValidVolumeRange);
+                error = string.Format(Properties.Resources.ErrorMessage_ValidateInjectionVolume, this.ValidVolumeRange);
                 return false;
             }
 
             decimal maxVolume = decimal.Round(this.MaximumInjectionVolume, 1);
             if (volume > maxVolume)
             {
-                error = string.Format(Resources.ErrorMessage_ValidateInjectionVolume, this.ValidVolumeRange);
+                error = string.Format(Properties.Resources.ErrorMessage_ValidateInjectionVolume, this.ValidVolumeRange);
                 return false;
             }
 
@@ -449,7 +449,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
             decimal threshold = (decimal)(100.0 / 10.0);
             if (threshold <= volume && volume != decimal.Floor(volume))
             {
-                error = string.Format(Resources.ErrorMessage_ValidateInjectionVolume, this.ValidVolumeRange);
+                error = string.Format(Properties.Resources.ErrorMessage_ValidateInjectionVolume, this.ValidVolumeRange);
                 return false;
             }
 
@@ -621,7 +621,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
                 {
                     // This uses the same tray-to-side mapping as GetMaxVialNo, and it must stay in
                     // step with it or validation and stepping will disagree.
-                    if (this._configData.RackOrder == ConfigData.EnumRackOrder.b14Order)
+                    if (this._configData.RackOrder == ConfigData.EnumRackOrder.RowMajor)
                     {
                         switch (trayNo)
                         {
@@ -656,7 +656,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
                     EnumPlateType plateType = 0;
                     if (this._methodData.CheckRackInAnalysis)
                     {
-                        if (this._configData.RackOrder == ConfigData.EnumRackOrder.b14Order)
+                        if (this._configData.RackOrder == ConfigData.EnumRackOrder.RowMajor)
                         {
                             switch (trayNo)
                             {
@@ -687,9 +687,9 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
                     }
                     else
                     {
-                        // Without rack checking in analysis, the limit is taken from the 12x4
+                        // Without rack checking in analysis, the limit is taken from the 384-well
                         // plate type.
-                        plateType = EnumPlateType.PlateType12x4;
+                        plateType = EnumPlateType.MTP_384;
                     }
 
                     // Validates vial with plate type
@@ -718,31 +718,31 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
             int rackCode = 252; // No Rack ID
             switch (plateType)
             {
-                case EnumPlateType.Plate24x4_1p5mL:
+                case EnumPlateType.Vial_1mL:
                     rackCode = 81;
                     break;
 
-                case EnumPlateType.Plate24x4_V_Shape:
+                case EnumPlateType.Vial_4mL:
                     rackCode = 82;
                     break;
 
-                case EnumPlateType.Plate24x4_8mL:
+                case EnumPlateType.Vial_1p5mL:
                     rackCode = 83;
                     break;
 
-                case EnumPlateType.PlateType6x8:
+                case EnumPlateType.MTP_96:
                     rackCode = 84;
                     break;
 
-                case EnumPlateType.PlateType12x4:
+                case EnumPlateType.MTP_384:
                     rackCode = 85;
                     break;
 
-                case EnumPlateType.PlateType54x2:
+                case EnumPlateType.DWP_96:
                     rackCode = 86;
                     break;
 
-                case EnumPlateType.PlateType24x6:
+                case EnumPlateType.DWP_384:
                     rackCode = 87;
                     break;
             }

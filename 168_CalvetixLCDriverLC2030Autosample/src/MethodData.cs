@@ -31,7 +31,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
         /// </summary>
         static MethodData()
         {
-            _xmlSerializer = new Serializers.MethodData.MethodDataSerializer();
+            _xmlSerializer = new System.Xml.Serialization.XmlSerializer(typeof(MethodData));
         }
 
         #endregion
@@ -264,7 +264,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
         {
             Version                         = MethodData.VERSION;
 
-            Type                            = EnumComponentID.Sampler;
+            Type                            = EnumComponentID.SAMPLER;
             TimeProgram                     = new List<TimeProgramData>();
             // Must be created before anything touches the forwarding properties, which read and
             // write this object directly.

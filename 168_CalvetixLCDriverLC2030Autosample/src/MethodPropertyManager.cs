@@ -13,7 +13,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
         {
             // Stays this model until the Model property is set, which must happen before
             // descriptions are loaded for another model's text to be used.
-            _model = EnumIntegratedLCModel.LC2030CHT;
+            _model = EnumIntegratedLCModel.LC2030;
         }
 
         protected sealed override void LoadPropertyDescriptionSimpleType()
@@ -31,33 +31,34 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
             switch(_model)
             {
                 case EnumIntegratedLCModel.LC2030:
-                case EnumIntegratedLCModel.LC2030_NANO:
-                case EnumIntegratedLCModel.LC2030_LWO:
-                case EnumIntegratedLCModel.LC2030_CO:
-                case EnumIntegratedLCModel.LC2030_COCO:
+                case EnumIntegratedLCModel.LC2030Plus:
+                case EnumIntegratedLCModel.LC2030C:
+                case EnumIntegratedLCModel.LC2030CPlus:
+                case EnumIntegratedLCModel.LC2030CS:
+                case EnumIntegratedLCModel.LC2030CLT:
+                case EnumIntegratedLCModel.LC2030CLTPlus:
+                case EnumIntegratedLCModel.OEM_AB100:
                     samplerDescsVD          = ValDat.LC2030_SamplerMethod.ResourceManager;
                     break;
-                case EnumIntegratedLCModel.LC2040_CO:
-                case EnumIntegratedLCModel.LC2040_COCO:
-                case EnumIntegratedLCModel.LC2040_NANO:
-                case EnumIntegratedLCModel.LC2040_LWO:
-                case EnumIntegratedLCModel.LC2045_CO:
+                case EnumIntegratedLCModel.LC2040C:
+                case EnumIntegratedLCModel.LC2040CPlus:
+                case EnumIntegratedLCModel.LC2040CLT:
+                case EnumIntegratedLCModel.LC2040CLTPlus:
+                case EnumIntegratedLCModel.LC2040CMT:
+                case EnumIntegratedLCModel.LC2040CMTPlus:
                     samplerDescsVD          = ValDat.LC2040_SamplerMethod.ResourceManager;
                     break;
-                case EnumIntegratedLCModel.LCMS2050:
-                case EnumIntegratedLCModel.LCMS2050_UC:
-                case EnumIntegratedLCModel.LCMS2050_NANO:
-                case EnumIntegratedLCModel.LCMS2050_LWO:
+                case EnumIntegratedLCModel.LC2030C3D:
+                case EnumIntegratedLCModel.LC2030C3DPlus:
                     samplerDescsVD          = ValDat.LC2030_SamplerMethod.ResourceManager;
                     break;
-                case EnumIntegratedLCModel.LCMS2050_CO:
-                case EnumIntegratedLCModel.LCMS2050_COCO:
-                case EnumIntegratedLCModel.LCMS2050_COCO_HDX:
-                case EnumIntegratedLCModel.LCMS2050_CO_HDX:
-                case EnumIntegratedLCModel.LCMS2050_SFC:
+                case EnumIntegratedLCModel.LC2040C3D:
+                case EnumIntegratedLCModel.LC2040C3DPlus:
+                case EnumIntegratedLCModel.LC2040C3DMT:
+                case EnumIntegratedLCModel.LC2040C3DMTPlus:
                     samplerDescsVD          = ValDat.LC2040_SamplerMethod.ResourceManager;
                     break;
-                // Any model not listed, including the constructor's default LC2030CHT, uses the
+                // Any model not listed, including the constructor's default LC2030, uses the
                 // LC2030 sampler descriptions.
                 default:
                     samplerDescsVD          = ValDat.LC2030_SamplerMethod.ResourceManager;

@@ -106,7 +106,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 						{
 							// The comment format must be set before the section is added, so the
 							// comment prints with the comment layout.
-							one_parameter.SetReportParameterFormat(new ReportParameterFormat.CommentParameterFormat());
+							one_parameter.SetReportParameterFormat(new DataHelper.ReportParameterFormat.CommentParameterFormat());
 							PretreatSection.Add(CommentSection);
 						}
 					}
@@ -132,7 +132,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 						ParameterData one_parameter = CommentSection.Parameter.FirstOrDefault(one_parameter1 => one_parameter1.ID == "Pretreat_Reagent_Comment");
 						if (one_parameter != null)
 						{
-							one_parameter.SetReportParameterFormat(new ReportParameterFormat.CommentParameterFormat());
+							one_parameter.SetReportParameterFormat(new DataHelper.ReportParameterFormat.CommentParameterFormat());
 							PretreatSection.Add(CommentSection);
 						}
 					}
@@ -167,7 +167,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 						ParameterData one_parameter = CommentSection.Parameter.FirstOrDefault(one_parameter1 => one_parameter1.ID == "Pretreat_CoInjection_Comment");
 						if (one_parameter != null)
 						{
-							one_parameter.SetReportParameterFormat(new ReportParameterFormat.CommentParameterFormat());
+							one_parameter.SetReportParameterFormat(new DataHelper.ReportParameterFormat.CommentParameterFormat());
 							PretreatSection.Add(CommentSection);
 						}
 					}

@@ -39,7 +39,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 
             //前処理の初期化
             var helpProcedureBase = new HelpProcedureBase( OptionalSettings_CBM20A.Settings.IntegratedLCHelpFileName );
-            _pretreatUI.SetHelpInformation( helpProcedureBase, HelpProcedure.GetHelpID( HelpProcedure.EnumIntegratedLCHelpID.AutosamplerPretreatUI ) );
+            _pretreatUI.SetHelpInformation( helpProcedureBase, HelpProcedure.GetHelpID( HelpProcedure.EnumIntegratedLCHelpID.UC_Method_Autosampler_Pretreatment ) );
             _pretreatUI.ViewModel = _data.PretreatViewModel;
             _pretreatUI.DirtyEvent += this._pretreatUI_DirtyEvent;
 

@@ -90,7 +90,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
             {
                 // On a switch to co-injection the current volume is pushed first, so the total and
                 // the cap are worked out from the volume now in this screen.
-                if (_pretreatViewModel.PretreatMode == PretreatData.EnumPretreatMode.CoInjection)
+                if (_pretreatViewModel.PretreatMode == PretreatData.EnumPretreatMode.Coinjection)
                     _pretreatViewModel.UpdateInjectionVolume(_injectionVolume.Value);
 
                 UpdateInjectionVolumeDesc();
@@ -107,7 +107,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
         {
             // Outside co-injection, and with advanced co-injection settings, the cap is the device
             // maximum read from the configuration.
-            if (_pretreatViewModel.PretreatMode != PretreatData.EnumPretreatMode.CoInjection)
+            if (_pretreatViewModel.PretreatMode != PretreatData.EnumPretreatMode.Coinjection)
             {
                 _injectionVolumeIdentification.Max = _injectionMaxVolume;
                 return;
@@ -298,7 +298,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 
         private void OnSetInjectionVolume()
         {
-            if (_pretreatViewModel != null && this._pretreatViewModel.PretreatMode != PretreatData.EnumPretreatMode.CoInjection)
+            if (_pretreatViewModel != null && this._pretreatViewModel.PretreatMode != PretreatData.EnumPretreatMode.Coinjection)
                     return;
 
             if (OptionalSettings.Settings.MethodVolumeEnabled)
@@ -590,8 +590,8 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
         /// </summary>
         void OnRackSettingsChanged()
         {
-            IRackSettings rackL = _configData.RackOrder == EnumRackOrder.LR ? new RackSettings(_rackLPlate, 1, 2, this._specifyRack) : new RackSettings(_rackLPlate, 1, 3, this._specifyRack);
-            IRackSettings rackR = _configData.RackOrder == EnumRackOrder.LR ? new RackSettings(_rackRPlate, 3, 4, this._specifyRack) : new RackSettings(_rackRPlate, 2, 4, this._specifyRack);
+            IRackSettings rackL = _configData.RackOrder == ConfigData.EnumRackOrder.ColumnMajor ? new RackSettings(_rackLPlate, 1, 2, this._specifyRack) : new RackSettings(_rackLPlate, 1, 3, this._specifyRack);
+            IRackSettings rackR = _configData.RackOrder == ConfigData.EnumRackOrder.ColumnMajor ? new RackSettings(_rackRPlate, 3, 4, this._specifyRack) : new RackSettings(_rackRPlate, 2, 4, this._specifyRack);
 
             this._pretreatViewModel.UpdateRackSettings(new List<IRackSettings>() { rackL, rackR }, this._specifyRack);
         }
@@ -976,7 +976,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
         private void setInjectionSettings()
         {
             InjectionSettings setting = new InjectionSettings();
-            setting.InjectionType = EnumInjectionType.Standard;
+            setting.InjectionType = EnumInjectionType.Direct;
             // The configured maximum is cast to int, so any fractional part is dropped.
             setting.MaxInjectionVolume = (int)_configData.MaximumInjectionVolume;
             this._pretreatViewModel.SetInjectionSettings(setting);
@@ -994,16 +994,15 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
             switch (model)
             {
                 case EnumIntegratedLCModel.LC2030Plus:
-                case EnumIntegratedLCModel.LC2050Plus:
-                case EnumIntegratedLCModel.LC2040350Plus:
-                case EnumIntegratedLCModel.LC2040510Plus:
+                case EnumIntegratedLCModel.LC2030CPlus:
+                case EnumIntegratedLCModel.LC2030C3DPlus:
+                case EnumIntegratedLCModel.LC2040CPlus:
+                case EnumIntegratedLCModel.LC2040C3DPlus:
                     return true;
-                case EnumIntegratedLCModel.LC2040450SPlus:
-                case EnumIntegratedLCModel.LC2060450SPlus:
-                case EnumIntegratedLCModel.LC2070450SPlus:
-                case EnumIntegratedLCModel.LC2040520SPlus:
-                case EnumIntegratedLCModel.LC2060520SPlus:
-                case EnumIntegratedLCModel.LC2070520SPlus:
+                case EnumIntegratedLCModel.LC2030CLTPlus:
+                case EnumIntegratedLCModel.LC2040CLTPlus:
+                case EnumIntegratedLCModel.LC2040CMTPlus:
+                case EnumIntegratedLCModel.LC2040C3DMTPlus:
                     return false;
                 default:
                     return true; // 後続処理に続けるためにtrueを返す
@@ -1023,8 +1022,8 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 
             // Only Plus models reach this point. Others get no pretreat mode list and no pretreat
             // limits.
-            List<PretreatData.EnumPretreatMode> modeList = new List<PretreatData.EnumPretreatMode>() { PretreatData.EnumPretreatMode.Standard, PretreatData.EnumPretreatMode.Dilution, PretreatData.EnumPretreatMode.Reagent, PretreatData.EnumPretreatMode.CoInjection };
-            List<PretreatData.EnumDiluentVialMode> diluentModeList = new List<PretreatData.EnumDiluentVialMode>() { PretreatData.EnumDiluentVialMode.WashWater  };
+            List<PretreatData.EnumPretreatMode> modeList = new List<PretreatData.EnumPretreatMode>() { PretreatData.EnumPretreatMode.Standard, PretreatData.EnumPretreatMode.Dilution, PretreatData.EnumPretreatMode.Reagent, PretreatData.EnumPretreatMode.Coinjection };
+            List<PretreatData.EnumDiluentVialMode> diluentModeList = new List<PretreatData.EnumDiluentVialMode>() { PretreatData.EnumDiluentVialMode.R0  };
             _pretreatViewModel.SetPretreatModeList(modeList, diluentModeList, null);
 
 #region プロパティ設定
@@ -1461,7 +1460,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
                     return PretreatData.EnumPretreatMode.Reagent;
 
                 case MethodData.EnumPretreatMode.CoInjection:
-                    return PretreatData.EnumPretreatMode.CoInjection;
+                    return PretreatData.EnumPretreatMode.Coinjection;
 
                 default:
                     return PretreatData.EnumPretreatMode.Standard;
@@ -1637,7 +1636,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
                 case PretreatData.EnumPretreatMode.Reagent:
                     return MethodData.EnumPretreatMode.Reagent;
 
-                case PretreatData.EnumPretreatMode.CoInjection:
+                case PretreatData.EnumPretreatMode.Coinjection:
                     return MethodData.EnumPretreatMode.CoInjection;
 
                 default:
@@ -1719,7 +1718,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
         /// </summary>
         public string GetHelpID()
         {
-            return HelpProcedure.GetHelpID(HelpProcedure.EnumIntegratedLCHelpID.LCIntegratedAutoSampler);
+            return HelpProcedure.GetHelpID(HelpProcedure.EnumIntegratedLCHelpID.UC_Method_Autosampler_Autosampler);
         }
 
         /// <summary>

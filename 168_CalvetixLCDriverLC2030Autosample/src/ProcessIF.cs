@@ -213,8 +213,8 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
                 {
                     // Both modes that overlap with the next analysis count as active; any other
                     // mode, and any value added later, falls to false.
-                    case MethodData.EnumPretreatmentOverlapMode.NextAnalysis:
-                    case MethodData.EnumPretreatmentOverlapMode.PretreatmentOrNextAnalysis:
+                    case MethodData.EnumPretreatmentOverlapMode.Automatic:
+                    case MethodData.EnumPretreatmentOverlapMode.Manual:
                         ret = true;
                         break;
                     default:

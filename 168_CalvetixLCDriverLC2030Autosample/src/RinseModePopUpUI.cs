@@ -105,7 +105,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 				// argument is the input step, 10 to the minus number of decimals: 0 decimals gives
 				// 1, and 2 gives 0.01.
 				this._errorProvider.SetError(this._ultraNumeric,
-					string.Format(Resources.ErrorMessage_InvalidRange, this._minRinseDipTime, this._maxRinseDipTime,
+					string.Format(Properties.Resources.ErrorMessage_InvalidRange, this._minRinseDipTime, this._maxRinseDipTime,
 					Math.Pow(10, -1 * this._decimalPointDipRinseTime)));
 				result = false;
 			}
@@ -122,16 +122,16 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 			switch (rinseMode)
 			{
 				case MethodData.EnumRinseMode.NoRinsing:
-					result = Resources.RinseMode_NoRinsing;
+					result = Properties.Resources.RinseMode_NoRinsing;
 					break;
 				case MethodData.EnumRinseMode.BeforeAspiration:
-					result = Resources.RinseMode_BeforeAspiration;
+					result = Properties.Resources.RinseMode_BeforeAspiration;
 					break;
 				case MethodData.EnumRinseMode.AfterAspiration:
-					result = Resources.RinseMode_AfterAspiration;
+					result = Properties.Resources.RinseMode_AfterAspiration;
 					break;
 				case MethodData.EnumRinseMode.BeforeAfterAspiration:
-					result = Resources.RinseMode_BeforeAfterAspiration;
+					result = Properties.Resources.RinseMode_BeforeAfterAspiration;
 					break;
 			}
 			return result;
@@ -146,7 +146,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 			MethodData.EnumRinseMode rinseMode, string dipTime)
 		{
 			// The dip time comes in already formatted as text.
-			return string.Format(Resources.RinseModeDipTime,
+			return string.Format(Properties.Resources.RinseModeDipTime,
 				RinseModePopUpUI.GetRinseModeText(rinseMode), dipTime);
 		}
 

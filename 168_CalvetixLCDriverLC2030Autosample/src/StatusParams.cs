@@ -22,8 +22,8 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
         /// <summary> サンプラ装置状態 </summary>
         private const int IDX_STATUS4 = 1199;
 
-        /// <summary> モデル(初期値はSAMPLER_COMBINED) </summary>
-        private EnumIntegratedLCModel _model = EnumIntegratedLCModel.SAMPLER_COMBINED;
+        /// <summary> モデル(初期値はLC2030C) </summary>
+        private EnumIntegratedLCModel _model = EnumIntegratedLCModel.LC2030C;
 
         /// <summary>
         /// パラメータマップを読み込みます。
@@ -35,25 +35,26 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
             {
                 // Every sampler model listed here uses the same status map. A model not listed
                 // loads no map at all, so add new sampler models here.
-                case EnumIntegratedLCModel.SAMPLER:
-                case EnumIntegratedLCModel.SAMPLER_COMBINED:
-                case EnumIntegratedLCModel.SAMPLER_SINGLE:
-                case EnumIntegratedLCModel.SAMPLER_SINGLE_UV_VIS:
-                case EnumIntegratedLCModel.SAMPLER_SINGLE_Kit:
-                case EnumIntegratedLCModel.SAMPLER_SINGLE_UV_VIS_Kit:
-                case EnumIntegratedLCModel.SAMPLER_COMBINED_Kit:
-                case EnumIntegratedLCModel.SAMPLER_SINGLE_Container_Rack:
-                case EnumIntegratedLCModel.SAMPLER_SINGLE_UV_VIS_Container_Rack:
-                case EnumIntegratedLCModel.SAMPLER_COMBINED_Container_Rack:
-                case EnumIntegratedLCModel.SAMPLER_SINGLE_STD:
-                case EnumIntegratedLCModel.SAMPLER_SINGLE_UV_VIS_STD:
-                case EnumIntegratedLCModel.SAMPLER_COMBINED_STD:
-                case EnumIntegratedLCModel.SAMPLER_SINGLE_Container_STD:
-                case EnumIntegratedLCModel.SAMPLER_SINGLE_UV_VIS_Container_STD:
-                case EnumIntegratedLCModel.SAMPLER_COMBINED_Container_STD:
-                case EnumIntegratedLCModel.SAMPLER_SINGLE_SchottGLPVials_Kit:
-                case EnumIntegratedLCModel.SAMPLER_SINGLE_UV_VIS_SchottGLPVials_Kit:
-                case EnumIntegratedLCModel.SAMPLER_COMBINED_SchottGLPVials_Kit:
+                case EnumIntegratedLCModel.LC2030:
+                case EnumIntegratedLCModel.LC2030Plus:
+                case EnumIntegratedLCModel.OEM_AB100:
+                case EnumIntegratedLCModel.LC2030C:
+                case EnumIntegratedLCModel.LC2030C3D:
+                case EnumIntegratedLCModel.LC2040C:
+                case EnumIntegratedLCModel.LC2040C3D:
+                case EnumIntegratedLCModel.LC2030CS:
+                case EnumIntegratedLCModel.LC2030CLT:
+                case EnumIntegratedLCModel.LC2040CLT:
+                case EnumIntegratedLCModel.LC2040CMT:
+                case EnumIntegratedLCModel.LC2040C3DMT:
+                case EnumIntegratedLCModel.LC2030CPlus:
+                case EnumIntegratedLCModel.LC2030C3DPlus:
+                case EnumIntegratedLCModel.LC2040CPlus:
+                case EnumIntegratedLCModel.LC2040C3DPlus:
+                case EnumIntegratedLCModel.LC2030CLTPlus:
+                case EnumIntegratedLCModel.LC2040CLTPlus:
+                case EnumIntegratedLCModel.LC2040CMTPlus:
+                case EnumIntegratedLCModel.LC2040C3DMTPlus:
                     this.LoadParameterMap(ValDat.Sampler_StatusParamMap.ResourceManager);
                     break;
             }

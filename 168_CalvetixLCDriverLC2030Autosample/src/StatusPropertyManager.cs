@@ -31,23 +31,23 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
             {
                 // Every single and combined sampler model listed here also gets the cooler-model
                 // descriptions. A new model without this case loses the cooler entries.
-                case EnumIntegratedLCModel.SAMPLER_SINGLE:
-                case EnumIntegratedLCModel.SAMPLER_SINGLE_UV_VIS:
-                case EnumIntegratedLCModel.SAMPLER_SINGLE_Kit:
-                case EnumIntegratedLCModel.SAMPLER_SINGLE_UV_VIS_Kit:
-                case EnumIntegratedLCModel.SAMPLER_SINGLE_Container_Rack:
-                case EnumIntegratedLCModel.SAMPLER_SINGLE_UV_VIS_Container_Rack:
-                case EnumIntegratedLCModel.SAMPLER_SINGLE_STD:
-                case EnumIntegratedLCModel.SAMPLER_SINGLE_Container_STD:
-                case EnumIntegratedLCModel.SAMPLER_SINGLE_UV_VIS_Container_STD:
-                case EnumIntegratedLCModel.SAMPLER_SINGLE_SchottGLPVials_Kit:
-                case EnumIntegratedLCModel.SAMPLER_SINGLE_UV_VIS_SchottGLPVials_Kit:
-                case EnumIntegratedLCModel.SAMPLER_COMBINED:
-                case EnumIntegratedLCModel.SAMPLER_COMBINED_Kit:
-                case EnumIntegratedLCModel.SAMPLER_COMBINED_Container_Rack:
-                case EnumIntegratedLCModel.SAMPLER_COMBINED_STD:
-                case EnumIntegratedLCModel.SAMPLER_COMBINED_Container_STD:
-                case EnumIntegratedLCModel.SAMPLER_COMBINED_SchottGLPVials_Kit:
+                case EnumIntegratedLCModel.LC2030C:
+                case EnumIntegratedLCModel.LC2030C3D:
+                case EnumIntegratedLCModel.LC2040C:
+                case EnumIntegratedLCModel.LC2040C3D:
+                case EnumIntegratedLCModel.LC2030CS:
+                case EnumIntegratedLCModel.LC2030CLT:
+                case EnumIntegratedLCModel.LC2040CLT:
+                case EnumIntegratedLCModel.LC2040CMT:
+                case EnumIntegratedLCModel.LC2040C3DMT:
+                case EnumIntegratedLCModel.LC2030CPlus:
+                case EnumIntegratedLCModel.LC2030C3DPlus:
+                case EnumIntegratedLCModel.LC2040CPlus:
+                case EnumIntegratedLCModel.LC2040C3DPlus:
+                case EnumIntegratedLCModel.LC2030CLTPlus:
+                case EnumIntegratedLCModel.LC2040CLTPlus:
+                case EnumIntegratedLCModel.LC2040CMTPlus:
+                case EnumIntegratedLCModel.LC2040C3DMTPlus:
                     csrm = CoolerModel_SamplerStatus.ResourceManager;
                     break;
             }

@@ -9,6 +9,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
     using Calvetix.LCDriver.LC2030.Autosampler.Tiles;
     using Calvetix.LCDriver.LC2030.IntegratedBaseData;
     using Calvetix.LCDriver.LC2030.IntegratedBaseUI;
+    using Calvetix.LCDriver.LCBaseUI;
 
     /// <summary>
     /// ステータス情報の表示用のコンポーネントです。

@@ -294,7 +294,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
         {
             // Power-down is treated like a lost connection, so all values are cleared even when
             // the link is still online.
-            if (data.ConnectionState != EDeviceConnectionStates.Online
+            if (data.ConnectionState != EDeviceConnectionStates.eOnline
                 || _isPowerDown)
             {
                 OfflineStatusData();

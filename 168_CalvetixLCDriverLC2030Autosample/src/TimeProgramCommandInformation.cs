@@ -45,7 +45,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
                 return null;
             }
 
-            TimeProgramConstant.EnumAutosamplerCommand command = TimeProgramConstant.EnumAutosamplerCommand.UnKnown;
+            TimeProgramConstant.EnumAutosamplerCommand command = TimeProgramConstant.EnumAutosamplerCommand.Unknown;
             if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_AUTOSAMPLER_INJECT)
             {
                 command = TimeProgramConstant.EnumAutosamplerCommand.Inject;
@@ -94,7 +94,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
             {
                 foreach (IUCKeyValue entry in CommandCollection.Entries)
                 {
-                    TimeProgramConstant.EnumAutosamplerCommand command = TimeProgramConstant.EnumAutosamplerCommand.UnKnown;
+                    TimeProgramConstant.EnumAutosamplerCommand command = TimeProgramConstant.EnumAutosamplerCommand.Unknown;
                     string commandString = string.Empty;
                     command = GetCommand(entry);
                     commandString = GetCommandText(entry);
@@ -106,7 +106,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 
                     // Entries that map to no known command are skipped, and the list is created
                     // lazily so an all-unknown collection yields null.
-                    if (command != TimeProgramConstant.EnumAutosamplerCommand.UnKnown)
+                    if (command != TimeProgramConstant.EnumAutosamplerCommand.Unknown)
                     {
                         if (commnadList == null)
                         {
@@ -122,7 +122,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 
         private TimeProgramConstant.EnumAutosamplerCommand GetCommand(IUCKeyValue entry)
         {
-            TimeProgramConstant.EnumAutosamplerCommand command = TimeProgramConstant.EnumAutosamplerCommand.UnKnown;
+            TimeProgramConstant.EnumAutosamplerCommand command = TimeProgramConstant.EnumAutosamplerCommand.Unknown;
             // Every entry maps to UnKnown unless this instance was built for the autosampler
             // module.
             if (entry != null && ModuleType == TimeProgramConstant.EnumModule.Autosampler)

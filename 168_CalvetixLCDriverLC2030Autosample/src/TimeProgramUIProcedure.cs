@@ -1,5 +1,5 @@
 using Calvetix.LCDriver.CommonData;
-using Calvetix.LCDriver.CommonData.TimeProgramData;
+using static Calvetix.LCDriver.CommonData.TimeProgramData;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.LCBase;
 using Calvetix.LCDriver.LCBaseUI;
@@ -25,7 +25,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
             CommandBase createdCommand = null;
 
             TimeProgramConstant.EnumAutosamplerCommand commandType =
-                TimeProgramConstant.EnumAutosamplerCommand.UnKnown;
+                TimeProgramConstant.EnumAutosamplerCommand.Unknown;
             if (command is TimeProgramConstant.EnumAutosamplerCommand)
             {
                 commandType = (TimeProgramConstant.EnumAutosamplerCommand)command;

@@ -1,7 +1,6 @@
 using System;
 using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.LCDriver.DataHelper;
-using Calvetix.UniversalControl.Logger;
 
 namespace Calvetix.LCDriver.LC2030.Autosampler
 {

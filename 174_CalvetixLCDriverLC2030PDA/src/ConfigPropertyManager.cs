@@ -29,8 +29,8 @@ namespace Calvetix.LCDriver.LC2030.PDA
         public ConfigPropertyManager () {
             // Defaults only; ConfigUIData.Set overwrites both with the values read from the loaded
             // data before the descriptions are loaded.
-            _componentType = EnumComponentID.PDAComponent;
-            _model = EnumIntegratedLCModel.PDA;
+            _componentType = EnumComponentID.PDA;
+            _model = EnumIntegratedLCModel.LC2030;
         }
 
         /// <summary>

@@ -1,6 +1,6 @@
 using IntegratedResources = global::Calvetix.LCDriver.LC2030.PDA.Resources;
 using IntegratedReport = global::Calvetix.LCDriver.LC2030.PDA.Report;
-using Report = global::Calvetix.LCDriver.LCBase;
+using ReportBase = global::Calvetix.LCDriver.LCBase;
 using DataHelper = global::Calvetix.LCDriver.DataHelper;
 using ValDat = global::Calvetix.LCDriver.LC2030.PDA.ValDat;
 using CommonData = Calvetix.LCDriver.CommonData ; 
@@ -21,7 +21,7 @@ namespace Calvetix.LCDriver.LC2030.PDA
 
             // One factory builds every section, and the section names passed below are looked up
             // in the ConfigReportSection resources.
-            Report.SectionReportDataFactory sectionDataReportDataFactory = new Report.SectionReportDataFactory(new Report.ParameterDataFactory(new Report.DefaultStringValueProvider(new DataHelper.NamedValueResoucreHelper(IntegratedResources.NamedValues.ResourceManager))), IntegratedReport.ConfigReportSection.ResourceManager);
+            ReportBase.SectionReportDataFactory sectionDataReportDataFactory = new ReportBase.SectionReportDataFactory(new ReportBase.ParameterDataFactory(new ReportBase.DefaultStringValueProvider(new DataHelper.NamedValueResoucreHelper(IntegratedResources.NamedValues.ResourceManager))), IntegratedReport.ConfigReportSection.ResourceManager);
             {
                 // The "General" section is added before "SystemCheckSettings", and this order is
                 // the order of the sections in the report.

@@ -1,5 +1,4 @@
 using Calvetix.LCDriver.DataHelper;
-using Calvetix.DriverCommon;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.UniversalControl;

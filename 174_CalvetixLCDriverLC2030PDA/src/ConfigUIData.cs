@@ -240,7 +240,7 @@ namespace Calvetix.LCDriver.LC2030.PDA
 
         public string GetHelpID()
         {
-            return IntegratedBaseUI.HelpProcedure.GetHelpID(IntegratedBaseUI.HelpProcedure.EnumIntegratedLCHelpID.Configuration);
+            return IntegratedBaseUI.HelpProcedure.GetHelpID(IntegratedBaseUI.HelpProcedure.EnumIntegratedLCHelpID.UC_Config_Modules_PDADetector_PDADetector);
         }
 
         public EnumIntegratedLCModel GetModel()
@@ -298,7 +298,7 @@ namespace Calvetix.LCDriver.LC2030.PDA
             _configUISystemCheckData.ConfigUISystemCheckParameter = systemCheckParameterList;
 
             _configUISystemCheckData.Title = CommonData.Resources.ComponentName.PDA;
-            _configUISystemCheckData.HelpID = IntegratedBaseUI.HelpProcedure.GetHelpID(IntegratedBaseUI.HelpProcedure.EnumIntegratedLCHelpID.SystemCheckPda);
+            _configUISystemCheckData.HelpID = IntegratedBaseUI.HelpProcedure.GetHelpID(IntegratedBaseUI.HelpProcedure.EnumIntegratedLCHelpID.UC_Config_Modules_PDADetector_SystemCheck);
             // Captures the mode in force at load time; ConfigUI refreshes this flag again whenever
             // the data is requested.
             _configUISystemCheckData.IsReadOnly = base.ReadOnly;

@@ -4,7 +4,6 @@ using System.Xml.Serialization;
 using System.Resources;
 using System.Xml;
 using System.IO;
-using Calvetix.Infrastructure;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.CbmNet;
 using Calvetix.LCDriver.CommonData;
@@ -223,7 +222,7 @@ namespace Calvetix.LCDriver.LC2030.PDA
         
         public bool DemoMode { get { return false; } } // Not Support
         
-        public EnumPDAType Model { get { return EnumPDAType.BELRARO; } }
+        public EnumPDAType Model { get { return EnumPDAType.LC2030; } }
 
         #endregion
 
@@ -232,10 +231,10 @@ namespace Calvetix.LCDriver.LC2030.PDA
         {
             // A negative configuration number means the module could not be registered. The
             // exception is thrown before _cbm is stored, so no CBM is kept.
-            _cnfNo = cbm.ConnectModule(EnumComponentID.LC_PdaBELRARO, 0, new string[]{string.Empty});
+            _cnfNo = cbm.ConnectModule(EnumComponentID.PDA, 0, new string[]{string.Empty});
             if (_cnfNo < 0)
             {
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.InitializeDevice,
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence,
                                                                MessageString.IllegalConfig, true);
             }
             _cbm = cbm; 
@@ -869,17 +868,17 @@ namespace Calvetix.LCDriver.LC2030.PDA
                 return;
 
             // Each received monitor packet marks the device as online.
-            DeviceConnectionState = EDeviceConnectionStates.Online;
+            DeviceConnectionState = EDeviceConnectionStates.eOnline;
             
-            DeviceReadyState = (_pda.IsReady) ? EDeviceReadyStates.Ready : EDeviceReadyStates.NotReady;
-            DeviceErrorState = (_pda.IsError) ? EDeviceErrorStates.Error : EDeviceErrorStates.NoError;
+            DeviceReadyState = (_pda.IsReady) ? EDeviceReadyStates.eReady : EDeviceReadyStates.eNotReady;
+            DeviceErrorState = (_pda.IsError) ? EDeviceErrorStates.eError : EDeviceErrorStates.eNoError;
 
             EDeviceRunStates prevRunState = DeviceRunState;
-            DeviceRunState = (_pda.IsRunning) ? EDeviceRunStates.Run : EDeviceRunStates.Ready;
+            DeviceRunState = (_pda.IsRunning) ? EDeviceRunStates.eRRun : EDeviceRunStates.eRIdle;
             // The run-start actions fire only on the change into Run, not on every status update
             // while running. Because of this, the audit trail is written once per run start.
             if (DeviceRunState != prevRunState &&
-                DeviceRunState == EDeviceRunStates.Run)
+                DeviceRunState == EDeviceRunStates.eRRun)
                 this.OnEnterRunState();
 
             _statusParams.UpdateValues(_statusData, _pda as IPdaConnection_BELRARO); 
@@ -1082,7 +1081,7 @@ namespace Calvetix.LCDriver.LC2030.PDA
             // The English label is looked up with the invariant culture, alongside the localized
             // one.
             string localizedLabel = MessageString.ResourceManager.GetString("PDA_NoConnect", System.Globalization.CultureInfo.InvariantCulture);
-            NotifyControlError(ErrorCodes.CommunicationError_WithAlignmentInformation, entexLabel, localizedLabel);
+            NotifyControlError(ELogErrorCodes.eLogAndAbortSequence, entexLabel, localizedLabel);
             // 通信失敗の状態を作らないと、オンライン状態では、TraceGetedSignalなどでLCMessageExceptionが発行される。
             OfflineDevice();
         }
@@ -1113,8 +1112,8 @@ namespace Calvetix.LCDriver.LC2030.PDA
 
             // The audit entries are sent through the error notification path with the common
             // audit-log code.
-            NotifyControlError(ErrorCodes.LC_COMMON_AUDIT_LOG_CODE, d2Message, enD2Message);
-            NotifyControlError(ErrorCodes.LC_COMMON_AUDIT_LOG_CODE, wMessage, enWMessage);
+            NotifyControlError(ELogErrorCodes.eLogDataAuditTrailEntry, d2Message, enD2Message);
+            NotifyControlError(ELogErrorCodes.eLogDataAuditTrailEntry, wMessage, enWMessage);
         }
 
         /// <summary>指定した文字列の英語の表示メッセージを返す</summary>

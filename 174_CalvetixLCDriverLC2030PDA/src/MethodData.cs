@@ -430,7 +430,7 @@ namespace Calvetix.LCDriver.LC2030.PDA
         public MethodData()
         {
             Version = VERSION;
-            Type = EnumComponentID.LC2030_PDA;
+            Type = EnumComponentID.PDA;
             WavelengthSetting2DList = new List<MethodWavelengthSetting2D>();
             AnalogSettingList = new List<MethodWavelengthSettingAnalog>();
             Polarity = EnumPolarity.Positive;

@@ -1,5 +1,4 @@
 using Calvetix.LCDriver.Logger;
-using Calvetix.LCDriver.Logger.Shared;
 using Calvetix.LCDriver.CbmNet;
 
 namespace Calvetix.LCDriver.LC2030.PDA

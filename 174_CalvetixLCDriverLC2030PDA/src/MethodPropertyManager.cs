@@ -34,7 +34,7 @@ namespace Calvetix.LCDriver.LC2030.PDA
         /// </summary>
         public MethodPropertyManager(): base()
         {
-            this._model = EnumIntegratedLCModel.LC2030PDA;
+            this._model = EnumIntegratedLCModel.LC2030;
             this._wLampInstalled = false;
 
             this._descWavelengthSettings2D = new Dictionary<string, IUCKeyIdentification>();
@@ -59,30 +59,30 @@ namespace Calvetix.LCDriver.LC2030.PDA
             // LC2040ファミリ
             switch (this._model) {
                 case EnumIntegratedLCModel.LC2030:
-                case EnumIntegratedLCModel.LC2030C_3D:
-                case EnumIntegratedLCModel.LC2030PDA:
                 case EnumIntegratedLCModel.LC2030C:
-                case EnumIntegratedLCModel.LC2030C_PDA:
+                case EnumIntegratedLCModel.LC2030C3D:
+                case EnumIntegratedLCModel.LC2030CS:
+                case EnumIntegratedLCModel.LC2030CLT:
                     manager_NamedStrings = LC2030_PdaMethod.ResourceManager;
                     break;
-                case EnumIntegratedLCModel.LC2040_PUMP:
-                case EnumIntegratedLCModel.LC2040_NOVEXPUMP:
-                case EnumIntegratedLCModel.LC2040_COLUMN:
-                case EnumIntegratedLCModel.LC2040_PDA:
-                case EnumIntegratedLCModel.LC2040_HQPUMP:
+                case EnumIntegratedLCModel.LC2040C:
+                case EnumIntegratedLCModel.LC2040C3D:
+                case EnumIntegratedLCModel.LC2040CLT:
+                case EnumIntegratedLCModel.LC2040CMT:
+                case EnumIntegratedLCModel.LC2040C3DMT:
                     manager_NamedStrings = LC2040_PdaMethod.ResourceManager;
                     break;
-                case EnumIntegratedLCModel.LC2060:
-                case EnumIntegratedLCModel.LC2060_PUMP:
-                case EnumIntegratedLCModel.LC2060_XR_PUMP:
-                case EnumIntegratedLCModel.LC2060F:
+                case EnumIntegratedLCModel.LC2030Plus:
+                case EnumIntegratedLCModel.LC2030CPlus:
+                case EnumIntegratedLCModel.LC2030C3DPlus:
+                case EnumIntegratedLCModel.LC2030CLTPlus:
                     manager_NamedStrings = LC2030_PdaMethod.ResourceManager;
                     break;
-                case EnumIntegratedLCModel.LC2070:
-                case EnumIntegratedLCModel.LC2070_PUMP:
-                case EnumIntegratedLCModel.LC2070_XR_PUMP:
-                case EnumIntegratedLCModel.LC2070F:
-                case EnumIntegratedLCModel.LC2070F_PUMP:
+                case EnumIntegratedLCModel.LC2040CPlus:
+                case EnumIntegratedLCModel.LC2040C3DPlus:
+                case EnumIntegratedLCModel.LC2040CLTPlus:
+                case EnumIntegratedLCModel.LC2040CMTPlus:
+                case EnumIntegratedLCModel.LC2040C3DMTPlus:
                     manager_NamedStrings = LC2040_PdaMethod.ResourceManager;
                     break;
                 default:

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Calvetix.LCDriver.CommonData.DeviceData;
 using Calvetix.LCDriver.LC2030.IntegratedBaseUI;
 using Calvetix.LCDriver.LC2030.IntegratedBaseData;
-using Calvetix.LCDriver.CommonData.Message;
-using Calvetix.LCDriver.CommonData.OptionalSettings;
+using Calvetix.LCDriver.CommonData;
 namespace Calvetix.LCDriver.LC2030.PDA {
     /// <summary>
     /// 分析メソッド設定画面

@@ -1081,7 +1081,7 @@ namespace Calvetix.LCDriver.LC2030.PDA
         /// <param name="settingsXml">設定XML文字列</param>
         public void Set(string settingsXml)
         {
-            this.ClearErrorDict();
+            this.ClearErrorDict(null);
 
             object dataObj = null;
             bool success = XmlUtil.TryParse(settingsXml, MethodData.Serializer, out dataObj);
@@ -1308,7 +1308,7 @@ namespace Calvetix.LCDriver.LC2030.PDA
 
         public string GetHelpID()
         {
-            return HelpProcedure.GetHelpID(HelpProcedure.EnumIntegratedLCHelpID.Detector);
+            return HelpProcedure.GetHelpID(HelpProcedure.EnumIntegratedLCHelpID.UC_Method_PDADetector);
         }
 
         public void AddErrorInforamtion(object sender, int id, string message)

@@ -372,8 +372,8 @@ namespace Calvetix.LCDriver.LC2030.PDA
                 err.ModuleType = ErrorDetailData.ErrorModuleType.PDA;
                 // Each error record is marked as coming from the PDA unit on an independent port,
                 // whatever the connection.
-                err.SenderComponentID = EnumComponentID.PDA_UNIT;
-                err.Port = EnumModulePort.INDEPENDENT;
+                err.SenderComponentID = EnumComponentID.PDA;
+                err.Port = EnumModulePort.A;
                 dst.ErrorDetail = err;
             }
             else

@@ -57,7 +57,7 @@ namespace Calvetix.LCDriver.LC2030.PDA
             : base()
         {
             // Default model. Callers can change it through the Model property.
-            Model = EnumIntegratedLCModel.SPD_BELRARO;
+            Model = EnumIntegratedLCModel.LC2030;
 
             // Both dictionaries exist from construction, so lookups before loading find nothing
             // rather than failing on null.
@@ -153,7 +153,7 @@ namespace Calvetix.LCDriver.LC2030.PDA
                                                               displayName,
                                                               _descWavelengthSettingItems.Values.ToArray<IUCKeyIdentification>(),
                                                               defaultValueType,
-                                                              eKeyIdentificationAccessModeTypes.Get);
+                                                              eKeyIdentificationAccessModeTypes.ReadOnly);
         }
 
         /// <summary>

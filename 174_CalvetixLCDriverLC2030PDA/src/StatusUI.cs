@@ -3,15 +3,10 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 
 using Infragistics.Win.Misc;
-using Calvetix.Common.Logger;
 
-using ComLib = Calvetix.LCDriver.LC2030.IntegratedBase.CommonLibrary;
-using IntLib = Calvetix.LCDriver.LC2030.IntegratedBase.IntegratedLibrary;
 using Calvetix.LCDriver.LC2030.PDA.ParamUI;
 using Calvetix.LCDriver.LC2030.PDA.Tiles;
-using Calvetix.LCDriver.CBM20A.IntegratedBaseUI;
 using Calvetix.LCDriver.CBM20A.IntegratedBaseUI.ParamUI;
-using Calvetix.LCDriver.CbmNetHelper;
 using Calvetix.LCDriver.LCBase;
 using Calvetix.LCDriver.LCBaseUI;
 using Calvetix.LCDriver.LC2030.IntegratedBaseUI;
@@ -141,7 +136,7 @@ namespace Calvetix.LCDriver.LC2030.PDA
             }
 
             // Configの値でActionを作成
-            this.CreateAction(genricIF, EnumActionType.DeviceDetails); // 装置の詳細表示
+            this.CreateAction(genricIF, EnumActionType.AboutUI); // 装置の詳細表示
         }
 
         /// <summary>
@@ -187,7 +182,7 @@ namespace Calvetix.LCDriver.LC2030.PDA
         private string CreateActionID(EnumActionType action)
         {
             string id = "";
-            if (action == EnumActionType.DeviceDetails)
+            if (action == EnumActionType.AboutUI)
             {
                 id = action.ToString();
             }
@@ -269,7 +264,7 @@ namespace Calvetix.LCDriver.LC2030.PDA
             this._cellTempSettingUI.CellTemperature = Convert.ToInt32(this._data.CellTemperatureValue);
 
             // The handler is set again on each open. It sends the request when the dialog applies.
-            this._cellTempSettingUI.DoSetParamHandle = new DoSetParamDelegate(this.DoSetCellTemperatureValue);
+            this._cellTempSettingUI.DoSetParamHandle = new CBM20A.IntegratedBaseUI.ParamUI.DoSetParamDelegate(this.DoSetCellTemperatureValue);
         }
 
         /// <summary>
@@ -284,7 +279,7 @@ namespace Calvetix.LCDriver.LC2030.PDA
             this._lampSettingUI.LampMode = this._data.Lamp;
 
             // 設定値適応を呼び出す
-            this._lampSettingUI.DoSetParamHandle = new DoSetParamDelegate(this.DoSetLamp);
+            this._lampSettingUI.DoSetParamHandle = new CBM20A.IntegratedBaseUI.ParamUI.DoSetParamDelegate(this.DoSetLamp);
         }
 
         /// <summary>

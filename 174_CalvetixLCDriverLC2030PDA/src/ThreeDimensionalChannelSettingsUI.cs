@@ -39,7 +39,7 @@ namespace Calvetix.LCDriver.LC2030.PDA {
             _ultraCheck3DAcqisition.Checked = true;
             CreateStepCombo();
             // Shows a rate of 0 until bound data supplies DataRate.
-            _ultraLabelDataRate.Text = String.Format( Resources.MethodUI_DataRate, 0 );
+            _ultraLabelDataRate.Text = String.Format( Properties.Resources.MethodUI_DataRate, 0 );
         }
 
         /// <summary>

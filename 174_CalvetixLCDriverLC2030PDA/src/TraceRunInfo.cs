@@ -3,7 +3,6 @@ using Calvetix.LCDriver.LC2030.PDA.Properties;
 using Calvetix.UniversalControl.DataInterfaces;
 using System;
 using System.Linq;
-using Calvetix.LCDriver.CommonData.Def;
 
 namespace Calvetix.LCDriver.LC2030.PDA
 {
@@ -150,14 +149,14 @@ namespace Calvetix.LCDriver.LC2030.PDA
                 if (setting.UseReference)
                 {
                     return string.Format(
-                        Resources.TraceSettingFormat_Absorbance,
+                        Properties.Resources.TraceSettingFormat_Absorbance,
                         setting.Wavelength,
                         setting.Bandwidth,
                         _methodData.ReferenceWavelength,
                         _methodData.ReferenceBandwidth);
                 }
                 return string.Format(
-                    Resources.TraceSettingFormat_AbsorbanceNoRef,
+                    Properties.Resources.TraceSettingFormat_AbsorbanceNoRef,
                     setting.Wavelength,
                     setting.Bandwidth);
             }
@@ -166,7 +165,7 @@ namespace Calvetix.LCDriver.LC2030.PDA
                 if (setting.UseReference)
                 {
                     return string.Format(
-                        Resources.TraceSettingFormat_MaxPlot,
+                        Properties.Resources.TraceSettingFormat_MaxPlot,
                         setting.FromWavelength,
                         setting.ToWavelength,
                         setting.Bandwidth,
@@ -174,7 +173,7 @@ namespace Calvetix.LCDriver.LC2030.PDA
                         _methodData.ReferenceBandwidth);
                 }
                 return string.Format(
-                    Resources.TraceSettingFormat_MaxPlotNoRef,
+                    Properties.Resources.TraceSettingFormat_MaxPlotNoRef,
                     setting.FromWavelength,
                     setting.ToWavelength,
                     setting.Bandwidth);
@@ -184,14 +183,14 @@ namespace Calvetix.LCDriver.LC2030.PDA
             if (setting.UseReference)
             {
                 return string.Format(
-                    Resources.TraceSettingFormat_Average,
+                    Properties.Resources.TraceSettingFormat_Average,
                     setting.FromWavelength,
                     setting.ToWavelength,
                     _methodData.ReferenceWavelength,
                     _methodData.ReferenceBandwidth);
             }
             return string.Format(
-                Resources.TraceSettingFormat_AverageNoRef,
+                Properties.Resources.TraceSettingFormat_AverageNoRef,
                 setting.FromWavelength,
                 setting.ToWavelength);
         }
@@ -208,14 +207,14 @@ namespace Calvetix.LCDriver.LC2030.PDA
                 if (setting.UseReference)
                 {
                     return string.Format(
-                        Resources.SignalIdFormat_Absorbance,
+                        Properties.Resources.SignalIdFormat_Absorbance,
                         setting.Wavelength,
                         setting.Bandwidth,
                         _methodData.ReferenceWavelength,
                         _methodData.ReferenceBandwidth);
                 }
                 return string.Format(
-                    Resources.SignalIdFormat_AbsorbanceNoRef,
+                    Properties.Resources.SignalIdFormat_AbsorbanceNoRef,
                     setting.Wavelength,
                     setting.Bandwidth);
             }
@@ -224,7 +223,7 @@ namespace Calvetix.LCDriver.LC2030.PDA
                 if (setting.UseReference)
                 {
                     return string.Format(
-                        Resources.SignalIdFormat_MaxPlot,
+                        Properties.Resources.SignalIdFormat_MaxPlot,
                         setting.FromWavelength,
                         setting.ToWavelength,
                         setting.Bandwidth,
@@ -232,7 +231,7 @@ namespace Calvetix.LCDriver.LC2030.PDA
                         _methodData.ReferenceBandwidth);
                 }
                 return string.Format(
-                    Resources.SignalIdFormat_MaxPlotNoRef,
+                    Properties.Resources.SignalIdFormat_MaxPlotNoRef,
                     setting.FromWavelength,
                     setting.ToWavelength,
                     setting.Bandwidth);
@@ -243,14 +242,14 @@ namespace Calvetix.LCDriver.LC2030.PDA
             if (setting.UseReference)
             {
                 return string.Format(
-                    Resources.SignalIdFormat_Average,
+                    Properties.Resources.SignalIdFormat_Average,
                     setting.FromWavelength,
                     setting.ToWavelength,
                     _methodData.ReferenceWavelength,
                     _methodData.ReferenceBandwidth);
             }
             return string.Format(
-                Resources.SignalIdFormat_AverageNoRef,
+                Properties.Resources.SignalIdFormat_AverageNoRef,
                 setting.FromWavelength,
                 setting.ToWavelength);
         }
@@ -300,7 +299,7 @@ namespace Calvetix.LCDriver.LC2030.PDA
         private string FormatReferenceSetting()
         {
             return string.Format(
-                Resources.TraceSettingFormat_Reference,
+                Properties.Resources.TraceSettingFormat_Reference,
                 _methodData.ReferenceWavelength,
                 _methodData.ReferenceBandwidth);
         }
@@ -312,7 +311,7 @@ namespace Calvetix.LCDriver.LC2030.PDA
         private string FormatReferenceSignalID()
         {
             return string.Format(
-                Resources.SignalIdFormat_Reference,
+                Properties.Resources.SignalIdFormat_Reference,
                 _methodData.ReferenceWavelength,
                 _methodData.ReferenceBandwidth);
         }
@@ -385,7 +384,7 @@ namespace Calvetix.LCDriver.LC2030.PDA
         private string FormatSpectrumSetting()
         {
             return string.Format(
-                Resources.TraceSettingFormat_Spectrum,
+                Properties.Resources.TraceSettingFormat_Spectrum,
                 _methodData.FromWavelength3D,
                 _methodData.ToWavelength3D);
         }
@@ -399,7 +398,7 @@ namespace Calvetix.LCDriver.LC2030.PDA
         private string FormatSpectrumSetting(double fromWavelength, double toWavelength)
         {
             return string.Format(
-                Resources.TraceSettingFormat_Spectrum,
+                Properties.Resources.TraceSettingFormat_Spectrum,
                 fromWavelength,
                 toWavelength);
         }

@@ -1,8 +1,6 @@
-using Calvetix.LCDriver.CommonData.Common;
 using Calvetix.LCDriver.CommonData.Resources;
 using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.DataHelper;
-using Calvetix.LCDriver.LC2030.IntegratedBaseData.Common;
 using Calvetix.LCDriver.LCBase;
 
 using Calvetix.LCDriver.Logger;
@@ -40,12 +38,12 @@ namespace Calvetix.LCDriver.LC2030.SystemController
                 // The command name is formatted into the localized message so the caller sees
                 // which action could not be sent.
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.DoAutoPurge.ToString());
-                result = UCResourceResult.Create(EResourceResult.Error, message);
+                result = UCResourceResult.Create(EResourceResult.InvalidValue, message);
             }
             else if (_control.CbmConnection.KeyLock || _control.CbmConnection.AutoPurge.DoAutoPurge(true) == false)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.DoAutoPurge.ToString());
-                result = UCResourceResult.Create(EResourceResult.Failed, message);
+                result = UCResourceResult.Create(EResourceResult.Unavailable, message);
             }
 
             // Every path above leaves result set, so a response is always produced; OK stands when
@@ -60,7 +58,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             if (_control.CbmConnection == null)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.CancelAutoPurge.ToString());
-                result = UCResourceResult.Create(EResourceResult.Error, message);
+                result = UCResourceResult.Create(EResourceResult.InvalidValue, message);
             }
             else
             {
@@ -79,12 +77,12 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             if (_control.CbmConnection == null)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.DoSystemCheck.ToString());
-                result = UCResourceResult.Create(EResourceResult.Error, message);
+                result = UCResourceResult.Create(EResourceResult.InvalidValue, message);
             }
             else if (request == null)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.DoSystemCheck.ToString());
-                result = UCResourceResult.Create(EResourceResult.Error, message);
+                result = UCResourceResult.Create(EResourceResult.InvalidValue, message);
             }
             else
             {
@@ -98,7 +96,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
                 if (_control.CbmConnection.KeyLock || _control.CbmConnection.SystemCheck.DoSystemCheck(helper.GetCheckMode(), helper.GetReportType()) == false)
                 {
                     string message = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.DoSystemCheck.ToString());
-                    result = UCResourceResult.Create(EResourceResult.Failed, message);
+                    result = UCResourceResult.Create(EResourceResult.Unavailable, message);
                 }
             }
 
@@ -112,7 +110,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             if (_control.CbmConnection == null)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.CancelSystemCheck.ToString());
-                result = UCResourceResult.Create(EResourceResult.Error, message);
+                result = UCResourceResult.Create(EResourceResult.InvalidValue, message);
             }
             else
             {
@@ -130,7 +128,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             if (_control.CbmConnection == null)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.GetCBMName.ToString());
-                result = UCResourceResult.Create(EResourceResult.Error, message);
+                result = UCResourceResult.Create(EResourceResult.InvalidValue, message);
             }
 
             // Both names start as null; if GetSystemName returns false, whatever it wrote to the
@@ -142,7 +140,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             if (_control.GetSystemName(out cbmName, out pdaName) == false)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.GetCBMName.ToString());
-                result = UCResourceResult.Create(EResourceResult.Failed, message);
+                result = UCResourceResult.Create(EResourceResult.Unavailable, message);
             }
 
             GetCBMNameResponse response = new GetCBMNameResponse();
@@ -221,7 +219,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             if (_control.CbmConnection == null)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.ClearError.ToString());
-                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Error, message));
+                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.InvalidValue, message));
             }
 
             // The connection is only checked for null here; the actual work and its success flag
@@ -229,7 +227,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             if (_control.ClearError() == false)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.ClearError.ToString());
-                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Failed, message));
+                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Unavailable, message));
             }
 
             return ResponseStringCreator.CreateResultData(UCResourceResult.OK);
@@ -240,13 +238,13 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             if (_control.CbmConnection == null)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.ActOn.ToString());
-                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Error, message));
+                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.InvalidValue, message));
             }
 
             if (_control.ActOn() == false)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.ActOn.ToString());
-                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Failed, message));
+                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Unavailable, message));
             }
 
             return ResponseStringCreator.CreateResultData(UCResourceResult.OK);
@@ -257,13 +255,13 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             if (_control.CbmConnection == null)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.ActOff.ToString());
-                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Error, message));
+                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.InvalidValue, message));
             }
 
             if (_control.ActOff() == false)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.ActOff.ToString());
-                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Failed, message));
+                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Unavailable, message));
             }
 
             return ResponseStringCreator.CreateResultData(UCResourceResult.OK);
@@ -273,13 +271,13 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             if (_control.CbmConnection == null)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.LCStop.ToString());
-                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Error, message));
+                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.InvalidValue, message));
             }
 
             if (_control.LCStop() == false)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.LCStop.ToString());
-                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Failed, message));
+                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Unavailable, message));
             }
 
             return ResponseStringCreator.CreateResultData(UCResourceResult.OK);
@@ -290,13 +288,13 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             if (_control.CbmConnection == null)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.OvenOn.ToString());
-                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Error, message));
+                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.InvalidValue, message));
             }
 
             if (_control.OvenOn() == false)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.OvenOn.ToString());
-                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Failed, message));
+                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Unavailable, message));
             }
 
             return ResponseStringCreator.CreateResultData(UCResourceResult.OK);
@@ -307,13 +305,13 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             if (_control.CbmConnection == null)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.OvenOff.ToString());
-                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Error, message));
+                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.InvalidValue, message));
             }
 
             if (_control.OvenOff() == false)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.OvenOff.ToString());
-                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Failed, message));
+                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Unavailable, message));
             }
 
             return ResponseStringCreator.CreateResultData(UCResourceResult.OK);
@@ -323,13 +321,13 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             if (_control.CbmConnection == null)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.PumpOn.ToString());
-                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Error, message));
+                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.InvalidValue, message));
             }
 
             if (_control.PumpOn() == false)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.PumpOn.ToString());
-                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Failed, message));
+                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Unavailable, message));
             }
 
             return ResponseStringCreator.CreateResultData(UCResourceResult.OK);
@@ -340,13 +338,13 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             if (_control.CbmConnection == null)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.PumpOff.ToString());
-                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Error, message));
+                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.InvalidValue, message));
             }
 
             if (_control.PumpOff() == false)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.PumpOff.ToString());
-                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Failed, message));
+                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Unavailable, message));
             }
 
             return ResponseStringCreator.CreateResultData(UCResourceResult.OK);
@@ -357,7 +355,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             if (_control.CbmConnection == null)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.Connect.ToString());
-                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Error, message));
+                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.InvalidValue, message));
             }
 
             // The null check runs before Connect, so Connect can only be attempted when a
@@ -366,7 +364,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             if (_control.Connect() == false)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.Connect.ToString());
-                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Failed, message));
+                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Unavailable, message));
             }
 
             return ResponseStringCreator.CreateResultData(UCResourceResult.Unavailable);
@@ -377,7 +375,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             if (_control.CbmConnection == null)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.Disconnect.ToString());
-                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Error, message));
+                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.InvalidValue, message));
             }
 
             // A successful Disconnect is reported as Unavailable, the same as Connect, while a
@@ -385,7 +383,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             if (_control.Disconnect() == false)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.Disconnect.ToString());
-                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Failed, message));
+                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Unavailable, message));
             }
 
             return ResponseStringCreator.CreateResultData(UCResourceResult.Unavailable);
@@ -401,12 +399,12 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             if (_control.CbmConnection == null)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.ADZero.ToString());
-                result = UCResourceResult.Create(EResourceResult.Error, message);
+                result = UCResourceResult.Create(EResourceResult.InvalidValue, message);
             }
             else if (_control.CbmConnection.KeyLock || _control.ADZero() == false)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.ADZero.ToString());
-                result = UCResourceResult.Create(EResourceResult.Failed, message);
+                result = UCResourceResult.Create(EResourceResult.Unavailable, message);
             }
 
             return ResponseStringCreator.CreateResultData(result);
@@ -418,12 +416,12 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             if (_control.CbmConnection == null)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.ADFree.ToString());
-                result = UCResourceResult.Create(EResourceResult.Error, message);
+                result = UCResourceResult.Create(EResourceResult.InvalidValue, message);
             }
             else if (_control.CbmConnection.KeyLock || _control.ADFree() == false)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.ADFree.ToString());
-                result = UCResourceResult.Create(EResourceResult.Failed, message);
+                result = UCResourceResult.Create(EResourceResult.Unavailable, message);
             }
 
             return ResponseStringCreator.CreateResultData(result);
@@ -434,7 +432,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             if (_control.CbmConnection == null)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.InstrumentOn.ToString());
-                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Error, message));
+                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.InvalidValue, message));
             }
 
             // Instrument power does not consult KeyLock, unlike AD zeroing, auto purge and system
@@ -442,7 +440,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             if (_control.InstrumentOn() == false)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.InstrumentOn.ToString());
-                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Failed, message));
+                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Unavailable, message));
             }
 
             return ResponseStringCreator.CreateResultData(UCResourceResult.OK);
@@ -453,13 +451,13 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             if (_control.CbmConnection == null)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.InstrumentOff.ToString());
-                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Error, message));
+                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.InvalidValue, message));
             }
 
             if (_control.InstrumentOff() == false)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.InstrumentOff.ToString());
-                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Failed, message));
+                return ResponseStringCreator.CreateResultData(UCResourceResult.Create(EResourceResult.Unavailable, message));
             }
 
             return ResponseStringCreator.CreateResultData(UCResourceResult.OK);

@@ -59,7 +59,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             // _dataAcquisitionSettingUI
             // 
             resources.ApplyResources(this._dataAcquisitionSettingUI, "_dataAcquisitionSettingUI");
-            this._dataAcquisitionSettingUI.DataAcquisitionMode = Calvetix.LCDriver.CommonData.EnumDataCollectionMode.CountStop;
+            this._dataAcquisitionSettingUI.DataAcquisitionMode = 0;
             this._dataAcquisitionSettingUI.DataAcquisitionModeVisible = true;
             this._dataAcquisitionSettingUI.ErrorText = "";
             this._dataAcquisitionSettingUI.IsDataAcquisition = false;
@@ -77,7 +77,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             this._samplingRateUI.DataBindings.Add(new System.Windows.Forms.Binding("Value", this._bindingSource, "SamplingRate", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this._samplingRateUI.IsReadOnly = false;
             resources.ApplyResources(this._samplingRateUI, "_samplingRateUI");
-            this._samplingRateUI.Mode = Calvetix.LCDriver.LC2030.IntegratedBaseUI.SamplingRateUI.EnumSamplingRateSelectMode.Hz;
+            this._samplingRateUI.Mode = 0;
             this._samplingRateUI.Name = "_samplingRateUI";
             this._samplingRateUI.Value = null;
             // 

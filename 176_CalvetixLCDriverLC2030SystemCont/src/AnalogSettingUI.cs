@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using Calvetix.LCDriver.LC2030.IntegratedBaseData;
 using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.LC2030.IntegratedBaseUI;
-using Calvetix.LCDriver.CommonData.EventArgs;
 
 namespace Calvetix.LCDriver.LC2030.SystemController
 {

@@ -5,7 +5,6 @@ using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.LC2030.SystemController.Serializers.ConfigData;
 using Calvetix.LCDriver.LC2030.SystemController.Properties;
-using Calvetix.LCDriver.LogWriter;
 #endregion
 
 namespace Calvetix.LCDriver.LC2030.SystemController
@@ -295,7 +294,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             // Version is stamped with the current VERSION (1). A value read from XML later
             // replaces it through the Version attribute.
             Version = VERSION;
-            Type = EnumComponentID.SysCon;
+            Type = EnumComponentID.SYSCON;
             // Strings start empty rather than null so a freshly built instance serializes them as
             // empty elements.
             ModelName = String.Empty;

@@ -249,7 +249,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
 			foreach (CbmConfigData config in data.Configurations)
 			{
 				int unitID=UNITID.GetUnitID((int)config.ID);
-				if (unitID == (int)EnumUnitID.Pump)
+				if (unitID == UNITID.PUMP)
 				{
 					UpdateDeviceInfo(data,ref info);
 				}

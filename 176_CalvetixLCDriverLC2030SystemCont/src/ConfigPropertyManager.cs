@@ -37,7 +37,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
 		public ConfigPropertyManager()
 		{
 			// Defaults used until a caller sets the type and model.
-			_componentType  = Calvetix.LCDriver.CommonData.EnumComponentID.Sysconlc;
+			_componentType  = Calvetix.LCDriver.CommonData.EnumComponentID.SYSCON;
 			_model          = Calvetix.LCDriver.CommonData.EnumIntegratedLCModel.LC2030; 
 		}
 

@@ -36,7 +36,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
 
 			NamedValueIDConverter nameConv = new NamedValueIDConverter();
 			SectionReportDataFactory factory    = new SectionReportDataFactory
-				(new ParameterDataFactory(new StringValueProvider(new NamedValueResoucreHelper(Calvetix.LCDriver.LC2030.SystemController.Resources.NamedValues.ResourceManager,nameConv,false), property)), Calvetix.LCDriver.LC2030.SystemController.Report.ConfigReportSection.ResourceManager);
+				(new ParameterDataFactory(new StringValueProvider(new NamedValueResoucreHelper(Calvetix.LCDriver.LC2030.SystemController.Resources.NamedValues.ResourceManager,nameConv,false), property)), Calvetix.LCDriver.LC2030.SystemController.Report.ReportSection.ResourceManager);
 
 			SectionData general = factory.Create<ConfigData>("General",_propertyManager,data);
 

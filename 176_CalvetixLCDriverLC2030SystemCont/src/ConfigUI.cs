@@ -91,17 +91,17 @@ namespace Calvetix.LCDriver.LC2030.SystemController
 
             // 無効
             this._ultraComboStartRelayOn.Items.Add(
-                BindingCommonData.EnumFireStartRelayOn.リレー無効
+                BindingCommonData.EnumFireStartRelayOn.disable
                 , NamedValues.FireStartRelayOn_Disable );
 
             // すべての分析
             this._ultraComboStartRelayOn.Items.Add(
-                BindingCommonData.EnumFireStartRelayOn.リレー信号1
+                BindingCommonData.EnumFireStartRelayOn.all_runs
                 , NamedValues.FireStartRelayOn_AllRuns );
 
             // 注入時のみ
             this._ultraComboStartRelayOn.Items.Add(
-                BindingCommonData.EnumFireStartRelayOn.リレー信号2
+                BindingCommonData.EnumFireStartRelayOn.inj_only
                 , NamedValues.FireStartRelayOn_InjOnly );
 
             // Index 0 is the disabled entry. It is only a placeholder until binding pushes the
@@ -120,27 +120,27 @@ namespace Calvetix.LCDriver.LC2030.SystemController
 
             // 開始状態
             combobox.Items.Add(
-                BindingCommonData.EnumRelay.Start
+                BindingCommonData.EnumRelay.relay_start
                 , NamedValues.Relay_Start );
 
             // 中止状態
             combobox.Items.Add(
-                BindingCommonData.EnumRelay.Stop
+                BindingCommonData.EnumRelay.relay_stop
                 , NamedValues.Relay_Stop );
 
             // エラー状態
             combobox.Items.Add(
-                BindingCommonData.EnumRelay.Error
+                BindingCommonData.EnumRelay.relay_error
                 , NamedValues.Relay_Error );
 
             // イベントモニタON
             combobox.Items.Add(
-                BindingCommonData.EnumRelay.Event
+                BindingCommonData.EnumRelay.relay_event
                 , NamedValues.Relay_Event );
 
             // 準備完了
             combobox.Items.Add(
-                BindingCommonData.EnumRelay.Ready
+                BindingCommonData.EnumRelay.relay_ready
                 , NamedValues.Relay_Ready );
 
             // Index 0 is Start. Binding replaces it with the stored relay setting.

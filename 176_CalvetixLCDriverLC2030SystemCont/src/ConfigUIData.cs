@@ -3,7 +3,7 @@ using System.ComponentModel;
 using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.LC2030.IntegratedBaseData;
-using Calvetix.LCDriver.LC2030.IntegratedBaseData.BindingCommonData;
+using static Calvetix.LCDriver.LC2030.IntegratedBaseData.BindingCommonData;
 using Calvetix.LCDriver.LC2030.IntegratedBaseUI;
 using EnumIntegratedLCHelpID =
     Calvetix.LCDriver.LC2030.IntegratedBaseUI.HelpProcedure.EnumIntegratedLCHelpID;
@@ -291,18 +291,18 @@ namespace Calvetix.LCDriver.LC2030.SystemController
         /// </summary>
         private EnumFireStartRelayOn Convert2UIData(ConfigData.EnumFireStartRelayOnType fireStartRelayOnType)
         {
-            var relay = EnumFireStartRelayOn.AllRuns;
+            var relay = EnumFireStartRelayOn.all_runs;
 
             switch (fireStartRelayOnType)
             {
                 case ConfigData.EnumFireStartRelayOnType.AllRuns:
-                    relay = EnumFireStartRelayOn.AllRuns;
+                    relay = EnumFireStartRelayOn.all_runs;
                     break;
                 case ConfigData.EnumFireStartRelayOnType.Disable:
-                    relay = EnumFireStartRelayOn.Disable;
+                    relay = EnumFireStartRelayOn.disable;
                     break;
                 case ConfigData.EnumFireStartRelayOnType.InjOnly:
-                    relay = EnumFireStartRelayOn.InjOnly;
+                    relay = EnumFireStartRelayOn.inj_only;
                     break;
             }
 
@@ -318,13 +318,13 @@ namespace Calvetix.LCDriver.LC2030.SystemController
 
             switch(fireStartRelayOn)
             {
-                case EnumFireStartRelayOn.Disable:
+                case EnumFireStartRelayOn.disable:
                     relay = ConfigData.EnumFireStartRelayOnType.Disable;
                     break;
-                case EnumFireStartRelayOn.AllRuns:
+                case EnumFireStartRelayOn.all_runs:
                     relay = ConfigData.EnumFireStartRelayOnType.AllRuns;
                     break;
-                case EnumFireStartRelayOn.InjOnly:
+                case EnumFireStartRelayOn.inj_only:
                     relay = ConfigData.EnumFireStartRelayOnType.InjOnly;
                     break;
             }
@@ -341,19 +341,19 @@ namespace Calvetix.LCDriver.LC2030.SystemController
 
             switch(uiRelay)
             {
-                case EnumRelay.Start:
+                case EnumRelay.relay_start:
                     relay = ConfigData.EnumRelaysType.Start;
                     break;
-                case EnumRelay.Stop:
+                case EnumRelay.relay_stop:
                     relay = ConfigData.EnumRelaysType.Stop;
                     break;
-                case EnumRelay.Error:
+                case EnumRelay.relay_error:
                     relay = ConfigData.EnumRelaysType.Error;
                     break;
-                case EnumRelay.Event:
+                case EnumRelay.relay_event:
                     relay = ConfigData.EnumRelaysType.Event;
                     break;
-                case EnumRelay.Ready:
+                case EnumRelay.relay_ready:
                     relay = ConfigData.EnumRelaysType.Ready;
                     break;
             }
@@ -369,24 +369,24 @@ namespace Calvetix.LCDriver.LC2030.SystemController
         /// </summary>
         private EnumRelay Convert2UIData(ConfigData.EnumRelaysType relay)
         {
-            var uiRelay = EnumRelay.Event;
+            var uiRelay = EnumRelay.relay_event;
 
             switch (relay)
             {
                 case ConfigData.EnumRelaysType.Start:
-                    uiRelay = EnumRelay.Start;
+                    uiRelay = EnumRelay.relay_start;
                     break;
                 case ConfigData.EnumRelaysType.Stop:
-                    uiRelay = EnumRelay.Stop;
+                    uiRelay = EnumRelay.relay_stop;
                     break;
                 case ConfigData.EnumRelaysType.Error:
-                    uiRelay = EnumRelay.Error;
+                    uiRelay = EnumRelay.relay_error;
                     break;
                 case ConfigData.EnumRelaysType.Event:
-                    uiRelay = EnumRelay.Event;
+                    uiRelay = EnumRelay.relay_event;
                     break;
                 case ConfigData.EnumRelaysType.Ready:
-                    uiRelay = EnumRelay.Ready;
+                    uiRelay = EnumRelay.relay_ready;
                     break;
             }
 
@@ -410,7 +410,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
 
         public string GetHelpID()
         {
-            return HelpProcedure.GetHelpID(EnumIntegratedLCHelpID.System_Config_Config);
+            return HelpProcedure.GetHelpID(EnumIntegratedLCHelpID.UC_Config_Modules_SystemController);
         }
 
         /// <summary>

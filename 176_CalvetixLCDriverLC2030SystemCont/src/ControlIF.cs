@@ -99,7 +99,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             }
         }
 
-        private ResourceManager _resourceManager = NamedStrings.ResourceManager;
+        private ResourceManager _resourceManager = Resources.NamedStrings.ResourceManager;
         #endregion
 
         #region Constructor
@@ -690,7 +690,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             // The module is registered before the old handlers are removed. If registration fails
             // (negative result), the exception leaves the previous connection with no handlers
             // attached while _cbm still refers to it.
-            _cnfNo = cbm.ConnectModule(EnumComponentID.Syscon, 0, new string[] { unitID });
+            _cnfNo = cbm.ConnectModule(EnumComponentID.SYSCON, 0, new string[] { unitID });
             if (_cbm != null)
             {
                 _cbm.CbmCommErrorEvent -= OnCbmCommError;
@@ -701,7 +701,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
 
             if (_cnfNo < 0)
             {
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.FlowConnect, MessageString.IllegalConfig, true);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, MessageString.IllegalConfig, true);
             }
 
             // The connection must implement ICbmConnection_LC2030, otherwise this cast throws.
@@ -788,7 +788,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
         /// <param name="code">Error code</param>
         private void OnCbmCommError(int code)
         {
-            ELogErrorCodes errorCode = ELogErrorCodes.OTHERS_ERROR;
+            ELogErrorCodes errorCode = ELogErrorCodes.eLogAndAbortSequence;
             string message = MessageString.NoConnect;
             // The English text is always fetched with the invariant culture so logs stay
             // language-neutral. After logging, a communication error always takes the device
@@ -820,52 +820,52 @@ namespace Calvetix.LCDriver.LC2030.SystemController
                     _statusData.ErrorDetail = CreateErrorDetail(error);
                     break;
                 case 2:
-                    logcode = ELogErrorCodes.SYSTEM_FUNCTION_MODE;
+                    logcode = ELogErrorCodes.eLogInformationMessage;
                     message = MessageString.InstIsLocal;
                     enMessage = MessageString.ResourceManager.GetString("InstIsLocal", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case 1:
-                    logcode = ELogErrorCodes.SYSTEM_FUNCTION_MODE;
+                    logcode = ELogErrorCodes.eLogInformationMessage;
                     message = MessageString.InstIsRemote;
                     enMessage = MessageString.ResourceManager.GetString("InstIsRemote", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case 3:
-                    logcode = ELogErrorCodes.OTHERS_ERROR;
+                    logcode = ELogErrorCodes.eLogAndAbortSequence;
                     message = MessageString.OptLinkError;
                     enMessage = MessageString.ResourceManager.GetString("OptLinkError", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case 4:
-                    logcode = ELogErrorCodes.OTHERS_ERROR;
+                    logcode = ELogErrorCodes.eLogAndAbortSequence;
                     message = MessageString.UnconfiguredUnit;
                     enMessage = MessageString.ResourceManager.GetString("UnconfiguredUnit", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case 9:
-                    logcode = ELogErrorCodes.OTHERS_ERROR;
+                    logcode = ELogErrorCodes.eLogAndAbortSequence;
                     message = MessageString.UnconfiguredUnit_PDA;
                     enMessage = MessageString.ResourceManager.GetString("UnconfiguredUnit_PDA", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case 5:
-                    logcode = ELogErrorCodes.OTHERS_ERROR;
+                    logcode = ELogErrorCodes.eLogAndAbortSequence;
                     message = MessageString.UnitNotPresent;
                     enMessage = MessageString.ResourceManager.GetString("UnitNotPresent", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case 10:
-                    logcode = ELogErrorCodes.OTHERS_ERROR;
+                    logcode = ELogErrorCodes.eLogAndAbortSequence;
                     message = MessageString.UnitNotPresent_PDA;
                     enMessage = MessageString.ResourceManager.GetString("UnitNotPresent_PDA", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case 6:
-                    logcode = ELogErrorCodes.OTHERS_INFO;
+                    logcode = ELogErrorCodes.eLogWarningMessage;
                     message = MessageString.ProgramOverStopTime;
                     enMessage = MessageString.ResourceManager.GetString("ProgramOverStopTime", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case 7:
-                    logcode = ELogErrorCodes.OTHERS_INFO;
+                    logcode = ELogErrorCodes.eLogWarningMessage;
                     message = MessageString.MonitorTraceDataPurged;
                     enMessage = MessageString.ResourceManager.GetString("MonitorTraceDataPurged", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case 8:
-                    logcode = ELogErrorCodes.OTHERS_ERROR;
+                    logcode = ELogErrorCodes.eLogAndAbortSequence;
                     message = MessageString.SIL_RackMismatch;
                     enMessage = MessageString.ResourceManager.GetString("SIL_RackMismatch", System.Globalization.CultureInfo.InvariantCulture);
                     break;
@@ -873,123 +873,123 @@ namespace Calvetix.LCDriver.LC2030.SystemController
                 // Negative codes are progress events for system check and auto-purge. They go only
                 // to the activity log, never to the error log.
                 case -1:
-                    logcode = ELogErrorCodes.SYSTEMCHECK_ACTIVITYLOG_ONLY;
+                    logcode = ELogErrorCodes.eLogDataAuditTrailEntry;
                     message = MessageString.SYSTEMCHECK_Started;
                     enMessage = MessageString.ResourceManager.GetString("SYSTEMCHECK_Started", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case -2:
-                    logcode = ELogErrorCodes.SYSTEMCHECK_ACTIVITYLOG_ONLY;
+                    logcode = ELogErrorCodes.eLogDataAuditTrailEntry;
                     message = MessageString.SYSTEMCHECK_AbortError;
                     enMessage = MessageString.ResourceManager.GetString("SYSTEMCHECK_AbortError", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case -3:
-                    logcode = ELogErrorCodes.SYSTEMCHECK_ACTIVITYLOG_ONLY;
+                    logcode = ELogErrorCodes.eLogDataAuditTrailEntry;
                     message = MessageString.SYSTEMCHECK_Finished;
                     enMessage = MessageString.ResourceManager.GetString("SYSTEMCHECK_Finished", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case -4:
-                    logcode = ELogErrorCodes.SYSTEMCHECK_ACTIVITYLOG_ONLY;
+                    logcode = ELogErrorCodes.eLogDataAuditTrailEntry;
                     message = MessageString.SYSTEMCHECK_Stopped;
                     enMessage = MessageString.ResourceManager.GetString("SYSTEMCHECK_Stopped", System.Globalization.CultureInfo.InvariantCulture);
                     break;
 
                 case -5:
-                    logcode = ELogErrorCodes.SYSTEMCHECK_ACTIVITYLOG_ONLY;
+                    logcode = ELogErrorCodes.eLogDataAuditTrailEntry;
                     message = MessageString.AUTOPURGE_Started;
                     enMessage = MessageString.ResourceManager.GetString("AUTOPURGE_Started", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case -6:
-                    logcode = ELogErrorCodes.SYSTEMCHECK_ACTIVITYLOG_ONLY;
+                    logcode = ELogErrorCodes.eLogDataAuditTrailEntry;
                     message = MessageString.AUTOPURGE_AbortError;
                     enMessage = MessageString.ResourceManager.GetString("AUTOPURGE_AbortError", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case -7:
-                    logcode = ELogErrorCodes.SYSTEMCHECK_ACTIVITYLOG_ONLY;
+                    logcode = ELogErrorCodes.eLogDataAuditTrailEntry;
                     message = MessageString.AUTOPURGE_Finished;
                     enMessage = MessageString.ResourceManager.GetString("AUTOPURGE_Finished", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case -8:
-                    logcode = ELogErrorCodes.SYSTEMCHECK_ACTIVITYLOG_ONLY;
+                    logcode = ELogErrorCodes.eLogDataAuditTrailEntry;
                     message = MessageString.AUTOPURGE_CanceledAll;
                     enMessage = MessageString.ResourceManager.GetString("AUTOPURGE_CanceledAll", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case -9:
-                    logcode = ELogErrorCodes.SYSTEMCHECK_ACTIVITYLOG_ONLY;
+                    logcode = ELogErrorCodes.eLogDataAuditTrailEntry;
                     message = MessageString.AUTOPURGE_Canceled1st;
                     enMessage = MessageString.ResourceManager.GetString("AUTOPURGE_Canceled1st", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case -10:
-                    logcode = ELogErrorCodes.SYSTEMCHECK_ACTIVITYLOG_ONLY;
+                    logcode = ELogErrorCodes.eLogDataAuditTrailEntry;
                     message = MessageString.AUTOPURGE_Canceled2nd;
                     enMessage = MessageString.ResourceManager.GetString("AUTOPURGE_Canceled2nd", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case -11:
-                    logcode = ELogErrorCodes.SYSTEMCHECK_ACTIVITYLOG_ONLY;
+                    logcode = ELogErrorCodes.eLogDataAuditTrailEntry;
                     message = MessageString.AUTOPURGE_Canceled3rd;
                     enMessage = MessageString.ResourceManager.GetString("AUTOPURGE_Canceled3rd", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case -12:
-                    logcode = ELogErrorCodes.SYSTEMCHECK_ACTIVITYLOG_ONLY;
+                    logcode = ELogErrorCodes.eLogDataAuditTrailEntry;
                     message = MessageString.AUTOPURGE_Canceled4th;
                     enMessage = MessageString.ResourceManager.GetString("AUTOPURGE_Canceled4th", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case -13:
-                    logcode = ELogErrorCodes.SYSTEMCHECK_ACTIVITYLOG_ONLY;
+                    logcode = ELogErrorCodes.eLogDataAuditTrailEntry;
                     message = MessageString.AUTOPURGE_CanceledSampler;
                     enMessage = MessageString.ResourceManager.GetString("AUTOPURGE_CanceledSampler", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case -14:
-                    logcode = ELogErrorCodes.SYSTEMCHECK_ACTIVITYLOG_ONLY;
+                    logcode = ELogErrorCodes.eLogDataAuditTrailEntry;
                     message = MessageString.AUTOPURGE_SkippedML;
                     enMessage = MessageString.ResourceManager.GetString("AUTOPURGE_SkippedML", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case -15:
-                    logcode = ELogErrorCodes.SYSTEMCHECK_ACTIVITYLOG_ONLY;
+                    logcode = ELogErrorCodes.eLogDataAuditTrailEntry;
                     message = MessageString.AUTOPURGE_SkippedPort1R0;
                     enMessage = MessageString.ResourceManager.GetString("AUTOPURGE_SkippedPort1R0", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case -16:
-                    logcode = ELogErrorCodes.SYSTEMCHECK_ACTIVITYLOG_ONLY;
+                    logcode = ELogErrorCodes.eLogDataAuditTrailEntry;
                     message = MessageString.AUTOPURGE_SkippedPort1R1;
                     enMessage = MessageString.ResourceManager.GetString("AUTOPURGE_SkippedPort1R1", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case -17:
-                    logcode = ELogErrorCodes.SYSTEMCHECK_ACTIVITYLOG_ONLY;
+                    logcode = ELogErrorCodes.eLogDataAuditTrailEntry;
                     message = MessageString.AUTOPURGE_SkippedPort1R2;
                     enMessage = MessageString.ResourceManager.GetString("AUTOPURGE_SkippedPort1R2", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case -18:
-                    logcode = ELogErrorCodes.SYSTEMCHECK_ACTIVITYLOG_ONLY;
+                    logcode = ELogErrorCodes.eLogDataAuditTrailEntry;
                     message = MessageString.AUTOPURGE_SkippedPort2R1;
                     enMessage = MessageString.ResourceManager.GetString("AUTOPURGE_SkippedPort2R1", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case -19:
-                    logcode = ELogErrorCodes.SYSTEMCHECK_ACTIVITYLOG_ONLY;
+                    logcode = ELogErrorCodes.eLogDataAuditTrailEntry;
                     message = MessageString.AUTOPURGE_SkippedPort2R2;
                     enMessage = MessageString.ResourceManager.GetString("AUTOPURGE_SkippedPort2R2", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case -20:
-                    logcode = ELogErrorCodes.SYSTEMCHECK_ACTIVITYLOG_ONLY;
+                    logcode = ELogErrorCodes.eLogDataAuditTrailEntry;
                     message = MessageString.AUTOPURGE_SkippedPort3R0;
                     enMessage = MessageString.ResourceManager.GetString("AUTOPURGE_SkippedPort3R0", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case -21:
-                    logcode = ELogErrorCodes.SYSTEMCHECK_ACTIVITYLOG_ONLY;
+                    logcode = ELogErrorCodes.eLogDataAuditTrailEntry;
                     message = MessageString.AUTOPURGE_CanceledInitConc;
                     enMessage = MessageString.ResourceManager.GetString("AUTOPURGE_CanceledInitConc", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case -22:
-                    logcode = ELogErrorCodes.SYSTEMCHECK_ACTIVITYLOG_ONLY;
+                    logcode = ELogErrorCodes.eLogDataAuditTrailEntry;
                     message = MessageString.AUTOPURGE_CanceledWarmUp;
                     enMessage = MessageString.ResourceManager.GetString("AUTOPURGE_CanceledWarmUp", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case -23:
-                    logcode = ELogErrorCodes.SYSTEMCHECK_ACTIVITYLOG_ONLY;
+                    logcode = ELogErrorCodes.eLogDataAuditTrailEntry;
                     message = MessageString.AUTOPURGE_CanceledRID_A_AutoPurge;
                     enMessage = MessageString.ResourceManager.GetString("AUTOPURGE_CanceledRID_A_AutoPurge", System.Globalization.CultureInfo.InvariantCulture);
                     break;
                 case -24:
-                    logcode = ELogErrorCodes.SYSTEMCHECK_ACTIVITYLOG_ONLY;
+                    logcode = ELogErrorCodes.eLogDataAuditTrailEntry;
                     message = MessageString.AUTOPURGE_CanceledRID_B_AutoPurge;
                     enMessage = MessageString.ResourceManager.GetString("AUTOPURGE_CanceledRID_B_AutoPurge", System.Globalization.CultureInfo.InvariantCulture);
                     break;
@@ -1001,16 +1001,16 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             // but only while the system is ready for run. A function-mode entry, such as local or
             // remote, is also posted as an activity-log-only entry. Each event therefore produces
             // one or two notifications.
-            if (logcode != ELogErrorCodes.SYSTEM_FUNCTION_MODE)
+            if (logcode != ELogErrorCodes.eLogInformationMessage)
             {
                 if (_statusData.SystemIsReadyForRun)
                 {
-                    NotifyControlError(ELogErrorCodes.SYSTEM_FUNCTION_MODE, message, enMessage);
+                    NotifyControlError(ELogErrorCodes.eLogInformationMessage, message, enMessage);
                 }
             }
             else
             {
-                NotifyControlError(ELogErrorCodes.SYSTEMCHECK_ACTIVITYLOG_ONLY, message, enMessage);
+                NotifyControlError(ELogErrorCodes.eLogDataAuditTrailEntry, message, enMessage);
             }
         }
 
@@ -1035,7 +1035,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             // up for the module type.
             if (errorCode2 == 37410)
             {
-                errorCode = ELogErrorCodes.FLUSH_ERROR;
+                errorCode = ELogErrorCodes.eLogAndAbortCurrentRunOnly;
                 errorMessage = MessageString.SIL_NoVial;
                 ENerrorMessage = MessageString.ResourceManager.GetString("SIL_NoVial", System.Globalization.CultureInfo.InvariantCulture);
             }
@@ -1045,12 +1045,12 @@ namespace Calvetix.LCDriver.LC2030.SystemController
                 // is still looked up.
                 switch (errorType)
                 {
-                    case (ushort)ErrorDetailData.EnumErrorType.WarningError:
-                        errorCode = ELogErrorCodes.OTHERS_INFO;
+                    case (ushort)ErrorDetailData.EnumErrorType.Warning:
+                        errorCode = ELogErrorCodes.eLogWarningMessage;
                         break;
-                    case (ushort)ErrorDetailData.EnumErrorType.SDError:
-                    case (ushort)ErrorDetailData.EnumErrorType.HDError:
-                        errorCode = ELogErrorCodes.OTHERS_ERROR;
+                    case (ushort)ErrorDetailData.EnumErrorType.Error:
+                    case (ushort)ErrorDetailData.EnumErrorType.Fatal:
+                        errorCode = ELogErrorCodes.eLogAndAbortSequence;
                         break;
                 }
 
@@ -1082,13 +1082,13 @@ namespace Calvetix.LCDriver.LC2030.SystemController
                 switch (error.Attr)
                 {
                     case 0:
-                        errordetail.ErrorType = ErrorDetailData.EnumErrorType.WarningError;
+                        errordetail.ErrorType = ErrorDetailData.EnumErrorType.Warning;
                         break;
                     case 1:
-                        errordetail.ErrorType = ErrorDetailData.EnumErrorType.SDError;
+                        errordetail.ErrorType = ErrorDetailData.EnumErrorType.Error;
                         break;
                     case 2:
-                        errordetail.ErrorType = ErrorDetailData.EnumErrorType.HDError;
+                        errordetail.ErrorType = ErrorDetailData.EnumErrorType.Fatal;
                         break;
                     default:
                         errordetail.ErrorType = ErrorDetailData.EnumErrorType.Unknown;
@@ -1105,8 +1105,8 @@ namespace Calvetix.LCDriver.LC2030.SystemController
         private static void GetErrorUnit(ICbmErrorInfo error, out ErrorDetailData.ErrorModuleType errorUnit, out EnumModulePort port)
         {
             errorUnit = GetErrorModuleType(error.ID);
-            // The port is never resolved here, so every error detail carries EnumModulePort.None.
-            port = EnumModulePort.None;
+            // The port is never resolved here, so every error detail carries EnumModulePort.A.
+            port = EnumModulePort.A;
         }
 
         private static ErrorDetailData.ErrorModuleType GetErrorModuleType(int deviceID)
@@ -1114,25 +1114,25 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             // Checks run in order and the first match wins. -1 means no module and 0 means the
             // system itself. PDA and UV both map to Detector, and RID and FLD share one type.
             if (deviceID == -1)
-                return ErrorDetailData.ErrorModuleType.None;
+                return ErrorDetailData.ErrorModuleType.NoError;
             else if (deviceID == 0)
-                return ErrorDetailData.ErrorModuleType.System;
+                return ErrorDetailData.ErrorModuleType.SystemController;
             else if (LCID.IsSyscon(deviceID))
-                return ErrorDetailData.ErrorModuleType.System;
+                return ErrorDetailData.ErrorModuleType.SystemController;
             else if (LCID.IsPump(deviceID))
-                return ErrorDetailData.ErrorModuleType.Pump;
+                return ErrorDetailData.ErrorModuleType.PumpA;
             else if (LCID.IsSampler(deviceID))
                 return ErrorDetailData.ErrorModuleType.Autosampler;
             else if (LCID.IsOven(deviceID))
-                return ErrorDetailData.ErrorModuleType.ColumnOven;
+                return ErrorDetailData.ErrorModuleType.Oven;
             else if (LCID.IsPDA(deviceID))
-                return ErrorDetailData.ErrorModuleType.Detector;
+                return ErrorDetailData.ErrorModuleType.DetectorA;
             else if (LCID.IsUvd(deviceID))
-                return ErrorDetailData.ErrorModuleType.Detector;
+                return ErrorDetailData.ErrorModuleType.DetectorA;
             else if (LCID.IsFld(deviceID))
-                return ErrorDetailData.ErrorModuleType.RIDFLD;
+                return ErrorDetailData.ErrorModuleType.DetectorB;
             else if (LCID.IsRid(deviceID))
-                return ErrorDetailData.ErrorModuleType.RIDFLD;
+                return ErrorDetailData.ErrorModuleType.DetectorB;
             else
                 return ErrorDetailData.ErrorModuleType.Unknown;
         }
@@ -1149,20 +1149,20 @@ namespace Calvetix.LCDriver.LC2030.SystemController
                 return;
             }
 
-            DeviceConnectionState = EDeviceConnectionStates.Online;
+            DeviceConnectionState = EDeviceConnectionStates.eOnline;
 
-            DeviceReadyState = _cbm.IsReady ? EDeviceReadyStates.Ready : EDeviceReadyStates.NotReady;
+            DeviceReadyState = _cbm.IsReady ? EDeviceReadyStates.eReady : EDeviceReadyStates.eNotReady;
 
             // Get status value
             uint status1 = _cbm.Mon.STATUS1;
             uint silst = _cbm.Mon.SILST;
 
             // Error input information
-            DeviceErrorState = (((status1 & MonSysc.ST1_ERROR) != 0)) ? EDeviceErrorStates.Error : EDeviceErrorStates.NoError;
+            DeviceErrorState = (((status1 & (uint)CBMStatus1.LC_ERROR) != 0)) ? EDeviceErrorStates.eError : EDeviceErrorStates.eNoError;
 
             // The controller-on bit in STATUS1 makes the run state NonReady. Without it, the run
             // state is Ready.
-            EDeviceRunStates runState = ((status1 & MonSysc.ST1_CONTROLLER_ON) != 0) ? EDeviceRunStates.NonReady : EDeviceRunStates.Ready;
+            EDeviceRunStates runState = ((status1 & (uint)CBMStatus1.LC_ACTIVATE) != 0) ? EDeviceRunStates.eRIdle : EDeviceRunStates.eRStandby;
             DeviceRunState = runState;
 
             _statusParams.UpdateValues(_statusData, _cbm);
@@ -1195,7 +1195,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
         /// <param name="keyOp">Key operation type</param>
         private void OnCbmKeyOperation(LCEvent keyOp)
         {
-            ELogErrorCodes errorCode = ELogErrorCodes.SYSTEM_FUNCTION_MODE;
+            ELogErrorCodes errorCode = ELogErrorCodes.eLogInformationMessage;
             string message = MessageString.KeyOperation;
             string enMessage = MessageString.ResourceManager.GetString("KeyOperation", System.Globalization.CultureInfo.InvariantCulture);
 
@@ -1474,11 +1474,11 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             {
                 // Only ACTIVE and INACTIVE change power, and any other state is ignored. With no
                 // connection, the call does nothing.
-                if (eState == ERCDeviceActivityState.ACTIVE)
+                if (eState == ERCDeviceActivityState.eActive)
                 {
                     _cbm.PowerOn = true;
                 }
-                else if (eState == ERCDeviceActivityState.INACTIVE)
+                else if (eState == ERCDeviceActivityState.eInactive)
                 {
                     _cbm.PowerOn = false;
                 }

@@ -123,7 +123,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
         public MethodData()
         {
             this.Version = VERSION;
-            this.Type = EnumComponentID.LC30;
+            this.Type = EnumComponentID.IntegratedLC;
             this.TimeProgram = new List<TimeProgramData>();
         }
         #endregion

@@ -23,7 +23,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
         {
             // Defaults until the caller sets Model and OptionalADInstalled, which should happen
             // before descriptions are loaded.
-            this._model = EnumIntegratedLCModel.Tulip_LC30;
+            this._model = EnumIntegratedLCModel.LC2030;
             this._optionalADInstalled = false;
         }
         #endregion constructors
@@ -37,7 +37,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             // common method descriptions.
             switch (this._model)
             {
-                case EnumIntegratedLCModel.TulipSystem:
+                case EnumIntegratedLCModel.LC2030CS:
                     descriptionManager = Syscon_Method_LC2030CS.ResourceManager;
                     break;
                 default:

@@ -86,7 +86,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             // would throw here, which a clone of data whose list was null can carry.
             if(TimeProgramData.Count != 0)
             {
-                TimePGMReportDataFactory_IntegratedLC tpSectionFactory = new TimePGMReportDataFactory_IntegratedLC((IList<TimeProgramData>)TimeProgramData, new Report.TimeProgramCommandValueCreator());
+                TimePGMReportDataFactory_IntegratedLC tpSectionFactory = new TimePGMReportDataFactory_IntegratedLC(new List<TimeProgramData>(TimeProgramData), new Report.TimeProgramCommandValueCreator());
                 SectionData tpSection = tpSectionFactory.Create();
                 reportData.Add(tpSection);
             }

@@ -58,7 +58,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             this._data.AutopurgeSectionName = this._ultraGroupAutopurge.Text;
 
             this._timeProgramUI.Procedure = new TimeProgramUIProcedure();
-            this._timeProgramUI.CommandModule = TimeProgramConstant.EnumModule.MODULE_PUMP;
+            this._timeProgramUI.CommandModule = TimeProgramConstant.EnumModule.Pumps;
             this._timeProgramUI.FormErrorBaseIndex = 0;
         }
 

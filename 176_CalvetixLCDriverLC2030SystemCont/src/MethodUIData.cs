@@ -591,7 +591,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
       /// </summary>
       public void Set(string settingsXml)
       {
-         ClearErrorDict();
+         ClearErrorDict(null);
 
          object result;
          bool isSucceeded = XmlUtil.TryParse(settingsXml, MethodData.Serializer, out result);
@@ -759,7 +759,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
 
       public string GetHelpID()
       {
-         return HelpProcedure.GetHelpID(HelpProcedure.EnumIntegratedLCHelpID.SystemController);
+         return HelpProcedure.GetHelpID(HelpProcedure.EnumIntegratedLCHelpID.UC_Method_SystemController_SystemController);
       }
 
       public EnumIntegratedLCModel GetModel()

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Calvetix.LCDriver.CommonData;
-using Calvetix.LCDriver.CommonData.OptionalSettings;
 using Calvetix.LCDriver.LC2030.IntegratedBaseUI;
 using Calvetix.LCDriver.LC2030.SystemController.Tiles;
 using Calvetix.UniversalControl.GenericInterfaces;
@@ -111,9 +110,9 @@ namespace Calvetix.LCDriver.LC2030.SystemController {
 
       // An error code is shown only in the Error state; every other state, including Stop,
       // PowerOff and None, clears it.
-      if (_data.SystemStatusData.SystemStatus == EnumSystemStatus.Stop ||
-          _data.SystemStatusData.SystemStatus == EnumSystemStatus.PowerOff ||
-          _data.SystemStatusData.SystemStatus == EnumSystemStatus.None) {
+      if (_data.SystemStatusData.SystemStatus == EnumSystemStatus.Stopping ||
+          _data.SystemStatusData.SystemStatus == EnumSystemStatus.IntegratedLC_PowerDown ||
+          _data.SystemStatusData.SystemStatus == EnumSystemStatus.NotConnected) {
         // リセット
         _parentTile.UpdateErrorCode(null);
       }
@@ -141,10 +140,10 @@ namespace Calvetix.LCDriver.LC2030.SystemController {
         return;
       }
       CreateAction(genericIF, EnumActionType.ClearError);
-      CreateAction(genericIF, EnumActionType.ActOff);
-      CreateAction(genericIF, EnumActionType.ActOn);
-      CreateAction(genericIF, EnumActionType.SystemCheckUI);
-      CreateAction(genericIF, EnumActionType.AutoPurgeUI);
+      CreateAction(genericIF, EnumActionType.ActivateOff);
+      CreateAction(genericIF, EnumActionType.ActivateOn);
+      CreateAction(genericIF, EnumActionType.SystemCheck);
+      CreateAction(genericIF, EnumActionType.Autopurge);
       CreateAction(genericIF, EnumActionType.LCStop);
       if (OptionalSettings.Settings.ConnectActionEnabled) {
         CreateAction(genericIF, EnumActionType.Connect);
@@ -218,16 +217,16 @@ namespace Calvetix.LCDriver.LC2030.SystemController {
         case EnumActionType.ClearError:
           temp = EnumActionCommand.ClearError.ToString();
           break;
-        case EnumActionType.ActOff:
+        case EnumActionType.ActivateOff:
           temp = EnumActionCommand.ActOff.ToString();
           break;
-        case EnumActionType.ActOn:
+        case EnumActionType.ActivateOn:
           temp = EnumActionCommand.ActOn.ToString();
           break;
-        case EnumActionType.SystemCheckUI:
+        case EnumActionType.SystemCheck:
           temp = "SystemCheckUI";
           break;
-        case EnumActionType.AutoPurgeUI:
+        case EnumActionType.Autopurge:
           temp = "AutoPurgeUI";
           break;
         case EnumActionType.LCStop:

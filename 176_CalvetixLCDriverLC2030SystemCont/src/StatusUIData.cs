@@ -153,7 +153,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController {
 
     private void UpdateStatusData(StatusData data) {
       // Offline or powered down clears the displayed values instead of applying this snapshot.
-      if (data.ConnectionState != EDeviceConnectionStates.Online || _isPowerDown) {
+      if (data.ConnectionState != EDeviceConnectionStates.eOnline || _isPowerDown) {
         OfflineStatusData();
         return;
       }
@@ -224,9 +224,9 @@ namespace Calvetix.LCDriver.LC2030.SystemController {
     /// </summary>
     internal static bool IsSystemPowerDown(int status6) {
       CBMStatus6 status = (CBMStatus6) status6;
-      return ((status & CBMStatus6.PowerFail)                            == CBMStatus6.PowerFail) ||
-             ((status & CBMStatus6.PowerSwitchOff)                       == CBMStatus6.PowerSwitchOff) ||
-             ((status & CBMStatus6.BattVoltageDecrements_C_PwrSwitchOff) == CBMStatus6.BattVoltageDecrements_C_PwrSwitchOff);
+      return ((status & CBMStatus6.PowerDown)                            == CBMStatus6.PowerDown) ||
+             ((status & CBMStatus6.PowerDown)                       == CBMStatus6.PowerDown) ||
+             ((status & CBMStatus6.PowerDown) == CBMStatus6.PowerDown);
     }
 
     /// <summary>
@@ -257,8 +257,8 @@ namespace Calvetix.LCDriver.LC2030.SystemController {
       _systemData.isActivateOn = _data.Activate;
 
       // A connection still in its connect sequence counts as connected.
-      _systemData.IsConnected = _data.ConnectionState == EDeviceConnectionStates.Online ||
-                                _data.ConnectionState == EDeviceConnectionStates.Offline_ConnectSequence;
+      _systemData.IsConnected = _data.ConnectionState == EDeviceConnectionStates.eOnline ||
+                                _data.ConnectionState == EDeviceConnectionStates.eMonitor;
       if (_systemData.IsConnected) {
         _systemData.RunTime = _data.RunTime;
         _systemData.SystemStatus = GetSystemStatus(_data);
@@ -266,7 +266,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController {
       }
       else {
         _systemData.RunTime = 0d;
-        _systemData.SystemStatus = EnumSystemStatus.None;
+        _systemData.SystemStatus = EnumSystemStatus.NotConnected;
         _systemData.IsInstrumentPowerOn = false;
       }
 
@@ -274,7 +274,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController {
 
     private EnumSystemStatus GetSystemStatus(StatusData statusData) {
       if (statusData == null) {
-        return EnumSystemStatus.None;
+        return EnumSystemStatus.NotConnected;
       }
       // The 0 fills an argument slot the system controller has no value for. The valve flags come
       // from the last configuration set.

@@ -78,11 +78,11 @@ namespace Calvetix.LCDriver.LC2030.SystemController
                 }
                 else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_CONTROLLER_POWER)
                 {
-                    command = TimeProgramConstant.EnumControllerCommand.PowerLamp;
+                    command = TimeProgramConstant.EnumControllerCommand.Power;
                 }
                 else if (entry.ID == ResourcePropertyConst.ID_TIME_PROGRAM_PUMP_PURGE)
                 {
-                    command = TimeProgramConstant.EnumControllerCommand.Purge;
+                    command = TimeProgramConstant.EnumControllerCommand.PumpPurge;
                 }
             }
             return command;
@@ -183,12 +183,12 @@ namespace Calvetix.LCDriver.LC2030.SystemController
                     break;
                 case TimeProgramConstant.EnumControllerCommand.Stop: //Stop
                     break;
-                case TimeProgramConstant.EnumControllerCommand.PowerLamp: //PowerLamp
+                case TimeProgramConstant.EnumControllerCommand.Power: //PowerLamp
                     // PowerLamp values are shown with the ON/OFF texts by position instead of as
                     // plain numbers.
                     CreatePossibleValueList_Int(entry, out valueList, TimeProgramConstant.POWER_ON_OFF);
                     break;
-                case TimeProgramConstant.EnumControllerCommand.Purge: //Purge
+                case TimeProgramConstant.EnumControllerCommand.PumpPurge: //Purge
                     CreatePossibleValueList_Int(entry, out valueList);
                     break;
                 default:

@@ -4,7 +4,7 @@ using Calvetix.LCDriver.LCBase;
 using Calvetix.LCDriver.CommonData;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.LCDriver.LCBaseUI;
-using Calvetix.LCDriver.CommonData.TimeProgramData;
+using static Calvetix.LCDriver.CommonData.TimeProgramData;
 
 
 namespace Calvetix.LCDriver.LC2030.SystemController
@@ -91,11 +91,11 @@ namespace Calvetix.LCDriver.LC2030.SystemController
                 case TimeProgramConstant.EnumControllerCommand.Stop: // Stop
                     retCmd = new Integrated_Syscon_Command_Stop();
                     break;
-                case TimeProgramConstant.EnumControllerCommand.PowerLamp: // PowerLamp
+                case TimeProgramConstant.EnumControllerCommand.Power: // PowerLamp
                     // PowerLamp is listed as selectable but produces no command here, so callers
                     // get null for it.
                     break;
-                case TimeProgramConstant.EnumControllerCommand.Purge: // Purge
+                case TimeProgramConstant.EnumControllerCommand.PumpPurge: // Purge
                     Integrated_Syscon_Command_Purge prgCmd = new Integrated_Syscon_Command_Purge();
                     // As with Event, a non-Int32 value leaves Purge at its default.
                     if (value is Int32) prgCmd.Purge = (Int32)value;

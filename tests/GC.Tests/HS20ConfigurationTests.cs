@@ -42,11 +42,6 @@ public class HS20ConfigurationTests : IDisposable
     private readonly string _ini = Path.Combine(Path.GetDirectoryName(typeof(HS20CtrlINI).Assembly.Location), "HS20Ctrl.ini");
     private Exception _dialogError;
 
-    private static string Component(string element, Type type)
-    {
-        return "<" + element + "><RelativeAssemblyPath>" + type.Assembly.Location + "</RelativeAssemblyPath><ClassName>" + type.FullName + "</ClassName></" + element + ">";
-    }
-
     private void Put(string path, string text)
     {
         if (!_saved.ContainsKey(path))
@@ -61,11 +56,11 @@ public class HS20ConfigurationTests : IDisposable
     // default configuration and the demo HS-20.
     public HS20ConfigurationTests()
     {
-        File.WriteAllText(_definition, "<PackageDefinition><NameResource>HS20</NameResource><Order>1</Order>" +
-            "<ModuleCategory><ID>Calvetix_HS20</ID><AutoConfigID>02</AutoConfigID><NameResource>HS-20</NameResource><RoleID>SAMPLER</RoleID>" +
-            Component("ConfigUI", typeof(HS20ConfigUI)) + Component("ConfigIF", typeof(HS20ConfigIF)) + "</ModuleCategory>" +
-            "<AutoConfig><ID>AC</ID>" + Component("AutoConfigUI", typeof(HS20AutoConfigUI)) + Component("AutoConfigIF", typeof(HS20AutoConfigIF)) +
-            "</AutoConfig></PackageDefinition>");
+        // The shipped HS20 package, its module paths pointing into the build output folder (the
+        // driver's tests install the same one).
+        string output = Path.GetDirectoryName(new Uri(typeof(HS20ConfigIF).Assembly.CodeBase).LocalPath);
+        File.WriteAllText(_definition, File.ReadAllText(Path.Combine(output, "HS20_PackageDefinition.xml"))
+            .Replace(">Calvetix.GCDriver.HS20.dll<", ">" + Path.Combine(output, "Calvetix.GCDriver.HS20.dll") + "<"));
         foreach (Type beside in new[] { typeof(UCCreator), typeof(Calvetix.ChromeleonGCDriver.AssemblyInfrastructure.UCCreator) })
             Put(Path.Combine(Path.GetDirectoryName(beside.Assembly.Location), "HS20_PackageInfo.xml"),
                 "<PackageInfo><PackageDefinition>" + Path.GetFileName(_definition) + "</PackageDefinition><Path>" + Path.GetTempPath() + "</Path></PackageInfo>");

@@ -2,7 +2,7 @@ using System;
 using Dionex.Chromeleon.Symbols;
 using Calvetix.ChromeleonGCDriver.CMDriver;
 using Calvetix.ChromeleonGCDriver.CMInfrastructure;
-using Calvetix.ChromeleonGCDriver.DataHelper;
+using Calvetix.ChromeleonGCDriver.CMDataHelper;
 using Calvetix.ChromeleonGCDriver.DataValidator;
 using Calvetix.ChromeleonGCDriver.DeviceControl;
 using Calvetix.ChromeleonGCDriver.Infrastructure;
@@ -49,7 +49,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.DDKCommands
         /// <param name="args"></param>
 		public void Execute(CommandEventArgs args)
 		{
-			RunContext context = args.RunContext;
+			IRunContext context = args.RunContext;
 			// Only manual (direct control) invocations are handled; commands arriving inside a run
 			// context are ignored here.
 			if (!context.IsManual)
@@ -58,7 +58,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.DDKCommands
 			}
 			// Any run state other than Off means a sequence or method is active, so the manual
 			// command is silently dropped.
-			if (_control.DDKRunState != DDKRunState.Off)
+			if (_control.DDKRunState != DDKRunState.Idle)
 			{
 				//ダウンしている時はシーケンス実行中は実行できない。
 				return;
@@ -76,7 +76,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.DDKCommands
 			// not used here.
 			String req = HS20DoDirectControlData.CreateRequestXml(EnumCategoryParam.Standard, _ucCommand, null);
 			String resp = "";
-			direct.DoRequestResponse(req, ref resp, true);
+			direct.DoRequestResponse(req, out resp, true);
 			// An empty or non-"true" response only logs a warning; the command is not retried and
 			// no exception is raised to the caller.
 			ParseResponse(resp);
@@ -121,7 +121,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.DDKCommands
 				_logger.LogMessage(EAuditLevel.Error, "Module not supported Direct Control.");
 				return;
 			}
-			if (_control.DDKRunState != DDKRunState.Off)
+			if (_control.DDKRunState != DDKRunState.Idle)
 			{
 				_logger.LogMessage(EAuditLevel.Abort,
 					String.Format(Calvetix.ChromeleonGCDriver.HS20.Driver.Resources.Message.ERROR_ManualDuringRunExecution, args.Command.Name));

@@ -1,6 +1,6 @@
 using Dionex.Chromeleon.Symbols;
 using Calvetix.ChromeleonGCDriver.CMDriver;
-using Calvetix.ChromeleonGCDriver.DataHelper.UCImplementation;
+using Calvetix.ChromeleonGCDriver.CMDataHelper.UCImplementation;
 using Calvetix.ChromeleonGCDriver.DeviceControl;
 using Calvetix.ChromeleonGCDriver.HS20.Driver.Resources;
 using Calvetix.ChromeleonGCDriver.Infrastructure;
@@ -29,7 +29,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.DDKProperty
         {
             _control = control;
             // This logger is replaced by the one passed in a few lines below.
-            _logger = new DriverLogger(this);
+            _logger = new DriverLogger(this, string.Empty);
             _updater = updator;
             _logger = logger;
             if (setRampAction != null)
@@ -69,7 +69,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.DDKProperty
                 return sourceValue;
             }
 
-            IUCKeyIdentificationPossibleValues source = _control.GetStatusKeyIdentification(sourceValue.ID);
+            IUCKeyIdentificationPossibleValues source = _control.GetStatusKeyIdentification(sourceValue.ID) as IUCKeyIdentificationPossibleValues;
             IUCKeyIdentificationPossibleValuesString stringIdentification = source as IUCKeyIdentificationPossibleValuesString;
             if (stringIdentification == null)
             {

@@ -47,7 +47,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.DDKProperty
 
             // Commands are sent only while the device is idle; during a run the value is stored
             // but not sent.
-            if (_deviceControl.DDKRunState != DDKRunState.IDLE)
+            if (_deviceControl.DDKRunState != DDKRunState.Idle)
             {
                 DDKPropertyUpdater.UpdatePropertyOnly(args);
                 return;
@@ -107,7 +107,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.DDKProperty
             }
             string request = HS20DoDirectControlData.CreateRequestXml(_category, _commandID, value);
             string response = "";
-            directControl.DoRequestResponse(request, ref response, true);
+            directControl.DoRequestResponse(request, out response, true);
             // The property is updated even when the response reports failure; a failure is only
             // logged.
             ParseResponse(response);
@@ -118,7 +118,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.DDKProperty
         {
             string request = HS20DoDirectControlData.CreateRequestXml(_category, _commandID, args.NewValue.Value.ToString());
             string response = "";
-            directControl.DoRequestResponse(request, ref response, true);
+            directControl.DoRequestResponse(request, out response, true);
             ParseResponse(response);
             property.Update(args.NewValue);
         }

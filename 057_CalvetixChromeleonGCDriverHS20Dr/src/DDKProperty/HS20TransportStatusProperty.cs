@@ -5,7 +5,7 @@ using Calvetix.ChromeleonGCDriver.CMDriver;
 using Calvetix.ChromeleonGCDriver.DeviceControl;
 using Calvetix.ChromeleonGCDriver.Infrastructure;
 using Calvetix.UniversalControl.KeyValueInterfaces;
-using Calvetix.ChromeleonGCDriver.DataHelper;
+using Calvetix.ChromeleonGCDriver.CMDataHelper;
 using Calvetix.ChromeleonGCDriver.HS20.Driver.Resources;
 
 namespace Calvetix.ChromeleonGCDriver.HS20.Driver.DDKProperty
@@ -73,13 +73,13 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.DDKProperty
             {
                 return;
             }
-            var currentVialNoKey = _control.GetStatusKeyValue( _ucKeys[ (int)VialStatusItem.CurrentVialNo ] );
-            var carryVialNoKey = _control.GetStatusKeyValue( _ucKeys[ (int)VialStatusItem.CarryVial ] );
-            var vialStatusKey1 = _control.GetStatusKeyValue( _ucKeys[ (int)VialStatusItem.VialStatus1 ] ) as IUCKeyValueString;
-            var vialStatusKey2 = _control.GetStatusKeyValue( _ucKeys[ (int)VialStatusItem.VialStatus2 ] ) as IUCKeyValueString;
-            var stageCounterKey = _control.GetStatusKeyValue( _ucKeys[ (int)VialStatusItem.StageCounter ] );
-            var processCounterKey = _control.GetStatusKeyValue( _ucKeys[ (int)VialStatusItem.ProcessCounter ] );
-            var notReadyReasonKey = _control.GetStatusKeyValue( _ucKeys[ (int)VialStatusItem.NotReadyReason ] ) as IUCKeyValueString;
+            var currentVialNoKey = _control.GetStatusKeyValue( _ucKeys[ (int)VialStatusItem.ElementID ] );
+            var carryVialNoKey = _control.GetStatusKeyValue( _ucKeys[ (int)VialStatusItem.BatchLineNo ] );
+            var vialStatusKey1 = _control.GetStatusKeyValue( _ucKeys[ (int)VialStatusItem.ActionPhase ] ) as IUCKeyValueString;
+            var vialStatusKey2 = _control.GetStatusKeyValue( _ucKeys[ (int)VialStatusItem.InjectionPhase ] ) as IUCKeyValueString;
+            var stageCounterKey = _control.GetStatusKeyValue( _ucKeys[ (int)VialStatusItem.AgitateRunTime ] );
+            var processCounterKey = _control.GetStatusKeyValue( _ucKeys[ (int)VialStatusItem.OvenEquilTime ] );
+            var notReadyReasonKey = _control.GetStatusKeyValue( _ucKeys[ (int)VialStatusItem.OvenEquilExtendedReason ] ) as IUCKeyValueString;
 
             // All seven keys must be present, whichever status type is published. If any one is
             // missing, the error is logged and the property keeps its previous value.

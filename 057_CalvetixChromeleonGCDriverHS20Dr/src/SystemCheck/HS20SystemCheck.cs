@@ -118,7 +118,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.SystemCheck
 
             if (_control.IsSimulationMode)
             {
-                _logger.LogMessage(EAuditLevel.EAuditLevelNotifiable, Message.ERROR_NotAvalilableOnDemo);
+                _logger.LogMessage(EAuditLevel.Message, Message.ERROR_NotAvalilableOnDemo);
                 return;
             }
 
@@ -126,7 +126,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.SystemCheck
             // refuses a new start.
             if (_systemCheckState != CMSystemCheckRunState.Idle)
             {
-                _logger.LogMessage(EAuditLevel.EAuditLevelNotifiable, Message.ERROR_DuplicateSystemCheck);
+                _logger.LogMessage(EAuditLevel.Message, Message.ERROR_DuplicateSystemCheck);
                 return;
             }
 
@@ -134,7 +134,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.SystemCheck
             // how the DDK treats it.
             if (!_control.IsReadyForSystemCheck(_controlData))
             {
-                _logger.LogMessage(EAuditLevel.EAuditLevelNotifiable, Message.ERROR_InstrumentNotReadyForSystemCheck);
+                _logger.LogMessage(EAuditLevel.Message, Message.ERROR_InstrumentNotReadyForSystemCheck);
             }
         }
 
@@ -156,13 +156,13 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.SystemCheck
             // Aborting is tested before Idle so a repeated abort gets its own message.
             if (_systemCheckState == CMSystemCheckRunState.Aborting)
             {
-                _logger.LogMessage(EAuditLevel.EAuditLevelNotifiable, Message.ERROR_DuplicateSystemCheckAbort);
+                _logger.LogMessage(EAuditLevel.Message, Message.ERROR_DuplicateSystemCheckAbort);
                 return;
             }
 
             if (_systemCheckState == CMSystemCheckRunState.Idle)
             {
-                _logger.LogMessage(EAuditLevel.EAuditLevelNotifiable, Message.ERROR_SystemCheckIsNotStarted);
+                _logger.LogMessage(EAuditLevel.Message, Message.ERROR_SystemCheckIsNotStarted);
                 return;
             }
         }
@@ -183,7 +183,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.SystemCheck
                 // The counter is reset first so a count left from an earlier abort cannot cut the
                 // new check short.
                 _timeoutCounter = 0;
-                _systemCheckState = CMSystemCheckRunState.Starting;
+                _systemCheckState = CMSystemCheckRunState.StartTriggered;
 
                 // The option is kept in _currentOption because the report operator and the result
                 // update read it after the check finishes.
@@ -233,7 +233,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.SystemCheck
             {
                 if (insState == SystemCheckState.Running)
                 {
-                    _logger.LogMessage(EAuditLevel.EAuditLevelError, "Systemcheck is started unexpectedly, abort current systemcheck.");
+                    _logger.LogMessage(EAuditLevel.Error, "Systemcheck is started unexpectedly, abort current systemcheck.");
                     _control.AbortSystemCheck(_controlData);
                 }
                 return;
@@ -264,7 +264,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.SystemCheck
             // other instrument state is ignored.
             if (_systemCheckState == CMSystemCheckRunState.Aborting)
             {
-                if (insState == SystemCheckState.Stopped)
+                if (insState == SystemCheckState.Idle)
                 {
                     _timeoutCounter = 0;
                     _systemCheckState = CMSystemCheckRunState.Idle;
@@ -288,17 +288,17 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.SystemCheck
 
             // Finishing is a transient instrument state; the next update decides between
             // post-processing and error.
-            if (insState == SystemCheckState.Finishing)
+            if (insState == SystemCheckState.Stopping)
             {
                 return;
             }
 
-            if (_systemCheckState == CMSystemCheckRunState.Starting)
+            if (_systemCheckState == CMSystemCheckRunState.StartTriggered)
             {
                 _timeoutCounter = 0;
                 // Stopped right after start means the instrument has not begun yet, so the state
                 // stays Starting.
-                if (insState == SystemCheckState.Stopped)
+                if (insState == SystemCheckState.Idle)
                 {
                     return;
                 }
@@ -317,7 +317,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.SystemCheck
                 {
                     return;
                 }
-                else if (insState == SystemCheckState.Stopped)
+                else if (insState == SystemCheckState.Idle)
                 {
                     // Stopped after Running is the normal end: the report is saved and the state
                     // returns to Idle.
@@ -334,8 +334,8 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.SystemCheck
         {
             SystemCheckState insState = _control.GetSystemCheckState(_controlData);
 
-            _logger.LogMessage(EAuditLevel.EAuditLevelError, String.Format(ErrorIllegalConditionFormat, _systemCheckState, insState));
-            _logger.LogMessage(EAuditLevel.EAuditLevelWarning, Message.ERROR_SystemCheckStoppedByError);
+            _logger.LogMessage(EAuditLevel.Error, String.Format(ErrorIllegalConditionFormat, _systemCheckState, insState));
+            _logger.LogMessage(EAuditLevel.Warning, Message.ERROR_SystemCheckStoppedByError);
 
             // A check still running on the instrument is aborted and finishes through the Aborting
             // path; otherwise the state returns straight to Idle.
@@ -383,7 +383,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.SystemCheck
                 nodeList = drvInfoXml.GetElementsByTagName(XML_ELEMENT_PRODUCT_VERSION);
                 prodVer = (nodeList.Count == 0) ? null : nodeList[0].InnerText;
             }
-            var viewerText = reportData.CreateViewerReadableXML(new ExtSysCheckReportInfo(), reportData.GetLastSatrtDateInLocal(),
+            var viewerText = reportData.CreateViewerReadableXML(new ExtSysCheckReportInfo(), reportData.GetLastStartDateInLocal(),
                                         _currentOption.Operator, prodName, prodVer, _pressureUnit);
             return viewerText;
         }
@@ -454,7 +454,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.SystemCheck
                 doc.Load(filePath);
 
                 ExtSysCheckReport x = new ExtSysCheckReport(XElement.Load(filePath));
-                var latestDate = x.GetLastSatrtDateInLocal();
+                var latestDate = x.GetLastStartDateInLocal();
                 // The copy is named from the report's own start date, e.g.
                 // SystemCheck_2020_01_31_14_05_09.gscx; a second report with the same start time
                 // overwrites that copy.

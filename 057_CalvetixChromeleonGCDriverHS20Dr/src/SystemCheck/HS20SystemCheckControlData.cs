@@ -1,8 +1,7 @@
 using Calvetix.ChromeleonGCDriver.CMDriver.SystemCheck;
-using Calvetix.ChromeleonGCDriver.DataHelper.UCImplementation;
+using Calvetix.ChromeleonGCDriver.CMDataHelper.UCImplementation;
 using Calvetix.ChromeleonGCDriver.DeviceControl;
 using Calvetix.ChromeleonGCDriver.HS20.Driver.Resources;
-using Calvetix.ChromeleonGCDriver.HS20MethodOperator.XMLParser;
 using Calvetix.ChromeleonGCDriver.InstrumentDomain;
 using Calvetix.ChromeleonGCDriver.Infrastructure;
 using Calvetix.UniversalControl.KeyValueInterfaces;
@@ -161,8 +160,8 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.SystemCheck
             // malformed XML, returns true because its content is never parsed.
             if (String.IsNullOrEmpty(responseXml))
             {
-                logger.LogMessage(EAuditLevel.ERROR, string.Format("Failed to ParseResponse."));
-                logger.LogMessage(EAuditLevel.USER, Message.ERROR_SystemCheckUnavailable);
+                logger.LogMessage(EAuditLevel.Error, string.Format("Failed to ParseResponse."));
+                logger.LogMessage(EAuditLevel.Message, Message.ERROR_SystemCheckUnavailable);
                 return false;
             }
             try
@@ -171,7 +170,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.SystemCheck
             }
             catch (Exception e)
             {
-                logger.LogMessage(EAuditLevel.ERROR, "Fail to ParseResponse.", e);
+                logger.LogMessage(EAuditLevel.Error, "Fail to ParseResponse.", e);
                 return false;
             }
         }
@@ -186,8 +185,8 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.SystemCheck
         {
             if (deviceControl == null)
             {
-                logger.LogMessage(EAuditLevel.ERROR, "SystemCheckRunState is invalid");
-                return SystemCheckState.INVALID;
+                logger.LogMessage(EAuditLevel.Error, "SystemCheckRunState is invalid");
+                return SystemCheckState.Error;
             }
 
             // SystemCheckの実行状態を取得できない場合はInvalidを返す
@@ -196,50 +195,50 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.SystemCheck
             // callers cannot tell these apart.
             if (state == null || String.IsNullOrEmpty(state.Value))
             {
-                logger.LogMessage(EAuditLevel.ERROR, "SystemCheckRunState is invalid");
-                return SystemCheckState.INVALID;
+                logger.LogMessage(EAuditLevel.Error, "SystemCheckRunState is invalid");
+                return SystemCheckState.Error;
             }
 
-            SystemCheckState sysCheckState = SystemCheckState.INVALID;
+            SystemCheckState sysCheckState = SystemCheckState.Error;
             switch (state.Value)
             {
                 // Every idle or terminal state (not run, aborted, finished, stopped) collapses to
                 // END; callers that need the exact outcome must read the status data instead.
                 case SYSTEMCHECK_STATE_NOT_EXEC:
                     {
-                        sysCheckState = SystemCheckState.END;
+                        sysCheckState = SystemCheckState.Idle;
                         break;
                     }
                 case SYSTEMCHECK_STATE_ABORTED:
                     {
-                        sysCheckState = SystemCheckState.END;
+                        sysCheckState = SystemCheckState.Idle;
                         break;
                     }
                 case SYSTEMCHECK_STATE_FINISHED:
                     {
-                        sysCheckState = SystemCheckState.END;
+                        sysCheckState = SystemCheckState.Idle;
                         break;
                     }
                 case SYSTEMCHECK_STATE_STOPPED:
                     {
-                        sysCheckState = SystemCheckState.END;
+                        sysCheckState = SystemCheckState.Idle;
                         break;
                     }
                 case SYSTEMCHECK_STATE_STOPPING:
                     {
-                        sysCheckState = SystemCheckState.STOPPING;
+                        sysCheckState = SystemCheckState.Stopping;
                         break;
                     }
                 case SYSTEMCHECK_STATE_EXECUTING:
                     {
-                        sysCheckState = SystemCheckState.EXECUTING;
+                        sysCheckState = SystemCheckState.Running;
                         break;
                     }
                 // Any state text not listed here, including a change in case, gives INVALID
                 // without logging.
                 default:
                     {
-                        sysCheckState = SystemCheckState.INVALID;
+                        sysCheckState = SystemCheckState.Error;
                         break;
                     }
             }
@@ -274,11 +273,11 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.SystemCheck
             // SystemCheckOptionData is rejected.
             if (deviceControlDirect == null || setOption == null)
             {
-                logger.LogMessage(EAuditLevel.ERROR, "SetSystemCheckOption is invalid");
+                logger.LogMessage(EAuditLevel.Error, "SetSystemCheckOption is invalid");
                 return false;
             }
 
-            String key = UCResourceIdentifier.Device.ToString();
+            String key = UCResourceIdentifier.SystemCheck.ToString();
             IUCKeyValueBool consumable = new UCKeyValueBool(RC_KEY_NAME_ARG_CONSUMABLES, setOption.Consumable).GetInterface();
             IUCKeyValueBool needle = new UCKeyValueBool(RC_KEY_NAME_ARG_NEEDLE, setOption.NeedleCheck).GetInterface();
             // The needle option is written even if the consumables write fails, and only the
@@ -287,12 +286,12 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.SystemCheck
             bool result = deviceControlDirect.SetProperty(key, consumable);
             if (!result)
             {
-                logger.LogMessage(EAuditLevel.USER, Message.ERROR_FailedToSystemCheckOption);
+                logger.LogMessage(EAuditLevel.Message, Message.ERROR_FailedToSystemCheckOption);
             }
             result = deviceControlDirect.SetProperty(key, needle);
             if (!result)
             {
-                logger.LogMessage(EAuditLevel.USER, Message.ERROR_FailedToSystemCheckOption);
+                logger.LogMessage(EAuditLevel.Message, Message.ERROR_FailedToSystemCheckOption);
             }
             return result;
         }
@@ -316,11 +315,11 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.SystemCheck
             }
 
             // AnalysisRun実行中でないことを確認する
-            if (deviceControl.DDKRunState != DDKRunState.Standby)
+            if (deviceControl.DDKRunState != DDKRunState.Idle)
             {
                 // Any run state other than Standby blocks the change; the property ID fills the
                 // message's format slot.
-                logger.LogMessage(EAuditLevel.DEBUG, String.Format(Message.ERROR_ManualDuringRunExecution, proeprtyID));
+                logger.LogMessage(EAuditLevel.Debug, String.Format(Message.ERROR_ManualDuringRunExecution, proeprtyID));
                 return false;
             }
 
@@ -339,11 +338,11 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.SystemCheck
             IDeviceControlDirect deviceControlDirect = deviceControl as IDeviceControlDirect;
             if (deviceControlDirect == null)
             {
-                logger.LogMessage(EAuditLevel.ERROR, "SetSoftwareInformation is invalid");
+                logger.LogMessage(EAuditLevel.Error, "SetSoftwareInformation is invalid");
                 return false;
             }
 
-            String key = UCResourceIdentifier.Device.ToString();
+            String key = UCResourceIdentifier.SystemCheck.ToString();
             // information is dereferenced without a null check, so a null argument throws instead
             // of returning false.
             IUCKeyValueString name = new UCKeyValueString(RC_KEY_NAME_SOFTWARE_NAME, information.Name).GetInterface();
@@ -353,12 +352,12 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.SystemCheck
             bool result = deviceControlDirect.SetProperty(key, name);
             if (!result)
             {
-                logger.LogMessage(EAuditLevel.USER, Message.ERROR_FailedToSystemCheckInformation);
+                logger.LogMessage(EAuditLevel.Message, Message.ERROR_FailedToSystemCheckInformation);
             }
             result = deviceControlDirect.SetProperty(key, version);
             if (!result)
             {
-                logger.LogMessage(EAuditLevel.USER, Message.ERROR_FailedToSystemCheckInformation);
+                logger.LogMessage(EAuditLevel.Message, Message.ERROR_FailedToSystemCheckInformation);
             }
 
             return result;
@@ -377,13 +376,13 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.SystemCheck
             {
                 // The out value is never null: on failure it holds empty name and version.
                 information = new CMSystemCheckSoftwareInfo("", "");
-                logger.LogMessage(EAuditLevel.ERROR, "SetSoftwareInformation is invalid");
+                logger.LogMessage(EAuditLevel.Error, "SetSoftwareInformation is invalid");
                 return false;
             }
 
             String name = "";
             String version = "";
-            String key = UCResourceIdentifier.Device.ToString();
+            String key = UCResourceIdentifier.SystemCheck.ToString();
             IUCKeyValueString propaName = deviceControlDirect.GetProperty(key, RC_KEY_NAME_SOFTWARE_NAME) as IUCKeyValueString;
             // A missing or non-string property leaves that field empty, and the method still
             // returns true.
@@ -413,7 +412,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.SystemCheck
             // A null device gives a default status object instead of the HS-20 type built below.
             if (deviceControl == null)
             {
-                logger.LogMessage(EAuditLevel.ERROR, "GetSystemCheckStatus is invalid");
+                logger.LogMessage(EAuditLevel.Error, "GetSystemCheckStatus is invalid");
                 return new SystemCheckStatusData();
             }
 
@@ -471,17 +470,17 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.SystemCheck
             IDeviceControlDirect deviceControlDirect = deviceControl as IDeviceControlDirect;
             if (deviceControlDirect == null)
             {
-                logger.LogMessage(EAuditLevel.ERROR, "GetResult is invalid");
+                logger.LogMessage(EAuditLevel.Error, "GetResult is invalid");
                 return "";
             }
 
-            String key = UCResourceIdentifier.Device.ToString();
+            String key = UCResourceIdentifier.SystemCheck.ToString();
             IUCKeyValueString result = deviceControlDirect.GetProperty(key, RC_KEY_NAME_SYSTEMCHECK_RESULT) as IUCKeyValueString;
             // Both a missing result and a failed direct-control cast give "", so an empty string
             // never means "no result" with certainty.
             if (result == null)
             {
-                logger.LogMessage(EAuditLevel.USER, Message.ERROR_FailedToSystemCheckOption);
+                logger.LogMessage(EAuditLevel.Message, Message.ERROR_FailedToSystemCheckOption);
                 return "";
             }
 

@@ -173,11 +173,11 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.SystemCheck
 		{
 			_operator.Update(option.Operator);
 						
-			DateTime lastStart = report.GetLastSatrtDateInLocal();
+			DateTime lastStart = report.GetLastStartDateInLocal();
 			_dateChecked.Update(lastStart.ToString());
 			
 			// Any overall result other than Fail is shown as Pass.
-			var overallResult = report.GetOverallResult() == EExtSysCheckOverallResult.Fail ? RESULT_FAIL : RESULT_PASS;
+			var overallResult = report.GetOverallResult() == EExtSysCheckOverallResult.Failed ? RESULT_FAIL : RESULT_PASS;
 			_overallResult.Update(overallResult);
 			
 			var systemInfo = report.GetSystemInfo();
@@ -269,7 +269,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.SystemCheck
 			
 				// As with the overall result, only the exact text "Fail" counts as a failure;
 				// anything else shows Pass.
-				var result = items[1].GetValue() == EExtSysCheckOverallResult.Fail.ToString() ? RESULT_FAIL : RESULT_PASS;
+				var result = items[1].GetValue() == EExtSysCheckOverallResult.Failed.ToString() ? RESULT_FAIL : RESULT_PASS;
 			
 				_value4List[rowIndex].Update(result);
 			

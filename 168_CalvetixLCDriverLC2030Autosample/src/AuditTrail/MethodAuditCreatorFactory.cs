@@ -1,4 +1,3 @@
-using Calvetix.LCDriver.LCBaseUI.Audit;
 using Calvetix.LCDriver.DataHelper.AuditTrail;
 
 namespace Calvetix.LCDriver.LC2030.Autosampler.AuditTrail

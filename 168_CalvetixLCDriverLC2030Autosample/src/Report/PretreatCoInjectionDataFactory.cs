@@ -41,7 +41,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler.Report
             };
             // The column header list must stay in the same order as the four cells added to each
             // row: order, tray, vial, volume.
-            table.SetTabelFormat(new ReportTableFormat.TableChart_ColumnRowName(addTableFormat, (string)null, (List<string>)null, false));
+            table.SetTabelFormat(new DataHelper.ReportTableFormat.TableChart_ColumnRowName(addTableFormat, (string)null, (List<string>)null, false));
             resultSection.Add(table);
 
             // An empty injection list still produces the table with headers and no rows.

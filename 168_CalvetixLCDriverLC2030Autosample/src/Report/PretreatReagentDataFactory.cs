@@ -72,7 +72,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler.Report
                 Resources.MethodReportStrings.Pretreat_Reagent_ReagentVialNumber,
                 Resources.MethodReportStrings.Pretreat_Reagent_ReagentVolume
             };
-            reportTableData.SetTabelFormat(new ReportTableFormat.TableChart_ColumnRowName(
+            reportTableData.SetTabelFormat(new DataHelper.ReportTableFormat.TableChart_ColumnRowName(
 				usedMemberNameCollection, (string)null, (List<string>)null, true));
 
             reportSectionData.Add(reportTableData);

@@ -293,7 +293,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler.Tiles
         resources.ApplyResources(this._rackIconL, "_rackIconL");
         this._rackIconL.LMR_Text = "L";
         this._rackIconL.Name = "_rackIconL";
-        this._rackIconL.RackCode = Calvetix.LCDriver.LC2030.Autosampler.L_Config.RackTypes.None;
+        this._rackIconL.RackCode = 0; // no rack
         // 
         // _rackIconR
         // 
@@ -302,7 +302,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler.Tiles
         resources.ApplyResources(this._rackIconR, "_rackIconR");
         this._rackIconR.LMR_Text = "R";
         this._rackIconR.Name = "_rackIconR";
-        this._rackIconR.RackCode = Calvetix.LCDriver.LC2030.Autosampler.L_Config.RackTypes.None;
+        this._rackIconR.RackCode = 0; // no rack
         // 
         // _ultraLabelModelName
         // 

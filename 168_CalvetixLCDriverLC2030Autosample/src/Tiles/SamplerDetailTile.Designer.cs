@@ -94,7 +94,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler.Tiles {
             this._monitVolume = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
             this._ultraLabel5 = new Infragistics.Win.Misc.UltraLabel();
             this._ultraLabel7 = new Infragistics.Win.Misc.UltraLabel();
-            this._coolerControl = new Calvetix.LCDriver.LC2030.Autosampler.Tiles.CoolerControl();
+            this._coolerControl = new Calvetix.LCDriver.LC2030.Autosampler.CoolerControl();
             this._ultraButtonPurge = new Infragistics.Win.Misc.UltraButton();
             this._ultraButtonRinse = new Infragistics.Win.Misc.UltraButton();
             this._ultraPictureBox1 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();

@@ -48,7 +48,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler.Tiles
             this._monitVolume = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
             this._ultraLabel4 = new Infragistics.Win.Misc.UltraLabel();
             this._ultraLabel6 = new Infragistics.Win.Misc.UltraLabel();
-            this._coolerControl = new Calvetix.LCDriver.LC2030.Autosampler.Tiles.CoolerControl();
+            this._coolerControl = new Calvetix.LCDriver.LC2030.Autosampler.CoolerControl();
             ((System.ComponentModel.ISupportInitialize)this._bindingSource).BeginInit();
             this.SuspendLayout();
             // 

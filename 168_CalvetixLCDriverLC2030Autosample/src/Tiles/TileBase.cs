@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace Calvetix.LCDriver.LC2030.Autosampler.Tiles
 {
-    public partial class TileBase : UserControl, IntegratedBaseUI.ITileBase
+    public partial class TileBase : UserControl, Calvetix.LCDriver.LCBaseUI.ITileBase
     {
         /// <summary>
         /// ステータスボタンにクリック時の処理を表示するためのインスタンス

@@ -110,7 +110,7 @@ namespace Calvetix.LCDriver.LC2030.PDA.Action
             // 0x00 … 機能なし
             if (cellFunction == 0)
             {
-                return Resources.CellFunctionString_None;
+                return Properties.Resources.CellFunctionString_None;
             }
 
             // ビット配列に詰め替える
@@ -148,15 +148,15 @@ namespace Calvetix.LCDriver.LC2030.PDA.Action
             {
                 // 温調
                 case 0:
-                    return Resources.CellFunctionString_TemperatureControl;
+                    return Properties.Resources.CellFunctionString_TemperatureControl;
                 // 可変光路長
                 case 1:
-                    return Resources.CellFunctionString_VariableOpticalPathLength;
+                    return Properties.Resources.CellFunctionString_VariableOpticalPathLength;
                 // 拡張
                 default:
                     // Any index of 2 or more is not named individually; the index is inserted into
                     // the resource format, e.g. index 3 becomes that format with 3.
-                    return string.Format(Resources.CellFunctionFormat_Extra, index);
+                    return string.Format(Properties.Resources.CellFunctionFormat_Extra, index);
             }
         }
 

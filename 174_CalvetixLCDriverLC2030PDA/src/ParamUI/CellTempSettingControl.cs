@@ -22,7 +22,7 @@ namespace Calvetix.LCDriver.LC2030.PDA.ParamUI
         #region フィールド
 
         /// <summary>機種</summary>
-        private CommonData.EnumPDAType _model = CommonData.EnumPDAType.LC2040_Series;
+        private CommonData.EnumPDAType _model = CommonData.EnumPDAType.LC2030;
 
         /// <summary>温度制御を使用するかどうか。</summary>
         private bool _useTemperatureControl;

@@ -5,9 +5,7 @@ using System.Resources;
 using Calvetix.LCDriver.LCBase;
 using Calvetix.LCDriver.DataHelper;
 
-using Calvetix.UniversalControl.KeyValue;
 using Calvetix.UniversalControl.KeyValueInterfaces;
-using Calvetix.UniversalControl.KeyValueIdentification.StructWrapper;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 
 namespace Calvetix.LCDriver.LC2030.PDA.Report

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 using Calvetix.LCDriver.LCBase;
 using Calvetix.LCDriver.DataHelper;
-using Calvetix.LCDriver.CommonData.MethodData;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 

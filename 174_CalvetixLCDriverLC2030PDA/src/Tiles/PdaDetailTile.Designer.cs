@@ -154,7 +154,7 @@ namespace Calvetix.LCDriver.LC2030.PDA.Tiles
             this._ultraLabelTempereture = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
             this._ultraLabelCellTemperature = new Infragistics.Win.Misc.UltraLabel();
             this._paramTemperature = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
-            this._signalChangeControl = new Calvetix.LCDriver.LC2030.PDA.Tiles.SignalChangeControl();
+            this._signalChangeControl = new Calvetix.LCDriver.LC2030.PDA.SignalChangeControl();
             this._ultraPictureBorder = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
             this._ultraLabelUnit = new Infragistics.Win.Misc.UltraLabel();
             this._ultraLabelSignal = new Infragistics.Win.Misc.UltraLabel();
@@ -162,13 +162,13 @@ namespace Calvetix.LCDriver.LC2030.PDA.Tiles
             this._ultraLabel2dSignalCaption = new Infragistics.Win.Misc.UltraLabel();
             this._statusButtonTemperature = new Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl();
             this._statusButtonLamp = new Calvetix.LCDriver.LC2030.PDA.Tiles.LampControl();
-            this._signalIndicator1stCh = new Calvetix.LCDriver.LC2030.PDA.Tiles.SignalIndicator();
+            this._signalIndicator1stCh = new Calvetix.LCDriver.LC2030.PDA.SignalIndicator();
             this._tile2dDataBindingSource1 = new System.Windows.Forms.BindingSource(this.components);
-            this._signalIndicator2ndCh = new Calvetix.LCDriver.LC2030.PDA.Tiles.SignalIndicator();
+            this._signalIndicator2ndCh = new Calvetix.LCDriver.LC2030.PDA.SignalIndicator();
             this._tile2dDataBindingSource2 = new System.Windows.Forms.BindingSource(this.components);
-            this._signalIndicator3rdCh = new Calvetix.LCDriver.LC2030.PDA.Tiles.SignalIndicator();
+            this._signalIndicator3rdCh = new Calvetix.LCDriver.LC2030.PDA.SignalIndicator();
             this._tile2dDataBindingSource3 = new System.Windows.Forms.BindingSource(this.components);
-            this._signalIndicator4thCh = new Calvetix.LCDriver.LC2030.PDA.Tiles.SignalIndicator();
+            this._signalIndicator4thCh = new Calvetix.LCDriver.LC2030.PDA.SignalIndicator();
             this._tile2dDataBindingSource4 = new System.Windows.Forms.BindingSource(this.components);
             this._ultraLabelModelName = new Infragistics.Win.Misc.UltraLabel();
             ((System.ComponentModel.ISupportInitialize)(this._tileDataBindingSource)).BeginInit();
@@ -322,7 +322,7 @@ namespace Calvetix.LCDriver.LC2030.PDA.Tiles
             // 
             // _tile2dDataBindingSource1
             // 
-            this._tile2dDataBindingSource1.DataSource = typeof(Calvetix.LCDriver.LC2030.PDA.Tiles.TileData2DAcquisition);
+            this._tile2dDataBindingSource1.DataSource = typeof(Calvetix.LCDriver.LC2030.PDA.TileData2DAcquisition);
             // 
             // _signalIndicator2ndCh
             // 
@@ -343,7 +343,7 @@ namespace Calvetix.LCDriver.LC2030.PDA.Tiles
             // 
             // _tile2dDataBindingSource2
             // 
-            this._tile2dDataBindingSource2.DataSource = typeof(Calvetix.LCDriver.LC2030.PDA.Tiles.TileData2DAcquisition);
+            this._tile2dDataBindingSource2.DataSource = typeof(Calvetix.LCDriver.LC2030.PDA.TileData2DAcquisition);
             // 
             // _signalIndicator3rdCh
             // 
@@ -364,7 +364,7 @@ namespace Calvetix.LCDriver.LC2030.PDA.Tiles
             // 
             // _tile2dDataBindingSource3
             // 
-            this._tile2dDataBindingSource3.DataSource = typeof(Calvetix.LCDriver.LC2030.PDA.Tiles.TileData2DAcquisition);
+            this._tile2dDataBindingSource3.DataSource = typeof(Calvetix.LCDriver.LC2030.PDA.TileData2DAcquisition);
             // 
             // _signalIndicator4thCh
             // 
@@ -385,7 +385,7 @@ namespace Calvetix.LCDriver.LC2030.PDA.Tiles
             // 
             // _tile2dDataBindingSource4
             // 
-            this._tile2dDataBindingSource4.DataSource = typeof(Calvetix.LCDriver.LC2030.PDA.Tiles.TileData2DAcquisition);
+            this._tile2dDataBindingSource4.DataSource = typeof(Calvetix.LCDriver.LC2030.PDA.TileData2DAcquisition);
             // 
             // _ultraLabelModelName
             // 

@@ -1,4 +1,5 @@
 using System.Windows.Forms;
+using Calvetix.LCDriver.LCBaseUI;
 
 using Calvetix.LCDriver.LC2030.IntegratedBaseUI;
 

@@ -28,13 +28,13 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
 		private static readonly string COMMAND_ID = EnumActionCommand.ActOff.ToString();
 
 		/// <summary>アクション名</summary>
-		private static readonly string NAME = Resources.Action_Name_ActOff;
+		private static readonly string NAME = Properties.Resources.Action_Name_ActOff;
 
 		/// <summary>アクション名（英語）</summary>
-		private static readonly string EN_NAME = Resources.ResourceManager.GetString("Action_Name_ActOff", CultureInfo.InvariantCulture);
+		private static readonly string EN_NAME = Properties.Resources.ResourceManager.GetString("Action_Name_ActOff", CultureInfo.InvariantCulture);
 
 		/// <summary>アクションデスクリプション</summary>
-		private static readonly string DESCRIPTION = Resources.Action_Desc_ActOff;
+		private static readonly string DESCRIPTION = Properties.Resources.Action_Desc_ActOff;
 
 		/// <summary>アクションのチェック表示有無</summary>
 		private static readonly bool IS_CHECKED_STYLE = false;
@@ -82,7 +82,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
 				return false;
 			}
 			//通信状態
-			if (_status.ConnectionState != UniversalControl.Types.EDeviceConnectionStates.Online) {
+			if (_status.ConnectionState != UniversalControl.Types.EDeviceConnectionStates.eOnline) {
 				// Any state other than Online disables the action, including states between
 				// connecting and disconnecting.
 				return false;

@@ -30,13 +30,13 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
 		private static readonly string COMMAND_ID = EnumActionCommand.ActOn.ToString();
 
 		/// <summary>アクション名</summary>
-		private static readonly string NAME = Resources.Action_Name_ActOn;
+		private static readonly string NAME = Properties.Resources.Action_Name_ActOn;
 
 		/// <summary>アクション名（英語）</summary>
-		private static readonly string EN_NAME = Resources.ResourceManager.GetString("Action_Name_ActOn", CultureInfo.InvariantCulture);
+		private static readonly string EN_NAME = Properties.Resources.ResourceManager.GetString("Action_Name_ActOn", CultureInfo.InvariantCulture);
 
 		/// <summary>アクションデスクリプション</summary>
-		private static readonly string DESCRIPTION = Resources.Action_Desc_ActOn;
+		private static readonly string DESCRIPTION = Properties.Resources.Action_Desc_ActOn;
 
 		/// <summary>アクションのチェック表示有無</summary>
 		private static readonly bool IS_CHECKED_STYLE = false;
@@ -84,7 +84,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
 				return false;
 			}
 			//通信状態
-			if (_status.ConnectionState != UniversalControl.Types.EDeviceConnectionStates.Online) {
+			if (_status.ConnectionState != UniversalControl.Types.EDeviceConnectionStates.eOnline) {
 				// Only the Online connection state allows the signal; every other state rejects
 				// it.
 				return false;

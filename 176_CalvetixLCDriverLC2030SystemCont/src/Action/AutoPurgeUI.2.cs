@@ -3,18 +3,8 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
     using Calvetix;
     using Calvetix.LCDriver;
     using Calvetix.LCDriver.CBM20A.CommonData;
-    using Calvetix.LCDriver.CBM20A.CommonData.ActionMessage;
-    using Calvetix.LCDriver.CBM20A.CommonData.CommonConst;
-    using Calvetix.LCDriver.CBM20A.CommonData.CommonMessageData;
     using Calvetix.LCDriver.CBM20A.CommonUI;
-    using Calvetix.LCDriver.CBM20A.CommonUI.Parts;
-    using Calvetix.LCDriver.DriverCommon;
     using Calvetix.LCDriver.LC2030.IntegratedBaseData;
-    using Calvetix.LCDriver.LC2030.IntegratedBaseData.CommonData;
-    using Calvetix.LCDriver.LC2030.IntegratedBaseData.CommonMessageData;
-    using Calvetix.LCDriver.LC2030.IntegratedBaseData.CommonMessageData.ShareActionItem;
-    using Calvetix.LCDriver.LC2030.IntegratedBaseData.CommonData.MethodParameter;
-    using Calvetix.LCDriver.LC2030.IntegratedBaseData.SystemController;
     using Calvetix.UniversalControl;
     using System;
     using System.Windows.Forms;

@@ -13,20 +13,6 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
 {
     public partial class AutoPurgeUI : UserControl, IUCIFBase
     {
-        /// <summary>GroupBoxの初期表示位置Y</summary>
-        private static readonly int GROUPBOX_DEFAULT_LOC_Y;
-        /// <summary>GroupBox間の距離</summary>
-        private static readonly int GROUPBOX_LOC_OFFSET;
-        /// <summary>GroupBoxの高さ変更差分</summary>
-        private static readonly int GROUPBOX_SIZE_OFFSET;
-        /// <summary>Lineのパネルの高さ</summary>
-        private static readonly int LINE_SIZE_HEIGHT;
-        /// <summary>Lineのパネルの高さ変更差分</summary>
-        private static readonly int LINE_SIZE_HEIGHT_OFFSET;
-        /// <summary>Panelの初期表示位置Y</summary>
-        private static readonly int PANEL_DEFAULT_LOC_Y;
-        /// <summary>Panel間の距離</summary>
-        private static readonly int PANEL_LOC_OFFSET;
 
         /// <summary>Closeボタン押下</summary>
         public event EventHandler Close = null;
@@ -715,7 +701,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
         {
             // Both the help button and the help key go through here. The system type set by
             // SetSystemType is passed along, so it is null until that method has been called.
-            string id = HelpProcedure.GetHelpID(HelpProcedure.EnumIntegratedLCHelpID.AutoPurge);
+            string id = HelpProcedure.GetHelpID(HelpProcedure.EnumIntegratedLCHelpID.UC_Autopurge);
 
             HelpProcedure.ShowHelp(this, id, this._systemType);
         }

@@ -854,7 +854,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
         {
             // If no sampler line is Doing, nothing is recorded and the skip button keeps its
             // current state.
-            if (!status.StatusData.SamplerStatus.Any(state => state == EnumAutoPurgeStatus.Doing))
+            if (!status.StatusData.SamplerStatus.Any(state => state == EnumAutoPurgeStatus.Purging))
             {
                 return;
             }
@@ -862,7 +862,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
             // Only the first sampler line that is Doing is recorded. UpdateSkippeButton compares
             // against this index to tell whether the skipped line has finished and another one has
             // started.
-            _skippedLine = status.StatusData.SamplerStatus.ToList().FindIndex(state => state == EnumAutoPurgeStatus.Doing);
+            _skippedLine = status.StatusData.SamplerStatus.ToList().FindIndex(state => state == EnumAutoPurgeStatus.Purging);
             // This latch keeps the skip button disabled across status updates. UpdateSkippeButton
             // releases it only once a different line is Doing.
             _autoSamplerSkipTriggered = true;
@@ -1797,7 +1797,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
             _samplerRinsingPortSolution = 0;
             ReadyState = false;
             AutoPurgeRunState = false;
-            PumpOperationMode = EnumPumpMode.HP_4_0;
+            PumpOperationMode = EnumPumpMode.BGE;
             SamplerType = default(EnumSamplerType);
 
             // No handler can be attached yet, so these setters store values without raising any
@@ -1911,7 +1911,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
         {
             // The pump mode is fixed here whatever configData holds. SetWarmUpMethodData later
             // reads this value to decide whether to fill in the flow texts.
-            PumpOperationMode = EnumPumpMode.LP_4_0_MPS_4_1;
+            PumpOperationMode = EnumPumpMode.LPGE;
 
             SetPumpConfigData(configData);
             SetAutoSamplerConfigData(configData);
@@ -1926,7 +1926,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
         public void SetStatusData(AutoPurgeStatus status)
         {
             // AutoPurgeRunState must be updated before the button rules below read it.
-            if (status.RunState == EnumAutoPurgeRunState.Doing)
+            if (status.RunState == EnumAutoPurgeRunState.Run)
             {
                 AutoPurgeRunState = true;
             }
@@ -2004,7 +2004,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
         {
             // Only the row for the sampler with its flushing off is shown after a config update.
             // The measuring and rinse rows stay hidden.
-            SamplerType = EnumSamplerType.LAS_40;
+            SamplerType = EnumSamplerType.SIL40;
 
             AutoSamplerOffVisible = true;
             AutoSamplerOnMeasuringVisible = false;
@@ -2076,13 +2076,13 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
             // A per-line cancel button is enabled only while that line is Doing. Any other state,
             // including Cancel, disables it.
             PumpFirstCancelButtonEnable = statusData.LineStatus[0] ==
-                Calvetix.LCDriver.CommonData.EnumAutoPurgeStatus.Doing;
+                Calvetix.LCDriver.CommonData.EnumAutoPurgeStatus.Purging;
             PumpSecondCancelButtonEnable = statusData.LineStatus[1] ==
-                Calvetix.LCDriver.CommonData.EnumAutoPurgeStatus.Doing;
+                Calvetix.LCDriver.CommonData.EnumAutoPurgeStatus.Purging;
             PumpThirdCancelButtonEnable = statusData.LineStatus[2] ==
-                Calvetix.LCDriver.CommonData.EnumAutoPurgeStatus.Doing;
+                Calvetix.LCDriver.CommonData.EnumAutoPurgeStatus.Purging;
             PumpFourthCancelButtonEnable = statusData.LineStatus[3] ==
-                Calvetix.LCDriver.CommonData.EnumAutoPurgeStatus.Doing;
+                Calvetix.LCDriver.CommonData.EnumAutoPurgeStatus.Purging;
         }
         /// <summary>
         /// オートサンプラから返却されたStatusの値からUIを更新
@@ -2093,7 +2093,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
             AutoSamplerOffProgress = GetProgressDisplay(statusData.LineProgress[4],
                 statusData.LineStatus[4]);
             AutoSamplerOffCancelButtonEnable = statusData.LineStatus[4] ==
-                Calvetix.LCDriver.CommonData.EnumAutoPurgeStatus.Doing;
+                Calvetix.LCDriver.CommonData.EnumAutoPurgeStatus.Purging;
 
             //オートサンプラON 測定試料入口
             AutoSamplerOnMeasuringProgress = GetProgressDisplay(statusData.SamplerProgress[0],
@@ -2149,13 +2149,13 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
         private void UpdateSkippeButton(Calvetix.LCDriver.CommonData.AutoPurgeStatusData statusData)
         {
             var doingLine1 = statusData.SamplerStatus[0] ==
-                EnumAutoPurgeStatus.Doing;
+                EnumAutoPurgeStatus.Purging;
             var doingLine2 = statusData.SamplerStatus[1] ==
-                EnumAutoPurgeStatus.Doing;
+                EnumAutoPurgeStatus.Purging;
             var doingLine3 = statusData.SamplerStatus[2] ==
-                EnumAutoPurgeStatus.Doing;
+                EnumAutoPurgeStatus.Purging;
             var doingLine4 = statusData.SamplerStatus[3] ==
-                EnumAutoPurgeStatus.Doing;
+                EnumAutoPurgeStatus.Purging;
 
             // The cancel button ignores the skip latch. It is enabled whenever any of the first
             // four sampler lines is Doing.
@@ -2166,13 +2166,13 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
             if (_autoSamplerSkipTriggered)
             {
                 // No line in progress: keep the skip state
-                if (!statusData.SamplerStatus.Any(state => state == EnumAutoPurgeStatus.Doing))
+                if (!statusData.SamplerStatus.Any(state => state == EnumAutoPurgeStatus.Purging))
                 {
                     return;
                 }
 
                 // Skipped line still in progress: keep the skip button disabled
-                if (statusData.SamplerStatus.ToList().FindIndex(state => state == EnumAutoPurgeStatus.Doing) == _skippedLine)
+                if (statusData.SamplerStatus.ToList().FindIndex(state => state == EnumAutoPurgeStatus.Purging) == _skippedLine)
                 {
                     return;
                 }
@@ -2193,7 +2193,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
             InitConcProgress = GetProgressDisplay(statusData.LineProgress[5],
                 statusData.LineStatus[5]);
             InitConcCancelButtonEnable = statusData.LineStatus[5] ==
-                Calvetix.LCDriver.CommonData.EnumAutoPurgeStatus.Doing;
+                Calvetix.LCDriver.CommonData.EnumAutoPurgeStatus.Purging;
         }
 
         /// <summary>
@@ -2204,7 +2204,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
             WarmUpProgress = GetProgressDisplay(statusData.LineProgress[6],
                 statusData.LineStatus[6]);
             WarmUpCancelButtonEnable = statusData.LineStatus[6] ==
-                Calvetix.LCDriver.CommonData.EnumAutoPurgeStatus.Doing;
+                Calvetix.LCDriver.CommonData.EnumAutoPurgeStatus.Purging;
         }
         /// <summary>
         /// RI検出器配管置換えから返却されたStatusの値からUIを更新
@@ -2216,11 +2216,11 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
             RIDetectorA_PurgeProgress = GetProgressDisplay(statusData.LineProgress[7],
                 statusData.LineStatus[7]);
             RIDetectorA_PurgeCancelButtonEnabled = statusData.LineStatus[7] ==
-                Calvetix.LCDriver.CommonData.EnumAutoPurgeStatus.Doing;
+                Calvetix.LCDriver.CommonData.EnumAutoPurgeStatus.Purging;
             RIDetectorB_PurgeProgress = GetProgressDisplay(statusData.LineProgress[8],
                 statusData.LineStatus[8]);
             RIDetectorB_PurgeCancelButtonEnabled = statusData.LineStatus[8] ==
-                Calvetix.LCDriver.CommonData.EnumAutoPurgeStatus.Doing;
+                Calvetix.LCDriver.CommonData.EnumAutoPurgeStatus.Purging;
         }
 
         /// <summary>
@@ -2376,7 +2376,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
         {
             // This uses the mode carried by the method, not this object's PumpOperationMode. In
             // HP_4_0 mode, equilibration is shown disabled even when InitConc is true.
-            if (methodData.PumpOperationMode == EnumPumpMode.HP_4_0)
+            if (methodData.PumpOperationMode == EnumPumpMode.BGE)
             {
                 InitConcGroupBoxEnable = false;
             }
@@ -2399,8 +2399,8 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
             // keep their previous values.
             switch (PumpOperationMode)
             {
-                case EnumPumpMode.HP_4_0:
-                case EnumPumpMode.LP_4_0_MPS_4_1:
+                case EnumPumpMode.BGE:
+                case EnumPumpMode.LPGE:
                     // Flows are shown with four decimal places in the current culture. For
                     // example, 1 becomes "1.0000" and 0.35 becomes "0.3500".
                     WarmUpPump1Flow = string.Format(GetFlowFormat(), methodData.Flow);

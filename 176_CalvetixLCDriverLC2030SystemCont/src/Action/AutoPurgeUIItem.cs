@@ -131,7 +131,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
         {
             get
             {
-                return EUIMode.Inplace;
+                return EUIMode.NonModal;
             }
         }
 
@@ -161,19 +161,19 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
                 return false;
             }
 
-            if (_statusData.ConnectionState != EDeviceConnectionStates.Connected)
+            if (_statusData.ConnectionState != EDeviceConnectionStates.eOnline)
             {
                 return false;
             }
 
             // Model1 manual control blocks this item completely, while Model2 blocks it only while
             // the driver reports a run.
-            if (_deviceAccessRights.ManualControlMode == ManualControlMode.Model1)
+            if (_deviceAccessRights.ManualControlMode == ManualControlMode.IdleOnly)
             {
                 return false;
             }
 
-            if (_deviceAccessRights.ManualControlMode == ManualControlMode.Model2 && IsRunning())
+            if (_deviceAccessRights.ManualControlMode == ManualControlMode.Anytime && IsRunning())
             {
                 return false;
             }
@@ -203,7 +203,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
                 return false;
             }
 
-            if (driverRequest.ReturnValue != EDriverRequestReturnValue.Success)
+            if (driverRequest.ReturnValue != EDriverRequestReturnValue.eSuccess)
             {
                 return false;
             }
@@ -313,7 +313,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
             {
                 return false;
             }
-            else if (_statusData.ConnectionState != EDeviceConnectionStates.Connected)
+            else if (_statusData.ConnectionState != EDeviceConnectionStates.eOnline)
             {
                 return false;
             }
@@ -480,7 +480,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
         {
             if (this.DriverRequest != null)
             {
-                this.DriverRequest(identifiers, out driverRequestList);
+                this.DriverRequest(identifiers, ref driverRequestList);
             }
         }
 

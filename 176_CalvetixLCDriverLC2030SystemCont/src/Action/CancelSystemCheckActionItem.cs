@@ -25,9 +25,9 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
         /// </summary>
         private static readonly string ACTION_ID = "_" + EnumActionCommand.CancelSystemCheck.ToString();
         private static readonly string COMMAND_ID = EnumActionCommand.CancelSystemCheck.ToString();
-        private static readonly string NAME = Resources.Action_Name_CancelSystemCheck;
-        private static readonly string EN_NAME = Resources.ResourceManager.GetString("Action_Name_CancelSystemCheck", CultureInfo.InvariantCulture);
-        private static readonly string DESCRIPTION = Resources.Action_Desc_CancelSystemCheck;
+        private static readonly string NAME = Properties.Resources.Action_Name_CancelSystemCheck;
+        private static readonly string EN_NAME = Properties.Resources.ResourceManager.GetString("Action_Name_CancelSystemCheck", CultureInfo.InvariantCulture);
+        private static readonly string DESCRIPTION = Properties.Resources.Action_Desc_CancelSystemCheck;
         private static readonly bool IS_CHECKED_STYLE = false;
         private StatusData _status;
 
@@ -54,7 +54,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
                 return false;
             }
 
-            if (_status.ConnectionState != EDeviceConnectionStates.Connected)
+            if (_status.ConnectionState != EDeviceConnectionStates.eOnline)
             {
                 return false;
             }
@@ -66,7 +66,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
 
             // Being connected and powered is not enough; the status must also report that a system
             // check is in progress.
-            return _status.SystemCheckRunState == EnumSystemCheckState.IsSystemChecking;                        
+            return _status.SystemCheckRunState == EnumSystemCheckState.Running;                        
         }
 
         #region IUCGenericItemStatus メンバー

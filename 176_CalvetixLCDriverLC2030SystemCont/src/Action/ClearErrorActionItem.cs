@@ -18,9 +18,9 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
         /// </summary>
         private static readonly string ACTION_ID = EnumActionCommand.ClearError.ToString();
         private static readonly string COMMAND_ID = EnumActionCommand.ClearError.ToString();
-        private static readonly string NAME = Resources.Action_Name_ClearError;
-        private static readonly string EN_NAME = Resources.ResourceManager.GetString("Action_Name_ClearError", CultureInfo.InvariantCulture);
-        private static readonly string DESCRIPTION = Resources.Action_Desc_ClearError;
+        private static readonly string NAME = Properties.Resources.Action_Name_ClearError;
+        private static readonly string EN_NAME = Properties.Resources.ResourceManager.GetString("Action_Name_ClearError", CultureInfo.InvariantCulture);
+        private static readonly string DESCRIPTION = Properties.Resources.Action_Desc_ClearError;
         private static readonly bool IS_CHECKED_STYLE = false;
 
         public ClearErrorActionItem()

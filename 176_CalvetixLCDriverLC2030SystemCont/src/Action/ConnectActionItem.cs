@@ -19,9 +19,9 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
     {
         private static readonly string ACTION_ID = EnumActionCommand.Connect.ToString();
         private static readonly string COMMAND_ID = EnumActionCommand.Connect.ToString();
-        private static readonly string NAME = Resources.Action_Name_Connect;
-        private static readonly string EN_NAME = Resources.ResourceManager.GetString("Action_Name_Connect", CultureInfo.InvariantCulture);
-        private static readonly string DESCRIPTION = Resources.Action_Desc_Connect;
+        private static readonly string NAME = Properties.Resources.Action_Name_Connect;
+        private static readonly string EN_NAME = Properties.Resources.ResourceManager.GetString("Action_Name_Connect", CultureInfo.InvariantCulture);
+        private static readonly string DESCRIPTION = Properties.Resources.Action_Desc_Connect;
         private static readonly bool IS_CHECKED_STYLE = false;
 
         private StatusData _status;
@@ -52,11 +52,11 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
 
             // An Unknown state disables the item as well, so Connect is never offered while the
             // state is unclear.
-            if (_status.ConnectionState == EDeviceConnectionStates.Unknown)
+            if (_status.ConnectionState == EDeviceConnectionStates.eNotInitialized)
             {
                 return false;
             }
-            if (_status.ConnectionState == EDeviceConnectionStates.Connected)
+            if (_status.ConnectionState == EDeviceConnectionStates.eOnline)
             {
                 return false;
             }

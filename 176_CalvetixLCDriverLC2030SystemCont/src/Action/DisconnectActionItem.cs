@@ -19,9 +19,9 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
     {
         private static readonly string ACTION_ID = EnumActionCommand.Disconnect.ToString();
         private static readonly string COMMAND_ID = EnumActionCommand.Disconnect.ToString();
-        private static readonly string NAME = Resources.Action_Name_Disconnect;
-        private static readonly string EN_NAME = Resources.ResourceManager.GetString("Action_Name_Disconnect", CultureInfo.InvariantCulture);
-        private static readonly string DESCRIPTION = Resources.Action_Desc_Disconnect;
+        private static readonly string NAME = Properties.Resources.Action_Name_Disconnect;
+        private static readonly string EN_NAME = Properties.Resources.ResourceManager.GetString("Action_Name_Disconnect", CultureInfo.InvariantCulture);
+        private static readonly string DESCRIPTION = Properties.Resources.Action_Desc_Disconnect;
         private static readonly bool IS_CHECKED_STYLE = false;
         private StatusData _status;
 
@@ -49,12 +49,12 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
 
             // An Unknown state disables the item in the same way as Disconnected, so the command
             // is sent only when the state is definite.
-            if (_status.ConnectionState == EDeviceConnectionStates.Unknown)
+            if (_status.ConnectionState == EDeviceConnectionStates.eNotInitialized)
             {
                 return false;
             }
 
-            if (_status.ConnectionState == EDeviceConnectionStates.Disconnected)
+            if (_status.ConnectionState == EDeviceConnectionStates.eOffline)
             {
                 return false;
             }

@@ -27,9 +27,9 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
         /// </summary>
         private static readonly string ACTION_ID = "_" + EnumActionCommand.DoSystemCheck.ToString();
         private static readonly string COMMAND_ID = EnumActionCommand.DoSystemCheck.ToString();
-        private static readonly string NAME = Resources.Action_Name_DoSystemCheck;
-        private static readonly string EN_NAME = Resources.ResourceManager.GetString("Action_Name_DoSystemCheck", CultureInfo.InvariantCulture);
-        private static readonly string DESCRIPTION = Resources.Action_Desc_DoSystemCheck;
+        private static readonly string NAME = Properties.Resources.Action_Name_DoSystemCheck;
+        private static readonly string EN_NAME = Properties.Resources.ResourceManager.GetString("Action_Name_DoSystemCheck", CultureInfo.InvariantCulture);
+        private static readonly string DESCRIPTION = Properties.Resources.Action_Desc_DoSystemCheck;
         private static readonly bool IS_CHECKED_STYLE = false; 
         #endregion
 
@@ -78,7 +78,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
                 return false;
             }
 
-            if (_status.ConnectionState != EDeviceConnectionStates.Connected)
+            if (_status.ConnectionState != EDeviceConnectionStates.eOnline)
             {
                 return false;
             }

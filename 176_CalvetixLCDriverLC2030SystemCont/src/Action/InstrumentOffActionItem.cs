@@ -23,9 +23,9 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
         /// </summary>
         private static readonly string ActionID = EnumActionCommand.InstrumentOff.ToString();
         private static readonly string ActionCommandID = EnumActionCommand.InstrumentOff.ToString();
-		private static readonly string ActionName = Resources.Action_Name_InstrumentOff;
-		private static readonly string ActionNameEn = Resources.ResourceManager.GetString("Action_Name_InstrumentOff", CultureInfo.InvariantCulture);
-        private static readonly string ActionDesctiption = Resources.Action_Desc_InstrumentOff;
+		private static readonly string ActionName = Properties.Resources.Action_Name_InstrumentOff;
+		private static readonly string ActionNameEn = Properties.Resources.ResourceManager.GetString("Action_Name_InstrumentOff", CultureInfo.InvariantCulture);
+        private static readonly string ActionDesctiption = Properties.Resources.Action_Desc_InstrumentOff;
         private static readonly bool isCheckStyle = false;
 
         private StatusData _statusData;
@@ -77,13 +77,13 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
             if (!HasRequestResponseHandler)
                 return false;
 
-            if (_deviceAccessRights.ManualControlMode == ManualControlMode.Forbid)
+            if (_deviceAccessRights.ManualControlMode == ManualControlMode.Never)
                 return false;
 
             // In restricted mode, power-off is blocked only while a run is in progress; when the
             // running state cannot be queried, IsRunning reports false and the button is not
             // blocked.
-            if (_deviceAccessRights.ManualControlMode == ManualControlMode.Restrict)
+            if (_deviceAccessRights.ManualControlMode == ManualControlMode.IdleOnly)
             {
                 if (IsRunning())
                 {
@@ -97,7 +97,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
             if (_statusData == null)
                 return false;
 
-            if (_statusData.ConnectionState != EDeviceConnectionStates.Connect)
+            if (_statusData.ConnectionState != EDeviceConnectionStates.eOnline)
                 return false;
 
             if (_statusData.KeyLock)
@@ -106,7 +106,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
             }
 
             // While the run state is LC_Stay, the power command is not offered.
-            if (_statusData.RunState == EDeviceRunStates.LC_Stay)
+            if (_statusData.RunState == EDeviceRunStates.eRStandby)
             {
                 return false;
             }
@@ -129,9 +129,9 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
             CBMStatus6 status = (CBMStatus6)status6;
 
             // 電源操作実行中 または LC正常シャットダウン中 または スタンバイ中なら 押下不可
-            if ((status & (CBMStatus6.ControllerPowerUpRunning
-                | CBMStatus6.ApplicationsTerminatRRunning
-                | CBMStatus6.StandBy)) != 0)
+            if ((status & (CBMStatus6.Initializing
+                | CBMStatus6.ShutdownSequencing
+                | CBMStatus6.PowerDown)) != 0)
             {
                 return false;
             }
@@ -148,7 +148,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
         {
             get
             {
-                return Resources.Caption_ConfirmPowerOffUI;
+                return Properties.Resources.Caption_ConfirmPowerOffUI;
             }
         }
 
@@ -176,7 +176,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
         {
             // The confirmation is non-modal, so the outcome comes back through the Close event
             // handled in ConfirmUI_Close.
-            get { return EUIMode.NonMode; }
+            get { return EUIMode.NonModal; }
         }
 
         public event CloseEventHandler Close;
@@ -267,7 +267,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
         private IUCDriverRequest[] DoDriverRequest(string[] identifiers)
         {
             IUCDriverRequest[] driverRequestList = null;
-            FireDriverRequest(identifiers, out driverRequestList);
+            FireDriverRequest(identifiers, ref driverRequestList);
             return driverRequestList;
         }
 
@@ -276,10 +276,10 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
             FireRequestResponse(requestXml);
         }
 
-        private void FireDriverRequest(string[] identifiers, out IUCDriverRequest[] driverRequestList)
+        private void FireDriverRequest(string[] identifiers, ref IUCDriverRequest[] driverRequestList)
         {
             if (DriverRequest != null)
-                DriverRequest(identifiers, out driverRequestList);
+                DriverRequest(identifiers, ref driverRequestList);
             else
                 driverRequestList = null;
         }
@@ -322,7 +322,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
                 return false;
             }
 
-            if (reqRunning.ReturnValue != EDriverRequestReturnValue.Success)
+            if (reqRunning.ReturnValue != EDriverRequestReturnValue.eSuccess)
             {
                 return false;
             }

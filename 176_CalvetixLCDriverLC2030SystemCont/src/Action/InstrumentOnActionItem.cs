@@ -19,9 +19,9 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
 		/// The name comes from the localized resources; the English name below is read with the
 		/// invariant culture.
 		/// </summary>
-		private static readonly string ActionName = Resources.Action_Name_InstrumentOn;
-		private static readonly string ActionNameEn = Resources.ResourceManager.GetString("Action_Name_InstrumentOn", CultureInfo.InvariantCulture);
-        private static readonly string ActionDesctiption = Resources.Action_Desc_InstrumentOn;
+		private static readonly string ActionName = Properties.Resources.Action_Name_InstrumentOn;
+		private static readonly string ActionNameEn = Properties.Resources.ResourceManager.GetString("Action_Name_InstrumentOn", CultureInfo.InvariantCulture);
+        private static readonly string ActionDesctiption = Properties.Resources.Action_Desc_InstrumentOn;
         private static readonly bool isCheckStyle = false;
         
         private StatusData _statusData;
@@ -45,14 +45,14 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
             // The button stays disabled until a valid status has been set.
             if (_statusData == null)
                 return false;
-            if (_statusData.ConnectionState != EDeviceConnectionStates.Connect)
+            if (_statusData.ConnectionState != EDeviceConnectionStates.eOnline)
                 return false;
             if (_statusData.KeyLock)
             {
                 return false;
             }
             // In LC_Stay the power-on command is not offered, just as with power-off.
-            if (_statusData.RunState == EDeviceRunStates.LC_Stay)
+            if (_statusData.RunState == EDeviceRunStates.eRStandby)
             {
                 return false;
             }
@@ -76,8 +76,8 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
             CBMStatus6 status = (CBMStatus6)status6;
 
             // 電源制御実行中 または スタンバイ中なら 押下不可
-            if ((status & (CBMStatus6.ControllerPowerUpRunning
-                | CBMStatus6.StandBy)) != 0)
+            if ((status & (CBMStatus6.Initializing
+                | CBMStatus6.PowerDown)) != 0)
             {
                 return false;
             }

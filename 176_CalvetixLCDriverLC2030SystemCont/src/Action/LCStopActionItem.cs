@@ -20,13 +20,13 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
         /// </summary>
         private static readonly string ACTION_ID = EnumActionCommand.LCStop.ToString();
         private static readonly string COMMAND_ID = EnumActionCommand.LCStop.ToString();
-        private static readonly string NAME = Resources.Action_Name_LCStop;
+        private static readonly string NAME = Properties.Resources.Action_Name_LCStop;
         /// <summary>
         /// The English name is looked up with the invariant culture, so it stays the same whatever
         /// UI culture the localized NAME uses.
         /// </summary>
-        private static readonly string EN_NAME = Resources.ResourceManager.GetString("Action_Name_LCStop", CultureInfo.InvariantCulture);
-        private static readonly string DESCRIPTION = Resources.Action_Desc_LCStop;
+        private static readonly string EN_NAME = Properties.Resources.ResourceManager.GetString("Action_Name_LCStop", CultureInfo.InvariantCulture);
+        private static readonly string DESCRIPTION = Properties.Resources.Action_Desc_LCStop;
         private static readonly bool IS_CHECKED_STYLE = false;
 
         private StatusData _status;
@@ -55,7 +55,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
                 return false;
 
             // 机制中は不可
-            if (_status.ConnectionState != EDeviceConnectionStates.Connect)
+            if (_status.ConnectionState != EDeviceConnectionStates.eOnline)
                 return false;
 
             // 電源OFF状態では無効

@@ -19,9 +19,9 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
         /// </summary>
         private static readonly string ACTION_ID = EnumActionCommand.OvenOn.ToString();
         private static readonly string COMMAND_ID = EnumActionCommand.OvenOn.ToString();
-        private static readonly string NAME = Resources.Action_Name_OvenOn;
-        private static readonly string EN_NAME = Resources.ResourceManager.GetString("Action_Name_OvenOn", CultureInfo.InvariantCulture);
-        private static readonly string DESCRIPTION = Resources.Action_Desc_OvenOn;
+        private static readonly string NAME = Properties.Resources.Action_Name_OvenOn;
+        private static readonly string EN_NAME = Properties.Resources.ResourceManager.GetString("Action_Name_OvenOn", CultureInfo.InvariantCulture);
+        private static readonly string DESCRIPTION = Properties.Resources.Action_Desc_OvenOn;
         private static readonly bool IS_CHECKED_STYLE = false;
 
         private StatusData _status;
@@ -49,7 +49,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
                 return false;
 
             // 机制中は不可
-            if (_status.ConnectionState != EDeviceConnectionStates.Connect)
+            if (_status.ConnectionState != EDeviceConnectionStates.eOnline)
                 return false;
 
             // キーロック中のため、不可

@@ -17,9 +17,9 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
         /// </summary>
         private static readonly string ACTION_ID = EnumActionCommand.PumpOn.ToString();
         private static readonly string COMMAND_ID = EnumActionCommand.PumpOn.ToString();
-        private static readonly string NAME = Resources.Action_Name_PumpOn;
-        private static readonly string EN_NAME = Resources.ResourceManager.GetString("Action_Name_PumpOn", CultureInfo.InvariantCulture);
-        private static readonly string DESCRIPTION = Resources.Action_Desc_PumpOn;
+        private static readonly string NAME = Properties.Resources.Action_Name_PumpOn;
+        private static readonly string EN_NAME = Properties.Resources.ResourceManager.GetString("Action_Name_PumpOn", CultureInfo.InvariantCulture);
+        private static readonly string DESCRIPTION = Properties.Resources.Action_Desc_PumpOn;
         private static readonly bool IS_CHECKED_STYLE = false;
 
         private StatusData _status;
@@ -47,7 +47,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
                 return false;
 
             // 机制中は不可
-            if (_status.ConnectionState != EDeviceConnectionStates.Connect)
+            if (_status.ConnectionState != EDeviceConnectionStates.eOnline)
                 return false;
 
             // キーロック中のため、不可

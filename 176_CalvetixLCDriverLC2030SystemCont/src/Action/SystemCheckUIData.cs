@@ -18,7 +18,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
         {            
             // configXml is ignored, and the instrument name is always set to the same resource
             // string.
-            base.InstrumentName = Resources.SystemCheck_NullSystemName;
+            base.InstrumentName = Properties.Resources.SystemCheck_NullSystemName;
         }
 
         /// <summary>
@@ -29,7 +29,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
         {
             // The help ID is resolved from the integrated LC maintenance system-check entry, and
             // that help is shown under parent.
-            string helpID = HelpProcedure.GetHelpID(HelpProcedure.EnumIntegratedLCHelpID.Help_id_Maintenance_SystemCheck);
+            string helpID = HelpProcedure.GetHelpID(HelpProcedure.EnumIntegratedLCHelpID.UC_System_Check);
             HelpProcedure.ShowHelp(parent, helpID);
         }
     }

@@ -6,6 +6,7 @@ using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.LC2030.SystemController.Properties;
 using Calvetix.LCDriver.LCBase;
 using Calvetix.LCDriver.Logger;
+using Calvetix.UniversalControl;
 using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.UniversalControl.GenericInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
@@ -38,18 +39,18 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
         /// 制御モジュールのText表記（アクションリストに表示されるテキスト
         /// 日本語）
         /// </summary>
-        private static readonly string NAME = Resources.Action_Name_SystemCheckUI;
+        private static readonly string NAME = Properties.Resources.Action_Name_SystemCheckUI;
 
         /// <summary>
         /// 制御モジュールのText表記（アクションリストに表示されるテキスト
         /// 英語）
         /// </summary>
-        private static readonly string EN_NAME = Resources.ResourceManager.GetString("Action_Name_SystemCheckUI", CultureInfo.InvariantCulture);
+        private static readonly string EN_NAME = Properties.Resources.ResourceManager.GetString("Action_Name_SystemCheckUI", CultureInfo.InvariantCulture);
 
         /// <summary>
         /// 制御モジュールに対するDescription
         /// </summary>
-        private static readonly string DESCRIPTION = Resources.Action_Desc_SystemCheckUI;
+        private static readonly string DESCRIPTION = Properties.Resources.Action_Desc_SystemCheckUI;
 
         /// <summary>
         /// ActionManagerでLockが可能であるか
@@ -198,12 +199,12 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
             PropertyString value = new PropertyString();
             value.ID = "Result";
             res.PropertyValue[0] = value;
-            res.PropertyTypes[0] = EnumPropertyType.String;
+            res.PropertyTypes[0] = EnumPropertyType.PropertyString;
             XmlSerializer resSerializer = ResourceRequest.Serializer;
             StringWriter resWriter = new StringWriter();
             resSerializer.Serialize(resWriter, res);
             ControlRequest request2 = new ControlRequest();
-            request2.Command = EnumCommonActionCommand.REQUEST_RESOURCE.ToString();
+            request2.Command = EnumCommonActionCommand.GetProperty.ToString();
             request2.Data = resWriter.ToString();
             XmlSerializer serializer2 = ControlRequest.Serializer;
             StringWriter writer2 = new StringWriter();
@@ -259,7 +260,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
         {
             get
             {
-                return Resources.Caption_SystemCheckUI;
+                return Properties.Resources.Caption_SystemCheckUI;
             }
         }
 
@@ -306,12 +307,12 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
             {
                 return false;
             }
-            if (_deviceAccessRights.ManualControlMode == ManualControlMode.NotPermitted)
+            if (_deviceAccessRights.ManualControlMode == ManualControlMode.Never)
             {
                 return false;
             }
             // In this mode manual control is refused while an analysis is running.
-            if (_deviceAccessRights.ManualControlMode == ManualControlMode.PermittedDuringNotConnect &&
+            if (_deviceAccessRights.ManualControlMode == ManualControlMode.IdleOnly &&
                 this.IsRunning() == true)
             {
                 return false;
@@ -324,7 +325,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
             {
                 return false;
             }
-            if (_statusData.ConnectionState != EDeviceConnectionStates.Connected)
+            if (_statusData.ConnectionState != EDeviceConnectionStates.eOnline)
             {
                 return false;
             }
@@ -348,7 +349,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
             {
                 return false;
             }
-            if (driverRequest.ReturnValue != EDriverRequestReturnValue.Accepted)
+            if (driverRequest.ReturnValue != EDriverRequestReturnValue.eSuccess)
             {
                 return false;
             }
@@ -357,7 +358,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
 
         public EUIMode Mode
         {
-            get { return EUIMode.OnlyOnline; }
+            get { return EUIMode.NonModal; }
         }
 
         public event CloseEventHandler Close;
@@ -409,8 +410,8 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
             {
                 return;
             }
-            if (_statusData.ConnectionState == EDeviceConnectionStates.Connected ||
-                _statusData.ConnectionState == EDeviceConnectionStates.Online)
+            if (_statusData.ConnectionState == EDeviceConnectionStates.eOnline ||
+                _statusData.ConnectionState == EDeviceConnectionStates.eOnline)
             {
                 // The name is asked for again on every status update until one request succeeds.
                 if (!_hasSystemName)
@@ -484,14 +485,14 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
                     return EnumSystemCheckRunState.Idle;
                 // Maintenance mode counts as Starting only just after our start request; otherwise
                 // it is treated as Idle.
-                case EnumSystemCheckState.MaintenanceMode:
+                case EnumSystemCheckState.Error:
                     if (_currentState == EnumSystemCheckRunState.Starting)
                     {
                         return EnumSystemCheckRunState.Starting;
                     }
                     return EnumSystemCheckRunState.Idle;
-                case EnumSystemCheckState.Condition:
-                case EnumSystemCheckState.Checking:
+                case EnumSystemCheckState.Stopping:
+                case EnumSystemCheckState.Running:
                     // Cancel keeps Aborting through Condition and Checking until the instrument
                     // leaves them.
                     if (_currentState == EnumSystemCheckRunState.Aborting)
@@ -571,7 +572,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
                 DoSystemCheckResponse(xmlResponse);
             }
             else if (resElem.Element("Command").Value ==
-                     EnumCommonActionCommand.REQUEST_RESOURCE.ToString())
+                     EnumCommonActionCommand.GetProperty.ToString())
             {
                 // Result responses are used only while a fetch is pending; the run flags are
                 // cleared even when the result is not Complete.
@@ -631,7 +632,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
                 // update asks again.
                 GetCBMNameResponse getCBMNameResponse = GetCBMNameResponse.Serializer.Deserialize(
                                                          new StringReader(resElem.Element("Data").Value)) as GetCBMNameResponse;
-                if (getCBMNameResponse.Result.ResourceResult != EResourceResult.Complete.ToString())
+                if (getCBMNameResponse.Result.ResourceResult != EResourceResult.OK.ToString())
                 {
                     return;
                 }
@@ -654,7 +655,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
                                                      new StringReader(resElem.Element("Data").Value)) as ResourceResponse;
             // Only the first result entry and first property are read, matching the single
             // "Result" property asked for in RequestResult.
-            if (result.Result[0].ResourceResult != EResourceResult.Complete.ToString())
+            if (result.Result[0].ResourceResult != EResourceResult.OK.ToString())
             {
                 return false;
             }
@@ -710,7 +711,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
             {
                 return false;
             }
-            if (_statusData.ConnectionState != EDeviceConnectionStates.Connected)
+            if (_statusData.ConnectionState != EDeviceConnectionStates.eOnline)
             {
                 return false;
             }

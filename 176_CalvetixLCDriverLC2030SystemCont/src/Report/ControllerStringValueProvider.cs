@@ -2,7 +2,6 @@ using Calvetix.LCDriver.LCBase;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using System.Resources;
 using Calvetix.UniversalControl.KeyValueInterfaces;
-using Calvetix.LCDriver.LC2030.SystemController.CommonData;
 using Calvetix.LCDriver.LC2030.SystemController.Report;
 using Calvetix.LCDriver.DataHelper;
 namespace Calvetix.LCDriver.LC2030.SystemController.Report

@@ -6,7 +6,6 @@ using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using System.Resources;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.LCDriver.DataHelper;
-using Calvetix.LCDriver.LC2030.SystemController.CommonData;
 
 namespace Calvetix.LCDriver.LC2030.SystemController.Report
 {

@@ -1,6 +1,5 @@
-using Calvetix.LCDriver.LC2030.SystemController.CommonData;
 using Calvetix.LCDriver.LC2030.SystemController.Resources;
-using Calvetix.LCDriver.CommonData.TimeProgramData;
+using static Calvetix.LCDriver.CommonData.TimeProgramData;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.LCDriver.LCBase;

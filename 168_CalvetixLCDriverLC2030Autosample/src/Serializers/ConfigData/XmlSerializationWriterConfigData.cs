@@ -194,8 +194,8 @@ namespace Calvetix.LCDriver.LC2030.Autosampler.Serializers.ConfigData {
             }
             this.WriteElementString("Address", "", ((string)(o.Address)));
             this.WriteElementString("Details", "", ((string)(o.Details)));
-            // SharedPort is an int, so it is always written, even when zero.
-            this.WriteElementStringRaw("SharedPort", "", System.Xml.XmlConvert.ToString(((int)(o.SharedPort))));
+            // SharedPort is a bool, so it is always written, even when false.
+            this.WriteElementStringRaw("SharedPort", "", System.Xml.XmlConvert.ToString(((bool)(o.SharedPort))));
             this.WriteElementString("SubAddress", "", ((string)(o.SubAddress)));
             this.WriteElementString("Type", "", ((string)(o.Type)));
             this.WriteEndElement(o);

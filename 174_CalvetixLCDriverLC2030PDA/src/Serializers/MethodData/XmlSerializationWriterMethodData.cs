@@ -73,7 +73,7 @@ namespace Calvetix.LCDriver.LC2030.PDA.Serializers.MethodData {
                     this.WriteEndElement();
                 }
             }
-            this.WriteElementStringRaw(@"SamplingRateSelectMode", @"", System.Xml.XmlConvert.ToString(((global::System.Boolean)(o.@SamplingRateSelectMode))));
+            this.WriteElementStringRaw(@"SamplingRateSelectMode", @"", System.Xml.XmlConvert.ToString(((global::System.Int32)(o.@SamplingRateSelectMode))));
             this.WriteElementStringRaw(@"SamplingPeriod", @"", System.Xml.XmlConvert.ToString(((global::System.Int32)(o.@SamplingPeriod))));
             this.WriteElementStringRaw(@"TimeConstant_NoFilter", @"", System.Xml.XmlConvert.ToString(((global::System.Boolean)(o.@TimeConstant_NoFilter))));
             this.WriteElementString(@"TimeConstantType", @"", this.Write7_EnumTimeConstantType(((global::Calvetix.LCDriver.LC2030.PDA.MethodData.EnumTimeConstantType)(o.@TimeConstantType))));
@@ -288,19 +288,19 @@ namespace Calvetix.LCDriver.LC2030.PDA.Serializers.MethodData {
                 case global::Calvetix.LCDriver.CommonData.EnumComponentID.BGE: s = @"BGE"; break;
                 case global::Calvetix.LCDriver.CommonData.EnumComponentID.TGE: s = @"TGE"; break;
                 case global::Calvetix.LCDriver.CommonData.EnumComponentID.LPGE: s = @"LPGE"; break;
-                case global::Calvetix.LCDriver.CommonData.EnumComponentID.BinPump: s = @"BINPUMP"; break;
-                case global::Calvetix.LCDriver.CommonData.EnumComponentID.Sampler: s = @"SAMPLER"; break;
-                case global::Calvetix.LCDriver.CommonData.EnumComponentID.Oven: s = @"OVEN"; break;
+                case global::Calvetix.LCDriver.CommonData.EnumComponentID.BINPUMP: s = @"BINPUMP"; break;
+                case global::Calvetix.LCDriver.CommonData.EnumComponentID.SAMPLER: s = @"SAMPLER"; break;
+                case global::Calvetix.LCDriver.CommonData.EnumComponentID.OVEN: s = @"OVEN"; break;
                 case global::Calvetix.LCDriver.CommonData.EnumComponentID.UV: s = @"UV"; break;
                 case global::Calvetix.LCDriver.CommonData.EnumComponentID.RF: s = @"RF"; break;
                 case global::Calvetix.LCDriver.CommonData.EnumComponentID.RID: s = @"RID"; break;
                 case global::Calvetix.LCDriver.CommonData.EnumComponentID.AD: s = @"AD"; break;
-                case global::Calvetix.LCDriver.CommonData.EnumComponentID.SubCon: s = @"SUBCON"; break;
-                case global::Calvetix.LCDriver.CommonData.EnumComponentID.SubConB: s = @"SUBCONB"; break;
+                case global::Calvetix.LCDriver.CommonData.EnumComponentID.SUBCON: s = @"SUBCON"; break;
+                case global::Calvetix.LCDriver.CommonData.EnumComponentID.SUBCONB: s = @"SUBCONB"; break;
                 case global::Calvetix.LCDriver.CommonData.EnumComponentID.PDA: s = @"PDA"; break;
                 // IntegratedLC keeps its mixed case, unlike the uppercased names around it.
                 case global::Calvetix.LCDriver.CommonData.EnumComponentID.IntegratedLC: s = @"IntegratedLC"; break;
-                case global::Calvetix.LCDriver.CommonData.EnumComponentID.Pump: s = @"PUMP"; break;
+                case global::Calvetix.LCDriver.CommonData.EnumComponentID.PUMP: s = @"PUMP"; break;
                 case global::Calvetix.LCDriver.CommonData.EnumComponentID.FRC: s = @"FRC"; break;
                 default: throw this.CreateInvalidEnumValueException(((long)(v)).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.LCDriver.CommonData.EnumComponentID");
             }

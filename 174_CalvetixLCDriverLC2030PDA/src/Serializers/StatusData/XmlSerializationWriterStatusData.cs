@@ -6,7 +6,6 @@ namespace Calvetix.LCDriver.LC2030.PDA.Serializers.StatusData
     using System.Xml.Serialization;
     using System.Collections.Generic;
     using Calvetix.LCDriver.CommonData;
-    using Calvetix.LCDriver.LC2030.PDA.MethodData;
 
     /// <summary>
     /// ステータス Xml シリアライズライタ
@@ -103,7 +102,7 @@ namespace Calvetix.LCDriver.LC2030.PDA.Serializers.StatusData
                 this.WriteElementStringRaw(@"StopTime", @"", System.Xml.XmlConvert.ToString((double)o.StopTime));
                 this.WriteElementStringRaw(@"CellTemperature", @"", System.Xml.XmlConvert.ToString((double)o.CellTemperature));
                 this.WriteElementStringRaw(@"UseTemperatureControl", @"", System.Xml.XmlConvert.ToString((bool)o.UseTemperatureControl));
-                this.WriteElementStringRaw(@"Lamp", @"", System.Xml.XmlConvert.ToString((bool)o.Lamp));
+                this.WriteElementStringRaw(@"Lamp", @"", System.Xml.XmlConvert.ToString((int)o.Lamp));
                 this.WriteElementStringRaw(@"Acquire3D", @"", System.Xml.XmlConvert.ToString((bool)o.Acquire3D));
                 this.WriteElementStringRaw(@"FromWavelength3D", @"", System.Xml.XmlConvert.ToString((double)o.FromWavelength3D));
                 this.WriteElementStringRaw(@"ToWavelength3D", @"", System.Xml.XmlConvert.ToString((double)o.ToWavelength3D));
@@ -140,7 +139,7 @@ namespace Calvetix.LCDriver.LC2030.PDA.Serializers.StatusData
                 this.WriteElementStringRaw(@"WLampOperatingTime", @"", System.Xml.XmlConvert.ToString((int)o.WLampOperatingTime));
                 this.WriteElementString(@"FlowCellType", @"", ((string)o.FlowCellType));
                 this.WriteElementString(@"FlowCellID", @"", ((string)o.FlowCellID));
-                this.WriteElementStringRaw(@"FlowCellFunction", @"", System.Xml.XmlConvert.ToString((bool)o.FlowCellFunction));
+                this.WriteElementStringRaw(@"FlowCellFunction", @"", System.Xml.XmlConvert.ToString((int)o.FlowCellFunction));
                 this.WriteElementStringRaw(@"FlowCellOpticalPathLength", @"", System.Xml.XmlConvert.ToString((double)o.FlowCellOpticalPathLength));
                 this.WriteElementStringRaw(@"FlowCellVolume", @"", System.Xml.XmlConvert.ToString((double)o.FlowCellVolume));
                 this.WriteElementStringRaw(@"FlowCellInletVolume", @"", System.Xml.XmlConvert.ToString((double)o.FlowCellInletVolume));
@@ -219,24 +218,20 @@ namespace Calvetix.LCDriver.LC2030.PDA.Serializers.StatusData
                 case Calvetix.LCDriver.CommonData.EnumComponentID.Unknown: s = @"Unknown"; break;
                 case Calvetix.LCDriver.CommonData.EnumComponentID.SYSCON: s = @"SYSCON"; break;
                 case Calvetix.LCDriver.CommonData.EnumComponentID.ISO: s = @"ISO"; break;
-                // CPG is written as "BGE", not as its member name.
-                case Calvetix.LCDriver.CommonData.EnumComponentID.CPG: s = @"BGE"; break;
+                case Calvetix.LCDriver.CommonData.EnumComponentID.BGE: s = @"BGE"; break;
                 case Calvetix.LCDriver.CommonData.EnumComponentID.TGE: s = @"TGE"; break;
                 case Calvetix.LCDriver.CommonData.EnumComponentID.LPGE: s = @"LPGE"; break;
-                // BINP and SAMP are written as "BINPUMP" and "SAMPLER".
-                case Calvetix.LCDriver.CommonData.EnumComponentID.BINP: s = @"BINPUMP"; break;
-                case Calvetix.LCDriver.CommonData.EnumComponentID.SAMP: s = @"SAMPLER"; break;
+                case Calvetix.LCDriver.CommonData.EnumComponentID.BINPUMP: s = @"BINPUMP"; break;
+                case Calvetix.LCDriver.CommonData.EnumComponentID.SAMPLER: s = @"SAMPLER"; break;
                 case Calvetix.LCDriver.CommonData.EnumComponentID.OVEN: s = @"OVEN"; break;
                 case Calvetix.LCDriver.CommonData.EnumComponentID.UV: s = @"UV"; break;
                 case Calvetix.LCDriver.CommonData.EnumComponentID.RF: s = @"RF"; break;
                 case Calvetix.LCDriver.CommonData.EnumComponentID.RID: s = @"RID"; break;
                 case Calvetix.LCDriver.CommonData.EnumComponentID.AD: s = @"AD"; break;
-                // SUBCN and SUBCN_B are written as "SUBCON" and "SUBCONB".
-                case Calvetix.LCDriver.CommonData.EnumComponentID.SUBCN: s = @"SUBCON"; break;
-                case Calvetix.LCDriver.CommonData.EnumComponentID.SUBCN_B: s = @"SUBCONB"; break;
+                case Calvetix.LCDriver.CommonData.EnumComponentID.SUBCON: s = @"SUBCON"; break;
+                case Calvetix.LCDriver.CommonData.EnumComponentID.SUBCONB: s = @"SUBCONB"; break;
                 case Calvetix.LCDriver.CommonData.EnumComponentID.PDA: s = @"PDA"; break;
-                // INTELLIGENTLC is written as "IntegratedLC".
-                case Calvetix.LCDriver.CommonData.EnumComponentID.INTELLIGENTLC: s = @"IntegratedLC"; break;
+                case Calvetix.LCDriver.CommonData.EnumComponentID.IntegratedLC: s = @"IntegratedLC"; break;
                 case Calvetix.LCDriver.CommonData.EnumComponentID.PUMP: s = @"PUMP"; break;
                 case Calvetix.LCDriver.CommonData.EnumComponentID.FRC: s = @"FRC"; break;
                 default: throw this.CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.LCDriver.CommonData.EnumComponentID");
@@ -469,9 +464,8 @@ namespace Calvetix.LCDriver.LC2030.PDA.Serializers.StatusData
             System.String s = null;
             switch (v)
             {
-                // The member eUnknow is written as "eUnknown", which differs from the member name.
                 // Readers expect "eUnknown".
-                case Calvetix.UniversalControl.Types.EDeviceErrorStates.eUnknow: s = @"eUnknown"; break;
+                case Calvetix.UniversalControl.Types.EDeviceErrorStates.eUnknown: s = @"eUnknown"; break;
                 case Calvetix.UniversalControl.Types.EDeviceErrorStates.eError: s = @"eError"; break;
                 case Calvetix.UniversalControl.Types.EDeviceErrorStates.eNoError: s = @"eNoError"; break;
                 default: throw this.CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.UniversalControl.Types.EDeviceErrorStates");
@@ -487,8 +481,7 @@ namespace Calvetix.LCDriver.LC2030.PDA.Serializers.StatusData
             System.String s = null;
             switch (v)
             {
-                // eUnknow is written as "eUnknown", the same as in the other state mappings.
-                case Calvetix.UniversalControl.Types.EDeviceRunStates.eUnknow: s = @"eUnknown"; break;
+                case Calvetix.UniversalControl.Types.EDeviceRunStates.eUnknown: s = @"eUnknown"; break;
                 case Calvetix.UniversalControl.Types.EDeviceRunStates.eRStandby: s = @"eRStandby"; break;
                 case Calvetix.UniversalControl.Types.EDeviceRunStates.eRIdle: s = @"eRIdle"; break;
                 case Calvetix.UniversalControl.Types.EDeviceRunStates.eRPrerun: s = @"eRPrerun"; break;
@@ -510,8 +503,7 @@ namespace Calvetix.LCDriver.LC2030.PDA.Serializers.StatusData
             System.String s = null;
             switch (v)
             {
-                // eUnknow is written as "eUnknown", the same as in the other state mappings.
-                case Calvetix.UniversalControl.Types.EDeviceReadyStates.eUnknow: s = @"eUnknown"; break;
+                case Calvetix.UniversalControl.Types.EDeviceReadyStates.eUnknown: s = @"eUnknown"; break;
                 case Calvetix.UniversalControl.Types.EDeviceReadyStates.eReady: s = @"eReady"; break;
                 case Calvetix.UniversalControl.Types.EDeviceReadyStates.eNotReady: s = @"eNotReady"; break;
                 default: throw this.CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.UniversalControl.Types.EDeviceReadyStates");

@@ -143,10 +143,10 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Serializers.ConfigData {
             WriteStartElement(n, ns, o, false, null);
             if (needType) WriteXsiType(@"DeviceInfo", @"");
             WriteElementStringRaw(@"Pump_ValveInstalled", @"", System.Xml.XmlConvert.ToString((System.Boolean)((System.Boolean)o.@Pump_ValveInstalled)));
-            WriteElementStringRaw(@"Pump_FCVType", @"", System.Xml.XmlConvert.ToString((System.Boolean)((System.Boolean)o.@Pump_FCVType)));
-            WriteElementStringRaw(@"Pump_ValveConnectionPort1", @"", System.Xml.XmlConvert.ToString((System.Boolean)((System.Boolean)o.@Pump_ValveConnectionPort1)));
-            WriteElementStringRaw(@"Pump_ValveConnectionPort2", @"", System.Xml.XmlConvert.ToString((System.Boolean)((System.Boolean)o.@Pump_ValveConnectionPort2)));
-            WriteElementStringRaw(@"Pump_ValveConnectionPort3", @"", System.Xml.XmlConvert.ToString((System.Boolean)((System.Boolean)o.@Pump_ValveConnectionPort3)));
+            WriteElementStringRaw(@"Pump_FCVType", @"", System.Xml.XmlConvert.ToString((System.Int32)((System.Int32)o.@Pump_FCVType)));
+            WriteElementStringRaw(@"Pump_ValveConnectionPort1", @"", System.Xml.XmlConvert.ToString((System.Int32)((System.Int32)o.@Pump_ValveConnectionPort1)));
+            WriteElementStringRaw(@"Pump_ValveConnectionPort2", @"", System.Xml.XmlConvert.ToString((System.Int32)((System.Int32)o.@Pump_ValveConnectionPort2)));
+            WriteElementStringRaw(@"Pump_ValveConnectionPort3", @"", System.Xml.XmlConvert.ToString((System.Int32)((System.Int32)o.@Pump_ValveConnectionPort3)));
             WriteElementStringRaw(@"RidB_Installed", @"", System.Xml.XmlConvert.ToString((System.Boolean)((System.Boolean)o.@RidB_Installed)));
             WriteElementString(@"RidB_Model", @"", Write5_EnumRidType(o.@RidB_Model));
             WriteEndElement(o);

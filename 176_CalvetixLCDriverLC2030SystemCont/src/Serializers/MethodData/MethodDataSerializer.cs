@@ -1,12 +1,15 @@
 namespace Calvetix.LCDriver.LC2030.SystemController.Serializers.MethodData {
+    using System.Xml;
     using System.Xml.Serialization;
     
     
     /// <summary>
-    /// Serializer for the CombinedSysconMethod root only; all work goes to the Read209/Write209
-    /// entry points.
+    /// Serializer for the CombinedSysconMethod root only; MethodData is written and read as its
+    /// XML attributes define it (time program commands by their XmlInclude).
     /// </summary>
-    public sealed class MethodDataSerializer : XmlSerializer1 {
+    public sealed class MethodDataSerializer : XmlSerializer {
+        
+        private static readonly XmlSerializer _inner = new XmlSerializer(typeof(global::Calvetix.LCDriver.LC2030.SystemController.MethodData));
         
         /// <summary>
         /// Checks only the root element name in the empty namespace, not the content, so a document
@@ -16,15 +19,44 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Serializers.MethodData {
             return xmlReader.IsStartElement(@"CombinedSysconMethod", @"");
         }
         
+        protected override XmlSerializationWriter CreateWriter() {
+            return new Writer();
+        }
+        
         /// <summary>
-        /// The cast holds because CreateWriter in the base class always supplies this writer type.
+        /// The cast holds because CreateWriter always supplies this writer type.
         /// </summary>
         protected override void Serialize(object objectToSerialize, System.Xml.Serialization.XmlSerializationWriter writer) {
-            ((XmlSerializationWriterMethodData)(writer)).Write209_CombinedSysconMethod(objectToSerialize);
+            ((Writer)(writer)).Write209_CombinedSysconMethod(objectToSerialize);
+        }
+        
+        protected override XmlSerializationReader CreateReader() {
+            return new Reader();
         }
         
         protected override object Deserialize(System.Xml.Serialization.XmlSerializationReader reader) {
-            return ((XmlSerializationReaderMethodData)(reader)).Read209_CombinedSysconMethod();
+            return ((Reader)(reader)).Read209_CombinedSysconMethod();
         }   
+        
+        private sealed class Writer : XmlSerializationWriter {
+            internal void Write209_CombinedSysconMethod(object o) {
+                _inner.Serialize(base.Writer, o);
+            }
+            
+            protected override void InitCallbacks() {
+            }
+        }
+        
+        private sealed class Reader : XmlSerializationReader {
+            internal object Read209_CombinedSysconMethod() {
+                return _inner.Deserialize(base.Reader);
+            }
+            
+            protected override void InitCallbacks() {
+            }
+            
+            protected override void InitIDs() {
+            }
+        }
     }
 }

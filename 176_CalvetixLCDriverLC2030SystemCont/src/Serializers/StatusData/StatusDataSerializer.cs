@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using System.Diagnostics;
 using System.Xml;
 using Calvetix.LCDriver.LCBase;
-using Calvetix.LCDriver.CommonData.Type;
 
 namespace Calvetix.LCDriver.LC2030.SystemController.Serializers.StatusData
 {

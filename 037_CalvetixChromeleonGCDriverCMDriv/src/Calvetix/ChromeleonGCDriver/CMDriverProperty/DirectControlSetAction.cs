@@ -10,7 +10,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverProperty
   /// <summary>
   /// 生成したUCのコマンドを直接実行する場合に扱えるもの。
   /// </summary>
-  public class DirectControlSetAction : ISetPropertyDirectAction
+  public class DirectControlSetAction : ISetPropertyDirectAction, ICommandAction
   {
     UCIFUniqueID _ifID;
     LoggingAndSystemAudit _loggingAudit;
