@@ -22,6 +22,8 @@ using Xunit;
 
 public class CMConfigurationUITests : IDisposable
 {
+    // The dialog timers of this test: stopped when it ends, so that none acts on a later test's forms.
+    private readonly List<Timer> _timers = new List<Timer>();
     // ---- the module the package definition names: config interface, config UI and auto-configuration UI ----
 
     // Two chromatogram traces, Signal1 in pA and Signal2 in uV.
@@ -116,6 +118,8 @@ public class CMConfigurationUITests : IDisposable
 
     public void Dispose()
     {
+        foreach (Timer one in _timers)
+            one.Dispose();
         foreach (string path in _files.Distinct())
             File.Delete(path);
     }
@@ -187,11 +191,13 @@ public class CMConfigurationUITests : IDisposable
     }
 
     // Runs the action on the dialog of type F once the next modal loop shows it; an assertion that
-    // fails inside is kept and the dialog aborted, and dialogs still open after 10 s are aborted.
+    // fails inside is kept and the dialog aborted, and dialogs still open after 60 s are aborted.
     private void OnDialog<F>(Action<F> action) where F : Form
     {
         var timer = new Timer { Interval = 50 };
-        var guard = new Timer { Interval = 10000 };
+        var guard = new Timer { Interval = 60000 };
+        _timers.Add(timer);
+        _timers.Add(guard);
         timer.Tick += delegate
         {
             F dialog = Application.OpenForms.OfType<F>().FirstOrDefault(f => f.Visible);

@@ -30,6 +30,8 @@ using Xunit;
 [Collection("GC configuration forms")]
 public class GC2030ConfigServiceTests : IDisposable
 {
+    // The dialog timers of this test: stopped when it ends, so that none acts on a later test's forms.
+    private readonly List<Timer> _timers = new List<Timer>();
     // The demo GC takes one connection per address name: this class uses its own.
     private const string DemoAddress = "127.0.0.48";
     private const string ShippedKey = "GC2030";
@@ -106,6 +108,8 @@ public class GC2030ConfigServiceTests : IDisposable
 
     public void Dispose()
     {
+        foreach (Timer one in _timers)
+            one.Dispose();
         foreach (string path in _files)
             File.Delete(path);
     }
@@ -175,6 +179,8 @@ public class GC2030ConfigServiceTests : IDisposable
     {
         var timer = new Timer { Interval = 50 };
         var guard = new Timer { Interval = 60000 };
+        _timers.Add(timer);
+        _timers.Add(guard);
         timer.Tick += delegate
         {
             F dialog = Application.OpenForms.OfType<F>().FirstOrDefault(f => f.Visible);

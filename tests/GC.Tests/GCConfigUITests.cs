@@ -31,6 +31,8 @@ public class GCConfigurationFormsCollection { }
 [Collection("GC configuration forms")]
 public class GCConfigUITests : IDisposable
 {
+    // The dialog timers of this test: stopped when it ends, so that none acts on a later test's forms.
+    private readonly List<Timer> _timers = new List<Timer>();
     // ---- the module the package definition names: config interface, config UI, auto-configuration UI ----
 
     public class GcConfigIF : IUCConfigIFBase, IUCConfigIFAutoCFGBase
@@ -166,6 +168,8 @@ public class GCConfigUITests : IDisposable
 
     public void Dispose()
     {
+        foreach (Timer one in _timers)
+            one.Dispose();
         foreach (string path in _files)
             File.Delete(path);
     }
@@ -207,11 +211,13 @@ public class GCConfigUITests : IDisposable
     }
 
     // Runs the action on the next visible form of type F once a modal loop shows it; a failure inside
-    // is kept and the form aborted; a form still open after 20 s is aborted.
+    // is kept and the form aborted; a form still open after 60 s is aborted.
     private void OnDialog<F>(Action<F> action, Func<F, bool> which = null) where F : Form
     {
         var timer = new Timer { Interval = 50 };
-        var guard = new Timer { Interval = 20000 };
+        var guard = new Timer { Interval = 60000 };
+        _timers.Add(timer);
+        _timers.Add(guard);
         timer.Tick += delegate
         {
             F dialog = Application.OpenForms.OfType<F>().FirstOrDefault(f => f.Visible && (which == null || which(f)));

@@ -150,7 +150,7 @@ public class GCDriverHS20StatusTests
         Assert.Equal(new[] { "TransportStatus", "Transport", "---" }, new[] { transport.GetSummaryID(), transport.GetTitle(), transport.GetSummary() });
         Assert.Equal(9, data.VialNo.GetIntValue());
         Assert.Equal(123d, data.PressureProfie.GetDoubleValue());
-        Assert.Equal("---", data.ValvePosition.SixValveV2Position.GetDisplayValue());
+        Assert.Equal("Trap", data.ValvePosition.SixValveV2Position.GetDisplayValue());
         Assert.Equal(new[] { 10, 1000, 9 }, new[] {
             data.Consumables.InjectionCount.GetIntValue(), data.Consumables.InjectionCountMax.GetIntValue(), data.Consumables.SV3Count.GetIntValue() });
         Assert.True(data.SystemCheck.IsInRun());

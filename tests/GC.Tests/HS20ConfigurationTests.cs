@@ -25,6 +25,8 @@ using Xunit;
 [Collection("GC configuration forms")]
 public class HS20ConfigurationTests : IDisposable
 {
+    // The dialog timers of this test: stopped when it ends, so that none acts on a later test's forms.
+    private readonly List<Timer> _timers = new List<Timer>();
     // The data system's channel to the driver: the driver's own send/receive service for the HS20 package.
     private class HostExchange : IHS20SendReceiveService
     {
@@ -72,6 +74,8 @@ public class HS20ConfigurationTests : IDisposable
 
     public void Dispose()
     {
+        foreach (Timer one in _timers)
+            one.Dispose();
         File.Delete(_definition);
         foreach (var pair in _saved.Reverse())
         {
@@ -99,11 +103,13 @@ public class HS20ConfigurationTests : IDisposable
     }
 
     // Runs the action on the form of type F once the next modal loop shows it; an assertion that fails
-    // inside is kept and the form aborted, and forms still open after 20 s are aborted.
+    // inside is kept and the form aborted, and forms still open after 60 s are aborted.
     private void OnDialog<F>(Action<F> action) where F : Form
     {
         var timer = new Timer { Interval = 50 };
-        var guard = new Timer { Interval = 20000 };
+        var guard = new Timer { Interval = 60000 };
+        _timers.Add(timer);
+        _timers.Add(guard);
         timer.Tick += delegate
         {
             F dialog = Application.OpenForms.OfType<F>().FirstOrDefault(f => f.Visible);

@@ -169,7 +169,7 @@ public class HS20HostDriverTests : IDisposable
         var host = NewHost();
         HS20DriverPlugIn driver = Connected(host);
 
-        Assert.Equal("Preparing", Value(host, "HS20.StatusType"));
+        WaitFor(host, "HS20.StatusType", "Preparing");
         Assert.Equal("Load", Value(host, "HS20.SwitchingValveV1.Value"));
         Assert.Equal("Idle", Value(host, "HS20.Injector_StatusMessage"));
 
