@@ -2,6 +2,7 @@ using Dionex.Chromeleon.DDK.V2.Symbols.Client;
 using Calvetix.ChromeleonLCDriver.AbstructInstrument;
 using Calvetix.ChromeleonLCDriver.Infrastructure;
 using System.Xml.Linq;
+using SymbolAdditionalInfo = Calvetix.ChromeleonGCDriver.Infrastructure.SymbolAdditionalInfo;
 
 namespace Calvetix.ChromeleonLCDriver.CMClientInfrastructure
 {
