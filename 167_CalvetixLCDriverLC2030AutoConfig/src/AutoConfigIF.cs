@@ -41,7 +41,7 @@ namespace Calvetix.LCDriver.LC2030.AutoConfiguration
         /// Gradient is only the starting value. GetInfoFromDevice replaces it from the monitor's
         /// SLVMOD before any record is built.
         /// </summary>
-        private EnumSolventDeliveryMode _mode = EnumSolventDeliveryMode.GradientPump;
+        private EnumSolventDeliveryMode _mode = EnumSolventDeliveryMode.BGE;
         private int _injectionType;
         private int _clinf;
         private bool _isInstalledOven;
@@ -126,7 +126,7 @@ namespace Calvetix.LCDriver.LC2030.AutoConfiguration
             }
             catch (Exception ex)
             {
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.DeviceConnect, ex);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, ex);
             }
 
             List<string> deviceSettings = new List<string>();
@@ -165,7 +165,7 @@ namespace Calvetix.LCDriver.LC2030.AutoConfiguration
                 }
                 catch (System.Xml.XmlException ex)
                 {
-                    throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.DeviceConnect, ex);
+                    throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, ex);
                 }
             }
             // The address and the combined flag from the UI data replace any values set earlier,
@@ -206,9 +206,9 @@ namespace Calvetix.LCDriver.LC2030.AutoConfiguration
             WSAProtNET wsa = new WSAProtNET();
             CBMDevice device = new CBMDevice(false);
             ret = device.Open(_address, wsa);
-            if (ret != CbmError.Success)
+            if (ret != CRError.NOERROR)
             {
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.DeviceConnect, Resources.Message_InstNotConnected);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_InstNotConnected);
             }
 
             CBMFile cnfFile = new CBMFile(device);
@@ -218,10 +218,10 @@ namespace Calvetix.LCDriver.LC2030.AutoConfiguration
             // FIX.CH -1 must succeed before the files are read. If it fails, the device is closed
             // and connecting is reported as failed.
             ret = cmd.Exec("FIX.CH -1");
-            if (ret != CbmError.Success)
+            if (ret != CRError.NOERROR)
             {
                 device.Close();
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.DeviceConnect, Resources.Message_InstNotConnected);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_InstNotConnected);
             }
 
             // There is a fixed 0.8 second pause after FIX.CH, before the handle is requested.
@@ -229,29 +229,29 @@ namespace Calvetix.LCDriver.LC2030.AutoConfiguration
 
             string handle;
             ret = cmd.GetHandleID(out handle);
-            if (ret != CbmError.Success)
+            if (ret != CRError.NOERROR)
             {
                 device.Close();
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.DeviceConnect, Resources.Message_InstNotConnected);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_InstNotConnected);
             }
 
             // システムコンフィグレーションデータ(Read)
             ret = cnfFile.Open("lcnf.", 'R');
-            if (ret == CbmError.Success)
+            if (ret == CRError.NOERROR)
             {
                 // The read has to succeed for _cnf to be set. If the open or the read fails, ret
                 // is not Success and the connection is aborted below.
                 ret = cnfFile.Read(buff, buff.Length);
-                if (ret == CbmError.Success)
+                if (ret == CRError.NOERROR)
                 {
                     _cnf = LCNF.FromByteArray(buff);
                 }
                 cnfFile.Close();
             }
-            if (ret != CbmError.Success)
+            if (ret != CRError.NOERROR)
             {
                 device.Close();
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.DeviceConnect, Resources.Message_InstNotConnected);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_InstNotConnected);
             }
 
             // 認定キーのチェック
@@ -259,7 +259,7 @@ namespace Calvetix.LCDriver.LC2030.AutoConfiguration
             {
                 // 連結キーが不一致
                 device.Close();
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.DeviceConnect, CommonData.Resources.MessageString.Message_ConnectKeyIsWrong);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, CommonData.Resources.MessageString.Message_ConnectKeyIsWrong);
             }
 
             string error;
@@ -268,7 +268,7 @@ namespace Calvetix.LCDriver.LC2030.AutoConfiguration
             {
                 // サポートされていないデバイス
                 device.Close();
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.DeviceConnect, error);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, error);
             }
 
             _mon = new LMON();
@@ -277,7 +277,7 @@ namespace Calvetix.LCDriver.LC2030.AutoConfiguration
             // A failed monitor read is not fatal. ret is overwritten by the lenv. open, and _mon
             // keeps whatever its buffer held.
             ret = monFile.Open("lmon.", 'R');
-            if (ret == CbmError.Success)
+            if (ret == CRError.NOERROR)
             {
                 ret = monFile.Read(_mon.Buffer, _mon.Buffer.Length);
                 monFile.Close();
@@ -285,19 +285,19 @@ namespace Calvetix.LCDriver.LC2030.AutoConfiguration
 
             // 環境パラメータ(Read)
             ret = envFile.Open("lenv.", 'R');
-            if (ret == CbmError.Success)
+            if (ret == CRError.NOERROR)
             {
                 ret = envFile.Read(buff, buff.Length);
-                if (ret == CbmError.Success)
+                if (ret == CRError.NOERROR)
                 {
                     _env = LENV_LC2030.FromByteArray(buff);
                 }
                 envFile.Close();
             }
-            if (ret != CbmError.Success)
+            if (ret != CRError.NOERROR)
             {
                 device.Close();
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.DeviceConnect, Resources.Message_InstNotConnected);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_InstNotConnected);
             }
 
             // CLINF must be read before GetSystemID runs, because it decides between the plain and
@@ -309,7 +309,7 @@ namespace Calvetix.LCDriver.LC2030.AutoConfiguration
             if (_lcid == 0)
             {
                 device.Close();
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.DeviceConnect, Resources.Message_InstNotSupported);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_InstNotSupported);
             }
 
             _paramList = new List<CbmParamData>();
@@ -319,7 +319,7 @@ namespace Calvetix.LCDriver.LC2030.AutoConfiguration
             CbmParamData data = new CbmParamData();
             data.Command = "SLOOP.V";
             ret = cmd.GetText(data.Command, out val);
-            if (ret == CbmError.Success)
+            if (ret == CRError.NOERROR)
             {
                 data.Value = val;
                 _paramList.Add(data);
@@ -345,7 +345,7 @@ namespace Calvetix.LCDriver.LC2030.AutoConfiguration
             _paramList.Add(data);
 
             // 送液方式
-            _mode = _mon.SLVMOD == 0 ? EnumSolventDeliveryMode.SinglePump : EnumSolventDeliveryMode.GradientPump;
+            _mode = _mon.SLVMOD == 0 ? EnumSolventDeliveryMode.ISO : EnumSolventDeliveryMode.BGE;
 
             // The controller connection is closed before the PDA connection is opened.
             device.Close();
@@ -365,18 +365,18 @@ namespace Calvetix.LCDriver.LC2030.AutoConfiguration
             device.LC2030Mode = true;
 
             int ret = device.Open(_address, wsa);
-            if (ret != CbmError.Success)
+            if (ret != CRError.NOERROR)
             {
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.DeviceConnect, Resources.Message_InstNotConnected);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_InstNotConnected);
             }
 
             PDACommand cmd = new PDACommand(device);
             int lampType;
             ret = cmd.GetLampAttribute(out lampType);
-            if (ret != CbmError.Success)
+            if (ret != CRError.NOERROR)
             {
                 device.Close();
-                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.DeviceConnect, Resources.Message_InstNotConnected);
+                throw ExceptionHelper.CreateUCControlException(UCControlException.UCActions.LogAndAbortSequence, Resources.Message_InstNotConnected);
             }
 
             CbmParamData data = new CbmParamData();
@@ -432,7 +432,7 @@ namespace Calvetix.LCDriver.LC2030.AutoConfiguration
         private void GetCombinedSetting(List<string> idList, List<AutoConfigData> configList)
         {
             AutoConfigData config = new AutoConfigData();
-            config.ComponentID = EnumComponentID.System;
+            config.ComponentID = EnumComponentID.IntegratedLC;
             config.ID = (int)_lcid;
 
             List<CbmConfigData> cfgList = new List<CbmConfigData>();
@@ -729,12 +729,12 @@ namespace Calvetix.LCDriver.LC2030.AutoConfiguration
                 string autoConfigId = string.Empty;
                 if (LCID.IsFld(data.ID))
                 {
-                    config.ComponentID = EnumComponentID.Detector_FL;
+                    config.ComponentID = EnumComponentID.RF;
                     autoConfigId = AutoConfigID.FLD;
                 }
                 else if (LCID.IsRid(data.ID))
                 {
-                    config.ComponentID = EnumComponentID.Detector_RID;
+                    config.ComponentID = EnumComponentID.RID;
                     autoConfigId = AutoConfigID.RID;
                     _isInstalledRID = true;
                 }

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Infragistics.Win.UltraWinMaskedEdit;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.LC2030.AutoConfiguration.Properties;
-using Calvetix.LCDriver.LC2030.AutoConfiguration.Utilities;
 using Calvetix.LCDriver.LC2030.IntegratedBaseUI;
 using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.UniversalControl.UI.AutoConfigInterfaces;
@@ -167,7 +166,7 @@ namespace Calvetix.LCDriver.LC2030.AutoConfiguration
         private bool ShowHelp(Control parent)
         {
             // ヘルプ文字列の取得。
-            string helpFile = HelpProcedure.GetHelpID(HelpProcedure.EnumIntegratedLCHelpID.AutoConfig);
+            string helpFile = HelpProcedure.GetHelpID(HelpProcedure.EnumIntegratedLCHelpID.UC_Config_General_AutoConfiguration);
 
             // ヘルプ呼び出し。
             bool ret = HelpProcedure.ShowHelp(parent, helpFile);

@@ -75,7 +75,7 @@ namespace Calvetix.LCDriver.LC2030.CombinedConfiguration
             SerialNumber = String.Empty;
             ROMVersion = String.Empty;
             UnitID = String.Empty;
-            PressureUnit = EnumPressureUnit.kgfcm2;
+            PressureUnit = EnumPressureUnit.Unit_kgf;
             ModuleConfigDataList = new List<CombinedModuleConfigData>();
         }
 

@@ -46,6 +46,21 @@ namespace Calvetix.LCDriver.LC2030.CombinedConfiguration
             moduleInfos = infos.ToArray();
         }
 
+        /// <summary>構成デバイス情報の設定 (deviceIDs[i] と moduleConfigurations[i] が対応)</summary>
+        public void SetModuleConfigurations(string[] deviceIDs, string[] moduleConfigurations)
+        {
+            CombinedConfigData configData = (CombinedConfigData)_configData.Clone();
+            for (int i = 0; i < deviceIDs.Length && i < moduleConfigurations.Length; i++)
+            {
+                CombinedModuleConfigData data = configData.ModuleConfigDataList.Find(m => m.DeviceID == deviceIDs[i]);
+                if (data != null)
+                {
+                    data.ConfigXml = moduleConfigurations[i];
+                }
+            }
+            _configData = configData;
+        }
+
         /// <summary>構成デバイス情報の取得</summary>
         private List<CombinedConfigModuleInfo> GetModuleConfigurations()
         {
@@ -352,18 +367,18 @@ namespace Calvetix.LCDriver.LC2030.CombinedConfiguration
 			// 検出器は機種によって、UVDもしくは、PDAを構成する
 			string detXml;
 			CombinedModuleConfigData detSubdata;
-			// Models not listed get no detector entry, so Chromatocorder models end up with four
+			// Models not listed get no detector entry, so models without a detector (LC2030, LC2030Plus, ...) end up with four
 			// modules. That matches the count of four expected from auto-configuration.
 			switch (_model)
 			{
-				case EnumIntegratedLCModel.LC20_ADS:
-				case EnumIntegratedLCModel.LCMS2050_ADS:
-				case EnumIntegratedLCModel.LC30_ADS:
-				case EnumIntegratedLCModel.HighCost_LCMSOption:
-				case EnumIntegratedLCModel.HighCost_LCMS2050_ADS:
-				case EnumIntegratedLCModel.HighCost_LCMS2060_ADS:
-                case EnumIntegratedLCModel.HighCost_LC30_ADS:
-				case EnumIntegratedLCModel.LCMS2060_ADS:
+				case EnumIntegratedLCModel.LC2030C:
+				case EnumIntegratedLCModel.LC2030CLT:
+				case EnumIntegratedLCModel.LC2040C:
+				case EnumIntegratedLCModel.LC2040CMT:
+				case EnumIntegratedLCModel.LC2030CPlus:
+				case EnumIntegratedLCModel.LC2030CLTPlus:
+                case EnumIntegratedLCModel.LC2040CPlus:
+				case EnumIntegratedLCModel.LC2040CMTPlus:
 					detXml = new LC2030.UVD.ConfigIF().GetDefaultConfigSettings(_model);
 					detSubdata = new CombinedModuleConfigData();
 					detSubdata.DeviceID = "820";
@@ -373,12 +388,12 @@ namespace Calvetix.LCDriver.LC2030.CombinedConfiguration
 
 				// These are the same six models for which GetEnablePDA returns true. Both lists
 				// need to change together.
-				case EnumIntegratedLCModel.LC20_ADV:
-				case EnumIntegratedLCModel.LC30_ADV:
-				case EnumIntegratedLCModel.LCMS2050_ADV:
-                case EnumIntegratedLCModel.HighCost_LCMS2050_ADV:
-                case EnumIntegratedLCModel.HighCost_LC30_ADV:
-				case EnumIntegratedLCModel.HighCost_LCMS2060_ADV:
+				case EnumIntegratedLCModel.LC2030C3D:
+				case EnumIntegratedLCModel.LC2040C3D:
+				case EnumIntegratedLCModel.LC2040C3DMT:
+                case EnumIntegratedLCModel.LC2030C3DPlus:
+                case EnumIntegratedLCModel.LC2040C3DPlus:
+				case EnumIntegratedLCModel.LC2040C3DMTPlus:
 					detXml = new LC2030.PDA.ConfigIF().GetDefaultConfigSettings(_model);
 					detSubdata = new CombinedModuleConfigData();
 					detSubdata.DeviceID = "823";
@@ -395,7 +410,7 @@ namespace Calvetix.LCDriver.LC2030.CombinedConfiguration
 			lstDevices.Add(subdata);
 
             // Defaults use MPa until an auto-configuration supplies the device's unit.
-            _defaultConfigData.PressureUnit = EnumPressureUnit.MPa;
+            _defaultConfigData.PressureUnit = EnumPressureUnit.Unit_MPa;
             _defaultConfigData.Model = _model;
             _defaultConfigData.ModelName = GetModelName();
             _defaultConfigData.ModuleConfigDataList = lstDevices;
@@ -413,15 +428,15 @@ namespace Calvetix.LCDriver.LC2030.CombinedConfiguration
             }
 
             int count;
-            // Chromatocorder models report four modules and every other model reports five. This
+            // Models without a detector report four modules and every other model reports five. This
             // count must agree with the per-model ID lists below.
             switch (_model)
             {
-                case EnumIntegratedLCModel.LC20_Chromatocorder_ADS:
-                case EnumIntegratedLCModel.LC30_Chromatocorder_ADS:
-                case EnumIntegratedLCModel.HighCost_LC30_Chromatocorder_ADS:
-                case EnumIntegratedLCModel.LC30_Chromatocorder_ADV:
-                case EnumIntegratedLCModel.HighCost_LC30_Chromatocorder_ADV:
+                case EnumIntegratedLCModel.LC2030:
+                case EnumIntegratedLCModel.LC2040CLT:
+                case EnumIntegratedLCModel.LC2030Plus:
+                case EnumIntegratedLCModel.LC2030CS:
+                case EnumIntegratedLCModel.LC2040CLTPlus:
                     count = 4; break;
 
                 default:
@@ -446,9 +461,9 @@ namespace Calvetix.LCDriver.LC2030.CombinedConfiguration
             // 構成デバイスリストのチェック
             switch (_model)
             {
-                case EnumIntegratedLCModel.LC20_ADS:
-                case EnumIntegratedLCModel.LCMS2050_ADS:
-                // The default case shares the LC20_ADS list, so any model without its own case
+                case EnumIntegratedLCModel.LC2030C:
+                case EnumIntegratedLCModel.LC2030CLT:
+                // The default case shares the LC2030C list, so any model without its own case
                 // expects those five IDs. Every four-module model has an explicit case, so this
                 // branch only runs after a length of five has been confirmed and index 4 exists.
                 default:
@@ -465,7 +480,7 @@ namespace Calvetix.LCDriver.LC2030.CombinedConfiguration
                     }
                     break;
 
-                case EnumIntegratedLCModel.LC20_ADV:
+                case EnumIntegratedLCModel.LC2030C3D:
                     if (data.Configurations[0].ID != 245 ||
                         data.Configurations[1].ID != 95 ||
                         data.Configurations[2].ID != 143 ||
@@ -476,7 +491,7 @@ namespace Calvetix.LCDriver.LC2030.CombinedConfiguration
                     }
                     break;
 
-                case EnumIntegratedLCModel.LC30_ADS:
+                case EnumIntegratedLCModel.LC2040C:
                     if (data.Configurations[0].ID != 246 ||
                         data.Configurations[1].ID != 92 ||
                         data.Configurations[2].ID != 140 ||
@@ -487,7 +502,7 @@ namespace Calvetix.LCDriver.LC2030.CombinedConfiguration
                     }
                     break;
 
-                case EnumIntegratedLCModel.LC30_ADV:
+                case EnumIntegratedLCModel.LC2040C3D:
                     if (data.Configurations[0].ID != 246 ||
                         data.Configurations[1].ID != 92 ||
                         data.Configurations[2].ID != 140 ||
@@ -500,7 +515,7 @@ namespace Calvetix.LCDriver.LC2030.CombinedConfiguration
 
                 // Four-entry models check only indexes 0 to 3. Checking index 4 here would go out
                 // of range after the length check.
-                case EnumIntegratedLCModel.LC30_Chromatocorder_ADV:
+                case EnumIntegratedLCModel.LC2030CS:
                     if (data.Configurations[0].ID != 247 ||
                         data.Configurations[1].ID != 93 ||
                         data.Configurations[2].ID != 139 ||
@@ -510,7 +525,7 @@ namespace Calvetix.LCDriver.LC2030.CombinedConfiguration
                     }
                     break;
 
-                case EnumIntegratedLCModel.LC20_Chromatocorder_ADS:
+                case EnumIntegratedLCModel.LC2030:
                     if (data.Configurations[0].ID != 245 ||
                         data.Configurations[1].ID != 95 ||
                         data.Configurations[2].ID != 143 ||
@@ -520,7 +535,7 @@ namespace Calvetix.LCDriver.LC2030.CombinedConfiguration
                     }
                     break;
 
-                case EnumIntegratedLCModel.LC30_Chromatocorder_ADS:
+                case EnumIntegratedLCModel.LC2040CLT:
                     if (data.Configurations[0].ID != 246 ||
                         data.Configurations[1].ID != 92 ||
                         data.Configurations[2].ID != 140 ||
@@ -530,7 +545,7 @@ namespace Calvetix.LCDriver.LC2030.CombinedConfiguration
                     }
                     break;
 
-                case EnumIntegratedLCModel.HighCost_LCMSOption:
+                case EnumIntegratedLCModel.LC2040CMT:
                     if (data.Configurations[0].ID != 248 ||
                         data.Configurations[1].ID != 92 ||
                         data.Configurations[2].ID != 140 ||
@@ -541,7 +556,7 @@ namespace Calvetix.LCDriver.LC2030.CombinedConfiguration
                     }
                     break;
 
-                case EnumIntegratedLCModel.LCMS2050_ADV:
+                case EnumIntegratedLCModel.LC2040C3DMT:
                     if (data.Configurations[0].ID != 248 ||
                         data.Configurations[1].ID != 92 ||
                         data.Configurations[2].ID != 140 ||
@@ -552,9 +567,9 @@ namespace Calvetix.LCDriver.LC2030.CombinedConfiguration
                     }
                     break;
 
-                // The two HighCost LCMS ADS models share one ID list.
-                case EnumIntegratedLCModel.HighCost_LCMS2050_ADS:
-                case EnumIntegratedLCModel.HighCost_LCMS2060_ADS:
+                // The two LC2030C Plus models share one ID list.
+                case EnumIntegratedLCModel.LC2030CPlus:
+                case EnumIntegratedLCModel.LC2030CLTPlus:
                     if (data.Configurations[0].ID != 249 ||
                         data.Configurations[1].ID != 95 ||
                         data.Configurations[2].ID != 143 ||
@@ -565,7 +580,7 @@ namespace Calvetix.LCDriver.LC2030.CombinedConfiguration
                     }
                     break;
 
-                case EnumIntegratedLCModel.HighCost_LCMS2050_ADV:
+                case EnumIntegratedLCModel.LC2030C3DPlus:
                     if (data.Configurations[0].ID != 249 ||
                         data.Configurations[1].ID != 95 ||
                         data.Configurations[2].ID != 143 ||
@@ -576,7 +591,7 @@ namespace Calvetix.LCDriver.LC2030.CombinedConfiguration
                     }
                     break;
 
-                case EnumIntegratedLCModel.HighCost_LC30_ADS:
+                case EnumIntegratedLCModel.LC2040CPlus:
                     if (data.Configurations[0].ID != 250 ||
                         data.Configurations[1].ID != 92 ||
                         data.Configurations[2].ID != 140 ||
@@ -587,7 +602,7 @@ namespace Calvetix.LCDriver.LC2030.CombinedConfiguration
                     }
                     break;
 
-                case EnumIntegratedLCModel.HighCost_LC30_ADV:
+                case EnumIntegratedLCModel.LC2040C3DPlus:
                     if (data.Configurations[0].ID != 250 ||
                         data.Configurations[1].ID != 92 ||
                         data.Configurations[2].ID != 140 ||
@@ -598,7 +613,7 @@ namespace Calvetix.LCDriver.LC2030.CombinedConfiguration
                     }
                     break;
 
-                case EnumIntegratedLCModel.HighCost_LC30_Chromatocorder_ADS:
+                case EnumIntegratedLCModel.LC2030Plus:
                     if (data.Configurations[0].ID != 249 ||
                         data.Configurations[1].ID != 95 ||
                         data.Configurations[2].ID != 143 ||
@@ -608,7 +623,7 @@ namespace Calvetix.LCDriver.LC2030.CombinedConfiguration
                     }
                     break;
 
-                case EnumIntegratedLCModel.HighCost_LC30_Chromatocorder_ADV:
+                case EnumIntegratedLCModel.LC2040CLTPlus:
                     if (data.Configurations[0].ID != 250 ||
                         data.Configurations[1].ID != 92 ||
                         data.Configurations[2].ID != 140 ||
@@ -618,7 +633,7 @@ namespace Calvetix.LCDriver.LC2030.CombinedConfiguration
                     }
                     break;
 
-                case EnumIntegratedLCModel.LCMS2060_ADS:
+                case EnumIntegratedLCModel.LC2040CMTPlus:
                     if (data.Configurations[0].ID != 251 ||
                         data.Configurations[1].ID != 92 ||
                         data.Configurations[2].ID != 140 ||
@@ -629,7 +644,7 @@ namespace Calvetix.LCDriver.LC2030.CombinedConfiguration
                     }
                     break;
 
-                case EnumIntegratedLCModel.HighCost_LCMS2060_ADV:
+                case EnumIntegratedLCModel.LC2040C3DMTPlus:
                     if (data.Configurations[0].ID != 251 ||
                         data.Configurations[1].ID != 92 ||
                         data.Configurations[2].ID != 140 ||
@@ -711,14 +726,14 @@ namespace Calvetix.LCDriver.LC2030.CombinedConfiguration
 			// auto-configuration would produce a different module list than the defaults.
 			switch (_model)
 			{
-                case EnumIntegratedLCModel.LC20_ADS:
-				case EnumIntegratedLCModel.LCMS2050_ADS:
-				case EnumIntegratedLCModel.LC30_ADS:
-				case EnumIntegratedLCModel.HighCost_LCMSOption:
-				case EnumIntegratedLCModel.HighCost_LCMS2050_ADS:
-				case EnumIntegratedLCModel.HighCost_LCMS2060_ADS:
-                case EnumIntegratedLCModel.HighCost_LC30_ADS:
-                case EnumIntegratedLCModel.LCMS2060_ADS:
+                case EnumIntegratedLCModel.LC2030C:
+				case EnumIntegratedLCModel.LC2030CLT:
+				case EnumIntegratedLCModel.LC2040C:
+				case EnumIntegratedLCModel.LC2040CMT:
+				case EnumIntegratedLCModel.LC2030CPlus:
+				case EnumIntegratedLCModel.LC2030CLTPlus:
+                case EnumIntegratedLCModel.LC2040CPlus:
+                case EnumIntegratedLCModel.LC2040CMTPlus:
 					LC2030.UVD.ConfigIF uvdIF = new LC2030.UVD.ConfigIF();
 					uvdIF.SetAutoConfigSettings(xmlAutoConfigSettings);
 					uvdIF.GetConfigSettings(out detXml);
@@ -728,12 +743,12 @@ namespace Calvetix.LCDriver.LC2030.CombinedConfiguration
 					lstData.Add(detSubdata);
 					break;
 
-                case EnumIntegratedLCModel.LC20_ADV:
-				case EnumIntegratedLCModel.LC30_ADV:
-				case EnumIntegratedLCModel.LCMS2050_ADV:
-				case EnumIntegratedLCModel.HighCost_LCMS2050_ADV:
-				case EnumIntegratedLCModel.HighCost_LC30_ADV:
-				case EnumIntegratedLCModel.HighCost_LCMS2060_ADV:
+                case EnumIntegratedLCModel.LC2030C3D:
+				case EnumIntegratedLCModel.LC2040C3D:
+				case EnumIntegratedLCModel.LC2040C3DMT:
+				case EnumIntegratedLCModel.LC2030C3DPlus:
+				case EnumIntegratedLCModel.LC2040C3DPlus:
+				case EnumIntegratedLCModel.LC2040C3DMTPlus:
 					LC2030.PDA.ConfigIF pdaIF = new LC2030.PDA.ConfigIF();
 					pdaIF.SetAutoConfigSettings(xmlAutoConfigSettings);
 					pdaIF.GetConfigSettings(out detXml);
@@ -783,15 +798,15 @@ namespace Calvetix.LCDriver.LC2030.CombinedConfiguration
         protected virtual bool GetEnablePDA()
         {
             // True only for the six ADV models that are configured with a PDA detector.
-            // Chromatocorder ADV models return false.
+            // Models without a detector return false.
             switch (_model)
             {
-                case EnumIntegratedLCModel.LC20_ADV:
-                case EnumIntegratedLCModel.LC30_ADV:
-                case EnumIntegratedLCModel.LCMS2050_ADV:
-                case EnumIntegratedLCModel.HighCost_LC30_ADV:
-                case EnumIntegratedLCModel.HighCost_LCMS2050_ADV:
-                case EnumIntegratedLCModel.HighCost_LCMS2060_ADV:
+                case EnumIntegratedLCModel.LC2030C3D:
+                case EnumIntegratedLCModel.LC2040C3D:
+                case EnumIntegratedLCModel.LC2040C3DMT:
+                case EnumIntegratedLCModel.LC2040C3DPlus:
+                case EnumIntegratedLCModel.LC2030C3DPlus:
+                case EnumIntegratedLCModel.LC2040C3DMTPlus:
                     return true;
             }
             return false;

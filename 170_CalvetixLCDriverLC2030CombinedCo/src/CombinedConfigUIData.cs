@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 
 using Calvetix.LCDriver.CommonData;
-using Calvetix.DriverCommon;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.LC2030.IntegratedBaseData;
 using Calvetix.LCDriver.LC2030.IntegratedBaseUI;
@@ -307,7 +306,7 @@ namespace Calvetix.LCDriver.LC2030.CombinedConfiguration
 
         public string GetHelpID()
         {
-            return HelpProcedure.GetHelpID(HelpProcedure.EnumIntegratedLCHelpID.CombinedConfiguration);
+            return HelpProcedure.GetHelpID(HelpProcedure.EnumIntegratedLCHelpID.UC_Config_General_IntegratedConfiguration);
         }
 
         public EnumIntegratedLCModel GetModel()

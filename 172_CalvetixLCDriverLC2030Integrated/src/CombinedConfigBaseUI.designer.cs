@@ -1,6 +1,6 @@
 namespace Calvetix.LCDriver.LC2030.IntegratedBaseUI
 {
-    partial class CombinedConfigBaseUI : ConfigBaseUI, Calvetix.UniversalControl.UI.AutoConfigInterfaces.IUCUICombinedConfigBase, Calvetix.UniversalControl.UI.AutoConfigInterfaces.IUCUICombinedConfigModifyState
+    public partial class CombinedConfigBaseUI : ConfigBaseUI, Calvetix.UniversalControl.UI.AutoConfigInterfaces.IUCUICombinedConfigBase, Calvetix.UniversalControl.UI.AutoConfigInterfaces.IUCUICombinedConfigModifyState
     {
         /// <summary> 
         /// 必要なデザイナ変数です。
