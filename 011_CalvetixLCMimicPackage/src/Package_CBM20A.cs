@@ -1,4 +1,5 @@
 using System.Resources;
+using Calvetix.ChromeleonLCDriver.Infrastructure;
 
 namespace Calvetix.LCMimic.Package
 {

@@ -1,4 +1,5 @@
 using Calvetix.LCMimic.Package;
+using Calvetix.ChromeleonLCDriver.Infrastructure;
 namespace Calvetix.LCMimic.Package
 {
     /// <summary>
