@@ -138,7 +138,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper
                     if (uvSpectrumTraceInfoEx != null)
                     {
                         name = uvSpectrumTraceInfoEx.SignalID;
-                        SignalSettingsFromRC signalSettings = new SignalSettingsFromRC(name, id, SignalType.UVSpectrum, uvspectraraceInfo.TraceName, uvspectraraceInfo.YAxisTitle, uvspectraraceInfo.XAxisTitle, 1);
+                        SignalSettingsFromRC signalSettings = new SignalSettingsFromRC(name, id, SignalType.Spectrum, uvspectraraceInfo.TraceName, uvspectraraceInfo.YAxisTitle, uvspectraraceInfo.XAxisTitle, 1);
                         signalSettingsList.Add(signalSettings);
                     }
                 }
@@ -160,7 +160,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper
                     if (auxTraceInfoEx != null)
                     {
                         name = auxTraceInfoEx.SignalID;
-                        SignalSettingsFromRC signalSettings = new SignalSettingsFromRC(name, id, SignalType.Auxiliary, auxTraceInfo.TraceName, auxTraceInfo.YAxisTitle, 1);
+                        SignalSettingsFromRC signalSettings = new SignalSettingsFromRC(name, id, SignalType.Aux, auxTraceInfo.TraceName, auxTraceInfo.YAxisTitle, 1);
                         signalSettingsList.Add(signalSettings);
                     }
                 }

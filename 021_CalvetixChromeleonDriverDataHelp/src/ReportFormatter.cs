@@ -48,7 +48,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper
         {
             if (String.IsNullOrEmpty(_reportTypeXML))
             {
-                _logger.LogMessage(EAuditLevel.Trace, "IsNullOrEmpty(_reportTypeXML) is true. Return empty.");
+                _logger.LogMessage(EAuditLevel.Debug, "IsNullOrEmpty(_reportTypeXML) is true. Return empty.");
                 // An empty report is logged as an error and gives an empty string, as do all
                 // failures below.
                 _logger.LogMessage(EAuditLevel.Error, "ReportXML is not correct.");
@@ -68,7 +68,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper
                 // during Deserialize.
                 if (xmlSerializer.CanDeserialize(reader) == false)
                 {
-                    _logger.LogMessage(EAuditLevel.Trace, "Failed to deserialize reportXML.");
+                    _logger.LogMessage(EAuditLevel.Debug, "Failed to deserialize reportXML.");
                     _logger.Trace(_reportTypeXML);
                     _logger.LogMessage(EAuditLevel.Error, "ReportXML is not correct.");
                     return String.Empty;
@@ -102,7 +102,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper
             {
                 // Any failure, including a null formatter dictionary or a null table ID, gives an
                 // empty string instead of partial output.
-                _logger.LogMessage(EAuditLevel.Trace, "Exception occured at Format() method", e);
+                _logger.LogMessage(EAuditLevel.Debug, "Exception occured at Format() method", e);
                 _logger.LogMessage(EAuditLevel.Error, "ReportXML is not correct.", e);
                 return String.Empty;
             }

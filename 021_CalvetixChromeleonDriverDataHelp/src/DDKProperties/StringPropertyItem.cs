@@ -1,4 +1,3 @@
-using Calvetix.ChromeleonDriver.Infrastructure.Struct;
 using Calvetix.ChromeleonDriver.AbstructInstrument;
 
 namespace Calvetix.ChromeleonDriver.DataHelper.DDKProperties {

@@ -10,28 +10,28 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
         /// </summary>
         public static EAuditLevel ConvertToEAuditLevel(ELogErrorCodes nErrorCode)
         {
-            // Maps a log error code to an audit level. Unlisted codes fall back to Info, the same
-            // level as logNoError.
+            // Maps a log error code to an audit level. Unlisted codes fall back to Message, the same
+            // level as eUnknown.
             switch (nErrorCode)
             {
-                case ELogErrorCodes.logCreateFileError:
-                    return EAuditLevel.Info;
-                case ELogErrorCodes.logUpdateFileError:
-                    return EAuditLevel.Status;
-                case ELogErrorCodes.logInvalidTag:
-                    return EAuditLevel.Info;
-                case ELogErrorCodes.logFileFull:
-                    return EAuditLevel.Warn;
-                case ELogErrorCodes.logDiskFull:
+                case ELogErrorCodes.eLogInformationMessage:
+                    return EAuditLevel.Message;
+                case ELogErrorCodes.eLogDataAuditTrailEntry:
+                    return EAuditLevel.Message;
+                case ELogErrorCodes.eLogAndUserStoppedCurrentRun:
+                    return EAuditLevel.Message;
+                case ELogErrorCodes.eLogWarningMessage:
+                    return EAuditLevel.Warning;
+                case ELogErrorCodes.eLogAndAbortCurrentRunOnly:
                     return EAuditLevel.Error;
-                case ELogErrorCodes.logDiskError:
+                case ELogErrorCodes.eLogAndAbortSequence:
                     return EAuditLevel.Error;
-                case ELogErrorCodes.logProgramError:
-                    return EAuditLevel.Status;
-                case ELogErrorCodes.logNoError:
-                    return EAuditLevel.Info;
+                case ELogErrorCodes.eLogAndAbortSequenceAfterRunCompletes:
+                    return EAuditLevel.Message;
+                case ELogErrorCodes.eUnknown:
+                    return EAuditLevel.Message;
                 default:
-                    return EAuditLevel.Info;
+                    return EAuditLevel.Message;
             }
         }
     }

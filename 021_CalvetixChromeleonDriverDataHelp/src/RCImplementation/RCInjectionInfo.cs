@@ -85,8 +85,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
         public string InjectorTypeID { get; set; }
 
         /// <summary>
-        /// Like Injection, the setter copies fields into the existing object, so it needs that
-        /// object to exist first.
+        /// Like Injection, the setter copies fields into its own object, made on the first set.
         /// </summary>
         public IUCInjectionType NextInjection
         {
@@ -96,6 +95,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
             }
             set
             {
+                if (_nextInjection == null) _nextInjection = new RCInjectionType();
                 _nextInjection.InjectionVial = value.InjectionVial;
                 _nextInjection.InjectionVolume = value.InjectionVolume;
                 _nextInjection.OnSampleIDMismatch = value.OnSampleIDMismatch;

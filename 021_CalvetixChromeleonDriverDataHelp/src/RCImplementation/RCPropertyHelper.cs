@@ -150,7 +150,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
             // Only the first path segment is fetched here; deeper segments are resolved by
             // GetTargetEntryFromRCName on the returned value.
             IUCResourceResult rcRes = incubatorResources.GetResourceProperty(rcPropertyPath[0], out rcResKeys);
-            if (rcRes.ResourceResult != EResourceResult.RsltOK)
+            if (rcRes.ResourceResult != EResourceResult.OK)
             {
                 _logger.LogMessage(EAuditLevel.Abort, "Failed to get CBM property at Get CBMKeyValue. CBM property name:" + rcName
                   + ", Error type:" + rcRes.ResourceResult.ToString()

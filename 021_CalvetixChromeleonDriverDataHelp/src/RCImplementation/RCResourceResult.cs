@@ -85,8 +85,8 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
 		/// <param name="resourceResult">Enumeration of Access resource status codes.</param>
 		/// <param name="resultString">Address of a buffer that receives the directory resource's current directory.</param>
 		public static IUCResourceResult Create(string resourceResult, string resultString) {
-			// Parses the enum by member name or numeric string, case-sensitive, for example "S_OK"
-			// or "E_ACCESS".
+			// Parses the enum by member name or numeric string, case-sensitive, for example "OK"
+			// or "AccessDenied".
 			try {
 				// A numeric string such as "999" parses without error even when no member has that
 				// value, and then gives a null ResultString.
@@ -99,7 +99,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
 			}
 			catch(ArgumentException) {
                 // An unknown name or an empty string is also reported as InvalidArgument, so
-                // callers cannot tell a bad input apart from a real E_INVALIDARGUMENT result.
+                // callers cannot tell a bad input apart from a real InvalidArgument result.
                 return ResourceResultHelper.InvalidArgument;
 			}
 		}
@@ -117,19 +117,19 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
 			/// result and a created one read the same.
 			/// </summary>
 			private static readonly ResourceResultHelper _ok = new ResourceResultHelper(
-				EResourceResult.S_OK, "OK");
+				EResourceResult.OK, "OK");
 			private static readonly ResourceResultHelper _unavailable = new ResourceResultHelper(
-				EResourceResult.E_UNAVAILABLE, "Unavailable");
+				EResourceResult.Unavailable, "Unavailable");
 			private static readonly ResourceResultHelper _invalidType = new ResourceResultHelper(
-				EResourceResult.E_INVALIDTYPE, "Invalid type");
+				EResourceResult.InvalidType, "Invalid type");
 			private static readonly ResourceResultHelper _invalidValue = new ResourceResultHelper(
-				EResourceResult.E_INVALIDVALUE, "Invalid value");
+				EResourceResult.InvalidValue, "Invalid value");
 			private static readonly ResourceResultHelper _unknownID = new ResourceResultHelper(
-				EResourceResult.E_UNKNOWNID, "Unknown ID");
+				EResourceResult.UnknownID, "Unknown ID");
             private static readonly ResourceResultHelper _accessDenied = new ResourceResultHelper(
-                EResourceResult.E_ACCESS, "Access denied");
+                EResourceResult.AccessDenied, "Access denied");
             private static readonly ResourceResultHelper _invalidArgument = new ResourceResultHelper(
-                EResourceResult.E_INVALIDARGUMENT, "Invalid argument");
+                EResourceResult.InvalidArgument, "Invalid argument");
 
 			private EResourceResult _resourceResult;
 			private string _resultString;
@@ -151,25 +151,25 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
 				this._resourceResult = resourceResult;
 				switch(this._resourceResult)
 				{
-					case EResourceResult.S_OK:
+					case EResourceResult.OK:
 						_resultString  = "OK";
 						break;
-					case EResourceResult.E_UNAVAILABLE:
+					case EResourceResult.Unavailable:
 						_resultString = "Unavailable";
 						break;
-					case EResourceResult.E_INVALIDTYPE:
+					case EResourceResult.InvalidType:
 						_resultString = "Invalid type";
 						break;
-					case EResourceResult.E_INVALIDVALUE:
+					case EResourceResult.InvalidValue:
 						_resultString = "Invalid value";
 						break;
-					case EResourceResult.E_UNKNOWNID:
+					case EResourceResult.UnknownID:
 						_resultString = "Unknown ID";
 						break;
-					case EResourceResult.E_ACCESS:
+					case EResourceResult.AccessDenied:
 						_resultString = "Access denied";
 						break;
-				    case EResourceResult.E_INVALIDARGUMENT:
+				    case EResourceResult.InvalidArgument:
 				        _resultString = "Invalid argument";
 				        break;
 				}
