@@ -18,7 +18,7 @@ namespace Calvetix.ChromeleonDriver.InstrumentDomain
         {
         }
         private string _signalID = string.Empty;
-        private SignalType _type = SignalType.Analog;
+        private SignalType _type = SignalType.Chromatogram;
         private bool _enabled = true;
         private string _name = string.Empty;
         private string _unit = string.Empty;
