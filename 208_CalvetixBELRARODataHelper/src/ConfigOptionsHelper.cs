@@ -163,7 +163,7 @@ namespace Calvetix.BELRARO.DataHelper
         }
 
         /// <summary>
-        /// Gets or sets a module ID string that is returned from <see cref="Agilent.RapidControlIF.Compat.IRCModuleComm.ModuleRevision"/> method.
+        /// Gets or sets a module ID string that is returned from <see cref="Agilent.RapidControlIF.Compat.IUCModuleComm.ModuleRevision"/> method.
         /// </summary>
         /// <value>
         /// A module ID string.
@@ -198,7 +198,7 @@ namespace Calvetix.BELRARO.DataHelper
         }
 
         /// <summary>
-        /// Gets or sets a serial number string that is returned from <see cref="Agilent.RapidControlIF.Compat.IRCModuleComm.ModuleRevision"/> method. 
+        /// Gets or sets a serial number string that is returned from <see cref="Agilent.RapidControlIF.Compat.IUCModuleComm.ModuleRevision"/> method. 
         /// </summary>
         /// <value>
         /// A serial number.
@@ -311,7 +311,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// Gets or sets of provided the upload tab functionality.
         /// </summary>
         /// <remarks>
-        /// This property only has effect for the <see cref="Agilent.RapidControlIF.Compat.IRCMethodUploadComm"/>.
+        /// This property only has effect for the <see cref="Agilent.RapidControlIF.Compat.IUCMethodUploadComm"/>.
         /// </remarks>
         public bool WantUploadMethodSupport
         {
@@ -343,8 +343,7 @@ namespace Calvetix.BELRARO.DataHelper
         public bool MethodVolumeOption
         {
             get { return _methodVolumeOption; }
-            // The setter ignores the value passed in and always stores false.
-            set { _methodVolumeOption = false; }
+            set { _methodVolumeOption = value; }
         }
     }
 }

@@ -5,7 +5,7 @@ namespace Calvetix.BELRARO.DataHelper
 {
     /// <summary>
     /// Container class for holding device parameters set using EDIS Load Configuration XML
-    /// Implemented IRCConnectionInfo interface
+    /// Implemented IUCConnectionInfo interface
     /// </summary>
     [Serializable]
     public class ConnectionInfo : IUCConnectionInfo, ICloneable

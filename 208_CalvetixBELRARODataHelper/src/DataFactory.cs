@@ -34,7 +34,7 @@ namespace Calvetix.BELRARO.DataHelper
             ret.WantMultiChannnel = src.WantMultiChannnel;
             ret.YAxisMult = src.YAxisMult;
             ret.YAxisTitle = src.YAxisTitle;
-            // The extended fields are copied only when the source also implements IRCTraceInfoEx;
+            // The extended fields are copied only when the source also implements IUCTraceInfoEx;
             // otherwise they keep the helper's defaults.
             IUCTraceInfoEx extendedSrc = src as IUCTraceInfoEx;
             if (extendedSrc != null)
@@ -54,7 +54,7 @@ namespace Calvetix.BELRARO.DataHelper
         }
         /// <summary>
         /// Same copy pattern as the chromatogram overload: base fields first, then extended fields
-        /// only when the source implements IRCTraceInfoEx.
+        /// only when the source implements IUCTraceInfoEx.
         /// </summary>
         public static IUCUVSpectrumTraceInfo CreateSpectrumTraceInfo(IUCUVSpectrumTraceInfo src)
         {
@@ -178,7 +178,7 @@ namespace Calvetix.BELRARO.DataHelper
         }
         /// <summary>
         /// TraceType is carried over only when src is this library's ExpectedTraceInfoHelper,
-        /// because the IRCExpectedTraceInfo interface as used here gives no TraceType to read; any
+        /// because the IUCExpectedTraceInfo interface as used here gives no TraceType to read; any
         /// other source leaves the new object at its default TraceType.
         /// </summary>
         public static IUCExpectedTraceInfo CreateExpectedTraceInfo(IUCExpectedTraceInfo src)
@@ -208,7 +208,7 @@ namespace Calvetix.BELRARO.DataHelper
 
         /// <summary>
         /// Copies every run setting shown; src must not be null, and the extended fields are copied
-        /// only when src implements IRCTraceInfoEx.
+        /// only when src implements IUCTraceInfoEx.
         /// </summary>
         public static IUCChromTraceRunInfo CreateChromTraceRunInfo(IUCChromTraceRunInfo src)
         {

@@ -77,20 +77,20 @@ namespace Calvetix.BELRARO.DataHelper
             // is logged as Error.
             switch (errorCode)
             {
-                case ELogErrorCodes.RCFatalException:
+                case ELogErrorCodes.eLogAndAbortSequence:
                     _logger.Fatal(message);
                     break;
-                case ELogErrorCodes.RCMemoryFileCreateFailed:
-                case ELogErrorCodes.RCTCPIPInitialize:
+                case ELogErrorCodes.eLogAndAbortCurrentRunOnly:
+                case ELogErrorCodes.eLogAndAbortSequenceAfterRunCompletes:
                     _logger.Error(message);
                     break;
-                case ELogErrorCodes.RCModuleErrorDetected:
+                case ELogErrorCodes.eLogWarningMessage:
                     _logger.Warn(message);
                     break;
                 //info
-                case ELogErrorCodes.RCStatusChanged:
-                case ELogErrorCodes.RCSimulatedModel:
-                case ELogErrorCodes.RCTCPIPConnectionLost:
+                case ELogErrorCodes.eLogInformationMessage:
+                case ELogErrorCodes.eLogDataAuditTrailEntry:
+                case ELogErrorCodes.eLogAndUserStoppedCurrentRun:
                     _logger.Info(message);
                     break;
                 default:
@@ -108,20 +108,20 @@ namespace Calvetix.BELRARO.DataHelper
             // switches in step.
             switch (errorCode)
             {
-                case ELogErrorCodes.RCFatalException:
+                case ELogErrorCodes.eLogAndAbortSequence:
                     _logger.FatalException(message, exception);
                     break;
-                case ELogErrorCodes.RCMemoryFileCreateFailed:
-                case ELogErrorCodes.RCTCPIPInitialize:
+                case ELogErrorCodes.eLogAndAbortCurrentRunOnly:
+                case ELogErrorCodes.eLogAndAbortSequenceAfterRunCompletes:
                     _logger.ErrorException(message, exception);
                     break;
-                case ELogErrorCodes.RCModuleErrorDetected:
+                case ELogErrorCodes.eLogWarningMessage:
                     _logger.WarnException(message, exception);
                     break;
                 //info
-                case ELogErrorCodes.RCStatusChanged:
-                case ELogErrorCodes.RCSimulatedModel:
-                case ELogErrorCodes.RCTCPIPConnectionLost:
+                case ELogErrorCodes.eLogInformationMessage:
+                case ELogErrorCodes.eLogDataAuditTrailEntry:
+                case ELogErrorCodes.eLogAndUserStoppedCurrentRun:
                     _logger.InfoException(message, exception);
                     break;
                 default:
@@ -136,31 +136,31 @@ namespace Calvetix.BELRARO.DataHelper
         /// <param name="action">Type of exception handling.</param>
         /// <param name="message">String of information.</param>
         /// <param name="exception">Exception itself.</param>
-        public static void LogRCControlException(RCControlException.RCActions action, string message, Exception exception)
+        public static void LogRCControlException(UCControlException.UCActions action, string message, Exception exception)
         {
             if (message == null) { message = string.Empty; }
             // Builds the text as "RCControlException: <action>, <message>" so the action is
             // visible even at level Info.
             string text = String.Format("RCControlException: {0}, {1}", action.ToString(), message);
             System.Diagnostics.Trace.WriteLine(text);
-            // The level follows how serious the requested action is: Exit is Fatal, Readback and
-            // Restart are Error, Warning is Warn; an unlisted action is logged as Error.
+            // The level follows how serious the requested action is: abort of the sequence is Fatal, the other aborts
+            // are Error, a warning is Warn; an unlisted action is logged as Error.
             switch (action)
             {
-                case RCControlException.RCActions.RCActionExit:
+                case UCControlException.UCActions.LogAndAbortSequence:
                     _logger.Fatal(text);
                     break;
-                case RCControlException.RCActions.RCActionReadback:
-                case RCControlException.RCActions.RCActionRestart:
+                case UCControlException.UCActions.LogAndAbortCurrentRunOnly:
+                case UCControlException.UCActions.LogAndAbortSequenceAfterRunCompletes:
                     _logger.Error(text);
                     break;
-                case RCControlException.RCActions.RCActionWarning:
+                case UCControlException.UCActions.LogWarningMessage:
                     _logger.Warn(text);
                     break;
                 //info
-                case RCControlException.RCActions.RCActionContinue:
-                case RCControlException.RCActions.RCActionNone:
-                case RCControlException.RCActions.RCActionWarmstart:
+                case UCControlException.UCActions.LogInformationMessage:
+                case UCControlException.UCActions.LogDataAuditTrailEntry:
+                case UCControlException.UCActions.LogAndUserStoppedCurrentRun:
                     _logger.Info(text);
                     break;
                 default:

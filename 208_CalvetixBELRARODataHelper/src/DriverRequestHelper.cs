@@ -40,7 +40,7 @@ namespace Calvetix.BELRARO.DataHelper
         #region Private variables
 
         /// <summary>
-        /// Delegate which driver uses for IRCDriverRequest objects
+        /// Delegate which driver uses for IUCDriverRequest objects
         /// </summary>
         private DriverRequestDelegate _driverRequestdelegate;
 
@@ -61,7 +61,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// Default constructor
         /// </summary>
-        /// <param name="driverRequestdelegate">Delegate for processing IRCDriverRequest objects</param>
+        /// <param name="driverRequestdelegate">Delegate for processing IUCDriverRequest objects</param>
         public DriverRequestHelper(DriverRequestDelegate driverRequestdelegate)
         {
             // A null delegate is accepted. The rights then stay fully permissive and the mode
@@ -92,13 +92,13 @@ namespace Calvetix.BELRARO.DataHelper
         /// <summary>
         /// Extracts request value is it exists
         /// </summary>
-        /// <param name="requestResult">Results of IRCDriverRequest call to Driver</param>
+        /// <param name="requestResult">Results of IUCDriverRequest call to Driver</param>
         /// <returns>Value of request, otherwise null</returns>
         private bool? GetRequestValue(IUCDriverRequest requestResult)
         {
             // Any result other than success counts as "no value". Callers keep their earlier
             // setting.
-            if (requestResult.ReturnValue != EDriverRequestReturnValue.eSuccess_OK)
+            if (requestResult.ReturnValue != EDriverRequestReturnValue.eSuccess)
             {
                 return null;
             }

@@ -25,17 +25,17 @@ namespace Calvetix.BELRARO.DataHelper
         private static readonly string STACK_SEPARATOR = "at ";
 
         /// <summary>
-        /// Create an RCControlException and Log the specified Message with the Exception
+        /// Create an UCControlException and Log the specified Message with the Exception
         /// </summary>
         /// <param name="action">ODIS Action</param>
         /// <param name="message">Log Message</param>
         /// <param name="logging">Logging flag</param>
-        /// <returns>RCControlException</returns>
-        public static RCControlException CreateRCControlException(RCControlException.RCActions action, string message, bool logging = true)
+        /// <returns>UCControlException</returns>
+        public static UCControlException CreateRCControlException(UCControlException.UCActions action, string message, bool logging = true)
         {
             // The exception is built before logging because the logger is given the exception
             // object itself.
-            RCControlException exception = new RCControlException(action, message);
+            UCControlException exception = new UCControlException(action, message);
 
             if(logging == true)
             {
@@ -47,15 +47,15 @@ namespace Calvetix.BELRARO.DataHelper
         }
 
         /// <summary>
-        /// Create an RCControlException and Log with the Exception
+        /// Create an UCControlException and Log with the Exception
         /// </summary>
         /// <param name="action">ODIS Action</param>
         /// <param name="exception">Inner Exception</param>
         /// <param name="logging">Logging flag</param>
-        /// <returns>RCControlException</returns>
-        public static RCControlException CreateRCControlException(RCControlException.RCActions action, Exception exception, bool logging = true)
+        /// <returns>UCControlException</returns>
+        public static UCControlException CreateRCControlException(UCControlException.UCActions action, Exception exception, bool logging = true)
         {
-            RCControlException newException = new RCControlException(action, exception);
+            UCControlException newException = new UCControlException(action, exception);
 
             if (logging == true)
             {
@@ -68,16 +68,16 @@ namespace Calvetix.BELRARO.DataHelper
         }
 
         /// <summary>
-        /// Create an RCControlException and Log the specified Message with the Inner Exception
+        /// Create an UCControlException and Log the specified Message with the Inner Exception
         /// </summary>
         /// <param name="action">ODIS Action</param>
         /// <param name="message">Log Message</param>
         /// <param name="exception">Inner Exception</param>
         /// <param name="logging">Logging flag</param>
-        /// <returns>RCControlException</returns>
-        public static RCControlException CreateRCControlException(RCControlException.RCActions action, string message, Exception exception, bool logging = true)
+        /// <returns>UCControlException</returns>
+        public static UCControlException CreateRCControlException(UCControlException.UCActions action, string message, Exception exception, bool logging = true)
         {
-            RCControlException newException = new RCControlException(action, message, exception);
+            UCControlException newException = new UCControlException(action, message, exception);
 
             if (logging == true)
             {
@@ -88,14 +88,14 @@ namespace Calvetix.BELRARO.DataHelper
         }
 
         /// <summary>
-        /// Create an RCFatalException and Log the specified Message
+        /// Create an UCFatalException and Log the specified Message
         /// </summary>
         /// <param name="message">Log Message</param>
         /// <param name="logging">Logging flag</param>
-        /// <returns>RCFatalException</returns>
-        public static RCFatalException CreateRCFatalException(string message, bool logging = true)
+        /// <returns>UCFatalException</returns>
+        public static UCFatalException CreateRCFatalException(string message, bool logging = true)
         {
-            RCFatalException exception = new RCFatalException(message);
+            UCFatalException exception = new UCFatalException(message);
 
             if (logging == true)
             {
@@ -106,15 +106,15 @@ namespace Calvetix.BELRARO.DataHelper
         }
 
         /// <summary>
-        /// Create an RCNotImplementedException and Log the specified Message
+        /// Create an UCNotImplementedException and Log the specified Message
         /// </summary>
         /// <param name="message">Log Message</param>
         /// <param name="logging">Logging flag</param>
-        /// <returns>RCNotImplementedException</returns>
-        public static RCNotImplementedException CreateRCNotImplementedException(string message, bool logging = true)
+        /// <returns>UCNotImplementedException</returns>
+        public static UCNotImplementedException CreateRCNotImplementedException(string message, bool logging = true)
         {
             // The message is used only for the log. The exception is built without it.
-            RCNotImplementedException exception = new RCNotImplementedException();
+            UCNotImplementedException exception = new UCNotImplementedException();
             
             if (logging == true)
             {

@@ -3,7 +3,7 @@ namespace Calvetix.BELRARO.DataHelper
     using System;
     using System.Collections.Generic;
     using System.Linq;
-	using Calvetix.BELRARO.DataFactory;
+	using static Calvetix.BELRARO.DataHelper.DataFactory;
     using NLog;
 
     /// <summary>

@@ -10,9 +10,9 @@ namespace Calvetix.BELRARO.DataHelper
     /// Provides an access method of a key value pair.
     /// </summary>
     /// <remarks>
-    /// There are <see href="IRCKeyValueBool.htm">IRCKeyValueBoolXX</see>, <see href="IRCKeyValueDouble.htm">IRCKeyValueDoubleXX</see>,
-    /// <see href="IRCKeyValueInt.htm">IRCKeyValueIntXX</see> and <see href="IRCKeyValueString.htm">IRCKeyValueStringXX</see> interfaces
-    /// that value of <c>IRCKeyValueXX.ID</c> is compared with the arguments of the methods instead of the position in the array varibale.
+    /// There are <see href="IUCKeyValueBool.htm">IUCKeyValueBoolXX</see>, <see href="IUCKeyValueDouble.htm">IUCKeyValueDoubleXX</see>,
+    /// <see href="IUCKeyValueInt.htm">IUCKeyValueIntXX</see> and <see href="IUCKeyValueString.htm">IUCKeyValueStringXX</see> interfaces
+    /// that value of <c>IUCKeyValueXX.ID</c> is compared with the arguments of the methods instead of the position in the array varibale.
     /// All of the methods calling the key-value interfaces are returns those.
     /// </remarks>
     internal class KeyIdentificationHelper : IUCKeyIdentification
@@ -61,9 +61,9 @@ namespace Calvetix.BELRARO.DataHelper
     /// Provides an access method of the key value pair collection.
     /// </summary>
     /// <remarks>
-    /// There are <see href="IRCKeyValueBool.htm">IRCKeyValueBoolXX</see>, <see href="IRCKeyValueDouble.htm">IRCKeyValueDoubleXX</see>,
-    /// <see href="IRCKeyValueInt.htm">IRCKeyValueIntXX</see> and <see href="IRCKeyValueString.htm">IRCKeyValueStringXX</see> interfaces
-    /// that value of <c>IRCKeyValueXX.ID</c> is compared with the arguments of the methods instead of the position in the array varibale.
+    /// There are <see href="IUCKeyValueBool.htm">IUCKeyValueBoolXX</see>, <see href="IUCKeyValueDouble.htm">IUCKeyValueDoubleXX</see>,
+    /// <see href="IUCKeyValueInt.htm">IUCKeyValueIntXX</see> and <see href="IUCKeyValueString.htm">IUCKeyValueStringXX</see> interfaces
+    /// that value of <c>IUCKeyValueXX.ID</c> is compared with the arguments of the methods instead of the position in the array varibale.
     /// All of the methods calling the key-value interfaces are returns those.
     /// </remarks>
     internal class KeyIdentificationCollectionHelper : IUCKeyIdentificationCollection, IUCKeyIdentification
@@ -133,9 +133,9 @@ namespace Calvetix.BELRARO.DataHelper
     /// Provides an access method of boolean  key value pair.
     /// </summary>
     /// <remarks>
-    /// There are <see href="IRCKeyValueBool.htm">IRCKeyValueBoolXX</see>, <see href="IRCKeyValueDouble.htm">IRCKeyValueDoubleXX</see>,
-    /// <see href="IRCKeyValueInt.htm">IRCKeyValueIntXX</see> and <see href="IRCKeyValueString.htm">IRCKeyValueStringXX</see> interfaces
-    /// that value of <c>IRCKeyValueXX.ID</c> is compared with the arguments of the methods instead of the position in the array varibale.
+    /// There are <see href="IUCKeyValueBool.htm">IUCKeyValueBoolXX</see>, <see href="IUCKeyValueDouble.htm">IUCKeyValueDoubleXX</see>,
+    /// <see href="IUCKeyValueInt.htm">IUCKeyValueIntXX</see> and <see href="IUCKeyValueString.htm">IUCKeyValueStringXX</see> interfaces
+    /// that value of <c>IUCKeyValueXX.ID</c> is compared with the arguments of the methods instead of the position in the array varibale.
     /// All of the methods calling the key-value interfaces are returns those.
     /// </remarks>
     internal class KeyValueBoolHelper : IUCKeyValueBool
@@ -187,9 +187,9 @@ namespace Calvetix.BELRARO.DataHelper
     /// Provides an access method of integer  key value pair.
     /// </summary>
     /// <remarks>
-    /// There are <see href="IRCKeyValueBool.htm">IRCKeyValueBoolXX</see>, <see href="IRCKeyValueDouble.htm">IRCKeyValueDoubleXX</see>,
-    /// <see href="IRCKeyValueInt.htm">IRCKeyValueIntXX</see> and <see href="IRCKeyValueString.htm">IRCKeyValueStringXX</see> interfaces
-    /// that value of <c>IRCKeyValueXX.ID</c> is compared with the arguments of the methods instead of the position in the array varibale.
+    /// There are <see href="IUCKeyValueBool.htm">IUCKeyValueBoolXX</see>, <see href="IUCKeyValueDouble.htm">IUCKeyValueDoubleXX</see>,
+    /// <see href="IUCKeyValueInt.htm">IUCKeyValueIntXX</see> and <see href="IUCKeyValueString.htm">IUCKeyValueStringXX</see> interfaces
+    /// that value of <c>IUCKeyValueXX.ID</c> is compared with the arguments of the methods instead of the position in the array varibale.
     /// All of the methods calling the key-value interfaces are returns those.
     /// </remarks>
     internal class KeyValueIntHelper : IUCKeyValueInt
@@ -247,9 +247,9 @@ namespace Calvetix.BELRARO.DataHelper
     /// Provides an access method of double  key value pair.
     /// </summary>
     /// <remarks>
-    /// There are <see href="IRCKeyValueBool.htm">IRCKeyValueBoolXX</see>, <see href="IRCKeyValueDouble.htm">IRCKeyValueDoubleXX</see>,
-    /// <see href="IRCKeyValueInt.htm">IRCKeyValueIntXX</see> and <see href="IRCKeyValueString.htm">IRCKeyValueStringXX</see> interfaces
-    /// that value of <c>IRCKeyValueXX.ID</c> is compared with the arguments of the methods instead of the position in the array varibale.
+    /// There are <see href="IUCKeyValueBool.htm">IUCKeyValueBoolXX</see>, <see href="IUCKeyValueDouble.htm">IUCKeyValueDoubleXX</see>,
+    /// <see href="IUCKeyValueInt.htm">IUCKeyValueIntXX</see> and <see href="IUCKeyValueString.htm">IUCKeyValueStringXX</see> interfaces
+    /// that value of <c>IUCKeyValueXX.ID</c> is compared with the arguments of the methods instead of the position in the array varibale.
     /// All of the methods calling the key-value interfaces are returns those.
     /// </remarks>
     internal class KeyValueDoubleHelper : IUCKeyValueDouble
@@ -305,9 +305,9 @@ namespace Calvetix.BELRARO.DataHelper
     /// Provides an access method of string  key value pair.
     /// </summary>
     /// <remarks>
-    /// There are <see href="IRCKeyValueBool.htm">IRCKeyValueBoolXX</see>, <see href="IRCKeyValueDouble.htm">IRCKeyValueDoubleXX</see>,
-    /// <see href="IRCKeyValueInt.htm">IRCKeyValueIntXX</see> and <see href="IRCKeyValueString.htm">IRCKeyValueStringXX</see> interfaces
-    /// that value of <c>IRCKeyValueXX.ID</c> is compared with the arguments of the methods instead of the position in the array varibale.
+    /// There are <see href="IUCKeyValueBool.htm">IUCKeyValueBoolXX</see>, <see href="IUCKeyValueDouble.htm">IUCKeyValueDoubleXX</see>,
+    /// <see href="IUCKeyValueInt.htm">IUCKeyValueIntXX</see> and <see href="IUCKeyValueString.htm">IUCKeyValueStringXX</see> interfaces
+    /// that value of <c>IUCKeyValueXX.ID</c> is compared with the arguments of the methods instead of the position in the array varibale.
     /// All of the methods calling the key-value interfaces are returns those.
     /// </remarks>
     internal class KeyValueStringHelper : IUCKeyValueString

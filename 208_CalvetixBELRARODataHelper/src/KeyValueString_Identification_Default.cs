@@ -39,7 +39,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// <summary>
     /// デフォルトのパラメーター値を作成します。
     /// </summary>
-    /// <returns>デフォルト値が適用された <see cref="IRCKeyValue"/> 型のインスタンス。</returns>
+    /// <returns>デフォルト値が適用された <see cref="IUCKeyValue"/> 型のインスタンス。</returns>
     public IUCKeyValue CreateDefaultValue()
     {
       // This returns a plain KeyValueString with this ID and the default value. The name and any

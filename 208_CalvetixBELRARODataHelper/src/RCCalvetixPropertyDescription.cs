@@ -109,24 +109,24 @@ namespace Calvetix.BELRARO.DataHelper {
       // Only ReadWrite and WriteOnly settings accept writes. Every other mode yields ValueBlocked.
       // Derived checks run this first and add type and range checks only when it passes.
       if (_accessMode == eKeyIdentificationAccessModeTypes.ReadWrite || _accessMode == eKeyIdentificationAccessModeTypes.WriteOnly) {
-        result = EResourceResult.Ok;
+        result = EResourceResult.OK;
         return true;
       }
-      result = EResourceResult.ValueBlocked;
+      result = EResourceResult.AccessDenied;
       return false;
     }
 
-    //IRCKeyIdentification
+    //IUCKeyIdentification
     public string ID { get { return _id; } }
     public string Name { get { return _name; } }
 
-    //IRCKeyIdentificationDefault
+    //IUCKeyIdentificationDefault
     public virtual IUCKeyValue CreateDefaultValue() {
       // Derived classes override this to return their typed default. A direct call here always
       // throws.
       throw ExceptionHelper.CreateNotImplementedException(true);
     }
-    //IRCKeyIdentificationAccessMode
+    //IUCKeyIdentificationAccessMode
     public eKeyIdentificationAccessModeTypes AccessMode { get { return _accessMode; } }
   }
 
@@ -153,7 +153,7 @@ namespace Calvetix.BELRARO.DataHelper {
     }
 
     //RCPropertyDescriptionBase
-    public override IUCKeyValue CreateValue() { return new RCProperty_Int() { ID = ID }; }
+    public override IUCKeyValue CreateValue() { return new KeyValueInt(ID, 0); }
     /// <summary>
     /// Type checking comes after the access check, so an unwritable setting is reported as blocked
     /// whatever type the value has.
@@ -161,20 +161,20 @@ namespace Calvetix.BELRARO.DataHelper {
     public override bool CheckSetValue(IUCKeyValue value, out EResourceResult result) {
       bool ok = base.CheckSetValue(value, out result);
       if (ok && !(value is IUCKeyValueInt)) {
-        result = EResourceResult.TypeMismatch;
+        result = EResourceResult.InvalidType;
         ok = false;
       }
       return ok;
     }
 
-    //IRCKeyIdentificationFormattingInt
+    //IUCKeyIdentificationFormattingInt
     public int Increment { get { return _increment; } }
 
-    //IRCKeyIdentificationUnit
+    //IUCKeyIdentificationUnit
     public string Unit { get { return _unit; } }
 
-    //IRCKeyIdentificationDefault
-    public override IUCKeyValue CreateDefaultValue() { return new RCProperty_Int() { ID = ID, Value = _defaultValue }; }
+    //IUCKeyIdentificationDefault
+    public override IUCKeyValue CreateDefaultValue() { return new KeyValueInt(ID, _defaultValue); }
   }
 
   // Double基盤プロパティ説明クラス
@@ -203,7 +203,7 @@ namespace Calvetix.BELRARO.DataHelper {
     }
 
     //RCPropertyDescriptionBase
-    public override IUCKeyValue CreateValue() { return new RCProperty_Double() { ID = ID }; }
+    public override IUCKeyValue CreateValue() { return new KeyValueDouble() { ID = ID }; }
     /// <summary>
     /// Type checking comes after the access check, so an unwritable setting is reported as blocked
     /// whatever type the value has.
@@ -211,21 +211,21 @@ namespace Calvetix.BELRARO.DataHelper {
     public override bool CheckSetValue(IUCKeyValue value, out EResourceResult result) {
       bool ok = base.CheckSetValue(value, out result);
       if (ok && !(value is IUCKeyValueDouble)) {
-        result = EResourceResult.TypeMismatch;
+        result = EResourceResult.InvalidType;
         ok = false;
       }
       return ok;
     }
 
-    //IRCKeyIdentificationFormattingDouble
+    //IUCKeyIdentificationFormattingDouble
     public int DecimalPlaces { get { return _decimalPlaces; } }
     public double Increment { get { return _increment; } }
 
-    //IRCKeyIdentificationUnit
+    //IUCKeyIdentificationUnit
     public string Unit { get { return _unit; } }
 
-    //IRCKeyIdentificationDefault
-    public override IUCKeyValue CreateDefaultValue() { return new RCProperty_Double() { ID = ID, Value = _defaultValue }; }
+    //IUCKeyIdentificationDefault
+    public override IUCKeyValue CreateDefaultValue() { return new KeyValueDouble() { ID = ID, Value = _defaultValue }; }
   }
 
   //---------------------------------------------------------
@@ -254,20 +254,20 @@ namespace Calvetix.BELRARO.DataHelper {
       bool ok = base.CheckSetValue(value, out result);
       if (ok) {
         // This cast cannot fail here, because the base check returns true only after confirming
-        // the value is an IRCKeyValueInt. The base check must stay first so that a read-only
+        // the value is an IUCKeyValueInt. The base check must stay first so that a read-only
         // setting reports ValueBlocked rather than TypeMismatch.
         var v = ((IUCKeyValueInt)value).Value;
         // Both limits are inclusive. With min 0 and max 100, the values 0 and 100 are accepted and
         // 101 gets ValueOutOfRange.
         if (v < _minValue || _maxValue < v) {
-          result = EResourceResult.ValueOutOfRange;
+          result = EResourceResult.InvalidValue;
           ok = false;
         }
       }
       return ok;
     }
 
-    //IRCKeyIdentificationLimitInt
+    //IUCKeyIdentificationLimitInt
     public int MaxValue { get { return _maxValue; } }
     public int MinValue { get { return _minValue; } }
   }
@@ -294,14 +294,14 @@ namespace Calvetix.BELRARO.DataHelper {
         // Contains compares ints for exact equality. _possibleValues must not be null, or Contains
         // throws instead of returning a result.
         if (!_possibleValues.Contains(v)) {
-          result = EResourceResult.ValueOutOfRange;
+          result = EResourceResult.InvalidValue;
           ok = false;
         }
       }
       return ok;
     }
 
-    //IRCKeyIdentificationPossibleValuesInt
+    //IUCKeyIdentificationPossibleValuesInt
     public int[] PossibleValues { get { return _possibleValues == null ? (int[])null : (int[])_possibleValues.Clone(); } }
   }
 
@@ -324,11 +324,11 @@ namespace Calvetix.BELRARO.DataHelper {
       _possibleValues = src._possibleValues;
     }
 
-    //IRCKeyIdentificationLimitInt
+    //IUCKeyIdentificationLimitInt
     public int MaxValue { get { return _maxValue; } }
     public int MinValue { get { return _minValue; } }
 
-    //IRCKeyIdentificationPossibleValuesInt
+    //IUCKeyIdentificationPossibleValuesInt
     public int[] PossibleValues { get { return _possibleValues == null ? (int[])null : (int[])_possibleValues.Clone(); } }
 
   }
@@ -383,19 +383,19 @@ namespace Calvetix.BELRARO.DataHelper {
       bool ok = base.CheckSetValue(value, out result);
       if (ok) {
         // This cast is valid only because the base check has already confirmed the value is an
-        // IRCKeyValueDouble.
+        // IUCKeyValueDouble.
         var v = ((IUCKeyValueDouble)value).Value;
         // Both limits are inclusive. With min 0.0 and max 5.0, the value 5.0 passes and 5.01
         // fails.
         if (v < _minValue || _maxValue < v) {
-          result = EResourceResult.ValueOutOfRange;
+          result = EResourceResult.InvalidValue;
           ok = false;
         }
       }
       return ok;
     }
 
-    //IRCKeyIdentificationLimitDouble
+    //IUCKeyIdentificationLimitDouble
     public double MaxValue { get { return _maxValue; } }
     public double MinValue { get { return _minValue; } }
   }
@@ -423,14 +423,14 @@ namespace Calvetix.BELRARO.DataHelper {
         // entry bit for bit. For example, 0.1 + 0.2 does not match a listed 0.3. _possibleValues
         // must not be null, or Contains throws.
         if (!_possibleValues.Contains(v)) {
-          result = EResourceResult.ValueOutOfRange;
+          result = EResourceResult.InvalidValue;
           ok = false;
         }
       }
       return ok;
     }
 
-    //IRCKeyIdentificationPossibleValuesDouble
+    //IUCKeyIdentificationPossibleValuesDouble
     public double[] PossibleValues { get { return _possibleValues == null ? (double[])null : (double[])_possibleValues.Clone(); } }
   }
 
@@ -453,11 +453,11 @@ namespace Calvetix.BELRARO.DataHelper {
       _possibleValues = src._possibleValues;
     }
 
-    //IRCKeyIdentificationLimitDouble
+    //IUCKeyIdentificationLimitDouble
     public double MaxValue { get { return _maxValue; } }
     public double MinValue { get { return _minValue; } }
 
-    //IRCKeyIdentificationPossibleValuesDouble
+    //IUCKeyIdentificationPossibleValuesDouble
     public double[] PossibleValues { get { return _possibleValues == null ? (double[])null : (double[])_possibleValues.Clone(); } }
   }
 
@@ -501,21 +501,21 @@ namespace Calvetix.BELRARO.DataHelper {
     }
 
     //RCPropertyDescriptionBase
-    public override IUCKeyValue CreateValue() { return new RCProperty_Bool() { ID = ID }; }
+    public override IUCKeyValue CreateValue() { return new KeyValueBool() { ID = ID }; }
     /// <summary>
     /// Any non-bool value is rejected with TypeMismatch once write access is confirmed.
     /// </summary>
     public override bool CheckSetValue(IUCKeyValue value, out EResourceResult result) {
       bool ok = base.CheckSetValue(value, out result);
       if (ok && !(value is IUCKeyValueBool)) {
-        result = EResourceResult.TypeMismatch;
+        result = EResourceResult.InvalidType;
         ok = false;
       }
       return ok;
     }
 
-    //IRCKeyIdentificationDefault
-    public override IUCKeyValue CreateDefaultValue() { return new RCProperty_Bool() { ID = ID, Value = _defaultValue }; }
+    //IUCKeyIdentificationDefault
+    public override IUCKeyValue CreateDefaultValue() { return new KeyValueBool() { ID = ID, Value = _defaultValue }; }
   }
 
   // String基盤プロパティ説明クラス
@@ -538,7 +538,7 @@ namespace Calvetix.BELRARO.DataHelper {
     }
 
     //RCPropertyDescriptionBase
-    public override IUCKeyValue CreateValue() { return new RCProperty_String() { ID = ID }; }
+    public override IUCKeyValue CreateValue() { return new KeyValueString() { ID = ID }; }
     /// <summary>
     /// Any non-string value is rejected with TypeMismatch once write access is confirmed. Derived
     /// list checks depend on this before they cast.
@@ -546,14 +546,14 @@ namespace Calvetix.BELRARO.DataHelper {
     public override bool CheckSetValue(IUCKeyValue value, out EResourceResult result) {
       bool ok = base.CheckSetValue(value, out result);
       if (ok && !(value is IUCKeyValueString)) {
-        result = EResourceResult.TypeMismatch;
+        result = EResourceResult.InvalidType;
         ok = false;
       }
       return ok;
     }
 
-    //IRCKeyIdentificationDefault
-    public override IUCKeyValue CreateDefaultValue() { return new RCProperty_String() { ID = ID, Value = _defaultValue }; }
+    //IUCKeyIdentificationDefault
+    public override IUCKeyValue CreateDefaultValue() { return new KeyValueString() { ID = ID, Value = _defaultValue }; }
   }
 
   // string基盤 選択肢listあり
@@ -590,12 +590,12 @@ namespace Calvetix.BELRARO.DataHelper {
     public override bool CheckSetValue(IUCKeyValue value, out EResourceResult result) {
       bool ok = base.CheckSetValue(value, out result);
       if (ok) {
-        // This cast relies on the base check having confirmed the value is an IRCKeyValueString.
+        // This cast relies on the base check having confirmed the value is an IUCKeyValueString.
         var v = ((IUCKeyValueString)value).Value;
         // Null or empty strings are rejected before the list is searched, so a choice whose Value
         // is empty can never be selected.
         if (string.IsNullOrEmpty(v)) {
-          result = EResourceResult.ValueOutOfRange;
+          result = EResourceResult.InvalidValue;
           ok = false;
         } else {
           bool exist = false;
@@ -608,7 +608,7 @@ namespace Calvetix.BELRARO.DataHelper {
             }
           }
           if (!exist) {
-            result = EResourceResult.ValueOutOfRange;
+            result = EResourceResult.InvalidValue;
             ok = false;
           }
         }
@@ -616,9 +616,9 @@ namespace Calvetix.BELRARO.DataHelper {
       return ok;
     }
 
-    //IRCKeyIdentificationPossibleValuesString
+    //IUCKeyIdentificationPossibleValuesString
     public IUCKeyIdentificationPossibleValuesNamedString[] PossibleValues { get { return _possibleValues == null ? (IUCKeyIdentificationPossibleValuesNamedString[])null : (IUCKeyIdentificationPossibleValuesNamedString[])_possibleValues.Clone(); } }
-    //IRCKeyIdentificationDefault
-    public override IUCKeyValue CreateDefaultValue() { return new RCProperty_String() { ID = ID, Value = _possibleValues[_defaultValueIndex].Value }; }
+    //IUCKeyIdentificationDefault
+    public override IUCKeyValue CreateDefaultValue() { return new KeyValueString() { ID = ID, Value = _possibleValues[_defaultValueIndex].Value }; }
   }
 }

@@ -135,7 +135,7 @@ namespace Calvetix.BELRARO.DataHelper
                 }
                 catch (XmlException xe)
                 {
-                    throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.Ignore, xe, true);
+                    throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogInformationMessage, xe, true);
                 }
 
                 if( data == null )
@@ -190,7 +190,7 @@ namespace Calvetix.BELRARO.DataHelper
                 }
                 catch (XmlException xe)
                 {
-                    throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.Ignore, xe, true);
+                    throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogInformationMessage, xe, true);
                 }
 
                 SetAutoConfigData(autoConfigData);

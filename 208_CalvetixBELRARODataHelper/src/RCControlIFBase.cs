@@ -71,7 +71,7 @@ namespace Calvetix.BELRARO.DataHelper
 			// on it.
 			if (_configData == null)
 			{
-				throw ExceptionHelper.CreateInvalidOperationException(Resources.Message_NoConfigSettings, true);
+				throw ExceptionHelper.CreateInvalidOperationException(Properties.Resources.Message_NoConfigSettings, true);
 			}
 
 			OnInitializeDevice();
@@ -86,7 +86,7 @@ namespace Calvetix.BELRARO.DataHelper
 			// settings that the default method was built from.
 			if (_configData != null)
 			{
-				throw ExceptionHelper.CreateInvalidOperationException(Resources.Message_ConfigAlreadySet, true);
+				throw ExceptionHelper.CreateInvalidOperationException(Properties.Resources.Message_ConfigAlreadySet, true);
 			}
 
 			TConfigData data = null;
@@ -109,7 +109,7 @@ namespace Calvetix.BELRARO.DataHelper
 			{
 				// Only XmlException is turned into an invalid-parameter error. Other
 				// deserialization failures pass through unchanged.
-				throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.InvalidParameter, ex, true);
+				throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortCurrentRunOnly, ex, true);
 			}
 			if (data == null)
 			{
@@ -118,7 +118,7 @@ namespace Calvetix.BELRARO.DataHelper
 
 			if (!ValidateConfigData(data))
 			{
-				throw ExceptionHelper.CreateArgumentException(Resources.Message_InvalidConfigSettings, true);
+				throw ExceptionHelper.CreateArgumentException(Properties.Resources.Message_InvalidConfigSettings, true);
 			}
 
 			// Config is accepted only after the XML has parsed to a non-null object and passed
@@ -214,8 +214,8 @@ namespace Calvetix.BELRARO.DataHelper
 
 		public void DownloadSettings(string method, IUCDownloadInfo downloadInfo)
 		{
-			// Methods are accepted only while the device is online and idle, meaning Ready or
-			// IdleError. At any other time the call is ignored without an error.
+			// Methods are accepted only while the device is online and idle, meaning Idle or
+			// Standby. At any other time the call is ignored without an error.
 			if (!CanDownloadMethod())
 				return;
 
@@ -275,13 +275,13 @@ namespace Calvetix.BELRARO.DataHelper
 		{
 			// Run preparation is skipped without an error unless the device is online and idle. A
 			// skipped call leaves the previous run flags as they were.
-			if (this.DeviceConnectionState != EDeviceConnectionStates.Online)
+			if (this.DeviceConnectionState != EDeviceConnectionStates.eOnline)
 			{
 				return;
 			}
 
-			if (this.DeviceRunState != EDeviceRunStates.Ready &&
-				this.DeviceRunState != EDeviceRunStates.IdleError)
+			if (this.DeviceRunState != EDeviceRunStates.eRIdle &&
+				this.DeviceRunState != EDeviceRunStates.eRStandby)
 			{
 				return;
 			}
@@ -313,9 +313,9 @@ namespace Calvetix.BELRARO.DataHelper
 			// Being ready for a run also needs the device to be error-free and idle, not just that
 			// PrepareRun succeeded.
 			if (_deviceInitializedForRun &&
-				_deviceConnectionState == EDeviceConnectionStates.Online &&
-				_deviceErrorState == EDeviceErrorStates.NoError &&
-				(_deviceRunState == EDeviceRunStates.IdleError || _deviceRunState == EDeviceRunStates.Ready))
+				_deviceConnectionState == EDeviceConnectionStates.eOnline &&
+				_deviceErrorState == EDeviceErrorStates.eNoError &&
+				(_deviceRunState == EDeviceRunStates.eRStandby || _deviceRunState == EDeviceRunStates.eRIdle))
 			{
 				return true;
 			}
@@ -327,21 +327,21 @@ namespace Calvetix.BELRARO.DataHelper
 		{
 			if (IsWaitingStatus())
 			{
-				return EDeviceReadyForInjection.No;
+				return EDeviceReadyForInjection.eDeviceNotReady;
 			}
 
-			// Injection needs the stricter Ready run state. IdleError, which is enough for run
+			// Injection needs the stricter Idle run state. Standby, which is enough for run
 			// initialization, does not count here.
 			if (_deviceInitializedForRun &&
-				this.DeviceConnectionState == EDeviceConnectionStates.Online &&
-				this.DeviceErrorState == EDeviceErrorStates.NoError &&
-				this.DeviceReadyState == EDeviceReadyStates.Ready &&
-				this.DeviceRunState == EDeviceRunStates.Ready)
+				this.DeviceConnectionState == EDeviceConnectionStates.eOnline &&
+				this.DeviceErrorState == EDeviceErrorStates.eNoError &&
+				this.DeviceReadyState == EDeviceReadyStates.eReady &&
+				this.DeviceRunState == EDeviceRunStates.eRIdle)
 			{
-				return EDeviceReadyForInjection.InjectionReady;
+				return EDeviceReadyForInjection.eDeviceReady;
 			}
 
-			return EDeviceReadyForInjection.No;
+			return EDeviceReadyForInjection.eDeviceNotReady;
 		}
 
 		public bool IsDeviceRunComplete()
@@ -353,10 +353,10 @@ namespace Calvetix.BELRARO.DataHelper
 
 			// Any state outside these four counts as complete, including Unknown and Offline. A
 			// device that has dropped offline therefore does not hold up the sequence.
-			if (DeviceRunState == EDeviceRunStates.RunningError ||
-				DeviceRunState == EDeviceRunStates.PostrunError ||
-				DeviceRunState == EDeviceRunStates.Prerun ||
-				DeviceRunState == EDeviceRunStates.Running)
+			if (DeviceRunState == EDeviceRunStates.eRInjecting ||
+				DeviceRunState == EDeviceRunStates.eRPostrun ||
+				DeviceRunState == EDeviceRunStates.eRPrerun ||
+				DeviceRunState == EDeviceRunStates.eRRun)
 			{
 				return false;
 			}
@@ -512,7 +512,7 @@ namespace Calvetix.BELRARO.DataHelper
 		{
 			if (string.IsNullOrEmpty(xmlDirectInfo))
 			{
-				throw ExceptionHelper.CreateArgumentException(Resources.Exception_InvalidRequestXml, true);
+				throw ExceptionHelper.CreateArgumentException(Properties.Resources.Exception_InvalidRequestXml, true);
 			}
 
 			OnDoDirectControl(xmlDirectInfo);
@@ -522,7 +522,7 @@ namespace Calvetix.BELRARO.DataHelper
 		{
 			if (string.IsNullOrEmpty(xmlRequest))
 			{
-				throw ExceptionHelper.CreateArgumentException(Resources.Exception_InvalidRequestXml, true);
+				throw ExceptionHelper.CreateArgumentException(Properties.Resources.Exception_InvalidRequestXml, true);
 			}
 
 			xmlResponse = OnDoRequestResponse(xmlRequest);
@@ -706,8 +706,8 @@ namespace Calvetix.BELRARO.DataHelper
 		{
 			// Every activity entry is reported twice, once as an activity log and once as an
 			// operation log, with the same text in both.
-			NotifyControlError(ELogErrorCodes.ActivityLog, message, enMassage);
-			NotifyControlError(ELogErrorCodes.OperationLog, message, enMassage);
+			NotifyControlError(ELogErrorCodes.eLogInformationMessage, message, enMassage);
+			NotifyControlError(ELogErrorCodes.eLogDataAuditTrailEntry, message, enMassage);
 		}
 
 		protected void AddActivityLog(ResourceManager manager, string id)
@@ -721,8 +721,8 @@ namespace Calvetix.BELRARO.DataHelper
 
 		protected void AddActivityLogWithLabel(ResourceManager manager, string label, string enLabel, string id)
 		{
-			string message = string.Format(Resources.Format_ActivityLogWithLabel, label, manager.GetString(id));
-			string enMessage = string.Format(Resources.Format_ActivityLogWithLabel, enLabel,
+			string message = string.Format(Properties.Resources.Format_ActivityLogWithLabel, label, manager.GetString(id));
+			string enMessage = string.Format(Properties.Resources.Format_ActivityLogWithLabel, enLabel,
 				manager.GetString(id, System.Globalization.CultureInfo.InvariantCulture));
 			AddActivityLog(message, enMessage);
 		}
@@ -752,12 +752,12 @@ namespace Calvetix.BELRARO.DataHelper
 			string enOldValueString, string enNewValueString
 			)
 		{
-			string message = string.Format(Resources.Format_AuditLog,
+			string message = string.Format(Properties.Resources.Format_AuditLog,
 				instrumentLabel, name, oldValueString, newValueString);
 			// The neutral message is built from the invariant-culture version of the format
 			// string. The localized and neutral texts can therefore differ in wording while
 			// holding the same values.
-			string enMessage = string.Format(Resources.ResourceManager.GetString("Format_AuditLog", System.Globalization.CultureInfo.InvariantCulture),
+			string enMessage = string.Format(Properties.Resources.ResourceManager.GetString("Format_AuditLog", System.Globalization.CultureInfo.InvariantCulture),
 				enInstrumentLabel, enName, enOldValueString, enNewValueString);
 
 			AddActivityLog(message, enMessage);
@@ -801,8 +801,8 @@ namespace Calvetix.BELRARO.DataHelper
 				return false;
 			}
 
-			oldValueString = oldValueBool.Value ? Resources.AuditLog_TrueLabel : Resources.AuditLog_FalseLabel;
-			newValueString = newValueBool.Value ? Resources.AuditLog_TrueLabel : Resources.AuditLog_FalseLabel;
+			oldValueString = oldValueBool.Value ? Properties.Resources.AuditLog_TrueLabel : Properties.Resources.AuditLog_FalseLabel;
+			newValueString = newValueBool.Value ? Properties.Resources.AuditLog_TrueLabel : Properties.Resources.AuditLog_FalseLabel;
 			return true;
 		}
 
@@ -828,8 +828,8 @@ namespace Calvetix.BELRARO.DataHelper
 				return true;
 			}
 
-			oldValueString = string.Format(Resources.AuditLog_VlaueFormat_WithUnit, oldValueInt.Value, unitDescription.Unit);
-			newValueString = string.Format(Resources.AuditLog_VlaueFormat_WithUnit, newValueInt.Value, unitDescription.Unit);
+			oldValueString = string.Format(Properties.Resources.AuditLog_VlaueFormat_WithUnit, oldValueInt.Value, unitDescription.Unit);
+			newValueString = string.Format(Properties.Resources.AuditLog_VlaueFormat_WithUnit, newValueInt.Value, unitDescription.Unit);
 			return true;
 		}
 
@@ -859,9 +859,9 @@ namespace Calvetix.BELRARO.DataHelper
 				return true;
 			}
 
-			oldValueString = string.Format(Resources.AuditLog_VlaueFormat_WithUnit,
+			oldValueString = string.Format(Properties.Resources.AuditLog_VlaueFormat_WithUnit,
 				oldValueDouble.Value.ToString(format), unitDescription.Unit);
-			newValueString = string.Format(Resources.AuditLog_VlaueFormat_WithUnit,
+			newValueString = string.Format(Properties.Resources.AuditLog_VlaueFormat_WithUnit,
 				newValueDouble.Value.ToString(format), unitDescription.Unit);
 			return true;
 		}
@@ -1006,13 +1006,13 @@ namespace Calvetix.BELRARO.DataHelper
 
 		protected virtual bool CanDownloadMethod()
 		{
-			if (this.DeviceConnectionState != EDeviceConnectionStates.Online)
+			if (this.DeviceConnectionState != EDeviceConnectionStates.eOnline)
 			{
 				return false;
 			}
 
-			if (this.DeviceRunState != EDeviceRunStates.Ready &&
-				this.DeviceRunState != EDeviceRunStates.IdleError)
+			if (this.DeviceRunState != EDeviceRunStates.eRIdle &&
+				this.DeviceRunState != EDeviceRunStates.eRStandby)
 			{
 				return false;
 			}
@@ -1207,10 +1207,10 @@ namespace Calvetix.BELRARO.DataHelper
 			#region runstateevent初期化
 			// The starting state is written straight to the fields, without going through the
 			// setters, so nothing is queued during construction.
-			_deviceConnectionState = EDeviceConnectionStates.Offline;
-			_deviceErrorState = EDeviceErrorStates.Unknown;
-			_deviceReadyState = EDeviceReadyStates.Unknown;
-			_deviceRunState = EDeviceRunStates.Unknown;
+			_deviceConnectionState = EDeviceConnectionStates.eOffline;
+			_deviceErrorState = EDeviceErrorStates.eUnknown;
+			_deviceReadyState = EDeviceReadyStates.eUnknown;
+			_deviceRunState = EDeviceRunStates.eUnknown;
 
 			_notifyRunStateQueue = new Queue<ControlRunState>();
 			_notifyRunStateThreadEvent = new System.Threading.AutoResetEvent(false);
@@ -1244,11 +1244,11 @@ namespace Calvetix.BELRARO.DataHelper
 		protected void OfflineDevice()
 		{
 			// Reset all statuses
-			DeviceConnectionState = EDeviceConnectionStates.Offline;
+			DeviceConnectionState = EDeviceConnectionStates.eOffline;
 			// Each setter queues a notification only when its value actually changes.
-			DeviceErrorState = EDeviceErrorStates.Unknown;
-			DeviceReadyState = EDeviceReadyStates.Unknown;
-			DeviceRunState = EDeviceRunStates.Unknown;
+			DeviceErrorState = EDeviceErrorStates.eUnknown;
+			DeviceReadyState = EDeviceReadyStates.eUnknown;
+			DeviceRunState = EDeviceRunStates.eUnknown;
 
 			OnOfflineDevice();
 		}
@@ -1305,7 +1305,7 @@ namespace Calvetix.BELRARO.DataHelper
 
 			public ControlError()
 			{
-				Code = ELogErrorCodes.NotSet;
+				Code = ELogErrorCodes.eUnknown;
 				Message = string.Empty;
 				EnMessage = string.Empty;
 			}

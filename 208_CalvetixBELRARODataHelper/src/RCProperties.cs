@@ -1,6 +1,5 @@
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
-using Calvetix.UniversalControl.RapidControlInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper
 {
@@ -16,7 +15,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// </summary>
         public static IUCKeyValueCollection CreateCollection()
         {
-            return new RCProperty_Collection();
+            return new KeyValueCollection();
         }
 
         /// <summary>

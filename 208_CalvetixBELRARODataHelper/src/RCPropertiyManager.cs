@@ -1029,7 +1029,7 @@ namespace Calvetix.BELRARO.DataHelper {
             IUCKeyValue value;
             PropertyInfo info;
             foreach (KeyValuePair<string,IUCKeyIdentification> p in _descDict) {
-                // Every entry in _descDict is expected to implement IRCKeyIdentificationDefault.
+                // Every entry in _descDict is expected to implement IUCKeyIdentificationDefault.
                 // The "as" cast gives null otherwise, and the next line throws.
                 IUCKeyIdentificationDefault desc = p.Value as IUCKeyIdentificationDefault;
                 value = desc.CreateDefaultValue();
@@ -1065,7 +1065,7 @@ namespace Calvetix.BELRARO.DataHelper {
 
         }
         protected void SetDefaultPropertySimpleType(IUCKeyIdentification desc, TDataObject dst) {
-            // The description must implement IRCKeyIdentificationDefault, because the default
+            // The description must implement IUCKeyIdentificationDefault, because the default
             // value comes from it.
             IUCKeyIdentificationDefault id = desc as IUCKeyIdentificationDefault;
             IUCKeyValue value = id.CreateDefaultValue();

@@ -116,7 +116,7 @@ namespace Calvetix.BELRARO.DataHelper
         public static IUCResourceResult CheckSetValue(IUCKeyIdentification desc, IUCKeyValue value)
         {
             // Only descriptions built by this factory derive from RCPropertyDescriptionBase; for
-            // any other IRCKeyIdentification the cast gives null and the next call throws.
+            // any other IUCKeyIdentification the cast gives null and the next call throws.
             var desc_ = desc as RCPropertyDescriptionBase;
             EResourceResult result;
             desc_.CheckSetValue(value, out result);

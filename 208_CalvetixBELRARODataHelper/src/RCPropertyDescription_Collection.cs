@@ -32,7 +32,7 @@ namespace Calvetix.BELRARO.DataHelper
 
         public override IUCKeyValue CreateValue()
         {
-            return new RCProperty_Collection { ID = this.ID };
+            return new KeyValueCollection { ID = this.ID };
         }
 
         public override bool CheckSetValue(IUCKeyValue value, out EResourceResult result)
@@ -73,7 +73,7 @@ namespace Calvetix.BELRARO.DataHelper
             {
                 // With no default given, the default is an empty collection that carries only the
                 // ID.
-                ret = new RCProperty_Collection();
+                ret = new KeyValueCollection();
             }
             else
             {
@@ -112,7 +112,7 @@ namespace Calvetix.BELRARO.DataHelper
         #region IUCKeyIdentificationAccessMode Members
         public eKeyIdentificationAccessModeTypes AccessMode
         {
-            get { return eKeyIdentificationAccessModeTypes.Command; }
+            get { return eKeyIdentificationAccessModeTypes.Execute; }
         }
         #endregion
 

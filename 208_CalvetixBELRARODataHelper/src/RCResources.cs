@@ -230,6 +230,76 @@ namespace Calvetix.BELRARO.DataHelper
             return _propManager.GetValue(_dataSource, ID, out value);
         }
 
+        public bool SetResourceProperties(IUCKeyValue[] values, bool rollbackOnUnavailableProperties, out IUCResourceResult[] results)
+        {
+            if (values == null || values.Any(x => x == null))
+            {
+                throw ExceptionHelper.CreateArgumentException(true);
+            }
+
+            results = new IUCResourceResult[values.Length];
+            if (_propManager == null || _dataSource == null)
+            {
+                for (int i = 0; i < values.Length; i++)
+                {
+                    results[i] = RCResourceResult.Unavailable;
+                }
+
+                return false;
+            }
+
+            // RCの桁数オーバー分をカットしてから、設定前にすべて検査する
+            for (int i = 0; i < values.Length; i++)
+            {
+                values[i] = TruncateRCKeyValue(values[i], _propManager.GetDescription(values[i].ID));
+            }
+
+            IUCResourceResult[] checkSetResults;
+            bool ret = _propManager.CheckSetValues(_dataSource, values, out checkSetResults);
+            if (!ret && rollbackOnUnavailableProperties)
+            {
+                results = checkSetResults;
+                return false;
+            }
+
+            // チェック済みなので設定だけ
+            for (int i = 0; i < values.Length; i++)
+            {
+                results[i] = (checkSetResults[i].ResourceResult != EResourceResult.OK) ? checkSetResults[i] : SetValue(values[i]);
+                if (results[i].ResourceResult != EResourceResult.OK)
+                {
+                    ret = false;
+                }
+            }
+
+            return ret;
+        }
+
+        public IUCResourceResult SetResourceProperty(IUCKeyValue value)
+        {
+            if (value == null)
+            {
+                throw ExceptionHelper.CreateArgumentException(true);
+            }
+
+            if (_propManager == null || _dataSource == null)
+            {
+                return RCResourceResult.Unavailable;
+            }
+
+            // RCの桁数オーバー分をカット
+            value = TruncateRCKeyValue(value, _propManager.GetDescription(value.ID));
+
+            // CheckSetValue -> CheckSetValueHandle -> SetValue の順に実行
+            IUCResourceResult ret = _propManager.CheckSetValue(_dataSource, value);
+            if (ret.ResourceResult == EResourceResult.OK && _checkSetValueHandle != null)
+            {
+                ret = _checkSetValueHandle(value);
+            }
+
+            return (ret.ResourceResult == EResourceResult.OK) ? SetValue(value) : ret;
+        }
+
         /// <summary>
         /// RC Driverのキー値が指定した桁以下切捨てしたものに変換する
         /// </summary>
@@ -360,7 +430,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// </summary>
         public TPropertyManager PropertyManager
         {
-            set { _propManager = value; }
+            set { _propManager = value; FireDescriptionsChanged(); }
         }
 
         public TDataObject DataSource
@@ -384,15 +454,22 @@ namespace Calvetix.BELRARO.DataHelper
             //DataSourceを変更するためこのメソッド内でのPropertyManager.CheckSetValue呼び出しは行わない
             //PropertyManager.SetValueの内部でCheckSetValueをしている
 
+            IUCResourceResult result;
             if (_setValueHandle != null)
             {
                 // An injected handler fully replaces the default write to the data source.
-                return _setValueHandle(value);
+                result = _setValueHandle(value);
+            }
+            else
+            {
+                // The property manager's SetValue performs its own check, so checking again here is
+                // left out.
+                result = _propManager.SetValue(_dataSource, value);
             }
 
-            // The property manager's SetValue performs its own check, so checking again here is
-            // left out.
-            return _propManager.SetValue(_dataSource, value);
+            // Subscribers of IUCResourcesChangedEvent hear of every successful write.
+            if (result.ResourceResult == EResourceResult.OK) FirePropetyChanged();
+            return result;
         }
     }
 }

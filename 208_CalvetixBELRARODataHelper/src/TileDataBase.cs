@@ -1,9 +1,7 @@
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
-using Calvetix.UniversalControl.ResourceIdentificationInterfaces;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.UniversalControl.DataInterfaces;
-using Calvetix.UniversalControl.ResourceConstants;
 using System.Resources;
 
 namespace Calvetix.BELRARO.DataHelper
@@ -101,7 +99,7 @@ namespace Calvetix.BELRARO.DataHelper
                 return false;
             }
 
-            if (isRunning.ReturnValue != EDriverRequestReturnValue.Success)
+            if (isRunning.ReturnValue != EDriverRequestReturnValue.eSuccess)
             {
                 return false;
             }

@@ -8,8 +8,8 @@ namespace Calvetix.BELRARO.DataHelper
     /// Provides a trace infomation base class.
     /// </summary>
     /// <remarks>
-    /// This class is base of <see cref="IRCChromTraceInfo"/>, <see cref="IRCUVSpectrumTraceInfo"/>, <see cref="IRCAuxTraceInfo"/>,
-    /// <see cref="IRCMonitorTraceInfo"/> and <see cref="IRCUVSpectrumMonitorTraceInfo"/>.
+    /// This class is base of <see cref="IUCChromTraceInfo"/>, <see cref="IUCUVSpectrumTraceInfo"/>, <see cref="IUCAuxTraceInfo"/>,
+    /// <see cref="IUCMonitorTraceInfo"/> and <see cref="IUCUVSpectrumMonitorTraceInfo"/>.
     /// </remarks>
     public class TraceInfoBaseHelper : IUCTraceInfoBase
     {
@@ -63,7 +63,7 @@ namespace Calvetix.BELRARO.DataHelper
     internal class ChromTraceInfoHelper : TraceInfoBaseHelper, IUCChromTraceInfo, IUCTraceInfoEx
     {
         /// <summary>
-        /// Gets or sets of the data information that is required by the <see cref="Agilent.RapidControlIF.Compat.IRCMethodChemStationPortComm"/>.
+        /// Gets or sets of the data information that is required by the <see cref="Agilent.RapidControlIF.Compat.IUCMethodChemStationPortComm"/>.
         /// </summary>
         /// <remarks>
         /// This property is only contains the detector information not including the signal information.
@@ -136,14 +136,14 @@ namespace Calvetix.BELRARO.DataHelper
         }
 
         /// <summary>
-        /// Gets or sets familiar to IRCTraceRunMinMaxInfoBase"/> and IR.C 2.x and 3.x signal index.
+        /// Gets or sets familiar to IUCTraceRunMinMaxInfoBase"/> and IR.C 2.x and 3.x signal index.
         /// In v2.x, signal index is the channel number.
         /// In v3.x, signal index is the position number of the data acquired by processing board.
         /// </summary>
         /// <remarks>
         /// Index of the sub device of the IR.C 2.5 module. The number of measurement detectors\signals
         /// of the device can be detmined  
-        /// using the <see cref="Agilent.RapidControl.DataObjects.IRCModuleDevice"/>.GetSupportedDeviceArguments(). 
+        /// using the <see cref="Agilent.RapidControl.DataObjects.IUCModuleDevice"/>.GetSupportedDeviceArguments(). 
         /// The element Number() represents the Signal Index. The values start by 0.
         /// 
         /// Index of the music module channel in the sub device.
@@ -161,7 +161,7 @@ namespace Calvetix.BELRARO.DataHelper
     internal class SpectrumTraceInfoHelper : TraceInfoBaseHelper, IUCUVSpectrumTraceInfo, IUCTraceInfoEx
     {
         /// <summary>
-        /// Gets or sets of the data information that is required by the <see cref="Agilent.RapidControlIF.Compat.IRCMethodChemStationPortComm"/>.
+        /// Gets or sets of the data information that is required by the <see cref="Agilent.RapidControlIF.Compat.IUCMethodChemStationPortComm"/>.
         /// </summary>
         /// <remarks>
         /// This property is only contains the detector information not including the signal information.
@@ -234,14 +234,14 @@ namespace Calvetix.BELRARO.DataHelper
         }
 
         /// <summary>
-        /// Gets or sets familiar to IRCTraceRunMinMaxInfoBase"/> and IR.C 2.x and 3.x signal index.
+        /// Gets or sets familiar to IUCTraceRunMinMaxInfoBase"/> and IR.C 2.x and 3.x signal index.
         /// In v2.x, signal index is the channel number.
         /// In v3.x, signal index is the position number of the data acquired by processing board.
         /// </summary>
         /// <remarks>
         /// Index of the sub device of the IR.C 2.5 module. The number of measurement detectors\signals
         /// of the device can be detmined  
-        /// using the <see cref="Agilent.RapidControl.DataObjects.IRCModuleDevice"/>.GetSupportedDeviceArguments(). 
+        /// using the <see cref="Agilent.RapidControl.DataObjects.IUCModuleDevice"/>.GetSupportedDeviceArguments(). 
         /// The element Number() represents the Signal Index. The values start by 0.
         /// 
         /// Index of the music module channel in the sub device.
@@ -259,7 +259,7 @@ namespace Calvetix.BELRARO.DataHelper
     internal class AuxTraceInfoHelper : TraceInfoBaseHelper, IUCAuxTraceInfo, IUCTraceInfoEx
     {
         /// <summary>
-        /// Gets or sets of the data information that is required by the <see cref="Agilent.RapidControlIF.Compat.IRCMethodChemStationPortComm"/>.
+        /// Gets or sets of the data information that is required by the <see cref="Agilent.RapidControlIF.Compat.IUCMethodChemStationPortComm"/>.
         /// </summary>
         /// <remarks>
         /// This property is only contains the detector information not including the signal information.
@@ -299,14 +299,14 @@ namespace Calvetix.BELRARO.DataHelper
         }
 
         /// <summary>
-        /// Gets or sets familiar to IRCTraceRunMinMaxInfoBase"/> and IR.C 2.x and 3.x signal index.
+        /// Gets or sets familiar to IUCTraceRunMinMaxInfoBase"/> and IR.C 2.x and 3.x signal index.
         /// In v2.x, signal index is the channel number.
         /// In v3.x, signal index is the position number of the data acquired by processing board.
         /// </summary>
         /// <remarks>
         /// Index of the sub device of the IR.C 2.5 module. The number of measurement detectors\signals
         /// of the device can be detmined  
-        /// using the <see cref="Agilent.RapidControl.DataObjects.IRCModuleDevice"/>.GetSupportedDeviceArguments(). 
+        /// using the <see cref="Agilent.RapidControl.DataObjects.IUCModuleDevice"/>.GetSupportedDeviceArguments(). 
         /// The element Number() represents the Signal Index. The values start by 0.
         /// 
         /// Index of the music module channel in the sub device.
@@ -323,8 +323,8 @@ namespace Calvetix.BELRARO.DataHelper
     /// Monitor trace information.
     /// </summary>
     /// <remarks>
-    /// New instance of this class to use for <see cref="Agilent.RapidControlIF.Compat.IRCMethodMonitorPortComm"/> and
-    /// <see cref="Agilent.RapidControlIF.Compat.IRCMethodMonitorFilePortComm"/>.
+    /// New instance of this class to use for <see cref="Agilent.RapidControlIF.Compat.IUCMethodMonitorPortComm"/> and
+    /// <see cref="Agilent.RapidControlIF.Compat.IUCMethodMonitorFilePortComm"/>.
     /// </remarks>
     internal class MonitorTraceInfoHelper : TraceInfoBaseHelper, IUCMonitorTraceInfo, IUCTraceInfoEx
     {
@@ -356,14 +356,14 @@ namespace Calvetix.BELRARO.DataHelper
         }
 
         /// <summary>
-        /// Gets or sets familiar to IRCTraceRunMinMaxInfoBase"/> and IR.C 2.x and 3.x signal index.
+        /// Gets or sets familiar to IUCTraceRunMinMaxInfoBase"/> and IR.C 2.x and 3.x signal index.
         /// In v2.x, signal index is the channel number.
         /// In v3.x, signal index is the position number of the data acquired by processing board.
         /// </summary>
         /// <remarks>
         /// Index of the sub device of the IR.C 2.5 module. The number of measurement detectors\signals
         /// of the device can be detmined  
-        /// using the <see cref="Agilent.RapidControl.DataObjects.IRCModuleDevice"/>.GetSupportedDeviceArguments(). 
+        /// using the <see cref="Agilent.RapidControl.DataObjects.IUCModuleDevice"/>.GetSupportedDeviceArguments(). 
         /// The element Number() represents the Signal Index. The values start by 0.
         /// 
         /// Index of the music module channel in the sub device.
@@ -380,8 +380,8 @@ namespace Calvetix.BELRARO.DataHelper
     /// UV-vis spectrum monitor information.
     /// </summary>
     /// <remarks>
-    /// New instance of this class to use for <see cref="Agilent.RapidControlIF.Compat.IRCMethodMonitorPortComm"/> and
-    /// <see cref="Agilent.RapidControlIF.Compat.IRCMethodMonitorFilePortComm"/>.
+    /// New instance of this class to use for <see cref="Agilent.RapidControlIF.Compat.IUCMethodMonitorPortComm"/> and
+    /// <see cref="Agilent.RapidControlIF.Compat.IUCMethodMonitorFilePortComm"/>.
     /// </remarks>
     internal class SpectrumMonitorTraceInfoHelper : TraceInfoBaseHelper, IUCUVSpectrumMonitorTraceInfo, IUCTraceInfoEx
     {
@@ -431,14 +431,14 @@ namespace Calvetix.BELRARO.DataHelper
         }
 
         /// <summary>
-        /// Gets or sets familiar to IRCTraceRunMinMaxInfoBase"/> and IR.C 2.x and 3.x signal index.
+        /// Gets or sets familiar to IUCTraceRunMinMaxInfoBase"/> and IR.C 2.x and 3.x signal index.
         /// In v2.x, signal index is the channel number.
         /// In v3.x, signal index is the position number of the data acquired by processing board.
         /// </summary>
         /// <remarks>
         /// Index of the sub device of the IR.C 2.5 module. The number of measurement detectors\signals
         /// of the device can be detmined  
-        /// using the <see cref="Agilent.RapidControl.DataObjects.IRCModuleDevice"/>.GetSupportedDeviceArguments(). 
+        /// using the <see cref="Agilent.RapidControl.DataObjects.IUCModuleDevice"/>.GetSupportedDeviceArguments(). 
         /// The element Number() represents the Signal Index. The values start by 0.
         /// 
         /// Index of the music module channel in the sub device.
@@ -454,7 +454,7 @@ namespace Calvetix.BELRARO.DataHelper
     /// Expected trace informartion.
     /// </summary>
     /// <remarks>
-    /// New instance of this class to use for <see cref="Agilent.RapidControlIF.Compat.IRCMethodExpectedTracePortComm"/>.
+    /// New instance of this class to use for <see cref="Agilent.RapidControlIF.Compat.IUCMethodExpectedTracePortComm"/>.
     /// </remarks>
     public class ExpectedTraceInfoHelper : TraceInfoBaseHelper, IUCExpectedTraceInfo
     {

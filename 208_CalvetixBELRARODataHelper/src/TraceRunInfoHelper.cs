@@ -106,7 +106,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// Gets or sets an acquisition delay time.
         /// </summary>
         /// <remarks>
-        /// This property is interlocking to the <see cref="Agilent.RapidControlIF.Compat.IRCModuleAcquireTimeRangeSetComm"/>.SetDelayTime().
+        /// This property is interlocking to the <see cref="Agilent.RapidControlIF.Compat.IUCModuleAcquireTimeRangeSetComm"/>.SetDelayTime().
         /// </remarks>
         public double RunDelayTime
         {
@@ -151,14 +151,14 @@ namespace Calvetix.BELRARO.DataHelper
         }
 
         /// <summary>
-        /// Gets or sets familiar to IRCTraceRunMinMaxInfoBase"/> and IR.C 2.x and 3.x signal index.
+        /// Gets or sets familiar to IUCTraceRunMinMaxInfoBase"/> and IR.C 2.x and 3.x signal index.
         /// In v2.x, signal index is the channel number.
         /// In v3.x, signal index is the position number of the data acquired by processing board.
         /// </summary>
         /// <remarks>
         /// Index of the sub device of the IR.C 2.5 module. The number of measurement detectors\signals
         /// of the device can be detmined  
-        /// using the <see cref="Agilent.RapidControl.DataObjects.IRCModuleDevice"/>.GetSupportedDeviceArguments(). 
+        /// using the <see cref="Agilent.RapidControl.DataObjects.IUCModuleDevice"/>.GetSupportedDeviceArguments(). 
         /// The element Number() represents the Signal Index. The values start by 0.
         /// 
         /// Index of the music module channel in the sub device.
@@ -215,7 +215,7 @@ namespace Calvetix.BELRARO.DataHelper
         /// Gets or sets an acquisition delay time in min.
         /// </summary>
         /// <remarks>
-        /// This property is interlocking to the <see cref="Agilent.RapidControlIF.Compat.IRCModuleAcquireTimeRangeSetComm"/>.SetDelayTime().
+        /// This property is interlocking to the <see cref="Agilent.RapidControlIF.Compat.IUCModuleAcquireTimeRangeSetComm"/>.SetDelayTime().
         /// </remarks>
         public double RunDelayTime
         {
@@ -281,14 +281,14 @@ namespace Calvetix.BELRARO.DataHelper
         }
 
         /// <summary>
-        /// Gets or sets familiar to IRCTraceRunMinMaxInfoBase"/> and IR.C 2.x and 3.x signal index.
+        /// Gets or sets familiar to IUCTraceRunMinMaxInfoBase"/> and IR.C 2.x and 3.x signal index.
         /// In v2.x, signal index is the channel number.
         /// In v3.x, signal index is the position number of the data acquired by processing board.
         /// </summary>
         /// <remarks>
         /// Index of the sub device of the IR.C 2.5 module. The number of measurement detectors\signals
         /// of the device can be detmined  
-        /// using the <see cref="Agilent.RapidControl.DataObjects.IRCModuleDevice"/>.GetSupportedDeviceArguments(). 
+        /// using the <see cref="Agilent.RapidControl.DataObjects.IUCModuleDevice"/>.GetSupportedDeviceArguments(). 
         /// The element Number() represents the Signal Index. The values start by 0.
         /// 
         /// Index of the music module channel in the sub device.
@@ -360,14 +360,14 @@ namespace Calvetix.BELRARO.DataHelper
         }
 
         /// <summary>
-        /// Gets or sets familiar to IRCTraceRunMinMaxInfoBase"/> and IR.C 2.x and 3.x signal index.
+        /// Gets or sets familiar to IUCTraceRunMinMaxInfoBase"/> and IR.C 2.x and 3.x signal index.
         /// In v2.x, signal index is the channel number.
         /// In v3.x, signal index is the position number of the data acquired by processing board.
         /// </summary>
         /// <remarks>
         /// Index of the sub device of the IR.C 2.5 module. The number of measurement detectors\signals
         /// of the device can be detmined  
-        /// using the <see cref="Agilent.RapidControl.DataObjects.IRCModuleDevice"/>.GetSupportedDeviceArguments(). 
+        /// using the <see cref="Agilent.RapidControl.DataObjects.IUCModuleDevice"/>.GetSupportedDeviceArguments(). 
         /// The element Number() represents the Signal Index. The values start by 0.
         /// 
         /// Index of the music module channel in the sub device.

@@ -21,11 +21,8 @@ namespace Calvetix.BELRARO.DataHelper
 
         public UVSpectraHelper()
         {
-            // Starts with all four not-determined flags combined until a real peak status is set.
-            PeakStatus = EPeakStatus.NotDetermined1
-                            | EPeakStatus.NotDetermined2
-                            | EPeakStatus.NotDetermined3
-                            | EPeakStatus.NotDetermined4;
+            // Starts as Unknown (all four not-determined bits, 15) until a real peak status is set.
+            PeakStatus = EPeakStatus.Unknown;
         }
     }
 }

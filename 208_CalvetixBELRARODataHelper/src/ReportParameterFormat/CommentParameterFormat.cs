@@ -28,7 +28,7 @@ namespace Calvetix.BELRARO.DataHelper.ReportParameterFormat
             }
 
             // 文字列折り返し用インデント
-            TextReportIndent wrappedIndent = indent.GetLeftWithoutIndent(string.Empty);
+            int wrappedIndent = indent.GetLeftWithoutIndent(string.Empty);
 
             // The wrap indent is taken before the text is built, so wrapped lines of a long
             // comment line up under the first line.

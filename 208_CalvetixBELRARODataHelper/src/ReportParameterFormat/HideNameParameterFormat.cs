@@ -1,4 +1,3 @@
-using Calvetix.UniversalControl.DeviceReportFormatTagInterfaces;
 
 
 namespace Calvetix.BELRARO.DataHelper.ReportParameterFormat

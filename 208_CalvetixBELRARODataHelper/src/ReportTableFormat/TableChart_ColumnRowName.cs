@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Calvetix.UniversalControl.DeviceReportFormatTagInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper.ReportTableFormat
 {

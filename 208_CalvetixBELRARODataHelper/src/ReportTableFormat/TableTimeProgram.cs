@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using Calvetix.UniversalControl.DeviceReportFormatTagInterfaces;
 
 namespace Calvetix.BELRARO.DataHelper.ReportTableFormat
 {

@@ -1,6 +1,5 @@
 using System.Linq;
 using System.Text;
-using Calvetix.UniversalControl.DeviceReportFormatTagInterfaces;
 using Calvetix.BELRARO.DataHelper.Resources;
 
 namespace Calvetix.BELRARO.DataHelper.ReportTableFormat
