@@ -278,9 +278,9 @@ namespace Calvetix.ChromeleonLCDriver.ConfigurationUI
             {
                 foreach (ISignalSettings sets in target.SignalSettingsList)
                 {
-                    // Only enabled analog chromatogram and device integration signals go into the
+                    // Only enabled chromatogram and aux signals go into the
                     // signal table.
-                    if (sets.Type != SignalType.Analog_Chromatogram && sets.Type != SignalType.DeviceIntegration)
+                    if (sets.Type != SignalType.Chromatogram && sets.Type != SignalType.Aux)
                     {
                         continue;
                     }

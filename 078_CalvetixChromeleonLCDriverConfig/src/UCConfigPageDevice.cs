@@ -138,7 +138,7 @@ namespace Calvetix.ChromeleonLCDriver.ConfigurationUI
 
 		void _configUI_LogEntry(string strLogMessage, string strENErrorMessage)
 		{
-			_logger.LogMessage(EAuditLevel.Basic, string.Format("{0}({1})", strLogMessage, strENErrorMessage));
+			_logger.LogMessage(EAuditLevel.Message, string.Format("{0}({1})", strLogMessage, strENErrorMessage));
 		}
 
 		#region IDisposable members

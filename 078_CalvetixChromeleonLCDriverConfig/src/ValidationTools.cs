@@ -228,7 +228,7 @@ namespace Calvetix.ChromeleonLCDriver.ConfigurationUI
                 else
                 {
                     // The value is rounded to the digits of its own band and then formatted again,
-                    // for example 12.345 becomes 12.35 and 0.12345 becomes 0.123.
+                    // for example 12.345 becomes 12.3 and 0.12345 becomes 0.123.
                     int digit = GetSignalsFactorDigit(d);
 
                     // Round
