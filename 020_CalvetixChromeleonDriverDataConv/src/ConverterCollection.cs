@@ -59,7 +59,8 @@ namespace Calvetix.ChromeleonDriver.DataConverter
                 converted.ForEach(one => { convertedValues.Add(one); });
             }
 
-            return new OverallConvertResult(totalNotFound, notFoundIDs, convertedValues);
+            // The found targets of failed converters are the failed IDs.
+            return new OverallConvertResult(notFoundIDs, totalNotFound, convertedValues);
         }
 
         /// <summary>
