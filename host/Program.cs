@@ -1,6 +1,6 @@
 // Example host: plays the data system's part for one driver family. It finds the family's
 // configuration plug-in, driver and editor plug-in by DriverID among the assemblies in its own
-// folder, hands a new instrument configuration to the driver, lists what the driver created and
+// folder, hands a new (or a stored) instrument configuration to the driver, lists what the driver created and
 // then reads requests from standard input.
 using System;
 using System.Collections.Generic;
@@ -28,7 +28,7 @@ namespace Host
             string driverID = args.FirstOrDefault(a => !a.StartsWith("--", StringComparison.Ordinal));
             if (driverID == null)
             {
-                Console.Error.WriteLine("Usage: Host.exe <DriverID> [--dialog]");
+                Console.Error.WriteLine("Usage: Host.exe <DriverID> [--config <instrument configuration file>] [--dialog]");
                 return 2;
             }
             List<Type> types = PlugInTypes();
@@ -55,6 +55,12 @@ namespace Host
                     // A new instrument: the plug-in learns the instrument names and is attached to instrument 1.
                     shared.InstrumentConfiguration = _host;
                     shared.AttachedTo = ((IInstrumentInfo)_host).InstrumentMap;
+                }
+                int stored = Array.IndexOf(args, "--config");
+                if (stored >= 0)
+                {
+                    // An instrument configured before: the data system hands its stored configuration back to the plug-in.
+                    config.Configuration = File.ReadAllText(args[stored + 1]);
                 }
                 if (args.Contains("--dialog") && !config.ShowConfigurationDialog(_host.CreateConfigDriverExchange(driver as IDriverSendReceive, null)))
                 {
