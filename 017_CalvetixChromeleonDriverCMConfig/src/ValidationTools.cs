@@ -243,7 +243,7 @@ namespace Calvetix.ChromeleonDriver.CMConfigurationUI
           // 100.0 < x <= 1000.0 (整数)
           //
           int digit = GetSignalsFactorDigit(val);
-          // Rounding is done before formatting, so 1.2345 becomes 1.235 and 99.95 becomes 100.0.
+          // Rounding is done before formatting, so 1.2345 becomes 1.23 and 99.95 becomes 100.0.
           decimal mval = decimal.Round(val, digit, MidpointRounding.AwayFromZero);
           newValue = GetSignalsFactorString(mval);
         }

@@ -51,7 +51,7 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
       foreach (ISymbol oneCh in allCh)
       {
         SignalType typ = repo.GetChannnelDeviceSignalType(oneCh);
-        if ((typ == SignalType.RALoop) || (typ == SignalType.RALoopCh2))
+        if (typ == SignalType.Aux)
         {
           _channelFlagList.Add(oneCh.Name, DefaultCannelCheck);
           _symbolList.Add(oneCh.Name, oneCh);
@@ -98,7 +98,7 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
         // AcqON挿入
         if (allAcqOnStep.Count <= 0)
         {
-          PGMStep newOnStep = factory.Create(_symbolList[oneChName].Child("AcqOn"), 0);
+          PGMStep newOnStep = factory.Create(_symbolList[oneChName].Child("AcqOn"), Dionex.Chromeleon.DDK.V2.Symbols.MethodTime.FromMinutes(0));
           allPgm.AddStep(newOnStep);
         }
 
@@ -112,7 +112,8 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
 
         // The end time is read after this channel's AcqOff steps are marked deleted.
         double lastTime = allPgm.GetAcqEndTime();
-        PGMStep newOffStep = factory.Create(_symbolList[oneChName].Child("AcqOff"), lastTime);
+        PGMStep newOffStep = factory.Create(_symbolList[oneChName].Child("AcqOff"), Dionex.Chromeleon.DDK.V2.Symbols.MethodTime.FromMinutes(lastTime));
+        allPgm.AddStep(newOffStep);
       }
     }
   }

@@ -73,7 +73,7 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
       string moduleID = deviceInformation.GetModuleID();
 
       string packageKey = deviceInformation.GetPackageKey();
-      PackageDefinition packDef = PackageDefinitionFactory.GetPackage(packageKey);
+      IPackageDefinition packDef = PackageDefinitionFactory.GetPackage(packageKey);
       if (packDef == null)
       {
         return null;
@@ -82,7 +82,7 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
       string configXML = deviceInformation.GetConfigXML();
       if (string.IsNullOrEmpty(configXML) == true)
       {
-        new DriverLogger(this, instName).LogMessage(EAuditLevel.ERROR, "No config XML.");
+        new DriverLogger(this, instName).LogMessage(EAuditLevel.Error, "No config XML.");
       }
 
       string tmpModuleID = deviceInformation.GetModuleID();

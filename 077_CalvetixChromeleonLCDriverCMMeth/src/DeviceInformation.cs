@@ -134,10 +134,10 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
         public List<ISymbol> GetAllCh()
         {
             List<ISymbol> allSymbol = new List<ISymbol>();
-            // UV_VIS channels come first, then FD, so callers see that order.
-            List<ISymbol> wavelengths = GetChannels(SignalType.UV_VIS);
+            // Chromatogram channels come first, then spectrum (PDA) channels, so callers see that order.
+            List<ISymbol> wavelengths = GetChannels(SignalType.Chromatogram);
             allSymbol.AddRange(wavelengths);
-            List<ISymbol> fimensViews = GetChannels(SignalType.FD);
+            List<ISymbol> fimensViews = GetChannels(SignalType.Spectrum);
             allSymbol.AddRange(fimensViews);
             return allSymbol;
 
@@ -165,7 +165,7 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
         {
             // A device directly under the symbol table is its own root; otherwise its parent is
             // taken as the root, so only one level of nesting is handled.
-            if (deviceSymbol.Parent.Type == SymbolType.SymbolTable)
+            if (deviceSymbol.Parent is ISymbolTable)
             {
                 //親がSymbolTable
                 //自身がルートDeviceである時

@@ -70,7 +70,7 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
             {
                 // Reaching the symbol table ends the search, so no symbol above the instrument
                 // tree is checked.
-                if (parentSymbol == null || parentSymbol.Type == SymbolType.SymbolTable)
+                if (parentSymbol == null || parentSymbol is ISymbolTable)
                 {
                     return null;
                 }

@@ -48,7 +48,7 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
             // be the symbol table.
             while (parentSymbol != null)
             {
-                if (parentSymbol.Type == SymbolType.SymbolTable)
+                if (parentSymbol is ISymbolTable)
                 {
                     return parentSymbol;
                 }

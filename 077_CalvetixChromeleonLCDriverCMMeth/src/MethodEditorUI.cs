@@ -222,7 +222,7 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
             if (string.IsNullOrEmpty(xml) == true)
             {
                 this._methodUI.GetMethodSettings(out xml);
-                this._logger.LogMessage(EAuditLevel.Warn, "Fail to convert method. DeviceName:" + deviceName);
+                this._logger.LogMessage(EAuditLevel.Warning, "Fail to convert method. DeviceName:" + deviceName);
             }
 
             this._logger.Trace(string.Format(
@@ -515,7 +515,7 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
             catch (Exception ex)
             {
                 xml = "";
-                this._logger.LogMessage(EAuditLevel.Fatal, "Fail to Page cancel.", ex);
+                this._logger.LogMessage(EAuditLevel.Abort, "Fail to Page cancel.", ex);
             }
         }
 
@@ -535,7 +535,7 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
             }
             catch (Exception ex)
             {
-                this._logger.LogMessage(EAuditLevel.Fatal, "Fail to Page cancel.", ex);
+                this._logger.LogMessage(EAuditLevel.Abort, "Fail to Page cancel.", ex);
             }
         }
 

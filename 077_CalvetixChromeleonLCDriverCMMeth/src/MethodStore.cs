@@ -43,12 +43,11 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
                 this._ignoreList = ignoreList;
             }
 
-            // MS, UV and FL signal names are collected; their AcqOn and AcqOff steps are kept and
+            // MS scan and UV/FL chromatogram signal names are collected; their AcqOn and AcqOff steps are kept and
             // not deleted as stale.
             this._deviceInformation.GetDeviecSettings().SignalSettingsList.FindAll(one =>
-                one.Type == AbstructInstrument.SignalType.MS ||
-                one.Type == AbstructInstrument.SignalType.UV ||
-                one.Type == AbstructInstrument.SignalType.FL).ForEach(one =>
+                one.Type == AbstructInstrument.SignalType.Scan ||
+                one.Type == AbstructInstrument.SignalType.Chromatogram).ForEach(one =>
                 {
                     this._monitorSignalNames.Add(one.Name);
                 });
@@ -144,7 +143,7 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
                 // so the update below acts on a step that is already in the method.
                 if (oldSameStep == null)
                 {
-                    pgmStep = factory.Create(symbol, methodTime.Minutes);
+                    pgmStep = factory.Create(symbol, methodTime);
                     pgmSteps.AddStep(pgmStep);
                     newAdded.Add(pgmStep);
                 }

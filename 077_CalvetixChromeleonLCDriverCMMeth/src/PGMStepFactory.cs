@@ -50,7 +50,7 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
         /// Returns null for a null symbol. The step is created but not placed in any time step; the
         /// caller must add it with PGMStepCollection.AddStep.
         /// </summary>
-        public PGMStep Create(Dionex.Chromeleon.DDK.V2.Symbols.Client.ISymbol symbol, double methodTimeInMin)
+        public PGMStep Create(Dionex.Chromeleon.DDK.V2.Symbols.Client.ISymbol symbol, Dionex.Chromeleon.DDK.V2.Symbols.MethodTime methodTime)
         {
             if (symbol == null)
             {
@@ -59,9 +59,6 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
 
             //Step オブジェクトを生成する
             Dionex.Chromeleon.DDK.V2.InstrumentMethodEditor.ISymbolStep fStep = _method.CreateStep(symbol, _editorComponent);
-            //MethodTimeを設定する
-            Dionex.Chromeleon.DDK.V2.Symbols.MethodTime methodTime = Dionex.Chromeleon.DDK.V2.Symbols.MethodTime.FromMinutes(methodTimeInMin);
-
             //Stepが"Wait"の場合、値を"Ready"をセットする
             this.UpdateIfStepIsWait(fStep);
 

@@ -14,24 +14,24 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
     {
         /// <summary>
         /// Returns the symbol itself when it is a device or channel, otherwise its nearest device
-        /// or channel ancestor. Returns null when the LC system is reached first.
+        /// or channel ancestor. Returns null when the method symbol is reached first.
         /// </summary>
         public static ISymbol FindDeviceOrCh(ISymbol symbol)
         {
 
-            if (symbol.Type == SymbolType.LcSystem)
+            if (symbol.Type == SymbolType.Method)
             {
                 return null;
             }
 
-            if ((symbol.Type == SymbolType.LcDevice) || (symbol.Type == SymbolType.Ch))
+            if ((symbol.Type == SymbolType.Device) || (symbol.Type == SymbolType.Channel))
             {
                 return symbol;
             }
 
-            for (ISymbol parent = symbol.Parent; (parent != null) && (parent.Type != SymbolType.LcSystem); parent = parent.Parent)
+            for (ISymbol parent = symbol.Parent; (parent != null) && (parent.Type != SymbolType.Method); parent = parent.Parent)
             {
-                if ((parent.Type == SymbolType.LcDevice) || (parent.Type == SymbolType.Ch))
+                if ((parent.Type == SymbolType.Device) || (parent.Type == SymbolType.Channel))
                 {
                     return parent;
                 }
@@ -48,7 +48,7 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
         {
             List<string> list = new List<string>();
             list.Add(symbol.Name);
-            for (ISymbol parent = symbol.Parent; (parent != null) && ((parent.Type != SymbolType.LcDevice) && (parent.Type != SymbolType.Ch)); parent = parent.Parent)
+            for (ISymbol parent = symbol.Parent; (parent != null) && ((parent.Type != SymbolType.Device) && (parent.Type != SymbolType.Channel)); parent = parent.Parent)
             {
                 list.Insert(0, parent.Name);
             }

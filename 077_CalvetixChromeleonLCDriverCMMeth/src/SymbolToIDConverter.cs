@@ -29,7 +29,7 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
         {
             // Any symbol other than a device is kept as null, so CreateSymbol then returns null
             // for every ID.
-            _deviceSymbol = (deviceSymbol.Type == SymbolType.LcDevice) ? deviceSymbol : null;
+            _deviceSymbol = (deviceSymbol.Type == SymbolType.Device) ? deviceSymbol : null;
             _deviceSettings = deviceSettings;
             _chSymbolQuery = chSymbolQuery;
         }
@@ -50,7 +50,7 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
                 return string.Empty;
             }
 
-            if ((devOrCH.Type == SymbolType.LcDevice) && (_deviceSettings.DeviceName == devOrCH.Name))
+            if ((devOrCH.Type == SymbolType.Device) && (_deviceSettings.DeviceName == devOrCH.Name))
             {
                 string symbolName = SymbolInterpreter.GetSymbolFullName(symbol);
 
@@ -59,7 +59,7 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
                 return PropertyIDCreator.CreateDDKID(_deviceSettings.UnitID, _deviceSettings.DeviceOrder, string.Empty, symbolName, !isInitial);
             }
 
-            if (devOrCH.Type == SymbolType.Ch)
+            if (devOrCH.Type == SymbolType.Channel)
             {
                 List<ISignalSettings> signalSettingsList = _deviceSettings.SignalSettingsList;
 
@@ -113,10 +113,10 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
 
                 ISymbol parent = _deviceSymbol.Parent;
 
-                // The device may sit directly under the LC system or one level lower.
-                ISymbol method = (parent.Type == SymbolType.LcSystem) ? parent : parent.Parent;
+                // The device may sit directly under the method symbol or one level lower.
+                ISymbol method = (parent.Type == SymbolType.Method) ? parent : parent.Parent;
 
-                if (method.Type != SymbolType.LcSystem)
+                if (method.Type != SymbolType.Method)
                 {
                     return null;
                 }
@@ -161,7 +161,7 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
 
             ISymbol chSymbol = _chSymbolQuery.GetCHSymbol(_deviceSymbol, chfound.Name);
 
-            if ((chSymbol == null) || (chSymbol.Type != SymbolType.Ch))
+            if ((chSymbol == null) || (chSymbol.Type != SymbolType.Channel))
             {
                 return null;
             }
@@ -183,7 +183,7 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
 
             ISymbol parent = target.Parent;
 
-            if (parent.Type == SymbolType.LcSystem)
+            if (parent.Type == SymbolType.Method)
             {
                 return target.Name;
             }

@@ -56,7 +56,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeriesMethodOperator
             XElement xml = XElement.Parse(xmlStr);
 
             // Compressタイプ処理
-            if (LCiSeries.Configuration.UnitID.IsPump(deviceSettings.UnitID))
+            if (deviceSettings.UnitID == "PUMP")
             {
                 // Solvent lines A to D, two each; ucID becomes e.g. "CompressA1_Type".
                 List<string> pumpsolutions = new List<string>();
