@@ -9,21 +9,17 @@ namespace Calvetix.ChromeleonDriver.CMDriver
 
             switch (auditlevel)
             {
-                case Calvetix.ChromeleonDriver.Infrastructure.EAuditLevel.EAuditLevel_Port_Mastery:
-                    result = Dionex.Chromeleon.Symbols.AuditLevel.Mastery;
+                // Abort refuses the request in preflight, so it takes the kit's Critical level.
+                case Calvetix.ChromeleonDriver.Infrastructure.EAuditLevel.Abort:
+                    result = Dionex.Chromeleon.Symbols.AuditLevel.Critical;
                     break;
-                case Calvetix.ChromeleonDriver.Infrastructure.EAuditLevel.EAuditLevel_Warn:
+                case Calvetix.ChromeleonDriver.Infrastructure.EAuditLevel.Warning:
                     result = Dionex.Chromeleon.Symbols.AuditLevel.Warning;
                     break;
-                case Calvetix.ChromeleonDriver.Infrastructure.EAuditLevel.EAuditLevel_Error:
+                case Calvetix.ChromeleonDriver.Infrastructure.EAuditLevel.Error:
                     result = Dionex.Chromeleon.Symbols.AuditLevel.Error;
                     break;
-                // Critical information is raised to Warning, so it is not lost among plain
-                // Information entries.
-                case Calvetix.ChromeleonDriver.Infrastructure.EAuditLevel.EAuditLevel_Info_Critical:
-                    result = Dionex.Chromeleon.Symbols.AuditLevel.Warning;
-                    break;
-                case Calvetix.ChromeleonDriver.Infrastructure.EAuditLevel.EAuditLevel_Info:
+                case Calvetix.ChromeleonDriver.Infrastructure.EAuditLevel.Message:
                     result = Dionex.Chromeleon.Symbols.AuditLevel.Information;
                     break;
             }

@@ -28,7 +28,7 @@ namespace Calvetix.ChromeleonDriver.CMDriver
 
             IsSystemIsReadyForRunTriggered = false;
             EnableOverlapInjection = false;
-            State = SampleState.Pending;
+            State = SampleState.None;
         }
 
         private readonly string _id;
@@ -45,7 +45,7 @@ namespace Calvetix.ChromeleonDriver.CMDriver
         /// </summary>
         public static SampleEntry CreateEntryForManualRun(MethodInfo methodInfo)
         {
-            return new SampleEntry("", 0, methodInfo, new RCInjectionInfo(), SampleType.Manual, RCInitializedDeviceFlags.PreviewRun());
+            return new SampleEntry("", 0, methodInfo, new RCInjectionInfo(), SampleType.ManualRun, RCInitializedDeviceFlags.PreviewRun());
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace Calvetix.ChromeleonDriver.CMDriver
         /// </summary>
         public static SampleEntry CreateEntryForCheck(int number, MethodInfo methodInfo)
         {
-            return new SampleEntry("", number, methodInfo, new RCInjectionInfo(), SampleType.Check, RCInitializedDeviceFlags.NormalRun());
+            return new SampleEntry("", number, methodInfo, new RCInjectionInfo(), SampleType.BlankRun, RCInitializedDeviceFlags.NormalRun());
         }
 
         private readonly int _number;
@@ -127,7 +127,7 @@ namespace Calvetix.ChromeleonDriver.CMDriver
         /// </value>
         public bool IsManualRun
         {
-            get { return _sampleType == SampleType.Manual; }
+            get { return _sampleType == SampleType.ManualRun; }
         }
 
         /// <summary>

@@ -8,7 +8,6 @@ using Calvetix.ChromeleonLCDriver.AbstructInstrument;
 using Calvetix.ChromeleonLCDriver.ConfigurationUI;
 using Calvetix.ChromeleonLCDriver.Infrastructure;
 using Calvetix.ChromeleonLCDriver.InstrumentDomain;
-using Calvetix.DriverCommon;
 
 namespace Calvetix.ChromeleonLCDriver.LCiSeries.Configuration
 {
@@ -35,7 +34,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Configuration
             _configuration = configuration;
 
             //パッケージ定義を取得してコンボボックスにセット
-            IPackage packageDef = PackageDefinitionFactory.GetPackage(_configuration.PackageKey);
+            IPackageDefinition packageDef = PackageDefinitionFactory.GetPackage(_configuration.PackageKey);
             IEnumerable<ICombinedModuleCategory> combModuleCategory = packageDef.CombinedModuleCategory;
 
             // With no combined categories, the designer's placeholder items stay in the combo and

@@ -64,8 +64,8 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Configuration
             }
 
             _checkBoxAutomaticDetection.Checked = _rackSetting.EnableAutoDetection;
-            _ultraComboEditorRackL.Value = _rackSetting.RackTypeMap[RackPositionID.L];
-            _ultraComboEditorRackR.Value = _rackSetting.RackTypeMap[RackPositionID.R];
+            _ultraComboEditorRackL.Value = _rackSetting.RackTypeMap[RackPositionID.iSeries_RackL];
+            _ultraComboEditorRackR.Value = _rackSetting.RackTypeMap[RackPositionID.iSeries_RackR];
             _ultraComboMTPOrder.Value = _rackSetting.MTPOrder;
 
             // Assigning Checked raises CheckedChanged only when the value changes, so the enable
@@ -84,8 +84,8 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Configuration
             _rackSetting.EnableAutoDetection = _checkBoxAutomaticDetection.Checked;
             // Values are read even while the combos are disabled, so manual choices are kept when
             // automatic detection is on.
-            _rackSetting.RackTypeMap[RackPositionID.L] = (string)_ultraComboEditorRackL.SelectedItem.DataValue;
-            _rackSetting.RackTypeMap[RackPositionID.R] = (string)_ultraComboEditorRackR.SelectedItem.DataValue;
+            _rackSetting.RackTypeMap[RackPositionID.iSeries_RackL] = (string)_ultraComboEditorRackL.SelectedItem.DataValue;
+            _rackSetting.RackTypeMap[RackPositionID.iSeries_RackR] = (string)_ultraComboEditorRackR.SelectedItem.DataValue;
             // The selected MTP ID must match an MTPOrderType member name; Enum.Parse throws on
             // anything else.
             _rackSetting.MTPOrder = (MTPOrderType)Enum.Parse(typeof(MTPOrderType), (string)_ultraComboMTPOrder.SelectedItem.DataValue);

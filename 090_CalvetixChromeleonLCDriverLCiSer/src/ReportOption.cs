@@ -173,13 +173,13 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Configuration
             // auto detection it holds only the On/Off line.
             if (!setting.EnableAutoDetection)
             {
-                // Only the LEFT key is checked, so the map must also hold RIGHT whenever it holds
-                // LEFT, or the next lookup throws.
-                if (setting.RackTypeMap.ContainsKey(RackPositionID.LEFT))
+                // Only the iSeries_RackL key is checked, so the map must also hold iSeries_RackR whenever it holds
+                // iSeries_RackL, or the next lookup throws.
+                if (setting.RackTypeMap.ContainsKey(RackPositionID.iSeries_RackL))
                 {
                     var detailParams = new List<ParameterType>();
-                    detailParams.Add(ReportHelper.CreateParameterType("RackSettingsiSeriesRackL", "Rack L", RackDataMap.GetDisplayRackName(setting.RackTypeMap[RackPositionID.LEFT])));
-                    detailParams.Add(ReportHelper.CreateParameterType("RackSettingsiSeriesRackR", "Rack R", RackDataMap.GetDisplayRackName(setting.RackTypeMap[RackPositionID.RIGHT])));
+                    detailParams.Add(ReportHelper.CreateParameterType("RackSettingsiSeriesRackL", "Rack L", RackDataMap.GetDisplayRackName(setting.RackTypeMap[RackPositionID.iSeries_RackL])));
+                    detailParams.Add(ReportHelper.CreateParameterType("RackSettingsiSeriesRackR", "Rack R", RackDataMap.GetDisplayRackName(setting.RackTypeMap[RackPositionID.iSeries_RackR])));
                     automaticRackTypeDetection.Parameter = detailParams.ToArray();
                 }
                 sections.Add(automaticRackTypeDetection);

@@ -342,7 +342,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
 
             // 登録済みの場合は
             IUCResourceResult retCheckResource = this.CheckResource(keyValue.ID);
-            if (retCheckResource.ResourceResult == EResourceResult.ProcessSucceeded)
+            if (retCheckResource.ResourceResult == EResourceResult.OK)
             {
                 bResult = false;
             }
@@ -361,7 +361,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
         /// <returns>要求結果</returns>
         public IUCResourceResult CheckResource(string ID)
         {
-            EResourceResult retEResourceResult = EResourceResult.InvalidID;
+            EResourceResult retEResourceResult = EResourceResult.UnknownID;
             string resultMessage = string.Empty;
 
             // IDs are matched by exact, case-sensitive string equality, as Hashtable keys are.
@@ -369,12 +369,12 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
             // "RecorderRange"), so only one of each pair can be registered in one table.
             if (this._tables.ContainsKey(ID))
             {
-                retEResourceResult = EResourceResult.ProcessSucceeded;
+                retEResourceResult = EResourceResult.OK;
                 resultMessage = string.Empty;
             }
             else
             {
-                retEResourceResult = EResourceResult.InvalidID;
+                retEResourceResult = EResourceResult.UnknownID;
                 resultMessage = string.Format("[{0}] is unknown ID", ID);
             }
             // The failed result carries the unknown ID in its message, e.g. "[Flow] is unknown
@@ -384,7 +384,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
 
         /// <summary>存在するリソース ID であるかを判断します。</summary>
         /// <param name="IDs">判断の対象とする ID のリストを指定します。</param>
-        /// <param name="results">IRCResourceResult の一覧。IDs にはある 1 つの ID に対する結果を設定します。</param>
+        /// <param name="results">IUCResourceResult の一覧。IDs にはある 1 つの ID に対する結果を設定します。</param>
         /// <returns>要求結果</returns>
         public bool CheckResources(string[] IDs, out IUCResourceResult[] results)
         {
@@ -412,7 +412,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
         {
             // Actions are never supported here; outParameters is always null.
             outParameters = null;
-            return new ResourceResult(EResourceResult.NotSupported, "no service");
+            return new ResourceResult(EResourceResult.Unavailable, "no service");
         }
 
         /// <summary>リソースが持つプロパティの値を取得要求を行います。</summary>
@@ -449,17 +449,17 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
         {
             IUCResourceResult result = CheckResource(ID);
 
-            if (result.ResourceResult == EResourceResult.ProcessSucceeded)
+            if (result.ResourceResult == EResourceResult.OK)
             {
                 // The caller receives a clone, so changing the returned object never alters the
                 // stored value; changes must go through SetResourceProperty.
                 value = Copy(_tables[ID] as IUCKeyValue);
 
                 // A registered value that does not implement ICloneable, or whose clone is not an
-                // IRCKeyValue, is reported as an unknown ID even though CheckResource found it.
+                // IUCKeyValue, is reported as an unknown ID even though CheckResource found it.
                 if (value == null)
                 {
-                    result = new ResourceResult(EResourceResult.InvalidID, string.Format("[{0}] is unknown ID", ID));
+                    result = new ResourceResult(EResourceResult.UnknownID, string.Format("[{0}] is unknown ID", ID));
                 }
             }
             else
@@ -472,8 +472,8 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
         /// <summary>リソースが持つプロパティの値を変更要求を行います。</summary>
         /// <param name="values">変更するリソースの値のリスト</param>
         /// <param name="rollbackOnUnavailableProperties">利用できない値を検出した時に、一旦リソースに設定した値を戻すかどうかのフラグ</param>
-        /// <param name="results">IRCResourceResult の一覧。values にはある 1 つのリソースの値に対する値を変更した結果を設定します。</param>
-        /// <returns>要求結果。rollbackOnUnavailableProperties=true で、かつ results に IRCResourceResult.ResourceResult が EResourceResult.InvalidID、もしくは、EResourceResult.NotSupported の場合は false</returns>
+        /// <param name="results">IUCResourceResult の一覧。values にはある 1 つのリソースの値に対する値を変更した結果を設定します。</param>
+        /// <returns>要求結果。rollbackOnUnavailableProperties=true で、かつ results に IUCResourceResult.ResourceResult が EResourceResult.UnknownID、もしくは、EResourceResult.Unavailable の場合は false</returns>
         public bool SetResourceProperties(IUCKeyValue[] values, bool rollbackOnUnavailableProperties, out IUCResourceResult[] results)
         {
             // Null or empty input returns false with results null, as in the other batch methods.
@@ -488,13 +488,13 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
             {
                 results[i] = this.SetResourceProperty(values[i]);
                 // Nothing is rolled back here: every value is applied in order whatever the flag,
-                // and the flag only decides whether an InvalidID or NotSupported result makes the
+                // and the flag only decides whether an UnknownID or Unavailable result makes the
                 // method return false. With the flag false the return is always true for a
                 // non-empty array.
                 if (rollbackOnUnavailableProperties)
                 {
-                    if (results[i].ResourceResult == EResourceResult.InvalidID ||
-                        results[i].ResourceResult == EResourceResult.NotSupported)
+                    if (results[i].ResourceResult == EResourceResult.UnknownID ||
+                        results[i].ResourceResult == EResourceResult.Unavailable)
                     {
                         retValue = false;
                     }
@@ -514,7 +514,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
                 return new ResourceResult(EResourceResult.InvalidValue, string.Format("Value of resource property is null"));
             }
             IUCResourceResult result = CheckResource(value.ID);
-            if (result.ResourceResult == EResourceResult.ProcessSucceeded)
+            if (result.ResourceResult == EResourceResult.OK)
             {
                 // 値の変更
                 this.UpdateValue(value);
@@ -579,7 +579,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
             }
         }
 
-        /// <summary>IRCKeyValueのコピーを生成</summary>
+        /// <summary>IUCKeyValueのコピーを生成</summary>
         private IUCKeyValue Copy(IUCKeyValue baseValue)
         {
             if (baseValue == null) return null;

@@ -97,15 +97,15 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
     }
 
     /// <summary>
-    /// Resource層のメソッドの戻りのIRCResourceResultを実装するクラス
+    /// Resource層のメソッドの戻りのIUCResourceResultを実装するクラス
     /// </summary>
     public class ResourceResult : IUCResourceResult
     {
         /// <summary>
         /// コンストラクタ
         /// </summary>
-        /// <param name="resourceResult">IRCResourceResult.ResourceResultプロパティに返す値</param>
-        /// <param name="resultString">IRCResourceResult.ResultStringプロパティに返す値</param>
+        /// <param name="resourceResult">IUCResourceResult.ResourceResultプロパティに返す値</param>
+        /// <param name="resultString">IUCResourceResult.ResultStringプロパティに返す値</param>
         public ResourceResult(EResourceResult resourceResult, string resultString)
         {
             // Both values can be replaced later with SetResult and SetString, so one instance may

@@ -89,15 +89,15 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
         /// <summary>
         /// Pass.
         /// </summary>
-        public static readonly string RESULT_PASS = Resources.SystemCheckResult_Pass;
+        public static readonly string RESULT_PASS = Properties.Resources.SystemCheckResult_Pass;
         /// <summary>
         /// Fail.
         /// </summary>
-        public static readonly string RESULT_FAIL = Resources.SystemCheckResult_Fail;
+        public static readonly string RESULT_FAIL = Properties.Resources.SystemCheckResult_Fail;
         /// <summary>
         /// Not Run.
         /// </summary>
-        public static readonly string RESULT_NOTRUN = Resources.SystemCheckResult_NotRun;
+        public static readonly string RESULT_NOTRUN = Properties.Resources.SystemCheckResult_NotRun;
 
         /// <summary>
         /// System name.

@@ -36,12 +36,12 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
 			}
 			catch (DirectoryNotFoundException ex)
 			{
-				DriverLogger.LogMessage(DriverLogger.LogLevel.ERROR, "Failed to load systemcheck report data. " + ex.Message);
+				DriverLogger.LogMessage(DriverLogger.LogLevel.Error, "Failed to load systemcheck report data. " + ex.Message);
 				return null;
 			}
 			catch (FileNotFoundException ex)
 			{
-				DriverLogger.LogMessage(DriverLogger.LogLevel.ERROR, "Failed to load systemcheck report data. " + ex.Message);
+				DriverLogger.LogMessage(DriverLogger.LogLevel.Error, "Failed to load systemcheck report data. " + ex.Message);
 				return null;
 			}
 		}
@@ -96,7 +96,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
 			}
 			catch (FileNotFoundException ex)
 			{
-				DriverLogger.LogMessage(DriverLogger.LogLevel.ERROR, "Failed to parse systemcheck report data. " + ex.Message);
+				DriverLogger.LogMessage(DriverLogger.LogLevel.Error, "Failed to parse systemcheck report data. " + ex.Message);
 				return null;
 			}
 		}

@@ -39,7 +39,7 @@ namespace Calvetix.ChromeleonDriver.CMDriver.Simulation
 
         public DemoDataEnginePDA()
         {
-            _logger = new DriverLogger(this);
+            _logger = new DriverLogger(this, string.Empty);
 
             _generator = new PDADataGenerator();
         }
@@ -275,7 +275,7 @@ namespace Calvetix.ChromeleonDriver.CMDriver.Simulation
                 }
                 catch (Exception ex)
                 {
-                    _logger.LogMessage(EAuditLevel.FATAL_ERROR, "Exception occured in threadbody", ex);
+                    _logger.LogMessage(EAuditLevel.Abort, "Exception occured in threadbody", ex);
                     break;
                 }
 

@@ -39,7 +39,7 @@ namespace Calvetix.ChromeleonDriver.CMDriver.Simulation
 
         public PDADataGenerator()
         {
-            _logger = new DriverLogger(this);
+            _logger = new DriverLogger(this, string.Empty);
             
             // A file in the working directory overrides the embedded resource of the same name.
             var demoDataFile = Path.Combine(Environment.CurrentDirectory, "PDADemoData.txt");
@@ -50,7 +50,7 @@ namespace Calvetix.ChromeleonDriver.CMDriver.Simulation
         {
             if(!File.Exists(dataFilePath))
             {
-                _logger.LogMessage(EAuditLevel.INFORMATIONAL, "Demo data file is not found. Use default demo data.");    
+                _logger.LogMessage(EAuditLevel.Message, "Demo data file is not found. Use default demo data.");    
                 CreateDefaultData();
                 return;
             }
@@ -90,14 +90,14 @@ namespace Calvetix.ChromeleonDriver.CMDriver.Simulation
                 line = reader.ReadLine();
                 if (line == null)
                 {
-                    _logger.LogMessage(EAuditLevel.FATAL_ERROR, "Demo data file is invalid format.");
+                    _logger.LogMessage(EAuditLevel.Abort, "Demo data file is invalid format.");
                     return false;
                 }
             } while (!line.Contains(stringRT));
 
             if (!CreateWavelengthTable(reader.ReadLine()))
             {
-                _logger.LogMessage(EAuditLevel.FATAL_ERROR, "Demo data file is invalid format." );
+                _logger.LogMessage(EAuditLevel.Abort, "Demo data file is invalid format." );
                 return false;
             }
 
@@ -106,7 +106,7 @@ namespace Calvetix.ChromeleonDriver.CMDriver.Simulation
             {
                 if(!AddSpectrum(line))
                 {
-                    _logger.LogMessage(EAuditLevel.FATAL_ERROR, "Demo data file is invalid format.");
+                    _logger.LogMessage(EAuditLevel.Abort, "Demo data file is invalid format.");
                     return false;
                 }
             }
@@ -200,7 +200,7 @@ namespace Calvetix.ChromeleonDriver.CMDriver.Simulation
         /// </summary>
         private InterpolateData GetInterpolateData(double wavelength)
         {
-            if (wavelength < _originalWavelengthTable.First())    //before min
+            if (wavelength <= _originalWavelengthTable.First())    //before min
             {
                 return new InterpolateData(
                     0,

@@ -14,12 +14,9 @@ namespace Calvetix.ChromeleonDriver.CMDriver.Simulation
         private double _step;
         private double[] _data;
         /// <summary>
-        /// All four peak-status flags are combined into one value by default for every spectrum.
+        /// All four peak-status flags combined (1|2|4|8) are the Unknown status, the default for every spectrum.
         /// </summary>
-        private EPeakStatus _peakStatus = EPeakStatus.PeakStatusNonePeak |
-                                     EPeakStatus.PeakStatusPeakStart | 
-                                     EPeakStatus.PeakStatusPeakEnd |
-                                     EPeakStatus.PeakStatusMultipeptPart;
+        private EPeakStatus _peakStatus = EPeakStatus.Unknown;
 
         
         public RCUVSpectra(double time, double from, double to, double step, double[] data)

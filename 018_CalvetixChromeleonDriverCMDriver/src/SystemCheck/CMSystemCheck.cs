@@ -190,7 +190,7 @@ namespace Calvetix.ChromeleonDriver.CMDriver.SystemCheck
 			{
 				if (checkState == SystemCheckState.Running)
 				{
-					_logger.LogMessage(EAuditLevel.Status, "Systemcheck is started unexpectedly, abort current systemcheck.");
+					_logger.LogMessage(EAuditLevel.Message, "Systemcheck is started unexpectedly, abort current systemcheck.");
 					_control.AbortSystemCheck();
 				}
 				return;
@@ -212,9 +212,9 @@ namespace Calvetix.ChromeleonDriver.CMDriver.SystemCheck
 			SystemCheckState checkState = _control.GetSystemCheckState();
 			_status.Update(_control.GetSystemCheckStatus(), checkState);
 
-			// The instrument reporting Aborted is treated as a failure whatever the driver state,
+			// The instrument reporting Error is treated as a failure whatever the driver state,
 			// even during a requested abort.
-			if (checkState == SystemCheckState.Aborted)
+			if (checkState == SystemCheckState.Error)
 			{
 				OnError();
 				return;
@@ -284,7 +284,7 @@ namespace Calvetix.ChromeleonDriver.CMDriver.SystemCheck
 		private void OnError()
 		{
 			SystemCheckState checkState = _control.GetSystemCheckState();
-			_logger.LogMessage(EAuditLevel.Status, string.Format(CMSystemCheck.ErrorIllegalConditionFormat, this._systemCheckState, checkState));
+			_logger.LogMessage(EAuditLevel.Message, string.Format(CMSystemCheck.ErrorIllegalConditionFormat, this._systemCheckState, checkState));
 			_logger.LogMessage(EAuditLevel.Error, Message.ERROR_SystemCheckStoppedByError);
 			// A still-running check is aborted and the driver stays in Aborting until a later poll
 			// sees Idle. Otherwise the driver returns to Idle at once.
@@ -365,7 +365,7 @@ namespace Calvetix.ChromeleonDriver.CMDriver.SystemCheck
 			// still throw from Deserialize.
 			if (!serializer.CanDeserialize(xr))
 			{
-				_logger.LogMessage(EAuditLevel.Status, "Failed to deserialize SystemCheckReport.");
+				_logger.LogMessage(EAuditLevel.Message, "Failed to deserialize SystemCheckReport.");
 				_logger.LogMessage(EAuditLevel.Error, "SystemCheckReport is not correct.");
 				return null;
 			}
@@ -444,19 +444,19 @@ namespace Calvetix.ChromeleonDriver.CMDriver.SystemCheck
 				}
 				catch (IOException ex)
 				{
-					this._logger.LogMessage(EAuditLevel.Status, ex.Message);
+					this._logger.LogMessage(EAuditLevel.Message, ex.Message);
 				}
 				catch (System.ArgumentException ex)
 				{
-					this._logger.LogMessage(EAuditLevel.Status, ex.Message);
+					this._logger.LogMessage(EAuditLevel.Message, ex.Message);
 				}
 				catch (System.UnauthorizedAccessException ex)
 				{
-					this._logger.LogMessage(EAuditLevel.Status, ex.Message);
+					this._logger.LogMessage(EAuditLevel.Message, ex.Message);
 				}
 				catch (System.NotSupportedException ex)
 				{
-					this._logger.LogMessage(EAuditLevel.Status, ex.Message);
+					this._logger.LogMessage(EAuditLevel.Message, ex.Message);
 				}
 				this._logger.Trace("Rename latest file:" + destFilePath);
 			}

@@ -5,15 +5,12 @@ using System.Linq;
 using Dionex.Chromeleon.DDK;
 using Dionex.Chromeleon.Symbols;
 using Calvetix.ChromeleonDriver.DataHelper;
-using Calvetix.ChromeleonDriver.Helpers;
 using Calvetix.ChromeleonDriver.InstrumentDomain;
-using Calvetix.ChromeleonDriver.Models.Method;
 using Calvetix.ChromeleonDriver.CMDriver.Properties;
 using Calvetix.ChromeleonDriver.Infrastructure;
 using System.IO;
 using System.Xml.Serialization;
 using System.Xml;
-using Calvetix.ChromeleonDriver.CMDriver.Resources.Batch;
 
 namespace Calvetix.ChromeleonDriver.CMDriver.SystemCheck
 {
@@ -165,7 +162,7 @@ namespace Calvetix.ChromeleonDriver.CMDriver.SystemCheck
             if (serializer.CanDeserialize(reader) == false)
             {
                 _logger.LogMessage(EAuditLevel.Error, "Failed to deserialize SystemCheckReport.");
-                _logger.LogMessage(EAuditLevel.Information, "SystemCheckReport is not correct.");
+                _logger.LogMessage(EAuditLevel.Message, "SystemCheckReport is not correct.");
                 return null;
             }
             var xml = serializer.Deserialize(reader) as SystemCheckReport;

@@ -2,9 +2,7 @@ using System.Collections.Generic;
 
 using Dionex.Chromeleon.DDK;
 using Dionex.Chromeleon.Symbols;
-using Calvetix.ChromeleonDriver.Helpers;
 using Calvetix.ChromeleonDriver.InstrumentDomain;
-using Calvetix.ChromeleonDriver.Models.Method;
 using Calvetix.ChromeleonDriver.CMDriver.Properties;
 using Calvetix.ChromeleonDriver.Infrastructure;
 using System.Xml.Linq;

@@ -46,24 +46,30 @@ namespace Calvetix.ChromeleonDriver.CMDriver.SystemCheck
 			// the true label. Every option starts as 0, meaning off.
 			_detectorWavelenth = option.CreateBooleanProperty(DetectorWavelengthID, GetChildHelpText(DetectorWavelengthID), Properties.Resources.DefaultFalseLabel, Properties.Resources.DefaultTrueLabel);
 			this._detectorWavelenth.Update(0);
+			this._detectorWavelenth.Writeable = true;
 
 			_consumable = option.CreateBooleanProperty(ConsumableID, GetChildHelpText(ConsumableID), Properties.Resources.DefaultFalseLabel, Properties.Resources.DefaultTrueLabel);
 			this._consumable.Update(0);
+			this._consumable.Writeable = true;
 
 			_lcCheck = option.CreateBooleanProperty(LCCheckID, GetChildHelpText(LCCheckID), Properties.Resources.DefaultFalseLabel, Properties.Resources.DefaultTrueLabel);
 			this._lcCheck.Update(0);
+			this._lcCheck.Writeable = true;
 
 			_detail = option.CreateBooleanProperty(DetailID, GetChildHelpText(DetailID), Properties.Resources.DefaultFalseLabel, Properties.Resources.DefaultTrueLabel);
 			this._detail.Update(0);
+			this._detail.Writeable = true;
 
 			_log = option.CreateBooleanProperty(LogID, GetChildHelpText(LogID), Properties.Resources.DefaultFalseLabel, Properties.Resources.DefaultTrueLabel);
 			this._log.Update(0);
+			this._log.Writeable = true;
 
 			// The operator name is limited to 40 characters, the same length as the Operator field
 			// in the result struct.
 			ITypeString strType = _ddk.CreateString(40);
 			_operator = option.CreateProperty(OperatorID, GetChildHelpText(OperatorID), strType);
 			this._operator.Update("");
+			this._operator.Writeable = true;
 		}
 		private string GetChildHelpText(string id)
 		{

@@ -73,7 +73,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonData.Serializers.AutoPurgeMethodData {
                 }
                 WriteEndElement();
             }
-            WriteElementStringRaw(@"InitConc", @"", System.Xml.XmlConvert.ToString(((double)(o.InitConc))));
+            WriteElementStringRaw(@"InitConc", @"", System.Xml.XmlConvert.ToString(((bool)(o.InitConc))));
             WriteElementStringRaw(@"InitConcTime", @"", System.Xml.XmlConvert.ToString(((double)(o.InitConcTime))));
             WriteElementStringRaw(@"WaitTime", @"", System.Xml.XmlConvert.ToString(((double)(o.WaitTime))));
             WriteElementStringRaw(@"Flow", @"", System.Xml.XmlConvert.ToString(((double)(o.Flow))));
