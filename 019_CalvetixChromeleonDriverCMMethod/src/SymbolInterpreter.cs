@@ -24,7 +24,7 @@ namespace Calvetix.ChromeleonDriver.CMMethodUI
                 return null;
             }
 
-            if (symbol.Type == SymbolType.Device || symbol.Type == SymbolType.Ch)
+            if (symbol.Type == SymbolType.Device || symbol.Type == SymbolType.Channel)
             {
                 return symbol;
             }
@@ -38,7 +38,7 @@ namespace Calvetix.ChromeleonDriver.CMMethodUI
                 {
                     break;
                 }
-                if (parent.Type == SymbolType.Device || parent.Type == SymbolType.Ch)
+                if (parent.Type == SymbolType.Device || parent.Type == SymbolType.Channel)
                 {
                     return parent;
                 }
@@ -63,7 +63,7 @@ namespace Calvetix.ChromeleonDriver.CMMethodUI
 
             path.Add(symbol.Name);
             var parent = symbol.Parent;
-            while (parent != null && parent.Type != SymbolType.Device && parent.Type != SymbolType.Ch)
+            while (parent != null && parent.Type != SymbolType.Device && parent.Type != SymbolType.Channel)
             {
                 path.Insert(0, parent.Name);
                 parent = parent.Parent;

@@ -49,7 +49,7 @@ namespace Calvetix.ChromeleonDriver.CMMethodUI
                 var propertyID = PropertyIDCreator.CreateDDKID(_deviceSettings.ModuleID, _deviceSettings.DeviceOrder, string.Empty, propSymbolStep, !isInitial);
                 return propertyID;
             }
-            else if (parent.Type == SymbolType.Ch)
+            else if (parent.Type == SymbolType.Channel)
             {
                 //ch配下
 
@@ -121,7 +121,7 @@ namespace Calvetix.ChromeleonDriver.CMMethodUI
 
                 //サービスから表示名を取得し、該当のchを取得する
                 var chSymbol = _chSymbolQuery.GetCHSymbol(_deviceSymbol, chSetting.Name);
-                if (chSymbol == null || chSymbol.Type != SymbolType.Ch)
+                if (chSymbol == null || chSymbol.Type != SymbolType.Channel)
                 {
                     return null;
                 }

@@ -37,7 +37,7 @@ namespace Calvetix.ChromeleonDriver.PDA.CustomConverters
             // The target list holds every time-program On and Off ID, plus RunStageDuration as a
             // special target that may carry a double.
             List<string> targetIDs = CreateTargetIDs();
-            _default = new RCtoDDK_Base(deviceUID, id, targetIDs, isOnlyIntValue: true);
+            _default = new RCtoDDK_Base(deviceUID, id, targetIDs, isDDKtoRC: true);
             _default.AddSpecialTargetID(RunStageDurationID);
         }
         /// <summary>
@@ -224,7 +224,7 @@ namespace Calvetix.ChromeleonDriver.PDA.CustomConverters
             }
             acqOn.TryGetTime(out value);
             decimal dvalue = Convert.ToDecimal(value);
-            if (start != 0.0M)
+            if (dvalue != 0.0M)
             {
                 //取り込みOn時間がスタートランプ待機時間以外の場合Trueにして処理中断
                 convertedValue = new PropertyValue<bool>(_default.FormatRCNetProperty(acquitisionStopTimeID), true);

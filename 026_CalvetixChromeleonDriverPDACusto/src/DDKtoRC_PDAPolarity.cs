@@ -37,7 +37,7 @@ namespace Calvetix.ChromeleonDriver.PDA.CustomConverters
         /// </summary>
         public DDKtoRC_PDAPolarity(ModuleUniqueID deviceUID, string id)
         {
-            _default = new RCtoDDK_Base(deviceUID, id, TargetID, isOnlyIntValue: true);
+            _default = new RCtoDDK_Base(deviceUID, id, TargetID, isDDKtoRC: true);
         }
 
         /// <summary>

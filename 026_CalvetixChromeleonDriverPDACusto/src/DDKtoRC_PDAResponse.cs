@@ -42,7 +42,7 @@ namespace Calvetix.ChromeleonDriver.PDA.CustomConverters
         /// </summary>
         public DDKtoRC_PDAResponse(ModuleUniqueID deviceUID, string id)
         {
-            _default = new RCtoDDK_Base(deviceUID, id, TargetIDs, isOnlyIntValue: true);
+            _default = new RCtoDDK_Base(deviceUID, id, TargetIDs, isDDKtoRC: true);
         }
 
         /// <summary>

@@ -21,8 +21,8 @@ namespace Calvetix.ChromeleonDriver.PDA.CustomConverters
         /// </summary>
         public DDKtoRC_PDAStep(ModuleUniqueID deviceUID, string id)
         {
-            // The value sent to RC is an int, so isOnlyIntValue is true.
-            _default = new RCtoDDK_Base(deviceUID, id, TargetID, isOnlyIntValue: true); //RCに値を送る際、int送るならtrueにする
+            // The targets are DDK IDs, so isDDKtoRC is true.
+            _default = new RCtoDDK_Base(deviceUID, id, TargetID, isDDKtoRC: true); //ddkベースのIDを受け取るのでtrueにする
         }
 
         /// <summary>

@@ -16,29 +16,29 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Configuration
            switch (moduleID.ToEnum(ModuleID.Unknown))
             {
                 case ModuleID.SYSCON:
-                    return ModuleImages.SolleniaSYSCON.ToBitmap();
+                    return ModuleImages.SmzSYSCON.ToBitmap();
                 case ModuleID.ISO:
-                    return ModuleImages.SolleniaPUMP_ISO.ToBitmap();
+                    return ModuleImages.SmzPUMP_ISO.ToBitmap();
                 case ModuleID.BGE:
                 case ModuleID.BINPUMP:
-                    return ModuleImages.SolleniaPUMP_BGE.ToBitmap();
+                    return ModuleImages.SmzPUMP_BGE.ToBitmap();
                 case ModuleID.TGE:
-                    return ModuleImages.SolleniaPUMP_TGE.ToBitmap();
+                    return ModuleImages.SmzPUMP_TGE.ToBitmap();
                 case ModuleID.LPGE:
-                    return ModuleImages.SolleniaPUMP_LPGE.ToBitmap();
+                    return ModuleImages.SmzPUMP_LPGE.ToBitmap();
                 case ModuleID.SAMPLER:
-                    return ModuleImages.SolleniaSIL.ToBitmap();
+                    return ModuleImages.SmzSIL.ToBitmap();
                 case ModuleID.OVEN:
-                    return ModuleImages.SolleniaOVEN.ToBitmap();
+                    return ModuleImages.SmzOVEN.ToBitmap();
                 case ModuleID.PDA:
                 case ModuleID.UVD:
                 case ModuleID.FLD:
                 case ModuleID.RID:
                 case ModuleID.AD:
-                   return ModuleImages.SolleniaDET.ToBitmap();
+                   return ModuleImages.SmzDET.ToBitmap();
                 case ModuleID.SUBCON:
                 case ModuleID.SUBCONB:
-                     return ModuleImages.SolleniaSUBCON.ToBitmap();
+                     return ModuleImages.SmzSUBCON.ToBitmap();
                 default:
                   return new Bitmap(32, 32);
             }

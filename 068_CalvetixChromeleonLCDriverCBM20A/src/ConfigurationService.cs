@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Calvetix.ChromeleonLCDriver.Infrastructure;
-using Calvetix.DriverCommon.Infrastructure;
 using Calvetix.ChromeleonLCDriver.AbstructInstrument;
 using Calvetix.ChromeleonLCDriver.ConfigurationUI;
 using Calvetix.ChromeleonLCDriver.InstrumentDomain;

@@ -73,7 +73,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Configuration
         #region  シグナル名(Data-AからCH-1に変更する等の)
         private string GetSignalName(string moduleID, int unitOrder, string signalID, SignalSettings newSignal)
         {
-            if (newSignal.Type == SignalType.AuxQuantitative)
+            if (newSignal.Type == SignalType.Aux)
             {
                 //AUXの場合はリソースに定義したseqeunWriterで使用する固定の名称に変換
                 return GetAuxSignalName(unitOrder, newSignal);

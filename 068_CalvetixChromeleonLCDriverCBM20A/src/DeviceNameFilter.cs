@@ -12,21 +12,21 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Configuration
         /// </summary>
         private static Dictionary<ModuleID, string> _nameFilter = new Dictionary<ModuleID, string>()
         {
-            {ModuleID.SYSCON, Resources.Resource_Syscon},
-            {ModuleID.ISO, Resources.Resource_ISO},
-            {ModuleID.BGE, Resources.Resource_BGE},
-            {ModuleID.TGE, Resources.Resource_TGE},
-            {ModuleID.LPGE, Resources.Resource_LPGE},
-            {ModuleID.BINPUMP, Resources.Resource_BGE},
-            {ModuleID.SAMPLER, Resources.Resource_SAMPLER},
-            {ModuleID.OVEN, Resources.Resource_OVEN},
-            {ModuleID.UVD, Resources.Resource_UVD},
-            {ModuleID.FLD, Resources.Resource_FLD},
-            {ModuleID.RID, Resources.Resource_RID},
-            {ModuleID.AD, Resources.Resource_AD},
-            {ModuleID.SUBCON, Resources.Resource_SUBCON},
-            {ModuleID.SUBCONB, Resources.Resource_SUBCONB},
-            {ModuleID.PDA, Resources.Resource_PDA},
+            {ModuleID.SYSCON, Properties.Resources.Resource_Syscon},
+            {ModuleID.ISO, Properties.Resources.Resource_ISO},
+            {ModuleID.BGE, Properties.Resources.Resource_BGE},
+            {ModuleID.TGE, Properties.Resources.Resource_TGE},
+            {ModuleID.LPGE, Properties.Resources.Resource_LPGE},
+            {ModuleID.BINPUMP, Properties.Resources.Resource_BGE},
+            {ModuleID.SAMPLER, Properties.Resources.Resource_SAMPLER},
+            {ModuleID.OVEN, Properties.Resources.Resource_OVEN},
+            {ModuleID.UVD, Properties.Resources.Resource_UVD},
+            {ModuleID.FLD, Properties.Resources.Resource_FLD},
+            {ModuleID.RID, Properties.Resources.Resource_RID},
+            {ModuleID.AD, Properties.Resources.Resource_AD},
+            {ModuleID.SUBCON, Properties.Resources.Resource_SUBCON},
+            {ModuleID.SUBCONB, Properties.Resources.Resource_SUBCONB},
+            {ModuleID.PDA, Properties.Resources.Resource_PDA},
         };
 
         public static string Filter(string moduleID, int unitOrder)

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Calvetix.DriverCommon.Infrastructure;
 using System.Xml.Linq;
 using System.Text;
 using Calvetix.ChromeleonLCDriver.DataHelper;
@@ -57,7 +56,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Configuration
                 IDeviceSettings created;
                 // Any element without the required children makes the parse throw, which aborts
                 // the whole list.
-                if (deviceSettings.TryCreateChanged(oneSettings, out created))
+                if (deviceSettings.TryCreateChanged(oneSettings, out created, null))
                 {
                     deviceList.Add(created);
                 }
@@ -87,7 +86,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Configuration
             var deviceSetting = new DeviceSettings();
             IDeviceSettings result;
             
-            if (deviceSetting.TryCreateChanged(oneSettings, out result))
+            if (deviceSetting.TryCreateChanged(oneSettings, out result, null))
             {
                 return result;
             }

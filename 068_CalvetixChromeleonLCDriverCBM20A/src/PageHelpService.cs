@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 
 using Calvetix.ChromeleonLCDriver.ConfigurationUI;
-using Calvetix.ChromeleonLCDriver.ConfigurationUI.PageHelp;
 
 
 namespace Calvetix.ChromeleonLCDriver.CBM20A.Configuration
@@ -25,11 +24,11 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Configuration
         /// </remarks>
         static readonly private Dictionary<string, int> _topicMap = new Dictionary<string, int>()
         {
-            {"General", (int)TopicFlag.topic_2},
-            {"Instruments", (int)TopicFlag.topic_3},
-            {"Modules", (int)TopicFlag.topic_4},
-            {"Rack", (int)TopicFlag.topic_5},
-            {"Signal", (int)TopicFlag.topic_6},
+            {"General", (int)PageHelpID.DDK_Config_General},
+            {"Instruments", (int)PageHelpID.DDK_Config_Instruments},
+            {"Modules", (int)PageHelpID.DDK_Config_Modules},
+            {"Rack", (int)PageHelpID.DDK_Config_Rack},
+            {"Signal", (int)PageHelpID.DDK_config_Signals},
         };
 
         /// <summary>
@@ -39,8 +38,8 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Configuration
         /// ヘルプファイル名と、ヘルプトピックとの対応を指定します。
         /// </remarks>
         static readonly private PageHelpLauncher _launcher = new PageHelpLauncher(
-                                                 chmFileName: "Nexera.chm",
-                                                 modelString: "CBM20A");
+                                                 fileName: "Nexera.chm",
+                                                 packageKey: "CBM20A");
 
         #endregion
 
@@ -53,7 +52,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Configuration
         public PageHelpService()
             : base(_topicMap,
                    _launcher,
-                   (int)(TopicFlag.Button_Help))
+                   (int)(PageHelpID.Introduction))
         { }
     }
 }

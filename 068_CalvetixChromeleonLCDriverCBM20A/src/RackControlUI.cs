@@ -74,7 +74,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Configuration
             }
 
             // マルチプルトレイかノーマルトレイか
-            if (RackSetting.RackTypeMap.ContainsKey(RackPositionID.B))
+            if (RackSetting.RackTypeMap.ContainsKey(RackPositionID.MP_M))
             {
                 _trayUI = new TrayMP();
             }
@@ -97,7 +97,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Configuration
 
             // 自動取得設定
             _checkAutoDetection.Checked = RackSetting.EnableAutoDetection;
-            _comboMTPOrder.Value = RackSetting.MTPOrder;
+            _comboMTPOrder.Value = RackSetting.MTPOrder.ToString();
         }
         /// <summary>
         /// EE保存用のラック情報の更新

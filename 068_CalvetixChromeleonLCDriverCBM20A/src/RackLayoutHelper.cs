@@ -1,7 +1,6 @@
 using System;
 using Calvetix.ChromeleonLCDriver.DataHelper.UCImplementation;
 using Calvetix.ChromeleonLCDriver.Infrastructure;
-using Calvetix.DriverCommon;
 using Calvetix.UniversalControl.ConfigInterfaces;
 using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
@@ -37,7 +36,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Configuration
             }
 
             IUCResources resource;
-            (con as IUCResourcesProvider).GetResourceInterface(((UCResourceIdentifier.Root)).ToStringExt(), out resource);
+            (con as IUCResourcesProvider).GetResourceInterface(((UCResourceIdentifier.Config)).ToStringExt(), out resource);
             IUCKeyValue obj;
             resource.GetResourceProperty("Attribute_RackChangerInstalled", out obj);
             IUCKeyValueBool keyvalue = obj as IUCKeyValueBool;

@@ -32,7 +32,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Configuration
                                       {(RackPositionID)11, racksMP[0]}, 
                                       {(RackPositionID)12, racksMP[0]}, 
                                      };
-                return new RackSetting(true, false, layoutMP);
+                return new RackSetting(true, false, layoutMP, MTPOrderType.ColumnMajor);
             }
 
             var racks = defs.GetRackTypes("SIL-30AC");
@@ -45,20 +45,20 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Configuration
                 racks = defs.GetRackTypes("RackChanger");
 
                 var lauout = new Dictionary<RackPositionID, string>() 
-                                     {{RackPositionID.ChangerRack,    "ChangerRack"}, 
-                                      {RackPositionID.Changer1stRack, racks[0]}, 
-                                      {RackPositionID.Changer2ndRack, racks[0]}, 
-                                      {RackPositionID.Changer3rdRack, racks[0]}, 
-                                      {RackPositionID.Changer4thRack, racks[0]}};
+                                     {{RackPositionID.Normal, "ChangerRack"}, 
+                                      {RackPositionID.Changer_A, racks[0]}, 
+                                      {RackPositionID.Changer_B, racks[0]}, 
+                                      {RackPositionID.Changer_C, racks[0]}, 
+                                      {RackPositionID.Changer_D, racks[0]}};
 
-                return new RackSetting(true, true, lauout);
+                return new RackSetting(true, true, lauout, MTPOrderType.ColumnMajor);
 
             }
             else
             {
                 // A normal layout has a single position holding the first SIL-30AC rack type.
                 var lauout = new Dictionary<RackPositionID, string>() {{RackPositionID.Normal, racks[0]}};
-                return new RackSetting(true, false, lauout);
+                return new RackSetting(true, false, lauout, MTPOrderType.ColumnMajor);
 
             }
         }

@@ -2,14 +2,10 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using Calvetix.UniversalControl.ConfigInterfaces;
-using Calvetix.UniversalControl.ConfigImplementation;
 using System.Xml.Serialization;
 using System.IO;
 using System.Xml;
 using Calvetix.ChromeleonLCDriver.AbstructInstrument;
-using Calvetix.ChromeleonLCDriver.CBM20A.Common;
-using Calvetix.ChromeleonLCDriver.CBM20A.Configuration.UI;
-using Calvetix.ChromeleonLCDriver.CBM20A.InstrumentDomain;
 using Calvetix.ChromeleonLCDriver.ConfigurationUI;
 using Calvetix.ChromeleonLCDriver.DataHelper;
 using Calvetix.ChromeleonLCDriver.DataHelper.UCImplementation;
@@ -153,18 +149,18 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Configuration
             {
                 // Rack L present means the three-position layout, so Rack M and Rack R must also
                 // be in the map or the indexer throws KeyNotFoundException.
-                if (rackSetting.RackTypeMap.ContainsKey(RackPositionID.RackL))
+                if (rackSetting.RackTypeMap.ContainsKey(RackPositionID.MP_L))
                 {
                     SetACMPRackSection(rackSetting, sectionItem);
                     sectionList.Add(sectionItem);
                 }
-                else if (rackSetting.RackTypeMap.ContainsKey(RackPositionID.RackNormal))
+                else if (rackSetting.RackTypeMap.ContainsKey(RackPositionID.Normal))
                 {
                     SetNormalRackSection(rackSetting, sectionItem);
                     sectionList.Add(sectionItem);
                     // Stack A to D are listed only when the changer is enabled and the normal
                     // position holds the changer rack; each stack key must then exist in the map.
-                    if (rackSetting.EnableRackChanger && rackSetting.RackTypeMap[RackPositionID.RackNormal] == "ChangerRack")
+                    if (rackSetting.EnableRackChanger && rackSetting.RackTypeMap[RackPositionID.Normal] == "ChangerRack")
                     {
                         sectionList.Add(CreateChangerRackSection(rackSetting));
                     }
@@ -200,13 +196,13 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Configuration
             List<ParameterType> parameterList = new List<ParameterType>();
             parameterList.Add(ReportHelper.CreateParameterType("RackSettingsRackL",
                 "Rack L",
-                RackDataMap.GetDisplayRackName(rackSetting.RackTypeMap[RackPositionID.RackL])));
+                RackDataMap.GetDisplayRackName(rackSetting.RackTypeMap[RackPositionID.MP_L])));
             parameterList.Add(ReportHelper.CreateParameterType("RackSettingsRackM",
                 "Rack M",
-                RackDataMap.GetDisplayRackName(rackSetting.RackTypeMap[RackPositionID.RackM])));
+                RackDataMap.GetDisplayRackName(rackSetting.RackTypeMap[RackPositionID.MP_M])));
             parameterList.Add(ReportHelper.CreateParameterType("RackSettingsRackR",
                 "Rack R",
-                RackDataMap.GetDisplayRackName(rackSetting.RackTypeMap[RackPositionID.RackR])));
+                RackDataMap.GetDisplayRackName(rackSetting.RackTypeMap[RackPositionID.MP_R])));
 
             sectionType.Parameter = parameterList.ToArray();
         }
@@ -216,7 +212,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Configuration
             List<ParameterType> parameterList = new List<ParameterType>();
             parameterList.Add(ReportHelper.CreateParameterType("RackSettingsRackNormal",
                 "Rack type",
-                RackDataMap.GetDisplayRackName(rackSetting.RackTypeMap[RackPositionID.RackNormal])));
+                RackDataMap.GetDisplayRackName(rackSetting.RackTypeMap[RackPositionID.Normal])));
             sectionType.Parameter = parameterList.ToArray();
         }
 
@@ -230,13 +226,13 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Configuration
             List<ParameterType> parameterList = new List<ParameterType>();
             // Stacks are listed from D down to A.
             parameterList.Add(ReportHelper.CreateParameterType("RackSettingsStackD", "Stack D",
-                RackDataMap.GetDisplayRackName(rackSetting.RackTypeMap[RackPositionID.StackD])));
+                RackDataMap.GetDisplayRackName(rackSetting.RackTypeMap[RackPositionID.Changer_D])));
             parameterList.Add(ReportHelper.CreateParameterType("RackSettingsStackC", "Stack C",
-                RackDataMap.GetDisplayRackName(rackSetting.RackTypeMap[RackPositionID.StackC])));
+                RackDataMap.GetDisplayRackName(rackSetting.RackTypeMap[RackPositionID.Changer_C])));
             parameterList.Add(ReportHelper.CreateParameterType("RackSettingsStackB", "Stack B",
-                RackDataMap.GetDisplayRackName(rackSetting.RackTypeMap[RackPositionID.StackB])));
+                RackDataMap.GetDisplayRackName(rackSetting.RackTypeMap[RackPositionID.Changer_B])));
             parameterList.Add(ReportHelper.CreateParameterType("RackSettingsStackA", "Stack A",
-                RackDataMap.GetDisplayRackName(rackSetting.RackTypeMap[RackPositionID.StackA])));
+                RackDataMap.GetDisplayRackName(rackSetting.RackTypeMap[RackPositionID.Changer_A])));
             changerSectionType.Parameter = parameterList.ToArray();
             return changerSectionType;
         }

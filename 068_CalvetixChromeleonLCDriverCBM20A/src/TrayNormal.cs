@@ -60,20 +60,20 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Configuration
             // matches this setting.
             this.InititializeCombo(RackSetting.EnableRackChanger);
 
-            this._comboRack.Value = this.RackSetting.RackTypeMap[RackPositionID.Tray];
+            this._comboRack.Value = this.RackSetting.RackTypeMap[RackPositionID.Normal];
             // Without a changer the panel's height is subtracted: 167 - 134 = 33, leaving only the
             // rack row.
             this.Height = RackSetting.EnableRackChanger ? _originalHeight : _originalHeight - this._panelChanger.Height;
             this._panelChanger.Visible = RackSetting.EnableRackChanger;
             if (RackSetting.EnableRackChanger) {
-                this._comboStackA.Value = this.RackSetting.RackTypeMap[RackPositionID.StackA];
-                this._comboStackB.Value = this.RackSetting.RackTypeMap[RackPositionID.StackB];
-                this._comboStackC.Value = this.RackSetting.RackTypeMap[RackPositionID.StackC];
-                this._comboStackD.Value = this.RackSetting.RackTypeMap[RackPositionID.StackD];
+                this._comboStackA.Value = this.RackSetting.RackTypeMap[RackPositionID.Changer_A];
+                this._comboStackB.Value = this.RackSetting.RackTypeMap[RackPositionID.Changer_B];
+                this._comboStackC.Value = this.RackSetting.RackTypeMap[RackPositionID.Changer_C];
+                this._comboStackD.Value = this.RackSetting.RackTypeMap[RackPositionID.Changer_D];
 
                 // Stack choices are editable only while the tray holds the changer rack.
                 // _comboRack_ValueChanged keeps this in step afterwards.
-                this._panelChanger.Enabled = (this.RackSetting.RackTypeMap[RackPositionID.Tray] == "ChangerRack");
+                this._panelChanger.Enabled = (this.RackSetting.RackTypeMap[RackPositionID.Normal] == "ChangerRack");
             }
         }
      
@@ -83,14 +83,14 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Configuration
                 return;
             }
 
-            this.RackSetting.RackTypeMap[RackPositionID.Tray] = (string)this._comboRack.SelectedItem.DataValue;
+            this.RackSetting.RackTypeMap[RackPositionID.Normal] = (string)this._comboRack.SelectedItem.DataValue;
 
             // Without a changer the stack entries in the map are left as they were.
             if (RackSetting.EnableRackChanger) {
-                this.RackSetting.RackTypeMap[RackPositionID.StackA] = (string)this._comboStackA.SelectedItem.DataValue;
-                this.RackSetting.RackTypeMap[RackPositionID.StackB] = (string)this._comboStackB.SelectedItem.DataValue;
-                this.RackSetting.RackTypeMap[RackPositionID.StackC] = (string)this._comboStackC.SelectedItem.DataValue;
-                this.RackSetting.RackTypeMap[RackPositionID.StackD] = (string)this._comboStackD.SelectedItem.DataValue;
+                this.RackSetting.RackTypeMap[RackPositionID.Changer_A] = (string)this._comboStackA.SelectedItem.DataValue;
+                this.RackSetting.RackTypeMap[RackPositionID.Changer_B] = (string)this._comboStackB.SelectedItem.DataValue;
+                this.RackSetting.RackTypeMap[RackPositionID.Changer_C] = (string)this._comboStackC.SelectedItem.DataValue;
+                this.RackSetting.RackTypeMap[RackPositionID.Changer_D] = (string)this._comboStackD.SelectedItem.DataValue;
             }
         }
 

@@ -16,6 +16,10 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Configuration
         SUBCON,
         UVD,
         FLD,
-        RID
+        RID,
+        /// <summary>
+        /// Model name the second analog board reports in its config options.
+        /// </summary>
+        AD2
     }
 }

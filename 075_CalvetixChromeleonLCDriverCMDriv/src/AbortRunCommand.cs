@@ -60,7 +60,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             // logged rather than failing.
             if (_device == null)
             {
-                _logger.LogMessage(EAuditLevel.Event, "Module not supported Abort command.");
+                _logger.LogMessage(EAuditLevel.Message, "Module not supported Abort command.");
                 return;
             }
 
@@ -69,7 +69,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
 
             // Logged only after AbortRun returns, so an exception from the device skips this
             // message.
-            _logger.LogMessage(EAuditLevel.Event, Message.COMMAND_OnAbortRun);
+            _logger.LogMessage(EAuditLevel.Message, Message.COMMAND_OnAbortRun);
         }
     }
 
@@ -99,18 +99,18 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             else if (args.RunContext.IsReadyCheck && args.RunContext.IsSample)
             {
                 // error
-                _logger.LogMessage(EAuditLevel.ErrorLevel1, string.Format(Message.ERROR_InvalidScriptIsSet, args.Command.Name));
+                _logger.LogMessage(EAuditLevel.Error, string.Format(Message.ERROR_InvalidScriptIsSet, args.Command.Name));
             }
             else if (!args.RunContext.IsManual)
             {
                 // error
-                _logger.LogMessage(EAuditLevel.ErrorLevel1, string.Format(Message.ERROR_ManualMethodPropertyExecution, args.Command.Name));
+                _logger.LogMessage(EAuditLevel.Error, string.Format(Message.ERROR_ManualMethodPropertyExecution, args.Command.Name));
             }
             else
             {
                 // Reaching here means a manual, non-sample context, so only a diagnostic warning
                 // is logged.
-                _logger.LogMessage(EAuditLevel.Diagnostic, Message.WARNING_PreflightAbortRunCommand);
+                _logger.LogMessage(EAuditLevel.Debug, Message.WARNING_PreflightAbortRunCommand);
             }
         }
     }

@@ -467,7 +467,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
 				RunContextData contextData = args.RunContext.CustomData as RunContextData;
 				if (contextData == null)
 				{
-					_logger.LogMessage(EAuditLevel.Normal, "Failed to execute. No custom data on OnTransferPreflightToRun.");
+					_logger.LogMessage(EAuditLevel.Message, "Failed to execute. No custom data on OnTransferPreflightToRun.");
 					_logger.LogMessage(EAuditLevel.Debug, CMDriver.Resources.Message.ERROR_FailedToExecuteNoCustomData);
 					return;
 				}
@@ -635,7 +635,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
 				return;
 			}
 			
-			_logger.LogMessage(EAuditLevel.Normal, "Remote Inject Started.");
+			_logger.LogMessage(EAuditLevel.Message, "Remote Inject Started.");
 			_remoteStartPort.Update(true);
 		}
 
@@ -646,7 +646,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
 				return;
 			}
 
-			_logger.LogMessage(EAuditLevel.Normal, "Clear Remote Inject Flag.");
+			_logger.LogMessage(EAuditLevel.Message, "Clear Remote Inject Flag.");
 			_remoteStartPort.Update(false);
 
 		}

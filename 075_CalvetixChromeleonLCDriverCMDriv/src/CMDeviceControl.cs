@@ -9,7 +9,6 @@ using Calvetix.ChromeleonLCDriver.DeviceControl;
 using Calvetix.ChromeleonLCDriver.DataConverter;
 using Calvetix.ChromeleonLCDriver.Infrastructure;
 using Calvetix.UniversalControl.DataInterfaces;
-using Calvetix.UniversalControl.Interfaces;
 using Calvetix.UniversalControl.Types;
 using Calvetix.ChromeleonLCDriver.CMInfrastructure;
 using Calvetix.ChromeleonLCDriver.CMDriver.SystemCheck;
@@ -302,7 +301,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             // stopped from here.
             if (!_process.CheckProgramSteps(args.RunContext, runInfo.ManualRun))
             {
-                _logger.LogMessage(EAuditLevel.ERROR, Resources.Message.ERROR_CheckMethodValidation);
+                _logger.LogMessage(EAuditLevel.Error, Resources.Message.ERROR_CheckMethodValidation);
                 return;
             }
 
@@ -320,7 +319,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
 
             if (!_process.CheckMethodXml(deviceMethodInfo.MethodXml))
             {
-                _logger.LogMessage(EAuditLevel.ERROR, Resources.Message.ERROR_CheckMethodValidation);
+                _logger.LogMessage(EAuditLevel.Error, Resources.Message.ERROR_CheckMethodValidation);
             }
         }
 
@@ -637,7 +636,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             // Otherwise it asks the sub engines, which can raise their own remote start.
             if (_deviceControl is IDeviceControlRun devCtrl)
             {
-                if (devCtrl.DeviceRunState == EDeviceRunStates.DRS_READY)
+                if (devCtrl.DeviceRunState == EDeviceRunStates.eRRun)
                 {
                     NotifyRemoteStart();
                     return true;
@@ -810,16 +809,12 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             // The cast is not checked. A device control without run support throws on
             // RunHasBeenTriggered for injection and run samples.
             var devCtrl = _deviceControl as IDeviceControlRun;
-            if (sampleEntry.SampleType == SampleType.INJECTION)
+            if (sampleEntry.SampleType == InstrumentDomain.SampleType.Injection)
             {
                 PerformInjection(sampleEntry);
                 devCtrl.RunHasBeenTriggered();
             }
-            else if (sampleEntry.SampleType == SampleType.MAINTENANCE)
-            {
-                // Maintenance samples neither start the device nor reach the sub engines.
-                return;
-            }
+            // (a maintenance branch stood here: 085's SampleType has no maintenance member and no entry is created as one)
             else
             {
                 StartRun(sampleEntry);
@@ -915,14 +910,14 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
                 {
                     // IDLE is checked on both plain and PDA channels. Channels of any other kind
                     // do not block.
-                    if (normalChannel.AcquisitionStateProperty.Value.Value != (int)CMSystemProperty.AcquisitionStateValue.IDLE)
+                    if (normalChannel.AcquisitionStateProperty.Value.Value != (int)AcquisitionState.Idle)
                     {
                         return false;
                     }
                 }
                 else if (channel.AsIDevice() is IPDAChannel uvChannel)
                 {
-                    if (uvChannel.AcquisitionStateProperty.Value.Value != (int)CMSystemProperty.AcquisitionStateValue.IDLE)
+                    if (uvChannel.AcquisitionStateProperty.Value.Value != (int)AcquisitionState.Idle)
                     {
                         return false;
                     }
@@ -965,7 +960,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
 
             // Sub engines are updated even when this device is disconnected. This device's own
             // status, monitor trace and properties are refreshed only while connected.
-            if (_deviceControl.ConnectionState != DDKConnectionState.CONNECTION_ESTABLISHED)
+            if (_deviceControl.ConnectionState != DDKConnectionState.Online)
             {
                 return;
             }
@@ -1047,7 +1042,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
                 return;
             }
 
-            if (device.SignalType == SignalType.CHROM)
+            if (device.SignalType == SignalType.Chromatogram)
             {
                 _logger.Trace("Acquire chrom data. sample.ID:" + sampleID + " channel name :" + device.Name);
                 var insControl = targetDevice.Value as IDeviceControlRunChromTrace;
@@ -1080,7 +1075,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
                 }
                 channel.UpdateData(xs, ys, traceDataInfo);
             }
-            if (device.SignalType == SignalType.UVSPECTRUM)
+            if (device.SignalType == SignalType.Spectrum)
             {
                 _logger.Trace("Acquire spectrum data. sample.ID:" + sampleID + " channel name :" + device.Name);
                 var insControl = targetDevice.Value as IDeviceControlRunUVSpectrum;
@@ -1110,7 +1105,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
 
                 channel.UpdateData(spectraList, traceDataInfo);
             }
-            if (device.SignalType == SignalType.AUX)
+            if (device.SignalType == SignalType.Aux)
             {
                 _logger.Trace("Acquire Aux data. sample.ID:" + sampleID + " channel name :" + device.Name);
                 var insControl = targetDevice.Value as IDeviceControlRun;
@@ -1129,7 +1124,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
 
                 // Aux data uses ref parameters that start null. It relies on the device control to
                 // fill them.
-                insControl.GetAuxTraceData(traceNum, ref xValues, ref yValues, ref traceDataInfo);
+                insControl.GetAuxTraceData(traceNum, out xValues, out yValues, out traceDataInfo);
                 if (traceDataInfo != null && traceDataInfo.EndOfData)
                 {
                     info.Value.SetEndOfTraceData();
@@ -1202,7 +1197,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             }
 
 
-            if (device.SignalType == SignalType.CHROM)
+            if (device.SignalType == SignalType.Chromatogram)
             {
                 _logger.Trace("Acquire chrom data for abort. sample.ID:" + sampleID + " channel name :" + device.Name);
                 var insControl = targetDevice.Value as IDeviceControlRunChromTrace;
@@ -1224,7 +1219,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
                 device.AcquisitionInfo.SetEndOfTraceData();
                 return true;
             }
-            if (device.SignalType == SignalType.UVSPECTRUM)
+            if (device.SignalType == SignalType.Spectrum)
             {
                 _logger.Trace("Acquire spectrum data for abort. sample.ID:" + sampleID + " channel name :" + device.Name);
                 var insControl = targetDevice.Value as IDeviceControlRunUVSpectrum;
@@ -1372,11 +1367,11 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
                     args.SamplePreflight.Number, args.SamplePreflight.Position, args.SamplePreflight.InjectVolume);
                 if (!string.IsNullOrEmpty(invalidVials))
                 {
-                    _logger.LogMessage(EAuditLevel.WARNING, string.Format("({0}) Position : {1}", sampleInfo, invalidVials));
+                    _logger.LogMessage(EAuditLevel.Warning, string.Format("({0}) Position : {1}", sampleInfo, invalidVials));
                 }
                 if (!string.IsNullOrEmpty(invalidVolumes))
                 {
-                    _logger.LogMessage(EAuditLevel.WARNING, string.Format("({0}) Volume : {1}", sampleInfo, invalidVolumes));
+                    _logger.LogMessage(EAuditLevel.Warning, string.Format("({0}) Volume : {1}", sampleInfo, invalidVolumes));
                 }
             }
         }
@@ -1414,7 +1409,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
 
             if (!_process.CheckMethodXml(deviceMethodInfo.MethodXml))
             {
-                _logger.LogMessage(EAuditLevel.ERROR, Resources.Message.ERROR_CheckMethodValidation);
+                _logger.LogMessage(EAuditLevel.Error, Resources.Message.ERROR_CheckMethodValidation);
                 return "";
             }
 
@@ -1484,7 +1479,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
         private void OnLostCommunication(string message)
         {
             _isLostConnection = true;
-            _logger.LogMessage(EAuditLevel.CPU, message);
+            _logger.LogMessage(EAuditLevel.Error, message);
             // This unsubscribes the handler and disconnects all engines before the handler is
             // told. _handler must be set through SetLostCommunicationHandler before a link can be
             // lost.
@@ -1535,7 +1530,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             if (engine == null)
             {
                 _logger.LogMessage(
-                    EAuditLevel.CPU,
+                    EAuditLevel.Error,
                     "Direct control is not supported.");
 
                 return;
@@ -1550,7 +1545,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             engine.DoRequestResponse(request, out response, true);
             if (!CMSystemCheckControlData.ParseResponse(response, _logger))
             {
-                _logger.LogMessage(EAuditLevel.WARNING, Resources.Message.ERROR_SystemCheckIsNotStarted);
+                _logger.LogMessage(EAuditLevel.Warning, Resources.Message.ERROR_SystemCheckIsNotStarted);
             }
         }
 
@@ -1563,7 +1558,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             if (engine == null)
             {
                 _logger.LogMessage(
-                    EAuditLevel.CPU,
+                    EAuditLevel.Error,
                     "Direct control is not supported.");
 
                 return;
@@ -1576,7 +1571,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             engine.DoRequestResponse(request, out response, true);
             if (!CMSystemCheckControlData.ParseResponse(response, _logger))
             {
-                _logger.LogMessage(EAuditLevel.WARNING, Resources.Message.ERROR_FailedToStopSystemCheck);
+                _logger.LogMessage(EAuditLevel.Warning, Resources.Message.ERROR_FailedToStopSystemCheck);
             }
 
         }
@@ -1603,8 +1598,8 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
                     return false;
                 }
             }
-            else if (_deviceControl.ConnectionState != DDKConnectionState.CONNECTION_ESTABLISHED ||
-                _deviceControl.DDKRunState != DDKRunState.UNLOCKED)
+            else if (_deviceControl.ConnectionState != DDKConnectionState.Online ||
+                _deviceControl.DDKRunState != DDKRunState.Idle)
             {
                 return false;
             }
@@ -1638,7 +1633,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             // half a status.
             if (string.IsNullOrEmpty(timeTable) || string.IsNullOrEmpty(progress))
             {
-                _logger.LogMessage(EAuditLevel.CPU, "Fail to GetSystemCheckResult.");
+                _logger.LogMessage(EAuditLevel.Error, "Fail to GetSystemCheckResult.");
                 return new CMSystemCheckStatusData("", "");
             }
 
@@ -1655,7 +1650,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
 
             if (string.IsNullOrEmpty(result))
             {
-                _logger.LogMessage(EAuditLevel.CPU, "Fail to GetSystemCheckResult.");
+                _logger.LogMessage(EAuditLevel.Error, "Fail to GetSystemCheckResult.");
             }
 
             return result;

@@ -107,7 +107,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
                 return;
             }
 
-            _logger.LogMessage(EAuditLevel.eALFatal, Resources.Message.ERROR_InjectPositonNotAllowed); 
+            _logger.LogMessage(EAuditLevel.Abort, Resources.Message.ERROR_InjectPositonNotAllowed); 
         }
 
         private void VolumeProperty_OnPreflightSetProperty(SetPropertyEventArgs args)
@@ -117,7 +117,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
                 return;
             }
 
-            _logger.LogMessage(EAuditLevel.eALFatal, Resources.Message.ERROR_InjectVolumeNotAllowed); 
+            _logger.LogMessage(EAuditLevel.Abort, Resources.Message.ERROR_InjectVolumeNotAllowed); 
         }
 
         /// <summary>
@@ -136,14 +136,14 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             IIntParameterValue injectPositionParam = args.ParameterValue(args.Command.FindParameter("Position")) as IIntParameterValue;
             if (injectPositionParam != null)
             {
-                _logger.LogMessage(EAuditLevel.eALFatal, Resources.Message.ERROR_InjectPositonNotAllowed);
+                _logger.LogMessage(EAuditLevel.Abort, Resources.Message.ERROR_InjectPositonNotAllowed);
                 return;
             }
 
             IDoubleParameterValue injectVolumeParam = args.ParameterValue(args.Command.FindParameter("Volume")) as IDoubleParameterValue;
             if (injectVolumeParam != null)
             {
-                _logger.LogMessage(EAuditLevel.eALFatal, Resources.Message.ERROR_InjectVolumeNotAllowed);
+                _logger.LogMessage(EAuditLevel.Abort, Resources.Message.ERROR_InjectVolumeNotAllowed);
                 return;
             }
         }

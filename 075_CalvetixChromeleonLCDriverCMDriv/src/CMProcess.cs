@@ -208,7 +208,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             var errors = result.GetErrorResultList().SelectMany(item => item.GetErrorMessageList(item.DDKPropertyIDs.Select(id => CreateSymbolFullPath(id, item.IsInitial)).ToList()));
             foreach (var error in errors)
             {
-                _logger.LogMessage(EAuditLevel.Alert, error);
+                _logger.LogMessage(EAuditLevel.Error, error);
             }
         }
 

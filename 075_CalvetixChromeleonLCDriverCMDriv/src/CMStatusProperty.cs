@@ -60,7 +60,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             // value.
             if (stat == null)
             {
-                _logger.LogMessage(EAuditLevel.NORMAL, string.Format(Message.ERROR_FailedToGetProperty, DDKKey));
+                _logger.LogMessage(EAuditLevel.Message, string.Format(Message.ERROR_FailedToGetProperty, DDKKey));
                 return;
             }
             _updater.UpdateProperty(_property, stat);

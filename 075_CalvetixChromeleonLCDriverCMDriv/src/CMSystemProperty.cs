@@ -41,6 +41,13 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
 			// action is attached, never a set action.
 			return new CMSystemProperty(GetSystemPropertyName(propertyType), property, logger);
 		}
+		/// <summary>IsShutdown の値（1 = シャットダウン実行）</summary>
+		public enum IsShutdownValue { SHUTDOWN = 1 }
+		/// <summary>ManualAcquisition の値（1 = 有効）</summary>
+		public enum ManualAcquisitionValue { ENABLED = 1 }
+		/// <summary>OnlineFlow の値（1 = 有効）</summary>
+		public enum OnlineFlowValue { ENABLED = 1 }
+
 		public static string GetSystemPropertyName(EnumCMSystemProperty systemProperty)
 		{
 			return systemProperty.ToString();

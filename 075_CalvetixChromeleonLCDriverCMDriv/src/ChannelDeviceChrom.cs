@@ -76,7 +76,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             for (int i = 0; i < length; i++)
             {
                 // Times are converted with TimeFacotr2D before they reach the channel.
-                data[i] = new DataPointEx(time[i] * this.SignalInfo.TimeFacotr2D, chromData[i] * factor);
+                data[i] = new DataPointEx(time[i] * SignalInfo.TimeFacotr2D, chromData[i] * factor);
             }
             Channel.UpdateDataEx(data);
 
@@ -102,20 +102,20 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             // Signal?. is used because Signal may be the null that failed this test.
             if (Channel == null || Signal == null)
             {
-                Logger.LogMessage(EAuditLevel.Bug, $"There are invalid arguments in UpdateData.(trace number = {this.Signal?.TraceNum})");
+                Logger.LogMessage(EAuditLevel.Error, $"There are invalid arguments in UpdateData.(trace number = {this.Signal?.TraceNum})");
                 return false;
             }
 
             // A missing info object rejects the whole batch even when both arrays are present.
             if (traceDataInfo == null)
             {
-                Logger.LogMessage(EAuditLevel.Bug, $"There are invalid arguments in UpdateData).(trace number = {this.Signal.TraceNum})");
+                Logger.LogMessage(EAuditLevel.Error, $"There are invalid arguments in UpdateData).(trace number = {this.Signal.TraceNum})");
                 return false;
             }
 
             if (time == null || traceData == null)
             {
-                Logger.LogMessage(EAuditLevel.Bug, $"There are invalid arguments in UpdateData).(trace number = {this.Signal.TraceNum})");
+                Logger.LogMessage(EAuditLevel.Error, $"There are invalid arguments in UpdateData).(trace number = {this.Signal.TraceNum})");
                 return false;
             }
 
@@ -129,13 +129,13 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
         {
             // Filler points are added only while the channel is acquiring, never when stopped or
             // paused.
-            if (Channel.AcquisitionStateProperty.Value == (int)ChannelAcquisitionState.Stopped)
+            if (Channel.AcquisitionStateProperty.Value == (int)AcquisitionState.Stopped)
             {
                 return;
             }
 
             // UV only
-            if ((this.Channel.AcquisitionStateProperty.Value == (int)ChannelAcquisitionState.Paused))
+            if ((this.Channel.AcquisitionStateProperty.Value == (int)AcquisitionState.Paused))
             {
                 return;
             }

@@ -40,7 +40,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
 
             SendReceiveCommand command = new SendReceiveCommand(inputString);
             // Command types other than the three handled here give an empty string.
-            if (command.Command == SendReceiveCommandType.RequestResponse)
+            if (command.Command == SendReceiveCommandType.UCRequest)
             {
                 return RequestResponse(command.ModuleID, command.Argument);
             }
@@ -50,7 +50,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
                 {
                     return PerformAutoConfig(command.Argument);
                 }
-                if (command.Command == SendReceiveCommandType.DirectControl)
+                if (command.Command == SendReceiveCommandType.UCCommand)
                 {
                     return DoDirectControl(command.ModuleID, command.Argument);
                 }
@@ -80,11 +80,11 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             {
                 // Control-layer errors are logged at normal level and other errors at error level;
                 // both return an empty reply.
-                this._logger.LogMessage(EAuditLevel.NORMAL, ucex.Message, ucex);
+                this._logger.LogMessage(EAuditLevel.Message, ucex.Message, ucex);
             }
             catch (Exception ex)
             {
-                _logger.LogMessage(EAuditLevel.ERROR, ex.Message, ex);
+                _logger.LogMessage(EAuditLevel.Error, ex.Message, ex);
             }
             return string.Empty;
         }
@@ -104,11 +104,11 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             }
             catch (UCControlException ucex)
             {
-                this._logger.LogMessage(EAuditLevel.NORMAL, ucex.Message, ucex);
+                this._logger.LogMessage(EAuditLevel.Message, ucex.Message, ucex);
             }
             catch (Exception ex)
             {
-                _logger.LogMessage(EAuditLevel.ERROR, ex.Message, ex);
+                _logger.LogMessage(EAuditLevel.Error, ex.Message, ex);
             }
             // Direct control returns no data; callers always get an empty string.
             return string.Empty;
@@ -131,7 +131,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             }
             catch (Exception ex)
             {
-                _logger.LogMessage(EAuditLevel.ERROR, ex.Message, ex);
+                _logger.LogMessage(EAuditLevel.Error, ex.Message, ex);
                 // On failure the error text is returned inside the same XML result type, so the
                 // caller always gets XML back.
                 AutoConfiguration result = new AutoConfiguration(ex.Message);

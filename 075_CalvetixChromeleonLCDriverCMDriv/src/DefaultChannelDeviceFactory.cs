@@ -6,11 +6,10 @@ using Calvetix.UniversalControl.ControlInterfaces;
 using Calvetix.UniversalControl.UnifiedControlInterfaces;
 using Calvetix.ChromeleonLCDriver.AbstructInstrument;
 using Calvetix.ChromeleonLCDriver.DataConverter;
-using Calvetix.ChromeleonLCDriver.AbstructInstrument.DataConverter;
 using Calvetix.ChromeleonLCDriver.Infrastructure;
-using Calvetix.ChromeleonLCDriver.CMInfrastructure.RawDataDoctor;
 using Calvetix.ChromeleonLCDriver.InstrumentDomain;
 using Dionex.Chromeleon.DDK;
+using Dionex.Chromeleon.Symbols;
 using System;
 
 namespace Calvetix.ChromeleonLCDriver.CMDriver
@@ -90,7 +89,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
 
             foreach (ISignalSettings signal in signalsToMeasure)
             {
-                if (signal.Type == SignalType.Auxiliary)
+                if (signal.Type == SignalType.Aux)
                 {
                     // The auxiliary signal name is overwritten on the shared settings object
                     // before the channel is built, so the channel takes the generated name.

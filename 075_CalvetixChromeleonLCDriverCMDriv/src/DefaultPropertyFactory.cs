@@ -134,7 +134,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             ucProcessIF.SetConfigSettings(config.CBMConfiguration);
 
             var methodSettings = string.Empty;
-            var result = ucProcessIF.GetDefaultMethodSettings(out methodSettings);
+            ucProcessIF.GetDefaultMethodSettings(out methodSettings);
             // The default settings are applied only when the module returned a non-empty string.
             // The returned result code is ignored.
             if (!string.IsNullOrEmpty(methodSettings))
@@ -273,7 +273,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
                 //キーの取得
                 var result = resources.GetResourceProperty(target.ID, out keyValue);
                 // Resources that fail to read are skipped rather than aborting the whole list.
-                if (result.ResourceResult != EResourceResult.Successed)
+                if (result.ResourceResult != EResourceResult.OK)
                 {
                     continue;
                 }
@@ -297,7 +297,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
 
                 if (propertyCategory == PropertyCategory.Status)
                 {
-                    var monitoringProperty = new CMStatusProperty(new PropertyType(propertyCategory, PropertyOption.NeedsMonitoring), ddkProperty.Name, ddkProperty, target.ID, deviceControl, _updator, logger);
+                    var monitoringProperty = new CMStatusProperty(new PropertyType(propertyCategory, PropertyOption.NeedsMonitoring), ddkProperty.Name, ddkProperty, target.ID, deviceControl, _updator, logger, null);
                     properties.Add(monitoringProperty);
                 }
                 else if (propertyCategory == PropertyCategory.Config)
@@ -308,7 +308,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
                 else if (propertyCategory == PropertyCategory.Method)
                 {
                     //ReadNotを除くと落ちる。
-                    if (targetTest.AccessMode != eKeyIdentificationAccessModeTypes.ReadOnly && targetTest.AccessMode != eKeyIdentificationAccessModeTypes.ReadNot)
+                    if (targetTest.AccessMode != eKeyIdentificationAccessModeTypes.ReadOnly && targetTest.AccessMode != eKeyIdentificationAccessModeTypes.WriteOnly)
                     {
                         var methodCMProperty = new CMMethodProperty(ddkProperty.Name, ddkProperty, target.ID, logger);
                         properties.Add(methodCMProperty);
@@ -595,7 +595,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
                     cmProperty = new CMMethodProperty(ddkFullKey, property, ucKey, logger);
                     break;
                 case PropertyCategory.Status:
-                    cmProperty = new CMStatusProperty(new PropertyType(category, PropertyOption.NeedsMonitoring), ddkFullKey, property, ucKey, deviceControl, updator, logger);
+                    cmProperty = new CMStatusProperty(new PropertyType(category, PropertyOption.NeedsMonitoring), ddkFullKey, property, ucKey, deviceControl, updator, logger, null);
                     break;
                 case PropertyCategory.None:
                 case PropertyCategory.Other:

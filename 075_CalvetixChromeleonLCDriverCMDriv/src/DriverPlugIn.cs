@@ -165,7 +165,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
 		private void DDKOnInstrumentNameChanged(InstrumentNameChangedArgs args)
 		{
 			var instrumentName = (new InstrumentNameGetService()).GetInstrumentName(_ddk);
-			_logger.LogMessage(EAuditLevel.Information, string.Format("Instrument name changed to {0}", instrumentName));
+			_logger.LogMessage(EAuditLevel.Message, string.Format("Instrument name changed to {0}", instrumentName));
 			// The logger is rebuilt so later messages carry the new instrument name.
 			_logger = new DriverLogger(this, instrumentName, new AuditActionBeforeLogging(_ddk));
 		}

@@ -18,7 +18,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver {
 
         public void Execute(CommandEventArgs args) {
             if (_control == null) {
-                _logger.LogMessage(EAuditLevel.ERROR, "Device control was not set.");
+                _logger.LogMessage(EAuditLevel.Error, "Device control was not set.");
                 return;
             }
 
@@ -39,7 +39,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver {
 
             // Reached only for a manual context with no active manual run and no pre-execution
             // check.
-            _logger.LogMessage(EAuditLevel.TRACE_ERROR, Resources.Message.ERROR_ManualAcqOnOffNotAllowed);
+            _logger.LogMessage(EAuditLevel.Error, Resources.Message.ERROR_ManualAcqOnOffNotAllowed);
         }
     }
 }

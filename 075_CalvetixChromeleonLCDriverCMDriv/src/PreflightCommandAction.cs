@@ -36,7 +36,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
                 return;
             }
 
-            (args.RunContext.CustomData as RunContextData).AddManualExecutionAuditMessage(() => _logger.LogMessage(EAuditLevel.TRACE_ERROR, string.Format(Message.ERROR_ManualMethodPropertyExecution, args.Command.Name)));
+            (args.RunContext.CustomData as RunContextData).AddManualExecutionAuditMessage(() => _logger.LogMessage(EAuditLevel.Error, string.Format(Message.ERROR_ManualMethodPropertyExecution, args.Command.Name)));
         }
     }
 }

@@ -38,7 +38,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             {
                 // Logged as ERROR so the ready check fails. Other contexts are accepted without a
                 // message.
-                _logger.LogMessage(EAuditLevel.ERROR, string.Format(Message.ERROR_InvalidScriptIsSet, args.Command.Name));
+                _logger.LogMessage(EAuditLevel.Error, string.Format(Message.ERROR_InvalidScriptIsSet, args.Command.Name));
                 return;
             }
         }

@@ -35,7 +35,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             if (args.RunContext.IsReadyCheck && args.RunContext.IsSample)
             {
                 // Logged as ERROR, which makes the ready check report the script as invalid.
-                _logger.LogMessage(EAuditLevel.ERROR, string.Format(Message.ERROR_InvalidScriptIsSet, args.Property.Name));
+                _logger.LogMessage(EAuditLevel.Error, string.Format(Message.ERROR_InvalidScriptIsSet, args.Property.Name));
                 return;
             }
         }

@@ -35,7 +35,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver {
                 return;
             }
 
-            (args.RunContext.CustomData as RunContextData).AddManualExecutionAuditMessage(() => _logger.LogMessage(EAuditLevel.TRACE_ERROR, string.Format(Message.ERROR_ManualMethodPropertyExecution, args.Property.Name)));
+            (args.RunContext.CustomData as RunContextData).AddManualExecutionAuditMessage(() => _logger.LogMessage(EAuditLevel.Error, string.Format(Message.ERROR_ManualMethodPropertyExecution, args.Property.Name)));
         }
 
         /// <summary>
@@ -60,7 +60,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver {
             // Exact match against the named values, e.g. with names for 0 and 1, a value of 2 is
             // rejected.
             if(new List<INamedInt>((args.Property.ValueType as ITypeInt).NamedValues).FirstOrDefault(m=> m.Value == intArgs.NewValue.Value) == null) {
-                _logger.LogMessage(EAuditLevel.TRACE_ERROR, string.Format(Message.ERROR_UnkownSymbol, intArgs.NewValue.Value, intArgs.Property.Name));
+                _logger.LogMessage(EAuditLevel.Error, string.Format(Message.ERROR_UnkownSymbol, intArgs.NewValue.Value, intArgs.Property.Name));
                 return false;
             }
 

@@ -46,7 +46,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
                 return;
             }
 
-            (args.RunContext.CustomData as RunContextData).AddManualExecutionAuditMessage(() => _logger.LogMessage(EAuditLevel.TRACE_ERROR, string.Format(Message.ERROR_ManualMethodPropertyExecution, args.Property.Name)));
+            (args.RunContext.CustomData as RunContextData).AddManualExecutionAuditMessage(() => _logger.LogMessage(EAuditLevel.Error, string.Format(Message.ERROR_ManualMethodPropertyExecution, args.Property.Name)));
         }
 
         private bool CheckPossibleValues(SetPropertyEventArgs args)
@@ -82,7 +82,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             // does not match 1.0.
             if (new List<INamedDouble>(type.NamedValues).FirstOrDefault(m => m.Value == doubleArgs.NewValue.Value) == null)
             {
-                _logger.LogMessage(EAuditLevel.TRACE_ERROR, String.Format(Message.ERROR_UnkownSymbol, doubleArgs.NewValue.Value, doubleArgs.Property.Name));
+                _logger.LogMessage(EAuditLevel.Error, String.Format(Message.ERROR_UnkownSymbol, doubleArgs.NewValue.Value, doubleArgs.Property.Name));
                 return false;
             }
 

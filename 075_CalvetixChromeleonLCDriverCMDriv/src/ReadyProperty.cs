@@ -78,9 +78,9 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver {
 					return;
 				}
 
-				// Recomputed only while in the RUN_INVALID state; in other run states the value
+				// Recomputed only while in the Idle state; in other run states the value
 				// stays as last pushed through Update(bool).
-				if(control.DDKRunState == DDKRunState.RUN_INVALID) {
+				if(control.DDKRunState == DDKRunState.Idle) {
 					_ddkProperty.Update(control.IsReadyForRun() ? 1 : 0);
 				}
             }

@@ -26,14 +26,14 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver {
 
 		public void Execute(CommandEventArgs args) {
 			if (_device == null) {
-				_logger.LogMessage(EAuditLevel.INFORM, "Module not supported Reset command.");
+				_logger.LogMessage(EAuditLevel.Message, "Module not supported Reset command.");
 				return;
 			}
 
 			// The audit message is written after Reset returns; if Reset throws, no message is
 			// logged.
 			_device.Reset();
-			_logger.LogMessage(EAuditLevel.INFORM, Message.COMMAND_OnReset);
+			_logger.LogMessage(EAuditLevel.Message, Message.COMMAND_OnReset);
 		}
 	}
 }

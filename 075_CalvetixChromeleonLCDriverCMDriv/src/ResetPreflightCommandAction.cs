@@ -20,17 +20,17 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver {
 
 			//シーケンスからの実行はありえない
 			if(args.RunContext.IsReadyCheck && args.RunContext.IsSample) {
-				_logger.LogMessage(EAuditLevel.ERROR, string.Format(Message.ERROR_InvalidScriptIsSet, args.Command.Name));
+				_logger.LogMessage(EAuditLevel.Error, string.Format(Message.ERROR_InvalidScriptIsSet, args.Command.Name));
 				return;
 			}
 			//マニュアル以外では実行できない
 			if(!args.RunContext.IsManual) {
-				_logger.LogMessage(EAuditLevel.ERROR, string.Format(Message.ERROR_ManualMethodPropertyExecution, args.Command.Name));
+				_logger.LogMessage(EAuditLevel.Error, string.Format(Message.ERROR_ManualMethodPropertyExecution, args.Command.Name));
 				return;
 			}
 
 			// A valid manual Reset still gets a warning during the preflight check.
-			_logger.LogMessage(EAuditLevel.WARNING, Message.WARNING_PreflightResetCommand);
+			_logger.LogMessage(EAuditLevel.Warning, Message.WARNING_PreflightResetCommand);
 			//プリフライトチェックで警告をだす
 		}
 	}

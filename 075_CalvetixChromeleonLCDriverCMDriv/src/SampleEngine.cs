@@ -57,7 +57,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
                 {
                     return false;
                 }
-                if (_threadState != DDKRunState.Idel)
+                if (_threadState != DDKRunState.Idle)
                 {
                     return false;
                 }
@@ -110,7 +110,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
                 _abortSample = false;
                 _currentSample = null;
                 _nextSample = null;
-                ThreadState = DDKRunState.Idel;
+                ThreadState = DDKRunState.Idle;
             }
         }
 
@@ -176,10 +176,10 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
         {
             if (_nextSample != null)
             {
-                _logger.LogMessage(EAuditLevel.System, Message.ERROR_RunIsInProgress);
+                _logger.LogMessage(EAuditLevel.Error, Message.ERROR_RunIsInProgress);
                 return;
             }
-            if (sampleEntry.SampleType == SampleType.Monitor && _currentSample != null)
+            if (sampleEntry.SampleType == SampleType.ManualRun && _currentSample != null)
             {
                 _logger.LogMessage(EAuditLevel.Warning, Message.Message_MonitorIsRunning);
                 return;
@@ -219,7 +219,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
 
                     switch (_threadState)
                     {
-                        case DDKRunState.Idel:
+                        case DDKRunState.Idle:
                             if (_nextSample != null)
                             {
                                 ThreadState = DDKRunState.RunTriggered;
@@ -272,7 +272,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
                                 // AcquireSample returns true only after the state reaches
                                 // Complete, so this branch waits only when that state is undone by
                                 // some other path.
-                                if (_currentSample.State == SampleState.Downloading || _currentSample.State == SampleState.Running)
+                                if (_currentSample.State == SampleState.Preparing || _currentSample.State == SampleState.Running)
                                 {
                                     Thread.Sleep(THREAD_SLEEP_TIME_ACQUIRE_SIGNAL);
                                     continue;
@@ -286,7 +286,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
                                 _control.SetDelayTermination(false);
                                 _logger.Trace("Finishe sample run. Thread state:Running -> Idel");
                                 TraceEngineInfos("at end of SampleThread Running state.");
-                                ThreadState = DDKRunState.Idel;
+                                ThreadState = DDKRunState.Idle;
                             }
                             else
                             {
@@ -304,7 +304,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             catch (System.Exception exception)
             {
                 _control.AbortRun();
-                _logger.LogMessage(EAuditLevel.System, Message.ERROR_Fatal, exception);
+                _logger.LogMessage(EAuditLevel.Error, Message.ERROR_Fatal, exception);
             }
             _logger.Trace("Sample engine thread is stopped.");
         }
@@ -322,7 +322,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
 
                 if (count < 0)
                 {
-                    _logger.LogMessage(EAuditLevel.System, Message.ERROR_FailedToAbortRun);
+                    _logger.LogMessage(EAuditLevel.Error, Message.ERROR_FailedToAbortRun);
                     break;
                 }
                 Thread.Sleep(THREAD_SLEEP_TIME_DEVICE_INITIALIZED);
@@ -343,7 +343,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             _control.SetDelayTermination(false);
             TraceEngineInfos("at SampleThread Aborted state.");
             _logger.Trace("Aborted sample run. Thread state:Aborted -> Idel");
-            ThreadState = DDKRunState.Idel;
+            ThreadState = DDKRunState.Idle;
         }
 
         /// <summary>
@@ -446,7 +446,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
                 _logger.Trace("lock sample engine at AcquireSignals.");
                 lock (this)
                 {
-                    _currentSample.State = SampleState.Complete;
+                    _currentSample.State = SampleState.Finishing;
                 }
                 _logger.Trace("unlock sample engine at AcquireSignals.");
                 _control.AcquisitionIsComplete();
@@ -498,7 +498,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             try
             {
                 _logger.Trace("Start Preparing sample. _currentSample.ID:" + _currentSample.ID);
-                _currentSample.State = SampleState.Downloading;
+                _currentSample.State = SampleState.Preparing;
                
                 // The remote-start flag is cleared before initialization, so a leftover start
                 // signal cannot trigger this run.
@@ -519,7 +519,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             }
             catch (UCControlException e)
             {
-                _logger.LogMessage(EAuditLevel.System, e.Message, e);
+                _logger.LogMessage(EAuditLevel.Error, e.Message, e);
                 return false;
             }
             return true;
@@ -530,7 +530,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             _logger.Trace("Start initializing device for run.");
 
             _control.InitializeDeviceForRun(_currentSample.InitializedDeviceFlag);
-            _logger.LogMessage(EAuditLevel.Trace, "Initializing Run ...");
+            _logger.LogMessage(EAuditLevel.Debug, "Initializing Run ...");
 
             _logger.Trace("Waiting for 'IsDeviceInitializedForRun()' ... _currentSample.ID:" + _currentSample.ID);
             TraceEngineInfos("Start WaitForDeviceInitializedForRun.");
@@ -545,8 +545,8 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
                 if (count <= 0)
                 {
                     string message = string.Format("Error starting run (IsDeviceInitializedForRun() returned false for more than {0} sec)", TIME_OUT_LIMIT_DEVICE_INITIALIZED);
-                    _logger.LogMessage(EAuditLevel.Trace, message);
-                    _logger.LogMessage(EAuditLevel.System, Message.ERROR_FailedToDeviceInitializedForRun);
+                    _logger.LogMessage(EAuditLevel.Debug, message);
+                    _logger.LogMessage(EAuditLevel.Error, Message.ERROR_FailedToDeviceInitializedForRun);
                     return false;
                 }
                 Thread.Sleep(THREAD_SLEEP_TIME_DEVICE_INITIALIZED);
@@ -598,7 +598,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             }
             catch (UCControlException e)
             {
-                _logger.LogMessage(EAuditLevel.System, "control exception is occurred in cbm driver when executing sample.", e);
+                _logger.LogMessage(EAuditLevel.Error, "control exception is occurred in cbm driver when executing sample.", e);
                 return false;
             }
             return true;
@@ -613,7 +613,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             }
 
             _logger.Trace("Start Executing sample. _currentSample.ID:" + _currentSample.ID);
-            if (_currentSample.SampleType == SampleType.Injector)
+            if (_currentSample.SampleType == SampleType.Injection)
             {
                 // This assumes the injector sample has at least one injector. The factory always
                 // builds exactly one.
@@ -663,7 +663,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
                 }
                 // Completion needs two things: the acquisition has finished, and the device
                 // reports that its run is complete.
-                if (_currentSample.State == SampleState.Complete)
+                if (_currentSample.State == SampleState.Finishing)
                 {
                     if (_control.IsDeviceRunComplete())
                     {
@@ -732,7 +732,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
                 return;
             }
             TraceEngineInfos("at OnSampleEndorClockStop");
-            if (_currentSample.State == SampleState.Downloading)
+            if (_currentSample.State == SampleState.Preparing)
             {
                 _logger.LogMessage(EAuditLevel.Error, Message.ERROR_OnSampleEndDuringPrepareDeviceRun);
                 AbortRun();

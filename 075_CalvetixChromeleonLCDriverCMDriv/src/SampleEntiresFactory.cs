@@ -73,17 +73,17 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
         {
             if (((IBatchEntryPreflight)sample).RunContext.IsManual == true)
             {
-                return InstrumentDomain.SampleType.Monitor;
+                return InstrumentDomain.SampleType.ManualRun;
             }
             if (sample.SampleType == Dionex.Chromeleon.Symbols.SampleType.Blank)
             {
-                return InstrumentDomain.SampleType.Blank;
+                return InstrumentDomain.SampleType.BlankRun;
             }
             if (UseManualInjector(((IBatchEntryPreflight)sample).RunContext.ProgramSteps, config, remoteStartPort))
             {
-                return InstrumentDomain.SampleType.Manual;
+                return InstrumentDomain.SampleType.ManualInjection;
             }
-            return InstrumentDomain.SampleType.Injector;
+            return InstrumentDomain.SampleType.Injection;
         }
 
         /// <summary>

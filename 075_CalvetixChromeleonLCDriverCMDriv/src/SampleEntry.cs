@@ -73,7 +73,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
 		/// <returns>オンラインフローのため、サンプルエントリー</returns>
 		public static SampleEntry CreateEntryForOnlineFlow(SystemMethodInfo methodInfo)
 		{
-			return new SampleEntry("", 0, methodInfo, new UCInjectionInfo(), SampleType.OnlineFlow, UCInitializedDeviceFlags.NormalRun());
+			return new SampleEntry("", 0, methodInfo, new UCInjectionInfo(), SampleType.BlankRun, UCInitializedDeviceFlags.NormalRun());
 		}
 
 		/// <summary>
@@ -81,7 +81,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
 		/// </summary>
 		public static SampleEntry CreateEntryForCheck(int number, SystemMethodInfo methodInfo)
 		{
-			return new SampleEntry("", number, methodInfo, new UCInjectionInfo(), SampleType.Check, UCInitializedDeviceFlags.NormalRun());
+			return new SampleEntry("", number, methodInfo, new UCInjectionInfo(), SampleType.BlankRun, UCInitializedDeviceFlags.NormalRun());
 		}
 
 		#endregion Methods of instance creation
@@ -107,7 +107,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
 			IsSystemIsReadyForRunTriggered = false;
 
 			EnableOverlapInjection = false;
-			State = SampleState.Unknown;
+			State = SampleState.None;
 		}
 
 		/// <summary>

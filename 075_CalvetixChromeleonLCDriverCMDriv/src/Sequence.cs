@@ -51,15 +51,15 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
         {
             if (sequenceProcessInfo.FullSequenceDownloadEnabled)
             {
-                return SequenceProcessModes.FullSequenceDownloadForExecuting;
+                return SequenceProcessModes.FullSequenceDownload;
             }
             else if(sequenceProcessInfo.OverlapEnabled)
             {
-                return SequenceProcessModes.Overlap;
+                return SequenceProcessModes.NextSampleOverlap;
             }
             else
             {
-                return SequenceProcessModes.OneByOne;
+                return SequenceProcessModes.NormalSequence;
             }
         }
 
@@ -82,7 +82,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
 
             _state = SequenceState.Scheduled;
 
-            if(_sequenceProcessModes == SequenceProcessModes.FullSequenceDownloadForExecuting)
+            if(_sequenceProcessModes == SequenceProcessModes.FullSequenceDownload)
             {
                 LockAllSamples();
             }
@@ -118,7 +118,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
         /// </summary>
         private bool CanOverlap(SequenceProcessModes sequenceProcessMode, SampleEntry previousEntry, SampleEntry currentEntry)
         {
-            if(sequenceProcessMode == SequenceProcessModes.OneByOne)
+            if(sequenceProcessMode == SequenceProcessModes.NormalSequence)
             {
                 return false;
             }
@@ -186,7 +186,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             {
                 if (_aborted)
                 {
-                    _logger.LogMessage(EAuditLevel.Info, "Sequence run is aborted while pre sequence phase.");
+                    _logger.LogMessage(EAuditLevel.Message, "Sequence run is aborted while pre sequence phase.");
                     return;
                 }
                 Thread.Sleep(THREAD_SLEEP_TIME_INITIALIZE_SEQUENCE);
@@ -199,7 +199,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             {
                 if (_aborted)
                 {
-                    _logger.LogMessage(EAuditLevel.Info, "Sequence run is aborted while pre sequence phase.");
+                    _logger.LogMessage(EAuditLevel.Message, "Sequence run is aborted while pre sequence phase.");
                     return;
                 }
                 Thread.Sleep(THREAD_SLEEP_TIME_INITIALIZE_SEQUENCE);
@@ -258,7 +258,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             {
                 if (_aborted)
                 {
-                    _logger.LogMessage(EAuditLevel.Info, "Sequence run is aborted while post sequence phase.");
+                    _logger.LogMessage(EAuditLevel.Message, "Sequence run is aborted while post sequence phase.");
                     return;
                 }
                 Thread.Sleep(THREAD_SLEEP_TIME_INITIALIZE_SEQUENCE);
@@ -271,7 +271,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             {
                 if (_aborted)
                 {
-                    _logger.LogMessage(EAuditLevel.Info, "Sequence run is aborted while post sequence phase.");
+                    _logger.LogMessage(EAuditLevel.Message, "Sequence run is aborted while post sequence phase.");
                     return;
                 }
                 Thread.Sleep(THREAD_SLEEP_TIME_INITIALIZE_SEQUENCE);
@@ -323,7 +323,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
         {
             _sequencePreflight = sequencePreflight;
 
-            if (_sequenceProcessModes == SequenceProcessModes.FullSequenceDownloadForExecuting)
+            if (_sequenceProcessModes == SequenceProcessModes.FullSequenceDownload)
             {
                 LockAllSamples();
             }

@@ -269,12 +269,12 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
         /// </summary>
         public void UpdateDummyData()
         {
-            if(_channel.AcquisitionStateProperty.Value == (int)enACQState.PowerSaving)
+            if(_channel.AcquisitionStateProperty.Value == (int)AcquisitionState.PowerSaving)
             {
                 return;
             }
 
-            if(_channel.AcquisitionStateProperty.Value == (int)enACQState.Busy)
+            if(_channel.AcquisitionStateProperty.Value == (int)AcquisitionState.Busy)
             {
                 return;
             }

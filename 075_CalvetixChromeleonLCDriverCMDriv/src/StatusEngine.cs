@@ -100,7 +100,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
                 }
                 catch (Exception ex)
                 {
-                    _logger.LogMessage(EAuditLevel.ERROR, Message.ERROR_ExceptionInStatusThread, ex);
+                    _logger.LogMessage(EAuditLevel.Error, Message.ERROR_ExceptionInStatusThread, ex);
                     // Any exception from a status update ends polling for good; the thread is not
                     // restarted.
                     break;

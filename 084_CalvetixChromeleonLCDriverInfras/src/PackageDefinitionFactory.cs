@@ -26,13 +26,17 @@ namespace Calvetix.ChromeleonLCDriver.Infrastructure
         /// </summary>
         public static IPackageDefinition GetPackage(string packageKey)
         {
-            if (_definitionList.ContainsKey(packageKey))
-                return _definitionList[packageKey];
+            // The driver's status and control threads ask too: one at a time fills the cache.
+            lock (_definitionList)
+            {
+                if (_definitionList.ContainsKey(packageKey))
+                    return _definitionList[packageKey];
 
-            var packageDefinition = Create(packageKey);
-            _definitionList[packageKey] = packageDefinition;
+                var packageDefinition = Create(packageKey);
+                _definitionList[packageKey] = packageDefinition;
 
-            return packageDefinition;
+                return packageDefinition;
+            }
         }
 
         private static IPackageDefinition Create(string packageKey)

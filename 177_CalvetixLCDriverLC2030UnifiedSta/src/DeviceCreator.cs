@@ -84,8 +84,8 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
         {
             // SubController2 is the result when the Type node holds a name the enum does not
             // define, and then the port becomes Slot1 below.
-            componentID = EnumComponentID.SubController2;
-            port = EnumModulePort.none;
+            componentID = EnumComponentID.SUBCONB;
+            port = EnumModulePort.A;
             XmlDocument xmlDocument = new XmlDocument();
             try
             {
@@ -109,8 +109,8 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
                 // decided by type.
                 switch (componentID)
                 {
-                    case Calvetix.LCDriver.CommonData.EnumComponentID.UVD:
-                    case Calvetix.LCDriver.CommonData.EnumComponentID.FLD:
+                    case Calvetix.LCDriver.CommonData.EnumComponentID.UV:
+                    case Calvetix.LCDriver.CommonData.EnumComponentID.RF:
                     case Calvetix.LCDriver.CommonData.EnumComponentID.RID:
                         {
                             // UVD, FLD and RID each name their own slot, so the port comes from
@@ -123,7 +123,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
                         }
                         break;
 
-                    case Calvetix.LCDriver.CommonData.EnumComponentID.Analog:
+                    case Calvetix.LCDriver.CommonData.EnumComponentID.AD:
                         {
                             string modelItem = xmlDocument.DocumentElement.SelectSingleNode("//Model").InnerText;
                             // An unknown model text leaves the port at its earlier value, which is
@@ -136,16 +136,16 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
                                     case Calvetix.LCDriver.CommonData.EnumAnalogType.AD1:
                                         break;
 
-                                    case Calvetix.LCDriver.CommonData.EnumAnalogType.A1:
+                                    case Calvetix.LCDriver.CommonData.EnumAnalogType.Unknown:
                                         {
                                             // ポート割り当てなし
-                                            port = EnumModulePort.none;
+                                            port = EnumModulePort.A;
                                         }
                                         break;
 
-                                    case Calvetix.LCDriver.CommonData.EnumAnalogType.A2:
+                                    case Calvetix.LCDriver.CommonData.EnumAnalogType.AD2:
                                         {
-                                            port = EnumModulePort.Slot1;
+                                            port = EnumModulePort.B;
                                         }
                                         break;
 
@@ -158,24 +158,24 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
                         
                     // SubController always takes no port and SubController2 always takes Slot1,
                     // whatever the XML says.
-                    case Calvetix.LCDriver.CommonData.EnumComponentID.SubController:
+                    case Calvetix.LCDriver.CommonData.EnumComponentID.SUBCON:
                         {
                             // Sub Controller 
-                            port = EnumModulePort.none;
+                            port = EnumModulePort.A;
                         }
                         break;
 
-                    case Calvetix.LCDriver.CommonData.EnumComponentID.SubController2:
+                    case Calvetix.LCDriver.CommonData.EnumComponentID.SUBCONB:
                         {
                             // Sub Controller 2
-                            port = EnumModulePort.Slot1;
+                            port = EnumModulePort.B;
                         }
                         break;
 
                     // Pumps, autosampler, oven, system controller and PDA have no port.
                     default:
                         {
-                            port = EnumModulePort.none;
+                            port = EnumModulePort.A;
                         }
                         break;
 
@@ -259,7 +259,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
 
             switch (componentID)
             {
-                case Calvetix.LCDriver.CommonData.EnumComponentID.SystemController:
+                case Calvetix.LCDriver.CommonData.EnumComponentID.SYSCON:
                     assemblyName = AssemblyName_SystemController;
 
                     // Only this exact, case-sensitive system type string selects the OEM panel
@@ -275,31 +275,31 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
                     break;
 
                 // All low-pressure gradient pump variants share one pump panel class.
-                case Calvetix.LCDriver.CommonData.EnumComponentID.LPGP_LowPressureGradientPump:
-                case Calvetix.LCDriver.CommonData.EnumComponentID.LPGP_LowPressureGradientPump_Slot1Module:
-                case Calvetix.LCDriver.CommonData.EnumComponentID.LPGP_LowPressureGradientPump_Slot1Left:
-                case Calvetix.LCDriver.CommonData.EnumComponentID.LPGP_LowPressureGradientPump_Slot1Right:
-                case Calvetix.LCDriver.CommonData.EnumComponentID.LPGP_LowPressureGradientPump_NimModule:
+                case Calvetix.LCDriver.CommonData.EnumComponentID.PUMP:
+                case Calvetix.LCDriver.CommonData.EnumComponentID.LPGE:
+                case Calvetix.LCDriver.CommonData.EnumComponentID.ISO:
+                case Calvetix.LCDriver.CommonData.EnumComponentID.BGE:
+                case Calvetix.LCDriver.CommonData.EnumComponentID.TGE:
                     assemblyName = AssemblyName_Pump;
                     className = string.Format("{0}.{1}", NameSpace_Pump, ClassName_StatusUI);
                     break;
 
-                case Calvetix.LCDriver.CommonData.EnumComponentID.Autosampler:
+                case Calvetix.LCDriver.CommonData.EnumComponentID.SAMPLER:
                     assemblyName = AssemblyName_Autosampler;
                     className = string.Format("{0}.{1}", NameSpace_Autosampler, ClassName_StatusUI);
                     break;
 
-                case Calvetix.LCDriver.CommonData.EnumComponentID.Oven:
+                case Calvetix.LCDriver.CommonData.EnumComponentID.OVEN:
                     assemblyName = AssemblyName_Oven;
                     className = string.Format("{0}.{1}", NameSpace_Oven, ClassName_StatusUI);
                     break;
 
-                case Calvetix.LCDriver.CommonData.EnumComponentID.UVD:
+                case Calvetix.LCDriver.CommonData.EnumComponentID.UV:
                     assemblyName = AssemblyName_UVD;
                     className = string.Format("{0}.{1}", NameSpace_UVD, ClassName_StatusUI);
                     break;
 
-                case Calvetix.LCDriver.CommonData.EnumComponentID.FLD:
+                case Calvetix.LCDriver.CommonData.EnumComponentID.RF:
                     assemblyName = AssemblyName_FLD;
                     className = string.Format("{0}.{1}", NameSpace_FLD, ClassName_StatusUI);
                     break;
@@ -309,15 +309,15 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
                     className = string.Format("{0}.{1}", NameSpace_RID, ClassName_StatusUI);
                     break;
 
-                case Calvetix.LCDriver.CommonData.EnumComponentID.Analog:
+                case Calvetix.LCDriver.CommonData.EnumComponentID.AD:
                     assemblyName = AssemblyName_Analog;
                     className = string.Format("{0}.{1}", NameSpace_Analog, ClassName_StatusUI);
                     break;
 
                 // Both sub-controller kinds use the same assembly and class; they differ only by
                 // the port chosen in GetComponentID.
-                case Calvetix.LCDriver.CommonData.EnumComponentID.SubController:
-                case Calvetix.LCDriver.CommonData.EnumComponentID.SubController2:
+                case Calvetix.LCDriver.CommonData.EnumComponentID.SUBCON:
+                case Calvetix.LCDriver.CommonData.EnumComponentID.SUBCONB:
                     assemblyName = AssemblyName_Subcontroller;
                     className = string.Format("{0}.{1}", NameSpace_Subcontroller, ClassName_StatusUI);
                     break;

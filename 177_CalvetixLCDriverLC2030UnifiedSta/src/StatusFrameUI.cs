@@ -85,7 +85,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
             }
 
             // ポンプ or ミキサ
-            if ((ComponentID == EnumComponentID.Pump) || (ComponentID == EnumComponentID.Mixer))
+            if ((ComponentID == EnumComponentID.PUMP) || (ComponentID == EnumComponentID.LPGE))
             {
                 // Format turns a null CurrentKey into an empty string, so ContainsKey does not
                 // throw here.
@@ -112,7 +112,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
                 _ultraPictureBorder.BringToFront();
 
                 // 残りのコンボを表示
-                string remainingKey = string.Format("{0}", EnumModulePort.ModulePort2);
+                string remainingKey = string.Format("{0}", EnumModulePort.B);
                 // The ModulePort2 entry goes under the separator whatever CurrentKey is.
                 if (StatusUIList.ContainsKey(remainingKey))
                 {
@@ -145,7 +145,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
                     if (_currentKey == ChangedDetectorEventArgs.EnumDetectorType.AnalogInput.ToString())  // アナログ入力
                     {
                         // ポート0のAnalogInputを取得し表示
-                        string key = string.Format("{0}_{1}", _currentKey, EnumModulePort.ModulePort1);
+                        string key = string.Format("{0}_{1}", _currentKey, EnumModulePort.A);
                         this.Controls.Clear();
                         bool isPort1ControlAdded = false;
                         if (StatusUIList.ContainsKey(key))
@@ -158,7 +158,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
                         }
 
                         // ポート1のAnalogInputを取得し表示
-                        string key2 = string.Format("{0}_{1}", _currentKey, EnumModulePort.ModulePort2);
+                        string key2 = string.Format("{0}_{1}", _currentKey, EnumModulePort.B);
                         if (StatusUIList.ContainsKey(key2))
                         {
                             // The separator appears only between two ports. A lone port 2 sits at
@@ -200,7 +200,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
                     else
                     {
                         // ポート0の検出器ステータスUIを取得し表示
-                        string key = string.Format("{0}_{1}", _currentKey, EnumModulePort.ModulePort1);
+                        string key = string.Format("{0}_{1}", _currentKey, EnumModulePort.A);
                         // If port 1 is missing, port 2 is still shown, alone at the top.
                         if (StatusUIList.ContainsKey(key) == false)
                         {
@@ -221,7 +221,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
                         }
 
                         // ポート1の検出器ステータスUIを取得し表示
-                        string key2 = string.Format("{0}_{1}", _currentKey, EnumModulePort.ModulePort2);
+                        string key2 = string.Format("{0}_{1}", _currentKey, EnumModulePort.B);
                         if (StatusUIList.ContainsKey(key2))
                         {
                             UserControl detector2Status = StatusUIList[key2];

@@ -201,7 +201,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
                                   new CloseEventHandler(_actionSystemCheck_Closed),
                                   new RequestResponseEventHandler(_actionSystemCheck_RequestResponse));
             }
-            else if(action == EnumActionType.AutoPurge)
+            else if(action == EnumActionType.Autopurge)
             {
                 RemoveActionEvent(_actionAutoPurge,
                                   new ObjectChangedEventHandler(_actionAutoPurge_Changed),
@@ -226,13 +226,13 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
                     new ObjectChangedEventHandler(_actionConnect_Changed),
                     new RequestResponseEventHandler(_actionDisconnect_RequestResponse));
             }
-            else if(action == EnumActionType.MainPowerOn)
+            else if(action == EnumActionType.InstrumentOn)
             {
                 RemoveActionEvent(_actionInstrumentOn,
                                   new ObjectChangedEventHandler(_actionMInstrument_Changed),
                                   new RequestResponseEventHandler(_actionInstrumentOn_RequestResponse));
             }
-            else if(action == EnumActionType.MainPowerOff)
+            else if(action == EnumActionType.InstrumentOff)
             {
                 RemoveActionEvent(_actionInstrumentOff,
                                   new ObjectChangedEventHandler(_actionMInstrument_Changed),
@@ -478,7 +478,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
                                    new CloseEventHandler(_actionSystemCheck_Closed),
                                    new RequestResponseEventHandler(_actionSystemCheck_RequestResponse));
                     break;
-                case EnumActionType.AutoPurge:
+                case EnumActionType.Autopurge:
                     this._actionAutoPurge = actionItemUI;
                     AddActionEvent(_actionAutoPurge,
                                    new ObjectChangedEventHandler(_actionAutoPurge_Changed),
@@ -503,23 +503,23 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
                                    new ObjectChangedEventHandler(_actionConnect_Changed),
                                    new RequestResponseEventHandler(_actionDisconnect_RequestResponse));
                     break;
-                case EnumActionType.LampOn:
-                case EnumActionType.LampOff:
-                case EnumActionType.PdaSample:
-                case EnumActionType.PdaStatus:
+                case EnumActionType.PumpOn:
+                case EnumActionType.PumpOff:
+                case EnumActionType.OvenOn:
+                case EnumActionType.OvenOff:
                     // These types are only stored for GetAction and status updates; no events are
                     // attached to them. Dictionary.Add throws ArgumentException if the same type
                     // is registered twice, and ClearActionEvent does not remove entries here.
                     this._actionList.Add(actionType, actionBase);
                     break;
-                case EnumActionType.MainPowerOff:
+                case EnumActionType.InstrumentOff:
                     this._actionInstrumentOff = actionItemUI;
                     AddActionEvent(_actionInstrumentOff,
                                    new ObjectChangedEventHandler(_actionMInstrument_Changed),
                                    new CloseEventHandler(_actionInstrumentOff_Closed),
                                    new RequestResponseEventHandler(_actionInstrumentOff_RequestResponse));
                     break;
-                case EnumActionType.MainPowerOn:
+                case EnumActionType.InstrumentOn:
                     this._actionInstrumentOn = actionItemAction;
                     AddActionEvent(_actionInstrumentOn,
                                    new ObjectChangedEventHandler(_actionMInstrument_Changed),
@@ -758,7 +758,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
             }
 
             // やり直し時に，実行中ならば手前に出す
-            if (itemUI.Mode == EUIMode.Modaless)
+            if (itemUI.Mode == EUIMode.NonModal)
             {
                 // すでに表示されているならば手前に出してreturn
                 if (_modalessActionUI.ContainsKey(itemUI.ID))
@@ -787,7 +787,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
                 // modal request opens a new window.
                 actionUI.ShowDialog();
             }
-            else if (itemUI.Mode == EUIMode.Modaless)
+            else if (itemUI.Mode == EUIMode.NonModal)
             {
                 // The window is recorded after Show, keyed by the action ID. This is the same key
                 // that the close handlers and the check above look up.
@@ -1168,7 +1168,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
                 RequestResponseCalled(this, new RequestResponseEventArgs(
                     false,
                     xmlData,
-                    null, 										//アクション
+                    (IUCGenericIFCommonControl)null, 			//アクション
                     DeviceNumber));
             }
         }

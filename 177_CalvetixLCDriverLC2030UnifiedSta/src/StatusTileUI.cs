@@ -355,8 +355,8 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
 			{
 				// With data, only READY and NOINJECTION_READY request a connect; every other
 				// status requests a disconnect.
-				isConnect = _statusTileData.StatusIndicateData.SystemStatus == EnumSystemStatus.READY
-					|| _statusTileData.StatusIndicateData.SystemStatus == EnumSystemStatus.NOINJECTION_READY;
+				isConnect = _statusTileData.StatusIndicateData.SystemStatus == EnumSystemStatus.Ready
+					|| _statusTileData.StatusIndicateData.SystemStatus == EnumSystemStatus.WaitingForStartSignal;
 			}
 
 			// 接続/切断
@@ -540,7 +540,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
 					break;
 
 				// ワイドサイズ
-				case EnumTileSize.Wide:
+				case EnumTileSize.Large:
 					Size = MaximumSize;
 					_buttonShowErrorDitail.Location = new Point(456, 7);
 					_buttonActivate.Location        = new Point(557, 7);
@@ -652,10 +652,10 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
 			this._statusIndicatorUI.MaximumSize = new System.Drawing.Size(452, 54);
 			this._statusIndicatorUI.MinimumSize = new System.Drawing.Size(332, 40);
 			this._statusIndicatorUI.Name = "_statusIndicatorUI";
-			this._statusIndicatorUI.PdaStatus = Calvetix.LCDriver.CommonData.EnumPdaStatus.NOT_EXIST;
+			this._statusIndicatorUI.PdaStatus = Calvetix.LCDriver.CommonData.EnumPdaStatus.NotConnected;
 			this._statusIndicatorUI.RetentionTime = 9.79D;
 			this._statusIndicatorUI.StopTime = 189.6D;
-			this._statusIndicatorUI.SystemStatus = Calvetix.LCDriver.CommonData.EnumSystemStatus.NOT_EXIST;
+			this._statusIndicatorUI.SystemStatus = Calvetix.LCDriver.CommonData.EnumSystemStatus.NotConnected;
 			// 
 			// _buttonInstrumentPower
 			// 

@@ -184,7 +184,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
                 // even if IsStatusOn is true.
                 if (IsStatusOn && StatusOnImage != null)
                 {
-                    _ultraButton.Appearance.Image = (_currentSize == EnumTileSize.NormalSize) ? StatusOnImage : StatusOnImageLargeSize;
+                    _ultraButton.Appearance.Image = (_currentSize == EnumTileSize.Normal) ? StatusOnImage : StatusOnImageLargeSize;
                     // The control is 2 pixels larger than the button it holds (32 vs 30, 42 vs
                     // 40), with the button at (1,1), so this BackColor shows as a 1-pixel ring
                     // around it.
@@ -196,7 +196,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
                 else
                 {
                     // Any size other than NormalSize selects the large images.
-                    _ultraButton.Appearance.Image = (_currentSize == EnumTileSize.NormalSize) ? NormalImage : NormalImageLargeSize;
+                    _ultraButton.Appearance.Image = (_currentSize == EnumTileSize.Normal) ? NormalImage : NormalImageLargeSize;
                     BackColor = Color.Transparent;
                 }
             }
@@ -206,7 +206,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
                 // When disabled, the image comes from ImageBackgroundDisabled, so the enabled
                 // image is cleared here.
                 _ultraButton.Appearance.Image = null;
-                _ultraButton.Appearance.ImageBackgroundDisabled = (_currentSize == EnumTileSize.NormalSize) ? DisableImage : DisableImageLargeSize;
+                _ultraButton.Appearance.ImageBackgroundDisabled = (_currentSize == EnumTileSize.Normal) ? DisableImage : DisableImageLargeSize;
                 // Unlike the enabled branch, the ring shows here whether or not a status-on image
                 // is set.
                 if (IsStatusOn) //ステータスがオンのとき
@@ -249,14 +249,14 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
             _currentSize = panelSize;
             switch (panelSize)
             {
-                case EnumTileSize.NormalSize:
+                case EnumTileSize.Normal:
                     // Normal: control 32x32, button 30x30, image 24x24. Large: 42x42, 40x40,
                     // 32x32.
                     Size = MinimumSize;
                     _ultraButton.Size = _ultraButton.MinimumSize;
                     _ultraButton.ImageSize = new Size(24, 24);
                     break;
-                case EnumTileSize.LargeSize:
+                case EnumTileSize.Large:
                     Size = MaximumSize;
                     _ultraButton.Size = _ultraButton.MaximumSize;
                     _ultraButton.ImageSize = new Size(32, 32);

@@ -32,7 +32,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
 			get { return _componentID; }
 			set { _componentID = value; }
 		}
-		private EnumComponentID _componentID = EnumComponentID.HardClient;
+		private EnumComponentID _componentID = EnumComponentID.Unknown;
 		
 		[System.ComponentModel.NotifyParentProperty(true)]
 		public string ModuleName { get; set; } //CBMからもらってくるNameは分かりづらいので、別途作りました
@@ -67,7 +67,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
         {
 			// This overrides the field initializer (HardClient), so a new instance starts as
 			// SystemConfiguration with priority 2.
-			ComponentID = EnumComponentID.SystemConfiguration;//初期状態では何でも無しで作る
+			ComponentID = EnumComponentID.IntegratedLC;//初期状態では何でも無しで作る
 			StatusUIList = new Dictionary<string, UserControl>();
 			ActionInstrumentInformationList = new Dictionary<string, IUCGenericItemUI>();
             StandAlone = false;
@@ -84,31 +84,30 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
             int retVal = 0;
             switch (componentID)
             {
-                case EnumComponentID.HardClient:
+                case EnumComponentID.Unknown:
                     retVal = -1;
                     break;
-                case EnumComponentID.Pump:
-                case EnumComponentID.Degasser:
-                case EnumComponentID.InjectionUnit:
-                case EnumComponentID.SolventSupplyUnit:
-                case EnumComponentID.Column:
+                case EnumComponentID.PUMP:
+                case EnumComponentID.ISO:
+                case EnumComponentID.BGE:
+                case EnumComponentID.TGE:
+                case EnumComponentID.LPGE:
                     retVal = 1;
                     break;
-                case EnumComponentID.SystemConfiguration:
+                case EnumComponentID.IntegratedLC:
                     retVal = 2;
                     break;
-                case EnumComponentID.SampleTempCtrlUnit:
+                case EnumComponentID.SAMPLER:
                     retVal = 3;
                     break;
-                case EnumComponentID.UV_VIS:
-                case EnumComponentID.Fluorescence:
-                case EnumComponentID.DRI:
-                case EnumComponentID.AnalogInput:
-                case EnumComponentID.CoulometricArray:
+                case EnumComponentID.UV:
+                case EnumComponentID.RF:
+                case EnumComponentID.RID:
+                case EnumComponentID.AD:
+                case EnumComponentID.PDA:
                     retVal = 4;
                     break;
-                case EnumComponentID.ColumnOvenTop:
-                case EnumComponentID.ColumnOvenBottom:
+                case EnumComponentID.OVEN:
                     retVal = 5;
                     break;
                 default:
@@ -134,25 +133,25 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
             string retVal = "";
             switch (componentID)
             {
-                case EnumComponentID.HardClient:
-                case EnumComponentID.SystemConfiguration:
+                case EnumComponentID.Unknown:
+                case EnumComponentID.IntegratedLC:
                     // HardClient, SystemConfiguration and unlisted types ignore the port, so only
                     // one tile of each can exist.
                     retVal = componentID.ToString();
                     break;
 
-                case EnumComponentID.Pump:
-                case EnumComponentID.Degasser:
-                case EnumComponentID.InjectionUnit:
-                case EnumComponentID.Column:
-                case EnumComponentID.SampleTempCtrlUnit:
-                case EnumComponentID.SolventSupplyUnit:
+                case EnumComponentID.PUMP:
+                case EnumComponentID.ISO:
+                case EnumComponentID.BGE:
+                case EnumComponentID.LPGE:
+                case EnumComponentID.SAMPLER:
+                case EnumComponentID.TGE:
                     retVal = port.ToString();
                     break;
 
-                case EnumComponentID.UV_VIS:
-                case EnumComponentID.Fluorescence:
-                case EnumComponentID.DRI:
+                case EnumComponentID.UV:
+                case EnumComponentID.RF:
+                case EnumComponentID.RID:
                     if (isContainsPort) 
                     {
                         // With isContainsPort true the key is the detector-type name, an
@@ -164,7 +163,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
                         retVal = string.Format("{0}", ChangedDetectorEventArgs.EnumDetectorType.Detector);
                     }
                     break;
-                case EnumComponentID.AnalogInput:
+                case EnumComponentID.AD:
                     if (isContainsPort) 
                     {
                         retVal = string.Format("{0}_{1}", ChangedDetectorEventArgs.EnumDetectorType.AnalogInput, port);
@@ -175,8 +174,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
                     }
                     break;
                
-                case EnumComponentID.ColumnOvenTop:
-                case EnumComponentID.ColumnOvenBottom:
+                case EnumComponentID.OVEN:
                     retVal = port.ToString();
                     break;
                 
@@ -237,19 +235,19 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
             if (!action.Enabled) return; //ぐるぐるなら出さない
             // Items in Drawer mode never open this dialog. Among the other modes, only Modal
             // actually shows it.
-            if (action.Mode == EUIMode.Drawer) return;
-            IActionFrameUI showUI = new AboutFrameUI();
+            if (action.Mode == EUIMode.NonModal) return;
+            ActionFrameUI showUI = new ActionFrameUI();
             showUI.AddControl(action, "");
             if (!showUI.CanShow)
             {
                 //表示権がなかった
-                showUI.DisposeForm();//フォームを破棄しないといけない
+                showUI.Dispose();//フォームを破棄しないといけない
                 return;
             }
 
             if (action.Mode == EUIMode.Modal)
             {
-                showUI.ShowModal();
+                showUI.ShowDialog();
             }
         }
 

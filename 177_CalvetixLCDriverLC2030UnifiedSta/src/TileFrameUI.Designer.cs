@@ -59,7 +59,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
             // _tileHeaderBaseUI
             // 
             this._tileHeaderBaseUI.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(175)))), ((int)(((byte)(178)))), ((int)(((byte)(182)))));
-            this._tileHeaderBaseUI.ComponentID = Calvetix.LCDriver.CommonData.EnumComponentID.Oven;
+            this._tileHeaderBaseUI.ComponentID = Calvetix.LCDriver.CommonData.EnumComponentID.OVEN;
             this._tileHeaderBaseUI.DetectorType = Calvetix.LCDriver.LC2030.UnifiedStatus.ChangedDetectorEventArgs.EnumDetectorType.Detector;
             this._tileHeaderBaseUI.Dock = System.Windows.Forms.DockStyle.Fill;
             this._tileHeaderBaseUI.IsContainAnalogInput = false;
@@ -71,7 +71,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
             this._tileHeaderBaseUI.Size = new System.Drawing.Size(160, 19);
             this._tileHeaderBaseUI.StandAlone = false;
             this._tileHeaderBaseUI.TabIndex = 0;
-            this._tileHeaderBaseUI.TileState = Calvetix.LCDriver.CommonData.EnumTileState.Medium;
+            this._tileHeaderBaseUI.TileState = Calvetix.LCDriver.CommonData.EnumTileState.Normal;
             this._tileHeaderBaseUI.Click_ChangePanelState += new System.EventHandler(this.Click_ChangePanelState);
             this._tileHeaderBaseUI.Click_ChangePort += new System.EventHandler(this.Click_ChangePort);
             this._tileHeaderBaseUI.Click_ShowInstrumentInformation += new System.EventHandler(this.Click_ShowInstrumentInformation);

@@ -10,8 +10,8 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
     public partial class TileFrameUI : UnifiedStatusBaseUI
     {
         private TileFrameData _bindingData = null;
-        private EnumTileState _tileState = EnumTileState.Medium;
-        private EnumComponentID _componentID = EnumComponentID.Oven;
+        private EnumTileState _tileState = EnumTileState.Normal;
+        private EnumComponentID _componentID = EnumComponentID.OVEN;
         private EnumTileSize _currentTile;
         private string _currentKey = "";
 
@@ -34,12 +34,12 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
                         // Detector and analog-input entries are keyed as "{type}_{port}", so each
                         // kind counts as present if either its UV light or visible port is in
                         // StatusUIList.
-                        string keyUvLight = string.Format("{0}_{1}", ChangedDetectorEventArgs.EnumDetectorType.Detector, EnumModulePort.UVLight);
-                        string keyVisible = string.Format("{0}_{1}", ChangedDetectorEventArgs.EnumDetectorType.Detector, EnumModulePort.Visible);
+                        string keyUvLight = string.Format("{0}_{1}", ChangedDetectorEventArgs.EnumDetectorType.Detector, EnumModulePort.A);
+                        string keyVisible = string.Format("{0}_{1}", ChangedDetectorEventArgs.EnumDetectorType.Detector, EnumModulePort.B);
                         _tileHeaderBaseUI.IsContainDetactor = (value.StatusUIList.ContainsKey(keyUvLight) || value.StatusUIList.ContainsKey(keyVisible));
 
-                        keyUvLight = string.Format("{0}_{1}", ChangedDetectorEventArgs.EnumDetectorType.AnalogInput, EnumModulePort.UVLight);
-                        keyVisible = string.Format("{0}_{1}", ChangedDetectorEventArgs.EnumDetectorType.AnalogInput, EnumModulePort.Visible);
+                        keyUvLight = string.Format("{0}_{1}", ChangedDetectorEventArgs.EnumDetectorType.AnalogInput, EnumModulePort.A);
+                        keyVisible = string.Format("{0}_{1}", ChangedDetectorEventArgs.EnumDetectorType.AnalogInput, EnumModulePort.B);
                         _tileHeaderBaseUI.IsContainAnalogInput = (value.StatusUIList.ContainsKey(keyUvLight) || value.StatusUIList.ContainsKey(keyVisible));
 
 
@@ -181,38 +181,38 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
 
 					switch (this.BindingData.ComponentID)
 					{
-						case EnumComponentID.Controller:
+						case EnumComponentID.SYSCON:
 							showID = false;
 						break;
 
-						case EnumComponentID.DeliveryPump:
-						case EnumComponentID.OptionalPump:
-						case EnumComponentID.AutoSampler:
-						case EnumComponentID.OptionalAutoSampler:
-						case EnumComponentID.SIChecker:
+						case EnumComponentID.PUMP:
+						case EnumComponentID.BINPUMP:
+						case EnumComponentID.SAMPLER:
+						case EnumComponentID.SAMPLER2:
+						case EnumComponentID.LPGE:
 							// Pumps, samplers and the checker show their ID only when the tile
 							// holds more than one unit, e.g. two pumps give labels that tell them
 							// apart, while a single pump shows none.
 							showID = (1 < this.BindingData.StatusUIList.Count);
 						break;
 
-						case EnumComponentID.Oven:
+						case EnumComponentID.OVEN:
 							showID = false;
 						break;
 
-						case EnumComponentID.Stack:
+						case EnumComponentID.SUBCON:
 							showID = (1 < this.BindingData.StatusUIList.Count);
 						break;
 
-						case EnumComponentID.Detector:
-						case EnumComponentID.Detector2:
-						case EnumComponentID.Detector3:
-						case EnumComponentID.Detector4:
+						case EnumComponentID.UV:
+						case EnumComponentID.UVD2:
+						case EnumComponentID.RF:
+						case EnumComponentID.RID:
 							showID = false;
 						break;
 
-						case EnumComponentID.Valve:
-						case EnumComponentID.Valve2:
+						case EnumComponentID.AD:
+						case EnumComponentID.PDA:
 							showID = false;
 						break;
 
@@ -243,28 +243,28 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
             // Other tiles drop to Medium, except when the sender goes Full, where they become
             // Maximum; Maximum is the narrower width in GetTileWidth (145 or 105 against 220 or
             // 160).
-            EnumTileState s = EnumTileState.Medium;
+            EnumTileState s = EnumTileState.Normal;
             switch (senderState)
             {
                 default:
-                case EnumTileState.Blank:
-                    s = EnumTileState.Medium;
+                case EnumTileState.NonVisible:
+                    s = EnumTileState.Normal;
                     break;
 
-                case EnumTileState.Small:
-                    s = EnumTileState.Medium;
+                case EnumTileState.Minimize:
+                    s = EnumTileState.Normal;
                     break;
 
-                case EnumTileState.Medium:
-                    s = EnumTileState.Medium;
+                case EnumTileState.Normal:
+                    s = EnumTileState.Normal;
                     break;
 
-                case EnumTileState.Maximum:
-                    s = EnumTileState.Medium;
+                case EnumTileState.Simple:
+                    s = EnumTileState.Normal;
                     break;
 
-                case EnumTileState.Full:
-                    s = EnumTileState.Maximum;
+                case EnumTileState.Detail:
+                    s = EnumTileState.Simple;
                     break;
             }
 
@@ -326,20 +326,20 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
                 switch (this.TileState)
                 {
                     default:
-                    case EnumTileState.Blank:
-                    case EnumTileState.Small:
+                    case EnumTileState.NonVisible:
+                    case EnumTileState.Minimize:
                         w = 160;
                         break;
 
-                    case EnumTileState.Medium:
+                    case EnumTileState.Normal:
                         w = 220;
                         break;
 
-                    case EnumTileState.Maximum:
+                    case EnumTileState.Simple:
                         w = 145;
                         break;
 
-                    case EnumTileState.Full:
+                    case EnumTileState.Detail:
                         w = 445;
                         break;
                 }
@@ -348,15 +348,15 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
             {
                 switch (this.TileState)
                 {
-                    case EnumTileState.Medium:
+                    case EnumTileState.Normal:
                         w = 160;
                         break;
 
-                    case EnumTileState.Maximum:
+                    case EnumTileState.Simple:
                         w = 105;
                         break;
 
-                    case EnumTileState.Full:
+                    case EnumTileState.Detail:
                         w = 325;
                         break;
                 }
@@ -367,25 +367,25 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
         private void Click_ChangePanelState(object sender, EventArgs e)
         {
 
-            EnumTileState state = EnumTileState.Medium;
+            EnumTileState state = EnumTileState.Normal;
 
             // The header button toggles between Medium and Full; every other state goes back to
             // Medium.
             switch (this._tileState)
             {
                 default:
-                case EnumTileState.Blank:
-                case EnumTileState.Small:
-                case EnumTileState.Full:
-                    state = EnumTileState.Medium;
+                case EnumTileState.NonVisible:
+                case EnumTileState.Minimize:
+                case EnumTileState.Detail:
+                    state = EnumTileState.Normal;
                     break;
 
-                case EnumTileState.Medium:
-                    state = EnumTileState.Full;
+                case EnumTileState.Normal:
+                    state = EnumTileState.Detail;
                     break;
 
-                case EnumTileState.Maximum:
-                    state = EnumTileState.Full;
+                case EnumTileState.Simple:
+                    state = EnumTileState.Detail;
                     break;
             }
 
@@ -395,8 +395,8 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
 
         private void Click_ChangeDetector(object sender, ChangedDetectorEventArgs e)
         {
-            string key = string.Format("{0}_{1}", e.DetectorType, EnumModulePort.UVLight);
-            string keyVisible = string.Format("{0}_{1}", e.DetectorType, EnumModulePort.Visible);
+            string key = string.Format("{0}_{1}", e.DetectorType, EnumModulePort.A);
+            string keyVisible = string.Format("{0}_{1}", e.DetectorType, EnumModulePort.B);
 
             if (e.DetectorType == ChangedDetectorEventArgs.EnumDetectorType.PDA)
             {
@@ -480,7 +480,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
             this._statusFrameUI.ResizePanel(panelSize);
             switch (panelSize)
             {
-                case EnumTileSize.Medium:
+                case EnumTileSize.Normal:
                     this._ultraPanelHeader.Height = 19;
                     this._ultraPanelUI.Height = 151;
                     // Tile height is the header height plus the body height: 19 + 151 = 170 for

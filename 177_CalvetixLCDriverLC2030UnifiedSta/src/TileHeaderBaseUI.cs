@@ -29,7 +29,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
         private static readonly Size ChangeModuleButtonSizeNormal = new Size(14, 14);
         private static readonly Size ChangeModuleButtonSizeLarge = new Size(20, 20);
 
-        private EnumComponentID _componentID = EnumComponentID.Pump;
+        private EnumComponentID _componentID = EnumComponentID.PUMP;
         private TileFrameData.EnumTileFrameType _tileFrameType = TileFrameData.EnumTileFrameType.Base;
         private EnumTileSize _panelSize;
         private EnumTileState _tileState = EnumTileState.Normal;
@@ -198,25 +198,25 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
             var headerType = TileFrameData.EnumTileFrameType.Unknown;
             switch (componentID)
             {
-                case EnumComponentID.SIL:
-                case EnumComponentID.Pump:
-                case EnumComponentID.System:
-                case EnumComponentID.SubController:
+                case EnumComponentID.Unknown:
+                case EnumComponentID.PUMP:
+                case EnumComponentID.SYSCON:
+                case EnumComponentID.SUBCON:
                     headerType = TileFrameData.EnumTileFrameType.Base;
                     break;
-                case EnumComponentID.AutoSampler:
-                case EnumComponentID.AutoSampler_Default:
-                case EnumComponentID.IFC:
-                case EnumComponentID.ColumnOven:
-                case EnumComponentID.AnalysisMain:
-                case EnumComponentID.UV:
+                case EnumComponentID.SAMPLER:
+                case EnumComponentID.SAMPLER2:
+                case EnumComponentID.FRC:
+                case EnumComponentID.OVEN:
+                case EnumComponentID.IntegratedLC:
+                case EnumComponentID.UVD2:
                     headerType = TileFrameData.EnumTileFrameType.Page;
                     break;
-                case EnumComponentID.Detector:
-                case EnumComponentID.Detector_FL:
-                case EnumComponentID.Detector_CD:
-                case EnumComponentID.Detector_ED:
-                case EnumComponentID.Detector_PDA_UV:
+                case EnumComponentID.UV:
+                case EnumComponentID.RF:
+                case EnumComponentID.RID:
+                case EnumComponentID.AD:
+                case EnumComponentID.PDA:
                     headerType = TileFrameData.EnumTileFrameType.Detector;
                     break;
                 default:
@@ -242,29 +242,29 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
 
             switch (tileFrameData.ComponentID)
             {
-                case EnumComponentID.AutoSampler:
-                case EnumComponentID.AutoSampler_Default:
-                case EnumComponentID.IFC:
-                case EnumComponentID.ColumnOven:
-                case EnumComponentID.AnalysisMain:
-                case EnumComponentID.Pump:
-                case EnumComponentID.UV:
+                case EnumComponentID.SAMPLER:
+                case EnumComponentID.SAMPLER2:
+                case EnumComponentID.FRC:
+                case EnumComponentID.OVEN:
+                case EnumComponentID.IntegratedLC:
+                case EnumComponentID.PUMP:
+                case EnumComponentID.UVD2:
                     // The module name must have at least four characters, or Substring throws.
                     moduleName = tileFrameData.ModuleName.Substring(0, 4);
                     break;
-                case EnumComponentID.Detector:
-                case EnumComponentID.Detector_FL:
-                case EnumComponentID.Detector_CD:
-                case EnumComponentID.Detector_ED:
-                case EnumComponentID.Detector_PDA_UV:
+                case EnumComponentID.UV:
+                case EnumComponentID.RF:
+                case EnumComponentID.RID:
+                case EnumComponentID.AD:
+                case EnumComponentID.PDA:
                     moduleName = CreateCurrentDetetorName(tileFrameData);
                     break;
-                case EnumComponentID.System:
-                case EnumComponentID.SubController:
+                case EnumComponentID.SYSCON:
+                case EnumComponentID.SUBCON:
                     moduleName = "SubC";
                     break;
                 // SIL keeps the empty name.
-                case EnumComponentID.SIL:
+                case EnumComponentID.Unknown:
                     break;
             }
             return moduleName;
@@ -279,11 +279,11 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
         {
             // Only keys built with port None and false are matched. Any other current key gives
             // "Det".
-            if (tileFrameData.CurrentKey == TileFrameData.GetKey(EnumComponentID.Detector_ED, EnumModulePort.None, false))
+            if (tileFrameData.CurrentKey == TileFrameData.GetKey(EnumComponentID.AD, EnumModulePort.A, false))
             {
                 return "AD";
             }
-            else if (tileFrameData.CurrentKey == TileFrameData.GetKey(EnumComponentID.Detector_PDA_UV, EnumModulePort.None, false))
+            else if (tileFrameData.CurrentKey == TileFrameData.GetKey(EnumComponentID.PDA, EnumModulePort.A, false))
             {
                 return "PDA";
             }
@@ -537,11 +537,11 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
             // Any size other than normal or large leaves Height and the label font unchanged.
             switch (panelSize)
             {
-                case EnumTileSize.SizeNormal:
+                case EnumTileSize.Normal:
                     this.Height = NormalHeight;
                     _ultraLabelModule.Appearance.FontData.SizeInPoints = 9f;
                     break;
-                case EnumTileSize.SizeLarge:
+                case EnumTileSize.Large:
                     this.Height = LargeHeight;
                     _ultraLabelModule.Appearance.FontData.SizeInPoints = 12f;
                     break;
@@ -559,7 +559,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
         {
             switch (panelSize)
             {
-                case EnumTileSize.SizeNormal:
+                case EnumTileSize.Normal:
                     _ultraButtonPanelMinimize.Size = TileHeaderBaseUI.MinimizeButtonSizeNormal;
                     _ultraButtonPanelMinimize.ImageSize = TileHeaderBaseUI.MinimizeButtonImageSizeNormal;
                     _ultraButtonPanelMinimize.ImageList = _imageListButton;
@@ -569,7 +569,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
                     // Width 200 and Margin.Right 3, the Left is 200 - 3 - 11 = 186.
                     _ultraButtonPanelMinimize.Left = this.Width - _ultraButtonPanelMinimize.Margin.Right - _ultraButtonPanelMinimize.ImageSize.Width;
                     break;
-                case EnumTileSize.SizeLarge:
+                case EnumTileSize.Large:
                     _ultraButtonPanelMinimize.Size = TileHeaderBaseUI.MinimizeButtonSizeLarge;
                     _ultraButtonPanelMinimize.ImageSize = TileHeaderBaseUI.MinimizeButtonImageSizeLarge;
                     _ultraButtonPanelMinimize.ImageList = _imageListButtonLarge;
@@ -589,10 +589,10 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
             {
                 switch (panelSize)
                 {
-                    case EnumTileSize.SizeNormal:
+                    case EnumTileSize.Normal:
                         _ultraButtonPanelMinimize.Top -= 1;
                         break;
-                    case EnumTileSize.SizeLarge:
+                    case EnumTileSize.Large:
                         _ultraButtonPanelMinimize.Top -= 2;
                         break;
                     default:
@@ -609,15 +609,15 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
         {
             switch (panelSize)
             {
-                case EnumTileSize.SizeNormal:
+                case EnumTileSize.Normal:
                     _ultraButtonChangeModule.Size = ChangeModuleButtonSizeNormal;
                     _ultraButtonChangeModule.ImageSize = ChangeModuleButtonSizeNormal;
-                    _ultraButtonChangeModule.Appearance.ImageBackground = Resources.Min_ChangeUnit_N;
+                    _ultraButtonChangeModule.Appearance.ImageBackground = Properties.Resources.Min_ChangeUnit_N;
                     break;
-                case EnumTileSize.SizeLarge:
+                case EnumTileSize.Large:
                     _ultraButtonChangeModule.Size = ChangeModuleButtonSizeLarge;
                     _ultraButtonChangeModule.ImageSize = ChangeModuleButtonSizeLarge;
-                    _ultraButtonChangeModule.Appearance.ImageBackground = Resources.L_Min_ChangeUnit_N;
+                    _ultraButtonChangeModule.Appearance.ImageBackground = Properties.Resources.L_Min_ChangeUnit_N;
                     break;
                 default:
                     break;
@@ -644,10 +644,10 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
             int setLeft = 2;
             switch (panelSize)
             {
-                case EnumTileSize.SizeNormal:
+                case EnumTileSize.Normal:
                     setLeft = 2;
                     break;
-                case EnumTileSize.SizeLarge:
+                case EnumTileSize.Large:
                     setLeft = 3;
                     break;
                 default:
@@ -705,8 +705,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
                     isVisible = isContainPDA;
                     break;
                 case EnumTileState.Minimize:
-                case EnumTileState.Hidden:
-                case EnumTileState.Device:
+                case EnumTileState.NonVisible:
                     isVisible = false;
                     break;
             }

@@ -133,8 +133,8 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus {
         /// <param name="xmlConfigSettings">The XML config settings.</param>
         /// <returns></returns>
         public EnumComponentID SetConfigSettings(int deviceNum, string xmlConfigSettings, ITilePanel tilePanel, out bool acquireUpdateUI, string systemtype ) {
-            var result = EnumComponentID.UnknownComponent;
-            var port = EnumModulePort.Either;
+            var result = EnumComponentID.Unknown;
+            var port = EnumModulePort.A;
 
             // Cleared here and again at the end, so an action set by AddAction applies to no later
             // module.
@@ -155,11 +155,11 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus {
             // tile of its own kind.
             AddTileFrameData( deviceNum, result, port, statusUI, out acquireUpdateUI );
 
-            if( result == EnumComponentID.SystemController ) {
+            if( result == EnumComponentID.SYSCON ) {
                 _systemControllerDeviceNum = deviceNum;
             }
 
-            if( result == EnumComponentID.PdaDetector ) {
+            if( result == EnumComponentID.PDA ) {
                 _pdaDetactorDeviceNum = deviceNum;
             }
 
@@ -179,24 +179,24 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus {
             // Only UV, fluorescence and ELSD count as tall; every other component, the PDA
             // included, returns false.
             switch (componentID) {
-                case EnumComponentID.UVDetector:
-                case EnumComponentID.FluorescenceDetector:
-                case EnumComponentID.ElsdDetector:
+                case EnumComponentID.UV:
+                case EnumComponentID.RF:
+                case EnumComponentID.UVD2:
                     result = true;
                     break;
-                case EnumComponentID.SystemController:
-                case EnumComponentID.LcPump:
-                case EnumComponentID.GradientStepPump:
-                case EnumComponentID.DualPump:
-                case EnumComponentID.QuaternaryPump:
-                case EnumComponentID.Cbm:
-                case EnumComponentID.Autosampler:
-                case EnumComponentID.ColumnOven:
-                case EnumComponentID.FlowSetUp:
-                case EnumComponentID.AtmosphericPressureIonizationMassApectrometer:
-                case EnumComponentID.UnknownComponent:
-                case EnumComponentID.PdaDetector:
-                case EnumComponentID.Lcms2020Series:
+                case EnumComponentID.SYSCON:
+                case EnumComponentID.PUMP:
+                case EnumComponentID.ISO:
+                case EnumComponentID.BGE:
+                case EnumComponentID.TGE:
+                case EnumComponentID.LPGE:
+                case EnumComponentID.SAMPLER:
+                case EnumComponentID.OVEN:
+                case EnumComponentID.IntegratedLC:
+                case EnumComponentID.FRC:
+                case EnumComponentID.Unknown:
+                case EnumComponentID.PDA:
+                case EnumComponentID.BINPUMP:
                 default:
                     break;
             }
@@ -221,11 +221,11 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus {
             if( system != null && system.HasStatusUI ) {
                 // A system controller that carries its own view is grouped as FlowSetUp, so it
                 // joins that tile instead of being skipped below.
-                componentID = EnumComponentID.FlowSetUp;
+                componentID = EnumComponentID.IntegratedLC;
             }
 
             // if this is system control only, no update UI.
-            if( componentID == EnumComponentID.SystemController ) {
+            if( componentID == EnumComponentID.SYSCON ) {
                 // A plain system controller gets no tile and asks for no UI update.
                 acquireUpdateUI = false;
                 return;
@@ -273,7 +273,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus {
                         // Tile selection order for the detector tile: PDA first, then
                         // fluorescence, then FlowSetUp; otherwise CurrentKey keeps the value set
                         // when the frame was made.
-                        var pdaKey = TileFrameData.GetKey( EnumComponentID.PdaDetector, 0, false );
+                        var pdaKey = TileFrameData.GetKey( EnumComponentID.PDA, 0, false );
 
                         if( find.StatusUIList.ContainsKey( pdaKey ) )
                         {
@@ -281,13 +281,13 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus {
                             return;
                         }
 
-                        var fluKey = TileFrameData.GetKey( EnumComponentID.FluorescenceDetector, 0, false );
+                        var fluKey = TileFrameData.GetKey( EnumComponentID.RF, 0, false );
                         if( find.StatusUIList.ContainsKey( fluKey ) ) {
                             find.CurrentKey = fluKey;
                             return;
                         }
 
-                        var flowSetUpKey = TileFrameData.GetKey( EnumComponentID.FlowSetUp, 0, false );
+                        var flowSetUpKey = TileFrameData.GetKey( EnumComponentID.IntegratedLC, 0, false );
                         if( find.StatusUIList.ContainsKey( flowSetUpKey ) ) {
                             find.CurrentKey = flowSetUpKey;
                             return;
@@ -326,7 +326,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus {
                 }
                 else {
                     // A frame without a view starts closed and holds an empty view list.
-                    data.PanelState = EnumTileState.Close;
+                    data.PanelState = EnumTileState.Minimize;
                 }
 
                 TileFrameDataList.Add( data );
@@ -389,7 +389,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus {
 
             // Only the generic instrument-information action is kept; any other type leaves
             // _action null.
-            if( actionType != EnumActionType.GenericInstrumentInformation ) {
+            if( actionType != EnumActionType.AboutUI ) {
                 return;
             }
 

@@ -80,7 +80,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus {
 
             for( int i = 0; i < viewCount; i++ ) {
                 _tileList[i].BindingData = _tileFrameDataList[i];
-                _tileList[i].TileState = EnumTileState.Close;
+                _tileList[i].TileState = EnumTileState.Minimize;
             }
 
             for( int i = viewCount; i < _tileList.Count; i++ ) {
@@ -110,7 +110,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus {
                 return null;
             }
 
-            replaceData.PanelState = EnumTileState.Close;
+            replaceData.PanelState = EnumTileState.Minimize;
 
             // Room for another tile: the data is appended and nothing is removed.
             if( _tileFrameDataList.Count < _tileList.Count ) {
@@ -138,7 +138,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus {
             int replaceIndex = _tileFrameDataList.IndexOf( replaceData );
             // Index 0 is skipped, so a replacement that sorts to the first tile is not opened.
             if( replaceIndex > 0 ) {
-                _tileList[replaceIndex].TileState = EnumTileState.Indicate;
+                _tileList[replaceIndex].TileState = EnumTileState.Normal;
                 this.tileFrameUI_ChangedTileState( _tileList[replaceIndex], new ChangedTileStateEventArgs( _tileList[replaceIndex].TileState ) );
             }
 
@@ -181,10 +181,10 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus {
 
             // Other sizes leave the frame size unchanged.
             switch (panelSize) {
-                case EnumTileSize.Min:
+                case EnumTileSize.Normal:
                     this.Size = this.MinimumSize;
                     break;
-                case EnumTileSize.Max:
+                case EnumTileSize.Large:
                     this.Size = this.MaximumSize;
                     break;
             }
@@ -225,7 +225,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus {
             // _tileFrameUI4
             // 
             this._tileFrameUI4.BindingData = null;
-            this._tileFrameUI4.ComponentID = Calvetix.LCDriver.CommonData.EnumComponentID.UVDetector;
+            this._tileFrameUI4.ComponentID = Calvetix.LCDriver.CommonData.EnumComponentID.UV;
             this._tileFrameUI4.Dock = System.Windows.Forms.DockStyle.Left;
             this._tileFrameUI4.Location = new System.Drawing.Point(495, 0);
             this._tileFrameUI4.ModuleName = "";
@@ -233,13 +233,13 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus {
             this._tileFrameUI4.Padding = new System.Windows.Forms.Padding(5, 5, 0, 5);
             this._tileFrameUI4.Size = new System.Drawing.Size(165, 180);
             this._tileFrameUI4.TabIndex = 3;
-            this._tileFrameUI4.TileState = Calvetix.LCDriver.CommonData.EnumTileState.Close;
+            this._tileFrameUI4.TileState = Calvetix.LCDriver.CommonData.EnumTileState.Minimize;
             this._tileFrameUI4.ChangedTileState += new System.EventHandler<ChangedTileStateEventArgs>(tileFrameUI_ChangedTileState);
             // 
             // _tileFrameUI3
             // 
             this._tileFrameUI3.BindingData = null;
-            this._tileFrameUI3.ComponentID = Calvetix.LCDriver.CommonData.EnumComponentID.ColumnOven;
+            this._tileFrameUI3.ComponentID = Calvetix.LCDriver.CommonData.EnumComponentID.OVEN;
             this._tileFrameUI3.Dock = System.Windows.Forms.DockStyle.Left;
             this._tileFrameUI3.Location = new System.Drawing.Point(330, 0);
             this._tileFrameUI3.ModuleName = "";
@@ -247,13 +247,13 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus {
             this._tileFrameUI3.Padding = new System.Windows.Forms.Padding(5, 5, 0, 5);
             this._tileFrameUI3.Size = new System.Drawing.Size(165, 180);
             this._tileFrameUI3.TabIndex = 2;
-            this._tileFrameUI3.TileState = Calvetix.LCDriver.CommonData.EnumTileState.Close;
+            this._tileFrameUI3.TileState = Calvetix.LCDriver.CommonData.EnumTileState.Minimize;
             this._tileFrameUI3.ChangedTileState += new System.EventHandler<ChangedTileStateEventArgs>(tileFrameUI_ChangedTileState);
             // 
             // _tileFrameUI2
             // 
             this._tileFrameUI2.BindingData = null;
-            this._tileFrameUI2.ComponentID = Calvetix.LCDriver.CommonData.EnumComponentID.Autosampler;
+            this._tileFrameUI2.ComponentID = Calvetix.LCDriver.CommonData.EnumComponentID.SAMPLER;
             this._tileFrameUI2.Dock = System.Windows.Forms.DockStyle.Left;
             this._tileFrameUI2.Location = new System.Drawing.Point(165, 0);
             this._tileFrameUI2.ModuleName = "";
@@ -261,13 +261,13 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus {
             this._tileFrameUI2.Padding = new System.Windows.Forms.Padding(5, 5, 0, 5);
             this._tileFrameUI2.Size = new System.Drawing.Size(165, 180);
             this._tileFrameUI2.TabIndex = 1;
-            this._tileFrameUI2.TileState = Calvetix.LCDriver.CommonData.EnumTileState.Close;
+            this._tileFrameUI2.TileState = Calvetix.LCDriver.CommonData.EnumTileState.Minimize;
             this._tileFrameUI2.ChangedTileState += new System.EventHandler<ChangedTileStateEventArgs>(tileFrameUI_ChangedTileState);
             // 
             // _tileFrameUI1
             // 
             this._tileFrameUI1.BindingData = null;
-            this._tileFrameUI1.ComponentID = Calvetix.LCDriver.CommonData.EnumComponentID.QuaternaryPump;
+            this._tileFrameUI1.ComponentID = Calvetix.LCDriver.CommonData.EnumComponentID.PUMP;
             this._tileFrameUI1.Dock = System.Windows.Forms.DockStyle.Left;
             this._tileFrameUI1.Location = new System.Drawing.Point(0, 0);
             this._tileFrameUI1.ModuleName = "";
@@ -275,7 +275,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus {
             this._tileFrameUI1.Padding = new System.Windows.Forms.Padding(5, 5, 0, 5);
             this._tileFrameUI1.Size = new System.Drawing.Size(165, 180);
             this._tileFrameUI1.TabIndex = 0;
-            this._tileFrameUI1.TileState = Calvetix.LCDriver.CommonData.EnumTileState.Close;
+            this._tileFrameUI1.TileState = Calvetix.LCDriver.CommonData.EnumTileState.Minimize;
             this._tileFrameUI1.ChangedTileState += new System.EventHandler<ChangedTileStateEventArgs>(tileFrameUI_ChangedTileState);
             this._tileFrameUI1.ActivityLogAdded += new System.EventHandler<Calvetix.LCDriver.CommonData.AddActivityLogEventArgs>(_tileFrameUI_ActivityLogAdded);
             // 

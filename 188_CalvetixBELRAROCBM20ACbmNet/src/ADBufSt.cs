@@ -80,7 +80,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 				}
 				else
 				{
-					if (eventCode != EnumCbmDataEvent.Non)
+					if (eventCode != EnumCbmDataEvent.None)
 					{
 						for (int i=0; i<_adBuf.Length; i++){
 							// Events go to every buffer, so all channels share one start time and

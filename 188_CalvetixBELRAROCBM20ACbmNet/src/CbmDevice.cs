@@ -4,7 +4,6 @@ using System.Threading;
 
 namespace Calvetix.BELRARO.CBM20A.CbmNet
 {
-    public delegate void CbmCommErrorEventHandler(int ErrorCode);
 
     /// <summary>
     /// Wraps an IDeviceNET link, adding an 8-byte header on send and checking the answer code on

@@ -92,7 +92,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 		{
 			this._baData = new byte[CBMFILESIZE_LBUFST];
 			this._lbuflvl = -1;
-			this._pressureUnit = EnumPressureUnitType.Mpa;
+			this._pressureUnit = EnumPressureUnitType.Unit_MPa;
 
 			Reset();
 		}
@@ -193,10 +193,10 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 
 			// Pressures are stored in tenths of MPa and converted to PressureUnit. Example: raw
 			// 125 gives 12.5 MPa before conversion.
-			data[INDEX_STLOG_APRESS]	= UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_APRESS) / 10.0, EnumPressureUnitType.Mpa, _pressureUnit);
-			data[INDEX_STLOG_BPRESS]	= UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_BPRESS) / 10.0, EnumPressureUnitType.Mpa, _pressureUnit);
-			data[INDEX_STLOG_CPRESS]	= UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_CPRESS) / 10.0, EnumPressureUnitType.Mpa, _pressureUnit);
-			data[INDEX_STLOG_DPRESS]	= UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_DPRESS) / 10.0, EnumPressureUnitType.Mpa, _pressureUnit);
+			data[INDEX_STLOG_APRESS]	= UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_APRESS) / 10.0, EnumPressureUnitType.Unit_MPa, _pressureUnit);
+			data[INDEX_STLOG_BPRESS]	= UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_BPRESS) / 10.0, EnumPressureUnitType.Unit_MPa, _pressureUnit);
+			data[INDEX_STLOG_CPRESS]	= UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_CPRESS) / 10.0, EnumPressureUnitType.Unit_MPa, _pressureUnit);
+			data[INDEX_STLOG_DPRESS]	= UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_DPRESS) / 10.0, EnumPressureUnitType.Unit_MPa, _pressureUnit);
 			// Temperatures are stored in hundredths of a degree. Example: raw 3500 gives 35.00.
 			data[INDEX_STLOG_OVENT]		= BitConverter.ToUInt16(_baData, _curPos + IDX_OVENT) / 100.0;
 			data[INDEX_STLOG_ROOMT]		= BitConverter.ToUInt16(_baData, _curPos + IDX_ROOMT) / 100.0;
@@ -216,11 +216,11 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 			data[INDEX_STLOG_CHANGERT]	= BitConverter.ToUInt16(_baData, _curPos + IDX_CHANGERT) / 100.0;
 			data[INDEX_STLOG_MSILT]		= BitConverter.ToUInt16(_baData, _curPos + IDX_MSILT) / 100.0;
 			data[INDEX_STLOG_RSILT]		= BitConverter.ToUInt16(_baData, _curPos + IDX_RSILT) / 100.0;
-			// Degasser pressures are always given in Atm, whatever PressureUnit is set to.
-			data[INDEX_STLOG_PDEGA]		= UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_PDEGA) / 10.0, EnumPressureUnitType.Mpa, EnumPressureUnitType.Atm);
-			data[INDEX_STLOG_PDEGB]		= UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_PDEGB) / 10.0, EnumPressureUnitType.Mpa, EnumPressureUnitType.Atm);
-			data[INDEX_STLOG_PDEGC]		= UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_PDEGC) / 10.0, EnumPressureUnitType.Mpa, EnumPressureUnitType.Atm);
-			data[INDEX_STLOG_PDEGD]		= UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_PDEGD) / 10.0, EnumPressureUnitType.Mpa, EnumPressureUnitType.Atm);
+			// Degasser pressures are always given in bar, whatever PressureUnit is set to.
+			data[INDEX_STLOG_PDEGA]		= UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_PDEGA) / 10.0, EnumPressureUnitType.Unit_MPa, EnumPressureUnitType.Unit_bar);
+			data[INDEX_STLOG_PDEGB]		= UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_PDEGB) / 10.0, EnumPressureUnitType.Unit_MPa, EnumPressureUnitType.Unit_bar);
+			data[INDEX_STLOG_PDEGC]		= UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_PDEGC) / 10.0, EnumPressureUnitType.Unit_MPa, EnumPressureUnitType.Unit_bar);
+			data[INDEX_STLOG_PDEGD]		= UnitConverter.ConvertPressureUnitCbm(BitConverter.ToUInt16(_baData, _curPos + IDX_PDEGD) / 10.0, EnumPressureUnitType.Unit_MPa, EnumPressureUnitType.Unit_bar);
 
 			// The word at offset 40 and beyond only exists in the 80-byte records. With 40-byte
 			// records these slots stay 0 and nothing past the record is read.

@@ -7,12 +7,6 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 {
     #region Delegates
 
-    /// <summary>
-    /// Event handler for when there is a Comm error.
-    /// EventArgs holds the error code.
-    /// </summary>
-    /// <param name="errorCode">Error code of the communication error</param>
-    public delegate void CbmCommErrorEventHandler(int errorCode);
 
     #endregion
 

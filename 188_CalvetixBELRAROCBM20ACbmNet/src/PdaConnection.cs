@@ -646,7 +646,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
             _systemCheck.Mode = mode;
             _systemCheck.ReportType = reportType;
 
-            bool quick = (mode == EnumSystemCheckMode.Quick);
+            bool quick = (mode == EnumSystemCheckMode.StrictCheck);
 
             SystemCheckComponent comp = new SystemCheckComponent();
             comp.Name = Properties.Resources.ComponentName_PDA;
@@ -677,7 +677,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
         /// </summary>
         public SystemCheckResult GetSystemCheckResult()
         {
-            if (_systemCheckRunState != EnumSystemCheckState.None) return null;
+            if (_systemCheckRunState != EnumSystemCheckState.Idle) return null;
 
             return _systemCheck.Result;
         }
@@ -871,7 +871,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
             this._systemCheckLastResult = String.Empty;
             this._systemCheckLastDateChecked = String.Empty;
 
-            this._systemCheckRunState = EnumSystemCheckState.None;
+            this._systemCheckRunState = EnumSystemCheckState.Idle;
             this._systemCheckRunning = false;
 
             this._systemCheck = new CbmSystemCheck(this);
@@ -1652,8 +1652,8 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 
                     // An abort recorded during the check survives. Any other outcome returns to
                     // None, and only None allows the result and report to be fetched.
-                    this._systemCheckRunState = (this._systemCheckRunState == EnumSystemCheckState.Aborted) ?
-                                                    EnumSystemCheckState.Aborted : EnumSystemCheckState.None;
+                    this._systemCheckRunState = (this._systemCheckRunState == EnumSystemCheckState.Error) ?
+                                                    EnumSystemCheckState.Error : EnumSystemCheckState.Idle;
 
                     this._systemCheckRunning = false;
 
@@ -1674,7 +1674,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
         {
             if (!this._pdaDevice.Opened)
             {
-                this._systemCheckRunState = EnumSystemCheckState.Aborted;
+                this._systemCheckRunState = EnumSystemCheckState.Error;
                 NotifyPdaError(-2, null);     //システムチェック中断通知の送信
                 return false;
             }
@@ -1685,7 +1685,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
             int timeoutPeriod;
 
             // check mode
-            if (this._systemCheck.Mode == EnumSystemCheckMode.Quick)
+            if (this._systemCheck.Mode == EnumSystemCheckMode.StrictCheck)
             {
                 quick = true;
                 timeoutPeriod = 300 * 1000; // 最大５分
@@ -1709,7 +1709,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 
                 if (res != 0)
                 {
-                    this._systemCheckRunState = EnumSystemCheckState.Aborted;
+                    this._systemCheckRunState = EnumSystemCheckState.Error;
                     NotifyPdaError(-2, null);     //システムチェック中断通知の送信
 
                     // Every exit path requests a spectrum monitor resume, because the monitor was
@@ -1745,7 +1745,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
                 {
                     aborted = true;
 
-                    if (this._systemCheckRunState == EnumSystemCheckState.Aborted)
+                    if (this._systemCheckRunState == EnumSystemCheckState.Error)
                     {
                         // 中断と判断された場合
                         NotifyPdaError(-2, null);     //システムチェック中断通知の送信
@@ -1766,7 +1766,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
                 //　タイムアウト検知
                 if (diffTick > timeoutPeriod) 
                 {
-                    this._systemCheckRunState = EnumSystemCheckState.Aborted;
+                    this._systemCheckRunState = EnumSystemCheckState.Error;
                     aborted = true;
                     NotifyPdaError(-2, null);
 
@@ -1777,7 +1777,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 
             if (aborted)
             {
-                bool wasAborted = (this._systemCheckRunState == EnumSystemCheckState.Aborted);
+                bool wasAborted = (this._systemCheckRunState == EnumSystemCheckState.Error);
 
                 // いったん全体の状態を停止中状態にする
                 this._systemCheckRunState = EnumSystemCheckState.Stopping;
@@ -1800,7 +1800,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
                     // pass.
                     while (true)
                     {
-                        if (this._systemCheckRunState == EnumSystemCheckState.Aborted) break;
+                        if (this._systemCheckRunState == EnumSystemCheckState.Error) break;
                         if (this._pdaStatus.Action == (0)) break;
 
                         // 経過時間
@@ -1810,7 +1810,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
                         //　タイムアウト検知
                         if (diffTick > timeoutPeriod)
                         {
-                            this._systemCheckRunState = EnumSystemCheckState.Aborted;
+                            this._systemCheckRunState = EnumSystemCheckState.Error;
                         }
 
                         System.Threading.Thread.Sleep(500);
@@ -1818,17 +1818,17 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
                 }
                 else
                 {
-                    this._systemCheckRunState = EnumSystemCheckState.Aborted;
+                    this._systemCheckRunState = EnumSystemCheckState.Error;
                 }
 
                 // 正常に停止した場合は初期状態、それ以外は中断状態に設定
                 if (!wasAborted && this._systemCheckRunState == EnumSystemCheckState.Stopping)
                 {
-                    this._systemCheckRunState = EnumSystemCheckState.None;
+                    this._systemCheckRunState = EnumSystemCheckState.Idle;
                 }
                 else
                 {
-                    this._systemCheckRunState = EnumSystemCheckState.Aborted;
+                    this._systemCheckRunState = EnumSystemCheckState.Error;
                 }
 
                 // in spectrum monitor
@@ -1902,7 +1902,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
                 {
                     case 1:     // lamp item
                     {
-                        if ((reportType & FlagSystemCheckReportType.D2Lamp) != FlagSystemCheckReportType.D2Lamp)
+                        if ((reportType & FlagSystemCheckReportType.WaveCheck) != FlagSystemCheckReportType.WaveCheck)
                         {
                             continue;
                         }
@@ -1923,7 +1923,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 
                     case 2:     // W lamp item
                     {
-                        if ((reportType & FlagSystemCheckReportType.WhoLamp) != FlagSystemCheckReportType.WhoLamp)
+                        if ((reportType & FlagSystemCheckReportType.Consume) != FlagSystemCheckReportType.Consume)
                         {
                             continue;
                         }
@@ -1944,7 +1944,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 
                     case 3:     // cell item
                     {
-                        if ((reportType & FlagSystemCheckReportType.Cell) != FlagSystemCheckReportType.Cell)
+                        if ((reportType & FlagSystemCheckReportType.UnitCheck) != FlagSystemCheckReportType.UnitCheck)
                         {
                             continue;
                         }
@@ -2037,7 +2037,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 
                     case 12:    // wavelength check
                     {
-                        if ((reportType & FlagSystemCheckReportType.D2Wave) != FlagSystemCheckReportType.D2Wave) continue;
+                        if ((reportType & FlagSystemCheckReportType.Detail) != FlagSystemCheckReportType.Detail) continue;
 
                         SystemCheckResultItem result_item = new SystemCheckResultItem();
 
@@ -2063,7 +2063,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 
                     case 13:    // D2 wavelength check item
                     {
-                        if ((reportType & FlagSystemCheckReportType.D2Wave) != FlagSystemCheckReportType.D2Wave) continue;
+                        if ((reportType & FlagSystemCheckReportType.Detail) != FlagSystemCheckReportType.Detail) continue;
 
                         WavelengthCheckItem check_item = new WavelengthCheckItem();
 
@@ -2076,7 +2076,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 
                     case 14:    // D2 wavelength check mini WG item
                     {
-                        if ((reportType & FlagSystemCheckReportType.D2Wave) != FlagSystemCheckReportType.D2Wave) continue;
+                        if ((reportType & FlagSystemCheckReportType.Detail) != FlagSystemCheckReportType.Detail) continue;
 
                         WavelengthCheckItem check_item = new WavelengthCheckItem();
 
@@ -2089,7 +2089,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 
                     case 15:    // Ho wavelength check item
                     {
-                        if ((reportType & FlagSystemCheckReportType.D2Wave) != FlagSystemCheckReportType.D2Wave) continue;
+                        if ((reportType & FlagSystemCheckReportType.Detail) != FlagSystemCheckReportType.Detail) continue;
 
                         WavelengthCheckItem check_item = new WavelengthCheckItem();
 
@@ -2102,7 +2102,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 
                     case 16:    // Ho wavelength check mini WG item
                     {
-                        if ((reportType & FlagSystemCheckReportType.D2Wave) != FlagSystemCheckReportType.D2Wave) continue;
+                        if ((reportType & FlagSystemCheckReportType.Detail) != FlagSystemCheckReportType.Detail) continue;
 
                         WavelengthCheckItem check_item = new WavelengthCheckItem();
 
@@ -2228,13 +2228,13 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
         //　以下のシステムチェック処理にて、処理中断したい場合は、呼び出すこと。
         private void AbortSystemCheck()
         {
-            this._systemCheckRunState = EnumSystemCheckState.Aborted;
+            this._systemCheckRunState = EnumSystemCheckState.Error;
             this._systemCheckCancelEvent.Set();
         }
 
         private void InitializeSystemCheck()
         {
-            this._systemCheckRunState = EnumSystemCheckState.None;
+            this._systemCheckRunState = EnumSystemCheckState.Idle;
         }
 
         private void TerminateSystemCheck()
@@ -3079,8 +3079,8 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
             {
                 _parent = parent;
 
-                Mode = EnumSystemCheckMode.Normal;
-                ReportType = FlagSystemCheckReportType.D2Lamp;
+                Mode = EnumSystemCheckMode.Check;
+                ReportType = FlagSystemCheckReportType.WaveCheck;
                 Result = null;
                 CheckComponents = null;
                 CurrentIndex = 0;
@@ -3158,7 +3158,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
         {
             get
             {
-                if (!Connected) return EnumSystemCheckState.None;
+                if (!Connected) return EnumSystemCheckState.Idle;
 
                 return _systemCheckRunState;
             }
@@ -3186,7 +3186,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
         /// </summary>
         internal SystemCheckReportData GetSystemCheckReport()
         {
-            if (_systemCheckRunState != EnumSystemCheckState.None) return null;
+            if (_systemCheckRunState != EnumSystemCheckState.Idle) return null;
 
             return _systemCheck.Report;
         }

@@ -11,10 +11,10 @@ using Combined = Calvetix.LCDriver.LC2030.CombinedConfiguration;
 /// <summary>The LC2030 combined configuration (part 170): one configuration joining the modules' ConfigIFs.</summary>
 public class LCDriverLC2030CombinedConfigurationTests
 {
-    /// <summary>The combined ConfigIF is built for one model (protected ctor), as a model's package does.</summary>
-    class ModelConfigIF : Combined.CombinedConfigIF
+    /// <summary>The combined ConfigIF of one model, created by the class name the package definition gives it.</summary>
+    static Combined.CombinedConfigIF Model(EnumIntegratedLCModel model)
     {
-        public ModelConfigIF(EnumIntegratedLCModel model) : base(model) { }
+        return (Combined.CombinedConfigIF)Activator.CreateInstance(typeof(Combined.CombinedConfigIF).Assembly.GetType(typeof(Combined.CombinedConfigIF).FullName + model));
     }
 
     static string Default(IUCConfigIFBase configIF)
@@ -42,7 +42,7 @@ public class LCDriverLC2030CombinedConfigurationTests
     [Fact]
     public void SetConfigSettings_HandsEachModuleItsPart_AndReadsBack()
     {
-        ModelConfigIF configIF = new ModelConfigIF(EnumIntegratedLCModel.LC2030C);
+        Combined.CombinedConfigIF configIF = Model(EnumIntegratedLCModel.LC2030C);
         configIF.SetConfigSettings(WithValues(Default(configIF), "L21234500001", "1.20"));
 
         IUCCombinedConfigModuleInfo[] infos = Modules(configIF);
@@ -64,7 +64,7 @@ public class LCDriverLC2030CombinedConfigurationTests
     [Fact]
     public void ConfigUI_OpensUnderXvfb_AndReturnsTheConfiguration()
     {
-        ModelConfigIF configIF = new ModelConfigIF(EnumIntegratedLCModel.LC2030C);
+        Combined.CombinedConfigIF configIF = Model(EnumIntegratedLCModel.LC2030C);
         configIF.SetConfigSettings(WithValues(Default(configIF), "L21234500002", "1.30"));
         string xml;
         configIF.GetConfigSettings(out xml);
@@ -93,7 +93,7 @@ public class LCDriverLC2030CombinedConfigurationTests
     [InlineData(EnumIntegratedLCModel.LC2030, null, false)]
     public void ModelChoosesTheDetectorModule(EnumIntegratedLCModel model, string detectorID, bool enablePDA)
     {
-        ModelConfigIF configIF = new ModelConfigIF(model);
+        Combined.CombinedConfigIF configIF = Model(model);
         string[] ids = Modules(configIF).Select(i => i.ModuleDeviceID).ToArray();
         string[] expected = detectorID == null
             ? new[] { "813", "890", "8B0", "870" }
@@ -107,11 +107,11 @@ public class LCDriverLC2030CombinedConfigurationTests
     [Fact]
     public void SetConfigSettings_RejectsBrokenXmlAndOtherModel_KeepingTheConfiguration()
     {
-        ModelConfigIF configIF = new ModelConfigIF(EnumIntegratedLCModel.LC2030C);
+        Combined.CombinedConfigIF configIF = Model(EnumIntegratedLCModel.LC2030C);
         configIF.SetConfigSettings(WithValues(Default(configIF), "KEEP", "1.00"));
 
         Assert.Throws<ArgumentException>(() => configIF.SetConfigSettings("<CombinedConfigData"));
-        string otherModel = WithValues(Default(new ModelConfigIF(EnumIntegratedLCModel.LC2040C)), "OTHER", "2.00");
+        string otherModel = WithValues(Default(Model(EnumIntegratedLCModel.LC2040C)), "OTHER", "2.00");
         Assert.Throws<ArgumentException>(() => configIF.SetConfigSettings(otherModel));
 
         Assert.Equal("KEEP", configIF.ModuleDescription.SerialNumber);
@@ -122,7 +122,7 @@ public class LCDriverLC2030CombinedConfigurationTests
     [InlineData(new ushort[] { 246, 92, 140, 187, 59 })]     // an LC-2040C reporting to an LC-2030C configuration
     public void SetAutoConfigSettings_RejectsAnotherSystem(ushort[] ids)
     {
-        ModelConfigIF configIF = new ModelConfigIF(EnumIntegratedLCModel.LC2030C);
+        Combined.CombinedConfigIF configIF = Model(EnumIntegratedLCModel.LC2030C);
         AutoConfigData data = new AutoConfigData()
         {
             Configurations = ids.Select(id => new CbmConfigData() { ID = id, Name = "LC", SerialNo = "S", RomVersion = "R" }).ToArray()

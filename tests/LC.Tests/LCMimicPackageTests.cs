@@ -101,6 +101,7 @@ public class LCMimicPackageTests
         AssertEveryModuleCreated("iSeries", 8, "MethodUI", "StatusUI");
         var creator = new UCCreator("iSeries");
         Assert.IsType<Calvetix.LCDriver.LC2030.CombinedConfiguration.CombinedConfigUI>(creator.CreateConfigUIorCombinedConfigUI("LC2030C"));
+        Assert.IsType<Calvetix.LCDriver.LC2030.CombinedConfiguration.CombinedConfigIFLC2030C>(creator.CreateConfigIForCombinedConfigIF("LC2030C"));
     }
 
     [Theory]

@@ -15,6 +15,7 @@ using Calvetix.ChromeleonLCDriver.DataConverter;
 using Calvetix.ChromeleonLCDriver.InstrumentDomain;
 using Calvetix.ChromeleonLCDriver.Infrastructure;
 
+using Calvetix.LCDriver.CommonData;
 namespace Calvetix.ChromeleonLCDriver.CMDriver.SystemCheck
 {
     public class CMSystemCheck : ICMSystemCheck
@@ -108,13 +109,13 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver.SystemCheck
 
             if (!args.RunContext.IsManual)
             {
-                _logger.LogMessage(EAuditLevel.Command, string.Format(Message.ERROR_InvalidScriptIsSet, args.Command.Name));
+                _logger.LogMessage(EAuditLevel.Error, string.Format(Message.ERROR_InvalidScriptIsSet, args.Command.Name));
                 return;
             }
 
             if (_control.IsSimulationMode)
             {
-                _logger.LogMessage(EAuditLevel.Command, Message.ERROR_NotAvalilableOnDemo);
+                _logger.LogMessage(EAuditLevel.Error, Message.ERROR_NotAvalilableOnDemo);
                 return;
             }
 
@@ -122,13 +123,13 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver.SystemCheck
             // already in progress.
             if (_systemCheckState != CMSystemCheckRunState.Idle)
             {
-                _logger.LogMessage(EAuditLevel.Command, Message.ERROR_DuplicateSystemCheck);
+                _logger.LogMessage(EAuditLevel.Error, Message.ERROR_DuplicateSystemCheck);
                 return;
             }
 
             if (!_control.IsReadyForSystemCheck())
             {
-                _logger.LogMessage(EAuditLevel.Command, Message.ERROR_InstrumentNotReadyForSystemCheck);
+                _logger.LogMessage(EAuditLevel.Error, Message.ERROR_InstrumentNotReadyForSystemCheck);
                 return;
             }
         }
@@ -153,7 +154,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver.SystemCheck
 
             if (!args.RunContext.IsManual)
             {
-                _logger.LogMessage(EAuditLevel.Command, string.Format(Message.ERROR_InvalidScriptIsSet, args.Command.Name));
+                _logger.LogMessage(EAuditLevel.Error, string.Format(Message.ERROR_InvalidScriptIsSet, args.Command.Name));
                 return;
             }
 
@@ -161,13 +162,13 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver.SystemCheck
             // rejected below.
             if (_systemCheckState == CMSystemCheckRunState.Aborting)
             {
-                _logger.LogMessage(EAuditLevel.Command, Message.ERROR_DuplicateSystemCheckAbort);
+                _logger.LogMessage(EAuditLevel.Error, Message.ERROR_DuplicateSystemCheckAbort);
                 return;
             }
 
             if (_systemCheckState == CMSystemCheckRunState.Idle)
             {
-                _logger.LogMessage(EAuditLevel.Command, Message.ERROR_SystemCheckIsNotStarted);
+                _logger.LogMessage(EAuditLevel.Error, Message.ERROR_SystemCheckIsNotStarted);
                 return;
             }
         }
@@ -240,7 +241,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver.SystemCheck
             {
                 if (systemCheckRunState == SystemCheckState.Running)
                 {
-                    _logger.LogMessage(EAuditLevel.Info,
+                    _logger.LogMessage(EAuditLevel.Message,
                         "Systemcheck is started unexpectedly, abort current systemcheck.");
                     _control.AbortSystemCheck();
                 }
@@ -293,7 +294,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver.SystemCheck
 
             // The instrument aborting on its own while the driver did not request it counts as an
             // error.
-            if (systemCheckRunState == SystemCheckState.Aborting)
+            if (systemCheckRunState == SystemCheckState.Stopping)
             {
                 OnError();
                 return;
@@ -338,7 +339,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver.SystemCheck
         {
             var systemCheckRunState = _control.GetSystemCheckState();
 
-            _logger.LogMessage(EAuditLevel.Info, string.Format(ErrorIllegalConditionFormat, _systemCheckState, systemCheckRunState));
+            _logger.LogMessage(EAuditLevel.Message, string.Format(ErrorIllegalConditionFormat, _systemCheckState, systemCheckRunState));
             _logger.LogMessage(EAuditLevel.Error, Message.ERROR_SystemCheckStoppedByError);
 
             // If the instrument is still running, OnError only requests an abort and leaves the
@@ -506,19 +507,19 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver.SystemCheck
                 }
                 catch (System.IO.IOException ex)
                 {
-                    _logger.LogMessage(EAuditLevel.Info, ex.Message);
+                    _logger.LogMessage(EAuditLevel.Message, ex.Message);
                 }
                 catch (ArgumentException ex)
                 {
-                    _logger.LogMessage(EAuditLevel.Info, ex.Message);
+                    _logger.LogMessage(EAuditLevel.Message, ex.Message);
                 }
                 catch (System.UnauthorizedAccessException ex)
                 {
-                    _logger.LogMessage(EAuditLevel.Info, ex.Message);
+                    _logger.LogMessage(EAuditLevel.Message, ex.Message);
                 }
                 catch (System.NotSupportedException ex)
                 {
-                    _logger.LogMessage(EAuditLevel.Info, ex.Message);
+                    _logger.LogMessage(EAuditLevel.Message, ex.Message);
                 }
 
                 // Logged even when the copy failed.
@@ -553,7 +554,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver.SystemCheck
 
             var info = new SystemInfo
             {
-                ApplicatiobVersion = (new Version(0, 0, 0, 0)).ToString(),
+                ApplicationVersion = (new Version(0, 0, 0, 0)).ToString(),
                 ApplicationName = "This report is created by calvetix UC.Net driver.",
                 DriverName = version.ProductName,
                 DriverVersion = version.ProductVersion,
@@ -635,7 +636,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver.SystemCheck
 
             if (!serializer.CanDeserialize(reader))
             {
-                _logger.LogMessage(EAuditLevel.Info, "Failed to deserialize SystemCheckReport.");
+                _logger.LogMessage(EAuditLevel.Message, "Failed to deserialize SystemCheckReport.");
                 _logger.LogMessage(EAuditLevel.Error, "SystemCheckReport is not correct.");
                 return null;
             }

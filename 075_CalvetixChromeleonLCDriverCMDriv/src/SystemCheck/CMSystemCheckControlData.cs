@@ -39,7 +39,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver.SystemCheck
             if (string.IsNullOrEmpty(responseXml))
             {
                 logger.LogMessage(EAuditLevel.Error, string.Format("Failed to ParseResponse."));
-                logger.LogMessage(EAuditLevel.Audit, string.Format("SystemCheck is unavailable now."));
+                logger.LogMessage(EAuditLevel.Warning, string.Format("SystemCheck is unavailable now."));
                 return false;
             }
 
@@ -53,14 +53,14 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver.SystemCheck
 
                 // The result is compared as text with the enum name, so the instrument must return
                 // exactly the Success member name, case included; anything else counts as failure.
-                if (date.Element("ResourceResult").Value != EResourceResult.Success.ToString())
+                if (date.Element("ResourceResult").Value != EResourceResult.OK.ToString())
                 {
                     // A missing ResultString element throws here and is handled by the catch
                     // block, so the failure is then logged without the instrument's message.
                     string message = date.Element("ResultString").Value;
 
                     logger.LogMessage(EAuditLevel.Error, string.Format("Failed to SystemCheck: {0}", message));
-                    logger.LogMessage(EAuditLevel.Audit, string.Format("{0} is unavailable now.", "SystemCheck"));
+                    logger.LogMessage(EAuditLevel.Warning, string.Format("{0} is unavailable now.", "SystemCheck"));
                     return false;
                 }
                 return true;
@@ -77,21 +77,21 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver.SystemCheck
         /// <returns>SystemCheck状態</returns>
         public static SystemCheckState GetState(IDeviceControl deviceControl, DriverLogger logger)
         {
-            // A null device control and an unreadable status both return Unknown, so callers
+            // A null device control and an unreadable status both return Error, so callers
             // cannot tell the two cases apart from the result.
             if (deviceControl == null)
             {
                 logger.LogMessage(EAuditLevel.Error, "SystemCheckRunState is invalid");
-                return SystemCheckState.Unknown;
+                return SystemCheckState.Error;
             }
             IUCKeyValueString state = deviceControl.GetStatusKeyValue("SystemCheckRunState") as IUCKeyValueString;
             // Enum.IsDefined is case-sensitive and also accepts a numeric string only if it
-            // matches a defined value, so any unexpected text maps to Unknown instead of throwing
+            // matches a defined value, so any unexpected text maps to Error instead of throwing
             // in Enum.Parse.
             if (state == null || string.IsNullOrEmpty(state.Value) || !Enum.IsDefined(typeof(SystemCheckState), state.Value))
             {
                 logger.LogMessage(EAuditLevel.Error, "SystemCheckRunState is invalid");
-                return SystemCheckState.Unknown;
+                return SystemCheckState.Error;
             }
             return (SystemCheckState)Enum.Parse(typeof(SystemCheckState), state.Value);
         }
@@ -139,13 +139,13 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver.SystemCheck
             // outcome is returned, so true does not prove both values were written.
             if (!deviceDirect.SetProperty(uciValue, checkMode))
             {
-                logger.LogMessage(EAuditLevel.Audit, Message.ERROR_FailedToSystemCheckOption);
+                logger.LogMessage(EAuditLevel.Warning, Message.ERROR_FailedToSystemCheckOption);
             }
 
             bool result = deviceDirect.SetProperty(uciValue, reportType);
             if (!result)
             {
-                logger.LogMessage(EAuditLevel.Audit, Message.ERROR_FailedToSystemCheckOption);
+                logger.LogMessage(EAuditLevel.Warning, Message.ERROR_FailedToSystemCheckOption);
             }
             return result;
         }
@@ -170,13 +170,13 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver.SystemCheck
             // write is logged but still gives true if the version succeeds.
             if (!deviceDirect.SetProperty(uciValue, softwareName))
             {
-                logger.LogMessage(EAuditLevel.Audit, Message.ERROR_FailedToSystemCheckInformation);
+                logger.LogMessage(EAuditLevel.Warning, Message.ERROR_FailedToSystemCheckInformation);
             }
 
             bool result = deviceDirect.SetProperty(uciValue, softwareVersion);
             if (!result)
             {
-                logger.LogMessage(EAuditLevel.Audit, Message.ERROR_FailedToSystemCheckInformation);
+                logger.LogMessage(EAuditLevel.Warning, Message.ERROR_FailedToSystemCheckInformation);
             }
             return result;
         }
@@ -368,7 +368,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver.SystemCheck
             IUCKeyValueString result = deviceDirect.GetProperty(uciValue, "Result") as IUCKeyValueString;
             if (result == null)
             {
-                logger.LogMessage(EAuditLevel.Audit, Message.ERROR_FailedToSystemCheckOption);
+                logger.LogMessage(EAuditLevel.Warning, Message.ERROR_FailedToSystemCheckOption);
                 return "";
             }
 

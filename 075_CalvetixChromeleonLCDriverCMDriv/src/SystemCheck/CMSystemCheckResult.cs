@@ -10,6 +10,7 @@ using System.Linq;
 using System.Xml;
 using System.Xml.Serialization;
 
+using Calvetix.LCDriver.CommonData;
 namespace Calvetix.ChromeleonLCDriver.CMDriver.SystemCheck
 {
     /// <summary>
@@ -105,7 +106,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver.SystemCheck
 
             if (!args.RunContext.IsManual)
             {
-                _logger.LogMessage(EAuditLevel.Information,
+                _logger.LogMessage(EAuditLevel.Message,
                     string.Format(Resources.Message.ERROR_InvalidScriptIsSet, ((ISymbol)args.Command).Name));
                 return;
             }

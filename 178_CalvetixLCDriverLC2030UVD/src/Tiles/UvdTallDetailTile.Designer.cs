@@ -40,7 +40,7 @@ namespace Calvetix.LCDriver.LC2030.UVD.Tiles
             this.ultraLabel4 = new Infragistics.Win.Misc.UltraLabel();
             this.lampControl = new Tiles.LampControl();
             this.ultraButtonZero = new Infragistics.Win.Misc.UltraButton();
-            this.channelControl = new Tiles.ChannelControl();
+            this.channelControl = new ChannelControl();
             this.statusButtonTemp = new Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl();
             this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
@@ -140,7 +140,7 @@ namespace Calvetix.LCDriver.LC2030.UVD.Tiles
             this.channelControl.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.bindingSource, "CanDirectControlAndParameterEditable", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.channelControl.DataBindings.Add(new System.Windows.Forms.Binding("Mode", this.bindingSource, "WavelengthMode", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             resources.ApplyResources(this.channelControl, "channelControl");
-            this.channelControl.Mode = Tiles.ChannelControl.ChannelEnum.Ch2;
+            this.channelControl.Mode = 2;
             this.channelControl.Name = "channelControl";
             this.channelControl.Click += new System.EventHandler(this.channelControl_Click);
             // 
