@@ -33,8 +33,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 
         private ComponentConfig _componentConfig = new ComponentConfig();
         private bool[] _installed_Analog = new bool[2];
-        private PumpMode _pumpMode = PumpMode.NONE;
-        private EnumPressureUnitType _pressureUnit = EnumPressureUnitType.MPa;
+        private PumpMode _pumpMode = PumpMode.ISO;
+        private EnumPressureUnitType _pressureUnit = EnumPressureUnitType.Unit_MPa;
         private bool _syncInj = false;
         private bool _useSIL = false;
         private bool _useFRC = false;
@@ -459,7 +459,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 
             switch (type)
             {
-                case EnumComponentID.SC:
+                case EnumComponentID.SYSCON:
                     {
                         if (!this._componentConfig.Syscon.UseFlag)
                         {
@@ -470,11 +470,11 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                     }
                     break;
 
-                case EnumComponentID.PMP:
+                case EnumComponentID.ISO:
                     {
-                        // Once a multi-pump setup has been registered, single pumps can no longer
+                        // Once a BGEx2 (two binary pairs) setup has been registered, single pumps can no longer
                         // be added.
-                        if (this._pumpMode != PumpMode.MULTI && !this._componentConfig.Pump(port).UseFlag)
+                        if (this._pumpMode != PumpMode.BGEx2 && !this._componentConfig.Pump(port).UseFlag)
                         {
                             this._componentConfig.Pump(port).UseFlag = true;
                             this._componentConfig.Pump(port).UnitID = unitID[0];
@@ -483,11 +483,11 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                     }
                     break;
 
-                case EnumComponentID.PMPBINARY:
+                case EnumComponentID.BGE:
                     {
                         // A binary pump on port 0 takes pump slots 0 and 1 and needs two IDs in
-                        // unitID. The mode switches to BINARY only when MULTI is not already set,
-                        // so a later or earlier port-2 binary keeps MULTI.
+                        // unitID. The mode switches to BGE only when BGEx2 is not already set,
+                        // so a later or earlier port-2 binary keeps BGEx2.
                         if (port == 0 &&
                             !this._componentConfig.Pump(0).UseFlag &&
                             !this._componentConfig.Pump(1).UseFlag)
@@ -496,9 +496,9 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                             this._componentConfig.Pump(0).UnitID = unitID[0];
                             this._componentConfig.Pump(1).UseFlag = true;
                             this._componentConfig.Pump(1).UnitID = unitID[1];
-                            if (_pumpMode != PumpMode.MULTI)
+                            if (_pumpMode != PumpMode.BGEx2)
                             {
-                                _pumpMode = PumpMode.BINARY;
+                                _pumpMode = PumpMode.BGE;
                             }
                             ret = CNFNO.PUMP(port);
                         }
@@ -506,7 +506,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                         {
                             if (!this._componentConfig.Pump(2).UseFlag &&
                                 !this._componentConfig.Pump(3).UseFlag &&
-                                (_pumpMode == PumpMode.BINARY ||
+                                (_pumpMode == PumpMode.BGE ||
                                 (!this._componentConfig.Pump(0).UseFlag &&
                                  !this._componentConfig.Pump(1).UseFlag)))
                             {
@@ -514,14 +514,14 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                                 this._componentConfig.Pump(2).UnitID = unitID[0];
                                 this._componentConfig.Pump(3).UseFlag = true;
                                 this._componentConfig.Pump(3).UnitID = unitID[1];
-                                _pumpMode = PumpMode.MULTI;
+                                _pumpMode = PumpMode.BGEx2;
                                 ret = CNFNO.PUMP(port);
                             }
                         }
                     }
                     break;
 
-                case EnumComponentID.PMPTERNARY:
+                case EnumComponentID.TGE:
                     {
                         if (port == 0)
                         {
@@ -537,24 +537,24 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                                 this._componentConfig.Pump(1).UnitID = unitID[1];
                                 this._componentConfig.Pump(2).UseFlag = true;
                                 this._componentConfig.Pump(2).UnitID = unitID[2];
-                                _pumpMode = PumpMode.TERNARY;
+                                _pumpMode = PumpMode.TGE;
                                 ret = CNFNO.PUMP(port);
                             }
                         }
                     }
                     break;
 
-                case EnumComponentID.PMPLOW:
+                case EnumComponentID.LPGE:
                     {
                         // A low-pressure pump is accepted only while no pump mode has been set
                         // yet, and only on port 0.
-                        if (_pumpMode == PumpMode.NONE && port == 0)
+                        if (_pumpMode == PumpMode.ISO && port == 0)
                         {
                             if (!this._componentConfig.Pump(0).UseFlag)
                             {
                                 this._componentConfig.Pump(0).UseFlag = true;
                                 this._componentConfig.Pump(0).UnitID = unitID[0];
-                                _pumpMode = PumpMode.LOW;
+                                _pumpMode = PumpMode.LPGE;
                                 ret = CNFNO.PUMP(port);
                             }
                         }
@@ -575,7 +575,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                     break;
 
                 case EnumComponentID.UV:
-                case EnumComponentID.RI:
+                case EnumComponentID.RF:
                     {
                         if (!this._componentConfig.Detector(port).UseFlag)
                         {
@@ -586,7 +586,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                     }
                     break;
 
-                case EnumComponentID.CTO:
+                case EnumComponentID.OVEN:
                     {
                         if (!this._componentConfig.Oven(port).UseFlag)
                         {
@@ -597,7 +597,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                     }
                     break;
 
-                case EnumComponentID.ANALOG:
+                case EnumComponentID.AD:
                     {
                         // port must be 0 or 1 here, because only two analog inputs are tracked.
                         if (!this._installed_Analog[port])
@@ -608,7 +608,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                     }
                     break;
 
-                case EnumComponentID.FRACTION:
+                case EnumComponentID.SUBCON:
                     {
                         // The fraction collector and the flow selector use sub-controller slots 0
                         // and 1 respectively.
@@ -621,7 +621,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                     }
                     break;
 
-                case EnumComponentID.FLOWSELECT:
+                case EnumComponentID.SUBCONB:
                     {
                         if (!this._componentConfig.Subcon(1).UseFlag)
                         {
@@ -742,6 +742,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         [SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]
         public bool ConnectInstrument()
         {
+            _connected = true;
             return true;
         }
 
@@ -749,6 +750,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         [SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]
         public bool DisconnectInstrument()
         {
+            _connected = false;
             return true;
         }
 
@@ -783,8 +785,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             this._errorStatus = 0;
             this._notReadyStatus = 0;
             this._keyLock = false;
-            this._pumpMode = PumpMode.NONE;
-            this._pressureUnit = EnumPressureUnitType.MPa;
+            this._pumpMode = PumpMode.ISO;
+            this._pressureUnit = EnumPressureUnitType.Unit_MPa;
             this._syncInj = false;
             this._useSIL = false;
             this._useFRC = false;
@@ -954,7 +956,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         private class CbmAutoPurge : ICbmAutoPurge
         {
             private DemoEngine _parent;
-            private EnumAutoPurgeRunState _state = EnumAutoPurgeRunState.STOP;
+            private EnumAutoPurgeRunState _state = EnumAutoPurgeRunState.Stop;
             private AutoPurgeStatusData _status = new AutoPurgeStatusData();
             private AutoPurgeMethodData _method = new AutoPurgeMethodData();
             private int _currentStartTime;
@@ -977,7 +979,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             }
 
             /// <summary>
-            /// Seven purge lines and four samplers are reset to NOTYET. LineStatus and
+            /// Seven purge lines and four samplers are reset to None. LineStatus and
             /// SamplerStatus must hold at least that many entries.
             /// </summary>
             public void InitializeStatus()
@@ -987,11 +989,11 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                 _status.TotalTime = 0.0d;
                 for (int i = 0; i < 7; i++)
                 {
-                    _status.LineStatus[i] = EnumAutoPurgeStatus.NOTYET;
+                    _status.LineStatus[i] = EnumAutoPurgeStatus.None;
                 }
                 for (int i = 0; i < 4 /* MAXAS */; i++)
                 {
-                    _status.SamplerStatus[i] = EnumAutoPurgeStatus.NOTYET;
+                    _status.SamplerStatus[i] = EnumAutoPurgeStatus.None;
                 }
             }
 
@@ -1000,7 +1002,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 _parent = parent;
                 _executeBeforeRun = false;
-                _state = EnumAutoPurgeRunState.STOP;
+                _state = EnumAutoPurgeRunState.Stop;
                 _status = new AutoPurgeStatusData();
                 _method = new AutoPurgeMethodData();
             }
@@ -1115,11 +1117,11 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         {
             private DemoEngine _parent;
             /// <summary>
-            /// The mode starts as USERDEFINED. The constructor sets the same value again.
+            /// The mode starts as Check. The constructor sets the same value again.
             /// </summary>
-            private EnumSystemCheckMode _mode = EnumSystemCheckMode.USERDEFINED;
+            private EnumSystemCheckMode _mode = EnumSystemCheckMode.Check;
             private FlagSystemCheckReportType _reportType;
-            private EnumSystemCheckState _state = EnumSystemCheckState.INITIAL;
+            private EnumSystemCheckState _state = EnumSystemCheckState.Idle;
             private string _lastResult;
             private string _lastDateChecked;
             private SystemCheckReportData _result = null;
@@ -1186,8 +1188,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public CbmSystemCheck(DemoEngine parent)
             {
                 _parent = parent;
-                _mode = EnumSystemCheckMode.USERDEFINED;
-                _state = EnumSystemCheckState.INITIAL;
+                _mode = EnumSystemCheckMode.Check;
+                _state = EnumSystemCheckState.Idle;
                 _result = null;
                 _checkComponents = null;
                 _currentIndex = 0;

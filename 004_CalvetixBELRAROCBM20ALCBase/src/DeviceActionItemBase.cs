@@ -6,8 +6,6 @@ using Calvetix.UniversalControl.GenericInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.Types;
 using Calvetix.UniversalControl.DataInterfaces;
-using Calvetix.UniversalControl.IFInterfaces;
-using Calvetix.UniversalControl.DataCollectionInterfaces;
 
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData;
@@ -70,7 +68,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             // any response whose Command differs from it.
             _commandID = command;
 
-            _checkState = EItemCheckState.ChecksEnabled;
+            _checkState = EItemCheckState.Unchecked;
             // The helper calls back into DoDriverRequest, so driver requests only reach the host
             // once a DriverRequest handler is attached; until then they yield null.
             _driverRequestHelper = new DriverRequestHelper(new DriverRequestDelegate(DoDriverRequest));
@@ -136,10 +134,10 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             if (RequestResponse == null) return false;
 
             // 起動時はマニュアル禁止から操作を始まり、リモートスタート開始で使用可能になる。
-            if (_deviceAccessRights.ManualControlMode == ManualControlMode.Disable) return false;
+            if (_deviceAccessRights.ManualControlMode == ManualControlMode.Never) return false;
 
             // 分析中のマニュアル操作はできないため
-            if (_deviceAccessRights.ManualControlMode == ManualControlMode.Standby && IsRunning()) return false;
+            if (_deviceAccessRights.ManualControlMode == ManualControlMode.IdleOnly && IsRunning()) return false;
 
             // Reached only when manual control is enabled and, in Standby, no run is in progress.
             return _driverRequestHelper.IsOnlineMode; // off-line のときは ControlRequest は飛んでいかないため実行不能。
@@ -165,7 +163,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             // then allows the action.
             if (dataIsRunning == null) return false; // driver request が渡せなかったり
 
-            if (dataIsRunning.ReturnValue != EDriverRequestReturnValue.Accepted) return false; // 返ってこなかったり、fail だったり
+            if (dataIsRunning.ReturnValue != EDriverRequestReturnValue.eSuccess) return false; // 返ってこなかったり、fail だったり
 
             return dataIsRunning.RequestValue;
         }
@@ -206,7 +204,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             if (LogEntry == null) return;
 
             // 診断ツールでは Succeed の場合でもログを記録しない。
-            if (result.ResourceResult == EResourceResult.Succeeded.ToString()) return;
+            if (result.ResourceResult == EResourceResult.OK.ToString()) return;
 
             // 診断ツールは失敗理由を日本語と英語の 2言語分全部ログに残している。
             string localized, invariant;

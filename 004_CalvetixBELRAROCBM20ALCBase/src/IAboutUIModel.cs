@@ -1,7 +1,6 @@
 using System;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
-using Calvetix.UniversalControl.BaseClasses;
 
 namespace Calvetix.BELRARO.CBM20A.LCBase
 {

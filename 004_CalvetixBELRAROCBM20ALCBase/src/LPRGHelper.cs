@@ -9,16 +9,16 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
     {
         #region 内部コードを作る系のメソッドたち
 
-        public static CbmNet.LPRG CreateProgram(List<TimeProgramData> timeProgram)
+        public static LPRG CreateProgram(List<TimeProgramData> timeProgram)
         {
-            CbmNet.LPRG program = new CbmNet.LPRG();
+            LPRG program = new LPRG();
 
-            // None for every valve type, so valve commands are parsed with no channel mapping.
-            var fcv = CommonData.EnumFlowChannelValveType.None;
+            // FcvType0 for every valve type, so valve commands are parsed with no channel mapping.
+            var fcv = CommonData.EnumFlowChannelValveType.FcvType0;
 
             foreach (TimeProgramData a in timeProgram)
             {
-                CbmNet.LprgStep s = CreateProgramStep(a, fcv, fcv, fcv, fcv, fcv);
+                LprgStep s = CreateProgramStep(a, fcv, fcv, fcv, fcv, fcv);
                 if (s != null) program.AddStep(s);
             }
 
@@ -26,68 +26,68 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         }
 
         // STROBE code を挿入するために作りなおした。
-        public static CbmNet.LPRG CreateProgram(List<TimeProgramData> timeProgram, int stopTime)
+        public static LPRG CreateProgram(List<TimeProgramData> timeProgram, int stopTime)
         {
-            CbmNet.LPRG program = CreateProgram(timeProgram);
+            LPRG program = CreateProgram(timeProgram);
             // The stop step is appended last, after every timed step.
-            program.AddStep(new CbmNet.LprgStep((uint)stopTime, CbmNet.LPRG.StopCode, 0));
+            program.AddStep(new LprgStep((uint)stopTime, LPRG.StopCode, 0));
 
             return program;
         }
 
-        public static CbmNet.LPRG CreatePumpProgram(List<TimeProgramData> timeProgram,
+        public static LPRG CreatePumpProgram(List<TimeProgramData> timeProgram,
             CommonData.EnumFlowChannelValveType pumpA_FCVType, CommonData.EnumFlowChannelValveType pumpB_FCVType,
             CommonData.EnumFlowChannelValveType pumpC_FCVType, CommonData.EnumFlowChannelValveType pumpD_FCVType)
         {
-            CbmNet.LPRG program = new CbmNet.LPRG();
+            LPRG program = new LPRG();
 
-            // Only the external valve channel stays at None here; the four pump channels use the
+            // Only the external valve channel stays at FcvType0 here; the four pump channels use the
             // supplied types.
-            var fcv = CommonData.EnumFlowChannelValveType.None;
+            var fcv = CommonData.EnumFlowChannelValveType.FcvType0;
 
             foreach (TimeProgramData a in timeProgram)
             {
-                CbmNet.LprgStep s = CreateProgramStep(a, pumpA_FCVType, pumpB_FCVType, pumpC_FCVType, pumpD_FCVType, fcv);
+                LprgStep s = CreateProgramStep(a, pumpA_FCVType, pumpB_FCVType, pumpC_FCVType, pumpD_FCVType, fcv);
                 if (s != null) program.AddStep(s);
             }
 
             return program;
         }
 
-        public static CbmNet.LPRG CreateSubconAProgram(List<TimeProgramData> timeProgram, CommonData.EnumFlowChannelValveType subconA_FCVType)
+        public static LPRG CreateSubconAProgram(List<TimeProgramData> timeProgram, CommonData.EnumFlowChannelValveType subconA_FCVType)
         {
-            CbmNet.LPRG program = new CbmNet.LPRG();
+            LPRG program = new LPRG();
 
             // Only the external valve channel uses the supplied type here; the pump channels stay
-            // at None.
-            var fcv = CommonData.EnumFlowChannelValveType.None;
+            // at FcvType0.
+            var fcv = CommonData.EnumFlowChannelValveType.FcvType0;
 
             foreach (TimeProgramData a in timeProgram)
             {
-                CbmNet.LprgStep s = CreateProgramStep(a, fcv, fcv, fcv, fcv, subconA_FCVType);
+                LprgStep s = CreateProgramStep(a, fcv, fcv, fcv, fcv, subconA_FCVType);
                 if (s != null) program.AddStep(s);
             }
 
             return program;
         }
 
-        private static CbmNet.LPRG CreateProgram(List<TimeProgramData> timeProgram,
+        private static LPRG CreateProgram(List<TimeProgramData> timeProgram,
             CommonData.EnumFlowChannelValveType pumpA_FCVType, CommonData.EnumFlowChannelValveType pumpB_FCVType,
             CommonData.EnumFlowChannelValveType pumpC_FCVType, CommonData.EnumFlowChannelValveType pumpD_FCVType,
             CommonData.EnumFlowChannelValveType subconA_FCVType)
         {
-            CbmNet.LPRG program = new CbmNet.LPRG();
+            LPRG program = new LPRG();
 
             foreach (TimeProgramData a in timeProgram)
             {
-                CbmNet.LprgStep s = CreateProgramStep(a, pumpA_FCVType, pumpB_FCVType, pumpC_FCVType, pumpD_FCVType, subconA_FCVType);
+                LprgStep s = CreateProgramStep(a, pumpA_FCVType, pumpB_FCVType, pumpC_FCVType, pumpD_FCVType, subconA_FCVType);
                 if (s != null) program.AddStep(s);
             }
 
             return program;
         }
 
-        private static CbmNet.LprgStep CreateProgramStep(TimeProgramData data,
+        private static LprgStep CreateProgramStep(TimeProgramData data,
             CommonData.EnumFlowChannelValveType pumpA_FCVType, CommonData.EnumFlowChannelValveType pumpB_FCVType,
             CommonData.EnumFlowChannelValveType pumpC_FCVType, CommonData.EnumFlowChannelValveType pumpD_FCVType,
             CommonData.EnumFlowChannelValveType subconA_FCVType)
@@ -132,7 +132,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                     break;
             }
 
-            return new CbmNet.LprgStep(time, code, value);
+            return new LprgStep(time, code, value);
         }
 
         #endregion 内部コードを作る系のメソッドたち

@@ -85,7 +85,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 
             // The type tag and the value are added together so index i in both arrays describes
             // the same property.
-            types.Add(EnumPropertyType.INT);
+            types.Add(EnumPropertyType.PropertyInt);
             properties.Add(p);
 
             base.PropertyTypes = types.ToArray();
@@ -119,7 +119,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             p.ID = id;
             p.Value = value;
 
-            types.Add(EnumPropertyType.DOUBLE);
+            types.Add(EnumPropertyType.PropertyDouble);
             properties.Add(p);
 
             base.PropertyTypes = types.ToArray();
@@ -152,7 +152,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             p.ID = id;
             p.Value = value;
 
-            types.Add(EnumPropertyType.STRING);
+            types.Add(EnumPropertyType.PropertyString);
             properties.Add(p);
 
             base.PropertyTypes = types.ToArray();
@@ -185,7 +185,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             p.ID = id;
             p.Value = value;
 
-            types.Add(EnumPropertyType.BOOL);
+            types.Add(EnumPropertyType.PropertyBool);
             properties.Add(p);
 
             base.PropertyTypes = types.ToArray();

@@ -37,9 +37,9 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 
 		public SystemCheckRequest()
 		{
-			// New requests default to Normal mode; this is also the value kept when XML leaves
+			// New requests default to Check mode; this is also the value kept when XML leaves
 			// CheckMode out.
-			SetCheckMode(EnumSystemCheckMode.Normal);
+			SetCheckMode(EnumSystemCheckMode.Check);
 		}
 
 		public void SetCheckMode(EnumSystemCheckMode mode)
@@ -49,18 +49,18 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 
 		public EnumSystemCheckMode GetCheckMode()
 		{
-			EnumSystemCheckMode mode = EnumSystemCheckMode.Normal;
+			EnumSystemCheckMode mode = EnumSystemCheckMode.Check;
 
 			try
 			{
 				// Enum.Parse is case-sensitive here and throws on null or on an unknown name;
-				// failures are logged and rethrown as RCControlException.
+				// failures are logged and rethrown as UCControlException.
 				mode = (EnumSystemCheckMode)Enum.Parse(typeof(EnumSystemCheckMode), this.CheckMode);
 			}
 			catch (Exception ex)
 			{
-				RCControlException newEx = new RCControlException(RCControlException.RCActions.LCUnitException, ex);
-                DriverLogger.LogRCControlException(RCControlException.RCActions.LCUnitException, newEx.Message, newEx);
+				UCControlException newEx = new UCControlException(UCControlException.UCActions.LogAndAbortCurrentRunOnly, ex);
+                DriverLogger.LogRCControlException(UCControlException.UCActions.LogAndAbortCurrentRunOnly, newEx.Message, newEx);
                 throw newEx;
 			}
 
@@ -95,7 +95,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 		public bool IsDetail()
 		{
 			var type = GetReportType();
-			return (type & FlagSystemCheckReportType.Details) == FlagSystemCheckReportType.Details;
+			return (type & FlagSystemCheckReportType.Detail) == FlagSystemCheckReportType.Detail;
 		}
 
 		public FlagSystemCheckReportType GetReportType()
@@ -110,8 +110,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 			}
 			catch (Exception ex)
 			{
-				RCControlException newEx = new RCControlException(RCControlException.RCActions.LCUnitException, ex);
-                DriverLogger.LogRCControlException(RCControlException.RCActions.LCUnitException, newEx.Message, newEx);
+				UCControlException newEx = new UCControlException(UCControlException.UCActions.LogAndAbortCurrentRunOnly, ex);
+                DriverLogger.LogRCControlException(UCControlException.UCActions.LogAndAbortCurrentRunOnly, newEx.Message, newEx);
                 throw newEx;
 			}
 

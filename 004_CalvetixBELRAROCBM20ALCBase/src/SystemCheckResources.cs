@@ -19,9 +19,9 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 		{
 			_systemCheckResultService = service;
 
-			// Unlike SystemCheckRequest, this resource starts in Detail mode with the Consume and
+			// Unlike SystemCheckRequest, this resource starts in StrictCheck mode with the Consume and
 			// UnitCheck report flags.
-			_mode = EnumSystemCheckMode.Detail;
+			_mode = EnumSystemCheckMode.StrictCheck;
 			_reportType = FlagSystemCheckReportType.Consume | FlagSystemCheckReportType.UnitCheck;
 		}
 
@@ -36,7 +36,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 			{
 				case "CheckMode":
 					return RCPropertyDescription.CreateString(ID, "CheckMode",
-						eKeyIdentificationAccessModeTypes.Properties_Write);
+						eKeyIdentificationAccessModeTypes.ReadWrite);
                 case "ReportType":
 					// ReportType is described with a range from 0 up to the combination of the
 					// Consume, UnitCheck, WaveCheck and Log flags.
@@ -45,10 +45,10 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 						0,
 						(int)
 							(FlagSystemCheckReportType.Consume | FlagSystemCheckReportType.UnitCheck |
-							 FlagSystemCheckReportType.WaveCheck | FlagSystemCheckReportType.Log), 3, eKeyIdentificationAccessModeTypes.Properties_Write);
+							 FlagSystemCheckReportType.WaveCheck | FlagSystemCheckReportType.Log), 3, eKeyIdentificationAccessModeTypes.ReadWrite);
                 case "Result":
 					return RCPropertyDescription.CreateString(ID, "Result",
-						eKeyIdentificationAccessModeTypes.Properties_Read);
+						eKeyIdentificationAccessModeTypes.ReadOnly);
 			}
 
 			return null;
@@ -61,12 +61,12 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 			return (new List<IUCKeyIdentification>()
 			{
                  RCPropertyDescription.CreateString("CheckMode", "CheckMode",
-                        eKeyIdentificationAccessModeTypes.Properties_Write),
+                        eKeyIdentificationAccessModeTypes.ReadWrite),
                 RCPropertyDescription.CreateIntMinmax("ReportType", "ReportType", "", 1,
                         0,
-                        (int)(FlagSystemCheckReportType.Consume | FlagSystemCheckReportType.UnitCheck | FlagSystemCheckReportType.WaveCheck | FlagSystemCheckReportType.Log), 3, eKeyIdentificationAccessModeTypes.Properties_Write),
+                        (int)(FlagSystemCheckReportType.Consume | FlagSystemCheckReportType.UnitCheck | FlagSystemCheckReportType.WaveCheck | FlagSystemCheckReportType.Log), 3, eKeyIdentificationAccessModeTypes.ReadWrite),
                 RCPropertyDescription.CreateString("Result", "Result",
-                        eKeyIdentificationAccessModeTypes.Properties_Read),
+                        eKeyIdentificationAccessModeTypes.ReadOnly),
 			}).ToArray();
 		}
 

@@ -57,7 +57,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                 RowData rowData = CreateOneRow(oneIndex, _timeProgramLineCollection[oneIndex]);
                 tableData.Add(rowData);
             }
-            tableData.SetTabelFormat(new ReportTableFormat.TableTimeProgram());
+            tableData.SetTabelFormat(new DataHelper.ReportTableFormat.TableTimeProgram());
             sectionData.Add(tableData);
 
             return sectionData;

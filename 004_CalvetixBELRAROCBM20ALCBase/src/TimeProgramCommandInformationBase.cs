@@ -265,11 +265,11 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                 if (isAllowZero)
                 {
                     // The step shown for ints is always 10^0 = 1.
-                    message = string.Format(MessageStings.ErrorMessage_InvalidRange_AllowZero, min, max, Math.Pow(10, 0));
+                    message = string.Format(MessageStrings.ErrorMessage_InvalidRange_AllowZero, min, max, Math.Pow(10, 0));
                 }
                 else
                 {
-                    message = string.Format(MessageStings.ErrorMessage_InvalidRange, min, max, Math.Pow(10, 0));
+                    message = string.Format(MessageStrings.ErrorMessage_InvalidRange, min, max, Math.Pow(10, 0));
                 }
             }
             else
@@ -347,11 +347,11 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                 // double.MaxValue, as result was false from the start.
                 if (isAllowZero)
                 {
-                    message = string.Format(MessageStings.ErrorMessage_InvalidRange_AllowZero, min, max, steps);
+                    message = string.Format(MessageStrings.ErrorMessage_InvalidRange_AllowZero, min, max, steps);
                 }
                 else
                 {
-                    message = string.Format(MessageStings.ErrorMessage_InvalidRange, min, max, steps);
+                    message = string.Format(MessageStrings.ErrorMessage_InvalidRange, min, max, steps);
                 }
             }
             else
@@ -462,10 +462,11 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         protected void UpdateCommandCollection()
         {
             // SPDAは個別にコレクションを狩りだすため、処理を無視する
-            if (ModuleType == EnumModule.FlrEX ||
-                ModuleType == EnumModule.FlrIndividual ||
-                ModuleType == EnumModule.SpdaWavelengthIndividual ||
-                ModuleType == EnumModule.SpdaCorrection)
+            // EnumModule of this family holds none of these types, so they go by name.
+            if (ModuleType.ToString() == "FlrEX" ||
+                ModuleType.ToString() == "FlrIndividual" ||
+                ModuleType.ToString() == "SpdaWavelengthIndividual" ||
+                ModuleType.ToString() == "SpdaCorrection")
             {
                 CommandCollection = null;
             }
@@ -478,7 +479,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                 // Resource is null when the constructor's argument was not an IRCResources, and
                 // this call then throws.
                 IUCResourceResult result = Resource.GetResourceProperty(MethodUIResources.ID_TIME_PROGRAM_COMMAND, out value);
-                if (result.ResourceResult == EResourceResult.Success)
+                if (result.ResourceResult == EResourceResult.OK)
                 {
                     IUCKeyValueCollection resource = value as IUCKeyValueCollection;
                     if (resource != null)
@@ -633,7 +634,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <returns>コマンドが不正であることを示すメッセージ</returns>
         protected string CreateInvalidCommandMessage()
         {
-            return MessageStings.ErrorMessage_InvalidCommand;
+            return MessageStrings.ErrorMessage_InvalidCommand;
         }
     }
 }

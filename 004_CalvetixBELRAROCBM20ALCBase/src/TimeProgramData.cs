@@ -248,7 +248,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                 // This runs before any subclass constructor body. A subclass may therefore
                 // overwrite _moduleType afterwards, as the per-oven, detector B and sub-controller
                 // B classes do.
-                _moduleType = TimeProgramConstant.EnumModule.SystemController;
+                _moduleType = TimeProgramConstant.EnumModule.Controller;
             }
 
             protected Syscon_Command(Syscon_Command obj)
@@ -418,7 +418,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public Pump_Command()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.Pump;
+                _moduleType = TimeProgramConstant.EnumModule.Pumps;
             }
 
             protected Pump_Command(Pump_Command obj)
@@ -443,7 +443,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 // Purge belongs to the system controller group: it uses EnumControllerCommand and
                 // is listed on Syscon_Command. Its default comes from INIT_PUMP_PURGE.
-                _commandType = TimeProgramConstant.EnumControllerCommand.Purge;
+                _commandType = TimeProgramConstant.EnumControllerCommand.PumpPurge;
                 Purge = INIT_PUMP_PURGE;
             }
 
@@ -516,7 +516,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public Pump_Command_SolenoidValveA()
                 : base()
             {
-                _commandType = TimeProgramConstant.EnumPumpCommand.SolenoidValveA;
+                _commandType = TimeProgramConstant.EnumPumpCommand.SV_PumpA;
             }
 
             protected Pump_Command_SolenoidValveA(Pump_Command_SolenoidValveA obj)
@@ -541,7 +541,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public Pump_Command_SolenoidValveB()
                 : base()
             {
-                _commandType = TimeProgramConstant.EnumPumpCommand.SolenoidValveB;
+                _commandType = TimeProgramConstant.EnumPumpCommand.SV_PumpB;
             }
 
             protected Pump_Command_SolenoidValveB(Pump_Command_SolenoidValveB obj)
@@ -565,7 +565,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public Pump_Command_SolenoidValveC()
                 : base()
             {
-                _commandType = TimeProgramConstant.EnumPumpCommand.SolenoidValveC;
+                _commandType = TimeProgramConstant.EnumPumpCommand.SV_PumpC;
             }
 
             protected Pump_Command_SolenoidValveC(Pump_Command_SolenoidValveC obj)
@@ -591,7 +591,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public Pump_Command_SolenoidValveD()
                 : base()
             {
-                _commandType = TimeProgramConstant.EnumPumpCommand.SolenoidValveD;
+                _commandType = TimeProgramConstant.EnumPumpCommand.SV_PumpD;
             }
 
             protected Pump_Command_SolenoidValveD(Pump_Command_SolenoidValveD obj)
@@ -636,7 +636,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public Oven_Command()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.Oven;
+                _moduleType = TimeProgramConstant.EnumModule.OvenA;
             }
 
             protected Oven_Command(Oven_Command obj)
@@ -659,7 +659,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public Oven_Command_Temperature()
                 : base()
             {
-                _commandType = TimeProgramConstant.EnumOvenCommand.Temperature;
+                _commandType = TimeProgramConstant.EnumOvenCommand.OvenTemp;
                 // The int initial value is widened to double, so a new command starts at 40.0.
                 Temperature = INIT_OVEN_TEMPERATURE;
             }
@@ -761,7 +761,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public Oven_Command_Off()
                 : base()
             {
-                _commandType = TimeProgramConstant.EnumOvenCommand.Off;
+                _commandType = TimeProgramConstant.EnumOvenCommand.OvenOff;
             }
 
             protected Oven_Command_Off(Oven_Command_Off obj)
@@ -809,7 +809,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public Oven_Command_ValveL_Position()
                 : base()
             {
-                _commandType = TimeProgramConstant.EnumOvenCommand.ValveLPosition;
+                _commandType = TimeProgramConstant.EnumOvenCommand.CTO_Rvl;
                 // Both the L and R valve commands start at INIT_RV, which is 1.
                 Rvl = INIT_RV;
             }
@@ -860,7 +860,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public Oven_Command_ValveR_Position()
                 : base()
             {
-                _commandType = TimeProgramConstant.EnumOvenCommand.ValveRPosition;
+                _commandType = TimeProgramConstant.EnumOvenCommand.CTO_Rvr;
                 Rvr = INIT_RV;
             }
 
@@ -909,7 +909,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public OvenA_Command_Temperature()
                 : base()
             {
-                // Overwrites the generic Oven module that Oven_Command already set, because the
+                // Overwrites the OvenA module that Oven_Command already set, because the
                 // base constructor body has already run. GetModuleType then tells ovens A to D
                 // apart.
                 _moduleType = TimeProgramConstant.EnumModule.OvenA;
@@ -1605,7 +1605,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_Command()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_A;
             }
 
             protected FLD_Command(FLD_Command obj)
@@ -1628,7 +1628,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_Command_ExcitationWavelength1()
                 : base()
             {
-                _commandType = TimeProgramConstant.EnumFLDCommand.ExcitationWavelength1;
+                _commandType = TimeProgramConstant.EnumFLDCommand.ExWavelength;
                 // All excitation wavelength commands 1 to 4 start at INIT_EX_WAVELENGTH, which is
                 // 350. The emission commands start at INIT_EM_WAVELENGTH, which is 450.
                 Wavelength = INIT_EX_WAVELENGTH;
@@ -1681,7 +1681,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_Command_EmissionWavelength1()
                 : base()
             {
-                _commandType = TimeProgramConstant.EnumFLDCommand.EmissionWavelength1;
+                _commandType = TimeProgramConstant.EnumFLDCommand.EmWavelength;
                 Wavelength = INIT_EM_WAVELENGTH;
             }
 
@@ -1727,7 +1727,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_Command_ExcitationWavelength2()
                 : base()
             {
-                _commandType = TimeProgramConstant.EnumFLDCommand.ExcitationWavelength2;
+                _commandType = TimeProgramConstant.EnumFLDCommand.ExWavelength2Ch;
                 Wavelength = INIT_EX_WAVELENGTH;
             }
 
@@ -1772,7 +1772,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_Command_EmissionWavelength2()
                 : base()
             {
-                _commandType = TimeProgramConstant.EnumFLDCommand.EmissionWavelength2;
+                _commandType = TimeProgramConstant.EnumFLDCommand.EmWavelength2Ch;
                 Wavelength = INIT_EM_WAVELENGTH;
             }
 
@@ -1817,7 +1817,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_Command_ExcitationWavelength3()
                 : base()
             {
-                _commandType = TimeProgramConstant.EnumFLDCommand.ExcitationWavelength3;
+                _commandType = TimeProgramConstant.EnumFLDCommand.ExWavelength3Ch;
                 Wavelength = INIT_EX_WAVELENGTH;
             }
 
@@ -1862,7 +1862,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_Command_EmissionWavelength3()
                 : base()
             {
-                _commandType = TimeProgramConstant.EnumFLDCommand.EmissionWavelength3;
+                _commandType = TimeProgramConstant.EnumFLDCommand.EmWavelength3Ch;
                 Wavelength = INIT_EM_WAVELENGTH;
             }
 
@@ -1907,7 +1907,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_Command_ExcitationWavelength4()
                 : base()
             {
-                _commandType = TimeProgramConstant.EnumFLDCommand.ExcitationWavelength4;
+                _commandType = TimeProgramConstant.EnumFLDCommand.ExWavelength4Ch;
                 Wavelength = INIT_EX_WAVELENGTH;
             }
 
@@ -1952,7 +1952,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_Command_EmissionWavelength4()
                 : base()
             {
-                _commandType = TimeProgramConstant.EnumFLDCommand.EmissionWavelength4;
+                _commandType = TimeProgramConstant.EnumFLDCommand.EmWavelength4Ch;
                 Wavelength = INIT_EM_WAVELENGTH;
             }
 
@@ -2115,7 +2115,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_Command_UseTemperatureControl()
                 : base()
             {
-                _commandType = TimeProgramConstant.EnumFLDCommand.UseTemperatureControl;
+                _commandType = TimeProgramConstant.EnumFLDCommand.CellTemp;
                 // Starts with temperature control on, so GetValue gives 1.
                 Temperature = INIT_FLD_CELL_TEMP;
             }
@@ -2301,7 +2301,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_Command_AnalogOutput1Range()
                 : base()
             {
-                _commandType = TimeProgramConstant.EnumFLDCommand.AnalogOutput1Range;
+                _commandType = TimeProgramConstant.EnumFLDCommand.RecorderRange;
                 RecorderRange = INIT_FLD_RECORDER_RANGE;
             }
 
@@ -2348,7 +2348,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_Command_AnalogOutput2Range()
                 : base()
             {
-                _commandType = TimeProgramConstant.EnumFLDCommand.AnalogOutput2Range;
+                _commandType = TimeProgramConstant.EnumFLDCommand.RecorderRange2Ch;
                 RecorderRange = INIT_FLD_RECORDER_RANGE;
             }
 
@@ -2496,7 +2496,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 // Detector A keeps the same FLD module value that FLD_Command already set. Only
                 // the detector B classes switch to FLD_DetB.
-                _moduleType = TimeProgramConstant.EnumModule.FLD;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_A;
             }
 
             /// <summary>
@@ -2530,7 +2530,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetA_Command_EmissionWavelength1()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_A;
             }
 
             protected FLD_DetA_Command_EmissionWavelength1(FLD_DetA_Command_EmissionWavelength1 obj)
@@ -2557,7 +2557,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetA_Command_ExcitationWavelength2()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_A;
             }
 
             protected FLD_DetA_Command_ExcitationWavelength2(FLD_DetA_Command_ExcitationWavelength2 obj)
@@ -2584,7 +2584,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetA_Command_EmissionWavelength2()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_A;
             }
 
             protected FLD_DetA_Command_EmissionWavelength2(FLD_DetA_Command_EmissionWavelength2 obj)
@@ -2611,7 +2611,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetA_Command_ExcitationWavelength3()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_A;
             }
 
             protected FLD_DetA_Command_ExcitationWavelength3(FLD_DetA_Command_ExcitationWavelength3 obj)
@@ -2638,7 +2638,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetA_Command_EmissionWavelength3()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_A;
             }
 
             protected FLD_DetA_Command_EmissionWavelength3(FLD_DetA_Command_EmissionWavelength3 obj)
@@ -2665,7 +2665,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetA_Command_ExcitationWavelength4()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_A;
             }
 
             protected FLD_DetA_Command_ExcitationWavelength4(FLD_DetA_Command_ExcitationWavelength4 obj)
@@ -2692,7 +2692,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetA_Command_EmissionWavelength4()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_A;
             }
 
             protected FLD_DetA_Command_EmissionWavelength4(FLD_DetA_Command_EmissionWavelength4 obj)
@@ -2719,7 +2719,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetA_Command_Lamp()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_A;
             }
 
             protected FLD_DetA_Command_Lamp(FLD_DetA_Command_Lamp obj)
@@ -2746,7 +2746,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetA_Command_Response()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_A;
             }
 
             protected FLD_DetA_Command_Response(FLD_DetA_Command_Response obj)
@@ -2773,7 +2773,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetA_Command_UseTemperatureControl()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_A;
             }
 
             protected FLD_DetA_Command_UseTemperatureControl(FLD_DetA_Command_UseTemperatureControl obj)
@@ -2800,7 +2800,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetA_Command_Gain()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_A;
             }
 
             protected FLD_DetA_Command_Gain(FLD_DetA_Command_Gain obj)
@@ -2827,7 +2827,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetA_Command_Sensitivity()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_A;
             }
 
             protected FLD_DetA_Command_Sensitivity(FLD_DetA_Command_Sensitivity obj)
@@ -2854,7 +2854,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetA_Command_AnalogOutput1Range()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_A;
             }
 
             protected FLD_DetA_Command_AnalogOutput1Range(FLD_DetA_Command_AnalogOutput1Range obj)
@@ -2881,7 +2881,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetA_Command_AnalogOutput2Range()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_A;
             }
 
             protected FLD_DetA_Command_AnalogOutput2Range(FLD_DetA_Command_AnalogOutput2Range obj)
@@ -2908,7 +2908,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetA_Command_RF_Plot()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_A;
             }
 
             protected FLD_DetA_Command_RF_Plot(FLD_DetA_Command_RF_Plot obj)
@@ -2935,7 +2935,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetA_Command_Zero()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_A;
             }
 
             protected FLD_DetA_Command_Zero(FLD_DetA_Command_Zero obj)
@@ -2962,7 +2962,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetA_Command_Mark()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_A;
             }
 
             protected FLD_DetA_Command_Mark(FLD_DetA_Command_Mark obj)
@@ -2991,7 +2991,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetB_Command_ExcitationWavelength1()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD_DetB;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_B;
             }
 
             protected FLD_DetB_Command_ExcitationWavelength1(FLD_DetB_Command_ExcitationWavelength1 obj)
@@ -3017,7 +3017,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetB_Command_EmissionWavelength1()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD_DetB;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_B;
             }
 
             protected FLD_DetB_Command_EmissionWavelength1(FLD_DetB_Command_EmissionWavelength1 obj)
@@ -3043,7 +3043,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetB_Command_ExcitationWavelength2()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD_DetB;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_B;
             }
 
             protected FLD_DetB_Command_ExcitationWavelength2(FLD_DetB_Command_ExcitationWavelength2 obj)
@@ -3069,7 +3069,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetB_Command_EmissionWavelength2()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD_DetB;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_B;
             }
 
             protected FLD_DetB_Command_EmissionWavelength2(FLD_DetB_Command_EmissionWavelength2 obj)
@@ -3095,7 +3095,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetB_Command_ExcitationWavelength3()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD_DetB;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_B;
             }
 
             protected FLD_DetB_Command_ExcitationWavelength3(FLD_DetB_Command_ExcitationWavelength3 obj)
@@ -3122,7 +3122,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetB_Command_EmissionWavelength3()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD_DetB;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_B;
             }
 
             protected FLD_DetB_Command_EmissionWavelength3(FLD_DetB_Command_EmissionWavelength3 obj)
@@ -3150,7 +3150,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetB_Command_ExcitationWavelength4()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD_DetB;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_B;
             }
 
             protected FLD_DetB_Command_ExcitationWavelength4(FLD_DetB_Command_ExcitationWavelength4 obj)
@@ -3177,7 +3177,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetB_Command_EmissionWavelength4()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD_DetB;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_B;
             }
 
             protected FLD_DetB_Command_EmissionWavelength4(FLD_DetB_Command_EmissionWavelength4 obj)
@@ -3204,7 +3204,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetB_Command_Lamp()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD_DetB;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_B;
             }
 
             protected FLD_DetB_Command_Lamp(FLD_DetB_Command_Lamp obj)
@@ -3230,7 +3230,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetB_Command_Response()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD_DetB;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_B;
             }
 
             protected FLD_DetB_Command_Response(FLD_DetB_Command_Response obj)
@@ -3257,7 +3257,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetB_Command_UseTemperatureControl()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD_DetB;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_B;
             }
 
             protected FLD_DetB_Command_UseTemperatureControl(FLD_DetB_Command_UseTemperatureControl obj)
@@ -3284,7 +3284,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetB_Command_Gain()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD_DetB;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_B;
             }
 
             protected FLD_DetB_Command_Gain(FLD_DetB_Command_Gain obj)
@@ -3310,7 +3310,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetB_Command_Sensitivity()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD_DetB;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_B;
             }
 
             protected FLD_DetB_Command_Sensitivity(FLD_DetB_Command_Sensitivity obj)
@@ -3337,7 +3337,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetB_Command_AnalogOutput1Range()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD_DetB;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_B;
             }
 
             protected FLD_DetB_Command_AnalogOutput1Range(FLD_DetB_Command_AnalogOutput1Range obj)
@@ -3363,7 +3363,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetB_Command_AnalogOutput2Range()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD_DetB;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_B;
             }
 
             protected FLD_DetB_Command_AnalogOutput2Range(FLD_DetB_Command_AnalogOutput2Range obj)
@@ -3389,7 +3389,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetB_Command_RF_Plot()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD_DetB;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_B;
             }
 
             protected FLD_DetB_Command_RF_Plot(FLD_DetB_Command_RF_Plot obj)
@@ -3416,7 +3416,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetB_Command_Zero()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD_DetB;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_B;
             }
 
             protected FLD_DetB_Command_Zero(FLD_DetB_Command_Zero obj)
@@ -3443,7 +3443,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public FLD_DetB_Command_Mark()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.FLD_DetB;
+                _moduleType = TimeProgramConstant.EnumModule.FLD_B;
             }
 
             protected FLD_DetB_Command_Mark(FLD_DetB_Command_Mark obj)
@@ -3495,8 +3495,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 // Unlike most group classes, UVD_Command and Subcon_Command set _commandType to a
                 // None value. A bare group instance therefore reports None rather than null.
-                _commandType = TimeProgramConstant.EnumUVDCommand.None;
-                _moduleType = TimeProgramConstant.EnumModule.UVD;
+                _commandType = TimeProgramConstant.EnumUVDCommand.Unknown;
+                _moduleType = TimeProgramConstant.EnumModule.UVD_A;
             }
 
             protected UVD_Command(UVD_Command obj)
@@ -3520,7 +3520,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public UVD_Command_Wavelength1()
                 : base()
             {
-                _commandType = TimeProgramConstant.EnumUVDCommand.Wavelength1;
+                _commandType = TimeProgramConstant.EnumUVDCommand.Wavelength1Ch;
                 // Both UVD wavelength commands start at INIT_WAVELENGTH, which is 254.
                 Wavelength = INIT_WAVELENGTH;
             }
@@ -3565,7 +3565,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public UVD_Command_Wavelength2()
                 : base()
             {
-                _commandType = TimeProgramConstant.EnumUVDCommand.Wavelength2;
+                _commandType = TimeProgramConstant.EnumUVDCommand.Wavelength2Ch;
                 Wavelength = INIT_WAVELENGTH;
             }
 
@@ -3804,7 +3804,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public UVD_Command_CellTemperature()
                 : base()
             {
-                _commandType = TimeProgramConstant.EnumUVDCommand.CellTemperature;
+                _commandType = TimeProgramConstant.EnumUVDCommand.CellTemp;
                 Temperature = INIT_UVD_CELL_TEMP;
             }
 
@@ -3848,7 +3848,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public UVD_Command_Waste()
                 : base()
             {
-                _commandType = TimeProgramConstant.EnumUVDCommand.WasteAbsorb;
+                _commandType = TimeProgramConstant.EnumUVDCommand.Waste;
                 Waste = INIT_UVD_WASTE;
             }
 
@@ -3908,7 +3908,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public UVD_Command_RecorderOutputRange()
                 : base()
             {
-                _commandType = TimeProgramConstant.EnumUVDCommand.RecorderOutputRange;
+                _commandType = TimeProgramConstant.EnumUVDCommand.RecorderRange;
                 // Starts at 1.0. Because the value is a double, GetDigitText shows it as "1.0000".
                 RecorderRange = INIT_UVD_RECORDER_RANGE;
             }
@@ -4079,7 +4079,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public UVD_DetA_Command_Wavelength1()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.UVD;
+                _moduleType = TimeProgramConstant.EnumModule.UVD_A;
             }
 
             protected UVD_DetA_Command_Wavelength1(UVD_DetA_Command_Wavelength1 obj)
@@ -4106,7 +4106,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public UVD_DetA_Command_Wavelength2()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.UVD;
+                _moduleType = TimeProgramConstant.EnumModule.UVD_A;
             }
 
             protected UVD_DetA_Command_Wavelength2(UVD_DetA_Command_Wavelength2 obj)
@@ -4133,7 +4133,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public UVD_DetA_Command_Lamp()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.UVD;
+                _moduleType = TimeProgramConstant.EnumModule.UVD_A;
             }
 
             protected UVD_DetA_Command_Lamp(UVD_DetA_Command_Lamp obj)
@@ -4160,7 +4160,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public UVD_DetA_Command_Response()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.UVD;
+                _moduleType = TimeProgramConstant.EnumModule.UVD_A;
             }
 
             protected UVD_DetA_Command_Response(UVD_DetA_Command_Response obj)
@@ -4187,7 +4187,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public UVD_DetA_Command_PolarityType()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.UVD;
+                _moduleType = TimeProgramConstant.EnumModule.UVD_A;
             }
 
             protected UVD_DetA_Command_PolarityType(UVD_DetA_Command_PolarityType obj)
@@ -4214,7 +4214,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public UVD_DetA_Command_CellTemperature()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.UVD;
+                _moduleType = TimeProgramConstant.EnumModule.UVD_A;
             }
 
             protected UVD_DetA_Command_CellTemperature(UVD_DetA_Command_CellTemperature obj)
@@ -4241,7 +4241,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public UVD_DetA_Command_Waste()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.UVD;
+                _moduleType = TimeProgramConstant.EnumModule.UVD_A;
             }
 
             protected UVD_DetA_Command_Waste(UVD_DetA_Command_Waste obj)
@@ -4268,7 +4268,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public UVD_DetA_Command_RecorderOutputRange()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.UVD;
+                _moduleType = TimeProgramConstant.EnumModule.UVD_A;
             }
 
             protected UVD_DetA_Command_RecorderOutputRange(UVD_DetA_Command_RecorderOutputRange obj)
@@ -4295,7 +4295,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public UVD_DetA_Command_SPD_Plot()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.UVD;
+                _moduleType = TimeProgramConstant.EnumModule.UVD_A;
             }
 
             protected UVD_DetA_Command_SPD_Plot(UVD_DetA_Command_SPD_Plot obj)
@@ -4322,7 +4322,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public UVD_DetA_Command_Zero()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.UVD;
+                _moduleType = TimeProgramConstant.EnumModule.UVD_A;
             }
 
             protected UVD_DetA_Command_Zero(UVD_DetA_Command_Zero obj)
@@ -4349,7 +4349,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public UVD_DetA_Command_Mark()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.UVD;
+                _moduleType = TimeProgramConstant.EnumModule.UVD_A;
             }
 
             protected UVD_DetA_Command_Mark(UVD_DetA_Command_Mark obj)
@@ -4378,7 +4378,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public UVD_DetB_Command_Wavelength1()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.UVD_DetB;
+                _moduleType = TimeProgramConstant.EnumModule.UVD_B;
             }
 
             protected UVD_DetB_Command_Wavelength1(UVD_DetB_Command_Wavelength1 obj)
@@ -4405,7 +4405,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public UVD_DetB_Command_Wavelength2()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.UVD_DetB;
+                _moduleType = TimeProgramConstant.EnumModule.UVD_B;
             }
 
             protected UVD_DetB_Command_Wavelength2(UVD_DetB_Command_Wavelength2 obj)
@@ -4432,7 +4432,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public UVD_DetB_Command_Lamp()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.UVD_DetB;
+                _moduleType = TimeProgramConstant.EnumModule.UVD_B;
             }
 
             protected UVD_DetB_Command_Lamp(UVD_DetB_Command_Lamp obj)
@@ -4458,7 +4458,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public UVD_DetB_Command_Response()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.UVD_DetB;
+                _moduleType = TimeProgramConstant.EnumModule.UVD_B;
             }
 
             protected UVD_DetB_Command_Response(UVD_DetB_Command_Response obj)
@@ -4484,7 +4484,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public UVD_DetB_Command_PolarityType()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.UVD_DetB;
+                _moduleType = TimeProgramConstant.EnumModule.UVD_B;
             }
 
             protected UVD_DetB_Command_PolarityType(UVD_DetB_Command_PolarityType obj)
@@ -4511,7 +4511,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public UVD_DetB_Command_CellTemperature()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.UVD_DetB;
+                _moduleType = TimeProgramConstant.EnumModule.UVD_B;
             }
 
             protected UVD_DetB_Command_CellTemperature(UVD_DetB_Command_CellTemperature obj)
@@ -4538,7 +4538,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public UVD_DetB_Command_Waste()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.UVD_DetB;
+                _moduleType = TimeProgramConstant.EnumModule.UVD_B;
             }
 
             protected UVD_DetB_Command_Waste(UVD_DetB_Command_Waste obj)
@@ -4565,7 +4565,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public UVD_DetB_Command_RecorderOutputRange()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.UVD_DetB;
+                _moduleType = TimeProgramConstant.EnumModule.UVD_B;
             }
 
             protected UVD_DetB_Command_RecorderOutputRange(UVD_DetB_Command_RecorderOutputRange obj)
@@ -4591,7 +4591,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public UVD_DetB_Command_SPD_Plot()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.UVD_DetB;
+                _moduleType = TimeProgramConstant.EnumModule.UVD_B;
             }
 
             protected UVD_DetB_Command_SPD_Plot(UVD_DetB_Command_SPD_Plot obj)
@@ -4618,7 +4618,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public UVD_DetB_Command_Zero()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.UVD_DetB;
+                _moduleType = TimeProgramConstant.EnumModule.UVD_B;
             }
 
             protected UVD_DetB_Command_Zero(UVD_DetB_Command_Zero obj)
@@ -4645,7 +4645,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public UVD_DetB_Command_Mark()
                 : base()
             {
-                _moduleType = TimeProgramConstant.EnumModule.UVD_DetB;
+                _moduleType = TimeProgramConstant.EnumModule.UVD_B;
             }
 
             protected UVD_DetB_Command_Mark(UVD_DetB_Command_Mark obj)
@@ -4684,7 +4684,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                 : base()
             {
                 // Same as UVD_Command: a bare group instance reports None as its command type.
-                _commandType = TimeProgramConstant.EnumSubconCommand.None;
+                _commandType = TimeProgramConstant.EnumSubconCommand.Unknown;
                 _moduleType = TimeProgramConstant.EnumModule.Subcon;
             }
 
@@ -4709,7 +4709,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public Subcon_Command_ValveA_Position()
                 : base()
             {
-                _commandType = TimeProgramConstant.EnumSubconCommand.ValveAPosition;
+                _commandType = TimeProgramConstant.EnumSubconCommand.ValvePositionA;
                 // The 2-position valve commands A and B start at INIT_2POS_VALVE_POSITION, which
                 // is 0.
                 Valve = INIT_2POS_VALVE_POSITION;
@@ -4759,7 +4759,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public Subcon_Command_ValveB_Position()
                 : base()
             {
-                _commandType = TimeProgramConstant.EnumSubconCommand.ValveBPosition;
+                _commandType = TimeProgramConstant.EnumSubconCommand.ValvePositionB;
                 Valve = INIT_2POS_VALVE_POSITION;
             }
 
@@ -4802,7 +4802,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public Subcon_Command_ValveC_Position()
                 : base()
             {
-                _commandType = TimeProgramConstant.EnumSubconCommand.ValveCPosition;
+                _commandType = TimeProgramConstant.EnumSubconCommand.ValvePositionC;
                 // The 6-port valve commands C and D start at INIT_6POS_VALVE_POSITION, which is 1.
                 // The 2-position valves A and B start at 0.
                 Valve = INIT_6POS_VALVE_POSITION;
@@ -4850,7 +4850,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public Subcon_Command_ValveD_Position()
                 : base()
             {
-                _commandType = TimeProgramConstant.EnumSubconCommand.ValveDPosition;
+                _commandType = TimeProgramConstant.EnumSubconCommand.ValvePositionD;
                 Valve = INIT_6POS_VALVE_POSITION;
             }
 
@@ -4895,7 +4895,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public Subcon_Command_SolenoidValve_Position()
                 : base()
             {
-                _commandType = TimeProgramConstant.EnumSubconCommand.SolenoidValvePosition;
+                _commandType = TimeProgramConstant.EnumSubconCommand.SolenoidValve;
                 // A string position, starting at INIT_SUBCON_VALVE_POSITION_FCV10.
                 SolenoidValve = INIT_SUBCON_VALVE_POSITION_FCV10;
             }
@@ -4944,7 +4944,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public Subcon_Command_DegassingUnitMode()
                 : base()
             {
-                _commandType = TimeProgramConstant.EnumSubconCommand.DegassingUnitMode;
+                _commandType = TimeProgramConstant.EnumSubconCommand.DegassingUnitState;
                 DegassingUnitState = INIT_SUBCON_DEGASSING_UNIT_STATE;
             }
 

@@ -19,14 +19,14 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         ITimeProgramHandler, ITimeProgramHandlerBuilder
     {
         #region メンバ変数        
-        private EnumComponentID _componentID = EnumComponentID.Syscon;                  // コンポーネントID
-        private EnumModulePort _port = EnumModulePort.PortA;                            // コンポーネントのポート　拡張オーブン用
-        private EnumSysconType _sysconModel = EnumSysconType.LC20A;                     // システムコン型番
+        private EnumComponentID _componentID = EnumComponentID.SYSCON;                  // コンポーネントID
+        private EnumModulePort _port = EnumModulePort.A;                            // コンポーネントのポート　拡張オーブン用
+        private EnumSysconType _sysconModel = EnumSysconType.Unknown;                     // システムコン型番
         private bool _pumpInstalled = false;                                            // ポンプ有無
-        private EnumOvenType _ovenModel = EnumOvenType.None;                            // オーブン型番
+        private EnumOvenType _ovenModel = EnumOvenType.Unknown;                            // オーブン型番
         private EnumOvenValveType _ovenValveLModel = EnumOvenValveType.None;            // オーブンバルブL型番
         private EnumOvenValveType _ovenValveRModel = EnumOvenValveType.None;            // オーブンバルブR型番
-        private EnumUvdType _uvModel = EnumUvdType.None;                                // UV検出器型番
+        private EnumUvdType _uvModel = EnumUvdType.Unknown;                                // UV検出器型番
 
         private Dictionary<string, IUCKeyIdentification> _tpSysconDict = new Dictionary<string, IUCKeyIdentification>();            // タイムプログラム(システムコン)ディクショナリ
         private Dictionary<string, IUCKeyIdentification> _tpPumpDict = new Dictionary<string, IUCKeyIdentification>();              // タイムプログラム(ポンプ)ディクショナリ
@@ -73,7 +73,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             // class.
             ITimeProgramHandler handler = new TimeProgramHandler
             {
-                _componentID = EnumComponentID.Syscon,
+                _componentID = EnumComponentID.SYSCON,
                 _sysconModel = model,
                 _pumpInstalled = pumpInstalled
             };
@@ -106,7 +106,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         {
             ITimeProgramHandler handler = new TimeProgramHandler
             {
-                _componentID = EnumComponentID.Autosampler
+                _componentID = EnumComponentID.SAMPLER
             };
             return handler;
         }
@@ -123,7 +123,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             // decides the command ID (A to D).
             ITimeProgramHandler handler = new TimeProgramHandler
             {
-                _componentID = EnumComponentID.Oven,
+                _componentID = EnumComponentID.OVEN,
                 _port = port,
                 _ovenModel = model,
                 _ovenValveLModel = valveLModel,
@@ -140,11 +140,11 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <returns>UV検出器タイムプログラム変換クラス</returns>
         public ITimeProgramHandler CreateUvdTimeProgramDataHandler(EnumUvdType model, EnumModulePort port)
         {
-            // Model picks the model-specific UV descriptors. Only PortA and PortB produce a
+            // Model picks the model-specific UV descriptors. Only ports A and B produce a
             // command descriptor.
             ITimeProgramHandler handler = new TimeProgramHandler
             {
-                _componentID = EnumComponentID.Uvd,
+                _componentID = EnumComponentID.UV,
                 _uvModel = model,
                 _port = port
             };
@@ -158,10 +158,10 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <returns>蛍光検出器タイムプログラム変換クラス</returns>
         public ITimeProgramHandler CreateFldTimeProgramDataHandler(EnumModulePort port)
         {
-            // Only PortA and PortB produce a command descriptor for the fluorescence detector.
+            // Only ports A and B produce a command descriptor for the fluorescence detector.
             ITimeProgramHandler handler = new TimeProgramHandler
             {
-                _componentID = EnumComponentID.Fld,
+                _componentID = EnumComponentID.RF,
                 _port = port
             };
             return handler;
@@ -175,14 +175,14 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         public ITimeProgramHandler CreateSubconTimeProgramDataHandler(EnumModulePort port)
         {
             TimeProgramHandler handler = new TimeProgramHandler();
-            // PortA maps to sub-controller A. Every other port, including C and D, maps to B.
-            if (port == EnumModulePort.PortA)
+            // Port A maps to sub-controller A. Every other port, including C and D, maps to B.
+            if (port == EnumModulePort.A)
             {
-                handler._componentID = EnumComponentID.SubcoA;
+                handler._componentID = EnumComponentID.SUBCON;
             }
             else
             {
-                handler._componentID = EnumComponentID.SubcoB;
+                handler._componentID = EnumComponentID.SUBCONB;
             }
             return handler;
         }
@@ -215,16 +215,16 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         /// <returns>タイムプログラムリスト</returns>
         public List<TimeProgramData> CreateTimeProgram(IUCKeyValue value, out EResourceResult result)
         {
-            // Only a collection is accepted here; any other value kind is Rejected, while
-            // malformed content further in is reported as ParameterInvalid.
+            // Only a collection is accepted here; any other value kind is InvalidType, while
+            // malformed content further in is reported as UnknownID.
             IUCKeyValueCollection valueTp = value as IUCKeyValueCollection;
             if (valueTp == null)
             {
-                result = EResourceResult.Rejected;
+                result = EResourceResult.InvalidType;
                 return null;
             }
 
-            EResourceResult res = EResourceResult.ParameterInvalid;
+            EResourceResult res = EResourceResult.UnknownID;
             List<TimeProgramData> tpList = new List<TimeProgramData>();
 
             IUCKeyValue[] valuesList = valueTp.Entries;
@@ -240,7 +240,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                     if (valuesList[i] == null || valuesList[i].ID != "TimeProgramData")
                     {
                         ret = false;
-                        res = EResourceResult.ParameterInvalid;
+                        res = EResourceResult.UnknownID;
                         break;
                     }
 
@@ -338,33 +338,34 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             // build then adds only Time and Comment, or fails on a missing key.
             switch (_componentID)
             {
-                case EnumComponentID.Syscon:
+                case EnumComponentID.SYSCON:
                     LoadDescriptions(TP_Syscon.ResourceManager, _tpSysconDict);
                     break;
-                case EnumComponentID.LP_Pump:
-                case EnumComponentID.HP_Pump:
-                case EnumComponentID.BinaryPump:
-                case EnumComponentID.Pump:
+                case EnumComponentID.ISO:
+                case EnumComponentID.LPGE:
+                case EnumComponentID.BGE:
+                case EnumComponentID.TGE:
+                case EnumComponentID.BINPUMP:
                     LoadDescriptions(TP_Pump.ResourceManager, _tpPumpDict);
                     break;
-                case EnumComponentID.Autosampler:
+                case EnumComponentID.SAMPLER:
                     LoadDescriptions(TP_Sampler.ResourceManager, _tpSamplerDict);
                     break;
-                case EnumComponentID.Oven:
+                case EnumComponentID.OVEN:
                     LoadTimeProgramPropertyDescription_Oven(_ovenModel, _ovenValveLModel, _ovenValveRModel, _tpOvenDict);
                     break;
-                case EnumComponentID.Uvd:
+                case EnumComponentID.UV:
                     LoadTimeProgramPropertyDescription_Uvd(_uvModel, _tpUvdDict);
                     break;
-                case EnumComponentID.Fld:
+                case EnumComponentID.RF:
                     LoadDescriptions(TP_Fld.ResourceManager, _tpFldDict);
                     break;
-                case EnumComponentID.SubcoA:
+                case EnumComponentID.SUBCON:
                     LoadDescriptions(TP_Subcon.ResourceManager, _tpSubconDict);
                     break;
                 // Both sub-controllers share one resource. The difference between A and B is made
                 // later by the command ID in CreateTimeProgramSubconCommandDesc.
-                case EnumComponentID.SubcoB:
+                case EnumComponentID.SUBCONB:
                     LoadDescriptions(TP_Subcon.ResourceManager, _tpSubconDict);
                     break;
             }
@@ -389,11 +390,11 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             switch (model)
             {
                 case EnumOvenType.CTO30A:
-                case EnumOvenType.COTM20A:
+                case EnumOvenType.CTO30AS:
                     LoadDescriptions(TP_CTO30A.ResourceManager, dict);
                     break;
                 case EnumOvenType.CTO20AC:
-                case EnumOvenType.EffCOTM20A:
+                case EnumOvenType.CTO20A:
                     LoadDescriptions(TP_CTO20AC.ResourceManager, dict);
                     break;
             }
@@ -402,11 +403,11 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             // then leaves the valve command out.
             switch (rvL)
             {
-                case EnumOvenValveType.RVL2W:
-                case EnumOvenValveType.RVM2W:
+                case EnumOvenValveType.FCV12AH:
+                case EnumOvenValveType.FCV32AH:
                     LoadDescriptions(TP_RVL2.ResourceManager, dict);
                     break;
-                case EnumOvenValveType.RVL6W:
+                case EnumOvenValveType.FCV14AH:
                     LoadDescriptions(TP_RVL6.ResourceManager, dict);
                     break;
             }
@@ -414,11 +415,11 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             // The right valve follows the same rule as the left, using the R resource sets.
             switch (rvR)
             {
-                case EnumOvenValveType.RVL2W:
-                case EnumOvenValveType.RVM2W:
+                case EnumOvenValveType.FCV12AH:
+                case EnumOvenValveType.FCV32AH:
                     LoadDescriptions(TP_RVR2.ResourceManager, dict);
                     break;
-                case EnumOvenValveType.RVL6W:
+                case EnumOvenValveType.FCV14AH:
                     LoadDescriptions(TP_RVR6.ResourceManager, dict);
                     break;
             }
@@ -487,61 +488,62 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             // row then offers Time and Comment only.
             switch (_componentID)
             {
-                case EnumComponentID.Syscon:
+                case EnumComponentID.SYSCON:
                     refDesc.Add(CreateTimeProgramSysconCommandDesc());
                     break;
-                case EnumComponentID.LP_Pump:
-                case EnumComponentID.HP_Pump:
-                case EnumComponentID.BinaryPump:
-                case EnumComponentID.Pump:
+                case EnumComponentID.ISO:
+                case EnumComponentID.LPGE:
+                case EnumComponentID.BGE:
+                case EnumComponentID.TGE:
+                case EnumComponentID.BINPUMP:
                     refDesc.Add(CreateTimeProgramPumpCommandDesc(_tpPumpDict));
                     break;
-                case EnumComponentID.Autosampler:
+                case EnumComponentID.SAMPLER:
                     refDesc.Add(CreateTimeProgramSamplerCommandDesc(_tpSamplerDict));
                     break;
-                case EnumComponentID.Oven:
+                case EnumComponentID.OVEN:
                     switch (_port)
                     {
-                        case EnumModulePort.PortA:
+                        case EnumModulePort.A:
                             refDesc.Add(CreateTimeProgramOvenCommandDesc(Properties.Resources.PropertyID_OvenA_Command, Properties.Resources.PropertyName_OvenA_Command, _tpOvenDict));
                             break;
-                        case EnumModulePort.PortB:
+                        case EnumModulePort.B:
                             refDesc.Add(CreateTimeProgramOvenCommandDesc(Properties.Resources.PropertyID_OvenB_Command, Properties.Resources.PropertyName_OvenB_Command, _tpOvenDict));
                             break;
-                        case EnumModulePort.PortC:
+                        case EnumModulePort.C:
                             refDesc.Add(CreateTimeProgramOvenCommandDesc(Properties.Resources.PropertyID_OvenC_Command, Properties.Resources.PropertyName_OvenC_Command, _tpOvenDict));
                             break;
-                        case EnumModulePort.PortD:
+                        case EnumModulePort.D:
                             refDesc.Add(CreateTimeProgramOvenCommandDesc(Properties.Resources.PropertyID_OvenD_Command, Properties.Resources.PropertyName_OvenD_Command, _tpOvenDict));
                             break;
                     }
                     break;
-                case EnumComponentID.Uvd:
+                case EnumComponentID.UV:
                     switch (_port)
                     {
-                        case EnumModulePort.PortA:
+                        case EnumModulePort.A:
                             refDesc.Add(CreateTimeProgramUvdCommandDesc(Properties.Resources.PropertyID_UVA_Command, Properties.Resources.PropertyName_UVA_Command, _tpUvdDict));
                             break;
-                        case EnumModulePort.PortB:
+                        case EnumModulePort.B:
                             refDesc.Add(CreateTimeProgramUvdCommandDesc(Properties.Resources.PropertyID_UVB_Command, Properties.Resources.PropertyName_UVB_Command, _tpUvdDict));
                             break;
                     }
                     break;
-                case EnumComponentID.Fld:
+                case EnumComponentID.RF:
                     switch (_port)
                     {
-                        case EnumModulePort.PortA:
+                        case EnumModulePort.A:
                             refDesc.Add(CreateTimeProgramFldCommandDesc(Properties.Resources.PropertyID_RFA_Command, Properties.Resources.PropertyName_RFA_Command, _tpFldDict));
                             break;
-                        case EnumModulePort.PortB:
+                        case EnumModulePort.B:
                             refDesc.Add(CreateTimeProgramFldCommandDesc(Properties.Resources.PropertyID_RFB_Command, Properties.Resources.PropertyName_RFB_Command, _tpFldDict));
                             break;
                         }
                     break;
-                case EnumComponentID.SubcoA:
+                case EnumComponentID.SUBCON:
                     refDesc.Add(CreateTimeProgramSubconCommandDesc(Properties.Resources.PropertyID_SubconA_Command, Properties.Resources.PropertyName_SubconA_Command, _tpSubconDict));
                     break;
-                case EnumComponentID.SubcoB:
+                case EnumComponentID.SUBCONB:
                     refDesc.Add(CreateTimeProgramSubconCommandDesc(Properties.Resources.PropertyID_SubconB_Command, Properties.Resources.PropertyName_SubconB_Command, _tpSubconDict));
                     break;
             }
@@ -570,9 +572,9 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             
             IUCKeyIdentification[] refDesc = null;
 
-            // Only LC10A offers the Power command, which is placed first. All other models get
+            // Only CBM20A offers the Power command, which is placed first. All other models get
             // Event, Start, Stop and Purge.
-            if (_sysconModel == EnumSysconType.LC10A)
+            if (_sysconModel == EnumSysconType.CBM20A)
             {
                 refDesc = new IUCKeyIdentification[5];
                 // The dictionary indexer throws if the loaded resource lacks a key, so each listed
@@ -594,7 +596,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 
             desc = RCPropertyDescription.CreateCollection(
                 Properties.Resources.PropertyID_Syscon_Command, Properties.Resources.PropertyID_Syscon_Command,
-                refDesc);
+                refDesc, null, eKeyIdentificationAccessModeTypes.ReadOnly);
 
             return desc;
         }
@@ -610,35 +612,36 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 
             IUCKeyIdentification[] refDesc = null;
 
-            // The pump variant fixes how many solenoid valves appear. For example, a BinaryPump
-            // exposes A, B and C, and a Pump exposes A only.
+            // The pump variant fixes how many solenoid valves appear. For example, a TGE pump
+            // exposes A, B and C, and a BINPUMP exposes A only.
             switch (_componentID)
             {
-                case EnumComponentID.LP_Pump:
+                case EnumComponentID.ISO:
+                case EnumComponentID.LPGE:
                     refDesc = new IUCKeyIdentification[1];
                     // A low-pressure pump exposes the one valve matching its port. A port with no
                     // case leaves the array slot null.
                     switch (_port)
                     {
-                        case EnumModulePort.PortA:
+                        case EnumModulePort.A:
                             refDesc[0] = dict["SolenoidValveA"];
                             break;
-                        case EnumModulePort.PortB:
+                        case EnumModulePort.B:
                             refDesc[0] = dict["SolenoidValveB"];
                             break;
-                        case EnumModulePort.PortC:
+                        case EnumModulePort.C:
                             refDesc[0] = dict["SolenoidValveC"];
                             break;
-                        case EnumModulePort.PortD:
+                        case EnumModulePort.D:
                             refDesc[0] = dict["SolenoidValveD"];
                             break;
                     }
                     break;
-                case EnumComponentID.HP_Pump:
+                case EnumComponentID.BGE:
                     refDesc = new IUCKeyIdentification[2];
-                    // On PortA a high-pressure pump gets valves A and B. Any other port gets C and
+                    // On port A a high-pressure pump gets valves A and B. Any other port gets C and
                     // D.
-                    if (_port == EnumModulePort.PortA)
+                    if (_port == EnumModulePort.A)
                     {
                         refDesc[0] = dict["SolenoidValveA"];
                         refDesc[1] = dict["SolenoidValveB"];
@@ -649,13 +652,13 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                         refDesc[1] = dict["SolenoidValveD"];
                     }
                     break;
-                case EnumComponentID.BinaryPump:
+                case EnumComponentID.TGE:
                     refDesc = new IUCKeyIdentification[3];
                     refDesc[0] = dict["SolenoidValveA"];
                     refDesc[1] = dict["SolenoidValveB"];
                     refDesc[2] = dict["SolenoidValveC"];
                     break;
-                case EnumComponentID.Pump:
+                case EnumComponentID.BINPUMP:
                     refDesc = new IUCKeyIdentification[1];
                     refDesc[0] = dict["SolenoidValveA"];
                     break;
@@ -663,7 +666,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 
             desc = RCPropertyDescription.CreateCollection(
                 Properties.Resources.PropertyID_Pump_Command, Properties.Resources.PropertyName_Pump_Command,
-                refDesc);
+                refDesc, null, eKeyIdentificationAccessModeTypes.ReadOnly);
 
             return desc;
         }
@@ -687,7 +690,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             refDesc[2] = dict["Spurge"];
             desc = RCPropertyDescription.CreateCollection(
                 Properties.Resources.PropertyID_Sampler_Command, Properties.Resources.PropertyName_Sampler_Command,
-                refDesc);
+                refDesc, null, eKeyIdentificationAccessModeTypes.ReadOnly);
 
             return desc;
         }
@@ -725,7 +728,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 
             desc = RCPropertyDescription.CreateCollection(
                 id, name,
-                refDesc.ToArray());
+                refDesc.ToArray(), null, eKeyIdentificationAccessModeTypes.ReadOnly);
 
             return desc;
         }
@@ -760,7 +763,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 
             desc = RCPropertyDescription.CreateCollection(
                 id, name,
-                refDesc);
+                refDesc, null, eKeyIdentificationAccessModeTypes.ReadOnly);
 
             return desc;
         }
@@ -802,7 +805,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 
             desc = RCPropertyDescription.CreateCollection(
                 id, name,
-                refDesc);
+                refDesc, null, eKeyIdentificationAccessModeTypes.ReadOnly);
 
             return desc;
         }
@@ -844,7 +847,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 
             desc = RCPropertyDescription.CreateCollection(
                 id, name,
-                refDesc);
+                refDesc, null, eKeyIdentificationAccessModeTypes.ReadOnly);
 
             return desc;
         }
@@ -858,13 +861,13 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         private TimeProgramData CreateTimeProgramData(IUCKeyValue value, out EResourceResult result)
         {
             // Starts pessimistic, so any path that leaves the loop without a later assignment
-            // reports ParameterInvalid.
-            result = EResourceResult.ParameterInvalid;
+            // reports UnknownID.
+            result = EResourceResult.UnknownID;
 
             IUCKeyValueCollection valueCollection = value as IUCKeyValueCollection;
             if (valueCollection == null)
             {
-                result = EResourceResult.Rejected;
+                result = EResourceResult.InvalidType;
                 return null;
             }
 
@@ -889,14 +892,14 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                     if (blTime)
                     {
                         ret = false;
-                        result = EResourceResult.ParameterInvalid;
+                        result = EResourceResult.UnknownID;
                         break;
                     }
 
                     // The value is checked against the Time descriptor before the double cast
                     // below, so a value of another kind fails here instead of throwing at the
                     // cast.
-                    ret = RCPropertyDescription.CheckSetValue(_timeProgramTimeDesc, valueList[i], ref result);
+                    ret = RCPropertyDescription.CheckSetValue(_timeProgramTimeDesc, valueList[i], out result);
 
                     if (!ret)
                     {
@@ -910,13 +913,13 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                     if (blComment)
                     {
                         ret = false;
-                        result = EResourceResult.ParameterInvalid;
+                        result = EResourceResult.UnknownID;
                         break;
                     }
 
                     // The Comment value is checked against its descriptor before the string cast
                     // below, for the same reason as Time.
-                    ret = RCPropertyDescription.CheckSetValue(_timeProgramCommentDesc, valueList[i], ref result);
+                    ret = RCPropertyDescription.CheckSetValue(_timeProgramCommentDesc, valueList[i], out result);
 
                     if (!ret)
                     {
@@ -932,7 +935,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                     if (blCommand)
                     {
                         ret = false;
-                        result = EResourceResult.ParameterInvalid;
+                        result = EResourceResult.UnknownID;
                         break;
                     }
 
@@ -1019,10 +1022,10 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             if (ret)
             {
                 // Time and a command are mandatory and Comment is optional. A row such as
-                // {Time=1.5} alone is therefore ParameterInvalid.
+                // {Time=1.5} alone is therefore UnknownID.
                 if (!blTime || !blCommand)
                 {
-                    result = EResourceResult.ParameterInvalid;
+                    result = EResourceResult.UnknownID;
                     ret = false;
                 }
             }
@@ -1047,7 +1050,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             IUCKeyValueCollection valueCollection = value as IUCKeyValueCollection;
             if (valueCollection == null)
             {
-                result = EResourceResult.Rejected;
+                result = EResourceResult.InvalidType;
                 return null;
             }
 
@@ -1056,25 +1059,25 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             IUCKeyValue[] valuesList = valueCollection.Entries;
             if (valuesList == null || valuesList.Length < 1 || valuesList[0] == null)
             {
-                result = EResourceResult.ParameterInvalid;
+                result = EResourceResult.UnknownID;
                 return null;
             }
             IUCKeyValue valueCom = valuesList[0];
 
             IUCKeyIdentification desc = null;
             // The command ID must belong to this handler's dictionary. For example, a Power
-            // command sent to a non-LC10A system controller is refused, because its key was never
+            // command sent to a non-CBM20A system controller is refused, because its key was never
             // loaded.
             if (!_tpSysconDict.TryGetValue(valueCom.ID, out desc))
             {
-                result = EResourceResult.ParameterInvalid;
+                result = EResourceResult.UnknownID;
                 return null;
             }
 
-            // Reset before the check so that a refusal from CheckSetValue reports ParameterInvalid
+            // Reset before the check so that a refusal from CheckSetValue reports UnknownID
             // unless it sets a more specific code.
-            result = EResourceResult.ParameterInvalid;
-            if (!RCPropertyDescription.CheckSetValue(desc, valueCom, ref result))
+            result = EResourceResult.UnknownID;
+            if (!RCPropertyDescription.CheckSetValue(desc, valueCom, out result))
             {
                 return null;
             }
@@ -1120,14 +1123,14 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             IUCKeyValueCollection valueCollection = value as IUCKeyValueCollection;
             if (valueCollection == null)
             {
-                result = EResourceResult.Rejected;
+                result = EResourceResult.InvalidType;
                 return null;
             }
 
             IUCKeyValue[] valuesList = valueCollection.Entries;
             if (valuesList == null || valuesList.Length < 1 || valuesList[0] == null)
             {
-                result = EResourceResult.ParameterInvalid;
+                result = EResourceResult.UnknownID;
                 return null;
             }
             IUCKeyValue valueCom = valuesList[0];
@@ -1136,12 +1139,12 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             // Only the valves loaded for this pump variant and port are accepted.
             if (!_tpPumpDict.TryGetValue(valueCom.ID, out desc))
             {
-                result = EResourceResult.ParameterInvalid;
+                result = EResourceResult.UnknownID;
                 return null;
             }
 
-            result = EResourceResult.ParameterInvalid;
-            if (!RCPropertyDescription.CheckSetValue(desc, valueCom, ref result))
+            result = EResourceResult.UnknownID;
+            if (!RCPropertyDescription.CheckSetValue(desc, valueCom, out result))
             {
                 return null;
             }
@@ -1185,14 +1188,14 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             IUCKeyValueCollection valueCollection = value as IUCKeyValueCollection;
             if (valueCollection == null)
             {
-                result = EResourceResult.Rejected;
+                result = EResourceResult.InvalidType;
                 return null;
             }
 
             IUCKeyValue[] valuesList = valueCollection.Entries;
             if (valuesList == null || valuesList.Length < 1 || valuesList[0] == null)
             {
-                result = EResourceResult.ParameterInvalid;
+                result = EResourceResult.UnknownID;
                 return null;
             }
             IUCKeyValue valueCom = valuesList[0];
@@ -1200,12 +1203,12 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             IUCKeyIdentification desc = null;
             if (!_tpSamplerDict.TryGetValue(valueCom.ID, out desc))
             {
-                result = EResourceResult.ParameterInvalid;
+                result = EResourceResult.UnknownID;
                 return null;
             }
 
-            result = EResourceResult.ParameterInvalid;
-            if (!RCPropertyDescription.CheckSetValue(desc, valueCom, ref result))
+            result = EResourceResult.UnknownID;
+            if (!RCPropertyDescription.CheckSetValue(desc, valueCom, out result))
             {
                 return null;
             }
@@ -1242,14 +1245,14 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             IUCKeyValueCollection valueCollection = value as IUCKeyValueCollection;
             if (valueCollection == null)
             {
-                result = EResourceResult.Rejected;
+                result = EResourceResult.InvalidType;
                 return null;
             }
 
             IUCKeyValue[] valuesList = valueCollection.Entries;
             if (valuesList == null || valuesList.Length < 1 || valuesList[0] == null)
             {
-                result = EResourceResult.ParameterInvalid;
+                result = EResourceResult.UnknownID;
                 return null;
             }
             IUCKeyValue valueCom = valuesList[0];
@@ -1259,12 +1262,12 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             // valve type.
             if (!_tpOvenDict.TryGetValue(valueCom.ID, out desc))
             {
-                result = EResourceResult.ParameterInvalid;
+                result = EResourceResult.UnknownID;
                 return null;
             }
 
-            result = EResourceResult.ParameterInvalid;
-            if (!RCPropertyDescription.CheckSetValue(desc, valueCom, ref result))
+            result = EResourceResult.UnknownID;
+            if (!RCPropertyDescription.CheckSetValue(desc, valueCom, out result))
             {
                 return null;
             }
@@ -1313,14 +1316,14 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             IUCKeyValueCollection valueCollection = value as IUCKeyValueCollection;
             if (valueCollection == null)
             {
-                result = EResourceResult.Rejected;
+                result = EResourceResult.InvalidType;
                 return null;
             }
 
             IUCKeyValue[] valuesList = valueCollection.Entries;
             if (valuesList == null || valuesList.Length < 1 || valuesList[0] == null)
             {
-                result = EResourceResult.ParameterInvalid;
+                result = EResourceResult.UnknownID;
                 return null;
             }
             IUCKeyValue valueCom = valuesList[0];
@@ -1330,12 +1333,12 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             // loaded sets are refused.
             if (!_tpUvdDict.TryGetValue(valueCom.ID, out desc))
             {
-                result = EResourceResult.ParameterInvalid;
+                result = EResourceResult.UnknownID;
                 return null;
             }
 
-            result = EResourceResult.ParameterInvalid;
-            if (!RCPropertyDescription.CheckSetValue(desc, valueCom, ref result))
+            result = EResourceResult.UnknownID;
+            if (!RCPropertyDescription.CheckSetValue(desc, valueCom, out result))
             {
                 return null;
             }
@@ -1405,14 +1408,14 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             IUCKeyValueCollection valueCollection = value as IUCKeyValueCollection;
             if (valueCollection == null)
             {
-                result = EResourceResult.Rejected;
+                result = EResourceResult.InvalidType;
                 return null;
             }
 
             IUCKeyValue[] valuesList = valueCollection.Entries;
             if (valuesList == null || valuesList.Length < 1 || valuesList[0] == null)
             {
-                result = EResourceResult.ParameterInvalid;
+                result = EResourceResult.UnknownID;
                 return null;
             }
             IUCKeyValue valueCom = valuesList[0];
@@ -1422,12 +1425,12 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             // command type created.
             if (!_tpFldDict.TryGetValue(valueCom.ID, out desc))
             {
-                result = EResourceResult.ParameterInvalid;
+                result = EResourceResult.UnknownID;
                 return null;
             }
 
-            result = EResourceResult.ParameterInvalid;
-            if (!RCPropertyDescription.CheckSetValue(desc, valueCom, ref result))
+            result = EResourceResult.UnknownID;
+            if (!RCPropertyDescription.CheckSetValue(desc, valueCom, out result))
             {
                 return null;
             }
@@ -1524,14 +1527,14 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             IUCKeyValueCollection valueCollection = value as IUCKeyValueCollection;
             if (valueCollection == null)
             {
-                result = EResourceResult.Rejected;
+                result = EResourceResult.InvalidType;
                 return null;
             }
 
             IUCKeyValue[] valuesList = valueCollection.Entries;
             if (valuesList == null || valuesList.Length < 1 || valuesList[0] == null)
             {
-                result = EResourceResult.ParameterInvalid;
+                result = EResourceResult.UnknownID;
                 return null;
             }
             IUCKeyValue valueCom = valuesList[0];
@@ -1541,12 +1544,12 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             // descriptor. The lookup here still finds them, because A and B share one dictionary.
             if (!_tpSubconDict.TryGetValue(valueCom.ID, out desc))
             {
-                result = EResourceResult.ParameterInvalid;
+                result = EResourceResult.UnknownID;
                 return null;
             }
 
-            result = EResourceResult.ParameterInvalid;
-            if (!RCPropertyDescription.CheckSetValue(desc, valueCom, ref result))
+            result = EResourceResult.UnknownID;
+            if (!RCPropertyDescription.CheckSetValue(desc, valueCom, out result))
             {
                 return null;
             }
@@ -1721,7 +1724,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             IUCKeyValue valueBase = null;
             IUCKeyIdentification cmdDesc = null;
             // The TryGetValue calls make a command unavailable on this model, such as Power on a
-            // non-LC10A controller, produce null instead of throwing.
+            // non-CBM20A controller, produce null instead of throwing.
             if (src is TimeProgramData.Syscon_Command_Power)
             {
                 if (_tpSysconDict.TryGetValue("Power", out cmdDesc))
@@ -1787,8 +1790,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             IUCKeyValueCollection valueCom = null;
             IUCKeyValue valueBase = null;
             IUCKeyIdentification cmdDesc = null;
-            // Only the valves loaded for this pump variant resolve. For example, an HP_Pump on
-            // PortA drops SolenoidValveC commands.
+            // Only the valves loaded for this pump variant resolve. For example, a BGE pump on
+            // port A drops SolenoidValveC commands.
             if (src is TimeProgramData.Pump_Command_SolenoidValveA)
             {
                 if (_tpPumpDict.TryGetValue("SolenoidValveA", out cmdDesc))

@@ -49,8 +49,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 			else if (rcValue.ID == "UseAcquisitionStopTime")
 			{
 				IOptionalSettings setting = OptionalSettings.Settings;
-				// The flag itself is reported only in custom report mode.
-				if (setting.ReportMode != EnumReportMode.CustomReportMode) { return null; }
+				// The flag itself is reported only in ShowHidden report mode.
+				if (setting.ReportMode != EnumReportMode.ShowHidden) { return null; }
 
 				return parameterData;
 			}

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Dionex.Chromeleon.DDK.V2.InstrumentMethodEditor;
 using Dionex.Chromeleon.DDK.V2.Symbols;
 using Calvetix.ChromeleonDriver.DataConverter;
+using Calvetix.ChromeleonDriver.DataValidator;
 using Calvetix.ChromeleonDriver.Infrastructure;
 using Calvetix.UniversalControl.ProcessInterfaces;
 using Calvetix.UniversalControl.UI.MethodInterfaces;
@@ -52,6 +53,11 @@ namespace Calvetix.ChromeleonDriver.CMMethodUI
             }
         }
 
+        /// <summary>
+        /// Validators of the device's values in the method, run when the host validates the method.
+        /// </summary>
+        public IValidatorFactory ValidatorFactory { get; set; }
+
         public string GetCaptionText()
         {
             return _captionText;
@@ -75,6 +81,27 @@ namespace Calvetix.ChromeleonDriver.CMMethodUI
                 }
             };
             page.Component.DeviceViewSessionLeaveEvent += (s, e) => SetMethodXmlToScript();
+            editMethod.MethodValidationEvent += (s, e) => ValidateMethod(e);
+        }
+
+        /// <summary>
+        /// The device's steps of the method are checked by the validators; each failure names the
+        /// symbols it concerns and refuses saving.
+        /// </summary>
+        private void ValidateMethod(MethodValidationArgs e)
+        {
+            var values = _propertyValueFactory.CreateByStages(_editMethod.Stages);
+            var result = new MethodValidator(_processIF, ValidatorFactory).Validate(_deviceInformation.GetModuleUID(), values);
+            var converter = _deviceInformation.CreateConverter();
+            foreach (var error in result.GetErrorResultList())
+            {
+                var paths = error.DDKPropertyIDs.ConvertAll(id => converter.CreateSymbolFulPath(id));
+                foreach (var message in error.GetErrorMessageList(paths))
+                {
+                    e.AddErrorMessage(message, _page, _deviceInformation.GetDeviceName());
+                }
+                e.AllowSavingMethodWithErrors = false;
+            }
         }
 
         private MethodConverter CreateMethodConverter()

@@ -128,7 +128,7 @@ namespace Calvetix.ChromeleonDriver.PDA
             }
             catch(Exception e)
             {
-                _logger.LogMessage(EAuditLevel.Warn, "Failed to parse configuration xml by some error.", e);            
+                _logger.LogMessage(EAuditLevel.Warning, "Failed to parse configuration xml by some error.", e);            
             }
         }
 

@@ -22,7 +22,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Configuration
             AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(PDAAssemblyResolver.ResolveEventHandler);
             _configuration = new DDKConfig();
             _logger = new DriverLogger(this, "");
-            _logger.LogMessage(EAuditLevel.Info, "Configuration plugin start");
+            _logger.LogMessage(EAuditLevel.Message, "Configuration plugin start");
         }
         #region IConfigurationPlugin メンバ
 

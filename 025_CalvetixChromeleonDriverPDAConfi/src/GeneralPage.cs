@@ -64,7 +64,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Configuration
             }
             catch (Exception ex)
             {
-               this._logger.LogMessage(EAuditLevel.LEVEL_ERROR, "General page initialization is failed", ex);
+               this._logger.LogMessage(EAuditLevel.Error, "General page initialization is failed", ex);
             }
         }
 
@@ -76,7 +76,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Configuration
             DeviceSettings ds = this._configuration.DeviceSettings;
             if (null == ds)
             {
-                this._logger.LogMessage(EAuditLevel.LEVEL_ERROR, "DeviceSettings is null.");
+                this._logger.LogMessage(EAuditLevel.Error, "DeviceSettings is null.");
                 return;
             }
 
@@ -86,7 +86,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Configuration
             string config = ds.CBMConfiguration;
             if (string.IsNullOrEmpty(config))
             {
-                this._logger.LogMessage(EAuditLevel.LEVEL_ERROR, "CBMConfig is invalid.");
+                this._logger.LogMessage(EAuditLevel.Error, "CBMConfig is invalid.");
                 // Returning here leaves the panel created but with no settings, no event handlers
                 // and not shown on the page.
                 return;
@@ -116,13 +116,13 @@ namespace Calvetix.ChromeleonDriver.PDA.Configuration
 
 		void _configUI_LogEntry(string strLogMessage, string strENErrorMessage)
 		{
-			this._logger.LogMessage(EAuditLevel.LEVEL_WARN, string.Format("{0}({1})", strLogMessage, strENErrorMessage));
+			this._logger.LogMessage(EAuditLevel.Warning, string.Format("{0}({1})", strLogMessage, strENErrorMessage));
 		}
 
         void configEvent_DirectControl(string xmlData)
         {
             SendReceiveCommand command = new Calvetix.ChromeleonDriver.DataHelper.SendReceiveCommand();
-            command.Command = SendReceiveCommandType.DIRECT_CONTROL;
+            command.Command = SendReceiveCommandType.RCCommand;
             command.Argument = xmlData;
             
 			// The reply to a direct-control command is not used. SetSendReceiveService must have
@@ -140,7 +140,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Configuration
             configReqRes.XmlRequest = xmlData;
             
 			SendReceiveCommand command = new Calvetix.ChromeleonDriver.DataHelper.SendReceiveCommand();
-            command.Command = SendReceiveCommandType.REQUEST_RESPONSE;
+            command.Command = SendReceiveCommandType.RCRequest;
             command.Argument = configReqRes.ToXmlString();
 
 			// The device's reply is passed back to the panel, which waits for it.

@@ -1,5 +1,4 @@
 using Calvetix.UniversalControl.ControlInterfaces;
-using Calvetix.UniversalControl.CSControlInterfaces;
 using Calvetix.ChromeleonDriver.DataHelper.RCImplementation;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;

@@ -1,4 +1,3 @@
-using Calvetix.UniversalControl.DataImplementation;
 using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.Types;

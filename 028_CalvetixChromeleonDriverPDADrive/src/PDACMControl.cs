@@ -84,7 +84,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		/// <summary>
 		/// Stores the instrument connection state.
 		/// </summary>
-		private EDeviceConnectionStates _deviceConnectionState = EDeviceConnectionStates.eDisconnected;
+		private EDeviceConnectionStates _deviceConnectionState = EDeviceConnectionStates.eOffline;
 
 		/// <summary>
 		/// Stores the instrument error state.
@@ -119,9 +119,9 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		    // that use them will then throw.
 		    this._configIF = this.CreateConfigIF(this._config);
             this._controlIF = this.CreateControlIF(this._config, this._configIF);
-		    this._ddkConnectionState = DDKConnectionState.Disconnected;
+		    this._ddkConnectionState = DDKConnectionState.Offline;
 		    // The run state starts as Ready. Connect and Disconnect also reset it to Ready.
-		    this.DDKRunState = DDKRunState.Ready;
+		    this.DDKRunState = DDKRunState.Idle;
 
 		    // The resource map is built from the control interface, so it needs a non-null
 		    // _controlIF.
@@ -254,39 +254,39 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 			_deviceConnectionState = eState;
 			this._logger.Trace(string.Format("OnSetDeviceConnectionState: state = {0}", eState));
 
-			// A drop to eUnavailable or eDisconnected counts as a lost link only once the DDK side
+			// A drop to eNotInitialized or eOffline counts as a lost link only once the DDK side
 			// is Connected. Drops seen while Initializing or Disconnecting fall through to the
 			// transitions below.
-			if (this._ddkConnectionState == DDKConnectionState.Connected)
+			if (this._ddkConnectionState == DDKConnectionState.Online)
 			{
-				if (eState == EDeviceConnectionStates.eUnavailable ||
-					eState == EDeviceConnectionStates.eDisconnected)
+				if (eState == EDeviceConnectionStates.eNotInitialized ||
+					eState == EDeviceConnectionStates.eOffline)
 				{
 					this._logger.LogMessage(EAuditLevel.Error, Message.ERROR_DeviceDisconnected);
 
 					// Handlers run before the state moves to Disconnected, so a handler that reads
 					// ConnectionState still sees Connected.
 					this.NotifyDissconnect();
-					this._ddkConnectionState = DDKConnectionState.Disconnected;
+					this._ddkConnectionState = DDKConnectionState.Offline;
 					return;
 				}
 			}
 
 			// Connect only moves the state to Initializing. This event is what finishes the move
 			// to Connected, once the device reports eOnline.
-			if (this._ddkConnectionState == DDKConnectionState.Initializing
+			if (this._ddkConnectionState == DDKConnectionState.Connecting
 			    && eState == EDeviceConnectionStates.eOnline)
 			{
-				this._ddkConnectionState = DDKConnectionState.Connected;
+				this._ddkConnectionState = DDKConnectionState.Online;
 				return;
 			}
 
 			// Disconnect only moves the state to Disconnecting. The state becomes Disconnected
 			// only after the device confirms eDisconnected.
 			if (this._ddkConnectionState == DDKConnectionState.Disconnecting
-			    && eState == EDeviceConnectionStates.eDisconnected)
+			    && eState == EDeviceConnectionStates.eOffline)
 			{
-				this._ddkConnectionState = DDKConnectionState.Disconnected;
+				this._ddkConnectionState = DDKConnectionState.Offline;
 				return;
 			}
 		}
@@ -298,7 +298,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		private void OnSetDeviceErrorState(EDeviceErrorStates eState)
 		{
 			_deviceErrorState = eState;
-			this._logger.LogMessage(EAuditLevel.Information, string.Format("DeviceErrorState changed -> {0}.", eState));
+			this._logger.LogMessage(EAuditLevel.Message, string.Format("DeviceErrorState changed -> {0}.", eState));
 		}
 
 		/// <summary>
@@ -338,10 +338,10 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 			IUCResourcesProvider provider = _controlIF as IUCResourcesProvider;
 
 			IUCResources Run;
-			provider.GetResourceInterface(RCResourceIdentifier.Run.ToStringExt(), out Run);
+			provider.GetResourceInterface(RCResourceIdentifier.Method.ToStringExt(), out Run);
 
 			IUCResources Prime;
-			provider.GetResourceInterface(RCResourceIdentifier.Prime.ToStringExt(), out Prime);
+			provider.GetResourceInterface(RCResourceIdentifier.Pretreatment.ToStringExt(), out Prime);
 
 			IUCResources Status;
 			provider.GetResourceInterface(RCResourceIdentifier.Status.ToStringExt(), out Status);
@@ -351,8 +351,8 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 
 			return new Dictionary<RCResourceIdentifier, IUCResources>
 			{
-				{ RCResourceIdentifier.Run, Run },
-				{ RCResourceIdentifier.Prime, Prime },
+				{ RCResourceIdentifier.Method, Run },
+				{ RCResourceIdentifier.Pretreatment, Prime },
 				{ RCResourceIdentifier.Status, Status },
 				{ RCResourceIdentifier.SystemCheck, SystemCheck }
 			};
@@ -370,16 +370,16 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 			{
 				this._controlIF.InitializeDevice();
 			}
-			catch (RCControlException e)
+			catch (UCControlException e)
 			{
 				this._logger.LogMessage(EAuditLevel.Error, e.Message);
 				return false;
 			}
 
 			// The state is set only after InitializeDevice returns without throwing. On an
-			// RCControlException the state stays unchanged and false is returned.
-			this._ddkConnectionState = DDKConnectionState.Initializing;
-			this.DDKRunState = DDKRunState.Ready;
+			// UCControlException the state stays unchanged and false is returned.
+			this._ddkConnectionState = DDKConnectionState.Connecting;
+			this.DDKRunState = DDKRunState.Idle;
 			return true;
 		}
 
@@ -392,7 +392,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 
 			// If TerminateDevice throws, the state is left unchanged.
 			this._ddkConnectionState = DDKConnectionState.Disconnecting;
-			this.DDKRunState = DDKRunState.Ready;
+			this.DDKRunState = DDKRunState.Idle;
 		}
 
 		/// <summary>
@@ -448,7 +448,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 			}
 			catch (Exception e)
 			{
-				this._logger.LogMessage(EAuditLevel.Information, "Download method settings is fail.", e);
+				this._logger.LogMessage(EAuditLevel.Message, "Download method settings is fail.", e);
 				return false;
 			}
 		}
@@ -509,19 +509,19 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		{
 			// Writes are refused unless the DDK side is Connected and the run state is Ready. In
 			// that case false is returned and nothing is logged.
-			if (_ddkConnectionState != DDKConnectionState.Connected)
+			if (_ddkConnectionState != DDKConnectionState.Online)
 			{
 				return false;
 			}
 
-			if (this.DDKRunState != DDKRunState.Ready)
+			if (this.DDKRunState != DDKRunState.Idle)
 			{
 				return false;
 			}
 
 			IUCResourceResult resourceResult;
 
-            if (resourceID == RCResourceIdentifier.Prime)
+            if (resourceID == RCResourceIdentifier.Pretreatment)
             {
                 resourceResult = DirectControlHelper.SetProperty(_controlIF, resourceID, value);
             }
@@ -533,12 +533,12 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 resourceResult = resource.SetResourceProperty(value);
             }
 
-            if (resourceResult.ResourceResult != EResourceResult.eOK)
+            if (resourceResult.ResourceResult != EResourceResult.OK)
 			{
-				this._logger.LogMessage(EAuditLevel.Information, resourceResult.ResultString);
+				this._logger.LogMessage(EAuditLevel.Message, resourceResult.ResultString);
 			}
 
-			return resourceResult.ResourceResult == EResourceResult.eOK ? true : false;
+			return resourceResult.ResourceResult == EResourceResult.OK ? true : false;
 		}
 
 		/// <summary>
@@ -559,16 +559,16 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 			IUCKeyValue rcProperty;
 			var resourceResult = _resourcesMap[resourceID].GetResourceProperty(rcKey, out rcProperty);
 
-			if (resourceResult.ResourceResult != EResourceResult.eOK)
+			if (resourceResult.ResourceResult != EResourceResult.OK)
 			{
 				// A busy resource logs an extra warning, and null is still returned as for any
 				// other failure.
-				if (resourceResult.ResourceResult == EResourceResult.eBusy)
+				if (resourceResult.ResourceResult == EResourceResult.Unavailable)
 				{
 					this._logger.LogMessage(EAuditLevel.Warning, Message.ERROR_GetPropertyUnavailableNow);
 				}
 
-				this._logger.LogMessage(EAuditLevel.Information, string.Format(Message.ERROR_FailedToGetProperty, rcKey));
+				this._logger.LogMessage(EAuditLevel.Message, string.Format(Message.ERROR_FailedToGetProperty, rcKey));
 				return null;
 			}
 
@@ -601,7 +601,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 				return (StatusDescriptions)int.Parse(
                     XElement.Parse(result.Element("Data").Value).Element("ResultString").Value);
 			}
-			catch (RCControlException e)
+			catch (UCControlException e)
 			{
 				this._logger.LogMessage(EAuditLevel.Warning, e.Message, e);
 				return StatusDescriptions.Error;
@@ -619,7 +619,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
         /// <returns>Object of <see cref="bool"/> when instrument is ready for run, true, otherwise false.</returns>
         public bool IsReadyForRun()
         {
-            if (this._ddkConnectionState != DDKConnectionState.Connected)
+            if (this._ddkConnectionState != DDKConnectionState.Online)
             {
                 return false;
             }
@@ -629,7 +629,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 return false;
             }
 
-            if (this.DDKRunState != DDKRunState.Ready)
+            if (this.DDKRunState != DDKRunState.Idle)
             {
                 return false;
             }
@@ -646,10 +646,10 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 
             IUCKeyValueInt intVal1 = this.GetProperty(RCResourceIdentifier.Status, "LightStatus") as IUCKeyValueInt;
 
-            // The run is refused only when the D2 lamp state is Out. Any other lamp state passes.
+            // The run is refused only when the D2 lamp state is Off. Any other lamp state passes.
             SignleLampState d2State = LightStatus.GetD2State(intVal1.Value);
 
-            if (d2State == SignleLampState.Out)
+            if (d2State == SignleLampState.Off)
             {
                 return false;
             }
@@ -662,7 +662,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
         /// <returns>Boolean.</returns>
         public bool IsReadyForInjection()
         {
-            if (this._ddkConnectionState != DDKConnectionState.Connected)
+            if (this._ddkConnectionState != DDKConnectionState.Online)
             {
                 return false;
             }
@@ -675,7 +675,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             IUCControlRun runIF = this._controlIF as IUCControlRun;
 
             // Only eInject counts as ready. Every other reply means not ready.
-            return runIF.IsDeviceReadyForInjection() == EDeviceReadyForInjection.eInject;
+            return runIF.IsDeviceReadyForInjection() == EDeviceReadyForInjection.eDeviceReady;
         }
 
 		/// <summary>
@@ -876,21 +876,21 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 				// The status in ResourceResult is compared as text against the name of eOK.
 				string commandResult = XElement.Parse(result.Element("Data").Value).Element("ResourceResult").Value;
 
-				if (commandResult != EResourceResult.eOK.ToString())
+				if (commandResult != EResourceResult.OK.ToString())
 				{
 					string cmdRetString = XElement.Parse(result.Element("Data").Value).Element("ResultString").Value;
-					this._logger.LogMessage(EAuditLevel.Information, string.Format("Failed to clear error: {0}", cmdRetString));
+					this._logger.LogMessage(EAuditLevel.Message, string.Format("Failed to clear error: {0}", cmdRetString));
 					this._logger.LogMessage(EAuditLevel.Warning, Message.ERROR_ClearErrorUnavailableNow);
 				}
 			}
-			catch (RCControlException e)
+			catch (UCControlException e)
 			{
-				this._logger.LogMessage(EAuditLevel.Information, e.Message, e);
+				this._logger.LogMessage(EAuditLevel.Message, e.Message, e);
 				this._logger.LogMessage(EAuditLevel.Warning, Message.ERROR_ClearErrorUnavailableNow);
 			}
 			catch (Exception e)
 			{
-				this._logger.LogMessage(EAuditLevel.Information, e.Message, e);
+				this._logger.LogMessage(EAuditLevel.Message, e.Message, e);
 				this._logger.LogMessage(EAuditLevel.Warning, Message.ERROR_FaileClearError);
 			}
 		}
@@ -930,11 +930,11 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 
 			// DirectControlHelper returns the result as a string, so it is compared against the
 			// name of eOK.
-			if (result.ResourceResult != EResourceResult.eOK.ToString())
+			if (result.ResourceResult != EResourceResult.OK.ToString())
 			{
-				this._logger.LogMessage(EAuditLevel.Information, string.Format(
+				this._logger.LogMessage(EAuditLevel.Message, string.Format(
                     "DoSystemCheck result is not eOK. result = {0}", result.ResourceResult));
-				this._logger.LogMessage(EAuditLevel.Information, result.ResultString);
+				this._logger.LogMessage(EAuditLevel.Message, result.ResultString);
 				this._logger.LogMessage(EAuditLevel.Warning, Message.ERROR_FailedToStartSystemCheck);
 			}
 		}
@@ -946,11 +946,11 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		{
 			var result = DirectControlHelper.DoRequestResponse(this._controlIF, "CancelSystemCheck");
 
-            if (result.ResourceResult != EResourceResult.eOK.ToString())
+            if (result.ResourceResult != EResourceResult.OK.ToString())
 			{
-				this._logger.LogMessage(EAuditLevel.Information, string.Format(
+				this._logger.LogMessage(EAuditLevel.Message, string.Format(
                     "CancelSystemCheck result is not eOK. result = {0}", result.ResourceResult));
-				this._logger.LogMessage(EAuditLevel.Information, result.ResultString);
+				this._logger.LogMessage(EAuditLevel.Message, result.ResultString);
 				this._logger.LogMessage(EAuditLevel.Warning, Message.ERROR_FailedToStopSystemCheck);
 			}
 		}
@@ -963,12 +963,12 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		{
 			IUCKeyValueString checkStateStr = this.GetProperty(RCResourceIdentifier.Status, "SystemCheckRunState") as IUCKeyValueString;
 
-			// A null or empty value returns Unknown. Any other text must match a SystemCheckState
+			// A null or empty value returns Idle. Any other text must match a SystemCheckState
 			// name exactly, or Enum.Parse throws.
 			if (checkStateStr == null || string.IsNullOrEmpty(checkStateStr.Value))
 			{
-				this._logger.LogMessage(EAuditLevel.Information, "SystemCheckRunState is invalid");
-				return SystemCheckState.Unknown;
+				this._logger.LogMessage(EAuditLevel.Message, "SystemCheckRunState is invalid");
+				return SystemCheckState.Idle;
 			}
 
 			return (SystemCheckState)Enum.Parse(typeof(SystemCheckState), checkStateStr.Value);
@@ -980,7 +980,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		/// <returns>Object of <see cref="bool"/> when is ready for run,true, otherwise false.</returns>
 		public bool IsReadyForSystemCheck()
 		{
-			if (this._ddkConnectionState != DDKConnectionState.Connected)
+			if (this._ddkConnectionState != DDKConnectionState.Online)
 			{
 				return false;
 			}
@@ -990,7 +990,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 				return false;
 			}
 
-			if (this.DDKRunState != DDKRunState.Ready)
+			if (this.DDKRunState != DDKRunState.Idle)
 			{
 				return false;
 			}
@@ -1049,13 +1049,13 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 			// callers must handle null.
 			if (timeTableStr == null)
 			{
-				this._logger.LogMessage(EAuditLevel.Information, "SystemCheckTimeTable is invalid");
+				this._logger.LogMessage(EAuditLevel.Message, "SystemCheckTimeTable is invalid");
 				return null;
 			}
 
 			if (progressStr == null)
 			{
-				this._logger.LogMessage(EAuditLevel.Information, "SystemCheckProgress is invalid");
+				this._logger.LogMessage(EAuditLevel.Message, "SystemCheckProgress is invalid");
 				return null;
 			}
 
@@ -1073,7 +1073,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 			// An empty result is treated as missing and returned as null.
 			if (result == null || string.IsNullOrEmpty(result.Value))
 			{
-				this._logger.LogMessage(EAuditLevel.Information, "System check result is invalid");
+				this._logger.LogMessage(EAuditLevel.Message, "System check result is invalid");
 				return null;
 			}
 

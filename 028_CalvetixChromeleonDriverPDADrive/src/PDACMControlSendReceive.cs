@@ -33,7 +33,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             // empty string.
             switch (command.Command)
             {
-                case SendReceiveCommandType.RequestResponse:
+                case SendReceiveCommandType.RCRequest:
                     return RequestResponse(command.Argument);
                 default:
                     return string.Empty;
@@ -49,7 +49,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 DDKConfig config = new DDKConfig(_configuration);
                 Infrastructure.RCCreator creator = new Infrastructure.RCCreator(config.PackageKey);
                 Calvetix.UniversalControl.ControlInterfaces.IUCControlDeviceControl controlifDevice =
-                    creator.CreateControlIF(config.PackageKey) as Calvetix.UniversalControl.ControlInterfaces.IUCControlDeviceControl;
+                    creator.CreateControlIF(config.DeviceSettings.ModuleID) as Calvetix.UniversalControl.ControlInterfaces.IUCControlDeviceControl;
                 ConfigRequestResponse requestResponse = ConfigRequestResponse.Parse(input);
                 // The config settings from the request are applied before the request itself, so
                 // the device answers against them.
@@ -58,7 +58,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 controlifDevice.DoRequestResponse(requestResponse.XmlRequest, out xmlResponse);
                 return xmlResponse;
             }
-            catch(Calvetix.UniversalControl.Types.RCControlException ex)
+            catch(Calvetix.UniversalControl.Types.UCControlException ex)
             {
                 // Control exceptions are logged at Error level; any other exception is logged at
                 // Abort level. Both fall through to an empty response.

@@ -64,7 +64,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
         private Dictionary<int, IUCChromTraceRunInfo> _chromTraceRunInfoMap;
         private IUCUVSpectrumTraceRunInfo _spectrumTraceRunInfo;
         private Dictionary<int, IUCKeyValue> _wavelengthSettings2DMap;
-        private EDeviceRunStates _deviceRunState = EDeviceRunStates.StandBy;
+        private EDeviceRunStates _deviceRunState = EDeviceRunStates.eRStandby;
 
         // lamp on/off property(backward compatible)
         private IUCKeyValueInt _lampMode = new RCKeyValueInt("Lamp", 0).GetInterface();
@@ -88,7 +88,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             _processResources = CreateProcessResource();
 
             // The object starts disconnected and idle; only Connect moves it to Ready.
-            _ddkConnectionState = DDKConnectionState.Disconnect;
+            _ddkConnectionState = DDKConnectionState.Offline;
             DDKRunState = DDKRunState.Idle;
             var descriptions = CreateDescriptions(_controlIF);
             _keyValueStore = CreateKeyValues(descriptions);
@@ -166,7 +166,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
         {
             var resourceProvider = _processIF as IUCResourcesProvider;
             IUCResources thisprocessResource;
-            resourceProvider.GetResourceInterface(RCResourceIdentifierExt.ToStringExt(RCResourceIdentifier.Lamp), out thisprocessResource);
+            resourceProvider.GetResourceInterface(RCResourceIdentifierExt.ToStringExt(RCResourceIdentifier.Method), out thisprocessResource);
             return thisprocessResource;
         }
 
@@ -176,20 +176,20 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             // assigned before this call.
             var resourceProvider = _controlIF as IUCResourcesProvider;
             IUCResources generalPropertyResource;
-            resourceProvider.GetResourceInterface(RCResourceIdentifierExt.ToStringExt(RCResourceIdentifier.GeneralProperty), out generalPropertyResource);
+            resourceProvider.GetResourceInterface(RCResourceIdentifierExt.ToStringExt(RCResourceIdentifier.Config), out generalPropertyResource);
             IUCResources lampResource;
-            resourceProvider.GetResourceInterface(RCResourceIdentifierExt.ToStringExt(RCResourceIdentifier.Lamp), out lampResource);
+            resourceProvider.GetResourceInterface(RCResourceIdentifierExt.ToStringExt(RCResourceIdentifier.Method), out lampResource);
             IUCResources monitorChannelResource;
-            resourceProvider.GetResourceInterface(RCResourceIdentifierExt.ToStringExt(RCResourceIdentifier.MonitorChannel), out monitorChannelResource);
+            resourceProvider.GetResourceInterface(RCResourceIdentifierExt.ToStringExt(RCResourceIdentifier.Status), out monitorChannelResource);
             IUCResources wavelengthSetting2DResource;
-            resourceProvider.GetResourceInterface(RCResourceIdentifierExt.ToStringExt(RCResourceIdentifier.WavelengthSetting2D), out wavelengthSetting2DResource);
+            resourceProvider.GetResourceInterface(RCResourceIdentifierExt.ToStringExt(RCResourceIdentifier.SystemCheck), out wavelengthSetting2DResource);
 
             return new Dictionary<RCResourceIdentifier, IUCResourceDescriptions>()
             {
-                { RCResourceIdentifier.GeneralProperty, generalPropertyResource as IUCResourceDescriptions },
-                { RCResourceIdentifier.Lamp, lampResource as IUCResourceDescriptions },
-                { RCResourceIdentifier.MonitorChannel, monitorChannelResource as IUCResourceDescriptions },
-                { RCResourceIdentifier.WavelengthSetting2D, wavelengthSetting2DResource as IUCResourceDescriptions }
+                { RCResourceIdentifier.Config, generalPropertyResource as IUCResourceDescriptions },
+                { RCResourceIdentifier.Method, lampResource as IUCResourceDescriptions },
+                { RCResourceIdentifier.Status, monitorChannelResource as IUCResourceDescriptions },
+                { RCResourceIdentifier.SystemCheck, wavelengthSetting2DResource as IUCResourceDescriptions }
             };
         }
 
@@ -310,7 +310,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
         public bool Connect()
         {
             _dataEngine.InitializeEngine();
-            _ddkConnectionState = DDKConnectionState.Connect;
+            _ddkConnectionState = DDKConnectionState.Online;
             DDKRunState = DDKRunState.Idle;
             _status = StatusDescriptions.Ready;
             return true;
@@ -319,7 +319,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
         public void Disconnect()
         {
             _dataEngine.TerminateEngine();
-            _ddkConnectionState = DDKConnectionState.Disconnect;
+            _ddkConnectionState = DDKConnectionState.Offline;
             _status = StatusDescriptions.NotConnected;
             DDKRunState = DDKRunState.Idle;
         }
@@ -352,7 +352,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             _processResources.GetResourceProperty(_lampMode.ID, out lampModeProperty);
             // The lamp value from the method goes through SetProperty, so the light status follows
             // it too.
-            SetProperty(RCResourceIdentifier.Lamp, lampModeProperty);
+            SetProperty(RCResourceIdentifier.Method, lampModeProperty);
         }
 
         private void UpdateTracuRunInfo()
@@ -372,7 +372,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                     // A repeated trace number in the signal settings would throw on Add.
                     _chromTraceRunInfoMap.Add(signalSetting.TraceNum, trace);
                 }
-                else if (signalSetting.Type == SignalType.Spectra)
+                else if (signalSetting.Type == SignalType.Spectrum)
                 {
                     uvSpectrumTraceProcess.GetUVSpectrumTraceRunInfo(signalSetting.TraceNum, out _spectrumTraceRunInfo);
                 }
@@ -393,7 +393,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                     // Traces whose wavelength property is not found are left out of the map
                     // instead of causing an error.
                     if (_processResources.GetResourceProperty(
-                        id, out property).ResourceResult == EResourceResult.Pass)
+                        id, out property).ResourceResult == EResourceResult.OK)
                     {
                         _wavelengthSettings2DMap.Add(signalSetting.TraceNum, property);
                     }
@@ -410,7 +410,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 
         public bool IsReadyForRun()
         {
-            if (_ddkConnectionState != DDKConnectionState.Connect)
+            if (_ddkConnectionState != DDKConnectionState.Online)
             {
                 return false;
             }
@@ -427,7 +427,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
         /// </summary>
         public bool IsReadyForInjection()
         {
-            if (_ddkConnectionState != DDKConnectionState.Connect)
+            if (_ddkConnectionState != DDKConnectionState.Online)
             {
                 return false;
             }
@@ -460,9 +460,9 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
         public void StartRun(bool isManualRun)
         {
             _status = StatusDescriptions.Running;
-            _deviceRunState = EDeviceRunStates.DeviceControl;
+            _deviceRunState = EDeviceRunStates.eRRun;
             // Run data is produced by the demo engine after this point; AbortRun stops it, but
-            // _deviceRunState stays DeviceControl.
+            // _deviceRunState stays eRRun.
             _dataEngine.Start(isManualRun);
         }
 

@@ -11,6 +11,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
     using Calvetix.ChromeleonDriver.DataValidator;
     using Calvetix.ChromeleonDriver.Infrastructure;
     using Calvetix.ChromeleonDriver.PDA.CustomConverters;
+    using IPropertyValue = Calvetix.ChromeleonDriver.DataConverter.IPropertyValue;
 
     /// <summary>
     /// PDAVWD関わりCM処理専用クラス
@@ -283,7 +284,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                     chromTrace.GetChromTraceRunInfo(channel.TraceNum, out chromaInfo);
                     traceinfo = chromaInfo;
                 }
-                else if (channel.SignalType == SignalType.UV_Spectrum)
+                else if (channel.SignalType == SignalType.Spectrum)
                 {
                     IUCUVSpectrumTraceRunInfo spectrumInfo;
                     spectrumTrace.GetUVSpectrumTraceRunInfo(channel.TraceNum, out spectrumInfo);

@@ -47,7 +47,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             foreach (SignalSettings setting in this._config.DeviceSettings.SignalSettingsList.Where(
                 (SignalSettings signal) => { return signal.Enabled; }))
             {
-                if (setting.Type == SignalType.Signal)
+                if (setting.Type == SignalType.Chromatogram)
                 {
                     channels.Add(
                         new ChannelDevice(

@@ -81,7 +81,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             // Commands are cast to ICMProperty here, so every command returned by the command
             // factory must also be an ICMProperty or the cast throws.
             List <ICMProperty> monitoringPropertiesFromFileter = _cmProperties.Concat(_cmCommnads.Cast<ICMProperty>())
-                .Where(symbol => symbol.PropertyType.Category == PropertyCategory.Monitoring).ToList();
+                .Where(symbol => symbol.PropertyType.Category == PropertyCategory.Status).ToList();
             _process = new PDACMProcess(instrumentName, configXml, _logger, _channelDevices, monitoringPropertiesFromFileter);
 
             // First throws if no property has key "Ready" or "Status"; the as-cast gives null if
@@ -191,7 +191,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             }
             catch (Exception ex)
             {
-                _logger.LogMessage(EAuditLevel.Failure, "Exception on OnAbortErrorBroadcast" + ex.Message, ex);
+                _logger.LogMessage(EAuditLevel.Error, "Exception on OnAbortErrorBroadcast" + ex.Message, ex);
             }
         }
 
@@ -217,7 +217,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 // started.
                 if (customData == null)
                 {
-                    _logger.LogMessage(EAuditLevel.Failure, "Failed to execute. No custom data on OnTransferPreflightToRun.");
+                    _logger.LogMessage(EAuditLevel.Error, "Failed to execute. No custom data on OnTransferPreflightToRun.");
                     _logger.LogMessage(EAuditLevel.Warning, Message.ERROR_FailedToExecuteNoCustomData);
                     return;
                 }
@@ -250,7 +250,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             // A manual start is refused while the sample engine cannot accept a run.
             if (!_sampleEngine.CanRunSample)
             {                
-                _logger.LogMessage(EAuditLevel.Informational, Message.ERROR_FailedManualAcqStart);
+                _logger.LogMessage(EAuditLevel.Message, Message.ERROR_FailedManualAcqStart);
                 return;
             }
 
@@ -324,7 +324,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             // A running system check is logged but does not block the batch.
             if (_systemCheck.CMSystemCheckRunState != CMSystemCheckRunState.Idle)
             {
-                _logger.LogMessage(EAuditLevel.Informational, Message.ERROR_StartRun_RunningSystemCheck);
+                _logger.LogMessage(EAuditLevel.Message, Message.ERROR_StartRun_RunningSystemCheck);
             }            
         }
 
@@ -411,7 +411,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 }
                 catch (Exception ex)
                 {
-                    this._logger.LogMessage(EAuditLevel.Failure, "failed to change sequence.", ex);
+                    this._logger.LogMessage(EAuditLevel.Error, "failed to change sequence.", ex);
                 }
             }
         }
@@ -465,15 +465,15 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
         {
             if (sample.RunContext.IsManual)
             {
-                return SampleType.Manual;
+                return SampleType.ManualRun;
             }
 
             if (sample.SampleType == VialType.AutosamplerMaintenance)
             {
-                return SampleType.Maintenance;
+                return SampleType.BlankRun;
             }
 
-            return SampleType.AutosamplingVial;
+            return SampleType.Injection;
         }
 
         SampleEntry CreateSampleEntry(string instrumentName, IDevice device, ISamplePreflight samplePreflight, SampleType sampleType)
@@ -568,7 +568,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 
         void OnLostCommunication(string message)
         {
-            _logger.LogMessage(EAuditLevel.Failure, message);
+            _logger.LogMessage(EAuditLevel.Error, message);
             // Lost communication disconnects through the DDK and is logged as a failure.
             _ddk.Disconnect();
         }

@@ -48,7 +48,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 					// instrument, so Init logs the error and returns with _device left null; every
 					// later call then returns early.
 					Mutex.OpenExisting(mutexName, MutexRights.ReadPermissions);
-					_logger.LogMessage(EAuditLevel.ERROR, Message.ERROR_SameInstancePerInstrument);
+					_logger.LogMessage(EAuditLevel.Error, Message.ERROR_SameInstancePerInstrument);
 					return;
 				}
 				catch
@@ -65,7 +65,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 				// nameless one from the constructor, or Init may have failed before the named
 				// logger was built.
 				DriverLogger logger = new DriverLogger(this, "");
-				logger.LogMessage(EAuditLevel.ERROR, "A fatal error occured in Init.", ex);
+				logger.LogMessage(EAuditLevel.Error, "A fatal error occured in Init.", ex);
 				ddk.AuditMessage(AuditLevel.Error, Message.ERROR_Fatal);
 				throw;
 			}
@@ -88,7 +88,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 			catch (Exception ex)
 			{
 				DriverLogger logger = new DriverLogger(this, "");
-				logger.LogMessage(EAuditLevel.ERROR, "A fatal error occured in Exit.", ex);
+				logger.LogMessage(EAuditLevel.Error, "A fatal error occured in Exit.", ex);
 			}
 		}
 
@@ -113,7 +113,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 			catch (Exception ex)
 			{
 				DriverLogger logger = new DriverLogger(this, "");
-				logger.LogMessage(EAuditLevel.ERROR, "A fatal error occured in Connect.", ex);
+				logger.LogMessage(EAuditLevel.Error, "A fatal error occured in Connect.", ex);
 				// Any other failure tears the device down first, which leaves later Connect and
 				// Disconnect calls as no-ops.
 				Exit();
@@ -136,7 +136,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 			catch (Exception ex)
 			{
 				DriverLogger logger = new DriverLogger(this, "");
-				logger.LogMessage(EAuditLevel.ERROR, "A fatal error occured in Disconnect.", ex);
+				logger.LogMessage(EAuditLevel.Error, "A fatal error occured in Disconnect.", ex);
 				// Unlike Connect, the error is not rethrown here. It is logged and audited after
 				// Exit.
 				Exit();
@@ -232,7 +232,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 		private void DDKOnInstrumentNameChanged(InstrumentNameChangedArgs args)
 		{
 			string instrumentName = GetInstrumentName(_ddk);
-			_logger.LogMessage(EAuditLevel.DEBUG, $"Instrument name changed to {instrumentName}");
+			_logger.LogMessage(EAuditLevel.Debug, $"Instrument name changed to {instrumentName}");
 			// Named loggers are built with the instrument name, so a rename needs a new logger.
 			// The change message is written through the old logger first.
 			_logger = new DriverLogger(this, instrumentName, new AuditActionBeforeLogging(_ddk));

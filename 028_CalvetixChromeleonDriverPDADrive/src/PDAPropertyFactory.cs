@@ -41,7 +41,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
         {
             "Data_Collection_Rate",
             "LampMode",
-            "Resoinse",
+            "Response",
             "Polarity",
             "@Signal#Spectrum.MinWavelength",
             "@Signal#Spectrum.MaxWavelength",
@@ -126,9 +126,9 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
         private IUCResourcesProvider CreateRCResourcesProvider(DDKConfig config)
         {
             RCCreator rcCreator = new RCCreator(config.PackageKey);
-            // The control interface is created from the package key, but the config interface is
-            // created from the module ID. Both are given the same CBM configuration string.
-            IUCControlIFBase rcControl = rcCreator.CreateControlIF(config.PackageKey) as IUCControlIFBase;
+            // The control and config interfaces are created from the module ID and given the same
+            // CBM configuration string.
+            IUCControlIFBase rcControl = rcCreator.CreateControlIF(config.DeviceSettings.ModuleID) as IUCControlIFBase;
             rcControl.SetConfigSettings(config.DeviceSettings.CBMConfiguration);
             string cbmConfiguration = config.DeviceSettings.CBMConfiguration;
             IUCConfigIFBase rcConfig = rcCreator.CreateConfigIF(config.DeviceSettings.ModuleID) as IUCConfigIFBase;

@@ -179,7 +179,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             // dropped.
             if(_nextSample != null)
             {
-                this._logger.LogMessage(EAuditLevel.Fatal, Message.ERROR_RunIsInProgress);
+                this._logger.LogMessage(EAuditLevel.Abort, Message.ERROR_RunIsInProgress);
                 
                 return;
             }
@@ -259,7 +259,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                             {
                                 // Until AcquireSample has moved the sample past these states, the
                                 // loop sleeps and polls again.
-                                if(_currentSample.State == SampleState.DeviceIsPreparingForRun || _currentSample.State == SampleState.Acquisition)
+                                if(_currentSample.State == SampleState.Preparing || _currentSample.State == SampleState.Running)
                                 {
                                     Thread.Sleep(THREAD_SLEEP_TIME_ACQUIRE_SIGNAL);
                                 }
@@ -297,8 +297,8 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 // the thread is not restarted.
                 if(_control != null)
                     _control.AbortRun();
-                this._logger.LogMessage(EAuditLevel.Fatal, Message.ERROR_Fatal);
-                this._logger.LogMessage(EAuditLevel.Info, ex.Message, ex);
+                this._logger.LogMessage(EAuditLevel.Abort, Message.ERROR_Fatal);
+                this._logger.LogMessage(EAuditLevel.Message, ex.Message, ex);
             }
 
             this._logger.Trace("Sample engine thread is stopped.");
@@ -320,7 +320,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 --retryCounter;
                 if(retryCounter < 0)
                 {
-                    this._logger.LogMessage(EAuditLevel.Fatal, Message.ERROR_FailedToAbortRun);
+                    this._logger.LogMessage(EAuditLevel.Abort, Message.ERROR_FailedToAbortRun);
                     break;
                 }
                 
@@ -386,14 +386,14 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                         
                 switch(channel.SignalType)
                 {
-                    case AbstructInstrument.SignalType.Chrom:// chrom
+                    case AbstructInstrument.SignalType.Chromatogram:// chrom
                         if(AcquireChromForAbort(_currentSample, channel))
                             channel.AcquisitionInfo.SetEndOfTraceData();
                         else
                             isIdle = false;
                         break;
                        
-                    case AbstructInstrument.SignalType.UVSpectrum:// uv-spectrum
+                    case AbstructInstrument.SignalType.Spectrum:// uv-spectrum
                         if(AcquireSpectrumForAbort(_currentSample, channel))
                             channel.AcquisitionInfo.SetEndOfTraceData();
                         else
@@ -509,11 +509,11 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 var channel = _channels.First(x => x.Name == info.Key);
                 switch(channel.SignalType)
                 {
-                    case AbstructInstrument.SignalType.Chrom:// chrom
+                    case AbstructInstrument.SignalType.Chromatogram:// chrom
                         AcquireChrom(_currentSample, channel);
                         break;
                         
-                    case AbstructInstrument.SignalType.UVSpectrum:// uv-spectrum
+                    case AbstructInstrument.SignalType.Spectrum:// uv-spectrum
                         AcquireUVSpectrum(_currentSample, channel);
                         break;
                 }
@@ -526,7 +526,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 this._logger.Trace("lock sample engine at AcquireSignals.");
                 lock (this)
                 {
-                    _currentSample.State = SampleState.AcquisitionIsComplete;
+                    _currentSample.State = SampleState.Finishing;
                 }
                 this._logger.Trace("unlock sample engine at AcquireSignals.");
                    _control.AcquisitionIsComplete();
@@ -656,7 +656,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             try
             {
                 this._logger.Trace("Start Preparing sample. _currentSample.ID:" + _currentSample.ID);
-                _currentSample.State = SampleState.DeviceIsPreparingForRun;
+                _currentSample.State = SampleState.Preparing;
                 if(WaitForDeviceInitializedForRun() == false)
                     return false;
               
@@ -664,9 +664,9 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 _control.DownloadMethodSettings(_currentSample.MethodInfo.MethodXmlMap[0], Calvetix.ChromeleonDriver.DataHelper.RCImplementation.RCDownloadInformarion.ForNormalRun());
 
 
-            } catch (Calvetix.UniversalControl.Types.RCControlException ex)
+            } catch (Calvetix.UniversalControl.Types.UCControlException ex)
             {
-                this._logger.LogMessage(EAuditLevel.Fatal, ex.Message, ex);
+                this._logger.LogMessage(EAuditLevel.Abort, ex.Message, ex);
                 return false;
             }
 
@@ -680,7 +680,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             this._logger.Trace("Start initializing device for run.");
             _control.InitializeDeviceForRun(_currentSample.InitializedDeviceFlag);
 
-            this._logger.LogMessage(EAuditLevel.Info,"Initializing Run ...");
+            this._logger.LogMessage(EAuditLevel.Message,"Initializing Run ...");
             this._logger.Trace("Waiting for 'IsDeviceInitializedForRun()' ... _currentSample.ID:" + _currentSample.ID);
 
             this.TraceEngineInfos("Start WaitForDeviceInitializedForRun.");
@@ -699,8 +699,8 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 if(retryCounter <= 0)
                 {
                     string text = string.Format("Error starting run (IsDeviceInitializedForRun() returned false for more than {0} sec)", TIME_OUT_LIMIT_DEVICE_INITIALIZED);
-                    this._logger.LogMessage(EAuditLevel.Info, text);
-                    this._logger.LogMessage(EAuditLevel.Fatal, Message.ERROR_FailedToDeviceInitializedForRun);
+                    this._logger.LogMessage(EAuditLevel.Message, text);
+                    this._logger.LogMessage(EAuditLevel.Abort, Message.ERROR_FailedToDeviceInitializedForRun);
                     return false;
                  }
 
@@ -750,9 +750,9 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                  this._logger.Trace("StartRun _currentSample.ID:" + _currentSample.ID);
                  _control.StartRun(_currentSample.IsManualRun);
              }
-             catch(Calvetix.UniversalControl.Types.RCControlException ex)
+             catch(Calvetix.UniversalControl.Types.UCControlException ex)
              {
-                this._logger.LogMessage(EAuditLevel.Fatal, "control exception is occured in cbm driver when executing sample.", ex);
+                this._logger.LogMessage(EAuditLevel.Abort, "control exception is occured in cbm driver when executing sample.", ex);
                 return false;
               }
 
@@ -785,12 +785,12 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 return false;
             }
             // After StartRun the sample stays in DeviceIsPreparingForRun until the device run
-            // state turns Ready; each call returns true and the Running loop polls again a second
+            // state turns eRRun; each call returns true and the Running loop polls again a second
             // later.
-            if (_currentSample.State != SampleState.Acquisition)
+            if (_currentSample.State != SampleState.Running)
             {
-                if (_control.DeviceRunState == Calvetix.UniversalControl.Types.EDeviceRunStates.Ready)
-                    _currentSample.State = SampleState.Acquisition;
+                if (_control.DeviceRunState == Calvetix.UniversalControl.Types.EDeviceRunStates.eRRun)
+                    _currentSample.State = SampleState.Running;
                 return true;
             }
 
@@ -814,7 +814,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 
                 // Once acquisition is complete, the run ends only when the device also reports the
                 // run complete, polled once a second.
-                if(_currentSample.State == SampleState.AcquisitionIsComplete)
+                if(_currentSample.State == SampleState.Finishing)
                 {
                     if(_control.IsDeviceRunComplete())
                     {
@@ -889,7 +889,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
               if (_currentSample == null)
                 return false;
 
-            if (_currentSample.State != SampleState.Acquisition)
+            if (_currentSample.State != SampleState.Running)
                 return false;
             
             return true; 
@@ -904,7 +904,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             
             // A sample end or clock stop while the device is still preparing is treated as an
             // error and the run is aborted; in other states nothing is done.
-            if (_currentSample.State == SampleState.DeviceIsPreparingForRun)
+            if (_currentSample.State == SampleState.Preparing)
             {
                 this._logger.LogMessage(EAuditLevel.Error, Message.ERROR_OnSampleEndDuringPrepareDeviceRun);
                 this.AbortRun();

@@ -42,7 +42,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             // its successor when it is handed over.
             SetNextInjection(sequenceEntry);
             _currentSequence = sequenceEntry;
-            _currentSequence.State = SequenceState.ScheduledBySequenceManager;
+            _currentSequence.State = SequenceState.Scheduled;
             _currentSampleIndex = 0;
             return _currentSequence;
         }

@@ -226,7 +226,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             var runInfo = info.RunInfo as IUCUVSpectrumTraceRunInfo;
             if (runInfo == null)
             {
-                _logger.LogMessage(EAuditLevel.Info, Message.ERROR_InvalidSpectrumRunInfo);
+                _logger.LogMessage(EAuditLevel.Message, Message.ERROR_InvalidSpectrumRunInfo);
                 return;
             }
 

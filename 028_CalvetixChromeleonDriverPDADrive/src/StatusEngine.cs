@@ -84,7 +84,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 try
                 {
                     // While disconnected, nothing is polled and the loop only sleeps.
-                    if (_control.ConnectionState == DDKConnectionState.Connected)
+                    if (_control.ConnectionState == DDKConnectionState.Online)
                     {
                         FlushMonitorTrace();
                         UpdateStatus();
@@ -96,7 +96,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 catch (Exception e)
                 {
                     _logger.LogMessage(EAuditLevel.Error, "Exception in status thread", e);
-                    _logger.LogMessage(EAuditLevel.Info, Message.ERROR_ExceptionInStatusThread);
+                    _logger.LogMessage(EAuditLevel.Message, Message.ERROR_ExceptionInStatusThread);
                     break;
                 }
             }

@@ -8,7 +8,6 @@ using Calvetix.ChromeleonDriver.DataConverter;
 using Calvetix.ChromeleonDriver.DataValidator;
 using Calvetix.ChromeleonDriver.PDA.CustomConverters;
 using Calvetix.UniversalControl.UI.MethodInterfaces;
-using Calvetix.UniversalControl.Predefined.MethodInterfaces;
 
 namespace Calvetix.ChromeleonDriver.PDA.MethodEditor {
     /// <summary>

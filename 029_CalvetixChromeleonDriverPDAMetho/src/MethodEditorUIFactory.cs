@@ -6,7 +6,6 @@ using Calvetix.ChromeleonDriver.PDA.CustomConverters;
 using Calvetix.ChromeleonDriver.DataValidator;
 using Calvetix.UniversalControl.ProcessInterfaces;
 using Calvetix.UniversalControl.UI.MethodInterfaces;
-using Calvetix.UniversalControl.Predefined.MethodInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
 
 namespace Calvetix.ChromeleonDriver.PDA.MethodEditor {
@@ -31,7 +30,7 @@ namespace Calvetix.ChromeleonDriver.PDA.MethodEditor {
             // string is still passed to both plug-ins.
             if (string.IsNullOrEmpty(configXML)) {
                 var customLogger = new DriverLogger(this, instrumentName);
-                customLogger.LogMessage(Calvetix.ChromeleonDriver.Infrastructure.EAuditLevel.Default, "No config XML.");
+                customLogger.LogMessage(Calvetix.ChromeleonDriver.Infrastructure.EAuditLevel.Message, "No config XML.");
             }
 
             var packageKey = deviceInfo.GetPackageKey();

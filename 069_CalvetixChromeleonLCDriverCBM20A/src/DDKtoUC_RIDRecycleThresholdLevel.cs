@@ -27,10 +27,10 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomConverters
         public DDKtoUC_RIDRecycleThresholdLevel(IDeviceSettings deviceSettings)
         {
             _deviceSettings = deviceSettings;
-            _ddkID = PropertyIDCreator.CreateDDKID(ucUnitID: deviceSettings.UnitID,
-                                       ucDeviceOrder: deviceSettings.DeviceOrder,
-                                       ucInstrumentName: null,
-                                       ddkControlName: "RecycleThresholdLevel");
+            _ddkID = PropertyIDCreator.CreateDDKID(unitID: deviceSettings.UnitID,
+                                       deviceNumber: deviceSettings.DeviceOrder,
+                                       signalID: null,
+                                       ddkName: "RecycleThresholdLevel", isTimeStep: false);
         }
 
         public string ConverterID

@@ -25,15 +25,15 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomConverters
             // Instrument rack numbers start at 1 while data system table indices start at 0; index
             // 2 gives Rack3_Value and [2].
             string ddkIDForamt = isChanger ? string.Format(_ddkIDFormatChanger, stackString, index + 1) : string.Format(_ddkIDFormat, index + 1);
-            _ddkID = PropertyIDCreator.CreateDDKID(ucUnitID: deviceUID.GetUnitID(),
-                                       ucDeviceOrder: deviceUID.GetDeviceOrder(),
-                                       ucInstrumentName: string.Empty,
-                                       ddkControlName: ddkIDForamt);
+            _ddkID = PropertyIDCreator.CreateDDKID(unitID: deviceUID.GetUnitID(),
+                                       deviceNumber: deviceUID.GetDeviceOrder(),
+                                       signalID: string.Empty,
+                                       ddkName: ddkIDForamt, isTimeStep: false);
 
             string ucIDFormat = isChanger ? string.Format(_ucIDFromatChanger, stackString, index) : string.Format(_ucIDFormat, index);
             // The ID is already formatted, so this second Format leaves it unchanged unless it
             // still holds braces.
-            _ucID = PropertyIDCreator.CreateUCID(string.Format(ucIDFormat, index));
+            _ucID = PropertyIDCreator.CreateUCID(string.Format(ucIDFormat, index), false);
         }
 
         public string ConverterID

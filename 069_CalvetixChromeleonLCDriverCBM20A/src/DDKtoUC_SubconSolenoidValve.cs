@@ -85,7 +85,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomConverters
                 }
 
                 IPropertyValueInternal pv_id_modified = target.CreateIDChanged(_internalUCID);
-                IPropertyValueInternal pv_value_modified = _valveTable.CreateValueChanged(pv_id_modified, isIntOnly: true);
+                IPropertyValueInternal pv_value_modified = _valveTable.CreateValueChanged(pv_id_modified, isDDKtoUC: true);
 
                 pvs.Add(pv_value_modified);
             }

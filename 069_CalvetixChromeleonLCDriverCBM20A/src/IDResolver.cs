@@ -46,7 +46,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomConverters
             UnitID unitID = deviceSettings.UnitID.ToEnum<UnitID>(UnitID.Unknown);
             switch (unitID)
             {
-                case UnitID.Sampler:
+                case UnitID.SAMPLER:
                     ResolveNeedleStrokeSettings(deviceSettings, processIF, ids);
                     break;
 
@@ -129,8 +129,8 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomConverters
         {
             RackLayout rackLayout = RackLayoutHelper.GetRackLayout(_packageKey, deviceSettings.ModuleID, deviceSettings.CBMConfiguration);
 
-            // Type A and unknown layouts keep the default single-table IDs.
-            if (rackLayout == RackLayout.TypeA || rackLayout == RackLayout.Unknown)
+            // MP and unset layouts keep the default single-table IDs.
+            if (rackLayout == RackLayout.MP || rackLayout == RackLayout.None)
             {
                 return;
             }
@@ -139,15 +139,15 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomConverters
             ids.Remove(_originalRackTypeID);
             ids.Remove(_originalNeedleStrokeID);
 
-            // The base table always uses the Type B tray count, even for Type C.
-            int maxNumber = RackLayoutHelper.GetTotalTrayTypes(RackLayout.TypeB);
+            // The base table always uses the normal tray count, even for the changer.
+            int maxNumber = RackLayoutHelper.GetTotalTrayTypes(RackLayout.Normal);
             for (int i = 0; i < maxNumber; i++)
             {
                 ids.Add(string.Format(_needleStrokeIDFormat, i));
             }
 
-            // Type C adds a changer table per stack A to D, sized by the Type C tray count.
-            if (rackLayout == RackLayout.TypeC)
+            // The changer adds a table per stack A to D, sized by the changer tray count.
+            if (rackLayout == RackLayout.Changer)
             {
                 foreach (string stack in new string[] { "A", "B", "C", "D" })
                 {
@@ -168,7 +168,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomConverters
         {
             if (id.StartsWith(_timeProgramCollectionID) || id.StartsWith(_flowProgramCollectionID))
             {
-                return PropertyIDCreator.CreateUCID(id, isTimeProgram: true);
+                return PropertyIDCreator.CreateUCID(id, isTimeStep: true);
             }
 
             return id;

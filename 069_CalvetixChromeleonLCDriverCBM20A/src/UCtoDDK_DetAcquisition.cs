@@ -100,7 +100,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomConverters
                     {
                         break;
                     }
-                    var id = _idCreator.CreateDDKIDWithSignal(string.Format(_signalIDFormat2D, i + 1), _acqOn, insertToTop:true);
+                    var id = _idCreator.CreateDDKIDWithSignal(string.Format(_signalIDFormat2D, i + 1), _acqOn, isTimeStep: true);
                     converted.Add(new PropertyValue<int>(id, 0, 1));
                 }                
             }
@@ -132,7 +132,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomConverters
                     {
                         break;
                     }
-                    var id = _idCreator.CreateDDKIDWithSignal(string.Format(_signalIDFormat2D, i + 1), _acqOff, insertToTop: true);
+                    var id = _idCreator.CreateDDKIDWithSignal(string.Format(_signalIDFormat2D, i + 1), _acqOff, isTimeStep: true);
                     converted.Add(new PropertyValue<int>(id, stopValue, 1));
                 }
             }

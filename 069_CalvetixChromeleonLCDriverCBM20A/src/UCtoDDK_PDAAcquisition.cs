@@ -83,7 +83,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomConverters
             {
                 if (signalAcq[i].Value)
                 {
-                    var baseID = _idCreator.CreateDDKIDWithSignal(string.Format(_signalIDFormat2D, i + 1), _acqOn, insertToTop: true);
+                    var baseID = _idCreator.CreateDDKIDWithSignal(string.Format(_signalIDFormat2D, i + 1), _acqOn, isTimeStep: true);
                     // Value is always 1 here because only true flags reach this line.
                     converted.Add(new PropertyValue<int>(baseID, 0, Convert.ToInt32(signalAcq[i].Value)));
                 }
@@ -91,12 +91,12 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomConverters
 
             if (acqReference.Value)
             {
-                var baseID = _idCreator.CreateDDKIDWithSignal(_signalIDReference, _acqOn, insertToTop: true);
+                var baseID = _idCreator.CreateDDKIDWithSignal(_signalIDReference, _acqOn, isTimeStep: true);
                 converted.Add(new PropertyValue<int>(baseID, 0, Convert.ToInt32(acqReference.Value)));
             }
             if (acqSpectrum.Value)
             {
-                var baseID = _idCreator.CreateDDKIDWithSignal(_signalIDSpectrum, _acqOn, insertToTop: true);
+                var baseID = _idCreator.CreateDDKIDWithSignal(_signalIDSpectrum, _acqOn, isTimeStep: true);
                 converted.Add(new PropertyValue<int>(baseID, 0, Convert.ToInt32(acqSpectrum.Value)));
             }
             double stopTime;
@@ -110,19 +110,19 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomConverters
             {
                 if (signalAcq[i].Value)
                 {
-                    var baseID = _idCreator.CreateDDKIDWithSignal(string.Format(_signalIDFormat2D, i + 1), _acqOff, insertToTop: true);
+                    var baseID = _idCreator.CreateDDKIDWithSignal(string.Format(_signalIDFormat2D, i + 1), _acqOff, isTimeStep: true);
                     converted.Add(new PropertyValue<int>(baseID, stopTime, Convert.ToInt32(signalAcq[i].Value)));
                 }
             }
 
             if (acqReference.Value)
             {
-                var baseID = _idCreator.CreateDDKIDWithSignal(_signalIDReference, _acqOff, insertToTop: true);
+                var baseID = _idCreator.CreateDDKIDWithSignal(_signalIDReference, _acqOff, isTimeStep: true);
                 converted.Add(new PropertyValue<int>(baseID, stopTime, Convert.ToInt32(acqReference.Value)));
             }
             if (acqSpectrum.Value)
             {
-                var baseID = _idCreator.CreateDDKIDWithSignal(_signalIDSpectrum, _acqOff, insertToTop: true);
+                var baseID = _idCreator.CreateDDKIDWithSignal(_signalIDSpectrum, _acqOff, isTimeStep: true);
                 converted.Add(new PropertyValue<int>(baseID, stopTime, Convert.ToInt32(acqSpectrum.Value)));
             }
             return new ConvertResult(converted);

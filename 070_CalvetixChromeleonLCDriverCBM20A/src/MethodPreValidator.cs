@@ -35,13 +35,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
                     "Start",
                     "PumpPurge",
                     "Power",
-                    "TimeProgram_Stop"
-                }
-            },
-            {
-                UnitID.SOLVENT_MANAGEMENT,
-                new List<string>()
-                {
+                    "TimeProgram_Stop",
                     "SolventA",
                     "SolventB",
                     "SolventC",
@@ -56,7 +50,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
                 }
             },
             {
-                UnitID.COLUMNOVEN,
+                UnitID.OVEN,
                 new List<string>
                 {
                     "Temperature.Nominal",
@@ -67,7 +61,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
                 }
             },
             {
-                UnitID.INJECTOR,
+                UnitID.SAMPLER,
                 new List<string>
                 {
                     "Purge",
@@ -77,7 +71,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
                 }
             },
             {
-                UnitID.SPDM,
+                UnitID.UVD,
                 new List<string>
                 {
                     "Response",
@@ -134,15 +128,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
                 }
             },
             {
-                UnitID.MIX_MANAGEMENT,
-                new List<string>()
-            },
-            {
-                UnitID.INJECTIONMIXER,
-                new List<string>()
-            },
-            {
-                UnitID.VALVE,
+                UnitID.SUBCON,
                 new List<string>
                 {
                     "ValveA.Position",
@@ -169,11 +155,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
                 }
             },
             {
-                UnitID.SOLVENT_MANAGEMENT,
-                new List<string>()
-            },
-            {
-                UnitID.COLUMNOVEN,
+                UnitID.OVEN,
                 new List<string>
                 {
                     "OvenOff",
@@ -181,7 +163,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
                 }
             },
             {
-                UnitID.INJECTOR,
+                UnitID.SAMPLER,
                 new List<string>
                 {
                     "Purge",
@@ -190,7 +172,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
                 }
             },
             {
-                UnitID.SPDM,
+                UnitID.UVD,
                 new List<string>
                 {
                     "Waste",
@@ -217,15 +199,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
                 }
             },
             {
-                UnitID.MIX_MANAGEMENT,
-                new List<string>()
-            },
-            {
-                UnitID.INJECTIONMIXER,
-                new List<string>()
-            },
-            {
-                UnitID.VALVE,
+                UnitID.SUBCON,
                 new List<string>()
             }
         };
@@ -259,13 +233,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
                     "DetectorWavelength",
                     "LCCheck",
                     "Log",
-                    "Operator"
-                }
-            },
-            {
-                UnitID.SOLVENT_MANAGEMENT,
-                new List<string>
-                {
+                    "Operator",
                     "AlarmLevel",
                     "CapacityA",
                     "CapacityB",
@@ -291,11 +259,11 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
                 }
             },
             {
-                UnitID.COLUMNOVEN,
+                UnitID.OVEN,
                 new List<string>()
             },
             {
-                UnitID.INJECTOR,
+                UnitID.SAMPLER,
                 new List<string>
                 {
                     "AlarmLevel",
@@ -310,7 +278,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
                 }
             },
             {
-                UnitID.SPDM,
+                UnitID.UVD,
                 new List<string>()
             },
             {
@@ -322,19 +290,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
                 new List<string>()
             },
             {
-                UnitID.MIX_MANAGEMENT,
-                new List<string>()
-            },
-            {
-                UnitID.INJECTIONMIXER,
-                new List<string>
-                {
-                    "AnalogZero",
-                    "AnalogZeroFree"
-                }
-            },
-            {
-                UnitID.VALVE,
+                UnitID.SUBCON,
                 new List<string>()
             }
         };
@@ -349,9 +305,9 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
         {
             // 検証結果用のリストを作成する。
             var result = new OverallValidateResult();
-            var unitID = deviecSettings.UnitID.ToEnum(UnitID.UNKNOWN);
+            var unitID = deviecSettings.UnitID.ToEnum(UnitID.Unknown);
 
-            // A unit type outside the tables, including UNKNOWN from a failed conversion, gets an
+            // A unit type outside the tables, including Unknown from a failed conversion, gets an
             // empty result with no checks at all, not an error.
             if (!_invalidCommandsAndProperties.ContainsKey(unitID))
             {
@@ -431,7 +387,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
             var initialProperties = targetCollection
                 .Where(one => !one.IsCommand())
                 .Where(one => Math.Abs(one.GetTimeInMin()) < RETENTION_TIME_DELTA);
-            var unitID = deviceSettings.UnitID.ToEnum(UnitID.UNKNOWN);
+            var unitID = deviceSettings.UnitID.ToEnum(UnitID.Unknown);
             // Matching here is on the DDK key from DDKKeyToStrictID, not on GetDDKName, and the
             // lookup is case-sensitive, so the RID entry "AutoZero" does not match a key spelled
             // "Autozero".
@@ -452,9 +408,8 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
         /// </summary>
         private List<ValidateResult> ValidateTimeSteps(IDeviceSettings deviceSettings, List<DDKPropertyValueInternal> targetCollection)
         {
-            var unitID = deviceSettings.UnitID.ToEnum(UnitID.UNKNOWN);
-            // Units missing from the time-program table give no timing errors. MIX_MANAGEMENT and
-            // INJECTIONMIXER have empty lists, so any timed item on those units is reported.
+            var unitID = deviceSettings.UnitID.ToEnum(UnitID.Unknown);
+            // Units missing from the time-program table give no timing errors.
             if (!this._timeProgramDDKKeys.ContainsKey(unitID))
             {
                 return new List<ValidateResult>();

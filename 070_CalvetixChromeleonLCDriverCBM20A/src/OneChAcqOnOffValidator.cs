@@ -26,7 +26,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
             _dataAcquisitionID = uid.GetUniqueIDString() + "." + _acquisitionName;
             _deviceSettings = deviceSettings;
 
-            var signalSettings = deviceSettings.SignalSettingsList.FirstOrDefault(x => x.Type == SignalType.OneChannel);
+            var signalSettings = deviceSettings.SignalSettingsList.FirstOrDefault(x => x.Type == SignalType.Chromatogram);
             if (signalSettings == null)
             {
                 // Without a one-channel signal the AcqOn, AcqOff and stop-time IDs stay null, and
@@ -161,7 +161,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
             // mismatch is reported only for an in-range AcqOff.
             bool useAcquisitionStopTime;
             //MS.CompanionSignalにUseAcquisitionStopTimeがない場合、ddkの取得に失敗しResult.Missingとなり中断される
-            result = TryGetValue(targetCollection, _useAcquisitionStopTimeID, out useAcquisitionStopTime);
+            var result = TryGetValue(targetCollection, _useAcquisitionStopTimeID, out useAcquisitionStopTime);
             if (!result.IsOK()) return result;
 
             if (!useAcquisitionStopTime)

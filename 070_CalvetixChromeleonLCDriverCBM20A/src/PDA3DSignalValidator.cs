@@ -5,7 +5,6 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
     using Calvetix.ChromeleonLCDriver.AbstructInstrument;
     using Calvetix.ChromeleonLCDriver.DataConverter;
     using Calvetix.ChromeleonLCDriver.DataValidator;
-    using Calvetix.ChromeleonLCDriver.Infrastructure.CustomObject;
     using System.Collections.Generic;
     using System.Linq;
     using CustomValidateMessage = CustomValidators.Resources.ValidateMessage;
@@ -47,15 +46,15 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
             targets.Add(MAX_WAVE_LENGTH);
             foreach (string x in targets)
             {
-                // The wavelength bounds are built with isMethod false and AcqOff with isMethod
+                // The wavelength bounds are built with isTimeStep false and AcqOff with isTimeStep
                 // true, so they resolve to different kinds of property IDs even for the same
                 // signal.
                 _targetDDKInternalIDs.Add(x, PropertyIDCreator.CreateDDKID(deviceUID.GetUnitID(), deviceUID.GetDeviceOrder(),
-                    signalSettings.SignalID, x, isMethod: false));
+                    signalSettings.SignalID, x, isTimeStep: false));
             }
 
             _targetDDKInternalIDs.Add(ACQ_OFF, PropertyIDCreator.CreateDDKID(deviceUID.GetUnitID(), deviceUID.GetDeviceOrder(),
-                signalSettings.SignalID, ACQ_OFF, isMethod: true));
+                signalSettings.SignalID, ACQ_OFF, isTimeStep: true));
         }
 
         /// <summary>

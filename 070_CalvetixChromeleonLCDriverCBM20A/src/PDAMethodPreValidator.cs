@@ -5,7 +5,6 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
     using Calvetix.ChromeleonLCDriver.AbstructInstrument;
     using Calvetix.ChromeleonLCDriver.DataConverter;
     using Calvetix.ChromeleonLCDriver.DataValidator;
-    using Calvetix.ChromeleonLCDriver.DataHelper.DataBig5;
     using System;
     using System.Collections.Generic;
     using System.Linq;

@@ -95,7 +95,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
             propertyNames.Add(string.Format(PDASignalAcquisitionValidator.PropertyReferenceFormat, acqOnOffCommand));
             // A null signal ID is passed, so these are device-level IDs rather than per-signal
             // ones.
-            return propertyNames.Select(x => PropertyIDCreator.CreateDDKID(deviceSettings.UnitID, deviceSettings.DeviceOrder, null, x)).ToList();
+            return propertyNames.Select(x => PropertyIDCreator.CreateDDKID(deviceSettings.UnitID, deviceSettings.DeviceOrder, null, x, false)).ToList();
         }
 
         /// <inheritdoc />
@@ -134,14 +134,14 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
             // first entry, not the failing one.
             if (targetCollection.Any(x => !x.TryGetTime(out double time)))
             {
-                return new ValidateResult(targetCollection[0].ID, CustomValidateMessage.AcqOnNotStartTime);
+                return new ValidateResult(targetCollection[0].ID, CustomValidateMessage.AcqOnNotStartTime, false);
             }
 
             // Each AcqOn must lie within 0.0001 min of zero; for example 0.00005 passes and 0.001
             // fails.
             if (targetCollection.Select(x => x.Time).Any(x => _epsilon < Math.Abs(_startTime - x)))
             {
-                return new ValidateResult(targetCollection[0].ID, CustomValidateMessage.AcqOnNotStartTime);
+                return new ValidateResult(targetCollection[0].ID, CustomValidateMessage.AcqOnNotStartTime, false);
             }
 
             return ValidateResult.OK();
@@ -165,7 +165,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
 
             if (possibles.Any(x => !x.TryGetTime(out double time)))
             {
-                return new ValidateResult(possibles[0].ID, CustomValidateMessage.AcqOffNotSameTime);
+                return new ValidateResult(possibles[0].ID, CustomValidateMessage.AcqOffNotSameTime, false);
             }
 
             IEnumerable<double> stopTimes = possibles.Select(x => x.Time);
@@ -174,7 +174,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
             // 5.00005 are accepted as the same time.
             if (stopTimes.Any(x => _epsilon < Math.Abs(firstStopTime - x)))
             {
-                return new ValidateResult(possibles[0].ID, CustomValidateMessage.AcqOffNotSameTime);
+                return new ValidateResult(possibles[0].ID, CustomValidateMessage.AcqOffNotSameTime, false);
             }
 
             decimal firstStopTimeDecimal = Convert.ToDecimal(firstStopTime);
@@ -182,7 +182,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
             // commands agree.
             if (firstStopTimeDecimal < _minAcqOffTime || _maxAcqOffTime < firstStopTimeDecimal)
             {
-                return new ValidateResult(possibles[0].ID, CustomValidateMessage.AcqOffInvalidRange);
+                return new ValidateResult(possibles[0].ID, CustomValidateMessage.AcqOffInvalidRange, false);
             }
 
             if (!this._isStandAlone)
@@ -211,7 +211,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
             // among its targets.
             if (_epsilon < Math.Abs(firstStopTime - stopTime))
             {
-                return new ValidateResult(possibles[0].ID, CustomValidateMessage.AcqStopTimeMissmatch);
+                return new ValidateResult(possibles[0].ID, CustomValidateMessage.AcqStopTimeMissmatch, false);
             }
 
             return ValidateResult.OK();
@@ -225,12 +225,12 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
                 value = default(T);
                 // Unlike the 3D validator, these results carry the raw DDK ID, without a signal
                 // name.
-                return ValidateResult.Missing(ddkID);
+                return ValidateResult.Missing(ddkID, true);
             }
 
             if (!appliedData.TryGetValue(out value))
             {
-                return ValidateResult.Error(ddkID);
+                return ValidateResult.Error(ddkID, true);
             }
 
             return ValidateResult.OK();

@@ -74,7 +74,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
             // Configuration must be applied before the resource interface is requested so the loop
             // capacities reflect the current setup.
             configIF.SetConfigSettings(_deviceSettings.CBMConfiguration);
-            (configIF as IUCResourcesProvider).GetResourceInterface(UCResourceIdentifier.Common.ToStringExt(), out var resources);
+            (configIF as IUCResourcesProvider).GetResourceInterface(UCResourceIdentifier.Config.ToStringExt(), out var resources);
             resources.GetResourceProperty("NeedleLoopVolume", out var needleLoopVlume);
             if (!(needleLoopVlume is IUCKeyValueDouble needleLoopVlumeDouble))
             {
@@ -165,7 +165,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
                     // The error is attached to the excess-volume property even though all the
                     // summed inputs contribute to it.
                     var ddkid = _ddkIDs.First(x => x.Contains(_ddkIDLoopExcessVolume));
-                    return new ValidateResult(ddkid, ValidateMessage.Sampler_LoopVolumePartial, isCollectError: true);
+                    return new ValidateResult(ddkid, ValidateMessage.Sampler_LoopVolumePartial, isInitial: true);
                 }
             }
             else // 充填方式が全体(通常）の時に配管容量 < バルブ容量[uL]×ループ充填量＋ループ計量液量過多（エンドポート）[uL]＋AirCap用容量[uL]×2 になるなら参照エラー
@@ -178,7 +178,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
                 {
                     // Caution!! ループ計量液量過多（エンドポート）にエラーを紐づける
                     var ddkid = _ddkIDs.First(x => x.Contains(_ddkIDLoopExcessVolume));
-                    return new ValidateResult(ddkid, ValidateMessage.Sampler_LoopVolumeFull, isCollectError: true);
+                    return new ValidateResult(ddkid, ValidateMessage.Sampler_LoopVolumeFull, isInitial: true);
                 }
             }
             #endregion
@@ -205,11 +205,11 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
             var targetProperty = targetCollection.FirstOrDefault(x => x.ID == targetID);
             if (targetProperty == null)
             {
-                return ValidateResult.Missing(targetID, isCollectError: true);
+                return ValidateResult.Missing(targetID, isInitial: true);
             }
             if (!targetProperty.TryGetValue<T>(out value))
             {
-                return ValidateResult.Error(targetID, isCollectError: true);
+                return ValidateResult.Error(targetID, isInitial: true);
             }
 
             return ValidateResult.OK();

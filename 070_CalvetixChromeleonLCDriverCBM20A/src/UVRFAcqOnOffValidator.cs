@@ -59,7 +59,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
 
             // Only detector signals get AcqOn/AcqOff entries; Add throws if two detector signals
             // produce the same ID.
-            foreach (var oneSignal in deviceSettings.SignalSettingsList.Where(x => x.Type == SignalType.Detector))
+            foreach (var oneSignal in deviceSettings.SignalSettingsList.Where(x => x.Type == SignalType.Chromatogram))
             {
                 string newIDOn = creator.CreateDDKIDWithSignal(oneSignal.SignalID, _qcqOnName, true);
                 _acqOnIDNameTable.Add(newIDOn, oneSignal.Name + "." + _qcqOnName);

@@ -48,9 +48,9 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
 
             foreach (var oneSignalSetting in deviceSettings.SignalSettingsList)
             {
-                if (oneSignalSetting.Type == SignalType.UV)
+                if (oneSignalSetting.Type == SignalType.Chromatogram)
                 {
-                    var id = PropertyIDCreator.CreateDDKID(deviceSettings.UnitID, deviceSettings.DeviceOrder, oneSignalSetting.SignalID, _wavelengthName);
+                    var id = PropertyIDCreator.CreateDDKID(deviceSettings.UnitID, deviceSettings.DeviceOrder, oneSignalSetting.SignalID, _wavelengthName, false);
                     // The value is the display name used in Missing/Error results, for example
                     // "<signal name>.Wavelength".
                     this._wavelengthIDNameTable.Add(id, oneSignalSetting.Name + '.' + UVWavelengthValidator20A._wavelengthName);
@@ -82,13 +82,13 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
             // so the result is reported as missing.
             if (chMode == null)
             {
-                return ValidateResult.Missing(_chModeName);
+                return ValidateResult.Missing(_chModeName, true);
             }
 
             int channelMode;
             if (!chMode.TryGetValue(out channelMode))
             {
-                return ValidateResult.Error(_chModeName);
+                return ValidateResult.Error(_chModeName, true);
             }
 
             // chMode == 1 (シングルモード) の場合は、検査終了 OK
@@ -103,19 +103,19 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
 
             if (string.IsNullOrEmpty(firstID))
             {
-                return ValidateResult.Error(UVWavelengthValidator20A._wavelengthName);
+                return ValidateResult.Error(UVWavelengthValidator20A._wavelengthName, true);
             }
 
             var firstIDValue = targetCollection.FirstOrDefault(one => one.ID == firstID);
             if (firstIDValue == null)
             {
-                return ValidateResult.Missing(this._wavelengthIDNameTable[firstID]);
+                return ValidateResult.Missing(this._wavelengthIDNameTable[firstID], true);
             }
  
             double wavelengthCh1;
             if (!firstIDValue.TryGetValue(out wavelengthCh1))
             {
-                return ValidateResult.Error(this._wavelengthIDNameTable[firstID]);
+                return ValidateResult.Error(this._wavelengthIDNameTable[firstID], true);
             }
 
             // True when CH1 is at or below 370 nm within the tolerance. For example, 370.0005
@@ -130,13 +130,13 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
                 // With more than one channel, each non-reference channel must have a value.
                 if (target2 == null && 1 < channelMode)
                 {
-                    return ValidateResult.Missing(this._wavelengthIDNameTable[oneID]);
+                    return ValidateResult.Missing(this._wavelengthIDNameTable[oneID], true);
                 }
 
                 double valueCh;
                 if (!target2.TryGetValue(out valueCh))
                 {
-                    return ValidateResult.Error(this._wavelengthIDNameTable[oneID]);
+                    return ValidateResult.Error(this._wavelengthIDNameTable[oneID], true);
                 }
 
                 bool value2 = (-UVWavelengthValidator20A.WAVELENGTH_EPSILON < UVWavelengthValidator20A.WAVELENGTH_THRESHOLD - valueCh);
@@ -145,12 +145,12 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
                 // disagree.
                 if (wavelengthJudgeCh1 && !value2)
                 {
-                    return new ValidateResult(this._wavelengthIDNameTable[oneID], ValidateMessage.UV_WavelengthLessThan);
+                    return new ValidateResult(this._wavelengthIDNameTable[oneID], ValidateMessage.UV_WavelengthLessThan, true);
                 }
 
                 else if (!wavelengthJudgeCh1 && value2)
                 {
-                    return new ValidateResult(this._wavelengthIDNameTable[oneID], ValidateMessage.UV_WavelengthMoreThan);
+                    return new ValidateResult(this._wavelengthIDNameTable[oneID], ValidateMessage.UV_WavelengthMoreThan, true);
                 }
             }
 

@@ -49,9 +49,9 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
 
             foreach (var oneSignalSetting in deviceSettings.SignalSettingsList)
             {
-                if (oneSignalSetting.Type == SignalType.UV)
+                if (oneSignalSetting.Type == SignalType.Chromatogram)
                 {
-                    var id = PropertyIDCreator.CreateDDKID(deviceSettings.UnitID, deviceSettings.DeviceOrder, oneSignalSetting.SignalID, _wavelengthName);
+                    var id = PropertyIDCreator.CreateDDKID(deviceSettings.UnitID, deviceSettings.DeviceOrder, oneSignalSetting.SignalID, _wavelengthName, false);
                     _wavelengthIDNameTable.Add(id, oneSignalSetting.Name + '.' + _wavelengthName);
                 }
             }
@@ -138,18 +138,18 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
             wavelength2 = 0;
             if (string.IsNullOrEmpty(secondID))
             {
-                return ValidateResult.Error(_wavelengthName);
+                return ValidateResult.Error(_wavelengthName, true);
             }
 
             var secondIDValue = targetCollection.FirstOrDefault(one => one.ID == secondID);
             if (secondIDValue == null)
             {
-                return ValidateResult.Missing(_wavelengthIDNameTable[secondID]);
+                return ValidateResult.Missing(_wavelengthIDNameTable[secondID], true);
             }
 
             if (!secondIDValue.TryGetValue(out wavelength2))
             {
-                return ValidateResult.Error(_wavelengthIDNameTable[secondID]);
+                return ValidateResult.Error(_wavelengthIDNameTable[secondID], true);
             }
 
             return ValidateResult.OK();
@@ -164,18 +164,18 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
             wavelength1 = 0;
             if (string.IsNullOrEmpty(firstID))
             {
-                return ValidateResult.Error(_wavelengthName);
+                return ValidateResult.Error(_wavelengthName, true);
             }
 
             var firstIDValue = targetCollection.FirstOrDefault(one => one.ID == firstID);
             if (firstIDValue == null)
             {
-                return ValidateResult.Missing(_wavelengthIDNameTable[firstID]);
+                return ValidateResult.Missing(_wavelengthIDNameTable[firstID], true);
             }
 
             if (!firstIDValue.TryGetValue(out wavelength1))
             {
-                return ValidateResult.Error(_wavelengthIDNameTable[firstID]);
+                return ValidateResult.Error(_wavelengthIDNameTable[firstID], true);
             }
 
             return ValidateResult.OK();
@@ -192,12 +192,12 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
 
             if (lampModeValue == null)
             {
-                return ValidateResult.Missing(_lampModeName);
+                return ValidateResult.Missing(_lampModeName, true);
             }
 
             if (!lampModeValue.TryGetValue(out lampMode))
             {
-                return ValidateResult.Error(_lampModeName);
+                return ValidateResult.Error(_lampModeName, true);
             }
             return ValidateResult.OK();
         }
@@ -210,12 +210,12 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
 
             if (ChModeValue == null)
             {
-                return ValidateResult.Missing(_chModeName);
+                return ValidateResult.Missing(_chModeName, true);
             }
 
             if (!ChModeValue.TryGetValue(out chMode))
             {
-                return ValidateResult.Error(_chModeName);
+                return ValidateResult.Error(_chModeName, true);
             }
             return ValidateResult.OK();
         }
@@ -278,7 +278,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
                 // "{0}" is passed back through Format so that placeholder remains for a later
                 // fill-in, while the limits go into {1} and {2}.
                 var message = string.Format(ValidateMessage.UV_WavelengthInvalidRange, "{0}", _minWavelengthD2, _maxWavelengthD2);
-                return new ValidateResult(_wavelengthIDNameTable[id], message);
+                return new ValidateResult(_wavelengthIDNameTable[id], message, true);
             }
             return ValidateResult.OK();
         }
@@ -288,7 +288,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
             if (wavelength < _minWavelengthW || _maxWavelengthWLow < wavelength)
             {
                 var message = string.Format(ValidateMessage.UV_WavelengthInvalidRange, "{0}", _minWavelengthW, _maxWavelengthWLow);
-                return new ValidateResult(_wavelengthIDNameTable[id], message);
+                return new ValidateResult(_wavelengthIDNameTable[id], message, true);
             }
             return ValidateResult.OK();
         }
@@ -301,7 +301,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
             if (wavelength < _minWavelengthWHigh)
             {
                 var message = string.Format(ValidateMessage.UV_WavelengthInvalidRange, "{0}", _minWavelengthWHigh, _maxWavelengthW);
-                return new ValidateResult(_wavelengthIDNameTable[id], message);
+                return new ValidateResult(_wavelengthIDNameTable[id], message, true);
             }
             return ValidateResult.OK();
         }
@@ -314,7 +314,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
             if (wavelength < _minWavelengthW)
             {
                 var message = string.Format(ValidateMessage.UV_WavelengthInvalidRange, "{0}", _minWavelengthW, _maxWavelengthW);
-                return new ValidateResult(_wavelengthIDNameTable[id], message);
+                return new ValidateResult(_wavelengthIDNameTable[id], message, true);
             }
             return ValidateResult.OK();
         }

@@ -45,7 +45,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
 
             foreach (var oneSignalSetting in deviceSettings.SignalSettingsList)
             {
-                if (oneSignalSetting.Type == SignalType.UV)
+                if (oneSignalSetting.Type == SignalType.Chromatogram)
                 {
                     foreach (var one in this._waveLengthNames)
                     {
@@ -95,13 +95,13 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
 
             if (chValue == null)
             {
-                return ValidateResult.Missing(NUMBER_OF_CHS_DDK_NAME);
+                return ValidateResult.Missing(NUMBER_OF_CHS_DDK_NAME, true);
             }
 
             int chValueValue;
             if (!chValue.TryGetValue(out chValueValue))
             {
-                return ValidateResult.Error(NUMBER_OF_CHS_DDK_NAME);
+                return ValidateResult.Error(NUMBER_OF_CHS_DDK_NAME, true);
             }
 
             foreach(var oneID in this._wavelengthIDNameTable.Keys)
@@ -111,7 +111,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
                 // entries may be absent.
                 if (target == null && IsValidSignalID(oneID, chValueValue) && !this._isForTimeStep)
                 {
-                    return ValidateResult.Missing(this._wavelengthIDNameTable[oneID]);
+                    return ValidateResult.Missing(this._wavelengthIDNameTable[oneID], !this._isForTimeStep);
                 }
 
                 // A value present on a channel beyond the channel count is an error. For time
@@ -119,7 +119,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
                 if (target != null && !IsValidSignalID(oneID, chValueValue))
                 {
                     string timeMessage = this._isForTimeStep ? String.Format(ValidateMessage.TimeFormat, target.Time) : String.Empty;
-                    return new ValidateResult(this._wavelengthIDNameTable[oneID], timeMessage + " " + ValidateMessage.WavelengthIsNotAvailable);
+                    return new ValidateResult(this._wavelengthIDNameTable[oneID], timeMessage + " " + ValidateMessage.WavelengthIsNotAvailable, !this._isForTimeStep);
                 }
             }
 

@@ -60,13 +60,13 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
                 idsForSymbolStep,
                 processIF);
 
-            // An unknown unit string maps to UnitID.NONE, which falls through the switch with only
+            // An unknown unit string maps to UnitID.Unknown, which falls through the switch with only
             // the map-built converters.
-            var unitID = deviceUID.GetUnitID().ToEnum(UnitID.NONE);
+            var unitID = deviceUID.GetUnitID().ToEnum(UnitID.Unknown);
 
             switch (unitID)
             {
-                case UnitID.SYSC:
+                case UnitID.SYSCON:
                     AddSysconConvertersDDKtoUC(deviceUID, idsForSymbolStep, converter);
                     break;
 
@@ -74,13 +74,13 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
                     AddPumpConvertersDDKtoUC(deviceSettings, idsForSymbolStep, converter);
                     break;
 
-                case UnitID.SMPL:
+                case UnitID.SAMPLER:
                     AddSamplerConverterDDKtoUC(deviceSettings,idsForSymbolStep,converter);
                     break;
 
                 // Oven, fluorescence and other detector modules need no extra converters. They
                 // only have the command converters for other ports pruned away.
-                case UnitID.CTO:
+                case UnitID.OVEN:
                     var detPort = GetPortString(deviceSettings);
                     RemoveDifferentPortConverters(
                         converter,
@@ -92,7 +92,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
                     AddPDAConverterDDKtoUC(deviceSettings, idsForSymbolStep, converter);
                     break;
 
-                case UnitID.DET:
+                case UnitID.UVD:
                     var port0 = GetPortString(deviceSettings);
                     AddUVConverterDDKtoUC(deviceSettings, idsForSymbolStep, converter,port0);
                     RemoveDifferentPortConverters(
@@ -109,7 +109,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
                         "TimeProgram.TimeProgramData.RF{0}_Command");
                     break;
 
-                case UnitID.RI:
+                case UnitID.RID:
                     var port2 = GetPortString(deviceSettings);
                     AddRIDConverterDDKtoUC(deviceSettings, idsForSymbolStep, converter, port2);
                     RemoveDifferentPortConverters(
@@ -118,7 +118,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
                         "TimeProgram.TimeProgramData.RID{0}_Command");
                     break;
 
-                case UnitID.SCN:
+                case UnitID.SUBCON:
                     AddSubconConverterDDKtoUC(deviceSettings, idsForSymbolStep, converter);
                     // Order matters here. The subcon converters are added first and
                     // RemoveSubconConverter then prunes the full list. That list holds both the
@@ -574,7 +574,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
         {
             // The WGAW_XR module gets no solenoid-valve converters in either direction.
             // RemoveSubconConverter still runs for it in the DDK-to-UC path.
-            if (deviceSettings.ModuleID.ToEnum(ModuleID.NONE) == ModuleID.ACE_GPV_CBM20A_WGAW_XR)
+            if (deviceSettings.ModuleID.ToEnum(ModuleID.Unknown) == ModuleID.SUBCONB)
                 return;
 
             var deviceUID = new ModuleUniqueID(deviceSettings.UnitID, deviceSettings.DeviceOrder);
@@ -620,10 +620,10 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
 
         private void RemoveSubconConverter(IDeviceSettings deviceSettings, List<IPropertyConverter> converters)
         {
-            var moduleID = deviceSettings.ModuleID.ToEnum(ModuleID.NONE);
+            var moduleID = deviceSettings.ModuleID.ToEnum(ModuleID.Unknown);
             // This module keeps its SubconA commands and loses only the SubconB ones. It returns
             // early so the degassing and SubconA removals below do not apply to it.
-            if (moduleID == ModuleID.ACE_GPV_CBM20A_XR)
+            if (moduleID == ModuleID.SUBCON)
             {
                 //remove SubconB(SubconC) command
                 converters.RemoveAll(
@@ -653,10 +653,10 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
             List<IPropertyConverter> converter =
                 _mapConverterFactory.CreateUCtoDDKConverters(deviceSettings, idsForKeyValue, processIF);
 
-            var unitID = deviceSettings.UnitID.ToEnum(UnitID.NONE);
+            var unitID = deviceSettings.UnitID.ToEnum(UnitID.Unknown);
             switch (unitID)
             {
-                case UnitID.SYSC:
+                case UnitID.SYSCON:
                     AddSysconConvertersUCtoDDK(deviceSettings, idsForKeyValue, converter);
                     break;
 
@@ -664,7 +664,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
                     AddPumpConvertersUCtoDDK(deviceSettings, idsForKeyValue, converter);
                     break;
 
-                case UnitID.SMPL:
+                case UnitID.SAMPLER:
                     AddSamplerConvertersUCtoDDK(deviceSettings, idsForKeyValue, converter);
                     break;
 
@@ -672,7 +672,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
                     AddPDAConvertersUCtoDDK(deviceSettings, idsForKeyValue, converter);
                     break;
 
-                case UnitID.DET:
+                case UnitID.UVD:
                     AddUVConvertersUCtoDDK(deviceSettings, idsForKeyValue, converter);
                     break;
 
@@ -680,17 +680,17 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
                     AddFLDConvertersUCtoDDK(deviceSettings, idsForKeyValue, converter);
                     break;
 
-                case UnitID.RI:
+                case UnitID.RID:
                     AddRIConvertersUCtoDDK(deviceSettings, idsForKeyValue, converter);
                     break;
 
                 // ADC has a UC-to-DDK case but none in CreateDDKtoUC. Module types without a case
                 // keep just the map-built converters.
-                case UnitID.ADC:
+                case UnitID.AD:
                     AddADConvertersUCtoDDK(deviceSettings, idsForKeyValue, converter);
                     break;
 
-                case UnitID.SCN:
+                case UnitID.SUBCON:
                     AddSubconConvertersUCtoDDK(deviceSettings, idsForKeyValue, converter);
                     break;
             }
@@ -1020,7 +1020,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
         {
             // Same exclusion as in AddSubconConverterDDKtoUC, so both directions agree on the
             // WGAW_XR module.
-            if (deviceSettings.ModuleID.ToEnum(ModuleID.NONE) == ModuleID.ACE_GPV_CBM20A_WGAW_XR)
+            if (deviceSettings.ModuleID.ToEnum(ModuleID.Unknown) == ModuleID.SUBCONB)
                 return;
 
             var deviceUID = new ModuleUniqueID(deviceSettings.UnitID, deviceSettings.DeviceOrder);

@@ -4,6 +4,7 @@ using System.Linq;
 using Calvetix.ChromeleonLCDriver.AbstructInstrument;
 using Calvetix.ChromeleonLCDriver.DataValidator;
 using Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators;
+using Calvetix.UniversalControl.ProcessInterfaces;
 
 namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
 {
@@ -106,7 +107,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
         private List<IPropertyValidator> CreateAcquireSignalValidators(IDeviceSettings deviceSettings)
         {
             var validators = new List<IPropertyValidator>();
-            var type = CustomValidators.PDASignalAcquisitionValidator.EnumSignalType.Analog;
+            var type = CustomValidators.PDASignalAcquisitionValidator.EnumSignalType.Signal;
 
             // Signal numbers are 1-based (i + 1); reference and spectra below use 0 as they have
             // no number.
@@ -118,7 +119,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
             type = CustomValidators.PDASignalAcquisitionValidator.EnumSignalType.Reference;
             validators.Add(new CustomValidators.PDASignalAcquisitionValidator(deviceSettings, 0, type));
 
-            type = CustomValidators.PDASignalAcquisitionValidator.EnumSignalType.Spectra;
+            type = CustomValidators.PDASignalAcquisitionValidator.EnumSignalType.Spectrum;
             validators.Add(new CustomValidators.PDASignalAcquisitionValidator(deviceSettings, 0, type));
 
             return validators;

@@ -23,7 +23,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
 
         public string GetUnitID()
         {
-            return UnitID.Pump.ToString();
+            return UnitID.PUMP.ToString();
         }
 
         public List<IPropertyValidator> Create(IDeviceSettings deviceSettings, List<string> idsForSymbolStep, IUCProcessIFBase processIF)
@@ -40,10 +40,10 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
 
         private List<IPropertyValidator> CreateMixingPercentValidator(IDeviceSettings deviceSettings, List<string> idsForSymbolStep)
         {
-            var moduleID = deviceSettings.ModuleID.ToEnum<ModuleID>(ModuleID.InstrumentID);
+            var moduleID = deviceSettings.ModuleID.ToEnum<ModuleID>(ModuleID.Unknown);
 
             // This pump type gets no mixing-percent validators at all.
-            if (moduleID == ModuleID.Low_Pressure_Quaternary)
+            if (moduleID == ModuleID.LPGE)
             {
                 return new List<IPropertyValidator>();
             }
@@ -58,9 +58,9 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
                 validators.Add(new PumpMixingPercentValidator(deviceSettings, "A"));
             }
 
-            // A binary pump checks only line A, and ternary pumps stop after B. Only the remaining
-            // quaternary types reach line C.
-            if (moduleID == ModuleID.High_Pressure_Binary)
+            // ISO checks only pump A, BGE and BINPUMP stop after pump B. Only the remaining
+            // TGE reaches pump C.
+            if (moduleID == ModuleID.ISO)
             {
                 return validators;
             }
@@ -70,7 +70,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
                 validators.Add(new PumpMixingPercentValidator(deviceSettings, "B"));
             }
 
-            if (moduleID == ModuleID.High_Pressure_Ternary || moduleID == ModuleID.Low_Pressure_Ternary)
+            if (moduleID == ModuleID.BGE || moduleID == ModuleID.BINPUMP)
             {
                 return validators;
             }
@@ -93,7 +93,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
             var totalSolvents = GetTotalSolventsCount(deviceSettings.ModuleID);
 
             // Creates one validator per solvent line, numbered from 1. For example, a
-            // high-pressure quaternary pump gives validators 1 to 3, each told that the total is
+            // TGE pump gives validators 1 to 3, each told that the total is
             // 3.
             return Enumerable.Range(1, totalSolvents)
                              .Select(x => new PumpAutopurgeLineValidator(deviceUID, "PumpAutoPurgeLineValidator" + x.ToString(), totalSolvents, x)).Cast<IPropertyValidator>().ToList();
@@ -101,24 +101,24 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
 
         private int GetTotalSolventsCount(string moduleIDString)
         {
-            var moduleID = moduleIDString.ToEnum<ModuleID>(ModuleID.InstrumentID);
+            var moduleID = moduleIDString.ToEnum<ModuleID>(ModuleID.Unknown);
 
             switch (moduleID)
             {
-                case ModuleID.High_Pressure_Binary:
+                case ModuleID.ISO:
                     return 1;
 
-                case ModuleID.High_Pressure_Ternary:
-                case ModuleID.Low_Pressure_Ternary:
+                case ModuleID.BGE:
+                case ModuleID.BINPUMP:
                     return 2;
 
-                case ModuleID.High_Pressure_Quaternary:
+                case ModuleID.TGE:
                     return 3;
 
-                case ModuleID.Low_Pressure_Quaternary:
+                case ModuleID.LPGE:
                     return 4;
 
-                // Module IDs that are not listed, including ones that fall back to InstrumentID,
+                // Module IDs that are not listed, including ones that fall back to Unknown,
                 // are treated as having one solvent line.
                 default:
                     return 1;

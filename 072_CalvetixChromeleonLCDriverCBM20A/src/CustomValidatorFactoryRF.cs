@@ -15,7 +15,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
     {
         public string GetUnitID()
         {
-            return UnitID.RF.ToString();
+            return UnitID.FLD.ToString();
         }
 
         /// <summary>
@@ -30,8 +30,8 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
                 new RFUseEmZeroOrderValidator(deviceSettings)
 
                 ,new UVRFSamplingRateValidator(deviceUID, "RFSamplingRateValidator", 4, 1)
-                ,new RFAnalogOutputModeValidator(deviceUID, "RFAnalogOutput1ModeValidator", 1)
-                ,new RFAnalogOutputModeValidator(deviceUID, "RFAnalogOutput2ModeValidator", 2)
+                ,new LCiCustomValidators.RFAnalogOutputModeValidator(deviceUID, "RFAnalogOutput1ModeValidator", 1)
+                ,new LCiCustomValidators.RFAnalogOutputModeValidator(deviceUID, "RFAnalogOutput2ModeValidator", 2)
                 ,new WavelengthExistenceValidator(deviceSettings, "RFWavelengthValidator", false, new List<string>() {"EmWavelength", "ExWavelength"})
                 ,new WavelengthExistenceValidator(deviceSettings, "RFWavelengthValidatorTimeProgram", true, new List<string>() {"EmWavelength", "ExWavelength" })
                 ,new UVRFAcqOnOffValidator(deviceSettings, "RFAcqOnOffValidator", new Dictionary<int, string>() { {1, "1"}, {2, "2"}, {3, "3"}, {4, "4"} })

@@ -14,7 +14,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
     {
         public string GetUnitID()
         {
-            return UnitID.RI.ToString();
+            return UnitID.RID.ToString();
         }
 
         /// <summary>

@@ -22,7 +22,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
 
         public string GetUnitID()
         {
-            return UnitID.Sampler.ToString();
+            return UnitID.SAMPLER.ToString();
         }
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
         {
             ModuleUniqueID deviceUID = new ModuleUniqueID(deviceSettings.UnitID, deviceSettings.DeviceOrder);
             List<IPropertyValidator> validators = new List<IPropertyValidator>();
-            validators.Add(new SamplerInjectCommandValidator(deviceUID));
+            validators.Add(new LCiCustomValidators.SamplerInjectCommandValidator(deviceUID));
             
             // This is a substring match, so any step ID containing "LoopFillFactor" turns the loop
             // volume check on.
@@ -45,7 +45,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
             // The pretreatment check is added only when a step ID contains "Pretreat_Mode".
             if (idsForSymbolStep.Any(x => x.Contains("Pretreat_Mode")))
             {
-                validators.Add(new SamplerPretreatValidator(deviceSettings));
+                validators.Add(new LCiCustomValidators.SamplerPretreatValidator(_packageKey, deviceSettings));
             }
             return validators;
         }

@@ -15,7 +15,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
     {
         public string GetUnitID()
         {
-            return UnitID.SysCon.ToString();
+            return UnitID.SYSCON.ToString();
         }
 
         public List<IPropertyValidator> Create(IDeviceSettings deviceSettings, List<string> idsForSymbolStep, IUCProcessIFBase processIF)

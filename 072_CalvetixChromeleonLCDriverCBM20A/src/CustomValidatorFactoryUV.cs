@@ -14,7 +14,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
     {
         public string GetUnitID()
         {
-            return UnitID.UV.ToString();
+            return UnitID.UVD.ToString();
         }
 
         public List<IPropertyValidator> Create(IDeviceSettings deviceSettings, List<string> idsForSymbolStep, IUCProcessIFBase processIF)

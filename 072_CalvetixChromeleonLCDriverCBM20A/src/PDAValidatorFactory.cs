@@ -1,10 +1,8 @@
 using Calvetix.ChromeleonLCDriver.AbstructInstrument;
-using Calvetix.ChromeleonLCDriver.InstrumentDomain.MethodModelEx;
 using Calvetix.ChromeleonLCDriver.DataValidator;
 using Calvetix.UniversalControl.ProcessInterfaces;
 
 using System.Collections.Generic;
-using Calvetix.DriverCommon;
 using Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators;
 
 

@@ -36,11 +36,11 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
             // this method's settings, not whatever was loaded before.
             processIF.SetMethodSettings(methodXML);
 
-            // A unit ID that does not map to UnitID falls back to InstrumentID, which matches
+            // A unit ID that does not map to UnitID falls back to Unknown, which matches
             // neither branch, so only the time program can still be added.
-            var module = uID.GetUnitID().ToEnum<UnitID>(UnitID.InstrumentID);
+            var module = uID.GetUnitID().ToEnum<UnitID>(UnitID.Unknown);
 
-            if (module == UnitID.Pump)
+            if (module == UnitID.PUMP)
             {
                 // The check is a substring match, so any requested ID that contains "FlowProgram"
                 // triggers building the whole flow program.
@@ -50,7 +50,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
                 }
             }
 
-            if (module == UnitID.Autosampler)
+            if (module == UnitID.SAMPLER)
             {
                 if (ucIDCollection.Any(x => x.Contains("NeedleStrokeTable")))
                 {

@@ -8,16 +8,12 @@ using Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators;
 using Calvetix.ChromeleonLCDriver.DataConverter;
 using Calvetix.ChromeleonLCDriver.DataHelper.UCImplementation;
 using Calvetix.ChromeleonLCDriver.DataValidator;
-using Calvetix.ChromeleonLCDriver.InstrumentDomain.Method;
 using Calvetix.ChromeleonLCDriver.Infrastructure;
 using Calvetix.ChromeleonLCDriver.MethodOperator;
-using Calvetix.DriverCommon.DataAccess.MethodData;
-using Calvetix.DriverCommon.Utility;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.ProcessInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
-using SDM = Calvetix.DriverCommon.DataAccess.Data;
 
 namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
 {
@@ -74,15 +70,15 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
             var method = _default.GetMethodXML(deviceSettings, processIF, propertyValues.Where(x => IsInitial(x)).ToList(), logger);
             processIF.SetMethodSettings(method);
 
-            // The flow program applies only to the flow pump unit and the needle stroke tables
-            // only to the cohesive syringe pump unit; an unparsable unit ID counts as Loadings, so
+            // The flow program applies only to the pump unit and the needle stroke tables
+            // only to the autosampler unit; an unparsable unit ID counts as Unknown, so
             // both are skipped.
-            if ((UnitID)deviceSettings.UnitID.ToEnum(UnitID.Loadings) == UnitID.FlowPump)
+            if ((UnitID)deviceSettings.UnitID.ToEnum(UnitID.Unknown) == UnitID.PUMP)
             {
                 ApplyFlowProgram(deviceSettings, processIF, propertyValues);
             }
 
-            if ((UnitID)deviceSettings.UnitID.ToEnum(UnitID.Loadings) == UnitID.CohesiveSyringePump)
+            if ((UnitID)deviceSettings.UnitID.ToEnum(UnitID.Unknown) == UnitID.SAMPLER)
             {
                 ApplyNeedleStroke(deviceSettings, processIF, propertyValues);
             }
@@ -248,8 +244,8 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
 
         private IUCKeyValueCollection CreateFlowProgramData(IDeviceSettings deviceSettings, FlowProgramData flowProgramData)
         {
-            var moduleID = (ModuleID)deviceSettings.ModuleID.ToEnum(ModuleID.None);
-            if (moduleID == ModuleID.None)
+            var moduleID = (ModuleID)deviceSettings.ModuleID.ToEnum(ModuleID.Unknown);
+            if (moduleID == ModuleID.Unknown)
             {
                 return null;
             }
@@ -258,9 +254,9 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
             result.Add(new UCKeyValueDouble("Time", flowProgramData.Time).GetInterface());
             result.Add(new UCKeyValueDouble("Flow", flowProgramData.Flow).GetInterface());
 
-            // Columns are added cumulatively per module: Channel gives Time and Flow only, B and
-            // AB add B, BC adds C, and any other module adds D as well.
-            if (moduleID == ModuleID.Channel)
+            // Columns are added cumulatively per module: ISO gives Time and Flow only, BGE and
+            // BINPUMP add B, TGE adds C, and any other module adds D as well.
+            if (moduleID == ModuleID.ISO)
             {
                 return result;
             }
@@ -268,7 +264,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
             result.Add(new UCKeyValueDouble("PercentB", flowProgramData.PercentB).GetInterface());
             result.Add(new UCKeyValueInt("CurveB", flowProgramData.CurveB).GetInterface());
 
-            if (moduleID == ModuleID.B || moduleID == ModuleID.AB)
+            if (moduleID == ModuleID.BGE || moduleID == ModuleID.BINPUMP)
             {
                 return result;
             }
@@ -276,7 +272,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
             result.Add(new UCKeyValueDouble("PercentC", flowProgramData.PercentC).GetInterface());
             result.Add(new UCKeyValueInt("CurveC", flowProgramData.CurveC).GetInterface());
 
-            if (moduleID == ModuleID.BC)
+            if (moduleID == ModuleID.TGE)
             {
                 return result;
             }

@@ -22,8 +22,8 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
             _customValidatorFactories.Add(new CustomValidatorFactorySyscon());
             _customValidatorFactories.Add(new CustomValidatorFactoryPump(packageKey));
             _customValidatorFactories.Add(new CustomValidatorFactorySampler(packageKey));
-            // The PDA factory is built with isSemiMicro false, so the wavelength check here never
-            // uses the semi-micro variant.
+            // The PDA factory is built with isStandAlone false, so the acquisition-time checks here
+            // take the form for runs under the controller.
             _customValidatorFactories.Add(new CustomValidatorFactoryPDA(false));
             _customValidatorFactories.Add(new CustomValidatorFactoryUV());
             _customValidatorFactories.Add(new CustomValidatorFactoryRF());

@@ -21,8 +21,8 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.PGMEditor
                 new CMMethodUI.DefaultMethodPageFactory("Calvetix.CBM20A",
 
                     new MethodOperatorFactory(),
-                    new DataConverter.RelatedValueFactoryCreator(),
-                    new CMMethodUI.UCtoDDKPostConverterFactory(),
+                    new RelatedValueFactoryCreator(),
+                    new UCtoDDKPostConverterFactory(),
                     new CMMethodUI.ChSymbolQueryOnOwner(),
                     new ModuleIDtoOrder(),
                     new MethodPageIconProvider(),

@@ -14,28 +14,28 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.PGMEditor
         /// </summary>
         public Icon GetIcon(string unitID)
         {
-            // A string that does not parse to a UnitID falls back to UnitID.LC and gets the LC
+            // A string that does not parse to a UnitID falls back to UnitID.SYSCON and gets the LC
             // system icon.
-            switch (unitID.ToEnum(UnitID.LC))
+            switch (unitID.ToEnum(UnitID.SYSCON))
             { //unitIDは数値なので要注意。ModuleIDと異なるので間違えないように。
-                case UnitID.UVUnit:
+                case UnitID.PUMP:
                     return DeviceIcon.Pump;
-                case UnitID.PumpUnit:
+                case UnitID.SAMPLER:
                     return DeviceIcon.Sampler;
-                case UnitID.DeliverySysUnit:
+                case UnitID.OVEN:
                     return DeviceIcon.ColumnCompartment;
-                case UnitID.SpectraUnit: 
-                case UnitID.DAUnit:  
-                case UnitID.UVCallUnit:
-                case UnitID.UVSUnit:
+                case UnitID.DET: 
+                case UnitID.PDA:  
+                case UnitID.UVD:
+                case UnitID.RID:
                     return DeviceIcon.UvDetector;
-                case UnitID.FluorimeterUnit:
+                case UnitID.FLD:
                     return DeviceIcon.FluorescenceDetector;
-                case UnitID.ImportUnit:
+                case UnitID.AD:
                     return DeviceIcon.GenericDetector;
-                case UnitID.LC:
+                case UnitID.SYSCON:
                     return DeviceIcon.LcSystem;
-                case UnitID.SubControllerUnit:
+                case UnitID.SUBCON:
                     // The only icon taken from this assembly's own resources; all others come from
                     // the DDK's DeviceIcon set.
                     return Properties.Resources.icon_subcon;

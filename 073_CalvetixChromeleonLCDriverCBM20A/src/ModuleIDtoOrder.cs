@@ -9,33 +9,33 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.PGMEditor
     {
         /// <summary>
         /// Maps a module ID string to the page's position in the method editor. Several modules
-        /// share one slot; for example, all four pumps and the DGU go to Pump.
+        /// share one slot; for example, all five pump kinds go to Pump.
         /// </summary>
         public EditorViewOrder ToEditViewOrder(string moduleID)
         {
-            // An unparsable string is treated as ModuleID.LC, so it sorts first as the LC page.
-            switch (moduleID.ToEnum(ModuleID.LC))
+            // An unparsable string is treated as ModuleID.SYSCON, so it sorts first as the LC page.
+            switch (moduleID.ToEnum(ModuleID.SYSCON))
             {
-                case ModuleID.LC:
+                case ModuleID.SYSCON:
                     return EditorViewOrder.LC;
-                case ModuleID.PumpA:
-                case ModuleID.PumpB:
-                case ModuleID.PumpC: 
-                case ModuleID.PumpD:
-                case ModuleID.DGU:
+                case ModuleID.ISO:
+                case ModuleID.BGE:
+                case ModuleID.TGE: 
+                case ModuleID.LPGE:
+                case ModuleID.BINPUMP:
                     return EditorViewOrder.Pump;
-                case ModuleID.Mixer:
+                case ModuleID.SUBCON:
                     return EditorViewOrder.Mixer;
-                case ModuleID.AutoSampler:
+                case ModuleID.SAMPLER:
                     return EditorViewOrder.AutoSampler;
-                case ModuleID.PhotoDiode1:
-                case ModuleID.Spectra1:
-                case ModuleID.PhotoDiode2:
-                case ModuleID.Spectra2:
-                case ModuleID.Spectra3:
+                case ModuleID.PDA:
+                case ModuleID.UVD:
+                case ModuleID.FLD:
+                case ModuleID.RID:
+                case ModuleID.AD:
                     return EditorViewOrder.UVDetector;
-                case ModuleID.ColumnOvenAssy1:
-                case ModuleID.ColumnOvenAssy2:
+                case ModuleID.OVEN:
+                case ModuleID.SUBCONB:
                     return EditorViewOrder.ColumnOvenAssy;
                 // Any other module ID is placed with the column oven pages.
                 default:
@@ -49,28 +49,28 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.PGMEditor
         /// </summary>
         public WizardPageOrder ToWizardPageOrder(string moduleID)
         {
-            switch (moduleID.ToEnum(ModuleID.LC))
+            switch (moduleID.ToEnum(ModuleID.SYSCON))
             {
-                case ModuleID.LC:
+                case ModuleID.SYSCON:
                     return WizardPageOrder.LC;
-                case ModuleID.PumpA:
-                case ModuleID.PumpB:
-                case ModuleID.PumpC: 
-                case ModuleID.PumpD:
-                case ModuleID.DGU:
+                case ModuleID.ISO:
+                case ModuleID.BGE:
+                case ModuleID.TGE: 
+                case ModuleID.LPGE:
+                case ModuleID.BINPUMP:
                     return WizardPageOrder.Pump;
-                case ModuleID.Mixer:
+                case ModuleID.SUBCON:
                     return WizardPageOrder.Mixer;
-                case ModuleID.AutoSampler:
+                case ModuleID.SAMPLER:
                     return WizardPageOrder.AutoSampler;
-                case ModuleID.PhotoDiode1:
-                case ModuleID.Spectra1:
-                case ModuleID.PhotoDiode2:
-                case ModuleID.Spectra2:
-                case ModuleID.Spectra3:
+                case ModuleID.PDA:
+                case ModuleID.UVD:
+                case ModuleID.FLD:
+                case ModuleID.RID:
+                case ModuleID.AD:
                     return WizardPageOrder.UVDetector;
-                case ModuleID.ColumnOvenAssy1:
-                case ModuleID.ColumnOvenAssy2:
+                case ModuleID.OVEN:
+                case ModuleID.SUBCONB:
                     return WizardPageOrder.ColumnOvenAssy;
                 default:
                     return WizardPageOrder.ColumnOvenAssy;

@@ -53,16 +53,16 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.PGMEditor
             //最大数入力されており、stage入力値と重複するものは削除
             List<DDKPropertyValueInternal> defaultInitialCollection = _default.CreateDefaultInitialStepValue(deviceInformation);
             // The enum is used for branching, and the raw string for building IDs. An unknown unit
-            // becomes LC, which matches none of the branches below.
-            UnitID unitID = deviceInformation.GetUnitID().ToEnum(UnitID.LC);
+            // becomes Unknown, which matches none of the branches below.
+            UnitID unitID = deviceInformation.GetUnitID().ToEnum(UnitID.Unknown);
             PropertyIDCreator iDCreator = new PropertyIDCreator(deviceInformation.GetUnitID(), deviceInformation.GetDeviceOrder());
             //UVUnitのコンボのデフォルト入力値の削除
-            if (unitID == UnitID.UVCallUnit && GetNumberOfChs(results, iDCreator) == 1) {
+            if (unitID == UnitID.UVD && GetNumberOfChs(results, iDCreator) == 1) {
                 // In single-channel mode, no Signal2 wavelength default is added.
                 defaultInitialCollection.RemoveAll(one => one.GetID() == iDCreator.CreateDDKIDWithSignal("Signal2", "Wavelength", false));
             }
             //Fluorimeterのデフォルト入力値の削除
-            if (unitID == UnitID.FluorimeterUnit)
+            if (unitID == UnitID.FLD)
             {
                 int chs = GetNumberOfChs(results, iDCreator);
                 // Drops Ex and Em defaults for channels above the active count. With 2 channels,
@@ -120,7 +120,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.PGMEditor
         /// </summary>
         private static bool SetDefaultTempature(DeviceInformation deviceInformation, List<DDKPropertyValueInternal> stepValueCollection, List<DDKPropertyValueInternal> defaultInitialCollection)
         {
-            UnitID unitID = deviceInformation.GetUnitID().ToEnum(UnitID.LC);
+            UnitID unitID = deviceInformation.GetUnitID().ToEnum(UnitID.Unknown);
             if (TemperaturePropertyList.ContainsKey(unitID) == false) { return false; }
             //Unitから取得したもの、DefaultInitialにある項目を取得
             DDKPropertyValueInternal stepValueCollectionPropertyValue = stepValueCollection.FirstOrDefault(one => one.GetID() == PropertyIDCreator.CreateDDKID(deviceInformation.GetUnitID(), deviceInformation.GetDeviceOrder(), string.Empty, TemperaturePropertyList[unitID], false));
@@ -160,12 +160,12 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.PGMEditor
         /// </summary>
         private static readonly Dictionary<UnitID, string> TemperaturePropertyList = new Dictionary<UnitID, string>()
             {
-                {UnitID.PumpUnit, "CoolerTemperature"}
-                ,{UnitID.DeliverySysUnit, "Temperature.Nominal"}
-                ,{UnitID.UVCallUnit, "CellTemp.Nominal"}
-                ,{UnitID.DAUnit, "Temperature.Nominal"}
-                ,{UnitID.UVSUnit, "Temperature.Nominal"}
-                ,{UnitID.FluorimeterUnit, "Temperature.Nominal"}
+                {UnitID.SAMPLER, "CoolerTemperature"}
+                ,{UnitID.OVEN, "Temperature.Nominal"}
+                ,{UnitID.UVD, "CellTemp.Nominal"}
+                ,{UnitID.PDA, "Temperature.Nominal"}
+                ,{UnitID.RID, "Temperature.Nominal"}
+                ,{UnitID.FLD, "Temperature.Nominal"}
              };
     }
 }

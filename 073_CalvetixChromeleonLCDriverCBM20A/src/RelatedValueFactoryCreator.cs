@@ -19,9 +19,9 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.PGMEditor
         /// <param name="candidateGetters">このRelatedValueFactoryが取得可能な他情報IUnit値のリスト</param>
         public IRelatedValueFactory Cerate(ModuleUniqueID targetUID, List<MethodUIValueGetter> candidateGetters)
         {
-            // An unrecognized unit ID falls back to CBM20A, which is then tested as a detector
+            // An unrecognized unit ID falls back to Unknown, which is then tested as a detector
             // like any other unit.
-            UnitID myUnitId = targetUID.GetUnitID().ToEnum(UnitID.CBM20A);
+            UnitID myUnitId = targetUID.GetUnitID().ToEnum(UnitID.Unknown);
 
             // Non-detector modules still receive a factory, just one with no related values added.
             var handler = new RelatedValueFactory(targetUID);
@@ -33,10 +33,10 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.PGMEditor
             // When any pump is among the candidates, the system controller is never consulted;
             // each pump found is added, so a system with several pumps links the stop time of all
             // of them.
-            if (candidateGetters.Any(x => x.GetModuleUniqueID().GetUnitID().ToEnum(UnitID.CBM20A).IsPump()))
+            if (candidateGetters.Any(x => x.GetModuleUniqueID().GetUnitID().ToEnum(UnitID.Unknown).IsPump()))
             {
                 // ほかの情報が、Pumpの場合は、そのPumpに含まれるModuleのParameterだけが取得対象
-                foreach (var pump in candidateGetters.Where(x => x.GetModuleUniqueID().GetUnitID().ToEnum(UnitID.CBM20A).IsPump()))
+                foreach (var pump in candidateGetters.Where(x => x.GetModuleUniqueID().GetUnitID().ToEnum(UnitID.Unknown).IsPump()))
                 {
                     handler.Add(pump, new List<string> { "StopTime" });
                 }
@@ -44,7 +44,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.PGMEditor
             else
             {
                 // ほかの情報がPump以外の場合は、SCを取得する
-                var sc = candidateGetters.FirstOrDefault(one => one.GetModuleUniqueID().GetUnitID().ToEnum(UnitID.CBM20A).IsSystemController());
+                var sc = candidateGetters.FirstOrDefault(one => one.GetModuleUniqueID().GetUnitID().ToEnum(UnitID.Unknown).IsSystemController());
 
                 // With no pump and no system controller, the detector gets an empty factory rather
                 // than an error.

@@ -4,13 +4,12 @@ using Calvetix.UniversalControl.ProcessInterfaces;
 using Calvetix.UniversalControl.ControlInterfaces;
 using Calvetix.UniversalControl.UnifiedControlInterfaces;
 using Calvetix.UniversalControl.ConfigInterfaces;
-using Calvetix.ChromeleonLCDriver.DriverCommon;
 using Calvetix.ChromeleonLCDriver.DeviceControl;
 using Calvetix.ChromeleonLCDriver.Infrastructure;
 using Calvetix.ChromeleonLCDriver.DataHelper;
 using Calvetix.ChromeleonLCDriver.AbstructInstrument;
 using Calvetix.ChromeleonLCDriver.CMDriver;
-using Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties.CMSystemStatusProperty;
+using static Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties.CMSystemStatusProperty;
 using Calvetix.ChromeleonLCDriver.CBM20A.Configuration;
 using Core = Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties;
 
@@ -30,48 +29,48 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
       ICustomPropertyFactory returnFactory = null;
       // Unit IDs that do not parse, including NONE, fall to the default branch, so this method
       // never returns null.
-      switch (config.UnitID.ToEnum(UnitID.NONE))
+      switch (config.UnitID.ToEnum(UnitID.Unknown))
       {
-        case UnitID.CBM20A_SYSTEM:
+        case UnitID.SYSCON:
           returnFactory = new CustomPropertyFactorySyscon(packageKey, updator, ref deviceInfo);
           break;
 
-        case UnitID.CBM20A_PUMP:
+        case UnitID.PUMP:
           returnFactory = new CustomPropertyFactoryPump( packageKey, updator);
           break;
 
-        case UnitID.CBM20A_AUTOSAMPLER:
+        case UnitID.SAMPLER:
           returnFactory = new CustomPropertyFactoryAutosampler( packageKey, updator);
           break;
 
-        case UnitID.CBM20A_OVEN:
+        case UnitID.OVEN:
           returnFactory = new CustomPropertyFactoryColumnOven( packageKey, updator);
           break;
 
-        case UnitID.CBM20A_UVD:
+        case UnitID.UVD:
           returnFactory = new CustomPropertyFactoryUVD( packageKey, updator);
           break;
 
-        case UnitID.CBM20A_PDA:
+        case UnitID.PDA:
           returnFactory = new CustomPropertyFactoryPDA( packageKey, updator, ref deviceInfo);
           // The PDA module's device control is stored in the shared connection info, so only the
           // PDA branch sets deviceInfo.PDADevice; the other branches leave it unchanged.
           deviceInfo.PDADevice = deviceControl;
           break;
 
-        case UnitID.CBM20A_FLD:
+        case UnitID.FLD:
           returnFactory = new CustomPropertyFactoryFLD( packageKey, updator);
           break;
 
-        case UnitID.CBM20A_RID:
+        case UnitID.RID:
           returnFactory = new CustomPropertyFactoryRID( packageKey, updator);
           break;
 
-        case UnitID.CBM20A_ADE:
+        case UnitID.AD:
           returnFactory = new CustomPropertyFactoryAD( packageKey, updator);
           break;
 
-        case UnitID.CBM20A_SUBSYSTEM:
+        case UnitID.SUBCON:
           returnFactory = new CustomPropertyFactorySubcon(packageKey, updator);
           break;
 

@@ -1,3 +1,4 @@
+using Dionex.Chromeleon.DDK;
 using Dionex.Chromeleon.Symbols;
 using Calvetix.ChromeleonLCDriver.AbstructInstrument;
 using Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties;

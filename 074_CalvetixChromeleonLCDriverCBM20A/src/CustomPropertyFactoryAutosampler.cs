@@ -12,7 +12,6 @@ using Calvetix.ChromeleonLCDriver.DataHelper.UCImplementation;
 using Calvetix.ChromeleonLCDriver.DeviceControl;
 using Calvetix.ChromeleonLCDriver.DataConverter;
 using Calvetix.ChromeleonLCDriver.CBM20A.CustomConverters;
-using Calvetix.ChromeleonLCDriver.InstrumentDomain.ExternalInterfaces;
 using Calvetix.ChromeleonLCDriver.Infrastructure;
 using Calvetix.UniversalControl.ConfigInterfaces;
 using Calvetix.UniversalControl.ControlInterfaces;
@@ -196,7 +195,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             IUCResourcesProvider provider = ucConfigIF as IUCResourcesProvider;
             // Without resource descriptions no config property can be built, so an empty list is
             // returned instead of null.
-            IUCResourceDescriptions descriptions = CustomPropertyHelper.GetResourceDescriptions( PropertyFactory.GetUCIdentifierString( PropertyCategory.CONFIG ), provider );
+            IUCResourceDescriptions descriptions = CustomPropertyHelper.GetResourceDescriptions( PropertyFactory.GetUCIdentifierString( PropertyCategory.Config ), provider );
             if (descriptions == null)
             {
                 return new List<ICMProperty>();
@@ -333,7 +332,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
 
                 // The string length is taken from the rack name itself, so the property is sized
                 // exactly to the current name and is created read-only in CONFIG.
-                ICMProperty cmProperty1 = _customPropertyHelper.CreateCmStringProperty( device0_1, name.Length, name, PropertyCategory.CONFIG, false, PropertyOption.NONE);
+                ICMProperty cmProperty1 = _customPropertyHelper.CreateCmStringProperty( device0_1, name.Length, name, PropertyCategory.Config, false, PropertyOption.None);
                 properties.Add( cmProperty1 );
 
                 // Needle Stroke
@@ -355,7 +354,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
 
                 // The stroke value is a METHOD property even though it is built during config
                 // creation, so it can be set per method within the rack's limits.
-                ICMProperty cmProperty2 = _customPropertyHelper.CreateCmIntProperty(descriptions, resourceID, device0_2, stroke.Value, min, max, "mm", null, PropertyCategory.METHOD, true, false, PropertyOption.NONE);
+                ICMProperty cmProperty2 = _customPropertyHelper.CreateCmIntProperty(descriptions, resourceID, device0_2, stroke.Value, min, max, "mm", null, PropertyCategory.Method, true, false, PropertyOption.None);
                 properties.Add( cmProperty2 );
             }
             return properties;
@@ -371,13 +370,13 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             switch( rackType )
             {
                 // 1.5mL 105本ラック
-                case RackCode.Rack_1p5mL_105vials:
+                case RackCode.Rack1p5ml_105:
                 // 1.5mL 70本ラック
-                case RackCode.Rack_1p5mL_70vials:
+                case RackCode.Rack1p5ml_70:
                 // 1mL Coolラック
-                case RackCode.Rack_1mL_CoolRack:
+                case RackCode.Rack1ml_Cool:
                 // 4mL Coolラック
-                case RackCode.Rack_4mL_CoolRack:
+                case RackCode.Rack4ml_Cool:
                     {
                         min = 17;
                         max = 54;
@@ -385,21 +384,21 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
                     break;
 
                 // MTP96 Coolラック
-                case RackCode.MTP_96_CoolRack:
+                case RackCode.ChangerMTP96:
                 // MTP384 Coolラック
-                case RackCode.MTP_384_CoolRack:
+                case RackCode.ChangerMTP384:
                 // DWP384 Coolラック
-                case RackCode.Deep_Well_384_CoolRack:
+                case RackCode.ChangerDWP384:
                 // DWP96 Coolラック
-                case RackCode.Deep_Well_96_CoolRack:
+                case RackCode.ChangerDWP96:
                 // MTP96 Coolラック
-                case RackCode.Rack_MTP_96_Cool:
+                case RackCode.RackMTP96_Cool:
                 // MTP384 Coolラック
-                case RackCode.Rack_MTP_384_Cool:
+                case RackCode.RackMTP384_Cool:
                 // DWP96 Coolラック
-                case RackCode.Rack_Deep_Well_96_Cool:
+                case RackCode.RackDeepWell96_Cool:
                 // DWP384 Coolラック
-                case RackCode.Rack_Deep_Well_384_Cool:
+                case RackCode.RackDeepWell384_Cool:
                     {
                         // Repeats the default range so the plate racks are listed explicitly.
                         min = 10;
@@ -408,7 +407,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
                     break;
 
                 // 1.5mL Coolラック
-                case RackCode.Rack_1p5mL_CoolRack:
+                case RackCode.Changer1p5ml:
                     {
                         min = 10;
                         max = 46;
@@ -425,7 +424,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
         public List<ICMProperty> CreateCustomMethodProperties( IUCProcessIFBase ucProcessIF )
         {
             IUCResourcesProvider provider = ucProcessIF as IUCResourcesProvider;
-            IUCResourceDescriptions descriptions = CustomPropertyHelper.GetResourceDescriptions( PropertyFactory.GetUCIdentifierString( PropertyCategory.METHOD ), provider );
+            IUCResourceDescriptions descriptions = CustomPropertyHelper.GetResourceDescriptions( PropertyFactory.GetUCIdentifierString( PropertyCategory.Method ), provider );
             if ( descriptions == null )
             {
                 return new List<ICMProperty>();
@@ -501,7 +500,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             }
             // The range is fixed at 0..3 regardless of how many possible values the device
             // reports; the default of 0 assumes the first value is not "Program".
-            return _customPropertyHelper.CreateCmIntProperty( descriptions, resource, resource, 0, 0, 3, string.Empty, info, PropertyCategory.METHOD );
+            return _customPropertyHelper.CreateCmIntProperty( descriptions, resource, resource, 0, 0, 3, string.Empty, info, PropertyCategory.Method );
         }
 
         #region "トレイの設定"
@@ -551,20 +550,20 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             int defaultValue = intValue.Value;
 
             Dictionary<string, int> info = new Dictionary<string, int>();
-            info[ "Rack_1p5mL_105_vials" ] = ( int )RackCode.Rack_1p5mL_105vials;
-            info[ "Rack_1p5mL_70_vials" ] = ( int )RackCode.Rack_1p5mL_70vials;
-            info[ "Rack_1mL_Cool_Rack" ] = ( int )RackCode.Rack_1mL_CoolRack;
-            info[ "4mL_Cool_Rack" ] = ( int )RackCode.Rack_4mL_CoolRack;
-            info[ "MTP_96_Cool_Rack" ] = ( int )RackCode.Rack_MTP_96_Cool;
-            info[ "MTP_384_Cool_Rack" ] = ( int )RackCode.Rack_MTP_384_Cool;
-            info[ "Deep_Well_96_Cool" ] = ( int )RackCode.Rack_Deep_Well_96_Cool;
-            info[ "Rack_Deep_Well_384_Cool" ] = ( int )RackCode.Rack_Deep_Well_384_Cool;
-            info[ "Changer_rack" ] = ( int )RackCode.Changer_rack;
+            info[ "Rack_1p5mL_105_vials" ] = ( int )RackCode.Rack1p5ml_105;
+            info[ "Rack_1p5mL_70_vials" ] = ( int )RackCode.Rack1p5ml_70;
+            info[ "Rack_1mL_Cool_Rack" ] = ( int )RackCode.Rack1ml_Cool;
+            info[ "4mL_Cool_Rack" ] = ( int )RackCode.Rack4ml_Cool;
+            info[ "MTP_96_Cool_Rack" ] = ( int )RackCode.RackMTP96_Cool;
+            info[ "MTP_384_Cool_Rack" ] = ( int )RackCode.RackMTP384_Cool;
+            info[ "Deep_Well_96_Cool" ] = ( int )RackCode.RackDeepWell96_Cool;
+            info[ "Rack_Deep_Well_384_Cool" ] = ( int )RackCode.RackDeepWell384_Cool;
+            info[ "Changer_rack" ] = ( int )RackCode.ChangerRack;
 
             // MIN/MAX rely on the RackCode numbering placing all listed codes between
             // Rack_1p5mL_105vials and Changer_rack.
-            const int MIN = ( int )RackCode.Rack_1p5mL_105vials;
-            const int MAX = ( int )RackCode.Changer_rack;
+            const int MIN = ( int )RackCode.Rack1p5ml_105;
+            const int MAX = ( int )RackCode.ChangerRack;
 
             return _customPropertyHelper.CreateCmIntProperty( descriptions, "SamplerRack", "SamplerRack", defaultValue, MIN, MAX, string.Empty, info );
         }
@@ -596,16 +595,16 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
                 int defaultValue = intValue.Value;
 
                 Dictionary<string, int> info = new Dictionary<string, int>();
-                info[ "MTP_96" ]  = ( int )RackCode.MTP_96_CoolRack;
-                info[ "DWP_96" ]  = ( int )RackCode.Deep_Well_96_CoolRack;
-                info[ "1p5ml" ]  = ( int )RackCode.Rack_1p5mL_CoolRack;
-                info[ "MTP_384" ] = ( int )RackCode.MTP_384_CoolRack;
-                info[ "DWP_384" ] = ( int )RackCode.Deep_Well_384_CoolRack;
+                info[ "MTP_96" ]  = ( int )RackCode.ChangerMTP96;
+                info[ "DWP_96" ]  = ( int )RackCode.ChangerDWP96;
+                info[ "1p5ml" ]  = ( int )RackCode.Changer1p5ml;
+                info[ "MTP_384" ] = ( int )RackCode.ChangerMTP384;
+                info[ "DWP_384" ] = ( int )RackCode.ChangerDWP384;
 
                 // Assumes MTP_96_CoolRack is the lowest and Rack_1p5mL_CoolRack the highest of the
                 // five changer codes.
-                const int MIN = ( int )RackCode.MTP_96_CoolRack;
-                const int MAX = ( int )RackCode.Rack_1p5mL_CoolRack;
+                const int MIN = ( int )RackCode.ChangerMTP96;
+                const int MAX = ( int )RackCode.Changer1p5ml;
 
                 ICMProperty rackChanger = _customPropertyHelper.CreateCmIntProperty( descriptions, resource, ddk, defaultValue, MIN, MAX, string.Empty, info );
                 properties.Add( rackChanger );
@@ -642,14 +641,14 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
                 int defaultValue = intValue.Value;
 
                 Dictionary<string, int> info = new Dictionary<string, int>();
-                info[ "MTP_96" ]  = ( int )RackCode.MTP_96_CoolRack;
-                info[ "DWP_96" ]  = ( int )RackCode.Deep_Well_96_CoolRack;
-                info[ "1p5ml" ]  = ( int )RackCode.Rack_1p5mL_CoolRack;
-                info[ "MTP_384" ] = ( int )RackCode.MTP_384_CoolRack;
-                info[ "DWP_384" ] = ( int )RackCode.Deep_Well_384_CoolRack;
+                info[ "MTP_96" ]  = ( int )RackCode.ChangerMTP96;
+                info[ "DWP_96" ]  = ( int )RackCode.ChangerDWP96;
+                info[ "1p5ml" ]  = ( int )RackCode.Changer1p5ml;
+                info[ "MTP_384" ] = ( int )RackCode.ChangerMTP384;
+                info[ "DWP_384" ] = ( int )RackCode.ChangerDWP384;
 
-                const int MIN = ( int )RackCode.MTP_96_CoolRack;
-                const int MAX = ( int )RackCode.Rack_1p5mL_CoolRack;
+                const int MIN = ( int )RackCode.ChangerMTP96;
+                const int MAX = ( int )RackCode.Changer1p5ml;
 
                 ICMProperty racksLMR = _customPropertyHelper.CreateCmIntProperty( descriptions, resource, ddk, defaultValue, MIN, MAX, string.Empty, info );
                 properties.Add( racksLMR );
@@ -695,7 +694,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             var resource = "CoolerTemperature_IsUsed";
             var ddk = "TempCtrl";
 
-            return _customPropertyHelper.CreateCmIntSetProperty( descriptions, ddk, resource, false, PropertyOption.NONE, null, null, false,
+            return _customPropertyHelper.CreateCmIntSetProperty( descriptions, ddk, resource, false, PropertyOption.None, null, null, false,
                                                                  DoDirectControlData.EnumSetPropertyType.Boolean );
         }
         /// <summary>
@@ -709,17 +708,17 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             
             var lResource = "RackL_UseTemperatureControl";
             var lddk = "TempCtrl_L";
-            var lProperty = _customPropertyHelper.CreateCmIntSetProperty( descriptions, lddk, lResource, false, PropertyOption.NONE, null, null, false, DoDirectControlData.EnumSetPropertyType.Boolean );
+            var lProperty = _customPropertyHelper.CreateCmIntSetProperty( descriptions, lddk, lResource, false, PropertyOption.None, null, null, false, DoDirectControlData.EnumSetPropertyType.Boolean );
             properties.Add( lProperty );
 
             var rResource = "RackR_UseTemperatureControl";
             var rddk = "TempCtrl_R";
-            var rProperty = _customPropertyHelper.CreateCmIntSetProperty( descriptions, rddk, rResource, false, PropertyOption.NONE, null, null, false, DoDirectControlData.EnumSetPropertyType.Boolean );
+            var rProperty = _customPropertyHelper.CreateCmIntSetProperty( descriptions, rddk, rResource, false, PropertyOption.None, null, null, false, DoDirectControlData.EnumSetPropertyType.Boolean );
             properties.Add( rProperty );
 
             var mResource = "RackM_UseTemperatureControl";
             var mddk = "TempCtrl_M";
-            var mProperty = _customPropertyHelper.CreateCmIntSetProperty( descriptions, mddk, mResource, false, PropertyOption.NONE, null, null, false, DoDirectControlData.EnumSetPropertyType.Boolean );
+            var mProperty = _customPropertyHelper.CreateCmIntSetProperty( descriptions, mddk, mResource, false, PropertyOption.None, null, null, false, DoDirectControlData.EnumSetPropertyType.Boolean );
             properties.Add( mProperty );
             return properties;
         }
@@ -733,7 +732,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             var resource = "CoolerTemperature";
             var ddk = "CoolerTemperature";
 
-            return _customPropertyHelper.CreateCmDoubleSetProperty( descriptions, ddk, resource, false, PropertyOption.NONE, null, null, false,
+            return _customPropertyHelper.CreateCmDoubleSetProperty( descriptions, ddk, resource, false, PropertyOption.None, null, null, false,
                                                               DoDirectControlData.EnumSetPropertyType.Normal );
         }
 
@@ -969,7 +968,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             IUCUnifiedControlResourcesProvider provider = ucUnifiedControlIF as IUCUnifiedControlResourcesProvider;
             // Unlike config and method lookups, the control resources are selected by device
             // order, so each unit on the controller reads its own status.
-            IUCResourceDescriptions descriptions = CustomPropertyHelper.GetResourceDescriptions( PropertyFactory.GetUCIdentifierString( PropertyCategory.CONTROL ), _deviceOrder, provider );
+            IUCResourceDescriptions descriptions = CustomPropertyHelper.GetResourceDescriptions( PropertyFactory.GetUCIdentifierString( PropertyCategory.Action ), _deviceOrder, provider );
             if ( descriptions == null )
             {
                 return new List<ICMProperty>();
@@ -987,18 +986,18 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
                     //ニードルストローク関連プロパティを作成
                     properties.AddRange( CreateMPStrokeSettingsProperties( provider ) );
                     //バルブタイプ有無
-                    properties.Add( _customPropertyHelper.CreateCmIntProperty(descriptions, "LowPressureValveStatorUsed", "LowPressureValveStatorUsed", null, PropertyCategory.CONTROL, false, false, PropertyOption.NONE));
-                    properties.Add( _customPropertyHelper.CreateCmIntProperty(descriptions, "HighPressureValveStatorUsed", "HighPressureValveStatorUsed", null, PropertyCategory.CONTROL, false, false, PropertyOption.NONE));
+                    properties.Add( _customPropertyHelper.CreateCmIntProperty(descriptions, "LowPressureValveStatorUsed", "LowPressureValveStatorUsed", null, PropertyCategory.Action, false, false, PropertyOption.None));
+                    properties.Add( _customPropertyHelper.CreateCmIntProperty(descriptions, "HighPressureValveStatorUsed", "HighPressureValveStatorUsed", null, PropertyCategory.Action, false, false, PropertyOption.None));
                     break;
                 case ModelType.SIL30AC:
                     //バルブタイプ有無
-                    properties.Add( _customPropertyHelper.CreateCmIntProperty(descriptions, "LowPressureValveStatorUsed", "LowPressureValveStatorUsed", null, PropertyCategory.CONTROL, false, false, PropertyOption.NONE));
-                    properties.Add( _customPropertyHelper.CreateCmIntProperty(descriptions, "HighPressureValveStatorUsed", "HighPressureValveStatorUsed", null, PropertyCategory.CONTROL, false, false, PropertyOption.NONE));
+                    properties.Add( _customPropertyHelper.CreateCmIntProperty(descriptions, "LowPressureValveStatorUsed", "LowPressureValveStatorUsed", null, PropertyCategory.Action, false, false, PropertyOption.None));
+                    properties.Add( _customPropertyHelper.CreateCmIntProperty(descriptions, "HighPressureValveStatorUsed", "HighPressureValveStatorUsed", null, PropertyCategory.Action, false, false, PropertyOption.None));
                     break;
                 case ModelType.SIL20ACXR:
                 case ModelType.SIL20AXR:
                     //バルブタイプ有無
-                    properties.Add( _customPropertyHelper.CreateCmIntProperty(descriptions, "HighPressureValveStatorUsed", "HighPressureValveStatorUsed", null, PropertyCategory.CONTROL, false, false, PropertyOption.NONE));
+                    properties.Add( _customPropertyHelper.CreateCmIntProperty(descriptions, "HighPressureValveStatorUsed", "HighPressureValveStatorUsed", null, PropertyCategory.Action, false, false, PropertyOption.None));
                     break;
                 case ModelType.SIL20A:
                     break;
@@ -1022,7 +1021,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
         private List<ICMProperty> CreateMPStrokeSettingsProperties(IUCUnifiedControlResourcesProvider statusProvider)
         {
             IUCResources mpresources = null;
-            statusProvider.GetResourceInterface(_deviceOrder, UCResourceIdentifier.MP.ToStringExt(), out mpresources);
+            statusProvider.GetResourceInterface(_deviceOrder, UCResourceIdentifier.NeedleStrokeSettings.ToStringExt(), out mpresources);
             IUCResourceDescriptions mpDescriptions = mpresources as IUCResourceDescriptions;
             if (mpDescriptions == null)
             {
@@ -1086,7 +1085,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
                     {
                         // Changer temperature and stack codes appear only when the config read
                         // found a rack changer, so config must be created before status.
-                        properties.Add( _customPropertyHelper.CreateCmDoubleProperty(descriptions, "ChangerTemperature", "RackChangerTemperature", null, false, PropertyCategory.CONTROL, false, PropertyOption.NONE));
+                        properties.Add( _customPropertyHelper.CreateCmDoubleProperty(descriptions, "ChangerTemperature", "RackChangerTemperature", null, false, PropertyCategory.Action, false, PropertyOption.None));
                         properties.Add( CreateChangerRackPRackCodeCMProperty( descriptions, "StackA_Code", "RackChangerStack_A") );
                         properties.Add( CreateChangerRackPRackCodeCMProperty( descriptions, "StackB_Code", "RackChangerStack_B") );
                         properties.Add( CreateChangerRackPRackCodeCMProperty( descriptions, "StackC_Code", "RackChangerStack_C") );
@@ -1121,21 +1120,21 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
 
             int defaultValue = rackCodeInt.Value;
             Dictionary<string, int> info = new Dictionary<string, int>();
-            info[ "None" ]                    = ( int )RackCode.Unknown;
-            info[ "Rack_1p5mL_105_vials" ]    = ( int )RackCode.Rack_1p5mL_105vials;
-            info[ "Rack_1p5mL_70_vials" ]     = ( int )RackCode.Rack_1p5mL_70vials;
-            info[ "Rack_1mL_Cool_Rack" ]      = ( int )RackCode.Rack_1mL_CoolRack;
-            info[ "4mL_Cool_Rack" ]           = ( int )RackCode.Rack_4mL_CoolRack;
-            info[ "MTP_96_Cool_Rack" ]        = ( int )RackCode.Rack_MTP_96_Cool;
-            info[ "MTP_384_Cool_Rack" ]       = ( int )RackCode.Rack_MTP_384_Cool;
-            info[ "Deep_Well_96_Cool" ]       = ( int )RackCode.Rack_Deep_Well_96_Cool;
-            info[ "Rack_Deep_Well_384_Cool" ] = ( int )RackCode.Rack_Deep_Well_384_Cool;
-            info[ "Changer_rack" ] = ( int )RackCode.Changer_rack;
+            info[ "None" ]                    = ( int )RackCode.ChangerNone;
+            info[ "Rack_1p5mL_105_vials" ]    = ( int )RackCode.Rack1p5ml_105;
+            info[ "Rack_1p5mL_70_vials" ]     = ( int )RackCode.Rack1p5ml_70;
+            info[ "Rack_1mL_Cool_Rack" ]      = ( int )RackCode.Rack1ml_Cool;
+            info[ "4mL_Cool_Rack" ]           = ( int )RackCode.Rack4ml_Cool;
+            info[ "MTP_96_Cool_Rack" ]        = ( int )RackCode.RackMTP96_Cool;
+            info[ "MTP_384_Cool_Rack" ]       = ( int )RackCode.RackMTP384_Cool;
+            info[ "Deep_Well_96_Cool" ]       = ( int )RackCode.RackDeepWell96_Cool;
+            info[ "Rack_Deep_Well_384_Cool" ] = ( int )RackCode.RackDeepWell384_Cool;
+            info[ "Changer_rack" ] = ( int )RackCode.ChangerRack;
             // Unknown is the lowest code here, so "None" is a valid selection alongside the rack
             // types.
-            const int MIN = ( int )RackCode.Unknown;
-            const int MAX = ( int )RackCode.Changer_rack;
-            return _customPropertyHelper.CreateCmIntProperty(descriptions, ucKey, ddkName, defaultValue, MIN, MAX, string.Empty, info, PropertyCategory.CONTROL, false);
+            const int MIN = ( int )RackCode.ChangerNone;
+            const int MAX = ( int )RackCode.ChangerRack;
+            return _customPropertyHelper.CreateCmIntProperty(descriptions, ucKey, ddkName, defaultValue, MIN, MAX, string.Empty, info, PropertyCategory.Action, false);
         }
 
         /// <summary>
@@ -1157,17 +1156,17 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
 
             int defaultValue = rackCodeInt.Value;
             Dictionary<string, int> info = new Dictionary<string, int>();
-            info[ "1p5ml" ] = ( int )RackCode.PF_1p5mL_112_vials;
-            info[ "MTP_96" ] = ( int )RackCode.PF_MTP_96;
-            info[ "DWP_96" ] = ( int )RackCode.PF_DWP_96;
-            info[ "MTP_384" ] = ( int )RackCode.PF_MTP_384;
-            info[ "DWP_384" ] = ( int )RackCode.PF_DWP_384;
-            info[ "None" ] = ( int )RackCode.PF_None;
-            const int MIN = ( int )RackCode.PF_1p5mL_112_vials;
+            info[ "1p5ml" ] = ( int )RackCode.MP1p5ml;
+            info[ "MTP_96" ] = ( int )RackCode.MPMTP96;
+            info[ "DWP_96" ] = ( int )RackCode.MPDWP96;
+            info[ "MTP_384" ] = ( int )RackCode.MPMTP384;
+            info[ "DWP_384" ] = ( int )RackCode.MPDWP384;
+            info[ "None" ] = ( int )RackCode.MPNone;
+            const int MIN = ( int )RackCode.MP1p5ml;
             // For SIL30ACMP racks PF_None is the upper bound, so the PF codes must be numbered
             // with None last.
-            const int MAX = ( int )RackCode.PF_None;
-            return _customPropertyHelper.CreateCmIntProperty(descriptions, ucKey, ddkName, defaultValue, MIN, MAX, string.Empty, info, PropertyCategory.CONTROL, false);
+            const int MAX = ( int )RackCode.MPNone;
+            return _customPropertyHelper.CreateCmIntProperty(descriptions, ucKey, ddkName, defaultValue, MIN, MAX, string.Empty, info, PropertyCategory.Action, false);
         }
 
         /// <summary>
@@ -1189,16 +1188,16 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
 
             int defaultValue = rackCodeInt.Value;
             Dictionary<string, int> info = new Dictionary<string, int>();
-            info[ "None" ]             = ( int )RackCode.Unknown;
-            info[ "MTP_96" ]           = ( int )RackCode.MTP_96_CoolRack;
-            info[ "DWP_96" ]           = ( int )RackCode.Deep_Well_96_CoolRack;
-            info[ "1p5ml" ]            = ( int )RackCode.Rack_1p5mL_CoolRack;
-            info[ "MTP_384" ]          = ( int )RackCode.MTP_384_CoolRack;
-            info[ "DWP_384" ]          = ( int )RackCode.Deep_Well_384_CoolRack;
-            const int MIN = ( int )RackCode.Unknown;
-            const int MAX = ( int )RackCode.Rack_1p5mL_CoolRack;
+            info[ "None" ]             = ( int )RackCode.ChangerNone;
+            info[ "MTP_96" ]           = ( int )RackCode.ChangerMTP96;
+            info[ "DWP_96" ]           = ( int )RackCode.ChangerDWP96;
+            info[ "1p5ml" ]            = ( int )RackCode.Changer1p5ml;
+            info[ "MTP_384" ]          = ( int )RackCode.ChangerMTP384;
+            info[ "DWP_384" ]          = ( int )RackCode.ChangerDWP384;
+            const int MIN = ( int )RackCode.ChangerNone;
+            const int MAX = ( int )RackCode.Changer1p5ml;
 
-            return _customPropertyHelper.CreateCmIntProperty(descriptions, ucKey, ddkName, defaultValue, MIN, MAX, string.Empty, info, PropertyCategory.CONTROL, false);
+            return _customPropertyHelper.CreateCmIntProperty(descriptions, ucKey, ddkName, defaultValue, MIN, MAX, string.Empty, info, PropertyCategory.Action, false);
         }
 
         /// <summary>
@@ -1272,7 +1271,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             var action = new DoDirectControlRinseNameAction( portOrder, _deviceControl, _logger );
             var updator = new DoDirectControlRinseNameUpdator( portOrder, _deviceControl );
             var preflight = new PreflightDoDirectControlAction( _deviceControl, _logger, false );
-            return new DoDirectControlProperty( device, symbol, string.Empty, _deviceControl, action, preflight, updator, _logger, PropertyCategory.METHOD );
+            return new DoDirectControlProperty( device, symbol, string.Empty, _deviceControl, action, preflight, updator, _logger, PropertyCategory.Method );
         }
 
         /// <summary>
@@ -1288,12 +1287,12 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             const int DEFAULT = 0;
             const int MIN = 0;
             const int MAX = 9999;
-            IIntProperty symbol = _customPropertyHelper.CreateIntProperty( device, DEFAULT, MIN, MAX, Resources.UnitML );
+            IIntProperty symbol = _customPropertyHelper.CreateIntProperty( device, DEFAULT, MIN, MAX, Properties.Resources.UnitML );
             symbol.Writeable = true;
             var action = new DoDirectControlRinseCapacityAction( portOrder, _deviceControl, _logger );
             var updator = new DoDirectControlRinseCapacityUpdator( portOrder, _deviceControl );
             var preflight = new PreflightDoDirectControlAction( _deviceControl, _logger, false );
-            return new DoDirectControlProperty( device, symbol, string.Empty, _deviceControl, action, preflight, updator, _logger, PropertyCategory.METHOD );
+            return new DoDirectControlProperty( device, symbol, string.Empty, _deviceControl, action, preflight, updator, _logger, PropertyCategory.Method );
         }
 
         /// <summary>
@@ -1338,7 +1337,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
         private ICMProperty CreateUnderAlarmLevelProperty( int portOrder, string structName )
         {
             string device = structName + IDSepareter + "UnderAlarmLevel";
-            IIntProperty symbol = _customPropertyHelper.CreateBoolProperty( device, Resources.DDKBoolPropertyOff, Resources.DDKBoolPropertyOn, false );
+            IIntProperty symbol = _customPropertyHelper.CreateBoolProperty( device, Properties.Resources.DDKBoolPropertyOff, Properties.Resources.DDKBoolPropertyOn, false );
             // Reads the same remaining resource as the Remaining property for its port.
             var resource = string.Format(RemainingFormat, portOrder);
             return new CMRinseUnderAlarmLevelProperty( device, portOrder, resource, _deviceControl, symbol, _logger );
@@ -1366,7 +1365,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             var action = new DoDirectControlRinseAlarmLevelAction( portOrder, _deviceControl, _logger, levelUpdator );
             var updator = new DoDirectControlRinseAlarmLevelUpdator( portOrder, _deviceControl );
             var preflight = new PreflightDoDirectControlAction( _deviceControl, _logger, false );
-            ICMProperty cmLevelValue = new DoDirectControlProperty( levelValueDevice, symbol, string.Empty, _deviceControl, action, preflight, updator, _logger, PropertyCategory.METHOD );
+            ICMProperty cmLevelValue = new DoDirectControlProperty( levelValueDevice, symbol, string.Empty, _deviceControl, action, preflight, updator, _logger, PropertyCategory.Method );
             properties.Add( cmLevelValue );
             return properties;
         }
@@ -1381,7 +1380,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
         private ICMProperty CreateLevelCheckProperty( int portOrder, string structName, out IDoDirectControlRecentIntValueAcquirable updator )
         {
             string levelCheckDevice = structName + IDSepareter + "LevelCheck";
-            IIntProperty symbol = _customPropertyHelper.CreateBoolProperty( levelCheckDevice, Resources.DDKBoolPropertyOff, Resources.DDKBoolPropertyOn, true );
+            IIntProperty symbol = _customPropertyHelper.CreateBoolProperty( levelCheckDevice, Properties.Resources.DDKBoolPropertyOff, Properties.Resources.DDKBoolPropertyOn, true );
             symbol.Writeable = true;
 
             // Level Check
@@ -1389,7 +1388,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             var updat = new DoDirectControlRinseLevelCheckUpdator( portOrder, _deviceControl );
             updator = updat;
             var preflight = new PreflightDoDirectControlAction( _deviceControl, _logger, false );
-            var cmLevelCheck = new DoDirectControlProperty( levelCheckDevice, symbol, string.Empty, _deviceControl, action, preflight, updat, _logger, PropertyCategory.METHOD );
+            var cmLevelCheck = new DoDirectControlProperty( levelCheckDevice, symbol, string.Empty, _deviceControl, action, preflight, updat, _logger, PropertyCategory.Method );
             return cmLevelCheck;
         }
         #endregion

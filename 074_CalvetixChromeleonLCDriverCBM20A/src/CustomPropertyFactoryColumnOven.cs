@@ -11,7 +11,6 @@ using Calvetix.ChromeleonLCDriver.Infrastructure;
 using Calvetix.ChromeleonLCDriver.InstrumentDomain;
 using Calvetix.UniversalControl.ConfigInterfaces;
 using Calvetix.UniversalControl.ControlInterfaces;
-using Calvetix.UniversalControl.Interfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.ProcessInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
@@ -141,7 +140,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
         {
             IUCResourcesProvider provider = ucConfigIF as IUCResourcesProvider;
 
-            var descriptions = CustomPropertyHelper.GetResourceDescriptions(PropertyFactory.GetUCIdentifierString(PropertyCategory.Configuration), provider);
+            var descriptions = CustomPropertyHelper.GetResourceDescriptions(PropertyFactory.GetUCIdentifierString(PropertyCategory.Config), provider);
 
             if (descriptions == null)
             {
@@ -217,9 +216,9 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
                     .CreateCmStringProperty("LeftValveType",
                     lValveModelName.Length,
                     lValveModelName,
-                    PropertyCategory.Configuration,
+                    PropertyCategory.Config,
                     false,
-                    PropertyOption.NonBackupNonUpload, ""));
+                    PropertyOption.None, ""));
             }
 
             IUCKeyValue keyValueR;
@@ -234,9 +233,9 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
                     .CreateCmStringProperty("RightValveType",
                     rValveModelName.Length,
                     rValveModelName,
-                    PropertyCategory.Configuration,
+                    PropertyCategory.Config,
                     false,
-                    PropertyOption.NonBackupNonUpload, ""));
+                    PropertyOption.None, ""));
             }
 
             return createProperties;
@@ -316,7 +315,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
                 max = 150;
             }
             return _customPropertyHelper.CreateCmIntTimeProgramProperty("LinearTemperature", 40, 4, max,
-                            string.Empty, null, PropertyCategory.Method, true, false, PropertyOption.NonBackupNonUpload, "");
+                            string.Empty, null, PropertyCategory.Method, true, false, PropertyOption.None, "");
         }
 
         private ICMProperty CreateValveProperties(ValveModelType valveModel,
@@ -357,8 +356,8 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
                 , ddkID, ucID, valueDictionary.Values.Min(), valueDictionary.Values.Min(),
                 valueDictionary.Values.Max(), string.Empty
                 , valueDictionary, true, false
-                , PropertyOption.NonBackupNonUpload, updator: null,
-                            enumSetPropertyType: DoDirectControlData.EnumSetPropertyType.Normal);
+                , PropertyOption.None, particularUpdater: null,
+                            setType: DoDirectControlData.EnumSetPropertyType.Normal);
         }
 
         private ICMProperty CreateHeatCompresationModeProperty(IUCResourceDescriptions descriptions)
@@ -368,7 +367,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             valueDictionary["AUTO"] = 0;
             valueDictionary["MANUAL"] = 1;
             return _customPropertyHelper.CreateCmIntProperty(descriptions, "HeatCompensationMode", "HeatCompensation.Mode", valueDictionary,
-                PropertyCategory.Method, true, true, PropertyOption.NonBackupNonUpload);
+                PropertyCategory.Method, true, true, PropertyOption.None);
         }
 
         private ICMProperty CreateUpperLmitProperty(IUCResourceDescriptions descriptions)
@@ -376,8 +375,8 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             string cmmmand = "MaximumTemperatureLimit";
             string identifier = "Temperature.UpperLimit";
             return _customPropertyHelper.CreateCmDoubleSetProperty(descriptions, identifier, cmmmand,
-                false, PropertyOption.NonBackupNonUpload, updator: null, numericDictionary: null, enumReturnValue: false
-                , enumSetPropertyType: DoDirectControlData.EnumSetPropertyType.Normal);
+                false, PropertyOption.None, particularUpdater: null, possibleValues: null, isNamedValuesOnly: false
+                , setType: DoDirectControlData.EnumSetPropertyType.Normal);
         }
 
         private List<ICMProperty> CreateTemperatureProperties(IUCResourceDescriptions descriptions)
@@ -391,7 +390,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             var tempUpdator = new DoDirectControlTempUpdator(temperatureCommand, "TempCtrl", temperatureCommand, "TempCtrl", false);
 
             ICMProperty creaetdTemperatureProperty = this._customPropertyHelper.CreateCmDoubleSetProperty(descriptions, temperatureIdentifier,
-                temperatureCommand, false, PropertyOption.NonBackupNonUpload, updator: null, numericDictionary: null, enumReturnValue: false, enumSetPropertyType: DoDirectControlData.EnumSetPropertyType.Normal);
+                temperatureCommand, false, PropertyOption.None, particularUpdater: null, possibleValues: null, isNamedValuesOnly: false, setType: DoDirectControlData.EnumSetPropertyType.Normal);
             props.Add(creaetdTemperatureProperty);
             props.Add(CreateTempCtrlProperty(tempUpdator));
             return props;
@@ -468,11 +467,11 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             // A rotation counter is created only for a side that has a configured valve.
             if (_valveLModel != ValveModelType.None)
             {
-                properties.Add(_customPropertyHelper.CreateCmIntProperty(descriptions, "RotaryValveL_Rotations", "LeftValveRotations", null, PropertyCategory.Status, false, false, PropertyOption.NonBackupNonUpload));
+                properties.Add(_customPropertyHelper.CreateCmIntProperty(descriptions, "RotaryValveL_Rotations", "LeftValveRotations", null, PropertyCategory.Status, false, false, PropertyOption.None));
             }
             if (_valveRModel != ValveModelType.None)
             {
-                properties.Add(_customPropertyHelper.CreateCmIntProperty(descriptions, "RotaryValveR_Rotations", "RightValveRotations", null, PropertyCategory.Status, false, false, PropertyOption.NonBackupNonUpload));
+                properties.Add(_customPropertyHelper.CreateCmIntProperty(descriptions, "RotaryValveR_Rotations", "RightValveRotations", null, PropertyCategory.Status, false, false, PropertyOption.None));
             }
 
             return properties;
@@ -486,7 +485,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             // The oven-specific OvenOff command is appended to the default commands. If the helper
             // returns null, only the defaults are kept.
             List<ICMProperty> commands = _default.CreateCustomCommand();
-            ICMCommand command = _customPropertyHelper.CreateCmCommand("OvenOff", "", "", doNotEditHistory: false);
+            ICMCommand command = _customPropertyHelper.CreateCmCommand("OvenOff", "", "", false);
             if (command != null)
             {
                 commands.Add((ICMProperty)command);

@@ -247,7 +247,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             deflt = enumSet["2p00"];
             noScaled = true;
             
-            return this._customPropertyHelper.CreateCmIntProperty(description, "Response", "Response", deflt, min, max, Resources.UnitSec, enumSet, PropertyCategory.Method, true, noScaled, PropertyOption.None);
+            return this._customPropertyHelper.CreateCmIntProperty(description, "Response", "Response", deflt, min, max, Properties.Resources.UnitSec, enumSet, PropertyCategory.Method, true, noScaled, PropertyOption.None);
         }
 
         private ICMProperty CreateFLDetectorGain(IUCResourceDescriptions description)

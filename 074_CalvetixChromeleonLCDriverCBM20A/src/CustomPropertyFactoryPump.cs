@@ -66,7 +66,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
         public void Initialize(IDDK ddk, IDeviceControl deviceControl, IDeviceSettings config, SymbolHelper symbolHelper, DriverLogger logger)
         {
             _deviceOrder = config.DeviceOrder;
-            _moduleID = config.ModuleID.ToEnum(ModuleID.NONE);
+            _moduleID = config.ModuleID.ToEnum(ModuleID.Unknown);
             _deviceControl = deviceControl;
             _logger = logger;
             _default.Initialize(ddk, deviceControl, config, symbolHelper, logger);
@@ -95,7 +95,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
         public List<ICMProperty> CreateCustomConfigProperties(IUCConfigIFBase ucConfigIF)
         {
             var resourceProvider = ucConfigIF as IUCResourcesProvider;
-            var descriptions = CustomPropertyHelper.GetResourceDescriptions(PropertyFactory.GetUCIdentifierString(PropertyCategory.CONFIG), resourceProvider);
+            var descriptions = CustomPropertyHelper.GetResourceDescriptions(PropertyFactory.GetUCIdentifierString(PropertyCategory.Config), resourceProvider);
             if (descriptions == null) { return new List<ICMProperty>(); }
             CheckConfiguration(descriptions);
             return _default.CreateCustomConfigProperties(ucConfigIF);
@@ -109,20 +109,20 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
         {
             switch (_moduleID)
             {
-                case ModuleID.CBM_20A1:
+                case ModuleID.ISO:
                     _numberOfPumps = 1;
                     _numberOfSolvents = 1;
                     break;
-                case ModuleID.CBM_20A2:
-                case ModuleID.CBM_20A4:
+                case ModuleID.BGE:
+                case ModuleID.BINPUMP:
                     _numberOfPumps = 2;
                     _numberOfSolvents = 2;
                     break;
-                case ModuleID.CBM_20A8:
+                case ModuleID.TGE:
                     _numberOfPumps = 3;
                     _numberOfSolvents = 3;
                     break;
-                case ModuleID.CBM_20A4D:
+                case ModuleID.LPGE:
                     _numberOfPumps = 1;
                     _numberOfSolvents = 4;
                     // This module is preset to four mobile phases on pump 1, so CheckMixingMode
@@ -199,7 +199,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
         public List<ICMProperty> CreateCustomMethodProperties(IUCProcessIFBase ucProcessIF)
         {
             var resourceProvider = ucProcessIF as IUCResourcesProvider;
-            var descriptions = CustomPropertyHelper.GetResourceDescriptions(PropertyFactory.GetUCIdentifierString(PropertyCategory.FUNCTION), resourceProvider);
+            var descriptions = CustomPropertyHelper.GetResourceDescriptions(PropertyFactory.GetUCIdentifierString(PropertyCategory.Action), resourceProvider);
             if (descriptions == null) { return new List<ICMProperty>(); }
 
             // The order of the property groups is fixed here. All of them depend on the maps that
@@ -225,7 +225,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             const string ucID = "MinimumPressureLimit";
             const string ddkID = "Pressure.LowerLimit";
             var condition1 = _customPropertyHelper.CreateCmDoubleSetProperty(descriptions, ddkID, ucID, false,
-                PropertyOption.NONE, null, null, false, DoDirectControlData.EnumSetPropertyType.Normal);
+                PropertyOption.None, null, null, false, DoDirectControlData.EnumSetPropertyType.Normal);
             if (condition1 != null)
             {
                 items.Add(condition1);
@@ -234,7 +234,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             const string ucID2 = "MaximumPressureLimit";
             const string ddkID2 = "Pressure.UpperLimit";
             var condition2 = _customPropertyHelper.CreateCmDoubleSetProperty(descriptions, ddkID2, ucID2, false,
-                PropertyOption.NONE, null, null, false, DoDirectControlData.EnumSetPropertyType.Normal);
+                PropertyOption.None, null, null, false, DoDirectControlData.EnumSetPropertyType.Normal);
             if (condition2 != null)
             {
                 items.Add(condition2);
@@ -254,7 +254,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             // actual flow value takes DEVICE and has no updator.
             var nominalUpdator = new DoDirectControlUpdator("Flow", "", DoDirectControlData.EnumSetPropertyType.Normal);
             var nominal = flowHandler.FlowNominalProperty;
-            var nominalItem = _customPropertyHelper.CreateCmRampProperty(PropertyCategory.FUNCTION, "Flow.Nominal",
+            var nominalItem = _customPropertyHelper.CreateCmRampProperty(PropertyCategory.Action, "Flow.Nominal",
                 "Flow", nominal, nominalUpdator, _logger);
             if (nominalItem != null)
             {
@@ -263,7 +263,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
 
 
             var item = flowHandler.FlowValueProperty;
-            var AItem = _customPropertyHelper.CreateCmRampProperty(PropertyCategory.DEVICE, "Flow.Value", "Flow", item, null,
+            var AItem = _customPropertyHelper.CreateCmRampProperty(PropertyCategory.Method, "Flow.Value", "Flow", item, null,
                         _logger);
             if (AItem != null)
             {
@@ -293,7 +293,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
                 {
                     var ucID = FlowDDKIDtoUCID[id];
                     var updator = new DoDirectControlUpdator(ucID, "", DoDirectControlData.EnumSetPropertyType.Normal);
-                    var cmItem = _customPropertyHelper.CreateCmRampProperty(PropertyCategory.FUNCTION, id, ucID, component, updator, _logger);
+                    var cmItem = _customPropertyHelper.CreateCmRampProperty(PropertyCategory.Action, id, ucID, component, updator, _logger);
                     if (cmItem != null)
                     {
                         items.Add(cmItem);
@@ -332,7 +332,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
 
             var ucID = FlowDDKIDtoUCID[parentName];
 
-            return _customPropertyHelper.CreateCmIntProperty(description, ucID, parentName, null, PropertyCategory.FUNCTION,
+            return _customPropertyHelper.CreateCmIntProperty(description, ucID, parentName, null, PropertyCategory.Action,
                 true, true);
         }
 
@@ -358,7 +358,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
                             // mixing percent status.
                             var updator = new DoDirectControlPumpStatusUpdator(string.Format("MixingPercent{0}", suffix), order);
                             result.Add(_customPropertyHelper.CreateCmDoubleSetProperty(descriptions,
-                                submenuName, UcId, false, PropertyOption.NONE, updator, null, false, DoDirectControlData.EnumSetPropertyType.Normal));
+                                submenuName, UcId, false, PropertyOption.None, updator, null, false, DoDirectControlData.EnumSetPropertyType.Normal));
                         }
                     }
                 }
@@ -372,7 +372,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             string name = string.Format("Pump{0}.MixingPercentA", pumpNum);
             // Created with 100.0 as its value, one decimal place and range 0 to 100, and Writeable
             // is set to false.
-            var property = _customPropertyHelper.CreateDoubleProperty(name, 100.0, 1, 0, 100, Resources.UnitPercent, null, false);
+            var property = _customPropertyHelper.CreateDoubleProperty(name, 100.0, 1, 0, 100, Properties.Resources.UnitPercent, null, false);
             property.Writeable = false;
             return new CMMixingPercentAProperty(_deviceControl, name, pumpOrder, property, _logger);
         }
@@ -523,21 +523,21 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             valueDictionary["MobilePhase_A"] = 1;
             ucIDs.Add("PurgeLine1st");
 
-            if (_moduleID == ModuleID.CBM_20A2 ||
-                _moduleID == ModuleID.CBM_20A4 ||
-                _moduleID == ModuleID.CBM_20A8 ||
-                _moduleID == ModuleID.CBM_20A4D)
+            if (_moduleID == ModuleID.BGE ||
+                _moduleID == ModuleID.BINPUMP ||
+                _moduleID == ModuleID.TGE ||
+                _moduleID == ModuleID.LPGE)
             {
                 valueDictionary["MobilePhase_B"] = 2;
                 ucIDs.Add("PurgeLine2nd");
             }
-            if (_moduleID == ModuleID.CBM_20A8 ||
-                _moduleID == ModuleID.CBM_20A4D)
+            if (_moduleID == ModuleID.TGE ||
+                _moduleID == ModuleID.LPGE)
             {
                 valueDictionary["MobilePhase_C"] = 3;
                 ucIDs.Add("PurgeLine3rd");
             }
-            if (_moduleID == ModuleID.CBM_20A4D)
+            if (_moduleID == ModuleID.LPGE)
             {
                 valueDictionary["MobilePhase_D"] = 4;
                 ucIDs.Add("PurgeLine4th");
@@ -553,7 +553,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
                 var name = string.Format("Autopurge.{0}", ucId);
                 var keyUcId = ucId;
                 result.Add(_customPropertyHelper.CreateCmIntProperty(descriptions, keyUcId, name, defaultValue, min, max,
-                    string.Empty, valueDictionary, PropertyCategory.FUNCTION, true, true));
+                    string.Empty, valueDictionary, PropertyCategory.Action, true, true));
             }
             return result;
         }
@@ -566,8 +566,8 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
         public List<ICMProperty> CreateCustomStatusProperties(IUCUnifiedControlIFBase ucUnifiedControlIF)
         {
             var resourceProvider = ucUnifiedControlIF as IUCUnifiedControlResourcesProvider;
-            var miscCommandKey = PropertyFactory.GetUCIdentifierString(PropertyCategory.DEVICE);
-            var pumpCommandKey = PropertyFactory.GetUCIdentifierString(PropertyCategory.FUNCTION);
+            var miscCommandKey = PropertyFactory.GetUCIdentifierString(PropertyCategory.Status);
+            var pumpCommandKey = PropertyFactory.GetUCIdentifierString(PropertyCategory.Action);
             var miscDescription = CustomPropertyHelper.GetResourceDescriptions(miscCommandKey, _deviceOrder, resourceProvider);
             var pumpDescription = CustomPropertyHelper.GetResourceDescriptions(pumpCommandKey, _deviceOrder, resourceProvider);
             // Both the device and function descriptions are required, because the pressure
@@ -582,7 +582,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
                 "PumpA_Pressure", "MaximumPressureLimit"));
 
             IUCResources uCResources = null;
-            resourceProvider.GetResourceInterface(_deviceOrder, UCResourceIdentifier.DEVICE_SETTINGS.ToStringExt(), out uCResources);
+            resourceProvider.GetResourceInterface(_deviceOrder, UCResourceIdentifier.SolventSetting.ToStringExt(), out uCResources);
             // Without the device settings interface, only pressure is reported and no mobile phase
             // settings are made.
             if (uCResources == null)
@@ -690,7 +690,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             var solventNum = AlphaNumConverter.NumToAlpha(i);
             var IDstr = structName + IDSepareter + "UnderAlarmLevel" + solventNum;
 
-            var description = _customPropertyHelper.CreateBoolProperty(IDstr, Resources.DDKBoolPropertyOff, Resources.DDKBoolPropertyOn, false);
+            var description = _customPropertyHelper.CreateBoolProperty(IDstr, Properties.Resources.DDKBoolPropertyOff, Properties.Resources.DDKBoolPropertyOn, false);
             // Links the alarm flag to the remaining-volume name through RemainingFormat, so the
             // two names stay in step.
             var relatedRemaining = string.Format(RemainingFormat, pumpNum, solventNum);
@@ -721,7 +721,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
         private ICMProperty CreateLevelCheckProperty(int pumpOrder, string structName, out IDoDirectControlRecentIntValueAcquirable updator)
         {
             var ddkID = structName + IDSepareter + "LevelCheck";
-            var propertyItem = _customPropertyHelper.CreateBoolProperty(ddkID, Resources.DDKBoolPropertyOff, Resources.DDKBoolPropertyOn, true);
+            var propertyItem = _customPropertyHelper.CreateBoolProperty(ddkID, Properties.Resources.DDKBoolPropertyOff, Properties.Resources.DDKBoolPropertyOn, true);
             propertyItem.Writeable = true;
 
             var postAction = new DoDirectControlSolventLevelCheckAction(pumpOrder, _deviceControl, _logger);

@@ -203,7 +203,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             // settings here pass true.
             bool readonlyFlag = true;
             return _customPropertyHelper.CreateCmIntProperty(description, "Response", "Response"
-                                                            , tmp, min, max, Resources.UnitSec, valueList, PropertyCategory.Method, true, readonlyFlag, PropertyOption.None);
+                                                            , tmp, min, max, Properties.Resources.UnitSec, valueList, PropertyCategory.Method, true, readonlyFlag, PropertyOption.None);
         }
 
         private ICMProperty CreateRIDAuxRange(IUCResourceDescriptions description)
@@ -303,13 +303,13 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             };
 
             return _customPropertyHelper.CreateCmDoubleProperty(descriptions, "RecycleThresholdLevel", ddkName
-                                    , 9998.99, 0, 9999, 2, Resources.UnituRIU, valueDic, false, PropertyCategory.Method, true, PropertyOption.None);
+                                    , 9998.99, 0, 9999, 2, Properties.Resources.UnituRIU, valueDic, false, PropertyCategory.Method, true, PropertyOption.None);
         }
 		
 		private ICMProperty CreateRIDetectorPurgeTime(IUCResourceDescriptions descriptions)
         {
             var ddkName = "Autopurge.DetectorPurgeTime";
-            var unit = Resources.UnitMin;
+            var unit = Properties.Resources.UnitMin;
             // Whole minutes from 1 to 99, with a default of 20. The value list is null, so any
             // integer in range is accepted instead of a fixed set of named codes.
             var min = 1;
@@ -369,7 +369,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             var dvMin = 0;
             var dvMax = 999999;
             var decimalPoint = 0;
-            var unit = Resources.UnitHour;
+            var unit = Properties.Resources.UnitHour;
             var xmlParseNode = CMParseXmlProperty.UCNodeRidWLampOperatingTime;
             return CreateCmDoubleRIDetectorStatus(ddkName, dvMin, dvMax, decimalPoint: decimalPoint
                 , unit: unit, xmlNodeName: xmlParseNode);
@@ -383,7 +383,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             var dvMin = -999;
             var dvMax = 999;
             var decimalPoint = 0;
-            var unit = Resources.UnituRIU;
+            var unit = Properties.Resources.UnituRIU;
             var xmlParseNode = CMParseXmlProperty.UCNodeRidBalance;
             return CreateCmDoubleRIDetectorStatus(ddkName, dvMin, dvMax, decimalPoint: decimalPoint
                 , unit: unit, xmlNodeName: xmlParseNode);
@@ -396,7 +396,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             var dvMax = 90;
             // Shown to one decimal, from 0 to 90 degrees.
             var decimalPoint = 1;
-            var unit = Resources.UnitDegree;
+            var unit = Properties.Resources.UnitDegree;
             var xmlParseNode = CMParseXmlProperty.UCNodeRidCellTemperature;
             return CreateCmDoubleRIDetectorStatus(ddkName, dvMin, dvMax, decimalPoint: decimalPoint
                 , unit: unit, xmlNodeName: xmlParseNode);
@@ -421,7 +421,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
         private ICMProperty CreateRIDAutopurgeStatus()
         {
             var ddkName = "DetectorAutopurgeIsRunning";
-            var property = _customPropertyHelper.CreateBoolProperty(ddkName, Resources.DefaultRunStateFalse, Resources.DefaultRunStateTrue);
+            var property = _customPropertyHelper.CreateBoolProperty(ddkName, Properties.Resources.DefaultRunStateFalse, Properties.Resources.DefaultRunStateTrue);
             if (property == null)
             {
                 return null;

@@ -1,3 +1,4 @@
+using Dionex.Chromeleon.DDK;
 using Dionex.Chromeleon.Symbols;
 using Calvetix.ChromeleonLCDriver.AbstructInstrument;
 using Calvetix.ChromeleonLCDriver.CBM20A.CustomConverters;
@@ -96,7 +97,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
 
         public List<ICMProperty> CreateCustomConfigProperties(IUCConfigIFBase ucConfigIF)
         {
-            string configUCId = PropertyFactory.GetUCIdentifierString(PropertyCategory.ModuleConfig);
+            string configUCId = PropertyFactory.GetUCIdentifierString(PropertyCategory.Config);
             IUCResourcesProvider resourceProvider = ucConfigIF as IUCResourcesProvider;
             IUCResourceDescriptions description = CustomPropertyHelper.GetResourceDescriptions(configUCId, resourceProvider);
             if (description == null)
@@ -156,7 +157,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             }
             // The string length is used as the property's maximum length.
             string str = configProperty.Value;
-            return _customPropertyHelper.CreateCmStringProperty(ddkID, str.Length, str, PropertyCategory.ModuleConfig);
+            return _customPropertyHelper.CreateCmStringProperty(ddkID, str.Length, str, PropertyCategory.Config);
         }
 
         private void CheckSolenoidValveModel(IUCResourceDescriptions descriptions)
@@ -253,7 +254,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
                 string ucID = string.Format("Valve{0}_Position", num);
                 // The lowest position is used both as the default and as the minimum.
                 return _customPropertyHelper.CreateCmIntSetProperty(description, ddkID, ucID, possibleValue.Values.Min(),
-                    possibleValue.Values.Min(), possibleValue.Values.Max(), string.Empty, possibleValue, isUCMethodItem: true);
+                    possibleValue.Values.Min(), possibleValue.Values.Max(), string.Empty, possibleValue, notUseInMethod: false);
             }
             return null;
         }
@@ -313,7 +314,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             possibleValue["Purge"] = 1;
             possibleValue["Operate"] = 2;
             return _customPropertyHelper.CreateCmIntSetProperty(description, "DegassingUnit.Mode", "DegassingUnitMode",
-                0, 0, 2, string.Empty, possibleValue, isUCMethodItem: true);
+                0, 0, 2, string.Empty, possibleValue, notUseInMethod: false);
         }
 
         public List<ICMProperty> CreateCustomStatusProperties(IUCControlIFBase ucControlIF)

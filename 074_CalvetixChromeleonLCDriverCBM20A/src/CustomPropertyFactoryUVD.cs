@@ -130,7 +130,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             IUCResourcesProvider resourceProvider = ucProcessIF as IUCResourcesProvider; 
             // Without method resource descriptions none of the properties below can be built. In
             // that case the result is an empty list rather than null.
-            IUCResourceDescriptions descriptions = CustomPropertyHelper.GetResourceDescriptions(PropertyFactory.GetUCIdentifierString(PropertyCategory.MethodProperty), resourceProvider);
+            IUCResourceDescriptions descriptions = CustomPropertyHelper.GetResourceDescriptions(PropertyFactory.GetUCIdentifierString(PropertyCategory.Method), resourceProvider);
 
             if (descriptions == null)
             {
@@ -179,13 +179,13 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
                 descriptions,
                 "CellTemperature.Nominal",
                 "CellTemperature", 
-                updator: cellUpdator)); 
+                particularUpdater: cellUpdator)); 
 
             list.Add(_customPropertyHelper.CreateCmIntSetProperty(
                 descriptions,
                 "TempCtrl",
                 "UseTemperatureControl",
-                setPropType: DoDirectControlData.EnumSetPropertyType.Boolean)); 
+                setType: DoDirectControlData.EnumSetPropertyType.Boolean)); 
 
             return list; 
         } 
@@ -287,9 +287,9 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
                             minValue,
                             defaultValue,
                             maxValue,
-                            Resources.UnitSec,
+                            Properties.Resources.UnitSec,
                             dic,
-                            PropertyCategory.MethodProperty,
+                            PropertyCategory.Method,
                             true, 
                             updateOnRun);
         }

@@ -52,7 +52,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
         /// property, and status properties are created with no set action. The option argument is
         /// not used.
         /// </summary>
-        private static ICMProperty CreateCmProperty(IDeviceControl deviceControl, IPropertyUpdator updator, PropertyCategory category, string ddkFullKey, string ucKey, IProperty property, DriverLogger logger, PropertyOption option = PropertyOption.ReadOnly)
+        private static ICMProperty CreateCmProperty(IDeviceControl deviceControl, IPropertyUpdator updator, PropertyCategory category, string ddkFullKey, string ucKey, IProperty property, DriverLogger logger, PropertyOption option = PropertyOption.None)
         {
             ICMProperty cmProperty = null;
             switch (category)
@@ -66,23 +66,23 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
                     break;
 
                 case PropertyCategory.Status:
-                    cmProperty = new CMStatusProperty(new PropertyType(category, PropertyOption.Property), ddkFullKey, property, ucKey, deviceControl, updator, logger, null);
+                    cmProperty = new CMStatusProperty(new PropertyType(category, PropertyOption.NeedsMonitoring), ddkFullKey, property, ucKey, deviceControl, updator, logger, null);
                     break;
 
-                case PropertyCategory.Demo:
+                case PropertyCategory.Other:
                 default:
-                    cmProperty = new CMDemoProperty(new PropertyType(category, PropertyOption.ReadOnly), ddkFullKey, property, ucKey);
+                    cmProperty = new CMDemoProperty(new PropertyType(category, PropertyOption.None), ddkFullKey, property, ucKey);
                     break;
 
             }
             return cmProperty;
         }
-        public ICMProperty CreateCmIntSetProperty(IUCResourceDescriptions descriptions, string ddkFullKey, string ucKey, bool notUseInMethod, PropertyOption option, IDoDirectControlUpdator particularUpdater = null, Dictionary<string, int> possibleValues = null, bool isNamedValuesOnly = false, DoDirectControlData.EnumSetPropertyType setType = DoDirectControlData.EnumSetPropertyType.Normal)
+        public ICMProperty CreateCmIntSetProperty(IUCResourceDescriptions descriptions, string ddkFullKey, string ucKey, bool notUseInMethod = false, PropertyOption option = PropertyOption.None, IDoDirectControlUpdator particularUpdater = null, Dictionary<string, int> possibleValues = null, bool isNamedValuesOnly = false, DoDirectControlData.EnumSetPropertyType setType = DoDirectControlData.EnumSetPropertyType.Normal)
         {
 
             // A key missing from the resource descriptions yields null instead of a property, so
             // callers must handle null for settings this instrument does not describe.
-            if (descriptions.CheckResource(ucKey).ResourceResult != EResourceResult.ResourceFound)
+            if (descriptions.CheckResource(ucKey).ResourceResult != EResourceResult.OK)
             {
                 return null;
             }
@@ -103,8 +103,8 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
 
             return DoDirectControlProperty.CreateIntControlProperty(ddkFullKey, ucKey, ddkProperty, _deviceControl, updator, _logger, notUseInMethod, setType);
         }
-        public ICMProperty CreateCmIntSetProperty(IUCResourceDescriptions descriptions, string ddkFullKey, string ucKey, int currentValue, int min, int max, string unit, Dictionary<string, int> possibleValues, bool isNamedValuesOnly, bool notUseInMethod, PropertyOption option, IDoDirectControlUpdator particularUpdater = null, DoDirectControlData.EnumSetPropertyType setType = DoDirectControlData.EnumSetPropertyType.Normal){
-            if (descriptions.CheckResource(ucKey).ResourceResult != EResourceResult.ResourceFound)
+        public ICMProperty CreateCmIntSetProperty(IUCResourceDescriptions descriptions, string ddkFullKey, string ucKey, int currentValue, int min, int max, string unit, Dictionary<string, int> possibleValues, bool isNamedValuesOnly = false, bool notUseInMethod = false, PropertyOption option = PropertyOption.None, IDoDirectControlUpdator particularUpdater = null, DoDirectControlData.EnumSetPropertyType setType = DoDirectControlData.EnumSetPropertyType.Normal){
+            if (descriptions.CheckResource(ucKey).ResourceResult != EResourceResult.OK)
             {
                 return null;
             }
@@ -122,10 +122,10 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
 
             return DoDirectControlProperty.CreateIntControlProperty(ddkFullKey, ucKey, ddkProperty, _deviceControl, updator, _logger, notUseInMethod, setType);
         }
-        public ICMProperty CreateCmDoubleSetProperty(IUCResourceDescriptions descriptions, string ddkFullKey, string ucKey, bool notUseInMethod, PropertyOption option, IDoDirectControlUpdator particularUpdater = null, Dictionary<string, double> possibleValues = null, bool isNamedValuesOnly = false, DoDirectControlData.EnumSetPropertyType setType = DoDirectControlData.EnumSetPropertyType.Normal)
+        public ICMProperty CreateCmDoubleSetProperty(IUCResourceDescriptions descriptions, string ddkFullKey, string ucKey, bool notUseInMethod = false, PropertyOption option = PropertyOption.None, IDoDirectControlUpdator particularUpdater = null, Dictionary<string, double> possibleValues = null, bool isNamedValuesOnly = false, DoDirectControlData.EnumSetPropertyType setType = DoDirectControlData.EnumSetPropertyType.Normal)
         {
 
-            if (descriptions.CheckResource(ucKey).ResourceResult != EResourceResult.ResourceFound)
+            if (descriptions.CheckResource(ucKey).ResourceResult != EResourceResult.OK)
             {
                 return null;
             }
@@ -141,9 +141,9 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
 
             return DoDirectControlProperty.CreateDoubleControlProperty(ddkFullKey, ucKey, ddkProperty, _deviceControl, updator,_logger, notUseInMethod);
         }
-        public ICMProperty CreateCmDoubleSetProperty(IUCResourceDescriptions descriptions, string ddkFullKey, string ucKey, double currentValue, double min, double max, int decimalPlaces, string unit, Dictionary<string, double> possibleValues, bool isNamedValueOnly, bool notUseInMethod, PropertyCategory category, PropertyOption option = PropertyOption.ReadOnly, IDoDirectControlUpdator particularUpdater = null, DoDirectControlData.EnumSetPropertyType setType = DoDirectControlData.EnumSetPropertyType.Normal)
+        public ICMProperty CreateCmDoubleSetProperty(IUCResourceDescriptions descriptions, string ddkFullKey, string ucKey, double currentValue, double min, double max, int decimalPlaces, string unit, Dictionary<string, double> possibleValues = null, bool isNamedValueOnly = false, bool notUseInMethod = false, PropertyCategory category = PropertyCategory.Method, PropertyOption option = PropertyOption.None, IDoDirectControlUpdator particularUpdater = null, DoDirectControlData.EnumSetPropertyType setType = DoDirectControlData.EnumSetPropertyType.Normal)
         {
-            if (descriptions.CheckResource(ucKey).ResourceResult != EResourceResult.ResourceFound)
+            if (descriptions.CheckResource(ucKey).ResourceResult != EResourceResult.OK)
             {
                 return null;
             }
@@ -160,7 +160,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             return DoDirectControlProperty.CreateDoubleControlProperty(ddkFullKey, ucKey, ddkProperty, _deviceControl, updator, _logger, notUseInMethod);
         }
 
-        public ICMProperty CreateCmBoolProperty(string ddkID, string falseText, string trueText, bool currentValue, PropertyCategory category, bool writeable = false, PropertyOption option = PropertyOption.ReadOnly, string ucKey = "")
+        public ICMProperty CreateCmBoolProperty(string ddkID, string falseText, string trueText, bool currentValue, PropertyCategory category, bool writeable = false, PropertyOption option = PropertyOption.None, string ucKey = "")
         {
 
             // property factory
@@ -185,10 +185,10 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             return DoDirectControlProperty.CreateBoolControlProperty(ddkName, commandMap, boolProperty, _deviceControl, updator, _logger, notUseInMethod);
         }
 
-        public ICMProperty CreateCmDoubleProperty(IUCResourceDescriptions descriptions, string ucKey, string ddkID, Dictionary<string, double> possibleValues, bool isNamedValueOnly, PropertyCategory category, bool writeable = false, PropertyOption option = PropertyOption.ReadOnly)
+        public ICMProperty CreateCmDoubleProperty(IUCResourceDescriptions descriptions, string ucKey, string ddkID, Dictionary<string, double> possibleValues, bool isNamedValueOnly, PropertyCategory category = PropertyCategory.Method, bool writeable = false, PropertyOption option = PropertyOption.None)
         {
 
-            if (descriptions.CheckResource(ucKey).ResourceResult != EResourceResult.ResourceFound)
+            if (descriptions.CheckResource(ucKey).ResourceResult != EResourceResult.OK)
             {
                 return null;
             }
@@ -203,10 +203,10 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             return CreateCmProperty(_deviceControl, _updator, category, ddkID, ucKey, doubleProperty, _logger, option);
 
         }
-        public ICMProperty CreateCmDoubleProperty(IUCResourceDescriptions descriptions, string ucKey, string ddkID, double currentValue, double min, double max, int decimalPlaces, string unit, Dictionary<string, double> possibleValues, bool isNamedValueOnly, PropertyCategory category, bool writeable = false, PropertyOption option = PropertyOption.ReadOnly)
+        public ICMProperty CreateCmDoubleProperty(IUCResourceDescriptions descriptions, string ucKey, string ddkID, double currentValue, double min, double max, int decimalPlaces, string unit, Dictionary<string, double> possibleValues, bool isNamedValueOnly, PropertyCategory category = PropertyCategory.Method, bool writeable = false, PropertyOption option = PropertyOption.None)
         {
 
-            if (descriptions.CheckResource(ucKey).ResourceResult != EResourceResult.ResourceFound)
+            if (descriptions.CheckResource(ucKey).ResourceResult != EResourceResult.OK)
             {
                 return null;
             }
@@ -220,10 +220,10 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             doubleProperty.Writeable = writeable;
             return CreateCmProperty(_deviceControl, _updator, category, ddkID, ucKey, doubleProperty, _logger, option);
         }
-        public ICMProperty CreateCmIntProperty(IUCResourceDescriptions descriptions, string ucKey, string ddkID, Dictionary<string, int> possibleValues, PropertyCategory category, bool writeable = false, bool isNamedValuesOnly = false, PropertyOption option = PropertyOption.ReadOnly)
+        public ICMProperty CreateCmIntProperty(IUCResourceDescriptions descriptions, string ucKey, string ddkID, Dictionary<string, int> possibleValues, PropertyCategory category = PropertyCategory.Method, bool writeable = false, bool isNamedValuesOnly = false, PropertyOption option = PropertyOption.None)
         {
 
-            if (descriptions.CheckResource(ucKey).ResourceResult != EResourceResult.ResourceFound)
+            if (descriptions.CheckResource(ucKey).ResourceResult != EResourceResult.OK)
             {
                 return null;
             }
@@ -239,10 +239,10 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
 
         }
 
-        public ICMProperty CreateCmIntProperty(IUCResourceDescriptions descriptions, string ucKey, string ddkID, int currentValue, int min, int max, string unit, Dictionary<string, int> possibleValues, PropertyCategory category, bool writeable = false, bool isNamedValuesOnly = false, PropertyOption option = PropertyOption.ReadOnly)
+        public ICMProperty CreateCmIntProperty(IUCResourceDescriptions descriptions, string ucKey, string ddkID, int currentValue, int min, int max, string unit, Dictionary<string, int> possibleValues, PropertyCategory category = PropertyCategory.Method, bool writeable = false, bool isNamedValuesOnly = false, PropertyOption option = PropertyOption.None)
         {
 
-            if (descriptions.CheckResource(ucKey).ResourceResult != EResourceResult.ResourceFound)
+            if (descriptions.CheckResource(ucKey).ResourceResult != EResourceResult.OK)
             {
                 return null;
             }
@@ -257,7 +257,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             return CreateCmProperty(_deviceControl, _updator, category, ddkID, ucKey, intProperty, _logger, option);
         }
 
-        public ICMProperty CreateCmIntTimeProgramProperty(string ddkID, int currentValue, int min, int max, string unit, Dictionary<string, int> possibleValues, PropertyCategory category, bool writeable = false, bool isNamedValuesOnly = false, PropertyOption option = PropertyOption.ReadOnly, string ucKey = "")
+        public ICMProperty CreateCmIntTimeProgramProperty(string ddkID, int currentValue, int min, int max, string unit, Dictionary<string, int> possibleValues, PropertyCategory category = PropertyCategory.Method, bool writeable = false, bool isNamedValuesOnly = false, PropertyOption option = PropertyOption.None, string ucKey = "")
         {
 
             var intProperty = CreateIntProperty(ddkID, currentValue, min, max, unit, possibleValues, isNamedValuesOnly);
@@ -270,7 +270,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             return CreateCmProperty(_deviceControl, _updator, category, ddkID, ucKey, intProperty, _logger, option);
         }
 
-        public ICMProperty CreateCmStringProperty(string ddkID, int maxLength, string currentValue, PropertyCategory category, bool writeable = false, PropertyOption option = PropertyOption.ReadOnly, string ucKey = "")
+        public ICMProperty CreateCmStringProperty(string ddkID, int maxLength, string currentValue, PropertyCategory category, bool writeable = false, PropertyOption option = PropertyOption.None, string ucKey = "")
         {
 
             var stringProperty = CreateStringProperty(ddkID, maxLength, currentValue);
@@ -365,7 +365,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
 
             return boolProperty;
         }
-        public IIntProperty CreateIntProperty(string ddkID, int? currentValue, int min, int max, string unit, Dictionary<string, int> possibleValues, bool isNamedValuesOnly = false)
+        public IIntProperty CreateIntProperty(string ddkID, int? currentValue, int min, int max, string unit, Dictionary<string, int> possibleValues = null, bool isNamedValuesOnly = false)
         {
 
             var helpText = PropertyHelpFactory.CreateHelpText(_unitID, ddkID);
@@ -395,7 +395,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
         public IIntProperty CreateIntProperty(IUCResourceDescriptions descriptions, string ucID, string ddkID, Dictionary<string, int> possibleValues, bool isNamedValuesOnly = false)
         {
 
-            if (descriptions.CheckResource(ucID).ResourceResult != EResourceResult.ResourceFound)
+            if (descriptions.CheckResource(ucID).ResourceResult != EResourceResult.OK)
             {
                 return null;
             }
@@ -427,7 +427,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             return CreateIntProperty(ddkID, init, min, max, unit, possibleValues, isNamedValuesOnly);
         }
 
-        public IDoubleProperty CreateDoubleProperty(string ddkID, double? currentValue, int decimalPlaces, double minValue, double maxValue, string unit, Dictionary<string, double> possibleValues, bool isNamedValuesOnly = false)
+        public IDoubleProperty CreateDoubleProperty(string ddkID, double? currentValue, int decimalPlaces, double minValue, double maxValue, string unit, Dictionary<string, double> possibleValues = null, bool isNamedValuesOnly = false)
         {
 
             var helpText = PropertyHelpFactory.CreateHelpText(_unitID, ddkID);
@@ -456,7 +456,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
         public IDoubleProperty CreateDoubleProperty(IUCResourceDescriptions descriptions, string ucID, string ddkID, Dictionary<string, double> possibleValues, bool isNamedValuesOnly = false)
         {
 
-            if (descriptions.CheckResource(ucID).ResourceResult != EResourceResult.ResourceFound)
+            if (descriptions.CheckResource(ucID).ResourceResult != EResourceResult.OK)
             {
                 return null;
             }
@@ -539,7 +539,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             // The same name serves as the resource key and as the DDK symbol name. The property
             // starts at the false state and is a writeable method setting.
             string key = "Polarity";
-            if(descriptions.CheckResource(key).ResourceResult != EResourceResult.ResourceFound)
+            if(descriptions.CheckResource(key).ResourceResult != EResourceResult.OK)
             {
                 return null;
             }
@@ -857,7 +857,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
         }
 
 
-        public ICMProperty CreateCmRampProperty(PropertyCategory category, string ddkFullKey, string ucKey, IDoubleProperty property, IDoDirectControlUpdator statusUpdator, DriverLogger logger, PropertyOption option = PropertyOption.ReadOnly)
+        public ICMProperty CreateCmRampProperty(PropertyCategory category, string ddkFullKey, string ucKey, IDoubleProperty property, IDoDirectControlUpdator statusUpdator, DriverLogger logger, PropertyOption option = PropertyOption.None)
         {
             // The owner is registered as a struct device before the property is wrapped. A Status
             // category gets a status property with a ramp set action, while every other category
@@ -865,7 +865,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             _symbolHelper.AddStructDevice(property.Owner as IStruct);
             if (category == PropertyCategory.Status)
             {
-                return new CMStatusProperty(new PropertyType(category, PropertyOption.Property), ddkFullKey, property, ucKey, _deviceControl, _updator, logger, new SetRampAction());
+                return new CMStatusProperty(new PropertyType(category, PropertyOption.NeedsMonitoring), ddkFullKey, property, ucKey, _deviceControl, _updator, logger, new SetRampAction());
             }
 
             return DoDirectControlProperty.CreateRamp(ddkFullKey, ucKey, property, _deviceControl, statusUpdator, logger);

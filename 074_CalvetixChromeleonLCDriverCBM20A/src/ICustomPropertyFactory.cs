@@ -8,7 +8,6 @@ using Calvetix.UniversalControl.ControlInterfaces;
 using Calvetix.UniversalControl.UnifiedControlInterfaces;
 using Calvetix.UniversalControl.ProcessInterfaces;
 using Dionex.Chromeleon.DDK;
-using Calvetix.UniversalControl.CommInterface;
 
 namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
 {

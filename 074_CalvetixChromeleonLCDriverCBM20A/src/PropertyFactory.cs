@@ -101,7 +101,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             IUCConfigIFBase ucConfigIF = null;
             IUCResources configResources = GetConfigResources(creator, config, out ucConfigIF);
             if (null != configResources) {
-                List<ICMProperty> ddkProperties = CreateProperties(ddk, ddkDevice, deviceControl, moduleID, configResources, PropertyCategory.Configuration, createdIDs, string.Empty, true);
+                List<ICMProperty> ddkProperties = CreateProperties(ddk, ddkDevice, deviceControl, moduleID, configResources, PropertyCategory.Config, createdIDs, string.Empty, true);
                 result.AddRange(ddkProperties);
                 List<ICMProperty> customProperties = CreateCustomConfigProperties(ucConfigIF);
                 result.AddRange(customProperties);
@@ -183,7 +183,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
         {
             // Without settings the module falls back to the CBM20A unit at device order 1.
             if (null == settings) {
-                return new ModuleUniqueID(Configuration.UnitID.CBM20A.ToString(), 1);
+                return new ModuleUniqueID(Configuration.UnitID.SYSCON.ToString(), 1);
             }
             return new ModuleUniqueID(settings.UnitID, settings.DeviceOrder);
         }
@@ -201,7 +201,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
 
         private IUCResources GetConfigResources(UCCreator creator, IDeviceSettings config, out IUCConfigIFBase ucConfigIF)
         {
-            string ucID = GetUCIdentifierString(PropertyCategory.Configuration);
+            string ucID = GetUCIdentifierString(PropertyCategory.Config);
 
             IUCConfigIFBase configIF = creator.CreateConfigIF(config.ModuleID) as IUCConfigIFBase;
             if (null == configIF) {
@@ -332,7 +332,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
         {
             string result = "";
             switch (propertyCategory) {
-                case PropertyCategory.Configuration:
+                case PropertyCategory.Config:
                     result = "config";
                     break;
                 case PropertyCategory.Method:
@@ -346,7 +346,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
                     break;
                 case PropertyCategory.None:
                     break;
-                case PropertyCategory.SenderCommands:
+                case PropertyCategory.Action:
                     break;
             }
             return result;
@@ -379,7 +379,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             foreach (IUCKeyIdentification identification in resourceDescriptions) {
                 IUCKeyValue parentKeyValue = null;
                 // Keys whose value cannot be read are skipped without logging.
-                if (resources.GetResourceProperty(identification.ID, out parentKeyValue).ResourceResult == EResourceResult.SUCCEED) {
+                if (resources.GetResourceProperty(identification.ID, out parentKeyValue).ResourceResult == EResourceResult.OK) {
                     IUCKeyValueCollection parentKeyValueCollection = parentKeyValue as IUCKeyValueCollection;
                     List<UCKeyIdentificationHelper> helperList = new List<UCKeyIdentificationHelper>();
                     // A collection value is flattened: each member becomes its own property with
@@ -406,7 +406,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
                             // The access mode is read from the parent description, so members of a
                             // collection all share the parent's read-only flag. A read-only key is
                             // never writable, whatever the category allows.
-                            ddkProperty.Writeable = (accessMode.AccessMode == eKeyIdentificationAccessModeTypes.Read_Only) ? false : writable;
+                            ddkProperty.Writeable = (accessMode.AccessMode == eKeyIdentificationAccessModeTypes.ReadOnly) ? false : writable;
                             // A fresh empty list is passed so this id comes out without a category
                             // prefix even when CreateDDKProperty prefixed it; the two can differ
                             // for a repeated name.

@@ -25,19 +25,19 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             ResourceManager resource = null;
             // The unit string must parse as a UnitID; any unit not listed below leaves resource
             // null.
-            UnitID uid = unitID.ToEnum<UnitID>();
+            UnitID uid = unitID.ToEnum(UnitID.Unknown);
             switch (uid)
             {
-                case UnitID.Sys:
+                case UnitID.SYSCON:
                     resource = PropertyHelpSyscon.ResourceManager;
                     break;
-                case UnitID.Pump:
+                case UnitID.PUMP:
                     resource = PropertyHelpPump.ResourceManager;
                     break;
-                case UnitID.Sam:
+                case UnitID.SAMPLER:
                     resource = PropertyHelpSampler.ResourceManager;
                     break;
-                case UnitID.ColumnOven:
+                case UnitID.OVEN:
                     resource = PropertyHelpOven.ResourceManager;
                     break;
                 case UnitID.UVD:
@@ -55,7 +55,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
                 case UnitID.AD:
                     resource = PropertyHelpAD.ResourceManager;
                     break;
-                case UnitID.Subcon:
+                case UnitID.SUBCON:
                     resource = PropertyHelpSUBCON.ResourceManager;
                     break;
                 default:
@@ -166,7 +166,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
         /// </summary>
         public static void UpdateChannelsHelp(string unitID, SymbolHelper symbolHelper)
         {
-            UnitID uid = unitID.ToEnum<UnitID>();
+            UnitID uid = unitID.ToEnum(UnitID.Unknown);
             switch (uid)
             {
                 case UnitID.PDA:

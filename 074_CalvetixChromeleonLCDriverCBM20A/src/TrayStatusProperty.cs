@@ -26,7 +26,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property {
 
         public TrayStatusProperty(PropertyType type, string ddkKey, IProperty property, string ucKey, IPropertyUpdator updator, IDeviceSettings deviceSettings, List<ICMProperty> properties, ITrayDescriptionFactory trayDescrptionFactory)
             : base(type, ddkKey, property, ucKey, new SetDemoPropertyAction(property)) {
-            _logger = new DriverLogger(this);
+            _logger = new DriverLogger(this, "");
 
             _updater = updator;
 
@@ -65,7 +65,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property {
             IUCKeyValue ucValue = new UCKeyValueString(_ddkKey, trayDescription).GetInterface();
 
             if (ucValue == null) {
-                _logger.LogMessage(EAuditLevel.Fatal, string.Format("Failed to get property. UCKey = {0} ", base.UCKey));
+                _logger.LogMessage(EAuditLevel.Abort, string.Format("Failed to get property. UCKey = {0} ", base.UCKey));
                 return;
             }
 

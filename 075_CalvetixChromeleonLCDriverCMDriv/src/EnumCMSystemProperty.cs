@@ -19,6 +19,14 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
         /// For system setting
         /// Manual acquisition mode
         /// </summary>
-        ManualAcquisition
+        ManualAcquisition,
+        KeyLockStatus,
+        LineInStatus,
+        /// <summary>
+        /// For system check (System.Systemcheck.Result / .Status / .AuditInfo selectors)
+        /// </summary>
+        SysCheckResultSelector,
+        SysCheckSummaryStatusSelector,
+        AuditInfoSelector
     }
 }

@@ -74,13 +74,13 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
                 bool find = false;
                 // resourseMap must not be null once the signal supports identification, since it
                 // is dereferenced here.
-                if (resourseMap.ContainsKey(PropertyCategory.Device)) 
+                if (resourseMap.ContainsKey(PropertyCategory.Status)) 
                 {
-                    find = SetSignalsSettings(resourseMap[PropertyCategory.Device], signalSettingsIdentification, id);
+                    find = SetSignalsSettings(resourseMap[PropertyCategory.Status], signalSettingsIdentification, id);
                 }
-                if(!find && resourseMap.ContainsKey(PropertyCategory.PDA))
+                if(!find && resourseMap.ContainsKey(PropertyCategory.Method))
                 {
-                    find = SetSignalsSettings(resourseMap[PropertyCategory.PDA], signalSettingsIdentification, id);
+                    find = SetSignalsSettings(resourseMap[PropertyCategory.Method], signalSettingsIdentification, id);
                 }
             }
 

@@ -78,12 +78,12 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
         public IPDAChannelPropertyTypeFactory Create(IDDK ddk, Dictionary<PropertyCategory, IUCResourceDescriptions> resourseMap)
         {
             // A missing or null PDA resource yields no factory, so callers must handle null.
-            if (!resourseMap.ContainsKey(PropertyCategory.PDA))
+            if (!resourseMap.ContainsKey(PropertyCategory.Method))
             {
                 return null;
             }
 
-            var resource = resourseMap[PropertyCategory.PDA];
+            var resource = resourseMap[PropertyCategory.Method];
             if (resource == null)
             {
                 return null;

@@ -17,8 +17,9 @@ using Calvetix.ChromeleonLCDriver.CMDriver;
 using Calvetix.ChromeleonLCDriver.DataConverter;
 using Calvetix.ChromeleonLCDriver.DeviceControl;
 using Calvetix.ChromeleonLCDriver.Infrastructure;
-using Calvetix.ChromeleonLCDriver.LCiSeries.Driver.DDKCommands;
+using Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKCommands;
 using Calvetix.ChromeleonLCDriver.LCiSeries.Driver.DDKProperties;
+using Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties;
 
 namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
 {
@@ -670,7 +671,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
                 case PropertyCategory.Status:
                     // Status properties are always read-only regardless of the option passed in;
                     // the option is ignored for every category.
-                    cmProperty = new CMStatusProperty(new PropertyType(category, PropertyOption.ReadOnly), ddkFullKey, property, ucKey
+                    cmProperty = new CMStatusProperty(new PropertyType(category, PropertyOption.NeedsMonitoring), ddkFullKey, property, ucKey
                         , deviceControl, updator, logger, (ISetRampAction)null);
                     break;
                 case PropertyCategory.None:
@@ -695,7 +696,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
         {
             //モジュール状態->装置状態(ステータス)と考える
             if (category == PropertyCategory.Status) {
-                return new CMStatusProperty(new PropertyType(category, PropertyOption.ReadOnly), ddkFullKey, property, ucKey
+                return new CMStatusProperty(new PropertyType(category, PropertyOption.NeedsMonitoring), ddkFullKey, property, ucKey
                         , this._deviceControl, this._updator, logger, new SetRampAction());
             }
 
@@ -1139,7 +1140,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             }
 
             return Command.CreateCommand(
-                ddkDevice, this._deviceControl, ddkName, ucName, argument, this._moduleID.GetUnitID(), false
+                ddkDevice, this._deviceControl, ddkName, ucName, argument, this._moduleID.GetUnitID()
                 , false, this._logger);
         }
 
@@ -1163,7 +1164,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             }
 
             return Command.CreateCommand(
-                ddkDevice, this._deviceControl, ddkName, ucName, argument, this._moduleID.GetUnitID(), true
+                ddkDevice, this._deviceControl, ddkName, ucName, argument, this._moduleID.GetUnitID()
                 , notUseInDemo, this._logger);
         }
 
@@ -1546,7 +1547,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             IUCKeyValueBool newValue = value as IUCKeyValueBool;
             // A value of another type counts as missing, e.g. an int stored under a bool key
             // yields the default.
-            if (result.ResourceResult != EResourceResult.NoError || newValue == null) {
+            if (result.ResourceResult != EResourceResult.OK || newValue == null) {
                 return defaultValue;
             }
             return newValue.Value;
@@ -1567,7 +1568,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             IUCKeyValue value = null;
             IUCResourceResult result = resources.GetResourceProperty(ucKey, out value);
             IUCKeyValueString newValue = value as IUCKeyValueString;
-            if (result.ResourceResult != EResourceResult.NoError || newValue == null) {
+            if (result.ResourceResult != EResourceResult.OK || newValue == null) {
                 return defaultValue;
             }
             return newValue.Value;
@@ -1588,7 +1589,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             IUCKeyValue value = null;
             IUCResourceResult result = resources.GetResourceProperty(ucKey, out value);
             IUCKeyValueDouble newValue = value as IUCKeyValueDouble;
-            if (result.ResourceResult != EResourceResult.NoError || newValue == null) {
+            if (result.ResourceResult != EResourceResult.OK || newValue == null) {
                 return defaultValue;
             }
             return newValue.Value;
@@ -1845,7 +1846,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             const string ucID = "CellTemperature";
             // The cell temperature property is built only when the resource reports this key
             // without error.
-            if (resouceDescription.CheckResource(ucID).ResourceResult != EResourceResult.NoError) {
+            if (resouceDescription.CheckResource(ucID).ResourceResult != EResourceResult.OK) {
                 // 資産対応不可
                 return null;
             }
@@ -1867,8 +1868,8 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
 
             const string controllerState = "UseTemperatureControl";
 
-            var setAction = new SetRIDCellTempAction(
-                ucID, ddID, this._deviceControl, this._logger, controllerState);
+            var setAction = new SetPropertyDoubleAction(
+                ucID, ddID, this._deviceControl, this._logger, controllerState, true);
 
             // Cell temperature is set by direct control and kept out of the method.
             const bool notUseInMethod = true;

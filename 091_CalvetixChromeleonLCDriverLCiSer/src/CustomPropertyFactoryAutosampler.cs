@@ -13,18 +13,18 @@ using Calvetix.ChromeleonLCDriver.DeviceControl;
 using Calvetix.ChromeleonLCDriver.Infrastructure;
 using Calvetix.ChromeleonLCDriver.LCiCustomConverters;
 using Calvetix.ChromeleonLCDriver.LCiSeries.Driver.DDKProperties;
+using Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties;
 using Calvetix.ChromeleonLCDriver.LCiSeries.Driver.Properties;
-using Calvetix.ChromeleonLCDriver.LCiSeries.Driver.UI.Control.ViewModel;
 using Calvetix.ChromeleonLCDriver.LCiSeriesMethodOperator;
 using Calvetix.ChromeleonLCDriver.MethodOperator;
-using Calvetix.ChromeleonLCDriver.MethodOperator.ValidationResultHandler;
-using Calvetix.DriverCommon;
 using Calvetix.UniversalControl.ConfigInterfaces;
 using Calvetix.UniversalControl.ControlInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.ProcessInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.UnifiedControlInterfaces;
+using RinseMode = Calvetix.LCDriver.CommonData.PretreatProgramCheckerInfo.EnumRinseMode;
+using SourceVialMode = Calvetix.LCDriver.CommonData.PretreatData.EnumSourceVialMode;
 
 
 namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver {
@@ -252,7 +252,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver {
             // This is the only place _maxInjectionVolume is set, so the method-property ranges
             // depend on the configuration screen having been built first. The fractional part of
             // the resource value is dropped by the cast, and a missing value gives 0.
-            _maxInjectionVolume = (int)CustomPropertyFactory.GetResourcePropertyDouble(resourcesProvider, PropertyCategory.Temperature, "MaximumInjectionVolume", 0.0);
+            _maxInjectionVolume = (int)CustomPropertyFactory.GetResourcePropertyDouble(resourcesProvider, PropertyCategory.Config, "MaximumInjectionVolume", 0.0);
         }
 
         /// <summary>
@@ -270,7 +270,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver {
             }
 
             IUCResources resources = null;
-            string identifier = CustomPropertyFactory.GetUCIdentifierString(PropertyCategory.Key);
+            string identifier = CustomPropertyFactory.GetUCIdentifierString(PropertyCategory.Method);
             resourcesProvider.GetResourceInterface(identifier, out resources);
 
             List<ICMProperty> result = new List<ICMProperty>();
@@ -278,12 +278,12 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver {
             var washMode = CreatePossibleValuesWashMode();
             // Wash mode defaults to rinsing before and after aspiration, and its range runs from
             // no rinsing to that mode, so the RinseMode values must stay in that numeric order.
-            result.Add(_default.CreateIntCmProperty(DDKNameWashMode, (int)RinseMode.BeforeAndAfterAspiration,
-                (int)RinseMode.NoRinsing, (int)RinseMode.BeforeAndAfterAspiration,
-                string.Empty, washMode, PropertyCategory.Key, true, true, PropertyOption.None, string.Empty));
+            result.Add(_default.CreateIntCmProperty(DDKNameWashMode, (int)RinseMode.BeforeAfterAspiration,
+                (int)RinseMode.NoRinsing, (int)RinseMode.BeforeAfterAspiration,
+                string.Empty, washMode, PropertyCategory.Method, true, true, PropertyOption.None, string.Empty));
 
             var onTimeInj = _default.CreateBoolCmProperty(resourcesProvider, DDKNameOnTimeInj, UCNameOnTimeInj,
-                "Off", "On", PropertyCategory.Key, true);
+                "Off", "On", PropertyCategory.Method, true);
             // A null result means the default factory could not build the property, and it is
             // simply left out.
             if (onTimeInj != null) {
@@ -412,7 +412,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver {
             }
 
             IUCResources resources = null;
-            string identifier = CustomPropertyFactory.GetUCIdentifierString(PropertyCategory.Temperature);
+            string identifier = CustomPropertyFactory.GetUCIdentifierString(PropertyCategory.Config);
             resourcesProvider.GetResourceInterface(this.GetModuleID().GetDeviceOrder(), identifier, out resources);
             // 特定のトレイのみ操作できないものに対する対応のため、温度調整可能モデルかを判定する
             bool isSpecialModel = false;
@@ -500,7 +500,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver {
         /// </summary>
         private ICMProperty CreateCmTemperatureValue(string ddkName, string statusNode) {
             IDoubleProperty ddkProperty = _default.CreateDoubleProperty(ddkName, MinTemperatureValue,
-                DecimalPointTemperatureValue, MinTemperatureValue, MaxTemperatureValue, Resources.UnitDegree, null, false);
+                DecimalPointTemperatureValue, MinTemperatureValue, MaxTemperatureValue, Properties.Resources.UnitDegree, null, false);
             if (ddkProperty == null) {
                 return null;
             }
@@ -563,7 +563,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver {
             items["No_rinsing"] = (int)RinseMode.NoRinsing;
             items["Before_aspiration"] = (int)RinseMode.BeforeAspiration;
             items["After_aspiration"] = (int)RinseMode.AfterAspiration;
-            items["Before_and_after_aspiration"] = (int)RinseMode.BeforeAndAfterAspiration;
+            items["Before_and_after_aspiration"] = (int)RinseMode.BeforeAfterAspiration;
 
             return items;
         }

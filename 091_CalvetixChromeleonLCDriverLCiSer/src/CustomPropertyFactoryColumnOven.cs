@@ -78,7 +78,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
         private static readonly List<CustomPropertyFactory.CmCustomPropertyData> SetableMethodPropertyList = new List<CustomPropertyFactory.CmCustomPropertyData>
         {
             //オーブン温度設定値
-            new CustomPropertyFactory.CmCustomPropertyData(UCNameTemperature, new DDKProperties.DoDirectControlTempUpdator(UCNameTemperature, UCNameOvenOn, UCNameTemperature, UCNameOvenOn, false)),
+            new CustomPropertyFactory.CmCustomPropertyData(UCNameTemperature, new CBM20A.Property.DDKProperties.DoDirectControlTempUpdator(UCNameTemperature, UCNameOvenOn, UCNameTemperature, UCNameOvenOn, false)),
             //温度上限値
             new CustomPropertyFactory.CmCustomPropertyData("MaximumTemperatureLimit"),
         };
@@ -102,7 +102,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
         private static readonly List<CustomPropertyFactory.CmCustomPropertyData> SetableOfffsetMethodPropertyList = new List<CustomPropertyFactory.CmCustomPropertyData>
         {
             //バルブ位置
-            new CustomPropertyFactory.CmCustomPropertyData(UCNameValvePosition, "Valve_Position", DDKProperties.DoDirectControlData.EnumSetPropertyType.OffsetOne),
+            new CustomPropertyFactory.CmCustomPropertyData(UCNameValvePosition, "Valve_Position", CBM20A.Property.DDKProperties.DoDirectControlData.EnumSetPropertyType.OffsetOne),
         };
         #endregion
 
@@ -113,7 +113,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
 
         private UCCreator _creator;
 
-        private DDKProperties.IDoDirectControlUpdator _temperatureUpdator = null;
+        private CBM20A.Property.DDKProperties.IDoDirectControlUpdator _temperatureUpdator = null;
 
         private CustomPropertyFactory.ModelType _modelType;
         
@@ -225,7 +225,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
         public ICMProperty CreateCmCustomProperty(IPropertyUpdator updator, CMDriver.PropertyCategory category, string ddkFullKey,
             string ucKey, IProperty property, DriverLogger logger, PropertyOption option = PropertyOption.None)
         {
-            DDKProperties.IDoDirectControlUpdator action;
+            CBM20A.Property.DDKProperties.IDoDirectControlUpdator action;
             // The three lists are checked in this order, and the first list containing the key
             // decides the set-property type. The possible types are Normal, OffsetOne or Boolean.
             // A key placed in more than one list only ever takes the first match.
@@ -240,19 +240,19 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
                     _temperatureUpdator = action;
                 }
 
-                return _default.CreateCmSetProperty(category, ddkFullKey, ucKey, property, action, logger, false, option, DDKProperties.DoDirectControlData.EnumSetPropertyType.Normal);
+                return _default.CreateCmSetProperty(category, ddkFullKey, ucKey, property, action, logger, false, option, CBM20A.Property.DDKProperties.DoDirectControlData.EnumSetPropertyType.Normal);
             }
             
             if(CustomPropertyFactory.EnableSetProperty(category, ucKey, SetableOfffsetMethodPropertyList, out action))
             {
                 return _default.CreateCmSetProperty(category, ddkFullKey, ucKey,
-                    property, action, logger, false, option, DDKProperties.DoDirectControlData.EnumSetPropertyType.OffsetOne);
+                    property, action, logger, false, option, CBM20A.Property.DDKProperties.DoDirectControlData.EnumSetPropertyType.OffsetOne);
             }
             
             if(CustomPropertyFactory.EnableSetProperty(category, ucKey, SetableBooleanMethodPropertyList, out action))
             {
                 return _default.CreateCmSetProperty(category, ddkFullKey, ucKey,
-                    property, action, logger, false, option, DDKProperties.DoDirectControlData.EnumSetPropertyType.Boolean);
+                    property, action, logger, false, option, CBM20A.Property.DDKProperties.DoDirectControlData.EnumSetPropertyType.Boolean);
             }
             
             return _default.CreateCmCustomProperty(updator, category, ddkFullKey, ucKey, property, logger, option);
@@ -415,7 +415,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             if (null == ddkProperty) return null;
 
             // 表示用には回数を取得する
-            return new DDKProperties.CMParseXmlProperty(_default.DeviceControl, ddkName, "Valve_Rotations", ddkProperty, _logger);
+            return new CBM20A.Property.DDKProperties.CMParseXmlProperty(_default.DeviceControl, ddkName, "Valve_Rotations", ddkProperty, _logger);
         }
         
         /// <summary>
@@ -468,22 +468,22 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
         {
             // ON/OFFのラベルを示すディクショナリを準備する
             var temCtr = new Dictionary<bool, string> {
-                { false, DDKProperties.DoDirectControlData.CreateSysconCommandID(DDKProperties.DoDirectControlData.EnumSysconCommand.OvenOff)},
-                { true, DDKProperties.DoDirectControlData.CreateSysconCommandID(DDKProperties.DoDirectControlData.EnumSysconCommand.OvenOn)}
+                { false, CBM20A.Property.DDKProperties.DoDirectControlData.CreateSysconCommandID(CBM20A.Property.DDKProperties.DoDirectControlData.EnumSysconCommand.OvenOff)},
+                { true, CBM20A.Property.DDKProperties.DoDirectControlData.CreateSysconCommandID(CBM20A.Property.DDKProperties.DoDirectControlData.EnumSysconCommand.OvenOn)}
             };
             
             IIntProperty ddkProperty = _default.CreateBoolProperty(DDKNameOvenOn, CMDriver.Properties.Resources.DefaultFalseLabel, CMDriver.Properties.Resources.DefaultTrueLabel, true);
             ddkProperty.Writeable = true;
                 
             // IDirectControlActionの生成
-            var action = new DDKProperties.DoDirectControlOvenOnAction(temCtr, DDKNameOvenOn, _default.DeviceControl, _logger, _temperatureUpdator as DDKProperties.IDoDirectControlRecentValueAcquirable);
+            var action = new CBM20A.Property.DDKProperties.DoDirectControlOvenOnAction(temCtr, DDKNameOvenOn, _default.DeviceControl, _logger, _temperatureUpdator as CBM20A.Property.DDKProperties.IDoDirectControlRecentDoubleValueAcquirable);
             // This action checks the value written to the on/off property before the command is
             // sent.
-            var verify = new DDKProperties.PreflightDoDirectControlAction(_default.DeviceControl, _logger, false);
+            var verify = new CBM20A.Property.DDKProperties.PreflightDoDirectControlAction(_default.DeviceControl, _logger, false);
 
             // 駆動プロパティの生成
             string ddkValue = temCtr[false];
-            return new DDKProperties.DoDirectControlProperty(DDKNameOvenOn, ddkProperty, ddkValue, _default.DeviceControl, action, verify, new DDKProperties.DoDirectControlUpdator("OvenOn","",DDKProperties.DoDirectControlData.EnumSetPropertyType.Normal, false), _logger, PropertyCategory.Method);
+            return new CBM20A.Property.DDKProperties.DoDirectControlProperty(DDKNameOvenOn, ddkProperty, ddkValue, _default.DeviceControl, action, verify, new CBM20A.Property.DDKProperties.DoDirectControlUpdator("OvenOn","",CBM20A.Property.DDKProperties.DoDirectControlData.EnumSetPropertyType.Normal, false), _logger, PropertyCategory.Method);
         }
 
     }

@@ -8,6 +8,7 @@ using Calvetix.ChromeleonLCDriver.DeviceControl;
 using Calvetix.ChromeleonLCDriver.Infrastructure;
 using Calvetix.ChromeleonLCDriver.LCiCustomConverters;
 using Calvetix.ChromeleonLCDriver.LCiSeries.Driver.DDKProperties;
+using Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties;
 using Calvetix.ChromeleonLCDriver.LCiSeries.Driver.Properties;
 using Calvetix.UniversalControl.ConfigInterfaces;
 using Calvetix.UniversalControl.ControlInterfaces;
@@ -418,10 +419,10 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             bool isNamedValueOnly;
             Dictionary<string, int> possibleValues = CreateFLDetectorResponsePossibleValues(out min, out max, out init, out isNamedValueOnly);
 
-            IIntProperty property = _default.CreateIntProperty("Response", init, min, max, Resources.UnitSec, possibleValues, isNamedValueOnly);
+            IIntProperty property = _default.CreateIntProperty("Response", init, min, max, Properties.Resources.UnitSec, possibleValues, isNamedValueOnly);
             // The response is not marked Writeable here, unlike gain and sensitivity. Its unit is
             // seconds.
-            return _default.CreateCmSetProperty(PropertyCategory.Method, "Response", "Response", property, new DoDirectControlUpdator("Response", String.Empty, DoDirectControlData.EnumSetPropertyType.Normal, false), _logger);
+            return _default.CreateCmSetProperty(PropertyCategory.Method, "Response", "Response", property, new DoDirectControlUpdator("Response", String.Empty, DoDirectControlData.EnumSetPropertyType.Normal, false), _logger, false, PropertyOption.None);
         }
 
         private static Dictionary<string, int> CreateFLDetectorResponsePossibleValues(out int min, out int max, out int init, out bool isNamedValueOnly)
@@ -466,7 +467,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             // valid.
             IIntProperty property = _default.CreateIntProperty(DDKNameGain, 2, 1, 3, string.Empty, possibleValues, true);
             property.Writeable = true;
-            return _default.CreateCmSetProperty(PropertyCategory.Method, DDKNameGain, UCNameGain, property, new DoDirectControlUpdator(UCNameGain, String.Empty, DoDirectControlData.EnumSetPropertyType.Normal, false), _logger);
+            return _default.CreateCmSetProperty(PropertyCategory.Method, DDKNameGain, UCNameGain, property, new DoDirectControlUpdator(UCNameGain, String.Empty, DoDirectControlData.EnumSetPropertyType.Normal, false), _logger, false, PropertyOption.None);
         }
 
         private static Dictionary<string, int> CreateFLDetectorGainPossibleValues()
@@ -490,7 +491,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             // The default 2 selects Medium. Codes run from 1 (High) to 3 (Low).
             IIntProperty property = _default.CreateIntProperty(DDKNameSensitivity, 2, 1, 3, string.Empty, possibleValues, true);
             property.Writeable = true;
-            return _default.CreateCmSetProperty(PropertyCategory.Method, DDKNameSensitivity, UCNameSensitivity, property, new DoDirectControlUpdator(UCNameSensitivity, String.Empty, DoDirectControlData.EnumSetPropertyType.Normal, false), _logger);
+            return _default.CreateCmSetProperty(PropertyCategory.Method, DDKNameSensitivity, UCNameSensitivity, property, new DoDirectControlUpdator(UCNameSensitivity, String.Empty, DoDirectControlData.EnumSetPropertyType.Normal, false), _logger, false, PropertyOption.None);
         }
 
         private static Dictionary<string, int> CreateFLDetectorSensitivityPossibleValues()
@@ -561,7 +562,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
 
             IIntProperty property = _default.CreateIntProperty(DDKNameLamp, init, min, max, String.Empty, possibleValues, true);
             property.Writeable = true;
-            return _default.CreateCmSetProperty(PropertyCategory.Method, DDKNameLamp, UCNameLamp, property, new DoDirectControlUpdator(UCNameLamp, String.Empty, DoDirectControlData.EnumSetPropertyType.Normal, false), _logger);
+            return _default.CreateCmSetProperty(PropertyCategory.Method, DDKNameLamp, UCNameLamp, property, new DoDirectControlUpdator(UCNameLamp, String.Empty, DoDirectControlData.EnumSetPropertyType.Normal, false), _logger, false, PropertyOption.None);
         }
 
         private Dictionary<string, int> CreateFLDetectorLampPossibleValues(IUCResources resources, out int min, out int max, out int init)

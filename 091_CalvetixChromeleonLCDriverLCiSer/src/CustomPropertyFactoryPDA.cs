@@ -15,6 +15,7 @@ using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.UnifiedControlInterfaces;
 using Calvetix.ChromeleonLCDriver.LCiSeries.Driver.Properties;
 using Calvetix.ChromeleonLCDriver.LCiSeries.Driver.DDKProperties;
+using Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties;
 
 namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
 {
@@ -196,7 +197,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
                 return new List<ICMProperty>();
             }
             IUCResources ucResources = null;
-            string identifier = CustomPropertyFactory.GetUCIdentifierString(PropertyCategory.MethodInstrument);
+            string identifier = CustomPropertyFactory.GetUCIdentifierString(PropertyCategory.Method);
             // ucResources stays null if no resource interface is returned for the MethodInstrument
             // identifier, and it is passed to CreateDetectorPolarity as it is.
             resourcesProvider.GetResourceInterface(identifier, out ucResources);
@@ -323,7 +324,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             bool isNamedValueOnly = false;
 
             Dictionary<string, int> possibleValues = CreatePDADetectorResponsePossibleValues(out min, out max, out init, out isNamedValueOnly);
-            return this._default.CreateDetectorResponse(min, max, init, Resources.UnitMs, possibleValues, isNamedValueOnly);
+            return this._default.CreateDetectorResponse(min, max, init, Properties.Resources.UnitMs, possibleValues, isNamedValueOnly);
         }
 
         /// <summary>
@@ -460,15 +461,15 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             // The temperature action reads the recent value through _temperatureUpdator, which is
             // assigned only when CreateCmCustomProperty has handled the "CellTemperature" key. If
             // this runs first, the field is still null, and the cast also yields null when the
-            // stored updator does not implement IDoDirectControlRecentValueAcquirable.
-            DoDirectControlAction action = new DoDirectControlPDATempCtrlAction(possibleValue, DDKNameTempCtrl, this._default.DeviceControl, this._logger, this._temperatureUpdator as IDoDirectControlRecentValueAcquirable);
+            // stored updator does not implement IDoDirectControlRecentDoubleValueAcquirable.
+            ISetPropertyAction action = new DoDirectControlPDATempCtrlAction(possibleValue, DDKNameTempCtrl, this._default.DeviceControl, this._logger, this._temperatureUpdator as IDoDirectControlRecentDoubleValueAcquirable);
             PreflightDoDirectControlAction preAction = new PreflightDoDirectControlAction(this._default.DeviceControl, this._logger, false);
             // The title starts at the False label. Changing the order of the dictionary does not
             // affect it.
             string title = possibleValue[false];    // 温調タイトルは、明示的な OFF (="Off") で初期化
             IDoDirectControlUpdator ductdcr = new DoDirectControlUpdator(UCNameTempCtrl, "", DoDirectControlData.EnumSetPropertyType.Normal, false);
 
-            return new DoDirectControlProperty(DDKNameTempCtrl, prop, title, this._default.DeviceControl, action, preAction, ductdcr, this._logger, PropertyCategory.MethodInstrument);
+            return new DoDirectControlProperty(DDKNameTempCtrl, prop, title, this._default.DeviceControl, action, preAction, ductdcr, this._logger, PropertyCategory.Method);
         }
 
         #endregion

@@ -10,11 +10,12 @@ using Calvetix.ChromeleonLCDriver.DeviceControl;
 using Calvetix.ChromeleonLCDriver.CMDriver;
 using Calvetix.ChromeleonLCDriver.CMDriver.Properties;
 using Calvetix.ChromeleonLCDriver.DataConverter;
-using Calvetix.ChromeleonLCDriver.DataConverter.MethodSetPropertyRampAddableConverters;
-using Calvetix.ChromeleonLCDriver.DataConverter.RampAddableConverters;
 using Calvetix.ChromeleonLCDriver.DataValidator;
 using Calvetix.ChromeleonLCDriver.LCiCustomConverters;
 using Calvetix.ChromeleonLCDriver.LCiSeries.Driver.DDKProperties;
+using Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties;
+using CMSystemStatusProperty = Calvetix.ChromeleonLCDriver.LCiSeries.Driver.DDKProperties.CMSystemStatusProperty;
+using CMPercentAProperty = Calvetix.ChromeleonLCDriver.LCiSeries.Driver.DDKProperties.CMPercentAProperty;
 
 using Calvetix.UniversalControl.UnifiedControlInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
@@ -790,7 +791,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
         {
             string id = string.Format(DDKNameRemainingMobilePhase, portName);
             // Remaining solvent is a percentage from 0 to 100 with no decimals, starting at 0.
-            IDoubleProperty property = _default.CreateDoubleProperty(id, 0, 0, 0.0, 100.0, "%");
+            IDoubleProperty property = _default.CreateDoubleProperty(id, 0, 0, 0.0, 100.0, "%", null);
 
             return new CMSolventRemainingProperty(_default.DeviceControl, id, portName, property, _logger);
         }
@@ -810,7 +811,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             CreatePressureValueDescription(statusProvider, out min, out max, out decimalPoint, out unit);
 
             // The lower limit also serves as the initial value.
-            IDoubleProperty property = _default.CreateDoubleProperty(DDKNamePressureValue, min, decimalPoint, min, max, unit);
+            IDoubleProperty property = _default.CreateDoubleProperty(DDKNamePressureValue, min, decimalPoint, min, max, unit, null);
             if ( null == property )
             {
                 return null;
@@ -872,7 +873,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
 
             IDoubleProperty equatedProperty = handler.FlowValueProperty;
             ICMProperty flowValue = _default.CreateCmRampProperty(
-                        PropertyCategory.Current, "Flow.Value", "Flow", equatedProperty, null, _logger);
+                        PropertyCategory.Method, "Flow.Value", "Flow", equatedProperty, null, _logger);
             if ( flowValue != null )
             {
                 results.Add(flowValue);
@@ -1113,7 +1114,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             // maps directly to these two commands.
             possibleValues[false] = DoDirectControlData.CreateSysconCommandID(DoDirectControlData.EnumSysconCommand.PumpOff);
             possibleValues[true] = DoDirectControlData.CreateSysconCommandID(DoDirectControlData.EnumSysconCommand.PumpOn);
-            return _default.CreateCmBoolPropertyWithDirectCommand(DDKNameMotor, possibleValues, Resources.DefaultFalseLabel, Resources.DefaultTrueLabel, true, new DoDirectControlUpdator("PumpOn", "", DoDirectControlData.EnumSetPropertyType.Normal, false), true);
+            return _default.CreateCmBoolPropertyWithDirectCommand(DDKNameMotor, possibleValues, Properties.Resources.DefaultFalseLabel, Properties.Resources.DefaultTrueLabel, true, new DoDirectControlUpdator("PumpOn", "", DoDirectControlData.EnumSetPropertyType.Normal, false), true);
         }
 
         #endregion カスタムプロパティ生成ヘルパー用のStaticメソッド

@@ -9,6 +9,7 @@ using Calvetix.ChromeleonLCDriver.CMDriver;
 using Calvetix.ChromeleonLCDriver.DeviceControl;
 using Calvetix.ChromeleonLCDriver.Infrastructure;
 using Calvetix.ChromeleonLCDriver.LCiSeries.Driver.DDKProperties;
+using Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties;
 using Calvetix.UniversalControl.ConfigInterfaces;
 using Calvetix.UniversalControl.ControlInterfaces;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;

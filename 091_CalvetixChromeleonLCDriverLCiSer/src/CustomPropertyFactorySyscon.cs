@@ -4,6 +4,8 @@ using Dionex.Chromeleon.DDK;
 using Dionex.Chromeleon.Symbols;
 using Calvetix.ChromeleonLCDriver.Infrastructure;
 using Calvetix.ChromeleonLCDriver.LCiSeries.Driver.DDKProperties;
+using Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties;
+using CMSystemStatusProperty = Calvetix.ChromeleonLCDriver.LCiSeries.Driver.DDKProperties.CMSystemStatusProperty;
 using DEV = Calvetix.ChromeleonLCDriver.DeviceControl;
 using INS = Calvetix.ChromeleonLCDriver.AbstructInstrument;
 using CM = Calvetix.ChromeleonLCDriver.CMDriver;
@@ -170,13 +172,13 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
 
             //IPAddress
             IStringProperty ipAddress = _default.CreateStringProperty(DDKNameIPAddress, connectionInfo.Address.Length, connectionInfo.Address);
-            CM.PropertyType propType = new CM.PropertyType(CM.PropertyCategory.Configuration);
+            CM.PropertyType propType = new CM.PropertyType(CM.PropertyCategory.Config, CM.PropertyOption.None);
 
             CM.ICMProperty cxIPAddress = new CM.CMMethodProperty(ipAddress.Name, ipAddress , "", _logger);
             list.Add(cxIPAddress);
 
             // Chromelon 7 Wait for remote start
-            CM.ICMProperty cxWaitForRemoteStart = _default.CreateBoolCmProperty(DDKNameWaitForRemoteStart, Properties.Resources.DefaultWaitSignalStateFalse, Properties.Resources.DefaultWaitSignalStateTrue, false, CM.PropertyCategory.Configuration, false, CM.PropertyOption.None);
+            CM.ICMProperty cxWaitForRemoteStart = _default.CreateBoolCmProperty(DDKNameWaitForRemoteStart, Properties.Resources.DefaultWaitSignalStateFalse, Properties.Resources.DefaultWaitSignalStateTrue, false, CM.PropertyCategory.Config, false, CM.PropertyOption.None);
             list.Add(cxWaitForRemoteStart);
             return list;
         }
@@ -377,7 +379,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
         /// </summary>
         private bool SysconSupportedDataCollectionRate(UCResourceIF.IUCResourcesProvider resourceProvider)
         {
-            return CustomPropertyFactory.GetResourcePropertyBool(resourceProvider, CM.PropertyCategory.Configuration, UCNameADInstalled, false);
+            return CustomPropertyFactory.GetResourcePropertyBool(resourceProvider, CM.PropertyCategory.Config, UCNameADInstalled, false);
         }
 
         /// <summary>
@@ -397,7 +399,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             //Required Chromeleon7 Writable property in order to be supported Method Wizard at least Chromeleon7.1
             DataCollectionRate.Writeable = true;
 
-            CM.PropertyType propType = new CM.PropertyType(CM.PropertyCategory.Optional);
+            CM.PropertyType propType = new CM.PropertyType(CM.PropertyCategory.Method, CM.PropertyOption.None);
             // The property is tied to the SamplingPeriod control name, which IsCustomProperty also
             // claims as custom.
             return new CM.CMMethodProperty(ddkID, DataCollectionRate, UCNameSamplingPeriod,  _logger);
@@ -417,7 +419,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             possibelValue["4"] = 4;
 
             // Pump purge accepts only the whole values 0 to 4, with a default of 0.
-            return _default.CreateIntCmProperty(DDKNamePumpPurge, 0, 0, 4, string.Empty, possibelValue, CM.PropertyCategory.Optional, true, true);
+            return _default.CreateIntCmProperty(DDKNamePumpPurge, 0, 0, 4, string.Empty, possibelValue, CM.PropertyCategory.Method, true, true);
         }
 
         private List<CM.ICMProperty> CreateStatusProperties(UCResourceIF.IUCResources resources)
@@ -541,7 +543,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
 
             if (CM.SystemCheck.CMSystemCheckControlData.SetSoftwareInformation(_default.DeviceControl, info, _logger) == false)
             {
-                _logger.LogMessage(EAuditLevel.WARNING, "Fail to set software information for system check.");
+                _logger.LogMessage(EAuditLevel.Warning, "Fail to set software information for system check.");
             }
         }
 

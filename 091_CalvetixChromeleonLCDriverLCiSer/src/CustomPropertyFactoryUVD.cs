@@ -5,19 +5,17 @@ using Dionex.Chromeleon.DDK.Command;
 using Dionex.Chromeleon.Symbols;
 using Calvetix.ChromeleonLCDriver.CMDriver;
 using Calvetix.ChromeleonLCDriver.DataConverter;
-using Calvetix.ChromeleonLCDriver.DataConverter.Interfaces;
 using Calvetix.ChromeleonLCDriver.Infrastructure;
 using Calvetix.ChromeleonLCDriver.DeviceControl;
 using Calvetix.ChromeleonLCDriver.AbstructInstrument;
 using Calvetix.ChromeleonLCDriver.LCiSeries.Driver.DDKProperties;
+using Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties;
 using Calvetix.ChromeleonLCDriver.LCiSeries.Driver.Properties;
-using Calvetix.ChromeleonLCDriver.LCiSeries.Driver.RealtimeConverter;
 using Calvetix.UniversalControl.ConfigInterfaces;
 using Calvetix.UniversalControl.ControlInterfaces;
 using Calvetix.UniversalControl.ProcessInterfaces;
 using Calvetix.UniversalControl.UnifiedControlInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
-using Calvetix.UniversalControl.ControlInterfaces.ChannelInfo;
 using Calvetix.ChromeleonLCDriver.LCiSeries.Configuration;
 
 namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
@@ -198,7 +196,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
                 return new List<ICMProperty>();
             }
             IUCResources processResource = null;
-            string identifier = CustomPropertyFactory.GetUCIdentifierString(PropertyCategory.method);
+            string identifier = CustomPropertyFactory.GetUCIdentifierString(PropertyCategory.Method);
             // The resource lookup result is not checked here. processResource goes on to the
             // polarity property exactly as the provider returns it.
             resourceProvider.GetResourceInterface(identifier, out processResource);
@@ -281,7 +279,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             new CustomPropertyFactory.CmCustomPropertyData("Wavelength2"),
             new CustomPropertyFactory.CmCustomPropertyData("CellTemperature", new DoDirectControlUpdator(
                 "CellTemperature", "UseTemperatureControl",
-                Calvetix.ChromeleonLCDriver.LCiSeries.Driver.DDKProperties.DoDirectControlData.EnumSetPropertyType.Normal, true)),
+                Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties.DoDirectControlData.EnumSetPropertyType.Normal, true)),
             new CustomPropertyFactory.CmCustomPropertyData("WavelengthMode"),
         };
 
@@ -317,7 +315,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             // 10 and maximum of 1000 must stay in step with the possible-values table.
             var dataCollectionRate = _default.CreateIntProperty(ddkID, 1000, 10, 1000, string.Empty, possibleValues, true);
             dataCollectionRate.Writeable = true;
-            PropertyType propertyType = new PropertyType(PropertyCategory.method, PropertyOption.None);
+            PropertyType propertyType = new PropertyType(PropertyCategory.Method, PropertyOption.None);
             return new CMMethodProperty(dataCollectionRate.Name, dataCollectionRate, string.Empty, _logger);
         }
 
@@ -330,7 +328,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             var possibleValueForResponseTime = CreateUVDetectorResponsePossibleValues(out minResponse, out maxResponse, out initValue, out isNamedValueOnly);
 
             return _default.CreateDetectorResponse(minResponse, maxResponse, initValue,
-                Resources.UnitSec, possibleValueForResponseTime, isNamedValueOnly);
+                Properties.Resources.UnitSec, possibleValueForResponseTime, isNamedValueOnly);
         }
 
         /// <summary>
@@ -341,7 +339,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
         private ICMProperty CreateWavelengthMode()
         {
             var updator = new DoDirectControlUpdator(UCNameWavelengthMode, string.Empty,
-                Calvetix.ChromeleonLCDriver.LCiSeries.Driver.DDKProperties.DoDirectControlData.EnumSetPropertyType.Normal, false);
+                Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties.DoDirectControlData.EnumSetPropertyType.Normal, false);
 
             Dictionary<string, int> wavelengthModePossibleValues = new Dictionary<string, int>();
             wavelengthModePossibleValues["Single"] = 1;
@@ -349,7 +347,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             var wavelengthMode = _default.CreateIntProperty(DDKNameWavelengthMode, 1, 1, 2, string.Empty, wavelengthModePossibleValues, true);
             wavelengthMode.Writeable = true;
             return _default.CreateCmSetProperty(
-                PropertyCategory.method, DDKNameWavelengthMode, UCNameWavelengthMode, wavelengthMode, updator, _logger,
+                PropertyCategory.Method, DDKNameWavelengthMode, UCNameWavelengthMode, wavelengthMode, updator, _logger,
                 false, PropertyOption.None, DoDirectControlData.EnumSetPropertyType.Normal);
         }
 
@@ -392,7 +390,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             possibleValues["Drain"] = 1;
             return _default.CreateIntCmProperty(
                 DDKNameWaste, 0, 0, 1, string.Empty, possibleValues,
-                PropertyCategory.method, true, true, PropertyOption.None, string.Empty);
+                PropertyCategory.Method, true, true, PropertyOption.None, string.Empty);
         }
 
         private ICMProperty CreateAuxRange(int channel)
@@ -411,7 +409,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             possibleValues["4p00"] = 4;
             return _default.CreateIntCmProperty(
                 driverName, 2, 1, 6, "AU/V", possibleValues,
-                PropertyCategory.method, true, true, PropertyOption.None, factoryName);
+                PropertyCategory.Method, true, true, PropertyOption.None, factoryName);
         }
 
         #endregion Creating methods

@@ -44,15 +44,15 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             switch (_position)
             {
                 case "1":
-                    return RackPositionID.L;
+                    return RackPositionID.iSeries_RackL;
                 case "2":
-                    return (_columnMajor ? RackPositionID.L : RackPositionID.R);
+                    return (_columnMajor ? RackPositionID.iSeries_RackL : RackPositionID.iSeries_RackR);
                 case "3":
-                    return (_columnMajor ? RackPositionID.R : RackPositionID.L);
+                    return (_columnMajor ? RackPositionID.iSeries_RackR : RackPositionID.iSeries_RackL);
                 case "4":
-                    return RackPositionID.R;
+                    return RackPositionID.iSeries_RackR;
                 default:
-                    return RackPositionID.L;
+                    return RackPositionID.iSeries_RackL;
             }
             
         }

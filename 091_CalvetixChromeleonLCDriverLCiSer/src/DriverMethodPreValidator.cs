@@ -98,7 +98,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             // than time-program-only, or when its DDK key is listed for this unit in
             // _timeProgramOnlyPropertyDDkKeys. So a non-time-program-only property is flagged, and
             // listed keys are flagged regardless of category.
-            foreach (var oneInvalidStep in propertyAssignmentSteps.Where(one => cmProeprties.Exists(oneProperty => oneProperty.Symbol == one.Property)).Where(one => cmProeprties.First(oneProperty => oneProperty.Symbol == one.Property).PropertyType.Category != PropertyCategory.TimeProgramOnlyProperties || (this._timeProgramOnlyPropertyDDkKeys.ContainsKey(deviceSettings.UnitID) && this._timeProgramOnlyPropertyDDkKeys[deviceSettings.UnitID].Contains(cmProeprties.First(oneProperty => oneProperty.Symbol == one.Property).DDKKey))))
+            foreach (var oneInvalidStep in propertyAssignmentSteps.Where(one => cmProeprties.Exists(oneProperty => oneProperty.Symbol == one.Property)).Where(one => cmProeprties.First(oneProperty => oneProperty.Symbol == one.Property).PropertyType.Category != PropertyCategory.Method || (this._timeProgramOnlyPropertyDDkKeys.ContainsKey(deviceSettings.UnitID) && this._timeProgramOnlyPropertyDDkKeys[deviceSettings.UnitID].Contains(cmProeprties.First(oneProperty => oneProperty.Symbol == one.Property).DDKKey))))
             {
                 ICMProperty oneProperty = cmProeprties.FirstOrDefault(one => one.Symbol == oneInvalidStep.Property);
                 ValidateResult invalidStep = null;

@@ -138,7 +138,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             IUCKeyValue rackOrderKeyValue;
 
             // When RackOrder cannot be read the converter keeps its column-major default.
-            if (resources.GetResourceProperty("RackOrder", out rackOrderKeyValue).ResourceResult != EResourceResult.Success)
+            if (resources.GetResourceProperty("RackOrder", out rackOrderKeyValue).ResourceResult != EResourceResult.OK)
             {
                 return new VialPositionConverter(deviceSettings);
             }
@@ -171,7 +171,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
 
             // get max inj vol
             IUCKeyValue maxInjVol;
-            if (resources.GetResourceProperty("MaximumInjectionVolume", out maxInjVol).ResourceResult != EResourceResult.Success)
+            if (resources.GetResourceProperty("MaximumInjectionVolume", out maxInjVol).ResourceResult != EResourceResult.OK)
             {
                 return 2000;
             }

@@ -57,14 +57,14 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
                                         , new DefaultCMDeviceFactory("CmDriver2", MODULEID_CONTROLLER
                                                                         , new ConverterValidatorFactory()
                                                                         , new PropertyFactory("iSeries", new DefaultPropertyUpdator(), new EnumValueTableFactory(), _propertyMap)
-                                                                        , new DefaultChannelDeviceFactory(new CM68PDAChPropertyTypeFactoryCreator(new EnumValueTableFactory()), new AuxChannelPropertyNameFactory()))
+                                                                        , new DefaultChannelDeviceFactory(new CM68PDAChPropertyTypeFactoryCreator(new EnumValueTableFactory()), new AuxChannelPropertyNameFactory())
                                         , new DefaultDeviceControlFactory(@"\Calvetix\Chromeleon72Driver_iSeries", "KeyLock", new DemoResponseFactory())
                                         , new SampleEntiresFactory(new InjectHandlingInfoFactory(), string.Empty)
                                         , new InjectHandlingInfoFactory()
                                         , new TrayDescriptionFactory()
                                         , new ProcessDefaultValueCreator()
                                         , new SolventCalculator()
-                                        , new DriverMethodPreValidator()
+                                        , new DriverMethodPreValidator())
                                         , new DefaultCMControlSendService("iSeries")
                                         , "Calvetix.LCiSeries");
 
@@ -235,7 +235,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             resourceProvider.GetResourceInterface("method", out methodResource);
             IUCKeyValue defaultValues;
             var result = methodResource.GetResourceProperty(ucID, out defaultValues);
-            if (result.ResourceResult != EResourceResult.Success)
+            if (result.ResourceResult != EResourceResult.OK)
             {
                 return null;
             }

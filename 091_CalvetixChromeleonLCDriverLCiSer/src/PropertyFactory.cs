@@ -21,6 +21,8 @@ using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 
 using Calvetix.UniversalControl.UnifiedControlInterfaces;
 using Calvetix.ChromeleonLCDriver.LCiSeries.Driver.DDKProperties;
+using Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties;
+using CMSystemStatusProperty = Calvetix.ChromeleonLCDriver.LCiSeries.Driver.DDKProperties.CMSystemStatusProperty;
 
 namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
 {
@@ -655,8 +657,8 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
                 // A bool is shown as an int, 0 or 1, with the false and true labels, so only those
                 // two values can be chosen.
                 ITypeInt intValue = ddk.CreateInt(0, 1);
-                intValue.AddNamedValue(Resources.DefaultFalseLabel, 0);
-                intValue.AddNamedValue(Resources.DefaultTrueLabel, 1);
+                intValue.AddNamedValue(Properties.Resources.DefaultFalseLabel, 0);
+                intValue.AddNamedValue(Properties.Resources.DefaultTrueLabel, 1);
                 intValue.NamedValuesOnly = true;
 
                 int intInit = (bool)identification.GetCurrentValue(false) ? 1 : 0;

@@ -114,8 +114,8 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
 
                 UniversalControl.ResourceInterfaces.IUCResources config;
                 UniversalControl.ResourceInterfaces.IUCResources method;
-                provider.GetResourceInterface(DataHelper.UCImplementation.UCResourceIdentifierExt.ToStringExt(DataHelper.UCImplementation.UCResourceIdentifier.config), out config);
-                provider.GetResourceInterface(DataHelper.UCImplementation.UCResourceIdentifierExt.ToStringExt(DataHelper.UCImplementation.UCResourceIdentifier.method), out method);
+                provider.GetResourceInterface(DataHelper.UCImplementation.UCResourceIdentifierExt.ToStringExt(DataHelper.UCImplementation.UCResourceIdentifier.Config), out config);
+                provider.GetResourceInterface(DataHelper.UCImplementation.UCResourceIdentifierExt.ToStringExt(DataHelper.UCImplementation.UCResourceIdentifier.Method), out method);
 
                 // A missing method resource also ends the calculation without logging.
                 if (method == null)
@@ -181,7 +181,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
                 vol[i] = (percents[i] / 100) * totalFlow * 60;
 
                 mpsPercents[i] = string.Format("%{0}", InstrumentDomain.AlphaNumConverter.NumToAlpha(i + 1));
-                _logger.LogMessage(EAuditLevel.Info, string.Format("Approximately {0:F0} ml {1} needed (+ {2:F0} ml/h after end)",
+                _logger.LogMessage(EAuditLevel.Message, string.Format("Approximately {0:F0} ml {1} needed (+ {2:F0} ml/h after end)",
                                        requiredAmount[i], mpsPercents[i], vol[i]));
             }
         }

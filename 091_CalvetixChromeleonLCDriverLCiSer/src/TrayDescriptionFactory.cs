@@ -15,16 +15,17 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
     /// </summary>
     internal class TrayDescriptionFactory : ITrayDescriptionFactory
     {
-        // rack code to tray type
+        // rack code to tray type (the sampler's RackL_Code/RackR_Code values 81-87, see
+        // CustomPropertyFactoryAutosampler.CreatePossibleValuesRackCode)
         Dictionary<RackCode, TrayType> _rackToTrayMap = new Dictionary<RackCode, TrayType>
         {
-            { RackCode.ContainerL1_055, TrayType.SPME_12 },
-            { RackCode.ContainerL1_11, TrayType.Plate_MTP96 },
-            { RackCode.ContainerL1_20, TrayType.Container1p5ml28 },
-            { RackCode.ContainerL4_055, TrayType.Plate_DWP384 },
-            { RackCode.ContainerL4_11, TrayType.Plate_MTP384 },
-            { RackCode.ContainerL4_20, TrayType.Plate_DWP96With1mlTube },
-            { RackCode.ContainerL4_30, TrayType.Plate_DWP96 },
+            { RackCode.iSeries1ml, TrayType.Plate_1ml },
+            { RackCode.MPMTP96, TrayType.Plate_MTP96 },
+            { RackCode.MP1p5ml, TrayType.Plate_1p5ml },
+            { RackCode.MPDWP384, TrayType.Plate_DWP384 },
+            { RackCode.MPMTP384, TrayType.Plate_MTP384 },
+            { RackCode.iSeries4ml, TrayType.Plate_4ml },
+            { RackCode.MPDWP96, TrayType.Plate_DWP96 },
         };
 
         #region ITrayDescriptionFactory メンバ
@@ -49,8 +50,8 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
 
             bool isAuto = rackSetting.RackSetting.EnableAutoDetection;
 
-            string rackLType = rackSetting.RackSetting.RackTypeMap[RackPositionID.rackL];
-            string rackRType = rackSetting.RackSetting.RackTypeMap[RackPositionID.rackR];
+            string rackLType = rackSetting.RackSetting.RackTypeMap[RackPositionID.iSeries_RackL];
+            string rackRType = rackSetting.RackSetting.RackTypeMap[RackPositionID.iSeries_RackR];
 
             MTPOrderType order = rackSetting.RackSetting.MTPOrder;
 
@@ -77,7 +78,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
                     return string.Empty;
                 }
 
-                order = MTPOrderType.Vertical;
+                order = MTPOrderType.ColumnMajor;
             }
 
             // get rack order
@@ -136,10 +137,9 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
 
             if (trayType == TrayType.Plate_MTP384.ToString()
                 || trayType == TrayType.Plate_DWP384.ToString()
-                || trayType == TrayType.Plate_DWP96.ToString()
-                || trayType == TrayType.Plate_DWP96With1mlTube.ToString())
+                || trayType == TrayType.Plate_DWP96.ToString())
             {
-                if (mtpOrder == MTPOrderType.Vertical)
+                if (mtpOrder == MTPOrderType.ColumnMajor)
                 {
                     enumType = "SawV";
                 }

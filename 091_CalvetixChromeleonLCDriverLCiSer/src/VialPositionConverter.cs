@@ -96,7 +96,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
 
                     switch (pair.Key)
                     {
-                        case RackPositionID.rackL:
+                        case RackPositionID.iSeries_RackL:
                             // Plate numbering must match the tray layout: column major puts plates
                             // 1,2 on the left rack, row major puts 1,3 there.
                             if (_columnMajor == false)
@@ -108,7 +108,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
                                 plateNumbers = new List<int>() { 1, 2 };
                             }
                             break;
-                        case RackPositionID.rackR:
+                        case RackPositionID.iSeries_RackR:
                             if (_columnMajor == false)
                             {
                                 plateNumbers = new List<int>() { 2, 4 };

@@ -6,6 +6,7 @@ using Calvetix.ChromeleonLCDriver.DataConverter;
 using Calvetix.ChromeleonLCDriver.DataValidator;
 using Calvetix.ChromeleonLCDriver.LCiCustomValidators;
 using Calvetix.ChromeleonLCDriver.LCiCustomConverters;
+using Calvetix.ChromeleonLCDriver.LCiSeriesMethodOperator;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.ProcessInterfaces;
 using Calvetix.ChromeleonLCDriver.AbstructInstrument;
@@ -123,7 +124,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.PGMEditor
             DDKPropertyValueInternal chs = stepValueCollection.FirstOrDefault(
                                     one =>
                                     {
-                                        return one.GetID() == PropertyIDCreator.CreateDDKID(deviceInformation.GetUnitID(), deviceInformation.GetDeviceOrder(), string.Empty, "Mode");
+                                        return one.GetID() == PropertyIDCreator.CreateDDKID(deviceInformation.GetUnitID(), deviceInformation.GetDeviceOrder(), string.Empty, "Mode", false);
                                     });
             int chsmode;
             if (chs == null || !chs.GetProeprtyValueInternal().TryGetValue(out chsmode))
@@ -172,7 +173,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.PGMEditor
                 defaultInitialCollection.RemoveAll(
                     one =>
                     {
-                        return one.GetID() == PropertyIDCreator.CreateDDKID(deviceInformation.GetUnitID(), deviceInformation.GetDeviceOrder(), "Signal2", "Wavelength");
+                        return one.GetID() == PropertyIDCreator.CreateDDKID(deviceInformation.GetUnitID(), deviceInformation.GetDeviceOrder(), "Signal2", "Wavelength", false);
                     });
             }
             if (deviceInformation.GetUnitID() == "FLD")
@@ -186,12 +187,12 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.PGMEditor
                     defaultInitialCollection.RemoveAll(
                         one =>
                         {
-                            return one.GetID() == PropertyIDCreator.CreateDDKID(deviceInformation.GetUnitID(), deviceInformation.GetDeviceOrder(), "Signal"+i.ToString(), "ExWavelength");
+                            return one.GetID() == PropertyIDCreator.CreateDDKID(deviceInformation.GetUnitID(), deviceInformation.GetDeviceOrder(), "Signal"+i.ToString(), "ExWavelength", false);
                         });
                     defaultInitialCollection.RemoveAll(
                         one =>
                         {
-                            return one.GetID() == PropertyIDCreator.CreateDDKID(deviceInformation.GetUnitID(), deviceInformation.GetDeviceOrder(), "Signal" + i.ToString(), "EmWavelength");
+                            return one.GetID() == PropertyIDCreator.CreateDDKID(deviceInformation.GetUnitID(), deviceInformation.GetDeviceOrder(), "Signal" + i.ToString(), "EmWavelength", false);
                         });
                 }
                 // A Signal1 Em wavelength default of 0 is dropped when the stages give no value,
@@ -201,7 +202,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.PGMEditor
                     defaultInitialCollection.RemoveAll(
                         one =>
                         {
-                            return one.GetID() == PropertyIDCreator.CreateDDKID(deviceInformation.GetUnitID(), deviceInformation.GetDeviceOrder(), "Signal1", "EmWavelength");
+                            return one.GetID() == PropertyIDCreator.CreateDDKID(deviceInformation.GetUnitID(), deviceInformation.GetDeviceOrder(), "Signal1", "EmWavelength", false);
                         });
 
                 }
@@ -215,7 +216,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.PGMEditor
                     {
                         // Only reached for unit IDs in the temperature table, because
                         // SetDefaultTempature returns false for all others.
-                        return one.GetID() == PropertyIDCreator.CreateDDKID(deviceInformation.GetUnitID(), deviceInformation.GetDeviceOrder(), string.Empty, _temperaturePropertyList[deviceInformation.GetUnitID()]);
+                        return one.GetID() == PropertyIDCreator.CreateDDKID(deviceInformation.GetUnitID(), deviceInformation.GetDeviceOrder(), string.Empty, _temperaturePropertyList[deviceInformation.GetUnitID()], false);
                     });
             }
             return _defaultfactory.FillByDefault(allVales, defaultInitialCollection);
@@ -230,12 +231,12 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.PGMEditor
             DDKPropertyValueInternal defaultWave = defaultInitialCollection.FirstOrDefault(
                                     one =>
                                     {
-                                        return one.GetID() == PropertyIDCreator.CreateDDKID(deviceInformation.GetUnitID(), deviceInformation.GetDeviceOrder(), "Signal1", "EmWavelength");
+                                        return one.GetID() == PropertyIDCreator.CreateDDKID(deviceInformation.GetUnitID(), deviceInformation.GetDeviceOrder(), "Signal1", "EmWavelength", false);
                                     });
             DDKPropertyValueInternal wave = stepValueCollection.FirstOrDefault(
                                     one =>
                                     {
-                                        return one.GetID() == PropertyIDCreator.CreateDDKID(deviceInformation.GetUnitID(), deviceInformation.GetDeviceOrder(), "Signal1", "EmWavelength");
+                                        return one.GetID() == PropertyIDCreator.CreateDDKID(deviceInformation.GetUnitID(), deviceInformation.GetDeviceOrder(), "Signal1", "EmWavelength", false);
                                     });
             int emWave;
             if (defaultWave == null || !defaultWave.GetProeprtyValueInternal().TryGetValue(out emWave))
@@ -258,12 +259,12 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.PGMEditor
              DDKPropertyValueInternal temperatureFalse = stepValueCollection.FirstOrDefault(
                                     one =>
                                     {
-                                        return one.GetID() == PropertyIDCreator.CreateDDKID(deviceInformation.GetUnitID(), deviceInformation.GetDeviceOrder(), string.Empty, _temperaturePropertyList[deviceInformation.GetUnitID()]);
+                                        return one.GetID() == PropertyIDCreator.CreateDDKID(deviceInformation.GetUnitID(), deviceInformation.GetDeviceOrder(), string.Empty, _temperaturePropertyList[deviceInformation.GetUnitID()], false);
                                     });
             DDKPropertyValueInternal defaultTemperature = defaultInitialCollection.FirstOrDefault(
                                    one =>
                                    {
-                                       return one.GetID() == PropertyIDCreator.CreateDDKID(deviceInformation.GetUnitID(), deviceInformation.GetDeviceOrder(), string.Empty, _temperaturePropertyList[deviceInformation.GetUnitID()]);
+                                       return one.GetID() == PropertyIDCreator.CreateDDKID(deviceInformation.GetUnitID(), deviceInformation.GetDeviceOrder(), string.Empty, _temperaturePropertyList[deviceInformation.GetUnitID()], false);
                                    });
             int tempeatureEnable;
             if (defaultTemperature == null || !defaultTemperature.GetProeprtyValueInternal().TryGetValue(out tempeatureEnable))

@@ -6,6 +6,7 @@ using Calvetix.UniversalControl.ProcessInterfaces;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.ChromeleonLCDriver.DataValidator;
 using Calvetix.ChromeleonLCDriver.LCiCustomConverters;
+using Calvetix.ChromeleonLCDriver.LCiSeriesMethodOperator;
 using System.Globalization;
 
 namespace Calvetix.ChromeleonLCDriver.LCiSeries.PGMEditor

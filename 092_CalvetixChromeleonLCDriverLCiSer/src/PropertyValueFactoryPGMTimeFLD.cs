@@ -1,5 +1,6 @@
 using Calvetix.ChromeleonLCDriver.DataConverter;
 using Calvetix.ChromeleonLCDriver.LCiCustomConverters;
+using Calvetix.ChromeleonLCDriver.LCiSeriesMethodOperator;
 using Calvetix.UniversalControl.ResourceInterfaces;
 
 namespace Calvetix.ChromeleonLCDriver.LCiSeries.PGMEditor

@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using Calvetix.ChromeleonLCDriver.DataConverter;
 using Calvetix.ChromeleonLCDriver.LCiCustomConverters;
+using Calvetix.ChromeleonLCDriver.LCiSeriesMethodOperator;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using System.Globalization;
 

@@ -1,6 +1,7 @@
 using System.Linq;
 using Calvetix.ChromeleonLCDriver.DataConverter;
 using Calvetix.ChromeleonLCDriver.LCiCustomConverters;
+using Calvetix.ChromeleonLCDriver.LCiSeriesMethodOperator;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using System.Globalization;
 

@@ -77,7 +77,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.PGMEditor
 
             // store properties in the device method and chache which has table image
 
-            IMethodOperator theMethodOpe =
+            MethodStore theMethodOpe =
                 this._methodOperatorFactory.CreateStore(this._deviceInformation.CreateDeviceSymbolProperty().GetInstrumentName(), this._deviceInformation);
 
             theMethodOpe.StoreOnlyUpdating(onOffProps, distMethod, page, isInWizard);

@@ -1,12 +1,13 @@
 using System;
 using Calvetix.BELRARO.CBM20A.CommonData;
+using ErrorInformation = Calvetix.BELRARO.CBM20A.CommonUI.MethodBaseUI.ErrorInformation;
 
 namespace Calvetix.BELRARO.CBM20A.CommonUI
 {
 	/// <summary>
 	/// エラー情報追加通知 引数
 	/// </summary>
-	public class AddErrorInformationEventArgs : EventArgs
+	public partial class AddErrorInformationEventArgs : EventArgs
 	{
 		private ErrorInformation _ei;
 

@@ -8,7 +8,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
   /// Carries one error message and the control it belongs to, so a handler can prefix or decorate
   /// the text before showing it.
   /// </summary>
-  public class AddErrorInformationEventArgs : EventArgs
+  public partial class AddErrorInformationEventArgs : EventArgs
   {
     #region プロパティ
     /// <summary>

@@ -317,7 +317,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
                         isValid = false;
                         _errorProvider.SetError(
                             this,
-                            string.Format(Resources.InvalidRangeWithStep, min, max, maskStep));
+                            string.Format(Properties.Resources.InvalidRangeWithStep, min, max, maskStep));
                     }
                 }
                 else
@@ -326,7 +326,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
                     // out-of-range value.
                     _errorProvider.SetError(
                         this, 
-                        string.Format(Resources.InvalidRangeWithStep, min, max, maskStep));
+                        string.Format(Properties.Resources.InvalidRangeWithStep, min, max, maskStep));
                     isValid = false;
                 }
             }
@@ -352,7 +352,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
             // ステップは1.0固定とする
             double maskStep = 1.0;
 
-            string message = Resources.InvalidRangeWithStep;
+            string message = Properties.Resources.InvalidRangeWithStep;
 
             if (min.HasValue && max.HasValue)
             {
@@ -402,7 +402,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
             // _maskDigit 2 it is 10^-2 = 0.01.
             var maskStep = Math.Pow(TEN, -1 * _maskDigit);
 
-            var message = Resources.InvalidRangeWithStep;
+            var message = Properties.Resources.InvalidRangeWithStep;
             // Builds a fixed-point format such as "{0:f2}" so min and max appear with the same
             // number of decimals as the mask.
             var format = "{0:f" + _maskDigit + "}";
@@ -411,7 +411,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
             // message is used.
             if (!IsShowStepInError)
             {
-                message = Resources.InvalidRangeWithNoStep;
+                message = Properties.Resources.InvalidRangeWithNoStep;
                 format = "{0}";
             }
 

@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using Infragistics.Win.Misc;
 using System.Drawing;
+using Calvetix.LCDriver.CBM20A.CommonUI;
 
 namespace Calvetix.BELRARO.CBM20A.CommonUI
 {

@@ -100,15 +100,15 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
             // never returns false.
             switch (this.ValveType)
             {
-                case EnumSolenoidValveType.FCV_1:
+                case EnumSolenoidValveType.LPGEUnit:
                     SetValveMode(solenoidValveMode);
                     break;
 
-                case EnumSolenoidValveType.FCV_2:
+                case EnumSolenoidValveType.FCV10AL:
                     SetValveMode(solenoidValveMode);
                     break;
 
-                case EnumSolenoidValveType.FCV_3:
+                case EnumSolenoidValveType.FCV10ALvp:
                     SetValveMode(solenoidValveMode);
                     break;
 
@@ -129,17 +129,17 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
             // Any ValveType other than the three listed throws here, as in UpdateUI.
             switch (this.ValveType)
             {
-                case EnumSolenoidValveType.FCV_1:
+                case EnumSolenoidValveType.LPGEUnit:
                     // The Tag maps the selected picture back to its letter. For example, picture C
                     // has Tag 2, which gives "C".
                     retVal = VALVE_MODES[(int)this._valveOnPicture.Tag];
                     break;
 
-                case EnumSolenoidValveType.FCV_2:
+                case EnumSolenoidValveType.FCV10AL:
                     retVal = VALVE_MODES[(int)this._valveOnPicture.Tag];
                     break;
 
-                case EnumSolenoidValveType.FCV_3:
+                case EnumSolenoidValveType.FCV10ALvp:
                     retVal = VALVE_MODES[(int)this._valveOnPicture.Tag];
                     break;
 

@@ -27,7 +27,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
         /// <summary>
         /// ヘルプボタンを押した時のヘルプ識別情報
         /// </summary>
-        protected UIHelpProcedure.EnumHelpID _helpID = UIHelpProcedure.EnumHelpID.DeviceParameter;
+        protected UIHelpProcedure.EnumHelpID _helpID = UIHelpProcedure.EnumHelpID.Introduction;
 
         /// <summary>
         /// 編集したかのフラグ */
@@ -452,7 +452,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
         /// <summary>
         /// エラー情報格納クラス
         /// </summary>
-        private class ErrorInformation
+        public class ErrorInformation
         {
             /// <summary>
             /// コンストラクタ

@@ -21,38 +21,38 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
             // status icon but no configuration image.
             switch (componentID)
             {
-                case EnumComponentID.COMPONENT_ID_SCL:
+                case EnumComponentID.SYSCON:
                     icon = Properties.Resources.icon_CBM;
                     break;
 
                 // All five pump kinds share one pump icon.
-                case EnumComponentID.COMPONENT_ID_LC_PMP1:
-                case EnumComponentID.COMPONENT_ID_LC_PMP2:
-                case EnumComponentID.COMPONENT_ID_LC_GPMP:
-                case EnumComponentID.COMPONENT_ID_LC_BPMP:
-                case EnumComponentID.COMPONENT_ID_LC_BIPMP:
+                case EnumComponentID.ISO:
+                case EnumComponentID.BGE:
+                case EnumComponentID.LPGE:
+                case EnumComponentID.TGE:
+                case EnumComponentID.BINPUMP:
                     icon = Properties.Resources.icon_pump;
                     break;
 
-                case EnumComponentID.COMPONENT_ID_LC_ATS:
+                case EnumComponentID.SAMPLER:
                     icon = Properties.Resources.icon_autosampler;
                     break;
-                case EnumComponentID.COMPONENT_ID_LC_DET1:
-                case EnumComponentID.COMPONENT_ID_LC_DET2:
+                case EnumComponentID.UV:
+                case EnumComponentID.RF:
                     icon = Properties.Resources.icon_detector;
                     break;
-                // TDETECTOR gets the analog icon here, although the configuration set shows it
+                // AD (the analog board) gets the analog icon here, although the configuration set shows it
                 // with the ordinary detector image.
-                case EnumComponentID.COMPONENT_ID_LC_DET_TDETECTOR:
+                case EnumComponentID.AD:
                     icon = Properties.Resources.icon_Analog;
                     break;
 
-                case EnumComponentID.COMPONENT_ID_LC_SUBCON:
-                case EnumComponentID.COMPONENT_ID_LC_SUBCON_A:
+                case EnumComponentID.SUBCON:
+                case EnumComponentID.SUBCONB:
                     icon = Properties.Resources.icon_subcon;
                     break;
 
-                case EnumComponentID.COMPONENT_ID_LC_OVEN:
+                case EnumComponentID.OVEN:
                     icon = Properties.Resources.icon_oven;
                     break;
 
@@ -69,37 +69,37 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
 
             switch (componentID)
             {
-                case EnumComponentID.COMPONENT_ID_SCL:
+                case EnumComponentID.SYSCON:
                     icon = Properties.Resources.scl;
                     break;
 
-                case EnumComponentID.COMPONENT_ID_LC_PMP1:
-                case EnumComponentID.COMPONENT_ID_LC_PMP2:
-                case EnumComponentID.COMPONENT_ID_LC_GPMP:
-                case EnumComponentID.COMPONENT_ID_LC_BPMP:
-                case EnumComponentID.COMPONENT_ID_LC_BIPMP:
+                case EnumComponentID.ISO:
+                case EnumComponentID.BGE:
+                case EnumComponentID.LPGE:
+                case EnumComponentID.TGE:
+                case EnumComponentID.BINPUMP:
                     icon = Properties.Resources.pump;
                     break;
 
-                case EnumComponentID.COMPONENT_ID_LC_ATS:
+                case EnumComponentID.SAMPLER:
                     icon = Properties.Resources.autosamp;
                     break;
-                case EnumComponentID.COMPONENT_ID_LC_DET1:
-                case EnumComponentID.COMPONENT_ID_LC_DET2:
+                case EnumComponentID.UV:
+                case EnumComponentID.RF:
                     icon = Properties.Resources.det;
                     break;
-                // Kept as a separate case from DET1 and DET2 even though it returns the same
+                // Kept as a separate case from UV and RF even though it returns the same
                 // image, mirroring the status-icon switch where this module differs.
-                case EnumComponentID.COMPONENT_ID_LC_DET_TDETECTOR:
+                case EnumComponentID.AD:
                     icon = Properties.Resources.det;
                     break;
 
-                case EnumComponentID.COMPONENT_ID_LC_SUBCON:
-                case EnumComponentID.COMPONENT_ID_LC_SUBCON_A:
+                case EnumComponentID.SUBCON:
+                case EnumComponentID.SUBCONB:
                     icon = Properties.Resources.subcon;
                     break;
 
-                case EnumComponentID.COMPONENT_ID_LC_OVEN:
+                case EnumComponentID.OVEN:
                     icon = Properties.Resources.oven;
                     break;
 

@@ -4,10 +4,8 @@ using System.Data;
 using System.Drawing;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
-using RapidControlIF;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonUI.Properties;
-using Calvetix.BELRARO.CBM20A.LCBase.Interface;
 
 namespace Calvetix.BELRARO.CBM20A.CommonUI
 {
@@ -377,28 +375,28 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
             // An enum value not listed here gives an empty label.
             switch (rackType)
             {
-                case NeedleStrokeRackData.EnumRackType.RackType1p5mLVial105:
+                case NeedleStrokeRackData.EnumRackType.Rack1p5mL_Vial105:
                     text = global::Calvetix.BELRARO.CBM20A.CommonUI.Properties.Resources.RackType_Rack1p5mL_Vial105;
                     break;
-                case NeedleStrokeRackData.EnumRackType.RackType1p5mLVial70:
+                case NeedleStrokeRackData.EnumRackType.Rack1p5mL_Vial70:
                     text = global::Calvetix.BELRARO.CBM20A.CommonUI.Properties.Resources.RackType_Rack1p5mL_Vial70;
                     break;
-                case NeedleStrokeRackData.EnumRackType.RackType1mLCool:
+                case NeedleStrokeRackData.EnumRackType.Rack1mL_Cool:
                     text = global::Calvetix.BELRARO.CBM20A.CommonUI.Properties.Resources.RackType_Rack1mL_Cool;
                     break;
-                case NeedleStrokeRackData.EnumRackType.RackType4mLCool:
+                case NeedleStrokeRackData.EnumRackType.Rack4mL_Cool:
                     text = global::Calvetix.BELRARO.CBM20A.CommonUI.Properties.Resources.RackType_Rack4mL_Cool;
                     break;
-                case NeedleStrokeRackData.EnumRackType.RackTypeMTP96Cool:
+                case NeedleStrokeRackData.EnumRackType.RackMTP96_Cool:
                     text = global::Calvetix.BELRARO.CBM20A.CommonUI.Properties.Resources.RackType_RackMTP96_Cool;
                     break;
-                case NeedleStrokeRackData.EnumRackType.RackTypeMTP384Cool:
+                case NeedleStrokeRackData.EnumRackType.RackMTP384_Cool:
                     text = global::Calvetix.BELRARO.CBM20A.CommonUI.Properties.Resources.RackType_RackMTP384_Cool;
                     break;
-                case NeedleStrokeRackData.EnumRackType.RackTypeDeepWell96Cool:
+                case NeedleStrokeRackData.EnumRackType.RackDeepWell_96_Cool:
                     text = global::Calvetix.BELRARO.CBM20A.CommonUI.Properties.Resources.RackType_RackDeepWell_96_Cool;
                     break;
-                case NeedleStrokeRackData.EnumRackType.RackTypeDeepWell384Cool:
+                case NeedleStrokeRackData.EnumRackType.RackDeepWell_384_Cool:
                     text = global::Calvetix.BELRARO.CBM20A.CommonUI.Properties.Resources.RackType_RackDeepWell_384_Cool;
                     break;
                 case NeedleStrokeRackData.EnumRackType.ControlVialRack:
@@ -419,19 +417,19 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
             // An enum value not listed here gives an empty label.
             switch (stackType)
             {
-                case NeedleStrokeStackData.EnumPlateType.Well96:
+                case NeedleStrokeStackData.EnumPlateType.Rack_MTP_96:
                     text = global::Calvetix.BELRARO.CBM20A.CommonUI.Properties.Resources.StackType_MTP96;
                     break;
-                case NeedleStrokeStackData.EnumPlateType.Deep96:
+                case NeedleStrokeStackData.EnumPlateType.Rack_DWP_96:
                     text = global::Calvetix.BELRARO.CBM20A.CommonUI.Properties.Resources.StackType_DWP96;
                     break;
-                case NeedleStrokeStackData.EnumPlateType.Vial:
+                case NeedleStrokeStackData.EnumPlateType.Rack_1p5mL:
                     text = global::Calvetix.BELRARO.CBM20A.CommonUI.Properties.Resources.StackType_1p5mL;
                     break;
-                case NeedleStrokeStackData.EnumPlateType.Well384:
+                case NeedleStrokeStackData.EnumPlateType.Rack_MTP_384:
                     text = global::Calvetix.BELRARO.CBM20A.CommonUI.Properties.Resources.StackType_MTP384;
                     break;
-                case NeedleStrokeStackData.EnumPlateType.Deep384:
+                case NeedleStrokeStackData.EnumPlateType.Rack_DWP_384:
                     text = global::Calvetix.BELRARO.CBM20A.CommonUI.Properties.Resources.StackType_DWP384;
                     break;
             }
@@ -444,24 +442,24 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
         public void UpdateUI()
         {
             this._table = new DataTable("NeedleStroke");
-            this._table.Columns.Add(Resources.Column_RackType, typeof(string));
-            this._table.Columns.Add(Resources.Column_NeedleStroke, typeof(Int32));
+            this._table.Columns.Add(Properties.Resources.Column_RackType, typeof(string));
+            this._table.Columns.Add(Properties.Resources.Column_NeedleStroke, typeof(Int32));
 
             // The list must be cleared before any rows are added so that its indexes start at 0
             // alongside the new table.
             this._tableTag.Clear();
             //Rack情報を表示設定
-            this.AddRows(this.RackData, Resources.NeedleStroke_Rack);
+            this.AddRows(this.RackData, Properties.Resources.NeedleStroke_Rack);
 
             //StackD～Aは無い機種があるため
             //入力フォーム上、ラックチェンジャーの有無がわかるようにした
             if (this.HasRackChanger)
             {
                 //各Stack情報を表示設定
-                this.AddStackRows(this.StackD, Resources.NeedleStroke_StackD);
-                this.AddStackRows(this.StackC, Resources.NeedleStroke_StackC);
-                this.AddStackRows(this.StackB, Resources.NeedleStroke_StackB);
-                this.AddStackRows(this.StackA, Resources.NeedleStroke_StackA);
+                this.AddStackRows(this.StackD, Properties.Resources.NeedleStroke_StackD);
+                this.AddStackRows(this.StackC, Properties.Resources.NeedleStroke_StackC);
+                this.AddStackRows(this.StackB, Properties.Resources.NeedleStroke_StackB);
+                this.AddStackRows(this.StackA, Properties.Resources.NeedleStroke_StackA);
             }
 
             // テーブルをグリッドにバインドする。

@@ -18,8 +18,8 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
     /// Writing this public field directly changes the value without redrawing; only the
     /// SystemStatus setter updates the display.
     /// </summary>
-    public EnumSystemStatus _systemStatus = EnumSystemStatus.Unregistered;
-    private EnumPdaStatus _pdaStatus = EnumPdaStatus.UnregisterPda;
+    public EnumSystemStatus _systemStatus = EnumSystemStatus.NotInitialized;
+    private EnumPdaStatus _pdaStatus = EnumPdaStatus.NotInitialized;
 
     private static readonly Color ColorProcessing = Color.FromArgb(209, 196, 94);    // yellow
     private static readonly Color ColorRunning    = Color.FromArgb(135, 197, 207);   // blue
@@ -133,12 +133,12 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
 
     switch (SystemStatus)
     {
-     case EnumSystemStatus.Unregistered:
+     case EnumSystemStatus.NotInitialized:
       statusText = "";
       backColor = ColorDisconnect;
       break;
 
-     case EnumSystemStatus.Off_line:                                // オフライン
+     case EnumSystemStatus.Offline:                                // オフライン
       statusText = Resources.SystemStatus.Offline;
       backColor = ColorDisconnect;
       break;
@@ -171,7 +171,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
       statusText = Resources.SystemStatus.PdaNotAdjustExposureTime;
       break;
 
-     case EnumSystemStatus.PdaNotCalibrateWavelength:               // PDA波長校正エラー
+     case EnumSystemStatus.PdaCalibrateWavelength:               // PDA波長校正エラー
       statusText = Resources.SystemStatus.PdaNotCalibrateWavelength;
       break;
 
@@ -179,7 +179,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
       statusText = Resources.SystemStatus.PdaError;
       break;
 
-     case EnumSystemStatus.Optical_Link_off:                        // 光リンクオフ
+     case EnumSystemStatus.OpticalLinkOff:                        // 光リンクオフ
       statusText = Resources.SystemStatus.OpticalLinkOff;
       break;
 
@@ -187,39 +187,39 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
       statusText = Resources.SystemStatus.LocalMode;
       break;
 
-     case EnumSystemStatus.Stack_open:                              // スタックオープンセンサー作動
+     case EnumSystemStatus.StackOpen:                              // スタックオープンセンサー作動
       statusText = Resources.SystemStatus.StackOpen;
       break;
 
-     case EnumSystemStatus.SIL_Safety_Lock:                         // SIL扉オープンセンサー作動（安全ロック時）
+     case EnumSystemStatus.SILDoorOpen_SafetyLock:                         // SIL扉オープンセンサー作動（安全ロック時）
       statusText = Resources.SystemStatus.SILDoorOpen_SafetyLock;
       break;
 
-     case EnumSystemStatus.SIL_interior_SW:                         // SIL扉オープンセンサー作動
+     case EnumSystemStatus.SILDoorOpen:                         // SIL扉オープンセンサー作動
       statusText = Resources.SystemStatus.SILDoorOpen;
       break;
 
-     case EnumSystemStatus.No_RackPlateL:                           // ラック板位置検出センサー未検出（左）
+     case EnumSystemStatus.NoRack_RackPlateL:                           // ラック板位置検出センサー未検出（左）
       statusText = Resources.SystemStatus.NoRack_RackPlateL;
       break;
 
-     case EnumSystemStatus.No_RackPlateM:                           // ラック板位置検出センサー未検出（中）
+     case EnumSystemStatus.NoRack_RackPlateM:                           // ラック板位置検出センサー未検出（中）
       statusText = Resources.SystemStatus.NoRack_RackPlateM;
       break;
 
-     case EnumSystemStatus.No_RackPlateR:                           // ラック板位置検出センサー未検出（右）
+     case EnumSystemStatus.NoRack_RackPlateR:                           // ラック板位置検出センサー未検出（右）
       statusText = Resources.SystemStatus.NoRack_RackPlateR;
       break;
 
-     case EnumSystemStatus.No_Rack:                                 // ラック板位置検出センサー未検出
+     case EnumSystemStatus.NoRack_CtlRack:                                 // ラック板位置検出センサー未検出
       statusText = Resources.SystemStatus.NoRack_CtlRack;
       break;
 
-     case EnumSystemStatus.SIL_back_door_key:                       // SIL扉オープンセンサー作動（内部カギ）
+     case EnumSystemStatus.SILDoorOpen_CtrlRack:                       // SIL扉オープンセンサー作動（内部カギ）
       statusText = Resources.SystemStatus.SILDoorOpen_CtrlRack;
       break;
 
-     case EnumSystemStatus.SIL_front_panel_key:                     // SIL扉オープンセンサー作動（外部カギ）
+     case EnumSystemStatus.SILDoorOpen_FrontPanel:                     // SIL扉オープンセンサー作動（外部カギ）
       statusText = Resources.SystemStatus.SILDoorOpen_FrontPanel;
       break;
 
@@ -227,15 +227,15 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
       statusText = Resources.SystemStatus.ChangingRack;
       break;
 
-     case EnumSystemStatus.InitializeChanger:                       // 初期化中
+     case EnumSystemStatus.InitializingChanger:                       // 初期化中
       statusText = Resources.SystemStatus.InitializingChanger;
       break;
 
-     case EnumSystemStatus.SIL_NeedleZ_Unit1_Native:               // シリンジ空間にニードル移動中
+     case EnumSystemStatus.SILNeedleZHome:               // シリンジ空間にニードル移動中
       statusText = Resources.SystemStatus.SILNeedleZHome;
       break;
 
-     case EnumSystemStatus.Waiting_SIL_Safetylock:                 // SILニードルZホームポジション移動中
+     case EnumSystemStatus.WaitSIL:                 // SILニードルZホームポジション移動中
       statusText = Resources.SystemStatus.WaitSIL;
       break;
 
@@ -243,27 +243,27 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
       statusText = Resources.SystemStatus.ManualPrime;
       break;
 
-     case EnumSystemStatus.ManualR0:                               // PF/測定系統に洗瓶液通水
+     case EnumSystemStatus.PurgeMeasuringLineWithR0:                               // PF/測定系統に洗瓶液通水
       statusText = Resources.SystemStatus.PurgeMeasuringLineWithR0;
       break;
 
-     case EnumSystemStatus.ManualRP0:                              // PF/洗瓶部に洗瓶液Aを通水
+     case EnumSystemStatus.PurgeRinsePortWithR0:                              // PF/洗瓶部に洗瓶液Aを通水
       statusText = Resources.SystemStatus.PurgeRinsePortWithR0;
       break;
 
-     case EnumSystemStatus.ManualRP1:                              // PF/洗瓶部に洗瓶液A+Bを通水
+     case EnumSystemStatus.PurgeRinsePortWithR1:                              // PF/洗瓶部に洗瓶液A+Bを通水
       statusText = Resources.SystemStatus.PurgeRinsePortWithR1;
       break;
 
-     case EnumSystemStatus.ManualRP2:                              // PF/洗瓶部に洗瓶液A+B+Cを通水
+     case EnumSystemStatus.PurgeRinsePortWithR2:                              // PF/洗瓶部に洗瓶液A+B+Cを通水
       statusText = Resources.SystemStatus.PurgeRinsePortWithR2;
       break;
 
-     case EnumSystemStatus.Manual:                                 // PF/パージ中
+     case EnumSystemStatus.Purge:                                 // PF/パージ中
       statusText = Resources.SystemStatus.Purge;
       break;
 
-     case EnumSystemStatus.WaitingSuppressor:                      // サプレッサー初期化中
+     case EnumSystemStatus.WaitSuppressor:                      // サプレッサー初期化中
       statusText = Resources.SystemStatus.WaitSuppressor;
       break;
 
@@ -275,7 +275,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
       statusText = Resources.SystemStatus.Hold;
       break;
 
-     case EnumSystemStatus.Running_Program:                        // 時間プログラム実行中
+     case EnumSystemStatus.PerformingTimeProgram:                        // 時間プログラム実行中
       statusText = Resources.SystemStatus.PerformingTimeProgram;
       break;
 
@@ -305,27 +305,27 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
       statusText = Resources.SystemStatus.InitConcFlow;
       break;
 
-     case EnumSystemStatus.Waiting_PDALamp_Off:                    // PDA/重水素ランプを消灯
+     case EnumSystemStatus.PdaTurnOnOffLamp:                    // PDA/重水素ランプを消灯
       statusText = Resources.SystemStatus.PdaTurnOnOffLamp;
       break;
 
-     case EnumSystemStatus.Oven_A_Error:                           // オーブンAエラー
+     case EnumSystemStatus.WaitOvenA:                           // オーブンAエラー
       statusText = Resources.SystemStatus.WaitOvenA;
       break;
 
-     case EnumSystemStatus.Oven_B_Error:                           // オーブンBエラー
+     case EnumSystemStatus.WaitOvenB:                           // オーブンBエラー
       statusText = Resources.SystemStatus.WaitOvenB;
       break;
 
-     case EnumSystemStatus.Oven_C_Error:                           // オーブンCエラー
+     case EnumSystemStatus.WaitOvenC:                           // オーブンCエラー
       statusText = Resources.SystemStatus.WaitOvenC;
       break;
 
-     case EnumSystemStatus.Oven_D_Error:                           // オーブンDエラー
+     case EnumSystemStatus.WaitOvenD:                           // オーブンDエラー
       statusText = Resources.SystemStatus.WaitOvenD;
       break;
 
-     case EnumSystemStatus.Oven_Error:                             // オーブンエラー
+     case EnumSystemStatus.WaitOven:                             // オーブンエラー
       statusText = Resources.SystemStatus.WaitOven;
       break;
 
@@ -361,7 +361,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
       statusText = Resources.SystemStatus.Stopping;
       break;
 
-     case EnumSystemStatus.Recover:                                // 復元中
+     case EnumSystemStatus.Rinsing:                                // 復元中
       statusText = Resources.SystemStatus.Rinsing;
       break;
 
@@ -377,23 +377,23 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
       statusText = Resources.SystemStatus.WaitingDP;
       break;
 
-     case EnumSystemStatus.SystemCheck:                            // システムチェック中
+     case EnumSystemStatus.PerformingSystemCheck:                            // システムチェック中
       statusText = Resources.SystemStatus.PerformingSystemCheck;
       break;
 
-     case EnumSystemStatus.Main_door_SW:                           // オーブンドアオープンスイッチ作動
+     case EnumSystemStatus.OvenDoorOpen:                           // オーブンドアオープンスイッチ作動
       statusText = Resources.SystemStatus.OvenDoorOpen;
       break;
 
-     case EnumSystemStatus.Waiting_SampleCooler:                   // シリンジ冷却中
+     case EnumSystemStatus.WaitSampleCooler:                   // シリンジ冷却中
       statusText = Resources.SystemStatus.WaitSampleCooler;
       break;
 
-     case EnumSystemStatus.Waiting_PDAFCTemperature:               // PDA/流路温調開始待ち
+     case EnumSystemStatus.PdaWaitFlowCellThermostat:               // PDA/流路温調開始待ち
       statusText = Resources.SystemStatus.PdaWaitFlowCellThermostat;
       break;
 
-     case EnumSystemStatus.Waiting_FCTemperature:                  // PF/流路温調開始待ち
+     case EnumSystemStatus.WaitFlowCellThermostat:                  // PF/流路温調開始待ち
       statusText = Resources.SystemStatus.WaitFlowCellThermostat;
       break;
 
@@ -439,11 +439,11 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
         // processing color.
         switch (PdaStatus)
         {
-            case EnumPdaStatus.UnregisterPda:
+            case EnumPdaStatus.NotInitialized:
                 statusText = "";
                 backColor = ColorDisconnect;
                 break;
-            case EnumPdaStatus.Off_line:                                    // オフライン
+            case EnumPdaStatus.Offline:                                    // オフライン
                 statusText = Resources.SystemStatus.Offline;
                 backColor = ColorDisconnect;
                 break;
@@ -470,7 +470,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
             case EnumPdaStatus.Error:                                       // エラー
                 statusText = Resources.SystemStatus.Error;
                 break;
-            case EnumPdaStatus.SystemCheck:                                 // システムチェック中
+            case EnumPdaStatus.PerformingSystemCheck:                                 // システムチェック中
                 statusText = Resources.SystemStatus.PerformingSystemCheck;
                 break;
             case EnumPdaStatus.Standby:                                            // レディー/ランプ点灯
@@ -526,7 +526,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
       {
         // The control and each child take their designer MinimumSize here and their MaximumSize in
         // the large case; those limits define the two tile sizes.
-        case EnumTileSize.small :
+        case EnumTileSize.Normal :
          // コントロールサイズ変更            
                 this.Size = this.MinimumSize;
                 this._ultraPanelIndicator.Size = this._ultraPanelIndicator.MinimumSize;
@@ -550,7 +550,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
          this._ultraLabelUnit.Appearance.FontData.SizeInPoints = 9.00F;
          break;
 
-        case EnumTileSize.large :
+        case EnumTileSize.Large :
          // コントロールサイズ変更
              this.Size = this.MaximumSize;
              this._ultraPanelIndicator.Size = this._ultraPanelIndicator.MaximumSize;

@@ -62,7 +62,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
             {
                 this._moduleName = value;
                 // A null module name is formatted as empty text in the title.
-                string title = string.Format(Resources.SystemCheckSettingsTitle, this._moduleName);
+                string title = string.Format(Properties.Resources.SystemCheckSettingsTitle, this._moduleName);
                 this.Text = title;
             }
         }

@@ -107,7 +107,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
         /// <summary>
         /// 時間プログラムのモジュール選択値
         /// </summary>
-        TimeProgramConstant.EnumModule _module = TimeProgramConstant.EnumModule.EMPTY;
+        TimeProgramConstant.EnumModule _module = TimeProgramConstant.EnumModule.Unknown;
 
         /// <summary>
         /// FormErrorCollection作成に使用するindex値の加算値
@@ -125,7 +125,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
 
                 // モジュール選択値が選択済みの場合、Procedureの値で更新する
 
-                if (this._module != TimeProgramConstant.EnumModule.EMPTY)
+                if (this._module != TimeProgramConstant.EnumModule.Unknown)
                 {
                     this._module = this._procedure.Module;
                 }
@@ -211,14 +211,14 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
             //  コメント表示切替設定
             this._ultraGridTimeProgram.DisplayLayout.Bands[0].Columns["Comment"].Hidden = !ShowCommentEnabled;
 
-            this.CommandModule = TimeProgramConstant.EnumModule.EMPTY;
+            this.CommandModule = TimeProgramConstant.EnumModule.Unknown;
 
             // The base offset starts at zero. A host can raise it to separate its error IDs.
             this.FormErrorBaseIndex = TimeProgramUI.FORM_ERROR_BASE_INDEX;
-            this._dataSet.Tables[0].Columns["Time"].Caption = Resources.TimeProgramUI_Column_Time;
-            this._dataSet.Tables[0].Columns["Command"].Caption = Resources.TimeProgramUI_Column_Command;
-            this._dataSet.Tables[0].Columns["Value"].Caption = Resources.TimeProgramUI_Column_Value;
-            this._dataSet.Tables[0].Columns["Comment"].Caption = Resources.TimeProgramUI_Column_Comment;
+            this._dataSet.Tables[0].Columns["Time"].Caption = Properties.Resources.TimeProgramUI_Column_Time;
+            this._dataSet.Tables[0].Columns["Command"].Caption = Properties.Resources.TimeProgramUI_Column_Command;
+            this._dataSet.Tables[0].Columns["Value"].Caption = Properties.Resources.TimeProgramUI_Column_Value;
+            this._dataSet.Tables[0].Columns["Comment"].Caption = Properties.Resources.TimeProgramUI_Column_Comment;
         }
 
         /// <summary>
@@ -358,7 +358,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
                     // The error is set on the grid control as a whole, not on a row, so the
                     // SenderID comes from the grid's TabIndex.
                     SetErrorProvider(this._ultraGridTimeProgram,
-                        String.Format(Resources.Error_TimeProgramIsOverMaxLine, maxLine));
+                        String.Format(Properties.Resources.Error_TimeProgramIsOverMaxLine, maxLine));
                 }
                 ValidateResult = false;
             }
@@ -372,7 +372,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
             // FLOWチューニングの場合
             if (ValidateResult)
             {
-                if (this._module == TimeProgramConstant.EnumModule.FLOW)
+                if (this._module == TimeProgramConstant.EnumModule.Pumps)
                 {
                     // 最大行数切り替えフラグ
                     maxLine = IsFastLC ?
@@ -391,7 +391,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
                         else
                         {
                             SetErrorProvider(this._ultraGridTimeProgram,
-                                String.Format(Resources.Error_TimeProgramIsOverMaxLine, maxLine));
+                                String.Format(Properties.Resources.Error_TimeProgramIsOverMaxLine, maxLine));
                         }
                         ValidateResult = false;
                     }
@@ -408,9 +408,9 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
 
         private static void ShowLineOverMessage(int maxLine)
         {
-            string message = String.Format(Resources.Error_TimeProgramIsOverMaxLine, maxLine);
+            string message = String.Format(Properties.Resources.Error_TimeProgramIsOverMaxLine, maxLine);
             MessageBox.Show(message,
-                Resources.MessageBoxTitle_confirmation,
+                Properties.Resources.MessageBoxTitle_confirmation,
                 MessageBoxButtons.OK,
                 MessageBoxIcon.Exclamation);
         }
@@ -456,10 +456,10 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
             }
 
             // FLD, PDA, UVD, VWDの場合モジュール別検出器情報を更新する
-            if (CommandModule == TimeProgramConstant.EnumModule.FLD
-                || CommandModule == TimeProgramConstant.EnumModule.PDA
-                || CommandModule == TimeProgramConstant.EnumModule.UVD
-                || CommandModule == TimeProgramConstant.EnumModule.VWD)
+            if (CommandModule == TimeProgramConstant.EnumModule.FLD_A
+                || CommandModule == TimeProgramConstant.EnumModule.FLD_B
+                || CommandModule == TimeProgramConstant.EnumModule.UVD_A
+                || CommandModule == TimeProgramConstant.EnumModule.UVD_B)
             {
                 ValueList valueList = this._procedure.UpdateDetectorValueList(CommandModule);
                 if (valueList != null)
@@ -488,10 +488,10 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
             {
                 // FLD, PDA, UVD, VWDの場合モジュール別検出器情報を更新する
 
-                if (module == TimeProgramConstant.EnumModule.FLD
-                    || module == TimeProgramConstant.EnumModule.PDA
-                    || module == TimeProgramConstant.EnumModule.UVD
-                    || module == TimeProgramConstant.EnumModule.VWD)
+                if (module == TimeProgramConstant.EnumModule.FLD_A
+                    || module == TimeProgramConstant.EnumModule.FLD_B
+                    || module == TimeProgramConstant.EnumModule.UVD_A
+                    || module == TimeProgramConstant.EnumModule.UVD_B)
                 {
                     ValueList valueList = this._procedure.UpdateDetectorValueList(module);
                     if (valueList != null)
@@ -993,7 +993,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
             Boolean ret = true;
             String message = String.Empty;
 
-            TimeProgramConstant.EnumModule currentModule = TimeProgramConstant.EnumModule.EMPTY;
+            TimeProgramConstant.EnumModule currentModule = TimeProgramConstant.EnumModule.Unknown;
             if (module is TimeProgramConstant.EnumModule)
             {
                 currentModule = (TimeProgramConstant.EnumModule)module;
@@ -1265,7 +1265,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
             if (0 == columnIndex)
             {
                 message = String.Format(
-                    Resources.ErrorMessage_InvalidRange,
+                    Properties.Resources.ErrorMessage_InvalidRange,
                     TimeProgramUIProcedureBase.MIN_TIMEPROGRAM_TIME,
                     TimeProgramUIProcedureBase.MAX_TIMEPROGRAM_TIME,
                     Math.Pow(10, (-1 * DECIMAL_POINT_TIME)));
@@ -1318,7 +1318,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
 
                 Object valueObj = e.ProposedValue;
 
-                TimeProgramConstant.EnumModule module = TimeProgramConstant.EnumModule.EMPTY;
+                TimeProgramConstant.EnumModule module = TimeProgramConstant.EnumModule.Unknown;
 
                 if (e.Row.ItemArray.GetValue(1) is TimeProgramConstant.EnumModule)
                 {
@@ -1327,8 +1327,8 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
                 module = this.CommandModule;
 
                 // Only UVD and VWD values need conversion before they are stored.
-                if (module != TimeProgramConstant.EnumModule.UVD
-                    && module != TimeProgramConstant.EnumModule.VWD)
+                if (module != TimeProgramConstant.EnumModule.UVD_A
+                    && module != TimeProgramConstant.EnumModule.UVD_B)
                 {
                     return;
                 }
@@ -1351,7 +1351,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
                     TimeProgramConstant.EnumUVDCommand commandId =
                         (TimeProgramConstant.EnumUVDCommand)command;
 
-                    if (commandId != TimeProgramConstant.EnumUVDCommand.RECORDER_OUTPUT_RANGE)
+                    if (commandId != TimeProgramConstant.EnumUVDCommand.RecorderRange)
                     {
                         return;
                     }
@@ -1543,10 +1543,10 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
             }
 
             // モジュールの設定を取得する
-            if (this.CommandModule == TimeProgramConstant.EnumModule.FLD
-                || this.CommandModule == TimeProgramConstant.EnumModule.PDA
-                || this.CommandModule == TimeProgramConstant.EnumModule.UVD
-                || this.CommandModule == TimeProgramConstant.EnumModule.VWD)
+            if (this.CommandModule == TimeProgramConstant.EnumModule.FLD_A
+                || this.CommandModule == TimeProgramConstant.EnumModule.FLD_B
+                || this.CommandModule == TimeProgramConstant.EnumModule.UVD_A
+                || this.CommandModule == TimeProgramConstant.EnumModule.UVD_B)
             {
                 // 検出器リストを取得し、セルのValueListを上書きする
                 var commandListTypeList = this._procedure.UpdateDetectorValueList(this.CommandModule);
@@ -2067,8 +2067,8 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
             {
                 switch (this.CommandModule)
                 {
-                    case TimeProgramConstant.EnumModule.FLD:
-                    case TimeProgramConstant.EnumModule.PDA:
+                    case TimeProgramConstant.EnumModule.FLD_A:
+                    case TimeProgramConstant.EnumModule.FLD_B:
                         //-----------------------------
                         //  Module がFLD の場合
                         //-----------------------------
@@ -2083,8 +2083,8 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
                                 fldCommand = (TimeProgramConstant.EnumFLDCommand)(-1);
                             }
                             // A row is removed when the new mode is below the mode its command
-                            // needs. For example, with mode 2, FLD_WAVELENGTH2_* (needs 3) and
-                            // FLD_WAVELENGTH3_* (needs 4) are removed, while UVD_WAVELENGTH2
+                            // needs. For example, with mode 2, Ex/EmWavelength3Ch (needs 3) and
+                            // Ex/EmWavelength4Ch (needs 4) are removed, while Wavelength2Ch
                             // (needs 2) stays.
                             if (mode < this.GetWavelengthMode(fldCommand))
                             {
@@ -2096,7 +2096,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
                         }
                         break;
 
-                    case TimeProgramConstant.EnumModule.UVD:
+                    case TimeProgramConstant.EnumModule.UVD_A:
                         //-----------------------------
                         //  Module がUVD の場合
                         //-----------------------------
@@ -2118,7 +2118,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
                         }
                         break;
 
-                    case TimeProgramConstant.EnumModule.VWD:
+                    case TimeProgramConstant.EnumModule.UVD_B:
                         //-----------------------------
                         //  Module がVWD の場合
                         //-----------------------------
@@ -2140,14 +2140,14 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
                         }
                         break;
 
-                    case TimeProgramConstant.EnumModule.TIME:
-                    case TimeProgramConstant.EnumModule.PUMPA:
-                    case TimeProgramConstant.EnumModule.PUMPB:
-                    case TimeProgramConstant.EnumModule.PUMPC:
-                    case TimeProgramConstant.EnumModule.PUMPD:
-                    case TimeProgramConstant.EnumModule.AS:
-                    case TimeProgramConstant.EnumModule.FCVC:
-                    case TimeProgramConstant.EnumModule.FLOW:
+                    case TimeProgramConstant.EnumModule.Controller:
+                    case TimeProgramConstant.EnumModule.Pumps:
+                    case TimeProgramConstant.EnumModule.OvenA:
+                    case TimeProgramConstant.EnumModule.OvenB:
+                    case TimeProgramConstant.EnumModule.OvenC:
+                    case TimeProgramConstant.EnumModule.Autosampler:
+                    case TimeProgramConstant.EnumModule.Subcon:
+                    case TimeProgramConstant.EnumModule.OvenD:
                     default:
                         break;
                 }
@@ -2202,44 +2202,44 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
             switch (fldCommand)
             {
                 //------------------------------------------------------------------------
-                //  FLD_RELAY_OFF
-                //  FLD_RELAY_ON 
+                //  ExWavelength
+                //  EmWavelength
                 //------------------------------------------------------------------------
-                case TimeProgramConstant.EnumFLDCommand.FLD_RELAY_OFF:
-                case TimeProgramConstant.EnumFLDCommand.FLD_RELAY_ON:
+                case TimeProgramConstant.EnumFLDCommand.ExWavelength:
+                case TimeProgramConstant.EnumFLDCommand.EmWavelength:
                     // モードが1未満の場合削除
                     WavelengthMode = 1;
                     break;
 
 
                 //------------------------------------------------------------------------
-                //  FLD_WAVELENGTH1_EXITATION
-                //  FLD_WAVELENGTH1_EMISSION
+                //  ExWavelength2Ch
+                //  EmWavelength2Ch
                 //------------------------------------------------------------------------
-                case TimeProgramConstant.EnumFLDCommand.FLD_WAVELENGTH1_EXITATION:
-                case TimeProgramConstant.EnumFLDCommand.FLD_WAVELENGTH1_EMISSION:
+                case TimeProgramConstant.EnumFLDCommand.ExWavelength2Ch:
+                case TimeProgramConstant.EnumFLDCommand.EmWavelength2Ch:
                     // モードが2未満の場合削除
                     WavelengthMode = 2;
                     break;
 
 
                 //------------------------------------------------------------------------
-                //  FLD_WAVELENGTH2_EXITATION
-                //  FLD_WAVELENGTH2_EMISSION
+                //  ExWavelength3Ch
+                //  EmWavelength3Ch
                 //------------------------------------------------------------------------
-                case TimeProgramConstant.EnumFLDCommand.FLD_WAVELENGTH2_EXITATION:
-                case TimeProgramConstant.EnumFLDCommand.FLD_WAVELENGTH2_EMISSION:
+                case TimeProgramConstant.EnumFLDCommand.ExWavelength3Ch:
+                case TimeProgramConstant.EnumFLDCommand.EmWavelength3Ch:
                     // モードが3未満の場合削除
                     WavelengthMode = 3;
                     break;
 
 
                 //------------------------------------------------------------------------
-                //  FLD_WAVELENGTH3_EXITATION
-                //  FLD_WAVELENGTH3_EMISSION
+                //  ExWavelength4Ch
+                //  EmWavelength4Ch
                 //------------------------------------------------------------------------
-                case TimeProgramConstant.EnumFLDCommand.FLD_WAVELENGTH3_EXITATION:
-                case TimeProgramConstant.EnumFLDCommand.FLD_WAVELENGTH3_EMISSION:
+                case TimeProgramConstant.EnumFLDCommand.ExWavelength4Ch:
+                case TimeProgramConstant.EnumFLDCommand.EmWavelength4Ch:
                     // モードが4未満の場合削除
                     WavelengthMode = 4;
                     break;
@@ -2261,18 +2261,18 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
             switch (uvdCommand)
             {
                 //------------------------------------------------------------------------
-                //  UVD_WAVELENGTH1 
+                //  Wavelength1Ch
                 //------------------------------------------------------------------------
-                case TimeProgramConstant.EnumUVDCommand.UVD_WAVELENGTH1:
+                case TimeProgramConstant.EnumUVDCommand.Wavelength1Ch:
                     // モードが1未満の場合削除
                     waveLengthMode = 1;
                     break;
 
 
                 //------------------------------------------------------------------------
-                //  UVD_WAVELENGTH2
+                //  Wavelength2Ch
                 //------------------------------------------------------------------------
-                case TimeProgramConstant.EnumUVDCommand.UVD_WAVELENGTH2:
+                case TimeProgramConstant.EnumUVDCommand.Wavelength2Ch:
                     // モードが2未満の場合削除
                     waveLengthMode = 2;
                     break;

@@ -47,7 +47,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
 		/// module until Module is set.
 		/// </summary>
 		public TimeProgramUIProcedureBase()
-			: this(TimeProgramConstant.EnumModule.UNKNOWN)
+			: this(TimeProgramConstant.EnumModule.Unknown)
 		{
 
 		}
@@ -171,7 +171,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
 		/// <param name="moduleName"></param>
 		public virtual void AddTimeProgramCommandCollection(int moduleID, int modulePort, string moduleName, object resourceObject)
 		{
-			TimeProgramConstant.EnumModule module = TimeProgramConstant.EnumModule.UNKNOWN;
+			TimeProgramConstant.EnumModule module = TimeProgramConstant.EnumModule.Unknown;
 			string moduleText = "";
 
 			// The base GetModuleType always yields UNKNOWN and an empty text, so the map is only
@@ -203,7 +203,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
 			out TimeProgramConstant.EnumModule moduleType,
 			out string moduleText)
 		{
-			moduleType = TimeProgramConstant.EnumModule.UNKNOWN;
+			moduleType = TimeProgramConstant.EnumModule.Unknown;
 			moduleText = "";
 		}
 

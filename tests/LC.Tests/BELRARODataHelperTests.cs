@@ -11,8 +11,10 @@ using Calvetix.BELRARO.DataHelper.ReportAttribute;
 using Calvetix.BELRARO.DataHelper.ReportTableFormat;
 using Calvetix.UniversalControl.ConfigInterfaces;
 using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
+using Calvetix.UniversalControl.ProcessInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.Types;
 using Xunit;
@@ -455,5 +457,302 @@ public class BELRARODataHelperTests
 
         Assert.Contains("<Value>40</Value>", xml);
         Assert.Contains("CTO-20A", xml);
+    }
+
+    // ---- a BELRARO module's ProcessIF and GenericIF on the 208 bases ----
+
+    public class OvenConfig : ICloneable
+    {
+        public string Model { get; set; }
+        public int ChromTraces { get; set; }
+        public object Clone() { return MemberwiseClone(); }
+    }
+
+    public class OvenMethod : ICloneable
+    {
+        public int Gain { get; set; }
+        public double Temperature { get; set; }
+        public double StopTime { get; set; }
+        public string ConfigurationXml { get; set; }
+        public object Clone() { return MemberwiseClone(); }
+    }
+
+    static readonly TableResources MethodDescriptions = new TableResources(new Hashtable
+    {
+        { "Gain", "IntMinmax,,,,0,0,10,5,ReadWrite" },
+        { "Temperature", "DoubleMinmax,,,,1,1,4,85,40,ReadWrite" },
+        { "StopTime", "DoubleMinmax,,,,2,1,0,9999,10,ReadWrite" },
+    });
+
+    public class OvenMethodManager : RCPropertiyManager<OvenMethod>
+    {
+        protected override void LoadPropertyDescriptionSimpleType() { LoadDescriptions(MethodDescriptions); }
+    }
+
+    public class OvenMethodResources : RCResources<OvenMethod, OvenMethodManager> { }
+
+    public class OvenMethodReportManager : RCReportManagerBase<OvenMethod, OvenMethodManager>
+    {
+        public override ReportData CreateReportData(OvenMethod m)
+        {
+            var report = new ReportData("OvenMethod", "CTO-20A", "Oven A");
+            report.Add(P("Temperature", m.Temperature.ToString("0.0", CultureInfo.InvariantCulture), "C"));
+            report.Add(P("Gain", m.Gain + (_defaultData != null && _defaultData.Gain == m.Gain ? " (default)" : "")));
+            return report;
+        }
+    }
+
+    /// <summary>A module's ProcessIF the way 183's is joined: resources share the property manager, audit trail through a second instance.</summary>
+    public class OvenProcessIF : RCProcessIFBase<OvenConfig, OvenMethod, OvenMethodManager, OvenMethodReportManager>
+    {
+        readonly OvenMethodResources _resources = new OvenMethodResources();
+        public readonly List<string> ChangedIDs = new List<string>();
+        public double StopTimeSeen = -1;
+        public double HeldStopTime { get { return SystemStopTime; } }
+
+        public OvenProcessIF() { _resources.PropertyManager = _propManager; }
+        protected override void OnConfigDataChanged() { _propManager.LoadPropertyDescription(); }
+        protected override void OnMethodDataChanged() { _resources.DataSource = _methodData; }
+        protected override void OnNotfyMethodPropertyChanged(string id) { ChangedIDs.Add(id); }
+        protected override void OnGetDefaultMethodData(OvenMethod data) { if (_configData.Model == "CTO-20AC") data.Temperature = 30; }
+        protected override int NumChromTraces { get { return _configData == null ? 0 : _configData.ChromTraces; } }
+        protected override IUCChromTraceRunInfo GetChromTraceRunInfo(int traceNumber) { return DataFactory.CreateChromTraceRunInfo(); }
+        protected override double GetStopTime() { return _methodData.StopTime; }
+        protected override void OnSystemStopTimeChanged() { StopTimeSeen = SystemStopTime; }
+        protected override IUCResources MethodResources { get { return _resources; } }
+
+        ReportData AuditReport(string xml)
+        {
+            var other = new OvenProcessIF();
+            other.SetConfigSettings(_methodData.ConfigurationXml);
+            other.SetMethodSettings(xml);
+            return other.GetReportDataForAuditTrail();
+        }
+
+        public override string GetMethodSettingsAuditTrail(string oldSettings, string newSettings)
+        {
+            return new AuditTrailApplication(new DefaultAuditTextCreatorFactory("Method")).GetAuditTrailString(AuditReport(oldSettings), AuditReport(newSettings));
+        }
+    }
+
+    public class OvenItem : RCGenericItem { public OvenItem(string id) : base(id, id, id, "", false) { } }
+
+    public class OvenGenericIF : RCGenericIFBase<OvenConfig>
+    {
+        public OvenGenericIF(bool isInternalUse) : base(isInternalUse) { }
+        public bool InternalUse { get { return _isInternalUse; } }
+        protected override void OnConfigDataChanged()
+        {
+            _genericItemDict.Clear();
+            _genericItemDict["Zero"] = new OvenItem("Zero");
+            if (_configData.Model == "CTO-20AC") _genericItemDict["Cooling"] = new OvenItem("Cooling");
+            _genericItemDict["_Event"] = new OvenItem("_Event");
+        }
+    }
+
+    static string ConfigXml(string model, int chromTraces = 0)
+    {
+        return XmlUtil.GetSerializedString(typeof(OvenConfig), new OvenConfig { Model = model, ChromTraces = chromTraces });
+    }
+
+    static string MethodXml(int gain, double temperature, double stopTime, string configurationXml = null)
+    {
+        return XmlUtil.GetSerializedString(typeof(OvenMethod), new OvenMethod { Gain = gain, Temperature = temperature, StopTime = stopTime, ConfigurationXml = configurationXml });
+    }
+
+    static OvenMethod Parse(string xml)
+    {
+        return (OvenMethod)new System.Xml.Serialization.XmlSerializer(typeof(OvenMethod)).Deserialize(new StringReader(xml));
+    }
+
+    static OvenProcessIF ConfiguredProcess(string model = "CTO-20A", int chromTraces = 0)
+    {
+        var process = new OvenProcessIF();
+        process.SetConfigSettings(ConfigXml(model, chromTraces));
+        return process;
+    }
+
+    // ---- job: a module's ProcessIF gets, validates and reports a method ----
+
+    [Fact]
+    public void AModuleProcessIFTakesAMethodHandsItsResourcesAndReportsAndAuditsIt()
+    {
+        var process = ConfiguredProcess();
+        Assert.False(process.ValidateEntireMethod());
+        string defaults;
+        process.GetDefaultMethodSettings(out defaults);
+        string config = Parse(defaults).ConfigurationXml;
+
+        process.SetMethodSettings(MethodXml(7, 45.0, 12.5, config));
+        string xml;
+        process.GetMethodSettings(out xml);
+        var held = Parse(xml);
+        Assert.Equal(7, held.Gain);
+        Assert.Equal(45.0, held.Temperature);
+        Assert.True(process.ValidateEntireMethod());
+
+        IUCResources resources;
+        process.GetResourceInterface("method", out resources);
+        Assert.Equal(EResourceResult.OK, resources.SetResourceProperty(Int("Gain", 3)).ResourceResult);
+        process.GetMethodSettings(out xml);
+        Assert.Equal(3, Parse(xml).Gain);
+        Assert.Equal(new[] { "Gain" }, process.ChangedIDs);
+
+        Assert.Contains("45.0 C", process.FormatMethodSettings());
+        Assert.Contains("<Value>45.0</Value>", process.FormatMethodSettingsXML());
+
+        Assert.Equal("Temperature has been changed. From 40.0 C to 45.0 C" + Environment.NewLine,
+            process.GetMethodSettingsAuditTrail(defaults, MethodXml(5, 45.0, 10, config)));
+    }
+
+    // ---- job: a GenericIF answers its requests ----
+
+    [Fact]
+    public void AModuleGenericIFListsTheItemsItsConfigurationGivesAndFindsThemByID()
+    {
+        var generic = new OvenGenericIF(true);
+        generic.SetConfigSettings(ConfigXml("CTO-20AC"));
+
+        IUCGenericItemBase[] items;
+        generic.GetAllItems(out items);
+        Assert.Equal(new[] { "Zero", "Cooling" }, items.Select(i => ((Calvetix.UniversalControl.GenericInterfaces.IUCGenericItem)i).ID).ToArray());
+
+        IUCGenericItemBase item;
+        generic.GetItem("_Event", out item);
+        Assert.Equal("_Event", ((RCGenericItem)item).ID);
+        generic.GetItem("Purge", out item);
+        Assert.Null(item);
+        Assert.True(generic.InternalUse);
+    }
+
+    // ---- ProcessIF rules ----
+
+    [Fact]
+    public void DefaultMethodsCarryTheConfigurationAndTheModulesDefaultsAndAreEmptyWithoutConfiguration()
+    {
+        string xml;
+        new OvenProcessIF().GetDefaultMethodSettings(out xml);
+        Assert.Equal(string.Empty, xml);
+
+        var process = ConfiguredProcess("CTO-20AC");
+        process.GetDefaultMethodSettings(out xml);
+        var defaults = Parse(xml);
+        Assert.Equal(5, defaults.Gain);
+        Assert.Equal(30.0, defaults.Temperature);      // the module's own default wins
+        Assert.Contains("CTO-20AC", defaults.ConfigurationXml);
+
+        process.GetMethodSettings(out xml);
+        Assert.Equal(string.Empty, xml);
+        Assert.Equal(string.Empty, process.FormatMethodSettings());
+        Assert.Equal(string.Empty, process.FormatMethodSettingsXML());
+    }
+
+    [Fact]
+    public void BadSettingsAreRefusedAndLeaveWhatIsHeld()
+    {
+        var unconfigured = new OvenProcessIF();
+        Assert.Throws<InvalidOperationException>(() => unconfigured.SetMethodSettings(MethodXml(1, 40, 10)));
+        Assert.Throws<ArgumentException>(() => unconfigured.SetConfigSettings("<nonsense/>"));
+
+        var process = ConfiguredProcess();
+        process.SetMethodSettings(MethodXml(7, 45.0, 12.5));
+        process.SetMethodSettings("<broken");
+        Assert.Throws<ArgumentException>(() => process.SetConfigSettings("<broken"));
+
+        string xml;
+        process.GetMethodSettings(out xml);
+        Assert.Equal(7, Parse(xml).Gain);
+        process.GetDefaultMethodSettings(out xml);
+        Assert.Contains("CTO-20A", Parse(xml).ConfigurationXml);
+    }
+
+    [Fact]
+    public void ValuesOutsideTheDescriptionsAreNotCopiedIntoTheHeldMethod()
+    {
+        var process = ConfiguredProcess();
+        process.SetMethodSettings(MethodXml(99, 45.0, 12.5));
+
+        string xml;
+        process.GetMethodSettings(out xml);
+        Assert.Equal(99, Parse(xml).Gain);      // setting a whole method is not range-checked
+
+        IUCResources resources;
+        process.GetResourceInterface("method", out resources);
+        Assert.Equal(EResourceResult.InvalidValue, resources.SetResourceProperty(Int("Gain", 11)).ResourceResult);
+        process.GetResourceInterface("config", out resources);
+        Assert.Null(resources);
+    }
+
+    [Fact]
+    public void RuntimeIsSecondsOutsideAndMinutesInsideAndANewMethodClearsIt()
+    {
+        var process = ConfiguredProcess();
+        process.SetMethodSettings(MethodXml(5, 40, 12.5));
+
+        double seconds; string group;
+        process.GetDeviceRuntime(out seconds, out group);
+        Assert.Equal(750.0, seconds);
+
+        process.SetDeviceRuntime(750);
+        Assert.Equal(12.5, process.StopTimeSeen);
+
+        process.SetMethodSettings(MethodXml(5, 40, 12.5));
+        Assert.Equal(0.0, process.HeldStopTime);
+        Assert.Equal(599940.0, process.GetDeviceMaximumRunTime());
+    }
+
+    [Fact]
+    public void TraceNumbersStartAtOneAndEndAtTheModulesCount()
+    {
+        var process = ConfiguredProcess(chromTraces: 2);
+
+        IUCChromTraceRunInfo info;
+        process.GetChromTraceRunInfo(2, out info);
+        Assert.NotNull(info);
+        Assert.Throws<ArgumentException>(() => process.GetChromTraceRunInfo(0, out info));
+        Assert.Throws<ArgumentException>(() => process.GetChromTraceRunInfo(3, out info));
+        IUCAuxTraceRunInfo aux;
+        Assert.Throws<ArgumentException>(() => process.GetAuxTraceRunInfo(1, out aux));
+
+        int scale; double min, max;
+        Assert.Throws<ArgumentException>(() => process.GetExpectedTraceScaling(0, out scale, out min, out max));
+        double[] time, data;
+        Assert.False(process.GetExpectedTraceData(1, out time, out data));
+    }
+
+    [Fact]
+    public void AMethodThatParsesIsConsistentAndOneThatDoesNotCannotBeResolved()
+    {
+        string inconsistencies, resolved;
+        Assert.Throws<InvalidOperationException>(() => new OvenProcessIF().IsConsistentMethod(MethodXml(5, 40, 10), out inconsistencies));
+
+        var process = ConfiguredProcess();
+        string method = MethodXml(5, 40, 10);
+        Assert.Equal(EConsistentMethod.eConsistent, process.IsConsistentMethod(method, out inconsistencies));
+        process.AutomaticallyResolveMethod(method, out resolved);
+        Assert.Equal(method, resolved);
+
+        Assert.Equal(EConsistentMethod.eNotResolvable, process.IsConsistentMethod(ConfigXml("CTO-20A"), out inconsistencies));
+        Assert.Throws<ArgumentException>(() => process.AutomaticallyResolveMethod("<broken", out resolved));
+    }
+
+    // ---- GenericIF rules ----
+
+    [Fact]
+    public void AGenericIFRefusesBadConfigurationAndKeepsItsItems()
+    {
+        var generic = new OvenGenericIF(false);
+        generic.SetConfigSettings(ConfigXml("CTO-20AC"));
+
+        Assert.Throws<ArgumentException>(() => generic.SetConfigSettings("<broken"));
+        Assert.Throws<ArgumentException>(() => generic.SetConfigSettings(MethodXml(5, 40, 10)));
+
+        IUCGenericItemBase item;
+        generic.GetItem("Cooling", out item);
+        Assert.NotNull(item);
+
+        generic.SetConfigSettings(ConfigXml("CTO-20A"));
+        generic.GetItem("Cooling", out item);
+        Assert.Null(item);
     }
 }

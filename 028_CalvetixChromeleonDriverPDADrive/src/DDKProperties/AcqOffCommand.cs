@@ -10,7 +10,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         private static readonly string DDKID_Format = "@Time.@Signal#{0}.AcqOff";
 
         private AcqOffCommand(string DDKKey, ICommand command, string rcKey)
-            : base(new PropertyType(PropertyCategory.Control, PropertyOption.NonVisibleMethodIF), DDKKey, command, rcKey)
+            : base(new PropertyType(PropertyCategory.Action, PropertyOption.Executable), DDKKey, command, rcKey)
         {
         }
 

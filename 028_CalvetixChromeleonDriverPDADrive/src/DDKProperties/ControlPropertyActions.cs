@@ -32,7 +32,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
 
             // Outside the Stop state the value is recorded but not sent, so the instrument is left
             // as it is.
-            if (this._control.DDKRunState != DDKRunState.Stop)
+            if (this._control.DDKRunState != DDKRunState.Idle)
             {
                 DDKPropertyUpdater.UpdatePropertyOnly(args);
                 return;
@@ -47,7 +47,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
                 return;
             }
 
-            bool result = _control.SetProperty(RCResourceIdentifier.Information,
+            bool result = _control.SetProperty(RCResourceIdentifier.Status,
                 new RCKeyValueInt("Lamp", intArgs.NewValue.Value).GetInterface());
             if (!result)
             {

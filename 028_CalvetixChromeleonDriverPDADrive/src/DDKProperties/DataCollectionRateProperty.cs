@@ -32,7 +32,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         public static DataCollectionRateProperty Create(IDDK ddk, ICMDevice owner, IUCResourcesProvider rcResourceProvider, IPDACMControl control, DriverLogger logger)
         {
             IUCResources ircResources;
-            rcResourceProvider.GetResourceInterface(RCResourceIdentifier.ResourceSettingsIdentification.ToStringExt(), out ircResources);
+            rcResourceProvider.GetResourceInterface(RCResourceIdentifier.Method.ToStringExt(), out ircResources);
             var resourceDescriptions = ircResources as IUCResourceDescriptions;
             var description = resourceDescriptions.GetResourceDescription(RCID);
             // If the resource settings carry no SamplingRate description, null is returned, and

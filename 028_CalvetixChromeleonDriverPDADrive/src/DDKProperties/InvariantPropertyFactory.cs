@@ -37,8 +37,8 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
                 ownerSymbol,
                 name,
                 helptext,
-                CMDriver.Properties.Resources.DefaultFalseLabel,
-                CMDriver.Properties.Resources.DefaultTrueLabel);
+                Properties.Resources.DefaultFalseLabel,
+                Properties.Resources.DefaultTrueLabel);
 
             property.Update(value ? 1 : 0);
 

@@ -22,7 +22,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         /// <summary>
         /// AlwaysMonitor keeps the property monitored so Update can push instrument changes to it.
         /// </summary>
-        private static readonly PropertyType _type = new PropertyType(PropertyCategory.Settings, PropertyOption.AlwaysMonitor);
+        private static readonly PropertyType _type = new PropertyType(PropertyCategory.Config, PropertyOption.NeedsMonitoring);
 
         private static readonly string DDKName = "LampMode";
         private static readonly string RCID = "Lamp";
@@ -88,10 +88,10 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         /// </summary>
         public void Update()
         {
-            var rc = _control.GetProperty(RCResourceIdentifier.CBM, "Lamp") as IUCKeyValueInt;
+            var rc = _control.GetProperty(RCResourceIdentifier.Status, "Lamp") as IUCKeyValueInt;
             if (rc == null)
             {
-                _logger.LogMessage(EAuditLevel.Info, string.Format(Message.ERROR_FailedToGetProperty, DDKKey));
+                _logger.LogMessage(EAuditLevel.Message, string.Format(Message.ERROR_FailedToGetProperty, DDKKey));
                 return;
             }
 

@@ -34,6 +34,14 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
             Ignition = 2,
             Shutdown = 3
         }
+
+        /// <summary>
+        /// Lamp mode set by the user (0 Off, 1 UV): Idle leaves the lamp off.
+        /// </summary>
+        private enum UGLampState : int
+        {
+            Idle = 0
+        }
         private LampProperty(string DDKKey, IProperty property, string rcKey, IPDACMControl control, DriverLogger logger)
             : base(PropertyType.GeneralStatusType(), DDKKey, property, rcKey)
         {
@@ -62,17 +70,17 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         /// </summary>
         public void Update()
         {
-            IUCKeyValueInt lamp = _control.GetProperty(RCResourceIdentifier.CBM, "Lamp") as IUCKeyValueInt;
+            IUCKeyValueInt lamp = _control.GetProperty(RCResourceIdentifier.Status, "Lamp") as IUCKeyValueInt;
             if (lamp == null)
             {
-                _logger.LogMessage(EAuditLevel.Info, string.Format(Message.ERROR_FailedToGetProperty, DDKKey));
+                _logger.LogMessage(EAuditLevel.Message, string.Format(Message.ERROR_FailedToGetProperty, DDKKey));
                 return;
             }
 
-            IUCKeyValueInt d2light = _control.GetProperty(RCResourceIdentifier.CBM, RCID) as IUCKeyValueInt;
+            IUCKeyValueInt d2light = _control.GetProperty(RCResourceIdentifier.Status, RCID) as IUCKeyValueInt;
             if (d2light == null)
             {
-                _logger.LogMessage(EAuditLevel.Info, string.Format(Message.ERROR_FailedToGetProperty, DDKKey));
+                _logger.LogMessage(EAuditLevel.Message, string.Format(Message.ERROR_FailedToGetProperty, DDKKey));
                 return;
             }
 
@@ -81,7 +89,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
             // While the lamp is turning, the mode decides the direction: Idle means it is shutting
             // down, anything else means ignition.
             SignleLampState dGlampState = LightStatus.GetD2State(d2light.Value);
-            if(dGlampState == SignleLampState.Turning)
+            if(dGlampState == SignleLampState.TurningOnOFf)
             {
                 int ugLampValue = lamp.Value;
                 property.Update(ugLampValue == (int)UGLampState.Idle ? (int)LampState.Shutdown : (int) LampState.Ignition);

@@ -37,7 +37,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         private IUCResourceDescriptions CreateMethodDescriptions(DDKConfig config)
         {
             var creator = new RCCreator(config.PackageKey);
-            var rc = creator.CreateControlIF(config.PackageKey) as IUCControlIFBase;
+            var rc = creator.CreateControlIF(config.DeviceSettings.ModuleID) as IUCControlIFBase;
             rc.SetConfigSettings(config.DeviceSettings.CBMConfiguration);
 
             var resourceProvider = rc as IUCResourcesProvider;

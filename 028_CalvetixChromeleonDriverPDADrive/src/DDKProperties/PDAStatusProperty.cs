@@ -59,11 +59,11 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
                 return;
             }
 
-            var rc = _control.GetProperty(RCResourceIdentifier.CBM, RCKey);
+            var rc = _control.GetProperty(RCResourceIdentifier.Status, RCKey);
             // A missing value is only logged at Info level, so the property keeps its last value.
             if (rc == null)
             {
-                _logger.LogMessage(EAuditLevel.Info, string.Format(Message.ERROR_FailedToGetProperty, DDKKey));
+                _logger.LogMessage(EAuditLevel.Message, string.Format(Message.ERROR_FailedToGetProperty, DDKKey));
                 return;
             }
 

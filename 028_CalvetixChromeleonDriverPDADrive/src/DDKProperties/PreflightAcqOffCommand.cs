@@ -41,7 +41,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
                 return;
             }
 
-            _logger.LogMessage(EAuditLevel.Info, Message.ERROR_ManualAcqOnOffNotAllowed);
+            _logger.LogMessage(EAuditLevel.Message, Message.ERROR_ManualAcqOnOffNotAllowed);
         }
 
     }

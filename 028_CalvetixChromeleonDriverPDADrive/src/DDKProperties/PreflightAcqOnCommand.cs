@@ -35,7 +35,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
 
             // The offline check comes first, so a disconnected device reports Offline rather than
             // a duplicate run.
-            if (_control.ConnectionState != CMDriver.DDKConnectionState.Online)
+            if (_control.ConnectionState != DDKConnectionState.Online)
             {
                 _logger.LogMessage(EAuditLevel.Error, Message.Error_Offline);
                 return;
@@ -43,7 +43,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
 
 
             // Any run state other than Ready counts as a run already in progress.
-            if (_control.DDKRunState != DDKRunState.Ready)
+            if (_control.DDKRunState != DDKRunState.Idle)
             {
                 _logger.LogMessage(EAuditLevel.Error, string.Format(Message.ERROR_DuplicateRun));
                 return;

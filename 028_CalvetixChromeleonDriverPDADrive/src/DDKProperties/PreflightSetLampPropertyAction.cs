@@ -35,20 +35,20 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
                 return;
             }
             
-            if (_control.ConnectionState != CMDriver.DDKConnectionState.Online)
+            if (_control.ConnectionState != DDKConnectionState.Online)
             {
                 _logger.LogMessage(EAuditLevel.Error, Message.Error_Offline);
                 return;
             }
 
-            if (_control.DDKRunState != DDKRunState.Ready)
+            if (_control.DDKRunState != DDKRunState.Idle)
             {
                 _logger.LogMessage(EAuditLevel.Error, string.Format(Message.ERROR_ManualControlDuringRun, args.Property.Name));
                 return;
             }
 
             // Only reached when online and Ready, since the key lock is read from the instrument.
-            IUCKeyValueBool keylock = _control.GetProperty(RCResourceIdentifier.CBM, "KeyLock") as IUCKeyValueBool;
+            IUCKeyValueBool keylock = _control.GetProperty(RCResourceIdentifier.Status, "KeyLock") as IUCKeyValueBool;
             if(keylock.Value)
             {
                 _logger.LogMessage(EAuditLevel.Error, string.Format(Message.ERROR_ManualControlKeyLock, args.Property.Name));

@@ -38,7 +38,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
             string name = PropertyHelper.GetName(ddkName);
             string help = PropertyHelper.GetHelpText(PropertyHelp.ResourceManager, ddkName);
 
-            IIntProperty property = PropertyHelper.CreateBooleanProperty(ownerSymbol, name, help, CMDriver.Properties.Resources.DefaultFalseLabel, CMDriver.Properties.Resources.DefaultTrueLabel);
+            IIntProperty property = PropertyHelper.CreateBooleanProperty(ownerSymbol, name, help, Properties.Resources.DefaultFalseLabel, Properties.Resources.DefaultTrueLabel);
 
             if (description is IUCKeyIdentificationDefault)
             {

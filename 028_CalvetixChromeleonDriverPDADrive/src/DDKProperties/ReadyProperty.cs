@@ -20,8 +20,8 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         private ReadyProperty(string DDKKey, IProperty property, string rcKey, IPDACMControl control, DriverLogger logger)
              : base(
                 new PropertyType(
-                    PropertyCategory.Monitoring,
-                    PropertyOption.Locked),
+                    PropertyCategory.Status,
+                    PropertyOption.NeedsMonitoring),
                       DDKKey, property, rcKey)
         {
             _control = control;

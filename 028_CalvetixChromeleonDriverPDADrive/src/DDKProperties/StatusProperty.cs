@@ -35,7 +35,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
 
             IStringProperty property = owner.AsIDevice().CreateProperty(
                 DDKName,
-                PropertyHelp.ResourceManager.GetHelpText( DDKName),
+                PropertyHelper.GetHelpText(PropertyHelp.ResourceManager, DDKName),
                 typeString);
 
             // Starts as NotConnected with type 0 until the first Update reads the real status.
@@ -51,7 +51,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
 
             IIntProperty statusTypeProperty = owner.AsIDevice().CreateProperty(
                 StatusTypeDDKName,
-                PropertyHelp.ResourceManager.GetHelpText(DDKName), 
+                PropertyHelper.GetHelpText(PropertyHelp.ResourceManager, DDKName), 
                 typeInt);
             statusTypeProperty.Update(0);
 

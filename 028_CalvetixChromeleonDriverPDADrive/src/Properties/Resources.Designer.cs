@@ -53,6 +53,18 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.Properties {
             }
         }
         
+        internal static string DefaultFalseLabel {
+            get {
+                return ResourceManager.GetString("DefaultFalseLabel", resourceCulture);
+            }
+        }
+        
+        internal static string DefaultTrueLabel {
+            get {
+                return ResourceManager.GetString("DefaultTrueLabel", resourceCulture);
+            }
+        }
+        
         internal static string ModelVariantOnline {
             get {
                 return ResourceManager.GetString("ModelVariantOnline", resourceCulture);

@@ -42,7 +42,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKCommands
             // simulation checks below are applied.
             if (!(_control is IDeviceControlDirect))
             {
-                _logger.LogMessage(EAuditLevel.Warn, "Module not supported Direct Control.");
+                _logger.LogMessage(EAuditLevel.Warning, "Module not supported Direct Control.");
                 return;
             }
 
@@ -68,7 +68,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKCommands
                 }
 
                 // Runのとき実行してはならない
-                if (_control.DDKRunState != DDKRunState.Stop)
+                if (_control.DDKRunState != DDKRunState.Idle)
                 {
                     _logger.LogMessage(EAuditLevel.Error,
                         string.Format(Message.Error_NotExecuteDuringRun, args.Command.Name));

@@ -15,7 +15,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKCommands
     /// Registers the Wash command with the general command type and an empty UC key; the command's
     /// handlers are wired in CreateCommand.
     /// </summary>
-    internal class RinseCommand : CMCommand
+    public class RinseCommand : CMCommand
     {
         /// <summary>
         /// コンストラクタ
@@ -94,7 +94,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKCommands
             // an unconditional simulation-mode block.
             if (!(_control is IDeviceControlDirect))
             {
-                _logger.LogMessage(EAuditLevel.Warn, "Module not supported Direct Control.");
+                _logger.LogMessage(EAuditLevel.Warning, "Module not supported Direct Control.");
                 return;
             }
 
@@ -123,7 +123,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKCommands
                 }
 
                 // Runのとき実行してはならない
-                if (_control.DDKRunState != DDKRunState.Stop)
+                if (_control.DDKRunState != DDKRunState.Idle)
                 {
                     _logger.LogMessage(EAuditLevel.Error,
                         string.Format(Message.Error_NotExecuteDuringRun, args.Command.Name));
@@ -192,9 +192,9 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKCommands
             }
 
             // Runのとき実行してはならない
-            if (_control.DDKRunState != DDKRunState.Stop)
+            if (_control.DDKRunState != DDKRunState.Idle)
             {
-                _logger.LogMessage(EAuditLevel.Warn,
+                _logger.LogMessage(EAuditLevel.Warning,
                     string.Format(Message.Error_NotExecuteDuringRun, args.Command.Name));
                 return;
             }
@@ -203,11 +203,11 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKCommands
             IDeviceControlDirect control = _control as IDeviceControlDirect;
             if (control == null)
             {
-                _logger.LogMessage(EAuditLevel.Warn, "Module not supported Direct Control.");
+                _logger.LogMessage(EAuditLevel.Warning, "Module not supported Direct Control.");
                 return;
             }
 
-            IUCKeyValueString rackInfo = control.GetProperty(UCResourceIdentifier.SOLVENT.ToStringExt(), "MobilePhaseSettings") as IUCKeyValueString;
+            IUCKeyValueString rackInfo = control.GetProperty(UCResourceIdentifier.SolventSetting.ToStringExt(), "MobilePhaseSettings") as IUCKeyValueString;
 
             if (rackInfo == null)
             {
@@ -230,7 +230,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKCommands
             // resets every port.
             if (rinseSolutionList.Count < _portOrder)
             {
-                _logger.LogMessage(EAuditLevel.Warn, "Module not supported Direct Control.");
+                _logger.LogMessage(EAuditLevel.Warning, "Module not supported Direct Control.");
                 return;
             }
 
@@ -252,10 +252,10 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKCommands
             rackInfo.Value = xml;
 
             // ポコマンドを設定する
-            control.SetProperty(UCResourceIdentifier.SOLVENT.ToStringExt(), rackInfo);
+            control.SetProperty(UCResourceIdentifier.SolventSetting.ToStringExt(), rackInfo);
 
             // コマンド実行成功のログを記録
-            _logger.LogMessage(EAuditLevel.Warn,
+            _logger.LogMessage(EAuditLevel.Warning,
                 string.Format("Executed {0} command.", String.Concat("RinseSolutionSettings_R", _portOrder, "_Reset")));
         }
     }

@@ -2,7 +2,6 @@ using System;
 
 using Dionex.Chromeleon.Symbols;
 
-using Calvetix.ChromeleonLCDriver.CBM20A.Property.CONFIG;
 using Calvetix.ChromeleonLCDriver.CBM20A.Property.Resources;
 using Calvetix.ChromeleonLCDriver.CMDriver;
 using Calvetix.ChromeleonLCDriver.DeviceControl;
@@ -56,9 +55,9 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKCommands
             }
 
             // Runのとき実行してはならない
-            if (_control.DDKRunState != DDKRunState.Stop)
+            if (_control.DDKRunState != DDKRunState.Idle)
             {
-                _logger.LogMessage(EAuditLevel.Warn,
+                _logger.LogMessage(EAuditLevel.Warning,
                     string.Format(Message.Error_NotExecuteDuringRun, args.Command.Name));
                 return;
             }
@@ -67,11 +66,11 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKCommands
             IDeviceControlDirect control = _control as IDeviceControlDirect;
             if (control == null)
             {
-                _logger.LogMessage(EAuditLevel.Warn, "Module not supported Direct Control.");
+                _logger.LogMessage(EAuditLevel.Warning, "Module not supported Direct Control.");
                 return;
             }
 
-            IUCKeyValueString rackInfo = control.GetProperty(UCResourceIdentifier.SOLVENT.ToStringExt(), "MobilePhaseSettings") as IUCKeyValueString;
+            IUCKeyValueString rackInfo = control.GetProperty(UCResourceIdentifier.SolventSetting.ToStringExt(), "MobilePhaseSettings") as IUCKeyValueString;
 
             if (rackInfo == null)
             {
@@ -92,7 +91,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKCommands
             // so every capacity on every pump is reset.
             if (phaseSolutionList.Count < _pumpOrder)
             {
-                _logger.LogMessage(EAuditLevel.Warn, "Module not supported Direct Control.");
+                _logger.LogMessage(EAuditLevel.Warning, "Module not supported Direct Control.");
                 return;
             }
 
@@ -150,12 +149,12 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKCommands
             rackInfo.Value = xml;
 
             // ポコマンドを設定する
-            control.SetProperty(UCResourceIdentifier.SOLVENT.ToStringExt(), rackInfo);
+            control.SetProperty(UCResourceIdentifier.SolventSetting.ToStringExt(), rackInfo);
 
             // コマンド実行成功のログを記録
             var port = AlphaNumConverter.NumToAlpha(_portOrder);
             var pump = AlphaNumConverter.NumToAlpha(_pumpOrder);
-            _logger.LogMessage(EAuditLevel.Warn,
+            _logger.LogMessage(EAuditLevel.Warning,
                 string.Format("Executed {0} command.", String.Concat("MobilePhaseSettings_Pump", pump, ".Reset", port)));
         }
     }

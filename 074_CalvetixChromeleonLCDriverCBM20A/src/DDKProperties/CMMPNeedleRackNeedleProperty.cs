@@ -30,7 +30,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties {
 				return;
 			}
 			var kvRackInfo = deviceControlDirect.GetProperty(
-				UCResourceIdentifier.MostRecentData.ToStringExt( ) ,
+				UCResourceIdentifier.NeedleStrokeSettings.ToStringExt( ) ,
 				"RackInfo" ) as IUCKeyValueString;
 			if ( kvRackInfo == null ) {
 				return;

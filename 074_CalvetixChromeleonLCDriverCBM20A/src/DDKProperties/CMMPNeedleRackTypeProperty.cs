@@ -53,7 +53,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
 
             // The rack list is read from the pump resource under the key RackInfo, not from a
             // sampler resource.
-            var propObj = devControl.GetProperty(UCResourceIdentifier.Pump.ToStringExt(), "RackInfo");
+            var propObj = devControl.GetProperty(UCResourceIdentifier.NeedleStrokeSettings.ToStringExt(), "RackInfo");
             var keyVal = propObj as IUCKeyValueString;
             if (keyVal == null)
             {

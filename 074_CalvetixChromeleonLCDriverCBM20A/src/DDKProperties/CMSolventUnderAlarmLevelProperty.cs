@@ -99,7 +99,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
                 return;
             }
 
-            var propObj = devControl.GetProperty(UCResourceIdentifier.PlungerPump.ToStringExt(), "MobilePhaseSettings");
+            var propObj = devControl.GetProperty(UCResourceIdentifier.SolventSetting.ToStringExt(), "MobilePhaseSettings");
             var keyVal = propObj as IUCKeyValueString;
             if (keyVal == null)
             {

@@ -1271,9 +1271,9 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
             //対象が接続されていなかった場合
             switch (_control.ConnectionState)
             {
-                case DDKConnectionState.NotInitialized:
+                case DDKConnectionState.Connecting:
                 case DDKConnectionState.Offline:
-                case DDKConnectionState.NotConnected:
+                case DDKConnectionState.Disconnecting:
                     systemStatus = EnumSystemStatus.NotConnected;
                     pdaStatus = EnumPdaStatus.NotConnected;
                     return;
@@ -1336,7 +1336,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
             int result = 0;
             if (!CMParseXmlProperty.ParseStatusXmlNode(XElement.Parse(xml), nodeName, logger, out result))
             {
-                logger.LogMessage(EAuditLevel.Information, string.Format("{0} is not available now.", nodeName));
+                logger.LogMessage(EAuditLevel.Message, string.Format("{0} is not available now.", nodeName));
                 return 0;
             }
             return result;
@@ -1354,7 +1354,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
             int result = 0;
             if (!CMParseXmlProperty.ParseStatusXmlNode(XElement.Parse(xml), nodeName, logger, out result))
             {
-                logger.LogMessage(EAuditLevel.Information, string.Format("{0} is not available now.", nodeName));
+                logger.LogMessage(EAuditLevel.Message, string.Format("{0} is not available now.", nodeName));
                 return false;
             }
             // Only the value 1 is true. Any other number, or a missing node, gives false.
@@ -1788,12 +1788,12 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
             EnumSystemCheckState systemCheckRunState= (EnumSystemCheckState)Enum.Parse(typeof(EnumSystemCheckState), ParseStringStatusXml(pdaXml, "SystemCheckRunState", logger));
             
             //各ステータスの定義に該当する状態かを判定する
-            if (pdaControl.ConnectionState != DDKConnectionState.Connected)
+            if (pdaControl.ConnectionState != DDKConnectionState.Online)
                 return EnumPdaStatus.NotConnected;
             
             // An error in the device is resolved before any run state, so the PDA error detail
             // always wins over running or ready.
-            if (errStates == EDeviceErrorStates.ErrorInDevice)
+            if (errStates == EDeviceErrorStates.eError)
             {
                 //Cautionが返されたかの処理を直に判定する
                 return GetPdaErrorStatus(pdaControl, pdaXml, logger);
@@ -1808,12 +1808,12 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
 
             if (systemIsReadyForRun)
             {//ここからは機器がReady
-                // While a run is going, or the oven is heating or cooling, the PDA shows Ready
+                // While a run is injecting, running, in prerun or in standby, the PDA shows Ready
                 // once its run has started and Standby before that.
-                if (runState == EDeviceRunStates.Going
-                    || runState == EDeviceRunStates.Running
-                    || runState == EDeviceRunStates.Heating
-                    || runState == EDeviceRunStates.Cooling)
+                if (runState == EDeviceRunStates.eRInjecting
+                    || runState == EDeviceRunStates.eRRun
+                    || runState == EDeviceRunStates.eRPrerun
+                    || runState == EDeviceRunStates.eRStandby)
                 {
                     if (runHasBeenStarted)
                     {
@@ -1824,7 +1824,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
                         return EnumPdaStatus.Standby;
                     }
                 }
-                else if (runState == EDeviceRunStates.Stopping)
+                else if (runState == EDeviceRunStates.eRPostrun)
                 {
                     return EnumPdaStatus.Running;
                 }
@@ -2085,7 +2085,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
             IStringProperty property = _property as IStringProperty;
             if (property == null || _statusColor == null)
             {
-                _logger.LogMessage(EAuditLevel.Information, string.Format("{0} property is not string property.", DDKKey));
+                _logger.LogMessage(EAuditLevel.Message, string.Format("{0} property is not string property.", DDKKey));
                 return null;
             }
             return property;
@@ -2422,23 +2422,23 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
                     statusColor = ColorDisconnect;
                     break;
                 case EnumPdaStatus.FatalError:
-                    statusText = PdaStatus.FatalError;
+                    statusText = SystemStatus.PdaError;
                     statusColor = ColorError;
                     break;
                 case EnumPdaStatus.NotConnectCell:
-                    statusText = PdaStatus.NotConnectCell;
+                    statusText = SystemStatus.PdaNotConnectCell;
                     statusColor = ColorError;
                     break;
                 case EnumPdaStatus.NotRegisterCell:
-                    statusText = PdaStatus.NotRegisterCell;
+                    statusText = SystemStatus.PdaNotRegisterCell;
                     statusColor = ColorError;
                     break;
                 case EnumPdaStatus.NotAdjustExposureTime:
-                    statusText = PdaStatus.NotAdjustExposureTime;
+                    statusText = SystemStatus.PdaNotAdjustExposureTime;
                     statusColor = ColorError;
                     break;
                 case EnumPdaStatus.NotCalibrateWavelength:
-                    statusText = PdaStatus.NotCalibrateWavelength;
+                    statusText = SystemStatus.PdaNotCalibrateWavelength;
                     statusColor = ColorError;
                     break;
                 case EnumPdaStatus.Error:
@@ -2450,7 +2450,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
                     statusText = SystemStatus.PerformingSystemCheck;
                     break;
                 case EnumPdaStatus.Standby:
-                    statusText = PdaStatus.Standby;
+                    statusText = SystemStatus.PdaStandby;
                     break;
                 case EnumPdaStatus.Measuring:
                 case EnumPdaStatus.Running:
@@ -2458,7 +2458,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
                     statusColor = ColorRunning;
                     break;
                 case EnumPdaStatus.TurnOnOffLamp:
-                    statusText = PdaStatus.TurnOnOffLamp;
+                    statusText = SystemStatus.PdaTurnOnOffLamp;
                     break;
                 case EnumPdaStatus.WaitFlowCellThermostat:
                     statusText = SystemStatus.WaitFlowCellThermostat;

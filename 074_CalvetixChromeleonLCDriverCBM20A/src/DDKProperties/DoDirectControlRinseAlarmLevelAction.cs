@@ -77,7 +77,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
             }
 
             // 非分析中の場合はプロパティ取得のみ行う
-            if (this._deviceControl.DDKRunState != DDKRunState.STATE_ANALYSIS)
+            if (this._deviceControl.DDKRunState != DDKRunState.Running)
             {
                 // プロパティ更新のみ
                 DDKPropertyUpdater.UpdatePropertyOnly(args);
@@ -114,7 +114,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
             this._checkValueUpdator.GetRecentEnabledValue(out _checkValue);
 
             // 本体設定画面の構成情報を取得
-            var pInstrumentConfig = pPump.GetProperty(UCResourceIdentifier.Instrument.ToStringExt(), "MobilePhaseSettings") as IUCKeyValueString;
+            var pInstrumentConfig = pPump.GetProperty(UCResourceIdentifier.SolventSetting.ToStringExt(), "MobilePhaseSettings") as IUCKeyValueString;
 
             // 構成情報が未取得の場合は終了
             if (pInstrumentConfig == null)
@@ -125,7 +125,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
                 // failure leaves just a trace entry.
                 if (this._deviceControl.IsSimulationMode)
                 {
-                    this._logger.LogMessage(EAuditLevel.AuditWarning, Message.Error_NotAvalilableOnDemo);
+                    this._logger.LogMessage(EAuditLevel.Warning, Message.Error_NotAvalilableOnDemo);
                 }
                 return;
             }
@@ -153,7 +153,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
 
             // Nothing is sent to the instrument until this call; returning earlier leaves its
             // settings unchanged.
-            pPump.SetProperty(UCResourceIdentifier.Instrument.ToStringExt(), pInstrumentConfig);
+            pPump.SetProperty(UCResourceIdentifier.SolventSetting.ToStringExt(), pInstrumentConfig);
 
 
         }

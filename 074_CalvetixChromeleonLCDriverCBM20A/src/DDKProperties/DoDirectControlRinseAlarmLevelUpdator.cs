@@ -65,7 +65,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
             if (pPump == null) return false;
 
             // 本体設定画面の構成情報を取得
-            var pInstrumentConfig = pPump.GetProperty(UCResourceIdentifier.Instrument.ToStringExt(), "MobilePhaseSettings") as IUCKeyValueString;
+            var pInstrumentConfig = pPump.GetProperty(UCResourceIdentifier.SolventSetting.ToStringExt(), "MobilePhaseSettings") as IUCKeyValueString;
 
             // 構成情報が未取得の場合は終了
             if (pInstrumentConfig == null) return false;

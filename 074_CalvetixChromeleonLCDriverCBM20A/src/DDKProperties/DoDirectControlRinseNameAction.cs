@@ -4,7 +4,6 @@ using Calvetix.ChromeleonLCDriver.CMDriver;
 using Dionex.Chromeleon.Symbols;
 using Calvetix.ChromeleonLCDriver.Infrastructure;
 using Calvetix.ChromeleonLCDriver.DeviceControl;
-using Calvetix.DriverCommon;
 using Calvetix.ChromeleonLCDriver.DataHelper.UCImplementation;
 
 namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
@@ -39,7 +38,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
                 DDKPropertyUpdater.UpdatePropertyOnly(args);
                 return;
             }
-            if (_deviceControl.DDKRunState != DDKRunState.Stopped)
+            if (_deviceControl.DDKRunState != DDKRunState.Idle)
             {
                 DDKPropertyUpdater.UpdatePropertyOnly(args);
                 return;
@@ -59,13 +58,13 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
                 return;
             }
 
-            var uc = dc.GetProperty(UCResourceIdentifier.Pump.ToStringExt(), "MobilePhaseSettings");
+            var uc = dc.GetProperty(UCResourceIdentifier.SolventSetting.ToStringExt(), "MobilePhaseSettings");
             if (uc == null || !(uc is Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueString))
             {
                 _logger.Trace("Failed to Get Solvent Settigs. Can not set the MobilePhaseSettings");
                 if (_deviceControl.IsSimulationMode)
                 {
-                    _logger.LogMessage(EAuditLevel.Critical, Resources.Message.Error_NotAvalilableOnDemo);
+                    _logger.LogMessage(EAuditLevel.Abort, Resources.Message.Error_NotAvalilableOnDemo);
                 }
                 return;
             }
@@ -85,7 +84,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
 
             var xml = RinseSolutionSettings.GetRackInfoXml(rinSetting);
             (uc as Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueString).Value = xml;
-            dc.SetProperty(UCResourceIdentifier.Pump.ToStringExt(), uc);
+            dc.SetProperty(UCResourceIdentifier.SolventSetting.ToStringExt(), uc);
         }
     }
 }

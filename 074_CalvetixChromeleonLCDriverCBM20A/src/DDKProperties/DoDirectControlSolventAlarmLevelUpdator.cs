@@ -2,12 +2,9 @@ using System;
 using Calvetix.ChromeleonLCDriver.CMDriver;
 using Dionex.Chromeleon.Symbols;
 using Dionex.Chromeleon.System;
-using Calvetix.UniversalControl.DiagnosticInterfaces;
-using Calvetix.UIExtension.KeyValueInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.ChromeleonLCDriver.Infrastructure;
 using Calvetix.ChromeleonLCDriver.DeviceControl;
-using Calvetix.DriverCommon;
 using Calvetix.ChromeleonLCDriver.DataHelper.UCImplementation;
 
 namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
@@ -44,7 +41,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
                 return false;
             }
 
-            var uc = dc.GetProperty(UCResourceIdentifier.Pump.ToStringExt(), "MobilePhaseSettings");
+            var uc = dc.GetProperty(UCResourceIdentifier.SolventSetting.ToStringExt(), "MobilePhaseSettings");
             if (uc == null || !(uc is Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueString))
             {
                 return false;

@@ -1,7 +1,6 @@
 using Calvetix.ChromeleonLCDriver.CMDriver;
 using Dionex.Chromeleon.Symbols;
 using Dionex.Chromeleon.System;
-using Calvetix.UniversalControl.DiagnosticInterfaces;
 using Calvetix.ChromeleonLCDriver.Infrastructure;
 using System.Collections.Generic;
 using Calvetix.UniversalControl;

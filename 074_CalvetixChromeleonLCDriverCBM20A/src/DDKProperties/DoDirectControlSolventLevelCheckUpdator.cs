@@ -2,13 +2,10 @@ using System;
 using Calvetix.ChromeleonLCDriver.CMDriver;
 using Dionex.Chromeleon.Symbols;
 using Dionex.Chromeleon.System;
-using Calvetix.UniversalControl.DiagnosticInterfaces;
 using Calvetix.ChromeleonLCDriver.Infrastructure;
 using Calvetix.UniversalControl;
 using Calvetix.ChromeleonLCDriver.DeviceControl;
-using Calvetix.UIExtension.KeyValueInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
-using Calvetix.DriverCommon;
 using Calvetix.ChromeleonLCDriver.DataHelper.UCImplementation;
 
 namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
@@ -49,7 +46,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
                 return false;
             }
 
-            var uc = dc.GetProperty(UCResourceIdentifier.Pump.ToStringExt(), "MobilePhaseSettings");
+            var uc = dc.GetProperty(UCResourceIdentifier.SolventSetting.ToStringExt(), "MobilePhaseSettings");
             if (uc == null || !(uc is Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueString))
             {
                 return false;

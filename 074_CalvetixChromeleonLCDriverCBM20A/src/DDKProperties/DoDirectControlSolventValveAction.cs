@@ -47,7 +47,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
                 DDKPropertyUpdater.UpdatePropertyOnly(args);
                 return;
             }
-            if (_deviceControl.DDKRunState != DDKRunState.Stopped)
+            if (_deviceControl.DDKRunState != DDKRunState.Idle)
             {
                 DDKPropertyUpdater.UpdatePropertyOnly(args);
                 return;
@@ -77,7 +77,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
                 return;
             }
 
-            var category = PropertyFactory.GetUCIdentifierString(PropertyCategory.Pump);
+            var category = PropertyFactory.GetUCIdentifierString(PropertyCategory.Method);
             var uc = dc.GetProperty(category, _ucID);
             if (uc == null || !(uc is Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueString))
             {
@@ -99,15 +99,15 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
 
             var newKeyValue = _possibleValue.Where(x => x.Value == newValue).First();
 
-            var reqStatusXml = CBM20ADataConverter.DoDirectControlData.CreateSetPropertyRequestXml(_ucID, newKeyValue.Key);
+            var reqStatusXml = DoDirectControlData.CreateSetPropertyRequestXml(_ucID, newKeyValue.Key);
             var outXml = "";
             dc.DoRequestResponse(reqStatusXml, out outXml, false);
 
             // The property changes only after the instrument's response confirms the set. On
             // failure the old value stays.
-            if (!CBM20ADataConverter.DoDirectControlData.ParseSetResponse(outXml, _logger))
+            if (!DoDirectControlData.ParseSetResponse(outXml, _logger))
             {
-                _logger.LogMessage(EAuditLevel.Normal, string.Format("{0} - Failed to set on instrument.", _ucID));
+                _logger.LogMessage(EAuditLevel.Message, string.Format("{0} - Failed to set on instrument.", _ucID));
                 return;
             }
 

@@ -9,7 +9,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.Resources {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    class PropertyHelpPump {
+    partial class PropertyHelpPump {
         
         private static global::System.Resources.ResourceManager resourceMan;
         

@@ -1,33 +1,47 @@
 namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.Resources
 {
-    public partial class PropertyHelpSyscon
+    partial class PropertyHelpSyscon
     {
     }
-    public partial class PropertyHelpPump
+    partial class PropertyHelpPump
     {
     }
-    public partial class PropertyHelpSampler
+    partial class PropertyHelpSampler
     {
     }
-    public partial class PropertyHelpOven
+    partial class PropertyHelpOven
     {
     }
-    public partial class PropertyHelpUVD
+    partial class PropertyHelpUVD
     {
     }
-    public partial class PropertyHelpFLD
+    partial class PropertyHelpFLD
     {
     }
-    public partial class PropertyHelpPDA
+    partial class PropertyHelpPDA
     {
     }
-    public partial class PropertyHelpRID
+    partial class PropertyHelpRID
     {
     }
-    public partial class PropertyHelpAD
+    partial class PropertyHelpAD
     {
+        private static global::System.Resources.ResourceManager resourceMan;
+
+        // The AD unit has no generated designer; its help table is PropertyHelpAD.resx.
+        internal static global::System.Resources.ResourceManager ResourceManager
+        {
+            get
+            {
+                if (resourceMan == null)
+                {
+                    resourceMan = new global::System.Resources.ResourceManager("Calvetix.ChromeleonLCDriver.CBM20A.Property.Resources.PropertyHelpAD", typeof(PropertyHelpAD).Assembly);
+                }
+                return resourceMan;
+            }
+        }
     }
-    public partial class PropertyHelpSUBCON
+    partial class PropertyHelpSUBCON
     {
     }
 

@@ -6,7 +6,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.Resources {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class PropertyHelpSampler {
+    internal partial class PropertyHelpSampler {
         
         private static global::System.Resources.ResourceManager resourceMan;
         
