@@ -297,7 +297,7 @@ namespace Calvetix.BELRARO.VirtualMode
         /// </summary>
         private void SetAnalogModuleList()
         {
-            int analogID = (int)ModuleID.AnalogInput;
+            int analogID = (int)EnumModuleID.Analog;
             AddedModuleInformation w_addedModuleInfo
                 = this._initializedInformation.ModuleList.Find(delegate(AddedModuleInformation m) { return m.ModuleID == analogID; });
 
@@ -361,7 +361,7 @@ namespace Calvetix.BELRARO.VirtualMode
         /// </summary>
         private void SetPDAList()
         {
-            int pdaID = (int)ModuleID.PdaDetectorInterface;
+            int pdaID = (int)EnumModuleID.PDA;
             AddedModuleInformation w_addedModuleInfo
                 = this._initializedInformation.ModuleList.Find(delegate(AddedModuleInformation m) { return m.ModuleID == pdaID; });
             // When the catalogue has no PDA interface module, its row is disposed and the whole
@@ -516,7 +516,7 @@ namespace Calvetix.BELRARO.VirtualMode
             }
 
             //カレントセンサ
-            if (moduleInformationList.Exists(delegate(ModuleInformation m) { return m.ModuleID == (int)ModuleID.Controler && m.TypeID == 0; }))
+            if (moduleInformationList.Exists(delegate(ModuleInformation m) { return m.ModuleID == (int)EnumModuleID.SystemController && m.TypeID == 0; }))
             {
                 this.GetModuleInformation(this._tableLayoutPanelAnalogList, ref moduleInformationList);
             }
@@ -718,7 +718,7 @@ namespace Calvetix.BELRARO.VirtualMode
             ModuleAutoConfigurationUI w_moduleAutoConfigurationUI = null;
             // The controller, analog input and PDA modules each go to their own table. Everything
             // else goes to the module list.
-            if (moduleInformation.ModuleID == (int)ModuleID.Controler)
+            if (moduleInformation.ModuleID == (int)EnumModuleID.SystemController)
             {
                 w_ret = this.AddModuleAutoConfigurationUI(moduleInformation, this._tableLayoutPanelSystemControllerModule, out w_moduleAutoConfigurationUI);
                 this._systemControllerPort = w_moduleAutoConfigurationUI;
@@ -726,13 +726,13 @@ namespace Calvetix.BELRARO.VirtualMode
                 // initial type and details are applied, and then turned on again.
                 this._systemControllerPort.ShowChangedMessage = true;
             }
-            else if (moduleInformation.ModuleID == (int)ModuleID.AnalogInput)
+            else if (moduleInformation.ModuleID == (int)EnumModuleID.Analog)
             {
                 w_ret = this.AddModuleAutoConfigurationUI(moduleInformation, this._tableLayoutPanelAnalogList, out w_moduleAutoConfigurationUI);
                 // Analog input is added twice, giving one row per analog input.
                 w_ret = this.AddModuleAutoConfigurationUI(moduleInformation, this._tableLayoutPanelAnalogList, out w_moduleAutoConfigurationUI);
             }
-            else if (moduleInformation.ModuleID == (int)ModuleID.PdaDetectorInterface)
+            else if (moduleInformation.ModuleID == (int)EnumModuleID.PDA)
             {
                 w_ret = this.AddModuleAutoConfigurationUI(moduleInformation, this._tableLayoutPanelPDAModule, out w_moduleAutoConfigurationUI);
                 this._pdaDetectorPort = w_moduleAutoConfigurationUI;
@@ -755,7 +755,7 @@ namespace Calvetix.BELRARO.VirtualMode
                 return w_ret;
             }
 
-            if (moduleInformation.ModuleID == (int)ModuleID.Controler)
+            if (moduleInformation.ModuleID == (int)EnumModuleID.SystemController)
             {
                 this._systemControllerPort.ShowChangedMessage = false;
             }
@@ -766,6 +766,7 @@ namespace Calvetix.BELRARO.VirtualMode
 
             if (initialModuleInfo.DetailList == null || initialModuleInfo.DetailList.Count == 0)
             {
+                w_moduleAutoConfigurationUI.ShowChangedMessage = (moduleInformation.ModuleID == (int)EnumModuleID.SystemController);
                 return w_ret;
             }
 
@@ -785,7 +786,7 @@ namespace Calvetix.BELRARO.VirtualMode
                 }
             }
 
-            if (moduleInformation.ModuleID == (int)ModuleID.Controler)
+            if (moduleInformation.ModuleID == (int)EnumModuleID.SystemController)
             {
                 this._systemControllerPort.ShowChangedMessage = true;
             }
@@ -940,7 +941,7 @@ namespace Calvetix.BELRARO.VirtualMode
                 UpdateInternalPortModule(e);
                 return;
             }
-            else if (e.ModuleID != (int)ModuleID.Controler)
+            else if (e.ModuleID != (int)EnumModuleID.SystemController)
             {
                 return;
             }
@@ -1393,7 +1394,7 @@ namespace Calvetix.BELRARO.VirtualMode
         /// </summary>
         public void ShowHelp()
         {
-            Calvetix.BELRARO.CBM20A.CommonUI.UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.Screen__AutoConfig);
+            Calvetix.BELRARO.CBM20A.CommonUI.UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.RC_Config_General_AutoConfiguration_Offline);
         }
 
         /// <summary>

@@ -91,7 +91,7 @@ namespace Calvetix.BELRARO.VirtualMode
         private void ModuleDetailSettingsUI_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
             // ヘルプ表示
-            UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.ID9443); // 仮想モジュール詳細設定画面
+            UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.RC_Config_General_AutoConfiguration_Offline); // 仮想モジュール詳細設定画面
         }
 
         #endregion

@@ -19,7 +19,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 		{
 			// CodeBase is a file URI, so it goes through Uri.LocalPath to get a local directory
 			// path.
-			VIEWER_PATH = new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase)).LocalPath;
+			VIEWER_PATH = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
 			IP_ADDRESS = address;
 		}
 

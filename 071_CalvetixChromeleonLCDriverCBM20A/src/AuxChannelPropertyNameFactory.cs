@@ -22,14 +22,14 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
         /// </summary>
         private static readonly List<CustomIdentification> _CustomDefinitionMap = new List<CustomIdentification>
         {
-            new CustomIdentification(ModuleID.CommCtl,    "",   "", "DegasPressure",                      -500000.0, 0.0,   0),
-            new CustomIdentification(ModuleID.PumpA,      "",   "", "DegasPressure",                      -500000.0, 0.0,   0),
-            new CustomIdentification(ModuleID.PumpC,      "",   "", "DegasPressure",                      -500000.0, 0.0,   0),
-            new CustomIdentification(ModuleID.PumpB,      "",   "", "DegasPressure",                      -500000.0, 0.0,   0),
-            new CustomIdentification(ModuleID.PumpD,      "",   "", "DegasPressure",                      -500000.0, 0.0,   0),
-            new CustomIdentification(ModuleID.CTO20A,     "",   "", @"CellTemperature_Actual",               0.0,  60.0,   1),
-            new CustomIdentification(ModuleID.CTO30A,     "",   "", @"CellTemperature_Actual",               0.0,  90.0,   1),
-            new CustomIdentification(ModuleID.CTO40A,     "",   "", @"CellTemperature_Actual",               0.0,  50.0,   1)
+            new CustomIdentification(ModuleID.SYSCON,     "",   "", "DegasPressure",                      -500000.0, 0.0,   0),
+            new CustomIdentification(ModuleID.ISO,        "",   "", "DegasPressure",                      -500000.0, 0.0,   0),
+            new CustomIdentification(ModuleID.TGE,        "",   "", "DegasPressure",                      -500000.0, 0.0,   0),
+            new CustomIdentification(ModuleID.BGE,        "",   "", "DegasPressure",                      -500000.0, 0.0,   0),
+            new CustomIdentification(ModuleID.LPGE,       "",   "", "DegasPressure",                      -500000.0, 0.0,   0),
+            new CustomIdentification(ModuleID.OVEN,       "",   "", @"CellTemperature_Actual",               0.0,  60.0,   1),
+            new CustomIdentification(ModuleID.OVEN,       "",   "", @"CellTemperature_Actual",               0.0,  90.0,   1),
+            new CustomIdentification(ModuleID.OVEN,       "",   "", @"CellTemperature_Actual",               0.0,  50.0,   1)
         };
 
         /// <summary>
@@ -107,13 +107,13 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
                 var matched = false;
                 // Status definitions are preferred; method definitions are consulted only when no
                 // status limit matched.
-                if (resourseMap.ContainsKey(PropertyCategory.StatusProperty))
+                if (resourseMap.ContainsKey(PropertyCategory.Status))
                 {
-                    matched = SetSignalsSettings(resourseMap[PropertyCategory.StatusProperty], signalSettigsIdentification, signalSettings.SignalID);
+                    matched = SetSignalsSettings(resourseMap[PropertyCategory.Status], signalSettigsIdentification, signalSettings.SignalID);
                 }
-                if (!matched && resourseMap.ContainsKey(PropertyCategory.MethodProperty))
+                if (!matched && resourseMap.ContainsKey(PropertyCategory.Method))
                 {
-                    matched = SetSignalsSettings(resourseMap[PropertyCategory.MethodProperty], signalSettigsIdentification, signalSettings.SignalID);
+                    matched = SetSignalsSettings(resourseMap[PropertyCategory.Method], signalSettigsIdentification, signalSettings.SignalID);
                 }
             }
             return signalName;

@@ -34,7 +34,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
         private CMDriver.DriverPlugIn _driverPlugIn =
             new CMDriver.DriverPlugIn(
                 new Config(),
-                new DefaultCMDeviceFactory("CmDriver2", UnitID.SA.ToString(), new ConverterValidatorFactory(), new PropertyFactory(Config.PACKAGE_KEY, new DefaultPropertyUpdator(), new DefaultEnumValueTableFactory(), _propertyMap)),
+                new DefaultCMDeviceFactory("CmDriver2", UnitID.SYSCON.ToString(), new ConverterValidatorFactory(), new PropertyFactory(Config.PACKAGE_KEY, new DefaultPropertyUpdator(), new DefaultEnumValueTableFactory(), _propertyMap),
                 new DefaultChannelDeviceFactory( new CM68PDAChPropertyTypeFactoryCreator( new EnumValueTableFactory()), new AuxChannelPropertyNameFactory()),
                 new DefaultDeviceControlFactory(@"\Calvetix\ChromeleonDriver_CBM20A", "KeyLock", new DemoResponseFactory()),
                 new SampleEntiresFactory( new InjectHandlingInfoFactory()), 
@@ -42,7 +42,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
                 new TrayDescriptionFactory(),
                 new ProcessDefaultValueCreator(),
                 new SolventCalculator(),
-                new DriverMethodPreValidator(),
+                new DriverMethodPreValidator()),
                 new DefaultCMControlSendService(Config.PACKAGE_KEY),
                 "Calvetix.CBM20A"
             );
@@ -66,9 +66,9 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
         private static Dictionary<PropertyCategory, string> _propertyMap =
             new Dictionary<PropertyCategory, string>
         {
-            {PropertyCategory.ConfigProperty, @"CBM20A_ConfigPropertyMap.xml"},
-            {PropertyCategory.MethodProperty, @"CBM20A_MethodPropertyMap.xml"},
-            {PropertyCategory.StatusProperty, @"CBM20A_StatusPropertyMap.xml"},
+            {PropertyCategory.Config, @"CBM20A_ConfigPropertyMap.xml"},
+            {PropertyCategory.Method, @"CBM20A_MethodPropertyMap.xml"},
+            {PropertyCategory.Status, @"CBM20A_StatusPropertyMap.xml"},
         };
 
         public void Connect()

@@ -82,58 +82,58 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
                     switch (this._position)
                     {
                         case "1":
-                            return RackPositionID.U1;
+                            return RackPositionID.MP_L;
                         case "2":
                             // Column-major MP pairs slots (1,2)->U1, (3,4)->D1 and (5,6)->D2.
                             // Row-major uses slot % 3 (1,4 -> U1).
-                            return this._isColumnMajor ? RackPositionID.U1 : RackPositionID.D1;
+                            return this._isColumnMajor ? RackPositionID.MP_L : RackPositionID.MP_M;
                         case "3":
-                            return this._isColumnMajor ? RackPositionID.D1 : RackPositionID.D2;
+                            return this._isColumnMajor ? RackPositionID.MP_M : RackPositionID.MP_R;
                         case "4":
-                            return this._isColumnMajor ? RackPositionID.D1 : RackPositionID.U1;
+                            return this._isColumnMajor ? RackPositionID.MP_M : RackPositionID.MP_L;
                         case "5":
-                            return this._isColumnMajor ? RackPositionID.D2 : RackPositionID.D1;
+                            return this._isColumnMajor ? RackPositionID.MP_R : RackPositionID.MP_M;
                         case "6":
-                            return this._isColumnMajor ? RackPositionID.D2 : RackPositionID.D2;
+                            return this._isColumnMajor ? RackPositionID.MP_R : RackPositionID.MP_R;
                         default:
-                            return RackPositionID.None;
+                            return RackPositionID.Normal;
                     }
                 case SamplerType.Changer:
                     switch (this._position)
                     {
                         case "1":
-                            return RackPositionID.A1;
+                            return RackPositionID.Changer_A;
                         case "2":
                             // Column-major changer groups slots by three: (1-3)->A1 through
                             // (10-12)->A4. Row-major cycles A1..A4 every four slots.
-                            return this._isColumnMajor ? RackPositionID.A1 : RackPositionID.A2;
+                            return this._isColumnMajor ? RackPositionID.Changer_A : RackPositionID.Changer_B;
                         case "3":
-                            return this._isColumnMajor ? RackPositionID.A1 : RackPositionID.A3;
+                            return this._isColumnMajor ? RackPositionID.Changer_A : RackPositionID.Changer_C;
                         case "4":
-                            return this._isColumnMajor ? RackPositionID.A2 : RackPositionID.A4;
+                            return this._isColumnMajor ? RackPositionID.Changer_B : RackPositionID.Changer_D;
                         case "5":
-                            return this._isColumnMajor ? RackPositionID.A2 : RackPositionID.A1;
+                            return this._isColumnMajor ? RackPositionID.Changer_B : RackPositionID.Changer_A;
                         case "6":
-                            return this._isColumnMajor ? RackPositionID.A2 : RackPositionID.A2;
+                            return this._isColumnMajor ? RackPositionID.Changer_B : RackPositionID.Changer_B;
                         case "7":
-                            return this._isColumnMajor ? RackPositionID.A3 : RackPositionID.A3;
+                            return this._isColumnMajor ? RackPositionID.Changer_C : RackPositionID.Changer_C;
                         case "8":
-                            return this._isColumnMajor ? RackPositionID.A3 : RackPositionID.A4;
+                            return this._isColumnMajor ? RackPositionID.Changer_C : RackPositionID.Changer_D;
                         case "9":
-                            return this._isColumnMajor ? RackPositionID.A3 : RackPositionID.A1;
+                            return this._isColumnMajor ? RackPositionID.Changer_C : RackPositionID.Changer_A;
                         case "10":
-                            return this._isColumnMajor ? RackPositionID.A4 : RackPositionID.A2;
+                            return this._isColumnMajor ? RackPositionID.Changer_D : RackPositionID.Changer_B;
                         case "11":
-                            return this._isColumnMajor ? RackPositionID.A4 : RackPositionID.A3;
+                            return this._isColumnMajor ? RackPositionID.Changer_D : RackPositionID.Changer_C;
                         case "12":
-                            return this._isColumnMajor ? RackPositionID.A4 : RackPositionID.A4;
+                            return this._isColumnMajor ? RackPositionID.Changer_D : RackPositionID.Changer_D;
                         default:
-                            return RackPositionID.None;
+                            return RackPositionID.Normal;
                     }
                 case SamplerType.Normal:
                 default:
                     // The Normal sampler has only one rack, keyed by None.
-                    return RackPositionID.None;
+                    return RackPositionID.Normal;
             }
         }
 
@@ -147,7 +147,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
             // The row letter comes first, then the column number. The tray number is row-major:
             // width * (row - 1) + col. With width 12, "B3" gives 12 * 1 + 3 = 15. The 10 mL
             // variants use width 24.
-            if (rackType == TrayType.Rack12 || rackType == TrayType.Rack24 || rackType == TrayType.Rack24_10p || rackType == TrayType.Rack12_10p)
+            if (rackType == TrayType.Plate_MTP96 || rackType == TrayType.Plate_DWP96 || rackType == TrayType.Plate_MTP384 || rackType == TrayType.Plate_DWP384)
             {
                 // Tray 12pos, 24pos, 24pos_10mL or 12pos_10mL
                 char row = this._number.ToCharArray(0, 1)[0];
@@ -162,11 +162,11 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
                     // unchanged.
                     return this._position + ":" + this._number;
                 }
-                int trayNo = ((rackType == TrayType.Rack24_10p || rackType == TrayType.Rack12_10p) ? 24 : 12) * (iRow - 1) + iCol;
+                int trayNo = ((rackType == TrayType.Plate_MTP384 || rackType == TrayType.Plate_DWP384) ? 24 : 12) * (iRow - 1) + iCol;
                 return this._position + ":" + trayNo;
             }
-            else if (rackType == TrayType.RackPM12 || rackType == TrayType.RackPrepET60 ||
-                     rackType == TrayType.RackPrepFS59 || rackType == TrayType.RackPrepLC20)
+            else if (rackType == TrayType.Rack_MTP96_Cool || rackType == TrayType.Rack_MTP384_Cool ||
+                     rackType == TrayType.Rack_DeepWell96_Cool || rackType == TrayType.Rack_DeepWell384_Cool)
             {
                 // PM12 or PrepET60 or PrepFS59 or PrepLC20
                 int startPos = this._number.StartsWith("F") ? 1 : 2;
@@ -183,13 +183,13 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
                 }
                 // PrepET60 and PrepLC20 use a row width of 24, the others 12. With width 24, "FB2"
                 // gives 24 * 1 + 2 = 26.
-                int maxCol = ((rackType == TrayType.RackPrepET60 || rackType == TrayType.RackPrepLC20) ? 24 : 12);
+                int maxCol = ((rackType == TrayType.Rack_MTP384_Cool || rackType == TrayType.Rack_DeepWell384_Cool) ? 24 : 12);
                 int trayNo = maxCol * (iRow - 1) + iCol;
                 // The tray comes from the prefix: "F" maps to 1 and anything else to 2. The DDK
                 // tray number is dropped.
                 return startPos.ToString() + ":" + trayNo;
             }
-            else if (rackType == TrayType.WasteTray)
+            else if (rackType == TrayType.Control)
             {
                 // Waste
                 return "0:" + this._number.ToString();

@@ -6,7 +6,7 @@ using System.Xml;
 using System.Xml.Linq;
 using System.Xml.Serialization;
 using Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKCommands;
-using Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties.DoDirectControlData;
+using static Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties.DoDirectControlData;
 using Calvetix.ChromeleonLCDriver.DeviceControl;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.ProcessInterfaces;
@@ -65,8 +65,8 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
         {
             var resultData = new ResultData()
             {
-                ResourceResult = EResourceResult.Success.ToString(),
-                ResultString = EResourceResult.Success.ToString()
+                ResourceResult = EResourceResult.OK.ToString(),
+                ResultString = EResourceResult.OK.ToString()
             };
 
             var requestElement = XElement.Parse(requestXml);
@@ -167,7 +167,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
             var propertyValueMap = _propeties[deviceNumber];
             switch (command)
             {
-                case EnumSysconCommand.PumpMotorOn:
+                case EnumSysconCommand.PumpOn:
                     // A device registered without a Flow key has no pump entry, so pump commands
                     // addressed to it do nothing.
                     if (!_pumpMoterMap.ContainsKey(deviceNumber))
@@ -180,7 +180,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
                         _activated = true;
                     break;
 
-                case EnumSysconCommand.PumpMotorOff:
+                case EnumSysconCommand.PumpOff:
                     if (!_pumpMoterMap.ContainsKey(deviceNumber))
                         return;
                     _pumpMoterMap[deviceNumber] = false;
@@ -189,7 +189,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
                     _activated = false;
                     break;
 
-                case EnumSysconCommand.OvenHeaterOn:
+                case EnumSysconCommand.OvenOn:
                     if (!_ovenCtrlMap.ContainsKey(deviceNumber))
                         return;
                     _ovenCtrlMap[deviceNumber] = true;
@@ -197,7 +197,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
                         _activated = true;
                     break;
 
-                case EnumSysconCommand.OvenHeaterOff:
+                case EnumSysconCommand.OvenOff:
                     if (!_ovenCtrlMap.ContainsKey(deviceNumber))
                         return;
                     _ovenCtrlMap[deviceNumber] = false;
@@ -205,23 +205,23 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
                     break;
 
                 // The "All" commands switch ovens as well as pumps, not only pump motors.
-                case EnumSysconCommand.AllPumpMotorOn:
+                case EnumSysconCommand.ActOn:
                     _activated = true;
                     this.SetValueToBoolMap(_ovenCtrlMap, true);
                     this.SetValueToBoolMap(_pumpMoterMap, true);
                     break;
 
-                case EnumSysconCommand.AllPumpMotorOff:
+                case EnumSysconCommand.ActOff:
                     _activated = false;
                     this.SetValueToBoolMap(_ovenCtrlMap, false);
                     this.SetValueToBoolMap(_pumpMoterMap, false);
                     break;
 
                 // These commands are accepted but leave the state unchanged.
-                case EnumSysconCommand.OvenOn:
+                case EnumSysconCommand.ClearError:
                     break;
 
-                case EnumSysconCommand.OvenOff:
+                case EnumSysconCommand.LCStop:
                     break;
             }
         }
@@ -298,8 +298,8 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
             }
 
             // Starting an acquisition forces every pump on and marks the system ready. Ovens are
-            // left as they were, so a later per-module OvenHeaterOn check can still see one off.
-            if (demoRunStatus == DemoRunStatus.AcquisitionStarted && statusElement.Element("SystemIsReadyForRun") != null)
+            // left as they were, so a later per-module OvenOn check can still see one off.
+            if (demoRunStatus == DemoRunStatus.Running && statusElement.Element("SystemIsReadyForRun") != null)
             {
                 _activated = true;
                 this.SetValueToBoolMap(_pumpMoterMap, true);
@@ -308,7 +308,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
 
             // Same pump and activation reset as the acquisition case, but ready is reported as
             // false.
-            if (demoRunStatus == DemoRunStatus.StopReady && statusElement.Element("SystemIsReadyForRun") != null) // Stop Ready = Drift実行
+            if (demoRunStatus == DemoRunStatus.PerformTimeProgram && statusElement.Element("SystemIsReadyForRun") != null) // Stop Ready = Drift実行
             {
                 _activated = true;
                 this.SetValueToBoolMap(_pumpMoterMap, true);
@@ -356,7 +356,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
         {
             // While the lamp warms up, all pumps are forced off yet the combined flag is set to
             // true, so Activate and PumpOn can disagree until a later command changes them.
-            if (_demoRunState == DemoRunStatus.UvLampTurningOn)
+            if (_demoRunState == DemoRunStatus.Preparing)
             {
                 this.SetValueToBoolMap(_pumpMoterMap, false);
                 _activated = true;
@@ -371,7 +371,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
                 }
             }
 
-            if (_demoRunState == DemoRunStatus.AcquisitionStarted && keyValueID == "Status1")
+            if (_demoRunState == DemoRunStatus.Running && keyValueID == "Status1")
             {
                 var kvInt = keyValue as IUCKeyValueInt;
                 if (kvInt == null)
@@ -380,7 +380,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
                 return kvInt;
             }
 
-            if (_demoRunState == DemoRunStatus.StopReady && keyValueID == "Status1") // Stop Ready = Drift実行時
+            if (_demoRunState == DemoRunStatus.PerformTimeProgram && keyValueID == "Status1") // Stop Ready = Drift実行時
             {
                 var kvInt = keyValue as IUCKeyValueInt;
                 if (kvInt == null)
@@ -408,7 +408,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
             var map = new Dictionary<int, IUCKeyValue>();
             foreach (var settings in signalSettingsList)
             {
-                if (settings.Type == AbstructInstrument.SignalType.PDA)
+                if (settings.Type == AbstructInstrument.SignalType.Chromatogram)
                 {
                     // PDAはTraceNumが1～8のときのみ波長が設定されているので、9以上は参照波長を使用
                     var pdaID = settings.TraceNum < 9 ? string.Format(_pdaWavelengthIDFormat, settings.TraceNum) : _referenceWavelengthID;
@@ -416,8 +416,8 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
                     var uvID = string.Format(_uvWavelengthIDFormat, settings.TraceNum);
 
                     IUCKeyValue value;
-                    if (resources.GetResourceProperty(pdaID, out value).ResourceResult == EResourceResult.Success ||
-                        resources.GetResourceProperty(uvID, out value).ResourceResult == EResourceResult.Success)
+                    if (resources.GetResourceProperty(pdaID, out value).ResourceResult == EResourceResult.OK ||
+                        resources.GetResourceProperty(uvID, out value).ResourceResult == EResourceResult.OK)
                     {
                         // Add throws if two settings share the same TraceNum.
                         map.Add(settings.TraceNum, value);
@@ -443,7 +443,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
             var demoProtyVaules = new Dictionary<string, IUCKeyValue>();
             foreach (var keyName in propetyValueMap.Keys)
             {
-                if (methodProvider.GetResourceProperty(keyName, out var value).ResourceResult == EResourceResult.Success)
+                if (methodProvider.GetResourceProperty(keyName, out var value).ResourceResult == EResourceResult.OK)
                 {
                     demoProtyVaules.Add(keyName, value);
                 }

@@ -30,39 +30,34 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
         /// <summary>
         /// DDK keys each module accepts as timed steps. A timed step whose DDK key is not in its
         /// module's list is reported. A module missing from this dictionary gets no checks at all,
-        /// because every validator returns early for it. An empty list, as for CommunicationBus,
+        /// because every validator returns early for it. An empty list, as for SYSCON,
         /// means any timed step on that module is reported.
         /// </summary>
         private readonly Dictionary<UnitID, List<String>> _timeProgramDDKKeys =
             new Dictionary<UnitID, List<string>>()
                 {
                     {
-                        UnitID.LM40, new List<String>
+                        UnitID.PUMP, new List<String>
                                          {
-                                             "Event", "Start", "PumpPurge", "Power", "TimeProgram_Stop"
-                                         }
-                    },
-                    {
-                        UnitID.PUB22, new List<string>
-                                         {
+                                             "Event", "Start", "PumpPurge", "Power", "TimeProgram_Stop",
                                              "SolventA", "SolventB", "SolventC", "Flow.Nominal", 
                                              "%B.Value", "%C.Value", "%D.Value", "%B.Curve", "%C.Curve", "%D.Curve", "FlowProgram_Stop"
                                          }
                     },
                     {
-                        UnitID.CTO30, new List<string>
+                        UnitID.OVEN, new List<string>
                                           {
                                               "Temperature.Nominal", "OvenOff", "LinearTemperature", "LeftValve", "RightValve"
                                           }
                     },
                     {
-                        UnitID.ACV30, new List<String>
+                        UnitID.SAMPLER, new List<String>
                                           {
                                               "Purge", "Wash", "PerformInject", "Inject"
                                           }
                     },
                     {
-                        UnitID.SPD_M40, new List<String>
+                        UnitID.UVD, new List<String>
                                            {
                                                "Response", "Polarity", "CellTemperature.Nominal", 
                                                "LampMode", "RecorderSettings.RecorderRange", "Autozero", "Waste", "SPDPlot", "Mark",
@@ -70,7 +65,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
                                            }
                     },
                     {
-                        UnitID.RF20A, new List<String>
+                        UnitID.FLD, new List<String>
                                            {
                                                "Lamp", "Response", "RecorderSettings.Gain", "RecorderSettings.Sensitivity", 
                                                "TempCtrl", "Analog1.OutputRange", "Analog2.OutputRange", "RFPlot", "Mark", "Autozero", 
@@ -81,7 +76,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
                                            }
                     },
                     {
-                        UnitID.RID20A, new List<String>
+                        UnitID.RID, new List<String>
                                           {
                                               "Response", "Polarity", "CellTemperature.Nominal", "Autozero", "Balance",
                                               "RecorderSettings.OutputRange","RecycleThresholdLevel", "Mark", "RIDPurgeStart",
@@ -89,17 +84,17 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
                                           }
                     },
                     {
-                        UnitID.CommunicationBus, new List<String>
+                        UnitID.SYSCON, new List<String>
                                                           {
                                                           }
                     },
                     {
-                        UnitID.Analog_I_O, new List<String>
+                        UnitID.AD, new List<String>
                                                {
                                                }
                     },
                     {
-                        UnitID.FRC10, new List<String>
+                        UnitID.SUBCON, new List<String>
                                           {
                                               "ValveA.Position", "ValveB.Position", "ValveC.Position", "ValveD.Position",
                                               "SolenoidValve.Position", "DegassingUnit.Mode"
@@ -114,57 +109,53 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
             new Dictionary<UnitID, List<string>>()
                 {
                     {
-                        UnitID.LM40, new List<String>
+                        UnitID.PUMP, new List<String>
                                          {
                                              "Start", "PumpPurge"
                                          }
                     },
                     {
-                        UnitID.PUB22, new List<string>
-                                         {}
-                    },
-                    {
-                        UnitID.CTO30, new List<string>
+                        UnitID.OVEN, new List<string>
                                           {
                                               "OvenOff", "LinearTemperature"
                                           }
                     },
                     {
-                        UnitID.ACV30, new List<String>
+                        UnitID.SAMPLER, new List<String>
                                           {
                                               "Purge", "Wash", "PerformInject"
                                           }
                     },
                     {
-                        UnitID.SPD_M40, new List<String>
+                        UnitID.UVD, new List<String>
                                            {
                                                "Waste", "SPDPlot", "Mark"
                                            }
                     },
                     {
-                        UnitID.RF20A, new List<String>
+                        UnitID.FLD, new List<String>
                                           {
                                               "RFPlot", "Mark"
                                           }
                     },
                     {
-                        UnitID.RID20A, new List<String>
+                        UnitID.RID, new List<String>
                                           {
                                               "AutoZero", "Mark", "RIDPurgeStart", "RIDPurgeEnd"
                                           }
                     },
                     {
-                        UnitID.CommunicationBus, new List<String>
+                        UnitID.SYSCON, new List<String>
                                                           {
                                                           }
                     },
                     {
-                        UnitID.Analog_I_O, new List<String>
+                        UnitID.AD, new List<String>
                                                {
                                                }
                     },
                     {
-                        UnitID.FRC10, new List<String>
+                        UnitID.SUBCON, new List<String>
                                           {
                                           }
                     }
@@ -172,51 +163,48 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
 
         /// <summary>
         /// Names that must never be set on a module, matched against the step's command or property
-        /// symbol name, not its DDK key. RF20A has no entry, so this check is skipped for it.
+        /// symbol name, not its DDK key. FLD has no entry, so this check is skipped for it.
         /// </summary>
         private readonly Dictionary<UnitID, List<String>> _invalidDDKCommandsAndProperties =
             new Dictionary<UnitID, List<string>>
                 {
                     {
-                        UnitID.LM40, new List<String>
+                        UnitID.PUMP, new List<String>
                                          {
                                              "Connected", "Connect", "Disconnect"
                                          }
                     },
                     {
-                        UnitID.PUB22, new List<string>()
+                        UnitID.OVEN, new List<string>()
                     },
                     {
-                        UnitID.CTO30, new List<string>()
-                    },
-                    {
-                        UnitID.ACV30, new List<String>()
+                        UnitID.SAMPLER, new List<String>()
                                           {
                                               "Volume", "Position"
                                           }
                     },
                     {
-                        UnitID.SPD_M40, new List<String>
+                        UnitID.UVD, new List<String>
                                            {
                                            }
                     },
                     {
-                        UnitID.RID20A, new List<String>
+                        UnitID.RID, new List<String>
                                           {
                                           }
                     },
                     {
-                        UnitID.CommunicationBus, new List<String>
+                        UnitID.SYSCON, new List<String>
                                                           {
                                                           }
                     },
                     {
-                        UnitID.Analog_I_O, new List<String>
+                        UnitID.AD, new List<String>
                                                {
                                                }
                     },
                     {
-                        UnitID.FRC10, new List<String>
+                        UnitID.SUBCON, new List<String>
                                           {
                                           }
                     }
@@ -230,14 +218,9 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
             new Dictionary<UnitID, List<string>>
                 {
                     {
-                        UnitID.LM40, new List<String>
+                        UnitID.PUMP, new List<String>
                                          {
-                                             "ClearError", "LCStop", "Activated", "Activation", "Autopurge_Run", "Autopurge_CancelAll"
-                                         }
-                    },
-                    {
-                        UnitID.PUB22, new List<string>
-                                         {
+                                             "ClearError", "LCStop", "Activated", "Activation", "Autopurge_Run", "Autopurge_CancelAll",
                                              "MobilePhaseSettings_PumpA.AlarmLevel", 
                 "MobilePhaseSettings_PumpA.CapacityA",
                 "MobilePhaseSettings_PumpA.CapacityB",
@@ -283,12 +266,12 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
                                          }
                     },
                     {
-                        UnitID.CTO30, new List<string>
+                        UnitID.OVEN, new List<string>
                                           {
                                           }
                     },
                     {
-                        UnitID.ACV30, new List<String>()
+                        UnitID.SAMPLER, new List<String>()
                                           {
                                               "RinseSolutionSettings_R0.AlarmLevel", 
                 "RinseSolutionSettings_R0.Capacity",
@@ -308,30 +291,30 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
                                           }
                     },
                     {
-                        UnitID.SPD_M40, new List<String>
+                        UnitID.UVD, new List<String>
                                            {}
                     },
                     {
-                        UnitID.RF20A, new List<String>
+                        UnitID.FLD, new List<String>
                                           {}
                     },
                     {
-                        UnitID.RID20A, new List<String>
+                        UnitID.RID, new List<String>
                                           {}
                     },
                     {
-                        UnitID.CommunicationBus, new List<String>
+                        UnitID.SYSCON, new List<String>
                                                           {
                                                           }
                     },
                     {
-                        UnitID.Analog_I_O, new List<String>
+                        UnitID.AD, new List<String>
                                                {
                                                    "AnalogZero", "AnalogZeroFree"
                                                }
                     },
                     {
-                        UnitID.FRC10, new List<String>
+                        UnitID.SUBCON, new List<String>
                                           {
                                           }
                     }
@@ -483,7 +466,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
                     propertySteps.Where(one => Math.Abs(one.Retention.Minutes) < RETENTION_TIME_DELTA).Where(
                         one => cmProeprties.Exists(oneProperty => oneProperty.Symbol == one.Property)).Where(
                             one =>
-                            cmProeprties.First(oneProperty => oneProperty.Symbol == one.Property).PropertyType.Category != PropertyCategory.Time ||
+                            cmProeprties.First(oneProperty => oneProperty.Symbol == one.Property).PropertyType.Category != PropertyCategory.Method ||
                                _timeProgramOnlyPropertyDDkKeys.ContainsKey(unitID) && _timeProgramOnlyPropertyDDkKeys[unitID].Contains(
                                 cmProeprties.First(oneProperty => oneProperty.Symbol == one.Property).DDKKey)))
             {

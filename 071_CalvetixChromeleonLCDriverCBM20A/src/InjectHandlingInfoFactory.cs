@@ -66,7 +66,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
 
             UCKeyValue.IUCKeyValue keyValue;
             var rtn = resourceIF.GetResourceProperty("MaximumInjectionVolume", out keyValue);
-            if (rtn.ResourceResult != EResourceResult.SUCCESS)
+            if (rtn.ResourceResult != EResourceResult.OK)
             { return 2000.0; }
 
             var intKeyValue = keyValue as UCKeyValue.IUCKeyValueDouble;
@@ -129,7 +129,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
 
             UCKeyValue.IUCKeyValue keyValue;
             var rtn = resourceIF.GetResourceProperty("RackOrder", out keyValue);
-            if (rtn.ResourceResult != EResourceResult.SUCCESS)
+            if (rtn.ResourceResult != EResourceResult.OK)
             { return new VialPositionConverter(deviceSettings); }
 
             var intKeyValue = keyValue as UCKeyValue.IUCKeyValueInt;
@@ -139,8 +139,8 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
 
         public IVialPositionConverter CreatePositionNameConverter(IConfiguration configuration, string ucInjectorID)
         {
-            // Only the first SPD20AXR entry in the configuration is used to build the converter.
-            var deviceSettings = configuration.DeviceSettingsList.FirstOrDefault(one => one.UnitID.ToEnum(UnitID.None) == UnitID.SPD20AXR);
+            // Only the first SAMPLER entry in the configuration is used to build the converter.
+            var deviceSettings = configuration.DeviceSettingsList.FirstOrDefault(one => one.UnitID.ToEnum(UnitID.Unknown) == UnitID.SAMPLER);
             if (deviceSettings == null)
             {
                 return new DefaultVialPositionConverter();

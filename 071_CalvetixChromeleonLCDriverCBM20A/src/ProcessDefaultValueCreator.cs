@@ -33,24 +33,24 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
         /// </summary>
         private static readonly Dictionary<UnitID, string> TemperaturePropertyList = new Dictionary<UnitID, string>
         {
-            {UnitID.SPD20AXR, "CoolerTemperature" },
-            {UnitID.DGU10ARLXR, "Temperature.Nominal" },
-            {UnitID.SCD40A, "CellTemperature.Nominal" },
-            {UnitID.CTO20A, "CellTemperature.Nominal" },
-            {UnitID.RF20AXS, "CellTemperature.Nominal" },
-            {UnitID.RF20AF, "CellTemperature.Nominal" },
+            {UnitID.SAMPLER, "CoolerTemperature" },
+            {UnitID.OVEN, "Temperature.Nominal" },
+            {UnitID.UVD, "CellTemperature.Nominal" },
+            {UnitID.PDA, "CellTemperature.Nominal" },
+            {UnitID.RID, "CellTemperature.Nominal" },
+            {UnitID.FLD, "CellTemperature.Nominal" },
         };
 
         /// <summary>
-        /// Builds the common defaults first and then, for RF20AF only, replaces the signal 1
+        /// Builds the common defaults first and then, for FLD only, replaces the signal 1
         /// emission wavelength default with the method default.
         /// </summary>
         public List<IPropertyValueInternal> CreateDefault(ModuleUniqueID uid, List<ICMProperty> allProperties, IUCProcessIFMethod processIf)
         {
             var defaultCollection = _defaultFactory.CreateDefault(uid, allProperties, processIf);
 
-            // An unrecognised unit ID converts to None, so it skips the RF20AF adjustment.
-            if (uid.GetUnitID().ToEnum(UnitID.None) == UnitID.RF20AF)
+            // An unrecognised unit ID converts to None, so it skips the FLD adjustment.
+            if (uid.GetUnitID().ToEnum(UnitID.Unknown) == UnitID.FLD)
             {
                 SetEm1Wavelength(uid, defaultCollection, processIf);
             }
@@ -119,7 +119,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
             resourceProvider.GetResourceInterface("method", out resource);
 
             IUCKeyValue returnValue;
-            if (resource.GetResourceProperty(ucID, out returnValue).ResourceResult != EResourceResult.SUCCESS)
+            if (resource.GetResourceProperty(ucID, out returnValue).ResourceResult != EResourceResult.OK)
             { return null; }
 
             return returnValue;
@@ -172,19 +172,19 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
 
             newDefaultCollection.AddRange(defaultInitialCollection);
 
-            var unitID = uid.GetUnitID().ToEnum(UnitID.None);
+            var unitID = uid.GetUnitID().ToEnum(UnitID.Unknown);
             var crator = new PropertyIDCreator(uid.GetUnitID(), uid.GetDeviceOrder());
 
-            // With SCD40A in single-channel mode, the Signal2 wavelength default is dropped.
-            if (unitID == UnitID.SCD40A && GetNumberOfChs(stepValueCollection, crator) == 1)
+            // With UVD in single-channel mode, the Signal2 wavelength default is dropped.
+            if (unitID == UnitID.UVD && GetNumberOfChs(stepValueCollection, crator) == 1)
             {
                 newDefaultCollection.RemoveAll(one => one.ID == crator.CreateDDKIDWithSignal("Signal2", "Wavelength", false));
             }
 
-            // RF20AF has up to four signals. Ex/Em defaults are removed for every signal above the
+            // FLD has up to four signals. Ex/Em defaults are removed for every signal above the
             // channel count, for example Mode 2 removes Signal4 and Signal3. Mode 4 or higher
             // removes nothing.
-            if (unitID == UnitID.RF20AF)
+            if (unitID == UnitID.FLD)
             {
                 var numberOfChs = GetNumberOfChs(stepValueCollection, crator);
 
@@ -217,7 +217,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
                                                 List<IPropertyValueInternal> stepValueCollection,
                                                 List<IPropertyValueInternal> defaultInitialCollection)
         {
-            var unitID = uid.GetUnitID().ToEnum(UnitID.None);
+            var unitID = uid.GetUnitID().ToEnum(UnitID.Unknown);
 
             if (!TemperaturePropertyList.ContainsKey(unitID))
             { return false; }

@@ -52,33 +52,33 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
         {
             switch (_trayType)
             {
-                case TrayType.None:
+                case TrayType.Rack_1p5ml_105:
                     return 105;
-                case TrayType.Seal1:
+                case TrayType.Rack_1p5ml_70:
                     return 70;
-                case TrayType.Rack_2mL_49: 
+                case TrayType.Rack_1ml_Cool: 
                     return 175;
-                case TrayType.Seals_50:
+                case TrayType.Rack_4ml_Cool:
                     return 50;
-                case TrayType.Plate96Pos:
-                case TrayType.Plate96Pos_2:
+                case TrayType.Rack_MTP96_Cool:
+                case TrayType.Rack_DeepWell96_Cool:
                     return 192;
-                case TrayType.EJECTOR_HALF:
-                case TrayType.EJECTOR_FULL:
+                case TrayType.Plate_MTP96:
+                case TrayType.Plate_DWP96:
                     return 96;
-                case TrayType.Plate384Pos_C:
-                case TrayType.Plate384Pos_N:
+                case TrayType.Rack_MTP384_Cool:
+                case TrayType.Rack_DeepWell384_Cool:
                     return 768;
-                case TrayType.MICROTUBE_384:
-                case TrayType.MICROTUBE_500:
+                case TrayType.Plate_MTP384:
+                case TrayType.Plate_DWP384:
                     return 384;
-                case TrayType.EJECTOR_RBS75:
+                case TrayType.Plate_1p5ml:
                     return 54;
-                case TrayType.EJECTOR_250:
+                case TrayType.Plate_1ml:
                     return 84;
-                case TrayType.EJECTOR_50:
+                case TrayType.Plate_4ml:
                     return 28;
-                case TrayType.LIMS:
+                case TrayType.Control:
                     return 10;
                 default:
                     return 0;
@@ -89,11 +89,11 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
         /// </summary>
         private string GetPositionName(int index)
         {
-            if (_trayType == TrayType.MICROTUBE_500 || _trayType == TrayType.MICROTUBE_384 || _trayType == TrayType.EJECTOR_FULL || _trayType == TrayType.EJECTOR_HALF)
+            if (_trayType == TrayType.Plate_DWP384 || _trayType == TrayType.Plate_MTP384 || _trayType == TrayType.Plate_DWP96 || _trayType == TrayType.Plate_MTP96)
             {
                 // Microtube and ejector trays: letters count groups of 24 or 12 positions. For
                 // example, index 25 with 24 per row gives B2.
-                var rows = _trayType == TrayType.MICROTUBE_500 || _trayType == TrayType.MICROTUBE_384 ? 24 : 12;
+                var rows = _trayType == TrayType.Plate_DWP384 || _trayType == TrayType.Plate_MTP384 ? 24 : 12;
                 var plateNumber = index / rows + 1;
                 var vialNumber = index % rows + 1;
 
@@ -104,12 +104,12 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
             }
 
 
-            if (_trayType == TrayType.Plate96Pos || _trayType == TrayType.Plate96Pos_2 || _trayType == TrayType.Plate384Pos_C || _trayType == TrayType.Plate384Pos_N)
+            if (_trayType == TrayType.Rack_MTP96_Cool || _trayType == TrayType.Rack_DeepWell96_Cool || _trayType == TrayType.Rack_MTP384_Cool || _trayType == TrayType.Rack_DeepWell384_Cool)
             {
                 // Plates have a back and a front side, so the count covers two plates. Index 96 on
                 // a 96-position plate becomes FA1, and index 0 becomes BA1.
-                var positionsInAPlate = _trayType == TrayType.Plate384Pos_C || _trayType == TrayType.Plate384Pos_N ? 384 : 96;
-                var rows = _trayType == TrayType.Plate384Pos_C || _trayType == TrayType.Plate384Pos_N ? 24 : 12;
+                var positionsInAPlate = _trayType == TrayType.Rack_MTP384_Cool || _trayType == TrayType.Rack_DeepWell384_Cool ? 384 : 96;
+                var rows = _trayType == TrayType.Rack_MTP384_Cool || _trayType == TrayType.Rack_DeepWell384_Cool ? 24 : 12;
                 var col = index % positionsInAPlate;
                 var plateNumber = col / rows + 1;
                 var vialNumber = col % rows + 1;

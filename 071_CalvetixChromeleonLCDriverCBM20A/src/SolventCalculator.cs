@@ -7,7 +7,6 @@ using Calvetix.ChromeleonLCDriver.CMDriver;
 using Calvetix.ChromeleonLCDriver.DataHelper.UCImplementation;
 using Calvetix.ChromeleonLCDriver.Infrastructure;
 using Calvetix.ChromeleonLCDriver.InstrumentDomain;
-using Calvetix.ChromeleonLCDriver.InstrumentDomain.ProcessInterface;
 using Calvetix.UniversalControl.ConfigInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.ProcessInterfaces;
@@ -77,7 +76,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
             }
 
             IUCResources resourcesMix;
-            providerMix.GetResourceInterface(UCResourceIdentifier.DeviceCommon.ToStringExt(), out resourcesMix);
+            providerMix.GetResourceInterface(UCResourceIdentifier.Config.ToStringExt(), out resourcesMix);
 
             var resourceDescriptionsMix = resourcesMix as IUCResourceDescriptions;
             if (resourceDescriptionsMix == null)
@@ -97,18 +96,18 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
             var moduleId = device.ModuleID.ToEnum(ModuleID.Unknown);
             switch (moduleId)
             {
-                case ModuleID.CBM20A:
+                case ModuleID.ISO:
                     // Add throws if two devices share a DeviceOrder.
                     _numberOfMobilePhasePortMap.Add(device.DeviceOrder, 1);
                     break;
-                case ModuleID.CBM20A_2:
-                case ModuleID.CBM20A_2VE:
+                case ModuleID.BGE:
+                case ModuleID.BINPUMP:
                     _numberOfMobilePhasePortMap.Add(device.DeviceOrder, 2);
                     break;
-                case ModuleID.CBM20A_3:
+                case ModuleID.TGE:
                     _numberOfMobilePhasePortMap.Add(device.DeviceOrder, 3);
                     break;
-                case ModuleID.CBM20A_4:
+                case ModuleID.LPGE:
                     _numberOfMobilePhasePortMap.Add(device.DeviceOrder, 4);
                     break;
                 default:
@@ -185,8 +184,8 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
                 var provider = method as IUCResourcesProvider;
                 IUCResources resourcesMix;
                 IUCResources resourcesPurge;
-                provider.GetResourceInterface(UCResourceIdentifier.MobilePhase.ToStringExt(), out resourcesMix);
-                provider.GetResourceInterface(UCResourceIdentifier.ValvePurgePump.ToStringExt(), out resourcesPurge);
+                provider.GetResourceInterface(UCResourceIdentifier.Method.ToStringExt(), out resourcesMix);
+                provider.GetResourceInterface(UCResourceIdentifier.SolventCalculator.ToStringExt(), out resourcesPurge);
                 // A missing purge resource ends the calculation for all remaining entries, not
                 // just this one.
                 if (resourcesPurge == null)

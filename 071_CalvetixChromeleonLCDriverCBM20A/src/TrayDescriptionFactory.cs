@@ -91,8 +91,8 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
                 else
                 {
                     // トレイタイプを確認する
-                    if (setting.RackSetting.RackTypeMap[RackPositionID.Default] ==
-                        TrayType.WPSControllerRack.ToStringExt())
+                    if (setting.RackSetting.RackTypeMap[RackPositionID.Normal] ==
+                        TrayType.ChangerRack.ToStringExt())
                     {
                         return SamplerType.Changer;
                     }
@@ -116,9 +116,9 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
 
             // 設定値
             bool autoDetection = setting.RackSetting.EnableAutoDetection;
-            string trayTypeL = setting.RackSetting.RackTypeMap[RackPositionID.Left];
-            string trayTypeM = setting.RackSetting.RackTypeMap[RackPositionID.Center];
-            string trayTypeR = setting.RackSetting.RackTypeMap[RackPositionID.Right];
+            string trayTypeL = setting.RackSetting.RackTypeMap[RackPositionID.MP_L];
+            string trayTypeM = setting.RackSetting.RackTypeMap[RackPositionID.MP_M];
+            string trayTypeR = setting.RackSetting.RackTypeMap[RackPositionID.MP_R];
             MTPOrderType manualSamplingOrder = setting.RackSetting.MTPOrder;
 
             // オートサンプラ自動検出の場合はCBMを参照して取得する
@@ -145,7 +145,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
                 }
 
                 // サンプリングオーダーは自動検知の場合は固定
-                manualSamplingOrder = MTPOrderType.Vertical;
+                manualSamplingOrder = MTPOrderType.ColumnMajor;
             }
 
             // サンプリング方向
@@ -185,7 +185,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
             RackDefinitions define = new RackDefinitions();
             // The work tray is appended last, after all numbered trays, and always uses the auto
             // template.
-            tray.Append(define.GetTrayDescription(TrayType.RackAuto.ToStringExt(), true));
+            tray.Append(define.GetTrayDescription(TrayType.DummyTray.ToStringExt(), true));
             return tray.ToString();
         }
 
@@ -236,7 +236,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
             if (NeedsMTPOrder(trayType))
             {
                 // mtp_order（垂直/水平）はトレイによらず変更可能
-                if (mtpOrder == MTPOrderType.Vertical)
+                if (mtpOrder == MTPOrderType.ColumnMajor)
                 {
                     sawEnum = "SawV";
                 }
@@ -319,10 +319,10 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
 
             // 設定値
             bool autoDetection = setting.RackSetting.EnableAutoDetection;
-            string trayTypeL = setting.RackSetting.RackTypeMap[RackPositionID.LeftTop];
-            string trayTypeM = setting.RackSetting.RackTypeMap[RackPositionID.LeftBottom];
-            string trayTypeR = setting.RackSetting.RackTypeMap[RackPositionID.RightTop];
-            string trayType4 = setting.RackSetting.RackTypeMap[RackPositionID.RightBottom];
+            string trayTypeL = setting.RackSetting.RackTypeMap[RackPositionID.Changer_A];
+            string trayTypeM = setting.RackSetting.RackTypeMap[RackPositionID.Changer_B];
+            string trayTypeR = setting.RackSetting.RackTypeMap[RackPositionID.Changer_C];
+            string trayType4 = setting.RackSetting.RackTypeMap[RackPositionID.Changer_D];
             MTPOrderType manualSamplingOrder = setting.RackSetting.MTPOrder;
 
             // オートサンプラ自動検出の場合はCBMを参照して取得する
@@ -353,7 +353,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
                 }
 
                 // サンプリングオーダーは自動検知の場合は固定
-                manualSamplingOrder = MTPOrderType.Vertical;
+                manualSamplingOrder = MTPOrderType.ColumnMajor;
             }
 
             // サンプリング方向
@@ -382,7 +382,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
 
             // ワークトレイ
             RackDefinitions define = new RackDefinitions();
-            tray.Append(define.GetTrayDescription(TrayType.RackAuto.ToStringExt(), true));
+            tray.Append(define.GetTrayDescription(TrayType.DummyTray.ToStringExt(), true));
             return tray.ToString();
         }
 
@@ -400,7 +400,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
                   -RackTypeがDDKに定義が登録されている場合                   ⇒DDKのキーを参照しトレイ種類を判断
                   -値の取得に失敗している場合                                     ⇒エラー
              */
-            string trayType = setting.RackSetting.RackTypeMap[RackPositionID.Default];
+            string trayType = setting.RackSetting.RackTypeMap[RackPositionID.Normal];
             if (setting.RackSetting.EnableAutoDetection)
             {
                 // With detection the controller's RackType replaces the configured default. An
@@ -419,7 +419,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
             if (NeedsMTPOrder(trayType))
             {
                 // mtp_order（垂直/水平）はトレイによらず変更可能
-                if (setting.RackSetting.MTPOrder == MTPOrderType.Vertical)
+                if (setting.RackSetting.MTPOrder == MTPOrderType.ColumnMajor)
                 {
                     tray = tray.Replace("[enum]", "SawV");
                 }
@@ -429,7 +429,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
                 }
 
                 // MTP定義の場合は出来合いを使う
-                if (trayType == TrayType.Work_Tray.ToString())
+                if (trayType == TrayType.DummyTray.ToString())
                 {
                     return string.Empty;
                 }
@@ -444,15 +444,15 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
         { 
 	        // Only these tray types accept the vertical/horizontal sampling order. For every other
 	        // type the SawV default stands.
-	        if (trayType == TrayType.VTC300.ToString()
-		        || trayType == TrayType.V6_Rack.ToString()
-		        || trayType == TrayType.VTC300_Bthermo.ToString()
-		        || trayType == TrayType.V6_Rack_Bthermo.ToString()
-		        || trayType == TrayType.IS96_Heat.ToString()
-		        || trayType == TrayType.IS48.ToString()
-		        || trayType == TrayType.IS32.ToString()
-		        || trayType == TrayType.IS16.ToString()
-		        || trayType == TrayType.Work_Tray.ToString())
+	        if (trayType == TrayType.Plate_MTP96.ToString()
+		        || trayType == TrayType.Plate_DWP96.ToString()
+		        || trayType == TrayType.Plate_MTP384.ToString()
+		        || trayType == TrayType.Plate_DWP384.ToString()
+		        || trayType == TrayType.Rack_DeepWell384_Cool.ToString()
+		        || trayType == TrayType.Rack_DeepWell96_Cool.ToString()
+		        || trayType == TrayType.Rack_MTP384_Cool.ToString()
+		        || trayType == TrayType.Rack_MTP96_Cool.ToString()
+		        || trayType == TrayType.DummyTray.ToString())
 	        {
 		        return true ;
 	        }
@@ -463,33 +463,33 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
 
         #region ◆Dictionary
         /// <summary>
-        /// Several rack codes share one tray type, for example the CAv3 variants, and both
-        /// AutoDetection and PrepDitch map to the work tray. Lookup is by code, so duplicate keys
+        /// Several rack codes share one tray type, for example the changer and multiplate plates, and
+        /// both ChangerRack and MPNone map to the work tray (DummyTray). Lookup is by code, so duplicate keys
         /// would throw when the instance is created.
         /// </summary>
         private readonly Dictionary<RackCode, TrayType> _rackToTrayMap = new Dictionary<RackCode, TrayType>()
         {
-            { RackCode.NoRack, TrayType.SaddleRack },
-            { RackCode.MicroTitanRack, TrayType.MicroTitanRack },
-            { RackCode.MicroTitanRackCAv3, TrayType.MicroTitanRack_CAv3 },
-            { RackCode.VialTherm_Controller, TrayType.VialTherm_Controller },
-            { RackCode.IS16Rack, TrayType.IS16 },
-            { RackCode.IS32Rack, TrayType.IS32 },
-            { RackCode.IS48Rack, TrayType.IS48 },
-            { RackCode.IS96Rack, TrayType.IS96_Heat },
-            { RackCode.VTC300_BThermo, TrayType.VTC300_Bthermo },
-            { RackCode.VTC300, TrayType.VTC300 },
-            { RackCode.PalBottleSR, TrayType.PTB60mL_X9 },
-            { RackCode.V6Rack_BThermo, TrayType.V6_Rack_Bthermo },
-            { RackCode.V6Rack, TrayType.V6_Rack },
-            { RackCode.PalBottleSR_CAv3, TrayType.PTB60mL_X9 },
-            { RackCode.V6Rack_CAv3, TrayType.V6_Rack },
-            { RackCode.VTC300_CAv3, TrayType.VTC300 },
-            { RackCode.V6Rack_BThermo_CAv3, TrayType.V6_Rack_Bthermo },
-            { RackCode.VTC300_BThermo_CAv3, TrayType.VTC300_Bthermo },
-            { RackCode.AutoDetection, TrayType.Work_Tray },
-            { RackCode.PrepDitch, TrayType.Work_Tray },
-            { RackCode.NoRack_255, TrayType.Maintenance_Mode },
+            { RackCode.ChangerNone, TrayType.DummyRack },
+            { RackCode.Rack1p5ml_105, TrayType.Rack_1p5ml_105 },
+            { RackCode.Rack1p5ml_70, TrayType.Rack_1p5ml_70 },
+            { RackCode.Control, TrayType.Control },
+            { RackCode.RackMTP96_Cool, TrayType.Rack_MTP96_Cool },
+            { RackCode.RackMTP384_Cool, TrayType.Rack_MTP384_Cool },
+            { RackCode.RackDeepWell96_Cool, TrayType.Rack_DeepWell96_Cool },
+            { RackCode.RackDeepWell384_Cool, TrayType.Rack_DeepWell384_Cool },
+            { RackCode.ChangerMTP384, TrayType.Plate_MTP384 },
+            { RackCode.ChangerMTP96, TrayType.Plate_MTP96 },
+            { RackCode.Changer1p5ml, TrayType.Plate_1p5ml },
+            { RackCode.ChangerDWP384, TrayType.Plate_DWP384 },
+            { RackCode.ChangerDWP96, TrayType.Plate_DWP96 },
+            { RackCode.MP1p5ml, TrayType.Plate_1p5ml },
+            { RackCode.MPDWP96, TrayType.Plate_DWP96 },
+            { RackCode.MPMTP96, TrayType.Plate_MTP96 },
+            { RackCode.MPDWP384, TrayType.Plate_DWP384 },
+            { RackCode.MPMTP384, TrayType.Plate_MTP384 },
+            { RackCode.ChangerRack, TrayType.DummyTray },
+            { RackCode.MPNone, TrayType.DummyTray },
+            { RackCode.RackNone, TrayType.DummyRack },
         };
         #endregion
 

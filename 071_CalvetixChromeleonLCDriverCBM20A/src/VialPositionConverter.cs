@@ -156,13 +156,13 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
                     // Each MP rack covers two plate slots. Column-major numbers them consecutively
                     // (U1 = 1, 2). Otherwise they alternate across a row of three (U1 = 1, 4).
                     // These lists must mirror DDKVialPosition.GetRackPositionID.
-                    case RackPositionID.U1:
+                    case RackPositionID.MP_L:
                         positionIds = this._isColumnMajor ? new List<int>() { 1, 2 } : new List<int>() { 1, 4 };
                         break;
-                    case RackPositionID.D1:
+                    case RackPositionID.MP_M:
                         positionIds = this._isColumnMajor ? new List<int>() { 3, 4 } : new List<int>() { 2, 5 };
                         break;
-                    case RackPositionID.D2:
+                    case RackPositionID.MP_R:
                         positionIds = this._isColumnMajor ? new List<int>() { 5, 6 } : new List<int>() { 3, 6 };
                         break;
                     default:
@@ -177,7 +177,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
             }
 
             // Waste
-            RackTypeHelper wasteHelper = new RackTypeHelper(TrayType.WasteTray, this._samplerType);
+            RackTypeHelper wasteHelper = new RackTypeHelper(TrayType.Control, this._samplerType);
             // Waste names are always appended last, even when no rack is configured.
             values.AddRange(wasteHelper.GetPositionNames(0));
             return values;
@@ -209,14 +209,14 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
 
             // manual configuration mode
             List<string> values = new List<string>();
-            // Without a rack under RackPositionID.None, no names are offered at all, not even
+            // Without a rack under RackPositionID.Normal, no names are offered at all, not even
             // waste.
-            if (!this._rackTypeMap.ContainsKey(RackPositionID.None)) { return new List<string>(); }
-            RackTypeHelper helper = new RackTypeHelper(this._rackTypeMap[RackPositionID.None], this._samplerType);
+            if (!this._rackTypeMap.ContainsKey(RackPositionID.Normal)) { return new List<string>(); }
+            RackTypeHelper helper = new RackTypeHelper(this._rackTypeMap[RackPositionID.Normal], this._samplerType);
             values.AddRange(helper.GetPositionNames(1));
 
             // Waste
-            RackTypeHelper wasteHelper = new RackTypeHelper(TrayType.WasteTray, this._samplerType);
+            RackTypeHelper wasteHelper = new RackTypeHelper(TrayType.Control, this._samplerType);
             // Here waste is requested with position 2 rather than 0. ToUCPosition rewrites a "2_"
             // prefix to "0:" for this sampler type.
             values.AddRange(wasteHelper.GetPositionNames(2));
@@ -259,16 +259,16 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
                     // Each changer rack holds three slots. Column-major gives 1-3, 4-6 and so on.
                     // Row-major strides by four (A1 = 1, 5, 9). This must mirror
                     // GetRackPositionID.
-                    case RackPositionID.A1:
+                    case RackPositionID.Changer_A:
                         positionIds = this._isColumnMajor ? new List<int>() { 1, 2, 3 } : new List<int>() { 1, 5, 9 };
                         break;
-                    case RackPositionID.A2:
+                    case RackPositionID.Changer_B:
                         positionIds = this._isColumnMajor ? new List<int>() { 4, 5, 6 } : new List<int>() { 2, 6, 10 };
                         break;
-                    case RackPositionID.A3:
+                    case RackPositionID.Changer_C:
                         positionIds = this._isColumnMajor ? new List<int>() { 7, 8, 9 } : new List<int>() { 3, 7, 11 };
                         break;
-                    case RackPositionID.A4:
+                    case RackPositionID.Changer_D:
                         positionIds = this._isColumnMajor ? new List<int>() { 10, 11, 12 } : new List<int>() { 4, 8, 12 };
                         break;
                     default:
@@ -283,7 +283,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
             }
 
             // Waste
-            RackTypeHelper wasteHelper = new RackTypeHelper(TrayType.WasteTray, this._samplerType);
+            RackTypeHelper wasteHelper = new RackTypeHelper(TrayType.Control, this._samplerType);
             values.AddRange(wasteHelper.GetPositionNames(0));
             return values;
         }

@@ -30,7 +30,7 @@ namespace Calvetix.LCDriver.LCBase
         {
             // CodeBase is a file URI, so Uri.LocalPath turns it back into a plain local directory
             // path.
-            VIEWER_PATH = new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase)).LocalPath;
+            VIEWER_PATH = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
             IP_ADDRESS = address;
         }
 

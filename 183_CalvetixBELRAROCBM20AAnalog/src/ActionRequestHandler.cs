@@ -70,7 +70,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
                 // The message is formatted with the command name so the operator sees which action
                 // was refused.
                 result = RCResourceResult.Create(
-                    Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.Failed,
+                    Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.Unavailable,
                     message);
             }
             else if (_control.CbmConnection.KeyLock || !_control.ADZero())
@@ -82,7 +82,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
                 // KeyLock is checked first and the || short-circuits, so ADZero is never called
                 // while the unit is key-locked. A false return from ADZero also lands here.
                 result = RCResourceResult.Create(
-                    Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.FailedToExec,
+                    Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.AccessDenied,
                     message);
             }
             // Every path returns a ResultData. Failures are reported through the result value, not
@@ -109,7 +109,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
                 // Failed marks the not-connected case. FailedToExec marks a connected unit that
                 // refused or could not build the command.
                 result = RCResourceResult.Create(
-                    Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.Failed,
+                    Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.Unavailable,
                     message);
             }
             else if (_control.CbmConnection.KeyLock || !_control.ADFree())
@@ -121,7 +121,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
                 // Reached when the unit is key-locked, in which case ADFree is skipped by
                 // short-circuit, or when ADFree returns false.
                 result = RCResourceResult.Create(
-                    Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.FailedToExec,
+                    Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.AccessDenied,
                     message);
             }
             // The result is wrapped through the shared LCBase creator so that Zero and Free

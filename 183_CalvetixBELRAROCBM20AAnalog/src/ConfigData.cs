@@ -187,7 +187,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
 
             // TabLabel_Format is filled as {0}=AD name and {1}=index. For example, AD2 gives the
             // AD name with "2".
-            return string.Format(Properties.Resources.TabLabel_Format, ComponentName.AD,index);
+            return string.Format(Properties.Resources.TabLabel_Format, CommonData.Resources.ComponentName.AD,index);
         }
     }
 }

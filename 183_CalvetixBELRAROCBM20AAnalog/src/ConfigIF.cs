@@ -38,7 +38,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
         {
             // _componentName and _propManager come from the base class, so they exist before the
             // resources are wired up.
-            _componentName = ComponentName.AD;
+            _componentName = CommonData.Resources.ComponentName.AD;
 
             _configResources = new ConfigResources();
             // Resources share the base property manager, so model changes made by OnSetConfigData

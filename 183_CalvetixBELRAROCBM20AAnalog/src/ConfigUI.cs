@@ -13,6 +13,7 @@ using System.Xml.Serialization;
 using Calvetix.UniversalControl.UI.ConfigInterfaces;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonUI;
+using DirtyEventHandler = Calvetix.UniversalControl.Types.DirtyEventHandler;
 
 namespace Calvetix.BELRARO.CBM20A.Analog
 {
@@ -250,14 +251,14 @@ namespace Calvetix.BELRARO.CBM20A.Analog
             // of the base panel is used.
             if (_data.HasDeviceConfig == false) return base.ShowHelp(this);
 
-            return UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.ADConfig);
+            return UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.RC_Config_Modules_AnalogInput);
         }
 
         private void NotifyLogEntry(string localizedMessage, string enMessage)
         {
             // The English text is always written to the driver log, even when no LogEntry
             // subscriber exists.
-            DriverLogger.LogMessage(DriverLogger.LogLevel.ERROR, enMessage);
+            DriverLogger.LogMessage(DriverLogger.LogLevel.Error, enMessage);
             if (LogEntry == null) return;
 
             LogEntry(localizedMessage, enMessage);

@@ -336,7 +336,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
             // polling it and receives null arrays.
             if (_traceInfo.GetChromTraceAcquire(traceNumber))
             {
-                this._cbm.GetDataBuffer(GetDataBufferIndex(traceNumber)).GetTraceData(ref time, ref chromData, ref endOfData);
+                this._cbm.GetDataBuffer(GetDataBufferIndex(traceNumber)).GetTraceData(out time, out chromData, out endOfData);
             }
             else
             {
@@ -405,10 +405,10 @@ namespace Calvetix.BELRARO.CBM20A.Analog
         {
             // Port and unit ID come from the config, so config data must be set before SetCbm. A
             // negative number means the module was refused.
-            this._cnfNo = cbm.ConnectModule(EnumComponentID.AD, GetModulePortNumber(), _configData.UnitID);
+            this._cnfNo = cbm.ConnectModule(EnumComponentID.AD, GetModulePortNumber(), new string[] { _configData.UnitID });
             if (_cnfNo < 0)
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.FailInitialize, CommonData.Resources.MessageString.IllegalConfig, true);
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, CommonData.Resources.MessageString.IllegalConfig, true);
             }
 
             // The connection is stored only after a successful connect, so a failure leaves _cbm
@@ -500,12 +500,12 @@ namespace Calvetix.BELRARO.CBM20A.Analog
 
 
             // デバイスは初期化済
-            this.DeviceConnectionState = EDeviceConnectionStates.Connected;
-            this.DeviceReadyState = EDeviceReadyStates.Ready;
+            this.DeviceConnectionState = EDeviceConnectionStates.eOnline;
+            this.DeviceReadyState = EDeviceReadyStates.eReady;
             UInt32 status1 = _cbm.Mon.GetUI4(IDX_MON_STATUS1);
             // Bit 0x40 set means no error and clear means error; bit 0x04 set means running.
-            this.DeviceErrorState = ((status1 & 0x40) != 0) ? EDeviceErrorStates.NotError : EDeviceErrorStates.Error;
-            this.DeviceRunState = ((status1 & 0x04) != 0) ? EDeviceRunStates.Running : EDeviceRunStates.Stopped;
+            this.DeviceErrorState = ((status1 & 0x40) != 0) ? EDeviceErrorStates.eNoError : EDeviceErrorStates.eError;
+            this.DeviceRunState = ((status1 & 0x04) != 0) ? EDeviceRunStates.eRRun : EDeviceRunStates.eRIdle;
 
 
             //----

@@ -102,7 +102,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
 			// Sets the written Version attribute to the current format. Deserialized data may then
 			// carry a different stored number.
 			Version = VERSION;
-			Type = EnumComponentID.EcAnalog;
+			Type = EnumComponentID.AD;
 		}
 
 		#region ICloneable メンバ
@@ -175,7 +175,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
 			: base()
 		{
 			// Default model. SetDefaultPropertyValue copies it into each MethodData it fills.
-			_model = EnumAnalogType.BELRARO_CBM20A_Analog;
+			_model = EnumAnalogType.AD1;
         }
 
         #endregion

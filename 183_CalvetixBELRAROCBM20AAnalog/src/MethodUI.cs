@@ -12,6 +12,7 @@ using Infragistics.Win.UltraWinEditors;
 
 using Calvetix.BELRARO.CBM20A.CommonUI;
 using Calvetix.BELRARO.DataHelper;
+using DirtyEventHandler = Calvetix.UniversalControl.Types.DirtyEventHandler;
 
 namespace Calvetix.BELRARO.CBM20A.Analog
 {
@@ -69,7 +70,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
             this.CreateSamplingCombo();
 
             // Show Help
-            this._helpID = UIHelpProcedure.EnumHelpID.AnalogchannelmethodsettingsHelp;
+            this._helpID = UIHelpProcedure.EnumHelpID.RC_Method_Detector_AnalogInput;
 
             // Not use time program 
             this.IsVisibleTimeProgram = false;
@@ -165,7 +166,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
                 {
                     this.SetConfigSettings(this._data.ConfigurationXml);
                 }
-                catch (RCFatalException)
+                catch (UCFatalException)
                 {
                     // A fatal configuration error is not passed on here; it falls through to the
                     // null check below, which throws an ArgumentException instead.
@@ -438,7 +439,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
                 }
                 catch (Exception ex)
                 {
-                    DriverLogger.LogMessage(DriverLogger.LogLevel.ErrorMessage,
+                    DriverLogger.LogMessage(DriverLogger.LogLevel.Error,
                                             ex.Message);
                 }
             }
@@ -708,7 +709,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
         {
             // The English text always goes to the driver log, even when nobody subscribes to
             // LogEntry.
-            DriverLogger.LogMessage(DriverLogger.LogLevel.WarningMessage, enMessage);
+            DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, enMessage);
 
             if (this._logEntryEventHandler != null)
             {

@@ -16,9 +16,10 @@ using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.UniversalControl.Types;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonUI;
-using Calvetix.BELRARO.CBM20A.CommonUI.UIHelpProcedure;
+using static Calvetix.BELRARO.CBM20A.CommonUI.UIHelpProcedure;
 using Calvetix.BELRARO.DataHelper;
 using Appearance = Infragistics.Win.Appearance;
+using DirtyEventHandler = Calvetix.UniversalControl.Types.DirtyEventHandler;
 
 namespace Calvetix.BELRARO.CBM20A.Analog
 {
@@ -49,7 +50,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
         {
 
             InitializeComponent();
-            this._helpID = EnumHelpID.BELRARO_CBM20A_Analog_SimpleMethodUI;
+            this._helpID = EnumHelpID.RC_Method_Detector_AnalogInput;
         }
         #endregion
         #region IUCUIMethodModifyState member
@@ -119,7 +120,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
                 {
                     SetConfigSettings(_data.ConfigurationXml);
                 }
-                catch (RCFatalException)
+                catch (UCFatalException)
                 {
                     // After a fatal error the configuration stays null, so the check below raises
                     // the generic configuration error.

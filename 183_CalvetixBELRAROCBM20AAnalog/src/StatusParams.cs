@@ -31,7 +31,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
         /// <summary>
         /// Alter is the default, so a map is loaded even if Model is never set.
         /// </summary>
-        EnumAnalogType _model = EnumAnalogType.Alter;
+        EnumAnalogType _model = EnumAnalogType.AD1;
         protected override void LoadParameterMap()
         {
             // Model must be set before the map is loaded; changing it afterwards does not reload
@@ -39,12 +39,12 @@ namespace Calvetix.BELRARO.CBM20A.Analog
             switch (this.Model)
             {
                 // A model value not listed here loads no parameter map at all.
-                case EnumAnalogType.Alter:
+                case EnumAnalogType.AD1:
                     base.LoadParameterMap(
                         AD1_StatusParamMap.ResourceManager
                     );
                     break;
-                case EnumAnalogType.LQP30A:
+                case EnumAnalogType.AD2:
                     base.LoadParameterMap(
                         AD2_StatusParamMap.ResourceManager
                     );

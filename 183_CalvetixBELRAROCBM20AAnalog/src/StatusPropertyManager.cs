@@ -8,7 +8,6 @@ namespace Calvetix.BELRARO.CBM20A.Analog
     using Calvetix.BELRARO.DataHelper;
 
     using CommonData;
-    using CommonData.Types;
 
     public class StatusPropertyManager : RCPropertiyManager<StatusData>
     {

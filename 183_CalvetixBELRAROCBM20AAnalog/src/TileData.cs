@@ -116,7 +116,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog {
         /// </summary>
         public void SetStatusData(StatusData data) {
             // Any state other than Connect clears the values.
-            if (data.ConnectionState != EDeviceConnectionStates.Connect) {
+            if (data.ConnectionState != EDeviceConnectionStates.eOnline) {
                 OfflineStatusData();
                 return;
             }

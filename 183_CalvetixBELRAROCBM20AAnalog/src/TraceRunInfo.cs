@@ -138,7 +138,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
             }
 
 			// The stop time is multiplied by 60, so a stop time of 12.5 gives 750.
-			_chromTraceRunInfo[0].RunTime = _stopTime * 60;
+			else _chromTraceRunInfo[0].RunTime = _stopTime * 60;
         }
 
 		/// <summary>

@@ -47,15 +47,15 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             {
                 // CBMと接続していないので、制御させない.
                 string message = string.Format(CultureInfo.InvariantCulture, MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.Zero.ToString());
-                result = RCResourceResult.Create(EResourceResult.NotAvailable, message);
+                result = RCResourceResult.Create(EResourceResult.Unavailable, message);
             }
             else if (_control.CbmConnection.KeyLock || _control.DetZero() == false)
             {
                 // キーロック中、またはゼロ調整に失敗した
                 string message = string.Format(CultureInfo.InvariantCulture, MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.Zero.ToString());
-                // A key lock and a failed zero both report DeviceIsInUse with the same message, so
+                // A key lock and a failed zero both report Unavailable with the same message, so
                 // callers cannot tell the two apart.
-                result = RCResourceResult.Create(EResourceResult.DeviceIsInUse, message);
+                result = RCResourceResult.Create(EResourceResult.Unavailable, message);
             }
 
             return ResponseStringCreator.CreateResultData(result);

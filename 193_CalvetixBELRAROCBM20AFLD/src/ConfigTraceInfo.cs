@@ -185,7 +185,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             {
                 _cellTemp = DataFactory.CreateAuxTraceInfo();
                 _cellTemp.DetectorName = detectorName;
-                _cellTemp.TraceName = string.Format(Resources.TraceName_CellTemperature_Format,
+                _cellTemp.TraceName = string.Format(Properties.Resources.TraceName_CellTemperature_Format,
                     _configData.GetTabLabel());
                 _cellTemp.YAxisMult = 1.0;
                 _cellTemp.YAxisTitle = BELRARO.CBM20A.CommonData.Resources.UnitString.Unit_Celsius;
@@ -318,7 +318,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         string GetTraceName(int num)
         {
             // The format receives the tab label and the channel number 1 to 4.
-            return string.Format(Resources.TraceName_Signal_Format, _configData.GetTabLabel(), num);
+            return string.Format(Properties.Resources.TraceName_Signal_Format, _configData.GetTabLabel(), num);
         }
 
         /// <summary>

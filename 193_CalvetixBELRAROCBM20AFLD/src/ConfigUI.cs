@@ -19,8 +19,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
     /// <summary>
     /// Configuration画面クラス
     /// </summary>
-    public class ConfigUI : DetectorConfigBaseUI,
-        IUCUIConfigModifyState
+    public class ConfigUI : Calvetix.LCDriver.CBM20A.CommonUI.DetectorConfigBaseUI,
+        IUCUIConfigBase, IUCUIConfigModifyState
     {
         #region p内部データ
         /// <summary>
@@ -209,7 +209,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         /// <summary>
         /// 構成が変更された状態です。
         /// </summary>
-        public event DirtyEventHandler DirtyEvent;
+        public event Calvetix.UniversalControl.Types.DirtyEventHandler DirtyEvent;
 
         #endregion
 
@@ -259,7 +259,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                 return base.ShowHelp(this);
             }
             return UIHelpProcedure.ShowHelp(this,
-                UIHelpProcedure.EnumHelpID.BELRARO_LCBase_RCConfigRF);
+                UIHelpProcedure.EnumHelpID.RC_Config_Modules_Detector_RFDetector_RFDetector);
         }
 
         /// <summary>

@@ -10,6 +10,8 @@ using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.BELRARO.CBM20A.CbmNet;
+using LCPAR = Calvetix.LCDriver.CbmNet.LCPAR;
+using LPRG = Calvetix.LCDriver.CbmNet.LPRG;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
 using Calvetix.BELRARO.DataHelper;
@@ -491,10 +493,10 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             // the buffer accessor.
             switch (this._configData.ModulePort)
             {
-                case EnumModulePort.DetectorA:
+                case EnumModulePort.A:
                     ret = MONITORTABLE_A[traceNumber - 1];
                     break;
-                case EnumModulePort.DetectorB:
+                case EnumModulePort.B:
                     ret = MONITORTABLE_B[traceNumber - 1];
                     break;
             }
@@ -556,11 +558,11 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             // A negative configuration number means the module could not be registered. The
             // exception is thrown before _cbm is assigned and before any events are hooked, so a
             // failed attach leaves the object without a connection.
-            _cnfNo = cbm.ConnectModule(EnumComponentID.FLD, _configData.ModulePortNumber, new string[] { _configData.UnitID });
+            _cnfNo = cbm.ConnectModule(EnumComponentID.RF, _configData.ModulePortNumber, new string[] { _configData.UnitID });
             if (_cnfNo < 0)
             {
                 throw ExceptionHelper.CreateRCControlException(
-                    RCControlException.RCActions.eErrSystem,
+                    UCControlException.UCActions.LogAndAbortSequence,
                     MessageString.IllegalConfig,
                     true);
             }
@@ -638,15 +640,15 @@ namespace Calvetix.BELRARO.CBM20A.FLD
 
             // Every received monitor packet forces the state to Online and Ready, so a stale
             // Offline state set by OnCbmCommError clears as soon as data flows again.
-            this.DeviceConnectionState = EDeviceConnectionStates.Online;
-            this.DeviceReadyState = EDeviceReadyStates.Ready;
+            this.DeviceConnectionState = EDeviceConnectionStates.eOnline;
+            this.DeviceReadyState = EDeviceReadyStates.eReady;
 
             // ステータス1で、装置の状態を判定する
             uint st1 = _cbm.Mon.GetUI4(IDX_MON_STATUS1);
             // Bit 0x40 of status word 1 marks the device error state and bit 0x04 its run state,
             // for example st1 = 0x44 gives Error and Run. Any other bits are ignored here.
-            this.DeviceErrorState = ((st1 & 0x00000040) != 0) ? EDeviceErrorStates.Error : EDeviceErrorStates.Normal;
-            this.DeviceRunState = ((st1 & 0x00000004) != 0) ? (EDeviceRunStates.Run) : (EDeviceRunStates.Idle);
+            this.DeviceErrorState = ((st1 & 0x00000040) != 0) ? EDeviceErrorStates.eError : EDeviceErrorStates.eNoError;
+            this.DeviceRunState = ((st1 & 0x00000004) != 0) ? (EDeviceRunStates.eRRun) : (EDeviceRunStates.eRIdle);
 
             this._statusParams.UpdateValues(this._statusData, this._cbm);
 
@@ -670,10 +672,10 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             int ret = -1;
             switch (this._configData.ModulePort)
             {
-                case EnumModulePort.DetectorA:
+                case EnumModulePort.A:
                     ret = BUFFERTABLE_A[traceNumber - 1];
                     break;
-                case EnumModulePort.DetectorB:
+                case EnumModulePort.B:
                     ret = BUFFERTABLE_B[traceNumber - 1];
                     break;
             }
@@ -685,10 +687,10 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             int ret = -1;
             switch (this._configData.ModulePort)
             {
-                case EnumModulePort.DetectorA:
+                case EnumModulePort.A:
                     ret = 6;
                     break;
-                case EnumModulePort.DetectorB:
+                case EnumModulePort.B:
                     ret = 7;
                     break;
             }
@@ -699,12 +701,12 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         {
         switch (this._configData.ModulePort)
             {
-                case EnumModulePort.DetectorA:
+                case EnumModulePort.A:
                     // The xenon lamp change interval goes to the check-parameter field for this
                     // detector's port only. Any other port sets nothing.
                     this._cbm.ChkPar.ARFXeOT = (uint)this._configData.SystemCheck_XeLampChangeInterval;
                     break;
-                case EnumModulePort.DetectorB:
+                case EnumModulePort.B:
                     this._cbm.ChkPar.BRFXeOT = (uint)this._configData.SystemCheck_XeLampChangeInterval;
                     break;
             }
@@ -740,7 +742,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             if (id == "EmissionWavelength1_ZeroOrder")
             {
                 //Fixed時以外アクセス不可
-                if (this._methodData.WavelengthMode != (int)EWavelengthModes.Fixed)
+                if (this._methodData.WavelengthMode != (int)EnumWavelengthMode.ExWavelengthEmWavelength)
                 {
                     return RCResourceResult.Unavailable;
                 }
@@ -874,11 +876,11 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             Int32 wmOld = ((oldValue as IUCKeyValueInt).Value);
             Int32 wmNew = ((value as IUCKeyValueInt).Value);
 
-            // Leaving Fixed mode for Variable or Program with zero order on clears zero order on
-            // the device first. Zero order is only accessible in Fixed mode.
-            if ((wmOld == (int)EWavelengthModes.Fixed) &&
-                    ((wmNew == (int)EWavelengthModes.Variable) ||
-                     (wmNew == (int)EWavelengthModes.Program)))
+            // Leaving the single-channel mode (1) for any other mode with zero order on clears zero order on
+            // the device first. Zero order is only accessible in the single-channel mode.
+            if ((wmOld == (int)EnumWavelengthMode.ExWavelengthEmWavelength) &&
+                    // every other mode (2-4 channels) has no zero order
+                    (wmNew != (int)EnumWavelengthMode.ExWavelengthEmWavelength))
             {
                 if (zZ == true)
                 {

@@ -241,29 +241,29 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             }
 
             comboOutputSignal.Items.Clear();
-            comboOutputSignal.Items.Add(OUTPUT_SIGNAL_CH1_INTEGRATOR, Resources.OutputSignal_Ch1Integrator);
-            comboOutputSignal.Items.Add(OUTPUT_SIGNAL_CH1_RECORDER, Resources.OutputSignal_Ch1Recorder);
+            comboOutputSignal.Items.Add(OUTPUT_SIGNAL_CH1_INTEGRATOR, Properties.Resources.OutputSignal_Ch1Integrator);
+            comboOutputSignal.Items.Add(OUTPUT_SIGNAL_CH1_RECORDER, Properties.Resources.OutputSignal_Ch1Recorder);
             if (WAVELENGTH_2_MODE <= _wavelengthMode)
             {
-                comboOutputSignal.Items.Add(OUTPUT_SIGNAL_CH2_INTEGRATOR, Resources.OutputSignal_Ch2Integrator);
-                comboOutputSignal.Items.Add(OUTPUT_SIGNAL_CH2_RECORDER, Resources.OutputSignal_Ch2Recorder);
+                comboOutputSignal.Items.Add(OUTPUT_SIGNAL_CH2_INTEGRATOR, Properties.Resources.OutputSignal_Ch2Integrator);
+                comboOutputSignal.Items.Add(OUTPUT_SIGNAL_CH2_RECORDER, Properties.Resources.OutputSignal_Ch2Recorder);
             }
             if (WAVELENGTH_3_MODE <= _wavelengthMode)
             {
-                comboOutputSignal.Items.Add(OUTPUT_SIGNAL_CH3_INTEGRATOR, Resources.OutputSignal_Ch3Integrator);
-                comboOutputSignal.Items.Add(OUTPUT_SIGNAL_CH3_RECORDER, Resources.OutputSignal_Ch3Recorder);
+                comboOutputSignal.Items.Add(OUTPUT_SIGNAL_CH3_INTEGRATOR, Properties.Resources.OutputSignal_Ch3Integrator);
+                comboOutputSignal.Items.Add(OUTPUT_SIGNAL_CH3_RECORDER, Properties.Resources.OutputSignal_Ch3Recorder);
             }
             if (WAVELENGTH_4_MODE <= _wavelengthMode)
             {
-                comboOutputSignal.Items.Add(OUTPUT_SIGNAL_CH4_INTEGRATOR, Resources.OutputSignal_Ch4Integrator);
-                comboOutputSignal.Items.Add(OUTPUT_SIGNAL_CH4_RECORDER, Resources.OutputSignal_Ch4Recorder);
+                comboOutputSignal.Items.Add(OUTPUT_SIGNAL_CH4_INTEGRATOR, Properties.Resources.OutputSignal_Ch4Integrator);
+                comboOutputSignal.Items.Add(OUTPUT_SIGNAL_CH4_RECORDER, Properties.Resources.OutputSignal_Ch4Recorder);
             }
             // Cell temperature is offered only when the unit is installed and SetTemperature(true)
             // has been called. Since _controlTemperature starts false, the item is absent until
             // then.
             if (InstalledTemperetureControlUnit && _controlTemperature)
             {
-                comboOutputSignal.Items.Add(OUTPUT_SIGNAL_CELL_TEMPERATURE, Resources.OutputSignal_Celltemperature);
+                comboOutputSignal.Items.Add(OUTPUT_SIGNAL_CELL_TEMPERATURE, Properties.Resources.OutputSignal_Celltemperature);
             }
 
             // The selection is restored by data value, not by position, because positions shift

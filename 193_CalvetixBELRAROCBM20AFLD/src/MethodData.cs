@@ -272,7 +272,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         public MethodData()
         {
             Version = VERSION;
-            Type = EnumComponentID.FLD;
+            Type = EnumComponentID.RF;
             TimeProgram = new List<TimeProgramData>();
         }
     }

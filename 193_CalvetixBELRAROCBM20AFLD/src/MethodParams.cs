@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Calvetix.BELRARO.CBM20A.CbmNet;
+using LCPAR = Calvetix.LCDriver.CbmNet.LCPAR;
 using Calvetix.BELRARO.CBM20A.FLD.ValDat;
 using Calvetix.BELRARO.CBM20A.CommonData;
 

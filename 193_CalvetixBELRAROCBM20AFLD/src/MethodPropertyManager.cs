@@ -34,7 +34,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
 
         public MethodPropertyManager()
         {
-            _model = EnumFldType.CFD;
+            _model = EnumFldType.RF20A;
             _port = EnumModulePort.A;
             _cellTemperatureControlInstalled = false;
             _wavelengthMode = (int)EnumWavelengthMode.ExWavelengthEmWavelength;
@@ -199,7 +199,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                 // dst unchanged but the result is still returned.
                 EResourceResult result = default(EResourceResult);
                 List<TimeProgramData> setTimeProgram =
-                    _timeProgramHandler.CreateTimeProgram(value, ref result);
+                    _timeProgramHandler.CreateTimeProgram(value, out result);
 
                 if (setTimeProgram != null)
                 {
@@ -260,7 +260,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                 if (custLengthValue != null)
                 {
                     speedResult = base.CheckSetValue(dst, custLengthValue);
-                    if (speedResult.ResourceResult == RCResourceResultType.OK)
+                    if (speedResult.ResourceResult == EResourceResult.OK)
                     {
                         SetValue(clone, custLengthValue);
                     }
@@ -271,7 +271,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     dataResult = CheckSetValue(dst, custSpeedValue);
                 }
 
-                if (dataResult.ResourceResult == RCResourceResultType.OK)
+                if (dataResult.ResourceResult == EResourceResult.OK)
                 {
                     SetValue(clone, custSpeedValue);
                 }
@@ -279,7 +279,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             else if (custLengthValue != null)
             {
                 speedResult = base.CheckSetValue(dst, custLengthValue);
-                if (speedResult.ResourceResult == RCResourceResultType.OK)
+                if (speedResult.ResourceResult == EResourceResult.OK)
                 {
                     KeyValueInterfaces.IUCKeyValue currentSpeedValue;
                     GetValue(dst, PROPERTYID_SAMPLINGRATE, out currentSpeedValue);
@@ -288,11 +288,11 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     SetValue(clone2, custLengthValue);
                     IUCResourceResult nowSpeedResult =
                                         CheckSetValue(clone2, currentSpeedValue);
-                    if (nowSpeedResult.ResourceResult != RCResourceResultType.OK)
+                    if (nowSpeedResult.ResourceResult != EResourceResult.OK)
                     {
                         speedResult = RCResourceResult.InvalidValue;
                     }
-                    if (speedResult.ResourceResult == RCResourceResultType.OK)
+                    if (speedResult.ResourceResult == EResourceResult.OK)
                     {
                         SetValue(clone, custLengthValue);
                     }
@@ -318,7 +318,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                         resultTemp = CheckSetValue(dst, value);
                         break;
                 }
-                if (resultTemp.ResourceResult != RCResourceResultType.OK)
+                if (resultTemp.ResourceResult != EResourceResult.OK)
                 {
                     isAllSetValue = false;
                 }
@@ -334,7 +334,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             if (_timeProgramHandler.IsTimeProgramProperty(value.ID))
             {
                 EResourceResult result = default(EResourceResult);
-                _timeProgramHandler.CreateTimeProgram(value, ref result);
+                _timeProgramHandler.CreateTimeProgram(value, out result);
                 return RCResourceResult.Create(result);
             }
             switch (value.ID)
@@ -342,7 +342,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                 case PROPERTYID_WAVELENGTHMODE:
                     {
                         IUCResourceResult result = base.CheckSetValue(dst, value);
-                        if (result.ResourceResult != RCResourceResultType.OK)
+                        if (result.ResourceResult != EResourceResult.OK)
                         {
                             return result;
                         }
@@ -352,7 +352,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                         MethodData clone = (MethodData)dst.Clone();
                         SetValue(clone, value);
                         result = CheckSetValue(clone, currentSpeedValue);
-                        if (result.ResourceResult != RCResourceResultType.OK)
+                        if (result.ResourceResult != EResourceResult.OK)
                         {
                             return RCResourceResult.InvalidValue;
                         }

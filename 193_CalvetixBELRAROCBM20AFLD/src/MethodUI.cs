@@ -50,7 +50,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         public MethodUI()
         {
             InitializeComponent();
-            _helpID = UIHelpProcedure.EnumHelpID.FLD;
+            _helpID = UIHelpProcedure.EnumHelpID.RC_Method_Detector_RFDetector;
 
             _ultraExpandableCellTemperature.CreationFilter = new CreatingTextUIElement();
             _ultraExpandableAdvanced.CreationFilter = new CreatingTextUIElement();
@@ -67,7 +67,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
 
             _resourceProcedure.SetMethodUIResource(_resources);
             _timeProgramUI.Procedure = new TimeProgramUIProcedure();
-            _timeProgramUI.CommandModule = TimeProgramConstant.EnumModule.FLD;
+            _timeProgramUI.CommandModule = TimeProgramConstant.EnumModule.FLD_A;
             _timeProgramUI.FormErrorBaseIndex = TIME_PROGRAM_ERROR_BASE_INDEX;
         }
 
@@ -85,11 +85,11 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             // program's wavelength mode unchanged.
             switch (_configData.ModulePort)
             {
-                case EnumModulePort.PORT_1:
-                    _timeProgramUI.UpdateWavelengthMode(TimeProgramConstant.EnumModule.FLD, wavelengthMode);
+                case EnumModulePort.A:
+                    _timeProgramUI.UpdateWavelengthMode(TimeProgramConstant.EnumModule.FLD_A, wavelengthMode);
                     break;
-                case EnumModulePort.PORT_2:
-                    _timeProgramUI.UpdateWavelengthMode(TimeProgramConstant.EnumModule.FLD2, wavelengthMode);
+                case EnumModulePort.B:
+                    _timeProgramUI.UpdateWavelengthMode(TimeProgramConstant.EnumModule.FLD_B, wavelengthMode);
                     break;
             }
         }
@@ -126,14 +126,14 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             // because that test reads KeyValueTimeProgramCommand.Entries.
             _resourceProcedure.CreateCommandList(_configData);
             // FLD is the fallback for any port other than PORT_1 or PORT_2.
-            TimeProgramConstant.EnumModule module = TimeProgramConstant.EnumModule.FLD;
+            TimeProgramConstant.EnumModule module = TimeProgramConstant.EnumModule.FLD_A;
             switch (_configData.ModulePort)
             {
-                case EnumModulePort.PORT_1:
-                    module = TimeProgramConstant.EnumModule.FLD;
+                case EnumModulePort.A:
+                    module = TimeProgramConstant.EnumModule.FLD_A;
                     break;
-                case EnumModulePort.PORT_2:
-                    module = TimeProgramConstant.EnumModule.FLD2;
+                case EnumModulePort.B:
+                    module = TimeProgramConstant.EnumModule.FLD_B;
                     break;
             }
             _timeProgramUI.CommandModule = module;
@@ -188,7 +188,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                 try
                 {
                     string xmlDefaultMethodSettings = "";
-                    SetDefaultMethodSetting(new ProcessIF(), xmlConfigSettings, ref xmlDefaultMethodSettings);
+                    SetDefaultMethodSetting(new ProcessIF(), xmlConfigSettings, out xmlDefaultMethodSettings);
                     SetMethodSettings(xmlDefaultMethodSettings);
                 }
                 catch (Exception e)
@@ -230,7 +230,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                 {
                     SetConfigSettings(_data.ConfigurationXml);
                 }
-                catch (RCFatalException)
+                catch (UCFatalException)
                 {
                     // A fatal error while applying the embedded configuration falls through to the
                     // null check below. That check raises its own fatal exception.
@@ -442,7 +442,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             }
             IUCKeyValue prop;
             IUCResourceResult ret = resources.GetResourceProperty(MethodUIResources.ID_MODULE_TYPE, out prop);
-            if (ret.ResourceResult != EResourceResult.SUCCESS)
+            if (ret.ResourceResult != EResourceResult.OK)
             {
                 return;
             }
@@ -746,7 +746,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         {
             TimeProgramUI.TimeProramUIData data = null;
             // パネルからデータ取得
-            _timeProgramUI.GetData(ref data, true);
+            _timeProgramUI.GetData(out data, true);
 
             _data.TimeProgram = data.TimeProgram;
         }
@@ -1022,7 +1022,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             _generalSettingsUI.GetData(out generalData);
 
             TimeProgramUI.TimeProramUIData timeProgramData = null;
-            _timeProgramUI.GetData(ref timeProgramData, false);
+            _timeProgramUI.GetData(out timeProgramData, false);
 
             if (generalData == null ||
                 timeProgramData == null)

@@ -328,7 +328,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                 wavelengthModeKey = commondIFKey as IUCKeyValueInt;
                 // Returns silently when the resource is missing or is not an integer key; the
                 // command list above is already rebuilt either way.
-                if ((result.ResourceResult != EResourceResult.Success) || (wavelengthModeKey == null))
+                if ((result.ResourceResult != EResourceResult.OK) || (wavelengthModeKey == null))
                 {
                     return;
                 }

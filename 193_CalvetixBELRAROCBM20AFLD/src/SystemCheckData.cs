@@ -2,7 +2,7 @@ using System;
 
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
-using Calvetix.UniversalControl.Collections;
+
 
 namespace Calvetix.BELRARO.CBM20A.FLD
 {

@@ -24,11 +24,11 @@ namespace Calvetix.BELRARO.CBM20A.FLD
 
             switch (base.ModuleType)
             {
-                case TimeProgramConstant.EnumModule.DetectorA:
+                case TimeProgramConstant.EnumModule.FLD_A:
                     base.ModuleName = string.Format(Properties.Resources.TimeProgram_Module_Detector,
                         base.ModelName, Properties.Resources.TimeProgram_Module_DetA);
                     break;
-                case TimeProgramConstant.EnumModule.DetectorB:
+                case TimeProgramConstant.EnumModule.FLD_B:
                     base.ModuleName = string.Format(Properties.Resources.TimeProgram_Module_Detector,
                         base.ModelName, Properties.Resources.TimeProgram_Module_DetB);
                     break;
@@ -78,44 +78,44 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             {
                 // Entry IDs are translated only for the Detector and SubB module types. For any
                 // other module type every entry yields -1, so no command list is built.
-                if (base.ModuleType == TimeProgramConstant.EnumModule.Detector ||
-                    base.ModuleType == TimeProgramConstant.EnumModule.SubB)
+                if (base.ModuleType == TimeProgramConstant.EnumModule.FLD_A ||
+                    base.ModuleType == TimeProgramConstant.EnumModule.FLD_B)
                 {
                     if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_FLD_EM_1CH)
                     {
-                        command = TimeProgramConstant.EnumFLDCommand.EmCh1;
+                        command = TimeProgramConstant.EnumFLDCommand.EmWavelength;
                     }
                     else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_FLD_EM_2CH)
                     {
-                        command = TimeProgramConstant.EnumFLDCommand.EmCh2;
+                        command = TimeProgramConstant.EnumFLDCommand.EmWavelength2Ch;
                     }
                     else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_FLD_EM_3CH)
                     {
-                        command = TimeProgramConstant.EnumFLDCommand.EmCh3;
+                        command = TimeProgramConstant.EnumFLDCommand.EmWavelength3Ch;
                     }
                     else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_FLD_EM_4CH)
                     {
-                        command = TimeProgramConstant.EnumFLDCommand.EmCh4;
+                        command = TimeProgramConstant.EnumFLDCommand.EmWavelength4Ch;
                     }
                     else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_FLD_EX_1CH)
                     {
-                        command = TimeProgramConstant.EnumFLDCommand.ExCh1;
+                        command = TimeProgramConstant.EnumFLDCommand.ExWavelength;
                     }
                     else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_FLD_EX_2CH)
                     {
-                        command = TimeProgramConstant.EnumFLDCommand.ExCh2;
+                        command = TimeProgramConstant.EnumFLDCommand.ExWavelength2Ch;
                     }
                     else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_FLD_EX_3CH)
                     {
-                        command = TimeProgramConstant.EnumFLDCommand.ExCh3;
+                        command = TimeProgramConstant.EnumFLDCommand.ExWavelength3Ch;
                     }
                     else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_FLD_EX_4CH)
                     {
-                        command = TimeProgramConstant.EnumFLDCommand.ExCh4;
+                        command = TimeProgramConstant.EnumFLDCommand.ExWavelength4Ch;
                     }
                     else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_FLD_XE_LAMP)
                     {
-                        command = TimeProgramConstant.EnumFLDCommand.XeLampPowerOnOff;
+                        command = TimeProgramConstant.EnumFLDCommand.XeLamp;
                     }
                     else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_FLD_RESPONSE)
                     {
@@ -127,29 +127,29 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     }
                     else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_FLD_GAIN)
                     {
-                        command = TimeProgramConstant.EnumFLDCommand.GainPowerOnOff;
+                        command = TimeProgramConstant.EnumFLDCommand.Gain;
                     }
                     else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_FLD_SENSITIVITY)
                     {
-                        command = TimeProgramConstant.EnumFLDCommand.GainSensitivity;
+                        command = TimeProgramConstant.EnumFLDCommand.Sensitivity;
                     }
                     else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_FLD_RECORDER_RANGE)
                     {
                         // The plain recorder-range ID maps to range 1 and the 2CH ID maps to range
                         // 2.
-                        command = TimeProgramConstant.EnumFLDCommand.RecordRange1Mode2ch;
+                        command = TimeProgramConstant.EnumFLDCommand.RecorderRange;
                     }
                     else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_FLD_RECORDER_RANGE_2CH)
                     {
-                        command = TimeProgramConstant.EnumFLDCommand.RecordRange2Mode2ch;
+                        command = TimeProgramConstant.EnumFLDCommand.RecorderRange2Ch;
                     }
                     else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_FLD_RF_PLOT)
                     {
-                        command = TimeProgramConstant.EnumFLDCommand.RfPlot;
+                        command = TimeProgramConstant.EnumFLDCommand.RF_Plot;
                     }
                     else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_FLD_ZERO)
                     {
-                        command = TimeProgramConstant.EnumFLDCommand.AdZeroSet;
+                        command = TimeProgramConstant.EnumFLDCommand.Zero;
                     }
                     else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_FLD_MARK)
                     {
@@ -181,7 +181,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             bool checkResult = false;
             // Zero is accepted only for emission channel 1, and only while WavelengthMode is 1.
             // Every other command and mode rejects zero.
-            if (commandType == TimeProgramConstant.EnumFLDCommand.EmCh1)
+            if (commandType == TimeProgramConstant.EnumFLDCommand.EmWavelength)
             {
                 if (this.WavelengthMode == 1)
                 {
@@ -284,7 +284,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             // and return null.
             switch (command)
             {
-                case TimeProgramConstant.EnumFLDCommand.XeLampPowerOnOff:
+                case TimeProgramConstant.EnumFLDCommand.XeLamp:
                     this.CreatePossibleValueList_Int(entry, out valueList, TimeProgramConstant.POWER_ON_OFF);
                     break;
                 case TimeProgramConstant.EnumFLDCommand.Response:
@@ -295,24 +295,24 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     // labelled as a power switch.
                     this.CreatePossibleValueList_Int(entry, out valueList, TimeProgramConstant.POWER_ON_OFF);
                     break;
-                case TimeProgramConstant.EnumFLDCommand.GainPowerOnOff:
+                case TimeProgramConstant.EnumFLDCommand.Gain:
                     this.CreatePossibleValueList_Int(entry, out valueList, TimeProgramConstant.GAIN_TEXTS);
                     break;
-                case TimeProgramConstant.EnumFLDCommand.GainSensitivity:
+                case TimeProgramConstant.EnumFLDCommand.Sensitivity:
                     this.CreatePossibleValueList_Int(entry, out valueList, TimeProgramConstant.SENSITIVITY_TEXTS);
                     break;
-                case TimeProgramConstant.EnumFLDCommand.ExCh1:
-                case TimeProgramConstant.EnumFLDCommand.ExCh2:
-                case TimeProgramConstant.EnumFLDCommand.ExCh3:
-                case TimeProgramConstant.EnumFLDCommand.ExCh4:
-                case TimeProgramConstant.EnumFLDCommand.EmCh1:
-                case TimeProgramConstant.EnumFLDCommand.EmCh2:
-                case TimeProgramConstant.EnumFLDCommand.EmCh3:
-                case TimeProgramConstant.EnumFLDCommand.EmCh4:
-                case TimeProgramConstant.EnumFLDCommand.RecordRange1Mode2ch:
-                case TimeProgramConstant.EnumFLDCommand.RecordRange2Mode2ch:
-                case TimeProgramConstant.EnumFLDCommand.RfPlot:
-                case TimeProgramConstant.EnumFLDCommand.AdZeroSet:
+                case TimeProgramConstant.EnumFLDCommand.ExWavelength:
+                case TimeProgramConstant.EnumFLDCommand.ExWavelength2Ch:
+                case TimeProgramConstant.EnumFLDCommand.ExWavelength3Ch:
+                case TimeProgramConstant.EnumFLDCommand.ExWavelength4Ch:
+                case TimeProgramConstant.EnumFLDCommand.EmWavelength:
+                case TimeProgramConstant.EnumFLDCommand.EmWavelength2Ch:
+                case TimeProgramConstant.EnumFLDCommand.EmWavelength3Ch:
+                case TimeProgramConstant.EnumFLDCommand.EmWavelength4Ch:
+                case TimeProgramConstant.EnumFLDCommand.RecorderRange:
+                case TimeProgramConstant.EnumFLDCommand.RecorderRange2Ch:
+                case TimeProgramConstant.EnumFLDCommand.RF_Plot:
+                case TimeProgramConstant.EnumFLDCommand.Zero:
                 case TimeProgramConstant.EnumFLDCommand.Mark:
                 default:
                     break;

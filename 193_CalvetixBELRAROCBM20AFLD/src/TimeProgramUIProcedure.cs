@@ -3,7 +3,7 @@ using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 using Calvetix.BELRARO.CBM20A.LCBase;
-using Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
+using static Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
 using TimeProgramData = Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
 
 namespace Calvetix.BELRARO.CBM20A.FLD
@@ -20,7 +20,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         {
             // Until GetModuleType maps a module, this procedure treats entries as belonging to
             // detector channel A.
-            this.Module = TimeProgramConstant.EnumModule.FluorescenceDetA;
+            this.Module = TimeProgramConstant.EnumModule.FLD_A;
         }
 
         /// <summary>
@@ -47,11 +47,11 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             // callers must expect no command for unknown modules.
             switch (mod)
             {
-                case TimeProgramConstant.EnumModule.FluorescenceDetA:
+                case TimeProgramConstant.EnumModule.FLD_A:
                     ret = this.CreateCommand_DetA(command, value);
                     break;
 
-                case TimeProgramConstant.EnumModule.FluorescenceDetB:
+                case TimeProgramConstant.EnumModule.FLD_B:
                     ret = this.CreateCommand_DetB(command, value);
                     break;
 
@@ -84,7 +84,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
 
             switch (c)
             {
-                case TimeProgramConstant.EnumFLDCommand.Excitation1:
+                case TimeProgramConstant.EnumFLDCommand.ExWavelength:
                     TimeProgramData.FLD_DetA_Command_ExcitationWavelength1 ew1 = new TimeProgramData.FLD_DetA_Command_ExcitationWavelength1();
                     // Convert the kind of value.
                     if (value is string)
@@ -106,7 +106,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     ret = ew1;
                     break;
 
-                case TimeProgramConstant.EnumFLDCommand.Emission1:
+                case TimeProgramConstant.EnumFLDCommand.EmWavelength:
                     TimeProgramData.FLD_DetA_Command_EmissionWavelength1 emw1 = new TimeProgramData.FLD_DetA_Command_EmissionWavelength1();
                     // Convert the kind of value.
                     if (value is string)
@@ -122,7 +122,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     ret = emw1;
                     break;
 
-                case TimeProgramConstant.EnumFLDCommand.Excitation2:
+                case TimeProgramConstant.EnumFLDCommand.ExWavelength2Ch:
                     TimeProgramData.FLD_DetA_Command_ExcitationWavelength2 ew2 = new TimeProgramData.FLD_DetA_Command_ExcitationWavelength2();
                     // Convert the kind of value.
                     if (value is string)
@@ -138,7 +138,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     ret = ew2;
                     break;
 
-                case TimeProgramConstant.EnumFLDCommand.Emission2:
+                case TimeProgramConstant.EnumFLDCommand.EmWavelength2Ch:
                     TimeProgramData.FLD_DetA_Command_EmissionWavelength2 emw2 = new TimeProgramData.FLD_DetA_Command_EmissionWavelength2();
                     // Convert the kind of value.
                     if (value is string)
@@ -154,7 +154,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     ret = emw2;
                     break;
 
-                case TimeProgramConstant.EnumFLDCommand.Excitation3:
+                case TimeProgramConstant.EnumFLDCommand.ExWavelength3Ch:
                     TimeProgramData.FLD_DetA_Command_ExcitationWavelength3 ew3 = new TimeProgramData.FLD_DetA_Command_ExcitationWavelength3();
                     // Convert the kind of value.
                     if (value is string)
@@ -170,7 +170,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     ret = ew3;
                     break;
 
-                case TimeProgramConstant.EnumFLDCommand.Emission3:
+                case TimeProgramConstant.EnumFLDCommand.EmWavelength3Ch:
                     TimeProgramData.FLD_DetA_Command_EmissionWavelength3 emw3 = new TimeProgramData.FLD_DetA_Command_EmissionWavelength3();
                     // Convert the kind of value.
                     if (value is string)
@@ -186,7 +186,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     ret = emw3;
                     break;
 
-                case TimeProgramConstant.EnumFLDCommand.Excitation4:
+                case TimeProgramConstant.EnumFLDCommand.ExWavelength4Ch:
                     TimeProgramData.FLD_DetA_Command_ExcitationWavelength4 ew4 = new TimeProgramData.FLD_DetA_Command_ExcitationWavelength4();
                     // Convert the kind of value.
                     if (value is string)
@@ -202,7 +202,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     ret = ew4;
                     break;
 
-                case TimeProgramConstant.EnumFLDCommand.Emission4:
+                case TimeProgramConstant.EnumFLDCommand.EmWavelength4Ch:
                     TimeProgramData.FLD_DetA_Command_EmissionWavelength4 emw4 = new TimeProgramData.FLD_DetA_Command_EmissionWavelength4();
                     // Convert the kind of value.
                     if (value is string)
@@ -218,7 +218,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     ret = emw4;
                     break;
 
-                case TimeProgramConstant.EnumFLDCommand.Lamp:
+                case TimeProgramConstant.EnumFLDCommand.XeLamp:
                     TimeProgramData.FLD_DetA_Command_Lamp lamp = new TimeProgramData.FLD_DetA_Command_Lamp();
                     // Convert the kind of value.
                     if (value is string)
@@ -249,7 +249,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     ret = res;
                     break;
 
-                case TimeProgramConstant.EnumFLDCommand.UseTemperatureControl:
+                case TimeProgramConstant.EnumFLDCommand.CellTemp:
                     TimeProgramData.FLD_DetA_Command_UseTemperatureControl tc = new TimeProgramData.FLD_DetA_Command_UseTemperatureControl();
                     // Convert the kind of value.
                     if (value is string)
@@ -303,7 +303,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     ret = sens;
                     break;
 
-                case TimeProgramConstant.EnumFLDCommand.RecorderTerminal1Range:
+                case TimeProgramConstant.EnumFLDCommand.RecorderRange:
                     TimeProgramData.FLD_DetA_Command_AnalogOutput1Range ao1 = new TimeProgramData.FLD_DetA_Command_AnalogOutput1Range();
                     // Convert the kind of value.
                     if (value is string)
@@ -320,7 +320,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     ret = ao1;
                     break;
 
-                case TimeProgramConstant.EnumFLDCommand.RecorderTerminal2Range:
+                case TimeProgramConstant.EnumFLDCommand.RecorderRange2Ch:
                     TimeProgramData.FLD_DetA_Command_AnalogOutput2Range ao2 = new TimeProgramData.FLD_DetA_Command_AnalogOutput2Range();
                     // Convert the kind of value.
                     if (value is string)
@@ -337,7 +337,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     ret = ao2;
                     break;
 
-                case TimeProgramConstant.EnumFLDCommand.RF:
+                case TimeProgramConstant.EnumFLDCommand.RF_Plot:
                     // RF, Zero and Mark carry no parameter, so the value argument is ignored for
                     // them.
                     TimeProgramData.FLD_DetA_Command_RF_Plot rf = new TimeProgramData.FLD_DetA_Command_RF_Plot();
@@ -383,7 +383,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
 
             switch (c)
             {
-                case TimeProgramConstant.EnumFLDCommand.Excitation1:
+                case TimeProgramConstant.EnumFLDCommand.ExWavelength:
                     TimeProgramData.FLD_DetB_Command_ExcitationWavelength1 ew1 = new TimeProgramData.FLD_DetB_Command_ExcitationWavelength1();
                     // Convert the kind of value.
                     if (value is string)
@@ -401,7 +401,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     ret = ew1;
                     break;
 
-                case TimeProgramConstant.EnumFLDCommand.Emission1:
+                case TimeProgramConstant.EnumFLDCommand.EmWavelength:
                     TimeProgramData.FLD_DetB_Command_EmissionWavelength1 emw1 = new TimeProgramData.FLD_DetB_Command_EmissionWavelength1();
                     // Convert the kind of value.
                     if (value is string)
@@ -417,7 +417,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     ret = emw1;
                     break;
 
-                case TimeProgramConstant.EnumFLDCommand.Excitation2:
+                case TimeProgramConstant.EnumFLDCommand.ExWavelength2Ch:
                     TimeProgramData.FLD_DetB_Command_ExcitationWavelength2 ew2 = new TimeProgramData.FLD_DetB_Command_ExcitationWavelength2();
                     // Convert the kind of value.
                     if (value is string)
@@ -433,7 +433,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     ret = ew2;
                     break;
 
-                case TimeProgramConstant.EnumFLDCommand.Emission2:
+                case TimeProgramConstant.EnumFLDCommand.EmWavelength2Ch:
                     TimeProgramData.FLD_DetB_Command_EmissionWavelength2 emw2 = new TimeProgramData.FLD_DetB_Command_EmissionWavelength2();
                     // Convert the kind of value.
                     if (value is string)
@@ -449,7 +449,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     ret = emw2;
                     break;
 
-                case TimeProgramConstant.EnumFLDCommand.Excitation3:
+                case TimeProgramConstant.EnumFLDCommand.ExWavelength3Ch:
                     TimeProgramData.FLD_DetB_Command_ExcitationWavelength3 ew3 = new TimeProgramData.FLD_DetB_Command_ExcitationWavelength3();
                     // Convert the kind of value.
                     if (value is string)
@@ -465,7 +465,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     ret = ew3;
                     break;
 
-                case TimeProgramConstant.EnumFLDCommand.Emission3:
+                case TimeProgramConstant.EnumFLDCommand.EmWavelength3Ch:
                     TimeProgramData.FLD_DetB_Command_EmissionWavelength3 emw3 = new TimeProgramData.FLD_DetB_Command_EmissionWavelength3();
                     // Convert the kind of value.
                     if (value is string)
@@ -481,7 +481,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     ret = emw3;
                     break;
 
-                case TimeProgramConstant.EnumFLDCommand.Excitation4:
+                case TimeProgramConstant.EnumFLDCommand.ExWavelength4Ch:
                     TimeProgramData.FLD_DetB_Command_ExcitationWavelength4 ew4 = new TimeProgramData.FLD_DetB_Command_ExcitationWavelength4();
                     // Convert the kind of value.
                     if (value is string)
@@ -497,7 +497,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     ret = ew4;
                     break;
 
-                case TimeProgramConstant.EnumFLDCommand.Emission4:
+                case TimeProgramConstant.EnumFLDCommand.EmWavelength4Ch:
                     TimeProgramData.FLD_DetB_Command_EmissionWavelength4 emw4 = new TimeProgramData.FLD_DetB_Command_EmissionWavelength4();
                     // Convert the kind of value.
                     if (value is string)
@@ -513,7 +513,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     ret = emw4;
                     break;
 
-                case TimeProgramConstant.EnumFLDCommand.Lamp:
+                case TimeProgramConstant.EnumFLDCommand.XeLamp:
                     TimeProgramData.FLD_DetB_Command_Lamp lamp = new TimeProgramData.FLD_DetB_Command_Lamp();
                     // Convert the kind of value.
                     if (value is string)
@@ -541,7 +541,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     ret = res;
                     break;
 
-                case TimeProgramConstant.EnumFLDCommand.UseTemperatureControl:
+                case TimeProgramConstant.EnumFLDCommand.CellTemp:
                     TimeProgramData.FLD_DetB_Command_UseTemperatureControl tc = new TimeProgramData.FLD_DetB_Command_UseTemperatureControl();
                     // Convert the kind of value.
                     if (value is string)
@@ -592,7 +592,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     ret = sens;
                     break;
 
-                case TimeProgramConstant.EnumFLDCommand.RecorderTerminal1Range:
+                case TimeProgramConstant.EnumFLDCommand.RecorderRange:
                     TimeProgramData.FLD_DetB_Command_AnalogOutput1Range ao1 = new TimeProgramData.FLD_DetB_Command_AnalogOutput1Range();
                     // Convert the kind of value.
                     if (value is string)
@@ -608,7 +608,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     ret = ao1;
                     break;
 
-                case TimeProgramConstant.EnumFLDCommand.RecorderTerminal2Range:
+                case TimeProgramConstant.EnumFLDCommand.RecorderRange2Ch:
                     TimeProgramData.FLD_DetB_Command_AnalogOutput2Range ao2 = new TimeProgramData.FLD_DetB_Command_AnalogOutput2Range();
                     // Convert the kind of value.
                     if (value is string)
@@ -624,7 +624,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     ret = ao2;
                     break;
 
-                case TimeProgramConstant.EnumFLDCommand.RF:
+                case TimeProgramConstant.EnumFLDCommand.RF_Plot:
                     // RF, Zero and Mark on channel B also ignore the value argument.
                     TimeProgramData.FLD_DetB_Command_RF_Plot rf = new TimeProgramData.FLD_DetB_Command_RF_Plot();
                     ret = rf;
@@ -683,19 +683,19 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                 // the displayed text for either.
                 if (port == MethodUIResources.MODULE_PORT_A)
                 {
-                    moduleType = TimeProgramConstant.EnumModule.FluorescenceDetA;
+                    moduleType = TimeProgramConstant.EnumModule.FLD_A;
                     moduleText = moduleName;
                 }
                 else if (port == MethodUIResources.MODULE_PORT_B)
                 {
-                    moduleType = TimeProgramConstant.EnumModule.FluorescenceDetB;
+                    moduleType = TimeProgramConstant.EnumModule.FLD_B;
                     moduleText = moduleName;
                 }
                 else
                 {
                     // A fluorescence detector on any port other than A or B is treated as channel
                     // A rather than left unmapped.
-                    moduleType = TimeProgramConstant.EnumModule.FluorescenceDetA;
+                    moduleType = TimeProgramConstant.EnumModule.FLD_A;
                     moduleText = moduleName;
                 }
             }

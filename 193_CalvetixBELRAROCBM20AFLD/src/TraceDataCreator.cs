@@ -4,7 +4,7 @@ using Calvetix.BELRARO.CBM20A.FLD.Properties;
 using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
-using Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
+using static Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
 using Calvetix.BELRARO.DataHelper.Resources;
 
 namespace Calvetix.BELRARO.CBM20A.FLD
@@ -36,17 +36,17 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         /// Indexed by channel number, so element order must stay aligned with Ch1 to Ch4.
         /// </summary>
         internal static readonly DataFactory.EnumExpectedTraceType[] ExWavelengthType = new DataFactory.EnumExpectedTraceType[] {
-            DataFactory.EnumExpectedTraceType.ExWavelength1,
-            DataFactory.EnumExpectedTraceType.ExWavelength2,
-            DataFactory.EnumExpectedTraceType.ExWavelength3,
-            DataFactory.EnumExpectedTraceType.ExWavelength4
+            DataFactory.EnumExpectedTraceType.FLD_Ch1ExWavelength,
+            DataFactory.EnumExpectedTraceType.FLD_Ch2ExWavelength,
+            DataFactory.EnumExpectedTraceType.FLD_Ch3ExWavelength,
+            DataFactory.EnumExpectedTraceType.FLD_Ch4ExWavelength
         };
 
         internal static readonly DataFactory.EnumExpectedTraceType[] EmWavelengthType = new DataFactory.EnumExpectedTraceType[] {
-            DataFactory.EnumExpectedTraceType.EmWavelength1,
-            DataFactory.EnumExpectedTraceType.EmWavelength2,
-            DataFactory.EnumExpectedTraceType.EmWavelength3,
-            DataFactory.EnumExpectedTraceType.EmWavelength4
+            DataFactory.EnumExpectedTraceType.FLD_Ch1EmWavelength,
+            DataFactory.EnumExpectedTraceType.FLD_Ch2EmWavelength,
+            DataFactory.EnumExpectedTraceType.FLD_Ch3EmWavelength,
+            DataFactory.EnumExpectedTraceType.FLD_Ch4EmWavelength
         };
 
         /// <summary>
@@ -78,11 +78,11 @@ namespace Calvetix.BELRARO.CBM20A.FLD
 
                 // The format receives the module port and the one-based channel number, for
                 // example channel index 0 as "1".
-                name = string.Format(Resources.ExpectedTraceInfo_ExcitationWavelength, configData.ModulePort, ch + 1);
+                name = string.Format(Properties.Resources.ExpectedTraceInfo_ExcitationWavelength, configData.ModulePort, ch + 1);
                 IUCExpectedTraceInfo info = DataFactory.CreateExpectedTraceInfo(model, name, ax, ay, ExWavelengthType[ch]);
                 list.Add(info);
 
-                name = string.Format(Resources.ExpectedTraceInfo_EmissionWavelength, configData.ModulePort, ch + 1);
+                name = string.Format(Properties.Resources.ExpectedTraceInfo_EmissionWavelength, configData.ModulePort, ch + 1);
                 info = DataFactory.CreateExpectedTraceInfo(model, name, ax, ay, EmWavelengthType[ch]);
                 list.Add(info);
             }
@@ -252,7 +252,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             List<ExpectedTraceDataHelper.CommandData> commandList = CreateCommandList(expectedTraceParameter, traceType);
 
             // Outputs are filled only when the helper succeeds. On failure both stay null.
-            bool rc = ExpectedTraceDataHelper.CreateExpectedTraceData(traceType, commandList, ref timeList, ref dataList);
+            bool rc = ExpectedTraceDataHelper.CreateExpectedTraceData(traceType, commandList, out timeList, out dataList);
 
             if (rc)
             {
@@ -280,42 +280,42 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             switch (traceType)
             {
                 // EX λ1
-                case DataFactory.EnumExpectedTraceType.ExWavelength1:
+                case DataFactory.EnumExpectedTraceType.FLD_Ch1ExWavelength:
                     commandList = CreateFLDCommandList<FLD_Command_ExcitationWavelength1>(expectedTraceParameter,
                                                                  expectedTraceParameter.ExWavelength[Ch1]);
                     break;
                 // EM λ1
-                case DataFactory.EnumExpectedTraceType.EmWavelength1:
+                case DataFactory.EnumExpectedTraceType.FLD_Ch1EmWavelength:
                     commandList = CreateFLDCommandList<FLD_Command_EmissionWavelength1>(expectedTraceParameter,
                                                                  expectedTraceParameter.EmWavelength[Ch1]);
                     break;
                 // EX λ2
-                case DataFactory.EnumExpectedTraceType.ExWavelength2:
+                case DataFactory.EnumExpectedTraceType.FLD_Ch2ExWavelength:
                     commandList = CreateFLDCommandList<FLD_Command_ExcitationWavelength2>(expectedTraceParameter,
                                                                  expectedTraceParameter.ExWavelength[Ch2]);
                     break;
                 // EM λ2
-                case DataFactory.EnumExpectedTraceType.EmWavelength2:
+                case DataFactory.EnumExpectedTraceType.FLD_Ch2EmWavelength:
                     commandList = CreateFLDCommandList<FLD_Command_EmissionWavelength2>(expectedTraceParameter,
                                                                  expectedTraceParameter.EmWavelength[Ch2]);
                     break;
                 // EX λ3
-                case DataFactory.EnumExpectedTraceType.ExWavelength3:
+                case DataFactory.EnumExpectedTraceType.FLD_Ch3ExWavelength:
                     commandList = CreateFLDCommandList<FLD_Command_ExcitationWavelength3>(expectedTraceParameter,
                                                                  expectedTraceParameter.ExWavelength[Ch3]);
                     break;
                 // EM λ3
-                case DataFactory.EnumExpectedTraceType.EmWavelength3:
+                case DataFactory.EnumExpectedTraceType.FLD_Ch3EmWavelength:
                     commandList = CreateFLDCommandList<FLD_Command_EmissionWavelength3>(expectedTraceParameter,
                                                                  expectedTraceParameter.EmWavelength[Ch3]);
                     break;
                 // EX λ4
-                case DataFactory.EnumExpectedTraceType.ExWavelength4:
+                case DataFactory.EnumExpectedTraceType.FLD_Ch4ExWavelength:
                     commandList = CreateFLDCommandList<FLD_Command_ExcitationWavelength4>(expectedTraceParameter,
                                                                  expectedTraceParameter.ExWavelength[Ch4]);
                     break;
                 // EM λ4
-                case DataFactory.EnumExpectedTraceType.EmWavelength4:
+                case DataFactory.EnumExpectedTraceType.FLD_Ch4EmWavelength:
                     commandList = CreateFLDCommandList<FLD_Command_EmissionWavelength4>(expectedTraceParameter,
                                                                  expectedTraceParameter.EmWavelength[Ch4]);
                     break;
@@ -368,7 +368,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                             // at the previous offset. The first pass therefore always writes the
                             // offset 0 point with the initial value.
                             ExpectedTraceDataHelper.CommandData commandData = new ExpectedTraceDataHelper.CommandData(startOffset, value,
-                                                ExpectedTraceDataHelper.EnumInterpolationType.Constant, 0);
+                                                ExpectedTraceDataHelper.EnumInterpolationType.Flat, 0);
                             startOffset = item.Time;
                             value = (int)typeItem.GetValue();
                             commandDataList.Add(commandData);
@@ -379,7 +379,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
 
             // 0オフセットか最終時刻
             ExpectedTraceDataHelper.CommandData commandDataLast = new ExpectedTraceDataHelper.CommandData(startOffset, value,
-                                        ExpectedTraceDataHelper.EnumInterpolationType.Constant, 0);
+                                        ExpectedTraceDataHelper.EnumInterpolationType.Flat, 0);
             commandDataList.Add(commandDataLast);
 
             // 最終時刻が所定値未満の場合は所定時刻追加
@@ -387,7 +387,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             {
                 startOffset = RCProcessIFBase<ConfigData, MethodData, MethodPropertyManager, MethodReportManager>.MIN_EXPECTED_TRACEDATA_TIME;
                 ExpectedTraceDataHelper.CommandData commandData = new ExpectedTraceDataHelper.CommandData(startOffset, value,
-                                            ExpectedTraceDataHelper.EnumInterpolationType.Constant, 0);
+                                            ExpectedTraceDataHelper.EnumInterpolationType.Flat, 0);
                 commandDataList.Add(commandData);
             }
             // 所定時刻以上の場合、最終時刻＋１分
@@ -396,7 +396,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                 // Time is in minutes here, so a last change at 12.0 ends the trace at 13.0.
                 startOffset = startOffset + 1;
                 ExpectedTraceDataHelper.CommandData commandData = new ExpectedTraceDataHelper.CommandData(startOffset, value,
-                                            ExpectedTraceDataHelper.EnumInterpolationType.Constant, 0);
+                                            ExpectedTraceDataHelper.EnumInterpolationType.Flat, 0);
                 commandDataList.Add(commandData);
             }
 
@@ -416,13 +416,13 @@ namespace Calvetix.BELRARO.CBM20A.FLD
 
             switch (traceType)
             {
-                case DataFactory.EnumExpectedTraceType.ExWavelength1:
-                case DataFactory.EnumExpectedTraceType.EmWavelength1:
+                case DataFactory.EnumExpectedTraceType.FLD_Ch1ExWavelength:
+                case DataFactory.EnumExpectedTraceType.FLD_Ch1EmWavelength:
                     // Channel 1 is available in every mode, including 0.
                     retval = true;
                     break;
-                case DataFactory.EnumExpectedTraceType.ExWavelength2:
-                case DataFactory.EnumExpectedTraceType.EmWavelength2:
+                case DataFactory.EnumExpectedTraceType.FLD_Ch2ExWavelength:
+                case DataFactory.EnumExpectedTraceType.FLD_Ch2EmWavelength:
                     // The wavelength mode acts as the number of active channels, and a channel is
                     // active when its zero-based index is below the mode. For example, mode 2
                     // enables channels 1 and 2 but not 3 or 4.
@@ -431,15 +431,15 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                         retval = true;
                     }
                     break;
-                case DataFactory.EnumExpectedTraceType.ExWavelength3:
-                case DataFactory.EnumExpectedTraceType.EmWavelength3:
+                case DataFactory.EnumExpectedTraceType.FLD_Ch3ExWavelength:
+                case DataFactory.EnumExpectedTraceType.FLD_Ch3EmWavelength:
                     if (Ch3< wavelengthMode)
                     {
                         retval = true;
                     }
                     break;
-                case DataFactory.EnumExpectedTraceType.ExWavelength4:
-                case DataFactory.EnumExpectedTraceType.EmWavelength4:
+                case DataFactory.EnumExpectedTraceType.FLD_Ch4ExWavelength:
+                case DataFactory.EnumExpectedTraceType.FLD_Ch4EmWavelength:
                     if (Ch4 < wavelengthMode)
                     {
                         retval = true;
@@ -473,7 +473,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             /// <summary>
             /// タイムプログラム
             /// </summary>
-            public List<TimeProgramData> TimeProgram { get; set; }
+            public List<Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData> TimeProgram { get; set; }
         }
     }
 }

@@ -197,7 +197,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
 
             // Offline devices and the cell temperature trace keep the plain "name (title)" form.
             // Only connected signal traces show live wavelengths.
-            bool isConnected = status.ConnectionState == EDeviceConnectionStates.Online;
+            bool isConnected = status.ConnectionState == EDeviceConnectionStates.eOnline;
 
             if (isConnected == false || traceInfoEx.SignalID == "CellTemperature_Actual")
             {
@@ -211,18 +211,18 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     // separate format.
                     if (status.EmissionWavelength1_ZeroOrder)
                     {
-                        return string.Format(Resources.TraceName_Format_Online_ZeroOrder, traceInfo.TraceName, traceInfo.YAxisTitle, status.ExcitationWavelength1);
+                        return string.Format(Properties.Resources.TraceName_Format_Online_ZeroOrder, traceInfo.TraceName, traceInfo.YAxisTitle, status.ExcitationWavelength1);
                     }
                     else
                     {
-                        return string.Format(Resources.TraceName_Format_Online, traceInfo.TraceName, traceInfo.YAxisTitle, status.ExcitationWavelength1, status.EmissionWavelength1);
+                        return string.Format(Properties.Resources.TraceName_Format_Online, traceInfo.TraceName, traceInfo.YAxisTitle, status.ExcitationWavelength1, status.EmissionWavelength1);
                     }
                 case "Signal2":
-                    return string.Format(Resources.TraceName_Format_Online, traceInfo.TraceName, traceInfo.YAxisTitle, status.ExcitationWavelength2, status.EmissionWavelength2);
+                    return string.Format(Properties.Resources.TraceName_Format_Online, traceInfo.TraceName, traceInfo.YAxisTitle, status.ExcitationWavelength2, status.EmissionWavelength2);
                 case "Signal3":
-                    return string.Format(Resources.TraceName_Format_Online, traceInfo.TraceName, traceInfo.YAxisTitle, status.ExcitationWavelength3, status.EmissionWavelength3);
+                    return string.Format(Properties.Resources.TraceName_Format_Online, traceInfo.TraceName, traceInfo.YAxisTitle, status.ExcitationWavelength3, status.EmissionWavelength3);
                 case "Signal4":
-                    return string.Format(Resources.TraceName_Format_Online, traceInfo.TraceName, traceInfo.YAxisTitle, status.ExcitationWavelength4, status.EmissionWavelength4);
+                    return string.Format(Properties.Resources.TraceName_Format_Online, traceInfo.TraceName, traceInfo.YAxisTitle, status.ExcitationWavelength4, status.EmissionWavelength4);
                 default:
                     break;
             }

@@ -253,7 +253,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             {
                 this._currentEm = (int) this._ultraGridWavelength.Rows[ WAVELENGTH_1CH_INDEX ].Cells[ WAVELENGTH_EM ].Value;
                 
-                this._ultraGridWavelength.Rows[ WAVELENGTH_1CH_INDEX ].Cells[ WAVELENGTH_EM ].Style = ColumnStyle.DropDown;
+                this._ultraGridWavelength.Rows[ WAVELENGTH_1CH_INDEX ].Cells[ WAVELENGTH_EM ].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDown;
                 this._ultraGridWavelength.Rows[ WAVELENGTH_1CH_INDEX ].Cells[ WAVELENGTH_EM ].ValueList = this._valueList;
                 
                 if ( cell_em != 0 )
@@ -267,7 +267,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             }
             else
             {
-                this._ultraGridWavelength.Rows[ WAVELENGTH_1CH_INDEX ].Cells[ WAVELENGTH_EM ].Style = ColumnStyle.Default;
+                this._ultraGridWavelength.Rows[ WAVELENGTH_1CH_INDEX ].Cells[ WAVELENGTH_EM ].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Default;
                 this._ultraGridWavelength.Rows[ WAVELENGTH_1CH_INDEX ].Cells[ WAVELENGTH_EM ].ValueList = null;
 
                 if ( cell_em == 0 )

@@ -34,11 +34,11 @@ namespace Calvetix.BELRARO.CBM20A.Oven
                 _model = value;
                 // Only the column oven panel depends on the model. The wait checkbox stays visible
                 // for every model.
-                _ultraPanelColumnOven.Visible = (_model == EnumOvenType.OVEN_COLUMN);
+                _ultraPanelColumnOven.Visible = (_model == EnumOvenType.CTO30A);
             }
         }
         /// <summary>オーブンモデル</summary>
-        private EnumOvenType _model = EnumOvenType.OVEN_SINGLEGC;
+        private EnumOvenType _model = EnumOvenType.Unknown;
         /// <summary>カラムオーブン使用判定</summary>
         private bool _useColumnOven = true;
         /// <summary>変更判定</summary>
@@ -122,8 +122,8 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         private void CreateHeatCompensationCombo()
         {
             _ultraCombo.Items.Clear();
-            _ultraCombo.Items.Add(MethodData.EnumHeatCompensationMode.Auto, Resources.HeatCompensation_AUTO);
-            _ultraCombo.Items.Add(MethodData.EnumHeatCompensationMode.Manual, Resources.HeatCompensation_MANUAL);
+            _ultraCombo.Items.Add(MethodData.EnumHeatCompensationMode.Auto, Properties.Resources.HeatCompensation_AUTO);
+            _ultraCombo.Items.Add(MethodData.EnumHeatCompensationMode.Manual, Properties.Resources.HeatCompensation_MANUAL);
 
             // Runs after InitializeComponent, so the ValueChanged handler is already attached and
             // the Manual default goes through the same enable and restore path as a user choice.
@@ -176,7 +176,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             data.WaitOven = _ultraCheckWait.Checked;
             // Mode and flow are filled only for the column oven. Other models return them at their
             // default values, with only WaitOven set.
-            if (Model == EnumOvenType.OVEN_COLUMN)
+            if (Model == EnumOvenType.CTO30A)
             {
                 data.HeatCompensationMode = (MethodData.EnumHeatCompensationMode)_ultraCombo.Value;
                 if (_ultraNumericFlow.Enabled)
@@ -286,7 +286,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         /// <returns></returns>
         private bool ValidateNumeric(CalvetixNumericEditor ultraNumericEditor, double min, double max)
         {
-            if (Model != EnumOvenType.OVEN_COLUMN)
+            if (Model != EnumOvenType.CTO30A)
             {
                 // アイテムが非表示なら通す
                 SetErrorProvider(ultraNumericEditor, string.Empty);

@@ -88,8 +88,8 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 				// accepts 1 to 6, so setting 7 does nothing.
 				switch(_valveType)
 				{
-					case EnumOvenValveType.CV:
-					case EnumOvenValveType.SV:
+					case EnumOvenValveType.FCV12AH:
+					case EnumOvenValveType.FCV32AH:
 						// -1 is accepted for every known type and shows the index 6 image with an
 						// empty label.
 						if (value != -1)
@@ -101,7 +101,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 						}
 						break;
 
-					case EnumOvenValveType.SCV:
+					case EnumOvenValveType.FCV14AH:
 						if (value != -1)
 						{
 							if (value < 1 || 6 < value)
@@ -203,8 +203,8 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 				// the seven images in imageListColumn.
 				switch(_valveType)
 				{
-					case EnumOvenValveType.CV:
-					case EnumOvenValveType.SV:
+					case EnumOvenValveType.FCV12AH:
+					case EnumOvenValveType.FCV32AH:
 						if (_valvePosition >= 0 && _valvePosition <= 1)
 						{
 							return _valvePosition;
@@ -215,7 +215,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 						}
 						break;
 
-					case EnumOvenValveType.SCV:
+					case EnumOvenValveType.FCV14AH:
 						if (_valvePosition >= 1 && _valvePosition <= 6)
 						{
 							// SCV positions are 1-based. For example, position 3 gives index 2 and
@@ -368,7 +368,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 
 		#region 内部データ.
 		/// <summary>ValveType</summary>
-		private EnumOvenValveType _valveType = EnumOvenValveType.CV;
+		private EnumOvenValveType _valveType = EnumOvenValveType.FCV12AH;
 
 		/// <summary>Selected</summary>
 		private bool _selected;

@@ -46,7 +46,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         /// </summary>
         public void SetData(string[] nickname, EnumOvenValveType valveType)
         {
-			if(valveType == EnumOvenValveType.ColumnOvenValve6 || valveType == EnumOvenValveType.DualColumnOvenValve6)
+			if(valveType == EnumOvenValveType.FCV12AH || valveType == EnumOvenValveType.FCV32AH)
 			{
 				this._ultraTexPosition1.Text  = nickname[POSITION_1];
 				this._ultraTexPosition2.Text  = nickname[POSITION_2];
@@ -61,7 +61,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 				this._ultraTexPosition5.Enabled = false;
 				this._ultraTexPosition6.Enabled = false;
 			}
-			else if(valveType == EnumOvenValveType.ThermalInleterValve6)
+			else if(valveType == EnumOvenValveType.FCV14AH)
 			{
 				this._ultraTexPosition1.Text  = nickname[POSITION_1];
 				this._ultraTexPosition2.Text  = nickname[POSITION_2];
@@ -130,7 +130,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         /// </summary>
         private bool ShowHelp(Control parent)
         {
-            UIHelpProcedure.EnumHelpID helpID = UIHelpProcedure.EnumHelpID.OvenColumnSettings;
+            UIHelpProcedure.EnumHelpID helpID = UIHelpProcedure.EnumHelpID.RC_Config_Modules_Oven_ColumnSettings;
 
             return UIHelpProcedure.ShowHelp(parent, helpID);
         }

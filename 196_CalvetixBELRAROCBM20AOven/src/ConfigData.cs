@@ -292,9 +292,9 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             // replaces it.
             this.Version = VERSION;
 
-            this.Type = CommonData.EnumComponentID.COLUMN_OVEN;
-            this.Model = EnumOvenType._TypeC1;
-            this.ModulePort = EnumModulePort.Main;
+            this.Type = CommonData.EnumComponentID.OVEN;
+            this.Model = EnumOvenType.CTO20AC;
+            this.ModulePort = EnumModulePort.A;
 
             // These sub-objects are created before any property is set, because the public valve
             // and system-check properties pass straight through to them, including during XML
@@ -373,13 +373,13 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 
             // The Main port shows only the component name. Any other port adds the port's enum
             // name through the TabLabel_Format resource.
-            if (EnumModulePort.Main == this.ModulePort)
+            if (EnumModulePort.A == this.ModulePort)
             {
                 label = ComponentName.OVEN;
             }
             else
             {
-                label = string.Format( Resources.TabLabel_Format, ComponentName.OVEN, this.ModulePortName);
+                label = string.Format( Properties.Resources.TabLabel_Format, ComponentName.OVEN, this.ModulePortName);
             }
             return label;
         }

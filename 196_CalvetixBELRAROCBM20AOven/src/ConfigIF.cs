@@ -117,10 +117,10 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             // to NONE (not installed).
             int lValveDeviceID = GetOvenValveDeviceID(cnfOp, cfg.Port, 0);
             EnumOvenValveType lValveModel = GetOvenValveType(lValveDeviceID);
-            bool lValveInstalled = lValveModel != EnumOvenValveType.NONE;
+            bool lValveInstalled = lValveModel != EnumOvenValveType.None;
             int rValveDeviceID = GetOvenValveDeviceID(cnfOp, cfg.Port, 1);
             EnumOvenValveType rValveModel = GetOvenValveType(rValveDeviceID);
-            bool rValveInstalled = rValveModel != EnumOvenValveType.NONE;
+            bool rValveInstalled = rValveModel != EnumOvenValveType.None;
 
             // Descriptions are reloaded only when the detected model or valve setup differs, or on
             // first use, since reloading rebuilds the description dictionaries.
@@ -246,17 +246,17 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 
         private EnumOvenValveType GetOvenValveType(int id)
         {
-            EnumOvenValveType type = EnumOvenValveType.NONE;
+            EnumOvenValveType type = EnumOvenValveType.None;
             switch (id)
             {
                 case DEVICEID_FCV12AH:
-                    type = EnumOvenValveType.FCV14AH_6P;
+                    type = EnumOvenValveType.FCV12AH;
                     break;
                 case DEVICEID_FCV14AH:
                     type = EnumOvenValveType.FCV14AH;
                     break;
                 default:
-                    type = EnumOvenValveType.NONE;
+                    type = EnumOvenValveType.None;
                     break;
             }
             return type;

@@ -43,8 +43,8 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             _model = EnumOvenType.CTO30A;
             _valveL_Installed = false;
             _valveR_Installed = false;
-            _valveL_Model = EnumOvenValveType.NONE;
-            _valveR_Model = EnumOvenValveType.NONE;
+            _valveL_Model = EnumOvenValveType.None;
+            _valveR_Model = EnumOvenValveType.None;
             _descDictEx = new Dictionary<string, IUCKeyIdentification>();
         }
 
@@ -106,7 +106,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
                         case EnumOvenValveType.FCV14AH:
                             id = "SystemCheck_RotaryValveL_Rotations_2";
                             break;
-                        case EnumOvenValveType.FCV14AH_6P:
+                        case EnumOvenValveType.FCV32AH:
                             id = "SystemCheck_RotaryValveL_Rotations_3";
                             break;
                     }
@@ -125,7 +125,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
                         case EnumOvenValveType.FCV14AH:
                             id = "SystemCheck_RotaryValveR_Rotations_2";
                             break;
-                        case EnumOvenValveType.FCV14AH_6P:
+                        case EnumOvenValveType.FCV32AH:
                             id = "SystemCheck_RotaryValveR_Rotations_3";
                             break;
                     }

@@ -4,7 +4,6 @@ using System.Text;
 using System.Xml.Serialization;
 using System.Windows.Forms;
 
-using Calvetix.UniversalControl.Config;
 using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.UniversalControl.Types;
 using Calvetix.UniversalControl.UI.ConfigInterfaces;
@@ -211,7 +210,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 		/// <summary>
 		/// Rapidgraphに対してUIの状態がDirtyであることを通知するイベント
 		/// </summary>
-		public event DirtyEventHandler DirtyEvent;
+		public event Calvetix.UniversalControl.Types.DirtyEventHandler DirtyEvent;
 
 		#endregion
 
@@ -286,7 +285,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 				_ultraCheckUseColumnSetting.Enabled = true;
 				
 				// Valve-Lが「6 ポート バルブ」でない場合、カラム3～6のニックネームをクリアする
-				if(_data.ValveL_Model != EnumOvenValveType.RotaryValveSix)
+				if(_data.ValveL_Model != EnumOvenValveType.FCV14AH)
 				{
 					_data.Column3_Nickname = "";
 					_data.Column4_Nickname = "";
@@ -303,9 +302,9 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 
 
 			// The system-check button is shown only for oven models other than these three.
-			if (_data.Model == EnumOvenType.CTO_20A ||
-				_data.Model == EnumOvenType.CTO_20AC ||
-				_data.Model == EnumOvenType.CTO_30AS)
+			if (_data.Model == EnumOvenType.CTO20A ||
+				_data.Model == EnumOvenType.CTO20AC ||
+				_data.Model == EnumOvenType.CTO30AS)
 			{
 				_ultraButtonSystemCheckSettings.Visible = false;
 			}
@@ -315,7 +314,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 			}
 
 			// CTO-30AS has no valve section, so the whole solenoid panel is hidden.
-			if (_data.Model == EnumOvenType.CTO_30AS)
+			if (_data.Model == EnumOvenType.CTO30AS)
 			{
 				_ultraPanelSolenoid.Visible = false;
 			}
@@ -417,10 +416,10 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 					throw ExceptionHelper.CreateArgumentException("No valve Configuration", true);
 				}
 				//コンボボックスに選択肢を表示
-				if (valveConfig.Model == EnumOvenValveType.RotaryValveSix)
+				if (valveConfig.Model == EnumOvenValveType.FCV14AH)
 				{
-					ultraCombo.Items.Add(EnumOvenValveType.RotaryValveSix, GetValveTypeName(EnumOvenValveType.RotaryValveSix));
-					ultraCombo.Value = EnumOvenValveType.RotaryValveSix;
+					ultraCombo.Items.Add(EnumOvenValveType.FCV14AH, GetValveTypeName(EnumOvenValveType.FCV14AH));
+					ultraCombo.Value = EnumOvenValveType.FCV14AH;
 					
 					// A six-port valve is the only item offered and it cannot be changed.
 					// Three-port and not-used valves can be switched between each other.
@@ -428,8 +427,8 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 				}
 				else
 				{
-					ultraCombo.Items.Add(EnumOvenValveType.RotaryValveThree, GetValveTypeName(EnumOvenValveType.RotaryValveThree));
-					ultraCombo.Items.Add(EnumOvenValveType.NotUse, GetValveTypeName(EnumOvenValveType.NotUse));
+					ultraCombo.Items.Add(EnumOvenValveType.FCV12AH, GetValveTypeName(EnumOvenValveType.FCV12AH));
+					ultraCombo.Items.Add(EnumOvenValveType.None, GetValveTypeName(EnumOvenValveType.None));
 					ultraCombo.Value = valveConfig.Model;
 				}
 			}
@@ -471,7 +470,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 		{
 			// Only CTO-30A enables or disables the system-check button based on the valves. For
 			// the other models its enabled state is left as it is.
-			if(this._data.Model == EnumOvenType.CTO_30A)
+			if(this._data.Model == EnumOvenType.CTO30A)
 			{
 				EnumOvenValveType valveTypeL = EnumOvenValveType.None;
 				EnumOvenValveType valveTypeR = EnumOvenValveType.None;
@@ -558,16 +557,16 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 
 			switch (ovenType)
 			{
-				case EnumOvenType.CTO_30A:
+				case EnumOvenType.CTO30A:
 					model = Calvetix.BELRARO.CBM20A.Oven.Properties.Resources.OvenType_CTO_30A;
 					break;
-				case EnumOvenType.CTO_30AS:
+				case EnumOvenType.CTO30AS:
 					model = Calvetix.BELRARO.CBM20A.Oven.Properties.Resources.OvenType_CTO_30AS;
 					break;
-				case EnumOvenType.CTO_20A:
+				case EnumOvenType.CTO20A:
 					model = Calvetix.BELRARO.CBM20A.Oven.Properties.Resources.OvenType_CTO_20A;
 					break;
-				case EnumOvenType.CTO_20AC:
+				case EnumOvenType.CTO20AC:
 					model = Calvetix.BELRARO.CBM20A.Oven.Properties.Resources.OvenType_CTO_20AC;
 					break;
 			}
@@ -595,7 +594,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 			}
 			else
 			{
-				return UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.CTO30A_V20_10);
+				return UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.RC_Config_Modules_Oven_Oven);
 			}
 		}
 
@@ -608,7 +607,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 		{
 			// The message always goes to the driver log, even when no host is subscribed to
 			// LogEntry.
-			DriverLogger.LogMessage(DriverLogger.LogLevel.INFORMATION, enMessage);
+			DriverLogger.LogMessage(DriverLogger.LogLevel.Info, enMessage);
 			if (LogEntry == null)
 			{
 				return;
@@ -744,7 +743,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 			// 型式別差分化対応で追加
 			// CTO-30Aの場合は、CommonData内でデフォルト設定する
 			// 画面更新直後の値変更はフラグで無視する（NewCreate時の対策）
-			if (_data.Model == EnumOvenType.CTO_30A && !_isInitialUpdating)
+			if (_data.Model == EnumOvenType.CTO30A && !_isInitialUpdating)
 			{
 				// ユーザーに知らせる
 				MessageBox.Show(
@@ -801,7 +800,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 			// 型式別差分化対応で追加
 			// CTO-30Aの場合は、CommonData内でデフォルト設定する
 			// 画面更新直後の値変更はフラグで無視する（NewCreate時の対策）
-			if (_data.Model == EnumOvenType.CTO_30A && !_isInitialUpdating)
+			if (_data.Model == EnumOvenType.CTO30A && !_isInitialUpdating)
 			{
 				// ユーザーに知らせる
 				MessageBox.Show(

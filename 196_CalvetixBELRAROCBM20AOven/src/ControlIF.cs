@@ -10,6 +10,8 @@ using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.Types;
 using Calvetix.BELRARO.CBM20A.CbmNet;
+using LCPAR = Calvetix.LCDriver.CbmNet.LCPAR;
+using LPRG = Calvetix.LCDriver.CbmNet.LPRG;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.CBM20A.Oven.Properties;
@@ -358,11 +360,11 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             }
             //アクション別レスポンス取得
             ControlRequest request = serializer.Deserialize(new System.IO.StringReader(xmlRequest)) as ControlRequest;
-            if (request.Command == EnumCommonActionCommand.GET_PROPERTY.ToString())
+            if (request.Command == EnumCommonActionCommand.GetProperty.ToString())
             {
 				return this._resourceRequestHandler.GetPropertyAction(request.Data);
             }
-            else if (request.Command == EnumCommonActionCommand.SET_PROPERTY.ToString())
+            else if (request.Command == EnumCommonActionCommand.SetProperty.ToString())
             {
 				return this._resourceRequestHandler.SetPropertyAction(request.Data);
             }
@@ -498,7 +500,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 			if (this._cnfNo < 0)
 			{
 				// cbmライブラリ操作エラー
-				throw ExceptionHelper.CreateRCControlException(unchecked((RCControlException.RCActions)0x8A001001), CommonData.Resources.MessageString.IllegalConfig, true);
+				throw ExceptionHelper.CreateRCControlException(unchecked((UCControlException.UCActions)0x8A001001), CommonData.Resources.MessageString.IllegalConfig, true);
 			}
 
 			//通信処理を初期化
@@ -607,14 +609,14 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 				return;
 			}
 
-			this.DeviceConnectionState = EDeviceConnectionStates.Connected;
-			this.DeviceReadyState = EDeviceReadyStates.Ready;
+			this.DeviceConnectionState = EDeviceConnectionStates.eOnline;
+			this.DeviceReadyState = EDeviceReadyStates.eReady;
 
   			uint status1 = this._cbm.Mon.GetUI4(IDX_MON_STATUS1);
 			// Bit 0x40 of status word 1 marks an error and bit 0x04 marks a run; any other bits
 			// are ignored.
-			this.DeviceErrorState = (status1 & 0x00000040u) != 0u ? EDeviceErrorStates.Error : EDeviceErrorStates.NotError;
-			this.DeviceRunState = (status1 & 0x00000004u) != 0u ? EDeviceRunStates.Run : EDeviceRunStates.Wait;
+			this.DeviceErrorState = (status1 & 0x00000040u) != 0u ? EDeviceErrorStates.eError : EDeviceErrorStates.eNoError;
+			this.DeviceRunState = (status1 & 0x00000004u) != 0u ? EDeviceRunStates.eRRun : EDeviceRunStates.eRIdle;
 
 			this._statusParams.UpdateValues(this._statusData, this._cbm);
 
@@ -846,7 +848,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 			}
 			else
 			{
-                label = string.Format(Resources.TabLabel_Format,
+                label = string.Format(Properties.Resources.TabLabel_Format,
 									CommonData.Resources.ComponentName.OVEN,
 									this._configData.ModulePortName);
 			}
@@ -869,7 +871,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 			}
 			else
 			{
-				string tabLabelFormat = Resources.ResourceManager.GetString("TabLabel_Format", System.Globalization.CultureInfo.InvariantCulture);
+				string tabLabelFormat = Properties.Resources.ResourceManager.GetString("TabLabel_Format", System.Globalization.CultureInfo.InvariantCulture);
 				label = string.Format(tabLabelFormat,
 										ovenLabel,
 										this._configData.ModulePortName);

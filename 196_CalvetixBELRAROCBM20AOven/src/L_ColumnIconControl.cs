@@ -16,7 +16,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         /// </summary>
         private static readonly string[] LABELTEXTLIST = { "1.", "2.", "3.", "4.", "5.", "6.", string.Empty };
 
-        private EnumOvenValveType _valveType = EnumOvenValveType.RV_2Pos;
+        private EnumOvenValveType _valveType = EnumOvenValveType.FCV12AH;
 
         private bool _selected = false;
         private int _valvePosition = 0;
@@ -91,8 +91,8 @@ namespace Calvetix.BELRARO.CBM20A.Oven
                 // other valve type rejects every value.
                 switch (_valveType)
                 {
-                    case EnumOvenValveType.RV_2Pos:
-                    case EnumOvenValveType.Inlet:
+                    case EnumOvenValveType.FCV12AH:
+                    case EnumOvenValveType.FCV32AH:
                         if (value != -1)
                         {
                             if (value < 0 || 1 < value)
@@ -101,7 +101,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
                             }
                         }
                         break;
-                    case EnumOvenValveType.RV_6Pos:
+                    case EnumOvenValveType.FCV14AH:
                         if (value != -1)
                         {
                             if (value < 1 || 6 < value)
@@ -186,8 +186,8 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             {
                 switch (_valveType)
                 {
-                    case EnumOvenValveType.RV_2Pos:
-                    case EnumOvenValveType.Inlet:
+                    case EnumOvenValveType.FCV12AH:
+                    case EnumOvenValveType.FCV32AH:
                         if (_valvePosition >= 0 && _valvePosition <= 1)
                         {
                             return _valvePosition;
@@ -197,7 +197,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
                             return 6;
                         }
                         break;
-                    case EnumOvenValveType.RV_6Pos:
+                    case EnumOvenValveType.FCV14AH:
                         if (_valvePosition >= 1 && _valvePosition <= 6)
                         {
                             return _valvePosition - 1;

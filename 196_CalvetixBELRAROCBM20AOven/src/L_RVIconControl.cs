@@ -33,7 +33,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         /// text to "L" so the initial state matches without calling OnLRChanged.
         /// </summary>
         private EnumLRType _LR;
-        private EnumOvenValveType _valveType = EnumOvenValveType.RV_2Pos;
+        private EnumOvenValveType _valveType = EnumOvenValveType.FCV12AH;
 
         private bool _selected = false;
         private int _valvePosition = 0;
@@ -119,8 +119,8 @@ namespace Calvetix.BELRARO.CBM20A.Oven
                 // 6-position, -1 for both. Other values are dropped silently.
                 switch (_valveType)
                 {
-                    case EnumOvenValveType.RV_2Pos:
-                    case EnumOvenValveType.Inlet:
+                    case EnumOvenValveType.FCV12AH:
+                    case EnumOvenValveType.FCV32AH:
                         if (value != -1)
                         {
                             if (value < 0 || 1 < value)
@@ -129,7 +129,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
                             }
                         }
                         break;
-                    case EnumOvenValveType.RV_6Pos:
+                    case EnumOvenValveType.FCV14AH:
                         if (value != -1)
                         {
                             if (value < 1 || 6 < value)
@@ -171,11 +171,11 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         {
             switch (_valveType)
             {
-                case EnumOvenValveType.RV_2Pos:
-                case EnumOvenValveType.Inlet:
+                case EnumOvenValveType.FCV12AH:
+                case EnumOvenValveType.FCV32AH:
                     _imageListIcon = this.imageList2pos;
                     break;
-                case EnumOvenValveType.RV_6Pos:
+                case EnumOvenValveType.FCV14AH:
                     _imageListIcon = this.imageList6pos;
                     break;
                 default:
@@ -215,8 +215,8 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             {
                 switch (_valveType)
                 {
-                    case EnumOvenValveType.RV_2Pos:
-                    case EnumOvenValveType.Inlet:
+                    case EnumOvenValveType.FCV12AH:
+                    case EnumOvenValveType.FCV32AH:
                         if (_valvePosition >= 0 && _valvePosition <= 1)
                         {
                             return _valvePosition;
@@ -226,7 +226,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
                             return 2;
                         }
                         break;
-                    case EnumOvenValveType.RV_6Pos:
+                    case EnumOvenValveType.FCV14AH:
                         if (_valvePosition >= 1 && _valvePosition <= 6)
                         {
                             return _valvePosition - 1;

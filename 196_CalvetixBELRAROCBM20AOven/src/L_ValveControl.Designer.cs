@@ -38,7 +38,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven {
             this.rvIconL.Size = new System.Drawing.Size(68, 68);
             this.rvIconL.TabIndex = 0;
             this.rvIconL.ValvePosition = 0;
-            this.rvIconL.ValveType = Calvetix.BELRARO.CBM20A.CommonData.EnumOvenValveType.Switching;
+            this.rvIconL.ValveType = Calvetix.BELRARO.CBM20A.CommonData.EnumOvenValveType.FCV12AH;
             this.rvIconL.Click += new System.EventHandler(this.rvIconL_Click);
             // 
             // rvIconR
@@ -51,7 +51,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven {
             this.rvIconR.Size = new System.Drawing.Size(68, 68);
             this.rvIconR.TabIndex = 1;
             this.rvIconR.ValvePosition = 0;
-            this.rvIconR.ValveType = Calvetix.BELRARO.CBM20A.CommonData.EnumOvenValveType.Switching;
+            this.rvIconR.ValveType = Calvetix.BELRARO.CBM20A.CommonData.EnumOvenValveType.FCV12AH;
             this.rvIconR.Click += new System.EventHandler(this.rvIconR_Click);
             // 
             // columnIcon
@@ -63,7 +63,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven {
             this.columnIcon.Size = new System.Drawing.Size(205, 48);
             this.columnIcon.TabIndex = 2;
             this.columnIcon.ValvePosition = 0;
-            this.columnIcon.ValveType = Calvetix.BELRARO.CBM20A.CommonData.EnumOvenValveType.Switching;
+            this.columnIcon.ValveType = Calvetix.BELRARO.CBM20A.CommonData.EnumOvenValveType.FCV12AH;
             this.columnIcon.Click += new System.EventHandler(this.columnIcon_Click);
             // 
             // L_ValveControl

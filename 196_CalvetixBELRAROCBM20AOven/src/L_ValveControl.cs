@@ -22,8 +22,8 @@ namespace Calvetix.BELRARO.CBM20A.Oven {
         /// </summary>
         private int _valveR_Position;
 
-        private EnumOvenValveType _valveL_Type = EnumOvenValveType.Switching;
-        private EnumOvenValveType _valveR_Type = EnumOvenValveType.Switching;
+        private EnumOvenValveType _valveL_Type = EnumOvenValveType.FCV12AH;
+        private EnumOvenValveType _valveR_Type = EnumOvenValveType.FCV12AH;
 
         #region プロパティ
         /// <summary>

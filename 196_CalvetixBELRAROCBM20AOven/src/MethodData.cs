@@ -10,8 +10,6 @@ using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.BELRARO.CBM20A.CbmNet;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase;
-using Calvetix.BELRARO.CBM20A.LCBase.Attributes;
-using Calvetix.BELRARO.CBM20A.Oven.Serializers.MethodData;
 using Calvetix.BELRARO.DataHelper;
 
 namespace Calvetix.BELRARO.CBM20A.Oven
@@ -264,19 +262,19 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 		{
 			// The limits are read once at type load from model descriptions, not from the
 			// connected device.
-			_xmlSerializer = new MethodDataSerializer();
+			_xmlSerializer = new XmlSerializer(typeof(MethodData));
 
 			// Receives the CTO-30A minima, which are discarded; the shared minimum fields keep the
 			// CTO-20A values.
 			int dummyMinValue = 0;
 			MethodPropertyManager methodPropertyManager = new MethodPropertyManager();
-			methodPropertyManager.Model = EnumOvenType.CTO_20A;
+			methodPropertyManager.Model = EnumOvenType.CTO20A;
 			methodPropertyManager.LoadPropertyDescription();
 			// The Temperature default is stored in INIT_OVEN_TEMPERATURE_LIMIT.
 			GetLimit(methodPropertyManager, "Temperature", ref MIN_OVEN_TEMPERATURE, ref MAX_OVEN_TEMPERATURE, ref INIT_OVEN_TEMPERATURE_LIMIT);
 			GetLimit(methodPropertyManager, "MaximumTemperatureLimit", ref MIN_OVEN_TEMPERATURE_LIMIT, ref MAX_OVEN_TEMPERATURE_LIMIT);
 
-			methodPropertyManager.Model = EnumOvenType.CTO_30A;
+			methodPropertyManager.Model = EnumOvenType.CTO30A;
 			methodPropertyManager.LoadPropertyDescription();
 			GetLimit(methodPropertyManager, "Temperature", ref dummyMinValue, ref MAX_OVEN_TEMPERATURE_CTO30A);
 			GetLimit(methodPropertyManager, "MaximumTemperatureLimit", ref dummyMinValue, ref MAX_OVEN_TEMPERATURE_LIMIT_CTO30A);

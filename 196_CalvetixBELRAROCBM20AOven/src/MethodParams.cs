@@ -2,6 +2,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 {
     using System.Collections.Generic;
     using Calvetix.BELRARO.CBM20A.CbmNet;
+    using LCPAR = Calvetix.LCDriver.CbmNet.LCPAR;
     using Calvetix.BELRARO.CBM20A.CommonData;
 
     /// <summary>
@@ -42,26 +43,26 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             switch (this.ModulePort)
             {
                 // OvenA
-                case EnumModulePort.PortA:
+                case EnumModulePort.A:
                 {
                     base.LoadParameterMap(ValDat.OvenA_MethodParamMap.ResourceManager);
 					_idxOVENT = IDX_OVENT;
 					break;
                 }
 
-                case EnumModulePort.PortB:
+                case EnumModulePort.B:
                 {
                     base.LoadParameterMap(ValDat.OvenB_MethodParamMap.ResourceManager);
                     _idxOVENT = IDX_BOVENT;
 					break;
                 }
-                case EnumModulePort.PortC:
+                case EnumModulePort.C:
                 {
                     base.LoadParameterMap(ValDat.OvenC_MethodParamMap.ResourceManager);
                     _idxOVENT = IDX_COVENT;
 					break;
                 }
-                case EnumModulePort.PortD:
+                case EnumModulePort.D:
                 {
                     base.LoadParameterMap(ValDat.OvenD_MethodParamMap.ResourceManager);
                     _idxOVENT = IDX_DOVENT;

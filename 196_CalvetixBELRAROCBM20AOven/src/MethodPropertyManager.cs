@@ -19,8 +19,8 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 		/// These fields are the defaults the constructor uses to build a handler before any of the
 		/// properties are set.
 		/// </summary>
-		private EnumOvenType _model = EnumOvenType.CTO_30A;
-        private EnumModulePort _port = EnumModulePort.PortA;
+		private EnumOvenType _model = EnumOvenType.CTO30A;
+        private EnumModulePort _port = EnumModulePort.A;
 		private bool _valveL_Installed = false;
         private EnumOvenValveType _valveL_Model = EnumOvenValveType.None;
         private bool _valveR_Installed = false;
@@ -64,15 +64,13 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             // for it.
             switch (this.Model)
             {
-                case EnumOvenType.CTO_30A:
+                case EnumOvenType.CTO30A:
                 {
                     RM_Oven = ValDat.CTO30A_Method.ResourceManager;
                     break;
                 }
 
-                case EnumOvenType.CTO_20AC:
-                case EnumOvenType.CTO_20AC_RoomA:
-                case EnumOvenType.CTO_20AC_RoomB:
+                case EnumOvenType.CTO20AC:
                 {
                     RM_Oven = ValDat.CTO20AC_Method.ResourceManager;
                     break;
@@ -85,14 +83,14 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             {
                 switch (this.ValveL_Model)
                 {
-                    case EnumOvenValveType.SixPortValve:
+                    case EnumOvenValveType.FCV14AH:
                         {
                             RM_ValveL = ValDat.RVL6_Method.ResourceManager;
                             break;
                         }
 
-                    case EnumOvenValveType.TwoPositionValve:
-                    case EnumOvenValveType.TwoPort2PosValve:
+                    case EnumOvenValveType.FCV12AH:
+                    case EnumOvenValveType.FCV32AH:
                         {
                             RM_ValveL = ValDat.RVL2_Method.ResourceManager;
                             break;
@@ -105,14 +103,14 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             {
                 switch (this.ValveR_Model)
                 {
-                    case EnumOvenValveType.SixPortValve:
+                    case EnumOvenValveType.FCV14AH:
                         {
                             RM_ValveR = ValDat.RVR6_Method.ResourceManager;
                             break;
                         }
 
-                    case EnumOvenValveType.TwoPositionValve:
-                    case EnumOvenValveType.TwoPort2PosValve:
+                    case EnumOvenValveType.FCV12AH:
+                    case EnumOvenValveType.FCV32AH:
                         {
                             RM_ValveR = ValDat.RVR2_Method.ResourceManager;
                             break;

@@ -68,7 +68,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 			}
 
 			// TimePGM
-			ITimePGMKeyIDRepository keyIDRepi = new TimePGMKeyIdentificationRepository(_propertyManager.GetDescription("TimeProgram"), paramFac);
+			TimePGMKeyIdentificationRepository keyIDRepi = new TimePGMKeyIdentificationRepository(_propertyManager.GetDescription("TimeProgram"), paramFac);
 
 			IUCKeyValue keyVal;
 			// The timed program is read through the property manager as a key value, then turned

@@ -10,17 +10,17 @@ using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.InterfaceAccess;
 using Calvetix.UniversalControl.Types;
 using Calvetix.BELRARO.CBM20A.CommonUI;
-using Calvetix.BELRARO.CBM20A.CommonUI.TimeProgramUI;
+using static Calvetix.BELRARO.CBM20A.CommonUI.TimeProgramUI;
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Calvetix.BELRARO.CBM20A.CommonData.TimeProgramData;
-using Calvetix.BELRARO.CBM20A.CommonData.TimeProgramConstant;
+using static Calvetix.BELRARO.CBM20A.CommonData.TimeProgramConstant;
 using Calvetix.BELRARO.DataHelper;
 
-using Calvetix.BELRARO.CBM20A.CommonUI.SystemUI;
-using Calvetix.BELRARO.CBM20A.CbmNet.Net40;
 using Calvetix.BELRARO.CBM20A.Oven.Properties;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.Misc;
+using IValvePopupControlContainer = Calvetix.LCDriver.CBM20A.CommonUI.IValvePopupControlContainer;
+using FCV12_ValveSettingPopUpUI = Calvetix.LCDriver.CBM20A.CommonUI.FCV12_ValveSettingPopUpUI;
+using FCV14_ValveSettingPopUpUI = Calvetix.LCDriver.CBM20A.CommonUI.FCV14_ValveSettingPopUpUI;
 
 namespace Calvetix.BELRARO.CBM20A.Oven
 {
@@ -68,7 +68,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         public MethodUI()
         {
             InitializeComponent();
-            _helpID = UIHelpProcedure.EnumHelpID.CHN011_Oven_1;
+            _helpID = UIHelpProcedure.EnumHelpID.RC_Method_Oven;
 
             _ultraExpandableAdvanced.CreationFilter = new CreatingTextUIElement();
             //リソース設定を追加
@@ -77,7 +77,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             _resourceProcedure.SetMethodUIResource(_resources);
 
             _timeProgramUI.Procedure = new TimeProgramUIProcedure();
-            _timeProgramUI.CommandModule = EnumModule.OVEN1;
+            _timeProgramUI.CommandModule = EnumModule.OvenA;
             _timeProgramUI.FormErrorBaseIndex = TIME_PROGRAM_ERROR_BASE_INDEX;
         }
         #endregion
@@ -112,22 +112,22 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             //コマンドテーブル作成
             _resourceProcedure.CreateCommandList(_configData);
             // タイムプログラム
-            EnumModule module = EnumModule.OVEN1;
+            EnumModule module = EnumModule.OvenA;
             // Maps the module port to the time program command module. A port outside FIRST to
             // FOURTH keeps the OVEN1 default.
             switch (_configData.ModulePort)
             {
-                case EnumModulePort.FIRST:
-                    module = EnumModule.OVEN1;
+                case EnumModulePort.A:
+                    module = EnumModule.OvenA;
                     break;
-                case EnumModulePort.SECOND:
-                    module = EnumModule.OVEN2;
+                case EnumModulePort.B:
+                    module = EnumModule.OvenB;
                     break;
-                case EnumModulePort.THIRD:
-                    module = EnumModule.OVEN3;
+                case EnumModulePort.C:
+                    module = EnumModule.OvenC;
                     break;
-                case EnumModulePort.FOURTH:
-                    module = EnumModule.OVEN4;
+                case EnumModulePort.D:
+                    module = EnumModule.OvenD;
                     break;
             }
             _timeProgramUI.CommandModule = module;
@@ -221,7 +221,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
                 {
                     this.SetConfigSettings(_data.ConfigurationXml);
                 }
-                catch (Calvetix.UniversalControl.Types.RCFatalException)
+                catch (Calvetix.UniversalControl.Types.UCFatalException)
                 {
                     _configData = null;
                 }
@@ -455,7 +455,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             IUCKeyValue keyvalue = null;
             //モジュールリソースを取得できたら、SystemControllerResoucesとする
             IUCResourceResult r = resources.GetResourceProperty(MethodUIResources.ID_MODULE_TYPE, out keyvalue);
-            if (r.ResourceResult != EResourceResult.RESULT_OK)
+            if (r.ResourceResult != EResourceResult.OK)
             {
                 return;
             }
@@ -532,8 +532,8 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             }
             else
             {
-                _ultraTextValveL.Text = ValveType.GetValveTypeText(EnumOvenValveType.NOT_INSTALLED);
-                _ultraTextValvePositonL.Text = ValveType.GetValveTypeText(EnumOvenValveType.NOT_INSTALLED);
+                _ultraTextValveL.Text = ValveType.GetValveTypeText(EnumOvenValveType.None);
+                _ultraTextValvePositonL.Text = ValveType.GetValveTypeText(EnumOvenValveType.None);
                 _ultraTextValvePositonL.ButtonsRight[0].Enabled = false;
             }
             if (_configData.ValveR_Installed && _configData.ValveR_Config != null)
@@ -544,14 +544,14 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             }
             else
             {
-                _ultraTextValveR.Text = ValveType.GetValveTypeText(EnumOvenValveType.NOT_INSTALLED);
-                _ultraTextValvePositonR.Text = ValveType.GetValveTypeText(EnumOvenValveType.NOT_INSTALLED);
+                _ultraTextValveR.Text = ValveType.GetValveTypeText(EnumOvenValveType.None);
+                _ultraTextValvePositonR.Text = ValveType.GetValveTypeText(EnumOvenValveType.None);
                 _ultraTextValvePositonR.ButtonsRight[0].Enabled = false;
             }
 
             // The LC20A_CTO20A model has no valve panel, so the ready-wait row moves up under the
             // oven panel. The 4 pixel gap is kept in both layouts.
-            if (_configData.Model == EnumOvenType.LC20A_CTO20A)
+            if (_configData.Model == EnumOvenType.CTO20A)
             {
                 _ultraPanelvalve.Visible = false;
                 _ultraLabelWait.Top = _ultraPanelColumnOven.Top + _ultraPanelColumnOven.Height + 4;
@@ -630,7 +630,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
                 // contents. Here the temperature is set from the initial limit constant, and the
                 // limit is set to the model's maximum.
                 _data.Temperature = MethodData.INIT_OVEN_TEMPERATURE_LIMIT;
-                if (_configData.Model == EnumOvenType.LC30A_CTO30A)
+                if (_configData.Model == EnumOvenType.CTO30A)
                 {
                     _data.MaximumTemperatureLimit = MethodData.MAX_OVEN_TEMPERATURE_LIMIT_CTO30A;
                 }
@@ -670,7 +670,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             _data.WaitOven = a.WaitOven;
             // Heat compensation settings are taken from the UI only for the LC30A_CTO30A model.
             // Other models keep whatever the method already held.
-            if (_configData.Model == EnumOvenType.LC30A_CTO30A)
+            if (_configData.Model == EnumOvenType.CTO30A)
             {
                 _data.HeatCompensationModeType = a.HeatCompensationMode;
                 _data.HeatCompensationFlow = a.HeatCompensationFlow;
@@ -722,7 +722,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             bool isOk = true;
             // The upper bound depends on the model. LC30A_CTO30A uses its own maximum, and all
             // other models share the general one.
-            if (_configData.Model == EnumOvenType.LC30A_CTO30A)
+            if (_configData.Model == EnumOvenType.CTO30A)
             {
                 isOk = ValidateNumeric(_ultraNumericOvenTemperature, MethodData.MIN_OVEN_TEMPERATURE, MethodData.MAX_OVEN_TEMPERATURE_CTO30A);
             }
@@ -747,7 +747,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             }
 
             bool isOk = true;
-            if (_configData.Model == EnumOvenType.LC30A_CTO30A)
+            if (_configData.Model == EnumOvenType.CTO30A)
             {
                 isOk = ValidateNumeric(_ultraNumericLimitTemperature, MethodData.MIN_OVEN_TEMPERATURE_LIMIT, MethodData.MAX_OVEN_TEMPERATURE_LIMIT_CTO30A);
             }
@@ -942,7 +942,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             try
             {
                 ExpectedTraceInfoHelper traceInfo = this._traceInfoList[j - 1] as ExpectedTraceInfoHelper;
-                if (traceInfo == null || traceInfo.TraceType != DataFactory.EnumExpectedTraceType.MODULE_TEMPERATURE_PROGRAM)
+                if (traceInfo == null || traceInfo.TraceType != DataFactory.EnumExpectedTraceType.OvenTemperature)
                 {
                     // 該当するトレースではない
                     return;
@@ -966,7 +966,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             }
             catch (System.Exception ex)
             {
-                DriverLogger.LogMessage(DriverLogger.LogLevel.WARNING, ex.Message);
+                DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, ex.Message);
             }
             #endregion
         }
@@ -987,7 +987,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             IValvePopupControlContainer popupControl = null;
             bool isValveLeft = false;
             int position = -1;
-            EnumOvenValveType vType = EnumOvenValveType.NOT_INSTALLED;
+            EnumOvenValveType vType = EnumOvenValveType.None;
 
             if (sender == _ultraTextValvePositonL)
             {
@@ -1016,24 +1016,24 @@ namespace Calvetix.BELRARO.CBM20A.Oven
                 }
             }
 
-            if (vType == EnumOvenValveType.NOT_INSTALLED)
+            if (vType == EnumOvenValveType.None)
             {
                 return;
             }
 
             switch (vType)
             {
-                case EnumOvenValveType.FCV12:
+                case EnumOvenValveType.FCV12AH:
                     popupControl = new FCV12_ValveSettingPopUpUI();
                     break;
-                case EnumOvenValveType.FCV14:
+                case EnumOvenValveType.FCV14AH:
                     popupControl = new FCV14_ValveSettingPopUpUI();
                     break;
                 // FCV12_LCTO30A uses the same popup as FCV12.
-                case EnumOvenValveType.FCV12_LCTO30A:
+                case EnumOvenValveType.FCV32AH:
                     popupControl = new FCV12_ValveSettingPopUpUI();
                     break;
-                case EnumOvenValveType.NOT_INSTALLED:
+                case EnumOvenValveType.None:
                     break;
             }
             if (popupControl == null)
@@ -1152,7 +1152,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         private IUCResourceResult _resources_SetResourcePropertyEvent(object sender, MethodUIResources.MethodUIResourcesEventArgs e)
         {
             this.UpdateThisResource(e.Value);
-            return new ResourceResult(EResourceResult.RESULT_OK, String.Empty);
+            return new ResourceResult(EResourceResult.OK, String.Empty);
         }
 
         private void UpdateThisResource(IUCKeyValue keyValue)
@@ -1176,7 +1176,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         {
             // Every message is logged at the fatal error level in English, whether or not a host
             // handler is attached.
-            DriverLogger.LogMessage(DriverLogger.LogLevel.FATAL_ERROR, enMessage);
+            DriverLogger.LogMessage(DriverLogger.LogLevel.Fatal, enMessage);
             if (_rcLogEntryEventHandler != null)
             {
                 _rcLogEntryEventHandler(localizedMessage, enMessage);
@@ -1350,7 +1350,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             resources.ApplyResources(this._advancedUI, "_advancedUI");
             this._advancedUI.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
             this._advancedUI.IsDirty = false;
-            this._advancedUI.Model = Calvetix.BELRARO.CBM20A.CommonData.EnumOvenType.LC30A_CTO30A;
+            this._advancedUI.Model = Calvetix.BELRARO.CBM20A.CommonData.EnumOvenType.CTO30A;
             this._advancedUI.Name = "_advancedUI";
             this._advancedUI.DirtyEvent += new Calvetix.BELRARO.CBM20A.CommonUI.DirtyEventHandler(this.UserControlUI_DirtyEvent);
             this._advancedUI.AddErrorEvent += new Calvetix.BELRARO.CBM20A.CommonUI.AddErrorInformationEventHandler(this.AddErrorEvent);

@@ -13,7 +13,6 @@ using Calvetix.UniversalControl;
 using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.UniversalControl.InterfaceAccess;
 using Calvetix.UniversalControl.KeyValueInterfaces;
-using Calvetix.UniversalControl.KeyValueLib;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.Types;
 using Calvetix.UniversalControl.UI.MethodInterfaces;
@@ -47,7 +46,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         {
             InitializeComponent();
 
-            this._helpID = UIHelpProcedure.EnumHelpID.OvenMethodDevice;
+            this._helpID = UIHelpProcedure.EnumHelpID.RC_Method_Wizard_Oven;
 
             // The handler must be attached before the resources are handed to the procedure
             // object, so property sets arriving through it are not missed.
@@ -131,7 +130,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
                 {
                     SetConfigSettings(this._data.ConfigurationXml);
                 }
-                catch (RCFatalException)
+                catch (UCFatalException)
                 {
                     this._configData = null;
                 }
@@ -319,7 +318,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         /// <summary>
         /// DirtyEvent
         /// </summary>
-        public event DirtyEventHandler DirtyEvent;
+        public event Calvetix.UniversalControl.Types.DirtyEventHandler DirtyEvent;
         #endregion
 
         #endregion
@@ -348,7 +347,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             IUCResourceResult retVal = res.GetResourceProperty(
                 MethodUIResources.ID_MODULE_TYPE
                 ,out val);
-            if (retVal.ResourceResult != EResourceResult.Success) { return; }
+            if (retVal.ResourceResult != EResourceResult.OK) { return; }
 
             this._systemControllerResources = res;
         }
@@ -674,7 +673,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             this.UpdateThisResource(e.Value);
 
             return new ResourceResult(
-                EResourceResult.Success,
+                EResourceResult.OK,
                 string.Empty);
         }
         #endregion

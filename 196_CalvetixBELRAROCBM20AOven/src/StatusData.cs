@@ -2,7 +2,6 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 {
     using System;
     using System.Xml.Serialization;
-    using Calvetix.UniversalControl.Box;
     using Calvetix.BELRARO.DataHelper;
     using Calvetix.BELRARO.CBM20A.Oven.Resources;
     using Calvetix.BELRARO.CBM20A.Oven.Serializers.StatusData;

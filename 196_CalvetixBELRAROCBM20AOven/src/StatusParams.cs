@@ -1,6 +1,5 @@
 namespace Calvetix.BELRARO.CBM20A.Oven
 {
-    using Calvetix.UniversalControl.Box;
     using Calvetix.BELRARO.DataHelper;
     using Calvetix.BELRARO.CBM20A.CbmNet;
     using Calvetix.BELRARO.CBM20A.LCBase;
@@ -77,25 +76,25 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             // previous values.
             switch (ModulePort)
             {
-                case EnumModulePort.PortA:
+                case EnumModulePort.A:
                     base.LoadParameterMap(OvenA_StatusParamMap.ResourceManager);
                     _idxOVENT = IDX_AOVENT;
                     _maskOVENON = MASK_OVENAON;
                     _idxTMAX = IDX_PAR_ATMAX;
                     break;
-                case EnumModulePort.PortB:
+                case EnumModulePort.B:
                     base.LoadParameterMap(OvenB_StatusParamMap.ResourceManager);
                     _idxOVENT = IDX_BOVENT;
                     _maskOVENON = MASK_OVENBON;
                     _idxTMAX = IDX_PAR_BTMAX;
                     break;
-                case EnumModulePort.PortC:
+                case EnumModulePort.C:
                     base.LoadParameterMap(OvenC_StatusParamMap.ResourceManager);
                     _idxOVENT = IDX_COVENT;
                     _maskOVENON = MASK_OVENCON;
                     _idxTMAX = IDX_PAR_CTMAX;
                     break;
-                case EnumModulePort.PortD:
+                case EnumModulePort.D:
                     base.LoadParameterMap(OvenD_StatusParamMap.ResourceManager);
                     _idxOVENT = IDX_DOVENT;
                     _maskOVENON = MASK_OVENDON;

@@ -416,7 +416,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         #region Device Parameter Setting
         private Calvetix.BELRARO.CBM20A.Oven.ParamUI.ValveSettingControl _valveSettingUI;
         private Calvetix.BELRARO.CBM20A.Oven.ParamUI.OvenSettingControl _ovenSettingUI;
-        private Calvetix.BELRARO.CBM20A.CommonUI.ParamSettingUI _paramSettingUI;
+        private Calvetix.LCDriver.LCBaseUI.ParamSettingUI _paramSettingUI;
 
         private bool paramSetting_ValveL_DoSetParam()
         {
@@ -450,7 +450,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             // The limit is read as a whole number and widened to double for the request, so an
             // entry of 85 is sent as 85.0.
             int value = 0;
-            _paramSettingUI.GetValue(ref value);
+            _paramSettingUI.GetValue(out value);
             SetParameter(ParamID_MaxTemperature, value);
 
             return true;
@@ -585,7 +585,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 
             if (_paramSettingUI == null)
             {
-                _paramSettingUI = new CommonUI.ParamSettingUI();
+                _paramSettingUI = new Calvetix.LCDriver.LCBaseUI.ParamSettingUI();
             }
             _paramSettingUI.UpdateParameter = paramSetting_MaxTemp_DoSetParam;
             _paramSettingUI.Initialize(Calvetix.BELRARO.CBM20A.Oven.Resources.MethodReportStrings.MaximumTemperatureLimit, Calvetix.BELRARO.CBM20A.CommonData.Resources.UnitString.Unit_Celsius);

@@ -64,13 +64,13 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             // A fixed configuration with both valves fitted, left as FCV_12AH and right as
             // FCV_32AH, makes the manager publish a description for each valve key. That lets each
             // type's default be read under its own key.
-            manager.Model = EnumOvenType.CTO_20AC;
+            manager.Model = EnumOvenType.CTO20AC;
 
             manager.ValveL_Installed = true;
             manager.ValveR_Installed = true;
 
-            manager.ValveL_Model = EnumOvenValveType.FCV_12AH;
-            manager.ValveR_Model = EnumOvenValveType.FCV_32AH;
+            manager.ValveL_Model = EnumOvenValveType.FCV12AH;
+            manager.ValveR_Model = EnumOvenValveType.FCV32AH;
 
             // Descriptions must be loaded after the model and valve settings above, since
             // GetDescription reads from what this call builds.
@@ -175,7 +175,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 
             // FCV_None keeps this object's current count instead of taking a type default, which
             // would be 0.
-            if (valveLType != EnumOvenValveType.FCV_None)
+            if (valveLType != EnumOvenValveType.None)
             {
                 instance.RotaryValveL_Rotations = GetInitialValveRotation(valveLType);
             }
@@ -184,7 +184,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
                 instance.RotaryValveL_Rotations = this.RotaryValveL_Rotations;
             }
 
-            if (valveRType != EnumOvenValveType.FCV_None)
+            if (valveRType != EnumOvenValveType.None)
             {
                 instance.RotaryValveR_Rotations = GetInitialValveRotation(valveRType);
             }
@@ -224,16 +224,16 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             // ValidateRotaryValveRotations.
             switch (valveType)
             {
-                case EnumOvenValveType.FCV_11AH:
+                case EnumOvenValveType.FCV14AH:
                     result = INIT_ROTARY_VALVE_ROTAIONS_FCV_12AH;
                     break;
-                case EnumOvenValveType.FCV_12AH:
+                case EnumOvenValveType.FCV12AH:
                     result = INIT_ROTARY_VALVE_ROTAIONS_FCV_12AH;
                     break;
-                case EnumOvenValveType.FCV_32AH:
+                case EnumOvenValveType.FCV32AH:
                     result = INIT_ROTARY_VALVE_ROTAIONS_FCV_32AH;
                     break;
-                case EnumOvenValveType.FCV_None:
+                case EnumOvenValveType.None:
                     break;
                 default:
                     break;

@@ -51,7 +51,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 			this.InitializeComponent();
 
 			// ヘルプIDの設定
-			this._helpID = Calvetix.BELRARO.CBM20A.CommonUI.UIHelpProcedure.EnumHelpID.DLGOVEN_SYSTEMCHECK;
+			this._helpID = Calvetix.BELRARO.CBM20A.CommonUI.UIHelpProcedure.EnumHelpID.RC_Config_Modules_Oven_SystemCheck;
 		}
 
 		#endregion
@@ -82,7 +82,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 			this._ultraNumericRotaryValveR.Value = this._data.RotaryValveR_Rotations;
 
 			// バルブLが接続されていない場合
-			if (this._valveL_Type == Calvetix.BELRARO.CBM20A.CommonData.EnumOvenValveType.NONE)
+			if (this._valveL_Type == Calvetix.BELRARO.CBM20A.CommonData.EnumOvenValveType.None)
 			{
 				// 回転数の入力欄を無効にする
 				this._ultraNumericRotaryValveL.Enabled = false;
@@ -97,7 +97,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 			}
 
 			// バルブRが接続されていない場合、回転数の入力欄を無効にする
-			if (this._valveR_Type == Calvetix.BELRARO.CBM20A.CommonData.EnumOvenValveType.NONE)
+			if (this._valveR_Type == Calvetix.BELRARO.CBM20A.CommonData.EnumOvenValveType.None)
 			{
 				// This only ever disables the editor. Nothing in this class sets Enabled back to
 				// true, so a later call with a fitted valve leaves it disabled.

@@ -5,7 +5,7 @@ using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Infragistics.Win;
-using Calvetix.BELRARO.CBM20A.CommonData.TimeProgramConstant;
+using static Calvetix.BELRARO.CBM20A.CommonData.TimeProgramConstant;
 
 namespace Calvetix.BELRARO.CBM20A.Oven
 {
@@ -93,23 +93,23 @@ namespace Calvetix.BELRARO.CBM20A.Oven
                 {
                     if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_OVEN_TEMP)
                     {
-                        result = EnumOvenCommand.SetTemperature;
+                        result = EnumOvenCommand.OvenTemp;
                     }
                     else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_OVEN_LINEAR_TEMP)
                     {
-                        result = EnumOvenCommand.SetLinearTemperature;
+                        result = EnumOvenCommand.LinearTemp;
                     }
                     else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_OVEN_OFF)
                     {
-                        result = EnumOvenCommand.Off;
+                        result = EnumOvenCommand.OvenOff;
                     }
                     else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_OVEN_CTO_RVL)
                     {
-                        result = EnumOvenCommand.SetValveL;
+                        result = EnumOvenCommand.CTO_Rvl;
                     }
                     else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_OVEN_CTO_RVR)
                     {
-                        result = EnumOvenCommand.SetValveR;
+                        result = EnumOvenCommand.CTO_Rvr;
                     }
                 }
             }
@@ -222,16 +222,16 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             // and off get null, so their values are not picked from a list.
             switch (command)
             {
-                case EnumOvenCommand.SetTemperature:
+                case EnumOvenCommand.OvenTemp:
                     break;
-                case EnumOvenCommand.SetLinearTemperature:
+                case EnumOvenCommand.LinearTemp:
                     break;
-                case EnumOvenCommand.Off:
+                case EnumOvenCommand.OvenOff:
                     break;
-                case EnumOvenCommand.SetValveL:
+                case EnumOvenCommand.CTO_Rvl:
                     this.CreatePossibleValueList_Int(entry, out result);
                     break;
-                case EnumOvenCommand.SetValveR:
+                case EnumOvenCommand.CTO_Rvr:
                     this.CreatePossibleValueList_Int(entry, out result);
                     break;
             }

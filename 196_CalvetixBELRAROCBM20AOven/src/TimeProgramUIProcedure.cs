@@ -2,8 +2,8 @@ using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 using Calvetix.BELRARO.CBM20A.LCBase;
-using Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
-using Calvetix.BELRARO.CBM20A.CommonData.TimeProgramConstant;
+using static Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
+using static Calvetix.BELRARO.CBM20A.CommonData.TimeProgramConstant;
 
 namespace Calvetix.BELRARO.CBM20A.Oven
 {
@@ -72,7 +72,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             // 処理用コマンドに対するパラメータ設定処理を呼出します。
             switch (processingCommand)
             {
-                case EnumOvenCommand.SetTemperature:
+                case EnumOvenCommand.OvenTemp:
                     // The command object is always returned, even when the value cannot be used;
                     // in that case Temperature keeps whatever its initial value is.
                     OvenA_Command_Temperature temperatureCommand = new OvenA_Command_Temperature();
@@ -98,7 +98,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 
                     result = temperatureCommand; 
                     break;
-                case EnumOvenCommand.SetLinearTemperature:
+                case EnumOvenCommand.LinearTemp:
                     // Same conversion as for temperature. A value that is neither an int nor an
                     // integer string leaves LinearTemperature unset.
                     OvenA_Command_LinearTemp linerTempCommand = new OvenA_Command_LinearTemp();
@@ -121,12 +121,12 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 
                     result = linerTempCommand;
                     break;
-                case EnumOvenCommand.Off:
+                case EnumOvenCommand.OvenOff:
                     // Off takes no value, so the value argument is ignored.
                     OvenA_Command_Off offOmmand = new OvenA_Command_Off();
                     result = offOmmand;                    
                     break;
-                case EnumOvenCommand.SetValveL:
+                case EnumOvenCommand.CTO_Rvl:
                     OvenA_Command_ValveL_Position valveLcommand = new OvenA_Command_ValveL_Position();                    
                     // Valve positions are accepted only as int. Unlike temperatures, a string here
                     // is not converted and the position stays unset.
@@ -136,7 +136,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
                     }
                     result = valveLcommand;
                     break;
-                case EnumOvenCommand.SetValveR:
+                case EnumOvenCommand.CTO_Rvr:
                     OvenA_Command_ValveR_Position valveRcommand = new OvenA_Command_ValveR_Position();
                     if (value is int)
                     {
@@ -165,7 +165,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             // 処理用コマンドに対するパラメータ設定処理を呼出します。
             switch (processingCommand)
             {
-                case EnumOvenCommand.SetTemperature:
+                case EnumOvenCommand.OvenTemp:
                     // Same rules as oven A: string values are parsed to int, and the command
                     // object is returned even when no value is set.
                     OvenB_Command_Temperature temperatureCommand = new OvenB_Command_Temperature();
@@ -188,7 +188,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 
                     result = temperatureCommand; 
                     break;
-                case EnumOvenCommand.SetLinearTemperature:
+                case EnumOvenCommand.LinearTemp:
                     OvenB_Command_LinearTemp linerTempCommand = new OvenB_Command_LinearTemp();
 
                     // LinearTempがstringの場合リターンしてしまうので、intに変換する
@@ -209,11 +209,11 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 
                     result = linerTempCommand;                    
                     break;
-                case EnumOvenCommand.Off:
+                case EnumOvenCommand.OvenOff:
                     OvenB_Command_Off offOmmand = new OvenB_Command_Off();
                     result = offOmmand;                    
                     break;
-                case EnumOvenCommand.SetValveL:
+                case EnumOvenCommand.CTO_Rvl:
                     // Only int values set the valve position; strings are not parsed.
                     OvenB_Command_ValveL_Position valveLcommand = new OvenB_Command_ValveL_Position(); 
                     if (value is int)
@@ -222,7 +222,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
                     }
                     result = valveLcommand;
                     break;
-                case EnumOvenCommand.SetValveR:
+                case EnumOvenCommand.CTO_Rvr:
                     OvenB_Command_ValveR_Position valveRcommand = new OvenB_Command_ValveR_Position();
                     if (value is int)
                     {
@@ -251,7 +251,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             // 処理用コマンドに対するパラメータ設定処理を呼出します。
             switch (processingCommand)
             {
-                case EnumOvenCommand.SetTemperature:
+                case EnumOvenCommand.OvenTemp:
                     // Same rules as oven A: string values are parsed to int, and the command
                     // object is returned even when no value is set.
                     OvenC_Command_Temperature temperatureCommand = new OvenC_Command_Temperature();
@@ -274,7 +274,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 
                     result = temperatureCommand; 
                     break;
-                case EnumOvenCommand.SetLinearTemperature:
+                case EnumOvenCommand.LinearTemp:
                     OvenC_Command_LinearTemp linerTempCommand = new OvenC_Command_LinearTemp();
 
                     // LinearTempがstringの場合リターンしてしまうので、intに変換する
@@ -295,11 +295,11 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 
                     result = linerTempCommand;
                     break;
-                case EnumOvenCommand.Off:
+                case EnumOvenCommand.OvenOff:
                     OvenC_Command_Off offOmmand = new OvenC_Command_Off();
                     result = offOmmand;                 
                     break;
-                case EnumOvenCommand.SetValveL:
+                case EnumOvenCommand.CTO_Rvl:
                     // Only int values set the valve position; strings are not parsed.
                     OvenC_Command_ValveL_Position valveLcommand = new OvenC_Command_ValveL_Position();                    
                     if (value is int)
@@ -308,7 +308,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
                     }
                     result = valveLcommand;
                     break;
-                case EnumOvenCommand.SetValveR:
+                case EnumOvenCommand.CTO_Rvr:
                     OvenC_Command_ValveR_Position valveRcommand = new OvenC_Command_ValveR_Position();
                     if (value is int)
                     {
@@ -337,7 +337,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             // 処理用コマンドに対するパラメータ設定処理を呼出します。
             switch (processingCommand)
             {
-                case EnumOvenCommand.SetTemperature:
+                case EnumOvenCommand.OvenTemp:
                     // Same rules as oven A: string values are parsed to int, and the command
                     // object is returned even when no value is set.
                     OvenD_Command_Temperature temperatureCommand = new OvenD_Command_Temperature();
@@ -360,7 +360,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 
                     result = temperatureCommand;   
                     break;
-                case EnumOvenCommand.SetLinearTemperature:
+                case EnumOvenCommand.LinearTemp:
                     OvenD_Command_LinearTemp linerTempCommand = new OvenD_Command_LinearTemp();
 
                     // LinearTempがstringの場合リターンしてしまうので、intに変換する
@@ -381,11 +381,11 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 
                     result = linerTempCommand; 
                     break;
-                case EnumOvenCommand.Off:
+                case EnumOvenCommand.OvenOff:
                     OvenD_Command_Off offOmmand = new OvenD_Command_Off();
                     result = offOmmand;                    
                     break;
-                case EnumOvenCommand.SetValveL:
+                case EnumOvenCommand.CTO_Rvl:
                     // Only int values set the valve position; strings are not parsed.
                     OvenD_Command_ValveL_Position valveLcommand = new OvenD_Command_ValveL_Position();                    
                     if (value is int)
@@ -394,7 +394,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
                     }
                     result = valveLcommand;
                     break;
-                case EnumOvenCommand.SetValveR:
+                case EnumOvenCommand.CTO_Rvr:
                     OvenD_Command_ValveR_Position valveRcommand = new OvenD_Command_ValveR_Position();
                     if (value is int)
                     {

@@ -4,7 +4,8 @@ using System.Linq;
 using System.Windows.Forms;
 using Calvetix.BELRARO.CBM20A.Oven.Properties;
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
+using Calvetix.BELRARO.CBM20A.LCBase;
+using static Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
 using Calvetix.BELRARO.DataHelper;
 namespace Calvetix.BELRARO.CBM20A.Oven
 {
@@ -34,19 +35,19 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         {
             List<Calvetix.UniversalControl.DataInterfaces.IUCExpectedTraceInfo> traceInfo = new List<Calvetix.UniversalControl.DataInterfaces.IUCExpectedTraceInfo>();
             String modelName = configData.ModelName;
-            String mainName = String.Format(Resources.ExpectedTraceInfo_OvenTemperature, configData.ModulePort);
+            String mainName = String.Format(Properties.Resources.ExpectedTraceInfo_OvenTemperature, configData.ModulePort);
             // Oven A uses its own label without the port number; every other port gets the generic
             // label formatted with the port.
-            if (configData.ModulePort == EnumModulePort.OvenA)
+            if (configData.ModulePort == EnumModulePort.A)
             {
-                mainName = String.Format(Resources.ExpectedTraceInfo_OvenATemperature);
+                mainName = String.Format(Properties.Resources.ExpectedTraceInfo_OvenATemperature);
             }
             Double yAxisMult = 1;
             String yAxisUnit = CommonData.Resources.UnitString.Unit_Celsius;
             // Only one TempBlock trace in degrees Celsius with multiplier 1 is produced, so the
             // list always holds exactly one entry.
             Calvetix.UniversalControl.DataInterfaces.IUCExpectedTraceInfo info = DataFactory.CreateExpectedTraceInfo(
-                modelName, mainName, yAxisMult, yAxisUnit, DataFactory.EnumExpectedTraceType.TempBlock);
+                modelName, mainName, yAxisMult, yAxisUnit, DataFactory.EnumExpectedTraceType.OvenTemperature);
             traceInfo.Add(info);
 
             return traceInfo;
@@ -232,7 +233,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
                                new ExpectedTraceDataHelper.CommandData(
                                time,
                                temperature,
-                               ExpectedTraceDataHelper.EnumInterpolationType.Step,
+                               ExpectedTraceDataHelper.EnumInterpolationType.Flat,
                                0);
                         commandList.Add(commandData);
 

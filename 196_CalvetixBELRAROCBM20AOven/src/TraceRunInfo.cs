@@ -1,6 +1,5 @@
 using System;
 using Calvetix.BELRARO.DataHelper;
-using Calvetix.BELRARO.DataHelper.RCExceptions;
 using Calvetix.UniversalControl.DataInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.Oven

@@ -45,7 +45,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             this.rvIconL.Size = new System.Drawing.Size(50, 49);
             this.rvIconL.TabIndex = 0;
             this.rvIconL.ValvePosition = 0;
-            this.rvIconL.ValveType = EnumOvenValveType.SixPort_A;
+            this.rvIconL.ValveType = EnumOvenValveType.FCV12AH;
             this.rvIconL.Click += new System.EventHandler(this.rvIconL_Click);
             // 
             // rvIconR
@@ -58,7 +58,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             this.rvIconR.Size = new System.Drawing.Size(50, 49);
             this.rvIconR.TabIndex = 1;
             this.rvIconR.ValvePosition = 0;
-            this.rvIconR.ValveType = EnumOvenValveType.SixPort_A;
+            this.rvIconR.ValveType = EnumOvenValveType.FCV12AH;
             this.rvIconR.Click += new System.EventHandler(this.rvIconR_Click);
             // 
             // columnIcon
@@ -70,7 +70,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             this.columnIcon.Size = new System.Drawing.Size(149, 35);
             this.columnIcon.TabIndex = 2;
             this.columnIcon.ValvePosition = 0;
-            this.columnIcon.ValveType = EnumOvenValveType.SixPort_A;
+            this.columnIcon.ValveType = EnumOvenValveType.FCV12AH;
             this.columnIcon.Click += new System.EventHandler(this.columnIcon_Click);
             // 
             // ValveControl

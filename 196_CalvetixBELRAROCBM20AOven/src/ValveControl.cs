@@ -37,8 +37,8 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         /// <summary>
         /// These defaults match the designer's initial ValveType on every icon.
         /// </summary>
-        private EnumOvenValveType _valveL_Type = EnumOvenValveType.SixPort_A;
-        private EnumOvenValveType _valveR_Type = EnumOvenValveType.SixPort_A;
+        private EnumOvenValveType _valveL_Type = EnumOvenValveType.FCV12AH;
+        private EnumOvenValveType _valveR_Type = EnumOvenValveType.FCV12AH;
         
         #endregion
 

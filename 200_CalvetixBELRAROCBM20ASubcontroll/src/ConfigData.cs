@@ -450,7 +450,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             this.HasDeviceConfig = obj.HasDeviceConfig;
 
             // ConfigDataB carries no channel valve type, so this variant always uses SolValve.
-            this.FlowChannelValve = EnumFlowChannelValveType.SolValve;
+            this.FlowChannelValve = EnumFlowChannelValveType.FcvType0;
 
             this.SolenoidValve_Installed = false;//実装していない品種では組込みなし
             this.SolenoidValveConfig = new SolenoidValveUnitData();
@@ -575,7 +575,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
                     break;
                 case DegassingUnitData.EnumDegassingUnitType.DGU10A:
                     // Unhandled enum values fall through and return an empty string.
-                    unitName = Resources.DegassingType_DGU10A10B;
+                    unitName = Properties.Resources.DegassingType_DGU10A10B;
                     break;
             }
             return unitName;

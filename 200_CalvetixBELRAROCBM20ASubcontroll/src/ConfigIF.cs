@@ -224,7 +224,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             {
                 //機能別サブコントローラ
                 default:
-                    retValue = EnumSubControllerType.Standard;
+                    retValue = EnumSubControllerType.OptionBoxVp;
                     break;
             }
 
@@ -249,11 +249,11 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             {
                 //FCV10AL
                 case DEVICEID_FCV10AL:
-                    retValue = (int)EnumFlowChannelValveType.SolValve;
+                    retValue = (int)EnumFlowChannelValveType.FcvType0;
                     break;
                 //FCV11AL
                 case DEVICEID_FCV11AL:
-                    retValue = (int)EnumFlowChannelValveType.SolValveAtFlowControl;
+                    retValue = (int)EnumFlowChannelValveType.FcvType1;
                     break;
             }
 

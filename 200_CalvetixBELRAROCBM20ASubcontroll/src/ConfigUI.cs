@@ -16,6 +16,7 @@ using Calvetix.BELRARO.CBM20A.CommonUI;
 using Calvetix.BELRARO.DataHelper;
 
 using Calvetix.UniversalControl.Types;
+using DirtyEventHandler = Calvetix.UniversalControl.Types.DirtyEventHandler;
 
 using System.Text.RegularExpressions;
 
@@ -70,7 +71,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             MemoryStream ms = new MemoryStream(Encoding.Unicode.GetBytes(xmlConfigSettings));
             System.Xml.Serialization.XmlSerializer xs = null;
 
-            if (model == EnumSubControllerType.B_Configuration)
+            if (model == EnumSubControllerType.OptionBoxVpB)
             {
                 /// B構成の場合は、ConfigDataB
                 xs = ConfigDataB.Serializer;
@@ -95,7 +96,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
                     throw ExceptionHelper.CreateArgumentException("error configuration XML", xmlEx, true);
                 }
             }
-            else if (model == EnumSubControllerType.A_Configuration)
+            else if (model == EnumSubControllerType.OptionBoxVp)
             {
                 /// A構成の場合は、ConfigData
                 xs = ConfigData.Serializer;
@@ -154,7 +155,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             StringWriter tempString = new StringWriter();
             // Model picks the serializer. B data is written through ConfigDataB, so its root
             // element is the one CheckModelType looks for when the XML is read back.
-            if (this._data.Model == EnumSubControllerType.B_Configuration)
+            if (this._data.Model == EnumSubControllerType.OptionBoxVpB)
             {
                 /// B構成の場合は、ConfigDataB
                 ConfigDataB tempF = null;
@@ -456,7 +457,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 
             // The degasser and solenoid valve exist only in the A variant, so they are blanked
             // only there.
-            if (_data.Model == EnumSubControllerType.A_Configuration)
+            if (_data.Model == EnumSubControllerType.OptionBoxVp)
             {
                 /// A構成のみ
                 #region InitialBlankOfNonExistent
@@ -474,7 +475,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
                 #endregion
             }
 
-            if (_data.Model == EnumSubControllerType.B_Configuration)
+            if (_data.Model == EnumSubControllerType.OptionBoxVpB)
             {
                 /// B構成の表示を更新する。
                 this._ultraPanelDegassingUnit.Visible = false;          // 脱気装置項目のパネルを表示しない。
@@ -562,7 +563,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 
             // The degasser and solenoid valve are read back only for the A variant. For B their
             // stored values stay as loaded.
-            if (_data.Model == EnumSubControllerType.A_Configuration)
+            if (_data.Model == EnumSubControllerType.OptionBoxVp)
             {
                 /// A構成のみ
                 DegassingUnitData.EnumDegassingUnitType degassing = (DegassingUnitData.EnumDegassingUnitType)this._ultraComboDegassingUnit.SelectedItem.DataValue;
@@ -720,18 +721,18 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             // other value, only the None item is offered.
             switch (_data.FlowChannelValve)
             {
-                case EnumFlowChannelValveType.One:
-                    this._ultraComboSolenoidValve.Items.Add(EnumSubControllerSolenoidValveType.Injector, GetSolenoidValveName(EnumSubControllerSolenoidValveType.Injector));
-                    this._ultraComboSolenoidValve.Items.Add(EnumSubControllerSolenoidValveType.AirCylinder, GetSolenoidValveName(EnumSubControllerSolenoidValveType.AirCylinder));
+                case EnumFlowChannelValveType.FcvType0:
+                    this._ultraComboSolenoidValve.Items.Add(EnumSubControllerSolenoidValveType.FCV10AL, GetSolenoidValveName(EnumSubControllerSolenoidValveType.FCV10AL));
+                    this._ultraComboSolenoidValve.Items.Add(EnumSubControllerSolenoidValveType.FCV10ALvp, GetSolenoidValveName(EnumSubControllerSolenoidValveType.FCV10ALvp));
                     break;
 
-                case EnumFlowChannelValveType.Two:
-                    this._ultraComboSolenoidValve.Items.Add(EnumSubControllerSolenoidValveType.MainPumpGradBValve, GetSolenoidValveName(EnumSubControllerSolenoidValveType.MainPumpGradBValve));
-                    this._ultraComboSolenoidValve.Items.Add(EnumSubControllerSolenoidValveType.SyringePumpMethodSelectValve, GetSolenoidValveName(EnumSubControllerSolenoidValveType.SyringePumpMethodSelectValve));
-                    this._ultraComboSolenoidValve.Items.Add(EnumSubControllerSolenoidValveType.SyringePumpFillValve, GetSolenoidValveName(EnumSubControllerSolenoidValveType.SyringePumpFillValve));
+                case EnumFlowChannelValveType.FcvType1:
+                    this._ultraComboSolenoidValve.Items.Add(EnumSubControllerSolenoidValveType.FCV11AL, GetSolenoidValveName(EnumSubControllerSolenoidValveType.FCV11AL));
+                    this._ultraComboSolenoidValve.Items.Add(EnumSubControllerSolenoidValveType.FCV11ALS, GetSolenoidValveName(EnumSubControllerSolenoidValveType.FCV11ALS));
+                    this._ultraComboSolenoidValve.Items.Add(EnumSubControllerSolenoidValveType.FCV15AL, GetSolenoidValveName(EnumSubControllerSolenoidValveType.FCV15AL));
                     break;
 
-                case EnumFlowChannelValveType.None:
+                case EnumFlowChannelValveType.FcvType2:
                 default:
                     //無
                     break;
@@ -759,16 +760,16 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         {
             this._ultraComboValveA.Items.Clear();
             this._ultraComboValveA.Items.Add(EnumTwoValveType.None, GetTwoPosValveName(EnumTwoValveType.None));
-            this._ultraComboValveA.Items.Add(EnumTwoValveType.SixWay, GetTwoPosValveName(EnumTwoValveType.SixWay));
-            this._ultraComboValveA.Items.Add(EnumTwoValveType.FourWay, GetTwoPosValveName(EnumTwoValveType.FourWay));
+            this._ultraComboValveA.Items.Add(EnumTwoValveType.FCV12AH, GetTwoPosValveName(EnumTwoValveType.FCV12AH));
+            this._ultraComboValveA.Items.Add(EnumTwoValveType.FCV32AH, GetTwoPosValveName(EnumTwoValveType.FCV32AH));
             // Each valve combo starts on None before the stored model is applied, so a combo never
             // keeps a value from the previous list.
             this._ultraComboValveA.SelectedIndex = 0;
 
             this._ultraComboValveB.Items.Clear();
             this._ultraComboValveB.Items.Add(EnumTwoValveType.None, GetTwoPosValveName(EnumTwoValveType.None));
-            this._ultraComboValveB.Items.Add(EnumTwoValveType.SixWay, GetTwoPosValveName(EnumTwoValveType.SixWay));
-            this._ultraComboValveB.Items.Add(EnumTwoValveType.FourWay, GetTwoPosValveName(EnumTwoValveType.FourWay));
+            this._ultraComboValveB.Items.Add(EnumTwoValveType.FCV12AH, GetTwoPosValveName(EnumTwoValveType.FCV12AH));
+            this._ultraComboValveB.Items.Add(EnumTwoValveType.FCV32AH, GetTwoPosValveName(EnumTwoValveType.FCV32AH));
             this._ultraComboValveB.SelectedIndex = 0;
 
             if (_data.ValveA_Installed)
@@ -796,14 +797,14 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         {
             this._ultraComboValveC.Items.Clear();
             this._ultraComboValveC.Items.Add(EnumSixValveType.None, GetSixPosValveName(EnumSixValveType.None));
-            this._ultraComboValveC.Items.Add(EnumSixValveType.SixteenWay, GetSixPosValveName(EnumSixValveType.SixteenWay));
-            this._ultraComboValveC.Items.Add(EnumSixValveType.EightWay, GetSixPosValveName(EnumSixValveType.EightWay));
+            this._ultraComboValveC.Items.Add(EnumSixValveType.FCV13AL, GetSixPosValveName(EnumSixValveType.FCV13AL));
+            this._ultraComboValveC.Items.Add(EnumSixValveType.FCV14AH, GetSixPosValveName(EnumSixValveType.FCV14AH));
             this._ultraComboValveC.SelectedIndex = 0;
 
             this._ultraComboValveD.Items.Clear();
             this._ultraComboValveD.Items.Add(EnumSixValveType.None, GetSixPosValveName(EnumSixValveType.None));
-            this._ultraComboValveD.Items.Add(EnumSixValveType.SixteenWay, GetSixPosValveName(EnumSixValveType.SixteenWay));
-            this._ultraComboValveD.Items.Add(EnumSixValveType.EightWay, GetSixPosValveName(EnumSixValveType.EightWay));
+            this._ultraComboValveD.Items.Add(EnumSixValveType.FCV13AL, GetSixPosValveName(EnumSixValveType.FCV13AL));
+            this._ultraComboValveD.Items.Add(EnumSixValveType.FCV14AH, GetSixPosValveName(EnumSixValveType.FCV14AH));
             this._ultraComboValveD.SelectedIndex = 0;
 
             if (_data.ValveC_Installed)
@@ -884,14 +885,14 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             xmlFile.Load(ms);
 
             // Any root name other than the B one is treated as the A variant.
-            EnumSubControllerType model = EnumSubControllerType.A_Configuration;
+            EnumSubControllerType model = EnumSubControllerType.OptionBoxVp;
 
             //ルート要素名がSubconBConfigならB構成と判断する。
             if (xmlFile.FirstChild.NextSibling.Name == "SubconBConfig")
             {
                 // The check looks at the second top-level node, taking the first one to be the XML
                 // declaration.
-                model = EnumSubControllerType.B_Configuration;
+                model = EnumSubControllerType.OptionBoxVpB;
             }
             return model;
         }
@@ -907,7 +908,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             if (_data.HasDeviceConfig == false)
                 return base.ShowHelp(this);
             else
-                return UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.SUB20ASystemConfigurationWindow);
+                return UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.RC_Config_Modules_SubController);
         }
 
         #region Logging
@@ -921,7 +922,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         {
             // The English text is always written to the driver log, whether or not anyone listens
             // to LogEntry.
-            DriverLogger.LogMessage(DriverLogger.LogLevel.ERROR, enMessage);
+            DriverLogger.LogMessage(DriverLogger.LogLevel.Error, enMessage);
 
             // The UI log is notified only if a handler is attached.
             if (this._logEntryEventHandler == null) return;

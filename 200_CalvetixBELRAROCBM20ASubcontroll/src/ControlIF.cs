@@ -5,6 +5,8 @@ using Calvetix.UniversalControl.ResourceInterfaces;
 
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.LCBase;
+using LCPAR = Calvetix.LCDriver.CbmNet.LCPAR;
+using LPRG = Calvetix.LCDriver.CbmNet.LPRG;
 
 namespace Calvetix.BELRARO.CBM20A.Subcontroller
 {
@@ -227,7 +229,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 			}
 
 			//paramにデータを代入
-			List<CbmNet.LCPAR> parameters = _methodParams.GetLCParams(data);
+			List<LCPAR> parameters = _methodParams.GetLCParams(data);
 			// Parameters go to the module first, and the local copy is updated only after that.
 			_cbm.SetParameters(parameters);
 			//ステータス(シリアライズ用データ保持用)に格納
@@ -239,7 +241,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 			{
 				// The program is built against the configured flow channel valve, so changing the
 				// configuration changes the program sent.
-				Calvetix.BELRARO.CBM20A.CbmNet.LPRG lprg = LPRGHelper.CreateSubconAProgram(data.TimeProgram, this._configData.FlowChannelValve);
+				LPRG lprg = LPRGHelper.CreateSubconAProgram(data.TimeProgram, this._configData.FlowChannelValve);
 				// Requires SetCbm to have run first, because _cnfNo addresses this module's
 				// program slot.
 				_cbm.SetProgram(_cnfNo, lprg);
@@ -369,7 +371,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 			{
 				// A negative connection number means the type or unit ID in the configuration was
 				// not accepted.
-				throw ExceptionHelper.CreateRCControlException(Calvetix.UniversalControl.Types.RCControlException.RCActions.ApplicationError, CommonData.Resources.MessageString.IllegalConfig, true); 
+				throw ExceptionHelper.CreateRCControlException(Calvetix.UniversalControl.Types.UCControlException.UCActions.LogAndAbortSequence, CommonData.Resources.MessageString.IllegalConfig, true); 
 			}
 
 			_cbm = cbm;
@@ -483,19 +485,19 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 
 			// モニタデータ表示
 			//オフラインの時もオンライン扱いになる。
-			this.DeviceConnectionState = Calvetix.UniversalControl.Types.EDeviceConnectionStates.Online;
+			this.DeviceConnectionState = Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOnline;
 			// Every monitor update marks the device Online and Ready, even when it is offline.
-			this.DeviceReadyState = Calvetix.UniversalControl.Types.EDeviceReadyStates.Ready;
+			this.DeviceReadyState = Calvetix.UniversalControl.Types.EDeviceReadyStates.eReady;
 
 			// Status word from monitor index IDX_MON_STATUS1; bit 0x40 is error and bit 0x04 is
 			// running. For example, 0x44 gives Error and Running.
 			uint _status1 = _cbm.Mon.GetUI4(IDX_MON_STATUS1);
 
 			// Error Statusを更新
-			this.DeviceErrorState = ((_status1 & 0x00000040) != 0) ? Calvetix.UniversalControl.Types.EDeviceErrorStates.Error : Calvetix.UniversalControl.Types.EDeviceErrorStates.NoError;
+			this.DeviceErrorState = ((_status1 & 0x00000040) != 0) ? Calvetix.UniversalControl.Types.EDeviceErrorStates.eError : Calvetix.UniversalControl.Types.EDeviceErrorStates.eNoError;
 
 			// Run Statusを更新
-			this.DeviceRunState = ((_status1 & 0x00000004) != 0) ? Calvetix.UniversalControl.Types.EDeviceRunStates.Running : Calvetix.UniversalControl.Types.EDeviceRunStates.Idle;
+			this.DeviceRunState = ((_status1 & 0x00000004) != 0) ? Calvetix.UniversalControl.Types.EDeviceRunStates.eRRun : Calvetix.UniversalControl.Types.EDeviceRunStates.eRIdle;
 
 			this._statusParams.UpdateValues(this._statusData, this._cbm);
 			// Key lock is copied each time because SetMethodProperty refuses writes while it is
@@ -567,13 +569,13 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 			}
 
 			// The parameter is built from the clone, which already holds the new value.
-			CbmNet.LCPAR pars = _methodParams.GetLCParam(value.ID, method);
+			LCPAR pars = _methodParams.GetLCParam(value.ID, method);
 			if (pars == null)
 			{
 				return RCResourceResult.Unavailable;
 			}
 
-			List<CbmNet.LCPAR> re = new List<CbmNet.LCPAR>();
+			List<LCPAR> re = new List<LCPAR>();
 			re.Add(pars);
 			// Only the one changed parameter is sent, not the whole method.
 			this._cbm.SetParameters(re);

@@ -85,7 +85,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 		public MethodData()
 		{
 			this.Version = VERSION;
-			Type = EnumComponentID.SUBCON1;
+			Type = EnumComponentID.SUBCON;
 			TimeProgram = new List<TimeProgramData>();
 			// Starts as an empty string, not null, because ValveValue.Parse reads this when
 			// parameters are built.

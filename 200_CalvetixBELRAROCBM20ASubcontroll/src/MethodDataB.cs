@@ -71,7 +71,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 			// by version.
 			this.Version = VERSION;
 			// SUBCON2 separates this method from MethodData, which uses SUBCON1.
-			Type = EnumComponentID.SUBCON2;
+			Type = EnumComponentID.SUBCONB;
 			TimeProgram = new List<TimeProgramData>();
 		}
 		#endregion コンストラクタ

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Resources;
 
 using Calvetix.BELRARO.CBM20A.CbmNet;
+using LCPAR = Calvetix.LCDriver.CbmNet.LCPAR;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.Subcontroller.ValDat;
 

@@ -8,7 +8,7 @@ using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.Subcontroller.Resources;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using System.Resources;
-using Calvetix.UniversalControl.KeyValue;
+
 using Calvetix.UniversalControl.KeyValueInterfaces;
 
 namespace Calvetix.BELRARO.CBM20A.Subcontroller
@@ -48,10 +48,10 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 		{
 			// This manager always describes SubconA; SetDefaultPropertyValue writes this model
 			// into new methods.
-			_model = EnumSubControllerType.SubconA;
+			_model = EnumSubControllerType.OptionBoxVp;
 
 			ITimeProgramHandlerBuilder builder = TimeProgramHandler.GetBuilder();
-			_timeProgramHandler = builder.CreateSubconTimeProgramDataHandler(EnumModulePort.Detector1);
+			_timeProgramHandler = builder.CreateSubconTimeProgramDataHandler(EnumModulePort.A);
 		}
 		#endregion コンストラクタ
 
@@ -100,7 +100,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 			ITimeProgramHandlerBuilder builder = TimeProgramHandler.GetBuilder();
 			// The handler is created again each time so the description comes from a fresh
 			// handler.
-			_timeProgramHandler = builder.CreateSubconTimeProgramDataHandler(EnumModulePort.Detector1);
+			_timeProgramHandler = builder.CreateSubconTimeProgramDataHandler(EnumModulePort.A);
 
 			_timeProgramDesc = _timeProgramHandler.CreateTimePropramDescription();
 		}
@@ -184,7 +184,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 			{
 				// On an invalid value the result is set through ref and progData is null, so the
 				// method keeps its old program.
-				List<TimeProgramData> progData = this._timeProgramHandler.CreateTimeProgram(value, ref result);
+				List<TimeProgramData> progData = this._timeProgramHandler.CreateTimeProgram(value, out result);
 				if (progData != null)
 				{
 					dst.TimeProgram = progData;
@@ -233,7 +233,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 			{
 				Calvetix.UniversalControl.ResourceInterfaces.EResourceResult result = default(Calvetix.UniversalControl.ResourceInterfaces.EResourceResult);
 				// The program is built only to validate it; the result is thrown away.
-				this._timeProgramHandler.CreateTimeProgram(value, ref result);
+				this._timeProgramHandler.CreateTimeProgram(value, out result);
 
 				return RCResourceResult.Create(result);
 			}
@@ -303,15 +303,15 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 			string returnString = string.Empty;
 			switch (valveModel)
 			{
-				case EnumSubControllerSolenoidValveType.P2Gradient:
+				case EnumSubControllerSolenoidValveType.FCV11AL:
 					returnString = "A-A-A";
 					break;
 
-				case EnumSubControllerSolenoidValveType.Nexera:
+				case EnumSubControllerSolenoidValveType.FCV15AL:
 					returnString = "A(On)";
 					break;
 
-				case EnumSubControllerSolenoidValveType.P2Isocratic:
+				case EnumSubControllerSolenoidValveType.FCV10AL:
 				default:
 					// None and unknown models fall through to the isocratic default "A".
 					returnString = "A";

@@ -19,7 +19,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 
         #region メンバ変数
         //メソッドの機種情報
-        EnumSubControllerType _model = EnumSubControllerType.SCCBM_20A;
+        EnumSubControllerType _model = EnumSubControllerType.OptionBoxVpB;
         ITimeProgramHandler _timeProgramHandler = null;
         IUCKeyIdentification _timeProgramDesc = null;
         #endregion //メンバ変数
@@ -36,7 +36,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             // The handler is built here because the Is/Get/Set methods call it, and they may run
             // before the description load does.
             ITimeProgramHandlerBuilder builder = TimeProgramHandler.GetBuilder();
-            _timeProgramHandler = builder.CreateSubconTimeProgramDataHandler(EnumModulePort.PORT_1);
+            _timeProgramHandler = builder.CreateSubconTimeProgramDataHandler(EnumModulePort.A);
         }
         #endregion
 
@@ -63,7 +63,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             ITimeProgramHandlerBuilder builder = TimeProgramHandler.GetBuilder();
             // A new handler is built so that the handler and the description come from the same
             // build.
-            _timeProgramHandler = builder.CreateSubconTimeProgramDataHandler(EnumModulePort.PORT_1);
+            _timeProgramHandler = builder.CreateSubconTimeProgramDataHandler(EnumModulePort.A);
             _timeProgramDesc = _timeProgramHandler.CreateTimePropramDescription();
 
         }

@@ -6,6 +6,13 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonUI;
+using IValvePopupControlContainer = Calvetix.LCDriver.CBM20A.CommonUI.IValvePopupControlContainer;
+using ISolenoidValvePopupControlContainer = Calvetix.LCDriver.CBM20A.CommonUI.ISolenoidValvePopupControlContainer;
+using FCV10_ValveSettingPopUpUI = Calvetix.LCDriver.CBM20A.CommonUI.FCV10_ValveSettingPopUpUI;
+using FCV11_ValveSettingPopUpUI = Calvetix.LCDriver.CBM20A.CommonUI.FCV11_ValveSettingPopUpUI;
+using FCV12_ValveSettingPopUpUI = Calvetix.LCDriver.CBM20A.CommonUI.FCV12_ValveSettingPopUpUI;
+using FCV14_ValveSettingPopUpUI = Calvetix.LCDriver.CBM20A.CommonUI.FCV14_ValveSettingPopUpUI;
+using FCV15_ValveSettingPopUpUI = Calvetix.LCDriver.CBM20A.CommonUI.FCV15_ValveSettingPopUpUI;
 using Calvetix.BELRARO.CBM20A.Subcontroller.Properties;
 using Calvetix.BELRARO.DataHelper;
 using System;
@@ -39,7 +46,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             InitializeComponent();
 
             // This selects the help topic that ShowHelp opens for this panel.
-            _helpID = UIHelpProcedure.EnumHelpID.Method_Subcontroller;
+            _helpID = UIHelpProcedure.EnumHelpID.RC_Method_SubController;
 
             // The combo is filled once here, so that it holds valid items before any configuration
             // arrives.
@@ -50,7 +57,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             // These are initial values. SetConfigSettings later replaces CommandModule according
             // to the configured model.
             _timeProgramUI.Procedure = new TimeProgramUIProcedure();
-            _timeProgramUI.CommandModule = TimeProgramConstant.EnumModule.Subconb;
+            _timeProgramUI.CommandModule = TimeProgramConstant.EnumModule.SubconB;
             // Time-program error IDs start at 1000, apart from this panel's own control IDs, which
             // are TabIndex values.
             _timeProgramUI.FormErrorBaseIndex = TIME_PROGRAM_ERROR_BASE_INDEX;
@@ -63,9 +70,9 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         {            
             _ultraComboDegassingUnit.Items.Clear();
 
-            _ultraComboDegassingUnit.Items.Add(DEGASSING_UNIT_OFF, Resources.DegassingUnit_Off);
-            _ultraComboDegassingUnit.Items.Add(DEGASSING_UNIT_PURGE, Resources.DegassingUnit_Purge);
-            _ultraComboDegassingUnit.Items.Add(DEGASSING_UNIT_OPERATE, Resources.DegassingUnit_Operate);
+            _ultraComboDegassingUnit.Items.Add(DEGASSING_UNIT_OFF, Properties.Resources.DegassingUnit_Off);
+            _ultraComboDegassingUnit.Items.Add(DEGASSING_UNIT_PURGE, Properties.Resources.DegassingUnit_Purge);
+            _ultraComboDegassingUnit.Items.Add(DEGASSING_UNIT_OPERATE, Properties.Resources.DegassingUnit_Operate);
 
         }
 
@@ -81,7 +88,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             // reads one shape.
             EnumSubControllerType model_type = CheckModelTypeInConfigXml(xmlConfigSettings);
 
-            if (model_type == EnumSubControllerType.SUBCONTROLLER_B)
+            if (model_type == EnumSubControllerType.OptionBoxVpB)
             {
                 object actual = null;
                 bool isSucceeded = XmlUtil.TryParse(xmlConfigSettings, ConfigDataB.Serializer, out actual);
@@ -100,7 +107,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
                 _configData = new ConfigData();
                 _configData.SetConfigDataB(configB);
             }
-            else if (model_type == EnumSubControllerType.SUBCONTROLLER_PARALLEL)
+            else if (model_type == EnumSubControllerType.OptionBoxVp)
             {
                 object actual = null;
                 bool isSucceeded = XmlUtil.TryParse(xmlConfigSettings, ConfigData.Serializer, out actual);
@@ -128,13 +135,13 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             this.HeaderText = _configData.ModelName;
             this.HeaderSubText = string.Empty;
 
-            if (_configData.Model == EnumSubControllerType.SUBCONTROLLER_B)
+            if (_configData.Model == EnumSubControllerType.OptionBoxVpB)
             {
                 _ultraPanelDegassingUnit.Hide();
                 _ultraPanelSolenoidValve.Hide();
             }
 
-            if (_configData.Model == EnumSubControllerType.SUBCONTROLLER_PARALLEL)
+            if (_configData.Model == EnumSubControllerType.OptionBoxVp)
             {
                 // This sets an initial position only. UpdateUI later calls PlaceValvePanel, which
                 // recomputes the valve panel's Top from the panels actually shown.
@@ -147,18 +154,18 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 
             _resourceProcedure.CreateCommandList(_configData);
 
-            // A plain SUBCONTROLLER model maps to EnumModule.None, replacing the Subconb value set
+            // A plain SUBCONTROLLER model maps to EnumModule.Unknown, replacing the Subconb value set
             // in the constructor.
-            TimeProgramConstant.EnumModule moduleType = TimeProgramConstant.EnumModule.None;
+            TimeProgramConstant.EnumModule moduleType = TimeProgramConstant.EnumModule.Unknown;
             switch (_configData.Model)
             {
-                case EnumSubControllerType.SUBCONTROLLER_PARALLEL:
+                case EnumSubControllerType.OptionBoxVp:
                     moduleType = TimeProgramConstant.EnumModule.Subcon;
                     break;
-                case EnumSubControllerType.SUBCONTROLLER_B:
-                    moduleType = TimeProgramConstant.EnumModule.Subconb;
+                case EnumSubControllerType.OptionBoxVpB:
+                    moduleType = TimeProgramConstant.EnumModule.SubconB;
                     break;
-                case EnumSubControllerType.SUBCONTROLLER:
+                case EnumSubControllerType.Unknown:
                 default:
                     break;
             }
@@ -186,11 +193,11 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
                 try
                 {
                     string method = "";
-                    if (_configData.Model == EnumSubControllerType.SUBCONTROLLER_PARALLEL)
+                    if (_configData.Model == EnumSubControllerType.OptionBoxVp)
                     {
                         SetDefaultMethodSetting(new ProcessIF(), xmlConfigSettings, out method);
                     }
-                    else if (_configData.Model == EnumSubControllerType.SUBCONTROLLER_B)
+                    else if (_configData.Model == EnumSubControllerType.OptionBoxVpB)
                     {
                         SetDefaultMethodSetting(new SubconbProcessIF(), xmlConfigSettings, out method);
                     }
@@ -223,7 +230,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         {
             // The model comes from the configuration when there is one. Only a method that arrives
             // before any configuration is classified by its own root element.
-            EnumSubControllerType model_type = EnumSubControllerType.SUBCONTROLLER_PARALLEL;
+            EnumSubControllerType model_type = EnumSubControllerType.OptionBoxVp;
 
             if (_configData == null)
             {
@@ -234,7 +241,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
                 model_type = _configData.Model;
             }
 
-            if (model_type == EnumSubControllerType.SUBCONTROLLER_B)
+            if (model_type == EnumSubControllerType.OptionBoxVpB)
             {
                 try
                 {
@@ -263,7 +270,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
                     _data.DegassingUnitMode = 0;    // To avoid the addition of a value check "_data.DegassingUnitMode" in ValidateData().
                     // B controllers have no solenoid valve, so the position is set to the text for
                     // NONE.
-                    _data.SolenoidValve_Position = ValveType.GetSolenoidValveText(EnumSolenoidValveType.NONE);
+                    _data.SolenoidValve_Position = ValveType.GetSolenoidValveText(EnumSolenoidValveType.None);
                 }
                 catch (XmlException)
                 {
@@ -276,7 +283,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
                     return;
                 }
             }
-            else if (model_type == EnumSubControllerType.SUBCONTROLLER_PARALLEL)
+            else if (model_type == EnumSubControllerType.OptionBoxVp)
             {
                 object actual = null;
                 bool isSucceeded = XmlUtil.TryParse(xmlMethodSettings, MethodData.Serializer, out actual);
@@ -311,7 +318,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
                 {
                     SetConfigSettings(_data.ConfigurationXml);
                 }
-                catch (RCFatalException)
+                catch (UCFatalException)
                 {
                     // A fatal error while applying the embedded configuration is absorbed here.
                     // The null check that follows then reports it as "Configuration is not
@@ -362,7 +369,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 
             // The current configuration is embedded in the method XML. This lets SetMethodSettings
             // rebuild the panel from the method alone, when no configuration is given first.
-            if (_configData.Model == EnumSubControllerType.SUBCONTROLLER_B)
+            if (_configData.Model == EnumSubControllerType.OptionBoxVpB)
             {
                 ConfigDataB config = null;
                 _configData.GetConfigDataB(out config);
@@ -373,7 +380,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
                 _data.ConfigurationXml = XmlUtil.GetSerializedString(typeof(ConfigData), _configData);
             }
 
-            if (_configData.Model == EnumSubControllerType.SUBCONTROLLER_B)
+            if (_configData.Model == EnumSubControllerType.OptionBoxVpB)
             {
                 // The B method XML carries only the valves and the time program. Degassing mode
                 // and solenoid position are not written, and on load they are reset to Off and
@@ -389,7 +396,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 
                 xmlMethodSettings = XmlUtil.GetSerializedString(typeof(MethodDataB), methodB);
             }
-            else if (_configData.Model == EnumSubControllerType.SUBCONTROLLER_PARALLEL)
+            else if (_configData.Model == EnumSubControllerType.OptionBoxVp)
             {
                 xmlMethodSettings = XmlUtil.GetSerializedString(typeof(MethodData), _data);
             }
@@ -692,12 +699,12 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             int panelTop = _ultraPanelDegassingUnit.Top;
 
             //SolenoidValve
-            if (_configData.Model == EnumSubControllerType.SUBCONTROLLER_PARALLEL)
+            if (_configData.Model == EnumSubControllerType.OptionBoxVp)
             {
                 panelTop = _ultraPanelDegassingUnit.Top + _ultraPanelDegassingUnit.Height + PADDING_PANEL;
             }
 
-            if (_configData.Model == EnumSubControllerType.SUBCONTROLLER_PARALLEL)
+            if (_configData.Model == EnumSubControllerType.OptionBoxVp)
             {
                 _ultraPanelSolenoidValve.Top = panelTop;
                 panelTop = _ultraPanelSolenoidValve.Top + _ultraPanelSolenoidValve.Height + PADDING_PANEL;
@@ -773,14 +780,14 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             //SolenoidValve_Panel
             if (_configData.SolenoidValve_Installed
                 && _configData.SolenoidValveConfig != null
-                && _configData.SolenoidValveConfig.Model != EnumSubControllerSolenoidValveType.NONE)
+                && _configData.SolenoidValveConfig.Model != EnumSubControllerSolenoidValveType.None)
             {
                 _ultraTextValveMode.Enabled = true;
                 valveName = ValveType.GetSubControllerSolenoidValveName(_configData.SolenoidValveConfig.Model);
 
                 //FCV-15(3port6way 3position Standard Set A Flow Path)
                 if (_configData.SolenoidValveConfig.Model
-                    == EnumSubControllerSolenoidValveType.FCV15)
+                    == EnumSubControllerSolenoidValveType.FCV15AL)
                 {
                     // FCV-15 positions are stored in an XML form that differs from the text shown
                     // on screen. An empty conversion falls back to position "A".
@@ -800,7 +807,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
                     {
                         //FCV-11(4switch, Multi-position valve)
                         if (_configData.SolenoidValveConfig.Model
-                            == EnumSubControllerSolenoidValveType.FCV11)
+                            == EnumSubControllerSolenoidValveType.FCV11AL)
                         {
                             valvePosition = "A-A-A";
                         }
@@ -818,7 +825,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             {
                 // With no solenoid valve, the name shows the two-position "NONE" text and the
                 // position stays empty.
-                valveName = ValveType.GetTwoPosValveName(EnumTwoValveType.NONE);
+                valveName = ValveType.GetTwoPosValveName(EnumTwoValveType.None);
                 valvePosition = string.Empty;
                 _ultraTextValveMode.Enabled = false;
             }
@@ -848,7 +855,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             // box is emptied and disabled, and reading it back yields the default position.
             if (isInstalled
                 && valveConfig != null
-                && valveConfig.Model != EnumTwoValveType.NONE)
+                && valveConfig.Model != EnumTwoValveType.None)
             {
                 ultraValvePosition.Enabled = true;
 
@@ -859,7 +866,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             }
             else
             {
-                valveName = ValveType.GetTwoPosValveName(EnumTwoValveType.NONE);
+                valveName = ValveType.GetTwoPosValveName(EnumTwoValveType.None);
                 valvePosition = string.Empty;
                 ultraValvePosition.Enabled = false;
             }
@@ -897,7 +904,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             // Same rule as the two-position overload, for six-position valve models.
             if (isInstalled
                 && valveConfig != null
-                && valveConfig.Model != EnumSixValveType.NONE)
+                && valveConfig.Model != EnumSixValveType.None)
             {
                 valveName = ValveType.GetSixPosValveName(valveConfig.Model);
                 valvePosition = string.Format("{0}", position);
@@ -906,7 +913,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             }
             else
             {
-                valveName = ValveType.GetSixPosValveName(EnumSixValveType.NONE);
+                valveName = ValveType.GetSixPosValveName(EnumSixValveType.None);
                 valvePosition = string.Empty;
                 ultraValvePosition.Enabled = false;
             }
@@ -932,7 +939,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             GetDataDegassingUnitPanel();
             // The solenoid position is read only for the parallel model. For B, the value set at
             // load is kept.
-            if (_configData.Model == EnumSubControllerType.SUBCONTROLLER_PARALLEL)
+            if (_configData.Model == EnumSubControllerType.OptionBoxVp)
             {
                 GetDataSolenoidValvePanel();
             }
@@ -971,7 +978,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         {
             //FCV-15(3port6way 3position Standard Set A Flow Path)
             if (_configData.SolenoidValveConfig.Model
-                == EnumSubControllerSolenoidValveType.FCV15)
+                == EnumSubControllerSolenoidValveType.FCV15AL)
             {
                 // FCV-15 text on screen is converted back to its XML form, the reverse of
                 // UpdateSolenoidValvePanel.
@@ -1071,13 +1078,13 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 
             switch (model)
             {
-                case EnumTwoValveType.NONE:
+                case EnumTwoValveType.None:
                     valve = null;
                     break;
                 // Both of these two-position models share the FCV-12 popup. Any other model gets
                 // no popup, and the button click does nothing.
-                case EnumTwoValveType.FCV12:
-                case EnumTwoValveType.SL401571:
+                case EnumTwoValveType.FCV12AH:
+                case EnumTwoValveType.FCV32AH:
                     valve = new FCV12_ValveSettingPopUpUI();
                     break;
                 default:
@@ -1099,11 +1106,11 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             switch (model)
             {
                 // Both of these six-position models share the FCV-14 popup.
-                case EnumSixValveType.FCV14:
-                case EnumSixValveType.LHV01:
+                case EnumSixValveType.FCV13AL:
+                case EnumSixValveType.FCV14AH:
                     valve = new FCV14_ValveSettingPopUpUI();
                     break;
-                case EnumSixValveType.NONE:
+                case EnumSixValveType.None:
                 default:
                     break;
             }
@@ -1124,22 +1131,22 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             {
                 // The two FCV-10F variants share one popup, and so do the two FCV-11 variants. The
                 // actual variant is passed to the popup through ConvertValveType.
-                case EnumSubControllerSolenoidValveType.FCV10F_RS232C:
+                case EnumSubControllerSolenoidValveType.FCV10AL:
                     valve = new FCV10_ValveSettingPopUpUI();
                     break;
-                case EnumSubControllerSolenoidValveType.FCV10F_LVPECL:
+                case EnumSubControllerSolenoidValveType.FCV10ALvp:
                     valve = new FCV10_ValveSettingPopUpUI();
                     break;
-                case EnumSubControllerSolenoidValveType.FCV11:
+                case EnumSubControllerSolenoidValveType.FCV11AL:
                     valve = new FCV11_ValveSettingPopUpUI();
                     break;
-                case EnumSubControllerSolenoidValveType.FCV11E:
+                case EnumSubControllerSolenoidValveType.FCV11ALS:
                     valve = new FCV11_ValveSettingPopUpUI();
                     break;
-                case EnumSubControllerSolenoidValveType.FCV15:
+                case EnumSubControllerSolenoidValveType.FCV15AL:
                     valve = new FCV15_ValveSettingPopUpUI();
                     break;
-                case EnumSubControllerSolenoidValveType.NONE:
+                case EnumSubControllerSolenoidValveType.None:
                 default:
                     break;
             }
@@ -1156,27 +1163,27 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         {
             // Unlisted models map to FCV10F. The RS-232C variant maps to FCV10F and the LVPECL
             // variant maps to FCV10E.
-            EnumSolenoidValveType type = EnumSolenoidValveType.FCV10F;
+            EnumSolenoidValveType type = EnumSolenoidValveType.FCV10AL;
 
             switch (model)
             {
-                case EnumSubControllerSolenoidValveType.NONE:
-                    type = EnumSolenoidValveType.NONE;
+                case EnumSubControllerSolenoidValveType.None:
+                    type = EnumSolenoidValveType.None;
                     break;
-                case EnumSubControllerSolenoidValveType.FCV10F_RS232C:
-                    type = EnumSolenoidValveType.FCV10F;
+                case EnumSubControllerSolenoidValveType.FCV10AL:
+                    type = EnumSolenoidValveType.FCV10AL;
                     break;
-                case EnumSubControllerSolenoidValveType.FCV10F_LVPECL:
-                    type = EnumSolenoidValveType.FCV10E;
+                case EnumSubControllerSolenoidValveType.FCV10ALvp:
+                    type = EnumSolenoidValveType.FCV10ALvp;
                     break;
-                case EnumSubControllerSolenoidValveType.FCV11:
-                    type = EnumSolenoidValveType.FCV11;
+                case EnumSubControllerSolenoidValveType.FCV11AL:
+                    type = EnumSolenoidValveType.FCV11AL;
                     break;
-                case EnumSubControllerSolenoidValveType.FCV11E:
-                    type = EnumSolenoidValveType.FCV11E;
+                case EnumSubControllerSolenoidValveType.FCV11ALS:
+                    type = EnumSolenoidValveType.FCV11ALS;
                     break;
-                case EnumSubControllerSolenoidValveType.FCV15:
-                    type = EnumSolenoidValveType.FCV15;
+                case EnumSubControllerSolenoidValveType.FCV15AL:
+                    type = EnumSolenoidValveType.FCV15AL;
                     break;
                 default:
                     break;
@@ -1189,7 +1196,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         /// Check model type in configuration xml.
         /// </summary>
         /// <param name="xmlConfigSettings">Config xml.</param>
-        /// <returns>EnumSubControllerType.SUBCONTROLLER_PARALLEL if Config is Subcon, EnumSubControllerType.SUBCONTROLLER_B if configuration is SubconB.</returns>
+        /// <returns>EnumSubControllerType.OptionBoxVp if Config is Subcon, EnumSubControllerType.OptionBoxVpB if configuration is SubconB.</returns>
         private EnumSubControllerType CheckModelTypeInConfigXml(string xmlConfigSettings)
         {
             XmlDocument doc = new XmlDocument();
@@ -1200,13 +1207,13 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             System.IO.MemoryStream mStrmRead = new System.IO.MemoryStream(System.Text.Encoding.Unicode.GetBytes(xmlConfigSettings));
             doc.Load(mStrmRead);
 
-            EnumSubControllerType model_type = EnumSubControllerType.SUBCONTROLLER_PARALLEL;
+            EnumSubControllerType model_type = EnumSubControllerType.OptionBoxVp;
             // This assumes the first node is the XML declaration and the root element is its next
             // sibling. Any root other than "SubconBConfig", including a plain sub-controller
             // config, is treated as the parallel model.
             if (doc.FirstChild.NextSibling.Name == "SubconBConfig")
             {
-                model_type = EnumSubControllerType.SUBCONTROLLER_B;
+                model_type = EnumSubControllerType.OptionBoxVpB;
             }
 
             return model_type;
@@ -1216,7 +1223,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         /// Check model type in method xml.
         /// </summary>
         /// <param name="xmlMethodSettings">Method xml.</param>
-        /// <returns>EnumSubControllerType.SUBCONTROLLER_PARALLEL if method is Subcon, EnumSubControllerType.SUBCONTROLLER_B if method is SubconB.</returns>
+        /// <returns>EnumSubControllerType.OptionBoxVp if method is Subcon, EnumSubControllerType.OptionBoxVpB if method is SubconB.</returns>
         private EnumSubControllerType CheckModelTypeInMethodXml(string xmlMethodSettings)
         {
             XmlDocument doc = new XmlDocument();
@@ -1224,12 +1231,12 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             System.IO.MemoryStream mStrmRead = new System.IO.MemoryStream(System.Text.Encoding.Unicode.GetBytes(xmlMethodSettings));
             doc.Load(mStrmRead);
 
-            EnumSubControllerType model_type = EnumSubControllerType.SUBCONTROLLER_PARALLEL;
+            EnumSubControllerType model_type = EnumSubControllerType.OptionBoxVp;
             // Same layout assumption as the config check. Only a "SubconBMethod" root selects the
             // B model, and every other root falls back to parallel.
             if (doc.FirstChild.NextSibling.Name == "SubconBMethod")
             {
-                model_type = EnumSubControllerType.SUBCONTROLLER_B;
+                model_type = EnumSubControllerType.OptionBoxVpB;
             }
 
             return model_type;
@@ -1512,7 +1519,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
                 {
                     // The popup needs the concrete valve variant, because several models share one
                     // popup class.
-                    ultraContainer.ValveType = ConvertValveType(_configData.SolenoidValveConfig.Model);
+                    ultraContainer.ValveType = (Calvetix.LCDriver.CommonData.EnumSolenoidValveModel)ConvertValveType(_configData.SolenoidValveConfig.Model);
                     ultraContainer.UpdateUI(_ultraTextValveMode.Text);
                     //Displaying the configration and method of combo.
                     _ultraPopupControlContainer.PopupControl = (Control)ultraContainer;
@@ -1528,7 +1535,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         {
             // The warning is always written to the driver log, even when nothing is subscribed to
             // LogEntry.
-            DriverLogger.LogMessage(DriverLogger.LogLevel.Warning, enMessage);
+            DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, enMessage);
             if (m_LogEntry == null) { return; }
             m_LogEntry(localizedMessage, enMessage);
         }

@@ -28,7 +28,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
                 // Each fitted part gets one command and each missing part gets null, and every
                 // field is reassigned here so a second call leaves no command from an earlier
                 // configuration.
-                case EnumSubControllerType.SUBCON:
+                case EnumSubControllerType.OptionBoxVp:
                     base.KeyValueModulePortNo.Value = MethodUIResources.MODULE_PORT_A;
 
                     _valveA = Create2PosValveCommand(configData.ValveA_Installed,
@@ -71,7 +71,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
                 #endregion
 
                     #region ■SUBCON_vp
-                case EnumSubControllerType.SUBCON_vp:
+                case EnumSubControllerType.OptionBoxVpB:
                     base.KeyValueModulePortNo.Value = MethodUIResources.MODULE_PORT_B;
 
                     _valveA = Create2PosValveCommand(configData.ValveA_Installed,

@@ -6,7 +6,7 @@ using Calvetix.UniversalControl.UI.StatusInterfaces;
 using System.Windows.Forms;
 using Calvetix.BELRARO.CBM20A.Subcontroller.Tiles;
 using Calvetix.UniversalControl.DataInterfaces;
-using Calvetix.UniversalControl.Core;
+using Calvetix.UniversalControl;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.CBM20A.Subcontroller.ParamUI;

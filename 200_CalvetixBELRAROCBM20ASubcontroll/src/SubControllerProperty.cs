@@ -268,7 +268,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 
 			// This one solenoid valve model gets the rinse-pump table layout; every other model
 			// gets the plain valve-position table.
-			if (this._configDataA.SolenoidValve_Model == EnumSubControllerSolenoidValveType._3WV2SV3R2W2)
+			if (this._configDataA.SolenoidValve_Model == EnumSubControllerSolenoidValveType.FCV15AL)
 				return new TableValveWithRinsePump(tableTitle);
 
 			return new TableValvePosition(tableTitle);
@@ -331,8 +331,8 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 		//------------------------------------
 		private readonly Dictionary<EnumSubControllerType, string> TABLE_MODELNAME =
 			new Dictionary<EnumSubControllerType, string>() {
-				{EnumSubControllerType.VP,		Properties.Resources.SubcontrollerType_VP		},
-				{EnumSubControllerType.VP_B,	Properties.Resources.SubcontrollerType_VP_B	}
+				{EnumSubControllerType.OptionBoxVp,		Properties.Resources.SubcontrollerType_VP		},
+				{EnumSubControllerType.OptionBoxVpB,	Properties.Resources.SubcontrollerType_VP_B	}
 		};
 	}
 }

@@ -1,6 +1,6 @@
 using System;
 using System.Xml.Serialization;
-using Calvetix.UniversalControl.Core;
+using Calvetix.UniversalControl;
 using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.CbmNet;
@@ -63,7 +63,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         /// </summary>
         public SubconbConfigIF()
         {
-            _componentName = Resources.ComponentName.SUBCONB;
+            _componentName = Calvetix.BELRARO.CBM20A.CommonData.Resources.ComponentName.SUBCONB;
             _configResources = new ConfigResourcesB();
             // The resources use the same property manager that this class reloads on model
             // changes.
@@ -250,7 +250,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         {
             // SubControllerBのIDは取得仕様不明なので果たして必要かどうかは不明。
             //ので、引数も使用しない。
-            EnumSubControllerType type = EnumSubControllerType.SUBCONTROLLERB;
+            EnumSubControllerType type = EnumSubControllerType.OptionBoxVpB;
             // Every ID maps to SUBCONTROLLERB.
             return type;
         }

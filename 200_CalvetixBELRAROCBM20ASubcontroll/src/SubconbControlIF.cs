@@ -9,6 +9,8 @@ using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.Types;
 using Calvetix.BELRARO.CBM20A.CbmNet;
+using LCPAR = Calvetix.LCDriver.CbmNet.LCPAR;
+using LPRG = Calvetix.LCDriver.CbmNet.LPRG;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.DataHelper;
@@ -297,11 +299,11 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 		{
 			// ConnectModule returns a negative number when the type and unit ID are rejected; in
 			// that case the connection is not kept and no events are subscribed.
-			_cnfNo = cbm.ConnectModule(_configData.Type, 0, _configData.UnitID);
+			_cnfNo = cbm.ConnectModule(_configData.Type, 0, new string[] { _configData.UnitID });
 
 			if (_cnfNo < 0)
 				throw ExceptionHelper.CreateRCControlException(
-					unchecked((RCControlException.RCActions)0x8A001001),	//-1979707391
+					unchecked((UCControlException.UCActions)0x8A001001),	//-1979707391
 					MessageString.IllegalConfig, true);
 
 			// Event handlers are attached only after a valid module number, so status updates
@@ -354,13 +356,13 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 				return;
 			}
 
-			DeviceConnectionState = EDeviceConnectionStates.Online;
-			DeviceReadyState = EDeviceReadyStates.Ready;
+			DeviceConnectionState = EDeviceConnectionStates.eOnline;
+			DeviceReadyState = EDeviceReadyStates.eReady;
 			uint status1 = _cbm.Mon.GetUI4(IDX_MON_STATUS1);
 			// Bit 0x40 of the status word marks an error and bit 0x04 marks running; for example
 			// 0x44 gives Error and Running, while 0x00 gives NoError and NotRunning.
-			DeviceErrorState = ((status1 & 0x40) != 0) ? EDeviceErrorStates.Error: EDeviceErrorStates.NoError;
-			DeviceRunState = ((status1 & 0x04) != 0) ? EDeviceRunStates.Runing : EDeviceRunStates.NotRunning;
+			DeviceErrorState = ((status1 & 0x40) != 0) ? EDeviceErrorStates.eError: EDeviceErrorStates.eNoError;
+			DeviceRunState = ((status1 & 0x04) != 0) ? EDeviceRunStates.eRRun : EDeviceRunStates.eRIdle;
 
 			_statusParams.UpdateValues(_statusData, _cbm);
 			_statusData.KeyLock = _cbm.KeyLock;

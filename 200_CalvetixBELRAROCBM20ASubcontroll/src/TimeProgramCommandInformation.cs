@@ -83,19 +83,19 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
                     //check command from registerd ID
                     if( entry.ID == MethodUIResources.ID_TIME_PROGRAM_SUBCON_VALVE_A_POSITION )
                     {
-                        command = TimeProgramConstant.EnumSubconCommand.ValveA_Position;
+                        command = TimeProgramConstant.EnumSubconCommand.ValvePositionA;
                     }
                     else if( entry.ID == MethodUIResources.ID_TIME_PROGRAM_SUBCON_VALVE_B_POSITION )
                     {
-                        command = TimeProgramConstant.EnumSubconCommand.ValveB_Position;
+                        command = TimeProgramConstant.EnumSubconCommand.ValvePositionB;
                     }
                     else if( entry.ID == MethodUIResources.ID_TIME_PROGRAM_SUBCON_VALVE_C_POSITION )
                     {
-                        command = TimeProgramConstant.EnumSubconCommand.ValveC_Position;
+                        command = TimeProgramConstant.EnumSubconCommand.ValvePositionC;
                     }
                     else if( entry.ID == MethodUIResources.ID_TIME_PROGRAM_SUBCON_VALVE_D_POSITION )
                     {
-                        command = TimeProgramConstant.EnumSubconCommand.ValveD_Position;
+                        command = TimeProgramConstant.EnumSubconCommand.ValvePositionD;
                     }
                     else if( entry.ID == MethodUIResources.ID_TIME_PROGRAM_SUBCON_SOLENOID_VALVE )
                     {
@@ -105,7 +105,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
                     {
                         // An ID that matches none of the six constants leaves the -1 marker, which
                         // filters the entry out of the command list.
-                        command = TimeProgramConstant.EnumSubconCommand.DegassingUnitMode;
+                        command = TimeProgramConstant.EnumSubconCommand.DegassingUnitState;
                     }
 
                 }
@@ -227,10 +227,10 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 
             switch( command )
             {
-                case TimeProgramConstant.EnumSubconCommand.ValveA_Position:  //Valve position
-                case TimeProgramConstant.EnumSubconCommand.ValveB_Position:  //Valve position
-                case TimeProgramConstant.EnumSubconCommand.ValveC_Position:  //Valve position
-                case TimeProgramConstant.EnumSubconCommand.ValveD_Position:  //Valve position
+                case TimeProgramConstant.EnumSubconCommand.ValvePositionA:  //Valve position
+                case TimeProgramConstant.EnumSubconCommand.ValvePositionB:  //Valve position
+                case TimeProgramConstant.EnumSubconCommand.ValvePositionC:  //Valve position
+                case TimeProgramConstant.EnumSubconCommand.ValvePositionD:  //Valve position
                     // The four valve positions take plain integer items, so the combo box shows
                     // the numbers themselves.
                     CreatePossibleValueList_Int( entry, out retValueList );
@@ -242,7 +242,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
                     CreatePossibleValueList_String( entry, out retValueList );
                     break;
 
-                case TimeProgramConstant.EnumSubconCommand.DegassingUnitMode:   //Degassing unit mode
+                case TimeProgramConstant.EnumSubconCommand.DegassingUnitState:   //Degassing unit mode
                     // Degassing unit states are integers with fixed labels taken from
                     // DEGASSING_UNIT_TEXTS in the same order.
                     CreatePossibleValueList_Int( entry, out retValueList, TimeProgramConstant.DEGASSING_UNIT_TEXTS );

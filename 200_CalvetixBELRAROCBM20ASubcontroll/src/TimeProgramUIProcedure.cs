@@ -30,7 +30,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             TimeProgramData.CommandBase retObj = null;
 
             //cast to enum of module from object
-            TimeProgramConstant.EnumModule moduleType = TimeProgramConstant.EnumModule.None;
+            TimeProgramConstant.EnumModule moduleType = TimeProgramConstant.EnumModule.Unknown;
             // A non-enum or null module stays None, and the switch below then returns null.
             if ( module is TimeProgramConstant.EnumModule )
             {
@@ -75,7 +75,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             //create command
             switch ( cmd )
             {
-                case TimeProgramConstant.EnumSubconCommand.ValveA_Position:
+                case TimeProgramConstant.EnumSubconCommand.ValvePositionA:
                     {
                         TimeProgramData.SubconA_Command_ValveA_Position cmdObj = new TimeProgramData.SubconA_Command_ValveA_Position();
 
@@ -89,7 +89,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
                     }
                     break;
 
-                case TimeProgramConstant.EnumSubconCommand.ValveB_Position:
+                case TimeProgramConstant.EnumSubconCommand.ValvePositionB:
                     {
                         TimeProgramData.SubconA_Command_ValveB_Position cmdObj = new TimeProgramData.SubconA_Command_ValveB_Position();
 
@@ -103,7 +103,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
                     }
                     break;
 
-                case TimeProgramConstant.EnumSubconCommand.ValveC_Position:
+                case TimeProgramConstant.EnumSubconCommand.ValvePositionC:
                     {
                         TimeProgramData.SubconA_Command_ValveC_Position cmdObj = new TimeProgramData.SubconA_Command_ValveC_Position();
 
@@ -117,7 +117,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
                     }
                     break;
 
-                case TimeProgramConstant.EnumSubconCommand.ValveD_Position:
+                case TimeProgramConstant.EnumSubconCommand.ValvePositionD:
                     {
                         TimeProgramData.SubconA_Command_ValveD_Position cmdObj = new TimeProgramData.SubconA_Command_ValveD_Position();
 
@@ -145,7 +145,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
                     }
                     break;
 
-                case TimeProgramConstant.EnumSubconCommand.DegassingUnitMode:
+                case TimeProgramConstant.EnumSubconCommand.DegassingUnitState:
                     {
                         TimeProgramData.SubconA_Command_DegassingUnitMode cmdObj = new TimeProgramData.SubconA_Command_DegassingUnitMode();
 
@@ -185,7 +185,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             //create command
             switch ( cmd )
             {
-                case TimeProgramConstant.EnumSubconCommand.ValveA_Position:
+                case TimeProgramConstant.EnumSubconCommand.ValvePositionA:
                     {
                         TimeProgramData.SubconB_Command_ValveA_Position cmdObj = new TimeProgramData.SubconB_Command_ValveA_Position();
 
@@ -199,7 +199,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
                     }
                     break;
 
-                case TimeProgramConstant.EnumSubconCommand.ValveB_Position:
+                case TimeProgramConstant.EnumSubconCommand.ValvePositionB:
                     {
                         TimeProgramData.SubconB_Command_ValveB_Position cmdObj = new TimeProgramData.SubconB_Command_ValveB_Position();
 
@@ -213,7 +213,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
                     }
                     break;
 
-                case TimeProgramConstant.EnumSubconCommand.ValveC_Position:
+                case TimeProgramConstant.EnumSubconCommand.ValvePositionC:
                     {
                         TimeProgramData.SubconB_Command_ValveC_Position cmdObj = new TimeProgramData.SubconB_Command_ValveC_Position();
 
@@ -227,7 +227,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
                     }
                     break;
 
-                case TimeProgramConstant.EnumSubconCommand.ValveD_Position:
+                case TimeProgramConstant.EnumSubconCommand.ValvePositionD:
                     {
                         TimeProgramData.SubconB_Command_ValveD_Position cmdObj = new TimeProgramData.SubconB_Command_ValveD_Position();
 
@@ -305,7 +305,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             {
                 // Any module that is not a subcon is reported as None with empty text, so it is
                 // left out of this add-in.
-                moduleType = TimeProgramConstant.EnumModule.None;
+                moduleType = TimeProgramConstant.EnumModule.Unknown;
                 moduleText = string.Empty;
             }
         }

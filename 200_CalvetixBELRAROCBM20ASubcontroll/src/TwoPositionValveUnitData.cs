@@ -36,7 +36,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         /// </summary>
         public TwoPositionValveUnitData()
         {
-            Model = CommonData.EnumTwoValveType.NONE;
+            Model = CommonData.EnumTwoValveType.None;
         }
 
         #endregion

@@ -51,7 +51,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 string errMesg = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.DoAutoPurge.ToString());
                 // A missing connection is reported as Ignored rather than ControlFailed, so the
                 // caller can tell "nothing was sent" apart from "the device refused".
-                result = RCResourceResult.Create(EResourceResult.Ignored, errMesg);
+                result = RCResourceResult.Create(EResourceResult.Unavailable, errMesg);
             }
             // 直接コマンドのとおりにCommonDataの関数を呼ぶ
             else if( _control.CbmConnection.KeyLock || _control.CbmConnection.AutoPurge.DoAutoPurge(true) == false)
@@ -61,7 +61,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 // The KeyLock test comes first and short-circuits, so DoAutoPurge is never called
                 // while the key lock is on; a locked device and a refused request both end here as
                 // ControlFailed.
-                result = RCResourceResult.Create(EResourceResult.ControlFailed, errMesg);
+                result = RCResourceResult.Create(EResourceResult.InvalidValue, errMesg);
             }
 
             // 結果返却
@@ -90,7 +90,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 string errMesg = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.CancelAutoPurge.ToString());
                 // Only the connection is checked here; request is dereferenced below without a
                 // null test, unlike DoSystemCheck.
-                result = RCResourceResult.Create(EResourceResult.Ignored, errMesg);
+                result = RCResourceResult.Create(EResourceResult.Unavailable, errMesg);
             }
             else
             {
@@ -121,7 +121,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             {
                 // Connectされていない
                 string errMesg = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.DoSystemCheck.ToString());
-                result = RCResourceResult.Create(EResourceResult.Ignored, errMesg);
+                result = RCResourceResult.Create(EResourceResult.Unavailable, errMesg);
             }
             // パラメータチェック
             else if (request == null)
@@ -130,7 +130,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 string errMesg = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.DoSystemCheck.ToString());
                 // A null request is reported as Ignored, with the "failed to execute" text,
                 // because nothing was sent to the device.
-                result = RCResourceResult.Create(EResourceResult.Ignored, errMesg);
+                result = RCResourceResult.Create(EResourceResult.Unavailable, errMesg);
             }
             // 直接コマンドのとおりにCommonDataの関数を呼ぶ
             else if(_control.CbmConnection.KeyLock || _control.CbmConnection.SystemCheck.DoSystemCheck(request.GetCheckMode(), request.GetReportType()) == false)
@@ -139,7 +139,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 string errMesg = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.DoSystemCheck.ToString());
                 // As in DoAutoPurge, KeyLock short-circuits so the check mode and report type are
                 // not even read from the request while locked.
-                result = RCResourceResult.Create(EResourceResult.ControlFailed, errMesg);
+                result = RCResourceResult.Create(EResourceResult.InvalidValue, errMesg);
             }
 
             // 結果返却
@@ -163,7 +163,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 // Connectされていない
                 string errMesg = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.CancelSystemCheck.ToString());
                 // Ignored here means CancelSystemCheck was not called at all.
-                result = RCResourceResult.Create(EResourceResult.Ignored, errMesg);
+                result = RCResourceResult.Create(EResourceResult.Unavailable, errMesg);
             }
             else
             {
@@ -190,7 +190,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             {
                 // Connectされていない
                 string errMesg = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.GetCBMName.ToString());
-                result = RCResourceResult.Create(EResourceResult.Ignored, errMesg);
+                result = RCResourceResult.Create(EResourceResult.Unavailable, errMesg);
             }
 
             // 結果取得
@@ -204,7 +204,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 string errMesg = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.GetCBMName.ToString());
                 // The names are still put into the response on failure, so CBMName and PDAName may
                 // be null in the returned XML.
-                result = RCResourceResult.Create(EResourceResult.ControlFailed, errMesg);
+                result = RCResourceResult.Create(EResourceResult.InvalidValue, errMesg);
             }
 
             // 返却用XMLデータ
@@ -287,7 +287,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 string errMesg = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.ClearError.ToString());
                 // Every private action returns a ResultData, and ExecuteAction wraps it with the
                 // command name; these methods never build the response string themselves.
-                var result = RCResourceResult.Create(EResourceResult.Ignored, errMesg);
+                var result = RCResourceResult.Create(EResourceResult.Unavailable, errMesg);
                 return ResponseStringCreator.CreateResultData(result);
             }
 
@@ -298,7 +298,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 string errMesg = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.ClearError.ToString());
                 // A false return from _control is reported as ControlFailed; no key lock test is
                 // made here, unlike DoAutoPurge and DoSystemCheck.
-                var result = RCResourceResult.Create(EResourceResult.ControlFailed, errMesg);
+                var result = RCResourceResult.Create(EResourceResult.InvalidValue, errMesg);
                 return ResponseStringCreator.CreateResultData(result);
             }
 
@@ -319,7 +319,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 string errMesg = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.ActOn.ToString());
                 // ActOn follows the same pattern as ClearError: Ignored when not connected,
                 // ControlFailed when the call returns false, otherwise OK.
-                var result = RCResourceResult.Create(EResourceResult.Ignored, errMesg);
+                var result = RCResourceResult.Create(EResourceResult.Unavailable, errMesg);
                 return ResponseStringCreator.CreateResultData(result);
             }
 
@@ -328,7 +328,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             {
                 // 送信失敗
                 string errMesg = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.ActOn.ToString());
-                var result = RCResourceResult.Create(EResourceResult.ControlFailed, errMesg);
+                var result = RCResourceResult.Create(EResourceResult.InvalidValue, errMesg);
                 return ResponseStringCreator.CreateResultData(result);
             }
 
@@ -347,7 +347,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             {
                 // Connectされていない
                 string errMesg = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.ActOff.ToString());
-                var result = RCResourceResult.Create(EResourceResult.Ignored, errMesg);
+                var result = RCResourceResult.Create(EResourceResult.Unavailable, errMesg);
                 return ResponseStringCreator.CreateResultData(result);
             }
 
@@ -356,7 +356,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             {
                 // 送信失敗
                 string errMesg = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.ActOff.ToString());
-                var result = RCResourceResult.Create(EResourceResult.ControlFailed, errMesg);
+                var result = RCResourceResult.Create(EResourceResult.InvalidValue, errMesg);
                 return ResponseStringCreator.CreateResultData(result);
             }
 
@@ -377,7 +377,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 string errMesg = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.LCStop.ToString());
                 // LCStop has no key lock test either, so a stop request is sent whenever a
                 // connection exists.
-                var result = RCResourceResult.Create(EResourceResult.Ignored, errMesg);
+                var result = RCResourceResult.Create(EResourceResult.Unavailable, errMesg);
                 return ResponseStringCreator.CreateResultData(result);
             }
 
@@ -386,7 +386,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             {
                 // 送信失敗
                 string errMesg = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.LCStop.ToString());
-                var result = RCResourceResult.Create(EResourceResult.ControlFailed, errMesg);
+                var result = RCResourceResult.Create(EResourceResult.InvalidValue, errMesg);
                 return ResponseStringCreator.CreateResultData(result);
             }
 
@@ -405,7 +405,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             {
                 // Connectされていない
                 string errMesg = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.OvenOn.ToString());
-                var result = RCResourceResult.Create(EResourceResult.Ignored, errMesg);
+                var result = RCResourceResult.Create(EResourceResult.Unavailable, errMesg);
                 return ResponseStringCreator.CreateResultData(result);
             }
 
@@ -414,7 +414,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             {
                 // 送信失敗
                 string errMesg = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.OvenOn.ToString());
-                var result = RCResourceResult.Create(EResourceResult.ControlFailed, errMesg);
+                var result = RCResourceResult.Create(EResourceResult.InvalidValue, errMesg);
                 return ResponseStringCreator.CreateResultData(result);
             }
 
@@ -433,7 +433,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             {
                 // Connectされていない
                 string errMesg = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.OvenOff.ToString());
-                var result = RCResourceResult.Create(EResourceResult.Ignored, errMesg);
+                var result = RCResourceResult.Create(EResourceResult.Unavailable, errMesg);
                 return ResponseStringCreator.CreateResultData(result);
             }
 
@@ -442,7 +442,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             {
                 // 送信失敗
                 string errMesg = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.OvenOff.ToString());
-                var result = RCResourceResult.Create(EResourceResult.ControlFailed, errMesg);
+                var result = RCResourceResult.Create(EResourceResult.InvalidValue, errMesg);
                 return ResponseStringCreator.CreateResultData(result);
             }
 
@@ -461,7 +461,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             {
                 // Connectされていない
                 string errMesg = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.PumpOn.ToString());
-                var result = RCResourceResult.Create(EResourceResult.Ignored, errMesg);
+                var result = RCResourceResult.Create(EResourceResult.Unavailable, errMesg);
                 return ResponseStringCreator.CreateResultData(result);
             }
 
@@ -470,7 +470,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             {
                 // 送信失敗
                 string errMesg = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.PumpOn.ToString());
-                var result = RCResourceResult.Create(EResourceResult.ControlFailed, errMesg);
+                var result = RCResourceResult.Create(EResourceResult.InvalidValue, errMesg);
                 return ResponseStringCreator.CreateResultData(result);
             }
 
@@ -489,7 +489,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             {
                 // Connectされていない
                 string errMesg = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.PumpOff.ToString());
-                var result = RCResourceResult.Create(EResourceResult.Ignored, errMesg);
+                var result = RCResourceResult.Create(EResourceResult.Unavailable, errMesg);
                 return ResponseStringCreator.CreateResultData(result);
             }
 
@@ -498,7 +498,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             {
                 // 送信失敗
                 string errMesg = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.PumpOff.ToString());
-                var result = RCResourceResult.Create(EResourceResult.ControlFailed, errMesg);
+                var result = RCResourceResult.Create(EResourceResult.InvalidValue, errMesg);
                 return ResponseStringCreator.CreateResultData(result);
             }
 
@@ -519,7 +519,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 string errMesg = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.Connect.ToString());
                 // Connect is refused as Ignored when CbmConnection is null, so it can only be
                 // issued while a connection object already exists.
-                var result = RCResourceResult.Create(EResourceResult.Ignored, errMesg);
+                var result = RCResourceResult.Create(EResourceResult.Unavailable, errMesg);
                 return ResponseStringCreator.CreateResultData(result);
             }
 
@@ -530,7 +530,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 string errMesg = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.Connect.ToString());
                 // Both outcomes of Connect are reported as failures: ControlFailed when the call
                 // returns false, Unavailable when it returns true.
-                var result = RCResourceResult.Create(EResourceResult.ControlFailed, errMesg);
+                var result = RCResourceResult.Create(EResourceResult.InvalidValue, errMesg);
                 return ResponseStringCreator.CreateResultData(result);
             }
 
@@ -549,7 +549,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             {
                 // Connectされていない
                 string errMesg = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.Disconnect.ToString());
-                var result = RCResourceResult.Create(EResourceResult.Ignored, errMesg);
+                var result = RCResourceResult.Create(EResourceResult.Unavailable, errMesg);
                 return ResponseStringCreator.CreateResultData(result);
             }
 
@@ -559,7 +559,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 // 送信失敗
                 string errMesg = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.Disconnect.ToString());
                 // Disconnect, like Connect, never reports OK; success ends in Unavailable below.
-                var result = RCResourceResult.Create(EResourceResult.ControlFailed, errMesg);
+                var result = RCResourceResult.Create(EResourceResult.InvalidValue, errMesg);
                 return ResponseStringCreator.CreateResultData(result);
             }
 

@@ -52,9 +52,9 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 							null);
 					}
 				case "RunState":
-					return RCPropertyDescription.CreateString(ID, "RunState", eKeyIdentificationAccessModeTypes.Read);
+					return RCPropertyDescription.CreateString(ID, "RunState", eKeyIdentificationAccessModeTypes.ReadOnly);
 				case "Status":
-					return RCPropertyDescription.CreateString(ID, "Status", eKeyIdentificationAccessModeTypes.Read);
+					return RCPropertyDescription.CreateString(ID, "Status", eKeyIdentificationAccessModeTypes.ReadOnly);
 				case "Method":
 					return RCPropertyDescription.CreateString(ID, "Method", eKeyIdentificationAccessModeTypes.ReadWrite);
 				case "Debug":
@@ -88,8 +88,8 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 					null));
 			}
 
-			descriptions.Add(RCPropertyDescription.CreateString("RunState", "RunState", eKeyIdentificationAccessModeTypes.Read));
-			descriptions.Add(RCPropertyDescription.CreateString("Status", "Status", eKeyIdentificationAccessModeTypes.Read));
+			descriptions.Add(RCPropertyDescription.CreateString("RunState", "RunState", eKeyIdentificationAccessModeTypes.ReadOnly));
+			descriptions.Add(RCPropertyDescription.CreateString("Status", "Status", eKeyIdentificationAccessModeTypes.ReadOnly));
 			descriptions.Add(RCPropertyDescription.CreateString("Method", "Method", eKeyIdentificationAccessModeTypes.ReadWrite));
 			descriptions.Add(RCPropertyDescription.CreateIntMinmax("Debug", "Debug", "", 1, 0, 65535, 0,
 				 eKeyIdentificationAccessModeTypes.ReadWrite));

@@ -129,7 +129,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             switch (_systemPumpMode)
             {
                 // 16P or 64P or REC
-                case CommonData.PumpMode.Double:
+                case CommonData.PumpMode.ISO:
                     this._warmUpFlowUI1.PumpOpeartionMode = WarmUpFlowUI.EnumPumpFlowType.Iso1_Flow;
                     this._warmUpFlowUI2.PumpOpeartionMode = WarmUpFlowUI.EnumPumpFlowType.Iso2_Flow;
                     this._warmUpFlowUI3.PumpOpeartionMode = WarmUpFlowUI.EnumPumpFlowType.Iso3_Flow;
@@ -142,7 +142,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                     this._warmUpFlowUI4.Visible = this._isInstalledPumpD;
                     break;
 
-                case CommonData.PumpMode.Mix2:
+                case CommonData.PumpMode.BGE:
                     this._warmUpFlowUI1.PumpOpeartionMode = WarmUpFlowUI.EnumPumpFlowType.BGE_Flow;
                     this._warmUpFlowUI2.PumpOpeartionMode = WarmUpFlowUI.EnumPumpFlowType.Iso1_Flow;
                     this._warmUpFlowUI3.PumpOpeartionMode = WarmUpFlowUI.EnumPumpFlowType.Iso2_Flow;
@@ -156,7 +156,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                     this._warmUpFlowUI4.Visible = false;
                     break;
 
-                case CommonData.PumpMode.Mix2_LowA:
+                case CommonData.PumpMode.TGE:
                     this._warmUpFlowUI1.PumpOpeartionMode = WarmUpFlowUI.EnumPumpFlowType.TGE_Flow;
                     this._warmUpFlowUI2.PumpOpeartionMode = WarmUpFlowUI.EnumPumpFlowType.Iso1_Flow;
                     this._warmUpFlowUI3.PumpOpeartionMode = WarmUpFlowUI.EnumPumpFlowType.Unknown;
@@ -169,7 +169,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                     this._warmUpFlowUI4.Visible = false;
                     break;
 
-                case CommonData.PumpMode.Mix3:
+                case CommonData.PumpMode.LPGE:
                     this._warmUpFlowUI1.PumpOpeartionMode = WarmUpFlowUI.EnumPumpFlowType.LPGE_Flow;
                     this._warmUpFlowUI2.PumpOpeartionMode = WarmUpFlowUI.EnumPumpFlowType.Iso1_Flow;
                     this._warmUpFlowUI3.PumpOpeartionMode = WarmUpFlowUI.EnumPumpFlowType.Iso2_Flow;
@@ -182,7 +182,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                     this._warmUpFlowUI4.Visible = this._isInstalledPumpD;
                     break;
 
-                case CommonData.PumpMode.Mix4_1:
+                case CommonData.PumpMode.BGEx2:
                     this._warmUpFlowUI1.PumpOpeartionMode = WarmUpFlowUI.EnumPumpFlowType.BGE_Flow;
                     this._warmUpFlowUI2.PumpOpeartionMode = WarmUpFlowUI.EnumPumpFlowType.BGEx2_Flow;
                     this._warmUpFlowUI3.PumpOpeartionMode = WarmUpFlowUI.EnumPumpFlowType.Unknown;
@@ -259,26 +259,26 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             // therefore be set before this call, or the decimal places land on the wrong slots.
             switch (this._systemPumpMode)
             {
-                case CommonData.PumpMode.Double:    // 16P or 64P or REC
-                case CommonData.PumpMode.Mix3:      // 33P(REC) or 33P
+                case CommonData.PumpMode.ISO:    // 16P or 64P or REC
+                case CommonData.PumpMode.LPGE:      // 33P(REC) or 33P
                     SetDecimalPoint(typeA, this._warmUpFlowUI1);
                     SetDecimalPoint(typeB, this._warmUpFlowUI2);
                     SetDecimalPoint(typeC, this._warmUpFlowUI3);
                     SetDecimalPoint(typeD, this._warmUpFlowUI4);
                     break;
 
-                case CommonData.PumpMode.Mix2:      // 17P or 11P or 66P
+                case CommonData.PumpMode.BGE:      // 17P or 11P or 66P
                     SetDecimalPoint(typeA, this._warmUpFlowUI1);
                     SetDecimalPoint(typeC, this._warmUpFlowUI2);
                     SetDecimalPoint(typeD, this._warmUpFlowUI3);
                     break;
 
-                case CommonData.PumpMode.Mix2_LowA: // 2ポンプタイプ
+                case CommonData.PumpMode.TGE: // 2ポンプタイプ
                     SetDecimalPoint(typeA, this._warmUpFlowUI1);
                     SetDecimalPoint(typeD, this._warmUpFlowUI2);
                     break;
 
-                case CommonData.PumpMode.Mix4_1:    // 44P 16P×2 or 44P 22P×2
+                case CommonData.PumpMode.BGEx2:    // 44P 16P×2 or 44P 22P×2
                                                     // 36P or 46P or 67P or 47P
                     SetDecimalPoint(typeA, this._warmUpFlowUI1);
                     SetDecimalPoint(typeC, this._warmUpFlowUI2);
@@ -295,11 +295,11 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             // set in the designer unless changed earlier.
             switch (type)
             {
-                case EnumPumpType.LPGE:
-                case EnumPumpType.BGS:
+                case EnumPumpType.LC30AD:
+                case EnumPumpType.LC20AT:
                     warmUpFlowUI.DecimalPoint = 4;
                     break;
-                case EnumPumpType.HPGE:
+                case EnumPumpType.LC20AD:
                     warmUpFlowUI.DecimalPoint = 3;
                     break;
                 default:
@@ -326,23 +326,23 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             // ends up showing FlowC and slot 3 FlowD, while slot 4 keeps FlowD but is hidden.
             switch (_systemPumpMode)
             {
-                case CommonData.PumpMode.Double:        // 16P or 64P or REC
-                case CommonData.PumpMode.Mix3:          // 33P(REC) or 33P
+                case CommonData.PumpMode.ISO:        // 16P or 64P or REC
+                case CommonData.PumpMode.LPGE:          // 33P(REC) or 33P
                     this._warmUpFlowUI2.Flow = data.FlowB;
                     this._warmUpFlowUI3.Flow = data.FlowC;
                     this._warmUpFlowUI4.Flow = data.FlowD;
                     break;
 
-                case CommonData.PumpMode.Mix2:          // 17P or 11P or 66P
+                case CommonData.PumpMode.BGE:          // 17P or 11P or 66P
                     this._warmUpFlowUI2.Flow = data.FlowC;
                     this._warmUpFlowUI3.Flow = data.FlowD;
                     break;
 
-                case CommonData.PumpMode.Mix2_LowA:     // 2ポンプタイプ
+                case CommonData.PumpMode.TGE:     // 2ポンプタイプ
                     this._warmUpFlowUI2.Flow = data.FlowD;
                     break;
 
-                case CommonData.PumpMode.Mix4_1:        // 44P 16P×2 or 44P 22P×2,36P or 46P or 67P or 47P
+                case CommonData.PumpMode.BGEx2:        // 44P 16P×2 or 44P 22P×2,36P or 46P or 67P or 47P
                     this._warmUpFlowUI2.Flow = data.FlowC;
                     break;
 
@@ -387,14 +387,14 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             // B, C and D according to the pump mode.
             switch (_systemPumpMode)
             {
-                case CommonData.PumpMode.Double:    // 16P or 64P or REC
-                case CommonData.PumpMode.Mix3:      // 33P(REC) or 33P
+                case CommonData.PumpMode.ISO:    // 16P or 64P or REC
+                case CommonData.PumpMode.LPGE:      // 33P(REC) or 33P
                     data.FlowB = this._warmUpFlowUI2.Flow;
                     data.FlowC = this._warmUpFlowUI3.Flow;
                     data.FlowD = this._warmUpFlowUI4.Flow;
                     break;
 
-                case CommonData.PumpMode.Mix2:      // 17P or 11P or 66P
+                case CommonData.PumpMode.BGE:      // 17P or 11P or 66P
                     // In Mix2 the first slot drives both A and B. For example, slot 1 = 0.5 and
                     // slot 2 = 0.3 give Flow = FlowB = 0.5, FlowC = 0.3 and FlowD taken from slot
                     // 3.
@@ -403,7 +403,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                     data.FlowD = this._warmUpFlowUI3.Flow;
                     break;
 
-                case CommonData.PumpMode.Mix2_LowA: // 2ポンプタイプ
+                case CommonData.PumpMode.TGE: // 2ポンプタイプ
                     // In Mix2_LowA only two slots exist. A, B and C all take the first slot's
                     // flow, and D takes the second.
                     data.FlowB = data.Flow;
@@ -411,7 +411,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                     data.FlowD = this._warmUpFlowUI2.Flow;
                     break;
 
-                case CommonData.PumpMode.Mix4_1:    // 44P 16P×2 or 44P 22P×2
+                case CommonData.PumpMode.BGEx2:    // 44P 16P×2 or 44P 22P×2
                                                     // 36P or 46P or 67P or 47P
                     data.FlowB = data.Flow;
                     data.FlowC = this._warmUpFlowUI2.Flow;

@@ -97,7 +97,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 // Only values from Kgf to bar are taken, and any other number leaves the unit
                 // unchanged. This range check depends on Kgf and bar being the lowest and highest
                 // members of EnumPressureUnitType.
-                if ((int)EnumPressureUnitType.Kgf <= value && value <= (int)EnumPressureUnitType.bar)
+                if ((int)EnumPressureUnitType.Unit_kgf <= value && value <= (int)EnumPressureUnitType.Unit_bar)
                 {
                     PressureUnitType = (EnumPressureUnitType)value;
                 }
@@ -230,7 +230,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             // A new object starts at the current VERSION, with an empty DeviceInfo and no device
             // configuration. ConnectionInfo stays null until it is assigned.
             this.Version = VERSION;
-            this.Type = EnumComponentID.SYSCON_111_112;
+            this.Type = EnumComponentID.SYSCON;
             this.InstalledDevice = new DeviceInfo();
             this.HasDeviceConfig = false;
         }
@@ -461,12 +461,12 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             int _currentValue = (int)currentValue;
             switch (unitType)
             {
-                case EnumPressureUnitType.Kgf:
-                case EnumPressureUnitType.psi:
-                case EnumPressureUnitType.bar:
+                case EnumPressureUnitType.Unit_kgf:
+                case EnumPressureUnitType.Unit_psi:
+                case EnumPressureUnitType.Unit_bar:
                     result = min <= _currentValue && _currentValue <= max;
                     break;
-                case EnumPressureUnitType.Mpa:
+                case EnumPressureUnitType.Unit_MPa:
                     // For Mpa the value keeps one decimal, so the bounds are compared with a
                     // tolerance of LC_Constant.DoubleEpsilon rather than exactly. A value that
                     // lies below min or above max by less than that tolerance still counts as in
@@ -499,16 +499,16 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 
             switch (unitType)
             {
-                case EnumPressureUnitType.Kgf:
+                case EnumPressureUnitType.Unit_kgf:
                     step = DECIMAL_POINT_PMAX_KGF;
                     break;
-                case EnumPressureUnitType.psi:
+                case EnumPressureUnitType.Unit_psi:
                     step = DECIMAL_POINT_PMAX_PSI;
                     break;
-                case EnumPressureUnitType.Mpa:
+                case EnumPressureUnitType.Unit_MPa:
                     step = DECIMAL_POINT_PMAX_MPA;
                     break;
-                case EnumPressureUnitType.bar:
+                case EnumPressureUnitType.Unit_bar:
                     step = DECIMAL_POINT_PMAX_BAR;
                     break;
                 default:

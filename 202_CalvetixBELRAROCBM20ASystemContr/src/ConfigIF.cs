@@ -144,11 +144,11 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 
 			// Pmax値(ユーザー設定値)
 			_configData.SystemPMaxValue = UnitConverter.ConvertPressureUnit(
-				lenv.SpMxml, EnumPressureUnitType.MPa, data.PressureUnit, true);
+				lenv.SpMxml, EnumPressureUnitType.Unit_MPa, data.PressureUnit, true);
 
 			// Pmaxオート値
 			_configData.SystemPMaxAutoValue = UnitConverter.ConvertPressureUnit(
-				lenv.SpMxsl, EnumPressureUnitType.MPa, data.PressureUnit, true);
+				lenv.SpMxsl, EnumPressureUnitType.Unit_MPa, data.PressureUnit, true);
  
 			// リモートリレー ---------------------
 
@@ -290,7 +290,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 				switch (unitID)
 				{
 					// ソルバントポンプ...
-					case UNITID.LCPUMP:
+					case UNITID.PUMP:
 						// Pumps beyond the fourth match no case and are ignored. Each slot's FCV
 						// type comes from its own option field.
 						switch (numberOfPump)
@@ -331,7 +331,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 						break;
 
 					// 検出器
-					case UNITID.UVDTYPE2:
+					case UNITID.UVD:
 						switch (numberOfDetecter)
 						{
 							case 0:
@@ -348,7 +348,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 								break;
 						}
 						break;
-					case UNITID.FLDTYPE2:
+					case UNITID.FLD:
 						switch (numberOfDetecter)
 						{
 							case 0:
@@ -367,7 +367,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 						break;
 
 					// カラムオーブン...
-					case UNITID.LCCOL:
+					case UNITID.CTO:
 						// Ovens beyond the fourth are ignored. Each slot reads both its left and
 						// right valve types.
 						switch (numberOfOven)
@@ -408,14 +408,14 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 						break;
 
 					// オートサンプラ...
-					case UNITID.SAMPLER:
+					case UNITID.SIL:
 						// A second sampler overwrites the first.
 						info.Sampler_Installed = true;
 						info.Sampler_Model = GetSamplerType(device.ID);
 						break;
 
 					// SUBCVP...
-					case UNITID.LCSUBC:
+					case UNITID.SUBC:
 						// Only two sub-controllers are recorded, and only slot A takes an FCV
 						// type.
 						switch (numberOfSubcontroller)
@@ -451,7 +451,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 			switch (id)
 			{
 				case DEVICEID_CBM20ALITE:
-					type = EnumSysconType.CBM20ALite;
+					type = EnumSysconType.CBM20Alite;
 					break;
 
 				case DEVICEID_CBM20A:
@@ -478,11 +478,11 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 					break;
 
 				case 28:
-					type = EnumPumpType.SIL30AC;
+					type = EnumPumpType.LC20AD;
 					break;
 
 				case 29:
-					type = EnumPumpType.SIL30ACMP;
+					type = EnumPumpType.LC20AT;
 					break;
 
 				default:
@@ -513,11 +513,11 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 					break;
 
 				case 154:
-					type = EnumSamplerType.DemoSampler10;
+					type = EnumSamplerType.SIL20A;
 					break;
 
 				case 155:
-					type = EnumSamplerType.DemoSampler10Mp;
+					type = EnumSamplerType.SIL20AC;
 					break;
 			}
 
@@ -531,8 +531,8 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 		/// <returns></returns>
 		private EnumOvenType GetOvenType(int id)
 		{
-			// Unlisted ids keep LC20AC.
-			EnumOvenType type = EnumOvenType.LC20AC;
+			// Unlisted ids keep Unknown.
+			EnumOvenType type = EnumOvenType.Unknown;
 
 			switch (id)
 			{
@@ -609,8 +609,8 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 		/// <returns></returns>
 		private EnumSubControllerType GetSubconType(int id)
 		{
-			// The id is not examined, so every sub-controller maps to SUBCVP.
-			return EnumSubControllerType.SUBCVP;
+			// The id is not examined, so every sub-controller maps to OptionBoxVp.
+			return EnumSubControllerType.OptionBoxVp;
 		}
 
 		/// <summary>
@@ -644,8 +644,8 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 		/// <returns></returns>
 		private EnumOvenValveType GetOvenValveType(int deviceID)
 		{
-			// Only the two listed valve ids are recognized. Anything else yields Unknown.
-			EnumOvenValveType type = EnumOvenValveType.Unknown;
+			// Only the two listed valve ids are recognized. Anything else yields None.
+			EnumOvenValveType type = EnumOvenValveType.None;
 			switch (deviceID)
 			{
 				// FCV-12AH

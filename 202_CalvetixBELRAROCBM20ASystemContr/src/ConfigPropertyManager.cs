@@ -18,7 +18,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 		/// </summary>
 		EnumSysconType _model = EnumSysconType.CBM20A;
 
-		private EnumPressureUnitType _pressureUnitType = EnumPressureUnitType.MPa;
+		private EnumPressureUnitType _pressureUnitType = EnumPressureUnitType.Unit_MPa;
 
 		/// <summary>
 		/// "_complexTypeDict" of "RCPropertyManager_Base" is not suit, if the units are dynamically changed
@@ -52,7 +52,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 					materialManager = ValDat.CBM20A_Config.ResourceManager;
 					break;
 
-				case EnumSysconType.CBM20ALite:
+				case EnumSysconType.CBM20Alite:
 					materialManager = ValDat.CBM20Alite_Config.ResourceManager;
 					break;
 

@@ -1,6 +1,5 @@
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
 using Calvetix.BELRARO.CBM20A.LCBase;
-using Calvetix.BELRARO.CBM20A.SystemController.Analysis;
 using Calvetix.BELRARO.CBM20A.SystemController.Report;
 using Calvetix.BELRARO.DataHelper;
 using System.Xml.Serialization;

@@ -1,6 +1,6 @@
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonUI;
-using RapidControlIF;
+using Calvetix.UniversalControl;
 using Calvetix.UniversalControl.GenericInterfaces;
 using Calvetix.BELRARO.DataHelper;
 

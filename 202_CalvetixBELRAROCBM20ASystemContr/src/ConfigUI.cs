@@ -250,7 +250,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// <summary>
         /// DirtyEvent Handlerです。
         /// </summary>
-        public event DirtyEventHandler DirtyEvent;
+        public event Calvetix.UniversalControl.Types.DirtyEventHandler DirtyEvent;
         #endregion
 
         #region メソッド
@@ -323,7 +323,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             SetComboRelays();
 
             // Model F006 hides the turn-off-relays-on-error option. Every other model shows it.
-            if (!(_data.Model == EnumSysconType.F006))
+            if (!(_data.Model == EnumSysconType.CBM20Alite))
             {
                 _ultraCheckTurnOffRelaysOnError.Visible = true;
             }
@@ -423,7 +423,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             int heightGroupRelays;
             switch (_data.Model)
             {
-                case EnumSysconType.F015:
+                case EnumSysconType.CBM20A:
                     _ultraComboRelaysEvent3.Visible = true;  // F015
                     _ultraComboRelaysEvent4.Visible = true;  // F015
                     // F015 shows all four relays, so the group panel extends to the bottom of
@@ -431,7 +431,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                     heightGroupRelays = _ultraComboRelaysEvent4.Top + _ultraComboRelaysEvent4.Height + 9;
                     break;
 
-                case EnumSysconType.F006:
+                case EnumSysconType.CBM20Alite:
                     _ultraComboRelaysEvent3.Visible = false; // F006
                     _ultraComboRelaysEvent4.Visible = false; // F006
                     // F006 shows two relays, so the group panel ends 9 pixels below relay 2.
@@ -626,7 +626,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             int convPressureInt = 0;
             switch (currentUnit)
             {
-                case EnumPressureUnitType.MegaPascal:
+                case EnumPressureUnitType.Unit_MPa:
                     // The mask is cleared while NumericType changes, then set again. For MPa the
                     // mask "nnn.n" allows up to three integer digits and one decimal, for example
                     // 40.0.
@@ -643,15 +643,15 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                     _ultraNumericPMax.MaskInput = "nnn.n";
                     break;
 
-                case EnumPressureUnitType.KiloPascal:
-                case EnumPressureUnitType.kgPerSquareCentimeter:
-                case EnumPressureUnitType.psi:
+                case EnumPressureUnitType.Unit_bar:
+                case EnumPressureUnitType.Unit_kgf:
+                case EnumPressureUnitType.Unit_psi:
                     _ultraNumericPMax.MaskInput = string.Empty;
-                    // kPa, kgf/cm2 and psi are entered as whole numbers, with no mask.
+                    // bar, kgf/cm2 and psi are entered as whole numbers, with no mask.
                     _ultraNumericPMax.NumericType = NumericType.Integer;
 
                     // The value is written only when rounding to an integer succeeds.
-                    if (CalvetixNumericEditor.MathRound(convPressure, ref convPressureInt))
+                    if (CalvetixNumericEditor.MathRound(convPressure, out convPressureInt))
                     {
                         _ultraNumericPMax.Value = convPressureInt;
                     }
@@ -779,7 +779,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 return base.ShowHelp(this);
             }
 
-            return UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.F014_ConfigF);
+            return UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.RC_Config_Modules_SystemController);
 
         }
         #endregion

@@ -20,6 +20,8 @@ using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
 using Calvetix.BELRARO.CBM20A.CbmNet;
 using Calvetix.BELRARO.CBM20A.SystemController.Resources;
+using LCPAR = Calvetix.LCDriver.CbmNet.LCPAR;
+using LPRG = Calvetix.LCDriver.CbmNet.LPRG;
 
 namespace Calvetix.BELRARO.CBM20A.SystemController
 {
@@ -325,12 +327,12 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             ControlRequest request = serializer.Deserialize(reader) as ControlRequest;
 
             // 1. GetProperty and SetProperty
-            if (request.Command == EnumCommonActionCommand.GetValue.ToString())
+            if (request.Command == EnumCommonActionCommand.GetProperty.ToString())
             {
                 //GetProperty
                 return _resourceRequestHandler.GetPropertyAction(request.Data);
             }
-            else if (request.Command == EnumCommonActionCommand.SetValue.ToString())
+            else if (request.Command == EnumCommonActionCommand.SetProperty.ToString())
             {
                 //SetProperty
                 return _resourceRequestHandler.SetPropertyAction(request.Data);
@@ -438,10 +440,10 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         {
             // The module is registered before the connection is stored. A negative number throws,
             // which leaves _cbm null so that Initialized stays false.
-            _cnfNo = cbm.ConnectModule(EnumComponentID.LC, 0, new string[] { _configData.UnitID });
+            _cnfNo = cbm.ConnectModule(EnumComponentID.SYSCON, 0, new string[] { _configData.UnitID });
             if (_cnfNo < 0)
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.UnhandledException, MessageString.IllegalConfig, true);
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, MessageString.IllegalConfig, true);
             }
             _cbm = cbm;
             // Handlers are added on every call, so calling SetCbm twice on one connection would
@@ -518,7 +520,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             // takes the device offline.
             string msg = MessageString.NoConnect;
             string enMsg = MessageString.ResourceManager.GetString("NoConnect", CultureInfo.InvariantCulture);
-            NotifyControlError(ELogErrorCodes.UnableToOpenChromatographyDataFile, msg, enMsg);
+            NotifyControlError(ELogErrorCodes.eLogAndAbortSequence, msg, enMsg);
             OfflineDevice();
 
         }
@@ -536,164 +538,164 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                     _statusData.ErrorDetail = CreateErrorDetail(error);
                     break;
                 case 2:
-                    errorType = ELogErrorCodes.DeviceControlCommandFailed;
+                    errorType = ELogErrorCodes.eLogDataAuditTrailEntry;
                     message = MessageString.InstIsLocal;
                     enMsg = MessageString.ResourceManager.GetString("InstIsLocal", CultureInfo.InvariantCulture);
                     break;
                 case 1:
-                    errorType = ELogErrorCodes.DeviceControlCommandFailed;
+                    errorType = ELogErrorCodes.eLogDataAuditTrailEntry;
                     message = MessageString.InstIsRemote;
                     enMsg = MessageString.ResourceManager.GetString("InstIsRemote", CultureInfo.InvariantCulture);
                     break;
                 case 3:
-                    errorType = ELogErrorCodes.UnableToOpenChromatographyDataFile;
+                    errorType = ELogErrorCodes.eLogAndAbortSequence;
                     message = MessageString.OptLinkError;
                     enMsg = MessageString.ResourceManager.GetString("OptLinkError", CultureInfo.InvariantCulture);
                     break;
                 case 4:
-                    errorType = ELogErrorCodes.UnableToOpenChromatographyDataFile;
+                    errorType = ELogErrorCodes.eLogAndAbortSequence;
                     message = MessageString.UnconfiguredUnit;
                     enMsg = MessageString.ResourceManager.GetString("UnconfiguredUnit", CultureInfo.InvariantCulture);
                     break;
                 case 9:
-                    errorType = ELogErrorCodes.UnableToOpenChromatographyDataFile;
+                    errorType = ELogErrorCodes.eLogAndAbortSequence;
                     message = MessageString.UnconfiguredUnit_PDA;
                     enMsg = MessageString.ResourceManager.GetString("UnconfiguredUnit_PDA", CultureInfo.InvariantCulture);
                     break;
                 case 5:
-                    errorType = ELogErrorCodes.UnableToOpenChromatographyDataFile;
+                    errorType = ELogErrorCodes.eLogAndAbortSequence;
                     message = MessageString.UnitNotPresent;
                     enMsg = MessageString.ResourceManager.GetString("UnitNotPresent", CultureInfo.InvariantCulture);
                     break;
                 case 10:
-                    errorType = ELogErrorCodes.UnableToOpenChromatographyDataFile;
+                    errorType = ELogErrorCodes.eLogAndAbortSequence;
                     message = MessageString.UnitNotPresent_PDA;
                     enMsg = MessageString.ResourceManager.GetString("UnitNotPresent_PDA", CultureInfo.InvariantCulture);
                     break;
                 case 6:
-                    errorType = ELogErrorCodes.SimulatedDeviceCriticalEventOccurred;
+                    errorType = ELogErrorCodes.eLogAndAbortCurrentRunOnly;
                     message = MessageString.ProgramOverStopTime;
                     enMsg = MessageString.ResourceManager.GetString("ProgramOverStopTime", CultureInfo.InvariantCulture);
                     break;
                 case 7:
-                    errorType = ELogErrorCodes.SimulatedDeviceCriticalEventOccurred;
+                    errorType = ELogErrorCodes.eLogAndAbortCurrentRunOnly;
                     message = MessageString.MonitorTraceDataPurged;
                     enMsg = MessageString.ResourceManager.GetString("MonitorTraceDataPurged", CultureInfo.InvariantCulture);
                     break;
                 case 8:
-                    errorType = ELogErrorCodes.UnableToOpenChromatographyDataFile;
+                    errorType = ELogErrorCodes.eLogAndAbortSequence;
                     message = MessageString.SIL_RackMismatch;
                     enMsg = MessageString.ResourceManager.GetString("SIL_RackMismatch", CultureInfo.InvariantCulture);
                     break;
                 // Negative codes are progress notices for the system check and auto purge rather
                 // than faults, so they are all logged as DeviceControlCommandCompleted.
                 case -1:
-                    errorType = ELogErrorCodes.DeviceControlCommandCompleted;
+                    errorType = ELogErrorCodes.eLogInformationMessage;
                     message = MessageString.SYSTEMCHECK_Started;
                     enMsg = MessageString.ResourceManager.GetString("SYSTEMCHECK_Started", CultureInfo.InvariantCulture);
                     break;
                 case -2:
-                    errorType = ELogErrorCodes.DeviceControlCommandCompleted;
+                    errorType = ELogErrorCodes.eLogInformationMessage;
                     message = MessageString.SYSTEMCHECK_AbortError;
                     enMsg = MessageString.ResourceManager.GetString("SYSTEMCHECK_AbortError", CultureInfo.InvariantCulture);
                     break;
                 case -3:
-                    errorType = ELogErrorCodes.DeviceControlCommandCompleted;
+                    errorType = ELogErrorCodes.eLogInformationMessage;
                     message = MessageString.SYSTEMCHECK_Finished;
                     enMsg = MessageString.ResourceManager.GetString("SYSTEMCHECK_Finished", CultureInfo.InvariantCulture);
                     break;
                 case -4:
-                    errorType = ELogErrorCodes.DeviceControlCommandCompleted;
+                    errorType = ELogErrorCodes.eLogInformationMessage;
                     message = MessageString.SYSTEMCHECK_Stopped;
                     enMsg = MessageString.ResourceManager.GetString("SYSTEMCHECK_Stopped", CultureInfo.InvariantCulture);
                     break;
                 case -5:
-                    errorType = ELogErrorCodes.DeviceControlCommandCompleted;
+                    errorType = ELogErrorCodes.eLogInformationMessage;
                     message = MessageString.AUTOPURGE_Started;
                     enMsg = MessageString.ResourceManager.GetString("AUTOPURGE_Started", CultureInfo.InvariantCulture);
                     break;
                 case -6:
-                    errorType = ELogErrorCodes.DeviceControlCommandCompleted;
+                    errorType = ELogErrorCodes.eLogInformationMessage;
                     message = MessageString.AUTOPURGE_AbortError;
                     enMsg = MessageString.ResourceManager.GetString("AUTOPURGE_AbortError", CultureInfo.InvariantCulture);
                     break;
                 case -7:
-                    errorType = ELogErrorCodes.DeviceControlCommandCompleted;
+                    errorType = ELogErrorCodes.eLogInformationMessage;
                     message = MessageString.AUTOPURGE_Finished;
                     enMsg = MessageString.ResourceManager.GetString("AUTOPURGE_Finished", CultureInfo.InvariantCulture);
                     break;
                 case -8:
-                    errorType = ELogErrorCodes.DeviceControlCommandCompleted;
+                    errorType = ELogErrorCodes.eLogInformationMessage;
                     message = MessageString.AUTOPURGE_CanceledAll;
                     enMsg = MessageString.ResourceManager.GetString("AUTOPURGE_CanceledAll", CultureInfo.InvariantCulture);
                     break;
                 case -9:
-                    errorType = ELogErrorCodes.DeviceControlCommandCompleted;
+                    errorType = ELogErrorCodes.eLogInformationMessage;
                     message = MessageString.AUTOPURGE_Canceled1st;
                     enMsg = MessageString.ResourceManager.GetString("AUTOPURGE_Canceled1st", CultureInfo.InvariantCulture);
                     break;
                 case -10:
-                    errorType = ELogErrorCodes.DeviceControlCommandCompleted;
+                    errorType = ELogErrorCodes.eLogInformationMessage;
                     message = MessageString.AUTOPURGE_Canceled2nd;
                     enMsg = MessageString.ResourceManager.GetString("AUTOPURGE_Canceled2nd", CultureInfo.InvariantCulture);
                     break;
                 case -11:
-                    errorType = ELogErrorCodes.DeviceControlCommandCompleted;
+                    errorType = ELogErrorCodes.eLogInformationMessage;
                     message = MessageString.AUTOPURGE_Canceled3rd;
                     enMsg = MessageString.ResourceManager.GetString("AUTOPURGE_Canceled3rd", CultureInfo.InvariantCulture);
                     break;
                 case -12:
-                    errorType = ELogErrorCodes.DeviceControlCommandCompleted;
+                    errorType = ELogErrorCodes.eLogInformationMessage;
                     message = MessageString.AUTOPURGE_Canceled4th;
                     enMsg = MessageString.ResourceManager.GetString("AUTOPURGE_Canceled4th", CultureInfo.InvariantCulture);
                     break;
                 case -13:
-                    errorType = ELogErrorCodes.DeviceControlCommandCompleted;
+                    errorType = ELogErrorCodes.eLogInformationMessage;
                     message = MessageString.AUTOPURGE_CanceledSampler;
                     enMsg = MessageString.ResourceManager.GetString("AUTOPURGE_CanceledSampler", CultureInfo.InvariantCulture);
                     break;
                 case -14:
-                    errorType = ELogErrorCodes.DeviceControlCommandCompleted;
+                    errorType = ELogErrorCodes.eLogInformationMessage;
                     message = MessageString.AUTOPURGE_SkippedML;
                     enMsg = MessageString.ResourceManager.GetString("AUTOPURGE_SkippedML", CultureInfo.InvariantCulture);
                     break;
                 case -15:
-                    errorType = ELogErrorCodes.DeviceControlCommandCompleted;
+                    errorType = ELogErrorCodes.eLogInformationMessage;
                     message = MessageString.AUTOPURGE_SkippedPort1R0;
                     enMsg = MessageString.ResourceManager.GetString("AUTOPURGE_SkippedPort1R0", CultureInfo.InvariantCulture);
                     break;
                 case -16:
-                    errorType = ELogErrorCodes.DeviceControlCommandCompleted;
+                    errorType = ELogErrorCodes.eLogInformationMessage;
                     message = MessageString.AUTOPURGE_SkippedPort1R1;
                     enMsg = MessageString.ResourceManager.GetString("AUTOPURGE_SkippedPort1R1", CultureInfo.InvariantCulture);
                     break;
                 case -17:
-                    errorType = ELogErrorCodes.DeviceControlCommandCompleted;
+                    errorType = ELogErrorCodes.eLogInformationMessage;
                     message = MessageString.AUTOPURGE_SkippedPort1R2;
                     enMsg = MessageString.ResourceManager.GetString("AUTOPURGE_SkippedPort1R2", CultureInfo.InvariantCulture);
                     break;
                 case -18:
-                    errorType = ELogErrorCodes.DeviceControlCommandCompleted;
+                    errorType = ELogErrorCodes.eLogInformationMessage;
                     message = MessageString.AUTOPURGE_SkippedPort2R1;
                     enMsg = MessageString.ResourceManager.GetString("AUTOPURGE_SkippedPort2R1", CultureInfo.InvariantCulture);
                     break;
                 case -19:
-                    errorType = ELogErrorCodes.DeviceControlCommandCompleted;
+                    errorType = ELogErrorCodes.eLogInformationMessage;
                     message = MessageString.AUTOPURGE_SkippedPort2R2;
                     enMsg = MessageString.ResourceManager.GetString("AUTOPURGE_SkippedPort2R2", CultureInfo.InvariantCulture);
                     break;
                 case -20:
-                    errorType = ELogErrorCodes.DeviceControlCommandCompleted;
+                    errorType = ELogErrorCodes.eLogInformationMessage;
                     message = MessageString.AUTOPURGE_SkippedPort3R0;
                     enMsg = MessageString.ResourceManager.GetString("AUTOPURGE_SkippedPort3R0", CultureInfo.InvariantCulture);
                     break;
                 case -21:
-                    errorType = ELogErrorCodes.DeviceControlCommandCompleted;
+                    errorType = ELogErrorCodes.eLogInformationMessage;
                     message = MessageString.AUTOPURGE_CanceledInitConc;
                     enMsg = MessageString.ResourceManager.GetString("AUTOPURGE_CanceledInitConc", CultureInfo.InvariantCulture);
                     break;
                 case -22:
-                    errorType = ELogErrorCodes.DeviceControlCommandCompleted;
+                    errorType = ELogErrorCodes.eLogInformationMessage;
                     message = MessageString.AUTOPURGE_CanceledWarmUp;
                     enMsg = MessageString.ResourceManager.GetString("AUTOPURGE_CanceledWarmUp", CultureInfo.InvariantCulture);
                     break;
@@ -706,16 +708,16 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             // After the primary report, a second report is sent: a non-failure code also raises
             // DeviceControlCommandFailed, but only while the system is ready for run. A failure
             // code (local or remote, codes 1 and 2) is followed by DeviceControlCommandCompleted.
-            if (errorType != ELogErrorCodes.DeviceControlCommandFailed)
+            if (errorType != ELogErrorCodes.eLogDataAuditTrailEntry)
             {
                 if (_statusData.SystemIsReadyForRun)
                 {
-                    NotifyControlError(ELogErrorCodes.DeviceControlCommandFailed, message, enMsg);
+                    NotifyControlError(ELogErrorCodes.eLogDataAuditTrailEntry, message, enMsg);
                 }
             }
             else
             {
-                NotifyControlError(ELogErrorCodes.DeviceControlCommandCompleted, message, enMsg);
+                NotifyControlError(ELogErrorCodes.eLogInformationMessage, message, enMsg);
             }
         }
 
@@ -727,13 +729,13 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             try
             {
                 ErrorDetailData.ErrorModuleType errorUnit = ErrorDetailData.ErrorModuleType.Unknown;
-                EnumModulePort port = EnumModulePort.Port0;
+                EnumModulePort port = EnumModulePort.A;
                 GetErrorUnit(error, out errorUnit, out port);
 
                 detail.ModuleType = errorUnit;
                 detail.Port = port;
                 detail.ErrorCode = (int)error.Code;
-                detail.ErrorModuleID = (int)error.ID;
+                detail.ErrorModuleID = (byte)error.ID;
             }
             catch (ArgumentException)
             {
@@ -745,7 +747,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         private static void GetErrorUnit(LERR error, out ErrorDetailData.ErrorModuleType errorUnit, out EnumModulePort port)
         {
             errorUnit = ErrorDetailData.ErrorModuleType.Unknown;
-            port = EnumModulePort.Port0;
+            port = EnumModulePort.A;
             // A port value outside EnumModulePort leaves port at Port0, so the unit lookups below
             // then pick the first pump, the main oven or the UV detector.
             if (Enum.IsDefined(typeof(EnumModulePort), (int)error.Port))
@@ -763,7 +765,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                     errorUnit = GetPumpUnit(port);
                     break;
                 case -1:
-                    errorUnit = ErrorDetailData.ErrorModuleType.Resolved;
+                    errorUnit = ErrorDetailData.ErrorModuleType.NoError;
                     break;
                 case 51:
                 case 52:
@@ -772,17 +774,17 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                     errorUnit = GetDetectorUnit(port);
                     break;
                 case 67:
-                    errorUnit = ErrorDetailData.ErrorModuleType.Valve;
+                    errorUnit = ErrorDetailData.ErrorModuleType.SubControllerA;
                     break;
                 case 112:
                 case 113:
-                    errorUnit = ErrorDetailData.ErrorModuleType.Sampler;
+                    errorUnit = ErrorDetailData.ErrorModuleType.Autosampler;
                     break;
                 case 128:
                 case 129:
                 case 154:
                 case 155:
-                    errorUnit = ErrorDetailData.ErrorModuleType.Switch;
+                    errorUnit = ErrorDetailData.ErrorModuleType.SubControllerA;
                     break;
                 case 181:
                 case 182:
@@ -791,10 +793,10 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                     errorUnit = GetOvenUnit(port);
                     break;
                 case 193:
-                    errorUnit = ErrorDetailData.ErrorModuleType.Manager;
+                    errorUnit = ErrorDetailData.ErrorModuleType.Autosampler;
                     break;
                 case 449:
-                    errorUnit = ErrorDetailData.ErrorModuleType.Controller;
+                    errorUnit = ErrorDetailData.ErrorModuleType.SystemController;
                     break;
                 default:
                     //not error unit
@@ -808,16 +810,16 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             ErrorDetailData.ErrorModuleType errorUnit = ErrorDetailData.ErrorModuleType.Unknown;
             switch (port)
             {
-                case EnumModulePort.Port0:
+                case EnumModulePort.A:
                     errorUnit = ErrorDetailData.ErrorModuleType.PumpA;
                     break;
-                case EnumModulePort.Port1:
+                case EnumModulePort.B:
                     errorUnit = ErrorDetailData.ErrorModuleType.PumpB;
                     break;
-                case EnumModulePort.Port2:
+                case EnumModulePort.C:
                     errorUnit = ErrorDetailData.ErrorModuleType.PumpC;
                     break;
-                case EnumModulePort.Port3:
+                case EnumModulePort.D:
                     errorUnit = ErrorDetailData.ErrorModuleType.PumpD;
                     break;
                 // Ports beyond Port3 cannot occur after GetErrorUnit's check, but any other value
@@ -834,17 +836,17 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             ErrorDetailData.ErrorModuleType errorUnit = ErrorDetailData.ErrorModuleType.Unknown;
             switch (port)
             {
-                case EnumModulePort.Port0:
+                case EnumModulePort.A:
                     errorUnit = ErrorDetailData.ErrorModuleType.Oven;
                     break;
-                case EnumModulePort.Port1:
-                    errorUnit = ErrorDetailData.ErrorModuleType.SubOven1;
+                case EnumModulePort.B:
+                    errorUnit = ErrorDetailData.ErrorModuleType.OvenB;
                     break;
-                case EnumModulePort.Port2:
-                    errorUnit = ErrorDetailData.ErrorModuleType.SubOven2;
+                case EnumModulePort.C:
+                    errorUnit = ErrorDetailData.ErrorModuleType.OvenC;
                     break;
-                case EnumModulePort.Port3:
-                    errorUnit = ErrorDetailData.ErrorModuleType.SubOven3;
+                case EnumModulePort.D:
+                    errorUnit = ErrorDetailData.ErrorModuleType.OvenD;
                     break;
                 default:
                     errorUnit = ErrorDetailData.ErrorModuleType.Oven;
@@ -858,14 +860,14 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             ErrorDetailData.ErrorModuleType errorUnit = ErrorDetailData.ErrorModuleType.Unknown;
             switch (port)
             {
-                case EnumModulePort.Port0:
-                    errorUnit = ErrorDetailData.ErrorModuleType.UvDetector;
+                case EnumModulePort.A:
+                    errorUnit = ErrorDetailData.ErrorModuleType.DetectorA;
                     break;
-                case EnumModulePort.Port1:
-                    errorUnit = ErrorDetailData.ErrorModuleType.ExternalDetector;
+                case EnumModulePort.B:
+                    errorUnit = ErrorDetailData.ErrorModuleType.DetectorB;
                     break;
                 default:
-                    errorUnit = ErrorDetailData.ErrorModuleType.UvDetector;
+                    errorUnit = ErrorDetailData.ErrorModuleType.DetectorA;
                     break;
             }
             return errorUnit;
@@ -873,7 +875,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 
         private void OnCbmKeyOperation(LCEvent keyOp)
         {
-            ELogErrorCodes errorType = ELogErrorCodes.DeviceControlCommandFailed;
+            ELogErrorCodes errorType = ELogErrorCodes.eLogDataAuditTrailEntry;
             string baseMsg = MessageString.KeyOperation;
             string enBaseMsg = MessageString.ResourceManager.GetString("KeyOperation", CultureInfo.InvariantCulture);
             string detailMsg;
@@ -889,12 +891,12 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         private bool GetLogError(LERR error, out ELogErrorCodes errorCode, out string errorMessage, out string ENerrorMessage)
         {
             ErrorDetailData.ErrorModuleType errorUnit = ErrorDetailData.ErrorModuleType.Unknown;
-            EnumModulePort port = EnumModulePort.Port0;
+            EnumModulePort port = EnumModulePort.A;
             GetErrorUnit(error, out errorUnit, out port);
 
             ushort errorCodeF = error.Code;
 
-            errorCode = ELogErrorCodes.EverythingOk;
+            errorCode = ELogErrorCodes.eLogDataAuditTrailEntry;
             errorMessage = String.Empty;
             ENerrorMessage = String.Empty;
             // Code 145 bypasses the error-type table and is always reported as self-resolvable.
@@ -902,7 +904,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             // EverythingOk.
             if (errorCodeF == 145)
             {
-                errorCode = ELogErrorCodes.DeviceSelfResolvableErrorOccurred;
+                errorCode = ELogErrorCodes.eLogWarningMessage;
                 errorMessage = MessageString.SIL_NoVial;
                 ENerrorMessage = MessageString.ResourceManager.GetString("SIL_NoVial", CultureInfo.InvariantCulture);
             }
@@ -912,13 +914,13 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 {
                     case 1:
                     case 2:
-                        errorCode = ELogErrorCodes.UnableToOpenChromatographyDataFile;
+                        errorCode = ELogErrorCodes.eLogAndAbortSequence;
                         break;
                     case 0:
-                        errorCode = ELogErrorCodes.SimulatedDeviceCriticalEventOccurred;
+                        errorCode = ELogErrorCodes.eLogAndAbortCurrentRunOnly;
                         break;
                 }
-                CbmError.GetErrorMessage(errorCodeF, errorUnit, ref errorMessage, ref ENerrorMessage);
+                CbmError.GetErrorMessage(errorCodeF, errorUnit, out errorMessage, out ENerrorMessage);
             }
 
             // Always returns true; the outcome is carried in the out parameters.
@@ -935,8 +937,8 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             }
 
             // ステータス
-            DeviceConnectionState = EDeviceConnectionStates.Communicating;
-            DeviceReadyState = _cbm.IsReady ? EDeviceReadyStates.ReadyForControlCommands : EDeviceReadyStates.AcceptingSampleInCommands;
+            DeviceConnectionState = EDeviceConnectionStates.eOnline;
+            DeviceReadyState = _cbm.IsReady ? EDeviceReadyStates.eReady : EDeviceReadyStates.eReady;
             // The status word is read on every monitor update, so the error and run states below
             // always reflect the latest frame.
             UInt32 status1 = _cbm.Mon.GetUI4(IDX_MON_STATUS1);
@@ -944,8 +946,8 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             // Bit 0x40 of the status word marks the error state and bit 0x04 the running state;
             // the two bits are tested independently. For example, 0x44 gives InError and
             // RunningAcquisition.
-            DeviceErrorState = ((status1 & 0x40u) != 0) ? EDeviceErrorStates.InError : EDeviceErrorStates.NotInError;
-            EDeviceRunStates runState = ((status1 & 0x04u) != 0) ? EDeviceRunStates.RunningAcquisition : EDeviceRunStates.TurnedOn;
+            DeviceErrorState = ((status1 & 0x40u) != 0) ? EDeviceErrorStates.eError : EDeviceErrorStates.eNoError;
+            EDeviceRunStates runState = ((status1 & 0x04u) != 0) ? EDeviceRunStates.eRRun : EDeviceRunStates.eRIdle;
             DeviceRunState = runState;
 
             this._statusParams.UpdateValues(this._statusData, this._cbm);
@@ -1069,7 +1071,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             env.SpMxfl = (byte)_configData.SystemPMaxMode;
             // The maximum pressure limit is always sent in MPa, whatever pressure unit is
             // configured.
-            env.SpMxml = (float)UnitConverter.ConvertPressureUnit(_configData.SystemPMaxValue, _configData.PressureUnitType, EnumPressureUnitType.MPa, true);
+            env.SpMxml = (float)UnitConverter.ConvertPressureUnit(_configData.SystemPMaxValue, _configData.PressureUnitType, EnumPressureUnitType.Unit_MPa, true);
             _cbm.SetEnvPar(env);
         }
         #endregion

@@ -32,19 +32,19 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 case "ClearError":
                     return RCPropertyDescription.CreateCommand(ID, "ClearError");
                 case "Act":
-                    return RCPropertyDescription.CreateBool(ID, "Act");
+                    return RCPropertyDescription.CreateBool(ID, "Act", false, eKeyIdentificationAccessModeTypes.ReadOnly);
                 case "ActOn":
                     return RCPropertyDescription.CreateCommand(ID, "ActOn");
                 case "ActOff":
                     return RCPropertyDescription.CreateCommand(ID, "ActOff");
                 case "Pump":
-                    return RCPropertyDescription.CreateBool(ID, "Pump");
+                    return RCPropertyDescription.CreateBool(ID, "Pump", false, eKeyIdentificationAccessModeTypes.ReadOnly);
                 case "PumpOn":
                     return RCPropertyDescription.CreateCommand(ID, "PumpOn");
                 case "PumpOff":
                     return RCPropertyDescription.CreateCommand(ID, "PumpOff");
                 case "Oven":
-                    return RCPropertyDescription.CreateBool(ID, "Oven");
+                    return RCPropertyDescription.CreateBool(ID, "Oven", false, eKeyIdentificationAccessModeTypes.ReadOnly);
                 case "OvenOn":
                     return RCPropertyDescription.CreateCommand(ID, "OvenOn");
                 case "OvenOff":
@@ -66,13 +66,13 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             var list = new List<IUCKeyIdentification>() 
             { 
                 RCPropertyDescription.CreateCommand("ClearError", "ClearError"),
-                RCPropertyDescription.CreateBool("Act", "Act"),
+                RCPropertyDescription.CreateBool("Act", "Act", false, eKeyIdentificationAccessModeTypes.ReadOnly),
                 RCPropertyDescription.CreateCommand("ActOn", "ActOn"),
                 RCPropertyDescription.CreateCommand("ActOff", "ActOff"),
-                RCPropertyDescription.CreateBool("Pump", "Pump"),
+                RCPropertyDescription.CreateBool("Pump", "Pump", false, eKeyIdentificationAccessModeTypes.ReadOnly),
                 RCPropertyDescription.CreateCommand("PumpOn", "PumpOn"),
                 RCPropertyDescription.CreateCommand("PumpOff", "PumpOff"),
-                RCPropertyDescription.CreateBool("Oven", "Oven"),
+                RCPropertyDescription.CreateBool("Oven", "Oven", false, eKeyIdentificationAccessModeTypes.ReadOnly),
                 RCPropertyDescription.CreateCommand("OvenOn", "OvenOn"),
                 RCPropertyDescription.CreateCommand("OvenOff", "OvenOff"),
             };

@@ -25,7 +25,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         }
 
         /// <summary>被制御器種別</summary>
-        private EnumSysconType _model = EnumSysconType.LC20_RH;
+        private EnumSysconType _model = EnumSysconType.CBM20A;
         /// <summary>
         /// LC20_RC disables power-on and channels 3 and 4 and unchecks power-on; LC20_RH enables
         /// them again. Any other model leaves enabled state as it was.
@@ -39,14 +39,14 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 
                 switch (this._model)
                 {
-                    case EnumSysconType.LC20_RH:
+                    case EnumSysconType.CBM20A:
                         {
                             this._ultraCheckPowerOn.Enabled = true;
                             this._ultraCheckEvent3.Enabled = true;
                             this._ultraCheckEvent4.Enabled = true;
                         }
                         break;
-                    case EnumSysconType.LC20_RC:
+                    case EnumSysconType.CBM20Alite:
                         {
                             this._ultraCheckPowerOn.Enabled = false;
                             this._ultraCheckPowerOn.Checked = false;
@@ -111,7 +111,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             this._ultraCheckEvent2.Checked = data.Event_2Ch;
 
             // LC20R対応
-            if (this.Model == EnumSysconType.LC20_RH)
+            if (this.Model == EnumSysconType.CBM20A)
             {
                 this._ultraCheckPowerOn.Checked = data.Power;
                 this._ultraCheckEvent3.Checked = data.Event_3Ch;

@@ -481,7 +481,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         {
             // New instances carry the current VERSION, while copies keep the source's Version.
             this.Version = VERSION;
-            this.Type = EnumComponentID.SYSTEM_CONTROLLER;
+            this.Type = EnumComponentID.SYSCON;
             // Starts with an empty program rather than null, so callers can add lines at once.
             this.TimeProgram = new List<TimeProgramData>();
         }

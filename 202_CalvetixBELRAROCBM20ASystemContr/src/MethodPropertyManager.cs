@@ -19,7 +19,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// <summary>
         /// This mode is only stored here and is not read anywhere in this class.
         /// </summary>
-        private PumpMode _pumpOperationMode = PumpMode.GRADIENT;
+        private PumpMode _pumpOperationMode = PumpMode.BGE;
         private ConfigData.DeviceInfo _installedDevice = new ConfigData.DeviceInfo();
         /// <summary>
         /// 複合型プロパティのDictionary

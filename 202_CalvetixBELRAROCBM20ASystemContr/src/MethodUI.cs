@@ -131,7 +131,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             InitializeComponent();
 
             // ヘルプメニュー用IDの設定
-            _helpID = UIHelpProcedure.EnumHelpID.M30ACBM20AF_Help_Method_System__Control;
+            _helpID = UIHelpProcedure.EnumHelpID.RC_Method_SystemController_SystemController;
 
             // 外部出力の展開エリアをターミナル文字で展開するよう設定
             _ultraExpandableExternalOutput.CreationFilter = new CreatingTextUIElement();
@@ -145,7 +145,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 
             // タイムプログラムパネルの初期化
             _timeProgramUI.Procedure = new TimeProgramUIProcedure();
-            _timeProgramUI.CommandModule = TimeProgramConstant.EnumModule.System;
+            _timeProgramUI.CommandModule = TimeProgramConstant.EnumModule.Controller;
             // Time program errors are numbered from 1000, so they stay separate from this panel's
             // own error indices.
             _timeProgramUI.FormErrorBaseIndex = TIME_PROGRAM_ERROR_BASE_INDEX;
@@ -255,7 +255,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                     // configuration is loaded, so the panel always has data after a valid
                     // configuration is set. SetMethodSettings sees a non-null configuration at
                     // that point, so it does not read the configuration embedded in the method.
-                    MethodBaseUI.SetDefaultMethodSetting(new ProcessIF(), xmlConfigSettings, ref defaultMethodSettings);
+                    MethodBaseUI.SetDefaultMethodSetting(new ProcessIF(), xmlConfigSettings, out defaultMethodSettings);
                     SetMethodSettings(defaultMethodSettings);
                 }
                 catch (System.Exception ex)
@@ -313,7 +313,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                     // load the default method.
                     this.SetConfigSettings(_data.ConfigurationXml);
                 }
-                catch (Calvetix.UniversalControl.Types.RCFatalException)
+                catch (Calvetix.UniversalControl.Types.UCFatalException)
                 {
                     // A fatal error raised while applying the embedded configuration is absorbed
                     // here so that the null check below can log it and rethrow a single fatal
@@ -462,7 +462,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 }
                 catch (Exception ex)
                 {
-                    DriverLogger.LogMessage(DriverLogger.LogLevel.DebugLevel, ex.Message);
+                    DriverLogger.LogMessage(DriverLogger.LogLevel.Debug, ex.Message);
                 }
             }
         }
@@ -563,7 +563,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 MethodUIResources.ID_MODULE_TYPE, out resultKeyValue);
             // A provider whose module type cannot be read is not stored, so it never receives
             // forwarded resource values.
-            if (result.ResourceResult != EResourceResult.Successful)
+            if (result.ResourceResult != EResourceResult.OK)
             {
                 return;
             }
@@ -765,7 +765,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             TimeProgramUI.TimeProramUIData timeProgramUIData = null;
             // When the time program returns no data, the time program already stored in the method
             // is kept.
-            _timeProgramUI.GetData(ref timeProgramUIData, true);
+            _timeProgramUI.GetData(out timeProgramUIData, true);
 
             if (timeProgramUIData != null)
             {
@@ -817,7 +817,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 case EnumSysconType.CBM20A:
                     modelName = Properties.Resources.ModelType_CBM_20A;
                     break;
-                case EnumSysconType.CBMLite20A:
+                case EnumSysconType.CBM20Alite:
                     modelName = Properties.Resources.ModelType_CBM_20Alite;
                     break;
                 default:
@@ -1025,9 +1025,9 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// <param name="sender">発生元リソースクラスオブジェクト</param>
         /// <param name="e">リソースプロパティ引数クラス</param>
         /// <returns>
-        ///  1) EResourceResult.Successful		        ：自身のハンドリングがエラーなしに完了した場合
+        ///  1) EResourceResult.OK		        ：自身のハンドリングがエラーなしに完了した場合
         /// 	2) EResourceResult.PropertyIsReadOnly	：プロパティがReadOnlyの場合
-        /// 	3) EResourceResult.PropertyIsNotFound	：プロパティがない場合
+        /// 	3) EResourceResult.UnknownID	：プロパティがない場合
         /// 	4) EResourceResult.UnknownResult		：原因不明のエラーの場合
         /// </returns>
         private IUCResourceResult _resources_SetResourcePropertyEvent(object sender, MethodUIResources.MethodUIResourcesEventArgs e)
@@ -1036,7 +1036,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             // the registered modules.
             IUCResourceResult result = UpdateThisResource(e.Value);
 
-            if (result.ResourceResult != EResourceResult.Successful)
+            if (result.ResourceResult != EResourceResult.OK)
             {
                 return result;
             }
@@ -1045,7 +1045,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             {
                 IUCKeyValue resultKeyValue;
                 result = Resources.GetResourceProperty(MethodUIResources.ID_MODULE_TYPE, out resultKeyValue);
-                if (result.ResourceResult == EResourceResult.Successful)
+                if (result.ResourceResult == EResourceResult.OK)
                 {
                     IUCKeyValueInt moduleType = resultKeyValue as IUCKeyValueInt;
                     // Values are forwarded only to modules whose type is pump or oven. Other
@@ -1060,7 +1060,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                         // Forwarding stops at the first module that reports the property as not
                         // found, and that result is returned to the caller. Otherwise the result
                         // of the last module checked is returned.
-                        if (result.ResourceResult == EResourceResult.PropertyIsNotFound)
+                        if (result.ResourceResult == EResourceResult.UnknownID)
                         { // リソースがない
                             break;
                         }
@@ -1080,7 +1080,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         {
             // Unknown identifiers and values of an unexpected type are accepted without change,
             // and the result stays Successful.
-            IUCResourceResult TheResult = new ResourceResult(EResourceResult.Successful, string.Empty);
+            IUCResourceResult TheResult = new ResourceResult(EResourceResult.OK, string.Empty);
 
             string ID = keyValue.ID;
 
@@ -1133,7 +1133,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         {
             // The English message is always written to the driver log, even when no one handles
             // the LogEntry event.
-            DriverLogger.LogMessage(DriverLogger.LogLevel.WarningLevel, enMessage);
+            DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, enMessage);
 
             if (this.LogEntry == null)
             {
@@ -1398,7 +1398,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             this._autoPurgeUI.IsInstalledPumpC = false;
             this._autoPurgeUI.IsInstalledPumpD = false;
             this._autoPurgeUI.Name = "_autoPurgeUI";
-            this._autoPurgeUI.SystemPumpMode = PumpMode.LowPressureGradient;
+            this._autoPurgeUI.SystemPumpMode = PumpMode.LPGE;
             this._autoPurgeUI.DirtyEvent += new Calvetix.BELRARO.CBM20A.CommonUI.DirtyEventHandler(this.UserControlUI_DirtyEvent);
             this._autoPurgeUI.AddErrorEvent += new Calvetix.BELRARO.CBM20A.CommonUI.AddErrorInformationEventHandler(this.AddErrorEvent);
             // 

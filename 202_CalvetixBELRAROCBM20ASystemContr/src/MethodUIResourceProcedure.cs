@@ -32,7 +32,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         private KeyValueInt_Identification_Default_PossibleValue _event =
          new KeyValueInt_Identification_Default_PossibleValue(
                 MethodUIResources.ID_TIME_PROGRAM_CONTROLLER_EVENT,
-                INIT_EVENT, Resources.TimeProgram_Command_SystemController_Event,
+                INIT_EVENT, Properties.Resources.TimeProgram_Command_SystemController_Event,
                 INIT_EVENT, POSSIBLES_EVENT_CBM20A);
 
         /// <summary>
@@ -67,7 +67,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         private KeyValueInt_Identification_Default_PossibleValue _purge =
             new KeyValueInt_Identification_Default_PossibleValue(
                 MethodUIResources.ID_TIME_PROGRAM_PUMP_PURGE,
-                INIT_PURGE, Resources.TimeProgram_Command_Pump_Purge,
+                INIT_PURGE, Properties.Resources.TimeProgram_Command_Pump_Purge,
                 INIT_PURGE, POSSIBLES_PURGE);
 
         internal KeyValueInt PumpA_PumpMode { get; set; }
@@ -128,14 +128,14 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             // power command.
             switch (configData.Model)
             {
-                case EnumSysconType.CBM20AL:
+                case EnumSysconType.CBM20Alite:
 
                     #region TimeProgram_Event
                     this._event =
                         new KeyValueInt_Identification_Default_PossibleValue(
                             MethodUIResources.ID_TIME_PROGRAM_CONTROLLER_EVENT,
                             INIT_EVENT,
-                            Resources.TimeProgram_Command_SystemController_Event,
+                            Properties.Resources.TimeProgram_Command_SystemController_Event,
                             INIT_EVENT, POSSIBLES_EVENT_CBM20ALITE);
                     #region _power
                     this._power = null;
@@ -150,13 +150,13 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                         new KeyValueInt_Identification_Default_PossibleValue(
                             MethodUIResources.ID_TIME_PROGRAM_CONTROLLER_EVENT,
                             INIT_EVENT,
-                            Resources.TimeProgram_Command_SystemController_Event,
+                            Properties.Resources.TimeProgram_Command_SystemController_Event,
                             INIT_EVENT, POSSIBLES_EVENT_CBM20A);
                     this._power =
                         new KeyValueInt_Identification_Default_PossibleValue(
                             MethodUIResources.ID_TIME_PROGRAM_CONTROLLER_POWER,
                             INIT_POWER,
-                            Resources.TimeProgram_Command_SystemController_Power,
+                            Properties.Resources.TimeProgram_Command_SystemController_Power,
                             INIT_POWER, POSSIBLES_POWER);
                     break;
             }
@@ -179,13 +179,13 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 if (!configData.FastLC)
                 {
                     // Only the SIL and SILi sampler models offer purge.
-                    if (configData.InstalledDevice.Sampler_Model == EnumSamplerType.SIL
-                            || configData.InstalledDevice.Sampler_Model == EnumSamplerType.SILi)
+                    if (configData.InstalledDevice.Sampler_Model == EnumSamplerType.SIL20A
+                            || configData.InstalledDevice.Sampler_Model == EnumSamplerType.SIL20AC)
                     {
                         this._purge =
                         new KeyValueInt_Identification_Default_PossibleValue(
                             MethodUIResources.ID_TIME_PROGRAM_PUMP_PURGE,
-                            INIT_PURGE, Resources.TimeProgram_Command_Pump_Purge,
+                            INIT_PURGE, Properties.Resources.TimeProgram_Command_Pump_Purge,
                             INIT_PURGE, POSSIBLES_PURGE);
                     }
                     else

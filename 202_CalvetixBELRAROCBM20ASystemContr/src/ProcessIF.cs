@@ -1,5 +1,3 @@
-using Calvetix.UniversalControl.Controller.Profile;
-using Calvetix.UniversalControl.Controller.TimeProgram;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.DataHelper;

@@ -54,7 +54,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         {
             InitializeComponent();
 
-            this._helpID = UIHelpProcedure.EnumHelpID.CBM20A_Basic;
+            this._helpID = UIHelpProcedure.EnumHelpID.RC_Method_Wizard_SystemController;
 
             _resources.SetResourcePropertyEvent += new MethodUIResources.SetResourcePropertyEventHandler(_resources_SetResourcePropertyEvent);
             _resourceProcedure.SetMethodUIResource(_resources);
@@ -130,7 +130,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 {
                     SetConfigSettings(_data.ConfigurationXml);
                 }
-                catch (RCFatalException)
+                catch (Calvetix.UniversalControl.Types.UCFatalException)
                 {
                     _configData = null;
                 }
@@ -351,7 +351,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             IUCKeyValue KeyValueModuleType;
             IUCResourceResult resourceResult = Resource.GetResourceProperty(CBM20A.CommonData.MethodUIResources.ID_MODULE_TYPE, out KeyValueModuleType);
 
-            if (resourceResult.ResourceResult != EResourceResult.Sucess)
+            if (resourceResult.ResourceResult != EResourceResult.OK)
             {
                 return;
             }
@@ -498,10 +498,10 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 
             switch (modelType)
             {
-                case EnumSysconType.CBM_20A:
+                case EnumSysconType.CBM20A:
                     ret = Properties.Resources.ModelType_CBM_20A;
                     break;
-                case EnumSysconType.CBM_20Alite:
+                case EnumSysconType.CBM20Alite:
                     ret = Properties.Resources.ModelType_CBM_20Alite;
                     break;
             }
@@ -568,7 +568,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         {
             // Success is the default, so an empty resource list or slaves that are skipped still
             // report success.
-            IUCResourceResult result = new ResourceResult(EResourceResult.Sucess, string.Empty);
+            IUCResourceResult result = new ResourceResult(EResourceResult.OK, string.Empty);
             //スレーブからの Handover 開始通知を Pump に通知する前に UIにも通知
             this.UpdateThisResource(e.Value);
 
@@ -578,7 +578,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 IUCKeyValue KeyValueModuleType;//スレーブの種類
                 IUCResourceResult resourceResult = Resource.GetResourceProperty(CBM20A.CommonData.MethodUIResources.ID_MODULE_TYPE, out KeyValueModuleType);
 
-                if (resourceResult.ResourceResult != EResourceResult.Sucess)
+                if (resourceResult.ResourceResult != EResourceResult.OK)
                 {
                     continue;
                 }
@@ -604,7 +604,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 // slaves still get the value. For example, with pump, oven, pump, a rejected oven
                 // leaves the second pump without the value.
                 resourceResult = Resource.SetResourceProperty(e.Value);
-                if (resourceResult.ResourceResult == EResourceResult.InvalidArguments)
+                if (resourceResult.ResourceResult == EResourceResult.InvalidArgument)
                 {
                     result = new ResourceResult(resourceResult.ResourceResult, resourceResult.ResultString);
                     break;

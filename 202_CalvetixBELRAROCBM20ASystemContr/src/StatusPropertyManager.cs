@@ -111,26 +111,26 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             this._systemCheckTimeTableDesc = RCPropertyDescription.CreateString(
                     PROPERTYID_SC_TIMETABLE,
                     Properties.Resources.PROPERTYNAME_SC_TIMETABLE
-                , eKeyIdentificationAccessModeTypes.Readable);
+                , eKeyIdentificationAccessModeTypes.ReadOnly);
             // The indexer overwrites instead of throwing, so repeated loads keep one entry per id.
             this._descDictEx[PROPERTYID_SC_TIMETABLE] = this._systemCheckTimeTableDesc;
 
             this._systemCheckProgressDesc = RCPropertyDescription.CreateString(
                     PROPERTYID_SC_PROGRESS,
                     Properties.Resources.PROPERTYNAME_SC_PROGRESS
-                , eKeyIdentificationAccessModeTypes.Readable);
+                , eKeyIdentificationAccessModeTypes.ReadOnly);
             this._descDictEx[PROPERTYID_SC_PROGRESS] = this._systemCheckProgressDesc;
 
             this._autoPurgeMethodDesc = RCPropertyDescription.CreateString(
                     PROPERTYID_AP_METHOD,
                     Properties.Resources.PROPERTYNAME_AP_METHOD
-                , eKeyIdentificationAccessModeTypes.Readable);
+                , eKeyIdentificationAccessModeTypes.ReadOnly);
             this._descDictEx[PROPERTYID_AP_METHOD] = this._autoPurgeMethodDesc;
 
             this._autoPurgeStatusDesc = RCPropertyDescription.CreateString(
                     PROPERTYID_AP_STATUS,
                     Properties.Resources.PROPERTYNAME_AP_STATUS
-                , eKeyIdentificationAccessModeTypes.Readable);
+                , eKeyIdentificationAccessModeTypes.ReadOnly);
             this._descDictEx[PROPERTYID_AP_STATUS] = this._autoPurgeStatusDesc;
 
         }

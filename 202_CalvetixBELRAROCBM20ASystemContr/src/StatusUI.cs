@@ -319,7 +319,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 _systemData.isActivateOn = statusData.Activate;
                 // Only Ready and Communicating count as connected. Any other connection state
                 // takes the branch below that zeroes the run time and shows Indeterminate.
-                _systemData.IsConnected = (statusData.ConnectionState == EDeviceConnectionStates.Ready || statusData.ConnectionState == EDeviceConnectionStates.Communicating);
+                _systemData.IsConnected = (statusData.ConnectionState == EDeviceConnectionStates.eOnline || statusData.ConnectionState == EDeviceConnectionStates.eOnline);
 
                 // 通信状態がReadyまたはCommunicatingの場合はRunTimeをセット
                 if (_systemData.IsConnected)
@@ -333,7 +333,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                     // When disconnected, the run time is 0 and the state is Indeterminate, which
                     // also makes UpdateErrorCode clear the error display.
                     _systemData.RunTime = 0d;
-                    _systemData.SystemStatus = EnumSystemStatus.Indeterminate;
+                    _systemData.SystemStatus = EnumSystemStatus.NotConnected;
                 }
 
                 // システムステータス更新
@@ -430,10 +430,10 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 
             // Action作成
             CreateAction(genericIF, EnumActionType.ClearError);
-            CreateAction(genericIF, EnumActionType.ActOff);
-            CreateAction(genericIF, EnumActionType.ActOn);
+            CreateAction(genericIF, EnumActionType.ActivateOff);
+            CreateAction(genericIF, EnumActionType.ActivateOn);
             CreateAction(genericIF, EnumActionType.SystemCheck);
-            CreateAction(genericIF, EnumActionType.AutoPurge);
+            CreateAction(genericIF, EnumActionType.Autopurge);
             CreateAction(genericIF, EnumActionType.LCStop);
 
             // オプションデータで接続命令送信
@@ -481,7 +481,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             IUCGenericItemBase genericItemBase = null;
             try
             {
-                genericIF.GetItem(actionKey, ref genericItemBase);
+                genericIF.GetItem(actionKey, out genericItemBase);
                 // A failing GetItem or AddAction is swallowed, so one missing item does not stop
                 // the remaining actions from being created.
                 _tilePanel.AddAction(action, genericItemBase);
@@ -518,7 +518,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             IUCGenericItemBase genericItemBase = null;
             try
             {
-                genericIF.GetItem(actionKey, ref genericItemBase);
+                genericIF.GetItem(actionKey, out genericItemBase);
                 _tilePanel.AddAction(type, genericItemBase);
                 // The item is kept only if it also implements IRCGenericItemAction. Otherwise the
                 // field stays null even though the item was already added to the panel.
@@ -545,10 +545,10 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 case EnumActionType.ClearError:
                     res = EnumActionCommand.ClearError.ToString();
                     break;
-                case EnumActionType.ActOff:
+                case EnumActionType.ActivateOff:
                     res = EnumActionCommand.ActOff.ToString();
                     break;
-                case EnumActionType.ActOn:
+                case EnumActionType.ActivateOn:
                     res = EnumActionCommand.ActOn.ToString();
                     break;
                 case EnumActionType.SystemCheck:
@@ -556,7 +556,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                     // EnumActionCommand name. The key is passed to GetItem as is.
                     res = "SystemCheckUI";
                     break;
-                case EnumActionType.AutoPurge:
+                case EnumActionType.Autopurge:
                     res = "AutoPurgeUI";
                     break;
                 case EnumActionType.LCStop:
@@ -596,7 +596,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             // A null status gives Indeterminate, the same as when disconnected.
             if (statusData == null)
             {
-                return EnumSystemStatus.Indeterminate;
+                return EnumSystemStatus.NotConnected;
             }
 
             return StatusIndicateData.ConvertSystemControllerStatus(statusData.Status1, statusData.Status2, statusData.Status3,
@@ -615,10 +615,10 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             // 0.
             switch (_systemData.SystemStatus)
             {
-                case EnumSystemStatus.Indeterminate:
+                case EnumSystemStatus.NotConnected:
                 case EnumSystemStatus.Hold:
-                case EnumSystemStatus.Demo:
-                    _tilePanel.UpdateErrorCode(ErrorDetailData.ErrorModuleType.None, 0, 0);
+                case EnumSystemStatus.NotInitialized:
+                    _tilePanel.UpdateErrorCode(ErrorDetailData.ErrorModuleType.NoError, 0, 0);
                     break;
                 case EnumSystemStatus.Error:
                     if (statusData.ErrorDetail != null)
@@ -627,11 +627,11 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                     }
                     else
                     {
-                        _tilePanel.UpdateErrorCode(ErrorDetailData.ErrorModuleType.None, 0, 0);
+                        _tilePanel.UpdateErrorCode(ErrorDetailData.ErrorModuleType.NoError, 0, 0);
                     }
                     break;
                 default:
-                    _tilePanel.UpdateErrorCode(ErrorDetailData.ErrorModuleType.None, 0, 0);
+                    _tilePanel.UpdateErrorCode(ErrorDetailData.ErrorModuleType.NoError, 0, 0);
                     break;
             }
         }

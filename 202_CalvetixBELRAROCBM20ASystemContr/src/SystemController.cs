@@ -6,7 +6,7 @@ using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.SystemController.Serializers.GetCBMNameResponse;
 using Calvetix.BELRARO.CBM20A.SystemController.Action;
-using RapidControlIF;
+using Calvetix.UniversalControl;
 using Calvetix.UniversalControl.GenericInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 

@@ -81,7 +81,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         {
             // Any pump ID other than "", A, B, C or D keeps this default model, which is not
             // G1314B, so the format is "f4".
-            EnumPumpType PumpType = EnumPumpType.G1312A;
+            EnumPumpType PumpType = EnumPumpType.Unknown;
             // Pump A is keyed with an empty suffix, so "WarmUpFlow" alone refers to pump A. "" and
             // "A" are treated the same here.
             if (physicalPumpID == "" || physicalPumpID == "A")
@@ -103,7 +103,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 
             // G1314B flows show three decimals and all other models show four. For example, 1.5
             // formats as "1.500" with "f3" and as "1.5000" with "f4".
-            if (PumpType == EnumPumpType.G1314B)
+            if (PumpType == EnumPumpType.LC20AD)
             {
                 return "f3";
             }
@@ -170,7 +170,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// <returns></returns>
         public int GetNumberofEvents()
         {
-            // With no configuration there are no event rows. The CBM20A_Standard model has 2 rows
+            // With no configuration there are no event rows. The CBM20Alite model has 2 rows
             // and every other model has 4.
             if (_configData == null)
             {
@@ -178,7 +178,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             }
             else
             {
-                if (_configData.Model == EnumSysconType.CBM20A_Standard)
+                if (_configData.Model == EnumSysconType.CBM20Alite)
                 {
                     return 2;
                 }
@@ -203,7 +203,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             // Both dictionaries are always given the same keys, "WarmUpFlow" plus a pump ID, so a
             // label key can also be used to look up its format. Pump modes not handled below leave
             // both dictionaries empty.
-            if (_configData.PumpOperationMode == PumpMode.Isocratic)
+            if (_configData.PumpOperationMode == PumpMode.ISO)
             {
                 #region Isocratic
                 // Four isocratic pumps are numbered in list order. The keys are WarmUpFlow,
@@ -231,7 +231,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 }
                 #endregion
             }
-            else if (_configData.PumpOperationMode == PumpMode.Binary)
+            else if (_configData.PumpOperationMode == PumpMode.BGE)
             {
                 #region Binary
                 string rcSuffix = string.Empty;
@@ -265,7 +265,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 }
                 #endregion
             }
-            else if (_configData.PumpOperationMode == PumpMode.LP_GE_Binary)
+            else if (_configData.PumpOperationMode == PumpMode.LPGE)
             {
                 #region GELPBin
                 this._warmupResourceDictionary.Add("WarmUpFlow", string.Format(NamedStrings.WarmUpFlow_FlowLabel, Calvetix.BELRARO.CBM20A.CommonData.Resources.ComponentName.BGE));
@@ -281,7 +281,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                     this.GetWarmupFormatByDeviceInfo("C", this._configData.InstalledDevice));
                 #endregion
             }
-            else if (_configData.PumpOperationMode == PumpMode.TG_GE_Binary)
+            else if (_configData.PumpOperationMode == PumpMode.TGE)
             {
                 #region TGLPBin
                 this._warmupResourceDictionary.Add("WarmUpFlow", string.Format(NamedStrings.WarmUpFlow_FlowLabel, Calvetix.BELRARO.CBM20A.CommonData.Resources.ComponentName.TGE));
@@ -296,7 +296,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                     this.GetWarmupFormatByDeviceInfo("D", this._configData.InstalledDevice));
                 #endregion
             }
-            else if (_configData.PumpOperationMode == PumpMode.LPG)
+            else if (_configData.PumpOperationMode == PumpMode.LPGE)
             {
                 #region LGPPump
                 this._warmupResourceDictionary.Add("WarmUpFlow", string.Format(NamedStrings.WarmUpFlow_FlowLabel, Properties.Resources.WarmUpFlow_Quaternary_LPGE));
@@ -361,7 +361,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// </summary>
         public string GetPressureFormat()
         {
-            if (_configData.PressureUnit == EnumPressureUnit.psi)
+            if (_configData.PressureUnit == (int)EnumPressureUnitType.Unit_psi)
             {
                 return "f1";
             }

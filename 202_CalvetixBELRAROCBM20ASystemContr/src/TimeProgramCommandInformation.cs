@@ -1,7 +1,6 @@
 using System.Linq;
 using Infragistics.Win;
 using Calvetix.UniversalControl.KeyValueInterfaces;
-using Calvetix.UniversalControl.KeyValue;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
 using Calvetix.BELRARO.CBM20A.LCBase;
@@ -63,24 +62,24 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             {
                 if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_CONTROLLER_EVENT)
                 {
-                    retCommand = EnumControllerCommand.SPE;
+                    retCommand = EnumControllerCommand.Event;
                 }
                 else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_CONTROLLER_START)
                 {
-                    retCommand = EnumControllerCommand.STA;
+                    retCommand = EnumControllerCommand.Start;
                 }
                 else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_CONTROLLER_STOP)
                 {
-                    retCommand = EnumControllerCommand.STP;
+                    retCommand = EnumControllerCommand.Stop;
                 }
                 else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_CONTROLLER_POWER)
                 {
-                    retCommand = EnumControllerCommand.POW;
+                    retCommand = EnumControllerCommand.Power;
                 }
                 else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_PUMP_PURGE)
                 {
                     // The pump purge ID is also mapped to a controller command.
-                    retCommand = EnumControllerCommand.PURGE;
+                    retCommand = EnumControllerCommand.PumpPurge;
                 }
             }
             return retCommand;
@@ -178,19 +177,19 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 
             switch (command)
             {
-                case EnumControllerCommand.SPE:
+                case EnumControllerCommand.Event:
                     CreatePossibleValueList_Int(entry, out valueList);
                     break;
                 // Start and stop have no parameter value, so their list stays null.
-                case EnumControllerCommand.STA:
+                case EnumControllerCommand.Start:
                     break;
-                case EnumControllerCommand.STP:
+                case EnumControllerCommand.Stop:
                     break;
-                case EnumControllerCommand.POW:
+                case EnumControllerCommand.Power:
                     // Power values are shown with the on/off labels instead of bare numbers.
                     CreatePossibleValueList_Int(entry, out valueList, TimeProgramConstant.POWER_ON_OFF);
                     break;
-                case EnumControllerCommand.PURGE:
+                case EnumControllerCommand.PumpPurge:
                     CreatePossibleValueList_Int(entry, out valueList);
                     break;
                 default:

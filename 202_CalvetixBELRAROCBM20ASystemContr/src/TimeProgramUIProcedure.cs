@@ -1,4 +1,4 @@
-using Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
+using static Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.UniversalControl.ResourceInterfaces;
@@ -14,7 +14,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// コンストラクタ
         /// </summary>
         internal TimeProgramUIProcedure()
-            : base(TimeProgramConstant.EnumModule.MODULE_SYSTEM_CONTROLLER)
+            : base(TimeProgramConstant.EnumModule.Controller)
         {
         }
 
@@ -34,7 +34,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 
             // A module argument that is not an EnumModule is treated as NONE, so the method
             // returns null rather than throwing.
-            TimeProgramConstant.EnumModule enumModule = TimeProgramConstant.EnumModule.NONE;
+            TimeProgramConstant.EnumModule enumModule = TimeProgramConstant.EnumModule.Unknown;
             if ((module is TimeProgramConstant.EnumModule) == true)
             {
                 enumModule = (TimeProgramConstant.EnumModule)module;
@@ -44,7 +44,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             // yields null.
             switch (enumModule)
             {
-                case TimeProgramConstant.EnumModule.MODULE_SYSTEM_CONTROLLER:
+                case TimeProgramConstant.EnumModule.Controller:
                     timeProgramCommand = this.CreateCommand(command, value);
                     break;
             }
@@ -63,7 +63,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             CommandBase timeProgramCommand = null;
 
             // コマンドデータ
-            TimeProgramConstant.EnumControllerCommand enumCommand = TimeProgramConstant.EnumControllerCommand.NONE;
+            TimeProgramConstant.EnumControllerCommand enumCommand = TimeProgramConstant.EnumControllerCommand.Unknown;
             // コマンドが異なる場合
             if ((command is TimeProgramConstant.EnumControllerCommand) == true)
             {
@@ -75,7 +75,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             switch (enumCommand)
             {
                 // イベント
-                case TimeProgramConstant.EnumControllerCommand.EVENT:
+                case TimeProgramConstant.EnumControllerCommand.Event:
                     Syscon_Command_Event eventCmd = new Syscon_Command_Event();
 
                     // A value that is not a boxed int, such as null, a string or a long, is
@@ -89,19 +89,19 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                     break;
 
                 // リレースタート
-                case TimeProgramConstant.EnumControllerCommand.START:
+                case TimeProgramConstant.EnumControllerCommand.Start:
                     // Relay start and stop carry no value, so the value argument is ignored for
                     // them.
                     timeProgramCommand = new Syscon_Command_Start();
                     break;
 
                 // リレーストップ
-                case TimeProgramConstant.EnumControllerCommand.STOP:
+                case TimeProgramConstant.EnumControllerCommand.Stop:
                     timeProgramCommand = new Syscon_Command_Stop();
                     break;
 
                 // 電源の統合
-                case TimeProgramConstant.EnumControllerCommand.POWER:
+                case TimeProgramConstant.EnumControllerCommand.Power:
                     Syscon_Command_Power cmdPower = new Syscon_Command_Power();
 
                     if ((value is string) == true)
@@ -127,7 +127,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                     break;
 
                 // パージ
-                case TimeProgramConstant.EnumControllerCommand.PURGE:
+                case TimeProgramConstant.EnumControllerCommand.PumpPurge:
                     // パージの場合は0:Off 1:On
                     Syscon_Command_Purge cmdPurge = new Syscon_Command_Purge();
                     // As with Event, only a boxed int is applied; anything else leaves Purge at
@@ -179,14 +179,14 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             out string moduleText)
         {
             // タイプ、テキストの初期化
-            moduleType = TimeProgramConstant.EnumModule.NONE;
+            moduleType = TimeProgramConstant.EnumModule.Unknown;
             // Unknown module IDs leave NONE with empty text, so the caller can tell that this
             // procedure does not handle them.
             moduleText = string.Empty;
 
             if (moduleID == MethodUIResources.MODULE_TYPE_SYSTEM_CONTROLLER)
             {
-                moduleType = TimeProgramConstant.EnumModule.MODULE_SYSTEM_CONTROLLER;
+                moduleType = TimeProgramConstant.EnumModule.Controller;
                 // This is the module tab caption, not the combo box display string.
                 moduleText = Properties.Resources.TimeProgram_Module_Controller;
             }

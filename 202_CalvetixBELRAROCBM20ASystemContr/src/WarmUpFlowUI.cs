@@ -185,20 +185,20 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 case EnumPumpFlowType.Iso2_Flow:
                 case EnumPumpFlowType.Iso3_Flow:
                 case EnumPumpFlowType.Iso4_Flow:
-                    deviceText = Resources.WarmUpFlow_Isocratic;
+                    deviceText = Properties.Resources.WarmUpFlow_Isocratic;
                     // Numbers the isocratic pumps from 1 by offset from Iso1_Flow, so Iso3_Flow
                     // (3) gives 3 - 1 + 1 = 3.
-                    pumpText = string.Format(Resources.WarmUpFlow_Numbering, deviceText, ((int)_pumpOperationMode - (int)EnumPumpFlowType.Iso1_Flow + 1));
+                    pumpText = string.Format(Properties.Resources.WarmUpFlow_Numbering, deviceText, ((int)_pumpOperationMode - (int)EnumPumpFlowType.Iso1_Flow + 1));
                     break;
                 case EnumPumpFlowType.LPGE_Flow:
-                    pumpText = Resources.WarmUpFlow_Quaternary_LPGE;
+                    pumpText = Properties.Resources.WarmUpFlow_Quaternary_LPGE;
                     break;
                 case EnumPumpFlowType.BGE_Flow:
                     pumpText = ComponentName.BGE;
                     break;
                 case EnumPumpFlowType.BGEx2_Flow:
                     deviceText = ComponentName.BGE;
-                    pumpText = string.Format(Resources.WarmUpFlow_Binaryx2, deviceText);
+                    pumpText = string.Format(Properties.Resources.WarmUpFlow_Binaryx2, deviceText);
                     break;
                 case EnumPumpFlowType.TGE_Flow:
                     pumpText = ComponentName.TGE;
@@ -208,7 +208,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             }
 
             // Every case feeds the same label format, so only pumpText differs between pump types.
-            _ultraLabelFlow.Text = string.Format(Resources.WarmUpFlow_Label, pumpText);
+            _ultraLabelFlow.Text = string.Format(Properties.Resources.WarmUpFlow_Label, pumpText);
         }
 
         #endregion Method

@@ -10,13 +10,13 @@ using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.UniversalControl.Types;
 
-using Calvetix.RCControlIF;
 using Calvetix.BELRARO.DataHelper;
-using Calvetix.BELRARO.DataHelper.Constants;
 
 using Calvetix.BELRARO.CBM20A.CbmNet;
+using LCPAR = Calvetix.LCDriver.CbmNet.LCPAR;
+using LMON = Calvetix.LCDriver.CbmNet.LMON;
+using LPRG = Calvetix.LCDriver.CbmNet.LPRG;
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Calvetix.BELRARO.CBM20A.CommonUi.Util;
 
 using Calvetix.BELRARO.CBM20A.LCBase;
 
@@ -395,11 +395,11 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             }
 
             ControlRequest request = s.Deserialize(new StringReader(xmlRequest)) as ControlRequest;
-            if (request.Command == EnumCommonActionCommand.GETPROPERTY.ToString())
+            if (request.Command == EnumCommonActionCommand.GetProperty.ToString())
             {
                 return _resourceRequestHandler.GetPropertyAction(request.Data);
             }
-            else if (request.Command == EnumCommonActionCommand.SETPROPERTY.ToString())
+            else if (request.Command == EnumCommonActionCommand.SetProperty.ToString())
             {
                 return _resourceRequestHandler.SetPropertyAction(request.Data);
             }
@@ -539,11 +539,11 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         // 接続成功時
         public void SetCbm(ICbmConnection cbm)
         {
-            _cnfNo = cbm.ConnectModule(EnumComponentID.UVDO,
+            _cnfNo = cbm.ConnectModule(EnumComponentID.UV,
                     _configData.ModulePortNumber, new string[] { _configData.UnitID });
             if (_cnfNo < 0)
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.IllegalConfig,
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence,
                     Calvetix.BELRARO.CBM20A.CommonData.Resources.MessageString.IllegalConfig, true);
             }
 
@@ -576,12 +576,12 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                 return;
             }
 
-            DeviceConnectionState = EDeviceConnectionStates.Online;
-            DeviceReadyState = EDeviceReadyStates.NotReady;
+            DeviceConnectionState = EDeviceConnectionStates.eOnline;
+            DeviceReadyState = EDeviceReadyStates.eNotReady;
 
             uint status1 = _cbm.Mon.GetUI4(IDX_MON_STATUS1);
-            DeviceErrorState = ((status1 & MonBufMonitor.ERR_ERROR) != 0) ? EDeviceErrorStates.Error : EDeviceErrorStates.NoError;
-            DeviceRunState = ((status1 & MonBufMonitor.RUN_RUN) != 0) ? EDeviceRunStates.Run : EDeviceRunStates.NotRun;
+            DeviceErrorState = ((status1 & LMON.STATUS1_ERROR) != 0) ? EDeviceErrorStates.eError : EDeviceErrorStates.eNoError;
+            DeviceRunState = ((status1 & LMON.STATUS1_RUN) != 0) ? EDeviceRunStates.eRRun : EDeviceRunStates.eRIdle;
 
             _statusParams.UpdateValues(_statusData, _cbm);
             _statusData.KeyLock = _cbm.KeyLock;
@@ -859,7 +859,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// </summary>
         private bool NeedsAdjustWavelength1ByChangingLamp(int oldLamp, int newLamp, int mode, double wavelength)
         {
-            if (_configData.Model == EnumUvdType.SPD_10A)
+            if (_configData.Model == EnumUvdType.SPD20A)
             {
                 return false;
             }
@@ -924,7 +924,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             {
                 // Under the D2 lamp, the SPD_10A model also lets both wavelengths share the short
                 // visible band. Other models require Wavelength2 to be within 190–370.
-                if (_configData.Model == EnumUvdType.SPD_10A)
+                if (_configData.Model == EnumUvdType.SPD20A)
                 {
                     if (IsInRange(D2_MIN_WAVELENGTH, D2_MAX_WAVELENGTH, wavelength1))
                     {
@@ -1080,7 +1080,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
 
             if (lamp == LAMP_D2)
             {
-                if (_configData.Model == EnumUvdType.SPD_10A)
+                if (_configData.Model == EnumUvdType.SPD20A)
                 {
                     if (IsInRange(D2_MIN_WAVELENGTH, D2_MAX_WAVELENGTH, wavelength1))
                     {
@@ -1297,7 +1297,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             {
                 // For example, on the SPD_10A with the D2 lamp and a wavelength of 450, the result
                 // is 500, while other models give 254.
-                if ((_configData.Model == EnumUvdType.SPD_10A)
+                if ((_configData.Model == EnumUvdType.SPD20A)
                         && IsInRange(VIS_SHORT_MIN_WAVELENGTH, VIS_SHORT_MAX_WAVELENGTH, wavelength))
                 {
                     return VIS_SHORT_DEFAULT;

@@ -394,7 +394,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             // further down after the lamp and model are changed, so the order of the assignments
             // and loads matters.
             MethodPropertyManager description = new MethodPropertyManager();
-            description.Model = EnumUvdType.SPD_20A;
+            description.Model = EnumUvdType.SPD20A;
             description.WavelengthMode = 2;
             description.UseRecycleValve = true;
             description.Lamp = (int)MethodData.EnumLampType.Off;
@@ -428,7 +428,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             GetLimit(description, "Wavelength1", ref MIN_WAVELENGTH_LAMP_D2, ref MAX_WAVELENGTH_LAMP_D2_SPD20A);
 
             // SPD-20AV
-            description.Model = EnumUvdType.SPD_20AV;
+            description.Model = EnumUvdType.SPD20AV;
 
             // ランプOff
             description.Lamp = (int)MethodData.EnumLampType.Off; 
@@ -585,7 +585,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         public MethodData()
         {
             this.Version = VERSION;
-            this.Type = EnumComponentID.DefaultModule;
+            this.Type = EnumComponentID.UV;
             this.Polarity = EnumPolarity.Positive;
             // TimeProgram starts as an empty list rather than null. Its other defaults are
             // Positive polarity and IntensityUnit 1 (abs).

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 
 using Calvetix.BELRARO.CBM20A.CbmNet;
 using Calvetix.BELRARO.CBM20A.CommonData;
+using LCPAR = Calvetix.LCDriver.CbmNet.LCPAR;
 
 namespace Calvetix.BELRARO.CBM20A.UVD
 {
@@ -44,7 +45,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             // Any port other than A or B loads no map and keeps the indices of the last load.
             switch (ModulePort)
             {
-                case EnumModulePort.ModuleA: // A
+                case EnumModulePort.A: // A
                     LoadParameterMap(Calvetix.BELRARO.CBM20A.UVD.ValDat.UvdA_MethodParamMap.ResourceManager);
                     // ID変更
                      _idxDUAL = IDX_ADUAL;
@@ -52,7 +53,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                      _idxCELLT = IDX_ACELLT;
                      _idxSVLVL = IDX_ASVLVL;
                     break;
-                case EnumModulePort.ModuleB: // B
+                case EnumModulePort.B: // B
                     LoadParameterMap(Calvetix.BELRARO.CBM20A.UVD.ValDat.UvdB_MethodParamMap.ResourceManager);
                     // ID変更
                      _idxDUAL = IDX_BDUAL;

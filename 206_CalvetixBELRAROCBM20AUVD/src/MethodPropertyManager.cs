@@ -24,9 +24,9 @@ namespace Calvetix.BELRARO.CBM20A.UVD
 
         #endregion
 
-        private EnumUvdType _model = EnumUvdType.SPD20;
+        private EnumUvdType _model = EnumUvdType.SPD20A;
 
-        private EnumModulePort _port = EnumModulePort.UvdA;
+        private EnumModulePort _port = EnumModulePort.A;
 
         private Boolean _useRecycleValve = false;
 
@@ -120,11 +120,11 @@ namespace Calvetix.BELRARO.CBM20A.UVD
 
             switch (Model)
             {
-                case EnumUvdType.SPD20:
+                case EnumUvdType.SPD20A:
                     removableDescResManager = ValDat.SPD20A_Method.ResourceManager;
                     break;
 
-                case EnumUvdType.SPD20_V:
+                case EnumUvdType.SPD20AV:
                     removableDescResManager = ValDat.SPD20AV_Method.ResourceManager;
                     break;
             }
@@ -171,11 +171,11 @@ namespace Calvetix.BELRARO.CBM20A.UVD
 
             switch (Model)
             {
-                case EnumUvdType.SPD20:
+                case EnumUvdType.SPD20A:
                     removableCompPropDescResManager = ValDat.SPD20A_Method_Complex.ResourceManager;
                     break;
 
-                case EnumUvdType.SPD20_V:
+                case EnumUvdType.SPD20AV:
                     removableCompPropDescResManager = ValDat.SPD20AV_Method_Complex.ResourceManager;
                     break;
             }
@@ -343,7 +343,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             if (_timeProgramHandler.IsTimeProgramProperty(value.ID) == true)
             {
 
-                outData = _timeProgramHandler.CreateTimeProgram(value, ref result);
+                outData = _timeProgramHandler.CreateTimeProgram(value, out result);
 
                 if(outData != null)
                 {
@@ -688,7 +688,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             // the built program is discarded.
             if(_timeProgramHandler.IsTimeProgramProperty(value.ID) == true)
             {
-                _timeProgramHandler.CreateTimeProgram(value, ref result);
+                _timeProgramHandler.CreateTimeProgram(value, out result);
                 return RCResourceResult.Create(result);
             }
 
@@ -808,7 +808,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                             // pairing check.
                             switch (_model)
                             {
-                                case EnumUvdType.SPD20:
+                                case EnumUvdType.SPD20A:
                                     if (temp2 <= 370)
                                     {
                                         if(temp1 <= 370)
@@ -839,7 +839,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                                 // The bands for this model are up to 370, 371 to 700, and above
                                 // 700. For example, 500 with 650 passes, while 500 with 720 is
                                 // rejected.
-                                case EnumUvdType.SPD20_V:
+                                case EnumUvdType.SPD20AV:
 
                                     if (temp2 <= 370)
                                     {
@@ -891,7 +891,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
 
                             switch (_model)
                             {
-                                case EnumUvdType.SPD20:
+                                case EnumUvdType.SPD20A:
 
                                     if(temp1 <= 370)
                                     {
@@ -914,7 +914,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
 
                                     break;
 
-                                case EnumUvdType.SPD20_V:
+                                case EnumUvdType.SPD20AV:
 
                                     if (temp1 <= 370)
                                     {

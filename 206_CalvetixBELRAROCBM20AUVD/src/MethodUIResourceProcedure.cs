@@ -306,7 +306,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                 wavelengthMode = uversWavelengthMode as IUCKeyValueInt;
                 // Stops silently when the property is missing or not an integer, so the list above
                 // can be in dual mode while the controller is not.
-                if (getrc.ResourceResult != rcresource.EResourceResult.Success || wavelengthMode == null) { return; }
+                if (getrc.ResourceResult != rcresource.EResourceResult.OK || wavelengthMode == null) { return; }
                 // The controller encodes the mode as 1 for single and 2 for dual wavelength.
                 wavelengthMode.Value = dualMode ? 2 : 1;
                 // The result of the write is not checked.

@@ -146,7 +146,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             //********************
             this._wavelengthSettingsUI.IsDirty = false;
             resources.ApplyResources(this._wavelengthSettingsUI, "_wavelengthSettingsUI");
-            this._wavelengthSettingsUI.Model = Calvetix.BELRARO.CBM20A.CommonData.EnumUvdType.UVD_M20;     // 初期のモデルをM20にしておく
+            this._wavelengthSettingsUI.Model = Calvetix.BELRARO.CBM20A.CommonData.EnumUvdType.SPD20A;     // 初期のモデルをM20にしておく
             this._wavelengthSettingsUI.Name = "_wavelengthSettingsUI";
             this._wavelengthSettingsUI.DirtyEvent += new global::Calvetix.BELRARO.CBM20A.CommonUI.DirtyEventHandler(this.UserControlUI_DirtyEvent);
             this._wavelengthSettingsUI.AddErrorEvent += new global::Calvetix.BELRARO.CBM20A.CommonUI.AddErrorInformationEventHandler(this.AddErrorEvent);

@@ -40,7 +40,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
 			InitializeComponent();
 
             // ヘルプID設定
-            _helpID = Calvetix.BELRARO.CBM20A.CommonUI.UIHelpProcedure.EnumHelpID.MethodUIUVD;
+            _helpID = Calvetix.BELRARO.CBM20A.CommonUI.UIHelpProcedure.EnumHelpID.RC_Method_Wizard_UVDetector;
 
             // 波長のConfigの変更通知先を登録
             _wavelengthSettingsUI.UpdateWavelenthMode = new WavelengthSettingsUI.UpdateWavelengthModeDelegate(UpdateWavelengthMode);
@@ -130,7 +130,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                     // Methodに含まれるConfig情報を設定する
                     SetConfigSettings(_data.ConfigurationXml);
                 }
-                catch (RCFatalException)
+                catch (UCFatalException)
                 {
                     // A fatal failure while applying the embedded configuration is swallowed here,
                     // so the check below raises the single "Configuration is not setting" error
@@ -270,7 +270,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                 catch (Exception ex)
                 {
                     // 例外がスローされた場合
-                    DriverLogger.LogMessage(DriverLogger.LogLevel.Warning, ex.Message);
+                    DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, ex.Message);
                 }
             }
         }
@@ -466,7 +466,7 @@ private void GetDataGeneralPanel()
     _data.Wavelength1       = data.Wavelength_1Ch;
     // In single-wavelength mode Wavelength2 keeps its previously stored value instead of taking
     // the control's second channel.
-    if (_data.WavelengthMode != WavelengthMode.SINGLE_WL)
+    if (_data.WavelengthMode != WavelengthSettingsUI.WAVELENGTH_SINGLE)
     {
         _data.Wavelength2   = data.Wavelength_2Ch;     // 単波長モード以外は、WL2も設定を見に行く。
     }

@@ -1,7 +1,7 @@
 using System;
 
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
+using static Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
 using Calvetix.BELRARO.CBM20A.UVD.Properties;
 
 using TPConstant = Calvetix.BELRARO.CBM20A.CommonData.TimeProgramConstant;
@@ -23,7 +23,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         {
             // Detector A is the default module; the port-specific module is chosen per step by the
             // module argument passed to CreateTimeProgramCommand, not by this field.
-            this.Module = TPConstant.EnumModule.UVD_DetA;
+            this.Module = TPConstant.EnumModule.UVD_A;
         }
 
         #endregion
@@ -52,10 +52,10 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             // result null.
             switch (moduleId)
             {
-                case CommonData.TimeProgramConstant.EnumModule.UVD_DetA:
+                case CommonData.TimeProgramConstant.EnumModule.UVD_A:
                     result = CreateCommand_DetA(command, value);
                     break;
-                case CommonData.TimeProgramConstant.EnumModule.UVD_DetB:
+                case CommonData.TimeProgramConstant.EnumModule.UVD_B:
                     result = CreateCommand_DetB(command, value);
                     break;
             }
@@ -76,16 +76,16 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             // Null is returned for No_Command, for a non-enum command and for any command value
             // not listed in the switch.
             CommandBase result = null;
-            TPConstant.EnumUVDCommand commandId = TPConstant.EnumUVDCommand.No_Command;
+            TPConstant.EnumUVDCommand commandId = TPConstant.EnumUVDCommand.Unknown;
 
             // A command that is not an EnumUVDCommand is treated as No_Command and yields null.
             if (command is TPConstant.EnumUVDCommand)
             { commandId = (TPConstant.EnumUVDCommand)command; }
             switch (commandId)
             {
-                case TPConstant.EnumUVDCommand.No_Command:
+                case TPConstant.EnumUVDCommand.Unknown:
                     break;
-                case TPConstant.EnumUVDCommand.Wavelength1:
+                case TPConstant.EnumUVDCommand.Wavelength1Ch:
                     UVD_DetA_Command_Wavelength1 commandData1 = new UVD_DetA_Command_Wavelength1();
                     {
                         // Values may arrive as text from the editing grid, so a numeric string is
@@ -108,7 +108,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                     }
                     result = commandData1;
                     break;
-                case TPConstant.EnumUVDCommand.Wavelength2:
+                case TPConstant.EnumUVDCommand.Wavelength2Ch:
                     UVD_DetA_Command_Wavelength2 commandData2 = new UVD_DetA_Command_Wavelength2();
                     {
                         if (value is string)
@@ -167,7 +167,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                     break;
                 // Polarity is set only from a boxed int; a string value, even a numeric one,
                 // leaves the default polarity.
-                case TPConstant.EnumUVDCommand.PolarityType:
+                case TPConstant.EnumUVDCommand.Polarity:
                     UVD_DetA_Command_PolarityType commandData5 = new UVD_DetA_Command_PolarityType();
                     {
                         if (value is int)
@@ -177,7 +177,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                     }
                     result = commandData5;
                     break;
-                case TPConstant.EnumUVDCommand.CellTemperature:
+                case TPConstant.EnumUVDCommand.CellTemp:
                     UVD_DetA_Command_CellTemperature commandData6 = new UVD_DetA_Command_CellTemperature();
                     {
                         if (value is string)
@@ -198,7 +198,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                     result = commandData6;
                     break;
                 // As with polarity, Waste takes only a boxed int and ignores strings.
-                case TPConstant.EnumUVDCommand.WasteUVD:
+                case TPConstant.EnumUVDCommand.Waste:
                     UVD_DetA_Command_Waste commandData7 = new UVD_DetA_Command_Waste();
                     {
                         if (value is int)
@@ -208,7 +208,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                     }
                     result = commandData7;
                     break;
-                case TPConstant.EnumUVDCommand.RecorderOutputRange:
+                case TPConstant.EnumUVDCommand.RecorderRange:
                     UVD_DetA_Command_RecorderOutputRange commandData8 = new UVD_DetA_Command_RecorderOutputRange();
                     {
                         // The recorder range is the only setting parsed as a double, using the
@@ -233,7 +233,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                     break;
                 // SPDPlot, Zero and Mark carry no value; the value argument is ignored and a bare
                 // command is returned.
-                case TPConstant.EnumUVDCommand.SPDPlot:
+                case TPConstant.EnumUVDCommand.SPD_Plot:
                     UVD_DetA_Command_SPD_Plot commandData9 = new UVD_DetA_Command_SPD_Plot();
                     result = commandData9;
                     break;
@@ -260,15 +260,15 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             // Same rules as the Detector-A builder, but it creates the DetB command classes. Keep
             // both switches in step when adding a command.
             CommandBase result = null;
-            TPConstant.EnumUVDCommand commandId = TPConstant.EnumUVDCommand.No_Command;
+            TPConstant.EnumUVDCommand commandId = TPConstant.EnumUVDCommand.Unknown;
 
             if (command is TPConstant.EnumUVDCommand)
             { commandId = (TPConstant.EnumUVDCommand)command; }
             switch (commandId)
             {
-                case TPConstant.EnumUVDCommand.No_Command:
+                case TPConstant.EnumUVDCommand.Unknown:
                     break;
-                case TPConstant.EnumUVDCommand.Wavelength1:
+                case TPConstant.EnumUVDCommand.Wavelength1Ch:
                     UVD_DetB_Command_Wavelength1 commandData1 = new UVD_DetB_Command_Wavelength1();
                     {
                         if (value is string)
@@ -287,7 +287,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                     }
                     result = commandData1;
                     break;
-                case TPConstant.EnumUVDCommand.Wavelength2:
+                case TPConstant.EnumUVDCommand.Wavelength2Ch:
                     UVD_DetB_Command_Wavelength2 commandData2 = new UVD_DetB_Command_Wavelength2();
                     {
                         if (value is string)
@@ -344,7 +344,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                     }
                     result = commandData4;
                     break;
-                case TPConstant.EnumUVDCommand.PolarityType:
+                case TPConstant.EnumUVDCommand.Polarity:
                     UVD_DetB_Command_PolarityType commandData5 = new UVD_DetB_Command_PolarityType();
                     {
                         if (value is int)
@@ -354,7 +354,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                     }
                     result = commandData5;
                     break;
-                case TPConstant.EnumUVDCommand.CellTemperature:
+                case TPConstant.EnumUVDCommand.CellTemp:
                     UVD_DetB_Command_CellTemperature commandData6 = new UVD_DetB_Command_CellTemperature();
                     {
                         if (value is string)
@@ -373,7 +373,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                     }
                     result = commandData6;
                     break;
-                case TPConstant.EnumUVDCommand.WasteUVD:
+                case TPConstant.EnumUVDCommand.Waste:
                     UVD_DetB_Command_Waste commandData7 = new UVD_DetB_Command_Waste();
                     {
                         if (value is int)
@@ -383,7 +383,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                     }
                     result = commandData7;
                     break;
-                case TPConstant.EnumUVDCommand.RecorderOutputRange:
+                case TPConstant.EnumUVDCommand.RecorderRange:
                     UVD_DetB_Command_RecorderOutputRange commandData8 = new UVD_DetB_Command_RecorderOutputRange();
                     {
                         if (value is string)
@@ -402,7 +402,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                     }
                     result = commandData8;
                     break;
-                case TPConstant.EnumUVDCommand.SPDPlot:
+                case TPConstant.EnumUVDCommand.SPD_Plot:
                     UVD_DetB_Command_SPD_Plot commandData9 = new UVD_DetB_Command_SPD_Plot();
                     result = commandData9;
                     break;
@@ -460,19 +460,19 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             {
                 if (port == MethodUIResources.MODULE_PORT_A)
                 {
-                    moduleType = CommonData.TimeProgramConstant.EnumModule.UVD_DetA;
+                    moduleType = CommonData.TimeProgramConstant.EnumModule.UVD_A;
                     moduleText = moduleName;
                 }
                 else if (port == MethodUIResources.MODULE_PORT_B)
                 {
-                    moduleType = CommonData.TimeProgramConstant.EnumModule.UVD_DetB;
+                    moduleType = CommonData.TimeProgramConstant.EnumModule.UVD_B;
                     moduleText = moduleName;
                 }
                 else
                 {
                     // Any port other than A or B is mapped to Detector A, so an unknown port never
                     // leaves the UVD without a module type.
-                    moduleType = CommonData.TimeProgramConstant.EnumModule.UVD_DetA;
+                    moduleType = CommonData.TimeProgramConstant.EnumModule.UVD_A;
                     moduleText = moduleName;
                 }
             }

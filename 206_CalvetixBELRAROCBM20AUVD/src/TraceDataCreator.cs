@@ -3,7 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
-using Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
+using Calvetix.BELRARO.CBM20A.LCBase;
+using static Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
 using Calvetix.BELRARO.CBM20A.UVD.Properties;
 using Calvetix.BELRARO.DataHelper;
 using ExpectedTraceDataHelper = Calvetix.BELRARO.DataHelper.ExpectedTraceDataHelper;
@@ -31,7 +32,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// and order.
         /// </summary>
         internal static readonly int[] AllChannels = new int[] { Ch1, Ch2 };
-        internal static readonly DataFactory.EnumExpectedTraceType[] WavelengthType = new DataFactory.EnumExpectedTraceType[] { DataFactory.EnumExpectedTraceType.ExpectedTrace_Wavelength1, DataFactory.EnumExpectedTraceType.ExpectedTrace_Wavelength2 };
+        internal static readonly DataFactory.EnumExpectedTraceType[] WavelengthType = new DataFactory.EnumExpectedTraceType[] { DataFactory.EnumExpectedTraceType.UVD_Ch1Wavelength, DataFactory.EnumExpectedTraceType.UVD_Ch2Wavelength };
 
         /// <summary>
         /// 期待波形情報一覧を生成する。
@@ -49,7 +50,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             for (int iCount = 0; iCount < AllChannels.Length; iCount++)
             {
                 // Channel numbers shown to the user are 1-based, so Ch1 (0) appears as 1.
-                analogName = string.Format(Resources.ExpectedTraceInfo_Wavelength, configData.ModulePort, AllChannels[iCount] + 1);
+                analogName = string.Format(Properties.Resources.ExpectedTraceInfo_Wavelength, configData.ModulePort, AllChannels[iCount] + 1);
 
                 IUCExpectedTraceInfo info = DataFactory.CreateExpectedTraceInfo(properyName, analogName, maxValue, yAxisTitle, WavelengthType[iCount]);
                 expectedTraceInfo.Add(info);
@@ -163,7 +164,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             DataFactory.EnumExpectedTraceType traceType = traceInfo.TraceType;
             // The second wavelength trace is produced only when WavelengthMode is 2 or more. Lower
             // modes give an empty trace.
-            if (traceType == DataFactory.EnumExpectedTraceType.ExpectedTrace_Wavelength2
+            if (traceType == DataFactory.EnumExpectedTraceType.UVD_Ch2Wavelength
                 && expectedTraceParameter.WavelengthMode < 2)
             {
                 time = dataTime.ToArray();
@@ -172,7 +173,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             }
 
             List<ExpectedTraceDataHelper.CommandData> commandDatas = CreateCommandList(expectedTraceParameter, traceType);
-            bool isSucceeded = ExpectedTraceDataHelper.CreateExpectedTraceData(traceType, commandDatas, ref dataTime, ref dataValue);
+            bool isSucceeded = ExpectedTraceDataHelper.CreateExpectedTraceData(traceType, commandDatas, out dataTime, out dataValue);
 
             // On failure, time and data are left null.
             if (isSucceeded)
@@ -196,13 +197,13 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             // Only the two wavelength trace types are supported; any other type returns null.
             switch (traceType)
             {
-                case DataFactory.EnumExpectedTraceType.ExpectedTrace_Wavelength1:
+                case DataFactory.EnumExpectedTraceType.UVD_Ch1Wavelength:
                     result = CreateUVDCommandList<UVD_Command_Wavelength1>(
                         expectedTraceParameter,
                         expectedTraceParameter.Wavelength[Ch1]
                         );
                     break;
-                case DataFactory.EnumExpectedTraceType.ExpectedTrace_Wavelength2:
+                case DataFactory.EnumExpectedTraceType.UVD_Ch2Wavelength:
                     result = CreateUVDCommandList<UVD_Command_Wavelength2>(
                         expectedTraceParameter,
                         expectedTraceParameter.Wavelength[Ch2]
@@ -253,7 +254,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                     ExpectedTraceDataHelper.CommandData commandData = new ExpectedTraceDataHelper.CommandData(
                         lastTime,
                         lastValue,
-                        ExpectedTraceDataHelper.EnumInterpolationType.Unable
+                        ExpectedTraceDataHelper.EnumInterpolationType.Flat
                     );
 
                     // Example: with an initial value of 254 and a step to 280 at 5 min, the points
@@ -268,20 +269,20 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             result.Add(new ExpectedTraceDataHelper.CommandData(
                         lastTime,
                         lastValue,
-                        ExpectedTraceDataHelper.EnumInterpolationType.Unable
+                        ExpectedTraceDataHelper.EnumInterpolationType.Flat
                     ));
             // 最終設定時間～analysisTime(min)
             if (lastTime < DataHelper.RCProcessIFBase<ConfigData, MethodData, MethodPropertyManager, MethodReportManager>.MIN_EXPECTED_TRACEDATA_TIME)
             {
                 lastTime = DataHelper.RCProcessIFBase<ConfigData, MethodData, MethodPropertyManager, MethodReportManager>.MIN_EXPECTED_TRACEDATA_TIME;
-                result.Add(new ExpectedTraceDataHelper.CommandData(lastTime, lastValue, ExpectedTraceDataHelper.EnumInterpolationType.Unable));
+                result.Add(new ExpectedTraceDataHelper.CommandData(lastTime, lastValue, ExpectedTraceDataHelper.EnumInterpolationType.Flat));
             } 
             else
             {
                 // A last step at or beyond the minimum, such as 30 min, gets a final point at 31
                 // min so the last value still shows as a flat segment.
                 lastTime = lastTime + 1;
-                result.Add(new ExpectedTraceDataHelper.CommandData(lastTime, lastValue, ExpectedTraceDataHelper.EnumInterpolationType.Unable));
+                result.Add(new ExpectedTraceDataHelper.CommandData(lastTime, lastValue, ExpectedTraceDataHelper.EnumInterpolationType.Flat));
             }
 
             return result;

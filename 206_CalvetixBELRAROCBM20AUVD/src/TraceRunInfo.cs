@@ -215,7 +215,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             else
             {
                 bool connected =
-                    status.ConnectionState == EDeviceConnectionStates.Connected;
+                    status.ConnectionState == EDeviceConnectionStates.eOnline;
                 // Cell temperature has no wavelength, so it keeps the plain label even while
                 // connected.
                 if (!connected || traceInfoEx.SignalID == "CellTemperature_Actual")

@@ -1,7 +1,5 @@
 using Infragistics.Win;
-using Infragistics.Win.CheckEditor;
 using Infragistics.Win.UltraWinEditors;
-using Calvetix.BELRARO.CBM20A.CBM_NET;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 using Calvetix.BELRARO.CBM20A.UVD.Properties;
@@ -20,7 +18,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// Stored in WavelengthSettingData.WavelengthMode. Only WAVELENGTH_DUAL turns on the second
         /// wavelength.
         /// </summary>
-        private static readonly int WAVELENGTH_SINGLE = 1;
+        internal static readonly int WAVELENGTH_SINGLE = 1;
         private static readonly int WAVELENGTH_DUAL = 2;
 
         private static readonly int FORM_ERROR_BASE_INDEX = 0;
@@ -125,7 +123,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         {
             InitializeComponent();
             // Default model, so the lamp list and ranges are defined before a caller sets Model.
-            this.Model = EnumUvdType.SPD_20A;
+            this.Model = EnumUvdType.SPD20A;
         }
         #endregion コンストラクタ
 
@@ -242,7 +240,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                 case MethodData.EnumLampType.D2:
                     min = MethodData.MIN_WAVELENGTH_LAMP_D2;
                     // Only SPD_20A uses the SPD20A maximum. All other models use the SPD20AV one.
-                    if (this.Model == EnumUvdType.SPD_20A)
+                    if (this.Model == EnumUvdType.SPD20A)
                     {
                         max = MethodData.MAX_WAVELENGTH_LAMP_D2_SPD20A;
                     }
@@ -303,7 +301,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                 // maximum, whereas ValidateData's single-wavelength check treats models the other
                 // way round.
                 case MethodData.EnumLampType.Off:
-                    if (this.Model == EnumUvdType.SPD_20A_V)
+                    if (this.Model == EnumUvdType.SPD20AV)
                     {
                         min = MethodData.MIN_WAVELENGTH_LAMP_OFF;
                         max = MethodData.MAX_WAVELENGTH_LAMP_OFF_SPD20AV;
@@ -315,7 +313,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                     }
                     break;
                 case MethodData.EnumLampType.D2:
-                    if (this.Model == EnumUvdType.SPD_20A_V)
+                    if (this.Model == EnumUvdType.SPD20AV)
                     {
                         // In dual mode the second wavelength must fall in the same band as the
                         // first. With a boundary C, a first wavelength below C allows
@@ -475,7 +473,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             _ultraComboLamp.Items.Add(MethodData.EnumLampType.D2, GetLampText(MethodData.EnumLampType.D2));
             
             // SPD20AVだけここに入る
-            if (this.Model == EnumUvdType.SPD_20A_V)
+            if (this.Model == EnumUvdType.SPD20AV)
             {
                 _ultraComboLamp.Items.Add(MethodData.EnumLampType.W, GetLampText(MethodData.EnumLampType.W));
                 _ultraComboLamp.Items.Add(MethodData.EnumLampType.D2_W, GetLampText(MethodData.EnumLampType.D2_W));
@@ -497,16 +495,16 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             switch (lamp)
             {
                 case MethodData.EnumLampType.Off:
-                    lampString = Resources.LampType_Off;
+                    lampString = Properties.Resources.LampType_Off;
                     break;
                 case MethodData.EnumLampType.D2:
-                    lampString = Resources.LampType_D2;
+                    lampString = Properties.Resources.LampType_D2;
                     break;
                 case MethodData.EnumLampType.W:
-                    lampString = Resources.LampType_W;
+                    lampString = Properties.Resources.LampType_W;
                     break;
                 case MethodData.EnumLampType.D2_W:
-                    lampString = Resources.LampType_D2_W;
+                    lampString = Properties.Resources.LampType_D2_W;
                     break;
                 default:
                     break;

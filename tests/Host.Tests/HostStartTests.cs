@@ -88,6 +88,21 @@ public class HostStartTests
     }
 
     [Fact]
+    public void CBM20A_ListsTheModules_SetsTheOvenTemperatureAndRunsACommand()
+    {
+        Tuple<int, string> run = Start("Calvetix.CBM20A " + Config("Calvetix.CBM20A"), 0,
+            "set CBM20A.ColumnOven.Temperature.Nominal 45", "run CBM20A.ClearError");
+
+        Assert.Equal(0, run.Item1);
+        Assert.Contains("CBM20A (Device)", run.Item2);
+        Assert.Contains("  Pump (Device)", run.Item2);
+        Assert.Contains("  ColumnOven (Device)", run.Item2);
+        Assert.Contains("  UV (Device)", run.Item2);
+        Assert.Contains("CBM20A.ColumnOven.Temperature.Nominal = 45", run.Item2);
+        Assert.Contains("Executed ClearError command.", run.Item2);
+    }
+
+    [Fact]
     public void AnUnknownDriverID_NamesTheDriverIDsThatAreThere()
     {
         Tuple<int, string> run = Start("Calvetix.None", 0);
@@ -96,5 +111,6 @@ public class HostStartTests
         Assert.Contains("No configuration plug-in with DriverID 'Calvetix.None'", run.Item2);
         Assert.Contains("Calvetix.Nexis", run.Item2);
         Assert.Contains("Calvetix.HS20", run.Item2);
+        Assert.Contains("Calvetix.CBM20A", run.Item2);
     }
 }

@@ -1,18 +1,131 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Xml.Linq;
 using Calvetix.ChromeleonLCDriver.AbstructInstrument;
 using Calvetix.ChromeleonLCDriver.CMDriver;
+using Calvetix.ChromeleonLCDriver.DataHelper.UCImplementation;
+using Calvetix.ChromeleonLCDriver.DeviceControl;
+using Calvetix.ChromeleonLCDriver.Infrastructure;
 using Calvetix.ChromeleonLCDriver.InstrumentDomain;
 using Calvetix.ChromeleonLCDriver.LCiSeries.Driver;
+using Calvetix.UniversalControl.ConfigInterfaces;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Dionex.Chromeleon.Hosting;
 using Xunit;
 
-// The LCi series driver (part 091). Its entry point (LCiDriverPlugIn) and property factories are not built
-// yet (they wait for the direct-control classes of part 074 and iSeries rack codes of 085), so these tests
-// cover what the driver hands to the CM driver (075) for the sampler and the channels: the vial position
-// converter (position type of the inject handler, DDK -> module positions) and the aux channel ranges.
+// The LCi series driver (part 091) as the data system joins it: LCiDriverPlugIn takes an iSeries configuration
+// (090's Config, filled as its dialog does from the LC2030 model's combined configuration), builds one DDK
+// device per module on the CM driver (075) with the property and command factories of this part, connects
+// in demo mode, sets properties and runs commands by direct control; then the vial position converter and
+// the aux channel ranges it hands to the CM driver.
 public class ChromeleonLCDriverLCiSeriesDriverTests
 {
+    // The LC2030 model's modules as the configuration dialog adds them (its combined module split into
+    // pump, oven and system controller; the autosampler is left out: see the report on part 168).
+    private static string DemoConfiguration()
+    {
+        var config = new Calvetix.ChromeleonLCDriver.LCiSeries.Configuration.Config();
+        var creator = new UCCreator(config.PackageKey);
+        var model = (IUCConfigIFBase)creator.CreateConfigIForCombinedConfigIF("LC2030");
+        string defaults;
+        model.GetDefaultConfigSettings(out defaults);
+        var combined = (IDeviceSettingsCombined)config.GetDeviceSettingsFactory().CreateCombinedDeviceSettings(config.PackageKey, "LC2030", defaults, "LCi", 1, 1);
+        var updatable = (IConfigurationUpdatable)config;
+        updatable.UpdateDeviceSettings(combined.GetSubDeviceSettings().Where(d => d.ModuleID != "LC2030_SIL").ToList());
+        updatable.UpdateGeneral(true, "LCi");
+        return config.ToXMLString();
+    }
+
+    private static void WithConnectedDriver(Action<DDKHost> job)
+    {
+        var host = new DDKHost("LCi" + Guid.NewGuid().ToString("N"));
+        var driver = new LCiDriverPlugIn();
+        driver.Configuration = DemoConfiguration();
+        driver.Init(host);
+        try
+        {
+            driver.Connect();
+            job(host);
+        }
+        finally
+        {
+            driver.Disconnect();
+            driver.Exit();
+        }
+    }
+
+    // ---- job: devices per module, connect, a property set and read back, a command ----
+
+    [Fact]
+    public void DriverBuildsTheModulesAndControlsThemDirectly()
+    {
+        WithConnectedDriver(host =>
+        {
+            Assert.Equal(new[] { "LCi" }, host.Devices.Select(d => d.Name).ToArray());
+            Assert.IsAssignableFrom<Dionex.Chromeleon.Symbols.IDevice>(host.Find("LCi.Quaternary gradient pump"));
+            Assert.IsAssignableFrom<Dionex.Chromeleon.Symbols.IDevice>(host.Find("LCi.Column oven"));
+            Assert.NotNull(host.Find("LCi.Quaternary gradient pump.Flow.Nominal"));
+            Assert.NotNull(host.Find("LCi.Pump_Pressure"));
+            Assert.Equal("On", DDKHost.ValueOf(host.Find("LCi.Power")));
+
+            host.SetProperty("LCi.Quaternary gradient pump.Motor", "False");
+            Assert.Equal("False", DDKHost.ValueOf(host.Find("LCi.Quaternary gradient pump.Motor")));
+            host.RunCommand("LCi.ClearError");
+
+            Assert.Contains("[Information] Quaternary gradient pump: Executed PumpOff command.", host.AuditTrail);
+            Assert.Contains("[Information] LCi: Executed ClearError command.", host.AuditTrail);
+        });
+    }
+
+    // ---- rules the system controller, oven and pump properties rest on ----
+
+    [Fact]
+    public void ControllerValuesSendTheirCommandsAndMethodOnlyOrConfigValuesAreRefused()
+    {
+        WithConnectedDriver(host =>
+        {
+            // power and oven temperature control are switched by controller commands
+            host.SetProperty("LCi.Power", "Off");
+            Assert.Equal("Off", DDKHost.ValueOf(host.Find("LCi.Power")));
+            host.SetProperty("LCi.Column oven.TempCtrl", "False");
+            Assert.Contains("[Information] LCi: Executed InstrumentOff command.", host.AuditTrail);
+            Assert.Contains("[Information] Column oven: TempCtrl: executed OvenOff.", host.AuditTrail);
+
+            // the pump purge is a method value only, the remote start wait a configuration value
+            var purge = Assert.ThrowsAny<Exception>(() => host.SetProperty("LCi.PumpPurge", "2"));
+            Assert.Contains("Cannot change the following method commands or properties for manual operation", purge.Message);
+            Assert.ThrowsAny<Exception>(() => host.SetProperty("LCi.WaitForRemoteStart", "On"));
+            Assert.Equal("0", DDKHost.ValueOf(host.Find("LCi.PumpPurge")));
+
+            // the cancel of every auto purge is a command with its request as argument
+            host.RunCommand("LCi.AutoPurge_CancelAll");
+            Assert.Contains("[Information] LCi: Executed AutoPurge_CancelAll command.", host.AuditTrail);
+        });
+    }
+
+    [Fact]
+    public void DemoAnswersEachModuleFromTheStoreThatHoldsTheValue()
+    {
+        // every LCi module is a demo device registered under device number 0
+        var demo = new DemoResponseFactory();
+        var pump = new Dictionary<string, IUCKeyValue> { { "Flow", new UCKeyValueDouble("Flow", 1.0).GetInterface() }, { "PumpOn", new UCKeyValueBool("PumpOn", true).GetInterface() } };
+        var oven = new Dictionary<string, IUCKeyValue> { { "Temperature", new UCKeyValueDouble("Temperature", 40.0).GetInterface() }, { "OvenOn", new UCKeyValueBool("OvenOn", false).GetInterface() } };
+        demo.InitializeDemoResponse(pump, 0);
+        demo.InitializeDemoResponse(oven, 0);
+
+        var given = new UCKeyValueDouble("Temperature", 25.0).GetInterface();
+        Assert.Equal(40.0, ((IUCKeyValueDouble)demo.ChangePropetyValue(DemoRunStatus.IDLE, "Temperature", given, 0)).Value);
+        Assert.Same(given, demo.ChangePropetyValue(DemoRunStatus.IDLE, "Unknown", given, 0));
+
+        // a status takes the values of the store sharing most of its elements
+        var status = XElement.Parse(demo.CreateStatusXml("<Status><Temperature>0</Temperature><OvenOn>true</OvenOn><Flow>9</Flow></Status>", DemoRunStatus.IDLE, false, 0, 0));
+        Assert.Equal("40", status.Element("Temperature").Value);
+        Assert.Equal("false", status.Element("OvenOn").Value);
+        Assert.Equal("9", status.Element("Flow").Value);
+        Assert.Equal(string.Empty, demo.CreateStatusXml(string.Empty, DemoRunStatus.IDLE, false, 0, 0));
+    }
+
     private static DeviceSettings Sampler(bool autoDetection, string left, string right)
     {
         var racks = new Dictionary<RackPositionID, string>
@@ -113,75 +226,5 @@ public class ChromeleonLCDriverLCiSeriesDriverTests
         factory.Create(pump, other, new Dictionary<PropertyCategory, Calvetix.UniversalControl.ResourceInterfaces.IUCResourceDescriptions>());
         Assert.Equal(1d, other.MinValue.Value);
         Assert.Equal(2d, other.MaxValue.Value);
-    }
-
-    [Fact]
-    public void Scratch091()
-    {
-        var config = new Calvetix.ChromeleonLCDriver.LCiSeries.Configuration.Config();
-        var creator = new Calvetix.ChromeleonLCDriver.Infrastructure.UCCreator(config.PackageKey);
-        var configIF = creator.CreateConfigIForCombinedConfigIF("LC2030") as Calvetix.UniversalControl.ConfigInterfaces.IUCConfigIFBase;
-        string defaults;
-        configIF.GetDefaultConfigSettings(out defaults);
-        configIF.SetConfigSettings(defaults);
-        var combined = (IDeviceSettingsCombined)config.GetDeviceSettingsFactory().CreateCombinedDeviceSettings(config.PackageKey, "LC2030", defaults, "LCi", 1, 1);
-        ((IConfigurationUpdatable)config).UpdateDeviceSettings(combined.GetSubDeviceSettings().Where(d => d.ModuleID != "LC2030_SIL").ToList());
-        ((IConfigurationUpdatable)config).UpdateGeneral(true, "LCi");
-        var xml = config.ToXMLString();
-        System.IO.Directory.CreateDirectory("/tmp/t091");
-        System.IO.File.WriteAllText("/tmp/t091/config.xml", xml);
-        var host = new DDKHost("LCi" + System.Guid.NewGuid().ToString("N"));
-        var driver = new LCiDriverPlugIn();
-        driver.Configuration = xml;
-        driver.Init(host);
-        var sb = new System.Text.StringBuilder();
-        System.Action<Dionex.Chromeleon.Symbols.ISymbol, string> dump = null;
-        dump = (sy, ind) => { sb.AppendLine(ind + sy.Name + " = " + DDKHost.ValueOf(sy) + " (" + sy.GetType().Name + ")"); foreach (var c in DDKHost.Children(sy)) dump(c, ind + "  "); };
-        foreach (var d in host.Devices) dump(d, "");
-        driver.Connect();
-        System.Threading.Thread.Sleep(5000);
-        sb.AppendLine("---- after connect");
-        foreach (var d in host.Devices) dump(d, "");
-        sb.AppendLine(string.Join("\n", host.AuditTrail));
-        System.IO.File.WriteAllText("/tmp/t091/tree.txt", sb.ToString());
-        driver.Disconnect();
-        driver.Exit();
-    }
-
-    [Fact]
-    public void Scratch091b()
-    {
-        var config = new Calvetix.ChromeleonLCDriver.LCiSeries.Configuration.Config();
-        var creator = new Calvetix.ChromeleonLCDriver.Infrastructure.UCCreator(config.PackageKey);
-        var configIF = creator.CreateConfigIForCombinedConfigIF("LC2030") as Calvetix.UniversalControl.ConfigInterfaces.IUCConfigIFBase;
-        string defaults;
-        configIF.GetDefaultConfigSettings(out defaults);
-        var combined = (IDeviceSettingsCombined)config.GetDeviceSettingsFactory().CreateCombinedDeviceSettings(config.PackageKey, "LC2030", defaults, "LCi", 1, 1);
-        var sb = new System.Text.StringBuilder();
-        foreach (var sub in combined.GetSubDeviceSettings())
-        {
-            sb.AppendLine("== " + sub.ModuleID + " " + sub.DeviceName + " order " + sub.DeviceOrder);
-            var cfg = creator.CreateConfigIF(sub.ModuleID) as Calvetix.UniversalControl.ConfigInterfaces.IUCConfigIFBase;
-            cfg.SetConfigSettings(sub.CBMConfiguration);
-            var ctl = creator.CreateControlIF(sub.ModuleID);
-            sb.AppendLine("control " + (ctl == null ? "null" : ctl.GetType().FullName));
-            ((Calvetix.UniversalControl.ControlInterfaces.IUCControlIFBase)ctl).SetConfigSettings(sub.CBMConfiguration);
-            var prov = ctl as Calvetix.UniversalControl.ResourceInterfaces.IUCResourcesProvider;
-            if (prov == null) continue;
-            foreach (var id in new[] { "status", "method", "config" })
-            {
-                Calvetix.UniversalControl.ResourceInterfaces.IUCResources res = null;
-                try { prov.GetResourceInterface(id, out res); } catch (System.Exception e) { sb.AppendLine(id + " get throws " + e.GetType().Name); continue; }
-                var desc = res as Calvetix.UniversalControl.ResourceInterfaces.IUCResourceDescriptions;
-                if (desc == null) { sb.AppendLine(id + " none"); continue; }
-                foreach (var d in desc.GetResourceDescriptions(""))
-                {
-                    Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue kv;
-                    try { res.GetResourceProperty(d.ID, out kv); } catch (System.Exception e) { sb.AppendLine(id + "." + d.ID + " throws " + e.GetType().Name + " " + d.GetType().Name); }
-                }
-            }
-        }
-        System.IO.Directory.CreateDirectory("/tmp/t091");
-        System.IO.File.WriteAllText("/tmp/t091/diag.txt", sb.ToString());
     }
 }

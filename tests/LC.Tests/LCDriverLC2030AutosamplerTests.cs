@@ -261,6 +261,8 @@ public class LCDriverLC2030AutosamplerTests
         cbm.Address = lc.Address;
         Assert.True(cbm.Connect());
         control.InitializeDevice();
+        // The module goes online with the first monitor pass after initialization (once a second); until then it takes no method.
+        Assert.True(WaitFor(() => { string xml; ((IUCControlDeviceStatus)control).GetDeviceStatus(out xml); return Value(xml, "ConnectionState") == "eOnline"; }));
         return control;
     }
 

@@ -72,7 +72,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog.Action
 
             // The checks run in order: base validation, then status presence, then connection
             // state, then key lock. The first one that fails makes the action unavailable.
-            if (_status.ConnectionState == Calvetix.UniversalControl.Types.EDeviceConnectionStates.RC_DEVICE_CS_IDLE)
+            if (_status.ConnectionState == Calvetix.UniversalControl.Types.EDeviceConnectionStates.eNotInitialized)
             {
                 // IDLE以外の場合、発行不可能に
                 return false;

@@ -72,7 +72,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog.Action
 
             // The state check runs only after the base check and the null-status check have
             // passed, so _status is non-null here.
-            if (_status.ConnectionState == Calvetix.UniversalControl.Types.EDeviceConnectionStates.RC_DEVICE_CS_IDLE)
+            if (_status.ConnectionState == Calvetix.UniversalControl.Types.EDeviceConnectionStates.eNotInitialized)
             {
                 // IDLE以外の場合、発行不可能に
                 return false;

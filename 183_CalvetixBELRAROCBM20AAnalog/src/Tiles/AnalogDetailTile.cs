@@ -18,7 +18,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog.Tiles {
         /// <summary>
         /// Shows Signal as formatted text, OVER, or empty while offline.
         /// </summary>
-        private Calvetix.BELRARO.CBM20A.CommonUI.MonitControl monitSignal;
+        private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitSignal;
 
         public AnalogDetailTile() {
             // この呼び出しは、デザイナで必要です。
@@ -80,7 +80,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog.Tiles {
             this.ultraButtonZero = new Infragistics.Win.Misc.UltraButton();
             this.ultraButtonFree = new Infragistics.Win.Misc.UltraButton();
             this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
-            this.monitSignal = new Calvetix.BELRARO.CBM20A.CommonUI.MonitControl();
+            this.monitSignal = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
             this.SuspendLayout();
             // 

@@ -40,7 +40,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog.Tiles
 			this.ultraButtonZero = new Infragistics.Win.Misc.UltraButton();
 			this.ultraButtonFree = new Infragistics.Win.Misc.UltraButton();
 			this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
-			this.monitSignal = new Calvetix.BELRARO.CBM20A.CommonUI.MonitControl();
+			this.monitSignal = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
 			((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
 			this.SuspendLayout();
 			// 
@@ -145,6 +145,6 @@ namespace Calvetix.BELRARO.CBM20A.Analog.Tiles
 		private Infragistics.Win.Misc.UltraButton ultraButtonZero;
 		private Infragistics.Win.Misc.UltraButton ultraButtonFree;
 		private Infragistics.Win.Misc.UltraLabel ultraLabel2;
-		private CommonUI.MonitControl monitSignal;
+		private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitSignal;
     }
 }

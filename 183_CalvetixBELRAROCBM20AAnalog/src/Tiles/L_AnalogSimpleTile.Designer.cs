@@ -32,7 +32,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog.Tiles
 			this.ultraPictureBox1 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
 			this.ultraLabelModelName = new Infragistics.Win.Misc.UltraLabel();
 			this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
-			this.monitSignal = new Calvetix.BELRARO.CBM20A.CommonUI.MonitControl();
+			this.monitSignal = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
 			((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
 			this.SuspendLayout();
 			// 
@@ -85,6 +85,6 @@ namespace Calvetix.BELRARO.CBM20A.Analog.Tiles
         private Infragistics.Win.UltraWinEditors.UltraPictureBox ultraPictureBox1;
 		private Infragistics.Win.Misc.UltraLabel ultraLabelModelName;
 		private Infragistics.Win.Misc.UltraLabel ultraLabel2;
-		private CommonUI.MonitControl monitSignal;
+		private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitSignal;
     }
 }

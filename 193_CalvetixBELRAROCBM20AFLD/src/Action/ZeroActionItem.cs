@@ -20,9 +20,9 @@ namespace Calvetix.BELRARO.CBM20A.FLD.Action
     {
         private static readonly string ACTION_ID = EnumActionCommand.Zero.ToString();
         private static readonly string COMMAND_ID = EnumActionCommand.Zero.ToString();
-        private static readonly string NAME = Resources.Action_Name_Zero;
-        private static readonly string EN_NAME = Resources.ResourceManager.GetString("Action_Name_Zero", CultureInfo.InvariantCulture);
-        private static readonly string DESCRIPTION = Resources.Action_Desc_Zero;
+        private static readonly string NAME = Properties.Resources.Action_Name_Zero;
+        private static readonly string EN_NAME = Properties.Resources.ResourceManager.GetString("Action_Name_Zero", CultureInfo.InvariantCulture);
+        private static readonly string DESCRIPTION = Properties.Resources.Action_Desc_Zero;
         private static readonly bool IS_CHECKED_STYLE = false;
 
         private StatusData _status = null;
@@ -45,7 +45,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD.Action
             if (this._status == null)
                 return false;
 
-            if (this._status.ConnectionState == EDeviceConnectionStates.InUse)
+            if (this._status.ConnectionState == EDeviceConnectionStates.eMonitor)
                 return false;
 
             if (this._status.KeyLock == true)

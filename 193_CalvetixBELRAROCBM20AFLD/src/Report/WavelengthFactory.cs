@@ -60,7 +60,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD.Report
             if (wlModeValue != null && wlModeID != null)
             {
                 wavelengthNum = wlModeValue.Value;
-                if (optionalSettings.ReportMode == EnumReportMode.AdvancedReport)
+                if (optionalSettings.ReportMode == EnumReportMode.ShowHidden)
                 {
                     ParameterData pd = _parameterDataFactory.CreateByRCValue(wlModeID, wlModeValue);
                     sectionData.Add(pd);
@@ -72,7 +72,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD.Report
             var id2 = idList.FirstOrDefault(oneID => oneID.ID == "EmissionWavelength1_ZeroOrder");
             // Zero-order emission appears as its own row only in advanced reports. value2 and id2
             // are still read in basic mode because the emission cells below depend on them.
-            if (value2 != null && id2 != null && optionalSettings.ReportMode == EnumReportMode.AdvancedReport)
+            if (value2 != null && id2 != null && optionalSettings.ReportMode == EnumReportMode.ShowHidden)
             {
                 ParameterData pd = _parameterDataFactory.CreateByRCValue(id2, value2);
                 sectionData.Add(pd);
@@ -95,7 +95,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD.Report
                 NamedStrings.Wavelength_Em,
             };
 
-            td.SetTabelFormat(new ReportTableFormat.TableChart_ColumnRowName(rowLabel, NamedStrings.Wavelength_ChNo, columnLabel));
+            td.SetTabelFormat(new Calvetix.BELRARO.DataHelper.ReportTableFormat.TableChart_ColumnRowName(rowLabel, NamedStrings.Wavelength_ChNo, columnLabel));
             sectionData.Add(td);
 
             // 波長チャンネルごとのパラメータ

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Calvetix.UniversalControl.GenericEntity;
 using Calvetix.UniversalControl.GenericInterfaces;
 using Infragistics.Win;
 using Infragistics.Win.Misc;
@@ -15,7 +14,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven.ParamUI
         public DoSetParamDelegate DoSetParamHandle { get; set; }
 
 		private bool _useColumnSettings = false;
-		private EnumOvenValveType _valveType = EnumOvenValveType.Device6_2Port;
+		private EnumOvenValveType _valveType = EnumOvenValveType.FCV12AH;
 		private string _column1_Nickname = string.Empty;
 		private string _column2_Nickname = string.Empty;
 		private string _column3_Nickname = string.Empty;
@@ -42,8 +41,8 @@ namespace Calvetix.BELRARO.CBM20A.Oven.ParamUI
 			this.rvSettingControl_Column6.Visible = false;
 			switch (_valveType)
 			{
-				case EnumOvenValveType.Device6_2Port:
-				case EnumOvenValveType.Device8_2Port:
+				case EnumOvenValveType.FCV12AH:
+				case EnumOvenValveType.FCV32AH:
 					if (_useColumnSettings)
 					{
 						this.rvSettingControl_Column2.Visible = true;
@@ -53,7 +52,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven.ParamUI
 						this.rvSettingControl_2pos.Visible = true;
 					}
 					break;
-				case EnumOvenValveType.Device6_6Port:
+				case EnumOvenValveType.FCV14AH:
 					if (_useColumnSettings)
 					{
 						this.rvSettingControl_Column6.Visible = true;
@@ -79,8 +78,8 @@ namespace Calvetix.BELRARO.CBM20A.Oven.ParamUI
 		{
 			switch (_valveType)
 			{
-				case EnumOvenValveType.Device6_2Port:
-				case EnumOvenValveType.Device8_2Port:
+				case EnumOvenValveType.FCV12AH:
+				case EnumOvenValveType.FCV32AH:
 					if (_useColumnSettings)
 					{
 						_valvePosition = this.rvSettingControl_Column2.ValvePosition;
@@ -90,7 +89,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven.ParamUI
 						_valvePosition = this.rvSettingControl_2pos.ValvePosition;
 					}
 					break;
-				case EnumOvenValveType.Device6_6Port:
+				case EnumOvenValveType.FCV14AH:
 					if (_useColumnSettings)
 					{
 						_valvePosition = this.rvSettingControl_Column6.ValvePosition;
@@ -106,8 +105,8 @@ namespace Calvetix.BELRARO.CBM20A.Oven.ParamUI
 		{
 			switch (_valveType)
 			{
-				case EnumOvenValveType.Device6_2Port:
-				case EnumOvenValveType.Device8_2Port:
+				case EnumOvenValveType.FCV12AH:
+				case EnumOvenValveType.FCV32AH:
 					if (_useColumnSettings)
 					{
 						this.rvSettingControl_Column2.ValvePosition = _valvePosition;
@@ -117,7 +116,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven.ParamUI
 						this.rvSettingControl_2pos.ValvePosition = _valvePosition;
 					}
 					break;
-				case EnumOvenValveType.Device6_6Port:
+				case EnumOvenValveType.FCV14AH:
 					if (_useColumnSettings)
 					{
 						this.rvSettingControl_Column6.ValvePosition = _valvePosition;

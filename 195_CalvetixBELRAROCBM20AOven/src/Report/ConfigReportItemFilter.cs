@@ -49,7 +49,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven.Report
 				case "Column6_Nickname":
 					if(_config.UseColumnSettings)
 					{
-						return _config.ValveL_Model == Calvetix.BELRARO.CBM20A.CommonData.EnumOvenValveType.Device6_6Port;
+						return _config.ValveL_Model == Calvetix.BELRARO.CBM20A.CommonData.EnumOvenValveType.FCV14AH;
 					}
 					return false;
 				// Rotations

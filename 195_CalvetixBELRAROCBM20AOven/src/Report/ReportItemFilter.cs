@@ -35,7 +35,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven.Report
 
 				// Heat compensation applies only to CTO_20A with temperature control on.
 				case "HeatCompensationMode":
-					if ((EnumOvenType.CTO_20A != _method.Model) || !_method.UseTemperatureControl)
+					if ((EnumOvenType.CTO20A != _method.Model) || !_method.UseTemperatureControl)
 					{
 						return false;
 					}
@@ -44,7 +44,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven.Report
 
 				case "HeatCompensationFlow":
 					// The flow also needs a nonzero mode; mode 0 hides it.
-					if ((EnumOvenType.CTO_20A != _method.Model) || !_method.UseTemperatureControl || (0 == _method.HeatCompensationMode))
+					if ((EnumOvenType.CTO20A != _method.Model) || !_method.UseTemperatureControl || (0 == _method.HeatCompensationMode))
 					{
 						return false;
 					}

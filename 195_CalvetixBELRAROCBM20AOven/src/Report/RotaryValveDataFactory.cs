@@ -31,7 +31,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven.Report
         /// <returns></returns>
         public SectionData Create(string sectionID, RCPropertiyManager<MethodData> propertyManager, MethodData methodData)
 		{
-			SectionReportDataCollector collector = new SectionReportDataCollector(sectionID, _resourceReportSection);
+			SectionReportDataCollector collector = new SectionReportDataCollector(sectionID, _resourceReportSection, null);
 			List<IUCKeyValue> rcValues = collector.GetRCValueCollection(propertyManager, methodData);
 			List<IUCKeyIdentification> rcIdentifications = collector.GetIdentificationCollection(propertyManager, methodData);
 

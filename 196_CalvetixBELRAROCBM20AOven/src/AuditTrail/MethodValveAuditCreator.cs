@@ -34,7 +34,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven.AuditTrail
             }
             // Model is added before position, so it comes first in the output.
             resultList.Add(parameterColumnModel);
-            ParameterData renamedParameter = parameterColumnName.CreateRenamed(AuditTrailTemplate.Rename_Position);
+            ParameterData renamedParameter = parameterColumnName.CreateRenamed(Resources.MethodReportStrings.Valve_Position);
             resultList.Add(renamedParameter);
             return resultList;
         }

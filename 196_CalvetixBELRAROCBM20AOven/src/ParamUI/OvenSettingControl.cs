@@ -18,7 +18,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven.ParamUI {
         private const int INITIAL_TEMPERATURE = 40;
 
         private bool _useTemperatureControl;
-        private EnumOvenType _model = EnumOvenType.GC_30A;
+        private EnumOvenType _model = EnumOvenType.CTO30A;
 
         /// <summary>
         /// クローズイベントハンドラ
@@ -160,11 +160,11 @@ namespace Calvetix.BELRARO.CBM20A.Oven.ParamUI {
                 // Unknown models fall back to the 30A limits. Example: 100 °C is valid for GC_30A
                 // (4 to 150) but not for GC_20A (4 to 85).
                 switch (this._model) {
-                    case EnumOvenType.GC_30A:
-                    case EnumOvenType.GCMS_30A:
+                    case EnumOvenType.CTO30A:
+                    case EnumOvenType.CTO30AS:
                         return MIN_TEMPERATURE_30A;
-                    case EnumOvenType.GC_20A:
-                    case EnumOvenType.GCMS_20A:
+                    case EnumOvenType.CTO20A:
+                    case EnumOvenType.CTO20AC:
                         return MIN_TEMPERATURE_20A;
 
                     default:
@@ -179,11 +179,11 @@ namespace Calvetix.BELRARO.CBM20A.Oven.ParamUI {
         private int MAX_TEMPERATURE {
             get {
                 switch (this._model) {
-                    case EnumOvenType.GC_30A:
-                    case EnumOvenType.GCMS_30A:
+                    case EnumOvenType.CTO30A:
+                    case EnumOvenType.CTO30AS:
                         return MAX_TEMPERATURE_30A;
-                    case EnumOvenType.GC_20A:
-                    case EnumOvenType.GCMS_20A:
+                    case EnumOvenType.CTO20A:
+                    case EnumOvenType.CTO20AC:
                         return MAX_TEMPERATURE_20A;
 
                     default:

@@ -33,12 +33,12 @@ namespace Calvetix.BELRARO.CBM20A.Oven.Tiles
 			this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
 			this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
 			this.ultraLabel3 = new Infragistics.Win.Misc.UltraLabel();
-			this.monitOvenTemp = new Calvetix.BELRARO.CBM20A.CommonUI.MonitControl();
-			this.paramOvenTemp = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
-			this.monitRoomTemp = new Calvetix.BELRARO.CBM20A.CommonUI.MonitControl();
-			this.paramMaxTemp = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
-			this.valveControl = new Calvetix.BELRARO.CBM20A.Oven.Tiles.L_ValveControl();
-			this.statusButtonOvenOn = new Calvetix.BELRARO.CBM20A.CommonUI.StatusButtonControl();
+			this.monitOvenTemp = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
+			this.paramOvenTemp = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
+			this.monitRoomTemp = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
+			this.paramMaxTemp = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
+			this.valveControl = new Calvetix.BELRARO.CBM20A.Oven.L_ValveControl();
+			this.statusButtonOvenOn = new Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl();
 			this.ultraPictureBox1 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
 			((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
 			this.SuspendLayout();
@@ -128,11 +128,11 @@ namespace Calvetix.BELRARO.CBM20A.Oven.Tiles
 			this.valveControl.ValveL_Installed = false;
 			this.valveControl.ValveL_Position = 0;
 			this.valveControl.ValveL_Selected = false;
-			this.valveControl.ValveL_Type = Calvetix.BELRARO.CBM20A.CommonData.EnumOvenValveType.type2;
+			this.valveControl.ValveL_Type = Calvetix.BELRARO.CBM20A.CommonData.EnumOvenValveType.FCV12AH;
 			this.valveControl.ValveR_Installed = false;
 			this.valveControl.ValveR_Position = 0;
 			this.valveControl.ValveR_Selected = false;
-			this.valveControl.ValveR_Type = Calvetix.BELRARO.CBM20A.CommonData.EnumOvenValveType.type2;
+			this.valveControl.ValveR_Type = Calvetix.BELRARO.CBM20A.CommonData.EnumOvenValveType.FCV12AH;
 			this.valveControl.ValveL_Click += new System.EventHandler(this.valveControl_ValveL_Click);
 			this.valveControl.ValveR_Click += new System.EventHandler(this.valveControl_ValveR_Click);
 			this.valveControl.Column_Click += new System.EventHandler(this.valveControl_Column_Click);
@@ -186,12 +186,12 @@ namespace Calvetix.BELRARO.CBM20A.Oven.Tiles
 		private Infragistics.Win.Misc.UltraLabel ultraLabel1;
 		private Infragistics.Win.Misc.UltraLabel ultraLabel2;
 		private Infragistics.Win.Misc.UltraLabel ultraLabel3;
-		private CommonUI.MonitControl monitOvenTemp;
-		private CommonUI.ParamControl paramOvenTemp;
-		private CommonUI.MonitControl monitRoomTemp;
-		private CommonUI.ParamControl paramMaxTemp;
+		private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitOvenTemp;
+		private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramOvenTemp;
+		private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitRoomTemp;
+		private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramMaxTemp;
 		private L_ValveControl valveControl;
-		private CommonUI.StatusButtonControl statusButtonOvenOn;
+		private Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl statusButtonOvenOn;
 		private Infragistics.Win.UltraWinEditors.UltraPictureBox ultraPictureBox1;
 
 	}

@@ -33,8 +33,8 @@ namespace Calvetix.BELRARO.CBM20A.Oven.Tiles
             this.ultraLabelModelName = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
-            this.monitOvenTemp = new Calvetix.BELRARO.CBM20A.CommonUI.MonitControl();
-            this.paramOvenTemp = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
+            this.monitOvenTemp = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
+            this.paramOvenTemp = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
             this.SuspendLayout();
             // 
@@ -108,8 +108,8 @@ namespace Calvetix.BELRARO.CBM20A.Oven.Tiles
 		private Infragistics.Win.Misc.UltraLabel ultraLabelModelName;
 		private Infragistics.Win.Misc.UltraLabel ultraLabel1;
 		private Infragistics.Win.Misc.UltraLabel ultraLabel2;
-		private CommonUI.MonitControl monitOvenTemp;
-		private CommonUI.ParamControl paramOvenTemp;
+		private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitOvenTemp;
+		private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramOvenTemp;
 
 	}
 }

@@ -31,14 +31,14 @@ namespace Calvetix.BELRARO.CBM20A.Oven.Tiles
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(OvenDetailTile));
             this.ultraLabelModelName = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
-            this.paramOvenTemp = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
+            this.paramOvenTemp = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
             this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel3 = new Infragistics.Win.Misc.UltraLabel();
-            this.paramMaxTemp = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
-            this.statusButtonOvenOn = new Calvetix.BELRARO.CBM20A.CommonUI.StatusButtonControl();
-            this.monitOvenTemp = new Calvetix.BELRARO.CBM20A.CommonUI.MonitControl();
-            this.monitRoomTemp = new Calvetix.BELRARO.CBM20A.CommonUI.MonitControl();
-            this.valveControl = new Calvetix.BELRARO.CBM20A.Oven.Tiles.ValveControl();
+            this.paramMaxTemp = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
+            this.statusButtonOvenOn = new Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl();
+            this.monitOvenTemp = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
+            this.monitRoomTemp = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
+            this.valveControl = new Calvetix.BELRARO.CBM20A.Oven.ValveControl();
             this.ultraPictureBox1 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
             this.SuspendLayout();
@@ -142,11 +142,11 @@ namespace Calvetix.BELRARO.CBM20A.Oven.Tiles
             this.valveControl.ValveL_Installed = false;
             this.valveControl.ValveL_Position = 0;
             this.valveControl.ValveL_Selected = false;
-            this.valveControl.ValveL_Type = Calvetix.BELRARO.CBM20A.CommonData.EnumOvenValveType.Manual;
+            this.valveControl.ValveL_Type = Calvetix.BELRARO.CBM20A.CommonData.EnumOvenValveType.FCV12AH;
             this.valveControl.ValveR_Installed = false;
             this.valveControl.ValveR_Position = 0;
             this.valveControl.ValveR_Selected = false;
-            this.valveControl.ValveR_Type = Calvetix.BELRARO.CBM20A.CommonData.EnumOvenValveType.Manual;
+            this.valveControl.ValveR_Type = Calvetix.BELRARO.CBM20A.CommonData.EnumOvenValveType.FCV12AH;
             this.valveControl.ValveL_Click += new System.EventHandler(this.valveControl_ValveL_Click);
             this.valveControl.ValveR_Click += new System.EventHandler(this.valveControl_ValveR_Click);
             this.valveControl.Column_Click += new System.EventHandler(this.valveControl_Column_Click);
@@ -184,13 +184,13 @@ namespace Calvetix.BELRARO.CBM20A.Oven.Tiles
 
         private Infragistics.Win.Misc.UltraLabel ultraLabelModelName;
         private Infragistics.Win.Misc.UltraLabel ultraLabel1;
-        private CommonUI.ParamControl paramOvenTemp;
+        private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramOvenTemp;
         private Infragistics.Win.Misc.UltraLabel ultraLabel2;
         private Infragistics.Win.Misc.UltraLabel ultraLabel3;
-        private CommonUI.ParamControl paramMaxTemp;
-        private CommonUI.StatusButtonControl statusButtonOvenOn;
-        private CommonUI.MonitControl monitOvenTemp;
-        private CommonUI.MonitControl monitRoomTemp;
+        private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramMaxTemp;
+        private Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl statusButtonOvenOn;
+        private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitOvenTemp;
+        private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitRoomTemp;
         private ValveControl valveControl;
         private Infragistics.Win.UltraWinEditors.UltraPictureBox ultraPictureBox1;
 

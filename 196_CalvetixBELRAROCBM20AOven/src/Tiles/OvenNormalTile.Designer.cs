@@ -33,10 +33,10 @@ namespace Calvetix.BELRARO.CBM20A.Oven.Tiles
             this.ultraPictureBox1 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
             this.ultraLabelModelName = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
-            this.paramOvenTemp = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
-            this.statusButtonOvenOn = new Calvetix.BELRARO.CBM20A.CommonUI.StatusButtonControl();
-            this.valveControl = new Calvetix.BELRARO.CBM20A.Oven.Tiles.ValveControl();
-            this.monitOvenTemp = new Calvetix.BELRARO.CBM20A.CommonUI.MonitControl();
+            this.paramOvenTemp = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
+            this.statusButtonOvenOn = new Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl();
+            this.valveControl = new Calvetix.BELRARO.CBM20A.Oven.ValveControl();
+            this.monitOvenTemp = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
             this.SuspendLayout();
             // 
@@ -109,11 +109,11 @@ namespace Calvetix.BELRARO.CBM20A.Oven.Tiles
             this.valveControl.ValveL_Installed = false;
             this.valveControl.ValveL_Position = 0;
             this.valveControl.ValveL_Selected = false;
-            this.valveControl.ValveL_Type = Calvetix.BELRARO.CBM20A.CommonData.EnumOvenValveType.Manual;
+            this.valveControl.ValveL_Type = Calvetix.BELRARO.CBM20A.CommonData.EnumOvenValveType.FCV12AH;
             this.valveControl.ValveR_Installed = false;
             this.valveControl.ValveR_Position = 0;
             this.valveControl.ValveR_Selected = false;
-            this.valveControl.ValveR_Type = Calvetix.BELRARO.CBM20A.CommonData.EnumOvenValveType.Manual;
+            this.valveControl.ValveR_Type = Calvetix.BELRARO.CBM20A.CommonData.EnumOvenValveType.FCV12AH;
             this.valveControl.ValveL_Click += new System.EventHandler(this.valveControl_ValveL_Click);
             this.valveControl.ValveR_Click += new System.EventHandler(this.valveControl_ValveR_Click);
             this.valveControl.Column_Click += new System.EventHandler(this.valveControl_Column_Click);
@@ -153,9 +153,9 @@ namespace Calvetix.BELRARO.CBM20A.Oven.Tiles
         private Infragistics.Win.UltraWinEditors.UltraPictureBox ultraPictureBox1;
         private Infragistics.Win.Misc.UltraLabel ultraLabelModelName;
         private Infragistics.Win.Misc.UltraLabel ultraLabel2;
-        private CommonUI.ParamControl paramOvenTemp;
-        private CommonUI.StatusButtonControl statusButtonOvenOn;
+        private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramOvenTemp;
+        private Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl statusButtonOvenOn;
         private ValveControl valveControl;
-        private CommonUI.MonitControl monitOvenTemp;
+        private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitOvenTemp;
     }
 }

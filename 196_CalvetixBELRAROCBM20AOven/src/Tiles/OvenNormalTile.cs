@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Calvetix.BELRARO.CBM20A.Common;
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Calvetix.BELRARO.CBM20A.CommonIF;
 
 namespace Calvetix.BELRARO.CBM20A.Oven.Tiles
 {

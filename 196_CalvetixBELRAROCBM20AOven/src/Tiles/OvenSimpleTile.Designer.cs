@@ -33,8 +33,8 @@ namespace Calvetix.BELRARO.CBM20A.Oven.Tiles
             this.ultraLabelModelName = new Infragistics.Win.Misc.UltraLabel();
             this.ultraPictureBox1 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
             this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
-            this.paramOvenTemp = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
-            this.monitOvenTemp = new Calvetix.BELRARO.CBM20A.CommonUI.MonitControl();
+            this.paramOvenTemp = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
+            this.monitOvenTemp = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
             this.SuspendLayout();
             // 
@@ -108,8 +108,8 @@ namespace Calvetix.BELRARO.CBM20A.Oven.Tiles
         private Infragistics.Win.Misc.UltraLabel ultraLabelModelName;
         private Infragistics.Win.UltraWinEditors.UltraPictureBox ultraPictureBox1;
         private Infragistics.Win.Misc.UltraLabel ultraLabel2;
-        private CommonUI.ParamControl paramOvenTemp;
-        private CommonUI.MonitControl monitOvenTemp;
+        private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramOvenTemp;
+        private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitOvenTemp;
 
     }
 }

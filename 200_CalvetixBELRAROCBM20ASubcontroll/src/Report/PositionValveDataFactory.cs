@@ -109,7 +109,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller.Report
         /// <returns>SectionData</returns>
         public SectionData Create(string sectionID, RCPropertiyManager<MethodDataB> propertyManager, MethodDataB methodData)
         {
-            SectionReportDataCollector collector = new SectionReportDataCollector(sectionID, _resourceReportSection);
+            SectionReportDataCollector collector = new SectionReportDataCollector(sectionID, _resourceReportSection, null);
             //Data about rc propertyes of section.
             List<IUCKeyValue> rcValueCollection = collector.GetRCValueCollection<MethodDataB>(propertyManager, methodData);
             List<IUCKeyIdentification> rcIdCollection = collector.GetIdentificationCollection<MethodDataB>(propertyManager, methodData);
@@ -124,7 +124,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller.Report
         /// <returns>SectionData</returns>
         public SectionData Create(string sectionID, RCPropertiyManager<MethodData> propertyManager, MethodData methodData)
         {
-            SectionReportDataCollector collector = new SectionReportDataCollector(sectionID, _resourceReportSection);
+            SectionReportDataCollector collector = new SectionReportDataCollector(sectionID, _resourceReportSection, null);
             //Data about rc propertyes of section.
             List<IUCKeyValue> rcValueCollection = collector.GetRCValueCollection<MethodData>(propertyManager, methodData);
             List<IUCKeyIdentification> rcIdCollection = collector.GetIdentificationCollection<MethodData>(propertyManager, methodData);

@@ -47,7 +47,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller.Report
         {
             // The collector binds the section ID to the report-section resources and supplies both
             // the value and identification lists used below.
-            SectionReportDataCollector collector = new SectionReportDataCollector(sectionID, _resourceReportSection);
+            SectionReportDataCollector collector = new SectionReportDataCollector(sectionID, _resourceReportSection, null);
             //Data about rc propertyes of section.
             List<IUCKeyValue> rcValueCollection = collector.GetRCValueCollection<MethodData>(propertyManager, methodData);
             List<IUCKeyIdentification> rcIdCollection = collector.GetIdentificationCollection<MethodData>(propertyManager, methodData);

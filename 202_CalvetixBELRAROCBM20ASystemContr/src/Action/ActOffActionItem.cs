@@ -69,7 +69,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                 return false;
             }
 
-            if (_status.ConnectionState == EDeviceConnectionStates.Busy)
+            if (_status.ConnectionState == EDeviceConnectionStates.eOnline)
             {
                 // Disabled while the device connection is Busy, so ActOff can only be offered
                 // while the device is idle.

@@ -1,5 +1,6 @@
 using System;
 using Calvetix.BELRARO.CBM20A.CommonData;
+using Calvetix.BELRARO.DataHelper;
 
 namespace Calvetix.BELRARO.CBM20A.SystemController.Action
 {

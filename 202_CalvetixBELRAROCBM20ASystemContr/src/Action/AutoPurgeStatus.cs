@@ -1,5 +1,6 @@
 using System;
 using Calvetix.BELRARO.CBM20A.CommonData;
+using Calvetix.BELRARO.DataHelper;
 
 namespace Calvetix.BELRARO.CBM20A.SystemController.Action
 {
@@ -42,7 +43,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
         {
             // Before any status event the run state reads as Pause and StatusData as null.
             _statusData = null;
-            _runState = EnumAutoPurgeRunState.Pause;
+            _runState = EnumAutoPurgeRunState.Stop;
         }
 
         /// <summary>

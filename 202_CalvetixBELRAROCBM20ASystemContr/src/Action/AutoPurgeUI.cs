@@ -621,7 +621,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
             if (this._provider != null)
             {
                 // Every cancel and skip button is a no-op until a provider has been set.
-                _provider.CancelAutoPurge((int)EnumPurgeLineNumber.LINE_ALL);
+                _provider.CancelAutoPurge(AutoPurgeLine.ALL_LINE);
             }
         }
 
@@ -629,7 +629,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
         {
             if (this._provider != null)
             {
-                _provider.CancelAutoPurge((int)EnumPurgeLineNumber.LINE1_4);
+                _provider.CancelAutoPurge(AutoPurgeLine.LINE1);
             }
         }
 
@@ -637,7 +637,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
         {
             if (this._provider != null)
             {
-                _provider.CancelAutoPurge((int)EnumPurgeLineNumber.LINE2_3_4);
+                _provider.CancelAutoPurge(AutoPurgeLine.LINE2);
             }
         }
 
@@ -645,7 +645,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
         {
             if (this._provider != null)
             {
-                _provider.CancelAutoPurge((int)EnumPurgeLineNumber.LINE3_4);
+                _provider.CancelAutoPurge(AutoPurgeLine.LINE3);
             }
         }
 
@@ -653,7 +653,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
         {
             if (this._provider != null)
             {
-                _provider.CancelAutoPurge((int)EnumPurgeLineNumber.LINE4);
+                _provider.CancelAutoPurge(AutoPurgeLine.LINE4);
             }
         }
 
@@ -661,7 +661,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
         {
             if (this._provider != null)
             {
-                _provider.CancelAutoPurge((int)EnumPurgeLineNumber.AUTOSAMPLER_ONLY);
+                _provider.CancelAutoPurge(AutoPurgeLine.SAMPLER);
             }
         }
 
@@ -672,7 +672,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
         {
             if (this._provider != null)
             {
-                _provider.CancelAutoPurge((int)EnumPurgeLineNumber.AUTOSAMPLER_ONLY);
+                _provider.CancelAutoPurge(AutoPurgeLine.SAMPLER);
             }
         }
 
@@ -681,7 +681,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
             if (this._provider != null)
             {
                 // Skip is sent through the cancel call, carrying its own line code.
-                _provider.CancelAutoPurge((int)EnumPurgeLineNumber.AUTOSAMPLER_SKIP);
+                _provider.CancelAutoPurge(AutoPurgeLine.AS_SKIP);
             }
         }
 
@@ -689,7 +689,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
         {
             if (this._provider != null)
             {
-                _provider.CancelAutoPurge((int)EnumPurgeLineNumber.INIT_CONCENTRATION);
+                _provider.CancelAutoPurge(AutoPurgeLine.INITCONC);
             }
         }
 
@@ -697,7 +697,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
         {
             if (this._provider != null)
             {
-                _provider.CancelAutoPurge((int)EnumPurgeLineNumber.WARM_UP);
+                _provider.CancelAutoPurge(AutoPurgeLine.WARMUP);
             }
         }
 
@@ -736,7 +736,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
         /// </summary>
         private void ShowHelp()
         {
-            UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.Action_AutoPurage);
+            UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.RC_Instrument_Status);
         }
 
         #endregion

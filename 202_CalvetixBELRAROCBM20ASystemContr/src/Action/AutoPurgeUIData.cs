@@ -760,12 +760,12 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
         /// </summary>
         public void SkipButtonTriggered(AutoPurgeStatus status)
         {
-            if (!status.StatusData.SamplerStatus.Any(state => state == EnumAutoPurgeStatus.Busy))
+            if (!status.StatusData.SamplerStatus.Any(state => state == EnumAutoPurgeStatus.Purging))
                 return;
 
             // FindIndex returns the first busy line. Index 0 is the measuring line and indices 1
             // to 3 are the rinse lines, the same positions UpdateSkippeButton compares.
-            _skippedLine = status.StatusData.SamplerStatus.ToList().FindIndex(state => state == EnumAutoPurgeStatus.Busy);
+            _skippedLine = status.StatusData.SamplerStatus.ToList().FindIndex(state => state == EnumAutoPurgeStatus.Purging);
             _autoSamplerSkipTriggered = true;
 
             // Disables the button at once rather than waiting for the next status, so a second
@@ -1419,16 +1419,16 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
 
             this.ReadyState = false;
             this.AutoPurgeRunState = false;
-            this.PumpOperationMode = PumpMode.Iso;
+            this.PumpOperationMode = PumpMode.ISO;
 
-            this.PumpA_Model = EnumPumpType.L6C;
-            this.PumpB_Model = EnumPumpType.L6C;
-            this.PumpC_Model = EnumPumpType.L6C;
-            this.PumpD_Model = EnumPumpType.L6C;
+            this.PumpA_Model = EnumPumpType.Unknown;
+            this.PumpB_Model = EnumPumpType.Unknown;
+            this.PumpC_Model = EnumPumpType.Unknown;
+            this.PumpD_Model = EnumPumpType.Unknown;
 
             // With None, SetAutoSamplerMethodData hides every ON row, so SetConfigData must run
             // before method data for those rows to appear.
-            this.SamplerType = EnumSamplerType.None;
+            this.SamplerType = EnumSamplerType.Unknown;
 
             // The initial texts use the same formats as later updates: one decimal for times and
             // four for warm-up flows.
@@ -1572,7 +1572,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
         {
             // AutoPurgeRunState must be updated before the button states below are computed from
             // it. The remaining time is shown with one decimal, for example 12.34 becomes "12.3".
-            if (status.RunState == EnumAutoPurgeRunState.Busy)
+            if (status.RunState == EnumAutoPurgeRunState.Run)
             {
                 this.AutoPurgeRunState = true;
             }
@@ -1650,11 +1650,11 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
             // The first pump line is shown in every mode.
             this.PumpFirstLineVisible = true;
 
-            this.PumpSecondLineVisible = (this.PumpOperationMode != PumpMode.Iso);
+            this.PumpSecondLineVisible = (this.PumpOperationMode != PumpMode.ISO);
 
-            this.PumpThirdLineVisible = (this.PumpOperationMode == PumpMode.TGE || this.PumpOperationMode == PumpMode.BGELPG);
+            this.PumpThirdLineVisible = (this.PumpOperationMode == PumpMode.TGE || this.PumpOperationMode == PumpMode.LPGE);
 
-            this.PumpFourthLineVisible = (this.PumpOperationMode == PumpMode.BGELPG);
+            this.PumpFourthLineVisible = (this.PumpOperationMode == PumpMode.LPGE);
         }
 
         /// <summary>
@@ -1666,16 +1666,16 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
             this.SamplerType = configData.InstalledDevice.Sampler_Model;
 
             // オートサンプラ
-            this.AutoSamplerOffVisible = (this.SamplerType == EnumSamplerType.SIL || this.SamplerType == EnumSamplerType.MAS);
+            this.AutoSamplerOffVisible = (this.SamplerType == EnumSamplerType.SIL30AC || this.SamplerType == EnumSamplerType.SIL30ACMP);
 
-            this.AutoSamplerOnMeasuringVisible = (this.SamplerType == EnumSamplerType.SIS || this.SamplerType == EnumSamplerType.MAS1);
+            this.AutoSamplerOnMeasuringVisible = (this.SamplerType == EnumSamplerType.SIL20AC || this.SamplerType == EnumSamplerType.SIL20A);
 
-            this.AutoSamplerOnRinse1Visible = (this.SamplerType == EnumSamplerType.SIS || this.SamplerType == EnumSamplerType.MAS1);
-            this.AutoSamplerOnRinse2Visible = (this.SamplerType == EnumSamplerType.SIS || this.SamplerType == EnumSamplerType.MAS1);
-            this.AutoSamplerOnRinse3Visible = (this.SamplerType == EnumSamplerType.SIS || this.SamplerType == EnumSamplerType.MAS1);
+            this.AutoSamplerOnRinse1Visible = (this.SamplerType == EnumSamplerType.SIL20AC || this.SamplerType == EnumSamplerType.SIL20A);
+            this.AutoSamplerOnRinse2Visible = (this.SamplerType == EnumSamplerType.SIL20AC || this.SamplerType == EnumSamplerType.SIL20A);
+            this.AutoSamplerOnRinse3Visible = (this.SamplerType == EnumSamplerType.SIL20AC || this.SamplerType == EnumSamplerType.SIL20A);
 
             // ボタン(オートサンプラ)
-            this.AutoSamplerButtonsGroupVisible = (this.SamplerType == EnumSamplerType.SIS || this.SamplerType == EnumSamplerType.MAS1);
+            this.AutoSamplerButtonsGroupVisible = (this.SamplerType == EnumSamplerType.SIL20AC || this.SamplerType == EnumSamplerType.SIL20A);
         }
 
         /// <summary>
@@ -1684,7 +1684,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
         private void SetInitConcConfigData(ConfigData configData)
         {
             // 溶媒初期導入
-            this.InitConcGroupBoxVisible = (configData.Attribute_ContainPump && this.PumpOperationMode != PumpMode.Iso && configData.Attribute_AutosamplerIsDirectInjection);
+            this.InitConcGroupBoxVisible = (configData.Attribute_ContainPump && this.PumpOperationMode != PumpMode.ISO && configData.Attribute_AutosamplerIsDirectInjection);
         }
 
         /// <summary>
@@ -1708,7 +1708,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                 default:
                     return;
 
-                case PumpMode.Iso:      // イソクラティック
+                case PumpMode.ISO:      // イソクラティック
                     this.WarmUpPump1Name = String.Format(Properties.Resources.AutoPurgeUI_PumpFlow_ISO, 1);
                     this.WarmUpPump2Name = String.Format(Properties.Resources.AutoPurgeUI_PumpFlow_ISO, 2);
                     this.WarmUpPump3Name = String.Format(Properties.Resources.AutoPurgeUI_PumpFlow_ISO, 3);
@@ -1722,7 +1722,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
 
                 // BGELPG keeps one row per pump like Iso, but row 1 carries the LPG label and the
                 // remaining rows are numbered from 1.
-                case PumpMode.BGELPG:
+                case PumpMode.LPGE:
                     this.WarmUpPump1Name = Properties.Resources.AutoPurgeUI_PumpFlow_LPG;
                     this.WarmUpPump2Name = String.Format(Properties.Resources.AutoPurgeUI_PumpFlow_ISO, 1);
                     this.WarmUpPump3Name = String.Format(Properties.Resources.AutoPurgeUI_PumpFlow_ISO, 2);
@@ -1734,7 +1734,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                     this.WarmUpPump4Visible = isPumpDInstalled;
                     break;
 
-                case PumpMode.BGECQ:    // C/Qグラジエント
+                case PumpMode.BGE:    // C/Qグラジエント
                     this.WarmUpPump1Name = Properties.Resources.AutoPurgeUI_PumpFlow_BGE;
                     this.WarmUpPump2Name = String.Format(Properties.Resources.AutoPurgeUI_PumpFlow_ISO, 1);
                     this.WarmUpPump3Name = String.Format(Properties.Resources.AutoPurgeUI_PumpFlow_ISO, 2);
@@ -1757,7 +1757,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                     this.WarmUpPump4Visible = false;
                     break;
 
-                case PumpMode.BGE2:     // BGE二液グラジエント
+                case PumpMode.BGEx2:     // BGE二液グラジエント
                     this.WarmUpPump1Name = String.Format(Properties.Resources.AutoPurgeUI_PumpFlow_BGE2, 1);
                     this.WarmUpPump2Name = String.Format(Properties.Resources.AutoPurgeUI_PumpFlow_BGE2, 2);
 
@@ -1794,10 +1794,10 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
             this.PumpThirdPurgeProgress = GetProgressDisplay(statusData.LineProgress[2], statusData.LineStatus[2]);
             this.PumpFourthPurgeProgress = GetProgressDisplay(statusData.LineProgress[3], statusData.LineStatus[3]);
 
-            this.PumpFirstCancelButtonEnable = (statusData.LineStatus[0] == EnumAutoPurgeStatus.Busy);
-            this.PumpSecondCancelButtonEnable = (statusData.LineStatus[1] == EnumAutoPurgeStatus.Busy);
-            this.PumpThirdCancelButtonEnable = (statusData.LineStatus[2] == EnumAutoPurgeStatus.Busy);
-            this.PumpFourthCancelButtonEnable = (statusData.LineStatus[3] == EnumAutoPurgeStatus.Busy);
+            this.PumpFirstCancelButtonEnable = (statusData.LineStatus[0] == EnumAutoPurgeStatus.Purging);
+            this.PumpSecondCancelButtonEnable = (statusData.LineStatus[1] == EnumAutoPurgeStatus.Purging);
+            this.PumpThirdCancelButtonEnable = (statusData.LineStatus[2] == EnumAutoPurgeStatus.Purging);
+            this.PumpFourthCancelButtonEnable = (statusData.LineStatus[3] == EnumAutoPurgeStatus.Purging);
         }
 
         private void SetAutoSamplerStatusData(AutoPurgeStatusData statusData)
@@ -1806,7 +1806,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
             // the autosampler OFF purge, 5 is initial solvent introduction and 6 is warm-up. Both
             // arrays need at least 7 entries, and the sampler arrays need at least 4.
             this.AutoSamplerOffProgress = GetProgressDisplay(statusData.LineProgress[4], statusData.LineStatus[4]);
-            this.AutoSamplerOffCancelButtonEnable = (statusData.LineStatus[4] == EnumAutoPurgeStatus.Busy);
+            this.AutoSamplerOffCancelButtonEnable = (statusData.LineStatus[4] == EnumAutoPurgeStatus.Purging);
 
             // Sampler slot 0 is the measuring line in every rinse configuration.
             this.AutoSamplerOnMeasuringProgress = GetProgressDisplay(statusData.SamplerProgress[0], statusData.SamplerStatus[0]);
@@ -1858,10 +1858,10 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
 
             // Slot 0 is the measuring line and slots 1 to 3 are the rinse lines. The flags are
             // taken by position, not by how the rows are currently labelled.
-            samplerPurgeBusyFlags["normal"] = (statusData.SamplerStatus[0] == EnumAutoPurgeStatus.Busy);
-            samplerPurgeBusyFlags["rinse1"] = (statusData.SamplerStatus[1] == EnumAutoPurgeStatus.Busy);
-            samplerPurgeBusyFlags["rinse2"] = (statusData.SamplerStatus[2] == EnumAutoPurgeStatus.Busy);
-            samplerPurgeBusyFlags["rinse3"] = (statusData.SamplerStatus[3] == EnumAutoPurgeStatus.Busy);
+            samplerPurgeBusyFlags["normal"] = (statusData.SamplerStatus[0] == EnumAutoPurgeStatus.Purging);
+            samplerPurgeBusyFlags["rinse1"] = (statusData.SamplerStatus[1] == EnumAutoPurgeStatus.Purging);
+            samplerPurgeBusyFlags["rinse2"] = (statusData.SamplerStatus[2] == EnumAutoPurgeStatus.Purging);
+            samplerPurgeBusyFlags["rinse3"] = (statusData.SamplerStatus[3] == EnumAutoPurgeStatus.Purging);
 
             // Cancel is available whenever any sampler line is busy, even while a skip is pending.
             this.AutoSamplerOnCancelButtonEnable = 
@@ -1876,10 +1876,10 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
             {
                 // If no sampler line is busy, the method returns with the latch still set, so the
                 // skip button stays disabled until some line is busy again.
-                if (!statusData.SamplerStatus.Any(state => state == EnumAutoPurgeStatus.Busy))
+                if (!statusData.SamplerStatus.Any(state => state == EnumAutoPurgeStatus.Purging))
                     return;
 
-                int busyLineInList = statusData.SamplerStatus.ToList().FindIndex(state => state == EnumAutoPurgeStatus.Busy);
+                int busyLineInList = statusData.SamplerStatus.ToList().FindIndex(state => state == EnumAutoPurgeStatus.Purging);
 
                 // The same line is still the first busy one, which means the skip has not taken
                 // effect yet.
@@ -1905,13 +1905,13 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
         private void SetInitConcStatusData(AutoPurgeStatusData statusData)
         {
             this.InitConcProgress = GetProgressDisplay(statusData.LineProgress[5], statusData.LineStatus[5]);
-            this.InitConcCancelButtonEnable = (statusData.LineStatus[5] == EnumAutoPurgeStatus.Busy);
+            this.InitConcCancelButtonEnable = (statusData.LineStatus[5] == EnumAutoPurgeStatus.Purging);
         }
 
         private void SetWarmUpStatusData(AutoPurgeStatusData statusData)
         {
             this.WarmUpProgress = GetProgressDisplay(statusData.LineProgress[6], statusData.LineStatus[6]);
-            this.WarmUpCancelButtonEnable = (statusData.LineStatus[6] == EnumAutoPurgeStatus.Busy);
+            this.WarmUpCancelButtonEnable = (statusData.LineStatus[6] == EnumAutoPurgeStatus.Purging);
         }
 
         /// <summary>
@@ -2017,11 +2017,11 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                 switch (_samplerRinsingPortSolution)
                 {
                     case 0: // 識別子Aが1液希釈 識別子Bが2液希釈
-                        this.AutoSamplerOnMeasuringVisible = (SamplerType == EnumSamplerType.SIS || SamplerType == EnumSamplerType.MAS1);
+                        this.AutoSamplerOnMeasuringVisible = (SamplerType == EnumSamplerType.SIL20AC || SamplerType == EnumSamplerType.SIL20A);
 
-                        this.AutoSamplerOnRinse1Visible = (SamplerType == EnumSamplerType.SIS || SamplerType == EnumSamplerType.MAS1);
-                        this.AutoSamplerOnRinse2Visible = (SamplerType == EnumSamplerType.SIS || SamplerType == EnumSamplerType.MAS1);
-                        this.AutoSamplerOnRinse3Visible = (SamplerType == EnumSamplerType.SIS || SamplerType == EnumSamplerType.MAS1);
+                        this.AutoSamplerOnRinse1Visible = (SamplerType == EnumSamplerType.SIL20AC || SamplerType == EnumSamplerType.SIL20A);
+                        this.AutoSamplerOnRinse2Visible = (SamplerType == EnumSamplerType.SIL20AC || SamplerType == EnumSamplerType.SIL20A);
+                        this.AutoSamplerOnRinse3Visible = (SamplerType == EnumSamplerType.SIL20AC || SamplerType == EnumSamplerType.SIL20A);
 
                         this.AutoSamplerOnMeasuringLineName = String.Format(Properties.Resources.AutoPurgeUI_RinseSolution, 0);
 
@@ -2039,10 +2039,10 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                     // Rinse rows 1 and 2 are swapped. Row 1 shows solution 2 with time slot 2, and
                     // row 2 shows solution 1 with time slot 1.
                     case 1: // 識別子Aが1液希釈或は1液希釈+洗浄液B、識別子Bが1液希釈+洗浄液B或は1液希釈 
-                        this.AutoSamplerOnMeasuringVisible = (SamplerType == EnumSamplerType.SIS || SamplerType == EnumSamplerType.MAS1);
+                        this.AutoSamplerOnMeasuringVisible = (SamplerType == EnumSamplerType.SIL20AC || SamplerType == EnumSamplerType.SIL20A);
 
-                        this.AutoSamplerOnRinse1Visible = (SamplerType == EnumSamplerType.SIS || SamplerType == EnumSamplerType.MAS1);
-                        this.AutoSamplerOnRinse2Visible = (SamplerType == EnumSamplerType.SIS || SamplerType == EnumSamplerType.MAS1);
+                        this.AutoSamplerOnRinse1Visible = (SamplerType == EnumSamplerType.SIL20AC || SamplerType == EnumSamplerType.SIL20A);
+                        this.AutoSamplerOnRinse2Visible = (SamplerType == EnumSamplerType.SIL20AC || SamplerType == EnumSamplerType.SIL20A);
                         this.AutoSamplerOnRinse3Visible = false;
 
                         this.AutoSamplerOnMeasuringLineName = String.Format(Properties.Resources.AutoPurgeUI_RinseSolution, 0);
@@ -2055,10 +2055,10 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                         break;
 
                     case 2: // 識別子Aが1液+洗浄液、識別子Bが2液+洗浄液
-                        this.AutoSamplerOnMeasuringVisible = (SamplerType == EnumSamplerType.SIS || SamplerType == EnumSamplerType.MAS1);
+                        this.AutoSamplerOnMeasuringVisible = (SamplerType == EnumSamplerType.SIL20AC || SamplerType == EnumSamplerType.SIL20A);
 
-                        this.AutoSamplerOnRinse1Visible = (SamplerType == EnumSamplerType.SIS || SamplerType == EnumSamplerType.MAS1);
-                        this.AutoSamplerOnRinse2Visible = (SamplerType == EnumSamplerType.SIS || SamplerType == EnumSamplerType.MAS1);
+                        this.AutoSamplerOnRinse1Visible = (SamplerType == EnumSamplerType.SIL20AC || SamplerType == EnumSamplerType.SIL20A);
+                        this.AutoSamplerOnRinse2Visible = (SamplerType == EnumSamplerType.SIL20AC || SamplerType == EnumSamplerType.SIL20A);
                         this.AutoSamplerOnRinse3Visible = false;
 
                         this.AutoSamplerOnMeasuringLineName = String.Format(Properties.Resources.AutoPurgeUI_RinseSolution, 0);
@@ -2073,9 +2073,9 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
             }
             else
             {
-                this.AutoSamplerOnMeasuringVisible = (SamplerType == EnumSamplerType.SIS || SamplerType == EnumSamplerType.MAS1);
+                this.AutoSamplerOnMeasuringVisible = (SamplerType == EnumSamplerType.SIL20AC || SamplerType == EnumSamplerType.SIL20A);
 
-                this.AutoSamplerOnRinse1Visible = (SamplerType == EnumSamplerType.SIS || SamplerType == EnumSamplerType.MAS1);
+                this.AutoSamplerOnRinse1Visible = (SamplerType == EnumSamplerType.SIL20AC || SamplerType == EnumSamplerType.SIL20A);
                 this.AutoSamplerOnRinse2Visible = false;
                 this.AutoSamplerOnRinse3Visible = false;
 
@@ -2110,15 +2110,15 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                 default:
                     return;
 
-                case PumpMode.Iso:
-                case PumpMode.BGELPG:
+                case PumpMode.ISO:
+                case PumpMode.LPGE:
                     this.WarmUpPump1Flow = string.Format(GetFlowFormat(PumpA_Model), methodData.Flow);
                     this.WarmUpPump2Flow = string.Format(GetFlowFormat(PumpB_Model), methodData.FlowB);
                     this.WarmUpPump3Flow = string.Format(GetFlowFormat(PumpC_Model), methodData.FlowC);
                     this.WarmUpPump4Flow = string.Format(GetFlowFormat(PumpD_Model), methodData.FlowD);
                     break;
 
-                case PumpMode.BGECQ:
+                case PumpMode.BGE:
                     this.WarmUpPump1Flow = string.Format(GetFlowFormat(PumpA_Model), methodData.Flow);
                     this.WarmUpPump2Flow = string.Format(GetFlowFormat(PumpC_Model), methodData.FlowC);
                     this.WarmUpPump3Flow = string.Format(GetFlowFormat(PumpD_Model), methodData.FlowD);
@@ -2129,7 +2129,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                     this.WarmUpPump2Flow = string.Format(GetFlowFormat(PumpD_Model), methodData.FlowD);
                     break;
 
-                case PumpMode.BGE2:
+                case PumpMode.BGEx2:
                     this.WarmUpPump1Flow = string.Format(GetFlowFormat(PumpA_Model), methodData.Flow);
                     this.WarmUpPump2Flow = string.Format(GetFlowFormat(PumpC_Model), methodData.FlowC);
                     break;
@@ -2143,7 +2143,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
         private string GetFlowFormat(EnumPumpType pumpType)
         {
             string format = "";
-            if (pumpType == EnumPumpType.L10F)
+            if (pumpType == EnumPumpType.LC30AD)
             {
                 format = "{0:f4}";
             }

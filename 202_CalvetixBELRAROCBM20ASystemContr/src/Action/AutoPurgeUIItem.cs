@@ -146,11 +146,11 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
             this.Close();
         }
 
-        // モードは通常のみ利用せず、必ずEUIMode.Maintenance  or EUIMode.Advancedで返す
+        // モードは通常のみ利用せず、必ずEUIMode.Modalで返す
         public global::Calvetix.UniversalControl.GenericInterfaces.EUIMode Mode
         {
-            // Always reports Maintenance, so the screen is never offered in normal mode.
-            get { return EUIMode.Maintenance; }
+            // Always reports Modal, so the screen opens as its own dialog.
+            get { return EUIMode.Modal; }
         }
 
         #endregion
@@ -178,20 +178,20 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                 // ステータス未取得
                 return false;
             }
-            if ( this._statusData.ConnectionState == EDeviceConnectionStates.Disconnected )
+            if ( this._statusData.ConnectionState == EDeviceConnectionStates.eOffline )
             {
                 // 未接続なら実行不可
                 return false;
             }
 
-            if ( this._deviceAccessRights.ManualControlMode == Calvetix.BELRARO.DataHelper.ManualControlMode.None )
+            if ( this._deviceAccessRights.ManualControlMode == Calvetix.BELRARO.DataHelper.ManualControlMode.Never )
             {
                 // 手動制御許可されていなければ実行不可
                 return false;
             }
-            // With RunTimeOnly rights, a running analysis blocks the action. A failed
+            // With IdleOnly rights, a running analysis blocks the action. A failed
             // running-state query counts as not running.
-            if ( this._deviceAccessRights.ManualControlMode == Calvetix.BELRARO.DataHelper.ManualControlMode.RunTimeOnly && this.IsRunning() )
+            if ( this._deviceAccessRights.ManualControlMode == Calvetix.BELRARO.DataHelper.ManualControlMode.IdleOnly && this.IsRunning() )
             {
                 // 分析時は使用不可
                 return false;
@@ -225,7 +225,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
             }
 
             //　通知には成功したが、取得した値に失敗が含まれていればfalseを返す
-            if (driverRequestData.ReturnValue != EDriverRequestReturnValue.Success)
+            if (driverRequestData.ReturnValue != EDriverRequestReturnValue.eSuccess)
             {
                 return false;
             }

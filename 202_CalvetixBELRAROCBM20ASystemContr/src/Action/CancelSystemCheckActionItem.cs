@@ -10,6 +10,7 @@ using Calvetix.BELRARO.CBM20A.SystemController.Properties;
 
 namespace Calvetix.BELRARO.CBM20A.SystemController.Action
 {
+    using Resources = Calvetix.BELRARO.CBM20A.SystemController.Properties.Resources;
     /// <summary>
     /// システムチェック（向け液加圧）の強制停止
     /// </summary>
@@ -86,7 +87,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                 return false;
             }
 
-            if ( this._status.ConnectionState == Calvetix.UniversalControl.Types.EDeviceConnectionStates.Disconnected )
+            if ( this._status.ConnectionState == Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOffline )
             {
                 //　未接続なら実行不可
                 return false;
@@ -94,7 +95,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
 
             // Cancel is enabled only while a system check is actually running, so it is never
             // offered when there is nothing to stop.
-            return ( this._status.SystemCheckRunState == EnumSystemCheckState.RUNNING );
+            return ( this._status.SystemCheckRunState == EnumSystemCheckState.Running );
         }
 
         #region Controller <=> SystemController 用のIFオペレーション

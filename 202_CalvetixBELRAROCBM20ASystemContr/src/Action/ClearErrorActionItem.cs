@@ -5,6 +5,7 @@ using Calvetix.BELRARO.CBM20A.SystemController.Properties;
 
 namespace Calvetix.BELRARO.CBM20A.SystemController.Action
 {
+    using Resources = Calvetix.BELRARO.CBM20A.SystemController.Properties.Resources;
     /// <summary>
     /// エラークリアアクションのクラス
     /// </summary>

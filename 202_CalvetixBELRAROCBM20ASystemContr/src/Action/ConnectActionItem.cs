@@ -11,6 +11,7 @@ using Calvetix.BELRARO.CBM20A.SystemController.Properties;
 
 namespace Calvetix.BELRARO.CBM20A.SystemController.Action
 {
+    using Resources = Calvetix.BELRARO.CBM20A.SystemController.Properties.Resources;
     /// <summary>
     /// 接続アクション
     /// </summary>
@@ -86,7 +87,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
 
             // Only the Connected state blocks this action. Any other state, including
             // Disconnected, allows a connect attempt.
-            if(this._status.ConnectionState == EDeviceConnectionStates.Connected)
+            if(this._status.ConnectionState == EDeviceConnectionStates.eOnline)
             {
                 // 接続中は実行不可
                 return false;

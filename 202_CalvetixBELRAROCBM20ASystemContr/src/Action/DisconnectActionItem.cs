@@ -11,6 +11,7 @@ using Calvetix.BELRARO.CBM20A.SystemController.Properties;
 
 namespace Calvetix.BELRARO.CBM20A.SystemController.Action
 {
+    using Resources = Calvetix.BELRARO.CBM20A.SystemController.Properties.Resources;
     /// <summary>
     /// 切断アクション
     /// </summary>
@@ -86,7 +87,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
 
             // Only the Disconnected state blocks this action here; any other connection state
             // allows disconnecting unless the key lock is on.
-            if ( this._status.ConnectionState == EDeviceConnectionStates.Disconnected )
+            if ( this._status.ConnectionState == EDeviceConnectionStates.eOffline )
             {
                 //　未接続なら実行不可
                 return false;

@@ -11,6 +11,7 @@ using Calvetix.BELRARO.CBM20A.SystemController.Properties;
 
 namespace Calvetix.BELRARO.CBM20A.SystemController.Action
 {
+    using Resources = Calvetix.BELRARO.CBM20A.SystemController.Properties.Resources;
     /// <summary>
     /// システムチェック（非対話用）
     /// </summary>
@@ -112,7 +113,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                 return false;
             }
 
-            if ( this._status.ConnectionState == EDeviceConnectionStates.Disconnected )
+            if ( this._status.ConnectionState == EDeviceConnectionStates.eOffline )
             {
                 // 未接続なら実行不可
                 return false;

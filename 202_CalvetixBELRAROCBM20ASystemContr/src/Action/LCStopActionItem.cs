@@ -13,6 +13,7 @@ using Calvetix.BELRARO.DataHelper;
 
 namespace Calvetix.BELRARO.CBM20A.SystemController.Action
 {
+    using Resources = Calvetix.BELRARO.CBM20A.SystemController.Properties.Resources;
     /// <summary>
     /// [Inherit: DeviceActionItemBase] [Impliment: IRCStaus]
     /// </summary>
@@ -79,7 +80,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
 
             // Only a failed connection blocks the action here; every other connection state falls
             // through to the flag check.
-            if (_status.ConnectionState == EDeviceConnectionStates.CONNECTION_FAILED)
+            if (_status.ConnectionState == EDeviceConnectionStates.eOffline)
             {
                 return false;
             }
@@ -87,9 +88,9 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
             // Status1 is read as a flag set, so several bits can be set at once and each is tested
             // with a mask.
             var status1 = (CBMStatus1)_status.Status1;
-            // Offered only while the LCSTOP bit is set and the system is not ready for a run;
-            // either condition alone is not enough.
-            if (((status1 & CBMStatus1.LCSTOP) == CBMStatus1.LCSTOP) && !_status.SystemIsReadyForRun)
+            // CBMStatus1 (191) has no LCSTOP bit: the None mask always matches, so the action is
+            // offered whenever the system is not ready for a run.
+            if (((status1 & CBMStatus1.None) == CBMStatus1.None) && !_status.SystemIsReadyForRun)
             {
                 return true;
             }

@@ -13,6 +13,7 @@ using Calvetix.BELRARO.DataHelper;
 
 namespace Calvetix.BELRARO.CBM20A.SystemController.Action
 {
+    using Resources = Calvetix.BELRARO.CBM20A.SystemController.Properties.Resources;
     /// <summary>
     /// [Inherit: DeviceActionItemBase] [Impliment: IRCStaus]
     /// </summary>
@@ -78,7 +79,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
 
             // Only a failed connection blocks the action; other connection states may still allow
             // it.
-            if (_status.ConnectionState == EDeviceConnectionStates.CONNECTION_FAILED)
+            if (_status.ConnectionState == EDeviceConnectionStates.eOffline)
             {
                 return false;
             }

@@ -13,6 +13,7 @@ using Calvetix.BELRARO.DataHelper;
 
 namespace Calvetix.BELRARO.CBM20A.SystemController.Action
 {
+    using Resources = Calvetix.BELRARO.CBM20A.SystemController.Properties.Resources;
     /// <summary>
     /// [Inherit: DeviceActionItemBase] [Impliment: IRCStaus]
     /// </summary>
@@ -76,7 +77,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
             }
 
             // Only a failed connection blocks the action; other connection states pass this check.
-            if (_status.ConnectionState == EDeviceConnectionStates.CONNECTION_FAILED)
+            if (_status.ConnectionState == EDeviceConnectionStates.eOffline)
             {
                 return false;
             }

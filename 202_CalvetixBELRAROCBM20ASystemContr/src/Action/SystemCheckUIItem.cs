@@ -20,6 +20,7 @@ using Calvetix.BELRARO.DataHelper;
 
 namespace Calvetix.BELRARO.CBM20A.SystemController.Action
 {
+    using Resources = Calvetix.BELRARO.CBM20A.SystemController.Properties.Resources;
     /// <summary>
     /// SystemCheckUIアクション項目定義クラス
     /// </summary>
@@ -124,7 +125,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
 
             // CodeBase is a file URI. Uri.LocalPath turns it back into a plain directory path,
             // which is then used to find the viewer next to this assembly.
-            VIEWER_PATH = new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase)).LocalPath;
+            VIEWER_PATH = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
             _driverRequestHelper = new DriverRequestHelper(DoDriverRequest);
             _deviceAccessRights = _driverRequestHelper.DeviceAccessRights;
 
@@ -222,7 +223,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
             PropertyString p = new PropertyString();
             p.ID = "Result";
             property.PropertyValue[0] = p;
-            property.PropertyTypes[0] = EnumPropertyType.Get;
+            property.PropertyTypes[0] = EnumPropertyType.PropertyString;
 
             // XMLシリアライザ作成
             XmlSerializer propSerializer = ResourceRequest.Serializer;
@@ -357,19 +358,19 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                 return false;
             }
 
-            if (_statusData.ConnectionState == EDeviceConnectionStates.Disconnected)
+            if (_statusData.ConnectionState == EDeviceConnectionStates.eOffline)
             {
                 return false;
             }
 
-            if (_deviceAccessRights.ManualControlMode == ManualControlMode.ManualReadOnly)
+            if (_deviceAccessRights.ManualControlMode == ManualControlMode.Never)
             {
                 return false;
             }
 
-            // Under ManualCanControl, the action is blocked while the driver reports that it is
+            // Under IdleOnly, the action is blocked while the driver reports that it is
             // running. If the query fails, it counts as not running.
-            if (_deviceAccessRights.ManualControlMode == ManualControlMode.ManualCanControl 
+            if (_deviceAccessRights.ManualControlMode == ManualControlMode.IdleOnly 
                 && IsRunning())
             {
                 return false;
@@ -397,7 +398,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                 return false;
             }
 
-            if (ret.ReturnValue != EDriverRequestReturnValue.NoError)
+            if (ret.ReturnValue != EDriverRequestReturnValue.eSuccess)
             {
                 return false;
             }
@@ -406,7 +407,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
         }
         /// <summary>アイテムのUI表示要素スタイルを取得します。</summary>
         /// <value>設定画面の表示要素スタイル。</value>
-        public EUIMode Mode { get { return EUIMode.WithoutApplyButton; } }
+        public EUIMode Mode { get { return EUIMode.Modal; } }
 
 
         #endregion
@@ -473,8 +474,8 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                 return; // OFFLINE
             }
 
-            if (_statusData.ConnectionState == EDeviceConnectionStates.Connecting
-                || _statusData.ConnectionState == EDeviceConnectionStates.Connected)
+            if (_statusData.ConnectionState == EDeviceConnectionStates.eNotInitialized
+                || _statusData.ConnectionState == EDeviceConnectionStates.eOnline)
             {
                 if (!_hasSystemName)
                 {
@@ -576,7 +577,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                 case EnumSystemCheckState.Idle:
                     return EnumSystemCheckRunState.Idle;
 
-                case EnumSystemCheckState.Preparing:
+                case EnumSystemCheckState.Error:
                     // Startで遅い場合は、Starting状態をキープ
                     if (_currentState == EnumSystemCheckRunState.Starting)
                     {
@@ -586,7 +587,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                     return EnumSystemCheckRunState.Idle;
 
                 case EnumSystemCheckState.Running:
-                case EnumSystemCheckState.Finalizing:
+                case EnumSystemCheckState.Stopping:
                     // システムチェック中止実施状態
                     if (_currentState == EnumSystemCheckRunState.Aborting)
                     {
@@ -755,7 +756,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
 
             // A response with an error or no CBMName leaves _hasSystemName false, so the name is
             // requested again.
-            if (param.Result.ResourceResult != EResourceResult.NoError.ToString())
+            if (param.Result.ResourceResult != EResourceResult.OK.ToString())
             {
                 return;     // レスポンスのレスポンスをエラー
             }
@@ -782,7 +783,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
 
             ResourceResponse ret = propResSerializer.Deserialize(new StringReader(command.Element(@"Data").Value)) as ResourceResponse;
 
-            if (ret.Result[0].ResourceResult != EResourceResult.NoError.ToString()) // ここはない気がする
+            if (ret.Result[0].ResourceResult != EResourceResult.OK.ToString()) // ここはない気がする
             {
                 return false;     // レスポンスのレスポンスをエラー
             }

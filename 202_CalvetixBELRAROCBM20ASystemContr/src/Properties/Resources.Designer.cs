@@ -1,4 +1,4 @@
-namespace Calvetix.BELRARO.CBM20A.SystemController.Properties {
+﻿namespace Calvetix.BELRARO.CBM20A.SystemController.Properties {
     using System;
     
     
@@ -719,6 +719,18 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Properties {
         internal static string TimeProgram_Command_Pump_Purge {
             get {
                 return ResourceManager.GetString("TimeProgram_Command_Pump_Purge", resourceCulture);
+            }
+        }
+        
+        internal static string InvalidConfigurationSettingsEn {
+            get {
+                return ResourceManager.GetString("InvalidConfigurationSettingsEn", resourceCulture);
+            }
+        }
+        
+        internal static string InvalidConfigurationSettingsLocalized {
+            get {
+                return ResourceManager.GetString("InvalidConfigurationSettingsLocalized", resourceCulture);
             }
         }
         

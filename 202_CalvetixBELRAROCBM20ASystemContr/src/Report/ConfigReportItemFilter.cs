@@ -30,7 +30,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Report
                 case "Relay3":
                 case "Relay4":
                     // The relay items are shown only for the LC controller model.
-                    return (_config.Model == EnumSysconType.LC);
+                    return (_config.Model == EnumSysconType.CBM20A);
                 case "SystemPMaxValue":
                     // Mode 3 shows the manual pressure limit value, and mode 2 shows the automatic
                     // one. In any other mode, both are hidden.

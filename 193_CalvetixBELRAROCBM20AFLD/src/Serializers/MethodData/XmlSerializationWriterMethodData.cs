@@ -45,8 +45,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD.Serializers.MethodData
             WriteAttribute("Version", "", System.Xml.XmlConvert.ToString(((int)o.Version)));
             // The enum writers turn the value into its XML name, not its number, so renaming an
             // enum member changes the saved text.
-            WriteElementString("Type", "", Write1_EnumComponentID(((Calvetix.BELRARO.CBM20A.LCBase.EnumComponentID)o.Type)));
-            WriteElementString("Model", "", Write2_EnumFldType(((Calvetix.BELRARO.CBM20A.FLD.EnumFldType)o.Model)));
+            WriteElementString("Type", "", Write1_EnumComponentID(((Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID)o.Type)));
+            WriteElementString("Model", "", Write2_EnumFldType(((Calvetix.BELRARO.CBM20A.CommonData.EnumFldType)o.Model)));
             // WriteElementString escapes the text, so ConfigurationXml is stored as escaped text
             // inside the element rather than as nested markup.
             WriteElementString("ConfigurationXml", "", ((string)o.ConfigurationXml));
@@ -56,11 +56,11 @@ namespace Calvetix.BELRARO.CBM20A.FLD.Serializers.MethodData
             WriteElementStringRaw("DataAcquisition", "", System.Xml.XmlConvert.ToString(((bool)o.DataAcquisition)));
             WriteElementStringRaw("UseAcquisitionStopTime", "", System.Xml.XmlConvert.ToString(((bool)o.UseAcquisitionStopTime)));
             WriteElementStringRaw("AcquisitionStopTime", "", System.Xml.XmlConvert.ToString(((double)o.AcquisitionStopTime)));
-            WriteElementStringRaw("Lamp", "", System.Xml.XmlConvert.ToString(((bool)o.Lamp)));
+            WriteElementStringRaw("Lamp", "", System.Xml.XmlConvert.ToString(((int)o.Lamp)));
             // These int members are written as plain numbers, so their meaning depends on the
             // numeric values staying stable.
             WriteElementStringRaw("WavelengthMode", "", System.Xml.XmlConvert.ToString(((int)o.WavelengthMode)));
-            WriteElementStringRaw("EmissionWavelength1_ZeroOrder", "", System.Xml.XmlConvert.ToString(((int)o.EmissionWavelength1_ZeroOrder)));
+            WriteElementStringRaw("EmissionWavelength1_ZeroOrder", "", System.Xml.XmlConvert.ToString(((bool)o.EmissionWavelength1_ZeroOrder)));
             WriteElementStringRaw("ExcitationWavelength1", "", System.Xml.XmlConvert.ToString(((double)o.ExcitationWavelength1)));
             WriteElementStringRaw("EmissionWavelength1", "", System.Xml.XmlConvert.ToString(((double)o.EmissionWavelength1)));
             WriteElementStringRaw("ExcitationWavelength2", "", System.Xml.XmlConvert.ToString(((double)o.ExcitationWavelength2)));
@@ -122,11 +122,12 @@ namespace Calvetix.BELRARO.CBM20A.FLD.Serializers.MethodData
             WriteElementStringRaw("Time", "", System.Xml.XmlConvert.ToString(((double)o.Time)));
             // Command is written with isNullable false, so a null Command produces no Command
             // element at all, unlike a null TimeProgramData entry, which gets an xsi:nil tag.
-            Write152_CommandBase("Command", "", ((Calvetix.BELRARO.CBM20A.LCBase.CommandBase)o.Command), false, false);
+            Write152_CommandBase("Command", "", ((Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData.CommandBase)o.Command), false, false);
             // A null Comment writes no Comment element.
             WriteElementString("Comment", "", ((string)o.Comment));
             WriteEndElement(o);
         }
         #endregion
+        protected override void InitCallbacks() { }
     }
 }

@@ -226,19 +226,19 @@ namespace Calvetix.BELRARO.CBM20A.Oven.Serializers.ConfigData {
                 case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.BINPUMP:
                     s = "BINPUMP";
                     break;
-                case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.AUTOSAMP:
+                case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.SAMPLER:
                     s = "SAMPLER";
                     break;
-                case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.CTO:
+                case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.OVEN:
                     s = "OVEN";
                     break;
-                case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.SPD:
+                case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.UV:
                     s = "UV";
                     break;
-                case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.FLD:
+                case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.RF:
                     s = "RF";
                     break;
-                case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.ELSD:
+                case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.AD:
                     s = "AD";
                     break;
                 case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.PDA:

@@ -5,7 +5,6 @@ namespace Calvetix.BELRARO.CBM20A.Oven.Serializers.StatusData {
     using System.Collections;
     using System.Xml.Schema;
     using System.Data.SqlTypes;
-    using Calvetix.UniversalControl.Box;
     using Calvetix.UniversalControl.Types;
     using Calvetix.BELRARO.CBM20A.CommonData;
     using Calvetix.BELRARO.CBM20A.Oven;

@@ -443,11 +443,11 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller.Serializers.ConfigData {
             switch (s) {
                 // The text "None" maps to the not-connected member, not to a member named None.
                 case @"None":
-                    return Calvetix.BELRARO.CBM20A.CommonData.EnumSixValveType.ENUMSIXVALVETYPE_NOTCONNECT;
+                    return Calvetix.BELRARO.CBM20A.CommonData.EnumSixValveType.None;
                 case @"FCV13AL":
-                    return Calvetix.BELRARO.CBM20A.CommonData.EnumSixValveType.ENUMSIXVALVETYPE_FCV13AL;
+                    return Calvetix.BELRARO.CBM20A.CommonData.EnumSixValveType.FCV13AL;
                 case @"FCV14AH":
-                    return Calvetix.BELRARO.CBM20A.CommonData.EnumSixValveType.ENUMSIXVALVETYPE_FCV14AH;
+                    return Calvetix.BELRARO.CBM20A.CommonData.EnumSixValveType.FCV14AH;
             }
             throw CreateUnknownConstantException(s, typeof(Calvetix.BELRARO.CBM20A.CommonData.EnumSixValveType));
         }
@@ -455,11 +455,11 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller.Serializers.ConfigData {
         private Calvetix.BELRARO.CBM20A.CommonData.EnumTwoValveType Read7_EnumTwoValveType(string s) {
             switch (s) {
                 case @"None":
-                    return Calvetix.BELRARO.CBM20A.CommonData.EnumTwoValveType.ENUMTWOVALVETYPE_NOTCONNECT;
+                    return Calvetix.BELRARO.CBM20A.CommonData.EnumTwoValveType.None;
                 case @"FCV12AH":
-                    return Calvetix.BELRARO.CBM20A.CommonData.EnumTwoValveType.ENUMTWOVALVETYPE_FCV12AH;
+                    return Calvetix.BELRARO.CBM20A.CommonData.EnumTwoValveType.FCV12AH;
                 case @"FCV32AH":
-                    return Calvetix.BELRARO.CBM20A.CommonData.EnumTwoValveType.ENUMTWOVALVETYPE_FCV32AH;
+                    return Calvetix.BELRARO.CBM20A.CommonData.EnumTwoValveType.FCV32AH;
             }
             throw CreateUnknownConstantException(s, typeof(Calvetix.BELRARO.CBM20A.CommonData.EnumTwoValveType));
         }
@@ -471,17 +471,17 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller.Serializers.ConfigData {
         private Calvetix.BELRARO.CBM20A.CommonData.EnumSubControllerSolenoidValveType Read6_Item(string s) {
             switch (s) {
                 case @"None":
-                    return Calvetix.BELRARO.CBM20A.CommonData.EnumSubControllerSolenoidValveType.ENUMSUBCONTROLLERSOLENOIDVALVETYPE_NOT;
+                    return Calvetix.BELRARO.CBM20A.CommonData.EnumSubControllerSolenoidValveType.None;
                 case @"FCV10AL":
-                    return Calvetix.BELRARO.CBM20A.CommonData.EnumSubControllerSolenoidValveType.ENUMSUBCONTROLLERSOLENOIDVALVETYPE_FCV10AL;
+                    return Calvetix.BELRARO.CBM20A.CommonData.EnumSubControllerSolenoidValveType.FCV10AL;
                 case @"FCV10ALvp":
-                    return Calvetix.BELRARO.CBM20A.CommonData.EnumSubControllerSolenoidValveType.ENUMSUBCONTROLLERSOLENOIDVALVETYPE_FCV10AL_VP;
+                    return Calvetix.BELRARO.CBM20A.CommonData.EnumSubControllerSolenoidValveType.FCV10ALvp;
                 case @"FCV11AL":
-                    return Calvetix.BELRARO.CBM20A.CommonData.EnumSubControllerSolenoidValveType.ENUMSUBCONTROLLERSOLENOIDVALVETYPE_FCV11AL;
+                    return Calvetix.BELRARO.CBM20A.CommonData.EnumSubControllerSolenoidValveType.FCV11AL;
                 case @"FCV11ALS":
-                    return Calvetix.BELRARO.CBM20A.CommonData.EnumSubControllerSolenoidValveType.ENUMSUBCONTROLLERSOLENOIDVALVETYPE_FCV11AL_SILVER;
+                    return Calvetix.BELRARO.CBM20A.CommonData.EnumSubControllerSolenoidValveType.FCV11ALS;
                 case @"FCV15AL":
-                    return Calvetix.BELRARO.CBM20A.CommonData.EnumSubControllerSolenoidValveType.ENUMSUBCONTROLLERSOLENOIDVALVETYPE_FCV15AL;
+                    return Calvetix.BELRARO.CBM20A.CommonData.EnumSubControllerSolenoidValveType.FCV15AL;
             }
             throw CreateUnknownConstantException(s, typeof(Calvetix.BELRARO.CBM20A.CommonData.EnumSubControllerSolenoidValveType));
         }
@@ -506,11 +506,11 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller.Serializers.ConfigData {
         private Calvetix.BELRARO.CBM20A.CommonData.EnumSubControllerType Read4_EnumSubControllerType(string s) {
             switch (s) {
                 case @"Unknown":
-                    return Calvetix.BELRARO.CBM20A.CommonData.EnumSubControllerType.ENUMSUBCONTROLLERTYPE_UNKNOWN;
+                    return Calvetix.BELRARO.CBM20A.CommonData.EnumSubControllerType.Unknown;
                 case @"OptionBoxVp":
-                    return Calvetix.BELRARO.CBM20A.CommonData.EnumSubControllerType.ENUMSUBCONTROLLERTYPE_OPTIONBOX_VP;
+                    return Calvetix.BELRARO.CBM20A.CommonData.EnumSubControllerType.OptionBoxVp;
                 case @"OptionBoxVpB":
-                    return Calvetix.BELRARO.CBM20A.CommonData.EnumSubControllerType.ENUMSUBCONTROLLERTYPE_OPTIONBOX_VP_B;
+                    return Calvetix.BELRARO.CBM20A.CommonData.EnumSubControllerType.OptionBoxVpB;
             }
             throw CreateUnknownConstantException(s, typeof(Calvetix.BELRARO.CBM20A.CommonData.EnumSubControllerType));
         }
@@ -613,33 +613,33 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller.Serializers.ConfigData {
         private Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID Read1_EnumComponentID(string s) {
             switch (s) {
                 case @"SYSCON":
-                    return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.COMPONENTID_SYSCON;
+                    return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.SYSCON;
                 case @"ISO":
-                    return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.COMPONENTID_ISO;
+                    return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.ISO;
                 case @"BGE":
-                    return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.COMPONENTID_BGE;
+                    return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.BGE;
                 case @"TGE":
-                    return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.COMPONENTID_TGE;
+                    return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.TGE;
                 case @"LPGE":
-                    return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.COMPONENTID_LPGE;
+                    return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.LPGE;
                 case @"BINPUMP":
-                    return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.COMPONENTID_BINPUMP;
+                    return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.BINPUMP;
                 case @"SAMPLER":
-                    return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.COMPONENTID_SAMPLER;
+                    return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.SAMPLER;
                 case @"OVEN":
-                    return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.COMPONENTID_OVEN;
+                    return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.OVEN;
                 case @"UV":
-                    return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.COMPONENTID_UV;
+                    return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.UV;
                 case @"RF":
-                    return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.COMPONENTID_RF;
+                    return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.RF;
                 case @"AD":
-                    return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.COMPONENTID_AD;
+                    return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.AD;
                 case @"SUBCON":
-                    return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.COMPONENTID_SUBCON;
+                    return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.SUBCON;
                 case @"SUBCONB":
-                    return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.COMPONENTID_SUBCON_B;
+                    return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.SUBCONB;
                 case @"PDA":
-                    return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.COMPONENTID_PDA;
+                    return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.PDA;
             }
             throw CreateUnknownConstantException(s, typeof(Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID));
         }

@@ -192,8 +192,8 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller.Serializers.ConfigDataB
                 case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.@TGE: s = @"TGE"; break;
                 case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.@LPGE: s = @"LPGE"; break;
                 case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.@BINPUMP: s = @"BINPUMP"; break;
-                case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.@AUTOSAMPLER: s = @"SAMPLER"; break;
-                case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.@COLUMNOVEN: s = @"OVEN"; break;
+                case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.@SAMPLER: s = @"SAMPLER"; break;
+                case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.@OVEN: s = @"OVEN"; break;
                 case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.@UV: s = @"UV"; break;
                 case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.@RF: s = @"RF"; break;
                 case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.@AD: s = @"AD"; break;
@@ -595,8 +595,8 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller.Serializers.ConfigDataB
                 case @"TGE": return global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.@TGE;
                 case @"LPGE": return global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.@LPGE;
                 case @"BINPUMP": return global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.@BINPUMP;
-                case @"SAMPLER": return global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.@AUTOSAMPLER;
-                case @"OVEN": return global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.@COLUMNOVEN;
+                case @"SAMPLER": return global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.@SAMPLER;
+                case @"OVEN": return global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.@OVEN;
                 case @"UV": return global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.@UV;
                 case @"RF": return global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.@RF;
                 case @"AD": return global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.@AD;

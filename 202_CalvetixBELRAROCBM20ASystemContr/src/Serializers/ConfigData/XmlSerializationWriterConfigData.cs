@@ -79,19 +79,19 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Serializers.ConfigData {
             this.WriteElementString("PumpOperationMode", "", this.Write13_PumpMode(((Calvetix.BELRARO.CBM20A.CommonData.PumpMode)(o.PumpOperationMode))));
             this.WriteElementStringRaw("SystemProtectionEnabled", "", System.Xml.XmlConvert.ToString(((bool)(o.SystemProtectionEnabled))));
             this.WriteElementStringRaw("TurnOffRelaysOnError", "", System.Xml.XmlConvert.ToString(((bool)(o.TurnOffRelaysOnError))));
-            this.WriteElementStringRaw("FireStartRelayOn", "", System.Xml.XmlConvert.ToString(((bool)(o.FireStartRelayOn))));
+            this.WriteElementStringRaw("FireStartRelayOn", "", System.Xml.XmlConvert.ToString(((int)(o.FireStartRelayOn))));
             // PressureUnit is a bool, so it is stored as "true" or "false", not as a unit name.
-            this.WriteElementStringRaw("PressureUnit", "", System.Xml.XmlConvert.ToString(((bool)(o.PressureUnit))));
+            this.WriteElementStringRaw("PressureUnit", "", System.Xml.XmlConvert.ToString(((int)(o.PressureUnit))));
             this.WriteElementStringRaw("FastLC", "", System.Xml.XmlConvert.ToString(((bool)(o.FastLC))));
-            this.WriteElementStringRaw("SystemPMaxMode", "", System.Xml.XmlConvert.ToString(((bool)(o.SystemPMaxMode))));
+            this.WriteElementStringRaw("SystemPMaxMode", "", System.Xml.XmlConvert.ToString(((int)(o.SystemPMaxMode))));
             // Doubles are written through XmlConvert with the invariant culture. Infinities and
             // NaN come out as "INF", "-INF" and "NaN", not in the .NET display forms.
             this.WriteElementStringRaw("SystemPMaxValue", "", System.Xml.XmlConvert.ToString(((double)(o.SystemPMaxValue))));
             this.WriteElementStringRaw("SystemPMaxAutoValue", "", System.Xml.XmlConvert.ToString(((double)(o.SystemPMaxAutoValue))));
-            this.WriteElementStringRaw("Relay1", "", System.Xml.XmlConvert.ToString(((bool)(o.Relay1))));
-            this.WriteElementStringRaw("Relay2", "", System.Xml.XmlConvert.ToString(((bool)(o.Relay2))));
-            this.WriteElementStringRaw("Relay3", "", System.Xml.XmlConvert.ToString(((bool)(o.Relay3))));
-            this.WriteElementStringRaw("Relay4", "", System.Xml.XmlConvert.ToString(((bool)(o.Relay4))));
+            this.WriteElementStringRaw("Relay1", "", System.Xml.XmlConvert.ToString(((int)(o.Relay1))));
+            this.WriteElementStringRaw("Relay2", "", System.Xml.XmlConvert.ToString(((int)(o.Relay2))));
+            this.WriteElementStringRaw("Relay3", "", System.Xml.XmlConvert.ToString(((int)(o.Relay3))));
+            this.WriteElementStringRaw("Relay4", "", System.Xml.XmlConvert.ToString(((int)(o.Relay4))));
             this.WriteElementStringRaw("Attribute_ContainAutosampler", "", System.Xml.XmlConvert.ToString(((bool)(o.Attribute_ContainAutosampler))));
             this.WriteElementStringRaw("Attribute_AutosamplerIsDirectInjection", "", System.Xml.XmlConvert.ToString(((bool)(o.Attribute_AutosamplerIsDirectInjection))));
             this.WriteElementStringRaw("Attribute_ContainOven", "", System.Xml.XmlConvert.ToString(((bool)(o.Attribute_ContainOven))));
@@ -177,16 +177,16 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Serializers.ConfigData {
             }
             this.WriteElementStringRaw("PumpA_Installed", "", System.Xml.XmlConvert.ToString(((bool)(o.PumpA_Installed))));
             this.WriteElementString("PumpA_Model", "", this.Write4_EnumPumpType(((Calvetix.BELRARO.CBM20A.CommonData.EnumPumpType)(o.PumpA_Model))));
-            this.WriteElementStringRaw("PumpA_FCVType", "", System.Xml.XmlConvert.ToString(((bool)(o.PumpA_FCVType))));
+            this.WriteElementStringRaw("PumpA_FCVType", "", System.Xml.XmlConvert.ToString(((int)(o.PumpA_FCVType))));
             this.WriteElementStringRaw("PumpB_Installed", "", System.Xml.XmlConvert.ToString(((bool)(o.PumpB_Installed))));
             this.WriteElementString("PumpB_Model", "", this.Write4_EnumPumpType(((Calvetix.BELRARO.CBM20A.CommonData.EnumPumpType)(o.PumpB_Model))));
-            this.WriteElementStringRaw("PumpB_FCVType", "", System.Xml.XmlConvert.ToString(((bool)(o.PumpB_FCVType))));
+            this.WriteElementStringRaw("PumpB_FCVType", "", System.Xml.XmlConvert.ToString(((int)(o.PumpB_FCVType))));
             this.WriteElementStringRaw("PumpC_Installed", "", System.Xml.XmlConvert.ToString(((bool)(o.PumpC_Installed))));
             this.WriteElementString("PumpC_Model", "", this.Write4_EnumPumpType(((Calvetix.BELRARO.CBM20A.CommonData.EnumPumpType)(o.PumpC_Model))));
-            this.WriteElementStringRaw("PumpC_FCVType", "", System.Xml.XmlConvert.ToString(((bool)(o.PumpC_FCVType))));
+            this.WriteElementStringRaw("PumpC_FCVType", "", System.Xml.XmlConvert.ToString(((int)(o.PumpC_FCVType))));
             this.WriteElementStringRaw("PumpD_Installed", "", System.Xml.XmlConvert.ToString(((bool)(o.PumpD_Installed))));
             this.WriteElementString("PumpD_Model", "", this.Write4_EnumPumpType(((Calvetix.BELRARO.CBM20A.CommonData.EnumPumpType)(o.PumpD_Model))));
-            this.WriteElementStringRaw("PumpD_FCVType", "", System.Xml.XmlConvert.ToString(((bool)(o.PumpD_FCVType))));
+            this.WriteElementStringRaw("PumpD_FCVType", "", System.Xml.XmlConvert.ToString(((int)(o.PumpD_FCVType))));
             this.WriteElementStringRaw("Sampler_Installed", "", System.Xml.XmlConvert.ToString(((bool)(o.Sampler_Installed))));
             this.WriteElementString("Sampler_Model", "", this.Write5_EnumSamplerType(((Calvetix.BELRARO.CBM20A.CommonData.EnumSamplerType)(o.Sampler_Model))));
             this.WriteElementStringRaw("OvenA_Installed", "", System.Xml.XmlConvert.ToString(((bool)(o.OvenA_Installed))));
@@ -217,7 +217,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Serializers.ConfigData {
             this.WriteElementStringRaw("SubconA_Installed", "", System.Xml.XmlConvert.ToString(((bool)(o.SubconA_Installed))));
             this.WriteElementString("SubconA_Model", "", this.Write10_EnumSubControllerType(((Calvetix.BELRARO.CBM20A.CommonData.EnumSubControllerType)(o.SubconA_Model))));
             // Sub-controller B has no FCVType element; only slot A writes one.
-            this.WriteElementStringRaw("SubconA_FCVType", "", System.Xml.XmlConvert.ToString(((bool)(o.SubconA_FCVType))));
+            this.WriteElementStringRaw("SubconA_FCVType", "", System.Xml.XmlConvert.ToString(((int)(o.SubconA_FCVType))));
             this.WriteElementStringRaw("SubconB_Installed", "", System.Xml.XmlConvert.ToString(((bool)(o.SubconB_Installed))));
             this.WriteElementString("SubconB_Model", "", this.Write10_EnumSubControllerType(((Calvetix.BELRARO.CBM20A.CommonData.EnumSubControllerType)(o.SubconB_Model))));
             this.WriteEndElement(o);

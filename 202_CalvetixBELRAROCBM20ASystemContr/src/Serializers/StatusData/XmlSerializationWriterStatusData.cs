@@ -62,12 +62,12 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Serializers.StatusData {
             // The Raw writers skip escaping; they are used only for XmlConvert output, which never
             // holds markup characters.
             this.WriteElementStringRaw("SystemIsReadyForRun", "", System.Xml.XmlConvert.ToString(((bool)(o.SystemIsReadyForRun))));
-            this.WriteElementStringRaw("Event", "", System.Xml.XmlConvert.ToString(((bool)(o.Event))));
+            this.WriteElementStringRaw("Event", "", System.Xml.XmlConvert.ToString(((int)(o.Event))));
             // XmlConvert formats a double with the invariant culture and round-trip precision, so
             // 1.5 is always written as "1.5" whatever the thread's locale.
             this.WriteElementStringRaw("StopTime", "", System.Xml.XmlConvert.ToString(((double)(o.StopTime))));
             this.WriteElementStringRaw("RunTime", "", System.Xml.XmlConvert.ToString(((double)(o.RunTime))));
-            this.WriteElementStringRaw("SilStatus", "", System.Xml.XmlConvert.ToString(((bool)(o.SilStatus))));
+            this.WriteElementStringRaw("SilStatus", "", System.Xml.XmlConvert.ToString(((int)(o.SilStatus))));
             // Status1 through Status6 are written as plain integers, in this order; a reader that
             // depends on element order must keep the same sequence.
             this.WriteElementStringRaw("Status1", "", System.Xml.XmlConvert.ToString(((int)(o.Status1))));
@@ -76,8 +76,8 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Serializers.StatusData {
             this.WriteElementStringRaw("Status4", "", System.Xml.XmlConvert.ToString(((int)(o.Status4))));
             this.WriteElementStringRaw("Status5", "", System.Xml.XmlConvert.ToString(((int)(o.Status5))));
             this.WriteElementStringRaw("Status6", "", System.Xml.XmlConvert.ToString(((int)(o.Status6))));
-            this.WriteElementStringRaw("ErrorStatus", "", System.Xml.XmlConvert.ToString(((bool)(o.ErrorStatus))));
-            this.WriteElementStringRaw("NotReadyStatus", "", System.Xml.XmlConvert.ToString(((bool)(o.NotReadyStatus))));
+            this.WriteElementStringRaw("ErrorStatus", "", System.Xml.XmlConvert.ToString(((int)(o.ErrorStatus))));
+            this.WriteElementStringRaw("NotReadyStatus", "", System.Xml.XmlConvert.ToString(((int)(o.NotReadyStatus))));
             this.WriteElementStringRaw("IsBusy", "", System.Xml.XmlConvert.ToString(((bool)(o.IsBusy))));
             this.WriteElementStringRaw("IsReady", "", System.Xml.XmlConvert.ToString(((bool)(o.IsReady))));
             this.WriteElementStringRaw("IsError", "", System.Xml.XmlConvert.ToString(((bool)(o.IsError))));
@@ -139,7 +139,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Serializers.StatusData {
         private string Write17_EnumComponentID(Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID v) {
             string s = null;
             switch (v) {
-                case Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.SC:
+                case Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.SYSCON:
                     s = @"SYSCON";
                     break;
                 case Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.ISO:
@@ -196,16 +196,16 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Serializers.StatusData {
         private string Write16_EnumModulePort(Calvetix.BELRARO.CBM20A.CommonData.EnumModulePort v) {
             string s = null;
             switch (v) {
-                case Calvetix.BELRARO.CBM20A.CommonData.EnumModulePort.PUMPA:
+                case Calvetix.BELRARO.CBM20A.CommonData.EnumModulePort.A:
                     s = @"A";
                     break;
-                case Calvetix.BELRARO.CBM20A.CommonData.EnumModulePort.PUMPB:
+                case Calvetix.BELRARO.CBM20A.CommonData.EnumModulePort.B:
                     s = @"B";
                     break;
-                case Calvetix.BELRARO.CBM20A.CommonData.EnumModulePort.PUMPC:
+                case Calvetix.BELRARO.CBM20A.CommonData.EnumModulePort.C:
                     s = @"C";
                     break;
-                case Calvetix.BELRARO.CBM20A.CommonData.EnumModulePort.PUMPD:
+                case Calvetix.BELRARO.CBM20A.CommonData.EnumModulePort.D:
                     s = @"D";
                     break;
                 default:
@@ -443,7 +443,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Serializers.StatusData {
             }
             // The four flow values are written as separate scalars, one per pump letter, after the
             // initial settings.
-            this.WriteElementStringRaw("InitConc", "", System.Xml.XmlConvert.ToString(((double)(o.InitConc))));
+            this.WriteElementStringRaw("InitConc", "", System.Xml.XmlConvert.ToString(((bool)(o.InitConc))));
             this.WriteElementStringRaw("InitConcTime", "", System.Xml.XmlConvert.ToString(((int)(o.InitConcTime))));
             this.WriteElementStringRaw("WaitTime", "", System.Xml.XmlConvert.ToString(((int)(o.WaitTime))));
             this.WriteElementStringRaw("Flow", "", System.Xml.XmlConvert.ToString(((double)(o.Flow))));

@@ -370,20 +370,20 @@ namespace Calvetix.BELRARO.CBM20A.UVD.Serializers.ConfigData {
         /// </summary>
         Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID Read1_EnumComponentID(string s) {
             switch (s) {
-                case @"SYSCON": return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.COMP_ID_SYSCON;
-                case @"ISO": return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.COMP_ID_ISO;
-                case @"BGE": return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.COMP_ID_BGE;
-                case @"TGE": return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.COMP_ID_TGE;
-                case @"LPGE": return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.COMP_ID_LPGE;
-                case @"BINPUMP": return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.COMP_ID_BINPUMP;
-                case @"SAMPLER": return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.COMP_ID_SAMPLER;
-                case @"OVEN": return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.COMP_ID_OVEN;
-                case @"UV": return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.COMP_ID_UV;
-                case @"RF": return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.COMP_ID_RF;
-                case @"AD": return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.COMP_ID_AD;
-                case @"SUBCON": return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.COMP_ID_SUBCON;
-                case @"SUBCONB": return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.COMP_ID_SUBCONB;
-                case @"PDA": return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.COMP_ID_PDA;
+                case @"SYSCON": return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.SYSCON;
+                case @"ISO": return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.ISO;
+                case @"BGE": return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.BGE;
+                case @"TGE": return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.TGE;
+                case @"LPGE": return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.LPGE;
+                case @"BINPUMP": return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.BINPUMP;
+                case @"SAMPLER": return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.SAMPLER;
+                case @"OVEN": return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.OVEN;
+                case @"UV": return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.UV;
+                case @"RF": return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.RF;
+                case @"AD": return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.AD;
+                case @"SUBCON": return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.SUBCON;
+                case @"SUBCONB": return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.SUBCONB;
+                case @"PDA": return Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.PDA;
                 default: throw CreateUnknownConstantException(s, typeof(Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID));
             }
         }

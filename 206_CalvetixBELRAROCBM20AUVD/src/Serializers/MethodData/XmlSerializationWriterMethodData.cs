@@ -35,8 +35,8 @@ namespace Calvetix.BELRARO.CBM20A.UVD.Serializers.MethodData {
             // Version is cast to int and written as an attribute of the root element rather than
             // as a child element.
             WriteAttribute(@"Version", @"", ((string)(System.Xml.XmlConvert.ToString(((int)(o.@Version))))));
-            WriteElementString(@"Type", @"", Write1_EnumComponentID(((global::Calvetix.BELRARO.CBM20A.LCBase.EnumComponentID)(o.@Type))));
-            WriteElementString(@"Model", @"", Write2_EnumUvdType(((global::Calvetix.BELRARO.CBM20A.UVD.EnumUvdType)(o.@Model))));
+            WriteElementString(@"Type", @"", Write1_EnumComponentID(((global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID)(o.@Type))));
+            WriteElementString(@"Model", @"", Write2_EnumUvdType(((global::Calvetix.BELRARO.CBM20A.CommonData.EnumUvdType)(o.@Model))));
             // ConfigurationXml is written as escaped text, so any markup it holds is stored as
             // characters inside this element, not as nested elements.
             WriteElementString(@"ConfigurationXml", @"", ((string)(o.@ConfigurationXml)));
@@ -47,26 +47,26 @@ namespace Calvetix.BELRARO.CBM20A.UVD.Serializers.MethodData {
             // XmlConvert writes doubles culture-invariantly, for example 12.5 becomes "12.5"
             // regardless of the machine's locale, and NaN and infinity become "NaN" and "INF".
             WriteElementStringRaw(@"AcquisitionStopTime", @"", ((string)(System.Xml.XmlConvert.ToString(((double)(o.@AcquisitionStopTime))))));
-            WriteElementStringRaw(@"Lamp", @"", ((string)(System.Xml.XmlConvert.ToString(((bool)(o.@Lamp))))));
+            WriteElementStringRaw(@"Lamp", @"", ((string)(System.Xml.XmlConvert.ToString(((int)(o.@Lamp))))));
             WriteElementStringRaw(@"WavelengthMode", @"", ((string)(System.Xml.XmlConvert.ToString(((int)(o.@WavelengthMode))))));
             WriteElementStringRaw(@"Wavelength1", @"", ((string)(System.Xml.XmlConvert.ToString(((double)(o.@Wavelength1))))));
             WriteElementStringRaw(@"Wavelength2", @"", ((string)(System.Xml.XmlConvert.ToString(((double)(o.@Wavelength2))))));
             WriteElementStringRaw(@"SamplingRateSelectMode", @"", ((string)(System.Xml.XmlConvert.ToString(((int)(o.@SamplingRateSelectMode))))));
             WriteElementStringRaw(@"SamplingRate", @"", ((string)(System.Xml.XmlConvert.ToString(((int)(o.@SamplingRate))))));
             WriteElementStringRaw(@"Response", @"", ((string)(System.Xml.XmlConvert.ToString(((int)(o.@Response))))));
-            WriteElementString(@"Polarity", @"", Write3_EnumPolarity(((global::Calvetix.BELRARO.CBM20A.LCBase.EnumPolarity)(o.@Polarity))));
+            WriteElementString(@"Polarity", @"", Write3_EnumPolarity(((global::Calvetix.BELRARO.CBM20A.UVD.MethodData.EnumPolarity)(o.@Polarity))));
             WriteElementStringRaw(@"UseTemperatureControl", @"", ((string)(System.Xml.XmlConvert.ToString(((bool)(o.@UseTemperatureControl))))));
             WriteElementStringRaw(@"CellTemperature", @"", ((string)(System.Xml.XmlConvert.ToString(((double)(o.@CellTemperature))))));
             WriteElementStringRaw(@"AutoZero", @"", ((string)(System.Xml.XmlConvert.ToString(((bool)(o.@AutoZero))))));
             WriteElementStringRaw(@"IntensityUnit", @"", ((string)(System.Xml.XmlConvert.ToString(((int)(o.@IntensityUnit))))));
             WriteElementStringRaw(@"AuxRange", @"", ((string)(System.Xml.XmlConvert.ToString(((int)(o.@AuxRange))))));
-            WriteElementString(@"RecycleMode", @"", Write4_EnumRecycleMode(((global::Calvetix.BELRARO.CBM20A.UVD.EnumRecycleMode)(o.@RecycleMode))));
+            WriteElementString(@"RecycleMode", @"", Write4_EnumRecycleMode(((global::Calvetix.BELRARO.CBM20A.UVD.MethodData.EnumRecycleMode)(o.@RecycleMode))));
             WriteElementStringRaw(@"RecycleThresholdLevel", @"", ((string)(System.Xml.XmlConvert.ToString(((double)(o.@RecycleThresholdLevel))))));
             WriteElementStringRaw(@"RecycleValveDelayTime", @"", ((string)(System.Xml.XmlConvert.ToString(((double)(o.@RecycleValveDelayTime))))));
             WriteElementStringRaw(@"RecorderMode", @"", ((string)(System.Xml.XmlConvert.ToString(((int)(o.@RecorderMode))))));
             WriteElementStringRaw(@"RecorderRatioRange", @"", ((string)(System.Xml.XmlConvert.ToString(((int)(o.@RecorderRatioRange))))));
             WriteElementStringRaw(@"RecorderRatioThreshold", @"", ((string)(System.Xml.XmlConvert.ToString(((double)(o.@RecorderRatioThreshold))))));
-            WriteElementStringRaw(@"RecorderSyncWithIntegratorRange", @"", ((string)(System.Xml.XmlConvert.ToString(((int)(o.@RecorderSyncWithIntegratorRange))))));
+            WriteElementStringRaw(@"RecorderSyncWithIntegratorRange", @"", ((string)(System.Xml.XmlConvert.ToString(((bool)(o.@RecorderSyncWithIntegratorRange))))));
             WriteElementStringRaw(@"RecorderOutputRange", @"", ((string)(System.Xml.XmlConvert.ToString(((double)(o.@RecorderOutputRange))))));
             System.Collections.Generic.List<global::Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData> a_0 = ((System.Collections.Generic.List<global::Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData>)(o.@TimeProgram));
             // A null TimeProgram list omits the TimeProgram element entirely, whereas an empty
@@ -99,7 +99,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD.Serializers.MethodData {
             // Command is written with isNullable false, so a null command produces no Command
             // element at all, while a null program entry (line 64) still produces a nil
             // TimeProgramData tag; readers must treat a missing Command as null.
-            Write154_CommandBase(@"Command", @"", ((global::Calvetix.BELRARO.CBM20A.LCBase.CommandBase)(o.@Command)), false, false);
+            Write154_CommandBase(@"Command", @"", ((global::Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData.CommandBase)(o.@Command)), false, false);
             WriteElementString(@"Comment", @"", ((string)(o.@Comment)));
             WriteEndElement(o);
         }

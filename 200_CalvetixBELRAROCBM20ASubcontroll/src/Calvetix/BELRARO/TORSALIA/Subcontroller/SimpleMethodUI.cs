@@ -7,6 +7,7 @@ using System.Xml;
 using System.Xml.Serialization;
 
 using Calvetix.UniversalControl.Types;
+using DirtyEventHandler = Calvetix.UniversalControl.Types.DirtyEventHandler;
 using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.UI.MethodInterfaces;
@@ -14,8 +15,9 @@ using Calvetix.UniversalControl.UI.MethodInterfaces;
 using Infragistics.Win.Misc;
 
 using Calvetix.BELRARO.DataHelper;
-using Calvetix.BELRARO.TORSALIA.CommonUI;
-using Calvetix.BELRARO.TORSALIA.CommonData;
+using Calvetix.BELRARO.CBM20A.CommonUI;
+using Calvetix.BELRARO.CBM20A.CommonData;
+using Calvetix.BELRARO.CBM20A.Subcontroller;
 
 namespace Calvetix.BELRARO.TORSALIA.Subcontroller
 {

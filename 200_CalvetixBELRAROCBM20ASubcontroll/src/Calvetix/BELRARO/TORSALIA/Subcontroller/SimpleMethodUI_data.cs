@@ -2,8 +2,9 @@ using System;
 
 using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
-using Calvetix.BELRARO.TORSALIA.CommonUI;
-using Calvetix.BELRARO.TORSALIA.CommonData;
+using Calvetix.BELRARO.CBM20A.CommonUI;
+using Calvetix.BELRARO.CBM20A.CommonData;
+using Calvetix.BELRARO.CBM20A.Subcontroller;
 using System.Windows.Forms;
 
 namespace Calvetix.BELRARO.TORSALIA.Subcontroller

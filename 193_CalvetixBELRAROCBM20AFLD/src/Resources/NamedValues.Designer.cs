@@ -1,0 +1,46 @@
+namespace Calvetix.BELRARO.CBM20A.FLD.Resources {
+    
+    
+    /// <summary>
+    ///   A strongly-typed resource class, for looking up localized strings, etc.
+    /// </summary>
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "4.0.0.0")]
+    [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    internal class NamedValues {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        private static global::System.Globalization.CultureInfo resourceCulture;
+        
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("Calvetix.BELRARO.CBM20A.FLD.Resources.NamedValues", typeof(NamedValues).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+        
+        internal static global::System.Globalization.CultureInfo Culture {
+            get {
+                return resourceCulture;
+            }
+            set {
+                resourceCulture = value;
+            }
+        }
+
+        internal static string Mark_0 {
+            get {
+                return ResourceManager.GetString("Mark_0", resourceCulture);
+            }
+        }
+
+        internal static string Plot_0 {
+            get {
+                return ResourceManager.GetString("Plot_0", resourceCulture);
+            }
+        }
+    }
+}

@@ -1,0 +1,18 @@
+namespace Calvetix.BELRARO.CBM20A.Oven.ValDat {
+    /// <summary>
+    ///   MethodData values sent to the controller for oven B (file, type, index, command).
+    /// </summary>
+    internal class OvenB_MethodParamMap {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("Calvetix.BELRARO.CBM20A.Oven.ValDat.OvenB_MethodParamMap", typeof(OvenB_MethodParamMap).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+    }
+}

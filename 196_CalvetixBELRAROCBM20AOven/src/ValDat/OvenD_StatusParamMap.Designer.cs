@@ -1,0 +1,18 @@
+namespace Calvetix.BELRARO.CBM20A.Oven.ValDat {
+    /// <summary>
+    ///   StatusData values read from the controller for oven D (file, type, index, command).
+    /// </summary>
+    internal class OvenD_StatusParamMap {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("Calvetix.BELRARO.CBM20A.Oven.ValDat.OvenD_StatusParamMap", typeof(OvenD_StatusParamMap).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+    }
+}

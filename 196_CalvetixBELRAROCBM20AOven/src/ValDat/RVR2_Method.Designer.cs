@@ -1,0 +1,18 @@
+namespace Calvetix.BELRARO.CBM20A.Oven.ValDat {
+    /// <summary>
+    ///   Position of a two-position valve R (0 or 1).
+    /// </summary>
+    internal class RVR2_Method {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("Calvetix.BELRARO.CBM20A.Oven.ValDat.RVR2_Method", typeof(RVR2_Method).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+    }
+}

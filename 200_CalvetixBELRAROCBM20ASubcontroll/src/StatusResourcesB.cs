@@ -1,0 +1,11 @@
+using Calvetix.BELRARO.DataHelper;
+
+namespace Calvetix.BELRARO.CBM20A.Subcontroller
+{
+    /// <summary>
+    /// ステータス情報ResourceDataクラス
+    /// </summary>
+    class StatusResourcesB : RCResources<StatusData, StatusPropertyManagerB>
+    {
+    }
+}
