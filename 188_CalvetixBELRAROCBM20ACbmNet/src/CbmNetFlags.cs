@@ -1,4 +1,3 @@
-// Gap of 188 (namespace Calvetix.BELRARO.CBM20A.CbmNet): staged here until 188 takes it over.
 namespace Calvetix.BELRARO.CBM20A.CbmNet
 {
     /// <summary>Configuration number whose use flag is asked with StUseFlag.</summary>
