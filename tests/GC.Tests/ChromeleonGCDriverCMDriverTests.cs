@@ -290,7 +290,7 @@ public class ChromeleonGCDriverCMDriverTests : IDisposable
     /// <summary>Where the system check report of this test's instrument is saved.</summary>
     private string ReportFolder
     {
-        get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "calvetix/ChromeleonDriver_iSeries/SystemCheck", _key); }
+        get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Calvetix/ChromeleonDriver_iSeries/SystemCheck", _key); }
     }
 
     private void Write(string path, string text)

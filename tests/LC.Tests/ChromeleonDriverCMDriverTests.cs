@@ -122,7 +122,7 @@ namespace PDACMDriverCore
         {
             get
             {
-                return Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "calvetix/CmDriver2/SystemCheck"),
+                return Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Calvetix/CmDriver2/SystemCheck"),
                     _address.Replace(".", "_"));
             }
         }

@@ -373,7 +373,7 @@ namespace Calvetix.ChromeleonDriver.CMDriver.SystemCheck
 			return systemCheckReport;
 		}
 
-		private static readonly string _folderPath = "calvetix/CmDriver2/SystemCheck";
+		private static readonly string _folderPath = "Calvetix/CmDriver2/SystemCheck";
 
 		private static readonly string FileExtension = ".lscx";
 		private static readonly string LatestFileName = "SystemCheck";

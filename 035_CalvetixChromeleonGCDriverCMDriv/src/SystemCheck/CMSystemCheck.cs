@@ -26,7 +26,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver.SystemCheck
 		private static readonly string RunCommandID = "SystemCheck_Run";
 		private static readonly string AbortCommandID = "SystemCheck_Abort";
 		private static readonly string ErrorIllegalConditionFormat = "On error in CMSystemCheck: _systemCheckState={0}, _status.RunState={1}";
-		private static readonly string _folderPath = @"calvetix/ChromeleonDriver_iSeries/SystemCheck";
+		private static readonly string _folderPath = @"Calvetix/ChromeleonDriver_iSeries/SystemCheck";
 		private static readonly string _fileExtension = ".lscx";
 		private static readonly string _latestFileName = "SystemCheck";
 		private static readonly string _renameFormat = "yyyy_MM_dd_HH_mm_ss";

@@ -48,7 +48,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver.SystemCheck
         /// initializer value is always replaced there.
         /// </summary>
         private static readonly string FolderPathFormat = "Calvetix/{0}/SystemCheck";
-        private string _folderPath = "calvetix/Chromeleon72Driver_iSeries/SystemCheck";
+        private string _folderPath = "Calvetix/Chromeleon72Driver_iSeries/SystemCheck";
         private static readonly string _fileExtension = ".lscx";
         private static readonly string _latestFileName = "SystemCheck";
         private static readonly string _renameFormat = "yyyy_MM_dd_HH_mm_ss";
