@@ -19,7 +19,7 @@ namespace Calvetix.LCDriver.LCBase
     /// Manual device command item that sends its command as serialized XML and logs any failure
     /// reported in the matching response.
     /// </summary>
-    public class DeviceActionItemBase : UCGenericItem, IUCGenericItemAction
+    public class DeviceActionItemBase : UCGenericItem, IUCGenericItemAction, IUCGenericIFCommonEvents, IUCGenericIFCommonControlEvents
     {
         #region Field
         protected readonly string _commandID;

@@ -70,25 +70,6 @@ public class LCDriverLC2030UnifiedStatusTests
         return xml;
     }
 
-    // 179's DeviceActionItemBase has the events of the module's common interfaces but does not list those
-    // interfaces, so the system tile cannot reach the controller's actions (reported to the lead); the
-    // controller's own activate actions, with the interfaces listed:
-    class ActOn : Calvetix.LCDriver.LC2030.SystemController.Action.ActOnActionItem,
-        Calvetix.UniversalControl.GenericInterfaces.IUCGenericIFCommonEvents, Calvetix.UniversalControl.GenericInterfaces.IUCGenericIFCommonControlEvents { }
-    class ActOff : Calvetix.LCDriver.LC2030.SystemController.Action.ActOffActionItem,
-        Calvetix.UniversalControl.GenericInterfaces.IUCGenericIFCommonEvents, Calvetix.UniversalControl.GenericInterfaces.IUCGenericIFCommonControlEvents { }
-
-    /// <summary>
-    /// The system controller's view registers its actions in the tile panel. Under Mono it cannot (179
-    /// SystemCheckFile builds an invalid URI from the assembly's code base, so 176 skips them): the test
-    /// registers the controller's activate actions in the panel the same way.
-    /// </summary>
-    static void RegisterActivate(IUCUIUnifiedStatusControl unified)
-    {
-        ((ITilePanel)unified).AddAction(EnumActionType.ActivateOn, new ActOn());
-        ((ITilePanel)unified).AddAction(EnumActionType.ActivateOff, new ActOff());
-    }
-
     const string UvStatus = "<CombinedUvdStatus><ConnectionState>eOnline</ConnectionState><Lamp>1</Lamp><WavelengthMode>1</WavelengthMode>"
         + "<Wavelength1>254</Wavelength1><Signal1>0.01234</Signal1><UseTemperatureControl>true</UseTemperatureControl>"
         + "<CellTemperature>40</CellTemperature><CellTemperature_Actual>39.96</CellTemperature_Actual></CombinedUvdStatus>";
@@ -227,7 +208,6 @@ public class LCDriverLC2030UnifiedStatusTests
         unified.DriverRequest += AnswerDriverRequests;
         unified.SetConfigSettings(0, SysconConfig());
         unified.SetConfigSettings(1, UvConfig());
-        RegisterActivate(unified);
         var ui = (Control)unified;
         using (Show(ui))
         {
@@ -327,7 +307,6 @@ public class LCDriverLC2030UnifiedStatusTests
             list = ids.Select(id => (IUCDriverRequest)new Answer { Identifier = id, ReturnValue = EDriverRequestReturnValue.eSuccess, RequestValue = id == "1" }).ToArray();
         unified.SetConfigSettings(0, SysconConfig());
         unified.SetConfigSettings(1, UvConfig());
-        RegisterActivate(unified);
         unified.SetDeviceStatus(0, SysconStatus);
         unified.SetDeviceStatus(1, UvStatus);
         var ui = (Control)unified;

@@ -139,7 +139,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA.Action
             _oldState = _currentState;
             // CodeBase is a file URI, so it is converted to a local path before the viewer path is
             // built from it.
-            VIEWER_PATH = new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase)).LocalPath;
+            VIEWER_PATH = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
             _driverRequestHelper = new DriverRequestHelper(this.DoDriverRequest);
             // Taken from the helper right after it is built; Update refreshes it later.
             _deviceAccessRights = _driverRequestHelper.DeviceAccessRights;

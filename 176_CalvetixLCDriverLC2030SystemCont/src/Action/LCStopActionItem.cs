@@ -2,6 +2,7 @@ using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.DataHelper;
 using Calvetix.LCDriver.LC2030.SystemController.Properties;
 using Calvetix.LCDriver.LCBase;
+using Calvetix.UniversalControl.GenericInterfaces;
 using Calvetix.UniversalControl.Types;
 using System.Globalization;
 using System.IO;
@@ -12,7 +13,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
     /// <summary>
     /// クラス。
     /// </summary>
-    public class LCStopActionItem : DeviceActionItemBase
+    public class LCStopActionItem : DeviceActionItemBase, IUCGenericItemStatus
     {
         /// <summary>
         /// The action ID and the command ID are both the enum member name, so renaming

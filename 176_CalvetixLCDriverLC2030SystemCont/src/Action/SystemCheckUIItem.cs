@@ -119,7 +119,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
             // CodeBase is a file URI, so it goes through Uri.LocalPath to get a plain folder path;
             // the viewer is then expected in the CalvetixLC subfolder of the folder this assembly
             // was loaded from.
-            VIEWER_PATH = new Uri(Path.GetDirectoryName(Assembly.GetExecutingAssembly().CodeBase)).LocalPath;
+            VIEWER_PATH = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().CodeBase).LocalPath);
             // The helper calls back into DoDriverRequest, which raises the DriverRequest event;
             // access rights read here may be stale until Update runs in OnValidate.
             _driverRequestHelper = new DriverRequestHelper(DoDriverRequest);
