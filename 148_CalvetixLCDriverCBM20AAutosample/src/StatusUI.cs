@@ -14,6 +14,7 @@ using Calvetix.LCDriver.CBM20A.Autosampler.Tiles;
 using Calvetix.LCDriver.CBM20A.Autosampler.ParamUI;
 using Calvetix.LCDriver.CBM20A.CommonUI;
 using Calvetix.LCDriver.LCBase;
+using Calvetix.LCDriver.LCBaseUI;
 using Calvetix.LCDriver.CBM20A.Autosampler.Resources;
 
 namespace Calvetix.LCDriver.CBM20A.Autosampler
@@ -27,7 +28,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         #region メンバー変数
         private ITilePanel _tilePanel = null;
 
-        private EnumTileState _tileState = EnumTileState.NORMAL;
+        private EnumTileState _tileState = EnumTileState.Normal;
         private EnumTileSize _tileSize;
 
         private TileBase _normalTile = null;
@@ -38,7 +39,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         private TileBase _simpleTileL = null;
         private TileBase _detailTileL = null;
 
-        private EnumSamplerType _samplerType = EnumSamplerType.CTO_20A;
+        private EnumSamplerType _samplerType = EnumSamplerType.Unknown;
 
         private TileData _tileData = null;
 
@@ -315,30 +316,30 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         {
             get
             {
-                // LC30 selects the L_ tile set, and every other size uses the standard set. An
+                // Large selects the L_ tile set, and every other size uses the standard set. An
                 // unlisted state falls back to the normal tile.
-                if (_tileSize == EnumTileSize.LC30)
+                if (_tileSize == EnumTileSize.Large)
                 {
                     switch (_tileState)
                     {
-                        case EnumTileState.NORMAL:
+                        case EnumTileState.Normal:
                         default:
                             return _normalTileL;
-                        case EnumTileState.SIMPLE:
+                        case EnumTileState.Simple:
                             return _simpleTileL;
-                        case EnumTileState.DETAIL:
+                        case EnumTileState.Detail:
                             return _detailTileL;
                     }
                 }
 
                 switch (_tileState)
                 {
-                    case EnumTileState.NORMAL:
+                    case EnumTileState.Normal:
                     default:
                         return _normalTile;
-                    case EnumTileState.SIMPLE:
+                    case EnumTileState.Simple:
                         return _simpleTile;
-                    case EnumTileState.DETAIL:
+                    case EnumTileState.Detail:
                         return _detailTile;
                 }
             }
@@ -385,11 +386,11 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                 _detailTileL = null;
             }
 
-            // L_2300A uses the _MP normal and detail tiles. The simple tile type is the same for
+            // SIL30ACMP uses the _MP normal and detail tiles. The simple tile type is the same for
             // every model.
             switch (_samplerType)
             {
-                case EnumSamplerType.L_2300A:
+                case EnumSamplerType.SIL30ACMP:
                     _normalTile = new Tiles.SamplerNormalTile_MP();
                     _simpleTile = new Tiles.SamplerSimpleTile();
                     _detailTile = new Tiles.SamplerDetailTile_MP();
@@ -648,7 +649,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 
             // Initialize runs before SetTemperatureParameterValue, so the limits and current value
             // are applied after the label and unit have been set.
-            _paramSettingUI.Initialize(NamedStrings.DESC_CoolerTemperature, UnitString.Unit_Celsius);
+            _paramSettingUI.Initialize(Resources.NamedStrings.DESC_CoolerTemperature, UnitString.Unit_Celsius);
 
             this.SetTemperatureParameterValue();
 

@@ -17,6 +17,7 @@ using Calvetix.UniversalControl.ProcessInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.Types;
 using Calvetix.UniversalControl.UI.ConfigInterfaces;
+using Calvetix.UniversalControl.UI.StatusInterfaces;
 using Xunit;
 
 public class LCDriverCBM20AAutosamplerTests
@@ -233,6 +234,79 @@ public class LCDriverCBM20AAutosamplerTests
 
         tile.GetType().GetMethod("SetStatusData").Invoke(tile, new object[] { Parse<Calvetix.LCDriver.CBM20A.Autosampler.StatusData>(OnlineStatus.Replace("eOnline", "eOffline")) });
         Assert.False((bool)Prop(tile, "ValueAvailable"));
+    }
+
+    /// <summary>The unified status tile panel: records what the sampler tile pushes into it.</summary>
+    class TilePanel : ITilePanel
+    {
+        public ITilePanelActionBase Shown;
+        public int StatusSIL { set { } }
+        public int StatusPDA { set { } }
+        public void UpdateSystemStatus(UpdateSystemStatusData updateData) { }
+        public void AddAction(EnumActionType actionType, Calvetix.UniversalControl.GenericInterfaces.IUCGenericItemBase action) { }
+        public void GetAction(EnumActionType actionType, out Calvetix.UniversalControl.GenericInterfaces.IUCGenericItemBase action) { action = null; }
+        public void UpdateErrorCode(ErrorDetailData errorData) { }
+        public void UpdatePdaErrorCode(ErrorDetailData errorData) { }
+        public void ShowActionUI(ITilePanelActionBase actionUI, bool isModal) { Shown = actionUI; }
+    }
+
+    static string Shown(Control root, string name)
+    {
+        Application.DoEvents();
+        return All(root).First(c => c.Name == name).Text;
+    }
+
+    [Fact]
+    public void StatusTileCreatedByTheUnifiedStatusShowsTheSamplerState()
+    {
+        var panel = new TilePanel();
+        IUCUIStatusControl tile = Calvetix.LCDriver.CBM20A.UnifiedStatus.DeviceCreator.CreateStatusUI(EnumComponentID.SAMPLER, Configured(LCID.SIL30AC), panel, null);
+        Assert.Equal(Module + ".StatusUI", tile.GetType().FullName);
+        using (Show((Control)tile))
+        {
+            tile.SetDeviceStatus(OnlineStatus);
+            Assert.Equal("1-15", Shown((Control)tile, "Vial"));
+
+            ((ITilePanelTile)tile).TileState = EnumTileState.Detail;
+            Assert.Equal(new[] { "15.2", "50" }, new[] { "CoolerTemp", "MaxVolume" }.Select(n => Shown((Control)tile, n)));
+            tile.SetDeviceStatus(OnlineStatus.Replace("<Vial>1-15</Vial>", "<Vial>2-7</Vial>"));
+            Assert.Equal("2-7", Shown((Control)tile, "Vial"));
+        }
+    }
+
+    static void Click(Control control)
+    {
+        typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+    }
+
+    [Fact]
+    public void CoolerSwitchOfTheTileSendsTheCoolerSettingToTheDriver()
+    {
+        var panel = new TilePanel();
+        IUCUIStatusControl tile = Calvetix.LCDriver.CBM20A.UnifiedStatus.DeviceCreator.CreateStatusUI(EnumComponentID.SAMPLER, Configured(LCID.SIL30AC), panel, null);
+        var sent = new List<string>();
+        tile.RequestResponse += xml => sent.Add(xml);
+        using (Show((Control)tile))
+        {
+            tile.SetDeviceStatus(OnlineStatus);
+            Application.DoEvents();
+            Click(All((Control)tile).First(c => c.Name == "CoolerOn"));
+            var cooler = Assert.IsType<Calvetix.LCDriver.CBM20A.Autosampler.ParamUI.CoolerSettingControl>(panel.Shown);
+            Assert.True(cooler.UseTemperatureControl);
+            Assert.Equal(15, cooler.CoolerTemperature);
+
+            // Outside the cooler's range (4 to 40 degrees) nothing is sent.
+            cooler.CoolerTemperature = 50;
+            Click(cooler.Controls.OfType<Button>().First(b => b.Text == "OK"));
+            Assert.Empty(sent);
+            cooler.CoolerTemperature = 10;
+            Click(cooler.Controls.OfType<Button>().First(b => b.Text == "OK"));
+            XElement request = XElement.Parse(sent.Single());
+            Assert.Equal("SetProperty", request.Element("Command").Value);
+            Assert.Equal(new[] { "method", "CoolerTemperature_IsUsed=true", "CoolerTemperature=10" },
+                new[] { XElement.Parse(request.Element("Data").Value).Element("ResourceID").Value }.Concat(
+                XElement.Parse(request.Element("Data").Value).Elements().Where(e => e.Element("ID") != null).Select(e => e.Element("ID").Value + "=" + e.Element("Value").Value)));
+        }
     }
 
     // ---- rules and error paths the jobs rest on ----

@@ -197,8 +197,7 @@ public class LCDriverCBM20AUnifiedStatusTests
     [Fact]
     public void ModulesWithoutAStatusTileGiveNone()
     {
-        // No tile class in the assembly, no assembly at all, no module.
-        Assert.Null(DeviceCreator.CreateStatusUI(EnumComponentID.SAMPLER, Config("Autosampler"), null, null));
+        // No assembly at all, no module.
         Assert.Null(DeviceCreator.CreateStatusUI(EnumComponentID.FRC, "<Config />", null, null));
         Assert.Null(DeviceCreator.CreateStatusUI(EnumComponentID.Unknown, "<Config />", null, null));
     }
