@@ -78,7 +78,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 // NotConnectedError without calling the device. The message names the command that
                 // was refused.
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.ClearError.ToString());
-                IUCResourceResult ircResult = RCResourceResult.Create(EResourceResult.NotConnectedError, message);
+                IUCResourceResult ircResult = RCResourceResult.Create(EResourceResult.Unavailable, message);
                 return ResponseStringCreator.CreateResultData(ircResult);
             }
 
@@ -87,7 +87,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             if (_control.ClearError() == false)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.ClearError.ToString());
-                IUCResourceResult ircResult = RCResourceResult.Create(EResourceResult.Unexpected, message);
+                IUCResourceResult ircResult = RCResourceResult.Create(EResourceResult.InvalidArgument, message);
                 return ResponseStringCreator.CreateResultData(ircResult);
             }
             return ResponseStringCreator.CreateResultData(RCResourceResult.OK);
@@ -105,7 +105,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 // Connect also requires an existing connection object, so it cannot create one
                 // from nothing.
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.Connect.ToString());
-                IUCResourceResult ircResult = RCResourceResult.Create(EResourceResult.NotConnectedError, message);
+                IUCResourceResult ircResult = RCResourceResult.Create(EResourceResult.Unavailable, message);
                 return ResponseStringCreator.CreateResultData(ircResult);
             }
 
@@ -117,7 +117,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 // A Connect call that does not return true is reported as a failure with the
                 // Unexpected code.
                 string message = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.Connect.ToString());
-                IUCResourceResult ircResult = RCResourceResult.Create(EResourceResult.Unexpected, message);
+                IUCResourceResult ircResult = RCResourceResult.Create(EResourceResult.InvalidArgument, message);
                 return ResponseStringCreator.CreateResultData(ircResult);
             }
             // A successful connect is answered with Unavailable rather than OK, so callers must
@@ -135,7 +135,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             if (_control.PdaConnection == null)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.Disconnect.ToString());
-                IUCResourceResult ircResult = RCResourceResult.Create(EResourceResult.NotConnectedError, message);
+                IUCResourceResult ircResult = RCResourceResult.Create(EResourceResult.Unavailable, message);
                 return ResponseStringCreator.CreateResultData(ircResult);
             }
 
@@ -146,7 +146,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             {
                 // As with Connect, any result other than true is reported as Unexpected.
                 string message = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.Disconnect.ToString());
-                IUCResourceResult ircResult = RCResourceResult.Create(EResourceResult.Unexpected, message);
+                IUCResourceResult ircResult = RCResourceResult.Create(EResourceResult.InvalidArgument, message);
                 return ResponseStringCreator.CreateResultData(ircResult);
             }
             // A successful disconnect also answers Unavailable, matching Connect.
@@ -163,7 +163,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             if (_control.PdaConnection == null)
             {
                 string message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.GetStatusType.ToString());
-                IUCResourceResult ircResult = RCResourceResult.Create(EResourceResult.NotConnectedError, message);
+                IUCResourceResult ircResult = RCResourceResult.Create(EResourceResult.Unavailable, message);
                 return ResponseStringCreator.CreateResultData(ircResult);
             }
 

@@ -38,7 +38,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             if (_control.PdaConnection == null)
             {
                 message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.DoSystemCheck.ToString());
-                ircResult = RCResourceResult.Create(EResourceResult.NotConnectedError, message);
+                ircResult = RCResourceResult.Create(EResourceResult.Unavailable, message);
             }
 
             // A null request overwrites any earlier not-connected result, still using the
@@ -46,7 +46,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             if (request == null)
             {
                 message = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.DoSystemCheck.ToString());
-                ircResult = RCResourceResult.Create(EResourceResult.NotConnectedError, message);
+                ircResult = RCResourceResult.Create(EResourceResult.Unavailable, message);
             }
 
             // DoSystemCheck is evaluated here and then again inside the block, so when the key
@@ -62,7 +62,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 if (!_control.PdaConnection.SystemCheck.DoSystemCheck(request.GetCheckMode(), request.GetReportType()))
                 {
                     message = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.DoSystemCheck.ToString());
-                    ircResult = RCResourceResult.Create(EResourceResult.Unexpected, message);
+                    ircResult = RCResourceResult.Create(EResourceResult.InvalidArgument, message);
                 }
             }
 
@@ -77,7 +77,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             if (_control.PdaConnection == null)
             {
                 message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.CancelSystemCheck.ToString());
-                ircResult = RCResourceResult.Create(EResourceResult.NotConnectedError, message);
+                ircResult = RCResourceResult.Create(EResourceResult.Unavailable, message);
             }
             else
             {
@@ -98,7 +98,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             if (_control.PdaConnection == null)
             {
                 message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.GetPDAName.ToString());
-                ircResult = RCResourceResult.Create(EResourceResult.NotConnectedError, message);
+                ircResult = RCResourceResult.Create(EResourceResult.Unavailable, message);
             }
 
             // GetSystemName is called even when no connection object exists. A failure then
@@ -107,7 +107,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             if (_control.GetSystemName(out pdaName) == false)
             {
                 message = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.GetPDAName.ToString());
-                ircResult = RCResourceResult.Create(EResourceResult.Unexpected, message);
+                ircResult = RCResourceResult.Create(EResourceResult.InvalidArgument, message);
             }
 
             // The name and result are serialized into an inner XML string, which becomes the Data

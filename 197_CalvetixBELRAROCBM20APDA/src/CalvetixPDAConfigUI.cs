@@ -158,7 +158,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
         protected override bool ShowHelp(Control parent)
         {
-            return UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.ConfigUI_PDA);
+            return UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.RC_Config_Modules_PDADetector_PDADetector);
         }
 
         /// <summary>
@@ -271,7 +271,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// 無視する必要があります。ユーザーインターフェイスは、制御します。送信はユーザーインターフェイスに設定 <see cref="SetConfigSettings"/>方法。
         /// </remarks>
         [ExcludeFromCodeCoverage]
-        public event DirtyEventHandler DirtyEvent;
+        public event Calvetix.UniversalControl.Types.DirtyEventHandler DirtyEvent;
 
         /// <summary>
         /// 変更ありを通知します。
@@ -453,7 +453,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             if (this._procedure == null || this._procedure.HasDeviceConfig == false ||
                 this._procedure.Data.ConnectionInfo == null || string.IsNullOrEmpty(this._procedure.Data.ConnectionInfo.Address))
             {
-                this._ultraTextIPAddress.Text = Resources.ConfigUI_NotCongigured;
+                this._ultraTextIPAddress.Text = Properties.Resources.ConfigUI_NotCongigured;
             }
             else
             {
@@ -486,9 +486,9 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             // model defaults to the stand-alone PDA type.
             this._procedure.Data.IsStandAlone = true;
 
-            if (_procedure.Data.Model == EnumPDAType.NotInitialized)
+            if (_procedure.Data.Model == EnumPDAType.Unknown)
             {
-                this._procedure.Data.Model = EnumPDAType.CBM20APDAStandAlone;
+                this._procedure.Data.Model = EnumPDAType.SPDM30A;
             }
         }
 
@@ -526,7 +526,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             // 入力無し
             if (ConfigUIProcedure.ValidateDeviceName(this._ultraTextDeviceName.Text) == false)
             {
-                this._errorProvider.SetError(this._ultraTextDeviceName, Resources.ErrorMessage_TextLength);
+                this._errorProvider.SetError(this._ultraTextDeviceName, Properties.Resources.ErrorMessage_TextLength);
                 return false;
             }
 
@@ -628,7 +628,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// </summary>
         private void _ultraButtonSystemCheck_Click(object sender, EventArgs e)
         {
-            SystemCheckUI systemCheckUI = new SystemCheckUI(UIHelpProcedure.EnumHelpID.ConfigUI_PDA_SystemCheckSettings);
+            SystemCheckUI systemCheckUI = new SystemCheckUI(UIHelpProcedure.EnumHelpID.RC_Config_Modules_PDADetector_SystemCheck);
 
             systemCheckUI.SetData(this._procedure.Data.SystemCheckConfig);
 

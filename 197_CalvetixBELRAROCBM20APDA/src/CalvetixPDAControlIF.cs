@@ -2,20 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using Calvetix.UniversalControl.Instruments;
-using Calvetix.UniversalControl.ScanResults;
-using Calvetix.UniversalControl.Instruments.Features.PDA;
 using Calvetix.UniversalControl.ResourceInterfaces;
-using Calvetix.UniversalControl.ModuleInterfaces;
 
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
-using Calvetix.BELRARO.CBM20A.CommonData.Instruments;
-using Calvetix.BELRARO.CBM20A.CommonData.Instruments.Features;
 using Calvetix.BELRARO.CBM20A.CbmNet;
 using Calvetix.BELRARO.CBM20A.LCBase;
-using Calvetix.UniversalControl.Instruments.Features.LCAnalysis;
 using Calvetix.BELRARO.CBM20A.PDA.Action;
 using Calvetix.BELRARO.CBM20A.PDA.Properties;
 
@@ -76,24 +69,24 @@ namespace Calvetix.BELRARO.CBM20A.PDA
       {
         // Negative codes report the self-check life cycle and are logged only as information.
         case -1: // system check started
-          logErrorCode = Calvetix.UniversalControl.Types.ELogErrorCodes.ControlInformation;
+          logErrorCode = Calvetix.UniversalControl.Types.ELogErrorCodes.eLogInformationMessage;
           logMessageJ = MessageString.SYSTEMCHECK_Started;
           // The second text comes from the invariant culture, and the first from the current UI
           // culture.
           logMessageE = MessageString.ResourceManager.GetString("SYSTEMCHECK_Started", System.Globalization.CultureInfo.InvariantCulture);
           break;
         case -2: // system check aborted by error
-          logErrorCode = Calvetix.UniversalControl.Types.ELogErrorCodes.ControlInformation;
+          logErrorCode = Calvetix.UniversalControl.Types.ELogErrorCodes.eLogInformationMessage;
           logMessageJ = MessageString.SYSTEMCHECK_AbortError;
           logMessageE = MessageString.ResourceManager.GetString("SYSTEMCHECK_AbortError", System.Globalization.CultureInfo.InvariantCulture);
           break;
         case -3: // system check finished
-          logErrorCode = Calvetix.UniversalControl.Types.ELogErrorCodes.ControlInformation;
+          logErrorCode = Calvetix.UniversalControl.Types.ELogErrorCodes.eLogInformationMessage;
           logMessageJ = MessageString.SYSTEMCHECK_Finished;
           logMessageE = MessageString.ResourceManager.GetString("SYSTEMCHECK_Finished", System.Globalization.CultureInfo.InvariantCulture);
           break;
         case -4: // system check stopped
-          logErrorCode = Calvetix.UniversalControl.Types.ELogErrorCodes.ControlInformation;
+          logErrorCode = Calvetix.UniversalControl.Types.ELogErrorCodes.eLogInformationMessage;
           logMessageJ = MessageString.SYSTEMCHECK_Stopped;
           logMessageE = MessageString.ResourceManager.GetString("SYSTEMCHECK_Stopped", System.Globalization.CultureInfo.InvariantCulture);
           break;
@@ -110,17 +103,17 @@ namespace Calvetix.BELRARO.CBM20A.PDA
       NotifyControlError(logErrorCode, logMessageJ, logMessageE);
       // A non-error is sent again as an error while the system reports ready for run, and an error
       // is sent again as information.
-      if (logErrorCode != Calvetix.UniversalControl.Types.ELogErrorCodes.ControlError)
+      if (logErrorCode != Calvetix.UniversalControl.Types.ELogErrorCodes.eLogAndAbortSequence)
       {
         // check ready
         if (_statusData.SystemIsReadyForRun)
         {
-          NotifyControlError(Calvetix.UniversalControl.Types.ELogErrorCodes.ControlError, logMessageJ, logMessageE);
+          NotifyControlError(Calvetix.UniversalControl.Types.ELogErrorCodes.eLogAndAbortSequence, logMessageJ, logMessageE);
         }
       }
       else
       {
-        NotifyControlError(Calvetix.UniversalControl.Types.ELogErrorCodes.ControlInformation, logMessageJ, logMessageE);
+        NotifyControlError(Calvetix.UniversalControl.Types.ELogErrorCodes.eLogInformationMessage, logMessageJ, logMessageE);
       }
     }
 
@@ -139,25 +132,25 @@ namespace Calvetix.BELRARO.CBM20A.PDA
       ErrorDetailData.ErrorModuleType moduleType = ErrorDetailData.ErrorModuleType.PDA;
       ushort errorInt = error.Code;
       // Warning is the default; an error type with no case below stays a warning.
-      errorCode = Calvetix.UniversalControl.Types.ELogErrorCodes.ControlWarning;
+      errorCode = Calvetix.UniversalControl.Types.ELogErrorCodes.eLogWarningMessage;
       errorMessage = string.Empty;
       ENerrorMessage = string.Empty;
 
       // The framework level depends only on the error category; the message text is looked up from
       // the full code.
-      ushort cbmErroyType =  CbmError.GetErrorType(errorInt);
+      int cbmErroyType =  CbmError.GetErrorType(errorInt);
       switch (cbmErroyType)
       {
-        case CbmError.InitializeError:
-        case CbmError.RunError:
-          errorCode = Calvetix.UniversalControl.Types.ELogErrorCodes.ControlError;
+        case CbmError.ERRORTYPE_FATAL:
+        case CbmError.ERRORTYPE_ERROR:
+          errorCode = Calvetix.UniversalControl.Types.ELogErrorCodes.eLogAndAbortSequence;
           break;
-        case CbmError.AbortError:
-          errorCode = Calvetix.UniversalControl.Types.ELogErrorCodes.Warning;
+        case CbmError.ERRORTYPE_WARNING:
+          errorCode = Calvetix.UniversalControl.Types.ELogErrorCodes.eLogWarningMessage;
           break;
       }
 
-      CbmError.GetErrorMessage(errorInt, moduleType, ref errorMessage, ref ENerrorMessage);
+      CbmError.GetErrorMessage(errorInt, moduleType, out errorMessage, out ENerrorMessage);
       // Always true; callers can rely only on the out values.
       return true;
     }
@@ -204,7 +197,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         DriverLogger.LogMessage(DriverLogger.LogLevel.Trace, "_configData == null");
 
         ConfigData config = new ConfigData();
-        config.Model = EnumPDAType.RF_20Axs;
+        config.Model = EnumPDAType.SPDM30A;
         config.ConnectionInfo.Address = _address;
         config.HasDeviceConfig = true;
         config.DemoMode = false;
@@ -253,7 +246,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
       {
         // Connection error.
         throw ExceptionHelper.CreateRCControlException(
-          Calvetix.UniversalControl.Types.RCControlException.RCActions.ControlInitializeDevice,
+          Calvetix.UniversalControl.Types.UCControlException.UCActions.LogAndAbortSequence,
           MessageString.PDA_FailToConnect,
           true);
       }
@@ -438,14 +431,14 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
       Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue keyValue;
       // Returns null as soon as either property cannot be read, so no partial request is returned.
-      if (_systemCheckResources.GetResourceProperty("CheckMode", out keyValue).ResourceResult != EResourceResult.Done)
+      if (_systemCheckResources.GetResourceProperty("CheckMode", out keyValue).ResourceResult != EResourceResult.OK)
       {
         return null;
       }
       // The casts assume CheckMode is a string value and ReportType is an int value.
       request.CheckMode = ((Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueString)keyValue).Value;
 
-      if (_systemCheckResources.GetResourceProperty("ReportType", out keyValue).ResourceResult != EResourceResult.Done)
+      if (_systemCheckResources.GetResourceProperty("ReportType", out keyValue).ResourceResult != EResourceResult.OK)
       {
         return null;
       }
@@ -535,19 +528,19 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
       if (!_calvetixPda.GetInfoFromDevice(ipAddress)) // could not connect to PDA.
       {
-        return CreateReturnedRequestResuponseResult("", Resources.ErrorMessage_FailedToGetConfiguration);
+        return CreateReturnedRequestResuponseResult("", Properties.Resources.ErrorMessage_FailedToGetConfiguration);
       }
 
       // PDA existing but can not get infomation from it.
       if (_calvetixPda.InstInfo == null || _calvetixPda.InstInfoPC == null || _calvetixPda.ServerInfo == null)
       {
-        return CreateReturnedRequestResuponseResult("", Resources.ErrorMessage_FailedToGetConfiguration);
+        return CreateReturnedRequestResuponseResult("", Properties.Resources.ErrorMessage_FailedToGetConfiguration);
       }
 
       // PDA does not set master server
       if (_calvetixPda.ServerInfo.ServerName != _calvetixPda.ServerInfo.MasterName)
       {
-        return CreateReturnedRequestResuponseResult("", Resources.ErrorMessage_PdaSetMasterServer);
+        return CreateReturnedRequestResuponseResult("", Properties.Resources.ErrorMessage_PdaSetMasterServer);
       }
 
       // get information from pda.
@@ -556,7 +549,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
       string serialNo = _calvetixPda.InstInfoPC.SerialNumber;
 
       // create config info.
-      string configInfo = CreateConfigurationInfo(ipAddress, EnumComponentID.UVvisAndPDADetector, EnumPDAType.RF_20Axs,
+      string configInfo = CreateConfigurationInfo(ipAddress, EnumComponentID.PDA, EnumPDAType.SPDM30A,
         modelName, romVersion, serialNo, "");
 
       return CreateReturnedRequestResuponseResult(configInfo);
@@ -572,12 +565,12 @@ namespace Calvetix.BELRARO.CBM20A.PDA
     /// <returns></returns>
     private string CreateReturnedRequestResuponseResult(string xmlData, string errorMessage = "")
     {
-      Calvetix.UniversalControl.ResourceInterfaces.EResourceResult resourceResult = Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.Done;
+      Calvetix.UniversalControl.ResourceInterfaces.EResourceResult resourceResult = Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.OK;
       // Empty data means failure: the result becomes ErrorInternal and carries the error message
       // instead of XML.
       if (string.IsNullOrEmpty(xmlData))
       {
-        resourceResult = Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.ErrorInternal;
+        resourceResult = Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.Unavailable;
         xmlData = errorMessage;
       }
 

@@ -1,12 +1,6 @@
-using Calvetix.UniversalControl.Signal;
-using Calvetix.UniversalControl.Signal.Module;
-using Calvetix.UniversalControl.Signal.Data.PDA;
-using Calvetix.UniversalControl.Instruments.Features.PDA;
-using Calvetix.UniversalControl.Instruments;
 
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Calvetix.BELRARO.CBM20A.CommonData.Instruments;
 using Calvetix.BELRARO.CBM20A.PDA.Action;
 
 namespace Calvetix.BELRARO.CBM20A.PDA

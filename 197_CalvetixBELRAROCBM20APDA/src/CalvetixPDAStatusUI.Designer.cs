@@ -27,9 +27,9 @@ namespace Calvetix.BELRARO.CBM20A.PDA {
             Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
             this._ultraPanelSystemButtonUI = new Infragistics.Win.Misc.UltraPanel();
-            this._buttonHelp = new Calvetix.BELRARO.CBM20A.CommonUI.SystemOperationButton();
-            this._buttonSystemCheck = new Calvetix.BELRARO.CBM20A.CommonUI.SystemOperationButton();
-            this._buttonShowErrorDitail = new Calvetix.BELRARO.CBM20A.CommonUI.SystemOperationButton();
+            this._buttonHelp = new Calvetix.BELRARO.CBM20A.UnifiedStatus.SystemOperationButton();
+            this._buttonSystemCheck = new Calvetix.BELRARO.CBM20A.UnifiedStatus.SystemOperationButton();
+            this._buttonShowErrorDitail = new Calvetix.BELRARO.CBM20A.UnifiedStatus.SystemOperationButton();
             this._ultraPanelStatusUI = new Infragistics.Win.Misc.UltraPanel();
             this._ultraPanelUnifiedStatusFrameUI = new Infragistics.Win.Misc.UltraPanel();
             this._ultraPanelStatusTileUI = new Infragistics.Win.Misc.UltraPanel();
@@ -191,11 +191,11 @@ namespace Calvetix.BELRARO.CBM20A.PDA {
             this._statusIndicatorUI.MaximumSize = new System.Drawing.Size(455, 54);
             this._statusIndicatorUI.MinimumSize = new System.Drawing.Size(332, 40);
             this._statusIndicatorUI.Name = "_statusIndicatorUI";
-            this._statusIndicatorUI.PdaStatus = Calvetix.BELRARO.CBM20A.CommonData.EnumPdaStatus.Initializing;
+            this._statusIndicatorUI.PdaStatus = Calvetix.BELRARO.CBM20A.CommonData.EnumPdaStatus.NotInitialized;
             this._statusIndicatorUI.RetentionTime = 9.79;
             this._statusIndicatorUI.Size = new System.Drawing.Size(332, 40);
             this._statusIndicatorUI.StopTime = 189.6;
-            this._statusIndicatorUI.SystemStatus = Calvetix.BELRARO.CBM20A.CommonData.EnumSystemStatus.Initializing;
+            this._statusIndicatorUI.SystemStatus = Calvetix.BELRARO.CBM20A.CommonData.EnumSystemStatus.NotInitialized;
             this._statusIndicatorUI.TabIndex = 0;
             // 
             // _ultraPanelErrorDetail
@@ -242,7 +242,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA {
             this._tileFrameUI.Name = "_tileFrameUI";
             this._tileFrameUI.Size = new System.Drawing.Size(325, 170);
             this._tileFrameUI.TabIndex = 0;
-            this._tileFrameUI.TileSize = Calvetix.BELRARO.CBM20A.CommonData.EnumTileSize.Small;
+            this._tileFrameUI.TileSize = Calvetix.BELRARO.CBM20A.CommonData.EnumTileSize.Normal;
             this._tileFrameUI.AboutButtonClick += new System.EventHandler(this._tileFrameUI_AboutButtonClick);
             this._tileFrameUI.DirectControl += new Calvetix.UniversalControl.Types.DirectControlEventHandler(this.FireDirectControl);
             this._tileFrameUI.RequestResponse += new Calvetix.UniversalControl.Types.RequestResponseEventHandler(this.FireRequestResponse);
@@ -283,9 +283,9 @@ namespace Calvetix.BELRARO.CBM20A.PDA {
         private Infragistics.Win.Misc.UltraPanel _ultraPanelStatusTileUI;
         private Infragistics.Win.Misc.UltraPanel _ultraPanelUnifiedStatusFrameUI;
         private Calvetix.BELRARO.CBM20A.CommonUI.StatusIndicatorUI _statusIndicatorUI;
-        private CommonUI.SystemOperationButton _buttonShowErrorDitail;
-        private CommonUI.SystemOperationButton _buttonSystemCheck;
-        private CommonUI.SystemOperationButton _buttonHelp;
+        private UnifiedStatus.SystemOperationButton _buttonShowErrorDitail;
+        private UnifiedStatus.SystemOperationButton _buttonSystemCheck;
+        private UnifiedStatus.SystemOperationButton _buttonHelp;
         private Infragistics.Win.Misc.UltraPanel _ultraPanelErrorDetail;
         private ModuleStatusTileUI _tileFrameUI;
         private System.Windows.Forms.BindingSource _moduleStatusTileActionBindingSource;

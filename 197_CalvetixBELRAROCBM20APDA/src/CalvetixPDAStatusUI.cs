@@ -126,7 +126,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA {
         /// ヘルプ表示
         /// </summary>
         public void ShowHelp() {
-            UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.PDA);
+            UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.RC_Instrument_Status_CalvetixPDA);
         }
 
         #region ReceiveStatusNumberInformation
@@ -165,7 +165,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA {
 
         public void UpdatePdaErrorCode(ErrorDetailData.ErrorModuleType errorModule, int errorCode) {
             // Errors for other modules clear the list. All is handled like PDA.
-            if (errorModule != ErrorDetailData.ErrorModuleType.PDA && errorModule != ErrorDetailData.ErrorModuleType.All) {
+            if (errorModule != ErrorDetailData.ErrorModuleType.PDA && errorModule != ErrorDetailData.ErrorModuleType.Unknown) {
                 _statusTileAction.ErrorCodeList = null;
                 return;
             }
@@ -254,14 +254,14 @@ namespace Calvetix.BELRARO.CBM20A.PDA {
         /// <param name="e"></param>
         private void UnifiedStatusUI_SizeChanged(object sender, EventArgs e) {
             // サイズによってボタンサイズ・フレームのステータス表示数を変える
-            EnumTileSize tileSize = EnumTileSize.Small;
+            EnumTileSize tileSize = EnumTileSize.Normal;
             // Large is chosen only when the parent's client area fits the full 509x300 maximum in
             // both directions. Parent must be set when SizeChanged fires.
             if (MaximumSize.Width <= Parent.ClientSize.Width && MaximumSize.Height <= Parent.ClientSize.Height) {
                 tileSize = EnumTileSize.Large;
             }
             else {
-                tileSize = EnumTileSize.Small;
+                tileSize = EnumTileSize.Normal;
             }
             // ResizePanel sets Size, which raises SizeChanged again. The recomputed size then
             // matches, so the layout is not redone.
@@ -316,7 +316,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA {
 
             // Panelサイズ
             switch (this._currentPanelSize) {
-                case EnumTileSize.Small:
+                case EnumTileSize.Normal:
                     // Small gives 372x220 overall: a 332-wide status panel plus a 40-wide button
                     // column. Large gives 455 + 54 = 509.
                     this.Size = this.MinimumSize;

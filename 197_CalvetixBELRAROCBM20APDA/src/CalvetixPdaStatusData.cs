@@ -1,10 +1,5 @@
-using Calvetix.UniversalControl.ModuleInterfaces;
-using Calvetix.UniversalControl.Instruments;
-using Calvetix.UniversalControl.DirectControlInterfaces;
-using Calvetix.UniversalControl.Instruments.Features;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.GenericInterfaces;
-using Calvetix.UniversalControl.Instruments.Feature;
 using Calvetix.BELRARO.CBM20A.CommonData;
 
 namespace Calvetix.BELRARO.CBM20A.PDA

@@ -53,7 +53,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             this.ConnectionInfo = new ConnectionInfo();
             this.SystemCheckConfig = new SystemCheckData();
             this.Attributes = new AttributesData();
-            Type = EnumComponentID.NotExistComponent;
+            Type = EnumComponentID.PDA;
             DemoMode = false;
             HasDeviceConfig = false;
             IsStandAlone = false;

@@ -312,19 +312,19 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         private EnumPDAType GetModelType(int id)
         {
             // Unknown device IDs fall back to SPD_20A.
-            EnumPDAType modeltype = EnumPDAType.SPD_20A;
+            EnumPDAType modeltype = EnumPDAType.SPDM20A;
 
-            Calvetix.BELRARO.CBM20A.CommonData.CBM20A_DevInfoId devId = (Calvetix.BELRARO.CBM20A.CommonData.CBM20A_DevInfoId)id;
+            int devId = id;
             switch (devId)
             {
-                case Calvetix.BELRARO.CBM20A.CommonData.CBM20A_DevInfoId.SPD_BELRARO:
-                    modeltype = EnumPDAType.SPD_BELRARO;
+                case Calvetix.BELRARO.CBM20A.CbmNet.LCID.SPDM30A:
+                    modeltype = EnumPDAType.SPDM30A;
                     break;
-                case Calvetix.BELRARO.CBM20A.CommonData.CBM20A_DevInfoId.SPD20_UV:
-                    modeltype = EnumPDAType.SPD_20A;
+                case Calvetix.BELRARO.CBM20A.CbmNet.LCID.SPDM20A:
+                    modeltype = EnumPDAType.SPDM20A;
                     break;
                 default:
-                    modeltype = EnumPDAType.SPD_20A;
+                    modeltype = EnumPDAType.SPDM20A;
                     break;
             }
 

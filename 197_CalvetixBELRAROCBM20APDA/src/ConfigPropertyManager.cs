@@ -34,7 +34,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         public ConfigPropertyManager():base()
         {
             // Matches the fallback in GetModelType until a real model is set.
-            _model = EnumPDAType.SPD_20A;
+            _model = EnumPDAType.SPDM20A;
         }
     }
 }

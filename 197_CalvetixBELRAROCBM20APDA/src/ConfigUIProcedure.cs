@@ -115,7 +115,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             Data.DemoMode = false;
             Data.HasDeviceConfig = false;
             Data.DetectorName = "";
-            Data.Model = EnumPDAType.SPD_BELRARO;
+            Data.Model = EnumPDAType.SPDM30A;
             Data.ModelName = "SPD-BELRARO";
             Data.ROMVersion = "";
             Data.SerialNumber = "";

@@ -26,7 +26,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         public ConnectionSettingsUI()
         {
             InitializeComponent();
-            _ultraPictureBox.Image = IconCreator.ConnectingImage;
+            _ultraPictureBox.Image = Calvetix.LCDriver.CBM20A.CommonUI.IconCreator.ConnectingImage;
 
             XmlConfigurationSettings = "";
         }
@@ -181,7 +181,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// <returns>正常に表示された場合trueを返却</returns>
         private bool ShowHelp(Control parent)
         {
-            return UIHelpProcedure.ShowHelp(parent, UIHelpProcedure.EnumHelpID.PDA_ConnectionSettings);
+            return UIHelpProcedure.ShowHelp(parent, UIHelpProcedure.EnumHelpID.RC_Config_Modules_CalvetixPDADetector_Connection);
         }
 
         private void ConnectionSettingsUI_Load(object sender, EventArgs e)

@@ -184,7 +184,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             if(this._cnfNo < 0)
             {
                 // 装置構成が正しくありません。
-                throw ExceptionHelper.CreateRCControlException((RCControlException.RCActions)ControlErrorCode, CommonData.Resources.MessageString.IllegalConfig, true);
+                throw ExceptionHelper.CreateRCControlException((UCControlException.UCActions)ControlErrorCode, CommonData.Resources.MessageString.IllegalConfig, true);
             }
 
             this._cbm = cbm;
@@ -360,7 +360,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
             // Each chromatogram channel is either defined and buffered for run and monitor data,
             // or has both kinds of buffering turned off.
-            for (var i = 0; i < Defines.CbmDefs.PDA.NUM_CHROMATOGRAM; i++)
+            for (var i = 0; i < ADBUF_PDA.MAX2DCHANNEL; i++)
             {
                 var setting = data.WavelengthSetting2DList[i];
                 if (setting.Acquire)
@@ -770,18 +770,18 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             }
 
             // 装置の接続状態
-            this.DeviceConnectionState = EDeviceConnectionStates.Online;
+            this.DeviceConnectionState = EDeviceConnectionStates.eOnline;
             // 装置のレディ状態
-            this.DeviceReadyState = (_pda.IsReady) ? EDeviceReadyStates.Ready : EDeviceReadyStates.NotReady;
+            this.DeviceReadyState = (_pda.IsReady) ? EDeviceReadyStates.eReady : EDeviceReadyStates.eNotReady;
             // 装置の異常状態
-            this.DeviceErrorState = _pda.IsError ? EDeviceErrorStates.Error : EDeviceErrorStates.NotError;
+            this.DeviceErrorState = _pda.IsError ? EDeviceErrorStates.eError : EDeviceErrorStates.eNoError;
             // 装置の分析状態
             var oldRunState = DeviceRunState;
             // The previous state is captured first so the transition below can be detected.
-            DeviceRunState = _pda.IsRunning ? EDeviceRunStates.Running : EDeviceRunStates.NotRunning;
+            DeviceRunState = _pda.IsRunning ? EDeviceRunStates.eRRun : EDeviceRunStates.eRIdle;
 
             //プレビュー中 or Run中に切り替わった時に実行
-            if (DeviceRunState != oldRunState && DeviceRunState == EDeviceRunStates.Running)
+            if (DeviceRunState != oldRunState && DeviceRunState == EDeviceRunStates.eRRun)
             {
                 OnEnterRunState();
             }
@@ -901,7 +901,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// </summary>
         private void SetupMonitorTrace()
         {
-            for (var i = 0; i < Defines.CbmDefs.PDA.NUM_CHROMATOGRAM; i++)
+            for (var i = 0; i < ADBUF_PDA.MAX2DCHANNEL; i++)
             {
                 var setting = _methodData.WavelengthSetting2DList[i];
                 if (setting.Acquire)

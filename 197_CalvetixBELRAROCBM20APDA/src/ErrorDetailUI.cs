@@ -129,7 +129,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// <returns>エラーの種類テキスト。</returns>
         private string CreateErrorTypeText(int errorCode)
         {
-            ErrorDetailData.ErrorType type = ErrorDetailData.ErrorType.UnKnown;
+            ErrorDetailData.ErrorType type = ErrorDetailData.ErrorType.Unknown;
 
             // The type comes from the error code; values not defined in ErrorType stay UnKnown.
             int typeValue = CbmError.GetErrorType(errorCode);
@@ -139,7 +139,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 type = (ErrorDetailData.ErrorType)typeValue;
             }
 
-            if (type == ErrorDetailData.ErrorType.Notice)
+            if (type == ErrorDetailData.ErrorType.Warning)
             {
                 //Noticeは解除できないのでボタンをdisable。
                 //(エラーリスト内の同一エラーコードにWarning、Actionがあった場合でも、表示されるのはNotice

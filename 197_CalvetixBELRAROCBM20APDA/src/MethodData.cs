@@ -299,7 +299,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         public MethodData()
         {
             Version = MethodData.VERSION;
-            Type = EnumComponentID.NotFound;
+            Type = EnumComponentID.PDA;
 
             WavelengthSetting2DList = new List<MethodWavelengthSetting2D>();
 

@@ -38,7 +38,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
         public MethodPropertyManager() : base()
         {
-            this.Model = EnumPDAType.BELRARO;
+            this.Model = EnumPDAType.SPDM30A;
         }
 
         /// <summary>
@@ -53,7 +53,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             System.Resources.ResourceManager belraroData = null;
             switch( Model )
             {
-            case EnumPDAType.BELRARO:
+            case EnumPDAType.SPDM30A:
                 belraroData = ValDatListener.BELRARO_Method.ResourceManager;
                 break;
             }
@@ -105,7 +105,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         {
             _descWavelengthSettingItems.Clear();
             LoadDescriptions(PdaMethod_WavelengthSettingItems.ResourceManager, _descWavelengthSettingItems);
-            if( this.Model == EnumPDAType.BELRARO )
+            if( this.Model == EnumPDAType.SPDM30A )
             {
                 LoadDescriptions(BELRARO_Method_WavelengthSettingItems.ResourceManager, _descWavelengthSettingItems);
             }
@@ -539,49 +539,49 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             // are checked in struct order and the first failure stops the check.
             EResourceResult resourceResult = default(EResourceResult);
             IUCKeyValueBool acquire = wavelengthSettingValue.Entries.First(entry => entry.ID == "Acquire") as IUCKeyValueBool;
-            if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["Acquire"], acquire, ref resourceResult) )
+            if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["Acquire"], acquire, out resourceResult) )
             {
                 setting = null;
                 return RCResourceResult.Create(resourceResult);
             }
 
             IUCKeyValueInt chromatogramType = wavelengthSettingValue.Entries.First(entry => entry.ID == "ChromatogramType") as IUCKeyValueInt;
-            if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["ChromatogramType"], chromatogramType, ref resourceResult) )
+            if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["ChromatogramType"], chromatogramType, out resourceResult) )
             {
                 setting = null;
                 return RCResourceResult.Create(resourceResult);
             }
 
             IUCKeyValueDouble fromWavelength = wavelengthSettingValue.Entries.First(entry => entry.ID == "FromWavelength") as IUCKeyValueDouble;
-            if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["FromWavelength"], fromWavelength, ref resourceResult) )
+            if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["FromWavelength"], fromWavelength, out resourceResult) )
             {
                 setting = null;
                 return RCResourceResult.Create(resourceResult);
             }
 
             IUCKeyValueDouble toWavelength = wavelengthSettingValue.Entries.First(entry => entry.ID == "ToWavelength") as IUCKeyValueDouble;
-            if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["ToWavelength"], toWavelength, ref resourceResult) )
+            if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["ToWavelength"], toWavelength, out resourceResult) )
             {
                 setting = null;
                 return RCResourceResult.Create(resourceResult);
             }
 
             IUCKeyValueDouble wavelength = wavelengthSettingValue.Entries.First(entry => entry.ID == "Wavelength") as IUCKeyValueDouble;
-            if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["Wavelength"], wavelength, ref resourceResult) )
+            if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["Wavelength"], wavelength, out resourceResult) )
             {
                 setting = null;
                 return RCResourceResult.Create(resourceResult);
             }
 
             IUCKeyValueDouble bandwidth = wavelengthSettingValue.Entries.First(entry => entry.ID == "Bandwidth") as IUCKeyValueDouble;
-            if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["Bandwidth"], bandwidth, ref resourceResult) )
+            if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["Bandwidth"], bandwidth, out resourceResult) )
             {
                 setting = null;
                 return RCResourceResult.Create(resourceResult);
             }
 
             IUCKeyValueBool useReference = wavelengthSettingValue.Entries.First(entry => entry.ID == "UseReference") as IUCKeyValueBool;
-            if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["UseReference"], useReference, ref resourceResult) )
+            if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["UseReference"], useReference, out resourceResult) )
             {
                 setting = null;
                 return RCResourceResult.Create(resourceResult);
@@ -641,42 +641,42 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             EResourceResult resourceResult = default(EResourceResult);
 
             IUCKeyValueInt chromatogramType = wavelengthSettingValue.Entries.First(entry => entry.ID == "ChromatogramType") as IUCKeyValueInt;
-            if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["ChromatogramType"], chromatogramType, ref resourceResult) )
+            if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["ChromatogramType"], chromatogramType, out resourceResult) )
             {
                 setting = null;
                 return RCResourceResult.Create(resourceResult);
             }
 
             IUCKeyValueDouble fromWavelength = wavelengthSettingValue.Entries.First(entry => entry.ID == "FromWavelength") as IUCKeyValueDouble;
-            if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["FromWavelength"], fromWavelength, ref resourceResult) )
+            if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["FromWavelength"], fromWavelength, out resourceResult) )
             {
                 setting = null;
                 return RCResourceResult.Create(resourceResult);
             }
 
             IUCKeyValueDouble toWavelength = wavelengthSettingValue.Entries.First(entry => entry.ID == "ToWavelength") as IUCKeyValueDouble;
-            if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["ToWavelength"], toWavelength, ref resourceResult) )
+            if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["ToWavelength"], toWavelength, out resourceResult) )
             {
                 setting = null;
                 return RCResourceResult.Create(resourceResult);
             }
 
             IUCKeyValueDouble wavelength = wavelengthSettingValue.Entries.First(entry => entry.ID == "Wavelength") as IUCKeyValueDouble;
-            if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["Wavelength"], wavelength, ref resourceResult) )
+            if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["Wavelength"], wavelength, out resourceResult) )
             {
                 setting = null;
                 return RCResourceResult.Create(resourceResult);
             }
 
             IUCKeyValueDouble bandwidth = wavelengthSettingValue.Entries.First(entry => entry.ID == "Bandwidth") as IUCKeyValueDouble;
-            if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["Bandwidth"], bandwidth, ref resourceResult) )
+            if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["Bandwidth"], bandwidth, out resourceResult) )
             {
                 setting = null;
                 return RCResourceResult.Create(resourceResult);
             }
 
             IUCKeyValueInt outputRange = wavelengthSettingValue.Entries.First(entry => entry.ID == "OutputRange") as IUCKeyValueInt;
-            if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["OutputRange"], outputRange, ref resourceResult) )
+            if( !RCPropertyDescription.CheckSetValue(_descWavelengthSettingItems["OutputRange"], outputRange, out resourceResult) )
             {
                 setting = null;
                 return RCResourceResult.Create(resourceResult);

@@ -5,7 +5,6 @@ namespace Calvetix.BELRARO.CBM20A.PDA
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using Calvetix.UniversalControl.I18N;
     using Calvetix.UniversalControl.Types;
     using Calvetix.UniversalControl.UI.MethodInterfaces;
     using Infragistics.Win.Misc;
@@ -53,7 +52,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             // since the event handlers wired there fire as the items and selections are set.
             this.InitializeComponent();
 
-            this._helpID = UIHelpProcedure.EnumHelpID.PDA_Method;
+            this._helpID = UIHelpProcedure.EnumHelpID.RC_Method_PDADetector;
 
             this._ultraExpandableAdvanced.CreationFilter = new CreatingTextUIElement();
             this._ultraExpandable3DAcquisition.CreationFilter = new CreatingTextUIElement();

@@ -577,7 +577,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                     // method settings and overwrite what was just loaded.
                     SetConfigSettings(_data.ConfigurationXml, out isSetDefaultMethodSettings);
                 }
-                catch (Calvetix.UniversalControl.Types.RCFatalException)
+                catch (Calvetix.UniversalControl.Types.UCFatalException)
                 {
                     // RCFatalExceptionは、RCEventログレベルが"Fatal"の時にスローされる。
                     DriverLogger.LogMessage(DriverLogger.LogLevel.Warn

@@ -98,18 +98,18 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                     // formats get no reference or bandwidth.
                     if (data.UseReference == true)
                     {
-                        strWavelength = String.Format(Resources.StatusUI_AbsorbanceFormatUseReference, data.Wavelength, data.Bandwidth);
+                        strWavelength = String.Format(Properties.Resources.StatusUI_AbsorbanceFormatUseReference, data.Wavelength, data.Bandwidth);
                     }
                     else
                     {
-                        strWavelength = String.Format(Resources.StatusUI_AbsorbanceFormatNoRerefence, data.Wavelength, data.Bandwidth);
+                        strWavelength = String.Format(Properties.Resources.StatusUI_AbsorbanceFormatNoRerefence, data.Wavelength, data.Bandwidth);
                     }
                     break;
                 case MethodData.EnumChromatogramType.MaxPlot:
-                    strWavelength = String.Format(Resources.StatusUI_MaxPlotFormat, data.FromWavelength, data.ToWavelength);
+                    strWavelength = String.Format(Properties.Resources.StatusUI_MaxPlotFormat, data.FromWavelength, data.ToWavelength);
                     break;
                 case MethodData.EnumChromatogramType.Average:
-                    strWavelength = String.Format(Resources.StatusUI_AverageFormat, data.FromWavelength, data.ToWavelength);
+                    strWavelength = String.Format(Properties.Resources.StatusUI_AverageFormat, data.FromWavelength, data.ToWavelength);
                     break;
             }
             return strWavelength;

@@ -110,7 +110,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             // Runs once per process before first use; Init_OutputRange keeps Range1p0 unless the
             // loaded default is a defined enum value.
             var model = new MethodPropertyManager();    // 型は問わない
-            model.Model = EnumPDAType.Other;
+            model.Model = EnumPDAType.Unknown;
             model.LoadPropertyDescription();
 
             // GetLimit leaves these unchanged when the description lacks a matching entry, so 0

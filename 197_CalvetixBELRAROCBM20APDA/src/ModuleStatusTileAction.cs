@@ -18,9 +18,6 @@ using Calvetix.UniversalControl.Types;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CbmNet;
 using Calvetix.BELRARO.CBM20A.CommonUI;
-using Calvetix.BELRARO.CBM20A.CommonCode;
-using Calvetix.BELRARO.CBM20A.CommonCode.Request;
-using Calvetix.BELRARO.CBM20A.CommonCode.Response;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.DataHelper;
 
@@ -161,7 +158,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             get { return ErrorCodeList != null; }
         }
 
-        private EnumPdaStatus _systemStatus = EnumPdaStatus.Unknown;
+        private EnumPdaStatus _systemStatus = EnumPdaStatus.NotInitialized;
 
         /// <summary>
         /// Systemステータスプロパティ
@@ -245,7 +242,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                         this.ActionClearError_RequestResponse);
                     break;
 
-                case EnumActionType.ShowSystemCheck:
+                case EnumActionType.SystemCheck:
                     this._showSystemCheckUI = action as IUCGenericItemUI;
                     this.AddActionEvent(
                         this._showSystemCheckUI,
@@ -254,7 +251,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                         this.ActionShowSystemCheckUI_RequestResponse);
                     break;
 
-                case EnumActionType.ShowAbout:
+                case EnumActionType.AboutUI:
                     this._showAboutUI = action as IUCGenericItemUI;
                     this.AddActionEvent(
                         this._showAboutUI,
@@ -406,7 +403,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                         this.ActionClearError_RequestResponse);
                     break;
 
-                case EnumActionType.ShowSystemCheck:
+                case EnumActionType.SystemCheck:
                     this.RemoveActionEvent(
                         this._showSystemCheckUI,
                         this.ActionShowSystemCheck_Changed,
@@ -414,7 +411,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                         this.ActionShowSystemCheckUI_RequestResponse);
                     break;
 
-                case EnumActionType.ShowAbout:
+                case EnumActionType.AboutUI:
                     this.RemoveActionEvent(
                         this._showAboutUI,
                         this.ActionShowAboutUI_Changed,
@@ -677,7 +674,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             {
                 // RequestResponseCalledは呼び出し元が存在せず、受け取ったdataを加工して返す必要がないので、
                 // UpdateStatus系メソッドか、DriverRequestによるデータ返答
-                this.RequestResponseCalled(this, new RequestResponseEventArgs(false, xmlData, null));
+                this.RequestResponseCalled(this, new RequestResponseEventArgs(false, xmlData, (IUCGenericIFCommonControl)null));
             }
         }
 
@@ -811,7 +808,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             // A modeless window opens only once per action ID. A second request brings the open
             // window to the front instead of opening another. If the stored frame is not a Form,
             // nothing is raised, but it still returns without opening a new window.
-            if (EUIMode.modaless == action.Mode)
+            if (EUIMode.NonModal == action.Mode)
             {
                 // ランプ点灯画面の場合
                 // 1度しか開かないため、ウィンドウが表示されているかどうか調べる
@@ -833,7 +830,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             // other item gets a normal frame titled with its caption.
             if (action == this._showAboutUI)
             {
-                actionFrameUI = new AboutFrameUI();
+                actionFrameUI = new ActionFrameUI();
             }
             else
             {
@@ -853,12 +850,12 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             }
 
             // Only the modal and modeless modes are displayed.
-            if (EUIMode.modal == action.Mode)
+            if (EUIMode.Modal == action.Mode)
             {
                 // モーダル、進退出からの呼び出しの場合
                 actionFrameUI.ShowModal();
             }
-            else if (EUIMode.modaless == action.Mode)
+            else if (EUIMode.NonModal == action.Mode)
             {
                 // ランプ点灯からの呼び出しの場合
                 actionFrameUI.ShowModeless();

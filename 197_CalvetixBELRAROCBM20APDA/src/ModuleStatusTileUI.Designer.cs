@@ -115,8 +115,8 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             this._statusUI.Name = "_statusUI";
             this._statusUI.Size = new System.Drawing.Size(325, 154);
             this._statusUI.TabIndex = 0;
-            this._statusUI.TileSize = Calvetix.BELRARO.CBM20A.CommonData.EnumTileSize.Small;
-            this._statusUI.TileState = Calvetix.BELRARO.CBM20A.CommonData.EnumTileState.Ready;
+            this._statusUI.TileSize = Calvetix.BELRARO.CBM20A.CommonData.EnumTileSize.Normal;
+            this._statusUI.TileState = Calvetix.BELRARO.CBM20A.CommonData.EnumTileState.Normal;
             this._statusUI.DriverRequest += new Calvetix.UniversalControl.Types.DriverRequestEventHandler(this.FireDriverRequest);
             this._statusUI.LogEntry += new Calvetix.UniversalControl.Types.LogEntryEventHandler(this.FireLogEntry);
             this._statusUI.DirectControl += new Calvetix.UniversalControl.Types.DirectControlEventHandler(this.FireDirectControl);

@@ -46,7 +46,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
         /// <summary>
         /// <para>モジュールのタイルのサイズ(大中小)を指定します。</para>
-        /// <para>デフォルトは EnumTileSize.Small です。</para>
+        /// <para>デフォルトは EnumTileSize.Normal です。</para>
         /// </summary>
         public EnumTileSize TileSize
         {
@@ -98,7 +98,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             // the about button is still repositioned below.
             switch (TileSize)
             {
-                case EnumTileSize.Small:
+                case EnumTileSize.Normal:
                     _ultraPanelHeader.Height = _ultraPanelHeader.MinimumSize.Height;
                     _statusUI.Height = _statusUI.MinimumSize.Height;
                     _statusUI.Width = _statusUI.MinimumSize.Width;

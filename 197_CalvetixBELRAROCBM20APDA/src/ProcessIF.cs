@@ -1,11 +1,9 @@
 using Calvetix.BELRARO.CBM20A.CbmNet;
-using Calvetix.BELRARO.CBM20A.CommonUI.FlagState;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.DataHelper;
 
 using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.UniversalControl.GenericInterfaces;
-using Calvetix.UniversalControl.InstrumentPluginInterfaces;
 using Calvetix.UniversalControl.ProcessInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonUI;

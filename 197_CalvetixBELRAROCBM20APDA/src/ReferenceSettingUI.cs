@@ -6,7 +6,6 @@ using Infragistics.Win.UltraWinEditors;
 
 using Calvetix.UniversalControl.GenericInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonUI;
-using Calvetix.BELRARO.CBM20A.PDA.ReferencesUI;
 using Calvetix.BELRARO.CBM20A.CommonUI.Resources;
 
 namespace Calvetix.BELRARO.CBM20A.PDA

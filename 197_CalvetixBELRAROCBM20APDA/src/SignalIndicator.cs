@@ -61,7 +61,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             set
             {
                 this._channel = value;
-                this._ultraLabelChannel.Text = String.Format(Resources.ChannelFormat, this._channel);
+                this._ultraLabelChannel.Text = String.Format(Properties.Resources.ChannelFormat, this._channel);
                 // Channels outside 1 to MethodData.Max2DChannel hide the channel, signal and
                 // separator labels, but their text is still updated.
                 this._ultraLabelChannel.Visible = this._channel >= 1 && this._channel <= MethodData.Max2DChannel;
@@ -79,7 +79,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             set
             {
                 this._subChannel = value;
-                this._ultraLabelSubChannel.Text = String.Format(Resources.ChannelFormat, this._subChannel);
+                this._ultraLabelSubChannel.Text = String.Format(Properties.Resources.ChannelFormat, this._subChannel);
                 // Visibility depends on the sub-channel number, so it is re-evaluated here.
                 this.UpadateSubChannelPanel();
             }

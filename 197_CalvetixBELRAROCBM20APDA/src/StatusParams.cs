@@ -60,8 +60,8 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 ErrorDetailData data = new ErrorDetailData();
                 data.ErrorCode = pda.Status.ErrorCode;
                 data.ModuleType = ErrorDetailData.ErrorModuleType.PDA;
-                data.SenderComponentID = EnumComponentID.Unknown;
-                data.Port = EnumModulePort.Main;
+                data.SenderComponentID = EnumComponentID.PDA;
+                data.Port = EnumModulePort.A;
                 dst.ErrorDetail = data;
             }
             else

@@ -34,7 +34,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
         public StatusPropertyManager()
         {
-            this.Model = EnumPDAType.BELRARO;
+            this.Model = EnumPDAType.SPDM30A;
             this.IsStandAlone = false;
             _descWavelengthSettings2D = new Dictionary<string, IUCKeyIdentification>();
             _descWavelengthSettingItems = new Dictionary<string, IUCKeyIdentification>();
@@ -51,7 +51,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
             switch (this.Model)
             {
-                case EnumPDAType.BELRARO:
+                case EnumPDAType.SPDM30A:
                     resourceManagerModelDepended = BELRARO_Status.ResourceManager;
                     break;
             }
@@ -91,7 +91,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             _descWavelengthSettingItems.Clear();
 
             //ウィンドウ情報のML_WavelengthSetting2D_Ch項目の型情報
-            if (this.Model == EnumPDAType.BELRARO)
+            if (this.Model == EnumPDAType.SPDM30A)
             {
                 this.LoadDescriptions(BELRARO_Status_WavelengthSettingItems.ResourceManager, _descWavelengthSettingItems);
             }

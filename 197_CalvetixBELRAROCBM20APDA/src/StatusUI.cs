@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Calvetix.UniversalControl;
 using Calvetix.UniversalControl.Types;
 using Calvetix.UniversalControl.DataInterfaces;
-using Calvetix.UniversalControl.FraUsbTerm.DataInterfaces;
 using Calvetix.UniversalControl.UI.StatusInterfaces;
 using Calvetix.UniversalControl.GenericInterfaces;
 using Calvetix.BELRARO.DataHelper;
@@ -27,7 +26,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         //
         private ITilePanel _tilePanel;
         private EnumTileSize _tileSize;
-        private EnumTileState _tileState = EnumTileState.ACTIVE;
+        private EnumTileState _tileState = EnumTileState.Normal;
         private TileData _tileData;
         private TileBase _normalTile;
         private TileBase _simpleTile;
@@ -81,22 +80,22 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 Control current = this._normalTile;
 
                 // Any size other than LARGE uses the small tile set.
-                if (this._tileSize == EnumTileSize.LARGE)
+                if (this._tileSize == EnumTileSize.Large)
                 {
                     // NORMAL, FOCUS, ACTIVE and any unlisted state share the normal tile. Only
                     // SIMPLE and DETAIL have their own.
                     switch (this._tileState)
                     {
-                        case EnumTileState.NORMAL:
-                        case EnumTileState.FOCUS:
-                        case EnumTileState.ACTIVE:
+                        case EnumTileState.Normal:
+                        case EnumTileState.Minimize:
+                        case EnumTileState.NonVisible:
                         default:
                             current = this._normalTileL;
                             break;
-                        case EnumTileState.SIMPLE:
+                        case EnumTileState.Simple:
                             current = this._simpleTileL;
                             break;
-                        case EnumTileState.DETAIL:
+                        case EnumTileState.Detail:
                             current = this._detailTileL;
                             break;
                     }
@@ -105,16 +104,16 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 {
                     switch (this._tileState)
                     {
-                        case EnumTileState.NORMAL:
-                        case EnumTileState.FOCUS:
-                        case EnumTileState.ACTIVE:
+                        case EnumTileState.Normal:
+                        case EnumTileState.Minimize:
+                        case EnumTileState.NonVisible:
                         default:
                             current = this._normalTile;
                             break;
-                        case EnumTileState.SIMPLE:
+                        case EnumTileState.Simple:
                             current = this._simpleTile;
                             break;
-                        case EnumTileState.DETAIL:
+                        case EnumTileState.Detail:
                             current = this._detailTile;
                             break;
                     }
@@ -410,8 +409,8 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 UpdateSystemStatusData data = new UpdateSystemStatusData();
                 // Only IDLE and READY count as connected. Any other state reports zero run and
                 // stop times instead of the device values.
-                data.IsConnected = (statusData.ConnectionState == EDeviceConnectionStates.IDLE
-                    || statusData.ConnectionState == EDeviceConnectionStates.READY);
+                data.IsConnected = (statusData.ConnectionState == EDeviceConnectionStates.eOnline
+                    || statusData.ConnectionState == EDeviceConnectionStates.eMonitor);
                 if (data.IsConnected)
                 {
                     data.RunTime = statusData.RunTime;
@@ -460,7 +459,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             // attributed to the PDA.
             if (tmpErrorCode == 0)
             {
-                type = ErrorDetailData.ErrorModuleType.NONE;
+                type = ErrorDetailData.ErrorModuleType.NoError;
             }
             this._tilePanel.UpdatePdaErrorCode(type, tmpErrorCode);
         }
@@ -545,13 +544,13 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 return;
             }
 
-            this.CreateAction(genericIF, EnumActionType.CLEAR_ERROR);
-            this.CreateAction(genericIF, EnumActionType.AUTO_BLAZE);
+            this.CreateAction(genericIF, EnumActionType.ClearError);
+            this.CreateAction(genericIF, EnumActionType.Autopurge);
 
             // The system check button is offered only in stand-alone mode.
             if (isStandAlone)
             {
-                this.CreateAction(genericIF, EnumActionType.SYSTEM_CHECK);
+                this.CreateAction(genericIF, EnumActionType.SystemCheck);
             }
         }
 
@@ -579,7 +578,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             // created.
             try
             {
-                genericIF.GetItem(id, ref item);
+                genericIF.GetItem(id, out item);
                 this._tilePanel.AddAction(action, item);
             }
             catch (Exception)
@@ -598,15 +597,15 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             string id = "";
             switch (action)
             {
-                case EnumActionType.CLEAR_ERROR:
+                case EnumActionType.ClearError:
                     id = "ClearError";
                     break;
-                case EnumActionType.AUTO_BLAZE:
+                case EnumActionType.Autopurge:
                     // This ID is the enum member name itself, so renaming AUTO_BLAZE changes which
                     // item is looked up.
                     id = action.ToString();
                     break;
-                case EnumActionType.SYSTEM_CHECK:
+                case EnumActionType.SystemCheck:
                     id = "SystemCheckUI";
                     break;
                 default:

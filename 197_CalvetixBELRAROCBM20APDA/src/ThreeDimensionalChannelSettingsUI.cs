@@ -33,7 +33,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             this.CreateStepCombo();
 
             // No procedure is held yet, so the rate shows 0.
-            this._ultraLabelDataRate.Text = string.Format(Resources.MethodUI_DataRate, 0);
+            this._ultraLabelDataRate.Text = string.Format(Properties.Resources.MethodUI_DataRate, 0);
         }
         #endregion
 
@@ -315,7 +315,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         {
             if (this._procedureRef == null)
             {
-                this._ultraLabelDataRate.Text = string.Format(Resources.MethodUI_DataRate, 0);
+                this._ultraLabelDataRate.Text = string.Format(Properties.Resources.MethodUI_DataRate, 0);
                 return;
             }
 
@@ -374,7 +374,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             // Before UpdateUI has supplied a procedure, the label shows a rate of 0.
             if (this._procedureRef == null)
             {
-                this._ultraLabelDataRate.Text = string.Format(Resources.MethodUI_DataRate, 0);
+                this._ultraLabelDataRate.Text = string.Format(Properties.Resources.MethodUI_DataRate, 0);
                 return;
             }
 

@@ -99,7 +99,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 }
 
                 // Only the M10A model lacks cell temperature; every other model reports support.
-                if (_configData.Model == EnumPDAType.M10A)
+                if (_configData.Model == EnumPDAType.SPDM20A)
                     return false;
                 else
                     return true;
@@ -283,7 +283,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         }
 
 
-        private string _caption2dSignals = Resources.StatusUI_CaptionSignalWavelength;
+        private string _caption2dSignals = Properties.Resources.StatusUI_CaptionSignalWavelength;
         public string Caption2dSignals
         {
             get { return _caption2dSignals; }
@@ -355,7 +355,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         {
             // Any state other than Connected clears the tile, even before a first status has been
             // stored.
-            if (statusData.ConnectionState != EDeviceConnectionStates.Connected)
+            if (statusData.ConnectionState != EDeviceConnectionStates.eOnline)
             {
                 OfflineStatusData();
                 return;
@@ -548,7 +548,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
             // More than four acquiring channels switch the caption; the notice fires only on a
             // real change.
-            string infoSignals = over4ch ? Resources.StatusUI_CaptionSignal : Resources.StatusUI_CaptionSignalWavelength;
+            string infoSignals = over4ch ? Properties.Resources.StatusUI_CaptionSignal : Properties.Resources.StatusUI_CaptionSignalWavelength;
             if (_caption2dSignals != infoSignals)
             {
                 _caption2dSignals = infoSignals;
@@ -919,7 +919,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
             // Only Stop counts as not running; every other run state, including Ready, blocks
             // direct control.
-            if (statusData.RunState == EDeviceRunStates.Stop)
+            if (statusData.RunState == EDeviceRunStates.eRIdle)
             {
                 return false;
 
@@ -1005,22 +1005,22 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
         private string FormatChannel(int channel)
         {
-            // Shows the index plus one in Resources.ChannelFormat, so index 2 shows 3. The dash
+            // Shows the index plus one in Properties.Resources.ChannelFormat, so index 2 shows 3. The dash
             // appears with no stored status, or when index 0 is not acquiring, which is where the
             // index is parked when nothing acquires.
             if (_statusData == null)
             {
-                return string.Format(Resources.ChannelFormat, ChannelNone);
+                return string.Format(Properties.Resources.ChannelFormat, ChannelNone);
             }
             else
             {
                 if (channel == 0 && !_statusData.WavelengthSetting2DList[channel].Acquire)
                 {
-                    return string.Format(Resources.ChannelFormat, ChannelNone);
+                    return string.Format(Properties.Resources.ChannelFormat, ChannelNone);
                 }
                 else
                 {
-                    return string.Format(Resources.ChannelFormat, channel + 1);
+                    return string.Format(Properties.Resources.ChannelFormat, channel + 1);
                 }
             }
         }
@@ -1035,25 +1035,25 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
             if (statusData == null)
             {
-                return EnumPdaStatus.OffLine;
+                return EnumPdaStatus.Offline;
             }
 
             //接続情報がつながっていない場合、未接続表示
-            if (statusData.ConnectionState != EDeviceConnectionStates.Connected)
+            if (statusData.ConnectionState != EDeviceConnectionStates.eOnline)
             {
-                return EnumPdaStatus.OffLine;
+                return EnumPdaStatus.Offline;
             }
 
             //エラーフラグが立っていたらError情報を元にステータスの取得 
-            if (statusData.ErrorState == EDeviceErrorStates.Error)
+            if (statusData.ErrorState == EDeviceErrorStates.eError)
             {
                 return GetPdaErrorStatus(statusData);
             }
 
             //システムチェック実行中ならShcecking返す
-            if (statusData.SystemCheckRunState == EnumSystemCheckState.DLProceeding || statusData.SystemCheckRunState == EnumSystemCheckState.CbmIffrpProceeding)
+            if (statusData.SystemCheckRunState == EnumSystemCheckState.Running || statusData.SystemCheckRunState == EnumSystemCheckState.Running)
             {
-                return EnumPdaStatus.Checking;
+                return EnumPdaStatus.PerformingSystemCheck;
 
             }
 
@@ -1064,35 +1064,35 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 DriverLogger.LogMessage(DriverLogger.LogLevel.Debug, String.Format("PDA Status.AnalysisStatus = {0}", statusData.AnalysisStatus));
 
                 //止まっていたら
-                if (statusData.RunState == EDeviceRunStates.Stop
-                    || statusData.RunState == EDeviceRunStates.StopForcibly
-                    || statusData.RunState == EDeviceRunStates.StopByCommand
-                    || statusData.RunState == EDeviceRunStates.Ready)
+                if (statusData.RunState == EDeviceRunStates.eRIdle
+                    || statusData.RunState == EDeviceRunStates.eRPostrun
+                    || statusData.RunState == EDeviceRunStates.eRStandby
+                    || statusData.RunState == EDeviceRunStates.eUnknown)
                 {
                     // A stopped state shows Stop once RunHasBeenStarted is set, otherwise Ready.
                     if (statusData.RunHasBeenStarted)
                     {
-                        return EnumPdaStatus.Stop;
+                        return EnumPdaStatus.Standby;
                     }
                     else
                     {
                         return EnumPdaStatus.Ready;
                     }
                 }
-                else if (statusData.RunState == EDeviceRunStates.StartUp)
+                else if (statusData.RunState == EDeviceRunStates.eRPrerun)
                 {
-                    return EnumPdaStatus.Intlock;
+                    return EnumPdaStatus.Measuring;
                 }
                 else if (statusData.ActionStatus == Convert.ToInt32(EanalysisStatus.RunWait))
                 {
                     //ActionStatusで状況判断
-                    return EnumPdaStatus.RunWait;
+                    return EnumPdaStatus.Running;
                 }
 
                 // Run states not matched above fall back to the same Stop or Ready choice.
                 if (statusData.RunHasBeenStarted)
                 {
-                    return EnumPdaStatus.Stop;
+                    return EnumPdaStatus.Standby;
                 }
                 else
                 {
@@ -1105,11 +1105,11 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 if ((statusData.LightStatus & (int)LAMPON.Bit1) == (int)LAMPON.Bit1)
                 {
                     // With Run not accepted, lamp Bit1 means warm-up; anything else shows Stop.
-                    return EnumPdaStatus.Warmup;
+                    return EnumPdaStatus.TurnOnOffLamp;
                 }
                 else
                 {
-                    return EnumPdaStatus.Stop;
+                    return EnumPdaStatus.Standby;
                 }
             }
         }
@@ -1130,29 +1130,29 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
             EnumPdaCautionStatus CautionStatus = (EnumPdaCautionStatus)statusData.CautionStatus;
 
-            if ((CautionStatus & EnumPdaCautionStatus.DeviceError) == EnumPdaCautionStatus.DeviceError)
+            if ((CautionStatus & EnumPdaCautionStatus.OverHeat) == EnumPdaCautionStatus.OverHeat)
             {
                 return EnumPdaStatus.Error;
             }
 
-            if ((CautionStatus & EnumPdaCautionStatus.EImggerWarning) == EnumPdaCautionStatus.EImggerWarning)
+            if ((CautionStatus & EnumPdaCautionStatus.NotAdjustExposureTime) == EnumPdaCautionStatus.NotAdjustExposureTime)
             {
-                return EnumPdaStatus.ImgWarning;
+                return EnumPdaStatus.NotAdjustExposureTime;
             }
 
-            if ((CautionStatus & EnumPdaCautionStatus.LeakError) == EnumPdaCautionStatus.LeakError)
+            if ((CautionStatus & EnumPdaCautionStatus.Leak) == EnumPdaCautionStatus.Leak)
             {
-                return EnumPdaStatus.Leak;
+                return EnumPdaStatus.Error;
             }
 
-            if ((CautionStatus & EnumPdaCautionStatus.Calibration) == EnumPdaCautionStatus.Calibration)
+            if ((CautionStatus & EnumPdaCautionStatus.NotCaribrateWavelength) == EnumPdaCautionStatus.NotCaribrateWavelength)
             {
-                return EnumPdaStatus.AutoCal;
+                return EnumPdaStatus.NotCalibrateWavelength;
             }
 
-            if ((CautionStatus & EnumPdaCautionStatus.Maint) == EnumPdaCautionStatus.Maint)
+            if ((CautionStatus & EnumPdaCautionStatus.NotConnectFlowCell) == EnumPdaCautionStatus.NotConnectFlowCell)
             {
-                return EnumPdaStatus.Constrained;
+                return EnumPdaStatus.NotConnectCell;
             }
 
             return GetPdaErrorLevelStatus(statusData);
@@ -1175,7 +1175,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 targetErrorType = (ErrorDetailData.ErrorType)errorType;
             }
 
-            EnumPdaStatus targetStatus = EnumPdaStatus.Warning;
+            EnumPdaStatus targetStatus = EnumPdaStatus.Error;
 
             if (targetErrorType == ErrorDetailData.ErrorType.Error)
             {
@@ -1183,7 +1183,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             }
             else if (targetErrorType == ErrorDetailData.ErrorType.Warning)
             {
-                targetStatus = EnumPdaStatus.Warning;
+                targetStatus = EnumPdaStatus.Error;
             }
             else
             {
@@ -1231,11 +1231,11 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             // The code is passed on only for statuses produced by the error path; any other
             // status, or a missing ErrorDetail, gives 0.
             if (pdaStatus != EnumPdaStatus.Error
-                && pdaStatus != EnumPdaStatus.Warning
-                && pdaStatus != EnumPdaStatus.Constrained
-                && pdaStatus != EnumPdaStatus.ImgWarning
-                && pdaStatus != EnumPdaStatus.Leak
-                && pdaStatus != EnumPdaStatus.AutoCal)
+                && pdaStatus != EnumPdaStatus.Error
+                && pdaStatus != EnumPdaStatus.NotConnectCell
+                && pdaStatus != EnumPdaStatus.NotAdjustExposureTime
+                && pdaStatus != EnumPdaStatus.Error
+                && pdaStatus != EnumPdaStatus.NotCalibrateWavelength)
             {
                 return 0;
             }

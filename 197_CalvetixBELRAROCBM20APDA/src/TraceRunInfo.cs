@@ -149,7 +149,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 if (setting.UseReference)
                 {
                     return string.Format(
-                        Resources.TraceSettingFormat_Absorbance,
+                        Properties.Resources.TraceSettingFormat_Absorbance,
                         setting.Wavelength,
                         setting.Bandwidth,
                         _methodData.ReferenceWavelength,
@@ -158,7 +158,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 else
                 {
                     return string.Format(
-                        Resources.TraceSettingFormat_AbsorbanceNoRef,
+                        Properties.Resources.TraceSettingFormat_AbsorbanceNoRef,
                         setting.Wavelength,
                         setting.Bandwidth);
                 }
@@ -168,7 +168,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 if (setting.UseReference)
                 {
                     return string.Format(
-                        Resources.TraceSettingFormat_MaxPlot,
+                        Properties.Resources.TraceSettingFormat_MaxPlot,
                         setting.FromWavelength,
                         setting.ToWavelength,
                         setting.Bandwidth,
@@ -178,7 +178,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 else
                 {
                     return string.Format(
-                        Resources.TraceSettingFormat_MaxPlotNoRef,
+                        Properties.Resources.TraceSettingFormat_MaxPlotNoRef,
                         setting.FromWavelength,
                         setting.ToWavelength,
                         setting.Bandwidth);
@@ -190,7 +190,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 if (setting.UseReference)
                 {
                     return string.Format(
-                        Resources.TraceSettingFormat_Average,
+                        Properties.Resources.TraceSettingFormat_Average,
                         setting.FromWavelength,
                         setting.ToWavelength,
                         _methodData.ReferenceWavelength,
@@ -199,7 +199,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 else
                 {
                     return string.Format(
-                        Resources.TraceSettingFormat_AverageNoRef,
+                        Properties.Resources.TraceSettingFormat_AverageNoRef,
                         setting.FromWavelength,
                         setting.ToWavelength);
                 }
@@ -240,7 +240,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         private string FormatReferenceSetting()
         {
             return string.Format(
-                Resources.TraceSettingFormat_Reference,
+                Properties.Resources.TraceSettingFormat_Reference,
                     _methodData.ReferenceWavelength,
                         _methodData.ReferenceBandwidth);
         }
@@ -278,7 +278,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         private string FormatSpectrumSetting()
         {
             return string.Format(
-                Resources.TraceSettingFormat_Spectrum,
+                Properties.Resources.TraceSettingFormat_Spectrum,
                     _methodData.FromWavelength3D, _methodData.ToWavelength3D);
 
         }

@@ -1,6 +1,3 @@
-using Calvetix.BELRARO.CBM20A.DataHelper.MethodItem;
-using Calvetix.BELRARO.CBM20A.LCBase.Method;
-using Calvetix.BELRARO.CBM20A.CommonData.Method;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 using System;
 using System.Collections.Generic;

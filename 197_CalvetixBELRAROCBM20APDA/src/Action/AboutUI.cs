@@ -118,7 +118,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Action
         /// </summary>
         private void ShowHelp()
         {
-            global::Calvetix.BELRARO.CBM20A.CommonUI.UIHelpProcedure.ShowHelp(this, global::Calvetix.BELRARO.CBM20A.CommonUI.UIHelpProcedure.EnumHelpID.Form_AboutUI);
+            global::Calvetix.BELRARO.CBM20A.CommonUI.UIHelpProcedure.ShowHelp(this, global::Calvetix.BELRARO.CBM20A.CommonUI.UIHelpProcedure.EnumHelpID.RC_Instrument_Info);
         }
         #endregion
     }

@@ -48,19 +48,19 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Action
             = "AboutUI";
         
         private static readonly string NAME
-            = Resources.Action_Name_About;
+            = Properties.Resources.Action_Name_About;
 
         /// <summary>
         /// Read with the invariant culture so this name stays the same whatever the UI culture.
         /// NAME follows the culture current when the type is first used.
         /// </summary>
         private static readonly string EN_NAME
-            = Resources.ResourceManager.GetString(
+            = Properties.Resources.ResourceManager.GetString(
                 "Action_Name_About",
                 System.Globalization.CultureInfo.InvariantCulture);
 
         private static readonly string DESCRIPTION
-             = Resources.Action_Desc_About;
+             = Properties.Resources.Action_Desc_About;
 
         private const bool IS_CHECKED_STYLE
             = false;    // checkedの状態なし
@@ -145,7 +145,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Action
         /// </summary>
         public EUIMode Mode
         {
-            get { return EUIMode.Edit; }
+            get { return EUIMode.NonModal; }
         }
 
         /// <summary>
@@ -161,7 +161,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Action
             }
             // A device whose program download failed is also treated as unavailable, as is a
             // status that did not deserialize to StatusData.
-            if (this._statusData.ConnectionState == EDeviceConnectionStates.ProgramDownloadFailed)
+            if (this._statusData.ConnectionState == EDeviceConnectionStates.eNotInitialized)
             {
                 return false;
             }

@@ -7,7 +7,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using Calvetix.UniversalControl.GenericInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Calvetix.BELRARO.CBM20A.CommonData.OptionalSettings;
+using static Calvetix.BELRARO.CBM20A.CommonData.OptionalSettings;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.CBM20A.PDA.Properties;
 using Calvetix.BELRARO.DataHelper;
@@ -31,13 +31,13 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Action
         /// </summary>
         private static readonly string ACTION_ID = "_CancelSystemCheck";
         private static readonly string COMMAND_ID = EnumActionCommand.CancelSystemCheck.ToString();
-        private static readonly string NAME = Resources.Action_Name_CancelSystemCheck;
+        private static readonly string NAME = Properties.Resources.Action_Name_CancelSystemCheck;
         /// <summary>
         /// The invariant culture looks up the neutral resource value whatever the current UI
         /// culture is.
         /// </summary>
-        private static readonly string EN_NAME = Resources.ResourceManager.GetString("Action_Name_CancelSystemCheck", CultureInfo.InvariantCulture);  // resx側に英語用の文字を記述すればそちらに切り替わる
-        private static readonly string DESCRIPTION = Resources.Action_Desc_CancelSystemCheck;
+        private static readonly string EN_NAME = Properties.Resources.ResourceManager.GetString("Action_Name_CancelSystemCheck", CultureInfo.InvariantCulture);  // resx側に英語用の文字を記述すればそちらに切り替わる
+        private static readonly string DESCRIPTION = Properties.Resources.Action_Desc_CancelSystemCheck;
         private static readonly bool IS_CHECKED_STYLE = false;
 
         private StatusData _status;
@@ -85,7 +85,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Action
                 return false;
             }
 
-            if (_status.ConnectionState == Calvetix.UniversalControl.Types.EDeviceConnectionStates.NotConnected)
+            if (_status.ConnectionState == Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOffline)
             {
                 return false;
             }

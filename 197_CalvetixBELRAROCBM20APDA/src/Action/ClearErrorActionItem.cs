@@ -26,9 +26,9 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Action
         /// </summary>
         private static readonly string ACTION_ID = EnumActionCommand.ClearError.ToString();
         private static readonly string COMMAND_ID = EnumActionCommand.ClearError.ToString();
-        private static readonly string NAME = Resources.Action_Name_ClearError;
-        private static readonly string EN_NAME = Resources.ResourceManager.GetString("Action_Name_ClearError", CultureInfo.InvariantCulture);  // resx側に英語用の文字を記述すればそちらに切り替わる
-        private static readonly string DESCRIPTION = Resources.Action_Desc_ClearError;
+        private static readonly string NAME = Properties.Resources.Action_Name_ClearError;
+        private static readonly string EN_NAME = Properties.Resources.ResourceManager.GetString("Action_Name_ClearError", CultureInfo.InvariantCulture);  // resx側に英語用の文字を記述すればそちらに切り替わる
+        private static readonly string DESCRIPTION = Properties.Resources.Action_Desc_ClearError;
         private static readonly bool IS_CHECKED_STYLE = false;
 
         #endregion

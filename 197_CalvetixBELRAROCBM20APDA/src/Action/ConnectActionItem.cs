@@ -7,7 +7,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using Calvetix.UniversalControl.GenericInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Calvetix.BELRARO.CBM20A.CommonData.OptionalSettings;
+using static Calvetix.BELRARO.CBM20A.CommonData.OptionalSettings;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.CBM20A.PDA.Properties;
 using Calvetix.BELRARO.DataHelper;
@@ -27,9 +27,9 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Action
 
         private static readonly string ACTION_ID = EnumActionCommand.Connect.ToString();
         private static readonly string COMMAND_ID = EnumActionCommand.Connect.ToString();
-        private static readonly string NAME = Resources.Action_Name_Connect;
-        private static readonly string EN_NAME = Resources.ResourceManager.GetString("Action_Name_Connect", CultureInfo.InvariantCulture);  // resx側に英語用の文字を記述すればそちらに切り替わる
-        private static readonly string DESCRIPTION = Resources.Action_Desc_Connect;
+        private static readonly string NAME = Properties.Resources.Action_Name_Connect;
+        private static readonly string EN_NAME = Properties.Resources.ResourceManager.GetString("Action_Name_Connect", CultureInfo.InvariantCulture);  // resx側に英語用の文字を記述すればそちらに切り替わる
+        private static readonly string DESCRIPTION = Properties.Resources.Action_Desc_Connect;
         private static readonly bool IS_CHECKED_STYLE = false;
 
         private StatusData _status;
@@ -79,7 +79,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Action
             }
       
             // Connected時、Action Item を Disable
-            if (_status.ConnectionState == Calvetix.UniversalControl.Types.EDeviceConnectionStates.Connected)
+            if (_status.ConnectionState == Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOnline)
             {
                 return false;
             }

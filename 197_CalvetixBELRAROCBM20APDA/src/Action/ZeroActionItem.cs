@@ -41,7 +41,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Action {
                 return false;
             } else {
                 //ユニット状態判定
-                if (_status.ConnectionState == EDeviceConnectionStates.Offline) {
+                if (_status.ConnectionState == EDeviceConnectionStates.eOffline) {
                     return false;
                 }
                 //キーロック判定

@@ -68,7 +68,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
                 if (!UseStopTime.Value)
                 {
                     // Replace StopTime value
-                    printData.Value = Resources.MethodReportStrings.AcquisitionStopTime_SameAsStopTime;
+                    printData.Value = LCBase.Resources.MethodReportStrings.AcquisitionStopTime_SameAsStopTime;
                     printData.Unit = string.Empty;
                 }
 
@@ -80,7 +80,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
             IOptionalSettings settings = OptionalSettings.Settings;
             // The flag item itself is printed only on config reports; on normal reports it returns
             // null and is left out.
-            if (settings.ReportMode != EnumReportMode.Config)
+            if (settings.ReportMode != EnumReportMode.ShowHidden)
             {    
                 // Normal report. Don't show UseAcquisitionStopTime value.
                 return null;
@@ -118,7 +118,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
             // when TimeConstant_NoFilter
             IOptionalSettings settings = OptionalSettings.Settings;
             // The NoFilter flag is printed only in config report mode.
-            if (settings.ReportMode != EnumReportMode.Config)
+            if (settings.ReportMode != EnumReportMode.ShowHidden)
             {    
                 // Normal report.
                 return null;

@@ -112,12 +112,12 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
             // Column order matters for the table layout: Type first, then wavelength (single or
             // range), then bandwidth only for the two absorbance types, and OutputRange always
             // last.
-            if (chromatogramType.Value == (int)ChromatogramType.SingleWavelength)      // 吸光度-波長
+            if (chromatogramType.Value == (int)MethodData.EnumChromatogramType.Absorbance)      // 吸光度-波長
             {
                 rowData.Add(this.GetWavelengthData(identificationTable, val));    // Wavelength
                 rowData.Add(this.GetBandwidthData(identificationTable, val));     // Bandwidth
             }
-            else if (chromatogramType.Value == (int)ChromatogramType.WavelengthRange)      // 吸光度-波長(範囲)
+            else if (chromatogramType.Value == (int)MethodData.EnumChromatogramType.MaxPlot)      // 吸光度-波長(範囲)
             {
                 rowData.Add(this.GetFromToWavelengthData(identificationTable, val));    // Wavelength
                 rowData.Add(this.GetBandwidthData(identificationTable, val));     // Bandwidth

@@ -10,7 +10,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Tiles
         private IContainer components;
         private UltraLabel _ultraLabelModelName;
         private L_LampControl _statusButtonLamp;
-        private CommonUI.StatusButtonControl _statusButtonTemperature;
+        private Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl _statusButtonTemperature;
         protected BindingSource _tile2dDataBindingSource1;
         protected BindingSource _tile2dDataBindingSource2;
         protected BindingSource _tile2dDataBindingSource3;
@@ -18,7 +18,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Tiles
         private UltraPanel _ultraPanelCellTemperature;
         private UltraLabel _ultraLabelCellTemperature;
         private UltraLabel _ultraLabelTempereture;
-        private CommonUI.ParamControl paramPMax;
+        private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramPMax;
         private Infragistics.Win.UltraWinEditors.UltraPictureBox _ultraPictureBorder;
         private SignalChangeControl _signalChangeControl;
         private UltraLabel _ultraLabelReference;
@@ -103,23 +103,23 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Tiles
             this._ultraPanelCellTemperature = new Infragistics.Win.Misc.UltraPanel();
             this._ultraLabelCellTemperature = new Infragistics.Win.Misc.UltraLabel();
             this._ultraLabelTempereture = new Infragistics.Win.Misc.UltraLabel();
-            this.paramPMax = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
+            this.paramPMax = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
             this._ultraLabelModelName = new Infragistics.Win.Misc.UltraLabel();
-            this._statusButtonLamp = new Calvetix.BELRARO.CBM20A.PDA.Tiles.L_LampControl();
-            this._statusButtonTemperature = new Calvetix.BELRARO.CBM20A.CommonUI.StatusButtonControl();
+            this._statusButtonLamp = new Calvetix.BELRARO.CBM20A.PDA.L_LampControl();
+            this._statusButtonTemperature = new Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl();
             this._tile2dDataBindingSource1 = new System.Windows.Forms.BindingSource(this.components);
             this._tile2dDataBindingSource2 = new System.Windows.Forms.BindingSource(this.components);
             this._tile2dDataBindingSource3 = new System.Windows.Forms.BindingSource(this.components);
             this._tile2dDataBindingSource4 = new System.Windows.Forms.BindingSource(this.components);
             this._ultraPictureBorder = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
-            this._signalChangeControl = new Calvetix.BELRARO.CBM20A.PDA.Tiles.SignalChangeControl();
+            this._signalChangeControl = new Calvetix.BELRARO.CBM20A.PDA.SignalChangeControl();
             this._ultraLabelReference = new Infragistics.Win.Misc.UltraLabel();
             this._ultraLabelSignal = new Infragistics.Win.Misc.UltraLabel();
             this._ultraLabelUnit = new Infragistics.Win.Misc.UltraLabel();
-            this._signalIndicator4thCh = new Calvetix.BELRARO.CBM20A.PDA.Tiles.SignalIndicator_L();
-            this._signalIndicator3rdCh = new Calvetix.BELRARO.CBM20A.PDA.Tiles.SignalIndicator_L();
-            this._signalIndicator2ndCh = new Calvetix.BELRARO.CBM20A.PDA.Tiles.SignalIndicator_L();
-            this._signalIndicator1stCh = new Calvetix.BELRARO.CBM20A.PDA.Tiles.SignalIndicator_L();
+            this._signalIndicator4thCh = new Calvetix.BELRARO.CBM20A.PDA.SignalIndicator_L();
+            this._signalIndicator3rdCh = new Calvetix.BELRARO.CBM20A.PDA.SignalIndicator_L();
+            this._signalIndicator2ndCh = new Calvetix.BELRARO.CBM20A.PDA.SignalIndicator_L();
+            this._signalIndicator1stCh = new Calvetix.BELRARO.CBM20A.PDA.SignalIndicator_L();
             this._ultraLabel2dSignalCaption = new Infragistics.Win.Misc.UltraLabel();
             ((System.ComponentModel.ISupportInitialize)(this._tileDataBindingSource)).BeginInit();
             this._ultraPanelCellTemperature.ClientArea.SuspendLayout();
@@ -205,19 +205,19 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Tiles
             // 
             // _tile2dDataBindingSource1
             // 
-            this._tile2dDataBindingSource1.DataSource = typeof(Calvetix.BELRARO.CBM20A.PDA.Tiles.TileData2DAcquisition);
+            this._tile2dDataBindingSource1.DataSource = typeof(Calvetix.BELRARO.CBM20A.PDA.TileData2DAcquisition);
             // 
             // _tile2dDataBindingSource2
             // 
-            this._tile2dDataBindingSource2.DataSource = typeof(Calvetix.BELRARO.CBM20A.PDA.Tiles.TileData2DAcquisition);
+            this._tile2dDataBindingSource2.DataSource = typeof(Calvetix.BELRARO.CBM20A.PDA.TileData2DAcquisition);
             // 
             // _tile2dDataBindingSource3
             // 
-            this._tile2dDataBindingSource3.DataSource = typeof(Calvetix.BELRARO.CBM20A.PDA.Tiles.TileData2DAcquisition);
+            this._tile2dDataBindingSource3.DataSource = typeof(Calvetix.BELRARO.CBM20A.PDA.TileData2DAcquisition);
             // 
             // _tile2dDataBindingSource4
             // 
-            this._tile2dDataBindingSource4.DataSource = typeof(Calvetix.BELRARO.CBM20A.PDA.Tiles.TileData2DAcquisition);
+            this._tile2dDataBindingSource4.DataSource = typeof(Calvetix.BELRARO.CBM20A.PDA.TileData2DAcquisition);
             // 
             // _ultraPictureBorder
             // 

@@ -1,4 +1,3 @@
-using RapidControlIF;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -102,8 +101,8 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Tiles
             Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
             this._ultraLabelModelName = new Infragistics.Win.Misc.UltraLabel();
             this._ultraPictureIcon = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
-            this._statusButtonLamp = new Calvetix.BELRARO.CBM20A.PDA.Tiles.L_LampControl();
-            this._signalChangeControl = new Calvetix.BELRARO.CBM20A.PDA.Tiles.SignalChangeControl();
+            this._statusButtonLamp = new Calvetix.BELRARO.CBM20A.PDA.L_LampControl();
+            this._signalChangeControl = new Calvetix.BELRARO.CBM20A.PDA.SignalChangeControl();
             this._ultraLabelReference = new Infragistics.Win.Misc.UltraLabel();
             this._ultraLabelSignal = new Infragistics.Win.Misc.UltraLabel();
             this._ultraLabelUnit = new Infragistics.Win.Misc.UltraLabel();

@@ -32,11 +32,11 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Tiles
             Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
             this._ultraLabelModelName = new Infragistics.Win.Misc.UltraLabel();
             this._ultraPictureIcon = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
-            this._signalChangeControl = new Calvetix.BELRARO.CBM20A.PDA.Tiles.SignalChangeControl();
+            this._signalChangeControl = new Calvetix.BELRARO.CBM20A.PDA.SignalChangeControl();
             this._ultraLabelReference = new Infragistics.Win.Misc.UltraLabel();
             this._ultraLabelSignal = new Infragistics.Win.Misc.UltraLabel();
             this._ultraLabelUnit = new Infragistics.Win.Misc.UltraLabel();
-            this._statusButtonLamp = new Calvetix.BELRARO.CBM20A.PDA.Tiles.LampControl();
+            this._statusButtonLamp = new Calvetix.BELRARO.CBM20A.PDA.LampControl();
             ((System.ComponentModel.ISupportInitialize)(this._tileDataBindingSource)).BeginInit();
             this.SuspendLayout();
             // 

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Calvetix.BELRARO.CBM20A.CbmNet.Pda.Status;
-using Calvetix.BELRARO.CBM20A.Common.Structures;
 
 namespace Calvetix.BELRARO.CBM20A.PDA.Tiles
 {

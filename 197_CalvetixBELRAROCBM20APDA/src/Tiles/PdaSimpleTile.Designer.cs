@@ -35,7 +35,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Tiles
             this._ultraLabelReference = new Infragistics.Win.Misc.UltraLabel();
             this._ultraLabelSignal = new Infragistics.Win.Misc.UltraLabel();
             this._ultraLabelUnit = new Infragistics.Win.Misc.UltraLabel();
-            this._signalChangeControl = new Calvetix.BELRARO.CBM20A.PDA.Tiles.SignalChangeControl();
+            this._signalChangeControl = new Calvetix.BELRARO.CBM20A.PDA.SignalChangeControl();
             ((System.ComponentModel.ISupportInitialize)(this._tileDataBindingSource)).BeginInit();
             this.SuspendLayout();
             // 

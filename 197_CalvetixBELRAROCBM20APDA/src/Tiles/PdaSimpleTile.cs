@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using Calvetix.BELRARO.CBM20A.CbmNet.Pda.Status;
-using Calvetix.BELRARO.CBM20A.Common.Structures;
 
 namespace Calvetix.BELRARO.CBM20A.PDA.Tiles
 {

@@ -38,7 +38,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Tiles
             // 
             // _tileDataBindingSource
             // 
-            this._tileDataBindingSource.DataSource = typeof(Calvetix.BELRARO.CBM20A.PDA.Tiles.TileData);
+            this._tileDataBindingSource.DataSource = typeof(Calvetix.BELRARO.CBM20A.PDA.TileData);
             // 
             // TileBase
             // 

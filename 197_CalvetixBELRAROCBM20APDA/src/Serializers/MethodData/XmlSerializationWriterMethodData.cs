@@ -54,7 +54,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Serializers.MethodData {
             WriteElementStringRaw(@"UseAcquisitionStopTime", @"", System.Xml.XmlConvert.ToString((global::System.Boolean)((global::System.Boolean)o.@UseAcquisitionStopTime)));
             WriteElementStringRaw(@"AcquisitionStopTime", @"", System.Xml.XmlConvert.ToString((global::System.Double)((global::System.Double)o.@AcquisitionStopTime)));
             {
-                global::System.Collections.Generic.List<global::Calvetix.BELRARO.CBM20A.PDA.MethodData.MethodWavelengthSetting2D> a = (global::System.Collections.Generic.List<global::Calvetix.BELRARO.CBM20A.PDA.MethodData.MethodWavelengthSetting2D>)((global::System.Collections.Generic.List<global::Calvetix.BELRARO.CBM20A.PDA.MethodData.MethodWavelengthSetting2D>)o.@WavelengthSetting2DList);
+                global::System.Collections.Generic.List<global::Calvetix.BELRARO.CBM20A.PDA.MethodWavelengthSetting2D> a = (global::System.Collections.Generic.List<global::Calvetix.BELRARO.CBM20A.PDA.MethodWavelengthSetting2D>)((global::System.Collections.Generic.List<global::Calvetix.BELRARO.CBM20A.PDA.MethodWavelengthSetting2D>)o.@WavelengthSetting2DList);
                 // A null WavelengthSetting2DList writes no wrapper at all, while an empty list
                 // writes an empty WavelengthSetting2DList element, so the two stay
                 // distinguishable.
@@ -63,17 +63,17 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Serializers.MethodData {
                     for (int ia = 0; ia < ((global::System.Collections.ICollection)a).Count; ia++) {
                         // Each entry is written as nullable, so a null item becomes a nil
                         // MethodWavelengthSetting2D element and keeps its position in the list.
-                        Write6_MethodWavelengthSetting2D(@"MethodWavelengthSetting2D", @"", ((global::Calvetix.BELRARO.CBM20A.PDA.MethodData.MethodWavelengthSetting2D)a[ia]), true, false);
+                        Write6_MethodWavelengthSetting2D(@"MethodWavelengthSetting2D", @"", ((global::Calvetix.BELRARO.CBM20A.PDA.MethodWavelengthSetting2D)a[ia]), true, false);
                     }
                     WriteEndElement();
                 }
             }
-            WriteElementStringRaw(@"SamplingRateSelectMode", @"", System.Xml.XmlConvert.ToString((global::System.Boolean)((global::System.Boolean)o.@SamplingRateSelectMode)));
+            WriteElementStringRaw(@"SamplingRateSelectMode", @"", System.Xml.XmlConvert.ToString((global::System.Int32)((global::System.Int32)o.@SamplingRateSelectMode)));
             WriteElementStringRaw(@"SamplingRate", @"", System.Xml.XmlConvert.ToString((global::System.Int32)((global::System.Int32)o.@SamplingRate)));
             // TimeConstant_NoFilter goes to XmlConvert.ToString without a cast, so its text form
             // depends on that member's declared type.
             WriteElementStringRaw(@"TimeConstant_NoFilter", @"", System.Xml.XmlConvert.ToString(o.@TimeConstant_NoFilter));
-            WriteElementStringRaw(@"TimeConstantMode", @"", System.Xml.XmlConvert.ToString((global::System.Boolean)((global::System.Boolean)o.@TimeConstantMode)));
+            WriteElementStringRaw(@"TimeConstantMode", @"", System.Xml.XmlConvert.ToString((global::System.Int32)((global::System.Int32)o.@TimeConstantMode)));
             WriteElementStringRaw(@"TimeConstant", @"", System.Xml.XmlConvert.ToString((global::System.Int32)((global::System.Int32)o.@TimeConstant)));
             WriteElementStringRaw(@"Acquire3D", @"", System.Xml.XmlConvert.ToString((global::System.Boolean)((global::System.Boolean)o.@Acquire3D)));
             WriteElementStringRaw(@"FromWavelength3D", @"", System.Xml.XmlConvert.ToString((global::System.Double)((global::System.Double)o.@FromWavelength3D)));
@@ -83,19 +83,19 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Serializers.MethodData {
             WriteElementStringRaw(@"ReferenceBandwidth", @"", System.Xml.XmlConvert.ToString((global::System.Double)((global::System.Double)o.@ReferenceBandwidth)));
             WriteElementStringRaw(@"OutputReferenceChannel", @"", System.Xml.XmlConvert.ToString((global::System.Boolean)((global::System.Boolean)o.@OutputReferenceChannel)));
             {
-                global::System.Collections.Generic.List<global::Calvetix.BELRARO.CBM20A.PDA.MethodData.MethodWavelengthSettingAnalog> a = (global::System.Collections.Generic.List<global::Calvetix.BELRARO.CBM20A.PDA.MethodData.MethodWavelengthSettingAnalog>)((global::System.Collections.Generic.List<global::Calvetix.BELRARO.CBM20A.PDA.MethodData.MethodWavelengthSettingAnalog>)o.@AnalogSettingList);
+                global::System.Collections.Generic.List<global::Calvetix.BELRARO.CBM20A.PDA.MethodWavelengthSettingAnalog> a = (global::System.Collections.Generic.List<global::Calvetix.BELRARO.CBM20A.PDA.MethodWavelengthSettingAnalog>)((global::System.Collections.Generic.List<global::Calvetix.BELRARO.CBM20A.PDA.MethodWavelengthSettingAnalog>)o.@AnalogSettingList);
                 // Same null-versus-empty rule as the 2D list: null writes nothing, empty writes
                 // the wrapper with no children.
                 if (a != null) {
                     WriteStartElement(@"AnalogSettingList", @"", null, false);
                     for (int ia = 0; ia < ((global::System.Collections.ICollection)a).Count; ia++) {
-                        Write7_MethodWavelengthSettingAnalog(@"MethodWavelengthSettingAnalog", @"", ((global::Calvetix.BELRARO.CBM20A.PDA.MethodData.MethodWavelengthSettingAnalog)a[ia]), true, false);
+                        Write7_MethodWavelengthSettingAnalog(@"MethodWavelengthSettingAnalog", @"", ((global::Calvetix.BELRARO.CBM20A.PDA.MethodWavelengthSettingAnalog)a[ia]), true, false);
                     }
                     WriteEndElement();
                 }
             }
             WriteElementStringRaw(@"AnalogUseReference", @"", System.Xml.XmlConvert.ToString((global::System.Boolean)((global::System.Boolean)o.@AnalogUseReference)));
-            WriteElementStringRaw(@"Lamp", @"", System.Xml.XmlConvert.ToString((global::System.Boolean)((global::System.Boolean)o.@Lamp)));
+            WriteElementStringRaw(@"Lamp", @"", System.Xml.XmlConvert.ToString((global::System.Int32)((global::System.Int32)o.@Lamp)));
             WriteElementStringRaw(@"SlitWidth", @"", System.Xml.XmlConvert.ToString((global::System.Int32)((global::System.Int32)o.@SlitWidth)));
             WriteElementStringRaw(@"UseUVCutFilter", @"", System.Xml.XmlConvert.ToString((global::System.Boolean)((global::System.Boolean)o.@UseUVCutFilter)));
             WriteElementString(@"Polarity", @"", Write8_EnumPolarity(((global::Calvetix.BELRARO.CBM20A.PDA.MethodData.EnumPolarity)o.@Polarity)));
@@ -126,7 +126,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Serializers.MethodData {
         /// Writes one analog output channel. Its fields match the 2D setting up to Bandwidth, but
         /// it ends with OutputRange instead of Acquire and UseReference.
         /// </summary>
-        private void Write7_MethodWavelengthSettingAnalog(string n, string ns, global::Calvetix.BELRARO.CBM20A.PDA.MethodData.MethodWavelengthSettingAnalog o, bool isNullable, bool needType) {
+        private void Write7_MethodWavelengthSettingAnalog(string n, string ns, global::Calvetix.BELRARO.CBM20A.PDA.MethodWavelengthSettingAnalog o, bool isNullable, bool needType) {
             if ((object)o == null) {
                 if (isNullable) WriteNullTagLiteral(n, ns);
                 return;
@@ -135,7 +135,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Serializers.MethodData {
             // xsi:type is requested.
             if (!needType) {
                 System.Type t = o.GetType();
-                if (t != typeof(global::Calvetix.BELRARO.CBM20A.PDA.MethodData.MethodWavelengthSettingAnalog)) {
+                if (t != typeof(global::Calvetix.BELRARO.CBM20A.PDA.MethodWavelengthSettingAnalog)) {
                     throw CreateUnknownTypeException(o);
                 }
 
@@ -149,7 +149,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Serializers.MethodData {
             WriteElementStringRaw(@"FromWavelength", @"", System.Xml.XmlConvert.ToString((global::System.Double)((global::System.Double)o.@FromWavelength)));
             WriteElementStringRaw(@"ToWavelength", @"", System.Xml.XmlConvert.ToString((global::System.Double)((global::System.Double)o.@ToWavelength)));
             WriteElementStringRaw(@"Bandwidth", @"", System.Xml.XmlConvert.ToString((global::System.Double)((global::System.Double)o.@Bandwidth)));
-            WriteElementStringRaw(@"OutputRange", @"", System.Xml.XmlConvert.ToString((global::System.Boolean)((global::System.Boolean)o.@OutputRange)));
+            WriteElementStringRaw(@"OutputRange", @"", System.Xml.XmlConvert.ToString((global::System.Int32)((global::System.Int32)o.@OutputRange)));
             WriteEndElement(o);
         }
 
@@ -172,14 +172,14 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Serializers.MethodData {
         /// Writes one 2D wavelength channel. Element order must match what readers of this format
         /// expect, ending with Acquire and UseReference.
         /// </summary>
-        private void Write6_MethodWavelengthSetting2D(string n, string ns, global::Calvetix.BELRARO.CBM20A.PDA.MethodData.MethodWavelengthSetting2D o, bool isNullable, bool needType) {
+        private void Write6_MethodWavelengthSetting2D(string n, string ns, global::Calvetix.BELRARO.CBM20A.PDA.MethodWavelengthSetting2D o, bool isNullable, bool needType) {
             if ((object)o == null) {
                 if (isNullable) WriteNullTagLiteral(n, ns);
                 return;
             }
             if (!needType) {
                 System.Type t = o.GetType();
-                if (t != typeof(global::Calvetix.BELRARO.CBM20A.PDA.MethodData.MethodWavelengthSetting2D)) {
+                if (t != typeof(global::Calvetix.BELRARO.CBM20A.PDA.MethodWavelengthSetting2D)) {
                     throw CreateUnknownTypeException(o);
                 }
 

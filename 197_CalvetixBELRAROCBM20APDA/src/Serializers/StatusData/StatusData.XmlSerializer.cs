@@ -65,17 +65,17 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Serializers.StatusData {
             // yields no element rather than an empty one.
             this.WriteElementString("SystemCheckLastResult", "", ((string)(o.SystemCheckLastResult)));
             this.WriteElementString("SystemCheckLastDateChecked", "", ((string)(o.SystemCheckLastDateChecked)));
-            this.WriteElementStringRaw("ActionStatus", "", System.Xml.XmlConvert.ToString(((bool)(o.ActionStatus))));
-            this.WriteElementStringRaw("CautionStatus", "", System.Xml.XmlConvert.ToString(((bool)(o.CautionStatus))));
-            this.WriteElementStringRaw("AnalysisStatus", "", System.Xml.XmlConvert.ToString(((bool)(o.AnalysisStatus))));
-            this.WriteElementStringRaw("LightStatus", "", System.Xml.XmlConvert.ToString(((bool)(o.LightStatus))));
-            this.WriteElementStringRaw("Event", "", System.Xml.XmlConvert.ToString(((bool)(o.Event))));
+            this.WriteElementStringRaw("ActionStatus", "", System.Xml.XmlConvert.ToString(((int)(o.ActionStatus))));
+            this.WriteElementStringRaw("CautionStatus", "", System.Xml.XmlConvert.ToString(((int)(o.CautionStatus))));
+            this.WriteElementStringRaw("AnalysisStatus", "", System.Xml.XmlConvert.ToString(((int)(o.AnalysisStatus))));
+            this.WriteElementStringRaw("LightStatus", "", System.Xml.XmlConvert.ToString(((int)(o.LightStatus))));
+            this.WriteElementStringRaw("Event", "", System.Xml.XmlConvert.ToString(((int)(o.Event))));
             this.WriteElementStringRaw("RunTime", "", System.Xml.XmlConvert.ToString(((double)(o.RunTime))));
             this.WriteElementStringRaw("CellTemperature_Actual", "", System.Xml.XmlConvert.ToString(((double)(o.CellTemperature_Actual))));
             this.WriteElementStringRaw("StopTime", "", System.Xml.XmlConvert.ToString(((double)(o.StopTime))));
             this.WriteElementStringRaw("CellTemperature", "", System.Xml.XmlConvert.ToString(((double)(o.CellTemperature))));
             this.WriteElementStringRaw("UseTemperatureControl", "", System.Xml.XmlConvert.ToString(((bool)(o.UseTemperatureControl))));
-            this.WriteElementStringRaw("Lamp", "", System.Xml.XmlConvert.ToString(((bool)(o.Lamp))));
+            this.WriteElementStringRaw("Lamp", "", System.Xml.XmlConvert.ToString(((int)(o.Lamp))));
             this.WriteElementStringRaw("Acquire3D", "", System.Xml.XmlConvert.ToString(((bool)(o.Acquire3D))));
             this.WriteElementStringRaw("FromWavelength3D", "", System.Xml.XmlConvert.ToString(((double)(o.FromWavelength3D))));
             this.WriteElementStringRaw("ToWavelength3D", "", System.Xml.XmlConvert.ToString(((double)(o.ToWavelength3D))));
@@ -106,7 +106,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Serializers.StatusData {
             this.WriteElementStringRaw("WLampOperatingTime", "", System.Xml.XmlConvert.ToString(((int)(o.WLampOperatingTime))));
             this.WriteElementString("FlowCellType", "", ((string)(o.FlowCellType)));
             this.WriteElementString("FlowCellID", "", ((string)(o.FlowCellID)));
-            this.WriteElementStringRaw("FlowCellFunction", "", System.Xml.XmlConvert.ToString(((bool)(o.FlowCellFunction))));
+            this.WriteElementStringRaw("FlowCellFunction", "", System.Xml.XmlConvert.ToString(((int)(o.FlowCellFunction))));
             this.WriteElementStringRaw("FlowCellOpticalPathLength", "", System.Xml.XmlConvert.ToString(((double)(o.FlowCellOpticalPathLength))));
             this.WriteElementStringRaw("FlowCellVolume", "", System.Xml.XmlConvert.ToString(((double)(o.FlowCellVolume))));
             this.WriteElementStringRaw("FlowCellInletVolume", "", System.Xml.XmlConvert.ToString(((double)(o.FlowCellInletVolume))));

@@ -278,7 +278,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                 // button shows the normal image and a transparent background.
                 if (this.IsStatusOn && this.StatusOnImage != null)
                 {
-                    this._ultraButton.Appearance.Image = this._currentSize == EnumTileSize.Small ? this.StatusOnImage : this.StatusOnImageLargeSize;
+                    this._ultraButton.Appearance.Image = this._currentSize == EnumTileSize.Normal ? this.StatusOnImage : this.StatusOnImageLargeSize;
                     // The control is 2 px larger than the button, which sits at (1,1): 32 vs 30
                     // small, 42 vs 40 large. BackColor therefore shows as a 1-pixel ring around
                     // the button.
@@ -289,7 +289,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                 }
                 else
                 {
-                    this._ultraButton.Appearance.Image = this._currentSize == EnumTileSize.Small ? this.NormalImage : this.NormalImageLargeSize;
+                    this._ultraButton.Appearance.Image = this._currentSize == EnumTileSize.Normal ? this.NormalImage : this.NormalImageLargeSize;
                     this.BackColor = Color.Transparent;
                 }
             }
@@ -300,7 +300,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                 // (ImageBackgroundStyle.Stretched in the designer), so the foreground image is
                 // cleared to keep it from drawing on top.
                 this._ultraButton.Appearance.Image = null;
-                this._ultraButton.Appearance.ImageBackgroundDisabled = this._currentSize == EnumTileSize.Small ? this.DisableImage : this.DisableImageLargeSize;
+                this._ultraButton.Appearance.ImageBackgroundDisabled = this._currentSize == EnumTileSize.Normal ? this.DisableImage : this.DisableImageLargeSize;
                 // A disabled tile that is on still shows the on ring.
                 if (this.IsStatusOn)
                 {
@@ -345,7 +345,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             this._currentSize = panelSize;
             switch (panelSize)
             {
-                case EnumTileSize.Small:
+                case EnumTileSize.Normal:
                     this.Size = this.MinimumSize;
                     this._ultraButton.Size = this._ultraButton.MinimumSize;
                     this._ultraButton.ImageSize = new Size(24, 24);
