@@ -334,12 +334,23 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         [SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]
         public void SetParameters(List<LCPAR> parameters)
         {
+            // As the controller does, the parameter file holds pressures in bar; codes not in
+            // the list keep their values, so Par reads back everything set so far.
+            List<LCPAR> pars = new List<LCPAR>();
+            foreach (LCPAR par in parameters)
+            {
+                pars.Add(par.IsPressure ? new LCPAR() { Code = par.Code, Value = (float)UnitConverter.ConvertPressureUnitCbm(par.Value, _pressureUnit, EnumPressureUnitType.Unit_bar) } : par);
+            }
+            byte[] data = LPAR.CreateFile((int)_pumpMode, pars);
+            Array.Copy(data, _lpar.Buffer, Math.Min(data.Length, _lpar.Buffer.Length));
+            _lpar.Update(true);
         }
 
         /// <summary>サンプラ送液関連で、溶離液バキューム／ターミナルフラッシュで使用するポート設定。</summary>
         [SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]
         public void SetCtoSel(int port, bool waitReady = true)
         {
+            _ctoSel[port] = waitReady;
         }
 
         /// <summary>送液ユニット／検出ユニットのプログラムパラメータ。

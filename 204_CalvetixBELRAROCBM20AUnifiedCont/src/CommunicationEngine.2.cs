@@ -243,7 +243,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 				{
 					// If the reverse bit is clear in STATUS4 of the monitor block, racks are
 					// processed sequentially. If it is set, they are processed in reverse.
-					this._auxCnf.RackOrder = ((this._lmon.STATUS4 & (UInt32)MonitorStatus4.AUTOSAMPLER_REVERSE) == 0) ? EnumRackOrder.Sequential : EnumRackOrder.Reversed;
+					this._auxCnf.RackOrder = ((this._lmon.STATUS4 & 0x0002) == 0) ? 0 : 1;
 				}
 			}
 			if (ret == 0)
@@ -460,11 +460,11 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
 		public void ResetBuffer()
 		{
-			for (int i = 0; i < (int)EnumDataBufferType.Max; i++)
+			for (int i = 0; i < 11; i++)
 			{
 				// The status log uses its own buffer and also resets its sampling period from
 				// _smpRate. Every other buffer type is just reset.
-				if (i == (int)EnumDataBufferType.StatusLog)
+				if (i == 6)
 				{
 					this._stLogBuffer.Reset();
 					this._lbufSt.SamplingPeriod = this._smpRate[i];
@@ -488,7 +488,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 		{
 			get
 			{
-				if (this._autoPurge.State == EnumAutoPurgeRunState.Purging)
+				if (this._autoPurge.State == EnumAutoPurgeRunState.Run)
 				{
 					return true;
 				}
@@ -542,11 +542,11 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 			lock (this._acqData)
 			{
 				Boolean isActive = false;
-				for (Int32 i = 0; i < (int)EnumDataBufferType.Max; i++)
+				for (Int32 i = 0; i < 11; i++)
 				{
 					if (this._bufUse[i])
 					{
-						if (i == (int)EnumDataBufferType.StatusLog)
+						if (i == 6)
 						{
 							this._stLogBuffer.Reset();
 							this._lbufSt.SamplingPeriod = this._smpRate[i];
@@ -575,7 +575,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
 					if (ret == 0)
 					{
-						for (Int32 i = 0; i < (int)EnumDataBufferType.Max; i++)
+						for (Int32 i = 0; i < 11; i++)
 						{
 							this._bufRunning[i] = this._bufUse[i];
 						}
@@ -674,7 +674,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 				if (this._monitorDataBuffer.SetData(this._lmon))
 				{
 					//エラーが設定されていた場合は認識させるためにエラー発行
-					this.NotifyCbmError((Int32)EnumCbmError.CbmBufferFull, null);
+					this.NotifyCbmError(CbmError.ERRORCODE_MONITOR_TRACE_DATA_PURGED, null);
 				}
 
 				this.CheckParameter();
@@ -746,8 +746,8 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 				// outcome.
 				this.KeyLock = true;
 				this._systemCheckRunning = true;
-				this._systemCheckRunState = EnumSystemCheckState.Starting;
-				this.NotifyCbmError((Int32)EnumCbmError.SystemCheckStarted, null);
+				this._systemCheckRunState = EnumSystemCheckState.Running;
+				this.NotifyCbmError(CbmError.ERRORCODE_SYSTEMCHECK_STARTED, null);
 
 				Boolean isError = false;
 				ComponentDevice[] devices = this._componentConfig.GetSystemCheckComponents();
@@ -773,14 +773,14 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 				if (isError == false)
 				{
 					this.CreateSystemCheckResult(devices);
-					this.NotifyCbmError((Int32)EnumCbmError.SystemCheckFinished, null);
+					this.NotifyCbmError(CbmError.ERRORCODE_SYSTEMCHECK_FINISHED, null);
 				}
 
 				// An Error state is kept after the run so callers can see it. Every other state
-				// goes back to None.
+				// goes back to Idle.
 				if (this._systemCheckRunState != EnumSystemCheckState.Error)
 				{
-					this._systemCheckRunState = EnumSystemCheckState.None;
+					this._systemCheckRunState = EnumSystemCheckState.Idle;
 				}
 
 				this._systemCheckRunning = false;
@@ -793,13 +793,13 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 			if (this._cbmDevice.Opened == false)
 			{
 				this._systemCheckRunState = EnumSystemCheckState.Error;
-				this.NotifyCbmError((Int32)EnumCbmError.SystemCheckError, null);
+				this.NotifyCbmError(CbmError.ERRORCODE_SYSTEMCHECK_ABORTED_BYERROR, null);
 				return false;
 			}
 
 			// The array detector is checked through its own connection and not through a
 			// controller channel.
-			if (device.ID == (Int16)DeviceConfig.PDAInfo.PDA_DEVCODE)
+			if (device.ID == LCID.SPDM30A)
 			{
 				return this.GetVPReport_PDA();
 			}
@@ -815,17 +815,17 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 			Boolean isCancel = false;
 			String monitorKey;
 			Int32 timeout;
-			if (this._systemCheck.Mode != EnumSystemCheckMode.Undefined)
+			if (this._systemCheck.Mode != EnumSystemCheckMode.NoCheck)
 			{
 				switch (device.ID)
 				{
-					case (int)DeviceConfig.CbmDevice.PUMP_A:
-					case (int)DeviceConfig.CbmDevice.PUMP_B:
-						if (this._systemCheck.Mode == EnumSystemCheckMode.Execute)
+					case LCID.SPD20A:
+					case LCID.SPD20AV:
+						if (this._systemCheck.Mode == EnumSystemCheckMode.StrictCheck)
 						{
 							monitorKey = "VPEXE";
-							// Timeouts are in milliseconds. Execute mode allows 300000 ms for
-							// pumps and 600000 ms for the autosampler. Report mode always uses
+							// Timeouts are in milliseconds. Execute mode allows 300000 ms for the
+							// UV detectors and 600000 ms for the fluorescence detector. Report mode uses
 							// PREVIEW_STOPTIME.
 							timeout = 300000;
 						}
@@ -836,8 +836,8 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 						}
 						break;
 
-					case (int)DeviceConfig.CbmDevice.AUTOSAMPLER:
-						if (this._systemCheck.Mode == EnumSystemCheckMode.Execute)
+					case LCID.RF20AXS:
+						if (this._systemCheck.Mode == EnumSystemCheckMode.StrictCheck)
 						{
 							monitorKey = "VPEXE";
 							timeout = 600000;
@@ -863,7 +863,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 				if (ret != 0)
 				{
 					this._systemCheckRunState = EnumSystemCheckState.Error;
-					this.NotifyCbmError((Int32)EnumCbmError.SystemCheckError, null);
+					this.NotifyCbmError(CbmError.ERRORCODE_SYSTEMCHECK_ABORTED_BYERROR, null);
 					return false;
 				}
 				Thread.Sleep(1000);
@@ -890,11 +890,11 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 						isCancel = true;
 						if (this._systemCheckRunState == EnumSystemCheckState.Error)
 						{
-							this.NotifyCbmError((Int32)EnumCbmError.SystemCheckError, null);
+							this.NotifyCbmError(CbmError.ERRORCODE_SYSTEMCHECK_ABORTED_BYERROR, null);
 						}
 						else
 						{
-							this.NotifyCbmError((Int32)EnumCbmError.SystemCheckCanceled, null);
+							this.NotifyCbmError(CbmError.ERRORCODE_SYSTEMCHECK_STOPPED, null);
 						}
 						break;
 					}
@@ -905,7 +905,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 					{
 						this._systemCheckRunState = EnumSystemCheckState.Error;
 						isCancel = true;
-						this.NotifyCbmError((Int32)EnumCbmError.SystemCheckError, null);
+						this.NotifyCbmError(CbmError.ERRORCODE_SYSTEMCHECK_ABORTED_BYERROR, null);
 						break;
 					}
 				}
@@ -957,7 +957,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 					}
 					if (!flag && this._systemCheckRunState == EnumSystemCheckState.Stopping)
 					{
-						this._systemCheckRunState = EnumSystemCheckState.None;
+						this._systemCheckRunState = EnumSystemCheckState.Idle;
 					}
 					else
 					{
@@ -994,14 +994,14 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 			if ((this._pda == null) || (this._pda.Connected == false))
 			{
 				this._systemCheckRunState = EnumSystemCheckState.Error;
-				this.NotifyCbmError((Int32)EnumCbmError.SystemCheckError, null);
+				this.NotifyCbmError(CbmError.ERRORCODE_SYSTEMCHECK_ABORTED_BYERROR, null);
 				return false;
 			}
 
 			Boolean ret = true;
 
 			Int32 timeout;
-			if (this._systemCheck.Mode == EnumSystemCheckMode.Execute)
+			if (this._systemCheck.Mode == EnumSystemCheckMode.StrictCheck)
 			{
 				timeout = 300000;
 			}
@@ -1015,7 +1015,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 			if (ret == false)
 			{
 				this._systemCheckRunState = EnumSystemCheckState.Error;
-				this.NotifyCbmError((Int32)EnumCbmError.SystemCheckError, null);
+				this.NotifyCbmError(CbmError.ERRORCODE_SYSTEMCHECK_ABORTED_BYERROR, null);
 				return false;
 			}
 			Thread.Sleep(1000);
@@ -1027,7 +1027,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 			while (true)
 			{
 				EnumSystemCheckState state = this._pda.SystemCheck.State;
-				if (state == EnumSystemCheckState.None)
+				if (state == EnumSystemCheckState.Idle)
 				{
 					break;
 				}
@@ -1043,11 +1043,11 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 					isCancel = true;
 					if (this._systemCheckRunState == EnumSystemCheckState.Error)
 					{
-						this.NotifyCbmError((Int32)EnumCbmError.SystemCheckError, null);
+						this.NotifyCbmError(CbmError.ERRORCODE_SYSTEMCHECK_ABORTED_BYERROR, null);
 					}
 					else
 					{
-						this.NotifyCbmError((Int32)EnumCbmError.SystemCheckCanceled, null);
+						this.NotifyCbmError(CbmError.ERRORCODE_SYSTEMCHECK_STOPPED, null);
 					}
 					break;
 				}
@@ -1059,7 +1059,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 				{
 					this._systemCheckRunState = EnumSystemCheckState.Error;
 					isCancel = true;
-					this.NotifyCbmError((Int32)EnumCbmError.SystemCheckError, null);
+					this.NotifyCbmError(CbmError.ERRORCODE_SYSTEMCHECK_ABORTED_BYERROR, null);
 					break;
 				}
 			}
@@ -1067,7 +1067,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 			if (isError)
 			{
 				this._systemCheckRunState = EnumSystemCheckState.Error;
-				this.NotifyCbmError((Int32)EnumCbmError.SystemCheckError, null);
+				this.NotifyCbmError(CbmError.ERRORCODE_SYSTEMCHECK_ABORTED_BYERROR, null);
 				return false;
 			}
 
@@ -1088,7 +1088,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 					}
 
 					EnumSystemCheckState state = this._pda.SystemCheck.State;
-					if ((state == EnumSystemCheckState.None) || (state == EnumSystemCheckState.Error))
+					if ((state == EnumSystemCheckState.Idle) || (state == EnumSystemCheckState.Error))
 					{
 						break;
 					}
@@ -1105,7 +1105,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
 				if (!flag && this._systemCheckRunState == EnumSystemCheckState.Stopping)
 				{
-					this._systemCheckRunState = EnumSystemCheckState.None;
+					this._systemCheckRunState = EnumSystemCheckState.Idle;
 				}
 				// A cancelled detector check always returns false. The state goes back to None
 				// only for a cancel that was not an error and that ended cleanly.
@@ -1134,7 +1134,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 		private void InitializeSystemCheck()
 		{
 			//コンポーネントの初期状態設定
-			this._systemCheckRunState = EnumSystemCheckState.None;
+			this._systemCheckRunState = EnumSystemCheckState.Idle;
 
 			this.LoadSystemCheckLastResult();
 		}

@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using Calvetix.BELRARO.CBM20A.CbmNet;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.DataHelper;
-using Calvetix.BELRARO.RapidControlIF;
 
 namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 {
@@ -34,7 +33,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
             foreach (ComponentDevice device in checkedDevices)
             {
-                if (device.ID == (ushort)DeviceOrder.Pda)
+                if (device.ID == LCID.SPDM30A)
                 {
                     SystemCheckResult PdaResult = _systemCheck.PdaResult;
                     if (PdaResult != null)
@@ -76,14 +75,14 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                     for (int j = 0; j < _lvpr[device.CH].Count; j++)
                     {
                         VPReport.VPReportItem item = new VPReport.VPReportItem();
-                        switch (VPReport.ParseLine(_lvpr[device.CH].GetLine(j), ref item))
+                        switch (VPReport.ParseLine(_lvpr[device.CH].GetLine(j), out item))
                         {
-                            case (int)FlagSystemCheckReportDataType.SystemCheckResultItems:
+                            case VPReport.DESCTYPE_NORMAL:
 
                                 // A single FAIL item in any device makes the whole summary FAIL.
                                 // Items dropped by the report-type filter are never checked for
                                 // failure.
-                                if ((reportType & FlagSystemCheckReportType.TypeSystemCheckResult) == FlagSystemCheckReportType.TypeSystemCheckResult)
+                                if ((reportType & FlagSystemCheckReportType.UnitCheck) == FlagSystemCheckReportType.UnitCheck)
                                 {
                                     SystemCheckResultItem checkResultItem = new SystemCheckResultItem();
                                     checkResultItem.Key = item.Key;
@@ -96,9 +95,9 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                                     checkResultItems.Add(checkResultItem);
                                 }
                                 break;
-                            case (int)FlagSystemCheckReportDataType.WaveLengthCheckItems1:
+                            case VPReport.DESCTYPE_ADVANCE:
 
-                                if ((reportType & FlagSystemCheckReportType.TypeWavelengthCheckResult11) == FlagSystemCheckReportType.TypeWavelengthCheckResult11)
+                                if ((reportType & FlagSystemCheckReportType.Detail) == FlagSystemCheckReportType.Detail)
                                 {
                                     SystemCheckResultItem checkResultItem = new SystemCheckResultItem();
                                     checkResultItem.Key = item.Key;
@@ -111,7 +110,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                                     checkResultItems.Add(checkResultItem);
                                 }
 
-                                if ((reportType & FlagSystemCheckReportType.TypeWavelengthCheckResult12) == FlagSystemCheckReportType.TypeWavelengthCheckResult12)
+                                if ((reportType & FlagSystemCheckReportType.WaveCheck) == FlagSystemCheckReportType.WaveCheck)
                                 {
                                     WavelengthCheckItem wavelengthCheckItem = new WavelengthCheckItem();
                                     wavelengthCheckItem.Name = item.Name;
@@ -119,24 +118,24 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                                     wavelengthCheckItems1.Add(wavelengthCheckItem);
                                 }
                                 break;
-                            case (int)FlagSystemCheckReportDataType.ModelinLMON:
+                            case VPReport.DESCTYPE_UNITNAME:
                                 result.Info.Model = item.Value;
                                 break;
-                            case (int)FlagSystemCheckReportDataType.AddressInLMON:
+                            case VPReport.DESCTYPE_LINKADRS:
                                 result.Info.LinkAddress = item.Value;
                                 break;
-                            case (int)FlagSystemCheckReportDataType.DateInLMON:
+                            case VPReport.DESCTYPE_REPORTDATE:
                                 result.Info.DateChecked = item.Value;
                                 break;
-                            case (int)FlagSystemCheckReportDataType.SerialInLMON:
+                            case VPReport.DESCTYPE_SERIALNUMBER:
                                 result.Info.SerialNumber = item.Value;
                                 break;
-                            case (int)FlagSystemCheckReportDataType.VersionInLMON:
+                            case VPReport.DESCTYPE_ROMVERSION:
                                 result.Info.ROMVersion = item.Value;
                                 break;
-                            case (int)FlagSystemCheckReportDataType.MaintenanceLogItems:
+                            case VPReport.DESCTYPE_MLOG:
 
-                                if ((reportType & FlagSystemCheckReportType.TypeMaintenanceLog) == FlagSystemCheckReportType.TypeMaintenanceLog)
+                                if ((reportType & FlagSystemCheckReportType.Log) == FlagSystemCheckReportType.Log)
                                 {
                                     SystemCheckResultLogItem maintenanceLogItem = new SystemCheckResultLogItem();
                                     maintenanceLogItem.Date = item.Date;
@@ -144,11 +143,11 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                                     maintenanceLogItems.Add(maintenanceLogItem);
                                 }
                                 break;
-                            case (int)FlagSystemCheckReportDataType.OperationLogItems:
+                            case VPReport.DESCTYPE_OLOG:
 
                                 // Operation and error logs are filtered by the maintenance-log
                                 // flag too, so all three logs appear or disappear together.
-                                if ((reportType & FlagSystemCheckReportType.TypeMaintenanceLog) == FlagSystemCheckReportType.TypeMaintenanceLog)
+                                if ((reportType & FlagSystemCheckReportType.Log) == FlagSystemCheckReportType.Log)
                                 {
                                     SystemCheckResultLogItem operationLogItem = new SystemCheckResultLogItem();
                                     operationLogItem.Date = item.Date;
@@ -156,9 +155,9 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                                     operationLogItems.Add(operationLogItem);
                                 }
                                 break;
-                            case (int)FlagSystemCheckReportDataType.ErrorLogItems:
+                            case VPReport.DESCTYPE_ELOG:
 
-                                if ((reportType & FlagSystemCheckReportType.TypeMaintenanceLog) == FlagSystemCheckReportType.TypeMaintenanceLog)
+                                if ((reportType & FlagSystemCheckReportType.Log) == FlagSystemCheckReportType.Log)
                                 {
                                     SystemCheckResultLogItem errorLogItem = new SystemCheckResultLogItem();
                                     errorLogItem.Date = item.Date;
@@ -166,9 +165,9 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                                     errorLogItems.Add(errorLogItem);
                                 }
                                 break;
-                            case (int)FlagSystemCheckReportDataType.BaselineCorrItems:
+                            case VPReport.DESCTYPE_WAVECHECK:
 
-                                if ((reportType & FlagSystemCheckReportType.TypeBaselineCorrLog) == FlagSystemCheckReportType.TypeBaselineCorrLog)
+                                if ((reportType & FlagSystemCheckReportType.WaveCheck) == FlagSystemCheckReportType.WaveCheck)
                                 {
                                     SystemCheckResultItem baseLineCorrItem = new SystemCheckResultItem();
                                     baseLineCorrItem.Key = item.Key;
@@ -185,9 +184,9 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                                     wavelengthCheckData.Unit = item.Criterion;
                                 }
                                 break;
-                            case (int)FlagSystemCheckReportDataType.BaselineCorrCheckItems1:
+                            case VPReport.DESCTYPE_WAVECHECKDATA1:
 
-                                if ((reportType & FlagSystemCheckReportType.TypeBaselineCorrLog) == FlagSystemCheckReportType.TypeBaselineCorrLog)
+                                if ((reportType & FlagSystemCheckReportType.WaveCheck) == FlagSystemCheckReportType.WaveCheck)
                                 {
                                     WavelengthCheckItem wavelengthCheckItem = new WavelengthCheckItem();
                                     wavelengthCheckItem.Name = item.Name;
@@ -195,9 +194,9 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                                     wavelengthCheckItems1.Add(wavelengthCheckItem);
                                 }
                                 break;
-                            case (int)FlagSystemCheckReportDataType.BaselineCorrCheckItems2:
+                            case VPReport.DESCTYPE_WAVECHECKDATA2:
 
-                                if ((reportType & FlagSystemCheckReportType.TypeBaselineCorrLog) == FlagSystemCheckReportType.TypeBaselineCorrLog)
+                                if ((reportType & FlagSystemCheckReportType.WaveCheck) == FlagSystemCheckReportType.WaveCheck)
                                 {
                                     WavelengthCheckItem wavelengthCheckItem = new WavelengthCheckItem();
                                     wavelengthCheckItem.Name = item.Name;
@@ -330,9 +329,9 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 if (ret == 1)
                 {
                     //Auto Purge実行中か
-                    if (_autoPurge.State != EnumAutoPurgeRunState.Running)
+                    if (_autoPurge.State != EnumAutoPurgeRunState.Run)
                     {
-                        NotifyCbmError((int)LCMError.AutopurgeStarted, null);
+                        NotifyCbmError(CbmError.ERRORCODE_AUTOPURGE_STARTED, null);
                         DoPreAutoPurgePhase();
 
                         if (SetupAutoPurge() != 0)
@@ -379,11 +378,11 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         /// </summary>
         private int SetupAutoPurge()
         {
-            int functionRet = (int)LCMError.OK;
+            int functionRet = (int)NetCommErrorCode.OK;
             AutoPurgeMethodData autoPurgeMethod = _autoPurge.Method;
             if(autoPurgeMethod == null)
             {
-                return (int)LCMError.ID_ERROR;
+                return -1;
             }
 
             // Slots 0-3 hold the pump lines, 4 the sampler, 5 the initial concentration and 6 the
@@ -412,7 +411,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                         default:
                             // A line code outside 1-4 aborts setup. Times already sent for earlier
                             // lines stay set on the device.
-                            return (int)LCMError.ID_ERROR;
+                            return -1;
                     }
                     
                     //Purge Time 設定
@@ -425,13 +424,13 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                         return functionRet;
                     }
 
-                    _autoPurge.Status.LineStatus[i] = EnumAutoPurgeStatus.Prepare;//準備中   
+                    _autoPurge.Status.LineStatus[i] = EnumAutoPurgeStatus.Wait;//準備中   
                     _autoPurge.Status.LineProgress[i] = 0;
                 }
                 else
                 {
                     //とばしたものはDoneだとみなす
-                    if(_autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.Skip)
+                    if(_autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.Done)
                     {
                         _autoPurge.Status.LineProgress[i] = FLOWPROGRAM_START_INDEX;
                     }
@@ -443,7 +442,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             { 
                 // SIL20 samplers take three purge times through PRGTR0-2. Note that PRGTR0
                 // receives SamplerPurgeTime[3], not [0]. Other samplers use PRGTRP and PRGTML.
-                if(_ltbl.Par2.RNSTYPE == (sbyte)SamplerType.SIL20)
+                if(_ltbl.Par2.RNSTYPE == 2)
                 {
                     lock (_cbmDevice)
                     {
@@ -469,14 +468,14 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                     {
                         return functionRet;
                     }
-                    _autoPurge.Status.SamplerStatus[0] = EnumAutoPurgeStatus.Prepare;//準備中
-                    _autoPurge.Status.SamplerStatus[1] = EnumAutoPurgeStatus.Prepare;//準備中
-                    _autoPurge.Status.SamplerStatus[2] = EnumAutoPurgeStatus.Prepare;//準備中
+                    _autoPurge.Status.SamplerStatus[0] = EnumAutoPurgeStatus.Wait;//準備中
+                    _autoPurge.Status.SamplerStatus[1] = EnumAutoPurgeStatus.Wait;//準備中
+                    _autoPurge.Status.SamplerStatus[2] = EnumAutoPurgeStatus.Wait;//準備中
                     // For SIL20, sampler slot 3 is prepared only when RNSDSOL is 0. Otherwise that
                     // slot keeps its earlier status.
                     if(_ltbl.Par2.RNSDSOL == 0)
                     {
-                        _autoPurge.Status.SamplerStatus[3] = EnumAutoPurgeStatus.Prepare;//準備中
+                        _autoPurge.Status.SamplerStatus[3] = EnumAutoPurgeStatus.Wait;//準備中
                     }  
                 }
                 else
@@ -497,10 +496,10 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                     {
                         return functionRet;
                     }
-                    _autoPurge.Status.SamplerStatus[0] = EnumAutoPurgeStatus.Prepare;//準備中
-                    _autoPurge.Status.SamplerStatus[3] = EnumAutoPurgeStatus.Prepare;//準備中
+                    _autoPurge.Status.SamplerStatus[0] = EnumAutoPurgeStatus.Wait;//準備中
+                    _autoPurge.Status.SamplerStatus[3] = EnumAutoPurgeStatus.Wait;//準備中
                 }
-                _autoPurge.Status.LineStatus[4] = EnumAutoPurgeStatus.Prepare;//準備中
+                _autoPurge.Status.LineStatus[4] = EnumAutoPurgeStatus.Wait;//準備中
                 _autoPurge.Status.LineProgress[4] = 0;
             }
 
@@ -515,14 +514,14 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 {
                     return functionRet;
                 }
-                _autoPurge.Status.LineStatus[5] = EnumAutoPurgeStatus.Prepare;//準備中
+                _autoPurge.Status.LineStatus[5] = EnumAutoPurgeStatus.Wait;//準備中
                 _autoPurge.Status.LineProgress[5] = 0;
             }
 
             //Wait
             if(autoPurgeMethod.WaitTime > 0)
             {
-                _autoPurge.Status.LineStatus[6] = EnumAutoPurgeStatus.Prepare;
+                _autoPurge.Status.LineStatus[6] = EnumAutoPurgeStatus.Wait;
                 _autoPurge.Status.LineProgress[6] = 0;
             }
             else
@@ -540,11 +539,11 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         /// </summary>
         private int StartAutoPurge()
         {
-            int functionRet = (int)LCMError.OK;
+            int functionRet = (int)NetCommErrorCode.OK;
             AutoPurgeMethodData autoPurgeMethod = _autoPurge.Method;
             if (autoPurgeMethod == null)
             {
-                return (int)LCMError.ID_ERROR;
+                return -1;
             }
 
             //Pump Line
@@ -552,7 +551,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             {
                 // Only lines that SetupAutoPurge marked Prepare are started. The first failing
                 // command stops the rest of the lines from starting.
-                if(_autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.Prepare)
+                if(_autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.Wait)
                 {
                     lock (_cbmDevice)
                     {
@@ -568,7 +567,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             }
 
             //Sampler Line
-            if(_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Prepare)
+            if(_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Wait)
             {
                 lock (_cbmDevice)
                 {
@@ -581,7 +580,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             }
 
             //Init Conc
-            if(_autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.Prepare)
+            if(_autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.Wait)
             {
                 lock (_cbmDevice)
                 {
@@ -648,7 +647,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                     return EnumAutoPurgeRunState.Error;
                 }
             }
-            if (_autoPurge.Status.LineStatus[6] == EnumAutoPurgeStatus.Prepare)
+            if (_autoPurge.Status.LineStatus[6] == EnumAutoPurgeStatus.Wait)
             {
                 //WaitTimeの時間、流す
                 //いきなり終わられると困るのでなんか待つ
@@ -657,13 +656,13 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 // the elapsed calculation stays consistent.
                 _autoPurge.CurrentStartTime = Environment.TickCount & int.MaxValue;
                 _autoPurge.CurrentElapsedTime = 0;
-                _autoPurge.Status.LineStatus[6] = EnumAutoPurgeStatus.Running;
+                _autoPurge.Status.LineStatus[6] = EnumAutoPurgeStatus.Purging;
 
                 //Methodで指定されている値にFlowを書き換える
                 //PumpONのは一見不要に思えるが、一応付けてある(雰囲気)
                 bool wasPumpOn = PumpOn;
 
-                int functionRet = (int)LCMError.OK;
+                int functionRet = (int)NetCommErrorCode.OK;
                 lock (_cbmDevice)
                 {
                     // The return values of these Set calls are not checked. Only the SetPumpOn
@@ -679,7 +678,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 }
                 functionRet = SetPumpOn(true);
 
-                if (functionRet == (int)LCMError.OK)
+                if (functionRet == (int)NetCommErrorCode.OK)
                 {
                     //final
                     while (true)
@@ -704,7 +703,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                             foreach (int line in cancelLine)
                             {
                                 //Cancel stop
-                                if (line == (int)EnumAutoPurgeLine.Stop || line == (int)EnumAutoPurgeLine.WaitTime)
+                                if (line == AutoPurgeLine.ALL_LINE || line == AutoPurgeLine.WARMUP)
                                 {
                                     IsCancelSelectFlow = true;
                                     break;
@@ -768,13 +767,13 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
                 if (IsCancelSelectFlow)
                 {
-                    _autoPurge.Status.LineStatus[6] = EnumAutoPurgeStatus.Stop;
+                    _autoPurge.Status.LineStatus[6] = EnumAutoPurgeStatus.Cancel;
                 }
                 else
                 {
-                    _autoPurge.Status.LineStatus[6] = EnumAutoPurgeStatus.Pass;
+                    _autoPurge.Status.LineStatus[6] = EnumAutoPurgeStatus.Done;
                 }
-                if (functionRet != (int)LCMError.OK)
+                if (functionRet != (int)NetCommErrorCode.OK)
                 {
                     return EnumAutoPurgeRunState.Error;
                 }
@@ -782,14 +781,14 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
             UpdateAutoPurgeStatus();
 
-            // Any slot left at Pass makes the run report None rather than Completed, even though
-            // the after-purge pump and oven steps still run.
+            // The run counts as done if any slot is Done, even when others were cancelled; the
+            // after-purge pump and oven steps run either way.
             bool IsPass = false;
             for(int i = 0; i < 7; i++)
             {
-                if(_autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.Pass)
+                if(_autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.Done)
                 {
-                    //パスが一カ所でもあったら完了じゃない
+                    //完了が一カ所でもあったら完了
                     IsPass = true;
                     break;
                 }
@@ -808,11 +807,11 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 SetOvenOn(true);
             }
 
-            if (!IsPass)
+            if (IsPass)
             {
-                return EnumAutoPurgeRunState.Completed;
+                return EnumAutoPurgeRunState.Done;
             }
-            return EnumAutoPurgeRunState.None;
+            return EnumAutoPurgeRunState.Cancel;
 
         }
 
@@ -822,16 +821,16 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         /// </summary>
         private int DoCancelAutoPurge(int line)
         {
-            int functionRet = (int)LCMError.OK;
+            int functionRet = (int)NetCommErrorCode.OK;
             switch (line)
             {
-                case (int)EnumAutoPurgeLine.Stop:
+                case AutoPurgeLine.ALL_LINE:
                     // The Stop code cancels every line, and the warm-up is cancelled for every
                     // kind of cancel.
                     functionRet = CancelAllLine();
                     CancelWarmUp();
                     break;
-                case (int)EnumAutoPurgeLine.InjectorSkip:
+                case AutoPurgeLine.AS_SKIP:
                     lock (_cbmDevice)
                     {
                         NotifySamplerLineSkip();
@@ -839,22 +838,22 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                     }
                     CancelWarmUp();
                     break;
-                case (int)EnumAutoPurgeLine.PumpA:
-                case (int)EnumAutoPurgeLine.PumpB:
-                case (int)EnumAutoPurgeLine.PumpC:
-                case (int)EnumAutoPurgeLine.PumpD:
+                case AutoPurgeLine.LINE1:
+                case AutoPurgeLine.LINE2:
+                case AutoPurgeLine.LINE3:
+                case AutoPurgeLine.LINE4:
                     functionRet = CancelPumpLine(line);
                     CancelWarmUp();
                     break;
-                case (int)EnumAutoPurgeLine.Sampler:
+                case AutoPurgeLine.SAMPLER:
                     functionRet = CancelSamplerLine(line);
                     CancelWarmUp();
                     break;
-                case (int)EnumAutoPurgeLine.InitConc:
+                case AutoPurgeLine.INITCONC:
                     functionRet = CancelInitConc();
                     CancelWarmUp();
                     break;
-                case (int)EnumAutoPurgeLine.WaitTime:
+                case AutoPurgeLine.WARMUP:
                     CancelWarmUp();
                     break;
                 default:
@@ -871,34 +870,34 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         /// </summary>
         private int CancelAllLine()
         {
-            int functionRet = (int)LCMError.OK;
+            int functionRet = (int)NetCommErrorCode.OK;
             lock (_cbmDevice)
             {
                 // PPURGE 0 stops the purge. Statuses change to Stop only when the device accepts
                 // it, but the stopped notification is sent either way.
                 functionRet = _cbmCommand.Set("PPURGE", (float)0);
             }
-            if (functionRet == (int)LCMError.OK)
+            if (functionRet == (int)NetCommErrorCode.OK)
             {
                 //Canceledに変更する
                 for (int i = 0; i < 7; i++)
                 {
-                    if (_autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.Prepare || _autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.Running)
+                    if (_autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.Wait || _autoPurge.Status.LineStatus[i] == EnumAutoPurgeStatus.Purging)
                     {
-                        _autoPurge.Status.LineStatus[i] = EnumAutoPurgeStatus.Stop;
+                        _autoPurge.Status.LineStatus[i] = EnumAutoPurgeStatus.Cancel;
                     }
                 }
 
                 for (int i = 0; i < 4; i++)
                 {
-                    if (_autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.Prepare || _autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.Running)
+                    if (_autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.Wait || _autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.Purging)
                     {
-                        _autoPurge.Status.SamplerStatus[i] = EnumAutoPurgeStatus.Stop;
+                        _autoPurge.Status.SamplerStatus[i] = EnumAutoPurgeStatus.Cancel;
                     }
                 }
             }
 
-            NotifyCbmError((int)LCMError.AutopurgeStopped, null);
+            NotifyCbmError(CbmError.ERRORCODE_AUTOPURGE_CANCELED_ALL, null);
 
             return functionRet;
         }
@@ -908,9 +907,9 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         /// </summary>
         private int CancelPumpLine(int line)
         {
-            int functionRet = (int)LCMError.OK;
+            int functionRet = (int)NetCommErrorCode.OK;
             // The line code is used directly as the slot index, so PumpA-D must map to 0-3.
-            if (_autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.Prepare || _autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.Running)
+            if (_autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.Wait || _autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.Purging)
             {
                 lock (_cbmDevice)
                 {
@@ -918,24 +917,24 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                     // already finished is left alone and sends no notification.
                     functionRet = _cbmCommand.Set("PPURGE", (float)_autoPurge.Method.PurgeLine[line]);
                 }
-                if (functionRet == (int)LCMError.OK)
+                if (functionRet == (int)NetCommErrorCode.OK)
                 {
-                    _autoPurge.Status.LineStatus[line] = EnumAutoPurgeStatus.Stop;
+                    _autoPurge.Status.LineStatus[line] = EnumAutoPurgeStatus.Cancel;
                 }
 
                 switch (line)
                 {
-                    case (int)EnumAutoPurgeLine.PumpA:
-                        NotifyCbmError((int)LCMError.CancelPumpA, null);
+                    case AutoPurgeLine.LINE1:
+                        NotifyCbmError(CbmError.ERRORCODE_AUTOPURGE_CANCELED_1ST_LINE, null);
                         break;
-                    case (int)EnumAutoPurgeLine.PumpB:
-                        NotifyCbmError((int)LCMError.CancelPumpB, null);
+                    case AutoPurgeLine.LINE2:
+                        NotifyCbmError(CbmError.ERRORCODE_AUTOPURGE_CANCELED_2ND_LINE, null);
                         break;
-                    case (int)EnumAutoPurgeLine.PumpC:
-                        NotifyCbmError((int)LCMError.CancelPumpC, null);
+                    case AutoPurgeLine.LINE3:
+                        NotifyCbmError(CbmError.ERRORCODE_AUTOPURGE_CANCELED_3RD_LINE, null);
                         break;
-                    case (int)EnumAutoPurgeLine.PumpD:
-                        NotifyCbmError((int)LCMError.CancelPumpD, null);
+                    case AutoPurgeLine.LINE4:
+                        NotifyCbmError(CbmError.ERRORCODE_AUTOPURGE_CANCELED_4TH_LINE, null);
                         break;
                     default:
                         break;

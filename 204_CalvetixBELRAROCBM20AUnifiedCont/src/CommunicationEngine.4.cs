@@ -90,12 +90,12 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         {
             int rc = 0;
 
-            if (_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Waiting
-                || _autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Executing)
+            if (_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Wait
+                || _autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Purging)
             {
                 // A SIL-30A sampler that is already executing needs IPURGE. A step that is only
                 // waiting, or another sampler model, uses SIL.APG.
-                if (_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Executing)
+                if (_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Purging)
                 {
                     if (LCID.IsSIL30A(_componentConfig.Sampler.ID))
                     {
@@ -126,16 +126,16 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 {
                     for (int i = 0; i < 4; i++)
                     {
-                        if (_autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.Waiting
-                            || _autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.Executing)
+                        if (_autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.Wait
+                            || _autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.Purging)
                         {
-                            _autoPurge.Status.SamplerStatus[i] = EnumAutoPurgeStatus.Canceled;
+                            _autoPurge.Status.SamplerStatus[i] = EnumAutoPurgeStatus.Cancel;
                         }
                     }
 
                     // The caller's index is marked, while the state check above always reads index
                     // 4.
-                    _autoPurge.Status.LineStatus[line] = EnumAutoPurgeStatus.Canceled;
+                    _autoPurge.Status.LineStatus[line] = EnumAutoPurgeStatus.Cancel;
                 }
 
                 NotifyCbmError(-13, null);
@@ -152,8 +152,8 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         {
             int rc = 0;
 
-            if (_autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.Waiting
-                || _autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.Executing)
+            if (_autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.Wait
+                || _autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.Purging)
             {
                 lock (_cbmDevice)
                 {
@@ -162,7 +162,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
                 if (rc == 0)
                 {
-                    _autoPurge.Status.LineStatus[5] = EnumAutoPurgeStatus.Canceled;
+                    _autoPurge.Status.LineStatus[5] = EnumAutoPurgeStatus.Cancel;
                 }
 
                 NotifyCbmError(-21, null);
@@ -177,10 +177,10 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         /// </summary>
         void CancelWarmUp()
         {
-            if (_autoPurge.Status.LineStatus[6] == EnumAutoPurgeStatus.Waiting
-                || _autoPurge.Status.LineStatus[6] == EnumAutoPurgeStatus.Executing)
+            if (_autoPurge.Status.LineStatus[6] == EnumAutoPurgeStatus.Wait
+                || _autoPurge.Status.LineStatus[6] == EnumAutoPurgeStatus.Purging)
             {
-                _autoPurge.Status.LineStatus[6] = EnumAutoPurgeStatus.Canceled;
+                _autoPurge.Status.LineStatus[6] = EnumAutoPurgeStatus.Cancel;
 
                 NotifyCbmError(-22, null);
             }
@@ -192,17 +192,17 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         /// </summary>
         void NotifySamplerLineSkip()
         {
-            if (_autoPurge.Status.LineStatus.Count(state => state == EnumAutoPurgeStatus.Executing) == 0)
+            if (_autoPurge.Status.LineStatus.Count(state => state == EnumAutoPurgeStatus.Purging) == 0)
                 return;
 
             // Sub-steps are checked in the order 0, 3, 1, 2, and only the first one executing is
             // reported. Both the rinse type and the rinsing-port solution select between two
             // codes.
-            if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.Executing)
+            if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.Purging)
             {
                 NotifyCbmError(-14, null);
             }
-            else if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.Executing)
+            else if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.Purging)
             {
                 if (_autoPurge.Method.SamplerRinseType == 2)
                 {
@@ -213,7 +213,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                     NotifyCbmError(-15, null);
                 }
             }
-            else if (_autoPurge.Status.SamplerStatus[1] == EnumAutoPurgeStatus.Executing)
+            else if (_autoPurge.Status.SamplerStatus[1] == EnumAutoPurgeStatus.Purging)
             {
                 if (_autoPurge.Method.SamplerRinsingPortSolution == 1)
                 {
@@ -224,7 +224,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                     NotifyCbmError(-16, null);
                 }
             }
-            else if (_autoPurge.Status.SamplerStatus[2] == EnumAutoPurgeStatus.Executing)
+            else if (_autoPurge.Status.SamplerStatus[2] == EnumAutoPurgeStatus.Purging)
             {
                 if (_autoPurge.Method.SamplerRinsingPortSolution == 1)
                 {
@@ -245,7 +245,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         {
             KeyLock = true;
             _autoPurge.InitializeStatus();
-            _autoPurge.State = EnumAutoPurgeRunState.Running;
+            _autoPurge.State = EnumAutoPurgeRunState.Run;
         }
 
         void DoPostAutoPurgePhase(EnumAutoPurgeRunState state)
@@ -259,7 +259,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 KeyLock = false;
             }
 
-            if (state == EnumAutoPurgeRunState.Cancel)
+            if (state == EnumAutoPurgeRunState.Done)
             {
                 NotifyCbmError(-7, null);
             }
@@ -321,16 +321,16 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                     // Skipped when the bit clears. Skipped is the end state counted as done.
                     if ((status2 & lineBit) != 0)
                     {
-                        if (_autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.Waiting)
+                        if (_autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.Wait)
                         {
                             // Masking with int.MaxValue keeps the tick count non-negative. The
                             // elapsed-time code below relies on that.
                             _autoPurge.CurrentStartTime = Environment.TickCount & int.MaxValue;
                             _autoPurge.CurrentElapsedTime = 0;
 
-                            _autoPurge.Status.LineStatus[line] = EnumAutoPurgeStatus.Executing;
+                            _autoPurge.Status.LineStatus[line] = EnumAutoPurgeStatus.Purging;
                         }
-                        else if (_autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.Executing)
+                        else if (_autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.Purging)
                         {
                             var currentTime = Environment.TickCount & int.MaxValue;
 
@@ -343,9 +343,9 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                     }
                     else
                     {
-                        if (_autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.Executing)
+                        if (_autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.Purging)
                         {
-                            _autoPurge.Status.LineStatus[line] = EnumAutoPurgeStatus.Skipped;
+                            _autoPurge.Status.LineStatus[line] = EnumAutoPurgeStatus.Done;
                         }
                     }
                 }
@@ -367,86 +367,86 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                         if ((status2 & 0x08000000u) != 0
                             && (status2 & STATUS2_IPURGING_INJ) != 0)
                         {
-                            if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.Waiting)
+                            if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.Wait)
                             {
                                 startCurrentTimer = true;
 
-                                _autoPurge.Status.SamplerStatus[0] = EnumAutoPurgeStatus.Executing;
+                                _autoPurge.Status.SamplerStatus[0] = EnumAutoPurgeStatus.Purging;
                             }
-                            else if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.Executing)
+                            else if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.Purging)
                             {
                                 updateCurrentTimer = true;
                             }
                         }
                         else
                         {
-                            if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.Executing)
+                            if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.Purging)
                             {
-                                _autoPurge.Status.SamplerStatus[0] = EnumAutoPurgeStatus.Skipped;
+                                _autoPurge.Status.SamplerStatus[0] = EnumAutoPurgeStatus.Done;
                             }
                         }
 
                         if ((status2 & 0x08000000u) != 0
                             && (status2 & STATUS2_IPURGING_RNS) != 0)
                         {
-                            if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.Waiting)
+                            if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.Wait)
                             {
                                 startCurrentTimer = true;
 
-                                _autoPurge.Status.SamplerStatus[3] = EnumAutoPurgeStatus.Executing;
+                                _autoPurge.Status.SamplerStatus[3] = EnumAutoPurgeStatus.Purging;
                             }
-                            else if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.Executing)
+                            else if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.Purging)
                             {
                                 updateCurrentTimer = true;
                             }
                         }
                         else
                         {
-                            if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.Executing)
+                            if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.Purging)
                             {
-                                _autoPurge.Status.SamplerStatus[3] = EnumAutoPurgeStatus.Skipped;
+                                _autoPurge.Status.SamplerStatus[3] = EnumAutoPurgeStatus.Done;
                             }
                         }
 
                         if ((status2 & 0x10000000u) != 0)
                         {
-                            if (_autoPurge.Status.SamplerStatus[1] == EnumAutoPurgeStatus.Waiting)
+                            if (_autoPurge.Status.SamplerStatus[1] == EnumAutoPurgeStatus.Wait)
                             {
                                 startCurrentTimer = true;
 
-                                _autoPurge.Status.SamplerStatus[1] = EnumAutoPurgeStatus.Executing;
+                                _autoPurge.Status.SamplerStatus[1] = EnumAutoPurgeStatus.Purging;
                             }
-                            else if (_autoPurge.Status.SamplerStatus[1] == EnumAutoPurgeStatus.Executing)
+                            else if (_autoPurge.Status.SamplerStatus[1] == EnumAutoPurgeStatus.Purging)
                             {
                                 updateCurrentTimer = true;
                             }
                         }
                         else
                         {
-                            if (_autoPurge.Status.SamplerStatus[1] == EnumAutoPurgeStatus.Executing)
+                            if (_autoPurge.Status.SamplerStatus[1] == EnumAutoPurgeStatus.Purging)
                             {
-                                _autoPurge.Status.SamplerStatus[1] = EnumAutoPurgeStatus.Skipped;
+                                _autoPurge.Status.SamplerStatus[1] = EnumAutoPurgeStatus.Done;
                             }
                         }
 
                         if ((status2 & 0x20000000u) != 0)
                         {
-                            if (_autoPurge.Status.SamplerStatus[2] == EnumAutoPurgeStatus.Waiting)
+                            if (_autoPurge.Status.SamplerStatus[2] == EnumAutoPurgeStatus.Wait)
                             {
                                 startCurrentTimer = true;
 
-                                _autoPurge.Status.SamplerStatus[2] = EnumAutoPurgeStatus.Executing;
+                                _autoPurge.Status.SamplerStatus[2] = EnumAutoPurgeStatus.Purging;
                             }
-                            else if (_autoPurge.Status.SamplerStatus[2] == EnumAutoPurgeStatus.Executing)
+                            else if (_autoPurge.Status.SamplerStatus[2] == EnumAutoPurgeStatus.Purging)
                             {
                                 updateCurrentTimer = true;
                             }
                         }
                         else
                         {
-                            if (_autoPurge.Status.SamplerStatus[2] == EnumAutoPurgeStatus.Executing)
+                            if (_autoPurge.Status.SamplerStatus[2] == EnumAutoPurgeStatus.Purging)
                             {
-                                _autoPurge.Status.SamplerStatus[2] = EnumAutoPurgeStatus.Skipped;
+                                _autoPurge.Status.SamplerStatus[2] = EnumAutoPurgeStatus.Done;
                             }
                         }
                     }
@@ -454,43 +454,43 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                     {
                         if ((status2 & STATUS2_IPURGING_RNS) != 0)
                         {
-                            if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.Waiting)
+                            if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.Wait)
                             {
                                 startCurrentTimer = true;
 
-                                _autoPurge.Status.SamplerStatus[3] = EnumAutoPurgeStatus.Executing;
+                                _autoPurge.Status.SamplerStatus[3] = EnumAutoPurgeStatus.Purging;
                             }
-                            else if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.Executing)
+                            else if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.Purging)
                             {
                                 updateCurrentTimer = true;
                             }
                         }
                         else
                         {
-                            if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.Executing)
+                            if (_autoPurge.Status.SamplerStatus[3] == EnumAutoPurgeStatus.Purging)
                             {
-                                _autoPurge.Status.SamplerStatus[3] = EnumAutoPurgeStatus.Skipped;
+                                _autoPurge.Status.SamplerStatus[3] = EnumAutoPurgeStatus.Done;
                             }
                         }
 
                         if ((status2 & STATUS2_IPURGING_INJ) != 0)
                         {
-                            if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.Waiting)
+                            if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.Wait)
                             {
                                 startCurrentTimer = true;
 
-                                _autoPurge.Status.SamplerStatus[0] = EnumAutoPurgeStatus.Executing;
+                                _autoPurge.Status.SamplerStatus[0] = EnumAutoPurgeStatus.Purging;
                             }
-                            else if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.Executing)
+                            else if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.Purging)
                             {
                                 updateCurrentTimer = true;
                             }
                         }
                         else
                         {
-                            if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.Executing)
+                            if (_autoPurge.Status.SamplerStatus[0] == EnumAutoPurgeStatus.Purging)
                             {
-                                _autoPurge.Status.SamplerStatus[0] = EnumAutoPurgeStatus.Skipped;
+                                _autoPurge.Status.SamplerStatus[0] = EnumAutoPurgeStatus.Done;
                             }
                         }
                     }
@@ -501,7 +501,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
                     for (var i = 0; i < 4; i++)
                     {
-                        if (_autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.Executing)
+                        if (_autoPurge.Status.SamplerStatus[i] == EnumAutoPurgeStatus.Purging)
                         {
                             asamplerRunning = true;
                             break;
@@ -510,16 +510,16 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
                     if (asamplerRunning)
                     {
-                        if (_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Waiting)
+                        if (_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Wait)
                         {
-                            _autoPurge.Status.LineStatus[4] = EnumAutoPurgeStatus.Executing;
+                            _autoPurge.Status.LineStatus[4] = EnumAutoPurgeStatus.Purging;
                         }
                     }
                     else
                     {
-                        if (_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Executing)
+                        if (_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Purging)
                         {
-                            _autoPurge.Status.LineStatus[4] = EnumAutoPurgeStatus.Skipped;
+                            _autoPurge.Status.LineStatus[4] = EnumAutoPurgeStatus.Done;
                         }
                     }
                 }
@@ -529,22 +529,22 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                     // STATUS1_PURGE, with no sub-steps.
                     if ((status1 & STATUS1_PURGE) != 0)
                     {
-                        if (_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Waiting)
+                        if (_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Wait)
                         {
                             startCurrentTimer = true;
 
-                            _autoPurge.Status.LineStatus[4] = EnumAutoPurgeStatus.Executing;
+                            _autoPurge.Status.LineStatus[4] = EnumAutoPurgeStatus.Purging;
                         }
-                        else if (_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Executing)
+                        else if (_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Purging)
                         {
                             updateCurrentTimer = true;
                         }
                     }
                     else
                     {
-                        if (_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Executing)
+                        if (_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Purging)
                         {
-                            _autoPurge.Status.LineStatus[4] = EnumAutoPurgeStatus.Skipped;
+                            _autoPurge.Status.LineStatus[4] = EnumAutoPurgeStatus.Done;
                         }
                     }
                 }
@@ -572,14 +572,14 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             {
                 if ((status3 & 0x00000080u) != 0)
                 {
-                    if (_autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.Waiting)
+                    if (_autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.Wait)
                     {
                         _autoPurge.CurrentStartTime = Environment.TickCount & int.MaxValue;
                         _autoPurge.CurrentElapsedTime = 0;
 
-                        _autoPurge.Status.LineStatus[5] = EnumAutoPurgeStatus.Executing;
+                        _autoPurge.Status.LineStatus[5] = EnumAutoPurgeStatus.Purging;
                     }
-                    else if (_autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.Executing)
+                    else if (_autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.Purging)
                     {
                         var currentTime = Environment.TickCount & int.MaxValue;
 
@@ -590,9 +590,9 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 }
                 else
                 {
-                    if (_autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.Executing)
+                    if (_autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.Purging)
                     {
-                        _autoPurge.Status.LineStatus[5] = EnumAutoPurgeStatus.Skipped;
+                        _autoPurge.Status.LineStatus[5] = EnumAutoPurgeStatus.Done;
                     }
                 }
             }
@@ -603,14 +603,14 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
             for (var line = 0; line < 4; line++)
             {
-                if (_autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.Waiting)
+                if (_autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.Wait)
                 {
                     _autoPurge.Status.LineProgress[line] = 0;
 
                     totalTime += _autoPurge.Method.PurgeTime[line] * 60;
                     remainTime += _autoPurge.Method.PurgeTime[line] * 60;
                 }
-                else if (_autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.Executing)
+                else if (_autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.Purging)
                 {
                     // Elapsed time is in milliseconds, so /10 then divided by seconds gives
                     // hundredths of the step. For example, 150000 ms on a 5-minute step is 15000 /
@@ -633,7 +633,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                         remainTime += estimatedRemainTime;
                     }
                 }
-                else if (_autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.Skipped)
+                else if (_autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.Done)
                 {
                     // A finished (Skipped) step adds to the total but not to the remaining time.
                     _autoPurge.Status.LineProgress[line] = FLOWPROGRAM_START_INDEX;
@@ -646,7 +646,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             {
                 for (var line = 0; line < 4; line++)
                 {
-                    if (_autoPurge.Status.SamplerStatus[line] == EnumAutoPurgeStatus.Waiting)
+                    if (_autoPurge.Status.SamplerStatus[line] == EnumAutoPurgeStatus.Wait)
                     {
                         _autoPurge.Status.SamplerProgress[line] = 0;
 
@@ -655,7 +655,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                         totalTime += (int)(_autoPurge.Method.SamplerPurgeTime[line] * 60);
                         remainTime += (int)(_autoPurge.Method.SamplerPurgeTime[line] * 60);
                     }
-                    else if (_autoPurge.Status.SamplerStatus[line] == EnumAutoPurgeStatus.Executing)
+                    else if (_autoPurge.Status.SamplerStatus[line] == EnumAutoPurgeStatus.Purging)
                     {
                         _autoPurge.Status.SamplerProgress[line] = _autoPurge.CurrentElapsedTime / 10
                             / (int)(_autoPurge.Method.SamplerPurgeTime[line] * 60);
@@ -673,7 +673,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                             remainTime += estimatedRemainTime;
                         }
                     }
-                    else if (_autoPurge.Status.SamplerStatus[line] == EnumAutoPurgeStatus.Skipped)
+                    else if (_autoPurge.Status.SamplerStatus[line] == EnumAutoPurgeStatus.Done)
                     {
                         _autoPurge.Status.SamplerProgress[line] = FLOWPROGRAM_START_INDEX;
 
@@ -684,14 +684,14 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             else
             {
                 // Without a SIL-30A, only SamplerPurgeTime[0] sets the sampler step's time.
-                if (_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Waiting)
+                if (_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Wait)
                 {
                     _autoPurge.Status.LineProgress[4] = 0;
 
                     totalTime += (int)(_autoPurge.Method.SamplerPurgeTime[0] * 60);
                     remainTime += (int)(_autoPurge.Method.SamplerPurgeTime[0] * 60);
                 }
-                else if (_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Executing)
+                else if (_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Purging)
                 {
                     _autoPurge.Status.LineProgress[4] = _autoPurge.CurrentElapsedTime / 10 / (int)(_autoPurge.Method.SamplerPurgeTime[0] * 60);
                     if (_autoPurge.Status.LineProgress[4] >= FLOWPROGRAM_START_INDEX)
@@ -708,7 +708,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                         remainTime += estimatedRemainTime;
                     }
                 }
-                else if (_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Skipped)
+                else if (_autoPurge.Status.LineStatus[4] == EnumAutoPurgeStatus.Done)
                 {
                     _autoPurge.Status.LineProgress[4] = FLOWPROGRAM_START_INDEX;
 
@@ -716,14 +716,14 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 }
             }
 
-            if (_autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.Waiting)
+            if (_autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.Wait)
             {
                 _autoPurge.Status.LineProgress[5] = 0;
 
                 totalTime += _autoPurge.Method.InitConcTime * 60;
                 remainTime += _autoPurge.Method.InitConcTime * 60;
             }
-            else if (_autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.Executing)
+            else if (_autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.Purging)
             {
                 _autoPurge.Status.LineProgress[5] = _autoPurge.CurrentElapsedTime / 10 / (_autoPurge.Method.InitConcTime * 60);
                 if (_autoPurge.Status.LineProgress[5] >= FLOWPROGRAM_START_INDEX)
@@ -740,21 +740,21 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                     remainTime += estimatedRemainTime;
                 }
             }
-            else if (_autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.Skipped)
+            else if (_autoPurge.Status.LineStatus[5] == EnumAutoPurgeStatus.Done)
             {
                 _autoPurge.Status.LineProgress[5] = FLOWPROGRAM_START_INDEX;
 
                 totalTime += _autoPurge.Method.InitConcTime * 60;
             }
 
-            if (_autoPurge.Status.LineStatus[6] == EnumAutoPurgeStatus.Waiting)
+            if (_autoPurge.Status.LineStatus[6] == EnumAutoPurgeStatus.Wait)
             {
                 _autoPurge.Status.LineProgress[6] = 0;
 
                 totalTime += _autoPurge.Method.WaitTime * 60;
                 remainTime += _autoPurge.Method.WaitTime * 60;
             }
-            else if (_autoPurge.Status.LineStatus[6] == EnumAutoPurgeStatus.Executing)
+            else if (_autoPurge.Status.LineStatus[6] == EnumAutoPurgeStatus.Purging)
             {
                 _autoPurge.Status.LineProgress[6] = _autoPurge.CurrentElapsedTime / 10 / (_autoPurge.Method.WaitTime * 60);
                 if (_autoPurge.Status.LineProgress[6] >= FLOWPROGRAM_START_INDEX)
@@ -771,7 +771,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                     remainTime += estimatedRemainTime;
                 }
             }
-            else if (_autoPurge.Status.LineStatus[6] == EnumAutoPurgeStatus.Skipped)
+            else if (_autoPurge.Status.LineStatus[6] == EnumAutoPurgeStatus.Done)
             {
                 _autoPurge.Status.LineProgress[6] = FLOWPROGRAM_START_INDEX;
 
@@ -795,8 +795,8 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             // finished, even while warm-up is still pending.
             for (int line = 0; line <= 5; line++)
             {
-                if (_autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.Waiting
-                    || _autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.Executing)
+                if (_autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.Wait
+                    || _autoPurge.Status.LineStatus[line] == EnumAutoPurgeStatus.Purging)
                 {
                     adone = true;
 
@@ -837,13 +837,13 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
                 foreach(int item in list)
                 {
-                    if (f != null)
+                    if (CbmCommErrorEvent != null)
                     {
                         try
                         {
                             // A listener that throws has its exception swallowed, so the remaining
                             // codes are still delivered and the thread keeps running.
-                            f(item);
+                            CbmCommErrorEvent(item);
                         }
                         catch (Exception)
                         {
@@ -902,11 +902,11 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
                 foreach (CbmErrorQueueItem item in list)
                 {
-                    if (g != null)
+                    if (CbmErrorEvent != null)
                     {
                         try
                         {
-                            g(item.Code, item.Err);
+                            CbmErrorEvent(item.Code, item.Err);
                         }
                         catch (Exception)
                         {

@@ -40,13 +40,13 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         }
         foreach (LCEvent lcevent in localEvents)
         {
-          if (OnCbmKeyOperationEvent != null)
+          if (CbmKeyOperationEvent != null)
           {
             try
             {
               // An exception from one subscriber is swallowed, so the remaining events are still
               // delivered and the thread keeps running.
-              OnCbmKeyOperationEvent(lcevent);
+              CbmKeyOperationEvent(lcevent);
             }
             catch (Exception)
             {
@@ -95,13 +95,13 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
           // Each controller file is opened, read and closed while holding the _cbmDevice lock, so
           // that no other thread's open, read or write can fall between these calls on the shared
           // _cbmFile.
-          if (status == LCStatus.SUCCESS)
+          if (status == (int)NetCommErrorCode.OK)
           {
             status = _cbmFile.Read(_lmon.Buffer, _lmon.Buffer.Length);
             _cbmFile.Close();
           }
         }
-        if (status == LCStatus.SUCCESS)
+        if (status == (int)NetCommErrorCode.OK)
         {
           _lmon.DecrementWaitCount();
           uint status1 = _lmon.STATUS1;
@@ -128,7 +128,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                   {
                     _lerr = lerr;
                   }
-                  NotifyCbmError(CbmError.CbmMsg, lerr);
+                  NotifyCbmError(CbmError.ERRORCODE_CBMERROR, lerr);
                 }
               }
             }
@@ -147,9 +147,9 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
           // Link ステータスチェック
           CheckLinkStatus();
-          if (OnMonitoringEvent != null)
+          if (MonitorDataReceived != null)
           {
-            OnMonitoringEvent();
+            MonitorDataReceived();
           }
         }
       }
@@ -177,15 +177,15 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             // CBM状態変化
             if (ch == 0)
             {
-              NotifyCbmError(CbmError.CbmReady, null);
+              NotifyCbmError(CbmError.ERRORCODE_INSTREMOTE, null);
             }
             else if (ch == 1)
             {
-              NotifyCbmError(CbmError.CbmError, null);
+              NotifyCbmError(CbmError.ERRORCODE_INSTLOCAL, null);
             }
             else if (ch == 2)
             {
-              NotifyCbmError(CbmError.CbmBusy, null);
+              NotifyCbmError(CbmError.ERRORCODE_LINKERROR, null);
             }
             _localTable[port] = ch;
           }
@@ -220,7 +220,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
           {
             status = UploadLcPar();
           }
-          if (status == LCStatus.SUCCESS)
+          if (status == (int)NetCommErrorCode.OK)
           {
             retval = true;
           }
@@ -231,14 +231,14 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
           {
             status = UploadSilPar();
           }
-          if (status == LCStatus.SUCCESS)
+          if (status == (int)NetCommErrorCode.OK)
           {
             retval = true;
           }
         }
-        if (retval && OnParameterUpdated != null)
+        if (retval && MethodDataReceived != null)
         {
-          OnParameterUpdated();
+          MethodDataReceived();
         }
       }
     }
@@ -257,7 +257,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             if ((_lmon.STATUS3 & 0x600000u) == 0)
             {
               int status = DownloadOvlTbl();
-              if (status == LCStatus.SUCCESS)
+              if (status == (int)NetCommErrorCode.OK)
               {
                 _overlapTableDownloaded = true;
                 // The overlap entry becomes the next injection's table, which lets SetupInjection
@@ -286,7 +286,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             lock (_cbmDevice)
             {
               status = _cbmFile.Open(_lbufName[ch], 'R');
-              if (status == LCStatus.SUCCESS)
+              if (status == (int)NetCommErrorCode.OK)
               {
                 status = _cbmFile.Read(out buf);
                 _cbmFile.Close();
@@ -312,7 +312,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             lock (_cbmDevice)
             {
               status = _cbmFile.Open(_lbufName[ch], 'R');
-              if (status == LCStatus.SUCCESS)
+              if (status == (int)NetCommErrorCode.OK)
               {
                 status = _cbmFile.Read(_lbuf[ch].Buffer, _lbuf[ch].Buffer.Length, out actlen);
                 _cbmFile.Close();
@@ -320,16 +320,16 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             }
             // Data counts only when the channel is still marked running; data read after a
             // channel's end is discarded.
-            if (status == LCStatus.SUCCESS && _bufRunning[ch] && actlen > 0)
+            if (status == (int)NetCommErrorCode.OK && _bufRunning[ch] && actlen > 0)
             {
               _lbuf[ch].Update(actlen);
               if (_dataBuffer[ch].SetData(_lbuf[ch]))
               {
                 _monitorDataBuffer.SetStart();
               }
-              if (OnDataAcquired != null)
+              if (BufferDataReceived != null)
               {
-                OnDataAcquired((AcqCh)ch);
+                BufferDataReceived(ch);
               }
             }
           }
@@ -347,37 +347,37 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             }
           }
         }
-        if (_lmon.GetBuffNum((int)AcqCh.ST) > 0)
+        if (_lmon.GetBuffNum(6) > 0)
         {
           int actlen = 0;
           int status;
           lock (_cbmDevice)
           {
-            status = _cbmFile.Open(_lbufName[(int)AcqCh.ST], 'R');
-            if (status == LCStatus.SUCCESS)
+            status = _cbmFile.Open(_lbufName[6], 'R');
+            if (status == (int)NetCommErrorCode.OK)
             {
               status = _cbmFile.Read(_lbufSt.Buffer, _lbufSt.Buffer.Length, out actlen);
               _cbmFile.Close();
             }
           }
-          if (status == LCStatus.SUCCESS && _bufRunning[(int)AcqCh.ST] && actlen > 0)
+          if (status == (int)NetCommErrorCode.OK && _bufRunning[6] && actlen > 0)
           {
             _lbufSt.Update(actlen);
             if (_stLogBuffer.SetData(_lbufSt))
             {
               _monitorDataBuffer.SetStart();
             }
-            if (OnDataAcquired != null)
+            if (BufferDataReceived != null)
             {
-              OnDataAcquired(AcqCh.ST);
+              BufferDataReceived(6);
             }
           }
         }
-        if (_bufRunning[(int)AcqCh.ST])
+        if (_bufRunning[6])
         {
           if (_stLogBuffer.EndOfData)
           {
-            _bufRunning[(int)AcqCh.ST] = false;
+            _bufRunning[6] = false;
           }
           else
           {
@@ -413,7 +413,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             LERR lerr = new LERR();
             lerr.ID = 16;
             lerr.Port = (byte)i;
-            NotifyCbmError(CbmError.CbmBadConf, lerr);
+            NotifyCbmError(CbmError.ERRORCODE_UNITNOTPRESENT, lerr);
             return -1;
           }
           _localTable[_componentConfig.Pump(i).CH - 1] = 0;
@@ -424,7 +424,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
           {
             LERR lerr = new LERR();
             lerr.Port = (byte)_componentConfig.Pump(i).CH;
-            NotifyCbmError(CbmError.CbmBadUse, lerr);
+            NotifyCbmError(CbmError.ERRORCODE_UNCONFIGUREDUNIT, lerr);
             return -1;
           }
         }
@@ -435,7 +435,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         {
           LERR lerr = new LERR();
           lerr.ID = 144;
-          NotifyCbmError(CbmError.CbmBadConf, lerr);
+          NotifyCbmError(CbmError.ERRORCODE_UNITNOTPRESENT, lerr);
           return -1;
         }
         _localTable[_componentConfig.Sampler.CH - 1] = 0;
@@ -446,7 +446,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         {
           LERR lerr = new LERR();
           lerr.Port = (byte)_componentConfig.Sampler.CH;
-          NotifyCbmError(CbmError.CbmBadUse, lerr);
+          NotifyCbmError(CbmError.ERRORCODE_UNCONFIGUREDUNIT, lerr);
           return -1;
         }
       }
@@ -459,7 +459,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             LERR lerr = new LERR();
             lerr.ID = 176;
             lerr.Port = (byte)i;
-            NotifyCbmError(CbmError.CbmBadConf, lerr);
+            NotifyCbmError(CbmError.ERRORCODE_UNITNOTPRESENT, lerr);
             return -1;
           }
           _localTable[_componentConfig.Oven(i).CH - 1] = 0;
@@ -470,7 +470,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
           {
             LERR lerr = new LERR();
             lerr.Port = (byte)_componentConfig.Oven(i).CH;
-            NotifyCbmError(CbmError.CbmBadUse, lerr);
+            NotifyCbmError(CbmError.ERRORCODE_UNCONFIGUREDUNIT, lerr);
             return -1;
           }
         }
@@ -484,7 +484,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             LERR lerr = new LERR();
             lerr.ID = 32;
             lerr.Port = (byte)i;
-            NotifyCbmError(CbmError.CbmBadConf, lerr);
+            NotifyCbmError(CbmError.ERRORCODE_UNITNOTPRESENT, lerr);
             return -1;
           }
           _localTable[_componentConfig.Detector(i).CH - 1] = 0;
@@ -495,7 +495,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
           {
             LERR lerr = new LERR();
             lerr.Port = (byte)_componentConfig.Detector(i).CH;
-            NotifyCbmError(CbmError.CbmBadUse, lerr);
+            NotifyCbmError(CbmError.ERRORCODE_UNCONFIGUREDUNIT, lerr);
             return -1;
           }
         }
@@ -509,7 +509,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             LERR lerr = new LERR();
             lerr.ID = 192;
             lerr.Port = (byte)i;
-            NotifyCbmError(CbmError.CbmBadConf, lerr);
+            NotifyCbmError(CbmError.ERRORCODE_UNITNOTPRESENT, lerr);
             return -1;
           }
           _localTable[_componentConfig.Subcon(i).CH - 1] = 0;
@@ -520,7 +520,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
           {
             LERR lerr = new LERR();
             lerr.Port = (byte)_componentConfig.Subcon(i).CH;
-            NotifyCbmError(CbmError.CbmBadUse, lerr);
+            NotifyCbmError(CbmError.ERRORCODE_UNCONFIGUREDUNIT, lerr);
             return -1;
           }
         }
@@ -532,7 +532,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
           LERR lerr = new LERR();
           lerr.ID = 64;
           // The PDA sets no _localTable entry, so its port is never watched by CheckLinkStatus.
-          NotifyCbmError(CbmError.CbmBadConfAutoSampler, lerr);
+          NotifyCbmError(CbmError.ERRORCODE_UNITNOTPRESENTPDA, lerr);
           return -1;
         }
       }
@@ -542,17 +542,17 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         {
           LERR lerr = new LERR();
           lerr.Port = (byte)_componentConfig.PDA.CH;
-          NotifyCbmError(CbmError.CbmBadUseAutoSampler, lerr);
+          NotifyCbmError(CbmError.ERRORCODE_UNCONFIGUREDPDA, lerr);
           return -1;
         }
       }
-      return LCStatus.SUCCESS;
+      return (int)NetCommErrorCode.OK;
     }
 
     private int SetupSecurityExtension()
     {
       #region lfct
-      int retval = LCStatus.SUCCESS;
+      int retval = (int)NetCommErrorCode.OK;
       byte[] lfct = null;
       LFCT secu;
       byte opt;
@@ -560,13 +560,13 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
       lock (_cbmDevice)
       {
         retval = _cbmFile.Open("lfct.", 'R');
-        if (retval == LCStatus.SUCCESS)
+        if (retval == (int)NetCommErrorCode.OK)
         {
           retval = _cbmFile.Read(out lfct);
           _cbmFile.Close();
         }
       }
-      if (retval == LCStatus.SUCCESS)
+      if (retval == (int)NetCommErrorCode.OK)
       {
         secu = LFCT.FromByteArray(lfct);
         opt = secu.Parameter7;
@@ -586,17 +586,17 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
     private int UploadEnvPar()
     {
-      int retval = LCStatus.SUCCESS;
+      int retval = (int)NetCommErrorCode.OK;
       lock (_cbmDevice)
       {
         retval = _cbmFile.Open("lenv.", 'R');
-        if (retval == LCStatus.SUCCESS)
+        if (retval == (int)NetCommErrorCode.OK)
         {
           retval = _cbmFile.Read(_lenv.Buffer, _lenv.Buffer.Length);
           _cbmFile.Close();
         }
       }
-      if (retval == LCStatus.SUCCESS)
+      if (retval == (int)NetCommErrorCode.OK)
       {
         _useSIL = (_lenv.Ainj == 1);
         _autoZero1 = (_lenv.AutozA == 1);
@@ -608,11 +608,11 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
     private int DownloadEnvPar()
     {
-      int retval = LCStatus.SUCCESS;
+      int retval = (int)NetCommErrorCode.OK;
       lock (_cbmDevice)
       {
         retval = _cbmFile.Open("lenv.", 'W');
-        if (retval == LCStatus.SUCCESS)
+        if (retval == (int)NetCommErrorCode.OK)
         {
           byte[] buf = CreateLENVFile();
           retval = _cbmFile.Write(buf, 0, buf.Length);
@@ -624,15 +624,15 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
     private int UploadLcPar()
     {
-      int retval = LCStatus.SUCCESS;
+      int retval = (int)NetCommErrorCode.OK;
       lock (_cbmDevice)
       {
         retval = _cbmFile.Open("lpar.0", 'R');
-        if (retval == LCStatus.SUCCESS)
+        if (retval == (int)NetCommErrorCode.OK)
         {
           retval = _cbmFile.Read(_lpar.Buffer, _lpar.Buffer.Length);
           _cbmFile.Close();
-          if (retval == LCStatus.SUCCESS)
+          if (retval == (int)NetCommErrorCode.OK)
           {
             _lpar.Update(true);
             _needsUpdateLPAR = false;
@@ -648,12 +648,12 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
     /// </summary>
     private int UploadCtoSel()
     {
-      int retval = LCStatus.SUCCESS;
+      int retval = (int)NetCommErrorCode.OK;
       lock (_cbmDevice)
       {
         int ctoSel = 0;
         retval = _cbmCommand.Get("CTO.SEL", out ctoSel);
-        if (retval == LCStatus.SUCCESS)
+        if (retval == (int)NetCommErrorCode.OK)
         {
           int i = 4;
           int n = 8;
@@ -678,7 +678,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
     private int UploadSilPar()
     {
-      int retval = LCStatus.SUCCESS;
+      int retval = (int)NetCommErrorCode.OK;
       byte[] ltbl;
       ushort orsw;
       uint ortm;
@@ -686,11 +686,11 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
       lock (_cbmDevice)
       {
         retval = _cbmFile.Open("ltbl.", 'R');
-        if (retval == LCStatus.SUCCESS)
+        if (retval == (int)NetCommErrorCode.OK)
         {
           retval = _cbmFile.Read(out ltbl);
           _cbmFile.Close();
-          if (retval == LCStatus.SUCCESS)
+          if (retval == (int)NetCommErrorCode.OK)
           {
             _ltbl = LTBL.FromByteArray(ltbl);
             // The overlap settings are kept locally, not taken from the controller, so an upload
@@ -720,15 +720,15 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
     /// </summary>
     private int DownloadSilPar()
     {
-      int retval = LCStatus.SUCCESS;
+      int retval = (int)NetCommErrorCode.OK;
       lock (_cbmDevice)
       {
         retval = DownloadEnvPar();
-        if (retval == LCStatus.SUCCESS)
+        if (retval == (int)NetCommErrorCode.OK)
         {
           retval = _cbmFile.Open("ltbl.", 'W');
         }
-        if (retval == LCStatus.SUCCESS)
+        if (retval == (int)NetCommErrorCode.OK)
         {
           byte[] buf = CreateLTBLFile(true);
           retval = _cbmFile.Write(buf, 0, buf.Length);
@@ -745,7 +745,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
     /// <returns></returns>
     private int SetupInjection()
     {
-      int retval = LCStatus.SUCCESS;
+      int retval = (int)NetCommErrorCode.OK;
 
       bool condition = false; // 条件付きで注入テーブルのダウンロードをスキップします
 
@@ -825,7 +825,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
     /// </summary>
     private int SetupPreviewRun()
     {
-      int retval = LCStatus.SUCCESS;
+      int retval = (int)NetCommErrorCode.OK;
 
       LTBL ltbl = _silPar.Clone();
       ltbl.ClearSilTbl();
@@ -843,7 +843,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
       lock (_cbmDevice)
       {
         retval = _cbmFile.Open("ltbl.", 'W');
-        if (retval == LCStatus.SUCCESS)
+        if (retval == (int)NetCommErrorCode.OK)
         {
           retval = _cbmFile.Write(buf, 0, buf.Length);
           _cbmFile.Close();
@@ -856,11 +856,11 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
     private int DownloadSilTbl()
     {
-      int retval = LCStatus.SUCCESS;
+      int retval = (int)NetCommErrorCode.OK;
       lock (_cbmDevice)
       {
         retval = _cbmFile.Open("ltbl.", 'W');
-        if (retval == LCStatus.SUCCESS)
+        if (retval == (int)NetCommErrorCode.OK)
         {
           byte[] buf = CreateLTBLFile(false);
           retval = _cbmFile.Write(buf, 0, buf.Length);
@@ -873,11 +873,11 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
     private int DownloadOvlTbl()
     {
-      int retval = LCStatus.SUCCESS;
+      int retval = (int)NetCommErrorCode.OK;
       lock (_cbmDevice)
       {
         retval = _cbmFile.Open("ltlo.", 'W');
-        if (retval == LCStatus.SUCCESS)
+        if (retval == (int)NetCommErrorCode.OK)
         {
           byte[] buf = CreateLTLOFile();
           retval = _cbmFile.Write(buf, 0, buf.Length);
@@ -889,7 +889,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
     private int DownloadPreProg(bool preview = false)
     {
-      int retval = LCStatus.SUCCESS;
+      int retval = (int)NetCommErrorCode.OK;
       string name;
       byte[] buf;
       int i;
@@ -901,7 +901,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
       {
         retval = _cbmCommand.Exec("CLPPALL");
       }
-      if (retval != LCStatus.SUCCESS)
+      if (retval != (int)NetCommErrorCode.OK)
       {
         return retval;
       }
@@ -916,7 +916,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
           lock (_cbmDevice)
           {
             retval = _cbmFile.Open(name, 'W');
-            if (retval == LCStatus.SUCCESS)
+            if (retval == (int)NetCommErrorCode.OK)
             {
               retval = _cbmFile.Write(buf, 0, buf.Length);
               _cbmFile.Close();
@@ -958,7 +958,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         }
       }
       ClearOverlapInjection();
-      return LCStatus.SUCCESS;
+      return (int)NetCommErrorCode.OK;
     }
 
     private void ClearOverlapInjection()
@@ -970,16 +970,16 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
     private int DownloadProgram(bool preview = false)
     {
-      int retval = LCStatus.SUCCESS;
+      int retval = (int)NetCommErrorCode.OK;
       byte[] buf;
       lock (_cbmDevice)
       {
         retval = _cbmFile.Open("lprg.0", 'W');
-        if (retval == LCStatus.SUCCESS)
+        if (retval == (int)NetCommErrorCode.OK)
         {
           if (preview)
           {
-            buf = LPRG.Empty;
+            buf = new LPRG().ToByteArray();
           }
           else
           {
@@ -1001,7 +1001,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
       // The controller's check file is read first and only the local fields are written over it,
       // so fields not set here keep the controller's values. If the read fails, nothing is
       // written.
-      int retval = LCStatus.SUCCESS;
+      int retval = (int)NetCommErrorCode.OK;
 
       LCHK lchk;
       lock (_cbmDevice)
@@ -1009,15 +1009,15 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         lchk = new LCHK();
         // とりあえず、読み出して上書き
         retval = _cbmFile.Open("lchk.", 'R');
-        if (retval == LCStatus.SUCCESS)
+        if (retval == (int)NetCommErrorCode.OK)
         {
           retval = _cbmFile.Read(lchk.Buffer, lchk.Buffer.Length);
           _cbmFile.Close();
         }
-        if (retval == LCStatus.SUCCESS)
+        if (retval == (int)NetCommErrorCode.OK)
         {
           retval = _cbmFile.Open("lchk.", 'W');
-          if (retval == LCStatus.SUCCESS)
+          if (retval == (int)NetCommErrorCode.OK)
           {
             lchk.Set(_lchk);
             retval = _cbmFile.Write(lchk.Buffer, 0, lchk.Buffer.Length);
@@ -1033,17 +1033,17 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
     private int UploadRckInf()
     {
-      int retval = LCStatus.SUCCESS;
+      int retval = (int)NetCommErrorCode.OK;
       byte[] rck;
 
       lock (_cbmDevice)
       {
         retval = _cbmFile.Open("lrck.", 'R');
-        if (retval == LCStatus.SUCCESS)
+        if (retval == (int)NetCommErrorCode.OK)
         {
           retval = _cbmFile.Read(out rck);
           _cbmFile.Close();
-          if (retval == LCStatus.SUCCESS)
+          if (retval == (int)NetCommErrorCode.OK)
           {
             _lrck = LRCK.FromByteArray(rck);
           }
@@ -1054,16 +1054,16 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
     private int UploadEluCnf()
     {
-      int retval = LCStatus.SUCCESS;
+      int retval = (int)NetCommErrorCode.OK;
       byte[] res;
       lock (_cbmDevice)
       {
         retval = _cbmFile.Open("lelu.", 'R');
-        if (retval == LCStatus.SUCCESS)
+        if (retval == (int)NetCommErrorCode.OK)
         {
           retval = _cbmFile.Read(out res);
           _cbmFile.Close();
-          if (retval == LCStatus.SUCCESS)
+          if (retval == (int)NetCommErrorCode.OK)
           {
             _lelu = LELU.FromByteArray(res);
           }
@@ -1074,19 +1074,19 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
     private LERR GetError()
     {
-      int retval = LCStatus.SUCCESS;
+      int retval = (int)NetCommErrorCode.OK;
 
       LERR lerr = new LERR();
       lock (_cbmDevice)
       {
         retval = _cbmFile.Open("lerr.", 'R');
-        if (retval == LCStatus.SUCCESS)
+        if (retval == (int)NetCommErrorCode.OK)
         {
           retval = _cbmFile.Read(lerr.Buffer, lerr.Buffer.Length);
           _cbmFile.Close();
         }
       }
-      if (retval != LCStatus.SUCCESS)
+      if (retval != (int)NetCommErrorCode.OK)
       {
         return null;
       }
@@ -1100,19 +1100,19 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
     private LEVT GetKeyOperationEvent()
     {
-      int retval = LCStatus.SUCCESS;
+      int retval = (int)NetCommErrorCode.OK;
       byte[] buf = null;
 
       lock (_cbmDevice)
       {
         retval = _cbmFile.Open("levt.", 'R');
-        if (retval == LCStatus.SUCCESS)
+        if (retval == (int)NetCommErrorCode.OK)
         {
           retval = _cbmFile.Read(out buf);
           _cbmFile.Close();
         }
       }
-      if (retval != LCStatus.SUCCESS)
+      if (retval != (int)NetCommErrorCode.OK)
       {
         return null;
       }
@@ -1145,7 +1145,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         lenv.InjIn = _envPar.InjIn;
         lenv.FastLC = _envPar.FastLC;
         lenv.SpMxfl = _envPar.SpMxfl;
-        if (lenv.SpMxfl == (byte)SpMxfl.MaxFlow)
+        if (lenv.SpMxfl == 3)
         {
           lenv.SpMxml = _envPar.SpMxml;
         }

@@ -143,8 +143,8 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             public CbmSystemCheck(CommunicationEngine parent)
             {
                 _parent = parent;
-                Mode = EnumSystemCheckMode.Normal;
-                ReportType = FlagSystemCheckReportType.Normal;
+                Mode = EnumSystemCheckMode.Check;
+                ReportType = FlagSystemCheckReportType.None;
                 Result = null;
                 CheckComponents = null;
                 CurrentIndex = 0;
@@ -265,11 +265,11 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 _status.TotalTime = 0.0;
                 for (int i = 0; i < 7; i++)
                 {
-                    _status.LineStatus[i] = EnumAutoPurgeStatus.Unknown;
+                    _status.LineStatus[i] = EnumAutoPurgeStatus.None;
                 }
                 for (int i = 0; i < 4; i++)
                 {
-                    _status.SamplerStatus[i] = EnumAutoPurgeStatus.Unknown;
+                    _status.SamplerStatus[i] = EnumAutoPurgeStatus.None;
                 }
             }
 
@@ -282,7 +282,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 _parent = parent;
 
                 _executeBeforeRun = false;
-                _state = EnumAutoPurgeRunState.Ready;
+                _state = EnumAutoPurgeRunState.Stop;
                 _status = new AutoPurgeStatusData();
                 _method = new AutoPurgeMethodData();
             }
@@ -550,19 +550,19 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             // Any pump mode not listed leaves code 0, the same as Standard.
             switch (_pumpMode)
             {
-                case PumpMode.Standard:
+                case PumpMode.ISO:
                     slvMod = 0;
                     break;
-                case PumpMode.DgU20A5:
+                case PumpMode.BGE:
                     slvMod = 1;
                     break;
-                case PumpMode.DgU20A3R:
+                case PumpMode.TGE:
                     slvMod = 2;
                     break;
-                case PumpMode.DgU20A5R:
+                case PumpMode.LPGE:
                     slvMod = 3;
                     break;
-                case PumpMode.DgU4A:
+                case PumpMode.BGEx2:
                     slvMod = 4;
                     break;
             }
@@ -581,16 +581,16 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             // Any unit not listed falls back to 0, the same as MPa.
             switch (_pressureUnit)
             {
-                case EnumPressureUnitType.MPa:
+                case EnumPressureUnitType.Unit_MPa:
                     press = 0;
                     break;
-                case EnumPressureUnitType.Bar:
+                case EnumPressureUnitType.Unit_bar:
                     press = 1;
                     break;
-                case EnumPressureUnitType.Kg_cm2:
+                case EnumPressureUnitType.Unit_kgf:
                     press = 2;
                     break;
-                case EnumPressureUnitType.Psi:
+                case EnumPressureUnitType.Unit_psi:
                     press = 3;
                     break;
             }
@@ -720,7 +720,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
         private int SetPumpOn(bool pumpOn = true)
         {
-            int cbmResult = (int)ECbmError.cbm_err_OK;
+            int cbmResult = (int)NetCommErrorCode.OK;
 
             // All commands share the device lock so they never interleave with other traffic on
             // the same connection.
@@ -745,7 +745,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
         private int SetOvenOn(bool ovenOn = true)
         {
-            int cbmResult = (int)ECbmError.cbm_err_OK;
+            int cbmResult = (int)NetCommErrorCode.OK;
 
             lock (_cbmDevice)
             {
@@ -775,7 +775,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         {
             // If the activate bit is set in STATUS1, an ON request does not resend ACT 1; it only
             // turns back on the pump and oven that are in use but off.
-            int cbmResult = (int)ECbmError.cbm_err_OK;
+            int cbmResult = (int)NetCommErrorCode.OK;
 
             uint status1 = _lmon.STATUS1;
             if ((status1 & STATUS1_ACTIVATE) == 0)
@@ -836,14 +836,14 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         /// </summary>
         private int LoadLPIF()
         {
-            int result = (int)ECbmError.cbm_err_OK;
+            int result = (int)NetCommErrorCode.OK;
 
             lock (_cbmDevice)
             {
                 // The file is read under the device lock so no command runs between open, read and
                 // close.
                 result = _cbmFile.Open("lpif.", 'R');
-                if (result != (int)ECbmError.cbm_err_OK)
+                if (result != (int)NetCommErrorCode.OK)
                 {
                     return (result);
                 }
@@ -855,7 +855,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 // leaves it open.
                 this._cbmFile.Close();
 
-                if (result != (int)ECbmError.cbm_err_OK)
+                if (result != (int)NetCommErrorCode.OK)
                 {
                     return (result);
                 }
@@ -872,7 +872,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         /// </summary>
         private int SaveLPIF()
         {
-            int result = (int)ECbmError.cbm_err_OK;
+            int result = (int)NetCommErrorCode.OK;
 
             // With no loaded lpif nothing is written and OK is returned.
             if (_lpif != null)
@@ -880,7 +880,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 lock (_cbmDevice)
                 {
                     result = _cbmFile.Open("lpif.", 'W');
-                    if (result != (int)ECbmError.cbm_err_OK)
+                    if (result != (int)NetCommErrorCode.OK)
                     {
                         return (result);
                     }
@@ -977,7 +977,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         private int GetPdaAddress(out string pdaAddress)
         {
             pdaAddress = string.Empty;
-            int cbmResult = (int)ECbmError.cbm_err_OK;
+            int cbmResult = (int)NetCommErrorCode.OK;
 
             int retInt;
             cbmResult = _cbmCommand.Monit("SETLNK", out retInt);
@@ -985,10 +985,10 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             string retStr = default(string);
             // The address is read only when SETLNK reports 1; otherwise the address stays empty
             // and the result of the first query is returned.
-            if (cbmResult == (int)ECbmError.cbm_err_OK && retInt == 1)
+            if (cbmResult == (int)NetCommErrorCode.OK && retInt == 1)
             {
-                cbmResult = _cbmCommand.Monit("SETLNK$", ref retStr);
-                if (cbmResult == (int)ECbmError.cbm_err_OK && string.IsNullOrEmpty(retStr) == false)
+                cbmResult = _cbmCommand.Monit("SETLNK$", out retStr);
+                if (cbmResult == (int)NetCommErrorCode.OK && string.IsNullOrEmpty(retStr) == false)
                 {
                     pdaAddress = retStr.Trim();
                 }

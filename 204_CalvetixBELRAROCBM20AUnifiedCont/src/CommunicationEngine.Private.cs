@@ -3,11 +3,9 @@ using System.Collections.Generic;
 using Microsoft.Win32;
 using System.Threading;
 using System.Xml.Serialization;
-using Calvetix.BELRARO.CBM20A.BaseSupport;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CbmNet;
 using Calvetix.BELRARO.CBM20A.LCBase;
-using Calvetix.BELRARO.ChromatopacDataHelper;
 
 namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 {
@@ -454,8 +452,8 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                     return false;
                 }
                 // This getter has a side effect. Every read that sees a wrong rack raises
-                // CBM_MISMATCH_SAMPLE_RACK again, and the getter keeps returning true.
-                NotifyCbmError(CbmError.CBM_MISMATCH_SAMPLE_RACK, null);
+                // ERRORCODE_RACKMISMATCH again, and the getter keeps returning true.
+                NotifyCbmError(CbmError.ERRORCODE_RACKMISMATCH, null);
                 return true;
 			}
 		}
@@ -483,33 +481,33 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 		/// </summary>
 		public LcnfSt StInf(int cnfNo) {
 			switch (cnfNo) {
-				case LCNF.SSC0:
+				case CNFNO.SCL:
 					return _componentConfig.Syscon.DevCnf;
-				case LCNF.C0L0:
+				case CNFNO.PUMPA:
 					return _componentConfig.Pump(0).DevCnf;
-				case LCNF.C0L1:
+				case CNFNO.PUMPB:
 					return _componentConfig.Pump(1).DevCnf;
-				case LCNF.C0L2:
+				case CNFNO.PUMPC:
 					return _componentConfig.Pump(2).DevCnf;
-				case LCNF.C0L3:
+				case CNFNO.PUMPD:
 					return _componentConfig.Pump(3).DevCnf;
-				case LCNF.CSMP:
+				case CNFNO.SIL:
 					return _componentConfig.Sampler.DevCnf;
-				case LCNF.CC00:
+				case CNFNO.CTOA:
 					return _componentConfig.Oven(0).DevCnf;
-				case LCNF.CC01:
+				case CNFNO.CTOB:
 					return _componentConfig.Oven(1).DevCnf;
-				case LCNF.CC02:
+				case CNFNO.CTOC:
 					return _componentConfig.Oven(2).DevCnf;
-				case LCNF.CC03:
+				case CNFNO.CTOD:
 					return _componentConfig.Oven(3).DevCnf;
-				case LCNF.CD0M:
+				case CNFNO.DETA:
 					return _componentConfig.Detector(0).DevCnf;
-				case LCNF.CD1F:
+				case CNFNO.DETB:
 					return _componentConfig.Detector(1).DevCnf;
-				case LCNF.SCN0:
+				case CNFNO.SUBCA:
 					return _componentConfig.Subcon(0).DevCnf;
-				case LCNF.SCN1:
+				case CNFNO.SUBCB:
 					return _componentConfig.Subcon(1).DevCnf;
 			}
 			return null;
@@ -520,33 +518,33 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 		/// </summary>
 		public bool StUseFlag(int cnfNo) {
 			switch (cnfNo) {
-				case LCNF.SSC0:
+				case CNFNO.SCL:
 					return _componentConfig.Syscon.UseFlag;
-				case LCNF.C0L0:
+				case CNFNO.PUMPA:
 					return _componentConfig.Pump(0).UseFlag;
-				case LCNF.C0L1:
+				case CNFNO.PUMPB:
 					return _componentConfig.Pump(1).UseFlag;
-				case LCNF.C0L2:
+				case CNFNO.PUMPC:
 					return _componentConfig.Pump(2).UseFlag;
-				case LCNF.C0L3:
+				case CNFNO.PUMPD:
 					return _componentConfig.Pump(3).UseFlag;
-				case LCNF.CSMP:
+				case CNFNO.SIL:
 					return _componentConfig.Sampler.UseFlag;
-				case LCNF.CC00:
+				case CNFNO.CTOA:
 					return _componentConfig.Oven(0).UseFlag;
-				case LCNF.CC01:
+				case CNFNO.CTOB:
 					return _componentConfig.Oven(1).UseFlag;
-				case LCNF.CC02:
+				case CNFNO.CTOC:
 					return _componentConfig.Oven(2).UseFlag;
-				case LCNF.CC03:
+				case CNFNO.CTOD:
 					return _componentConfig.Oven(3).UseFlag;
-				case LCNF.CD0M:
+				case CNFNO.DETA:
 					return _componentConfig.Detector(0).UseFlag;
-				case LCNF.CD1F:
+				case CNFNO.DETB:
 					return _componentConfig.Detector(1).UseFlag;
-				case LCNF.SCN0:
+				case CNFNO.SUBCA:
 					return _componentConfig.Subcon(0).UseFlag;
-				case LCNF.SCN1:
+				case CNFNO.SUBCB:
 				return _componentConfig.Subcon(1).UseFlag;
 			}
 			return false;

@@ -23,7 +23,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             _waitRackNo = -1;
             _waitRackCode = -1;
             _injectionID = 0;
-            _overlapID = (int)CBMSilTable.Invalid;
+            _overlapID = 65535;
             _overlapTableDownloaded = false;
             _nextSilTbl = null;
             _previewRun = false;
@@ -38,8 +38,8 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             _monitorCycle = 1000;
             _componentConfig = new ComponentConfig();
             _installed_Analog = new bool[2];
-            _pumpMode = PumpMode.PMNON;
-            _pressureUnit = EnumPressureUnitType.Bar;
+            _pumpMode = PumpMode.ISO;
+            _pressureUnit = EnumPressureUnitType.Unit_bar;
             _ctoSel = new bool[4];
             _wsaProt = new WSAProtNET();
             _cbmDevice = new CBMDevice(false);
@@ -53,7 +53,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             _ltbl = new LTBL();
             _silPar = new LTBL();
             _prgList = new List<ProgramPair>();
-            _lprp = new LPRP[(int)CBMModule.MAXLCPRP];
+            _lprp = new LPRP[20];
             _lchk = new LCHK();
             _lvpr = new LVPR[13];
             _lbuf = new LBUF[11];
@@ -70,7 +70,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 _dataBuffer[chNo] = new ADBuf();
                 _bufUse[chNo] = false;
                 _bufRunning[chNo] = false;
-                _smpRate[chNo] = (chNo == (int)ReqId.REQSTLOG) ? 1000 : FLOWPROGRAM_START_INDEX;
+                _smpRate[chNo] = (chNo == 6) ? 1000 : FLOWPROGRAM_START_INDEX;
                 _acqEndTime[chNo] = 3;
             }
             _lbufSt = new LBufSt();
@@ -87,7 +87,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             _acqData = new AcqData();
             _acquisitionRunning = false;
             _stopTime = 1;
-            _systemCheckRunState = EnumSystemCheckState.Finished;
+            _systemCheckRunState = EnumSystemCheckState.Idle;
             _systemCheckRunning = false;
             _systemCheck = new CbmSystemCheck(this);
             _systemCheckStartEvent = new AutoResetEvent(false);
@@ -151,7 +151,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             {
                 result = _cbmCommand.Exec("SIL.APG");
             }
-            return (result == (int)CBMResult.Success);
+            return (result == (int)NetCommErrorCode.OK);
         }
 
         public bool LCStop()
@@ -171,8 +171,8 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             }
             // After a stop, the monitor wait counter is reset so monitoring waits before it polls
             // again.
-            _lmon.WaitCount = (int)CBMLpmon.MON2WAIT;
-            return (result == (int)CBMResult.Success);
+            _lmon.WaitCount = 2;
+            return (result == (int)NetCommErrorCode.OK);
         }
         public bool DetZero(int port)
         {
@@ -189,10 +189,10 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             string command = string.Empty;
             switch (port)
             {
-                case (int)DetectorPort.AD1:
+                case 0:
                     command = "AZERO";
                     break;
-                case (int)DetectorPort.AD2:
+                case 1:
                     command = "BZERO";
                     break;
                 default:
@@ -203,7 +203,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             {
                 result = _cbmCommand.Exec(command);
             }
-            return (result == (int)CBMResult.Success);
+            return (result == (int)NetCommErrorCode.OK);
         }
         public bool ADZero(int port)
         {
@@ -218,10 +218,10 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             string command = string.Empty;
             switch (port)
             {
-                case (int)DetectorPort.AD1:
+                case 0:
                     command = "OPZERO=1";
                     break;
-                case (int)DetectorPort.AD2:
+                case 1:
                     command = "OPZERO=2";
                     break;
                 default:
@@ -232,7 +232,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             {
                 result = _cbmCommand.Exec(command);
             }
-            return (result == (int)CBMResult.Success);
+            return (result == (int)NetCommErrorCode.OK);
         }
         public bool ADFree(int port)
         {
@@ -247,10 +247,10 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             string command = string.Empty;
             switch (port)
             {
-                case (int)DetectorPort.AD1:
+                case 0:
                     command = "OPFREE=1";
                     break;
-                case (int)DetectorPort.AD2:
+                case 1:
                     command = "OPFREE=2";
                     break;
                 default:
@@ -261,7 +261,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             {
                 result = _cbmCommand.Exec(command);
             }
-            return (result == (int)CBMResult.Success);
+            return (result == (int)NetCommErrorCode.OK);
         }
         public bool ConnectInstrument()
         {
@@ -293,7 +293,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 // The rack file is opened, written and closed within a single lock, so no other
                 // command can interleave with the transfer.
                 result = _cbmFile.Open("lrck.", 'W');
-                if (result == (int)CBMResult.Success)
+                if (result == (int)NetCommErrorCode.OK)
                 {
                     byte[] rackfile = LRCK.CreateFile(rackdefList);
                     int size;
@@ -303,11 +303,11 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             }
             // The local rack information is refreshed from the device only when the write
             // succeeded.
-            if (result == (int)CBMResult.Success)
+            if (result == (int)NetCommErrorCode.OK)
             {
                 UploadRckInf();
             }
-            return (result == (int)CBMResult.Success);
+            return (result == (int)NetCommErrorCode.OK);
         }
 
         public bool SetEluCnf(LELU eluCnf)
@@ -324,7 +324,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             lock (_cbmDevice)
             {
                 result = _cbmFile.Open("lelu.", 'W');
-                if (result == (int)CBMResult.Success)
+                if (result == (int)NetCommErrorCode.OK)
                 {
                     byte[] eluFile = eluCnf.ToByteArray();
                     int size;
@@ -332,11 +332,11 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                     _cbmFile.Close();
                 }
             }
-            if (result == (int)CBMResult.Success)
+            if (result == (int)NetCommErrorCode.OK)
             {
                 UploadEluCnf();
             }
-            return (result == (int)CBMResult.Success);
+            return (result == (int)NetCommErrorCode.OK);
         }
 
         /// <summary>
@@ -366,7 +366,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             // parameters are then sent to the device as one download.
             if (_cbmDevice.Opened)
             {
-                if (_overlapID != (int)CBMSilTable.Invalid)
+                if (_overlapID != 65535)
                 {
                     CancelOverlap();
                 }
@@ -408,7 +408,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         /// </summary>
         public void SetPreProg(LPRP[] program)
         {
-            for (int line = 0; line < (int)CBMModule.MAXLCPRP; line++)
+            for (int line = 0; line < 20; line++)
             {
                 _lprp[line] = program[line];
             }
@@ -431,10 +431,10 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         {
             switch (port)
             {
-                case (int)DetectorPort.AD1:
+                case 0:
                     _autoZero1 = enable;
                     break;
-                case (int)DetectorPort.AD2:
+                case 1:
                     _autoZero2 = enable;
                     break;
                 default:
@@ -458,7 +458,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             _stLogBuffer.EnableADBuf(index, bufUse);
             // The status-log channel is marked as buffered whenever any status-log index is
             // enabled.
-            _bufUse[(int)ReqId.REQSTLOG] = _stLogBuffer.BufUse;
+            _bufUse[6] = _stLogBuffer.BufUse;
         }
 
         public void SetupMonitorBuffering(int index, bool bufUse)
@@ -474,7 +474,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         /// </summary>
         public int ConnectModule(EnumComponentID type, int port, string[] unitID)
         {
-            int result = (int)CBMResult.NotSupport;
+            int result = -1;
             switch (type)
             {
                 case EnumComponentID.AD:
@@ -484,9 +484,9 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                         result = CNFNO.AD(port);
                     }
                     break;
-                case EnumComponentID.Quat:
-                    // A quaternary pump cannot join once the system is in mixed mode.
-                    if ((_pumpMode != PumpMode.PMMIX) &&
+                case EnumComponentID.ISO:
+                    // A single pump cannot join once two binary pairs (BGEx2) are set.
+                    if ((_pumpMode != PumpMode.BGEx2) &&
                         (_componentConfig.Pump(port).UseFlag == false))
                     {
                         _componentConfig.Pump(port).UseFlag = true;
@@ -494,11 +494,11 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                         result = CNFNO.PUMP(port);
                     }
                     break;
-                // A binary low-pressure pump on PP1A takes pumps 0 and 1. On PP2A it takes pumps 2
-                // and 3 and switches to mixed mode, which is allowed only when the first pair is
-                // already low-pressure or still free.
-                case EnumComponentID.BinaryLPG:
-                    if ((port == (int)PumpPort.PP1A) &&
+                // A binary pump on port 0 takes pumps 0 and 1. On port 2 it takes pumps 2
+                // and 3 and switches to BGEx2, which is allowed only when the first pair is
+                // already binary or still free.
+                case EnumComponentID.BGE:
+                    if ((port == 0) &&
                         (_componentConfig.Pump(0).UseFlag == false) &&
                         (_componentConfig.Pump(1).UseFlag == false))
                     {
@@ -506,18 +506,18 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                         _componentConfig.Pump(0).UnitID = unitID[0];
                         _componentConfig.Pump(1).UseFlag = true;
                         _componentConfig.Pump(1).UnitID = unitID[1];
-                        // Mixed mode, once set by a PP2A pair, is never downgraded when the PP1A
+                        // BGEx2, once set by a port-2 pair, is never downgraded when the port-0
                         // pair connects afterwards.
-                        if (_pumpMode != PumpMode.PMMIX)
+                        if (_pumpMode != PumpMode.BGEx2)
                         {
-                            _pumpMode = PumpMode.PMLPG;
+                            _pumpMode = PumpMode.BGE;
                         }
                         result = CNFNO.PUMP(port);
                     }
-                    else if ((port == (int)PumpPort.PP2A) &&
+                    else if ((port == 2) &&
                              (_componentConfig.Pump(2).UseFlag == false) &&
                              (_componentConfig.Pump(3).UseFlag == false) &&
-                             ((_pumpMode == PumpMode.PMLPG) ||
+                             ((_pumpMode == PumpMode.BGE) ||
                               ((_componentConfig.Pump(0).UseFlag == false) &&
                                (_componentConfig.Pump(1).UseFlag == false))))
                     {
@@ -525,12 +525,12 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                         _componentConfig.Pump(2).UnitID = unitID[0];
                         _componentConfig.Pump(3).UseFlag = true;
                         _componentConfig.Pump(3).UnitID = unitID[1];
-                        _pumpMode = PumpMode.PMMIX;
+                        _pumpMode = PumpMode.BGEx2;
                         result = CNFNO.PUMP(port);
                     }
                     break;
-                case EnumComponentID.Tertiary:
-                    if ((port == (int)PumpPort.PP1A) &&
+                case EnumComponentID.TGE:
+                    if ((port == 0) &&
                         (_componentConfig.Pump(0).UseFlag == false) &&
                         (_componentConfig.Pump(1).UseFlag == false) &&
                         (_componentConfig.Pump(2).UseFlag == false))
@@ -541,24 +541,24 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                         _componentConfig.Pump(1).UnitID = unitID[1];
                         _componentConfig.Pump(2).UseFlag = true;
                         _componentConfig.Pump(2).UnitID = unitID[2];
-                        _pumpMode = PumpMode.PMTER;
+                        _pumpMode = PumpMode.TGE;
                         result = CNFNO.PUMP(port);
                     }
                     break;
-                case EnumComponentID.Injector:
-                    // An injector can only be the first pump, because it requires that no pump
+                case EnumComponentID.LPGE:
+                    // A low-pressure pump can only be the first pump, because it requires that no pump
                     // mode has been chosen yet.
-                    if ((_pumpMode == PumpMode.PMNON) &&
-                        (port == (int)PumpPort.PP1A) &&
+                    if ((_pumpMode == PumpMode.ISO) &&
+                        (port == 0) &&
                         (_componentConfig.Pump(0).UseFlag == false))
                     {
                         _componentConfig.Pump(0).UseFlag = true;
                         _componentConfig.Pump(0).UnitID = unitID[0];
-                        _pumpMode = PumpMode.PMINJ;
+                        _pumpMode = PumpMode.LPGE;
                         result = CNFNO.PUMP(port);
                     }
                     break;
-                case EnumComponentID.Autosampler:
+                case EnumComponentID.SAMPLER:
                     if (_componentConfig.Sampler.UseFlag == false)
                     {
                         _componentConfig.Sampler.UseFlag = true;
@@ -566,7 +566,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                         result = 9;
                     }
                     break;
-                case EnumComponentID.ColumnOven:
+                case EnumComponentID.OVEN:
                     if (_componentConfig.Oven(port).UseFlag == false)
                     {
                         _componentConfig.Oven(port).UseFlag = true;
@@ -574,8 +574,8 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                         result = CNFNO.CTO(port);
                     }
                     break;
-                case EnumComponentID.Detector:
-                case EnumComponentID.Detector_2:
+                case EnumComponentID.UV:
+                case EnumComponentID.RF:
                     if (_componentConfig.Detector(port).UseFlag == false)
                     {
                         _componentConfig.Detector(port).UseFlag = true;
@@ -583,7 +583,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                         result = CNFNO.DET(port);
                     }
                     break;
-                case EnumComponentID.Syscont_1:
+                case EnumComponentID.SYSCON:
                     if (_componentConfig.Syscon.UseFlag == false)
                     {
                         _componentConfig.Syscon.UseFlag = true;
@@ -591,7 +591,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                         result = 0;
                     }
                     break;
-                case EnumComponentID.Subcontroller_1:
+                case EnumComponentID.SUBCON:
                     if (_componentConfig.Subcon(0).UseFlag == false)
                     {
                         _componentConfig.Subcon(0).UseFlag = true;
@@ -599,7 +599,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                         result = 12;
                     }
                     break;
-                case EnumComponentID.Subcontroller_2:
+                case EnumComponentID.SUBCONB:
                     if (_componentConfig.Subcon(1).UseFlag == false)
                     {
                         _componentConfig.Subcon(1).UseFlag = true;
@@ -632,7 +632,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         {
             if (_cbmDevice.Opened)
             {
-                if (_overlapID != (int)CBMSilTable.Invalid)
+                if (_overlapID != 65535)
                 {
                     CancelOverlap();
                 }
@@ -646,7 +646,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                         pressure.Value =
                             (float)UnitConverter.ConvertPressureUnitCbm((double)par.Value,
                                                                         _pressureUnit,
-                                                                        EnumPressureUnitType.Bar);
+                                                                        EnumPressureUnitType.Unit_bar);
                         pars.Add(pressure);
                     } else {
                         pars.Add(par);
@@ -655,7 +655,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 lock (_cbmDevice)
                 {
                     int result = _cbmFile.Open("lpar.0", 'W');
-                    if (result == (int)CBMResult.Success)
+                    if (result == (int)NetCommErrorCode.OK)
                     {
                         byte[] lparFile = LPAR.CreateFile((int)_pumpMode, pars);
                         int size;
@@ -681,8 +681,8 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                     // bit 3. For example, CH1 and CH3 selected give 1 + 4 = 5. This relies on the
                     // WaitReadyPort values being 0..3, the indices of _ctoSel.
                     int param = 0;
-                    int port_i = (int)WaitReadyPort.CH1; int val = 1;
-                    while (port_i <= (int)WaitReadyPort.CH4)
+                    int port_i = 0; int val = 1;
+                    while (port_i <= 3)
                     {
                         if (_ctoSel[port_i])
                         {
@@ -698,7 +698,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                     }
                     // The local copy of the selection is re-read from the device only after a
                     // successful write.
-                    if (result == (int)CBMResult.Success)
+                    if (result == (int)NetCommErrorCode.OK)
                     {
                         UploadCtoSel();
                     }
@@ -752,7 +752,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             {
                 if (!Connected)
                 {
-                    return EnumSystemCheckState.Finished;
+                    return EnumSystemCheckState.Idle;
                 }
                 return _systemCheckRunState;
             }
@@ -807,7 +807,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             _systemCheck.ReportType = reportType;
             List<SystemCheckComponent> components = new List<SystemCheckComponent>();
             ComponentDevice[] systemCheckComponents = _componentConfig.GetSystemCheckComponents();
-            bool forPreventCleaning = (mode == EnumSystemCheckMode.ForPreventCleaning);
+            bool forPreventCleaning = (mode == EnumSystemCheckMode.StrictCheck);
             foreach (ComponentDevice component in systemCheckComponents)
             {
                 SystemCheckComponent scc = new SystemCheckComponent();
@@ -840,7 +840,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         /// </summary>
         internal SystemCheckReportData GetSystemCheckResult()
         {
-            if (_systemCheckRunState == EnumSystemCheckState.Finished)
+            if (_systemCheckRunState == EnumSystemCheckState.Idle)
             {
                 return _systemCheck.Result;
             }
@@ -929,7 +929,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         /// </summary>
         internal void CancelAutoPurge(int line)
         {
-            if (_autoPurge.State == EnumAutoPurgeRunState.Running)
+            if (_autoPurge.State == EnumAutoPurgeRunState.Run)
             {
                 lock (_autoPurgeCancelQueue)
                 {

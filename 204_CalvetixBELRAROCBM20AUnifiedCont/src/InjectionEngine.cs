@@ -288,7 +288,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 							_injectionStopEvent.Set();
 							break;
 						}
-						if (_cbm.AutoPurge.State == EnumAutoPurgeRunState.Running)
+						if (_cbm.AutoPurge.State == EnumAutoPurgeRunState.Run)
 						{
 							return false;
 						}

@@ -58,7 +58,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             RCControl control;
             if (!_rcControls.TryGetValue(deviceNum, out control))
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.SendAbort,
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence,
                     string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             control.ControlIF.DownloadConfigSettings(xmlConfigSettings);
@@ -74,40 +74,41 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             // usable address must exist.
             if (_rcControls.Any(x => !x.Value.HasConfiguration))
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.SendAbort,
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence,
                     MessageString.IllegalConfig, true);
             }
-            if (!_cbm.CheckConfig())
+            // The real link checks its unit table only when no module runs on the DemoEngine.
+            if (_cbmDemo == null && !_cbm.CheckConfig())
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.SendAbort,
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence,
                     MessageString.IllegalConfig, true);
             }
 
             if(!CheckConnectionInfo())
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.SendAbort,
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence,
                     MessageString.IllegalConfig, true);
             }
             // The injection engine is created before connecting, so a later TerminateDevice always
             // finds one to terminate.
             _injEngine = new InjectionEngine(this, _cbm);
 
-            if (!_cbm.Connect())
+            if (_cbmDemo == null && !_cbm.Connect())
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.SendAbort,
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence,
                     MessageString.FailToConnect, true);
             }
             if (_usePDA)
             {
                 if (!_pda.Connect())
                 {
-                    throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.SendAbort,
+                    throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence,
                         MessageString.FailToConnect, true);
                 }
             }
 
             // Modules are initialized in ascending device-number order. If one throws an
-            // RCControlException, everything already set up is torn down, including both
+            // UCControlException, everything already set up is torn down, including both
             // connections, before rethrowing.
             try
             {
@@ -116,10 +117,15 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                     _rcControls.Values[ix].ControlIF.InitializeDevice();
                 }
             }
-            catch (RCControlException)
+            catch (UCControlException)
             {
                 TerminateDevice();
                 throw;
+            }
+            // The demo instrument connects once the modules are initialized.
+            if (_cbmDemo != null)
+            {
+                _cbmDemo.ConnectInstrument();
             }
             // The injection engine is initialized only after every module has initialized
             // successfully.
@@ -134,14 +140,14 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             // Device numbers must be unique. The check runs before any module assembly is loaded.
             if (_rcControls.ContainsKey(deviceNum))
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.SendAbort,
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence,
                     Resources.Message_DuplicateDeviceNumber, true);
             }
 
             RCControl rcControl = CreateComponentControl(deviceNum, xmlConfigSettings);
             if (rcControl == null)
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.SendAbort,
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence,
                     Resources.Message_LoadFail, true);
             }
 
@@ -184,7 +190,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 {
                     if (_syscon != null)
                     {
-                        throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.SendAbort,
+                        throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence,
                             MessageString.IllegalConfig, true);
                     }
                     _syscon = rcControl;
@@ -199,7 +205,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             {
                 if (_usePDA)
                 {
-                    throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.SendAbort,
+                    throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence,
                         MessageString.IllegalConfig, true);
                 }
                 _usePDA = true;
@@ -215,7 +221,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             RCControl control;
             if (!_rcControls.TryGetValue(deviceNum, out control))
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.SendAbort,
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence,
                     string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             
@@ -274,6 +280,10 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             }
             _cbm.Disconnect();
             _pda.Disconnect();
+            if (_cbmDemo != null)
+            {
+                _cbmDemo.DisconnectInstrument();
+            }
         }
 
         #endregion 
@@ -322,7 +332,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             if (!_rcControls.ContainsKey(deviceNum))
             {
                 throw ExceptionHelper.CreateRCControlException(
-                    RCControlException.RCActions.SendAbort,
+                    UCControlException.UCActions.LogAndAbortSequence,
                     string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
 
@@ -363,7 +373,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             RCControl control;
             if (!_rcControls.TryGetValue(deviceNum, out control))
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.SendAbort,
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence,
                     string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             IUCControlRun ctrl = control.ControlIF as IUCControlRun;
@@ -433,7 +443,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         {
             if (!_cbm.Connected)
             {
-                return EDeviceReadyForInjection.EDeviceReadyForInjection_NO;
+                return EDeviceReadyForInjection.eDeviceNotReady;
             }
 
             // activate信号を送出するまで2秒間のタイムラグを設ける
@@ -460,7 +470,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                         _waitActivate = Environment.TickCount & int.MaxValue;
                     }
                 }
-                return EDeviceReadyForInjection.EDeviceReadyForInjection_NO;
+                return EDeviceReadyForInjection.eDeviceNotReady;
             }
             else if (_waitActivate >= 0)
             {
@@ -468,12 +478,12 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 int ms = (wait > _waitActivate) ? wait - _waitActivate : int.MaxValue - _waitActivate + wait;
                 if (ms < 2000)
                 {
-                    return EDeviceReadyForInjection.EDeviceReadyForInjection_NO;
+                    return EDeviceReadyForInjection.eDeviceNotReady;
                 }
                 _waitActivate = -1;
             }
             
-            EDeviceReadyForInjection result = EDeviceReadyForInjection.EDeviceReadyForInjection_NO;
+            EDeviceReadyForInjection result = EDeviceReadyForInjection.eDeviceNotReady;
             int nNO = 0;
             int nOptional = 0;
             int nYES = 0;
@@ -482,20 +492,20 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 IUCControlRun ctrl = control.ControlIF as IUCControlRun;
                 if (ctrl == null)
                 {
-                    return EDeviceReadyForInjection.EDeviceReadyForInjection_NO;
+                    return EDeviceReadyForInjection.eDeviceNotReady;
                 }
                 EDeviceReadyForInjection injection = ctrl.IsDeviceReadyForInjection();
                 switch (injection)
                 {
-                case EDeviceReadyForInjection.EDeviceReadyForInjection_YES:
+                case EDeviceReadyForInjection.eDeviceReady:
                     // 一台でもYESがあればYES
                     nYES++;
                     break;
-                case EDeviceReadyForInjection.EDeviceReadyForInjection_OPTIONAL:
+                case EDeviceReadyForInjection.eDeviceNotReadyButInjectable:
                     // OPTIONALはYESがなければOPTIONAL
                     nOptional++;
                     break;
-                case EDeviceReadyForInjection.EDeviceReadyForInjection_NO:
+                case EDeviceReadyForInjection.eDeviceNotReady:
                 default:
                     // 一台でもNOがあったらNO
                     nNO++;
@@ -506,15 +516,15 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             // initial NO. A module without IRCControlRun also makes the whole unit NO.
             if (nNO > 0)
             {
-                result = EDeviceReadyForInjection.EDeviceReadyForInjection_NO;
+                result = EDeviceReadyForInjection.eDeviceNotReady;
             }
             else if (nYES > 0)
             {
-                result = EDeviceReadyForInjection.EDeviceReadyForInjection_YES;
+                result = EDeviceReadyForInjection.eDeviceReady;
             }
             else if (nOptional > 0)
             {
-                result = EDeviceReadyForInjection.EDeviceReadyForInjection_OPTIONAL;
+                result = EDeviceReadyForInjection.eDeviceNotReadyButInjectable;
             }
             return result;
         }
@@ -613,7 +623,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             RCControl control;
             if (!_rcControls.TryGetValue(deviceNum, out control))
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.SendAbort,
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence,
                     string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             // A module without an upload interface yields a null method without raising an error.
@@ -643,7 +653,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             RCControl control;
             if (!_rcControls.TryGetValue(deviceNum, out control))
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.Retry,
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortCurrentRunOnly,
                     string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             IUCControlChromTraces ctrl = control.ControlIF as IUCControlChromTraces;
@@ -663,7 +673,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             RCControl control;
             if (!_rcControls.TryGetValue(deviceNum, out control))
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.Retry,
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortCurrentRunOnly,
                     string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             IUCControlChromTraces ctrl = control.ControlIF as IUCControlChromTraces;
@@ -689,7 +699,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             RCControl control;
             if (!_rcControls.TryGetValue(deviceNum, out control))
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.Retry,
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortCurrentRunOnly,
                     string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             IUCControlAuxTraces ctrl = control.ControlIF as IUCControlAuxTraces;
@@ -707,7 +717,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             RCControl control;
             if (!_rcControls.TryGetValue(deviceNum, out control))
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.Retry,
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortCurrentRunOnly,
                     string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             IUCControlAuxTraces ctrl = control.ControlIF as IUCControlAuxTraces;
@@ -733,7 +743,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             RCControl control;
             if (!_rcControls.TryGetValue(deviceNum, out control))
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.Retry,
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortCurrentRunOnly,
                     string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             IUCControlUVSpectrumTraces ctrl = control.ControlIF as IUCControlUVSpectrumTraces;
@@ -752,7 +762,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             RCControl control;
             if (!_rcControls.TryGetValue(deviceNum, out control))
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.Retry,
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortCurrentRunOnly,
                     string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             IUCControlUVSpectrumTraces ctrl = control.ControlIF as IUCControlUVSpectrumTraces;
@@ -778,7 +788,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             RCControl control;
             if (!_rcControls.TryGetValue(deviceNum, out control))
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.Retry,
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortCurrentRunOnly,
                     string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             IUCControlMonitorTrace ctrl = control.ControlIF as IUCControlMonitorTrace;
@@ -800,7 +810,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             RCControl control;
             if (!_rcControls.TryGetValue(deviceNum, out control))
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.Retry,
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortCurrentRunOnly,
                     string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             IUCControlAutosampler ctrl = control.ControlIF as IUCControlAutosampler;
@@ -832,7 +842,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                     {
                         ctrl.PerformInjection(InjectInfo);
                     }
-                    catch (RCControlException ex)
+                    catch (UCControlException ex)
                     {
                         _cbm.Stop();
                         throw ex;
@@ -1032,7 +1042,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             RCControl control;
             if (!_rcControls.TryGetValue(nDeviceNum, out control))
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.Retry,
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortCurrentRunOnly,
                     string.Format(Resources.Message_DeviceNotPresent, nDeviceNum), true);
             }
             IUCControlDeviceGroupRuntime ctrl = control.ControlIF as IUCControlDeviceGroupRuntime;
@@ -1418,7 +1428,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             RCControl control;
             if (!_rcControls.TryGetValue(deviceNum, out control))
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.SendAbort,
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence,
                     string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             // A module without the direct-control interface is reported with the same
@@ -1426,7 +1436,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             IUCControlDeviceControl ctrl = control.ControlIF as IUCControlDeviceControl;
             if (ctrl == null)
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.SendAbort,
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence,
                     string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             ctrl.DoDirectControl(xmlDirectInfo);
@@ -1440,13 +1450,13 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             RCControl control;
             if (!_rcControls.TryGetValue(deviceNum, out control))
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.SendAbort,
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence,
                     string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             IUCControlDeviceControl ctrl = control.ControlIF as IUCControlDeviceControl;
             if (ctrl == null)
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.SendAbort,
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence,
                     string.Format(Resources.Message_DeviceNotPresent, deviceNum), true);
             }
             ctrl.DoRequestResponse(xmlRequest, out xmlResponse);
