@@ -8,13 +8,14 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
     using Calvetix.UniversalControl.AutoConfigControlInterfaces;
     using Calvetix.UniversalControl.Types;
     using Calvetix.BELRARO.CBM20A.CbmNet;
+    using LMON = Calvetix.LCDriver.CbmNet.LMON;
     using Calvetix.BELRARO.CBM20A.CommonData;
     using Calvetix.BELRARO.DataHelper;
     using System.Linq;
     using System.Xml.Serialization;
 
     /// <summary>
-    /// Implements the <c>IRCAutoConfigControlIF</c> that provides the ability for the auto config control to 
+    /// Implements the <c>IUCSilentAutoConfig</c> that provides the ability for the auto config control to 
     /// see the parameters of the control, as well as set them.
     /// </summary>
     public class AutoConfigIF : IUCSilentAutoConfig
@@ -104,7 +105,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                 }
                 catch (System.Xml.XmlException ex)
                 {
-                    throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.AutoConfigWriteFailure, ex, true);
+                    throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, ex, true);
                 }
             }
 
@@ -168,7 +169,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                     }
                     catch (System.Exception ex)
                     {
-                        throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.AutoConfigWriteFailure, ex, true);
+                        throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, ex, true);
                     }
 
                     break;
@@ -197,7 +198,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                     }
                     catch (System.Xml.XmlException ex)
                     {
-                        throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.AutoConfigWriteFailure, ex, true);
+                        throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, ex, true);
                     }
                 }
             }
@@ -248,7 +249,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             if (retStatus != 0)
             {
                 // cannot open device connection
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.AutoConfigWriteFailure, Properties.Resources.Message_InstNotConnected, true);
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, Properties.Resources.Message_InstNotConnected, true);
             }
 
             CBMFile lcnfFile = new CBMFile(cbm);
@@ -261,7 +262,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             {
                 cbm.Close();                    // Close connection
                 // cannot open device connection
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.AutoConfigWriteFailure, Properties.Resources.Message_InstNotConnected, true);
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, Properties.Resources.Message_InstNotConnected, true);
             }
 
             // Wait
@@ -276,7 +277,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             {
                 cbm.Close();                    // Close connection
                 // cannot open device connection
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.AutoConfigWriteFailure, Properties.Resources.Message_InstNotConnected, true);
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, Properties.Resources.Message_InstNotConnected, true);
             }
 
             // SETCBM
@@ -285,7 +286,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             {
                 cbm.Close();                    // Close connection
                 // cannot open device connection
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.AutoConfigWriteFailure, Properties.Resources.Message_InstNotConnected, true);
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, Properties.Resources.Message_InstNotConnected, true);
             }
 
             // LCNF
@@ -309,7 +310,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             {
                 cbm.Close();                    // Close connection
                 // cannot open device connection
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.AutoConfigWriteFailure, Properties.Resources.Message_InstNotConnected, true);
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, Properties.Resources.Message_InstNotConnected, true);
             }
 
             // LMON
@@ -341,7 +342,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             else
             {
                 cbm.Close(); // Close connection
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.AutoConfigWriteFailure, Properties.Resources.Message_OldRomVersion, true);
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, Properties.Resources.Message_OldRomVersion, true);
             }
 
             // Check each device's version
@@ -356,7 +357,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                 {
                     // Unsupported Device.
                     cbm.Close(); // Close connection
-                    throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.AutoConfigWriteFailure, string.Format(Properties.Resources.Message_UnsupportedModule, i), true);
+                    throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, string.Format(Properties.Resources.Message_UnsupportedModule, i), true);
                 }
 
                 // check functional version
@@ -364,7 +365,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                 if (!CheckDeviceAttr(_cnf.StInf[i - 1], out err))
                 {
                     cbm.Close(); // Close connection
-                    throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.AutoConfigWriteFailure, err, true);
+                    throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, err, true);
                 }
             }
 
@@ -385,7 +386,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             {
                 cbm.Close();                    // Close connection
                 // cannot open device connection
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.AutoConfigWriteFailure, Properties.Resources.Message_InstNotConnected, true);
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, Properties.Resources.Message_InstNotConnected, true);
             }
 
             // Paraneters
@@ -473,7 +474,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             if (retStatus != 0)
             {
                 // cannot open device connection
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.AutoConfigWriteFailure, Properties.Resources.Message_InstNotConnected, true);
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, Properties.Resources.Message_InstNotConnected, true);
             }
 
             PDACommand pdaCmd = new PDACommand(pda);
@@ -486,7 +487,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             {
                 pda.Close();                    // Close connection
                 // cannot open device connection
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.AutoConfigWriteFailure, Properties.Resources.Message_InstNotConnected, true);
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, Properties.Resources.Message_InstNotConnected, true);
             }
 
             _pdaName = pdaInstInfo.ProductIdLC;
@@ -499,7 +500,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             {
                 pda.Close();                    // Close connection
                 // cannot open device connection
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.AutoConfigWriteFailure, Properties.Resources.Message_InstNotConnected, true);
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, Properties.Resources.Message_InstNotConnected, true);
             }
             _pdaRomVersion = ver;
 
@@ -511,7 +512,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             {
                 pda.Close();                    // Close connection
                 // cannot open device connection
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.AutoConfigWriteFailure, Properties.Resources.Message_InstNotConnected, true);
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, Properties.Resources.Message_InstNotConnected, true);
             }
             _pdaSerialNo = sno;
 
@@ -669,9 +670,9 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             // 2 连接口以上の有る时
             if (pumpCnt > 1)
             {
-                this._mode = PumpMode.Gradient;
+                this._mode = PumpMode.BGE;
 
-                const byte gPumpSetID = (byte)EnumComponentID.LC30AD_PUMP2;
+                const byte gPumpSetID = (byte)EnumComponentID.BGE;
                 AutoConfigData config = new AutoConfigData();
                 config.ComponentID = (EnumComponentID)gPumpSetID;
                 config.Configurations = new CbmConfigData[2];
@@ -690,7 +691,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             // 连接口 3 或 4 时
             while (outputCnt < pumpCnt)
             {
-                const byte pumpSetID = (byte)EnumComponentID.LC30AD_PUMP1;
+                const byte pumpSetID = (byte)EnumComponentID.ISO;
                 AutoConfigData config = new AutoConfigData();
                 config.ComponentID = (EnumComponentID)pumpSetID;
                 config.Configurations = new CbmConfigData[1];
@@ -728,7 +729,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
 
             if (samplerData != null)
             {
-                const byte samplerID = (byte)EnumComponentID.SLINTERFACE;
+                const byte samplerID = (byte)EnumComponentID.SAMPLER;
                 AutoConfigData config = new AutoConfigData();
                 config.ComponentID = (EnumComponentID)samplerID;
 
@@ -809,7 +810,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
 
             while (outputCnt < ovenCnt)
             {
-                const byte compID = (byte)EnumComponentID.CSH30;
+                const byte compID = (byte)EnumComponentID.OVEN;
 
                 AutoConfigData config = new AutoConfigData();
                 config.ComponentID = (EnumComponentID)compID;
@@ -856,7 +857,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
 
             while (detCnt < outputCnt)
             {
-                byte compID = (byte)EnumComponentID.SPD20A;
+                byte compID = (byte)EnumComponentID.UV;
 
                 AutoConfigData conf = new AutoConfigData();
                 conf.ComponentID = (EnumComponentID)compID;
@@ -867,7 +868,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                 if (_cnf.StInf[data[detCnt].CH - 1].IsFld)
                 {
                     // Fld
-                    compID = (byte)EnumComponentID.RF20A;
+                    compID = (byte)EnumComponentID.RF;
                     conf.ComponentID = (EnumComponentID)compID;
                 }
 
@@ -886,7 +887,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
 
         private void GetAdSetting(List<string> idList, List<AutoConfigData> configList)
         {
-            const byte reserveID = (byte)EnumComponentID.Reserve;
+            const byte reserveID = (byte)EnumComponentID.AD;
 
             // The AD option boards are not modules on the bus. They get fixed IDs and ports (243
             // on port 0 and 244 on port 1), and both use the Reserve component id.
@@ -898,7 +899,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                 data.Port = 0;
                 data.Name = Properties.Resources.ModelName_AD1;
                 data.SubID = 243;
-                conf.ComponentID = EnumComponentID.Reserve;
+                conf.ComponentID = EnumComponentID.AD;
 
                 conf.Configurations = new CbmConfigData[1];
                 conf.Configurations[0] = data;
@@ -918,7 +919,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                 data.Port = 1;
                 data.Name = Properties.Resources.ModelName_AD2;
                 data.SubID = 244;
-                conf.ComponentID = EnumComponentID.Reserve;
+                conf.ComponentID = EnumComponentID.AD;
 
                 conf.Configurations = new CbmConfigData[1];
                 conf.Configurations[0] = data;
@@ -975,7 +976,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             if (devCnt > 1)
             {
                 // subconB
-                byte subconBID = (byte)EnumComponentID.SUBCONB_PROMINENCE;
+                byte subconBID = (byte)EnumComponentID.SUBCONB;
 
                 AutoConfigData conf = new AutoConfigData();
                 conf.ComponentID = (EnumComponentID)subconBID;

@@ -263,7 +263,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
 
         private bool ShowHelp ( Control parent )
         {
-            return CommonUI.UIHelpProcedure.ShowHelp(parent, CommonUI.UIHelpProcedure.EnumHelpID.SimpleCBM);
+            return CommonUI.UIHelpProcedure.ShowHelp(parent, CommonUI.UIHelpProcedure.EnumHelpID.RC_Config_General_AutoConfiguration);
         }
 
 

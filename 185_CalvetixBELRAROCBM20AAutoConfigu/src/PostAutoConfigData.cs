@@ -139,14 +139,14 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
 
             // モードに含まれるポンプの個数を調べる
             List<PumpMode> modeList = new List<PumpMode>();
-            modeList.Add(PumpMode.Single);
+            modeList.Add(PumpMode.ISO);
             if (pumpNumber > 1)
             {
-                modeList.Add(PumpMode.BinaryPump);
+                modeList.Add(PumpMode.BGE);
             }
             if (pumpNumber > 2)
             {
-                modeList.Add(PumpMode.TernaryPump);
+                modeList.Add(PumpMode.TGE);
             }
             if (pumpNumber > 0)
             {
@@ -155,12 +155,12 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                 // PumpAのシリアルナンバが208ならソルベントアロケーション可能
                 if (lcnf.PumpA_sv == 208)
                 {
-                    modeList.Add(PumpMode.BinaryPumpSA);
+                    modeList.Add(PumpMode.LPGE);
                 }
             }
             if (pumpNumber == 4)
             {
-                modeList.Add(PumpMode.QuaternaryPump);
+                modeList.Add(PumpMode.BGEx2);
             }
 
 
@@ -189,7 +189,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                 length = 4;
             }
 
-            if (mode == PumpMode.TernaryPump)
+            if (mode == PumpMode.TGE)
             {
                 // Ternary needs at least 3 pumps, otherwise it throws.
                 if (length < 3)
@@ -200,7 +200,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                 byte id = 0x12;
                 AutoConfigData setting = new AutoConfigData();
                 setting.ConnectionInfo = _pumpConnectionInfo;
-                setting.ComponentID = EnumComponentID.CbmLcPumpTernary;
+                setting.ComponentID = EnumComponentID.TGE;
                 setting.Configurations = new CbmConfigData[3];
                 setting.Configurations[0] = _pumps[0];
                 setting.Configurations[1] = _pumps[1];
@@ -216,7 +216,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                 configList.Add(setting);
                 index += 3;
             }
-            else if (mode == PumpMode.BinaryPump || mode == PumpMode.QuaternaryPump)
+            else if (mode == PumpMode.BGE || mode == PumpMode.BGEx2)
             {
                 if (length < 2)
                 {
@@ -226,7 +226,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                 byte id = 0x11;
                 AutoConfigData setting = new AutoConfigData();
                 setting.ConnectionInfo = _pumpConnectionInfo;
-                setting.ComponentID = EnumComponentID.CbmLcPumpBinary;
+                setting.ComponentID = EnumComponentID.BGE;
                 setting.Configurations = new CbmConfigData[2];
                 setting.Configurations[0] = _pumps[0];
                 setting.Configurations[1] = _pumps[1];
@@ -241,14 +241,14 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                 configList.Add(setting);
                 index += 2;
             }
-            else if (mode == PumpMode.BinaryPumpSA)
+            else if (mode == PumpMode.LPGE)
             {
                 // Solvent allocation groups a single pump, and no pump count is checked before
                 // _pumps[0] is read.
                 byte id = 0x13;
                 AutoConfigData setting = new AutoConfigData();
                 setting.ConnectionInfo = _pumpConnectionInfo;
-                setting.ComponentID = EnumComponentID.CbmLcPumpBinarySA;
+                setting.ComponentID = EnumComponentID.LPGE;
                 setting.Configurations = new CbmConfigData[1];
                 setting.Configurations[0] = _pumps[0];
                 setting.Option = _deviceSettings[0].Option;
@@ -263,7 +263,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                 index++;
             }
 
-            if (mode == PumpMode.QuaternaryPump)
+            if (mode == PumpMode.BGEx2)
             {
                 // 4台のポンプを認識できていることを確認
                 if (length != 4)
@@ -274,7 +274,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                 byte id = 0x11;
                 AutoConfigData setting = new AutoConfigData();
                 setting.ConnectionInfo = _pumpConnectionInfo;
-                setting.ComponentID = EnumComponentID.CbmLcPumpBinary;
+                setting.ComponentID = EnumComponentID.BGE;
                 setting.Configurations = new CbmConfigData[2];
                 setting.Configurations[0] = _pumps[2];
                 setting.Configurations[1] = _pumps[3];
@@ -298,7 +298,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                 byte id = 0x10;
                 AutoConfigData setting = new AutoConfigData();
                 setting.ConnectionInfo = _pumpConnectionInfo;
-                setting.ComponentID = EnumComponentID.CbmLcPumpSingle;
+                setting.ComponentID = EnumComponentID.ISO;
                 setting.Configurations = new CbmConfigData[1];
                 setting.Configurations[0] = _pumps[index];
                 // Every regrouped pump entry copies its shared environment fields from the first

@@ -46,10 +46,10 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                     }
                     catch (Exception ex)
                     {
-                        var rcex = new RCControlException(RCControlException.RCActions.AutoConfigDeserializeError, ex);
+                        var rcex = new UCControlException(UCControlException.UCActions.LogAndAbortSequence, ex);
                         // The failure is logged before rethrowing so it is recorded even if the
                         // caller swallows the exception.
-                        DriverLogger.LogRCControlException(RCControlException.RCActions.AutoConfigDeserializeError, rcex.Message, rcex);
+                        DriverLogger.LogRCControlException(UCControlException.UCActions.LogAndAbortSequence, rcex.Message, rcex);
                         throw rcex;
                     }
                 }

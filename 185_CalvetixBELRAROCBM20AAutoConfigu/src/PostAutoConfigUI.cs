@@ -315,7 +315,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
         /// <summary>
         /// コントロールが変更されるとき、発火するイベントです。
         /// </summary>
-        public event DirtyEventHandler DirtyEvent;
+        public event Calvetix.UniversalControl.Types.DirtyEventHandler DirtyEvent;
 
         /// <summary>
         /// UserControlが変更されると発火するイベントを実装します。
@@ -363,23 +363,23 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             string text = string.Empty;
             switch (pumpMode)
             {
-                case PumpMode.Isocratic:
+                case PumpMode.ISO:
                     text = Properties.Resources.PumpMode_Isocratic;
                     break;
 
-                case PumpMode.BinaryGradient:
+                case PumpMode.BGE:
                     text = Properties.Resources.PumpMode_BinaryGradient;
                     break;
 
-                case PumpMode.TernaryGradient:
+                case PumpMode.TGE:
                     text = Properties.Resources.PumpMode_TernaryGradient;
                     break;
 
-                case PumpMode.LowPressureGradient:
+                case PumpMode.LPGE:
                     text = Properties.Resources.PumpMode_LowPressureGradient;
                     break;
 
-                case PumpMode.BinaryGradientX2:
+                case PumpMode.BGEx2:
                     text = Properties.Resources.PumpMode_BinaryGradientx2;
                     break;
 
@@ -399,7 +399,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
         private bool ShowHelp(Control parent)
         {
             // Opens the auto-configuration procedure topic for the given control.
-            return UIHelpProcedure.ShowHelp(parent, UIHelpProcedure.EnumHelpID.OperatingProcedureAutoCfg);
+            return UIHelpProcedure.ShowHelp(parent, UIHelpProcedure.EnumHelpID.RC_Config_Modules_SystemSetting);
         }
 
         /// <summary>
@@ -434,26 +434,26 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             // mode, including unknown ones, disables the box and clears its check.
             switch (selected)
             {
-                case PumpMode.Isocratic:
+                case PumpMode.ISO:
                     this._ultraCheckFastLC.Enabled = false;
                     this._ultraCheckFastLC.Checked = false;
                     break;
 
-                case PumpMode.BinaryGradient:
+                case PumpMode.BGE:
                     this._ultraCheckFastLC.Enabled = true;
                     break;
 
-                case PumpMode.TernaryGradient:
+                case PumpMode.TGE:
                     this._ultraCheckFastLC.Enabled = false;
                     this._ultraCheckFastLC.Checked = false;
                     break;
 
-                case PumpMode.LowPressureGradient:
+                case PumpMode.LPGE:
                     this._ultraCheckFastLC.Enabled = false;
                     this._ultraCheckFastLC.Checked = false;
                     break;
 
-                case PumpMode.BinaryGradientX2:
+                case PumpMode.BGEx2:
                     this._ultraCheckFastLC.Enabled = true;
                     break;
 
@@ -484,58 +484,58 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             // 実装機種がサポートしているユニットだけを表示する
             var comboItem = Calvetix.BELRARO.CBM20A.CommonData.OptionalSettings.Settings.SupportedPressureUnitTypes;
 
-            // Only units in the supported set are listed, always in the order MegaPascal, Bar,
-            // Psi, PSI.
-            if (comboItem.Contains(EnumPressureUnitType.MegaPascal))
+            // Only units in the supported set are listed, always in the order MPa, bar,
+            // psi, kgf/cm2.
+            if (comboItem.Contains(EnumPressureUnitType.Unit_MPa))
             {
                 this._ultraComboPressureUnit.Items.Add(
-                EnumPressureUnitType.MegaPascal,
-                UnitConverter.GetPressureUnitType(EnumPressureUnitType.MegaPascal));
+                EnumPressureUnitType.Unit_MPa,
+                UnitConverter.GetPressureUnitType(EnumPressureUnitType.Unit_MPa));
             }
 
-            if (comboItem.Contains(EnumPressureUnitType.BarUnit))
+            if (comboItem.Contains(EnumPressureUnitType.Unit_bar))
             {
                 this._ultraComboPressureUnit.Items.Add(
-                    EnumPressureUnitType.BarUnit,
-                    UnitConverter.GetPressureUnitType(EnumPressureUnitType.BarUnit));
+                    EnumPressureUnitType.Unit_bar,
+                    UnitConverter.GetPressureUnitType(EnumPressureUnitType.Unit_bar));
             }
 
-            if (comboItem.Contains(EnumPressureUnitType.Psi))
+            if (comboItem.Contains(EnumPressureUnitType.Unit_psi))
             {
                 this._ultraComboPressureUnit.Items.Add(
-                    EnumPressureUnitType.Psi,
-                    UnitConverter.GetPressureUnitType(EnumPressureUnitType.Psi));
+                    EnumPressureUnitType.Unit_psi,
+                    UnitConverter.GetPressureUnitType(EnumPressureUnitType.Unit_psi));
             }
 
-            if (comboItem.Contains(EnumPressureUnitType.PSI))
+            if (comboItem.Contains(EnumPressureUnitType.Unit_kgf))
             {
                 this._ultraComboPressureUnit.Items.Add(
-                    EnumPressureUnitType.PSI,
-                    UnitConverter.GetPressureUnitType(EnumPressureUnitType.PSI));
+                    EnumPressureUnitType.Unit_kgf,
+                    UnitConverter.GetPressureUnitType(EnumPressureUnitType.Unit_kgf));
             }
 
             // サポートしているユニットに初期値が存在しない場合は別の単位を表示する
             if (comboItem.Contains(this._initialUnit) == false)
             {
-                if (comboItem.Contains(EnumPressureUnitType.MegaPascal))
+                if (comboItem.Contains(EnumPressureUnitType.Unit_MPa))
                 {
-                    this._ultraComboPressureUnit.Value = EnumPressureUnitType.MegaPascal;
-                    this._initialUnit = EnumPressureUnitType.MegaPascal;
+                    this._ultraComboPressureUnit.Value = EnumPressureUnitType.Unit_MPa;
+                    this._initialUnit = EnumPressureUnitType.Unit_MPa;
                 }
-                else if (comboItem.Contains(EnumPressureUnitType.Psi))
+                else if (comboItem.Contains(EnumPressureUnitType.Unit_psi))
                 {
-                    this._ultraComboPressureUnit.Value = EnumPressureUnitType.Psi;
-                    this._initialUnit = EnumPressureUnitType.Psi;
+                    this._ultraComboPressureUnit.Value = EnumPressureUnitType.Unit_psi;
+                    this._initialUnit = EnumPressureUnitType.Unit_psi;
                 }
-                else if (comboItem.Contains(EnumPressureUnitType.BarUnit))
+                else if (comboItem.Contains(EnumPressureUnitType.Unit_bar))
                 {
-                    this._ultraComboPressureUnit.Value = EnumPressureUnitType.BarUnit;
-                    this._initialUnit = EnumPressureUnitType.BarUnit;
+                    this._ultraComboPressureUnit.Value = EnumPressureUnitType.Unit_bar;
+                    this._initialUnit = EnumPressureUnitType.Unit_bar;
                 }
-                else if (comboItem.Contains(EnumPressureUnitType.PSI))
+                else if (comboItem.Contains(EnumPressureUnitType.Unit_kgf))
                 {
-                    this._ultraComboPressureUnit.Value = EnumPressureUnitType.PSI;
-                    this._initialUnit = EnumPressureUnitType.PSI;
+                    this._ultraComboPressureUnit.Value = EnumPressureUnitType.Unit_kgf;
+                    this._initialUnit = EnumPressureUnitType.Unit_kgf;
                 }
             }
         }

@@ -82,7 +82,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
 
         private void _ultraButtonHelp_Click(object sender, EventArgs e)
         {
-            CommonUI.UIHelpProcedure.ShowHelp( this, CommonUI.UIHelpProcedure.EnumHelpID.VirtualAutoConfiguration );
+            CommonUI.UIHelpProcedure.ShowHelp( this, CommonUI.UIHelpProcedure.EnumHelpID.RC_Config_General_AutoConfiguration_Offline );
         }
         #endregion
 

@@ -12,7 +12,6 @@ using Calvetix.BELRARO.CBM20A.CbmNet;
 using Calvetix.BELRARO.CBM20A.AutoConfiguration.Properties;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using ConnectionInfo = Calvetix.BELRARO.DataHelper.ConnectionInfo;
-using Calvetix.BELRARO.CBM20A.CommonData.OptionalSettings;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
 
 namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
@@ -216,10 +215,10 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
         /// <summary>PDAインストール状態</summary>
         private bool _isInstalledPDA;
         /// <summary>ポンプ動作モード</summary>
-        private COM.PumpMode _systemOperationPumpMode = COM.PumpMode.Normal;
+        private COM.PumpMode _systemOperationPumpMode = COM.PumpMode.ISO;
         //注入方法（0：キャピラリループ、1：ループ、-1：未取得なのでエラー）
         private int _injectionType = -1;
-        private COM.EnumPressureUnitType _pressureUnit = COM.EnumPressureUnitType.MPa;
+        private COM.EnumPressureUnitType _pressureUnit = COM.EnumPressureUnitType.Unit_MPa;
 
         //仮想オートコンフィグでは2ポンプカラムモード以外は、ポートを固定にしている。
         //メインポンプのIDを変更してからDBを作成する。
@@ -348,10 +347,10 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
         /// <param name="autoConfigInfo">立ち上げ必要データ</param>
         public void SetAutoConfigInfo(AutoConfigUIData autoConfigInfo)
         {
-            // A null argument or the None option clears the layout and falls back to Online. A
+            // A null argument or the Online option clears the layout and stays Online. A
             // later GetDeviceInformation call will then throw.
             if ((autoConfigInfo == null) ||
-                (autoConfigInfo.OptionType == AutoConfigUIData.EnumOption.None))
+                (autoConfigInfo.OptionType == AutoConfigUIData.EnumOption.Online))
             {
                 _address = "";
                 _optionType = AutoConfigUIData.EnumOption.Online;
@@ -525,7 +524,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                 #region 1台の場合
 
                 case 1:
-                    _systemOperationPumpMode = COM.PumpMode.Normal;
+                    _systemOperationPumpMode = COM.PumpMode.ISO;
                     break;
 
                 #endregion
@@ -537,12 +536,12 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                 case 4:
 
                     //オートコンフィグデータ作成のところで、メインポンプを置き換える。
-                    _systemOperationPumpMode = COM.PumpMode.TwoPumpColumnMode;
+                    _systemOperationPumpMode = COM.PumpMode.BGE;
                     break;
                 #endregion
 
                 default:
-                    _systemOperationPumpMode = COM.PumpMode.Normal;
+                    _systemOperationPumpMode = COM.PumpMode.ISO;
                     break;
             }
         }
@@ -553,11 +552,11 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             COM.EnumPressureUnitType[] types = COM.OptionalSettings.Settings.SupportedPressureUnitTypes;
             if ( (types == null) || (types.Length == 0) )
             {
-                _pressureUnit = COM.EnumPressureUnitType.MPa;
+                _pressureUnit = COM.EnumPressureUnitType.Unit_MPa;
             }
             else
             {
-                _pressureUnit = COM.EnumPressureUnitType.MPa;
+                _pressureUnit = COM.EnumPressureUnitType.Unit_MPa;
             }
         }
 
@@ -587,7 +586,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
         private byte GetFlowChannelValve(VIRTUAL.EnumModuleID moduleID, COM.EnumModulePort port)
         {
             // フローチャンネルバルブ
-            COM.EnumFlowChannelValveType nFCVType = COM.EnumFlowChannelValveType.Type_1;
+            COM.EnumFlowChannelValveType nFCVType = COM.EnumFlowChannelValveType.FcvType0;
 
             var detailData = this.FindDetailData(moduleID, port, DetailID_FlowChannelValveType);
             var intData = detailData as VIRTUAL.DetailDataType<int>;
@@ -601,13 +600,13 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             // フローチャンネルバルブのタイプで、補完データIDを補正
             switch (nFCVType)
             {
-                case COM.EnumFlowChannelValveType.Type_1:
+                case COM.EnumFlowChannelValveType.FcvType0:
                     id = 0xD0;
                     break;
-                case COM.EnumFlowChannelValveType.Type_2:
+                case COM.EnumFlowChannelValveType.FcvType1:
                     id = 0xD1;
                     break;
-                case COM.EnumFlowChannelValveType.Original:
+                case COM.EnumFlowChannelValveType.FcvType2:
                     id = 0xD1;
                     break;
                 default:
@@ -647,11 +646,11 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                 case COM.EnumOvenValveType.None:
                     id = 0x00;
                     break;
-                case COM.EnumOvenValveType.FCV_12AH:
-                case COM.EnumOvenValveType.FCVsp_12AH:
+                case COM.EnumOvenValveType.FCV12AH:
+                case COM.EnumOvenValveType.FCV32AH:
                     id = (int)DEVICEID_FCV12AH;
                     break;
-                case COM.EnumOvenValveType.FCV_14AH:
+                case COM.EnumOvenValveType.FCV14AH:
                     id = (int)DEVICEID_FCV14AH; // 装置ID FCV-14AH
                     break;
                 default:
@@ -675,7 +674,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             {
                 detailID = DetailID_SubconValveB;
             }
-            var detailData = this.FindDetailData(VIRTUAL.EnumModuleID.Subconn, detailID);
+            var detailData = this.FindDetailData(VIRTUAL.EnumModuleID.SubController, detailID);
             var intData = detailData as VIRTUAL.DetailDataType<int>;
             if ((intData != null) &&
                 Enum.IsDefined(typeof(COM.EnumTwoValveType), intData.Value))
@@ -687,8 +686,8 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             // フローチャンネルバルブのタイプで、補完データIDを補正
             switch (nFCVType)
             {
-                case COM.EnumTwoValveType.FCV_12AH:
-                case COM.EnumTwoValveType.FCV_14AH:
+                case COM.EnumTwoValveType.FCV12AH:
+                case COM.EnumTwoValveType.FCV32AH:
                     id = (int)DEVICEID_FCV12AH;
                     break;
                 case COM.EnumTwoValveType.None:
@@ -712,7 +711,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             {
                 detailID = DetailID_SubconValveD;
             }
-            var detailData = this.FindDetailData(VIRTUAL.EnumModuleID.Subconn, detailID);
+            var detailData = this.FindDetailData(VIRTUAL.EnumModuleID.SubController, detailID);
             var intData = detailData as VIRTUAL.DetailDataType<int>;
             if ((intData != null) &&
                 Enum.IsDefined(typeof(COM.EnumSixValveType), intData.Value))
@@ -724,12 +723,11 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             // フローチャンネルバルブのタイプで、補完データIDを補正
             switch (nFCVType)
             {
-                case COM.EnumSixValveType.FCV_12AH:
-                case COM.EnumSixValveType.FCV_14AH:
+                case COM.EnumSixValveType.FCV13AL:
+                case COM.EnumSixValveType.FCV14AH:
                     id = (int)DEVICEID_FCV14AH;
                     break;
                 case COM.EnumSixValveType.None:
-                case COM.EnumSixValveType.AnyAndOther:
                 default:
                     break;
             }
@@ -769,7 +767,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             //ポート5のモジュールの並び順を整える
             //==========================================================
             var itemMain =
-                moduleList.Find(m => m.ModuleID == (int)VIRTUAL.EnumModuleID.Main);
+                moduleList.Find(m => m.ModuleID == (int)VIRTUAL.EnumModuleID.SystemController);
 
             // With CBM20Alite, a port-5 pump is moved to the position of the first other pump, or
             // to index 1 if there is none. Otherwise a port-5 autosampler is moved to the first
@@ -892,7 +890,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             //==========================================
             switch (moduleID)
             {
-                case VIRTUAL.EnumModuleID.Main:
+                case VIRTUAL.EnumModuleID.SystemController:
                     EnumVirtualSystemController mainType = (EnumVirtualSystemController)module.TypeID;
                     moduleData.Name = GetModuleText(mainType);
                     switch (mainType)
@@ -932,22 +930,22 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                             // ★ここといたるところのDGU/SVはCBM40Aに置き換えるための暫定対応
                             _optionData.PumpA_dgu = 0;
                             _optionData.PumpA_sv = GetFlowChannelValve(VIRTUAL.EnumModuleID.Pump,
-                                                                       COM.EnumModulePort.ModulePort1);
+                                                                       COM.EnumModulePort.A);
                             break;
                         case 1:
                             _optionData.PumpB_dgu = 0;
                             _optionData.PumpB_sv = GetFlowChannelValve(VIRTUAL.EnumModuleID.Pump,
-                                                                       COM.EnumModulePort.ModulePort2);
+                                                                       COM.EnumModulePort.B);
                             break;
                         case 2:
                             _optionData.PumpC_dgu = 0;
                             _optionData.PumpC_sv = GetFlowChannelValve(VIRTUAL.EnumModuleID.Pump,
-                                                                       COM.EnumModulePort.ModulePort3);
+                                                                       COM.EnumModulePort.C);
                             break;
                         case 3:
                             _optionData.PumpD_dgu = 0;
                             _optionData.PumpD_sv = GetFlowChannelValve(VIRTUAL.EnumModuleID.Pump,
-                                                                       COM.EnumModulePort.ModulePort4);
+                                                                       COM.EnumModulePort.D);
                             break;
                     }
                     // Incremented but not used for the pump slot, which GetPumpPort works out
@@ -1028,20 +1026,20 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                     {
                         case 0:
                             // ★ここといたるところのDGU/SVはCBM40Aに置き換えるための暫定対応
-                            _optionData.OvenA_valveL = GetOvenValve(COM.EnumModulePort.ModulePort1, false);
-                            _optionData.OvenA_valveR = GetOvenValve(COM.EnumModulePort.ModulePort1, true);
+                            _optionData.OvenA_valveL = GetOvenValve(COM.EnumModulePort.A, false);
+                            _optionData.OvenA_valveR = GetOvenValve(COM.EnumModulePort.A, true);
                             break;
                         case 1:
-                            _optionData.OvenB_valveL = GetOvenValve(COM.EnumModulePort.ModulePort2, false);
-                            _optionData.OvenB_valveR = GetOvenValve(COM.EnumModulePort.ModulePort2, true);
+                            _optionData.OvenB_valveL = GetOvenValve(COM.EnumModulePort.B, false);
+                            _optionData.OvenB_valveR = GetOvenValve(COM.EnumModulePort.B, true);
                             break;
                         case 2:
-                            _optionData.OvenC_valveL = GetOvenValve(COM.EnumModulePort.ModulePort3, false);
-                            _optionData.OvenC_valveR = GetOvenValve(COM.EnumModulePort.ModulePort3, true);
+                            _optionData.OvenC_valveL = GetOvenValve(COM.EnumModulePort.C, false);
+                            _optionData.OvenC_valveR = GetOvenValve(COM.EnumModulePort.C, true);
                             break;
                         case 3:
-                            _optionData.OvenD_valveL = GetOvenValve(COM.EnumModulePort.ModulePort4, false);
-                            _optionData.OvenD_valveR = GetOvenValve(COM.EnumModulePort.ModulePort4, true);
+                            _optionData.OvenD_valveL = GetOvenValve(COM.EnumModulePort.D, false);
+                            _optionData.OvenD_valveR = GetOvenValve(COM.EnumModulePort.D, true);
                             break;
                     }
                     _ovenPort++;
@@ -1094,7 +1092,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                     _detectorPort++;
                     break;
 
-                case VIRTUAL.EnumModuleID.Subconn:
+                case VIRTUAL.EnumModuleID.SubController:
                     //5Vを見て生成するのでここではポート番号の破棄のみ
                     moduleData.Port = (byte)_subconPort;
                     // The option box type is set from its position, not from the user's choice.
@@ -1106,15 +1104,15 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                             module.TypeID = 0;
                             moduleData.Name = GetModuleText(EnumVirtualSubcon.OptionBoxVp);
                             moduleData.ID = (byte)DEVICEID_SUBCVP;
-                            _optionData.SubcA_sv = GetFlowChannelValve(VIRTUAL.EnumModuleID.Subconn,
-                                                                       COM.EnumModulePort.ModulePort1);
+                            _optionData.SubcA_sv = GetFlowChannelValve(VIRTUAL.EnumModuleID.SubController,
+                                                                       COM.EnumModulePort.A);
                             break;
                         case 1:
                             module.TypeID = 1;
                             moduleData.Name = GetModuleText(EnumVirtualSubcon.OptionBoxVpB);
                             moduleData.ID = (byte)DEVICEID_SUBCVPB;
-                            _optionData.SubcB_sv = GetFlowChannelValve(VIRTUAL.EnumModuleID.Subconn,
-                                                                       COM.EnumModulePort.ModulePort2);
+                            _optionData.SubcB_sv = GetFlowChannelValve(VIRTUAL.EnumModuleID.SubController,
+                                                                       COM.EnumModulePort.B);
                             break;
                     }
                     _subconPort++;
@@ -1248,14 +1246,14 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
 
             // Detector port 0 reads the first detector's detail, and every other port reads the
             // second one's.
-            COM.EnumModulePort portNo = COM.EnumModulePort.ModulePort1;
+            COM.EnumModulePort portNo = COM.EnumModulePort.A;
             if (moduleData.Port == 0)
             {
-                portNo = EnumModulePort.ModulePort1;
+                portNo = EnumModulePort.A;
             }
             else if (moduleData.Port == 1)
             {
-                portNo = EnumModulePort.ModulePort2;
+                portNo = EnumModulePort.B;
             }
 
             var detailData = this.FindDetailData(
@@ -1443,7 +1441,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             //※CBM20A向けに書き換えができる余地を残しておくため、直接記述。
             switch (moduleID)
             {
-                case VIRTUAL.EnumModuleID.Main:
+                case VIRTUAL.EnumModuleID.SystemController:
                     // メイン
                     CreateSystemController(moduleConfiguraton, out id, out autoConfigData);
                     break;
@@ -1467,7 +1465,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                     CreateDetector(moduleConfiguraton, out id, out autoConfigData);
                     break;
 
-                case VIRTUAL.EnumModuleID.Subconn:
+                case VIRTUAL.EnumModuleID.SubController:
                     // オプションボックス
                     CreateSubController(moduleConfiguraton, out id, out autoConfigData);
                     break;
@@ -1569,7 +1567,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             autoConfigData.Configurations = _cbmConfigDataList.ToArray();
 
             // 圧力単位情報
-            autoConfigData.PressureUnit = COM.EnumPressureUnitType.MPa;
+            autoConfigData.PressureUnit = COM.EnumPressureUnitType.Unit_MPa;
         }
 
 
@@ -1592,58 +1590,58 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             var mode = _systemOperationPumpMode;
             switch (mode)
             {
-                case PumpMode.Normal:
-                    id_int = (int)COM.EnumComponentID.LC30AD;
-                    eComponentID = COM.EnumComponentID.LC30AD;
+                case PumpMode.ISO:
+                    id_int = (int)COM.EnumComponentID.ISO;
+                    eComponentID = COM.EnumComponentID.ISO;
                     break;
 
-                case PumpMode.TwoPumpColumnMode:
+                case PumpMode.BGE:
                     if (!_isCreateMainPump)
                     {
-                        id_int = (int)COM.EnumComponentID.LC20AD;
-                        eComponentID = COM.EnumComponentID.LC20AD;
+                        id_int = (int)COM.EnumComponentID.BGE;
+                        eComponentID = COM.EnumComponentID.BGE;
                     }
                     else
                     {
-                        id_int = (int)COM.EnumComponentID.LC30AD;
-                        eComponentID = COM.EnumComponentID.LC30AD;
+                        id_int = (int)COM.EnumComponentID.ISO;
+                        eComponentID = COM.EnumComponentID.ISO;
                     }
                     break;
 
-                case PumpMode.SingleColumn:
+                case PumpMode.TGE:
                     if (!_isCreateMainPump)
                     {
-                        id_int = (int)COM.EnumComponentID.LC20AT;
-                        eComponentID = COM.EnumComponentID.LC20AT;
+                        id_int = (int)COM.EnumComponentID.TGE;
+                        eComponentID = COM.EnumComponentID.TGE;
                     }
                     else
                     {
-                        id_int = (int)COM.EnumComponentID.LC30AD;
-                        eComponentID = COM.EnumComponentID.LC30AD;
+                        id_int = (int)COM.EnumComponentID.ISO;
+                        eComponentID = COM.EnumComponentID.ISO;
                     }
                     break;
 
-                case PumpMode.MultiDimVol:
+                case PumpMode.LPGE:
                     if (!_isCreateMainPump)
                     {
-                        id_int = (int)COM.EnumComponentID.PumpMultiDimVol;
-                        eComponentID = COM.EnumComponentID.PumpMultiDimVol;
+                        id_int = (int)COM.EnumComponentID.LPGE;
+                        eComponentID = COM.EnumComponentID.LPGE;
                     }
                     else
                     {
-                        id_int = (int)COM.EnumComponentID.LC30AD;
-                        eComponentID = COM.EnumComponentID.LC30AD;
+                        id_int = (int)COM.EnumComponentID.ISO;
+                        eComponentID = COM.EnumComponentID.ISO;
                     }
                     break;
 
-                case PumpMode.FastLC:
-                    id_int = (int)COM.EnumComponentID.LC20AD;
-                    eComponentID = COM.EnumComponentID.LC20AD;
+                case PumpMode.BGEx2:
+                    id_int = (int)COM.EnumComponentID.BGE;
+                    eComponentID = COM.EnumComponentID.BGE;
                     break;
 
                 default:  // 想定外の動作モード
-                    id_int = (int)COM.EnumComponentID.LC30AD;
-                    eComponentID = COM.EnumComponentID.LC30AD;
+                    id_int = (int)COM.EnumComponentID.ISO;
+                    eComponentID = COM.EnumComponentID.ISO;
                     break;
             }
 
@@ -1672,8 +1670,8 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
 
             switch (id_int)
             {
-                case (int)COM.EnumComponentID.LC30AD:
-                case (int)COM.EnumComponentID.PumpMultiDimVol:
+                case (int)COM.EnumComponentID.ISO:
+                case (int)COM.EnumComponentID.LPGE:
                     autoConfigData.Configurations = new COM.CbmConfigData[]
                                                {
                                                    _cbmConfigDataList.Find(m => 
@@ -1681,7 +1679,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                                                };
                     break;
 
-                case (int)COM.EnumComponentID.LC20AD:
+                case (int)COM.EnumComponentID.BGE:
                     // LC20AD uses this pump and the next one in generated order. The next module
                     // in the layout is set to Unknown so it is not started again. This assumes
                     // that module is the second pump.
@@ -1698,7 +1696,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                             _virtualAutoConfigurationData.ModuleList.IndexOf(moduleConfiguraton) + 1].ModuleID = (int)VIRTUAL.EnumModuleID.Unknown;
                     break;
 
-                case (int)COM.EnumComponentID.LC20AT:
+                case (int)COM.EnumComponentID.TGE:
                     // LC20AT uses three consecutive pumps, and sets the next two layout modules to
                     // Unknown.
                     autoConfigData.Configurations = new COM.CbmConfigData[]
@@ -1757,7 +1755,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             id = CreateDeviceID_Byte(0x90);
 
             // オートコンフィグ情報
-            autoConfigData = CreateAutoConfigBaseData(COM.EnumComponentID.ASS);
+            autoConfigData = CreateAutoConfigBaseData(COM.EnumComponentID.SAMPLER);
             List<COM.CbmConfigData> configList = new List<COM.CbmConfigData>();
 
             // Only one rack changer entry is searched for, whatever the autosampler's port.
@@ -1989,7 +1987,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             id = CreateDeviceID_Byte(0x21);
 
             // オートコンフィグ情報
-            autoConfigData = CreateAutoConfigBaseData(COM.EnumComponentID.RF20A);
+            autoConfigData = CreateAutoConfigBaseData(COM.EnumComponentID.RF);
             autoConfigData.Configurations =
                 new COM.CbmConfigData[]
                 {
@@ -2015,7 +2013,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             id = CreateDeviceID_Byte(0x20);
 
             // オートコンフィグ情報
-            autoConfigData = CreateAutoConfigBaseData(COM.EnumComponentID.SPD20A);
+            autoConfigData = CreateAutoConfigBaseData(COM.EnumComponentID.UV);
             autoConfigData.Configurations =
                 new COM.CbmConfigData[]
                 {
@@ -2100,7 +2098,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             id = CreateDeviceID_Byte(0x01);
 
             // オートコンフィグ情報
-            autoConfigData = CreateAutoConfigBaseData(COM.EnumComponentID.AD1);
+            autoConfigData = CreateAutoConfigBaseData(COM.EnumComponentID.AD);
             autoConfigData.Configurations =
                 new COM.CbmConfigData[]
                 {
@@ -2127,7 +2125,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             id = CreateDeviceID_Int(0x120);
 
             // オートコンフィグ情報
-            autoConfigData = CreateAutoConfigBaseData(COM.EnumComponentID.SPDM);
+            autoConfigData = CreateAutoConfigBaseData(COM.EnumComponentID.PDA);
             autoConfigData.Configurations =
                 new COM.CbmConfigData[]
                 {
@@ -2210,7 +2208,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
         private bool IsDemoMode()
         {
             bool isDemo = false;
-            // Only Virtual counts as demo mode. Any other option, including None, gives false.
+            // Only Virtual counts as demo mode. Any other option gives false.
             switch (_optionType)
             {
                 case AutoConfigUIData.EnumOption.Online:
@@ -2354,13 +2352,13 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                 Properties.Resources.VirtualConfigDetail_OvenValveL;
             int minimum       = (int)EnumOvenValveType.None;
             int maximum       = (int)EnumOvenValveType.None;
-            int baseValue     = (int)EnumOvenValveType.FCVsp_12AH;
+            int baseValue     = (int)EnumOvenValveType.FCV32AH;
             var possibleValueList = new List<int>();
             var possibleValuetextList = new List<string>();
             possibleValueList.Add((int)EnumOvenValveType.None);
-            possibleValueList.Add((int)EnumOvenValveType.FCV_12AH);
-            possibleValueList.Add((int)EnumOvenValveType.FCVsp_12AH);
-            possibleValueList.Add((int)EnumOvenValveType.FCV_14AH);
+            possibleValueList.Add((int)EnumOvenValveType.FCV12AH);
+            possibleValueList.Add((int)EnumOvenValveType.FCV32AH);
+            possibleValueList.Add((int)EnumOvenValveType.FCV14AH);
             foreach (var item in possibleValueList)
             {
                 possibleValuetextList.Add(ValveType.GetValveTypeText((EnumOvenValveType)item));
@@ -2517,12 +2515,12 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                 Properties.Resources.VirtualConfigDetail_SubconValveA;
             int minimum       = (int)EnumTwoValveType.None;
             int maximum       = (int)EnumTwoValveType.None;
-            int baseValue     = (int)EnumTwoValveType.FCV_14AH;
+            int baseValue     = (int)EnumTwoValveType.FCV32AH;
             var possibleValueList = new List<int>();
             var possibleValuetextList = new List<string>();
             possibleValueList.Add((int)EnumTwoValveType.None);
-            possibleValueList.Add((int)EnumTwoValveType.FCV_12AH);
-            possibleValueList.Add((int)EnumTwoValveType.FCV_14AH);
+            possibleValueList.Add((int)EnumTwoValveType.FCV12AH);
+            possibleValueList.Add((int)EnumTwoValveType.FCV32AH);
             foreach (var item in possibleValueList)
             {
                 possibleValuetextList.Add(ValveType.GetTwoPosValveName((EnumTwoValveType)item));
@@ -2546,12 +2544,12 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                 Properties.Resources.VirtualConfigDetail_SubconValveC;
             int minimum       = (int)EnumSixValveType.None;
             int maximum       = (int)EnumSixValveType.None;
-            int baseValue     = (int)EnumSixValveType.FCV_14AH;
+            int baseValue     = (int)EnumSixValveType.FCV14AH;
             var possibleValueList = new List<int>();
             var possibleValuetextList = new List<string>();
             possibleValueList.Add((int)EnumSixValveType.None);
-            possibleValueList.Add((int)EnumSixValveType.FCV_12AH);
-            possibleValueList.Add((int)EnumSixValveType.FCV_14AH);
+            possibleValueList.Add((int)EnumSixValveType.FCV13AL);
+            possibleValueList.Add((int)EnumSixValveType.FCV14AH);
             foreach (var item in possibleValueList)
             {
                 possibleValuetextList.Add(ValveType.GetSixPosValveName((EnumSixValveType)item));
@@ -2574,25 +2572,25 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
         {
             string id = DetailID_FlowChannelValveType;
             string title = Properties.Resources.VirtualConfigDetail_FcvType;
-            int minimum       = (int)EnumFlowChannelValveType.Type_1;
-            int maximum       = (int)EnumFlowChannelValveType.Type_1;
-            int baseValue     = (int)EnumFlowChannelValveType.Type_2;
+            int minimum       = (int)EnumFlowChannelValveType.FcvType0;
+            int maximum       = (int)EnumFlowChannelValveType.FcvType0;
+            int baseValue     = (int)EnumFlowChannelValveType.FcvType1;
             
             var possibleValueList = new List<int>();
             var possibleValuetextList = new List<string>();
 
-            possibleValueList.Add((int)EnumFlowChannelValveType.Type_1);
-            possibleValueList.Add((int)EnumFlowChannelValveType.Type_2);
-            possibleValuetextList.Add(GetFcvTypeText(EnumFlowChannelValveType.Type_1));
-            possibleValuetextList.Add(GetFcvTypeText(EnumFlowChannelValveType.Type_2));
+            possibleValueList.Add((int)EnumFlowChannelValveType.FcvType0);
+            possibleValueList.Add((int)EnumFlowChannelValveType.FcvType1);
+            possibleValuetextList.Add(GetFcvTypeText(EnumFlowChannelValveType.FcvType0));
+            possibleValuetextList.Add(GetFcvTypeText(EnumFlowChannelValveType.FcvType1));
 
             // ポンプの場合は、アドバンストなどのタイプが利用できる
             if (moduleID == VIRTUAL.EnumModuleID.Pump && pumpType == EnumVirtualPump.LC30AD)
             {
-                baseValue = (int)EnumFlowChannelValveType.Original;
+                baseValue = (int)EnumFlowChannelValveType.FcvType2;
 
-                possibleValueList.Add((int)EnumFlowChannelValveType.Original);
-                possibleValuetextList.Add(GetFcvTypeText(EnumFlowChannelValveType.Original));
+                possibleValueList.Add((int)EnumFlowChannelValveType.FcvType2);
+                possibleValuetextList.Add(GetFcvTypeText(EnumFlowChannelValveType.FcvType2));
             }
             return DetailDataBase.Create<int>(
                 id, 
@@ -2682,15 +2680,15 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             string ret = "";
             switch (fcvType)
             {
-                case EnumFlowChannelValveType.Type_1:
+                case EnumFlowChannelValveType.FcvType0:
                     ret = Properties.Resources.VirtualConfigDetail_FcvType0;
                     break;
 
-                case EnumFlowChannelValveType.Type_2:
+                case EnumFlowChannelValveType.FcvType1:
                     ret = Properties.Resources.VirtualConfigDetail_FcvType1;
                     break;
 
-                case EnumFlowChannelValveType.Original:
+                case EnumFlowChannelValveType.FcvType2:
                     ret = Properties.Resources.VirtualConfigDetail_FcvType2;
                     break;
                 default:

@@ -161,11 +161,11 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             information.ModuleList.Add(CreateModuleInformation(EnumModuleID.SystemController, _optionType, false));
             information.ModuleList.Add(CreateModuleInformation(EnumModuleID.PDA, _optionType, false));
             information.ModuleList.Add(CreateModuleInformation(EnumModuleID.Pump, _optionType));
-            information.ModuleList.Add(CreateModuleInformation(EnumModuleID.Sampler, _optionType));
+            information.ModuleList.Add(CreateModuleInformation(EnumModuleID.Autosampler, _optionType));
             information.ModuleList.Add(CreateModuleInformation(EnumModuleID.Oven, _optionType));
             information.ModuleList.Add(CreateModuleInformation(EnumModuleID.Detector, _optionType));
             information.ModuleList.Add(CreateModuleInformation(EnumModuleID.Analog, _optionType, false));
-            information.ModuleList.Add(CreateModuleInformation(EnumModuleID.Subcon, _optionType));
+            information.ModuleList.Add(CreateModuleInformation(EnumModuleID.SubController, _optionType));
 
             information.InternalPortList = CreateInternalPortInformationList();
 
@@ -203,10 +203,10 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             {
                 portInfo.ConnectableModuleID = new List<int>();
                 portInfo.ConnectableModuleID.Add((int)EnumModuleID.Pump);
-                portInfo.ConnectableModuleID.Add((int)EnumModuleID.Sampler);
+                portInfo.ConnectableModuleID.Add((int)EnumModuleID.Autosampler);
                 portInfo.ConnectableModuleID.Add((int)EnumModuleID.Oven);
                 portInfo.ConnectableModuleID.Add((int)EnumModuleID.Detector);
-                portInfo.ConnectableModuleID.Add((int)EnumModuleID.Subcon);
+                portInfo.ConnectableModuleID.Add((int)EnumModuleID.SubController);
                 portInfo.Limit = maxPort;
                 portInfo.Name = Properties.Resources.VirtualConfig_PortName;
                 portInformationList.Add(portInfo);
@@ -240,7 +240,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             // "None".
             InternalPortInformation.InternalPortModuleInformation infomation = new InternalPortInformation.InternalPortModuleInformation();
             infomation.ModuleData = new ModuleInformation();
-            infomation.ModuleData.ModuleID = (int)EnumModuleID.Undefined;
+            infomation.ModuleData.ModuleID = (int)EnumModuleID.Unknown;
             infomation.ModuleData.TypeID = 0;
             // Every internal slot entry, the empty one included, uses port number 5.
             infomation.ModuleData.PortNo = 5;
@@ -292,10 +292,10 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
         {
             InternalPortInformation.InternalPortModuleInformation infomation = new InternalPortInformation.InternalPortModuleInformation();
             infomation.ModuleData = new ModuleInformation();
-            infomation.ModuleData.ModuleID = (int)EnumModuleID.Sampler;
+            infomation.ModuleData.ModuleID = (int)EnumModuleID.Autosampler;
             infomation.ModuleData.TypeID = (int)type;
             infomation.ModuleData.PortNo = 5;
-            infomation.ModuleData.DetailList = GetDetailData(EnumModuleID.Sampler, _optionType);
+            infomation.ModuleData.DetailList = GetDetailData(EnumModuleID.Autosampler, _optionType);
             infomation.DisplayName = VirtualAutoConfigurationIF.GetModuleText(type);
 
             return infomation;
@@ -354,11 +354,11 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                     name = CommonData.Resources.ComponentName.PUMP;
                     break;
 
-                case EnumModuleID.Sampler:
+                case EnumModuleID.Autosampler:
                     name = CommonData.Resources.ComponentName.SAMPLER;
                     break;
 
-                case EnumModuleID.Subcon:
+                case EnumModuleID.SubController:
                     // The subcontroller name comes from this project's resources, unlike the
                     // others, which come from CommonData.
                     name = Properties.Resources.VirtualConfig_SubcontrollerName;
@@ -368,7 +368,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                     name = CommonData.Resources.ComponentName.SYSCON;
                     break;
 
-                case EnumModuleID.Undefined:
+                case EnumModuleID.Unknown:
                 default:
                     break;
             }
@@ -406,11 +406,11 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                     max = VirtualAutoConfigurationIF.MaxPump;
                     break;
 
-                case EnumModuleID.Sampler:
+                case EnumModuleID.Autosampler:
                     max = VirtualAutoConfigurationIF.MaxAutosampler;
                     break;
 
-                case EnumModuleID.Subcon:
+                case EnumModuleID.SubController:
                     max = VirtualAutoConfigurationIF.MaxSubcon;
                     break;
 
@@ -418,7 +418,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                     max = VirtualAutoConfigurationIF.MaxSystemController;
                     break;
 
-                case EnumModuleID.Undefined:
+                case EnumModuleID.Unknown:
                 default:
                     break;
             }
@@ -443,11 +443,11 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                     break;
 
                 case EnumModuleID.Pump:
-                    id = CommonData.EnumComponentID.PUMP;
+                    id = CommonData.EnumComponentID.ISO;
                     break;
 
-                case EnumModuleID.Sampler:
-                    id = CommonData.EnumComponentID.INJ;
+                case EnumModuleID.Autosampler:
+                    id = CommonData.EnumComponentID.SAMPLER;
                     break;
 
                 case EnumModuleID.Oven:
@@ -455,20 +455,20 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                     break;
 
                 case EnumModuleID.Detector:
-                    id = CommonData.EnumComponentID.DET;
+                    id = CommonData.EnumComponentID.UV;
                     break;
 
-                case EnumModuleID.Subcon:
-                    id = CommonData.EnumComponentID.RELAY;
+                case EnumModuleID.SubController:
+                    id = CommonData.EnumComponentID.SUBCON;
                     break;
 
                 case EnumModuleID.Analog:
-                    id = CommonData.EnumComponentID.ANALOG_IN;
+                    id = CommonData.EnumComponentID.AD;
                     break;
 
                 // PDA shares the detector icon.
                 case EnumModuleID.PDA:
-                    id = CommonData.EnumComponentID.DET;
+                    id = CommonData.EnumComponentID.UV;
                     break;
 
                 default:
@@ -493,11 +493,11 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                     break;
 
                 case EnumModuleID.Pump:
-                    id = CommonData.EnumComponentID.PUMP;
+                    id = CommonData.EnumComponentID.ISO;
                     break;
 
-                case EnumModuleID.Sampler:
-                    id = CommonData.EnumComponentID.INJ;
+                case EnumModuleID.Autosampler:
+                    id = CommonData.EnumComponentID.SAMPLER;
                     break;
 
                 case EnumModuleID.Oven:
@@ -505,20 +505,20 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                     break;
 
                 case EnumModuleID.Detector:
-                    id = CommonData.EnumComponentID.DET;
+                    id = CommonData.EnumComponentID.UV;
                     break;
 
-                case EnumModuleID.Subcon:
-                    id = CommonData.EnumComponentID.RELAY;
+                case EnumModuleID.SubController:
+                    id = CommonData.EnumComponentID.SUBCON;
                     break;
 
                 case EnumModuleID.Analog:
-                    id = CommonData.EnumComponentID.ANALOG_IN;
+                    id = CommonData.EnumComponentID.AD;
                     break;
 
                 // PDA shares the detector config icon, as in GetModuleImage.
                 case EnumModuleID.PDA:
-                    id = CommonData.EnumComponentID.DET;
+                    id = CommonData.EnumComponentID.UV;
                     break;
 
                 default:
@@ -547,7 +547,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                     detailData.Add(VirtualAutoConfigurationIF.CreateDetailData_FlowChannelValveType(
                         EnumModuleID.Pump, VirtualAutoConfigurationIF.EnumVirtualPump.LC30AD));
                     break;
-                case EnumModuleID.Sampler:
+                case EnumModuleID.Autosampler:
                     detailData.Add(VirtualAutoConfigurationIF.CreateDetailData_InstalledRackChanger());
                     detailData.Add(VirtualAutoConfigurationIF.CreateDetailData_InjectionType());
                     // Needle loop volume, valve loop volume and rack order are offered only in
@@ -568,16 +568,16 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                 case EnumModuleID.Detector:
                     detailData.Add(VirtualAutoConfigurationIF.CreateDetailData_FLDetectorCellTemperature());
                     break;
-                case EnumModuleID.Subcon:
+                case EnumModuleID.SubController:
                     detailData.Add(VirtualAutoConfigurationIF.CreateDetailData_FlowChannelValveType(
-                        EnumModuleID.Subcon, VirtualAutoConfigurationIF.EnumVirtualPump.LC30AD));
+                        EnumModuleID.SubController, VirtualAutoConfigurationIF.EnumVirtualPump.LC30AD));
                     break;
                 case EnumModuleID.PDA:
                     detailData.Add(VirtualAutoConfigurationIF.CreateDetailData_PdaIpAddress());
                     break;
                 case EnumModuleID.SystemController:
                 case EnumModuleID.Analog:
-                case EnumModuleID.Undefined:
+                case EnumModuleID.Unknown:
                 default:
                     break;
             }
@@ -605,7 +605,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                     typeLit = CreatePossiblePumpTypeList();
                     break;
 
-                case EnumModuleID.Sampler:
+                case EnumModuleID.Autosampler:
                     typeLit = CreatePossibleSamplerTypeList();
                     break;
 
@@ -617,7 +617,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                     typeLit = CreatePossibleDetectorTypeList();
                     break;
 
-                case EnumModuleID.Subcon:
+                case EnumModuleID.SubController:
                     typeLit = CreatePossibleSubconTypeList();
                     break;
 
@@ -629,7 +629,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                     typeLit = CreatePossiblePDATypeList();
                     break;
 
-                case EnumModuleID.Undefined:
+                case EnumModuleID.Unknown:
                 default:
                     break;
             }
@@ -662,7 +662,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                     break;
 
                 // オートサンプラ
-                case EnumModuleID.Sampler:
+                case EnumModuleID.Autosampler:
                     break;
 
                 // オーブン
@@ -674,7 +674,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                     break;
 
                 // サブコン
-                case EnumModuleID.Subcon:
+                case EnumModuleID.SubController:
                     break;
 
                 // AD 入力
@@ -799,7 +799,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
         {
             // The shared help ID is cast to the help enum of CommonUI; the F1 handler and the
             // public ShowHelp both end here.
-            return CommonUI.UIHelpProcedure.ShowHelp(parent, (CommonUI.UIHelpProcedure.EnumHelpID)Common.EnumHelp.AutoConfig);
+            return CommonUI.UIHelpProcedure.ShowHelp(parent, CommonUI.UIHelpProcedure.EnumHelpID.RC_Config_General_AutoConfiguration_Offline);
         }
 
         /// <summary>
@@ -935,8 +935,8 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
 
             // Either LAN or USB in the setting enables the single AD type; both present still give
             // one entry.
-            if (CommonData.OptionalSettings.Settings.SupportedVirtualAnalogTypes.Split(SuportedModelSeparator).Contains(CommonData.EnumAnalogType.LAN.ToString())
-                || CommonData.OptionalSettings.Settings.SupportedVirtualAnalogTypes.Split(SuportedModelSeparator).Contains(CommonData.EnumAnalogType.USB.ToString()))
+            if (CommonData.OptionalSettings.Settings.SupportedVirtualAnalogTypes.Split(SuportedModelSeparator).Contains(CommonData.EnumAnalogType.AD1.ToString())
+                || CommonData.OptionalSettings.Settings.SupportedVirtualAnalogTypes.Split(SuportedModelSeparator).Contains(CommonData.EnumAnalogType.AD2.ToString()))
             {
                 VirtualAutoConfigurationIF.EnumVirtualAnalog supportedEnum = VirtualAutoConfigurationIF.EnumVirtualAnalog.AD;
                 analogTypeList.Add(new AddedModuleInformation.ModuleType((int)supportedEnum, VirtualAutoConfigurationIF.GetModuleText(supportedEnum)));
@@ -953,8 +953,8 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             List<AddedModuleInformation.ModuleType> subconTypeList = new List<AddedModuleInformation.ModuleType>();
 
             // Either OptionBoxVP100 or OptionBoxVP enables the single OptionBoxVp type.
-            if (CommonData.OptionalSettings.Settings.SupportedVirtualSubControllerTypes.Split(SuportedModelSeparator).Contains(CommonData.EnumSubControllerType.OptionBoxVP100.ToString())
-                || CommonData.OptionalSettings.Settings.SupportedVirtualSubControllerTypes.Split(SuportedModelSeparator).Contains(CommonData.EnumSubControllerType.OptionBoxVP.ToString()))
+            if (CommonData.OptionalSettings.Settings.SupportedVirtualSubControllerTypes.Split(SuportedModelSeparator).Contains(CommonData.EnumSubControllerType.OptionBoxVp.ToString())
+                || CommonData.OptionalSettings.Settings.SupportedVirtualSubControllerTypes.Split(SuportedModelSeparator).Contains(CommonData.EnumSubControllerType.OptionBoxVpB.ToString()))
             {
                 VirtualAutoConfigurationIF.EnumVirtualSubcon supportedEnum = VirtualAutoConfigurationIF.EnumVirtualSubcon.OptionBoxVp;
                 subconTypeList.Add(new AddedModuleInformation.ModuleType((int)supportedEnum, VirtualAutoConfigurationIF.GetModuleText(supportedEnum)));

@@ -218,13 +218,13 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
 
 			switch (moduleID)
 			{
-				case EnumModuleID.System:
+				case EnumModuleID.SystemController:
 					possibleVersionList = CreateSystemController();
 					break;
 				case EnumModuleID.Pump:
 					possibleVersionList = CreatePump();
 					break;
-				case EnumModuleID.AS:
+				case EnumModuleID.Autosampler:
 					possibleVersionList = CreateAutosampler();
 					break;
 				case EnumModuleID.Oven:

@@ -119,8 +119,8 @@ namespace Calvetix.BELRARO.CBM20A.CommonData.Serializers.AutoConfigData {
             WriteElementString(@"RomVersion", @"", ((global::System.String)(o.@RomVersion)));
             WriteElementString(@"SerialNo", @"", ((global::System.String)(o.@SerialNo)));
             WriteElementStringRaw(@"SubID", @"", System.Xml.XmlConvert.ToString((global::System.Int32)((global::System.Int32)(o.@SubID))));
-            WriteElementStringRaw(@"Data", @"", System.Xml.XmlConvert.ToString((global::System.Int32)((global::System.Int32)(o.@Data))));
-            WriteElementStringRaw(@"CbmData", @"", System.Xml.XmlConvert.ToString((global::System.Int32)((global::System.Int32)(o.@CbmData))));
+            WriteElementStringRaw(@"Data", @"", System.Xml.XmlConvert.ToString((global::System.UInt32)(o.@Data)));
+            WriteElementStringRaw(@"CbmData", @"", System.Xml.XmlConvert.ToString((global::System.UInt32)(o.@CbmData)));
             WriteEndElement(o);
         }
         
