@@ -167,10 +167,11 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
         {
             // Create Propety's definition of xml and resource
             var descriptions = PropertyHelper.CreateDescriptionMap(this._rcResourceProvider, RCResourceIdentifier.Config);
+            // Only this device's module rows are read (the map file is shared with other families).
             // Hand-made config entries are excluded here so they are not created twice. Entries
             // whose resource ID has no description are dropped silently, with no warning. Grouping
             // by owner path lets the owner symbol and logger be resolved once per group.
-            var pdaIDMaps = PropertyHelper.CreatePropertyIDMap(this._instrumentName, "ConfigPropertyMap.xml").Where(configID => _customConfigPropertyIDList.All(id => configID.DDKName != id)).Where(configID => descriptions.ContainsKey(configID.RCID)).GroupBy(configID => PropertyHelper.GetOwnerPath(configID));
+            var pdaIDMaps = PropertyHelper.CreatePropertyIDMap(this._instrumentName, "ConfigPropertyMap.xml").Where(configID => _customConfigPropertyIDList.All(id => configID.DDKName != id)).Where(configID => configID.ModuleID == _config.DeviceSettings.ModuleID && descriptions.ContainsKey(configID.RCID)).GroupBy(configID => PropertyHelper.GetOwnerPath(configID));
 
             IUCResources resource;
             this._rcResourceProvider.GetResourceInterface(RCResourceIdentifier.Config.ToStringExt(), out resource);
@@ -268,7 +269,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             // Hand-made method IDs, including the "@Signal#Spectrum." ones, are excluded so that
             // the channel or hand-made property is the only definition. The excluded names must
             // match the DDK names in the mapping file exactly, including their spelling.
-            var pdaIDMaps = PropertyHelper.CreatePropertyIDMap(this._instrumentName, "MethodPropertyMap.xml").Where(methodID => _customMethodPropertyIDList.All(id => methodID.DDKName != id)).Where(methodID => descriptions.ContainsKey(methodID.RCID)).GroupBy(methodID => PropertyHelper.GetOwnerPath(methodID));
+            var pdaIDMaps = PropertyHelper.CreatePropertyIDMap(this._instrumentName, "MethodPropertyMap.xml").Where(methodID => _customMethodPropertyIDList.All(id => methodID.DDKName != id)).Where(methodID => methodID.ModuleID == _config.DeviceSettings.ModuleID && descriptions.ContainsKey(methodID.RCID)).GroupBy(methodID => PropertyHelper.GetOwnerPath(methodID));
 
             PropertyFactoryFromResource factory = new PropertyFactoryFromResource(_ddk);
             var list = new List<ICMProperty>();
@@ -347,7 +348,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             var descriptions = PropertyHelper.CreateDescriptionMap(this._rcResourceProvider, RCResourceIdentifier.Status);
             // The filtering and grouping follow the same rules as for config and method entries.
             // Names in the hand-made status list are left to CreateCustomStatusProperties.
-            var pdaIDMaps = PropertyHelper.CreatePropertyIDMap(this._instrumentName, "StatusPropertyMap.xml").Where(statusID => _customStatusPropertyIDList.All(id => statusID.DDKName != id)).Where(statusID => descriptions.ContainsKey(statusID.RCID)).GroupBy(statusID => PropertyHelper.GetOwnerPath(statusID));
+            var pdaIDMaps = PropertyHelper.CreatePropertyIDMap(this._instrumentName, "StatusPropertyMap.xml").Where(statusID => _customStatusPropertyIDList.All(id => statusID.DDKName != id)).Where(statusID => statusID.ModuleID == _config.DeviceSettings.ModuleID && descriptions.ContainsKey(statusID.RCID)).GroupBy(statusID => PropertyHelper.GetOwnerPath(statusID));
 
             IUCResources resource;
             this._rcResourceProvider.GetResourceInterface(RCResourceIdentifier.Status.ToStringExt(), out resource);

@@ -101,12 +101,13 @@ namespace Calvetix.ChromeleonDriver.CMDriver.Simulation
         public void TerminateEngine()
         {
             _abortRun = true;
-            _terminateEvent.Set();
 
+            // Not started (InitializeEngine never ran) or already terminated: no thread to wake.
             if (_acquisitionThread == null)
             {
                 return;
             }
+            _terminateEvent.Set();
 
             if (_acquisitionThread.Join(10000))
             {
