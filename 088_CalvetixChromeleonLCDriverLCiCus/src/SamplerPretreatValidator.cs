@@ -338,11 +338,11 @@ namespace Calvetix.ChromeleonLCDriver.LCiCustomValidators
             resourcesProvider.GetResourceInterface(UCResourceIdentifier.Config.ToStringExt(), out IUCResources resource);
             resource.GetResourceProperty("RackOrder", out IUCKeyValue tray);
 
-            if (tray is IUCKeyValueString rackOrder)
+            if (tray is IUCKeyValueInt rackOrder)
             {
-                // Any rack order other than "ColumnMajor" is treated as row-major. If the property
-                // is absent or not a string, the default of column-major is kept.
-                this._columnMajor = rackOrder.Value == "ColumnMajor";
+                // The module gives the rack order as a number: 0 is ColumnMajor, any other value row-major.
+                // If the property is absent, the default of column-major is kept.
+                this._columnMajor = rackOrder.Value == 0;
             }
 
             resource.GetResourceProperty("MaximumInjectionVolume", out IUCKeyValue vol);

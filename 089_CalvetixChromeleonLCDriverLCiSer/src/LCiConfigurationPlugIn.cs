@@ -98,8 +98,15 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.ConfigPlugin
 			try
 			{
 				// Unloading the shared domain from one instance's finalizer also removes the
-				// service held by any other live instance.
-				AppDomain.Unload(_appDomain);
+				// service held by any other live instance. The unload runs on its own thread: it
+				// waits for the finalizer thread to finalize the domain's objects, so waiting for it
+				// here would hold both threads for good.
+				AppDomain domain = _appDomain;
+				new System.Threading.Thread(() =>
+				{
+					try { AppDomain.Unload(domain); }
+					catch ( Exception x ) { Trace.WriteLine(x.Message); }
+				}) { IsBackground = true }.Start();
 			}
 			catch ( Exception x )
 			{

@@ -143,8 +143,8 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
                 return new VialPositionConverter(deviceSettings);
             }
 
-            // Any value other than "ColumnMajor" is treated as row major.
-            bool columnMajor = (rackOrderKeyValue as IUCKeyValueString).Value == "ColumnMajor";
+            // The module gives the rack order as a number: 0 is ColumnMajor, any other value row major.
+            bool columnMajor = (rackOrderKeyValue as IUCKeyValueInt).Value == 0;
 
             return new VialPositionConverter(deviceSettings, columnMajor);
 

@@ -31,7 +31,8 @@ public class LCiSamplerTestConfig : LCiTestModule, IUCResourcesProvider, IUCReso
         string config;
         GetDefaultConfigSettings(out config);
         string[] parts = config.Split(';');
-        value = id == "RackOrder" ? new KeyValueString { ID = id, Value = parts[0] }
+        // the module gives the rack order as a number (168's EnumRackOrder: ColumnMajor 0, RowMajor 1)
+        value = id == "RackOrder" ? new KeyValueInt(id, parts[0] == "ColumnMajor" ? 0 : 1)
             : id == "MaximumInjectionVolume" ? new KeyValueDouble { ID = id, Value = double.Parse(parts[1], CultureInfo.InvariantCulture) }
             : (IUCKeyValue)null;
         return value != null ? UCResourceResult.OK : UCResourceResult.UnknownID;

@@ -22,7 +22,7 @@ using Xunit;
 public class ChromeleonLCDriverLCiSeriesDriverTests
 {
     // The LC2030 model's modules as the configuration dialog adds them (its combined module split into
-    // pump, oven and system controller; the autosampler is left out: see the report on part 168).
+    // pump, autosampler, oven and system controller).
     private static string DemoConfiguration()
     {
         var config = new Calvetix.ChromeleonLCDriver.LCiSeries.Configuration.Config();
@@ -32,7 +32,7 @@ public class ChromeleonLCDriverLCiSeriesDriverTests
         model.GetDefaultConfigSettings(out defaults);
         var combined = (IDeviceSettingsCombined)config.GetDeviceSettingsFactory().CreateCombinedDeviceSettings(config.PackageKey, "LC2030", defaults, "LCi", 1, 1);
         var updatable = (IConfigurationUpdatable)config;
-        updatable.UpdateDeviceSettings(combined.GetSubDeviceSettings().Where(d => d.ModuleID != "LC2030_SIL").ToList());
+        updatable.UpdateDeviceSettings(combined.GetSubDeviceSettings().ToList());
         updatable.UpdateGeneral(true, "LCi");
         return config.ToXMLString();
     }
@@ -65,6 +65,7 @@ public class ChromeleonLCDriverLCiSeriesDriverTests
             Assert.Equal(new[] { "LCi" }, host.Devices.Select(d => d.Name).ToArray());
             Assert.IsAssignableFrom<Dionex.Chromeleon.Symbols.IDevice>(host.Find("LCi.Quaternary gradient pump"));
             Assert.IsAssignableFrom<Dionex.Chromeleon.Symbols.IDevice>(host.Find("LCi.Column oven"));
+            Assert.IsAssignableFrom<Dionex.Chromeleon.Symbols.IDevice>(host.Find("LCi.Autosampler"));
             Assert.NotNull(host.Find("LCi.Quaternary gradient pump.Flow.Nominal"));
             Assert.NotNull(host.Find("LCi.Pump_Pressure"));
             Assert.Equal("On", DDKHost.ValueOf(host.Find("LCi.Power")));
@@ -72,9 +73,11 @@ public class ChromeleonLCDriverLCiSeriesDriverTests
             host.SetProperty("LCi.Quaternary gradient pump.Motor", "False");
             Assert.Equal("False", DDKHost.ValueOf(host.Find("LCi.Quaternary gradient pump.Motor")));
             host.RunCommand("LCi.ClearError");
+            host.RunCommand("LCi.Autosampler.Purge");
 
             Assert.Contains("[Information] Quaternary gradient pump: Executed PumpOff command.", host.AuditTrail);
             Assert.Contains("[Information] LCi: Executed ClearError command.", host.AuditTrail);
+            Assert.Contains("[Information] Autosampler: Executed Purge command.", host.AuditTrail);
         });
     }
 

@@ -42,6 +42,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties {
 				_logger.LogMessage( EAuditLevel.Error ,
 					 string.Format( "{0}:Fail to Update value from UC Status[{1}]." ,
 						DDKKey , UCNameAUtoPurgeRunState ) );
+				return;
 			}
 			// Only Run maps to 1. Done, Stop, None, Error and Cancel all count as not running.
 			var intValue = ( ( EnumAutopurgeRunState ) Enum.Parse(

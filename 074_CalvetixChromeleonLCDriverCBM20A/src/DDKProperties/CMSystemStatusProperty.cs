@@ -1303,10 +1303,13 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
                 int cbmNotReadyStatus = (_control.GetStatusKeyValue("NotReadyStatus") as IUniversalStatus.IUCKeyValueInt).Value;
                 EDeviceRunStates runState = _control.DeviceRunState;//[4B21] システムのRun時間判定に使用
                 bool systemIsReadyForRun = ParseBoolStatusXml(xml, "SystemIsReadyForRun", _logger);//[4B21] システムのRun時間判定に使用
-                // Enum.Parse takes either the member name or its number as a string. An unknown
-                // value throws.
-                EnumSystemCheckState systemCheckRunState = (EnumSystemCheckState)Enum.Parse(typeof(EnumSystemCheckState), (_control.GetStatusKeyValue("SystemCheckRunState") as IUniversalStatus.IUCKeyValueString).Value);
-                EnumAutopurgeRunState autoPurgeRunState = (EnumAutopurgeRunState)Enum.Parse(typeof(EnumAutopurgeRunState), (_control.GetStatusKeyValue("AutoPurgeRunState") as IUniversalStatus.IUCKeyValueString).Value);
+                // The states arrive as member names or numbers. In demo the response factory answers
+                // these string statuses with their description's empty default: an empty or unknown
+                // value reads as Idle / Done, as the LCi driver's own status property reads them.
+                EnumSystemCheckState systemCheckRunState;
+                Enum.TryParse((_control.GetStatusKeyValue("SystemCheckRunState") as IUniversalStatus.IUCKeyValueString).Value, out systemCheckRunState);
+                EnumAutopurgeRunState autoPurgeRunState;
+                Enum.TryParse((_control.GetStatusKeyValue("AutoPurgeRunState") as IUniversalStatus.IUCKeyValueString).Value, out autoPurgeRunState);
                 //各ステータスの定義に該当する状態かを判定する
                 systemStatus = ConvertSystemControllerStatus(cbmStatus1, cbmStatus2, cbmStatus3, cbmStatus4, ridStatus1, ridStatus2, cbmErrorStatus, cbmNotReadyStatus, runState, systemIsReadyForRun, systemCheckRunState, autoPurgeRunState);
                 //Statusにオートサンプラのステータスが含まれる場合は変換する
