@@ -108,9 +108,9 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         public static bool GetComponentID(string xmlConfigSettings, out EnumComponentID componentID, out EnumModulePort port)
         {
             // These defaults stand when the Type text names no EnumComponentID member. An unknown
-            // module stays OTHERS, and the switch below gives it port 2.
-            componentID = EnumComponentID.OTHERS;
-            port = EnumModulePort.MODULE_PORT_1;
+            // module stays SUBCONB, and the switch below gives it port 2.
+            componentID = EnumComponentID.SUBCONB;
+            port = EnumModulePort.A;
             XmlDocument document = new XmlDocument();
 
             try
@@ -133,7 +133,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                 {
                     // Analog boards take their port from Model. ANALOG_INT_1 gives port 1 and
                     // ANALOG_INT_2 gives port 2. Any other model keeps port 1.
-                    case EnumComponentID.SYSTEM_INTELLIGENT:
+                    case EnumComponentID.AD:
                         {
                             string analogType = document.DocumentElement.SelectSingleNode("//Model").InnerText;
                             if (Enum.IsDefined(typeof(EnumAnalogType), analogType))
@@ -141,11 +141,11 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                                 EnumAnalogType enumAnalogType = (EnumAnalogType)Enum.Parse(typeof(EnumAnalogType), analogType);
                                 switch (enumAnalogType)
                                 {
-                                    case EnumAnalogType.ANALOG_INT_1:
-                                        port = EnumModulePort.MODULE_PORT_1;
+                                    case EnumAnalogType.AD1:
+                                        port = EnumModulePort.A;
                                         break;
-                                    case EnumAnalogType.ANALOG_INT_2:
-                                        port = EnumModulePort.MODULE_PORT_2;
+                                    case EnumAnalogType.AD2:
+                                        port = EnumModulePort.B;
                                         break;
                                     default:
                                         break;
@@ -154,11 +154,11 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 
                         }
                         break;
-                    case EnumComponentID.PUMP:
-                    case EnumComponentID.PUMP_2:
-                    case EnumComponentID.PUMP_3:
-                    case EnumComponentID.PUMP_4:
-                    case EnumComponentID.PUMP_5:
+                    case EnumComponentID.ISO:
+                    case EnumComponentID.BGE:
+                    case EnumComponentID.TGE:
+                    case EnumComponentID.LPGE:
+                    case EnumComponentID.BINPUMP:
                         {
                             // Pumps read ModulePort only under ModuleConfig. The '//' axis still
                             // takes the first match in document order.
@@ -169,9 +169,9 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                             }
                         }
                         break;
-                    case EnumComponentID.UVD:
-                    case EnumComponentID.FLD:
-                    case EnumComponentID.COL_OVEN:
+                    case EnumComponentID.UV:
+                    case EnumComponentID.RF:
+                    case EnumComponentID.OVEN:
                         {
                             // These units take the first ModulePort anywhere in the document, not
                             // only one under ModuleConfig.
@@ -182,26 +182,26 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                             }
                         }
                         break;
-                    case EnumComponentID.SYSTEM:
+                    case EnumComponentID.SYSCON:
                     // The port stays at the default, port 1.
-                    case EnumComponentID.AUTO_SAMPLER:
+                    case EnumComponentID.SAMPLER:
                         break;
-                    case EnumComponentID.SUBCONTROLLER:
-                        port = EnumModulePort.MODULE_PORT_1;
+                    case EnumComponentID.SUBCON:
+                        port = EnumModulePort.A;
                         break;
-                    // This case is also reached when Type was not recognised, so unknown modules
+                    // The SUBCONB case is also reached when Type was not recognised, so unknown modules
                     // report port 2.
-                    case EnumComponentID.OTHERS:
-                        port = EnumModulePort.MODULE_PORT_2;
+                    case EnumComponentID.SUBCONB:
+                        port = EnumModulePort.B;
                         break;
                     default:
-                        port = EnumModulePort.MODULE_PORT_1;
+                        port = EnumModulePort.A;
                         break;
                 }
             }
             catch (XmlException) { return false; }
             catch (ArgumentException) { return false; }
-            // True only means the XML parsed. The ID may still be OTHERS.
+            // True only means the XML parsed. The ID may still be SUBCONB.
             return true;
         }
 
@@ -263,28 +263,28 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 
             switch (componentID)
             {
-                case EnumComponentID.SYSTEM:                assemblyName = AssemblyName_SystemController;   spaceClassName = string.Format("{0}.{1}", NameSpace_SystemController,ClassName_StatusUI);     break;
+                case EnumComponentID.SYSCON:                assemblyName = AssemblyName_SystemController;   spaceClassName = string.Format("{0}.{1}", NameSpace_SystemController,ClassName_StatusUI);     break;
 
                 // All five pump IDs share one status control.
-                case EnumComponentID.PUMP:
-                case EnumComponentID.PUMP_2:
-                case EnumComponentID.PUMP_3:
-                case EnumComponentID.PUMP_4:
-                case EnumComponentID.PUMP_5:                assemblyName = AssemblyName_Pump;               spaceClassName = string.Format("{0}.{1}", NameSpace_Pump, ClassName_StatusUI);     break;
+                case EnumComponentID.ISO:
+                case EnumComponentID.BGE:
+                case EnumComponentID.TGE:
+                case EnumComponentID.LPGE:
+                case EnumComponentID.BINPUMP:                assemblyName = AssemblyName_Pump;               spaceClassName = string.Format("{0}.{1}", NameSpace_Pump, ClassName_StatusUI);     break;
 
-                case EnumComponentID.AUTO_SAMPLER:          assemblyName = AssemblyName_Autosampler;        spaceClassName = string.Format("{0}.{1}", NameSpace_Autosampler, ClassName_StatusUI);break;
+                case EnumComponentID.SAMPLER:          assemblyName = AssemblyName_Autosampler;        spaceClassName = string.Format("{0}.{1}", NameSpace_Autosampler, ClassName_StatusUI);break;
 
-                case EnumComponentID.COL_OVEN:              assemblyName = AssemblyName_Oven;               spaceClassName = string.Format("{0}.{1}", NameSpace_Oven,ClassName_StatusUI);         break;
+                case EnumComponentID.OVEN:              assemblyName = AssemblyName_Oven;               spaceClassName = string.Format("{0}.{1}", NameSpace_Oven,ClassName_StatusUI);         break;
 
-                case EnumComponentID.UVD:                   assemblyName = AssemblyName_UVD;                spaceClassName = string.Format("{0}.{1}", NameSpace_UVD, ClassName_StatusUI);         break;
+                case EnumComponentID.UV:                   assemblyName = AssemblyName_UVD;                spaceClassName = string.Format("{0}.{1}", NameSpace_UVD, ClassName_StatusUI);         break;
 
-                case EnumComponentID.FLD:                   assemblyName = AssemblyName_FLD;                spaceClassName = string.Format("{0}.{1}", NameSpace_FLD, ClassName_StatusUI);         break;
+                case EnumComponentID.RF:                   assemblyName = AssemblyName_FLD;                spaceClassName = string.Format("{0}.{1}", NameSpace_FLD, ClassName_StatusUI);         break;
 
-                case EnumComponentID.SYSTEM_INTELLIGENT:    assemblyName = AssemblyName_Analog;             spaceClassName = string.Format("{0}.{1}", NameSpace_Analog,ClassName_StatusUI);        break;
+                case EnumComponentID.AD:    assemblyName = AssemblyName_Analog;             spaceClassName = string.Format("{0}.{1}", NameSpace_Analog,ClassName_StatusUI);        break;
 
-                // SUBCONTROLLER and OTHERS share the subcontroller control.
-                case EnumComponentID.SUBCONTROLLER:
-                case EnumComponentID.OTHERS:                assemblyName = AssemblyName_Subcontroller;      spaceClassName = string.Format("{0}.{1}", NameSpace_Subcontroller,ClassName_StatusUI);         break;
+                // SUBCON and SUBCONB share the subcontroller control.
+                case EnumComponentID.SUBCON:
+                case EnumComponentID.SUBCONB:                assemblyName = AssemblyName_Subcontroller;      spaceClassName = string.Format("{0}.{1}", NameSpace_Subcontroller,ClassName_StatusUI);         break;
 
                 case EnumComponentID.PDA:                   assemblyName = AssemblyName_PDA;                spaceClassName = string.Format("{0}.{1}", NameSpace_PDA,ClassName_StatusUI);          break;
 

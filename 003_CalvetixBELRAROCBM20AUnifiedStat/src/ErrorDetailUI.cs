@@ -126,15 +126,15 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         {
             int typeCode = CbmError.GetErrorType(errorCode);
 
-            // Type codes that are not ErrorType members fall back to INVALID.
-            ErrorDetailData.ErrorType errorType = ErrorDetailData.ErrorType.INVALID;
+            // Type codes that are not ErrorType members fall back to Unknown.
+            ErrorDetailData.ErrorType errorType = ErrorDetailData.ErrorType.Unknown;
             if (Enum.IsDefined(typeof(ErrorDetailData.ErrorType), typeCode))
             {
                 errorType = (ErrorDetailData.ErrorType)typeCode;
             }
 
             // エラータイプがカウント情報の場合はクリアボタン表示を無効化する
-            if (errorType == ErrorDetailData.ErrorType.WARNING)
+            if (errorType == ErrorDetailData.ErrorType.Warning)
             {
                 // This runs after the enable step in UpdateErrorInformation, so a warning keeps
                 // Clear disabled even when the action is enabled.
@@ -152,7 +152,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         {
             string message = "";
             // The message stays empty if GetErrorMessage leaves it unchanged.
-            CbmError.GetErrorMessage(code, ref message);
+            CbmError.GetErrorMessage(code, out message);
             this._ultraLabelDetail.Text = message;
         }
 

@@ -40,7 +40,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 			this._ultraPictureBorder.Location = new System.Drawing.Point(0, 75);
 			this._ultraPictureBorder.MaintainAspectRatio = false;
 			this._ultraPictureBorder.Name = "_ultraPictureBorder";
-			this._ultraPictureBorder.Padding = new System.Drawing.Size(5, 0);
+			this._ultraPictureBorder.Padding = new System.Windows.Forms.Padding(5, 0, 5, 0);
 			this._ultraPictureBorder.Size = new System.Drawing.Size(160, 1);
 			this._ultraPictureBorder.TabIndex = 0;
 			// 

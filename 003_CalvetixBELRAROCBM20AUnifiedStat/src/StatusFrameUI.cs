@@ -67,8 +67,8 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 				return;
 			}
 
-			if (ComponentID == EnumComponentID.COLUMN1
-				|| ComponentID == EnumComponentID.COLUMN2)
+			if (ComponentID == EnumComponentID.ISO
+				|| ComponentID == EnumComponentID.BGE)
 			{
 				// Formatting turns a null key into "", so ContainsKey never sees null.
 				string keyUpper = string.Format("{0}", this._currentKey);
@@ -93,14 +93,14 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 				// view.
 				this._ultraPictureBorder.BringToFront();
 
-				string keyLower = string.Format("{0}", EnumModulePort.DEV2);
+				string keyLower = string.Format("{0}", EnumModulePort.B);
 				if (this.StatusUIList.ContainsKey(keyLower))
 				{
 					UserControl ctrlLower = this.StatusUIList[keyLower];
 					this.Controls.Add(ctrlLower);
 					ctrlLower.Dock = DockStyle.Top;
 					// Brought to front so it docks last and sits below the divider. The lower view
-					// always comes from the DEV2 key, whatever the current key is.
+					// always comes from the B key, whatever the current key is.
 					ctrlLower.BringToFront();
 				}
 			}
@@ -110,9 +110,9 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 				{
 					if (_currentKey == ChangedDetectorEventArgs.EnumDetectorType.AnalogInput.ToString())
 					{
-						// Analog input views are keyed per port, for example "AnalogInput_DEV1"
-						// and "AnalogInput_DEV2".
-						string keyDev1 = string.Format("{0}_{1}", this._currentKey, EnumModulePort.DEV1);
+						// Analog input views are keyed per port, for example "AnalogInput_A"
+						// and "AnalogInput_B".
+						string keyDev1 = string.Format("{0}_{1}", this._currentKey, EnumModulePort.A);
 
 						this.Controls.Clear();
 						bool dev1Visible = false;
@@ -126,7 +126,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 							dev1Visible = true;
 						}
 
-						string keyDev2 = string.Format("{0}_{1}", this._currentKey, EnumModulePort.DEV2);
+						string keyDev2 = string.Format("{0}_{1}", this._currentKey, EnumModulePort.B);
 						if (this.StatusUIList.ContainsKey(keyDev2))
 						{
 							if (dev1Visible)
@@ -138,7 +138,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 							}
 							else
 							{
-								// If only DEV2 exists, no divider is shown above it.
+								// If only B exists, no divider is shown above it.
 								this._ultraPictureBorder.Visible = false;
 							}
 
@@ -163,8 +163,8 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 					}
 					else
 					{
-						string keyDev1 = string.Format("{0}_{1}", this._currentKey, EnumModulePort.DEV1);
-						// Without a DEV1 view, nothing is shown, even if a DEV2 view exists.
+						string keyDev1 = string.Format("{0}_{1}", this._currentKey, EnumModulePort.A);
+						// Without a A view, nothing is shown, even if a B view exists.
 						if (!this.StatusUIList.ContainsKey(keyDev1))
 						{
 							this.Controls.Clear();
@@ -184,7 +184,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 						this._ultraPictureBorder.Dock = DockStyle.Top;
 						this._ultraPictureBorder.BringToFront();
 
-						string keyDev2 = string.Format("{0}_{1}", this._currentKey, EnumModulePort.DEV2);
+						string keyDev2 = string.Format("{0}_{1}", this._currentKey, EnumModulePort.B);
 						if (this.StatusUIList.ContainsKey(keyDev2))
 						{
 							UserControl ctrlDev2 = this.StatusUIList[keyDev2];
@@ -221,11 +221,11 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 		{
 			switch (panelSize)
 			{
-				case EnumTileSize.TILE_SMALL:
+				case EnumTileSize.Normal:
 					// Any other tile size leaves the panel size unchanged.
 					this.Size = this.MinimumSize;
 					break;
-				case EnumTileSize.TILE_LARGE:
+				case EnumTileSize.Large:
 					this.Size = this.MaximumSize;
 					break;
 			}

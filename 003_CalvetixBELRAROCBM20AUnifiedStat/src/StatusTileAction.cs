@@ -151,13 +151,13 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                                                           new RequestResponseEventHandler(_actionSystemCheck_RequestResponse));
                     break;
 
-                case EnumActionType.AutoPurge:
+                case EnumActionType.Autopurge:
                     RemoveActionEvent(_actionAutoPurge, new ObjectChangedEventHandler(_actionAutoPurge_Changed),
                                                         new CloseEventHandler(_actionAutoPurge_Closed),
                                                         new RequestResponseEventHandler(_actionAutoPurge_RequestResponse));
                     break;
 
-                case EnumActionType.LcStop:
+                case EnumActionType.LCStop:
                     RemoveActionEvent(_actionLCStop, new ObjectChangedEventHandler(_actionLCStop_Changed),
                                                      new RequestResponseEventHandler(_actionLCStop_RequestResponse));
                     break;
@@ -394,7 +394,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                                                                  new RequestResponseEventHandler(this._actionSystemCheck_RequestResponse));
                     break;
 
-                case EnumActionType.AutoPurge:
+                case EnumActionType.Autopurge:
                     this._actionAutoPurge = actionItemUI;
 
                     this.AddActionEvent(this._actionAutoPurge, new ObjectChangedEventHandler(this._actionAutoPurge_Changed),
@@ -402,7 +402,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                                                                new RequestResponseEventHandler(this._actionAutoPurge_RequestResponse));
                     break;
 
-                case EnumActionType.LcStop:
+                case EnumActionType.LCStop:
                     this._actionLCStop = actionItemAction;
 
                     this.AddActionEvent(this._actionLCStop, new ObjectChangedEventHandler(this._actionLCStop_Changed), 
@@ -516,7 +516,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             IUCGenericItemAction action = _actionClearError;
             // Errors sent by the PDA watcher are paired with the PDA clear-error action. All
             // others, including a null errorData, are paired with the main clear-error action.
-            if (errorData != null && errorData.SenderComponentID == EnumComponentID.PdaWatcher)
+            if (errorData != null && errorData.SenderComponentID == EnumComponentID.PDA)
             {
                 action = _actionPdaClearError;
             }
@@ -628,7 +628,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             }
             // If a modeless window for this ID is still open, it is raised instead of being opened
             // a second time. A disposed entry falls through and gets replaced at the end.
-            if (actionItem.Mode == EUIMode.Modeless && this._modalessActionUI.ContainsKey(actionItem.ID)
+            if (actionItem.Mode == EUIMode.NonModal && this._modalessActionUI.ContainsKey(actionItem.ID)
                 && !this._modalessActionUI[actionItem.ID].IsDisposed)
             {
                 this._modalessActionUI[actionItem.ID].TopMost = true;
@@ -653,7 +653,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                 return;
             }
             // Modes other than Modal and Modeless show nothing.
-            if (actionItem.Mode == EUIMode.Modeless)
+            if (actionItem.Mode == EUIMode.NonModal)
             {
                 actionFrameUI.Show();
                 // The frame is stored by action ID so a later call can find and raise it, and so
@@ -955,7 +955,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             if (this.RequestResponseCalled != null)
             {
                 // Direct control messages are flagged false and carry no action reference.
-                this.RequestResponseCalled(this, new RequestResponseEventArgs(false, xmlData, null, this.DeviceNumber));
+                this.RequestResponseCalled(this, new RequestResponseEventArgs(false, xmlData, (IUCGenericIFCommonControl)null, this.DeviceNumber));
             }
         }
         #endregion response event

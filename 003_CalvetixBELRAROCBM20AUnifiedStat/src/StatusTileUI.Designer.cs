@@ -46,7 +46,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             this._statusIndicatorUI.Name = "_statusIndicatorUI";
             this._statusIndicatorUI.RetentionTime = 9.79;
             this._statusIndicatorUI.StopTime = 189.6;
-            this._statusIndicatorUI.SystemStatus = Calvetix.BELRARO.CBM20A.CommonData.EnumSystemStatus.OneNeeds;
+            this._statusIndicatorUI.SystemStatus = Calvetix.BELRARO.CBM20A.CommonData.EnumSystemStatus.NotConnected;
             //
             // _btnActvate
             //

@@ -335,10 +335,10 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             else
             {
                 // With status data present, the request depends on SystemStatus rather than the
-                // button state: Readys or Run asks for true and any other status asks for false.
+                // button state: Ready or Running asks for true and any other status asks for false.
                 // The button image is left for UpdateStatus to set from IsConnect.
-                isOn = (_statusTileData.StatusIndicateData.SystemStatus == EnumSystemStatus.Readys ||
-                _statusTileData.StatusIndicateData.SystemStatus == EnumSystemStatus.Run);
+                isOn = (_statusTileData.StatusIndicateData.SystemStatus == EnumSystemStatus.Ready ||
+                _statusTileData.StatusIndicateData.SystemStatus == EnumSystemStatus.Running);
             }
             _statusTileAction.Connect(isOn);
         }
@@ -361,7 +361,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// </summary>
         public void ShowHelp()
         {
-            UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.UnifiedStatusTile);
+            UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.RC_Instrument_Status);
         }
         #endregion
 
@@ -457,7 +457,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             // position with the default margin of 32.
             switch (panelSize)
             {
-                case EnumTileSize.Minimum:
+                case EnumTileSize.Normal:
 
                     this.Size = this.MinimumSize;
 
@@ -467,7 +467,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                     _buttonActivate.Location = new Point(408, 5);
                     buttonMargin = 32;
                     break;
-                case EnumTileSize.Maximum:
+                case EnumTileSize.Large:
 
                     this.Size = this.MaximumSize;
 

@@ -307,7 +307,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// <summary>
         /// The current size mode.
         /// </summary>
-        private EnumTileSize _currentSize = EnumTileSize.SmallSize;
+        private EnumTileSize _currentSize = EnumTileSize.Normal;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="SystemOperationButton"/> class.
@@ -373,7 +373,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                 // large one is null, large mode shows no image.
                 if (this.IsStatusOn == true && this.StatusOnImage != null)
                 {
-                    this._ultraButton.Appearance.Image = this._currentSize == EnumTileSize.SmallSize ? this.StatusOnImage : this.StatusOnImageLargeSize;
+                    this._ultraButton.Appearance.Image = this._currentSize == EnumTileSize.Normal ? this.StatusOnImage : this.StatusOnImageLargeSize;
                     // The inner button sits at (1,1) and is 2 pixels smaller than this control (30
                     // in 32, 40 in 42). This back color therefore shows as a 1-pixel ring around
                     // it.
@@ -383,7 +383,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                 }
                 else
                 {
-                    this._ultraButton.Appearance.Image = this._currentSize == EnumTileSize.SmallSize ? this.NormalImage : this.NormalImageLargeSize;
+                    this._ultraButton.Appearance.Image = this._currentSize == EnumTileSize.Normal ? this.NormalImage : this.NormalImageLargeSize;
                     this.BackColor = Color.Transparent;
                 }
             }
@@ -393,7 +393,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                 // The image is cleared so the disabled look comes only from
                 // ImageBackgroundDisabled, which the appearance stretches over the button.
                 this._ultraButton.Appearance.Image = null;
-                this._ultraButton.Appearance.ImageBackgroundDisabled = this._currentSize == EnumTileSize.SmallSize ? this.DisableImage : this.DisableImageLargeSize;
+                this._ultraButton.Appearance.ImageBackgroundDisabled = this._currentSize == EnumTileSize.Normal ? this.DisableImage : this.DisableImageLargeSize;
 
                 // In the disabled state the status-on ring is drawn whether or not any status-on
                 // image exists.
@@ -444,7 +444,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// Size change to large.
         /// </summary>
         /// <param name="panelSize">Size of the panel. Small or Large</param>
-        internal void ResizePanel(EnumTileSize panelSize)
+        public void ResizePanel(EnumTileSize panelSize)
         {
             // The size is stored before the switch so that the UpdateControl call below picks
             // images of the matching size. Any value other than SmallSize is treated as large
@@ -452,14 +452,14 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             this._currentSize = panelSize;
             switch (panelSize)
             {
-                case EnumTileSize.SmallSize:
+                case EnumTileSize.Normal:
                     // Small is 32x32 outside and 30x30 inside with 24x24 images. Large is 42x42
                     // and 40x40 with 32x32 images. Both keep the 1-pixel ring.
                     this.Size = this.MinimumSize;
                     this._ultraButton.Size = this._ultraButton.MinimumSize;
                     this._ultraButton.ImageSize = new Size(24, 24);
                     break;
-                case EnumTileSize.LargeSize:
+                case EnumTileSize.Large:
                     this.Size = this.MaximumSize;
                     this._ultraButton.Size = this._ultraButton.MaximumSize;
                     this._ultraButton.ImageSize = new Size(32, 32);

@@ -107,30 +107,29 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 
             switch (componentID)
             {
-                case EnumComponentID.Base:
+                case EnumComponentID.SYSCON:
                     result = -1;
                     break;
-                case EnumComponentID.PumpA:
-                case EnumComponentID.PumpB:
-                case EnumComponentID.PumpC:
-                case EnumComponentID.PumpD:
-                case EnumComponentID.PumpE:
+                case EnumComponentID.ISO:
+                case EnumComponentID.BGE:
+                case EnumComponentID.TGE:
+                case EnumComponentID.LPGE:
+                case EnumComponentID.BINPUMP:
                     result = 1;
                     break;
-                case EnumComponentID.Page:
+                case EnumComponentID.SUBCON:
                     result = 2;
                     break;
-                case EnumComponentID.Autoinjector:
+                case EnumComponentID.SAMPLER:
                     result = 3;
                     break;
-                case EnumComponentID.AnalogInput:
-                case EnumComponentID.DetectorA:
-                case EnumComponentID.DetectorB:
-                case EnumComponentID.SystemController:
+                case EnumComponentID.AD:
+                case EnumComponentID.UV:
+                case EnumComponentID.RF:
+                case EnumComponentID.PDA:
                     result = 4;
                     break;
-                case EnumComponentID.TemperatureController1:
-                case EnumComponentID.TemperatureController2:
+                case EnumComponentID.OVEN:
                     result = 5;
                     break;
                 default:
@@ -156,28 +155,27 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             string key = "";
             switch (componentID)
             {
-                case EnumComponentID.Base:
-                case EnumComponentID.Page:
+                case EnumComponentID.SYSCON:
+                case EnumComponentID.SUBCON:
                     key = componentID.ToString();
                     break;
-                case EnumComponentID.PumpA:
-                case EnumComponentID.PumpB:
-                case EnumComponentID.PumpC:
-                case EnumComponentID.PumpD:
-                case EnumComponentID.PumpE:
+                case EnumComponentID.ISO:
+                case EnumComponentID.BGE:
+                case EnumComponentID.TGE:
+                case EnumComponentID.LPGE:
+                case EnumComponentID.BINPUMP:
                     // The key depends only on the port, so two of these components on the same
                     // port produce the same key.
                     key = port.ToString();
                     break;
-                case EnumComponentID.Autoinjector:
+                case EnumComponentID.SAMPLER:
                     key = port.ToString();
                     break;
-                case EnumComponentID.TemperatureController1:
-                case EnumComponentID.TemperatureController2:
+                case EnumComponentID.OVEN:
                     key = port.ToString();
                     break;
-                case EnumComponentID.DetectorA:
-                case EnumComponentID.DetectorB:
+                case EnumComponentID.UV:
+                case EnumComponentID.RF:
                     if (isContainsPort)
                     {
                         key = string.Format("{0}_{1}", ChangedDetectorEventArgs.EnumDetectorType.Detector, port);
@@ -188,7 +186,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                         key = string.Format("{0}", ChangedDetectorEventArgs.EnumDetectorType.Detector);
                     }
                     break;
-                case EnumComponentID.AnalogInput:
+                case EnumComponentID.AD:
                     if (isContainsPort)
                     {
                         key = string.Format("{0}_{1}", ChangedDetectorEventArgs.EnumDetectorType.AnalogInput, port);
@@ -216,7 +214,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// <summary>
         /// Component's ID.
         /// </summary>
-        private EnumComponentID _componentID = EnumComponentID.Base;
+        private EnumComponentID _componentID = EnumComponentID.SYSCON;
 
         /// <summary>
         /// Initializes a new instance of the <see cref="TileFrameData"/> class.
@@ -224,7 +222,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         public TileFrameData()
         {
             // Overrides the field's Base default, so a newly built instance reports Page.
-            this.ComponentID = EnumComponentID.Page;
+            this.ComponentID = EnumComponentID.SUBCON;
             // Both dictionaries exist after construction; they are null only if a caller assigns
             // null.
             this.StatusUIList = new Dictionary<string, UserControl>();
@@ -278,13 +276,13 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                 return;
             }
 
-            // Actions in the OnPathThreadAsynchronous mode open no dialog here.
-            if (action.Mode == EUIMode.OnPathThreadAsynchronous)
+            // Actions in the NonModal mode open no dialog here.
+            if (action.Mode == EUIMode.NonModal)
             {
                 return;
             }
 
-            IActionFrameUI actionframeCs = new AboutFrameUI();
+            IActionFrameUI actionframeCs = new ActionFrameUI();
 
             actionframeCs.AddControl(action, "");
 

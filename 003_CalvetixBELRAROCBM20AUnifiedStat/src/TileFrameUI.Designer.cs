@@ -56,7 +56,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             // _tileHeaderBaseUI
             // 
             this._tileHeaderBaseUI.BackColor = System.Drawing.Color.FromArgb( ( (int)( ( (byte)( 175 ) ) ) ) ,( (int)( ( (byte)( 178 ) ) ) ) ,( (int)( ( (byte)( 182 ) ) ) ) );
-            this._tileHeaderBaseUI.ComponentID = Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.Detector;
+            this._tileHeaderBaseUI.ComponentID = Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.UV;
             this._tileHeaderBaseUI.DetectorType = Calvetix.BELRARO.CBM20A.UnifiedStatus.ChangedDetectorEventArgs.EnumDetectorType.Detector;
             this._tileHeaderBaseUI.Dock = System.Windows.Forms.DockStyle.Fill;
             this._tileHeaderBaseUI.IsContainAnalogInput = false;

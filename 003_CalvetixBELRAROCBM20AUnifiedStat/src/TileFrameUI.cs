@@ -13,7 +13,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         private TileFrameData _bindingData;
         private EnumTileSize _currentTile;
         private EnumTileState _tileState = EnumTileState.Normal;
-        private EnumComponentID _componentID = EnumComponentID.Detector;
+        private EnumComponentID _componentID = EnumComponentID.UV;
         private string _currentKey = "";
 
         /// <summary>
@@ -41,11 +41,11 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                         //UV VIS、RI、FLによって、コンボボックスリストを表示切替
                         string keyDetector = string.Format( "{0}_{1}" ,
                                                                                 ChangedDetectorEventArgs.EnumDetectorType.Detector ,
-                                                                                EnumModulePort.Port1 );
+                                                                                EnumModulePort.A );
 
                         string keyDetector2 = string.Format( "{0}_{1}" ,
                                                                                 ChangedDetectorEventArgs.EnumDetectorType.Detector ,
-                                                                                EnumModulePort.Port2 );
+                                                                                EnumModulePort.B );
 
 
                         _tileHeaderBaseUI.IsContainDetactor = value.StatusUIList.ContainsKey( keyDetector ) ||
@@ -53,10 +53,10 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 
                         string keyAnalogInput = string.Format( "{0}_{1}" ,
                                                                                 ChangedDetectorEventArgs.EnumDetectorType.AnalogInput ,
-                                                                                EnumModulePort.Port1 );
+                                                                                EnumModulePort.A );
                         string keyAnalogInput2 = string.Format( "{0}_{1}" ,
                                                                                 ChangedDetectorEventArgs.EnumDetectorType.AnalogInput ,
-                                                                                EnumModulePort.Port2 );
+                                                                                EnumModulePort.B );
                         _tileHeaderBaseUI.IsContainAnalogInput = value.StatusUIList.ContainsKey( keyAnalogInput ) ||
                                                                                             value.StatusUIList.ContainsKey( keyAnalogInput2 );
 
@@ -222,24 +222,24 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             bool useTab = true;
             switch ( BindingData.ComponentID )
             {
-                case EnumComponentID.Sampler:
-                case EnumComponentID.Pump:
-                case EnumComponentID.CO2:
-                case EnumComponentID.Column:
-                case EnumComponentID.FractionCollector:
+                case EnumComponentID.SAMPLER:
+                case EnumComponentID.ISO:
+                case EnumComponentID.BGE:
+                case EnumComponentID.TGE:
+                case EnumComponentID.LPGE:
                     useTab = 1 < BindingData.StatusUIList.Count;
                     break;
-                case EnumComponentID.FlowLine:
+                case EnumComponentID.OVEN:
                     useTab = false;
                     break;
-                case EnumComponentID.SystemController:
+                case EnumComponentID.SUBCON:
                     useTab = 1 < BindingData.StatusUIList.Count;
                     break;
-                case EnumComponentID.Detector:
+                case EnumComponentID.UV:
                     useTab = false;
                     break;
-                case EnumComponentID.LeakSensor:
-                case EnumComponentID.OpticalUnit:
+                case EnumComponentID.RF:
+                case EnumComponentID.AD:
                     useTab = false;
                     break;
                 default:
@@ -267,20 +267,20 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 
             switch ( senderState )
             {
-                case EnumTileState.Invalid:
+                case EnumTileState.NonVisible:
                     myState = EnumTileState.Normal;
                     break;
-                case EnumTileState.Prior:
+                case EnumTileState.Minimize:
                     myState = EnumTileState.Normal;
                     break;
                 case EnumTileState.Normal:
                     myState = EnumTileState.Normal;
                     break;
-                case EnumTileState.Minimum:
+                case EnumTileState.Simple:
                     myState = EnumTileState.Normal;
                     break;
-                case EnumTileState.Maximum:
-                    myState = EnumTileState.Minimum;
+                case EnumTileState.Detail:
+                    myState = EnumTileState.Simple;
                     break;
                 default:
                     break;
@@ -343,20 +343,20 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 
             // Mini size uses wider tiles: Normal 220, Minimum 145, Maximum 445. Normal size uses
             // 160, 105 and 325.
-            if ( this._currentTile == EnumTileSize.Mini )
+            if ( this._currentTile == EnumTileSize.Large )
             {
                 switch ( this.TileState )
                 {
-                    case EnumTileState.Invalid:
-                    case EnumTileState.Prior:
+                    case EnumTileState.NonVisible:
+                    case EnumTileState.Minimize:
                         break;
                     case EnumTileState.Normal:
                         width = 220;
                         break;
-                    case EnumTileState.Minimum:
+                    case EnumTileState.Simple:
                         width = 145;
                         break;
-                    case EnumTileState.Maximum:
+                    case EnumTileState.Detail:
                         width = 445;
                         break;
                 }                
@@ -368,14 +368,14 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                     case EnumTileState.Normal:
                         width = 160;
                         break;
-                    case EnumTileState.Minimum:
+                    case EnumTileState.Simple:
                         width = 105;
                         break;
-                    case EnumTileState.Maximum:
+                    case EnumTileState.Detail:
                         width = 325;
                         break;
-                    case EnumTileState.Invalid:
-                    case EnumTileState.Prior:
+                    case EnumTileState.NonVisible:
+                    case EnumTileState.Minimize:
                         break;
                 }
             }
@@ -391,16 +391,16 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             var state = EnumTileState.Normal;
             switch ( _tileState )
             {
-                case EnumTileState.Invalid:
-                case EnumTileState.Prior:
-                case EnumTileState.Maximum:
+                case EnumTileState.NonVisible:
+                case EnumTileState.Minimize:
+                case EnumTileState.Detail:
                     state = EnumTileState.Normal;
                     break;
                 case EnumTileState.Normal:
-                    state = EnumTileState.Maximum;
+                    state = EnumTileState.Detail;
                     break;
-                case EnumTileState.Minimum:
-                    state = EnumTileState.Maximum;
+                case EnumTileState.Simple:
+                    state = EnumTileState.Detail;
                     break;
                 default:
                     state = EnumTileState.Normal;
@@ -418,11 +418,11 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             //UV VIS/FL/RIのタブ
             var keyDetector = string.Format( "{0}_{1}" ,
                                                                     e.DetectorType ,
-                                                                    EnumModulePort.Port1 );
+                                                                    EnumModulePort.A );
 
             var keyDetector2 = string.Format( "{0}_{1}" ,
                                                                     e.DetectorType ,
-                                                                    EnumModulePort.Port2 );
+                                                                    EnumModulePort.B );
 
             // For PDA the first key is replaced by the unsuffixed name. The second key keeps the
             // Port2 form and is still tested below.
@@ -522,7 +522,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                         this.Height = this._ultraPanelHeader.Height + this._ultraPanelUI.Height;
                     }
                     break;
-                case EnumTileSize.Mini:
+                case EnumTileSize.Large:
                     {
                         this._ultraPanelHeader.Height = 25;
                         this._ultraPanelUI.Height = 211;

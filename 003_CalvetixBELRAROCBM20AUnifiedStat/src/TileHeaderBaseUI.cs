@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 
-using RapidControlIF;
 
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonUI;
@@ -44,7 +43,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 
 
 
-        private EnumComponentID _componentID = EnumComponentID.UNDEFINED;
+        private EnumComponentID _componentID = EnumComponentID.ISO;
         /// <summary>
         /// コンポーネントID
         /// </summary>
@@ -88,23 +87,18 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             TileFrameData.EnumTileFrameType frameType = TileFrameData.EnumTileFrameType.Unknown;
             switch (componentID)
             {
-                case EnumComponentID.ASI_24:
-                case EnumComponentID.UNDEFINED:
-                case EnumComponentID.SUB:
-                case EnumComponentID.SEC:
+                case EnumComponentID.ISO:
+                case EnumComponentID.SUBCON:
+                case EnumComponentID.SUBCONB:
                     frameType = TileFrameData.EnumTileFrameType.Base;
                     break;
-                case EnumComponentID.SIL_OVEN:
-                case EnumComponentID.VACUUM_PUMP:
-                case EnumComponentID.CTO:
-                case EnumComponentID.GC:
-                case EnumComponentID.ISO_OVEN:
-                case EnumComponentID.GLUE_SYSTEM:
+                case EnumComponentID.SAMPLER:
+                case EnumComponentID.OVEN:
                     frameType = TileFrameData.EnumTileFrameType.Page;
                     break;
                 case EnumComponentID.AD:
-                case EnumComponentID.AD64:
-                case EnumComponentID.TOA_NIR:
+                case EnumComponentID.UV:
+                case EnumComponentID.RF:
                 case EnumComponentID.PDA:
                     frameType = TileFrameData.EnumTileFrameType.Detector;
                     break;
@@ -125,25 +119,21 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             EnumComponentID componentID = tileFrameData.ComponentID;
             switch (componentID)
             {
-                case EnumComponentID.SIL_OVEN:
-                case EnumComponentID.VACUUM_PUMP:
-                case EnumComponentID.CTO:
-                case EnumComponentID.GC:
-                case EnumComponentID.ISO_OVEN:
-                case EnumComponentID.GLUE_SYSTEM:
-                case EnumComponentID.UNDEFINED:
+                case EnumComponentID.SAMPLER:
+                case EnumComponentID.OVEN:
+                case EnumComponentID.ISO:
                     // Substring throws ArgumentOutOfRangeException when ModuleName is shorter than
                     // four characters, and fails on null. Example: "CTO-20" becomes "CTO-".
                     minModuleName = tileFrameData.ModuleName.Substring(0, 4);
                     break;
                 case EnumComponentID.AD:
-                case EnumComponentID.AD64:
-                case EnumComponentID.TOA_NIR:
+                case EnumComponentID.UV:
+                case EnumComponentID.RF:
                 case EnumComponentID.PDA:
                     minModuleName = CreateCurrentDetetorName(tileFrameData);
                     break;
-                case EnumComponentID.SUB:
-                case EnumComponentID.SEC:
+                case EnumComponentID.SUBCON:
+                case EnumComponentID.SUBCONB:
                     minModuleName = "SubC";
                     break;
                 // Any unlisted component yields an empty string.
@@ -153,16 +143,16 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             return minModuleName;
         }
         /// <summary>
-        /// Only PORT1 keys are matched, and the third GetKey argument is false. Every other key,
+        /// Only port A keys are matched, and the third GetKey argument is false. Every other key,
         /// including the generic detector, yields "Det".
         /// </summary>
         static string CreateCurrentDetetorName(TileFrameData tileFrameData)
         {
-            if (tileFrameData.CurrentKey == TileFrameData.GetKey(EnumComponentID.AD, EnumModulePort.PORT1, false))
+            if (tileFrameData.CurrentKey == TileFrameData.GetKey(EnumComponentID.AD, EnumModulePort.A, false))
             {
                 return "AD";
             }
-            else if (tileFrameData.CurrentKey == TileFrameData.GetKey(EnumComponentID.PDA, EnumModulePort.PORT1, false))
+            else if (tileFrameData.CurrentKey == TileFrameData.GetKey(EnumComponentID.PDA, EnumModulePort.A, false))
             {
                 return "PDA";
             }
@@ -180,7 +170,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 
         private TileFrameData.EnumTileFrameType _tileFrameType = TileFrameData.EnumTileFrameType.Base;
 
-        private EnumTileState _tileState = EnumTileState.Open;
+        private EnumTileState _tileState = EnumTileState.Normal;
 
         private EnumTileSize _panelSize;
 
@@ -352,7 +342,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             // "Min_Normal_N.png". The large list follows the same order, so one index serves both
             // sizes.
             int imageIndex =TileHeaderBaseUI.ImageIndex_Normal;
-            if (this._tileState == EnumTileState.OpenDetail)
+            if (this._tileState == EnumTileState.Detail)
             {
                     imageIndex = TileHeaderBaseUI.ImageIndex_Detail;
             }
@@ -461,11 +451,11 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             // they were.
             switch (panelSize)
             {
-                case EnumTileSize.TileNormalSize:
+                case EnumTileSize.Normal:
                     this.Height = TileHeaderBaseUI.NormalHeight;
                     this._ultraLabelModule.Appearance.FontData.SizeInPoints = 9.0f;
                     break;
-                case EnumTileSize.TileLargeSize:
+                case EnumTileSize.Large:
                     this.Height = TileHeaderBaseUI.LargeHeight;
                     this._ultraLabelModule.Appearance.FontData.SizeInPoints = 12.0f;
                     break;
@@ -478,7 +468,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         {
             switch (panelSize)
             {
-                case EnumTileSize.TileNormalSize:
+                case EnumTileSize.Normal:
                     this._ultraButtonPanelMinimize.Size = TileHeaderBaseUI.MinimizeButtonSizeNormal;
                     this._ultraButtonPanelMinimize.ImageSize = TileHeaderBaseUI.MinimizeButtonImageSizeNormal;
                     this._ultraButtonPanelMinimize.ImageList = this._imageListButton;
@@ -488,7 +478,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                     // Left 186.
                     this._ultraButtonPanelMinimize.Left = this.Width - this._ultraButtonPanelMinimize.Margin.Right - _ultraButtonPanelMinimize.ImageSize.Width;
                     break;
-                case EnumTileSize.TileLargeSize:
+                case EnumTileSize.Large:
                     this._ultraButtonPanelMinimize.Size = TileHeaderBaseUI.MinimizeButtonSizeLarge;
                     this._ultraButtonPanelMinimize.ImageSize = TileHeaderBaseUI.MinimizeButtonImageSizeLarge;
                     this._ultraButtonPanelMinimize.ImageList = this._imageListButtonLarge;
@@ -506,10 +496,10 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             {
                 switch (panelSize)
                 {
-                    case EnumTileSize.TileNormalSize:
+                    case EnumTileSize.Normal:
                         this._ultraButtonPanelMinimize.Top -= 1;
                         break;
-                    case EnumTileSize.TileLargeSize:
+                    case EnumTileSize.Large:
                         this._ultraButtonPanelMinimize.Top -= 2;
                         break;
                     default:
@@ -522,15 +512,15 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         {
             switch (panelSize)
             {
-                case EnumTileSize.TileNormalSize:
+                case EnumTileSize.Normal:
                     this._ultraButtonChangeModule.Size = TileHeaderBaseUI.ChangeModuleButtonSizeNormal;
                     this._ultraButtonChangeModule.ImageSize = TileHeaderBaseUI.ChangeModuleButtonSizeNormal;
-                    this._ultraButtonChangeModule.Appearance.ImageBackground = Resources.Min_ChangeUnit_N;
+                    this._ultraButtonChangeModule.Appearance.ImageBackground = Properties.Resources.Min_ChangeUnit_N;
                     break;
-                case EnumTileSize.TileLargeSize:
+                case EnumTileSize.Large:
                     this._ultraButtonChangeModule.Size = TileHeaderBaseUI.ChangeModuleButtonSizeLarge;
                     this._ultraButtonChangeModule.ImageSize = TileHeaderBaseUI.ChangeModuleButtonSizeLarge;
-                    this._ultraButtonChangeModule.Appearance.ImageBackground = Resources.L_Min_ChangeUnit_N;
+                    this._ultraButtonChangeModule.Appearance.ImageBackground = Properties.Resources.L_Min_ChangeUnit_N;
                     break;
                 default:
                     break;
@@ -549,10 +539,10 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             int left = 2;
             switch (panelSize)
             {
-                case EnumTileSize.TileNormalSize:
+                case EnumTileSize.Normal:
                     left = 2;
                     break;
-                case EnumTileSize.TileLargeSize:
+                case EnumTileSize.Large:
                     left = 3;
                     break;
                 default:
@@ -598,13 +588,13 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 
             switch (tileState)
             {
-                case EnumTileState.Open:
-                case EnumTileState.OpenDetail:
+                case EnumTileState.Normal:
+                case EnumTileState.Detail:
                     isVisibleAboutButton = isContainPDA;
                     break;
-                case EnumTileState.Close:
-                case EnumTileState.OpenDataList:
-                case EnumTileState.SCEditWidnow:
+                case EnumTileState.Minimize:
+                case EnumTileState.NonVisible:
+                case EnumTileState.Simple:
                     isVisibleAboutButton = false;
                     break;
             }

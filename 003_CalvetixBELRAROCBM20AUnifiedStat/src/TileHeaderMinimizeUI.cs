@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.ComponentModel;
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Calvetix.BELRARO.CBM20A.CommonUI.Flexspace;
 
 namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 {

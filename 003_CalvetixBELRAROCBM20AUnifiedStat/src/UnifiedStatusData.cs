@@ -7,8 +7,6 @@ using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.UniversalControl.UI.StatusInterfaces;
 using Calvetix.UniversalControl.UI.ConfigInterfaces;
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Calvetix.BELRARO.CBM20A.CommonUI.Config;
-using Calvetix.BELRARO.CBM20A.DataHelper;
 
 namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 {
@@ -142,7 +140,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             }
 
             // The action is only set between AddAction and SetConfigSettings; SetConfigSettings
-            // clears it, so here it is null unless a DRIVER action was supplied for this same
+            // clears it, so here it is null unless an AboutUI action was supplied for this same
             // device.
             moduleStatusUI.ActionAboutUI = this._action as IUCGenericItemUI;
             this._statusUIList[deviceNum] = moduleStatusUI;
@@ -181,8 +179,8 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// <returns></returns>
         public EnumComponentID SetConfigSettings(int deviceNum, string xmlConfigSettings, ITilePanel tilePanel)
         {
-            EnumComponentID componentID = EnumComponentID.CTL;
-            EnumModulePort port = EnumModulePort.NONE;
+            EnumComponentID componentID = EnumComponentID.SYSCON;
+            EnumModulePort port = EnumModulePort.A;
             // Any action left over from an earlier call is cleared before the lookup, so one
             // device's action cannot be attached to the next device.
             this._action = null;
@@ -200,9 +198,9 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             }
 
             // This is called even when ctl is null, so the module still gets a tile entry, which
-            // is then marked UnLoaded.
+            // is then marked Minimize.
             this.AddTileFrameData(deviceNum, componentID, port, ctl);
-            if (componentID == EnumComponentID.CTL)
+            if (componentID == EnumComponentID.SYSCON)
             {
                 this._systemControllerDeviceNum = deviceNum;
             }
@@ -229,7 +227,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         private void AddTileFrameData(int deviceNum, EnumComponentID componentID, EnumModulePort port, IUCUIStatusControl statusUI)
         {
             // The controller gets no tile; only its device number is recorded by the caller.
-            if (componentID == EnumComponentID.CTL)
+            if (componentID == EnumComponentID.SYSCON)
             {
                 return;
             }
@@ -259,24 +257,24 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                     }
 
                     // On a detector tile the shown entry is chosen in a fixed order, PDA first,
-                    // then VWD, then FD, whichever key is present first.
+                    // then UV, then RF, whichever key is present first.
                     if (tileFrameData.TileFrameType == TileFrameData.EnumTileFrameType.Detector)
                     {
-                        strKey = TileFrameData.GetKey(EnumComponentID.PDA, EnumModulePort.NONE, false);
+                        strKey = TileFrameData.GetKey(EnumComponentID.PDA, EnumModulePort.A, false);
                         if (tileFrameData.StatusUIList.ContainsKey(strKey))
                         {
                             tileFrameData.CurrentKey = strKey;
                             return;
                         }
 
-                        strKey = TileFrameData.GetKey(EnumComponentID.VWD, EnumModulePort.NONE, false);
+                        strKey = TileFrameData.GetKey(EnumComponentID.UV, EnumModulePort.A, false);
                         if (tileFrameData.StatusUIList.ContainsKey(strKey))
                         {
                             tileFrameData.CurrentKey = strKey;
                             return;
                         }
 
-                        strKey = TileFrameData.GetKey(EnumComponentID.FD, EnumModulePort.NONE, false);
+                        strKey = TileFrameData.GetKey(EnumComponentID.RF, EnumModulePort.A, false);
                         if (tileFrameData.StatusUIList.ContainsKey(strKey))
                         {
                             tileFrameData.CurrentKey = strKey;
@@ -292,7 +290,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                 newData.ModuleName = "";
                 newData.TileFrameType = TileHeaderBaseUI.ConvertComponentID(componentID);
                 newData.StatusUIList = new Dictionary<string, UserControl>();
-                newData.CurrentKey = TileFrameData.GetKey(componentID, EnumModulePort.NONE, false);
+                newData.CurrentKey = TileFrameData.GetKey(componentID, EnumModulePort.A, false);
                 if (statusUI != null)
                 {
                     // This cast throws if a non-null status control does not implement
@@ -301,7 +299,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                     //----------------------
                     // 入れ子データを作成
                     //----------------------
-                    string tileKey = TileFrameData.GetKey(componentID, EnumModulePort.NONE, true);
+                    string tileKey = TileFrameData.GetKey(componentID, port, true);
                     newData.StatusUIList.Add(tileKey, statusUI as UserControl);
                     if ((this._action as IUCGenericItemUI) != null)
                     {
@@ -321,7 +319,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                 }
                 else
                 {
-                    newData.PanelState = EnumTileState.UnLoaded;
+                    newData.PanelState = EnumTileState.Minimize;
                 }
 
                 this.TileFrameDataList.Add(newData);
@@ -334,7 +332,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// <returns></returns>
         internal int GetSystemControllerDeviceNum()
         {
-            // The value is -1 until a CTL module has been configured.
+            // The value is -1 until a SYSCON module has been configured.
             return _systemControllerDeviceNum;
         }
 
@@ -392,8 +390,8 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         {
             this._action = null;
 
-            // Only DRIVER actions are kept; any other type leaves the field null.
-            if (actionType != EnumActionType.DRIVER)
+            // Only AboutUI actions are kept; any other type leaves the field null.
+            if (actionType != EnumActionType.AboutUI)
             {
                 return;
             }

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Calvetix.BELRARO.CBM20A.CommonUI.Flexspace;
 
 namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 {
@@ -71,7 +70,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             for (int i = 0; i < tileCount; i++)
             {
                 _tileList[i].BindingData = _tileFrameDataList[i];
-                _tileList[i].TileState = EnumTileState.UnLoaded;
+                _tileList[i].TileState = EnumTileState.Minimize;
             }
             for (int i = tileCount; i < _tileList.Count; i++)
             {
@@ -98,7 +97,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                 return null;
             }
 
-            replaceData.PanelState = EnumTileState.UnLoaded;
+            replaceData.PanelState = EnumTileState.Minimize;
             // While a tile slot is free, the data is added and nothing is evicted.
             if (_tileFrameDataList.Count < _tileList.Count)
             {
@@ -120,7 +119,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             // at the front is not maximized.
             if (0 < newFocusIndex)
             {
-                _tileList[newFocusIndex].TileState = EnumTileState.Maximized;
+                _tileList[newFocusIndex].TileState = EnumTileState.Detail;
                 tileFrameUI_ChangedTileState(_tileList[newFocusIndex], new ChangedTileStateEventArgs(_tileList[newFocusIndex].TileState));
             }
             return removedDataItem;
@@ -174,10 +173,10 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             {
                 // Only the two extreme sizes move the frame, to 665x180 or 905x246; any other size
                 // leaves it unchanged.
-                case EnumTileSize.Smallest:
+                case EnumTileSize.Normal:
                     this.Size = this.MinimumSize;
                     break;
-                case EnumTileSize.Biggest:
+                case EnumTileSize.Large:
                     this.Size = this.MaximumSize;
                     break;
                 default:
@@ -225,13 +224,13 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             this._tileFrameUI4.Padding = new System.Windows.Forms.Padding(5, 5, 0, 5);
             this._tileFrameUI4.Size = new System.Drawing.Size(165, 180);
             this._tileFrameUI4.TabIndex = 3;
-            this._tileFrameUI4.TileState = EnumTileState.UnLoaded;
+            this._tileFrameUI4.TileState = EnumTileState.Minimize;
             this._tileFrameUI4.ChangedTileState += new System.EventHandler<ChangedTileStateEventArgs>(this.tileFrameUI_ChangedTileState);
             // 
             // _tileFrameUI3
             // 
             this._tileFrameUI3.BindingData = null;
-            this._tileFrameUI3.ComponentID = EnumComponentID.TCC;
+            this._tileFrameUI3.ComponentID = EnumComponentID.OVEN;
             this._tileFrameUI3.Dock = System.Windows.Forms.DockStyle.Left;
             this._tileFrameUI3.Location = new System.Drawing.Point(330, 0);
             this._tileFrameUI3.ModuleName = "";
@@ -239,13 +238,13 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             this._tileFrameUI3.Padding = new System.Windows.Forms.Padding(5, 5, 0, 5);
             this._tileFrameUI3.Size = new System.Drawing.Size(165, 180);
             this._tileFrameUI3.TabIndex = 2;
-            this._tileFrameUI3.TileState = EnumTileState.UnLoaded;
+            this._tileFrameUI3.TileState = EnumTileState.Minimize;
             this._tileFrameUI3.ChangedTileState += new System.EventHandler<ChangedTileStateEventArgs>(this.tileFrameUI_ChangedTileState);
             // 
             // _tileFrameUI2
             // 
             this._tileFrameUI2.BindingData = null;
-            this._tileFrameUI2.ComponentID = EnumComponentID.ALS;
+            this._tileFrameUI2.ComponentID = EnumComponentID.SAMPLER;
             this._tileFrameUI2.Dock = System.Windows.Forms.DockStyle.Left;
             this._tileFrameUI2.Location = new System.Drawing.Point(165, 0);
             this._tileFrameUI2.ModuleName = "";
@@ -253,13 +252,13 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             this._tileFrameUI2.Padding = new System.Windows.Forms.Padding(5, 5, 0, 5);
             this._tileFrameUI2.Size = new System.Drawing.Size(165, 180);
             this._tileFrameUI2.TabIndex = 1;
-            this._tileFrameUI2.TileState = EnumTileState.UnLoaded;
+            this._tileFrameUI2.TileState = EnumTileState.Minimize;
             this._tileFrameUI2.ChangedTileState += new System.EventHandler<ChangedTileStateEventArgs>(this.tileFrameUI_ChangedTileState);
             // 
             // _tileFrameUI1
             // 
             this._tileFrameUI1.BindingData = null;
-            this._tileFrameUI1.ComponentID = EnumComponentID.PUMP;
+            this._tileFrameUI1.ComponentID = EnumComponentID.ISO;
             this._tileFrameUI1.Dock = System.Windows.Forms.DockStyle.Left;
             this._tileFrameUI1.Location = new System.Drawing.Point(0, 0);
             this._tileFrameUI1.ModuleName = "";
@@ -267,7 +266,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             this._tileFrameUI1.Padding = new System.Windows.Forms.Padding(5, 5, 0, 5);
             this._tileFrameUI1.Size = new System.Drawing.Size(165, 180);
             this._tileFrameUI1.TabIndex = 0;
-            this._tileFrameUI1.TileState = EnumTileState.UnLoaded;
+            this._tileFrameUI1.TileState = EnumTileState.Minimize;
             this._tileFrameUI1.ChangedTileState += new System.EventHandler<ChangedTileStateEventArgs>(this.tileFrameUI_ChangedTileState);
             this._tileFrameUI1.ActivityLogAdded += new System.EventHandler<AddActivityLogEventArgs>(this._tileFrameUI_ActivityLogAdded);
             // 
