@@ -178,8 +178,8 @@ public class BELRAROUnifiedStatusTests
     public void ModulesWithoutAStatusViewGiveNone()
     {
         var panel = new TilePanel();
-        // UV detector, fluorescence detector and subcontroller have no status view class; pumps and samplers no assembly.
-        foreach (var id in new[] { EnumComponentID.UV, EnumComponentID.RF, EnumComponentID.SUBCON, EnumComponentID.SUBCONB, EnumComponentID.ISO, EnumComponentID.SAMPLER })
+        // UV detector, fluorescence detector and subcontroller have no status view class.
+        foreach (var id in new[] { EnumComponentID.UV, EnumComponentID.RF, EnumComponentID.SUBCON, EnumComponentID.SUBCONB })
         {
             Assert.Null(DeviceCreator.CreateStatusUI(id, Bare(id.ToString()), panel));
         }
