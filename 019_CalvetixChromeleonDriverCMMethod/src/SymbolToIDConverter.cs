@@ -100,8 +100,8 @@ namespace Calvetix.ChromeleonDriver.CMMethodUI
             // under the channel.
             if (string.IsNullOrEmpty(signalID))
             {
-                //デバイスに所属するプロパティの場合
-                return _deviceSymbol.Child(propertyName);
+                //デバイスに所属するプロパティの場合 (a dotted name, e.g. "Analog_1.OutputRange", is a struct member)
+                return propertyName.Split('.').Aggregate(_deviceSymbol, (owner, name) => owner == null ? null : owner.Child(name));
             }
             else
             {

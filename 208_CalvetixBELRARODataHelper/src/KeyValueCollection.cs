@@ -135,9 +135,9 @@ namespace Calvetix.BELRARO.DataHelper
         /// <returns></returns>
         public override object Clone()
         {
-            // The clone gets a new list holding the same entry objects; the entries themselves are
-            // shared.
-            return new KeyValueCollection() { ID = ID, Entries = Entries };
+            // The clone gets copies of the entries, so a description's default collection stays as
+            // it was when a caller edits the entries of a default value made from it.
+            return new KeyValueCollection() { ID = ID, Entries = Entries == null ? null : System.Array.ConvertAll(Entries, e => e is System.ICloneable c ? (IUCKeyValue)c.Clone() : e) };
         }
     }
 }

@@ -103,7 +103,8 @@ public class HS20MethodEditorTests : IDisposable
         XElement method = XElement.Parse(xml);
         var values = new Dictionary<string, double>();
         string map = Path.Combine(Path.GetDirectoryName(new Uri(typeof(HS20PGMEditorPlugIn).Assembly.CodeBase).LocalPath), "MethodPropertyMap.xml");
-        foreach (XElement row in XElement.Load(map).Elements("PropertyIDMap"))
+        // The HS20 rows (the map also holds the PDA family's rows, which name an RCID).
+        foreach (XElement row in XElement.Load(map).Elements("PropertyIDMap").Where(r => r.Element("UCID") != null))
         {
             XElement setting = method.Descendants(row.Element("UCID").Value).FirstOrDefault();
             double number;

@@ -48,12 +48,16 @@ public class ChromeleonDriverPDAMethodEditorTests : IDisposable
         string component = Info("ConfigIF", oven, "ConfigIF") + ("<ProcessIF><AssemblyName>" + Path.GetFileName(typeof(PdaProcessIF).Assembly.Location) + "</AssemblyName><ClassName>" + typeof(PdaProcessIF).FullName + "</ClassName></ProcessIF>") + Info("MethodUI", oven, "MethodUI");
         Put(Path.Combine(Folder, _key + "_PackageDefinition.xml"), "<PackageDefinition><Name>PDA</Name>" +
             "<Component><ID>PDA</ID>" + component + "</Component><Component><ID>OVEN</ID>" + component + "</Component></PackageDefinition>");
-        using (RegistryKey reg = Registry.LocalMachine.CreateSubKey(Packages + _key))
+        // The editor's device settings are made for the driver's package key (PDA) as the installer registers it.
+        foreach (string key in new[] { _key, "PDA" })
         {
-            reg.SetValue("Path", Folder);
-            reg.SetValue("PackageDefinition", _key + "_PackageDefinition.xml");
+            using (RegistryKey reg = Registry.LocalMachine.CreateSubKey(Packages + key))
+            {
+                reg.SetValue("Path", Folder);
+                reg.SetValue("PackageDefinition", _key + "_PackageDefinition.xml");
+            }
+            _undo.Add(() => Registry.LocalMachine.DeleteSubKeyTree(Packages + key, false));
         }
-        _undo.Add(() => Registry.LocalMachine.DeleteSubKeyTree(Packages + _key, false));
         Put(Path.Combine(Folder, "MethodPropertyMap.xml"), "<ArrayOfPropertyIDMap>" +
             "<PropertyIDMap><ModuleID>PDA</ModuleID><DDKName>Temperature</DDKName><RCID>Temperature</RCID></PropertyIDMap>" +
             "<PropertyIDMap><ModuleID>OVEN</ModuleID><DDKName>Temperature</DDKName><RCID>Temperature</RCID></PropertyIDMap>" +
