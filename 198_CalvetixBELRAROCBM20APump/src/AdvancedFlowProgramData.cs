@@ -1,3 +1,4 @@
+using FlowProgramData = Calvetix.LCDriver.CommonData.FlowProgramData;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.Pump.Properties;
 using System;
@@ -65,7 +66,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // 入力行数が非表示の初期行を上回る場合はエラー
             if (limitLine < TimeProgramList.Count(m => m != null))
             {
-                message = string.Format(Resources.Error_FlowProgramLine);
+                message = string.Format(Properties.Resources.Error_FlowProgramLine);
                 return false;
             }
 
@@ -80,7 +81,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             }
             else
             {
-                message = string.Format(Resources.Error_FlowProgramLine);
+                message = string.Format(Properties.Resources.Error_FlowProgramLine);
                 return false;
             }
         }
@@ -97,20 +98,20 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             switch (mode)
             {
-                case PumpMode.Isocratic:
+                case PumpMode.ISO:
                     count = COMMAND_COUNT_ISO;
                     break;
 
-                case PumpMode.BinaryHighPressure:
-                case PumpMode.BinaryLowPressure:
+                case PumpMode.BGE:
+                case PumpMode.BGEx2:
                     count = isFastMode ? COMMAND_COUNT_BGE_FASTLC : COMMAND_COUNT_BGE;
                     break;
 
-                case PumpMode.TernaryHighPressure:
+                case PumpMode.TGE:
                     count = isFastMode ? COMMAND_COUNT_TGE_FASTLC : COMMAND_COUNT_TGE;
                     break;
 
-                case PumpMode.QuaternaryLowPressure:
+                case PumpMode.LPGE:
                     count = isFastMode ? COMMAND_COUNT_LPGE_FASTLC : COMMAND_COUNT_LPGE;
                     break;
             }
@@ -138,7 +139,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             if (maxLine < currentLine)
             {
-                message = string.Format(Resources.Error_FlowProgramLine);
+                message = string.Format(Properties.Resources.Error_FlowProgramLine);
                 return false;
             }
 
@@ -152,7 +153,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             }
             else
             {
-                message = string.Format(Resources.Error_FlowProgramLine);
+                message = string.Format(Properties.Resources.Error_FlowProgramLine);
                 return false;
             }
         }

@@ -1,3 +1,4 @@
+using FlowProgramData = Calvetix.LCDriver.CommonData.FlowProgramData;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -494,7 +495,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             switch (pumpMode)
             {
                 // CH1でIsoの場合、しかないため列を全て非表示にする
-                case CommonData.PumpMode.Isocratic:
+                case CommonData.PumpMode.ISO:
                     _ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_A_CONC].Hidden = true;
                     _ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_B_CONC].Hidden = true;
                     _ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_C_CONC].Hidden = true;
@@ -505,7 +506,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     break;
 
                 // Binaryの場合A.Conc、B.Conc列を表示させ、C.Conc、D.Conc列を非表示にする
-                case CommonData.PumpMode.Binary:
+                case CommonData.PumpMode.BGE:
                     _ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_A_CONC].Hidden = false;
                     _ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_B_CONC].Hidden = false;
                     _ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_C_CONC].Hidden = true;
@@ -516,7 +517,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     break;
 
                 // Ternaryの場合A.Conc、B.Conc、C.Conc列を表示させD.Conc列を非表示にする
-                case CommonData.PumpMode.Ternaly:
+                case CommonData.PumpMode.TGE:
                     _ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_A_CONC].Hidden = false;
                     _ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_B_CONC].Hidden = false;
                     _ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_C_CONC].Hidden = false;
@@ -527,7 +528,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     break;
 
                 // Quaternaryの場合A.Conc、B.Conc、C.Conc、D.Conc列を表示させる
-                case CommonData.PumpMode.Quaternaly:
+                case CommonData.PumpMode.LPGE:
                     _ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_A_CONC].Hidden = false;
                     _ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_B_CONC].Hidden = false;
                     _ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_C_CONC].Hidden = false;
@@ -538,7 +539,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     break;
 
                 // A.Conc、B.Conc列を表示させ、C.Conc、D.Conc列を非表示にする(binaryと同じ内容を表示)
-                case CommonData.PumpMode.Gradient:
+                case CommonData.PumpMode.BGEx2:
                     _ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_A_CONC].Hidden = false;
                     _ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_B_CONC].Hidden = false;
                     _ultraGridTimeProgram.DisplayLayout.Bands[0].Columns[ROW_C_CONC].Hidden = true;

@@ -156,7 +156,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         "Mobile phase C",
         "Mobile phase D"};
             this._pumpOrderUI_4th.Name = "_pumpOrderUI_4th";
-            this._pumpOrderUI_4th.OperationMode = global::Calvetix.BELRARO.CBM20A.CommonData.PumpMode.LowPressureMixing;
+            this._pumpOrderUI_4th.OperationMode = global::Calvetix.BELRARO.CBM20A.CommonData.PumpMode.ISO;
             this._pumpOrderUI_4th.PumpOrder = global::Calvetix.BELRARO.CBM20A.Pump.PumpOrderUI.EnumOrder.Fourth;
             this._pumpOrderUI_4th.PurgeTime = 5;
             this._pumpOrderUI_4th.UpdateMobilePhase += new Calvetix.BELRARO.CBM20A.Pump.PumpOrderUI.ChangedMobilePhaseSettingsEventHandler(this._pumpOrderUI_UpdateMobilePhase);
@@ -176,7 +176,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         "Mobile phase C",
         "Mobile phase D"};
             this._pumpOrderUI_3rd.Name = "_pumpOrderUI_3rd";
-            this._pumpOrderUI_3rd.OperationMode = global::Calvetix.BELRARO.CBM20A.CommonData.PumpMode.LowPressureMixing;
+            this._pumpOrderUI_3rd.OperationMode = global::Calvetix.BELRARO.CBM20A.CommonData.PumpMode.ISO;
             this._pumpOrderUI_3rd.PumpOrder = global::Calvetix.BELRARO.CBM20A.Pump.PumpOrderUI.EnumOrder.Third;
             this._pumpOrderUI_3rd.PurgeTime = 5;
             this._pumpOrderUI_3rd.UpdateMobilePhase += new Calvetix.BELRARO.CBM20A.Pump.PumpOrderUI.ChangedMobilePhaseSettingsEventHandler(this._pumpOrderUI_UpdateMobilePhase);
@@ -196,7 +196,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         "Mobile phase C",
         "Mobile phase D"};
             this._pumpOrderUI_2nd.Name = "_pumpOrderUI_2nd";
-            this._pumpOrderUI_2nd.OperationMode = global::Calvetix.BELRARO.CBM20A.CommonData.PumpMode.LowPressureMixing;
+            this._pumpOrderUI_2nd.OperationMode = global::Calvetix.BELRARO.CBM20A.CommonData.PumpMode.ISO;
             this._pumpOrderUI_2nd.PumpOrder = global::Calvetix.BELRARO.CBM20A.Pump.PumpOrderUI.EnumOrder.Second;
             this._pumpOrderUI_2nd.PurgeTime = 5;
             this._pumpOrderUI_2nd.UpdateMobilePhase += new Calvetix.BELRARO.CBM20A.Pump.PumpOrderUI.ChangedMobilePhaseSettingsEventHandler(this._pumpOrderUI_UpdateMobilePhase);
@@ -216,7 +216,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         "Mobile phase C",
         "Mobile phase D"};
             this._pumpOrderUI_1st.Name = "_pumpOrderUI_1st";
-            this._pumpOrderUI_1st.OperationMode = global::Calvetix.BELRARO.CBM20A.CommonData.PumpMode.LowPressureMixing;
+            this._pumpOrderUI_1st.OperationMode = global::Calvetix.BELRARO.CBM20A.CommonData.PumpMode.ISO;
             this._pumpOrderUI_1st.PumpOrder = global::Calvetix.BELRARO.CBM20A.Pump.PumpOrderUI.EnumOrder.First;
             this._pumpOrderUI_1st.PurgeTime = 5;
             this._pumpOrderUI_1st.UpdateMobilePhase += new Calvetix.BELRARO.CBM20A.Pump.PumpOrderUI.ChangedMobilePhaseSettingsEventHandler(this._pumpOrderUI_UpdateMobilePhase);

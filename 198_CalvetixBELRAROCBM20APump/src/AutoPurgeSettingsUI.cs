@@ -31,29 +31,29 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
                 switch (_operationMode)
                 {
-                    case PumpMode.LowPressureMixing:
+                    case PumpMode.ISO:
                         _pumpOrderUI_1st.Visible = true;
                         _pumpOrderUI_2nd.Visible = false;
                         _pumpOrderUI_3rd.Visible = false;
                         _pumpOrderUI_4th.Visible = false;
                         _ultraPanelInitConcReplacement.Visible = false;
                         break;
-                    case PumpMode.LowPressureGradient:
-                    case PumpMode.HighPressureGradient:
+                    case PumpMode.BGE:
+                    case PumpMode.BGEx2:
                         _pumpOrderUI_1st.Visible = true;
                         _pumpOrderUI_2nd.Visible = true;
                         _pumpOrderUI_3rd.Visible = false;
                         _pumpOrderUI_4th.Visible = false;
                         _ultraPanelInitConcReplacement.Visible = true;
                         break;
-                    case PumpMode.Quarternary:
+                    case PumpMode.TGE:
                         _pumpOrderUI_1st.Visible = true;
                         _pumpOrderUI_2nd.Visible = true;
                         _pumpOrderUI_3rd.Visible = true;
                         _pumpOrderUI_4th.Visible = false;
                         _ultraPanelInitConcReplacement.Visible = true;
                         break;
-                    case PumpMode.Binary:
+                    case PumpMode.LPGE:
                         _pumpOrderUI_1st.Visible = true;
                         _pumpOrderUI_2nd.Visible = true;
                         _pumpOrderUI_3rd.Visible = true;
@@ -218,7 +218,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             // The rows checked here match the rows the OperationMode setter shows. Rows that are
             // not checked get their error cleared instead of keeping an old mark.
-            if (_operationMode != PumpMode.LowPressureMixing)
+            if (_operationMode != PumpMode.ISO)
             {
                 if (!_pumpOrderUI_2nd.ValidateData()) isValid = false;
             }
@@ -227,8 +227,8 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 SetErrorProvider(_pumpOrderUI_2nd, "");
             }
 
-            if ((_operationMode == PumpMode.Quarternary) ||
-                (_operationMode == PumpMode.Binary))
+            if ((_operationMode == PumpMode.TGE) ||
+                (_operationMode == PumpMode.LPGE))
             {
                 if (!_pumpOrderUI_3rd.ValidateData()) isValid = false;
             }
@@ -237,7 +237,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 SetErrorProvider(_pumpOrderUI_3rd, "");
             }
 
-            if (_operationMode == PumpMode.Binary)
+            if (_operationMode == PumpMode.LPGE)
             {
                 if (!_pumpOrderUI_4th.ValidateData()) isValid = false;
             }
@@ -256,7 +256,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         {
             // LowPressureMixing hides the starting-concentration panel, so its time is never
             // checked in that mode.
-            if (OperationMode == PumpMode.LowPressureMixing)
+            if (OperationMode == PumpMode.ISO)
             {
                 SetErrorProvider(_ultraNumericReplaceTime, "");
                 return true;

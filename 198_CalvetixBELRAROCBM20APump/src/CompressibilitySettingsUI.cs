@@ -103,28 +103,28 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 // A mode not listed here leaves the panel visibility as it was.
                 switch (PumpOperationMode)
                 {
-                case PumpMode.Low:
+                case PumpMode.ISO:
                     _ultraPanelPumpA.Visible = true;
                     _ultraPanelPumpB.Visible = false;
                     _ultraPanelPumpC.Visible = false;
                     break;
-                case PumpMode.Gradient:
+                case PumpMode.BGE:
                     _ultraPanelPumpA.Visible = true;
                     _ultraPanelPumpB.Visible = true;
                     _ultraPanelPumpC.Visible = false;
                     break;
-                case PumpMode.Complex:
+                case PumpMode.TGE:
                     _ultraPanelPumpA.Visible = true;
                     _ultraPanelPumpB.Visible = true;
                     _ultraPanelPumpC.Visible = true;
                     break;
-                case PumpMode.LowLPGE:
+                case PumpMode.LPGE:
                     _ultraPanelPumpA.Visible = true;
                     _ultraPanelPumpB.Visible = false;
                     _ultraPanelPumpC.Visible = false;
                     _pumpCompressibilityA.IsLPGE = true;
                     break;
-                case PumpMode.GradientLPGE:
+                case PumpMode.BGEx2:
                     _ultraPanelPumpA.Visible = true;
                     _ultraPanelPumpB.Visible = true;
                     _ultraPanelPumpC.Visible = false;
@@ -231,17 +231,17 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             {
                 switch (value)
                 {
-                    case EnumPumpType.Normal:
+                    case EnumPumpType.LC20AD:
                         // Only AbsoluteConcentrationEnabledReducedFlow shows pump A, whatever the
                         // current mode. Every other type hides it, overriding what the mode setter
                         // chose.
                         _ultraPanelPumpA.Visible = false;
                         break;
-                    case EnumPumpType.AbsoluteConcentrationEnabledReducedFlow:
+                    case EnumPumpType.LC30AD:
                         _ultraPanelPumpA.Visible = true;
                         break;
-                    case EnumPumpType.Mixing:
-                    case EnumPumpType.NoEluent:
+                    case EnumPumpType.LC20AT:
+                    case EnumPumpType.Unknown:
                         _ultraPanelPumpA.Visible = false;
                         break;
                     default:
@@ -257,14 +257,14 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             {
                 switch (value)
                 {
-                    case EnumPumpType.Normal:
+                    case EnumPumpType.LC20AD:
                         _ultraPanelPumpB.Visible = false;
                         break;
-                    case EnumPumpType.AbsoluteConcentrationEnabledReducedFlow:
+                    case EnumPumpType.LC30AD:
                         // Pump B is shown only for this pump type and only in a mode that has a
                         // second pump: Gradient, GradientLPGE or Complex.
-                        if (_pumpOperationMode == PumpMode.Gradient ||
-                            _pumpOperationMode == PumpMode.GradientLPGE || _pumpOperationMode == PumpMode.Complex)
+                        if (_pumpOperationMode == PumpMode.BGE ||
+                            _pumpOperationMode == PumpMode.BGEx2 || _pumpOperationMode == PumpMode.TGE)
                         {
                             _ultraPanelPumpB.Visible = true;
                         }
@@ -274,8 +274,8 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                         }
                         break;
 
-                    case EnumPumpType.Mixing:
-                    case EnumPumpType.NoEluent:
+                    case EnumPumpType.LC20AT:
+                    case EnumPumpType.Unknown:
                         _ultraPanelPumpB.Visible = false;
                         break;
                     
@@ -292,12 +292,12 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             {
                 switch (value)
                 {
-                    case EnumPumpType.Normal:
+                    case EnumPumpType.LC20AD:
                         _ultraPanelPumpC.Visible = false;
                         break;
-                    case EnumPumpType.AbsoluteConcentrationEnabledReducedFlow:
+                    case EnumPumpType.LC30AD:
                         // Pump C is shown only for this pump type in Complex mode.
-                        if (_pumpOperationMode == PumpMode.Complex)
+                        if (_pumpOperationMode == PumpMode.TGE)
                         {
                             _ultraPanelPumpC.Visible = true;
                         }
@@ -307,8 +307,8 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                         }
                         break;
 
-                    case EnumPumpType.Mixing:
-                    case EnumPumpType.NoEluent:
+                    case EnumPumpType.LC20AT:
+                    case EnumPumpType.Unknown:
                         _ultraPanelPumpC.Visible = false;
                         break;
 
@@ -581,27 +581,27 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             switch (_pumpOperationMode)
             {
-                case PumpMode.Low:
-                    enablePumpA = pumpType[PUMP_A] == EnumPumpType.AbsoluteConcentrationEnabledReducedFlow;
+                case PumpMode.ISO:
+                    enablePumpA = pumpType[PUMP_A] == EnumPumpType.LC30AD;
                     enablePumpB = false;
                     enablePumpC = false;
                     break;
 
-                case PumpMode.Gradient:
-                case PumpMode.GradientLPGE:
-                    enablePumpA = pumpType[PUMP_A] == EnumPumpType.AbsoluteConcentrationEnabledReducedFlow;
-                    enablePumpB = pumpType[PUMP_B] == EnumPumpType.AbsoluteConcentrationEnabledReducedFlow;
+                case PumpMode.BGE:
+                case PumpMode.BGEx2:
+                    enablePumpA = pumpType[PUMP_A] == EnumPumpType.LC30AD;
+                    enablePumpB = pumpType[PUMP_B] == EnumPumpType.LC30AD;
                     enablePumpC = false;
                     break;
 
-                case PumpMode.Complex:
-                    enablePumpA = pumpType[PUMP_A] == EnumPumpType.AbsoluteConcentrationEnabledReducedFlow;
-                    enablePumpB = pumpType[PUMP_B] == EnumPumpType.AbsoluteConcentrationEnabledReducedFlow;
-                    enablePumpC = pumpType[PUMP_C] == EnumPumpType.AbsoluteConcentrationEnabledReducedFlow;
+                case PumpMode.TGE:
+                    enablePumpA = pumpType[PUMP_A] == EnumPumpType.LC30AD;
+                    enablePumpB = pumpType[PUMP_B] == EnumPumpType.LC30AD;
+                    enablePumpC = pumpType[PUMP_C] == EnumPumpType.LC30AD;
                     break;
 
-                case PumpMode.LowLPGE:
-                    enablePumpA = pumpType[PUMP_A] == EnumPumpType.AbsoluteConcentrationEnabledReducedFlow;
+                case PumpMode.LPGE:
+                    enablePumpA = pumpType[PUMP_A] == EnumPumpType.LC30AD;
                     enablePumpB = false;
                     enablePumpC = false;
                     break;

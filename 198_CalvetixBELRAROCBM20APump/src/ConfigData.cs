@@ -100,10 +100,10 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			get { return (int)this.PressureUnitType; }
 			set
 			{
-				// This check relies on the enum's numeric order: any value below MPa or above psi
+				// This check relies on the enum's numeric order: any value below kgf or above bar
 				// is ignored and the previous unit stays.
-				if ((EnumPressureUnitType.PressureUnitType_MPa <= (EnumPressureUnitType)value)
-					&& ((EnumPressureUnitType)value <= EnumPressureUnitType.PressureUnitType_psi))
+				if ((EnumPressureUnitType.Unit_kgf <= (EnumPressureUnitType)value)
+					&& ((EnumPressureUnitType)value <= EnumPressureUnitType.Unit_bar))
 				{
 					this.PressureUnitType = (EnumPressureUnitType)value;
 				}
@@ -275,16 +275,16 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					}
 					break;
 				case PumpMode.BGE:
-				case PumpMode.DualGradient:
+				case PumpMode.BGEx2:
 					if (this.Type == EnumComponentID.BGE)
 					{
 						// A port other than FPPort1 or FPPort2 keeps num at 1 and so gets the bare
 						// BGE name.
-						if (this.ModuleConfigDataList[0].ModulePort == EnumModulePort.FPPort1)
+						if (this.ModuleConfigDataList[0].ModulePort == EnumModulePort.A)
 						{
 							num = 1;
 						}
-						else if (this.ModuleConfigDataList[0].ModulePort == EnumModulePort.FPPort2)
+						else if (this.ModuleConfigDataList[0].ModulePort == EnumModulePort.C)
 						{
 							num = 2;
 						}
@@ -317,12 +317,12 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 						label = string.Format(Properties.Resources.TabLabelFormat, ComponentName.ISO, num);
 					}
 					break;
-				case PumpMode.QuaternaryGradient:
-					if (this.Type == EnumComponentID.Quaternary)
+				case PumpMode.LPGE:
+					if (this.Type == EnumComponentID.LPGE)
 					{
 						// Only a syringe pump with the cubic solenoid valve is labelled QGE; any
 						// other pump is labelled LPGE.
-						if (this.ModuleConfigDataList[0].Model == EnumPumpType.Syringe && this.ModuleConfigDataList[0].Valve_Model == EnumSolenoidValveType.CubicSolenoidValve)
+						if (this.ModuleConfigDataList[0].Model == EnumPumpType.LC30AD && this.ModuleConfigDataList[0].Valve_Model == EnumSolenoidValveType.FCV15AL)
 						{
 							label = ComponentName.QGE;
 						}

@@ -82,9 +82,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // The prefixes go by port index: port 0 uses the Pump A prefix, port 1 Pump B and port
             // 2 Pump C. Their count has to equal MAX_MODULES.
             _propManager.ModulePrefix = new string[] { 
-                Resources.PropertyID_PumpA_Prefix
-                , Resources.PropertyID_PumpB_Prefix
-                , Resources.PropertyID_PumpC_Prefix
+                Properties.Resources.PropertyID_PumpA_Prefix
+                , Properties.Resources.PropertyID_PumpB_Prefix
+                , Properties.Resources.PropertyID_PumpC_Prefix
             };
 
             // This one resources object is returned for every "config" lookup, so its
@@ -208,21 +208,21 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 // In Mix mode the valve is marked as installed. Its model is taken from the
                 // default flow channel valve: a gradient valve maps to FCV-230AL and a tall mix
                 // valve to FCV-11AL. NORMAL leaves the default Valve_Model unchanged.
-                if (data.OperationMode == PumpMode.Mix)                //混合の場合はバルブ情報を適用       
+                if (data.OperationMode == PumpMode.LPGE)                //混合の場合はバルブ情報を適用       
                 {
                     moduleData.ValveInstalled = true;
 
                     switch (moduleData.FlowChannelValve)
                     {
-                        case EnumFlowChannelValveType.NORMAL:
+                        case EnumFlowChannelValveType.FcvType0:
                             break;
 
-                        case EnumFlowChannelValveType.GRADIENT_VALVE:        //電磁弁ユニット
-                            moduleData.Valve_Model = EnumSolenoidValveType.FCV_230AL;
+                        case EnumFlowChannelValveType.FcvType1:        //電磁弁ユニット
+                            moduleData.Valve_Model = EnumSolenoidValveType.LPGEUnit;
                             break;
 
-                        case EnumFlowChannelValveType.MIX_VALVE_LONG:        //電磁弁(トール)
-                            moduleData.Valve_Model = EnumSolenoidValveType.FCV_11AL;
+                        case EnumFlowChannelValveType.FcvType2:        //電磁弁(トール)
+                            moduleData.Valve_Model = EnumSolenoidValveType.FCV11AL;
                             break;
                     }
                 }
@@ -332,21 +332,21 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             ModuleConfigData modulecongigData = (ModuleConfigData)_configData.ModuleConfigDataList[0];
 
             //MIX_VALVE時は　バルブ情報を適用                         
-            if (_configData.OperationMode == PumpMode.Mix)
+            if (_configData.OperationMode == PumpMode.LPGE)
             {
                 modulecongigData.ValveInstalled = true;
 
                 switch (modulecongigData.FlowChannelValve)
                 {
-                    case EnumFlowChannelValveType.NORMAL:
+                    case EnumFlowChannelValveType.FcvType0:
                         break;
 
-                    case EnumFlowChannelValveType.GRADIENT_VALVE:        //電磁弁ユニット
-                        modulecongigData.Valve_Model = EnumSolenoidValveType.FCV_230AL;
+                    case EnumFlowChannelValveType.FcvType1:        //電磁弁ユニット
+                        modulecongigData.Valve_Model = EnumSolenoidValveType.LPGEUnit;
                         break;
 
-                    case EnumFlowChannelValveType.MIX_VALVE_LONG:        //電磁弁(トール)
-                        modulecongigData.Valve_Model = EnumSolenoidValveType.FCV_11AL;
+                    case EnumFlowChannelValveType.FcvType2:        //電磁弁(トール)
+                        modulecongigData.Valve_Model = EnumSolenoidValveType.FCV11AL;
                         break;
                 }
             }
@@ -368,13 +368,13 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             switch (_configData.SystemPumpMode)
             {
-                case PumpMode.Normal:
-                case PumpMode.Mix:
+                case PumpMode.ISO:
+                case PumpMode.LPGE:
                     name = _configData.ModuleConfigDataList[0].ModelName;
                     break;
 
-                case PumpMode.Binary_1:
-                case PumpMode.Binary_2_DualPlunger:
+                case PumpMode.BGE:
+                case PumpMode.BGEx2:
                     // If the list is shorter than the mode needs, the result falls back to the
                     // first module's name alone. For example, Binary_1 with two modules gives
                     // "LC-20AD,LC-30AD".
@@ -388,7 +388,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     }
                     break;
 
-                case PumpMode.Ternary:
+                case PumpMode.TGE:
                     if (_configData.ModuleConfigDataList.Count > 2)
                     {
                         name
@@ -609,22 +609,22 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// <returns>運転モードを返す</returns>
         private PumpMode GetPumpMode(EnumComponentID id)
         {
-            PumpMode opeMode = PumpMode.Normal;
+            PumpMode opeMode = PumpMode.ISO;
             switch (id)
             {
                 case EnumComponentID.ISO:
-                    opeMode = PumpMode.Normal;
+                    opeMode = PumpMode.ISO;
                     break;
 
                 case EnumComponentID.BGE:
-                    opeMode = PumpMode.Binary_1;
+                    opeMode = PumpMode.BGE;
                     break;
 
                 case EnumComponentID.TGE:
-                    opeMode = PumpMode.Ternary;
+                    opeMode = PumpMode.TGE;
                     break;
                 case EnumComponentID.LPGE:
-                    opeMode = PumpMode.Mix;
+                    opeMode = PumpMode.LPGE;
                     break;
             }
             return opeMode;
@@ -642,15 +642,15 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             switch (id)
             {
                 case DEVICEID_FCV10AL:
-                    valveType = EnumSolenoidValveType.FCV_10AL;
+                    valveType = EnumSolenoidValveType.FCV10AL;
                     break;
 
                 case DEVICEID_FCV11AL:
-                    valveType = EnumSolenoidValveType.FCV_11AL;
+                    valveType = EnumSolenoidValveType.FCV11AL;
                     break;
 
                 default:
-                    valveType = EnumSolenoidValveType.NO_VALVE;
+                    valveType = EnumSolenoidValveType.None;
                     break;
             }
 

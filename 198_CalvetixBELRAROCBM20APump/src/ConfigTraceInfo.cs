@@ -1,7 +1,6 @@
 using System;
 
 using Calvetix.UniversalControl.DataInterfaces;
-using Calvetix.UniversalControl.DataModel;
 
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.DataHelper;
@@ -99,12 +98,12 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             this.CreateTraceInfo_PumpA(ref index);
 
             // Pump B (Binary or Ternary)
-            if (_configData.Type == EnumComponentID.BPE)
+            if (_configData.Type == EnumComponentID.BGE)
             {
                 // Binary
                 this.CreateTraceInfo_PumpB(ref index);
             }
-            else if (_configData.Type == EnumComponentID.TPE)
+            else if (_configData.Type == EnumComponentID.TGE)
             {
                 // Ternary
                 this.CreateTraceInfo_PumpB(ref index);
@@ -137,10 +136,10 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
                 // The name depends on the component type. For BPE, the port of the first module
                 // selects between the two binary names.
-                if (_configData.Type == EnumComponentID.BPE)
+                if (_configData.Type == EnumComponentID.BGE)
                 {
                     // Binary
-                    if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.ModuleA)
+                    if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.A)
                     {
                         _pressureA.TraceName = string.Format(Properties.Resources.TraceName_PumpA_Pressure_Format, Properties.Resources.TraceName_Binary);
                     }
@@ -149,19 +148,19 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                         _pressureA.TraceName = string.Format(Properties.Resources.TraceName_PumpA_Pressure_Format, Properties.Resources.TraceName_Binary2);
                     }
                 }
-                else if (_configData.Type == EnumComponentID.TPE)
+                else if (_configData.Type == EnumComponentID.TGE)
                 {
                     // Ternary
                     _pressureA.TraceName = string.Format(Properties.Resources.TraceName_PumpA_Pressure_Format, Properties.Resources.TraceName_Ternary);
                 }
-                else if (_configData.Type == EnumComponentID.ISO_LPGE)
+                else if (_configData.Type == EnumComponentID.LPGE)
                 {
                     // Quaternary
                     // Isocratic LPGE
 
                     // 4CH-PUMP
-                    if(_configData.ModuleConfigDataList[0].Model == EnumPumpType.QuaternaryHigher
-                        && _configData.ModuleConfigDataList[0].Valve_Model == EnumSolenoidValveType.NoSVU)
+                    if(_configData.ModuleConfigDataList[0].Model == EnumPumpType.LC30AD
+                        && _configData.ModuleConfigDataList[0].Valve_Model == EnumSolenoidValveType.None)
                     {
                         _pressureA.TraceName = string.Format(Properties.Resources.TraceName_ISO_LPGE_Pressure_Format, Properties.Resources.TraceName_Quaternary);
                     }
@@ -212,10 +211,10 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             {
                 _degasPressureA = DataFactory.CreateAuxTraceInfo();
 
-                if (_configData.Type == EnumComponentID.BPE)
+                if (_configData.Type == EnumComponentID.BGE)
                 {
                     // Binary
-                    if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.ModuleA)
+                    if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.A)
                     {
                         _degasPressureA.TraceName = string.Format(Properties.Resources.TraceName_PumpA_DegasPressure_Format, Properties.Resources.TraceName_Binary);
                     }
@@ -224,19 +223,19 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                         _degasPressureA.TraceName = string.Format(Properties.Resources.TraceName_PumpA_DegasPressure_Format, Properties.Resources.TraceName_Binary2);
                     }
                 }
-                else if (_configData.Type == EnumComponentID.TPE)
+                else if (_configData.Type == EnumComponentID.TGE)
                 {
                     // Ternary
                     _degasPressureA.TraceName = string.Format(Properties.Resources.TraceName_PumpA_DegasPressure_Format, Properties.Resources.TraceName_Ternary);
                 }
-                else if (_configData.Type == EnumComponentID.ISO_LPGE)
+                else if (_configData.Type == EnumComponentID.LPGE)
                 {
                     // Quaternary
                     // Isocratic LPGE
 
                     // 4CH-PUMP
-                    if (_configData.ModuleConfigDataList[0].Model == EnumPumpType.QuaternaryHigher
-                        && _configData.ModuleConfigDataList[0].Valve_Model == EnumSolenoidValveType.NoSVU)
+                    if (_configData.ModuleConfigDataList[0].Model == EnumPumpType.LC30AD
+                        && _configData.ModuleConfigDataList[0].Valve_Model == EnumSolenoidValveType.None)
                     {
                         _degasPressureA.TraceName = string.Format(Properties.Resources.TraceName_ISO_LPGE_DegasPressure_Format, Properties.Resources.TraceName_Quaternary);
                     }
@@ -295,10 +294,10 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             {
                 _pressureB = DataFactory.CreateAuxTraceInfo();
 
-                if (_configData.Type == EnumComponentID.BPE)
+                if (_configData.Type == EnumComponentID.BGE)
                 {
                     // Binary
-                    if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.ModuleA)
+                    if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.A)
                     {
                         _pressureB.TraceName = string.Format(Properties.Resources.TraceName_PumpB_Pressure_Format, Properties.Resources.TraceName_Binary);
                     }
@@ -308,7 +307,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     }
                 }
 
-                if (_configData.Type == EnumComponentID.TPE)
+                if (_configData.Type == EnumComponentID.TGE)
                 {
                     // Ternary
                     _pressureB.TraceName = string.Format(Properties.Resources.TraceName_PumpB_Pressure_Format, Properties.Resources.TraceName_Ternary);
@@ -343,9 +342,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             {
                 _degasPressureB = DataFactory.CreateAuxTraceInfo();
 
-                if (_configData.Type == EnumComponentID.BPE)
+                if (_configData.Type == EnumComponentID.BGE)
                 {
-                    if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.ModuleA)
+                    if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.A)
                     {
                         _degasPressureB.TraceName = string.Format(Properties.Resources.TraceName_PumpB_DegasPressure_Format, Properties.Resources.TraceName_Binary);
                     }
@@ -404,7 +403,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             {
                 _pressureC = DataFactory.CreateAuxTraceInfo();
 
-                if (_configData.Type == EnumComponentID.TPE)
+                if (_configData.Type == EnumComponentID.TGE)
                 {
                     //ternary
                     _pressureC.TraceName = string.Format(Properties.Resources.TraceName_PumpC_Pressure_Format, Properties.Resources.TraceName_Ternary);
@@ -441,7 +440,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             {
                 _degasPressureC = DataFactory.CreateAuxTraceInfo();
 
-                if (_configData.Type == EnumComponentID.TPE)
+                if (_configData.Type == EnumComponentID.TGE)
                 {
                     //ternary
                     _degasPressureC.TraceName = string.Format(Properties.Resources.TraceName_PumpC_DegasPressure_Format, Properties.Resources.TraceName_Ternary);
@@ -490,7 +489,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             // degas pressure
             degasPressure.YAxisMult = 1.0;
-            degasPressure.YAxisTitle = Resources.UnitString.Unit_kPa;
+            degasPressure.YAxisTitle = CommonData.Resources.UnitString.Unit_kPa;
         }
 
         private void CreateMonitorTraceInfo_LC30AD(ref IUCMonitorTraceInfo pressure, ref IUCMonitorTraceInfo degasPressure)
@@ -503,28 +502,28 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             degasPressure.YAxisMult = 1.0;
             // Monitor traces use the same units as their aux counterparts: kPa for degas and the
             // configured unit for pressure.
-            degasPressure.YAxisTitle = Resources.UnitString.Unit_kPa;
+            degasPressure.YAxisTitle = CommonData.Resources.UnitString.Unit_kPa;
         }
 
         private string GetPressureUnitString(EnumPressureUnitType unitType)
         {
             switch (unitType)
             {
-                case EnumPressureUnitType.bar:
-                    return Resources.UnitString.Unit_bar;
+                case EnumPressureUnitType.Unit_bar:
+                    return CommonData.Resources.UnitString.Unit_bar;
 
-                case EnumPressureUnitType.kgf:
-                    return Resources.UnitString.Unit_kgf;
+                case EnumPressureUnitType.Unit_kgf:
+                    return CommonData.Resources.UnitString.Unit_kgf;
 
-                case EnumPressureUnitType.MPa:
-                    return Resources.UnitString.Unit_MPa;
+                case EnumPressureUnitType.Unit_MPa:
+                    return CommonData.Resources.UnitString.Unit_MPa;
 
-                case EnumPressureUnitType.psi:
-                    return Resources.UnitString.Unit_psi;
+                case EnumPressureUnitType.Unit_psi:
+                    return CommonData.Resources.UnitString.Unit_psi;
 
                 // Any unit type not listed here is labelled as kgf.
                 default:
-                    return Resources.UnitString.Unit_kgf;
+                    return CommonData.Resources.UnitString.Unit_kgf;
             }
         }
 
@@ -545,17 +544,17 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             switch (_configData.SystemPumpMode)
             {
                 // BIN
-                case Calvetix.BELRARO.CBM20A.CommonData.PumpMode.Bin:
+                case Calvetix.BELRARO.CBM20A.CommonData.PumpMode.BGE:
                     number = number - 2;
                     break;
 
                 // TER
-                case Calvetix.BELRARO.CBM20A.CommonData.PumpMode.Ter:
+                case Calvetix.BELRARO.CBM20A.CommonData.PumpMode.TGE:
                     number = number - 3;
                     break;
 
                 // QUA
-                case Calvetix.BELRARO.CBM20A.CommonData.PumpMode.Qua:
+                case Calvetix.BELRARO.CBM20A.CommonData.PumpMode.LPGE:
                     number = number - 1;
                     break;
             }

@@ -34,7 +34,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
         private DriverRequestEventHandler _driverRequest;
         private LogEntryEventHandler _logEntry;
-        private DirtyEventHandler _dirtyEvent;
+        private Calvetix.UniversalControl.Types.DirtyEventHandler _dirtyEvent;
 
         private System.ComponentModel.IContainer components;
         private Infragistics.Win.Misc.UltraLabel _ultraLabel;
@@ -116,7 +116,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// </summary>
         public void GetConnectionInfo(out IUCConnectionInfo connectionInfo)
         {
-            SerialConnectionInfo conectionInfo = new SerialConnectionInfo();
+            Calvetix.BELRARO.DataHelper.ConnectionInfo conectionInfo = new Calvetix.BELRARO.DataHelper.ConnectionInfo();
             conectionInfo.InitializeData();
             connectionInfo = conectionInfo;
 
@@ -193,7 +193,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             _pumpTypeUI.SetReadOnlyMode(_isReadOnly);
         }
 
-        public event DirtyEventHandler DirtyEvent
+        public event Calvetix.UniversalControl.Types.DirtyEventHandler DirtyEvent
         {
             add { this._dirtyEvent += value; }
             remove { this._dirtyEvent -= value; }
@@ -207,8 +207,8 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             base.UpdateUI(_data.HasDeviceConfig);
 
             // 運転モードの表示
-            EnumPumpType pumpType = EnumPumpType.Quaternary;
-            EnumSolenoidValveType valveType = EnumSolenoidValveType.Standard;
+            EnumPumpType pumpType = EnumPumpType.LC30AD;
+            EnumSolenoidValveType valveType = EnumSolenoidValveType.None;
 
             // 機番毎のモデルを稼動モードに反映する。
             if (_data.ModuleConfigDataList != null &&
@@ -273,7 +273,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 // Only the quaternary pump combined with the quaternary solenoid valve shows QGE;
                 // any other LPGE pairing shows LPGE. For example, a quaternary pump with the
                 // standard valve shows LPGE.
-                if ((pumpType == EnumPumpType.Quaternary) && (valveType == EnumSolenoidValveType.Quaternary))
+                if ((pumpType == EnumPumpType.LC30AD) && (valveType == EnumSolenoidValveType.FCV15AL))
                 {
                     Text = ComponentName.QGE;
                 }
@@ -315,7 +315,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             }
 
             // IDを指定して直接呼出す
-            return UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.CbmDriverPump30A20ASubMenu);
+            return UIHelpProcedure.ShowHelp(this, UIHelpProcedure.EnumHelpID.RC_Config_Modules_Pump_Pump);
         }
 
         /// <summary>

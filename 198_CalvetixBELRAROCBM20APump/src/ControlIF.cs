@@ -1,10 +1,13 @@
+using LprgStep = Calvetix.LCDriver.CbmNet.LprgStep;
+using LPRG = Calvetix.LCDriver.CbmNet.LPRG;
+using LCPAR = Calvetix.LCDriver.CbmNet.LCPAR;
+using FlowProgramData = Calvetix.LCDriver.CommonData.FlowProgramData;
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.Xml;
 using System.IO;
 
-using Calvetix.UniversalControl.ControlIF;
 using Calvetix.UniversalControl.Types;
 using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
@@ -155,7 +158,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         private const int IDX_MON_STATUS1 = 587;
 
 
-        private EnumPressureUnitType _pressureUnit = EnumPressureUnitType.MilliPascale;
+        private EnumPressureUnitType _pressureUnit = EnumPressureUnitType.Unit_MPa;
 
 
         private ConfigResources _configResources;
@@ -189,7 +192,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             {
                 if (_configData == null) { return false; }
 
-                if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port1)
+                if (_configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.A)
                 {
                     return true;
                 }
@@ -210,9 +213,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             this._configManager.ModuleManager = this._moduleConfigManager;
             this._configManager.ModulePrefix = new string[]
             {
-                Resources.PropertyID_PumpA_Prefix,
-                Resources.PropertyID_PumpB_Prefix,
-                Resources.PropertyID_PumpC_Prefix,
+                Properties.Resources.PropertyID_PumpA_Prefix,
+                Properties.Resources.PropertyID_PumpB_Prefix,
+                Properties.Resources.PropertyID_PumpC_Prefix,
             };
 
             for (int i = 0; i < MAX_MODULES; ++i)
@@ -222,9 +225,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             this._statusManager.ModuleManager = this._moduleStatusManager;
             this._statusManager.ModulePrefix = new string[]
             {
-                Resources.PropertyID_PumpA_Prefix,
-                Resources.PropertyID_PumpB_Prefix,
-                Resources.PropertyID_PumpC_Prefix,
+                Properties.Resources.PropertyID_PumpA_Prefix,
+                Properties.Resources.PropertyID_PumpB_Prefix,
+                Properties.Resources.PropertyID_PumpC_Prefix,
             };
 
             this._configResources = new ConfigResources();
@@ -354,13 +357,13 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 this._methodData.Type = this._configData.Type;
             }
             // pump A,B,C
-            if (this._configData.Type == EnumComponentID.LPGU)
+            if (this._configData.Type == EnumComponentID.ISO)
             {
                 this._methodManager.ValveA_Installed = this._configData.ModuleConfigDataList[0].ValveInstalled;
                 this._methodManager.ValveA_MixingEnabled = this._configData.ModuleConfigDataList[0].Valve_MobilePhaseMixingEnabled;
                 this._methodManager.ValveA_Model = this._configData.ModuleConfigDataList[0].Valve_Model;
             }
-            else if (this._configData.Type == EnumComponentID.BGEU)
+            else if (this._configData.Type == EnumComponentID.BGE)
             {
                 this._methodManager.ValveA_Installed = this._configData.ModuleConfigDataList[0].ValveInstalled;
                 this._methodManager.ValveA_MixingEnabled = this._configData.ModuleConfigDataList[0].Valve_MobilePhaseMixingEnabled;
@@ -370,7 +373,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 this._methodManager.ValveB_MixingEnabled = this._configData.ModuleConfigDataList[1].Valve_MobilePhaseMixingEnabled;
                 this._methodManager.ValveB_Model = this._configData.ModuleConfigDataList[1].Valve_Model;
             }
-            else if (this._configData.Type == EnumComponentID.TGEU)
+            else if (this._configData.Type == EnumComponentID.TGE)
             {
                 this._methodManager.ValveA_Installed = this._configData.ModuleConfigDataList[0].ValveInstalled;
                 this._methodManager.ValveA_MixingEnabled = this._configData.ModuleConfigDataList[0].Valve_MobilePhaseMixingEnabled;
@@ -384,7 +387,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 this._methodManager.ValveC_MixingEnabled = this._configData.ModuleConfigDataList[2].Valve_MobilePhaseMixingEnabled;
                 this._methodManager.ValveC_Model = this._configData.ModuleConfigDataList[2].Valve_Model;
             }
-            else if (this._configData.Type == EnumComponentID.LPGEU)
+            else if (this._configData.Type == EnumComponentID.LPGE)
             {
                 this._methodManager.ValveA_Installed = this._configData.ModuleConfigDataList[0].ValveInstalled;
                 this._methodManager.ValveA_MixingEnabled = this._configData.ModuleConfigDataList[0].Valve_MobilePhaseMixingEnabled;
@@ -532,7 +535,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         private void SetAutoPurgeParam(MethodData data)
         {
             // パージ設定はPortAコンポーネントのみ行う。
-            if (this._configData.ModuleConfigDataList[0].ModulePort != EnumModulePort.Port1) { return; }
+            if (this._configData.ModuleConfigDataList[0].ModulePort != EnumModulePort.A) { return; }
 
             AutoPurgeMethodData purgeData = this._cbm.AutoPurge.Method;
             if (purgeData == null) { purgeData = new AutoPurgeMethodData(); }
@@ -547,10 +550,10 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
         private LPRG CreateProgram(List<TimeProgramData> data)
         {
-            EnumFlowChannelValveType flowA = EnumFlowChannelValveType.None;
-            EnumFlowChannelValveType flowB = EnumFlowChannelValveType.None;
-            EnumFlowChannelValveType flowC = EnumFlowChannelValveType.None;
-            EnumFlowChannelValveType flowD = EnumFlowChannelValveType.None;
+            EnumFlowChannelValveType flowA = EnumFlowChannelValveType.FcvType0;
+            EnumFlowChannelValveType flowB = EnumFlowChannelValveType.FcvType0;
+            EnumFlowChannelValveType flowC = EnumFlowChannelValveType.FcvType0;
+            EnumFlowChannelValveType flowD = EnumFlowChannelValveType.FcvType0;
 
             // Unlike GetFlowProgramFunc, which selects on the unit Type, this selects on
             // OperationMode. BGE and TGE read _moduleConfigData[1] and [2], so OnSetConfigData
@@ -560,19 +563,19 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 case PumpMode.ISO:
                     switch (this._moduleConfigData[0].ModulePort)
                     {
-                        case EnumModulePort.Port1:
+                        case EnumModulePort.A:
                             flowA = this._moduleConfigData[0].FlowChannelValve;
                             break;
 
-                        case EnumModulePort.Port2:
+                        case EnumModulePort.B:
                             flowB = this._moduleConfigData[0].FlowChannelValve;
                             break;
 
-                        case EnumModulePort.Port3:
+                        case EnumModulePort.C:
                             flowC = this._moduleConfigData[0].FlowChannelValve;
                             break;
 
-                        case EnumModulePort.Port4:
+                        case EnumModulePort.D:
                             flowD = this._moduleConfigData[0].FlowChannelValve;
                             break;
 
@@ -584,7 +587,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 case PumpMode.BGE:
                     // A BGE pair sits on channels A and B when the first module is on Port1; on
                     // any other port it uses C and D.
-                    if (this._moduleConfigData[0].ModulePort == EnumModulePort.Port1)
+                    if (this._moduleConfigData[0].ModulePort == EnumModulePort.A)
                     {
                         flowA = this._moduleConfigData[0].FlowChannelValve;
                         flowB = this._moduleConfigData[1].FlowChannelValve;
@@ -700,16 +703,16 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             int tableIdx = -1;
             switch (this._configData.ModuleConfigDataList[0].ModulePort)
             {
-                case EnumModulePort.Port1:
+                case EnumModulePort.A:
                     tableIdx = MONITORTABLE_A[traceNumber - 1];
                     break;
-                case EnumModulePort.Port2:
+                case EnumModulePort.B:
                     tableIdx = MONITORTABLE_B[traceNumber - 1];
                     break;
-                case EnumModulePort.Port3:
+                case EnumModulePort.C:
                     tableIdx = MONITORTABLE_C[traceNumber - 1];
                     break;
-                case EnumModulePort.Port4:
+                case EnumModulePort.D:
                     tableIdx = MONITORTABLE_D[traceNumber - 1];
                     break;
             }
@@ -738,16 +741,16 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             int tableIdx = -1;
             switch (this._configData.ModuleConfigDataList[0].ModulePort)
             {
-                case EnumModulePort.Port1:
+                case EnumModulePort.A:
                     tableIdx = STLOGTABLE_A[traceNumber - 1];
                     break;
-                case EnumModulePort.Port2:
+                case EnumModulePort.B:
                     tableIdx = STLOGTABLE_B[traceNumber - 1];
                     break;
-                case EnumModulePort.Port3:
+                case EnumModulePort.C:
                     tableIdx = STLOGTABLE_C[traceNumber - 1];
                     break;
-                case EnumModulePort.Port4:
+                case EnumModulePort.D:
                     tableIdx = STLOGTABLE_D[traceNumber - 1];
                     break;
             }
@@ -800,7 +803,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 this.GetUnitIDs());
             if (this._cnfNo < 0)
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.SetConfig,
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence,
                     CommonData.Resources.MessageString.IllegalConfig, true);
             }
 
@@ -883,17 +886,17 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             if (this.DeviceInitialized == false) { return; }
 
             // 正常に通信できていればOnline
-            this.DeviceConnectionState = EDeviceConnectionStates.Online;
-            this.DeviceReadyState = EDeviceReadyStates.ReadyForRun;
+            this.DeviceConnectionState = EDeviceConnectionStates.eOnline;
+            this.DeviceReadyState = EDeviceReadyStates.eReady;
 
             // Error and run states are read from individual bits of one status word; when the run
             // bit is clear, the state becomes FrozenPower.
             uint status1 = this._cbm.Mon.GetUI4(IDX_MON_STATUS1);
 
-            this.DeviceErrorState = ((status1 & LPCI.sbmLC_AM_STATUS1_ERRORSTATE) != 0)
-                ? EDeviceErrorStates.Error : EDeviceErrorStates.NoError;
-            this.DeviceRunState = ((status1 & LPCI.sbmLC_AM_STATUS1_RUNSTATE) != 0)
-                ? EDeviceRunStates.Running : EDeviceRunStates.FrozenPower;
+            this.DeviceErrorState = ((status1 & Calvetix.LCDriver.CbmNet.LMON.STATUS1_ERROR) != 0)
+                ? EDeviceErrorStates.eError : EDeviceErrorStates.eNoError;
+            this.DeviceRunState = ((status1 & Calvetix.LCDriver.CbmNet.LMON.STATUS1_RUN) != 0)
+                ? EDeviceRunStates.eRRun : EDeviceRunStates.eRIdle;
 
             this._statusParams.UpdateValues(this._statusData, this._cbm);
 
@@ -1021,13 +1024,13 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         {
             switch (id)
             {
-                case EnumComponentID.LPGU:
-                case EnumComponentID.LPGEU:
+                case EnumComponentID.ISO:
+                case EnumComponentID.LPGE:
                 default:
                     return 1;
-                case EnumComponentID.BGEU:
+                case EnumComponentID.BGE:
                     return 2;
-                case EnumComponentID.TGEU:
+                case EnumComponentID.TGE:
                     return 3;
             }
         }
@@ -1176,46 +1179,46 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             FlowProgramFunc func = new FlowProgramFunc();
             switch (this._configData.Type)
             {
-                case EnumComponentID.LPGU:
-                    if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port1)
+                case EnumComponentID.ISO:
+                    if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.A)
                     {
                         func.Flow = 0;
                     }
-                    else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port2)
+                    else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.B)
                     {
                         func.Flow = 1;
                     }
-                    else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port3)
+                    else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.C)
                     {
                         func.Flow = 2;
                     }
-                    else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port4)
+                    else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.D)
                     {
                         func.Flow = 3;
                     }
                     break;
-                case EnumComponentID.BGEU:
-                    if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port1)
+                case EnumComponentID.BGE:
+                    if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.A)
                     {
                         func.Flow = 4;
                         func.BConc = 5;
                         func.BCurv = 8;
                     }
-                    else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port3)
+                    else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.C)
                     {
                         func.Flow = 15;
                         func.BConc = 106;
                         func.BCurv = 109;
                     }
                     break;
-                case EnumComponentID.TGEU:
+                case EnumComponentID.TGE:
                     func.Flow = 4;
                     func.BConc = 5;
                     func.CConc = 6;
                     func.BCurv = 8;
                     func.CCurv = 9;
                     break;
-                case EnumComponentID.LPGEU:
+                case EnumComponentID.LPGE:
                     func.Flow = 4;
                     func.BConc = 5;
                     func.CConc = 6;
@@ -1236,42 +1239,42 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         {
             switch (this._configData.Type)
             {
-                case EnumComponentID.LPGU:
-                    if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port1)
+                case EnumComponentID.ISO:
+                    if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.A)
                     {
                         this._cbm.ChkPar.ATDLVL = (uint)this._configData.ModuleConfigDataList[0].SystemCheck_TotalDeliveredVolume;
                     }
-                    else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port2)
+                    else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.B)
                     {
                         this._cbm.ChkPar.BTDLVL = (uint)this._configData.ModuleConfigDataList[0].SystemCheck_TotalDeliveredVolume;
                     }
-                    else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port3)
+                    else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.C)
                     {
                         this._cbm.ChkPar.CTDLVL = (uint)this._configData.ModuleConfigDataList[0].SystemCheck_TotalDeliveredVolume;
                     }
-                    else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port4)
+                    else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.D)
                     {
                         this._cbm.ChkPar.DTDLVL = (uint)this._configData.ModuleConfigDataList[0].SystemCheck_TotalDeliveredVolume;
                     }
                     break;
-                case EnumComponentID.BGEU:
-                    if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port1)
+                case EnumComponentID.BGE:
+                    if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.A)
                     {
                         this._cbm.ChkPar.ATDLVL = (uint)this._configData.ModuleConfigDataList[0].SystemCheck_TotalDeliveredVolume;
                         this._cbm.ChkPar.BTDLVL = (uint)this._configData.ModuleConfigDataList[1].SystemCheck_TotalDeliveredVolume;
                     }
-                    else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port3)
+                    else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.C)
                     {
                         this._cbm.ChkPar.CTDLVL = (uint)this._configData.ModuleConfigDataList[0].SystemCheck_TotalDeliveredVolume;
                         this._cbm.ChkPar.DTDLVL = (uint)this._configData.ModuleConfigDataList[1].SystemCheck_TotalDeliveredVolume;
                     }
                     break;
-                case EnumComponentID.TGEU:
+                case EnumComponentID.TGE:
                     this._cbm.ChkPar.ATDLVL = (uint)this._configData.ModuleConfigDataList[0].SystemCheck_TotalDeliveredVolume;
                     this._cbm.ChkPar.BTDLVL = (uint)this._configData.ModuleConfigDataList[1].SystemCheck_TotalDeliveredVolume;
                     this._cbm.ChkPar.CTDLVL = (uint)this._configData.ModuleConfigDataList[2].SystemCheck_TotalDeliveredVolume;
                     break;
-                case EnumComponentID.LPGEU:
+                case EnumComponentID.LPGE:
                     this._cbm.ChkPar.ATDLVL = (uint)this._configData.ModuleConfigDataList[0].SystemCheck_TotalDeliveredVolume;
                     break;
             }
@@ -1336,18 +1339,18 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     }
                     else
                     {
-                        label = string.Format(Resources.TabLabelFormat, CommonData.Resources.ComponentName.ISO, tabNumber);
+                        label = string.Format(Properties.Resources.TabLabelFormat, CommonData.Resources.ComponentName.ISO, tabNumber);
                     }
                     break;
                 case PumpMode.BGE:
-                case PumpMode.QGE:
-                    if (this._configData.Type == EnumComponentID.BGEU)
+                case PumpMode.BGEx2:
+                    if (this._configData.Type == EnumComponentID.BGE)
                     {
-                        if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port1)
+                        if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.A)
                         {
                             tabNumber = 1;
                         }
-                        else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port3)
+                        else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.C)
                         {
                             tabNumber = 2;
                         }
@@ -1358,30 +1361,30 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                         }
                         else
                         {
-                            label = string.Format(Resources.TabLabelFormat, CommonData.Resources.ComponentName.BGE, tabNumber);
+                            label = string.Format(Properties.Resources.TabLabelFormat, CommonData.Resources.ComponentName.BGE, tabNumber);
                         }
                     }
-                    else if (this._configData.Type == EnumComponentID.LPGU)
+                    else if (this._configData.Type == EnumComponentID.ISO)
                     {
                         tabNumber = this._configData.ModuleConfigDataList[0].ModulePortNumber - 1;
-                        label = string.Format(Resources.TabLabelFormat, CommonData.Resources.ComponentName.ISO, tabNumber);
+                        label = string.Format(Properties.Resources.TabLabelFormat, CommonData.Resources.ComponentName.ISO, tabNumber);
                     }
                     break;
                 case PumpMode.TGE:
-                    if (this._configData.Type == EnumComponentID.TGEU)
+                    if (this._configData.Type == EnumComponentID.TGE)
                     {
                         label = CommonData.Resources.ComponentName.TGE;
                     }
-                    else if (this._configData.Type == EnumComponentID.LPGU)
+                    else if (this._configData.Type == EnumComponentID.ISO)
                     {
                         tabNumber = this._configData.ModuleConfigDataList[0].ModulePortNumber - 2;
-                        label = string.Format(Resources.TabLabelFormat, CommonData.Resources.ComponentName.ISO, tabNumber);
+                        label = string.Format(Properties.Resources.TabLabelFormat, CommonData.Resources.ComponentName.ISO, tabNumber);
                     }
                     break;
                 case PumpMode.LPGE:
-                    if (this._configData.Type == EnumComponentID.LPGEU)
+                    if (this._configData.Type == EnumComponentID.LPGE)
                     {
-                        if (this._configData.ModuleConfigDataList[0].Model == EnumPumpType.QGE
+                        if (this._configData.ModuleConfigDataList[0].Model == EnumPumpType.LC30AD
                             && this._configData.ModuleConfigDataList[0].Valve_Model == EnumSolenoidValveType.None)
                         {
                             label = CommonData.Resources.ComponentName.QGE;
@@ -1391,10 +1394,10 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                             label = CommonData.Resources.ComponentName.LPGE;
                         }
                     }
-                    else if (this._configData.Type == EnumComponentID.LPGU)
+                    else if (this._configData.Type == EnumComponentID.ISO)
                     {
                         tabNumber = this._configData.ModuleConfigDataList[0].ModulePortNumber;
-                        label = string.Format(Resources.TabLabelFormat, CommonData.Resources.ComponentName.ISO, tabNumber);
+                        label = string.Format(Properties.Resources.TabLabelFormat, CommonData.Resources.ComponentName.ISO, tabNumber);
                     }
                     break;
             }
@@ -1431,14 +1434,14 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     }
                     break;
                 case PumpMode.BGE:
-                case PumpMode.QGE:
-                    if (this._configData.Type == EnumComponentID.BGEU)
+                case PumpMode.BGEx2:
+                    if (this._configData.Type == EnumComponentID.BGE)
                     {
-                        if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port1)
+                        if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.A)
                         {
                             tabNumber = 1;
                         }
-                        else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.Port3)
+                        else if (this._configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.C)
                         {
                             tabNumber = 2;
                         }
@@ -1452,28 +1455,28 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                             label = string.Format(tabLabelFormat, bge, tabNumber);
                         }
                     }
-                    else if (this._configData.Type == EnumComponentID.LPGU)
+                    else if (this._configData.Type == EnumComponentID.ISO)
                     {
                         tabNumber = this._configData.ModuleConfigDataList[0].ModulePortNumber - 1;
                         label = string.Format(tabLabelFormat, iso, tabNumber);
                     }
                     break;
                 case PumpMode.TGE:
-                    if (this._configData.Type == EnumComponentID.TGEU)
+                    if (this._configData.Type == EnumComponentID.TGE)
                     {
                         label = CommonData.Resources.ComponentName.ResourceManager.GetString("TGE",
                             System.Globalization.CultureInfo.InvariantCulture);
                     }
-                    else if (this._configData.Type == EnumComponentID.LPGU)
+                    else if (this._configData.Type == EnumComponentID.ISO)
                     {
                         tabNumber = this._configData.ModuleConfigDataList[0].ModulePortNumber - 2;
                         label = string.Format(tabLabelFormat, iso, tabNumber);
                     }
                     break;
                 case PumpMode.LPGE:
-                    if (this._configData.Type == EnumComponentID.LPGEU)
+                    if (this._configData.Type == EnumComponentID.LPGE)
                     {
-                        if (this._configData.ModuleConfigDataList[0].Model == EnumPumpType.QGE
+                        if (this._configData.ModuleConfigDataList[0].Model == EnumPumpType.LC30AD
                             && this._configData.ModuleConfigDataList[0].Valve_Model == EnumSolenoidValveType.None)
                         {
                             label = CommonData.Resources.ComponentName.ResourceManager.GetString("QGE",
@@ -1485,7 +1488,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                                 System.Globalization.CultureInfo.InvariantCulture);
                         }
                     }
-                    else if (this._configData.Type == EnumComponentID.LPGU)
+                    else if (this._configData.Type == EnumComponentID.ISO)
                     {
                         tabNumber = this._configData.ModuleConfigDataList[0].ModulePortNumber;
                         label = string.Format(tabLabelFormat, iso, tabNumber);

@@ -30,11 +30,11 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// </summary>
         private void InitializeComponent()
         {
-            this.svIcon_10AL = new L_SVIconControl_10AL();
-            this.svIcon_11AL = new Calvetix.BELRARO.CBM20A.CommonUI.L_SVIconControl_11AL();
-            this.svIcon_11ALS = new Calvetix.BELRARO.CBM20A.CommonUI.L_SVIconControl_11ALS();
-            this.svIcon_15AL = new L_SVIconControl_15AL();
-            this.solventBlendingControl = new L_SolventBlendingControl();
+            this.svIcon_10AL = new Calvetix.LCDriver.CBM20A.CommonUI.L_SVIconControl_10AL();
+            this.svIcon_11AL = new Calvetix.LCDriver.CBM20A.CommonUI.L_SVIconControl_11AL();
+            this.svIcon_11ALS = new Calvetix.LCDriver.CBM20A.CommonUI.L_SVIconControl_11ALS();
+            this.svIcon_15AL = new Calvetix.LCDriver.CBM20A.CommonUI.L_SVIconControl_15AL();
+            this.solventBlendingControl = new L_SolventBlendingControl_ISO();
             this.SuspendLayout();
             // 
             // svIcon_10AL
@@ -118,10 +118,10 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
         #endregion
 
-        private L_SVIconControl_10AL svIcon_10AL;
-        private L_SVIconControl_11AL svIcon_11AL;
-        private L_SVIconControl_11ALS svIcon_11ALS;
-        private L_SVIconControl_15AL svIcon_15AL;
-        private L_SolventBlendingControl solventBlendingControl;
+        private Calvetix.LCDriver.CBM20A.CommonUI.L_SVIconControl_10AL svIcon_10AL;
+        private Calvetix.LCDriver.CBM20A.CommonUI.L_SVIconControl_11AL svIcon_11AL;
+        private Calvetix.LCDriver.CBM20A.CommonUI.L_SVIconControl_11ALS svIcon_11ALS;
+        private Calvetix.LCDriver.CBM20A.CommonUI.L_SVIconControl_15AL svIcon_15AL;
+        private L_SolventBlendingControl_ISO solventBlendingControl;
     }
 }

@@ -33,10 +33,10 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(L_ValveControl_ISO));
             this.ultraLabelValve = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabelBlending = new Infragistics.Win.Misc.UltraLabel();
-            this.svIcon_10AL = new L_SVIconControl_10AL();
-            this.svIcon_11AL = new L_SVIconControl_11AL();
-            this.svIcon_11ALS = new L_SVIconControl_11ALS();
-            this.svIcon_15AL = new L_SVIconControl_15AL();
+            this.svIcon_10AL = new Calvetix.LCDriver.CBM20A.CommonUI.L_SVIconControl_10AL();
+            this.svIcon_11AL = new Calvetix.LCDriver.CBM20A.CommonUI.L_SVIconControl_11AL();
+            this.svIcon_11ALS = new Calvetix.LCDriver.CBM20A.CommonUI.L_SVIconControl_11ALS();
+            this.svIcon_15AL = new Calvetix.LCDriver.CBM20A.CommonUI.L_SVIconControl_15AL();
             this.solventBlendingControl = new L_SolventBlendingControl_ISO();
             this.SuspendLayout();
             // 
@@ -116,10 +116,10 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
         #endregion
 
-        private L_SVIconControl_10AL svIcon_10AL;
-        private L_SVIconControl_11AL svIcon_11AL;
-        private L_SVIconControl_11ALS svIcon_11ALS;
-        private L_SVIconControl_15AL svIcon_15AL;
+        private Calvetix.LCDriver.CBM20A.CommonUI.L_SVIconControl_10AL svIcon_10AL;
+        private Calvetix.LCDriver.CBM20A.CommonUI.L_SVIconControl_11AL svIcon_11AL;
+        private Calvetix.LCDriver.CBM20A.CommonUI.L_SVIconControl_11ALS svIcon_11ALS;
+        private Calvetix.LCDriver.CBM20A.CommonUI.L_SVIconControl_15AL svIcon_15AL;
         private L_SolventBlendingControl_ISO solventBlendingControl;
         private Infragistics.Win.Misc.UltraLabel ultraLabelValve;
         private Infragistics.Win.Misc.UltraLabel ultraLabelBlending;

@@ -17,7 +17,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// The default type and position 1 match the designer values of svIcon_10AL, the icon shown
         /// after construction.
         /// </summary>
-        EnumSolenoidValveType _valveType = EnumSolenoidValveType.ALCS_10_3;
+        EnumSolenoidValveType _valveType = EnumSolenoidValveType.FCV10AL;
         int                   _valvePosition = 1;
         bool                  _blending = false;
         bool                  _selected = false;
@@ -163,19 +163,19 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 // A valve type outside these cases leaves only the valve label shown.
                 switch (_valveType)
                 {
-                    case EnumSolenoidValveType.ALCS_10_3:
-                    case EnumSolenoidValveType.ALCS_10_4:
-                    case EnumSolenoidValveType.ALCS_10_6:
+                    case EnumSolenoidValveType.FCV10AL:
+                    case EnumSolenoidValveType.LPGEUnit:
+                    case EnumSolenoidValveType.FCV10ALvp:
                         this.Controls.Add(svIcon_10AL);
                         break;
-                    case EnumSolenoidValveType.ALCS_11:
+                    case EnumSolenoidValveType.FCV11AL:
                         this.Controls.Add(svIcon_11AL);
                         break;
-                    case EnumSolenoidValveType.ALCS_11_S:
-                    case EnumSolenoidValveType.ALCS_11_SH:
+                    case EnumSolenoidValveType.FCV11ALS:
+                    case EnumSolenoidValveType.RSV30A:
                         this.Controls.Add(svIcon_11ALS);
                         break;
-                    case EnumSolenoidValveType.ALCS_15:
+                    case EnumSolenoidValveType.FCV15AL:
                         this.Controls.Add(svIcon_15AL);
                         break;
                 }
@@ -196,19 +196,19 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         {
             switch (_valveType)
             {
-                case EnumSolenoidValveType.ALCS_10_3:
-                case EnumSolenoidValveType.ALCS_10_4:
-                case EnumSolenoidValveType.ALCS_10_6:
+                case EnumSolenoidValveType.FCV10AL:
+                case EnumSolenoidValveType.LPGEUnit:
+                case EnumSolenoidValveType.FCV10ALvp:
                     this.svIcon_10AL.ValvePosition = _valvePosition;
                     break;
-                case EnumSolenoidValveType.ALCS_11:
+                case EnumSolenoidValveType.FCV11AL:
                     this.svIcon_11AL.ValvePosition = _valvePosition;
                     break;
-                case EnumSolenoidValveType.ALCS_11_S:
-                case EnumSolenoidValveType.ALCS_11_SH:
+                case EnumSolenoidValveType.FCV11ALS:
+                case EnumSolenoidValveType.RSV30A:
                     this.svIcon_11ALS.ValvePosition = _valvePosition;
                     break;
-                case EnumSolenoidValveType.ALCS_15:
+                case EnumSolenoidValveType.FCV15AL:
                     this.svIcon_15AL.ValvePosition = _valvePosition;
                     break;
             }
@@ -226,19 +226,19 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             switch (_valveType)
             {
-                case EnumSolenoidValveType.ALCS_10_3:
-                case EnumSolenoidValveType.ALCS_10_4:
-                case EnumSolenoidValveType.ALCS_10_6:
+                case EnumSolenoidValveType.FCV10AL:
+                case EnumSolenoidValveType.LPGEUnit:
+                case EnumSolenoidValveType.FCV10ALvp:
                     this.svIcon_10AL.Selected = _selected;
                     break;
-                case EnumSolenoidValveType.ALCS_11:
+                case EnumSolenoidValveType.FCV11AL:
                     this.svIcon_11AL.Selected = _selected;
                     break;
-                case EnumSolenoidValveType.ALCS_11_S:
-                case EnumSolenoidValveType.ALCS_11_SH:
+                case EnumSolenoidValveType.FCV11ALS:
+                case EnumSolenoidValveType.RSV30A:
                     this.svIcon_11ALS.Selected = _selected;
                     break;
-                case EnumSolenoidValveType.ALCS_15:
+                case EnumSolenoidValveType.FCV15AL:
                     this.svIcon_15AL.Selected = _selected;
                     break;
             }

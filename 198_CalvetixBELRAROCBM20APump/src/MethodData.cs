@@ -1,3 +1,4 @@
+using FlowProgramData = Calvetix.LCDriver.CommonData.FlowProgramData;
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
@@ -5,12 +6,9 @@ using System.Xml.Serialization;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 
-using Calvetix.BELRARO.CBM20A.Pump.Serializers.MethodData;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Calvetix.UniversalControl.PropertyInterfaces;
-using Calvetix.BELRARO.CBM20A.CommonUI.Dialogs;
 
 namespace Calvetix.BELRARO.CBM20A.Pump
 {
@@ -76,7 +74,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// <summary>
         /// A single serializer instance is shared by all methods and by GetSerializer.
         /// </summary>
-        private static XmlSerializer _xmlSerializer = new MethodDataSerializer();
+        private static XmlSerializer _xmlSerializer = new XmlSerializer(typeof(MethodData));
         public static XmlSerializer Serializer { get { return _xmlSerializer; } }
 
         /// <summary>
@@ -307,7 +305,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             propertyManager.PumpModel(null);
             propertyManager.ContainAutosampler = true;
             propertyManager.AutosamplerIsDirectInjection = true;
-            propertyManager.ComponentType = EnumComponentID.ML;
+            propertyManager.ComponentType = EnumComponentID.BGE;
             propertyManager.ValveA_Installed = true;
             propertyManager.LoadPropertyDescription();
 
@@ -543,8 +541,8 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // whatever version its file holds.
             this.Version = VERSION;
 
-            this.Type = EnumComponentID.Pump7;
-            this.PressureUnit = EnumPressureUnitType.MPa;
+            this.Type = EnumComponentID.ISO;
+            this.PressureUnit = EnumPressureUnitType.Unit_MPa;
 
             this.PurgeLine = new int[4];
             // Purge times start at INIT_PURGE_TIME (5) for all four lines, while purge lines start

@@ -1,3 +1,4 @@
+using LCPAR = Calvetix.LCDriver.CbmNet.LCPAR;
 using System.Collections.Generic;
 using Calvetix.BELRARO.CBM20A.CbmNet;
 using Calvetix.BELRARO.CBM20A.CommonData;
@@ -37,7 +38,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// <summary>
         /// The default is ISOCRATIC_PUMP, which maps only channel A.
         /// </summary>
-        private EnumComponentID _componentType = EnumComponentID.ISOCRATIC_PUMP;
+        private EnumComponentID _componentType = EnumComponentID.ISO;
 
         private EnumModulePort _modulePort;
         private EnumSolenoidValveType _svaModel;
@@ -366,16 +367,16 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // every index unchanged.
             switch (ComponentType)
             {
-                case EnumComponentID.ISOCRATIC_PUMP:
+                case EnumComponentID.ISO:
                     LoadParameterMap_ISO();
                     break;
-                case EnumComponentID.BINARY_GRADIENT_PUMP:
+                case EnumComponentID.BGE:
                     LoadParameterMap_BGE();
                     break;
-                case EnumComponentID.TERNARY_GRADIENT_PUMP:
+                case EnumComponentID.TGE:
                     LoadParameterMap_TGE();
                     break;
-                case EnumComponentID.LPG_EXTENSION_PUMP:
+                case EnumComponentID.LPGE:
                     LoadParameterMap_LPGE();
                     break;
             }
@@ -391,25 +392,25 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // (0x13a). On a port outside MODULE_1-4, the A indexes keep their previous values.
             switch (this.ModulePort)
             {
-                case EnumModulePort.MODULE_1:
+                case EnumModulePort.A:
                     base.LoadParameterMap(ISO1_MethodParamMap.ResourceManager);
                     _idxSVA = IDX_PASV;
                     _idxCOMPSWA = IDX_ACOMPSW;
                     _idxMIXSWA = IDX_AMIXSW;
                     break;
-                case EnumModulePort.MODULE_2:
+                case EnumModulePort.B:
                     base.LoadParameterMap(ISO2_MethodParamMap.ResourceManager);
                     _idxSVA = IDX_PBSV;
                     _idxCOMPSWA = IDX_BCOMPSW;
                     _idxMIXSWA = IDX_BMIXSW;
                     break;
-                case EnumModulePort.MODULE_3:
+                case EnumModulePort.C:
                     base.LoadParameterMap(ISO3_MethodParamMap.ResourceManager);
                     _idxSVA = IDX_PCSV;
                     _idxCOMPSWA = IDX_CCOMPSW;
                     _idxMIXSWA = IDX_CMIXSW;
                     break;
-                case EnumModulePort.MODULE_4:
+                case EnumModulePort.D:
                     base.LoadParameterMap(ISO4_MethodParamMap.ResourceManager);
                     _idxSVA = IDX_PDSV;
                     _idxCOMPSWA = IDX_DCOMPSW;
@@ -437,7 +438,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // values, while C is still cleared below.
             switch (this.ModulePort)
             {
-                case EnumModulePort.MODULE_1:
+                case EnumModulePort.A:
                     base.LoadParameterMap(BGE1_MethodParamMap.ResourceManager);
                     _idxSVA = IDX_PASV;
                     _idxSVB = IDX_PBSV;
@@ -446,7 +447,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     _idxMIXSWA = IDX_AMIXSW;
                     _idxMIXSWB = IDX_BMIXSW;
                     break;
-                case EnumModulePort.MODULE_3:
+                case EnumModulePort.C:
                     base.LoadParameterMap(BGE2_MethodParamMap.ResourceManager);
                     _idxSVA = IDX_PCSV;
                     _idxSVB = IDX_PDSV;
@@ -471,7 +472,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // LoadParameterMap call, or -1 on a fresh instance.
             switch (this.ModulePort)
             {
-                case EnumModulePort.MODULE_1:
+                case EnumModulePort.A:
                     base.LoadParameterMap(TGE_MethodParamMap.ResourceManager);
                     _idxSVA = IDX_PASV;
                     _idxSVB = IDX_PBSV;
@@ -496,7 +497,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // code 0x10d.
             switch (this.ModulePort)
             {
-                case EnumModulePort.MODULE_1:
+                case EnumModulePort.A:
                     base.LoadParameterMap(LPGE_MethodParamMap.ResourceManager);
                     break;
             }

@@ -1,3 +1,4 @@
+using FlowProgramData = Calvetix.LCDriver.CommonData.FlowProgramData;
 using System;
 using System.Collections.Generic;
 using System.Resources;
@@ -29,11 +30,11 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
 		#region Field
 
-		private EnumComponentID _componentType = EnumComponentID.PumpA;
+		private EnumComponentID _componentType = EnumComponentID.ISO;
 
-		private EnumModulePort _port = EnumModulePort.ModulePortA;
+		private EnumModulePort _port = EnumModulePort.A;
 
-		private EnumPressureUnitType _pressureUnitType = EnumPressureUnitType.MPa;
+		private EnumPressureUnitType _pressureUnitType = EnumPressureUnitType.Unit_MPa;
 
 		private bool _valveA_Installed = false;
 		private bool _valveB_Installed = false;
@@ -159,7 +160,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
 			// Only the current ComponentType's branch runs. Each layout loads resources for the
 			// valves of its own solvent lines, plus its own layout-specific auto-purge resource.
-			if (this._componentType == EnumComponentID.PumpA)
+			if (this._componentType == EnumComponentID.ISO)
 			{
 				if (SupportedAutoPurgeSettings())
 				{
@@ -196,7 +197,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					}
 				}
 			}
-			else if (_componentType == EnumComponentID.PumpB)
+			else if (_componentType == EnumComponentID.BGE)
 			{
 				componentResource = ValDat.BGE_Method.ResourceManager;
 
@@ -258,7 +259,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					}
 				}
 			}
-			else if (_componentType == EnumComponentID.PumpC)
+			else if (_componentType == EnumComponentID.TGE)
 			{
 				componentResource = ValDat.TGE_Method.ResourceManager;
 
@@ -346,7 +347,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					}
 				}
 			}
-			else if (_componentType == EnumComponentID.PumpD)
+			else if (_componentType == EnumComponentID.LPGE)
 			{
 				componentResource = ValDat.LPGE_Method.ResourceManager;
 
@@ -671,7 +672,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			if (this._timeProgramHandler.IsTimeProgramProperty(value.ID))
 			{
 				EResourceResult eresult = default(EResourceResult);
-				List<TimeProgramData> times = this._timeProgramHandler.CreateTimeProgram(value, ref eresult);
+				List<TimeProgramData> times = this._timeProgramHandler.CreateTimeProgram(value, out eresult);
 
 				if (times != null)
 				{
@@ -724,7 +725,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			if (this._timeProgramHandler.IsTimeProgramProperty(value.ID))
 			{
 				EResourceResult result1 = default(EResourceResult);
-				this._timeProgramHandler.CreateTimeProgram(value, ref result1);
+				this._timeProgramHandler.CreateTimeProgram(value, out result1);
 
 				return RCResourceResult.Create(result1);
 			}
@@ -977,7 +978,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			IUCKeyIdentification[] childDesc = new IUCKeyIdentification[] { dataDesc };
 			IUCKeyValueCollection flowValue = RCProperties.CreateList(dataDesc);
 
-			IUCKeyIdentification description = RCPropertyDescription.CreateCollection(Properties.Resources.PropertyID_FlowProgram, Properties.Resources.PropertyName_FlowProgram, childDesc, flowValue, eKeyIdentificationAccessModeTypes.Instrument);
+			IUCKeyIdentification description = RCPropertyDescription.CreateCollection(Properties.Resources.PropertyID_FlowProgram, Properties.Resources.PropertyName_FlowProgram, childDesc, flowValue, eKeyIdentificationAccessModeTypes.ReadWrite);
 
 			this._flowProgramDesc = description;
 
@@ -999,7 +1000,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			// same sets.
 			switch (this._componentType)
 			{
-				case EnumComponentID.PumpA:
+				case EnumComponentID.ISO:
 					{
 						childDesc = new IUCKeyIdentification[]
 						{
@@ -1008,7 +1009,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 						};
 					}
 					break;
-				case EnumComponentID.PumpB:
+				case EnumComponentID.BGE:
 					{
 						childDesc = new IUCKeyIdentification[]
 						{
@@ -1019,7 +1020,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 						};
 					}
 					break;
-				case EnumComponentID.PumpC:
+				case EnumComponentID.TGE:
 					{
 						childDesc = new IUCKeyIdentification[]
 						{
@@ -1032,7 +1033,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 						};
 					}
 					break;
-				case EnumComponentID.PumpD:
+				case EnumComponentID.LPGE:
 					{
 						childDesc = new IUCKeyIdentification[]
 					{
@@ -1066,7 +1067,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
 			description = RCPropertyDescription.CreateCollection(Properties.Resources.PropertyID_FlowProgramData,
 				Properties.Resources.PropertyName_FlowProgramData,
-				childDesc, value, eKeyIdentificationAccessModeTypes.Instrument);
+				childDesc, value, eKeyIdentificationAccessModeTypes.ReadWrite);
 
 			return description;
 		}
@@ -1157,7 +1158,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
 			if (datas == null)
 			{
-				result = EResourceResult.SystemRuleViolation;
+				result = EResourceResult.InvalidValue;
 				return null;
 			}
 
@@ -1224,7 +1225,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
 			if (data == null)
 			{
-				eresult = EResourceResult.SystemRuleViolation;
+				eresult = EResourceResult.InvalidValue;
 				return null;
 			}
 
@@ -1279,7 +1280,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 				else if (values[i].ID == PROPERTYID_PERCENTB)
 				{
 					// Percent B is not part of the single-solvent layout.
-					if (this._componentType == EnumComponentID.PumpA)
+					if (this._componentType == EnumComponentID.ISO)
 					{
 						result = RCResourceResult.InvalidValue;
 						break;
@@ -1300,9 +1301,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 				else if (values[i].ID == PROPERTYID_PERCENTC)
 				{
 					if (
-						(this._componentType == EnumComponentID.PumpA)
+						(this._componentType == EnumComponentID.ISO)
 							||
-						(this._componentType == EnumComponentID.PumpB)
+						(this._componentType == EnumComponentID.BGE)
 						)
 					{
 						result = RCResourceResult.InvalidValue;
@@ -1324,7 +1325,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 				else if (values[i].ID == PROPERTYID_PERCENTD)
 				{
 					// Only the four-solvent layout carries a D share and curve.
-					if (this._componentType != EnumComponentID.PumpD)
+					if (this._componentType != EnumComponentID.LPGE)
 					{
 						result = RCResourceResult.InvalidValue;
 						break;
@@ -1344,7 +1345,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 				}
 				else if (values[i].ID == "CurveB")
 				{
-					if (this._componentType == EnumComponentID.PumpA)
+					if (this._componentType == EnumComponentID.ISO)
 					{
 						result = RCResourceResult.InvalidValue;
 						break;
@@ -1365,8 +1366,8 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 				else if (values[i].ID == "CurveC")
 				{
 					if (
-						(this._componentType == EnumComponentID.PumpA) ||
-						(this._componentType == EnumComponentID.PumpB)
+						(this._componentType == EnumComponentID.ISO) ||
+						(this._componentType == EnumComponentID.BGE)
 						)
 					{
 						result = RCResourceResult.InvalidValue;
@@ -1387,7 +1388,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 				}
 				else if (values[i].ID == "CurveD")
 				{
-					if (this._componentType != EnumComponentID.PumpD)
+					if (this._componentType != EnumComponentID.LPGE)
 					{
 						result = RCResourceResult.InvalidValue;
 						break;
@@ -1423,12 +1424,12 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 				bool requireB = false;
 				switch (this._componentType)
 				{
-					case EnumComponentID.PumpB:
+					case EnumComponentID.BGE:
 						{
 							requireB = true;
 						}
 						break;
-					case EnumComponentID.PumpC:
+					case EnumComponentID.TGE:
 						{
 							if (!hasPercentC || !hasCurveC)
 							{
@@ -1440,7 +1441,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 							}
 						}
 						break;
-					case EnumComponentID.PumpD:
+					case EnumComponentID.LPGE:
 						{
 							if (!hasPercentD || !hasCurveD || !hasPercentC || !hasCurveC)
 							{
@@ -1482,10 +1483,10 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
 			switch (valveModel)
 			{
-				case EnumSolenoidValveType.Jan:
+				case EnumSolenoidValveType.FCV11AL:
 					result = "A-A-A";
 					break;
-				case EnumSolenoidValveType.SSR:
+				case EnumSolenoidValveType.FCV15AL:
 					result = "A(On)";
 					break;
 				default:

@@ -1,3 +1,4 @@
+using FlowProgramData = Calvetix.LCDriver.CommonData.FlowProgramData;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -16,7 +17,6 @@ using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.InterfaceAccess;
 
 using Calvetix.BELRARO.DataHelper;
-using Calvetix.BELRARO.CBM20A.LCBase.LocalizedResources;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
 using Calvetix.BELRARO.CBM20A.CommonUI;
@@ -138,7 +138,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // Pump A's concentration is always derived from B to D, so it is never editable.
             _pumpAInitFlowSettingUI.IsReadOnly = true;
 
-            _helpID = UIHelpProcedure.EnumHelpID.PumpMethod;
+            _helpID = UIHelpProcedure.EnumHelpID.RC_Method_Pump;
 
             // The same creation filter is applied to each expandable section header.
             _ultraExpandableFlowProgarm.CreationFilter = new CreatingTextUIElement();
@@ -193,7 +193,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             ExpandableGraph_ExpandedStateChanged(_ultraExpandableGraph, new EventArgs());
 
             this._timeProgramUI.Procedure = new TimeProgramUIProcedure();
-            this._timeProgramUI.CommandModule = TimeProgramConstant.EnumModule.Pump;
+            this._timeProgramUI.CommandModule = TimeProgramConstant.EnumModule.Pumps;
             // Time program errors are numbered from 1000. They then stay apart from the
             // initial-flow rows, which use 20 to 50, and auto purge, which uses 4000.
             this._timeProgramUI.FormErrorBaseIndex = TIME_PROGRAM_ERROR_BASE_INDEX;
@@ -267,7 +267,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             this._gradientGraphUI.SetPumpMode(this._configData.OperationMode);
 
             // Configurationがアイソクラティックならグラジエント設定を強制的にアドバンスドにする.
-            if (this._configData.OperationMode == PumpMode.ISOcratic)
+            if (this._configData.OperationMode == PumpMode.ISO)
             {
                 this._ultraOptionSetGradientMode.CheckedIndex = GRADIENT_MODE_ADVANCED;
                 this._ultraOptionSetGradientMode.Enabled = false;
@@ -349,7 +349,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 {
                     string xmlMethodSettings = "";
                     IUCProcessIFBase process = new ProcessIF();
-                    MethodBaseUI.SetDefaultMethodSetting(process, xmlConfigSettings, ref xmlMethodSettings);
+                    MethodBaseUI.SetDefaultMethodSetting(process, xmlConfigSettings, out xmlMethodSettings);
 
                     this.SetMethodSettings(xmlMethodSettings);
                 }
@@ -411,7 +411,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     this._useConfigInMethod = false;
                     return;
                 }
-                catch (RCFatalException)
+                catch (UCFatalException)
                 {
                     // If the embedded configuration is rejected, _configData is cleared so the
                     // check below logs the problem and throws, rather than running UpdateUI on a
@@ -667,7 +667,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // The module-type property is read only as a check that the resource set answers. Its
             // value is not used.
             IUCResourceResult result = resources.GetResourceProperty(MethodUIResources.ID_MODULE_TYPE, out keyValue);
-            if (EResourceResult.RES_SUCCESS != result.ResourceResult)
+            if (EResourceResult.OK != result.ResourceResult)
             {
                 return;
             }
@@ -706,7 +706,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         {
             // The English text always goes to the driver log, even when no LogEntry handler is
             // attached.
-            DriverLogger.LogMessage(DriverLogger.LogLevel.Log_Error, enMessage);
+            DriverLogger.LogMessage(DriverLogger.LogLevel.Error, enMessage);
 
             if (null != this.LogEntry)
             {
@@ -796,7 +796,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             if (null == this._configData.ModuleConfigDataList ||
                 0 == this._configData.ModuleConfigDataList.Count)
             {
-                this.HeaderSubText = GetOperationModeShowText(this._configData.OperationMode, EnumPumpType.LC30AT, EnumSolenoidValveType.None);
+                this.HeaderSubText = GetOperationModeShowText(this._configData.OperationMode, EnumPumpType.LC30AD, EnumSolenoidValveType.None);
             }
             else
             {
@@ -822,7 +822,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             IUCKeyValue keyValue = null;
             IUCResourceResult resultResourceProperty = this._systemControllerResources.GetResourceProperty(MethodUIResources.ID_PUMP_A_PUMPMODE, out keyValue);
-            if (EResourceResult.RES_SUCCESS != resultResourceProperty.ResourceResult)
+            if (EResourceResult.OK != resultResourceProperty.ResourceResult)
             {
                 return;
             }
@@ -933,7 +933,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             // Isocratic pumps always use the advanced editor, so the simple/advanced switch below
             // is skipped.
-            if (_configData.OperationMode == PumpMode.ISOcratic)
+            if (_configData.OperationMode == PumpMode.ISO)
             {
                 this._ultraOptionSetGradientMode.CheckedIndex = GRADIENT_MODE_ADVANCED;
                 return;
@@ -1159,28 +1159,28 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         {
             switch (this._configData.OperationMode)
             {
-                case PumpMode.ISOcratic:
+                case PumpMode.ISO:
                     this._pumpAInitFlowSettingUI.Visible = false;
                     this._pumpBInitFlowSettingUI.Visible = false;
                     this._pumpCInitFlowSettingUI.Visible = false;
                     this._pumpDInitFlowSettingUI.Visible = false;
                     break;
-                case PumpMode.BinaryGradient:
+                case PumpMode.BGE:
                 // Quaternary shows only the A and B rows here, like binary. UpdateInitFlowConc
                 // still writes a C value for this mode.
-                case PumpMode.QuaternaryGradient:
+                case PumpMode.BGEx2:
                     this._pumpAInitFlowSettingUI.Visible = true;
                     this._pumpBInitFlowSettingUI.Visible = true;
                     this._pumpCInitFlowSettingUI.Visible = false;
                     this._pumpDInitFlowSettingUI.Visible = false;
                     break;
-                case PumpMode.TernaryGradient:
+                case PumpMode.TGE:
                     this._pumpAInitFlowSettingUI.Visible = true;
                     this._pumpBInitFlowSettingUI.Visible = true;
                     this._pumpCInitFlowSettingUI.Visible = true;
                     this._pumpDInitFlowSettingUI.Visible = false;
                     break;
-                case PumpMode.LowPressureGradient:
+                case PumpMode.LPGE:
                     this._pumpAInitFlowSettingUI.Visible = true;
                     this._pumpBInitFlowSettingUI.Visible = true;
                     this._pumpCInitFlowSettingUI.Visible = true;
@@ -1247,20 +1247,20 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // Modes not listed leave B to D unchanged but still recompute A.
             switch (this._configData.OperationMode)
             {
-                case PumpMode.ISOcratic:
+                case PumpMode.ISO:
                     return;
-                case PumpMode.BinaryGradient:
+                case PumpMode.BGE:
                     this._pumpBInitFlowSettingUI.Conc = concB;
                     this._pumpCInitFlowSettingUI.Conc = 0.0d;
                     this._pumpDInitFlowSettingUI.Conc = 0.0d;
                     break;
-                case PumpMode.TernaryGradient:
-                case PumpMode.QuaternaryGradient:
+                case PumpMode.TGE:
+                case PumpMode.BGEx2:
                     this._pumpBInitFlowSettingUI.Conc = concB;
                     this._pumpCInitFlowSettingUI.Conc = concC;
                     this._pumpDInitFlowSettingUI.Conc = 0.0d;
                     break;
-                case PumpMode.LowPressureGradient:
+                case PumpMode.LPGE:
                     this._pumpBInitFlowSettingUI.Conc = concB;
                     this._pumpCInitFlowSettingUI.Conc = concC;
                     this._pumpDInitFlowSettingUI.Conc = concD;
@@ -1378,7 +1378,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         private void GetRetentionTimePanel()
         {
             // グラジエント設定モードの判定
-            if (this._configData.OperationMode == PumpMode.ISOcratic)
+            if (this._configData.OperationMode == PumpMode.ISO)
             {
                 // Isocratic is always saved as advanced, because the simple editor is never shown
                 // for it.
@@ -1600,7 +1600,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         private void GetDataTimeProgramPanel()
         {
             Calvetix.BELRARO.CBM20A.CommonUI.TimeProgramUI.TimeProramUIData timeProgramUIData = null;
-            this._timeProgramUI.GetData(ref timeProgramUIData, true);
+            this._timeProgramUI.GetData(out timeProgramUIData, true);
             _data.TimeProgram = timeProgramUIData.TimeProgram;
         }
 
@@ -1633,24 +1633,24 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         {
             string operationModeShowText = "";
 
-            if (operationMode == PumpMode.ISOcratic)
+            if (operationMode == PumpMode.ISO)
             {
                 operationModeShowText = ComponentName.ISO;
             }
-            else if (operationMode == PumpMode.BinaryGradient)
+            else if (operationMode == PumpMode.BGE)
             {
                 operationModeShowText = ComponentName.BGE;
             }
-            else if (operationMode == PumpMode.TernaryGradient)
+            else if (operationMode == PumpMode.TGE)
             {
                 operationModeShowText = ComponentName.TGE;
             }
-            else if (operationMode == PumpMode.LowPressureGradient)
+            else if (operationMode == PumpMode.LPGE)
             {
                 // Low-pressure gradient is labelled QGE only for an LC30AT with an SPBA10A valve.
                 // Every other combination shows LPGE.
-                if (pumpType == EnumPumpType.LC30AT &&
-                    valveType == EnumSolenoidValveType.SPBA10A)
+                if (pumpType == EnumPumpType.LC30AD &&
+                    valveType == EnumSolenoidValveType.FCV15AL)
                 {
                     operationModeShowText = ComponentName.QGE;
                 }
@@ -1679,19 +1679,19 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // needs three. Modes not listed give an empty name.
             switch (this._configData.OperationMode)
             {
-                case PumpMode.ISOcratic:
+                case PumpMode.ISO:
                     modelName = string.Format("{0}", this._configData.ModuleConfigDataList[PUMP_A].ModelName);
                     break;
-                case PumpMode.BinaryGradient:
+                case PumpMode.BGE:
                     modelName = string.Format("{0}, {1}", this._configData.ModuleConfigDataList[PUMP_A].ModelName, this._configData.ModuleConfigDataList[PUMP_B].ModelName);
                     break;
-                case PumpMode.TernaryGradient:
+                case PumpMode.TGE:
                     modelName = string.Format("{0}, {1}, {2}", this._configData.ModuleConfigDataList[PUMP_A].ModelName, this._configData.ModuleConfigDataList[PUMP_B].ModelName, this._configData.ModuleConfigDataList[PUMP_C].ModelName);
                     break;
-                case PumpMode.LowPressureGradient:
+                case PumpMode.LPGE:
                     modelName = string.Format("{0}", this._configData.ModuleConfigDataList[PUMP_A].ModelName);
                     break;
-                case PumpMode.QuaternaryGradient:
+                case PumpMode.BGEx2:
                     modelName = string.Format("{0}, {1}", this._configData.ModuleConfigDataList[PUMP_A].ModelName, this._configData.ModuleConfigDataList[PUMP_B].ModelName);
                     break;
             }
@@ -1783,31 +1783,31 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             switch (pressureUnit)
             {
-                case EnumPressureUnitType.kgf_cm2:
+                case EnumPressureUnitType.Unit_kgf:
                     editor.NumericType = NumericType.Integer;
                     editor.MaskInput = "nnnn";
                     // Integer units are rounded to whole numbers. For example, 1234.6 shows as
                     // 1235.
-                    CalvetixNumericEditor.MathRound(value, ref numberValue);
+                    CalvetixNumericEditor.MathRound(value, out numberValue);
                     editor.Value = numberValue;
                     break;
-                case EnumPressureUnitType.kPa:
+                case EnumPressureUnitType.Unit_bar:
                     editor.NumericType = NumericType.Integer;
                     editor.MaskInput = "nnnnn";
-                    CalvetixNumericEditor.MathRound(value, ref numberValue);
+                    CalvetixNumericEditor.MathRound(value, out numberValue);
                     editor.Value = numberValue;
                     break;
-                case EnumPressureUnitType.MPa:
+                case EnumPressureUnitType.Unit_MPa:
                     editor.NumericType = NumericType.Double;
                     editor.MaskInput = "nnn.n";
                     // MPa keeps a double rounded to 2 places.
                     CalvetixNumericEditor.MathRound(ref value, 2);
                     editor.Value = value;
                     break;
-                case EnumPressureUnitType.psi:
+                case EnumPressureUnitType.Unit_psi:
                     editor.NumericType = NumericType.Integer;
                     editor.MaskInput = "nnnnn";
-                    CalvetixNumericEditor.MathRound(value, ref numberValue);
+                    CalvetixNumericEditor.MathRound(value, out numberValue);
                     editor.Value = numberValue;
                     break;
             }
@@ -2348,7 +2348,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     bool isAdvancedMode = true;
                     // Isocratic always pushes the flow to the advanced editor, because no simple
                     // editor exists for it.
-                    if (this._configData.OperationMode != PumpMode.ISOcratic)
+                    if (this._configData.OperationMode != PumpMode.ISO)
                     {
                         isAdvancedMode = (this._ultraOptionSetGradientMode.CheckedIndex == GRADIENT_MODE_ADVANCED);
                     }
@@ -2555,7 +2555,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 }
                 catch (Exception exception)
                 {
-                    DriverLogger.LogMessage(DriverLogger.LogLevel.Log_Warning, exception.Message);
+                    DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, exception.Message);
                 }
             }
         }
@@ -2590,7 +2590,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         private IUCResourceResult UpdateThisResource(IUCKeyValue keyValue)
         {
             // Every resource set request is accepted and its value is ignored.
-            ResourceResult result = new ResourceResult(EResourceResult.RES_SUCCESS, string.Empty);
+            ResourceResult result = new ResourceResult(EResourceResult.OK, string.Empty);
 
             return result;
         }
@@ -2634,7 +2634,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 IUCResourceResult resultResourceProperty = this._systemControllerResources.SetResourceProperty(keyValueDouble);
 
                 // A rejected flow update is only logged. The panel keeps the value.
-                if (EResourceResult.RES_SUCCESS != resultResourceProperty.ResourceResult &&
+                if (EResourceResult.OK != resultResourceProperty.ResourceResult &&
                     null != this.LogEntry)
                 {
                     this.LogEntry(resultResourceProperty.ResultString, resultResourceProperty.ResultString);
@@ -2657,7 +2657,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             if (this._timeProgramUI.ValidateData(false))
             {
                 Calvetix.BELRARO.CBM20A.CommonUI.TimeProgramUI.TimeProramUIData data = null;
-                this._timeProgramUI.GetData(ref data, false);
+                this._timeProgramUI.GetData(out data, false);
                 lineCount = data.TimeProgram.Count;
             }
 
@@ -2697,7 +2697,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // time, so that is reported with its own message.
             if (MethodData.MAX_LC_STOP_TIME < maxTimeInFlowData)
             {
-                this.SetErrorProvider(this._ultraNumericLCStopTime, string.Format(Resources.ErrorMessage_InvalidRange_Time_Over_FlowTime, MethodData.MAX_LC_STOP_TIME));
+                this.SetErrorProvider(this._ultraNumericLCStopTime, string.Format(Properties.Resources.ErrorMessage_InvalidRange_Time_Over_FlowTime, MethodData.MAX_LC_STOP_TIME));
                 return false;
             }
 
@@ -3319,7 +3319,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // 
             resources.ApplyResources(this._compressibilitySettingsUI, "_compressibilitySettingsUI");
             this._compressibilitySettingsUI.Name = "_compressibilitySettingsUI";
-            this._compressibilitySettingsUI.PumpOperationMode = PumpMode.TernaryGradient;
+            this._compressibilitySettingsUI.PumpOperationMode = PumpMode.TGE;
             this._compressibilitySettingsUI.UseMobilePhaseMixing_PumpA = false;
             this._compressibilitySettingsUI.UseMobilePhaseMixing_PumpB = false;
             this._compressibilitySettingsUI.UseMobilePhaseMixing_PumpC = false;
@@ -3366,7 +3366,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             this._autoPurgeUI.FormErrorBaseIndex = 4000;
             this._autoPurgeUI.IsDirty = true;
             this._autoPurgeUI.Name = "_autoPurgeUI";
-            this._autoPurgeUI.OperationMode = PumpMode.ISOcratic;
+            this._autoPurgeUI.OperationMode = PumpMode.ISO;
             this._autoPurgeUI.DirtyEvent += new CommonUI.DirtyEventHandler(this.UserControlUI_DirtyEvent);
             this._autoPurgeUI.AddErrorEvent += new AddErrorInformationEventHandler(this.AddErrorEvent);
             // 

@@ -69,7 +69,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
 			// In direct pump mode all valve commands are cleared, whatever the port configuration
 			// is.
-			if (configData.OperationMode == PumpMode.DirectPumpMode)
+			if (configData.OperationMode == PumpMode.LPGE)
 			{
 				_svA = null;
 				_svB = null;
@@ -151,9 +151,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 				bool possible = false;
 				switch (model.Model)
 				{
-					case Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.FCV10:
-					case Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.FCV10FIVE:
-					case Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.FCV10THREE:
+					case Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.LPGEUnit:
+					case Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.FCV10AL:
+					case Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.FCV10ALvp:
 						possible = true;
 						possibles = POSSIBLES_SV_FCV10;
 						break;
@@ -162,7 +162,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 						possibles = POSSIBLES_SV_FCV11AL;
 						break;
 					case Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.FCV11ALS:
-					case Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.FCV12ALS:
+					case Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.RSV30A:
 						possible = true;
 						possibles = POSSIBLES_SV_FCV11ALS;
 						break;

@@ -25,7 +25,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         private PumpMode _pumpOperationMode;
 
         /// <summary>電磁弁の種類</summary>
-        private EnumSolenoidValveType _solenoidValveType = EnumSolenoidValveType.NONE;
+        private EnumSolenoidValveType _solenoidValveType = EnumSolenoidValveType.None;
 
         /// <summary>二液混合/バルブ制御</summary>
         private bool _isMobilePhaseMixing = false;
@@ -60,7 +60,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 this._pumpOperationMode = value;
 
                 // レシプロポンプで二液混合を使用している場合はUIを非表示
-                if (this._pumpOperationMode == PumpMode.RK && this._isMobilePhaseMixing == true)
+                if (this._pumpOperationMode == PumpMode.LPGE && this._isMobilePhaseMixing == true)
                 {
                     this._ultraLabelMixingMode.Visible = false;
                     this._ultraTextValveMode.Visible = false;
@@ -121,9 +121,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             get
             {
                 string xmlValveMode = this._ultraTextValveMode.Text;
-                // The text box holds display text. Only for FCV15 is it converted back to the XML
+                // The text box holds display text. Only for FCV15AL is it converted back to the XML
                 // form that callers receive.
-                if (this._solenoidValveType == EnumSolenoidValveType.FCV15)
+                if (this._solenoidValveType == EnumSolenoidValveType.FCV15AL)
                 {
                     // FCV15のバルブ値を表示文字からXMLテキストに変換
                     xmlValveMode = FCV15_ValveSettingPopUpUI.ConvertFormTextToXmlText(xmlValveMode);
@@ -145,7 +145,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 string valideMode = value;
                 // The conversion depends on the current valve type, so SolenoidValveType must be
                 // set before this property, or FCV15 text is stored unconverted.
-                if (this._solenoidValveType == EnumSolenoidValveType.FCV15)
+                if (this._solenoidValveType == EnumSolenoidValveType.FCV15AL)
                 {
                     // FCV15のバルブ値を更新
                     valideMode = FCV15_ValveSettingPopUpUI.ConvertXmlTextToFormText(valideMode);
@@ -174,7 +174,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 this._isMobilePhaseMixing = value;
 
                 // レシプロポンプで二液混合を使用している場合はUIを非表示
-                if (this._pumpOperationMode == PumpMode.RK && this._isMobilePhaseMixing == true)
+                if (this._pumpOperationMode == PumpMode.LPGE && this._isMobilePhaseMixing == true)
                 {
                     // Delegates to the PumpOperationMode setter to hide every mixing field. That
                     // setter's RK-with-mixing branch does not call back here, so the two setters
@@ -311,7 +311,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             }
 
             // 二液混合でない場合または電磁弁未接続ではチェックを行わない
-            if (!this._isMobilePhaseMixing || this._solenoidValveType == EnumSolenoidValveType.NONE)
+            if (!this._isMobilePhaseMixing || this._solenoidValveType == EnumSolenoidValveType.None)
             {
                 // With no mixing or no valve unit, the B to D fields are not checked and the data
                 // is accepted as it is.
@@ -453,7 +453,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 // matching the nnn.n mask.
                 this.SetErrorProvider(
                     this._ultraNumericMixingA,
-                    string.Format(Resources.ErrorMessage_InvalidRange, MethodData.MIN_PERCENTAGE, MethodData.MAX_PERCENTAGE, Math.Pow(10.0, -1 * DECIMAL_POINT_MIXING)));
+                    string.Format(Properties.Resources.ErrorMessage_InvalidRange, MethodData.MIN_PERCENTAGE, MethodData.MAX_PERCENTAGE, Math.Pow(10.0, -1 * DECIMAL_POINT_MIXING)));
                 return;
             }
             // A is read-only and has no ValueChanged handler, so writing it here does not re-enter
@@ -465,7 +465,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         private void _ultraTextValveMode_EditorButtonClick(object sender, Infragistics.Win.UltraWinEditors.EditorButtonEventArgs e)
         {
             // 読み取り専用かレシプロポンプ稼働モードの場合はポップアップを表示しない
-            if (this._isReadOnly || this._pumpOperationMode == PumpMode.RK)
+            if (this._isReadOnly || this._pumpOperationMode == PumpMode.LPGE)
             {
                 // The valve-mode box is read-only from the designer and changes only through this
                 // popup, so this check is what keeps read-only and RK states from editing it.
@@ -480,42 +480,42 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             // 電磁弁の種類別にポップアップUI(ISolenoidValvePopupControlContainer)を生成
             ISolenoidValvePopupControlContainer popupControl = null;
-            // FCV11_3TO1 shares the FCV11 popup. NONE and any other type leave popupControl null,
+            // RSV30A shares the FCV11 popup. None and any other type leave popupControl null,
             // and no popup opens.
             switch (this.SolenoidValveType)
             {
                 // FCV10区分
-                case EnumSolenoidValveType.FCV10_3TO1:
+                case EnumSolenoidValveType.LPGEUnit:
                     popupControl = new FCV10_ValveSettingPopUpUI();
                     break;
 
-                case EnumSolenoidValveType.FCV10_4TO1:
+                case EnumSolenoidValveType.FCV10AL:
                     popupControl = new FCV10_ValveSettingPopUpUI();
                     break;
 
-                case EnumSolenoidValveType.FCV10_4TO1HP:
+                case EnumSolenoidValveType.FCV10ALvp:
                     popupControl = new FCV10_ValveSettingPopUpUI();
                     break;
 
                 // FCV11区分
-                case EnumSolenoidValveType.FCV11_2TO2:
+                case EnumSolenoidValveType.FCV11AL:
                     popupControl = new FCV11_ValveSettingPopUpUI();
                     break;
 
-                case EnumSolenoidValveType.FCV11_2TO1:
+                case EnumSolenoidValveType.FCV11ALS:
                     popupControl = new FCV11_ValveSettingPopUpUI();
                     break;
 
                 // FCV15区分
-                case EnumSolenoidValveType.FCV15:
+                case EnumSolenoidValveType.FCV15AL:
                     popupControl = new FCV15_ValveSettingPopUpUI();
                     break;
 
-                case EnumSolenoidValveType.FCV11_3TO1:
+                case EnumSolenoidValveType.RSV30A:
                     popupControl = new FCV11_ValveSettingPopUpUI();
                     break;
 
-                case EnumSolenoidValveType.NONE:
+                case EnumSolenoidValveType.None:
                 default:
                     break;
             }

@@ -23,7 +23,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         {
             // The default model is LC30ADSF, and it selects the same description resource as
             // LC30AD.
-            _model = EnumPumpType.LC30ADSF;
+            _model = EnumPumpType.Unknown;
         }
 
 		#endregion Construct / Destruct
@@ -47,7 +47,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     property = LC30AD_Config.ResourceManager;
                     break;
 
-                case EnumPumpType.LC30ADSF:
+                case EnumPumpType.Unknown:
                     property = LC30AD_Config.ResourceManager;
                     break;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Resources;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
-using Calvetix.UniversalControl.KeyValueInitializerInterfaces;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.BELRARO.CBM20A.Pump.ValDat;
 using Calvetix.BELRARO.CBM20A.Pump.Properties;
@@ -23,7 +22,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		public ModuleStatusPropertyManager()
 		{
 			// MPa is the default pressure unit until a client sets PressureUnitType.
-			_pressureUnitType = EnumPressureUnitType.MPa;
+			_pressureUnitType = EnumPressureUnitType.Unit_MPa;
 			_descDictEx = new Dictionary<string, IUCKeyIdentification>();
 		}
 

@@ -1,3 +1,4 @@
+using FlowProgramData = Calvetix.LCDriver.CommonData.FlowProgramData;
 using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
@@ -5,7 +6,7 @@ using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.DataHelper.AuditTrail;
-using Calvetix.BELRARO.DataHelper.DataFactory;
+using static Calvetix.BELRARO.DataHelper.DataFactory;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 
@@ -111,13 +112,13 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             }
 
             // ( Binary : Dual : Triple : Quad )
-            if (_configData.Type == EnumComponentID.LPxA_Binary)
+            if (_configData.Type == EnumComponentID.ISO)
             {
                 _propManager.ValveA_Installed = _configData.ModuleConfigDataList[0].ValveInstalled;
                 _propManager.ValveA_MixingEnabled = _configData.ModuleConfigDataList[0].Valve_MobilePhaseMixingEnabled;
                 _propManager.ValveA_Model = _configData.ModuleConfigDataList[0].Valve_Model;
             }
-            else if (_configData.Type == EnumComponentID.LPxA_Dual)
+            else if (_configData.Type == EnumComponentID.BGE)
             {
                 _propManager.ValveA_Installed = _configData.ModuleConfigDataList[0].ValveInstalled;
                 _propManager.ValveA_MixingEnabled = _configData.ModuleConfigDataList[0].Valve_MobilePhaseMixingEnabled;
@@ -127,7 +128,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 _propManager.ValveB_MixingEnabled = _configData.ModuleConfigDataList[1].Valve_MobilePhaseMixingEnabled;
                 _propManager.ValveB_Model = _configData.ModuleConfigDataList[1].Valve_Model;
             }
-            else if (_configData.Type == EnumComponentID.LPxA_Triple)
+            else if (_configData.Type == EnumComponentID.TGE)
             {
                 _propManager.ValveA_Installed = _configData.ModuleConfigDataList[0].ValveInstalled;
                 _propManager.ValveA_MixingEnabled = _configData.ModuleConfigDataList[0].Valve_MobilePhaseMixingEnabled;
@@ -141,7 +142,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 _propManager.ValveC_MixingEnabled = _configData.ModuleConfigDataList[2].Valve_MobilePhaseMixingEnabled;
                 _propManager.ValveC_Model = _configData.ModuleConfigDataList[2].Valve_Model;
             }
-            else if (_configData.Type == EnumComponentID.LPxA_Quad)
+            else if (_configData.Type == EnumComponentID.LPGE)
             {
                 _propManager.ValveA_Installed = _configData.ModuleConfigDataList[0].ValveInstalled;
                 _propManager.ValveA_MixingEnabled = _configData.ModuleConfigDataList[0].Valve_MobilePhaseMixingEnabled;
@@ -383,26 +384,26 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             switch (expectedTraceType)
             {
-                case EnumExpectedTraceType.Pump_PercentA: CalcPercentA(flowProgramData); break;
-                case EnumExpectedTraceType.Pump_PercentB:
+                case EnumExpectedTraceType.PumpConcA: CalcPercentA(flowProgramData); break;
+                case EnumExpectedTraceType.PumpConcB:
                     {
                         int curve = flowProgramData.CurveB;
                         GetExpectedTraceDataHelper(curve);
                         break;
                     }
-                case EnumExpectedTraceType.Pump_PercentC:
+                case EnumExpectedTraceType.PumpConcC:
                     {
                         int curve = flowProgramData.CurveC;
                         GetExpectedTraceDataHelper(curve);
                         break;
                     }
-                case EnumExpectedTraceType.Pump_PercentD:
+                case EnumExpectedTraceType.PumpConcD:
                     {
                         int curve = flowProgramData.CurveD;
                         GetExpectedTraceDataHelper(curve);
                         break;
                     }
-                case EnumExpectedTraceType.Pump_Flow: double flow = flowProgramData.Flow; break;
+                case EnumExpectedTraceType.PumpFlow: double flow = flowProgramData.Flow; break;
                 default: throw ExceptionHelper.CreateArgumentException("Expected trace type is invalid type (Not Pump's expected trace type.).", "traceType", true);
             }
 
@@ -417,7 +418,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// <returns></returns>
         private ExpectedTraceDataHelper.EnumInterpolationType GetExpectedTraceDataHelper(int curve)
         {
-            ExpectedTraceDataHelper.EnumInterpolationType result = ExpectedTraceDataHelper.EnumInterpolationType.StartData;
+            ExpectedTraceDataHelper.EnumInterpolationType result = ExpectedTraceDataHelper.EnumInterpolationType.Flat;
 
             // Curve 0 means a linear ramp. Any other value means a curved profile.
             if (curve == 0)
@@ -426,7 +427,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             }
             else
             {
-                result = ExpectedTraceDataHelper.EnumInterpolationType.Curve;
+                result = ExpectedTraceDataHelper.EnumInterpolationType.PumpCurve;
             }
             
             return  result;
@@ -442,19 +443,19 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // 20, C = 10 and D = 5, A = 65. Modes not listed give 0.
             switch (_configData.OperationMode)
             {
-                case PumpMode.Binary:
+                case PumpMode.ISO:
                     percentA = FULL_PERCENT;
                     break;
-                case PumpMode.Dual:
+                case PumpMode.BGE:
                     percentA = FULL_PERCENT - flowProgramData.PercentB;
                     break;
-                case PumpMode.Triple:
+                case PumpMode.TGE:
                     percentA = FULL_PERCENT - (flowProgramData.PercentB + flowProgramData.PercentC);
                     break;
-                case PumpMode.Quad:
+                case PumpMode.LPGE:
                     percentA = FULL_PERCENT - (flowProgramData.PercentB + flowProgramData.PercentC + flowProgramData.PercentD);
                     break;
-                case PumpMode.Enmagne:
+                case PumpMode.BGEx2:
                     percentA = FULL_PERCENT - flowProgramData.PercentB;
                     break;
             }
@@ -470,11 +471,11 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             switch (traceType)
             {
 
-                case EnumExpectedTraceType.Pump_PercentA:
-                case EnumExpectedTraceType.Pump_PercentB:
-                case EnumExpectedTraceType.Pump_PercentC:
-                case EnumExpectedTraceType.Pump_PercentD:
-                case EnumExpectedTraceType.Pump_Flow:
+                case EnumExpectedTraceType.PumpConcA:
+                case EnumExpectedTraceType.PumpConcB:
+                case EnumExpectedTraceType.PumpConcC:
+                case EnumExpectedTraceType.PumpConcD:
+                case EnumExpectedTraceType.PumpFlow:
                     result = true;
                     break;
 
@@ -681,15 +682,15 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
                 switch (_parent.Config.Type)
                 {
-                    case EnumComponentID.LPxA_Dual:
+                    case EnumComponentID.BGE:
                         solventCount = 2;
                         break;
 
-                    case EnumComponentID.LPxA_Triple:
+                    case EnumComponentID.TGE:
                         solventCount = 3;
                         break;
 
-                    case EnumComponentID.LPxA_Quad:
+                    case EnumComponentID.LPGE:
                         solventCount = 4;
                         break;
 

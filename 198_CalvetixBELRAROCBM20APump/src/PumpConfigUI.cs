@@ -97,7 +97,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             // With no valve model recorded, the valve fields are cleared instead of reading
             // ValveConfig.
-            if (data.Valve_Model != EnumSolenoidValveType.NoValve)
+            if (data.Valve_Model != EnumSolenoidValveType.None)
             {
                 this._ultraTextValveSerialNumber.Text = data.ValveConfig.SerialNumber;
                 this._ultraTextValveUnitID.Text = data.ValveConfig.UnitID;
@@ -143,7 +143,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             {
                 // Only the low-pressure pump allows mobile-phase mixing; every other model hides
                 // the checkbox and clears it.
-                case EnumPumpType.LowPressure:
+                case EnumPumpType.LC30AD:
                     //低圧四元はチェック可能
                     isEnable = true;
                     break;
@@ -170,7 +170,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // entry, so if the flow channel type is None the list is empty, SelectedItem is null
             // and this line throws.
             EnumSolenoidValveType model = (EnumSolenoidValveType)(this._ultraComboValveType.SelectedItem.DataValue);
-            if (model == EnumSolenoidValveType.NoValve)
+            if (model == EnumSolenoidValveType.None)
             {
                 data.ValveInstalled = false;
             }
@@ -223,7 +223,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 // between NoValve and a real valve is a change regardless of the stored valve
                 // fields.
                 EnumSolenoidValveType model = (EnumSolenoidValveType)(this._ultraComboValveType.SelectedItem.DataValue);
-                if (model == EnumSolenoidValveType.NoValve)
+                if (model == EnumSolenoidValveType.None)
                 {
                     if (data.ValveInstalled)
                     {
@@ -246,9 +246,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     }
 
                     //移動相混合に対応した電磁弁の場合
-                    if (model == EnumSolenoidValveType.IchromTypeA
-                        || model == EnumSolenoidValveType.CalvetixPlation
-                        || model == EnumSolenoidValveType.CalvetixM30)
+                    if (model == EnumSolenoidValveType.LPGEUnit
+                        || model == EnumSolenoidValveType.FCV10AL
+                        || model == EnumSolenoidValveType.FCV10ALvp)
                     {
                         //移動相混合にチェックしている/していないに変わった場合
                         if (_ultraCheckMobilePhaseMixing.Checked != data.ValveConfig.MobilePhaseMixingEnabled)
@@ -294,9 +294,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             {
                 // This branch must match the NoValve rule in CreateValveComboBox; assigning
                 // NoValve when it is not in the list leaves nothing selected.
-                if (this.PumpOperationMode != Calvetix.BELRARO.CBM20A.CommonData.PumpMode.Semimicro)
+                if (this.PumpOperationMode != Calvetix.BELRARO.CBM20A.CommonData.PumpMode.LPGE)
                 {
-                    this._ultraComboValveType.Value = EnumSolenoidValveType.NoValve;
+                    this._ultraComboValveType.Value = EnumSolenoidValveType.None;
                 }
                 else
                 {
@@ -319,25 +319,25 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             // Semimicro mode always requires a valve, so the NoValve choice is offered only in the
             // other modes.
-            if (this.PumpOperationMode != Calvetix.BELRARO.CBM20A.CommonData.PumpMode.Semimicro)
+            if (this.PumpOperationMode != Calvetix.BELRARO.CBM20A.CommonData.PumpMode.LPGE)
             {
-                this._ultraComboValveType.Items.Add(EnumSolenoidValveType.NoValve, GetValveText(EnumSolenoidValveType.NoValve));
+                this._ultraComboValveType.Items.Add(EnumSolenoidValveType.None, GetValveText(EnumSolenoidValveType.None));
             }
 
             switch (flowChannelValveType)
             {
-                case EnumFlowChannelValveType.SemiModel:
-                    this._ultraComboValveType.Items.Add(EnumSolenoidValveType.IchromTypeA, GetValveText(EnumSolenoidValveType.IchromTypeA));
-                    this._ultraComboValveType.Items.Add(EnumSolenoidValveType.CalvetixPlation, GetValveText(EnumSolenoidValveType.CalvetixPlation));
-                    this._ultraComboValveType.Items.Add(EnumSolenoidValveType.CalvetixM30, GetValveText(EnumSolenoidValveType.CalvetixM30));
+                case EnumFlowChannelValveType.FcvType1:
+                    this._ultraComboValveType.Items.Add(EnumSolenoidValveType.LPGEUnit, GetValveText(EnumSolenoidValveType.LPGEUnit));
+                    this._ultraComboValveType.Items.Add(EnumSolenoidValveType.FCV10AL, GetValveText(EnumSolenoidValveType.FCV10AL));
+                    this._ultraComboValveType.Items.Add(EnumSolenoidValveType.FCV10ALvp, GetValveText(EnumSolenoidValveType.FCV10ALvp));
                     break;
-                case EnumFlowChannelValveType.HighPressureModel:
-                    this._ultraComboValveType.Items.Add(EnumSolenoidValveType.HP_NO_MEMORY, GetValveText(EnumSolenoidValveType.HP_NO_MEMORY));
-                    this._ultraComboValveType.Items.Add(EnumSolenoidValveType.HP_ROM_VER_1_5X, GetValveText(EnumSolenoidValveType.HP_ROM_VER_1_5X));
-                    this._ultraComboValveType.Items.Add(EnumSolenoidValveType.HP_ROM_VER_1_6X, GetValveText(EnumSolenoidValveType.HP_ROM_VER_1_6X));
-                    this._ultraComboValveType.Items.Add(EnumSolenoidValveType.HP_ROM_VER_1_7X_OR_MORE, GetValveText(EnumSolenoidValveType.HP_ROM_VER_1_7X_OR_MORE));
+                case EnumFlowChannelValveType.FcvType2:
+                    this._ultraComboValveType.Items.Add(EnumSolenoidValveType.FCV11AL, GetValveText(EnumSolenoidValveType.FCV11AL));
+                    this._ultraComboValveType.Items.Add(EnumSolenoidValveType.FCV11ALS, GetValveText(EnumSolenoidValveType.FCV11ALS));
+                    this._ultraComboValveType.Items.Add(EnumSolenoidValveType.FCV15AL, GetValveText(EnumSolenoidValveType.FCV15AL));
+                    this._ultraComboValveType.Items.Add(EnumSolenoidValveType.RSV30A, GetValveText(EnumSolenoidValveType.RSV30A));
                     break;
-                case EnumFlowChannelValveType.None:
+                case EnumFlowChannelValveType.FcvType0:
                 default:
                     break;
             }
@@ -360,7 +360,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         {
             // In Semimicro mode the mixing checkbox stays hidden whatever valve or pump model is
             // set, which overrides the Visible value set in SetPumpConfig.
-            if (this.PumpOperationMode == Calvetix.BELRARO.CBM20A.CommonData.PumpMode.Semimicro)
+            if (this.PumpOperationMode == Calvetix.BELRARO.CBM20A.CommonData.PumpMode.LPGE)
             {
                 _ultraCheckMobilePhaseMixing.Visible = false;
                 return;
@@ -369,9 +369,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             EnumSolenoidValveType model = (EnumSolenoidValveType)(this._ultraComboValveType.SelectedItem.DataValue);
             // These three valve types are the only ones that support mobile-phase mixing. The same
             // list appears in IsDirty; keep the two in step.
-            if (model == EnumSolenoidValveType.IchromTypeA
-                || model == EnumSolenoidValveType.CalvetixPlation
-                || model == EnumSolenoidValveType.CalvetixM30)
+            if (model == EnumSolenoidValveType.LPGEUnit
+                || model == EnumSolenoidValveType.FCV10AL
+                || model == EnumSolenoidValveType.FCV10ALvp)
             {
                 this._ultraCheckMobilePhaseMixing.Enabled = true;
             }
@@ -400,8 +400,8 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             // Valve serial number and unit ID apply only to a real valve, so both fields are
             // disabled for NoValve and keep whatever text they hold.
-            this._ultraTextValveSerialNumber.Enabled = !(model == EnumSolenoidValveType.NoValve);
-            this._ultraTextValveUnitID.Enabled = !(model == EnumSolenoidValveType.NoValve);
+            this._ultraTextValveSerialNumber.Enabled = !(model == EnumSolenoidValveType.None);
+            this._ultraTextValveUnitID.Enabled = !(model == EnumSolenoidValveType.None);
 
             if (_parentUI != null)
             {
@@ -432,7 +432,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             uiSystemCheck.SetData(_systemCheckData);
             DialogResult result = Calvetix.BELRARO.CBM20A.CommonUI.SystemCheckFrameUI.ShowSystemCheckUI(
                     uiSystemCheck,
-                    Resources.ComponentName.PUMP,
+                    CommonData.Resources.ComponentName.PUMP,
                     this._isReadOnly);
             if (result == DialogResult.OK)
             {

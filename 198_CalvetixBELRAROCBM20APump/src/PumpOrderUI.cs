@@ -424,20 +424,20 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             switch (this._operationMode)
             {
-                case PumpMode.Binary:
-                case PumpMode.BinaryEfficient:
+                case PumpMode.BGE:
+                case PumpMode.BGEx2:
                     ret.Add(EnumMobilePhase.B);
                     break;
-                case PumpMode.Ternary:
+                case PumpMode.TGE:
                     ret.Add(EnumMobilePhase.B);
                     ret.Add(EnumMobilePhase.C);
                     break;
-                case PumpMode.QuaternaryLowPressureMixer:
+                case PumpMode.LPGE:
                     ret.Add(EnumMobilePhase.B);
                     ret.Add(EnumMobilePhase.C);
                     ret.Add(EnumMobilePhase.D);
                     break;
-                case PumpMode.Isocratic:
+                case PumpMode.ISO:
                 default:
                     break;
             }

@@ -30,10 +30,10 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         private readonly System.Collections.Generic.Dictionary<PumpMode, int> OFFSET_TABLE =
             new System.Collections.Generic.Dictionary<PumpMode,int>()
             {
-                {PumpMode.Isocratic, 1},
-                {PumpMode.Binary, -1},
-                {PumpMode.QuaternaryLowPressureMixer, 0},
-                {PumpMode.Ternary, -2},
+                {PumpMode.ISO, 1},
+                {PumpMode.BGE, -1},
+                {PumpMode.LPGE, 0},
+                {PumpMode.TGE, -2},
             };
         /// <summary>
         /// コンフィグデータを指定したPumpPropertyを生成する
@@ -78,7 +78,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 ModuleConfigData baseConfig = this._configData.ModuleConfigDataList.First();
                 // Only the first module decides the flow format; models of later modules are not
                 // considered.
-                _flowStringFormat = (EnumPumpType.BinaryWithLowPressureMixerEx == baseConfig.Model ?
+                _flowStringFormat = (EnumPumpType.LC20AT == baseConfig.Model ?
                     "f3" : "f4");
             }
         }
@@ -98,7 +98,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             }
             // Any mode other than Isocratic allows the initial-concentration replacement,
             // including modes without a dedicated check below.
-            return (this._configData.OperationMode != PumpMode.Isocratic);
+            return (this._configData.OperationMode != PumpMode.ISO);
         }
 
         /// <summary>
@@ -111,7 +111,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             {
                 return false;
             }
-            return (this._configData.OperationMode == PumpMode.Isocratic);
+            return (this._configData.OperationMode == PumpMode.ISO);
         }
 
         /// <summary>
@@ -125,8 +125,8 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 return false;
             }
             // BinaryEfficient counts as binary as well, matching the combo list in PumpOrderUI.
-            return (this._configData.OperationMode == PumpMode.Binary ||
-                this._configData.OperationMode == PumpMode.BinaryEfficient);
+            return (this._configData.OperationMode == PumpMode.BGE ||
+                this._configData.OperationMode == PumpMode.BGEx2);
         }
 
         /// <summary>
@@ -140,7 +140,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 return false;
             }
 
-            return (this._configData.OperationMode == PumpMode.Ternary);
+            return (this._configData.OperationMode == PumpMode.TGE);
         }
 
         /// <summary>
@@ -156,7 +156,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             // This checks only the operation mode; IsQuaternary checks the hardware of the first
             // module.
-            return (this._configData.OperationMode == PumpMode.QuaternaryLowPressureMixer);
+            return (this._configData.OperationMode == PumpMode.LPGE);
         }
 
         /// <summary>
@@ -188,8 +188,8 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             // Both the pump model and the valve model of the first module must be Quaternary;
             // either alone gives false.
-            return baseConfig.Model == EnumPumpType.Quaternary &&
-                baseConfig.Valve_Model == EnumSolenoidValveType.Quaternary;
+            return baseConfig.Model == EnumPumpType.LC30AD &&
+                baseConfig.Valve_Model == EnumSolenoidValveType.FCV15AL;
         }
 
         /// <summary>
@@ -358,9 +358,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             }
 
             EnumSolenoidValveType valveType = moduleConfigData.Valve_Model;
-            return (valveType == EnumSolenoidValveType.Threeway ||
-                valveType == EnumSolenoidValveType.Fourway ||
-                valveType == EnumSolenoidValveType.Quaternary);
+            return (valveType == EnumSolenoidValveType.LPGEUnit ||
+                valveType == EnumSolenoidValveType.FCV10AL ||
+                valveType == EnumSolenoidValveType.FCV10ALvp);
         }
 
         /// <summary>
@@ -436,7 +436,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             {
                 return false;
             }
-            return moduleConfigData.Valve_Model == EnumSolenoidValveType.ThreewayDoubleStrokeType;
+            return moduleConfigData.Valve_Model == EnumSolenoidValveType.FCV15AL;
         }
 
         /// <summary>
@@ -468,15 +468,15 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // apply.
             if (moduleConfigData.Valve_MobilePhaseMixingEnabled)
             {
-                return new ReportTableFormat.TableValveMixing(title);
+                return new Calvetix.BELRARO.DataHelper.ReportTableFormat.TableValveMixing(title);
             }
-            else if (moduleConfigData.Valve_Model == EnumSolenoidValveType.ThreewayDoubleStrokeType)
+            else if (moduleConfigData.Valve_Model == EnumSolenoidValveType.FCV15AL)
             {
-                return new ReportTableFormat.TableValveWithRinsePump(title);
+                return new Calvetix.BELRARO.DataHelper.ReportTableFormat.TableValveWithRinsePump(title);
             }
             else
             {
-                return new ReportTableFormat.TableValvePosition(title);
+                return new Calvetix.BELRARO.DataHelper.ReportTableFormat.TableValvePosition(title);
             }
         }
 
@@ -490,7 +490,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // configuration throws here.
             foreach (var moduleConfig in _configData.ModuleConfigDataList)
             {
-                if (moduleConfig.Model == EnumPumpType.Quaternary)
+                if (moduleConfig.Model == EnumPumpType.LC30AD)
                 {
                     return true;
                 }

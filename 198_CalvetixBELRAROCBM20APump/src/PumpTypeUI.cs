@@ -153,7 +153,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// </summary>
 		public ModuleConfigData()
 		{
-			Model = EnumPumpType.LC20AC;
+			Model = EnumPumpType.LC20AD;
 			// Created here so the Valve_ and SystemCheck_ pass-through properties work on a new
 			// object.
 			ValveConfig = new SolenoidValveConfig();
@@ -304,27 +304,27 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			// ポンプモードを切り替える
 			switch (mode)
 			{
-				case PumpMode.Single:
+				case PumpMode.ISO:
 					CreateSinglePumpUI();
 					break;
 
-				case PumpMode.Low:
+				case PumpMode.BGE:
 					_ultraTab.Tabs[TAB_PUMP_A].Visible = true;
 					_ultraTab.Tabs[TAB_PUMP_B].Visible = true;
 					_ultraTab.Tabs[TAB_PUMP_C].Visible = false;
 					break;
 
-				case PumpMode.High:
+				case PumpMode.TGE:
 					_ultraTab.Tabs[TAB_PUMP_A].Visible = true;
 					_ultraTab.Tabs[TAB_PUMP_B].Visible = true;
 					_ultraTab.Tabs[TAB_PUMP_C].Visible = true;
 					break;
 
-				case PumpMode.Iso:
+				case PumpMode.LPGE:
 					CreateSinglePumpUI();
 					break;
 
-				case PumpMode.Dual:
+				case PumpMode.BGEx2:
 					_ultraTab.Tabs[TAB_PUMP_A].Visible = true;
 					_ultraTab.Tabs[TAB_PUMP_B].Visible = true;
 					_ultraTab.Tabs[TAB_PUMP_C].Visible = false;

@@ -1,3 +1,4 @@
+using FlowProgramData = Calvetix.LCDriver.CommonData.FlowProgramData;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 using Calvetix.BELRARO.DataHelper;
@@ -321,7 +322,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // clears only end markers. Both return true without comparing.
             if (this.IsSimpleMethodUI)
             {
-                if (this._operationMode == PumpMode.Isocratic)
+                if (this._operationMode == PumpMode.ISO)
                 {
                     foreach (CalvetixNumericEditor p in start)
                     {
@@ -583,27 +584,27 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             switch (pumpMode)
             {
-                case PumpMode.Isocratic:
+                case PumpMode.ISO:
                     // Isocratic is rejected with an exception, so callers must not pass it.
                     throw ExceptionHelper.CreateArgumentException("Isocratic is not supported in simple setting", true);
-                case PumpMode.Binary:
+                case PumpMode.BGE:
                     isVisibleB = true;
                     isVisibleC = false;
                     isVisibleD = false;
                     break;
-                case PumpMode.Ternary:
+                case PumpMode.TGE:
                     isVisibleB = true;
                     isVisibleC = true;
                     isVisibleD = false;
                     break;
-                case PumpMode.Quaternary:
+                case PumpMode.LPGE:
                     isVisibleB = true;
                     isVisibleC = true;
                     isVisibleD = true;
                     break;
                 // Valve shows only channel B, as Binary does. Modes not listed keep all three
                 // channels visible.
-                case PumpMode.Valve:
+                case PumpMode.BGEx2:
                     isVisibleB = true;
                     isVisibleC = false;
                     isVisibleD = false;
@@ -950,13 +951,13 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             if (UpdatedInitFlow != null)
             {
-                // Carries the start concentrations of B, C and D; the other three arguments are
-                // always 0.0.
+                // Carries the start concentrations of B, C and D; the three curves are
+                // always 0.
                 this.UpdatedInitFlow(
                         this,
                         new PumpInitFlowSettingUI.ChangeInitFlowEventArgs(
                             concB, concC, concD,
-                            0.0, 0.0, 0.0));
+                            0, 0, 0));
             }
         }
 

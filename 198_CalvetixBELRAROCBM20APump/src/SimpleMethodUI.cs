@@ -1,3 +1,4 @@
+using FlowProgramData = Calvetix.LCDriver.CommonData.FlowProgramData;
 using System;
 using System.IO;
 using System.Text;
@@ -85,7 +86,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         {
             InitializeComponent();
 
-            _helpID = UIHelpProcedure.EnumHelpID.HELP_SIMPLE_PUMP;
+            _helpID = UIHelpProcedure.EnumHelpID.RC_Method_Wizard_Pump;
 
             // The gradient sheet is added to its host panel while hidden and shown only after its
             // events and resources are wired.
@@ -145,7 +146,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             //  Gradient setting sheet display
             _gradientGraphUI.SetPumpMode(_configData.OperationMode);
-            if (_configData.OperationMode == PumpMode.Isocratic)
+            if (_configData.OperationMode == PumpMode.ISO)
             {
                 // Isocratic mode has no gradient, so the whole gradient panel is hidden.
                 _ultraPanelGradient.Visible = false;
@@ -198,7 +199,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 {
                     SetConfigSettings(_data.ConfigurationXml);
                 }
-                catch (Calvetix.UniversalControl.Types.RCFatalException)
+                catch (Calvetix.UniversalControl.Types.UCFatalException)
                 {
                     // A fatal failure while applying the embedded configuration leaves _configData
                     // null, so the check below reports it as one "Configuration is not setting"
@@ -281,7 +282,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             // An isocratic pump has no gradient sheet (its panel is hidden in SetConfigSettings),
             // so the gradient data is only checked in the other modes.
-            if (_configData.OperationMode != PumpMode.Isocratic)
+            if (_configData.OperationMode != PumpMode.ISO)
             {
                 if (_simpleGradientSettingsUI.ValidateData() == false)
                 {
@@ -354,7 +355,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 {
                     // A failing trace subscriber is logged as a warning and does not break the
                     // editing panel.
-                    DriverLogger.LogMessage(DriverLogger.LogLevel.WARN, ex.Message);
+                    DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, ex.Message);
                 }
             }
         }
@@ -440,7 +441,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // The module-type property is read only to confirm that this resource interface
             // answers as expected. The interface is kept only when that read succeeds.
             IUCResourceResult ret = resource.GetResourceProperty(MethodUIResources.ID_MODULE_TYPE, out result);
-            if (ret.ResourceResult != EResourceResult.SUCCEEDED)
+            if (ret.ResourceResult != EResourceResult.OK)
             {
                 return;
             }
@@ -485,7 +486,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // UpdateRetentionTimePanel therefore also appears in _data.FlowProgram.
             _advancedTimeProgram = _data.FlowProgram;
             UpdateGeneralPanel();
-            if (_configData.OperationMode != PumpMode.Isocratic)
+            if (_configData.OperationMode != PumpMode.ISO)
             {
                 UpdateRetentionTimePanel();
             }
@@ -506,8 +507,8 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             {
                 this.HeaderSubText = this.GetOperationModeShowText(
                     _configData.OperationMode,
-                    EnumPumpType.BinaryLowPressure,
-                    EnumSolenoidValveType.ProportionalSolenoidValve);
+                    EnumPumpType.LC30AD,
+                    EnumSolenoidValveType.None);
             }
             else
             {
@@ -524,7 +525,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // module sits on port Pump_A.
             if (_configData.ModuleConfigDataList.Count == 0 ||
                  _configData.ModuleConfigDataList[0] == null ||
-                 _configData.ModuleConfigDataList[0].ModulePort != EnumModulePort.Pump_A)
+                 _configData.ModuleConfigDataList[0].ModulePort != EnumModulePort.A)
             {
                 return;
             }
@@ -536,7 +537,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             IUCKeyValue sender = null;
             IUCResourceResult result = _systemControllerResources.GetResourceProperty(MethodUIResources.ID_PUMP_A_PUMPMODE, out sender);
-            if (result.ResourceResult != EResourceResult.SUCCEEDED)
+            if (result.ResourceResult != EResourceResult.OK)
             {
                 return;
             }
@@ -710,23 +711,23 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         {
             string text = "";
             // Change to use character string acquired from resources
-            if (operationMode == PumpMode.Isocratic)
+            if (operationMode == PumpMode.ISO)
             {
                 text = Calvetix.BELRARO.CBM20A.CommonData.Resources.ComponentName.ISO;
             }
-            else if (operationMode == PumpMode.BinaryGradient)
+            else if (operationMode == PumpMode.BGE)
             {
                 text = Calvetix.BELRARO.CBM20A.CommonData.Resources.ComponentName.BGE;
             }
-            else if (operationMode == PumpMode.TernaryGradient)
+            else if (operationMode == PumpMode.TGE)
             {
                 text = Calvetix.BELRARO.CBM20A.CommonData.Resources.ComponentName.TGE;
             }
-            else if (operationMode == PumpMode.LowPressureGradient)
+            else if (operationMode == PumpMode.LPGE)
             {
                 // Low-pressure gradient gets the QGE text only for a binary low-pressure pump with
                 // a digital solenoid valve. Every other combination gets LPGE.
-                if (pumpType == EnumPumpType.BinaryLowPressure && valveType == EnumSolenoidValveType.DigitalSolenoidValve)
+                if (pumpType == EnumPumpType.LC30AD && valveType == EnumSolenoidValveType.FCV15AL)
                 {
                     text = Calvetix.BELRARO.CBM20A.CommonData.Resources.ComponentName.QGE;
                 }
@@ -755,23 +756,23 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // hold at least that many. For example, TernaryGradient needs indexes 0 to 2.
             switch (_configData.OperationMode)
             {
-                case PumpMode.Isocratic:
+                case PumpMode.ISO:
                     modelName = string.Format("{0}", (_configData.ModuleConfigDataList[PUMP_A] as ModuleConfigData).ModelName);
                     break;
-                case PumpMode.BinaryGradient:
+                case PumpMode.BGE:
                     modelName = string.Format("{0}, {1}", (_configData.ModuleConfigDataList[PUMP_A] as ModuleConfigData).ModelName,
                         (_configData.ModuleConfigDataList[PUMP_B] as ModuleConfigData).ModelName);
                     break;
-                case PumpMode.TernaryGradient:
+                case PumpMode.TGE:
                     modelName = string.Format("{0}, {1}, {2}",
                         (_configData.ModuleConfigDataList[PUMP_A] as ModuleConfigData).ModelName,
                         (_configData.ModuleConfigDataList[PUMP_B] as ModuleConfigData).ModelName,
                         (_configData.ModuleConfigDataList[PUMP_C] as ModuleConfigData).ModelName);
                     break;
-                case PumpMode.LowPressureGradient:
+                case PumpMode.LPGE:
                     modelName = string.Format("{0}", (_configData.ModuleConfigDataList[PUMP_A] as ModuleConfigData).ModelName);
                     break;
-                case PumpMode.Express:
+                case PumpMode.BGEx2:
                     modelName = string.Format("{0}, {1}", (_configData.ModuleConfigDataList[PUMP_A] as ModuleConfigData).ModelName,
                         (_configData.ModuleConfigDataList[PUMP_B] as ModuleConfigData).ModelName);
                     break;
@@ -865,28 +866,28 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // mask.
             switch (pressureUnit)
             {
-                case EnumPressureUnitType.MPa:
+                case EnumPressureUnitType.Unit_kgf:
                     editor.NumericType = NumericType.Integer;
                     editor.MaskInput = "nnnn";
-                    CalvetixNumericEditor.MathRound(value, ref intValue);
+                    CalvetixNumericEditor.MathRound(value, out intValue);
                     editor.Value = intValue;
                     break;
-                case EnumPressureUnitType.kgf_cm2:
+                case EnumPressureUnitType.Unit_bar:
                     editor.NumericType = NumericType.Integer;
                     editor.MaskInput = "nnnnn";
-                    CalvetixNumericEditor.MathRound(value, ref intValue);
+                    CalvetixNumericEditor.MathRound(value, out intValue);
                     editor.Value = intValue;
                     break;
-                case EnumPressureUnitType.MPa_ML:
+                case EnumPressureUnitType.Unit_MPa:
                     editor.NumericType = NumericType.Double;
                     editor.MaskInput = "nnn.n";
                     CalvetixNumericEditor.MathRound(ref value, 2);
                     editor.Value = value;
                     break;
-                case EnumPressureUnitType.Psi:
+                case EnumPressureUnitType.Unit_psi:
                     editor.NumericType = NumericType.Integer;
                     editor.MaskInput = "nnnnn";
-                    CalvetixNumericEditor.MathRound(value, ref intValue);
+                    CalvetixNumericEditor.MathRound(value, out intValue);
                     editor.Value = intValue;
                     break;
                 // An unlisted unit leaves the editor's type, mask and value unchanged.
@@ -1283,14 +1284,14 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// <returns>Resource Result</returns>
         private IUCResourceResult UpdateThisResource(IUCKeyValue keyValue)
         {
-            ResourceResult retVal = new ResourceResult(EResourceResult.SUCCEEDED, string.Empty);
+            ResourceResult retVal = new ResourceResult(EResourceResult.OK, string.Empty);
 
             return retVal;
         }
 
         private IUCResourceResult _resources_SetResourcePropertyEvent(object sender, MethodUIResources.MethodUIResourcesEventArgs e)
         {
-            IUCResourceResult Result = new ResourceResult(EResourceResult.SUCCEEDED, string.Empty);
+            IUCResourceResult Result = new ResourceResult(EResourceResult.OK, string.Empty);
 
 
             Result = UpdateThisResource(e.Value);
@@ -1336,7 +1337,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             ((IUCKeyValueDouble)result).Value = value;
             IUCResourceResult ret2 = _systemControllerResources.SetResourceProperty(result);
-            if (ret2.ResourceResult != EResourceResult.SUCCEEDED)
+            if (ret2.ResourceResult != EResourceResult.OK)
             {
                 this.NotifyLogEntry(ret2.ResultString, ret2.ResultString);
             }
@@ -1353,7 +1354,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         {
             // The English text is always written to the driver log, even with no LogEntry
             // subscriber.
-            DriverLogger.LogMessage(DriverLogger.LogLevel.ERROR, enMessage);
+            DriverLogger.LogMessage(DriverLogger.LogLevel.Error, enMessage);
 
             if (this.LogEntry == null)
             {

@@ -57,9 +57,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             this._pumpA.MixingDPercent = 0D;
             this._pumpA.Name = "_pumpA";
             this._pumpA.PumpName = "Pump A:";
-            this._pumpA.PumpOperationMode = Calvetix.BELRARO.CBM20A.CommonData.PumpMode.TwoPump;
+            this._pumpA.PumpOperationMode = Calvetix.BELRARO.CBM20A.CommonData.PumpMode.BGE;
             this._pumpA.SolenoidValveMode = "A-A-A";
-            this._pumpA.SolenoidValveType = Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.CompResSolenoidValve;
+            this._pumpA.SolenoidValveType = Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.FCV10AL;
             this._pumpA.DirtyEvent += new Calvetix.BELRARO.CBM20A.CommonUI.DirtyEventHandler(this.Pump_DirtyEvent);
             this._pumpA.AddErrorEvent += new Calvetix.BELRARO.CBM20A.CommonUI.AddErrorInformationEventHandler(this._pumpA_AddErrorEvent);
 
@@ -76,9 +76,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             this._pumpC.MixingDPercent = 0D;
             this._pumpC.Name = "_pumpC";
             this._pumpC.PumpName = "Pump C:";
-            this._pumpC.PumpOperationMode = Calvetix.BELRARO.CBM20A.CommonData.PumpMode.TwoPump;
+            this._pumpC.PumpOperationMode = Calvetix.BELRARO.CBM20A.CommonData.PumpMode.BGE;
             this._pumpC.SolenoidValveMode = "A-A-A";
-            this._pumpC.SolenoidValveType = Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.CompResSolenoidValve;
+            this._pumpC.SolenoidValveType = Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.FCV10AL;
             this._pumpC.DirtyEvent += new Calvetix.BELRARO.CBM20A.CommonUI.DirtyEventHandler(this.Pump_DirtyEvent);
             this._pumpC.AddErrorEvent += new Calvetix.BELRARO.CBM20A.CommonUI.AddErrorInformationEventHandler(this._pumpC_AddErrorEvent);
 
@@ -96,9 +96,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             this._pumpB.MixingDPercent = 0D;
             this._pumpB.Name = "_pumpB";
             this._pumpB.PumpName = "Pump B:";
-            this._pumpB.PumpOperationMode = Calvetix.BELRARO.CBM20A.CommonData.PumpMode.TwoPump;
+            this._pumpB.PumpOperationMode = Calvetix.BELRARO.CBM20A.CommonData.PumpMode.BGE;
             this._pumpB.SolenoidValveMode = "A-A-A";
-            this._pumpB.SolenoidValveType = Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.CompResSolenoidValve;
+            this._pumpB.SolenoidValveType = Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.FCV10AL;
             this._pumpB.DirtyEvent += new Calvetix.BELRARO.CBM20A.CommonUI.DirtyEventHandler(this.Pump_DirtyEvent);
             this._pumpB.AddErrorEvent += new Calvetix.BELRARO.CBM20A.CommonUI.AddErrorInformationEventHandler(this._pumpB_AddErrorEvent);
 

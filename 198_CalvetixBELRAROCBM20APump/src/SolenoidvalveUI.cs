@@ -122,7 +122,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             pumpUI.Visible = true;
 
             pumpUI.SolenoidValveType = configData.ValveConfig.Model;
-            if (mode != PumpMode.OneGradient)
+            if (mode != PumpMode.LPGE)
             {
                 pumpUI.IsMobilePhaseMixing = configData.ValveConfig.MobilePhaseMixingEnabled;
 

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 
 using Calvetix.BELRARO.DataHelper;
 
-using Calvetix.BELRARO.CBM20A.CommonData.Command;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
 
 namespace Calvetix.BELRARO.CBM20A.Pump
@@ -54,7 +53,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 							0,
 							999999,
 							0,
-							Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Settable);
+							Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadWrite);
 					}
 				case RS_SolventB_Amount:
 					{
@@ -67,7 +66,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 							0,
 							999999,
 							0,
-							Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Settable);
+							Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadWrite);
 					}
 				case RS_SolventC_Amount:
 					{
@@ -80,7 +79,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 							0,
 							999999,
 							0,
-							Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Settable);
+							Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadWrite);
 					}
 				case RS_SolventD_Amount:
 					{
@@ -93,7 +92,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 							0,
 							999999,
 							0,
-							Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Settable);
+							Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadWrite);
 					}
 
 			}
@@ -121,7 +120,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					0,
 					999999,
 					0,
-					Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Settable));
+					Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadWrite));
 
 			idList.Add(RCPropertyDescription.CreateDoubleMinmax(
 					RS_SolventB_Amount,
@@ -132,7 +131,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					0,
 					999999,
 					0,
-					Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Settable));
+					Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadWrite));
 
 			idList.Add(RCPropertyDescription.CreateDoubleMinmax(
 					RS_SolventC_Amount,
@@ -143,7 +142,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					0,
 					999999,
 					0,
-					Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Settable));
+					Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadWrite));
 
 			idList.Add(RCPropertyDescription.CreateDoubleMinmax(
 					RS_SolventD_Amount,
@@ -154,7 +153,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					0,
 					999999,
 					0,
-					Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.Settable));
+					Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadWrite));
 
 			return idList.ToArray();
 		}

@@ -4,7 +4,6 @@ using System.IO;
 using System.Linq;
 
 using Calvetix.UniversalControl.ResourceInterfaces;
-using Calvetix.UniversalControl.InputInfoDescription;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 
@@ -38,7 +37,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             {
                 case "MobilePhaseSettings":
                     // 暫定的にStringとしてGETを許可するように
-                    return RCPropertyDescription.CreateString(ID, "MobilePhaseSettings", eKeyIdentificationAccessModeTypes.rap_access_get);
+                    return RCPropertyDescription.CreateString(ID, "MobilePhaseSettings", eKeyIdentificationAccessModeTypes.ReadOnly);
                 default:
                     return null;
             }
@@ -47,7 +46,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         public IUCKeyIdentification[] GetResourceDescriptions(string strCategory)
         {
             List<IUCKeyIdentification> result = new List<IUCKeyIdentification>();
-            result.Add(RCPropertyDescription.CreateString("MobilePhaseSettings", "MobilePhaseSettings", eKeyIdentificationAccessModeTypes.rap_access_get));
+            result.Add(RCPropertyDescription.CreateString("MobilePhaseSettings", "MobilePhaseSettings", eKeyIdentificationAccessModeTypes.ReadOnly));
             
             return result.ToArray();
         }
@@ -94,7 +93,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             foreach (string ID in IDs)
             {
                 IUCResourceResult actResult = CheckResource(ID);
-                if (actResult.ResourceResult != EResourceResult.rrr_ok)
+                if (actResult.ResourceResult != EResourceResult.OK)
                 {
                     result = false;
                 }
@@ -128,7 +127,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             {
                 IUCKeyValue value;
                 IUCResourceResult actResult = GetResourceProperty(ID, out value);
-                if (actResult.ResourceResult != EResourceResult.rrr_ok)
+                if (actResult.ResourceResult != EResourceResult.OK)
                 {
                     result = false;
                 }
@@ -202,7 +201,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             foreach (IUCKeyValue value in values)
             {
                 IUCResourceResult actResult = SetResourceProperty(value);
-                if (actResult.ResourceResult != EResourceResult.rrr_ok)
+                if (actResult.ResourceResult != EResourceResult.OK)
                 {
                     result = false;
                 }
@@ -291,7 +290,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // number of the first module.
             switch (_control.Config.Type)
             {
-                case EnumComponentID.SingleMixPump:
+                case EnumComponentID.ISO:
                     {
                         MobilePhaseData data = new MobilePhaseData();
                         // Port 0 to 3 selects slot 1 to 4. For any other port the entry is still
@@ -361,7 +360,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     }
                     break;
 
-                case EnumComponentID.DualPump:
+                case EnumComponentID.BGE:
                     {
                         MobilePhaseData data1 = new MobilePhaseData();
                         MobilePhaseData data2 = new MobilePhaseData();
@@ -430,7 +429,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     break;
 
                 // Assumes that ModuleConfigDataList holds at least three entries for this type.
-                case EnumComponentID.TripleMixingLowPressure:
+                case EnumComponentID.TGE:
                     {
                         MobilePhaseData data1 = new MobilePhaseData();
                         MobilePhaseData data2 = new MobilePhaseData();
@@ -482,7 +481,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     break;
 
                 // All four solvents are always read here, whether or not mixing is enabled.
-                case EnumComponentID.MSPump:
+                case EnumComponentID.LPGE:
                     {
                         MobilePhaseData data = new MobilePhaseData();
 
@@ -553,7 +552,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // otherwise. Names and alarms outside the switch keep their cloned values.
             switch (_control.Config.Type)
             {
-                case EnumComponentID.SingleMixPump:
+                case EnumComponentID.ISO:
                     // For SingleMixPump the module's port number picks the slot: port 0 maps to
                     // slot 1 and port 3 maps to slot 4. Any other port changes nothing, so every
                     // volume is sent as -1.
@@ -621,7 +620,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     }
                     break;
 
-                case EnumComponentID.DualPump:
+                case EnumComponentID.BGE:
                     // For DualPump only ports 0 and 2 are handled. Port 0 fills slots 1 and 2, and
                     // port 2 fills slots 3 and 4. List entry [0] goes to the lower slot and [1] to
                     // the higher slot.
@@ -687,7 +686,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
                 // TripleMixingLowPressure always uses slots 1 to 3 in list order, whatever the
                 // port numbers are.
-                case EnumComponentID.TripleMixingLowPressure:
+                case EnumComponentID.TGE:
                     elu.Set1A = settings.MobilePhaseDataList[0].SetVolumeA;
                     elu.Alarm1 = settings.MobilePhaseDataList[0].AlarmLevel;
                     elu.Name1A = settings.MobilePhaseDataList[0].SolventNameA;
@@ -730,7 +729,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
                 // MSPump always copies all four solvents into slot 1, without checking whether
                 // mixing is enabled.
-                case EnumComponentID.MSPump:
+                case EnumComponentID.LPGE:
                     elu.Set1A = settings.MobilePhaseDataList[0].SetVolumeA;
                     elu.Set1B = settings.MobilePhaseDataList[0].SetVolumeB;
                     elu.Set1C = settings.MobilePhaseDataList[0].SetVolumeC;
@@ -765,11 +764,11 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             int ExpectedCount;
             switch (_control.Config.Type)
             {
-                case EnumComponentID.DualPump:
+                case EnumComponentID.BGE:
                     ExpectedCount = 2;
                     break;
 
-                case EnumComponentID.TripleMixingLowPressure:
+                case EnumComponentID.TGE:
                     ExpectedCount = 3;
                     break;
 

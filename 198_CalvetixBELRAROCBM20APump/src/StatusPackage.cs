@@ -22,7 +22,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 {
     class StatusParams : CbmParamManager<StatusData>
     {
-        private Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID _componentType = EnumComponentID.Iso;
+        private Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID _componentType = EnumComponentID.ISO;
         private Calvetix.BELRARO.CBM20A.CommonData.EnumModulePort _modulePort;
         private Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType _svaModel;
         private Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType _svbModel;
@@ -58,19 +58,19 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         {
             switch (this.ComponentType)
             {
-                case EnumComponentID.Iso:
+                case EnumComponentID.ISO:
                     LoadParameterMap_ISO();
                     break;
 
-                case EnumComponentID.Bg:
+                case EnumComponentID.BGE:
                     LoadParameterMap_BGE();
                     break;
 
-                case EnumComponentID.Tg:
+                case EnumComponentID.TGE:
                     LoadParameterMap_TGE();
                     break;
 
-                case EnumComponentID.Lp:
+                case EnumComponentID.LPGE:
                     LoadParameterMap_LPGE();
                     break;
 
@@ -98,12 +98,12 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             dst.MaximumPressureLimit = UnitConverter.ConvertPressureUnitCbm(
                                     maxPress,
-                                    EnumPressureUnitType.MPa,
+                                    EnumPressureUnitType.Unit_MPa,
                                     _pressureUnit);
 
             dst.MinimumPressureLimit = UnitConverter.ConvertPressureUnitCbm(
                                     minPress,
-                                    EnumPressureUnitType.MPa,
+                                    EnumPressureUnitType.Unit_MPa,
                                     _pressureUnit);
 
             // This is published as the enum's integer value, so renumbering EnumPressureUnitType
@@ -122,25 +122,25 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             switch (this.ModulePort)
             {
-                case EnumModulePort.ModuleA:
+                case EnumModulePort.A:
                     base.LoadParameterMap(ISO1_StatusParamMap.ResourceManager);
                     _idxPMAX = IDX_PAR_APMAX;
                     _idxPMIN = IDX_PAR_APMIN;
                     break;
 
-                case EnumModulePort.ModuleB:
+                case EnumModulePort.B:
                     base.LoadParameterMap(ISO2_StatusParamMap.ResourceManager);
                     _idxPMAX = IDX_PAR_BPMAX;
                     _idxPMIN = IDX_PAR_BPMIN;
                     break;
 
-                case EnumModulePort.ModuleC:
+                case EnumModulePort.C:
                     base.LoadParameterMap(ISO3_StatusParamMap.ResourceManager);
                     _idxPMAX = IDX_PAR_CPMAX;
                     _idxPMIN = IDX_PAR_CPMIN;
                     break;
 
-                case EnumModulePort.ModuleD:
+                case EnumModulePort.D:
                     base.LoadParameterMap(ISO4_StatusParamMap.ResourceManager);
                     _idxPMAX = IDX_PAR_DPMAX;
                     _idxPMIN = IDX_PAR_DPMIN;
@@ -165,18 +165,18 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             switch (this.ModulePort)
             {
-                case EnumModulePort.ModuleA:
+                case EnumModulePort.A:
                     base.LoadParameterMap(BGE1_StatusParamMap.ResourceManager);
-                    _moduleParams[0].ModulePort = EnumModulePort.ModuleA;
-                    _moduleParams[1].ModulePort = EnumModulePort.ModuleB;
+                    _moduleParams[0].ModulePort = EnumModulePort.A;
+                    _moduleParams[1].ModulePort = EnumModulePort.B;
                     _idxPMAX = IDX_PAR_APMAX;
                     _idxPMIN = IDX_PAR_APMIN;
                     break;
 
-                case EnumModulePort.ModuleC:
+                case EnumModulePort.C:
                     base.LoadParameterMap(BGE2_StatusParamMap.ResourceManager);
-                    _moduleParams[0].ModulePort = EnumModulePort.ModuleC;
-                    _moduleParams[1].ModulePort = EnumModulePort.ModuleD;
+                    _moduleParams[0].ModulePort = EnumModulePort.C;
+                    _moduleParams[1].ModulePort = EnumModulePort.D;
                     _idxPMAX = IDX_PAR_CPMAX;
                     _idxPMIN = IDX_PAR_CPMIN;
                     break;
@@ -203,11 +203,11 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             switch (this.ModulePort)
             {
-                case EnumModulePort.ModuleA:
+                case EnumModulePort.A:
                     base.LoadParameterMap(TGE_StatusParamMap.ResourceManager);
-                    _moduleParams[0].ModulePort = EnumModulePort.ModuleA;
-                    _moduleParams[1].ModulePort = EnumModulePort.ModuleB;
-                    _moduleParams[2].ModulePort = EnumModulePort.ModuleC;
+                    _moduleParams[0].ModulePort = EnumModulePort.A;
+                    _moduleParams[1].ModulePort = EnumModulePort.B;
+                    _moduleParams[2].ModulePort = EnumModulePort.C;
                     _idxPMAX = IDX_PAR_APMAX;
                     _idxPMIN = IDX_PAR_APMIN;
                     break;
@@ -232,9 +232,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             switch (this.ModulePort)
             {
-                case EnumModulePort.ModuleA:
+                case EnumModulePort.A:
                     base.LoadParameterMap(LPGE_StatusParamMap.ResourceManager);
-                    _moduleParams[0].ModulePort = EnumModulePort.ModuleA;
+                    _moduleParams[0].ModulePort = EnumModulePort.A;
                     _idxPMAX = IDX_PAR_APMAX;
                     _idxPMIN = IDX_PAR_APMIN;
                     break;
@@ -407,7 +407,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
         #region === Complex Type List ===
 
-        private EnumComponentID _componentType = EnumComponentID.Iso;
+        private EnumComponentID _componentType = EnumComponentID.ISO;
         public EnumComponentID ComponentType
         {
             get { return _componentType; }

@@ -26,9 +26,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
 		#region Component Designer generated code
 
-		private EnumTileState _tileState = EnumTileState.NormalState;
+		private EnumTileState _tileState = EnumTileState.Normal;
 		private EnumTileSize _tileSize;
-		private EnumComponentID _componentType = EnumComponentID.IsoPump;
+		private EnumComponentID _componentType = EnumComponentID.ISO;
 		private ITilePanel _tilePanel = null;
 		/// <summary>
 		/// Tile of NormalState
@@ -49,7 +49,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		private ValveSettingControl _valveSettingUI;
 		private ConcSettingControl _concSettingUI;
 		private BlendingSettingControl _blendingSettingUI;
-		private Calvetix.BELRARO.CBM20A.CommonUI.ParamSettingUI _paramSettingUI;
+		private Calvetix.LCDriver.LCBaseUI.ParamSettingUI _paramSettingUI;
 
 		/// <summary>
 		/// Required method for Designer support - do not modify

@@ -209,13 +209,13 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			{
 				// LargeSize selects the L_ tiles, and every other size uses the standard tiles. An
 				// unlisted state shows the normal tile.
-				if (this._tileSize == EnumTileSize.LargeSize)
+				if (this._tileSize == EnumTileSize.Large)
 				{
 					switch (this._tileState)
 					{
-						case EnumTileState.SimpleState:
+						case EnumTileState.Simple:
 							return this._simpleTileL;
-						case EnumTileState.DetailsState:
+						case EnumTileState.Detail:
 							return this._detailTileL;
 						default:
 							return this._normalTileL;
@@ -225,9 +225,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 				{
 					switch (this._tileState)
 					{
-						case EnumTileState.SimpleState:
+						case EnumTileState.Simple:
 							return this._simpleTile;
-						case EnumTileState.DetailsState:
+						case EnumTileState.Detail:
 							return this._detailTile;
 						default:
 							return this._normalTile;
@@ -277,14 +277,12 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 				this._detailTileL = null;
 			}
 
-			// Pump1A, Pump2A, Pump1B and Pump2B share the Bge tiles. IsoPump and any unlisted type
+			// BGE and BINPUMP share the Bge tiles. ISO and any unlisted type
 			// fall to the Iso tiles.
 			switch (this._componentType)
 			{
-				case EnumComponentID.Pump1A:
-				case EnumComponentID.Pump2A:
-				case EnumComponentID.Pump1B:
-				case EnumComponentID.Pump2B:
+				case EnumComponentID.BGE:
+				case EnumComponentID.BINPUMP:
 					this._normalTile = new BgeNormalTile();
 					this._simpleTile = new BgeSimpleTile();
 					this._detailTile = new BgeDetailTile();
@@ -292,7 +290,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					this._simpleTileL = new L_BgeSimpleTile();
 					this._detailTileL = new L_BgeDetailTile();
 					break;
-                case EnumComponentID.Pump1C:
+                case EnumComponentID.TGE:
 					this._normalTile = new TgeNormalTile();
 					this._simpleTile = new TgeSimpleTile();
 					this._detailTile = new TgeDetailTile();
@@ -300,7 +298,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					this._simpleTileL = new L_TgeSimpleTile();
 					this._detailTileL = new L_TgeDetailTile();
 					break;
-				case EnumComponentID.Pump1D:
+				case EnumComponentID.LPGE:
 					this._normalTile = new QgeNormalTile();
 					this._simpleTile = new QgeSimpleTile();
 					this._detailTile = new QgeDetailTile();
@@ -308,7 +306,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					this._simpleTileL = new L_QgeSimpleTile();
 					this._detailTileL = new L_QgeDetailTile();
 					break;
-				case EnumComponentID.IsoPump:
+				case EnumComponentID.ISO:
 				default:
 					this._normalTile = new IsoNormalTile();
 					this._simpleTile = new IsoSimpleTile();
@@ -413,11 +411,11 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			// PercentC is sent only for Pump1C and Pump1D, and PercentD only for Pump1D. Every
 			// other type sends PercentB alone. Example: Pump1C with 30, 20, 10 sends PercentB=30
 			// and PercentC=20, and the 10 is dropped.
-			if (this._componentType == EnumComponentID.Pump1C || this._componentType == EnumComponentID.Pump1D)
+			if (this._componentType == EnumComponentID.TGE || this._componentType == EnumComponentID.LPGE)
 			{
 				helper.AddProperty("PercentC", percentC);
 			}
-			if (this._componentType == EnumComponentID.Pump1D)
+			if (this._componentType == EnumComponentID.LPGE)
 			{
 				helper.AddProperty("PercentD", percentD);
 			}
@@ -519,7 +517,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			IUCGenericItemBase item = null;
 			if (this._tilePanel != null)
 			{
-                this._tilePanel.GetAction(EnumActionType.PumpON, out item);
+                this._tilePanel.GetAction(EnumActionType.PumpOn, out item);
 			}
 			if (item == null)
 			{
@@ -545,7 +543,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			IUCGenericItemBase item = null;
 			if (this._tilePanel != null)
 			{
-                this._tilePanel.GetAction(EnumActionType.PumpOFF, out item);
+                this._tilePanel.GetAction(EnumActionType.PumpOff, out item);
 			}
 			if (item == null)
 			{
@@ -941,7 +939,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			{
 				if (this._paramSettingUI == null)
 				{
-					this._paramSettingUI = new Calvetix.BELRARO.CBM20A.CommonUI.ParamSettingUI();
+					this._paramSettingUI = new Calvetix.LCDriver.LCBaseUI.ParamSettingUI();
 				}
 				// Flow binds its callback before SetValue. The pressure editors bind theirs inside
 				// SetParameterValue, because int or double depends on the description.
@@ -960,7 +958,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			{
 				if (this._paramSettingUI == null)
 				{
-					this._paramSettingUI = new Calvetix.BELRARO.CBM20A.CommonUI.ParamSettingUI();
+					this._paramSettingUI = new Calvetix.LCDriver.LCBaseUI.ParamSettingUI();
 				}
 				this._paramSettingUI.Initialize(Resources.NamedStrings.DESC_MinimumPressureLimit, this._tileData.PressureUnit);
 
@@ -977,7 +975,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			{
 				if (this._paramSettingUI == null)
 				{
-					this._paramSettingUI = new Calvetix.BELRARO.CBM20A.CommonUI.ParamSettingUI();
+					this._paramSettingUI = new Calvetix.LCDriver.LCBaseUI.ParamSettingUI();
 				}
 				this._paramSettingUI.Initialize(Resources.NamedStrings.DESC_MaximumPressureLimit, this._tileData.PressureUnit);
 

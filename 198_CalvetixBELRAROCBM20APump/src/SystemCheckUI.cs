@@ -20,7 +20,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         public SystemCheckUI()
         {
             InitializeComponent();
-            _helpID = Calvetix.BELRARO.CBM20A.CommonUI.UIHelpProcedure.EnumHelpID.SYSTEM_CHECK;
+            _helpID = Calvetix.BELRARO.CBM20A.CommonUI.UIHelpProcedure.EnumHelpID.RC_Config_Modules_Pump_SystemCheck;
         }
 
         /// <summary>
@@ -305,7 +305,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// </summary>
         public SystemCheckData()
         {
-            SetPumpType(CBM20A.CommonData.EnumPumpType.NONE);
+            SetPumpType(CBM20A.CommonData.EnumPumpType.Unknown);
         }
 
         /// <summary>
@@ -412,10 +412,10 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         {
             // NONE has no property description of its own, so limits for an unspecified pump fall
             // back to the AS200 model.
-            if (type == CommonData.EnumPumpType.NONE)
+            if (type == CommonData.EnumPumpType.Unknown)
             {
 
-                type = CommonData.EnumPumpType.AS200;
+                type = CommonData.EnumPumpType.LC30AD;
             }
 
             ModuleConfigPropertyManager propertyManager;

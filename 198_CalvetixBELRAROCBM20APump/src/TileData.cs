@@ -15,7 +15,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
     internal class TileData : TileDataBase, INotifyPropertyChanged
     {
         private string _modelName = string.Empty;
-        private EnumPumpType _model = EnumPumpType.Solvent;
+        private EnumPumpType _model = EnumPumpType.LC30AD;
         private bool _pumpA_ValveInstalled;
         private bool _pumpB_ValveInstalled;
         private bool _pumpC_ValveInstalled;
@@ -74,7 +74,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// of decimals.
         /// </summary>
         private string _pressureFormat = "F0";
-        private EnumComponentID _componentType = EnumComponentID.IO3_ISO;
+        private EnumComponentID _componentType = EnumComponentID.ISO;
 
         #region INotifyPropertyChanged メンバ
 
@@ -255,13 +255,13 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // The component type decides how many module entries are read. Two-pump types need at
             // least two entries in ModuleConfigDataList, and IO3_TGE needs three, or indexing
             // throws. For other types the pump B and C fields keep their previous values.
-            if (_componentType == EnumComponentID.IO3_BGE || _componentType == EnumComponentID.IO3_TGE)
+            if (_componentType == EnumComponentID.BGE || _componentType == EnumComponentID.TGE)
             {
                 _pumpB_ValveInstalled = _configData.ModuleConfigDataList[1].ValveInstalled;
                 _pumpB_ValveType = _configData.ModuleConfigDataList[1].Valve_Model;
                 _pumpB_Blending = _configData.ModuleConfigDataList[1].Valve_MobilePhaseMixingEnabled;
             }
-            if (_componentType == EnumComponentID.IO3_TGE)
+            if (_componentType == EnumComponentID.TGE)
             {
                 _pumpC_ValveInstalled = _configData.ModuleConfigDataList[2].ValveInstalled;
                 _pumpC_ValveType = _configData.ModuleConfigDataList[2].Valve_Model;
@@ -280,7 +280,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         public void SetStatusData(StatusData data)
         {
             // Any state other than Connected clears the tile and skips the rest of the snapshot.
-            if (data.ConnectionState != EDeviceConnectionStates.Connected)
+            if (data.ConnectionState != EDeviceConnectionStates.eOnline)
             {
                 OfflineStatusData();
                 return;
@@ -314,23 +314,23 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 // Only the channels that exist for the component type are read. IO3_BGE adds B,
                 // IO3_TGE adds B and C, and QUAT adds B, C and D. Channels that do not exist stay
                 // at zero.
-                if (_componentType == EnumComponentID.IO3_BGE || _componentType == EnumComponentID.IO3_TGE
-                    || _componentType == EnumComponentID.QUAT)
+                if (_componentType == EnumComponentID.BGE || _componentType == EnumComponentID.TGE
+                    || _componentType == EnumComponentID.LPGE)
                 {
                     _percentB = data.PercentB;
                 }
-                if (_componentType == EnumComponentID.IO3_TGE || _componentType == EnumComponentID.QUAT)
+                if (_componentType == EnumComponentID.TGE || _componentType == EnumComponentID.LPGE)
                 {
                     _percentC = data.PercentC;
                 }
-                if (_componentType == EnumComponentID.QUAT)
+                if (_componentType == EnumComponentID.LPGE)
                 {
                     _percentD = data.PercentD;
                 }
                 #endregion
 
                 #region ID3充填情報
-                if (_componentType == EnumComponentID.QUAT)
+                if (_componentType == EnumComponentID.LPGE)
                 {
                     ModuleStatusData sd = data.ModuleStatusDataList[0];
                     // The multiply comes before the divide so integer division keeps the percent.
@@ -347,8 +347,8 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 #region IO3情報
                 // QUAT and the IO3 types are exclusive, so only one of these blocks fills pump A's
                 // solvent fields.
-                if (_componentType == EnumComponentID.IO3_ISO ||
-                    _componentType == EnumComponentID.IO3_BGE || _componentType == EnumComponentID.IO3_TGE)
+                if (_componentType == EnumComponentID.ISO ||
+                    _componentType == EnumComponentID.BGE || _componentType == EnumComponentID.TGE)
                 {
                     ModuleStatusData sd = data.ModuleStatusDataList[0];
                     _pumpA_SolventA_RemainingPercent = sd.SolventA_Capacity == 0 ? 0 : sd.SolventA_Remaining * 100 / sd.SolventA_Capacity;
@@ -380,7 +380,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 }
                 // The second pump's data sits at index 1 of ModuleStatusDataList. The status list
                 // must be as long as the config list for the type.
-                if (_componentType == EnumComponentID.IO3_BGE || _componentType == EnumComponentID.IO3_TGE)
+                if (_componentType == EnumComponentID.BGE || _componentType == EnumComponentID.TGE)
                 {
                     ModuleStatusData sd = data.ModuleStatusDataList[1];
                     _pumpB_SolventA_RemainingPercent = sd.SolventA_Capacity == 0 ? 0 : sd.SolventA_Remaining * 100 / sd.SolventA_Capacity;
@@ -405,7 +405,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     }
                 }
                 // The third pump's data sits at index 2 and is read only for IO3_TGE.
-                if (_componentType == EnumComponentID.IO3_TGE)
+                if (_componentType == EnumComponentID.TGE)
                 {
                     ModuleStatusData sd = data.ModuleStatusDataList[2];
                     _pumpC_SolventA_RemainingPercent = sd.SolventA_Capacity == 0 ? 0 : sd.SolventA_Remaining * 100 / sd.SolventA_Capacity;
@@ -562,8 +562,8 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             #endregion
 
             #region グラデステ情報
-            if (_componentType == EnumComponentID.IO3_BGE || _componentType == EnumComponentID.IO3_TGE
-                || _componentType == EnumComponentID.QUAT)
+            if (_componentType == EnumComponentID.BGE || _componentType == EnumComponentID.TGE
+                || _componentType == EnumComponentID.LPGE)
             {
                 if (_statusData.PercentB != data.PercentB)
                 {
@@ -571,7 +571,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     NotifyPropertyChanged("PercentB");
                 }
             }
-            if (_componentType == EnumComponentID.IO3_TGE || _componentType == EnumComponentID.QUAT)
+            if (_componentType == EnumComponentID.TGE || _componentType == EnumComponentID.LPGE)
             {
                 if (_statusData.PercentC != data.PercentC)
                 {
@@ -579,7 +579,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     NotifyPropertyChanged("PercentC");
                 }
             }
-            if (_componentType == EnumComponentID.QUAT)
+            if (_componentType == EnumComponentID.LPGE)
             {
                 if (_statusData.PercentD != data.PercentD)
                 {
@@ -610,7 +610,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             ModuleStatusData oldSD, newSD;
 
             #region ID3充填情報
-            if (_componentType == EnumComponentID.QUAT)
+            if (_componentType == EnumComponentID.LPGE)
             {
                 oldSD = _statusData.ModuleStatusDataList[0];
                 newSD = data.ModuleStatusDataList[0];
@@ -645,8 +645,8 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             #endregion
 
             #region IO3情報
-            if (_componentType == EnumComponentID.IO3_ISO ||
-                _componentType == EnumComponentID.IO3_BGE || _componentType == EnumComponentID.IO3_TGE)
+            if (_componentType == EnumComponentID.ISO ||
+                _componentType == EnumComponentID.BGE || _componentType == EnumComponentID.TGE)
             {
                 oldSD = _statusData.ModuleStatusDataList[0];
                 newSD = data.ModuleStatusDataList[0];
@@ -709,7 +709,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     }
                 }
             }
-            if (_componentType == EnumComponentID.IO3_BGE || _componentType == EnumComponentID.IO3_TGE)
+            if (_componentType == EnumComponentID.BGE || _componentType == EnumComponentID.TGE)
             {
                 oldSD = _statusData.ModuleStatusDataList[1];
                 newSD = data.ModuleStatusDataList[1];
@@ -770,7 +770,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     }
                 }
             }
-            if (_componentType == EnumComponentID.IO3_TGE)
+            if (_componentType == EnumComponentID.TGE)
             {
                 oldSD = _statusData.ModuleStatusDataList[2];
                 newSD = data.ModuleStatusDataList[2];
@@ -862,11 +862,11 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // becomes "1.500" or "1.5000".
             switch (_model)
             {
-                case EnumPumpType.UV:
-                case EnumPumpType.Solvent:
+                case EnumPumpType.LC20AD:
+                case EnumPumpType.LC30AD:
                     format = "F4";
                     break;
-                case EnumPumpType.Sampling:
+                case EnumPumpType.LC20AT:
                     format = "F3";
                     break;
             }
@@ -891,11 +891,11 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         {
             // Binary_SE always shows a pump number. Binary_9CH shows none when it is both the
             // system and the operation mode, whatever the caller passed.
-            if (_configData.SystemPumpMode == PumpMode.Binary_SE)
+            if (_configData.SystemPumpMode == PumpMode.BGEx2)
             {
                 isMulti = true;
             }
-            else if ((_configData.SystemPumpMode == PumpMode.Binary_9CH) && (_configData.OperationMode == PumpMode.Binary_9CH))
+            else if ((_configData.SystemPumpMode == PumpMode.BGE) && (_configData.OperationMode == PumpMode.BGE))
             {
                 isMulti = false;
             }
@@ -908,9 +908,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 case EnumTileState.Normal:
                     tabLabel = GetNormalTabLabel(isMulti);
                     break;
-                case EnumTileState.Minimal:
-                case EnumTileState.Subminimal:
-                case EnumTileState.HideParts:
+                case EnumTileState.Minimize:
+                case EnumTileState.NonVisible:
+                case EnumTileState.Detail:
                     tabLabel = GetDetailTabLabel(isMulti);
                     break;
                 case EnumTileState.Simple:
@@ -935,27 +935,27 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             }
             switch (_configData.OperationMode)
             {
-                case PumpMode.Isocratic:
+                case PumpMode.ISO:
                     strPump = Properties.Resources.StatusUI_ISO_Detail;
                     break;
-                case PumpMode.Binary_9CH:
+                case PumpMode.BGE:
                     strPump = Properties.Resources.StatusUI_BGE_Detail;
                     break;
-                case PumpMode.Binary_SE:
+                case PumpMode.BGEx2:
                     strPump = Properties.Resources.StatusUI_BGE_Detail;
                     break;
-                case PumpMode.Ternary:
+                case PumpMode.TGE:
                     strPump = Properties.Resources.StatusUI_TGE_Detail;
                     // Ternary and low-pressure quaternary labels never carry a pump number, even
                     // when isMulti is true.
                     format = "{0}";
                     break;
-                case PumpMode.LowPressureQuat:
+                case PumpMode.LPGE:
                     // The QGE wording is used only for a solvent-type first module with a 10-port
                     // valve. Every other low-pressure quaternary setup gets the LPGE wording.
-                    if ((_configData.OperationMode == PumpMode.LowPressureQuat)
-                        && (_configData.ModuleConfigDataList[0].Model == EnumPumpType.Solvent)
-                        && (_configData.ModuleConfigDataList[0].Valve_Model == EnumSolenoidValveType._10_Port))
+                    if ((_configData.OperationMode == PumpMode.LPGE)
+                        && (_configData.ModuleConfigDataList[0].Model == EnumPumpType.LC30AD)
+                        && (_configData.ModuleConfigDataList[0].Valve_Model == EnumSolenoidValveType.FCV15AL))
                     {
                         strPump = Properties.Resources.StatusUI_QGE_Detail;
                     }
@@ -979,19 +979,19 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // operation mode. Unlisted modes give 0.
             switch (_configData.SystemPumpMode)
             {
-                case PumpMode.Isocratic:
+                case PumpMode.ISO:
                     pumpNumber = GetIsoPumpNumber(_configData.ModuleConfigDataList[0].ModulePort);
                     break;
-                case PumpMode.Binary_9CH:
+                case PumpMode.BGE:
                     pumpNumber = GetBgePumpNumber(_configData.ModuleConfigDataList[0].ModulePort);
                     break;
-                case PumpMode.Ternary:
+                case PumpMode.TGE:
                     pumpNumber = GetTgePumpNumber(_configData.ModuleConfigDataList[0].ModulePort);
                     break;
-                case PumpMode.LowPressureQuat:
+                case PumpMode.LPGE:
                     pumpNumber = GetLpgePumpNumber(_configData.ModuleConfigDataList[0].ModulePort);
                     break;
-                case PumpMode.Binary_SE:
+                case PumpMode.BGEx2:
                     pumpNumber = GetBgex2PumpNumber(_configData.ModuleConfigDataList[0].ModulePort);
                     break;
             }
@@ -1011,23 +1011,23 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             }
             switch (_configData.OperationMode)
             {
-                case PumpMode.Isocratic:
+                case PumpMode.ISO:
                     strPump = Properties.Resources.StatusUI_ISO_Normal;
                     break;
-                case PumpMode.Binary_9CH:
+                case PumpMode.BGE:
                     strPump = Properties.Resources.StatusUI_BGE_Normal;
                     break;
-                case PumpMode.Binary_SE:
+                case PumpMode.BGEx2:
                     strPump = Properties.Resources.StatusUI_BGE_Normal;
                     break;
-                case PumpMode.Ternary:
+                case PumpMode.TGE:
                     strPump = Properties.Resources.StatusUI_TGE_Normal;
                     format = "{0}";
                     break;
-                case PumpMode.LowPressureQuat:
-                    if ((_configData.OperationMode == PumpMode.LowPressureQuat)
-                        && (_configData.ModuleConfigDataList[0].Model == EnumPumpType.Solvent)
-                        && (_configData.ModuleConfigDataList[0].Valve_Model == EnumSolenoidValveType._10_Port))
+                case PumpMode.LPGE:
+                    if ((_configData.OperationMode == PumpMode.LPGE)
+                        && (_configData.ModuleConfigDataList[0].Model == EnumPumpType.LC30AD)
+                        && (_configData.ModuleConfigDataList[0].Valve_Model == EnumSolenoidValveType.FCV15AL))
                     {
                         strPump = Properties.Resources.StatusUI_QGE_Normal;
                     }
@@ -1054,23 +1054,23 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             }
             switch (_configData.OperationMode)
             {
-                case PumpMode.Isocratic:
+                case PumpMode.ISO:
                     strPump = Properties.Resources.StatusUI_ISO_Simple;
                     break;
-                case PumpMode.Binary_9CH:
+                case PumpMode.BGE:
                     strPump = Properties.Resources.StatusUI_BGE_Simple;
                     break;
-                case PumpMode.Binary_SE:
+                case PumpMode.BGEx2:
                     strPump = Properties.Resources.StatusUI_BGE_Simple;
                     break;
-                case PumpMode.Ternary:
+                case PumpMode.TGE:
                     strPump = Properties.Resources.StatusUI_TGE_Simple;
                     format = "{0}";
                     break;
-                case PumpMode.LowPressureQuat:
-                    if ((_configData.OperationMode == PumpMode.LowPressureQuat)
-                        && (_configData.ModuleConfigDataList[0].Model == EnumPumpType.Solvent)
-                        && (_configData.ModuleConfigDataList[0].Valve_Model == EnumSolenoidValveType._10_Port))
+                case PumpMode.LPGE:
+                    if ((_configData.OperationMode == PumpMode.LPGE)
+                        && (_configData.ModuleConfigDataList[0].Model == EnumPumpType.LC30AD)
+                        && (_configData.ModuleConfigDataList[0].Valve_Model == EnumSolenoidValveType.FCV15AL))
                     {
                         strPump = Properties.Resources.StatusUI_QGE_Simple;
                     }
@@ -1113,14 +1113,14 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 #region BGEパターン
 
                 // The first three ports all show as pump 1 and only the fourth shows as 2.
-                case EnumModulePort.Port0_Address1:
-                case EnumModulePort.Port1_Address2:
+                case EnumModulePort.A:
+                case EnumModulePort.B:
                     return 1;
 
-                case EnumModulePort.Port2_Address3:
+                case EnumModulePort.C:
                     return 1;
 
-                case EnumModulePort.Port3_Address4:
+                case EnumModulePort.D:
                     return 2;
 
                 #endregion
@@ -1146,13 +1146,13 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             {
                 #region BGE(SE)パターン
 
-                case EnumModulePort.Port0_Address1:
-                case EnumModulePort.Port1_Address2:
+                case EnumModulePort.A:
+                case EnumModulePort.B:
                     return 1;
 
 
-                case EnumModulePort.Port2_Address3:
-                case EnumModulePort.Port3_Address4:
+                case EnumModulePort.C:
+                case EnumModulePort.D:
                     return 2;
 
                 #endregion
@@ -1175,12 +1175,12 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             {
                 #region TGEパターン
                 // All four ports show as pump 1.
-                case EnumModulePort.Port0_Address1:
-                case EnumModulePort.Port1_Address2:
-                case EnumModulePort.Port2_Address3:
+                case EnumModulePort.A:
+                case EnumModulePort.B:
+                case EnumModulePort.C:
                     return 1;
 
-                case EnumModulePort.Port3_Address4:
+                case EnumModulePort.D:
                     return 1;
 
                 #endregion
@@ -1203,15 +1203,15 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             {
                 #region LPGEパターン
                 // The first two ports share number 1, and the next two show as 2 and 3.
-                case EnumModulePort.Port0_Address1:
+                case EnumModulePort.A:
                     return 1;
-                case EnumModulePort.Port1_Address2:
+                case EnumModulePort.B:
                     return 1;
 
-                case EnumModulePort.Port2_Address3:
+                case EnumModulePort.C:
                     return 2;
 
-                case EnumModulePort.Port3_Address4:
+                case EnumModulePort.D:
                     return 3;
 
                 #endregion
@@ -1230,9 +1230,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             MethodData.GetPressureLimit(_configData, _configData.PressureUnitType, out dMin, out dMax, out dMinLower);
             switch (_configData.PressureUnitType)
             {
-                case EnumPressureUnitType.MPa:
-                case EnumPressureUnitType.bar:
-                case EnumPressureUnitType.psi:
+                case EnumPressureUnitType.Unit_MPa:
+                case EnumPressureUnitType.Unit_bar:
+                case EnumPressureUnitType.Unit_psi:
                     // Whole-number units box an int and step by 1. The cast truncates toward zero,
                     // for example 49.9 becomes 49. Callers receive object, so the boxed type
                     // decides how the input treats the value.
@@ -1241,7 +1241,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     minLower = (int)dMinLower;
                     step = 1;
                     break;
-                case EnumPressureUnitType.kgfcm2:
+                case EnumPressureUnitType.Unit_kgf:
                     // kgf/cm² and any unlisted unit keep the double and step by 0.1.
                     min = (double)dMin;
                     max = (double)dMax;

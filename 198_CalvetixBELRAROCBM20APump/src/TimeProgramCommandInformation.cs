@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using CalvetixResources = Calvetix.BELRARO.CBM20A.Pump.Properties.Resources;
-using Calvetix.BELRARO.CBM20A.CommonData.TimeProgramConstant;
+using static Calvetix.BELRARO.CBM20A.CommonData.TimeProgramConstant;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Calvetix.UniversalControl.KeyValueInterfaces;
@@ -70,23 +70,23 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
 			// Only a Pump module maps IDs; for any other module type every entry returns the
 			// sentinel.
-			if (entry != null && ModuleType == TimeProgramConstant.EnumModule.Pump)
+			if (entry != null && ModuleType == TimeProgramConstant.EnumModule.Pumps)
 			{
 				if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_PUMP_SV_A)
                 {
-					command = TimeProgramConstant.EnumPumpCommand.PUMP_SV_A;
+					command = TimeProgramConstant.EnumPumpCommand.SV_PumpA;
                 }
 				else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_PUMP_SV_B)
                 {
-					command = TimeProgramConstant.EnumPumpCommand.PUMP_SV_B;
+					command = TimeProgramConstant.EnumPumpCommand.SV_PumpB;
                 }
 				else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_PUMP_SV_C)
                 {
-					command = TimeProgramConstant.EnumPumpCommand.PUMP_SV_C;
+					command = TimeProgramConstant.EnumPumpCommand.SV_PumpC;
                 }
 				else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_PUMP_SV_D)
                 {
-					command = TimeProgramConstant.EnumPumpCommand.PUMP_SV_D;
+					command = TimeProgramConstant.EnumPumpCommand.SV_PumpD;
                 }
 			}
 
@@ -226,10 +226,10 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             switch (command)
             {
-                case TimeProgramConstant.EnumPumpCommand.PUMP_SV_A:
-				case TimeProgramConstant.EnumPumpCommand.PUMP_SV_B:
-				case TimeProgramConstant.EnumPumpCommand.PUMP_SV_C:
-				case TimeProgramConstant.EnumPumpCommand.PUMP_SV_D:
+                case TimeProgramConstant.EnumPumpCommand.SV_PumpA:
+				case TimeProgramConstant.EnumPumpCommand.SV_PumpB:
+				case TimeProgramConstant.EnumPumpCommand.SV_PumpC:
+				case TimeProgramConstant.EnumPumpCommand.SV_PumpD:
                     // All four valves take named string settings; the Value is stored and the
                     // DisplayValue is shown.
                     CreatePossibleValueList_String(entry, out list);

@@ -1,11 +1,10 @@
 using CalvetixResources = Calvetix.BELRARO.CBM20A.Pump.Properties.Resources;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Calvetix.BELRARO.CBM20A.CommonData.TimeProgramConstant;
+using static Calvetix.BELRARO.CBM20A.CommonData.TimeProgramConstant;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Infragistics.Win;
-using Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
-using Calvetix.BELRARO.CBM20A.LCBase.Utility;
+using static Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
 using Calvetix.BELRARO.CBM20A.LCBase;
 
 namespace Calvetix.BELRARO.CBM20A.Pump
@@ -21,7 +20,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// </summary>
 		internal TimeProgramUIProcedure()
 		{
-			Module = TimeProgramConstant.EnumModule.Pump;
+			Module = TimeProgramConstant.EnumModule.Pumps;
         }
         #endregion
 
@@ -45,7 +44,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			
 			switch (targetCommandType)
 			{
-				case TimeProgramConstant.EnumPumpCommand.PUMP_SV_A:
+				case TimeProgramConstant.EnumPumpCommand.SV_PumpA:
 					Pump_Command_SolenoidValveA solenoidValveA = new Pump_Command_SolenoidValveA();
 					// A non-string value leaves the valve setting at the command object's own
 					// initial value instead of failing.
@@ -55,7 +54,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					}
 					time = solenoidValveA;
 					break;
-				case TimeProgramConstant.EnumPumpCommand.PUMP_SV_B:
+				case TimeProgramConstant.EnumPumpCommand.SV_PumpB:
 					Pump_Command_SolenoidValveB solenoidValveB = new Pump_Command_SolenoidValveB();
 					if (value is System.String)
 					{
@@ -63,7 +62,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					}
 					time = solenoidValveB;
 					break;
-				case TimeProgramConstant.EnumPumpCommand.PUMP_SV_C:
+				case TimeProgramConstant.EnumPumpCommand.SV_PumpC:
 					Pump_Command_SolenoidValveC solenoidValveC = new Pump_Command_SolenoidValveC();
 					if (value is System.String)
 					{
@@ -71,7 +70,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					}
 					time = solenoidValveC;
 					break;
-				case TimeProgramConstant.EnumPumpCommand.PUMP_SV_D:
+				case TimeProgramConstant.EnumPumpCommand.SV_PumpD:
 					Pump_Command_SolenoidValveD solenoidValveD = new Pump_Command_SolenoidValveD();
 					if (value is System.String)
 					{
@@ -113,7 +112,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
 			if (moduleID == MethodUIResources.MODULE_TYPE_PUMP)
 			{
-				moduleType = TimeProgramConstant.EnumModule.Pump;
+				moduleType = TimeProgramConstant.EnumModule.Pumps;
 				moduleText = CalvetixResources.TimeProgram_Module_Pump;
 			}
 		}

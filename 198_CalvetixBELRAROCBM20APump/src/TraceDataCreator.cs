@@ -1,3 +1,4 @@
+using FlowProgramData = Calvetix.LCDriver.CommonData.FlowProgramData;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -59,7 +60,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 return;
             }
 
-            if (configData.SystemPumpMode == PumpMode.ISOCRATIC || configData.OperationMode == PumpMode.ISOCRATIC)
+            if (configData.SystemPumpMode == PumpMode.ISO || configData.OperationMode == PumpMode.ISO)
             {
                 return;
             }
@@ -68,16 +69,16 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             string traceName = string.Format(Properties.Resources.ExpectedTraceInfo_ConcA);
             int seriesNumber = 1;
             string unit = Calvetix.BELRARO.CBM20A.CommonData.Resources.UnitString.Unit_Percent;
-            EnumExpectedTraceType traceType = EnumExpectedTraceType.ExpectedTrace_PercentA;
+            EnumExpectedTraceType traceType = EnumExpectedTraceType.PumpConcA;
 
             // Only a BINARY_SFC system running GRADIENT_BGE on ports 3-4 gets the name wrapped
             // with the second binary-gradient format, numbered 2. Ports 1-2 keep the plain name.
             // Only the first module entry is inspected.
-            if (configData.SystemPumpMode == PumpMode.BINARY_SFC &&
-                configData.OperationMode == PumpMode.GRADIENT_BGE &&
+            if (configData.SystemPumpMode == PumpMode.BGEx2 &&
+                configData.OperationMode == PumpMode.BGE &&
                 configData.ModuleConfigDataList != null &&
                 0 < configData.ModuleConfigDataList.Count &&
-                configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.BGE_port3_port4)//ポートが3-4の時
+                configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.C)//ポートが3-4の時
             {
                 traceName = string.Format(Properties.Resources.ExpectedTraceInfo_BinaryGradientConc, 2, traceName);
             }
@@ -100,7 +101,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 return;
             }
 
-            if (configData.SystemPumpMode == PumpMode.ISOCRATIC || configData.OperationMode == PumpMode.ISOCRATIC)
+            if (configData.SystemPumpMode == PumpMode.ISO || configData.OperationMode == PumpMode.ISO)
             {
                 return;
             }
@@ -109,14 +110,14 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             string traceName = string.Format(Properties.Resources.ExpectedTraceInfo_ConcB);
             int seriesNumber = 1;
             string unit = Calvetix.BELRARO.CBM20A.CommonData.Resources.UnitString.Unit_Percent;
-            EnumExpectedTraceType traceType = EnumExpectedTraceType.ExpectedTrace_PercentB;
+            EnumExpectedTraceType traceType = EnumExpectedTraceType.PumpConcB;
 
             // Same port 3-4 naming rule as %A, so the %A and %B names stay paired.
-            if (configData.SystemPumpMode == PumpMode.BINARY_SFC &&
-                configData.OperationMode == PumpMode.GRADIENT_BGE &&
+            if (configData.SystemPumpMode == PumpMode.BGEx2 &&
+                configData.OperationMode == PumpMode.BGE &&
                 configData.ModuleConfigDataList != null &&
                 0 < configData.ModuleConfigDataList.Count &&
-                configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.BGE_port3_port4) //ポートが3-4の時
+                configData.ModuleConfigDataList[0].ModulePort == EnumModulePort.C) //ポートが3-4の時
             {
                 traceName = string.Format(Properties.Resources.ExpectedTraceInfo_BinaryGradientConc, 2, traceName);
             }
@@ -141,10 +142,10 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             // %C exists only for systems with a third solvent line. The binary and SFC systems are
             // excluded here even when running a gradient.
-            if (configData.SystemPumpMode == PumpMode.ISOCRATIC ||
-                configData.SystemPumpMode == PumpMode.FLOW_BGE ||
-                configData.SystemPumpMode == PumpMode.BINARY_SFC ||
-                configData.OperationMode == PumpMode.ISOCRATIC)
+            if (configData.SystemPumpMode == PumpMode.ISO ||
+                configData.SystemPumpMode == PumpMode.BGE ||
+                configData.SystemPumpMode == PumpMode.BGEx2 ||
+                configData.OperationMode == PumpMode.ISO)
             {
                 return;
             }
@@ -153,7 +154,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             string traceName = string.Format(Properties.Resources.ExpectedTraceInfo_ConcC);
             int seriesNumber = 1;
             string unit = Calvetix.BELRARO.CBM20A.CommonData.Resources.UnitString.Unit_Percent;
-            EnumExpectedTraceType traceType = EnumExpectedTraceType.ExpectedTrace_PercentC;
+            EnumExpectedTraceType traceType = EnumExpectedTraceType.PumpConcC;
 
             expectedTraceInfoList.Add(
                 DataFactory.CreateExpectedTraceInfo(instrumentNickname, traceName, seriesNumber, unit, traceType));
@@ -175,11 +176,11 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             // %D additionally excludes FLOW_TGE, which leaves low-pressure gradient as the mode
             // that can show %D.
-            if (configData.SystemPumpMode == PumpMode.ISOCRATIC ||
-                configData.SystemPumpMode == PumpMode.FLOW_BGE ||
-                configData.SystemPumpMode == PumpMode.BINARY_SFC ||
-                configData.SystemPumpMode == PumpMode.FLOW_TGE ||
-                configData.OperationMode == PumpMode.ISOCRATIC)
+            if (configData.SystemPumpMode == PumpMode.ISO ||
+                configData.SystemPumpMode == PumpMode.BGE ||
+                configData.SystemPumpMode == PumpMode.BGEx2 ||
+                configData.SystemPumpMode == PumpMode.TGE ||
+                configData.OperationMode == PumpMode.ISO)
             {
                 return;
             }
@@ -188,7 +189,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             string traceName = string.Format(Properties.Resources.ExpectedTraceInfo_ConcD);
             int seriesNumber = 1;
             string unit = Calvetix.BELRARO.CBM20A.CommonData.Resources.UnitString.Unit_Percent;
-            EnumExpectedTraceType traceType = EnumExpectedTraceType.ExpectedTrace_PercentD;
+            EnumExpectedTraceType traceType = EnumExpectedTraceType.PumpConcD;
 
             expectedTraceInfoList.Add(
                 DataFactory.CreateExpectedTraceInfo(instrumentNickname, traceName, seriesNumber, unit, traceType));
@@ -214,7 +215,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             string traceName = CreateFlowTraceName(configData);
             double seriesNumber = 1;
             string unit = Calvetix.BELRARO.CBM20A.CommonData.Resources.UnitString.Unit_mL_per_min;
-            EnumExpectedTraceType traceType = EnumExpectedTraceType.ExpectedTrace_Flow;
+            EnumExpectedTraceType traceType = EnumExpectedTraceType.PumpFlow;
 
             expectedTraceInfoList.Add(
                 DataFactory.CreateExpectedTraceInfo(instrumentNickname, traceName, seriesNumber, unit, traceType));
@@ -235,19 +236,19 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // other system mode falls to default and returns an empty string.
             switch (configData.SystemPumpMode)
             {
-                case PumpMode.ISOCRATIC:
+                case PumpMode.ISO:
                     traceName = CreateFlowTraceName_ISO(configData);
                     break;
-                case PumpMode.FLOW_BGE:
+                case PumpMode.BGE:
                     traceName = CreateFlowTraceName_BGE(configData);
                     break;
-                case PumpMode.FLOW_TGE:
+                case PumpMode.TGE:
                     traceName = CreateFlowTraceName_TGE(configData);
                     break;
-                case PumpMode.FLOW_LPGE:
+                case PumpMode.LPGE:
                     traceName = CreateFlowTraceName_LPGE(configData);
                     break;
-                case PumpMode.BINARY_SFC:
+                case PumpMode.BGEx2:
                     traceName = CreateFlowTraceName_BGE(configData);
                     break;
                 default:
@@ -274,19 +275,19 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             {
                 // The ISO_CFG port has its own unnumbered name and returns early, so the pump
                 // number is not used for it.
-                case EnumModulePort.ISO_CFG:
+                case EnumModulePort.A:
                     traceName = string.Format(Properties.Resources.ExpectedTraceInfo_IsocraticFlow_ISO);
                     return traceName;
 
                 // The pump number is one higher than the port suffix: ISO_Pump1 is shown as 2,
                 // ISO_Pump2 as 3 and ISO_Pump3 as 4. Number 1 is left for the default case.
-                case EnumModulePort.ISO_Pump1:
+                case EnumModulePort.B:
                     pumpNo = 2;
                     break;
-                case EnumModulePort.ISO_Pump2:
+                case EnumModulePort.C:
                     pumpNo = 3;
                     break;
-                case EnumModulePort.ISO_Pump3:
+                case EnumModulePort.D:
                     pumpNo = 4;
                     break;
 
@@ -311,37 +312,37 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             // In gradient operation, BINARY_SFC names the flow by port pair, and any other port
             // gives an empty name. FLOW_BGE always uses the plain binary-gradient name.
-            if (configData.OperationMode == PumpMode.GRADIENT_BGE)
+            if (configData.OperationMode == PumpMode.BGE)
             {
-                if (configData.SystemPumpMode == PumpMode.BINARY_SFC)
+                if (configData.SystemPumpMode == PumpMode.BGEx2)
                 {
                     switch (modulePort)
                     {
-                        case EnumModulePort.BGE_port1_port2:
+                        case EnumModulePort.A:
                             traceName = string.Format(Properties.Resources.ExpectedTraceInfo_BinaryGradientFlow);
                             break;
-                        case EnumModulePort.BGE_port3_port4:
+                        case EnumModulePort.C:
                             traceName = string.Format(Properties.Resources.ExpectedTraceInfo_BinaryGradientFlow2, 2);
                             break;
                         default:
                             break;
                     }
                 }
-                else //PumpMode.FLOW_BGE
+                else //PumpMode.BGE
                 {
                     traceName = string.Format(Properties.Resources.ExpectedTraceInfo_BinaryGradientFlow);
                 }
             }
-            else if (configData.OperationMode == PumpMode.ISOCRATIC)
+            else if (configData.OperationMode == PumpMode.ISO)
             {
                 // In isocratic operation on a binary system, ports 3-4 are shown as pump 1 and
                 // ISO_Pump3 as pump 2. Other ports leave the name empty.
                 switch (modulePort)
                 {
-                    case EnumModulePort.BGE_port3_port4:
+                    case EnumModulePort.C:
                         traceName = string.Format(Properties.Resources.ExpectedTraceInfo_IsocraticFlow, 1);
                         break;
-                    case EnumModulePort.ISO_Pump3:
+                    case EnumModulePort.D:
                         traceName = string.Format(Properties.Resources.ExpectedTraceInfo_IsocraticFlow, 2);
                         break;
                     default:
@@ -364,15 +365,15 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             // A ternary gradient gets a single unnumbered name. Isocratic operation names pump 1
             // only when the port is TGE.
-            if (configData.OperationMode == PumpMode.GRADIENT_TGE)
+            if (configData.OperationMode == PumpMode.TGE)
             {
                 traceName = string.Format(Properties.Resources.ExpectedTraceInfo_TernaryGradientFlow);
             }
-            else if (configData.OperationMode == PumpMode.ISOCRATIC)
+            else if (configData.OperationMode == PumpMode.ISO)
             {
                 switch (modulePort)
                 {
-                    case EnumModulePort.TGE:
+                    case EnumModulePort.D:
                         traceName = string.Format(Properties.Resources.ExpectedTraceInfo_IsocraticFlow, 1);
                         break;
                     default:
@@ -393,15 +394,15 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             EnumModulePort modulePort = GetPort(configData);
             string traceName = "";
 
-            if (configData.OperationMode == PumpMode.GRADIENT_LPGE)
+            if (configData.OperationMode == PumpMode.LPGE)
             {
                 // Only an LPG_2485 pump with a quaternary solenoid valve is labelled quaternary.
                 // Every other low-pressure gradient, including an empty module list, gets the
                 // generic low-pressure name.
                 if (configData.ModuleConfigDataList != null &&
                     0 < configData.ModuleConfigDataList.Count &&
-                    configData.ModuleConfigDataList[0].Model == EnumPumpType.LPG_2485 &&
-                    configData.ModuleConfigDataList[0].Valve_Model == EnumSolenoidValveType.QuaternaryGradient)
+                    configData.ModuleConfigDataList[0].Model == EnumPumpType.LC30AD &&
+                    configData.ModuleConfigDataList[0].Valve_Model == EnumSolenoidValveType.FCV15AL)
                 {
                     traceName = string.Format(Properties.Resources.ExpectedTraceInfo_QuaternaryGradientFlow);
                 }
@@ -410,19 +411,19 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     traceName = string.Format(Properties.Resources.ExpectedTraceInfo_LowPressureGradientFlow);
                 }
             }
-            else if (configData.OperationMode == PumpMode.ISOCRATIC)
+            else if (configData.OperationMode == PumpMode.ISO)
             {
-                // The isocratic port-to-number mapping is not alphabetical: LPGE_B is 1, LPGE_A is
-                // 2 and LPGE_C is 3.
+                // The isocratic port-to-number mapping follows the ports after the LPGE pump: B is 1, C is
+                // 2 and D is 3.
                 switch (modulePort)
                 {
-                    case EnumModulePort.LPGE_B:
+                    case EnumModulePort.B:
                         traceName = string.Format(Properties.Resources.ExpectedTraceInfo_IsocraticFlow, 1);
                         break;
-                    case EnumModulePort.LPGE_A:
+                    case EnumModulePort.C:
                         traceName = string.Format(Properties.Resources.ExpectedTraceInfo_IsocraticFlow, 2);
                         break;
-                    case EnumModulePort.LPGE_C:
+                    case EnumModulePort.D:
                         traceName = string.Format(Properties.Resources.ExpectedTraceInfo_IsocraticFlow, 3);
                         break;
                     default:
@@ -442,7 +443,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         {
             // UNDEFINED is the fallback for a missing or empty module list. Every caller's switch
             // sends it to its default branch.
-            EnumModulePort modulePort = EnumModulePort.UNDEFINED;
+            EnumModulePort modulePort = (EnumModulePort)(-1);
 
             if (configData.ModuleConfigDataList != null && 0 < configData.ModuleConfigDataList.Count)
             {
@@ -579,15 +580,15 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // %D. Flow is computed alone from its own command list.
             switch (traceType)
             {
-                case EnumExpectedTraceType.ExpectedTrace_PercentA:
-                case EnumExpectedTraceType.ExpectedTrace_PercentB:
-                case EnumExpectedTraceType.ExpectedTrace_PercentC:
-                case EnumExpectedTraceType.ExpectedTrace_PercentD:
+                case EnumExpectedTraceType.PumpConcA:
+                case EnumExpectedTraceType.PumpConcB:
+                case EnumExpectedTraceType.PumpConcC:
+                case EnumExpectedTraceType.PumpConcD:
                     result = CreateConcExpedctedTraceData(configData, expectedTraceParameter, traceInfo, out timeList, out dataList);
                     break;
-                case EnumExpectedTraceType.ExpectedTrace_Flow:
+                case EnumExpectedTraceType.PumpFlow:
                     commandList = CreateCommandList(expectedTraceParameter, traceType);
-                    result = ExpectedTraceDataHelper.CreateExpectedTraceData(traceType, commandList, ref timeList, ref dataList);
+                    result = ExpectedTraceDataHelper.CreateExpectedTraceData(traceType, commandList, out timeList, out dataList);
                     break;
                 // Unknown trace types produce an empty curve, not a failure.
                 default:
@@ -634,58 +635,58 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             {
                 // Isocratic operation has no composition program, so the lists stay empty and the
                 // result is an empty, successful trace.
-                case PumpMode.ISOCRATIC:
+                case PumpMode.ISO:
                     {
                         timeList = new List<double>();
                         dataList = new List<double>();
                         result = true;
                     }//ISO
                     break;
-                case PumpMode.GRADIENT_BGE:
-                case PumpMode.BINARY_SFC:
+                case PumpMode.BGE:
+                case PumpMode.BGEx2:
                     {
                         // A binary gradient programs only %B. %C and %D stay empty and read as 0,
                         // which makes %A equal to 100 - %B.
-                        EnumExpectedTraceType expectedTraceType = EnumExpectedTraceType.ExpectedTrace_PercentB;
+                        EnumExpectedTraceType expectedTraceType = EnumExpectedTraceType.PumpConcB;
                         //TIME CALC LIST CREATE
                         commandList = CreateCommandList(expectedTraceParameter, expectedTraceType);
-                        result = ExpectedTraceDataHelper.CreateExpectedTraceData(expectedTraceType, commandList, ref timeList, ref flowBDataList);
+                        result = ExpectedTraceDataHelper.CreateExpectedTraceData(expectedTraceType, commandList, out timeList, out flowBDataList);
                     }//BGE
                     break;
-                case PumpMode.GRADIENT_TGE:
+                case PumpMode.TGE:
                     {
-                        EnumExpectedTraceType expectedTraceType = EnumExpectedTraceType.ExpectedTrace_PercentB;
+                        EnumExpectedTraceType expectedTraceType = EnumExpectedTraceType.PumpConcB;
                         //CURVE_B
                         commandList = CreateCommandList(expectedTraceParameter, expectedTraceType);
                         // timeList is shared by the %B and %C calculations, so every line is
                         // indexed against the same time points in the loop below.
-                        result = ExpectedTraceDataHelper.CreateExpectedTraceData(expectedTraceType, commandList, ref timeList, ref flowBDataList);
+                        result = ExpectedTraceDataHelper.CreateExpectedTraceData(expectedTraceType, commandList, out timeList, out flowBDataList);
 
-                        expectedTraceType = EnumExpectedTraceType.ExpectedTrace_PercentC;
+                        expectedTraceType = EnumExpectedTraceType.PumpConcC;
                         //CURVE_C
                         commandList = CreateCommandList(expectedTraceParameter, expectedTraceType);
                         // Only the last calculation's success is kept in result. A failure in the
                         // %B step is overwritten by the %C outcome.
-                        result = ExpectedTraceDataHelper.CreateExpectedTraceData(expectedTraceType, commandList, ref timeList, ref flowCDataList);
+                        result = ExpectedTraceDataHelper.CreateExpectedTraceData(expectedTraceType, commandList, out timeList, out flowCDataList);
                     }//TGE
                     break;
-                case PumpMode.GRADIENT_LPGE:
+                case PumpMode.LPGE:
                     {
-                        EnumExpectedTraceType expectedTraceType = EnumExpectedTraceType.ExpectedTrace_PercentB;
+                        EnumExpectedTraceType expectedTraceType = EnumExpectedTraceType.PumpConcB;
                         //CURVE_B
                         commandList = CreateCommandList(expectedTraceParameter, expectedTraceType);
-                        result = ExpectedTraceDataHelper.CreateExpectedTraceData(expectedTraceType, commandList, ref timeList, ref flowBDataList);
+                        result = ExpectedTraceDataHelper.CreateExpectedTraceData(expectedTraceType, commandList, out timeList, out flowBDataList);
 
-                        expectedTraceType = EnumExpectedTraceType.ExpectedTrace_PercentC;
+                        expectedTraceType = EnumExpectedTraceType.PumpConcC;
                         //CURVE_C
                         commandList = CreateCommandList(expectedTraceParameter, expectedTraceType);
-                        result = ExpectedTraceDataHelper.CreateExpectedTraceData(expectedTraceType, commandList, ref timeList, ref flowCDataList);
+                        result = ExpectedTraceDataHelper.CreateExpectedTraceData(expectedTraceType, commandList, out timeList, out flowCDataList);
 
-                        expectedTraceType = EnumExpectedTraceType.ExpectedTrace_PercentD;
+                        expectedTraceType = EnumExpectedTraceType.PumpConcD;
                         //CURVE_D
                         commandList = CreateCommandList(expectedTraceParameter, expectedTraceType);
                         // As in the ternary case, result holds only the %D outcome.
-                        result = ExpectedTraceDataHelper.CreateExpectedTraceData(expectedTraceType, commandList, ref timeList, ref flowDDataList);
+                        result = ExpectedTraceDataHelper.CreateExpectedTraceData(expectedTraceType, commandList, out timeList, out flowDDataList);
                     }//LPGE
                     break;
             }//END SWITCH
@@ -755,16 +756,16 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     // timeList.
                     switch (traceInfo.TraceType)
                     {
-                        case EnumExpectedTraceType.ExpectedTrace_PercentA:
+                        case EnumExpectedTraceType.PumpConcA:
                             dataList.Add(flowA);
                             break;
-                        case EnumExpectedTraceType.ExpectedTrace_PercentB:
+                        case EnumExpectedTraceType.PumpConcB:
                             dataList.Add(flowB);
                             break;
-                        case EnumExpectedTraceType.ExpectedTrace_PercentC:
+                        case EnumExpectedTraceType.PumpConcC:
                             dataList.Add(flowC);
                             break;
-                        case EnumExpectedTraceType.ExpectedTrace_PercentD:
+                        case EnumExpectedTraceType.PumpConcD:
                             dataList.Add(flowD);
                             break;
                         default:
@@ -790,12 +791,12 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // other lines.
             switch (traceType)
             {
-                case EnumExpectedTraceType.ExpectedTrace_PercentB:
-                case EnumExpectedTraceType.ExpectedTrace_PercentC:
-                case EnumExpectedTraceType.ExpectedTrace_PercentD:
+                case EnumExpectedTraceType.PumpConcB:
+                case EnumExpectedTraceType.PumpConcC:
+                case EnumExpectedTraceType.PumpConcD:
                     commandList = CreateFlowCommandList(expectedTraceParameter, traceType);
                     break;
-                case EnumExpectedTraceType.ExpectedTrace_Flow:
+                case EnumExpectedTraceType.PumpFlow:
                     commandList = CreateFlowCommandList(expectedTraceParameter);
                     break;
                 default:
@@ -864,18 +865,18 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // requested line. Any other trace type returns null.
             switch (traceType)
             {
-                case EnumExpectedTraceType.ExpectedTrace_PercentA:
+                case EnumExpectedTraceType.PumpConcA:
                     return null;
 
-                case EnumExpectedTraceType.ExpectedTrace_PercentB:
+                case EnumExpectedTraceType.PumpConcB:
                     data = expectedTraceParameter.PercentB;
                     curve = expectedTraceParameter.CurveB;
                     break;
-                case EnumExpectedTraceType.ExpectedTrace_PercentC:
+                case EnumExpectedTraceType.PumpConcC:
                     data = expectedTraceParameter.PercentC;
                     curve = expectedTraceParameter.CurveC;
                     break;
-                case EnumExpectedTraceType.ExpectedTrace_PercentD:
+                case EnumExpectedTraceType.PumpConcD:
                     data = expectedTraceParameter.PercentD;
                     curve = expectedTraceParameter.CurveD;
                     break;
@@ -893,7 +894,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     if (0 != curve)
                     {
                         command.Curve = curve;
-                        command.TraceType = EnumInterpolationType.Step;
+                        command.TraceType = EnumInterpolationType.Flat;
                     }
 
                     // The next row's values are read only after the current segment command has
@@ -902,15 +903,15 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     time = program.Time;
                     switch (traceType)
                     {
-                        case EnumExpectedTraceType.ExpectedTrace_PercentB:
+                        case EnumExpectedTraceType.PumpConcB:
                             data = program.PercentB;
                             curve = program.CurveB;
                             break;
-                        case EnumExpectedTraceType.ExpectedTrace_PercentC:
+                        case EnumExpectedTraceType.PumpConcC:
                             data = program.PercentC;
                             curve = program.CurveC;
                             break;
-                        case EnumExpectedTraceType.ExpectedTrace_PercentD:
+                        case EnumExpectedTraceType.PumpConcD:
                             data = program.PercentD;
                             curve = program.CurveD;
                             break;

@@ -17,10 +17,10 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
         private void InitializeComponent()
         {
-            this.svIcon_10AL = new Calvetix.BELRARO.CBM20A.CommonUI.SVIconControl_10AL();
-            this.svIcon_11AL = new Calvetix.BELRARO.CBM20A.CommonUI.SVIconControl_11AL();
-            this.svIcon_11ALS = new Calvetix.BELRARO.CBM20A.CommonUI.SVIconControl_11ALS();
-            this.svIcon_15AL = new Calvetix.BELRARO.CBM20A.CommonUI.SVIconControl_15AL();
+            this.svIcon_10AL = new Calvetix.LCDriver.CBM20A.CommonUI.SVIconControl_10AL();
+            this.svIcon_11AL = new Calvetix.LCDriver.CBM20A.CommonUI.SVIconControl_11AL();
+            this.svIcon_11ALS = new Calvetix.LCDriver.CBM20A.CommonUI.SVIconControl_11ALS();
+            this.svIcon_15AL = new Calvetix.LCDriver.CBM20A.CommonUI.SVIconControl_15AL();
             this.solventBlendingControl = new Calvetix.BELRARO.CBM20A.Pump.SolventBlendingControl();
             this.SuspendLayout();
             // 
@@ -105,10 +105,10 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
         #endregion
 
-        private Calvetix.BELRARO.CBM20A.CommonUI.SVIconControl_10AL svIcon_10AL;
-        private Calvetix.BELRARO.CBM20A.CommonUI.SVIconControl_11AL svIcon_11AL;
-        private Calvetix.BELRARO.CBM20A.CommonUI.SVIconControl_11ALS svIcon_11ALS;
-        private Calvetix.BELRARO.CBM20A.CommonUI.SVIconControl_15AL svIcon_15AL;
+        private Calvetix.LCDriver.CBM20A.CommonUI.SVIconControl_10AL svIcon_10AL;
+        private Calvetix.LCDriver.CBM20A.CommonUI.SVIconControl_11AL svIcon_11AL;
+        private Calvetix.LCDriver.CBM20A.CommonUI.SVIconControl_11ALS svIcon_11ALS;
+        private Calvetix.LCDriver.CBM20A.CommonUI.SVIconControl_15AL svIcon_15AL;
         private SolventBlendingControl solventBlendingControl;
     }
 }

@@ -21,7 +21,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// also sets on svIcon_10AL.
         /// </summary>
         bool _blending;
-        EnumSolenoidValveType _valveType = EnumSolenoidValveType.Type_10AL;
+        EnumSolenoidValveType _valveType = EnumSolenoidValveType.FCV10AL;
         bool _selected;
         int _valvePosition = 1;
         #endregion
@@ -142,19 +142,19 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             {
                 switch (_valveType)
                 {
-                    case EnumSolenoidValveType.Type_10AL:
-                    case EnumSolenoidValveType.Type_10ALS:
-                    case EnumSolenoidValveType.Type_10ALSED:
+                    case EnumSolenoidValveType.FCV10AL:
+                    case EnumSolenoidValveType.LPGEUnit:
+                    case EnumSolenoidValveType.FCV10ALvp:
                         this.Controls.Add(svIcon_10AL);
                         break;
-                    case EnumSolenoidValveType.Type_11AL:
+                    case EnumSolenoidValveType.FCV11AL:
                         this.Controls.Add(svIcon_11AL);
                         break;
-                    case EnumSolenoidValveType.Type_11ALS:
-                    case EnumSolenoidValveType.Type_11ALSED:
+                    case EnumSolenoidValveType.FCV11ALS:
+                    case EnumSolenoidValveType.RSV30A:
                         this.Controls.Add(svIcon_11ALS);
                         break;
-                    case EnumSolenoidValveType.Type_15AL:
+                    case EnumSolenoidValveType.FCV15AL:
                         this.Controls.Add(svIcon_15AL);
                         break;
                 }
@@ -174,19 +174,19 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         {
             switch (_valveType)
             {
-                case EnumSolenoidValveType.Type_10AL:
-                case EnumSolenoidValveType.Type_10ALS:
-                case EnumSolenoidValveType.Type_10ALSED:
+                case EnumSolenoidValveType.FCV10AL:
+                case EnumSolenoidValveType.LPGEUnit:
+                case EnumSolenoidValveType.FCV10ALvp:
                     svIcon_10AL.ValvePosition = _valvePosition;
                     break;
-                case EnumSolenoidValveType.Type_11AL:
+                case EnumSolenoidValveType.FCV11AL:
                     svIcon_11AL.ValvePosition = _valvePosition;
                     break;
-                case EnumSolenoidValveType.Type_11ALS:
-                case EnumSolenoidValveType.Type_11ALSED:
+                case EnumSolenoidValveType.FCV11ALS:
+                case EnumSolenoidValveType.RSV30A:
                     svIcon_11ALS.ValvePosition = _valvePosition;
                     break;
-                case EnumSolenoidValveType.Type_15AL:
+                case EnumSolenoidValveType.FCV15AL:
                     svIcon_15AL.ValvePosition = _valvePosition;
                     break;
             }
@@ -206,19 +206,19 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             {
                 switch (_valveType)
                 {
-                    case EnumSolenoidValveType.Type_10AL:
-                    case EnumSolenoidValveType.Type_10ALS:
-                    case EnumSolenoidValveType.Type_10ALSED:
+                    case EnumSolenoidValveType.FCV10AL:
+                    case EnumSolenoidValveType.LPGEUnit:
+                    case EnumSolenoidValveType.FCV10ALvp:
                         svIcon_10AL.Selected = _selected;
                         break;
-                    case EnumSolenoidValveType.Type_11AL:
+                    case EnumSolenoidValveType.FCV11AL:
                         svIcon_11AL.Selected = _selected;
                         break;
-                    case EnumSolenoidValveType.Type_11ALS:
-                    case EnumSolenoidValveType.Type_11ALSED:
+                    case EnumSolenoidValveType.FCV11ALS:
+                    case EnumSolenoidValveType.RSV30A:
                         svIcon_11ALS.Selected = _selected;
                         break;
-                    case EnumSolenoidValveType.Type_15AL:
+                    case EnumSolenoidValveType.FCV15AL:
                         svIcon_15AL.Selected = _selected;
                         break;
                 }

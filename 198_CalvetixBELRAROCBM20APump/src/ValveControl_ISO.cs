@@ -22,7 +22,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// <summary>
 		/// バルブタイプ（値）です。
 		/// </summary>
-		EnumSolenoidValveType _valveType = EnumSolenoidValveType.A10;
+		EnumSolenoidValveType _valveType = EnumSolenoidValveType.FCV10AL;
 
 		/// <summary>
 		/// バルブ位置（値）です。
@@ -205,19 +205,19 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 				{
 					// A10, A10L and A10S share one icon, and A11L and A11S share another; keep
 					// this grouping the same in OnValvePositionChanged and OnSelectedChanged.
-					case EnumSolenoidValveType.A10:
-					case EnumSolenoidValveType.A10L:
-					case EnumSolenoidValveType.A10S:
+					case EnumSolenoidValveType.FCV10AL:
+					case EnumSolenoidValveType.LPGEUnit:
+					case EnumSolenoidValveType.FCV10ALvp:
 						Controls.Add(svIcon_10AL);
 						break;
-					case EnumSolenoidValveType.A11:
+					case EnumSolenoidValveType.FCV11AL:
 						Controls.Add(svIcon_11AL);
 						break;
-					case EnumSolenoidValveType.A11L:
-					case EnumSolenoidValveType.A11S:
+					case EnumSolenoidValveType.FCV11ALS:
+					case EnumSolenoidValveType.RSV30A:
 						Controls.Add(svIcon_11ALS);
 						break;
-					case EnumSolenoidValveType.A15:
+					case EnumSolenoidValveType.FCV15AL:
 						Controls.Add(svIcon_15AL);
 						break;
 				}
@@ -243,19 +243,19 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		{
 			switch (_valveType)
 			{
-				case EnumSolenoidValveType.A10:
-				case EnumSolenoidValveType.A10L:
-				case EnumSolenoidValveType.A10S:
+				case EnumSolenoidValveType.FCV10AL:
+				case EnumSolenoidValveType.LPGEUnit:
+				case EnumSolenoidValveType.FCV10ALvp:
 					svIcon_10AL.ValvePosition = _valvePosition;
 					break;
-				case EnumSolenoidValveType.A11:
+				case EnumSolenoidValveType.FCV11AL:
 					svIcon_11AL.ValvePosition = _valvePosition;
 					break;
-				case EnumSolenoidValveType.A11L:
-				case EnumSolenoidValveType.A11S:
+				case EnumSolenoidValveType.FCV11ALS:
+				case EnumSolenoidValveType.RSV30A:
 					svIcon_11ALS.ValvePosition = _valvePosition;
 					break;
-				case EnumSolenoidValveType.A15:
+				case EnumSolenoidValveType.FCV15AL:
 					svIcon_15AL.ValvePosition = _valvePosition;
 					break;
 			}
@@ -275,19 +275,19 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			{
 				switch (_valveType)
 				{
-					case EnumSolenoidValveType.A10:
-					case EnumSolenoidValveType.A10L:
-					case EnumSolenoidValveType.A10S:
+					case EnumSolenoidValveType.FCV10AL:
+					case EnumSolenoidValveType.LPGEUnit:
+					case EnumSolenoidValveType.FCV10ALvp:
 						svIcon_10AL.Selected = _selected;
 						break;
-					case EnumSolenoidValveType.A11:
+					case EnumSolenoidValveType.FCV11AL:
 						svIcon_11AL.Selected = _selected;
 						break;
-					case EnumSolenoidValveType.A11L:
-					case EnumSolenoidValveType.A11S:
+					case EnumSolenoidValveType.FCV11ALS:
+					case EnumSolenoidValveType.RSV30A:
 						svIcon_11ALS.Selected = _selected;
 						break;
-					case EnumSolenoidValveType.A15:
+					case EnumSolenoidValveType.FCV15AL:
 						svIcon_15AL.Selected = _selected;
 						break;
 				}
@@ -351,10 +351,10 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ValveControl_ISO));
 			this.ultraLabelValve = new Infragistics.Win.Misc.UltraLabel();
 			this.ultraLabelBlending = new Infragistics.Win.Misc.UltraLabel();
-			this.svIcon_10AL = new Calvetix.BELRARO.CBM20A.CommonUI.SVIconControl_10AL();
-			this.svIcon_11AL = new Calvetix.BELRARO.CBM20A.CommonUI.SVIconControl_11AL();
-			this.svIcon_11ALS = new Calvetix.BELRARO.CBM20A.CommonUI.SVIconControl_11ALS();
-			this.svIcon_15AL = new Calvetix.BELRARO.CBM20A.CommonUI.SVIconControl_15AL();
+			this.svIcon_10AL = new Calvetix.LCDriver.CBM20A.CommonUI.SVIconControl_10AL();
+			this.svIcon_11AL = new Calvetix.LCDriver.CBM20A.CommonUI.SVIconControl_11AL();
+			this.svIcon_11ALS = new Calvetix.LCDriver.CBM20A.CommonUI.SVIconControl_11ALS();
+			this.svIcon_15AL = new Calvetix.LCDriver.CBM20A.CommonUI.SVIconControl_15AL();
 			this.solventBlendingControl = new Calvetix.BELRARO.CBM20A.Pump.SolventBlendingControl_ISO();
 			this.SuspendLayout();
 			// 
@@ -443,22 +443,22 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		/// <summary>
 		/// バルブアイコンです。
 		/// </summary>
-		private CommonUI.SVIconControl_10AL svIcon_10AL;
+		private Calvetix.LCDriver.CBM20A.CommonUI.SVIconControl_10AL svIcon_10AL;
 
 		/// <summary>
 		/// バルブアイコンです。
 		/// </summary>
-		private CommonUI.SVIconControl_11AL svIcon_11AL;
+		private Calvetix.LCDriver.CBM20A.CommonUI.SVIconControl_11AL svIcon_11AL;
 
 		/// <summary>
 		/// バルブアイコンです。
 		/// </summary>
-		private CommonUI.SVIconControl_11ALS svIcon_11ALS;
+		private Calvetix.LCDriver.CBM20A.CommonUI.SVIconControl_11ALS svIcon_11ALS;
 
 		/// <summary>
 		/// バルブアイコンです。
 		/// </summary>
-		private CommonUI.SVIconControl_15AL svIcon_15AL;
+		private Calvetix.LCDriver.CBM20A.CommonUI.SVIconControl_15AL svIcon_15AL;
 
 		/// <summary>
 		/// ブレンドラベルです。

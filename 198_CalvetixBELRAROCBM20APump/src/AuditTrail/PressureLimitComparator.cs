@@ -17,20 +17,20 @@ namespace Calvetix.BELRARO.CBM20A.Pump.AuditTrail
             // 共通項目と違う場合には取得元のデータが異なる
             if (parameterData.Unit == Calvetix.BELRARO.CBM20A.CommonData.Resources.UnitString.Unit_bar)
             {
-                return EnumPressureUnitType.bar;
+                return EnumPressureUnitType.Unit_bar;
             }
 
             if (parameterData.Unit == Calvetix.BELRARO.CBM20A.CommonData.Resources.UnitString.Unit_psi)
             {
-                return EnumPressureUnitType.psi;
+                return EnumPressureUnitType.Unit_psi;
             }
 
             if (parameterData.Unit == Calvetix.BELRARO.CBM20A.CommonData.Resources.UnitString.Unit_kgf)
             {
-                return EnumPressureUnitType.kgf_cm2;
+                return EnumPressureUnitType.Unit_kgf;
             }
 
-            return EnumPressureUnitType.Mpa;
+            return EnumPressureUnitType.Unit_MPa;
         }
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.AuditTrail
 
         private double GetEpsilon(EnumPressureUnitType unitType)
         {
-            if (unitType == EnumPressureUnitType.Mpa) { return 0.05; }
+            if (unitType == EnumPressureUnitType.Unit_MPa) { return 0.05; }
 
             return 0.5;
         }

@@ -149,7 +149,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.ParamUI
 			if (!ValidatePercentage(percentA))
 			{
 				// Display warning message if value of percentA still not in range [0, 100];
-				SetError(ultraNumericA, string.Format(Resources.ErrorMessage_InvalidRange, MIN_PERCENTAGE, MAX_PERCENTAGE, Math.Pow(10, -DECIMAL_POINT_PERCENTAGE)));
+				SetError(ultraNumericA, string.Format(Properties.Resources.ErrorMessage_InvalidRange, MIN_PERCENTAGE, MAX_PERCENTAGE, Math.Pow(10, -DECIMAL_POINT_PERCENTAGE)));
 				return;
 			}
 

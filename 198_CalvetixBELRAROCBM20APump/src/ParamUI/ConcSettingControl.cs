@@ -46,9 +46,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump.ParamUI
             {
                 switch (value)
                 {
-                    case EnumComponentID.QpumpType:
-                    case EnumComponentID.BpumpType:
-                    case EnumComponentID.QbinType:
+                    case EnumComponentID.BGE:
+                    case EnumComponentID.TGE:
+                    case EnumComponentID.LPGE:
                         // Other types are ignored, and setting the current type again does not
                         // reset C and D.
                         if (_pumpType != value)
@@ -139,7 +139,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.ParamUI
         {
             switch (_pumpType)
             {
-                case EnumComponentID.QpumpType:
+                case EnumComponentID.BGE:
                     // Hidden fields are set to zero so they add nothing to the sum that gives A.
                     this.ultraNumericC.Value = 0d;
                     this.ultraNumericC.Visible = false;
@@ -151,7 +151,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.ParamUI
                     this.ultraLabelD1.Visible = false;
                     this.ultraLabelD2.Visible = false;
                     break;
-                case EnumComponentID.BpumpType:
+                case EnumComponentID.TGE:
                     this.ultraNumericC.Value = 0d;
                     this.ultraNumericC.Visible = true;
                     this.ultraLabelC1.Visible = true;
@@ -162,7 +162,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.ParamUI
                     this.ultraLabelD1.Visible = false;
                     this.ultraLabelD2.Visible = false;
                     break;
-                case EnumComponentID.QbinType:
+                case EnumComponentID.LPGE:
                     this.ultraNumericC.Value = 0d;
                     this.ultraNumericC.Visible = true;
                     this.ultraLabelC1.Visible = true;
@@ -316,7 +316,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.ParamUI
         #endregion
 
         #region -内部定義-
-        private EnumComponentID _pumpType = EnumComponentID.QbinType;
+        private EnumComponentID _pumpType = EnumComponentID.LPGE;
         #endregion
     }
 }

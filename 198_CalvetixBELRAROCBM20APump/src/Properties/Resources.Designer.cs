@@ -1,3 +1,4 @@
+using FlowProgramData = Calvetix.LCDriver.CommonData.FlowProgramData;
 namespace Calvetix.BELRARO.CBM20A.Pump.Properties {
     /// <summary>
     ///   A strongly-typed resource class, for looking up localized strings, etc.

@@ -112,7 +112,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Report
             List<string> colNameList = new List<string>() { MethodReportStrings.MobilePhaseName, MethodReportStrings.PurgeTime };
             // The columns are line then time, matching the order the parameters were added to each
             // row.
-            purgeTable.SetTabelFormat(new ReportTableFormat.TableChart_ColumnRowName(colNameList, MethodReportStrings.PurgeOrder, rowNameList));
+            purgeTable.SetTabelFormat(new Calvetix.BELRARO.DataHelper.ReportTableFormat.TableChart_ColumnRowName(colNameList, MethodReportStrings.PurgeOrder, rowNameList));
 
             return sectionData;
         }

@@ -154,7 +154,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Report
             List<string> colNameList = new List<string>() { string.Empty, MethodReportStrings.TableCompressibilityColComposition, MethodReportStrings.TableCompressibilityColCompressibility };
             // No row header or row name list is passed, because each row already carries its name
             // as its first cell.
-            tableData.SetTabelFormat(new ReportTableFormat.TableChart_ColumnRowName(colNameList, string.Empty, null));
+            tableData.SetTabelFormat(new Calvetix.BELRARO.DataHelper.ReportTableFormat.TableChart_ColumnRowName(colNameList, string.Empty, null));
 
             return sectionData;
         }

@@ -76,7 +76,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Report
 
                 // MPa limits print with one decimal and other units as whole numbers, e.g. 40
                 // becomes "40.0" in MPa, and 5800 stays "5800" otherwise.
-                string stringFormat = this._pressureUnitType == EnumPressureUnitType.MPa ?
+                string stringFormat = this._pressureUnitType == EnumPressureUnitType.Unit_MPa ?
                     "f1" : "f0";
                 return keyValue.Value.ToString(stringFormat);
             }

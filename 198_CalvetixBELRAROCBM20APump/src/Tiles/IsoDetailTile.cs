@@ -22,15 +22,15 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
 		/// This label binds to PressureUnit2, not the PressureUnit used by the normal tile.
 		/// </summary>
 		private Infragistics.Win.Misc.UltraLabel ultraLabelPressUnit;
-		private Calvetix.BELRARO.CBM20A.CommonUI.ParamControl paramControlFlow;
+		private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramControlFlow;
 		private Infragistics.Win.Misc.UltraLabel ultraLabelPressure;
-		private Calvetix.BELRARO.CBM20A.CommonUI.ParamControl paramPMin;
-		private Calvetix.BELRARO.CBM20A.CommonUI.ParamControl paramPMax;
+		private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramPMin;
+		private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramPMax;
 		private Infragistics.Win.Misc.UltraLabel ultraLabel3;
 		private Infragistics.Win.Misc.UltraLabel ultraLabel4;
 		private MobilePhaseControl_ISO mobilePhaseControl;
 		private ValveControl_ISO valveControl;
-		private Calvetix.BELRARO.CBM20A.CommonUI.StatusButtonControl statusButtonPumpOn;
+		private Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl statusButtonPumpOn;
 		private Infragistics.Win.UltraWinEditors.UltraPictureBox ultraPictureBox1;
 		#endregion
 
@@ -152,15 +152,15 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
 			this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
 			this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
 			this.ultraLabelPressUnit = new Infragistics.Win.Misc.UltraLabel();
-			this.paramControlFlow = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
+			this.paramControlFlow = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
 			this.ultraLabelPressure = new Infragistics.Win.Misc.UltraLabel();
-			this.paramPMin = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
-			this.paramPMax = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
+			this.paramPMin = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
+			this.paramPMax = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
 			this.ultraLabel3 = new Infragistics.Win.Misc.UltraLabel();
 			this.ultraLabel4 = new Infragistics.Win.Misc.UltraLabel();
-			this.mobilePhaseControl = new Calvetix.BELRARO.CBM20A.Pump.Tiles.MobilePhaseControl_ISO();
-			this.valveControl = new Calvetix.BELRARO.CBM20A.Pump.Tiles.ValveControl_ISO();
-			this.statusButtonPumpOn = new Calvetix.BELRARO.CBM20A.CommonUI.StatusButtonControl();
+			this.mobilePhaseControl = new Calvetix.BELRARO.CBM20A.Pump.MobilePhaseControl_ISO();
+			this.valveControl = new Calvetix.BELRARO.CBM20A.Pump.ValveControl_ISO();
+			this.statusButtonPumpOn = new Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl();
 			this.ultraPictureBox1 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
 			((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
 			this.SuspendLayout();
@@ -281,7 +281,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
 			this.valveControl.Selected = false;
 			this.valveControl.ValueAvailable = false;
 			this.valveControl.ValvePosition = 1;
-			this.valveControl.ValveType = EnumSolenoidValveType.BinaryValve6;
+			this.valveControl.ValveType = EnumSolenoidValveType.FCV10AL;
 			this.valveControl.Valve_Click += new System.EventHandler(this.valveA_Click);
 			this.valveControl.Blending_Click += new System.EventHandler(this.blendingA_Click);
 			// 

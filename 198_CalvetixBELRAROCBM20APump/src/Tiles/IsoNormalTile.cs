@@ -22,10 +22,10 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
 		private Infragistics.Win.Misc.UltraLabel ultraLabel1;
 		private Infragistics.Win.Misc.UltraLabel ultraLabel2;
 		private Infragistics.Win.Misc.UltraLabel ultraLabel3;
-		private Calvetix.BELRARO.CBM20A.CommonUI.ParamControl paramControlFlow;
-		private Calvetix.BELRARO.CBM20A.CommonUI.StatusButtonControl statusButtonPumpOn;
-		private Calvetix.BELRARO.CBM20A.CommonUI.ParamControl paramPMin;
-		private Calvetix.BELRARO.CBM20A.CommonUI.ParamControl paramPMax;
+		private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramControlFlow;
+		private Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl statusButtonPumpOn;
+		private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramPMin;
+		private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramPMax;
 		/// <summary>
 		/// This label binds to PressureUnit, while the detail tile uses PressureUnit2.
 		/// </summary>
@@ -36,7 +36,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
 		/// Pressure is shown through a MonitControl with no click handler, so the current pressure
 		/// cannot be edited from this tile.
 		/// </summary>
-		private Calvetix.BELRARO.CBM20A.CommonUI.MonitControl monitPressure;
+		private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitPressure;
 		#endregion
 
 		#region フィールド
@@ -132,14 +132,14 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
 			this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
 			this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
 			this.ultraLabel3 = new Infragistics.Win.Misc.UltraLabel();
-			this.paramControlFlow = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
-			this.statusButtonPumpOn = new Calvetix.BELRARO.CBM20A.CommonUI.StatusButtonControl();
-			this.paramPMin = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
-			this.paramPMax = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
+			this.paramControlFlow = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
+			this.statusButtonPumpOn = new Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl();
+			this.paramPMin = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
+			this.paramPMax = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
 			this.ultraLabelPressUnit = new Infragistics.Win.Misc.UltraLabel();
 			this.ultraLabel4 = new Infragistics.Win.Misc.UltraLabel();
 			this.ultraLabel5 = new Infragistics.Win.Misc.UltraLabel();
-			this.monitPressure = new Calvetix.BELRARO.CBM20A.CommonUI.MonitControl();
+			this.monitPressure = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
 			((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
 			this.SuspendLayout();
 			// 

@@ -4,11 +4,11 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles {
         private Infragistics.Win.UltraWinEditors.UltraPictureBox ultraPictureBox1;
         private Infragistics.Win.Misc.UltraLabel ultraLabelModelName;
         private Infragistics.Win.Misc.UltraLabel ultraLabel1;
-        private Calvetix.BELRARO.CBM20A.CommonUI.ParamControl paramControlFlow;
+        private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramControlFlow;
         private Infragistics.Win.Misc.UltraLabel ultraLabel2;
         private Infragistics.Win.Misc.UltraLabel ultraLabel3;
         private Infragistics.Win.Misc.UltraLabel ultraLabelPressUnit;
-        private Calvetix.BELRARO.CBM20A.CommonUI.MonitControl monitPressure;
+        private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitPressure;
 
         protected override void Dispose(bool disposing) {
             if (disposing && (components != null)) {
@@ -22,11 +22,11 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles {
             this.ultraPictureBox1 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
             this.ultraLabelModelName = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
-            this.paramControlFlow = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
+            this.paramControlFlow = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
             this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel3 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabelPressUnit = new Infragistics.Win.Misc.UltraLabel();
-            this.monitPressure = new Calvetix.BELRARO.CBM20A.CommonUI.MonitControl();
+            this.monitPressure = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
             this.SuspendLayout();
             // 

@@ -145,25 +145,25 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
 		{
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(L_BgeDetailTile));
             this.ultraLabelModelName = new Infragistics.Win.Misc.UltraLabel();
-            this.statusButtonPumpOn = new Calvetix.BELRARO.CBM20A.CommonUI.StatusButtonControl();
+            this.statusButtonPumpOn = new Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl();
             this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
-            this.paramControlFlow = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
-            this.monitPressure = new Calvetix.BELRARO.CBM20A.CommonUI.MonitControl();
+            this.paramControlFlow = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
+            this.monitPressure = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
             this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabelPressUnit = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel3 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel4 = new Infragistics.Win.Misc.UltraLabel();
-            this.paramPMin = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
-            this.paramPMax = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
+            this.paramPMin = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
+            this.paramPMax = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
             this.ultraPictureBox1 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
             this.ultraLabel5 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel6 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel7 = new Infragistics.Win.Misc.UltraLabel();
-            this.concControl = new Calvetix.BELRARO.CBM20A.Pump.Tiles.L_ConcControl_BGE();
-            this.mobilePhaseA = new Calvetix.BELRARO.CBM20A.Pump.Tiles.L_MobilePhaseControl();
-            this.mobilePhaseB = new Calvetix.BELRARO.CBM20A.Pump.Tiles.L_MobilePhaseControl();
-            this.valveControlA = new Calvetix.BELRARO.CBM20A.Pump.Tiles.L_ValveControl();
-            this.valveControlB = new Calvetix.BELRARO.CBM20A.Pump.Tiles.L_ValveControl();
+            this.concControl = new Calvetix.BELRARO.CBM20A.Pump.L_ConcControl_BGE();
+            this.mobilePhaseA = new Calvetix.BELRARO.CBM20A.Pump.L_MobilePhaseControl();
+            this.mobilePhaseB = new Calvetix.BELRARO.CBM20A.Pump.L_MobilePhaseControl();
+            this.valveControlA = new Calvetix.BELRARO.CBM20A.Pump.L_ValveControl();
+            this.valveControlB = new Calvetix.BELRARO.CBM20A.Pump.L_ValveControl();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
             this.SuspendLayout();
             // 
@@ -367,7 +367,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
             this.toolTip.SetToolTip(this.valveControlA, resources.GetString("valveControlA.ToolTip"));
             this.valveControlA.ValueAvailable = false;
             this.valveControlA.ValvePosition = 1;
-            this.valveControlA.ValveType = Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.Blend2_4;
+            this.valveControlA.ValveType = Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.FCV10AL;
             this.valveControlA.Valve_Click += new System.EventHandler(this.valveA_Click);
             this.valveControlA.Blending_Click += new System.EventHandler(this.blendingA_Click);
             // 
@@ -392,7 +392,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
             this.toolTip.SetToolTip(this.valveControlB, resources.GetString("valveControlB.ToolTip"));
             this.valveControlB.ValueAvailable = false;
             this.valveControlB.ValvePosition = 1;
-            this.valveControlB.ValveType = Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.Blend2_4;
+            this.valveControlB.ValveType = Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.FCV10AL;
             this.valveControlB.Valve_Click += new System.EventHandler(this.valveB_Click);
             this.valveControlB.Blending_Click += new System.EventHandler(this.blendingB_Click);
             // 
@@ -433,16 +433,16 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
 
         private System.ComponentModel.IContainer components;
         private Infragistics.Win.Misc.UltraLabel ultraLabelModelName;
-        private Calvetix.BELRARO.CBM20A.CommonUI.StatusButtonControl statusButtonPumpOn;
+        private Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl statusButtonPumpOn;
         private Infragistics.Win.Misc.UltraLabel ultraLabel1;
-        private Calvetix.BELRARO.CBM20A.CommonUI.ParamControl paramControlFlow;
-        private Calvetix.BELRARO.CBM20A.CommonUI.MonitControl monitPressure;
+        private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramControlFlow;
+        private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitPressure;
         private Infragistics.Win.Misc.UltraLabel ultraLabel2;
         private Infragistics.Win.Misc.UltraLabel ultraLabelPressUnit;
         private Infragistics.Win.Misc.UltraLabel ultraLabel3;
         private Infragistics.Win.Misc.UltraLabel ultraLabel4;
-        private Calvetix.BELRARO.CBM20A.CommonUI.ParamControl paramPMin;
-        private Calvetix.BELRARO.CBM20A.CommonUI.ParamControl paramPMax;
+        private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramPMin;
+        private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramPMax;
         private Infragistics.Win.UltraWinEditors.UltraPictureBox ultraPictureBox1;
         private Infragistics.Win.Misc.UltraLabel ultraLabel5;
         private Infragistics.Win.Misc.UltraLabel ultraLabel6;

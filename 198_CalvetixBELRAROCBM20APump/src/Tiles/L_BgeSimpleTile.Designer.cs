@@ -33,9 +33,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
             this.ultraLabelModelName = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel3 = new Infragistics.Win.Misc.UltraLabel();
-            this.paramControlFlow = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
+            this.paramControlFlow = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
             this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
-            this.monitPressure = new Calvetix.BELRARO.CBM20A.CommonUI.MonitControl();
+            this.monitPressure = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
             this.ultraLabelPressUnit = new Infragistics.Win.Misc.UltraLabel();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
             this.SuspendLayout();
@@ -122,9 +122,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
         private Infragistics.Win.Misc.UltraLabel ultraLabelModelName;
         private Infragistics.Win.Misc.UltraLabel ultraLabel1;
         private Infragistics.Win.Misc.UltraLabel ultraLabel3;
-        private CommonUI.ParamControl paramControlFlow;
+        private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramControlFlow;
         private Infragistics.Win.Misc.UltraLabel ultraLabel2;
-        private CommonUI.MonitControl monitPressure;
+        private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitPressure;
         private Infragistics.Win.Misc.UltraLabel ultraLabelPressUnit;
     }
 }

@@ -92,16 +92,16 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
 		{
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(L_IsoDetailTile));
             this.ultraPictureBox1 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
-            this.paramPMax = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
-            this.paramPMin = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
+            this.paramPMax = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
+            this.paramPMin = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
             this.ultraLabel4 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel3 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabelPressUnit = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
-            this.monitPressure = new Calvetix.BELRARO.CBM20A.CommonUI.MonitControl();
-            this.paramControlFlow = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
+            this.monitPressure = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
+            this.paramControlFlow = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
             this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
-            this.statusButtonPumpOn = new Calvetix.BELRARO.CBM20A.CommonUI.StatusButtonControl();
+            this.statusButtonPumpOn = new Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl();
             this.ultraLabelModelName = new Infragistics.Win.Misc.UltraLabel();
             this.mobilePhaseControl = new Calvetix.BELRARO.CBM20A.Pump.L_MobilePhaseControl_ISO();
             this.valveControl = new Calvetix.BELRARO.CBM20A.Pump.L_ValveControl_ISO();
@@ -260,7 +260,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
             this.toolTip.SetToolTip(this.valveControl, resources.GetString("valveControl.ToolTip"));
             this.valveControl.ValueAvailable = false;
             this.valveControl.ValvePosition = 1;
-            this.valveControl.ValveType = Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.MixingValve;
+            this.valveControl.ValveType = Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.FCV10AL;
             this.valveControl.Valve_Click += new System.EventHandler(this.valveA_Click);
             this.valveControl.Blending_Click += new System.EventHandler(this.blendingA_Click);
             // 
@@ -291,16 +291,16 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
 		}
 		#endregion
 		private Infragistics.Win.UltraWinEditors.UltraPictureBox ultraPictureBox1;
-        private CommonUI.ParamControl paramPMax;
-        private CommonUI.ParamControl paramPMin;
+        private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramPMax;
+        private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramPMin;
 		private Infragistics.Win.Misc.UltraLabel ultraLabel4;
 		private Infragistics.Win.Misc.UltraLabel ultraLabel3;
 		private Infragistics.Win.Misc.UltraLabel ultraLabelPressUnit;
 		private Infragistics.Win.Misc.UltraLabel ultraLabel2;
-        private CommonUI.MonitControl monitPressure;
-        private CommonUI.ParamControl paramControlFlow;
+        private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitPressure;
+        private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramControlFlow;
 		private Infragistics.Win.Misc.UltraLabel ultraLabel1;
-        private CommonUI.StatusButtonControl statusButtonPumpOn;
+        private Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl statusButtonPumpOn;
 		private Infragistics.Win.Misc.UltraLabel ultraLabelModelName;
 		private L_MobilePhaseControl_ISO mobilePhaseControl;
 		/// <summary>

@@ -30,16 +30,16 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(L_QgeDetailTile));
             this.ultraPictureBox1 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
-            this.paramPMax = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
-            this.paramPMin = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
+            this.paramPMax = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
+            this.paramPMin = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
             this.ultraLabel4 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel3 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabelPressUnit = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
-            this.monitPressure = new Calvetix.BELRARO.CBM20A.CommonUI.MonitControl();
-            this.paramControlFlow = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
+            this.monitPressure = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
+            this.paramControlFlow = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
             this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
-            this.statusButtonPumpOn = new Calvetix.BELRARO.CBM20A.CommonUI.StatusButtonControl();
+            this.statusButtonPumpOn = new Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl();
             this.ultraLabelModelName = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel5 = new Infragistics.Win.Misc.UltraLabel();
             this.concControl = new Calvetix.BELRARO.CBM20A.Pump.L_ConcControl_QGE();
@@ -273,16 +273,16 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
         #endregion
 
         private Infragistics.Win.UltraWinEditors.UltraPictureBox ultraPictureBox1;
-        private Calvetix.BELRARO.CBM20A.CommonUI.ParamControl paramPMax;
-        private Calvetix.BELRARO.CBM20A.CommonUI.ParamControl paramPMin;
+        private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramPMax;
+        private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramPMin;
         private Infragistics.Win.Misc.UltraLabel ultraLabel4;
         private Infragistics.Win.Misc.UltraLabel ultraLabel3;
         private Infragistics.Win.Misc.UltraLabel ultraLabelPressUnit;
         private Infragistics.Win.Misc.UltraLabel ultraLabel2;
-        private Calvetix.BELRARO.CBM20A.CommonUI.MonitControl monitPressure;
-        private Calvetix.BELRARO.CBM20A.CommonUI.ParamControl paramControlFlow;
+        private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitPressure;
+        private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramControlFlow;
         private Infragistics.Win.Misc.UltraLabel ultraLabel1;
-        private Calvetix.BELRARO.CBM20A.CommonUI.StatusButtonControl statusButtonPumpOn;
+        private Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl statusButtonPumpOn;
         private Infragistics.Win.Misc.UltraLabel ultraLabelModelName;
         private Infragistics.Win.Misc.UltraLabel ultraLabel5;
         private Calvetix.BELRARO.CBM20A.Pump.L_ConcControl_QGE concControl;

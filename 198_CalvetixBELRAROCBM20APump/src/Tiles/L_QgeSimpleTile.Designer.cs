@@ -32,9 +32,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(L_QgeSimpleTile));
             this.ultraPictureBox1 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
             this.ultraLabelPressUnit = new Infragistics.Win.Misc.UltraLabel();
-            this.monitPressure = new Calvetix.BELRARO.CBM20A.CommonUI.MonitControl();
+            this.monitPressure = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
             this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
-            this.paramControlFlow = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
+            this.paramControlFlow = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
             this.ultraLabel3 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabelModelName = new Infragistics.Win.Misc.UltraLabel();
@@ -122,9 +122,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
 
         private Infragistics.Win.UltraWinEditors.UltraPictureBox ultraPictureBox1;
         private Infragistics.Win.Misc.UltraLabel ultraLabelPressUnit;
-        private CommonUI.MonitControl monitPressure;
+        private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitPressure;
         private Infragistics.Win.Misc.UltraLabel ultraLabel2;
-        private CommonUI.ParamControl paramControlFlow;
+        private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramControlFlow;
         private Infragistics.Win.Misc.UltraLabel ultraLabel3;
         private Infragistics.Win.Misc.UltraLabel ultraLabel1;
         private Infragistics.Win.Misc.UltraLabel ultraLabelModelName;

@@ -249,27 +249,27 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(L_TgeDetailTile));
             this.ultraLabel5 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraPictureBox1 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
-            this.paramPMax = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
-            this.paramPMin = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
+            this.paramPMax = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
+            this.paramPMin = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
             this.ultraLabel4 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel3 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabelPressUnit = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
-            this.monitPressure = new Calvetix.BELRARO.CBM20A.CommonUI.MonitControl();
-            this.paramControlFlow = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
+            this.monitPressure = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
+            this.paramControlFlow = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
             this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
-            this.statusButtonPumpOn = new Calvetix.BELRARO.CBM20A.CommonUI.StatusButtonControl();
+            this.statusButtonPumpOn = new Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl();
             this.ultraLabelModelName = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel6 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel7 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel8 = new Infragistics.Win.Misc.UltraLabel();
-            this.concControl = new Calvetix.BELRARO.CBM20A.Pump.Tiles.L_ConcControl_TGE();
-            this.mobilePhaseA = new Calvetix.BELRARO.CBM20A.Pump.Tiles.L_MobilePhaseControl();
-            this.mobilePhaseB = new Calvetix.BELRARO.CBM20A.Pump.Tiles.L_MobilePhaseControl();
-            this.mobilePhaseC = new Calvetix.BELRARO.CBM20A.Pump.Tiles.L_MobilePhaseControl();
-            this.valveControlA = new Calvetix.BELRARO.CBM20A.Pump.Tiles.L_ValveControl();
-            this.valveControlB = new Calvetix.BELRARO.CBM20A.Pump.Tiles.L_ValveControl();
-            this.valveControlC = new Calvetix.BELRARO.CBM20A.Pump.Tiles.L_ValveControl();
+            this.concControl = new Calvetix.BELRARO.CBM20A.Pump.L_ConcControl_TGE();
+            this.mobilePhaseA = new Calvetix.BELRARO.CBM20A.Pump.L_MobilePhaseControl();
+            this.mobilePhaseB = new Calvetix.BELRARO.CBM20A.Pump.L_MobilePhaseControl();
+            this.mobilePhaseC = new Calvetix.BELRARO.CBM20A.Pump.L_MobilePhaseControl();
+            this.valveControlA = new Calvetix.BELRARO.CBM20A.Pump.L_ValveControl();
+            this.valveControlB = new Calvetix.BELRARO.CBM20A.Pump.L_ValveControl();
+            this.valveControlC = new Calvetix.BELRARO.CBM20A.Pump.L_ValveControl();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
             this.SuspendLayout();
             // 
@@ -498,7 +498,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
             this.toolTip.SetToolTip(this.valveControlA, resources.GetString("valveControlA.ToolTip"));
             this.valveControlA.ValueAvailable = false;
             this.valveControlA.ValvePosition = 1;
-            this.valveControlA.ValveType = Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.SixPort;
+            this.valveControlA.ValveType = Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.FCV10AL;
             this.valveControlA.Valve_Click += new System.EventHandler(this.valveA_Click);
             this.valveControlA.Blending_Click += new System.EventHandler(this.blendingA_Click);
             // 
@@ -523,7 +523,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
             this.toolTip.SetToolTip(this.valveControlB, resources.GetString("valveControlB.ToolTip"));
             this.valveControlB.ValueAvailable = false;
             this.valveControlB.ValvePosition = 1;
-            this.valveControlB.ValveType = Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.SixPort;
+            this.valveControlB.ValveType = Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.FCV10AL;
             this.valveControlB.Valve_Click += new System.EventHandler(this.valveB_Click);
             this.valveControlB.Blending_Click += new System.EventHandler(this.blendingB_Click);
             // 
@@ -548,7 +548,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
             this.toolTip.SetToolTip(this.valveControlC, resources.GetString("valveControlC.ToolTip"));
             this.valveControlC.ValueAvailable = false;
             this.valveControlC.ValvePosition = 1;
-            this.valveControlC.ValveType = Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.SixPort;
+            this.valveControlC.ValveType = Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.FCV10AL;
             this.valveControlC.Valve_Click += new System.EventHandler(this.valveC_Click);
             this.valveControlC.Blending_Click += new System.EventHandler(this.blendingC_Click);
             // 
@@ -601,12 +601,12 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
         /// <summary>
         /// paramPMax
         /// </summary>
-        private CommonUI.ParamControl paramPMax;
+        private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramPMax;
 
         /// <summary>
         /// paramPMin
         /// </summary>
-        private CommonUI.ParamControl paramPMin;
+        private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramPMin;
 
         /// <summary>
         /// ultraLabel4
@@ -631,12 +631,12 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
         /// <summary>
         /// monitPressure
         /// </summary>
-        private CommonUI.MonitControl monitPressure;
+        private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitPressure;
 
         /// <summary>
         /// paramControlFlow
         /// </summary>
-        private CommonUI.ParamControl paramControlFlow;
+        private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramControlFlow;
 
         /// <summary>
         /// ultraLabel1
@@ -646,7 +646,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
         /// <summary>
         /// statusButtonPumpOn
         /// </summary>
-        private CommonUI.StatusButtonControl statusButtonPumpOn;
+        private Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl statusButtonPumpOn;
 
         /// <summary>
         /// ultraLabelModelName

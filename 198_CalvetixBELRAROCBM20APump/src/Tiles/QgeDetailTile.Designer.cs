@@ -33,23 +33,23 @@ partial class QgeDetailTile
     System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(QgeDetailTile));
     Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
     this.ultraLabelModelName = new Infragistics.Win.Misc.UltraLabel();
-    this.statusButtonPumpOn = new Calvetix.BELRARO.CBM20A.CommonUI.StatusButtonControl();
+    this.statusButtonPumpOn = new Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl();
     this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
     this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
     this.ultraLabel3 = new Infragistics.Win.Misc.UltraLabel();
     this.ultraLabel4 = new Infragistics.Win.Misc.UltraLabel();
     this.ultraLabelPressUnit = new Infragistics.Win.Misc.UltraLabel();
-    this.paramControlFlow = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
-    this.paramPMin = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
-    this.paramPMax = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
+    this.paramControlFlow = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
+    this.paramPMin = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
+    this.paramPMax = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
     this.ultraLabelPressure = new Infragistics.Win.Misc.UltraLabel();
     this.ultraLabel5 = new Infragistics.Win.Misc.UltraLabel();
-    this.concControl = new Calvetix.BELRARO.CBM20A.Pump.Tiles.ConcControl_QGE();
+    this.concControl = new Calvetix.BELRARO.CBM20A.Pump.ConcControl_QGE();
     this.ultraLabel6 = new Infragistics.Win.Misc.UltraLabel();
-    this.mobilePhaseBottleA = new Calvetix.BELRARO.CBM20A.Pump.Tiles.MobilePhaseBottleControl();
-    this.mobilePhaseBottleB = new Calvetix.BELRARO.CBM20A.Pump.Tiles.MobilePhaseBottleControl();
-    this.mobilePhaseBottleC = new Calvetix.BELRARO.CBM20A.Pump.Tiles.MobilePhaseBottleControl();
-    this.mobilePhaseBottleD = new Calvetix.BELRARO.CBM20A.Pump.Tiles.MobilePhaseBottleControl();
+    this.mobilePhaseBottleA = new Calvetix.BELRARO.CBM20A.Pump.MobilePhaseBottleControl();
+    this.mobilePhaseBottleB = new Calvetix.BELRARO.CBM20A.Pump.MobilePhaseBottleControl();
+    this.mobilePhaseBottleC = new Calvetix.BELRARO.CBM20A.Pump.MobilePhaseBottleControl();
+    this.mobilePhaseBottleD = new Calvetix.BELRARO.CBM20A.Pump.MobilePhaseBottleControl();
     this.ultraPictureBox1 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
     ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
     this.SuspendLayout();
@@ -178,8 +178,8 @@ partial class QgeDetailTile
     // 
     resources.ApplyResources(this.mobilePhaseBottleA, "mobilePhaseBottleA");
     this.mobilePhaseBottleA.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(222)))), ((int)(((byte)(224)))), ((int)(((byte)(227)))));
-    this.mobilePhaseBottleA.BottleSize = Calvetix.BELRARO.CBM20A.Pump.Tiles.MobilePhaseBottleControl.EnumBottleSize.Normal;
-    this.mobilePhaseBottleA.BottleType = Calvetix.BELRARO.CBM20A.Pump.Tiles.MobilePhaseBottleControl.EnumBottleType.A;
+    this.mobilePhaseBottleA.BottleSize = Calvetix.BELRARO.CBM20A.Pump.MobilePhaseBottleControl.EnumBottleSize.Normal;
+    this.mobilePhaseBottleA.BottleType = Calvetix.BELRARO.CBM20A.Pump.MobilePhaseBottleControl.EnumBottleType.A;
     this.mobilePhaseBottleA.DataBindings.Add(new System.Windows.Forms.Binding("RemainingPercent", this.bindingSource, "PumpA_SolventA_RemainingPercent", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
     this.mobilePhaseBottleA.Name = "mobilePhaseBottleA";
     this.mobilePhaseBottleA.RemainingPercent = 0;
@@ -188,8 +188,8 @@ partial class QgeDetailTile
     // 
     resources.ApplyResources(this.mobilePhaseBottleB, "mobilePhaseBottleB");
     this.mobilePhaseBottleB.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(222)))), ((int)(((byte)(224)))), ((int)(((byte)(227)))));
-    this.mobilePhaseBottleB.BottleSize = Calvetix.BELRARO.CBM20A.Pump.Tiles.MobilePhaseBottleControl.EnumBottleSize.Normal;
-    this.mobilePhaseBottleB.BottleType = Calvetix.BELRARO.CBM20A.Pump.Tiles.MobilePhaseBottleControl.EnumBottleType.B;
+    this.mobilePhaseBottleB.BottleSize = Calvetix.BELRARO.CBM20A.Pump.MobilePhaseBottleControl.EnumBottleSize.Normal;
+    this.mobilePhaseBottleB.BottleType = Calvetix.BELRARO.CBM20A.Pump.MobilePhaseBottleControl.EnumBottleType.B;
     this.mobilePhaseBottleB.DataBindings.Add(new System.Windows.Forms.Binding("RemainingPercent", this.bindingSource, "PumpA_SolventB_RemainingPercent", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
     this.mobilePhaseBottleB.Name = "mobilePhaseBottleB";
     this.mobilePhaseBottleB.RemainingPercent = 0;
@@ -198,8 +198,8 @@ partial class QgeDetailTile
     // 
     resources.ApplyResources(this.mobilePhaseBottleC, "mobilePhaseBottleC");
     this.mobilePhaseBottleC.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(222)))), ((int)(((byte)(224)))), ((int)(((byte)(227)))));
-    this.mobilePhaseBottleC.BottleSize = Calvetix.BELRARO.CBM20A.Pump.Tiles.MobilePhaseBottleControl.EnumBottleSize.Normal;
-    this.mobilePhaseBottleC.BottleType = Calvetix.BELRARO.CBM20A.Pump.Tiles.MobilePhaseBottleControl.EnumBottleType.C;
+    this.mobilePhaseBottleC.BottleSize = Calvetix.BELRARO.CBM20A.Pump.MobilePhaseBottleControl.EnumBottleSize.Normal;
+    this.mobilePhaseBottleC.BottleType = Calvetix.BELRARO.CBM20A.Pump.MobilePhaseBottleControl.EnumBottleType.C;
     this.mobilePhaseBottleC.DataBindings.Add(new System.Windows.Forms.Binding("RemainingPercent", this.bindingSource, "PumpA_SolventC_RemainingPercent", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
     this.mobilePhaseBottleC.Name = "mobilePhaseBottleC";
     this.mobilePhaseBottleC.RemainingPercent = 0;
@@ -208,8 +208,8 @@ partial class QgeDetailTile
     // 
     resources.ApplyResources(this.mobilePhaseBottleD, "mobilePhaseBottleD");
     this.mobilePhaseBottleD.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(222)))), ((int)(((byte)(224)))), ((int)(((byte)(227)))));
-    this.mobilePhaseBottleD.BottleSize = Calvetix.BELRARO.CBM20A.Pump.Tiles.MobilePhaseBottleControl.EnumBottleSize.Normal;
-    this.mobilePhaseBottleD.BottleType = Calvetix.BELRARO.CBM20A.Pump.Tiles.MobilePhaseBottleControl.EnumBottleType.D;
+    this.mobilePhaseBottleD.BottleSize = Calvetix.BELRARO.CBM20A.Pump.MobilePhaseBottleControl.EnumBottleSize.Normal;
+    this.mobilePhaseBottleD.BottleType = Calvetix.BELRARO.CBM20A.Pump.MobilePhaseBottleControl.EnumBottleType.D;
     this.mobilePhaseBottleD.DataBindings.Add(new System.Windows.Forms.Binding("RemainingPercent", this.bindingSource, "PumpA_SolventD_RemainingPercent", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
     this.mobilePhaseBottleD.Name = "mobilePhaseBottleD";
     this.mobilePhaseBottleD.RemainingPercent = 0;
@@ -253,15 +253,15 @@ partial class QgeDetailTile
   }
   #endregion
   private Infragistics.Win.Misc.UltraLabel ultraLabelModelName;
-  private CommonUI.StatusButtonControl statusButtonPumpOn;
+  private Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl statusButtonPumpOn;
   private Infragistics.Win.Misc.UltraLabel ultraLabel1;
   private Infragistics.Win.Misc.UltraLabel ultraLabel2;
   private Infragistics.Win.Misc.UltraLabel ultraLabel3;
   private Infragistics.Win.Misc.UltraLabel ultraLabel4;
   private Infragistics.Win.Misc.UltraLabel ultraLabelPressUnit;
-  private CommonUI.ParamControl paramControlFlow;
-  private CommonUI.ParamControl paramPMin;
-  private CommonUI.ParamControl paramPMax;
+  private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramControlFlow;
+  private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramPMin;
+  private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramPMax;
   private Infragistics.Win.Misc.UltraLabel ultraLabelPressure;
   private Infragistics.Win.Misc.UltraLabel ultraLabel5;
   private ConcControl_QGE concControl;

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Calvetix.BELRARO.CBM20A.CommonUI;
-using Calvetix.BELRARO.CBM20A.LCBase.Status;
 
 namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
 {

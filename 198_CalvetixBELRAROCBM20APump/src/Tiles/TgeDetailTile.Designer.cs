@@ -31,27 +31,27 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(TgeDetailTile));
             Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
             this.ultraLabelModelName = new Infragistics.Win.Misc.UltraLabel();
-            this.statusButtonPumpOn = new Calvetix.BELRARO.CBM20A.CommonUI.StatusButtonControl();
+            this.statusButtonPumpOn = new Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl();
             this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel3 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel4 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabelPressUnit = new Infragistics.Win.Misc.UltraLabel();
-            this.paramControlFlow = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
-            this.paramPMin = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
-            this.paramPMax = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
+            this.paramControlFlow = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
+            this.paramPMin = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
+            this.paramPMax = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
             this.ultraLabelPressure = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel5 = new Infragistics.Win.Misc.UltraLabel();
-            this.concControl = new Calvetix.BELRARO.CBM20A.Pump.Tiles.ConcControl_TGE();
+            this.concControl = new Calvetix.BELRARO.CBM20A.Pump.ConcControl_TGE();
             this.ultraLabel6 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel7 = new Infragistics.Win.Misc.UltraLabel();
-            this.mobilePhaseA = new Calvetix.BELRARO.CBM20A.Pump.Tiles.MobilePhaseControl();
+            this.mobilePhaseA = new Calvetix.BELRARO.CBM20A.Pump.MobilePhaseControl();
             this.ultraLabel8 = new Infragistics.Win.Misc.UltraLabel();
-            this.mobilePhaseC = new Calvetix.BELRARO.CBM20A.Pump.Tiles.MobilePhaseControl();
-            this.valveControlA = new Calvetix.BELRARO.CBM20A.Pump.Tiles.ValveControl();
-            this.valveControlB = new Calvetix.BELRARO.CBM20A.Pump.Tiles.ValveControl();
-            this.valveControlC = new Calvetix.BELRARO.CBM20A.Pump.Tiles.ValveControl();
-            this.mobilePhaseB = new Calvetix.BELRARO.CBM20A.Pump.Tiles.MobilePhaseControl();
+            this.mobilePhaseC = new Calvetix.BELRARO.CBM20A.Pump.MobilePhaseControl();
+            this.valveControlA = new Calvetix.BELRARO.CBM20A.Pump.ValveControl();
+            this.valveControlB = new Calvetix.BELRARO.CBM20A.Pump.ValveControl();
+            this.valveControlC = new Calvetix.BELRARO.CBM20A.Pump.ValveControl();
+            this.mobilePhaseB = new Calvetix.BELRARO.CBM20A.Pump.MobilePhaseControl();
             this.ultraPictureBox1 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
             this.SuspendLayout();
@@ -236,7 +236,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
             this.valveControlA.Selected = false;
             this.valveControlA.ValueAvailable = false;
             this.valveControlA.ValvePosition = 1;
-            this.valveControlA.ValveType = Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.RankC;
+            this.valveControlA.ValveType = Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.FCV10AL;
             this.valveControlA.Valve_Click += new System.EventHandler(this.valveA_Click);
             this.valveControlA.Blending_Click += new System.EventHandler(this.blendingA_Click);
             // 
@@ -260,7 +260,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
             this.valveControlB.Selected = false;
             this.valveControlB.ValueAvailable = false;
             this.valveControlB.ValvePosition = 1;
-            this.valveControlB.ValveType = Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.RankC;
+            this.valveControlB.ValveType = Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.FCV10AL;
             this.valveControlB.Valve_Click += new System.EventHandler(this.valveB_Click);
             this.valveControlB.Blending_Click += new System.EventHandler(this.blendingB_Click);
             // 
@@ -284,7 +284,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
             this.valveControlC.Selected = false;
             this.valveControlC.ValueAvailable = false;
             this.valveControlC.ValvePosition = 1;
-            this.valveControlC.ValveType = Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.RankC;
+            this.valveControlC.ValveType = Calvetix.BELRARO.CBM20A.CommonData.EnumSolenoidValveType.FCV10AL;
             this.valveControlC.Valve_Click += new System.EventHandler(this.valveC_Click);
             this.valveControlC.Blending_Click += new System.EventHandler(this.blendingC_Click);
             // 
@@ -349,15 +349,15 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Tiles
         #endregion
 
         private Infragistics.Win.Misc.UltraLabel ultraLabelModelName;
-        private Calvetix.BELRARO.CBM20A.CommonUI.StatusButtonControl statusButtonPumpOn;
+        private Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl statusButtonPumpOn;
         private Infragistics.Win.Misc.UltraLabel ultraLabel1;
         private Infragistics.Win.Misc.UltraLabel ultraLabel2;
         private Infragistics.Win.Misc.UltraLabel ultraLabel3;
         private Infragistics.Win.Misc.UltraLabel ultraLabel4;
         private Infragistics.Win.Misc.UltraLabel ultraLabelPressUnit;
-        private Calvetix.BELRARO.CBM20A.CommonUI.ParamControl paramControlFlow;
-        private Calvetix.BELRARO.CBM20A.CommonUI.ParamControl paramPMin;
-        private Calvetix.BELRARO.CBM20A.CommonUI.ParamControl paramPMax;
+        private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramControlFlow;
+        private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramPMin;
+        private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramPMax;
         private Infragistics.Win.Misc.UltraLabel ultraLabelPressure;
         private Infragistics.Win.Misc.UltraLabel ultraLabel5;
         private ConcControl_TGE concControl;

@@ -1,6 +1,6 @@
 using System.Xml;
 using System.Xml.Serialization;
-using Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
+using static Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
 
 namespace Calvetix.BELRARO.CBM20A.Pump.Serializers.MethodData
 {

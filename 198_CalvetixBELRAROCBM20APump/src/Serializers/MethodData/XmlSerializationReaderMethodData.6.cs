@@ -1,5 +1,5 @@
 using System.Xml.Serialization;
-using Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
+using static Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
 
 namespace Calvetix.BELRARO.CBM20A.Pump.Serializers.MethodData
 {

@@ -1,7 +1,6 @@
 namespace Calvetix.BELRARO.CBM20A.Pump.Serializers.MethodData {
     using System.Xml.Serialization;
     using System.Xml;
-    using Calvetix.BELRARO.CBM20A.Pump.Common;
     
     
     public partial class XmlSerializationReaderMethodData : System.Xml.Serialization.XmlSerializationReader {

@@ -3,7 +3,7 @@ using System.Xml.Serialization;
 
 namespace Calvetix.BELRARO.CBM20A.Pump.Serializers.MethodData
 {
-	using Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
+	using static Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
 	public partial class XmlSerializationWriterMethodData : System.Xml.Serialization.XmlSerializationWriter
 	{
 		/// <summary>

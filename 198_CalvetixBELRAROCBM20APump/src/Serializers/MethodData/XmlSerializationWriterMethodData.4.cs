@@ -4,7 +4,7 @@ using Calvetix.BELRARO.CBM20A;
 using Calvetix.BELRARO.CBM20A.Pump;
 using Calvetix.BELRARO.CBM20A.Pump.Serializers.MethodData;
 using Calvetix.BELRARO.CBM20A.LCBase;
-using Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
+using static Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
 
 namespace Calvetix.BELRARO.CBM20A.Pump.Serializers.MethodData {
     using System.Xml.Serialization;

@@ -3,7 +3,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump.Serializers.MethodData {
     using System.Xml.Serialization;
     using System;
     using System.Xml.Schema;
-    using Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
+    using static Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
     
     
     public partial class XmlSerializationWriterMethodData : System.Xml.Serialization.XmlSerializationWriter {

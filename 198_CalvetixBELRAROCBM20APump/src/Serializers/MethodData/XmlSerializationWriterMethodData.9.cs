@@ -1,3 +1,4 @@
+using FlowProgramData = Calvetix.LCDriver.CommonData.FlowProgramData;
 using System;
 using System.Configuration.Assemblies;
 using System.Xml.Serialization;
@@ -5,7 +6,7 @@ using Calvetix.BELRARO.CBM20A.Pump.Serializers.MethodData;
 using System.Xml;
 using System.Xml.Schema;
 using System.Globalization;
-using Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
+using static Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
 using Calvetix.BELRARO.CBM20A.CommonData;
 
 namespace Calvetix.BELRARO.CBM20A.Pump.Serializers.MethodData

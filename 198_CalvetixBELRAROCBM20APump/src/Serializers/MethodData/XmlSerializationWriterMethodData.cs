@@ -1,3 +1,4 @@
+using FlowProgramData = Calvetix.LCDriver.CommonData.FlowProgramData;
 namespace Calvetix.BELRARO.CBM20A.Pump.Serializers.MethodData
 {
     using System.Xml.Serialization;
