@@ -17,7 +17,7 @@ namespace Host
 {
     internal static class Program
     {
-        private const string Requests = "get <path> | set <path> <value> | run <path> [Name=Value ...] | list | data <channel path> | editor | quit";
+        private const string Requests = "get <path> | set <path> <value> | run <path> [Name=Value ...] | list | data <channel path> | runsample <seconds> [channel, ...] [path=value ...] | editor | quit";
         private static readonly string Folder = Path.GetDirectoryName(typeof(Program).Assembly.Location);
         private static DDKHost _host;
         private static int _audited;
@@ -150,12 +150,34 @@ namespace Host
                     }
                     Console.WriteLine(points.Count + " data points.");
                     break;
+                case "runsample":
+                    if (words.Length < 2) { throw new ArgumentException("runsample needs the run time in seconds."); }
+                    RunSample(double.Parse(words[1], CultureInfo.InvariantCulture),
+                        string.Join(" ", words.Skip(2).Where(w => !w.Contains("="))).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(n => n.Trim()).ToArray(),
+                        words.Skip(2).Where(w => w.Contains("=")).Select(w => w.Split(new[] { '=' }, 2)).ToDictionary(p => p[0], p => p[1]));
+                    break;
                 case "editor":
                     OpenEditor(editorType, driverID);
                     break;
                 default:
                     throw new ArgumentException("Unknown request '" + words[0] + "'. Requests: " + Requests);
             }
+        }
+
+        /// <summary>
+        /// Runs one sample of the given run time acquiring the named channels (all when none is named), with the
+        /// given property values as the program's initial steps, and prints, per channel, how many data points arrived and the first ones.
+        /// </summary>
+        private static void RunSample(double seconds, string[] channels, Dictionary<string, string> initialValues)
+        {
+            _host.RunSample(seconds, channels, initialValues);
+            foreach (IChannel channel in _host.Channels.Where(c => channels.Length == 0 || channels.Contains(c.Name)))
+            {
+                IList<DataPointEx> points = DDKHost.Data(channel);
+                string first = string.Join(" ", points.Take(5).Select(p => p.Data.ToString(CultureInfo.InvariantCulture)));
+                Console.WriteLine("Channel " + channel.Name + ": " + points.Count + " data points" + (points.Count == 0 ? "." : ", first: " + first));
+            }
+            Console.WriteLine("Sample done.");
         }
 
         /// <summary>Opens the editor plug-in on the first device, enters and leaves each page with a new method.</summary>

@@ -371,7 +371,7 @@ namespace Dionex.Chromeleon.Symbols
             : base(property, runContext, retentionTime) { NewValue = newValue; }
         public string NewValue { get; }
     }
-    /// <summary>A ramp of a property in a program (the host runs no programs, so none is raised).</summary>
+    /// <summary>A ramp of a property in a program (the host's programs have no ramps, so none is raised).</summary>
     public class SetRampEventArgs : EventArgs { }
     public class CommandEventArgs : EventArgs
     {

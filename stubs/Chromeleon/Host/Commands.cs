@@ -23,7 +23,7 @@ namespace Dionex.Chromeleon.DDK.Command
         Client.IType Client.IProperty.ValueType { get { return null; } }
         internal IList<Parameter> Parameters { get { return _parameters; } }
         /// <summary>What the data system itself does before the driver's handlers run.</summary>
-        internal Action BeforeHandlers { get; set; }
+        internal Action<RetentionTime> BeforeHandlers { get; set; }
 
         public event CommandEventHandler OnCommand;
         public event CommandEventHandler OnPreflightCommand;
@@ -48,8 +48,16 @@ namespace Dionex.Chromeleon.DDK.Command
             }
             var context = new RunContext(Host);
             Host.Preflight(Path, context, () => OnPreflightCommand?.Invoke(new CommandEventArgs(this, context, new RetentionTime(0, true), values)));
-            BeforeHandlers?.Invoke();
-            OnCommand?.Invoke(new CommandEventArgs(this, context, new RetentionTime(0, true), values));
+            Execute(context, new RetentionTime(0, true), false, values);
+        }
+
+        /// <summary>Runs the driver's preflight handlers (preflight true) or, after what the data system itself does, its handlers.</summary>
+        internal void Execute(IRunContext context, RetentionTime time, bool preflight, IDictionary<IParameter, IParameterValue> values = null)
+        {
+            var args = new CommandEventArgs(this, context, time, values ?? new Dictionary<IParameter, IParameterValue>());
+            if (preflight) { OnPreflightCommand?.Invoke(args); return; }
+            BeforeHandlers?.Invoke(time);
+            OnCommand?.Invoke(args);
         }
     }
 

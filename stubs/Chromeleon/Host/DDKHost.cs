@@ -24,7 +24,7 @@ namespace Dionex.Chromeleon.Hosting
     /// properties and runs commands by path ("Device.Struct.Name"), reads the audit trail and the
     /// channels' data, and hosts the configuration and method editor plug-ins.
     /// </summary>
-    public sealed class DDKHost : IDDK, IInstrumentInfo
+    public sealed partial class DDKHost : IDDK, IInstrumentInfo
     {
         private readonly List<string> _auditTrail = new List<string>();
         private readonly List<InputPort> _ports = new List<InputPort>();
@@ -167,6 +167,12 @@ namespace Dionex.Chromeleon.Hosting
             foreach (var device in devices) { device.RaisePreflightBegin(context); }
             preflight();
             foreach (var device in devices) { device.RaisePreflightEnd(context); }
+            Refuse(what, before);
+        }
+
+        /// <summary>Refuses a request when an error was audited since the trail had <paramref name="before"/> messages.</summary>
+        private void Refuse(string what, int before)
+        {
             var errors = AuditTrail.Skip(before).Where(m => m.StartsWith("[" + AuditLevel.Error, StringComparison.Ordinal)
                 || m.StartsWith("[" + AuditLevel.Critical, StringComparison.Ordinal)).ToList();
             if (errors.Count > 0) { throw new InvalidOperationException(what + " refused: " + string.Join(" ", errors)); }

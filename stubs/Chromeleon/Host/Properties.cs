@@ -38,7 +38,7 @@ namespace Dionex.Chromeleon.DDK.Property
 
         public event SetPropertyEventHandler OnSetProperty;
         public event SetPropertyEventHandler OnPreflightSetProperty;
-        /// <summary>Handlers for ramps in a program; the host runs no programs, so they are only kept.</summary>
+        /// <summary>Handlers for ramps in a program; the host's programs have no ramps, so they are only kept.</summary>
         public event SetRampEventHandler OnSetRamp;
 
         /// <summary>Current value as text ("" when the property has none).</summary>
@@ -62,6 +62,18 @@ namespace Dionex.Chromeleon.DDK.Property
             if (OnSetProperty != null) { OnSetProperty(args); }
             else { Store(args); }
         }
+
+        /// <summary>A program's assignment of the property: preflight runs the preflight handlers, else the set handlers (or the value is stored).</summary>
+        internal void Assign(string text, IRunContext context, bool preflight)
+        {
+            var args = CreateArgs(text, context);
+            if (preflight) { OnPreflightSetProperty?.Invoke(args); }
+            else if (OnSetProperty != null) { OnSetProperty(args); }
+            else { Store(args); }
+        }
+
+        /// <summary>The checked value of a program's assignment.</summary>
+        internal IPropertyValue StepValueOf(string text, IRunContext context) { return StepValue.Of(CreateArgs(text, context)); }
 
         protected static double ParseNumber(string text, Func<string, double?> named)
         {
@@ -156,5 +168,25 @@ namespace Dionex.Chromeleon.DDK.Property
         }
 
         protected override void Store(SetPropertyEventArgs args) { Update(((SetStringPropertyEventArgs)args).NewValue); }
+    }
+
+    /// <summary>The value a program step gives a property.</summary>
+    internal abstract class StepValue : IPropertyValue
+    {
+        public IProperty Property { get; private set; }
+
+        internal static IPropertyValue Of(SetPropertyEventArgs args)
+        {
+            StepValue value;
+            if (args is SetIntPropertyEventArgs) { value = new IntValue { Value = ((SetIntPropertyEventArgs)args).NewValue }; }
+            else if (args is SetDoublePropertyEventArgs) { value = new DoubleValue { Value = ((SetDoublePropertyEventArgs)args).NewValue }; }
+            else { value = new StringValue { Value = ((SetStringPropertyEventArgs)args).NewValue }; }
+            value.Property = args.Property;
+            return value;
+        }
+
+        private class IntValue : StepValue, IIntPropertyValue { public int? Value { get; set; } }
+        private class DoubleValue : StepValue, IDoublePropertyValue { public double? Value { get; set; } }
+        private class StringValue : StepValue, IStringPropertyValue { public string Value { get; set; } }
     }
 }

@@ -142,7 +142,7 @@ namespace Dionex.DiOS.Interop.CmSymbols
         public int TerminationTimeout { get; set; }
         public bool ImmediateNotReady { get; set; }
 
-        // Run, sequence and batch events: the host runs no sequences, so the driver's handlers are only kept.
+        // Run, sequence and batch events: raised by requests (preflight) and by the run of a sample (DDKHost.RunSample).
         public event PreflightEventHandler OnPreflightBegin;
         public event PreflightEventHandler OnPreflightEnd;
         public event PreflightEventHandler OnTransferPreflightToRun;
@@ -157,6 +157,14 @@ namespace Dionex.DiOS.Interop.CmSymbols
 
         internal void RaisePreflightBegin(IRunContext context) { OnPreflightBegin?.Invoke(new PreflightEventArgs(context)); }
         internal void RaisePreflightEnd(IRunContext context) { OnPreflightEnd?.Invoke(new PreflightEventArgs(context)); }
+        internal void RaiseTransferPreflightToRun(IRunContext context) { OnTransferPreflightToRun?.Invoke(new PreflightEventArgs(context)); }
+        internal void RaiseBroadcast(Broadcast broadcast, IRunContext context) { OnBroadcast?.Invoke(new BroadcastEventArgs(broadcast, context)); }
+        internal void RaisePreflightBroadcast(Broadcast broadcast, IRunContext context) { OnPreflightBroadcast?.Invoke(new BroadcastEventArgs(broadcast, context)); }
+        internal void RaiseSequenceStart(ISequencePreflight sequence) { OnSequenceStart?.Invoke(new SequencePreflightEventArgs(sequence)); }
+        internal void RaiseSequenceEnd(ISequencePreflight sequence) { OnSequenceEnd?.Invoke(new SequencePreflightEventArgs(sequence)); }
+        internal void RaiseBatchPreflightBegin(IBatchPreflight batch) { OnBatchPreflightBegin?.Invoke(new BatchPreflightEventArgs(batch)); }
+        internal void RaiseBatchPreflightEnd(IBatchPreflight batch) { OnBatchPreflightEnd?.Invoke(new BatchPreflightEventArgs(batch)); }
+        internal void RaiseBatchPreflightSample(IBatchPreflight batch, ISamplePreflight sample) { OnBatchPreflightSample?.Invoke(new SamplePreflightEventArgs(batch, sample)); }
 
         public ICommand CreateCommand(string name, string helpText) { return Add(new Command(Host, name, helpText)); }
         public ICommand CreateStandardCommand(StandardCommandID id) { return CreateCommand(id.ToString(), id.ToString()); }
@@ -201,8 +209,8 @@ namespace Dionex.DiOS.Interop.CmSymbols
             SignalFactorProperty = Add(new DoubleProperty(host, "SignalFactor", "Signal factor", new TypeDouble(double.MinValue, double.MaxValue, 6)));
             SignalFactorProperty.Update(1.0);
             StepProperty = Add(new DoubleProperty(host, "Step", "Data step in seconds", new TypeDouble(0, double.MaxValue, 6)));
-            _acqOn = Add(new Command(host, "AcqOn", "Starts data acquisition") { BeforeHandlers = () => SetState(AcquisitionState.Running) });
-            _acqOff = Add(new Command(host, "AcqOff", "Stops data acquisition") { BeforeHandlers = () => SetState(AcquisitionState.WaitingForUpdateCompleted) });
+            _acqOn = Add(new Command(host, "AcqOn", "Starts data acquisition") { BeforeHandlers = t => SetState(AcquisitionState.Running) });
+            _acqOff = Add(new Command(host, "AcqOff", "Stops data acquisition") { BeforeHandlers = AcquisitionOff });
         }
 
         internal TypeDouble DataType { get; }
@@ -217,20 +225,44 @@ namespace Dionex.DiOS.Interop.CmSymbols
 
         private void SetState(AcquisitionState state) { AcquisitionStateProperty.Update((int)state); }
 
+        /// <summary>Retention (ms) of the AcqOff of a program: the data up to it end the acquisition.</summary>
+        private double _offRetention;
+
+        /// <summary>AcqOff: a manual one ends the acquisition at once, one of a program when the data reach its time.</summary>
+        private void AcquisitionOff(RetentionTime time)
+        {
+            _offRetention = time.HundredthSeconds * 10.0;
+            SetState(AcquisitionState.WaitingForUpdateCompleted);
+            if (time.Initial) { Finish(); }
+        }
+
         public void UpdateDataEx(DataPointEx[] data)
         {
-            lock (Data) { Data.AddRange(data); }
+            Keep(data);
         }
 
         public void UpdateDataEx(DataPointInt64[] data)
         {
-            lock (Data) { Data.AddRange(data.Select(p => new DataPointEx(p.Retention, p.Data))); }
+            Keep(data.Select(p => new DataPointEx(p.Retention, p.Data)).ToArray());
         }
 
-        /// <summary>The driver sends no more data: acquisition has stopped and the driver is told so.</summary>
+        /// <summary>Keeps the data; once they reach the time of a pending AcqOff the acquisition has ended.</summary>
+        protected void Keep(params DataPointEx[] data)
+        {
+            lock (Data) { Data.AddRange(data); }
+            if (data.Length > 0 && AcquisitionStateProperty.Value == (int)AcquisitionState.WaitingForUpdateCompleted && data.Last().Retention >= _offRetention) { Finish(); }
+        }
+
+        /// <summary>The driver sends no more data: an acquisition still open ends.</summary>
         public void NoMoreData()
         {
-            SetState(AcquisitionState.Stopped);
+            if (AcquisitionStateProperty.Value != (int)AcquisitionState.Idle) { Finish(); }
+        }
+
+        /// <summary>The acquisition has ended: the channel is idle again and the driver is told so.</summary>
+        private void Finish()
+        {
+            SetState(AcquisitionState.Idle);
             OnDataFinished?.Invoke(new DataFinishedEventArgs());
         }
     }
@@ -273,7 +305,7 @@ namespace Dionex.DiOS.Interop.CmSymbols
         public void UpdateData(bool final, int retention, int[] spectrum)
         {
             lock (Spectra) { Spectra.Add(spectrum); }
-            lock (Data) { Data.Add(new DataPointEx(retention, spectrum.Length == 0 ? 0 : spectrum.Max())); }
+            Keep(new DataPointEx(retention, spectrum.Length == 0 ? 0 : spectrum.Max()));
         }
     }
 
@@ -296,7 +328,11 @@ namespace Dionex.DiOS.Interop.CmSymbols
         public ICommand InjectCommand { get; }
         public IIntProperty PositionProperty { get; }
         public IDoubleProperty VolumeProperty { get; }
-        public void NotifyInjectResponse() { _device.Host.Audit(AuditLevel.Information, _device.Name + ": inject response"); }
+        public void NotifyInjectResponse()
+        {
+            _device.Host.Audit(AuditLevel.Information, _device.Name + ": inject response");
+            _device.Host.InjectResponse();
+        }
         public void NotifyMissingVial(string text) { _device.Host.Audit(AuditLevel.Warning, _device.Name + ": missing vial " + text); }
     }
 

@@ -1,0 +1,97 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Text.RegularExpressions;
+using System.Threading;
+using Xunit;
+
+// The example host's runsample: one sample runs through the driver kit stand-in (preflight,
+// transfer to run, SampleStart, Inject, the program's AcqOn/AcqOff, SampleEnd) and the driver's
+// channels take the data of its own demo instrument.
+public class RunSampleTests
+{
+    private static readonly string Output = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(new Uri(typeof(RunSampleTests).Assembly.CodeBase).LocalPath), ".."));
+
+    // Starts the host for a DriverID with its stored configuration, sends one request after the
+    // prompt and returns everything the host wrote (a sample may last until the driver's
+    // termination timeout).
+    private static string Run(string driverID, string request)
+    {
+        string config = Path.Combine(Output, "..", "host", "config", driverID + ".xml");
+        var info = new ProcessStartInfo("mono", "\"" + Path.Combine(Output, "Host.exe") + "\" " + driverID + " --config \"" + config + "\"")
+        {
+            UseShellExecute = false,
+            RedirectStandardInput = true,
+            RedirectStandardOutput = true,
+            RedirectStandardError = true,
+        };
+        info.EnvironmentVariables["MONO_IOMAP"] = "all";
+        using (Process host = Process.Start(info))
+        {
+            var text = new System.Text.StringBuilder();
+            var prompted = new ManualResetEvent(false);
+            DataReceivedEventHandler collect = (s, e) =>
+            {
+                if (e.Data == null) return;
+                lock (text) text.AppendLine(e.Data);
+                if (e.Data.StartsWith("Requests:", StringComparison.Ordinal)) prompted.Set();
+            };
+            host.OutputDataReceived += collect;
+            host.ErrorDataReceived += collect;
+            host.BeginOutputReadLine();
+            host.BeginErrorReadLine();
+            DateTime until = DateTime.Now.AddMinutes(3);
+            while (!prompted.WaitOne(200) && !host.HasExited && DateTime.Now < until) { }
+            if (prompted.WaitOne(0))
+            {
+                host.StandardInput.WriteLine(request);
+                host.StandardInput.WriteLine("quit");
+                host.StandardInput.Close();
+            }
+            if (!host.WaitForExit(480000)) { host.Kill(); }
+            host.WaitForExit();
+            lock (text) return text.ToString();
+        }
+    }
+
+    private static int Points(string output, string channel)
+    {
+        Match match = Regex.Match(output, "Channel " + Regex.Escape(channel) + ": (\\d+) data points");
+        Assert.True(match.Success, output);
+        return int.Parse(match.Groups[1].Value);
+    }
+
+    [Fact]
+    public void Nexis_RunsASample_TheDetectorChannelTakesTheDemoGCsData()
+    {
+        string output = Run("Calvetix.Nexis", "runsample 5");
+
+        Assert.Contains("Broadcast SampleStart.", output);
+        Assert.Contains("Broadcast Inject.", output);
+        Assert.Contains("0.000 GC.Detector_1_ch.AcqOn", output);
+        Assert.Contains("Broadcast SampleEnd.", output);
+        Assert.True(Points(output, "Detector_1_ch") > 0, output);
+        Assert.Contains("Sample done.", output);
+    }
+
+    [Fact]
+    public void CBM20A_RunsASample_TheUVChannelTakesTheDemoDetectorsData()
+    {
+        string output = Run("Calvetix.CBM20A", "runsample 6 UV_VIS_1");
+
+        Assert.Contains("0.100 CBM20A.UV_VIS_1.AcqOff", output);
+        Assert.Contains("Broadcast SampleEnd.", output);
+        Assert.True(Points(output, "UV_VIS_1") > 0, output);
+    }
+
+    [Fact]
+    public void CBM20A_AProgramTheDriverRefusesInPreflight_RunsNoSample()
+    {
+        // The UV detector in single mode refuses AcqOn of its second channel.
+        string output = Run("Calvetix.CBM20A", "runsample 6 UV_VIS_1, UV_VIS_2");
+
+        Assert.Contains("[Error] UV: ", output);
+        Assert.Contains("The sample refused", output);
+        Assert.DoesNotContain("Broadcast SampleStart.", output);
+    }
+}
