@@ -60,9 +60,10 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodEditor
         private void GetName(ISymbol stepSymbol, out string ddkName, out string ddkParentName)
         {
             var parent = stepSymbol.Parent;
-            // Only a collection parent contributes a parent name; device or module parents yield
-            // an empty string, which later means "child of the device directly".
-            ddkParentName = parent != null ? (parent.Type == SymbolType.Collection ? parent.Name : String.Empty) : String.Empty;
+            // Only a struct parent (the driver's IStruct, e.g. Temperature of Temperature.Nominal)
+            // contributes a parent name; device or module parents yield an empty string, which
+            // later means "child of the device directly".
+            ddkParentName = parent != null ? (parent.Type == SymbolType.Struct ? parent.Name : String.Empty) : String.Empty;
             ddkName = stepSymbol.Name;
         }
 

@@ -31,7 +31,7 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodEditor
                         editableSymbolList.Add(child);
                     }
                 }
-                else if (child.Type == SymbolType.Module || (child.Type == SymbolType.Device && !HasConfiguarion(child) || child.Type == SymbolType.Collection))
+                else if (child.Type == SymbolType.Module || (child.Type == SymbolType.Device && !HasConfiguarion(child) || child.Type == SymbolType.Struct))
                 {
                     var childList = this.CreateEditableSymbolList(child);
 

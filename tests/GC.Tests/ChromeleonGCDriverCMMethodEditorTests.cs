@@ -433,8 +433,8 @@ public class ChromeleonGCDriverCMMethodEditorTests
     {
         var root = new Sym(SymbolType.SymbolTable, "GC-1");
         var gc = Device(root, "GC");
-        var ovenCollection = new Sym(SymbolType.Collection, "Oven", gc);
-        new Sym(SymbolType.Parameter, "Temp", ovenCollection) { Value = 35 };
+        var ovenStruct = new Sym(SymbolType.Struct, "Oven", gc);
+        new Sym(SymbolType.Parameter, "Temp", ovenStruct) { Value = 35 };
         new Sym(SymbolType.TimeProgram, "Locked", gc) { Writeable = false, Value = 1 };
         new Sym(SymbolType.Property, "Pressure", gc) { Value = 100 };
         var hs = Device(gc, "HS", logicalID: "HS1");
@@ -501,7 +501,7 @@ public class ChromeleonGCDriverCMMethodEditorTests
         var root = new Sym(SymbolType.SymbolTable, "GC-1");
         var gc = Device(root, "GC");
         var ramp = new Sym(SymbolType.TimeProgram, "OvenRamp", gc) { IsRampSyntax = true };
-        var temp = new Sym(SymbolType.Parameter, "Temp", new Sym(SymbolType.Collection, "Oven", gc));
+        var temp = new Sym(SymbolType.Parameter, "Temp", new Sym(SymbolType.Struct, "Oven", gc));
         var acqOn = new Sym(SymbolType.Command, "AcqOn", gc);
         var orphan = new Sym(SymbolType.Parameter, "Flow", new Sym(SymbolType.Device, "NoIDs", root));
         var method = new Method(root);

@@ -71,7 +71,7 @@ public class ChromeleonGCDriverGC2030ConverterTests : IDisposable
 
         public Module()
         {
-            Add("GC", new Key("GCMethod_EquilibrationTime"), new UCKeyValueDouble("GCMethod_EquilibrationTime", 3));
+            Add("GC", new Key("Oven_EquilTime"), new UCKeyValueDouble("Oven_EquilTime", 3));
             Add("GC", new Key("GCMethod_Overlap"), new UCKeyValueBool("GCMethod_Overlap", true));
             Add("GC", new ProgramKey("GCMethod_OvenTempProgram_Elements"), new UCKeyValueCollection("GCMethod_OvenTempProgram_Elements", new Entries()));
             Add("GC", new ProgramKey("TimeProgramElements"), new UCKeyValueCollection("TimeProgramElements", new Entries()));
@@ -269,7 +269,7 @@ public class ChromeleonGCDriverGC2030ConverterTests : IDisposable
         string xml = result.MethodXML;
         Assert.Equal("Splitless", Read(xml, "Inj1Method_InjMode"));
         Assert.Equal("300", Read(xml, "Det1Method_Temp"));
-        Assert.Equal("3", Read(xml, "GCMethod_EquilibrationTime"));
+        Assert.Equal("3", Read(xml, "Oven_EquilTime"));
         Assert.Equal("2.5 Det1__Polarity 1 10 GC__Stop 1", Read(xml, "TimeProgramElements"));
         Assert.Equal("0 50 2 10 150 5", Read(xml, "GCMethod_OvenTempProgram_Elements"));
         Assert.Equal("0 50 1 10", Read(xml, "Inj1Method_SplProgramElements"));

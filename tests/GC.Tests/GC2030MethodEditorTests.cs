@@ -205,8 +205,8 @@ public class GC2030MethodEditorTests : IDisposable
         IEditMethod method = _host.CreateMethod(EditMode.EditMethod);
         _host.EnterPage(editor, method);
         GcScreen screen = Screen(editor);
-        Assert.Equal("3", screen.Read("GCMethod_EquilibrationTime"));
-        screen.Type("GCMethod_EquilibrationTime", 7.5);
+        Assert.Equal("3", screen.Read("Oven_EquilTime"));
+        screen.Type("Oven_EquilTime", 7.5);
         IList<string> failures = _host.LeavePage(editor);
 
         Assert.Empty(failures);
