@@ -5,7 +5,6 @@ using Calvetix.UniversalControl.ResourceInterfaces;
 // Calvetix
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.CommonData.Resources;
-using Calvetix.BELRARO.CBM20A.CommonData.Serializer;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.DataHelper;
 
@@ -87,7 +86,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             if (_control.CbmConnection == null)
             {
                 var message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.Purge.ToString());
-                ret = RCResourceResult.Create(EResourceResult.DeviceNotFound, message);
+                ret = RCResourceResult.Create(EResourceResult.Unavailable, message);
             }
             else if (_control.CbmConnection.KeyLock || !_control.Purge())
             {
@@ -95,7 +94,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 // on. A key lock and a failed purge both produce the same ExecuteFunctionFailed
                 // result.
                 var message = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.Purge.ToString());
-                ret = RCResourceResult.Create(EResourceResult.ExecuteFunctionFailed, message);
+                ret = RCResourceResult.Create(EResourceResult.Unavailable, message);
             }
 
             return ResponseStringCreator.CreateResultData(ret);
@@ -114,14 +113,14 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             if (_control.CbmConnection == null)
             {
                 var message = string.Format(MessageString.DirectCommand_Failed_NotConnected, EnumActionCommand.Rinse.ToString());
-                ret = RCResourceResult.Create(EResourceResult.DeviceNotFound, message);
+                ret = RCResourceResult.Create(EResourceResult.Unavailable, message);
             }
             else if (_control.CbmConnection.KeyLock || !_control.Rinse())
             {
                 // Because of short-circuiting, _control.Rinse() is skipped when the key lock is
                 // on. Both cases report ExecuteFunctionFailed.
                 var message = string.Format(MessageString.DirectCommand_Failed_FailedToExecute, EnumActionCommand.Rinse.ToString());
-                ret = RCResourceResult.Create(EResourceResult.ExecuteFunctionFailed, message);
+                ret = RCResourceResult.Create(EResourceResult.Unavailable, message);
             }
 
             return ResponseStringCreator.CreateResultData(ret);

@@ -161,7 +161,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // The model only matters to ValidateData.
             set { this._model = value; }
         }
-        private CommonData.EnumSamplerType _model = CommonData.EnumSamplerType.CBM_20A;
+        private CommonData.EnumSamplerType _model = CommonData.EnumSamplerType.SIL30AC;
 
         /// <summary>
         /// 注入タイプを取得／設定します。
@@ -278,7 +278,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         private double _currentDipTime = 0.0;
         private MethodData.EnumRinsePumpMethod _currentPumpMethod = 0;
         private double _currentRinseTime = 0.0;
-        private CommonData.EnumRinsePortLiquid _currentRinseLiquid = CommonData.EnumRinsePortLiquid.R1;
+        private CommonData.EnumRinsePortLiquid _currentRinseLiquid = CommonData.EnumRinsePortLiquid.R_One;
 
         #endregion
 
@@ -520,8 +520,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         public bool ValidateData()
         {
             // 対象外のモデルの場合はバリデートしない
-            if ((_model != CommonData.EnumSamplerType.CBM_20A)
-             && (_model != CommonData.EnumSamplerType.CBM_30A))
+            if ((_model != CommonData.EnumSamplerType.SIL30AC)
+             && (_model != CommonData.EnumSamplerType.SIL30ACMP))
             {
                 // エラーメッセージをクリアするだけで、バリデートせずtrueを返す
                 SetErrorProvider(_ultraNumericRinsingSpeed, "");
@@ -669,26 +669,26 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             {
                 // Simple hides the speed and purge volume and resets them to defaults. Only Normal
                 // shows the total rinse volume, and every other type resets it to its default.
-                _ultraLabelRinsingSpeed.Visible = (rinseType != CommonData.EnumRinseType.Simple);
-                _ultraNumericRinsingSpeed.Visible = (rinseType != CommonData.EnumRinseType.Simple);
-                _ultraLabelRinsingSpeedUnit.Visible = (rinseType != CommonData.EnumRinseType.Simple);
-                if (rinseType == CommonData.EnumRinseType.Simple)
+                _ultraLabelRinsingSpeed.Visible = (rinseType != CommonData.EnumRinseType.Off);
+                _ultraNumericRinsingSpeed.Visible = (rinseType != CommonData.EnumRinseType.Off);
+                _ultraLabelRinsingSpeedUnit.Visible = (rinseType != CommonData.EnumRinseType.Off);
+                if (rinseType == CommonData.EnumRinseType.Off)
                 {
                     _ultraNumericRinsingSpeed.Value = MethodData.INIT_RINSING_SPEED;
                 }
                     
-                _ultraLabelRinseVolume.Visible = (rinseType == CommonData.EnumRinseType.Normal);
-                _ultraNumericRinseVolume.Visible = (rinseType == CommonData.EnumRinseType.Normal);
-                _ultraLabelRinseVolumeUnit.Visible = (rinseType == CommonData.EnumRinseType.Normal);
-                if (rinseType != CommonData.EnumRinseType.Normal)
+                _ultraLabelRinseVolume.Visible = (rinseType == CommonData.EnumRinseType.ExternalOnly);
+                _ultraNumericRinseVolume.Visible = (rinseType == CommonData.EnumRinseType.ExternalOnly);
+                _ultraLabelRinseVolumeUnit.Visible = (rinseType == CommonData.EnumRinseType.ExternalOnly);
+                if (rinseType != CommonData.EnumRinseType.ExternalOnly)
                 {
                     _ultraNumericRinseVolume.Value = MethodData.INIT_RINSE_VOLUME;
                 }
                     
-                _ultraLabelPurgeVolume.Visible = (rinseType != CommonData.EnumRinseType.Simple);
-                _ultraNumericPurgeVolume.Visible = (rinseType != CommonData.EnumRinseType.Simple);
-                _ultraLabelPurgeVolumeUnit.Visible = (rinseType != CommonData.EnumRinseType.Simple);
-                if (rinseType == CommonData.EnumRinseType.Simple)
+                _ultraLabelPurgeVolume.Visible = (rinseType != CommonData.EnumRinseType.Off);
+                _ultraNumericPurgeVolume.Visible = (rinseType != CommonData.EnumRinseType.Off);
+                _ultraLabelPurgeVolumeUnit.Visible = (rinseType != CommonData.EnumRinseType.Off);
+                if (rinseType == CommonData.EnumRinseType.Off)
                 {
                     _ultraNumericPurgeVolume.Value = MethodData.INIT_RINSE_VOLUME;
                 }
@@ -734,7 +734,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         private void UpdatePosition()
         {
             // A Simple rinse type shows nothing, so the control collapses to zero height.
-            if (this._currentRinseType == CommonData.EnumRinseType.Simple)
+            if (this._currentRinseType == CommonData.EnumRinseType.Off)
             {
                 this.Height = 0;
                 return;
@@ -744,7 +744,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // purge volume. Other types place the purge volume directly under speed.
             int marginOneLine = this._ultraNumericRinsingSpeed.Height + MARGIN;
 
-            if (this._currentRinseType == CommonData.EnumRinseType.Normal
+            if (this._currentRinseType == CommonData.EnumRinseType.ExternalOnly
              || this._currentRinseType == CommonData.EnumRinseType.InternalExternal)
             {
                 // 通算洗浄量
@@ -1014,7 +1014,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // time needs Direct, InternalExternal and a specified start. Equilibration start also
             // needs the toggle on. Hold time needs Direct, InternalExternal and the toggle,
             // regardless of the start-time choice. Any other editor returns false.
-            if (this._currentRinseType == CommonData.EnumRinseType.Simple)
+            if (this._currentRinseType == CommonData.EnumRinseType.Off)
             {
                 return false;
             }
@@ -1027,7 +1027,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             }
             else if (editor == this._ultraNumericRinseVolume)
             {
-                if (this._currentRinseType != CommonData.EnumRinseType.Short)
+                if (this._currentRinseType != CommonData.EnumRinseType.Off_FastLC)
                 {
                     needValidate = true;
                 }
@@ -1423,13 +1423,13 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // 120°, R2 is 180°. Any other liquid adds no switching time.
             switch (this._currentRinseLiquid)
             {
-                case CommonData.EnumRinsePortLiquid.R0:
+                case CommonData.EnumRinsePortLiquid.R_Zero:
                     liquidLpvTime = LPV_TIME_60_DEGREE;
                     break;
-                case CommonData.EnumRinsePortLiquid.R1:
+                case CommonData.EnumRinsePortLiquid.R_One:
                     liquidLpvTime = LPV_TIME_120_DEGREE;
                     break;
-                case CommonData.EnumRinsePortLiquid.R2:
+                case CommonData.EnumRinsePortLiquid.R_Two:
                     liquidLpvTime = LPV_TIME_180_DEGREE;
                     break;
             }

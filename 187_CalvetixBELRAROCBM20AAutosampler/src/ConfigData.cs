@@ -165,7 +165,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // version
             Version = VERSION;
             // 機種ID
-            Type = EnumComponentID.AS;
+            Type = EnumComponentID.SAMPLER;
             RackChanger = new RackChangerConfig();
             // 針ストロークテーブル
             NeedleStrokeTable = new NeedleStrokeRackData();
@@ -240,7 +240,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
         internal string GetTabLabel()
         {
-            return Resources.ComponentName.SAMPLER;
+            return CommonData.Resources.ComponentName.SAMPLER;
         }
 
         /// <summary>
@@ -259,7 +259,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 case 0x9b: //SIL-20AC
                     return EnumSamplerType.SIL20AC;
                 default:
-                    return EnumSamplerType.NONE;
+                    return EnumSamplerType.Unknown;
             }
         }
 

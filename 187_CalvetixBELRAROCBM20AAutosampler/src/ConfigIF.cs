@@ -41,12 +41,12 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             injectorInfo.InjectLocation = new IUCInjectLocationType[1];
             injectorInfo.InjectLocation[0] = new InjectLocationTypeHelper();
             injectorInfo.InjectLocation[0].MultiInjectSupport = false;
-            injectorInfo.InjectLocation[0].Name = Resources.InjectorID;
+            injectorInfo.InjectLocation[0].Name = Properties.Resources.InjectorID;
             injectorInfo.InjectLocation[0].LocationID = string.Empty;
             injectorInfo.InjectLocation[0].InjectorDescriptions = new IUCInjectorDescription[1];
             injectorInfo.InjectLocation[0].InjectorDescriptions[0] = new InjectorDescriptionHelper();
-            injectorInfo.InjectLocation[0].InjectorDescriptions[0].ID = Resources.InjectorID;
-            injectorInfo.InjectLocation[0].InjectorDescriptions[0].Name = Resources.InjectorID;
+            injectorInfo.InjectLocation[0].InjectorDescriptions[0].ID = Properties.Resources.InjectorID;
+            injectorInfo.InjectLocation[0].InjectorDescriptions[0].Name = Properties.Resources.InjectorID;
         }
         #endregion
 
@@ -386,13 +386,13 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // supported and only normal mode remains.
             if (CommonData.OptionalSettings.Settings.PretreatmentOptimizationEnabled)
             {
-                eSupportedModes = ESequenceProcessModes.eCanTreatMode;
-                eDefaultMode = ESequenceProcessModes.eCanTreatMode;
+                eSupportedModes = ESequenceProcessModes.eNextSampleOverlap;
+                eDefaultMode = ESequenceProcessModes.eNextSampleOverlap;
             }
             else
             {
-                eSupportedModes = ESequenceProcessModes.eNoMode;
-                eDefaultMode = ESequenceProcessModes.eNoMode;
+                eSupportedModes = ESequenceProcessModes.eNormalSequence;
+                eDefaultMode = ESequenceProcessModes.eNormalSequence;
             }
         }
         #endregion

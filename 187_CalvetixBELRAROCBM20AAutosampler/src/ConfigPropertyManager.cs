@@ -19,7 +19,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <summary>
         /// サンプラ機種
         /// </summary>
-        private EnumSamplerType _model = EnumSamplerType.SIL_30AC;
+        private EnumSamplerType _model = EnumSamplerType.SIL30AC;
         /// <summary>
         /// ラックチェンジャ搭載有無
         /// </summary>
@@ -71,16 +71,16 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // Any model not listed, including SIL_30AC, uses the SIL30AC resource.
             switch (_model)
             {
-                case EnumSamplerType.SIL_30ACMP:
+                case EnumSamplerType.SIL30ACMP:
                     rm = ValDat.SIL30ACMP_Config.ResourceManager;
                     break;
-                case EnumSamplerType.SIL_20A:
+                case EnumSamplerType.SIL20A:
                     rm = ValDat.SIL20A_Config.ResourceManager;
                     break;
-                case EnumSamplerType.SIL_20AC:
+                case EnumSamplerType.SIL20AC:
                     rm = ValDat.SIL20AC_Config.ResourceManager;
                     break;
-                case EnumSamplerType.SIL_30AC:
+                case EnumSamplerType.SIL30AC:
                 default:
                     rm = ValDat.SIL30AC_Config.ResourceManager;
                     break;
@@ -108,11 +108,11 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             {
                 // Only SIL_30ACMP has its own complex resource; SIL_20A, SIL_20AC and SIL_30AC all
                 // use the SIL30AC one.
-                case EnumSamplerType.SIL_30ACMP:
+                case EnumSamplerType.SIL30ACMP:
                     rm = ValDat.SIL30ACMP_Config_Complex.ResourceManager;
                     break;
-                case EnumSamplerType.SIL_30AC:
-                case EnumSamplerType.SIL_20AC:
+                case EnumSamplerType.SIL30AC:
+                case EnumSamplerType.SIL20AC:
                 default:
                     rm = ValDat.SIL30AC_Config_Complex.ResourceManager;
                     break;
@@ -124,9 +124,9 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // SIL_30ACMP gets no stroke table, so _needleStrokeTableDesc stays null for it.
             switch (_model)
             {
-                case EnumSamplerType.SIL_30AC:
-                case EnumSamplerType.SIL_20A:
-                case EnumSamplerType.SIL_20AC:
+                case EnumSamplerType.SIL30AC:
+                case EnumSamplerType.SIL20A:
+                case EnumSamplerType.SIL20AC:
                     // ニードルストローク表のプロパティ記述は特殊
                     this.CreateNeedleStrokeTable();
                     // The four stack tables are built only with a rack changer fitted. Without
@@ -150,9 +150,9 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             base.SetDefaultPropertyValue(dst);
             switch (_model)
             {
-                case EnumSamplerType.SIL_30AC:
-                case EnumSamplerType.SIL_20A:
-                case EnumSamplerType.SIL_20AC:
+                case EnumSamplerType.SIL30AC:
+                case EnumSamplerType.SIL20A:
+                case EnumSamplerType.SIL20AC:
                     // ニードルストローク表はデフォルト値の更新のみ
                     this.SetNeedleStrokeTable(dst, ((IUCKeyIdentificationDefault)_needleStrokeTableDesc).CreateDefaultValue());
                     // This relies on _rackChangerInstalled having the same value it had when the
@@ -324,7 +324,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                     Properties.Resources.PropertyID_NeedleStrokeData,
                     inner,
                     null,
-                    eKeyIdentificationAccessModeTypes.All);
+                    eKeyIdentificationAccessModeTypes.ReadWrite);
 
             // ニードルストローク表（ラックコードとニードルストロークから成るツリーの配列）のプロパティ記述を作る
             IUCKeyIdentification[] rackNeedlePairs = new IUCKeyIdentification[]
@@ -353,7 +353,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                     Properties.Resources.PropertyName_NeedleStrokeTable,
                     rackNeedlePairs,
                     rackNeedlePairsValue,
-                    eKeyIdentificationAccessModeTypes.All);
+                    eKeyIdentificationAccessModeTypes.ReadWrite);
             _needleStrokeTableDesc = desc;
             // 独自に作ったプロパティ記述は辞書に保持しておく
             _descDictEx[_needleStrokeTableDesc.ID] = _needleStrokeTableDesc;
@@ -404,7 +404,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                         Properties.Resources.PropertyName_NeedleStrokeData,
                         inner,
                         null,
-                        eKeyIdentificationAccessModeTypes.All);
+                        eKeyIdentificationAccessModeTypes.ReadWrite);
 
                 // ニードルストローク表（ラックコードとニードルストロークから成るツリーの配列）のプロパティ記述を作る
                 IUCKeyIdentification[] rackNeedlePairs = new IUCKeyIdentification[]
@@ -431,7 +431,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                         nameArray[j],
                         rackNeedlePairs,
                         rackNeedlePairsValue,
-                        eKeyIdentificationAccessModeTypes.All);
+                        eKeyIdentificationAccessModeTypes.ReadWrite);
                 this._stackNeedleStrokeTableDesc[j] = desc;
                 // 独自に作ったプロパティ記述は辞書に保持しておく
                 _descDictEx[this._stackNeedleStrokeTableDesc[j].ID] = this._stackNeedleStrokeTableDesc[j];
@@ -450,7 +450,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             needleStrokeData.ID = Properties.Resources.PropertyID_NeedleStrokeData;
 
             // The collection stores a clone, not the rack code object passed in.
-            IUCKeyValue value0 = (IUCKeyValue)rackCode.Clone();
+            IUCKeyValue value0 = (IUCKeyValue)((ICloneable)rackCode).Clone();
 
             // The rack code is formatted as uppercase hexadecimal to build the key of its stroke
             // description. For example, key "NeedleStroke_0" with rack code 26 looks up

@@ -144,11 +144,11 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             switch (_configData.Model)
             {
                 // Orca-AC/Orca-AC2/Orca-RC/Orca-RC2
-                case CommonData.EnumSamplerType.SIL_20AC:
+                case CommonData.EnumSamplerType.SIL20AC:
                 // Both AC variants share one layout: cooler temperature always, plus rack changer
                 // temperature when a rack changer is in use, giving one or two traces in each
                 // list.
-                case CommonData.EnumSamplerType.SIL_20AC_XR:
+                case CommonData.EnumSamplerType.SIL20A:
                     {
                         // AUXトレース情報数：AUXトレース情報
                         _numAuxTraces = SAMPLER_AUX_TRACES_AC;
@@ -171,7 +171,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                         break;
                     }
                 // 機種情報がSIL_30ACMPの場合
-                case CommonData.EnumSamplerType.SIL_30ACMP:
+                case CommonData.EnumSamplerType.SIL30ACMP:
                     {
                         // AUXトレース情報数
                         _numAuxTraces = SAMPLER_AUX_TRACES_30ACMP;

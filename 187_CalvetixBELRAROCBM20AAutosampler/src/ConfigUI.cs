@@ -55,8 +55,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         private void CreateRackOrderCombo()
         {
             _ultraComboRackOrder.Items.Clear();
-            _ultraComboRackOrder.Items.Add(EnumRackOder.ColumnMajor, Resources.RackOrder_ColumnMajor);
-            _ultraComboRackOrder.Items.Add(EnumRackOder.RowMajor, Resources.RackOrder_RowMajor);
+            _ultraComboRackOrder.Items.Add(EnumRackOder.ColumnMajor, Properties.Resources.RackOrder_ColumnMajor);
+            _ultraComboRackOrder.Items.Add(EnumRackOder.RowMajor, Properties.Resources.RackOrder_RowMajor);
             _ultraComboRackOrder.Value = EnumRackOder.ColumnMajor; 
         }
 
@@ -243,7 +243,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
         #region IUCUIConfigModifyStateEvents メンバ
         /// <summary>Dirty発生イベント</summary>
-        public event DirtyEventHandler DirtyEvent;
+        public event Calvetix.UniversalControl.Types.DirtyEventHandler DirtyEvent;
 
         #endregion
 
@@ -263,7 +263,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             _ultraTextRomVersion.Text = _data.ROMVersion;
             _ultraTextUnitID.Text = _data.UnitID;
 
-            if (_data.Model == CommonData.EnumSamplerType.Premier)
+            if (_data.Model == CommonData.EnumSamplerType.SIL30ACMP)
             {
                 _ultraPanelRinsePumpOption.Visible = false;
                 _ultraCheckRinsePumpOption.Checked = false;
@@ -278,7 +278,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 _ultraButtonNeedleStroke.Visible = false;
                 _ultraPanelRackOrder.Visible = true;
             }
-            else if (_data.Model == CommonData.EnumSamplerType.SIL30)
+            else if (_data.Model == CommonData.EnumSamplerType.SIL20A)
             {
                 _ultraPanelRinsePumpOption.Visible = false;
                 _ultraCheckRinsePumpOption.Checked = false;
@@ -312,7 +312,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 _ultraButtonNeedleStroke.Visible = true;
             }
             else if (_data.Model == CommonData.EnumSamplerType.SIL30AC ||
-                     _data.Model == CommonData.EnumSamplerType.SIL30ACS)
+                     _data.Model == CommonData.EnumSamplerType.SIL20AC)
             {
                 _ultraPanelRinsePumpOption.Visible = true;
                 _ultraCheckRinsePumpOption.Checked = _data.RinsePumpOption;
@@ -407,7 +407,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             _data.UnitID = _ultraTextUnitID.Text;
 
             // Premier 以外の場合はラックチェンジャーの設定を取得し、Premier の場合はラック順序を取得する
-            if (_data.Model != CommonData.EnumSamplerType.Premier)
+            if (_data.Model != CommonData.EnumSamplerType.SIL30ACMP)
             {
                 _data.UseRackChanger = _ultraCheckRackChanger.Checked;
                 if (_data.UseRackChanger)
@@ -490,11 +490,11 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             switch (injectionType)
             {
                 case ConfigData.EnumInjectionType.Direct:
-                    displayString = Resources.InjectionType_Direct;
+                    displayString = Properties.Resources.InjectionType_Direct;
                     break;
 
                 case ConfigData.EnumInjectionType.Loop:
-                    displayString = Resources.InjectionType_Loop;
+                    displayString = Properties.Resources.InjectionType_Loop;
                     break;
 
                 default:
@@ -518,7 +518,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             {
                 return base.ShowHelp(this);
             }
-            UIHelpProcedure.EnumHelpID helpid = UIHelpProcedure.EnumHelpID.ConfigSmp;
+            UIHelpProcedure.EnumHelpID helpid = UIHelpProcedure.EnumHelpID.RC_Config_Modules_AutoSampler_AutoSampler;
             return UIHelpProcedure.ShowHelp(this, helpid);
 
         } // ShowHelp
@@ -532,7 +532,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         {
             // The message is always written to the driver log, and raised to LogEntry subscribers
             // only when there are any.
-            DriverLogger.LogMessage(DriverLogger.LogLevel.LOGLEVEL_WARN, enMessage);
+            DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, enMessage);
 
             if (LogEntry != null)
             {

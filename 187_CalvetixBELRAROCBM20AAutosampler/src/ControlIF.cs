@@ -10,6 +10,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
     using Calvetix.BELRARO.CBM20A.CommonData.Resources;
     using Calvetix.BELRARO.CBM20A.LCBase;
     using Calvetix.BELRARO.DataHelper;
+    using LPRG = Calvetix.LCDriver.CbmNet.LPRG;
     using System;
     using System.Collections.Generic;
     using System.Globalization;
@@ -112,7 +113,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             this._cbm = null;
             this._cnfNo = -1;
 
-            this._systemRunState = EDeviceRunStates.DevRunUnknown;
+            this._systemRunState = EDeviceRunStates.eUnknown;
         }
 
         //シリアライズ
@@ -266,7 +267,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                     {
                         // Overlapモードだけ先に切り替える
                         List<SilPar> parList1 = new List<SilPar>();
-                        parList1.Add(new SilPar((short)SilPar.EParIndex.OVL, (ushort)0 ) );
+                        parList1.Add(new SilPar((short)EParIndex.OVL, (ushort)0 ) );
                         this._cbm.SetOvlPar( parList1 );
 
                         // Returns false because the method as a whole was not applied.
@@ -335,11 +336,11 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             param.PurgeSampler = data.ExecuteSamplerPurge;
             switch (this._configData.Model)
             {
-                case EnumSamplerType.Sampler_30AC:
-                case EnumSamplerType.Sampler_30ACMP:
+                case EnumSamplerType.SIL30AC:
+                case EnumSamplerType.SIL30ACMP:
                     // With Rinse2 slot 3 takes R0 because R3 has no own setting; otherwise slots 0
                     // and 3 carry the measuring-line and rinse-port times and 1 and 2 are zeroed.
-                    if (data.EnumRinse == EnumRinseType.Rinse2)
+                    if (data.EnumRinse == EnumRinseType.InternalExternal)
                     {
                         param.SamplerPurgeTime[0] = data.PurgeTimeR0;
                         param.SamplerPurgeTime[3] = data.PurgeTimeR0;     // R3(Dummy)のParamは設けられていないが、同値を設定する
@@ -355,8 +356,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                         param.SamplerPurgeTime[2] = 0.0;
                     }
                     break;
-                case EnumSamplerType.Sampler_20AC:
-                case EnumSamplerType.Sampler_10AC:
+                case EnumSamplerType.SIL20AC:
+                case EnumSamplerType.SIL20A:
                     param.SamplerPurgeTime[0] = data.PurgeTime;
                     //Others : Disable
                     param.SamplerPurgeTime[3] = 0.0;
@@ -507,12 +508,12 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             int monLogIndex = -1;
             switch (this._configData.Model)
             {
-                case EnumSamplerType.Sampler_30AC:
-                case EnumSamplerType.Sampler_10AC:
+                case EnumSamplerType.SIL30AC:
+                case EnumSamplerType.SIL20A:
                     // 30AC and 10AC share the table; a trace number beyond its length throws.
                     monLogIndex = MONITORTABLE_AC[traceNumber - 1];
                     break;
-                case EnumSamplerType.Sampler_30ACMP:
+                case EnumSamplerType.SIL30ACMP:
                     monLogIndex = MONITORTABLE_30ACMP[traceNumber - 1];
                     break;
             }
@@ -534,7 +535,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             if (identifier == "NeedleStrokeSettings")
             {
                 // Needle stroke settings exist only for 30AC/MP.
-                if (this._configData.Model == EnumSamplerType.Sampler_30ACMP)
+                if (this._configData.Model == EnumSamplerType.SIL30ACMP)
                 {
                     return this._needleStrokeSettingsResources;
                 }
@@ -597,22 +598,22 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             int vialNo;
             if (this.ParseTrayVial(injectVial, out trayNo, out vialNo) == false)
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.ActionCriticalError, Properties.Resources.Message_InvalidVailNo, true);
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, Properties.Resources.Message_InvalidVailNo, true);
             }
             //InjectVial チェック
             if (this.CheckRack(trayNo) == false)
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.ActionCriticalError, Properties.Resources.Message_RackMismatch, true);
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, Properties.Resources.Message_RackMismatch, true);
             }
             else if (this.ValidateVial(trayNo, vialNo) == false)
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.ActionCriticalError, Properties.Resources.Message_InvalidVailNo, true);
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, Properties.Resources.Message_InvalidVailNo, true);
             }
 
             //InjectVolume チェック
             if (this.ValidateVolume(injectVolume) == false)
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.ActionCriticalError, Properties.Resources.Message_InvalidInjVol, true);
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, Properties.Resources.Message_InvalidInjVol, true);
             }
 
             //SilTable 作成
@@ -652,10 +653,10 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             string[] strPlug = { this._configData.UnitID };
             // A negative number means the module could not be attached, and the connection is not
             // kept.
-            this._cnfNo = cbm.ConnectModule( EnumComponentID.SIL, 0, strPlug);
+            this._cnfNo = cbm.ConnectModule( EnumComponentID.SAMPLER, 0, strPlug);
             if (this._cnfNo < 0)
             {
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.ActionCriticalError, MessageString.IllegalConfig, true);
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, MessageString.IllegalConfig, true);
             }
             this._cbm = cbm;
             // The handlers are attached only after connection succeeds.
@@ -733,7 +734,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             {
                 string stExpected = string.Format("{0} -> <None>", this._configData.ModelName);
                 string message = string.Format("{0} ({1})", MessageString.ConfigNotCorrect, stExpected );
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.ActionCriticalError, message, true);
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, message, true);
             }
 
             //機種チェック
@@ -742,13 +743,13 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             {
                 string stExpected = string.Format("{0} -> {1}", this._configData.ModelName, lcnfSt.StName);
                 string message = string.Format("{0} ({1})", MessageString.ConfigNotCorrect, stExpected );
-                throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.ActionCriticalError, message, true);
+                throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, message, true);
             }
 
             //確認をとりたいバージョン情報
             switch (actualModel)
             {
-                case EnumSamplerType.Sampler_30AC:
+                case EnumSamplerType.SIL30AC:
                     {
                         // 自動導入：必須
                         ConfigData.EnumInjectionType injectionType = ConfigData.GetInjectionType(lcnfSt.UnitData & lcnfSt.CbmUnitData);
@@ -756,7 +757,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                         {
                             string clue = MessageString.SIL_DifferentInjectionType;
                             string message = string.Format("{0} ({1})", MessageString.ConfigNotCorrect, clue);
-                            throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.ActionCriticalError, message, true);
+                            throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, message, true);
                         }
 
                         // 最大注入量：必須
@@ -765,11 +766,11 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                         {
                             string clue = MessageString.SIL_DifferentMaxInjVol;
                             string message = string.Format("{0} ({1})", MessageString.ConfigNotCorrect, clue);
-                            throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.ActionCriticalError, message, true);
+                            throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, message, true);
                         }
                     }
                     break;
-                case EnumSamplerType.Sampler_30ACMP:
+                case EnumSamplerType.SIL30ACMP:
                     {
                         // ニードルループ容量：必須
                         int needleLoopVolume = (int)this._cbm.AuxConfig.NeedleLoopVolume;
@@ -777,7 +778,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                         {
                             string clue = MessageString.SIL_DifferentNeedleLoopVol;
                             string message = string.Format("{0} ({1})", MessageString.ConfigNotCorrect, clue);
-                            throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.ActionCriticalError, message, true);
+                            throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, message, true);
                         }
 
                         // サンプルループ容量：必須
@@ -786,7 +787,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                         {
                             string clue = MessageString.SIL_DifferentValveLoopVol;
                             string message = string.Format("{0} ({1})", MessageString.ConfigNotCorrect, clue);
-                            throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.ActionCriticalError, message, true);
+                            throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, message, true);
                         }
 
                         // ラック配置設定：必須
@@ -795,12 +796,12 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                         {
                             string clue = MessageString.SIL_DifferentRackOrder;
                             string message = string.Format("{0} ({1})", MessageString.ConfigNotCorrect, clue);
-                            throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.ActionCriticalError, message, true);
+                            throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, message, true);
                         }
                     }
                     break;
-                case EnumSamplerType.Sampler_20AC:
-                case EnumSamplerType.Sampler_10AC:
+                case EnumSamplerType.SIL20AC:
+                case EnumSamplerType.SIL20A:
                     {
                         // 最大注入量：必須
                         int maximumInjectionVolume = (int)this._cbm.AuxConfig.MaximumInjectionVolume;
@@ -808,7 +809,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                         {
                             string clue = MessageString.SIL_DifferentMaxInjVol;
                             string message = string.Format("{0} ({1})", MessageString.ConfigNotCorrect, clue);
-                            throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.ActionCriticalError, message, true);
+                            throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, message, true);
                         }
                     }
                     break;
@@ -817,7 +818,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                     {
                         string clue = MessageString.UnsupportedUnit;
                         string message = string.Format("{0} ({1})", MessageString.ConfigNotCorrect, clue);
-                        throw ExceptionHelper.CreateRCControlException(RCControlException.RCActions.ActionCriticalError, message, true);
+                        throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, message, true);
                     }
             }
         }
@@ -846,8 +847,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             }
 
             // Device Status
-            this.DeviceConnectionState = EDeviceConnectionStates.ConnStateOnline;
-            this.DeviceReadyState = EDeviceReadyStates.DevReadyIdle;
+            this.DeviceConnectionState = EDeviceConnectionStates.eOnline;
+            this.DeviceReadyState = EDeviceReadyStates.eReady;
 
             uint uiCS = this._cbm.Mon.GetUI1(IDX_MON_SILST);                         // Device Status
             uint uiS1 = this._cbm.Mon.STATUS1;                                       // Status1
@@ -856,39 +857,39 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
             // Bit 6 of status 1 marks a fatal error.
             this.DeviceErrorState = ((uiS1 & (1uL << 6)) != 0)
-                                   ? EDeviceErrorStates.DevErrStateFatalError
-                                   : EDeviceErrorStates.DevErrStateNoError;
+                                   ? EDeviceErrorStates.eError
+                                   : EDeviceErrorStates.eNoError;
   
             EDeviceRunStates lastState = this._systemRunState;
             // The previous run state is kept to detect the change to Active below.
             this._systemRunState = ((uiS1 & (1uL << 2)) != 0)
-                                   ? EDeviceRunStates.DevRunActive          // bit on -> Active
-                                   : EDeviceRunStates.DevRunNotActive;      // bit off -> Idle
+                                   ? EDeviceRunStates.eRRun          // bit on -> Active
+                                   : EDeviceRunStates.eRIdle;      // bit off -> Idle
             // Bits 1 or 2 of the device status mark pretreatment, and bit 19 of status 2 being
             // clear is required for pretreatment and injection states.
             if ((uiCS & ((1uL << 1) | (1uL << 2))) != 0 &&                  // Prerun or PreRunBoth
                 (uiS2 & (1uL << 19)) == 0)                                  // Emergency check
             {
-                this.DeviceRunState = EDeviceRunStates.DevRunPreInjectionActive;    // Pretreatment
+                this.DeviceRunState = EDeviceRunStates.eRPrerun;    // Pretreatment
             }
             else if ((uiS3 & (1uL << 21)) != 0 &&                           // SILSTS_IJNRXXX
                      (uiS2 & (1uL << 19)) == 0)                             // Emergency check
             {
-                this.DeviceRunState = EDeviceRunStates.DevRunInjectionActive;       // Injection
+                this.DeviceRunState = EDeviceRunStates.eRInjecting;       // Injection
             }
             else if ((uiS3 & (1uL << 22)) != 0)                             // SILSTS_CLOSING
             {
-                this.DeviceRunState = EDeviceRunStates.DevRunEndranceActive;        // Analysis
+                this.DeviceRunState = EDeviceRunStates.eRRun;        // Analysis
             }
             else
             {
                 this.DeviceRunState = ((uiS1 & (1uL << 2)) != 0)
-                                    ? EDeviceRunStates.DevRunActive
-                                    : EDeviceRunStates.DevRunNotActive;
+                                    ? EDeviceRunStates.eRRun
+                                    : EDeviceRunStates.eRIdle;
             }
 
             // ReadyからAnalysis中になったらデータ監査ログ出力
-            if ((this._systemRunState != lastState) && (this._systemRunState == EDeviceRunStates.DevRunActive))
+            if ((this._systemRunState != lastState) && (this._systemRunState == EDeviceRunStates.eRRun))
             {
                 this.OnEnterRunState();
             }
@@ -919,11 +920,11 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             int slIndex = -1;
             switch (this._configData.Model)
             {
-                case EnumSamplerType.Sampler_30AC:
-                case EnumSamplerType.Sampler_10AC:
+                case EnumSamplerType.SIL30AC:
+                case EnumSamplerType.SIL20A:
                     slIndex = STLOGTABLE_AC[traceNumber - 1];
                     break;
-                case EnumSamplerType.Sampler_30ACMP:
+                case EnumSamplerType.SIL30ACMP:
                     slIndex = STLOGTABLE_30ACMP[traceNumber - 1];
                     break;
             }
@@ -938,15 +939,15 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // 30 models also send stator usage counts.
             switch (this._configData.Model)
             {
-                case EnumSamplerType.Sampler_20AC:
-                case EnumSamplerType.Sampler_10AC:
+                case EnumSamplerType.SIL20AC:
+                case EnumSamplerType.SIL20A:
                     this._cbm.ChkPar.SILNINJ = (uint)this._configData.SystemCheck_Injections;
                     this._cbm.ChkPar.SILNVLR = (uint)this._configData.SystemCheck_HighPressureValveRotations;
                     this._cbm.ChkPar.SILNLPV = (uint)this._configData.SystemCheck_LowPressureValveRotations;
                     this._cbm.ChkPar.SILNRNS = (uint)this._configData.SystemCheck_RinsePumpOperatingTime;
                     break;
-                case EnumSamplerType.Sampler_30AC:
-                case EnumSamplerType.Sampler_30ACMP:
+                case EnumSamplerType.SIL30AC:
+                case EnumSamplerType.SIL30ACMP:
                     this._cbm.ChkPar.SILNINJ = (uint)this._configData.SystemCheck_Injections;
                     this._cbm.ChkPar.SILNVLR = (uint)this._configData.SystemCheck_HighPressureValveRotations;
                     this._cbm.ChkPar.SILNVLRST = (uint)this._configData.SystemCheck_HighPressureValveStatorUsed;
@@ -968,48 +969,48 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
             switch (this._configData.Model)
             {
-                case EnumSamplerType.Sampler_30AC:
-                case EnumSamplerType.Sampler_30ACMP:
+                case EnumSamplerType.SIL30AC:
+                case EnumSamplerType.SIL30ACMP:
                     // RNSTYP is always sent first for 30 models; WasteOnly adds no rinse
                     // parameters.
-                    parList.Add(new SilPar((short)SilPar.EParIndex.RNSTYP, (ushort)data.RinseType));
+                    parList.Add(new SilPar((short)EParIndex.RNSTYP, (ushort)data.RinseType));
                     switch (data.RinseType)
                     {
-                        case (int)MethodData.EnumRinse.WasteOnly:
+                        case (int)EnumRinseType.Off_FastLC:
                             break;
-                        case (int)MethodData.EnumRinse.Rinse0:
+                        case (int)EnumRinseType.Off:
                             this.CreateSilPar_Rinse0(data, ref parList);
                             break;
-                        case (int)MethodData.EnumRinse.Rinse1:
+                        case (int)EnumRinseType.ExternalOnly:
                             this.CreateSilPar_Rinse1(data, ref parList);
                             break;
-                        case (int)MethodData.EnumRinse.Rinse2:
+                        case (int)EnumRinseType.InternalExternal:
                             this.CreateSilPar_Rinse2(data, ref parList);
                             break;
                     }
                     break;
-                case EnumSamplerType.Sampler_20AC:
-                case EnumSamplerType.Sampler_10AC:
+                case EnumSamplerType.SIL20AC:
+                case EnumSamplerType.SIL20A:
                     //Rinse1仕様
                     this.CreateSilPar_Rinse1(data, ref parList);
                     break;
             }
 
             //標準系の機能
-            parList.Add(new SilPar((short)SilPar.EParIndex.NDLSTK, (ushort)data.ControlVialNeedleStroke));
+            parList.Add(new SilPar((short)EParIndex.NDLSTK, (ushort)data.ControlVialNeedleStroke));
             // Air gap is sent in tenths, e.g. 1.5 becomes 15; 0 means off, which is also how
             // SetSilPar reads it back.
-            parList.Add(new SilPar((short)SilPar.EParIndex.AIR_GAP, (data.UseAirGapVolume) ? (ushort)(data.AirGapVolume * 10) : (ushort)0));
+            parList.Add(new SilPar((short)EParIndex.AIR_GAP, (data.UseAirGapVolume) ? (ushort)(data.AirGapVolume * 10) : (ushort)0));
 
             switch (this._configData.Model)
             {
-                case EnumSamplerType.Sampler_30AC:
-                case EnumSamplerType.Sampler_20AC:
-                case EnumSamplerType.Sampler_10AC:
+                case EnumSamplerType.SIL30AC:
+                case EnumSamplerType.SIL20AC:
+                case EnumSamplerType.SIL20A:
                     this.CreateSilPar_30AC(data, ref parList);
                     break;
 
-                case EnumSamplerType.Sampler_30ACMP:
+                case EnumSamplerType.SIL30ACMP:
                     this.CreateSilPar_30ACMP(data, ref parList);
                     break;
             }
@@ -1017,39 +1018,39 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // 自動導入でかつループ注入の時
             if (this._configData.InjectionType == ConfigData.EnumInjectionType.Loop)
             {
-                parList.Add(new SilPar((short)SilPar.EParIndex.LPITYP, (ushort)data.LoopInjectionType));
-                parList.Add(new SilPar((short)SilPar.EParIndex.EXCESS, (ushort)data.ExcessVolume));
+                parList.Add(new SilPar((short)EParIndex.LPITYP, (ushort)data.LoopInjectionType));
+                parList.Add(new SilPar((short)EParIndex.EXCESS, (ushort)data.ExcessVolume));
 
                 // The fill factor is sent in tenths only in full-loop free-feed mode.
-                if (data.LoopInjectionType == (int)MethodData.EnumLoopInjectionType.FullLoopFreeFeed)
+                if (data.LoopInjectionType == (int)1)
                 {
-                    parList.Add(new SilPar((short)SilPar.EParIndex.LPF_FCT, (ushort)(data.LoopFillFactor * 10)));
+                    parList.Add(new SilPar((short)EParIndex.LPF_FCT, (ushort)(data.LoopFillFactor * 10)));
                 }
             }
 
             switch (this._configData.Model)
             {
-                case EnumSamplerType.Sampler_30AC:
-                case EnumSamplerType.Sampler_30ACMP:
+                case EnumSamplerType.SIL30AC:
+                case EnumSamplerType.SIL30ACMP:
                     // With Rinse2 the R3 purge time copies R0; otherwise R3 carries the
                     // measuring-line time and R0 repeats it.
-                    if (data.RinseType == (int)MethodData.EnumRinse.Rinse2)
+                    if (data.RinseType == (int)EnumRinseType.InternalExternal)
                     {
-                        parList.Add(new SilPar((short)SilPar.EParIndex.PRTR0, (ushort)(data.PurgeTimeR0 * 10)));
-                        parList.Add(new SilPar((short)SilPar.EParIndex.PRTR1, (ushort)(data.PurgeTimeR1 * 10)));
-                        parList.Add(new SilPar((short)SilPar.EParIndex.PRTR2, (ushort)(data.PurgeTimeR2 * 10)));
-                        parList.Add(new SilPar((short)SilPar.EParIndex.PRTR3, (ushort)(data.PurgeTimeR0 * 10))); // R3はダミー
+                        parList.Add(new SilPar((short)EParIndex.PRTR0, (ushort)(data.PurgeTimeR0 * 10)));
+                        parList.Add(new SilPar((short)EParIndex.PRTR1, (ushort)(data.PurgeTimeR1 * 10)));
+                        parList.Add(new SilPar((short)EParIndex.PRTR2, (ushort)(data.PurgeTimeR2 * 10)));
+                        parList.Add(new SilPar((short)EParIndex.PRTR3, (ushort)(data.PurgeTimeR0 * 10))); // R3はダミー
                     }
                     else
                     {
-                        parList.Add(new SilPar((short)SilPar.EParIndex.PRTRP, (ushort)(data.PurgeTimeRP * 10)));
-                        parList.Add(new SilPar((short)SilPar.EParIndex.PRTR3, (ushort)(data.PurgeTimeML * 10)));
-                        parList.Add(new SilPar((short)SilPar.EParIndex.PRTR0, (ushort)(data.PurgeTimeML * 10)));
+                        parList.Add(new SilPar((short)EParIndex.PRTRP, (ushort)(data.PurgeTimeRP * 10)));
+                        parList.Add(new SilPar((short)EParIndex.PRTR3, (ushort)(data.PurgeTimeML * 10)));
+                        parList.Add(new SilPar((short)EParIndex.PRTR0, (ushort)(data.PurgeTimeML * 10)));
                     }
                     break;
-                case EnumSamplerType.Sampler_20AC:
-                case EnumSamplerType.Sampler_10AC:
-                    parList.Add(new SilPar((short)SilPar.EParIndex.PRGMAXT, (ushort)(data.PurgeTime * 10)));
+                case EnumSamplerType.SIL20AC:
+                case EnumSamplerType.SIL20A:
+                    parList.Add(new SilPar((short)EParIndex.PRGMAXT, (ushort)(data.PurgeTime * 10)));
                     break;
             }
 
@@ -1059,17 +1060,17 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 // Automatic overlap sends time 0; Manual sends the time in hundredths, e.g. 1.25
                 // min becomes 125. Both cap at 65532.
                 case MethodData.EnumPretreatmentOverlapMode.Automatic:
-                    parList.Add(new SilPar((short)SilPar.EParIndex.OVL, (ushort)1));
-                    parList.Add(new SilPar((short)SilPar.EParIndex.OVLTM, (uint)0));
-                    parList.Add(new SilPar((short)SilPar.EParIndex.OVLTM_MAX, (ushort)65532));
+                    parList.Add(new SilPar((short)EParIndex.OVL, (ushort)1));
+                    parList.Add(new SilPar((short)EParIndex.OVLTM, (uint)0));
+                    parList.Add(new SilPar((short)EParIndex.OVLTM_MAX, (ushort)65532));
                     break;
                 case MethodData.EnumPretreatmentOverlapMode.Manual:
-                    parList.Add(new SilPar((short)SilPar.EParIndex.OVL, (ushort)1));
-                    parList.Add(new SilPar((short)SilPar.EParIndex.OVLTM, (uint)(data.PretreatmentOverlapTime * 100)));
-                    parList.Add(new SilPar((short)SilPar.EParIndex.OVLTM_MAX, (ushort)65532));
+                    parList.Add(new SilPar((short)EParIndex.OVL, (ushort)1));
+                    parList.Add(new SilPar((short)EParIndex.OVLTM, (uint)(data.PretreatmentOverlapTime * 100)));
+                    parList.Add(new SilPar((short)EParIndex.OVLTM_MAX, (ushort)65532));
                     break;
                 case MethodData.EnumPretreatmentOverlapMode.Off:
-                    parList.Add(new SilPar((short)SilPar.EParIndex.OVL, (ushort)0));
+                    parList.Add(new SilPar((short)EParIndex.OVL, (ushort)0));
                     break;
             }
 
@@ -1085,7 +1086,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         private void CreateSilPar_30AC(MethodData data, ref List<SilPar> parList)
         {
             //標準系の機能
-            parList.Add(new SilPar((short)SilPar.EParIndex.CLTEMP, (data.CoolerTemperature_IsUsed) ? (ushort)data.CoolerTemperature : (ushort)0xffff));
+            parList.Add(new SilPar((short)EParIndex.CLTEMP, (data.CoolerTemperature_IsUsed) ? (ushort)data.CoolerTemperature : (ushort)0xffff));
 
             //独自の機能
             if (this._configData.UseRackChanger && this._statusData.RackCode == 72)   //RackChanger
@@ -1099,7 +1100,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 // sent.
                 if (needleStroke >= 0)
                 {
-                    parList.Add(new SilPar((short)SilPar.EParIndex.RNDLSTK, (ushort)needleStroke));
+                    parList.Add(new SilPar((short)EParIndex.RNDLSTK, (ushort)needleStroke));
                 }
             }
         }
@@ -1115,22 +1116,22 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             int needleStroke = this.GetStackNeedleStroke(this._statusData.StackA_Code, data.StackA_NeedleStrokeTable);
             if (needleStroke >= 0)
             {
-                parList.Add(new SilPar((short)SilPar.EParIndex.STENDLSTK1, (ushort)needleStroke));
+                parList.Add(new SilPar((short)EParIndex.STENDLSTK1, (ushort)needleStroke));
             }
             needleStroke = this.GetStackNeedleStroke(this._statusData.StackB_Code, data.StackB_NeedleStrokeTable);
             if (needleStroke >= 0)
             {
-                parList.Add(new SilPar((short)SilPar.EParIndex.STENDLSTK2, (ushort)needleStroke));
+                parList.Add(new SilPar((short)EParIndex.STENDLSTK2, (ushort)needleStroke));
             }
             needleStroke = this.GetStackNeedleStroke(this._statusData.StackC_Code, data.StackC_NeedleStrokeTable);
             if (needleStroke >= 0)
             {
-                parList.Add(new SilPar((short)SilPar.EParIndex.STENDLSTK3, (ushort)needleStroke));
+                parList.Add(new SilPar((short)EParIndex.STENDLSTK3, (ushort)needleStroke));
             }
             needleStroke = this.GetStackNeedleStroke(this._statusData.StackD_Code, data.StackD_NeedleStrokeTable);
             if (needleStroke >= 0)
             {
-                parList.Add(new SilPar((short)SilPar.EParIndex.STENDLSTK4, (ushort)needleStroke));
+                parList.Add(new SilPar((short)EParIndex.STENDLSTK4, (ushort)needleStroke));
             }
         }
 
@@ -1142,12 +1143,12 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         private void CreateSilPar_30ACMP(MethodData data, ref List<SilPar> parList)
         {
             //標準系の機能
-            parList.Add(new SilPar((short)SilPar.EParIndex.CLTEMP, (ushort)data.CoolerTemperature));
+            parList.Add(new SilPar((short)EParIndex.CLTEMP, (ushort)data.CoolerTemperature));
             // These three indices carry the left, middle and right rack temperature switches, as
             // SetSilPar reads them back.
-            parList.Add(new SilPar((short)SilPar.EParIndex.SILCHKUINT, (ushort)((data.RackL_UseTemperatureControl) ? 1 : 0)));
-            parList.Add(new SilPar((short)SilPar.EParIndex.CLOVENINT, (ushort)((data.RackM_UseTemperatureControl) ? 1 : 0)));
-            parList.Add(new SilPar((short)SilPar.EParIndex.FORMATION_LSUP, (ushort)((data.RackR_UseTemperatureControl) ? 1 : 0)));
+            parList.Add(new SilPar((short)EParIndex.SILCHKUINT, (ushort)((data.RackL_UseTemperatureControl) ? 1 : 0)));
+            parList.Add(new SilPar((short)EParIndex.CLOVENINT, (ushort)((data.RackM_UseTemperatureControl) ? 1 : 0)));
+            parList.Add(new SilPar((short)EParIndex.FORMATION_LSUP, (ushort)((data.RackR_UseTemperatureControl) ? 1 : 0)));
         }
 
         /// <summary>
@@ -1157,13 +1158,13 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="parList"></param>
         private void CreateSilPar_Rinse0(MethodData data, ref List<SilPar> parList)
         {
-            parList.Add(new SilPar((short)SilPar.EParIndex.SMPSPD, (ushort)(data.SamplingSpeed * 10)));
-            parList.Add(new SilPar((short)SilPar.EParIndex.RNSSPD, (ushort)data.RinsingSpeed));
-            parList.Add(new SilPar((short)SilPar.EParIndex.RNSVOL, (ushort)data.RinsingPortPurgeVolume));
-            parList.Add(new SilPar((short)SilPar.EParIndex.MLPUGV, (ushort)data.MeasuringLinePurgeVolume));
+            parList.Add(new SilPar((short)EParIndex.SMPSPD, (ushort)(data.SamplingSpeed * 10)));
+            parList.Add(new SilPar((short)EParIndex.RNSSPD, (ushort)data.RinsingSpeed));
+            parList.Add(new SilPar((short)EParIndex.RNSVOL, (ushort)data.RinsingPortPurgeVolume));
+            parList.Add(new SilPar((short)EParIndex.MLPUGV, (ushort)data.MeasuringLinePurgeVolume));
             if (this._configData.InjectionType == ConfigData.EnumInjectionType.Loop)
             {
-                parList.Add(new SilPar((short)SilPar.EParIndex.DISPSPD, (ushort)(data.SampleDischargeSpeed * 10)));
+                parList.Add(new SilPar((short)EParIndex.DISPSPD, (ushort)(data.SampleDischargeSpeed * 10)));
             }
         }
         /// <summary>
@@ -1173,17 +1174,17 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="parList"></param>
         private void CreateSilPar_Rinse1(MethodData data, ref List<SilPar> parList)
         {
-            parList.Add(new SilPar((short)SilPar.EParIndex.SMPSPD, (ushort)(data.SamplingSpeed * 10)));
-            parList.Add(new SilPar((short)SilPar.EParIndex.RNSSPD, (ushort)data.RinsingSpeed));
-            parList.Add(new SilPar((short)SilPar.EParIndex.RNSVOL, (ushort)data.RinsingPortPurgeVolume));
-            parList.Add(new SilPar((short)SilPar.EParIndex.MLPUGV, (ushort)data.MeasuringLinePurgeVolume));
-            parList.Add(new SilPar((short)SilPar.EParIndex.RINSEMODE, (ushort)data.ExternalRinse_RinseMode));
-            parList.Add(new SilPar((short)SilPar.EParIndex.DIPTIME, (ushort)data.ExternalRinse_DipTime));
-            parList.Add(new SilPar((short)SilPar.EParIndex.PUMPSW, (ushort)data.ExternalRinse_RinsePumpMethod));
-            parList.Add(new SilPar((short)SilPar.EParIndex.PUMPTM, (ushort)data.ExternalRinse_RinseTime));
+            parList.Add(new SilPar((short)EParIndex.SMPSPD, (ushort)(data.SamplingSpeed * 10)));
+            parList.Add(new SilPar((short)EParIndex.RNSSPD, (ushort)data.RinsingSpeed));
+            parList.Add(new SilPar((short)EParIndex.RNSVOL, (ushort)data.RinsingPortPurgeVolume));
+            parList.Add(new SilPar((short)EParIndex.MLPUGV, (ushort)data.MeasuringLinePurgeVolume));
+            parList.Add(new SilPar((short)EParIndex.RINSEMODE, (ushort)data.ExternalRinse_RinseMode));
+            parList.Add(new SilPar((short)EParIndex.DIPTIME, (ushort)data.ExternalRinse_DipTime));
+            parList.Add(new SilPar((short)EParIndex.PUMPSW, (ushort)data.ExternalRinse_RinsePumpMethod));
+            parList.Add(new SilPar((short)EParIndex.PUMPTM, (ushort)data.ExternalRinse_RinseTime));
             if (this._configData.InjectionType == ConfigData.EnumInjectionType.Loop)
             {
-                parList.Add(new SilPar((short)SilPar.EParIndex.DISPSPD, (ushort)(data.SampleDischargeSpeed * 10)));
+                parList.Add(new SilPar((short)EParIndex.DISPSPD, (ushort)(data.SampleDischargeSpeed * 10)));
             }
         }
 
@@ -1194,19 +1195,19 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="parList"></param>
         private void CreateSilPar_Rinse2(MethodData data, ref List<SilPar> parList)
         {
-            parList.Add(new SilPar((short)SilPar.EParIndex.SMPSPD, (ushort)(data.SamplingSpeed * 10)));
-            parList.Add(new SilPar((short)SilPar.EParIndex.RNSSPD, (ushort)data.RinsingSpeed));
-            parList.Add(new SilPar((short)SilPar.EParIndex.RNSVOL, (ushort)data.RinsingPortPurgeVolume));
-            parList.Add(new SilPar((short)SilPar.EParIndex.MLPUGV, (ushort)data.MeasuringLinePurgeVolume));
-            parList.Add(new SilPar((short)SilPar.EParIndex.RINSEMODE, (ushort)data.ExternalRinse_RinseMode));
-            parList.Add(new SilPar((short)SilPar.EParIndex.DIPTIME, (ushort)data.ExternalRinse_DipTime));
-            parList.Add(new SilPar((short)SilPar.EParIndex.PUMPSW, (ushort)data.ExternalRinse_RinsePumpMethod));
-            parList.Add(new SilPar((short)SilPar.EParIndex.PUMPTM, (ushort)data.ExternalRinse_RinseTime));
+            parList.Add(new SilPar((short)EParIndex.SMPSPD, (ushort)(data.SamplingSpeed * 10)));
+            parList.Add(new SilPar((short)EParIndex.RNSSPD, (ushort)data.RinsingSpeed));
+            parList.Add(new SilPar((short)EParIndex.RNSVOL, (ushort)data.RinsingPortPurgeVolume));
+            parList.Add(new SilPar((short)EParIndex.MLPUGV, (ushort)data.MeasuringLinePurgeVolume));
+            parList.Add(new SilPar((short)EParIndex.RINSEMODE, (ushort)data.ExternalRinse_RinseMode));
+            parList.Add(new SilPar((short)EParIndex.DIPTIME, (ushort)data.ExternalRinse_DipTime));
+            parList.Add(new SilPar((short)EParIndex.PUMPSW, (ushort)data.ExternalRinse_RinsePumpMethod));
+            parList.Add(new SilPar((short)EParIndex.PUMPTM, (ushort)data.ExternalRinse_RinseTime));
         
-            parList.Add(new SilPar((short)SilPar.EParIndex.RNDSOL, (ushort)data.InternalRinse_RinsingPortSolution));      // 溶液ボトル番号
-            parList.Add(new SilPar((short)SilPar.EParIndex.IRTMMOD, (ushort)((data.InternalRinse_SpecifyRinsingStartTime) ? 1 : 0)));     // 指定する
+            parList.Add(new SilPar((short)EParIndex.RNDSOL, (ushort)data.InternalRinse_RinsingPortSolution));      // 溶液ボトル番号
+            parList.Add(new SilPar((short)EParIndex.IRTMMOD, (ushort)((data.InternalRinse_SpecifyRinsingStartTime) ? 1 : 0)));     // 指定する
             // Start times are sent as floats, not scaled to tenths.
-            parList.Add(new SilPar((short)SilPar.EParIndex.IRTM, (float)data.InternalRinse_RinsingStartTime));      // 開始時間: 分
+            parList.Add(new SilPar((short)EParIndex.IRTM, (float)data.InternalRinse_RinsingStartTime));      // 開始時間: 分
             // The rinse sequence is four characters, each '0' to '2'; any other character, or a
             // string not exactly four long, leaves a space in that position.
             byte[] internalrinse_rinseFlagBytes = new byte[4] { (byte)' ', (byte)' ', (byte)' ', (byte)' ' };
@@ -1224,18 +1225,18 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             }
             // The four bytes are packed little-endian into one 32-bit value, first character in
             // the lowest byte.
-            parList.Add(new SilPar((short)SilPar.EParIndex.WKBMODE, System.BitConverter.ToUInt32(internalrinse_rinseFlagBytes, 0)));
-            parList.Add(new SilPar((short)SilPar.EParIndex.SOLVOL, (ushort)data.InternalRinse_RinseVolume));
-            parList.Add(new SilPar((short)SilPar.EParIndex.IJPRNS0, (ushort)((data.InternalRinse_InjectionPortRinsingR0) ? 1 : 0)));
-            parList.Add(new SilPar((short)SilPar.EParIndex.IJPRNS1, (ushort)((data.InternalRinse_InjectionPortRinsingR1) ? 1 : 0)));
-            parList.Add(new SilPar((short)SilPar.EParIndex.IJPRNS2, (ushort)((data.InternalRinse_InjectionPortRinsingR2) ? 1 : 0)));
-            parList.Add(new SilPar((short)SilPar.EParIndex.LPSMOD, (ushort)((data.InternalRinse_DoSampleEquilibration) ? 1 : 0)));
-            parList.Add(new SilPar((short)SilPar.EParIndex.LPSTM, (float)data.InternalRinse_EquilibrationStartTime));
-            parList.Add(new SilPar((short)SilPar.EParIndex.LPHOLD, (float)data.InternalRinse_EquilibrationHoldTime));
+            parList.Add(new SilPar((short)EParIndex.WKBMODE, System.BitConverter.ToUInt32(internalrinse_rinseFlagBytes, 0)));
+            parList.Add(new SilPar((short)EParIndex.SOLVOL, (ushort)data.InternalRinse_RinseVolume));
+            parList.Add(new SilPar((short)EParIndex.IJPRNS0, (ushort)((data.InternalRinse_InjectionPortRinsingR0) ? 1 : 0)));
+            parList.Add(new SilPar((short)EParIndex.IJPRNS1, (ushort)((data.InternalRinse_InjectionPortRinsingR1) ? 1 : 0)));
+            parList.Add(new SilPar((short)EParIndex.IJPRNS2, (ushort)((data.InternalRinse_InjectionPortRinsingR2) ? 1 : 0)));
+            parList.Add(new SilPar((short)EParIndex.LPSMOD, (ushort)((data.InternalRinse_DoSampleEquilibration) ? 1 : 0)));
+            parList.Add(new SilPar((short)EParIndex.LPSTM, (float)data.InternalRinse_EquilibrationStartTime));
+            parList.Add(new SilPar((short)EParIndex.LPHOLD, (float)data.InternalRinse_EquilibrationHoldTime));
 
             if (this._configData.InjectionType == ConfigData.EnumInjectionType.Loop)
             {
-                parList.Add(new SilPar((short)SilPar.EParIndex.DISPSPD, (ushort)(data.SampleDischargeSpeed * 10)));
+                parList.Add(new SilPar((short)EParIndex.DISPSPD, (ushort)(data.SampleDischargeSpeed * 10)));
             }
         }
 
@@ -1249,70 +1250,70 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             {
                 switch( par.Code )
                 {
-                   case  (short)SilPar.EParIndex.RNSTYP :
+                   case  (short)EParIndex.RNSTYP :
                         dst.RinseType = par.GetUI2();
                         break;
-                   case (short)SilPar.EParIndex.SMPSPD :
+                   case (short)EParIndex.SMPSPD :
                         dst.SamplingSpeed = par.GetUI2() / 10.0;
                         break;
-                   case (short)SilPar.EParIndex.RNSSPD :
+                   case (short)EParIndex.RNSSPD :
                         dst.RinsingSpeed = par.GetUI2();
                         break;
-                   case (short)SilPar.EParIndex.RNSVOL :
+                   case (short)EParIndex.RNSVOL :
                         dst.RinsingPortPurgeVolume =  par.GetUI2();
                         break;
-                   case (short)SilPar.EParIndex.MLPUGV :
+                   case (short)EParIndex.MLPUGV :
                         dst.MeasuringLinePurgeVolume = par.GetUI2();
                         break;
-                   case (short)SilPar.EParIndex.DISPSPD :
+                   case (short)EParIndex.DISPSPD :
                         dst.SampleDischargeSpeed = par.GetUI2() / 10.0;
                         break;
-                   case (short)SilPar.EParIndex.RINSEMODE :
+                   case (short)EParIndex.RINSEMODE :
                         dst.ExternalRinse_RinseMode = par.GetUI2() ;
                         break;
-                   case (short)SilPar.EParIndex.DIPTIME :
+                   case (short)EParIndex.DIPTIME :
                         dst.ExternalRinse_DipTime = par.GetUI2() ;
                         break;
-                   case (short)SilPar.EParIndex.PUMPSW :
+                   case (short)EParIndex.PUMPSW :
                         dst.ExternalRinse_RinsePumpMethod = par.GetUI2() ;
                         break;
-                   case (short)SilPar.EParIndex.PUMPTM :
+                   case (short)EParIndex.PUMPTM :
                         dst.ExternalRinse_RinseTime = par.GetUI2() ;
                         break;
-                   case (short)SilPar.EParIndex.RNDSOL :      // 溶液ボトル番号
+                   case (short)EParIndex.RNDSOL :      // 溶液ボトル番号
                         dst.InternalRinse_RinsingPortSolution  =  par.GetUI2() ;
                         break;
-                   case (short)SilPar.EParIndex.IRTMMOD :     // 指定する
+                   case (short)EParIndex.IRTMMOD :     // 指定する
                         dst.InternalRinse_SpecifyRinsingStartTime = (par.GetUI2() == 1);
                         break;
-                    case (short)SilPar.EParIndex.IRTM :      // 開始時間: 分
+                    case (short)EParIndex.IRTM :      // 開始時間: 分
                         dst.InternalRinse_RinsingStartTime  =  par.GetR4();
                         break;
-                   case (short)(int)SilPar.EParIndex.SOLVOL :
+                   case (short)(int)EParIndex.SOLVOL :
                         dst.InternalRinse_RinseVolume = par.GetUI2();
                         break;
-                   case (short)(int)SilPar.EParIndex.IJPRNS0 :
+                   case (short)(int)EParIndex.IJPRNS0 :
                         dst.InternalRinse_InjectionPortRinsingR0 =  (par.GetUI2() == 1);
                         break;
-                   case (short)(int)SilPar.EParIndex.IJPRNS1 :
+                   case (short)(int)EParIndex.IJPRNS1 :
                         dst.InternalRinse_InjectionPortRinsingR1 = (par.GetUI2() == 1);
                         break;
-                   case (short)(int)SilPar.EParIndex.IJPRNS2 :
+                   case (short)(int)EParIndex.IJPRNS2 :
                         dst.InternalRinse_InjectionPortRinsingR2 =  (par.GetUI2() == 1);
                         break;
-                   case (short)(int)SilPar.EParIndex.LPSMOD :
+                   case (short)(int)EParIndex.LPSMOD :
                         dst.InternalRinse_DoSampleEquilibration = (par.GetUI2() == 1);
                         break;
-                   case (short)(int)SilPar.EParIndex.LPSTM :
+                   case (short)(int)EParIndex.LPSTM :
                         dst.InternalRinse_EquilibrationStartTime = par.GetR4();
                         break;
-                   case (short)(int)SilPar.EParIndex.LPHOLD :
+                   case (short)(int)EParIndex.LPHOLD :
                         dst.InternalRinse_EquilibrationHoldTime = par.GetR4();
                         break;
-                   case (short)(int)SilPar.EParIndex.NDLSTK :
+                   case (short)(int)EParIndex.NDLSTK :
                         dst.ControlVialNeedleStroke = par.GetUI2();
                         break;
-                   case (short)(int)SilPar.EParIndex.AIR_GAP :
+                   case (short)(int)EParIndex.AIR_GAP :
                         {
                             ushort agap = par.GetUI2();
                             if (agap == 0)  //off
@@ -1326,7 +1327,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                             }   
                         }
                         break;
-                   case (short)(int)SilPar.EParIndex.CLTEMP :
+                   case (short)(int)EParIndex.CLTEMP :
                         {
                             ushort temp = par.GetUI2();
                             if ( temp == 0xffff )  //off
@@ -1340,46 +1341,46 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                             }
                         }
                         break;
-                   case (short)SilPar.EParIndex.SILCHKUINT :
+                   case (short)EParIndex.SILCHKUINT :
                         dst.RackL_UseTemperatureControl = (par.GetUI2() == 1);
                         break;
-                   case (short)SilPar.EParIndex.CLOVENINT :
+                   case (short)EParIndex.CLOVENINT :
                         dst.RackM_UseTemperatureControl = (par.GetUI2() == 1);
                         break;
-                   case (short)SilPar.EParIndex.FORMATION_LSUP :
+                   case (short)EParIndex.FORMATION_LSUP :
                         dst.RackR_UseTemperatureControl = (par.GetUI2() == 1);
                         break;
-                   case (short)(int)SilPar.EParIndex.LPITYP :
+                   case (short)(int)EParIndex.LPITYP :
                         dst.LoopInjectionType = par.GetUI2();
                         break;
-                   case (short)(int)SilPar.EParIndex.EXCESS :
+                   case (short)(int)EParIndex.EXCESS :
                         dst.ExcessVolume = par.GetUI2();
 
                         break;
-                   case (short)(int)SilPar.EParIndex.LPF_FCT :
+                   case (short)(int)EParIndex.LPF_FCT :
                         dst.LoopFillFactor =  par.GetUI2() / 10.0;
                         break;
-                   case (short)(int)SilPar.EParIndex.PRTRP:
+                   case (short)(int)EParIndex.PRTRP:
                         dst.PurgeTimeRP =  par.GetUI2() / 10.0;
                         break;
                    // PRTR3 is read back as the measuring-line time, matching how CreateSilPar
                    // fills it when not Rinse2.
-                   case (short)(int)SilPar.EParIndex.PRTR3 :
+                   case (short)(int)EParIndex.PRTR3 :
                         dst.PurgeTimeML =  par.GetUI2() / 10.0;
                         break;
-                   case (short)(int)SilPar.EParIndex.PRTR0 :
+                   case (short)(int)EParIndex.PRTR0 :
                         dst.PurgeTimeR0 =  par.GetUI2() / 10.0;
                         break;
-                   case (short)(int)SilPar.EParIndex.PRTR1 :
+                   case (short)(int)EParIndex.PRTR1 :
                         dst.PurgeTimeR1 =  par.GetUI2() / 10.0;
                         break;
-                   case (short)(int)SilPar.EParIndex.PRTR2 :
+                   case (short)(int)EParIndex.PRTR2 :
                         dst.PurgeTimeR2 =  par.GetUI2() / 10.0;
                         break;
-                   case (short)(int)SilPar.EParIndex.PRGMAXT :
+                   case (short)(int)EParIndex.PRGMAXT :
                         dst.PurgeTime =  par.GetUI2() / 10.0;
                         break;
-                   case (short)(int)SilPar.EParIndex.OVL :
+                   case (short)(int)EParIndex.OVL :
                         {
                             ushort olap = par.GetUI2();
                             // OVL 1 sets Automatic; a later nonzero OVLTM in the same list
@@ -1394,7 +1395,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                             }
                         }
                         break;
-                   case (short)(int)SilPar.EParIndex.OVLTM :
+                   case (short)(int)EParIndex.OVLTM :
                         {
                             uint time = par.GetUI4();
                             if( time != 0 )
@@ -1505,8 +1506,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             LPRP[] prg;
             switch (this._configData.Model)
             {
-                case EnumSamplerType.Sampler_30AC:
-                case EnumSamplerType.Sampler_30ACMP:
+                case EnumSamplerType.SIL30AC:
+                case EnumSamplerType.SIL30ACMP:
                     prg = CreatePreProg2(data);
                     break;
                 default :
@@ -1540,6 +1541,49 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                         };
             lprp.SetProgram(prog1, prog1.Length);
             prg[0] = lprp;
+            return prg;
+        }
+
+        /// <summary>
+        /// 指定された方法で前処理プログラムを作る。スロット0は空のまま、希釈と試薬添加はスロット1に入れる。
+        /// </summary>
+        private LPRP[] CreatePreProg2(MethodData data)
+        {
+            LPRP[] prg = new LPRP[20];
+
+            if (data.Pretreat_Mode == PretreatData.EnumPretreatMode.Dilution)
+            {
+                prg[1] = CreatePreProg_Dilution(data);
+            }
+            else if (data.Pretreat_Mode == PretreatData.EnumPretreatMode.Reagent)
+            {
+                prg[1] = CreatePreProg_Reagent(data);
+            }
+            else if (data.Pretreat_Mode == PretreatData.EnumPretreatMode.Program)
+            {
+                // Each program ends with "end"; program i-1 of the text goes to slot i.
+                string[] contents = (data.Pretreat_Program_Command ?? string.Empty).Split(new string[] { "end\n" }, StringSplitOptions.None);
+                byte[] compiledProg = new byte[251];
+                PreProg preProg = new PreProg();
+                for (int i = 1; i < 20; i++)
+                {
+                    int compiledLength = 0;
+                    int addressEnd = 0;
+                    if (i <= contents.Length && !String.IsNullOrEmpty(contents[i - 1]))
+                    {
+                        int status = preProg.Compile(contents[i - 1] + "end\n", compiledProg, compiledProg.Length, out compiledLength, out addressEnd);
+                        if (status != 0)
+                        {
+                            throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, Properties.Resources.Message_InvalidPretreatmentProgram, true);
+                        }
+                    }
+                    if (0 < compiledLength)
+                    {
+                        prg[i] = new LPRP();
+                        prg[i].SetProgram(compiledProg, compiledLength);
+                    }
+                }
+            }
             return prg;
         }
 
@@ -1982,7 +2026,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             {
                 traySelect = 20;
             }
-            else if (_configData.Model == EnumSamplerType.Sampler_30AC || _configData.Model == EnumSamplerType.Sampler_20AC || _configData.Model == EnumSamplerType.Sampler_10AC)
+            else if (_configData.Model == EnumSamplerType.SIL30AC || _configData.Model == EnumSamplerType.SIL20AC || _configData.Model == EnumSamplerType.SIL20A)
             {
                 // On these single-tray racks the tray part is dropped, so "1:5" is sent as plain
                 // 5.
@@ -2061,7 +2105,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             }
 
             //30AC/MPの場合
-            if (this._configData.Model == EnumSamplerType.Sampler_30ACMP)
+            if (this._configData.Model == EnumSamplerType.SIL30ACMP)
             {
                 return CheckRack_30ACMP(trayNo);
             }
@@ -2188,10 +2232,10 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             int rackCode = 0;
             switch (this._configData.Model)
             {
-                case EnumSamplerType.Sampler_30AC:
+                case EnumSamplerType.SIL30AC:
                     rackCode = this._statusData.RackCode;
                     break;
-                case EnumSamplerType.Sampler_30ACMP:
+                case EnumSamplerType.SIL30ACMP:
                     if (this._configData.RackOrder == 0)
                     {
                         switch (trayNo)
@@ -2240,35 +2284,35 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         private NeedleStrokeRackData.EnumRackType GetRackType(int trayNo)
         {
             // Unknown rack codes fall back to the 1.5 mL type.
-            NeedleStrokeRackData.EnumRackType rackType = NeedleStrokeRackData.EnumRackType.R1P5ML;
+            NeedleStrokeRackData.EnumRackType rackType = NeedleStrokeRackData.EnumRackType.Rack1p5mL_Vial105;
             switch (_statusData.RackCode)
             {
                 case 49: //TRAY1P5
-                    rackType = NeedleStrokeRackData.EnumRackType.R1P5ML;
+                    rackType = NeedleStrokeRackData.EnumRackType.Rack1p5mL_Vial105;
                     break;
                 case 65: //TRAY1P5_C
-                    rackType = NeedleStrokeRackData.EnumRackType.R1P5ML_C;
+                    rackType = NeedleStrokeRackData.EnumRackType.Rack1p5mL_Vial70;
                     break;
                 case 66: //TRAY1M_C
-                    rackType = NeedleStrokeRackData.EnumRackType.R1ML_C;
+                    rackType = NeedleStrokeRackData.EnumRackType.Rack1mL_Cool;
                     break;
                 case 67: //TRAY4M_C
-                    rackType = NeedleStrokeRackData.EnumRackType.R4ML_C;
+                    rackType = NeedleStrokeRackData.EnumRackType.Rack4mL_Cool;
                     break;
                 case 68: //TRAY_MTP96
-                    rackType = NeedleStrokeRackData.EnumRackType.RMTP96_AC;
+                    rackType = NeedleStrokeRackData.EnumRackType.RackMTP96_Cool;
                     break;
                 case 69: //TRAY_MTP384
-                    rackType = NeedleStrokeRackData.EnumRackType.RMTP384_AC;
+                    rackType = NeedleStrokeRackData.EnumRackType.RackMTP384_Cool;
                     break;
                 case 70: //TRAY_DWP96
-                    rackType = NeedleStrokeRackData.EnumRackType.RDWP96_AC;
+                    rackType = NeedleStrokeRackData.EnumRackType.RackDeepWell_96_Cool;
                     break;
                 case 71: //TRAY_DWP384
-                    rackType = NeedleStrokeRackData.EnumRackType.RDWP384_AC;
+                    rackType = NeedleStrokeRackData.EnumRackType.RackDeepWell_384_Cool;
                     break;
                 case 72: //TRAY_RACK CHANGER
-                    rackType = NeedleStrokeRackData.EnumRackType.RC;
+                    rackType = NeedleStrokeRackData.EnumRackType.ChangerRack;
                     break;
             }
 
@@ -2282,7 +2326,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
             switch( this._configData.Model )
             {
-                case EnumSamplerType.Sampler_30ACMP:
+                case EnumSamplerType.SIL30ACMP:
                     {
                         int nRackCode = 252;  //ラックなし
                         if( this._configData.RackOrder == 0 )
@@ -2383,7 +2427,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 return true;
             }
 
-            if (this._configData.Model == EnumSamplerType.Sampler_30ACMP)
+            if (this._configData.Model == EnumSamplerType.SIL30ACMP)
             {
                 return this.ValidateVial_30ACMP(trayNo, vialNo);
             }
@@ -2546,7 +2590,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 // volume exactly; any other value is rejected and the maximum and integer checks
                 // are skipped.
                 if (_methodData.LoopInjectionType ==
-                     (int)MethodData.EnumLoopInjectionType.FullLoopFreeFeed)
+                     (int)1)
                 {
                     if (dVolume != dMaxVol)
                     {
@@ -2615,7 +2659,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 {
                     maxVol = _configData.ValveLoopVolume;
                     if (_methodData.LoopInjectionType ==
-                         (int)MethodData.EnumLoopInjectionType.FullLoopFreeFeed)
+                         (int)1)
                     {
                         format = "{0} - {0}";
                     }
@@ -2643,9 +2687,9 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             int nRet = 1;
             switch (model)
             {
-                case EnumSamplerType.Sampler_30AC:
-                case EnumSamplerType.Sampler_10AC:
-                case EnumSamplerType.Sampler_20AC:
+                case EnumSamplerType.SIL30AC:
+                case EnumSamplerType.SIL20A:
+                case EnumSamplerType.SIL20AC:
                     if ((useRackChanger) && rackCode == 72)   //RackChanger
                     {
                         nRet = 12;
@@ -2656,7 +2700,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                         nRet = 2;
                     }
                     break;
-                case EnumSamplerType.Sampler_30ACMP:
+                case EnumSamplerType.SIL30ACMP:
                     nRet = 6;
                     break;
             }
@@ -2669,7 +2713,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="trayNo"></param>
         private void SetWaitRack(int trayNo)
         {
-            if (this._configData.Model == EnumSamplerType.Sampler_30ACMP)
+            if (this._configData.Model == EnumSamplerType.SIL30ACMP)
             {
                 int order = -1;
                 int rackId = -1;
@@ -2794,8 +2838,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         {
             switch (this._configData.Model)
             {
-                case EnumSamplerType.Sampler_30AC:
-                case EnumSamplerType.Sampler_10AC:
+                case EnumSamplerType.SIL30AC:
+                case EnumSamplerType.SIL20A:
                     {
                         switch (id)
                         {
@@ -2814,7 +2858,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                         }
                         return RCResourceResult.OK;
                     }
-                case EnumSamplerType.Sampler_30ACMP:
+                case EnumSamplerType.SIL30ACMP:
                     {
                         switch (id)
                         {
@@ -2861,7 +2905,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             this._methodManager.GetValue(tmpMethodData, value.ID, out oldValue);
 
             IUCResourceResult res = this._methodManager.SetValue(tmpMethodData, value);
-            if (res.ResourceResult != EResourceResult.Ok)
+            if (res.ResourceResult != EResourceResult.OK)
             {
                 return res;
             }
@@ -2907,7 +2951,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         private IUCResourceResult SetDirectControlProperty(string resourceID, IUCKeyValue value)
         {
             IUCResourceResult res = this.CheckMethodPropertyAvailable(value.ID);
-            if( res.ResourceResult != EResourceResult.Ok )
+            if( res.ResourceResult != EResourceResult.OK )
             {
                 return res;
             }
@@ -2932,7 +2976,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             }
 
             IUCResourceResult res = this.CheckMethodPropertyAvailable(propertyID);
-            if (res.ResourceResult != EResourceResult.Ok)
+            if (res.ResourceResult != EResourceResult.OK)
             {
                 value = null;
                 return res;
@@ -3065,7 +3109,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
             //30AC/MP以外は分析準備するときにチェックするので、
             //この場合は分析中のラック情報を出力しない。
-            if (this._configData.Model != EnumSamplerType.Sampler_30ACMP && this._methodData.CheckRackInAnalysis)
+            if (this._configData.Model != EnumSamplerType.SIL30ACMP && this._methodData.CheckRackInAnalysis)
             {
                 return;
             }
@@ -3089,7 +3133,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 // コントロールバイアル
                 if ( traySelect == 20)
                 {
-                    if (this._configData.Model != EnumSamplerType.Sampler_30ACMP)
+                    if (this._configData.Model != EnumSamplerType.SIL30ACMP)
                     {
                         return;
                     }
@@ -3104,7 +3148,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // 30AC/MPはNeedleStrokeもある
             string strName = string.Empty;
             string enName = string.Empty;
-            if ( this._configData.Model == EnumSamplerType.Sampler_30ACMP )
+            if ( this._configData.Model == EnumSamplerType.SIL30ACMP )
             {
                 this.GetRackName_30ACMP ( traySelect, out strName, out enName ) ;
 
@@ -3125,7 +3169,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
             // The audit entry is delivered through the control-error channel with the
             // data-audit-trail code.
-            this.NotifyControlError( RCLogCollectorHelper.ErrorCode_DataAuditTrail, messageText, enMessageText);
+            this.NotifyControlError( ELogErrorCodes.eLogDataAuditTrailEntry, messageText, enMessageText);
         }
 
         /// <summary>
@@ -3395,7 +3439,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         protected override void OnOfflineDevice()
         {
             // Going offline resets the run state so the next Active state is logged.
-            this._systemRunState = EDeviceRunStates.DevRunUnknown;
+            this._systemRunState = EDeviceRunStates.eUnknown;
         }
     }
 }

@@ -12,9 +12,9 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
     public class CoolerControl_MP : UserControl
     {
         private IContainer components = null;
-        private Calvetix.BELRARO.CBM20A.CommonUI.StatusButtonControl statusButtonL;
-        private Calvetix.BELRARO.CBM20A.CommonUI.StatusButtonControl statusButtonM;
-        private Calvetix.BELRARO.CBM20A.CommonUI.StatusButtonControl statusButtonR;
+        private Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl statusButtonL;
+        private Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl statusButtonM;
+        private Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl statusButtonR;
 
         public event EventHandler ClickL;
 
@@ -39,9 +39,9 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         private void InitializeComponent()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(CoolerControl_MP));
-            this.statusButtonL = new CommonUI.StatusButtonControl();
-            this.statusButtonM = new CommonUI.StatusButtonControl();
-            this.statusButtonR = new CommonUI.StatusButtonControl();
+            this.statusButtonL = new Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl();
+            this.statusButtonM = new Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl();
+            this.statusButtonR = new Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl();
             base.SuspendLayout();
             resources.ApplyResources(this.statusButtonL, "statusButtonL");
             this.statusButtonL.BackColor = Color.FromArgb(0xde, 0xe0, 0xe3);

@@ -26,7 +26,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         private static readonly int MARGIN = 4;
 
         /// <summary> This variable saves a value of Model data. </summary>
-        private EnumSamplerType _model = EnumSamplerType.Axaila;
+        private EnumSamplerType _model = EnumSamplerType.SIL30AC;
 
         /// <summary> Read only mode flag. </summary>
         private bool _isReadOnly;
@@ -241,14 +241,14 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         {
             switch (rinseType)
             {
-                case EnumRinseType.AUTO:
+                case EnumRinseType.Off:
                     this._ultraLabelSamplingSpeed.Enabled = true;
                     this._ultraLabelSamplingSpeedUnit.Enabled = true;
                     this._ultraNumericSamplingSpeed.Enabled = true;
                     this.ValidateNumeric(this._ultraNumericSamplingSpeed, MethodData.MIN_SAMPLING_SPEED, MethodData.MAX_SAMPLING_SPEED);
                     // The discharge controls are changed only for the Axaila model with Loop
                     // injection. In every other case they keep their current state.
-                    if (this.Model == EnumSamplerType.Axaila && this._injectionType == ConfigData.EnumInjectionType.Loop)
+                    if (this.Model == EnumSamplerType.SIL30AC && this._injectionType == ConfigData.EnumInjectionType.Loop)
                     {
                         this._ultraLabelDischarge.Enabled = true;
                         this._ultraNumericDischarge.Enabled = true;
@@ -256,13 +256,13 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                         this.ValidateNumeric(this._ultraNumericDischarge, MethodData.MIN_DISCHARGE_SPEED, MethodData.MAX_DISCHARGE_SPEED);
                     }
                     break;
-                case EnumRinseType.PISTON:
-                case EnumRinseType.NEEDLE:
+                case EnumRinseType.ExternalOnly:
+                case EnumRinseType.InternalExternal:
                     this._ultraLabelSamplingSpeed.Enabled = true;
                     this._ultraLabelSamplingSpeedUnit.Enabled = true;
                     this._ultraNumericSamplingSpeed.Enabled = true;
                     this.ValidateNumeric(this._ultraNumericSamplingSpeed, MethodData.MIN_SAMPLING_SPEED, MethodData.MAX_SAMPLING_SPEED);
-                    if (this.Model == EnumSamplerType.Axaila && this._injectionType == ConfigData.EnumInjectionType.Loop)
+                    if (this.Model == EnumSamplerType.SIL30AC && this._injectionType == ConfigData.EnumInjectionType.Loop)
                     {
                         this._ultraLabelDischarge.Enabled = true;
                         this._ultraNumericDischarge.Enabled = true;
@@ -270,7 +270,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                         this.ValidateNumeric(this._ultraNumericDischarge, MethodData.MIN_DISCHARGE_SPEED, MethodData.MAX_DISCHARGE_SPEED);
                     }
                     break;
-                case EnumRinseType.NONE:
+                case EnumRinseType.Off_FastLC:
                     this._ultraLabelSamplingSpeed.Enabled = false;
                     this._ultraLabelSamplingSpeedUnit.Enabled = false;
                     this._ultraNumericSamplingSpeed.Enabled = false;
@@ -278,7 +278,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                     // method dirty.
                     this._ultraNumericSamplingSpeed.Value = MethodData.INIT_SAMPLING_SPEED;
                     this.SetErrorProvider(this._ultraNumericSamplingSpeed, string.Empty);
-                    if (this.Model == EnumSamplerType.Axaila && this._injectionType == ConfigData.EnumInjectionType.Loop)
+                    if (this.Model == EnumSamplerType.SIL30AC && this._injectionType == ConfigData.EnumInjectionType.Loop)
                     {
                         this._ultraLabelDischarge.Enabled = false;
                         this._ultraNumericDischarge.Enabled = false;

@@ -819,7 +819,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             {
                 if (_methodData.CheckRackInAnalysis)
                 {
-                    CommonData.NeedleStrokeStackData.EnumPlateType enumPlateType = CommonData.NeedleStrokeStackData.EnumPlateType.Undefined;
+                    CommonData.NeedleStrokeStackData.EnumPlateType enumPlateType = CommonData.NeedleStrokeStackData.EnumPlateType.None;
                     if (_configData.RackOrder == 0)
                     {
                         // Vertical

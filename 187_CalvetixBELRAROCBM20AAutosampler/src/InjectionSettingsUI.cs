@@ -102,11 +102,11 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 // string.
                 if (loopInjectionType == FULL_LOOP)
                 {
-                    value = string.Format(Resources.CurrentInjectionSettings_FullLoop, airGapVolume, loopFillFactor, excessVolume);
+                    value = string.Format(Properties.Resources.CurrentInjectionSettings_FullLoop, airGapVolume, loopFillFactor, excessVolume);
                 }
                 else if (loopInjectionType == PARTIAL_LOOP)
                 {
-                    value = string.Format(Resources.CurrentInjectionSettings_PartialLoop, airGapVolume, excessVolume);
+                    value = string.Format(Properties.Resources.CurrentInjectionSettings_PartialLoop, airGapVolume, excessVolume);
                 }
 
                 return value;
@@ -188,7 +188,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 {
                     // The integer overload always reports a step of 1. The step is only shown in
                     // the message and is never checked against the value.
-                    message = string.Format(Resources.ErrorMessage_InvalidRange, min, max, 1);
+                    message = string.Format(Properties.Resources.ErrorMessage_InvalidRange, min, max, 1);
                     result = false;
                 }
 
@@ -219,7 +219,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 {
                     // The step appears only in the message text. The value is not checked for
                     // being a multiple of it.
-                    message = string.Format(Resources.ErrorMessage_InvalidRange, min, max, step);
+                    message = string.Format(Properties.Resources.ErrorMessage_InvalidRange, min, max, step);
                     result = false;
                 }
 
@@ -272,7 +272,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// </summary>
         private bool _isReadOnly;
 
-        private EnumSamplerType _model = EnumSamplerType.CTC;
+        private EnumSamplerType _model = EnumSamplerType.SIL30AC;
         /// <summary>
         /// Autosamplerのタイプを設定、取得する
         /// </summary>
@@ -285,12 +285,12 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
                 switch (_model)
                 {
-                    case EnumSamplerType.CTC:
+                    case EnumSamplerType.SIL30AC:
                         _ultraLabelControlVial.Visible = true;
                         _ultraNumericControlVial.Visible = true;
                         _ultraLabelControlVialUnit.Visible = true;
                         break;
-                    case EnumSamplerType.LCAD:
+                    case EnumSamplerType.SIL30ACMP:
                         _ultraLabelControlVial.Visible = false;
                         _ultraNumericControlVial.Visible = false;
                         _ultraLabelControlVialUnit.Visible = false;
@@ -332,7 +332,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
                 // For any model other than these four, the setter only stores the value and leaves
                 // visibility unchanged.
-                if (_model == EnumSamplerType.CTC || _model == EnumSamplerType.LCAD)
+                if (_model == EnumSamplerType.SIL30AC || _model == EnumSamplerType.SIL30ACMP)
                 {
                     switch (_injectionType)
                     {
@@ -360,7 +360,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                             break;
                     }
                 }
-                else if (_model == EnumSamplerType.LNAD || _model == EnumSamplerType.LNADRC)
+                else if (_model == EnumSamplerType.SIL20A || _model == EnumSamplerType.SIL20AC)
                 {
                     _ultraCheckAirGapVolume.Visible = false;
                     _ultraNumericAirGapVolume.Visible = false;
@@ -515,7 +515,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             bool result = true;
 
             //Control Vialニードルストローク
-            if (EnumSamplerType.CTC == _model)
+            if (EnumSamplerType.SIL30AC == _model)
             {
                 if (ValidateNumeric(_ultraNumericControlVial,
                     MethodData.MIN_CONTROL_VIAL_NEEDLE_STROKE,
@@ -683,7 +683,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             }
             else
             {
-                message = Resources.Error_CurrentInjectionSettings;
+                message = Properties.Resources.Error_CurrentInjectionSettings;
                 SetErrorProvider(_ultraTextCurrentSettings, message);
             }
 
@@ -752,7 +752,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // ニードルループ容量を超える場合、エラーとする
             if (totalVolume > this.NeedleLoopVolume)
             {
-                String message = String.Format(Resources.Error_AdjastVolumeParamter, totalVolume, this.NeedleLoopVolume);
+                String message = String.Format(Properties.Resources.Error_AdjastVolumeParamter, totalVolume, this.NeedleLoopVolume);
                 SetErrorProvider(_ultraNumericTotalAspirationVolume, message);
 
                 result = false;
@@ -796,7 +796,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // ニードルループ容量を超える場合、エラーとする
             if (totalVolume > this.NeedleLoopVolume)
             {
-                String message = String.Format(Resources.Error_AdjastVolumeParamter, totalVolume, this.NeedleLoopVolume);
+                String message = String.Format(Properties.Resources.Error_AdjastVolumeParamter, totalVolume, this.NeedleLoopVolume);
                 SetErrorProvider(_ultraNumericTotalAspirationVolume, message);
             }
             else

@@ -112,5 +112,11 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
 		}
 		#endregion
+		private System.Windows.Forms.ImageList imageListRack;
+		private System.Windows.Forms.ImageList imageListPlate;
+		private Infragistics.Win.Misc.UltraLabel ultraLabelName;
+		private Infragistics.Win.UltraWinEditors.UltraPictureBox ultraPictureBoxRack;
+		private Infragistics.Win.UltraWinEditors.UltraPictureBox ultraPictureBoxPlate1;
+		private Infragistics.Win.UltraWinEditors.UltraPictureBox ultraPictureBoxPlate2;
 	}
 }

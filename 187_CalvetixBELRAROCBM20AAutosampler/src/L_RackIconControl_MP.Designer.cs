@@ -124,5 +124,11 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
 		}
 		#endregion
+		private System.Windows.Forms.ImageList imageListPlate;
+		private Infragistics.Win.Misc.UltraLabel ultraLabelLMR;
+		private Infragistics.Win.Misc.UltraPanel ultraPanel1;
+		private Infragistics.Win.Misc.UltraLabel ultraLabelName;
+		private Infragistics.Win.UltraWinEditors.UltraPictureBox ultraPictureBoxPlate1;
+		private Infragistics.Win.UltraWinEditors.UltraPictureBox ultraPictureBoxPlate2;
 	}
 }

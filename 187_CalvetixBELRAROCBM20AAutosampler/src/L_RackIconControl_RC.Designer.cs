@@ -81,5 +81,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
 		}
 		#endregion
+		private System.Windows.Forms.ImageList imageListPlate;
+		private Infragistics.Win.Misc.UltraLabel ultraLabelName;
+		private Infragistics.Win.UltraWinEditors.UltraPictureBox ultraPictureBoxPlate;
 	}
 }

@@ -5,7 +5,7 @@ using System.Linq;
 using System.Xml;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Calvetix.BELRARO.CBM20A.Autosampler.Serializers.MethodData;
+
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
@@ -176,7 +176,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
 		internal ExternalRinseData ExternalRinse { get; set; } 
 
-		internal static readonly EnumRinsePortLiquid INIT_RINSE_PORT_LIQUID = EnumRinsePortLiquid.Methanol;
+		internal static readonly EnumRinsePortLiquid INIT_RINSE_PORT_LIQUID = EnumRinsePortLiquid.R_Zero;
 
 		/// <summary>
 		/// The internal rinse wrappers all read and write through InternalRinse and require it to
@@ -251,7 +251,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 }
                 else
                 {
-                    InjectionSettings.SamplerRack = NeedleStrokeRackData.EnumRackType.Xchange;
+                    InjectionSettings.SamplerRack = NeedleStrokeRackData.EnumRackType.Rack1p5mL_Vial105;
                 }
 			}
 			get
@@ -272,7 +272,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 }
                 else
                 {
-                    InjectionSettings.ChangerStackA = NeedleStrokeStackData.EnumPlateType.Plate12x10;
+                    InjectionSettings.ChangerStackA = NeedleStrokeStackData.EnumPlateType.None;
                 }
 			}
 			get
@@ -291,7 +291,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 }
                 else
                 {
-                    InjectionSettings.ChangerStackB = NeedleStrokeStackData.EnumPlateType.Plate12x10;
+                    InjectionSettings.ChangerStackB = NeedleStrokeStackData.EnumPlateType.None;
                 }
 			}
 			get
@@ -310,7 +310,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 }
                 else
                 {
-                    InjectionSettings.ChangerStackC = NeedleStrokeStackData.EnumPlateType.Plate12x10;
+                    InjectionSettings.ChangerStackC = NeedleStrokeStackData.EnumPlateType.None;
                 }
 			}
 			get
@@ -329,7 +329,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 }
                 else
                 {
-                    InjectionSettings.ChangerStackD = NeedleStrokeStackData.EnumPlateType.Plate12x10;
+                    InjectionSettings.ChangerStackD = NeedleStrokeStackData.EnumPlateType.None;
                 }
 			}
 			get
@@ -349,7 +349,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 }
                 else
                 {
-                    InjectionSettings.RackPlateL = NeedleStrokeStackData.EnumPlateType.Plate12x10;
+                    InjectionSettings.RackPlateL = NeedleStrokeStackData.EnumPlateType.None;
                 }
 			}
 			get
@@ -368,7 +368,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 }
                 else
                 {
-                    InjectionSettings.RackPlateM = NeedleStrokeStackData.EnumPlateType.Plate12x10;
+                    InjectionSettings.RackPlateM = NeedleStrokeStackData.EnumPlateType.None;
                 }
 			}
 			get
@@ -387,7 +387,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 }
                 else
                 {
-                    InjectionSettings.RackPlateR = NeedleStrokeStackData.EnumPlateType.Plate12x10;
+                    InjectionSettings.RackPlateR = NeedleStrokeStackData.EnumPlateType.None;
                 }
 			}
 			get
@@ -534,12 +534,12 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
 			// One serializer instance is shared by all instances and returned by both Serializer
 			// and GetSerializer.
-			_xmlSerializer = new MethodDataSerializer();
+			_xmlSerializer = new XmlSerializer(typeof(MethodData));
 
 			Int32 minMeasuringLinePurgeVolume = 0;
 			Int32 maxMeasuringLinePurgeVolume = 0;
             MethodPropertyManager mpmUIComponent = new MethodPropertyManager();
-			mpmUIComponent.Model = EnumSamplerType.Analysis;
+			mpmUIComponent.Model = EnumSamplerType.SIL30AC;
 			mpmUIComponent.InjectionType = ConfigData.EnumInjectionType.Direct;
 			// Descriptions are loaded for the Analysis model with Direct injection. All limits
 			// read before the reload below come from this set.
@@ -780,7 +780,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 			// Stamps the current format version. It is written as the Version attribute of the
 			// SamplerMethod root.
 			Version = VERSION;
-			Type = EnumComponentID.AS;
+			Type = EnumComponentID.SAMPLER;
 			TimeProgram = new List<TimeProgramData>();
 			ExternalRinse = new ExternalRinseData();
 			InternalRinse = new InternalRinseData();

@@ -4,7 +4,6 @@ using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.CBM20A.Autosampler.Resources;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase;
-using Calvetix.BELRARO.CBM20A.LCBase.CommonData;
 using Calvetix.BELRARO.DataHelper;
 using System;
 using System.Collections.Generic;
@@ -538,7 +537,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             needleStrokeData[1] = needleStrokeDesc;
             IUCKeyIdentification needleStrokeDataColl = RCPropertyDescription.CreateCollection(
                 Properties.Resources.PropertyID_NeedleStrokeData, Properties.Resources.PropertyName_NeedleStrokeData,
-                needleStrokeData, null);
+                needleStrokeData, null, eKeyIdentificationAccessModeTypes.ReadWrite);
 
             // 項目全体を作成
             IUCKeyIdentification[] needleStrokeTable = new IUCKeyIdentification[1];
@@ -616,7 +615,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 needleStrokeData[1] = needleStrokeDesc;
                 IUCKeyIdentification needleStrokeDataColl = RCPropertyDescription.CreateCollection(
                     Properties.Resources.PropertyID_NeedleStrokeData, Properties.Resources.PropertyID_NeedleStrokeData,
-                    needleStrokeData, null);
+                    needleStrokeData, null, eKeyIdentificationAccessModeTypes.ReadWrite);
 
                 // スタック毎の項目を作成
                 IUCKeyIdentification[] espStackNeedleStrokeTable = new IUCKeyIdentification[1];
@@ -759,12 +758,12 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             IUCKeyValueCollection col = value as IUCKeyValueCollection;
             if (col == null)
             {
-                result = EResourceResult.ErrorInvalidValue;
+                result = EResourceResult.InvalidValue;
                 return null;
             }
 
             bool error = false;
-            EResourceResult errorResult = EResourceResult.AssertError;
+            EResourceResult errorResult = EResourceResult.InvalidValue;
             List<NeedleStrokeRackData.RackNeedleStroke> needleStrokeTable = new List<NeedleStrokeRackData.RackNeedleStroke>();
 
             // フェーズ１：値を順番にチェックして内部配列に格納
@@ -778,7 +777,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                     if (row[i] == null || row[i].ID != Properties.Resources.PropertyID_NeedleStrokeData)
                     {
                         error = true;
-                        errorResult = EResourceResult.AssertError;
+                        errorResult = EResourceResult.InvalidValue;
                         break;
                     }
 
@@ -803,7 +802,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             int cnt = _needleStrokeDataIDs.Length;
             if (needleStrokeTable.Count != cnt)
             {
-                result = EResourceResult.AssertError;
+                result = EResourceResult.InvalidValue;
                 return null;
             }
 
@@ -836,7 +835,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             if (n != cnt)
             {
                 // 重複データ
-                result = EResourceResult.AssertError;
+                result = EResourceResult.InvalidValue;
                 return null;
             }
 
@@ -858,12 +857,12 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             IUCKeyValueCollection col = value as IUCKeyValueCollection;
             if (col == null)
             {
-                result = EResourceResult.ErrorInvalidValue;
+                result = EResourceResult.InvalidValue;
                 return null;
             }
 
             bool error = false;
-            EResourceResult errorResult = EResourceResult.AssertError;
+            EResourceResult errorResult = EResourceResult.InvalidValue;
             List<NeedleStrokeStackData.StackNeedleStroke> needleStrokeTable = new List<NeedleStrokeStackData.StackNeedleStroke>();
 
             // フェーズ１：値を順番にチェックして内部配列に格納
@@ -877,7 +876,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                     if (row[i] == null || row[i].ID != Properties.Resources.PropertyID_NeedleStrokeData)
                     {
                         error = true;
-                        errorResult = EResourceResult.AssertError;
+                        errorResult = EResourceResult.InvalidValue;
                         break;
                     }
 
@@ -902,7 +901,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             int cnt = _stackNeedleStrokeDataIDs.Length;
             if (needleStrokeTable.Count != cnt)
             {
-                result = EResourceResult.AssertError;
+                result = EResourceResult.InvalidValue;
                 return null;
             }
 
@@ -934,7 +933,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             if (n != cnt)
             {
                 // 重複データ
-                result = EResourceResult.AssertError;
+                result = EResourceResult.InvalidValue;
                 return null;
             }
 
@@ -952,13 +951,13 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <returns>ニードルストロークデータ情報</returns>
         private NeedleStrokeRackData.RackNeedleStroke CreateRackNeedleStrokeData(IUCKeyValue value, out EResourceResult result)
         {
-            result = EResourceResult.AssertError;
+            result = EResourceResult.InvalidValue;
 
             // RCKeyValueCollection型かどうか判定
             IUCKeyValueCollection col = value as IUCKeyValueCollection;
             if (col == null)
             {
-                result = EResourceResult.ErrorInvalidValue;
+                result = EResourceResult.InvalidValue;
                 return null;
             }
 
@@ -966,7 +965,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             IUCKeyValue[] cols = col.Entries;
             if (cols == null || cols.Length != 2 || cols[0] == null || cols[1] == null)
             {
-                result = EResourceResult.AssertError;
+                result = EResourceResult.InvalidValue;
                 return null;
             }
 
@@ -978,7 +977,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // IRCKeyValueIntであることを見て、不正なら不正
             if (rackCodeValue == null || inDelayTimeValue == null)
             {
-                result = EResourceResult.AssertError;
+                result = EResourceResult.InvalidValue;
                 return null;
             }
 
@@ -997,7 +996,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             }
             if (num < 0)
             {
-                result = EResourceResult.AssertError;
+                result = EResourceResult.InvalidValue;
                 return null;
             }
 
@@ -1026,13 +1025,13 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <returns>ニードルストロークデータ情報</returns>
         private NeedleStrokeStackData.StackNeedleStroke CreateStackNeedleStrokeData(IUCKeyValue value, out EResourceResult result)
         {
-            result = EResourceResult.AssertError;
+            result = EResourceResult.InvalidValue;
 
             // RCKeyValueCollection型かどうか判定
             IUCKeyValueCollection col = value as IUCKeyValueCollection;
             if (col == null)
             {
-                result = EResourceResult.ErrorInvalidValue;
+                result = EResourceResult.InvalidValue;
                 return null;
             }
 
@@ -1040,7 +1039,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             IUCKeyValue[] cols = col.Entries;
             if (cols == null || cols.Length != 2 || cols[0] == null || cols[1] == null)
             {
-                result = EResourceResult.AssertError;
+                result = EResourceResult.InvalidValue;
                 return null;
             }
 
@@ -1052,7 +1051,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // IRCKeyValueIntであることを見て、不正なら不正
             if (rackCodeValue == null || inDelayTimeValue == null)
             {
-                result = EResourceResult.AssertError;
+                result = EResourceResult.InvalidValue;
                 return null;
             }
 
@@ -1070,7 +1069,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             }
             if (num < 0)
             {
-                result = EResourceResult.AssertError;
+                result = EResourceResult.InvalidValue;
                 return null;
             }
 

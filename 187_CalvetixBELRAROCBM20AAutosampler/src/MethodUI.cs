@@ -68,7 +68,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // control.
             this._ultraPanelAdvanced.Anchor = (AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top | AnchorStyles.Bottom);
 
-            this._helpID = UIHelpProcedure.EnumHelpID.HelpTopicId_1245198;
+            this._helpID = UIHelpProcedure.EnumHelpID.RC_Method_Autosampler_Autosampler;
 
             // The same creation filter is set on every expandable box except the pretreatment and
             // time program boxes.
@@ -139,13 +139,13 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             {
                 // Both SIL-30 variants share the help topic chosen in the constructor. Models not
                 // listed here keep whatever help topic was already set.
-                case EnumSamplerType.SIL30ACWithPretreatment:
-                case EnumSamplerType.SIL30ACIntegratedType: // 実デバイス周りは未考慮
-                    this._helpID = UIHelpProcedure.EnumHelpID.HelpTopicId_1245198;
+                case EnumSamplerType.SIL30AC:
+                case EnumSamplerType.SIL30ACMP: // 実デバイス周りは未考慮
+                    this._helpID = UIHelpProcedure.EnumHelpID.RC_Method_Autosampler_Autosampler;
                     break;
                 case EnumSamplerType.SIL20A:
-                case EnumSamplerType.SIL20C:
-                    this._helpID = UIHelpProcedure.EnumHelpID.HelpTopicId_1245220;
+                case EnumSamplerType.SIL20AC:
+                    this._helpID = UIHelpProcedure.EnumHelpID.RC_Method_Autosampler_Autosampler_20AC;
                     break;
                 default:
                     break;
@@ -219,7 +219,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                     _resources);
             }
 
-            if (_configData.Model == EnumSamplerType.SIL30ACWithPretreatment)
+            if (_configData.Model == EnumSamplerType.SIL30AC)
             {
                 this._ultraExpandablePretreat.Visible = true;
                 // The handler is added with +=, so each call to SetConfigSettings for the
@@ -240,7 +240,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             ReSizeAdvancedPanel();
 
             // リンスタイミングをPretreatUIへセット
-            if (_configData.Model == EnumSamplerType.SIL30ACWithPretreatment)
+            if (_configData.Model == EnumSamplerType.SIL30AC)
             {
                 // The pretreatment panel gets the configuration and links to the rinse and
                 // injection panels only for the pretreatment model. The rinse, injection and
@@ -461,7 +461,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 {
                     this.SetConfigSettings(this._data.ConfigurationXml);
                 }
-                catch (RCFatalException)
+                catch (UCFatalException)
                 {
                     this._configData = null;
                 }
@@ -623,7 +623,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             }
 
             // TA前処理
-            if (this._configData.Model == EnumSamplerType.SIL30ACWithPretreatment && !this._pretreatUI.ValidateData())
+            if (this._configData.Model == EnumSamplerType.SIL30AC && !this._pretreatUI.ValidateData())
             {
                 flag = false;
             }
@@ -714,7 +714,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 }
                 catch (Exception ex)
                 {
-                    DriverLogger.LogMessage(DriverLogger.LogLevel.Warning, ex.Message);
+                    DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, ex.Message);
                 }
             }
         }
@@ -932,7 +932,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // The pretreatment panel is filled only for the pretreatment model. It also receives
             // the rinse and injection values that its own options depend on. The volumes are cast
             // to int, so any fraction is dropped.
-            if (_configData.Model == EnumSamplerType.SIL30ACWithPretreatment)
+            if (_configData.Model == EnumSamplerType.SIL30AC)
             {
                 this._pretreatUI.UpdateUI(_data.Pretreat);
                 this._pretreatUI.SetRinseType(_data.EnumRinse);
@@ -1023,7 +1023,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             this._data.SampleDischargeSpeed = generalMethodData.SampleDischargeSpeed;
             this._data.CoolerTemperature_IsUsed = generalMethodData.TemperatrureSettings.CoolerTemperature_IsUsed;
             // モデルタイプにより、クーラーの使用可能不可が切り替わる[LCCR408]
-            if (this._configData.Model == EnumSamplerType.SIL30ACIntegratedType)
+            if (this._configData.Model == EnumSamplerType.SIL30ACMP)
             {
                 this._data.CoolerTemperature = generalMethodData.TemperatrureSettings.CoolerTemperature;
             }
@@ -1054,7 +1054,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // rinse. Otherwise the previously stored value is kept.
             if (IsSIL30A())
             {
-                if (rinseMethodData.RinseType == EnumRinseType.InternalAndExternalRinse)
+                if (rinseMethodData.RinseType == EnumRinseType.InternalExternal)
                 {
                     this._data.RinsingPortSolutionType = rinseMethodData.RinsingPortSolution;
                 }
@@ -1150,7 +1150,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 this._purgeSettingsUI.GetData(out purgeMethodData);
 
                 // ローターシール寿命
-                if (this._data.EnumRinse != EnumRinseType.InternalAndExternalRinse)
+                if (this._data.EnumRinse != EnumRinseType.InternalExternal)
                 {
                     this._data.PurgeSettigs.PurgeTimeML = purgeMethodData.PurgeTimeML; // R二方向切り替え用測定ライン
                     this._data.PurgeSettigs.PurgeTimeRP = purgeMethodData.PurgeTimeRP; // R二方向切り替え用以外
@@ -1175,7 +1175,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// </summary>
         private void GetDataPretreatPanel()
         {
-            if (_configData.Model == EnumSamplerType.SIL30ACWithPretreatment)
+            if (_configData.Model == EnumSamplerType.SIL30AC)
             {
                 // The out parameter replaces this initial value, so whatever the panel returns
                 // decides what is merged.
@@ -1324,12 +1324,12 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                             // keeps its size.
                             case EnumSamplerType.Unknown:
                                 return;
-                            case EnumSamplerType.SIL30ACWithPretreatment:
-                            case EnumSamplerType.SIL30ACIntegratedType:
+                            case EnumSamplerType.SIL30AC:
+                            case EnumSamplerType.SIL30ACMP:
                                 rinseUserControl = this._advancedRinseSettingsUI;
                                 break;
                             case EnumSamplerType.SIL20A:
-                            case EnumSamplerType.SIL20C:
+                            case EnumSamplerType.SIL20AC:
                                 rinseUserControl = this._advancedRinseSettingsUI_SIL20A;
                                 break;
                         }
@@ -1342,12 +1342,12 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                         {
                             case EnumSamplerType.Unknown:
                                 return;
-                            case EnumSamplerType.SIL30ACWithPretreatment:
-                            case EnumSamplerType.SIL30ACIntegratedType:
+                            case EnumSamplerType.SIL30AC:
+                            case EnumSamplerType.SIL30ACMP:
                                 purgeUserControl = this._purgeSettingsUI;
                                 break;
                             case EnumSamplerType.SIL20A:
-                            case EnumSamplerType.SIL20C:
+                            case EnumSamplerType.SIL20AC:
                                 purgeUserControl = this._purgeSettingsUI_SIL20A;
                                 break;
                         }
@@ -1518,14 +1518,14 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// </summary>
         private bool IsSIL30A()
         {
-            return _configData.Model == EnumSamplerType.SIL30ACIntegratedType ||
-                _configData.Model == EnumSamplerType.SIL30ACWithPretreatment;
+            return _configData.Model == EnumSamplerType.SIL30ACMP ||
+                _configData.Model == EnumSamplerType.SIL30AC;
         }
 
         private bool IsSIL20A()
         {
             return _configData.Model == EnumSamplerType.SIL20A ||
-               _configData.Model == EnumSamplerType.SIL20C;
+               _configData.Model == EnumSamplerType.SIL20AC;
         }
 
         /// <summary>
@@ -1548,7 +1548,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         {
             bool isPretreatUiVisible = false;
             if (_configData == null ||
-                _configData.Model != EnumSamplerType.SIL30ACWithPretreatment)
+                _configData.Model != EnumSamplerType.SIL30AC)
             {
                 isPretreatUiVisible = false;
             }
@@ -1748,7 +1748,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             this._generalSettingsUI.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
             this._generalSettingsUI.InjectionType = ConfigData.EnumInjectionType.Loop;
             this._generalSettingsUI.IsDirty = false;
-            this._generalSettingsUI.Model = EnumSamplerType.SIL30ACIntegratedType;
+            this._generalSettingsUI.Model = EnumSamplerType.SIL30ACMP;
             this._generalSettingsUI.Name = "_generalSettingsUI";
             this._generalSettingsUI.RackChanger = true;
             this._generalSettingsUI.DirtyEvent += new CommonUI.DirtyEventHandler(this.UserControlUI_DirtyEvent);
@@ -1761,7 +1761,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             this._rinseSettingsUI.GeneralSettings = null;
             this._rinseSettingsUI.InjectionType = ConfigData.EnumInjectionType.Direct;
             this._rinseSettingsUI.IsDirty = false;
-            this._rinseSettingsUI.Model = EnumSamplerType.SIL30ACWithPretreatment;
+            this._rinseSettingsUI.Model = EnumSamplerType.SIL30AC;
             this._rinseSettingsUI.Name = "_rinseSettingsUI";
             this._rinseSettingsUI.PurgeSettings = null;
             this._rinseSettingsUI.RefPretreatUI = null;
@@ -1852,7 +1852,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             this._advancedRinseSettingsUI.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
             this._advancedRinseSettingsUI.InjectionType = ConfigData.EnumInjectionType.Loop;
             this._advancedRinseSettingsUI.IsDirty = true;
-            this._advancedRinseSettingsUI.Model = EnumSamplerType.SIL30ACWithPretreatment;
+            this._advancedRinseSettingsUI.Model = EnumSamplerType.SIL30AC;
             this._advancedRinseSettingsUI.Name = "_advancedRinseSettingsUI";
             this._advancedRinseSettingsUI.RefPretratUI = null;
             this._advancedRinseSettingsUI.RinseType = default(EnumRinseType);
@@ -1944,7 +1944,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             this._injectionSettingsUI.InjectionType = ConfigData.EnumInjectionType.Loop;
             this._injectionSettingsUI.IsDirty = true;
             this._injectionSettingsUI.LoopVolume = 0;
-            this._injectionSettingsUI.Model = EnumSamplerType.SIL30ACWithPretreatment;
+            this._injectionSettingsUI.Model = EnumSamplerType.SIL30AC;
             this._injectionSettingsUI.Name = "_injectionSettingsUI";
             this._injectionSettingsUI.NeedleLoopVolume = 0;
             this._injectionSettingsUI.RackChanger = false;
@@ -1985,7 +1985,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             resources.ApplyResources(this._sampleRackSettingsUI, "_sampleRackSettingsUI");
             this._sampleRackSettingsUI.AutoValidate = System.Windows.Forms.AutoValidate.EnableAllowFocusChange;
             this._sampleRackSettingsUI.IsDirty = true;
-            this._sampleRackSettingsUI.Model = EnumSamplerType.SIL30ACWithPretreatment;
+            this._sampleRackSettingsUI.Model = EnumSamplerType.SIL30AC;
             this._sampleRackSettingsUI.Name = "_sampleRackSettingsUI";
             this._sampleRackSettingsUI.RackChanger = false;
             this._sampleRackSettingsUI.DirtyEvent += new CommonUI.DirtyEventHandler(this.UserControlUI_DirtyEvent);

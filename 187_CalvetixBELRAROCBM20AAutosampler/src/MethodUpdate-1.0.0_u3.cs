@@ -53,8 +53,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler {
 
             // Only the LDM and HDM models report pump purge support; every other model resets it
             // to false, so reusing this object with a new config never keeps an earlier true.
-            if ((configData.Model == EnumSamplerType.LDM) ||
-               (configData.Model == EnumSamplerType.HDM)) {
+            if ((configData.Model == EnumSamplerType.SIL30AC) ||
+               (configData.Model == EnumSamplerType.SIL30ACMP)) {
 
                 this._supportPumpPurge.Value = true;
             } else {

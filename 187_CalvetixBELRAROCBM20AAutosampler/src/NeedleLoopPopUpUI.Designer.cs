@@ -25,10 +25,10 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
                 switch (_model)
                 {
-                    case EnumSamplerType.HTA:
+                    case EnumSamplerType.SIL30AC:
                         break;
 
-                    case EnumSamplerType.Default:
+                    case EnumSamplerType.Unknown:
                     default:
                         break;
                 }
@@ -57,7 +57,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         private bool _isReadOnly;
         private double _totalAspirationVolume = 0d;
 
-        private EnumSamplerType _model = EnumSamplerType.Default;
+        private EnumSamplerType _model = EnumSamplerType.Unknown;
 
 
         private static readonly int PARTIAL_LOOP = 0;

@@ -25,7 +25,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
         private bool ShowHelp( Control parent )
         {
-            return UIHelpProcedure.ShowHelp( parent, UIHelpProcedure.EnumHelpID.CommonUI_IP_02_03 );
+            return UIHelpProcedure.ShowHelp( parent, UIHelpProcedure.EnumHelpID.RC_Config_Modules_Autosampler_NeedleStroke );
         }
 
         private void _ultraButtonOK_Click( object sender, EventArgs e )

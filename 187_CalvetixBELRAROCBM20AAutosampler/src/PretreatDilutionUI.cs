@@ -75,7 +75,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// </summary>
         public PretreatProgramUI ProgramUI { get; set; }
 
-        private Calvetix.BELRARO.CBM20A.CommonData.NeedleStrokeRackData.EnumRackType _sampleRackType = Calvetix.BELRARO.CBM20A.CommonData.NeedleStrokeRackData.EnumRackType.LCRACK64VIAL_UNKNOWN;
+        private Calvetix.BELRARO.CBM20A.CommonData.NeedleStrokeRackData.EnumRackType _sampleRackType = Calvetix.BELRARO.CBM20A.CommonData.NeedleStrokeRackData.EnumRackType.Rack1p5mL_Vial105;
 
         /// <summary>
         /// Until SetVolume runs, the mixing volume range is MIN_MIXING_VOLUME alone.
@@ -112,7 +112,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             this.InitializeComponent();
 
             CreateSourceVialCombo();
-            CreateDiluentVialCombo(EnumRinseType.R0);
+            CreateDiluentVialCombo(EnumRinseType.Off);
 
             // The Apply button is offered only when program mode is enabled in the optional
             // settings.
@@ -434,7 +434,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         {
             // This reads _injectionType, so InjectionType must be set before this is called. The
             // new limit takes effect at the next validation; nothing is revalidated here.
-            if (_injectionType == ConfigData.EnumInjectionType.FlushInjection)
+            if (_injectionType == ConfigData.EnumInjectionType.Direct)
             {
                 // フラッシュ注入
                 _maxMixingVolume = maxInjectionVolume - PretreatData.MAX_MIXING_VOLUME_OFFSET;
@@ -581,7 +581,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             int maxTrayNumber = 0;
 
             // チェンジャーの有無を考えて変数を入れる場所を変更
-            if (UseRackChanger && (_sampleRackType == NeedleStrokeRackData.EnumRackType.CHANGERVIAL_72TOTAL))
+            if (UseRackChanger && (_sampleRackType == NeedleStrokeRackData.EnumRackType.ChangerRack))
             {
                 // A rack changer with the 72-total rack uses a fixed tray limit. Every other case
                 // asks NeedleStrokeRackData for the rack's tray count.
@@ -647,7 +647,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // MAX_VIAL_CHANGER_RACK_A, _B, _C and _D map in turn to plates A to D, and each plate
             // gives its own vial limit. A tray above MAX_VIAL_CHANGER_RACK_D keeps
             // MAX_VIAL_NUMBER.
-            if (UseRackChanger && (_sampleRackType == NeedleStrokeRackData.EnumRackType.CHANGERVIAL_72TOTAL))
+            if (UseRackChanger && (_sampleRackType == NeedleStrokeRackData.EnumRackType.ChangerRack))
             {
                 if (trayNumber == 0)
                 {
@@ -705,7 +705,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // 使用可能なバイアル番号の範囲を取得
             int maxVialNumber = PretreatData.MAX_VIAL_NUMBER;
 
-            if (UseRackChanger && (_sampleRackType == NeedleStrokeRackData.EnumRackType.CHANGERVIAL_72TOTAL))
+            if (UseRackChanger && (_sampleRackType == NeedleStrokeRackData.EnumRackType.ChangerRack))
             {
                 maxVialNumber = this.GetMaxVialNumber();
             }
@@ -735,7 +735,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 return PretreatData.MAX_VIAL_NUMBER;
             }
 
-            if (_sampleRackType == NeedleStrokeRackData.EnumRackType.CHANGERVIAL_72TOTAL)
+            if (_sampleRackType == NeedleStrokeRackData.EnumRackType.ChangerRack)
             {
                 // チェンジャーラック選択時
                 int maxVial = NeedleStrokeStackData.GetMaxVialNumber(_plateA);

@@ -6,6 +6,7 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Infragistics.Win.UltraWinGrid;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.Autosampler.Properties;
 
@@ -45,7 +46,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         #endregion
 
         #region データメンバー
-        private NeedleStrokeRackData.EnumRackType _sampleRackType = NeedleStrokeRackData.EnumRackType.PlateA;
+        private NeedleStrokeRackData.EnumRackType _sampleRackType = NeedleStrokeRackData.EnumRackType.Rack1p5mL_Vial105;
         /// <summary>
         /// Index is page - 1. Null means the page has no commands loaded and is read or written as
         /// a lone "end".
@@ -85,7 +86,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             }
             // 初期値でサイズ計算する。
             _ultraLabelSize.Text = string.Format(
-                Resources.Pretreat_Program_UseSize, 0, PretreatData.MAX_PROGRAM_BYTE_SIZE);
+                Properties.Resources.Pretreat_Program_UseSize, 0, PretreatData.MAX_PROGRAM_BYTE_SIZE);
 
             // 現在ページの初期値設定
             _ultraNumericEditPage.MinValue = PretreatData.MIN_PROGRAM_PAGE;
@@ -102,7 +103,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             _dataSet.Tables[0].ColumnChanged +=
                 new DataColumnChangeEventHandler(this.PretreatProgramUI_ColumnChanged);
 
-            _dataSet.Tables[0].Columns["Command"].Caption = Resources.PretreatProgramUI_Command;
+            _dataSet.Tables[0].Columns["Command"].Caption = Properties.Resources.PretreatProgramUI_Command;
         }
         #endregion
 
@@ -546,7 +547,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             bool result = _pretreatChecker.GetSize(programList, out size, out infoList);
             if (result)
             {
-                _ultraLabelSize.Text = string.Format(Resources.Pretreat_Program_UseSize,
+                _ultraLabelSize.Text = string.Format(Properties.Resources.Pretreat_Program_UseSize,
                     size, PretreatData.MAX_PROGRAM_BYTE_SIZE);
 
                 return;
@@ -643,12 +644,12 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // then it holds no command to run.
             if ((programList == null) || (programList.Count <= 0))
             {
-                SetErrorProvider(_ultraNumericStartPage, Resources.ErrorMessage_NoPretreatProgram);
+                SetErrorProvider(_ultraNumericStartPage, Properties.Resources.ErrorMessage_NoPretreatProgram);
                 retVal = false;
             }
             else if (programList[0] == PretreatProgramChecker.COMMAND_END)
             {
-                SetErrorProvider(_ultraNumericStartPage, Resources.ErrorMessage_NoPretreatProgram);
+                SetErrorProvider(_ultraNumericStartPage, Properties.Resources.ErrorMessage_NoPretreatProgram);
                 retVal = false;
             }
             else

@@ -69,14 +69,14 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
         private bool _useRackChanger = false;
 
-        private ConfigData.EnumInjectionType _injectionType = ConfigData.EnumInjectionType.FullLoop;
+        private ConfigData.EnumInjectionType _injectionType = ConfigData.EnumInjectionType.Loop;
 
         private bool _specifyRack = false;
-        private NeedleStrokeRackData.EnumRackType _sampleRackType = NeedleStrokeRackData.EnumRackType.TypeUnknown;
-        private NeedleStrokeStackData.EnumPlateType _plateA = NeedleStrokeStackData.EnumPlateType.TypeUnknown;
-        private NeedleStrokeStackData.EnumPlateType _plateB = NeedleStrokeStackData.EnumPlateType.TypeUnknown;
-        private NeedleStrokeStackData.EnumPlateType _plateC = NeedleStrokeStackData.EnumPlateType.TypeUnknown;
-        private NeedleStrokeStackData.EnumPlateType _plateD = NeedleStrokeStackData.EnumPlateType.TypeUnknown;
+        private NeedleStrokeRackData.EnumRackType _sampleRackType = NeedleStrokeRackData.EnumRackType.Rack1p5mL_Vial105;
+        private NeedleStrokeStackData.EnumPlateType _plateA = NeedleStrokeStackData.EnumPlateType.None;
+        private NeedleStrokeStackData.EnumPlateType _plateB = NeedleStrokeStackData.EnumPlateType.None;
+        private NeedleStrokeStackData.EnumPlateType _plateC = NeedleStrokeStackData.EnumPlateType.None;
+        private NeedleStrokeStackData.EnumPlateType _plateD = NeedleStrokeStackData.EnumPlateType.None;
 
         private bool _isReadOnly = false;
         /// <summary>
@@ -462,7 +462,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // gives a ceiling of 100 minus that offset. InjectionType must be set before this
             // call. Nothing is revalidated here; the new ceiling applies at the next Leave or
             // ValidateData.
-            if (this._injectionType == ConfigData.EnumInjectionType.FullLoop)
+            if (this._injectionType == ConfigData.EnumInjectionType.Loop)
             {
                 this._maxMixingVolume = maxInjectionVolume - PretreatData.MAX_MIXING_VOLUME_OFFSET;
             }
@@ -690,7 +690,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
             // Only the rack changer with a vial rack uses the changer tray limit. Any other case
             // uses the per-rack maximum from NeedleStrokeRackData.
-            if (this.UseRackChanger && this._sampleRackType == NeedleStrokeRackData.EnumRackType.TypeVialRack)
+            if (this.UseRackChanger && this._sampleRackType == NeedleStrokeRackData.EnumRackType.ChangerRack)
             {
                 maxTrayNumber = PretreatData.MAX_TRAY_NUMBER_USE_RACK_CHANGER;
             }
@@ -769,7 +769,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // Other trays map to plates A to D through the ascending MAX_VIAL_CHANGER_RACK_*
             // bounds. A tray above MAX_VIAL_CHANGER_RACK_D matches no branch and keeps
             // MAX_VIAL_NUMBER.
-            if (this.UseRackChanger && this._sampleRackType == NeedleStrokeRackData.EnumRackType.TypeVialRack)
+            if (this.UseRackChanger && this._sampleRackType == NeedleStrokeRackData.EnumRackType.ChangerRack)
             {
                 if (currentTrayNumber == 0)
                 {
@@ -800,7 +800,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 if (currentTrayNumber == 0)
                 {
                     maxVialNumber = NeedleStrokeRackData.GetMaxVialNumber(
-                                                            NeedleStrokeRackData.EnumRackType.TypeAllVial);
+                                                            NeedleStrokeRackData.EnumRackType.ControlVialRack);
                 }
                 else
                 {
@@ -822,7 +822,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             bool valid = true;
             int maxVialNumber = PretreatData.MAX_VIAL_NUMBER;
 
-            if (this.UseRackChanger && this._sampleRackType == NeedleStrokeRackData.EnumRackType.TypeVialRack)
+            if (this.UseRackChanger && this._sampleRackType == NeedleStrokeRackData.EnumRackType.ChangerRack)
             {
                 maxVialNumber = this.GetMaxVialNumber();
             }
@@ -856,7 +856,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 return PretreatData.MAX_VIAL_NUMBER;
             }
 
-            if (this._sampleRackType != NeedleStrokeRackData.EnumRackType.TypeVialRack)
+            if (this._sampleRackType != NeedleStrokeRackData.EnumRackType.ChangerRack)
             {
                 return NeedleStrokeRackData.GetMaxVialNumber(this._sampleRackType);
             }
@@ -1369,8 +1369,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             this._ultraComboSourceVial.Items.Clear();
             // The item data values are EnumVialSetting, which the casts of the combo Value
             // elsewhere rely on. Auto is the starting choice.
-            this._ultraComboSourceVial.Items.Add(EnumVialSetting.Auto, Resources.SourceVial_AutoSettings);
-            this._ultraComboSourceVial.Items.Add(EnumVialSetting.SpecifyVial, Resources.SourceVial_SpecifyVial);
+            this._ultraComboSourceVial.Items.Add(EnumVialSetting.Auto, Properties.Resources.SourceVial_AutoSettings);
+            this._ultraComboSourceVial.Items.Add(EnumVialSetting.SpecifyVial, Properties.Resources.SourceVial_SpecifyVial);
             this._ultraComboSourceVial.Value = EnumVialSetting.Auto;
         }
         #endregion

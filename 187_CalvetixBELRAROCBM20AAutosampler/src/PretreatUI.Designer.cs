@@ -50,7 +50,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             this._reagentUI = new Calvetix.BELRARO.CBM20A.Autosampler.PretreatReagentUI();
             this._dilutionUI = new Calvetix.BELRARO.CBM20A.Autosampler.PretreatDilutionUI();
             this._programUI = new Calvetix.BELRARO.CBM20A.Autosampler.PretreatProgramUI();
-            this._standardUI = new Calvetix.BELRARO.CBM20A.Autosampler.PretreatStandardUI();
+            this._standardUI = new Calvetix.LCDriver.LCBaseUI.PretreatUI.PretreatStandardUI();
             this._ultraLabelStackDName = new Infragistics.Win.Misc.UltraLabel();
             this._ultraLabelStackCName = new Infragistics.Win.Misc.UltraLabel();
             this._ultraLabelStackBName = new Infragistics.Win.Misc.UltraLabel();
@@ -289,7 +289,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
         private PretreatProgramUI _programUI;
 
-        private PretreatStandardUI _standardUI;
+        private Calvetix.LCDriver.LCBaseUI.PretreatUI.PretreatStandardUI _standardUI;
 
         private PretreatDilutionUI _dilutionUI;
 

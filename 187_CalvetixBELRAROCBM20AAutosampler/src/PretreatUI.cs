@@ -151,7 +151,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // then narrows stacks B to D to the rack changer only.
             if (specifyRack)
             {
-                bool isChangerRack = sampleRackType == CommonData.NeedleStrokeRackData.EnumRackType.RackChanger;
+                bool isChangerRack = sampleRackType == CommonData.NeedleStrokeRackData.EnumRackType.ChangerRack;
                 _ultraLabelStackBName.Visible = isChangerRack;
                 _ultraLabelStackB.Visible = isChangerRack;
                 _ultraLabelStackCName.Visible = isChangerRack;
@@ -274,19 +274,19 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             string text = string.Empty;
             switch (stackType)
             {
-                case CommonData.NeedleStrokeStackData.EnumPlateType.MTP96:
+                case CommonData.NeedleStrokeStackData.EnumPlateType.Rack_MTP_96:
                     text = Properties.Resources.StackType_MTP96;
                     break;
-                case CommonData.NeedleStrokeStackData.EnumPlateType.DWP96:
+                case CommonData.NeedleStrokeStackData.EnumPlateType.Rack_DWP_96:
                     text = Properties.Resources.StackType_DWP96;
                     break;
-                case CommonData.NeedleStrokeStackData.EnumPlateType.Vial1p5mL:
+                case CommonData.NeedleStrokeStackData.EnumPlateType.Rack_1p5mL:
                     text = Properties.Resources.StackType_1p5mL;
                     break;
-                case CommonData.NeedleStrokeStackData.EnumPlateType.MTP384:
+                case CommonData.NeedleStrokeStackData.EnumPlateType.Rack_MTP_384:
                     text = Properties.Resources.StackType_MTP384;
                     break;
-                case CommonData.NeedleStrokeStackData.EnumPlateType.DWP384:
+                case CommonData.NeedleStrokeStackData.EnumPlateType.Rack_DWP_384:
                     text = Properties.Resources.StackType_DWP384;
                     break;
             }
@@ -407,7 +407,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         {
             Control control = sender as Control;
             // The event counts as handled only if ShowHelp reports that help was shown.
-            hlpevent.Handled = CommonUI.UIHelpProcedure.ShowHelp(control, CommonUI.UIHelpProcedure.EnumHelpID.AutosamplerPretreat);
+            hlpevent.Handled = CommonUI.UIHelpProcedure.ShowHelp(control, CommonUI.UIHelpProcedure.EnumHelpID.RC_Method_Autosampler_Pretreatment);
         }
 
         private void PretreatUI_EnabledChanged(object sender, EventArgs e)

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Calvetix.BELRARO.CBM20A.CommonData.NeedleStrokeRackData;
-using Calvetix.BELRARO.CBM20A.CommonData.NeedleStrokeStackData;
+using static Calvetix.BELRARO.CBM20A.CommonData.NeedleStrokeRackData;
+using static Calvetix.BELRARO.CBM20A.CommonData.NeedleStrokeStackData;
 using System.Xml.Serialization;
 using Calvetix.BELRARO.CBM20A.Autosampler;
 
@@ -81,9 +81,9 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         {
             switch (_configData.Model)
             {
-                case EnumSamplerType.CBM30A:
-                case EnumSamplerType.SPD30A:
-                case EnumSamplerType.LC2030C:
+                case EnumSamplerType.SIL30AC:
+                case EnumSamplerType.SIL20A:
+                case EnumSamplerType.SIL20AC:
                     #region Standard Mode
                     List<RackNeedleStroke> rackNeedle = new List<RackNeedleStroke>();
                     // New entries are created instead of reusing the config objects, so later

@@ -58,7 +58,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             UpdateCurrentValue();
             // Only the fields of the current rinse type are filled, and the rest keep what a new
             // PurgeSettigsData holds.
-            if (_currentRinseType != EnumRinseType.RinseSystem)
+            if (_currentRinseType != EnumRinseType.InternalExternal)
             {
                 data.PurgeTimeML = _currentPurgingML;
                 data.PurgeTimeRP = (double)_ultraNumericPurgingWithR0.Value;
@@ -105,7 +105,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // rinse type, not the new one.
             _currentRinseType = rinseType;
 
-            if (rinseType == EnumRinseType.RinseSystem)
+            if (rinseType == EnumRinseType.InternalExternal)
             {
                 this._ultraPanelR0.Visible = false;
                 this._ultraPanelR1.Visible = true;
@@ -146,13 +146,13 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 this.SetErrorProvider(ultraNumericEditor, string.Empty);
                 return true;
             }
-            if (_currentRinseType == EnumRinseType.RinseSystem && ultraNumericEditor == this._ultraNumericPurgingWithR0)
+            if (_currentRinseType == EnumRinseType.InternalExternal && ultraNumericEditor == this._ultraNumericPurgingWithR0)
             {
                 //洗浄液[R0～R2]のとき、R0の設定は非表示なのでバリデートしない
                 this.SetErrorProvider(ultraNumericEditor, string.Empty);
                 return true;
             }
-            else if (_currentRinseType != EnumRinseType.RinseSystem && (ultraNumericEditor == _ultraNumericPurgingWithR1 || ultraNumericEditor == _ultraNumericPurgingWithR2))
+            else if (_currentRinseType != EnumRinseType.InternalExternal && (ultraNumericEditor == _ultraNumericPurgingWithR1 || ultraNumericEditor == _ultraNumericPurgingWithR2))
             {
                 //洗浄液[R0～R2]以外のとき、R1・R2の設定は非表示なのでバリデートしない
                 this.SetErrorProvider(ultraNumericEditor, string.Empty);
@@ -220,7 +220,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             if (ValidateNumeric(_ultraNumericPurgingDefaultR0, MethodData.MIN_PURGE_SETTINGS_TIME, MethodData.MAX_PURGE_SETTINGS_TIME))
             {
                 // デフォルトR0の値が有効な値なら値を上書き
-                if (_currentRinseType == EnumRinseType.RinseSystem)
+                if (_currentRinseType == EnumRinseType.InternalExternal)
                 {
                     _currentPurgingR0 = (double)this._ultraNumericPurgingDefaultR0.Value;
                 }
@@ -240,7 +240,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             if (isInitialized)
             {
                 // 初期化処理なら、初期値を変数に入れ、エディタに入れる
-                if (_currentRinseType == EnumRinseType.RinseSystem)
+                if (_currentRinseType == EnumRinseType.InternalExternal)
                 {
                     _currentPurgingR0 = MethodData.INIT_PURGE_SETTINGS_TIME;
                 }
@@ -253,7 +253,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             else
             {
                 //現在の洗浄タイプを考慮した値をエディタに入れる
-                if (_currentRinseType == EnumRinseType.RinseSystem)
+                if (_currentRinseType == EnumRinseType.InternalExternal)
                 {
                     this._ultraNumericPurgingDefaultR0.Value = _currentPurgingR0;
                 }

@@ -31,7 +31,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             : base(PurgeSettingsUI.FORM_ERROR_BASE_INDEX)
         {
             this.InitializeComponent();
-            this.Model = EnumSamplerType.SIL_20A;
+            this.Model = EnumSamplerType.SIL20A;
         }
 
         public void UpdateUI(AutoPurgeData data)
@@ -61,8 +61,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         public bool ValidateData()
         {
             // 型式がSIL-20AまたはSIL-20ACでなければスルー
-            if (this.Model != EnumSamplerType.SIL_20A 
-                && this.Model != EnumSamplerType.SIL_20AC)
+            if (this.Model != EnumSamplerType.SIL20A 
+                && this.Model != EnumSamplerType.SIL20AC)
             {
                 base.SetErrorProvider(this._ultraNumericPurgeTime, "");
                 return true;

@@ -126,7 +126,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 // of minus DECIMAL_POINT_DIPTIME. For example, 0 decimals gives 1 and 1 decimal
                 // gives 0.1.
                 _errorProvider.SetError(_ultraNumeric,
-                    string.Format(Resources.ErrorMessage_InvalidRange,
+                    string.Format(Properties.Resources.ErrorMessage_InvalidRange,
                     MethodData.MIN_RINSE_DIP_TIME, MethodData.MAX_RINSE_DIP_TIME, Math.Pow(10, -1 * MethodData.DECIMAL_POINT_DIPTIME)));
                 retVal = false;
             }
@@ -148,19 +148,19 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             switch (rinseMode)
             {
                 case MethodData.EnumRinseMode.NoRinsing:
-                    retVal = Resources.RinseMode_NoRinsing;
+                    retVal = Properties.Resources.RinseMode_NoRinsing;
                     break;
 
                 case MethodData.EnumRinseMode.BeforeAspiration:
-                    retVal = Resources.RinseMode_BeforeAspiration;
+                    retVal = Properties.Resources.RinseMode_BeforeAspiration;
                     break;
 
                 case MethodData.EnumRinseMode.AfterAspiration:
-                    retVal = Resources.RinseMode_AfterAspiration;
+                    retVal = Properties.Resources.RinseMode_AfterAspiration;
                     break;
 
                 case MethodData.EnumRinseMode.BeforeAfterAspiration:
-                    retVal = Resources.RinseMode_BeforeAfterAspiration;
+                    retVal = Properties.Resources.RinseMode_BeforeAfterAspiration;
                     break;
 
                 // Debug.Assert exists only in DEBUG builds. In release builds an unknown mode
@@ -182,7 +182,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         internal static string GetRinseModeDipTimeText(MethodData.EnumRinseMode rinseMode, int dipTime)
         {
             // The dip time is formatted as the raw integer, without decimal scaling.
-            return string.Format(Resources.RinseModeDipTime, RinseModePopUpUI.GetRinseModeText(rinseMode), dipTime);
+            return string.Format(Properties.Resources.RinseModeDipTime, RinseModePopUpUI.GetRinseModeText(rinseMode), dipTime);
         }
 
 

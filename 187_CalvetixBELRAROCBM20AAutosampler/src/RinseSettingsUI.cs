@@ -8,7 +8,7 @@ using Infragistics.Win.Misc;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win;
-using ConfigData = Calvetix.BELRARO.CBM20A.Autosampler.CBMAutosamplerConfigData;
+using ConfigData = Calvetix.BELRARO.CBM20A.Autosampler.ConfigData;
 
 namespace Calvetix.BELRARO.CBM20A.Autosampler
 {
@@ -37,7 +37,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// </summary>
         public event AddErrorInformationEventHandler AddErrorEvent;
 
-        private EnumSamplerType _model = EnumSamplerType.Nexera2;
+        private EnumSamplerType _model = EnumSamplerType.SIL30AC;
 
         /// Injection Mode
         private ConfigData.EnumInjectionType _injectionType;
@@ -90,8 +90,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
                 switch (_model)
                 {
-                    case EnumSamplerType.Nexera2:
-                    case EnumSamplerType.LC30:
+                    case EnumSamplerType.SIL30AC:
+                    case EnumSamplerType.SIL30ACMP:
                         _ultraComboRinseType.Visible = true;
 
                         _ultraButtonReferFlowChannel.Visible = true;
@@ -106,8 +106,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                         _ultraTextRinseMode.Top = _ultraButtonReferFlowChannel.Top + _ultraButtonReferFlowChannel.Height + _ultraButtonReferFlowChannel.Margin.Bottom;
                         break;
 
-                    case EnumSamplerType.LD40:
-                    case EnumSamplerType.LC50:
+                    case EnumSamplerType.SIL20A:
+                    case EnumSamplerType.SIL20AC:
                         _ultraComboRinseType.Value = EnumRinseType.ExternalOnly;
                         _ultraComboRinseType.Visible = false;
 
@@ -262,17 +262,17 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             item3.Tag = EnumRinseType.Off_FastLC;
 
             _ultraComboRinseLiquid.Items.Clear();
-            ValueListItem item4 = _ultraComboRinseLiquid.Items.Add(EnumRinsePortLiquid.R0,
-                                                                 GetRinsePortLiquidText(EnumRinsePortLiquid.R0));
-            item4.Tag = EnumRinsePortLiquid.R0;
+            ValueListItem item4 = _ultraComboRinseLiquid.Items.Add(EnumRinsePortLiquid.R_Zero,
+                                                                 GetRinsePortLiquidText(EnumRinsePortLiquid.R_Zero));
+            item4.Tag = EnumRinsePortLiquid.R_Zero;
 
-            ValueListItem item5 = _ultraComboRinseLiquid.Items.Add(EnumRinsePortLiquid.R1,
-                                                                 GetRinsePortLiquidText(EnumRinsePortLiquid.R1));
-            item5.Tag = EnumRinsePortLiquid.R1;
+            ValueListItem item5 = _ultraComboRinseLiquid.Items.Add(EnumRinsePortLiquid.R_One,
+                                                                 GetRinsePortLiquidText(EnumRinsePortLiquid.R_One));
+            item5.Tag = EnumRinsePortLiquid.R_One;
 
-            ValueListItem item6 = _ultraComboRinseLiquid.Items.Add(EnumRinsePortLiquid.R2,
-                                                                 GetRinsePortLiquidText(EnumRinsePortLiquid.R2));
-            item6.Tag = EnumRinsePortLiquid.R2;
+            ValueListItem item6 = _ultraComboRinseLiquid.Items.Add(EnumRinsePortLiquid.R_Two,
+                                                                 GetRinsePortLiquidText(EnumRinsePortLiquid.R_Two));
+            item6.Tag = EnumRinsePortLiquid.R_Two;
         }
 
         /// <summary>
@@ -543,13 +543,13 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
             switch (liquid)
             {
-                case EnumRinsePortLiquid.R0:
+                case EnumRinsePortLiquid.R_Zero:
                     ret = Properties.Resources.RinsePortLiquid_R0;
                     break;
-                case EnumRinsePortLiquid.R1:
+                case EnumRinsePortLiquid.R_One:
                     ret = Properties.Resources.RinsePortLiquid_R1;
                     break;
-                case EnumRinsePortLiquid.R2:
+                case EnumRinsePortLiquid.R_Two:
                     ret = Properties.Resources.RinsePortLiquid_R2;
                     break;
             }
@@ -564,7 +564,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         {
             Control ctrl = sender as Control;
             // Stays Dummy00 when the injection type or the rinse type matches no case.
-            UIHelpProcedure.EnumHelpID helpID = UIHelpProcedure.EnumHelpID.Dummy00;
+            UIHelpProcedure.EnumHelpID helpID = UIHelpProcedure.EnumHelpID.Unknown;
             EnumRinseType rinseType = (EnumRinseType)_ultraComboRinseType.Value;
 
             if (ConfigData.EnumInjectionType.Direct == _injectionType)
@@ -572,16 +572,16 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 switch (rinseType)
                 {
                     case EnumRinseType.Off:
-                        helpID = UIHelpProcedure.EnumHelpID.HelpTopic0651_A;
+                        helpID = UIHelpProcedure.EnumHelpID.RC_Method_Autosampler_Flow_Direct_Off;
                         break;
                     case EnumRinseType.ExternalOnly:
-                        helpID = UIHelpProcedure.EnumHelpID.HelpTopic0651_B;
+                        helpID = UIHelpProcedure.EnumHelpID.RC_Method_Autosampler_Flow_Direct_External;
                         break;
                     case EnumRinseType.InternalExternal:
-                        helpID = UIHelpProcedure.EnumHelpID.HelpTopic0651_C;
+                        helpID = UIHelpProcedure.EnumHelpID.RC_Method_Autosampler_Flow_Direct_Internal_External;
                         break;
                     case EnumRinseType.Off_FastLC:
-                        helpID = UIHelpProcedure.EnumHelpID.HelpTopic0651_D;
+                        helpID = UIHelpProcedure.EnumHelpID.RC_Method_Autosampler_Flow_Direct_Off_Fast;
                         break;
                     default:
                         break;
@@ -592,16 +592,16 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 switch (rinseType)
                 {
                     case EnumRinseType.Off:
-                        helpID = UIHelpProcedure.EnumHelpID.HelpTopic0651_E;
+                        helpID = UIHelpProcedure.EnumHelpID.RC_Method_Autosampler_Flow_Loop_Off;
                         break;
                     case EnumRinseType.ExternalOnly:
-                        helpID = UIHelpProcedure.EnumHelpID.HelpTopic0651_F;
+                        helpID = UIHelpProcedure.EnumHelpID.RC_Method_Autosampler_Flow_Loop_External;
                         break;
                     case EnumRinseType.InternalExternal:
-                        helpID = UIHelpProcedure.EnumHelpID.HelpTopic0651_G;
+                        helpID = UIHelpProcedure.EnumHelpID.RC_Method_Autosampler_Flow_Loop_Internal_External;
                         break;
                     case EnumRinseType.Off_FastLC:
-                        helpID = UIHelpProcedure.EnumHelpID.HelpTopic0651_H;
+                        helpID = UIHelpProcedure.EnumHelpID.RC_Method_Autosampler_Flow_Loop_Off_Fast;
                         break;
                     default:
                         break;
@@ -613,8 +613,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         private void _ultraComboRinseType_TextChanged(object sender, EventArgs e)
         {
             // Rinse Type is not selectable for these models
-            if ((_model == EnumSamplerType.LD40)
-             || (_model == EnumSamplerType.LC50))
+            if ((_model == EnumSamplerType.SIL20A)
+             || (_model == EnumSamplerType.SIL20AC))
             {
                 // For these models the Model setter fixes the type at ExternalOnly and sets the
                 // visibility itself. Returning here leaves the related panels and _data untouched.

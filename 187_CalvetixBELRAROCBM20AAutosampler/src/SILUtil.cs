@@ -14,11 +14,11 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             int code = 0;
             switch (plateType)
             {
-                case CommonData.NeedleStrokeStackData.EnumPlateType.SingleVialHolder: code = 83; break;
-                case CommonData.NeedleStrokeStackData.EnumPlateType.Rack: code = 84; break;
-                case CommonData.NeedleStrokeStackData.EnumPlateType.ItemPlate: code = 85; break;
-                case CommonData.NeedleStrokeStackData.EnumPlateType.LDAPlate: code = 86; break;
-                case CommonData.NeedleStrokeStackData.EnumPlateType.WellplateUga: code = 87; break;
+                case CommonData.NeedleStrokeStackData.EnumPlateType.Rack_1p5mL: code = 83; break;
+                case CommonData.NeedleStrokeStackData.EnumPlateType.Rack_MTP_96: code = 84; break;
+                case CommonData.NeedleStrokeStackData.EnumPlateType.Rack_MTP_384: code = 85; break;
+                case CommonData.NeedleStrokeStackData.EnumPlateType.Rack_DWP_96: code = 86; break;
+                case CommonData.NeedleStrokeStackData.EnumPlateType.Rack_DWP_384: code = 87; break;
                 default: code = 252; break;
             }
 
@@ -32,14 +32,14 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         {
             switch (rackCode)
             {
-                case 83: return CommonData.NeedleStrokeStackData.EnumPlateType.SingleVialHolder;
-                case 84: return CommonData.NeedleStrokeStackData.EnumPlateType.Rack;
-                case 85: return CommonData.NeedleStrokeStackData.EnumPlateType.ItemPlate;
-                case 86: return CommonData.NeedleStrokeStackData.EnumPlateType.LDAPlate;
-                case 87: return CommonData.NeedleStrokeStackData.EnumPlateType.WellplateUga;
+                case 83: return CommonData.NeedleStrokeStackData.EnumPlateType.Rack_1p5mL;
+                case 84: return CommonData.NeedleStrokeStackData.EnumPlateType.Rack_MTP_96;
+                case 85: return CommonData.NeedleStrokeStackData.EnumPlateType.Rack_MTP_384;
+                case 86: return CommonData.NeedleStrokeStackData.EnumPlateType.Rack_DWP_96;
+                case 87: return CommonData.NeedleStrokeStackData.EnumPlateType.Rack_DWP_384;
             }
 
-            return CommonData.NeedleStrokeStackData.EnumPlateType.NotInstalled;
+            return CommonData.NeedleStrokeStackData.EnumPlateType.None;
         }
 
         /// <summary>
@@ -51,12 +51,12 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             int code = 0;
             switch (plateType)
             {
-                case CommonData.NeedleStrokeStackData.EnumPlateType.NotInstalled: code = 0; break;
-                case CommonData.NeedleStrokeStackData.EnumPlateType.SingleVialHolder: code = 7; break;
-                case CommonData.NeedleStrokeStackData.EnumPlateType.Rack: code = 1; break;
-                case CommonData.NeedleStrokeStackData.EnumPlateType.ItemPlate: code = 2; break;
-                case CommonData.NeedleStrokeStackData.EnumPlateType.LDAPlate: code = 4; break;
-                case CommonData.NeedleStrokeStackData.EnumPlateType.WellplateUga: code = 3; break;
+                case CommonData.NeedleStrokeStackData.EnumPlateType.None: code = 0; break;
+                case CommonData.NeedleStrokeStackData.EnumPlateType.Rack_1p5mL: code = 7; break;
+                case CommonData.NeedleStrokeStackData.EnumPlateType.Rack_MTP_96: code = 1; break;
+                case CommonData.NeedleStrokeStackData.EnumPlateType.Rack_MTP_384: code = 2; break;
+                case CommonData.NeedleStrokeStackData.EnumPlateType.Rack_DWP_96: code = 4; break;
+                case CommonData.NeedleStrokeStackData.EnumPlateType.Rack_DWP_384: code = 3; break;
             }
 
             return code;
@@ -69,14 +69,14 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         {
             switch (stackCode)
             {
-                case 1: return CommonData.NeedleStrokeStackData.EnumPlateType.Rack;
-                case 2: return CommonData.NeedleStrokeStackData.EnumPlateType.ItemPlate;
-                case 3: return CommonData.NeedleStrokeStackData.EnumPlateType.WellplateUga;
-                case 4: return CommonData.NeedleStrokeStackData.EnumPlateType.LDAPlate;
-                case 7: return CommonData.NeedleStrokeStackData.EnumPlateType.SingleVialHolder;
+                case 1: return CommonData.NeedleStrokeStackData.EnumPlateType.Rack_MTP_96;
+                case 2: return CommonData.NeedleStrokeStackData.EnumPlateType.Rack_MTP_384;
+                case 3: return CommonData.NeedleStrokeStackData.EnumPlateType.Rack_DWP_384;
+                case 4: return CommonData.NeedleStrokeStackData.EnumPlateType.Rack_DWP_96;
+                case 7: return CommonData.NeedleStrokeStackData.EnumPlateType.Rack_1p5mL;
             }
 
-            return CommonData.NeedleStrokeStackData.EnumPlateType.NotInstalled;
+            return CommonData.NeedleStrokeStackData.EnumPlateType.None;
         }
     }
 }

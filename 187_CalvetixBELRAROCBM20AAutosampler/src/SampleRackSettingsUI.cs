@@ -210,7 +210,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// Defaults to a model that has a needle stroke table. The Model setter is not run for this
         /// default, so panel visibility stays as laid out in the designer until Model is assigned.
         /// </summary>
-        private EnumSamplerType _model = EnumSamplerType.CBM30A;
+        private EnumSamplerType _model = EnumSamplerType.SIL30AC;
 
         /// <summary>
         /// ラックチェンジャ使用の有無(チェンジャ：true/ラック：false)
@@ -458,7 +458,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             }
             else
             {
-                this._ultraComboPlateL.Value = NeedleStrokeStackData.EnumPlateType.MTP96;
+                this._ultraComboPlateL.Value = NeedleStrokeStackData.EnumPlateType.Rack_MTP_96;
             }
             if (NeedleStrokeStackData.EnumPlateType.None != data.RackPlateM)
             {
@@ -469,7 +469,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             }
             else
             {
-                this._ultraComboPlateM.Value = NeedleStrokeStackData.EnumPlateType.MTP96;
+                this._ultraComboPlateM.Value = NeedleStrokeStackData.EnumPlateType.Rack_MTP_96;
             }
             if (NeedleStrokeStackData.EnumPlateType.None != data.RackPlateR)
             {
@@ -480,7 +480,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             }
             else
             {
-                this._ultraComboPlateR.Value = NeedleStrokeStackData.EnumPlateType.MTP96;
+                this._ultraComboPlateR.Value = NeedleStrokeStackData.EnumPlateType.Rack_MTP_96;
             }
 
             // This must run after all the combos are set, so that the enabled state and the
@@ -706,11 +706,11 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // The same five plate types are used for stacks A–D and for plate positions L, M and
             // R. Their ranges come from the stack GetLimit overload.
             combo.Items.Clear();
-            combo.Items.Add(NeedleStrokeStackData.EnumPlateType.MTP96, GetShowText(NeedleStrokeStackData.EnumPlateType.MTP96));
-            combo.Items.Add(NeedleStrokeStackData.EnumPlateType.DWP96, GetShowText(NeedleStrokeStackData.EnumPlateType.DWP96));
-            combo.Items.Add(NeedleStrokeStackData.EnumPlateType.Rack1p5mL, GetShowText(NeedleStrokeStackData.EnumPlateType.Rack1p5mL));
-            combo.Items.Add(NeedleStrokeStackData.EnumPlateType.MTP384, GetShowText(NeedleStrokeStackData.EnumPlateType.MTP384));
-            combo.Items.Add(NeedleStrokeStackData.EnumPlateType.DWP384, GetShowText(NeedleStrokeStackData.EnumPlateType.DWP384));
+            combo.Items.Add(NeedleStrokeStackData.EnumPlateType.Rack_MTP_96, GetShowText(NeedleStrokeStackData.EnumPlateType.Rack_MTP_96));
+            combo.Items.Add(NeedleStrokeStackData.EnumPlateType.Rack_DWP_96, GetShowText(NeedleStrokeStackData.EnumPlateType.Rack_DWP_96));
+            combo.Items.Add(NeedleStrokeStackData.EnumPlateType.Rack_1p5mL, GetShowText(NeedleStrokeStackData.EnumPlateType.Rack_1p5mL));
+            combo.Items.Add(NeedleStrokeStackData.EnumPlateType.Rack_MTP_384, GetShowText(NeedleStrokeStackData.EnumPlateType.Rack_MTP_384));
+            combo.Items.Add(NeedleStrokeStackData.EnumPlateType.Rack_DWP_384, GetShowText(NeedleStrokeStackData.EnumPlateType.Rack_DWP_384));
 
             combo.SelectedIndex = 0;
         }
@@ -890,31 +890,31 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             switch (plateType)
             {
                 // MTP96
-                case NeedleStrokeStackData.EnumPlateType.MTP96:
+                case NeedleStrokeStackData.EnumPlateType.Rack_MTP_96:
                     min = RACK_MTP_96_MIN;
                     max = RACK_MTP_96_MAX;
                     break;
 
                 // DWP96
-                case NeedleStrokeStackData.EnumPlateType.DWP96:
+                case NeedleStrokeStackData.EnumPlateType.Rack_DWP_96:
                     min = RACK_DWP_96_MIN;
                     max = RACK_DWP_96_MAX;
                     break;
 
                 // 1.5mLバイアルHolder×1.5mLバイアル
-                case NeedleStrokeStackData.EnumPlateType.Rack1p5mL:
+                case NeedleStrokeStackData.EnumPlateType.Rack_1p5mL:
                     min = RACK_1P5ML_MIN;
                     max = RACK_1P5ML_MAX;
                     break;
 
                 // MTP384
-                case NeedleStrokeStackData.EnumPlateType.MTP384:
+                case NeedleStrokeStackData.EnumPlateType.Rack_MTP_384:
                     min = RACK_MTP_384_MIN;
                     max = RACK_MTP_384_MAX;
                     break;
 
                 // DWP384
-                case NeedleStrokeStackData.EnumPlateType.DWP384:
+                case NeedleStrokeStackData.EnumPlateType.Rack_DWP_384:
                     min = RACK_DWP_384_MIN;
                     max = RACK_DWP_384_MAX;
                     break;
@@ -1000,27 +1000,27 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             switch (stackType)
             {
                 // MTP96
-                case NeedleStrokeStackData.EnumPlateType.MTP96:
+                case NeedleStrokeStackData.EnumPlateType.Rack_MTP_96:
                     text = Calvetix.BELRARO.CBM20A.Autosampler.Properties.Resources.StackType_MTP96;
                     break;
 
                 // DWP96
-                case NeedleStrokeStackData.EnumPlateType.DWP96:
+                case NeedleStrokeStackData.EnumPlateType.Rack_DWP_96:
                     text = Calvetix.BELRARO.CBM20A.Autosampler.Properties.Resources.StackType_DWP96;
                     break;
 
                 // 1.5mLバイアルHolder×1.5mLバイアル
-                case NeedleStrokeStackData.EnumPlateType.Rack1p5mL:
+                case NeedleStrokeStackData.EnumPlateType.Rack_1p5mL:
                     text = Calvetix.BELRARO.CBM20A.Autosampler.Properties.Resources.StackType_1p5mL;
                     break;
 
                 // MTP384
-                case NeedleStrokeStackData.EnumPlateType.MTP384:
+                case NeedleStrokeStackData.EnumPlateType.Rack_MTP_384:
                     text = Calvetix.BELRARO.CBM20A.Autosampler.Properties.Resources.StackType_MTP384;
                     break;
 
                 // DWP384
-                case NeedleStrokeStackData.EnumPlateType.DWP384:
+                case NeedleStrokeStackData.EnumPlateType.Rack_DWP_384:
                     text = Calvetix.BELRARO.CBM20A.Autosampler.Properties.Resources.StackType_DWP384;
                     break;
             }
@@ -1262,10 +1262,10 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // These defaults are sent through ChangeSampleRack when the rack is not specified, or
             // when a combo has no value.
             NeedleStrokeRackData.EnumRackType rack = NeedleStrokeRackData.EnumRackType.RackMTP384_Cool;
-            NeedleStrokeStackData.EnumPlateType stackA = NeedleStrokeStackData.EnumPlateType.DWP384;
-            NeedleStrokeStackData.EnumPlateType stackB = NeedleStrokeStackData.EnumPlateType.DWP384;
-            NeedleStrokeStackData.EnumPlateType stackC = NeedleStrokeStackData.EnumPlateType.DWP384;
-            NeedleStrokeStackData.EnumPlateType stackD = NeedleStrokeStackData.EnumPlateType.DWP384;
+            NeedleStrokeStackData.EnumPlateType stackA = NeedleStrokeStackData.EnumPlateType.Rack_DWP_384;
+            NeedleStrokeStackData.EnumPlateType stackB = NeedleStrokeStackData.EnumPlateType.Rack_DWP_384;
+            NeedleStrokeStackData.EnumPlateType stackC = NeedleStrokeStackData.EnumPlateType.Rack_DWP_384;
+            NeedleStrokeStackData.EnumPlateType stackD = NeedleStrokeStackData.EnumPlateType.Rack_DWP_384;
 
             // Every combo first follows the check box. When the box is checked, the stack combos
             // are then enabled or disabled again below, depending on whether ChangerRack is
@@ -1697,15 +1697,15 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             bool has = false;
             switch (_model)
             {
-                case EnumSamplerType.CBM20A:
+                case EnumSamplerType.SIL30ACMP:
                     has = false;
                     break;
-                case EnumSamplerType.CBM30A:
-                case EnumSamplerType.CBM40A:
-                case EnumSamplerType.CBM50A:
+                case EnumSamplerType.SIL30AC:
+                case EnumSamplerType.SIL20A:
+                case EnumSamplerType.SIL20AC:
                     has = true;
                     break;
-                case EnumSamplerType.CorePnP:
+                case EnumSamplerType.Unknown:
                     has = false;
                     break;
                 default:

@@ -9,7 +9,6 @@ using Calvetix.UniversalControl;
 using Calvetix.UniversalControl.Types;
 using Calvetix.UniversalControl.UI.MethodInterfaces;
 using Calvetix.UniversalControl.DataInterfaces;
-using Calvetix.UniversalControl.Common.Types;
 using Calvetix.UniversalControl.InterfaceAccess;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.BELRARO.DataHelper;
@@ -46,7 +45,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 			InitializeComponent();
 			
 			//ヘルプIDの設定
-			_helpID = UIHelpProcedure.EnumHelpID.GenericHelpEnumValue;
+			_helpID = UIHelpProcedure.EnumHelpID.RC_Method_Autosampler_Autosampler;
 
 			//リソースの設定
 			_resourceProcedure.SetMethodUIResource(_resources);
@@ -158,12 +157,12 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
 				try
 				{
-					// A failure here that is not an RCFatalException propagates to the caller. An
-					// RCFatalException leaves _configData null, so the check below reports the
+					// A failure here that is not an UCFatalException propagates to the caller. An
+					// UCFatalException leaves _configData null, so the check below reports the
 					// missing configuration.
 					SetConfigSettings(_data.ConfigurationXml);
 				}
-				catch (RCFatalException)
+				catch (UCFatalException)
 				{
 					_configData = null;
 				}
@@ -306,7 +305,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 				}
 				catch (Exception ex)
 				{
-					DriverLogger.LogMessage(DriverLogger.LogLevel.Warning, ex.Message);
+					DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, ex.Message);
 				}
 			}
 		}
@@ -531,8 +530,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 		private bool IsSIL30A()
 		{
 			// This throws if no configuration is loaded yet.
-			if ((_configData.Model == EnumSamplerType.SIL_30AC) ||
-				(_configData.Model == EnumSamplerType.SIL_30ACMP))
+			if ((_configData.Model == EnumSamplerType.SIL30AC) ||
+				(_configData.Model == EnumSamplerType.SIL30ACMP))
 			{
 				return true;
 			}
@@ -551,8 +550,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 		private bool IsSIL20A()
 		{
 			// This throws if no configuration is loaded yet.
-			if ((this._configData.Model == EnumSamplerType.SIL_20AC) ||
-				(this._configData.Model == EnumSamplerType.SIL_20ACXR))
+			if ((this._configData.Model == EnumSamplerType.SIL20AC) ||
+				(this._configData.Model == EnumSamplerType.SIL20A))
 			{
 				return true;
 			}
@@ -633,7 +632,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 			// 
 			resources.ApplyResources(this._temperatureSettingsUI, "_temperatureSettingsUI");
 			this._temperatureSettingsUI.IsDirty = false;
-			this._temperatureSettingsUI.Model = EnumSamplerType.SIL_30AC;
+			this._temperatureSettingsUI.Model = EnumSamplerType.SIL30AC;
 			this._temperatureSettingsUI.Name = "_temperatureSettingsUI";
 			this._temperatureSettingsUI.DirtyEvent += new Calvetix.BELRARO.CBM20A.CommonUI.DirtyEventHandler(this.UserControlUI_DirtyEvent);
 			this._temperatureSettingsUI.AddErrorEvent += new AddErrorInformationEventHandler(this.AddErrorEvent);

@@ -19,7 +19,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             switch (ID)
             {
                 case "MobilePhaseSettings":
-                    return RCPropertyDescription.CreateString(ID, "MobilePhaseSettings", Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.RW);
+                    return RCPropertyDescription.CreateString(ID, "MobilePhaseSettings", Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadWrite);
             }
 
             // Unknown IDs yield null, and the batch overload below adds that null to its array, so
@@ -31,7 +31,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         {
             var list = new List<Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification>()
             {
-                RCPropertyDescription.CreateString("MobilePhaseSettings", "MobilePhaseSettings", Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.RW),
+                RCPropertyDescription.CreateString("MobilePhaseSettings", "MobilePhaseSettings", Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadWrite),
             };
 
             return list.ToArray();

@@ -183,7 +183,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         private const int IDX_STATUS4   = 1199;
         #endregion
 
-        private CommonData.EnumSamplerType _model = CommonData.EnumSamplerType.Continuous;
+        private CommonData.EnumSamplerType _model = CommonData.EnumSamplerType.SIL30AC;
         public CommonData.EnumSamplerType Model
         {
             get { return this._model; }
@@ -194,12 +194,12 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         {
             switch (this.Model)
             {
-                case CommonData.EnumSamplerType.Continuous :
-                case CommonData.EnumSamplerType.Semi :
-                case CommonData.EnumSamplerType.Standard :
+                case CommonData.EnumSamplerType.SIL30AC :
+                case CommonData.EnumSamplerType.SIL20A :
+                case CommonData.EnumSamplerType.SIL20AC :
                     base.LoadParameterMap(ValDat.SIL30AC_StatusParamMap.ResourceManager); 
                     break;
-                case CommonData.EnumSamplerType.MultiPlate :
+                case CommonData.EnumSamplerType.SIL30ACMP :
                     base.LoadParameterMap(ValDat.SIL30ACMP_StatusParamMap.ResourceManager); 
                     break;
                 default :
@@ -216,7 +216,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // Bit 0x8000 of status4 means per-rack cooling L on MultiPlate models but the single
             // reservoir cooler on the others; bits 0x10000 and 0x20000 are only read for
             // MultiPlate.
-            if (this.Model == CommonData.EnumSamplerType.MultiPlate)
+            if (this.Model == CommonData.EnumSamplerType.SIL30ACMP)
             {
                 var status4 = cbm.Mon.GetUI4(IDX_STATUS4);
                 dst.RackL_UseTemperatureControl = ((status4 & 0x00008000) > 0);
@@ -283,10 +283,10 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // get just the common ones.
             switch (this.Model)
             {
-                case CommonData.EnumSamplerType.Continuous:
+                case CommonData.EnumSamplerType.SIL30AC:
                     ac_specific = ValDat.SIL30AC_Status.ResourceManager; 
                     break;
-                case CommonData.EnumSamplerType.MultiPlate:
+                case CommonData.EnumSamplerType.SIL30ACMP:
                     ac_specific = ValDat.SIL30ACMP_Status.ResourceManager; 
                     break;
             }

@@ -71,14 +71,14 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
         //Sampler Type
         //サンプラタイプ
-        EnumSamplerType _samplerType = EnumSamplerType.COMMON;
+        EnumSamplerType _samplerType = EnumSamplerType.SIL30AC;
 
         //Temperature setting UI
         private CoolerSettingControl _coolerSettingUI = null;
 
         // Method parameter setting dialog
         // メソッドパラメーター設定ダイアログ
-        private ParamSettingUI _paramSettingUI = null;
+        private Calvetix.LCDriver.LCBaseUI.ParamSettingUI _paramSettingUI = null;
 
         private System.ComponentModel.IContainer components = null;
 
@@ -254,7 +254,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         {
             get
             {
-                if (_tileSize == EnumTileSize.L)
+                if (_tileSize == EnumTileSize.Large)
                 {
                     switch (_tileState)
                     {
@@ -316,7 +316,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
             switch (_samplerType)
             {
-                case EnumSamplerType.MICRO_PLATE:
+                case EnumSamplerType.SIL30ACMP:
                     _normalTile = new SamplerNormalTile_MP();
                     _simpleTile = new SamplerSimpleTile();
                     _detailTile = new SamplerDetailTile_MP();
@@ -326,7 +326,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                     _detailTileL = new L_SamplerDetailTile_MP();
                     break;
 
-                case EnumSamplerType.COMMON:
+                case EnumSamplerType.SIL30AC:
                 default:
                     _normalTile = new SamplerNormalTile();
                     _simpleTile = new SamplerSimpleTile();
@@ -536,10 +536,10 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         internal void paramCoolerTemp_Click() {
             if (CanDirectControl) {
                 if (_paramSettingUI == null) {
-                    _paramSettingUI = new ParamSettingUI();
+                    _paramSettingUI = new Calvetix.LCDriver.LCBaseUI.ParamSettingUI();
                 }
-                _paramSettingUI.UpdateParameter = new ParamSettingUI.UpdateParameterDelegate(paramSetting_CoolerTemperature_DoSetParam);
-                _paramSettingUI.Initialize(NamedStrings.DESC_CoolerTemperature, UnitString.Unit_Celsius);
+                _paramSettingUI.UpdateParameter = new Calvetix.LCDriver.LCBaseUI.ParamSettingUI.UpdateParameterDelegate(paramSetting_CoolerTemperature_DoSetParam);
+                _paramSettingUI.Initialize(Resources.NamedStrings.DESC_CoolerTemperature, UnitString.Unit_Celsius);
                 SetTemperatureParameterValue();
                 ShowParamUI(_paramSettingUI);
             }
@@ -638,7 +638,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         {
             if (_paramSettingUI.IsValueValid == false) { return false; }
             int value = 0;
-            _paramSettingUI.GetValue(ref value);
+            _paramSettingUI.GetValue(out value);
             SetParameter(ParamID_CoolerTemperature, value);
             return true;
         }

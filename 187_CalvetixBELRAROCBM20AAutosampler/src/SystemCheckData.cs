@@ -230,9 +230,9 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         {
             // An undefined model falls back to SIL_20AC limits, so the check bounds are never left
             // at the unset zero state after this call.
-            if (type == CommonData.EnumSamplerType.UNDEFINED)
+            if (type == CommonData.EnumSamplerType.Unknown)
             {
-                type = CommonData.EnumSamplerType.SIL_20AC;
+                type = CommonData.EnumSamplerType.SIL20AC;
             }
 
             // The model must be set before LoadPropertyDescription so the descriptions loaded

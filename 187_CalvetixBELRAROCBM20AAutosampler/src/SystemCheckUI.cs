@@ -39,7 +39,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             InitializeComponent();
 
             // ヘルプIDの設定
-            this._helpID = UIHelpProcedure.EnumHelpID.LCAS_システムチェック設定;
+            this._helpID = UIHelpProcedure.EnumHelpID.RC_Config_Modules_Autosampler_SystemCheck;
         }
 
         #endregion
@@ -65,14 +65,14 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             switch (type)
             {
                 // 260uL仕様はH/L共通パルストリプル
-                case EnumSamplerType.Standard_260:
-                case EnumSamplerType.ORG:
+                case EnumSamplerType.SIL30AC:
+                case EnumSamplerType.SIL30ACMP:
                     this._ultraPanelHighPressureStator.Visible = true;
                     this._ultraPanelLowPressureStator.Visible = true;
                     this._ultraNumericRinsePumpTime.Enabled = true;
                     break;
-                case EnumSamplerType.Standard_1300:
-                case EnumSamplerType.Standard_900:
+                case EnumSamplerType.SIL20A:
+                case EnumSamplerType.SIL20AC:
                     // On these models the stator rows are hidden but keep their values, and they
                     // are still validated and written back.
                     this._ultraPanelHighPressureStator.Visible = false;
@@ -82,7 +82,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                     break;
                 // For this model, panel visibility and the rinse editor's Enabled state stay as
                 // they were before this call.
-                case EnumSamplerType.フロー:
+                case EnumSamplerType.Unknown:
                     break;
                 default:
                     this._ultraPanelHighPressureStator.Visible = true;

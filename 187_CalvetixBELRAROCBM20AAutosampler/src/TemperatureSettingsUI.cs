@@ -54,7 +54,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <summary>
         /// オートサンプラーの機種
         /// </summary>
-        private EnumSamplerType _model = EnumSamplerType.SIL_30AD;
+        private EnumSamplerType _model = EnumSamplerType.SIL30ACMP;
         /// <summary>
         /// オートサンプラーの機種
         /// </summary>
@@ -70,22 +70,22 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
                 switch (_model)
                 {
-                    case EnumSamplerType.SIL_30AD:
-                    case EnumSamplerType.SIL_30AC:
+                    case EnumSamplerType.SIL30ACMP:
+                    case EnumSamplerType.SIL30AC:
                         _ultraPanelTemperatureControl.Visible = false;
                         _ultraCheckCooler.Visible = true;
                         _ultraLabelCooler.Visible = false;
                         _ultraNumericCooler.Visible = true;
                         _ultraLabelTemperatureUnit.Visible = true;
                         break;
-                    case EnumSamplerType.SIL_20ACXR:
+                    case EnumSamplerType.SIL20AC:
                         _ultraPanelTemperatureControl.Visible = true;
                         _ultraCheckCooler.Visible = false;
                         _ultraLabelCooler.Visible = true;
                         _ultraNumericCooler.Visible = true;
                         _ultraLabelTemperatureUnit.Visible = true;
                         break;
-                    case EnumSamplerType.Prominence_i:
+                    case EnumSamplerType.SIL20A:
                         _ultraPanelTemperatureControl.Visible = false;
                         _ultraCheckCooler.Visible = false;
                         _ultraNumericCooler.Visible = false;
@@ -125,7 +125,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         {
             // Only these models show the cooler check box. Other models force it checked, which
             // keeps the numeric editor enabled even while the box is hidden.
-            if (this.Model == EnumSamplerType.SIL_30AD || this.Model == EnumSamplerType.SIL_30AC)
+            if (this.Model == EnumSamplerType.SIL30ACMP || this.Model == EnumSamplerType.SIL30AC)
             {
                 this._ultraCheckCooler.Checked = data.CoolerTemperature_IsUsed;
             }
@@ -173,16 +173,16 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // Models not listed keep the check box value.
             switch (this._model)
             {
-                case EnumSamplerType.SIL_30AD:
-                case EnumSamplerType.SIL_30AC:
+                case EnumSamplerType.SIL30ACMP:
+                case EnumSamplerType.SIL30AC:
                     data.CoolerTemperature_IsUsed = this._ultraCheckCooler.Checked;
                     return;
-                case EnumSamplerType.SIL_20ACXR:
+                case EnumSamplerType.SIL20AC:
                     //ラック温度調節のみ
                     //この場合プロキシではクーラー温度が送られないけどIsUsed使わないので
                     data.CoolerTemperature_IsUsed = false;
                     break;
-                case EnumSamplerType.Prominence_i:
+                case EnumSamplerType.SIL20A:
                     //クーラー温度調節はない
                     data.CoolerTemperature_IsUsed = false;
                     break;
@@ -244,7 +244,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             }
 
             // Prominence_i has no cooler, so its input is always accepted.
-            if (_model == EnumSamplerType.Prominence_i)
+            if (_model == EnumSamplerType.SIL20A)
             {
                 //クーラーはない
                 this.SetErrorProvider(_ultraNumericCooler, string.Empty);

@@ -14,7 +14,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 	class TileData : Calvetix.BELRARO.DataHelper.TileDataBase, INotifyPropertyChanged
 	{
 		private String _modelName = string.Empty;
-		private EnumSamplerType _model = EnumSamplerType.SIL_20A;
+		private EnumSamplerType _model = EnumSamplerType.SIL30AC;
 		private String _injectionType = string.Empty;
 		private String _vial = string.Empty;
 		private String _volume = string.Empty;
@@ -220,8 +220,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 			{
 				switch(_model) 
 				{
-					case EnumSamplerType.SIL_20A:
-					case EnumSamplerType.SIL_10A:
+					case EnumSamplerType.SIL30AC:
+					case EnumSamplerType.SIL30ACMP:
 						return true;
 				}
 				return false;
@@ -233,9 +233,9 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 			{
 				switch(_model) 
 				{
-					case EnumSamplerType.SIL_20A:
-					case EnumSamplerType.SIL_10A:
-					case EnumSamplerType.Prominence_Glider:
+					case EnumSamplerType.SIL30AC:
+					case EnumSamplerType.SIL30ACMP:
+					case EnumSamplerType.SIL20AC:
 						return true;
 				}
 				return false;
@@ -247,8 +247,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 			{
 				switch (_model)
 				{
-					case EnumSamplerType.SIL_20A:
-					case EnumSamplerType.Prominence_Glider:
+					case EnumSamplerType.SIL30AC:
+					case EnumSamplerType.SIL20AC:
 						return _rackChangerInstalled;
 				}
 				return false;
@@ -304,7 +304,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 		{
 			// Any state other than Online wipes the status values, whatever else the snapshot
 			// holds.
-			if (data.ConnectionState != Calvetix.UniversalControl.Types.EDeviceConnectionStates.Online)
+			if (data.ConnectionState != Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOnline)
 			{
 				OfflineStatusData();
 				return;
@@ -324,9 +324,9 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 				_coolerTempCtrl = FormatCoolerTempCtrl(data.CoolerTemperature_IsUsed, data.CoolerTemperature);
 				switch (_configData.Model)
 				{
-					case EnumSamplerType.SIL_20A:
-					case EnumSamplerType.SIL_30AC:
-					case EnumSamplerType.Prominence_Glider:
+					case EnumSamplerType.SIL30AC:
+					case EnumSamplerType.SIL20A:
+					case EnumSamplerType.SIL20AC:
 						_coolerOn = data.CoolerTemperature_IsUsed;
 						_coolerTemp = data.CoolerTemperature_Actual.ToString("F1");
 						_rackCode = GetRackCode(data.RackCode, data.RackInf);
@@ -339,7 +339,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 							_stackD_Code = data.StackD_Code;
 						}
 						break;
-					case EnumSamplerType.SIL_10A:
+					case EnumSamplerType.SIL30ACMP:
 						_rackL_CoolerOn = data.RackL_UseTemperatureControl;
 						_rackM_CoolerOn = data.RackM_UseTemperatureControl;
 						_rackR_CoolerOn = data.RackR_UseTemperatureControl;
@@ -440,9 +440,9 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 			}
 			switch (_configData.Model)
 			{
-				case EnumSamplerType.SIL_20A:
-				case EnumSamplerType.SIL_30AC:
-				case EnumSamplerType.Prominence_Glider:
+				case EnumSamplerType.SIL30AC:
+				case EnumSamplerType.SIL20A:
+				case EnumSamplerType.SIL20AC:
 					// While cooler control is off, the text shows the off label, so setpoint
 					// changes only matter when control is on.
 					if (_statusData.CoolerTemperature_IsUsed != data.CoolerTemperature_IsUsed)
@@ -510,7 +510,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 						}
 					}
 					break;
-				case EnumSamplerType.SIL_10A:
+				case EnumSamplerType.SIL30ACMP:
 					if (_statusData.CoolerTemperature != data.CoolerTemperature)
 					{
 						_coolerTempCtrl = FormatCoolerTempCtrl(data.CoolerTemperature_IsUsed, data.CoolerTemperature);
@@ -612,7 +612,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 		{
 			// Reads _model, so SetConfigData must have run. Setpoints show as whole degrees: 4.0
 			// gives "4".
-			if (_model == EnumSamplerType.SIL_10A)
+			if (_model == EnumSamplerType.SIL30ACMP)
 			{ 
 				// クーラー温度制御有無にかかわらず、温度制御側を設定
 				return temperature.ToString("F0");

@@ -2,7 +2,7 @@ using System.Linq;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Infragistics.Win;
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Calvetix.BELRARO.CBM20A.CommonData.TimeProgramConstant;
+using static Calvetix.BELRARO.CBM20A.CommonData.TimeProgramConstant;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.BELRARO.CBM20A.Autosampler.Properties;
 
@@ -26,7 +26,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         {
             // The module name passed in is replaced by the localized autosampler name, so the time
             // program always shows this text regardless of the caller's value.
-            ModuleName = Resources.TimeProgram_Module_Autosampler;            
+            ModuleName = Properties.Resources.TimeProgram_Module_Autosampler;            
         }
 
         /// <summary>
@@ -69,13 +69,13 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             if (entry == null) return null;
 
             // IDs not listed below fall back to NoCommand.
-            EnumAutosamplerCommand commandType = EnumAutosamplerCommand.NoCommand;
+            EnumAutosamplerCommand commandType = EnumAutosamplerCommand.Unknown;
             if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_AUTOSAMPLER_INJECT)
-                commandType = EnumAutosamplerCommand.AUTOSAMPLER_INJECT;
+                commandType = EnumAutosamplerCommand.Inject;
             else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_AUTOSAMPLER_RINSE)
-                commandType = EnumAutosamplerCommand.AUTOSAMPLER_RINSE;
+                commandType = EnumAutosamplerCommand.Rinse;
             else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_AUTOSAMPLER_SPURGE)
-                commandType = EnumAutosamplerCommand.AUTOSAMPLER_SPURGE;
+                commandType = EnumAutosamplerCommand.Spurge;
 
             return commandType;
         }
@@ -130,7 +130,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             {
                 foreach (IUCKeyValue entry in CommandCollection.Entries)
                 {
-                    EnumAutosamplerCommand command = EnumAutosamplerCommand.NoCommand;
+                    EnumAutosamplerCommand command = EnumAutosamplerCommand.Unknown;
                     string commandText = string.Empty;
                     
                     command = GetCommand(entry);
@@ -141,7 +141,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
                     // Entries outside the three known IDs, or any entry when the module type is
                     // not EXTERNAL_ROUTING_AUTOSAMPLER, are skipped.
-                    if (command != EnumAutosamplerCommand.NoCommand)
+                    if (command != EnumAutosamplerCommand.Unknown)
                     {
                         // The list is created lazily so that a module with no valid command
                         // returns null rather than an empty list.
@@ -163,18 +163,18 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <returns></returns>
         private EnumAutosamplerCommand GetCommand(IUCKeyValue entry)
         {
-            EnumAutosamplerCommand commandType = EnumAutosamplerCommand.NoCommand;
+            EnumAutosamplerCommand commandType = EnumAutosamplerCommand.Unknown;
 
             // Unlike GetCommandType, this mapping also requires the external routing module type;
             // otherwise every entry maps to NoCommand.
-            if ((entry != null) && (ModuleType == EnumModule.EXTERNAL_ROUTING_AUTOSAMPLER))
+            if ((entry != null) && (ModuleType == EnumModule.Autosampler))
             {
                 if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_AUTOSAMPLER_RINSE)
-                    commandType = EnumAutosamplerCommand.AUTOSAMPLER_RINSE;
+                    commandType = EnumAutosamplerCommand.Rinse;
                 else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_AUTOSAMPLER_INJECT)
-                    commandType = EnumAutosamplerCommand.AUTOSAMPLER_INJECT;
+                    commandType = EnumAutosamplerCommand.Inject;
                 else if (entry.ID == MethodUIResources.ID_TIME_PROGRAM_AUTOSAMPLER_SPURGE)
-                    commandType = EnumAutosamplerCommand.AUTOSAMPLER_SPURGE;
+                    commandType = EnumAutosamplerCommand.Spurge;
             }
 
             return commandType;

@@ -2,8 +2,8 @@ using System.Linq;
 using Infragistics.Win;
 using Calvetix.BELRARO.CBM20A.CommonUI;
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Calvetix.BELRARO.CBM20A.CommonData.TimeProgramConstant;
-using Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
+using static Calvetix.BELRARO.CBM20A.CommonData.TimeProgramConstant;
+using static Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.UniversalControl.ResourceInterfaces;
 
@@ -21,7 +21,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             : base()
         {
             // Fixes the module type used by this procedure to the external routing autosampler.
-            Module = EnumModule.EXTERNAL_ROUTING_AUTOSAMPLER;
+            Module = EnumModule.Autosampler;
         }
 
         /// <summary>
@@ -38,7 +38,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             CommandBase timeCommand = null;
 
             // Allays a member of module command
-            EnumAutosamplerCommand commandType = EnumAutosamplerCommand.NoCommand;
+            EnumAutosamplerCommand commandType = EnumAutosamplerCommand.Unknown;
 
             // convert type
             if (command is EnumAutosamplerCommand)
@@ -49,17 +49,17 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             {
                 // Commands not listed here, including NoCommand, leave the result null so no row
                 // command is created.
-                case EnumAutosamplerCommand.AUTOSAMPLER_INJECT:     // Inject Command
+                case EnumAutosamplerCommand.Inject:     // Inject Command
 
                     timeCommand = new Autosampler_Command_Inject();
                     break;
 
-                case EnumAutosamplerCommand.AUTOSAMPLER_RINSE:    // Rinse Command
+                case EnumAutosamplerCommand.Rinse:    // Rinse Command
 
                     timeCommand = new Autosampler_Command_Rinse();
                     break;
 
-                case EnumAutosamplerCommand.AUTOSAMPLER_SPURGE:    // Spurge Command
+                case EnumAutosamplerCommand.Spurge:    // Spurge Command
 
                     timeCommand = new Autosampler_Command_Spurge();
                     break;
@@ -110,7 +110,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // in place of the base values.
             if (moduleID == MethodUIResources.MODULE_TYPE_AUTOSAMPLER)
             {
-                moduleType = EnumModule.EXTERNAL_ROUTING_AUTOSAMPLER;
+                moduleType = EnumModule.Autosampler;
                 moduleText = Calvetix.BELRARO.CBM20A.Autosampler.Properties.Resources.TimeProgram_Module_Autosampler;
             }
         }

@@ -19,13 +19,13 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Action
         #region 定数定義
         private static readonly string ACTION_ID = EnumActionCommand.Rinse.ToString();
         private static readonly string COMMAND_ID = EnumActionCommand.Rinse.ToString();
-        private static readonly string NAME = Properties.Action_Name_Rinse;
+        private static readonly string NAME = Properties.Resources.Action_Name_Rinse;
         /// <summary>
         /// This is the invariant-culture resource lookup, so the English name does not depend on
         /// the UI culture.
         /// </summary>
-        private static readonly string EN_NAME = Properties.ResourceManager.GetString("Action_Name_Rinse", CultureInfo.InvariantCulture);
-        private static readonly string DESCRIPTION = Properties.Action_Desc_Rinse;
+        private static readonly string EN_NAME = Properties.Resources.ResourceManager.GetString("Action_Name_Rinse", CultureInfo.InvariantCulture);
+        private static readonly string DESCRIPTION = Properties.Resources.Action_Desc_Rinse;
         private static readonly bool IS_CHECKED_STYLE = false;
         #endregion
 
@@ -65,12 +65,12 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Action
 
             // ステータス
             /// 通信しゃ断中
-            if (_status.ConnectionState == EDeviceConnectionStates.Cutoff)
+            if (_status.ConnectionState == EDeviceConnectionStates.eOffline)
             {
                 return false;
             }
             /// 致命的なエラーが発生し、復旧操作が必要な状態
-            if (_status.ErrorState == EDeviceErrorStates.SevereFail)
+            if (_status.ErrorState == EDeviceErrorStates.eError)
             {
                 return false;
             }

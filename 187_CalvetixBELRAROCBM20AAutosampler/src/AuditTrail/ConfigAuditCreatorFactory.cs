@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Calvetix.BELRARO.DataHelper.AuditTrail;
-using Calvetix.BELRARO.CBM20A.CommonData.Setting;
 
 namespace Calvetix.BELRARO.CBM20A.Autosampler.AuditTrail
 {

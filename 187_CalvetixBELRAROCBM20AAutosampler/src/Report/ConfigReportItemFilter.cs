@@ -34,8 +34,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
             switch (rcKeyValueID)
             {
                 case "RinsePumpOption":
-                    return (_config.Model == EnumSamplerType.SIL_30A
-                            || _config.Model == EnumSamplerType.SIL_30ACLASS);
+                    return (_config.Model == EnumSamplerType.SIL30AC
+                            || _config.Model == EnumSamplerType.SIL30ACMP);
                 case "UseRackChanger":
                     return _config.Attribute_RackChangerInstalled;
                 case "RackChanger_ModelName":
@@ -55,7 +55,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
                 case "MaximumInjectionVolume":
                     return (_config.InjectionType == ConfigData.EnumInjectionType.Direct);
                 case "RackOrder":   // RackOrderはSIL-30ACのときだけの設定項目
-                    return (_config.Model == EnumSamplerType.SIL_30AC);
+                    return (_config.Model == EnumSamplerType.SIL30AC);
                 default: return true;
             }
         }

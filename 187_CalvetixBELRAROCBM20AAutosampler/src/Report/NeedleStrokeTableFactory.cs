@@ -10,7 +10,6 @@ using Calvetix.BELRARO.CBM20A.Autosampler.Resources;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
-using Calvetix.UniversalControl.KeyValueIdentificationInterfaces.ElementInterfaces;
 
 
 namespace Calvetix.BELRARO.CBM20A.Autosampler.Report

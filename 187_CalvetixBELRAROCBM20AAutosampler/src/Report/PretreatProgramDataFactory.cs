@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Resources;
 
-using Calvetix.UniversalControl.KeyValueIdentificationInterfaces.ElementInterfaces;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 

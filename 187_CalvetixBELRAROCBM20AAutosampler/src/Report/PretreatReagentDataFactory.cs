@@ -45,7 +45,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report {
             for (int reagent = 1; reagent <= 3; reagent++) {
                 rowList.Add(string.Format(MethodReportStrings.Pretreat_Reagent_Reagent + "{0}", reagent));
             }
-            table.SetTabelFormat(new ReportTableFormat.TableChart_ColumnRowName(colList, MethodReportStrings.Pretreat_Reagent_Reagent, rowList));
+            table.SetTabelFormat(new DataHelper.ReportTableFormat.TableChart_ColumnRowName(colList, MethodReportStrings.Pretreat_Reagent_Reagent, rowList));
             section.Add(table);
 
             // Rows are numbered from 1 to build value IDs, e.g. reagent 2 reads

@@ -54,7 +54,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report {
                     if (_method.UseAutosampler == false) { return false; }
                     // Shown for every model except the CTC PAL controller type, which is the
                     // reverse of the rack temperature rule below.
-                    return (int) EnumSamplerType.CTC_PAL_For_CBM_20A_Controller != (int) _method.Model;
+                    return (int) EnumSamplerType.SIL30ACMP != (int) _method.Model;
                 case "ExecuteSamplerPurge":
                     if (_method.UseAutosampler == false) { return false; }
                     break;
@@ -63,7 +63,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report {
                 case "PretreatmentProgramComment":
                 case "CoolerTemperature_IsUsed":
                 case "Pretreat_Mode":
-                    if (_method.UseAutosampler == false || (int) EnumSamplerType.CTC_PAL_For_CBM_20A_Controller == (int) _method.Model) { return false; }
+                    if (_method.UseAutosampler == false || (int) EnumSamplerType.SIL30ACMP == (int) _method.Model) { return false; }
                     break;
                 // "Autosampler tab" / "Sample Rack"
                 case "RackL_UseTemperatureControl":
@@ -71,7 +71,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report {
                 case "RackR_UseTemperatureControl":
                     if (_method.UseAutosampler == false) { return false; }
                     // Rack temperature control is shown only for the CTC PAL controller type.
-                    return (int) EnumSamplerType.CTC_PAL_For_CBM_20A_Controller == (int) _method.Model;
+                    return (int) EnumSamplerType.SIL30ACMP == (int) _method.Model;
                 // "Autosampler tab" / "Basic Settings" / "Needle stroke offset"
                 case "NeedleStrokeOffsetValue":
                 case "StackA_NeedleStrokeOffsetValue":
@@ -94,7 +94,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report {
                 case "ExternalRinse_RinseTime":
                     // On both CTC PAL types the external rinse settings also need RinseType 1 or
                     // 2. Other models show them whenever the autosampler is used.
-                    if ((int) EnumSamplerType.CTC_PAL_For_CBM_20A == (int) _method.Model || (int) EnumSamplerType.CTC_PAL_For_CBM_20A_Controller == (int) _method.Model)
+                    if ((int) EnumSamplerType.SIL30AC == (int) _method.Model || (int) EnumSamplerType.SIL30ACMP == (int) _method.Model)
                         return _method.UseAutosampler && (_method.RinseType == 1 || _method.RinseType == 2);
                     return _method.UseAutosampler;
                    
@@ -113,8 +113,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report {
                     if (_method.UseAutosampler == false) { return false;}
                     // PurgeTime is shown only on the two COMPACT_PLUS models and hidden on all
                     // others.
-                    if ((int) EnumSamplerType.COMPACT_PLUS_COOL == (int) _method.Model ||
-                        (int) EnumSamplerType.COMPACT_PLUS == (int) _method.Model) {
+                    if ((int) EnumSamplerType.SIL20AC == (int) _method.Model ||
+                        (int) EnumSamplerType.SIL20A == (int) _method.Model) {
                         return true;
                     }
                     return false;
@@ -173,14 +173,14 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report {
                     if (_method.UseAutosampler == false) { return false; }
                     break;
                 case "SamplerRack":
-                    if (_method.UseAutosampler == false || _method.CheckRackInAnalysis == false || (int) EnumSamplerType.CTC_PAL_For_CBM_20A_Controller == (int) _method.Model) { return false; }
+                    if (_method.UseAutosampler == false || _method.CheckRackInAnalysis == false || (int) EnumSamplerType.SIL30ACMP == (int) _method.Model) { return false; }
                     break;
                 case "ChangerStackA":
                 case "ChangerStackB":
                 case "ChangerStackC":
                 case "ChangerStackD":
                     if (_method.UseAutosampler == false || _method.CheckRackInAnalysis == false ||
-                        (int) EnumSamplerType.CTC_PAL_For_CBM_20A_Controller == (int) _method.Model || (_method.SamplerRack != SAMPLER_RACK_IS_CHANGER)) {
+                        (int) EnumSamplerType.SIL30ACMP == (int) _method.Model || (_method.SamplerRack != SAMPLER_RACK_IS_CHANGER)) {
                         return false;
                     }
                     break;
@@ -189,7 +189,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report {
                 case "RackPlateR":
                     // Rack plates are hidden for the CTC_PAL_For_CBM_20A model, not the controller
                     // type that the rack and changer cases above exclude.
-                    if (_method.UseAutosampler == false || _method.CheckRackInAnalysis == false || (int) EnumSamplerType.CTC_PAL_For_CBM_20A == (int) _method.Model) {
+                    if (_method.UseAutosampler == false || _method.CheckRackInAnalysis == false || (int) EnumSamplerType.SIL30AC == (int) _method.Model) {
                         return false;
                     }
                     break;

@@ -10,10 +10,7 @@ using DH = Calvetix.BELRARO.DataHelper;
 using CBMLCB = Calvetix.BELRARO.CBM20A.LCBase;
 using AutoSamplerProperties = Calvetix.BELRARO.CBM20A.Autosampler.Properties;
 using Calvetix.BELRARO.CBM20A.LCBase;
-using CBM.Common.CommonNumeric;
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Calvetix.BELRARO.CBM20A.Autosampler.Divert;
-using Calvetix.BELRARO.CBM20A.Common;
  
 namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
 {
@@ -38,7 +35,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
         #region 
         public DH.SectionData Create(string sectionID, DH.RCPropertiyManager<MethodData> propertyManager, MethodData methodData)
         {
-            SectionReportDataCollector cls_GetCSVataCollector = new SectionReportDataCollector(sectionID, this._resourceReportSection);
+            SectionReportDataCollector cls_GetCSVataCollector = new SectionReportDataCollector(sectionID, this._resourceReportSection, (IReportItemFilter) null);
  
             var rcValueColletion = cls_GetCSVataCollector.GetRCValueCollection(propertyManager, methodData);
             var rcIdColletion = cls_GetCSVataCollector.GetIdentificationCollection(propertyManager, methodData);
@@ -71,7 +68,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
  
             // Only the 36-port model gets the rack and plate table; every other model gets the
             // needle stroke table.
-            if (methodData.Model == EnumSamplerType.CBM20A_FCV_36_Port)
+            if (methodData.Model == EnumSamplerType.SIL30ACMP)
             {
                 var factory_SampleRackTable = new RackTableFactory(propertyManager, methodData, this._parameterDataFactory);
                 DH.TableData result = null;

@@ -23,28 +23,28 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Tiles
 		private Infragistics.Win.Misc.UltraLabel ultraLabel1;
 		private Infragistics.Win.Misc.UltraLabel ultraLabelVial;
 		private Infragistics.Win.Misc.UltraLabel ultraLabel2;
-		private Calvetix.BELRARO.CBM20A.CommonUI.MonitControl monitVolume;
+		private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitVolume;
 		private Infragistics.Win.Misc.UltraLabel ultraLabel4;
 		private Infragistics.Win.Misc.UltraLabel ultraLabelMaxInjVol;
 		private Infragistics.Win.Misc.UltraLabel ultraLabelInjectionTypeLabel;
 		private Infragistics.Win.Misc.UltraLabel ultraLabelInjectionType;
 		private Infragistics.Win.Misc.UltraLabel ultraLabelCoolerTempLabel;
 		private Infragistics.Win.Misc.UltraLabel ultraLabel6;
-		private Calvetix.BELRARO.CBM20A.CommonUI.StatusButtonControl statusButtonCoolerOn;
+		private Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl statusButtonCoolerOn;
 		private Infragistics.Win.Misc.UltraButton ultraButtonPurge;
 		private Infragistics.Win.Misc.UltraButton ultraButtonRinse;
 		private Infragistics.Win.UltraWinEditors.UltraPictureBox ultraPictureBox1;
-		private Calvetix.BELRARO.CBM20A.CommonUI.MonitControl monitCoolerTemp;
-		private Calvetix.BELRARO.CBM20A.CommonUI.ParamControl paramCoolerTemp;
+		private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitCoolerTemp;
+		private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramCoolerTemp;
 		private Infragistics.Win.Misc.UltraPanel ultraPanelChangerTemp;
-		private Calvetix.BELRARO.CBM20A.CommonUI.MonitControl monitChangerTemp;
+		private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitChangerTemp;
 		/// <summary>
 		/// This pair repeats the cooler readout and setpoint bound to CoolerTemp and
 		/// CoolerTempCtrl, but it sits inside the changer temperature panel, so it shows only when
 		/// ChangerTemp_Visible is true.
 		/// </summary>
-		private Calvetix.BELRARO.CBM20A.CommonUI.MonitControl monitCoolerTemp2;
-		private Calvetix.BELRARO.CBM20A.CommonUI.ParamControl paramCoolerTemp2;
+		private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitCoolerTemp2;
+		private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramCoolerTemp2;
 		private Infragistics.Win.Misc.UltraLabel ultraLabel7;
 		private Infragistics.Win.Misc.UltraLabel ultraLabel8;
 		private L_RackIconControl rackIcon;
@@ -157,16 +157,16 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Tiles
             Infragistics.Win.Appearance appearance6 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance7 = new Infragistics.Win.Appearance();
             this.ultraPanelChangerTemp = new Infragistics.Win.Misc.UltraPanel();
-            this.monitChangerTemp = new Calvetix.BELRARO.CBM20A.CommonUI.MonitControl();
-            this.monitCoolerTemp2 = new Calvetix.BELRARO.CBM20A.CommonUI.MonitControl();
-            this.paramCoolerTemp2 = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
+            this.monitChangerTemp = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
+            this.monitCoolerTemp2 = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
+            this.paramCoolerTemp2 = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
             this.ultraLabel7 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel8 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraPanelChangerRack = new Infragistics.Win.Misc.UltraPanel();
-            this.stackIconA = new Calvetix.BELRARO.CBM20A.Autosampler.Tiles.L_RackIconControl_RC();
-            this.stackIconB = new Calvetix.BELRARO.CBM20A.Autosampler.Tiles.L_RackIconControl_RC();
-            this.stackIconC = new Calvetix.BELRARO.CBM20A.Autosampler.Tiles.L_RackIconControl_RC();
-            this.stackIconD = new Calvetix.BELRARO.CBM20A.Autosampler.Tiles.L_RackIconControl_RC();
+            this.stackIconA = new Calvetix.BELRARO.CBM20A.Autosampler.L_RackIconControl_RC();
+            this.stackIconB = new Calvetix.BELRARO.CBM20A.Autosampler.L_RackIconControl_RC();
+            this.stackIconC = new Calvetix.BELRARO.CBM20A.Autosampler.L_RackIconControl_RC();
+            this.stackIconD = new Calvetix.BELRARO.CBM20A.Autosampler.L_RackIconControl_RC();
             this.ultraLabel12 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel11 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel10 = new Infragistics.Win.Misc.UltraLabel();
@@ -175,20 +175,20 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Tiles
             this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabelVial = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
-            this.monitVolume = new Calvetix.BELRARO.CBM20A.CommonUI.MonitControl();
+            this.monitVolume = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
             this.ultraLabel4 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabelMaxInjVol = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabelInjectionTypeLabel = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabelInjectionType = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabelCoolerTempLabel = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel6 = new Infragistics.Win.Misc.UltraLabel();
-            this.statusButtonCoolerOn = new Calvetix.BELRARO.CBM20A.CommonUI.StatusButtonControl();
+            this.statusButtonCoolerOn = new Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl();
             this.ultraButtonPurge = new Infragistics.Win.Misc.UltraButton();
             this.ultraButtonRinse = new Infragistics.Win.Misc.UltraButton();
             this.ultraPictureBox1 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
-            this.monitCoolerTemp = new Calvetix.BELRARO.CBM20A.CommonUI.MonitControl();
-            this.paramCoolerTemp = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
-            this.rackIcon = new Calvetix.BELRARO.CBM20A.Autosampler.Tiles.L_RackIconControl();
+            this.monitCoolerTemp = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
+            this.paramCoolerTemp = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
+            this.rackIcon = new Calvetix.BELRARO.CBM20A.Autosampler.L_RackIconControl();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
             this.ultraPanelChangerTemp.ClientArea.SuspendLayout();
             this.ultraPanelChangerTemp.SuspendLayout();

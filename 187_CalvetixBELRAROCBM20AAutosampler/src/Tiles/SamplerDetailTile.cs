@@ -11,13 +11,7 @@ using Infragistics.Win;
 using Infragistics.Win.Misc;
 using Calvetix.BELRARO.CBM20A.CbmNet;
 using Calvetix.BELRARO.CBM20A.CommonUI;
-using Calvetix.BELRARO.CBM20A.CommonUI.Basic;
-using Calvetix.BELRARO.CBM20A.CommonUI.Messages;
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Calvetix.BELRARO.CBM20A.CommonData.Control;
-using Calvetix.BELRARO.CBM20A.CommonData.Status;
-using Calvetix.BELRARO.CBM20A.CommonData.Parameter;
-using Calvetix.BELRARO.CBM20A.CommonData.Tools;
 
 #endregion
 
@@ -33,14 +27,14 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Tiles
         private UltraLabel ultraLabelModelName;
         private UltraLabel ultraLabel1;
         private UltraLabel ultraLabel2;
-        private Calvetix.BELRARO.CBM20A.CommonUI.StatusButtonControl statusButtonCoolerOn;
+        private Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl statusButtonCoolerOn;
         private UltraLabel ultraLabelCoolerTempLabel;
         private UltraLabel ultraLabelVial;
-        private Calvetix.BELRARO.CBM20A.CommonUI.MonitControl monitVolume;
-        private Calvetix.BELRARO.CBM20A.CommonUI.ParamControl paramCoolerTemp;
+        private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitVolume;
+        private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramCoolerTemp;
         private UltraLabel ultraLabel4;
         private UltraLabel ultraLabelMaxInjVol;
-        private Calvetix.BELRARO.CBM20A.CommonUI.MonitControl monitCoolerTemp;
+        private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitCoolerTemp;
         private UltraButton ultraButtonPurge;
         private UltraButton ultraButtonRinse;
         private UltraLabel ultraLabelInjectionTypeLabel;
@@ -52,9 +46,9 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Tiles
         /// bound to the same properties as the main pair.
         /// </summary>
         private UltraPanel ultraPanelChangerTemp;
-        private CommonUI.ParamControl paramCoolerTemp2;
-        private CommonUI.MonitControl monitCoolerTemp2;
-        private CommonUI.MonitControl monitChangerTemp;
+        private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramCoolerTemp2;
+        private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitCoolerTemp2;
+        private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitChangerTemp;
         private UltraLabel ultraLabel7;
         private UltraLabel ultraLabel8;
         private RackIconControl rackIcon;
@@ -161,16 +155,16 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Tiles
             Infragistics.Win.Appearance appearance6 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance7 = new Infragistics.Win.Appearance();
             this.ultraPanelChangerTemp = new Infragistics.Win.Misc.UltraPanel();
-            this.monitChangerTemp = new Calvetix.BELRARO.CBM20A.CommonUI.MonitControl();
-            this.monitCoolerTemp2 = new Calvetix.BELRARO.CBM20A.CommonUI.MonitControl();
-            this.paramCoolerTemp2 = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
+            this.monitChangerTemp = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
+            this.monitCoolerTemp2 = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
+            this.paramCoolerTemp2 = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
             this.ultraLabel7 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel8 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraPanelChangerRack = new Infragistics.Win.Misc.UltraPanel();
-            this.stackIconA = new Calvetix.BELRARO.CBM20A.Autosampler.Tiles.RackIconControl_RC();
-            this.stackIconB = new Calvetix.BELRARO.CBM20A.Autosampler.Tiles.RackIconControl_RC();
-            this.stackIconC = new Calvetix.BELRARO.CBM20A.Autosampler.Tiles.RackIconControl_RC();
-            this.stackIconD = new Calvetix.BELRARO.CBM20A.Autosampler.Tiles.RackIconControl_RC();
+            this.stackIconA = new Calvetix.BELRARO.CBM20A.Autosampler.RackIconControl_RC();
+            this.stackIconB = new Calvetix.BELRARO.CBM20A.Autosampler.RackIconControl_RC();
+            this.stackIconC = new Calvetix.BELRARO.CBM20A.Autosampler.RackIconControl_RC();
+            this.stackIconD = new Calvetix.BELRARO.CBM20A.Autosampler.RackIconControl_RC();
             this.ultraLabel12 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel11 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel10 = new Infragistics.Win.Misc.UltraLabel();
@@ -178,21 +172,21 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Tiles
             this.ultraLabelModelName = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabel2 = new Infragistics.Win.Misc.UltraLabel();
-            this.statusButtonCoolerOn = new Calvetix.BELRARO.CBM20A.CommonUI.StatusButtonControl();
+            this.statusButtonCoolerOn = new Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl();
             this.ultraLabelCoolerTempLabel = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabelVial = new Infragistics.Win.Misc.UltraLabel();
-            this.monitVolume = new Calvetix.BELRARO.CBM20A.CommonUI.MonitControl();
-            this.paramCoolerTemp = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
+            this.monitVolume = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
+            this.paramCoolerTemp = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
             this.ultraLabel4 = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabelMaxInjVol = new Infragistics.Win.Misc.UltraLabel();
-            this.monitCoolerTemp = new Calvetix.BELRARO.CBM20A.CommonUI.MonitControl();
+            this.monitCoolerTemp = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
             this.ultraButtonPurge = new Infragistics.Win.Misc.UltraButton();
             this.ultraButtonRinse = new Infragistics.Win.Misc.UltraButton();
             this.ultraLabelInjectionTypeLabel = new Infragistics.Win.Misc.UltraLabel();
             this.ultraLabelInjectionType = new Infragistics.Win.Misc.UltraLabel();
             this.ultraPictureBox1 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
             this.ultraLabel6 = new Infragistics.Win.Misc.UltraLabel();
-            this.rackIcon = new Calvetix.BELRARO.CBM20A.Autosampler.Tiles.RackIconControl();
+            this.rackIcon = new Calvetix.BELRARO.CBM20A.Autosampler.RackIconControl();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
             this.ultraPanelChangerTemp.ClientArea.SuspendLayout();
             this.ultraPanelChangerTemp.SuspendLayout();

@@ -23,8 +23,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Tiles
         private UltraLabel ultraLabelModelName;
         private UltraLabel ultraLabelVial;
         private UltraPictureBox ultraPictureBox1;
-        private MonitControl monitVolume;
-        private StatusButtonControl statusButtonCoolerOn;
+        private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitVolume;
+        private Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl statusButtonCoolerOn;
 
         public SamplerNormalTile()
         {
@@ -56,12 +56,12 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Tiles
             Infragistics.Win.Appearance appearance = new Infragistics.Win.Appearance();
             this.ultraPictureBox1 = new UltraPictureBox();
             this.ultraLabelModelName = new UltraLabel();
-            this.statusButtonCoolerOn = new StatusButtonControl();
+            this.statusButtonCoolerOn = new Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl();
             this.ultraLabel1 = new UltraLabel();
             this.ultraLabel2 = new UltraLabel();
             this.ultraLabelVial = new UltraLabel();
             this.ultraLabel3 = new UltraLabel();
-            this.monitVolume = new MonitControl();
+            this.monitVolume = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
             ((ISupportInitialize) this.bindingSource).BeginInit();
             base.SuspendLayout();
             manager.ApplyResources(this.ultraPictureBox1, "ultraPictureBox1");

@@ -27,7 +27,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Tiles
         private UltraLabel ultraLabelModelName;
         private UltraLabel ultraLabelVial;
         private UltraPictureBox ultraPictureBox1;
-        private MonitControl monitVolume;
+        private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitVolume;
 
         public SamplerNormalTile_MP()
         {
@@ -81,7 +81,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Tiles
             this.ultraLabel2 = new UltraLabel();
             this.ultraLabelVial = new UltraLabel();
             this.ultraLabel3 = new UltraLabel();
-            this.monitVolume = new MonitControl();
+            this.monitVolume = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
             this.ultraLabel4 = new UltraLabel();
             this.ultraLabel5 = new UltraLabel();
             this.ultraLabel6 = new UltraLabel();

@@ -22,7 +22,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Tiles
         private UltraLabel ultraLabelModelName;
         private UltraLabel ultraLabelVial;
         private UltraPictureBox ultraPictureBox1;
-        private MonitControl monitControl1;
+        private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitControl1;
 
         public SamplerSimpleTile()
         {
@@ -48,7 +48,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Tiles
             this.ultraLabel2 = new UltraLabel();
             this.ultraLabel3 = new UltraLabel();
             this.ultraLabelVial = new UltraLabel();
-            this.monitControl1 = new MonitControl();
+            this.monitControl1 = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
             ((ISupportInitialize) this.bindingSource).BeginInit();
             base.SuspendLayout();
             this.ultraPictureBox1.BorderShadowColor = Color.Empty;

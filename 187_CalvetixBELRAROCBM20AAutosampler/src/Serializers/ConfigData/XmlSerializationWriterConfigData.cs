@@ -86,7 +86,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Serializers.ConfigData {
             WriteElementStringRaw(@"NeedleLoopVolume", @"", System.Xml.XmlConvert.ToString((global::System.Double)((global::System.Double)o.@NeedleLoopVolume)));
             WriteElementStringRaw(@"MTPWellType", @"", System.Xml.XmlConvert.ToString((global::System.Int32)((global::System.Int32)o.@MTPWellType)));
             WriteElementStringRaw(@"RackOrder", @"", System.Xml.XmlConvert.ToString((global::System.Int32)((global::System.Int32)o.@RackOrder)));
-            WriteElementStringRaw(@"RinsePumpOption", @"", System.Xml.XmlConvert.ToString((global::System.Int32)((global::System.Int32)o.@RinsePumpOption)));
+            WriteElementStringRaw(@"RinsePumpOption", @"", System.Xml.XmlConvert.ToString((global::System.Boolean)(o.@RinsePumpOption)));
             Write8_NeedleStrokeRackData(@"NeedleStrokeTable", @"", ((global::Calvetix.BELRARO.CBM20A.CommonData.NeedleStrokeRackData)o.@NeedleStrokeTable), false, false);
             // The four stack tables share one writer and differ only in the element name, A to D.
             Write10_NeedleStrokeStackData(@"StackA_NeedleStrokeTable", @"", ((global::Calvetix.BELRARO.CBM20A.CommonData.NeedleStrokeStackData)o.@StackA_NeedleStrokeTable), false, false);
@@ -285,7 +285,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Serializers.ConfigData {
             if (needType) WriteXsiType(@"ConnectionInfo", @"");
             WriteElementString(@"Address", @"", ((global::System.String)o.@Address));
             WriteElementString(@"Details", @"", ((global::System.String)o.@Details));
-            WriteElementStringRaw(@"SharedPort", @"", System.Xml.XmlConvert.ToString((global::System.Int32)((global::System.Int32)o.@SharedPort)));
+            WriteElementStringRaw(@"SharedPort", @"", System.Xml.XmlConvert.ToString((global::System.Boolean)(o.@SharedPort)));
             WriteElementString(@"SubAddress", @"", ((global::System.String)o.@SubAddress));
             WriteElementString(@"Type", @"", ((global::System.String)o.@Type));
             WriteEndElement(o);
@@ -298,7 +298,6 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Serializers.ConfigData {
         string Write1_EnumComponentID(global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID v) {
             string s = null;
             switch (v) {
-                case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.@NONE: s = @"NONE"; break;
                 case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.@SYSCON: s = @"SYSCON"; break;
                 case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.@ISO: s = @"ISO"; break;
                 case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.@BGE: s = @"BGE"; break;
@@ -312,8 +311,6 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Serializers.ConfigData {
                 case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.@OVEN: s = @"OVEN"; break;
                 case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.@SUBCON: s = @"SUBCON"; break;
                 case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.@SUBCONB: s = @"SUBCONB"; break;
-                case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.@CTC: s = @"CTC"; break;
-                case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.@MIXAMA: s = @"MIXAMA"; break;
                 case global::Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID.@PDA: s = @"PDA"; break;
                 default: throw CreateInvalidEnumValueException(((System.Int64)v).ToString(System.Globalization.CultureInfo.InvariantCulture), @"Calvetix.BELRARO.CBM20A.CommonData.EnumComponentID");
             }

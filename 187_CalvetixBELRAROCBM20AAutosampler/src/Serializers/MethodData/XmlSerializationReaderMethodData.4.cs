@@ -1,4 +1,4 @@
-using Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
+using static Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
 using System.Xml;
 
 

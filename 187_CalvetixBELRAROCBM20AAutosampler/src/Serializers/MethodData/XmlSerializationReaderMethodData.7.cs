@@ -3,7 +3,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Serializers.MethodData {
     using System.Xml.Schema;
     using System;
     using System.Xml;
-    using Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
+    using static Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
     
     
     /// <summary>

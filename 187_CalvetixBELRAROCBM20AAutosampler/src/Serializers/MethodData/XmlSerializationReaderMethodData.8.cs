@@ -1,7 +1,7 @@
 namespace Calvetix.BELRARO.CBM20A.Autosampler.Serializers.MethodData {
     using System.Xml.Serialization;
     using System.Xml;
-    using Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
+    using static Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
     
     
     public partial class XmlSerializationReaderMethodData : System.Xml.Serialization.XmlSerializationReader {

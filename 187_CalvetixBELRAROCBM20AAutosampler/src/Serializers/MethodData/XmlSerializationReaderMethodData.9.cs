@@ -1,6 +1,6 @@
 namespace Calvetix.BELRARO.CBM20A.Autosampler.Serializers.MethodData
 {
-    using Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
+    using static Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
     using System.Xml;
     using System.Xml.Serialization;
 

@@ -1,6 +1,6 @@
 using System;
 using System.Xml.Serialization;
-using Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
+using static Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
 namespace Calvetix.BELRARO.CBM20A.Autosampler.Serializers.MethodData {
 public partial class XmlSerializationWriterMethodData : System.Xml.Serialization.XmlSerializationWriter {
     /// <summary>

@@ -2,10 +2,10 @@ using System;
 using System.Xml.Serialization;
 using System.Xml.Schema;
 using System.Xml;
-using Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
+using static Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
 
 namespace Calvetix.BELRARO.CBM20A.Autosampler.Serializers.MethodData {
-    using Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
+    using static Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
 
 
     /// <remarks/>

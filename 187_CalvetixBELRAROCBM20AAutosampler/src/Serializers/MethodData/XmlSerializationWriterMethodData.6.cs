@@ -5,7 +5,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Serializers.MethodData
     using System;
     using System.Xml.Serialization;
     using System.Xml.Schema;
-    using Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
+    using static Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
     using CommonData = Calvetix.BELRARO.DataHelper.LcBase;
     
     

@@ -1,7 +1,7 @@
 using Calvetix.BELRARO.CBM20A.Autosampler.MethodData;
 using Calvetix.BELRARO.CBM20A.Autosampler.PretreatData;
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
+using static Calvetix.BELRARO.CBM20A.LCBase.TimeProgramData;
 using System;
 using System.Xml;
 using System.Xml.Serialization;

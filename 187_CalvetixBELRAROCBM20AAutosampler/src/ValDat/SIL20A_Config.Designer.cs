@@ -1,0 +1,18 @@
+namespace Calvetix.BELRARO.CBM20A.Autosampler.ValDat {
+    /// <summary>
+    ///   Property description table read by name.
+    /// </summary>
+    internal class SIL20A_Config {
+        
+        private static global::System.Resources.ResourceManager resourceMan;
+        
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("Calvetix.BELRARO.CBM20A.Autosampler.ValDat.SIL20A_Config", typeof(SIL20A_Config).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+    }
+}
