@@ -44,15 +44,16 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
 
         /// <summary>
         /// Registers the key-value store for a device. Add throws if the same device number is
-        /// registered twice. A store with a Flow key gives the device a pump entry, and a RoomTemp
-        /// key gives it an oven entry, both starting as on.
+        /// registered twice. A store with a Flow key gives the device a pump entry, and a
+        /// MaximumTemperatureLimit key (the oven's method limit: the store holds the values
+        /// the driver sets, not the status) gives it an oven entry, both starting as on.
         /// </summary>
         public void InitializeDemoResponse(Dictionary<string, IUCKeyValue> _keyValueStore, int deviceNumber = 0)
         {
             _propeties.Add(deviceNumber, _keyValueStore);
             if (_keyValueStore.ContainsKey("Flow") && !_pumpMoterMap.ContainsKey(deviceNumber))
                 _pumpMoterMap.Add(deviceNumber, true);
-            if (_keyValueStore.ContainsKey("RoomTemp") && !_ovenCtrlMap.ContainsKey(deviceNumber))
+            if (_keyValueStore.ContainsKey("MaximumTemperatureLimit") && !_ovenCtrlMap.ContainsKey(deviceNumber))
                 _ovenCtrlMap.Add(deviceNumber, true);
         }
 

@@ -223,7 +223,9 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             Dictionary<string, IUCKeyValue> retMap = new Dictionary<string, IUCKeyValue>();
             foreach (KeyValuePair<UCResourceIdentifier, IUCResourceDescriptions> desciption in descriptionMap)
             {
-                if (desciption.Value == null)
+                // The store holds the values the driver sets (configuration, method, pretreatment);
+                // a status the module reports itself is not fixed to its description's default.
+                if (desciption.Value == null || desciption.Key == UCResourceIdentifier.Status)
                 {
                     continue;
                 }

@@ -202,7 +202,9 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
 
             foreach (var desc in descriptionMap)
             {
-                if (desc.Value == null)
+                // The store holds the values the driver sets (configuration, method, pretreatment);
+                // a status the module reports itself is not fixed to its description's default.
+                if (desc.Value == null || desc.Key == UCResourceIdentifier.Status)
                 {
                     continue;
                 }

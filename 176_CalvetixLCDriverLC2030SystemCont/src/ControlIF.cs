@@ -506,6 +506,8 @@ namespace Calvetix.LCDriver.LC2030.SystemController
         protected override void GetMonitorTraceData(int traceNumber, out double[] time, out double[] monitorData, out bool containsStart, out int startIndex)
         {
             int traceIndex = GetMonitorTraceIndex(traceNumber);
+            // In demo no CBM link is handed to the module: it has no monitor data then (empty traces).
+            if (_cbm == null) { time = new double[0]; monitorData = new double[0]; containsStart = false; startIndex = 0; return; }
             _cbm.GetMonitorDataBuffer(traceIndex).GetTraceData(out time, out monitorData, out containsStart, out startIndex);
         }
 

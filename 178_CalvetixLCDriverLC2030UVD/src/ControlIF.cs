@@ -443,6 +443,8 @@ namespace Calvetix.LCDriver.LC2030.UVD
 		/// <param name="startIndex">トレースの開始時間</param>
 		protected override void GetMonitorTraceData(int traceNumber, out double[] time, out double[] monitorData, out bool containsStart, out int startIndex)
 		{
+			// In demo no CBM link is handed to the module: it has no monitor data then (empty traces).
+			if (_cbm == null) { time = new double[0]; monitorData = new double[0]; containsStart = false; startIndex = 0; return; }
 			_cbm.GetMonitorDataBuffer(GetMonitorTraceIndex(traceNumber))
 						.GetTraceData(out time, out monitorData, out containsStart, out startIndex);
 		}

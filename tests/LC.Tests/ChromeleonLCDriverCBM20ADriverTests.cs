@@ -110,6 +110,23 @@ public class ChromeleonLCDriverCBM20ADriverTests : IDisposable
     }
 
     [Fact]
+    public void TheStatusLoopKeepsReadingTheModulesOwnDemoStatus()
+    {
+        var host = Started(true);
+
+        // polls go on: the controller's status, its system check and auto purge states are the modules' own
+        // (a status described without a default no longer stands in for them), and no poll ends the loop
+        Assert.True(Wait(() => DDKHost.ValueOf(host.Find("CBM20A.Status")) == "Ready"));
+        Thread.Sleep(2500);
+        Assert.DoesNotContain(host.AuditTrail, one => one.Contains("status monitoring") || one.Contains("SystemCheckRunState is invalid") || one.Contains("[AutoPurgeRunState]"));
+
+        // the oven switched on stays on in the controller's demo answer
+        host.SetProperty("CBM20A.ColumnOven.TempCtrl", "True");
+        Thread.Sleep(1500);
+        Assert.Equal("True", DDKHost.ValueOf(host.Find("CBM20A.ColumnOven.TempCtrl")));
+    }
+
+    [Fact]
     public void AnOvenTemperatureSetIsReadBack()
     {
         var host = Started(true);
@@ -156,7 +173,7 @@ public class ChromeleonLCDriverCBM20ADriverTests : IDisposable
         var demo = new DemoResponseFactory();
         demo.InitializeDemoResponse(Store("Flow"), 1);
         demo.InitializeDemoResponse(Store("Flow"), 2);
-        demo.InitializeDemoResponse(Store("RoomTemp"), 3);
+        demo.InitializeDemoResponse(Store("MaximumTemperatureLimit"), 3);
 
         demo.CreateResponseXml(Request("PumpOff").Xml, "", 1);
         Assert.Equal("false", Activate(demo));
@@ -181,7 +198,7 @@ public class ChromeleonLCDriverCBM20ADriverTests : IDisposable
         var demo = new DemoResponseFactory();
         demo.InitializeDemoResponse(Store("Flow"), 0);
 
-        Assert.Throws<ArgumentException>(() => demo.InitializeDemoResponse(Store("RoomTemp"), 0));
+        Assert.Throws<ArgumentException>(() => demo.InitializeDemoResponse(Store("MaximumTemperatureLimit"), 0));
     }
 
     private static DeviceSettings Sampler(string model, bool auto, bool changer, params string[] racks)

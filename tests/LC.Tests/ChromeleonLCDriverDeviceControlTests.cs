@@ -91,6 +91,14 @@ namespace LCDeviceControlModules
             status.Values["Ready"] = new UCKeyValueBool("Ready", true).GetInterface();
             return status;
         }
+
+        // The setting the driver writes: the column temperature of the method, from 20.
+        public static Resources Setting()
+        {
+            var setting = new Resources();
+            setting.Ids.Add(new DoubleId("Temperature", 20));
+            return setting;
+        }
     }
 
     public class Config : IUCConfigIFBase
@@ -143,7 +151,7 @@ namespace LCDeviceControlModules
         public void Raise(EDeviceConnectionStates state) { SetDeviceConnectionState(state); }
         public void Raise(ELogErrorCodes code, string message) { LogError(code, message, message); }
 
-        public void GetResourceInterface(string identifier, out IUCResources resources) { resources = identifier == "status" ? StatusResource : null; }
+        public void GetResourceInterface(string identifier, out IUCResources resources) { resources = identifier == "status" ? StatusResource : identifier == "method" ? Resources.Setting() : null; }
         public void GetDeviceStatus(out string xml) { xml = StatusXml; }
         public void SetConnectionInfo(IUCConnectionInfo info) { Calls.Add("SetConnectionInfo|" + info.Address); }
         public void SetConfigSettings(string xml) { Calls.Add("SetConfigSettings|" + xml); }
@@ -216,7 +224,7 @@ namespace LCDeviceControlModules
         public void GetResourceInterface(int device, string identifier, out IUCResources resources)
         {
             Calls.Add("GetResourceInterface|" + device + "|" + identifier);
-            resources = identifier == "status" ? Status(device) : null;
+            resources = identifier == "status" ? Status(device) : identifier == "method" ? Resources.Setting() : null;
         }
         public void GetDeviceStatus(int device, out string xml)
         {
@@ -521,9 +529,10 @@ public class ChromeleonLCDriverDeviceControlTests : IDisposable
         var direct = (IDeviceControlDirect)demo;
         ((IDeviceControlConnection)demo).Connect();
 
-        // The module says 35.5 and ready; the demo answers with its start values (lower limit, false).
+        // The module says 35.5 and ready; the demo answers the setting it keeps (the method's lower limit) and
+        // the module's own status for the rest.
         Assert.Equal("20", StatusValue(demo, "Temperature"));
-        Assert.Equal("false", StatusValue(demo, "Ready"));
+        Assert.Equal("true", StatusValue(demo, "Ready"));
         Assert.Equal("Run", StatusValue(demo, "Mode"));
         Assert.Equal(20.0, ((IUCKeyValueDouble)demo.GetStatusKeyValue("Temperature")).Value);
         Assert.Equal(35.5, ((IUCKeyValueDouble)direct.GetProperty("status", "Temperature")).Value);

@@ -81,6 +81,20 @@ public class ChromeleonLCDriverLCiSeriesDriverTests
         });
     }
 
+    [Fact]
+    public void TheStatusLoopReadsTheControllersOwnDemoStatusAndKeepsRunning()
+    {
+        WithConnectedDriver(host =>
+        {
+            // the controller's stop time is its own demo status (the method's 10 min), not a described default;
+            // the modules without a CBM link in demo give empty monitor traces, so no poll ends the loop
+            for (int i = 0; i < 50 && DDKHost.ValueOf(host.Find("LCi.StopTime")) != "10"; i++) System.Threading.Thread.Sleep(100);
+            Assert.Equal("10", DDKHost.ValueOf(host.Find("LCi.StopTime")));
+            System.Threading.Thread.Sleep(2500);
+            Assert.DoesNotContain(host.AuditTrail, one => one.Contains("status monitoring"));
+        });
+    }
+
     // ---- rules the system controller, oven and pump properties rest on ----
 
     [Fact]
