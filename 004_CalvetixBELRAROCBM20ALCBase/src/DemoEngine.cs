@@ -17,6 +17,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 
         private const int MINSTOPTIME = 1;                          // 最小 StopTime(分)
         private const int MINACQUISITIONTIME = 3;                   // 最小 Acquisition EndTime(分)
+        private const int FLOWPROGRAM_START_INDEX = 100;            // SetFlowProgram のプログラムは この番号 + ポートで保持
 
         #endregion
 
@@ -65,10 +66,12 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 
         // CBM と dll との契約
         private LENV _envPar = null;
-        private LTBL _silPar = null;
+        private LTBL _silPar = new LTBL();
         private LTBL _ovlPar = null;
         private SilTbl _silTbl = null;
         private SilTbl _ovlTbl = null;
+        private Dictionary<int, LPRG> _programs = new Dictionary<int, LPRG>();
+        private Dictionary<int, LcnfSt> _stInf = new Dictionary<int, LcnfSt>();   // CNFSEL 番号ごとのユニット情報
 
         // 制御フラグ
         private bool _sleep = false;
@@ -243,9 +246,30 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             get { return _lcnf; }
         }
 
+        /// <summary>接続ユニットの情報を取得する。ユニット情報のない番号は null。</summary>
         public LcnfSt StInf(int cnfNo)
         {
-            return null;
+            LcnfSt unitInfo;
+            _stInf.TryGetValue(cnfNo, out unitInfo);
+            return unitInfo;
+        }
+
+        /// <summary>
+        /// ユニット情報を設定する。実機では CBM が接続ユニットから読み出す情報を、
+        /// DEMO では ConnectModule で番号を得たモジュールが自分の構成から与える。
+        /// </summary>
+        public void SetUnitInfo(int cnfNo, LcnfSt unitInfo)
+        {
+            _stInf[cnfNo] = unitInfo;
+        }
+
+        /// <summary>補助構成情報（注入法の内部パラメータ）を設定する。DEMO Only</summary>
+        public void SetAuxConfig(double maximumInjectionVolume, double needleLoopVolume, double valveLoopVolume, int rackOrder)
+        {
+            _auxCnf.MaximumInjectionVolume = maximumInjectionVolume;
+            _auxCnf.NeedleLoopVolume = needleLoopVolume;
+            _auxCnf.ValveLoopVolume = valveLoopVolume;
+            _auxCnf.RackOrder = rackOrder;
         }
 
         public bool StUseFlag(int cnfNo)
@@ -359,12 +383,15 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         [SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]
         public void SetProgram(int cnfNo, LPRG program)
         {
+            // 番号ごとに 1 つ保持し、後から設定したもので置き換える
+            _programs[cnfNo] = program;
         }
 
         /// <summary>サンプラ送液プログラムパラメータ。LCNF.Flw[] の第 portNum 番目。</summary>
         [SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]
         public void SetFlowProgram(int portNum, LPRG program)
         {
+            _programs[FLOWPROGRAM_START_INDEX + portNum] = program;
         }
 
         /// <summary>環境条件の設定。</summary>
@@ -377,21 +404,30 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         [SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]
         public void SetSilPar(List<SilPar> paramList)
         {
+            // SilPar が設定された値を返す
+            foreach (SilPar param in paramList)
+            {
+                _silPar.SetSilPar(param);
+            }
         }
         /// <summary>SIL条件の設定（セパレートデータなし）。</summary>
         [SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]
         public void SetSilTbl(SilTbl silTbl)
         {
+            _silTbl = silTbl;
         }
         /// <summary>OvlInj条件の設定。</summary>
         [SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]
         public void SetOvlPar(List<SilPar> paramList)
         {
+            // CBM と同じく、OvlInj 条件も同じ SIL 条件テーブルに入る
+            SetSilPar(paramList);
         }
         /// <summary>OvlInj条件の設定（セパレートデータなし）。</summary>
         [SuppressMessage("Microsoft.Performance", "CA1822:MarkMembersAsStatic")]
         public void SetOvlTbl(SilTbl ovlTbl)
         {
+            _ovlTbl = ovlTbl;
         }
 
         /// <summary>プレプログラムパラメータの設定。</summary>

@@ -659,6 +659,12 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, MessageString.IllegalConfig, true);
             }
             this._cbm = cbm;
+            // デモでは、実機の CBM が読み出すユニット情報を設定内容から与える
+            DemoEngine demo = cbm as DemoEngine;
+            if (demo != null)
+            {
+                this.SetDemoUnitInfo(demo);
+            }
             // The handlers are attached only after connection succeeds.
             this._cbm.CbmCommErrorEvent += new CbmCommErrorEventHandler(this.OnCbmCommError);
             this._cbm.MonitorDataReceived += new MonitorDataReceivedEventHandler(this.UpdateStatusData);
@@ -821,6 +827,28 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                         throw ExceptionHelper.CreateRCControlException(UCControlException.UCActions.LogAndAbortSequence, message, true);
                     }
             }
+        }
+
+        /// <summary>
+        /// 設定した機種・注入方式・容量を、CheckSamplerType が読むユニット情報と補助構成情報としてデモ CBM に与える。
+        /// </summary>
+        private void SetDemoUnitInfo(DemoEngine demo)
+        {
+            LcnfSt lcnfSt = new LcnfSt();
+            switch (this._configData.Model)
+            {
+                case EnumSamplerType.SIL30AC: lcnfSt.StID = (byte)LCID.SIL30AC; break;
+                case EnumSamplerType.SIL30ACMP: lcnfSt.StID = (byte)LCID.SIL30ACMP; break;
+                case EnumSamplerType.SIL20A: lcnfSt.StID = (byte)LCID.SIL20A; break;
+                case EnumSamplerType.SIL20AC: lcnfSt.StID = (byte)LCID.SIL20AC; break;
+            }
+            lcnfSt.StName = this._configData.ModelName ?? string.Empty;
+            // ループ注入は属性 0x0010 (GetInjectionType)
+            uint unitAttr = (this._configData.InjectionType == ConfigData.EnumInjectionType.Loop) ? 0x0010u : 0u;
+            lcnfSt.UnitData = unitAttr;
+            lcnfSt.CbmUnitData = unitAttr;
+            demo.SetUnitInfo(this._cnfNo, lcnfSt);
+            demo.SetAuxConfig(this._configData.MaximumInjectionVolume, this._configData.NeedleLoopVolume, this._configData.ValveLoopVolume, this._configData.RackOrder);
         }
 
         private void UploadMethodData()

@@ -17,7 +17,7 @@ namespace Calvetix.BELRARO.DataHelper
     public abstract class RCConfigIFBase<TConfigData, TAutoConfigData, TConfigPropertyManager, TConfigReportManager> :
         IUCConfigIFAutoCFGBase, IUCConfigIFChromTrace, IUCConfigIFAuxTrace, IUCConfigIFMonitorTrace,
         IUCConfigIFExpectedTrace, IUCConfigIFFormatConfigSettings, IUCConfigIFFormatConfigSettingsXML,
-        IUCConfigIFConfigAuditTrail, IUCConfigIFConfigAuditTrailXML
+        IUCConfigIFConfigAuditTrail, IUCConfigIFConfigAuditTrailXML, IUCResourcesProvider
         where TConfigData : class, ICloneable, new()
         where TAutoConfigData : class
         where TConfigPropertyManager : RCPropertiyManager<TConfigData>, new()

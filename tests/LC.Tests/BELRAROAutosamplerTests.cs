@@ -241,6 +241,17 @@ public class BELRAROAutosamplerTests
         finally { ((IDisposable)unified).Dispose(); }
     }
 
+    [Fact]
+    public void ConfigurationResourcesAreReachedThroughTheResourcesProvider()
+    {
+        var config = Create<IUCConfigIFAutoCFGBase>("ConfigIF");
+        config.SetAutoConfigSettings(AutoConfig(LCID.SIL30AC));
+        Assert.IsAssignableFrom<IUCResourcesProvider>(config);
+        IUCResources resources = Resources(config, "config");
+        Assert.Equal("L20445012345", ((IUCKeyValueString)Get(resources, "SerialNumber")).Value);
+        Assert.Null(Resources(config, "method"));
+    }
+
     // ---- rules and error paths the jobs rest on ----
 
     [Fact]

@@ -75,6 +75,28 @@ public class BELRAROUnifiedControlTests
             new XElement("UseColumnSettings", "false")).ToString();
     }
 
+    /// <summary>A SIL-30AC sampler (loop 50 uL) in demo mode, configured by its own auto configuration.</summary>
+    static string Sampler()
+    {
+        string dll = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(SC.ConfigIF).Assembly.Location), "Calvetix.BELRARO.CBM20A.Autosampler.dll");
+        var config = (Calvetix.UniversalControl.ConfigInterfaces.IUCConfigIFAutoCFGBase)Activator.CreateInstanceFrom(dll, "Calvetix.BELRARO.CBM20A.Autosampler.ConfigIF").Unwrap();
+        var data = new AutoConfigData
+        {
+            ConnectionInfo = new CbmConnectionInfo { Address = "127.0.0.1", Type = "TCP/IP", SubAddress = "" },
+            ComponentID = EnumComponentID.SAMPLER,
+            Configurations = new[] { new CbmConfigData { ID = (byte)LCID.SIL30AC, Port = 0, Name = "SIL-30AC", SerialNo = "L20445012345", RomVersion = "2.10" } },
+            Option = new byte[0x22],
+            AuxEnv = new[] { new CbmParamData { Command = "SLOOP.V", Value = CBMCommand.MakeValueText(50f) } },
+            DemoMode = true,
+        };
+        var w = new System.IO.StringWriter();
+        new System.Xml.Serialization.XmlSerializer(typeof(AutoConfigData)).Serialize(w, data);
+        config.SetAutoConfigSettings(w.ToString());
+        string xml;
+        config.GetConfigSettings(out xml);
+        return xml;
+    }
+
     static T Field<T>(object owner, string name)
     {
         FieldInfo f = owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic);
@@ -152,6 +174,32 @@ public class BELRAROUnifiedControlTests
             temp.AddProperty("Temperature", 55.0);
             Assert.Contains(">OK<", Request(unified, 1, "SetProperty", temp.Serialize()));
             Assert.Equal(55f, demo.Par.GetValue(49));      // the oven temperature parameter of port A
+        }
+        finally { ((IDisposable)unified).Dispose(); }
+    }
+
+    [Fact]
+    public void DemoSystemWithASamplerInitializesAndReportsTheSamplerStatus()
+    {
+        IUCUnifiedControlDeviceControl unified = CreateUnified();
+        unified.SetConfigSettings(0, Syscon());
+        unified.SetConfigSettings(1, Sampler());
+        try
+        {
+            // The sampler's model check finds on the demo controller the unit it was configured for.
+            unified.InitializeDevice();
+            DemoEngine demo = Field<DemoEngine>(unified, "_cbmDemo");
+            Assert.True(demo.Connected);
+            Assert.Equal(LCID.SIL30AC, demo.StInf(CNFNO.SIL).StID);
+            Assert.Null(demo.StInf(CNFNO.CTOA));
+            Assert.Equal("SamplerStatus", Status(unified, 1).Name.LocalName);
+
+            // A method value set on the sampler reaches the demo's sampler table and is read back from it.
+            var cooler = new ResourceRequestHelper { ResourceID = "method" };
+            cooler.AddProperty("CoolerTemperature_IsUsed", true);
+            cooler.AddProperty("CoolerTemperature", 10.0);
+            Assert.Contains(">OK<", Request(unified, 1, "SetProperty", cooler.Serialize()));
+            Assert.Equal(10, (int)demo.SilPar.Par1.CLTEMP);
         }
         finally { ((IDisposable)unified).Dispose(); }
     }
