@@ -17,7 +17,7 @@ namespace Host
 {
     internal static class Program
     {
-        private const string Requests = "get <path> | set <path> <value> | run <path> [Name=Value ...] | list | data <channel path> | runsample <seconds> [channel, ...] [path=value ...] | editor | quit";
+        private const string Requests = "get <path> | set <path> <value> | run <path> [Name=Value ...] | list | data <channel path> | runsample <seconds> [channel, ...] [path=value ...] | editor | wait <seconds> | quit";
         private static readonly string Folder = Path.GetDirectoryName(typeof(Program).Assembly.Location);
         private static DDKHost _host;
         private static int _audited;
@@ -158,6 +158,10 @@ namespace Host
                     break;
                 case "editor":
                     OpenEditor(editorType, driverID);
+                    break;
+                case "wait":
+                    // The status threads poll the instrument after Connect: a request may wait for them.
+                    System.Threading.Thread.Sleep(TimeSpan.FromSeconds(double.Parse(PathOf(words), CultureInfo.InvariantCulture)));
                     break;
                 default:
                     throw new ArgumentException("Unknown request '" + words[0] + "'. Requests: " + Requests);

@@ -59,9 +59,11 @@ public class HostStartTests
     }
 
     [Fact]
-    public void Nexis_ListsTheGCsDevicesAndChannel_AndRunsACommand()
+    public void Nexis_ListsTheGCsDevicesAndChannel_FollowsTheDemoGCsStatus_AndRunsACommand()
     {
-        Tuple<int, string> run = Start("Calvetix.Nexis " + Config("Calvetix.Nexis"), 0, "get GC.Detector_1.Temperature.Nominal", "run GC.Reset");
+        // The status thread reads the demo GC each second after Connect: the status request waits for it.
+        Tuple<int, string> run = Start("Calvetix.Nexis " + Config("Calvetix.Nexis"), 0, "get GC.Detector_1.Temperature.Nominal", "run GC.Reset",
+            "wait 3", "get GC.SystemStatus");
 
         Assert.Equal(0, run.Item1);
         Assert.Contains("Connected.", run.Item2);
@@ -71,6 +73,8 @@ public class HostStartTests
         Assert.Contains("GC.Detector_1.Temperature.Nominal = 25", run.Item2);
         Assert.Contains("GC.Reset done.", run.Item2);
         Assert.Contains("<COMMAND>Reset was executed", run.Item2);
+        Assert.Contains("GC.SystemStatus = ", run.Item2);
+        Assert.DoesNotContain("GC.SystemStatus = Not Connected", run.Item2);
     }
 
     [Fact]
