@@ -114,8 +114,8 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
 
                 UniversalControl.ResourceInterfaces.IUCResources config;
                 UniversalControl.ResourceInterfaces.IUCResources method;
-                provider.GetResourceInterface(DataHelper.UCImplementation.UCResourceIdentifierExt.ToStringExt(DataHelper.UCImplementation.UCResourceIdentifier.Config), out config);
-                provider.GetResourceInterface(DataHelper.UCImplementation.UCResourceIdentifierExt.ToStringExt(DataHelper.UCImplementation.UCResourceIdentifier.Method), out method);
+                provider.GetResourceInterface(DataHelper.UCImplementation.UCResourceIdentifierExt.ToStringExt(DataHelper.UCImplementation.UCResourceIdentifier.Method), out config);
+                provider.GetResourceInterface(DataHelper.UCImplementation.UCResourceIdentifierExt.ToStringExt(DataHelper.UCImplementation.UCResourceIdentifier.SolventCalculator), out method);
 
                 // A missing method resource also ends the calculation without logging.
                 if (method == null)
@@ -123,8 +123,8 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
                     return;
                 }
 
-                // Flow and percentages come from the config resource, while the per-solvent
-                // amounts come from the method resource.
+                // Flow and percentages come from the method resource, while the per-solvent
+                // amounts come from the solvent calculator resource.
                 totalFlow = (GetKeyValue(config, "Flow") as UniversalControl.KeyValueInterfaces.IUCKeyValueDouble).Value;
 
                 // Port A takes whatever the other ports leave; with B 30 and C 20, A is 100 - 30 -
