@@ -81,7 +81,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             // Commands are cast to ICMProperty here, so every command returned by the command
             // factory must also be an ICMProperty or the cast throws.
             List <ICMProperty> monitoringPropertiesFromFileter = _cmProperties.Concat(_cmCommnads.Cast<ICMProperty>())
-                .Where(symbol => symbol.PropertyType.Category == PropertyCategory.Status).ToList();
+                .Where(symbol => symbol.PropertyType.Category != PropertyCategory.Status).ToList();
             _process = new PDACMProcess(instrumentName, configXml, _logger, _channelDevices, monitoringPropertiesFromFileter);
 
             // First throws if no property has key "Ready" or "Status"; the as-cast gives null if

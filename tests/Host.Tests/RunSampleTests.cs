@@ -75,12 +75,35 @@ public class RunSampleTests
     }
 
     [Fact]
+    public void PDA_RunsASample_TheFirstChannelTakesTheDemoDetectorsData()
+    {
+        // The program's AcqOn/AcqOff reach the detector's method only when the driver's process knows the channel commands.
+        string output = Run("Calvetix.PDA", "runsample 5 PDA_1");
+
+        Assert.Contains("0.000 PDA.PDA_1.AcqOn", output);
+        Assert.Contains("Broadcast SampleEnd.", output);
+        Assert.True(Points(output, "PDA_1") > 0, output);
+        Assert.Contains("Sample done.", output);
+    }
+
+    [Fact]
     public void CBM20A_RunsASample_TheUVChannelTakesTheDemoDetectorsData()
     {
         string output = Run("Calvetix.CBM20A", "runsample 6 UV_VIS_1");
 
         Assert.Contains("0.100 CBM20A.UV_VIS_1.AcqOff", output);
         Assert.Contains("Broadcast SampleEnd.", output);
+        Assert.True(Points(output, "UV_VIS_1") > 0, output);
+    }
+
+    [Fact]
+    public void LCiSeries_RunsASample_TheAutosamplerInjectsAndTheUVChannelTakesTheDemoDetectorsData()
+    {
+        // The pump's autopurge lines pass the preflight; the sample ends at the termination timeout.
+        string output = Run("Calvetix.LCiSeries", "runsample 6 UV_VIS_1");
+
+        Assert.Contains("Autosampler: inject response", output);
+        Assert.Contains("0.100 LCi.UV_VIS_1.AcqOff", output);
         Assert.True(Points(output, "UV_VIS_1") > 0, output);
     }
 

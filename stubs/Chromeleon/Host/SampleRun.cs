@@ -114,6 +114,8 @@ namespace Dionex.Chromeleon.Hosting
                 if (step.Command != null && step.Command.Name == "Inject")
                 {
                     _injectResponses = 0;
+                    // The devices waiting for the data system are released before the sampler injects.
+                    Announce(devices, Symbols.Broadcast.Release, context);
                     Execute(step, context, false);
                     WaitFor("the inject response of " + step.Command.Owner.Name, devices, context, () => _injectResponses > 0);
                     continue;

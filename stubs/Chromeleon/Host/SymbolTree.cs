@@ -233,7 +233,10 @@ namespace Dionex.DiOS.Interop.CmSymbols
         {
             _offRetention = time.HundredthSeconds * 10.0;
             SetState(AcquisitionState.WaitingForUpdateCompleted);
-            if (time.Initial) { Finish(); }
+            bool reached;
+            lock (Data) { reached = Data.Count > 0 && Data.Last().Retention >= _offRetention; }
+            // Data already up to its time (a detector that sent them all before the AcqOff) end it at once as well.
+            if (time.Initial || reached) { Finish(); }
         }
 
         public void UpdateDataEx(DataPointEx[] data)
