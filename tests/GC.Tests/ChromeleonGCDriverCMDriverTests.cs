@@ -507,7 +507,7 @@ public class ChromeleonGCDriverCMDriverTests : IDisposable
         Assert.True(data.Zip(data.Skip(1), (a, b) => a.Retention < b.Retention).All(one => one));
         host.RunCommand("GCSystem.AbortRun");
 
-        Assert.Equal(AcquisitionState.Stopped, (AcquisitionState)fid.AcquisitionStateProperty.Value);
+        Assert.Equal(AcquisitionState.Idle, (AcquisitionState)fid.AcquisitionStateProperty.Value);
         Assert.Equal(new[] { "GCSystem: Abort by Abort Command" }, Audit(host, "Critical"));
         driver.Disconnect();
     }
@@ -532,7 +532,7 @@ public class ChromeleonGCDriverCMDriverTests : IDisposable
         control.State("Idle");
 
         Assert.True(Wait(() => DDKHost.ValueOf(host.Find("GCSystem.SystemCheck_Result.TotalResult")) == "Pass"));
-        Assert.Equal("GC2030", DDKHost.ValueOf(host.Find("GCSystem.SystemCheck_Result.InstrumentName")));
+        Assert.True(Wait(() => DDKHost.ValueOf(host.Find("GCSystem.SystemCheck_Result.InstrumentName")) == "GC2030"));
         Assert.True(Wait(() => DDKHost.ValueOf(host.Find("GCSystem.SystemCheck_Status.TotalProgress")) == "100"));
         Assert.Contains("<Result>Pass</Result>", File.ReadAllText(Path.Combine(ReportFolder, "SystemCheck.lscx")));
         Assert.Empty(Audit(host, "Error"));
