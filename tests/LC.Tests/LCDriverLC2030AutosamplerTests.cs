@@ -349,7 +349,7 @@ public class LCDriverLC2030AutosamplerTests
             lc.SetMonitor(417, 2015);                      // vial 15 of rack 2
             lc.SetMonitor(1199, 0x00008000);               // left rack temperature control on
             lc.SetMonitor(587, 0x0105);                    // STATUS1: ready, activated, run
-            Assert.True(WaitFor(() => status("RunState") == "eRRun"));
+            Assert.True(WaitFor(() => status("RunState") == "eRRun" && status("RackL_UseTemperatureControl") == "true"));
             // Outside a prepared run no vial is shown and the volume is -1.
             Assert.Equal(new[] { "", "-1", "true", "false" }, new[] { "Vial", "Volume", "RackL_UseTemperatureControl", "RackR_UseTemperatureControl" }.Select(status));
             ((IUCControlRun)control).InitializeDeviceForRun(new RunFlags());
@@ -357,8 +357,7 @@ public class LCDriverLC2030AutosamplerTests
 
             lc.SetMonitor(417, 20005);                     // rack 20 is the control vial rack, shown as 0
             lc.SetMonitor(19, 2);                          // SILST: injecting
-            Assert.True(WaitFor(() => status("RunState") == "eRInjecting"));
-            Assert.Equal("0:5", status("Vial"));
+            Assert.True(WaitFor(() => status("RunState") == "eRInjecting" && status("Vial") == "0:5"));
             lc.SetMonitor(19, 0);
             lc.SetMonitor(587, 0x0101);                    // run over
             Assert.True(WaitFor(() => status("RunState") == "eRIdle"));
