@@ -5,7 +5,6 @@ using Calvetix.UniversalControl.UI.StatusInterfaces;
 using Calvetix.UniversalControl.DataInterfaces;
 using Calvetix.UniversalControl.Types;
 using Calvetix.UniversalControl.KeyValueInterfaces;
-using Calvetix.UniversalControl.Collections;
 
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData;
@@ -38,7 +37,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
  private ChannelSettingControl _channelSettingUI = null;
  private WavelengthSettingControl _wavelengthSettingUI = null;
  private CellTempSettingControl _cellTempSettingUI = null;
- private ParamSettingUI _paramSettingUI = null;
+ private Calvetix.LCDriver.LCBaseUI.ParamSettingUI _paramSettingUI = null;
 
  #endregion
 

@@ -43,7 +43,7 @@ public class CommunicationTests
                     peer.Receive(new byte[16]);
                 }
             }
-            catch (SocketException)
+            catch (Exception)   // the listener stopped (also before the first accept)
             {
             }
         });

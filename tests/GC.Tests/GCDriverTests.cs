@@ -46,7 +46,7 @@ public class GCDriverTests
                         serve.Start();
                     }
                 }
-                catch (SocketException)
+                catch (Exception)   // the listener stopped (also before the first accept)
                 {
                 }
             });

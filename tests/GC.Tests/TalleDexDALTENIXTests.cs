@@ -45,7 +45,7 @@ public class TalleDexDALTENIXTests
                         serve.Start();
                     }
                 }
-                catch (SocketException)
+                catch (Exception)   // the listener stopped (also before the first accept)
                 {
                 }
             });

@@ -98,14 +98,12 @@ public class BELRAROUnifiedStatusTests
         Assert.Equal(EnumComponentID.OVEN, data.SetConfigSettings(1, oven, panel));
         string analog = Config("Analog", "Model", "AD2", "DemoMode", "true");
         Assert.Equal(EnumComponentID.AD, data.SetConfigSettings(2, analog, panel));
-        // The fluorescence detector has no status view: it is skipped.
         Assert.Equal(EnumComponentID.RF, data.SetConfigSettings(3, Bare("RF", "B"), panel));
 
         Assert.Equal("Calvetix.BELRARO.CBM20A.SystemController.StatusUI", View(data, 0).GetType().FullName);
         Assert.Equal("Calvetix.BELRARO.CBM20A.Oven.StatusUI", View(data, 1).GetType().FullName);
         Assert.Equal("Calvetix.BELRARO.CBM20A.Analog.StatusUI", View(data, 2).GetType().FullName);
-        IUCUIStatusControl none;
-        Assert.False(data.GetStatusUI(3, out none));
+        Assert.Equal("Calvetix.BELRARO.CBM20A.FLD.StatusUI", View(data, 3).GetType().FullName);
 
         // The controller has no tile; the detectors share one, the oven has its own.
         Assert.Equal(new[] { EnumComponentID.OVEN, EnumComponentID.AD }, data.TileFrameDataList.Select(t => t.ComponentID).ToArray());
@@ -175,31 +173,21 @@ public class BELRAROUnifiedStatusTests
     }
 
     [Fact]
-    public void ModulesWithoutAStatusViewGiveNone()
+    public void AnUnmappedModuleGivesNoView()
     {
         var panel = new TilePanel();
-        // UV detector, fluorescence detector and subcontroller have no status view class.
-        foreach (var id in new[] { EnumComponentID.UV, EnumComponentID.RF, EnumComponentID.SUBCON, EnumComponentID.SUBCONB })
-        {
-            Assert.Null(DeviceCreator.CreateStatusUI(id, Bare(id.ToString()), panel));
-        }
+        Assert.Null(DeviceCreator.CreateStatusUI((EnumComponentID)0, Bare("UV"), panel));
         Assert.Equal("Calvetix.BELRARO.CBM20A.PDA.StatusUI", DeviceCreator.CreateStatusUI(EnumComponentID.PDA, Config("PDA"), panel).GetType().FullName);
     }
 
     [Fact]
-    public void EachDeviceNumberHoldsOneViewAndAViewlessModuleStillGetsAClosedTile()
+    public void EachDeviceNumberHoldsOneView()
     {
         var data = new UnifiedStatusData();
         var panel = new TilePanel();
-        // A module without a view, first of its kind: an empty tile that starts minimized.
-        data.SetConfigSettings(4, Bare("UV"), panel);
-        TileFrameData uvTile = data.TileFrameDataList.Single();
-        Assert.Equal(EnumTileState.Minimize, uvTile.PanelState);
-        Assert.Empty(uvTile.StatusUIList);
-
         // The controller gets a view but no tile.
         data.SetConfigSettings(0, Config("SystemController", "Model", "CBM20A"), panel);
-        Assert.Single(data.TileFrameDataList);
+        Assert.Empty(data.TileFrameDataList);
 
         // A second view for a taken device number, or none at all, is refused.
         IUCUIStatusControl first = View(data, 0);

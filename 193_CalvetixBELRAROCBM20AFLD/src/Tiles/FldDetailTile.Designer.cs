@@ -35,16 +35,16 @@ namespace Calvetix.BELRARO.CBM20A.FLD.Tiles
             Infragistics.Win.Appearance appearance5 = new Infragistics.Win.Appearance();
             Infragistics.Win.Appearance appearance6 = new Infragistics.Win.Appearance();
             this.ultraLabelModelName = new Infragistics.Win.Misc.UltraLabel();
-            this.lampControl = new Calvetix.BELRARO.CBM20A.FLD.Tiles.LampControl();
+            this.lampControl = new Calvetix.LCDriver.CBM20A.FLD.LampControl();
             this.ultraButtonZero = new Infragistics.Win.Misc.UltraButton();
-            this.channelControl = new Calvetix.BELRARO.CBM20A.FLD.Tiles.ChannelControl();
-            this.statusButtonTemp = new Calvetix.BELRARO.CBM20A.CommonUI.StatusButtonControl();
+            this.channelControl = new Calvetix.LCDriver.CBM20A.FLD.ChannelControl();
+            this.statusButtonTemp = new Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl();
             this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
-            this.signalControl = new Calvetix.BELRARO.CBM20A.FLD.Tiles.SignalControl();
+            this.signalControl = new Calvetix.LCDriver.CBM20A.FLD.SignalControl();
             this.ultraPictureBox1 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
             this.ultraLabel6 = new Infragistics.Win.Misc.UltraLabel();
-            this.monitCellTemp = new Calvetix.BELRARO.CBM20A.CommonUI.MonitControl();
-            this.paramCellTemp = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
+            this.monitCellTemp = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
+            this.paramCellTemp = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
             ((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
             this.SuspendLayout();
             // 
@@ -61,7 +61,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD.Tiles
             this.lampControl.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(222)))), ((int)(((byte)(224)))), ((int)(((byte)(227)))));
             this.lampControl.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.bindingSource, "CanDirectControl", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.lampControl.DataBindings.Add(new System.Windows.Forms.Binding("Mode", this.bindingSource, "LampMode", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.lampControl.Mode = Calvetix.BELRARO.CBM20A.FLD.Tiles.LampControlModes.None;
+            this.lampControl.Mode = 0;
             this.lampControl.Name = "lampControl";
             this.toolTip.SetToolTip(this.lampControl, global::Calvetix.BELRARO.CBM20A.FLD.Resources.NamedValues.Mark_0);
             this.lampControl.Click += new System.EventHandler(this.lampControl_Click);
@@ -98,7 +98,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD.Tiles
             resources.ApplyResources(this.channelControl, "channelControl");
             this.channelControl.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.bindingSource, "CanDirectControl", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
             this.channelControl.DataBindings.Add(new System.Windows.Forms.Binding("Mode", this.bindingSource, "WavelengthMode", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this.channelControl.Mode = Calvetix.BELRARO.CBM20A.FLD.Tiles.ChannelControlModes.CH2;
+            this.channelControl.Mode = 2;
             this.channelControl.Name = "channelControl";
             this.toolTip.SetToolTip(this.channelControl, global::Calvetix.BELRARO.CBM20A.FLD.Resources.NamedValues.Mark_0);
             this.channelControl.Click += new System.EventHandler(this.channelControl_Click);
@@ -160,7 +160,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD.Tiles
             this.signalControl.Wavelength2_Selected = false;
             this.signalControl.Wavelength3_Selected = false;
             this.signalControl.Wavelength4_Selected = false;
-            this.signalControl.WavelengthMode = Calvetix.BELRARO.CBM20A.FLD.Tiles.ChannelControlModes.CH2;
+            this.signalControl.WavelengthMode = 2;
             this.signalControl.Wavelength1_Click += new System.EventHandler(this.signalControl_Wavelength1_Click);
             this.signalControl.Wavelength2_Click += new System.EventHandler(this.signalControl_Wavelength2_Click);
             this.signalControl.Wavelength3_Click += new System.EventHandler(this.signalControl_Wavelength3_Click);
@@ -235,16 +235,16 @@ namespace Calvetix.BELRARO.CBM20A.FLD.Tiles
         #endregion
 
         private Infragistics.Win.Misc.UltraLabel ultraLabelModelName;
-        private LampControl lampControl;
+        private Calvetix.LCDriver.CBM20A.FLD.LampControl lampControl;
         private Infragistics.Win.Misc.UltraButton ultraButtonZero;
-        private ChannelControl channelControl;
-        private Calvetix.BELRARO.CBM20A.CommonUI.StatusButtonControl statusButtonTemp;
+        private Calvetix.LCDriver.CBM20A.FLD.ChannelControl channelControl;
+        private Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl statusButtonTemp;
         private Infragistics.Win.Misc.UltraLabel ultraLabel1;
-        private SignalControl signalControl;
+        private Calvetix.LCDriver.CBM20A.FLD.SignalControl signalControl;
         private Infragistics.Win.UltraWinEditors.UltraPictureBox ultraPictureBox1;
         private Infragistics.Win.Misc.UltraLabel ultraLabel6;
-        private Calvetix.BELRARO.CBM20A.CommonUI.MonitControl monitCellTemp;
-        private Calvetix.BELRARO.CBM20A.CommonUI.ParamControl paramCellTemp;
+        private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitCellTemp;
+        private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramCellTemp;
 
     }
 }

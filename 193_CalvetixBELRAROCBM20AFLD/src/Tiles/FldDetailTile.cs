@@ -2,9 +2,7 @@ using System;
 using System.Windows.Forms;
 using Calvetix.BELRARO.DataHelper;
 using Calvetix.BELRARO.CBM20A.CommonData;
-using Calvetix.BELRARO.CBM20A.CommonUI.Interface;
 using Calvetix.BELRARO.CBM20A.CommonUI;
-using Calvetix.BELRARO.CBM20A.FLD.Control;
 using Calvetix.BELRARO.CBM20A.FLD.Resources;
 
 namespace Calvetix.BELRARO.CBM20A.FLD.Tiles

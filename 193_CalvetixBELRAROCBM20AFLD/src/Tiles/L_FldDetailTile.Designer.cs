@@ -23,25 +23,25 @@ namespace Calvetix.BELRARO.CBM20A.FLD.Tiles
 
         // セル温度
         private Infragistics.Win.Misc.UltraLabel ultraLabel6;
-        private Calvetix.BELRARO.CBM20A.CommonUI.MonitControl monitCellTemp;
-        private Calvetix.BELRARO.CBM20A.CommonUI.ParamControl paramCellTemp;
+        private Calvetix.LCDriver.CBM20A.CommonUI.MonitControl monitCellTemp;
+        private Calvetix.LCDriver.CBM20A.CommonUI.ParamControl paramCellTemp;
 
         // ランプ
-        private L_LampControl lampControl;
+        private Calvetix.LCDriver.CBM20A.FLD.L_LampControl lampControl;
 
         // ゼロ点補正
         private Infragistics.Win.Misc.UltraButton ultraButtonZero;
 
         // 波長
-        private L_ChannelControl channelControl;
+        private Calvetix.LCDriver.CBM20A.FLD.L_ChannelControl channelControl;
 
         // 恒温槽
-        private Calvetix.BELRARO.CBM20A.CommonUI.StatusButtonControl statusButtonTemp;
+        private Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl statusButtonTemp;
 
 
         private Infragistics.Win.UltraWinEditors.UltraPictureBox ultraPictureBox1;
 
-        private L_SignalControl signalControl;
+        private Calvetix.LCDriver.CBM20A.FLD.L_SignalControl signalControl;
 
         #endregion
         /// <summary>
@@ -180,14 +180,14 @@ namespace Calvetix.BELRARO.CBM20A.FLD.Tiles
 			this.ultraLabelModelName = new Infragistics.Win.Misc.UltraLabel();
 			this.ultraLabel1 = new Infragistics.Win.Misc.UltraLabel();
 			this.ultraLabel6 = new Infragistics.Win.Misc.UltraLabel();
-			this.monitCellTemp = new Calvetix.BELRARO.CBM20A.CommonUI.MonitControl();
-			this.paramCellTemp = new Calvetix.BELRARO.CBM20A.CommonUI.ParamControl();
-			this.lampControl = new L_LampControl();
+			this.monitCellTemp = new Calvetix.LCDriver.CBM20A.CommonUI.MonitControl();
+			this.paramCellTemp = new Calvetix.LCDriver.CBM20A.CommonUI.ParamControl();
+			this.lampControl = new Calvetix.LCDriver.CBM20A.FLD.L_LampControl();
 			this.ultraButtonZero = new Infragistics.Win.Misc.UltraButton();
-			this.channelControl = new L_ChannelControl();
-			this.statusButtonTemp = new Calvetix.BELRARO.CBM20A.CommonUI.StatusButtonControl();
+			this.channelControl = new Calvetix.LCDriver.CBM20A.FLD.L_ChannelControl();
+			this.statusButtonTemp = new Calvetix.LCDriver.CBM20A.CommonUI.StatusButtonControl();
 			this.ultraPictureBox1 = new Infragistics.Win.UltraWinEditors.UltraPictureBox();
-			this.signalControl = new L_SignalControl();
+			this.signalControl = new Calvetix.LCDriver.CBM20A.FLD.L_SignalControl();
 			((System.ComponentModel.ISupportInitialize)(this.bindingSource)).BeginInit();
 			this.SuspendLayout();
 			// 
@@ -244,7 +244,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD.Tiles
 			this.lampControl.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(222)))), ((int)(((byte)(224)))), ((int)(((byte)(227)))));
 			this.lampControl.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.bindingSource, "CanDirectControl", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.lampControl.DataBindings.Add(new System.Windows.Forms.Binding("Mode", this.bindingSource, "LampMode", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-			this.lampControl.Mode = L_LampControl.ModeTypes.None;
+			this.lampControl.Mode = 0;
 			this.lampControl.Name = "lampControl";
 			this.toolTip.SetToolTip(this.lampControl, Calvetix.BELRARO.CBM20A.FLD.Resources.NamedValues.Mark_0);
 			this.lampControl.Click += new System.EventHandler(this.lampControl_Click);
@@ -281,7 +281,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD.Tiles
 			resources.ApplyResources(this.channelControl, "channelControl");
 			this.channelControl.DataBindings.Add(new System.Windows.Forms.Binding("Enabled", this.bindingSource, "CanDirectControl", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.channelControl.DataBindings.Add(new System.Windows.Forms.Binding("Mode", this.bindingSource, "WavelengthMode", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-			this.channelControl.Mode = L_ChannelControl.ModeTypes.Icon;
+			this.channelControl.Mode = 4;
 			this.channelControl.Name = "channelControl";
 			this.toolTip.SetToolTip(this.channelControl, Calvetix.BELRARO.CBM20A.FLD.Resources.NamedValues.Mark_0);
 			this.channelControl.Click += new System.EventHandler(this.channelControl_Click);
@@ -346,7 +346,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD.Tiles
 			this.signalControl.Wavelength2_Selected = false;
 			this.signalControl.Wavelength3_Selected = false;
 			this.signalControl.Wavelength4_Selected = false;
-			this.signalControl.WavelengthMode = L_SignalControl.ModeTypes.Icon;
+			this.signalControl.WavelengthMode = 4;
 			this.signalControl.Wavelength1_Click += new System.EventHandler(this.signalControl_Wavelength1_Click);
 			this.signalControl.Wavelength2_Click += new System.EventHandler(this.signalControl_Wavelength2_Click);
 			this.signalControl.Wavelength3_Click += new System.EventHandler(this.signalControl_Wavelength3_Click);
