@@ -28,7 +28,7 @@ namespace Calvetix.GCDriver.HS10Config
     /// Instrument configuration for the sampler: it is exchanged with the instrument through
     /// IHS10Ctrl and reports injector, vial, volume and module details to the host.
     /// </summary>
-    public class HS10ConfigData : StructDataBase<HS10ConfigData>, IConfigData, IExtensionConfigData, IExtensionConfigDataHSS
+    public class HS10ConfigData : StructDataBase<HS10ConfigData>, IConfigData, IExtensionConfigData, IExtensionConfigDataHSS, IKeyValueResourceProvider
     {
         public static readonly string UNIQUE_STORAGE_NAME = "CalvetixHS10Driver";
         public static readonly string ROM_VER_ID = "RomVer";

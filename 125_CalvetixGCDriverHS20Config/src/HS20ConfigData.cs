@@ -16,7 +16,7 @@ using System.Xml.Linq;
 
 namespace Calvetix.GCDriver.HS20Config
 {
-    public class HS20ConfigData : StructDataBase<HS20ConfigData>, IConfigData, IExtensionConfigData, IExtensionConfigDataHSS
+    public class HS20ConfigData : StructDataBase<HS20ConfigData>, IConfigData, IExtensionConfigData, IExtensionConfigDataHSS, IKeyValueResourceProvider
     {
         public static readonly string ROM_VER_ID = "RomVer";
         public static readonly string SERIAL_NO_ID = "SerialNo";

@@ -520,6 +520,26 @@ public class GCDriverHS20Tests : IDisposable
     }
 
     [Fact]
+    public void TheConfigurationIFHandsTheDriverTheSamplersConfigAndInjectorResources()
+    {
+        HS20ConfigData config = DemoConfig();
+        config.SampleLoop.UpdateByDoubleValue(3);
+        var configIF = new HS20ConfigIF();
+        configIF.SetConfigSettings(config.GetXmlValue());
+        Calvetix.UniversalControl.ResourceInterfaces.IUCResources configRes, injectorRes;
+        Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue serialNo, loopVolume;
+
+        // As the HS20 driver reads them: the config IF as resources provider, "config" and "injector".
+        configIF.GetResourceInterface("config", out configRes);
+        configIF.GetResourceInterface("injector", out injectorRes);
+
+        Assert.Equal(Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.OK, configRes.GetResourceProperty("SerialNo", out serialNo).ResourceResult);
+        Assert.Equal("HS20-DEMO", ((Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueString)serialNo).Value);
+        Assert.Equal(Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.OK, injectorRes.GetResourceProperty("LoopVolume", out loopVolume).ResourceResult);
+        Assert.Equal(3, ((Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueDouble)loopVolume).Value);
+    }
+
+    [Fact]
     public void TheConfigurationScreenTakesTheGCsSettingsAndPassesTheSamplersOnes()
     {
         HS20ConfigData config = DemoConfig();
