@@ -15,7 +15,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Configuration
             : base(
             PACKAGE_KEY,
             DRIVER_NAME,
-            new DefaultDeviceSettingsFactory(
+            new DeviceSettingsFactory(
                 PACKAGE_KEY,
                 new ConverterSignalSettings(),
                 new NullRackSettingsFactory()),

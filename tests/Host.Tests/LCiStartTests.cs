@@ -28,6 +28,7 @@ public class LCiStartTests
             host.StandardInput.WriteLine("set LCi.Power Off");
             host.StandardInput.WriteLine("run LCi.Autosampler.Purge");
             host.StandardInput.WriteLine("run LCi.ClearError");
+            host.StandardInput.WriteLine("get LCi.UV_VIS_1.Wavelength");
             host.StandardInput.WriteLine("quit");
             host.StandardInput.Close();
             var error = host.StandardError.ReadToEndAsync();
@@ -46,5 +47,10 @@ public class LCiStartTests
         Assert.Contains("[Information] LCi: Executed InstrumentOff command.", output);
         Assert.Contains("[Information] Autosampler: Executed Purge command.", output);
         Assert.Contains("[Information] LCi: Executed ClearError command.", output);
+        // 090's device settings name the LC2030's UV detector (package role DET) by its type UVD, so 091 gives
+        // it the UV detector's properties and the method map's UVD rows apply (the channel wavelength).
+        Assert.Contains("_UnitID (StringProperty) = UVD", output);
+        Assert.Contains("    Response (IntProperty) = ", output);
+        Assert.Contains("LCi.UV_VIS_1.Wavelength = 254", output);
     }
 }

@@ -363,7 +363,8 @@ public class BELRAROPDATests
             var control = ConnectedControl(connection, Config("DetectorName", "PDA-1"));
             try
             {
-                Assert.True(WaitFor(() => Status(control).Element("ConnectionState").Value == "eOnline"));
+                // Online first, the channels' wavelength settings with a later poll.
+                Assert.True(WaitFor(() => Status(control).Element("ConnectionState").Value == "eOnline" && Status(control).Element("WavelengthSetting2DList").HasElements));
                 string status;
                 control.GetDeviceStatus(out status);
                 var ui = (PDA.StatusUI)Create("StatusUI");
