@@ -240,7 +240,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Converter
 
             foreach (UCValueId one in targetUCIDCollection)
             {
-                if (maps.Any(map => map.IsCorrespondMapInitialUCID(one.Key)))
+                if (maps.Any(map => map.IsCorrespondMapInitialUCID(one.Key) && map.LogicalDeviceID == one.GetLogicalDeviceID()))
                 {
                     result.Add(one);
                 }
@@ -251,13 +251,14 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Converter
 
         private bool ExistCorrespondRampProgramUCID(List<UCValueId> targetUCIDCollection, RampProgramIDMap map)
         {
-            return targetUCIDCollection.Any(one => map.IsCorrespondMap(one.Key));
+            return targetUCIDCollection.Any(one => map.IsCorrespondMap(one.Key) && map.LogicalDeviceID == one.GetLogicalDeviceID());
         }
 
         private List<UCValueId> GetRampProgramIDList(List<UCValueId> targetUCIDCollection)
         {
-            // The ramp map list is rebuilt for every target key.
-            return targetUCIDCollection.Where(target => RampProgramIDMap.RampProgramMapList().Any(map => map.IsCorrespondMap(target.Key))).ToList();
+            // The ramp map list is rebuilt for every target key. The module may list a program
+            // under every logical device; only the program's own device converts it.
+            return targetUCIDCollection.Where(target => RampProgramIDMap.RampProgramMapList().Any(map => map.IsCorrespondMap(target.Key) && map.LogicalDeviceID == target.GetLogicalDeviceID())).ToList();
         }
 
         private List<UCValueId> GetSplitRatioProgramIdList(List<UCValueId> targetUCIDCollection)

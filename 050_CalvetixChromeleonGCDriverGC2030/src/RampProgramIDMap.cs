@@ -22,21 +22,21 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Converter
         public string UCInitialID { get; private set; }
 
         /// <summary>
-        /// Module keys follow one pattern; for GC and "OvenTemp": GCMethod_OvenTemp (initial value),
-        /// GCMethod_OvenTempProgram_Elements (program), GCMethod_OvenTempProgram_Element (line) and the
-        /// line's GCMethod_OvenTempProgram_Element_Rate, _Value and _HoldTime.
+        /// The module's keys (108's method data IDs): the initial value (e.g. Oven_Temp) and the
+        /// program (e.g. OvenTempProgram) whose lines are OvenTempProgram_Elements, each line an
+        /// OvenTempProgramElement of OvenTempProgramElement_Rate, _Temp (valueName) and _HoldTime.
         /// </summary>
-        public RampProgramIDMap(string ddkParentID, string ddkID, string logicalDeviceID, string ucName)
+        public RampProgramIDMap(string ddkParentID, string ddkID, string logicalDeviceID, string ucInitialID, string ucProgramID, string valueName)
         {
             DDKParentID = ddkParentID;
             DDKID = ddkID;
             LogicalDeviceID = logicalDeviceID;
 
-            UCInitialID = string.Format("{0}Method_{1}", logicalDeviceID, ucName);
-            UCID = UCInitialID + "Program_Elements";
-            UCLineElementID = UCInitialID + "Program_Element";
+            UCInitialID = ucInitialID;
+            UCID = ucProgramID + "_Elements";
+            UCLineElementID = ucProgramID + "Element";
             UCRateID = UCLineElementID + "_Rate";
-            UCValueID = UCLineElementID + "_Value";
+            UCValueID = UCLineElementID + "_" + valueName;
             UCHoldTimeID = UCLineElementID + "_HoldTime";
         }
 
@@ -56,22 +56,20 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Converter
         }
 
         /// <summary>
-        /// The oven, injector and heater temperatures and the injector and APC pressures.
+        /// The programs the module has: the oven, the injectors' temperature and carrier pressure,
+        /// the satellite oven heater (the other heaters have no program) and the AUX APC pressures.
         /// </summary>
         public static List<RampProgramIDMap> RampProgramMapList()
         {
             List<RampProgramIDMap> maps = new List<RampProgramIDMap>();
-            maps.Add(new RampProgramIDMap("Temperature", "Nominal", "GC", "OvenTemp"));
+            maps.Add(new RampProgramIDMap("Temperature", "Nominal", "GC", "Oven_Temp", "OvenTempProgram", "Temp"));
             foreach (string inj in new[] { "Inj1", "Inj2", "Inj3", "Inj4" })
             {
-                maps.Add(new RampProgramIDMap("Temperature", "Nominal", inj, "Temp"));
-                maps.Add(new RampProgramIDMap("Pressure", "Nominal", inj, "Press"));
+                maps.Add(new RampProgramIDMap("Temperature", "Nominal", inj, inj + "Method_Temp", inj + "Method_TempPGM", "Temp"));
+                maps.Add(new RampProgramIDMap("Pressure", "Nominal", inj, inj + "Method_CarrierGas_Pressure", inj + "Method_PressPGM", "Press"));
             }
-            foreach (string heater in new[] { "Heater_INJ1", "Heater_DET1", "Heater_INJ2", "Heater_DET2", "Heater_AUX3", "Heater_AUX4", "Heater_AUX5", "Heater_SatelliteOven" })
-            {
-                maps.Add(new RampProgramIDMap("Temperature", "Nominal", heater, "Temp"));
-            }
-            maps.AddRange(Enumerable.Range(1, 18).Select(no => new RampProgramIDMap("Pressure", "Nominal", "AUX_APC" + no, "Press")));
+            maps.Add(new RampProgramIDMap("Temperature", "Nominal", "Heater_SatelliteOven", "SATTemp", "HeaterTempProgram", "Temp"));
+            maps.AddRange(Enumerable.Range(1, 18).Select(no => new RampProgramIDMap("Pressure", "Nominal", "AUX_APC" + no, "APC" + no + "Pressure", "APC" + no + "PressureProgram", "Press")));
             return maps;
         }
     }

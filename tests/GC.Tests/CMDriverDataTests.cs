@@ -370,7 +370,7 @@ public class CMDriverDataTests : IDisposable
         string xml = method.MethodXml;
         Assert.Equal("Splitless", Read(xml, "Inj1Method_InjMode"));
         Assert.Equal("300", Read(xml, "Det1Method_Temp"));
-        Assert.Equal("0 50 2 10 150 0", Read(xml, "GCMethod_OvenTempProgram_Elements"));
+        Assert.Equal("0 50 2 10 150 0", Read(xml, "OvenTempProgram_Elements"));
         Assert.Equal("10 GC__Stop 20", Read(xml, "TimeProgramElements"));
         Assert.True(method.GetInfo(_rig.FID.ID.CreateControlChannelID()).AcquisitionFlag);
 

@@ -55,7 +55,7 @@ public class ChromeleonGCDriverGC2030ConverterTests : IDisposable
     {
         public IUCKeyValue Create(string id)
         {
-            if (id.EndsWith("Line") || id.EndsWith("Program_Element") || id.EndsWith("SplProgramData")) return new UCKeyValueCollection(id, this);
+            if (id.EndsWith("Line") || id.EndsWith("ProgramElement") || id.EndsWith("PGMElement") || id.EndsWith("SplProgramData")) return new UCKeyValueCollection(id, this);
             if (id.EndsWith("Command")) return new UCKeyValueString(id, string.Empty);
             return new UCKeyValueDouble(id, 0);
         }
@@ -73,10 +73,10 @@ public class ChromeleonGCDriverGC2030ConverterTests : IDisposable
         {
             Add("GC", new Key("Oven_EquilTime"), new UCKeyValueDouble("Oven_EquilTime", 3));
             Add("GC", new Key("GCMethod_Overlap"), new UCKeyValueBool("GCMethod_Overlap", true));
-            Add("GC", new ProgramKey("GCMethod_OvenTempProgram_Elements"), new UCKeyValueCollection("GCMethod_OvenTempProgram_Elements", new Entries()));
+            Add("GC", new ProgramKey("OvenTempProgram_Elements"), new UCKeyValueCollection("OvenTempProgram_Elements", new Entries()));
             Add("GC", new ProgramKey("TimeProgramElements"), new UCKeyValueCollection("TimeProgramElements", new Entries()));
             Add("Inj1", new ChoiceKey("Inj1Method_InjMode", "Split", "Splitless", "Direct"), new UCKeyValueString("Inj1Method_InjMode", "Split"));
-            Add("Inj1", new Key("Inj1Method_Press"), new UCKeyValueDouble("Inj1Method_Press", 100));
+            Add("Inj1", new Key("Inj1Method_CarrierGas_Pressure"), new UCKeyValueDouble("Inj1Method_CarrierGas_Pressure", 100));
             Add("Inj1", new ProgramKey("Inj1Method_SplProgramElements"), new UCKeyValueCollection("Inj1Method_SplProgramElements", new Entries()));
             Add("Det1", new Key("Det1Method_Temp"), new UCKeyValueDouble("Det1Method_Temp", 250));
             Add("Det1", new Key("Det1Method_AcqInfo_EndTime"), new UCKeyValueDouble("Det1Method_AcqInfo_EndTime", 20));
@@ -183,12 +183,7 @@ public class ChromeleonGCDriverGC2030ConverterTests : IDisposable
 
     public ChromeleonGCDriverGC2030ConverterTests()
     {
-        string key = "GC2030Converter" + Guid.NewGuid().ToString("N");
-        string definition = Write(key + "_Definition.xml",
-            "<PackageDefinition><NameResource>GC</NameResource><Order>1</Order><ModuleCategory><ID>GC2030</ID><ProcessIF><RelativeAssemblyPath>" +
-            typeof(Module).Assembly.Location + "</RelativeAssemblyPath><ClassName>" + typeof(Module).FullName + "</ClassName></ProcessIF></ModuleCategory></PackageDefinition>");
-        Write(key + "_PackageInfo.xml", "<PackageInfo><PackageDefinition>" + definition + "</PackageDefinition><Path>" + DriverFolder + "</Path></PackageInfo>");
-        _device = new Device("GC2030", key);
+        _device = new Device("GC2030", Package(typeof(Module)));
 
         // The part's map file is shipped beside the build output; a shadow-copied driver needs a copy beside it.
         string shipped = Path.Combine(Path.GetDirectoryName(new Uri(typeof(PathCreator).Assembly.CodeBase).LocalPath), MapFile);
@@ -199,6 +194,17 @@ public class ChromeleonGCDriverGC2030ConverterTests : IDisposable
     public void Dispose()
     {
         _files.ForEach(File.Delete);
+    }
+
+    // A package whose GC2030 module is the given process IF; returns its key.
+    private string Package(Type processIF)
+    {
+        string key = "GC2030Converter" + Guid.NewGuid().ToString("N");
+        string definition = Write(key + "_Definition.xml",
+            "<PackageDefinition><NameResource>GC</NameResource><Order>1</Order><ModuleCategory><ID>GC2030</ID><ProcessIF><RelativeAssemblyPath>" +
+            processIF.Assembly.Location + "</RelativeAssemblyPath><ClassName>" + processIF.FullName + "</ClassName></ProcessIF></ModuleCategory></PackageDefinition>");
+        Write(key + "_PackageInfo.xml", "<PackageInfo><PackageDefinition>" + definition + "</PackageDefinition><Path>" + DriverFolder + "</Path></PackageInfo>");
+        return key;
     }
 
     private string Write(string name, string text)
@@ -271,7 +277,7 @@ public class ChromeleonGCDriverGC2030ConverterTests : IDisposable
         Assert.Equal("300", Read(xml, "Det1Method_Temp"));
         Assert.Equal("3", Read(xml, "Oven_EquilTime"));
         Assert.Equal("2.5 Det1__Polarity 1 10 GC__Stop 1", Read(xml, "TimeProgramElements"));
-        Assert.Equal("0 50 2 10 150 5", Read(xml, "GCMethod_OvenTempProgram_Elements"));
+        Assert.Equal("0 50 2 10 150 5", Read(xml, "OvenTempProgram_Elements"));
         Assert.Equal("0 50 1 10", Read(xml, "Inj1Method_SplProgramElements"));
         Assert.Equal("1 2.5", Read(xml, "AFT1Method_SwitchingPGM"));
     }
@@ -281,9 +287,9 @@ public class ChromeleonGCDriverGC2030ConverterTests : IDisposable
     {
         string xml = "<M>" + V("Inj1Method_InjMode", "Direct")
             + C("TimeProgramElements", C("TimeProgramLine", V("TimeProgramLineTime", 1.5), V("TimeProgramLineCommand", "GC__Relay1_State"), V("TimeProgramLineArg", 1)))
-            + C("GCMethod_OvenTempProgram_Elements",
-                C("GCMethod_OvenTempProgram_Element", V("GCMethod_OvenTempProgram_Element_Rate", 0), V("GCMethod_OvenTempProgram_Element_Value", 60), V("GCMethod_OvenTempProgram_Element_HoldTime", 1)),
-                C("GCMethod_OvenTempProgram_Element", V("GCMethod_OvenTempProgram_Element_Rate", 20), V("GCMethod_OvenTempProgram_Element_Value", 160), V("GCMethod_OvenTempProgram_Element_HoldTime", 2)))
+            + C("OvenTempProgram_Elements",
+                C("OvenTempProgramElement", V("OvenTempProgramElement_Rate", 0), V("OvenTempProgramElement_Temp", 60), V("OvenTempProgramElement_HoldTime", 1)),
+                C("OvenTempProgramElement", V("OvenTempProgramElement_Rate", 20), V("OvenTempProgramElement_Temp", 160), V("OvenTempProgramElement_HoldTime", 2)))
             + C("Inj1Method_SplProgramElements", C("Inj1Method_SplProgramData", V("Inj1Method_SplProgramTime", 0), V("Inj1Method_SplProgramRate", 30)))
             + C("AFT1Method_SwitchingPGM", V("AFT1Method_SwitchingPGM_Element", 1), V("AFT1Method_SwitchingPGM_Element", 2)) + "</M>";
 
@@ -292,11 +298,34 @@ public class ChromeleonGCDriverGC2030ConverterTests : IDisposable
         Assert.True(result.IsSuccessed());
         Assert.Equal(new[] {
             "AFT1.Switching@1=0", "AFT1.Switching@2=0",
-            "Det1.AcqOff@20=1", "Det1.AcqOn@0=1", "Det1.Temperature.Nominal=250",
+            "Det1.AcqOff@20=1", "Det1.AcqOn@0=1", "Det1.StopTime=20", "Det1.Temperature.Nominal=250",
             "GC.EquilibrationTime=3",
             "GC.Temperature.Nominal@0=60", "GC.Temperature.Nominal@1=60", "GC.Temperature.Nominal@6=160", "GC.Temperature.Nominal@8=160",
             "GC.TimeProgramRelay1_State@1.5=1",
             "Inj1.Mode=2", "Inj1.Pressure.Nominal@0=100", "Inj1.SplitRatioProgram@0=30" }, Describe(result.GetResult()));
+    }
+
+    // Issue 8: on the GC2030 module itself (101) an oven temperature program reaches its own keys
+    // (Oven_Temp, OvenTempProgram_Elements) and comes back, with the module listing its keys under
+    // every logical device.
+    [Fact]
+    public void AnOvenTemperatureProgramReachesTheGC2030ModulesKeysAndBack()
+    {
+        var device = new Device("GC2030", Package(typeof(Calvetix.GCDriver.GC2030.GC2030ProcessIF))) { CBMConfiguration = GC2030DirectControlTests.Configured().GetXmlValue() };
+        GCConverter converter = Converter(device, "GC", "Inj1", "Det1");
+        var oven = new List<IPropertyValueInternal> { Step("GC", "Nominal", 0, 50, "Temperature"), Step("GC", "Nominal", 2, 50, "Temperature"),
+            Step("GC", "Nominal", 12, 150, "Temperature"), Step("GC", "Nominal", 17, 150, "Temperature") };
+
+        MethodXMLResult toModule = converter.ConvertToUCMethod(oven, false);
+
+        var method = (Calvetix.GCDriver.GC2030Method.GCZMethodData)new Calvetix.GCDriver.GC2030Method.GCZMethodData().CreateChangedByXML(toModule.MethodXML);
+        Assert.Equal(50, method.OvenMethod.Temp.GetDoubleValue());
+        Assert.Equal("0 50 2 10 150 5", string.Join(" ", method.OvenMethod.TempProgram.Elements.OfType<Calvetix.GCDriver.GC2030Method.OvenTempProgramElement>()
+            .SelectMany(row => new[] { row.Rate.GetDoubleValue(), row.Temp.GetDoubleValue(), row.HoldTime.GetDoubleValue() })));
+
+        UCConvertOverallResult toDriver = converter.ConvertToPropertyValues(toModule.MethodXML);
+        Assert.Equal(new[] { "GC.Temperature.Nominal@0=50", "GC.Temperature.Nominal@12=150", "GC.Temperature.Nominal@17=150", "GC.Temperature.Nominal@2=50" },
+            Describe(toDriver.GetResult()).Where(one => one.StartsWith("GC.Temperature.")));
     }
 
     // ---- rules the jobs rest on ----
@@ -349,14 +378,14 @@ public class ChromeleonGCDriverGC2030ConverterTests : IDisposable
         var rows = result.GetConverted().Cast<RampProgramUCValue>().ToDictionary(one => one.ID.Key, one => new UCKeyValueCollection(one.ID.Key, new Entries()));
         result.GetConverted().ForEach(one => one.UpdateKeyValue(rows[one.ID.Key]));
         Func<string, double> firstValue = key => ((IUCKeyValueDouble)((IUCKeyValueCollection)rows[key].Entries[0]).Entries[1]).Value;
-        Assert.Equal(100.123, firstValue("Inj1Method_PressProgram_Elements"));
-        Assert.Equal(100.12, firstValue("Inj1Method_TempProgram_Elements"));
+        Assert.Equal(100.123, firstValue("Inj1Method_PressPGM_Elements"));
+        Assert.Equal(100.12, firstValue("Inj1Method_TempPGM_Elements"));
 
         var keys = new List<UCValueId> { new UCValueId(GC2030, "Inj1Method_SplProgramElements", new List<string>(), "Inj1"),
-            new UCValueId(GC2030, "GCMethod_OvenTempProgram_Elements", new List<string>(), "GC") };
+            new UCValueId(GC2030, "OvenTempProgram_Elements", new List<string>(), "GC") };
         IUCIDConverter ids = factory.CreateIDConverter(keys);
         Assert.True(ids.Convert("Inj1Method_SplProgramElements", new List<string>()).AreSame(Id(EPropertyValueType.Time, "Inj1", "SplitRatioProgram")));
-        Assert.True(ids.Convert("GCMethod_OvenTempProgram_Elements", new List<string>()).AreSame(Id(EPropertyValueType.Ramp, "GC", "Nominal", "Temperature")));
+        Assert.True(ids.Convert("OvenTempProgram_Elements", new List<string>()).AreSame(Id(EPropertyValueType.Ramp, "GC", "Nominal", "Temperature")));
         Assert.Null(ids.Convert("TimeProgramElements", new List<string>()));
     }
 
@@ -366,7 +395,7 @@ public class ChromeleonGCDriverGC2030ConverterTests : IDisposable
         var signals = new Dictionary<string, List<string>> { { "Det1", new List<string> { "FID1" } }, { "Det2", new List<string> { "TCD2", "TCD2b" } }, { "Det3", new List<string>() } };
         var factory = new GC2030CustomConverterFactory(_device, 2, new List<string> { "GC", "Det1", "Det2", "Det3" }, signals);
         var endTime = new UCValueId(GC2030, "Det1Method_AcqInfo_EndTime", new List<string>(), "Det1");
-        var ovenID = new UCValueId(GC2030, "GCMethod_OvenTempProgram_Elements", new List<string>(), "GC");
+        var ovenID = new UCValueId(GC2030, "OvenTempProgram_Elements", new List<string>(), "GC");
         RampProgramIDMap oven = RampProgramIDMap.RampProgramMapList().First(map => map.UCID == ovenID.Key);
         var ovenRows = new RampProgram(GC2030, oven, new List<IPropertyValueInternal> { Step("GC", "Nominal", 0, 50, "Temperature"), Step("GC", "Nominal", 5, 100, "Temperature") }, false, 2);
 
@@ -399,7 +428,7 @@ public class ChromeleonGCDriverGC2030ConverterTests : IDisposable
             C("TimeProgramElements", C("TimeProgramLine", V("TimeProgramLineTime", 1), V("TimeProgramLineCommand", "GC__Nothing"), V("TimeProgramLineArg", 1))) + "</M>");
         Assert.False(toDriver.IsSuccessed());
         // The module's oven program is empty too: a ramp without lines has no points.
-        Assert.Equal("Failed IDs: GC.TimeProgramElements GC.GCMethod_OvenTempProgram_Elements", toDriver.GetErrorMessage());
+        Assert.Equal("Failed IDs: GC.TimeProgramElements GC.OvenTempProgram_Elements", toDriver.GetErrorMessage());
         Assert.Contains("Inj1.Mode=0", Describe(toDriver.GetResult()));
     }
 
