@@ -17,7 +17,7 @@ namespace Host
 {
     internal static class Program
     {
-        private const string Requests = "get <path> | set <path> <value> | run <path> [Name=Value ...] | list | data <channel path> | runsample <seconds> [channel, ...] [path=value ...] | editor | wait <seconds> | quit";
+        private const string Requests = "get <path> | set <path> <value> | run <path> [Name=Value ...] | list | data <channel path> | runsample <seconds> [channel or command path, ...] [path=value ...] | editor | wait <seconds> | quit";
         private static readonly string Folder = Path.GetDirectoryName(typeof(Program).Assembly.Location);
         private static DDKHost _host;
         private static int _audited;

@@ -64,12 +64,17 @@ public class RunSampleTests
     [Fact]
     public void Nexis_RunsASample_TheDetectorChannelTakesTheDemoGCsData()
     {
-        string output = Run("Calvetix.Nexis", "runsample 5");
+        // The method download reaches the demo GC (its command table holds every program-row command), so the
+        // GC takes the detector's acquisition end time and ends its run: no termination abort.
+        string output = Run("Calvetix.Nexis", "runsample 6 GC.Detector_1.StopTime=0.1");
 
         Assert.Contains("Broadcast SampleStart.", output);
         Assert.Contains("Broadcast Inject.", output);
         Assert.Contains("0.000 GC.Detector_1_ch.AcqOn", output);
+        Assert.Contains("0.100 GC.Detector_1_ch.AcqOff", output);
         Assert.Contains("Broadcast SampleEnd.", output);
+        Assert.DoesNotContain("termination timeout", output);
+        Assert.DoesNotContain("Broadcast Abort.", output);
         Assert.True(Points(output, "Detector_1_ch") > 0, output);
         Assert.Contains("Sample done.", output);
     }
@@ -89,22 +94,31 @@ public class RunSampleTests
     [Fact]
     public void CBM20A_RunsASample_TheUVChannelTakesTheDemoDetectorsData()
     {
-        string output = Run("Calvetix.CBM20A", "runsample 6 UV_VIS_1");
+        // The instrument runs for the longest stop time of its method (system controller StopTime, the pump's
+        // FlowProgram_Stop step): the program ends both with the sample, so the run is complete without the termination abort.
+        string output = Run("Calvetix.CBM20A", "runsample 6 UV_VIS_1, CBM20A.Pump.FlowProgram_Stop CBM20A.StopTime=0.1");
 
         Assert.Contains("0.100 CBM20A.UV_VIS_1.AcqOff", output);
+        Assert.Contains("0.100 CBM20A.Pump.FlowProgram_Stop", output);
         Assert.Contains("Broadcast SampleEnd.", output);
+        Assert.DoesNotContain("The termination timeout", output);
+        Assert.DoesNotContain("Broadcast Abort.", output);
         Assert.True(Points(output, "UV_VIS_1") > 0, output);
+        Assert.Contains("Sample done.", output);
     }
 
     [Fact]
     public void LCiSeries_RunsASample_TheAutosamplerInjectsAndTheUVChannelTakesTheDemoDetectorsData()
     {
-        // The pump's autopurge lines pass the preflight; the sample ends at the termination timeout.
-        string output = Run("Calvetix.LCiSeries", "runsample 6 UV_VIS_1");
+        // The pump's autopurge lines pass the preflight; the pump's FlowProgram_Stop step ends the instrument's run with the program.
+        string output = Run("Calvetix.LCiSeries", "runsample 6 UV_VIS_1, LCi.Quaternary gradient pump.FlowProgram_Stop");
 
         Assert.Contains("Autosampler: inject response", output);
         Assert.Contains("0.100 LCi.UV_VIS_1.AcqOff", output);
+        Assert.DoesNotContain("The termination timeout", output);
+        Assert.DoesNotContain("Broadcast Abort.", output);
         Assert.True(Points(output, "UV_VIS_1") > 0, output);
+        Assert.Contains("Sample done.", output);
     }
 
     [Fact]

@@ -28,7 +28,7 @@ namespace Dionex.Chromeleon.Hosting
         /// property values (path, value) as initial steps, at time 0 the
         /// injection (the sampler's Inject command when a device has one, then the Inject
         /// broadcast) and AcqOn of the channels (the named ones, or all), at <paramref name="seconds"/>
-        /// their AcqOff. Order: batch preflight (OnBatchPreflightBegin, the sample's preflight between
+        /// their AcqOff and the named commands (such as a pump's program stop). Order: batch preflight (OnBatchPreflightBegin, the sample's preflight between
         /// OnPreflightBegin and OnPreflightEnd, OnBatchPreflightSample, OnBatchPreflightEnd), then
         /// OnSequenceStart and OnTransferPreflightToRun, then the SampleStart broadcast, the initial
         /// steps, the wait for every device's Ready, the program steps in time, the wait until the channels have
@@ -38,10 +38,13 @@ namespace Dionex.Chromeleon.Hosting
         /// </summary>
         public void RunSample(double seconds, string[] channels, IDictionary<string, string> initialValues = null)
         {
+            // Named commands (e.g. a pump's program stop) run at the program's end time.
+            var stops = channels.Select(Find).OfType<Command>().ToList();
+            channels = channels.Where(n => !(Find(n) is Command)).ToArray();
             var acquired = Channels.Cast<Channel>().Where(c => channels.Length == 0 || channels.Contains(c.Name)).ToList();
             var unknown = channels.Where(n => !acquired.Any(c => c.Name == n)).ToList();
             if (unknown.Count > 0) { throw new ArgumentException("No channel " + string.Join(", ", unknown)); }
-            var context = new SampleRunContext(this, Program(seconds, acquired));
+            var context = new SampleRunContext(this, Program(seconds, acquired, stops));
             foreach (var value in initialValues ?? new Dictionary<string, string>())
             {
                 var property = Find(value.Key) as PropertyBase;
@@ -76,7 +79,7 @@ namespace Dionex.Chromeleon.Hosting
         }
 
         /// <summary>The program of one sample for the driver's devices and channels.</summary>
-        private List<ProgramStep> Program(double seconds, List<Channel> channels)
+        private List<ProgramStep> Program(double seconds, List<Channel> channels, List<Command> stops)
         {
             var zero = new RetentionTime(0, false);
             var end = new RetentionTime((int)Math.Round(seconds * 100), false);
@@ -89,6 +92,7 @@ namespace Dionex.Chromeleon.Hosting
             steps.Add(new ProgramStep(zero, Symbols.Broadcast.Inject));
             steps.AddRange(channels.Select(c => new ProgramStep(zero, (Command)c.AcquisitionOnCommand)));
             steps.AddRange(channels.Select(c => new ProgramStep(end, (Command)c.AcquisitionOffCommand)));
+            steps.AddRange(stops.Select(c => new ProgramStep(end, c)));
             return steps;
         }
 
