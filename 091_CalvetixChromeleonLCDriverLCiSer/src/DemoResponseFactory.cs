@@ -1,9 +1,12 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Xml;
 using System.Xml.Linq;
 using Calvetix.ChromeleonLCDriver.AbstructInstrument;
+using Calvetix.ChromeleonLCDriver.DataHelper.UCImplementation;
 using Calvetix.ChromeleonLCDriver.DeviceControl;
+using Calvetix.LCDriver.CommonData;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.ProcessInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
@@ -33,8 +36,38 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
 
         public string CreateResponseXml(string requestXml, string responseXml, int deviceNumber = 0)
         {
-            // the demo gives no command response of its own
-            return string.Empty;
+            XElement request = XElement.Parse(requestXml);
+            if ((string)request.Element("Command") != EnumCommonActionCommand.SetProperty.ToString())
+            {
+                // the demo gives no other command response of its own
+                return string.Empty;
+            }
+            // a set request (direct control): the demo keeps each value it sets, as the modules
+            // have no controller link in demo, and answers each value's result
+            var data = ResourceRequest.Serializer.Deserialize(new StringReader((string)request.Element("Data"))) as ResourceRequest;
+            var response = new ResourceResponse() { ResourceID = data.ResourceID, Result = data.PropertyValue.Select(one => Set(deviceNumber, one)).ToArray() };
+            var writer = new StringWriter();
+            ResourceResponse.Serializer.Serialize(writer, response);
+            return new XElement("ControlResponse", new XElement("Command", request.Element("Command").Value), new XElement("Data", writer.ToString())).ToString();
+        }
+
+        /// <summary>
+        /// Keeps the value in the store that holds its ID when it has the stored value's type.
+        /// </summary>
+        private ResultData Set(int deviceNumber, PropertyBase property)
+        {
+            var store = property == null ? null : Find(deviceNumber, property.ID);
+            IUCKeyValue value = null;
+            if (store != null && store[property.ID] is IUCKeyValueBool && property is PropertyBool) { value = new UCKeyValueBool(property.ID, ((PropertyBool)property).Value).GetInterface(); }
+            if (store != null && store[property.ID] is IUCKeyValueInt && property is PropertyInt) { value = new UCKeyValueInt(property.ID, ((PropertyInt)property).Value).GetInterface(); }
+            if (store != null && store[property.ID] is IUCKeyValueDouble && property is PropertyDouble) { value = new UCKeyValueDouble(property.ID, ((PropertyDouble)property).Value).GetInterface(); }
+            if (store != null && store[property.ID] is IUCKeyValueString && property is PropertyString) { value = new UCKeyValueString(property.ID, ((PropertyString)property).Value).GetInterface(); }
+            EResourceResult result = store == null ? EResourceResult.UnknownID : value == null ? EResourceResult.InvalidType : EResourceResult.OK;
+            if (value != null)
+            {
+                store[property.ID] = value;
+            }
+            return new ResultData() { ResourceResult = result.ToString(), ResultString = result.ToString() };
         }
 
         public string CreateStatusXml(string statusXml, DemoRunStatus demoRunStatus, bool isParentStatus, double elapsedTime, int deviceNumber = 0, int masterDeviceNumber = 0)
@@ -53,7 +86,9 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             foreach (var pair in store)
             {
                 string text = ToText(pair.Value);
-                if (status.Element(pair.Key) != null && text != null)
+                // a name the module's status gives as a number (the LC2030 UV lamp) keeps the module's number
+                if (status.Element(pair.Key) != null && text != null
+                    && !(pair.Value is IUCKeyValueString && int.TryParse(status.Element(pair.Key).Value, out int number)))
                 {
                     status.Element(pair.Key).Value = text;
                 }

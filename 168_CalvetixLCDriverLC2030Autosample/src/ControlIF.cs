@@ -2242,7 +2242,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
         /// </summary>
         private IUCResourceResult SetDirectControlProperty(string resourceID, IUCKeyValue value)
         {
-            if (_cbm.IsBusy)// The direct control panel cannot control the device in busy state
+            if (_cbm != null && _cbm.IsBusy)// The direct control panel cannot control the device in busy state
             {
                 return UCResourceResult.AccessDenied;
             }
@@ -2264,7 +2264,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
             {
                 return result;
             }
-            if (!_cbm.Connected)
+            if (_cbm == null || !_cbm.Connected)
             {
                 return UCResourceResult.Unavailable;
             }

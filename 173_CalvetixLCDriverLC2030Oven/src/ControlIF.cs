@@ -964,7 +964,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
             // [Check processing of sharing property]
             // During the injection action, GLP information devices, enables the operation 
             // only when a flow rate, oven temperature, pump parameters are settable.
-            if (this._cbm.IsBusy)
+            if (this._cbm != null && this._cbm.IsBusy)
             {   // Access denied
                 return UCResourceResult.AccessDenied;
             }
@@ -998,7 +998,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
             }
 
             // Option module is not connected. 
-            if (!_cbm.Connected) {
+            if (_cbm == null || !_cbm.Connected) {
                 return UCResourceResult.Unavailable;
             }
 

@@ -1001,7 +1001,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 
 		private Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult SetDirectControlProperty(string resourceID, Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValue value) {
 			// While the unit is busy, every direct write is refused.
-			if( this._cbm.IsBusy ) {
+			if( this._cbm != null && this._cbm.IsBusy ) {
 				return UCResourceResult.AccessDenied;
 			}
 
@@ -1021,7 +1021,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 				return result;
 			}
 
-			if( !this._cbm.Connected ) {
+			if( this._cbm == null || !this._cbm.Connected ) {
 				return UCResourceResult.Unavailable;
 			}
 			if( this._cbm.KeyLock ) {

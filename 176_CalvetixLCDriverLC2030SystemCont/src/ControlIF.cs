@@ -1258,7 +1258,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             string resourceID, IUCKeyValue value)
         {
             // While the controller is busy, no direct-control write is accepted for any resource.
-            if (_cbm.IsBusy)
+            if (_cbm != null && _cbm.IsBusy)
             {
                 return UCResourceResult.AccessDenied;
             }
@@ -1280,7 +1280,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
                 return result;
             }
 
-            if (!_cbm.Connected)
+            if (_cbm == null || !_cbm.Connected)
             {
                 return UCResourceResult.Unavailable;
             }

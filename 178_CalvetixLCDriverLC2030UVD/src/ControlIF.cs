@@ -723,8 +723,8 @@ namespace Calvetix.LCDriver.LC2030.UVD
 		/// <param name="value">リソース値</param>
 		private IUCResourceResult SetDirectControlProperty(string resourceID, IUCKeyValue value)
 		{
-			// LCConductorによるアクションが実行中の場合
-			if (_cbm.IsBusy)
+			// LCConductorによるアクションが実行中の場合 (in demo no CBM link is handed to the module)
+			if (_cbm != null && _cbm.IsBusy)
 			{
 				return UCResourceResult.AccessDenied;
 			}
@@ -755,7 +755,7 @@ namespace Calvetix.LCDriver.LC2030.UVD
 				return result;
 			}
 
-			if (_cbm.Connected == false)
+			if (_cbm == null || _cbm.Connected == false)
 			{
 				return UCResourceResult.Unavailable;
 			}

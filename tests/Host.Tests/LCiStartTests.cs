@@ -29,6 +29,9 @@ public class LCiStartTests
             host.StandardInput.WriteLine("run LCi.Autosampler.Purge");
             host.StandardInput.WriteLine("run LCi.ClearError");
             host.StandardInput.WriteLine("get LCi.UV_VIS_1.Wavelength");
+            host.StandardInput.WriteLine("set LCi.UV_VIS_1.Wavelength 220");
+            host.StandardInput.WriteLine("wait 3");
+            host.StandardInput.WriteLine("get LCi.UV_VIS_1.Wavelength");
             host.StandardInput.WriteLine("quit");
             host.StandardInput.Close();
             var error = host.StandardError.ReadToEndAsync();
@@ -52,5 +55,11 @@ public class LCiStartTests
         Assert.Contains("_UnitID (StringProperty) = UVD", output);
         Assert.Contains("    Response (IntProperty) = ", output);
         Assert.Contains("LCi.UV_VIS_1.Wavelength = 254", output);
+        // The set goes to the module as a direct-control request (the LC2030 refuses edits of its method
+        // resource) and the demo keeps it: the set and the read-back after status polls both give 220.
+        Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(output, "LCi.UV_VIS_1.Wavelength = 220").Count);
+        // The method map's lamp row: the status polls read the module's lamp number and go on.
+        Assert.Contains("    Lamp (IntProperty) = ", output);
+        Assert.DoesNotContain("Exception occurred in instrument status monitoring", output);
     }
 }

@@ -3,6 +3,7 @@ using System.IO;
 using System.Xml;
 using Calvetix.ChromeleonLCDriver.CMDriver;
 using Calvetix.ChromeleonLCDriver.Infrastructure;
+using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using CommonData = Calvetix.LCDriver.CommonData;
 
@@ -56,10 +57,35 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
         /// </summary>
         public static string CreateSetPropertyRequestXml(string ucID, string value)
         {
+            return CreateSetPropertyRequestXml(new CommonData.PropertyString() { ID = ucID, Value = value }, CommonData.EnumPropertyType.PropertyString);
+        }
+
+        /// <summary>
+        /// A SetProperty request for one method value of the module, in the value's own type.
+        /// </summary>
+        public static string CreateSetPropertyRequestXml(IUCKeyValue value)
+        {
+            if (value is IUCKeyValueBool)
+            {
+                return CreateSetPropertyRequestXml(new CommonData.PropertyBool() { ID = value.ID, Value = ((IUCKeyValueBool)value).Value }, CommonData.EnumPropertyType.PropertyBool);
+            }
+            if (value is IUCKeyValueInt)
+            {
+                return CreateSetPropertyRequestXml(new CommonData.PropertyInt() { ID = value.ID, Value = ((IUCKeyValueInt)value).Value }, CommonData.EnumPropertyType.PropertyInt);
+            }
+            if (value is IUCKeyValueDouble)
+            {
+                return CreateSetPropertyRequestXml(new CommonData.PropertyDouble() { ID = value.ID, Value = ((IUCKeyValueDouble)value).Value }, CommonData.EnumPropertyType.PropertyDouble);
+            }
+            return CreateSetPropertyRequestXml(value.ID, ((IUCKeyValueString)value).Value);
+        }
+
+        private static string CreateSetPropertyRequestXml(CommonData.PropertyBase property, CommonData.EnumPropertyType type)
+        {
             var request = new CommonData.ResourceRequest();
             request.ResourceID = PropertyFactory.GetUCIdentifierString(PropertyCategory.Method);
-            request.PropertyValue = new CommonData.PropertyBase[] { new CommonData.PropertyString() { ID = ucID, Value = value } };
-            request.PropertyTypes = new CommonData.EnumPropertyType[] { CommonData.EnumPropertyType.PropertyString };
+            request.PropertyValue = new CommonData.PropertyBase[] { property };
+            request.PropertyTypes = new CommonData.EnumPropertyType[] { type };
             return CreateControlRequestXml(CommonData.EnumCommonActionCommand.SetProperty.ToString(), Serialize(CommonData.ResourceRequest.Serializer, request));
         }
 

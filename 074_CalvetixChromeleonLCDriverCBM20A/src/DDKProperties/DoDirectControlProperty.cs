@@ -151,7 +151,11 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
                     return;
                 }
 
-                if (!dc.SetProperty(PropertyFactory.GetUCIdentifierString(PropertyCategory.Method), keyValue))
+                // Sent as the module's direct-control request: a module may refuse edits of its
+                // method resource (LC2030) and the demo keeps the values such requests set.
+                string response;
+                dc.DoRequestResponse(DoDirectControlData.CreateSetPropertyRequestXml(keyValue), out response, false);
+                if (!DoDirectControlData.ParseSetResponse(response, _logger))
                 {
                     _logger.LogMessage(EAuditLevel.Message, string.Format("{0} - Failed to set on instrument.", _ucKey));
                     return;
