@@ -400,7 +400,7 @@ namespace Infragistics.Win.UltraWinEditors
         private IBindingList _boundList;
         private object _lastValue;
         private int _lastIndex = -1;
-        private bool _initializing, _filling, _programmatic, _rebuilding;
+        private bool _initializing, _filling, _programmatic, _rebuilding, _rebindPending;
 
         public UltraComboEditor()
         {
@@ -468,7 +468,7 @@ namespace Infragistics.Win.UltraWinEditors
         public new string ValueMember { get { return _valueMember; } set { _valueMember = value ?? string.Empty; Rebind(); } }
 
         public void BeginInit() { _initializing = true; }
-        public void EndInit() { _initializing = false; _lastValue = Value; }
+        public void EndInit() { _initializing = false; if (_rebindPending) Rebind(); _lastValue = Value; }
 
         /// <summary>Removes all items and the value.</summary>
         public void Clear()
@@ -485,11 +485,24 @@ namespace Infragistics.Win.UltraWinEditors
             finally { _programmatic = old; }
         }
 
-        /// <summary>Builds the items from the bound list whenever the source or a member name changes.</summary>
+        /// <summary>
+        /// Builds the items from the bound list whenever the source or a member name changes. Between
+        /// BeginInit and EndInit it waits for EndInit, and a source still being initialized (a DataSet
+        /// whose tables are added at its own EndInit) is bound when it is initialized.
+        /// </summary>
         private void Rebind()
         {
+            _rebindPending = _initializing;
+            if (_initializing) return;
             if (_boundList != null) { _boundList.ListChanged -= BoundListChanged; _boundList = null; }
             if (_dataSource == null) { Items.Clear(); return; }
+            ISupportInitializeNotification source = _dataSource as ISupportInitializeNotification;
+            if (source != null && !source.IsInitialized)
+            {
+                source.Initialized -= SourceInitialized;
+                source.Initialized += SourceInitialized;
+                return;
+            }
             IList list = ListBindingHelper.GetList(_dataSource, _dataMember) as IList;
             _boundList = list as IBindingList;
             if (_boundList != null) _boundList.ListChanged += BoundListChanged;
@@ -497,6 +510,12 @@ namespace Infragistics.Win.UltraWinEditors
         }
 
         private void BoundListChanged(object sender, ListChangedEventArgs e) { FillFromList((IList)sender); }
+
+        private void SourceInitialized(object sender, EventArgs e)
+        {
+            ((ISupportInitializeNotification)sender).Initialized -= SourceInitialized;
+            if (sender == _dataSource) Rebind();
+        }
 
         private void FillFromList(IList list)
         {
@@ -547,6 +566,9 @@ namespace Infragistics.Win.UltraWinEditors
                     }
                     finally { EndUpdate(); }
                 });
+                // The value the rebuild left (none when its item went) is the one a later change is
+                // measured against.
+                _lastValue = Value;
             }
             finally { _rebuilding = rebuilding; }
         }
@@ -605,7 +627,26 @@ namespace Infragistics.Win.UltraWinEditors
         private AppearanceHolder _appearance;
         private bool _initializing;
 
-        public UltraCheckEditor() { AutoCheck = false; UseAppStyling = true; }
+        public UltraCheckEditor()
+        {
+            AutoCheck = false;
+            UseAppStyling = true;
+            // Like the real control, a CheckState (or Checked) binding takes a bool (or CheckState)
+            // data source: its values are converted both ways.
+            DataBindings.CollectionChanged += delegate(object sender, CollectionChangeEventArgs e)
+            {
+                Binding binding = e.Element as Binding;
+                if (e.Action != CollectionChangeAction.Add || binding == null || (binding.PropertyName != "CheckState" && binding.PropertyName != "Checked")) return;
+                binding.Format += ConvertCheck;
+                binding.Parse += ConvertCheck;
+            };
+        }
+
+        private static void ConvertCheck(object sender, ConvertEventArgs e)
+        {
+            if (e.DesiredType == typeof(CheckState) && e.Value is bool) e.Value = (bool)e.Value ? CheckState.Checked : CheckState.Unchecked;
+            else if (e.DesiredType == typeof(bool) && e.Value is CheckState) e.Value = (CheckState)e.Value == CheckState.Checked;
+        }
 
         public event CheckEditor.ValidateCheckStateHandler ValidateCheckState;
         public event EventHandler CheckedValueChanged;

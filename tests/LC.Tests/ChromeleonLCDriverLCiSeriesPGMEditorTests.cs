@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using System.Xml.Linq;
 using Calvetix.ChromeleonLCDriver.AbstructInstrument;
 using Calvetix.ChromeleonLCDriver.CMMethodUI;
@@ -37,6 +38,7 @@ using Xunit;
 public class ChromeleonLCDriverLCiSeriesPGMEditorTests : IDisposable
 {
     private const string LciOven = "Calvetix.LCDriver.LC2030.Oven";
+    private const string LciUvd = "Calvetix.LCDriver.LC2030.UVD";
     private const string MapFile = "iSeries_MethodPropertyMap.xml";
 
     private readonly string _key = "T092_" + Guid.NewGuid().ToString("N");
@@ -59,22 +61,23 @@ public class ChromeleonLCDriverLCiSeriesPGMEditorTests : IDisposable
         _files.ForEach(File.Delete);
     }
 
-    private static string Component(string tag, string className)
+    private static string Component(string module, string tag)
     {
-        string file = Path.Combine(Path.GetDirectoryName(typeof(UCCreator).Assembly.Location), LciOven + ".dll");
-        return "<" + tag + "><RelativeAssemblyPath>" + file + "</RelativeAssemblyPath><ClassName>" + LciOven + "." + className + "</ClassName></" + tag + ">";
+        string file = Path.Combine(Path.GetDirectoryName(typeof(UCCreator).Assembly.Location), module + ".dll");
+        return "<" + tag + "><RelativeAssemblyPath>" + file + "</RelativeAssemblyPath><ClassName>" + module + "." + tag + "</ClassName></" + tag + ">";
     }
 
-    // The installed package (this test assembly's IPackage): the LC2030 column oven module.
-    private string Package()
+    // The installed package (this test assembly's IPackage) with one LC2030 module (the column
+    // oven unless named).
+    private string Package(string categoryID = "LC2030_CTO", string unitID = "OVEN", string module = LciOven)
     {
         string path = Path.Combine(Path.GetDirectoryName(typeof(UCCreator).Assembly.Location), _key + "_PackageInfo.xml");
         File.WriteAllText(path, "<PackageInfo><PackageDefinition>" + Path.GetFileName(GetType().Assembly.Location) + "</PackageDefinition><Path>" +
             Path.GetDirectoryName(new Uri(GetType().Assembly.CodeBase).LocalPath) + "</Path></PackageInfo>");
         _files.Add(path);
         string previous = LCInfrastructureTestPackage.Xml;
-        LCInfrastructureTestPackage.Xml = "<PackageDefinition><NameResource>LC</NameResource><Order>1</Order><ModuleCategory><ID>LC2030_CTO</ID><NameResource>OVEN</NameResource>" +
-            Component("ConfigIF", "ConfigIF") + Component("ProcessIF", "ProcessIF") + Component("MethodUI", "MethodUI") + "</ModuleCategory></PackageDefinition>";
+        LCInfrastructureTestPackage.Xml = "<PackageDefinition><NameResource>LC</NameResource><Order>1</Order><ModuleCategory><ID>" + categoryID + "</ID><NameResource>" + unitID + "</NameResource>" +
+            Component(module, "ConfigIF") + Component(module, "ProcessIF") + Component(module, "MethodUI") + "</ModuleCategory></PackageDefinition>";
         try
         {
             Assert.NotNull(PackageDefinitionFactory.GetPackage(_key));
@@ -86,21 +89,21 @@ public class ChromeleonLCDriverLCiSeriesPGMEditorTests : IDisposable
         return _key;
     }
 
-    // The LC-2030C's oven as auto configuration reports it.
-    private static string Configured()
+    // The LC-2030C's module (the oven unless named) as auto configuration reports it.
+    private static string Configured(string module = LciOven, EnumComponentID component = EnumComponentID.OVEN)
     {
-        var unit = new CbmConfigData { ID = (ushort)LCID.LC2030C, Port = 0, Name = "OVEN", ShortName = "CTO", SerialNo = "L20404512345", RomVersion = "1.20" };
+        var unit = new CbmConfigData { ID = (ushort)LCID.LC2030C, Port = 0, Name = component.ToString(), ShortName = "CTO", SerialNo = "L20404512345", RomVersion = "1.20" };
         var data = new AutoConfigData
         {
             ConnectionInfo = new CbmConnectionInfo { Address = "127.0.0.1", Type = "TCP/IP", SubAddress = "" },
-            ComponentID = EnumComponentID.OVEN,
+            ComponentID = component,
             ID = unit.ID,
             Configurations = new[] { unit, new CbmConfigData(), new CbmConfigData(), new CbmConfigData() },
             Option = new byte[0x22],
         };
         var sw = new StringWriter();
         AutoConfigData.Serializer.Serialize(sw, data);
-        var config = (IUCConfigIFAutoCFGBase)Activator.CreateInstance(Assembly.Load(LciOven).GetType(LciOven + ".ConfigIF", true));
+        var config = (IUCConfigIFAutoCFGBase)Activator.CreateInstance(Assembly.Load(module).GetType(module + ".ConfigIF", true));
         config.SetAutoConfigSettings(sw.ToString());
         string xml;
         config.GetConfigSettings(out xml);
@@ -165,6 +168,45 @@ public class ChromeleonLCDriverLCiSeriesPGMEditorTests : IDisposable
 
         Assert.Empty(_host.LeavePage(page));
         Assert.Equal("55", Steps(method)["Oven.Temperature@Init"]);
+    }
+
+    // The UV detector's page as the host opens it: its screens bind check boxes' CheckState to
+    // bool settings and fill combo boxes; a setting changed on them is saved into the module's
+    // method and, where the family maps it (the lamp), into the instrument method.
+    [Fact]
+    public void TheEditorPlugInOpensTheLC2030UVDetectorPageAndSavesValuesChangedOnItsControls()
+    {
+        IDevice uvd = Device("UV", "LC2030_UVD", "UVD", Package("LC2030_UVD", "UVD", LciUvd), Configured(LciUvd, EnumComponentID.UV));
+        IIntProperty lamp = uvd.CreateProperty("Lamp", "", ((IDDK)_host).CreateInt(0, 1));
+        lamp.Writeable = true;
+        lamp.Update(1);
+        IEditorPlugIn plugIn = _host.CreateEditorPlugIn("Calvetix.LCiSeries", uvd);
+        new LCiPGMEditoPlugIn().Initialize(plugIn);
+
+        IPage page = plugIn.DeviceModels.Single().EditorDeviceViews.Single().Pages.Single();
+        IEditMethod method = _host.CreateMethod(EditMode.Method);
+        _host.EnterPage(page, method);
+        IUCUIMethodBase screen = page.Control.Controls.OfType<IUCUIMethodBase>().Single();
+        Func<Control, IEnumerable<Control>> all = null;
+        all = c => c.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(all(child)));
+        var autoZero = (CheckBox)all((Control)screen).Single(c => c.Name == "_ultraCheckAutoZero");
+        using (var form = new Form { Width = 900, Height = 700 })
+        {
+            form.Controls.Add(page.Control);
+            form.Show();
+            // The advanced settings are shown as the user opens them.
+            ((dynamic)all((Control)screen).Single(c => c.Name == "_ultraExpandableAdvancedSettings")).Expanded = true;
+            Application.DoEvents();
+            Assert.Equal(CheckState.Checked, autoZero.CheckState);
+            Assert.Equal("true", MethodOf(screen).Element("AutoZero").Value);
+
+            autoZero.CheckState = CheckState.Unchecked;
+            ((dynamic)all((Control)screen).Single(c => c.Name == "_ultraComboLamp")).Value = 0;
+
+            Assert.Equal("false", MethodOf(screen).Element("AutoZero").Value);
+            _host.LeavePage(page);
+        }
+        Assert.Equal("0", Steps(method)["UV.Lamp@Init"]);
     }
 
     // ---- rules: a module's method XML read back into editor values ----
