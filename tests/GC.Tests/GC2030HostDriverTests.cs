@@ -42,6 +42,10 @@ public class GC2030HostDriverTests : IDisposable
         Assembly infrastructure = typeof(UCCreator).Assembly;
         string here = System.IO.Path.GetDirectoryName(infrastructure.Location);
         string output = System.IO.Path.GetDirectoryName(new Uri(infrastructure.CodeBase).LocalPath);
+        // The sampler's tray description (a headspace sampler's) is read from RackDefs.xml beside the driver.
+        string driver = System.IO.Path.GetDirectoryName(typeof(GCDriverPlugIn).Assembly.Location);
+        if (!string.Equals(driver, output, StringComparison.Ordinal))
+            File.Copy(System.IO.Path.Combine(output, "RackDefs.xml"), System.IO.Path.Combine(driver, "RackDefs.xml"), true);
         if (string.Equals(here, output, StringComparison.Ordinal)) return;
         File.WriteAllText(System.IO.Path.Combine(here, "GC2030_PackageInfo.xml"),
             "<PackageInfo><PackageDefinition>GC2030_PackageDefinition.xml</PackageDefinition><Path>" + output + "</Path></PackageInfo>");
@@ -117,6 +121,24 @@ public class GC2030HostDriverTests : IDisposable
         // The module's configuration reaches the host as the units' settings.
         Assert.Equal("FID", DDKHost.ValueOf(host.Find("GC.Detector_1.UnitType")));
         Assert.Equal("SPL1", DDKHost.ValueOf(host.Find("GC.Inlet_1.Name")));
+    }
+
+    [Fact]
+    public void Init_WithAnHS20BesideTheGC_BuildsTheHeadspaceModuleFromThePackage()
+    {
+        // The configuration plug-in's device list with a headspace sampler (module HS20) beside the GC.
+        var config = new Calvetix.ChromeleonGCDriver.GC2030.Configuration.GCConfig();
+        Assert.True(config.UpdateByXML(Configuration()));
+        List<IDeviceSettings> devices = config.DeviceSettingsList;
+        devices.Add(new AutoConfigDeviceSettings("GC2030", "HS20", "<HS20Config><SerialNo>DemoMode</SerialNo><IsDemo>true</IsDemo></HS20Config>", 0));
+        config.UpdateDeviceSettings(devices);
+        var host = new DDKHost("GC2030-51h");
+        Started(host, config.CrateXML());
+
+        Assert.Equal("HS20", DDKHost.ValueOf(host.Find("GC.HSS._ModuleID")));
+        Assert.Equal("DemoMode", DDKHost.ValueOf(host.Find("GC.HSS.SerialNo")));
+        Assert.Equal("10", DDKHost.ValueOf(host.Find("GC.HSS.LoopVolume")));
+        Assert.IsAssignableFrom<ICommand>(host.Find("GC.Line1_HSS.Inject"));
     }
 
     [Fact]
