@@ -216,6 +216,7 @@ namespace Dionex.Chromeleon.Symbols
         public double Retention { get; }
         public double Data { get; }
     }
+    /// <summary>One point of a channel's data as integers: retention in nanoseconds, the signal in units of the channel's signal factor.</summary>
     public class DataPointInt64
     {
         public DataPointInt64(long retention, long data) { Retention = retention; Data = data; }

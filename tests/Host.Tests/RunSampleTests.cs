@@ -83,10 +83,14 @@ public class RunSampleTests
     public void PDA_RunsASample_TheFirstChannelTakesTheDemoDetectorsData()
     {
         // The program's AcqOn/AcqOff reach the detector's method only when the driver's process knows the channel commands.
-        string output = Run("Calvetix.PDA", "runsample 5 PDA_1");
+        // The detector acquires up to the AcqOff time cut to 0.01 min (026), so an AcqOff on that grid (0.1 min) is reached by its data.
+        string output = Run("Calvetix.PDA", "runsample 6 PDA_1");
 
         Assert.Contains("0.000 PDA.PDA_1.AcqOn", output);
+        Assert.Contains("0.100 PDA.PDA_1.AcqOff", output);
         Assert.Contains("Broadcast SampleEnd.", output);
+        Assert.DoesNotContain("termination timeout", output);
+        Assert.DoesNotContain("Broadcast Abort.", output);
         Assert.True(Points(output, "PDA_1") > 0, output);
         Assert.Contains("Sample done.", output);
     }

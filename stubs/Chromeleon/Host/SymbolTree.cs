@@ -246,7 +246,7 @@ namespace Dionex.DiOS.Interop.CmSymbols
 
         public void UpdateDataEx(DataPointInt64[] data)
         {
-            Keep(data.Select(p => new DataPointEx(p.Retention, p.Data)).ToArray());
+            Keep(data.Select(p => new DataPointEx(p.Retention / 1e6, p.Data)).ToArray());
         }
 
         /// <summary>Keeps the data; once they reach the time of a pending AcqOff the acquisition has ended.</summary>
