@@ -131,15 +131,23 @@ namespace Calvetix.LCDriver.LC2030.Pump
                 this._propertyManager,
                 method);
 
-            // Initial concentrations are nested inside the autopurge section.
+            // Initial concentrations are nested inside the autopurge section; a null autopurge
+            // section (no purge step) is left out and they stand in the report by themselves.
             SectionData initConcSectionData = sectionFactory.Create(
                 "InitConc",
                 this._propertyManager,
                 method);
 
-            autoPurgeData.Add(initConcSectionData);
+            if (autoPurgeData != null)
+            {
+                autoPurgeData.Add(initConcSectionData);
 
-            report.Add(autoPurgeData);
+                report.Add(autoPurgeData);
+            }
+            else
+            {
+                report.Add(initConcSectionData);
+            }
 
             List<TimeProgramData> timePGMs = method.TimeProgram;
 

@@ -316,6 +316,9 @@ namespace Calvetix.LCDriver.LC2030.Pump
             this._tableLayoutPanelGeneral.Controls.Add(this._ultraExpandableGraph, 0, 0);
             this._tableLayoutPanelGeneral.Controls.Add(this._flowPathSettingUI, 0, 1);
             this._tableLayoutPanelGeneral.Name = "_tableLayoutPanelGeneral";
+            this._tableLayoutPanelGeneral.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this._tableLayoutPanelGeneral.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
+            this._tableLayoutPanelGeneral.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             // 
             // _ultraPanelGeneralparameter.ClientArea
             // 

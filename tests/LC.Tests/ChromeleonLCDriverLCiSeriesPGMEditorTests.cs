@@ -39,6 +39,7 @@ public class ChromeleonLCDriverLCiSeriesPGMEditorTests : IDisposable
 {
     private const string LciOven = "Calvetix.LCDriver.LC2030.Oven";
     private const string LciUvd = "Calvetix.LCDriver.LC2030.UVD";
+    private const string LciPump = "Calvetix.LCDriver.LC2030.Pump";
     private const string MapFile = "iSeries_MethodPropertyMap.xml";
 
     private readonly string _key = "T092_" + Guid.NewGuid().ToString("N");
@@ -100,6 +101,7 @@ public class ChromeleonLCDriverLCiSeriesPGMEditorTests : IDisposable
             ID = unit.ID,
             Configurations = new[] { unit, new CbmConfigData(), new CbmConfigData(), new CbmConfigData() },
             Option = new byte[0x22],
+            EnvPar = new byte[161], AuxEnv = new CbmParamData[0],
         };
         var sw = new StringWriter();
         AutoConfigData.Serializer.Serialize(sw, data);
@@ -207,6 +209,44 @@ public class ChromeleonLCDriverLCiSeriesPGMEditorTests : IDisposable
             _host.LeavePage(page);
         }
         Assert.Equal("0", Steps(method)["UV.Lamp@Init"]);
+    }
+
+    // The pump's page (an LC-2030C: no flow path row) opens through the plug-in and is left with
+    // a changed flow; the method it saves holds that flow as the flow program's start (time 0).
+    [Fact]
+    public void TheEditorPlugInOpensTheLC2030PumpPageAndSavesAChangedFlowIntoTheMethod()
+    {
+        IDevice pump = Device("Pump", "LC2030_QGE", "PUMP", Package("LC2030_QGE", "PUMP", LciPump), Configured(LciPump, EnumComponentID.PUMP));
+        // The driver's Flow and Autopurge structs' properties, under their full names (the host's
+        // symbol lookup by name finds direct children only).
+        IDoubleProperty flow = pump.CreateProperty("Flow.Nominal", "", ((IDDK)_host).CreateDouble(0, 10, 3));
+        flow.Writeable = true;
+        flow.Update(1);
+        foreach (string order in new[] { "1st", "2nd", "3rd", "4th" })
+        {
+            IIntProperty line = pump.CreateProperty("Autopurge.PurgeLine" + order, "", ((IDDK)_host).CreateInt(0, 8));
+            line.Writeable = true;
+            line.Update(0);
+        }
+        IEditorPlugIn plugIn = _host.CreateEditorPlugIn("Calvetix.LCiSeries", pump);
+        new LCiPGMEditoPlugIn().Initialize(plugIn);
+
+        IPage page = plugIn.DeviceModels.Single().EditorDeviceViews.Single().Pages.Single();
+        IEditMethod method = _host.CreateMethod(EditMode.Method);
+        _host.EnterPage(page, method);
+        IUCUIMethodBase screen = page.Control.Controls.OfType<IUCUIMethodBase>().Single();
+        Func<Control, IEnumerable<Control>> all = null;
+        all = c => c.Controls.Cast<Control>().SelectMany(child => new[] { child }.Concat(all(child)));
+        // Not an MT model: the page closes its flow path row.
+        var general = (TableLayoutPanel)all((Control)screen).Single(c => c.Name == "_tableLayoutPanelGeneral");
+        Assert.Equal(new[] { SizeType.AutoSize, SizeType.Absolute, SizeType.Percent }, general.RowStyles.Cast<RowStyle>().Select(r => r.SizeType).ToArray());
+        XElement settings = MethodOf(screen);
+        Assert.Equal("1", settings.Element("Flow").Value);
+        settings.Element("Flow").Value = "0.75";
+        screen.SetMethodSettings(settings.ToString());
+
+        Assert.Empty(_host.LeavePage(page));
+        Assert.Equal("0.75", Steps(method)["Pump.Flow.Nominal@0"]);
     }
 
     // ---- rules: a module's method XML read back into editor values ----
