@@ -240,7 +240,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Converter
 
             foreach (UCValueId one in targetUCIDCollection)
             {
-                if (maps.Any(map => map.IsCorrespondMapInitialUCID(one.Key) && map.LogicalDeviceID == one.GetLogicalDeviceID()))
+                if (maps.Any(map => map.IsCorrespondMapInitialUCID(one)))
                 {
                     result.Add(one);
                 }
@@ -251,14 +251,13 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Converter
 
         private bool ExistCorrespondRampProgramUCID(List<UCValueId> targetUCIDCollection, RampProgramIDMap map)
         {
-            return targetUCIDCollection.Any(one => map.IsCorrespondMap(one.Key) && map.LogicalDeviceID == one.GetLogicalDeviceID());
+            return targetUCIDCollection.Any(one => map.IsCorrespondMap(one));
         }
 
         private List<UCValueId> GetRampProgramIDList(List<UCValueId> targetUCIDCollection)
         {
-            // The ramp map list is rebuilt for every target key. The module may list a program
-            // under every logical device; only the program's own device converts it.
-            return targetUCIDCollection.Where(target => RampProgramIDMap.RampProgramMapList().Any(map => map.IsCorrespondMap(target.Key) && map.LogicalDeviceID == target.GetLogicalDeviceID())).ToList();
+            // The ramp map list is rebuilt for every target key.
+            return targetUCIDCollection.Where(target => RampProgramIDMap.RampProgramMapList().Any(map => map.IsCorrespondMap(target))).ToList();
         }
 
         private List<UCValueId> GetSplitRatioProgramIdList(List<UCValueId> targetUCIDCollection)

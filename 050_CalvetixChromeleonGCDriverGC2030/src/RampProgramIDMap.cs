@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using Calvetix.ChromeleonGCDriver.PropertyConverter;
 
 namespace Calvetix.ChromeleonGCDriver.GC2030.Converter
 {
@@ -53,6 +54,17 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Converter
         public bool IsCorrespondMapInitialUCID(string ucKey)
         {
             return UCInitialID == ucKey;
+        }
+
+        /// <summary>The module may list a program under every logical device: only this map's device is its own.</summary>
+        public bool IsCorrespondMap(UCValueId ucID)
+        {
+            return IsCorrespondMap(ucID.Key) && LogicalDeviceID == ucID.GetLogicalDeviceID();
+        }
+
+        public bool IsCorrespondMapInitialUCID(UCValueId ucID)
+        {
+            return IsCorrespondMapInitialUCID(ucID.Key) && LogicalDeviceID == ucID.GetLogicalDeviceID();
         }
 
         /// <summary>
