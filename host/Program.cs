@@ -133,16 +133,16 @@ namespace Host
                     break;
                 case "set":
                     if (words.Length < 3) { throw new ArgumentException("set needs a path and a value."); }
-                    _host.SetProperty(words[1], string.Join(" ", words.Skip(2)));
-                    Console.WriteLine(words[1] + " = " + ValueAt(words[1]));
+                    _host.SetProperty(PathOf(words), string.Join(" ", ArgumentsOf(words)));
+                    Console.WriteLine(PathOf(words) + " = " + ValueAt(PathOf(words)));
                     break;
                 case "run":
-                    _host.RunCommand(PathOf(words), words.Skip(2).ToArray());
-                    Console.WriteLine(words[1] + " done.");
+                    _host.RunCommand(PathOf(words), ArgumentsOf(words));
+                    Console.WriteLine(PathOf(words) + " done.");
                     break;
                 case "data":
                     var channel = _host.Find(PathOf(words)) as IChannel;
-                    if (channel == null) { throw new ArgumentException("No channel " + words[1]); }
+                    if (channel == null) { throw new ArgumentException("No channel " + PathOf(words)); }
                     IList<DataPointEx> points = DDKHost.Data(channel);
                     foreach (DataPointEx point in points)
                     {
@@ -262,10 +262,22 @@ namespace Host
             return null;
         }
 
+        /// <summary>The path a request names: the fewest of its words that name a symbol (device names may hold spaces), else its first word.</summary>
         private static string PathOf(string[] words)
         {
             if (words.Length < 2) { throw new ArgumentException(words[0] + " needs a path."); }
+            for (int count = 1; count < words.Length; count++)
+            {
+                string path = string.Join(" ", words, 1, count);
+                if (_host.Find(path) != null) { return path; }
+            }
             return words[1];
+        }
+
+        /// <summary>The words of a request after its path.</summary>
+        private static string[] ArgumentsOf(string[] words)
+        {
+            return words.Skip(1 + PathOf(words).Split(' ').Length).ToArray();
         }
 
         /// <summary>Current value of the property at path.</summary>

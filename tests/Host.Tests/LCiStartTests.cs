@@ -30,8 +30,11 @@ public class LCiStartTests
             host.StandardInput.WriteLine("run LCi.ClearError");
             host.StandardInput.WriteLine("get LCi.UV_VIS_1.Wavelength");
             host.StandardInput.WriteLine("set LCi.UV_VIS_1.Wavelength 220");
+            host.StandardInput.WriteLine("set LCi.Quaternary gradient pump.Flow.Nominal 1.5");
+            host.StandardInput.WriteLine("set LCi.Quaternary gradient pump.Motor False");
             host.StandardInput.WriteLine("wait 3");
             host.StandardInput.WriteLine("get LCi.UV_VIS_1.Wavelength");
+            host.StandardInput.WriteLine("get LCi.Quaternary gradient pump.Flow.Nominal");
             host.StandardInput.WriteLine("quit");
             host.StandardInput.Close();
             var error = host.StandardError.ReadToEndAsync();
@@ -57,6 +60,9 @@ public class LCiStartTests
         // The set goes to the module as a direct-control request (the LC2030 refuses edits of its method
         // resource) and the demo keeps it: the set and the read-back after status polls both give 220.
         Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(output, "LCi.UV_VIS_1.Wavelength = 220").Count);
+        // A path holds the spaces of the pump's device name.
+        Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(output, "LCi.Quaternary gradient pump.Flow.Nominal = 1.5").Count);
+        Assert.Contains("[Information] Quaternary gradient pump: Executed PumpOff command.", output);
         // The method map's lamp row: the status polls read the module's lamp number and go on.
         Assert.Contains("    Lamp (IntProperty) = ", output);
         Assert.DoesNotContain("Exception occurred in instrument status monitoring", output);
