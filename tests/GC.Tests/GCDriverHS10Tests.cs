@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -34,7 +35,7 @@ using Xunit;
 
 // The HS-10 module (part 117): auto configuration and the control IF's configuration, method,
 // status and direct control on the demo HS-10 (119) or an HS-10 stand-in on 127.0.0.1, the generic
-// IF, and the configuration, method and status screens.
+// IF, the process IF and method UI of the GC2030 package, and the configuration, method and status screens.
 [Collection("GC NLog configuration")]
 public class GCDriverHS10Tests : IDisposable
 {
@@ -203,6 +204,19 @@ public class GCDriverHS10Tests : IDisposable
         return stream.ToArray();
     }
 
+    // The driver creates the modules by class name from the GC2030 package definition; when the
+    // runner loads a shadow copy, the package info beside it names the build output folder.
+    private static Calvetix.ChromeleonGCDriver.AssemblyInfrastructure.UCCreator GC2030Package()
+    {
+        Assembly infrastructure = typeof(Calvetix.ChromeleonGCDriver.AssemblyInfrastructure.UCCreator).Assembly;
+        string here = Path.GetDirectoryName(infrastructure.Location);
+        string output = Path.GetDirectoryName(new Uri(infrastructure.CodeBase).LocalPath);
+        if (here != output)
+            File.WriteAllText(Path.Combine(here, "GC2030_PackageInfo.xml"),
+                "<PackageInfo><PackageDefinition>GC2030_PackageDefinition.xml</PackageDefinition><Path>" + output + "</Path></PackageInfo>");
+        return new Calvetix.ChromeleonGCDriver.AssemblyInfrastructure.UCCreator("GC2030");
+    }
+
     // ---- jobs ----
 
     [Fact]
@@ -355,6 +369,43 @@ public class GCDriverHS10Tests : IDisposable
                 Assert.Equal(6, rows.Count);
                 Assert.All(rows, row => Assert.True(row.Connected));
             }
+        }
+    }
+
+    [Fact]
+    public void ThePackagesProcessIFValidatesAndReportsAMethodAndItsMethodUIEditsIt()
+    {
+        var creator = GC2030Package();
+        HS10ConfigData config = DemoConfig();
+        var method = new HS10MethodData(config);
+        method.OvenTemp.UpdateByDoubleValue(120);
+        var process = (HS10ProcessIF)creator.CreateProcessIF("HS10");
+        process.SetConfigSettings(config.GetXmlValue());
+        process.SetMethodSettings(method.GetXmlValue());
+
+        Assert.True(process.ValidateEntireMethod());
+        Assert.Contains("120", process.FormatMethodSettings());
+        // The oven takes 35 to 225 degrees.
+        method.OvenTemp.UpdateByDoubleValue(230);
+        process.SetMethodSettings(method.GetXmlValue());
+        Assert.Equal(new[] { "OvenTemp" }, process.ValidateMethod().Select(e => e.ID));
+        Assert.False(process.ValidateEntireMethod());
+
+        using (var form = new Form())
+        {
+            var methodUI = (HS10MethodUI)creator.CreateMethodUI("HS10");
+            methodUI.SetConfigSettings(config.GetXmlValue());
+            methodUI.SetMethodSettings(new HS10MethodData(config).GetXmlValue());
+            form.Controls.Add(methodUI);
+            form.Show();
+            Application.DoEvents();
+
+            All<TextBox>(All<DoubleUI>(methodUI).Single(c => c.ID == "OvenTemp")).Single().Text = "150";
+            string xml;
+            methodUI.GetMethodSettings(out xml);
+            var edited = new HS10MethodData(config);
+            edited.UpdateMethod(xml);
+            Assert.Equal(150, edited.OvenTemp.GetDoubleValue());
         }
     }
 
