@@ -26,7 +26,7 @@ namespace Calvetix.GCDriver.HS20
     /// so the exit is logged even when a call throws.
     /// </summary>
     public class HS20ProcessIF : ProcessIF<HS20MethodData>, IUCProcessIFInjector, IUCProcessMethodVolume
-        , IUCProcessIFValidateSequence, IUCProcessIFOverlap, IUCProcessIFAutosampler
+        , IUCProcessIFValidateSequence, IUCProcessIFOverlap, IUCProcessIFAutosampler, IGCProcessIFValidate
     {
         private ISequenceData _sequenceData;
 

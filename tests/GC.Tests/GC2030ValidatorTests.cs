@@ -11,6 +11,9 @@ using Calvetix.ChromeleonGCDriver.GC2030.Converter;
 using Calvetix.ChromeleonGCDriver.GC2030.Validator;
 using Calvetix.ChromeleonGCDriver.PropertyConverter;
 using Calvetix.ChromeleonGCDriver.PropertyValidator;
+using Calvetix.GCDriver.HS20;
+using Calvetix.GCDriver.HS20Config;
+using Calvetix.GCDriver.HS20Method;
 using Calvetix.GCDriver.PluginSupportIF;
 using Calvetix.GCUCKeyValue;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
@@ -25,6 +28,7 @@ using Xunit;
 public class GC2030ValidatorTests : IDisposable
 {
     private const string MapFile = "GC2030MethodPropertyMap.xml";
+    private const string HS20MapFile = "HS20MethodPropertyMap.xml";
     private static readonly UCIFUniqueID GC2030 = new UCIFUniqueID("GC2030", 0);
     private static readonly string DriverFolder = Path.GetDirectoryName(typeof(PathCreator).Assembly.Location);
     private static readonly ResourceManager Messages =
@@ -93,7 +97,7 @@ public class GC2030ValidatorTests : IDisposable
         public Device(string packageKey) { PackageKey = packageKey; }
         public bool Enabled { get { return true; } }
         public string DeviceName { get; set; }
-        public string ModuleID { get { return "GC2030"; } }
+        public string ModuleID { get; set; } = "GC2030";
         public string UnitID { get { return "GC0"; } }
         public int DeviceOrder { get { return 0; } }
         public string TypeName { get { return "GC"; } }
@@ -125,9 +129,12 @@ public class GC2030ValidatorTests : IDisposable
         _device = new Device(key);
 
         // The map file ships beside the build output; a shadow-copied driver needs a copy beside it.
-        string shipped = Path.Combine(Path.GetDirectoryName(new Uri(typeof(PathCreator).Assembly.CodeBase).LocalPath), MapFile);
-        if (!File.Exists(Path.Combine(DriverFolder, MapFile)))
-            Write(MapFile, File.ReadAllText(shipped));
+        foreach (string map in new[] { MapFile, HS20MapFile })
+        {
+            string shipped = Path.Combine(Path.GetDirectoryName(new Uri(typeof(PathCreator).Assembly.CodeBase).LocalPath), map);
+            if (!File.Exists(Path.Combine(DriverFolder, map)))
+                Write(map, File.ReadAllText(shipped));
+        }
     }
 
     public void Dispose()
@@ -275,6 +282,24 @@ public class GC2030ValidatorTests : IDisposable
             string.Format(format, "Det1.Temperature.Nominal", "Det1Method_Temp must not be negative"),
             string.Format(format, "Inj1.SplitRatioProgram", "Inj1Method_SplProgramElements must not be negative") },
             Lines(validator.ValidateXML(xml)));
+    }
+
+    [Fact]
+    public void TheHeadspaceModulesMethodCheckIsReportedOnTheDriverProperties()
+    {
+        // A method request is checked by the configured HS-20's process interface, which the package names.
+        string key = "HS20Validator" + Guid.NewGuid().ToString("N");
+        string definition = Write(key + "_Definition.xml",
+            "<PackageDefinition><NameResource>GC</NameResource><Order>1</Order><ModuleCategory><ID>HS20</ID><ProcessIF><RelativeAssemblyPath>" +
+            typeof(HS20ProcessIF).Assembly.Location + "</RelativeAssemblyPath><ClassName>" + typeof(HS20ProcessIF).FullName + "</ClassName></ProcessIF></ModuleCategory></PackageDefinition>");
+        Write(key + "_PackageInfo.xml", "<PackageInfo><PackageDefinition>" + definition + "</PackageDefinition><Path>" + DriverFolder + "</Path></PackageInfo>");
+        var config = new HS20ConfigData(true);
+        var validator = new HSSMethodValidator(new Device(key) { ModuleID = "HS20", CBMConfiguration = config.GetXmlValue() }, HS20MapFile, new List<string> { "HSS" });
+        var method = new HS20MethodData(config);
+        Assert.True(validator.ValidateXML(method.GetXmlValue()).IsOK());
+
+        method.OvenTemp.UpdateByDoubleValue(301);
+        Assert.StartsWith("HSS.OvenTemperature.Nominal: ", Assert.Single(Lines(validator.ValidateXML(method.GetXmlValue()))));
     }
 
     [Fact]
