@@ -244,7 +244,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             dic["10Hz"] = 2;
             dic["50Hz"] = 1;
             dic["100Hz"] = 0;
-            return _customPropertyHelper.CreateCmIntProperty(descriptions, "SamplingRate", resourceName, 2, 0, 3, string.Empty, dic);
+            return _customPropertyHelper.CreateCmIntProperty(descriptions, "SamplingRate", resourceName, 2, 0, 3, string.Empty, dic, PropertyCategory.Method, true);
         }
 
         /// <summary>

@@ -36,9 +36,9 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
         /// </summary>
         IPropertyValueInternal CreateByProperty(DeviceInformation info, string signalID, ISymbol propertySymbol)
         {
-            // Only a folder parent is kept in the name, giving "Folder.Name"; a symbol directly
-            // under its device or channel uses its bare name.
-            string symbolOnChPrefix = (propertySymbol.Parent.Type == SymbolType.Folder) ? propertySymbol.Parent.Name + "." : string.Empty;
+            // Only a folder or struct parent is kept in the name, giving "Folder.Name"; a symbol
+            // directly under its device or channel uses its bare name.
+            string symbolOnChPrefix = (propertySymbol.Parent.Type == SymbolType.Folder || propertySymbol.Parent.Type == SymbolType.Struct) ? propertySymbol.Parent.Name + "." : string.Empty;
 
             bool isRampStep = _filter.IsRampStepDDKName(symbolOnChPrefix + propertySymbol.Name);
 

@@ -205,9 +205,9 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
             //すべての子のなかでWritableなもの、Commandを取得する。
             foreach (ISymbol child in parentSymbol.Children)
             {
-                // CollectionView children are flattened recursively, so their writable properties
-                // and commands appear at the same level as direct children.
-                if (child.Type == SymbolType.CollectionView)
+                // CollectionView and struct children are flattened recursively, so their writable
+                // properties and commands appear at the same level as direct children.
+                if (child.Type == SymbolType.CollectionView || child.Type == SymbolType.Struct)
                 {
                     //IConfigMethodQueryから取得する、Config_Parametersは
                     //入れ子になっているCollectionViewの中の”UI“がオプション、

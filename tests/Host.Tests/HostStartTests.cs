@@ -106,6 +106,19 @@ public class HostStartTests
         Assert.Contains("Executed ClearError command.", run.Item2);
     }
 
+    // The editor request on the stored configurations: no page misses a property its validators read (the LCi pump's
+    // Autopurge struct members, the CBM20A UV detector's Data_Collection_Rate).
+    [Theory]
+    [InlineData("Calvetix.CBM20A")]
+    [InlineData("Calvetix.LCiSeries")]
+    public void TheEditorsPagesFindEveryPropertyTheyRead(string driverID)
+    {
+        string text = Start(driverID + " " + Config(driverID), 0, "editor").Item2;
+
+        Assert.Contains(" pages.", text);
+        Assert.DoesNotMatch("page .*(is missing|does not exist)", text);
+    }
+
     [Fact]
     public void AnUnknownDriverID_NamesTheDriverIDsThatAreThere()
     {
