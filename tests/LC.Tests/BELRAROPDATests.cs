@@ -330,7 +330,8 @@ public class BELRAROPDATests
                 control.InitializeDevice();
                 Assert.Contains("ST", pda.Commands);
                 Assert.True(WaitFor(() => Status(control).Element("ConnectionState").Value == "eOnline"));
-                Assert.Equal("eReady", Status(control).Element("ReadyState").Value);
+                // The ready state comes with a status poll after the connection.
+                Assert.True(WaitFor(() => Status(control).Element("ReadyState").Value == "eReady"));
                 // Idle, but the host has not readied the system for a run: the tile shows standby.
                 Assert.Equal(Calvetix.BELRARO.CBM20A.CommonData.EnumPdaStatus.Standby, control.GetStatusType());
 
