@@ -42,7 +42,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Converter
         }
 
         /// <summary>
-        /// Rebuilds the collection; each entry is named after the program key plus "_Element".
+        /// Rebuilds the collection; each entry is named after the program key plus ".Element" (108's AFTMethod).
         /// </summary>
         public void UpdateKeyValue(IUCKeyValue keyValue)
         {
@@ -54,7 +54,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Converter
             collection.Clear();
             foreach (double time in _times)
             {
-                (collection.AddNewEntry(_id.Key + "_Element") as IUCKeyValueDouble).Value = time;
+                (collection.AddNewEntry(_id.Key + ".Element") as IUCKeyValueDouble).Value = time;
             }
         }
     }

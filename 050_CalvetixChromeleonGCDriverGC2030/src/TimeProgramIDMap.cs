@@ -2,6 +2,8 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Calvetix.ChromeleonGCDriver.AbstructConfig;
+using Calvetix.ChromeleonGCDriver.AssemblyInfrastructure;
+using Calvetix.GCDriver.PluginSupportIF;
 
 namespace Calvetix.ChromeleonGCDriver.GC2030.Converter
 {
@@ -14,8 +16,10 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Converter
         private static readonly string[] INJ_IDS = { "Inj1", "Inj2", "Inj3", "Inj4" };
         private static readonly string[] DET_IDS = { "Det1", "Det2", "Det3", "Det4" };
         private static readonly string[] AFT_IDS = { "AFT1", "AFT2", "AFT3", "AFT4" };
-        private static readonly string[] HEATER_IDS = { "Heater_INJ1", "Heater_DET1", "Heater_INJ2", "Heater_DET2",
-                                                        "Heater_AUX3", "Heater_AUX4", "Heater_AUX5", "Heater_SatelliteOven" };
+        // Heaters and their device names in the module's commands (103's ETimeProgramDevice).
+        private static readonly Dictionary<string, string> HEATER_IDS = new Dictionary<string, string> {
+            { "Heater_INJ1", "HeaterInj1" }, { "Heater_DET1", "HeaterDet1" }, { "Heater_INJ2", "HeaterInj2" }, { "Heater_DET2", "HeaterDet2" },
+            { "Heater_AUX3", "HeaterAUX3" }, { "Heater_AUX4", "HeaterAUX4" }, { "Heater_AUX5", "HeaterAUX5" }, { "Heater_SatelliteOven", "HeaterSAT" } };
         private static readonly string[] DET_COMMANDS = { "Current", "Polarity", "PreTemperature", "Temperature" };
         private static readonly int[] RELAY_NUMBERS = { 1, 2, 3, 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 91, 92, 93, 94 };
 
@@ -41,12 +45,13 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Converter
         }
 
         /// <summary>
-        /// Time program lines; the command of a line is named "Device__Function", e.g. "Det1__Polarity"
-        /// for the property Det1.TimeProgramPolarity. The command set is the same for every unit.
+        /// Time program lines; the command of a line is the module's "Device__[UnitType__]Code" (108's
+        /// TimeProgramNamedString), e.g. "Det1__FID__DetPolarity" for the property Det1.TimeProgramPolarity
+        /// or "Relay__Relay1" for GC.TimeProgramRelay1_State; a unit's type comes from the configuration.
         /// </summary>
         public static List<TimeProgramIDMap> GetTimeProgramMapList(IDeviceSettings deviceSettings)
         {
-            return CreateProgramMapList("TimeProgram", "Stop");
+            return CreateProgramMapList(deviceSettings, "TimeProgram", "Stop");
         }
 
         /// <summary>
@@ -54,7 +59,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Converter
         /// </summary>
         public static List<TimeProgramIDMap> GetPreRunProgramMapList(IDeviceSettings deviceSettings)
         {
-            return CreateProgramMapList("PrerunProgram", "Begin", "Start");
+            return CreateProgramMapList(deviceSettings, "PrerunProgram", "Begin", "Start");
         }
 
         public static List<TimeProgramIDMap> GetSplitRatioProgramMapIDList()
@@ -67,29 +72,48 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Converter
             return AFT_IDS.Select(aft => new TimeProgramIDMap("Switching", aft, aft + "Method_SwitchingPGM")).ToList();
         }
 
-        private static List<TimeProgramIDMap> CreateProgramMapList(string ddkPrefix, params string[] gcCommands)
+        private static List<TimeProgramIDMap> CreateProgramMapList(IDeviceSettings deviceSettings, string ddkPrefix, params string[] gcCommands)
         {
+            Dictionary<string, string> unitTypes = GetUnitTypes(deviceSettings);
             List<TimeProgramIDMap> maps = new List<TimeProgramIDMap>();
-            List<string> gcFunctions = gcCommands.ToList();
-            gcFunctions.Add("Event");
-            gcFunctions.AddRange(RELAY_NUMBERS.Select(no => string.Format("Relay{0}_State", no)));
-
-            AddMaps(maps, ddkPrefix, new[] { "GC" }, gcFunctions);
-            AddMaps(maps, ddkPrefix, DET_IDS, DET_COMMANDS);
-            AddMaps(maps, ddkPrefix, INJ_IDS, new[] { "Temperature" });
-            AddMaps(maps, ddkPrefix, HEATER_IDS, new[] { "Temperature" });
+            foreach (string command in gcCommands.Concat(new[] { "Event" }))
+            {
+                maps.Add(new TimeProgramIDMap(ddkPrefix + command, "GC", "GC__" + command));
+            }
+            foreach (int no in RELAY_NUMBERS)
+            {
+                maps.Add(new TimeProgramIDMap(string.Format("{0}Relay{1}_State", ddkPrefix, no), "GC", "Relay__Relay" + no));
+            }
+            foreach (string det in DET_IDS)
+            {
+                maps.AddRange(DET_COMMANDS.Select(function => CreateUnitMap(ddkPrefix + function, det, det, unitTypes, "Det" + function)));
+            }
+            maps.AddRange(INJ_IDS.Select(inj => CreateUnitMap(ddkPrefix + "Temperature", inj, inj, unitTypes, "InjTemperature")));
+            maps.AddRange(HEATER_IDS.Select(heater => CreateUnitMap(ddkPrefix + "Temperature", heater.Key, heater.Value, unitTypes, "AddHeaterTemperature")));
             return maps;
         }
 
-        private static void AddMaps(List<TimeProgramIDMap> maps, string ddkPrefix, IEnumerable<string> logicalDeviceIDs, IEnumerable<string> functions)
+        private static TimeProgramIDMap CreateUnitMap(string ddkID, string logicalDeviceID, string ucDevice, Dictionary<string, string> unitTypes, string code)
         {
-            foreach (string logicalDeviceID in logicalDeviceIDs)
+            string unitType;
+            return new TimeProgramIDMap(ddkID, logicalDeviceID, ucDevice + "__" + (unitTypes.TryGetValue(logicalDeviceID, out unitType) ? unitType + "__" : string.Empty) + code);
+        }
+
+        /// <summary>
+        /// The unit type of each configured logical device, from the module's configuration as 049's
+        /// GCDeviceSettings reads it; none without a configuration IF.
+        /// </summary>
+        private static Dictionary<string, string> GetUnitTypes(IDeviceSettings deviceSettings)
+        {
+            var unitTypes = new Dictionary<string, string>();
+            var configIF = new UCCreator(deviceSettings.PackageKey).CreateConfigIF(deviceSettings.ModuleID) as IGCConfigIFModules;
+            if (configIF == null)
             {
-                foreach (string function in functions)
-                {
-                    maps.Add(new TimeProgramIDMap(ddkPrefix + function, logicalDeviceID, logicalDeviceID + "__" + function));
-                }
+                return unitTypes;
             }
+            configIF.SetConfigSettings(deviceSettings.CBMConfiguration);
+            configIF.GetModulesInfo().ForEach(one => unitTypes[one.LogicalDeviceID] = one.UnitTypeID);
+            return unitTypes;
         }
     }
 }

@@ -8,7 +8,11 @@ using Calvetix.ChromeleonGCDriver.AbstructConfig;
 using Calvetix.ChromeleonGCDriver.AssemblyInfrastructure;
 using Calvetix.ChromeleonGCDriver.GC2030.Converter;
 using Calvetix.ChromeleonGCDriver.PropertyConverter;
+using Calvetix.GCDriver.GC2030Config;
+using Calvetix.GCDriver.GC2030Definitions;
+using Calvetix.GCDriver.GC2030Method;
 using Calvetix.GCUCKeyValue;
+using Calvetix.TalleDex.GC2Def;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.ProcessInterfaces;
@@ -196,12 +200,14 @@ public class ChromeleonGCDriverGC2030ConverterTests : IDisposable
         _files.ForEach(File.Delete);
     }
 
-    // A package whose GC2030 module is the given process IF; returns its key.
-    private string Package(Type processIF)
+    // A package whose GC2030 module is the given process IF (and config IF, if any); returns its key.
+    private string Package(Type processIF, Type configIF = null)
     {
         string key = "GC2030Converter" + Guid.NewGuid().ToString("N");
+        string config = configIF == null ? string.Empty
+            : "<ConfigIF><RelativeAssemblyPath>" + configIF.Assembly.Location + "</RelativeAssemblyPath><ClassName>" + configIF.FullName + "</ClassName></ConfigIF>";
         string definition = Write(key + "_Definition.xml",
-            "<PackageDefinition><NameResource>GC</NameResource><Order>1</Order><ModuleCategory><ID>GC2030</ID><ProcessIF><RelativeAssemblyPath>" +
+            "<PackageDefinition><NameResource>GC</NameResource><Order>1</Order><ModuleCategory><ID>GC2030</ID>" + config + "<ProcessIF><RelativeAssemblyPath>" +
             processIF.Assembly.Location + "</RelativeAssemblyPath><ClassName>" + processIF.FullName + "</ClassName></ProcessIF></ModuleCategory></PackageDefinition>");
         Write(key + "_PackageInfo.xml", "<PackageInfo><PackageDefinition>" + definition + "</PackageDefinition><Path>" + DriverFolder + "</Path></PackageInfo>");
         return key;
@@ -276,7 +282,7 @@ public class ChromeleonGCDriverGC2030ConverterTests : IDisposable
         Assert.Equal("Splitless", Read(xml, "Inj1Method_InjMode"));
         Assert.Equal("300", Read(xml, "Det1Method_Temp"));
         Assert.Equal("3", Read(xml, "Oven_EquilTime"));
-        Assert.Equal("2.5 Det1__Polarity 1 10 GC__Stop 1", Read(xml, "TimeProgramElements"));
+        Assert.Equal("2.5 Det1__DetPolarity 1 10 GC__Stop 1", Read(xml, "TimeProgramElements"));
         Assert.Equal("0 50 2 10 150 5", Read(xml, "OvenTempProgram_Elements"));
         Assert.Equal("0 50 1 10", Read(xml, "Inj1Method_SplProgramElements"));
         Assert.Equal("1 2.5", Read(xml, "AFT1Method_SwitchingPGM"));
@@ -286,12 +292,12 @@ public class ChromeleonGCDriverGC2030ConverterTests : IDisposable
     public void TheModulesMethodXMLBecomesTheDriverMethod()
     {
         string xml = "<M>" + V("Inj1Method_InjMode", "Direct")
-            + C("TimeProgramElements", C("TimeProgramLine", V("TimeProgramLineTime", 1.5), V("TimeProgramLineCommand", "GC__Relay1_State"), V("TimeProgramLineArg", 1)))
+            + C("TimeProgramElements", C("TimeProgramLine", V("TimeProgramLineTime", 1.5), V("TimeProgramLineCommand", "Relay__Relay1"), V("TimeProgramLineArg", 1)))
             + C("OvenTempProgram_Elements",
                 C("OvenTempProgramElement", V("OvenTempProgramElement_Rate", 0), V("OvenTempProgramElement_Temp", 60), V("OvenTempProgramElement_HoldTime", 1)),
                 C("OvenTempProgramElement", V("OvenTempProgramElement_Rate", 20), V("OvenTempProgramElement_Temp", 160), V("OvenTempProgramElement_HoldTime", 2)))
             + C("Inj1Method_SplProgramElements", C("Inj1Method_SplProgramData", V("Inj1Method_SplProgramTime", 0), V("Inj1Method_SplProgramRate", 30)))
-            + C("AFT1Method_SwitchingPGM", V("AFT1Method_SwitchingPGM_Element", 1), V("AFT1Method_SwitchingPGM_Element", 2)) + "</M>";
+            + C("AFT1Method_SwitchingPGM", V("AFT1Method_SwitchingPGM.Element", 1), V("AFT1Method_SwitchingPGM.Element", 2)) + "</M>";
 
         UCConvertOverallResult result = Converter(_device, "GC", "Inj1", "Det1", "AFT1").ConvertToPropertyValues(xml);
 
@@ -326,6 +332,43 @@ public class ChromeleonGCDriverGC2030ConverterTests : IDisposable
         UCConvertOverallResult toDriver = converter.ConvertToPropertyValues(toModule.MethodXML);
         Assert.Equal(new[] { "GC.Temperature.Nominal@0=50", "GC.Temperature.Nominal@12=150", "GC.Temperature.Nominal@17=150", "GC.Temperature.Nominal@2=50" },
             Describe(toDriver.GetResult()).Where(one => one.StartsWith("GC.Temperature.")));
+    }
+
+    // On the GC2030 module itself time program lines carry its command names, "Device__[UnitType__]Code"
+    // (108's TimeProgramNamedString; the unit type from the configuration), and come back.
+    [Fact]
+    public void TimeProgramLinesReachTheGC2030ModuleUnderItsCommandNamesAndBack()
+    {
+        GCZConfigData config = GC2030DirectControlTests.Configured();
+        var device = new Device("GC2030", Package(typeof(Calvetix.GCDriver.GC2030.GC2030ProcessIF), typeof(Calvetix.GCDriver.GC2030.GC2030ConfigIF))) { CBMConfiguration = config.GetXmlValue() };
+        GCConverter converter = Converter(device, "GC", "Inj1", "Det1");
+        var lines = new List<IPropertyValueInternal> { Step("GC", "TimeProgramRelay91_State", 1, 1), Step("Det1", "TimeProgramTemperature", 2, 200), Step("GC", "TimeProgramStop", 10, 20) };
+
+        MethodXMLResult toModule = converter.ConvertToUCMethod(lines, false);
+
+        var method = (GCZMethodData)new GCZMethodData(config).CreateChangedByXML(toModule.MethodXML);
+        Assert.Equal(new[] { "1 Relay__Relay91 1", "2 Det1__FID__DetTemperature 200", "10 GC__Stop 20" }, method.GeneralMethod.TimeProgram.Elements.OfType<TimeProgramElement>()
+            .Select(line => line.Time.GetDoubleValue() + " " + line.Command.GetStringValue() + " " + line.Arg.GetDoubleValue()));
+        Assert.Equal(new[] { "Det1.TimeProgramTemperature@2=200", "GC.TimeProgramRelay91_State@1=1", "GC.TimeProgramStop@10=20" },
+            Describe(converter.ConvertToPropertyValues(toModule.MethodXML).GetResult()).Where(one => one.Contains(".TimeProgram")));
+    }
+
+    // An AFT's switching times are the module's SwitchingPGM entries, each named "AFT1Method_SwitchingPGM.Element" (108's AFTMethod).
+    [Fact]
+    public void AnAFTSwitchingProgramReachesTheGC2030ModuleAndBack()
+    {
+        GCZConfigData config = GC2030DirectControlTests.Configured();
+        config.Modules.GCAFTs.AFT1.LineNo.UpdateByEnum(ELineNo.Line1);
+        config.Modules.GCAFTs.AFT1.UnitType.UpdateByEnum(AFTType.Switch);
+        var device = new Device("GC2030", Package(typeof(Calvetix.GCDriver.GC2030.GC2030ProcessIF))) { CBMConfiguration = config.GetXmlValue() };
+        GCConverter converter = Converter(device, "GC", "Inj1", "Det1", "AFT1");
+
+        MethodXMLResult toModule = converter.ConvertToUCMethod(new List<IPropertyValueInternal> { Step("AFT1", "Switching", 2.5, 0), Step("AFT1", "Switching", 1, 0) }, false);
+
+        var method = (GCZMethodData)new GCZMethodData(config).CreateChangedByXML(toModule.MethodXML);
+        Assert.Equal(new[] { 1, 2.5 }, method.AFTsMethod.AFT1Method.SwitchingPGM.OfType<Calvetix.GCGenericData.DoubleData>().Select(one => one.GetDoubleValue()));
+        Assert.Equal(new[] { "AFT1.Switching@1=0", "AFT1.Switching@2.5=0" },
+            Describe(converter.ConvertToPropertyValues(toModule.MethodXML).GetResult()).Where(one => one.StartsWith("AFT1.")));
     }
 
     // ---- rules the jobs rest on ----
