@@ -82,6 +82,9 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.ConfigPlugin
                 // The domain is static, so every plug-in instance in this process shares one
                 // domain and only the first construction creates it.
                 _appDomain = AppDomain.CreateDomain("Calvetix.LCiSeries", null, setup);
+                // The domain ends with the process. Mono's System.Drawing collects and finalizes in its
+                // ProcessExit handler: an unload started then would run on while the runtime shuts down.
+                AppDomain.CurrentDomain.ProcessExit += (sender, e) => _appDomain = null;
             }
 			string directory = Path.GetDirectoryName( Assembly.GetExecutingAssembly().Location);
             // The "as" cast yields null if the created object does not implement
@@ -95,6 +98,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.ConfigPlugin
         /// </summary>
         ~LCiConfigurationPlugIn()
 		{
+			if ( _appDomain == null ) { return; }
 			try
 			{
 				// Unloading the shared domain from one instance's finalizer also removes the

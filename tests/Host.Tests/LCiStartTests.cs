@@ -40,6 +40,7 @@ public class LCiStartTests
             var error = host.StandardError.ReadToEndAsync();
             output = host.StandardOutput.ReadToEnd() + error.Result;
             Assert.True(host.WaitForExit(120000), "The host did not end.");
+            Assert.Equal(0, host.ExitCode);
         }
 
         Assert.Contains("Connected.", output);
