@@ -12,6 +12,7 @@ using Calvetix.LCDriver.LCBase;
 using Calvetix.UniversalControl.GenericInterfaces;
 using Calvetix.UniversalControl.ConfigInterfaces;
 using Calvetix.UniversalControl.ControlInterfaces;
+using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.ProcessInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
@@ -147,6 +148,19 @@ public class LCDriverLC2030PumpTests
         string after;
         process.GetMethodSettings(out after);
         Assert.Equal("1.25", Value(after, "Flow"));
+    }
+
+    [Fact]
+    public void ValveModelIsReadFromTheConfigResourcesWithItsNamedValues()
+    {
+        var config = Create<IUCConfigIFBase>("ConfigIF");
+        config.SetConfigSettings(Configured(LCID.LC2030C, 465));
+        var resources = (IUCResourceDescriptions)Resources(config, "config");
+        IUCKeyValue value;
+        Assert.Equal(EResourceResult.OK, resources.GetResourceProperty("Valve_Model", out value).ResourceResult);
+        Assert.Equal("FCV11ALS", ((IUCKeyValueString)value).Value);
+        var desc = (IUCKeyIdentificationPossibleValuesString)resources.GetResourceDescription("Valve_Model");
+        Assert.Equal(new[] { "None", "LPGEUnit", "FCV11AL", "FCV11ALS" }, desc.PossibleValues.Select(v => v.Value));
     }
 
     // ---- rules the jobs rest on ----
