@@ -27,6 +27,9 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.ConfigPlugIn
             if (_appDomain == null)
             {
                 _appDomain = AppDomain.CreateDomain("Calvetix.GC2030", (Evidence)null, setup);
+                // The domain ends with the process. Mono's System.Drawing collects and finalizes in its
+                // ProcessExit handler: an unload started then waits on the shutting-down runtime for ever.
+                AppDomain.CurrentDomain.ProcessExit += (sender, e) => _appDomain = null;
             }
             string directory = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             string assemblyFilePath = Path.Combine(directory, ASSEMBLY_FILE_NAME);

@@ -107,10 +107,11 @@ public class HostStartTests
     }
 
     // The editor request on the stored configurations: no page misses a property its validators read (the LCi pump's
-    // Autopurge struct members, the CBM20A UV detector's Data_Collection_Rate).
+    // Autopurge struct members, the CBM20A UV detector's Data_Collection_Rate); the GC2030 host ends after its editor.
     [Theory]
     [InlineData("Calvetix.CBM20A")]
     [InlineData("Calvetix.LCiSeries")]
+    [InlineData("Calvetix.Nexis")]
     public void TheEditorsPagesFindEveryPropertyTheyRead(string driverID)
     {
         string text = Start(driverID + " " + Config(driverID), 0, "editor").Item2;
