@@ -542,6 +542,24 @@ public class TalleDexDALTENIXTests
     }
 
     [Fact]
+    public void Demo_ARelaySwitchedReadsBackFromTheEventMonitor()
+    {
+        CBMObjZ gc = OpenDemo();
+        try
+        {
+            gc.RelayOnOff(RelayEventNo.Event3, RelayStatus.CloseOrPtA);
+            Assert.Equal(RelayStatus.CloseOrPtA, gc.MonitRelay(RelayEventNo.Event3));
+            Assert.Equal(RelayStatus.OpenOrPtB, gc.MonitRelay(RelayEventNo.Event2));
+            gc.RelayOnOff(RelayEventNo.Event3, RelayStatus.OpenOrPtB);
+            Assert.Equal(RelayStatus.OpenOrPtB, gc.MonitRelay(RelayEventNo.Event3));
+        }
+        finally
+        {
+            gc.ClosePort();
+        }
+    }
+
+    [Fact]
     public void Demo_AcquisitionDeliversTheChromatogram()
     {
         CBMObjZ gc = OpenDemo(true);
