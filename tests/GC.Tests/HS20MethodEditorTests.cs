@@ -208,9 +208,7 @@ public class HS20MethodEditorTests : IDisposable
 
     // ---- job ----
 
-    // The pages are left in the system method (the instrument's own method the wizard builds): in the other modes
-    // leaving a page also stores the method's Wait, which the editor looks up in the method symbol above the
-    // instrument, and the stand-in host's instrument has no such symbol.
+    // The pages are left in the system method (the instrument's own method the wizard builds).
     [Fact]
     public void TheHS20PageOpensWithTheMethodAndAChangedSettingIsWrittenIntoTheMethod()
     {

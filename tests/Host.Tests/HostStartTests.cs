@@ -107,11 +107,13 @@ public class HostStartTests
     }
 
     // The editor request on the stored configurations: no page misses a property its validators read (the LCi pump's
-    // Autopurge struct members, the CBM20A UV detector's Data_Collection_Rate); the GC2030 host ends after its editor.
+    // Autopurge struct members, the CBM20A UV detector's Data_Collection_Rate); the GC2030 host ends after its editor;
+    // the HS20 wizard page stores its Wait Ready step with the method's Wait command.
     [Theory]
     [InlineData("Calvetix.CBM20A")]
     [InlineData("Calvetix.LCiSeries")]
     [InlineData("Calvetix.Nexis")]
+    [InlineData("Calvetix.HS20")]
     public void TheEditorsPagesFindEveryPropertyTheyRead(string driverID)
     {
         string text = Start(driverID + " " + Config(driverID), 0, "editor").Item2;

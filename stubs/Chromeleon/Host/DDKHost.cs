@@ -34,10 +34,13 @@ namespace Dionex.Chromeleon.Hosting
         {
             InstrumentName = instrumentName;
             Root = new InstrumentSymbol(this, instrumentName);
+            Method = new MethodSymbol(this);
         }
 
         public string InstrumentName { get; }
         internal InstrumentSymbol Root { get; }
+        /// <summary>The instrument method the editors' symbol table holds above the instrument.</summary>
+        internal MethodSymbol Method { get; }
         internal long InstrumentMapValue { get { return (long)InstrumentID.INSTRUMENT_1; } }
 
         /// <summary>Top-level devices and channels the driver created, in the order it created them.</summary>

@@ -330,7 +330,11 @@ namespace Dionex.DDK.V2
 
         private class CommandStep : SymbolStep, ICommandStep, ICommandStepParameterListExpression
         {
-            public CommandStep(ISymbol symbol) : base(symbol) { }
+            /// <summary>A new step holds one empty value per parameter of its command.</summary>
+            public CommandStep(ISymbol symbol) : base(symbol)
+            {
+                foreach (var parameter in ((Command)symbol).Parameters) { Parameters.Add(new Parameter(string.Empty)); }
+            }
             public IList<ICommandStepParameter> Parameters { get; } = new List<ICommandStepParameter>();
             public ICommandStepParameterListExpression ParameterListExpression { get { return this; } }
 

@@ -58,7 +58,7 @@ namespace Dionex.DiOS.Interop.CmSymbols
 
         // ---- client view ----
         Client.SymbolType Client.ISymbol.Type { get { return ClientType; } }
-        Client.ISymbol Client.ISymbol.Parent { get { return (Client.ISymbol)OwnerSymbol ?? (this == Host.Root ? null : Host.Root); } }
+        Client.ISymbol Client.ISymbol.Parent { get { return (Client.ISymbol)OwnerSymbol ?? (this == Host.Root ? Host.Method : this == Host.Method ? null : Host.Root); } }
         public string Path { get { return OwnerSymbol == null ? Name : OwnerSymbol.Path + "." + Name; } }
         public IEnumerable<Client.ISymbol> Children { get { return ChildList.ToArray(); } }
         public Client.ISymbol Child(string name) { return ChildList.FirstOrDefault(c => c.Name == name); }
@@ -100,6 +100,18 @@ namespace Dionex.DiOS.Interop.CmSymbols
         public InstrumentSymbol(DDKHost host, string name) : base(host, name, "Instrument") { }
         public override SymbolType Type { get { return SymbolType.Structure; } }
         internal override Client.SymbolType ClientType { get { return Client.SymbolType.Instrument; } }
+    }
+
+    /// <summary>The instrument method above the instrument in the editors' symbol table, with the data system's own Wait command (its condition, e.g. Ready).</summary>
+    internal class MethodSymbol : Symbol
+    {
+        public MethodSymbol(DDKHost host) : base(host, "Method", "Instrument method")
+        {
+            Add(new Command(host, "Wait", "Waits for a condition")).AddParameter(new Parameter("Condition", new TypeString(40)));
+        }
+
+        public override SymbolType Type { get { return SymbolType.Structure; } }
+        internal override Client.SymbolType ClientType { get { return Client.SymbolType.Method; } }
     }
 
     internal class Struct : Symbol, IStruct
