@@ -16,7 +16,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Configuration
     /// 
     /// Attention : Properties to save and restore need be public.
     /// </summary>
-    class GCDeviceSettings : IGCDeviceSettings
+    class GCDeviceSettings : IGCDeviceSettings, IDeviceSettingsUnitTypeID
     {
         /// <summary>
         /// Whether to use a device or not.

@@ -2,8 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 
 using Calvetix.ChromeleonGCDriver.AbstructConfig;
-using Calvetix.ChromeleonGCDriver.AssemblyInfrastructure;
-using Calvetix.GCDriver.PluginSupportIF;
 
 namespace Calvetix.ChromeleonGCDriver.GC2030.Converter
 {
@@ -74,7 +72,9 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Converter
 
         private static List<TimeProgramIDMap> CreateProgramMapList(IDeviceSettings deviceSettings, string ddkPrefix, params string[] gcCommands)
         {
-            Dictionary<string, string> unitTypes = GetUnitTypes(deviceSettings);
+            // The unit types of the configured logical devices, as the driver's device settings read them (049's GCDeviceSettings).
+            var typedSettings = deviceSettings as IDeviceSettingsUnitTypeID;
+            UnitTypeIDTable unitTypes = typedSettings == null ? new UnitTypeIDTable() : typedSettings.GetTypeIdTable();
             List<TimeProgramIDMap> maps = new List<TimeProgramIDMap>();
             foreach (string command in gcCommands.Concat(new[] { "Event" }))
             {
@@ -93,27 +93,10 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Converter
             return maps;
         }
 
-        private static TimeProgramIDMap CreateUnitMap(string ddkID, string logicalDeviceID, string ucDevice, Dictionary<string, string> unitTypes, string code)
+        private static TimeProgramIDMap CreateUnitMap(string ddkID, string logicalDeviceID, string ucDevice, UnitTypeIDTable unitTypes, string code)
         {
-            string unitType;
-            return new TimeProgramIDMap(ddkID, logicalDeviceID, ucDevice + "__" + (unitTypes.TryGetValue(logicalDeviceID, out unitType) ? unitType + "__" : string.Empty) + code);
-        }
-
-        /// <summary>
-        /// The unit type of each configured logical device, from the module's configuration as 049's
-        /// GCDeviceSettings reads it; none without a configuration IF.
-        /// </summary>
-        private static Dictionary<string, string> GetUnitTypes(IDeviceSettings deviceSettings)
-        {
-            var unitTypes = new Dictionary<string, string>();
-            var configIF = new UCCreator(deviceSettings.PackageKey).CreateConfigIF(deviceSettings.ModuleID) as IGCConfigIFModules;
-            if (configIF == null)
-            {
-                return unitTypes;
-            }
-            configIF.SetConfigSettings(deviceSettings.CBMConfiguration);
-            configIF.GetModulesInfo().ForEach(one => unitTypes[one.LogicalDeviceID] = one.UnitTypeID);
-            return unitTypes;
+            string unitType = unitTypes.GetUnitTypeId(logicalDeviceID);
+            return new TimeProgramIDMap(ddkID, logicalDeviceID, ucDevice + "__" + (unitType.Length > 0 ? unitType + "__" : string.Empty) + code);
         }
     }
 }

@@ -166,7 +166,7 @@ public class ChromeleonGCDriverGC2030ConverterTests : IDisposable
         public void GetValidVialDescription(string injectorID, out string shortLabel, out string completeMessage) { throw new NotSupportedException(); }
     }
 
-    private class Device : IDeviceSettings
+    private class Device : IDeviceSettingsUnitTypeID
     {
         public Device(string moduleID, string packageKey) { ModuleID = moduleID; PackageKey = packageKey; }
         public bool Enabled { get { return true; } }
@@ -180,6 +180,9 @@ public class ChromeleonGCDriverGC2030ConverterTests : IDisposable
         public string PackageKey { get; set; }
         public List<ISignalSettings> GetSignalSettingsList() { return new List<ISignalSettings>(); }
         public void UpdateSignalSettingsList(List<ISignalSettings> signalSettingsList) { throw new NotSupportedException(); }
+        // The unit types of the logical devices, as the driver's device settings read them from the configuration.
+        public readonly UnitTypeIDTable UnitTypes = new UnitTypeIDTable();
+        public UnitTypeIDTable GetTypeIdTable() { return UnitTypes; }
     }
 
     private readonly List<string> _files = new List<string>();
@@ -200,14 +203,12 @@ public class ChromeleonGCDriverGC2030ConverterTests : IDisposable
         _files.ForEach(File.Delete);
     }
 
-    // A package whose GC2030 module is the given process IF (and config IF, if any); returns its key.
-    private string Package(Type processIF, Type configIF = null)
+    // A package whose GC2030 module is the given process IF; returns its key.
+    private string Package(Type processIF)
     {
         string key = "GC2030Converter" + Guid.NewGuid().ToString("N");
-        string config = configIF == null ? string.Empty
-            : "<ConfigIF><RelativeAssemblyPath>" + configIF.Assembly.Location + "</RelativeAssemblyPath><ClassName>" + configIF.FullName + "</ClassName></ConfigIF>";
         string definition = Write(key + "_Definition.xml",
-            "<PackageDefinition><NameResource>GC</NameResource><Order>1</Order><ModuleCategory><ID>GC2030</ID>" + config + "<ProcessIF><RelativeAssemblyPath>" +
+            "<PackageDefinition><NameResource>GC</NameResource><Order>1</Order><ModuleCategory><ID>GC2030</ID><ProcessIF><RelativeAssemblyPath>" +
             processIF.Assembly.Location + "</RelativeAssemblyPath><ClassName>" + processIF.FullName + "</ClassName></ProcessIF></ModuleCategory></PackageDefinition>");
         Write(key + "_PackageInfo.xml", "<PackageInfo><PackageDefinition>" + definition + "</PackageDefinition><Path>" + DriverFolder + "</Path></PackageInfo>");
         return key;
@@ -340,7 +341,9 @@ public class ChromeleonGCDriverGC2030ConverterTests : IDisposable
     public void TimeProgramLinesReachTheGC2030ModuleUnderItsCommandNamesAndBack()
     {
         GCZConfigData config = GC2030DirectControlTests.Configured();
-        var device = new Device("GC2030", Package(typeof(Calvetix.GCDriver.GC2030.GC2030ProcessIF), typeof(Calvetix.GCDriver.GC2030.GC2030ConfigIF))) { CBMConfiguration = config.GetXmlValue() };
+        var device = new Device("GC2030", Package(typeof(Calvetix.GCDriver.GC2030.GC2030ProcessIF))) { CBMConfiguration = config.GetXmlValue() };
+        device.UnitTypes.Add("Inj1", "SPL");
+        device.UnitTypes.Add("Det1", "FID");
         GCConverter converter = Converter(device, "GC", "Inj1", "Det1");
         var lines = new List<IPropertyValueInternal> { Step("GC", "TimeProgramRelay91_State", 1, 1), Step("Det1", "TimeProgramTemperature", 2, 200), Step("GC", "TimeProgramStop", 10, 20) };
 
