@@ -238,7 +238,8 @@ public class LCDriverLC2030SystemControllerTests
         {
             IUCControlIFBase control = Connect(cbm, lc, Configured(LCID.LC2030C));
             lc.SetMonitor(587, 0x0101);     // STATUS1: ready and activated
-            Assert.True(WaitFor(() => cbm.Mon.STATUS1 == 0x0101));
+            // The control module takes the monitor into its status on the link's monitor event, after the link's own copy.
+            Assert.True(WaitFor(() => Value(Status(control), "Status1") == "257"));
             string status = Status(control);
             Assert.Equal(new[] { "eOnline", "257" }, new[] { "ConnectionState", "Status1" }.Select(e => Value(status, e)));
 
