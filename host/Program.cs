@@ -152,9 +152,10 @@ namespace Host
                     break;
                 case "runsample":
                     if (words.Length < 2) { throw new ArgumentException("runsample needs the run time in seconds."); }
+                    var rest = words.Skip(2).ToList();
+                    List<KeyValuePair<string, string>> values = ValuesOf(rest);
                     RunSample(double.Parse(words[1], CultureInfo.InvariantCulture),
-                        string.Join(" ", words.Skip(2).Where(w => !w.Contains("="))).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(n => n.Trim()).ToArray(),
-                        words.Skip(2).Where(w => w.Contains("=")).Select(w => w.Split(new[] { '=' }, 2)).ToDictionary(p => p[0], p => p[1]));
+                        string.Join(" ", rest).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(n => n.Trim()).ToArray(), values);
                     break;
                 case "editor":
                     OpenEditor(editorType, driverID);
@@ -169,12 +170,37 @@ namespace Host
         }
 
         /// <summary>
-        /// Runs one sample of the given run time acquiring the named channels (all when none is named), with the
-        /// given property values as the program's initial steps, and prints, per channel, how many data points arrived and the first ones.
+        /// Takes the program values ("path=value" or "path=value@minutes"; a path may hold the spaces of a device
+        /// name: the fewest words before the value that name a symbol) out of a runsample request's words.
         /// </summary>
-        private static void RunSample(double seconds, string[] channels, Dictionary<string, string> initialValues)
+        private static List<KeyValuePair<string, string>> ValuesOf(List<string> words)
         {
-            _host.RunSample(seconds, channels, initialValues);
+            var values = new List<KeyValuePair<string, string>>();
+            for (int i = words.Count - 1; i >= 0; i--)
+            {
+                if (!words[i].Contains("=")) { continue; }
+                string[] pair = words[i].Split(new[] { '=' }, 2);
+                string path = pair[0];
+                int first = i;
+                for (int start = i; start >= 0; start--)
+                {
+                    string named = string.Join(" ", words.Skip(start).Take(i - start).Concat(new[] { pair[0] }));
+                    if (_host.Find(named) != null) { path = named; first = start; break; }
+                }
+                values.Insert(0, new KeyValuePair<string, string>(path, pair[1]));
+                words.RemoveRange(first, i - first + 1);
+                i = first;
+            }
+            return values;
+        }
+
+        /// <summary>
+        /// Runs one sample of the given run time acquiring the named channels (all when none is named), with the
+        /// given property values as the program's steps (initial, or at their "@minutes"), and prints, per channel, how many data points arrived and the first ones.
+        /// </summary>
+        private static void RunSample(double seconds, string[] channels, List<KeyValuePair<string, string>> values)
+        {
+            _host.RunSample(seconds, channels, values);
             foreach (IChannel channel in _host.Channels.Where(c => channels.Length == 0 || channels.Contains(c.Name)))
             {
                 IList<DataPointEx> points = DDKHost.Data(channel);

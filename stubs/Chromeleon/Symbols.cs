@@ -372,7 +372,7 @@ namespace Dionex.Chromeleon.Symbols
             : base(property, runContext, retentionTime) { NewValue = newValue; }
         public string NewValue { get; }
     }
-    /// <summary>A ramp of a property in a program (the host's programs have no ramps, so none is raised).</summary>
+    /// <summary>A ramp of a property in a program has come (the drivers read the ramp from the program steps).</summary>
     public class SetRampEventArgs : EventArgs { }
     public class CommandEventArgs : EventArgs
     {

@@ -15,7 +15,7 @@ public class RunSampleTests
     // Starts the host for a DriverID with its stored configuration, sends one request after the
     // prompt and returns everything the host wrote (a sample may last until the driver's
     // termination timeout).
-    private static string Run(string driverID, string request)
+    internal static string Run(string driverID, string request)
     {
         string config = Path.Combine(Output, "..", "host", "config", driverID + ".xml");
         var info = new ProcessStartInfo("mono", "\"" + Path.Combine(Output, "Host.exe") + "\" " + driverID + " --config \"" + config + "\"")

@@ -38,7 +38,7 @@ namespace Dionex.Chromeleon.DDK.Property
 
         public event SetPropertyEventHandler OnSetProperty;
         public event SetPropertyEventHandler OnPreflightSetProperty;
-        /// <summary>Handlers for ramps in a program; the host's programs have no ramps, so they are only kept.</summary>
+        /// <summary>Handlers for ramps in a program, raised when a ramp step's time comes.</summary>
         public event SetRampEventHandler OnSetRamp;
 
         /// <summary>Current value as text ("" when the property has none).</summary>
@@ -71,6 +71,9 @@ namespace Dionex.Chromeleon.DDK.Property
             else if (OnSetProperty != null) { OnSetProperty(args); }
             else { Store(args); }
         }
+
+        /// <summary>A program's ramp step of the property has come.</summary>
+        internal void Ramp() { OnSetRamp?.Invoke(new SetRampEventArgs()); }
 
         /// <summary>The checked value of a program's assignment.</summary>
         internal IPropertyValue StepValueOf(string text, IRunContext context) { return StepValue.Of(CreateArgs(text, context)); }

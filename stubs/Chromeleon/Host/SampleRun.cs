@@ -25,10 +25,11 @@ namespace Dionex.Chromeleon.Hosting
 
         /// <summary>
         /// Runs one sample as the data system does with the instrument's program: the given
-        /// property values (path, value) as initial steps, at time 0 the
+        /// property values (path, value) as initial steps, a value "value@minutes" as a step at that
+        /// time (for a property with ramp syntax a gradient: see TimedSteps), at time 0 the
         /// injection (the sampler's Inject command when a device has one, then the Inject
         /// broadcast) and AcqOn of the channels (the named ones, or all), at <paramref name="seconds"/>
-        /// their AcqOff and the named commands (such as a pump's program stop). Order: batch preflight (OnBatchPreflightBegin, the sample's preflight between
+        /// their AcqOff and the named commands (such as a pump's program stop; "path@minutes" at that time). Order: batch preflight (OnBatchPreflightBegin, the sample's preflight between
         /// OnPreflightBegin and OnPreflightEnd, OnBatchPreflightSample, OnBatchPreflightEnd), then
         /// OnSequenceStart and OnTransferPreflightToRun, then the SampleStart broadcast, the initial
         /// steps, the wait for every device's Ready, the program steps in time, the wait until the channels have
@@ -36,20 +37,31 @@ namespace Dionex.Chromeleon.Hosting
         /// of the sample are in Data(channel). Throws when the preflight audits an error (nothing
         /// runs) and, after an Abort broadcast, when the devices do not get ready or do not inject.
         /// </summary>
-        public void RunSample(double seconds, string[] channels, IDictionary<string, string> initialValues = null)
+        public void RunSample(double seconds, string[] channels, IEnumerable<KeyValuePair<string, string>> initialValues = null)
         {
-            // Named commands (e.g. a pump's program stop) run at the program's end time.
+            // Named commands (e.g. a pump's program stop) run at the program's end time, or at their own "@minutes".
+            var timedCommands = channels.Where(n => n.Contains("@")).ToList();
+            channels = channels.Except(timedCommands).ToArray();
             var stops = channels.Select(Find).OfType<Command>().ToList();
             channels = channels.Where(n => !(Find(n) is Command)).ToArray();
             var acquired = Channels.Cast<Channel>().Where(c => channels.Length == 0 || channels.Contains(c.Name)).ToList();
             var unknown = channels.Where(n => !acquired.Any(c => c.Name == n)).ToList();
             if (unknown.Count > 0) { throw new ArgumentException("No channel " + string.Join(", ", unknown)); }
             var context = new SampleRunContext(this, Program(seconds, acquired, stops));
+            var timed = new List<KeyValuePair<PropertyBase, string>>();
             foreach (var value in initialValues ?? new Dictionary<string, string>())
             {
                 var property = Find(value.Key) as PropertyBase;
                 if (property == null || !property.Writeable) { throw new ArgumentException("No writable property " + value.Key); }
+                if (value.Value.Contains("@")) { timed.Add(new KeyValuePair<PropertyBase, string>(property, value.Value)); continue; }
                 context.Steps.Insert(0, new ProgramStep(new RetentionTime(0, true), property, value.Value) { Value = property.StepValueOf(value.Value, context) });
+            }
+            foreach (var step in TimedSteps(timed, context).ToList()) { InsertInTime(context.Steps, step); }
+            foreach (var name in timedCommands)
+            {
+                var command = Find(name.Split('@')[0]) as Command;
+                if (command == null) { throw new ArgumentException("No command " + name.Split('@')[0]); }
+                InsertInTime(context.Steps, new ProgramStep(RetentionOf(name), command));
             }
             var sample = new SamplePreflight(1, "Sample1", "1", 1.0, context);
             var devices = AllDevices(Root).ToList();
@@ -97,6 +109,54 @@ namespace Dionex.Chromeleon.Hosting
         }
 
         /// <summary>
+        /// The steps of values given at a time ("value@minutes"). A property with ramp syntax (a pump's flow
+        /// and %B...) changes linearly between its values, as in a gradient: each of its values is a ramp
+        /// step at its time from this value to the next one (the last one a ramp of no duration), and the
+        /// value before the first one (the program's initial value, else the current one) starts the
+        /// first ramp at time 0. Other properties take each value at its time.
+        /// </summary>
+        private static IEnumerable<ProgramStep> TimedSteps(List<KeyValuePair<PropertyBase, string>> timed, SampleRunContext context)
+        {
+            foreach (var values in timed.GroupBy(v => v.Key))
+            {
+                var property = values.Key;
+                var points = values.Select(v => new ProgramStep(RetentionOf(v.Value), property, v.Value.Split('@')[0]))
+                    .OrderBy(p => p.Retention.HundredthSeconds).ToList();
+                if (!property.RampSyntax)
+                {
+                    foreach (var point in points) { point.Value = property.StepValueOf(point.Text, context); yield return point; }
+                    continue;
+                }
+                var initial = context.Steps.LastOrDefault(s => s.Property == property && s.Retention.Initial);
+                string before = initial != null ? initial.Text : property.ValueText;
+                if (before.Length > 0 && points[0].Retention.HundredthSeconds > 0) { points.Insert(0, new ProgramStep(new RetentionTime(0, false), property, before)); }
+                for (int i = 0; i < points.Count; i++)
+                {
+                    var end = points[Math.Min(i + 1, points.Count - 1)];
+                    yield return new ProgramStep(points[i].Retention, property, points[i].Text)
+                    {
+                        Value = property.StepValueOf(points[i].Text, context),
+                        EndValue = property.StepValueOf(end.Text, context),
+                        Duration = new RetentionTime(end.Retention.HundredthSeconds - points[i].Retention.HundredthSeconds, false),
+                    };
+                }
+            }
+        }
+
+        /// <summary>The time of "text@minutes".</summary>
+        private static RetentionTime RetentionOf(string text)
+        {
+            return new RetentionTime((int)Math.Round(double.Parse(text.Split('@')[1], CultureInfo.InvariantCulture) * 6000), false);
+        }
+
+        /// <summary>Puts a step after the program's steps up to its time.</summary>
+        private static void InsertInTime(List<ProgramStep> steps, ProgramStep step)
+        {
+            int index = steps.FindIndex(s => !s.Retention.Initial && s.Retention.HundredthSeconds > step.Retention.HundredthSeconds);
+            steps.Insert(index < 0 ? steps.Count : index, step);
+        }
+
+        /// <summary>
         /// Runs the initial steps, then the steps in time from the injection on. Before time 0 the
         /// data system waits until every device reports Ready; a sampler's Inject waits for its inject response.
         /// </summary>
@@ -114,7 +174,11 @@ namespace Dionex.Chromeleon.Hosting
                 int wait = step.Retention.HundredthSeconds * 10 - (int)clock.ElapsedMilliseconds;
                 if (clock.IsRunning && wait > 0) { Thread.Sleep(wait); }
                 context.ProgramTime = step.Retention;
-                if (step.Property != null) { Audit(AuditLevel.Information, "Initial " + step.Property.Path + " = " + step.Text); }
+                if (step.Property != null)
+                {
+                    Audit(AuditLevel.Information, (step.Retention.Initial ? "Initial" : step.Retention.Minutes.ToString("0.000", CultureInfo.InvariantCulture))
+                        + " " + step.Property.Path + " = " + step.Text + (step.EndValue == null ? string.Empty : " (ramp)"));
+                }
                 if (step.Command != null && step.Command.Name == "Inject")
                 {
                     _injectResponses = 0;
@@ -143,6 +207,7 @@ namespace Dionex.Chromeleon.Hosting
         private void Execute(ProgramStep step, SampleRunContext context, bool preflight)
         {
             var devices = AllDevices(Root).ToList();
+            if (step.EndValue != null) { if (!preflight) { step.Property.Ramp(); } return; }
             if (step.Property != null) { step.Property.Assign(step.Text, context, preflight); return; }
             if (step.Command != null && !preflight) { Audit(AuditLevel.Information, step.Retention.Minutes.ToString("0.000", CultureInfo.InvariantCulture) + " " + step.Command.Path); }
             if (step.Command != null) { step.Command.Execute(context, step.Retention, preflight); }
@@ -190,7 +255,7 @@ namespace Dionex.Chromeleon.System
 {
     using Dionex.Chromeleon.Hosting;
 
-    /// <summary>A step of a program: a property assignment, a command (with no parameters) or a broadcast at a program time.</summary>
+    /// <summary>A step of a program: a property assignment or ramp, a command (with no parameters) or a broadcast at a program time.</summary>
     internal class ProgramStep
     {
         public ProgramStep(RetentionTime retention, PropertyBase property, string text) { Retention = retention; Property = property; Text = text; }
@@ -201,8 +266,11 @@ namespace Dionex.Chromeleon.System
         public Broadcast Broadcast { get; }
         public PropertyBase Property { get; }
         public string Text { get; }
-        /// <summary>The checked value of an assignment.</summary>
+        /// <summary>The checked value of an assignment (a ramp's start value).</summary>
         public IPropertyValue Value { get; set; }
+        /// <summary>A ramp's end value and duration (null for other steps).</summary>
+        public IPropertyValue EndValue { get; set; }
+        public RetentionTime Duration { get; set; }
     }
 
     /// <summary>The program steps as the driver sees them: a command step is no broadcast step and the other way round.</summary>
@@ -212,7 +280,8 @@ namespace Dionex.Chromeleon.System
         public ProgramSteps(List<ProgramStep> steps) { _steps = steps; }
         public IEnumerator<IProgramStep> GetEnumerator()
         {
-            return _steps.Select(s => s.Property != null ? new AssignmentStep(s) : s.Command != null ? (IProgramStep)new CommandStep(s) : new BroadcastStep(s)).GetEnumerator();
+            return _steps.Select(s => s.EndValue != null ? new RampStep(s) : s.Property != null ? new AssignmentStep(s)
+                : s.Command != null ? (IProgramStep)new CommandStep(s) : new BroadcastStep(s)).GetEnumerator();
         }
         IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
 
@@ -223,6 +292,16 @@ namespace Dionex.Chromeleon.System
             public RetentionTime Retention { get { return _step.Retention; } }
             public IProperty Property { get { return _step.Property; } }
             public IPropertyValue Value { get { return _step.Value; } }
+        }
+
+        private class RampStep : IRampStep
+        {
+            private readonly ProgramStep _step;
+            public RampStep(ProgramStep step) { _step = step; }
+            public RetentionTime Retention { get { return _step.Retention; } }
+            public RetentionTime Duration { get { return _step.Duration; } }
+            public IPropertyValue StartValue { get { return _step.Value; } }
+            public IPropertyValue EndValue { get { return _step.EndValue; } }
         }
 
         private class CommandStep : ICommandStep
