@@ -17,9 +17,10 @@ namespace Host
 {
     internal static class Program
     {
-        private const string Requests = "get <path> | set <path> <value> | run <path> [Name=Value ...] | list | data <channel path> | runsample <seconds> [channel or command path, ...] [path=value ...] | editor | wait <seconds> | quit";
+        private const string Requests = "get <path> | set <path> <value> | run <path> [Name=Value ...] | list | data <channel path> | runsample <seconds> [channel or command path, ...] [path=value ...] | editor | report | wait <seconds> | quit";
         private static readonly string Folder = Path.GetDirectoryName(typeof(Program).Assembly.Location);
         private static DDKHost _host;
+        private static IConfigurationPlugin _config;
         private static int _audited;
 
         [STAThread]
@@ -49,6 +50,7 @@ namespace Host
             {
                 driver = (IDriver)Activator.CreateInstance(driverType);
                 var config = (IConfigurationPlugin)Activator.CreateInstance(configType);
+                _config = config;
                 var shared = config as IConfigurationPluginSharedInstruments;
                 if (shared != null)
                 {
@@ -159,6 +161,16 @@ namespace Host
                     break;
                 case "editor":
                     OpenEditor(editorType, driverID);
+                    break;
+                case "report":
+                    // What the data system shows of the instrument's configuration: the plug-in's report and descriptors.
+                    Console.WriteLine(_config.ConfigurationReport);
+                    var descriptors = _config as IConfigurationDescriptors;
+                    if (descriptors != null)
+                    {
+                        Console.WriteLine("Instrument info: " + descriptors.InstrumentInfo(InstrumentID.INSTRUMENT_1));
+                        Console.WriteLine("Connect info: " + descriptors.ConnectInfo);
+                    }
                     break;
                 case "wait":
                     // The status threads poll the instrument after Connect: a request may wait for them.

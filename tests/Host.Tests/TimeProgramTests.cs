@@ -1,6 +1,6 @@
 using Xunit;
 
-// The example host's timed program values (runsample path=value@minutes).
+// The example host's timed program values (runsample path=value@minutes) and its report request.
 public class TimeProgramTests
 {
     private const string Pump = "LCi.Quaternary gradient pump";
@@ -24,5 +24,16 @@ public class TimeProgramTests
         Assert.Contains("Sample done.", output);
         Assert.DoesNotContain("The termination timeout", output);
         Assert.DoesNotContain("Broadcast Abort.", output);
+    }
+
+    [Fact]
+    public void LCiSeries_Report_PrintsTheConfigurationPlugInsReportOfTheStoredConfiguration()
+    {
+        string output = RunSampleTests.Run("Calvetix.LCiSeries", "report");
+
+        Assert.Contains("Device Name: LCi", output);
+        Assert.Contains("System Controller: LC-2030C", output);
+        Assert.Contains("Connect info: ", output);
+        Assert.DoesNotContain("Error:", output);
     }
 }
