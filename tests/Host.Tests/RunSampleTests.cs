@@ -84,7 +84,9 @@ public class RunSampleTests
     {
         // The program's AcqOn/AcqOff reach the detector's method only when the driver's process knows the channel commands.
         // The detector acquires up to the AcqOff time cut to 0.01 min (026), so an AcqOff on that grid (0.1 min) is reached by its data.
-        string output = Run("Calvetix.PDA", "runsample 6 PDA_1");
+        // The program's method values (set handlers, no Writeable mark) reach the method the driver downloads: the
+        // detector's lamp follows the program's lamp mode, not the default method's UV.
+        string output = Run("Calvetix.PDA", "runsample 6 PDA_1 PDA.SlitWidth=1nm PDA.LampMode=Off\nget PDA.Lamp");
 
         Assert.Contains("0.000 PDA.PDA_1.AcqOn", output);
         Assert.Contains("0.100 PDA.PDA_1.AcqOff", output);
@@ -93,6 +95,9 @@ public class RunSampleTests
         Assert.DoesNotContain("Broadcast Abort.", output);
         Assert.True(Points(output, "PDA_1") > 0, output);
         Assert.Contains("Sample done.", output);
+        Assert.DoesNotContain("PDA.SlitWidth is missing", output);
+        Assert.DoesNotContain("PDA.LampMode is missing", output);
+        Assert.Contains("PDA.Lamp = Off", output);
     }
 
     [Fact]

@@ -19,7 +19,9 @@ namespace Dionex.Chromeleon.DDK.Property
 
         public IType ValueType { get; }
         Client.IType Client.IProperty.ValueType { get { return (Client.IType)ValueType; } }
-        public bool Writeable { get; set; }
+        private bool? _writeable;
+        /// <summary>Whether a user or a program may set the property: as the driver marks it; unmarked, when the driver handles its sets (an OnSetProperty handler).</summary>
+        public bool Writeable { get { return _writeable ?? OnSetProperty != null; } set { _writeable = value; } }
         public bool RampSyntax { get; set; }
         public override bool IsRampSyntax { get { return RampSyntax; } }
         internal bool IsBoolean { get; set; }
