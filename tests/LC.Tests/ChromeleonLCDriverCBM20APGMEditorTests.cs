@@ -43,7 +43,7 @@ public class ChromeleonLCDriverCBM20APGMEditorTests : IDisposable
         string map = Path.Combine(Path.GetDirectoryName(typeof(SymbolAdditionalInfo).Assembly.Location), MapFile);
         if (!File.Exists(map))
         {
-            File.WriteAllText(map, "<ArrayOfPropertyIDMap><PropertyIDMap><ModuleID>OVEN</ModuleID><DDKName>Temperature</DDKName><UCID>Temperature</UCID></PropertyIDMap></ArrayOfPropertyIDMap>");
+            File.WriteAllText(map, "<ArrayOfPropertyIDMap><PropertyIDMap><ModuleID>OVEN</ModuleID><DDKName>Temperature.Nominal</DDKName><UCID>Temperature</UCID></PropertyIDMap></ArrayOfPropertyIDMap>");
             _files.Add(map);
         }
     }
@@ -101,7 +101,8 @@ public class ChromeleonLCDriverCBM20APGMEditorTests : IDisposable
     public void TheEditorPlugInOpensTheOvenPageWithTheMethodAndSavesAChangedTemperatureIntoIt()
     {
         IDevice oven = Device("Oven", "OVEN", "OVEN", 1, Configured());
-        IDoubleProperty temperature = oven.CreateProperty("Temperature", "", ((IDDK)_host).CreateDouble(0, 100, 1));
+        // The CBM20A driver's oven temperature: Temperature.Nominal (074's column oven property factory).
+        IDoubleProperty temperature = oven.CreateStruct("Temperature", "").CreateProperty("Nominal", "", ((IDDK)_host).CreateDouble(0, 100, 1));
         temperature.Writeable = true;
         temperature.Update(40);
         IEditorPlugIn plugIn = _host.CreateEditorPlugIn("Calvetix.CBM20A", oven);
@@ -119,7 +120,7 @@ public class ChromeleonLCDriverCBM20APGMEditorTests : IDisposable
         screen.SetMethodSettings(settings.ToString());
 
         Assert.Empty(_host.LeavePage(page));
-        Assert.Equal("55", Steps(method)["Oven.Temperature@Init"]);
+        Assert.Equal("55", Steps(method)["Oven.Temperature.Nominal@Init"]);
     }
 
     // ---- rules: where a module's page goes ----

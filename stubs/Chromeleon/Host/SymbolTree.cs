@@ -61,7 +61,14 @@ namespace Dionex.DiOS.Interop.CmSymbols
         Client.ISymbol Client.ISymbol.Parent { get { return (Client.ISymbol)OwnerSymbol ?? (this == Host.Root ? Host.Method : this == Host.Method ? null : Host.Root); } }
         public string Path { get { return OwnerSymbol == null ? Name : OwnerSymbol.Path + "." + Name; } }
         public IEnumerable<Client.ISymbol> Children { get { return ChildList.ToArray(); } }
-        public Client.ISymbol Child(string name) { return ChildList.FirstOrDefault(c => c.Name == name); }
+        /// <summary>The child of that name; a dotted name (Temperature.Nominal) names a child's child.</summary>
+        public Client.ISymbol Child(string name)
+        {
+            var child = ChildList.FirstOrDefault(c => c.Name == name);
+            int dot = name.IndexOf('.');
+            if (child != null || dot < 0) { return child; }
+            return ChildList.FirstOrDefault(c => c.Name == name.Substring(0, dot))?.Child(name.Substring(dot + 1));
+        }
         public virtual bool IsRampSyntax { get { return false; } }
         public string GetAdditionalInformation() { return _additionalInformation; }
 
@@ -149,7 +156,7 @@ namespace Dionex.DiOS.Interop.CmSymbols
         /// <summary>Instruments the device belongs to.</summary>
         internal long InstrumentMap { get; }
         public override SymbolType Type { get { return SymbolType.Device; } }
-        internal override Client.SymbolType ClientType { get { return OwnerSymbol is Device ? Client.SymbolType.Module : Client.SymbolType.Device; } }
+        internal override Client.SymbolType ClientType { get { return Client.SymbolType.Device; } }
         public bool DelayTermination { get; set; }
         public int TerminationTimeout { get; set; }
         public bool ImmediateNotReady { get; set; }
