@@ -158,12 +158,12 @@ namespace Dionex.Chromeleon.Hosting
 
         /// <summary>
         /// Runs the initial steps, then the steps in time from the injection on. Before time 0 the
-        /// data system waits until every device reports Ready; a sampler's Inject waits for its inject response.
+        /// data system waits until every device reports Ready; a sampler's Inject, with the Inject broadcast, waits for its inject response.
         /// </summary>
         private void RunProgram(List<Device> devices, List<Channel> acquired, SampleRunContext context)
         {
             var clock = new Stopwatch();
-            bool ready = false;
+            bool ready = false, injected = false;
             foreach (var step in context.Steps)
             {
                 if (!ready && !step.Retention.Initial)
@@ -182,13 +182,16 @@ namespace Dionex.Chromeleon.Hosting
                 if (step.Command != null && step.Command.Name == "Inject")
                 {
                     _injectResponses = 0;
-                    // The devices waiting for the data system are released before the sampler injects.
+                    // The devices waiting for the data system are released before the sampler injects; the Inject
+                    // broadcast goes with the sampler's Inject (a GC sampler's engine injects once it has come).
                     Announce(devices, Symbols.Broadcast.Release, context);
                     Execute(step, context, false);
+                    Announce(devices, Symbols.Broadcast.Inject, context);
+                    injected = true;
                     WaitFor("the inject response of " + step.Command.Owner.Name, devices, context, () => _injectResponses > 0);
                     continue;
                 }
-                Execute(step, context, false);
+                if (!injected || step.Broadcast != Symbols.Broadcast.Inject) { Execute(step, context, false); }
                 if (step.Broadcast == Symbols.Broadcast.Inject) { clock.Start(); }
             }
             WaitFor("the channels' end of data", null, context, () => acquired.All(c => c.AcquisitionStateProperty.Value == (int)AcquisitionState.Idle));
