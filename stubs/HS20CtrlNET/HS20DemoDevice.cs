@@ -13,13 +13,17 @@ namespace Calvetix.GCDriver.HS20CtrlNET
     /// answers HS20CtrlObj's frames from what was written to it (serial number, properties,
     /// heaters, valves, counter thresholds). Heaters reach their targets at once. A batch runs its
     /// start line at once: the line's vial is injected, the GC triggered, the log fixed and the
-    /// batch finished, with their events. A system check finishes at once.
+    /// batch finished, with their events. A system check runs for SYSTEM_CHECK_SECONDS (executing,
+    /// with its remaining time and progress), shows 100 % for SYSTEM_CHECK_CLOSING_SECONDS more (the
+    /// driver takes the result of a check at 100 %) and is then finished.
     /// </summary>
     internal class HS20DemoDevice : IDeviceNET
     {
         private const int R_REJECTED = unchecked((int)0x90128807);
         private const int SAMPLING_LOG_SIZE = 90;
         private const uint VALVE_TYPE_PROPERTY = (18 << 16) | 0x000D;
+        private const int SYSTEM_CHECK_SECONDS = 5;
+        private const int SYSTEM_CHECK_CLOSING_SECONDS = 2;
 
         /// <summary>
         /// Status record offsets: heater blocks, six-port valve and solenoid valve blocks, and each
@@ -56,6 +60,7 @@ namespace Calvetix.GCDriver.HS20CtrlNET
         private bool _heaterOn;
         private bool[] _selectedChecks = new bool[CHECKED_COUNTERS.Length];
         private HS20SystemCheckStatus.ExecStates _systemCheckState = HS20SystemCheckStatus.ExecStates.NotExec;
+        private DateTime _systemCheckStart;
 
         /// <param name="model">Instrument type, transfer line type, valve type, barcode reader (0/1).</param>
         public HS20DemoDevice(ushort[] model)
@@ -199,15 +204,26 @@ namespace Calvetix.GCDriver.HS20CtrlNET
                     // Settings: two header words, then one word per check.
                     byte[] settings = HS20CtrlObj.ReadBlob(request);
                     _selectedChecks = CHECKED_COUNTERS.Select((counter, i) => BitConverter.ToInt16(settings, 4 + 2 * i) != 0).ToArray();
-                    _systemCheckState = HS20SystemCheckStatus.ExecStates.Finished;
+                    _systemCheckState = HS20SystemCheckStatus.ExecStates.Executing;
+                    _systemCheckStart = DateTime.Now;
                     break;
                 case HS20Command.StopSystemCheck:
                     _systemCheckState = HS20SystemCheckStatus.ExecStates.Stopped;
                     break;
                 case HS20Command.GetSystemCheckStatus:
+                    // Fixed word, state, total and remaining seconds, progress in percent.
+                    int elapsed = (int)(DateTime.Now - _systemCheckStart).TotalSeconds;
+                    if (_systemCheckState == HS20SystemCheckStatus.ExecStates.Executing && SYSTEM_CHECK_SECONDS + SYSTEM_CHECK_CLOSING_SECONDS <= elapsed)
+                    {
+                        _systemCheckState = HS20SystemCheckStatus.ExecStates.Finished;
+                    }
+                    bool executing = (_systemCheckState == HS20SystemCheckStatus.ExecStates.Executing);
                     var checkStatus = new byte[HS20CtrlObj.SYSTEM_CHECK_STATUS_SIZE];
                     BitConverter.GetBytes((short)_systemCheckState).CopyTo(checkStatus, 2);
-                    BitConverter.GetBytes((ushort)(_systemCheckState == HS20SystemCheckStatus.ExecStates.Finished ? 100 : 0)).CopyTo(checkStatus, 8);
+                    BitConverter.GetBytes((ushort)SYSTEM_CHECK_SECONDS).CopyTo(checkStatus, 4);
+                    BitConverter.GetBytes((ushort)(executing ? Math.Max(0, SYSTEM_CHECK_SECONDS - elapsed) : 0)).CopyTo(checkStatus, 6);
+                    BitConverter.GetBytes((ushort)(executing ? Math.Min(100, elapsed * 100 / SYSTEM_CHECK_SECONDS)
+                        : _systemCheckState == HS20SystemCheckStatus.ExecStates.Finished ? 100 : 0)).CopyTo(checkStatus, 8);
                     HS20CtrlObj.WriteBlob(answer, checkStatus);
                     break;
                 case HS20Command.GetSystemCheckResult:

@@ -109,9 +109,10 @@ public class GCDriverHS20StatusTests
             Assert.Equal(12, Vials(data).Length);
             Assert.DoesNotContain(Vials(data), vial => vial.IsValid());
             Assert.True(data.IsOperatable());
-            Assert.Equal(ExecStates.Finished, data.SystemCheck.State.GetEnumValue<ExecStates>());
-            Assert.True(data.SystemCheck.Finished.GetBoolValue());
-            Assert.Equal(100, data.SystemCheck.CreateViewModel().ProgressRate);
+            // The demo's system check has just started: it runs for its total time.
+            Assert.Equal(ExecStates.Executing, data.SystemCheck.State.GetEnumValue<ExecStates>());
+            Assert.True(data.SystemCheck.IsInRun());
+            Assert.Equal(5, data.SystemCheck.TotalTimeInSec.GetIntValue());
 
             var summary = new HS20StatusSummaryData(data.GetXmlValue());
             Assert.True(summary.IsConnected());
