@@ -43,6 +43,9 @@ namespace Calvetix.ChromeleonGCDriver.HS20.ConfigPlugIn
             {
                 // create a new domain 
                 _appDomain = AppDomain.CreateDomain("Calvetix.HS20", null, appDomainEntry);
+                // The domain ends with the process. Mono's System.Drawing collects and finalizes in its
+                // ProcessExit handler: an unload started then holds the shutting-down runtime.
+                AppDomain.CurrentDomain.ProcessExit += (sender, e) => _appDomain = null;
             }
 
             // get file path
