@@ -65,7 +65,10 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             EResourceResult result = store == null ? EResourceResult.UnknownID : value == null ? EResourceResult.InvalidType : EResourceResult.OK;
             if (value != null)
             {
-                store[property.ID] = value;
+                lock (_stores)
+                {
+                    store[property.ID] = value;
+                }
             }
             return new ResultData() { ResourceResult = result.ToString(), ResultString = result.ToString() };
         }
@@ -77,20 +80,20 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
                 return string.Empty;
             }
             XElement status = XElement.Parse(statusXml);
-            var store = Stores(isParentStatus ? masterDeviceNumber : deviceNumber)
-                .OrderByDescending(one => one.Keys.Count(id => status.Element(id) != null)).FirstOrDefault();
-            if (store == null)
+            // the stores are written by sets and downloads on other threads
+            lock (_stores)
             {
-                return status.ToString();
-            }
-            foreach (var pair in store)
-            {
-                string text = ToText(pair.Value);
-                // a name the module's status gives as a number (the LC2030 UV lamp) keeps the module's number
-                if (status.Element(pair.Key) != null && text != null
-                    && !(pair.Value is IUCKeyValueString && int.TryParse(status.Element(pair.Key).Value, out int number)))
+                var store = Stores(isParentStatus ? masterDeviceNumber : deviceNumber)
+                    .OrderByDescending(one => one.Keys.Count(id => status.Element(id) != null)).FirstOrDefault();
+                foreach (var pair in store ?? new Dictionary<string, IUCKeyValue>())
                 {
-                    status.Element(pair.Key).Value = text;
+                    string text = ToText(pair.Value);
+                    // a name the module's status gives as a number (the LC2030 UV lamp) keeps the module's number
+                    if (status.Element(pair.Key) != null && text != null
+                        && !(pair.Value is IUCKeyValueString && int.TryParse(status.Element(pair.Key).Value, out int number)))
+                    {
+                        status.Element(pair.Key).Value = text;
+                    }
                 }
             }
             return status.ToString();
@@ -122,14 +125,17 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
                 return;
             }
             // the demo values follow the method's values of the same IDs
-            foreach (var store in Stores(deviceNumber))
+            lock (_stores)
             {
-                foreach (var id in store.Keys.ToList())
+                foreach (var store in Stores(deviceNumber))
                 {
-                    IUCKeyValue value;
-                    if (method.GetResourceProperty(id, out value).ResourceResult == EResourceResult.OK && value != null)
+                    foreach (var id in store.Keys.ToList())
                     {
-                        store[id] = value;
+                        IUCKeyValue value;
+                        if (method.GetResourceProperty(id, out value).ResourceResult == EResourceResult.OK && value != null)
+                        {
+                            store[id] = value;
+                        }
                     }
                 }
             }
