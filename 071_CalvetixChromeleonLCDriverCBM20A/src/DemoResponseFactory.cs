@@ -253,11 +253,15 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
             if (string.IsNullOrEmpty(statusXml))
                 return "";
 
-            var propertyValueMap = _propeties[deviceNumber];
-            if (isParentStatus)
-                propertyValueMap = _propeties[masterDeviceNumber];
             var statusElement = XElement.Parse(statusXml);
-            this.ChangeStatusElements(statusElement, demoRunStatus, propertyValueMap, elapsedTime, deviceNumber, isParentStatus);
+            // A download writes the stores on another thread: the status is made under their lock.
+            lock (_propeties)
+            {
+                var propertyValueMap = _propeties[deviceNumber];
+                if (isParentStatus)
+                    propertyValueMap = _propeties[masterDeviceNumber];
+                this.ChangeStatusElements(statusElement, demoRunStatus, propertyValueMap, elapsedTime, deviceNumber, isParentStatus);
+            }
             return statusElement.ToString();
         }
 
@@ -430,7 +434,8 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
 
         /// <summary>
         /// The method XML is handed to the process interface first. The lookup below only runs when
-        /// that interface also provides resources.
+        /// that interface also provides resources: the device's values then follow the method's
+        /// values of the same IDs.
         /// </summary>
         public void SetDownloadMethod(IUCProcessIFMethod processIF, string methodXml, int deviceNumber = 0)
         {
@@ -448,6 +453,11 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
                 {
                     demoProtyVaules.Add(keyName, value);
                 }
+            }
+            lock (_propeties)
+            {
+                foreach (var pair in demoProtyVaules)
+                    propetyValueMap[pair.Key] = pair.Value;
             }
         }
     }
