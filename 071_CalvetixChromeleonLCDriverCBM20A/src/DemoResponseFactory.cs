@@ -8,6 +8,7 @@ using System.Xml.Serialization;
 using Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKCommands;
 using static Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties.DoDirectControlData;
 using Calvetix.ChromeleonLCDriver.DeviceControl;
+using Calvetix.ChromeleonLCDriver.DeviceControl.Simulation;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.ProcessInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
@@ -34,6 +35,8 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
         private bool _activated = true;
 
         private Dictionary<int, Dictionary<string, IUCKeyValue>> _propeties;
+
+        private DemoTimeProgram _timeProgram = new DemoTimeProgram();
 
         public DemoResponseFactory()
         {
@@ -257,6 +260,8 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
             // A download writes the stores on another thread: the status is made under their lock.
             lock (_propeties)
             {
+                // In a run the device's values follow the time program of its method.
+                _timeProgram.Play(deviceNumber, demoRunStatus, elapsedTime, id => _propeties[deviceNumber]);
                 var propertyValueMap = _propeties[deviceNumber];
                 if (isParentStatus)
                     propertyValueMap = _propeties[masterDeviceNumber];
@@ -440,6 +445,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
         public void SetDownloadMethod(IUCProcessIFMethod processIF, string methodXml, int deviceNumber = 0)
         {
             processIF.SetMethodSettings(methodXml);
+            _timeProgram.Download(deviceNumber, methodXml);
             var providerIF = processIF as IUCResourcesProvider;
             if (providerIF == null)
                 return;

@@ -6,6 +6,7 @@ using System.Xml.Linq;
 using Calvetix.ChromeleonLCDriver.AbstructInstrument;
 using Calvetix.ChromeleonLCDriver.DataHelper.UCImplementation;
 using Calvetix.ChromeleonLCDriver.DeviceControl;
+using Calvetix.ChromeleonLCDriver.DeviceControl.Simulation;
 using Calvetix.LCDriver.CommonData;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.ProcessInterfaces;
@@ -17,11 +18,13 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
     /// Demo answers of the LCi modules. The modules of an LCi instrument are separate demo devices
     /// that all register under device number 0, so each device number keeps a list of value stores
     /// and a value is looked up in the store that holds its ID; a status takes the values of the
-    /// store that shares the most IDs with it.
+    /// store that shares the most IDs with it. In a run the stores take the values of the downloaded
+    /// methods' time programs (the pump's flow program) at their times.
     /// </summary>
     public class DemoResponseFactory : IUCDemoResponseFactory
     {
         private readonly Dictionary<int, List<Dictionary<string, IUCKeyValue>>> _stores = new Dictionary<int, List<Dictionary<string, IUCKeyValue>>>();
+        private readonly DemoTimeProgram _timeProgram = new DemoTimeProgram();
 
         public void InitializeDemoResponse(Dictionary<string, IUCKeyValue> _keyValueStore, int deviceNumber = 0)
         {
@@ -83,6 +86,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             // the stores are written by sets and downloads on other threads
             lock (_stores)
             {
+                _timeProgram.Play(deviceNumber, demoRunStatus, elapsedTime, id => Find(deviceNumber, id));
                 var store = Stores(isParentStatus ? masterDeviceNumber : deviceNumber)
                     .OrderByDescending(one => one.Keys.Count(id => status.Element(id) != null)).FirstOrDefault();
                 foreach (var pair in store ?? new Dictionary<string, IUCKeyValue>())
@@ -114,6 +118,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
         public void SetDownloadMethod(IUCProcessIFMethod processIF, string methodXml, int deviceNumber = 0)
         {
             processIF.SetMethodSettings(methodXml);
+            _timeProgram.Download(deviceNumber, methodXml);
             IUCResourcesProvider provider = processIF as IUCResourcesProvider;
             IUCResources method = null;
             if (provider != null)

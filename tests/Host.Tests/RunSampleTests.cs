@@ -105,7 +105,9 @@ public class RunSampleTests
     {
         // The instrument runs for the longest stop time of its method (system controller StopTime, the pump's
         // FlowProgram_Stop step): the program ends both with the sample, so the run is complete without the termination abort.
-        string output = Run("Calvetix.CBM20A", "runsample 6 UV_VIS_1, CBM20A.Pump.FlowProgram_Stop CBM20A.StopTime=0.1");
+        // The demo UV detector plays its method's time program: its wavelength status reads 280 from 0.05 min on.
+        string output = Run("Calvetix.CBM20A", "runsample 6 UV_VIS_1, CBM20A.Pump.FlowProgram_Stop CBM20A.StopTime=0.1"
+            + " CBM20A.UV_VIS_1.Wavelength=280@0.05\nget CBM20A.UV_VIS_1.Wavelength");
 
         Assert.Contains("0.100 CBM20A.UV_VIS_1.AcqOff", output);
         Assert.Contains("0.100 CBM20A.Pump.FlowProgram_Stop", output);
@@ -114,6 +116,7 @@ public class RunSampleTests
         Assert.DoesNotContain("Broadcast Abort.", output);
         Assert.True(Points(output, "UV_VIS_1") > 0, output);
         Assert.Contains("Sample done.", output);
+        Assert.Matches("(?m)^CBM20A\\.UV_VIS_1\\.Wavelength = 280$", output);
     }
 
     [Fact]
