@@ -6,7 +6,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverProperty
 	/// <summary>
 	/// Chromeleonで使用するコマンドクラス
 	/// </summary>
-	public class CMCommand : ICMCommand
+	public class CMCommand : ICMCommand, ICMSymbolUseControl
 	{
 		//--------------------------------------------------------------------
 
