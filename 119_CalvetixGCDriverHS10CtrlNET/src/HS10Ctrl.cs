@@ -17,7 +17,7 @@ namespace Calvetix.GCDriver.HS10CtrlNET
     /// watcher thread starts in the constructor and only Dispose stops it, so Dispose must be
     /// called.
     /// </summary>
-    public class HS10Ctrl : IHS10Ctrl
+    public class HS10Ctrl : IHS10Ctrl, IDisposable
     {
         private ILogger Logger
         {
