@@ -1,0 +1,88 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+using Xunit;
+
+// README's GC2030 starts with a headspace sampler beside the GC (host/config/Calvetix.Nexis.HS20.xml and
+// Calvetix.Nexis.HS10.xml): the driver builds the sampler's HSS device from the module the configuration names,
+// reads its status from the demo sampler of its control link and runs its commands.
+public class GC2030HeadspaceTests
+{
+    private static readonly string Output = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(new Uri(typeof(GC2030HeadspaceTests).Assembly.CodeBase).LocalPath), ".."));
+
+    // Starts the host for the GC2030 with the stored configuration, sends the requests after its
+    // prompt and returns its exit code and everything it wrote.
+    private static Tuple<int, string> Start(string config, params string[] requests)
+    {
+        string path = Path.Combine(Output, "..", "host", "config", config + ".xml");
+        var info = new ProcessStartInfo("mono", "\"" + Path.Combine(Output, "Host.exe") + "\" Calvetix.Nexis --config \"" + path + "\"")
+        {
+            UseShellExecute = false,
+            RedirectStandardInput = true,
+            RedirectStandardOutput = true,
+            RedirectStandardError = true,
+        };
+        info.EnvironmentVariables["MONO_IOMAP"] = "all";
+        using (Process host = Process.Start(info))
+        {
+            var text = new System.Text.StringBuilder();
+            var prompted = new ManualResetEvent(false);
+            DataReceivedEventHandler collect = (s, e) =>
+            {
+                if (e.Data == null) return;
+                lock (text) text.AppendLine(e.Data);
+                if (e.Data.StartsWith("Requests:", StringComparison.Ordinal)) prompted.Set();
+            };
+            host.OutputDataReceived += collect;
+            host.ErrorDataReceived += collect;
+            host.BeginOutputReadLine();
+            host.BeginErrorReadLine();
+            DateTime until = DateTime.Now.AddMinutes(2);
+            while (!prompted.WaitOne(200) && !host.HasExited && DateTime.Now < until) { }
+            if (prompted.WaitOne(0))
+            {
+                foreach (string request in requests) host.StandardInput.WriteLine(request);
+                host.StandardInput.WriteLine("quit");
+                host.StandardInput.Close();
+            }
+            bool ended = host.WaitForExit(120000);
+            if (!ended) host.Kill();
+            host.WaitForExit();
+            lock (text) Assert.True(ended, "The host did not end.\n" + text);
+            lock (text) return Tuple.Create(host.ExitCode, text.ToString());
+        }
+    }
+
+    [Fact]
+    public void HS20_ListsTheHSSDevice_ReadsItsStatusFromTheDemoHS20_AndRunsItsCommands()
+    {
+        // The demo HS-20 starts with its heater off (not ready); OvenTempCtrl switches it with the module's HeaterOn.
+        Tuple<int, string> run = Start("Calvetix.Nexis.HS20", "set GC.HSS.OvenTempCtrl On", "wait 3",
+            "get GC.HSS.StatusType", "get GC.HSS.Vial1_Status", "run GC.HSS.ResetSwitchingValve");
+
+        Assert.Equal(0, run.Item1);
+        Assert.Contains("  HSS (Device)\n    _ModuleID (StringProperty) = HS20", run.Item2.Replace("\r", ""));
+        Assert.Contains("    SerialNo (StringProperty) = DemoMode", run.Item2);
+        Assert.Contains("  Line1_HSS (Device)", run.Item2);
+        Assert.Contains("GC.HSS.OvenTempCtrl = On", run.Item2);
+        Assert.Contains("GC.HSS.StatusType = Standby", run.Item2);
+        Assert.Contains("GC.HSS.Vial1_Status = NotInjecting", run.Item2);
+        Assert.Contains("GC.HSS.ResetSwitchingValve done.", run.Item2);
+        Assert.Contains("Reset valves performed.", run.Item2);
+    }
+
+    [Fact]
+    public void HS10_ListsTheHSSDevice_ReadsItsStatusFromTheDemoHS10_RunsACommand_AndEnds()
+    {
+        // The demo HS-10 answers its system status (heater off: the driver shows Preparing, not NotConnected).
+        Tuple<int, string> run = Start("Calvetix.Nexis.HS10", "wait 3", "get GC.HSS.StatusType", "run GC.HSS.ResetNeedleUsed");
+
+        Assert.Equal(0, run.Item1);
+        Assert.Contains("  HSS (Device)\n    _ModuleID (StringProperty) = HS10", run.Item2.Replace("\r", ""));
+        Assert.Contains("    SerialNo (StringProperty) = DemoMode", run.Item2);
+        Assert.Contains("GC.HSS.StatusType = Preparing", run.Item2);
+        Assert.Contains("GC.HSS.ResetNeedleUsed done.", run.Item2);
+        Assert.Contains("Reset needle counter performed.", run.Item2);
+    }
+}
