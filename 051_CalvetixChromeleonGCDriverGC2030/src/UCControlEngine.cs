@@ -122,9 +122,10 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver {
         /// </summary>
         /// <param name="sampleEntry">SystemMethod情報を含むサンプルの値.</param>
         public void Start(SampleEntry sampleEntry) {
-            // Blank samples take the injection-only path and never call StartRunAll; every other
-            // sample type starts a full run on all devices.
-            if (sampleEntry.SampleType == SampleType.BlankRun) {
+            // Injected samples and blank samples take the injection path (the samplers inject, the
+            // other devices start their run) and never call StartRunAll; a manual run starts a
+            // full run on all devices.
+            if (sampleEntry.SampleType == SampleType.Injection || sampleEntry.SampleType == SampleType.BlankRun) {
                 _logger.Trace("Execute PerformInjection.");
                 _configuredControlIFList.PerformInjection(sampleEntry);
 
