@@ -13,7 +13,8 @@ namespace Calvetix.GCDriver.HS20CtrlNET
     /// answers HS20CtrlObj's frames from what was written to it (serial number, properties,
     /// heaters, valves, counter thresholds). Heaters reach their targets at once. A batch runs its
     /// start line at once: the line's vial is injected, the GC triggered, the log fixed and the
-    /// batch finished, with their events. A system check runs for SYSTEM_CHECK_SECONDS (executing,
+    /// batch finished, with their events; the batch status shows the vial injecting for the line's
+    /// injection time. A system check runs for SYSTEM_CHECK_SECONDS (executing,
     /// with its remaining time and progress), shows 100 % for SYSTEM_CHECK_CLOSING_SECONDS more (the
     /// driver takes the result of a check at 100 %) and is then finished.
     /// </summary>
@@ -61,6 +62,9 @@ namespace Calvetix.GCDriver.HS20CtrlNET
         private bool[] _selectedChecks = new bool[CHECKED_COUNTERS.Length];
         private HS20SystemCheckStatus.ExecStates _systemCheckState = HS20SystemCheckStatus.ExecStates.NotExec;
         private DateTime _systemCheckStart;
+        private ushort _injectingLine;
+        private ushort _injectingVial;
+        private DateTime _injectionEnd;
 
         /// <param name="model">Instrument type, transfer line type, valve type, barcode reader (0/1).</param>
         public HS20DemoDevice(ushort[] model)
@@ -126,7 +130,7 @@ namespace Calvetix.GCDriver.HS20CtrlNET
                     break;
                 case HS20Command.GetStatus:
                     HS20CtrlObj.WriteBlob(answer, CreateStatusRecord());
-                    HS20CtrlObj.WriteBlob(answer, new byte[HS20CtrlObj.BATCH_STATUS_SIZE]);
+                    HS20CtrlObj.WriteBlob(answer, CreateBatchStatusRecord());
                     break;
                 case HS20Command.GetInstProperty:
                     object value;
@@ -256,12 +260,37 @@ namespace Calvetix.GCDriver.HS20CtrlNET
             BitConverter.GetBytes((ushort)1).CopyTo(log, 36);
             BitConverter.GetBytes((ushort)0x8007).CopyTo(log, 42);
             _samplingLogs[line] = log;
+            _injectingLine = line;
+            _injectingVial = BitConverter.ToUInt16(log, 6);
+            _injectionEnd = (0 < line && row + 60 <= _batch.Length)
+                ? DateTime.Now.AddMilliseconds(BitConverter.ToUInt32(_batch, row + 56)) : DateTime.Now;
             uint count;
             _counts.TryGetValue(CounterID.Inj, out count);
             _counts[CounterID.Inj] = count + 1;
             WriteEvent(EKind.BatchStarted, 0);
             WriteEvent(EKind.SamplingLogCreated, line);
             WriteEvent(EKind.BatchFinished, 0);
+        }
+
+        /// <summary>
+        /// The batch status record: for the injection time of the line that ran (its row's
+        /// milliseconds at 56), its line and vial in the first oven holder (32-byte holder records
+        /// from 64) and in the injector (480), injecting; then empty.
+        /// </summary>
+        private byte[] CreateBatchStatusRecord()
+        {
+            var record = new byte[HS20CtrlObj.BATCH_STATUS_SIZE];
+            if (DateTime.Now < _injectionEnd)
+            {
+                foreach (int offset in new[] { 64, 480 })
+                {
+                    BitConverter.GetBytes(_injectingLine).CopyTo(record, offset);
+                    BitConverter.GetBytes(_injectingVial).CopyTo(record, offset + 2);
+                    BitConverter.GetBytes((ushort)BatchActionPhase.Inject).CopyTo(record, offset + 4);
+                    BitConverter.GetBytes((ushort)BatchInjectionPhase.Injecting).CopyTo(record, offset + 6);
+                }
+            }
+            return record;
         }
 
         /// <summary>

@@ -6,7 +6,8 @@ using Xunit;
 
 // README's GC2030 starts with a headspace sampler beside the GC (host/config/Calvetix.Nexis.HS20.xml and
 // Calvetix.Nexis.HS10.xml): the driver builds the sampler's HSS device from the module the configuration names,
-// reads its status from the demo sampler of its control link and runs its commands.
+// reads its status from the demo sampler of its control link and runs its commands; a sample on the HS-20 injects
+// through it.
 public class GC2030HeadspaceTests
 {
     private static readonly string Output = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(new Uri(typeof(GC2030HeadspaceTests).Assembly.CodeBase).LocalPath), ".."));
@@ -55,11 +56,13 @@ public class GC2030HeadspaceTests
     }
 
     [Fact]
-    public void HS20_ListsTheHSSDevice_ReadsItsStatusFromTheDemoHS20_AndRunsItsCommands()
+    public void HS20_ListsTheHSSDevice_ReadsItsStatusFromTheDemoHS20_RunsItsCommands_AndInjectsASampleThroughIt()
     {
         // The demo HS-20 starts with its heater off (not ready); OvenTempCtrl switches it with the module's HeaterOn.
+        // The sample's injection runs the demo's batch line, whose vial then shows injecting for the injection time.
         Tuple<int, string> run = Start("Calvetix.Nexis.HS20", "set GC.HSS.OvenTempCtrl On", "wait 3",
-            "get GC.HSS.StatusType", "get GC.HSS.Vial1_Status", "run GC.HSS.ResetSwitchingValve");
+            "get GC.HSS.StatusType", "get GC.HSS.Vial1_Status", "run GC.HSS.ResetSwitchingValve",
+            "runsample 6 GC.Detector_1.StopTime=0.1", "get GC.HSS.Vial1_No", "get GC.HSS.Vial1_Status");
 
         Assert.Equal(0, run.Item1);
         Assert.Contains("  HSS (Device)\n    _ModuleID (StringProperty) = HS20", run.Item2.Replace("\r", ""));
@@ -70,6 +73,11 @@ public class GC2030HeadspaceTests
         Assert.Contains("GC.HSS.Vial1_Status = NotInjecting", run.Item2);
         Assert.Contains("GC.HSS.ResetSwitchingValve done.", run.Item2);
         Assert.Contains("Reset valves performed.", run.Item2);
+        Assert.Contains("Line1_HSS: inject response", run.Item2);
+        Assert.Contains("Broadcast SampleEnd.", run.Item2);
+        Assert.DoesNotContain("Broadcast Abort.", run.Item2);
+        Assert.Contains("GC.HSS.Vial1_No = 1", run.Item2);
+        Assert.Contains("GC.HSS.Vial1_Status = Injecting", run.Item2);
     }
 
     [Fact]
