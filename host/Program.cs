@@ -4,10 +4,12 @@
 // then reads requests from standard input.
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
 using Dionex.Chromeleon.DDK;
 using Dionex.Chromeleon.DDK.V2.InstrumentMethodEditor;
 using Dionex.Chromeleon.Hosting;
@@ -17,7 +19,7 @@ namespace Host
 {
     internal static class Program
     {
-        private const string Requests = "get <path> | set <path> <value> | run <path> [Name=Value ...] | list | data <channel path> | runsample <seconds> [channel or command path, ...] [path=value ...] | editor | report | wait <seconds> | quit";
+        private const string Requests = "get <path> | set <path> <value> | run <path> [Name=Value ...] | list | data <channel path> | runsample <seconds> [channel or command path, ...] [path=value ...] | editor [show [page caption]] | report | wait <seconds> | quit";
         private static readonly string Folder = Path.GetDirectoryName(typeof(Program).Assembly.Location);
         private static DDKHost _host;
         private static IConfigurationPlugin _config;
@@ -160,7 +162,7 @@ namespace Host
                         string.Join(" ", rest).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries).Select(n => n.Trim()).ToArray(), values);
                     break;
                 case "editor":
-                    OpenEditor(editorType, driverID);
+                    OpenEditor(editorType, driverID, words.Length > 1 && words[1] == "show" ? string.Join(" ", words.Skip(2)) : null);
                     break;
                 case "report":
                     // What the data system shows of the instrument's configuration: the plug-in's report and descriptors.
@@ -222,8 +224,11 @@ namespace Host
             Console.WriteLine("Sample done.");
         }
 
-        /// <summary>Opens the editor plug-in on the first device, enters and leaves each page with a new method.</summary>
-        private static void OpenEditor(Type editorType, string driverID)
+        /// <summary>
+        /// Opens the editor plug-in on the first device, enters and leaves each page with a new method;
+        /// show (not null) shows each page whose caption holds it in a window between the two, until the window is closed.
+        /// </summary>
+        private static void OpenEditor(Type editorType, string driverID, string show)
         {
             if (editorType == null) { throw new InvalidOperationException("No editor plug-in with DriverID '" + driverID + "'."); }
             IDevice device = _host.Devices.FirstOrDefault();
@@ -238,12 +243,28 @@ namespace Host
                 foreach (Tuple<IPage, EditMode> page in pages)
                 {
                     _host.EnterPage(page.Item1, _host.CreateMethod(page.Item2));
+                    if (show != null && page.Item1.Caption.Contains(show)) { ShowPage(page.Item1); }
                     IList<string> failures = _host.LeavePage(page.Item1);
                     Console.WriteLine(page.Item2 + " page " + page.Item1.Caption + (failures.Count == 0 ? ": valid" : ": " + string.Join(" | ", failures)));
                     count++;
                 }
             }
             Console.WriteLine(count + " pages.");
+        }
+
+        /// <summary>Shows a page's control in a window on the display, as the data system shows it to its user, until the window is closed (Escape closes it).</summary>
+        private static void ShowPage(IPage page)
+        {
+            Control control = page.Control;
+            using (var window = new Form { Text = page.Caption, ClientSize = new Size(Math.Max(control.Width, 1024), Math.Max(control.Height, 720)), KeyPreview = true })
+            {
+                window.KeyDown += (sender, e) => { if (e.KeyCode == Keys.Escape) { window.Close(); } };
+                control.Dock = DockStyle.Fill;
+                window.Controls.Add(control);
+                window.ShowDialog();
+                // The page stays the editor's: the window leaves it undisposed.
+                window.Controls.Remove(control);
+            }
         }
 
         /// <summary>The types of every assembly in this folder that uses the driver kit; assemblies that fail to load are skipped.</summary>
