@@ -50,6 +50,20 @@ namespace Infragistics.Win.Misc
         }
 
         public Panel ClientArea { get { return _clientArea; } }
+
+        /// <summary>
+        /// The client area takes the panel's size at once, also while the designer code holds the layout, so
+        /// controls anchored to its right or bottom edge keep their distance to it when the panel is resized.
+        /// </summary>
+        protected override void OnResize(EventArgs eventargs)
+        {
+            base.OnResize(eventargs);
+            if (!AutoSize)
+            {
+                _clientArea.Bounds = DisplayRectangle;
+            }
+        }
+
         public override bool AutoScroll { get { return _clientArea.AutoScroll; } set { _clientArea.AutoScroll = value; } }
 
         /// <summary>An auto-sized panel sizes to its client area, which sizes to its controls.</summary>
