@@ -33,6 +33,7 @@ namespace Calvetix.ChromeleonLCDriver.ConfigurationUI
             this._flowLayoutPanel.Controls.Add(this._pnlButtons);
             this._flowLayoutPanel.Dock = System.Windows.Forms.DockStyle.Fill;
             this._flowLayoutPanel.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+            this._flowLayoutPanel.WrapContents = false;
             this._flowLayoutPanel.Location = new System.Drawing.Point(0, 0);
             this._flowLayoutPanel.Name = "_flowLayoutPanel";
             this._flowLayoutPanel.Size = new System.Drawing.Size(457, 75);

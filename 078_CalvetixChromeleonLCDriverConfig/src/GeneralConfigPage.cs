@@ -166,6 +166,7 @@ namespace Calvetix.ChromeleonLCDriver.ConfigurationUI
 			this._flowLayoutPanel.Controls.Add(_embeddedAutoConfigUI);
 			this._flowLayoutPanel.Controls.Add(_pnlDemoMode);
 			this._flowLayoutPanel.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
+			this._flowLayoutPanel.WrapContents = false;
 			this._flowLayoutPanel.Location = new System.Drawing.Point(6, 6);
 			this._flowLayoutPanel.Name = "_flowLayoutPanel";
 			this._flowLayoutPanel.Size = new System.Drawing.Size(431, 167);
