@@ -20,7 +20,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
     /// <summary>
     /// ユーザーインターフェイス（構成画面）のクラスです。
     /// </summary>
-    public partial class CalvetixPDAConfigUI : ConfigBaseUI, IUCUIConfigModifyState
+    public partial class CalvetixPDAConfigUI : ConfigBaseUI, IUCUIConfigModifyState, IUCUIConfigControl
     {
         ConfigUIProcedure _procedure = new ConfigUIProcedure();
         ConnectionSettingsUI _connectionUI;
