@@ -49,6 +49,9 @@ namespace Infragistics.Win.UltraWinMaskedEdit
         public void BeginInit() { SuspendLayout(); }
         public void EndInit() { ResumeLayout(false); }
 
+        /// <summary>Selects from start; a negative length selects to the end of the text.</summary>
+        public new void Select(int start, int length) { base.Select(start, length < 0 ? Math.Max(TextLength - start, 0) : length); }
+
         /// <summary>Whether the mask allows the character anywhere.</summary>
         private bool Allows(char c)
         {
