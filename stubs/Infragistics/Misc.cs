@@ -296,7 +296,8 @@ namespace Infragistics.Win.Misc
             if (_popupControl == null || IsDisplayed) return;
             if (_dropDown == null)
             {
-                _dropDown = new ToolStripDropDown { AutoClose = true, Padding = Padding.Empty };
+                // The drop-down takes the control's own font, so hosting it neither changes nor rescales it.
+                _dropDown = new ToolStripDropDown { AutoClose = true, Padding = Padding.Empty, Font = _popupControl.Font };
                 ToolStripControlHost host = new ToolStripControlHost(_popupControl) { Margin = Padding.Empty, Padding = Padding.Empty, AutoSize = false, Size = _popupControl.Size };
                 _dropDown.Items.Add(host);
                 _dropDown.Opened += delegate { if (Opened != null) Opened(this, EventArgs.Empty); };
