@@ -239,8 +239,10 @@ namespace Infragistics.Win.Misc
         protected override void OnMouseClick(MouseEventArgs e)
         {
             base.OnMouseClick(e);
+            // The header toggles unless its click only selects; the expansion indicator at its right end always does.
             if (e.Button == MouseButtons.Left && e.Y < HeaderHeight
-                && (HeaderClickAction == GroupBoxHeaderClickAction.ToggleExpansion || HeaderClickAction == GroupBoxHeaderClickAction.Toggle || HeaderClickAction == GroupBoxHeaderClickAction.Default))
+                && (HeaderClickAction == GroupBoxHeaderClickAction.ToggleExpansion || HeaderClickAction == GroupBoxHeaderClickAction.Toggle || HeaderClickAction == GroupBoxHeaderClickAction.Default
+                    || (ExpansionIndicator != GroupBoxExpansionIndicator.None && e.X >= Width - 20)))
             {
                 Expanded = !Expanded;
             }
