@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
+using Calvetix.ChromeleonLCDriver.LCiSeries.Driver;
+using Calvetix.ChromeleonLCDriver.LCiSeries.PGMEditor;
+using Calvetix.UniversalControl.UI.MethodInterfaces;
+using Dionex.Chromeleon.DDK.V2.InstrumentMethodEditor;
+using Dionex.Chromeleon.Hosting;
+using Xunit;
+
+// The LCi series' program editor (092 on 077) as the example host opens it (its "editor" request): the driver (091)
+// is started with the stored configuration host/config/Calvetix.LCiSeries.xml, then the editor plug-in is initialized
+// with the LCi device; its UV-VIS detector is a device under it.
+public class LCiEditorTests : IDisposable
+{
+    private static readonly string Folder = Path.GetDirectoryName(new Uri(typeof(LCiEditorTests).Assembly.CodeBase).LocalPath);
+    private readonly DDKHost _host = new DDKHost("LCi" + Guid.NewGuid().ToString("N"));
+    private readonly LCiDriverPlugIn _driver = new LCiDriverPlugIn();
+
+    public LCiEditorTests()
+    {
+        _driver.Configuration = File.ReadAllText(Path.Combine(Folder, "..", "..", "host", "config", "Calvetix.LCiSeries.xml"));
+        _driver.Init(_host);
+    }
+
+    public void Dispose()
+    {
+        _driver.Exit();
+    }
+
+    [Fact]
+    public void TheUVDetectorsWavelengthAndAcquisitionAreSavedIntoTheWizardsMethodAndThePageValidates()
+    {
+        IEditorPlugIn plugIn = _host.CreateEditorPlugIn("Calvetix.LCiSeries", _host.Devices.First());
+        new LCiPGMEditoPlugIn().Initialize(plugIn);
+        List<IPage> pages = plugIn.DeviceModels.SelectMany(m => m.EditorDeviceViews).SelectMany(v => v.Pages).ToList();
+        IPage pump = pages.Single(p => p.Caption == "Quaternary gradient pump");
+        IPage page = pages.Single(p => p.Caption == "UV-VIS detector");
+        // The wizard goes through the pages on one new method, the pump's before the detector's.
+        IEditMethod method = _host.CreateMethod(EditMode.Wizard);
+        _host.EnterPage(pump, method);
+        Assert.Empty(_host.LeavePage(pump));
+
+        _host.EnterPage(page, method);
+        IUCUIMethodBase screen = page.Control.Controls.OfType<IUCUIMethodBase>().Single();
+        // The user types 280 nm on the detector's screen, its data acquisition on.
+        string xml;
+        screen.GetMethodSettings(out xml);
+        XElement settings = XElement.Parse(xml);
+        settings.Element("Wavelength1").Value = "280";
+        settings.Element("DataAcquisition").Value = "true";
+        screen.SetMethodSettings(settings.ToString());
+        Assert.Empty(_host.LeavePage(page));
+
+        // The channel's acquisition runs from 0 to the pump's stop time (10 min in a new method).
+        Dictionary<string, string> steps = Steps(method);
+        Assert.Equal("280", steps["LCi.UV_VIS_1.Wavelength@Init"]);
+        Assert.True(steps.ContainsKey("LCi.UV_VIS_1.AcqOn@0"), string.Join(", ", steps.Keys));
+        Assert.True(steps.ContainsKey("LCi.UV_VIS_1.AcqOff@10"), string.Join(", ", steps.Keys));
+    }
+
+    // The steps of the method: "Device.Symbol@time" -> value (empty for a command).
+    private static Dictionary<string, string> Steps(IEditMethod method)
+    {
+        var steps = new Dictionary<string, string>();
+        foreach (IStage stage in method.Stages)
+            foreach (ITimeStep time in stage.TimeSteps)
+                foreach (ISymbolStep step in time.SymbolSteps)
+                    steps.Add(step.Symbol.Path + "@" + (time.Time.IsInitial ? "Init" : time.Time.Minutes.ToString()), (step as IPropertyStep)?.ValueExpression.ValueAsConstantString ?? string.Empty);
+        return steps;
+    }
+}
