@@ -386,8 +386,9 @@ namespace Infragistics.Win.UltraWinEditors
     }
 
     /// <summary>
-    /// Combo box over a list of ValueListItems. Value is the selected item's DataValue (or the typed
-    /// text when no item matches); DataSource, DataMember, DisplayMember and ValueMember fill the items.
+    /// Combo box over a list of ValueListItems. Value is the selected item's DataValue (or, when no item
+    /// matches, the value set while its text is shown, else the typed text); DataSource, DataMember,
+    /// DisplayMember and ValueMember fill the items.
     /// ReadOnly keeps the user from changing the selection.
     /// </summary>
     public class UltraComboEditor : ComboBox, ISupportInitialize, UltraControlBase
@@ -398,7 +399,7 @@ namespace Infragistics.Win.UltraWinEditors
         private object _dataSource;
         private string _dataMember = string.Empty, _displayMember = string.Empty, _valueMember = string.Empty;
         private IBindingList _boundList;
-        private object _lastValue;
+        private object _lastValue, _unmatchedValue;
         private int _lastIndex = -1;
         private bool _initializing, _filling, _programmatic, _rebuilding, _rebindPending;
 
@@ -448,11 +449,13 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 ValueListItem item = SelectedItem;
                 if (item != null) return item.DataValue;
-                return _dropDownStyle == DropDownStyle.DropDownList || string.IsNullOrEmpty(Text) ? null : Text;
+                if (_dropDownStyle == DropDownStyle.DropDownList || string.IsNullOrEmpty(Text)) return null;
+                return _unmatchedValue != null && Text == _unmatchedValue.ToString() ? _unmatchedValue : Text;
             }
             set
             {
                 ValueListItem item = value == null || value is DBNull ? null : Items.Find(value);
+                _unmatchedValue = item == null && !(value is DBNull) ? value : null;
                 RunProgrammatic(() =>
                 {
                     base.SelectedIndex = item == null ? -1 : Items.IndexOf(item);
@@ -460,6 +463,13 @@ namespace Infragistics.Win.UltraWinEditors
                 });
                 RaiseIfChanged();
             }
+        }
+
+        /// <summary>A text set from code (a binding's value) selects its item as the code's choice, also when read-only.</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set { RunProgrammatic(() => base.Text = value); }
         }
 
         public new object DataSource { get { return _dataSource; } set { _dataSource = value; Rebind(); } }
@@ -470,11 +480,17 @@ namespace Infragistics.Win.UltraWinEditors
         public void BeginInit() { _initializing = true; }
         public void EndInit() { _initializing = false; if (_rebindPending) Rebind(); _lastValue = Value; }
 
-        /// <summary>Removes all items and the value.</summary>
+        /// <summary>Removes all items and the value; like a rebuild, it raises no ValueChanged.</summary>
         public void Clear()
         {
-            Items.Clear();
-            Value = null;
+            bool rebuilding = _rebuilding;
+            _rebuilding = true;
+            try
+            {
+                Items.Clear();
+                Value = null;
+            }
+            finally { _rebuilding = rebuilding; }
         }
 
         private void RunProgrammatic(Action action)
@@ -626,6 +642,32 @@ namespace Infragistics.Win.UltraWinEditors
     {
         private AppearanceHolder _appearance;
         private bool _initializing;
+
+        static UltraCheckEditor()
+        {
+            // A binding's first value is pushed as it is added, before its Format handler below is
+            // hooked: a bool is then converted to CheckState by the enum's type converter.
+            TypeDescriptor.AddAttributes(typeof(CheckState), new TypeConverterAttribute(typeof(CheckStateConverter)));
+        }
+
+        /// <summary>Converts CheckState from and to bool (Checked is true), and else as an enum.</summary>
+        private class CheckStateConverter : EnumConverter
+        {
+            public CheckStateConverter(Type type) : base(type) { }
+
+            public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) { return sourceType == typeof(bool) || base.CanConvertFrom(context, sourceType); }
+            public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType) { return destinationType == typeof(bool) || base.CanConvertTo(context, destinationType); }
+
+            public override object ConvertFrom(ITypeDescriptorContext context, CultureInfo culture, object value)
+            {
+                return value is bool ? ((bool)value ? CheckState.Checked : CheckState.Unchecked) : base.ConvertFrom(context, culture, value);
+            }
+
+            public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
+            {
+                return destinationType == typeof(bool) && value is CheckState ? (CheckState)value == CheckState.Checked : base.ConvertTo(context, culture, value, destinationType);
+            }
+        }
 
         public UltraCheckEditor()
         {
