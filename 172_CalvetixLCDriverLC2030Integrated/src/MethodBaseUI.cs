@@ -430,6 +430,7 @@ namespace Calvetix.LCDriver.LC2030.IntegratedBaseUI
             // 
             // _ultraPanelAdvanced
             // 
+            this._ultraPanelAdvanced.Location = new System.Drawing.Point(360, 0);
             this._ultraPanelAdvanced.Size = new System.Drawing.Size(378, 503);
             // 
             // _ultraExpandableTimeProgramUI
