@@ -266,11 +266,14 @@ namespace Infragistics.Win
             }
             if (dataValue != null)
             {
-                // A value of another type (an int for an enum member, a string for a number) matches by its text.
+                // A value of another type (an int for an enum member, a string for a number) matches by its text;
+                // an enum member's text is its name, so an int matches it by its number.
                 string text = dataValue.ToString();
                 foreach (ValueListItem item in _items)
                 {
                     if (item.DataValue != null && item.DataValue.ToString() == text) return item;
+                    if (item.DataValue is Enum && dataValue is IConvertible && !(dataValue is string) && !(dataValue is Enum)
+                        && Convert.ToInt64(item.DataValue).ToString() == text) return item;
                 }
             }
             return null;
