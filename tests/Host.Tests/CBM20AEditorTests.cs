@@ -58,8 +58,8 @@ public class CBM20AEditorTests : IDisposable
         Assert.True(steps.ContainsKey("CBM20A.UV_VIS_1.AcqOff@5"), string.Join(", ", steps.Keys));
     }
 
-    // The steps of the method: "Device.Symbol@time" -> value (empty for a command).
-    private static Dictionary<string, string> Steps(IEditMethod method)
+    // The steps of the method: "Device.Symbol@time" -> value (empty for a command); LCiEditorTests reads them too.
+    internal static Dictionary<string, string> Steps(IEditMethod method)
     {
         var steps = new Dictionary<string, string>();
         foreach (IStage stage in method.Stages)

@@ -1,7 +1,4 @@
 using System;
-using System.Diagnostics;
-using System.IO;
-using System.Threading;
 using Xunit;
 
 // README's GC2030 starts with a headspace sampler beside the GC (host/config/Calvetix.Nexis.HS20.xml and
@@ -10,49 +7,11 @@ using Xunit;
 // through it.
 public class GC2030HeadspaceTests
 {
-    private static readonly string Output = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(new Uri(typeof(GC2030HeadspaceTests).Assembly.CodeBase).LocalPath), ".."));
-
     // Starts the host for the GC2030 with the stored configuration, sends the requests after its
     // prompt and returns its exit code and everything it wrote.
     private static Tuple<int, string> Start(string config, params string[] requests)
     {
-        string path = Path.Combine(Output, "..", "host", "config", config + ".xml");
-        var info = new ProcessStartInfo("mono", "\"" + Path.Combine(Output, "Host.exe") + "\" Calvetix.Nexis --config \"" + path + "\"")
-        {
-            UseShellExecute = false,
-            RedirectStandardInput = true,
-            RedirectStandardOutput = true,
-            RedirectStandardError = true,
-        };
-        info.EnvironmentVariables["MONO_IOMAP"] = "all";
-        using (Process host = Process.Start(info))
-        {
-            var text = new System.Text.StringBuilder();
-            var prompted = new ManualResetEvent(false);
-            DataReceivedEventHandler collect = (s, e) =>
-            {
-                if (e.Data == null) return;
-                lock (text) text.AppendLine(e.Data);
-                if (e.Data.StartsWith("Requests:", StringComparison.Ordinal)) prompted.Set();
-            };
-            host.OutputDataReceived += collect;
-            host.ErrorDataReceived += collect;
-            host.BeginOutputReadLine();
-            host.BeginErrorReadLine();
-            DateTime until = DateTime.Now.AddMinutes(2);
-            while (!prompted.WaitOne(200) && !host.HasExited && DateTime.Now < until) { }
-            if (prompted.WaitOne(0))
-            {
-                foreach (string request in requests) host.StandardInput.WriteLine(request);
-                host.StandardInput.WriteLine("quit");
-                host.StandardInput.Close();
-            }
-            bool ended = host.WaitForExit(120000);
-            if (!ended) host.Kill();
-            host.WaitForExit();
-            lock (text) Assert.True(ended, "The host did not end.\n" + text);
-            lock (text) return Tuple.Create(host.ExitCode, text.ToString());
-        }
+        return HostStartTests.Start("Calvetix.Nexis " + HostStartTests.Config(config), 0, requests);
     }
 
     [Fact]

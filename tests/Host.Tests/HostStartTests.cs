@@ -12,8 +12,8 @@ public class HostStartTests
     private static readonly string Output = Path.GetFullPath(Path.Combine(Path.GetDirectoryName(new Uri(typeof(HostStartTests).Assembly.CodeBase).LocalPath), ".."));
 
     // Starts the host, waits for its request prompt and the given time, sends the requests and
-    // returns everything it wrote and its exit code.
-    private static Tuple<int, string> Start(string arguments, int settleMilliseconds, params string[] requests)
+    // returns everything it wrote and its exit code (GC2030HeadspaceTests starts it too).
+    internal static Tuple<int, string> Start(string arguments, int settleMilliseconds, params string[] requests)
     {
         var info = new ProcessStartInfo("mono", "\"" + Path.Combine(Output, "Host.exe") + "\" " + arguments)
         {
@@ -53,7 +53,7 @@ public class HostStartTests
         }
     }
 
-    private static string Config(string driverID)
+    internal static string Config(string driverID)
     {
         return "--config \"" + Path.Combine(Output, "..", "host", "config", driverID + ".xml") + "\"";
     }

@@ -55,20 +55,9 @@ public class LCiEditorTests : IDisposable
         Assert.Empty(_host.LeavePage(page));
 
         // The channel's acquisition runs from 0 to the pump's stop time (10 min in a new method).
-        Dictionary<string, string> steps = Steps(method);
+        Dictionary<string, string> steps = CBM20AEditorTests.Steps(method);
         Assert.Equal("280", steps["LCi.UV_VIS_1.Wavelength@Init"]);
         Assert.True(steps.ContainsKey("LCi.UV_VIS_1.AcqOn@0"), string.Join(", ", steps.Keys));
         Assert.True(steps.ContainsKey("LCi.UV_VIS_1.AcqOff@10"), string.Join(", ", steps.Keys));
-    }
-
-    // The steps of the method: "Device.Symbol@time" -> value (empty for a command).
-    private static Dictionary<string, string> Steps(IEditMethod method)
-    {
-        var steps = new Dictionary<string, string>();
-        foreach (IStage stage in method.Stages)
-            foreach (ITimeStep time in stage.TimeSteps)
-                foreach (ISymbolStep step in time.SymbolSteps)
-                    steps.Add(step.Symbol.Path + "@" + (time.Time.IsInitial ? "Init" : time.Time.Minutes.ToString()), (step as IPropertyStep)?.ValueExpression.ValueAsConstantString ?? string.Empty);
-        return steps;
     }
 }
