@@ -18,9 +18,11 @@ public class GC2030HeadspaceTests
     public void HS20_ListsTheHSSDevice_ReadsItsStatusFromTheDemoHS20_RunsItsCommands_AndInjectsASampleThroughIt()
     {
         // The demo HS-20 starts with its heater off (not ready); OvenTempCtrl switches it with the module's HeaterOn.
+        // OvenTempCtrl follows the polled heater state (051's status map): a poll under way as the set is sent can
+        // still bring the old state, so the value is read after the wait.
         // The sample's injection runs the demo's batch line, whose vial then shows injecting for the injection time.
         Tuple<int, string> run = Start("Calvetix.Nexis.HS20", "set GC.HSS.OvenTempCtrl On", "wait 3",
-            "get GC.HSS.StatusType", "get GC.HSS.Vial1_Status", "run GC.HSS.ResetSwitchingValve",
+            "get GC.HSS.OvenTempCtrl", "get GC.HSS.StatusType", "get GC.HSS.Vial1_Status", "run GC.HSS.ResetSwitchingValve",
             "runsample 6 GC.Detector_1.StopTime=0.1", "get GC.HSS.Vial1_No", "get GC.HSS.Vial1_Status");
 
         Assert.Equal(0, run.Item1);
