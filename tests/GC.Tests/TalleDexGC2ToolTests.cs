@@ -108,6 +108,9 @@ public class TalleDexGC2ToolTests
         aft.Initialize(wrapper, line);
         List<AFTTimeProgramLineData> data = null;
         aft.GetPGData(ref data);
+        // GetPGData hands out the object's own list, which its finalizer clears: copy it while aft lives.
+        data = new List<AFTTimeProgramLineData>(data);
+        GC.KeepAlive(aft);
         return data;
     }
 
