@@ -148,8 +148,8 @@ namespace Calvetix.ChromeleonDriver.PDA.CustomConverters
             }
             if (latestStopTime != 0.0M)
             {
-                // Truncates to two decimals, for example 12.349 becomes 12.34.
-                latestStopTime = Math.Floor(latestStopTime * 100) / 100.0M; //小数点以下第二桁未満を切り捨て
+                // Rounds up to two decimals, for example 12.341 becomes 12.35, so the detector's data reach the AcqOff.
+                latestStopTime = Math.Ceiling(latestStopTime * 100) / 100.0M; //小数点以下第二桁未満を切り上げ
                 // TargetIDs[0] is the overall stop time. Per-channel flags start at index 1.
                 result.Add(new PropertyValue<double>(RCtoDDK_PDAAcquisitionStopTime.TargetIDs[0], Convert.ToDouble(latestStopTime)));
             }

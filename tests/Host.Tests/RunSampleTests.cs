@@ -83,13 +83,13 @@ public class RunSampleTests
     public void PDA_RunsASample_TheFirstChannelTakesTheDemoDetectorsData()
     {
         // The program's AcqOn/AcqOff reach the detector's method only when the driver's process knows the channel commands.
-        // The detector acquires up to the AcqOff time cut to 0.01 min (026), so an AcqOff on that grid (0.1 min) is reached by its data.
+        // The detector acquires up to the AcqOff time rounded up to 0.01 min (026), so its data reach an AcqOff between its points (0.083 min).
         // The program's method values (set handlers, no Writeable mark) reach the method the driver downloads: the
         // detector's lamp follows the program's lamp mode, not the default method's UV.
-        string output = Run("Calvetix.PDA", "runsample 6 PDA_1 PDA.SlitWidth=1nm PDA.LampMode=Off\nget PDA.Lamp");
+        string output = Run("Calvetix.PDA", "runsample 5 PDA_1 PDA.SlitWidth=1nm PDA.LampMode=Off\nget PDA.Lamp");
 
         Assert.Contains("0.000 PDA.PDA_1.AcqOn", output);
-        Assert.Contains("0.100 PDA.PDA_1.AcqOff", output);
+        Assert.Contains("0.083 PDA.PDA_1.AcqOff", output);
         Assert.Contains("Broadcast SampleEnd.", output);
         Assert.DoesNotContain("termination timeout", output);
         Assert.DoesNotContain("Broadcast Abort.", output);

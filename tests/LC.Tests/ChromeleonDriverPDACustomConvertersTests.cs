@@ -96,7 +96,7 @@ public class ChromeleonDriverPDACustomConvertersTests
         Assert.Equal(false, rc["WavelengthSetting2D_Ch8.Acquire"]);
         Assert.Equal(false, rc["Acquire3D"]);
         Assert.Equal(false, rc["OutputReferenceChannel"]);
-        Assert.Equal(4.56, rc["AcquisitionStopTime"]);
+        Assert.Equal(4.57, rc["AcquisitionStopTime"]);
         Assert.Equal(16, rc.Count);
     }
 
@@ -234,11 +234,11 @@ public class ChromeleonDriverPDACustomConvertersTests
     // ---- acquisition time program ----
 
     [Fact]
-    public void AChannelStillOnAtTheEndStopsAtTheRunDurationCutToHundredths()
+    public void AChannelStillOnAtTheEndStopsAtTheRunDurationRoundedUpToHundredths()
     {
         var rc = ByID(AcqStopTime(Command("Spectrum", "On", 0), new PropertyValue<double>("RunStageDuration", 12.349)).GetConverted());
         Assert.Equal(true, rc["Acquire3D"]);
-        Assert.Equal(12.34, rc["AcquisitionStopTime"]);
+        Assert.Equal(12.35, rc["AcquisitionStopTime"]);
 
         Assert.Equal(9999.99, ByID(AcqStopTime(Command("Reference", "On", 0)).GetConverted())["AcquisitionStopTime"]);
     }
