@@ -83,10 +83,11 @@ public class RunSampleTests
     public void PDA_RunsASample_TheFirstChannelTakesTheDemoDetectorsData()
     {
         // The program's AcqOn/AcqOff reach the detector's method only when the driver's process knows the channel commands.
-        // The detector acquires up to the AcqOff time rounded up to 0.01 min (026), so its data reach an AcqOff between its points (0.083 min).
+        // The detector acquires up to the AcqOff time rounded up to 0.01 min (026), so its data reach an AcqOff between its points (0.083 min);
+        // the 3D channel's spectra count time steps (10 ms × TimeStepFactor / TimeStepDivisor) and reach it as well.
         // The program's method values (set handlers, no Writeable mark) reach the method the driver downloads: the
         // detector's lamp follows the program's lamp mode, not the default method's UV.
-        string output = Run("Calvetix.PDA", "runsample 5 PDA_1 PDA.SlitWidth=1nm PDA.LampMode=Off\nget PDA.Lamp");
+        string output = Run("Calvetix.PDA", "runsample 5 PDA_1, PDA_Spectrum PDA.SlitWidth=1nm PDA.LampMode=Off\nget PDA.Lamp");
 
         Assert.Contains("0.000 PDA.PDA_1.AcqOn", output);
         Assert.Contains("0.083 PDA.PDA_1.AcqOff", output);
@@ -94,6 +95,7 @@ public class RunSampleTests
         Assert.DoesNotContain("termination timeout", output);
         Assert.DoesNotContain("Broadcast Abort.", output);
         Assert.True(Points(output, "PDA_1") > 0, output);
+        Assert.True(Points(output, "PDA_Spectrum") > 0, output);
         Assert.Contains("Sample done.", output);
         Assert.DoesNotContain("PDA.SlitWidth is missing", output);
         Assert.DoesNotContain("PDA.LampMode is missing", output);

@@ -327,7 +327,8 @@ namespace Dionex.DiOS.Interop.CmSymbols
         public void UpdateData(bool final, int retention, int[] spectrum)
         {
             lock (Spectra) { Spectra.Add(spectrum); }
-            Keep(new DataPointEx(retention, spectrum.Length == 0 ? 0 : spectrum.Max()));
+            // The retention counts time steps of 10 ms × TimeStepFactor / TimeStepDivisor; the data are kept in ms.
+            Keep(new DataPointEx(retention * 10.0 * TimeStepFactorProperty.Value.Value / TimeStepDivisorProperty.Value.Value, spectrum.Length == 0 ? 0 : spectrum.Max()));
         }
     }
 
