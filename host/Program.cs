@@ -225,31 +225,37 @@ namespace Host
         }
 
         /// <summary>
-        /// Opens the editor plug-in on the first device, enters and leaves each page with a new method;
-        /// show (not null) shows each page whose caption holds it in a window between the two, until the window is closed.
+        /// Runs the editor plug-in on the first device as the data system does: the method wizard enters and leaves
+        /// its pages one after another on one new method, then the method editor opens the method the wizard made
+        /// and enters and leaves its pages on it; show (not null) shows each page whose caption holds it in a window
+        /// between the two, until the window is closed.
         /// </summary>
         private static void OpenEditor(Type editorType, string driverID, string show)
         {
             if (editorType == null) { throw new InvalidOperationException("No editor plug-in with DriverID '" + driverID + "'."); }
             IDevice device = _host.Devices.FirstOrDefault();
             if (device == null) { throw new InvalidOperationException("The driver created no device."); }
+            IEditMethod method = _host.CreateMethod(EditMode.Wizard);
+            int count = EnterPages(editorType, driverID, device, method, m => m.WizardPages, show);
+            count += EnterPages(editorType, driverID, device, _host.OpenMethod(method, EditMode.Edit), m => m.EditorDeviceViews.SelectMany(v => v.Pages), show);
+            Console.WriteLine(count + " pages.");
+        }
+
+        /// <summary>One session of the editor plug-in, the wizard's or the editor's, each with its own pages (a page serves one method): enters and leaves the pages on the method, prints whether each validates; returns their count.</summary>
+        private static int EnterPages(Type editorType, string driverID, IDevice device, IEditMethod method, Func<IDeviceModel, IEnumerable<IPage>> pages, string show)
+        {
             IEditorPlugIn plugIn = _host.CreateEditorPlugIn(driverID, device);
             ((IInitEditorPlugIn)Activator.CreateInstance(editorType)).Initialize(plugIn);
             int count = 0;
-            foreach (IDeviceModel model in plugIn.DeviceModels)
+            foreach (IPage page in plugIn.DeviceModels.SelectMany(pages))
             {
-                var pages = model.WizardPages.Select(p => Tuple.Create(p, EditMode.Wizard))
-                    .Concat(model.EditorDeviceViews.SelectMany(v => v.Pages).Select(p => Tuple.Create(p, EditMode.Edit)));
-                foreach (Tuple<IPage, EditMode> page in pages)
-                {
-                    _host.EnterPage(page.Item1, _host.CreateMethod(page.Item2));
-                    if (show != null && page.Item1.Caption.Contains(show)) { ShowPage(page.Item1); }
-                    IList<string> failures = _host.LeavePage(page.Item1);
-                    Console.WriteLine(page.Item2 + " page " + page.Item1.Caption + (failures.Count == 0 ? ": valid" : ": " + string.Join(" | ", failures)));
-                    count++;
-                }
+                _host.EnterPage(page, method);
+                if (show != null && page.Caption.Contains(show)) { ShowPage(page); }
+                IList<string> failures = _host.LeavePage(page);
+                Console.WriteLine(method.Mode + " page " + page.Caption + (failures.Count == 0 ? ": valid" : ": " + string.Join(" | ", failures)));
+                count++;
             }
-            Console.WriteLine(count + " pages.");
+            return count;
         }
 
         /// <summary>Shows a page's control in a window on the display, as the data system shows it to its user, until the window is closed (Escape closes it).</summary>

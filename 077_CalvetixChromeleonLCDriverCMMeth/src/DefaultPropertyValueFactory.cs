@@ -121,7 +121,7 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
                     {
                         if (!_filter.IsTimeStepOnly(v))
                         {
-                            result.Add(new DDKPropertyValueInternal(v, one.Name, one.Type == SymbolType.BooleanProperty));
+                            result.Add(new DDKPropertyValueInternal(v, one.Name, one is ICommand));
                         }
                     }
                 }
@@ -180,7 +180,7 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
                         IPropertyValueInternal v = CreateBySymbolStep(deviceInformation, symbolStep, methodTime);
                         if (v != null)
                         {
-                            converted.Add(new DDKPropertyValueInternal(v, symbolStep.Symbol.Name, symbolStep.Symbol.Type == SymbolType.BooleanProperty));
+                            converted.Add(new DDKPropertyValueInternal(v, symbolStep.Symbol.Name, symbolStep is ICommandStep));
                         }
                     }
                 }

@@ -60,4 +60,33 @@ public class LCiEditorTests : IDisposable
         Assert.True(steps.ContainsKey("LCi.UV_VIS_1.AcqOn@0"), string.Join(", ", steps.Keys));
         Assert.True(steps.ContainsKey("LCi.UV_VIS_1.AcqOff@10"), string.Join(", ", steps.Keys));
     }
+
+    [Fact]
+    public void TheEditPagesValidateOnTheMethodTheWizardMade()
+    {
+        // As the example host's "editor": the wizard's pages one after another on one new method,
+        IEditMethod wizard = _host.CreateMethod(EditMode.Wizard);
+        foreach (IPage page in Pages(m => m.WizardPages))
+        {
+            _host.EnterPage(page, wizard);
+            Assert.Empty(_host.LeavePage(page));
+        }
+        // then the editor's pages on that method opened in Edit mode, where the editor also checks its time program's steps
+        // (the UV-VIS channel's AcqOff at 10 min is a command, allowed in the time program).
+        IEditMethod method = _host.OpenMethod(wizard, EditMode.Edit);
+        Assert.True(CBM20AEditorTests.Steps(method).ContainsKey("LCi.UV_VIS_1.AcqOff@10"));
+        foreach (IPage page in Pages(m => m.EditorDeviceViews.SelectMany(v => v.Pages)))
+        {
+            _host.EnterPage(page, method);
+            Assert.Empty(_host.LeavePage(page));
+        }
+    }
+
+    // The pages of one session of the editor plug-in (the wizard's or the editor's).
+    private List<IPage> Pages(Func<IDeviceModel, IEnumerable<IPage>> pages)
+    {
+        IEditorPlugIn plugIn = _host.CreateEditorPlugIn("Calvetix.LCiSeries", _host.Devices.First());
+        new LCiPGMEditoPlugIn().Initialize(plugIn);
+        return plugIn.DeviceModels.SelectMany(pages).ToList();
+    }
 }

@@ -137,6 +137,12 @@ namespace Dionex.Chromeleon.Hosting
             return new EditMethod(mode, Root);
         }
 
+        /// <summary>A method opened again in another mode, as the method editor opens the method the wizard made: a new method holding its steps.</summary>
+        public IEditMethod OpenMethod(IEditMethod method, EditMode mode)
+        {
+            return ((EditMethod)method).Copy(mode);
+        }
+
         /// <summary>Shows a page: the first time its control (IInitPage) is initialized with the method, then the page's session starts.</summary>
         public void EnterPage(IPage page, IEditMethod method)
         {

@@ -186,6 +186,18 @@ namespace Dionex.DDK.V2
         public event EventHandler<MethodValidationArgs> MethodValidationEvent;
 
         public void SetModified() { Modified = true; }
+
+        /// <summary>A new method of the given mode with a copy of each step, in the same stages and times; no editor is attached to it.</summary>
+        internal EditMethod Copy(EditMode mode)
+        {
+            var copy = new EditMethod(mode, SymbolTable);
+            foreach (SeparationMethodStage stage in Enum.GetValues(typeof(SeparationMethodStage)))
+                foreach (ITimeStep time in _stages.GetStage(stage).TimeSteps)
+                    foreach (SymbolStep step in time.SymbolSteps)
+                        copy._stages.GetStage(stage).TimeSteps.GetOrCreateTimeStep(time.Time).SymbolSteps.Add(step.Copy());
+            return copy;
+        }
+
         public ITimeStep GetOrCreateTimeStep(MethodTime time) { return _stages.GetStage(SeparationMethodStage.Run, true).TimeSteps.GetOrCreateTimeStep(time); }
 
         /// <summary>A step for a property or command symbol (null for other symbols), not yet in any time step.</summary>
@@ -287,6 +299,8 @@ namespace Dionex.DDK.V2
             public ISymbol Symbol { get; }
             internal TimeStep Owner { get; set; }
             public ITimeStep TimeStep { get { return Owner; } }
+            /// <summary>A step of the same symbol and value, not yet in any time step.</summary>
+            internal abstract SymbolStep Copy();
             public bool Removed { get; private set; }
             public void Remove()
             {
@@ -304,6 +318,14 @@ namespace Dionex.DDK.V2
                 SymbolValue = symbol is IStringProperty ? (ISymbolValue)new StringSymbolValue() : new NumericSymbolValue();
             }
             public ISymbolValue SymbolValue { get; }
+            internal override SymbolStep Copy()
+            {
+                var copy = new PropertyStep(Symbol);
+                var numeric = SymbolValue as NumericSymbolValue;
+                if (numeric != null) { ((NumericSymbolValue)copy.SymbolValue).Value = numeric.Value; }
+                else { ((StringSymbolValue)copy.SymbolValue).Value = ((StringSymbolValue)SymbolValue).Value; }
+                return copy;
+            }
             public IValueExpression ValueExpression { get { return this; } }
             public double? ValueAsConstantDouble { get { return (SymbolValue as NumericSymbolValue)?.Value; } }
             public string ValueAsConstantString
@@ -337,6 +359,13 @@ namespace Dionex.DDK.V2
             }
             public IList<ICommandStepParameter> Parameters { get; } = new List<ICommandStepParameter>();
             public ICommandStepParameterListExpression ParameterListExpression { get { return this; } }
+            internal override SymbolStep Copy()
+            {
+                var copy = new CommandStep(Symbol);
+                copy.Parameters.Clear();
+                foreach (var parameter in Parameters) { copy.Parameters.Add(new Parameter(parameter.BindingValue)); }
+                return copy;
+            }
 
             /// <summary>Takes the comma separated parameter values; strict refuses more values than the command has parameters.</summary>
             public void Parse(string text, bool strict)
