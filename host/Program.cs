@@ -60,12 +60,10 @@ namespace Host
                     shared.InstrumentConfiguration = _host;
                     shared.AttachedTo = ((IInstrumentInfo)_host).InstrumentMap;
                 }
+                // An instrument configured before: the data system hands its stored configuration back to the plug-in;
+                // a new one: the plug-in's own with the data system's driver attributes.
                 int stored = Array.IndexOf(args, "--config");
-                if (stored >= 0)
-                {
-                    // An instrument configured before: the data system hands its stored configuration back to the plug-in.
-                    config.Configuration = File.ReadAllText(args[stored + 1]);
-                }
+                config.Configuration = stored >= 0 ? File.ReadAllText(args[stored + 1]) : _host.NewConfiguration(config.Configuration);
                 if (args.Contains("--dialog") && !config.ShowConfigurationDialog(_host.CreateConfigDriverExchange(driver as IDriverSendReceive, null)))
                 {
                     Console.Error.WriteLine("The configuration dialog was cancelled: no instrument is made.");

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -18,6 +19,32 @@ public class PDAConfigurationDialogTests
     private const string Packages = @"SoftWare\Calvetix\CmDriver2\Packages\PDA";
     private static readonly string Folder = Path.GetDirectoryName(new System.Uri(typeof(PDAConfigurationDialogTests).Assembly.CodeBase).LocalPath);
 
+    // Shows a configuration dialog, takes the texts of its controls once it is up and closes it with Cancel; returns
+    // what the dialog call returned and the texts (CBM20ANewInstrumentDialogTests shows one too).
+    internal static Tuple<bool, List<string>> ShowAndCancel(Func<bool> show)
+    {
+        var texts = new List<string>();
+        var timer = new Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal);
+            if (form == null) return;
+            timer.Stop();
+            var controls = new Stack<Control>(new Control[] { form });
+            while (controls.Count > 0)
+            {
+                Control control = controls.Pop();
+                texts.Add(control.Text);
+                foreach (Control child in control.Controls) controls.Push(child);
+            }
+            form.DialogResult = DialogResult.Cancel;
+        };
+        timer.Start();
+        bool accepted = show();
+        timer.Dispose();
+        return Tuple.Create(accepted, texts);
+    }
+
     [Fact]
     public void TheGeneralPageShowsTheModulesPanelWithTheStoredConfiguration()
     {
@@ -31,29 +58,12 @@ public class PDAConfigurationDialogTests
             reg.SetValue("Path", Folder);
             reg.SetValue("PackageDefinition", "PDA_PackageDefinition.xml");
         }
-        var texts = new List<string>();
+        List<string> texts;
         try
         {
             var config = new ConfigurationPlugin();
             config.Configuration = File.ReadAllText(Path.Combine(Folder, "..", "..", "host", "config", "Calvetix.PDA.xml"));
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal);
-                if (form == null) return;
-                timer.Stop();
-                var controls = new Stack<Control>(new Control[] { form });
-                while (controls.Count > 0)
-                {
-                    Control control = controls.Pop();
-                    texts.Add(control.Text);
-                    foreach (Control child in control.Controls) controls.Push(child);
-                }
-                form.DialogResult = DialogResult.Cancel;
-            };
-            timer.Start();
-            config.ShowConfigurationDialog(new DDKHost("Instrument1").CreateConfigDriverExchange(new PDASystemDriver() as IDriverSendReceive, null));
-            timer.Dispose();
+            texts = ShowAndCancel(() => config.ShowConfigurationDialog(new DDKHost("Instrument1").CreateConfigDriverExchange(new PDASystemDriver() as IDriverSendReceive, null))).Item2;
         }
         finally
         {

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Dionex.Chromeleon.DDK;
 using Dionex.Chromeleon.DDK.Command;
 using Dionex.Chromeleon.DDK.ConfigParser;
@@ -117,6 +118,20 @@ namespace Dionex.Chromeleon.Hosting
         public IList<string> AuditTrail
         {
             get { lock (_auditTrail) { return _auditTrail.ToList(); } }
+        }
+
+        /// <summary>
+        /// A new instrument's configuration as the data system hands it to the configuration plug-in: the plug-in's own
+        /// (new) one with the data system's attributes on its driver element, the instrument mask (timebase) and the
+        /// instrument names by bit (timebaseName0 ... 15); the data system adds nothing of the family's own.
+        /// </summary>
+        public string NewConfiguration(string configuration)
+        {
+            XElement root = XElement.Parse(configuration);
+            XElement driver = root.Element("Driver");
+            driver.SetAttributeValue("timebase", InstrumentMapValue);
+            for (int i = 0; i < 16; i++) { driver.SetAttributeValue("timebaseName" + i, NameOf((InstrumentID)(1 << i))); }
+            return root.ToString();
         }
 
         /// <summary>What a configuration plug-in's ShowConfigurationDialog gets; its requests go to the driver's OnSendReceive.</summary>
