@@ -3,8 +3,8 @@ using Xunit;
 
 // README's GC2030 starts with a headspace sampler beside the GC (host/config/Calvetix.Nexis.HS20.xml and
 // Calvetix.Nexis.HS10.xml): the driver builds the sampler's HSS device from the module the configuration names,
-// reads its status from the demo sampler of its control link and runs its commands; a sample on the HS-20 injects
-// through it.
+// reads its status from the demo sampler of its control link and runs its commands; a sample injects through the
+// sampler.
 public class GC2030HeadspaceTests
 {
     // Starts the host for the GC2030 with the stored configuration, sends the requests after its
@@ -42,10 +42,17 @@ public class GC2030HeadspaceTests
     }
 
     [Fact]
-    public void HS10_ListsTheHSSDevice_ReadsItsStatusFromTheDemoHS10_RunsACommand_AndEnds()
+    public void HS10_ListsTheHSSDevice_ReadsItsStatusFromTheDemoHS10_RunsACommand_AndInjectsASampleThroughIt()
     {
-        // The demo HS-10 answers its system status (heater off: the driver shows Preparing, not NotConnected).
-        Tuple<int, string> run = Start("Calvetix.Nexis.HS10", "wait 3", "get GC.HSS.StatusType", "run GC.HSS.ResetNeedleUsed");
+        // The demo HS-10 answers its system status (heater off: the driver shows Preparing, not NotConnected);
+        // OvenTempCtrl switches its heater with the module's HeaterOn. The sample's HS-10 method values (short times
+        // before the injection; the default injection time of 5 min outlasts the sample) reach the demo's batch line:
+        // its oven goes to the method's 80 degrees and its vial shows injecting once the GC is triggered.
+        Tuple<int, string> run = Start("Calvetix.Nexis.HS10", "wait 3", "get GC.HSS.StatusType", "run GC.HSS.ResetNeedleUsed",
+            "set GC.HSS.OvenTempCtrl On", "wait 3", "get GC.HSS.StatusType",
+            "runsample 6 GC.Detector_1.StopTime=0.1 GC.HSS.OvenTemperature.Nominal=80 GC.HSS.EquilibratingTime=0.01"
+            + " GC.HSS.PressurizingTime=0.01 GC.HSS.PressureEquilibTime=0.01 GC.HSS.LoadTime=0.01 GC.HSS.LoadEquilibTime=0.01",
+            "get GC.HSS.Vial1_No", "get GC.HSS.Vial1_Status", "get GC.HSS.OvenTemperature.Value");
 
         Assert.Equal(0, run.Item1);
         Assert.Contains("  HSS (Device)\n    _ModuleID (StringProperty) = HS10", run.Item2.Replace("\r", ""));
@@ -53,5 +60,12 @@ public class GC2030HeadspaceTests
         Assert.Contains("GC.HSS.StatusType = Preparing", run.Item2);
         Assert.Contains("GC.HSS.ResetNeedleUsed done.", run.Item2);
         Assert.Contains("Reset needle counter performed.", run.Item2);
+        Assert.Contains("GC.HSS.StatusType = Standby", run.Item2);
+        Assert.Contains("Line1_HSS: inject response", run.Item2);
+        Assert.Contains("Broadcast SampleEnd.", run.Item2);
+        Assert.DoesNotContain("Broadcast Abort.", run.Item2);
+        Assert.Contains("GC.HSS.Vial1_No = 1", run.Item2);
+        Assert.Contains("GC.HSS.Vial1_Status = Injecting", run.Item2);
+        Assert.Contains("GC.HSS.OvenTemperature.Value = 80", run.Item2);
     }
 }
