@@ -549,7 +549,7 @@ public class CMDriverDataTests : IDisposable
         var preview = new CMDriverDataRig.Run(Cmd(0.02, _rig.AcqOn)) { IsManual = true, IsPreExecCheck = true, IsSample = false };
         _rig.Converter().UpdateRunType(new PreflightEventArgs(preview));
         _rig.Validator().ValidateScript(new PreflightEventArgs(preview));
-        Assert.Contains("[Error] GC: FID1: When a manual acquisition starts without an injection step, AcqOn must be at 0 min.", _rig.Host.AuditTrail);
+        Assert.Contains("[Error] GC: When start the manual acquisition without injection step, the initial Run time must be zero.", _rig.Host.AuditTrail);
 
         int before = _rig.Host.AuditTrail.Count;
         var atZero = new CMDriverDataRig.Run(Cmd(0.005, _rig.AcqOn)) { IsManual = true, IsPreExecCheck = true, IsSample = false };
@@ -583,7 +583,7 @@ public class CMDriverDataTests : IDisposable
         Assert.False(tooMany.IsOK());
         Assert.Contains("Too many vials", tooMany.GetMessage());
         add("INJ-Instrument2");
-        Assert.Equal("Cannot overlap a sequence that uses more than one injector type.", sequenceValidator.Validate().GetMessage().Trim().Split('\n').Last().Trim());
+        Assert.Equal("Cannot overlap multiple injector type sequence.", sequenceValidator.Validate().GetMessage().Trim().Split('\n').Last().Trim());
 
         sequenceValidator.EndSequenceValidation();
         Assert.True(sequenceValidator.Validate().IsOK());

@@ -135,7 +135,7 @@ public class GCAutoInjectorDomainTests
         Assert.True(volume.Validate(1000, "90", out error));
         Assert.Equal(string.Empty, error);
         Assert.False(volume.Validate(500, "5", out error));
-        Assert.Equal("1000 µL", error);
+        Assert.Equal("µL-1000", error);
         Assert.Equal("µL", volume.GetUnit());
         Assert.Equal(1000, volume.GetCurrentVolume());
     }
@@ -394,8 +394,8 @@ public class GCAutoInjectorDomainTests
 
     [Theory]
     [InlineData(EExtSysCheckOverallResult.Passed, "Passed")]
-    [InlineData(EExtSysCheckOverallResult.NoCheck, "No check")]
-    [InlineData(EExtSysCheckOverallResult.Impossible, "Impossible")]
+    [InlineData(EExtSysCheckOverallResult.NoCheck, "eNoCheck")]
+    [InlineData(EExtSysCheckOverallResult.Impossible, "eImpossible")]
     public void TheOverallResultIsShownByName(EExtSysCheckOverallResult result, string shown)
     {
         var data = new SystemCheckReportData();

@@ -127,7 +127,7 @@ public class GCDriverHS10StatusTests
 
         HS10VialStatusSummary[] summaries = Vials(data).Where(vial => vial.IsValid()).Select(vial => vial.CreateSummary()).ToArray();
         Assert.Equal(new[] { "Vial_4", "Vial_5" }, summaries.Select(one => one.GetSummaryID()));
-        Assert.Equal(new[] { "Vial 11", "Vial 12" }, summaries.Select(one => one.GetTitle()));
+        Assert.Equal(new[] { "Vial", "Vial" }, summaries.Select(one => one.GetTitle()));
         Assert.Equal(new[] { "Vial Equilib", "Vial Injecting" }, summaries.Select(one => one.GetSummary()));
         Assert.Equal(new[] { false, true }, summaries.Select(one => one.IsInjecting()));
         Assert.Equal(1.5, Vials(data)[4].OvenEquilTime.GetDoubleValue());

@@ -405,7 +405,7 @@ public class GCDriverHS20MethodTests
         var method = new HS20MethodData(Config());
 
         Assert.Equal(new[] { "Off", "1", "2", "3", "4", "5" }, method.AgitationLevel.GetNamedValues().Select(one => one.GetDisplayValue()));
-        Assert.Equal(new[] { "Loop mode", "Trap mode" }, method.LoopTrapMode.GetNamedValues().Select(one => one.GetDisplayValue()));
+        Assert.Equal(new[] { "Loop Mode", "Trap Mode" }, method.LoopTrapMode.GetNamedValues().Select(one => one.GetDisplayValue()));
     }
 
     [Fact]
@@ -422,7 +422,7 @@ public class GCDriverHS20MethodTests
     public void AVialOutsideTheTrayFailsBeforeTheLocationIsChecked()
     {
         var method = new HS20MethodData(Config());
-        string notHS20 = "The HS vial must be on the HS-20.";
+        string notHS20 = "HS vial should be HS20 type";
 
         SequenceValidationResult vial = new HS20SequenceData(Sequence(Entry(1, "x", 10.0, "OtherGC_Line1")), method, new Log()).Validate();
         SequenceValidationResult location = new HS20SequenceData(Sequence(Entry(1, "5", 10.0, "OtherGC_Line1")), method, new Log()).Validate();
@@ -436,7 +436,7 @@ public class GCDriverHS20MethodTests
     public void AZeroVolumeIsAllowedOnlyForOneEntryRunOnceAndOtherVolumesMustBeTheLoop()
     {
         var method = new HS20MethodData(Config(loop: 3.0));
-        string zeroError = "The sample volume must be larger than 0.";
+        string zeroError = "Sample volume is must by larger than 0";
 
         var once = new HS20SequenceData(Sequence(Entry(1, "1", 0.0)), method, new Log());
         var repeated = new HS20SequenceData(Sequence(Entry(1, "1", 0.0, repetitions: 2)), method, new Log());

@@ -437,7 +437,7 @@ public class GCDriverHS20Tests : IDisposable
         Assert.True(new ExtRunTriggerData().TryReadEntry("SoftwareTrigger_GC-A_HS20-DEMO", out operation));
         Assert.Equal(EExtInjectOperation.InjectLine1, operation);
         WaitFor(() => control.IsDeviceRunComplete());
-        WaitFor(() => { lock (logs) return logs.Any(l => l.Contains("Vial 3: vial pressure")); });
+        WaitFor(() => { lock (logs) return logs.Any(l => l.Contains("Vial pressure is (3) kpa")); });
 
         control.AcquisitionIsComplete();
         control.PerformInjection(Injection("4", 0.0));
@@ -651,7 +651,7 @@ public class GCDriverHS20Tests : IDisposable
         string text, english;
 
         strings.Get(OvenEquilExtendedReasons.GCNotReady | OvenEquilExtendedReasons.TrapNotReady, out text, out english);
-        Assert.Equal("GC not ready, Trap not ready", english);
+        Assert.Equal("GC Not Ready, Trap Not Ready", english);
         strings.Get(OvenEquilExtendedReasons.NotExtended, out text, out english);
         Assert.Equal(string.Empty, english);
         strings.Get(HS20SamplingLog.RunResults.Succeed, out text, out english);

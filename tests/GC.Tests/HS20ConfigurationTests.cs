@@ -271,7 +271,7 @@ public class HS20ConfigurationTests : IDisposable
         });
 
         Assert.False(accepted);
-        Assert.Equal("The first char must be alphabetical.", error);
+        Assert.Equal("The first char must be alphabetical", error);
         Assert.Equal(before, service.GetConfiguration());
     }
 

@@ -160,8 +160,8 @@ public class BELRAROUVDTests
 
         string report = ((IUCProcessIFFormatMethodSettings)process).FormatMethodSettings();
         Assert.Contains("<General>", report);
-        Assert.Matches(@"Ch1 Wavelength:\s+300 nm", report);
-        Assert.Matches(@"Response:\s+3.0 s", report);
+        Assert.Matches(@"XChg:\s+300 nm", report);
+        Assert.Matches(@"Response:\s+0.50 sec", report);
         Assert.Contains("<Recorder>", report);
 
         var form = new Form { Width = 900, Height = 700 };

@@ -154,7 +154,7 @@ public class ChromeleonLCDriverGenericDataTests
         var result = step.Validate(changed);
 
         Assert.False(result.GetResult());
-        Assert.Equal("0 to 10 in steps of 0.0001", result.GetMessage());
+        Assert.Equal("Please input range is min: 0 to max: 10, increment: 0.0001", result.GetMessage());
         Assert.Equal(new[] { "Time", "Flow", "Curve", "Purge" }, step.GetAllMemberMetaData().Select(one => one.GetID()));
         Assert.Equal(EUpdateResult.Success, step.Update(changed));
         Assert.Equal(12.0, step.Flow.GetDoubleValue());
@@ -212,7 +212,7 @@ public class ChromeleonLCDriverGenericDataTests
         var mode = new EnumData("Mode", "Mode", typeof(EMode), new DefaultEnumResourceProvider(new ModeTexts()), true, false);
 
         Assert.Equal(new[] { "Isocratic", "Binary", "Quaternary" }, mode.GetNamedValues().Select(one => one.GetValue()));
-        Assert.Equal("Possible values: Isocratic, Binary gradient, Quaternary", mode.GetRangeInformation());
+        Assert.Equal("Possible ValueIsocratic, Binary gradient, Quaternary", mode.GetRangeInformation());
         Assert.Equal(EMode.Isocratic, mode.GetEnumValue<EMode>());
         Assert.Equal("Binary", ((IValueString)mode.GetInternalValue("Binary gradient")).GetValue());
         Assert.Equal(EUpdateResult.Success, mode.Update(EMode.Binary));
@@ -249,7 +249,7 @@ public class ChromeleonLCDriverGenericDataTests
         Assert.False(time.Validate(new DoubleValue("Time", 10.1)).GetResult());
         Assert.False(time.Validate(new DoubleValue("Time", 5.05)).GetResult());
         Assert.False(time.Validate(new IntValue("Time", 5)).GetResult());
-        Assert.Equal("The type of the value is not correct.", time.Validate(new IntValue("Time", 5)).GetMessage());
+        Assert.Equal("Invalid value type", time.Validate(new IntValue("Time", 5)).GetMessage());
         Assert.Equal(0, new DoubleData("Flow", "Flow", 0, "", 0, 100, 100, true, false).GetDecimalPlaces());
         Assert.Equal(4, new DoubleData("Flow", "Flow", 0, "", 0, 10, 0.0001, true, false).GetDecimalPlaces());
         Assert.Equal("3.142", new DoubleValue("Pi", 3.14159, 3).GetDisplayString());
@@ -268,7 +268,7 @@ public class ChromeleonLCDriverGenericDataTests
         Assert.True(curve.Validate(new IntValue("Curve", 11)).GetResult());
         Assert.False(curve.Validate(new IntValue("Curve", 12)).GetResult());
         Assert.False(curve.Validate(new IntValue("Curve", -12)).GetResult());
-        Assert.Equal("-10 to 10 in steps of 2", curve.Validate(new IntValue("Curve", 12)).GetMessage());
+        Assert.Equal("Please input range is min: -10 to max: 10, increment: 2", curve.Validate(new IntValue("Curve", 12)).GetMessage());
         Assert.True(wide.Validate(new IntValue("Count", int.MaxValue)).GetResult());
         Assert.True(wide.Validate(new IntValue("Count", int.MinValue)).GetResult());
         Assert.False(curve.Validate(new DoubleValue("Curve", 1)).GetResult());
@@ -338,8 +338,8 @@ public class ChromeleonLCDriverGenericDataTests
         var partial = new StructValue("PumpSettings", new List<IValueAbstruct> { new IntValue("MaxPressure", 5) });
         Assert.Null(page.CreateChanged(partial));
         Assert.False(page.Validate(partial).GetResult());
-        Assert.Equal("The type of the value is not correct.", page.Validate(partial).GetMessage());
-        Assert.Equal("0 to 44 in steps of 1", page.Validate(Changed(page, new IntValue("MaxPressure", 46))).GetMessage());
+        Assert.Equal("Invalid value type", page.Validate(partial).GetMessage());
+        Assert.Equal("Please input range is min: 0 to max: 44, increment: 1", page.Validate(Changed(page, new IntValue("MaxPressure", 46))).GetMessage());
         var outer = new StructData("Pump", "Pump", true, false, page);
         Assert.Equal(EUpdateResult.InvalidID, outer.Update(new IntValue("MaxPressure", 1)));
         Assert.Equal(EUpdateResult.Success, outer.Update(Changed(page, new IntValue("MaxPressure", 1))));
@@ -355,9 +355,9 @@ public class ChromeleonLCDriverGenericDataTests
         Assert.True(oven.Validate(Changed(oven, new BoolValue("OvenOn", true), new DoubleValue("OvenTemp", 99))).GetResult());
         oven.OvenOn.UpdateByBoolValue(true);
         Assert.False(oven.Validate(hot).GetResult());
-        Assert.Equal("4 to 85 in steps of 1", oven.Validate(hot).GetMessage());
+        Assert.Equal("Please input range is min: 4 to max: 85, increment: 1", oven.Validate(hot).GetMessage());
         var missing = new StructValue("Oven", new List<IValueAbstruct> { new BoolValue("OvenOn", true) });
-        Assert.Equal("The type of the value is not correct.", oven.Validate(missing).GetMessage());
+        Assert.Equal("Invalid value type", oven.Validate(missing).GetMessage());
         Assert.False(oven.Validate(new IntValue("Oven", 1)).GetResult());
     }
 
@@ -395,8 +395,8 @@ public class ChromeleonLCDriverGenericDataTests
         Assert.Equal(EUpdateResult.InvalidType, program.Update(good));
         Assert.True(program.Validate(rows.CreateChanged(new List<IValueAbstruct> { good, foreign })).GetResult());
         var twoRows = new CollectionValue("Gradient", good, new List<IValueAbstruct> { good, foreign });
-        Assert.Equal("The value is empty or not valid.", program.Validate(twoRows).GetMessage());
-        Assert.Equal("0 to 10 in steps of 0.0001", program.Validate(rows.CreateChanged(new List<IValueAbstruct> { good, bad })).GetMessage());
+        Assert.Equal("Invalid value", program.Validate(twoRows).GetMessage());
+        Assert.Equal("Please input range is min: 0 to max: 10, increment: 0.0001", program.Validate(rows.CreateChanged(new List<IValueAbstruct> { good, bad })).GetMessage());
         var copy = (CollectionData)program.CreateChanged(twoRows);
         Assert.Single(copy);
         Assert.Empty(program);

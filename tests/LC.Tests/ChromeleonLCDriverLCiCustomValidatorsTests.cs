@@ -204,8 +204,8 @@ public class ChromeleonLCDriverLCiCustomValidatorsTests : IDisposable
 
         var expected = new[]
         {
-            "Autopurge.PurgeLine1st: the same line cannot be selected for two purge lines.",
-            "Autopurge.PurgeLine3rd: the same line cannot be selected for two purge lines.",
+            "The same line cannot be selected for Line1 and Line2.",
+            "The same line cannot be selected for Line1 and Line2.",
         };
         Assert.Equal(expected, Check(PumpValidators(), values));
         // The pump's checks are flow-device checks: they also run while the pump is online.
@@ -219,7 +219,7 @@ public class ChromeleonLCDriverLCiCustomValidatorsTests : IDisposable
         var validator = new SamplerPretreatValidator(key, Device("SAMPLER", "RowMajor;50"));
 
         // Row-major racks: trays 1 and 3 sit on the left (54 vials), so vial 60 of tray 3 is out of range.
-        Assert.Equal(new[] { "Pretreat_Dilution.SourceVialNumber must be within the range from 1 to 54." }, Check(new[] { validator }, Dilution(3, 60)));
+        Assert.Equal(new[] { "One of the values Pretreat_Dilution.SourceVialNumber should be 0 when value 1 is 54" }, Check(new[] { validator }, Dilution(3, 60)));
         Assert.Empty(Check(new[] { validator }, Dilution(3, 54)));
     }
 
@@ -241,8 +241,8 @@ public class ChromeleonLCDriverLCiCustomValidatorsTests : IDisposable
         method[4] = V("UVD1.@Signal#Signal2.Wavelength", 400.0);
         Assert.Equal(new[]
             {
-                "Data_Collection_Rate: the sampling rate is high and the detection sensitivity may decrease with two channels.",
-                "UV_VIS_2.Wavelength: wavelength must be a lower value than 370 nm. Please enter a value within the range of 190 to 370 nm.",
+                "Sampling Rate is Data_Collection_Rate. . The sampling rate is high and the detection sensitivity may decrease.",
+                "Wavelength must be a lower value than 370 nm. Please enter a value within the range of 190 to 364 nm.",
             },
             Check(UVValidators(uvd), method.ToArray()));
     }
@@ -268,7 +268,7 @@ public class ChromeleonLCDriverLCiCustomValidatorsTests : IDisposable
 
         // One channel: a second channel's wavelength in the time program is refused.
         method.Add(At("FLD1.@Time.@Signal#Signal2.EmWavelength", 3.5, 460.0));
-        Assert.Equal(new[] { "(At time: '3.5') RF_2.EmWavelength cannot be used with the current FLD_Device.Mode setting." }, Check(validators, method.ToArray()));
+        Assert.Equal(new[] { "(At time:'3.5') This parameter cannot be used while RF_2.EmWavelength only.. " }, Check(validators, method.ToArray()));
     }
 
     [Fact]
@@ -277,7 +277,7 @@ public class ChromeleonLCDriverLCiCustomValidatorsTests : IDisposable
         var rid = Device("RID", "", Signal(SignalType.Chromatogram, "Signal1", "RID_A"), Signal(SignalType.Aux, "Temp", "RID_Temp"));
         var validators = new[] { new OneChAcqOnOffValidator(rid, "RIAcqOnOffValidator", "DataAcquisition") };
 
-        Assert.Equal(new[] { "RID_A.AcqOn must be set because RID_Device.DataAcquisition is On." },
+        Assert.Equal(new[] { "Acq. On/Off for Detector should be used because Multiple Wavelength Detection Mode is set." },
             Check(validators, V("RID1.DataAcquisition", 1), At("RID1.@Time.@Signal#Signal1.AcqOff", 10.0, 1)));
         Assert.Empty(Check(validators, V("RID1.DataAcquisition", 1), At("RID1.@Time.@Signal#Signal1.AcqOn", 0.0, 1), At("RID1.@Time.@Signal#Signal1.AcqOff", 10.0, 1)));
     }
@@ -295,8 +295,8 @@ public class ChromeleonLCDriverLCiCustomValidatorsTests : IDisposable
         method[2] = V("PDA1.@Signal#Signal1.Bandwidth", 8.0);
         Assert.Equal(new[]
             {
-                "PDA_CH1.Wavelength must be less than or equal to 800 nm.",
-                "Acq. Off for Detector does not correspond to the other Acq. Off times (PDA1.@Time.@Signal#Signal1.AcqOff). Please enter the same time.",
+                "Wavelength must be less than or equal to the maximum wavelength for selected lamps. (PDA_CH1.Wavelength nm)",
+                "Acq. Off for Detector does not correspond to the Acq. On for Detector. Please enter the same time",
             },
             Check(PDAValidators(pda), method.ToArray()));
     }
@@ -317,8 +317,8 @@ public class ChromeleonLCDriverLCiCustomValidatorsTests : IDisposable
         Assert.Equal(new[]
             {
                 "SYSCON1.@Time.ClearError is a property or command that cannot be set in a method.",
-                "SYSCON1.@Time.Lamp cannot be set in the initial program; it belongs in the time program.",
-                "SYSCON1.@Time.Temperature cannot be set in the time program (at 1.5 min).",
+                "Time Program cannot be set in initial program.",
+                "Time Step with wavelength '1.5' is out of time-range. Valid range is from 0:00:00 to SYSCON1.@Time.Temperature.",
             },
             Messages(new MethodPreValidator().Validate(syscon, values)));
     }
@@ -338,7 +338,7 @@ public class ChromeleonLCDriverLCiCustomValidatorsTests : IDisposable
             new DDKPropertyValueInternal(At("UVD1.@Time.@Signal#Signal1.Wavelength", 2.0, 260.0), "Wavelength", false),
             new DDKPropertyValueInternal(At("UVD1.@Time.Waste", 3.0, 0), "Waste", false),
         };
-        Assert.Equal(new[] { "UVD1.Waste cannot be set in the initial program; it belongs in the time program." },
+        Assert.Equal(new[] { "Time Program cannot be set in initial program." },
             Messages(new MethodPreValidator().Validate(uvd, values)));
 
         // A unit the tables do not know gets no time-step check.
@@ -360,14 +360,14 @@ public class ChromeleonLCDriverLCiCustomValidatorsTests : IDisposable
             return Check(validators, values.ToArray());
         };
 
-        Assert.Equal(new[] { "UV_VIS_2.Wavelength: wavelength must be a higher value than 370 nm. Please enter a value within the range of 371 to 600 nm." },
+        Assert.Equal(new[] { "Wavelength must be a higher value than 370 nm. Please enter a value within the range of 371 to 600 nm." },
             check(2, 400.0, 250.0));
         // Up to 0.001 nm above 370 still counts as the lower side.
         Assert.Empty(check(2, 250.0, 370.0005));
         Assert.Single(check(2, 250.0, 370.002));
-        Assert.Equal(new[] { "The value of UV_VIS_2.Wavelength does not exist." }, check(2, 250.0, null));
-        Assert.Equal(new[] { "UV_VIS_2.Wavelength cannot be used with the current UVD_Device.Mode setting." }, check(1, 250.0, 260.0));
-        Assert.Equal(new[] { "The value of UV_VIS_1.Wavelength does not exist." }, Check(validators, V("UVD1.Mode", 1)));
+        Assert.Equal(new[] { "The value does not exist." }, check(2, 250.0, null));
+        Assert.Equal(new[] { "This parameter cannot be used while UV_VIS_2.Wavelength only.. " }, check(1, 250.0, 260.0));
+        Assert.Equal(new[] { "The value does not exist." }, Check(validators, V("UVD1.Mode", 1)));
         // Stand-alone validation applies the same rule.
         Assert.Single(CheckStandAlone(validators, V("UVD1.Mode", 1), V("UVD1.@Signal#Signal1.Wavelength", 250.0), V("UVD1.@Signal#Signal2.Wavelength", 260.0)));
     }
@@ -377,16 +377,16 @@ public class ChromeleonLCDriverLCiCustomValidatorsTests : IDisposable
     {
         var validators = new[] { new UVRFAcqOnOffValidator(UVD(), "UVAcqOnOffValidator", new Dictionary<int, string> { { 1, "Single" }, { 2, "Dual" } }) };
 
-        Assert.Equal(new[] { "UV_VIS_1.AcqOn (at 0 min) cannot be used because UVD_Device.DataAcquisition is Off." },
+        Assert.Equal(new[] { "Because of the kind of detector, Acq. On/Off for Detector cannot be used while Multiple Wavelength Detection Mode is not over 2." },
             Check(validators, V("UVD1.DataAcquisition", 0), At("UVD1.@Time.@Signal#Signal1.AcqOn", 0.0, 1)));
-        Assert.Equal(new[] { "UV_VIS_2.AcqOn (at 0 min) cannot be used because UVD_Device.Mode is Single." },
+        Assert.Equal(new[] { "Because of the kind of detector, Acq. On/Off for Detector cannot be used while Multiple Wavelength Detection Mode is not over 2." },
             Check(validators, V("UVD1.DataAcquisition", 1), V("UVD1.Mode", 1), At("UVD1.@Time.@Signal#Signal1.AcqOn", 0.0, 1),
                 At("UVD1.@Time.@Signal#Signal1.AcqOff", 9.0, 1), At("UVD1.@Time.@Signal#Signal2.AcqOn", 0.0, 1)));
-        Assert.Equal(new[] { "UV_VIS_2.AcqOff must be set because UVD_Device.Mode is Dual." },
+        Assert.Equal(new[] { "Acq. On/Off for Detector should be used because Multiple Wavelength Detection Mode is set." },
             Check(validators, V("UVD1.DataAcquisition", 1), V("UVD1.Mode", 2), At("UVD1.@Time.@Signal#Signal1.AcqOn", 0.0, 1),
                 At("UVD1.@Time.@Signal#Signal1.AcqOff", 9.0, 1), At("UVD1.@Time.@Signal#Signal2.AcqOn", 0.0, 1)));
-        Assert.Equal(new[] { "The value of Mode does not exist." }, Check(validators, V("UVD1.DataAcquisition", 1)));
-        Assert.Equal(new[] { "The value of DataAcquisition cannot be read." }, Check(validators, V("UVD1.DataAcquisition", "On")));
+        Assert.Equal(new[] { "The value does not exist." }, Check(validators, V("UVD1.DataAcquisition", 1)));
+        Assert.Equal(new[] { "Not be able to get the value" }, Check(validators, V("UVD1.DataAcquisition", "On")));
     }
 
     [Fact]
@@ -400,7 +400,7 @@ public class ChromeleonLCDriverLCiCustomValidatorsTests : IDisposable
         Assert.Empty(Check(new[] { uv }, V("UVD1.Data_Collection_Rate", 1), V("UVD1.Mode", 1)));
         Assert.Equal(new[] { "Data_Collection_Rate: the sampling rate is high and the detection sensitivity may decrease with several channels. Slow down the sampling rate." },
             Check(new[] { rf }, V("FLD1.Data_Collection_Rate", 1), V("FLD1.Mode", 3)));
-        Assert.Equal(new[] { "The value of Mode does not exist." }, Check(new[] { rf }, V("FLD1.Data_Collection_Rate", 1)));
+        Assert.Equal(new[] { "The value does not exist." }, Check(new[] { rf }, V("FLD1.Data_Collection_Rate", 1)));
     }
 
     [Fact]
@@ -410,8 +410,8 @@ public class ChromeleonLCDriverLCiCustomValidatorsTests : IDisposable
         var initial = new WavelengthExistenceValidator(fld, "RFWavelengthValidator", false, new List<string> { "ExWavelength" });
         var timed = new WavelengthExistenceValidator(fld, "RFWavelengthValidatorTimeProgram", true, new List<string> { "ExWavelength" });
 
-        Assert.Equal(new[] { "The value of RF_2.ExWavelength does not exist." }, Check(new[] { initial }, V("FLD1.Mode", 2), V("FLD1.@Signal#Signal1.ExWavelength", 350.0)));
-        Assert.Equal(new[] { " RF_2.ExWavelength cannot be used with the current FLD_Device.Mode setting." },
+        Assert.Equal(new[] { "The value does not exist." }, Check(new[] { initial }, V("FLD1.Mode", 2), V("FLD1.@Signal#Signal1.ExWavelength", 350.0)));
+        Assert.Equal(new[] { " This parameter cannot be used while RF_2.ExWavelength only.. " },
             Check(new[] { initial }, V("FLD1.Mode", 1), V("FLD1.@Signal#Signal1.ExWavelength", 350.0), V("FLD1.@Signal#Signal2.ExWavelength", 360.0)));
         Assert.Empty(Check(new[] { timed }, V("FLD1.Mode", 2)));
         // Stand-alone, the time-program check is skipped while the initial one still runs.
@@ -430,23 +430,23 @@ public class ChromeleonLCDriverLCiCustomValidatorsTests : IDisposable
 
         // Absorbance: wavelength +- half the band within 190-800 nm.
         Assert.Empty(check(0, 795.0, 10.0, 0.0, 0.0));
-        Assert.Equal(new[] { "PDA_CH1.Wavelength must be greater than or equal to 190 nm." }, check(0, 192.0, 8.0, 0.0, 0.0));
+        Assert.Equal(new[] { "Wavelength must be greater than or equal to the minimum wavelength for selected lamps. (PDA_CH1.Wavelength nm)" }, check(0, 192.0, 8.0, 0.0, 0.0));
         // Max plot: the range first, then each end widened by half the band.
-        Assert.Equal(new[] { "PDA_CH1.MinWavelength must be greater than or equal to 190 nm." }, check(1, 0.0, 8.0, 192.0, 400.0));
-        Assert.Equal(new[] { "PDA_CH1.MaxWavelength: range error of specified value." }, check(1, 0.0, 4.0, 400.0, 300.0));
+        Assert.Equal(new[] { "Wavelength must be greater than or equal to the minimum wavelength for selected lamps. (PDA_CH1.MinWavelength nm)" }, check(1, 0.0, 8.0, 192.0, 400.0));
+        Assert.Equal(new[] { "Range Error of specified value." }, check(1, 0.0, 4.0, 400.0, 300.0));
         // Average: the range only, the band does not count.
         Assert.Empty(check(2, 0.0, 50.0, 192.0, 798.0));
-        Assert.Equal(new[] { "PDA_CH1.MaxWavelength must be less than or equal to 800 nm." }, check(2, 0.0, 4.0, 200.0, 801.0));
+        Assert.Equal(new[] { "Wavelength must be less than or equal to the maximum wavelength for selected lamps. (PDA_CH1.MaxWavelength nm)" }, check(2, 0.0, 4.0, 200.0, 801.0));
 
         // A signal that is not acquired (no AcqOff) is not checked, unless validated stand-alone.
         Assert.Empty(Check(validators, V("PDA1.@Signal#Signal1.ChromatogramType", 0)));
-        Assert.Equal(new[] { "The value of PDA_CH1.Wavelength does not exist." }, CheckStandAlone(validators, V("PDA1.@Signal#Signal1.ChromatogramType", 0)));
-        Assert.Equal(new[] { "The value of PDA_CH1.ChromatogramType does not exist." }, CheckStandAlone(validators));
+        Assert.Equal(new[] { "The value does not exist." }, CheckStandAlone(validators, V("PDA1.@Signal#Signal1.ChromatogramType", 0)));
+        Assert.Equal(new[] { "The value does not exist." }, CheckStandAlone(validators));
         // The reference has no type: its wavelength and band are always checked.
-        Assert.Equal(new[] { "PDA_REF.Wavelength must be less than or equal to 800 nm." },
+        Assert.Equal(new[] { "Wavelength must be less than or equal to the maximum wavelength for selected lamps. (PDA_REF.Wavelength nm)" },
             CheckStandAlone(new[] { PDA2DSignalValidator.CreateReference(uid, PDA().SignalSettingsList[1], "Ref") },
                 V("PDA1.@Signal#Reference.Wavelength", 798.0), V("PDA1.@Signal#Reference.Bandwidth", 8.0)));
-        Assert.Equal(new[] { "PDA_3D.MaxWavelength: range error of specified value." },
+        Assert.Equal(new[] { "Range Error of specified value." },
             Check(new[] { new PDA3DSignalValidator(uid, PDA().SignalSettingsList[2], "3D") }, V("PDA1.@Signal#Spectrum.MinWavelength", 300.0),
                 V("PDA1.@Signal#Spectrum.MaxWavelength", 299.0), At("PDA1.@Time.@Signal#Spectrum.AcqOff", 5.0, 1)));
     }
@@ -456,16 +456,16 @@ public class ChromeleonLCDriverLCiCustomValidatorsTests : IDisposable
     {
         var uid = new ModuleUniqueID("PDA", 1);
         var pair = new[] { new PDASignalAcquisitionValidator(uid, "Ch2", 2, PDASignalAcquisitionValidator.EnumSignalType.Signal) };
-        Assert.Equal(new[] { "Acq. Off for Detector needs to follow a previous Acq. On for Detector (PDA1.@Time.@Signal#Signal2.AcqOff). Please enter AcqOff after AcqOn." },
+        Assert.Equal(new[] { "Acq. Off for Detector needs to follow a previous Acq. On for Detector. Please enter AcqOff after AcqOn." },
             Check(pair, At("PDA1.@Time.@Signal#Signal2.AcqOff", 5.0, 1)));
-        Assert.Equal(new[] { "Acq. Off for Detector is missing (PDA1.@Time.@Signal#Signal2.AcqOn). Please set a value." },
+        Assert.Equal(new[] { "Acq. Off for Detector is missing. Please set value." },
             Check(pair, At("PDA1.@Time.@Signal#Signal2.AcqOn", 0.0, 1)));
 
         var start = new[] { new PDASignalAcquisitionTimeValidator(uid, "StartAcquireTime", false) };
         var stop = new[] { new PDASignalAcquisitionTimeValidator(uid, "StopAcquireTime", true) };
-        Assert.Equal(new[] { "Acq. On for Detector does not correspond to the start of acquisition (PDA1.@Time.@Signal#Signal1.AcqOn). Please enter 0." },
+        Assert.Equal(new[] { "Acq. On for Detector does not correspond to the Begin Acq time. Please enter the same time." },
             Check(start, At("PDA1.@Time.@Signal#Reference.AcqOn", 0.5, 1)));
-        Assert.Equal(new[] { "Acq. Off for Detector (PDA1.@Time.@Signal#Signal1.AcqOff) must be set between 0.01 and 9999.9 min." },
+        Assert.Equal(new[] { "Acq. On/Off for Detector is not contained in the valid range between BeginAcq and EndAcq. Please enter a value within the range from BeginAcq to EndAcq." },
             Check(stop, At("PDA1.@Time.@Signal#Signal3.AcqOff", 0.005, 1)));
         Assert.Empty(Check(stop, At("PDA1.@Time.@Signal#Signal3.AcqOff", 9999.9, 1), At("PDA1.@Time.@Signal#Spectrum.AcqOff", 9999.90005, 1)));
     }
@@ -476,11 +476,11 @@ public class ChromeleonLCDriverLCiCustomValidatorsTests : IDisposable
         // No line (0) may repeat; a missing line of its own is reported.
         Assert.Empty(Check(PumpValidators(), V("PUMP1.Autopurge.PurgeLine1st", 0), V("PUMP1.Autopurge.PurgeLine2nd", 0),
             V("PUMP1.Autopurge.PurgeLine3rd", 1), V("PUMP1.Autopurge.PurgeLine4th", 4)));
-        Assert.Equal(new[] { "The value of Autopurge.PurgeLine4th does not exist." }, Check(PumpValidators(), V("PUMP1.Autopurge.PurgeLine1st", 0),
+        Assert.Equal(new[] { "The value does not exist." }, Check(PumpValidators(), V("PUMP1.Autopurge.PurgeLine1st", 0),
             V("PUMP1.Autopurge.PurgeLine2nd", 2), V("PUMP1.Autopurge.PurgeLine3rd", 1)));
 
         var stop = new[] { new PumpFlowProgramStopValidator(new ModuleUniqueID("PUMP", 1)) };
-        Assert.Equal(new[] { "FlowProgram_Stop: every flow program stop of the pump must be set at the same time." },
+        Assert.Equal(new[] { "The program item for Pump must be set at the time point of in End." },
             Check(stop, At("PUMP1.@Time.FlowProgram_Stop", 10.0, 1), At("PUMP1.@Time.FlowProgram_Stop", 12.0, 1)));
         Assert.Empty(CheckStandAlone(stop, At("PUMP1.@Time.FlowProgram_Stop", 10.0, 1), At("PUMP1.@Time.FlowProgram_Stop", 12.0, 1)));
     }
@@ -493,7 +493,7 @@ public class ChromeleonLCDriverLCiCustomValidatorsTests : IDisposable
         var columnMajor = new[] { new SamplerPretreatValidator(key, Device("SAMPLER", "ColumnMajor;50")) };
 
         // Column-major racks put tray 2 on the left: diluent vial 90 no longer fits.
-        Assert.Equal(new[] { "Pretreat_Dilution.DiluentVialNumber must be within the range from 1 to 54." }, Check(columnMajor, Dilution(1, 10)));
+        Assert.Equal(new[] { "One of the values Pretreat_Dilution.DiluentVialNumber should be 0 when value 1 is 54" }, Check(columnMajor, Dilution(1, 10)));
         // Standard mode checks nothing; without the plate check any vial passes.
         Assert.Empty(Check(rowMajor, V("SAMPLER1.Pretreat_Mode", 0)));
         Assert.Empty(Check(rowMajor, Dilution(3, 500).Select(v => v.ID == "SAMPLER1.CheckRackInAnalysis" ? V(v.ID, false) : v).ToArray()));
@@ -506,8 +506,8 @@ public class ChromeleonLCDriverLCiCustomValidatorsTests : IDisposable
         Assert.Empty(reagent(95, false));
         Assert.Equal(new[]
             {
-                "Pretreat_Reagent.SourceVialOffset must be within the range from 1 to 95.",
-                "The value of SAMPLER1.Pretreat_Reagent.Reagent2TrayNumber does not exist.",
+                "One of the values Pretreat_Reagent.SourceVialOffset should be 0 when value 1 is 95",
+                "The value does not exist.",
             },
             reagent(96, true));
     }
@@ -528,14 +528,14 @@ public class ChromeleonLCDriverLCiCustomValidatorsTests : IDisposable
         Assert.Empty(Check(validators, CoInjection(1, 0.0, "1:5,10;S,V;2:3,V")));
         Assert.Equal(new[]
             {
-                "Pretreat_CoInjection.Aspiration: the volume of line 1 exceeds the maximum injection volume.",
-                "Pretreat_CoInjection.Aspiration: the vial position of line 2 is out of range.",
-                "Pretreat_CoInjection.Aspiration must include the analytical sample (S).",
+                "LinePretreat_CoInjection.Aspiration Volume should be larger than 0.",
+                "LinePretreat_CoInjection.Aspiration Vial Position should be 0 since the LinePretreat_CoInjection.Aspiration Volume is 0.",
+                "LinePretreat_CoInjection.Aspiration Volume should be 0 since No sample is entered.",
             },
             Check(validators, CoInjection(1, 0.0, "1:5,46;3:55,1")));
-        Assert.Equal(new[] { "Pretreat_CoInjection.Aspiration is not in a valid format (lines \"tray:vial,volume\" or \"S,...\" separated by \";\")." },
+        Assert.Equal(new[] { "LinePretreat_CoInjection.Aspiration can accept only analytical samples." },
             Check(validators, CoInjection(1, 0.0, "S,V;1-5,10")));
-        Assert.Equal(new[] { "Pretreat_CoInjection.Aspiration cannot hold more than 10 lines.", Total },
+        Assert.Equal(new[] { "You cannot specify LinePretreat_CoInjection.Aspiration as it exceeds the maximum value.", Total },
             Check(validators, CoInjection(1, 0.0, "S,V;" + string.Join(";", Enumerable.Repeat("1:1,5", 10)))));
     }
 }

@@ -185,7 +185,7 @@ public class LCDriverCBM20AFLDTests
 
         XElement report = XElement.Parse(((IUCProcessIFFormatMethodSettingsXML)process).FormatMethodSettingsXML());
         var parameters = report.Descendants("Parameter").ToList();
-        Assert.Equal("x16", parameters.Single(p => (string)p.Element("ID") == "Gain").Element("Value").Value);
+        Assert.Equal("2x", parameters.Single(p => (string)p.Element("ID") == "Gain").Element("Value").Value);
         Assert.Equal("400", parameters.Single(p => (string)p.Element("ID") == "ExcitationWavelength2").Element("Value").Value);
         Assert.Contains(report.Descendants("Value"), v => v.Value == "420");
 

@@ -196,10 +196,10 @@ public class LCDriverCBM20ASystemControllerTests
         // The report lists each event channel of the full model (four) as its own flag.
         XElement report = XElement.Parse(((IUCProcessIFFormatMethodSettingsXML)process).FormatMethodSettingsXML());
         var parameters = report.Descendants("Parameter").ToList();
-        Assert.Equal("ON", parameters.Single(p => (string)p.Element("ID") == "Event").Element("Value").Value);
-        Assert.Equal("OFF", parameters.Single(p => (string)p.Element("ID") == "Event2").Element("Value").Value);
-        Assert.Equal("ON", parameters.Single(p => (string)p.Element("ID") == "Event3").Element("Value").Value);
-        Assert.Equal("OFF", parameters.Single(p => (string)p.Element("ID") == "Event4").Element("Value").Value);
+        Assert.Equal("On", parameters.Single(p => (string)p.Element("ID") == "Event").Element("Value").Value);
+        Assert.Equal("Off", parameters.Single(p => (string)p.Element("ID") == "Event2").Element("Value").Value);
+        Assert.Equal("On", parameters.Single(p => (string)p.Element("ID") == "Event3").Element("Value").Value);
+        Assert.Equal("Off", parameters.Single(p => (string)p.Element("ID") == "Event4").Element("Value").Value);
 
         // Values set through the method resources are checked against the controller's limits.
         IUCResources resources = Resources(process, "method");

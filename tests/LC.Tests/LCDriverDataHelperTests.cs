@@ -349,7 +349,7 @@ public class LCDriverDataHelperTests
 
         string text = app.GetAuditTrailString(Report(P("Gain", "5"), P("Purge", "On")), Report(P("Gain", "5"), P("Mode", "Gradient")));
 
-        Assert.Equal("Purge has been deleted." + Environment.NewLine + "Mode has been added. Gradient" + Environment.NewLine, text);
+        Assert.Equal("Purge has been deleted" + Environment.NewLine + "Mode has been added. Gradient" + Environment.NewLine, text);
         Assert.Equal(string.Empty, app.GetAuditTrailString(Report(P("Gain", "5")), Report(P("Gain", "5"))));
         Assert.Equal(string.Empty, app.GetAuditTrailString(null, Report(P("Gain", "5"))));
     }

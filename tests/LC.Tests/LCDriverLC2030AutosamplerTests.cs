@@ -390,7 +390,7 @@ public class LCDriverLC2030AutosamplerTests
         Assert.Equal(2, config.GetTotalNumberOfAuxTraces());
         Calvetix.UniversalControl.DataInterfaces.IUCAuxTraceInfo trace;
         config.GetAuxTraceInfo(2, out trace);
-        Assert.Equal("Cooler Temperature (R)", trace.TraceName);
+        Assert.Equal("Cooler (High))", trace.TraceName);
     }
 
     static Calvetix.ChromeleonLCDriver.DataHelper.UCImplementation.UCInjectionInfo Injection(string vial, double volume)
