@@ -33,9 +33,7 @@ public class LCiEditorTests : IDisposable
     [Fact]
     public void TheUVDetectorsWavelengthAndAcquisitionAreSavedIntoTheWizardsMethodAndThePageValidates()
     {
-        IEditorPlugIn plugIn = _host.CreateEditorPlugIn("Calvetix.LCiSeries", _host.Devices.First());
-        new LCiPGMEditoPlugIn().Initialize(plugIn);
-        List<IPage> pages = plugIn.DeviceModels.SelectMany(m => m.EditorDeviceViews).SelectMany(v => v.Pages).ToList();
+        List<IPage> pages = Pages(m => m.EditorDeviceViews.SelectMany(v => v.Pages));
         IPage pump = pages.Single(p => p.Caption == "Quaternary gradient pump");
         IPage page = pages.Single(p => p.Caption == "UV-VIS detector");
         // The wizard goes through the pages on one new method, the pump's before the detector's.
