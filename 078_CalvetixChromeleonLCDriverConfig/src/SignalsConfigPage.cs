@@ -109,7 +109,8 @@ namespace Calvetix.ChromeleonLCDriver.ConfigurationUI
         }
 
         /// <summary>
-        /// Checks every row's name, unit and factor; each bad row shows its message.
+        /// Checks every row's name, unit and factor; each bad row shows its message. A name as its
+        /// signal holds it (the product's own or one already accepted) is left alone, as in the cell check.
         /// </summary>
         public bool ValidatePage()
         {
@@ -121,7 +122,8 @@ namespace Calvetix.ChromeleonLCDriver.ConfigurationUI
                 object newValue;
                 for (int col = COL_NAME; col <= COL_FACTOR && rowValid; col++)
                 {
-                    rowValid = ValidateCell(row.Index, col, row.Cells[col].Value, out message, out newValue);
+                    rowValid = (col == COL_NAME && Convert.ToString(row.Cells[col].Value) == ((ISignalSettings)row.Tag).Name)
+                        || ValidateCell(row.Index, col, row.Cells[col].Value, out message, out newValue);
                 }
                 row.ErrorText = message;
                 valid &= rowValid;

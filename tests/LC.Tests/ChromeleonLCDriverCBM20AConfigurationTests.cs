@@ -182,6 +182,22 @@ public class ChromeleonLCDriverCBM20AConfigurationTests
             Assert.Contains(line, report);
     }
 
+    // 078's signals page on the signals 068 names itself ("BGE-1 PumpA Pressure": no name a user may type) lets the wizard
+    // finish; a name typed into the grid is still checked.
+    [Fact]
+    public void SignalsPagePassesTheProductsOwnSignalNamesAndChecksATypedOne()
+    {
+        var page = new SignalsConfigPage(false) { DDKConfiguration = AutoConfigured() };
+        page.Initialize();
+
+        Assert.True(page.ValidatePage());
+
+        var row = Find<DataGridView>(page, "_grid").Rows[0];
+        row.Cells[2].Value = "BGE-1 PumpA Pressure2";
+        Assert.False(page.ValidatePage());
+        Assert.NotEmpty(row.ErrorText);
+    }
+
     // ---- rules ----
 
     [Fact]
