@@ -28,7 +28,11 @@ namespace Calvetix.GCDriver.GC2030
 
         private GC2030AutoConfigUI(GC2030AutoConfigUIContents contents, System.Drawing.Size contentsSize)
             : base(new GCZAutoConfigInfo(),
-                   new DefaultViewModelFactory<GCZAutoConfigInfo>(),
+                   new DefaultViewModelFactory<GCZAutoConfigInfo>(new IViewModelCreator[]
+                       {
+                           // シリアル番号はコンフィグ画面と同じく USB で見つかった GC から選ぶ
+                           new Calvetix.GCDriver.GC2030UI.SerialNoViewModelCreator(new GCZAutoConfigInfo().SerialNo.GetID(), Calvetix.TalleDex.GC2Def.Unit_ID.GCZ)
+                       }),
                    contents,
                    new GC2030Logger())
         {

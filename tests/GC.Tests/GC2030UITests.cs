@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Calvetix.GCDriver.GC2030;
@@ -281,5 +282,49 @@ public class GC2030UITests
 
         r1.Value = 0;
         Assert.Equal("1", two.Value);
+    }
+
+    // The new-instrument wizard's first page (101's GC2030AutoConfigUI) on README's OptionalSettings
+    // for the demo GC: its serial-number field lists the GC found on USB, and the one chosen is the
+    // serial number the page hands on. The settings are read once per process from beside 103's
+    // assembly, so the page opens in a domain of its own over a copy of the output.
+    [Fact]
+    public void WizardSerialNumberFieldOffersTheDemoGC()
+    {
+        string dir = Path.Combine(Path.GetTempPath(), "gc2030wizard_" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        AppDomain domain = null;
+        try
+        {
+            foreach (string dll in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
+                File.Copy(dll, Path.Combine(dir, Path.GetFileName(dll)));
+            File.WriteAllText(Path.Combine(dir, new GC2030OptionalSettings().FILE_NAME), "<OptionalSettings><DemoMode>true</DemoMode></OptionalSettings>");
+            domain = AppDomain.CreateDomain("GC2030Wizard", null, new AppDomainSetup { ApplicationBase = dir });
+            domain.DoCallBack(ChooseTheFirstSerialNumber);
+            Assert.Equal("DemoMode|DemoMode", (string)domain.GetData("result"));
+        }
+        finally
+        {
+            if (domain != null) AppDomain.Unload(domain);
+            Directory.Delete(dir, true);
+        }
+    }
+
+    private static void ChooseTheFirstSerialNumber()
+    {
+        using (var form = new Form())
+        {
+            var page = new GC2030AutoConfigUI();
+            form.Controls.Add(page);
+            form.Show(); // as in the wizard: the page's bindings pass a choice on once it is shown
+            var combo = All<Infragistics.Win.UltraWinEditors.UltraComboEditor>(page).Single();
+            string offered = string.Join(",", combo.Items.Cast<object>().Select(combo.GetItemText));
+            combo.SelectedIndex = 0;
+            string xml;
+            page.GetAutoConfigInfo(out xml);
+            var info = new GCZAutoConfigInfo();
+            info.UpdateByXML(xml);
+            AppDomain.CurrentDomain.SetData("result", offered + "|" + info.SerialNo.GetStringValue());
+        }
     }
 }
