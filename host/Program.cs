@@ -64,7 +64,7 @@ namespace Host
                 // a new one: the plug-in's own with the data system's driver attributes.
                 int stored = Array.IndexOf(args, "--config");
                 config.Configuration = stored >= 0 ? File.ReadAllText(args[stored + 1]) : _host.NewConfiguration(config.Configuration);
-                if (args.Contains("--dialog") && !config.ShowConfigurationDialog(_host.CreateConfigDriverExchange(driver as IDriverSendReceive, null)))
+                if (args.Contains("--dialog") && !ShowConfigurationDialog(config, driverType))
                 {
                     Console.Error.WriteLine("The configuration dialog was cancelled: no instrument is made.");
                     return 1;
@@ -120,6 +120,23 @@ namespace Host
             }
             PrintAudit();
             return 0;
+        }
+
+        /// <summary>
+        /// Opens the configuration dialog; as in the data system, a driver of its own (not the instrument's) answers the dialog's
+        /// questions and ends with it, so that what it took for the instrument does not hold off the instrument's driver.
+        /// </summary>
+        private static bool ShowConfigurationDialog(IConfigurationPlugin config, Type driverType)
+        {
+            IConfigDriverExchange exchange = _host.CreateConfigDriverExchange(driverType, null);
+            try
+            {
+                return config.ShowConfigurationDialog(exchange);
+            }
+            finally
+            {
+                ((IDisposable)exchange).Dispose();
+            }
         }
 
         /// <summary>Carries out one request line.</summary>

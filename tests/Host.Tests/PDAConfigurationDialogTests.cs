@@ -19,9 +19,9 @@ public class PDAConfigurationDialogTests
     private const string Packages = @"SoftWare\Calvetix\CmDriver2\Packages\PDA";
     private static readonly string Folder = Path.GetDirectoryName(new System.Uri(typeof(PDAConfigurationDialogTests).Assembly.CodeBase).LocalPath);
 
-    // Shows a configuration dialog, takes the texts of its controls once it is up and closes it with Cancel; returns
-    // what the dialog call returned and the texts (CBM20ANewInstrumentDialogTests shows one too).
-    internal static Tuple<bool, List<string>> ShowAndCancel(Func<bool> show)
+    // Shows a configuration dialog, takes the texts of its controls once it is up and closes it with Cancel (or answers
+    // it with answer); returns what the dialog call returned and the texts (CBM20ANewInstrumentDialogTests shows one too).
+    internal static Tuple<bool, List<string>> ShowAndAnswer(Func<bool> show, Action<Form> answer = null)
     {
         var texts = new List<string>();
         var timer = new Timer { Interval = 50 };
@@ -37,7 +37,7 @@ public class PDAConfigurationDialogTests
                 texts.Add(control.Text);
                 foreach (Control child in control.Controls) controls.Push(child);
             }
-            form.DialogResult = DialogResult.Cancel;
+            if (answer == null) form.DialogResult = DialogResult.Cancel; else answer(form);
         };
         timer.Start();
         bool accepted = show();
@@ -63,7 +63,7 @@ public class PDAConfigurationDialogTests
         {
             var config = new ConfigurationPlugin();
             config.Configuration = File.ReadAllText(Path.Combine(Folder, "..", "..", "host", "config", "Calvetix.PDA.xml"));
-            texts = ShowAndCancel(() => config.ShowConfigurationDialog(new DDKHost("Instrument1").CreateConfigDriverExchange(new PDASystemDriver() as IDriverSendReceive, null))).Item2;
+            texts = ShowAndAnswer(() => config.ShowConfigurationDialog(new DDKHost("Instrument1").CreateConfigDriverExchange(new PDASystemDriver() as IDriverSendReceive, null))).Item2;
         }
         finally
         {

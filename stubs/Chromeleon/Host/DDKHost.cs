@@ -137,7 +137,17 @@ namespace Dionex.Chromeleon.Hosting
         /// <summary>What a configuration plug-in's ShowConfigurationDialog gets; its requests go to the driver's OnSendReceive.</summary>
         public IConfigDriverExchange CreateConfigDriverExchange(IDriverSendReceive driver, IWin32Window parentWindow)
         {
-            return new ConfigDriverExchange(this, driver, parentWindow);
+            return new ConfigDriverExchange(this, () => driver, parentWindow);
+        }
+
+        /// <summary>
+        /// The same as the data system hands it: the requests go to a driver of the type given, one of the data system's own that
+        /// answers the dialog alone; disposing the exchange (IDisposable) ends that driver with what it holds, before the
+        /// instrument's own driver starts.
+        /// </summary>
+        public IConfigDriverExchange CreateConfigDriverExchange(Type driverType, IWin32Window parentWindow)
+        {
+            return new ConfigDriverExchange(this, () => Activator.CreateInstance(driverType) as IDriverSendReceive, parentWindow);
         }
 
         /// <summary>What an editor plug-in's Initialize gets for one of the driver's devices.</summary>
