@@ -80,6 +80,8 @@ namespace LCCMDriverModules
         {
             StatusResource.Ids.Clear();
             StatusResource.Ids.Add(new Key("Temperature", 20, Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadOnly));
+            // The system check state every status poll reads; without it each poll audits an error.
+            StatusResource.Values["SystemCheckRunState"] = new Calvetix.ChromeleonLCDriver.DataHelper.UCImplementation.UCKeyValueString("SystemCheckRunState", "Idle").GetInterface();
         }
     }
 }
