@@ -458,7 +458,8 @@ namespace Calvetix.BELRARO.VirtualMode
                                                                                             delegate(ModuleInformation m) { return m.PortNo == 5; });
             if (internalPortModule == null) { return; }
 
-            InternalPortInformation.InternalPortModuleInformationList w_internalModuleInfo = this._initializedInformation.InternalPortList.InternalPortList[this._systemControllerPort.CurrentModuleType()];
+            InternalPortInformation.InternalPortModuleInformationList w_internalModuleInfo = null;
+            this._initializedInformation.InternalPortList.InternalPortList.TryGetValue(this._systemControllerPort.CurrentModuleType(), out w_internalModuleInfo);
             // The entry is not applied when the current controller type lists no internal modules.
             if (w_internalModuleInfo == null || w_internalModuleInfo.InternalModuleList == null || w_internalModuleInfo.InternalModuleList.Count == 0)
             {
@@ -889,9 +890,11 @@ namespace Calvetix.BELRARO.VirtualMode
                 m.ShowEnabled(true);
             }
 
-            // Rows are always removed from the module list table, whatever table the sender sits
-            // in.
-            this.RemoveRow(this._tableLayoutPanelModuleList, w_moduleAutoConfigUI);
+            // Rows are removed from the module list table only when the sender sits in it.
+            if (w_moduleAutoConfigUI.Parent == this._tableLayoutPanelModuleList)
+            {
+                this.RemoveRow(this._tableLayoutPanelModuleList, w_moduleAutoConfigUI);
+            }
 
             w_moduleAutoConfigUI.DeleteModuleEvent -= new ModuleAutoConfigurationUI.DeleteModuleEventHandler(moduleVirtualConfigurationUI_DeleteModuleEvent);
             w_moduleAutoConfigUI = null;
