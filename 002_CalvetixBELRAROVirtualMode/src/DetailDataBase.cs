@@ -143,8 +143,13 @@ namespace Calvetix.BELRARO.VirtualMode
 				return true;
 			}
 
-			// Example: this [1, 3] and source [3, 5] match on 3. Once this list has entries, the
-			// source list must not be null.
+			// Example: this [1, 3] and source [3, 5] match on 3. Once this list has entries, a
+			// null source list does not match.
+			if (baseDetailData.PossibleModuleTypes == null)
+			{
+				return false;
+			}
+
 			bool match = this.PossibleModuleTypes.Any((m) =>
 				{
 					return baseDetailData.PossibleModuleTypes.Contains(m);
