@@ -311,17 +311,18 @@ namespace Calvetix.BELRARO.VirtualMode
 			switch (this.ValueType)
 			{
 				case EnumDeitalType.Integer:
-					if (Decimal.TryParse(value.ToString(), out d))
+					if (Decimal.TryParse(value.ToString(), out d)
+						&& Decimal.Truncate(d) >= Int32.MinValue && Decimal.Truncate(d) <= Int32.MaxValue)
 					{
 						// The cast drops the fraction: "12.7" becomes 12. Text beyond the Int32
-						// range throws OverflowException from the cast.
+						// range goes to the branch below.
 						newValues = (Int32)d;
 						result = this.ValidateLimit((Int32)newValues, out errorMessage);
 					}
 					else
 					{
-						// Text that does not parse is checked as Int32.MinValue, so it fails
-						// whenever a range is set and passes when the range is open.
+						// Text that does not parse or lies beyond the Int32 range is checked as
+						// Int32.MinValue, so it fails whenever a range is set and passes when the range is open.
 						result = this.ValidateLimit(Int32.MinValue, out errorMessage);
 					}
 					break;
