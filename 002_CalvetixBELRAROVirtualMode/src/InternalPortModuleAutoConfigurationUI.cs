@@ -87,6 +87,8 @@ namespace Calvetix.BELRARO.VirtualMode
 
             InternalPortInformation.InternalPortModuleInformation item =
                 _internalPortInfo.InternalPortList[systemControllerType]
+                .InternalModuleList == null ? null :
+                _internalPortInfo.InternalPortList[systemControllerType]
                 .InternalModuleList.Find(
                 m => m.ModuleData.ModuleID == moduleID &&
                     m.ModuleData.TypeID == typeID);
@@ -175,6 +177,11 @@ namespace Calvetix.BELRARO.VirtualMode
                 this._internalPortInfo.InternalPortList[type];
 
             this._ultraComboType.Items.Clear();
+
+            if (moduleList.InternalModuleList == null)
+            {
+                return;
+            }
 
             foreach (InternalPortInformation.InternalPortModuleInformation
                 item in moduleList.InternalModuleList)
