@@ -120,7 +120,8 @@ namespace Calvetix.BELRARO.VirtualMode
                     _ultraComboType.ReadOnly = false;
                 }
 
-                foreach (AddedModuleInformation.ModuleType item in value)
+                foreach (AddedModuleInformation.ModuleType item in
+                    value ?? Enumerable.Empty<AddedModuleInformation.ModuleType>())
                 {
                     _ultraComboType.Items.Add(item.ID, item.Text);
                 }
@@ -290,6 +291,11 @@ namespace Calvetix.BELRARO.VirtualMode
         {
             // Value holds the selected entry's ID. Callers catch InvalidCastException for when it
             // is not an int.
+            if (_ultraComboType.Value == null)
+            {
+                throw new InvalidCastException();
+            }
+
             return (int)_ultraComboType.Value;
         }
 
