@@ -122,9 +122,9 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                 case EnumComponentID.SAMPLER:
                 case EnumComponentID.OVEN:
                 case EnumComponentID.ISO:
-                    // Substring throws ArgumentOutOfRangeException when ModuleName is shorter than
-                    // four characters, and fails on null. Example: "CTO-20" becomes "CTO-".
-                    minModuleName = tileFrameData.ModuleName.Substring(0, 4);
+                    // Keeps at most the first four characters of ModuleName, and fails on null.
+                    // Example: "CTO-20" becomes "CTO-".
+                    minModuleName = tileFrameData.ModuleName.Substring(0, Math.Min(4, tileFrameData.ModuleName.Length));
                     break;
                 case EnumComponentID.AD:
                 case EnumComponentID.UV:
