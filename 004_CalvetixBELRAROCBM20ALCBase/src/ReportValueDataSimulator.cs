@@ -136,7 +136,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             int ellapseTime;
             // When the masked counter has wrapped, the elapsed time is measured across the wrap
             // point instead of going negative.
-            if (currentTime > _startTime)
+            if (currentTime >= _startTime)
                 ellapseTime = (int)(currentTime - _startTime);
             else
                 ellapseTime = Int32.MaxValue - _startTime + currentTime;
