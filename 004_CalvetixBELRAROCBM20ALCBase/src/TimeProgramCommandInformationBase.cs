@@ -339,12 +339,16 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                     returnValue = false;
                 }
             }
+            else
+            {
+                returnValue = true;
+            }
 
             // 小数点の桁数を取得して文字列を作成する
             if (!returnValue)
             {
-                // Without limits returnValue stays false and the message shows double.MinValue and
-                // double.MaxValue, as result was false from the start.
+                // Without limits any value passes, so this message only follows a failed parse or
+                // an out-of-range value.
                 if (isAllowZero)
                 {
                     message = string.Format(MessageStrings.ErrorMessage_InvalidRange_AllowZero, min, max, steps);
