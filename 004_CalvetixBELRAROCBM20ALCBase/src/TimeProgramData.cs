@@ -273,7 +273,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                 : base()
             {
                 _commandType = TimeProgramConstant.EnumControllerCommand.Power;
-                Power = INIT_CONTROLLER_EVENT;
+                Power = INIT_CONTROLLER_POWER;
             }
 
             protected Syscon_Command_Power(Syscon_Command_Power obj)
@@ -3610,6 +3610,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
                 : base()
             {
                 _commandType = TimeProgramConstant.EnumUVDCommand.Lamp;
+                Lamp = INIT_UVD_LAMP;
             }
 
             protected UVD_Command_Lamp(UVD_Command_Lamp obj)
