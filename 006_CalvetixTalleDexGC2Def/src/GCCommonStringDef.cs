@@ -1149,7 +1149,7 @@ namespace Calvetix.TalleDex.GC2Def
         public const String PPM_ADDITIONAL_ADD_FLOW_PRESS_PROG_INITPRESS = "AddFlPrsPgIniPrs";
 
         /// <summary>初期時間</summary>
-        public const String PPM_ADDITIONAL_ADD_FLOW_PRESS_PROG_INITTIME = "AddFlPrsIniTim";
+        public const String PPM_ADDITIONAL_ADD_FLOW_PRESS_PROG_INITTIME = "AddFlPrsPgIniTim";
 
         /// <summary>付加流路_付加流路-圧力プログラム</summary>
         public const String PPM_PRG_ADDITIONAL_ADD_FLOW_PRESS_PROG = "AddFlPrsPg";
@@ -2073,16 +2073,16 @@ namespace Calvetix.TalleDex.GC2Def
         public const String PPM_INJ_SPLIT_RATIO_PROG_TIME = "SplRatioPg$Tim";
 
         /// <summary>スプリット比プログラム　スプリット比</summary>
-        public const String PPM_INJ_SPLIT_RATIO_PROG_SPLITRATIO = "SplRatioPgSR";
+        public const String PPM_INJ_SPLIT_RATIO_PROG_SPLITRATIO = "SplRatioPg$SR";
 
         /// <summary>スプリットパージ圧力プログラム 昇圧速度</summary>
         public const String PPM_INJ_PURGE_PRESS_PROG_RATE = "PurPrsPg$Rate";
 
         /// <summary>スプリットパージ圧力プログラム 目的値</summary>
-        public const String PPM_INJ_PURGE_PRESS_PROG_FINALPRESS = "PurPrsPg$FValue";
+        public const String PPM_INJ_PURGE_PRESS_PROG_FINALPRESS = "PurPrsPg$FVal";
 
         /// <summary>スプリットパージ圧力プログラム 保持時間</summary>
-        public const String PPM_INJ_PURGE_PRESS_PROG_HOLDTIME = "PurPrsPg$HTime";
+        public const String PPM_INJ_PURGE_PRESS_PROG_HOLDTIME = "PurPrsPg$HTim";
 
         /// <summary>分析開始参照側カラムフロープログラム 昇流速度</summary>
         public const String PPM_INJ_INJ_FLOW_PROG_R_RATE = "RInjFlPg$Rate";
