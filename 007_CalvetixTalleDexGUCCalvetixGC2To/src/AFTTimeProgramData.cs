@@ -52,8 +52,8 @@ namespace Calvetix.TalleDex.GUC.CalvetixGC2.Tool
         /// </summary>
         ~AFTTimeProgramData()
         {
-            //Clear list
-            _listPgData.Clear();
+            //Release list reference
+            _listPgData = null;
         }
 
         /// <summary>
@@ -224,6 +224,16 @@ namespace Calvetix.TalleDex.GUC.CalvetixGC2.Tool
                             {
                                 //-1 
                                 lineData.EndTime = (float)-1;
+                                if ((Int16)_valueSecond == currentValue)
+                                {
+                                    //SW 2
+                                    lineData.DetID = _swSECOND;
+                                }
+                                else
+                                {
+                                    //SW 1
+                                    lineData.DetID = _swFIRST;
+                                }
                             }
                         }
                     }
