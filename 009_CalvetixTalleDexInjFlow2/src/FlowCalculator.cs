@@ -217,9 +217,11 @@ namespace Calvetix.TalleDex.InjFlow2
 
 			double P = Math.Pow(dd*100,2)/(dL);
 			double visco = GetViscCoefficient(gasType, dT);	//系数4
-			// dP0 of zero returns 0, because the formula divides by dP0 squared.
-			if(!ValueChecker.EqualsDouble(P*Math.Pow(dd,2)*Math.Pow(dP0,2),0))
-				fVToP = dP0 * (Math.Sqrt(1 + (Math.Pow(dPx,2) + 2 * dPx * dP0 + visco * dV * (273 + dT) * 4.617849837 / (P * Math.Pow(dd, 2))) / Math.Pow(dP0, 2)) - 1);
+			// A zero P*dd^2 returns 0, because the formula divides by it; dP0 of zero uses the form without dP0 in the denominator.
+			if(!ValueChecker.EqualsDouble(P*Math.Pow(dd,2),0))
+				fVToP = ValueChecker.EqualsDouble(dP0,0)
+					? Math.Sqrt(Math.Pow(dPx,2) + visco * dV * (273 + dT) * 4.617849837 / (P * Math.Pow(dd, 2)))
+					: dP0 * (Math.Sqrt(1 + (Math.Pow(dPx,2) + 2 * dPx * dP0 + visco * dV * (273 + dT) * 4.617849837 / (P * Math.Pow(dd, 2))) / Math.Pow(dP0, 2)) - 1);
 			else
 				return 0;
 

@@ -271,7 +271,7 @@ public class TalleDexInjFlow2Tests
         Assert.Equal(0, FlowCalculator.P_to_U(100, Atm, 30, 0, 0.25, 40, 0, 0));
         Assert.Equal(0, FlowCalculator.P_to_U(50, Atm, 30, 0.25, 0.25, 40, 0, 50));
         Assert.Equal(0, FlowCalculator.U_to_P(-1, Atm, 30, 0.25, 0.25, 40, 0, 0));
-        Assert.Equal(0, FlowCalculator.V_to_P(1, 0, 30, 0.25, 0.25, 40, 0, 0));
+        Near(150, FlowCalculator.V_to_P(FlowCalculator.P_to_V(150, 0, 30, 0.25, 0.25, 40, 0, 0), 0, 30, 0.25, 0.25, 40, 0, 0));
     }
 
     // Gas IDs are the carrier gas types: hydrogen is the least viscous, argon the most.
