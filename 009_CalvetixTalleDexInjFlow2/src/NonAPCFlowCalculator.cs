@@ -20,8 +20,7 @@ namespace Calvetix.TalleDex.InjFlow2
         private float _colFilmThick;     //カラム液膜厚
 
         /// <summary>
-        /// These lists grow with every SetRestrictInfo call; entries are inserted and never
-        /// cleared.
+        /// These lists are cleared and refilled on every SetRestrictInfo call.
         /// </summary>
         private List<float> _lResLength;         // 抵抗管長さ
         private List<float> _lResDiameter;       // 抵抗管内径
@@ -96,12 +95,14 @@ namespace Calvetix.TalleDex.InjFlow2
         {
             float ffRCombined = 0.0f; 		// 集合用 
 
+            this._lResLength.Clear();
+            this._lResDiameter.Clear();
+            this._lResR.Clear();
+
             // 抵抗管抵抗計算
             for (int ii = 0; ii < lfLength.Count; ii++)
             {
-                // Insert at ii puts new entries ahead of any earlier ones, so a second call keeps
-                // the earlier data after them while the combined value below uses only the first
-                // Count entries.
+                // The lists were cleared above, so Insert at ii appends the entries in order.
                 this._lResLength.Insert(ii, lfLength[ii]);
                 this._lResDiameter.Insert(ii, lfDiameter[ii]);
                 
