@@ -113,6 +113,11 @@ namespace Calvetix.CBMNetHelper.PackageDefinitions
             }
             catch (Exception)
             {
+                if (xtw != null)
+                {
+                    xtw.Close();
+                }
+                throw;
             }
         }
         #endregion
