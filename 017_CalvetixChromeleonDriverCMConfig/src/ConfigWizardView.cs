@@ -162,7 +162,11 @@ namespace Calvetix.ChromeleonDriver.CMConfigurationUI
 
 			//前ページを表示状態にする
 			currPageIndex--;
-			// Moves by position in Tabs, which includes tabs hidden for Skip.
+			// Moves by position in Tabs, passing over tabs hidden for Skip.
+			while (currPageIndex > 0 && this.ultraTabControl_Pages.Tabs[currPageIndex].Visible == false)
+			{
+				currPageIndex--;
+			}
 			this.ultraTabControl_Pages.Tabs[currPageIndex].Selected = true;
 
 			//新しく表示されたページを取得
@@ -218,6 +222,10 @@ namespace Calvetix.ChromeleonDriver.CMConfigurationUI
 
 			//次ページを表示状態にする
 			currPageIndex++;
+			while (currPageIndex < this.ultraTabControl_Pages.Tabs.Count - 1 && this.ultraTabControl_Pages.Tabs[currPageIndex].Visible == false)
+			{
+				currPageIndex++;
+			}
 			// The index never passes the end, because the last index is routed to OnFinishWizard.
 			this.ultraTabControl_Pages.Tabs[currPageIndex].Selected = true;
 
