@@ -338,30 +338,33 @@ namespace Calvetix.ChromeleonDriver.CMDriver.Simulation
         /// </summary>
         private bool AcquireOneData(double elapsed)
         {
-            var from = _spectrumTraceRunInfo.FromWavelength;
-            var to = _spectrumTraceRunInfo.ToWavelength;
-            var step = _spectrumTraceRunInfo.Step;
-
             double[] dataArray;
             var reachedLastData = true;
             
-            if (_isManualRun)
+            if (_spectrumTraceRunInfo != null)
             {
-                _generator.GetSpectrumForManualRun(out dataArray);
-                reachedLastData = false;
-            }
-            else if(_generator.GetSpectrum(elapsed, out dataArray) == false)
-            {
-                reachedLastData = false;
+                var from = _spectrumTraceRunInfo.FromWavelength;
+                var to = _spectrumTraceRunInfo.ToWavelength;
+                var step = _spectrumTraceRunInfo.Step;
+
+                if (_isManualRun)
+                {
+                    _generator.GetSpectrumForManualRun(out dataArray);
+                    reachedLastData = false;
+                }
+                else if(_generator.GetSpectrum(elapsed, out dataArray) == false)
+                {
+                    reachedLastData = false;
+                }
+
+                //enqueue
+                lock (_spectrumQueue)
+                {
+                    _spectrumQueue.Enqueue(new RCUVSpectra(elapsed, from, to, step, dataArray));
+                }
             }
 
-            //enqueue
-            lock (_spectrumQueue)
-            {
-                _spectrumQueue.Enqueue(new RCUVSpectra(elapsed, from, to, step, dataArray));
-            }
-
-            foreach (var chromList in _chromTraceRunInfoMap)
+            foreach (var chromList in _chromTraceRunInfoMap ?? new Dictionary<int, IUCChromTraceRunInfo>())
             {
                 if (chromList.Value.Acquire)
                 {
