@@ -151,6 +151,10 @@ namespace Calvetix.ChromeleonDriver.CMDriver.Simulation
 
             // The first numeric column is the retention time and is dropped, so each row must then
             // match the wavelength count exactly.
+            if (dataTable.Count == 0)
+            {
+                return false;
+            }
             dataTable.RemoveAt(0);
             if (dataTable.Count != _originalWavelengthTable.Count)
             {
@@ -221,7 +225,7 @@ namespace Calvetix.ChromeleonDriver.CMDriver.Simulation
 
             // Finds the column just below; exact matches resolve via the threshold checks below,
             // e.g. 250.5 between 250 and 251 gives factor 0.5.
-            var previousIndex = _originalWavelengthTable.FindLastIndex(x => x < wavelength);
+            var previousIndex = Math.Max(0, _originalWavelengthTable.FindLastIndex(x => x < wavelength));
             var nextIndex = previousIndex + 1;
 
             var previousValue = _originalWavelengthTable[previousIndex];
