@@ -361,15 +361,25 @@ namespace Calvetix.ChromeleonDriver.CMDriver.SystemCheck
 			StringReader reader = new StringReader(cbmReport);
 			XmlReader xr = XmlReader.Create(reader, settings);
 			XmlSerializer serializer = new XmlSerializer(typeof(SystemCheckReport));
-			// CanDeserialize only checks the root element, so an error inside the document can
-			// still throw from Deserialize.
+			// CanDeserialize only checks the root element; an error inside the document is caught
+			// at Deserialize below.
 			if (!serializer.CanDeserialize(xr))
 			{
 				_logger.LogMessage(EAuditLevel.Message, "Failed to deserialize SystemCheckReport.");
 				_logger.LogMessage(EAuditLevel.Error, "SystemCheckReport is not correct.");
 				return null;
 			}
-			SystemCheckReport systemCheckReport = serializer.Deserialize(xr) as SystemCheckReport;
+			SystemCheckReport systemCheckReport;
+			try
+			{
+				systemCheckReport = serializer.Deserialize(xr) as SystemCheckReport;
+			}
+			catch (InvalidOperationException ex)
+			{
+				_logger.LogMessage(EAuditLevel.Message, "Failed to deserialize SystemCheckReport. " + ex.Message);
+				_logger.LogMessage(EAuditLevel.Error, "SystemCheckReport is not correct.");
+				return null;
+			}
 			return systemCheckReport;
 		}
 
@@ -413,6 +423,16 @@ namespace Calvetix.ChromeleonDriver.CMDriver.SystemCheck
 					report = null;
 				}
 				catch (FileNotFoundException ex)
+				{
+					Trace.WriteLine(ex.Message);
+					report = null;
+				}
+				catch (IOException ex)
+				{
+					Trace.WriteLine(ex.Message);
+					report = null;
+				}
+				catch (InvalidOperationException ex)
 				{
 					Trace.WriteLine(ex.Message);
 					report = null;
