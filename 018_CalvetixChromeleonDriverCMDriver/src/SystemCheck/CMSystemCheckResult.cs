@@ -93,6 +93,11 @@ namespace Calvetix.ChromeleonDriver.CMDriver.SystemCheck
         }
         private void Next()
         {
+            if (_results == null)
+            {
+                return;
+            }
+
             // Moves to the next page while rows remain past it. For example, with 18 slots and 40
             // rows, pages 0..2 exist; at page 2, 3*18 = 54 is not below 40, so the view moves to
             // the next device.
@@ -146,6 +151,10 @@ namespace Calvetix.ChromeleonDriver.CMDriver.SystemCheck
             _results = ConvertToDisplayResults(report);
             
             UpdateTotalResults(report);
+            if (_results == null)
+            {
+                return;
+            }
             UpdateDetailResults();
         }
 
