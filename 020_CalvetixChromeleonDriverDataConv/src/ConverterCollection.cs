@@ -74,8 +74,9 @@ namespace Calvetix.ChromeleonDriver.DataConverter
             foreach (var oneID in targetIDCollection)
             {
                 var oneResult = propertyValues.FindAll(one => { return one.ID == oneID; });
-                if (oneResult == null)
+                if (oneResult == null || oneResult.Count == 0)
                 {
+                    notFoundIDCollection.Add(oneID);
                     continue;
                 }
 

@@ -224,8 +224,8 @@ public class ChromeleonDriverDataConverterTests : IDisposable
             new PropertyValue<double>("PDA1.WaveLength", 254), new PropertyValue<int>("PDA1.Step", 2),
         });
 
-        Assert.Equal(new[] { "PDA1.Step", "PDA1.Missing" }, result.GetFailList());
-        Assert.Empty(result.GetNotFound());
+        Assert.Equal(new[] { "PDA1.Step" }, result.GetFailList());
+        Assert.Equal(new[] { "PDA1.Missing" }, result.GetNotFound());
         Assert.Equal(new[] { "Wavelength" }, result.GetConverted().Select(v => v.ID));
     }
 
