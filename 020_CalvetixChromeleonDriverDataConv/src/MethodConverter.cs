@@ -62,6 +62,11 @@ namespace Calvetix.ChromeleonDriver.DataConverter
             }
             IUCResources resources;
             provider.GetResourceInterface(RESOURCE_ID, out resources);
+            if (resources == null)
+            {
+                methodXML = string.Empty;
+                return new StoreResult(false, notFoundList, failedList);
+            }
 
             // ID毎にKeyValueを生成し、Driverに返す。
             var keyValues = _idResolverForkeyValue.CreateKeyValues(resources, converted, _updator);
