@@ -523,7 +523,7 @@ public class ChromeleonDriverDataHelperTests : IDisposable
     // ---- rules: property map ----
 
     [Fact]
-    public void PropertyMap_MissingMapOrSectionGivesNull_HelpTextsGiveEmpty_UnmappedLeavesStringsAndUnknowns()
+    public void PropertyMap_MissingMapOrSectionGivesNull_HelpTextsGiveEmpty_UnmappedLeavesUnknowns()
     {
         LoadMaps();
 
@@ -537,7 +537,7 @@ public class ChromeleonDriverDataHelperTests : IDisposable
         List<string> unmapped = PropertyMapCreator.GetUnmappedItemList("PDA", "DET",
             new List<string> { "method@Channel.Wavelength", "status@Lamp", "method@Polarity", "config@AutoZero", "status@Serial", "method@Comment", "method@Flow", "method@Flow" });
 
-        Assert.Equal(new[] { "method@Comment", "method@Flow" }, unmapped);
+        Assert.Equal(new[] { "method@Flow" }, unmapped);
         Assert.Equal(new[] { "x", "y" }, PropertyMapCreator.GetUnmappedItemList("PDA", "None", new List<string> { "x", "y" }));
     }
 

@@ -350,9 +350,17 @@ namespace Calvetix.ChromeleonDriver.DataHelper.DDKProperties
         {
             List<string> result = new List<string>();
 
-            // Gathers every CBM name from the bool, enum, command and general maps plus the
-            // ignored items. Strings are not included, so mapped string items still count as
-            // unmapped.
+            // Gathers every CBM name from the bool, enum, string, command and general maps plus
+            // the ignored items.
+            var strings = GetStringPropertyMap(packageKey, unit);
+            if (strings != null)
+            {
+                foreach (var e in strings)
+                {
+                    result.Add(e.CBMName);
+                }
+            }
+
             var bools = GetBoolPropertyMap(packageKey, unit);
             if (bools != null)
             {
