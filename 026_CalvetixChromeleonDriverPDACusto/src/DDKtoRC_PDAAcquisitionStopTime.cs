@@ -248,7 +248,7 @@ namespace Calvetix.ChromeleonDriver.PDA.CustomConverters
             {
                 latestStopTime = dvalue;
             }
-            convertedValue = new PropertyValue<bool>(acquitisionStopTimeID, true);
+            convertedValue = new PropertyValue<bool>(_default.FormatRCNetProperty(acquitisionStopTimeID), true);
             return new ConvertResult(new List<IPropertyValue>() { convertedValue });
         }
 
