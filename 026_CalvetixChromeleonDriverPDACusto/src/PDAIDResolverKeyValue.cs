@@ -162,11 +162,15 @@ namespace Calvetix.ChromeleonDriver.PDA.CustomConverters
 
 				root = dfIdent.CreateDefaultValue();
 				IUCKeyValueCollection rootCollection = root as IUCKeyValueCollection;
-				if (rootCollection != null)
+				if (rootCollection != null && 1 < propertyIDs.Length)
 				{
-					// A one-part ID here indexes past the end of the split array. An entry ID that
-					// is not found leaves root null for the updater.
+					// A one-part ID keeps the whole collection. An entry ID that is not found
+					// leaves root null, and that property is skipped.
 					root = Enumerable.FirstOrDefault(rootCollection.Entries, m => m.ID == propertyIDs[1]);
+				}
+				if (root == null)
+				{
+					continue;
 				}
 
 				bool isUpdated = updator.UpdateKeyValue(root, rcProperty);
