@@ -49,7 +49,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
 
             // Only reached when online and Ready, since the key lock is read from the instrument.
             IUCKeyValueBool keylock = _control.GetProperty(RCResourceIdentifier.Status, "KeyLock") as IUCKeyValueBool;
-            if(keylock.Value)
+            if(keylock != null && keylock.Value)
             {
                 _logger.LogMessage(EAuditLevel.Error, string.Format(Message.ERROR_ManualControlKeyLock, args.Property.Name));
             }
