@@ -35,8 +35,8 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
 
         /// <summary>
         /// A single-part name belongs straight to the module. Otherwise the last part is removed:
-        /// "Signal.A.Wavelength" gives "Signal.A". Replace drops every copy of the last part, so a
-        /// name that repeats it elsewhere gives a different path.
+        /// "Signal.A.Wavelength" gives "Signal.A". Only the final part is removed, so a name that
+        /// repeats it elsewhere keeps its earlier parts.
         /// </summary>
         public static string GetOwnerPath(PropertyIDMap methodID)
         {
@@ -45,7 +45,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
                 return methodID.ModuleID;
             }
             return methodID.DDKName
-              .Replace(methodID.DDKName.Split(IDSeparetor).Last(), "")
+              .Substring(0, methodID.DDKName.LastIndexOf(IDSeparetor))
               .Trim(IDSeparetor);
         }
 
@@ -110,7 +110,10 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         {
             foreach (var description in descriptions)
             {
-                // The key is built before the null check, so description.ID is read first.
+                if (description == null)
+                    continue;
+
+                // The key is built from the parent key and this entry's ID.
                 string keyID = string.IsNullOrEmpty(rootID)
                     ? description.ID
                     : rootID + IDSeparetor + description.ID;
