@@ -341,11 +341,15 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 this._logger.Trace(string.Format("Current sample[Number = {0}]:ID = {1}, Position = {2}, sample type = {3}", sample.Number, sample.ID, sample.Position, sample.SampleType));
             }
 
-            // An empty sequence is not scheduled, and _currentSequenceEntry keeps its previous
-            // value; the pre-sequence phase still runs.
+            // An empty sequence is not scheduled, and _currentSequenceEntry is cleared; the
+            // pre-sequence phase still runs.
             if (0 < sequenceEntry.SampleList.Count)
             {
                 _currentSequenceEntry = _sequenceEngine.ScheduleSequence(sequenceEntry);
+            }
+            else
+            {
+                _currentSequenceEntry = null;
             }
 
             _sequenceEngine.PerformPreSequencePhase();
