@@ -343,6 +343,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             _device.AsIDevice().DelayTermination = false;
             this.TraceEngineInfos("at SampleThread Aborted state.");
             this._logger.Trace("Aborted sample run. Thread state:Aborted -> Idel");
+            SetReadyProperty(true);
             this.ThreadState = DDKRunState.Idle;
         }
 
@@ -844,10 +845,9 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 
         private void WaitForAllAcqOnCommand()
         {
-            // First throws if a channel has no entry in the method's AcquisitionInfos, so every
-            // channel must be listed there.
+            // Channels without an entry in the method's AcquisitionInfos are not waited for.
             var accquisitionInfos
-                        = _channels.Where(ch => _currentSample.MethodInfo.AcquisitionInfos.First(info=>info.Key == ch.Name).Value.AcquisitionFlag)
+                        = _channels.Where(ch => _currentSample.MethodInfo.AcquisitionInfos.ContainsKey(ch.Name) && _currentSample.MethodInfo.AcquisitionInfos[ch.Name].AcquisitionFlag)
                                                 .ToArray();
             while(true)
             {
