@@ -181,7 +181,10 @@ namespace Calvetix.ChromeleonGCDriver.AssemblyInfrastructure
 
             // Check if the module is a combined module.
             if (package.CombinedModuleCategory == null)
-                return null;
+            {
+                var plainModule = FindModule(package, moduleID);
+                return plainModule == null ? null : plainModule.AutoConfigID;
+            }
 
             // The combined module's own AutoConfigID wins over a sub-module with the same ID.
             count = package.CombinedModuleCategory.Count<CombinedModuleCategoryType>(x => x.ID == moduleID);
@@ -191,6 +194,9 @@ namespace Calvetix.ChromeleonGCDriver.AssemblyInfrastructure
 
                 return cModule.AutoConfigID;
             }
+
+            if (package.ModuleCategory != null && package.ModuleCategory.Any(x => x.ID == moduleID))
+                return package.ModuleCategory.First<ModuleCategoryType>(x => x.ID == moduleID).AutoConfigID;
 
             count = package.CombinedModuleCategory.SelectMany<CombinedModuleCategoryType, ModuleCategoryType>(x => x.SubModuleCategory).
                 Count<ModuleCategoryType>(x => x.ID == moduleID);
