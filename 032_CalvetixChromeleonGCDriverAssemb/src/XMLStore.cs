@@ -72,10 +72,10 @@ namespace Calvetix.ChromeleonGCDriver.AssemblyInfrastructure
                 return;
             }
 
-            // A bare file name gives an empty directory path, which Directory.Exists reports as
-            // false, and CreateDirectory then throws.
+            // A bare file name gives an empty directory path, for which no directory is
+            // created.
             var dirPath = Path.GetDirectoryName(path);
-            if (!Directory.Exists(dirPath))
+            if (!string.IsNullOrEmpty(dirPath) && !Directory.Exists(dirPath))
             {
                 Directory.CreateDirectory(dirPath);
             }
