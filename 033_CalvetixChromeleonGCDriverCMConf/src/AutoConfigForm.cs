@@ -133,6 +133,8 @@ namespace Calvetix.ChromeleonGCDriver.CMConfigurationUI
 		private void _btHelp_Click(object sender, System.EventArgs e)
 		{
 			//ビルダーにヘルプの表示を要求する
+			if(this._autoConfigUI == null)
+				return;
 			this._autoConfigUI.ShowHelp();
 		}
 	}
