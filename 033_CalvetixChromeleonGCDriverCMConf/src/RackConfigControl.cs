@@ -57,8 +57,9 @@ namespace Calvetix.ChromeleonGCDriver.CMConfigurationUI
 			{
 				IRackSettings rackSettings = devSettings as IRackSettings;
 
-				// Every device setting must implement IRackSettings, or this cast yields null and
-				// the access throws.
+				// Device settings that do not implement IRackSettings are passed over.
+				if (rackSettings == null)
+					continue;
 				rackSetting = rackSettings.RackSetting;
 
 				// The first device with a rack setting wins.
