@@ -46,10 +46,10 @@ namespace Calvetix.ChromeleonGCDriver.CMDataHelper.UCImplementation
         /// <param name="srcCommand">source command</param>
         public UCInjectorType(IUCInjectorType srcCommand)
         {
-            // Copies both injections. A source with a null NextInjection throws here.
+            // Copies both injections. A null NextInjection in the source stays null.
             this.Injection = new UCInjectionType(srcCommand.Injection);
             this.InjectorTypeID = srcCommand.InjectorTypeID;
-            this.NextInjection = new UCInjectionType(srcCommand.NextInjection);
+            this.NextInjection = srcCommand.NextInjection == null ? null : new UCInjectionType(srcCommand.NextInjection);
         }
 
         #endregion
