@@ -134,11 +134,11 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
 
 		public bool CheckProgramSteps(IRunContext runContext, bool isManualRun)
 		{
-			// The result of the manual-run check is not used. It only logs errors, and validation
-			// goes on whatever it returns.
+			// The manual-run check logs errors, and validation stops when it fails.
 			if (isManualRun)
 			{
-				CheckConvertToPropertyValuesForManualRun(runContext);
+				if (!CheckConvertToPropertyValuesForManualRun(runContext))
+					return false;
 			}
 
 			var overAllResult = _preValidator.Validate(_deviceSettings, _symbols, runContext);

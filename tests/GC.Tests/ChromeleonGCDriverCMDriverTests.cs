@@ -624,9 +624,10 @@ public class ChromeleonGCDriverCMDriverTests : IDisposable
         Assert.Null(Preflight(device, new Run(true, Set(host, "GCSystem.ColumnTemp", 420), Command(host, "GCSystem.FID.AcqOn", 3000))));
         Assert.Empty(host.AuditTrail);
 
-        Assert.NotNull(Preflight(device, new Run(true, Set(host, "GCSystem.ManualAcquisition", 1), Set(host, "GCSystem.ColumnTemp", 120),
+        Assert.Null(Preflight(device, new Run(true, Set(host, "GCSystem.ManualAcquisition", 1), Set(host, "GCSystem.ColumnTemp", 120),
             Set(host, "GCSystem.InjMode", 0), Command(host, "GCSystem.FID.AcqOn", 3000))));
-        Assert.Equal(new[] { "GCSystem: To start manual run, method need to be set without flow 0" }, Audit(host, "Error"));
+        Assert.Equal(new[] { "GCSystem: To start manual run, method need to be set without flow 0",
+            "GCSystem: Cannot execute because there is a problem in the data system setup." }, Audit(host, "Error"));
     }
 
     [Fact]
