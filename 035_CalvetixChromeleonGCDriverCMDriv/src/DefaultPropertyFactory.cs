@@ -362,9 +362,9 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
                 if (uciPossibleType != null && provider != null)
                 {
                     var dicttable = provider.GetTable();
-                    // For a table of 3 entries this passes (2, 0), so the first argument is the
-                    // count minus one and the second is zero.
-                    var intType = ddk.CreateInt(dicttable.Count - 1, 0);
+                    // For a table of 3 entries this passes (0, 2), so the first argument is zero
+                    // and the second is the count minus one.
+                    var intType = ddk.CreateInt(0, dicttable.Count - 1);
                     foreach (var keyValue in dicttable)
                     {
                         intType.AddNamedValue(keyValue.Key, keyValue.Value);
