@@ -56,9 +56,9 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
                 return;
             }
 
-            // Any other manual AcqOff only logs the not-allowed message at Debug level. The
-            // command is not blocked here.
-            this._logger.LogMessage(EAuditLevel.Debug, Resources.Message.ERROR_ManualAcqOnOffNotAllowed);
+            // Any other manual AcqOff logs the not-allowed message at Error level. The
+            // command is blocked here.
+            this._logger.LogMessage(EAuditLevel.Error, Resources.Message.ERROR_ManualAcqOnOffNotAllowed);
         }
     }
 }
