@@ -388,7 +388,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
                 System.Threading.Thread.Sleep(THREAD_SLEEP_TIME_DEVICE_INITIALIZED);
             }
             TraceEngineInfos("On finish AcquireSignalsForAbort");
-            if (_currentSample != null)
+            if (_currentSample != null || _nextSample != null)
             {   
                 _logger.Trace("lock sample engine at OnAbortRun.");
                 lock (this)
