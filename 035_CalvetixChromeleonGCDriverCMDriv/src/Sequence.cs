@@ -184,9 +184,9 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
             });
 
             _logger.Trace("Waiting for initializing device for pre-sequence phase...");
-            // All(!...) keeps waiting only while no device is ready, so the loop ends as soon as
-            // any single device reports initialized.
-            while (_deviceControlSequence.DeviceControlSequenceList.All(one => !one.IsDeviceInitializedForPreSequencePhase()))
+            // Any(!...) keeps waiting while any device is not ready, so the loop ends only when
+            // every device reports initialized.
+            while (_deviceControlSequence.DeviceControlSequenceList.Any(one => !one.IsDeviceInitializedForPreSequencePhase()))
             {
                 if (_aborted)
                 {
@@ -200,8 +200,8 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
                 one.PerformPreSequencePhase();
             });
             _logger.Trace("Waiting for completing pre-sequence phase...");
-            // Likewise ends once any one device reports the pre-sequence phase complete.
-            while (_deviceControlSequence.DeviceControlSequenceList.All(one => !one.IsPreSequencePhaseComplete()))
+            // Likewise ends only once every device reports the pre-sequence phase complete.
+            while (_deviceControlSequence.DeviceControlSequenceList.Any(one => !one.IsPreSequencePhaseComplete()))
             {
                 if (_aborted)
                 {
@@ -378,7 +378,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
             });
 
             _logger.Trace("Waiting for initializing device for post-sequence phase...");
-            while (_deviceControlSequence.DeviceControlSequenceList.All(one => !one.IsDeviceInitializedForPostSequencePhase()))
+            while (_deviceControlSequence.DeviceControlSequenceList.Any(one => !one.IsDeviceInitializedForPostSequencePhase()))
             {
                 if (_aborted)
                 {
@@ -392,7 +392,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
                 one.PerformPostSequencePhase();
             });
             _logger.Trace("Waiting for completing post-sequence phase...");
-            while (_deviceControlSequence.DeviceControlSequenceList.All(one => !one.IsPostSequencePhaseComplete()))
+            while (_deviceControlSequence.DeviceControlSequenceList.Any(one => !one.IsPostSequencePhaseComplete()))
             {
                 if (_aborted)
                 {
@@ -458,8 +458,8 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
         {
             _logger.Trace(string.Format("Change method is called. count of old samples is {0}", _sampleList.Count));
 
-            this.SetNextInjections(newSampleList);
             int startIndx = _sampleList.FindIndex(m=> startSequenceNumber <= m.Number);
+            int linkIndx = Math.Max((-1 < startIndx ? startIndx : _sampleList.Count) - 1, 0);
 
             // Locks on this instance, so only code locking the same object is excluded while the
             // list is edited.
@@ -471,6 +471,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
                     _sampleList.RemoveRange(startIndx, _sampleList.Count - startIndx);
                 }
                 _sampleList.AddRange(newSampleList);
+                this.SetNextInjections(_sampleList.GetRange(linkIndx, _sampleList.Count - linkIndx));
                 _logger.Trace("new sample list has added.");
             }
 
