@@ -247,6 +247,8 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
         {
             // Opens the data window that UpdateData checks; Channel_OnDataFinished closes it
             // again.
+            _lastSpectra = null;
+            _lastTimeStamp = 0;
             _canUpdateData = true;
         }
 
