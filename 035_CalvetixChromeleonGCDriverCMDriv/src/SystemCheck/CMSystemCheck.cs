@@ -372,6 +372,16 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver.SystemCheck
 					System.Diagnostics.Trace.WriteLine(fex.Message);
 					latestReport = null;
 				}
+				catch (IOException iex)
+				{
+					System.Diagnostics.Trace.WriteLine(iex.Message);
+					latestReport = null;
+				}
+				catch (InvalidOperationException oex)
+				{
+					System.Diagnostics.Trace.WriteLine(oex.Message);
+					latestReport = null;
+				}
 
 				// The archive name uses the stored DateChecked. If the old file cannot be read,
 				// the file's last write time is used instead.
@@ -507,6 +517,10 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver.SystemCheck
 
 		private SystemCheckReport DeserializeSystemCheckReport(string cbmReport)
 		{
+			if (string.IsNullOrEmpty(cbmReport))
+			{
+				return null;
+			}
 			XmlReaderSettings set = new XmlReaderSettings();
 			StringReader reader = new StringReader(cbmReport);
 			XmlReader xmlReader = XmlReader.Create(reader, set);
