@@ -131,7 +131,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver.SystemCheck
         /// </summary>
         private void Next()
         {
-            if (_results == null)
+            if (_results == null || _results.Count == 0)
             {
                 return;
             }
