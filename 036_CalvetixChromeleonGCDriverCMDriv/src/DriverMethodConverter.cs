@@ -169,6 +169,11 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverData
         public void UpdateRunType(PreflightEventArgs args)
         {
             RunContextData runContextData = args.RunContext.CustomData as RunContextData;
+            if (runContextData == null)
+            {
+                runContextData = new RunContextData();
+                args.RunContext.CustomData = runContextData;
+            }
 
             // SystemMethodInfo is created here when absent, so UpdateRunFlags always has a target.
             if (runContextData.SystemMethodInfo == null)
