@@ -40,7 +40,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverData
                     return;
                 }
 
-                if (false == runContext.SystemMethodInfo.IsFullSequence())
+                if (null == runContext.SystemMethodInfo || false == runContext.SystemMethodInfo.IsFullSequence())
                 {
                     // noop.
                     logger.LogMessage(EAuditLevel.Message, "Not in full sequence mode.");
