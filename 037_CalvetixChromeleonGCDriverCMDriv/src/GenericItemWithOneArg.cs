@@ -48,6 +48,11 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverDevice
                     // that the possible-values list turns into the string sent to the instrument.
                     var possibleValuesString = resourceDescription.GetResourceDescription(((IUCKeyValue)(keyValueString)).ID) as Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationPossibleValuesString;
 
+                    if (possibleValuesString == null)
+                    {
+                        return false;
+                    }
+
                     PossibleStringEnum possibleStringEnum = new PossibleStringEnum(possibleValuesString);
 
                     // This check comes only after the possible-values lookup has been done.
