@@ -235,6 +235,7 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodEditor
             foreach (KeyValuePair<PropertyValueId, ICommandStep> keyValuePair in keyValuePairs3)
             {
                 keyValuePairs.Add(new KeyValuePair<PropertyValueId, ISymbolStep>(keyValuePair.Key, keyValuePair.Value));
+                _acqOnList.Remove(keyValuePair);
             }
             List<KeyValuePair<PropertyValueId, ICommandStep>> keyValuePairs4 = _acqOffList.Where((KeyValuePair<PropertyValueId, ICommandStep> oneAcqOff) =>
             {
@@ -247,12 +248,13 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodEditor
             foreach (KeyValuePair<PropertyValueId, ICommandStep> keyValuePair1 in keyValuePairs4)
             {
                 keyValuePairs.Add(new KeyValuePair<PropertyValueId, ISymbolStep>(keyValuePair1.Key, keyValuePair1.Value));
+                _acqOffList.Remove(keyValuePair1);
             }
             foreach (KeyValuePair<PropertyValueId, ISymbolStep> keyValuePair2 in keyValuePairs)
             {
                 keyValuePair2.Value.Remove();
                 // AcqOn and AcqOff pairs normally have no entry in _entries, so they are only
-                // removed from the method here. Their own lists keep them.
+                // removed from the method here. They were already dropped from their own lists above.
                 if (keyValuePair2.Key == null || !_entries.ContainsKey(keyValuePair2.Key.GetLogicalDeviceID()))
                 {
                     continue;
