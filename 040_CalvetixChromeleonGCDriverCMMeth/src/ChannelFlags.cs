@@ -34,8 +34,7 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodUI
         }
 
         /// <summary>
-        /// Flags are reset on each call but the symbol list is not, so a second call with the same
-        /// channels throws on the duplicate key. If no controller symbol is found, earlier flags
+        /// Flags and symbols are reset on each call. If no controller symbol is found, earlier flags
         /// stay.
         /// </summary>
         public void Initialize(IEditorComponent editorComponent , ISymbol deviceSymbol)
@@ -50,6 +49,7 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodUI
             }
             List<ISymbol> chList = repository.GetAllChannelDevice(sysconSymbl);
             _channelFlagList.Clear();
+            _symbolList.Clear();
             foreach (ISymbol onech in chList)
             {
                 SignalType type = repository.GetChannnelDeviceSignalType(onech);
