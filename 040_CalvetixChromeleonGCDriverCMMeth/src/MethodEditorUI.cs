@@ -420,7 +420,7 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodUI
         /// </summary>
         private void _refleshTimer_Tick(object sender, EventArgs e)
         {
-            UserControl control = _methodUI as UserControl;
+            Control control = _methodUI as Control;
             if (control != null)
             {
                 control.Refresh();
