@@ -72,9 +72,9 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodUI
 
         public bool TyrGetInjectCommandSymbol(out ISymbol injectCommandSymbol)
         {
-            // This throws if the device symbol was null at construction, because no null check
-            // comes first.
-            injectCommandSymbol = _deviceSymbol.Child("Inject");
+            // If the device symbol was null at construction, no command is found and false is
+            // returned.
+            injectCommandSymbol = (_deviceSymbol != null) ? _deviceSymbol.Child("Inject") : null;
             return (injectCommandSymbol != null);
         }
 
