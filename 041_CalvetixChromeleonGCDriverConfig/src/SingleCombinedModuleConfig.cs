@@ -71,7 +71,7 @@ namespace Calvetix.ChromeleonGCDriver.ConfigUI
 		public void UpdateInternalValue()
 		{
 			// Invalid settings aren't written back, so the configuration keeps its previous XML.
-			if (!_configUI.ValidateConfigSettings())
+			if (null == _configUI || !_configUI.ValidateConfigSettings())
 			{
 				return;
 			}
