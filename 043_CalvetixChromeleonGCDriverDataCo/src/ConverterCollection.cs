@@ -82,6 +82,10 @@ namespace Calvetix.ChromeleonGCDriver.DataConverter
             foreach (var oneID in targetIDCollection)
             {
                 var matched = propertyValues.FindAll(one => one.ID == oneID);
+                if (matched.Count == 0)
+                {
+                    notFoundIDCollection.Add(oneID);
+                }
                 matched.ForEach(one => result.Add(one));
             }
             return result;
