@@ -367,7 +367,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl.Simulation
 
         private bool SetSpectrumQueue(double elapsed)
         {
-            if (_spectrumTraceRunInfo == null)
+            if (_spectrumTraceRunInfo == null || !_spectrumTraceRunInfo.Acquire)
             {
                 return true;
             }
