@@ -204,6 +204,10 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl.Simulation
             }
             // The first numeric cell of each row is the retention time, not an absorbance, so it
             // is dropped before the width check.
+            if (spectrumData.Count == 0)
+            {
+                return false;
+            }
             spectrumData.RemoveAt(0);
             // Every spectrum must have exactly one value per wavelength, or the index lookups done
             // later would go out of range.
