@@ -117,6 +117,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
         private IUCResources CreateProcessResource()
         {
             var providerIF = this._processIF as IUCResourcesProvider;
+            if (providerIF == null) return null;
             IUCResources result;
             providerIF.GetResourceInterface(UCResourceIdentifier.Method.ToStringExt(), out result);
             return result;
