@@ -547,8 +547,8 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
         }
 
         /// <summary>
-        /// Only the master initializes the hardware. The others return true right away and stay
-        /// Offline until a connection callback arrives. On success the master stays Connecting;
+        /// Only the master initializes the hardware. The others return true right away in
+        /// Connecting, or Online if the connection is already complete. On success the master stays Connecting;
         /// Online comes later from OnSetDeviceConnectionState.
         /// </summary>
         public bool Connect()
@@ -569,6 +569,11 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
                     return false;
                 }
 
+            }
+            else
+            {
+                _ddkConnectionState = DDKConnectionState.Connecting;
+                UpdateDDKConnectionState();
             }
             this.DDKRunState = DDKRunState.Idle;
             return true;
