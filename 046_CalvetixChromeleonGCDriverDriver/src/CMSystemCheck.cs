@@ -292,7 +292,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
 
         /// <summary>
         /// The page size is the number of registered item views divided by 5. With fewer than 5
-        /// views it is 0, and then MoveOnToNextResultPage divides by zero.
+        /// views it is 0, and then MoveOnToNextResultPage does not move the page.
         /// </summary>
         public int GetResultPageSize()
         {
@@ -321,7 +321,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
 
             // Stops when _resultPageNo has reached lines / pageSize. For example, 23 lines with a
             // page size of 4 allow pages 0 to 5.
-            if (lines / pageSize <= _resultPageNo)
+            if (pageSize <= 0 || lines / pageSize <= _resultPageNo)
             {
                 return;
             }
@@ -353,7 +353,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
 
             // Uses the same upper bound as the result pager, but with module lines and the module
             // page size.
-            if (lines / pageSize <= _modulePageNo)
+            if (pageSize <= 0 || lines / pageSize <= _modulePageNo)
             {
                 return;
             }
