@@ -108,8 +108,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
             // finish.
             try
             {
-                // The system check may be null here, unlike in AbortRun, which calls it without a
-                // check.
+                // The system check may be null here, as in AbortRun.
                 if (this._systemCheck != null)
                 {
                     this._systemCheck.Abort();
@@ -207,9 +206,11 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
         /// </summary>
         public void AbortRun()
         {
-            // Unlike OnAbortError, this has no null check or catch, so a null system check throws
-            // before the sample is aborted.
-            this._systemCheck.Abort();
+            // As in OnAbortError, the system check may be null here.
+            if (this._systemCheck != null)
+            {
+                this._systemCheck.Abort();
+            }
 
             AbortSample();
 
