@@ -60,10 +60,10 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
         
         public void Clear(string instrumentID)
         {
-            // Removes only this instrument's samples, yet every registered lock control is
-            // dropped, so the other instruments lose theirs too.
+            // Removes only this instrument's samples and lock control; other instruments keep
+            // theirs.
             _sampleEntries.RemoveAll(one => one.IsThis(instrumentID));
-            _systemSequenceList.Clear();
+            _systemSequenceList.RemoveAll(one => one.GetInstrumentID() == instrumentID);
 
             _state = SequenceState.None;
         }
