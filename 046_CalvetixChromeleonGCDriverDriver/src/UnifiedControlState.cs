@@ -78,7 +78,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
             bool isJustLostedCOM = _isConnected && !isNowConnected;
 
             UpdateUnifiedConnectionState();
-            // The handler may be null here, but NotifyMessage below calls it without a check.
+            // The handler may be null here, so each call to it is guarded.
             if(isJustLostedCOM && (_statusChangedHandler != null))
             {
                 _statusChangedHandler.NotifyLostCommunication();
@@ -94,7 +94,10 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
             // Only a method interruption asks the host to show a dialog; other codes are just
             // logged at their audit level.
             bool isShowDialog = (nErrorCode == ELogErrorCodes.eLogAndUserStoppedCurrentRun);
-            _statusChangedHandler.NotifyMessage(eLevel, strErrorMessage, isShowDialog);
+            if (_statusChangedHandler != null)
+            {
+                _statusChangedHandler.NotifyMessage(eLevel, strErrorMessage, isShowDialog);
+            }
         }
 
         public void SetDDKRunStateAll(DDKRunState ddkRunState)
