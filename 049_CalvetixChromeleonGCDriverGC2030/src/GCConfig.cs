@@ -525,13 +525,17 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Configuration
 
         public IUCGenericIF CreateDefaultGenericIF(string moduleID)
         {
-            // The default configuration XML is fetched, but the returned generic interface is not
-            // given it.
+            // The default configuration XML is fetched and given to the returned generic interface.
             string configXML = GetDefaultConfigXML(moduleID);
 
             UCCreator ucCreate = _driverConfig.GetUCIFCreator();
 
-            return ucCreate.CreateGenericIF(moduleID) as IUCGenericIF;
+            IUCGenericIF uc = ucCreate.CreateGenericIF(moduleID) as IUCGenericIF;
+            if (uc != null)
+            {
+                uc.SetConfigSettings(configXML);
+            }
+            return uc;
         }
 
         public List<IDeviceSettings> GetExtractedDeviceSettingsList()
