@@ -100,9 +100,8 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Configuration
 				return;
 			}
 
-			// Entries are appended to what is already in the table; the table is cleared only when
-			// the root element is missing. Calling this twice with the same XML doubles every
-			// entry.
+			// The table is cleared first, so its contents are replaced by the entries in the XML.
+			_nametable.Clear();
 			foreach (var one in newtable.Elements(LogicalIDName.XML_ID))
 			{
 				_nametable.Add(new LogicalIDName(one));
