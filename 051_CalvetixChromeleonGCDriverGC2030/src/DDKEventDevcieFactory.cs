@@ -367,7 +367,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
             foreach (string signalID in signalIDs)
             {
                 SignalInfo signalInfo = _config.CreateSignalTypeFactory (signalID);
-                ISignalSettings signalSettings = signalInfo.SignalSettings;
+                ISignalSettings signalSettings = signalInfo == null ? null : signalInfo.SignalSettings;
                 // Signals without type information or settings are skipped, so the returned list
                 // can be shorter than the configured signal IDs, or empty.
                 if (signalInfo == null || signalSettings == null)
