@@ -183,6 +183,18 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
                 {
                     Logger.Trace("Already initialized. Do Exit() at first.");
                     _unifiedGCDevice.Exit();
+
+                    // The names held by this instance are given up so they can be claimed again.
+                    if (_oneInstanceControlMutex != null)
+                    {
+                        _oneInstanceControlMutex.Close();
+                        _oneInstanceControlMutex = null;
+                    }
+                    if (_oneInstanceControlMutex_DualLine != null)
+                    {
+                        _oneInstanceControlMutex_DualLine.Close();
+                        _oneInstanceControlMutex_DualLine = null;
+                    }
                 }
                 List<string> instrumentName = GetInstrumentName(_ddk);
 
