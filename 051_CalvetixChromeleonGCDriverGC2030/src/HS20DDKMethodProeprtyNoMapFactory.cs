@@ -54,9 +54,9 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
       CMPropertyCreator creator = new CMPropertyCreator( _logicalDeviceID, _uid, typeFactory, propertyHelpGetter, configResource );
 
       KeyValuePair<Boolean, Boolean> isOverLapInferface = valueGetter.GetPrimitiveValue<Boolean>( "EnableOverlapInjection" );
-      // Every symbol below is built only when Key is false and Value is true. Any other result
+      // Every symbol below is built only when Key is true and Value is true. Any other result
       // from the lookup publishes none of them.
-      if( !isOverLapInferface.Key && isOverLapInferface.Value )
+      if( isOverLapInferface.Key && isOverLapInferface.Value )
       {
         ICMSymbol batchDataGCReady = creator.CreateWritable( "BatchData_GCReady", "GCReadyCheck", ddkDevice );
         AddToList( batchDataGCReady, symbols );
