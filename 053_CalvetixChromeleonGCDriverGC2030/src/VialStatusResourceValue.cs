@@ -610,7 +610,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Property
           default:
             // All other modes are parsed again by name into EVialStatus, so a mode name missing
             // from EVialStatus also ends up Idle.
-            return (EVialStatus)System.Enum.Parse(typeof(EVialStatus),actionPhase); 
+            return (EVialStatus)System.Enum.Parse(typeof(EVialStatus),mode.ToString()); 
         }
       }
       catch (System.Exception)
