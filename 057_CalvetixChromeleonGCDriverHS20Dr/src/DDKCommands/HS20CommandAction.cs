@@ -72,9 +72,8 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.DDKCommands
 				_logger.LogMessage(EAuditLevel.Error, "Module not supported Direct Control.");
 				return;
 			}
-			// The request category is always Standard; the category passed to the constructor is
-			// not used here.
-			String req = HS20DoDirectControlData.CreateRequestXml(EnumCategoryParam.Standard, _ucCommand, null);
+			// The request category is the one passed to the constructor.
+			String req = HS20DoDirectControlData.CreateRequestXml(_category, _ucCommand, null);
 			String resp = "";
 			direct.DoRequestResponse(req, out resp, true);
 			// An empty or non-"true" response only logs a warning; the command is not retried and
