@@ -3,6 +3,7 @@ using Calvetix.ChromeleonGCDriver.CMDriver;
 using Calvetix.ChromeleonGCDriver.DeviceControl;
 using Calvetix.ChromeleonGCDriver.Infrastructure;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 
@@ -116,7 +117,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.DDKProperty
 
         private void SetDoubleProperty(IDeviceControlDirect directControl, SetDoublePropertyEventArgs args, IDoubleProperty property)
         {
-            string request = HS20DoDirectControlData.CreateRequestXml(_category, _commandID, args.NewValue.Value.ToString());
+            string request = HS20DoDirectControlData.CreateRequestXml(_category, _commandID, args.NewValue.Value.ToString(CultureInfo.InvariantCulture));
             string response = "";
             directControl.DoRequestResponse(request, out response, true);
             ParseResponse(response);
