@@ -60,6 +60,11 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.DDKProperty
             // If the string was not found among the possible values, the value stays a string and
             // this cast yields null.
             IUCKeyValueInt intValue = convertValue as IUCKeyValueInt;
+            if (intValue == null)
+            {
+                _logger.LogMessage(EAuditLevel.Warning, string.Format(Calvetix.ChromeleonGCDriver.HS20.Driver.Resources.Message.ERROR_FailedToGetProperty, DDKKey));
+                return;
+            }
 
             if (_isString)
             {                
