@@ -28,12 +28,22 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
         /// </summary>
         public HS20DriverPlugIn()
         {
-            // The resolver is hooked before any field initializer runs, so dependent assemblies
-            // loaded while building the driver core can be found.
-            AppDomain.CurrentDomain.AssemblyResolve += DefaultAssemblyResolver.ResolveEventHandler;
+            // The resolver is hooked by the _resolverHooked field initializer, which runs before the
+            // driver core is built, so dependent assemblies loaded while building it can be found.
         }
 
         #region Members
+        /// <summary>
+        /// Declared before the driver core so the resolver is hooked before the core is built.
+        /// </summary>
+        private readonly bool _resolverHooked = HookAssemblyResolver();
+
+        private static bool HookAssemblyResolver()
+        {
+            AppDomain.CurrentDomain.AssemblyResolve += DefaultAssemblyResolver.ResolveEventHandler;
+            return true;
+        }
+
         /// <summary>
         /// Everything device-specific is injected here; the shared core does all the work and this
         /// class only forwards to it.
