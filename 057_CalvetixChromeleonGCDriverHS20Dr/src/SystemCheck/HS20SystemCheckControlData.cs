@@ -451,9 +451,18 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.SystemCheck
                 progress = propaProgress.Value;
             }
 
+            // An unknown state text is logged and shown as NotExec, the same as a missing state
+            // key; the caller reads the result as HS20SystemCheckStatusData.
+            SystemCheckMessage parsedMessage;
+            if (!Enum.TryParse(message, out parsedMessage))
+            {
+                logger.LogMessage(EAuditLevel.Error, "GetSystemCheckStatus is invalid");
+                parsedMessage = SystemCheckMessage.NotExec;
+            }
+
             // Mainメッセージだけ表示している値が違う
             return new HS20SystemCheckStatusData(
-                (int)Enum.Parse(typeof(SystemCheckMessage), message),
+                (int)parsedMessage,
                 totalTime,
                 remainTime,
                 progress);
