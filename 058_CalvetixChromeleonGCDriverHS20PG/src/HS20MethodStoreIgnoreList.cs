@@ -13,12 +13,12 @@ namespace Calvetix.ChromeleonGCDriver.HS20.PGMEditor {
                 string category;
                 string viewName;
                 string propertyName;
-                // The category, view and property names are filled in but not read later in this
-                // method.
+                // The category and view names are filled in but not read later in this method;
+                // the property name is compared below.
                 PropertyIDCreator.CreatePropertyName( internalDDKId, out category, out viewName, out propertyName );
 
                 if ( isInWizard ) {
-                    if ( internalDDKId == "Wait" ) {
+                    if ( propertyName == "Wait" ) {
                         // Waitは、Injectが入っていないときだけ
                         string injectID = PropertyIDCreator.CreateDDKID( deviceInfo.GetDeviceUID().GetUnitID(), deviceInfo.GetDeviceUID().GetDeviceOrder(), string.Empty, "Inject", true );
                         // The inject ID is built for the same unit and device order, so an Inject
