@@ -53,7 +53,12 @@ namespace Calvetix.ChromeleonGCDriver.Infrastructure
                 return module;
             }
 
-            // Assumes CombinedModuleCategory is not null, unlike the combined-only lookups below.
+            // A package without combined modules has no sub modules to search.
+            if (null == package.CombinedModuleCategory)
+            {
+                return null;
+            }
+
             var secondLevelCount = package.CombinedModuleCategory.SelectMany(x => x.SubModuleCategory)
                                           .Count(x => x.AutoConfigID == autoConfigID);
 
@@ -100,6 +105,11 @@ namespace Calvetix.ChromeleonGCDriver.Infrastructure
 
             // Sub modules of combined modules are searched in definition order after top-level
             // modules.
+            if (null == package.CombinedModuleCategory)
+            {
+                return null;
+            }
+
             var secondLevelCount = package.CombinedModuleCategory.SelectMany(x => x.SubModuleCategory)
                                           .Count(x => x.ID == moduleID);
 
