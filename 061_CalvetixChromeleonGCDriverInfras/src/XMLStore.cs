@@ -103,7 +103,7 @@ namespace Calvetix.ChromeleonGCDriver.Infrastructure
             var dir = Path.GetDirectoryName(path);
             // Parent folders are created before the write; this sits outside the try, so a failure
             // here throws.
-            if (!Directory.Exists(dir))
+            if (!string.IsNullOrEmpty(dir) && !Directory.Exists(dir))
             {
                 Directory.CreateDirectory(dir);
             }
