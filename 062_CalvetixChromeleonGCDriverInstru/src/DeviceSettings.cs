@@ -99,8 +99,8 @@ namespace Calvetix.ChromeleonGCDriver.InstrumentDomain
             string moduleID = device.Element("ModuleID").Value;
             string unitID = device.Element("UnitID").Value;
             int deviceOrder = XmlConvert.ToInt32(device.Element("DeviceOrder").Value);
-            // Only the exact text "true" enables the device, but the parsed value is never passed
-            // to the new settings, which always start enabled.
+            // Only the exact text "true" enables the device; the parsed value is passed
+            // to the new settings.
             bool enabled = device.Element("Enabled").Value == "true";
             string modelName = device.Element("ModelName").Value;
             string typeName = device.Attribute("name").Value;
@@ -127,6 +127,7 @@ namespace Calvetix.ChromeleonGCDriver.InstrumentDomain
             DeviceSettings settings = new DeviceSettings(deviceName, moduleID, unitID, typeName, modelName,
                 cbmConfig, signalSettingsList, rackSetting, deviceOrder);
             settings.DeviceOrder = deviceOrder;
+            settings.Enabled = enabled;
             created = settings;
 
             return true;
