@@ -100,6 +100,10 @@ namespace Calvetix.ChromeleonGCDriver.PropertyConverter
             {
                 // All values with a matching ID are collected, in target ID order.
                 List<IPropertyValueInternal> copyCollection = propertyValues.FindAll(one => one.ID.AreSame(oneID));
+                if (copyCollection.Count == 0)
+                {
+                    notFoundIDCollection.Add(oneID);
+                }
                 copyCollection.ForEach(one => result.Add(one));
             }
             return result;
