@@ -40,7 +40,7 @@ namespace Calvetix.ChromeleonGCDriver.PropertyConverter
 
                 List<IUCValueInternal> targets = GetTarget(propertyValues, oneTargetIDs, out oneResultNotFoundIDs);
                 
-                // GetTarget never records missing IDs, so this list stays empty.
+                // GetTarget records the target IDs that have no matching value.
                 oneResultNotFoundIDs.ForEach(one=>notFoundIDs.Add(one));
                 
                 UCConvertResult oneResult = oneConverter.ConvertValues(targets);
@@ -76,6 +76,10 @@ namespace Calvetix.ChromeleonGCDriver.PropertyConverter
                 // Every value with a matching ID is passed on, duplicates included.
                 List<IUCValueInternal> copyCollection=propertyValues.FindAll(one=>one.ID.AreSame(oneID));
 
+                if (copyCollection.Count == 0)
+                {
+                    notFoundIDCollection.Add(oneID);
+                }
                 copyCollection.ForEach(one => result.Add(one));
 
             }
