@@ -21,6 +21,9 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.ConfigPlugin
         /// constructor call.
         /// </summary>
         private static AppDomain _appDomain;
+        private static int _instanceCount;
+        private static readonly object _domainLock = new object();
+        private bool _holdsDomain;
         private readonly string ASSEMBLY_FILE_NAME = "Calvetix.ChromeleonLCDriver.CBM20A.Configuration.dll";
 
         public CBM20AConfigurationPlugIn()
@@ -32,9 +35,14 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.ConfigPlugin
             // dependencies.
             setup.ApplicationBase = System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
 
-            if (_appDomain == null)
+            lock (_domainLock)
             {
-                _appDomain = AppDomain.CreateDomain("Calvetix.CBM20A", null, setup);
+                if (_appDomain == null)
+                {
+                    _appDomain = AppDomain.CreateDomain("Calvetix.CBM20A", null, setup);
+                }
+                _instanceCount++;
+                _holdsDomain = true;
             }
 
             var assemblyFileName = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), ASSEMBLY_FILE_NAME);
@@ -45,19 +53,23 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.ConfigPlugin
 
         ~CBM20AConfigurationPlugIn()
         {
-            try
+            lock (_domainLock)
             {
-                // Unloads the shared domain, so services created from it stop working.
-                AppDomain.Unload(_appDomain);
-            }
-            catch (Exception ex)
-            {
-                System.Diagnostics.Trace.WriteLine(ex.Message);
-                System.Diagnostics.Trace.WriteLine(ex.StackTrace);
-            }
-            finally
-            {
-                _appDomain = null;
+                if (!_holdsDomain || --_instanceCount > 0) return;
+                try
+                {
+                    // Unloads the shared domain once the last instance is finalized.
+                    AppDomain.Unload(_appDomain);
+                }
+                catch (Exception ex)
+                {
+                    System.Diagnostics.Trace.WriteLine(ex.Message);
+                    System.Diagnostics.Trace.WriteLine(ex.StackTrace);
+                }
+                finally
+                {
+                    _appDomain = null;
+                }
             }
         }
 
