@@ -278,6 +278,10 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
             {
                 return new ValidateResult(targets[0].ID, ValidateMessage.AcqOffNotSameTime, false);
             }
+            if (targets.Count == 0)
+            {
+                return ValidateResult.OK();
+            }
             var acqOffTimes = targets.Select(x => x.Time);
             // All stop times are compared with the first one; e.g. 5.0 and 5.00005 pass, while 5.0
             // and 5.001 fail.
