@@ -204,7 +204,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
             }
 
             IIntProperty cbmIntProperty = cbmProperty.Symbol as IIntProperty;
-            if (cbmIntProperty == null)
+            if (cbmIntProperty == null || !cbmIntProperty.Value.HasValue)
             {
                 return string.Empty;
             }
