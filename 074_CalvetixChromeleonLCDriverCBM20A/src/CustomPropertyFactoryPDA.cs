@@ -297,8 +297,9 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
 			string readOnlyPropertyName = "UseTemperatureControl";
 			var doDirectControlAction = new SetPropertyDoubleAction(cmName, ucIdentifier, _deviceControl, _logger,
 				readOnlyPropertyName, true);
-			var doDirectControlUpdator = new DoDirectControlUpdator(cmName, readOnlyPropertyName,
-				DoDirectControlData.EnumSetPropertyType.Normal, true);
+			var doDirectControlUpdator = new DoDirectControlTempUpdator(cmName, readOnlyPropertyName,
+				cmName, readOnlyPropertyName, true);
+			_temperatureUpdator = doDirectControlUpdator;
 
 			var preflight = new PreflightDoDirectControlAction(_deviceControl, _logger);
 
@@ -659,8 +660,8 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
 				CMDriver.Properties.Resources.DefaultTrueLabel, true);
 			isEditable.Writeable = true;
 
-			// _temperatureUpdator is never assigned in this class, so the action is handed
-			// whatever the field holds.
+			// _temperatureUpdator is assigned when the cell temperature property is created, and
+			// it keeps the last temperature set while control was on.
 			var doDirectControlAction = new DoDirectControlPDATempCtrlAction(possibleValues, cmName, _deviceControl, _logger,
 				_temperatureUpdator as IDoDirectControlRecentDoubleValueAcquirable);
 			var preflight = new PreflightDoDirectControlAction(_deviceControl, _logger);
