@@ -128,7 +128,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
                     // This module is preset to four mobile phases on pump 1, so CheckMixingMode
                     // leaves that entry alone and does not read the mixing flag from the
                     // resources.
-                    _numberOfMobilePhasesMap.Add(1, 4);
+                    _numberOfMobilePhasesMap[1] = 4;
                     break;
                 // Any other module gets one pump, and _numberOfSolvents keeps its earlier value,
                 // which is 0 on first use.
