@@ -87,6 +87,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
                 ucID == "ValveB_Position" ||
                 ucID == "ValveC_Position" ||
                 ucID == "ValveD_Position" ||
+                ucID == "SolenoidValve_Position" ||
                 ucID == "DegassingUnitMode"
                 )
             {
@@ -246,8 +247,9 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
                 possibleValue["5"] = 5;
                 possibleValue["6"] = 6;
             }
-            // Indexing throws if this valve number was not recorded during config creation.
-            if (_valveInstalled[portNum])
+            // A valve number not recorded during config creation is treated as not installed.
+            bool installed;
+            if (_valveInstalled.TryGetValue(portNum, out installed) && installed)
             {
                 string num = AlphaNumConverter.NumToAlpha(portNum);
                 string ddkID = string.Format("Valve{0}.Position", num);
