@@ -548,7 +548,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             string trueText = "";
             GetPolarityPossibleValues(descriptions, key, out falseText, out trueText);
 
-            return this.CreateCmBoolProperty(ddkID, falseText, trueText, false, PropertyCategory.Method, true);
+            return this.CreateCmBoolProperty(ddkID, falseText, trueText, false, PropertyCategory.Method, true, PropertyOption.None, key);
         }
         private void GetPolarityPossibleValues(IUCResourceDescriptions resourceDescription, string ucID, out string polarityValue1st, out string polarityValue2nd)
         {
