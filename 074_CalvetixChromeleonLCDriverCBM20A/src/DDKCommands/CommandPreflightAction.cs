@@ -27,9 +27,8 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKCommands
         {
             _logger = logger;
             _control = control;
-            // The constructor argument is ignored here, so every instance currently blocks
-            // simulation mode regardless of what the caller passes.
-            _notUseInDemo = true;
+            // The constructor argument decides whether this instance blocks simulation mode.
+            _notUseInDemo = notUseInDemo;
         }
 
         /// <summary>
