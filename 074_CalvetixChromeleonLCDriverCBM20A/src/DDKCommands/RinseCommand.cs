@@ -226,9 +226,8 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKCommands
 
             var rinseSolutionList = RinseSolutionSettings.Parse(rackInfo.Value);
 
-            // Guards only the case Count < _portOrder; Count equal to _portOrder passes and then
-            // resets every port.
-            if (rinseSolutionList.Count < _portOrder)
+            // Guards the case Count <= _portOrder, where no entry would match the port.
+            if (rinseSolutionList.Count <= _portOrder)
             {
                 _logger.LogMessage(EAuditLevel.Warning, "Module not supported Direct Control.");
                 return;
