@@ -54,9 +54,9 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
             }
 
             var rinSetting = RinseSolutionSettings.Parse((uc as Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueString).Value);
-            // Returns false, leaving the property untouched, when the parsed rinse list has fewer
-            // entries than the port order.
-            if (rinSetting.Count < _portOrder)
+            // Returns false, leaving the property untouched, when the parsed rinse list has no
+            // entry at the port order.
+            if (rinSetting.Count <= _portOrder)
             {
                 return false;
             }
