@@ -70,7 +70,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
             }
 
             var rinSetting = RinseSolutionSettings.Parse((uc as Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueString).Value);
-            if (rinSetting.Count < _portOrder)
+            if (rinSetting.Count <= _portOrder)
             {
                 return;
             }
