@@ -48,9 +48,9 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
             }
 
             var rinSetting = RinseSolutionSettings.Parse((uc as Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueString).Value);
-            // Returns false, keeping the previous name, when the rinse list has fewer entries than
+            // Returns false, keeping the previous name, when the rinse list has no entry at
             // the port order.
-            if (rinSetting.Count < _portOrder)
+            if (rinSetting.Count <= _portOrder)
             {
                 return false;
             }
