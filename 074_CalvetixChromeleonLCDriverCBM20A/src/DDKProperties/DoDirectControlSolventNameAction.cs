@@ -78,6 +78,11 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
             mobphSetting.ForEach(x => x.CapacityD = -1);
 
             // The pump order is 1-based.
+            if (mobphSetting.Count < _pumpOrder)
+            {
+                _logger.Trace("Solvent Settings do not contain the pump. Can not set the MobilePhaseSettings");
+                return;
+            }
             var curMobphSetting = mobphSetting[_pumpOrder - 1];
             // Ports 1 to 4 select names A to D. Any other port changes no name but still writes
             // the settings back.
