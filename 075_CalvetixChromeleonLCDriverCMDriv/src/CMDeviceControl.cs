@@ -475,8 +475,8 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
         {
 
             // A command counts as related if its device is this device or its owner, or if its
-            // device's owner is either of those. _device.Owner is dereferenced without a null
-            // check.
+            // device's owner is either of those. Owner matches are skipped when this device has
+            // no owner.
             var commands = runContext.ProgramSteps.OfType<ICommandStep>().Where(one =>
             {
                 if ((one.Command.Device.Name == _device.Name))
@@ -487,11 +487,11 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
                 {
                     return true;
                 }
-                else if ((one.Command.Device.Name == _device.Owner.Name))
+                else if ((_device.Owner != null) && (one.Command.Device.Name == _device.Owner.Name))
                 {
                     return true;
                 }
-                else if ((one.Command.Device.Owner != null) && (one.Command.Device.Owner.Name == _device.Owner.Name))
+                else if ((_device.Owner != null) && (one.Command.Device.Owner != null) && (one.Command.Device.Owner.Name == _device.Owner.Name))
                 {
                     return true;
                 }
@@ -857,11 +857,12 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
         /// <returns>Result(false : not ready)</returns>
         public bool CanUpdateChannelData(SystemMethodInfo systemMethodInfo)
         {
-            // This requires an entry for this device's order, and an acquisition info for every
-            // channel name; First throws if one is missing. Only channels with acquisition enabled
+            // This requires an entry for this device's order. Channels without an acquisition info
+            // are skipped. Only channels with acquisition enabled
             // must report CanUpdateData.
             if (!_channelDevices.Where(ch =>
-                systemMethodInfo.DeviceMethodInfos[_deviceOrder].AcquisitionInfos.First(info => info.Key == ch.Name).Value.AcquisitionFlag).ToArray().
+                systemMethodInfo.DeviceMethodInfos[_deviceOrder].AcquisitionInfos.ContainsKey(ch.Name) &&
+                systemMethodInfo.DeviceMethodInfos[_deviceOrder].AcquisitionInfos[ch.Name].AcquisitionFlag).ToArray().
                 All(ch => ch.CanUpdateData))
             {
                 return false;
@@ -1383,16 +1384,13 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
         /// <returns>Method Xml in RunContext.</returns>
         private string GetMethodForInjectionCheck(IRunContext context)
         {
-            // When custom data is RunContextData, the stored XML or an empty string is returned.
-            // The code after this block then runs only when CustomData is not RunContextData, and
-            // there `data` is null.
-            if (context.CustomData is RunContextData runContextData)
+            // When custom data is not RunContextData, a fresh one is attached, so the method info
+            // below can be created and validated for every context.
+            if (!(context.CustomData is RunContextData))
             {
-                if (runContextData.SystemMethodInfo.DeviceMethodInfos.ContainsKey(_deviceOrder) == false)
-                {
-                    return "";
-                }
-                return runContextData.SystemMethodInfo.DeviceMethodInfos[_deviceOrder].MethodXml;
+                var newData = new RunContextData(_device.Name);
+                newData.SystemMethodInfo = new SystemMethodInfo();
+                context.CustomData = newData;
             }
 
             var data = context.CustomData as RunContextData;
