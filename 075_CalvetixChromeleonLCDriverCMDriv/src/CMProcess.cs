@@ -132,7 +132,10 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
         {
             if (isManualRun)
             {
-                CheckConvertToPropertyValuesForManualRun(runContext);
+                if (!CheckConvertToPropertyValuesForManualRun(runContext))
+                {
+                    return false;
+                }
             }
             var preValidateResult = _preValidator.Validate(_deviceSettings, _symbols, runContext.ProgramSteps);
             if (!preValidateResult.IsOK())
