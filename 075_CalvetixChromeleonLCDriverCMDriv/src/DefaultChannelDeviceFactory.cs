@@ -31,6 +31,11 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
         /// control must be set up again.
         /// </summary>
         private Dictionary<int, string> _configurationMap = new Dictionary<int, string>();
+        /// <summary>
+        /// Keeps the source name and the generated name of each auxiliary signal.
+        /// </summary>
+        private Dictionary<ISignalSettings, string> _auxSourceNames = new Dictionary<ISignalSettings, string>();
+        private Dictionary<ISignalSettings, string> _auxGeneratedNames = new Dictionary<ISignalSettings, string>();
 
         /// <summary>
         /// デフォルトコンストラクタ
@@ -93,7 +98,14 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
                 {
                     // The auxiliary signal name is overwritten on the shared settings object
                     // before the channel is built, so the channel takes the generated name.
+                    string generatedName;
+                    if (_auxGeneratedNames.TryGetValue(signal, out generatedName) && signal.Name == generatedName)
+                    {
+                        signal.Name = _auxSourceNames[signal];
+                    }
+                    _auxSourceNames[signal] = signal.Name;
                     signal.Name = CreateAuxSignalName(deviceSettings, signal, resourseMap);
+                    _auxGeneratedNames[signal] = signal.Name;
                     channelList.Add(new ChannelDeviceAux(ddk, instrumentName, parentDevice, control, signal));
                 }
                 else if (signal.Type == SignalType.Chromatogram)
@@ -152,7 +164,8 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             }
 
             // The first configuration for a device order is applied once. A different
-            // configuration later disposes the cached control and replaces it with a new one.
+            // configuration later disposes the cached control and replaces it with a new one;
+            // every device order is then set up again on its next use.
             if (!_configurationMap.ContainsKey(config.DeviceOrder))
             {
                 // Setting the same configuration again is skipped, so repeated calls with
@@ -166,6 +179,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
                 unifiedControl = creator.CreateUnifiedControlIF(config.ModuleID) as IUCUnifiedControlIFBase;
                 unifiedControl.SetConfigSettings(config.DeviceOrder, config.CBMConfiguration);
                 _unifiedControlIFTable[module.UnifiedControlIF.ClassName] = unifiedControl;
+                _configurationMap.Clear();
                 _configurationMap[config.DeviceOrder] = config.CBMConfiguration;
             }
 
