@@ -235,6 +235,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
                 unifiedControl = creator.CreateUnifiedControlIF(config.ModuleID) as IUCUnifiedControlIFBase;
                 unifiedControl.SetConfigSettings(config.DeviceOrder, config.CBMConfiguration);
                 _unifiedControlIFTable[module.UnifiedControlIF.ClassName] = unifiedControl;
+                _configurationMap.Clear();
                 _configurationMap[config.DeviceOrder] = config.CBMConfiguration;
             }
 
