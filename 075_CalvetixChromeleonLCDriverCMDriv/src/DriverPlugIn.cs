@@ -155,7 +155,15 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
 			// control channel.
 			if (SendReceiveCommandType.CanCreate == command.Command)
 			{
-				outputString = CanCreate(command.Argument).ToString();
+				var heldMutex = _oneInstanceControlMutex;
+				bool canCreate = CanCreate(command.Argument);
+				if (canCreate)
+				{
+					_oneInstanceControlMutex.ReleaseMutex();
+					_oneInstanceControlMutex.Dispose();
+					_oneInstanceControlMutex = heldMutex;
+				}
+				outputString = canCreate.ToString();
 				return;
 			}
 
