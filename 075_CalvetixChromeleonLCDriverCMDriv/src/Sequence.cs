@@ -354,6 +354,23 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
                     _sampleList.RemoveRange(startindex, _sampleList.Count - startindex);
                 }
 
+                var lastKeptEntry = _sampleList.LastOrDefault();
+                var firstNewEntry = newSampleList.FirstOrDefault();
+                if (lastKeptEntry != null && firstNewEntry != null && CanOverlap(_sequenceProcessModes, lastKeptEntry, firstNewEntry))
+                {
+                    lastKeptEntry.SetNextInjection(firstNewEntry);
+                    firstNewEntry.EnableOverlapInjection = true;
+                }
+                else if (lastKeptEntry != null && 0 < startindex)
+                {
+                    // SetNextInjection needs an entry, so the link to the removed sample is
+                    // cleared on the injectors themselves.
+                    foreach (var injector in lastKeptEntry.InjectionInfo.Injectors)
+                    {
+                        injector.NextInjection = null;
+                    }
+                }
+
                 _sampleList.AddRange(newSampleList);
 
                 _logger.Trace("new sample list has added.");
