@@ -136,6 +136,11 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver.SystemCheck
 
         private void OnRunCommand(CommandEventArgs args)
         {
+            if (_systemCheckState != CMSystemCheckRunState.Idle)
+            {
+                return;
+            }
+
             StartSystemCheck();
         }
 
@@ -448,8 +453,8 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver.SystemCheck
             {
                 // Deserialize current System CheckReport, and get checked Date.
                 var systemCheckReport = new ApplicationSystemCheckReport();
-                // Only missing-file and missing-folder errors are caught here; an unreadable or
-                // invalid XML file throws out of Save.
+                // Missing, unreadable or invalid XML files are caught here and skip the archive
+                // copy.
                 try
                 {
                     var serializer = new XmlSerializer(typeof(ApplicationSystemCheckReport));
@@ -466,6 +471,21 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver.SystemCheck
                     systemCheckReport = null;
                 }
                 catch (System.IO.FileNotFoundException ex)
+                {
+                    Trace.WriteLine(ex.Message);
+                    systemCheckReport = null;
+                }
+                catch (System.IO.IOException ex)
+                {
+                    Trace.WriteLine(ex.Message);
+                    systemCheckReport = null;
+                }
+                catch (System.UnauthorizedAccessException ex)
+                {
+                    Trace.WriteLine(ex.Message);
+                    systemCheckReport = null;
+                }
+                catch (InvalidOperationException ex)
                 {
                     Trace.WriteLine(ex.Message);
                     systemCheckReport = null;
@@ -488,7 +508,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver.SystemCheck
                     // to yyyy_MM_dd_HH_mm_ss
                     s = dt.ToString(_renameFormat);
                 }
-                else if (DateTime.TryParseExact(s, "MM/dd/yyyy hh:mm:ss tt", null, DateTimeStyles.None, out dt))
+                else if (DateTime.TryParseExact(s, "MM/dd/yyyy hh:mm:ss tt", CultureInfo.InvariantCulture, DateTimeStyles.None, out dt))
                 {
                     s = dt.ToString(_renameFormat);
                 }
@@ -630,7 +650,13 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver.SystemCheck
         private SystemCheckReport DeserializeSystemCheckReport(string cbmReport)
         {
             var readerSetting = new XmlReaderSettings();
-            // An empty string here makes CanDeserialize report false, and the result is null.
+            // An empty string here is treated as not deserializable, and the result is null.
+            if (string.IsNullOrEmpty(cbmReport))
+            {
+                _logger.LogMessage(EAuditLevel.Message, "Failed to deserialize SystemCheckReport.");
+                _logger.LogMessage(EAuditLevel.Error, "SystemCheckReport is not correct.");
+                return null;
+            }
             XmlReader reader = XmlReader.Create(new StringReader(cbmReport), readerSetting);
             XmlSerializer serializer = new XmlSerializer(typeof(SystemCheckReport));
 
