@@ -70,14 +70,14 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
             // device itself is used.
             ISymbol rootDeviceSymbol = _deviceSymbol.Parent != null && _deviceSymbol.Parent.Type == SymbolType.IntegralDevice ? _deviceSymbol.Parent : _deviceSymbol;
             List<ISymbol> allDeviceList = new List<ISymbol>();
-            foreach (ISymbol one in _deviceSymbol.Children)
+            foreach (ISymbol one in rootDeviceSymbol.Children)
             {
                 if (one.Type == SymbolType.IntegralDevice)
                 {
                     allDeviceList.Add(one);
                 }
             }
-            // The root is added last, after any IntegralDevice children of the given symbol.
+            // The root is added last, after any IntegralDevice children of the root.
             allDeviceList.Add(rootDeviceSymbol);
             return allDeviceList;
         }
