@@ -628,7 +628,8 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
         private void EditMethod_MethodValidationEvent(object sender, MethodValidationArgs e)
         {
             //UI検証
-            if (this.ValidateMethodUI() == false)
+            bool uiValidateResult = this.ValidateMethodUI();
+            if (uiValidateResult == false)
             {
                 var message = MessageResource.ValidateFailed;
 
@@ -639,7 +640,7 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
             List<string> errorMessageList = null;
             //バリューファイル編集内容検証
             var scriptValidateResult = this.ValidateMethodScript(out errorMessageList);
-            e.AllowSavingMethodWithErrors = scriptValidateResult;
+            e.AllowSavingMethodWithErrors = scriptValidateResult && uiValidateResult;
             // Script errors are listed under the device name, while the UI failure above uses the
             // caption text.
             foreach (string error in errorMessageList)
