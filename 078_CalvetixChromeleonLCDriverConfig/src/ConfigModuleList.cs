@@ -122,8 +122,8 @@ namespace Calvetix.ChromeleonLCDriver.ConfigurationUI
         {
             // Checking the lists first avoids creating the interface when there is nothing to
             // resolve.
-            if (_deviceConfiguration.AutoConfigIDList.Count == 0 ||
-                _deviceConfiguration.AutoConfigSettingsList.Count == 0)
+            if (_deviceConfiguration.AutoConfigIDList == null || _deviceConfiguration.AutoConfigIDList.Count == 0 ||
+                _deviceConfiguration.AutoConfigSettingsList == null || _deviceConfiguration.AutoConfigSettingsList.Count == 0)
                 return false;
 
             UCCreator creator = new UCCreator(_deviceConfiguration.PackageKey);
