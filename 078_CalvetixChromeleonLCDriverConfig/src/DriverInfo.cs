@@ -83,8 +83,8 @@ namespace Calvetix.ChromeleonLCDriver.ConfigurationUI
             // タイムベース名の取得。
             _names = new string[ MaxTimebaseCount ];
 
-            // All sixteen timebaseNameN attributes must be present; a missing one makes Attribute
-            // return null and throws.
+            // All sixteen timebaseNameN names must be present as child elements or attributes;
+            // a missing one throws.
             for ( int i = 0 ; i < MaxTimebaseCount ; i++ )
             {
                 // Bit i of the timebase attribute selects name i, e.g. timebase="6" (binary 110)
@@ -93,7 +93,8 @@ namespace Calvetix.ChromeleonLCDriver.ConfigurationUI
 
                 // タイムベース名取得。
                 string tag = "timebaseName" + i.ToString();
-                string name = e.Attribute( tag ).Value;
+                XElement nameElement = e.Element( tag );
+                string name = ( nameElement != null ) ? nameElement.Value : e.Attribute( tag ).Value;
                 _names[ i ] = name;
 
                 // タイムベース名が取得されていなくて、マスクが一致していたら、
