@@ -87,7 +87,7 @@ namespace Calvetix.ChromeleonLCDriver.ConfigurationUI
 				uc.Dock = DockStyle.Fill;
 				this._ultraRackPanel.ClientArea.Controls.Clear();
 				this._ultraRackPanel.ClientArea.Controls.Add(uc);
-				this._skip = false;
+				this._skip = !this._rackContorlUI.Exist();
 			}
 		}
 		#endregion
