@@ -100,8 +100,12 @@ namespace Calvetix.ChromeleonLCDriver.DataConverter
             foreach (var oneID in targetIDCollection)
             {
                 // FindAll returns an empty list rather than null, so an ID missing from the input
-                // is never added to notFoundIDCollection and that list always comes back empty.
+                // is detected by an empty result and added to notFoundIDCollection.
                 List<IPropertyValueInternal> one = propertyValues.FindAll(one2 => one2.ID == oneID);
+                if (one.Count == 0)
+                {
+                    notFoundIDCollection.Add(oneID);
+                }
                 if (one != null)
                 {
                     one.ForEach(one2 => result.Add(one2));
