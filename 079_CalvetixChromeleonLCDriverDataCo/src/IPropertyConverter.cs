@@ -206,7 +206,18 @@ namespace Calvetix.ChromeleonLCDriver.DataConverter
                 }
                 // The isDDKtoUC flag picks the direction in which the table maps values.
                 var valueChanged = _valueTable.CreateValueChanged(changedIDOne, _isDDKtoUC);
+                // A value the table has no entry for is left out; the other values still convert.
+                if (valueChanged == null)
+                {
+                    continue;
+                }
                 results.Add(valueChanged);
+            }
+            // When no value of the batch converts, the conversion fails rather than succeeding
+            // with nothing.
+            if (results.Count == 0 && targetCollection.Count != 0)
+            {
+                return ConvertResult.InvalidValue();
             }
             return new ConvertResult(results);
         }
