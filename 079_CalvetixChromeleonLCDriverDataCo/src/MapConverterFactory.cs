@@ -104,6 +104,8 @@ namespace Calvetix.ChromeleonLCDriver.DataConverter
         private IUCKeyIdentification GetIdentification(IUCProcessIFBase processIF, string ucID)
         {
             IUCResourceDescriptions method = CreateMethodResourceDescription(processIF);
+            if (null == method)
+                return null;
 
             List<string> ids = ucID.Split('.').ToList();
             string first = ids.FirstOrDefault();
