@@ -52,11 +52,11 @@ namespace Calvetix.ChromeleonLCDriver.DataHelper.UCImplementation
         /// <param name="srcCommand"></param>
         public UCInjectorType(IUCInjectorType srcCommand)
         {
-            // The copy wraps both injections in new UCInjectionType instances, so NextInjection is
-            // wrapped even when the source has none.
+            // The copy wraps both injections in new UCInjectionType instances; NextInjection
+            // stays null when the source has none.
             Injection = new UCInjectionType(srcCommand.Injection);
             InjectorTypeID = srcCommand.InjectorTypeID;
-            NextInjection = new UCInjectionType(srcCommand.NextInjection);
+            NextInjection = srcCommand.NextInjection == null ? null : new UCInjectionType(srcCommand.NextInjection);
         }
     }
 }
