@@ -899,7 +899,6 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             }
 
             //case: XmlResponse return null every time, Exception is not return, always return drug info.
-            deviceControl.DoRequestResponse(xmlRequest, out xmlResponse);
 
             // The final response always comes from the demo factory, built from the request and
             // the device's answer.
