@@ -103,7 +103,16 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
 
             // XmlConvert accepts "true", "false", "1" and "0" and throws FormatException on any
             // other text.
-            var value = XmlConvert.ToBoolean(element.Value);
+            bool value;
+            try
+            {
+                value = XmlConvert.ToBoolean(element.Value);
+            }
+            catch (FormatException)
+            {
+                result = new BoolValue(_id, _value);
+                return false;
+            }
 
             result = new BoolValue(_id, value);
             return true;
