@@ -12,7 +12,7 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
         public int GetDecimalPlaces(double value)
         {
             // The invariant culture guarantees '.' as the separator whatever the UI culture is.
-            var doubleValue = value.ToString(CultureInfo.InvariantCulture);
+            var doubleValue = value.ToString("0.############################", CultureInfo.InvariantCulture);
             // Trailing zeros are trimmed before searching, so a whole number such as 100 ("100",
             // trimmed to "1") gives no point and returns 0.
             var posisitionOfPoint = doubleValue.TrimEnd('0').IndexOf('.');
