@@ -159,7 +159,7 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
          // The bounds are widened by one step and compared strictly, so with min 0, max 10 and
          // step 0.1 the values 0 and 10 pass while -0.1 and 10.1 fail; values need not lie on a
          // step.
-         if( ( ( _minValue - _increment ) < doublevalue && doublevalue < ( _maxValue + _increment ) ) == false
+         if( ( Math.Round( _minValue - _increment, _decimalPlaces ) < doublevalue && doublevalue < Math.Round( _maxValue + _increment, _decimalPlaces ) ) == false
              || decimalPlaces > _decimalPlaces )
          {
             return new ValidationResult( false, GetRangeInformation() );
