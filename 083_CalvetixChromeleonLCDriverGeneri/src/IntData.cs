@@ -196,12 +196,10 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
 
         private IValidationResult ValidateValue(int intvalue)
         {
-            // The check is done in long so that min minus increment and max plus increment cannot
-            // overflow at the int limits. For whole numbers with an increment of 1 this equals an
-            // inclusive min to max check; for min 0, max 10 and increment 1, the values 0 to 10
-            // pass and -1 and 11 fail. The step itself is not checked, so 3 passes with increment
-            // 2.
-            if ((long)intvalue <= (long)_minValue - _increment || (long)_maxValue + _increment <= intvalue)
+            // This is an inclusive min to max check for any increment; for min 0, max 10 and
+            // increment 1, the values 0 to 10 pass and -1 and 11 fail. The step itself is not
+            // checked, so 3 passes with increment 2.
+            if (intvalue < _minValue || _maxValue < intvalue)
             {
                 return new ValidationResult(false, GetRangeInformation());
             }

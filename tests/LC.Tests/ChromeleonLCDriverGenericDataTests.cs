@@ -265,7 +265,7 @@ public class ChromeleonLCDriverGenericDataTests
         var wide = new IntData("Count", "Count", 0, null, int.MinValue, int.MaxValue, 1, true, false);
 
         Assert.True(curve.Validate(new IntValue("Curve", 10)).GetResult());
-        Assert.True(curve.Validate(new IntValue("Curve", 11)).GetResult());
+        Assert.False(curve.Validate(new IntValue("Curve", 11)).GetResult());
         Assert.False(curve.Validate(new IntValue("Curve", 12)).GetResult());
         Assert.False(curve.Validate(new IntValue("Curve", -12)).GetResult());
         Assert.Equal("Please input range is min: -10 to max: 10, increment: 2", curve.Validate(new IntValue("Curve", 12)).GetMessage());
