@@ -128,6 +128,11 @@ namespace Calvetix.ChromeleonLCDriver.GenericData.StructAccessor
                 return null;
             }
 
+            if ( result == null )
+            {
+                return null;
+            }
+
             var updateMember = CreateDataList(srcData);
             foreach ( var oneMember in updateMember )
             {
