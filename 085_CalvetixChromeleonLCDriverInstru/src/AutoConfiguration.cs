@@ -121,22 +121,25 @@ namespace Calvetix.ChromeleonLCDriver.InstrumentDomain
             // 通信情報の登録
             DeviceAutoConfigSettings firstSetting;
             // Connection info is taken from the first entry whose settings are combined. Without
-            // one, the first list entry is used, and First throws on an empty list.
+            // one, the first list entry is used; with no entries the connection info is not updated.
             if (deviceSettingsMap.Any(x => x.Value is IDeviceSettingsCombined))
             {
                 firstSetting = deviceSettingsMap.FirstOrDefault(x => x.Value is IDeviceSettingsCombined).Key;
             }
             else
             {
-                firstSetting = DeviceAutoConfigSettingsList.First();
+                firstSetting = DeviceAutoConfigSettingsList.FirstOrDefault();
             }
 
             string connectProtocol;
             string connectInfo;
             // An empty map, which happens when any device settings fail to build, has no combined
             // entry, so the first list entry still supplies the connection info.
-            firstSetting.GetConnectionInfo(packageKey, out connectProtocol, out connectInfo);
-            ((IConfigurationUpdatable)targetConfig).UpdateConnectionInfo(connectProtocol, connectInfo);
+            if (firstSetting != null)
+            {
+                firstSetting.GetConnectionInfo(packageKey, out connectProtocol, out connectInfo);
+                ((IConfigurationUpdatable)targetConfig).UpdateConnectionInfo(connectProtocol, connectInfo);
+            }
 
             // DeviceAutoConfigSettingsListの更新
             ((IConfigurationUpdatable)targetConfig).UpdateAutoConfigSettingsList(
@@ -160,18 +163,19 @@ namespace Calvetix.ChromeleonLCDriver.InstrumentDomain
 
             Dictionary<DeviceAutoConfigSettings, IDeviceSettings> deviceSettingsMap = new Dictionary<DeviceAutoConfigSettings, IDeviceSettings>();
             // The configuration returns one order value per auto-config ID, and it is indexed with
-            // the running unit number minus one.
+            // the entry's position in the list.
             int[] unitOrderList = targetConfig.GetUnitOrderList(DeviceAutoConfigSettingsList.Select(x => x.AutoConfigID).ToArray());
             // Unit numbers are 1-based and advance by the number of sub-devices for combined
             // settings. For example, a combined entry with 3 sub-devices makes the next entry unit
             // 4.
             int unitNum = 1;
+            int entryIndex = 0;
             foreach (DeviceAutoConfigSettings dass in DeviceAutoConfigSettingsList)
             {
-                // The order array is read at unitNum - 1, so once combined entries push unitNum
-                // past the array length this indexing throws.
+                // The order array is read at the entry's position, independent of the unit number.
                 IDeviceSettings deviceSettings =
-                    dass.CreateDeviceSettings(packageKey, unitNum, unitOrderList[unitNum - 1], targetConfig.DeviceName, factory);
+                    dass.CreateDeviceSettings(packageKey, unitNum, unitOrderList[entryIndex], targetConfig.DeviceName, factory);
+                entryIndex++;
 
                 if (deviceSettings == null)
                 {
