@@ -109,7 +109,8 @@ namespace Calvetix.ChromeleonLCDriver.InstrumentDomain
         public IDeviceSettingsCombined CreateCombinedDeviceSettings(string packageKey, string moduleID, string configXML, string systemControlerName, int deviceOrder, int unitOrder)
         {
             DeviceSettingsHelper helper = new DeviceSettingsHelper(packageKey, moduleID, configXML);
-            // Unlike CreateDeviceSettings, the converter is not replaced first.
+            // As in CreateDeviceSettings, the converter is replaced first.
+            this._signalSettingsConverter = this._signalSettingsConverter.CreateChanged(moduleID, unitOrder);
             List<SignalSettings> signalSettingsList = this._signalSettingsConverter.Convert(helper.Signals, moduleID, unitOrder);
 
             // The device name is the system controller name and the rack starts null, to be
