@@ -183,6 +183,7 @@ namespace Calvetix.ChromeleonLCDriver.InstrumentDomain
                 var dev = new DeviceSettings(name, id, unit, model, config, signalSettings, rackSetting, deviceOrder);
                 // Repeats what the constructor already set.
                 dev.DeviceOrder = deviceOrder;
+                dev.Enabled = enabled;
 
                 created = dev;
                 return true;
