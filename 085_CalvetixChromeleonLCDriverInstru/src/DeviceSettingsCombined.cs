@@ -102,8 +102,8 @@ namespace Calvetix.ChromeleonLCDriver.InstrumentDomain
             List<IDeviceSettings> subDevices = new List<IDeviceSettings>();
             int deviceCounter = 0;
             // One unit order per array slot, indexed by i below; the default factory returns 1 for
-            // every slot. ModuleDeviceID is read for every slot here, before the null check.
-            var unitOrderList = _deviceSettingFactory.GetUnitOrderList(modules.Select(x => x.ModuleDeviceID).ToArray());
+            // every slot. An empty slot passes a null ModuleDeviceID.
+            var unitOrderList = _deviceSettingFactory.GetUnitOrderList(modules.Select(x => x == null ? null : x.ModuleDeviceID).ToArray());
 
             for (int i = 0; i < modules.Length; i++)
             {
