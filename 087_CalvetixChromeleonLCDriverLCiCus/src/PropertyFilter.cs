@@ -76,8 +76,8 @@ namespace Calvetix.ChromeleonLCDriver.LCiCustomConverters
 
             if (!(_unitIDNamesTable.ContainsKey(unitIDCompareString))) { return false; }
 
-            // Names are matched with the unit order in front when there is one, as "order.name".
-            string DDKID = string.IsNullOrEmpty(unitOrder) ? ddkName : unitOrder + "." + ddkName;
+            // Names are matched as the plain property name; the unit order is not part of it.
+            string DDKID = ddkName;
 
             
             return _unitIDNamesTable[unitIDCompareString].Contains(DDKID);
