@@ -91,6 +91,11 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Configuration
                 return;
             }
 
+            if (_ultraInstrumentsCombo.SelectedItem == null)
+            {
+                return;
+            }
+
             asUpdatable.UpdateConnectionInfo("IP Address:",String.Empty);
 
             UCCreator ucCreator = new UCCreator(_configuration.PackageKey);
