@@ -66,7 +66,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Configuration
             _checkBoxAutomaticDetection.Checked = _rackSetting.EnableAutoDetection;
             _ultraComboEditorRackL.Value = _rackSetting.RackTypeMap[RackPositionID.iSeries_RackL];
             _ultraComboEditorRackR.Value = _rackSetting.RackTypeMap[RackPositionID.iSeries_RackR];
-            _ultraComboMTPOrder.Value = _rackSetting.MTPOrder;
+            _ultraComboMTPOrder.Value = _rackSetting.MTPOrder.ToString();
 
             // Assigning Checked raises CheckedChanged only when the value changes, so the enable
             // state is applied explicitly here.
