@@ -97,7 +97,8 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Configuration
             foreach (var one in modules)
             {
                 var ucConfig = creator.CreateConfigIForCombinedConfigIF(one.ModuleID) as IUCConfigIFBase;
-                // Here the cast result is used without a null check, unlike in GetSystemSettings.
+                // As in GetSystemSettings, entries without a usable config are skipped.
+                if (ucConfig == null) continue;
                 ucConfig.SetConfigSettings(one.CBMConfiguration);
                 if (ucConfig is IUCConfigIFCombinedConfig)
                 {
