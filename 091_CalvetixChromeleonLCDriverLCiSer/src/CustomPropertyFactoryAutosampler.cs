@@ -309,8 +309,8 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver {
                 result.Add(CreateMixingVolumeProperty(desc, "Pretreat_Dilution_MixingVolume", "Pretreat_Dilution.MixingVolume", maxValue));
                 result.Add(CreateMixingVolumeProperty(desc, "Pretreat_Reagent_MixingVolume", "Pretreat_Reagent.MixingVolume", maxValue));
                 result.Add(CreateCoInjMixingVolumeProperty(desc));
-                result.Add(CreateSourceMode("Pretreat_Dilution.SourceVial", "Pretreat_Dilution_SourceVial"));
-                result.Add(CreateSourceMode("Pretreat_Reagent.SourceVial", "Pretreat_Reagent_SourceVial"));
+                result.Add(CreateSourceMode("Pretreat_Dilution.SourceVial", "Pretreat_Dilution_SourceMode"));
+                result.Add(CreateSourceMode("Pretreat_Reagent.SourceVial", "Pretreat_Reagent_SourceMode"));
                 result.Add(CreateAdvancedSetting());
                 result.Add(CreatePretreatCoInjectionReagentVolume(desc));
             }
