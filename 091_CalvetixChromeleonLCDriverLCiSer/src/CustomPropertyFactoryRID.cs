@@ -504,11 +504,12 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
 
 		private ICMProperty CreateRIDetectorAuxRange( IUCResources resources )
 		{
-			// Unlike the other method settings, this property is not marked writeable here.
+			// Like the other method settings, this property is marked writeable here.
 			var possibleValues = CreateRIDetectorAuxRangePossibleValues();
 			// The default 2 selects 1000uRIU; codes 1..3 match the three entries in the
 			// possible-values table.
 			var property = _default.CreateIntProperty( DDKName_RIDAuxRange, 2, 1, 3, string.Empty, possibleValues, true );
+			property.Writeable = true;
 			return new CMMethodProperty( UCName_RIDAuxRange, property, string.Empty, _logger );
 		}
 
