@@ -316,7 +316,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             var dataCollectionRate = _default.CreateIntProperty(ddkID, 1000, 10, 1000, string.Empty, possibleValues, true);
             dataCollectionRate.Writeable = true;
             PropertyType propertyType = new PropertyType(PropertyCategory.Method, PropertyOption.None);
-            return new CMMethodProperty(dataCollectionRate.Name, dataCollectionRate, string.Empty, _logger);
+            return new CMMethodProperty(dataCollectionRate.Name, dataCollectionRate, UCNameSamplingPeriod, _logger);
         }
 
         private ICMProperty CreateUVDetectorResponse()
