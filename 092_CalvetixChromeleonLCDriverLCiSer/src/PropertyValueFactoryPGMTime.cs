@@ -55,7 +55,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.PGMEditor
                 double number;
                 // Numbers are parsed with the invariant culture, so a decimal comma in the
                 // argument fails and the line is dropped.
-                if (!double.TryParse(timeProgramData.CommandArg.GetStringValue(), NumberStyles.Any, CultureInfo.InvariantCulture, out number))
+                if (!double.TryParse(timeProgramData.CommandArg.GetStringValue(), NumberStyles.Any & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out number))
                 {
                     return null;
                 }
