@@ -91,9 +91,9 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.PGMEditor
                     double confDouble;
                     // Argment　parse　to　double
                     if (!double.TryParse(timeProgramData.CommandArg.GetStringValue(),
-                        NumberStyles.Any, CultureInfo.InvariantCulture, out confDouble))
+                        NumberStyles.Float, CultureInfo.InvariantCulture, out confDouble))
                     {
-                        // NumberStyles.Any with the invariant culture accepts "1.5" and "1e2", but
+                        // NumberStyles.Float with the invariant culture accepts "1.5" and "1e2", but
                         // it rejects "1,5" as a decimal value, and the command is then dropped.
                         return null;
                     }
