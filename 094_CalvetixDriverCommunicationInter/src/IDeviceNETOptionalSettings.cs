@@ -53,6 +53,8 @@ namespace Calvetix.Driver.CommunicationInterfaces
 
 			List<KeyValuePair<string, string>> values = new List<KeyValuePair<string, string>>();
 
+			try
+			{
 			using (FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.Read))
 			{
 				//タグ要素名
@@ -109,6 +111,12 @@ namespace Calvetix.Driver.CommunicationInterfaces
 				}
 
 				reader.Close();
+			}
+			}
+			catch (XmlException)
+			{
+				// A malformed file leaves the built-in defaults in place.
+				return settings;
 			}
 			foreach (KeyValuePair<string, string> pair in values)
 			{
