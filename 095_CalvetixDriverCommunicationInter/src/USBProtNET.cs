@@ -72,6 +72,7 @@ namespace Calvetix.Driver.CommunicationInterfaces
                     usbDeviceInfo.ProductName = productName;
                     list.Add(usbDeviceInfo as IUSBDeviceInfo);
                 }
+                handle.Dispose();
             }
         }
 
