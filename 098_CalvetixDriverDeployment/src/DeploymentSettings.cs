@@ -60,6 +60,11 @@ namespace Calvetix.DriverDeployment
                 // failures, are not caught and escape the static constructor.
                 readSettings = null;
             }
+            catch (System.InvalidOperationException)
+            {
+                // The serializer wraps malformed XML in this exception; fall back to the defaults.
+                readSettings = null;
+            }
 
             if (readSettings != null)
             {
