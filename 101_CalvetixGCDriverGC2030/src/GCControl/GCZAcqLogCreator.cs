@@ -60,9 +60,9 @@ namespace Calvetix.GCDriver.GC2030.GCControl
                 {
                     var dets = acqData.GetChromData(one);
                     plotData.Add(one, dets);
-                    // maxLength is one less than the longest list, so the loop below never visits
-                    // the last point of the longest detector.
-                    maxLength = maxLength <= dets.Count() - 1 ? dets.Count() - 1 : maxLength; //MaxLengthが検出器の波形数によって変化しないように代入
+                    // maxLength is the length of the longest list, so the loop below visits
+                    // every point of each detector.
+                    maxLength = maxLength <= dets.Count() ? dets.Count() : maxLength; //MaxLengthが検出器の波形数によって変化しないように代入
                 }
             }
 
