@@ -130,7 +130,7 @@ namespace Calvetix.GCDriver.GC2030.GCControl
         /// </summary>
         private void UpdateStatusData()
         {
-            while (!_requestStopThread)
+            while (!_requestStopThread && _statusThread == Thread.CurrentThread)
             {
                 if (_gczCtrl == null || _requestPause)
                 {
@@ -191,7 +191,7 @@ namespace Calvetix.GCDriver.GC2030.GCControl
         /// <summary>
         /// Blocks the caller until the poller reports it is parked. The flag is cleared first so
         /// that an old true value cannot end the wait early. If the thread has already died after
-        /// an exception, this wait never ends.
+        /// an exception, the wait ends at once.
         /// </summary>
         public void Pause()
         {
@@ -201,7 +201,7 @@ namespace Calvetix.GCDriver.GC2030.GCControl
             {
                 return;
             }
-            while (_isInPause == false)
+            while (_isInPause == false && _statusThread.IsAlive)
             {
                 //スレッドがポーリング間隔で停止するまでスリープで待機
                 Thread.Sleep(1);
