@@ -396,6 +396,12 @@ namespace Calvetix.GCDriver.GC2030.Report.Method
             SetSectionData(autoInjectorConfig.UseAOC20s, p, sectionData);
 
             // モジュール追加　(12/03/30)　-------------START
+            // As with the unit ID rows below, the label is a fixed resource instead of the item's
+            // display name.
+            p = new ParameterData(autoInjectorConfig.AOCInfo.RomVersion.GetID(),
+                                          ReportResources.AOC20iRomVersion,
+                                          autoInjectorConfig.AOCInfo.RomVersion.GetStringValue(),
+                                          string.Empty);
             SetSectionData(autoInjectorConfig.AOCInfo.RomVersion, p, sectionData);
             // モジュール追加　(12/03/30)　-------------END
 
