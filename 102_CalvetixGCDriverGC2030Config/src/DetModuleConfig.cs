@@ -376,6 +376,7 @@ namespace Calvetix.GCDriver.GC2030Config
         {
             this.Name.UpdateByStringValue(ncbmDetConfig.Name);
             this.UnitType.UpdateByEnum(ncbmDetConfig.DetType);
+            this.Port.UpdateByEnum(ncbmDetConfig.Port);
             this.UsePowerController.UpdateByBoolValue(ncbmDetConfig.UsePowerControl);
 
             var detBaseRateConverter = new DetBaseRateConverter();
