@@ -60,9 +60,9 @@ namespace Calvetix.GCDriver.GC2030Config
         }
         public INamedString[] GetNamedValues(List<IValueAbstruct> candidateRelatedValues)
         {
-            // A null list from GetNamedValueList makes ToArray throw here when the unit value is
+            // A null list from GetNamedValueList yields no choices here when the unit value is
             // absent.
-            List<INamedString> nsList = GetNamedValueList(candidateRelatedValues);
+            List<INamedString> nsList = GetNamedValueList(candidateRelatedValues) ?? new List<INamedString>();
             return nsList.ToArray();
         }
 
@@ -83,14 +83,14 @@ namespace Calvetix.GCDriver.GC2030Config
             {
                 return _genericResultFactory.CreateInvalidTypeResult();
             }
-            List<INamedString> nsList = GetNamedValueList(candidateRelatedValues);
+            List<INamedString> nsList = GetNamedValueList(candidateRelatedValues) ?? new List<INamedString>();
 
             string stringvalue = rhs.GetValue();
             // The comparison is an ordinal, case-sensitive match against "hPa", "kPa" or "psi".
             bool exist = nsList.Exists(one => one.GetValue() == stringvalue);
             if (!exist)
             {
-                return _genericResultFactory.CreateEnumRangeOverResult(GetNamedValueList(candidateRelatedValues));
+                return _genericResultFactory.CreateEnumRangeOverResult(nsList);
             }
             return new ValidationResult(true);
         }
