@@ -221,10 +221,10 @@ if(aocLineNo==ELineNo.NotInLine) continue;
 if((int)aoc.AOCInfo.UnitType.GetEnumValue()==(int)EAOCType.UNKNOWN || (int)aoc.AOCInfo.UnitType.GetEnumValue()==(int)EAOCType.UNKNOWN) continue;
 if((int)aoc.AOCInfo.UnitType.GetEnumValue()==(int)EAOCType.None) continue;
 // The status is matched by line number. When no status matches, the owner ID falls back to an
-// empty string.
+// empty string and the AOC number comes from the autosampler's own configuration.
 var aocStatus=_refGCZStatusData.AOCsStatus.OfType<AOCStatus>().FirstOrDefault(one=>one.GetLineNo()==aocLineNo);
 var aocId=(aocStatus!=null)?aocStatus.GetID():string.Empty;
-var aocNo=aocStatus.GetAOCNo();
+var aocNo=(aocStatus!=null)?aocStatus.GetAOCNo():aoc.GetAOCNo();
 // The ID and the display names carry the AOC unit type's enum name, not the line number.
 id=string.Format(ID_CONSUMABLES_AOC_SYRINGE,aoc.AOCInfo.UnitType.GetEnumValue().ToString());
     name=string.Format(DirectControlResource.ResetConsumables_AOCSyringe,aoc.AOCInfo.UnitType.GetEnumValue().ToString());
