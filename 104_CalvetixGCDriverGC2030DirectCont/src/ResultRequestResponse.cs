@@ -36,10 +36,10 @@ namespace Calvetix.GCDriver.GC2030DirectControl
         public ResultRequestResponse(string id, bool isValid, GCZConfigData configData, SystemCheckResult resultRawData)
         {
             _okNGResponse = new CommandResponseOKNG(id, isValid);
-            // This variable gets the section built by GetConsumablesReportSection, whose ID is
-            // "Consumables". The section lists are passed in variable order.
-            var sectionGCSystem = GetConsumablesReportSection(resultRawData);
-            var sectionConsumables = GetGCSystemReportSection(configData, resultRawData);
+            // This variable gets the section built by GetGCSystemReportSection, whose ID is
+            // "GCSystem". The section lists are passed in variable order.
+            var sectionGCSystem = GetGCSystemReportSection(configData, resultRawData);
+            var sectionConsumables = GetConsumablesReportSection(resultRawData);
             var overallResult = GetOverallResult(resultRawData.TotalResult);
             var systemInfoCreator = new SystemCheckReportSystemInfoCreator();
             var systemInfo = systemInfoCreator.Create(configData);
