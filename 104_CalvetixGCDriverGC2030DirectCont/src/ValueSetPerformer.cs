@@ -34,11 +34,17 @@ namespace Calvetix.GCDriver.GC2030DirectControl
             {
                 // Order matters: direct mode is set first, then the value, then undirect mode.
                 if (_setDirectAction != null) _setDirectAction();
-                // The double argument is narrowed to Single, so precision beyond float is lost.
-                _performAction((Single)argument.GetValue());
-                // Skipped when the perform action throws, so the instrument may be left in direct
-                // mode.
-                if (_setUndirectAction != null) _setUndirectAction();
+                try
+                {
+                    // The double argument is narrowed to Single, so precision beyond float is lost.
+                    _performAction((Single)argument.GetValue());
+                }
+                finally
+                {
+                    // Also run when the perform action throws, so the instrument leaves direct
+                    // mode.
+                    if (_setUndirectAction != null) _setUndirectAction();
+                }
             }
             catch
             {
