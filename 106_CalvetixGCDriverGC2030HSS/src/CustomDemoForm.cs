@@ -106,6 +106,7 @@ namespace Calvetix.GCDriver.GC2030HSS
             }
             combobox.DataSource = valueTexts;
             combobox.DisplayMember = "Value";
+            combobox.ValueMember = "Key";
             // Matching is by ToString. An undefined value such as (T)99 prints "99", matches
             // nothing, and yields a default pair whose Value is null.
             var initSelectPair = valueTexts.FirstOrDefault(one => one.Key.ToString() == initValue.ToString());
