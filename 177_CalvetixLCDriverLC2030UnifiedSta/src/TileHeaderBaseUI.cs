@@ -249,8 +249,8 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
                 case EnumComponentID.IntegratedLC:
                 case EnumComponentID.PUMP:
                 case EnumComponentID.UVD2:
-                    // The module name must have at least four characters, or Substring throws.
-                    moduleName = tileFrameData.ModuleName.Substring(0, 4);
+                    // Keeps at most the first four characters of the module name.
+                    moduleName = tileFrameData.ModuleName.Substring(0, Math.Min(4, tileFrameData.ModuleName.Length));
                     break;
                 case EnumComponentID.UV:
                 case EnumComponentID.RF:
