@@ -394,10 +394,12 @@ namespace Calvetix.LCDriver.LCBase
                     ret = false;
                 }
             }
+            else
+            {
+                // Without limits any value passes, as in the int check.
+                ret = true;
+            }
             
-            // ret starts false here and is only set true inside the isLimit branch. Without
-            // limits, this method therefore produces a range message built from double.MinValue
-            // and double.MaxValue.
             if (ret == false)
             {
                 if (isAllowZero)
