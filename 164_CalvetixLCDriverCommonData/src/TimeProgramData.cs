@@ -303,7 +303,7 @@ namespace Calvetix.LCDriver.CommonData
 			public Syscon_Command_Power()
 			{
 				_commandType = CSV.Power;
-				Power = INIT_CONTROLLER_EVENT;
+				Power = INIT_CONTROLLER_POWER;
 			}
 
 			protected Syscon_Command_Power(Syscon_Command_Power obj) : base(obj)
@@ -3874,15 +3874,12 @@ namespace Calvetix.LCDriver.CommonData
 		/// </summary>
 		public abstract class UVD_Command_Lamp : UVD_Command
 		{
-			/// <summary>
-			/// The constructor does not assign Lamp, so a new command holds 0 and shows
-			/// LAMP_TEXTS[0].
-			/// </summary>
 			public int Lamp { get; set; }
 
 			public UVD_Command_Lamp()
 			{
 				_commandType = UV.Lamp;
+				Lamp = INIT_UVD_LAMP;
 			}
 
 			protected UVD_Command_Lamp(UVD_Command_Lamp obj) : base(obj)
