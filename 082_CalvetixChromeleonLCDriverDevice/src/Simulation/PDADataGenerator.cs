@@ -177,7 +177,11 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl.Simulation
 				}
 			}
 
-			// Removes the retention-time column; throws if the row had no numeric cell.
+			// Removes the retention-time column; a row with no numeric cell is rejected.
+			if (timeData.Count == 0)
+			{
+				return false;
+			}
 			timeData.RemoveAt(0);
 
 			// Every spectrum must have exactly one value per wavelength, otherwise the whole file
