@@ -353,8 +353,8 @@ namespace Calvetix.LCDriver.VirtualMode
             {
                 return;
             }
-            var internalPortList =
-                _initializedInformation.InternalPortList.InternalPortList[_systemControllerPort.CurrentModuleType()];
+            InternalPortInformation.InternalPortModuleInformationList internalPortList = null;
+            _initializedInformation.InternalPortList.InternalPortList.TryGetValue(_systemControllerPort.CurrentModuleType(), out internalPortList);
             // Nothing is restored when the current controller type offers no internal modules.
             if (internalPortList == null ||
                 internalPortList.InternalModuleList == null ||
@@ -736,7 +736,11 @@ namespace Calvetix.LCDriver.VirtualMode
                     module.ShowEnabled(true);
                 }
             }
-            RemoveRow(_tableLayoutPanelModuleList, moduleVirtualConfigurationUI);
+            // Rows are removed from the module list table only when the sender sits in it.
+            if (moduleVirtualConfigurationUI.Parent == _tableLayoutPanelModuleList)
+            {
+                RemoveRow(_tableLayoutPanelModuleList, moduleVirtualConfigurationUI);
+            }
 
             moduleVirtualConfigurationUI.DeleteModuleEvent -= this.moduleVirtualConfigurationUI_DeleteModuleEvent;
             moduleVirtualConfigurationUI = null;
