@@ -115,6 +115,10 @@ namespace Calvetix.LCDriver.VirtualMode
         {
             InternalPortInformation.InternalPortModuleInformationList infoList = this._internalPortInfo.InternalPortList[type];
             this._ultraComboType.Items.Clear();
+            if (infoList.InternalModuleList == null)
+            {
+                return;
+            }
             foreach (InternalPortInformation.InternalPortModuleInformation info in infoList.InternalModuleList)
             {
                 this._ultraComboType.Items.Add(info.ModuleData, info.DisplayName);
