@@ -122,7 +122,7 @@ namespace Calvetix.LCDriver.VirtualMode {
                 else {
                     _ultraComboType.ReadOnly = false;
                 }
-                foreach (ModelType type in value) {
+                foreach (ModelType type in value ?? Enumerable.Empty<ModelType>()) {
                     _ultraComboType.Items.Add(type.ID, type.Text);
                 }
                 //インデックスが0より大きい場合
@@ -229,8 +229,11 @@ namespace Calvetix.LCDriver.VirtualMode {
         /// </summary>
         /// <returns>現在選択されているモジュールの情報</returns>
         internal virtual int CurrentModuleType() {
-            // Throws InvalidCastException when the value is not an int; the detail button and
-            // ValueChanged handlers catch that.
+            // Throws InvalidCastException when the value is not an int, null included; the detail
+            // button and ValueChanged handlers catch that.
+            if (this._ultraComboType.Value == null) {
+                throw new InvalidCastException();
+            }
             return (int)this._ultraComboType.Value;
         }
         /// <summary>
