@@ -505,7 +505,7 @@ public class ChromeleonGCDriverCMDataHelperTests : IDisposable
     // ---- rules: property map ----
 
     [Fact]
-    public void PropertyMap_MissingMapOrSectionGivesNull_HelpTextsGiveEmpty_UnmappedLeavesStringsAndUnknowns()
+    public void PropertyMap_MissingMapOrSectionGivesNull_HelpTextsGiveEmpty_UnmappedLeavesUnknowns()
     {
         LoadMaps();
 
@@ -518,7 +518,7 @@ public class ChromeleonGCDriverCMDataHelperTests : IDisposable
         List<string> unmapped = PropertyMapCreator.GetUnmappedItemList("GC", "Oven",
             new List<string> { "method@Oven.Temp", "status@Ready", "method@Mode", "config@Purge", "status@Serial", "method@Comment", "method@Flow", "method@Flow" });
 
-        Assert.Equal(new[] { "method@Comment", "method@Flow" }, unmapped);
+        Assert.Equal(new[] { "method@Flow" }, unmapped);
         Assert.Equal(new[] { "x", "y" }, PropertyMapCreator.GetUnmappedItemList("GC", "None", new List<string> { "x", "y" }));
     }
 

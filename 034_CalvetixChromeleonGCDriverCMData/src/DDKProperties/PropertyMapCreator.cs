@@ -207,9 +207,8 @@ namespace Calvetix.ChromeleonGCDriver.CMDataHelper.DDKProperties
         }
 
         /// <summary>
-        /// Returns the entries of propertyList that are not mapped as bool, enum, command or
-        /// general properties and are not ignored. String maps are not subtracted. Missing sections
-        /// count as empty. The result also has duplicates removed, because Except returns distinct
+        /// Returns the entries of propertyList that are not mapped as bool, enum, string, command
+        /// or general properties and are not ignored. Missing sections count as empty. The result also has duplicates removed, because Except returns distinct
         /// items.
         /// </summary>
         public static List<string> GetUnmappedItemList(string packageKey, string unit, List<string> propertyList)
@@ -224,6 +223,11 @@ namespace Calvetix.ChromeleonGCDriver.CMDataHelper.DDKProperties
             List<EnumPropertyItem> enumMapItems = GetEnumPropertyMap(packageKey, unit);
             if (enumMapItems != null)
                 foreach (var x in enumMapItems)
+                    unusedProperty.Add(x.CBMName);
+
+            List<StringPropertyItem> stringMapItems = GetStringPropertyMap(packageKey, unit);
+            if (stringMapItems != null)
+                foreach (var x in stringMapItems)
                     unusedProperty.Add(x.CBMName);
 
             List<CommandPropertyItem> commandMapItems = GetCommandMap(packageKey, unit);
