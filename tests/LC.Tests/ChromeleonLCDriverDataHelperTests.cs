@@ -522,7 +522,7 @@ public class ChromeleonLCDriverDataHelperTests : IDisposable
     // ---- rules: property map ----
 
     [Fact]
-    public void PropertyMap_MissingMapOrSectionGivesNull_HelpTextsGiveEmpty_UnmappedLeavesStringsAndUnknowns()
+    public void PropertyMap_MissingMapOrSectionGivesNull_HelpTextsGiveEmpty_UnmappedLeavesUnknowns()
     {
         LoadMaps();
 
@@ -535,7 +535,7 @@ public class ChromeleonLCDriverDataHelperTests : IDisposable
         List<string> unmapped = PropertyMapCreator.GetUnmappedItemList("LC", "UV",
             new List<string> { "method@Detector.Wavelength", "status@Lamp", "method@Polarity", "config@AutoZero", "status@Serial", "method@Comment", "method@Flow", "method@Flow" });
 
-        Assert.Equal(new[] { "method@Comment", "method@Flow" }, unmapped);
+        Assert.Equal(new[] { "method@Flow" }, unmapped);
         Assert.Equal(new[] { "x", "y" }, PropertyMapCreator.GetUnmappedItemList("LC", "None", new List<string> { "x", "y" }));
     }
 

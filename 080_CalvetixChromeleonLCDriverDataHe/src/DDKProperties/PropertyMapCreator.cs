@@ -252,8 +252,8 @@ namespace Calvetix.ChromeleonLCDriver.DataHelper.DDKProperties
 		}
 
 		/// <summary>
-		/// Returns the names in propertyList that no map covers and that are not ignored. String
-		/// mappings are not counted here. propertyList must not be null.
+		/// Returns the names in propertyList that no map covers and that are not ignored.
+		/// propertyList must not be null.
 		/// </summary>
 		static public List<string> GetUnmappedItemList(string packageKey, string unit, List<string> propertyList)
 		{
@@ -271,6 +271,14 @@ namespace Calvetix.ChromeleonLCDriver.DataHelper.DDKProperties
 			if (enumList != null)
 			{
 				foreach (EnumPropertyItem item in enumList)
+				{
+					mappedCBM.Add(item.CBMName);
+				}
+			}
+			List<StringPropertyItem> stringList = GetStringPropertyMap(packageKey, unit);
+			if (stringList != null)
+			{
+				foreach (StringPropertyItem item in stringList)
 				{
 					mappedCBM.Add(item.CBMName);
 				}
