@@ -366,4 +366,20 @@ public class BELRAROLCBaseTests
         var error = Assert.Throws<UCControlException>(() => request.GetCheckMode());
         Assert.Equal(UCControlException.UCActions.LogAndAbortCurrentRunOnly, error.ActionCode);
     }
+
+    // ---- time program values: a double value without limits is accepted, as an int value is ----
+
+    class PlainCommands : TimeProgramCommandInformationBase
+    {
+        public PlainCommands() : base(TimeProgramConstant.EnumModule.OvenA, "CTO-20AC", null) { }
+        public bool Check(IUCKeyValue keyValue, object value, out string message) { return ValidateObject(keyValue, value, false, out message); }
+    }
+
+    [Fact]
+    public void TimeProgramValue_DoubleWithoutLimitsIsAccepted()
+    {
+        string message;
+        Assert.True(new PlainCommands().Check(new KeyValueDouble { ID = "Temperature", Value = 40.0 }, "45.5", out message));
+        Assert.Equal("", message);
+    }
 }
