@@ -263,6 +263,16 @@ public class BELRAROVirtualModeTests
     }
 
     [Fact]
+    public void DetailValidation_ANumberBeyondTheIntegerRangeIsRefusedWithTheLimits()
+    {
+        var lines = DetailDataBase.Create<int>("FlowLines", "Solvent lines", 1, 1, 4, null, null);
+        object value;
+        string message;
+        Assert.False(lines.ValidateData("3000000000", out value, out message));
+        Assert.Equal("Enter a value from 1 to 4.", message);
+    }
+
+    [Fact]
     public void DetailValues_AreTakenOverOnlyForTheSameIdTypeAndModuleType()
     {
         var target = (DetailDataType<int>)DetailDataBase.Create<int>("Mixer", "Mixer", 0, 0, 2, new List<int> { 0, 1, 2 }, new List<string> { "Standard", "Semi-micro", "High", "Extra" }, "", new List<int> { 0, 1 });
