@@ -136,9 +136,11 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
         {
             if (isManualRun)
             {
-                // The manual retention check only logs errors. Its result does not affect the
-                // return value, which comes from the validator alone.
-                CheckConvertToPropertyValuesForManualRun(runContext);
+                // The manual retention check logs errors, and validation stops when it fails.
+                if (!CheckConvertToPropertyValuesForManualRun(runContext))
+                {
+                    return false;
+                }
             }
             var values = isManualRun ? ConvertToPropertyValuesForManualRun(runContext) : ConvertToPropertyValues(runContext);
             OverallValidateResult result = this._validator.Validate(this._uid, values);
