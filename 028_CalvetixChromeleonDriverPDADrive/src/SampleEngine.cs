@@ -327,7 +327,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
                 Thread.Sleep(THREAD_SLEEP_TIME_DEVICE_INITIALIZED);
             }
             TraceEngineInfos("On finish AcquireSignalsForAbort");
-            if(_currentSample != null)
+            if(_currentSample != null || _nextSample != null)
             {
                 lock (this)
                 {
