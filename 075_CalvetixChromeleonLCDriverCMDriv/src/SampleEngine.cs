@@ -329,9 +329,8 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
             }
             TraceEngineInfos("On finish AcquireSignalsForAbort");
 
-            // The queued sample is discarded only when a current sample existed. A queued entry
-            // with no current sample survives the abort.
-            if (_currentSample != null)
+            // The current and the queued sample are both discarded.
+            if (_currentSample != null || _nextSample != null)
             {
                 lock (this)
                 {
