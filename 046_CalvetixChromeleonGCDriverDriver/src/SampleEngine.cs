@@ -437,7 +437,7 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
 
             TraceEngineInfos("On finish AcquireSignalsForAbort");
 
-            if (_currentSample != null)
+            if (_currentSample != null || _nextSample != null)
             {
                 _logger.Trace("lock sample engine at OnAbortRun.");
 
