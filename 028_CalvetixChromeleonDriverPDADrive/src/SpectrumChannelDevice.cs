@@ -147,6 +147,8 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 
         private void AcquisitionOnCommand_OnCommand(CommandEventArgs args)
         {
+            _lastSpectra = null;
+            _lastTimeStamp = 0;
             _canUpdateData = true;
         }
 
