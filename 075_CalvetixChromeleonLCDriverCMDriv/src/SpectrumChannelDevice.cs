@@ -137,6 +137,8 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
 
         private void AcquisitionOnCommand_OnCommand(CommandEventArgs args)
         {
+            _lastSpectra = null;
+            _lastTimeStamp = 0;
             _canUpdateData = true;
         }
 
